@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.NetworkInformation;
+using System.Net.Sockets;
+using CalsaFen;
+using WelsaTro;
+using Slf;
+
+namespace BrilaTor
+{
+  public class DataTunnelCommon
+  {
+    #region Delegates
+    public delegate void DataReceivedDelegate(string connectionString, C1LocatorCommon.EDeviceType devType, EStatusValue status, EDataType dataType, byte[] data);
+    public delegate void DataReceivedDelegate_S(string connectionString, C1LocatorCommon.EDeviceType devType, EStatusValue status, EDataType dataType, C1Packet.SPacket packet);
+		public delegate void IHaveIRCommandInterfaceDelegate(string connectionString, C1LocatorCommon.EDeviceType devType, EStatusValue status, EDataType dataType, IRCommand command);
+    public delegate void DisconnectedDelegate(string message);
+    #endregion
+
+    #region Enumerations
+    public enum EStatusValue : byte
+    {
+      Success,
+      ConnectionPending,
+      ConnectionFailure,
+      DeviceNotFound,
+      MessagePending,
+      DeviceLoginFailed,
+      DataReceiveFailed,
+      DeviceDisconnected,
+      DataSendFailed,
+      UnsolicitedMessage,
+      InvalidUserPass
+    };
+    public enum EDataType : byte
+    {
+      Command,
+      Connection,
+      Firmware,
+      Meter,
+      Status
+    };
+    public const UInt32 MaxZeroDataCount = 100;
+    #endregion
+
+    #region Constructor / Destructor
+    ~DataTunnelCommon()
+    {
+    }
+    #endregion
+
+    public interface IHaveIRCommandReceive
+		{
+			event IHaveIRCommandInterfaceDelegate IRCommandReceive;
+		}
+
+		// use this interface to send an ir command to the device associated with the connectionString
+		public interface IHaveIRCommandSend
+		{
+			EStatusValue SendIRCommandToDevice(string connectionString, EDataType dataType, IRCommand command);
+		}
+
+    #region Methods: Public
+    public static List<IPAddress> GetNetworkCards()
+    {
+        List<IPAddress> ipList = new List<IPAddress>();
+
+        //  Get the current network card addresses.
+        //  Obtain a reference to all network interface cards on the machine.
+        NetworkInterface[] adapters = NetworkInterface.GetAllNetworkInterfaces();
+        foreach (NetworkInterface adapter in adapters)
+        {
+            //  Obtain a reference to the interface's IP configuration information.
+            IPInterfaceProperties adapterProperties = adapter.GetIPProperties();
+
+            int nAddressCount = adapterProperties.UnicastAddresses.Count;
+            for (int i = 0; i < nAddressCount; i++)
+            {
+                IPAddress ip = adapterProperties.UnicastAddresses[i].Address;
+                if (ip.AddressFamily == AddressFamily.InterNetwork && CanAddAddress(ip))
+                {
+                    ipList.Add(ip);
+                }
+            }
+        }
+        return ipList;
+    }
+    public static List<UnicastIPAddressInformation> GetNetworkCardsExt()
+    {
+        List<UnicastIPAddressInformation> ipList = new List<UnicastIPAddressInformation>();
+
+        //  Get the current network card addresses.
+        //  Obtain a reference to all network interface cards on the machine.
+        NetworkInterface[] adapters = NetworkInterface.GetAllNetworkInterfaces();
+        foreach (NetworkInterface adapter in adapters)
+        {
+            //  Obtain a reference to the interface's IP configuration information.
+            IPInterfaceProperties adapterProperties = adapter.GetIPProperties();
+
+            int nAddressCount = adapterProperties.UnicastAddresses.Count;
+            for (int i = 0; i < nAddressCount; i++)
+            {
+                IPAddress ip = adapterProperties.UnicastAddresses[i].Address;
+                if (CanAddAddress(ip) && ip.AddressFamily == AddressFamily.InterNetwork && adapter.OperationalStatus == OperationalStatus.Up)
+                {
+                    ipList.Add(adapterProperties.UnicastAddresses[i]);
+                }
+            }
+        }
+        return ipList;
+    }
+    static bool CanAddAddress(IPAddress add)
+    {
+        bool can = true;
+        if (add.ToString() == "127.0.0.1")
+        {
+            can = false;
+        }
+        return can;
+    }
+    #endregion
+  }
+}

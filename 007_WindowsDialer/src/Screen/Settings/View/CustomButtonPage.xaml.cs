@@ -1,0 +1,17 @@
+using System.Windows.Controls;
+
+namespace WindowsDialer.Screen.Settings.View
+{
+    /// <summary>
+    /// Interaction logic for CustomButtonPage.xaml
+    /// </summary>
+    public partial class CustomButtonPage : Page
+    {
+        #region Constructor
+        public CustomButtonPage()
+        {
+            InitializeComponent();
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,14 @@
+using DanteController.Model;
+
+namespace DanteController.Business.Adapter.DanteProperties
+{
+    /// <summary>
+    /// Handler with no body; this update leaves the device unchanged.
+    /// </summary>
+    public class GetTXFlowChangesAdapter : IDantePropertyAdapter
+    {
+        public void FillValueIntoDevice(Device d, object data)
+        {
+        }
+    }
+}

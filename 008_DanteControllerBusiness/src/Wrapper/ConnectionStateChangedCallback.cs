@@ -1,0 +1,7 @@
+namespace DanteController.Business.Wrapper
+{
+    /// <summary>
+    /// The connection state is passed as a raw integer.
+    /// </summary>
+    public delegate void ConnectionStateChangedCallback(int state);
+}

@@ -1,0 +1,38 @@
+using System.Windows;
+using DanteControllerFlow.ChannelView;
+using DanteControllerFlow.Manager;
+using DanteControllerFlow.Utility.CommunicationsBridge;
+using DanteController.Common.Controls.DanteTree;
+using Common.Selterel;
+
+namespace DanteControllerFlow.ChannelViewModel
+{
+    /// <summary>
+    /// Normal Output Ex ViewModel
+    /// </summary>
+    public class FlowNormalOutputExVM : FlowChannelVM
+    {
+        #region Constructors and Destructorss
+        /// <summary>
+        /// Always created in display edit mode, whatever edit mode the caller might want.
+        /// </summary>
+        public FlowNormalOutputExVM(uint id, RoutableType routableType, FlowManager layoutManager, FlowLazyChannelVM lazyParentVM)
+            : base(id, routableType, layoutManager, lazyParentVM, RoomRWrappers.Interfaces.EEditMode.Display)
+        {
+        }
+        #endregion
+
+        #region Operations
+        /// <summary>
+        /// Creates a new output view on every call and binds it to this view model. The lazy parent
+        /// caches the visual.
+        /// </summary>
+        public override UIElement CreateVisual()
+        {
+            _view = new FlowNormalOutputEx();
+            _view.DataContext = this;
+            return _view;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,40 @@
+using System.Windows;
+using DanteControllerFlow.ChannelView;
+using DanteControllerFlow.Manager;
+using DanteControllerFlow.Utility.CommunicationsBridge;
+using DanteController.Common.Controls.DanteTree;
+using DanteControllerFlow.Enumerations;
+using Common.Selterel;
+
+namespace DanteControllerFlow.ChannelViewModel
+{
+    /// <summary>
+    /// Normal Output Group Ex ViewModel
+    /// </summary>
+    public class FlowNormalOutputGroupExVM : FlowGroupVM
+    {
+        #region Constructors and Destructorss
+        /// <summary>
+        /// Builds an output group in display mode. Membership and model sync are kept by the lazy
+        /// parent.
+        /// </summary>
+        public FlowNormalOutputGroupExVM(uint id, RoutableType routableType, FlowManager layoutManager, FlowLazyGroupVM lazyParentVM)
+            : base(id, routableType, layoutManager, lazyParentVM)
+        {
+        }
+        #endregion
+
+        #region Operations
+        /// <summary>
+        /// Creates a new group view on every call and binds it to this view model. The lazy parent
+        /// caches the visual.
+        /// </summary>
+        public override UIElement CreateVisual()
+        {
+            _view = new FlowNormalOutputGroupEx();
+            _view.DataContext = this;
+            return _view;
+        }
+        #endregion
+    }
+}

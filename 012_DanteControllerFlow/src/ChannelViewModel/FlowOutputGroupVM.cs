@@ -1,0 +1,38 @@
+using System.Windows;
+using DanteControllerFlow.ChannelView;
+using DanteControllerFlow.Manager;
+using DanteControllerFlow.Utility.CommunicationsBridge;
+using DanteController.Common.Controls.DanteTree;
+using Common.Selterel;
+
+namespace DanteControllerFlow.ChannelViewModel
+{
+    /// <summary>
+    /// Output Group
+    /// </summary>
+    public class FlowOutputGroupVM : FlowGroupVM
+    {
+        #region Constructors and Destructorss
+        /// <summary>
+        /// Builds an output group in display mode. Membership is managed by the lazy parent.
+        /// </summary>
+        public FlowOutputGroupVM(uint id, RoutableType routableType, FlowManager layoutManager, FlowLazyGroupVM lazyParentVM)
+            : base(id, routableType, layoutManager, lazyParentVM)
+        {
+        }
+        #endregion
+
+        #region Operations
+        /// <summary>
+        /// Creates a new view on every call and binds it to this view model. The lazy parent caches
+        /// the visual.
+        /// </summary>
+        public override UIElement CreateVisual()
+        {
+            _view = new FlowOutputGroup();
+            _view.DataContext = this;
+            return _view;
+        }
+        #endregion
+    }
+}

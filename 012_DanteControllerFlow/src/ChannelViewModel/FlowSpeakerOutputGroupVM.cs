@@ -1,0 +1,35 @@
+using System;
+using System.Windows;
+using DanteControllerFlow.Manager;
+using DanteControllerFlow.ChannelView;
+
+using Common.Selterel;
+using Common.UI.Interfaces;
+namespace DanteControllerFlow.ChannelViewModel
+{
+    /// <summary>
+    /// Group block for speaker outputs; only the view it creates differs from the base group.
+    /// </summary>
+    public class FlowSpeakerOutputGroupVM : FlowGroupVM
+    {
+
+        public FlowSpeakerOutputGroupVM(UInt32 id,
+                            RoutableType routableType,
+                            FlowManager layoutManager, FlowLazyGroupVM lazyParentVM)
+            : base(id, routableType, layoutManager, lazyParentVM)
+        {
+        }
+
+
+        /// <summary>
+        /// Creates a new speaker output group view bound to this view model, replacing any earlier
+        /// view.
+        /// </summary>
+        public override UIElement CreateVisual()
+        {
+            this._view = new FlowSpeakerOutputGroup();
+            this._view.DataContext = this;    
+            return _view;
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using DanteControllerFlow.Manager;
+
+using ZoomAndPan.RoutingControl;
+using RoomRWrappers.Interfaces;
+using DanteControllerFlow.ChannelView;
+using Common.Selterel;
+using Common.UI.Interfaces;
+namespace DanteControllerFlow.ChannelViewModel
+{
+    /// <summary>
+    /// Standard microphone channel block, always created in design edit mode.
+    /// </summary>
+    public class FlowStandardMicVM : FlowChannelVM
+    {
+        public FlowStandardMicVM(UInt32 id,
+                          RoutableType routableType,
+                          FlowManager layoutManager,FlowLazyChannelVM lazyParentVM)
+            : base(id, routableType, layoutManager, lazyParentVM, EEditMode.Design)
+        {
+           
+        }
+
+        /// <summary>
+        /// Creates a new standard mic view with this view model as its data context, replacing any
+        /// earlier view.
+        /// </summary>
+        public override UIElement CreateVisual()
+        {
+            this._view = new FlowStandardMic();
+            this._view.DataContext = this;
+            return _view;
+        }
+    }
+}

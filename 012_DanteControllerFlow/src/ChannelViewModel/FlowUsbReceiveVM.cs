@@ -1,0 +1,35 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using DanteControllerFlow.Manager;
+using RoomRWrappers.Interfaces;
+using DanteControllerFlow.ChannelView;
+using Common.Selterel;
+using Common.UI.Interfaces;
+namespace DanteControllerFlow.ChannelViewModel
+{
+    /// <summary>
+    /// USB receive channel block, always created in design edit mode.
+    /// </summary>
+    public class FlowUsbReceiveVM : FlowChannelVM
+    {
+        public FlowUsbReceiveVM(UInt32 id,
+                          RoutableType routableType,
+                          FlowManager layoutManager, FlowLazyChannelVM lazyParentVM)
+            : base(id, routableType, layoutManager, lazyParentVM, EEditMode.Design)
+        {
+          
+        }
+
+        /// <summary>
+        /// Creates a new USB receive view with this view model as its data context, replacing any
+        /// earlier view.
+        /// </summary>
+        public override UIElement CreateVisual()
+        {
+            this._view = new FlowUsbReceive();
+            this._view.DataContext = this;
+            return _view;
+        }
+    }
+}

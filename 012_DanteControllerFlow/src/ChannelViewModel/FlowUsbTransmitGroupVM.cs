@@ -1,0 +1,34 @@
+using System;
+using System.Windows;
+using DanteControllerFlow.Manager;
+using ZoomAndPan.RoutingControl;
+using DanteControllerFlow.ChannelView;
+using Common.Selterel;
+using Common.UI.Interfaces;
+namespace DanteControllerFlow.ChannelViewModel
+{
+    /// <summary>
+    /// Group block for USB transmit channels; only the view it creates differs from the base group.
+    /// </summary>
+    public class FlowUsbTransmitGroupVM : FlowGroupVM
+    {
+        public FlowUsbTransmitGroupVM(UInt32 id,
+                            RoutableType routableType,
+                            FlowManager layoutManager, FlowLazyGroupVM lazyParentVM)
+            : base(id, routableType, layoutManager, lazyParentVM)
+        {
+           
+        }
+
+        /// <summary>
+        /// Creates a new USB transmit group view bound to this view model, replacing any earlier
+        /// view.
+        /// </summary>
+        public override UIElement CreateVisual()
+        {
+            this._view = new FlowUsbTransmitGroup();
+            this._view.DataContext = this;
+            return _view;
+        }
+    }
+}

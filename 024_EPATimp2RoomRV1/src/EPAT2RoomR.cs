@@ -1,0 +1,116 @@
+using WelsaTro;
+using System.Collections.Generic;
+using WelsaTro.Constants;
+using System;
+using Common.Interfaces;
+
+namespace EPATimp2RoomR_V1
+{
+	/// <summary>
+	/// Facade over one shared EPPT2RoomRCommon instance; each public member forwards to
+	/// CommandConverter or RoomRConverter.
+	/// </summary>
+	public class EPAT2RoomR : IRoomrConverter
+	{
+		CommandConverter _CommandConverter;
+		RoomRConverter _RoomrConverter;
+
+		EPPT2RoomRCommon _Common = new EPPT2RoomRCommon();
+
+		public enum EErrorCodes : byte
+		{
+			None,
+			SetPayloadFailed,
+			PayloadCreationFailed,
+			FileReadFailed,
+			FileDoesNotExist,
+			DestinationDirectoryCreationFailed,
+			FileCreationFailed,
+			FileCloseFailed,
+			RevisionMismatch,
+			CommandPrefixNotImplemented,
+			ConversionFailed,
+			MethodNotImplemented,
+			MacroCommandTranslationNotImplemented,
+			CommandCannotBeMacro,
+			MacroTranslationFailed,
+			CustomEventTranslationFailed,
+			PartialConversionFailed
+		}
+
+		public enum EUploadDownloadFileTypes : int
+		{
+			Application = 1,
+			Config = 2,
+			Syslog = 3,
+			Live = 4,
+			Kernel = 5,
+			Software = 6,
+			FirmwareBundle = 7,
+			TFTP = 8,
+			VBOX = 9,
+			LABELS = 10,
+			BFMFirmwareBundle = 11,
+		};
+
+		public EPAT2RoomR ()
+		{
+
+			// CommandConverter must exist first because RoomRConverter is built with it and shares
+			// the same common state.
+			_CommandConverter = new CommandConverter(_Common);
+			_RoomrConverter = new RoomRConverter(_Common, _CommandConverter);
+		}
+
+		private CKernel _Kernel;
+		public CKernel Kernel
+		{
+			get { return _Kernel; }
+			set
+			{
+				// Setting the kernel pushes it to both converters, so replace it through this
+				// property to keep all three in step.
+				_Kernel = value;
+				_CommandConverter.Kernel = _Kernel;
+				_RoomrConverter.Kernel = _Kernel;
+			}
+		}
+
+		/// <summary>
+		/// Convert from EPA command to a C1 packet which the kernel can process
+		/// </summary>
+		public bool ConvertFromEpa(CVTable vtable, byte[] epaPacket, out C1Packet.SPacket roomrPacket, out bool commandNotSupported)
+		{
+			// Always false here; unsupported commands surface only through the returned bool.
+			commandNotSupported = false;
+
+			return _CommandConverter.ConvertFromEpa(vtable, epaPacket, out roomrPacket);
+		}
+
+		public bool ConvertToEPA(C1Packet.SPacket roomrPacket, out byte[] epaPacket, CVTable vtable)
+		{
+			// The vtable argument is not passed on; conversion to EPA depends only on the packet.
+			return _CommandConverter.ConvertToEPA(roomrPacket, out epaPacket);
+		}
+
+		public Dictionary<string, EDataType> GroupTypes
+		{
+			get { return _CommandConverter.GroupTypes; }
+			set { _CommandConverter.GroupTypes = value; }
+		}
+
+		/// <summary>
+		/// The error argument is passed by ref and is meaningful only when this returns false.
+		/// </summary>
+		public bool ConvertLiveValues(string directoryToFileSet, ref List<C1Packet.SPacket> commands, ref EErrorCodes error, ref CVTableCmd vtable)
+		{
+			return _RoomrConverter.ConvertLiveValues(directoryToFileSet, ref commands, ref error, ref vtable);
+		}
+
+		public bool ConvertToCSV(CVTable vtable, string csvDestinationPath, ref EErrorCodes error)
+		{
+			return _RoomrConverter.ConvertToCSV(vtable, csvDestinationPath, ref error);
+		}
+
+	}
+}

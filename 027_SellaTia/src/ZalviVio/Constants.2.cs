@@ -1,0 +1,16 @@
+using RoomR_V10.Rm;
+using RoomR_V10.RmGraph;
+
+namespace ZalviVio
+{
+    public partial class Constants
+    {
+        #region constructor
+        /// <summary>
+        /// Explicit public parameterless constructor; other partial parts may add members.
+        /// </summary>
+        public Constants() { }
+        #endregion
+    }
+
+}

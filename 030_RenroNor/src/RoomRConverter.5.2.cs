@@ -1,0 +1,14 @@
+namespace RenroNor
+{
+    public partial class RoomRConverter
+    {
+        /// <summary>
+        /// Always succeeds without doing anything.
+        /// </summary>
+        private bool ParseDeviceResources()
+        {
+            bool ret = true;
+            return ret;
+        }
+    }
+}

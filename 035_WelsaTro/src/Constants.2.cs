@@ -1,0 +1,12 @@
+namespace WelsaTro
+{
+    public partial class Constants
+    {
+        /// <summary>
+        /// Declared here, so no other part of Constants may declare one.
+        /// </summary>
+        public Constants()
+        {
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+
+namespace WelsaTro
+{
+
+    // SINGLE OPERAND INTERFACE
+    //
+    // This enables the OperandGroup to be received within the base target device
+    //
+    public interface ISingleOperandGroupCommand : IRCommand
+    {
+
+        /// <summary>
+        /// Extends IRCommand, so implementers also provide XML serialization and GetPacketData.
+        /// </summary>
+        UInt32 GroupID { get; set; }
+
+        UInt32 GroupType { get; set; }
+
+        String GroupName { get; set; }
+
+        CLocationID LocationID { get; set; }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+
+namespace Common.Attributes
+{
+    [AttributeUsage(AttributeTargets.Property
+        | AttributeTargets.Class
+        | AttributeTargets.Field,
+        AllowMultiple = false)]
+    public sealed class UtahCmdLangAttribute : Attribute
+    {
+        public UtahCmdLangAttribute(UtahCmdLangControl controlValue)
+        {
+            ControlValue = controlValue;
+        }
+
+        public UtahCmdLangControl ControlValue { get; private set; }
+    }
+
+    /// <summary>
+    /// Values are powers of two so they can be combined, for example Hidden | Filter = 3.
+    /// </summary>
+    [Flags]
+    public enum UtahCmdLangControl
+    {
+        None = 0,
+        Hidden = 1,
+        Filter = 2,
+        Toggleable = 4
+    }
+}

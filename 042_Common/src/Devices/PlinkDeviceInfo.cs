@@ -1,0 +1,297 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common.Devices
+{
+    /// <summary>
+    /// Each PLINK product has defined <see cref="PlinkDeviceObject"/>s.  This class defines the 
+    /// number of each object for a specific product
+    /// </summary>
+    public class PlinkDeviceInfo
+    {
+        #region types
+        /// <summary>
+        /// Only the first seven values have a display name and a default name. none and All get an
+        /// empty string from both lookups.
+        /// </summary>
+        public enum PlinkProductID
+        {
+            none,
+            BeamformingMic2,
+            Dialog20,
+            CP2_GPIO_Expander,
+            CP2_USB_Expander,
+            CTBeamformingMic,
+            CTDanteBeamformingMic,
+            Bluetooth_Expander,
+            All,
+        }
+
+        public enum PlinkDeviceObject
+        {
+            None,
+            Microphone,
+            USB,
+            USBRx,
+            USBTx,
+            GPIOLogicInput,
+            GPIOOpenCollectorOutput,
+            DialogMic,
+            XUSB,
+            XUSBRx,
+            XUSBTx,
+            BeamformingMic2,
+            CTBeamformingMic,
+            CTDanteBeamformingMic,
+            Bluetooth,
+            BluetoothRx,
+            BluetoothTx,
+            CTSpeaker,
+        }
+        #endregion
+
+        #region Constants
+        public const string BEAMFORMER2_NAME = "Beamforming Mic Array 2";
+        public const string DIALOG20_PRODUCT_NAME = "DIALOG 20";
+        public const string CP2_GPIO_EXPANDER_PRODUCT_NAME = "CONVERGE Pro 2 GPIO Expander";
+        public const string CP2_USB_EXPANDER_PRODUCT_NAME = "CONVERGE Pro 2 USB Expander";
+        public const string CTBEAMFORMER_NAME = "BMA CT";
+        public const string CTSPEAKER_NAME = "BMA CT Speaker";
+        public const string CTDANTEBEAMFORMER_NAME = "BMA CTD Dante";        
+        public const string BLUETOOTH_NAME = "Bluetooth Interface";
+
+        // These are the default DeviceName values for PLINK-enabled DSPs
+        public const string BEAMFORMER2_DEFAULT_NAME = "BFMic2";
+        public const string DIALOG20_DEFAULT_NAME = "DIALOG20";
+        public const string CONNECT_GPIO_DEFAULT_NAME = "CP2_GPIO_Exp";
+        public const string CONNECT_USB_DEFAULT_NAME = "CP2_USB_Exp";
+        public const string BEAMFORMERCT_DEFAULT_NAME = "BMA CT";
+        public const string CTSPEAKER_DEFAULT_NAME = "BMA CT Speaker";
+        public const string BEAMFORMERCTDANTE_DEFAULT_NAME = "BMA CTD";
+        public const string BLUETOOTH_DEFAULT_NAME = "Bluetooth_Exp"; 
+        /// <summary>
+        /// Inclusive range for Beamforming Mic 2, so 16 possible values (0 through 15).
+        /// </summary>
+        public const int MIN_DID_BEAMFORMER2 = 0;
+        public const int MAX_DID_BEAMFORMER2 = 15;       
+
+        // For each PLINK product, define the number of each DeviceObject.
+        public const int MICROPHONES_BEAMFORMER = 0;
+        public const int MICROPHONES_DIALOG20 = 2;
+        public const int MICROPHONES_DIALOG20_REDUNDANCY = 1;
+        public const int MICROPHONES_CP2_GPIO_EXPANDER = 0;
+        public const int MICROPHONES_CP2_USB_EXPANDER = 0;
+
+        public const int USBS_BEAMFORMER = 0;        
+        public const int USBS_DIALOG20 = 0;
+        public const int USBS_CP2_GPIO_EXPANDER = 0;
+        public const int USBS_CP2_USB_EXPANDER = 0;
+        public const int USBS_CP2_USB_EXPANDER_TOTAL = 2; // total = Rx + Tx
+
+        public const int XUSBS_BEAMFORMER = 0;
+        public const int XUSBS_DIALOG20 = 0;
+        public const int XUSBS_CP2_GPIO_EXPANDER = 0;
+        public const int XUSBS_CP2_USB_EXPANDER = 2; // total = Rx + Tx
+
+
+        public const int GPIO_LOGIC_INPUTS_BEAMFORMER = 0;
+        public const int GPIO_LOGIC_INPUTS_DIALOG20 = 0;
+        public const int GPIO_LOGIC_INPUTS_CP2_GPIO_EXPANDER = 12;
+        public const int GPIO_LOGIC_INPUTS_CP2_USB_EXPANDER = 0;
+
+        public const int GPIO_OPEN_COLLECTOR_OUTPUT_BEAMFORMER = 0;
+        public const int GPIO_OPEN_COLLECTOR_OUTPUT_DIALOG20 = 0;
+        public const int GPIO_OPEN_COLLECTOR_OUTPUT_CP2_GPIO_EXPANDER = 12;
+        public const int GPIO_OPEN_COLLECTOR_OUTPUT_CP2_USB_EXPANDER = 0;
+
+        public const int DIALOG_MIC_BEAMFORMER = 0;
+        public const int DIALOG_MIC_DIALOG20 = 2;
+        public const int DIALOG_MIC_CP2_GPIO_EXPANDER = 0;
+        public const int DIALOG_MIC_CP2_USB_EXPANDER = 0;
+
+        public const int CTSPEAKER_TOTAL = 2;
+        public const int BLUETOOTH_CP2_EXPANDER = 3;
+
+        #endregion
+
+        /// <summary>
+        /// Built on the first count query and then reused for the life of this instance. Only four
+        /// products get a table.
+        /// </summary>
+        private Dictionary<PlinkProductID, Dictionary<PlinkDeviceObject, int>> _plinkDeviceObjectDictionaries;
+
+        public PlinkDeviceInfo()
+        {
+        }
+
+        /// <summary>
+        /// Display name for a product. Returns an empty string for none, All or any value not
+        /// listed.
+        /// </summary>
+        public static string GetDeviceTypeName(PlinkProductID productID)
+        {
+            switch (productID)
+            {
+                case PlinkProductID.BeamformingMic2:
+                    return (BEAMFORMER2_NAME);
+                case PlinkProductID.Dialog20:
+                    return (DIALOG20_PRODUCT_NAME);
+                case PlinkProductID.CP2_GPIO_Expander:
+                    return (CP2_GPIO_EXPANDER_PRODUCT_NAME);
+                case PlinkProductID.CP2_USB_Expander:
+                    return (CP2_USB_EXPANDER_PRODUCT_NAME);
+                case PlinkProductID.CTBeamformingMic:
+                    return (CTBEAMFORMER_NAME);
+                case PlinkProductID.CTDanteBeamformingMic:
+                    return (CTDANTEBEAMFORMER_NAME);
+                case PlinkProductID.Bluetooth_Expander:
+                    return (BLUETOOTH_NAME);
+                default:
+                    return ("");
+            }
+        }
+
+        /// <summary>
+        /// Returns 0 when the product has no table or the object has no entry in that table. For
+        /// example, (CP2_GPIO_Expander, GPIOLogicInput) gives 12. (CTBeamformingMic, Microphone)
+        /// and (CP2_USB_Expander, XUSBRx) both give 0, because CT, CT Dante and Bluetooth have no
+        /// table and only the XUSB total is stored.
+        /// </summary>
+        public int GetPLinkDeviceObjectCount(PlinkProductID plinkDevType, PlinkDeviceObject plinkDevObject)
+        {
+            // Lazy build: the tables exist only after the first call reaches here.
+            if (_plinkDeviceObjectDictionaries == null)
+            {
+                InitDictionaries();
+            }
+
+            Dictionary<PlinkDeviceObject, int> plinkObjCnt;
+            int objCount;
+            // The null check on the inner table and both failed lookups all fall through to 0
+            // instead of throwing.
+            if (_plinkDeviceObjectDictionaries.TryGetValue(plinkDevType, out plinkObjCnt) && plinkObjCnt != null
+                && plinkObjCnt.TryGetValue(plinkDevObject, out objCount))
+            {
+                return (objCount);
+            }
+            else
+            {
+                return (0);
+            }
+        }
+
+        /// <summary>
+        /// Default DeviceName for a product. Returns an empty string for none and All. No product
+        /// ID maps to CTSPEAKER_DEFAULT_NAME, so this method never returns it.
+        /// </summary>
+        public string GetPLinkDeviceDefaultName(PlinkProductID prodID)
+        {
+            switch (prodID)
+            {
+                case PlinkProductID.BeamformingMic2:
+                    return BEAMFORMER2_DEFAULT_NAME;
+                case PlinkProductID.Dialog20:
+                    return DIALOG20_DEFAULT_NAME;
+                case PlinkProductID.CP2_USB_Expander:
+                    return CONNECT_USB_DEFAULT_NAME;
+                case PlinkProductID.CP2_GPIO_Expander:
+                    return CONNECT_GPIO_DEFAULT_NAME;
+                case PlinkProductID.CTBeamformingMic:
+                    return BEAMFORMERCT_DEFAULT_NAME;
+                case PlinkProductID.CTDanteBeamformingMic:
+                    return BEAMFORMERCTDANTE_DEFAULT_NAME;
+                case PlinkProductID.Bluetooth_Expander:
+                    return BLUETOOTH_DEFAULT_NAME;
+                default:
+                    return (string.Empty);
+            }
+        }
+
+        /// <summary>
+        /// The counts below are literals that repeat the constants above, for example Dialog20
+        /// Microphone 2 = MICROPHONES_DIALOG20. A change to one must be copied to the other.
+        /// Dictionary.Add throws on a duplicate key, so each product may be added only once.
+        /// </summary>
+        private void InitDictionaries()
+        {
+            _plinkDeviceObjectDictionaries = new Dictionary<PlinkProductID, Dictionary<PlinkDeviceObject, int>>();
+
+            Dictionary<PlinkDeviceObject, int> beamformerObjDict = new Dictionary<PlinkDeviceObject, int>
+                {
+                    {PlinkDeviceObject.Microphone, 0},
+                    {PlinkDeviceObject.USB, 0},
+                    {PlinkDeviceObject.XUSB, 0},
+                    {PlinkDeviceObject.GPIOLogicInput, 0},
+                    {PlinkDeviceObject.GPIOOpenCollectorOutput, 0},
+                    {PlinkDeviceObject.DialogMic, 0},
+                    {PlinkDeviceObject.Bluetooth, 0},
+                    {PlinkDeviceObject.CTBeamformingMic, 0},
+                    {PlinkDeviceObject.CTDanteBeamformingMic, 0}
+                };
+
+            _plinkDeviceObjectDictionaries.Add(PlinkProductID.BeamformingMic2, beamformerObjDict);
+
+            Dictionary<PlinkDeviceObject, int> dialog20ObjDict = new Dictionary<PlinkDeviceObject, int>
+                {
+                    {PlinkDeviceObject.Microphone, 2},
+                    {PlinkDeviceObject.USB, 0},
+                    {PlinkDeviceObject.XUSB, 0},                    
+                    {PlinkDeviceObject.GPIOLogicInput, 0},
+                    {PlinkDeviceObject.GPIOOpenCollectorOutput, 0},
+                    {PlinkDeviceObject.DialogMic, 2},
+                    {PlinkDeviceObject.Bluetooth, 0},
+                    {PlinkDeviceObject.CTBeamformingMic, 0},
+                    {PlinkDeviceObject.CTDanteBeamformingMic, 0}
+                };
+
+            _plinkDeviceObjectDictionaries.Add(PlinkProductID.Dialog20, dialog20ObjDict);
+
+            // XUSB 2 is the Rx + Tx total, matching XUSBS_CP2_USB_EXPANDER. XUSBRx and XUSBTx have
+            // no entries of their own.
+            Dictionary<PlinkDeviceObject, int> connectUSBObjDict = new Dictionary<PlinkDeviceObject, int>
+                {
+                    {PlinkDeviceObject.Microphone, 0},
+                    {PlinkDeviceObject.USB, 0},
+                    {PlinkDeviceObject.XUSB, 2},
+                    {PlinkDeviceObject.GPIOLogicInput, 0},
+                    {PlinkDeviceObject.GPIOOpenCollectorOutput, 0},
+                    {PlinkDeviceObject.DialogMic, 0},
+                    {PlinkDeviceObject.Bluetooth, 0},
+                    {PlinkDeviceObject.CTBeamformingMic, 0},
+                    {PlinkDeviceObject.CTDanteBeamformingMic, 0}
+                };
+            
+            _plinkDeviceObjectDictionaries.Add(PlinkProductID.CP2_USB_Expander, connectUSBObjDict);
+
+            // 12 logic inputs and 12 open-collector outputs, matching the GPIO_*_CP2_GPIO_EXPANDER
+            // constants.
+            Dictionary<PlinkDeviceObject, int> connectGPIOObjDict = new Dictionary<PlinkDeviceObject, int>
+                {
+                    {PlinkDeviceObject.Microphone, 0},
+                    {PlinkDeviceObject.USB, 0},
+                    {PlinkDeviceObject.XUSB, 0},
+                    {PlinkDeviceObject.GPIOLogicInput, 12},
+                    {PlinkDeviceObject.GPIOOpenCollectorOutput, 12},
+                    {PlinkDeviceObject.DialogMic, 0},
+                    {PlinkDeviceObject.Bluetooth, 0},
+                    {PlinkDeviceObject.CTBeamformingMic, 0},
+                    {PlinkDeviceObject.CTDanteBeamformingMic, 0}
+                };
+
+            _plinkDeviceObjectDictionaries.Add(PlinkProductID.CP2_GPIO_Expander, connectGPIOObjDict);
+        }
+
+        /// <summary>
+        /// Order here differs from the enum order. CTDanteBeamformingMic and Bluetooth_Expander
+        /// have names but are not listed.
+        /// </summary>
+        public static List<PlinkProductID> PlinkDeviceTypes = new List<PlinkProductID>()
+            {
+                PlinkProductID.BeamformingMic2,
+                PlinkProductID.CP2_USB_Expander,
+                PlinkProductID.Dialog20,
+                PlinkProductID.CP2_GPIO_Expander,
+                PlinkProductID.CTBeamformingMic
+            };
+    }
+}

@@ -1,0 +1,12 @@
+using CommonResources;
+using Common.Properties;
+
+namespace Common.Enumerations
+{
+    /// <summary>
+    /// Values start at 1, so a default 0 is neither mode.
+    /// </summary>
+    public enum EOperationMode
+    {        [LocalizableDescriptionAttribute("OperationMode_SimpleRoom", typeof(Common.Properties.Resources))]        SimpleRoom = 1,
+        [LocalizableDescriptionAttribute("OperationMode_AdvancedRoom", typeof(Common.Properties.Resources))]        AdvancedRoom = 2    }
+}

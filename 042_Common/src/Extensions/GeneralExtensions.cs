@@ -1,0 +1,22 @@
+using System;
+using System.Reflection;
+
+namespace Common.Extensions
+{
+    public static class GeneralExtensions
+    {
+        public static bool IsObsolete(this Enum value)
+        {
+            // Needs a single named member. Undefined numbers or combined flags have no matching
+            // field, so GetField returns null and this throws.
+            ObsoleteAttribute[] attributes = (ObsoleteAttribute[])value.GetType().GetField(value.ToString()).GetCustomAttributes(typeof(ObsoleteAttribute), false);
+            return attributes != null && attributes.Length > 0;
+        }
+
+        public static bool IsObsolete(this FieldInfo fi)
+        {
+            ObsoleteAttribute[] attributes = (ObsoleteAttribute[]) fi.GetCustomAttributes(typeof (ObsoleteAttribute), false);
+            return attributes != null && attributes.Length > 0;
+        }
+    }
+}

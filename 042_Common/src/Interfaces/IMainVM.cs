@@ -1,0 +1,27 @@
+using RmrProtocol_V10;
+using Common.BusinessLogic;
+using Common.Enumerations;
+using Utahsystem;
+
+namespace Common.Interfaces
+{
+	public interface IMainVM
+	{
+		CommonAppInfo CmmAppInfo { get; }
+
+		ISelect SelectAgent { get; }
+        int MajorVersion { get; }
+        int MinorVersion { get; }
+
+        void MainVM_Connect(IDiscoveryDeviceInfo deviceInfo);
+		void MainVM_NewDocument(EActiveProduct products);
+		void MainVM_OpenDocument(EActiveProduct products);
+		void MainVM_OpenMru(string filename);
+		void MainVM_LoadApp(EActiveProduct app);
+		bool SaveDeviceProject();
+        /// <summary>
+        /// A subroom is addressed by its room ID together with its own ID.
+        /// </summary>
+        void RenameSubroom(uint roomID, uint subroomID);
+    }
+}

@@ -1,0 +1,14 @@
+namespace Common.Interfaces
+{
+	using Utahsystem;
+
+	public interface INameableObject
+	{
+		/// <summary>
+		/// The ID and the type together identify an object that can be named.
+		/// </summary>
+		uint NameableID { get; }
+
+		ENameableObjectType NameableObjectType { get; }
+	}
+}

@@ -1,0 +1,2072 @@
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using Common.Interfaces;
+using RmrProtocol_V10;
+using Common.ValidationRules;
+using Common.Enumerations;
+
+namespace Common
+{
+    /// <summary>
+    /// The class is mostly static tables and type converters. An instance holds only a name, but
+    /// ConvertChannelTypeToAllocationType is an instance method and needs one.
+    /// </summary>
+    public class Utahsystem
+    {
+        /// <summary>
+        /// These are const, so the value is compiled into every assembly that reads it. Changing it
+        /// takes a rebuild of those assemblies, not just this one.
+        /// </summary>
+        public const bool IsCommTestAvailable = true;
+        public const bool IsVoIPAutoConfigAvailable = false;
+
+        public const bool IsNAPTRAvailable = true;
+        public const bool IsTLSAvailable = true;
+
+        public static readonly string GainStructureDocURL = "https://www.audiovendor.example/sites/default/files/2019-05/Optimizing%20Gain%20Structure%20CP2.pdf";
+        public static readonly string SerialCommandGuideURL = "https://www.audiovendor.example/sites/default/files/2020-10/DOC-0293-001v1.9_serial_cmd_ref_manual_2020_10_22.pdf";
+        public static readonly string AECAssignmentDocURL = "https://www.audiovendor.example/sites/default/files/2019-05/CP2%20AEC%20Referencing.pdf";
+        public static readonly string VoipWorkSheetURL = "https://www.audiovendor.example/sites/default/files/2019-05/CP2%20VoIP%20SIP%20Worksheet.pdf";
+
+        public static readonly string DIALOG360_SERIALNUMBER = "0000-0000-05";
+        public static readonly string CTHBMA_SERIALNUMBER = "0000-0000-04";
+        public static readonly string BLUETOOTH_SERIALNUMBER = "0000-0000-03";
+
+        public static readonly bool USE_WEB_HELP = true;
+        public static readonly string WEB_HELP_URL = "https://www.audiovendor.example/console-ai-documents";
+
+        //************************************************************************************
+        // Strings for config file.
+        public const string GPIOControlTypeName = "Control"; // Display string referenced in config file; do not change.
+        public const string GPIOStatusTypeName = "Status"; // Display string referenced in config file; do not change.
+        public const string GPIOOpenCollectorOutputTypeName = "Open Collector Output"; // Display string referenced in config file; do not change.
+        public const string GPIOPoweredLogicTypeName = "Powered Logic Output"; // Display string referenced in config file; do not change.
+        public const string GPIOLogicInputTypeName = "Logic Input"; // Display string referenced in config file; do not change.
+        public const string GenericGPIOPinName = "Pin"; // BaseName for any new GPIO; used only when another source doesn't have a default BaseName to use.
+
+        // Default naming patterns for standard configuration.
+        public const string GPIOControlBaseName = "Control";
+        public const string GPIOStatusBaseName = "Status";
+        public const string GPIOOpenCollectorOutputBaseName = "GPIO_OC_Out";
+        public const string GPIOPoweredLogicBaseName = "GPIO_PL_Out";
+        public const string GPIOLogicInputBaseName = "GPIO_LogicIn";
+
+        //************************************************************************************
+
+        // These are also the default names.
+        public static readonly string[] PhysicalComponentNames = {
+                                                                     Properties.Resources.UtahsystemMicrophone,               // Index: 0
+                                                                     Properties.Resources.UtahsystemBasicMicrophone,          // Index: 1
+                                                                     Properties.Resources.UtahsystemBeamformingMic,           // Index: 2
+                                                                     Properties.Resources.UtahsystemLineInput,                // Index: 3
+                                                                     Properties.Resources.UtahsystemTelco,                    // Index: 4
+                                                                     Properties.Resources.UtahsystemOutput,                   // Index: 5
+                                                                     Properties.Resources.UtahsystemDanteLineInput,           // Index: 6
+                                                                     Properties.Resources.UtahsystemDanteOutput,              // Index: 7
+                                                                     Properties.Resources.UtahOutputGR,                       // Index: 8
+                                                                     Properties.Resources.UtahsystemUSB,                      // Index: 9
+                                                                     Properties.Resources.UtahsystemVOIP,                     // Index: 10
+                                                                     Properties.Resources.UtahsystemSpeakerOutput,            // Index: 11
+                                                                     Properties.Resources.UtahsystemStandardMicrophone,       // Index: 12
+                                                                     Properties.Resources.UtahsystemDialogMicrophone,         // Index: 13
+                                                                     Properties.Resources.UtahsystemSkype,                    // Index: 14
+                                                                     Properties.Resources.UtahsystemXUSB,                     // Index: 15
+                                                                     Properties.Resources.UtahsystemHuddleMic,                // Index: 16
+                                                                     Properties.Resources.UtahsystemHuddleOutput,             // Index: 17
+                                                                     Properties.Resources.UtahsystemHuddleSpeaker,            // Index: 18
+                                                                     Properties.Resources.UtahsystemHuddleAux,                // Index: 19
+                                                                     Properties.Resources.UtahsystemHuddleLineInput,          // Index: 20
+                                                                     Properties.Resources.UtahsystemBlueTooth,                // Index: 21
+                                                                     Properties.Resources.UtahsystemBeamformingMicCT,         // Index: 22
+                                                                     Properties.Resources.UtahsystemBeamformingMicCTD,        // Index: 23
+                                                                     Properties.Resources.UtahsystemCTSpeaker,                // Index: 24
+                                                                     Properties.Resources.MixerBlock,                         // Index: 25
+                                                                     Properties.Resources.UtahsystemBeamformingMicCTH,        // Index: 26
+                                                                     Properties.Resources.UtahsystemCTHSpeaker,               // Index: 27
+                                                                     Properties.Resources.UtahsystemBeamformingMicCT2,        // Index: 28
+                                                                     Properties.Resources.UtahsystemCT2Speaker,               // Index: 29
+                                                                     Properties.Resources.UtahsystemCT2SRSubmix               // Index: 30
+                                                                 };
+
+        // These names are read from the config database; do not change.
+        public static readonly string[] PhysicalComponentDefaultBaseName = {
+                                                                               Properties.Resources.UtahSysDefaultNameMic,                // Index: 0
+                                                                               Properties.Resources.UtahSysDefaultNameBasicMic,           // Index: 1
+                                                                               Properties.Resources.UtahSysDefaultNameBFMic,              // Index: 2
+                                                                               Properties.Resources.UtahSysDefaultNameLineInput,          // Index: 3
+                                                                               Properties.Resources.UtahSysDefaultNameTelco,              // Index: 4
+                                                                               Properties.Resources.UtahSysDefaultNameOutput,             // Index: 5
+                                                                               Properties.Resources.UtahSysDefaultNameDanteLineInput,     // Index: 6
+                                                                               Properties.Resources.UtahSysDefaultNameDanteOutput,        // Index: 7
+                                                                               Properties.Resources.UtahSysDefaultNameOutputGR,           // Index: 8
+                                                                               Properties.Resources.UtahSysDefaultNameUSB,                // Index: 9
+                                                                               Properties.Resources.UtahSysDefaultNameVOIP,               // Index: 10
+                                                                               Properties.Resources.UtahSysDefaultSpeakerOutput,          // Index: 11
+                                                                               Properties.Resources.UtahSysDefaultStandardMicrophone,     // Index: 12
+                                                                               Properties.Resources.UtahSysDefaultDialogMicrophone,       // Index: 13
+                                                                               Properties.Resources.UtahSysDefaultNameSkype,              // Index: 14
+                                                                               Properties.Resources.UtahSysDefaultNameXUSB,               // Index: 15
+                                                                               Properties.Resources.UtahSysDefaultNameHuddleMic,          // Index: 16
+                                                                               Properties.Resources.UtahSysDefaultNameHuddleOutput,       // Index: 17
+                                                                               Properties.Resources.UtahSysDefaultNameHuddleSpeaker,      // Index: 18
+                                                                               Properties.Resources.UtahSysDefaultNameHuddleAux,          // Index: 19
+                                                                               Properties.Resources.UtahSysDefaultNameHuddleLineInput,    // Index: 20
+                                                                               Properties.Resources.UtahSysDefaultNameBluetooth,          // Index: 21
+                                                                               Properties.Resources.UtahSysDefaultNameBFMicCT,            // Index: 22
+                                                                               Properties.Resources.UtahSysDefaultNameBFMicCTD,           // Index: 23
+                                                                               Properties.Resources.UtahSysDefaultNameBFMicCTSpeaker,     // Index: 24
+                                                                               Properties.Resources.UtahSysDefaultNameMixerBlock,         // Index: 25
+                                                                               Properties.Resources.UtahSysDefaultNameBFMicCTH,           // Index: 26
+                                                                               Properties.Resources.UtahSysDefaultNameBFMicCTHSpeaker,    // Index: 27
+                                                                               Properties.Resources.UtahSysDefaultNameBFMicCT2,           // Index: 28
+                                                                               Properties.Resources.UtahSysDefaultNameBFMicCT2Speaker,    // Index: 29
+                                                                               Properties.Resources.UtahSysDefaultNameCT2SRSubmix         // Index: 30
+                                                                           };
+
+        // Above two arrays must stay in sync.
+
+        // These names are read from the config database; do not change.
+        public static readonly string[] DeviceResourceTypeName = {
+                                                                     "",
+                                                                     Properties.Resources.ProcBlockTypeName,
+                                                                     Properties.Resources.FaderTypeName
+                                                                 };
+        /// <summary>
+        /// This array has five entries against three in DeviceResourceTypeName, so indexes 3 and 4
+        /// are valid only here.
+        /// </summary>
+        public static readonly string[] DeviceResourceDefaultBaseName = {
+                                                                            "", // Not used; See: ModelResourceBase.Name_Set()
+                                                                            Properties.Resources.ProcBlockDefaultName,
+                                                                            Properties.Resources.FaderDefaultName,
+                                                                            "", // Not used; See: ModelResourceBase.Name_Set()
+                                                                            Properties.Resources.HuddleProcBlockDefaultName
+                                                                        };
+
+        /// <summary>
+        /// The keys are decimal, and only 4m and 2m exist. The indexer throws KeyNotFoundException
+        /// for any other key, so use TryGetValue or ContainsKey first. Decimal equality ignores
+        /// trailing zeros, so 4.0m finds the 4m entry.
+        /// </summary>
+        public static readonly Dictionary<decimal, int> GATING_GROUPS_MAX_GROUPS = new Dictionary<decimal, int>() { { 4m, 8 }, { 2m, 7 } };
+
+        /// <summary>
+        /// There are two entries, receive first and transmit second. RoomChannelDefaultBaseName
+        /// below uses the same order, and both arrays accept only index 0 or 1.
+        /// </summary>
+        public static readonly string[] RoomChannelTypeNames = {
+                                                                   Properties.Resources.UtahsystemRoomReceiveChannelTypeName,
+                                                                   Properties.Resources.UtahsystemRoomTransmitChannelTypeName
+                                                               };
+        public static readonly string[] RoomChannelDefaultBaseName = {
+                                                                         Properties.Resources.UtahsystemRoomReceiveChannelDefaultName,
+                                                                         Properties.Resources.UtahsystemRoomTransmitChannelDefaultName
+                                                                     };
+        /// <summary>
+        /// Positions line up with the EPartitionResourceType values 0 to 4 (None, MixerBlock,
+        /// RoutingGroup, ControlGroup, ColoredBox), so None pairs with the empty string. The mixer
+        /// entry is a literal rather than a resource, so it is not localized.
+        /// </summary>
+        public static readonly string[] PartitionResourceDefaultBaseName = {
+                                                                              "",
+                                                                              "Mixer Block",
+                                                                              Properties.Resources.UtahsystemRoutingGroupDefaultBaseName,
+                                                                              Properties.Resources.UtahsystemControlGroupDefaultBaseName,
+                                                                              Properties.Resources.UtahsystemColoredBoxDefaultBaseName
+                                                                          };
+        public static readonly string CameraDefaultBaseName = "Camera";
+        public static readonly string CameraName = "Camera";
+        public static readonly string GatingGroupDefaultBaseName = Properties.Resources.UtahsystemGatingGroupDefaultBaseName;
+        public static readonly string GatingGroupName = Properties.Resources.UtahsystemGatingGroupName;
+        public static readonly string ProcBlockDefaultBaseName = Properties.Resources.UtahsystemProcBlockDefaultBaseName;
+        public static readonly string FaderDefaultBaseName = Properties.Resources.UtahsystemFaderDefaultBaseName;
+        public static readonly string RoutingGroupDefaultBaseName = Properties.Resources.UtahsystemRoutingGroupDefaultBaseName;
+
+        private string _systemName = string.Empty;
+
+        /// <summary>
+        /// Name starts as the empty string.
+        /// </summary>
+        public Utahsystem()
+        {
+        }
+
+        public Utahsystem(string sysName)
+        {
+            _systemName = sysName;
+        }
+
+        /// <summary>
+        /// Null, empty or whitespace-only values are ignored and the old name stays. The
+        /// constructor assigns without this check, so Name can still be null after new
+        /// Utahsystem(null).
+        /// </summary>
+        public string Name
+        {
+            get
+            {
+                return _systemName;
+            }
+            set
+            {
+                if (string.IsNullOrWhiteSpace(value))
+                    return;
+                _systemName = value;
+            }
+        }
+
+        // ******** Order of values is important. ********
+        public enum CrosspointType
+        {
+            /// <summary>
+            /// No member has the value 2. A cast from 2, or from anything above 0x0A, gives a value
+            /// that matches none of the names.
+            /// </summary>
+            None = 0x00000000,
+            Crosspoint = 0x00000001,
+            Gated = 0x00000003,
+            NonGated = 0x00000004,
+            PreAEC = 0x00000005,
+            Clear = 0x00000006,
+            DanteSubscribing = 0x00000007,
+            DanteSubscribeSucccess = 0x00000008,
+            DanteSubscribedError = 0x00000009,
+            Unresolved = 0x0000000A
+        }
+
+        // ******** Order of values is important. ********
+        public enum ECommonAction
+        {
+            Add,
+            Delete,
+            Update,
+            None
+        }
+
+        // ******** Order of values is important. ********
+        public enum EConfigGroupingMode
+        {
+            Components,
+            Groups,
+            All
+        }
+
+        public enum EDividerOrientationType
+        {
+            Vertical,
+            Horizontal
+        }
+
+        public enum EDividerType
+        {
+            GPIODivider,
+            NonGPIODivider
+        }
+
+        // ******** Order of values is important. ********
+        public enum EEventType
+        {
+            None,	        //0 Supports GUI multi-select. Represents "<<Multiple>>". Not an action.
+            GPIOHigh,    //1
+            GPIOLow,     //2	
+            Timer,			//3
+            Logical         //4
+        }
+
+        public enum EFileTypes
+        {
+            /// <summary>
+            /// Each value is a single bit, so file types can be combined with | even without
+            /// [Flags]. The bit positions do not match EUtahConsoleApp (Huddle is 0x04 here and
+            /// 0x08 there), so never cast between the two enums.
+            /// </summary>
+            None = 0x00,
+            ConvergeMatrix = 0x01,
+            TimpNR = 0x02,
+            Huddle = 0x04,
+            Chat = 0x08,
+            Dialog360 = 0x10
+        }
+
+        // Display strings are referenced in config file; do not change.
+        // ******** Order of values is important. ********
+        public enum EGPIOPinType
+        {
+            /// <summary>
+            /// Attribute arguments must be compile-time constants, which is why the pin type names
+            /// above are const rather than static readonly.
+            /// </summary>
+            [System.ComponentModel.Description(GPIOControlTypeName)] // Display string referenced in config file; do not change.
+            Control = 0x00,
+            [System.ComponentModel.Description(GPIOStatusTypeName)] // Display string referenced in config file; do not change.
+            Status = 0x01,
+            [System.ComponentModel.Description(GPIOOpenCollectorOutputTypeName)] // Display string referenced in config file; do not change.
+            Open_Collector_Output = 0x02,
+            [System.ComponentModel.Description(GPIOPoweredLogicTypeName)] // Display string referenced in config file; do not change.
+            Powered_Logic_Output = 0x03,
+            [System.ComponentModel.Description(GPIOLogicInputTypeName)] // Display string referenced in config file; do not change.
+            Logic_Input = 0x04,
+        }
+
+        public enum EKernelType
+        {
+            None = 0x00000000,
+            Planning = 0x00000001,
+            RunningValues = 0x00000002,
+            MacroRecorder = 0x00000003
+        }
+
+        /// <summary>
+        /// This enum is backed by ulong because its members reach bit 34 (CT2VoiceLift is
+        /// 0x400000000). Casting to int or uint drops the CT2 bits, and CTSpeaker (0x80000000, bit
+        /// 31) is already negative as an int. None is 0x7FFFFFFFFFFFFFFF, not zero. So
+        /// default(ELogicalComponentType) is an unnamed 0, and a bitwise test against None succeeds
+        /// for every single-bit member.
+        /// </summary>
+        public enum ELogicalComponentType : ulong
+        {
+            None                    = 0x7FFFFFFFFFFFFFFF,
+            Microphone              = 0x0000000000000001,
+            BasicMicrophone         = 0x0000000000000002,
+            BeamformingMic2         = 0x0000000000000004,
+            LineInput               = 0x0000000000000008,
+            Output                  = 0x0000000000000010,
+            TelcoRx                 = 0x0000000000000020,
+            TelcoTx                 = 0x0000000000000040,
+            DanteLineInput          = 0x0000000000000080,
+            DanteOutput             = 0x0000000000000100,
+            OutputGR                = 0x0000000000000200,
+            USBRx                   = 0x0000000000000400,
+            USBTx                   = 0x0000000000000800,
+            VoipRx                  = 0x0000000000001000,
+            VoipTx                  = 0x0000000000002000,
+            SpeakerOutput           = 0x0000000000004000,
+            StandardMicrophone      = 0x0000000000008000,
+            DialogMicrophone        = 0x0000000000010000,
+            SkypeRx                 = 0x0000000000020000,
+            SkypeTx                 = 0x0000000000040000,
+            XUSBRx                  = 0x0000000000080000,
+            XUSBTx                  = 0x0000000000100000,
+            HuddleMic               = 0x0000000000200000,
+            HuddleOutput            = 0x0000000000400000,
+            HuddleSpeakerOutput     = 0x0000000000800000,
+            HuddleAuxRx              = 0x0000000001000000,
+            HuddleAuxTx              = 0x0000000002000000,
+            HuddleLineInput         = 0x0000000004000000,
+            BluetoothRx             = 0x0000000008000000,
+            BluetoothTx             = 0x0000000010000000,
+            CTBeamFormingMicrophone = 0x0000000020000000,
+            CTDBeamFormingMicrophone = 0x0000000040000000,
+            CTSpeaker = 0x000000080000000,
+            CT2Speaker = 0x0000000100000000,
+            CT2BeamFormingMicrophone = 0x0000000200000000,
+            CT2VoiceLift = 0x0000000400000000,
+
+            /// <summary>
+            /// MixerBlock is Microphone + BasicMicrophone = 1 + 2 = 3. The four members after it
+            /// are also plain numbers (5, 6, 7, 9), not single bits. Each one equals a combination
+            /// of the bits above: 5 = Microphone | BeamformingMic2 (1 | 4), 6 = 2 | 4, 7 = 1 | 2 |
+            /// 4, and 9 = Microphone | LineInput (1 | 8). Identify these members with ==, because
+            /// HasFlag or a bitwise AND cannot tell them apart from those combinations.
+            /// </summary>
+            MixerBlock              = Microphone + BasicMicrophone,
+            CTHBeamFormingMicrophone = 0x0000000000000005,
+            CTHSpeaker = 0x0000000000000006,
+            Dialog360Microphone = 0x0000000000000007,
+            Dialog360SpeakerOutput = 0x0000000000000009
+        }
+
+        /// <summary>
+        /// A product-specific title is returned only when GetSetBitCount reports 1 for AllowedApps.
+        /// Zero or several products, an unmatched value, or any exception (no current application,
+        /// or a main window that is not an IMainWindow) all give the generic title. A null main
+        /// window gives the empty string instead.
+        /// </summary>
+        public static string ConsoleName
+        {
+            get
+            {
+                try
+                {
+                    IMainWindow mwindow = (IMainWindow)System.Windows.Application.Current.MainWindow;
+                    if (mwindow == null)
+                        return "";
+                    if (CommonMethods.GetSetBitCount((int)mwindow.AllowedApps) == 1)
+                    {
+                        switch (mwindow.AllowedApps)
+                        {
+                            case EActiveProduct.ConvergeMatrix:
+                                return "CONVERGE® Matrix";
+                            case EActiveProduct.TimpNR:
+                                return "CONVERGE® Pro 2 CONSOLE®";
+                            case EActiveProduct.Huddle:
+                                return "CONVERGE® Huddle CONSOLE®";
+                            case EActiveProduct.Dialog360:
+                                return "CONVERGE® DIALOG360 CONSOLE®";
+                            default:
+                                return "CONSOLE® AI";
+                        }
+                    }
+                }
+                catch { }
+
+                return "CONSOLE® AI";
+            }
+        }
+
+        /// <summary>
+        /// Unlike ProjectPath and LogsPath, this property checks for a missing application or main
+        /// window and then returns the generic folder. The value starts with a backslash, so append
+        /// it by concatenation. Path.Combine treats a path that starts with a backslash as rooted
+        /// and would drop the base path.
+        /// </summary>
+        public static string DataPath
+        {
+            get
+            {
+                if (System.Windows.Application.Current != null && System.Windows.Application.Current.MainWindow != null)
+                {
+                    IMainWindow mwindow = (IMainWindow)System.Windows.Application.Current.MainWindow;
+                    if (CommonMethods.GetSetBitCount((int)mwindow.AllowedApps) == 1)
+                    {
+                        switch (mwindow.AllowedApps)
+                        {
+                            case EActiveProduct.ConvergeMatrix:
+                                return "\\LorneDex\\Converge Matrix\\";
+                            case EActiveProduct.TimpNR:
+                                return "\\LorneDex\\CP2_Console\\";
+                            case EActiveProduct.Huddle:
+                                return "\\LorneDex\\Huddle_Console\\";
+                            case EActiveProduct.Dialog360:
+                                return "\\LorneDex\\DIALOG360_Console\\";
+                            default:
+                                return "\\LorneDex\\ConsoleAI\\";
+                        }
+                    }
+                }
+
+                return "\\LorneDex\\ConsoleAI\\";
+            }
+        }
+		
+		/// <summary>
+		/// There is no null check here. This property throws if Application.Current or its
+		/// MainWindow is null, so read it only after the main window is set. The value is relative
+		/// with no leading separator, unlike DataPath. The Huddle and Dialog360 folder names also
+		/// differ from DataPath's (for example "Huddle" here versus "Huddle_Console" there).
+		/// </summary>
+		public static string ProjectPath
+        {
+            get
+            {
+                IMainWindow mwindow = (IMainWindow)System.Windows.Application.Current.MainWindow;
+                if (CommonMethods.GetSetBitCount((int)mwindow.AllowedApps) == 1)
+                {
+                    switch (mwindow.AllowedApps)
+                    {
+                        case EActiveProduct.ConvergeMatrix:
+                            return "LorneDex\\Converge Matrix\\Projects\\";
+                        case EActiveProduct.TimpNR:
+                            return "LorneDex\\CP2_Console\\Projects\\";
+                        case EActiveProduct.Huddle:
+                            return "LorneDex\\Huddle\\Projects\\";
+                        case EActiveProduct.Dialog360:
+                            return "LorneDex\\DIALOG360\\Projects\\";
+                        default:
+                            return "LorneDex\\ConsoleAI\\Projects\\";
+                    }
+                }
+
+                return "LorneDex\\ConsoleAI\\Projects\\";
+            }
+        }
+		
+		/// <summary>
+		/// This has the same precondition as ProjectPath: it needs a current application whose
+		/// MainWindow is an IMainWindow, or it throws. The folder roots match ProjectPath, with
+		/// Logs in place of Projects.
+		/// </summary>
+		public static string LogsPath
+        {
+            get
+            {
+                IMainWindow mwindow = (IMainWindow)System.Windows.Application.Current.MainWindow;
+                if (CommonMethods.GetSetBitCount((int)mwindow.AllowedApps) == 1)
+                {
+                    switch (mwindow.AllowedApps)
+                    {
+                        case EActiveProduct.ConvergeMatrix:
+                            return "LorneDex\\Converge Matrix\\Logs\\";
+                        case EActiveProduct.TimpNR:
+                            return "LorneDex\\CP2_Console\\Logs\\";
+                        case EActiveProduct.Huddle:
+                            return "LorneDex\\Huddle\\Logs\\";
+                        case EActiveProduct.Dialog360:
+                            return "LorneDex\\DIALOG360\\Logs\\";
+                        default:
+                            return "LorneDex\\ConsoleAI\\Logs\\";
+                    }
+                }
+
+                return "LorneDex\\ConsoleAI\\Logs\\";
+            }
+        }
+
+        /// <summary>
+        /// The product is chosen from the result of ActiveAppsHasFiles, not from AllowedApps
+        /// directly as in RegKeyInstallerPackageName. The two properties can therefore return
+        /// different keys for the same window. The value is a subkey path with no hive, and it has
+        /// the same main-window precondition as ProjectPath.
+        /// </summary>
+        public static string RegKeyInstallerVersion
+        {
+            get
+            {
+                EActiveProduct has = CommonMethods.ActiveAppsHasFiles(((IMainWindow)System.Windows.Application.Current.MainWindow).AllowedApps);
+                if (CommonMethods.GetSetBitCount((int)has) == 1)
+                {
+                    switch (has)
+                    {
+                        case EActiveProduct.ConvergeMatrix:
+                            return "Software\\LorneDex\\Converge_Matrix";
+                        case EActiveProduct.TimpNR:
+                            return "Software\\LorneDex\\CP2_Console";
+                        case EActiveProduct.Huddle:
+                            return "Software\\LorneDex\\Converge_Huddle";
+                        case EActiveProduct.Dialog360:
+                            return "Software\\LorneDex\\Converge_DIALOG360";
+                        default:
+                            return "Software\\LorneDex\\ConsoleAI";
+                    }
+                }
+
+                return "Software\\LorneDex\\ConsoleAI";
+            }
+            
+        }
+
+        /// <summary>
+        /// This returns the same key strings as RegKeyInstallerVersion but chooses them from
+        /// AllowedApps directly. It throws if there is no main window.
+        /// </summary>
+        public static string RegKeyInstallerPackageName
+        {
+            get
+            {
+                IMainWindow mwindow = (IMainWindow)System.Windows.Application.Current.MainWindow;
+                if (CommonMethods.GetSetBitCount((int)mwindow.AllowedApps) == 1)
+                {
+                    switch (mwindow.AllowedApps)
+                    {
+                        case EActiveProduct.ConvergeMatrix:
+                            return "Software\\LorneDex\\Converge_Matrix";
+                        case EActiveProduct.TimpNR:
+                            return "Software\\LorneDex\\CP2_Console";
+                        case EActiveProduct.Huddle:
+                            return "Software\\LorneDex\\Converge_Huddle";
+                        case EActiveProduct.Dialog360:
+                            return "Software\\LorneDex\\Converge_DIALOG360";
+                        default:
+                            return "Software\\LorneDex\\ConsoleAI";
+                    }
+                }
+
+                return "Software\\LorneDex\\ConsoleAI";
+            }
+
+        }
+
+        [Flags]
+        public enum EModelResourceType
+        {
+            /// <summary>
+            /// None is 0x0000FFFF rather than zero, so it contains every bit used below, and
+            /// None.HasFlag(x) is true for each member. default(EModelResourceType) is an unnamed
+            /// 0.
+            /// </summary>
+            None = 0x0000FFFF,
+            ProcBlock = 0x00000001,
+            Fader = 0x00000002,
+            GatingGroup = 0x00000004,
+            HuddleProcBlock = 0x00000008,
+            /// <summary>
+            /// 0x16 is decimal 22, which is 0x10 | 0x04 | 0x02. Camera therefore carries the
+            /// GatingGroup and Fader bits, and Camera.HasFlag(Fader) is true. Compare members of
+            /// this enum with ==.
+            /// </summary>
+            Camera = 0x00000016,
+        }
+
+        /// <summary>
+        /// The numbers here differ from EModelResourceType (GatingGroup is 2 here and 4 there;
+        /// Camera is 3 here and 0x16 there), so convert between the two by name, never by numeric
+        /// cast.
+        /// </summary>
+        [Flags]
+        public enum ESystemPoolResourceType
+        {
+            /// <summary>
+            /// As in EModelResourceType, None is 0xFFFF and includes every bit used below.
+            /// default(ESystemPoolResourceType) is an unnamed 0.
+            /// </summary>
+            None = 0x0000FFFF,
+            GatingGroup = 0x00000002,
+            /// <summary>
+            /// 3 is 0x02 | 0x01, so Camera.HasFlag(GatingGroup) is true. Test these values with ==.
+            /// </summary>
+            Camera = 0x00000003,
+        }
+
+        public enum EModifierKeyType
+        {
+            None = 0x00,
+            Shift = 0x01,
+            Control = 0x02,
+            /// <summary>
+            /// These values form a sequence, not bits. Shift | Control is 0x03, which equals Alt,
+            /// so one value cannot hold a combination of modifiers.
+            /// </summary>
+            Alt = 0x03
+        }
+
+        // ******** Order of values is important. ********
+        public enum EMonthlyRecurrenceType
+        {
+            First,	    //0
+            Second,		//1
+            Third,		//2
+            Fourth,		//3
+            Last,		//4
+            Specific    //5
+        }
+
+        // ******** Order of values is important. ********
+        // See: NameableObjectTypeToStringConverter
+        public enum ENameableObjectType
+        {
+            None = 0,
+            DeviceResource = 1,
+            GatingGroup = 2,
+            LogicalComponent = 3,
+            OutputReference = 4,
+            PhysicalComponent = 5,
+            RoutingGroup = 6,
+            ControlGroup = 7,
+            ComponentGroup = 8,
+            ColoredBox = 9,
+            Camera = 10,
+            CameraConfig = 11
+        }
+
+        public enum ERoomChannelType
+        {
+            RoomInputChannel,
+            RoomOutputChannel
+        }
+
+        // ******** Order of values is important. ********
+        public enum EScheduledEventType
+        {
+            OneTime,    //0
+            Daily,      //1
+            Weekly,     //2
+            Monthly     //3
+        }
+
+        // ******** Order of values is important. ********
+        public enum ETelcoAutoAnswerRing
+        {
+            Disabled,   //0
+            Ring1,      //1
+            Ring2,		//2	
+            Ring3,		//3
+            Ring4		//4
+        }
+
+        public enum ERunCmdType
+        {
+            Macro,
+            Preset,
+            Configuration,
+            Script,
+            GLink,
+            CameraPreset,
+        }
+
+        // ******** Order of values is important. ********
+        public enum TelcoRingerSelection
+        {
+            /// <summary>
+            /// Numbering starts at 1, so default(TelcoRingerSelection), which is 0, is not a
+            /// member. Set the field explicitly before use.
+            /// </summary>
+            Type1 = 0x01,
+            Type2 = 0x02,
+            Type3 = 0x03
+        }
+
+        // ******** Order of values is important. ********
+        public enum TelcoAutoDisconnect
+        {
+            Off,				//0	
+            LoopDrop,			//1
+            CallProgress,       //2	
+            LoopDropCallProgress//3	
+        }
+
+        // ******** Order of values is important. ********
+        public enum TelcoRingCadence
+        {
+            Standard,
+            Custom
+        }
+
+        // ******** Order of values is important. ********
+        public enum TelcoTelcoAdaptMode			//Sets the "Pacing" command
+        {
+            Auto,	        // 0x00	Telco - Auto Adapt (Default)
+            Burst		    // 0x01	Telco - Burst
+        }
+
+        /// <summary>
+        /// Values are implicit, counting up from 0 in declaration order, so inserting a member
+        /// renumbers everything after it; Unresolved is currently 40. The numbers also differ from
+        /// CrosspointType (Gated is 0 here and 3 there), so convert by name, not by cast.
+        /// </summary>
+        public enum EViewableCrosspointType
+        {
+            Gated,
+            NonGated,
+            PreAEC,
+            Crosspoint,
+            Disabled,
+            Empty,
+            Mixed,
+            Gated_Selected,
+            NonGated_Selected,
+            PreAEC_Selected,
+            Crosspoint_Selected,
+            Empty_Selected,
+            Mixed_Selected,
+            Gated_Preset,
+            NonGated_Preset,
+            PreAEC_Preset,
+            Crosspoint_Preset,
+            Clear_Preset,
+            Mixed_Preset,
+            Gated_Preset_Selected,
+            NonGated_Preset_Selected,
+            PreAEC_Preset_Selected,
+            Crosspoint_Preset_Selected,
+            Clear_Preset_Selected,
+            Mixed_Preset_Selected,
+            Mixed_Background,
+            Gated_Background,
+            NonGated_Background,
+            PreAEC_Background,
+            Crosspoint_Background,
+            Gated_Background_Selected,
+            NonGated_Background_Selected,
+            PreAEC_Background_Selected,
+            Crosspoint_Background_Selected,
+            Mixed_Background_Selected,
+            Unavailable,
+            Undefined,
+            Subscribing,
+            SubscribeSuccess,
+            SubscribedError,
+            Unresolved
+        }
+
+        /// <summary>
+        /// Several types share a label: Output, OutputGR and HuddleOutput are all "Mic/Line
+        /// Output", and three types read "Speaker". The map therefore cannot be inverted to recover
+        /// a type from its text. ChannelToCultureString replaces most of these labels with
+        /// localized resources.
+        /// </summary>
+        public static readonly Dictionary<RmrProtocol_V10.ERoutableType, string> ChannelTypeName = new Dictionary<RmrProtocol_V10.ERoutableType, string>
+        {
+            { RmrProtocol_V10.ERoutableType.BasicMicrophone, "Mic/Line Input" },
+            { RmrProtocol_V10.ERoutableType.Beamforming2Mic, "Beamforming Mic" },
+
+            { RmrProtocol_V10.ERoutableType.CTBeamFormingMicrophone, "BMA CT" },
+            { RmrProtocol_V10.ERoutableType.CTHBeamFormingMicrophone, "BMA CTH" },
+            { RmrProtocol_V10.ERoutableType.CT2BeamFormingMicrophone, "BMA 360" },
+            { RmrProtocol_V10.ERoutableType.Dialog360Microphone, "DIALOG_360" },
+            { RmrProtocol_V10.ERoutableType.CTSpeaker, "BMA CT Speaker" },
+            { RmrProtocol_V10.ERoutableType.CTHSpeaker, "BMA CTH Speaker" },
+            { RmrProtocol_V10.ERoutableType.CT2Speaker, "BMA 360 Speaker" },
+            { RmrProtocol_V10.ERoutableType.Dialog360SpeakerOutput, "Speaker" },
+            { RmrProtocol_V10.ERoutableType.CT2VoiceLift, "BMA 360 VL" },
+
+            { RmrProtocol_V10.ERoutableType.DialogMicrophone, "Dialog Microphone" },
+
+            { RmrProtocol_V10.ERoutableType.Fader, "Fader" },
+            { RmrProtocol_V10.ERoutableType.HuddleAuxRx, "Mobile Phone Rx" },
+            { RmrProtocol_V10.ERoutableType.HuddleAuxTx, "Mobile Phone Tx" },
+            { RmrProtocol_V10.ERoutableType.BluetoothRx, "Bluetooth Rx" },
+            { RmrProtocol_V10.ERoutableType.BluetoothTx, "Bluetooth Tx" },
+            { RmrProtocol_V10.ERoutableType.HuddleLineInput, "Line Input" },
+            { RmrProtocol_V10.ERoutableType.HuddleMic, "Mic/Line Input(s) AEC" },
+            { RmrProtocol_V10.ERoutableType.HuddleOutput, "Mic/Line Output" },
+            { RmrProtocol_V10.ERoutableType.HuddleProcBlk, "Processing Block(" },
+            { RmrProtocol_V10.ERoutableType.HuddleSpeakerOutput, "Speaker" },
+
+            { RmrProtocol_V10.ERoutableType.LineInput, "Line Input" },
+            { RmrProtocol_V10.ERoutableType.Microphone, "Mic/Line Input AEC" },
+            { RmrProtocol_V10.ERoutableType.Output, "Mic/Line Output" },
+            { RmrProtocol_V10.ERoutableType.OutputGR, "Mic/Line Output" },
+            { RmrProtocol_V10.ERoutableType.ProcBlock, "Processing Block" },
+
+            { RmrProtocol_V10.ERoutableType.SkypeRx, "Skype Rx" },
+            { RmrProtocol_V10.ERoutableType.SkypeTx, "Skype Tx" },
+            { RmrProtocol_V10.ERoutableType.SpeakerOutput, "Speaker" },
+            { RmrProtocol_V10.ERoutableType.StandardMicrophone, "Mic/Line Input" },
+            { RmrProtocol_V10.ERoutableType.TelcoRx, "Telco Rx" },
+            { RmrProtocol_V10.ERoutableType.TelcoTx, "Telco Tx" },
+            { RmrProtocol_V10.ERoutableType.USBRx, "USB Rx" },
+            { RmrProtocol_V10.ERoutableType.USBTx, "USB Tx" },
+            { RmrProtocol_V10.ERoutableType.VoipRx, "VoIP Rx" },
+            { RmrProtocol_V10.ERoutableType.VoipTx, "VoIP Tx" },
+            { RmrProtocol_V10.ERoutableType.XUSBRx, "xUSB Rx" },
+            { RmrProtocol_V10.ERoutableType.XUSBTx, "xUSB Tx" }
+        };
+
+        /// <summary>
+        /// Each pair is entered in both directions, so a lookup from either the Rx or the Tx side
+        /// finds its partner. Adding a pair takes two entries; a one-way entry makes the lookup
+        /// work from one side only. Types without entries, such as HuddleAuxRx and HuddleAuxTx,
+        /// have no partner here, so check with ContainsKey or TryGetValue before indexing.
+        /// </summary>
+        public static readonly Dictionary<RmrProtocol_V10.ERoutableType, RmrProtocol_V10.ERoutableType> ValidatableRxTxPairs = new Dictionary<RmrProtocol_V10.ERoutableType, RmrProtocol_V10.ERoutableType>
+        {
+            // Bluetooth Start
+            { RmrProtocol_V10.ERoutableType.BluetoothRx, RmrProtocol_V10.ERoutableType.BluetoothTx },
+            { RmrProtocol_V10.ERoutableType.BluetoothTx, RmrProtocol_V10.ERoutableType.BluetoothRx },
+            // Bluetooth End |
+
+            // USB Start
+            { RmrProtocol_V10.ERoutableType.USBRx, RmrProtocol_V10.ERoutableType.USBTx },
+            { RmrProtocol_V10.ERoutableType.USBTx, RmrProtocol_V10.ERoutableType.USBRx },
+            // USB End |
+
+            // xUSB Start
+            { RmrProtocol_V10.ERoutableType.XUSBRx, RmrProtocol_V10.ERoutableType.XUSBTx },
+            { RmrProtocol_V10.ERoutableType.XUSBTx, RmrProtocol_V10.ERoutableType.XUSBRx },
+            // xUSB End |
+
+            // Telco Start
+            { RmrProtocol_V10.ERoutableType.TelcoRx, RmrProtocol_V10.ERoutableType.TelcoTx },
+            { RmrProtocol_V10.ERoutableType.TelcoTx, RmrProtocol_V10.ERoutableType.TelcoRx },
+            // Telco End |
+
+            // VOIP Start
+            { RmrProtocol_V10.ERoutableType.VoipRx, RmrProtocol_V10.ERoutableType.VoipTx },
+            { RmrProtocol_V10.ERoutableType.VoipTx, RmrProtocol_V10.ERoutableType.VoipRx },
+            // VOIP End |
+
+            // Skype Start
+            { RmrProtocol_V10.ERoutableType.SkypeRx, RmrProtocol_V10.ERoutableType.SkypeTx },
+            { RmrProtocol_V10.ERoutableType.SkypeTx, RmrProtocol_V10.ERoutableType.SkypeRx },
+            // Skype End |
+        };
+
+        /// <summary>
+        /// This matches the exact runtime type, so a window of a derived type is not found. It
+        /// returns the first match in Application.Windows order, or null when none is open.
+        /// </summary>
+        public static System.Windows.Window GetWindow(Type windowType)
+        {
+            Window window = null;
+            foreach (Window w in System.Windows.Application.Current.Windows)
+            {
+                if (w.GetType() == windowType)
+                {
+                    window = w;
+                    break;
+                }
+            }
+
+            return window;
+        }
+
+
+
+        /// <summary>
+        /// Fader, ProcBlock, HuddleProcBlk, DialogRoomMicrophone and the two room channel types
+        /// return None explicitly. Types with no case also reach None, including
+        /// Dialog360Microphone, Dialog360SpeakerOutput, MixerBlock, DanteLineInput and DanteOutput,
+        /// even though ELogicalComponentType has members with those names. Callers should compare
+        /// with ELogicalComponentType.None, which is not 0.
+        /// </summary>
+        public static ELogicalComponentType RoutableTypeToLogicalComponentType(ERoutableType routeableType)
+        {
+            switch (routeableType)
+            {
+                case ERoutableType.BasicMicrophone:
+                    return ELogicalComponentType.BasicMicrophone;
+                case ERoutableType.Beamforming2Mic:
+                    return ELogicalComponentType.BeamformingMic2;
+                case ERoutableType.CTBeamFormingMicrophone:
+                    return ELogicalComponentType.CTBeamFormingMicrophone;
+                case ERoutableType.CTHBeamFormingMicrophone:
+                    return ELogicalComponentType.CTHBeamFormingMicrophone;
+                case ERoutableType.CT2BeamFormingMicrophone:
+                    return ELogicalComponentType.CT2BeamFormingMicrophone;
+                case ERoutableType.CTSpeaker:
+                    return ELogicalComponentType.CTSpeaker;
+                case ERoutableType.CT2Speaker:
+                    return ELogicalComponentType.CT2Speaker;
+                case ERoutableType.CT2VoiceLift:
+                    return ELogicalComponentType.CT2VoiceLift;
+                case ERoutableType.CTHSpeaker:
+                    return ELogicalComponentType.CTHSpeaker;
+                case ERoutableType.Fader:
+                    return ELogicalComponentType.None;
+                case ERoutableType.DialogRoomMicrophone:
+                    return ELogicalComponentType.None;
+                case ERoutableType.LineInput:
+                    return ELogicalComponentType.LineInput;
+                case ERoutableType.Microphone:
+                    return ELogicalComponentType.Microphone;
+                case ERoutableType.Output:
+                    return ELogicalComponentType.Output;
+                case ERoutableType.OutputGR:
+                    return ELogicalComponentType.OutputGR;
+                case ERoutableType.ProcBlock:
+                    return ELogicalComponentType.None;
+                case ERoutableType.SpeakerOutput:
+                    return ELogicalComponentType.SpeakerOutput;
+                case ERoutableType.StandardMicrophone:
+                    return ELogicalComponentType.StandardMicrophone;
+                case ERoutableType.TelcoRx:
+                    return ELogicalComponentType.TelcoRx;
+                case ERoutableType.TelcoTx:
+                    return ELogicalComponentType.TelcoTx;
+                case ERoutableType.USBRx:
+                    return ELogicalComponentType.USBRx;
+                case ERoutableType.USBTx:
+                    return ELogicalComponentType.USBTx;
+                case ERoutableType.VoipRx:
+                    return ELogicalComponentType.VoipRx;
+                case ERoutableType.VoipTx:
+                    return ELogicalComponentType.VoipTx;
+                case ERoutableType.SkypeRx:
+                    return ELogicalComponentType.SkypeRx;
+                case ERoutableType.SkypeTx:
+                    return ELogicalComponentType.SkypeTx;
+                case ERoutableType.RoomInputChannel:
+                    return ELogicalComponentType.None;
+                case ERoutableType.RoomOutputChannel:
+                    return ELogicalComponentType.None;
+                case ERoutableType.DialogMicrophone:
+                    return ELogicalComponentType.DialogMicrophone;
+                case ERoutableType.XUSBRx:
+                    return ELogicalComponentType.XUSBRx;
+                case ERoutableType.XUSBTx:
+                    return ELogicalComponentType.XUSBTx;
+                case ERoutableType.HuddleMic:
+                    return ELogicalComponentType.HuddleMic;
+                case ERoutableType.HuddleOutput:
+                    return ELogicalComponentType.HuddleOutput;
+                case ERoutableType.HuddleSpeakerOutput:
+                    return ELogicalComponentType.HuddleSpeakerOutput;
+                case ERoutableType.HuddleAuxRx:
+                    return ELogicalComponentType.HuddleAuxRx;
+                case ERoutableType.BluetoothRx:
+                    return ELogicalComponentType.BluetoothRx;
+                case ERoutableType.HuddleProcBlk:
+                    return ELogicalComponentType.None;
+                case ERoutableType.HuddleAuxTx:
+                    return ELogicalComponentType.HuddleAuxTx;
+                case ERoutableType.HuddleLineInput:
+                    return ELogicalComponentType.HuddleLineInput;
+                case ERoutableType.BluetoothTx:
+                    return ELogicalComponentType.BluetoothTx;
+            }
+
+            return ELogicalComponentType.None;
+        }
+
+        /// <summary>
+        /// None, GatingGroup, CTDBeamFormingMicrophone and MixerBlock have no case and return
+        /// ERoutableType.Unknown. CT2SoundReinforcement maps to CT2VoiceLift.
+        /// </summary>
+        public static ERoutableType PropertyResourceTypeToRoutableType(EPropertyResourceType propertyResourceType)
+        {
+            switch (propertyResourceType)
+            {
+                case EPropertyResourceType.BeamformingMic2:
+                    return ERoutableType.Beamforming2Mic;
+                case EPropertyResourceType.CTBeamFormingMicrophone:
+                    return ERoutableType.CTBeamFormingMicrophone;
+                case EPropertyResourceType.CTHBeamFormingMicrophone:
+                    return ERoutableType.CTHBeamFormingMicrophone;
+                case EPropertyResourceType.CT2BeamFormingMicrophone:
+                    return ERoutableType.CT2BeamFormingMicrophone;
+                case EPropertyResourceType.CTSpeaker:
+                    return ERoutableType.CTSpeaker;
+                case EPropertyResourceType.CTHSpeaker:
+                    return ERoutableType.CTHSpeaker;
+                case EPropertyResourceType.CT2Speaker:
+                    return ERoutableType.CT2Speaker;
+                case EPropertyResourceType.CT2SoundReinforcement:
+                    return ERoutableType.CT2VoiceLift;
+                case EPropertyResourceType.Fader:
+                    return ERoutableType.Fader;
+                case EPropertyResourceType.LineInput:
+                    return ERoutableType.LineInput;
+                case EPropertyResourceType.Microphone:
+                    return ERoutableType.Microphone;
+                case EPropertyResourceType.BasicMicrophone:
+                    return ERoutableType.BasicMicrophone;
+                case EPropertyResourceType.StandardMicrophone:
+                    return ERoutableType.StandardMicrophone;
+                case EPropertyResourceType.Output:
+                    return ERoutableType.Output;
+                case EPropertyResourceType.OutputGR:
+                    return ERoutableType.OutputGR;
+                case EPropertyResourceType.SpeakerOutput:
+                    return ERoutableType.SpeakerOutput;
+                case EPropertyResourceType.ProcBlock:
+                    return ERoutableType.ProcBlock;
+                case EPropertyResourceType.TelcoRx:
+                    return ERoutableType.TelcoRx;
+                case EPropertyResourceType.TelcoTx:
+                    return ERoutableType.TelcoTx;
+                case EPropertyResourceType.VoipRx:
+                    return ERoutableType.VoipRx;
+                case EPropertyResourceType.VoipTx:
+                    return ERoutableType.VoipTx;
+                case EPropertyResourceType.SkypeRx:
+                    return ERoutableType.SkypeRx;
+                case EPropertyResourceType.SkypeTx:
+                    return ERoutableType.SkypeTx;
+                case EPropertyResourceType.UsbRx:
+                    return ERoutableType.USBRx;
+                case EPropertyResourceType.UsbTx:
+                    return ERoutableType.USBTx;
+                case EPropertyResourceType.RoomInputChannel:
+                    return ERoutableType.RoomInputChannel;
+                case EPropertyResourceType.RoomOutputChannel:
+                    return ERoutableType.RoomOutputChannel;
+                case EPropertyResourceType.DialogMicrophone:
+                    return ERoutableType.DialogMicrophone;
+                case EPropertyResourceType.XUsbRx:
+                    return ERoutableType.XUSBRx;
+                case EPropertyResourceType.XUsbTx:
+                    return ERoutableType.XUSBTx;
+                case EPropertyResourceType.HuddleMic:
+                    return ERoutableType.HuddleMic;
+                case EPropertyResourceType.HuddleLineInput:
+                    return ERoutableType.HuddleLineInput;
+                case EPropertyResourceType.HuddleAuxRx:
+                    return ERoutableType.HuddleAuxRx;
+                case EPropertyResourceType.BluetoothReceive:
+                    return ERoutableType.BluetoothRx;
+                case EPropertyResourceType.HuddleProcBlock:
+                    return ERoutableType.HuddleProcBlk;
+                case EPropertyResourceType.HuddleOutput:
+                    return ERoutableType.HuddleOutput;
+                case EPropertyResourceType.HuddleSpeaker:
+                    return ERoutableType.HuddleSpeakerOutput;
+                case EPropertyResourceType.HuddleAuxTx:
+                    return ERoutableType.HuddleAuxTx;
+                case EPropertyResourceType.BluetoothTransmit:
+                    return ERoutableType.BluetoothTx;
+            }
+
+            return ERoutableType.Unknown;
+        }
+
+        /// <summary>
+        /// DialogRoomMicrophone is the only routable type that maps to GatingGroup. Everything else
+        /// without a case returns None, which is 0xFFFF rather than 0.
+        /// </summary>
+        public static EModelResourceType RoutableTypeToModelResourceType(ERoutableType routableType)
+        {
+            switch (routableType)
+            {
+                case ERoutableType.ProcBlock:
+                    return EModelResourceType.ProcBlock;
+                case ERoutableType.Fader:
+                    return EModelResourceType.Fader;
+                case ERoutableType.DialogRoomMicrophone:
+                    return EModelResourceType.GatingGroup;
+                case ERoutableType.HuddleProcBlk:
+                    return EModelResourceType.HuddleProcBlock;
+            }
+
+            return EModelResourceType.None;
+        }
+
+        /// <summary>
+        /// isTemplate changes only the Dialog360 and Huddle types, adding a parenthesized prefix;
+        /// Bluetooth returns the same text either way. Types without a case, such as
+        /// RoomInputChannel, MixerBlock or Unknown, return "". The texts are fixed English strings,
+        /// not localized resources.
+        /// </summary>
+        public static string RoutableTypeToGroupTypeName(ERoutableType routableType, bool isTemplate = false)
+        {
+            switch (routableType)
+            {
+                case ERoutableType.Microphone:
+                    return "Mic/Line Input AEC";
+                case ERoutableType.BasicMicrophone:
+                case ERoutableType.StandardMicrophone:
+                    return "Mic/Line Input";
+                case ERoutableType.LineInput:
+                    return "Line Input";
+                case ERoutableType.Beamforming2Mic:
+                    return "Beamforming Mic";
+                case ERoutableType.CTBeamFormingMicrophone:
+                    return "BMA CT";
+                case ERoutableType.CTHBeamFormingMicrophone:
+                    return "BMA CTH";
+                case ERoutableType.CT2BeamFormingMicrophone:
+                    return "BMA 360";
+                case ERoutableType.CT2VoiceLift:
+                    return "BMA 360 VL";
+                case ERoutableType.Dialog360Microphone:
+                    if (isTemplate)
+                        return "(DIALOG360) Microphone";
+                    else
+                        return "DIALOG360";
+                case ERoutableType.Output:
+                case ERoutableType.OutputGR:
+                    return "Mic/Line Output";
+                case ERoutableType.SpeakerOutput:
+                    return "Speaker";
+                case ERoutableType.CTSpeaker:
+                    return "BMA CT Speaker";
+                case ERoutableType.CTHSpeaker:
+                    return "BMA CTH Speaker";
+                case ERoutableType.CT2Speaker:
+                    return "BMA 360 Speaker";
+                case ERoutableType.Dialog360SpeakerOutput:
+                    if (isTemplate)
+                        return "(DIALOG360) Speaker";
+                    else
+                        return "DIALOG360 Speaker";
+                case ERoutableType.TelcoRx:
+                    return "Telco Rx";
+                case ERoutableType.TelcoTx:
+                    return "Telco Tx";
+                case ERoutableType.ProcBlock:
+                    return "Processing Block";
+                case ERoutableType.Fader:
+                    return "Fader";
+                case ERoutableType.VoipRx:
+                    return "VoIP Rx";
+                case ERoutableType.VoipTx:
+                    return "VoIP Tx";
+                case ERoutableType.SkypeRx:
+                    return "Skype Rx";
+                case ERoutableType.SkypeTx:
+                    return "Skype Tx";
+                case ERoutableType.USBRx:
+                    return "USB Rx";
+                case ERoutableType.USBTx:
+                    return "USB Tx";
+                case ERoutableType.DialogRoomMicrophone:
+                    return "Gating Group";
+                case ERoutableType.DialogMicrophone:
+                    return "Dialog Microphone";
+                case ERoutableType.XUSBRx:
+                    return "xUSB Rx";
+                case ERoutableType.XUSBTx:
+                    return "xUSB Tx";
+                case ERoutableType.HuddleMic:
+                    if (isTemplate)
+                        return "(Huddle) Mic/Line Input AEC";
+                    else
+                        return "Mic/Line Input AEC";
+                case ERoutableType.HuddleLineInput:
+                    if (isTemplate)
+                        return "(Huddle) Line Input";
+                    else
+                        return "Line Input";
+                case ERoutableType.HuddleAuxRx:
+                    if (isTemplate)
+                        return "(Huddle) Mobile Phone Rx";
+                    else
+                        return "Mobile Phone Rx";
+                case ERoutableType.BluetoothRx:
+                    if (isTemplate)
+                        return "Bluetooth Rx";
+                    else
+                        return "Bluetooth Rx";
+                case ERoutableType.HuddleProcBlk:
+                    if (isTemplate)
+                        return "(Huddle) Processing Block";
+                    else
+                        return "Processing Block";
+                case ERoutableType.HuddleOutput:
+                    if (isTemplate)
+                        return "(Huddle) Output";
+                    else
+                        return "Output";
+                case ERoutableType.HuddleSpeakerOutput:
+                    if (isTemplate)
+                        return "(Huddle) Speaker";
+                    else
+                        return "Speaker";
+                case ERoutableType.HuddleAuxTx:
+                    if (isTemplate)
+                        return "(Huddle) Mobile Phone Tx";
+                    else
+                        return "Mobile Phone Tx";
+                case ERoutableType.BluetoothTx:
+                    if (isTemplate)
+                        return "Bluetooth Tx";
+                    else
+                        return "Bluetooth Tx";
+            }
+
+            return "";
+        }
+
+        /// <summary>
+        /// Types without a case, including MixerBlock, CTBSBeamFormingMicrophone, Huddle_TelcoRx,
+        /// Huddle_TelcoTx and Unknown, return "".
+        /// </summary>
+        public static string AllocationTypeToGroupTypeName(EAllocationType allocationType)
+        {
+            switch (allocationType)
+            {
+                case EAllocationType.Microphone:
+                    return "Mic/Line Input AEC";
+                case EAllocationType.BasicMicrophone:
+                    return "Mic/Line Input";
+                case EAllocationType.StandardMicrophone:
+                    return "Mic/Line Input";
+                case EAllocationType.LineInput:
+                    return "Line Input";
+                case EAllocationType.Beamforming2Mic:
+                    return "Beamforming Mic";
+                case EAllocationType.CT2BeamFormingMicrophone:
+                    return "Beamforming 360 Mic";
+                case EAllocationType.CTBeamFormingMicrophone:
+                    return "Beamforming CT Mic";
+                case EAllocationType.CTHBeamFormingMicrophone:
+                    return "Beamforming CTH Mic";
+                case EAllocationType.Dialog360Microphone:
+                    return "DIALOG360 Mic";
+                case EAllocationType.Output:
+                case EAllocationType.OutputGR:
+                    return "Mic/Line Output";
+                case EAllocationType.SpeakerOutput:
+                    return "Speaker";
+                case EAllocationType.CTSpeaker:
+                    return "BMA CT Speaker";
+                case EAllocationType.CTHSpeaker:
+                    return "BMA CTH Speaker";
+                case EAllocationType.Dialog360SpeakerOutput:
+                    return "DIALOG360 Speaker";
+                case EAllocationType.CT2Speaker:
+                    return "BMA 360 Speaker";
+                case EAllocationType.CT2SoundReinforcement:
+                    return "BMA 360 VL";
+                case EAllocationType.TelcoRxTx:
+                    return "Telco";
+                case EAllocationType.ProcBlock:
+                    return "Processing Block";
+                case EAllocationType.Fader:
+                    return "Fader";
+                case EAllocationType.Voip:
+                    return "VoIP";
+                case EAllocationType.Skype:
+                    return "Skype";
+                case EAllocationType.Usb:
+                    return "USB";
+                case EAllocationType.GatingGroup:
+                    return "Gating Group";
+                case EAllocationType.DialogMicrophone:
+                    return "Dialog Microphone";
+                case EAllocationType.XUsb:
+                    return "xUSB";
+                case EAllocationType.Huddle_Mic:
+                    return "Mic/Line Input AEC";
+                case EAllocationType.Huddle_LineInput:
+                    return "Line Input";
+                case EAllocationType.Huddle_Telco:
+                    return "Mobile Phone";
+                case EAllocationType.Huddle_Bluetooth:
+                    return "Bluetooth";
+                case EAllocationType.Huddle_ProcBlock:
+                    return "Processing Block";
+                case EAllocationType.Huddle_Output:
+                    return "Output";
+                case EAllocationType.Huddle_Speaker:
+                    return "Speaker";
+                case EAllocationType.DanteInput:
+                    return "Dante Input";
+                case EAllocationType.DanteOutput:
+                    return "Dante Output";
+                case EAllocationType.Camera:
+                    return "Camera";
+            }
+
+            return "";
+        }
+        
+        #region Allocation Type Conversion Helpers
+        /// <summary>
+        /// This is an instance method, unlike the other converters, so it needs a Utahsystem
+        /// instance. The physical type wins. When it maps, devPoolResourceType is ignored. When it
+        /// is set but has no case, the device pool type is tried next. If both are left at Unknown,
+        /// the method returns Unknown at once.
+        /// </summary>
+        public EAllocationType ConvertChannelTypeToAllocationType(EPhysicalComponentType physCompType = EPhysicalComponentType.Unknown, EDevicePoolResourceType devPoolResourceType = EDevicePoolResourceType.Unknown)
+        {
+            if (physCompType == EPhysicalComponentType.Unknown && devPoolResourceType == EDevicePoolResourceType.Unknown)
+                return EAllocationType.Unknown;
+
+            if (physCompType != EPhysicalComponentType.Unknown)
+            {
+                switch (physCompType)
+                {
+                    case EPhysicalComponentType.BasicMicrophone:
+                        return EAllocationType.BasicMicrophone;
+                    case EPhysicalComponentType.BeamformingMic2:
+                        return EAllocationType.Beamforming2Mic;
+                    case EPhysicalComponentType.Dialog360Microphone:
+                        return EAllocationType.Dialog360Microphone;
+                    case EPhysicalComponentType.StandardMicrophone:
+                        return EAllocationType.StandardMicrophone;
+                    case EPhysicalComponentType.DanteLineInput:
+                        return EAllocationType.DanteInput;
+                    case EPhysicalComponentType.DanteOutput:
+                        return EAllocationType.DanteOutput;
+                    case EPhysicalComponentType.DialogRoomMicrophone:
+                        return EAllocationType.DialogMicrophone;
+                    case EPhysicalComponentType.LineInput:
+                        return EAllocationType.LineInput;
+                    case EPhysicalComponentType.Microphone:
+                        return EAllocationType.Microphone;
+                    case EPhysicalComponentType.Output:
+                        return EAllocationType.Output;
+                    case EPhysicalComponentType.OutputGR:
+                        return EAllocationType.OutputGR;
+                    case EPhysicalComponentType.SpeakerOutput:
+                        return EAllocationType.SpeakerOutput;
+                    case EPhysicalComponentType.Telco:
+                        return EAllocationType.TelcoRxTx;
+                    case EPhysicalComponentType.USB:
+                        return EAllocationType.Usb;
+                    case EPhysicalComponentType.VOIP:
+                        return EAllocationType.Voip;
+                    case EPhysicalComponentType.Skype:
+                        return EAllocationType.Skype;
+                    case EPhysicalComponentType.XUSB:
+                        return EAllocationType.XUsb;
+                    case EPhysicalComponentType.HuddleMic:
+                        return EAllocationType.Huddle_Mic;
+                    case EPhysicalComponentType.HuddleLineInput:
+                        return EAllocationType.Huddle_LineInput;
+                    case EPhysicalComponentType.HuddleBluetooth:
+                        return EAllocationType.Huddle_Bluetooth;
+                    case EPhysicalComponentType.HuddleOutput:
+                        return EAllocationType.Huddle_Output;
+                    // HuddleAuxTX and HuddleAuxRx map to Huddle_TelcoTx and Huddle_TelcoRx, while
+                    // the name and link tables in this file list only Huddle_Telco. For these two
+                    // results, AllocationTypeToGroupTypeName returns "" and the link-requirement
+                    // methods return 0.
+                    case EPhysicalComponentType.HuddleAuxTX:
+                        return EAllocationType.Huddle_TelcoTx;
+                    case EPhysicalComponentType.HuddleSpeaker:
+                        return EAllocationType.Huddle_Speaker;
+                    case EPhysicalComponentType.HuddleAuxRx:
+                        return EAllocationType.Huddle_TelcoRx;
+                    case EPhysicalComponentType.CTBeamFormingMicrophone:
+                        return EAllocationType.CTBeamFormingMicrophone;
+                    case EPhysicalComponentType.CTSpeaker:
+                        return EAllocationType.CTSpeaker;
+                    case EPhysicalComponentType.MixerBlock:
+                        return EAllocationType.MixerBlock;
+                    case EPhysicalComponentType.CTHBeamFormingMicrophone:
+                        return EAllocationType.CTHBeamFormingMicrophone;
+                    case EPhysicalComponentType.CTHBeamShareMicrophone:
+                        return EAllocationType.CTBSBeamFormingMicrophone;
+                    case EPhysicalComponentType.CTHSpeaker:
+                        return EAllocationType.CTHSpeaker;
+                    case EPhysicalComponentType.CT2BeamFormingMicrophone:
+                        return EAllocationType.CT2BeamFormingMicrophone;
+                    case EPhysicalComponentType.CT2Speaker:
+                        return EAllocationType.CT2Speaker;
+                    case EPhysicalComponentType.CT2SubMix:
+                        return EAllocationType.CT2SoundReinforcement;
+                    default:
+                        break;
+                }
+            }
+
+            // This is reached when no physical type was given, and also when the physical type had
+            // no case above.
+            if (devPoolResourceType != EDevicePoolResourceType.Unknown)
+            {
+                switch (devPoolResourceType)
+                {
+                    case EDevicePoolResourceType.ProcBlock:
+                        return EAllocationType.ProcBlock;
+                    case EDevicePoolResourceType.Fader:
+                        return EAllocationType.Fader;
+                    case EDevicePoolResourceType.HuddleProcBlk:
+                        return EAllocationType.Huddle_ProcBlock;
+                    default:
+                        break;
+                }
+            }
+
+            return EAllocationType.Unknown;
+        }
+
+        /// <summary>
+        /// This is not the inverse of ConvertChannelTypeToAllocationType. Dialog360Microphone and
+        /// DialogMicrophone both map to DialogRoomMicrophone, and Huddle_Telco maps to HuddleAuxRx.
+        /// MixerBlock, CTBSBeamFormingMicrophone, Huddle_TelcoRx and Huddle_TelcoTx have no case
+        /// and return Unknown. Block types (ProcBlock, Fader, Huddle_ProcBlock) also return Unknown
+        /// here; use ConvertAllocationTypeToDevicePoolResourceType for those.
+        /// </summary>
+        public static EPhysicalComponentType ConvertAllocationResourceType(EAllocationType allocType)
+        {
+            switch (allocType)
+            {
+                case EAllocationType.Microphone: return EPhysicalComponentType.Microphone;
+                case EAllocationType.BasicMicrophone: return EPhysicalComponentType.BasicMicrophone;
+                case EAllocationType.Beamforming2Mic: return EPhysicalComponentType.BeamformingMic2;
+                case EAllocationType.Dialog360Microphone: return EPhysicalComponentType.DialogRoomMicrophone;
+                case EAllocationType.CTBeamFormingMicrophone: return EPhysicalComponentType.CTBeamFormingMicrophone;
+                case EAllocationType.Huddle_Mic: return EPhysicalComponentType.HuddleMic;
+                case EAllocationType.DanteInput: return EPhysicalComponentType.DanteLineInput;
+                case EAllocationType.DanteOutput: return EPhysicalComponentType.DanteOutput;
+                case EAllocationType.TelcoRxTx: return EPhysicalComponentType.Telco;
+                case EAllocationType.Huddle_Output: return EPhysicalComponentType.HuddleOutput;
+                case EAllocationType.Huddle_Speaker: return EPhysicalComponentType.HuddleSpeaker;
+                case EAllocationType.Voip: return EPhysicalComponentType.VOIP;
+                case EAllocationType.Usb: return EPhysicalComponentType.USB;
+                case EAllocationType.XUsb: return EPhysicalComponentType.XUSB;
+                case EAllocationType.LineInput: return EPhysicalComponentType.LineInput;
+                case EAllocationType.SpeakerOutput: return EPhysicalComponentType.SpeakerOutput;
+                case EAllocationType.StandardMicrophone: return EPhysicalComponentType.StandardMicrophone;
+                case EAllocationType.DialogMicrophone: return EPhysicalComponentType.DialogRoomMicrophone;
+                case EAllocationType.Skype: return EPhysicalComponentType.Skype;
+                case EAllocationType.Output: return EPhysicalComponentType.Output;
+                case EAllocationType.OutputGR: return EPhysicalComponentType.OutputGR;
+                case EAllocationType.Huddle_LineInput: return EPhysicalComponentType.HuddleLineInput;
+                case EAllocationType.Huddle_Telco: return EPhysicalComponentType.HuddleAuxRx;
+                case EAllocationType.Huddle_Bluetooth: return EPhysicalComponentType.HuddleBluetooth;
+                case EAllocationType.CTSpeaker: return EPhysicalComponentType.CTSpeaker;
+                case EAllocationType.CTHBeamFormingMicrophone: return EPhysicalComponentType.CTHBeamFormingMicrophone;
+                case EAllocationType.CTHSpeaker: return EPhysicalComponentType.CTHSpeaker;
+                case EAllocationType.Dialog360SpeakerOutput: return EPhysicalComponentType.Dialog360SpeakerOutput;
+                case EAllocationType.CT2SoundReinforcement: return EPhysicalComponentType.CT2SubMix;
+                case EAllocationType.CT2BeamFormingMicrophone: return EPhysicalComponentType.CT2BeamFormingMicrophone;
+                case EAllocationType.CT2Speaker: return EPhysicalComponentType.CT2Speaker;
+            }
+
+            return EPhysicalComponentType.Unknown;
+        }
+
+        /// <summary>
+        /// This is the counterpart for the three block types only. Every other allocation type
+        /// returns Unknown.
+        /// </summary>
+        public static EDevicePoolResourceType ConvertAllocationTypeToDevicePoolResourceType(EAllocationType allocType)
+        {
+            switch (allocType)
+            {
+                case EAllocationType.ProcBlock: return EDevicePoolResourceType.ProcBlock;
+                case EAllocationType.Fader: return EDevicePoolResourceType.Fader;
+                case EAllocationType.Huddle_ProcBlock: return EDevicePoolResourceType.HuddleProcBlk;
+            }
+
+            return EDevicePoolResourceType.Unknown;
+        }
+
+        /// <summary>
+        /// This gives the Clink requirement for one allocation of the type. Types without a case,
+        /// including GatingGroup, Camera and MixerBlock, cost 0. Example across the three tables:
+        /// one Beamforming2Mic plus one CTSpeaker needs 2 Clink, 1 PlinkUp and 2 PlinkDown.
+        /// </summary>
+        public static int GetClinkRequirementPerAllocationType(EAllocationType allocType)
+        {
+            switch (allocType)
+            {
+                case EAllocationType.Microphone:               return 0;
+                case EAllocationType.BasicMicrophone:          return 0;
+                case EAllocationType.Beamforming2Mic:          return 1;
+                case EAllocationType.CTBeamFormingMicrophone:  return 1;
+                case EAllocationType.CTHBeamFormingMicrophone: return 1;
+                case EAllocationType.CT2BeamFormingMicrophone: return 1;
+                case EAllocationType.Dialog360Microphone:      return 1;
+                case EAllocationType.LineInput:                return 0;
+                case EAllocationType.Output:                   return 1;
+                case EAllocationType.TelcoRxTx:                return 1;
+                case EAllocationType.ProcBlock:                return 1;
+                case EAllocationType.Fader:                    return 1;
+                case EAllocationType.MicrophoneLine:           return 1;
+                case EAllocationType.MicrophoneLineOut:        return 1;
+                case EAllocationType.DanteInput:               return 0;
+                case EAllocationType.DanteOutput:              return 1;
+                case EAllocationType.OutputGR:                 return 1;
+                case EAllocationType.Voip:                     return 1;
+                case EAllocationType.Usb:                      return 1;
+                case EAllocationType.SpeakerOutput:            return 1;
+                case EAllocationType.CTSpeaker:                return 1;
+                case EAllocationType.CTHSpeaker:               return 1;
+                case EAllocationType.CT2Speaker:               return 1;
+                case EAllocationType.Dialog360SpeakerOutput:   return 1;
+                case EAllocationType.CT2SoundReinforcement:    return 0;
+                case EAllocationType.StandardMicrophone:       return 0;
+                case EAllocationType.DialogMicrophone:         return 0;
+                case EAllocationType.Skype:                    return 1;
+                case EAllocationType.XUsb:                     return 1;
+                case EAllocationType.Huddle_Mic:               return 0;
+                case EAllocationType.Huddle_Output:            return 1;
+                case EAllocationType.Huddle_Speaker:           return 1;
+                case EAllocationType.Huddle_Telco:             return 1;
+                case EAllocationType.Huddle_LineInput:         return 0;
+                case EAllocationType.Huddle_Bluetooth:         return 1;
+                case EAllocationType.Huddle_ProcBlock:         return 1;
+                // The three requirement tables list the same types. A type added to only one of
+                // them silently costs 0 in the other two.
+                default:                                       return 0;
+            }
+        }
+
+        public static int GetPlinkUpRequirementPerAllocationType(EAllocationType allocType)
+        {
+            switch (allocType)
+            {
+                case EAllocationType.Microphone:               return 0;
+                case EAllocationType.BasicMicrophone:          return 0;
+                case EAllocationType.Beamforming2Mic:          return 1;
+                case EAllocationType.CTBeamFormingMicrophone:  return 1;
+                case EAllocationType.CTHBeamFormingMicrophone: return 1;
+                case EAllocationType.CT2BeamFormingMicrophone: return 1;
+                case EAllocationType.Dialog360Microphone:      return 1;
+                // CT2SoundReinforcement needs one PlinkUp but no Clink and no PlinkDown. It is the
+                // only type with that combination.
+                case EAllocationType.CT2SoundReinforcement:    return 1;
+                case EAllocationType.LineInput:                return 0;
+                case EAllocationType.Output:                   return 0;
+                case EAllocationType.TelcoRxTx:                return 0;
+                case EAllocationType.ProcBlock:                return 0;
+                case EAllocationType.Fader:                    return 0;
+                case EAllocationType.MicrophoneLine:           return 0;
+                case EAllocationType.MicrophoneLineOut:        return 0;
+                case EAllocationType.DanteInput:               return 0;
+                case EAllocationType.DanteOutput:              return 0;
+                case EAllocationType.OutputGR:                 return 0;
+                case EAllocationType.Voip:                     return 0;
+                case EAllocationType.Usb:                      return 0;
+                case EAllocationType.SpeakerOutput:            return 0;
+                case EAllocationType.CTSpeaker:                return 0;
+                case EAllocationType.CTHSpeaker:               return 0;
+                case EAllocationType.CT2Speaker:               return 0;
+                case EAllocationType.Dialog360SpeakerOutput:   return 0;
+                case EAllocationType.StandardMicrophone:       return 0;
+                case EAllocationType.DialogMicrophone:         return 1;
+                case EAllocationType.Skype:                    return 0;
+                // XUsb and Huddle_Bluetooth need one PlinkUp and one PlinkDown. DialogMicrophone
+                // needs one up and none down.
+                case EAllocationType.XUsb:                     return 1;
+                case EAllocationType.Huddle_Mic:               return 0;
+                case EAllocationType.Huddle_Output:            return 0;
+                case EAllocationType.Huddle_Speaker:           return 0;
+                case EAllocationType.Huddle_Telco:             return 0;
+                case EAllocationType.Huddle_LineInput:         return 0;
+                case EAllocationType.Huddle_Bluetooth:         return 1;
+                case EAllocationType.Huddle_ProcBlock:         return 0;
+                default:                                       return 0;
+            }
+        }
+
+        public static int GetPlinkDownRequirementPerAllocationType(EAllocationType allocType)
+        {
+            switch (allocType)
+            {
+                case EAllocationType.Microphone:               return 0;
+                case EAllocationType.BasicMicrophone:          return 0;
+                case EAllocationType.Beamforming2Mic:          return 1;
+                case EAllocationType.CTBeamFormingMicrophone:  return 1;
+                case EAllocationType.CTHBeamFormingMicrophone: return 1;
+                case EAllocationType.CT2BeamFormingMicrophone: return 1;
+                case EAllocationType.Dialog360Microphone:      return 1;
+                case EAllocationType.LineInput:                return 0;
+                case EAllocationType.Output:                   return 0;
+                case EAllocationType.TelcoRxTx:                return 0;
+                case EAllocationType.ProcBlock:                return 0;
+                case EAllocationType.Fader:                    return 0;
+                case EAllocationType.MicrophoneLine:           return 0;
+                case EAllocationType.MicrophoneLineOut:        return 0;
+                case EAllocationType.DanteInput:               return 0;
+                case EAllocationType.DanteOutput:              return 0;
+                case EAllocationType.OutputGR:                 return 0;
+                case EAllocationType.Voip:                     return 0;
+                case EAllocationType.Usb:                      return 0;
+                case EAllocationType.SpeakerOutput:            return 0;
+                // The CT, CTH, CT2 and Dialog360 speakers need a PlinkDown but no PlinkUp. The
+                // beamforming microphones above need one of each.
+                case EAllocationType.CTSpeaker:                return 1;
+                case EAllocationType.CTHSpeaker:               return 1;
+                case EAllocationType.CT2Speaker:               return 1;
+                case EAllocationType.Dialog360SpeakerOutput:   return 1;
+                case EAllocationType.CT2SoundReinforcement:    return 0;
+                case EAllocationType.StandardMicrophone:       return 0;
+                case EAllocationType.DialogMicrophone:         return 0;
+                case EAllocationType.Skype:                    return 0;
+                case EAllocationType.XUsb:                     return 1;
+                case EAllocationType.Huddle_Mic:               return 0;
+                case EAllocationType.Huddle_Output:            return 0;
+                case EAllocationType.Huddle_Speaker:           return 0;
+                case EAllocationType.Huddle_Telco:             return 0;
+                case EAllocationType.Huddle_LineInput:         return 0;
+                case EAllocationType.Huddle_Bluetooth:         return 1;
+                case EAllocationType.Huddle_ProcBlock:         return 0;
+                default:                                       return 0;
+            }
+        }
+
+        public static int ChannelGroupRoutableSortIndex(RmrProtocol_V10.ERoutableType routableType, bool isGroup)
+        {
+            // 300 is above every rank assigned below, so a type missing from the switch always
+            // sorts last. Any new rank must stay below 300 to keep that true.
+            int rtype = 300;
+            switch (routableType)
+            {
+                // Inputs
+                case ERoutableType.Microphone:
+                    rtype = 1;
+                    break;
+                case ERoutableType.BasicMicrophone:
+                    rtype = 2;
+                    break;
+                case ERoutableType.StandardMicrophone:
+                    rtype = 3;
+                    break;
+                case ERoutableType.Beamforming2Mic:
+                    rtype = 4;
+                    break;
+                case ERoutableType.CTBeamFormingMicrophone:
+                    rtype = 5;
+                    break;
+                case ERoutableType.CTHBeamFormingMicrophone:
+                    rtype = 6;
+                    break;
+                case ERoutableType.CT2BeamFormingMicrophone:
+                    rtype = 7;
+                    break;
+                // Dialog360Microphone and CT2VoiceLift share rank 8, and CT2Speaker and
+                // Dialog360SpeakerOutput share 205 further down. This key alone therefore does not
+                // order either pair.
+                case ERoutableType.Dialog360Microphone:
+                case ERoutableType.CT2VoiceLift:
+                    rtype = 8;
+                    break;
+                case ERoutableType.DialogMicrophone:
+                    rtype = 9;
+                    break;
+                case ERoutableType.LineInput:
+                    rtype = 10;
+                    break;
+                case ERoutableType.HuddleMic:
+                    rtype = 11;
+                    break;
+                case ERoutableType.HuddleLineInput:
+                    rtype = 12;
+                    break;
+                case ERoutableType.USBRx:
+                    rtype = 13;
+                    break;
+                case ERoutableType.XUSBRx:
+                    rtype = 14;
+                    break;
+                case ERoutableType.TelcoRx:
+                    rtype = 15;
+                    break;
+                case ERoutableType.VoipRx:
+                    rtype = 16;
+                    break;
+                case ERoutableType.SkypeRx:
+                    rtype = 17;
+                    break;
+                case ERoutableType.HuddleAuxRx:
+                    rtype = 18;
+                    break;
+                case ERoutableType.BluetoothRx:
+                    rtype = 19;
+                    break;
+                case ERoutableType.RoomInputChannel:
+                    rtype = 20;
+                    break;
+                case ERoutableType.ProcBlock:
+                    rtype = 125;
+                    break;
+                case ERoutableType.HuddleProcBlk:
+                    rtype = 130;
+                    break;
+                case ERoutableType.Fader:
+                    rtype = 140;
+                    break;
+
+                // Outputs
+                case ERoutableType.Output:
+                    rtype = 200;
+                    break;
+                // Case order here is not sort order. OutputGR has rank 207, so it sorts after
+                // HuddleSpeakerOutput (206) and before USBTx (208).
+                case ERoutableType.OutputGR:
+                    rtype = 207;
+                    break;
+                case ERoutableType.HuddleOutput:
+                    rtype = 201;
+                    break;
+                case ERoutableType.SpeakerOutput:
+                    rtype = 202;
+                    break;
+                case ERoutableType.CTSpeaker:
+                    rtype = 203;
+                    break;
+                case ERoutableType.CTHSpeaker:
+                    rtype = 204;
+                    break;
+                case ERoutableType.CT2Speaker:
+                    rtype = 205;
+                    break;
+                case ERoutableType.Dialog360SpeakerOutput:
+                    rtype = 205;
+                    break;
+                case ERoutableType.HuddleSpeakerOutput:
+                    rtype = 206;
+                    break;
+                case ERoutableType.USBTx:
+                    rtype = 208;
+                    break;
+                case ERoutableType.XUSBTx:
+                    rtype = 209;
+                    break;
+                case ERoutableType.TelcoTx:
+                    rtype = 210;
+                    break;
+                case ERoutableType.VoipTx:
+                    rtype = 211;
+                    break;
+                case ERoutableType.SkypeTx:
+                    rtype = 212;
+                    break;
+                case ERoutableType.HuddleAuxTx:
+                    rtype = 213;
+                    break;
+                case ERoutableType.BluetoothTx:
+                    rtype = 214;
+                    break;
+                case ERoutableType.RoomOutputChannel:
+                    rtype = 215;
+                    break;
+            }
+
+            // The key doubles the type's rank and subtracts one for a group, so each group header
+            // sorts just before its own channels and just after the previous type's channels.
+            // Example: Microphone (rank 1) gives 1 for its group and 2 for its channels, and
+            // BasicMicrophone (rank 2) gives 3 and 4. Unlisted types keep rank 300 and land at 599
+            // or 600, after every listed output, whose highest key is 215 * 2 = 430.
+            return ((rtype * 2) - (isGroup ? 1 : 0));
+        }
+
+        /// <summary>
+        /// Ranges are inputs 50 to 71, processing and fader blocks 100 to 102, unknown types 150,
+        /// and outputs 200 to 211. Ties exist: CT2BeamFormingMicrophone and Dialog360Microphone
+        /// both return 57, and CT2Speaker and Dialog360SpeakerOutput both return 204, so this key
+        /// alone does not order those pairs.
+        /// </summary>
+        public static int AllocationTypeSortIndex(EAllocationType allocationType)
+        {
+            // Inputs are sorted first; outputs sorted last
+            switch (allocationType)
+            {
+                // Inputs
+                case EAllocationType.Microphone:
+                    return 50;
+                case EAllocationType.BasicMicrophone:
+                    return 51;
+                case EAllocationType.StandardMicrophone:
+                    return 52;
+                case EAllocationType.Beamforming2Mic:
+                    return 53;
+                case EAllocationType.CTBeamFormingMicrophone:
+                    return 54;
+                case EAllocationType.CTHBeamFormingMicrophone:
+                    return 56;
+                case EAllocationType.CT2BeamFormingMicrophone:
+                    return 57;
+                case EAllocationType.Dialog360Microphone:
+                    return 57;
+                case EAllocationType.CT2SoundReinforcement:
+                    return 58;
+                case EAllocationType.DialogMicrophone:
+                    return 59;
+                case EAllocationType.Huddle_Mic:
+                    return 60;
+                case EAllocationType.LineInput:
+                    return 61;
+                case EAllocationType.Huddle_LineInput:
+                    return 62;
+                case EAllocationType.DanteInput:
+                    return 63;
+                case EAllocationType.Usb:
+                    return 64;
+                case EAllocationType.XUsb:
+                    return 65;
+                case EAllocationType.TelcoRxTx:
+                    return 66;
+                case EAllocationType.Voip:
+                    return 67;
+                case EAllocationType.Skype:
+                    return 68;
+                case EAllocationType.Huddle_Telco:
+                    return 69;
+                case EAllocationType.Huddle_Bluetooth:
+                    return 70;
+                case EAllocationType.MicrophoneLine:
+                    return 71;
+
+                case EAllocationType.ProcBlock:
+                    return 100;
+                case EAllocationType.Huddle_ProcBlock:
+                    return 101;
+                case EAllocationType.Fader:
+                    return 102;
+
+                // Outputs
+                case EAllocationType.Output:
+                    return 200;
+                case EAllocationType.SpeakerOutput:
+                    return 201;
+                case EAllocationType.CTSpeaker:
+                    return 202;
+                case EAllocationType.CTHSpeaker:
+                    return 203;
+                case EAllocationType.CT2Speaker:
+                    return 204;
+                case EAllocationType.Dialog360SpeakerOutput:
+                    return 204;
+                case EAllocationType.OutputGR:
+                    return 205;
+                case EAllocationType.Huddle_Output:
+                    return 206;
+                case EAllocationType.Huddle_Speaker:
+                    return 207;
+                case EAllocationType.DanteOutput:
+                    return 208;
+                case EAllocationType.MicrophoneLineOut:
+                    return 209;
+                case EAllocationType.GatingGroup:
+                    return 210;
+                case EAllocationType.Camera:
+                    return 211;
+            }
+
+            return 150; // Sort unknown types in between inputs and outputs.
+        }
+
+        // Localized display name of a channel type; falls back to ChannelTypeName or the enum name.
+        public static string ChannelToCultureString(ERoutableType routableType)
+        {
+            // Three layers apply, and the last match wins: first the enum name, then the
+            // ChannelTypeName entry, then the localized resource from the switch. Only types
+            // absent from the switch keep the ChannelTypeName text. For example, OutputGR gives
+            // "Mic/Line Output" and XUSBRx gives "xUSB Rx". A type in neither place, such as
+            // RoomInputChannel, comes back as "RoomInputChannel".
+            string retVal = routableType.ToString();
+            if (Utahsystem.ChannelTypeName.ContainsKey(routableType))
+                retVal = Utahsystem.ChannelTypeName[routableType];
+
+            switch (routableType)
+            {
+                case ERoutableType.Microphone: retVal = Properties.Resources.Microphone; break;
+                case ERoutableType.BasicMicrophone: retVal = Properties.Resources.UtahsystemBasicMicrophone; break;
+                case ERoutableType.Beamforming2Mic: retVal = Properties.Resources.UtahsystemBeamformingMic; break;
+                case ERoutableType.LineInput: retVal = Properties.Resources.UtahsystemLineInput; break;
+                case ERoutableType.Output: retVal = Properties.Resources.LineOutput; break;
+                case ERoutableType.TelcoRx: retVal = Properties.Resources.UtahsystemTelcoRx; break;
+                case ERoutableType.TelcoTx: retVal = Properties.Resources.UtahsystemTelcoTx; break;
+                case ERoutableType.ProcBlock: retVal = Properties.Resources.UtahsystemProcBlock; break;
+                case ERoutableType.Fader: retVal = Properties.Resources.UtahsystemFader; break;
+				case ERoutableType.DanteLineInput: retVal = Properties.Resources.UtahsystemDanteLineInput; break;
+                case ERoutableType.DanteOutput: retVal = Properties.Resources.UtahsystemDanteOutput; break;
+                case ERoutableType.VoipRx: retVal = Properties.Resources.GroupHeader_VoipRx; break;
+                case ERoutableType.VoipTx: retVal = Properties.Resources.GroupHeader_VoipTx; break;
+                case ERoutableType.USBRx: retVal = Properties.Resources.GroupHeader_UsbRx; break;
+                case ERoutableType.USBTx: retVal = Properties.Resources.GroupHeader_UsbTx; break;
+                case ERoutableType.SpeakerOutput: retVal = Properties.Resources.UtahsystemSpeakerOutput; break;
+                case ERoutableType.StandardMicrophone: retVal = Properties.Resources.UtahsystemStandardMicrophone; break;
+                // DialogRoomMicrophone is shown with the gating group name. This matches
+                // RoutableTypeToGroupTypeName, which returns "Gating Group", and
+                // RoutableTypeToModelResourceType, which returns GatingGroup for the same type.
+                case ERoutableType.DialogRoomMicrophone: retVal = Properties.Resources.UtahsystemGatingGroupName; break;
+                case ERoutableType.DialogMicrophone: retVal = Properties.Resources.UtahsystemDialogMicrophone; break;
+                case ERoutableType.SkypeRx: retVal = Properties.Resources.GroupHeader_SkypeRx; break;
+                case ERoutableType.SkypeTx: retVal = Properties.Resources.GroupHeader_SkypeTx; break;
+
+                case ERoutableType.HuddleMic: retVal = Properties.Resources.UtahsystemHuddleMic; break;
+                case ERoutableType.HuddleOutput: retVal = Properties.Resources.UtahsystemHuddleOutput; break;
+                case ERoutableType.HuddleSpeakerOutput: retVal = Properties.Resources.UtahsystemHuddleSpeaker; break;
+                case ERoutableType.HuddleAuxRx: retVal = Properties.Resources.UtahsystemHuddleAuxRx; break;
+                case ERoutableType.HuddleAuxTx: retVal = Properties.Resources.UtaysystemHuddleAuxTx; break;
+                case ERoutableType.HuddleLineInput: retVal = Properties.Resources.UtahsystemHuddleLineInput; break;
+                case ERoutableType.BluetoothRx: retVal = Properties.Resources.Bluetooth_Rx; break;
+                case ERoutableType.BluetoothTx: retVal = Properties.Resources.Bluetooth_Tx; break;
+                case ERoutableType.HuddleProcBlk: retVal = Properties.Resources.UtahsystemHuddleProcBlk; break;
+
+                // CT and CTH
+                case ERoutableType.CTBeamFormingMicrophone: retVal = Properties.Resources.UtahsystemBeamformingMicCT; break;
+                case ERoutableType.CTSpeaker: retVal = Properties.Resources.UtahsystemCTSpeaker; break;
+                case ERoutableType.MixerBlock: retVal = Properties.Resources.UtahsystemMixerBlockDefaultBaseName; break;
+                case ERoutableType.CTHBeamFormingMicrophone: retVal = Properties.Resources.UtahsystemBeamformingMicCTH; break;
+                case ERoutableType.CTHSpeaker: retVal = Properties.Resources.UtahsystemCTHSpeaker; break;
+                // CT2
+                case ERoutableType.CT2BeamFormingMicrophone: retVal = Properties.Resources.CT2BeamformingMicrophone2; break;
+                case ERoutableType.Dialog360Microphone: retVal = Properties.Resources.Dialog360Microphone; break;
+
+                case ERoutableType.CT2Speaker: retVal = Properties.Resources.CT2SpeakerOutput; break;
+                case ERoutableType.Dialog360SpeakerOutput: retVal = Properties.Resources.Dialog360Speaker; break;
+                case ERoutableType.CT2VoiceLift: retVal = Properties.Resources.CT2VoiceLift; break;
+            }
+
+            return retVal;
+        }
+        #endregion
+
+        /// <summary>
+        /// Only 8, 9 and 10 have cases. Every other value, including anything above 10, reads "&lt;
+        /// 5.x", so 11 is shown as "&lt; 5.x".
+        /// </summary>
+        public static string ConvertRoomRVersion(ushort ver)
+        {
+            switch(ver)
+            {
+                case 10:
+                    return "7.x";
+                case 9:
+                    return "6.x";
+                case 8:
+                    return "5.x";
+                default:
+                    return "< 5.x";
+            }
+        }
+
+        /// <summary>
+        /// A new rule instance is created on every call and validated with CurrentUICulture. Read
+        /// IsValid and ErrorContent on the returned ValidationResult.
+        /// </summary>
+        public static ValidationResult ValidateUserName(string userName)
+        {
+            return new UserNameValidationRule().Validate(userName, System.Globalization.CultureInfo.CurrentUICulture);
+        }
+
+        /// <summary>
+        /// This follows the same pattern as ValidateUserName, using the password rule.
+        /// </summary>
+        public static ValidationResult ValidatePassword(string pwd)
+        {
+            return new PasswordValidationRule().Validate(pwd, System.Globalization.CultureInfo.CurrentUICulture);
+        }
+
+        [Flags]
+        public enum EUtahConsoleApp
+        {
+            None = 0,
+            GreenRiver = 0x00000001,
+            TelvevanNR = 0x00000002,
+            Sundance = 0x00000004,
+            Huddle = 0x00000008,
+            Dialog360 = 0x00000010,
+            /// <summary>
+            /// All is 0xFF, which is wider than the five defined bits (the highest is 0x10). All
+            /// &amp; x == x holds for every member, but All is not the OR of the members, which
+            /// would be 0x1F.
+            /// </summary>
+            All = 0x000000FF
+        }
+
+        public enum EMatrixCommandType
+        {
+            MatrixCrosspoint,
+            OutputRefCrosspoint
+        }
+
+        public enum EPartitionResourceType
+        {
+            None = 0x00000000,
+            MixerBlock = 0x00000001,
+            RoutingGroup = 0x00000002,
+            ControlGroup = 0x00000003,
+            ColoredBox = 0x00000004
+        }
+
+        public enum EPropertyGroupType
+        {
+            None,
+            LogicalComponent,
+            DeviceResource,
+            GatingGroup
+        }
+
+        /// <summary>
+        /// Values are implicit, counting up from None = 0, so CT2SoundReinforcement is currently
+        /// 42. Add new members at the end so that existing numbers do not move.
+        /// </summary>
+        public enum EPropertyResourceType
+        {
+            None = 0,
+            Microphone,
+            BasicMicrophone,
+            LineInput,
+            Output,
+            OutputGR,
+            TelcoRx,
+            TelcoTx,
+            ProcBlock,
+            Fader,
+            BeamformingMic2,
+            GatingGroup,
+            VoipRx,
+            VoipTx,
+            UsbRx,
+            UsbTx,
+            SpeakerOutput,
+            StandardMicrophone,
+            RoomInputChannel,
+            RoomOutputChannel,
+            DialogMicrophone,
+            SkypeRx,
+            SkypeTx,
+            XUsbRx,
+            XUsbTx,
+            HuddleMic,
+            HuddleOutput,
+            HuddleSpeaker,
+            HuddleAuxRx,
+            HuddleAuxTx,
+            HuddleLineInput,
+            HuddleProcBlock,
+            BluetoothReceive,
+            BluetoothTransmit,
+            CTBeamFormingMicrophone,
+            CTDBeamFormingMicrophone,
+            CTSpeaker,
+            CTHBeamFormingMicrophone,
+            CTHSpeaker,
+            CT2BeamFormingMicrophone,
+            CT2Speaker,
+            MixerBlock,
+            CT2SoundReinforcement
+        };
+    }
+
+}

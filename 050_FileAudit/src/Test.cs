@@ -1,0 +1,37 @@
+using FileAudit.Factory;
+using FileAudit.Helper;
+
+using Model;
+
+using Model.Interfaces;
+using ViewModel.Interfaces;
+using FileAudit.ViewModel;
+using Model.Datastructures;
+using UCL;
+using UCL.Common;
+using UCL.Common.VariableStructures;
+using UCL.UCLVariables;
+using System.Data.SqlTypes;
+using UCL.Common.Exceptions;
+using FileAudit.Rules;
+using MacroCommandCompiler.MacroCommandCompiler;
+using Common.Enumerations;
+using FileAudit.Interfaces;
+using FileAudit.Dependencies.ViewModel;
+using FileAudit.Model;
+
+namespace FileAudit
+{
+    class Test
+    {
+        /// <summary>
+        /// Builds a factory with every registered rule loaded, then calls Stop before any audit
+        /// started; with no token source yet, Stop prints a message and returns false.
+        /// </summary>
+        public static void Main(string[] args)
+        {
+            var audit = AuditFactory.Default;
+            audit.Stop();
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using System.Collections.Concurrent;
+using System.Linq;
+using FlowView.InternalEnumerations;
+using FlowView.InternalModel;
+using RmrProtocol_V10;
+using static PropertyChannels.Converters.ChannelTypeToBrushConverter;
+
+namespace FlowView.Extension
+{
+    public static class Extension
+    {
+        /// <summary>
+        /// Check whether user can change name of group from flow type
+        /// </summary>
+        /// <param name="flowtype">flow type</param>
+        /// <returns>truth value</returns>
+        public static bool IsTypeRouteFromGroup(this FlowTypes flowtype)
+        {
+            // Group and shared routing flows, and group assignment, count as routing from a group.
+            if ((flowtype == FlowTypes.ESF_RouteFromGroup) ||
+                (flowtype == FlowTypes.ESF_RouteToGroup) ||
+                (flowtype == FlowTypes.ESF_RouteToCombine) ||
+                (flowtype == FlowTypes.ESF_RouteFromShared) ||
+                (flowtype == FlowTypes.ESF_RouteToShared) ||
+                (flowtype == FlowTypes.ESF_GroupAssignment))
+            {
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Check whether flow is type AssociationLine or not
+        /// </summary>
+        /// <param name="flowtype">flow type</param>
+        /// <returns>truth value</returns>
+        public static bool IsTypeAssociationLine(this FlowTypes flowtype)
+        {
+            // Association lines include the two AAL partition line types.
+            if ((flowtype == FlowTypes.AssociationLine) ||
+                (flowtype == FlowTypes.AALPartitionLeftLine) ||
+                (flowtype == FlowTypes.AALPartitionRightPin))
+            {
+                return true;
+            }
+            return false;
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using WelsaTro;
+
+namespace HDLCommMgr.Interfaces
+{
+	public delegate void ReceiveStackNetworkInfoDelegate(CGetStackNetworkInfo rfScanCmd);
+
+	/// <summary>
+	/// Raises GetStackNetworkInfoEvent with the received stack network info command.
+	/// </summary>
+	interface IReceiveStackNetworkInfo
+	{
+		event ReceiveStackNetworkInfoDelegate GetStackNetworkInfoEvent;
+	}
+}

@@ -1,0 +1,32 @@
+using System.Windows;
+using BelveZa.ChannelView;
+using Common.Selterel;
+using BelveZa.Manager;
+
+namespace BelveZa.ChannelViewModel
+{
+    /// <summary>
+    /// Thin wrapper for an input/output GroupVM.
+    /// </summary>
+    public class FlowInoutGroupExVM : FlowGroupVM
+    {
+        #region Construction
+
+        /// <summary>
+        /// Passes every argument straight to FlowGroupVM, so this type only selects which visual is
+        /// built.
+        /// </summary>
+        public FlowInoutGroupExVM (uint id, RoutableType routableType, FlowManager layoutManager, FlowLazyGroupVM lazyParentVM)
+            : base(id, routableType, layoutManager, lazyParentVM) { }
+
+        public override UIElement CreateVisual()
+        {
+            // Each call replaces the stored view with a fresh one bound to this model.
+            _view = new FlowInoutGroupEx();
+            _view.DataContext = this;
+            return _view;
+        }
+
+        #endregion
+    }
+}

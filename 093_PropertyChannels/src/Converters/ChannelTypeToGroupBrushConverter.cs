@@ -1,0 +1,135 @@
+using System;
+using System.Windows.Data;
+using System.Windows.Media;
+using RmrProtocol_V10;
+using System.Windows;
+
+namespace PropertyChannels.Converters {
+    /// <summary>
+    /// Maps a channel's routable type to the group colour brush in the application resources. The
+    /// mapping is one-way, and ConvertBack throws.
+    /// </summary>
+    public class ChannelTypeToGroupBrushConverter : IValueConverter {
+
+        #region IValueConverter Members
+
+        /// <summary>
+        /// A value that is not an ERoutableType yields null, so the binding gets no brush. A known
+        /// type always yields a resource lookup, which is null if the key is absent.
+        /// </summary>
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) {
+            if (!(value is ERoutableType))
+                return null;
+            var type = (ERoutableType) value;
+            switch (type) {
+                case ERoutableType.Undefined:
+                    return FindBrush("UndefinedGroupColorBrush");
+                case ERoutableType.BasicMicrophone:
+                    return FindBrush("BasicMicrophoneGroupColorBrush");
+                case ERoutableType.BeamFormingMicrophone:
+                    return FindBrush("BeamFormerGroupColorBrush");
+                case ERoutableType.BluetoothReceive:
+                    return FindBrush("BluetoothRxGroupColorBrush");
+                case ERoutableType.BluetoothTransmit:
+                    return FindBrush("BluetoothTxGroupColorBrush");
+                // These four types share the beam-former colour rather than having their own.
+                case ERoutableType.CameraMicrophone:
+                case ERoutableType.MixMinusMicrophone:
+                case ERoutableType.OutputMonitorMicrophone:
+                case ERoutableType.SkypeTransmit:
+                    return FindBrush("BeamFormerGroupColorBrush");
+                // These four types share the speaker-output colour with Speaker and
+                // SpeakerChannel.
+                case ERoutableType.SpeakerPhone:
+                case ERoutableType.PublicAddress:
+                case ERoutableType.OutputMonitorSpeaker:
+                case ERoutableType.SkypeReceive:
+                    return FindBrush("SpeakerOutputGroupColorBrush");
+                case ERoutableType.DanteDig:
+                    return FindBrush("DanteInputGroupColorBrush");
+                case ERoutableType.DanteDog:
+                    return FindBrush("DanteOutputGroupColorBrush");
+                case ERoutableType.DialogMicrophone:
+                    return FindBrush("DialogMicrophoneGroupColorBrush");
+                case ERoutableType.Fader:
+                    return FindBrush("FaderGroupColorBrush");
+                case ERoutableType.MobileReceive:
+                    return FindBrush("AuxRxGroupColorBrush");
+                case ERoutableType.MobileTransmit:
+                    return FindBrush("AuxTxGroupColorBrush");
+                case ERoutableType.LineInput:
+                    return FindBrush("LineInputGroupColorBrush");
+                case ERoutableType.Microphone:
+                    return FindBrush("MicrophoneGroupColorBrush");
+                case ERoutableType.Output:
+                    return FindBrush("OutputGroupColorBrush");
+                case ERoutableType.ProcessingBlock:
+                    return FindBrush("ProcBlockGroupColorBrush");
+                case ERoutableType.Speaker:
+                    return FindBrush("SpeakerOutputGroupColorBrush");
+                case ERoutableType.Input:
+                    return FindBrush("LineInputGroupColorBrush");
+                case ERoutableType.MicInput:
+                    return FindBrush("MicrophoneGroupColorBrush");
+                case ERoutableType.LineOutput:
+                    return FindBrush("OutputGroupColorBrush");
+                case ERoutableType.DynamicOutputGr:
+                    return FindBrush("OutputGRColorBrush");
+                // This uses the "ProcBlockColorBrush" key, not "ProcBlockGroupColorBrush", so the
+                // dictionary must hold both keys.
+                case ERoutableType.ProcessingBlockAEC:
+                    return FindBrush("ProcBlockColorBrush");
+                case ERoutableType.RoomLinkInput:
+                    return FindBrush("RoomInputGroupColorBrush");
+                case ERoutableType.RoomLinkOutput:
+                    return FindBrush("RoomOutputGroupColorBrush");
+                // Radio types reuse the Skype receive and transmit brush keys.
+                case ERoutableType.RadioReceive:
+                    return FindBrush("SkypeRxGroupColorBrush");
+                case ERoutableType.RadioTransmit:
+                    return FindBrush("SkypeTxGroupColorBrush");
+                case ERoutableType.SpeakerChannel:
+                    return FindBrush("SpeakerOutputGroupColorBrush");
+                case ERoutableType.StandardMicrophone:
+                    return FindBrush("StandardMicrophoneGroupColorBrush");
+                case ERoutableType.TelcoReceive:
+                    return FindBrush("TelcoRxGroupColorBrush");
+                case ERoutableType.TelcoTransmit:
+                    return FindBrush("TelcoTxGroupColorBrush");
+                case ERoutableType.UsbReceive:
+                    return FindBrush("USBRxGroupColorBrush");
+                case ERoutableType.UsbTransmit:
+                    return FindBrush("USBTxGroupColorBrush");
+                case ERoutableType.VoipReceive:
+                    return FindBrush("VoIPRxGroupColorBrush");
+                case ERoutableType.VoipTransmit:
+                    return FindBrush("VoIPTxGroupColorBrush");
+                // The second USB pair shares brushes with the first.
+                case ERoutableType.USBReceive2:
+                    return FindBrush("USBRxGroupColorBrush");
+                case ERoutableType.USBTransmit2:
+                    return FindBrush("USBTxGroupColorBrush");
+                case ERoutableType.SoundReinforcement:
+                    return FindBrush("SoundReinforcementGroupColorBrush");
+            }
+            // Enum values without a case, DigitalCaptureInput among them, fall back to the
+            // undefined colour.
+            return FindBrush("UndefinedGroupColorBrush");
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) {
+            throw new NotImplementedException();
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Reads from Application.Current.Resources, so it needs a running WPF Application. The
+        /// cast throws if a key holds something other than a Brush.
+        /// </summary>
+        private static Brush FindBrush(string resourceKey) {
+            return (Brush) Application.Current.Resources[resourceKey];
+        }
+
+    }
+}

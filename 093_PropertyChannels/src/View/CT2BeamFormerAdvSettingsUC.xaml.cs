@@ -1,0 +1,25 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Effects;
+using ViewModelSupport;
+using Model;
+using System.Net.Http.Headers;
+using ControlSupport;
+namespace PropertyChannels.View
+{
+	/// <summary>
+	/// Interaction logic for CT2BeamFormerAdvSettingdUC.xaml
+	/// </summary>
+	public partial class CT2BeamFormerAdvSettingdUC : UserControl
+	{
+		/// <summary>
+		/// Builds the parameter table, rotation slider and beam zone grid from markup; nothing else
+		/// is set up here.
+		/// </summary>
+		public CT2BeamFormerAdvSettingdUC()
+		{
+			this.InitializeComponent();
+		}
+
+	}
+}

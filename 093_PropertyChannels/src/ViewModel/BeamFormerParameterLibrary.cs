@@ -1,0 +1,39 @@
+using System;
+
+namespace PropertyChannels.ViewModel
+{
+    public enum LastMicPriIndex
+    {
+        None = 0,
+        LastMic = 1
+    }
+
+    public enum LastPriorityMicValue
+    {
+        /// <summary>
+        /// Values 253 and 254 are kept distinct from LastMicPriIndex's 0 and 1.
+        /// </summary>
+        None = 253,
+        LastOn = 254
+    }
+}
+namespace PropertyChannels.ViewModel
+{
+    /// <summary>
+    /// The numeric values are not in declaration order; Crosspoint is 1.
+    /// </summary>
+    public enum CrosspointType {
+        None =0,
+        Gated = 3,
+        NonGated = 4,
+        PreAEC = 5,
+        Crosspoint = 1,
+    }
+}
+namespace PropertyChannels.ViewModel {
+    /// <summary>
+    /// Obsolete, but only a warning is given, not an error.
+    /// </summary>
+    [Obsolete ("Use RoutePropertiesUpdateHandler", false)]
+    public delegate void UpdateRoutePropertiesHandler(string newAttenuation, Common.Selterel.CrosspointType newCpt, bool? isMute);
+}

@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+
+using CommonResources;
+using RmrProtocol_V10.Priorities;
+using static RmrProtocol_V10.Priorities.CSystemPriorities;
+
+
+namespace RmrProtocol_V10
+{
+    /// <summary>
+    /// Handlers receive whether the stack holds live-values files; the argument is a flag only, so
+    /// a handler that needs the files themselves must get them through LiveValuesFileArrival.
+    /// </summary>
+    public delegate void LiveValuesFilesReceivedDelegate(bool stackHasLiveValuesFiles);
+    /// <summary>
+    /// The firmware-compatibility result arrives with each file, so a handler can refuse to load an
+    /// incompatible file before acting on pullToLoad.
+    /// </summary>
+    public delegate void IncomingFileHandlerDelegate(IRCommand packetData, string fileName, bool pullToLoad, bool firmwareCompatible);
+    public delegate void LiveValuesFileArrival(IEnumerable<IRCommand> liveValue, ELiveValuesType liveValuesType);
+    public delegate void RunCommandArrived(CRunCommand cRunCommand);
+    public delegate void ProgressEvent(ProgressArgs progressArgs);
+    public delegate void SystemResetDelegate(CSystemReset systemResetCommand);
+
+    public delegate void StackChangedDelegate(CStackChanged stackChangedCommand);
+
+
+    public delegate void PartitionPresetChangedDelegate(CPartitionPresetChange partitionPresetChange);
+    /// <summary>
+    /// The list carries identify data for each located device.
+    /// </summary>
+    public delegate void LocateEventDelegate(List<IdentifyData> locateInfo);
+
+    public delegate void StackProjectFileNameUpdateDelegate(string projectFileName);
+
+
+    public delegate void VTableChagnedDelegate();
+    public delegate void QuickCommitFinishedDelegate();
+
+
+
+
+}

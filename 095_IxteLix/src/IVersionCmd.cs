@@ -1,0 +1,20 @@
+using GaldaRix;
+using IxteLix;
+using Microsoft.VisualStudio.TextTemplating;
+
+namespace IxteLix
+{
+    public partial interface IVersionCmd
+    {
+        /// <summary>
+        /// Command contract converted to and from a whole packet, with no fields of its own.
+        /// </summary>
+        bool IsValid();
+        void SetDefaultValues();
+        bool Equals(object other);
+        int GetHashCode();
+		SPacket GetPacketData();
+        bool SetPacketData(SPacket packet);
+        void SetValues(CVersionCmd versioncmd);
+    }
+}

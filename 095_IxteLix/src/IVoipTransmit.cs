@@ -1,0 +1,20 @@
+using GaldaRix;
+using IxteLix;
+using Microsoft.VisualStudio.TextTemplating;
+
+namespace IxteLix
+{
+    public partial interface IVoipTransmit : IOutput, IChannel
+    {
+        /// <summary>
+        /// VoIP transmit channel. All of its settings come from the output and channel contracts.
+        /// </summary>
+        bool IsValid();
+        void SetDefaultValues();
+        bool Equals(object other);
+        int GetHashCode();
+        bool GetPayloadData(out SPayload payload);
+        bool SetPayloadData(SPayload payload, bool isCopy = false, bool sendNotifications = true);
+        void SetValues(CVoipTransmit voiptransmit);
+    }
+}

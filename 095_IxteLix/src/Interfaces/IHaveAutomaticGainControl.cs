@@ -1,0 +1,14 @@
+using GaldaRix;
+using IxteLix;
+using Microsoft.VisualStudio.TextTemplating;
+
+namespace IxteLix.Interfaces
+{
+    public partial interface IHaveAutomaticGainControl 
+    {
+        /// <summary>
+        /// Implemented by elements that own an automatic gain control.
+        /// </summary>
+        CAutomaticGainControl AutomaticGainControl { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using GaldaRix;
+using IxteLix;
+using Microsoft.VisualStudio.TextTemplating;
+
+namespace IxteLix.Interfaces
+{
+    public partial interface IHaveCompressor 
+    {
+        /// <summary>
+        /// Implemented by elements that own a compressor object.
+        /// </summary>
+        CCompressor CompressorObject { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using GaldaRix;
+using IxteLix;
+using Microsoft.VisualStudio.TextTemplating;
+
+namespace IxteLix.Interfaces
+{
+    public partial interface IHaveDelay 
+    {
+        /// <summary>
+        /// Implemented by elements that own a delay object.
+        /// </summary>
+        CDelay DelayObject { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using GaldaRix;
+using IxteLix;
+using Microsoft.VisualStudio.TextTemplating;
+
+namespace IxteLix.Interfaces
+{
+    public partial interface IHaveFilters 
+    {
+        /// <summary>
+        /// Implemented by elements that own an array of filters.
+        /// </summary>
+        CFilter[] Filter { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace SellaLin
+{
+    public partial class Constants
+    {
+    }
+}

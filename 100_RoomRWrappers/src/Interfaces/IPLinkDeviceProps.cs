@@ -1,0 +1,66 @@
+using WelsaTro;
+using Common.Devices;
+
+namespace RoomRWrappers.Interfaces
+{
+    /// <summary>
+    /// Properties shared by devices on a P-Link chain.
+    /// </summary>
+    public interface IPLinkDeviceProps
+    {
+        uint ID { get; }
+
+        string Name
+        {
+            get;  set;
+        }
+
+        string DeviceTypeName { get; }
+        PlinkDeviceInfo.PlinkProductID PLinkProductID
+        {
+            get;
+        }
+        /// <summary>
+        /// PLinkOrder is a byte set by the tool, while FWPLinkOrder is a separate int. The two are
+        /// not required to match.
+        /// </summary>
+        byte PLinkOrder
+        {
+            get; set;
+        }
+
+        string SerialNumber
+        {
+            get;
+            set;
+        }
+
+        int FWPLinkOrder
+        {
+            get; set;
+        }
+
+        bool EnableSerialPort
+        {
+            get;set;
+        }
+
+        /// <summary>
+        /// Read-only, so callers cannot move a device to another connector through this interface.
+        /// </summary>
+        ushort VirtualConnectorIndex
+        {
+            get;
+        }
+
+        uint CP2DeviceType
+        {
+            get;
+        }
+
+        uint CP2DeviceID
+        {
+            get;
+        }
+    }
+}

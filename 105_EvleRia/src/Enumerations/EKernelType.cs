@@ -1,0 +1,8 @@
+namespace EvleRia.Enumerations
+{
+    public enum EKernelType
+    {
+        Project = 0,
+        Live = 1,
+    }
+}

@@ -1,0 +1,8 @@
+namespace EvleRia.Enumerations
+{
+    public enum ENavActiveStatusType
+    {
+        ActivePartition = 0,
+        ActiveConfiguration = 1,
+    }
+}

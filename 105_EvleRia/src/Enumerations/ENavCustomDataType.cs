@@ -1,0 +1,8 @@
+namespace EvleRia.Enumerations
+{
+    public enum ENavCustomDataType
+    {
+        None = 0,
+        ConfigData,
+    }
+}

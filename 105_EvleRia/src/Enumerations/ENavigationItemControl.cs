@@ -1,0 +1,9 @@
+namespace EvleRia.Enumerations
+{
+    public enum ENavigationItemControl
+    {
+        Default = 0,
+        CheckBox,
+        RadioButton,
+    }
+}

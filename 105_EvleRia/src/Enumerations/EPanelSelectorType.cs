@@ -1,0 +1,8 @@
+namespace EvleRia.Enumerations
+{
+    public enum EPanelSelectorType
+    {
+        Header = 0,
+        Item,
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvleRia.Enumerations
+{
+    public enum ESelectorPayloadType
+    {
+        None = 0,
+        ViewSelector,
+        PanelSelector,
+    }
+}

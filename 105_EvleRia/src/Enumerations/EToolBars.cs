@@ -1,0 +1,18 @@
+namespace EvleRia.Enumerations
+{
+    public enum EToolBars
+    {
+        SafetyMute,
+        Disconnect,
+        NewOpen,
+        Save,
+        SaveAs,
+        Add,
+        Close,
+        ImportNames,
+        Dialer,
+        CommitLive,
+        FileAudit,
+        SignalGenerator,
+    }
+}

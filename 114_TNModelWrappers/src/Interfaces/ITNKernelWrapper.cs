@@ -1,0 +1,35 @@
+using Common.Helpers;
+using Model;
+
+namespace TNModelWrappers.Interfaces
+{
+    public delegate void DanteChannelNamesConsumedDelegate();
+    public delegate void IpAddressChangedDelegate();
+
+    /// <summary>
+    /// Contract for wrapping a Kernel model; implementations expose its identity, file, name,
+    /// live-value state and view state, and raise notification events.
+    /// </summary>
+    public interface ITNKernelWrapper
+    {
+        Kernel TheKernel { get; }
+
+        uint ID { get; }
+        string FileName { get; set; }
+        bool LiveValuesLoaded { get; }
+
+        ViewStateManager ViewStateMgr { get; }
+
+        Common.Utahsystem.KernelType GetKernelType();
+
+        event DanteChannelNamesConsumedDelegate DanteChannelNamesConsumedEvt;
+        event IpAddressChangedDelegate IpAddressChangedEvt;
+        string Name { get; set; }
+
+        /// <summary>
+        /// Shutdown is split into PrepareToShutdown and NullCommManager.
+        /// </summary>
+        void PrepareToShutdown();
+        void NullCommManager();
+    }
+}
