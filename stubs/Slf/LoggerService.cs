@@ -5,11 +5,36 @@ using System;
 namespace Slf
 {
     /// <summary>
+    /// How important a log entry is.
+    /// </summary>
+    public enum LogLevel
+    {
+        Debug,
+        Info,
+        Warn,
+        Error
+    }
+
+    /// <summary>
+    /// One log entry.
+    /// </summary>
+    public class LogItem
+    {
+        public LogLevel LogLevel { get; set; }
+
+        public string Message { get; set; }
+    }
+
+    /// <summary>
     /// A logger that the suite writes its entries to.
     /// </summary>
     public interface ILogger
     {
         void Error(string message);
+
+        void Error(string format, params object[] args);
+
+        void Log(LogItem item);
     }
 
     /// <summary>
@@ -28,10 +53,20 @@ namespace Slf
         {
             public void Error(string message)
             {
-                Write("ERROR", message);
+                Write(LogLevel.Error, message);
             }
 
-            private static void Write(string level, string message)
+            public void Error(string format, params object[] args)
+            {
+                Write(LogLevel.Error, string.Format(format, args));
+            }
+
+            public void Log(LogItem item)
+            {
+                Write(item.LogLevel, item.Message);
+            }
+
+            private static void Write(LogLevel level, string message)
             {
                 Console.Error.WriteLine("{0:u} {1} {2}", DateTime.Now, level, message);
             }
