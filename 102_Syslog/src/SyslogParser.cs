@@ -21,12 +21,12 @@ namespace Syslog
 		/// </summary>
 		public const string RFC3164Format = @"(\<(?<PRI>\d+)\>)?(?<TIMESTAMP>(?<MONTH>(A|F|M|J|S|O|N|D)[a-z]{2})\ (?<DAY>\ \d|\d{2})(\ (?<YEAR>\d{2,4}))?\ (?<HOUR>\d{2}):(?<MINUTE>\d{2}):(?<SECOND>\d{2}))\ (?<HOSTNAME>\w+)\ (?<APPNAME>\w+)(\[(?<PROCESSID>\d+)\])?:\ ((?<MESSAGE>.*))";
 
-		public const string RFC3164Format2 = @"(?<TIMESTAMP>(?<MONTH>(A|F|M|J|S|O|N|D)[a-z]{2})\ (?<DAY>\ \d|\d{2})(\ (?<YEAR>\d{2,4}))?\ (?<HOUR>\d{2}):(?<MINUTE>\d{2}):(?<SECOND>\d{2}))\ (?<HOSTNAME>\w+)\ (?<APPNAME>\w+)(\[(?<PROCESSID>\d+)\])?:(\ (?<STRUCTDATA>\[.*\]))?(\ ?<MESSAGE>.*)?";
+		public const string RFC3164Format2 = @"(\<(?<PRI>\d+)\>)?(?<TIMESTAMP>(?<MONTH>(A|F|M|J|S|O|N|D)[a-z]{2})\ (?<DAY>\ \d|\d{2})(\ (?<YEAR>\d{2,4}))?\ (?<HOUR>\d{2}):(?<MINUTE>\d{2}):(?<SECOND>\d{2}))\ (?<HOSTNAME>\w+)\ (?<APPNAME>\w+)(\[(?<PROCESSID>\d+)\])?:(\ (?<STRUCTDATA>\[.*\]))?(\ ?(?<MESSAGE>.*))?";
 
 		/// <summary>
 		/// After facility.priority comes either " appname" or an optional [pid], never both.
 		/// </summary>
-		public const string BusyBoxFormat = @"(?<TIMESTAMP>(?<MONTH>(A|F|M|J|S|O|N|D)[a-z]{2})\ (?<DAY>\ \d|\d{2})(\ (?<YEAR>\d{2,4}))?\ (?<HOUR>\d{2}):(?<MINUTE>\d{2}):(?<SECOND>\d{2}))\ (?<HOSTNAME>\w+)\ (?<FACILITY>\w+)\.(?<PRIORITY>\w+)(\ (?<APPNAME>\w+)|(\[(?<PROCESSID>\d+)\])?):(\ ?<MESSAGE>.*)?";
+		public const string BusyBoxFormat = @"(?<TIMESTAMP>(?<MONTH>(A|F|M|J|S|O|N|D)[a-z]{2})\ (?<DAY>\ \d|\d{2})(\ (?<YEAR>\d{2,4}))?\ (?<HOUR>\d{2}):(?<MINUTE>\d{2}):(?<SECOND>\d{2}))\ (?<HOSTNAME>\w+)\ (?<FACILITY>\w+)\.(?<PRIORITY>\w+)(\ (?<APPNAME>\w+)|(\[(?<PROCESSID>\d+)\])?):(\ ?(?<MESSAGE>.*))?";
 
 		/// <summary>
 		/// Unlike BusyBoxFormat, this pattern requires an app name, which may carry a [pid].
@@ -271,6 +271,7 @@ namespace Syslog
 			{
 				msg.MessageID = m.Groups["MSGID"].Value;
 			}
+			GetStructuredData(msg, m.Groups["SD"].Value);
 			if (m.Groups["MESSAGE"].Success && m.Groups["MESSAGE"].Value != "-")
 			{
 				msg.MessageText = m.Groups["MESSAGE"].Value;

@@ -147,7 +147,7 @@ namespace Syslog
                 _date = new DateTime(tmp.Year, tmp.Month, tmp.Day, hour, minute, second);
             }
 
-            if (!context.timesecfrac().IsEmpty)
+            if (context.timesecfrac() != null)
             {
                 // The fraction is in seconds and becomes milliseconds, so 0.25 seconds adds 250.
                 double seconds = Convert.ToDouble(context.timesecfrac().GetText()) * 1000;

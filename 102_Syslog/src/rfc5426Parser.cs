@@ -151,7 +151,7 @@ public class rfc5426Parser : Parser {
 			_errHandler.RecoverInline(this);
 			}
 			else {
-				if ( _input.La(1)==TokenConstants.EOF ) matchedEOF = true;
+				if ( _input.La(1)==TokenConstants.Eof ) matchedEOF = true;
 				_errHandler.ReportMatch(this);
 				Consume();
 			}
@@ -162,7 +162,7 @@ public class rfc5426Parser : Parser {
 			_errHandler.RecoverInline(this);
 			}
 			else {
-				if ( _input.La(1)==TokenConstants.EOF ) matchedEOF = true;
+				if ( _input.La(1)==TokenConstants.Eof ) matchedEOF = true;
 				_errHandler.ReportMatch(this);
 				Consume();
 			}
@@ -312,7 +312,7 @@ public class rfc5426Parser : Parser {
 			_errHandler.RecoverInline(this);
 			}
 			else {
-				if ( _input.La(1)==TokenConstants.EOF ) matchedEOF = true;
+				if ( _input.La(1)==TokenConstants.Eof ) matchedEOF = true;
 				_errHandler.ReportMatch(this);
 				Consume();
 			}
@@ -847,7 +847,7 @@ public class rfc5426Parser : Parser {
 			_errHandler.RecoverInline(this);
 			}
 			else {
-				if ( _input.La(1)==TokenConstants.EOF ) matchedEOF = true;
+				if ( _input.La(1)==TokenConstants.Eof ) matchedEOF = true;
 				_errHandler.ReportMatch(this);
 				Consume();
 			}

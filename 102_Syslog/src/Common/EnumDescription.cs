@@ -1,0 +1,32 @@
+using System;
+using System.ComponentModel;
+
+namespace Common.Converters
+{
+    /// <summary>
+    /// Looks an enum member up by the text of its Description attribute.
+    /// </summary>
+    /// <remarks>
+    /// Common.Converters belongs to 042_Common, which does not build yet and does not hold this
+    /// class; it stays internal here so that it never clashes with the one Common will hold.
+    /// </remarks>
+    internal static class EnumDescription
+    {
+        /// <summary>
+        /// Returns the member of T whose Description equals the text (exact, case-sensitive).
+        /// Throws ArgumentException when no member has that description.
+        /// </summary>
+        public static T ValueOf<T>(string description)
+        {
+            foreach (var field in typeof(T).GetFields())
+            {
+                var attribute = Attribute.GetCustomAttribute(field, typeof(DescriptionAttribute)) as DescriptionAttribute;
+                if (attribute != null && attribute.Description == description)
+                {
+                    return (T)field.GetValue(null);
+                }
+            }
+            throw new ArgumentException(string.Format("No {0} has the description '{1}'.", typeof(T).Name, description), "description");
+        }
+    }
+}
