@@ -40,7 +40,7 @@ namespace DanterController.Network
                         if (ip.Address.AddressFamily == AddressFamily.InterNetwork)
                         {
                             danteInterface.IpAddress = ip.Address.ToString();
-                            danteInterface.SubnetMask = ip.IPv4Mask.Address.ToString();
+                            danteInterface.SubnetMask = ip.IPv4Mask.ToString();
 
                             return ip.Address.ToString();
                         }
