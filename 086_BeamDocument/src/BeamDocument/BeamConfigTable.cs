@@ -70,9 +70,7 @@ namespace BeamDocument
             beamZone.CentralAngle = double.Parse(row["Central Angle"]);
             beamZone.Radius = double.Parse(row["Radius"]);
             beamZone.RectX1 = double.Parse(row["Rect-x1"]);
-            // This assigns RectY2 from the Rect-y1 column, and the next line overwrites it with
-            // Rect-y2.
-            beamZone.RectY2 = double.Parse(row["Rect-y1"]);
+            beamZone.RectY1 = double.Parse(row["Rect-y1"]);
             beamZone.RectX2 = double.Parse(row["Rect-x2"]);
             beamZone.RectY2 = double.Parse(row["Rect-y2"]);
             beamZone.NumX = double.Parse(row["Num-x"]);

@@ -31,5 +31,6 @@ namespace BeamDocument
         Circle = 1,
         Rectangle = 2,
         SemiCircle = 3,
+        Diagonal = 4,
     }
 }
