@@ -10,9 +10,9 @@ using System.IO;
 using ICSharpCode.SharpZipLib.Core;
 using System.Linq;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
-    public class C1Packet
+    public partial class C1Packet
     {
         /// <summary>
         /// Written into packet headers and into the Version attribute of zipped XML files.

@@ -7,9 +7,9 @@ using System.Text;
 using System.Xml;
 using System.Xml.Linq;
 using System.Xml.Serialization;
-using WelsaTro;
+using RmrProtocol_V10;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     public class CAudioPresenceCmd : IRCommand, INotifyPropertyChanged
     {

@@ -5,9 +5,9 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
-    public class CBluetoothDeviceProps : IRRoomRObj, INotifyPropertyChanged
+    public partial class CBluetoothDeviceProps : IRRoomRObj, INotifyPropertyChanged
     {
         public CBluetoothDeviceProps()
         {

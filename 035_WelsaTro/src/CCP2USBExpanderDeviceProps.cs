@@ -23,14 +23,14 @@ using Float64 = System.Double;
 using System.ComponentModel;
 #endregion
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     /// <summary>
     /// Holds the settings for one USB expander device, plus its eight USB transmit channels, eight
     /// receive channels, a location path and a serial port. Scalar values live in one private
     /// struct and change only through validating setters that raise PropertyChanged.
     /// </summary>
-    public class CCP2USBExpanderDeviceProps : IRRoomRObj, INotifyPropertyChanged
+    public partial class CCP2USBExpanderDeviceProps : IRRoomRObj, INotifyPropertyChanged
     {
         #region Private Members
         /// <summary>

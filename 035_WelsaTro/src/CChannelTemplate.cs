@@ -4,9 +4,9 @@ using System.Xml.Linq;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Linq;
-using WelsaTro;
+using RmrProtocol_V10;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     public class CChannelTemplate: IRRoomRObj, INotifyPropertyChanged
     {
@@ -1947,7 +1947,7 @@ namespace WelsaTro
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
            bool result = true;
-           C1Packet.InitPayload(out payload, (UInt16)WelsaTro.EMessageType.kObject, (UInt16)RMR_V9.ERoutableSubType.kChannelTemplate);
+           C1Packet.InitPayload(out payload, (UInt16)RmrProtocol_V10.EMessageType.kObject, (UInt16)RMR_V9.ERoutableSubType.kChannelTemplate);
 
            try
            {
@@ -2452,7 +2452,7 @@ namespace WelsaTro
         {
            bool result = true;
            
-            if (payload.Header.PayloadType == (UInt16)WelsaTro.EMessageType.kObject)
+            if (payload.Header.PayloadType == (UInt16)RmrProtocol_V10.EMessageType.kObject)
             {
                 try
            		{

@@ -1,10 +1,9 @@
-using RmrProtocol;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     public class CChannelTemplateLibrary : IRRoomRObj
     {

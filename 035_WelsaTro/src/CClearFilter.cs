@@ -1,4 +1,3 @@
-using RmrProtocol;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -6,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     public class CClearFilter : ISingleOperandGroupCommand, IRCommand, INotifyPropertyChanged
     {

@@ -4,10 +4,10 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
-using static WelsaTro.C1Packet;
-using static WelsaTro.Constants;
+using static RmrProtocol_V10.C1Packet;
+using static RmrProtocol_V10.Constants;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     /// <summary>
     /// Commit result message. Setters validate and raise PropertyChanged; the binary and XML forms
@@ -194,9 +194,9 @@ namespace WelsaTro
         }
 
         // Payload Type
-        public EPayloadType PayloadType
+        public Constants.EPayloadType PayloadType
         {
-            get { return EPayloadType.CommitChangesCmd; }
+            get { return Constants.EPayloadType.CommitChangesCmd; }
         }
 
         // Get contianer Packet for transmitting

@@ -7,9 +7,9 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
-    public class CComponentGroup : IRRoomRObj, INotifyPropertyChanged
+    public partial class CComponentGroup : IRRoomRObj, INotifyPropertyChanged
     {
         #region Internal Class and Structures
         [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     public partial class CConfig : IRRoomRObj, INotifyPropertyChanged
 	{
@@ -480,6 +480,7 @@ namespace WelsaTro
 			MixerBlockGroup = new CMixerBlockGroup[config.MixerBlockGroup.Length];
 			for(int i = 0; i < MixerBlockGroup.Length; i++)
 				MixerBlockGroup[i] = new CMixerBlockGroup(config.MixerBlockGroup[i]);
+			SetNewerValues(config);
 		}
 
 		/// <summary>
@@ -540,7 +541,8 @@ namespace WelsaTro
 				CTDBeamformingMicrophonesEquals(((CConfig)other)._CTDBeamformingMicrophones) &&
 				MixerBlockEquals(((CConfig)other)._MixerBlock) &&
 				CTSpeakerOutputEquals(((CConfig)other)._CTSpeakerOutput) &&
-				MixerBlockGroupEquals(((CConfig)other)._MixerBlockGroup));
+				MixerBlockGroupEquals(((CConfig)other)._MixerBlockGroup) &&
+				NewerEquals((CConfig)other));
 		}
 
 		/// <summary>

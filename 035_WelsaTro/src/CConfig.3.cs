@@ -1,6 +1,6 @@
 using System;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
 	/// <summary>
 	/// Serializes one room configuration into a single flat message. The body is the name payload,
@@ -8,7 +8,7 @@ namespace WelsaTro
 	/// by that section's item payloads. The LocationID payload sits uncounted between the
 	/// BasicMicrophones and DanteInput sections.
 	/// </summary>
-	public class CConfig : IRRoomRObj, System.ComponentModel.INotifyPropertyChanged
+	public partial class CConfig : IRRoomRObj, System.ComponentModel.INotifyPropertyChanged
 	{
 		/// <summary>
 		/// Returns true only when no exception was raised while building the buffer; the bool each
@@ -695,6 +695,7 @@ namespace WelsaTro
 				}
 				// Called only after every section has been written, so it sees the complete body;
 				// moving it earlier would leave it working on a partly filled buffer.
+				payload.Payload = AppendNewerPayload(payload.Payload);
 				C1Packet.CalculatePayloadLength(ref payload);
 			}
 			catch

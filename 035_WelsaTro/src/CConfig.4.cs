@@ -1,9 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Text;
-using SPayload = C1Packet.SPayload;
+using SPayload = RmrProtocol_V10.C1Packet.SPayload;
 
-namespace WelsaTro {
+namespace RmrProtocol_V10 {
     public partial class CConfig : IRRoomRObj, System.ComponentModel.INotifyPropertyChanged {
         /// <summary>
         /// Decodes a config payload by walking one offset forward through the bytes. The sections
@@ -592,6 +592,7 @@ namespace WelsaTro {
                     }
                 }
 
+                successful &= ReadNewerPayload(payload.Payload, ref offset, isCopy, sendNotifications);
                 // This only runs when notifications were switched off at the start. It turns them
                 // back on and raises one combined "Config" change event for the whole
                 // configuration.

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     public partial class CConfig : IRRoomRObj, INotifyPropertyChanged
     {
@@ -134,6 +134,7 @@ namespace WelsaTro
                ctspkoutput.SetLocationNodes(LocationID.IDNode);
            foreach (var mixblkgrp in this._MixerBlockGroup)
                mixblkgrp.SetLocationNodes(LocationID.IDNode);
+           SetNewerLocationNodes();
         }
         #endregion
 

@@ -1,4 +1,4 @@
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     using System;
     using System.Linq;
@@ -779,6 +779,7 @@ namespace WelsaTro
                }
                node.Add(elementMixerBlockGroup);
                
+               if (!AddNewerXml(node)) { return false; }
                // Write out unknown elements
                foreach (XElement unknownValue in _UnknownNodes)
                {

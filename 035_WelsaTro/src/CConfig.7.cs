@@ -2,8 +2,8 @@ using System;
 using System.Linq;
 using System.Xml.Linq;
 
-namespace WelsaTro{
-	public class CConfig : IRRoomRObj, System.ComponentModel.INotifyPropertyChanged{
+namespace RmrProtocol_V10{
+	public partial class CConfig : IRRoomRObj, System.ComponentModel.INotifyPropertyChanged{
 		public virtual bool FromXml(XElement rootNode,string name = "", bool isCopy = false, bool sendNotifications = true){
 			bool retVal = true;
 			UInt32 tmpArrayIndex = 0;
@@ -1157,6 +1157,7 @@ namespace WelsaTro{
 					}
 				}
 			}
+			retVal &= ReadNewerXml(isCopy, sendNotifications);
 			if (!sendNotifications){
 				_SendNotification = true;
 				OnPropertyChanged("Config");

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     /// <summary>
     /// Config data.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     public partial class CConfig : IRRoomRObj, INotifyPropertyChanged
     {
@@ -971,4 +971,4 @@ namespace WelsaTro
 
     }//End of public class 'CConfig'...
 
-}//End of namespace WelsaTro...
+}//End of namespace RmrProtocol_V10...

@@ -6,9 +6,9 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
-    public class CConvMatrixEvtCommand : IRRoomRObj, INotifyPropertyChanged
+    public partial class CConvMatrixEvtCommand : IRRoomRObj, INotifyPropertyChanged
     {
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto, Pack = 1)]
         private struct SConvMatrixEvtCommand

@@ -6,9 +6,9 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
-    public class CConvergeMatrixEvent : IRRoomRObj, INotifyPropertyChanged
+    public partial class CConvergeMatrixEvent : IRRoomRObj, INotifyPropertyChanged
     {
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto, Pack = 1)]
         private struct SConvergeMatrixEvent

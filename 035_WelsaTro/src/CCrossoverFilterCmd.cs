@@ -6,9 +6,9 @@ using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
-using WelsaTro;
+using RmrProtocol_V10;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {	
 	/// <summary>
 	/// Crossover filter command for the V9 protocol. Each value is clamped, then checked by its
@@ -894,4 +894,4 @@ namespace WelsaTro
 			}
 		}
 	}// CCrossoverFilterCmd
-}// WelsaTro
+}// RmrProtocol_V10

@@ -4,12 +4,11 @@ using System.Linq.Expressions;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Xml.Linq;
-using C1ProtocolCS;
 
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
-    public class CDeviceCardPair : IRRoomRObj, INotifyPropertyChanged {
+    public partial class CDeviceCardPair : IRRoomRObj, INotifyPropertyChanged {
         #region Structs
 
         #region SDeviceCardPair

@@ -5,10 +5,9 @@ using System.Linq.Expressions;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Xml.Linq;
-using C1ProtocolCS;
 
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     public class CDeviceNetworkInfo : IRRoomRObj, INotifyPropertyChanged {
         #region Structs

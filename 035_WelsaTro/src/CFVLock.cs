@@ -6,9 +6,9 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
-    public class CFVLock : IRRoomRObj, INotifyPropertyChanged
+    public partial class CFVLock : IRRoomRObj, INotifyPropertyChanged
     {
         #region Constructors
 

@@ -1,11 +1,11 @@
-using WelsaTro;
+using RmrProtocol_V10;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     /// <summary>
     /// Firmware upload command. It converts between this object, the binary FirmwareUpload packet

@@ -5,9 +5,8 @@ using System.Linq;
 using System.Text;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using C1PacketManager;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
    public class CGatePresenceCmd: IRCommand, INotifyPropertyChanged
    {

@@ -4,10 +4,9 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Linq;
-using VelridexSupport_V9;
 using System.Text;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     public class CGetLiveValues : IRCommand, INotifyPropertyChanged
     {

@@ -3,10 +3,9 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Linq;
-using VelridexSupport_V9;
 using System.Text;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     public class CGetStackNetworkInfo : IRCommand
     {

@@ -6,7 +6,7 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     /// <summary>
     /// Request/reply for a stored system file. It converts to a binary packet, from a packet or raw
@@ -238,7 +238,7 @@ namespace WelsaTro
         public virtual C1Packet.SPacket GetPacketData()
         {
             C1Packet.SPacket packet;
-            C1Packet.InitPacket(out packet, (byte)Constants.EPacketType.TOD_Xport_CmdRsp, (byte)Constants.EPayloadType.GetSystemFile);
+            C1Packet.InitPacket(out packet, (byte)Constants.EPayloadType.GetSystemFile, (byte)Constants.EPacketType.TOD_Xport_CmdRsp);
 
             C1Packet.SPayload binaryFilenamePayload = C1Packet.CreateStringPayload(_GetSystemFileCmd.BinaryFilename);
             C1Packet.SPayload messagePayload = C1Packet.CreateStringPayload(_GetSystemFileCmd.Message);

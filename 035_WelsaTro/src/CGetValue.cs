@@ -5,7 +5,7 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     public class CGetValue : IRCommand, INotifyPropertyChanged
     {

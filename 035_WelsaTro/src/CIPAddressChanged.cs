@@ -10,7 +10,7 @@ using System.Linq;
 
 using System.Runtime.InteropServices;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
 	///<summary>IP Address Changed</summary>
     public class CIPAddressChanged : IRCommand, INotifyPropertyChanged

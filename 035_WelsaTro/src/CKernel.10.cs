@@ -8,7 +8,7 @@ using System.ComponentModel;
 
 
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     public partial class CKernel : IRRoomRObj, INotifyPropertyChanged
     {

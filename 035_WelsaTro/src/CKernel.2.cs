@@ -1,11 +1,9 @@
 using System;
-using WelsaTro;
+using RmrProtocol_V10;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using Crestron.RoomRLib;
-using Crestron.RoomRLib.Device;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
 	public partial class CKernel : IRRoomRObj, INotifyPropertyChanged
 	{

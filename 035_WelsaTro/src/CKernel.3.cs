@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Xml.XPath;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     public partial class CKernel : IRRoomRObj, INotifyPropertyChanged
     {
@@ -218,6 +218,7 @@ namespace WelsaTro
             // CurrentVersion do not share an instance with the source kernel.
             this.OriginalVersion = new CVersion(kernel.OriginalVersion);
             this.CurrentVersion = new CVersion(kernel.CurrentVersion);
+            SetNewerValues(kernel);
 
         }
 
@@ -287,7 +288,8 @@ namespace WelsaTro
                 this.CTDanteBeamForm2DevicePropsEquals(((CKernel)other)._CTDanteBeamForm2DeviceProps) &&
                 this.BluetoothDevicePropsEquals(((CKernel)other)._BluetoothDeviceProps) &&
                 this._OriginalVersion.Equals(((CKernel)other)._OriginalVersion) &&
-                this._CurrentVersion.Equals(((CKernel)other)._CurrentVersion);
+                this._CurrentVersion.Equals(((CKernel)other)._CurrentVersion) &&
+                NewerEquals((CKernel)other);
 
         }
 

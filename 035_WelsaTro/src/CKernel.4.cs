@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     public partial class CKernel : IRRoomRObj, System.ComponentModel.INotifyPropertyChanged
     {
@@ -678,6 +678,7 @@ namespace WelsaTro
 
                 // Fills in the header length from the finished buffer. This runs only when every
                 // field was written without an exception.
+                payload.Payload = AppendNewerPayload(payload.Payload);
                 C1Packet.CalculatePayloadLength(ref payload);
             }
             catch

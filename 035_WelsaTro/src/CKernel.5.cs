@@ -1,6 +1,6 @@
 using System;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     public partial class CKernel : IRRoomRObj, System.ComponentModel.INotifyPropertyChanged
     {
@@ -438,6 +438,7 @@ namespace WelsaTro
                     OriginalVersion.SetPayloadData(payload1431, isCopy, sendNotifications);
                     C1Packet.SPayload payload1432 = C1Packet.ByteArrayToPayload(payload.Payload, ref dwStart);
                     CurrentVersion.SetPayloadData(payload1432, isCopy, sendNotifications);
+                    bRetVal &= ReadNewerPayload(payload.Payload, ref dwStart, isCopy, sendNotifications);
                     // When notifications were off, they are switched back on and one summary
                     // change event is raised. This happens only when the whole read completes
                     // without an exception.
@@ -488,7 +489,7 @@ namespace WelsaTro
         /// that path down to every child. Children are always called with addNode true, so each
         /// level adds its own node.
         /// </summary>
-        public virtual void SetLocationNodes(WelsaTro.CIDNode[] nodes, bool addNode = true)
+        public virtual void SetLocationNodes(RmrProtocol_V10.CIDNode[] nodes, bool addNode = true)
         {
             if (addNode)
             {
@@ -600,6 +601,7 @@ namespace WelsaTro
             }
             this._OriginalVersion.SetLocationNodes(this.LocationID.IDNode, true);
             this._CurrentVersion.SetLocationNodes(this.LocationID.IDNode, true);
+            SetNewerLocationNodes();
         }
         #endregion // SetLocationNodes Virtual Function
 
@@ -609,10 +611,10 @@ namespace WelsaTro
         /// of the one asked for. An equal length returns this object, a longer one is handed to the
         /// children, and anything else returns null.
         /// </summary>
-        public virtual object GetLocalObject(WelsaTro.CLocationID locationid)
+        public virtual object GetLocalObject(RmrProtocol_V10.CLocationID locationid)
         {
             object retObj = null;
-            WelsaTro.CLocationID thisLocationID = this.LocationID;
+            RmrProtocol_V10.CLocationID thisLocationID = this.LocationID;
             // A path shorter than this object's own cannot lie at or below it.
             if (thisLocationID.Count <= locationid.Count)
             {
@@ -651,18 +653,17 @@ namespace WelsaTro
         /// paths have the same length and the given object is a CKernel. It returns false when
         /// nothing was set.
         /// </summary>
-        public virtual bool SetLocalObject(WelsaTro.CLocationID locationid, object obj)
+        public virtual bool SetLocalObject(RmrProtocol_V10.CLocationID locationid, object obj)
         {
             bool retVal = false;
-            WelsaTro.CLocationID thisLocationID = this.LocationID;
+            RmrProtocol_V10.CLocationID thisLocationID = this.LocationID;
             if (thisLocationID.Count <= locationid.Count)
             {
                 bool bFoundMatch = true;
                 UInt16 jj;
                 for (jj = 0; jj < thisLocationID.Count; jj++)
                 {
-                    // Nodes are compared here as object references, not with Equals.
-                    if ((object)thisLocationID.IDNode[jj] != (object)locationid.IDNode[jj])
+                    if (!thisLocationID.IDNode[jj].Equals(locationid.IDNode[jj]))
                     {
                         bFoundMatch = false;
                         break;

@@ -2,7 +2,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using System;
 using System.ComponentModel;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     public partial class CKernel : IRRoomRObj, INotifyPropertyChanged
     {

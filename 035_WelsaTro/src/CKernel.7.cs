@@ -1,6 +1,6 @@
 using System.Xml.Linq;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
 public partial class CKernel:IRRoomRObj, System.ComponentModel.INotifyPropertyChanged
 {
@@ -387,6 +387,7 @@ public partial class CKernel:IRRoomRObj, System.ComponentModel.INotifyPropertyCh
             {
                 return bResult;
             }
+            if (!AddNewerXml(objNode)) { return false; }
             // Unknown child nodes go last, after CurrentVersion, so all known elements keep their
             // relative order ahead of them. XContainer.Add copies an element that already has a
             // parent, so the stored nodes keep their own parent.

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Xml.Linq;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     public partial class CKernel : IRRoomRObj, System.ComponentModel.INotifyPropertyChanged
     {
@@ -1242,6 +1242,7 @@ namespace WelsaTro
                 }
             }
 
+            OK &= ReadNewerXml(isCopy, sendNotifications);
             if (!sendNotifications)
             {
                 _SendNotification = true;

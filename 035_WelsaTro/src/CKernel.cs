@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Xml.XPath;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     public partial class CKernel : IRRoomRObj, INotifyPropertyChanged
     {

@@ -6,9 +6,9 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
-    public class CLocationID : IRRoomRObj, INotifyPropertyChanged
+    public partial class CLocationID : IRRoomRObj, INotifyPropertyChanged
     {
         [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]
         private struct SLocationID

@@ -6,10 +6,9 @@ using System.Runtime.InteropServices; //used for marshalling packet structures
 using System.Globalization;  //Needed for Testing for Numeric
 using System.ComponentModel;
 using System.Text.RegularExpressions; //used in string validation 
-using Constants;
 using System.Collections.Generic;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     public class CMeterCmd : IRCommand, INotifyPropertyChanged
     {

@@ -6,9 +6,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
-	public class CMixerBlockGroup : IRRoomRObj, INotifyPropertyChanged
+	public partial class CMixerBlockGroup : IRRoomRObj, INotifyPropertyChanged
 	{
 
 		#region Constructor and Destructor
@@ -497,7 +497,7 @@ namespace WelsaTro
 
 			bool ret = true;
 
-			C1Packet.InitPayload (out payload, (int)C1Packet.EPayloadType.MIXERBLOCKGROUP, (int)C1Packet.EPayloadVersion.MIXERBLOCKGROUP);
+			C1Packet.InitPayload (out payload, (int)Constants.EPayloadType.MIXERBLOCKGROUP, (int)Constants.EPayloadVersion.MIXERBLOCKGROUP);
 
 			try
 			{
@@ -612,7 +612,7 @@ namespace WelsaTro
 
 			bool ret = true;
 
-			if (payload.Header.PayloadType == (int)C1Packet.EPayloadType.MIXERBLOCKGROUP)
+			if (payload.Header.PayloadType == (int)Constants.EPayloadType.MIXERBLOCKGROUP)
 			{
 
 				try
@@ -735,7 +735,7 @@ namespace WelsaTro
 
 				CIDNode node = new CIDNode();
 				node.ObjectID = ID;
-				node.Type = (uint)C1Packet.EPayloadType.MIXERBLOCKGROUP;
+				node.Type = (uint)Constants.EPayloadType.MIXERBLOCKGROUP;
 
 				// The group's own node is appended to the parent's path, so its LocationID is one
 				// node longer than the parent's.

@@ -5,7 +5,7 @@ using System.Xml.Linq;
 using System.Globalization;
 using System.Collections.Generic;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     /// <summary>
     /// One notch-filter setting with its group and location. Setters clamp and validate before
@@ -63,7 +63,7 @@ namespace WelsaTro
         /// <summary>
         /// If the packet is not a NotchFilterCmd, the object keeps its default values.
         /// </summary>
-        public CNotchFilterCmd(WelsaTro.C1Packet.SPacket packet)
+        public CNotchFilterCmd(RmrProtocol_V10.C1Packet.SPacket packet)
             : this()
         {
             SetPacketData(packet);
@@ -77,7 +77,7 @@ namespace WelsaTro
             : this()
         {
             uint offset = 0;
-            WelsaTro.C1Packet.SPacket packet = WelsaTro.C1Packet.ByteArrayToPacket(data, ref offset);
+            RmrProtocol_V10.C1Packet.SPacket packet = RmrProtocol_V10.C1Packet.ByteArrayToPacket(data, ref offset);
             SetPacketData(packet);
         }
 
@@ -407,17 +407,17 @@ namespace WelsaTro
         /// Message, GroupName, GroupID, GroupType, LocationID. SetPacketData reads in the same
         /// order, so adding or moving a field means changing both.
         /// </summary>
-        public virtual WelsaTro.C1Packet.SPacket GetPacketData()
+        public virtual RmrProtocol_V10.C1Packet.SPacket GetPacketData()
         {
-            WelsaTro.C1Packet.SPacket packet;
-            WelsaTro.C1Packet.InitPacket(out packet, (uint)WelsaTro.Constants.EPayloadType.NotchFilterCmd,
-                (uint)WelsaTro.Constants.EMessageDirection.XR);
+            RmrProtocol_V10.C1Packet.SPacket packet;
+            RmrProtocol_V10.C1Packet.InitPacket(out packet, (uint)RmrProtocol_V10.Constants.EPayloadType.NotchFilterCmd,
+                (uint)RmrProtocol_V10.Constants.EMessageDirection.XR);
 
             // The string payloads are built first because their lengths decide the total payload
             // size.
-            WelsaTro.C1Packet.SPayload messagePayload = WelsaTro.C1Packet.CreateStringPayload(_NotchFilterCmd.Message, 0);
-            WelsaTro.C1Packet.SPayload groupNamePayload = WelsaTro.C1Packet.CreateStringPayload(_NotchFilterCmd.GroupName, 0);
-            WelsaTro.C1Packet.SPayload LocationIDPayload;
+            RmrProtocol_V10.C1Packet.SPayload messagePayload = RmrProtocol_V10.C1Packet.CreateStringPayload(_NotchFilterCmd.Message, 0);
+            RmrProtocol_V10.C1Packet.SPayload groupNamePayload = RmrProtocol_V10.C1Packet.CreateStringPayload(_NotchFilterCmd.GroupName, 0);
+            RmrProtocol_V10.C1Packet.SPayload LocationIDPayload;
             _LocationID.GetPayloadData(out LocationIDPayload);
 
             uint offset = 0;
@@ -453,11 +453,11 @@ namespace WelsaTro
             packet.Payload.Payload[offset++] = _NotchFilterCmd.Enable;
 
             // Convert and copy the Message to the byte array
-            WelsaTro.C1Packet.PayloadToByteArray(messagePayload).CopyTo(packet.Payload.Payload, offset);
+            RmrProtocol_V10.C1Packet.PayloadToByteArray(messagePayload).CopyTo(packet.Payload.Payload, offset);
             offset += messagePayload.Header.PayloadLength;
 
             // Convert and copy the GroupName to the byte array
-            WelsaTro.C1Packet.PayloadToByteArray(groupNamePayload).CopyTo(packet.Payload.Payload, offset);
+            RmrProtocol_V10.C1Packet.PayloadToByteArray(groupNamePayload).CopyTo(packet.Payload.Payload, offset);
             offset += groupNamePayload.Header.PayloadLength;
 
             // Convert and copy the GroupID to the byte array
@@ -469,11 +469,11 @@ namespace WelsaTro
             offset += 4;
 
             // Convert and copy the LocationID to the byte array
-            WelsaTro.C1Packet.PayloadToByteArray(LocationIDPayload).CopyTo(packet.Payload.Payload, offset);
+            RmrProtocol_V10.C1Packet.PayloadToByteArray(LocationIDPayload).CopyTo(packet.Payload.Payload, offset);
             offset += LocationIDPayload.Header.PayloadLength;
 
             // Calculate the packet length
-            WelsaTro.C1Packet.CalculatePacketLength(ref packet);
+            RmrProtocol_V10.C1Packet.CalculatePacketLength(ref packet);
 
             return packet;
         }
@@ -483,7 +483,7 @@ namespace WelsaTro
         /// one after another, so if a read throws partway, everything before the failure keeps its
         /// new value while the rest keep their old ones.
         /// </summary>
-        public virtual bool SetPacketData(WelsaTro.C1Packet.SPacket packet)
+        public virtual bool SetPacketData(RmrProtocol_V10.C1Packet.SPacket packet)
         {
             bool success = true;
 
@@ -511,12 +511,12 @@ namespace WelsaTro
 
                     // ByteArrayToPayload advances offset past the whole string payload, which is
                     // why no explicit offset step follows it.
-                    WelsaTro.C1Packet.SPayload messagePayload = WelsaTro.C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref offset);
+                    RmrProtocol_V10.C1Packet.SPayload messagePayload = RmrProtocol_V10.C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref offset);
                     // A decoded string longer than 256 characters fails IsValidMessage, and the
                     // previous Message is kept without an error.
                     Message = System.Text.Encoding.UTF8.GetString(messagePayload.Payload);
 
-                    WelsaTro.C1Packet.SPayload groupNamePayload = WelsaTro.C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref offset);
+                    RmrProtocol_V10.C1Packet.SPayload groupNamePayload = RmrProtocol_V10.C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref offset);
                     GroupName = System.Text.Encoding.UTF8.GetString(groupNamePayload.Payload);
 
                     GroupID = BitConverter.ToUInt32(packet.Payload.Payload, (int)offset);
@@ -525,7 +525,7 @@ namespace WelsaTro
                     GroupType = BitConverter.ToUInt32(packet.Payload.Payload, (int)offset);
                     offset += 4;
 
-                    WelsaTro.C1Packet.SPayload LocationIDPayload = WelsaTro.C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref offset);
+                    RmrProtocol_V10.C1Packet.SPayload LocationIDPayload = RmrProtocol_V10.C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref offset);
                     LocationID.SetPayloadData(LocationIDPayload, false, true);
                 }
                 catch

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Xml.Linq;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {    
 	public partial class COutputRefCustomProps : IRRoomRObj, INotifyPropertyChanged
 	{

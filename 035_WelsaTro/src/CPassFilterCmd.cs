@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Xml.Linq;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     /// <summary>
     /// Command carrying one pass-filter setting for a group and location. Every public setter

@@ -6,7 +6,7 @@ using System.Text;
 using System.Xml.Linq;
 
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     /// <summary>
     /// Holds one PEQ filter setting. Numeric setters clamp to range and then silently drop values

@@ -5,7 +5,7 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     /// <summary>
     /// One room and everything in it. Scalars are kept in _PhysicalRoom, and each kind of child is
@@ -13,7 +13,7 @@ namespace WelsaTro
     /// (GetPayloadData and SetPayloadData) and XML (ToXml and FromXml), and is addressed inside a
     /// tree of objects by its LocationID path.
     /// </summary>
-    public class CPhysicalRoom : IRRoomRObj, INotifyPropertyChanged
+    public partial class CPhysicalRoom : IRRoomRObj, INotifyPropertyChanged
     {
         #region Fields
 
@@ -35,7 +35,7 @@ namespace WelsaTro
         /// <summary>
         /// Created here because SetDefaultValues resets it in place and needs an existing object.
         /// </summary>
-        private CLocationID _LocationID = new WelsaTro.CLocationID();
+        private CLocationID _LocationID = new RmrProtocol_V10.CLocationID();
         private CSubroom[] _Subrooms;
         private uint _SubroomsCount;
         private CPhysicalComponent[] _PhysicalComponents;
@@ -846,7 +846,7 @@ namespace WelsaTro
             TimedEvents = new CTimedEvent[_TimedEventsCount];
             for (int i = 0; i < _TimedEvents.Length; i++)
             {
-                TimedEvents[i] = new WelsaTro.CTimedEvent();
+                TimedEvents[i] = new RmrProtocol_V10.CTimedEvent();
                 TimedEvents[i].ID = (uint)i;
             }
 
@@ -854,7 +854,7 @@ namespace WelsaTro
             VirtualReferences = new CVirtualReference[_VirtualReferencesCount];
             for (int i = 0; i < _VirtualReferences.Length; i++)
             {
-                VirtualReferences[i] = new WelsaTro.CVirtualReference();
+                VirtualReferences[i] = new RmrProtocol_V10.CVirtualReference();
                 VirtualReferences[i].ID = (uint)i;
             }
 
@@ -862,7 +862,7 @@ namespace WelsaTro
             Commands = new CCommand[_CommandsCount];
             for (int i = 0; i < _Commands.Length; i++)
             {
-                Commands[i] = new WelsaTro.CCommand();
+                Commands[i] = new RmrProtocol_V10.CCommand();
                 Commands[i].ID = (uint)i;
             }
 
@@ -873,7 +873,7 @@ namespace WelsaTro
             Subrooms = new CSubroom[_SubroomsCount];
             for (int i = 0; i < _Subrooms.Length; i++)
             {
-                Subrooms[i] = new WelsaTro.CSubroom();
+                Subrooms[i] = new RmrProtocol_V10.CSubroom();
                 Subrooms[i].ID = (uint)i;
             }
 
@@ -881,7 +881,7 @@ namespace WelsaTro
             PhysicalComponents = new CPhysicalComponent[_PhysicalComponentsCount];
             for (int i = 0; i < _PhysicalComponents.Length; i++)
             {
-                PhysicalComponents[i] = new WelsaTro.CPhysicalComponent();
+                PhysicalComponents[i] = new RmrProtocol_V10.CPhysicalComponent();
                 PhysicalComponents[i].ID = (uint)i;
             }
 
@@ -889,7 +889,7 @@ namespace WelsaTro
             Dividers = new CDivider[_DividersCount];
             for (int i = 0; i < _Dividers.Length; i++)
             {
-                Dividers[i] = new WelsaTro.CDivider();
+                Dividers[i] = new RmrProtocol_V10.CDivider();
                 Dividers[i].ID = (uint)i;
             }
 
@@ -897,7 +897,7 @@ namespace WelsaTro
             ComponentGroups = new CComponentGroup[_ComponentGroupsCount];
             for (int i = 0; i < _ComponentGroups.Length; i++)
             {
-                ComponentGroups[i] = new WelsaTro.CComponentGroup();
+                ComponentGroups[i] = new RmrProtocol_V10.CComponentGroup();
                 ComponentGroups[i].ID = (uint)i;
             }
 
@@ -905,7 +905,7 @@ namespace WelsaTro
             LogicalComponents = new CLogicalComponent[_LogicalComponentsCount];
             for (int i = 0; i < _LogicalComponents.Length; i++)
             {
-                LogicalComponents[i] = new WelsaTro.CLogicalComponent();
+                LogicalComponents[i] = new RmrProtocol_V10.CLogicalComponent();
                 LogicalComponents[i].ID = (uint)i;
             }
 
@@ -913,7 +913,7 @@ namespace WelsaTro
             RoomChannels = new CRoomChannel[_RoomChannelsCount];
             for (int i = 0; i < _RoomChannels.Length; i++)
             {
-                RoomChannels[i] = new WelsaTro.CRoomChannel();
+                RoomChannels[i] = new RmrProtocol_V10.CRoomChannel();
                 RoomChannels[i].ID = (uint)i;
             }
 
@@ -921,7 +921,7 @@ namespace WelsaTro
             DeviceResources = new CDeviceResource[_DeviceResourcesCount];
             for (int i = 0; i < _DeviceResources.Length; i++)
             {
-                DeviceResources[i] = new WelsaTro.CDeviceResource();
+                DeviceResources[i] = new RmrProtocol_V10.CDeviceResource();
                 DeviceResources[i].ID = (uint)i;
             }
 
@@ -929,7 +929,7 @@ namespace WelsaTro
             GPIOStatusPins = new CGPIOPin[_GPIOStatusPinsCount];
             for (int i = 0; i < _GPIOStatusPins.Length; i++)
             {
-                GPIOStatusPins[i] = new WelsaTro.CGPIOPin();
+                GPIOStatusPins[i] = new RmrProtocol_V10.CGPIOPin();
                 GPIOStatusPins[i].ID = (uint)i;
             }
 
@@ -937,7 +937,7 @@ namespace WelsaTro
             GPIOControlPins = new CGPIOPin[_GPIOControlPinsCount];
             for (int i = 0; i < _GPIOControlPins.Length; i++)
             {
-                GPIOControlPins[i] = new WelsaTro.CGPIOPin();
+                GPIOControlPins[i] = new RmrProtocol_V10.CGPIOPin();
                 GPIOControlPins[i].ID = (uint)i;
             }
 
@@ -945,7 +945,7 @@ namespace WelsaTro
             GatingGroups = new CGatingGroup[_GatingGroupsCount];
             for (int i = 0; i < _GatingGroups.Length; i++)
             {
-                GatingGroups[i] = new WelsaTro.CGatingGroup();
+                GatingGroups[i] = new RmrProtocol_V10.CGatingGroup();
                 GatingGroups[i].ID = (uint)i;
             }
 
@@ -953,7 +953,7 @@ namespace WelsaTro
             OutputRefs = new COutputRef[_OutputRefsCount];
             for (int i = 0; i < _OutputRefs.Length; i++)
             {
-                OutputRefs[i] = new WelsaTro.COutputRef();
+                OutputRefs[i] = new RmrProtocol_V10.COutputRef();
                 OutputRefs[i].ID = (uint)i;
             }
 
@@ -961,7 +961,7 @@ namespace WelsaTro
             EventAction = new CEventAction[_EventActionCount];
             for (int i = 0; i < _EventAction.Length; i++)
             {
-                EventAction[i] = new WelsaTro.CEventAction();
+                EventAction[i] = new RmrProtocol_V10.CEventAction();
                 EventAction[i].ID = (uint)i;
             }
 
@@ -969,7 +969,7 @@ namespace WelsaTro
             Macros = new CMacro[_MacrosCount];
             for (int i = 0; i < _Macros.Length; i++)
             {
-                Macros[i] = new WelsaTro.CMacro();
+                Macros[i] = new RmrProtocol_V10.CMacro();
                 Macros[i].ID = (uint)i;
             }
 
@@ -977,7 +977,7 @@ namespace WelsaTro
             Controllers = new CController[_ControllersCount];
             for (int i = 0; i < _Controllers.Length; i++)
             {
-                Controllers[i] = new WelsaTro.CController();
+                Controllers[i] = new RmrProtocol_V10.CController();
                 Controllers[i].ID = (uint)i;
             }
 
@@ -985,7 +985,7 @@ namespace WelsaTro
             MicDanteLinks = new CIDPair[_MicDanteLinksCount];
             for (int i = 0; i < _MicDanteLinks.Length; i++)
             {
-                MicDanteLinks[i] = new WelsaTro.CIDPair();
+                MicDanteLinks[i] = new RmrProtocol_V10.CIDPair();
             }
 
         }
@@ -2125,7 +2125,7 @@ namespace WelsaTro
             // children.
             if (addNode == true)
             {
-                CIDNode node = new WelsaTro.CIDNode();
+                CIDNode node = new RmrProtocol_V10.CIDNode();
                 // The node takes ID at this moment. Changing ID later does not update the path or
                 // the children's paths.
                 node.ObjectID = ID;
@@ -2134,7 +2134,7 @@ namespace WelsaTro
                 // A new array is built, so the caller's nodes array is left untouched. Example: a
                 // parent path of two nodes gives this room a path of three, with its own node
                 // last.
-                CIDNode[] newnodes = new WelsaTro.CIDNode[nodes.Length + 1];
+                CIDNode[] newnodes = new RmrProtocol_V10.CIDNode[nodes.Length + 1];
                 for (int i = 0; i < nodes.Length; i++)
                 {
                     newnodes[i] = nodes[i];

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Xml.Linq;
 
-namespace WelsaTro {
+namespace RmrProtocol_V10 {
     public class CPreset : CConfig, IRRoomRObj {
         #region Members
         private CIDList[] _DeviceResourceIDs;

@@ -5,14 +5,14 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     /// <summary>
     /// Project note with an ID, author, text and a date-time string. Setters check each value and
     /// keep the old one on rejection, with no exception. The note round-trips through payload type
     /// 1118 and through XML.
     /// </summary>
-    public class CProjectNote : IRRoomRObj, INotifyPropertyChanged
+    public partial class CProjectNote : IRRoomRObj, INotifyPropertyChanged
     {
         #region Members
         /// <summary>

@@ -1,9 +1,9 @@
-using WelsaTro;
+using RmrProtocol_V10;
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     /// <summary>
     /// Holds the network settings of a backup device, as a binary payload of type REDUNDNATDEVINFO

@@ -6,9 +6,8 @@ using System.Text;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using Constants = RmrConstantsAndTypes_V9.Constants;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
 	/// <summary>
 	/// CRunCommand will maintain the values associated with a run command.

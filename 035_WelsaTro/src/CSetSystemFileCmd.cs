@@ -2,10 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Xml.Linq;
-using C1Packet;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     /// <summary>
     /// A SetSystemFile command holding a success flag, a file name, a message and the file bytes.

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     /// <summary>
     /// A set-value command for one group and location. It keeps the raw value bytes with their
@@ -401,7 +401,7 @@ namespace WelsaTro
         // IRCommand Interface methods
 
         // Packet methods
-        public WelsaTro.Constants.EPayloadType PayloadType
+        public RmrProtocol_V10.Constants.EPayloadType PayloadType
         {
             get
             {

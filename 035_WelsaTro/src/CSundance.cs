@@ -1,6 +1,6 @@
 using System;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     /// <summary>
     /// Device model that hands out its main device and numbered inputs and outputs, each stamped

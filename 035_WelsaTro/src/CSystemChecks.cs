@@ -4,10 +4,10 @@ using System.Xml.Linq;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using static WelsaTro.C1Packet;
+using static RmrProtocol_V10.C1Packet;
 
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     public class CSystemChecks : IRCommand, INotifyPropertyChanged
     {

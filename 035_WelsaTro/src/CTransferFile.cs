@@ -6,7 +6,7 @@ using System.Xml.Linq;
 using System.Collections.Generic;
 
 //Generated from class file CTransferFile.cs
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
 	/// <summary>
 	/// Message asking the device to send or receive a file and reporting the result. All values

@@ -6,7 +6,7 @@ using System.Xml.Linq;
 using System.Collections.Generic;
 
 //Generated from class file CTransferVoipCerts.cs
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
 	/// <summary>
 	/// Message that sends or queries the device's SIP certificates. It holds a private cert, a

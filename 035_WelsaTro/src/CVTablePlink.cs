@@ -7,7 +7,7 @@ using System.Xml.Linq;
 using System.Xml;
 
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
 
     /// <summary>
@@ -15,7 +15,7 @@ namespace WelsaTro
     /// clamp first, before storing. A rejected value is dropped without an exception or a change
     /// event.
     /// </summary>
-    public class CVTablePlink : IRRoomRObj, INotifyPropertyChanged
+    public partial class CVTablePlink : IRRoomRObj, INotifyPropertyChanged
     {
         #region Structs
 

@@ -8,9 +8,9 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
-	public class CVoipSkypeBase : IRRoomRObj, INotifyPropertyChanged
+	public partial class CVoipSkypeBase : IRRoomRObj, INotifyPropertyChanged
 	{
 		//-----------------------------
 

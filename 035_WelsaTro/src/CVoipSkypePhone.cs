@@ -4,11 +4,11 @@ using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     using SPayload = C1Packet.SPayload;
 
-    public class CVoipSkypePhone : IRRoomRObj, INotifyPropertyChanged
+    public partial class CVoipSkypePhone : IRRoomRObj, INotifyPropertyChanged
     {
         [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]
         private struct SVoipSkypePhone
@@ -1004,7 +1004,7 @@ namespace WelsaTro
                 //Add node.
                 CIDNode newNode = new CIDNode();
                 newNode.ObjectID = this.ID;
-                newNode.Type = (UInt32)WelsaTro.CDataTypes_Base_Enum.VoipSkypePhone;
+                newNode.Type = (UInt32)RmrProtocol_V10.CDataTypes_Base_Enum.VoipSkypePhone;
 
                 CIDNode[] dataNodes = new CIDNode[nodes.Length + 1];
                 for (Int32 index = 0; index < nodes.Length; ++index)

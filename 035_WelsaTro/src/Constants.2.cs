@@ -1,4 +1,4 @@
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     public partial class Constants
     {

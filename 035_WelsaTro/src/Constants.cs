@@ -1,9 +1,7 @@
-using ProtocolWrapperCSharp;
 using System;
 using System.Collections.Generic;
-using Type = MvvmPattern.Type;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     public partial class Constants
     {

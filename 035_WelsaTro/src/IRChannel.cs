@@ -1,6 +1,6 @@
 using System;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     // contract for use of adding channel types to the RChannel1Set
     public interface IRChannel

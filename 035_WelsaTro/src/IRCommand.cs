@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Linq;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     public interface IRCommand
     {

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
     /// <summary>
     /// This interface is implemented by the CTimp1DeviceSet and it served
@@ -29,5 +29,19 @@ namespace WelsaTro
         CCTBeamForm2DeviceProps GetCTBeamForm2DeviceProps(UInt16 Index);
         CCTDanteBeamForm2DeviceProps GetCTDanteBeamForm2DeviceProps(UInt16 Index);
         CBluetoothDeviceProps GetBluetoothDeviceProps(UInt16 Index);
+        CCTHBeamForm2DeviceProps GetCTHBeamForm2DeviceProps(UInt16 Index);
+        CCT2DeviceProps GetCT2DeviceProps(UInt16 Index);
+        CDialog360MicDeviceProps GetDialog360MicDeviceProps(UInt16 Index);
+
+        // How many of each accessory the set holds; a getter needs an index below its count.
+        UInt32 BeamForm2DevicePropsCount { get; set; }
+        UInt32 Dialog20DevicePropsCount { get; set; }
+        UInt32 CP2USBExpanderDevicePropsCount { get; set; }
+        UInt32 CP2GPIOExpanderDevicePropsCount { get; set; }
+        UInt32 CTBeamForm2DevicePropsCount { get; set; }
+        UInt32 CTHBeamForm2DevicePropsCount { get; set; }
+        UInt32 BluetoothDevicePropsCount { get; set; }
+        UInt32 CT2DevicePropsCount { get; set; }
+        UInt32 Dialog360MicDevicePropsCount { get; set; }
     }
 }

@@ -1,6 +1,6 @@
 using System;
 
-namespace WelsaTro
+namespace RmrProtocol_V10
 {
 
     // SINGLE OPERAND INTERFACE

@@ -1,6 +1,6 @@
 using Common.Interfaces;
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
 
 namespace Common
 {

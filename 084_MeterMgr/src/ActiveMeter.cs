@@ -1,5 +1,5 @@
 using System;
-using WelsaTro;
+using RmrProtocol_V10;
 
 namespace MeterMgr {
     // This class is used by the meter manager to keep track of meters that are currently connected.

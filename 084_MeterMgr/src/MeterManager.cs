@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using System.Timers;
 using Slf;
 using RmrProtocol_V10;
+using Common.Interfaces;
 using System.Runtime.CompilerServices;
 
 namespace MeterMgr
@@ -407,7 +408,7 @@ namespace MeterMgr
                     cmd[reportCount] = new CMeterCmd
                     {
                         Enable = 0x01,
-                        ReportNumber = report,
+                        ReportNumber = (byte)report,
                         SuccessStatus = true,
                         Meter = new CMeter[0]
                     };

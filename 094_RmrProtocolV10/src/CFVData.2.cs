@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Security;
 using System.Xml.Linq;
 
-using FENROREX_Common.xml;
-using System.Windows.Media.Media3D;
 
 namespace RmrProtocol_V10
 {

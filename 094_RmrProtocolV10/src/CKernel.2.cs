@@ -1,8 +1,5 @@
 using System;
 using System.Security.Cryptography;
-using RoomR;
-using CommonServices;
-using Logger;
 
 namespace RmrProtocol_V10
 {

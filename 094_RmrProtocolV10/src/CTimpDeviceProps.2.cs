@@ -1,4 +1,5 @@
 using System;
+using Common.Interfaces;
 using System.Linq;
 using System.Net;
 using System.Xml.Linq;

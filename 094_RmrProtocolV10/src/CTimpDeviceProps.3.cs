@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Net.Sockets;
-using CommonLibrary;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
 
@@ -32,7 +31,7 @@ namespace RmrProtocol_V10
 
                     // A rejected address is dropped without an error, so the caller must read the
                     // property back to learn whether the assignment took.
-                    if (CTimpDeviceProps.IsValidCurrentIPAddress(valueCopy))
+                    if (IsValidCurrentIPAddress(valueCopy))
                     {
                         _TimpDeviceProps.CurrentIPAddress = valueCopy;
                     }
@@ -77,7 +76,7 @@ namespace RmrProtocol_V10
 
                     // A value that still fails validation after clamping leaves the stored setting
                     // unchanged, and watchers are notified anyway.
-                    if (CTimpDeviceProps.IsValidVoipSetupType(valueCopy))
+                    if (IsValidVoipSetupType(valueCopy))
                     {
                         _TimpDeviceProps.VoipSetupType = valueCopy;
                     }
@@ -124,7 +123,7 @@ namespace RmrProtocol_V10
 
                     // A value rejected here is dropped without an error. The stored port keeps its
                     // old value.
-                    if (CTimpDeviceProps.IsValidVoipLanPort(valueCopy))
+                    if (IsValidVoipLanPort(valueCopy))
                     {
                         _TimpDeviceProps.VoipLanPort = valueCopy;
                     }
@@ -155,7 +154,7 @@ namespace RmrProtocol_V10
                 {
                     bool boolCopy = value;
 
-                    if (CTimpDeviceProps.IsValidVoipSipLogEnable(boolCopy))
+                    if (IsValidVoipSipLogEnable(boolCopy))
                     {
                         _TimpDeviceProps.VoipSipLogEnable = boolCopy;
                     }
@@ -189,7 +188,7 @@ namespace RmrProtocol_V10
                 {
                     string valueCopy = value;
 
-                    if (CTimpDeviceProps.IsValidPowerSupplyTemp(valueCopy))
+                    if (IsValidPowerSupplyTemp(valueCopy))
                     {
                         _TimpDeviceProps.PowerSupplyTemp = valueCopy;
                     }

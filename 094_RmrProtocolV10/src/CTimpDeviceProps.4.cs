@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System;
-using RRoomR;
 
 namespace RmrProtocol_V10
 {

@@ -385,7 +385,6 @@ namespace RmrProtocol_V10
 
         #region ConfigurationRunning
         [DisplayName("CoarseGain")]
-          [DisplayType( typeof(EGRCoarseGainValues))]
  
         public bool ConfigurationRunning
         {

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using WelsaTro;
-using WelsaTro.Constants;
-using WelsaTro.C1Packet;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.C1Packet;
 using Slf;
 
 namespace RoomRSmartQ

@@ -3,8 +3,8 @@ namespace RoomRSmartQ
     using System;
     using System.Linq;
 
-    using WelsaTro;
-    using WelsaTro.Constants;
+    using RmrProtocol_V10;
+    using static RmrProtocol_V10.Constants;
 
     /// <summary>
     /// Class object containing data relevant to items within smart queue

@@ -25,6 +25,17 @@ namespace Common.Devices
             CTDanteBeamformingMic,
             Bluetooth_Expander,
             All,
+            CTHBeamform2,
+            CT2,
+            Dialog360,
+
+            // The names the PLINK object factory gives the products above.
+            Unknown = none,
+            Beamform = BeamformingMic2,
+            CP2GPIOExpander = CP2_GPIO_Expander,
+            CP2USBExpander = CP2_USB_Expander,
+            CTBeamform2 = CTBeamformingMic,
+            BluetoothAdapter = Bluetooth_Expander,
         }
 
         public enum PlinkDeviceObject
@@ -47,6 +58,25 @@ namespace Common.Devices
             BluetoothRx,
             BluetoothTx,
             CTSpeaker,
+            CTBeamFormingMic2,
+            CT2BeamFormingMic,
+            CT2SpkrOutput,
+            CT2VoiceLift,
+            CTHBeamFormingMic,
+            CTHSpkrOutput,
+            Dialog360Mic,
+            Dialog360Speaker,
+
+            // The names the PLINK object factory gives the objects above.
+            USBReceive = USBRx,
+            USBTransmit = USBTx,
+            GPIOReceivePin = GPIOLogicInput,
+            GPIOTransmitPin = GPIOOpenCollectorOutput,
+            BeamFormMic = BeamformingMic2,
+            CTBeamFormingMic = CTBeamformingMic,
+            BluetoothReceive = BluetoothRx,
+            BluetoothTransmit = BluetoothTx,
+            CTSpkrOutput = CTSpeaker,
         }
         #endregion
 

@@ -2,8 +2,7 @@ namespace Common.Enumerations
 {
 	using CommonResources;
 	using Common.Properties;
-	using Utahsystem;
-	using Common.BusinessLogic;
+	using Common.Attributes;
 
 	/// <summary>
 	/// Values start at 1, so a default 0 names no pattern. Custom uses the pattern-and-size

@@ -1,4 +1,5 @@
 using CommonResources;
+using Common.Attributes;
 using Common.Properties;
 
 namespace Common.Enumerations

@@ -1,5 +1,6 @@
 namespace Common.Enumerations
 {
+	using Common.Attributes;
 	using Common.Properties;
 	using CommonResources;
 

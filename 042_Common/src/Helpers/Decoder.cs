@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
 
 using static RmrProtocol_V10.C1Packet;
 

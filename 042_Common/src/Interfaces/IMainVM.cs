@@ -1,7 +1,5 @@
 using RmrProtocol_V10;
-using Common.BusinessLogic;
 using Common.Enumerations;
-using Utahsystem;
 
 namespace Common.Interfaces
 {

@@ -1,6 +1,6 @@
 namespace Common.Interfaces
 {
-	using Utahsystem;
+	using static Utahsystem;
 
 	public interface INameableObject
 	{

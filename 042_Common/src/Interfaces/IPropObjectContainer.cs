@@ -1,5 +1,5 @@
 using Common.Devices;
-using Utahsystem;
+using RmrProtocol_V10;
 
 namespace Common.Interfaces
 {
@@ -14,7 +14,7 @@ namespace Common.Interfaces
         PlinkDeviceInfo.PlinkProductID PlinkProductID { get; }
         int PlinkVirtualConnectorIndex { get; }     // The index of the virtual endpoint (connector) of the plink object that is represented by this container.  -1 = PLINK object itself, 0..n = virtual endpoint.
         DeviceInfo.ProductID DeviceProductID { get; }
-        RoutableType RoutableType { get; }
+        ERoutableType RoutableType { get; }
         string Name { get; }
         /// <summary>
         /// Distinct from IDofDevice, which also packs in RoutableType. Compare containers by the

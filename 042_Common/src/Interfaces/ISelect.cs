@@ -1,5 +1,3 @@
-using Common.BusinessLogic;
-
 namespace Common.Interfaces
 {
     public interface ISelect

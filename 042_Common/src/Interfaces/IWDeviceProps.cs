@@ -1,5 +1,5 @@
 using Common.Devices;
-using WelsaTro;
+using RmrProtocol_V10;
 
 namespace Common.Interfaces
 {

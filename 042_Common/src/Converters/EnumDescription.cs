@@ -6,11 +6,7 @@ namespace Common.Converters
     /// <summary>
     /// Looks an enum member up by the text of its Description attribute.
     /// </summary>
-    /// <remarks>
-    /// Common.Converters belongs to 042_Common, which does not build yet and does not hold this
-    /// class; it stays internal here so that it never clashes with the one Common will hold.
-    /// </remarks>
-    internal static class EnumDescription
+    public static class EnumDescription
     {
         /// <summary>
         /// Returns the member of T whose Description equals the text (exact, case-sensitive).

@@ -1,0 +1,47 @@
+namespace Common.Devices
+{
+    /// <summary>
+    /// The expansion cards a device slot can hold, and how many Dante channels each card adds.
+    /// </summary>
+    public class DeviceCardInfo
+    {
+        #region types
+        /// <summary>
+        /// NONE is 0, so an empty slot is the default. UNKNOWN is a card the software does not
+        /// know, which adds no channels.
+        /// </summary>
+        public enum DeviceCardType
+        {
+            NONE = 0,
+            DANTE_64 = 1,
+            DANTE_128 = 2,
+            DANTE_256 = 3,
+            UNKNOWN = 0xFF,
+        }
+        #endregion
+
+        #region Constants
+        public const int DANTE_64_CHANNELS = 64;
+        public const int DANTE_128_CHANNELS = 128;
+        public const int DANTE_256_CHANNELS = 256;
+        #endregion
+
+        /// <summary>
+        /// The Dante channels the card adds in each direction; 0 for no card or an unknown one.
+        /// </summary>
+        public static int GetDanteChannelCount(DeviceCardType cardType)
+        {
+            switch (cardType)
+            {
+                case DeviceCardType.DANTE_64:
+                    return DANTE_64_CHANNELS;
+                case DeviceCardType.DANTE_128:
+                    return DANTE_128_CHANNELS;
+                case DeviceCardType.DANTE_256:
+                    return DANTE_256_CHANNELS;
+                default:
+                    return 0;
+            }
+        }
+    }
+}

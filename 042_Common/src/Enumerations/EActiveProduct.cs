@@ -1,0 +1,19 @@
+using System;
+
+namespace Common.Enumerations
+{
+    /// <summary>
+    /// The product workspaces of the suite. Each product is one bit, so a set of allowed or active
+    /// products is their OR; None and _None both name the empty set.
+    /// </summary>
+    [Flags]
+    public enum EActiveProduct
+    {
+        None = 0,
+        _None = None,
+        ConvergeMatrix = 0x01,
+        TimpNR = 0x02,
+        Huddle = 0x04,
+        Dialog360 = 0x08
+    }
+}

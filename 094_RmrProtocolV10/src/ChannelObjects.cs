@@ -1,0 +1,206 @@
+using System;
+using System.Linq;
+
+namespace RmrProtocol_V10
+{
+    // The RoomR objects that stand for channels report themselves through IRChannel; their ID,
+    // LocationID and payload come from CRoomRObj, their ModelID and ChannelName too.
+    public partial class CBasicMicrophone : IRChannel { }
+    public partial class CBluetoothReceive : IRChannel { }
+    public partial class CBluetoothTransmit : IRChannel { }
+    public partial class CDanteInput : IRChannel { }
+    public partial class CDanteOutput : IRChannel { }
+    public partial class CFader : IRChannel { }
+    public partial class CHuddleAuxReceive : IRChannel { }
+    public partial class CHuddleAuxTransmit : IRChannel { }
+    public partial class CHuddleLineInput : IRChannel { }
+    public partial class CHuddleMicrophone : IRChannel { }
+    public partial class CHuddleOutput : IRChannel { }
+    public partial class CHuddleProcBlock : IRChannel { }
+    public partial class CHuddleSpeakerOutput : IRChannel { }
+    public partial class CMicrophone : IRChannel { }
+    public partial class COutput : IRChannel { }
+    public partial class COutputGR : IRChannel { }
+    public partial class CProcBlock : IRChannel { }
+    public partial class CSpeakerOutput : IRChannel { }
+    public partial class CStandardMicrophone : IRChannel { }
+    public partial class CTelcoReceive : IRChannel { }
+    public partial class CTelcoTransmit : IRChannel { }
+    public partial class CUsbReceive : IRChannel { }
+    public partial class CUsbTransmit : IRChannel { }
+    public partial class CVoipReceive : IRChannel { }
+    public partial class CVoipTransmit : IRChannel { }
+    public partial class CCT2SpeakerOutput : IRChannel { }
+    public partial class CVoiceLift : IRChannel { }
+    public partial class CCT2BeamFormingMicrophone : IRChannel { }
+    public partial class CCTSpeakerOutput : IRChannel { }
+    public partial class CCTBeamFormingMicrophone : IRChannel { }
+    public partial class CCTHSpeakerOutput : IRChannel { }
+    public partial class CCTHBeamFormingMicrophone : IRChannel { }
+    public partial class CDialog360Microphone : IRChannel { }
+    public partial class CDialog360SpeakerOutput : IRChannel { }
+
+    /// <summary>
+    /// A beamforming microphone with its gate, noise cancellation, four filters and eight
+    /// beamforming zones.
+    /// </summary>
+    public partial class CBeamFormingMicrophone
+    {
+        public const int FilterCount = 4;
+        public const int BFZoneCount = 8;
+
+        private readonly CGate _Gate = new CGate();
+        private readonly CNoiseCancellation _NoiseCancellation = new CNoiseCancellation();
+        private readonly CFilter[] _Filters = Enumerable.Range(0, FilterCount).Select(i => new CFilter { ID = (UInt32)i }).ToArray();
+        private readonly CBFZone[] _BFZones = Enumerable.Range(0, BFZoneCount).Select(i => new CBFZone { ID = (UInt32)i }).ToArray();
+
+        public CGate Gate { get { return _Gate; } }
+
+        public CNoiseCancellation NoiseCancellation { get { return _NoiseCancellation; } }
+
+        public CFilter GetFilter(UInt32 index)
+        {
+            return _Filters[index];
+        }
+
+        public CBFZone GetBFZone(UInt32 index)
+        {
+            return _BFZones[index];
+        }
+    }
+
+    /// <summary>
+    /// A DIALOG 20 microphone with its gate.
+    /// </summary>
+    public partial class CDialogMicrophone
+    {
+        private readonly CGate _Gate = new CGate();
+
+        public CGate Gate { get { return _Gate; } }
+    }
+
+    /// <summary>
+    /// A BMA 360 accessory: its beamforming microphone, its speaker outputs, its voice lift
+    /// channels and the custom output reference settings it keeps per output reference.
+    /// </summary>
+    public partial class CCT2DeviceProps
+    {
+        public const int SpeakerOutputCount = 2;
+        public const int VoiceLiftCount = 2;
+
+        private readonly CCT2BeamFormingMicrophone _CT2BeamFormingMicrophone = new CCT2BeamFormingMicrophone();
+        private readonly CCT2SpeakerOutput[] _CT2SpeakerOutput = Enumerable.Range(0, SpeakerOutputCount).Select(i => new CCT2SpeakerOutput { ID = (UInt32)i }).ToArray();
+        private readonly CVoiceLift[] _VoiceLift = Enumerable.Range(0, VoiceLiftCount).Select(i => new CVoiceLift { ID = (UInt32)i }).ToArray();
+        private readonly System.Collections.Generic.Dictionary<UInt16, COutputRefCustomProps> _OutputRefCustomProps = new System.Collections.Generic.Dictionary<UInt16, COutputRefCustomProps>();
+
+        public CCT2BeamFormingMicrophone CT2BeamFormingMicrophone { get { return _CT2BeamFormingMicrophone; } }
+
+        public CCT2SpeakerOutput[] CT2SpeakerOutput { get { return _CT2SpeakerOutput; } }
+
+        public CVoiceLift[] VoiceLift { get { return _VoiceLift; } }
+
+        /// <summary>
+        /// The custom output reference settings at the index, made on the first request for it.
+        /// </summary>
+        public COutputRefCustomProps GetOutputRefCustomProps(UInt16 index)
+        {
+            COutputRefCustomProps props;
+            if (!_OutputRefCustomProps.TryGetValue(index, out props))
+            {
+                props = new COutputRefCustomProps();
+                _OutputRefCustomProps[index] = props;
+            }
+            return props;
+        }
+    }
+
+    /// <summary>
+    /// A BMA CT accessory: its beamforming microphone and its two speaker outputs.
+    /// </summary>
+    public partial class CCTBeamForm2DeviceProps
+    {
+        public const int SpeakerOutputCount = 2;
+
+        private readonly CCTBeamFormingMicrophone _CTBeamFormingMicrophone = new CCTBeamFormingMicrophone();
+        private readonly CCTSpeakerOutput[] _CTSpeakerOutput = Enumerable.Range(0, SpeakerOutputCount).Select(i => new CCTSpeakerOutput { ID = (UInt32)i }).ToArray();
+
+        public CCTBeamFormingMicrophone CTBeamFormingMicrophone { get { return _CTBeamFormingMicrophone; } }
+
+        public CCTSpeakerOutput[] CTSpeakerOutput { get { return _CTSpeakerOutput; } }
+    }
+
+    /// <summary>
+    /// A BMA CTH accessory: its beamforming microphone and its two speaker outputs.
+    /// </summary>
+    public partial class CCTHBeamForm2DeviceProps
+    {
+        public const int SpeakerOutputCount = 2;
+
+        private readonly CCTHBeamFormingMicrophone _CTHBeamFormingMicrophone = new CCTHBeamFormingMicrophone();
+        private readonly CCTHSpeakerOutput[] _CTHSpeakerOutput = Enumerable.Range(0, SpeakerOutputCount).Select(i => new CCTHSpeakerOutput { ID = (UInt32)i }).ToArray();
+
+        public CCTHBeamFormingMicrophone CTHBeamFormingMicrophone { get { return _CTHBeamFormingMicrophone; } }
+
+        public CCTHSpeakerOutput[] CTHSpeakerOutput { get { return _CTHSpeakerOutput; } }
+    }
+
+    /// <summary>
+    /// A DIALOG 360 microphone accessory: its microphone and its two speaker outputs.
+    /// </summary>
+    public partial class CDialog360MicDeviceProps
+    {
+        public const int SpeakerOutputCount = 2;
+
+        private readonly CDialog360Microphone _Dialog360Microphone = new CDialog360Microphone();
+        private readonly CDialog360SpeakerOutput[] _Dialog360SpeakerOutput = Enumerable.Range(0, SpeakerOutputCount).Select(i => new CDialog360SpeakerOutput { ID = (UInt32)i }).ToArray();
+
+        public CDialog360Microphone Dialog360Microphone { get { return _Dialog360Microphone; } }
+
+        public CDialog360SpeakerOutput[] Dialog360SpeakerOutput { get { return _Dialog360SpeakerOutput; } }
+    }
+
+    /// <summary>
+    /// The object ID a location gives the device settings, as CTimpDeviceProps has.
+    /// </summary>
+    public partial class CHuddleDeviceProps
+    {
+        public UInt32 ObjectID { get; set; }
+    }
+
+    public partial class CDialog360DeviceProps
+    {
+        public UInt32 ObjectID { get; set; }
+    }
+
+    /// <summary>
+    /// The node of a GreenRiver device: its device type and device ID besides its object ID.
+    /// </summary>
+    public partial class CGRDevice
+    {
+        public UInt32 DeviceType { get; set; }
+        public UInt32 DeviceID { get; set; }
+    }
+
+    /// <summary>
+    /// An expansion card's Dante channels have a secondary name besides their name.
+    /// </summary>
+    public partial class CExpDanteInput
+    {
+        public String SecondaryName { get; set; }
+    }
+
+    public partial class CExpDanteOutput
+    {
+        public String SecondaryName { get; set; }
+    }
+
+    public partial class CDanteInput
+    {
+        public String ChannelSecondaryName { get; set; }
+    }
+
+    public partial class CDanteOutput
+    {
+        public String ChannelSecondaryName { get; set; }
+    }
+}

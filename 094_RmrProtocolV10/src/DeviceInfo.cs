@@ -1,0 +1,185 @@
+using System;
+
+namespace RmrProtocol_V10
+{
+    /// <summary>
+    /// The products, device types and device objects of the protocol, and how many of each object
+    /// a product holds.
+    /// </summary>
+    public partial class DeviceInfo
+    {
+        public enum ProductID : ushort
+        {
+            Unknown = 0,
+            Timp_012 = 1,
+            Timp_120 = 2,
+            Timp_128 = 3,
+            Timp_128D = 4,
+            Timp_128SR = 5,
+            Timp_128SRD = 6,
+            Timp_128T = 7,
+            Timp_128TD = 8,
+            Timp_128V = 9,
+            Timp_128VD = 10,
+            Timp_128V2 = 11,
+            Timp_128VD2 = 12,
+            Timp_48T = 13,
+            Timp_48V = 14,
+            Timp_128TV = 15,
+            Timp_128TVD = 16,
+            Timp_48TV = 17,
+            Timp_48TVD = 18,
+            Dialog360 = 100,
+            DialogE360 = 101,
+            GreenRiverLocationIDDevice = 102,
+            GreenRiverLocationIDMaxAllDantes = 103,
+            GreenRiverLocationIDMaxDanteDevice = 104,
+            HUDL = 105,
+            Huddle = 106,
+            TS012 = 107,
+            TS120 = 108,
+            TS128 = 109,
+            TS128D = 110,
+            TS128SR = 111,
+            TS128SRD = 112,
+            TS128T = 113,
+            TS128TD = 114,
+            TS128TV = 115,
+            TS128TVD = 116,
+            TS128V = 117,
+            TS128VD = 118,
+            TS48T = 119,
+            TS48TV = 120,
+            TS48TVD = 121,
+            TSH12V = 122,
+            TSH48V2 = 123,
+            TSH48V2D = 124,
+            Timp012 = 125,
+            Timp120 = 126,
+            Timp128AD = 127,
+            Timp128AT = 128,
+            Timp128ATD = 129,
+            Timp128ATE = 130,
+            Timp128ATED = 131,
+            Timp128AV = 132,
+            Timp128AVDE = 133,
+            Timp128SME = 134,
+            Timp128SMED = 135,
+            Timp128SR = 136,
+            Timp128SRD = 137,
+            Timp128VE = 138,
+            Timp48ATE = 139,
+            Timp48ATED = 140,
+            Timp48AVE = 141,
+            Timp48SV = 142,
+        }
+
+        /// <summary>
+        /// The device type written into CTimpDeviceProps.DeviceType for each product.
+        /// </summary>
+        public static class DeviceID
+        {
+            public const ushort Timp_012 = 0x0C01;
+            public const ushort Timp_120 = 0x7801;
+            public const ushort Timp_128 = 0x8001;
+            public const ushort Timp_128D = 0x8002;
+            public const ushort Timp_128SR = 0x8003;
+            public const ushort Timp_128SRD = 0x8004;
+            public const ushort Timp_128T = 0x8005;
+            public const ushort Timp_128TD = 0x8006;
+            public const ushort Timp_128V = 0x8007;
+            public const ushort Timp_128VD = 0x8008;
+            public const ushort Timp_128V2 = 0x8009;
+            public const ushort Timp_128TV = 0x800A;
+            public const ushort Timp_128TVD = 0x800B;
+            public const ushort Timp_48T = 0x3001;
+            public const ushort Timp_48V = 0x3002;
+            public const ushort Timp_48TV = 0x3003;
+            public const ushort Timp_48TVD = 0x3004;
+        }
+
+        public enum DeviceObject
+        {
+            Dante,
+            VOIP,
+            Telco,
+            BeamForm2Device,
+            BeamsForm2Device,
+            Bluetooth,
+            CT2,
+            CTBF2Device,
+            CTBeamsForm2Device,
+            CTHBF2Device,
+            CTHBeamsForm2Device,
+            Dialog20Device,
+            Dialog360Device,
+            Dialog360Microphone,
+            Fader,
+            HuddleAuxChannel,
+            HuddleLineInput,
+            HuddleMicrophone,
+            HuddleOutput,
+            HuddleProc,
+            HuddleProcBlock,
+            HuddleSpeaker,
+            HuddleSpeakerOutput,
+            OutputRef,
+            OutputRefCustom,
+            OutputRefCustomProps,
+            OutputRefProps,
+            ProcBlock,
+            ProcessingBlock,
+            SpeakerOutput,
+            TelcoReceive,
+            USBReceive,
+            UsbReceive,
+            VoIPReceive,
+            VoipReceive,
+        }
+
+        public enum EBaudRate : byte
+        {
+            Baud9600 = 0,
+            Baud19200 = 1,
+            Baud38400 = 2,
+            Baud57600 = 3,
+            Baud115200 = 4,
+        }
+
+        public enum ESerialEchoEnable : byte
+        {
+            Off = 0,
+            On = 1,
+        }
+
+        public enum EFlowControl : byte
+        {
+            None = 0,
+            Hardware = 1,
+            Software = 2,
+        }
+
+        /// <summary>
+        /// How many objects of a kind a product holds. A Timp_ product's name tells its options: a
+        /// D after the size means a Dante card, a V a VoIP interface and a T a telephone
+        /// interface (Timp_128TVD holds all three; Timp_128 none). The product's other names count as
+        /// its Timp_ name, and the other objects come from the catalogue.
+        /// </summary>
+        public int GetDeviceObjectCount(ProductID product, DeviceObject deviceObject)
+        {
+            string name = ModelOf(product).ToString();
+            int underscore = name.IndexOf('_');
+            string options = underscore < 0 ? "" : name.Substring(underscore + 1).TrimStart('0', '1', '2', '3', '4', '5', '6', '7', '8', '9');
+            switch (deviceObject)
+            {
+                case DeviceObject.Dante:
+                    return options.Contains("D") ? 1 : 0;
+                case DeviceObject.VOIP:
+                    return options.Contains("V") ? 1 : 0;
+                case DeviceObject.Telco:
+                    return options.Contains("T") ? 1 : 0;
+            }
+            return GetCatalogueCount(product, deviceObject);
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using Common.Interfaces;
+
+namespace RmrProtocol_V10
+{
+    /// <summary>
+    /// Builds the commands that carry one property change to a device, and hands commands to a
+    /// command consumer as packets.
+    /// </summary>
+    public static class ExtPacketHelpers
+    {
+        /// <summary>
+        /// A CSetValue for the object at locationID that sets property propertyID to value,
+        /// converted by dataType.
+        /// </summary>
+        public static IRCommand GenerateSetValueIRCommand(CLocationID locationID, UInt32 propertyID, Constants.EDataType dataType, object value)
+        {
+            CSetValue setValue = new CSetValue();
+            setValue.LocationID = new CLocationID(locationID);
+            setValue.PropertyID = propertyID;
+            setValue.PropertyTypeID = (byte)dataType;
+            byte[] data = C1Packet.ObjectToBytes(dataType, value);
+            setValue.ValueArrayLength = (UInt32)data.Length;
+            setValue.ValueArray = data;
+            return setValue;
+        }
+
+        /// <summary>
+        /// Sends a command through a consumer that takes packets.
+        /// </summary>
+        public static bool SendCommand(this ICommandConsumer consumer, IRCommand command)
+        {
+            return consumer.SendCommand(command.GetPacketData());
+        }
+    }
+}

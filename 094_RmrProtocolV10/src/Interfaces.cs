@@ -1,0 +1,104 @@
+using System;
+
+namespace RmrProtocol_V10
+{
+    /// <summary>
+    /// What a device's property object hands to the views and the communication test, whatever its
+    /// class.
+    /// </summary>
+    public interface IDeviceProps
+    {
+        DeviceInfo.ProductID ProductID { get; set; }
+        int DanteChannelCount { get; set; }
+        int LocateTimeout { get; set; }
+        string FanSpeed { get; set; }
+        string CpuTemp { get; set; }
+        string PowerSupplyTemp { get; set; }
+        object GetRmrObject();
+    }
+
+    /// <summary>
+    /// A device whose communication test settings can be read.
+    /// </summary>
+    public interface IHaveCommunicationTestProps
+    {
+        CCommunicationTestProps CommunicationTestProps { get; }
+    }
+
+    /// <summary>
+    /// How property changes are handled: only at Runtime are they sent to the device.
+    /// </summary>
+    public enum EEditMode
+    {
+        Normal, Runtime, MacroRecord
+    }
+
+    /// <summary>
+    /// Which live values a file holds.
+    /// </summary>
+    public enum ELiveValuesType
+    {
+        All,
+        Meters,
+        Values,
+    }
+
+    /// <summary>
+    /// Identification of one unit answering a locate: serial number, virtual device id and
+    /// whether its locate is on.
+    /// </summary>
+    public class IdentifyData
+    {
+        public string SerialNumber { get; set; }
+        public string VirtualDID { get; set; }
+        public bool IsLocateOn { get; set; }
+    }
+}
+
+namespace RmrProtocol_V10.Priorities
+{
+    /// <summary>
+    /// The priorities the system's events are handled with, highest first.
+    /// </summary>
+    public static class CSystemPriorities
+    {
+        public const int HighPriority = 0;
+        public const int NormalPriority = 1;
+        public const int LowPriority = 2;
+    }
+}
+
+namespace RmrProtocol_V10
+{
+    /// <summary>
+    /// The steps of a long operation (connect, firmware, project and log transfer, live values)
+    /// that a handler reports.
+    /// </summary>
+    public enum EProgressEvents
+    {
+        CONNECT, ConnectionFailed, ConnectionInitiated, ConnectionSuccessful, CsvFileNotSupported,
+        DownloadLogFilesFinished, DownloadLogFilesProcees, DownloadLogFilesStart, ERROR, FIRWARE,
+        FirmwareFailed, FirmwareFileTransferComplete, FirmwareFileTransferPercentDone, FirmwareFinished,
+        FirmwareProgress, FirmwareStart, GETLIVEVALUES, GETSYSLOG, GETVERSIONINFO, GetLiveValues,
+        GetLiveValuesFailed, GetLiveValuesSuccessful, GetProjectFile, GetProjectFileProcess,
+        GetProjectFileSuccess, INPROGRESS, NoFileInProject, PULLSOLUTION, PUSHSOLUTION, ProgressFailure,
+        ProgressStart, ProgressStop, ProgressSuccessful, ProgressUpdate, TimeFettledEnd, UPDATEVALUES,
+        UnsupportedFileInProject,
+    }
+
+    /// <summary>
+    /// One progress report: the step and how much of the operation is done, in percent.
+    /// </summary>
+    public class ProgressArgs
+    {
+        public ProgressArgs(EProgressEvents progressEvent, int percentageCompleted)
+        {
+            ProgressEvent = progressEvent;
+            PercentageComleted = percentageCompleted;
+        }
+
+        public EProgressEvents ProgressEvent { get; private set; }
+
+        public int PercentageComleted { get; private set; }
+    }
+}

@@ -1,0 +1,72 @@
+// Stand-in for the ViewModelSupport MVVM helper library, which no package registry serves.
+// It holds only the members this suite calls: change notification by name or by property
+// expression, and property values kept by name through Get and Set.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq.Expressions;
+
+namespace ViewModelSupport
+{
+    /// <summary>
+    /// Base class of the suite's view models.
+    /// </summary>
+    public class ViewModelBase : INotifyPropertyChanged
+    {
+        private readonly Dictionary<string, object> _values = new Dictionary<string, object>();
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Raises PropertyChanged for the named property; an empty name means every property.
+        /// </summary>
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler handler = PropertyChanged;
+            if (handler != null)
+            {
+                handler(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        protected void RaisePropertyChanged<T>(Expression<Func<T>> property)
+        {
+            RaisePropertyChanged(GetPropertyName(property));
+        }
+
+        /// <summary>
+        /// The value last set for the property, or default(T) before the first Set.
+        /// </summary>
+        protected T Get<T>(Expression<Func<T>> property)
+        {
+            object value;
+            return _values.TryGetValue(GetPropertyName(property), out value) ? (T)value : default(T);
+        }
+
+        /// <summary>
+        /// Stores the value and raises PropertyChanged when it differs from the stored one.
+        /// </summary>
+        protected void Set<T>(Expression<Func<T>> property, T value)
+        {
+            string name = GetPropertyName(property);
+            if (Equals(Get(property), value) && _values.ContainsKey(name))
+            {
+                return;
+            }
+
+            _values[name] = value;
+            RaisePropertyChanged(name);
+        }
+
+        private static string GetPropertyName<T>(Expression<Func<T>> property)
+        {
+            var member = property.Body as MemberExpression;
+            if (member == null)
+            {
+                throw new ArgumentException("The expression must name a property.", "property");
+            }
+
+            return member.Member.Name;
+        }
+    }
+}

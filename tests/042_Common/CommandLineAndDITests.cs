@@ -1,0 +1,77 @@
+using System;
+using System.IO;
+using Common.DI;
+using Common.Helpers;
+using Xunit;
+
+namespace Tests.CommonTests
+{
+    /// <summary>
+    /// The DIResolver test changes the current folder, so this class runs apart from the others.
+    /// </summary>
+    [CollectionDefinition("Current folder", DisableParallelization = true)]
+    public class CurrentFolderCollection
+    {
+    }
+
+    [Collection("Current folder")]
+    public class CommandLineAndDITests
+    {
+        [Fact]
+        public void CommandLineHelperFindsTheDocumentAndWholeSwitchesOnly()
+        {
+            var exe = CompiledProgram.Compile(@"
+                using Common.Helpers;
+                public static class Program
+                {
+                    public static void Main()
+                    {
+                        System.Console.WriteLine(CommandLineHelper.CommandLineDocument());
+                        System.Console.WriteLine(CommandLineHelper.DoCommandLineArgsContain(CommandLineHelper.CMD_SWITCH_EMULATOR));
+                        System.Console.WriteLine(CommandLineHelper.DoCommandLineArgsContain(CommandLineHelper.CMD_SWITCH_RESTART));
+                    }
+                }", "Start.exe", typeof(CommandLineHelper).Assembly.Location);
+
+            var lines = CompiledProgram.Run(exe, "/emulator dir/skipped.PCCP2X Room1.PCCP2X /RESTART:1").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(new[] { "Room1.PCCP2X", "True", "False" }, lines);
+
+            lines = CompiledProgram.Run(exe, "/Restart").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(new[] { "False", "True" }, lines);
+        }
+
+        [Fact]
+        public void DIResolverHandsOutWhatTheMacroCompilerModuleBindsAndNullForTheRest()
+        {
+            var dll = CompiledProgram.Compile(@"
+                namespace Plugin
+                {
+                    public class Activator : Common.DI.ModuleBase
+                    {
+                        public override void Load()
+                        {
+                            Bind<System.IServiceProvider>().To<Provider>();
+                        }
+                    }
+
+                    public class Provider : System.IServiceProvider
+                    {
+                        public object GetService(System.Type serviceType) { return null; }
+                    }
+                }", "MacroCommandCompiler.dll", typeof(ModuleBase).Assembly.Location, typeof(Ninject.StandardKernel).Assembly.Location);
+
+            var oldDirectory = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Path.GetDirectoryName(dll);
+            try
+            {
+                var first = DIResolver.Instance.Get<IServiceProvider>();
+                Assert.Equal("Plugin.Provider", first.GetType().FullName);
+                Assert.NotSame(first, DIResolver.Instance.Get<IServiceProvider>());
+                Assert.Null(DIResolver.Instance.Get<IFormatProvider>());
+            }
+            finally
+            {
+                Environment.CurrentDirectory = oldDirectory;
+            }
+        }
+    }
+}

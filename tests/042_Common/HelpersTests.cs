@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using System.Linq;
+using Common;
+using Common.Enumerations;
+using Common.Helpers;
+using Xunit;
+
+namespace Tests.CommonTests
+{
+    public class HelpersTests
+    {
+        [Fact]
+        public void HashHelperMixesInOrderExceptForTheOrderFreeCollection()
+        {
+            Assert.Equal(65, HashHelper.GetHashCode(2, 3));
+            Assert.Equal(95, HashHelper.GetHashCode(3, 2));
+            Assert.Equal(1026, HashHelper.GetHashCode(1, 2, 3));
+            Assert.Equal(HashHelper.GetHashCode(1, 2, 3, 4), HashHelper.GetHashCode(new[] { 1, 2, 3, 4 }));
+            Assert.Equal(HashHelper.GetHashCode(5, "x"), 5.GetHashCode().CombineHashCode("x"));
+            Assert.Equal(95, HashHelper.GetHashCodeForOrderNoMatterCollection(new List<int> { 1, 2 }));
+            Assert.Equal(95, HashHelper.GetHashCodeForOrderNoMatterCollection(new List<int> { 2, 1 }));
+            Assert.Equal(94, HashHelper.GetHashCodeForOrderNoMatterCollection(new List<int> { 3 }));
+        }
+
+        [Fact]
+        public void NaturalComparerOrdersNumbersByValueAndRomanNumeralsOnlyWhenAsked()
+        {
+            var names = new[] { "Mic 10", "mic 2", "Mic 1", "Mic 2b", "Fader" };
+            Assert.Equal(new[] { "Fader", "Mic 1", "mic 2", "Mic 2b", "Mic 10" }, names.OrderBy(n => n, new NaturalComparer()).ToArray());
+
+            var rooms = new[] { "Room C", "Room L" };
+            Assert.Equal(new[] { "Room C", "Room L" }, rooms.OrderBy(n => n, new NaturalComparer()).ToArray());
+            Assert.Equal(new[] { "Room L", "Room C" }, rooms.OrderBy(n => n, new NaturalComparer(NaturalComparerOptions.RomanNumbers)).ToArray());
+        }
+
+        [Fact]
+        public void CommonMethodsCountBitsAndTheProductsThatOwnFiles()
+        {
+            Assert.Equal(0, CommonMethods.GetSetBitCount(0));
+            Assert.Equal(3, CommonMethods.GetSetBitCount(0x0B));
+            Assert.Equal(64, CommonMethods.GetSetBitCount(-1L));
+
+            var products = EActiveProduct.Huddle | EActiveProduct.Dialog360;
+            Assert.Equal(products, CommonMethods.ActiveAppsHasFiles(products | (EActiveProduct)0x100));
+            Assert.Equal(2, CommonMethods.GetHasAssociatedFileCount(products));
+            Assert.Equal(0, CommonMethods.GetHasAssociatedFileCount(EActiveProduct._None));
+        }
+    }
+}

@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Common.Interfaces;
+using MeterMgr;
+using RmrProtocol_V10;
+using Xunit;
+
+namespace Tests.MeterMgr
+{
+    public class MeterManagerTests
+    {
+        /// <summary>
+        /// Keeps every packet the meter manager sends.
+        /// </summary>
+        private class Consumer : ICommandConsumer
+        {
+            public readonly List<C1Packet.SPacket> Sent = new List<C1Packet.SPacket>();
+
+            public bool SendCommand(C1Packet.SPacket commandByteArray)
+            {
+                lock (Sent)
+                {
+                    Sent.Add(commandByteArray);
+                }
+                return true;
+            }
+
+            public bool SendCommandToStack(C1Packet.SPacket commandByteArray)
+            {
+                return SendCommand(commandByteArray);
+            }
+
+            public IEnumerable<string> FirmwareVersions()
+            {
+                return new string[0];
+            }
+
+            public List<T> Commands<T>(Func<T, C1Packet.SPacket, bool> load) where T : new()
+            {
+                var commands = new List<T>();
+                lock (Sent)
+                {
+                    foreach (C1Packet.SPacket packet in Sent)
+                    {
+                        var command = new T();
+                        if (load(command, packet))
+                        {
+                            commands.Add(command);
+                        }
+                    }
+                }
+                return commands;
+            }
+        }
+
+        private static CLocationID Location(uint id)
+        {
+            var location = new CLocationID();
+            location.IDNode = new[] { new CIDNode { Type = 1061, ObjectID = id } };
+            location.Count = 1;
+            return location;
+        }
+
+        private static void Tick(MeterManager manager)
+        {
+            typeof(MeterManager).GetMethod("MeterTimer_Elapsed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(manager, new object[] { null, null });
+        }
+
+        [Fact]
+        public void APresenceIsEnabledByItsFirstUserAndDisabledByItsLast()
+        {
+            var consumer = new Consumer();
+            var manager = new MeterManager(consumer);
+
+            manager.AddGatePresence(Location(3));
+            manager.AddGatePresence(Location(3));
+            manager.AddAudioPresence(Location(4));
+            manager.RemoveGatePresence(Location(3));
+            manager.RemoveGatePresence(Location(3));
+            manager.RemoveAudioPresence(Location(4));
+
+            List<CGatePresenceCmd> gate = consumer.Commands<CGatePresenceCmd>((c, p) => c.SetPacketData(p));
+            Assert.Equal(new byte[] { 1, 0 }, gate.Select(c => c.Enable).ToArray());
+            Assert.Equal(Location(3), gate[1].GatePresence[0].LocationID);
+            List<CAudioPresenceCmd> audio = consumer.Commands<CAudioPresenceCmd>((c, p) => c.SetPacketData(p));
+            Assert.Equal(new byte[] { 1, 0 }, audio.Select(c => c.Enable).ToArray());
+            Assert.Equal(Location(4), audio[0].AudioPresence[0].LocationID);
+        }
+
+        [Fact]
+        public void MetersAreStartedInOneReportAndRestartedWhenOneIsRemoved()
+        {
+            var consumer = new Consumer();
+            var manager = new MeterManager(consumer);
+            var first = new CMeter { ID = 1, Name = "Mic" };
+            var second = new CMeter { ID = 2, Name = "Output" };
+
+            manager.AddMeter(first);
+            manager.AddMeter(second);
+            Assert.True(SpinWait.SpinUntil(() => consumer.Commands<CMeterCmd>((c, p) => c.SetPacketData(p)).Count == 1, 5000));
+            CMeterCmd started = consumer.Commands<CMeterCmd>((c, p) => c.SetPacketData(p))[0];
+            Assert.Equal(1, started.Enable);
+            Assert.Equal(new uint[] { 1, 2 }, started.Meter.Select(m => m.ID).ToArray());
+
+            manager.RemoveMeter(first);
+            Assert.True(SpinWait.SpinUntil(() => consumer.Commands<CMeterCmd>((c, p) => c.SetPacketData(p)).Count == 3, 5000));
+            List<CMeterCmd> sent = consumer.Commands<CMeterCmd>((c, p) => c.SetPacketData(p));
+            Assert.Equal(0, sent[1].Enable);
+            Assert.Equal(1, sent[2].Enable);
+            Assert.Equal(new uint[] { 2 }, sent[2].Meter.Select(m => m.ID).ToArray());
+        }
+
+        [Fact]
+        public void TheTimerRenewsPresencesAndBeamReportsUntilAllAreRemoved()
+        {
+            var consumer = new Consumer();
+            var manager = new MeterManager(consumer);
+            manager.AddAudioPresence(Location(4));
+            manager.AddBeamReport(new CBeamReportCmd { Name = "Beam", Enable = 1 });
+            manager.AddBeamReport(new CBeamReportCmd { Name = "Beam", Enable = 1 });
+            consumer.Sent.Clear();
+
+            Tick(manager);
+            Assert.Single(consumer.Commands<CAudioPresenceCmd>((c, p) => c.SetPacketData(p)));
+            CBeamReportCmd report = Assert.Single(consumer.Commands<CBeamReportCmd>((c, p) => c.SetPacketData(p)));
+            Assert.Equal("Beam", report.Name);
+
+            manager.RemoveAll();
+            Assert.Equal(0, consumer.Commands<CAudioPresenceCmd>((c, p) => c.SetPacketData(p)).Last().Enable);
+            consumer.Sent.Clear();
+            Tick(manager);
+            Assert.Empty(consumer.Sent);
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System.IO;
+using RmrProtocol_V10;
+using Xunit;
+
+namespace Tests.RmrProtocolV10
+{
+    public class ZippedXmlTests
+    {
+        [Fact]
+        public void AnObjectSavedAsZippedXmlIsReadBackEqual()
+        {
+            CKernel kernel = KernelTests.MakeKernel();
+            string directory = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(directory);
+
+            Assert.True(C1Packet.ObjectToZippedXml(kernel, "stack", directory));
+
+            // The library joins folder and file with a backslash, as Windows writes them.
+            string zipped = string.Format("{0}\\{1}", directory, "stack");
+            if (!File.Exists(zipped))
+            {
+                zipped = Path.Combine(directory, "stack");
+            }
+            object back;
+            Assert.True(C1Packet.ZippedXmlToObject(zipped, out back));
+            Assert.Equal(kernel, back);
+
+            int version;
+            Assert.True(C1Packet.ZippedXmlToObject(File.ReadAllBytes(zipped), out back, out version));
+            Assert.Equal(kernel, back);
+            Assert.Equal(C1Packet.PacketVersion, version);
+        }
+    }
+}
