@@ -217,6 +217,58 @@ namespace Common
             }
         }
 
+        /// <summary>
+        /// The routable type of a channel as the console's model and editors name it. A name that
+        /// RmrProtocol_V10.ERoutableType also holds has its value, so a protocol's routable-type
+        /// field casts to either enum alike; the others take values from 100 up.
+        /// </summary>
+        public enum RoutableType
+        {
+            MICROPHONE = 100,
+            LineInput = ERoutableType.LineInput,
+            StandardMicrophone = ERoutableType.StandardMicrophone,
+            BeamFormingMicrophone = 101,
+            CTBeamFormingMicrophone = ERoutableType.CTBeamFormingMicrophone,
+            CTDBeamFormingMicrophone = 102,
+            DialogMicrophone = ERoutableType.DialogMicrophone,
+            AuxInput = 103,
+            UsbReceive = ERoutableType.UsbReceive,
+            UsbReceiveExp = 104,
+            TelcoReceive = ERoutableType.TelcoReceive,
+            VoipReceive = ERoutableType.VoipReceive,
+            SkypeReceive = 105,
+            ProcBlock = ERoutableType.ProcBlock,
+            Fader = ERoutableType.Fader,
+            OUTPUT = 106,
+            SpeakerOutput = ERoutableType.SpeakerOutput,
+            CTSpeakerOutput = 107,
+            LineOutput = 108,
+            UsbTransmit = ERoutableType.UsbTransmit,
+            UsbTransmitExp = 109,
+            TelcoTransmit = ERoutableType.TelcoTransmit,
+            VoipTransmit = ERoutableType.VoipTransmit,
+            SkypeTransmit = 110,
+            AuxOutput = 111,
+            HuddleMicrophone = ERoutableType.HuddleMicrophone,
+            HuddleLineInput = ERoutableType.HuddleLineInput,
+            HuddleAuxReceive = ERoutableType.HuddleAuxReceive,
+            BluetoothReceive = 112,
+            HuddleProcBlock = ERoutableType.HuddleProcBlock,
+            HuddleOutput = ERoutableType.HuddleOutput,
+            HuddleSpeakerOutput = ERoutableType.HuddleSpeakerOutput,
+            HuddleAuxTransmit = ERoutableType.HuddleAuxTransmit,
+            BluetoothTransmit = 113,
+            Well = 114,
+            Filter = 115,
+            Constant = 116,
+            Mux = 117,
+            Converge = 118,
+            System = 119,
+            Function = 120,
+            PowerAmp = 121,
+            GPIO = 122,
+        }
+
         // ******** Order of values is important. ********
         public enum CrosspointType
         {
