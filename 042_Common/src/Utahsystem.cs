@@ -285,7 +285,36 @@ namespace Common
             DanteSubscribing = 0x00000007,
             DanteSubscribeSucccess = 0x00000008,
             DanteSubscribedError = 0x00000009,
-            Unresolved = 0x0000000A
+            Unresolved = 0x0000000A,
+            // 121_ZalviVio: the crosspoint types of the macro editor's platforms, from 1100 up
+            AesEbuToPackets = 1100,
+            AnalogToPackets = 1101,
+            Aes18ToPackets = 1102,
+            Aes42ToPackets = 1103,
+            Aoip67R = 1104,
+            AudioAnalogPrecisionDac = 1105,
+            AudioAnalogPrecisionAdc = 1106,
+            AudioAnalogHighPerformanceDac = 1107,
+            DtmfToPackets = 1108,
+            MicLevelToPackets = 1109,
+            PacketsToAesEbu = 1110,
+            PacketsToAnalog = 1111,
+            PacketsToAes18 = 1112,
+            PacketsToAes42 = 1113,
+            PacketsToDtmf = 1114,
+            PacketsToNetmonAlert = 1115,
+            PacketsToRds = 1116,
+            PacketsToGpio = 1117,
+            PacketsToXDisplay = 1118,
+            RdsToPackets = 1119,
+            GpioToPackets = 1120,
+            ConvergeMatrix = 1121,
+            MuxMatrix = 1122,
+            TonegenMatrix = 1123,
+            SilGenMatrix = 1124,
+            FilterMatrix = 1125,
+            MeterMatrix = 1126,
+            Generic1 = 1127
         }
 
         // ******** Order of values is important. ********

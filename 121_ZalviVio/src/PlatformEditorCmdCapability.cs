@@ -1,5 +1,6 @@
 using System.Collections.Generic;
-using Common.Utahsystem;
+using static Common.Utahsystem;
+using RalrorelPlatforms = ZalviVio.UtahPlatforms;
 using System.Linq;
 
 namespace ZalviVio {

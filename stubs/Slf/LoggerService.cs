@@ -35,6 +35,10 @@ namespace Slf
         void Error(string format, params object[] args);
 
         void Log(LogItem item);
+
+        void Debug(string message);
+
+        void Debug(string format, params object[] args);
     }
 
     /// <summary>
@@ -64,6 +68,16 @@ namespace Slf
             public void Log(LogItem item)
             {
                 Write(item.LogLevel, item.Message);
+            }
+
+            public void Debug(string message)
+            {
+                Write(LogLevel.Debug, message);
+            }
+
+            public void Debug(string format, params object[] args)
+            {
+                Write(LogLevel.Debug, string.Format(format, args));
             }
 
             private static void Write(LogLevel level, string message)
