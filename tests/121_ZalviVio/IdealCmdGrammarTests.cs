@@ -47,11 +47,10 @@ namespace Tests.ZalviVio
         [InlineData("// only a comment")]
         public void TheLinesTheEditorWritesParseWithoutErrors(string line)
         {
-            var errors = new ErrorListener();
-            var command = Parser(line, errors).command_stmt();
+            var parser = Parser(line, new ErrorListener());
+            parser.command_stmt();
 
-            Assert.False(errors.HasErrors, errors.ToString());
-            Assert.Null(command.exception);
+            Assert.Equal(0, parser.NumberOfSyntaxErrors);
         }
 
         [Fact]
