@@ -26,7 +26,7 @@ namespace NorvaVex
     /// <summary>
     /// Class for the CDelay object. This object delays the audio stream by a set amount of time.
     /// </summary>
-    public class CDelay : IROblaLixObj, System.ComponentModel.INotifyPropertyChanged
+    public class CDelay : IRRoomRObj, System.ComponentModel.INotifyPropertyChanged
     {
         //Internal Variables
         private SDelay _Delay;

@@ -669,7 +669,7 @@ namespace NorvaVex
         {
             bool success = true;
 
-            if ((C1Packet.PayloadType)payload.Header.PayloadType == C1Packet.PayloadType.PTDevice_SignalGenerator )
+            if (payload.Header.PayloadType == C1Packet.PayloadType.PTDevice_SignalGenerator )
             {
                 try
                 {

@@ -1,5 +1,5 @@
 using System;
-using C1Packet;
+using static NorvaVex.C1Packet;
 using IRpcProtocol;
 
 namespace NorvaVex
