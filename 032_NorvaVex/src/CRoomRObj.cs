@@ -12,9 +12,9 @@ namespace NorvaVex
     /// the RoomR objects that the version names but whose own files it lacks. Such a class only
     /// declares its properties; its values, defaults and payload follow from them: the plain values
     /// in the order they are declared (a string as a string payload, a byte array as a byte-array
-    /// payload, a decimal as a 4-byte float, any other number as its bytes), then the LocationID,
-    /// then each child object as its payload, then each array of objects as a count and their
-    /// payloads.
+    /// payload, a decimal as a 4-byte float, any other number as its bytes, any other array as a
+    /// count and its values), then the LocationID, then each child object as its payload, then
+    /// each array of objects as a count and their payloads.
     /// </summary>
     public abstract class CRoomRObj : IRRoomRObj, INotifyPropertyChanged
     {
@@ -120,7 +120,6 @@ namespace NorvaVex
                 object v;
                 if (t == typeof(String)) { v = String.Empty; }
                 else if (t.IsArray) { v = Array.CreateInstance(t.GetElementType(), 0); }
-                else if (t.IsValueType) { v = Activator.CreateInstance(t); }
                 else { v = Activator.CreateInstance(t); }
                 p.SetValue(this, v, null);
             }

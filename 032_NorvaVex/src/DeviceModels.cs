@@ -2,10 +2,8 @@ using System;
 
 namespace NorvaVex
 {
-    /// <summary>
-    /// Device models of version 6 that the file converter names but whose parts nothing asks
-    /// them for.
-    /// </summary>
+    // Device models of version 6 that the file converter registers by name; nothing asks them for
+    // their parts, so they hand none out.
     public class CGreenRiver : IRDevice
     {
     }
