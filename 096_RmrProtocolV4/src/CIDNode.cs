@@ -7,7 +7,7 @@ namespace RmrProtocol_V4
     /// </summary>
     public class CIDNode
     {
-        public const UInt16 PayloadType = 1057;
+        public const UInt16 PayloadType = (UInt16)Constants.EDataType.Obj_CIDNode;
 
         public UInt32 Type { get; set; }
 

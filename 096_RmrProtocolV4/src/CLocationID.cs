@@ -9,7 +9,7 @@ namespace RmrProtocol_V4
     /// </summary>
     public class CLocationID
     {
-        public const UInt16 PayloadType = 1056;
+        public const UInt16 PayloadType = (UInt16)Constants.EDataType.Obj_CLocationID;
 
         private CIDNode[] _IDNode = new CIDNode[0];
 

@@ -3,22 +3,13 @@ namespace RmrProtocol_V4
     public partial class Constants
     {
         /// <summary>
-        /// Type of a value carried in a payload, and the payload type of each version 4 object: the
-        /// objects number the file converter's version 4 data table in its order, from 1001.
+        /// The payload type of each version 4 object. The objects number the file converter's version 4
+        /// data table in its order from 1001: RmrProtocol_V10's classes write the same numbers for the
+        /// same objects (LocationID 1056, ComponentGroup 1065, Config 1070, Preset 1071, Kernel 1074,
+        /// VTablePlink 1130 and others). The objects that table lacks follow it.
         /// </summary>
         public enum EDataType : ushort
         {
-            Boolean = 1,
-            UInt_8 = 2,
-            UInt_16 = 3,
-            UInt_32 = 4,
-            UInt_64 = 5,
-            Int_16 = 6,
-            Int_32 = 7,
-            Int_64 = 8,
-            Decimal = 9,
-            UTF8_String = 10,
-            COMMAND = 11,
             Obj_CChannel = 1001,
             Obj_CInput = 1002,
             Obj_CAutomaticGainControl = 1003,
