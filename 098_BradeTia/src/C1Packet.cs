@@ -252,16 +252,19 @@ namespace BradeTia
         }
 
         /// <summary>
-        /// The text of a value in an XML attribute, culture-free so that any machine reads it back.
+        /// The text of a value in an XML attribute, culture-free so that any machine reads it back;
+        /// bytes as Base64.
         /// </summary>
         public static string ValueToText(object value)
         {
+            if (value is byte[]) { return Convert.ToBase64String((byte[])value); }
             if (value is DateTime) { return ((DateTime)value).ToString("o", CultureInfo.InvariantCulture); }
             return Convert.ToString(value, CultureInfo.InvariantCulture);
         }
 
         public static object TextToValue(string text, Type type)
         {
+            if (type == typeof(byte[])) { return Convert.FromBase64String(text); }
             if (type.IsEnum) { return Enum.Parse(type, text); }
             if (type == typeof(DateTime)) { return DateTime.Parse(text, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind); }
             return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);

@@ -184,11 +184,6 @@ namespace BradeTia
             return base.GetHashCode();
         }
 
-        public override string ToString()
-        {
-            return GetType().Name;
-        }
-
         #endregion
 
         #region Fields a class keeps outside its declared properties
@@ -367,9 +362,10 @@ namespace BradeTia
 
         /// <summary>
         /// Writes one element named after the class (with name and "_" before it when given): the
-        /// values as attributes (an array of values as Name_0, Name_1 ... with its count), the
-        /// location, each child as its own element and each array in an element of its name, as
-        /// version 10 writes the same objects.
+        /// values as attributes (an array of values as Name_0, Name_1 ... with its count, bytes as
+        /// Base64), the
+        /// location, each child as its own element and each array, as version 10 writes the same
+        /// objects.
         /// </summary>
         public virtual bool ToXml(ref XElement rootNode, String name = "", UInt32 index = 0)
         {
@@ -383,7 +379,7 @@ namespace BradeTia
                 foreach (String property in _PropertyNames)
                 {
                     Array values = _Values[property] as Array;
-                    if (values != null)
+                    if (values != null && !(values is byte[]))
                     {
                         node.SetAttributeValue("_" + property + "Count", values.Length);
                         for (int i = 0; i < values.Length; i++)
@@ -409,12 +405,15 @@ namespace BradeTia
                 {
                     Array array = _Arrays[arrayName];
                     node.SetAttributeValue("_" + arrayName + "Count", array.Length);
-                    XElement arrayNode = new XElement(arrayName);
+                    XElement arrayNode = ArraysInContainers ? new XElement(arrayName) : node;
                     for (UInt32 i = 0; i < array.Length; i++)
                     {
                         ret &= ((IRRoomRObj)array.GetValue(i)).ToXml(ref arrayNode, arrayName, i);
                     }
-                    node.Add(arrayNode);
+                    if (ArraysInContainers)
+                    {
+                        node.Add(arrayNode);
+                    }
                 }
                 foreach (XElement unknown in _UnknownNodes)
                 {
@@ -430,7 +429,30 @@ namespace BradeTia
         }
 
         /// <summary>
-        /// Reads what ToXml writes; attributes and elements it does not know are kept and written
+        /// True for an array of values that XML holds one attribute per element; bytes are one
+        /// attribute of their own.
+        /// </summary>
+        private static bool IsValueArray(Type type)
+        {
+            return type.IsArray && type != typeof(byte[]);
+        }
+
+        /// <summary>
+        /// Version 10 writes most objects' arrays each in an element of its name; a class whose
+        /// version 10 counterpart writes the elements of its arrays straight under its own element
+        /// says so here.
+        /// </summary>
+        protected virtual bool ArraysInContainers
+        {
+            get
+            {
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// Reads what ToXml writes, the elements of an array in an element of its name or straight
+        /// under this object's element; attributes and elements it does not know are kept and written
         /// again by ToXml.
         /// </summary>
         public virtual bool FromXml(XElement rootNode, String name = "")
@@ -446,11 +468,11 @@ namespace BradeTia
                     String attrName = attr.Name.LocalName;
                     int split = attrName.LastIndexOf('_');
                     String arrayName = split > 0 ? attrName.Substring(0, split) : null;
-                    if (_PropertyTypes.ContainsKey(attrName) && !_PropertyTypes[attrName].IsArray)
+                    if (_PropertyTypes.ContainsKey(attrName) && !IsValueArray(_PropertyTypes[attrName]))
                     {
                         _Values[attrName] = C1Packet.TextToValue(attr.Value, _PropertyTypes[attrName]);
                     }
-                    else if (arrayName != null && _PropertyTypes.ContainsKey(arrayName) && _PropertyTypes[arrayName].IsArray)
+                    else if (arrayName != null && _PropertyTypes.ContainsKey(arrayName) && IsValueArray(_PropertyTypes[arrayName]))
                     {
                         if (!arrayValues.ContainsKey(arrayName))
                         {
@@ -474,26 +496,27 @@ namespace BradeTia
                     }
                     _Values[values.Key] = array;
                 }
+                Dictionary<String, List<XElement>> arrayItems = new Dictionary<String, List<XElement>>();
                 foreach (XElement el in rootNode.Elements())
                 {
                     String elName = el.Name.LocalName;
                     String childName = _ChildNames.FirstOrDefault(c => elName == c || elName.StartsWith(c + "_"));
+                    String flatArrayName = _ArrayNames.FirstOrDefault(a => elName.StartsWith(a + "_") && el.Attribute("XmlArrayIndex") != null);
                     if (elName == "LocationID" || elName == "LocationID_LocationID")
                     {
                         ret &= _LocationID.FromXml(el);
                     }
                     else if (_ArrayNames.Contains(elName))
                     {
-                        List<XElement> items = el.Elements().ToList();
-                        Array array = Array.CreateInstance(_ArrayTypes[elName], items.Count);
-                        foreach (XElement item in items)
+                        arrayItems[elName] = el.Elements().ToList();
+                    }
+                    else if (flatArrayName != null)
+                    {
+                        if (!arrayItems.ContainsKey(flatArrayName))
                         {
-                            int i = Convert.ToInt32(item.Attribute("XmlArrayIndex").Value);
-                            dynamic child = Activator.CreateInstance(_ArrayTypes[elName]);
-                            ret &= child.FromXml(item);
-                            array.SetValue(child, i);
+                            arrayItems[flatArrayName] = new List<XElement>();
                         }
-                        _Arrays[elName] = array;
+                        arrayItems[flatArrayName].Add(el);
                     }
                     else if (childName != null)
                     {
@@ -505,6 +528,18 @@ namespace BradeTia
                     {
                         _UnknownNodes.Add(el);
                     }
+                }
+                foreach (KeyValuePair<String, List<XElement>> items in arrayItems)
+                {
+                    Array array = Array.CreateInstance(_ArrayTypes[items.Key], items.Value.Count);
+                    foreach (XElement item in items.Value)
+                    {
+                        int i = Convert.ToInt32(item.Attribute("XmlArrayIndex").Value);
+                        dynamic child = Activator.CreateInstance(_ArrayTypes[items.Key]);
+                        ret &= child.FromXml(item);
+                        array.SetValue(child, i);
+                    }
+                    _Arrays[items.Key] = array;
                 }
             }
             catch

@@ -254,7 +254,7 @@ namespace BradeTia
     }
 
     /// <summary>
-    /// Command CommitChangesCmd of protocol version 8; it travels as a packet of payload type CommitChanges.
+    /// Command CommitChangesCmd of protocol version 8; it travels as a packet of payload type CommitChangesCmd.
     /// </summary>
     public class CCommitChangesCmd : CRoomRObj, IRCommand
     {
@@ -262,7 +262,7 @@ namespace BradeTia
         {
             get
             {
-                return (UInt16)Constants.EPayloadType.CommitChanges;
+                return (UInt16)Constants.EPayloadType.CommitChangesCmd;
             }
         }
 
@@ -404,7 +404,7 @@ namespace BradeTia
     }
 
     /// <summary>
-    /// Command CrossoverFilterCmd of protocol version 8; it travels as a packet of payload type CrossoverFilter.
+    /// Command CrossoverFilterCmd of protocol version 8; it travels as a packet of payload type CrossoverFilterCmd.
     /// </summary>
     public class CCrossoverFilterCmd : CRoomRObj, ISingleOperandGroupCommand
     {
@@ -412,7 +412,7 @@ namespace BradeTia
         {
             get
             {
-                return (UInt16)Constants.EPayloadType.CrossoverFilter;
+                return (UInt16)Constants.EPayloadType.CrossoverFilterCmd;
             }
         }
 
@@ -570,7 +570,7 @@ namespace BradeTia
     }
 
     /// <summary>
-    /// Command DanteGlobalPortCmd of protocol version 8; it travels as a packet of payload type DanteGlobalPort.
+    /// Command DanteGlobalPortCmd of protocol version 8; it travels as a packet of payload type DanteGlobalPortCmd.
     /// </summary>
     public class CDanteGlobalPortCmd : CRoomRObj, IRCommand
     {
@@ -578,7 +578,7 @@ namespace BradeTia
         {
             get
             {
-                return (UInt16)Constants.EPayloadType.DanteGlobalPort;
+                return (UInt16)Constants.EPayloadType.DanteGlobalPortCmd;
             }
         }
 
@@ -1762,7 +1762,7 @@ namespace BradeTia
     }
 
     /// <summary>
-    /// Command GetSystemFileCmd of protocol version 8; it travels as a packet of payload type GetSystemFile.
+    /// Command GetSystemFileCmd of protocol version 8; it travels as a packet of payload type GetSystemFileCmd.
     /// </summary>
     public class CGetSystemFileCmd : CRoomRObj, IRCommand
     {
@@ -1770,7 +1770,7 @@ namespace BradeTia
         {
             get
             {
-                return (UInt16)Constants.EPayloadType.GetSystemFile;
+                return (UInt16)Constants.EPayloadType.GetSystemFileCmd;
             }
         }
 
@@ -2179,7 +2179,7 @@ namespace BradeTia
     }
 
     /// <summary>
-    /// Command HornFilterCmd of protocol version 8; it travels as a packet of payload type HornFilter.
+    /// Command HornFilterCmd of protocol version 8; it travels as a packet of payload type HornFilterCmd.
     /// </summary>
     public class CHornFilterCmd : CRoomRObj, ISingleOperandGroupCommand
     {
@@ -2187,7 +2187,7 @@ namespace BradeTia
         {
             get
             {
-                return (UInt16)Constants.EPayloadType.HornFilter;
+                return (UInt16)Constants.EPayloadType.HornFilterCmd;
             }
         }
 
@@ -3016,7 +3016,7 @@ namespace BradeTia
     }
 
     /// <summary>
-    /// Command NotchFilterCmd of protocol version 8; it travels as a packet of payload type NotchFilter.
+    /// Command NotchFilterCmd of protocol version 8; it travels as a packet of payload type NotchFilterCmd.
     /// </summary>
     public class CNotchFilterCmd : CRoomRObj, ISingleOperandGroupCommand
     {
@@ -3024,7 +3024,7 @@ namespace BradeTia
         {
             get
             {
-                return (UInt16)Constants.EPayloadType.NotchFilter;
+                return (UInt16)Constants.EPayloadType.NotchFilterCmd;
             }
         }
 
@@ -3309,7 +3309,7 @@ namespace BradeTia
     }
 
     /// <summary>
-    /// Command PassFilterCmd of protocol version 8; it travels as a packet of payload type PassFilter.
+    /// Command PassFilterCmd of protocol version 8; it travels as a packet of payload type PassFilterCmd.
     /// </summary>
     public class CPassFilterCmd : CRoomRObj, ISingleOperandGroupCommand
     {
@@ -3317,7 +3317,7 @@ namespace BradeTia
         {
             get
             {
-                return (UInt16)Constants.EPayloadType.PassFilter;
+                return (UInt16)Constants.EPayloadType.PassFilterCmd;
             }
         }
 
@@ -3449,7 +3449,7 @@ namespace BradeTia
     }
 
     /// <summary>
-    /// Command PeqFilterCmd of protocol version 8; it travels as a packet of payload type PeqFilter.
+    /// Command PeqFilterCmd of protocol version 8; it travels as a packet of payload type PeqFilterCmd.
     /// </summary>
     public class CPeqFilterCmd : CRoomRObj, ISingleOperandGroupCommand
     {
@@ -3457,7 +3457,7 @@ namespace BradeTia
         {
             get
             {
-                return (UInt16)Constants.EPayloadType.PeqFilter;
+                return (UInt16)Constants.EPayloadType.PeqFilterCmd;
             }
         }
 
@@ -4071,7 +4071,7 @@ namespace BradeTia
     }
 
     /// <summary>
-    /// Command SetSystemFileCmd of protocol version 8; it travels as a packet of payload type SetSystemFile.
+    /// Command SetSystemFileCmd of protocol version 8; it travels as a packet of payload type SetSystemFileCmd.
     /// </summary>
     public class CSetSystemFileCmd : CRoomRObj, IRCommand
     {
@@ -4079,7 +4079,7 @@ namespace BradeTia
         {
             get
             {
-                return (UInt16)Constants.EPayloadType.SetSystemFile;
+                return (UInt16)Constants.EPayloadType.SetSystemFileCmd;
             }
         }
 
@@ -4351,7 +4351,7 @@ namespace BradeTia
     }
 
     /// <summary>
-    /// Command ShelvingFilterCmd of protocol version 8; it travels as a packet of payload type ShelvingFilter.
+    /// Command ShelvingFilterCmd of protocol version 8; it travels as a packet of payload type ShelvingFilterCmd.
     /// </summary>
     public class CShelvingFilterCmd : CRoomRObj, ISingleOperandGroupCommand
     {
@@ -4359,7 +4359,7 @@ namespace BradeTia
         {
             get
             {
-                return (UInt16)Constants.EPayloadType.ShelvingFilter;
+                return (UInt16)Constants.EPayloadType.ShelvingFilterCmd;
             }
         }
 
@@ -4504,7 +4504,7 @@ namespace BradeTia
     }
 
     /// <summary>
-    /// Command SignalGeneratorCmd of protocol version 8; it travels as a packet of payload type SignalGenerator.
+    /// Command SignalGeneratorCmd of protocol version 8; it travels as a packet of payload type SignalGeneratorCmd.
     /// </summary>
     public class CSignalGeneratorCmd : CRoomRObj, IRCommand
     {
@@ -4512,7 +4512,7 @@ namespace BradeTia
         {
             get
             {
-                return (UInt16)Constants.EPayloadType.SignalGenerator;
+                return (UInt16)Constants.EPayloadType.SignalGeneratorCmd;
             }
         }
 
@@ -5071,7 +5071,7 @@ namespace BradeTia
     }
 
     /// <summary>
-    /// Command SystemShutdown of protocol version 8; it travels as a packet of payload type ShutDown.
+    /// Command SystemShutdown of protocol version 8; it travels as a packet of payload type SystemShutdown.
     /// </summary>
     public class CSystemShutdown : CRoomRObj, IRCommand
     {
@@ -5079,7 +5079,7 @@ namespace BradeTia
         {
             get
             {
-                return (UInt16)Constants.EPayloadType.ShutDown;
+                return (UInt16)Constants.EPayloadType.SystemShutdown;
             }
         }
 
@@ -5234,7 +5234,7 @@ namespace BradeTia
     }
 
     /// <summary>
-    /// Command VTableCmd of protocol version 8; it travels as a packet of payload type VTableUpdate.
+    /// Command VTableCmd of protocol version 8; it travels as a packet of payload type VTableCmd.
     /// </summary>
     public class CVTableCmd : CRoomRObj, IRCommand
     {
@@ -5242,7 +5242,7 @@ namespace BradeTia
         {
             get
             {
-                return (UInt16)Constants.EPayloadType.VTableUpdate;
+                return (UInt16)Constants.EPayloadType.VTableCmd;
             }
         }
 

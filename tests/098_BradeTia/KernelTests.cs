@@ -36,7 +36,7 @@ namespace Tests.BradeTia
             macro.BinaryCommands = new[] { new CCommand { ID = 0, CmdID = 8, CmdLength = 3, Cmd = new byte[] { 1, 2, 3 } } };
             room.Macros = new[] { macro };
             kernel.PhysicalRooms = new[] { room };
-            kernel.StackSettingsObj.StackName = "Stack";
+            kernel.StackSettingsObj.UseNetworkTime = true;
             kernel.SetLocationNodes(new CIDNode[0]);
             return kernel;
         }
@@ -73,6 +73,59 @@ namespace Tests.BradeTia
 
             Assert.Equal(kernel, back);
             Assert.Equal(new byte[] { 1, 2, 3 }, back.PhysicalRooms[0].Macros[0].BinaryCommands[0].Cmd);
+        }
+    
+        /// <summary>
+        /// The file converter steps a version 8 kernel up to version 9 by writing it to XML and
+        /// reading that into version 9's kernel (RmrProtocol_V10's classes).
+        /// </summary>
+        [Fact]
+        public void VersionTenKernelReadsTheKernelXml()
+        {
+            var root = new XElement("CKernel");
+            Assert.True(MakeKernel().ToXml(ref root));
+
+            var next = new V10.CKernel();
+            Assert.True(next.FromXml((XElement)root.FirstNode));
+
+            Assert.Equal("Stack", next.Name);
+            Assert.Equal("Amp", next.Devices[0].Name);
+            V10.CPhysicalRoom room = next.PhysicalRooms[0];
+            Assert.Equal("Room", room.Name);
+            Assert.Equal("Wall", room.Dividers[0].Name);
+            Assert.Equal("Mic 1", room.Subrooms[0].AudioConfigurations[0].Microphones[0].Name);
+            Assert.Equal(new[]
+            {
+                new V10.CIDNode { Type = (uint)Constants.EDataType.eCKernel, ObjectID = 1 },
+                new V10.CIDNode { Type = (uint)Constants.EDataType.eCPhysicalRoom, ObjectID = 2 }
+            }, room.LocationID.IDNode);
+        }
+    
+        /// <summary>
+        /// Stepping down from version 9, the file converter reads version 9's kernel XML into the
+        /// version 8 kernel.
+        /// </summary>
+        [Fact]
+        public void KernelReadsVersionTenKernelXml()
+        {
+            var newer = new V10.CKernel { Name = "Stack", ID = 1 };
+            var room = new V10.CPhysicalRoom { ID = 2, Name = "Room" };
+            room.Subrooms = new[] { new V10.CSubroom { ID = 1, Name = "Sub" } };
+            newer.PhysicalRooms = new[] { room };
+            newer.SetLocationNodes(new V10.CIDNode[0]);
+            var root = new XElement("CKernel");
+            Assert.True(newer.ToXml(ref root));
+
+            var kernel = new CKernel();
+            Assert.True(kernel.FromXml((XElement)root.FirstNode));
+
+            Assert.Equal("Stack", kernel.Name);
+            Assert.Equal("Sub", kernel.PhysicalRooms[0].Subrooms[0].Name);
+            Assert.Equal(new[]
+            {
+                new CIDNode { Type = (uint)Constants.EDataType.eCKernel, ObjectID = 1 },
+                new CIDNode { Type = (uint)Constants.EDataType.eCPhysicalRoom, ObjectID = 2 }
+            }, kernel.PhysicalRooms[0].LocationID.IDNode);
         }
     }
 }
