@@ -1,11 +1,12 @@
 namespace BradeTia
 {
     /// <summary>
-    /// The type codes of protocol version 8. Version 8 numbers its kinds in groups: the named kinds
-    /// that ConvertTov7DataType maps one for one onto version 7, then each object kind at 1000 plus
-    /// its version 7 object number, then each device model at 60000 plus its version 7 device number.
-    /// A payload's PayloadType holds the code of the object it carries; a location's IDNode.Type holds
-    /// the code of the object it names.
+    /// The type codes of protocol version 8. Version 8 numbers its kinds in groups: first the named
+    /// kinds that the file converter maps one for one onto version 7's (numbered here in the order
+    /// it lists them), then each object kind at 1000 plus its version 7 object number, then each
+    /// device model at 60000 plus its version 7 device number. A payload's PayloadType holds the
+    /// code of the object it carries; a location's IDNode.Type holds the code of the object it
+    /// names.
     /// </summary>
     public partial class Constants
     {

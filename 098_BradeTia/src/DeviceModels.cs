@@ -183,18 +183,12 @@ namespace BradeTia
     }
 
     /// <summary>
-    /// The model that room models start from: the room it describes.
+    /// The model that room models start from; like a product's model it holds device props.
     /// </summary>
-    public class CRoomModelBase
+    public class CRoomModelBase : CTimpModel
     {
-        private readonly CPhysicalRoom _PhysicalRoom = new CPhysicalRoom();
-
-        public CPhysicalRoom PhysicalRoom
+        public CRoomModelBase() : base(Constants.EDataType.eCRoomModelBase)
         {
-            get
-            {
-                return _PhysicalRoom;
-            }
         }
     }
 }
