@@ -575,5 +575,10 @@ namespace RmrProtocol_V10
             return;
         }
         #endregion
+
+        /// <summary>
+        /// The file the command names, as the converters and the device handler pass it.
+        /// </summary>
+        public String BinaryFilename { get; set; } = String.Empty;
     }
 }

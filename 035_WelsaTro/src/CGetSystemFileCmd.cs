@@ -507,5 +507,10 @@ namespace RmrProtocol_V10
                 PropertyChanged(this, new PropertyChangedEventArgs(name));
             }
         }
+
+        /// <summary>
+        /// The name the converters give the command.
+        /// </summary>
+        public String Name { get; set; } = String.Empty;
     }
 }

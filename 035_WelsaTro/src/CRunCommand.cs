@@ -886,5 +886,15 @@ namespace RmrProtocol_V10
 			public string CommandName;
 		}
 		#endregion // Variables
+
+		/// <summary>
+		/// The command types the converters name, numbered as Common's ERunCmdType: a macro, or a
+		/// configuration the user runs.
+		/// </summary>
+		public enum CommandTypeEnum : byte
+		{
+			Macro = 0,
+			UI = 2,
+		}
 	} // End CRunCommand
 } // End namespace

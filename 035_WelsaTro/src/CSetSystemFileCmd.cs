@@ -480,5 +480,10 @@ namespace RmrProtocol_V10
             }
         }
         #endregion
+
+        /// <summary>
+        /// The name the converters give the command.
+        /// </summary>
+        public String Name { get; set; } = String.Empty;
     }
 }

@@ -571,5 +571,15 @@ namespace RmrProtocol_V10
 		private bool _SendNotification = true;
 	#endregion
 
+
+		/// <summary>
+		/// The file the command names, as the converters and the device handler pass it.
+		/// </summary>
+		public String BinaryFilename { get; set; } = String.Empty;
+
+		/// <summary>
+		/// Whether the file goes over FTP rather than in packets.
+		/// </summary>
+		public bool UseFTP { get; set; }
 	}
 }

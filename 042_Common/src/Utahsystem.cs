@@ -353,7 +353,13 @@ namespace Common
             GPIOHigh,    //1
             GPIOLow,     //2	
             Timer,			//3
-            Logical         //4
+            Logical,         //4
+            // 029_EvveTor: the names its converter gives the event types
+            Contact = GPIOHigh,
+            ControlCommand = GPIOLow,
+            Trigger = Timer,
+            TriggerConditional = Logical,
+            ProgrammerDefined = None,
         }
 
         public enum EFileTypes
@@ -389,6 +395,10 @@ namespace Common
             Powered_Logic_Output = 0x03,
             [System.ComponentModel.Description(GPIOLogicInputTypeName)] // Display string referenced in config file; do not change.
             Logic_Input = 0x04,
+            // 029_EvveTor: the names its converter gives the pin types
+            PIN_INPUT = Logic_Input,
+            PIN_OUTPUT_OPENCOLLECTOR = Open_Collector_Output,
+            PIN_OUTPUT_POWERED_LOGIC = Powered_Logic_Output,
         }
 
         public enum EKernelType
@@ -753,7 +763,12 @@ namespace Common
             OneTime,    //0
             Daily,      //1
             Weekly,     //2
-            Monthly     //3
+            Monthly,     //3
+            // 029_EvveTor: the names its converter gives the schedules (by the crontab line each writes)
+            EspOneTime = OneTime,
+            AnnualOneTime = Daily,
+            DailyOneTime = Weekly,
+            MonthlyOneTime = Monthly,
         }
 
         // ******** Order of values is important. ********

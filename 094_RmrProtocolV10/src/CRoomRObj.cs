@@ -330,6 +330,17 @@ namespace RmrProtocol_V10
                     {
                         data.AddRange(C1Packet.PayloadToByteArray(C1Packet.CreateStringPayload((String)v ?? "", 0)));
                     }
+                    else if (property.ValueType.IsArray)
+                    {
+                        // A list of numbers: its count, then each number's bytes.
+                        Array items = (Array)v;
+                        Type e = property.ValueType.GetElementType();
+                        data.AddRange(BitConverter.GetBytes((UInt32)items.Length));
+                        foreach (Object item in items)
+                        {
+                            data.AddRange(C1Packet.ObjectToBytes(DataTypeOf(e), item));
+                        }
+                    }
                     else
                     {
                         Type t = property.ValueType.IsEnum ? Enum.GetUnderlyingType(property.ValueType) : property.ValueType;
@@ -382,6 +393,22 @@ namespace RmrProtocol_V10
                     if (property.ValueType == typeof(String))
                     {
                         v = System.Text.Encoding.UTF8.GetString(C1Packet.ByteArrayToPayload(data, ref index).Payload);
+                    }
+                    else if (property.ValueType.IsArray)
+                    {
+                        Type e = property.ValueType.GetElementType();
+                        int size = e == typeof(decimal) ? 4 : e == typeof(bool) ? 1 : System.Runtime.InteropServices.Marshal.SizeOf(e);
+                        UInt32 count = BitConverter.ToUInt32(data, (int)index);
+                        index += 4;
+                        Array items = Array.CreateInstance(e, count);
+                        for (int i = 0; i < count; i++)
+                        {
+                            byte[] bytes = new byte[size];
+                            Array.Copy(data, index, bytes, 0, size);
+                            index += (uint)size;
+                            items.SetValue(C1Packet.BytesToObject(DataTypeOf(e), bytes), i);
+                        }
+                        v = items;
                     }
                     else
                     {
@@ -467,7 +494,9 @@ namespace RmrProtocol_V10
                 foreach (SProperty property in _Properties)
                 {
                     Object v = _Values[property.Name];
-                    node.SetAttributeValue(property.Name, v is decimal ? ((decimal)v).ToString(System.Globalization.CultureInfo.InvariantCulture) : Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture));
+                    node.SetAttributeValue(property.Name, v is decimal ? ((decimal)v).ToString(System.Globalization.CultureInfo.InvariantCulture)
+                        : v is Array ? String.Join(",", ((Array)v).Cast<Object>().Select(o => Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture)))
+                        : Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture));
                 }
                 foreach (XAttribute attr in _UnknownAttributes)
                 {
@@ -522,6 +551,7 @@ namespace RmrProtocol_V10
                         {
                             _Values[property.Name] = property.ValueType.IsEnum
                                 ? Enum.Parse(property.ValueType, attr.Value)
+                                : property.ValueType.IsArray ? TextToArray(attr.Value, property.ValueType.GetElementType())
                                 : Convert.ChangeType(attr.Value, property.ValueType, System.Globalization.CultureInfo.InvariantCulture);
                         }
                     }
@@ -722,5 +752,19 @@ namespace RmrProtocol_V10
         }
 
         #endregion
+
+        /// <summary>
+        /// A list property's XML text: its numbers separated by commas.
+        /// </summary>
+        private static Array TextToArray(String text, Type elementType)
+        {
+            String[] parts = text.Length == 0 ? new String[0] : text.Split(',');
+            Array items = Array.CreateInstance(elementType, parts.Length);
+            for (int i = 0; i < parts.Length; i++)
+            {
+                items.SetValue(Convert.ChangeType(parts[i], elementType, System.Globalization.CultureInfo.InvariantCulture), i);
+            }
+            return items;
+        }
     }
 }

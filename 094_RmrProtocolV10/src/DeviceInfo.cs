@@ -72,6 +72,24 @@ namespace RmrProtocol_V10
             Timp48ATED = 140,
             Timp48AVE = 141,
             Timp48SV = 142,
+            // 029_EvveTor: the EPA box products its converter names, numbered as in Constants.EDataType
+            AEC_201 = 2900,
+            DRM_20 = 2901,
+            DanteIF_111 = 2902,
+            DanteIF_112 = 2903,
+            HUD_001 = 2904,
+            Helios_111 = 2905,
+            Helios_112 = 2906,
+            StackIF_50 = 2912,
+            TelcoIF_111 = 2913,
+            TesiraFORTE_VT_AVB = 2914,
+            TesiraFORTE_VT_CI = 2915,
+            TesiraFORTE_VT_VI = 2916,
+            USBIF_111 = 2917,
+            USBIF_201 = 2919,
+            VXI_121 = 2923,
+            VXO_120 = 2924,
+            VoIPIF_111 = 2925,
         }
 
         /// <summary>

@@ -98,6 +98,12 @@ namespace RmrProtocol_V10
         eTS80LVSSFibreTransmitter = 88,
         eUltraLVSSFibreReceiver = 89,
         eUltraLVSSFibreTransmitter = 90,
+        // 029_EvveTor: the names its converter gives the routable types
+        BFMicrophone = Beamforming2Mic,
+        CT_BFMicArray = CTBeamFormingMicrophone,
+        CTH_BFMicArray = CTHBeamFormingMicrophone,
+        HD_Microphone = HuddleMicrophone,
+        SRMicrophone = 2900,
     }
 
     /// <summary>

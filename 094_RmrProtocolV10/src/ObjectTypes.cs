@@ -101,5 +101,7 @@ namespace RmrProtocol_V10
         VoipSkypePhone_Password = 0x00010503,
         VoipSkypePhone_UserName = 0x00010504,
         VoipSkypePhone_DomainName = 0x00010505,
+        // 029_EvveTor: the Dante channel code its converter sets
+        DanteChannelCode = 0x00290001,
     }
 }

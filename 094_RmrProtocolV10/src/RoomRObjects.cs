@@ -60,6 +60,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("PresenceValue", 0x29000100, 0);
         }
 
         public CAudioPresence(CAudioPresence other) : this()
@@ -93,6 +94,16 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte PresenceValue
+        {
+            get { return Get<Byte>("PresenceValue"); }
+            set { Set("PresenceValue", value); }
+        }
+
+        public static UInt32 PresenceValue_PropertyID
+        {
+            get { return 0x29000100; }
+        }
     }
 
     /// <summary>
@@ -106,6 +117,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<UInt16>("Attack", 0x290001D3, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("Target", 0x290001D4, 0m);
+            Property<decimal>("Threshold", 0x290001D5, 0m);
         }
 
         public CAutomaticGainControl(CAutomaticGainControl other) : this()
@@ -139,6 +154,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public UInt16 Attack
+        {
+            get { return Get<UInt16>("Attack"); }
+            set { Set("Attack", value); }
+        }
+
+        public static UInt32 Attack_PropertyID
+        {
+            get { return 0x290001D3; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal Target
+        {
+            get { return Get<decimal>("Target"); }
+            set { Set("Target", value); }
+        }
+
+        public static UInt32 Target_PropertyID
+        {
+            get { return 0x290001D4; }
+        }
+
+        public decimal Threshold
+        {
+            get { return Get<decimal>("Threshold"); }
+            set { Set("Threshold", value); }
+        }
+
+        public static UInt32 Threshold_PropertyID
+        {
+            get { return 0x290001D5; }
+        }
     }
 
     /// <summary>
@@ -152,6 +210,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("Enable", 0x2900016F, 0);
         }
 
         public CBFZone(CBFZone other) : this()
@@ -185,6 +244,16 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x2900016F; }
+        }
     }
 
     /// <summary>
@@ -198,6 +267,16 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("CoarseGain", 0x29000101, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("PhantomPowerEnable", 0x29000106, 0);
+            Child<CAutomaticGainControl>("AGC");
+            Child<CGate>("Gate");
+            Child<CNoiseCancellation>("NoiseCancellation");
+            ChildArray<CFilter>("Filter");
         }
 
         public CBasicMicrophone(CBasicMicrophone other) : this()
@@ -231,6 +310,95 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte CoarseGain
+        {
+            get { return Get<Byte>("CoarseGain"); }
+            set { Set("CoarseGain", value); }
+        }
+
+        public static UInt32 CoarseGain_PropertyID
+        {
+            get { return 0x29000101; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte PhantomPowerEnable
+        {
+            get { return Get<Byte>("PhantomPowerEnable"); }
+            set { Set("PhantomPowerEnable", value); }
+        }
+
+        public static UInt32 PhantomPowerEnable_PropertyID
+        {
+            get { return 0x29000106; }
+        }
+
+        public CAutomaticGainControl AGC
+        {
+            get { return GetChild<CAutomaticGainControl>("AGC"); }
+            set { SetChild("AGC", value); }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
     }
 
     /// <summary>
@@ -244,6 +412,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("PLinkOrder", 0x29000107, 0);
+            Property<String>("SerialNumber", 0x29000108, "");
         }
 
         public CBeamForm2DeviceProps(CBeamForm2DeviceProps other) : this()
@@ -277,6 +447,27 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte PLinkOrder
+        {
+            get { return Get<Byte>("PLinkOrder"); }
+            set { Set("PLinkOrder", value); }
+        }
+
+        public static UInt32 PLinkOrder_PropertyID
+        {
+            get { return 0x29000107; }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+
+        public static UInt32 SerialNumber_PropertyID
+        {
+            get { return 0x29000108; }
+        }
     }
 
     /// <summary>
@@ -290,6 +481,19 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("AutomaticLevelControlEnable", 0x29000109, 0);
+            Property<Byte>("BFMode", 0x2900010A, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("HDEchoCancelEnable", 0x2900010B, 0);
+            Property<Byte>("LedBlinkMode", 0x2900010C, 0);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<String>("MuteOffCommand", 0x2900010D, "");
+            Property<String>("MuteOnCommand", 0x2900010E, "");
+            Property<Byte>("NonLinearProcessing", 0x2900010F, 0);
+            ChildArray<CBFZone>("BFZone");
+            ChildArray<CFilter>("Filter");
         }
 
         public CBeamFormingMicrophone(CBeamFormingMicrophone other) : this()
@@ -322,6 +526,138 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public Byte AutomaticLevelControlEnable
+        {
+            get { return Get<Byte>("AutomaticLevelControlEnable"); }
+            set { Set("AutomaticLevelControlEnable", value); }
+        }
+
+        public static UInt32 AutomaticLevelControlEnable_PropertyID
+        {
+            get { return 0x29000109; }
+        }
+
+        public Byte BFMode
+        {
+            get { return Get<Byte>("BFMode"); }
+            set { Set("BFMode", value); }
+        }
+
+        public static UInt32 BFMode_PropertyID
+        {
+            get { return 0x2900010A; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte HDEchoCancelEnable
+        {
+            get { return Get<Byte>("HDEchoCancelEnable"); }
+            set { Set("HDEchoCancelEnable", value); }
+        }
+
+        public static UInt32 HDEchoCancelEnable_PropertyID
+        {
+            get { return 0x2900010B; }
+        }
+
+        public Byte LedBlinkMode
+        {
+            get { return Get<Byte>("LedBlinkMode"); }
+            set { Set("LedBlinkMode", value); }
+        }
+
+        public static UInt32 LedBlinkMode_PropertyID
+        {
+            get { return 0x2900010C; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public String MuteOffCommand
+        {
+            get { return Get<String>("MuteOffCommand"); }
+            set { Set("MuteOffCommand", value); }
+        }
+
+        public static UInt32 MuteOffCommand_PropertyID
+        {
+            get { return 0x2900010D; }
+        }
+
+        public String MuteOnCommand
+        {
+            get { return Get<String>("MuteOnCommand"); }
+            set { Set("MuteOnCommand", value); }
+        }
+
+        public static UInt32 MuteOnCommand_PropertyID
+        {
+            get { return 0x2900010E; }
+        }
+
+        public Byte NonLinearProcessing
+        {
+            get { return Get<Byte>("NonLinearProcessing"); }
+            set { Set("NonLinearProcessing", value); }
+        }
+
+        public static UInt32 NonLinearProcessing_PropertyID
+        {
+            get { return 0x2900010F; }
+        }
+
+        public CBFZone[] BFZone
+        {
+            get { return GetArray<CBFZone>("BFZone"); }
+            set { SetArray("BFZone", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
         }
     }
 
@@ -423,6 +759,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CBluetoothReceive(CBluetoothReceive other) : this()
@@ -456,6 +796,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
     }
 
     /// <summary>
@@ -469,6 +852,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CBluetoothTransmit(CBluetoothTransmit other) : this()
@@ -502,6 +889,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
     }
 
     /// <summary>
@@ -515,6 +945,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("PLinkOrder", 0x29000107, 0);
+            Property<String>("SerialNumber", 0x29000108, "");
+            ChildArray<CGPIOPin>("GPIOPin");
+            Child<CSerialPort>("SerialPort");
         }
 
         public CCP2GPIOExpanderDeviceProps(CCP2GPIOExpanderDeviceProps other) : this()
@@ -547,6 +981,39 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public Byte PLinkOrder
+        {
+            get { return Get<Byte>("PLinkOrder"); }
+            set { Set("PLinkOrder", value); }
+        }
+
+        public static UInt32 PLinkOrder_PropertyID
+        {
+            get { return 0x29000107; }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+
+        public static UInt32 SerialNumber_PropertyID
+        {
+            get { return 0x29000108; }
+        }
+
+        public CGPIOPin[] GPIOPin
+        {
+            get { return GetArray<CGPIOPin>("GPIOPin"); }
+            set { SetArray("GPIOPin", value); }
+        }
+
+        public CSerialPort SerialPort
+        {
+            get { return GetChild<CSerialPort>("SerialPort"); }
+            set { SetChild("SerialPort", value); }
         }
     }
 
@@ -699,6 +1166,9 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("LocateTimeout", 0x29000110, 0);
+            Property<Byte>("PLinkOrder", 0x29000107, 0);
+            Property<String>("SerialNumber", 0x29000108, "");
         }
 
         public CCTBeamForm2DeviceProps(CCTBeamForm2DeviceProps other) : this()
@@ -732,6 +1202,38 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte LocateTimeout
+        {
+            get { return Get<Byte>("LocateTimeout"); }
+            set { Set("LocateTimeout", value); }
+        }
+
+        public static UInt32 LocateTimeout_PropertyID
+        {
+            get { return 0x29000110; }
+        }
+
+        public Byte PLinkOrder
+        {
+            get { return Get<Byte>("PLinkOrder"); }
+            set { Set("PLinkOrder", value); }
+        }
+
+        public static UInt32 PLinkOrder_PropertyID
+        {
+            get { return 0x29000107; }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+
+        public static UInt32 SerialNumber_PropertyID
+        {
+            get { return 0x29000108; }
+        }
     }
 
     /// <summary>
@@ -745,6 +1247,25 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("AutomaticLevelControlEnable", 0x29000109, 0);
+            Property<Byte>("CTBFMode", 0x29000111, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("HDEchoCancelEnable", 0x2900010B, 0);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("MuteBrightness", 0x29000112, 0);
+            Property<Byte>("MuteColor", 0x29000113, 0);
+            Property<Byte>("MuteLedBlinkMode", 0x29000114, 0);
+            Property<Byte>("NonLinearProcessing", 0x2900010F, 0);
+            Property<Byte>("PoeSwitchPosition", 0x29000115, 0);
+            Property<Byte>("UnMuteBrightness", 0x29000116, 0);
+            Property<Byte>("UnMuteLedBlinkMode", 0x29000117, 0);
+            Property<Byte>("UnmuteColor", 0x29000118, 0);
+            Child<CGate>("Gate");
+            Child<CNoiseCancellation>("NoiseCancellation");
+            ChildArray<CBFZone>("BFZone");
+            ChildArray<CFilter>("Filter");
         }
 
         public CCTBeamFormingMicrophone(CCTBeamFormingMicrophone other) : this()
@@ -778,6 +1299,194 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte AutomaticLevelControlEnable
+        {
+            get { return Get<Byte>("AutomaticLevelControlEnable"); }
+            set { Set("AutomaticLevelControlEnable", value); }
+        }
+
+        public static UInt32 AutomaticLevelControlEnable_PropertyID
+        {
+            get { return 0x29000109; }
+        }
+
+        public Byte CTBFMode
+        {
+            get { return Get<Byte>("CTBFMode"); }
+            set { Set("CTBFMode", value); }
+        }
+
+        public static UInt32 CTBFMode_PropertyID
+        {
+            get { return 0x29000111; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte HDEchoCancelEnable
+        {
+            get { return Get<Byte>("HDEchoCancelEnable"); }
+            set { Set("HDEchoCancelEnable", value); }
+        }
+
+        public static UInt32 HDEchoCancelEnable_PropertyID
+        {
+            get { return 0x2900010B; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte MuteBrightness
+        {
+            get { return Get<Byte>("MuteBrightness"); }
+            set { Set("MuteBrightness", value); }
+        }
+
+        public static UInt32 MuteBrightness_PropertyID
+        {
+            get { return 0x29000112; }
+        }
+
+        public Byte MuteColor
+        {
+            get { return Get<Byte>("MuteColor"); }
+            set { Set("MuteColor", value); }
+        }
+
+        public static UInt32 MuteColor_PropertyID
+        {
+            get { return 0x29000113; }
+        }
+
+        public Byte MuteLedBlinkMode
+        {
+            get { return Get<Byte>("MuteLedBlinkMode"); }
+            set { Set("MuteLedBlinkMode", value); }
+        }
+
+        public static UInt32 MuteLedBlinkMode_PropertyID
+        {
+            get { return 0x29000114; }
+        }
+
+        public Byte NonLinearProcessing
+        {
+            get { return Get<Byte>("NonLinearProcessing"); }
+            set { Set("NonLinearProcessing", value); }
+        }
+
+        public static UInt32 NonLinearProcessing_PropertyID
+        {
+            get { return 0x2900010F; }
+        }
+
+        public Byte PoeSwitchPosition
+        {
+            get { return Get<Byte>("PoeSwitchPosition"); }
+            set { Set("PoeSwitchPosition", value); }
+        }
+
+        public static UInt32 PoeSwitchPosition_PropertyID
+        {
+            get { return 0x29000115; }
+        }
+
+        public Byte UnMuteBrightness
+        {
+            get { return Get<Byte>("UnMuteBrightness"); }
+            set { Set("UnMuteBrightness", value); }
+        }
+
+        public static UInt32 UnMuteBrightness_PropertyID
+        {
+            get { return 0x29000116; }
+        }
+
+        public Byte UnMuteLedBlinkMode
+        {
+            get { return Get<Byte>("UnMuteLedBlinkMode"); }
+            set { Set("UnMuteLedBlinkMode", value); }
+        }
+
+        public static UInt32 UnMuteLedBlinkMode_PropertyID
+        {
+            get { return 0x29000117; }
+        }
+
+        public Byte UnmuteColor
+        {
+            get { return Get<Byte>("UnmuteColor"); }
+            set { Set("UnmuteColor", value); }
+        }
+
+        public static UInt32 UnmuteColor_PropertyID
+        {
+            get { return 0x29000118; }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public CBFZone[] BFZone
+        {
+            get { return GetArray<CBFZone>("BFZone"); }
+            set { SetArray("BFZone", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
     }
 
     /// <summary>
@@ -791,6 +1500,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Child<CGate>("Gate");
+            Child<CNoiseCancellation>("NoiseCancellation");
+            ChildArray<CBFZone>("BFZone");
+            ChildArray<CFilter>("Filter");
         }
 
         public CCTDBeamFormingMicrophone(CCTDBeamFormingMicrophone other) : this()
@@ -824,6 +1537,29 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public CBFZone[] BFZone
+        {
+            get { return GetArray<CBFZone>("BFZone"); }
+            set { SetArray("BFZone", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
     }
 
     /// <summary>
@@ -837,6 +1573,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("PLinkOrder", 0x29000107, 0);
+            Property<String>("SerialNumber", 0x29000108, "");
         }
 
         public CCTDanteBeamForm2DeviceProps(CCTDanteBeamForm2DeviceProps other) : this()
@@ -870,6 +1608,27 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte PLinkOrder
+        {
+            get { return Get<Byte>("PLinkOrder"); }
+            set { Set("PLinkOrder", value); }
+        }
+
+        public static UInt32 PLinkOrder_PropertyID
+        {
+            get { return 0x29000107; }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+
+        public static UInt32 SerialNumber_PropertyID
+        {
+            get { return 0x29000108; }
+        }
     }
 
     /// <summary>
@@ -883,6 +1642,9 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("LocateTimeout", 0x29000110, 0);
+            Property<Byte>("PLinkOrder", 0x29000107, 0);
+            Property<String>("SerialNumber", 0x29000108, "");
         }
 
         public CCTHBeamForm2DeviceProps(CCTHBeamForm2DeviceProps other) : this()
@@ -916,6 +1678,38 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte LocateTimeout
+        {
+            get { return Get<Byte>("LocateTimeout"); }
+            set { Set("LocateTimeout", value); }
+        }
+
+        public static UInt32 LocateTimeout_PropertyID
+        {
+            get { return 0x29000110; }
+        }
+
+        public Byte PLinkOrder
+        {
+            get { return Get<Byte>("PLinkOrder"); }
+            set { Set("PLinkOrder", value); }
+        }
+
+        public static UInt32 PLinkOrder_PropertyID
+        {
+            get { return 0x29000107; }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+
+        public static UInt32 SerialNumber_PropertyID
+        {
+            get { return 0x29000108; }
+        }
     }
 
     /// <summary>
@@ -929,6 +1723,25 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("AutomaticLevelControlEnable", 0x29000109, 0);
+            Property<Byte>("CTBFMode", 0x29000111, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("HDEchoCancelEnable", 0x2900010B, 0);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("MuteBrightness", 0x29000112, 0);
+            Property<Byte>("MuteColor", 0x29000113, 0);
+            Property<Byte>("MuteLedBlinkMode", 0x29000114, 0);
+            Property<Byte>("NonLinearProcessing", 0x2900010F, 0);
+            Property<Byte>("PoeSwitchPosition", 0x29000115, 0);
+            Property<Byte>("UnMuteBrightness", 0x29000116, 0);
+            Property<Byte>("UnMuteLedBlinkMode", 0x29000117, 0);
+            Property<Byte>("UnmuteColor", 0x29000118, 0);
+            Child<CGate>("Gate");
+            Child<CNoiseCancellation>("NoiseCancellation");
+            ChildArray<CBFZone>("BFZone");
+            ChildArray<CFilter>("Filter");
         }
 
         public CCTHBeamFormingMicrophone(CCTHBeamFormingMicrophone other) : this()
@@ -962,6 +1775,194 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte AutomaticLevelControlEnable
+        {
+            get { return Get<Byte>("AutomaticLevelControlEnable"); }
+            set { Set("AutomaticLevelControlEnable", value); }
+        }
+
+        public static UInt32 AutomaticLevelControlEnable_PropertyID
+        {
+            get { return 0x29000109; }
+        }
+
+        public Byte CTBFMode
+        {
+            get { return Get<Byte>("CTBFMode"); }
+            set { Set("CTBFMode", value); }
+        }
+
+        public static UInt32 CTBFMode_PropertyID
+        {
+            get { return 0x29000111; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte HDEchoCancelEnable
+        {
+            get { return Get<Byte>("HDEchoCancelEnable"); }
+            set { Set("HDEchoCancelEnable", value); }
+        }
+
+        public static UInt32 HDEchoCancelEnable_PropertyID
+        {
+            get { return 0x2900010B; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte MuteBrightness
+        {
+            get { return Get<Byte>("MuteBrightness"); }
+            set { Set("MuteBrightness", value); }
+        }
+
+        public static UInt32 MuteBrightness_PropertyID
+        {
+            get { return 0x29000112; }
+        }
+
+        public Byte MuteColor
+        {
+            get { return Get<Byte>("MuteColor"); }
+            set { Set("MuteColor", value); }
+        }
+
+        public static UInt32 MuteColor_PropertyID
+        {
+            get { return 0x29000113; }
+        }
+
+        public Byte MuteLedBlinkMode
+        {
+            get { return Get<Byte>("MuteLedBlinkMode"); }
+            set { Set("MuteLedBlinkMode", value); }
+        }
+
+        public static UInt32 MuteLedBlinkMode_PropertyID
+        {
+            get { return 0x29000114; }
+        }
+
+        public Byte NonLinearProcessing
+        {
+            get { return Get<Byte>("NonLinearProcessing"); }
+            set { Set("NonLinearProcessing", value); }
+        }
+
+        public static UInt32 NonLinearProcessing_PropertyID
+        {
+            get { return 0x2900010F; }
+        }
+
+        public Byte PoeSwitchPosition
+        {
+            get { return Get<Byte>("PoeSwitchPosition"); }
+            set { Set("PoeSwitchPosition", value); }
+        }
+
+        public static UInt32 PoeSwitchPosition_PropertyID
+        {
+            get { return 0x29000115; }
+        }
+
+        public Byte UnMuteBrightness
+        {
+            get { return Get<Byte>("UnMuteBrightness"); }
+            set { Set("UnMuteBrightness", value); }
+        }
+
+        public static UInt32 UnMuteBrightness_PropertyID
+        {
+            get { return 0x29000116; }
+        }
+
+        public Byte UnMuteLedBlinkMode
+        {
+            get { return Get<Byte>("UnMuteLedBlinkMode"); }
+            set { Set("UnMuteLedBlinkMode", value); }
+        }
+
+        public static UInt32 UnMuteLedBlinkMode_PropertyID
+        {
+            get { return 0x29000117; }
+        }
+
+        public Byte UnmuteColor
+        {
+            get { return Get<Byte>("UnmuteColor"); }
+            set { Set("UnmuteColor", value); }
+        }
+
+        public static UInt32 UnmuteColor_PropertyID
+        {
+            get { return 0x29000118; }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public CBFZone[] BFZone
+        {
+            get { return GetArray<CBFZone>("BFZone"); }
+            set { SetArray("BFZone", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
     }
 
     /// <summary>
@@ -975,6 +1976,12 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("Polarity", 0x29000119, 0);
+            ChildArray<CFilter>("Filter");
         }
 
         public CCTHSpeakerOutput(CCTHSpeakerOutput other) : this()
@@ -1008,6 +2015,66 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+
+        public static UInt32 Polarity_PropertyID
+        {
+            get { return 0x29000119; }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
     }
 
     /// <summary>
@@ -1021,6 +2088,12 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("Polarity", 0x29000119, 0);
+            ChildArray<CFilter>("Filter");
         }
 
         public CCTSpeakerOutput(CCTSpeakerOutput other) : this()
@@ -1053,6 +2126,66 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+
+        public static UInt32 Polarity_PropertyID
+        {
+            get { return 0x29000119; }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
         }
     }
 
@@ -1159,6 +2292,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte[]>("CertificateData", 0x2900011A, new Byte[0]);
         }
 
         public CCertificate(CCertificate other) : this()
@@ -1191,6 +2325,16 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public Byte[] CertificateData
+        {
+            get { return Get<Byte[]>("CertificateData"); }
+            set { Set("CertificateData", value); }
+        }
+
+        public static UInt32 CertificateData_PropertyID
+        {
+            get { return 0x2900011A; }
         }
     }
 
@@ -1457,6 +2601,13 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("Hops", 0x2900011B, 0);
+            Property<UInt16>("MaxSeconds", 0x2900011C, 0);
+            Property<String>("NetworkAddress", 0x2900011D, "");
+            Property<UInt16>("NetworkPort", 0x2900011E, 0);
+            Property<Byte>("Pings", 0x2900011F, 0);
+            Property<UInt16>("Port", 0x29000120, 0);
+            Property<Byte>("Type", 0x29000121, 0);
         }
 
         public CCommunicationTestProps(CCommunicationTestProps other) : this()
@@ -1490,6 +2641,82 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte Hops
+        {
+            get { return Get<Byte>("Hops"); }
+            set { Set("Hops", value); }
+        }
+
+        public static UInt32 Hops_PropertyID
+        {
+            get { return 0x2900011B; }
+        }
+
+        public UInt16 MaxSeconds
+        {
+            get { return Get<UInt16>("MaxSeconds"); }
+            set { Set("MaxSeconds", value); }
+        }
+
+        public static UInt32 MaxSeconds_PropertyID
+        {
+            get { return 0x2900011C; }
+        }
+
+        public String NetworkAddress
+        {
+            get { return Get<String>("NetworkAddress"); }
+            set { Set("NetworkAddress", value); }
+        }
+
+        public static UInt32 NetworkAddress_PropertyID
+        {
+            get { return 0x2900011D; }
+        }
+
+        public UInt16 NetworkPort
+        {
+            get { return Get<UInt16>("NetworkPort"); }
+            set { Set("NetworkPort", value); }
+        }
+
+        public static UInt32 NetworkPort_PropertyID
+        {
+            get { return 0x2900011E; }
+        }
+
+        public Byte Pings
+        {
+            get { return Get<Byte>("Pings"); }
+            set { Set("Pings", value); }
+        }
+
+        public static UInt32 Pings_PropertyID
+        {
+            get { return 0x2900011F; }
+        }
+
+        public UInt16 Port
+        {
+            get { return Get<UInt16>("Port"); }
+            set { Set("Port", value); }
+        }
+
+        public static UInt32 Port_PropertyID
+        {
+            get { return 0x29000120; }
+        }
+
+        public Byte Type
+        {
+            get { return Get<Byte>("Type"); }
+            set { Set("Type", value); }
+        }
+
+        public static UInt32 Type_PropertyID
+        {
+            get { return 0x29000121; }
+        }
     }
 
     /// <summary>
@@ -1503,6 +2730,15 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<UInt16>("Attack", 0x290001D3, 0);
+            Property<Byte>("CompressorGroup", 0x290001D6, 0);
+            Property<Byte>("CompressorRatio", 0x290001D7, 0);
+            Property<Byte>("DelayEnable", 0x290001D8, 0);
+            Property<decimal>("DelayTime", 0x290001D9, 0m);
+            Property<Byte>("Enable", 0x2900016F, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<UInt16>("Release", 0x290001DA, 0);
+            Property<decimal>("Threshold", 0x290001D5, 0m);
         }
 
         public CCompressor(CCompressor other) : this()
@@ -1536,6 +2772,104 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public UInt16 Attack
+        {
+            get { return Get<UInt16>("Attack"); }
+            set { Set("Attack", value); }
+        }
+
+        public static UInt32 Attack_PropertyID
+        {
+            get { return 0x290001D3; }
+        }
+
+        public Byte CompressorGroup
+        {
+            get { return Get<Byte>("CompressorGroup"); }
+            set { Set("CompressorGroup", value); }
+        }
+
+        public static UInt32 CompressorGroup_PropertyID
+        {
+            get { return 0x290001D6; }
+        }
+
+        public Byte CompressorRatio
+        {
+            get { return Get<Byte>("CompressorRatio"); }
+            set { Set("CompressorRatio", value); }
+        }
+
+        public static UInt32 CompressorRatio_PropertyID
+        {
+            get { return 0x290001D7; }
+        }
+
+        public Byte DelayEnable
+        {
+            get { return Get<Byte>("DelayEnable"); }
+            set { Set("DelayEnable", value); }
+        }
+
+        public static UInt32 DelayEnable_PropertyID
+        {
+            get { return 0x290001D8; }
+        }
+
+        public decimal DelayTime
+        {
+            get { return Get<decimal>("DelayTime"); }
+            set { Set("DelayTime", value); }
+        }
+
+        public static UInt32 DelayTime_PropertyID
+        {
+            get { return 0x290001D9; }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x2900016F; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public UInt16 Release
+        {
+            get { return Get<UInt16>("Release"); }
+            set { Set("Release", value); }
+        }
+
+        public static UInt32 Release_PropertyID
+        {
+            get { return 0x290001DA; }
+        }
+
+        public decimal Threshold
+        {
+            get { return Get<decimal>("Threshold"); }
+            set { Set("Threshold", value); }
+        }
+
+        public static UInt32 Threshold_PropertyID
+        {
+            get { return 0x290001D5; }
+        }
     }
 
     /// <summary>
@@ -1549,6 +2883,9 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<String>("Password", 0x29000122, "");
+            Property<bool>("SuccessStatus", 0x29000123, false);
+            Property<String>("UsrName", 0x29000124, "");
         }
 
         public CConnection(CConnection other) : this()
@@ -1581,6 +2918,38 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public String Password
+        {
+            get { return Get<String>("Password"); }
+            set { Set("Password", value); }
+        }
+
+        public static UInt32 Password_PropertyID
+        {
+            get { return 0x29000122; }
+        }
+
+        public bool SuccessStatus
+        {
+            get { return Get<bool>("SuccessStatus"); }
+            set { Set("SuccessStatus", value); }
+        }
+
+        public static UInt32 SuccessStatus_PropertyID
+        {
+            get { return 0x29000123; }
+        }
+
+        public String UsrName
+        {
+            get { return Get<String>("UsrName"); }
+            set { Set("UsrName", value); }
+        }
+
+        public static UInt32 UsrName_PropertyID
+        {
+            get { return 0x29000124; }
         }
     }
 
@@ -1737,6 +3106,9 @@ namespace RmrProtocol_V10
             Property<UInt32>("OutputChannelID", 0x00011102, 0);
             Property<UInt32>("InputRoutableType", 0x00011103, 0);
             Property<UInt32>("OutputRoutableType", 0x00011104, 0);
+            Property<decimal>("Attenuation", 0x29000125, 0m);
+            Property<UInt16>("CrosspointType", 0x29000126, 0);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CCrosspoint(CCrosspoint other) : this()
@@ -1813,6 +3185,38 @@ namespace RmrProtocol_V10
         public static UInt32 OutputRoutableType_PropertyID
         {
             get { return 0x00011104; }
+        }
+        public decimal Attenuation
+        {
+            get { return Get<decimal>("Attenuation"); }
+            set { Set("Attenuation", value); }
+        }
+
+        public static UInt32 Attenuation_PropertyID
+        {
+            get { return 0x29000125; }
+        }
+
+        public UInt16 CrosspointType
+        {
+            get { return Get<UInt16>("CrosspointType"); }
+            set { Set("CrosspointType", value); }
+        }
+
+        public static UInt32 CrosspointType_PropertyID
+        {
+            get { return 0x29000126; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
         }
     }
 
@@ -2040,6 +3444,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("DelayTiming", 0x290001DB, 0m);
+            Property<Byte>("Enable", 0x2900016F, 0);
         }
 
         public CDelay(CDelay other) : this()
@@ -2073,6 +3479,27 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal DelayTiming
+        {
+            get { return Get<decimal>("DelayTiming"); }
+            set { Set("DelayTiming", value); }
+        }
+
+        public static UInt32 DelayTiming_PropertyID
+        {
+            get { return 0x290001DB; }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x2900016F; }
+        }
     }
 
     /// <summary>
@@ -2088,6 +3515,8 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            Property<Byte>("CommandType", 0x29000127, 0);
+            Property<String>("FileName", 0x29000128, "");
         }
 
         public CDeleteFiles(CDeleteFiles other) : this()
@@ -2147,6 +3576,27 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.DeleteFiles; }
+        }
+        public Byte CommandType
+        {
+            get { return Get<Byte>("CommandType"); }
+            set { Set("CommandType", value); }
+        }
+
+        public static UInt32 CommandType_PropertyID
+        {
+            get { return 0x29000127; }
+        }
+
+        public String FileName
+        {
+            get { return Get<String>("FileName"); }
+            set { Set("FileName", value); }
+        }
+
+        public static UInt32 FileName_PropertyID
+        {
+            get { return 0x29000128; }
         }
     }
 
@@ -2299,6 +3749,34 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("GPIOInputPin1State", 0x29000129, 0);
+            Property<Byte>("GPIOInputPin2State", 0x2900012A, 0);
+            Property<Byte>("GPIOOutputPin1State", 0x2900012B, 0);
+            Property<Byte>("GPIOOutputPin2State", 0x2900012C, 0);
+            Property<Byte>("LEDMode", 0x2900012D, 0);
+            Property<Byte>("LocateTimeout", 0x29000110, 0);
+            Property<decimal>("MixedOutputLevel", 0x2900012E, 0m);
+            Property<Byte>("MixedOutputMute", 0x2900012F, 0);
+            Property<Byte>("OLEDDisplayMode", 0x29000130, 0);
+            Property<Byte>("OLEDTimeout", 0x29000131, 0);
+            Property<Byte>("PLinkOrder", 0x29000107, 0);
+            Property<Byte>("RFBandMode", 0x29000132, 0);
+            Property<String>("ReceiverName", 0x29000133, "");
+            Property<Byte>("RedundancyMode", 0x29000134, 0);
+            Property<String>("SerialNumber", 0x29000108, "");
+            Property<Byte>("Slot1ChannelNumber", 0x29000135, 0);
+            Property<String>("Slot1Name", 0x29000136, "");
+            Property<Byte>("Slot1TourMode", 0x29000137, 0);
+            Property<UInt16>("Slot1TourModeKey", 0x29000138, 0);
+            Property<decimal>("Slot1TransmitterOutputLevel", 0x29000139, 0m);
+            Property<Byte>("Slot1TransmitterOutputMute", 0x2900013A, 0);
+            Property<Byte>("Slot2ChannelNumber", 0x2900013B, 0);
+            Property<String>("Slot2Name", 0x2900013C, "");
+            Property<Byte>("Slot2TourMode", 0x2900013D, 0);
+            Property<UInt16>("Slot2TourModeKey", 0x2900013E, 0);
+            Property<decimal>("Slot2TransmitterOutputLevel", 0x2900013F, 0m);
+            Property<Byte>("Slot2TransmitterOutputMute", 0x29000140, 0);
+            ChildArray<CDialog20Transmitter>("Dialog20Transmitter");
         }
 
         public CDialog20DeviceProps(CDialog20DeviceProps other) : this()
@@ -2331,6 +3809,308 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public Byte GPIOInputPin1State
+        {
+            get { return Get<Byte>("GPIOInputPin1State"); }
+            set { Set("GPIOInputPin1State", value); }
+        }
+
+        public static UInt32 GPIOInputPin1State_PropertyID
+        {
+            get { return 0x29000129; }
+        }
+
+        public Byte GPIOInputPin2State
+        {
+            get { return Get<Byte>("GPIOInputPin2State"); }
+            set { Set("GPIOInputPin2State", value); }
+        }
+
+        public static UInt32 GPIOInputPin2State_PropertyID
+        {
+            get { return 0x2900012A; }
+        }
+
+        public Byte GPIOOutputPin1State
+        {
+            get { return Get<Byte>("GPIOOutputPin1State"); }
+            set { Set("GPIOOutputPin1State", value); }
+        }
+
+        public static UInt32 GPIOOutputPin1State_PropertyID
+        {
+            get { return 0x2900012B; }
+        }
+
+        public Byte GPIOOutputPin2State
+        {
+            get { return Get<Byte>("GPIOOutputPin2State"); }
+            set { Set("GPIOOutputPin2State", value); }
+        }
+
+        public static UInt32 GPIOOutputPin2State_PropertyID
+        {
+            get { return 0x2900012C; }
+        }
+
+        public Byte LEDMode
+        {
+            get { return Get<Byte>("LEDMode"); }
+            set { Set("LEDMode", value); }
+        }
+
+        public static UInt32 LEDMode_PropertyID
+        {
+            get { return 0x2900012D; }
+        }
+
+        public Byte LocateTimeout
+        {
+            get { return Get<Byte>("LocateTimeout"); }
+            set { Set("LocateTimeout", value); }
+        }
+
+        public static UInt32 LocateTimeout_PropertyID
+        {
+            get { return 0x29000110; }
+        }
+
+        public decimal MixedOutputLevel
+        {
+            get { return Get<decimal>("MixedOutputLevel"); }
+            set { Set("MixedOutputLevel", value); }
+        }
+
+        public static UInt32 MixedOutputLevel_PropertyID
+        {
+            get { return 0x2900012E; }
+        }
+
+        public Byte MixedOutputMute
+        {
+            get { return Get<Byte>("MixedOutputMute"); }
+            set { Set("MixedOutputMute", value); }
+        }
+
+        public static UInt32 MixedOutputMute_PropertyID
+        {
+            get { return 0x2900012F; }
+        }
+
+        public Byte OLEDDisplayMode
+        {
+            get { return Get<Byte>("OLEDDisplayMode"); }
+            set { Set("OLEDDisplayMode", value); }
+        }
+
+        public static UInt32 OLEDDisplayMode_PropertyID
+        {
+            get { return 0x29000130; }
+        }
+
+        public Byte OLEDTimeout
+        {
+            get { return Get<Byte>("OLEDTimeout"); }
+            set { Set("OLEDTimeout", value); }
+        }
+
+        public static UInt32 OLEDTimeout_PropertyID
+        {
+            get { return 0x29000131; }
+        }
+
+        public Byte PLinkOrder
+        {
+            get { return Get<Byte>("PLinkOrder"); }
+            set { Set("PLinkOrder", value); }
+        }
+
+        public static UInt32 PLinkOrder_PropertyID
+        {
+            get { return 0x29000107; }
+        }
+
+        public Byte RFBandMode
+        {
+            get { return Get<Byte>("RFBandMode"); }
+            set { Set("RFBandMode", value); }
+        }
+
+        public static UInt32 RFBandMode_PropertyID
+        {
+            get { return 0x29000132; }
+        }
+
+        public String ReceiverName
+        {
+            get { return Get<String>("ReceiverName"); }
+            set { Set("ReceiverName", value); }
+        }
+
+        public static UInt32 ReceiverName_PropertyID
+        {
+            get { return 0x29000133; }
+        }
+
+        public Byte RedundancyMode
+        {
+            get { return Get<Byte>("RedundancyMode"); }
+            set { Set("RedundancyMode", value); }
+        }
+
+        public static UInt32 RedundancyMode_PropertyID
+        {
+            get { return 0x29000134; }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+
+        public static UInt32 SerialNumber_PropertyID
+        {
+            get { return 0x29000108; }
+        }
+
+        public Byte Slot1ChannelNumber
+        {
+            get { return Get<Byte>("Slot1ChannelNumber"); }
+            set { Set("Slot1ChannelNumber", value); }
+        }
+
+        public static UInt32 Slot1ChannelNumber_PropertyID
+        {
+            get { return 0x29000135; }
+        }
+
+        public String Slot1Name
+        {
+            get { return Get<String>("Slot1Name"); }
+            set { Set("Slot1Name", value); }
+        }
+
+        public static UInt32 Slot1Name_PropertyID
+        {
+            get { return 0x29000136; }
+        }
+
+        public Byte Slot1TourMode
+        {
+            get { return Get<Byte>("Slot1TourMode"); }
+            set { Set("Slot1TourMode", value); }
+        }
+
+        public static UInt32 Slot1TourMode_PropertyID
+        {
+            get { return 0x29000137; }
+        }
+
+        public UInt16 Slot1TourModeKey
+        {
+            get { return Get<UInt16>("Slot1TourModeKey"); }
+            set { Set("Slot1TourModeKey", value); }
+        }
+
+        public static UInt32 Slot1TourModeKey_PropertyID
+        {
+            get { return 0x29000138; }
+        }
+
+        public decimal Slot1TransmitterOutputLevel
+        {
+            get { return Get<decimal>("Slot1TransmitterOutputLevel"); }
+            set { Set("Slot1TransmitterOutputLevel", value); }
+        }
+
+        public static UInt32 Slot1TransmitterOutputLevel_PropertyID
+        {
+            get { return 0x29000139; }
+        }
+
+        public Byte Slot1TransmitterOutputMute
+        {
+            get { return Get<Byte>("Slot1TransmitterOutputMute"); }
+            set { Set("Slot1TransmitterOutputMute", value); }
+        }
+
+        public static UInt32 Slot1TransmitterOutputMute_PropertyID
+        {
+            get { return 0x2900013A; }
+        }
+
+        public Byte Slot2ChannelNumber
+        {
+            get { return Get<Byte>("Slot2ChannelNumber"); }
+            set { Set("Slot2ChannelNumber", value); }
+        }
+
+        public static UInt32 Slot2ChannelNumber_PropertyID
+        {
+            get { return 0x2900013B; }
+        }
+
+        public String Slot2Name
+        {
+            get { return Get<String>("Slot2Name"); }
+            set { Set("Slot2Name", value); }
+        }
+
+        public static UInt32 Slot2Name_PropertyID
+        {
+            get { return 0x2900013C; }
+        }
+
+        public Byte Slot2TourMode
+        {
+            get { return Get<Byte>("Slot2TourMode"); }
+            set { Set("Slot2TourMode", value); }
+        }
+
+        public static UInt32 Slot2TourMode_PropertyID
+        {
+            get { return 0x2900013D; }
+        }
+
+        public UInt16 Slot2TourModeKey
+        {
+            get { return Get<UInt16>("Slot2TourModeKey"); }
+            set { Set("Slot2TourModeKey", value); }
+        }
+
+        public static UInt32 Slot2TourModeKey_PropertyID
+        {
+            get { return 0x2900013E; }
+        }
+
+        public decimal Slot2TransmitterOutputLevel
+        {
+            get { return Get<decimal>("Slot2TransmitterOutputLevel"); }
+            set { Set("Slot2TransmitterOutputLevel", value); }
+        }
+
+        public static UInt32 Slot2TransmitterOutputLevel_PropertyID
+        {
+            get { return 0x2900013F; }
+        }
+
+        public Byte Slot2TransmitterOutputMute
+        {
+            get { return Get<Byte>("Slot2TransmitterOutputMute"); }
+            set { Set("Slot2TransmitterOutputMute", value); }
+        }
+
+        public static UInt32 Slot2TransmitterOutputMute_PropertyID
+        {
+            get { return 0x29000140; }
+        }
+
+        public CDialog20Transmitter[] Dialog20Transmitter
+        {
+            get { return GetArray<CDialog20Transmitter>("Dialog20Transmitter"); }
+            set { SetArray("Dialog20Transmitter", value); }
         }
     }
 
@@ -2391,6 +4171,17 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("BodyPackTXControlsLock", 0x29000141, 0);
+            Property<Byte>("BoundaryButtonMode", 0x29000142, 0);
+            Property<Byte>("HandheldTXControlsLock", 0x29000143, 0);
+            Property<Byte>("LEDMode", 0x2900012D, 0);
+            Property<Byte>("LowCut", 0x29000144, 0);
+            Property<Byte>("MuteMode", 0x29000145, 0);
+            Property<Byte>("PodiumButtonMode", 0x29000146, 0);
+            Property<Byte>("PowerSwitchMode", 0x29000147, 0);
+            Property<Byte>("RFStandbyMode", 0x29000148, 0);
+            Property<Byte>("TransmitRFPower", 0x29000149, 0);
+            Property<Byte>("TransmitterType", 0x2900014A, 0);
         }
 
         public CDialog20Transmitter(CDialog20Transmitter other) : this()
@@ -2423,6 +4214,126 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public Byte BodyPackTXControlsLock
+        {
+            get { return Get<Byte>("BodyPackTXControlsLock"); }
+            set { Set("BodyPackTXControlsLock", value); }
+        }
+
+        public static UInt32 BodyPackTXControlsLock_PropertyID
+        {
+            get { return 0x29000141; }
+        }
+
+        public Byte BoundaryButtonMode
+        {
+            get { return Get<Byte>("BoundaryButtonMode"); }
+            set { Set("BoundaryButtonMode", value); }
+        }
+
+        public static UInt32 BoundaryButtonMode_PropertyID
+        {
+            get { return 0x29000142; }
+        }
+
+        public Byte HandheldTXControlsLock
+        {
+            get { return Get<Byte>("HandheldTXControlsLock"); }
+            set { Set("HandheldTXControlsLock", value); }
+        }
+
+        public static UInt32 HandheldTXControlsLock_PropertyID
+        {
+            get { return 0x29000143; }
+        }
+
+        public Byte LEDMode
+        {
+            get { return Get<Byte>("LEDMode"); }
+            set { Set("LEDMode", value); }
+        }
+
+        public static UInt32 LEDMode_PropertyID
+        {
+            get { return 0x2900012D; }
+        }
+
+        public Byte LowCut
+        {
+            get { return Get<Byte>("LowCut"); }
+            set { Set("LowCut", value); }
+        }
+
+        public static UInt32 LowCut_PropertyID
+        {
+            get { return 0x29000144; }
+        }
+
+        public Byte MuteMode
+        {
+            get { return Get<Byte>("MuteMode"); }
+            set { Set("MuteMode", value); }
+        }
+
+        public static UInt32 MuteMode_PropertyID
+        {
+            get { return 0x29000145; }
+        }
+
+        public Byte PodiumButtonMode
+        {
+            get { return Get<Byte>("PodiumButtonMode"); }
+            set { Set("PodiumButtonMode", value); }
+        }
+
+        public static UInt32 PodiumButtonMode_PropertyID
+        {
+            get { return 0x29000146; }
+        }
+
+        public Byte PowerSwitchMode
+        {
+            get { return Get<Byte>("PowerSwitchMode"); }
+            set { Set("PowerSwitchMode", value); }
+        }
+
+        public static UInt32 PowerSwitchMode_PropertyID
+        {
+            get { return 0x29000147; }
+        }
+
+        public Byte RFStandbyMode
+        {
+            get { return Get<Byte>("RFStandbyMode"); }
+            set { Set("RFStandbyMode", value); }
+        }
+
+        public static UInt32 RFStandbyMode_PropertyID
+        {
+            get { return 0x29000148; }
+        }
+
+        public Byte TransmitRFPower
+        {
+            get { return Get<Byte>("TransmitRFPower"); }
+            set { Set("TransmitRFPower", value); }
+        }
+
+        public static UInt32 TransmitRFPower_PropertyID
+        {
+            get { return 0x29000149; }
+        }
+
+        public Byte TransmitterType
+        {
+            get { return Get<Byte>("TransmitterType"); }
+            set { Set("TransmitterType", value); }
+        }
+
+        public static UInt32 TransmitterType_PropertyID
+        {
+            get { return 0x2900014A; }
         }
     }
 
@@ -2621,6 +4532,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CDialogMicrophone(CDialogMicrophone other) : this()
@@ -2653,6 +4566,27 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
         }
     }
 
@@ -2744,6 +4678,10 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            Property<Byte>("DiscoveryLevel", 0x2900014B, 0);
+            Property<String>("StatusMessage", 0x2900014C, "");
+            Property<String>("VirtualDID", 0x2900014D, "");
+            Child<CVTable>("VTable");
         }
 
         public CDiscovery(CDiscovery other) : this()
@@ -2804,6 +4742,44 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.Discovery; }
         }
+        public Byte DiscoveryLevel
+        {
+            get { return Get<Byte>("DiscoveryLevel"); }
+            set { Set("DiscoveryLevel", value); }
+        }
+
+        public static UInt32 DiscoveryLevel_PropertyID
+        {
+            get { return 0x2900014B; }
+        }
+
+        public String StatusMessage
+        {
+            get { return Get<String>("StatusMessage"); }
+            set { Set("StatusMessage", value); }
+        }
+
+        public static UInt32 StatusMessage_PropertyID
+        {
+            get { return 0x2900014C; }
+        }
+
+        public String VirtualDID
+        {
+            get { return Get<String>("VirtualDID"); }
+            set { Set("VirtualDID", value); }
+        }
+
+        public static UInt32 VirtualDID_PropertyID
+        {
+            get { return 0x2900014D; }
+        }
+
+        public CVTable VTable
+        {
+            get { return GetChild<CVTable>("VTable"); }
+            set { SetChild("VTable", value); }
+        }
     }
 
     /// <summary>
@@ -2817,6 +4793,12 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<bool>("DefaultClosed", 0x2900014E, false);
+            Property<bool>("DividerOpenOnHigh", 0x2900014F, false);
+            Property<UInt32>("GPIOPinID", 0x29000150, 0);
+            Property<decimal>("Left", 0x29000151, 0m);
+            Property<UInt32[]>("SubroomsToLeft", 0x29000152, new UInt32[0]);
+            Property<UInt32[]>("SubroomsToRight", 0x29000153, new UInt32[0]);
         }
 
         public CDivider(CDivider other) : this()
@@ -2850,6 +4832,71 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public bool DefaultClosed
+        {
+            get { return Get<bool>("DefaultClosed"); }
+            set { Set("DefaultClosed", value); }
+        }
+
+        public static UInt32 DefaultClosed_PropertyID
+        {
+            get { return 0x2900014E; }
+        }
+
+        public bool DividerOpenOnHigh
+        {
+            get { return Get<bool>("DividerOpenOnHigh"); }
+            set { Set("DividerOpenOnHigh", value); }
+        }
+
+        public static UInt32 DividerOpenOnHigh_PropertyID
+        {
+            get { return 0x2900014F; }
+        }
+
+        public UInt32 GPIOPinID
+        {
+            get { return Get<UInt32>("GPIOPinID"); }
+            set { Set("GPIOPinID", value); }
+        }
+
+        public static UInt32 GPIOPinID_PropertyID
+        {
+            get { return 0x29000150; }
+        }
+
+        public decimal Left
+        {
+            get { return Get<decimal>("Left"); }
+            set { Set("Left", value); }
+        }
+
+        public static UInt32 Left_PropertyID
+        {
+            get { return 0x29000151; }
+        }
+
+        public UInt32[] SubroomsToLeft
+        {
+            get { return Get<UInt32[]>("SubroomsToLeft"); }
+            set { Set("SubroomsToLeft", value); }
+        }
+
+        public static UInt32 SubroomsToLeft_PropertyID
+        {
+            get { return 0x29000152; }
+        }
+
+        public UInt32[] SubroomsToRight
+        {
+            get { return Get<UInt32[]>("SubroomsToRight"); }
+            set { Set("SubroomsToRight", value); }
+        }
+
+        public static UInt32 SubroomsToRight_PropertyID
+        {
+            get { return 0x29000153; }
+        }
     }
 
     /// <summary>
@@ -2865,6 +4912,9 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            Property<bool>("DividerGpioOverride", 0x29000154, false);
+            Property<Byte>("DividerState", 0x29000155, 0);
+            Property<UInt16>("RoomID", 0x29000156, 0);
         }
 
         public CDividerStateChange(CDividerStateChange other) : this()
@@ -2924,6 +4974,38 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.DividerStateChange; }
+        }
+        public bool DividerGpioOverride
+        {
+            get { return Get<bool>("DividerGpioOverride"); }
+            set { Set("DividerGpioOverride", value); }
+        }
+
+        public static UInt32 DividerGpioOverride_PropertyID
+        {
+            get { return 0x29000154; }
+        }
+
+        public Byte DividerState
+        {
+            get { return Get<Byte>("DividerState"); }
+            set { Set("DividerState", value); }
+        }
+
+        public static UInt32 DividerState_PropertyID
+        {
+            get { return 0x29000155; }
+        }
+
+        public UInt16 RoomID
+        {
+            get { return Get<UInt16>("RoomID"); }
+            set { Set("RoomID", value); }
+        }
+
+        public static UInt32 RoomID_PropertyID
+        {
+            get { return 0x29000156; }
         }
     }
 
@@ -2990,6 +5072,9 @@ namespace RmrProtocol_V10
             Property<String>("Gateway", 0x0001102C, "");
             Property<String>("DNSAddress1", 0x0001102D, "");
             Property<String>("DNSAddress2", 0x0001102E, "");
+            Property<String>("DomainName", 0x29000157, "");
+            Property<UInt16>("LinkStatus", 0x29000158, 0);
+            Property<String>("MacAddress", 0x29000159, "");
         }
 
         public CEthernetValues(CEthernetValues other) : this()
@@ -3089,6 +5174,38 @@ namespace RmrProtocol_V10
         {
             get { return 0x0001102E; }
         }
+        public String DomainName
+        {
+            get { return Get<String>("DomainName"); }
+            set { Set("DomainName", value); }
+        }
+
+        public static UInt32 DomainName_PropertyID
+        {
+            get { return 0x29000157; }
+        }
+
+        public UInt16 LinkStatus
+        {
+            get { return Get<UInt16>("LinkStatus"); }
+            set { Set("LinkStatus", value); }
+        }
+
+        public static UInt32 LinkStatus_PropertyID
+        {
+            get { return 0x29000158; }
+        }
+
+        public String MacAddress
+        {
+            get { return Get<String>("MacAddress"); }
+            set { Set("MacAddress", value); }
+        }
+
+        public static UInt32 MacAddress_PropertyID
+        {
+            get { return 0x29000159; }
+        }
     }
 
     /// <summary>
@@ -3102,6 +5219,9 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<UInt32>("EventID", 0x2900015A, 0);
+            Property<UInt16>("EventType", 0x2900015B, 0);
+            Child<CCommand>("EventCommand");
         }
 
         public CEventAction(CEventAction other) : this()
@@ -3134,6 +5254,33 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public UInt32 EventID
+        {
+            get { return Get<UInt32>("EventID"); }
+            set { Set("EventID", value); }
+        }
+
+        public static UInt32 EventID_PropertyID
+        {
+            get { return 0x2900015A; }
+        }
+
+        public UInt16 EventType
+        {
+            get { return Get<UInt16>("EventType"); }
+            set { Set("EventType", value); }
+        }
+
+        public static UInt32 EventType_PropertyID
+        {
+            get { return 0x2900015B; }
+        }
+
+        public CCommand EventCommand
+        {
+            get { return GetChild<CCommand>("EventCommand"); }
+            set { SetChild("EventCommand", value); }
         }
     }
 
@@ -3470,6 +5617,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CFader(CFader other) : this()
@@ -3503,6 +5654,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
     }
 
     /// <summary>
@@ -3516,6 +5710,14 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("FeedbackBandwidth", 0x290001DC, 0);
+            Property<Byte>("FeedbackDepth", 0x290001DD, 0);
+            Property<Byte>("FeedbackEnable", 0x290001DE, 0);
+            Property<decimal>("FeedbackGain", 0x290001DF, 0m);
+            Property<Byte>("FeedbackMode", 0x290001E0, 0);
+            Property<Byte>("FeedbackRingEnable", 0x290001E1, 0);
+            Property<Int16>("FixedNodeCount", 0x290001E2, 0);
+            ChildArray<CFeedbackNotch>("FeedbackNotch");
         }
 
         public CFeedbackElimination(CFeedbackElimination other) : this()
@@ -3549,6 +5751,88 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte FeedbackBandwidth
+        {
+            get { return Get<Byte>("FeedbackBandwidth"); }
+            set { Set("FeedbackBandwidth", value); }
+        }
+
+        public static UInt32 FeedbackBandwidth_PropertyID
+        {
+            get { return 0x290001DC; }
+        }
+
+        public Byte FeedbackDepth
+        {
+            get { return Get<Byte>("FeedbackDepth"); }
+            set { Set("FeedbackDepth", value); }
+        }
+
+        public static UInt32 FeedbackDepth_PropertyID
+        {
+            get { return 0x290001DD; }
+        }
+
+        public Byte FeedbackEnable
+        {
+            get { return Get<Byte>("FeedbackEnable"); }
+            set { Set("FeedbackEnable", value); }
+        }
+
+        public static UInt32 FeedbackEnable_PropertyID
+        {
+            get { return 0x290001DE; }
+        }
+
+        public decimal FeedbackGain
+        {
+            get { return Get<decimal>("FeedbackGain"); }
+            set { Set("FeedbackGain", value); }
+        }
+
+        public static UInt32 FeedbackGain_PropertyID
+        {
+            get { return 0x290001DF; }
+        }
+
+        public Byte FeedbackMode
+        {
+            get { return Get<Byte>("FeedbackMode"); }
+            set { Set("FeedbackMode", value); }
+        }
+
+        public static UInt32 FeedbackMode_PropertyID
+        {
+            get { return 0x290001E0; }
+        }
+
+        public Byte FeedbackRingEnable
+        {
+            get { return Get<Byte>("FeedbackRingEnable"); }
+            set { Set("FeedbackRingEnable", value); }
+        }
+
+        public static UInt32 FeedbackRingEnable_PropertyID
+        {
+            get { return 0x290001E1; }
+        }
+
+        public Int16 FixedNodeCount
+        {
+            get { return Get<Int16>("FixedNodeCount"); }
+            set { Set("FixedNodeCount", value); }
+        }
+
+        public static UInt32 FixedNodeCount_PropertyID
+        {
+            get { return 0x290001E2; }
+        }
+
+        public CFeedbackNotch[] FeedbackNotch
+        {
+            get { return GetArray<CFeedbackNotch>("FeedbackNotch"); }
+            set { SetArray("FeedbackNotch", value); }
+        }
     }
 
     /// <summary>
@@ -3562,6 +5846,9 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<bool>("FixedNode", 0x2900015C, false);
+            Property<Byte>("Index", 0x2900015D, 0);
+            Child<CFilter>("Filter");
         }
 
         public CFeedbackNotch(CFeedbackNotch other) : this()
@@ -3594,6 +5881,33 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public bool FixedNode
+        {
+            get { return Get<bool>("FixedNode"); }
+            set { Set("FixedNode", value); }
+        }
+
+        public static UInt32 FixedNode_PropertyID
+        {
+            get { return 0x2900015C; }
+        }
+
+        public Byte Index
+        {
+            get { return Get<Byte>("Index"); }
+            set { Set("Index", value); }
+        }
+
+        public static UInt32 Index_PropertyID
+        {
+            get { return 0x2900015D; }
+        }
+
+        public CFilter Filter
+        {
+            get { return GetChild<CFilter>("Filter"); }
+            set { SetChild("Filter", value); }
         }
     }
 
@@ -3683,6 +5997,13 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Bandwidth", 0x290001E3, 0m);
+            Property<Byte>("Enable", 0x2900016F, 0);
+            Property<decimal>("FilterGain", 0x290001E4, 0m);
+            Property<Byte>("FilterSlope", 0x290001E5, 0);
+            Property<UInt16>("FilterSubType", 0x290001E6, 0);
+            Property<Byte>("FilterType", 0x290001E7, 0);
+            Property<decimal>("Frequency", 0x29000170, 0m);
         }
 
         public CFilter(CFilter other) : this()
@@ -3715,6 +6036,82 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal Bandwidth
+        {
+            get { return Get<decimal>("Bandwidth"); }
+            set { Set("Bandwidth", value); }
+        }
+
+        public static UInt32 Bandwidth_PropertyID
+        {
+            get { return 0x290001E3; }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x2900016F; }
+        }
+
+        public decimal FilterGain
+        {
+            get { return Get<decimal>("FilterGain"); }
+            set { Set("FilterGain", value); }
+        }
+
+        public static UInt32 FilterGain_PropertyID
+        {
+            get { return 0x290001E4; }
+        }
+
+        public Byte FilterSlope
+        {
+            get { return Get<Byte>("FilterSlope"); }
+            set { Set("FilterSlope", value); }
+        }
+
+        public static UInt32 FilterSlope_PropertyID
+        {
+            get { return 0x290001E5; }
+        }
+
+        public UInt16 FilterSubType
+        {
+            get { return Get<UInt16>("FilterSubType"); }
+            set { Set("FilterSubType", value); }
+        }
+
+        public static UInt32 FilterSubType_PropertyID
+        {
+            get { return 0x290001E6; }
+        }
+
+        public Byte FilterType
+        {
+            get { return Get<Byte>("FilterType"); }
+            set { Set("FilterType", value); }
+        }
+
+        public static UInt32 FilterType_PropertyID
+        {
+            get { return 0x290001E7; }
+        }
+
+        public decimal Frequency
+        {
+            get { return Get<decimal>("Frequency"); }
+            set { Set("Frequency", value); }
+        }
+
+        public static UInt32 Frequency_PropertyID
+        {
+            get { return 0x29000170; }
         }
     }
 
@@ -3775,6 +6172,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<EGPIOPinTypes>("GPIOPinType", 0x2900015E, 0);
+            Property<UInt32>("IDofDevice", 0x2900015F, 0);
         }
 
         public CGPIOPin(CGPIOPin other) : this()
@@ -3807,6 +6206,35 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public EGPIOPinTypes GPIOPinType
+        {
+            get { return Get<EGPIOPinTypes>("GPIOPinType"); }
+            set { Set("GPIOPinType", value); }
+        }
+
+        /// <summary>
+        /// The pin's use, numbered as Common's EGPIOPinType.
+        /// </summary>
+        public enum EGPIOPinTypes : ushort
+        {
+            Input = 4,
+        }
+
+        public static UInt32 GPIOPinType_PropertyID
+        {
+            get { return 0x2900015E; }
+        }
+
+        public UInt32 IDofDevice
+        {
+            get { return Get<UInt32>("IDofDevice"); }
+            set { Set("IDofDevice", value); }
+        }
+
+        public static UInt32 IDofDevice_PropertyID
+        {
+            get { return 0x2900015F; }
         }
     }
 
@@ -3925,6 +6353,14 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("AdaptiveAmbientEnable", 0x29000160, 0);
+            Property<decimal>("AmbientLevel", 0x29000161, 0m);
+            Property<Byte>("ChairmanOverrideEnable", 0x29000162, 0);
+            Property<Byte>("DecayRate", 0x29000163, 0);
+            Property<decimal>("GateHold", 0x29000164, 0m);
+            Property<Byte>("GateMode", 0x29000165, 0);
+            Property<Byte>("GateRatio", 0x29000166, 0);
+            Property<decimal>("OffAttenuation", 0x29000167, 0m);
         }
 
         public CGate(CGate other) : this()
@@ -3958,6 +6394,93 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte AdaptiveAmbientEnable
+        {
+            get { return Get<Byte>("AdaptiveAmbientEnable"); }
+            set { Set("AdaptiveAmbientEnable", value); }
+        }
+
+        public static UInt32 AdaptiveAmbientEnable_PropertyID
+        {
+            get { return 0x29000160; }
+        }
+
+        public decimal AmbientLevel
+        {
+            get { return Get<decimal>("AmbientLevel"); }
+            set { Set("AmbientLevel", value); }
+        }
+
+        public static UInt32 AmbientLevel_PropertyID
+        {
+            get { return 0x29000161; }
+        }
+
+        public Byte ChairmanOverrideEnable
+        {
+            get { return Get<Byte>("ChairmanOverrideEnable"); }
+            set { Set("ChairmanOverrideEnable", value); }
+        }
+
+        public static UInt32 ChairmanOverrideEnable_PropertyID
+        {
+            get { return 0x29000162; }
+        }
+
+        public Byte DecayRate
+        {
+            get { return Get<Byte>("DecayRate"); }
+            set { Set("DecayRate", value); }
+        }
+
+        public static UInt32 DecayRate_PropertyID
+        {
+            get { return 0x29000163; }
+        }
+
+        public decimal GateHold
+        {
+            get { return Get<decimal>("GateHold"); }
+            set { Set("GateHold", value); }
+        }
+
+        public static UInt32 GateHold_PropertyID
+        {
+            get { return 0x29000164; }
+        }
+
+        public Byte GateMode
+        {
+            get { return Get<Byte>("GateMode"); }
+            set { Set("GateMode", value); }
+        }
+
+        public static UInt32 GateMode_PropertyID
+        {
+            get { return 0x29000165; }
+        }
+
+        public Byte GateRatio
+        {
+            get { return Get<Byte>("GateRatio"); }
+            set { Set("GateRatio", value); }
+        }
+
+        public static UInt32 GateRatio_PropertyID
+        {
+            get { return 0x29000166; }
+        }
+
+        public decimal OffAttenuation
+        {
+            get { return Get<decimal>("OffAttenuation"); }
+            set { Set("OffAttenuation", value); }
+        }
+
+        public static UInt32 OffAttenuation_PropertyID
+        {
+            get { return 0x29000167; }
+        }
     }
 
     /// <summary>
@@ -3971,6 +6494,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("PresenceValue", 0x29000100, 0);
         }
 
         public CGatePresence(CGatePresence other) : this()
@@ -4003,6 +6527,16 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public Byte PresenceValue
+        {
+            get { return Get<Byte>("PresenceValue"); }
+            set { Set("PresenceValue", value); }
+        }
+
+        public static UInt32 PresenceValue_PropertyID
+        {
+            get { return 0x29000100; }
         }
     }
 
@@ -4065,6 +6599,8 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            Property<bool>("AddToList", 0x29000168, false);
+            Property<UInt32>("GroupID", 0x29000169, 0);
         }
 
         public CGatingGroupMembership(CGatingGroupMembership other) : this()
@@ -4125,6 +6661,27 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.GatingGroupMembership; }
         }
+        public bool AddToList
+        {
+            get { return Get<bool>("AddToList"); }
+            set { Set("AddToList", value); }
+        }
+
+        public static UInt32 AddToList_PropertyID
+        {
+            get { return 0x29000168; }
+        }
+
+        public UInt32 GroupID
+        {
+            get { return Get<UInt32>("GroupID"); }
+            set { Set("GroupID", value); }
+        }
+
+        public static UInt32 GroupID_PropertyID
+        {
+            get { return 0x29000169; }
+        }
     }
 
     /// <summary>
@@ -4138,6 +6695,12 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("FirstMicPriorityEnable", 0x2900016A, 0);
+            Property<UInt32>("GatingGroupID", 0x2900016B, 0);
+            Property<UInt32>("LastMic", 0x2900016C, 0);
+            Property<Byte>("MaxMics", 0x2900016D, 0);
+            Property<bool>("NOM", 0x2900016E, false);
+            ChildArray<CIDList>("MicIDs");
         }
 
         public CGatingGroupProps(CGatingGroupProps other) : this()
@@ -4170,6 +6733,66 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public Byte FirstMicPriorityEnable
+        {
+            get { return Get<Byte>("FirstMicPriorityEnable"); }
+            set { Set("FirstMicPriorityEnable", value); }
+        }
+
+        public static UInt32 FirstMicPriorityEnable_PropertyID
+        {
+            get { return 0x2900016A; }
+        }
+
+        public UInt32 GatingGroupID
+        {
+            get { return Get<UInt32>("GatingGroupID"); }
+            set { Set("GatingGroupID", value); }
+        }
+
+        public static UInt32 GatingGroupID_PropertyID
+        {
+            get { return 0x2900016B; }
+        }
+
+        public UInt32 LastMic
+        {
+            get { return Get<UInt32>("LastMic"); }
+            set { Set("LastMic", value); }
+        }
+
+        public static UInt32 LastMic_PropertyID
+        {
+            get { return 0x2900016C; }
+        }
+
+        public Byte MaxMics
+        {
+            get { return Get<Byte>("MaxMics"); }
+            set { Set("MaxMics", value); }
+        }
+
+        public static UInt32 MaxMics_PropertyID
+        {
+            get { return 0x2900016D; }
+        }
+
+        public bool NOM
+        {
+            get { return Get<bool>("NOM"); }
+            set { Set("NOM", value); }
+        }
+
+        public static UInt32 NOM_PropertyID
+        {
+            get { return 0x2900016E; }
+        }
+
+        public CIDList[] MicIDs
+        {
+            get { return GetArray<CIDList>("MicIDs"); }
+            set { SetArray("MicIDs", value); }
         }
     }
 
@@ -4305,6 +6928,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("EqAction", 0x290001E8, 0);
+            ChildArray<CEQBand>("EQBand");
         }
 
         public CGraphicEqualizer(CGraphicEqualizer other) : this()
@@ -4337,6 +6962,22 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public Byte EqAction
+        {
+            get { return Get<Byte>("EqAction"); }
+            set { Set("EqAction", value); }
+        }
+
+        public static UInt32 EqAction_PropertyID
+        {
+            get { return 0x290001E8; }
+        }
+
+        public CEQBand[] EQBand
+        {
+            get { return GetArray<CEQBand>("EQBand"); }
+            set { SetArray("EQBand", value); }
         }
     }
 
@@ -4428,6 +7069,9 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            Property<Byte>("Enable", 0x2900016F, 0);
+            Property<decimal>("Frequency", 0x29000170, 0m);
+            Property<String>("GroupName", 0x29000171, "");
         }
 
         public CHornFilterCmd(CHornFilterCmd other) : this()
@@ -4488,6 +7132,38 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.HornFilterCmd; }
         }
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x2900016F; }
+        }
+
+        public decimal Frequency
+        {
+            get { return Get<decimal>("Frequency"); }
+            set { Set("Frequency", value); }
+        }
+
+        public static UInt32 Frequency_PropertyID
+        {
+            get { return 0x29000170; }
+        }
+
+        public String GroupName
+        {
+            get { return Get<String>("GroupName"); }
+            set { Set("GroupName", value); }
+        }
+
+        public static UInt32 GroupName_PropertyID
+        {
+            get { return 0x29000171; }
+        }
     }
 
     /// <summary>
@@ -4501,6 +7177,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CHuddleAuxReceive(CHuddleAuxReceive other) : this()
@@ -4534,6 +7214,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
     }
 
     /// <summary>
@@ -4547,6 +7270,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CHuddleAuxTransmit(CHuddleAuxTransmit other) : this()
@@ -4579,6 +7306,49 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
         }
     }
 
@@ -4639,6 +7409,13 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Int32>("DID", 0x29000172, 0);
+            Property<UInt16>("DeviceType", 0x29000173, 0);
+            Property<bool>("EnableFTP", 0x29000174, false);
+            Property<Byte>("LocateTimeout", 0x29000110, 0);
+            Property<String>("SerialNumber", 0x29000108, "");
+            Property<String>("VirtualDID", 0x2900014D, "");
+            ChildArray<CEthernetValues>("EthernetValues");
         }
 
         public CHuddleDeviceProps(CHuddleDeviceProps other) : this()
@@ -4672,6 +7449,77 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Int32 DID
+        {
+            get { return Get<Int32>("DID"); }
+            set { Set("DID", value); }
+        }
+
+        public static UInt32 DID_PropertyID
+        {
+            get { return 0x29000172; }
+        }
+
+        public UInt16 DeviceType
+        {
+            get { return Get<UInt16>("DeviceType"); }
+            set { Set("DeviceType", value); }
+        }
+
+        public static UInt32 DeviceType_PropertyID
+        {
+            get { return 0x29000173; }
+        }
+
+        public bool EnableFTP
+        {
+            get { return Get<bool>("EnableFTP"); }
+            set { Set("EnableFTP", value); }
+        }
+
+        public static UInt32 EnableFTP_PropertyID
+        {
+            get { return 0x29000174; }
+        }
+
+        public Byte LocateTimeout
+        {
+            get { return Get<Byte>("LocateTimeout"); }
+            set { Set("LocateTimeout", value); }
+        }
+
+        public static UInt32 LocateTimeout_PropertyID
+        {
+            get { return 0x29000110; }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+
+        public static UInt32 SerialNumber_PropertyID
+        {
+            get { return 0x29000108; }
+        }
+
+        public String VirtualDID
+        {
+            get { return Get<String>("VirtualDID"); }
+            set { Set("VirtualDID", value); }
+        }
+
+        public static UInt32 VirtualDID_PropertyID
+        {
+            get { return 0x2900014D; }
+        }
+
+        public CEthernetValues[] EthernetValues
+        {
+            get { return GetArray<CEthernetValues>("EthernetValues"); }
+            set { SetArray("EthernetValues", value); }
+        }
     }
 
     /// <summary>
@@ -4685,6 +7533,11 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Child<CSignalGenerator>("SignalGenerator");
         }
 
         public CHuddleLineInput(CHuddleLineInput other) : this()
@@ -4718,6 +7571,55 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public CSignalGenerator SignalGenerator
+        {
+            get { return GetChild<CSignalGenerator>("SignalGenerator"); }
+            set { SetChild("SignalGenerator", value); }
+        }
     }
 
     /// <summary>
@@ -4731,6 +7633,23 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("AgcAlcMode", 0x29000175, 0);
+            Property<Byte>("CoarseGain", 0x29000101, 0);
+            Property<Byte>("EchoCancelEnable", 0x29000176, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("NonLinearProcessing", 0x2900010F, 0);
+            Property<Byte>("PhantomPowerEnable", 0x29000106, 0);
+            Property<Byte>("PowerAmpAdaptiveModeEnable", 0x29000177, 0);
+            Property<Byte>("PushToTalkEnable", 0x29000178, 0);
+            Property<decimal>("PushToTalkThreshold", 0x29000179, 0m);
+            Child<CAutomaticGainControl>("AGC");
+            Child<CGate>("Gate");
+            Child<CNoiseCancellation>("NoiseCancellation");
+            Child<CSignalGenerator>("SignalGenerator");
+            ChildArray<CFilter>("Filter");
         }
 
         public CHuddleMicrophone(CHuddleMicrophone other) : this()
@@ -4764,6 +7683,167 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte AgcAlcMode
+        {
+            get { return Get<Byte>("AgcAlcMode"); }
+            set { Set("AgcAlcMode", value); }
+        }
+
+        public static UInt32 AgcAlcMode_PropertyID
+        {
+            get { return 0x29000175; }
+        }
+
+        public Byte CoarseGain
+        {
+            get { return Get<Byte>("CoarseGain"); }
+            set { Set("CoarseGain", value); }
+        }
+
+        public static UInt32 CoarseGain_PropertyID
+        {
+            get { return 0x29000101; }
+        }
+
+        public Byte EchoCancelEnable
+        {
+            get { return Get<Byte>("EchoCancelEnable"); }
+            set { Set("EchoCancelEnable", value); }
+        }
+
+        public static UInt32 EchoCancelEnable_PropertyID
+        {
+            get { return 0x29000176; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte NonLinearProcessing
+        {
+            get { return Get<Byte>("NonLinearProcessing"); }
+            set { Set("NonLinearProcessing", value); }
+        }
+
+        public static UInt32 NonLinearProcessing_PropertyID
+        {
+            get { return 0x2900010F; }
+        }
+
+        public Byte PhantomPowerEnable
+        {
+            get { return Get<Byte>("PhantomPowerEnable"); }
+            set { Set("PhantomPowerEnable", value); }
+        }
+
+        public static UInt32 PhantomPowerEnable_PropertyID
+        {
+            get { return 0x29000106; }
+        }
+
+        public Byte PowerAmpAdaptiveModeEnable
+        {
+            get { return Get<Byte>("PowerAmpAdaptiveModeEnable"); }
+            set { Set("PowerAmpAdaptiveModeEnable", value); }
+        }
+
+        public static UInt32 PowerAmpAdaptiveModeEnable_PropertyID
+        {
+            get { return 0x29000177; }
+        }
+
+        public Byte PushToTalkEnable
+        {
+            get { return Get<Byte>("PushToTalkEnable"); }
+            set { Set("PushToTalkEnable", value); }
+        }
+
+        public static UInt32 PushToTalkEnable_PropertyID
+        {
+            get { return 0x29000178; }
+        }
+
+        public decimal PushToTalkThreshold
+        {
+            get { return Get<decimal>("PushToTalkThreshold"); }
+            set { Set("PushToTalkThreshold", value); }
+        }
+
+        public static UInt32 PushToTalkThreshold_PropertyID
+        {
+            get { return 0x29000179; }
+        }
+
+        public CAutomaticGainControl AGC
+        {
+            get { return GetChild<CAutomaticGainControl>("AGC"); }
+            set { SetChild("AGC", value); }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public CSignalGenerator SignalGenerator
+        {
+            get { return GetChild<CSignalGenerator>("SignalGenerator"); }
+            set { SetChild("SignalGenerator", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
     }
 
     /// <summary>
@@ -4777,6 +7857,13 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("Polarity", 0x29000119, 0);
+            Child<CGraphicEqualizer>("GraphicEqualizer");
+            Child<CLimiter>("Limiter");
         }
 
         public CHuddleOutput(CHuddleOutput other) : this()
@@ -4810,6 +7897,72 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+
+        public static UInt32 Polarity_PropertyID
+        {
+            get { return 0x29000119; }
+        }
+
+        public CGraphicEqualizer GraphicEqualizer
+        {
+            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
+            set { SetChild("GraphicEqualizer", value); }
+        }
+
+        public CLimiter Limiter
+        {
+            get { return GetChild<CLimiter>("Limiter"); }
+            set { SetChild("Limiter", value); }
+        }
     }
 
     /// <summary>
@@ -4823,6 +7976,13 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Child<CDelay>("DelayObject");
+            Child<CHuddleCompressor>("HuddleCompressor");
+            ChildArray<CFilter>("Filter");
         }
 
         public CHuddleProcBlock(CHuddleProcBlock other) : this()
@@ -4856,6 +8016,67 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public CDelay DelayObject
+        {
+            get { return GetChild<CDelay>("DelayObject"); }
+            set { SetChild("DelayObject", value); }
+        }
+
+        public CHuddleCompressor HuddleCompressor
+        {
+            get { return GetChild<CHuddleCompressor>("HuddleCompressor"); }
+            set { SetChild("HuddleCompressor", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
     }
 
     /// <summary>
@@ -4869,6 +8090,13 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("Polarity", 0x29000119, 0);
+            Child<CGraphicEqualizer>("GraphicEqualizer");
+            Child<CLimiter>("Limiter");
         }
 
         public CHuddleSpeakerOutput(CHuddleSpeakerOutput other) : this()
@@ -4901,6 +8129,72 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+
+        public static UInt32 Polarity_PropertyID
+        {
+            get { return 0x29000119; }
+        }
+
+        public CGraphicEqualizer GraphicEqualizer
+        {
+            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
+            set { SetChild("GraphicEqualizer", value); }
+        }
+
+        public CLimiter Limiter
+        {
+            get { return GetChild<CLimiter>("Limiter"); }
+            set { SetChild("Limiter", value); }
         }
     }
 
@@ -5009,6 +8303,10 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            Property<String>("DeviceName", 0x2900017A, "");
+            Property<Byte>("Enable", 0x2900016F, 0);
+            Property<bool>("Query", 0x2900017B, false);
+            Property<String>("SerialNumber", 0x29000108, "");
         }
 
         public CIdentify(CIdentify other) : this()
@@ -5068,6 +8366,49 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.Identify; }
+        }
+        public String DeviceName
+        {
+            get { return Get<String>("DeviceName"); }
+            set { Set("DeviceName", value); }
+        }
+
+        public static UInt32 DeviceName_PropertyID
+        {
+            get { return 0x2900017A; }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x2900016F; }
+        }
+
+        public bool Query
+        {
+            get { return Get<bool>("Query"); }
+            set { Set("Query", value); }
+        }
+
+        public static UInt32 Query_PropertyID
+        {
+            get { return 0x2900017B; }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+
+        public static UInt32 SerialNumber_PropertyID
+        {
+            get { return 0x29000108; }
         }
     }
 
@@ -5174,6 +8515,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("Enable", 0x2900016F, 0);
+            Property<decimal>("Threshold", 0x290001D5, 0m);
         }
 
         public CLimiter(CLimiter other) : this()
@@ -5206,6 +8549,27 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x2900016F; }
+        }
+
+        public decimal Threshold
+        {
+            get { return Get<decimal>("Threshold"); }
+            set { Set("Threshold", value); }
+        }
+
+        public static UInt32 Threshold_PropertyID
+        {
+            get { return 0x290001D5; }
         }
     }
 
@@ -5268,6 +8632,7 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            Property<UInt16>("DelayTime", 0x2900017C, 0);
         }
 
         public CMacroDelay(CMacroDelay other) : this()
@@ -5328,6 +8693,16 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.MacroDelay; }
         }
+        public UInt16 DelayTime
+        {
+            get { return Get<UInt16>("DelayTime"); }
+            set { Set("DelayTime", value); }
+        }
+
+        public static UInt32 DelayTime_PropertyID
+        {
+            get { return 0x2900017C; }
+        }
     }
 
     /// <summary>
@@ -5343,6 +8718,7 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            Property<UInt16>("Delay", 0x2900017D, 0);
         }
 
         public CMacroDelaySec(CMacroDelaySec other) : this()
@@ -5403,6 +8779,16 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.MacroDelaySec; }
         }
+        public UInt16 Delay
+        {
+            get { return Get<UInt16>("Delay"); }
+            set { Set("Delay", value); }
+        }
+
+        public static UInt32 Delay_PropertyID
+        {
+            get { return 0x2900017D; }
+        }
     }
 
     /// <summary>
@@ -5421,6 +8807,11 @@ namespace RmrProtocol_V10
             Property<String>("InputGroupName", 0x00000004, "");
             Property<String>("OutputGroupName", 0x00000005, "");
             Child<CCrosspoint>("Crosspoint");
+            Property<Byte>("MatrixCmdType", 0x2900017F, 0);
+            Property<bool>("Query", 0x2900017B, false);
+            Property<bool>("UseAttenuation", 0x29000180, false);
+            Property<bool>("UseMute", 0x29000181, false);
+            Child<COutputRefCpt>("OutputRefCpt");
         }
 
         public CMatrixCmd(CMatrixCmd other) : this()
@@ -5509,6 +8900,64 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.MatrixCmd; }
         }
+        /// <summary>
+        /// What a matrix command sets; the converters name the reference crosspoint kind.
+        /// </summary>
+        public enum CommandTypeEnum : byte
+        {
+            SetCrosspoint = 0,
+            SetCrosspointRef = 1,
+        }
+
+        public Byte MatrixCmdType
+        {
+            get { return Get<Byte>("MatrixCmdType"); }
+            set { Set("MatrixCmdType", value); }
+        }
+
+        public static UInt32 MatrixCmdType_PropertyID
+        {
+            get { return 0x2900017F; }
+        }
+
+        public bool Query
+        {
+            get { return Get<bool>("Query"); }
+            set { Set("Query", value); }
+        }
+
+        public static UInt32 Query_PropertyID
+        {
+            get { return 0x2900017B; }
+        }
+
+        public bool UseAttenuation
+        {
+            get { return Get<bool>("UseAttenuation"); }
+            set { Set("UseAttenuation", value); }
+        }
+
+        public static UInt32 UseAttenuation_PropertyID
+        {
+            get { return 0x29000180; }
+        }
+
+        public bool UseMute
+        {
+            get { return Get<bool>("UseMute"); }
+            set { Set("UseMute", value); }
+        }
+
+        public static UInt32 UseMute_PropertyID
+        {
+            get { return 0x29000181; }
+        }
+
+        public COutputRefCpt OutputRefCpt
+        {
+            get { return GetChild<COutputRefCpt>("OutputRefCpt"); }
+            set { SetChild("OutputRefCpt", value); }
+        }
     }
 
     /// <summary>
@@ -5522,6 +8971,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<UInt16>("Level", 0x29000182, 0);
+            Property<Byte>("MeterType", 0x29000183, 0);
         }
 
         public CMeter(CMeter other) : this()
@@ -5555,6 +9006,27 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public UInt16 Level
+        {
+            get { return Get<UInt16>("Level"); }
+            set { Set("Level", value); }
+        }
+
+        public static UInt32 Level_PropertyID
+        {
+            get { return 0x29000182; }
+        }
+
+        public Byte MeterType
+        {
+            get { return Get<Byte>("MeterType"); }
+            set { Set("MeterType", value); }
+        }
+
+        public static UInt32 MeterType_PropertyID
+        {
+            get { return 0x29000183; }
+        }
     }
 
     /// <summary>
@@ -5568,6 +9040,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("DelayTiming", 0x290001DB, 0m);
+            Property<Byte>("Enable", 0x2900016F, 0);
         }
 
         public CMicDelay(CMicDelay other) : this()
@@ -5601,6 +9075,27 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal DelayTiming
+        {
+            get { return Get<decimal>("DelayTiming"); }
+            set { Set("DelayTiming", value); }
+        }
+
+        public static UInt32 DelayTiming_PropertyID
+        {
+            get { return 0x290001DB; }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x2900016F; }
+        }
     }
 
     /// <summary>
@@ -5614,6 +9109,25 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("AgcAlcMode", 0x29000175, 0);
+            Property<UInt32>("ChannelSourceID", 0x29000184, 0);
+            Property<Byte>("CoarseGain", 0x29000101, 0);
+            Property<Byte>("EchoCancelEnable", 0x29000176, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("NonLinearProcessing", 0x2900010F, 0);
+            Property<Byte>("PhantomPowerEnable", 0x29000106, 0);
+            Property<Byte>("PowerAmpAdaptiveModeEnable", 0x29000177, 0);
+            Property<Byte>("PushToTalkEnable", 0x29000178, 0);
+            Property<decimal>("PushToTalkThreshold", 0x29000179, 0m);
+            Child<CAutomaticGainControl>("AGC");
+            Child<CGate>("Gate");
+            Child<CMicDelay>("MicDelay");
+            Child<CNoiseCancellation>("NoiseCancellation");
+            Child<CSignalGenerator>("SignalGenerator");
+            ChildArray<CFilter>("Filter");
         }
 
         public CMicrophone(CMicrophone other) : this()
@@ -5646,6 +9160,184 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public Byte AgcAlcMode
+        {
+            get { return Get<Byte>("AgcAlcMode"); }
+            set { Set("AgcAlcMode", value); }
+        }
+
+        public static UInt32 AgcAlcMode_PropertyID
+        {
+            get { return 0x29000175; }
+        }
+
+        public UInt32 ChannelSourceID
+        {
+            get { return Get<UInt32>("ChannelSourceID"); }
+            set { Set("ChannelSourceID", value); }
+        }
+
+        public static UInt32 ChannelSourceID_PropertyID
+        {
+            get { return 0x29000184; }
+        }
+
+        public Byte CoarseGain
+        {
+            get { return Get<Byte>("CoarseGain"); }
+            set { Set("CoarseGain", value); }
+        }
+
+        public static UInt32 CoarseGain_PropertyID
+        {
+            get { return 0x29000101; }
+        }
+
+        public Byte EchoCancelEnable
+        {
+            get { return Get<Byte>("EchoCancelEnable"); }
+            set { Set("EchoCancelEnable", value); }
+        }
+
+        public static UInt32 EchoCancelEnable_PropertyID
+        {
+            get { return 0x29000176; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte NonLinearProcessing
+        {
+            get { return Get<Byte>("NonLinearProcessing"); }
+            set { Set("NonLinearProcessing", value); }
+        }
+
+        public static UInt32 NonLinearProcessing_PropertyID
+        {
+            get { return 0x2900010F; }
+        }
+
+        public Byte PhantomPowerEnable
+        {
+            get { return Get<Byte>("PhantomPowerEnable"); }
+            set { Set("PhantomPowerEnable", value); }
+        }
+
+        public static UInt32 PhantomPowerEnable_PropertyID
+        {
+            get { return 0x29000106; }
+        }
+
+        public Byte PowerAmpAdaptiveModeEnable
+        {
+            get { return Get<Byte>("PowerAmpAdaptiveModeEnable"); }
+            set { Set("PowerAmpAdaptiveModeEnable", value); }
+        }
+
+        public static UInt32 PowerAmpAdaptiveModeEnable_PropertyID
+        {
+            get { return 0x29000177; }
+        }
+
+        public Byte PushToTalkEnable
+        {
+            get { return Get<Byte>("PushToTalkEnable"); }
+            set { Set("PushToTalkEnable", value); }
+        }
+
+        public static UInt32 PushToTalkEnable_PropertyID
+        {
+            get { return 0x29000178; }
+        }
+
+        public decimal PushToTalkThreshold
+        {
+            get { return Get<decimal>("PushToTalkThreshold"); }
+            set { Set("PushToTalkThreshold", value); }
+        }
+
+        public static UInt32 PushToTalkThreshold_PropertyID
+        {
+            get { return 0x29000179; }
+        }
+
+        public CAutomaticGainControl AGC
+        {
+            get { return GetChild<CAutomaticGainControl>("AGC"); }
+            set { SetChild("AGC", value); }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public CMicDelay MicDelay
+        {
+            get { return GetChild<CMicDelay>("MicDelay"); }
+            set { SetChild("MicDelay", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public CSignalGenerator SignalGenerator
+        {
+            get { return GetChild<CSignalGenerator>("SignalGenerator"); }
+            set { SetChild("SignalGenerator", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
         }
     }
 
@@ -5706,6 +9398,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("Enable", 0x2900016F, 0);
+            Property<Byte>("NoiseCancellationLevel", 0x29000185, 0);
         }
 
         public CNoiseCancellation(CNoiseCancellation other) : this()
@@ -5738,6 +9432,27 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x2900016F; }
+        }
+
+        public Byte NoiseCancellationLevel
+        {
+            get { return Get<Byte>("NoiseCancellationLevel"); }
+            set { Set("NoiseCancellationLevel", value); }
+        }
+
+        public static UInt32 NoiseCancellationLevel_PropertyID
+        {
+            get { return 0x29000185; }
         }
     }
 
@@ -5844,6 +9559,18 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<UInt32>("ChannelDeliveryID", 0x29000186, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("MicLineSwitch", 0x29000187, 0);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("Polarity", 0x29000119, 0);
+            Child<CCompressor>("Compressor");
+            Child<CDelay>("Delay");
+            Child<CGraphicEqualizer>("GraphicEqualizer");
+            Child<CLimiter>("Limiter");
+            ChildArray<CFilter>("Filter");
         }
 
         public COutput(COutput other) : this()
@@ -5877,6 +9604,112 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public UInt32 ChannelDeliveryID
+        {
+            get { return Get<UInt32>("ChannelDeliveryID"); }
+            set { Set("ChannelDeliveryID", value); }
+        }
+
+        public static UInt32 ChannelDeliveryID_PropertyID
+        {
+            get { return 0x29000186; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte MicLineSwitch
+        {
+            get { return Get<Byte>("MicLineSwitch"); }
+            set { Set("MicLineSwitch", value); }
+        }
+
+        public static UInt32 MicLineSwitch_PropertyID
+        {
+            get { return 0x29000187; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+
+        public static UInt32 Polarity_PropertyID
+        {
+            get { return 0x29000119; }
+        }
+
+        public CCompressor Compressor
+        {
+            get { return GetChild<CCompressor>("Compressor"); }
+            set { SetChild("Compressor", value); }
+        }
+
+        public CDelay Delay
+        {
+            get { return GetChild<CDelay>("Delay"); }
+            set { SetChild("Delay", value); }
+        }
+
+        public CGraphicEqualizer GraphicEqualizer
+        {
+            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
+            set { SetChild("GraphicEqualizer", value); }
+        }
+
+        public CLimiter Limiter
+        {
+            get { return GetChild<CLimiter>("Limiter"); }
+            set { SetChild("Limiter", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
     }
 
     /// <summary>
@@ -5890,6 +9723,17 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("MicLineSwitch", 0x29000187, 0);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("Polarity", 0x29000119, 0);
+            Child<CCompressor>("Compressor");
+            Child<CDelay>("Delay");
+            Child<CGraphicEqualizer>("GraphicEqualizer");
+            Child<CLimiter>("Limiter");
+            ChildArray<CFilter>("Filter");
         }
 
         public COutputGR(COutputGR other) : this()
@@ -5922,6 +9766,101 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte MicLineSwitch
+        {
+            get { return Get<Byte>("MicLineSwitch"); }
+            set { Set("MicLineSwitch", value); }
+        }
+
+        public static UInt32 MicLineSwitch_PropertyID
+        {
+            get { return 0x29000187; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+
+        public static UInt32 Polarity_PropertyID
+        {
+            get { return 0x29000119; }
+        }
+
+        public CCompressor Compressor
+        {
+            get { return GetChild<CCompressor>("Compressor"); }
+            set { SetChild("Compressor", value); }
+        }
+
+        public CDelay Delay
+        {
+            get { return GetChild<CDelay>("Delay"); }
+            set { SetChild("Delay", value); }
+        }
+
+        public CGraphicEqualizer GraphicEqualizer
+        {
+            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
+            set { SetChild("GraphicEqualizer", value); }
+        }
+
+        public CLimiter Limiter
+        {
+            get { return GetChild<CLimiter>("Limiter"); }
+            set { SetChild("Limiter", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
         }
     }
 
@@ -5982,6 +9921,11 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<UInt32>("InputChannelID", 0x29000188, 0);
+            Property<UInt32>("InputRoutableType", 0x29000189, 0);
+            Property<Byte>("OutputRefCrosspointType", 0x2900018A, 0);
+            Property<Byte>("Route", 0x2900018B, 0);
+            Child<CLocationID>("OutputRefPropsLocID");
         }
 
         public COutputRefCpt(COutputRefCpt other) : this()
@@ -6014,6 +9958,55 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public UInt32 InputChannelID
+        {
+            get { return Get<UInt32>("InputChannelID"); }
+            set { Set("InputChannelID", value); }
+        }
+
+        public static UInt32 InputChannelID_PropertyID
+        {
+            get { return 0x29000188; }
+        }
+
+        public UInt32 InputRoutableType
+        {
+            get { return Get<UInt32>("InputRoutableType"); }
+            set { Set("InputRoutableType", value); }
+        }
+
+        public static UInt32 InputRoutableType_PropertyID
+        {
+            get { return 0x29000189; }
+        }
+
+        public Byte OutputRefCrosspointType
+        {
+            get { return Get<Byte>("OutputRefCrosspointType"); }
+            set { Set("OutputRefCrosspointType", value); }
+        }
+
+        public static UInt32 OutputRefCrosspointType_PropertyID
+        {
+            get { return 0x2900018A; }
+        }
+
+        public Byte Route
+        {
+            get { return Get<Byte>("Route"); }
+            set { Set("Route", value); }
+        }
+
+        public static UInt32 Route_PropertyID
+        {
+            get { return 0x2900018B; }
+        }
+
+        public CLocationID OutputRefPropsLocID
+        {
+            get { return GetChild<CLocationID>("OutputRefPropsLocID"); }
+            set { SetChild("OutputRefPropsLocID", value); }
         }
     }
 
@@ -6074,6 +10067,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Child<CLocationID>("OutputChannelLocationID");
+            ChildArray<COutputRefCpt>("MicRefOutputRefCpts");
         }
 
         public COutputRefProps(COutputRefProps other) : this()
@@ -6106,6 +10101,17 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public CLocationID OutputChannelLocationID
+        {
+            get { return GetChild<CLocationID>("OutputChannelLocationID"); }
+            set { SetChild("OutputChannelLocationID", value); }
+        }
+
+        public COutputRefCpt[] MicRefOutputRefCpts
+        {
+            get { return GetArray<COutputRefCpt>("MicRefOutputRefCpts"); }
+            set { SetArray("MicRefOutputRefCpts", value); }
         }
     }
 
@@ -6170,6 +10176,9 @@ namespace RmrProtocol_V10
             Property<bool>("SuccessStatus", 0x00000002, true);
             Property<UInt32>("PresetID", 0x00000003, 0);
             Property<String>("PresetName", 0x00000004, "");
+            Property<Byte>("PartitionActive", 0x2900018C, 0);
+            Property<String>("PartitionName", 0x2900018D, "");
+            Property<UInt16>("RoomID", 0x29000156, 0);
         }
 
         public CPartitionPresetChange(CPartitionPresetChange other) : this()
@@ -6252,6 +10261,38 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.PartitionPresetChange; }
         }
+        public Byte PartitionActive
+        {
+            get { return Get<Byte>("PartitionActive"); }
+            set { Set("PartitionActive", value); }
+        }
+
+        public static UInt32 PartitionActive_PropertyID
+        {
+            get { return 0x2900018C; }
+        }
+
+        public String PartitionName
+        {
+            get { return Get<String>("PartitionName"); }
+            set { Set("PartitionName", value); }
+        }
+
+        public static UInt32 PartitionName_PropertyID
+        {
+            get { return 0x2900018D; }
+        }
+
+        public UInt16 RoomID
+        {
+            get { return Get<UInt16>("RoomID"); }
+            set { Set("RoomID", value); }
+        }
+
+        public static UInt32 RoomID_PropertyID
+        {
+            get { return 0x29000156; }
+        }
     }
 
     /// <summary>
@@ -6311,6 +10352,12 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<UInt32>("CardID", 0x2900018E, 0);
+            Property<UInt16>("DeviceConnectorIndex", 0x2900018F, 0);
+            Property<UInt16>("DeviceType", 0x29000173, 0);
+            Property<UInt32>("IDofDevice", 0x2900015F, 0);
+            Property<UInt16>("PhysicalComponentType", 0x29000190, 0);
+            Property<String>("SecondaryName", 0x29000191, "");
         }
 
         public CPhysicalComponent(CPhysicalComponent other) : this()
@@ -6344,6 +10391,71 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public UInt32 CardID
+        {
+            get { return Get<UInt32>("CardID"); }
+            set { Set("CardID", value); }
+        }
+
+        public static UInt32 CardID_PropertyID
+        {
+            get { return 0x2900018E; }
+        }
+
+        public UInt16 DeviceConnectorIndex
+        {
+            get { return Get<UInt16>("DeviceConnectorIndex"); }
+            set { Set("DeviceConnectorIndex", value); }
+        }
+
+        public static UInt32 DeviceConnectorIndex_PropertyID
+        {
+            get { return 0x2900018F; }
+        }
+
+        public UInt16 DeviceType
+        {
+            get { return Get<UInt16>("DeviceType"); }
+            set { Set("DeviceType", value); }
+        }
+
+        public static UInt32 DeviceType_PropertyID
+        {
+            get { return 0x29000173; }
+        }
+
+        public UInt32 IDofDevice
+        {
+            get { return Get<UInt32>("IDofDevice"); }
+            set { Set("IDofDevice", value); }
+        }
+
+        public static UInt32 IDofDevice_PropertyID
+        {
+            get { return 0x2900015F; }
+        }
+
+        public UInt16 PhysicalComponentType
+        {
+            get { return Get<UInt16>("PhysicalComponentType"); }
+            set { Set("PhysicalComponentType", value); }
+        }
+
+        public static UInt32 PhysicalComponentType_PropertyID
+        {
+            get { return 0x29000190; }
+        }
+
+        public String SecondaryName
+        {
+            get { return Get<String>("SecondaryName"); }
+            set { Set("SecondaryName", value); }
+        }
+
+        public static UInt32 SecondaryName_PropertyID
+        {
+            get { return 0x29000191; }
+        }
     }
 
     /// <summary>
@@ -6357,6 +10469,14 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Child<CCompressor>("CompressorObject");
+            Child<CDelay>("DelayObject");
+            Child<CFeedbackElimination>("FeedbackElimination");
+            ChildArray<CFilter>("Filter");
         }
 
         public CProcBlock(CProcBlock other) : this()
@@ -6390,6 +10510,73 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public CCompressor CompressorObject
+        {
+            get { return GetChild<CCompressor>("CompressorObject"); }
+            set { SetChild("CompressorObject", value); }
+        }
+
+        public CDelay DelayObject
+        {
+            get { return GetChild<CDelay>("DelayObject"); }
+            set { SetChild("DelayObject", value); }
+        }
+
+        public CFeedbackElimination FeedbackElimination
+        {
+            get { return GetChild<CFeedbackElimination>("FeedbackElimination"); }
+            set { SetChild("FeedbackElimination", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
     }
 
     /// <summary>
@@ -6405,6 +10592,8 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            Property<Byte>("Enable", 0x2900016F, 0);
+            Property<Byte[]>("SignalStrength", 0x29000192, new Byte[0]);
         }
 
         public CRFScanCmd(CRFScanCmd other) : this()
@@ -6465,6 +10654,27 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.RFScanCmd; }
         }
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x2900016F; }
+        }
+
+        public Byte[] SignalStrength
+        {
+            get { return Get<Byte[]>("SignalStrength"); }
+            set { Set("SignalStrength", value); }
+        }
+
+        public static UInt32 SignalStrength_PropertyID
+        {
+            get { return 0x29000192; }
+        }
     }
 
     /// <summary>
@@ -6524,6 +10734,9 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<String>("EmailGroup", 0x290001E9, "");
+            Property<String>("EmailRoute", 0x290001EA, "");
+            Property<bool>("UseSMTP", 0x290001EB, false);
         }
 
         public CSMTP(CSMTP other) : this()
@@ -6557,6 +10770,38 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public String EmailGroup
+        {
+            get { return Get<String>("EmailGroup"); }
+            set { Set("EmailGroup", value); }
+        }
+
+        public static UInt32 EmailGroup_PropertyID
+        {
+            get { return 0x290001E9; }
+        }
+
+        public String EmailRoute
+        {
+            get { return Get<String>("EmailRoute"); }
+            set { Set("EmailRoute", value); }
+        }
+
+        public static UInt32 EmailRoute_PropertyID
+        {
+            get { return 0x290001EA; }
+        }
+
+        public bool UseSMTP
+        {
+            get { return Get<bool>("UseSMTP"); }
+            set { Set("UseSMTP", value); }
+        }
+
+        public static UInt32 UseSMTP_PropertyID
+        {
+            get { return 0x290001EB; }
+        }
     }
 
     /// <summary>
@@ -6570,6 +10815,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<String>("ManagerIP", 0x290001EC, "");
+            Property<Int32>("ManagerPort", 0x290001ED, 0);
+            Property<String>("PrivateCommunity", 0x290001EE, "");
+            Property<String>("PublicCommunity", 0x290001EF, "");
         }
 
         public CSNMPSettings(CSNMPSettings other) : this()
@@ -6603,6 +10852,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public String ManagerIP
+        {
+            get { return Get<String>("ManagerIP"); }
+            set { Set("ManagerIP", value); }
+        }
+
+        public static UInt32 ManagerIP_PropertyID
+        {
+            get { return 0x290001EC; }
+        }
+
+        public Int32 ManagerPort
+        {
+            get { return Get<Int32>("ManagerPort"); }
+            set { Set("ManagerPort", value); }
+        }
+
+        public static UInt32 ManagerPort_PropertyID
+        {
+            get { return 0x290001ED; }
+        }
+
+        public String PrivateCommunity
+        {
+            get { return Get<String>("PrivateCommunity"); }
+            set { Set("PrivateCommunity", value); }
+        }
+
+        public static UInt32 PrivateCommunity_PropertyID
+        {
+            get { return 0x290001EE; }
+        }
+
+        public String PublicCommunity
+        {
+            get { return Get<String>("PublicCommunity"); }
+            set { Set("PublicCommunity", value); }
+        }
+
+        public static UInt32 PublicCommunity_PropertyID
+        {
+            get { return 0x290001EF; }
+        }
     }
 
     /// <summary>
@@ -6619,6 +10911,10 @@ namespace RmrProtocol_V10
             Property<byte>("BaudRate", 0x0001102F, 0);
             Property<byte>("Echo", 0x00011030, 0);
             Property<byte>("FlowControl", 0x00011031, 0);
+            Property<Byte>("DataBits", 0x29000193, 0);
+            Property<Byte>("Enable", 0x2900016F, 0);
+            Property<Byte>("Parity", 0x29000194, 0);
+            Property<Byte>("StopBits", 0x29000195, 0);
         }
 
         public CSerialPort(CSerialPort other) : this()
@@ -6685,6 +10981,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00011031; }
         }
+        public Byte DataBits
+        {
+            get { return Get<Byte>("DataBits"); }
+            set { Set("DataBits", value); }
+        }
+
+        public static UInt32 DataBits_PropertyID
+        {
+            get { return 0x29000193; }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x2900016F; }
+        }
+
+        public Byte Parity
+        {
+            get { return Get<Byte>("Parity"); }
+            set { Set("Parity", value); }
+        }
+
+        public static UInt32 Parity_PropertyID
+        {
+            get { return 0x29000194; }
+        }
+
+        public Byte StopBits
+        {
+            get { return Get<Byte>("StopBits"); }
+            set { Set("StopBits", value); }
+        }
+
+        public static UInt32 StopBits_PropertyID
+        {
+            get { return 0x29000195; }
+        }
     }
 
     /// <summary>
@@ -6701,6 +11040,9 @@ namespace RmrProtocol_V10
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
             Property<UInt32>("PropertyID", 0x00000003, 0);
+            Property<String>("GroupName", 0x29000171, "");
+            Property<Byte>("PropertyTypeID", 0x29000196, 0);
+            Property<Byte[]>("ValueArray", 0x29000197, new Byte[0]);
         }
 
         public CSetRelativeValue(CSetRelativeValue other) : this()
@@ -6772,6 +11114,38 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.SetRelativeValue; }
         }
+        public String GroupName
+        {
+            get { return Get<String>("GroupName"); }
+            set { Set("GroupName", value); }
+        }
+
+        public static UInt32 GroupName_PropertyID
+        {
+            get { return 0x29000171; }
+        }
+
+        public Byte PropertyTypeID
+        {
+            get { return Get<Byte>("PropertyTypeID"); }
+            set { Set("PropertyTypeID", value); }
+        }
+
+        public static UInt32 PropertyTypeID_PropertyID
+        {
+            get { return 0x29000196; }
+        }
+
+        public Byte[] ValueArray
+        {
+            get { return Get<Byte[]>("ValueArray"); }
+            set { Set("ValueArray", value); }
+        }
+
+        public static UInt32 ValueArray_PropertyID
+        {
+            get { return 0x29000197; }
+        }
     }
 
     /// <summary>
@@ -6785,6 +11159,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Amplitude", 0x290001F0, 0m);
+            Property<Byte>("Enable", 0x2900016F, 0);
+            Property<decimal>("Frequency", 0x29000170, 0m);
+            Property<Byte>("SignalGeneratorType", 0x290001F1, 0);
         }
 
         public CSignalGenerator(CSignalGenerator other) : this()
@@ -6817,6 +11195,49 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal Amplitude
+        {
+            get { return Get<decimal>("Amplitude"); }
+            set { Set("Amplitude", value); }
+        }
+
+        public static UInt32 Amplitude_PropertyID
+        {
+            get { return 0x290001F0; }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x2900016F; }
+        }
+
+        public decimal Frequency
+        {
+            get { return Get<decimal>("Frequency"); }
+            set { Set("Frequency", value); }
+        }
+
+        public static UInt32 Frequency_PropertyID
+        {
+            get { return 0x29000170; }
+        }
+
+        public Byte SignalGeneratorType
+        {
+            get { return Get<Byte>("SignalGeneratorType"); }
+            set { Set("SignalGeneratorType", value); }
+        }
+
+        public static UInt32 SignalGeneratorType_PropertyID
+        {
+            get { return 0x290001F1; }
         }
     }
 
@@ -6952,6 +11373,16 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("Polarity", 0x29000119, 0);
+            Child<CCompressor>("Compressor");
+            Child<CDelay>("Delay");
+            Child<CGraphicEqualizer>("GraphicEqualizer");
+            Child<CLimiter>("Limiter");
+            ChildArray<CFilter>("Filter");
         }
 
         public CSpeakerOutput(CSpeakerOutput other) : this()
@@ -6985,6 +11416,90 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+
+        public static UInt32 Polarity_PropertyID
+        {
+            get { return 0x29000119; }
+        }
+
+        public CCompressor Compressor
+        {
+            get { return GetChild<CCompressor>("Compressor"); }
+            set { SetChild("Compressor", value); }
+        }
+
+        public CDelay Delay
+        {
+            get { return GetChild<CDelay>("Delay"); }
+            set { SetChild("Delay", value); }
+        }
+
+        public CGraphicEqualizer GraphicEqualizer
+        {
+            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
+            set { SetChild("GraphicEqualizer", value); }
+        }
+
+        public CLimiter Limiter
+        {
+            get { return GetChild<CLimiter>("Limiter"); }
+            set { SetChild("Limiter", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
     }
 
     /// <summary>
@@ -7000,6 +11515,8 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            Property<UInt16>("DeviceType", 0x29000173, 0);
+            Property<Byte>("StackChangedEvent", 0x29000198, 0);
         }
 
         public CStackChanged(CStackChanged other) : this()
@@ -7060,6 +11577,27 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.StackChanged; }
         }
+        public UInt16 DeviceType
+        {
+            get { return Get<UInt16>("DeviceType"); }
+            set { Set("DeviceType", value); }
+        }
+
+        public static UInt32 DeviceType_PropertyID
+        {
+            get { return 0x29000173; }
+        }
+
+        public Byte StackChangedEvent
+        {
+            get { return Get<Byte>("StackChangedEvent"); }
+            set { Set("StackChangedEvent", value); }
+        }
+
+        public static UInt32 StackChangedEvent_PropertyID
+        {
+            get { return 0x29000198; }
+        }
     }
 
     /// <summary>
@@ -7075,6 +11613,8 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            Property<UInt64>("Time", 0x29000199, 0);
+            Property<bool>("ToDevice", 0x2900019A, false);
         }
 
         public CStackDateTimeCmd(CStackDateTimeCmd other) : this()
@@ -7135,6 +11675,27 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.StackDateTimeCmd; }
         }
+        public UInt64 Time
+        {
+            get { return Get<UInt64>("Time"); }
+            set { Set("Time", value); }
+        }
+
+        public static UInt32 Time_PropertyID
+        {
+            get { return 0x29000199; }
+        }
+
+        public bool ToDevice
+        {
+            get { return Get<bool>("ToDevice"); }
+            set { Set("ToDevice", value); }
+        }
+
+        public static UInt32 ToDevice_PropertyID
+        {
+            get { return 0x2900019A; }
+        }
     }
 
     /// <summary>
@@ -7148,6 +11709,17 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("HighChannelCLinkCount", 0x2900019B, 0);
+            Property<String>("NTP_Server1", 0x2900019C, "");
+            Property<String>("NTP_Server2", 0x2900019D, "");
+            Property<String>("NtpClockMaster", 0x2900019E, "");
+            Property<String>("Password", 0x29000122, "");
+            Property<String>("StackName", 0x2900019F, "");
+            Property<String>("TimeZone", 0x290001A0, "");
+            Property<bool>("UseDaylightSavings", 0x290001A1, false);
+            Property<String>("UserName", 0x290001A2, "");
+            Child<CSMTP>("SMTP");
+            Child<CSNMPSettings>("SNMPSettings");
         }
 
         public CStackSettings(CStackSettings other) : this()
@@ -7181,6 +11753,116 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte HighChannelCLinkCount
+        {
+            get { return Get<Byte>("HighChannelCLinkCount"); }
+            set { Set("HighChannelCLinkCount", value); }
+        }
+
+        public static UInt32 HighChannelCLinkCount_PropertyID
+        {
+            get { return 0x2900019B; }
+        }
+
+        public String NTP_Server1
+        {
+            get { return Get<String>("NTP_Server1"); }
+            set { Set("NTP_Server1", value); }
+        }
+
+        public static UInt32 NTP_Server1_PropertyID
+        {
+            get { return 0x2900019C; }
+        }
+
+        public String NTP_Server2
+        {
+            get { return Get<String>("NTP_Server2"); }
+            set { Set("NTP_Server2", value); }
+        }
+
+        public static UInt32 NTP_Server2_PropertyID
+        {
+            get { return 0x2900019D; }
+        }
+
+        public String NtpClockMaster
+        {
+            get { return Get<String>("NtpClockMaster"); }
+            set { Set("NtpClockMaster", value); }
+        }
+
+        public static UInt32 NtpClockMaster_PropertyID
+        {
+            get { return 0x2900019E; }
+        }
+
+        public String Password
+        {
+            get { return Get<String>("Password"); }
+            set { Set("Password", value); }
+        }
+
+        public static UInt32 Password_PropertyID
+        {
+            get { return 0x29000122; }
+        }
+
+        public String StackName
+        {
+            get { return Get<String>("StackName"); }
+            set { Set("StackName", value); }
+        }
+
+        public static UInt32 StackName_PropertyID
+        {
+            get { return 0x2900019F; }
+        }
+
+        public String TimeZone
+        {
+            get { return Get<String>("TimeZone"); }
+            set { Set("TimeZone", value); }
+        }
+
+        public static UInt32 TimeZone_PropertyID
+        {
+            get { return 0x290001A0; }
+        }
+
+        public bool UseDaylightSavings
+        {
+            get { return Get<bool>("UseDaylightSavings"); }
+            set { Set("UseDaylightSavings", value); }
+        }
+
+        public static UInt32 UseDaylightSavings_PropertyID
+        {
+            get { return 0x290001A1; }
+        }
+
+        public String UserName
+        {
+            get { return Get<String>("UserName"); }
+            set { Set("UserName", value); }
+        }
+
+        public static UInt32 UserName_PropertyID
+        {
+            get { return 0x290001A2; }
+        }
+
+        public CSMTP SMTP
+        {
+            get { return GetChild<CSMTP>("SMTP"); }
+            set { SetChild("SMTP", value); }
+        }
+
+        public CSNMPSettings SNMPSettings
+        {
+            get { return GetChild<CSNMPSettings>("SNMPSettings"); }
+            set { SetChild("SNMPSettings", value); }
+        }
     }
 
     /// <summary>
@@ -7194,6 +11876,20 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("AgcAlcMode", 0x29000175, 0);
+            Property<UInt32>("ChannelSourceID", 0x29000184, 0);
+            Property<Byte>("CoarseGain", 0x29000101, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("PhantomPowerEnable", 0x29000106, 0);
+            Property<Byte>("PowerAmpAdaptiveModeEnable", 0x29000177, 0);
+            Child<CAutomaticGainControl>("AGC");
+            Child<CGate>("Gate");
+            Child<CMicDelay>("MicDelay");
+            Child<CSignalGenerator>("SignalGenerator");
+            ChildArray<CFilter>("Filter");
         }
 
         public CStandardMicrophone(CStandardMicrophone other) : this()
@@ -7227,6 +11923,134 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte AgcAlcMode
+        {
+            get { return Get<Byte>("AgcAlcMode"); }
+            set { Set("AgcAlcMode", value); }
+        }
+
+        public static UInt32 AgcAlcMode_PropertyID
+        {
+            get { return 0x29000175; }
+        }
+
+        public UInt32 ChannelSourceID
+        {
+            get { return Get<UInt32>("ChannelSourceID"); }
+            set { Set("ChannelSourceID", value); }
+        }
+
+        public static UInt32 ChannelSourceID_PropertyID
+        {
+            get { return 0x29000184; }
+        }
+
+        public Byte CoarseGain
+        {
+            get { return Get<Byte>("CoarseGain"); }
+            set { Set("CoarseGain", value); }
+        }
+
+        public static UInt32 CoarseGain_PropertyID
+        {
+            get { return 0x29000101; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte PhantomPowerEnable
+        {
+            get { return Get<Byte>("PhantomPowerEnable"); }
+            set { Set("PhantomPowerEnable", value); }
+        }
+
+        public static UInt32 PhantomPowerEnable_PropertyID
+        {
+            get { return 0x29000106; }
+        }
+
+        public Byte PowerAmpAdaptiveModeEnable
+        {
+            get { return Get<Byte>("PowerAmpAdaptiveModeEnable"); }
+            set { Set("PowerAmpAdaptiveModeEnable", value); }
+        }
+
+        public static UInt32 PowerAmpAdaptiveModeEnable_PropertyID
+        {
+            get { return 0x29000177; }
+        }
+
+        public CAutomaticGainControl AGC
+        {
+            get { return GetChild<CAutomaticGainControl>("AGC"); }
+            set { SetChild("AGC", value); }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public CMicDelay MicDelay
+        {
+            get { return GetChild<CMicDelay>("MicDelay"); }
+            set { SetChild("MicDelay", value); }
+        }
+
+        public CSignalGenerator SignalGenerator
+        {
+            get { return GetChild<CSignalGenerator>("SignalGenerator"); }
+            set { SetChild("SignalGenerator", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
     }
 
     /// <summary>
@@ -7253,6 +12077,7 @@ namespace RmrProtocol_V10
             ChildArray<CAudioConfiguration>("AudioConfigurations");
             ChildArray<CPreset>("Presets");
             ChildArray<CFVData>("FlowViewDataObjs");
+            Property<bool>("IsAtomicSubroom", 0x290001A3, false);
         }
 
         public CSubroom(CSubroom other) : this()
@@ -7413,6 +12238,16 @@ namespace RmrProtocol_V10
         {
             get { return GetArray<CFVData>("FlowViewDataObjs"); }
             set { SetArray("FlowViewDataObjs", value); }
+        }
+        public bool IsAtomicSubroom
+        {
+            get { return Get<bool>("IsAtomicSubroom"); }
+            set { Set("IsAtomicSubroom", value); }
+        }
+
+        public static UInt32 IsAtomicSubroom_PropertyID
+        {
+            get { return 0x290001A3; }
         }
     }
 
@@ -7698,6 +12533,22 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("AudibleHookIndicationEnable", 0x290001A4, 0);
+            Property<decimal>("AudibleHookIndicationLevel", 0x290001A5, 0m);
+            Property<Byte>("AutoAnswerRings", 0x290001A6, 0);
+            Property<Byte>("AutoDisconnect", 0x290001A7, 0);
+            Property<Byte>("CountryCode", 0x290001A8, 0);
+            Property<decimal>("DTMFLevel", 0x290001A9, 0m);
+            Property<decimal>("DialToneLevel", 0x290001AA, 0m);
+            Property<UInt16>("HookFlashDuration", 0x290001AB, 0);
+            Property<String>("LocalNumber", 0x290001AC, "");
+            Property<Byte>("RingCadence", 0x290001AD, 0);
+            Property<Byte>("RingOffTime", 0x290001AE, 0);
+            Property<Byte>("RingOnTime", 0x290001AF, 0);
+            Property<Byte>("RingerEnable", 0x290001B0, 0);
+            Property<decimal>("RingerLevel", 0x290001B1, 0m);
+            Property<Byte>("RingerSelection", 0x290001B2, 0);
+            Property<Byte>("TelcoAdaptMode", 0x290001B3, 0);
         }
 
         public CTelcoConfig(CTelcoConfig other) : this()
@@ -7731,6 +12582,181 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte AudibleHookIndicationEnable
+        {
+            get { return Get<Byte>("AudibleHookIndicationEnable"); }
+            set { Set("AudibleHookIndicationEnable", value); }
+        }
+
+        public static UInt32 AudibleHookIndicationEnable_PropertyID
+        {
+            get { return 0x290001A4; }
+        }
+
+        public decimal AudibleHookIndicationLevel
+        {
+            get { return Get<decimal>("AudibleHookIndicationLevel"); }
+            set { Set("AudibleHookIndicationLevel", value); }
+        }
+
+        public static UInt32 AudibleHookIndicationLevel_PropertyID
+        {
+            get { return 0x290001A5; }
+        }
+
+        public Byte AutoAnswerRings
+        {
+            get { return Get<Byte>("AutoAnswerRings"); }
+            set { Set("AutoAnswerRings", value); }
+        }
+
+        public static UInt32 AutoAnswerRings_PropertyID
+        {
+            get { return 0x290001A6; }
+        }
+
+        public Byte AutoDisconnect
+        {
+            get { return Get<Byte>("AutoDisconnect"); }
+            set { Set("AutoDisconnect", value); }
+        }
+
+        public static UInt32 AutoDisconnect_PropertyID
+        {
+            get { return 0x290001A7; }
+        }
+
+        public Byte CountryCode
+        {
+            get { return Get<Byte>("CountryCode"); }
+            set { Set("CountryCode", value); }
+        }
+
+        public static UInt32 CountryCode_PropertyID
+        {
+            get { return 0x290001A8; }
+        }
+
+        public decimal DTMFLevel
+        {
+            get { return Get<decimal>("DTMFLevel"); }
+            set { Set("DTMFLevel", value); }
+        }
+
+        public static UInt32 DTMFLevel_PropertyID
+        {
+            get { return 0x290001A9; }
+        }
+
+        public decimal DialToneLevel
+        {
+            get { return Get<decimal>("DialToneLevel"); }
+            set { Set("DialToneLevel", value); }
+        }
+
+        public static UInt32 DialToneLevel_PropertyID
+        {
+            get { return 0x290001AA; }
+        }
+
+        public UInt16 HookFlashDuration
+        {
+            get { return Get<UInt16>("HookFlashDuration"); }
+            set { Set("HookFlashDuration", value); }
+        }
+
+        public static UInt32 HookFlashDuration_PropertyID
+        {
+            get { return 0x290001AB; }
+        }
+
+        public String LocalNumber
+        {
+            get { return Get<String>("LocalNumber"); }
+            set { Set("LocalNumber", value); }
+        }
+
+        public static UInt32 LocalNumber_PropertyID
+        {
+            get { return 0x290001AC; }
+        }
+
+        public Byte RingCadence
+        {
+            get { return Get<Byte>("RingCadence"); }
+            set { Set("RingCadence", value); }
+        }
+
+        public static UInt32 RingCadence_PropertyID
+        {
+            get { return 0x290001AD; }
+        }
+
+        public Byte RingOffTime
+        {
+            get { return Get<Byte>("RingOffTime"); }
+            set { Set("RingOffTime", value); }
+        }
+
+        public static UInt32 RingOffTime_PropertyID
+        {
+            get { return 0x290001AE; }
+        }
+
+        public Byte RingOnTime
+        {
+            get { return Get<Byte>("RingOnTime"); }
+            set { Set("RingOnTime", value); }
+        }
+
+        public static UInt32 RingOnTime_PropertyID
+        {
+            get { return 0x290001AF; }
+        }
+
+        public Byte RingerEnable
+        {
+            get { return Get<Byte>("RingerEnable"); }
+            set { Set("RingerEnable", value); }
+        }
+
+        public static UInt32 RingerEnable_PropertyID
+        {
+            get { return 0x290001B0; }
+        }
+
+        public decimal RingerLevel
+        {
+            get { return Get<decimal>("RingerLevel"); }
+            set { Set("RingerLevel", value); }
+        }
+
+        public static UInt32 RingerLevel_PropertyID
+        {
+            get { return 0x290001B1; }
+        }
+
+        public Byte RingerSelection
+        {
+            get { return Get<Byte>("RingerSelection"); }
+            set { Set("RingerSelection", value); }
+        }
+
+        public static UInt32 RingerSelection_PropertyID
+        {
+            get { return 0x290001B2; }
+        }
+
+        public Byte TelcoAdaptMode
+        {
+            get { return Get<Byte>("TelcoAdaptMode"); }
+            set { Set("TelcoAdaptMode", value); }
+        }
+
+        public static UInt32 TelcoAdaptMode_PropertyID
+        {
+            get { return 0x290001B3; }
+        }
     }
 
     /// <summary>
@@ -7744,6 +12770,14 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("AutomaticLevelControlEnable", 0x29000109, 0);
+            Property<Byte>("ClearEffectEnable", 0x290001B4, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<decimal>("ReceiveBoostLevel", 0x290001B5, 0m);
+            Child<CNoiseCancellation>("NoiseCancellation");
         }
 
         public CTelcoReceive(CTelcoReceive other) : this()
@@ -7777,6 +12811,88 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte AutomaticLevelControlEnable
+        {
+            get { return Get<Byte>("AutomaticLevelControlEnable"); }
+            set { Set("AutomaticLevelControlEnable", value); }
+        }
+
+        public static UInt32 AutomaticLevelControlEnable_PropertyID
+        {
+            get { return 0x29000109; }
+        }
+
+        public Byte ClearEffectEnable
+        {
+            get { return Get<Byte>("ClearEffectEnable"); }
+            set { Set("ClearEffectEnable", value); }
+        }
+
+        public static UInt32 ClearEffectEnable_PropertyID
+        {
+            get { return 0x290001B4; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public decimal ReceiveBoostLevel
+        {
+            get { return Get<decimal>("ReceiveBoostLevel"); }
+            set { Set("ReceiveBoostLevel", value); }
+        }
+
+        public static UInt32 ReceiveBoostLevel_PropertyID
+        {
+            get { return 0x290001B5; }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
     }
 
     /// <summary>
@@ -7790,6 +12906,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CTelcoTransmit(CTelcoTransmit other) : this()
@@ -7823,6 +12943,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
     }
 
     /// <summary>
@@ -7836,6 +12999,13 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<String>("EndDate", 0x290001B6, "");
+            Property<UInt16>("EndTime", 0x290001B7, 0);
+            Property<UInt16>("EventType", 0x2900015B, 0);
+            Property<UInt16>("MonthlyRecurrenceType", 0x290001B8, 0);
+            Property<String>("StartDate", 0x290001B9, "");
+            Property<UInt16>("StartTime", 0x290001BA, 0);
+            Property<Byte>("WeekdayRecurrence", 0x290001BB, 0);
         }
 
         public CTimedEvent(CTimedEvent other) : this()
@@ -7868,6 +13038,82 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public String EndDate
+        {
+            get { return Get<String>("EndDate"); }
+            set { Set("EndDate", value); }
+        }
+
+        public static UInt32 EndDate_PropertyID
+        {
+            get { return 0x290001B6; }
+        }
+
+        public UInt16 EndTime
+        {
+            get { return Get<UInt16>("EndTime"); }
+            set { Set("EndTime", value); }
+        }
+
+        public static UInt32 EndTime_PropertyID
+        {
+            get { return 0x290001B7; }
+        }
+
+        public UInt16 EventType
+        {
+            get { return Get<UInt16>("EventType"); }
+            set { Set("EventType", value); }
+        }
+
+        public static UInt32 EventType_PropertyID
+        {
+            get { return 0x2900015B; }
+        }
+
+        public UInt16 MonthlyRecurrenceType
+        {
+            get { return Get<UInt16>("MonthlyRecurrenceType"); }
+            set { Set("MonthlyRecurrenceType", value); }
+        }
+
+        public static UInt32 MonthlyRecurrenceType_PropertyID
+        {
+            get { return 0x290001B8; }
+        }
+
+        public String StartDate
+        {
+            get { return Get<String>("StartDate"); }
+            set { Set("StartDate", value); }
+        }
+
+        public static UInt32 StartDate_PropertyID
+        {
+            get { return 0x290001B9; }
+        }
+
+        public UInt16 StartTime
+        {
+            get { return Get<UInt16>("StartTime"); }
+            set { Set("StartTime", value); }
+        }
+
+        public static UInt32 StartTime_PropertyID
+        {
+            get { return 0x290001BA; }
+        }
+
+        public Byte WeekdayRecurrence
+        {
+            get { return Get<Byte>("WeekdayRecurrence"); }
+            set { Set("WeekdayRecurrence", value); }
+        }
+
+        public static UInt32 WeekdayRecurrence_PropertyID
+        {
+            get { return 0x290001BB; }
         }
     }
 
@@ -7974,6 +13220,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CUsbReceive(CUsbReceive other) : this()
@@ -8007,6 +13257,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
     }
 
     /// <summary>
@@ -8020,6 +13313,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CUsbReceiveExp(CUsbReceiveExp other) : this()
@@ -8053,6 +13350,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
     }
 
     /// <summary>
@@ -8066,6 +13406,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CUsbTransmit(CUsbTransmit other) : this()
@@ -8099,6 +13443,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
     }
 
     /// <summary>
@@ -8112,6 +13499,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CUsbTransmitExp(CUsbTransmitExp other) : this()
@@ -8144,6 +13535,49 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
         }
     }
 
@@ -8252,6 +13686,10 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            Property<UInt32>("DeviceID", 0x290001BC, 0);
+            Property<UInt16>("DeviceType", 0x29000173, 0);
+            Property<Byte>("DeviceTypeNumber", 0x290001BD, 0);
+            Property<String>("VersionString", 0x290001BE, "");
         }
 
         public CVersionCmd(CVersionCmd other) : this()
@@ -8311,6 +13749,49 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.VersionCmd; }
+        }
+        public UInt32 DeviceID
+        {
+            get { return Get<UInt32>("DeviceID"); }
+            set { Set("DeviceID", value); }
+        }
+
+        public static UInt32 DeviceID_PropertyID
+        {
+            get { return 0x290001BC; }
+        }
+
+        public UInt16 DeviceType
+        {
+            get { return Get<UInt16>("DeviceType"); }
+            set { Set("DeviceType", value); }
+        }
+
+        public static UInt32 DeviceType_PropertyID
+        {
+            get { return 0x29000173; }
+        }
+
+        public Byte DeviceTypeNumber
+        {
+            get { return Get<Byte>("DeviceTypeNumber"); }
+            set { Set("DeviceTypeNumber", value); }
+        }
+
+        public static UInt32 DeviceTypeNumber_PropertyID
+        {
+            get { return 0x290001BD; }
+        }
+
+        public String VersionString
+        {
+            get { return Get<String>("VersionString"); }
+            set { Set("VersionString", value); }
+        }
+
+        public static UInt32 VersionString_PropertyID
+        {
+            get { return 0x290001BE; }
         }
     }
 
@@ -8447,6 +13928,19 @@ namespace RmrProtocol_V10
             ChildArray<CCertificate>("CaCertificates");
             Child<CCertificate>("SipPublicCertificate");
             Child<CCertificate>("SipPrivateCertificate");
+            Property<String>("DNSDomain1", 0x290001BF, "");
+            Property<String>("DNSDomain2", 0x290001C0, "");
+            Property<String>("DNSDomain3", 0x290001C1, "");
+            Property<String>("DNSDomain4", 0x290001C2, "");
+            Property<String>("DNSDomain5", 0x290001C3, "");
+            Property<String>("DNSServer1", 0x290001C4, "");
+            Property<String>("DNSServer2", 0x290001C5, "");
+            Property<String>("DNSServer3", 0x290001C6, "");
+            Property<String>("DNSServer4", 0x290001C7, "");
+            Property<String>("DNSServer5", 0x290001C8, "");
+            Property<UInt16>("DNSServerPort", 0x290001C9, 0);
+            Property<Byte>("MaxDNSDomains", 0x290001CA, 0);
+            Property<Byte>("MaxDNSServers", 0x290001CB, 0);
         }
 
         public CVoipBase(CVoipBase other) : this()
@@ -8785,6 +14279,148 @@ namespace RmrProtocol_V10
             get { return GetChild<CCertificate>("SipPrivateCertificate"); }
             set { SetChild("SipPrivateCertificate", value); }
         }
+        public String DNSDomain1
+        {
+            get { return Get<String>("DNSDomain1"); }
+            set { Set("DNSDomain1", value); }
+        }
+
+        public static UInt32 DNSDomain1_PropertyID
+        {
+            get { return 0x290001BF; }
+        }
+
+        public String DNSDomain2
+        {
+            get { return Get<String>("DNSDomain2"); }
+            set { Set("DNSDomain2", value); }
+        }
+
+        public static UInt32 DNSDomain2_PropertyID
+        {
+            get { return 0x290001C0; }
+        }
+
+        public String DNSDomain3
+        {
+            get { return Get<String>("DNSDomain3"); }
+            set { Set("DNSDomain3", value); }
+        }
+
+        public static UInt32 DNSDomain3_PropertyID
+        {
+            get { return 0x290001C1; }
+        }
+
+        public String DNSDomain4
+        {
+            get { return Get<String>("DNSDomain4"); }
+            set { Set("DNSDomain4", value); }
+        }
+
+        public static UInt32 DNSDomain4_PropertyID
+        {
+            get { return 0x290001C2; }
+        }
+
+        public String DNSDomain5
+        {
+            get { return Get<String>("DNSDomain5"); }
+            set { Set("DNSDomain5", value); }
+        }
+
+        public static UInt32 DNSDomain5_PropertyID
+        {
+            get { return 0x290001C3; }
+        }
+
+        public String DNSServer1
+        {
+            get { return Get<String>("DNSServer1"); }
+            set { Set("DNSServer1", value); }
+        }
+
+        public static UInt32 DNSServer1_PropertyID
+        {
+            get { return 0x290001C4; }
+        }
+
+        public String DNSServer2
+        {
+            get { return Get<String>("DNSServer2"); }
+            set { Set("DNSServer2", value); }
+        }
+
+        public static UInt32 DNSServer2_PropertyID
+        {
+            get { return 0x290001C5; }
+        }
+
+        public String DNSServer3
+        {
+            get { return Get<String>("DNSServer3"); }
+            set { Set("DNSServer3", value); }
+        }
+
+        public static UInt32 DNSServer3_PropertyID
+        {
+            get { return 0x290001C6; }
+        }
+
+        public String DNSServer4
+        {
+            get { return Get<String>("DNSServer4"); }
+            set { Set("DNSServer4", value); }
+        }
+
+        public static UInt32 DNSServer4_PropertyID
+        {
+            get { return 0x290001C7; }
+        }
+
+        public String DNSServer5
+        {
+            get { return Get<String>("DNSServer5"); }
+            set { Set("DNSServer5", value); }
+        }
+
+        public static UInt32 DNSServer5_PropertyID
+        {
+            get { return 0x290001C8; }
+        }
+
+        public UInt16 DNSServerPort
+        {
+            get { return Get<UInt16>("DNSServerPort"); }
+            set { Set("DNSServerPort", value); }
+        }
+
+        public static UInt32 DNSServerPort_PropertyID
+        {
+            get { return 0x290001C9; }
+        }
+
+        public Byte MaxDNSDomains
+        {
+            get { return Get<Byte>("MaxDNSDomains"); }
+            set { Set("MaxDNSDomains", value); }
+        }
+
+        public static UInt32 MaxDNSDomains_PropertyID
+        {
+            get { return 0x290001CA; }
+        }
+
+        public Byte MaxDNSServers
+        {
+            get { return Get<Byte>("MaxDNSServers"); }
+            set { Set("MaxDNSServers", value); }
+        }
+
+        public static UInt32 MaxDNSServers_PropertyID
+        {
+            get { return 0x290001CB; }
+        }
     }
 
     /// <summary>
@@ -8965,6 +14601,13 @@ namespace RmrProtocol_V10
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
             Property<bool>("UAEnable", 0x00011033, false);
+            Property<Byte>("ActiveRingtone", 0x290001CC, 0);
+            Property<Byte>("AutoAnswerEnable", 0x290001CD, 0);
+            Property<String>("DisplayName", 0x290001CE, "");
+            Property<String>("PrimaryPassword", 0x290001CF, "");
+            Property<String>("PrimaryUserName", 0x290001D0, "");
+            Property<String>("SecondaryPassword", 0x290001D1, "");
+            Property<String>("SecondaryUserName", 0x290001D2, "");
         }
 
         public CVoipPhone(CVoipPhone other) : this()
@@ -9009,6 +14652,82 @@ namespace RmrProtocol_V10
         {
             get { return 0x00011033; }
         }
+        public Byte ActiveRingtone
+        {
+            get { return Get<Byte>("ActiveRingtone"); }
+            set { Set("ActiveRingtone", value); }
+        }
+
+        public static UInt32 ActiveRingtone_PropertyID
+        {
+            get { return 0x290001CC; }
+        }
+
+        public Byte AutoAnswerEnable
+        {
+            get { return Get<Byte>("AutoAnswerEnable"); }
+            set { Set("AutoAnswerEnable", value); }
+        }
+
+        public static UInt32 AutoAnswerEnable_PropertyID
+        {
+            get { return 0x290001CD; }
+        }
+
+        public String DisplayName
+        {
+            get { return Get<String>("DisplayName"); }
+            set { Set("DisplayName", value); }
+        }
+
+        public static UInt32 DisplayName_PropertyID
+        {
+            get { return 0x290001CE; }
+        }
+
+        public String PrimaryPassword
+        {
+            get { return Get<String>("PrimaryPassword"); }
+            set { Set("PrimaryPassword", value); }
+        }
+
+        public static UInt32 PrimaryPassword_PropertyID
+        {
+            get { return 0x290001CF; }
+        }
+
+        public String PrimaryUserName
+        {
+            get { return Get<String>("PrimaryUserName"); }
+            set { Set("PrimaryUserName", value); }
+        }
+
+        public static UInt32 PrimaryUserName_PropertyID
+        {
+            get { return 0x290001D0; }
+        }
+
+        public String SecondaryPassword
+        {
+            get { return Get<String>("SecondaryPassword"); }
+            set { Set("SecondaryPassword", value); }
+        }
+
+        public static UInt32 SecondaryPassword_PropertyID
+        {
+            get { return 0x290001D1; }
+        }
+
+        public String SecondaryUserName
+        {
+            get { return Get<String>("SecondaryUserName"); }
+            set { Set("SecondaryUserName", value); }
+        }
+
+        public static UInt32 SecondaryUserName_PropertyID
+        {
+            get { return 0x290001D2; }
+        }
     }
 
     /// <summary>
@@ -9022,6 +14741,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CVoipReceive(CVoipReceive other) : this()
@@ -9055,6 +14778,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
     }
 
     /// <summary>
@@ -9068,6 +14834,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CVoipTransmit(CVoipTransmit other) : this()
@@ -9100,6 +14870,49 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
         }
     }
 

@@ -12,7 +12,26 @@ namespace Slf
         Debug,
         Info,
         Warn,
-        Error
+        Error,
+        Fatal,
+        // 029_EvveTor: the names its converter gives the levels
+        DEBUG = Debug,
+        Trace = Debug,
+        Verbose = Debug,
+        V = Debug,
+        MINIMAL = Debug,
+        I = Info,
+        Information = Info,
+        NORMAL = Info,
+        G = Info,
+        IMPORTANT = Warn,
+        ERROR = Error,
+        ErrorLev1 = Error,
+        ErrorLev2 = Error,
+        DevError = Error,
+        Heavy = Error,
+        C = Error,
+        FATAL = Fatal
     }
 
     /// <summary>

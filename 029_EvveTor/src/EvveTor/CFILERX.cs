@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using C1;
+using C1 = EvveTor;
 
 namespace EvveTor
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Reflection.Emit;
 using System.Xml.Serialization;
 using System.CodeDom.Compiler;
-using SLF;
 using EvveTor;
 using System.Xml.Linq;
 

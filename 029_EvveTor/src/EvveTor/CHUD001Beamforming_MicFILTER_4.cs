@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Collections.Generic;
-using C1_EPABase;
-using DeviceSupport;
-using C1Logger;
 
 namespace EvveTor
 {

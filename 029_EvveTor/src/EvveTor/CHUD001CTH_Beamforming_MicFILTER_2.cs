@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Xml.Linq;
-using SLF;
-using BT;
 using System.Timers;
 
 namespace EvveTor

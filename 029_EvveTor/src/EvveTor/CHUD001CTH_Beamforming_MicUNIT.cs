@@ -3,7 +3,6 @@ using System.Xml.Linq;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using C1ControlImplementation;
 
 namespace EvveTor
 {

@@ -3,7 +3,6 @@ using System.Xml.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using QuavaTia.ProtocolEditor;
 
 /// <summary>
 /// The EvveTor namespace.

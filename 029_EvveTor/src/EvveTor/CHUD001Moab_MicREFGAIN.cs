@@ -1,7 +1,6 @@
 namespace EvveTor
 {
     using ICSharpCode.SharpZipLib.Zip;
-    using RoomRStringLib_V10;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using EPAFile_V7;
 using ICSharpCode.SharpZipLib.Zip;
-using Microsoft.Win32;
-using RoomR_V10;
+using EPAFile_V7 = EvveTor;
 
 namespace EvveTor
 {

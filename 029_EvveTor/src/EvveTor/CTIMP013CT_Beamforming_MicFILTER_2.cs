@@ -517,14 +517,14 @@ namespace EvveTor
             );
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is sub-block 12 followed by the ID. For example, ID 5 gives "12,5,".
             string sourcePrefix = string.Format("{0},{1},", 12, ID);
-            GetIXDEZOConfigString(sourcePrefix, ref configString);
+            GetEPAConfigString(sourcePrefix, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Each line is prefix, sub-block 12, parameter number and value, ended by CRLF. With
             // ID 5 and type 3 the first line is "12,5,12,1,3\r\n". Lines are appended, so earlier
@@ -539,14 +539,14 @@ namespace EvveTor
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 12, 7, TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This assigns rather than appends, so any earlier content of configString is
             // replaced; ID 5 gives "12,5".
             configString = string.Format("{0},{1}", 12, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // Cleared first, so a sub-block other than 12, or a parameter number outside 1 to 7,
             // yields an empty string instead of the caller's previous text.
@@ -581,7 +581,7 @@ namespace EvveTor
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Worked total: 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43. ID adds zero and RmrLabel is not
             // counted, so neither is part of the fixed-width command payload.
@@ -597,11 +597,11 @@ namespace EvveTor
             payloadLength = string.Format("{0}", length);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // The payload is appended to, not replaced, so the caller passes in whatever text
             // should come before these fields. Fields go out in parameter number order 1 to 7, the
-            // same order SetIXDEZOCommandPayload reads them back.
+            // same order SetEPACommandPayload reads them back.
             payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_TYPE, TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_TYPE.ToString().Length);
             payload += TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_FCY;
             payload += TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_GAIN;
@@ -611,7 +611,7 @@ namespace EvveTor
             payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE, TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE.ToString().Length);
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int position = 0;
             // C1Packet.ConvertStringToNumber reads from position and updates it through the ref
@@ -621,7 +621,7 @@ namespace EvveTor
             TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref position, TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_TYPE_MaxParameterSize));
             // Each text field occupies a fixed width equal to its MaxParameterSize (10, 7, 7, 3, 7
             // in order), so these widths and this order must stay in step with the size properties
-            // and with GetIXDEZOCommandPayload. The trim removes NUL padding from both ends.
+            // and with GetEPACommandPayload. The trim removes NUL padding from both ends.
             // That keeps every slice within the length its setter accepts, so none is dropped. If
             // the payload is too short for a slice, Substring throws ArgumentOutOfRangeException,
             // and the fields already read keep their new values.

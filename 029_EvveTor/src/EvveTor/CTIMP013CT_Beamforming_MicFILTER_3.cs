@@ -263,7 +263,7 @@ namespace EvveTor
         public static System.UInt32 TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_TYPE_ParameterNumber { get { return 1; } }
         /// <summary>
         /// The MaxParameterSize values fix the width of each field in the command payload and the
-        /// sum reported by GetIXDEZOPayloadLength. The ParameterNumber values are the numbers
+        /// sum reported by GetEPAPayloadLength. The ParameterNumber values are the numbers
         /// used in the config lines and in the macro switch.
         /// </summary>
         public static System.UInt32 TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize { get { return 3; } }
@@ -381,12 +381,12 @@ namespace EvveTor
             IsValidRmrLabel(_TIMP013CT_Beamforming_MicFILTER_3.RmrLabel);
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
-            // The 13 is the same sub-block number that GetIXDEZOMacroString checks for, and the
+            // The 13 is the same sub-block number that GetEPAMacroString checks for, and the
             // second value is this.ID.
             string configBeginning = string.Format("{0},{1},", (UInt16)13, this.ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
         /// Appends one line per parameter to configString, in parameter order 1 to 7, shaped as
@@ -394,7 +394,7 @@ namespace EvveTor
         /// default beginning, ID 5 and TYPE 3, the first line is "13,5,13,1,3\r\n". Empty string
         /// values give lines that end in a bare comma.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, (UInt16)1, this.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_TYPE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, (UInt16)2, this.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_FCY);
@@ -405,9 +405,9 @@ namespace EvveTor
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, (UInt16)7, this.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE);
         }
         /// <summary>
-        /// Overwrites configString instead of appending, unlike GetIXDEZOConfigString.
+        /// Overwrites configString instead of appending, unlike GetEPAConfigString.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", (UInt16)13, this.ID);
         }
@@ -416,7 +416,7 @@ namespace EvveTor
         /// parameter number outside 1 to 7. ID and RmrLabel have parameter number 0 and never
         /// produce a macro.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             if (subBlockNumber == 13)
@@ -447,18 +447,18 @@ namespace EvveTor
                 }
             }
         }
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // ID_MaxParameterSize is 0, so the sum is 3+10+7+7+3+7+6+0 = 43. Changing any field
-            // size means changing the offsets in SetIXDEZOCommandPayload as well.
+            // size means changing the offsets in SetEPACommandPayload as well.
             UInt32 payload_length = TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize + TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_FCY_MaxParameterSize + TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_GAIN_MaxParameterSize + TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE_MaxParameterSize + TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SFT_MaxParameterSize + TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_BW_MaxParameterSize + TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = string.Format("{0}",payload_length);
         }
         /// <summary>
         /// Appends to the payload rather than replacing it, in the same field order that
-        /// SetIXDEZOCommandPayload reads. ID and RmrLabel are not written.
+        /// SetEPACommandPayload reads. ID and RmrLabel are not written.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // The third argument is the digit count of the current value; for TYPE 7 that is
             // "7".Length, which is 1.
@@ -478,7 +478,7 @@ namespace EvveTor
         /// than a field's end makes Substring throw ArgumentOutOfRangeException, and the fields
         /// already assigned keep their new values.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int pindex = 0;
             // pindex is passed by ref. The FCY read that follows starts wherever this call leaves

@@ -293,7 +293,7 @@ namespace EvveTor
         /// </summary>
         public static uint TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE_ParameterNumber
         {
-            // Parameter numbers 1 to 7 are the values GetIXDEZOMacroString switches on and the
+            // Parameter numbers 1 to 7 are the values GetEPAMacroString switches on and the
             // third number in each config line.
             get { return 1; }
         }
@@ -333,7 +333,7 @@ namespace EvveTor
         /// </summary>
         public static uint TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY_MaxParameterSize
         {
-            // This 10 feeds the payload length, and SetIXDEZOCommandPayload uses its own literal
+            // This 10 feeds the payload length, and SetEPACommandPayload uses its own literal
             // 10 for the same field. Changing one without the other shifts every later field.
             get { return 10; }
         }
@@ -669,12 +669,12 @@ namespace EvveTor
 		/// <param name="configString">
 		///		This is the IXDEZO style string of the object
 		/// </param>
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// The prefix is "2,<ID>,". For ID 5 the first line produced is "2,5,2,1,<TYPE>"
 			// followed by CR LF.
 			string configBeginning = string.Format("{0},{1},", (ushort)2, this.ID);
-			this.GetIXDEZOConfigString(configBeginning, ref configString);
+			this.GetEPAConfigString(configBeginning, ref configString);
 		}
 
 		/// <summary>
@@ -688,7 +688,7 @@ namespace EvveTor
 		/// <param name="configString">
 		///		This is the IXDEZO style string of the object.
 		/// </param>
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
             // Each line holds configBeginning, the sub block number 2, the parameter number and
             // the value, so one call adds seven lines for parameters 1 to 7 in order. ID and
@@ -704,11 +704,11 @@ namespace EvveTor
 		}
 
 		/// <summary>
-		/// Assigns rather than appends, unlike GetIXDEZOConfigString, so any previous content of
+		/// Assigns rather than appends, unlike GetEPAConfigString, so any previous content of
 		/// configString is discarded. For ID 5 the result is "2,5" with no trailing comma or line
 		/// break.
 		/// </summary>
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			configString = string.Format("{0},{1}", (ushort)2, this.ID);
 		}
@@ -728,7 +728,7 @@ namespace EvveTor
 		/// <param name="macrostring">
 		///		This is the macro output.
 		/// </param>
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			// Cleared first, so a sub block other than 2 or a parameter number outside 1 to 7
 			// returns an empty string instead of the caller's previous text.
@@ -771,7 +771,7 @@ namespace EvveTor
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// The length is the sum of the maximum sizes: 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43. ID
 			// adds 0 and RmrLabel is not counted, because neither occupies a slot in the command
@@ -793,10 +793,10 @@ namespace EvveTor
 		/// Appends this band's fields to payload in parameter order 1 to 7. Whatever the caller
 		/// passed in stays at the front.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Only TYPE and ENABLE are converted to a fixed width here. The five string fields are
-			// appended exactly as stored, while SetIXDEZOCommandPayload reads them at widths 10,
+			// appended exactly as stored, while SetEPACommandPayload reads them at widths 10,
 			// 7, 7, 3 and 7. The offsets line up only when each string already has its full width.
 			payload += C1Packet.ConvertNumberToString(this.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE, CTIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE_MaxParameterSize, this.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE.ToString().Length);
 			payload += this.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY;
@@ -808,12 +808,12 @@ namespace EvveTor
 		}
 
         /// <summary>
-        /// Reads the fields back in the order GetIXDEZOCommandPayload writes them. The string
+        /// Reads the fields back in the order GetEPACommandPayload writes them. The string
         /// widths are 10, 7, 7, 3 and 7, matching the MaxParameterSize values. Taking i as the
         /// index after TYPE, FCY spans i to i+9, GAIN i+10 to i+16, SLOPE i+17 to i+23, SFT i+24 to
         /// i+26 and BW i+27 to i+33, and ENABLE starts at i+34.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
 		{
 			int index = 0;
 			// Convert.ToByte throws OverflowException for numbers above 255. Numbers from 12 to

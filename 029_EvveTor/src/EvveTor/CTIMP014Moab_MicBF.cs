@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using IXDEZOGeneric;
-using RoomR_V10;
-using SLF;
 
 namespace EvveTor
 {
@@ -636,10 +633,10 @@ namespace EvveTor
         /// <summary>
         /// Builds the default line prefix from sub block 7 and the ID; ID 12 gives "7,12,".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
         	string configBeginning = string.Format("{0},{1},", (ushort)7, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -648,7 +645,7 @@ namespace EvveTor
         /// number, board number, ID and label get no line here. Zones are written as int and mute
         /// texts as they are.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", 
                     configBeginning,
@@ -715,10 +712,10 @@ namespace EvveTor
         }
 
         /// <summary>
-        /// Replaces configString instead of appending to it, unlike GetIXDEZOConfigString; ID 12
+        /// Replaces configString instead of appending to it, unlike GetEPAConfigString; ID 12
         /// gives "7,12".
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", (ushort)7, ID);
         }
@@ -729,7 +726,7 @@ namespace EvveTor
         /// the value: prefix "M" with parameter 2 and zone 1 set to 1 gives "M,1". The case numbers
         /// must stay in step with the ParameterNumber properties.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = "";
             string parameterBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -777,7 +774,7 @@ namespace EvveTor
         /// Sums MaxParameterSize over the payload fields: 7 × 3 + 200 + 200 + 13 + 13 + 0 = 447. ID
         /// adds 0 and RmrLabel is not counted, so neither takes room in the payload.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint payload_length = TIMP014Moab_MicBF_BF_BF_MODE_MaxParameterSize
                                   + TIMP014Moab_MicBF_BF_ZONE_1_MaxParameterSize
@@ -801,7 +798,7 @@ namespace EvveTor
         /// count of the value; mode 2 passes width 3 and length 1. The four strings are appended as
         /// they are, while the reader takes fixed 200- and 13-character slices for them.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString((decimal)TIMP014Moab_MicBF_BF_BF_MODE, TIMP014Moab_MicBF_BF_BF_MODE_MaxParameterSize, (int)TIMP014Moab_MicBF_BF_BF_MODE.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)TIMP014Moab_MicBF_BF_ZONE_1, TIMP014Moab_MicBF_BF_ZONE_1_MaxParameterSize, (int)TIMP014Moab_MicBF_BF_ZONE_1.ToString().Length);
@@ -817,13 +814,13 @@ namespace EvveTor
         }
 
         /// <summary>
-        /// Reads the payload back in the same field order that GetIXDEZOCommandPayload writes it.
+        /// Reads the payload back in the same field order that GetEPACommandPayload writes it.
         /// With the current sizes, the seven 3-character numbers sit at offsets 0 to 20, mute on at
         /// 21, mute off at 221, serial number at 421 and board number at 434, ending at 447. That
-        /// total matches GetIXDEZOPayloadLength. Changing any MaxParameterSize moves every field
+        /// total matches GetEPAPayloadLength. Changing any MaxParameterSize moves every field
         /// after it.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             // C1Packet.ConvertStringToNumber advances start_location through ref for the numbers,
             // and the string fields advance it by hand. Reading a field out of order takes the
@@ -1004,7 +1001,7 @@ namespace EvveTor
 
         /// <summary>
         /// 13 matches TIMP014Moab_MicBF_BF_SER_NUMBER_MaxParameterSize and the 13-character slice
-        /// in SetIXDEZOCommandPayload.
+        /// in SetEPACommandPayload.
         /// </summary>
         protected bool IsValidTIMP014Moab_MicBF_BF_SER_NUMBER(string timp014moab_micbf_bf_ser_number)
         {

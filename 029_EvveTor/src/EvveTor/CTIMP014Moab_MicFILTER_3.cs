@@ -274,8 +274,8 @@ namespace EvveTor
 		// Public Static Properties
 		public static uint TIMP014Moab_MicFILTER_3_FILTER_3_TYPE_ParameterNumber
 		{
-			// Parameter numbers 1 to 7 are repeated as literals in GetIXDEZOConfigString and
-			// GetIXDEZOMacroString. Changing a number here does not change those methods.
+			// Parameter numbers 1 to 7 are repeated as literals in GetEPAConfigString and
+			// GetEPAMacroString. Changing a number here does not change those methods.
 			get
 			{
 				return 1;
@@ -549,15 +549,15 @@ namespace EvveTor
 				this.IsValidRmrLabel( this._TIMP014Moab_MicFILTER_3.RmrLabel );
 		}
 		
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// Default prefix is "13,{ID},". With ID 5 and TYPE 3, the first line becomes
 			// "13,5,13,1,3\r\n".
 			string configBeginning = String.Format("{0},{1},", (System.UInt16)13, this.ID);
-			this.GetIXDEZOConfigString(configBeginning, ref configString);			
+			this.GetEPAConfigString(configBeginning, ref configString);			
 		}
 		
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Appends seven CRLF-terminated lines for parameters 1 to 7, each shaped
 			// "{configBeginning}13,{number},{value}".
@@ -572,15 +572,15 @@ namespace EvveTor
 		}
 		
 		
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			// Overwrites configString, unlike GetIXDEZOConfigString, which appends. ID 5 gives
+			// Overwrites configString, unlike GetEPAConfigString, which appends. ID 5 gives
 			// "13,5".
 			configString = String.Format("{0},{1}", (System.UInt16)13, this.ID);
 		}
 		
 		
-		public virtual void GetIXDEZOMacroString (string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString (string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {	
 			// The result stays empty when subBlockNumber is not 13 or parameterNumber is outside 1
 			// to 7.
@@ -616,13 +616,13 @@ namespace EvveTor
 			}
 		}
 		
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			uint payloadSize = 0;
 			
 			// 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43. ID adds nothing, and neither ID nor RmrLabel is
 			// carried in the payload. These sizes also set the slice widths in
-			// SetIXDEZOCommandPayload.
+			// SetEPACommandPayload.
 			payloadSize = TIMP014Moab_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize + TIMP014Moab_MicFILTER_3_FILTER_3_FCY_MaxParameterSize + TIMP014Moab_MicFILTER_3_FILTER_3_GAIN_MaxParameterSize + TIMP014Moab_MicFILTER_3_FILTER_3_SLOPE_MaxParameterSize + TIMP014Moab_MicFILTER_3_FILTER_3_SFT_MaxParameterSize + TIMP014Moab_MicFILTER_3_FILTER_3_BW_MaxParameterSize + TIMP014Moab_MicFILTER_3_FILTER_3_ENABLE_MaxParameterSize + ID_MaxParameterSize;
 
 			payloadLength = String.Format("{0}", payloadSize);
@@ -633,7 +633,7 @@ namespace EvveTor
 		/// these fields. Numeric fields go through ConvertNumberToString with their width. String
 		/// fields are appended as stored.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			string paramPayload = String.Empty;
 			
@@ -670,11 +670,11 @@ namespace EvveTor
 		}
 		
 		/// <summary>
-		/// Reads the fields in the same order and widths that GetIXDEZOCommandPayload writes
+		/// Reads the fields in the same order and widths that GetEPACommandPayload writes
 		/// them: TYPE 3, FCY 10, GAIN 7, SLOPE 7, SFT 3, BW 7, ENABLE 6, which is 43 characters in
 		/// all. Reordering either method on its own shifts every later field.
 		/// </summary>
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int currentTraversed = 0;
 			string parameterValue = String.Empty;

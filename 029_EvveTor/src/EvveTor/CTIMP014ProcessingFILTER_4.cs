@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using Common;
-using RoomR_V10;
 using EvveTor;
 
 namespace EvveTor

@@ -53,7 +53,7 @@ namespace EvveTor {
         /// <summary>
         /// A null value or one longer than 10 characters is ignored. The old value stays and no
         /// event is raised. The limit of 10 equals FCY_MaxParameterSize, the width read back by
-        /// SetIXDEZOCommandPayload.
+        /// SetEPACommandPayload.
         /// </summary>
         public string TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_FCY {
             get { return MemoryData.TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_FCY; }
@@ -165,7 +165,7 @@ namespace EvveTor {
 
         /// <summary>
         /// ParameterNumber is the second number on each config line and the case in
-        /// GetIXDEZOMacroString. MaxParameterSize is the field width used in the payload. For the
+        /// GetEPAMacroString. MaxParameterSize is the field width used in the payload. For the
         /// text fields it must stay equal to the length limit in the matching IsValid method, or
         /// accepted values will no longer fit their fields.
         /// </summary>
@@ -293,9 +293,9 @@ namespace EvveTor {
         /// Builds the prefix "14,&lt;ID&gt;," and hands it to the overload below. With ID 5 and
         /// TYPE 3, the first line becomes "14,5,14,1,3\r\n".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString) {
+        public virtual void GetEPAConfigString(ref string configString) {
             string macroPrefix = System.String.Format("{0},{1},", (ushort)14, ID);
-            GetIXDEZOConfigString(macroPrefix, ref configString);
+            GetEPAConfigString(macroPrefix, ref configString);
         }
 
         /// <summary>
@@ -304,7 +304,7 @@ namespace EvveTor {
         /// configString is kept, and a null configString behaves like an empty one. ID and RmrLabel
         /// get no line of their own.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString) {
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString) {
             configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)1, TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_TYPE);
             configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)2, TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_FCY);
             configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)3, TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_GAIN);
@@ -318,7 +318,7 @@ namespace EvveTor {
         /// Unlike the config overloads, this one replaces configString instead of appending to it.
         /// With ID 5 it becomes "14,5".
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString) {
+        public virtual void GetEPAGroupConfigString(ref string configString) {
             configString = System.String.Format("{0},{1}", (ushort)14, ID);
         }
 
@@ -327,7 +327,7 @@ namespace EvveTor {
         /// Otherwise the result is the prefix, a comma and the field value, so a TYPE of 3 gives
         /// "&lt;prefix&gt;,3".
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring) {
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring) {
             macrostring = System.String.Empty;
             string macroPrefix = System.String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // 14 is the same sub-block number written at the front of every config line above.
@@ -362,7 +362,7 @@ namespace EvveTor {
         /// Reports the largest payload as the sum of the per-field sizes: 3+10+7+7+3+7+6+0 = 43. ID
         /// adds 0, and RmrLabel is not part of the sum because neither is sent in the payload.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength) {
+        public virtual void GetEPAPayloadLength(ref string payloadLength) {
             uint maxPayloadLength = TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_TYPE_MaxParameterSize              + TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_FCY_MaxParameterSize              + TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_GAIN_MaxParameterSize              + TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE_MaxParameterSize              + TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SFT_MaxParameterSize              + TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_BW_MaxParameterSize              + TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE_MaxParameterSize              + ID_MaxParameterSize              ;
             payloadLength = System.String.Format("{0}", maxPayloadLength);
         }
@@ -372,7 +372,7 @@ namespace EvveTor {
         /// C1Packet with their max size and their current digit count, so TYPE 11 passes a length
         /// of 2. The text fields are appended exactly as stored, with no padding added here.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload) {
+        public virtual void GetEPACommandPayload(ref string payload) {
             payload += C1Packet.ConvertNumberToString((Decimal) TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_TYPE, TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_TYPE_MaxParameterSize, (TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_TYPE.ToString()).Length); 
             payload += TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_FCY; 
             payload += TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_GAIN; 
@@ -388,7 +388,7 @@ namespace EvveTor {
         /// because every read starts at the offset the previous one left. After TYPE, the five text
         /// fields take 10+7+7+3+7 = 34 characters.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload) {
+        public virtual void SetEPACommandPayload(string payload) {
             int offset = 0;
 
             // Convert.ToByte throws OverflowException if the parsed number is above 255. Values

@@ -332,16 +332,16 @@ namespace EvveTor
 					this.IsValidRmrLabel(this._TIMP017CT_Beamforming_SpeakerFILTER_4.RmrLabel);
 		}
 		
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// Write Header
 			string configBeginning = string.Format("{0},{1},", (UInt16)(5), this.ID);
 			// The header is "5,<ID>,", and each parameter line adds "5,<number>,<value>". For ID 7
 			// and type 3 the first line is "5,7,5,1,3\r\n".
-			this.GetIXDEZOConfigString(configBeginning,ref configString);
+			this.GetEPAConfigString(configBeginning,ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{	// Write Parameters. Configstring is passed by reference so it can easily be added to with each call,
 			// and at the end it will have all of the info from this class
 			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)(5),(UInt16)(1),this.TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE);
@@ -353,13 +353,13 @@ namespace EvveTor
 			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(UInt16)(5),(UInt16)(7),this.TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE);
 		}
 		
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Write Header
 			configString = string.Format("{0},{1}",(UInt16)(5),this.ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			// Will write string to be used in .MSO macro commands.
 			// Most subblocks/parameters will return parameters, but some will return strings
@@ -398,14 +398,14 @@ namespace EvveTor
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// Sum the length of each of the Max Parameter sizes
 			UInt32 total = TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE_MaxParameterSize + TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY_MaxParameterSize + TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN_MaxParameterSize + TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE_MaxParameterSize + TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT_MaxParameterSize + TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW_MaxParameterSize + TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE_MaxParameterSize + ID_MaxParameterSize;
 			payloadLength = string.Format("{0}",total);
 		}
 	
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Order of these matters so that it will be parsed correctly by device.
 			// Converts each parameter in correct order to a string and adds it to payload
@@ -417,7 +417,7 @@ namespace EvveTor
 			payload += this.TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW;
 			payload += C1Packet.ConvertNumberToString(this.TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE,TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE_MaxParameterSize,this.TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE.ToString().Length);		}
 
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			// Used when a payload is received and we need to set the parameters in this class.
 			int subPayloadIndex = 0;

@@ -2,8 +2,6 @@ using System;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using RoomRLib_V10;
-using ExtensionMethods;
 using System.ComponentModel;
 
 namespace EvveTor

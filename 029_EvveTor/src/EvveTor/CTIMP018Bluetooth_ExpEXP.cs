@@ -1,6 +1,5 @@
 namespace EvveTor
 {
-    using IXDEZOIntegratorToolset.Protocol;
     using System;
     using System.ComponentModel;
     using System.Collections.Generic;
@@ -407,10 +406,10 @@ namespace EvveTor
         /// <summary>
         /// Each line is prefixed with sub-block 5 and this ID, for example "5,12," for ID 12.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref String configString)
+        public virtual void GetEPAConfigString(ref String configString)
         {
             String configBeginning = String.Format("{0},{1},", (UInt16)5, this.ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -420,7 +419,7 @@ namespace EvveTor
         /// address and device paired name never appear here. Existing content of configString is
         /// kept.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(String configBeginning, ref String configString)
+        public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, 3, TIMP018Bluetooth_ExpEXP_EXP_BT_PAIR_NAME);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, 5, TIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT);
@@ -431,10 +430,10 @@ namespace EvveTor
         }
 
         /// <summary>
-        /// Unlike GetIXDEZOConfigString, this overwrites configString instead of appending. For
+        /// Unlike GetEPAConfigString, this overwrites configString instead of appending. For
         /// ID 12 the result is "5,12".
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref String configString)
+        public virtual void GetEPAGroupConfigString(ref String configString)
         {
             configString = string.Format("{0},{1}", (UInt16)5, this.ID);
         }
@@ -444,7 +443,7 @@ namespace EvveTor
         /// parameter 5 at the default timeout. Any other sub-block or parameter number, including
         /// 1, 2 and 4, leaves macrostring empty.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
+        public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
         {
             macrostring = string.Empty;
             String initialString = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -478,7 +477,7 @@ namespace EvveTor
         /// The total width is 32 + 129 + 52 + 129 + 5 + 5 + 3 + 3 + 3 + 0 = 361. ID adds 0 and
         /// RmrLabel is not counted, so neither takes space in the payload.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+        public virtual void GetEPAPayloadLength(ref String payloadLength)
         {
             UInt32 plength = TIMP018Bluetooth_ExpEXP_EXP_SN_MaxParameterSize 
                 + TIMP018Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS_MaxParameterSize 
@@ -495,10 +494,10 @@ namespace EvveTor
 
         /// <summary>
         /// Appends to payload, so the caller supplies any leading text. Fields are written in the
-        /// same order SetIXDEZOCommandPayload reads them. Reordering one method without the other
+        /// same order SetEPACommandPayload reads them. Reordering one method without the other
         /// swaps values on a round trip.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref String payload)
+        public virtual void GetEPACommandPayload(ref String payload)
         {
             payload += TIMP018Bluetooth_ExpEXP_EXP_SN;
             payload += TIMP018Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS;
@@ -520,7 +519,7 @@ namespace EvveTor
         /// Substring throw. Values are applied one at a time, so a throw part-way leaves the
         /// earlier fields already changed.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(String payload)
+        public virtual void SetEPACommandPayload(String payload)
         {
             Int32 o = 0;
             // These widths repeat the MaxParameterSize literals. Change both together, or every

@@ -472,10 +472,10 @@ namespace EvveTor
         /// The prefix is block number 2 and the ID, with a trailing comma. The line format in the
         /// other overload relies on that comma.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref String configString)
+        public virtual void GetEPAConfigString(ref String configString)
         {
             string configBeginning = String.Format("{0},{1},", (UInt16)2, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         
         /// <summary>
@@ -484,7 +484,7 @@ namespace EvveTor
         /// Parameter numbers 1 to 7 match the *_ParameterNumber properties. ID and RmrLabel are
         /// never written as lines of their own.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref String configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref String configString)
         {
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)1, TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)2, TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY);
@@ -499,7 +499,7 @@ namespace EvveTor
         /// Overwrites the string instead of appending to it, unlike the config and payload
         /// builders. The result is "2,ID" with no trailing comma or line end, for example "2,5".
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref String configString)
+        public virtual void GetEPAGroupConfigString(ref String configString)
         {
             configString = String.Format("{0},{1}", (UInt16)2, ID);
         }
@@ -509,7 +509,7 @@ namespace EvveTor
         /// to 7. Otherwise the result is the prefix, a comma and the value as text. For example,
         /// prefix "X" with TYPE 4 gives "X,4".
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
         {
             macrostring = String.Empty;
             if(subBlockNumber == (UInt16)2)
@@ -544,7 +544,7 @@ namespace EvveTor
         /// The length is the sum of the slot widths: 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43, returned
         /// as decimal text. ID has width 0 and adds nothing. RmrLabel is not part of the sum.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+        public virtual void GetEPAPayloadLength(ref String payloadLength)
         {
             UInt32 payloadSize = 0;
             payloadSize += TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE_MaxParameterSize + 
@@ -563,7 +563,7 @@ namespace EvveTor
         /// through C1Packet.ConvertNumberToString with their slot width and their digit count. The
         /// five text fields are appended as stored, and no padding is added here.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref String payload)
+        public virtual void GetEPACommandPayload(ref String payload)
         { 
             // ToString().Length is the decimal digit count of the byte, from 1 to 3. For example,
             // 11 gives 2.
@@ -581,7 +581,7 @@ namespace EvveTor
         /// shared between steps, so the assignments must stay in this order and each slot must move
         /// it forward by exactly its MaxParameterSize.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int position = 0;
             // Convert.ToByte throws OverflowException for a number above 255. A number from 12 to

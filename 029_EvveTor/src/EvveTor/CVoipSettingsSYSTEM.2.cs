@@ -1,5 +1,4 @@
 using System;
-using RVV1;
 using System.ComponentModel;
 using System.Windows;
 

@@ -99,6 +99,24 @@ namespace EvveTor
             /// of existing members stay the same.
             /// </summary>
             VOIPCFGCmd = FILERXCmd + 1,
+            // The command names the converter gives some of the codes above.
+            EPR = EPRCmd,
+            CLOCK = CLOCKCmd,
+            DNLOAD = DNLOADCmd,
+            EBUS = EBUSSATUCmd,
+            FACTORYDEFAULT = FACTORYDEFAULTCmd,
+            FILERX = FILERXCmd,
+            FILETX = FILETXCmd,
+            FILTER = FILTERCmd,
+            MCCF = MCCFCmd,
+            RAMP = RAMPCmd,
+            RESET = RESETCmd,
+            RFSCAN = RFSCANCmd,
+            ROOM = ROOMCmd,
+            SHUTDOWN = SHUTDOWNCmd,
+            SYSTEMCHECK = SYSTEMCHECKCmd,
+            UPLOAD = UPLOADCmd,
+            VERSION = VERSIONCmd,
         }
     }
 }

@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using Common;
-using Common.ConversionUtilities;
-using Common.AudioRouter;
-using Common.VisualRouter;
 
-using RoomR;
 
 using System.ComponentModel;
 using System.Xml.Linq;

@@ -1,11 +1,8 @@
 using System;
 using RmrProtocol_V10;
-using RmrProtocol;
-using RmrProtocol.RmrProtocolCommands;
 using Slf;
 using System.Reflection;
-using EPAT2RoomR;
-using EPPT2RoomRCommon;
+using static ObroNia.EPAT2RoomR;
 using EvveTor;
 
 namespace ObroNia

@@ -5,7 +5,6 @@ namespace ObroNia
 {	
 	public partial class CommandConverter
 	{
-		public RmrProtocol_V10.CKernel Kernel { get; set; }
 		/// <summary>
 		/// Searches every physical room, subroom and audio configuration, and returns the first
 		/// microphone whose channel name matches exactly. Microphone lists are checked in the fixed

@@ -6,6 +6,7 @@ namespace ObroNia
 	using RmrProtocol_V10;
 	using EvveTor;
 	using Slf;
+	using Constants = RmrProtocol_V10.Constants;
 
 	/////ObroNia.CommandConverter class ///////////////////////////////////////////////////////////////////////
 	public partial class CommandConverter

@@ -1,8 +1,8 @@
 using System;
 using RmrProtocol_V10;
-using EPPT2RoomRCommon;
 using EvveTor;
 using Slf;
+using Constants = EvveTor.Constants;
 
 namespace ObroNia
 {

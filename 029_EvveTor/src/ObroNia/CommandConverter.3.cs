@@ -11,10 +11,8 @@ namespace ObroNia
     /// ready to use. When it returns false, commandNotSupported tells an unmappable command apart
     /// from one that failed to convert.
     /// </summary>
-    public class CommandConverter
+    public partial class CommandConverter
     {
-        public RmrProtocol_V10.CKernel Kernel { get; set; }
-
         /// <summary>
         /// copies a disc command in epa form to a roomr form
         /// </summary>

@@ -2,6 +2,8 @@ using System;
 using EvveTor;
 using RmrProtocol_V10;
 using Slf;
+using Constants = RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
 
 namespace ObroNia
 {

@@ -1,6 +1,4 @@
 using Common;
-using Ipc.Exceptions;
-using Jsp;
 using RmrProtocol_V10;
 using Slf;
 using System;

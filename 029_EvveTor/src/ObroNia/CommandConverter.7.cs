@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using EvveTor;
 using RmrProtocol_V10;
-using ObroNia.MessageProcessors;
-using Constants_V10;
 using Slf;
-using E2RCommon;
 
 namespace ObroNia
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 
-using EPATimp2RoomR;
 using EvveTor;
 using RmrProtocol_V10;
 using Slf;

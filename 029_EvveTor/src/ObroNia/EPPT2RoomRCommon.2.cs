@@ -6,6 +6,8 @@ namespace ObroNia
 	using RmrProtocol_V10;
 	using Slf;
 	using ICSharpCode.SharpZipLib.Zip;
+	using Constants = RmrProtocol_V10.Constants;
+	using C1Packet = RmrProtocol_V10.C1Packet;
 
 	public partial class EPPT2RoomRCommon
 	{

@@ -5,10 +5,9 @@ using Slf;
 namespace ObroNia
 {
     using RmrProtocol_V10;
-    using RmrProtocol_V10.Constants;
-    using RmrProtocol_V10.VTableInterface;
-    using MyConvert = RmrProtocol_V10.Functions;
-    using MyFormat = RmrProtocol_V10.Functions;
+    using static RmrProtocol_V10.Constants;
+    using EDataType = RmrProtocol_V10.Constants.EDataType;
+    using Functions = MyConvert;
 
     public partial class EPPT2RoomRCommon
     {

@@ -3,13 +3,14 @@ using System.Collections.Generic;
 using Slf;
 
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 
 using Common;
 
 namespace ObroNia
 {
-    public class EPPT2RoomRCommon
+    public partial class EPPT2RoomRCommon
     {
         internal Dictionary<Tuple<UInt16, UInt16, UInt16>, Tuple<EDataType, EDataType, UInt32, UInt32>> _PropertyMappingE2R;
         internal Dictionary<Tuple<EDataType, EDataType, UInt32, UInt32>, Tuple<UInt16, UInt16, UInt16>> _PropertyMappingR2E;

@@ -9,9 +9,8 @@ using System.Reflection;
 using Slf;
 using RmrProtocol_V10;
 using EvveTor;
-using IXDEZOTimpDatabase_V7;
-using Odbc;
 using Common;
+using Constants = RmrProtocol_V10.Constants;
 
 namespace ObroNia
 {
@@ -26,7 +25,7 @@ namespace ObroNia
 		/// Fills a device identify record. The endpoint type and number are zeroed because the
 		/// target is addressed by box number and group name, not by an endpoint.
 		/// </summary>
-		internal void CopyRoomRCmdToIXDEZOCmd(CIdentify robj, ref CEPCmd eobj, CVTable vtable)
+		internal void CopyRoomRCmdToEPACmd(CIdentify robj, ref CEPCmd eobj, CVTable vtable)
 		{
 			eobj.EP.EP_EPT = 0;
 			eobj.EP.EP_EPN = 0;
@@ -83,7 +82,7 @@ namespace ObroNia
 		/// Adds one BOX record for each device whose addressing differs from the old set. Only the
 		/// first Ethernet entry of each device is compared.
 		/// </summary>
-		internal void CopyRoomRCmdToIXDEZOCmd(CIPAddressChanged robj, ref List<CBOXCmd> eobj)
+		internal void CopyRoomRCmdToEPACmd(CIPAddressChanged robj, ref List<CBOXCmd> eobj)
 		{
 			CBOXCmd cobj = new CBOXCmd();
 			cobj.BOX.BOX_BN = 6;
@@ -126,7 +125,7 @@ namespace ObroNia
 			}
 		}
 
-		internal void CopyRoomRCmdToIXDEZOCmd(CMacroDelay robj, ref CWAITCmd eobj)
+		internal void CopyRoomRCmdToEPACmd(CMacroDelay robj, ref CWAITCmd eobj)
 		{
 			eobj.WAIT.WAIT_DLY = robj.DelayTime;
 			eobj.WAIT.WAIT_MSG = robj.Message;
@@ -136,7 +135,7 @@ namespace ObroNia
 		/// <summary>
 		/// Same as the millisecond overload, except the delay comes from Delay cast to decimal.
 		/// </summary>
-		internal void CopyRoomRCmdToIXDEZOCmd(CMacroDelaySec robj, ref CWAITCmd eobj)
+		internal void CopyRoomRCmdToEPACmd(CMacroDelaySec robj, ref CWAITCmd eobj)
 		{
 			eobj.WAIT.WAIT_DLY = (decimal)robj.Delay;
 			eobj.WAIT.WAIT_MSG = robj.Message;
@@ -147,7 +146,7 @@ namespace ObroNia
 		/// Fills a matrix record. MatrixCmdType 0 is a plain crosspoint; any other value routes an
 		/// input to an output reference.
 		/// </summary>
-		internal void CopyRoomRCmdToIXDEZOCmd(CMatrixCmd robj, ref CMTXCmd eobj, CKernel kernel, CVTable vtable)
+		internal void CopyRoomRCmdToEPACmd(CMatrixCmd robj, ref CMTXCmd eobj, CKernel kernel, CVTable vtable)
 		{
 			string missingName = string.Empty;
 
@@ -216,7 +215,7 @@ namespace ObroNia
 				}
 				eobj.MTX.MTX_CPEL = AdjustStringLength(eobj.MTX.MTX_CPE.Length);
 
-				eobj.MTX.MTX_CPAT = ConvertCrosspointTypeToIXDEZOCrosspointType(robj.Crosspoint.CrosspointType).ToString(new CultureInfo("en-US"));
+				eobj.MTX.MTX_CPAT = ConvertCrosspointTypeToEPACrosspointType(robj.Crosspoint.CrosspointType).ToString(new CultureInfo("en-US"));
 				eobj.MTX.MTX_CPATL = AdjustStringLength(eobj.MTX.MTX_CPAT.Length);
 
 				if (robj.UseAttenuation)
@@ -287,7 +286,7 @@ namespace ObroNia
 		/// Builds an endpoint record that points an input at the bus reference channel of an output
 		/// reference. Route false sends "0" instead of the channel.
 		/// </summary>
-		internal void CopyRoomRCmdToIXDEZOCmd(CMatrixCmd robj, ref CEPCmd eobj, CKernel kernel, CVTable vtable)
+		internal void CopyRoomRCmdToEPACmd(CMatrixCmd robj, ref CEPCmd eobj, CKernel kernel, CVTable vtable)
 		{
 			object o = GetRoomRObjectFromLocationId(robj.OutputRefCpt.OutputRefPropsLocID, kernel, false);
 			object io = null;
@@ -504,7 +503,7 @@ namespace ObroNia
 		/// Builds one meter table record. Each meter adds "ept epan type " to METERTABLE_PV; the
 		/// trailing space is trimmed at the end. For example, two meters give "a b c d e f".
 		/// </summary>
-		internal void CopyRoomRCmdToIXDEZOCmd(CMeterCmd robj, ref CMETERTABLECmd eobj, CKernel kernel, CVTable vtable)
+		internal void CopyRoomRCmdToEPACmd(CMeterCmd robj, ref CMETERTABLECmd eobj, CKernel kernel, CVTable vtable)
 		{
 			for (int i = 0; i < robj.Count; i++)
 			{
@@ -520,7 +519,7 @@ namespace ObroNia
 						lastNode = robj.Meter[i].LocationID.IDNode[robj.Meter[i].LocationID.IDNode.Length - 2];
 					}
 
-					decimal eptOut = GetIXDEZOEndPointTypeFromRoomr(lastNode.Type);
+					decimal eptOut = GetEPAEndPointTypeFromRoomr(lastNode.Type);
 					// The endpoint type is taken from the router node itself. Its parent supplies
 					// the index for the number.
 					if (lastNode.Type == (uint)RoomRDataType.DtRouter)
@@ -543,7 +542,7 @@ namespace ObroNia
 					eobj.METERTABLE.METERTABLE_PV += MyFormat("{0} {1} {2} ", eptOut, epanOut, robj.Meter[i].MeterType);
 				}
 			}
-			ThrowNotImplementedException("CopyRoomRCmdToIXDEZOCmd(CMeterCmd)", string.Format("Meter Table = {0}", eobj.METERTABLE.METERTABLE_PV), LogLevel.Info);
+			ThrowNotImplementedException("CopyRoomRCmdToEPACmd(CMeterCmd)", string.Format("Meter Table = {0}", eobj.METERTABLE.METERTABLE_PV), LogLevel.Info);
 			eobj.METERTABLE.METERTABLE_MSG = robj.Message;
 			eobj.METERTABLE.METERTABLE_MSGL = AdjustStringLength(eobj.METERTABLE.METERTABLE_MSG.Length);
 			eobj.METERTABLE.METERTABLE_NE = robj.Count;
@@ -559,7 +558,7 @@ namespace ObroNia
 		/// Fills a notch filter record. The last location node is the filter; its one-based index
 		/// goes to FILTER_FN.
 		/// </summary>
-		internal void CopyRoomRCmdToIXDEZOCmd(CNotchFilterCmd robj, ref CFILTERCmd eobj, CKernel kernel)
+		internal void CopyRoomRCmdToEPACmd(CNotchFilterCmd robj, ref CFILTERCmd eobj, CKernel kernel)
 		{
 			CIDNode fIndx = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 1];
 			CIDNode lastNode = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 1];
@@ -583,7 +582,7 @@ namespace ObroNia
 				}
 				else
 				{
-					eobj.FILTER.FILTER_EPT = GetIXDEZOEndPointTypeFromRoomr(lastNode.Type);
+					eobj.FILTER.FILTER_EPT = GetEPAEndPointTypeFromRoomr(lastNode.Type);
 					eobj.FILTER.FILTER_EPN = GetSystemNumbering(GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, kernel),
 								lastNode.ObjectID + 1);
 
@@ -610,7 +609,7 @@ namespace ObroNia
 		/// Same addressing as the notch filter. The type comes from the command, and no bandwidth
 		/// is sent.
 		/// </summary>
-		internal void CopyRoomRCmdToIXDEZOCmd(CPassFilterCmd robj, ref CFILTERCmd eobj, CKernel kernel)
+		internal void CopyRoomRCmdToEPACmd(CPassFilterCmd robj, ref CFILTERCmd eobj, CKernel kernel)
 		{
 			CIDNode fIndx = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 1];
 			CIDNode lastNode = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 1];
@@ -630,7 +629,7 @@ namespace ObroNia
 				}
 				else
 				{
-					eobj.FILTER.FILTER_EPT = GetIXDEZOEndPointTypeFromRoomr(lastNode.Type);
+					eobj.FILTER.FILTER_EPT = GetEPAEndPointTypeFromRoomr(lastNode.Type);
 					eobj.FILTER.FILTER_EPN = GetSystemNumbering(GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, kernel),
 								lastNode.ObjectID + 1);
 
@@ -654,7 +653,7 @@ namespace ObroNia
 		/// Same addressing as the notch filter, with a fixed filter type of 6 plus gain and
 		/// bandwidth.
 		/// </summary>
-		internal void CopyRoomRCmdToIXDEZOCmd(CPeqFilterCmd robj, ref CFILTERCmd eobj, CKernel kernel)
+		internal void CopyRoomRCmdToEPACmd(CPeqFilterCmd robj, ref CFILTERCmd eobj, CKernel kernel)
 		{
 			CIDNode fIndx = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 1];
 			CIDNode lastNode = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 1];
@@ -674,7 +673,7 @@ namespace ObroNia
 				}
 				else
 				{
-					eobj.FILTER.FILTER_EPT = GetIXDEZOEndPointTypeFromRoomr(lastNode.Type);
+					eobj.FILTER.FILTER_EPT = GetEPAEndPointTypeFromRoomr(lastNode.Type);
 					eobj.FILTER.FILTER_EPN = GetSystemNumbering(GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, kernel),
 								lastNode.ObjectID + 1);
 

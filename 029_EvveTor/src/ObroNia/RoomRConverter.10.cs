@@ -1,13 +1,7 @@
 namespace ObroNia {
     using System;
-    using SLF;
-    using MRT = Monkey;
-    using MyRm = Monkey.RmrConstants;
-    using MyTm = Monkey.TimpConstants;
     using E7 = EvveTor;
     using E7Const = EvveTor.Constants;
-    using RmrUT = RmrUtils;
-    using RmrUI = RmrUtils.UtilInternal;
     using R9 = RmrProtocol_V10;
     using R9Const = RmrProtocol_V10.Constants;
 

@@ -5,7 +5,7 @@ using System.Linq;
 using RmrProtocol_V10;
 using Slf;
 
-using EPAT2RoomR;
+using static ObroNia.EPAT2RoomR;
 
 namespace ObroNia
 {

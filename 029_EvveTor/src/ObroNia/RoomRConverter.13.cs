@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using EvveTor;
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using Slf;
 
 namespace ObroNia

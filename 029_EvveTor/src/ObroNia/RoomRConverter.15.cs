@@ -1,4 +1,4 @@
-using EPAT2RoomR;
+using static ObroNia.EPAT2RoomR;
 using EvveTor;
 using Slf;
 using RmrProtocol_V10;

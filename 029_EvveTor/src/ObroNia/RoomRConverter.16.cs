@@ -2,39 +2,17 @@ using System;
 using System.Collections.Generic;
 using Slf;
 using Common;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using System.Xml.Linq;
 using System.Globalization;
 using RmrProtocol_V10;
 using EvveTor;
-using EPAT2RoomR;
+using static ObroNia.EPAT2RoomR;
 
 namespace ObroNia
 {
     public partial class RoomRConverter
     {
-        private CStackDev _StackInfo = null;
-        /// <summary>
-        /// Map from name to channel object, filled by every parser here. The first name wins.
-        /// </summary>
-        private readonly Dictionary<string, List<Object>> _Groups = null;
-        private readonly Dictionary<UInt32, CGPIOPin> _GpioLogicInput = null;
-        private readonly Dictionary<UInt32, CGPIOPin> _GpioOpenCollectorOutput = null;
-        private readonly Dictionary<UInt32, CGPIOPin> _GpioPoweredLogicOutput = null;
-        private readonly List<CTIMP013GPIO> _GPIOs = null;
-        private readonly List<CTIMP013GPIO_Exp_Input> _GPIOExpInputs = null;
-        private readonly List<CTIMP013GPIO_Exp_Output> _GPIOExpOutputs = null;
-        /// <summary>
-        /// Next link number to hand out. It starts at 1 and only grows.
-        /// </summary>
-        private UInt32 _GLinkIndex = 1;
-        /// <summary>
-        /// Keyed by (object type, channel ID); holds each link number once handed out.
-        /// </summary>
-        private readonly Dictionary<Tuple<UInt16, UInt32>, UInt32> _GLinkAssignmentMapping = null;
-        internal EPPT2RoomRCommon E2RCommon { get; }
-        public CKernel Kernel { get; set; }
-        private CVTable VTable { get; set; }
 
         /// <summary>
         /// Writes four parameter rows per gating group, numbered 1 to 4: maximum mics, first-mic

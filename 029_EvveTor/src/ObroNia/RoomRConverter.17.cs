@@ -9,50 +9,8 @@ namespace ObroNia
     /// counters and maps below, so the order in which they run decides which number each device
     /// receives.
     /// </summary>
-    public class RoomRConverter
+    public partial class RoomRConverter
     {
-        /// <summary>
-        /// Next free input-link number for each target device, indexed by the firmware device ID
-        /// from GetFwDidFromModelID. Every ID that reaches this array must be within its length.
-        /// </summary>
-        private ushort[] _PlinkUpIndex;
-        private Dictionary<string, List<object>> _Groups;
-        private Dictionary<string, List<string>> _Macros;
-        /// <summary>
-        /// One counter shared by GetGLinkForReference and ParseOutputRefCustomProps. Any call that
-        /// takes a new number shifts the numbers of everything converted after it.
-        /// </summary>
-        private uint _GLinkIndex;
-        /// <summary>
-        /// Keyed by (endpoint type, system number). Filled only by ParseOutputRefCustomProps, which
-        /// draws from the same counter as the map below.
-        /// </summary>
-        private Dictionary<Tuple<ushort, uint>, uint> _GLinkAssignmentMapping;
-        /// <summary>
-        /// Keyed by (endpoint type, system number), so the same output always gets back the link
-        /// number it was first given.
-        /// </summary>
-        private Dictionary<Tuple<ushort, uint>, uint> _GLinkAssignmentReferenceMapping;
-        /// <summary>
-        /// Keyed by (device ID, endpoint type, system number). A speaker that is referenced more
-        /// than once keeps the input channel it was first given.
-        /// </summary>
-        private Dictionary<Tuple<uint, ushort, ushort>, ushort> _PLinkUpMapping;
-
-        internal EPPT2RoomRCommon E2RCommon
-        {
-            get;
-        }
-
-        internal CommandConverter CommandConverter
-        {
-            get;
-        }
-
-        public RmrV10.CKernel Kernel { get; set; }
-
-        RmrV10.CVTable VTable { get; set; }
-
         /// <summary>
         /// Runs the device parsers first, then registers each expander and beamforming device as a
         /// group under its name. Groups already registered, such as by earlier parsers, are left as

@@ -1,4 +1,3 @@
-using EPPT2RoomRv1;
 using System;
 using System.Collections.Generic;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using RmrCommon_V10;
 using RmrProtocol_V10;
 
 using EvveTor;

@@ -2,9 +2,9 @@ namespace ObroNia
 {
     using EvveTor;
     using RmrProtocol_V10;
-    using RoomR_V10.Recovery;
     using System;
     using System.Collections.Generic;
+    using Constants = RmrProtocol_V10.Constants;
 
     public partial class RoomRConverter
     {

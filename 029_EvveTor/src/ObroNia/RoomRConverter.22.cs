@@ -2,7 +2,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using System;
 using System.Collections.Generic;
 using System.IO;
-using EPAT2RoomR;
+using static ObroNia.EPAT2RoomR;
 using EvveTor;
 
 namespace ObroNia

@@ -4,7 +4,7 @@ using System.Linq;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Runtime.Versioning;
-using EPAT2RoomR;
+using static ObroNia.EPAT2RoomR;
 using EvveTor;
 
 

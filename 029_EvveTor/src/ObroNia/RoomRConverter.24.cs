@@ -2,9 +2,9 @@ using System;
 using System.Linq;
 using Common;
 using EvveTor;
-using EPPT.EPAT2RoomR_V10;
 using RmrProtocol_V10;
-using RoomR.EPPT2RoomR_V10;
+using Constants = RmrProtocol_V10.Constants;
+using C1Packet = RmrProtocol_V10.C1Packet;
 
 namespace ObroNia
 {

@@ -1,9 +1,7 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
-using RoomR_V10;
 using Common;
-using EPATimp2RoomR;
 
 namespace ObroNia
 {

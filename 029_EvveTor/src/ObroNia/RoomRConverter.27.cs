@@ -1,10 +1,8 @@
 using System;
 using System.IO;
 using System.Xml.XPath;
-using RmrProtocol;
-using RmrProtocol_V10.Constants;
-using RmrProtocol_V10.ClientEvents;
-using RmrProtocol_V10.ServerEvents;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using RmrProtocol_V10;
 using File = ICSharpCode.SharpZipLib.Zip.ZipFile;
 

@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using CDL = Slf;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using EvveTor;
 using RMR = RmrProtocol_V10;
 using System.Text.RegularExpressions;

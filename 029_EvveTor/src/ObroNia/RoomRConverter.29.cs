@@ -2,15 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using RmrProtocol_V10;
-using ICSharpCodeZip;
 using Slf;
-using E2RCommon;
-using Utility;
 using System.Linq;
 using EvveTor;
-using XMLLibrary;
-using Microphone = EvveTor.CMicrophone;
-using EPPT2RoomRCommon;
+using Constants = RmrProtocol_V10.Constants;
 
 namespace ObroNia
 {

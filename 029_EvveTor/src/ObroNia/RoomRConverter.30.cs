@@ -1,5 +1,5 @@
 using Common;
-using EPAT2RoomR;
+using static ObroNia.EPAT2RoomR;
 using EvveTor;
 using RmrProtocol_V10;
 using Slf;
@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Xml.Linq;
+using Constants = RmrProtocol_V10.Constants;
 
 namespace ObroNia
 {

@@ -6,23 +6,6 @@ namespace ObroNia
     public partial class RoomRConverter
     {
         /// <summary>
-        /// This holds the crosspoint helpers used by the matrix conversion. It has no setter, so it
-        /// can only be set during construction. GetEpaId is called on the type directly, not
-        /// through this instance.
-        /// </summary>
-        internal EPPT2RoomRCommon E2RCommon { get; }
-
-        /// <summary>
-        /// GetEpaId and the crosspoint lookups both read Kernel, so it must be set before any ID is
-        /// assigned or any crosspoint is converted.
-        /// </summary>
-        public CKernel Kernel { get; set; }
-        /// <summary>
-        /// Only the crosspoint lookups use this.
-        /// </summary>
-        CVTable VTable { get; set; }
-
-        /// <summary>
         /// Only the locate record is touched, and every other field of eobj keeps its current
         /// value. The mode is always forced to 0, and only the timeout comes from the caller. eobj
         /// is passed by ref, so the writes reach the caller's value even if the record type is a

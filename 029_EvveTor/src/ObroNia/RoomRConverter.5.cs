@@ -1,6 +1,4 @@
-using EPATimpTypes_V6;
 using EvveTor;
-using RmrTypes_V10;
 using RmrProtocol_V10;
 
 

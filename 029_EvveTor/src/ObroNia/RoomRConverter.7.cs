@@ -1,6 +1,4 @@
 using EvveTor;
-using EPPTRoomRProtocol_V7;
-using SmartLinkCommon;
 
 namespace ObroNia
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Xml.XPath;
 using ICSharpCode.SharpZipLib.Zip;
-using System.Runtime.Serialization.Formatters.Adapters;
 using RmrProtocol_V10;
 using EvveTor;
 

@@ -8,12 +8,8 @@ using EvveTor;
 
 using Slf;
 
-using Common_V4.CommonFunctions;
 using RmrProtocol_V10;
 
-using Common_V4.RoomRKernel;
-using RmrProtocol_V10.Supporting;
-using RmrProtocol_V10.EventArguments;
 
 namespace ObroNia
 {

@@ -5,13 +5,10 @@ using System.IO.Compression;
 using ICSharpCode.SharpZipLib.Zip;
 using EvveTor;
 using RmrProtocol_V10;
-using Common.Utahsystem;
-using Common.ProtocolDetails;
-using Common.ProtocolDetails.Interface;
+using static Common.Utahsystem;
 using Slf;
-using EPAT2RoomR;
+using static ObroNia.EPAT2RoomR;
 using Common.Helpers;
-using UT.SLAXML;
 
 namespace ObroNia
 {

@@ -7,9 +7,9 @@ namespace ObroNia
     using System.Text.RegularExpressions;
     using ICSharpCode.SharpZipLib.Zip;
     using EvveTor;
-    using RmrProtocol_V10.Constants;
+    using static RmrProtocol_V10.Constants;
+    using EDataType = RmrProtocol_V10.Constants.EDataType;
     using RmrProtocol_V10;
-    using SLF;
 
     public partial class RoomRConverter
     {

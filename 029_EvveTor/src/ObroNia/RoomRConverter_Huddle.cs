@@ -1,4 +1,3 @@
-using SLF;
 using ICSharpCode.SharpZipLib.Zip;
 using RmrProtocol_V10;
 using EvveTor;

@@ -1,0 +1,125 @@
+using System;
+
+namespace EvveTor
+{
+    /// <summary>
+    /// The parameters of the version 7 BT command, in payload order.
+    /// </summary>
+    public class CBT : CEPABlock
+    {
+        public CBT()
+            : base(1,
+                new CEPAParameter("BT_EPT", 1, 10, typeof(decimal)),
+                new CEPAParameter("BT_EPN", 2, 10, typeof(decimal)),
+                new CEPAParameter("BT_GNL", 3, 10, typeof(decimal)),
+                new CEPAParameter("BT_GN", 4, 129, typeof(string)))
+        {
+        }
+
+        public CBT(CBT other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal BT_EPT
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal BT_EPN
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal BT_GNL
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public string BT_GN
+        {
+            get { return GetValue<string>(3); }
+            set { SetValue(3, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// The version 7 BT command: its parameter block and the EPA payload built from it.
+    /// </summary>
+    public class CBTCmd
+    {
+        private CBT _BT = new CBT();
+
+        public CBTCmd()
+        {
+            SetDefaultValues();
+        }
+
+        public CBTCmd(CBTCmd other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public CBT BT
+        {
+            get { return _BT; }
+            set { _BT = value; }
+        }
+
+        public virtual void SetDefaultValues()
+        {
+            _BT.SetDefaultValues();
+            _BT.ID = 1;
+        }
+
+        public void SetValues(CBTCmd other)
+        {
+            _BT = new CBT(other.BT);
+        }
+
+        public override bool Equals(object other)
+        {
+            return other is CBTCmd && _BT.Equals(((CBTCmd)other).BT);
+        }
+
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
+        }
+
+        public virtual bool IsValid()
+        {
+            return true;
+        }
+
+        public virtual void GetEPACommandTypeString(ref string commandType)
+        {
+            commandType = ((int)Constants.EPayloadType.BTCmd).ToString();
+        }
+
+        public virtual void GetEPACommandPayloadLength(ref string payloadLength)
+        {
+            _BT.GetEPAPayloadLength(ref payloadLength);
+        }
+
+        /// <summary>
+        /// Any text the caller passed in is dropped; the command adds no prefix of its own.
+        /// </summary>
+        public virtual void GetEPACommandPayload(ref string payload)
+        {
+            payload = string.Empty;
+            _BT.GetEPACommandPayload(ref payload);
+        }
+
+        public virtual void SetEPACommandPayload(string payload)
+        {
+            _BT.SetEPACommandPayload(payload);
+        }
+    }
+}

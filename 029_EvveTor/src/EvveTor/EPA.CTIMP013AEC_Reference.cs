@@ -1,0 +1,33 @@
+using System;
+
+namespace EvveTor
+{
+    /// <summary>
+    /// The version 7 endpoint TIMP013AEC_Reference (endpoint type 17): its ID, label and blocks.
+    /// Its config lines read "17,&lt;ID&gt;,&lt;block&gt;,&lt;parameter&gt;,&lt;value&gt;".
+    /// </summary>
+    public class CTIMP013AEC_Reference
+    {
+        public const ushort EndPointType = 17;
+
+        public uint ID { get; set; }
+
+        public string RmrLabel { get; set; } = string.Empty;
+
+
+
+        public virtual void GetEPAConfigString(ref string configString)
+        {
+            string configBeginning = string.Format("{0},{1},", EndPointType, ID);
+
+        }
+
+        /// <summary>
+        /// Overwrites configString with "&lt;endpoint type&gt;,&lt;ID&gt;".
+        /// </summary>
+        public virtual void GetEPAGroupConfigString(ref string configString)
+        {
+            configString = string.Format("{0},{1}", EndPointType, ID);
+        }
+    }
+}

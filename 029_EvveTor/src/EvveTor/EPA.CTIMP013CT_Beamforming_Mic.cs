@@ -1,0 +1,746 @@
+using System;
+
+namespace EvveTor
+{
+    /// <summary>
+    /// The version 7 endpoint TIMP013CT_Beamforming_Mic (endpoint type 45): its ID, label and blocks.
+    /// Its config lines read "45,&lt;ID&gt;,&lt;block&gt;,&lt;parameter&gt;,&lt;value&gt;".
+    /// </summary>
+    public class CTIMP013CT_Beamforming_Mic
+    {
+        public const ushort EndPointType = 45;
+
+        public uint ID { get; set; }
+
+        public string RmrLabel { get; set; } = string.Empty;
+
+        public CTIMP013CT_Beamforming_MicLEVEL TIMP013CT_Beamforming_MicLEVEL { get; set; } = new CTIMP013CT_Beamforming_MicLEVEL();
+        public CTIMP013CT_Beamforming_MicAEC TIMP013CT_Beamforming_MicAEC { get; set; } = new CTIMP013CT_Beamforming_MicAEC();
+        public CTIMP013CT_Beamforming_MicALC TIMP013CT_Beamforming_MicALC { get; set; } = new CTIMP013CT_Beamforming_MicALC();
+        public CTIMP013CT_Beamforming_MicNC TIMP013CT_Beamforming_MicNC { get; set; } = new CTIMP013CT_Beamforming_MicNC();
+        public CTIMP013CT_Beamforming_MicNLP TIMP013CT_Beamforming_MicNLP { get; set; } = new CTIMP013CT_Beamforming_MicNLP();
+        public CTIMP013CT_Beamforming_MicGATING TIMP013CT_Beamforming_MicGATING { get; set; } = new CTIMP013CT_Beamforming_MicGATING();
+        public CTIMP013CT_Beamforming_MicBF TIMP013CT_Beamforming_MicBF { get; set; } = new CTIMP013CT_Beamforming_MicBF();
+        public CTIMP013CT_Beamforming_MicREFGAIN TIMP013CT_Beamforming_MicREFGAIN { get; set; } = new CTIMP013CT_Beamforming_MicREFGAIN();
+        public CTIMP013CT_Beamforming_MicLED_CONTROL TIMP013CT_Beamforming_MicLED_CONTROL { get; set; } = new CTIMP013CT_Beamforming_MicLED_CONTROL();
+        public CTIMP013CT_Beamforming_MicLOCATE TIMP013CT_Beamforming_MicLOCATE { get; set; } = new CTIMP013CT_Beamforming_MicLOCATE();
+        public CTIMP013CT_Beamforming_MicFILTER_1 TIMP013CT_Beamforming_MicFILTER_1 { get; set; } = new CTIMP013CT_Beamforming_MicFILTER_1();
+        public CTIMP013CT_Beamforming_MicFILTER_2 TIMP013CT_Beamforming_MicFILTER_2 { get; set; } = new CTIMP013CT_Beamforming_MicFILTER_2();
+        public CTIMP013CT_Beamforming_MicFILTER_3 TIMP013CT_Beamforming_MicFILTER_3 { get; set; } = new CTIMP013CT_Beamforming_MicFILTER_3();
+        public CTIMP013CT_Beamforming_MicFILTER_4 TIMP013CT_Beamforming_MicFILTER_4 { get; set; } = new CTIMP013CT_Beamforming_MicFILTER_4();
+        public CTIMP013CT_Beamforming_MicINPUT_CHANNEL TIMP013CT_Beamforming_MicINPUT_CHANNEL { get; set; } = new CTIMP013CT_Beamforming_MicINPUT_CHANNEL();
+        public CTIMP013CT_Beamforming_MicEBUSS TIMP013CT_Beamforming_MicEBUSS { get; set; } = new CTIMP013CT_Beamforming_MicEBUSS();
+        public CTIMP013CT_Beamforming_MicUNIT TIMP013CT_Beamforming_MicUNIT { get; set; } = new CTIMP013CT_Beamforming_MicUNIT();
+        public CTIMP013CT_Beamforming_MicOUTPUT_CHANNEL TIMP013CT_Beamforming_MicOUTPUT_CHANNEL { get; set; } = new CTIMP013CT_Beamforming_MicOUTPUT_CHANNEL();
+        public CTIMP013CT_Beamforming_MicEXP TIMP013CT_Beamforming_MicEXP { get; set; } = new CTIMP013CT_Beamforming_MicEXP();
+        public CTIMP013CT_Beamforming_MicVERSION TIMP013CT_Beamforming_MicVERSION { get; set; } = new CTIMP013CT_Beamforming_MicVERSION();
+
+        public virtual void GetEPAConfigString(ref string configString)
+        {
+            string configBeginning = string.Format("{0},{1},", EndPointType, ID);
+            TIMP013CT_Beamforming_MicLEVEL.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicAEC.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicALC.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicNC.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicNLP.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicGATING.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicBF.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicREFGAIN.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicLED_CONTROL.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicLOCATE.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicFILTER_1.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicFILTER_2.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicFILTER_3.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicFILTER_4.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicINPUT_CHANNEL.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicEBUSS.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicUNIT.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicOUTPUT_CHANNEL.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicEXP.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicVERSION.GetEPAConfigString(configBeginning, ref configString);
+        }
+
+        /// <summary>
+        /// Overwrites configString with "&lt;endpoint type&gt;,&lt;ID&gt;".
+        /// </summary>
+        public virtual void GetEPAGroupConfigString(ref string configString)
+        {
+            configString = string.Format("{0},{1}", EndPointType, ID);
+        }
+
+        /// <summary>
+        /// The connection and link kinds the converter keys this endpoint's links by.
+        /// </summary>
+        public static class Constants
+        {
+            public enum GlinkTypes : ushort
+            {
+                Audio = 1
+            }
+
+            public enum PhysicalConnectionTypes : ushort
+            {
+                CTIn = 3
+            }
+        }
+    }
+
+    /// <summary>
+    /// Block LEVEL (number 1) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013CT_Beamforming_MicLEVEL : CEPABlock
+    {
+        public CTIMP013CT_Beamforming_MicLEVEL()
+            : base(1,
+                new CEPAParameter("TIMP013CT_Beamforming_MicLEVEL_LEVEL_GAIN", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicLEVEL_LEVEL_MUTE", 2, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN", 7, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN", 8, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicLEVEL_LEVEL_LABEL", 11, 129, typeof(string)))
+        {
+        }
+
+        public CTIMP013CT_Beamforming_MicLEVEL(CTIMP013CT_Beamforming_MicLEVEL other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013CT_Beamforming_MicLEVEL_LEVEL_GAIN
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicLEVEL_LEVEL_MUTE
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN
+        {
+            get { return GetValue<decimal>(3); }
+            set { SetValue(3, value); }
+        }
+
+        public string TIMP013CT_Beamforming_MicLEVEL_LEVEL_LABEL
+        {
+            get { return GetValue<string>(4); }
+            set { SetValue(4, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block AEC (number 2) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013CT_Beamforming_MicAEC : CEPABlock
+    {
+        public CTIMP013CT_Beamforming_MicAEC()
+            : base(2,
+                new CEPAParameter("TIMP013CT_Beamforming_MicAEC_AEC_ENABLE", 1, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013CT_Beamforming_MicAEC(CTIMP013CT_Beamforming_MicAEC other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013CT_Beamforming_MicAEC_AEC_ENABLE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block ALC (number 3) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013CT_Beamforming_MicALC : CEPABlock
+    {
+        public CTIMP013CT_Beamforming_MicALC()
+            : base(3,
+                new CEPAParameter("TIMP013CT_Beamforming_MicALC_ALC_ENABLE", 1, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013CT_Beamforming_MicALC(CTIMP013CT_Beamforming_MicALC other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013CT_Beamforming_MicALC_ALC_ENABLE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block NC (number 4) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013CT_Beamforming_MicNC : CEPABlock
+    {
+        public CTIMP013CT_Beamforming_MicNC()
+            : base(4,
+                new CEPAParameter("TIMP013CT_Beamforming_MicNC_NC_ENABLE", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicNC_NC_DEPTH", 2, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013CT_Beamforming_MicNC(CTIMP013CT_Beamforming_MicNC other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013CT_Beamforming_MicNC_NC_ENABLE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicNC_NC_DEPTH
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block NLP (number 5) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013CT_Beamforming_MicNLP : CEPABlock
+    {
+        public CTIMP013CT_Beamforming_MicNLP()
+            : base(5,
+                new CEPAParameter("TIMP013CT_Beamforming_MicNLP_NLP_SETTING", 1, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013CT_Beamforming_MicNLP(CTIMP013CT_Beamforming_MicNLP other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013CT_Beamforming_MicNLP_NLP_SETTING
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block GATING (number 6) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013CT_Beamforming_MicGATING : CEPABlock
+    {
+        public CTIMP013CT_Beamforming_MicGATING()
+            : base(6,
+                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_GROUP", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_NONE", 2, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_MODE", 3, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_CHAIRMAN", 4, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_PA_ADAPT", 5, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_ADAPT_AMB", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_AMB_LEVEL", 7, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_OFF_ATTEN", 8, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_GATE_RATIO", 9, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_HOLD_TIME", 10, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_DECAY_RATE", 11, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013CT_Beamforming_MicGATING(CTIMP013CT_Beamforming_MicGATING other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013CT_Beamforming_MicGATING_GATING_GROUP
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicGATING_GATING_NONE
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicGATING_GATING_MODE
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicGATING_GATING_CHAIRMAN
+        {
+            get { return GetValue<decimal>(3); }
+            set { SetValue(3, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicGATING_GATING_PA_ADAPT
+        {
+            get { return GetValue<decimal>(4); }
+            set { SetValue(4, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicGATING_GATING_ADAPT_AMB
+        {
+            get { return GetValue<decimal>(5); }
+            set { SetValue(5, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicGATING_GATING_AMB_LEVEL
+        {
+            get { return GetValue<decimal>(6); }
+            set { SetValue(6, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicGATING_GATING_OFF_ATTEN
+        {
+            get { return GetValue<decimal>(7); }
+            set { SetValue(7, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicGATING_GATING_GATE_RATIO
+        {
+            get { return GetValue<decimal>(8); }
+            set { SetValue(8, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicGATING_GATING_HOLD_TIME
+        {
+            get { return GetValue<decimal>(9); }
+            set { SetValue(9, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicGATING_GATING_DECAY_RATE
+        {
+            get { return GetValue<decimal>(10); }
+            set { SetValue(10, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block REFGAIN (number 8) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013CT_Beamforming_MicREFGAIN : CEPABlock
+    {
+        public CTIMP013CT_Beamforming_MicREFGAIN()
+            : base(8,
+                new CEPAParameter("TIMP013CT_Beamforming_MicREFGAIN_REFGAIN_GAIN", 1, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013CT_Beamforming_MicREFGAIN(CTIMP013CT_Beamforming_MicREFGAIN other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013CT_Beamforming_MicREFGAIN_REFGAIN_GAIN
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block LED_CONTROL (number 9) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013CT_Beamforming_MicLED_CONTROL : CEPABlock
+    {
+        public CTIMP013CT_Beamforming_MicLED_CONTROL()
+            : base(9,
+                new CEPAParameter("LED_CONTROL_MUTE_COLOR", 1, 10, typeof(decimal)),
+                new CEPAParameter("LED_CONTROL_UNMUTE_COLOR", 2, 10, typeof(decimal)),
+                new CEPAParameter("LED_CONTROL_MUTE_BRIGHTNESS", 3, 10, typeof(decimal)),
+                new CEPAParameter("LED_CONTROL_UNMUTE_BRIGHTNESS", 4, 10, typeof(decimal)),
+                new CEPAParameter("LED_CONTROL_MUTE_BLINK", 5, 10, typeof(decimal)),
+                new CEPAParameter("LED_CONTROL_UNMUTE_BLINK", 6, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013CT_Beamforming_MicLED_CONTROL(CTIMP013CT_Beamforming_MicLED_CONTROL other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal LED_CONTROL_MUTE_COLOR
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal LED_CONTROL_UNMUTE_COLOR
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal LED_CONTROL_MUTE_BRIGHTNESS
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public decimal LED_CONTROL_UNMUTE_BRIGHTNESS
+        {
+            get { return GetValue<decimal>(3); }
+            set { SetValue(3, value); }
+        }
+
+        public decimal LED_CONTROL_MUTE_BLINK
+        {
+            get { return GetValue<decimal>(4); }
+            set { SetValue(4, value); }
+        }
+
+        public decimal LED_CONTROL_UNMUTE_BLINK
+        {
+            get { return GetValue<decimal>(5); }
+            set { SetValue(5, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block LOCATE (number 10) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013CT_Beamforming_MicLOCATE : CEPABlock
+    {
+        public CTIMP013CT_Beamforming_MicLOCATE()
+            : base(10,
+                new CEPAParameter("TIMP013CT_Beamforming_MicLOCATE_LOCATE_MODE", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicLOCATE_LOCATE_TIMEOUT", 2, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicLOCATE_LOCATE_ENABLE", 3, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013CT_Beamforming_MicLOCATE(CTIMP013CT_Beamforming_MicLOCATE other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013CT_Beamforming_MicLOCATE_LOCATE_MODE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicLOCATE_LOCATE_TIMEOUT
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicLOCATE_LOCATE_ENABLE
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block FILTER_1 (number 11) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013CT_Beamforming_MicFILTER_1 : CEPABlock
+    {
+        public CTIMP013CT_Beamforming_MicFILTER_1()
+            : base(11,
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_FCY", 2, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_GAIN", 3, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE", 4, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SFT", 5, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE", 7, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013CT_Beamforming_MicFILTER_1(CTIMP013CT_Beamforming_MicFILTER_1 other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_FCY
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_GAIN
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE
+        {
+            get { return GetValue<decimal>(3); }
+            set { SetValue(3, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SFT
+        {
+            get { return GetValue<decimal>(4); }
+            set { SetValue(4, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_BW
+        {
+            get { return GetValue<decimal>(5); }
+            set { SetValue(5, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE
+        {
+            get { return GetValue<decimal>(6); }
+            set { SetValue(6, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block FILTER_4 (number 14) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013CT_Beamforming_MicFILTER_4 : CEPABlock
+    {
+        public CTIMP013CT_Beamforming_MicFILTER_4()
+            : base(14,
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_TYPE", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_FCY", 2, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_GAIN", 3, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE", 4, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SFT", 5, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE", 7, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013CT_Beamforming_MicFILTER_4(CTIMP013CT_Beamforming_MicFILTER_4 other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_TYPE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_FCY
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_GAIN
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE
+        {
+            get { return GetValue<decimal>(3); }
+            set { SetValue(3, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SFT
+        {
+            get { return GetValue<decimal>(4); }
+            set { SetValue(4, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_BW
+        {
+            get { return GetValue<decimal>(5); }
+            set { SetValue(5, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE
+        {
+            get { return GetValue<decimal>(6); }
+            set { SetValue(6, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block INPUT_CHANNEL (number 15) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013CT_Beamforming_MicINPUT_CHANNEL : CEPABlock
+    {
+        public CTIMP013CT_Beamforming_MicINPUT_CHANNEL()
+            : base(15,
+                new CEPAParameter("TIMP013CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER", 1, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013CT_Beamforming_MicINPUT_CHANNEL(CTIMP013CT_Beamforming_MicINPUT_CHANNEL other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block EBUSS (number 16) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013CT_Beamforming_MicEBUSS : CEPABlock
+    {
+        public CTIMP013CT_Beamforming_MicEBUSS()
+            : base(16,
+                new CEPAParameter("TIMP013CT_Beamforming_MicEBUSS_EBUSS_CHAN", 1, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013CT_Beamforming_MicEBUSS(CTIMP013CT_Beamforming_MicEBUSS other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013CT_Beamforming_MicEBUSS_EBUSS_CHAN
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block OUTPUT_CHANNEL (number 18) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013CT_Beamforming_MicOUTPUT_CHANNEL : CEPABlock
+    {
+        public CTIMP013CT_Beamforming_MicOUTPUT_CHANNEL()
+            : base(18,
+                new CEPAParameter("TIMP013CT_Beamforming_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER", 1, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013CT_Beamforming_MicOUTPUT_CHANNEL(CTIMP013CT_Beamforming_MicOUTPUT_CHANNEL other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013CT_Beamforming_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block EXP (number 19) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013CT_Beamforming_MicEXP : CEPABlock
+    {
+        public CTIMP013CT_Beamforming_MicEXP()
+            : base(19,
+                new CEPAParameter("TIMP013CT_Beamforming_MicEXP_EXP_SN", 1, 129, typeof(string)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicEXP_EXP_DISABLE", 9, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013CT_Beamforming_MicEXP(CTIMP013CT_Beamforming_MicEXP other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public string TIMP013CT_Beamforming_MicEXP_EXP_SN
+        {
+            get { return GetValue<string>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicEXP_EXP_DISABLE
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block VERSION (number 20) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013CT_Beamforming_MicVERSION : CEPABlock
+    {
+        public CTIMP013CT_Beamforming_MicVERSION()
+            : base(20,
+                new CEPAParameter("TIMP013CT_Beamforming_MicVERSION_VERSION_MDO", 1, 129, typeof(string)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicVERSION_VERSION_APP", 2, 129, typeof(string)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicVERSION_VERSION_FPGA", 3, 129, typeof(string)))
+        {
+        }
+
+        public CTIMP013CT_Beamforming_MicVERSION(CTIMP013CT_Beamforming_MicVERSION other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public string TIMP013CT_Beamforming_MicVERSION_VERSION_MDO
+        {
+            get { return GetValue<string>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public string TIMP013CT_Beamforming_MicVERSION_VERSION_APP
+        {
+            get { return GetValue<string>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public string TIMP013CT_Beamforming_MicVERSION_VERSION_FPGA
+        {
+            get { return GetValue<string>(2); }
+            set { SetValue(2, value); }
+        }
+
+    }
+}

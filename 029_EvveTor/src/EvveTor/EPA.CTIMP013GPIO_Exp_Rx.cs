@@ -1,0 +1,44 @@
+using System;
+
+namespace EvveTor
+{
+    /// <summary>
+    /// The version 7 endpoint TIMP013GPIO_Exp_Rx (endpoint type 31): its ID, label and blocks.
+    /// Its config lines read "31,&lt;ID&gt;,&lt;block&gt;,&lt;parameter&gt;,&lt;value&gt;".
+    /// </summary>
+    public class CTIMP013GPIO_Exp_Rx
+    {
+        public const ushort EndPointType = 31;
+
+        public uint ID { get; set; }
+
+        public string RmrLabel { get; set; } = string.Empty;
+
+
+
+        public virtual void GetEPAConfigString(ref string configString)
+        {
+            string configBeginning = string.Format("{0},{1},", EndPointType, ID);
+
+        }
+
+        /// <summary>
+        /// Overwrites configString with "&lt;endpoint type&gt;,&lt;ID&gt;".
+        /// </summary>
+        public virtual void GetEPAGroupConfigString(ref string configString)
+        {
+            configString = string.Format("{0},{1}", EndPointType, ID);
+        }
+
+        /// <summary>
+        /// The connection and link kinds the converter keys this endpoint's links by.
+        /// </summary>
+        public static class Constants
+        {
+            public enum PhysicalConnectionTypes : ushort
+            {
+                GpioIn = 1
+            }
+        }
+    }
+}
