@@ -5020,6 +5020,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("EqFilter", 0x29000300, 0m);
         }
 
         public CEQBand(CEQBand other) : this()
@@ -5052,6 +5053,16 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal EqFilter
+        {
+            get { return Get<decimal>("EqFilter"); }
+            set { Set("EqFilter", value); }
+        }
+
+        public static UInt32 EqFilter_PropertyID
+        {
+            get { return 0x29000300; }
         }
     }
 

@@ -16,9 +16,9 @@ namespace EvveTor
 
         public CHUD001HMicrophoneLEVEL HUD001HMicrophoneLEVEL { get; set; } = new CHUD001HMicrophoneLEVEL();
         public CHUD001HMicrophoneAEC HUD001HMicrophoneAEC { get; set; } = new CHUD001HMicrophoneAEC();
+        public CHUD001HMicrophoneNC HUD001HMicrophoneNC { get; set; } = new CHUD001HMicrophoneNC();
         public CHUD001HMicrophoneAGC HUD001HMicrophoneAGC { get; set; } = new CHUD001HMicrophoneAGC();
         public CHUD001HMicrophoneAGC_ALC HUD001HMicrophoneAGC_ALC { get; set; } = new CHUD001HMicrophoneAGC_ALC();
-        public CHUD001HMicrophoneNC HUD001HMicrophoneNC { get; set; } = new CHUD001HMicrophoneNC();
         public CHUD001HMicrophoneGATING HUD001HMicrophoneGATING { get; set; } = new CHUD001HMicrophoneGATING();
         public CHUD001HMicrophoneFILTER_1 HUD001HMicrophoneFILTER_1 { get; set; } = new CHUD001HMicrophoneFILTER_1();
         public CHUD001HMicrophoneFILTER_2 HUD001HMicrophoneFILTER_2 { get; set; } = new CHUD001HMicrophoneFILTER_2();
@@ -32,9 +32,9 @@ namespace EvveTor
             string configBeginning = string.Format("{0},{1},", EndPointType, ID);
             HUD001HMicrophoneLEVEL.GetEPAConfigString(configBeginning, ref configString);
             HUD001HMicrophoneAEC.GetEPAConfigString(configBeginning, ref configString);
+            HUD001HMicrophoneNC.GetEPAConfigString(configBeginning, ref configString);
             HUD001HMicrophoneAGC.GetEPAConfigString(configBeginning, ref configString);
             HUD001HMicrophoneAGC_ALC.GetEPAConfigString(configBeginning, ref configString);
-            HUD001HMicrophoneNC.GetEPAConfigString(configBeginning, ref configString);
             HUD001HMicrophoneGATING.GetEPAConfigString(configBeginning, ref configString);
             HUD001HMicrophoneFILTER_1.GetEPAConfigString(configBeginning, ref configString);
             HUD001HMicrophoneFILTER_2.GetEPAConfigString(configBeginning, ref configString);
@@ -62,11 +62,11 @@ namespace EvveTor
             : base(1,
                 new CEPAParameter("HUD001HMicrophoneLEVEL_LEVEL_GAIN_FINE", 1, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HMicrophoneLEVEL_LEVEL_MUTE", 2, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HMicrophoneLEVEL_LEVEL_PHAN_PWR", 5, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HMicrophoneLEVEL_LEVEL_GAIN_COARSE", 6, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HMicrophoneLEVEL_LEVEL_PHAN_PWR", 3, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HMicrophoneLEVEL_LEVEL_GAIN_COARSE", 4, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HMicrophoneLEVEL_LEVEL_MAX_GAIN", 7, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HMicrophoneLEVEL_LEVEL_MIN_GAIN", 8, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HMicrophoneLEVEL_LEVEL_LABEL", 11, 129, typeof(string)))
+                new CEPAParameter("HUD001HMicrophoneLEVEL_LEVEL_LABEL", 10, 129, typeof(string)))
         {
         }
 
@@ -167,83 +167,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block AGC (number 3) of the version 7 endpoint HUD001HMicrophone.
-    /// </summary>
-    public class CHUD001HMicrophoneAGC : CEPABlock
-    {
-        public CHUD001HMicrophoneAGC()
-            : base(3,
-                new CEPAParameter("HUD001HMicrophoneAGC_AGC_GAIN", 2, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HMicrophoneAGC_AGC_THRESHOLD", 3, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HMicrophoneAGC_AGC_TARGET_LEVEL", 4, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HMicrophoneAGC_AGC_RESPONSE_TIME", 5, 10, typeof(decimal)))
-        {
-        }
-
-        public CHUD001HMicrophoneAGC(CHUD001HMicrophoneAGC other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal HUD001HMicrophoneAGC_AGC_GAIN
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal HUD001HMicrophoneAGC_AGC_THRESHOLD
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-        public decimal HUD001HMicrophoneAGC_AGC_TARGET_LEVEL
-        {
-            get { return GetValue<decimal>(2); }
-            set { SetValue(2, value); }
-        }
-
-        public decimal HUD001HMicrophoneAGC_AGC_RESPONSE_TIME
-        {
-            get { return GetValue<decimal>(3); }
-            set { SetValue(3, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block AGC_ALC (number 4) of the version 7 endpoint HUD001HMicrophone.
-    /// </summary>
-    public class CHUD001HMicrophoneAGC_ALC : CEPABlock
-    {
-        public CHUD001HMicrophoneAGC_ALC()
-            : base(4,
-                new CEPAParameter("HUD001HMicrophoneAGC_ALC_AGC_ALC_MODE", 2, 10, typeof(decimal)))
-        {
-        }
-
-        public CHUD001HMicrophoneAGC_ALC(CHUD001HMicrophoneAGC_ALC other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal HUD001HMicrophoneAGC_ALC_AGC_ALC_MODE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block NC (number 5) of the version 7 endpoint HUD001HMicrophone.
+    /// Block NC (number 3) of the version 7 endpoint HUD001HMicrophone.
     /// </summary>
     public class CHUD001HMicrophoneNC : CEPABlock
     {
         public CHUD001HMicrophoneNC()
-            : base(5,
+            : base(3,
                 new CEPAParameter("HUD001HMicrophoneNC_NC_ENABLE", 1, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HMicrophoneNC_NC_DEPTH", 2, 10, typeof(decimal)))
         {
@@ -265,6 +194,77 @@ namespace EvveTor
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block AGC (number 4) of the version 7 endpoint HUD001HMicrophone.
+    /// </summary>
+    public class CHUD001HMicrophoneAGC : CEPABlock
+    {
+        public CHUD001HMicrophoneAGC()
+            : base(4,
+                new CEPAParameter("HUD001HMicrophoneAGC_AGC_GAIN", 1, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HMicrophoneAGC_AGC_TARGET_LEVEL", 2, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HMicrophoneAGC_AGC_RESPONSE_TIME", 3, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HMicrophoneAGC_AGC_THRESHOLD", 4, 10, typeof(decimal)))
+        {
+        }
+
+        public CHUD001HMicrophoneAGC(CHUD001HMicrophoneAGC other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal HUD001HMicrophoneAGC_AGC_GAIN
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal HUD001HMicrophoneAGC_AGC_TARGET_LEVEL
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal HUD001HMicrophoneAGC_AGC_RESPONSE_TIME
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public decimal HUD001HMicrophoneAGC_AGC_THRESHOLD
+        {
+            get { return GetValue<decimal>(3); }
+            set { SetValue(3, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block AGC_ALC (number 5) of the version 7 endpoint HUD001HMicrophone.
+    /// </summary>
+    public class CHUD001HMicrophoneAGC_ALC : CEPABlock
+    {
+        public CHUD001HMicrophoneAGC_ALC()
+            : base(5,
+                new CEPAParameter("HUD001HMicrophoneAGC_ALC_AGC_ALC_MODE", 1, 10, typeof(decimal)))
+        {
+        }
+
+        public CHUD001HMicrophoneAGC_ALC(CHUD001HMicrophoneAGC_ALC other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal HUD001HMicrophoneAGC_ALC_AGC_ALC_MODE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
         }
 
     }
@@ -664,10 +664,10 @@ namespace EvveTor
     {
         public CHUD001HMicrophoneSIG_GEN()
             : base(12,
-                new CEPAParameter("HUD001HMicrophoneSIG_GEN_SIG_GEN_ENABLE", 5, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HMicrophoneSIG_GEN_SIG_GEN_FCY", 6, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HMicrophoneSIG_GEN_SIG_GEN_GAIN", 7, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HMicrophoneSIG_GEN_SIG_GEN_TYPE", 8, 10, typeof(decimal)))
+                new CEPAParameter("HUD001HMicrophoneSIG_GEN_SIG_GEN_TYPE", 1, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HMicrophoneSIG_GEN_SIG_GEN_FCY", 2, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HMicrophoneSIG_GEN_SIG_GEN_ENABLE", 3, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HMicrophoneSIG_GEN_SIG_GEN_GAIN", 4, 10, typeof(decimal)))
         {
         }
 
@@ -677,7 +677,7 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal HUD001HMicrophoneSIG_GEN_SIG_GEN_ENABLE
+        public decimal HUD001HMicrophoneSIG_GEN_SIG_GEN_TYPE
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
@@ -689,13 +689,13 @@ namespace EvveTor
             set { SetValue(1, value); }
         }
 
-        public decimal HUD001HMicrophoneSIG_GEN_SIG_GEN_GAIN
+        public decimal HUD001HMicrophoneSIG_GEN_SIG_GEN_ENABLE
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal HUD001HMicrophoneSIG_GEN_SIG_GEN_TYPE
+        public decimal HUD001HMicrophoneSIG_GEN_SIG_GEN_GAIN
         {
             get { return GetValue<decimal>(3); }
             set { SetValue(3, value); }

@@ -15,16 +15,16 @@ namespace EvveTor
         public string RmrLabel { get; set; } = string.Empty;
 
         public CHUD001HOutput_LineLEVEL HUD001HOutput_LineLEVEL { get; set; } = new CHUD001HOutput_LineLEVEL();
-        public CHUD001HOutput_LineLIMITER HUD001HOutput_LineLIMITER { get; set; } = new CHUD001HOutput_LineLIMITER();
         public CHUD001HOutput_LineGRAPHICEQ HUD001HOutput_LineGRAPHICEQ { get; set; } = new CHUD001HOutput_LineGRAPHICEQ();
+        public CHUD001HOutput_LineLIMITER HUD001HOutput_LineLIMITER { get; set; } = new CHUD001HOutput_LineLIMITER();
         public CHUD001HOutput_LineEBUSS HUD001HOutput_LineEBUSS { get; set; } = new CHUD001HOutput_LineEBUSS();
 
         public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", EndPointType, ID);
             HUD001HOutput_LineLEVEL.GetEPAConfigString(configBeginning, ref configString);
-            HUD001HOutput_LineLIMITER.GetEPAConfigString(configBeginning, ref configString);
             HUD001HOutput_LineGRAPHICEQ.GetEPAConfigString(configBeginning, ref configString);
+            HUD001HOutput_LineLIMITER.GetEPAConfigString(configBeginning, ref configString);
             HUD001HOutput_LineEBUSS.GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -49,7 +49,7 @@ namespace EvveTor
                 new CEPAParameter("HUD001HOutput_LineLEVEL_LEVEL_POLARITY", 3, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HOutput_LineLEVEL_LEVEL_MAX_GAIN", 7, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HOutput_LineLEVEL_LEVEL_MIN_GAIN", 8, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HOutput_LineLEVEL_LEVEL_LABEL", 11, 129, typeof(string)))
+                new CEPAParameter("HUD001HOutput_LineLEVEL_LEVEL_LABEL", 10, 129, typeof(string)))
         {
         }
 
@@ -98,44 +98,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block LIMITER (number 2) of the version 7 endpoint HUD001HOutput_Line.
-    /// </summary>
-    public class CHUD001HOutput_LineLIMITER : CEPABlock
-    {
-        public CHUD001HOutput_LineLIMITER()
-            : base(2,
-                new CEPAParameter("HUD001HOutput_LineLIMITER_LIMITER_ENABLE", 1, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HOutput_LineLIMITER_LIMITER_THRESHOLD", 2, 10, typeof(decimal)))
-        {
-        }
-
-        public CHUD001HOutput_LineLIMITER(CHUD001HOutput_LineLIMITER other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal HUD001HOutput_LineLIMITER_LIMITER_ENABLE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal HUD001HOutput_LineLIMITER_LIMITER_THRESHOLD
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block GRAPHICEQ (number 3) of the version 7 endpoint HUD001HOutput_Line.
+    /// Block GRAPHICEQ (number 6) of the version 7 endpoint HUD001HOutput_Line.
     /// </summary>
     public class CHUD001HOutput_LineGRAPHICEQ : CEPABlock
     {
         public CHUD001HOutput_LineGRAPHICEQ()
-            : base(3,
+            : base(6,
                 new CEPAParameter("HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_ENABLE", 1, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_1", 2, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_2", 3, 10, typeof(decimal)),
@@ -220,6 +188,38 @@ namespace EvveTor
         {
             get { return GetValue<decimal>(10); }
             set { SetValue(10, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block LIMITER (number 7) of the version 7 endpoint HUD001HOutput_Line.
+    /// </summary>
+    public class CHUD001HOutput_LineLIMITER : CEPABlock
+    {
+        public CHUD001HOutput_LineLIMITER()
+            : base(7,
+                new CEPAParameter("HUD001HOutput_LineLIMITER_LIMITER_ENABLE", 1, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HOutput_LineLIMITER_LIMITER_THRESHOLD", 2, 10, typeof(decimal)))
+        {
+        }
+
+        public CHUD001HOutput_LineLIMITER(CHUD001HOutput_LineLIMITER other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal HUD001HOutput_LineLIMITER_LIMITER_ENABLE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal HUD001HOutput_LineLIMITER_LIMITER_THRESHOLD
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
         }
 
     }

@@ -15,6 +15,7 @@ namespace EvveTor
         public string RmrLabel { get; set; } = string.Empty;
 
         public CHUD001HProcessingLEVEL HUD001HProcessingLEVEL { get; set; } = new CHUD001HProcessingLEVEL();
+        public CHUD001HProcessingDELAY HUD001HProcessingDELAY { get; set; } = new CHUD001HProcessingDELAY();
         public CHUD001HProcessingFILTER_1 HUD001HProcessingFILTER_1 { get; set; } = new CHUD001HProcessingFILTER_1();
         public CHUD001HProcessingFILTER_2 HUD001HProcessingFILTER_2 { get; set; } = new CHUD001HProcessingFILTER_2();
         public CHUD001HProcessingFILTER_3 HUD001HProcessingFILTER_3 { get; set; } = new CHUD001HProcessingFILTER_3();
@@ -30,12 +31,12 @@ namespace EvveTor
         public CHUD001HProcessingFILTER_13 HUD001HProcessingFILTER_13 { get; set; } = new CHUD001HProcessingFILTER_13();
         public CHUD001HProcessingFILTER_14 HUD001HProcessingFILTER_14 { get; set; } = new CHUD001HProcessingFILTER_14();
         public CHUD001HProcessingFILTER_15 HUD001HProcessingFILTER_15 { get; set; } = new CHUD001HProcessingFILTER_15();
-        public CHUD001HProcessingDELAY HUD001HProcessingDELAY { get; set; } = new CHUD001HProcessingDELAY();
 
         public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", EndPointType, ID);
             HUD001HProcessingLEVEL.GetEPAConfigString(configBeginning, ref configString);
+            HUD001HProcessingDELAY.GetEPAConfigString(configBeginning, ref configString);
             HUD001HProcessingFILTER_1.GetEPAConfigString(configBeginning, ref configString);
             HUD001HProcessingFILTER_2.GetEPAConfigString(configBeginning, ref configString);
             HUD001HProcessingFILTER_3.GetEPAConfigString(configBeginning, ref configString);
@@ -51,7 +52,6 @@ namespace EvveTor
             HUD001HProcessingFILTER_13.GetEPAConfigString(configBeginning, ref configString);
             HUD001HProcessingFILTER_14.GetEPAConfigString(configBeginning, ref configString);
             HUD001HProcessingFILTER_15.GetEPAConfigString(configBeginning, ref configString);
-            HUD001HProcessingDELAY.GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -72,9 +72,9 @@ namespace EvveTor
             : base(1,
                 new CEPAParameter("HUD001HProcessingLEVEL_LEVEL_GAIN", 1, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingLEVEL_LEVEL_MUTE", 2, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingLEVEL_LEVEL_MAX_GAIN", 7, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingLEVEL_LEVEL_MIN_GAIN", 8, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingLEVEL_LEVEL_LABEL", 11, 129, typeof(string)))
+                new CEPAParameter("HUD001HProcessingLEVEL_LEVEL_MAX_GAIN", 6, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HProcessingLEVEL_LEVEL_MIN_GAIN", 7, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HProcessingLEVEL_LEVEL_LABEL", 8, 129, typeof(string)))
         {
         }
 
@@ -117,12 +117,44 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_1 (number 2) of the version 7 endpoint HUD001HProcessing.
+    /// Block DELAY (number 2) of the version 7 endpoint HUD001HProcessing.
+    /// </summary>
+    public class CHUD001HProcessingDELAY : CEPABlock
+    {
+        public CHUD001HProcessingDELAY()
+            : base(2,
+                new CEPAParameter("HUD001HProcessingDELAY_DELAY_ENABLE", 1, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HProcessingDELAY_DELAY_VALUE", 2, 10, typeof(decimal)))
+        {
+        }
+
+        public CHUD001HProcessingDELAY(CHUD001HProcessingDELAY other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal HUD001HProcessingDELAY_DELAY_ENABLE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal HUD001HProcessingDELAY_DELAY_VALUE
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block FILTER_1 (number 4) of the version 7 endpoint HUD001HProcessing.
     /// </summary>
     public class CHUD001HProcessingFILTER_1 : CEPABlock
     {
         public CHUD001HProcessingFILTER_1()
-            : base(2,
+            : base(4,
                 new CEPAParameter("HUD001HProcessingFILTER_1_FILTER_1_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_1_FILTER_1_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_1_FILTER_1_GAIN", 3, 10, typeof(decimal)),
@@ -184,12 +216,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_2 (number 3) of the version 7 endpoint HUD001HProcessing.
+    /// Block FILTER_2 (number 5) of the version 7 endpoint HUD001HProcessing.
     /// </summary>
     public class CHUD001HProcessingFILTER_2 : CEPABlock
     {
         public CHUD001HProcessingFILTER_2()
-            : base(3,
+            : base(5,
                 new CEPAParameter("HUD001HProcessingFILTER_2_FILTER_2_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_2_FILTER_2_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_2_FILTER_2_GAIN", 3, 10, typeof(decimal)),
@@ -251,12 +283,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_3 (number 4) of the version 7 endpoint HUD001HProcessing.
+    /// Block FILTER_3 (number 6) of the version 7 endpoint HUD001HProcessing.
     /// </summary>
     public class CHUD001HProcessingFILTER_3 : CEPABlock
     {
         public CHUD001HProcessingFILTER_3()
-            : base(4,
+            : base(6,
                 new CEPAParameter("HUD001HProcessingFILTER_3_FILTER_3_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_3_FILTER_3_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_3_FILTER_3_GAIN", 3, 10, typeof(decimal)),
@@ -318,12 +350,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_4 (number 5) of the version 7 endpoint HUD001HProcessing.
+    /// Block FILTER_4 (number 7) of the version 7 endpoint HUD001HProcessing.
     /// </summary>
     public class CHUD001HProcessingFILTER_4 : CEPABlock
     {
         public CHUD001HProcessingFILTER_4()
-            : base(5,
+            : base(7,
                 new CEPAParameter("HUD001HProcessingFILTER_4_FILTER_4_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_4_FILTER_4_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_4_FILTER_4_GAIN", 3, 10, typeof(decimal)),
@@ -385,12 +417,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_5 (number 6) of the version 7 endpoint HUD001HProcessing.
+    /// Block FILTER_5 (number 8) of the version 7 endpoint HUD001HProcessing.
     /// </summary>
     public class CHUD001HProcessingFILTER_5 : CEPABlock
     {
         public CHUD001HProcessingFILTER_5()
-            : base(6,
+            : base(8,
                 new CEPAParameter("HUD001HProcessingFILTER_5_FILTER_5_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_5_FILTER_5_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_5_FILTER_5_GAIN", 3, 10, typeof(decimal)),
@@ -452,12 +484,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_6 (number 7) of the version 7 endpoint HUD001HProcessing.
+    /// Block FILTER_6 (number 9) of the version 7 endpoint HUD001HProcessing.
     /// </summary>
     public class CHUD001HProcessingFILTER_6 : CEPABlock
     {
         public CHUD001HProcessingFILTER_6()
-            : base(7,
+            : base(9,
                 new CEPAParameter("HUD001HProcessingFILTER_6_FILTER_6_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_6_FILTER_6_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_6_FILTER_6_GAIN", 3, 10, typeof(decimal)),
@@ -519,12 +551,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_7 (number 8) of the version 7 endpoint HUD001HProcessing.
+    /// Block FILTER_7 (number 10) of the version 7 endpoint HUD001HProcessing.
     /// </summary>
     public class CHUD001HProcessingFILTER_7 : CEPABlock
     {
         public CHUD001HProcessingFILTER_7()
-            : base(8,
+            : base(10,
                 new CEPAParameter("HUD001HProcessingFILTER_7_FILTER_7_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_7_FILTER_7_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_7_FILTER_7_GAIN", 3, 10, typeof(decimal)),
@@ -586,12 +618,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_8 (number 9) of the version 7 endpoint HUD001HProcessing.
+    /// Block FILTER_8 (number 11) of the version 7 endpoint HUD001HProcessing.
     /// </summary>
     public class CHUD001HProcessingFILTER_8 : CEPABlock
     {
         public CHUD001HProcessingFILTER_8()
-            : base(9,
+            : base(11,
                 new CEPAParameter("HUD001HProcessingFILTER_8_FILTER_8_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_8_FILTER_8_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_8_FILTER_8_GAIN", 3, 10, typeof(decimal)),
@@ -653,12 +685,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_9 (number 10) of the version 7 endpoint HUD001HProcessing.
+    /// Block FILTER_9 (number 12) of the version 7 endpoint HUD001HProcessing.
     /// </summary>
     public class CHUD001HProcessingFILTER_9 : CEPABlock
     {
         public CHUD001HProcessingFILTER_9()
-            : base(10,
+            : base(12,
                 new CEPAParameter("HUD001HProcessingFILTER_9_FILTER_9_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_9_FILTER_9_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_9_FILTER_9_GAIN", 3, 10, typeof(decimal)),
@@ -720,12 +752,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_10 (number 11) of the version 7 endpoint HUD001HProcessing.
+    /// Block FILTER_10 (number 13) of the version 7 endpoint HUD001HProcessing.
     /// </summary>
     public class CHUD001HProcessingFILTER_10 : CEPABlock
     {
         public CHUD001HProcessingFILTER_10()
-            : base(11,
+            : base(13,
                 new CEPAParameter("HUD001HProcessingFILTER_10_FILTER_10_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_10_FILTER_10_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_10_FILTER_10_GAIN", 3, 10, typeof(decimal)),
@@ -787,12 +819,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_11 (number 12) of the version 7 endpoint HUD001HProcessing.
+    /// Block FILTER_11 (number 14) of the version 7 endpoint HUD001HProcessing.
     /// </summary>
     public class CHUD001HProcessingFILTER_11 : CEPABlock
     {
         public CHUD001HProcessingFILTER_11()
-            : base(12,
+            : base(14,
                 new CEPAParameter("HUD001HProcessingFILTER_11_FILTER_11_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_11_FILTER_11_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_11_FILTER_11_GAIN", 3, 10, typeof(decimal)),
@@ -854,12 +886,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_12 (number 13) of the version 7 endpoint HUD001HProcessing.
+    /// Block FILTER_12 (number 15) of the version 7 endpoint HUD001HProcessing.
     /// </summary>
     public class CHUD001HProcessingFILTER_12 : CEPABlock
     {
         public CHUD001HProcessingFILTER_12()
-            : base(13,
+            : base(15,
                 new CEPAParameter("HUD001HProcessingFILTER_12_FILTER_12_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_12_FILTER_12_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_12_FILTER_12_GAIN", 3, 10, typeof(decimal)),
@@ -921,12 +953,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_13 (number 14) of the version 7 endpoint HUD001HProcessing.
+    /// Block FILTER_13 (number 16) of the version 7 endpoint HUD001HProcessing.
     /// </summary>
     public class CHUD001HProcessingFILTER_13 : CEPABlock
     {
         public CHUD001HProcessingFILTER_13()
-            : base(14,
+            : base(16,
                 new CEPAParameter("HUD001HProcessingFILTER_13_FILTER_13_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_13_FILTER_13_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_13_FILTER_13_GAIN", 3, 10, typeof(decimal)),
@@ -988,12 +1020,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_14 (number 15) of the version 7 endpoint HUD001HProcessing.
+    /// Block FILTER_14 (number 17) of the version 7 endpoint HUD001HProcessing.
     /// </summary>
     public class CHUD001HProcessingFILTER_14 : CEPABlock
     {
         public CHUD001HProcessingFILTER_14()
-            : base(15,
+            : base(17,
                 new CEPAParameter("HUD001HProcessingFILTER_14_FILTER_14_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_14_FILTER_14_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_14_FILTER_14_GAIN", 3, 10, typeof(decimal)),
@@ -1055,12 +1087,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_15 (number 16) of the version 7 endpoint HUD001HProcessing.
+    /// Block FILTER_15 (number 18) of the version 7 endpoint HUD001HProcessing.
     /// </summary>
     public class CHUD001HProcessingFILTER_15 : CEPABlock
     {
         public CHUD001HProcessingFILTER_15()
-            : base(16,
+            : base(18,
                 new CEPAParameter("HUD001HProcessingFILTER_15_FILTER_15_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_15_FILTER_15_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HProcessingFILTER_15_FILTER_15_GAIN", 3, 10, typeof(decimal)),
@@ -1117,38 +1149,6 @@ namespace EvveTor
         {
             get { return GetValue<decimal>(6); }
             set { SetValue(6, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block DELAY (number 17) of the version 7 endpoint HUD001HProcessing.
-    /// </summary>
-    public class CHUD001HProcessingDELAY : CEPABlock
-    {
-        public CHUD001HProcessingDELAY()
-            : base(17,
-                new CEPAParameter("HUD001HProcessingDELAY_DELAY_ENABLE", 1, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingDELAY_DELAY_VALUE", 2, 10, typeof(decimal)))
-        {
-        }
-
-        public CHUD001HProcessingDELAY(CHUD001HProcessingDELAY other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal HUD001HProcessingDELAY_DELAY_ENABLE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal HUD001HProcessingDELAY_DELAY_VALUE
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
         }
 
     }

@@ -15,16 +15,16 @@ namespace EvveTor
         public string RmrLabel { get; set; } = string.Empty;
 
         public CHUD001HSpeakerLEVEL HUD001HSpeakerLEVEL { get; set; } = new CHUD001HSpeakerLEVEL();
-        public CHUD001HSpeakerLIMITER HUD001HSpeakerLIMITER { get; set; } = new CHUD001HSpeakerLIMITER();
         public CHUD001HSpeakerGRAPHICEQ HUD001HSpeakerGRAPHICEQ { get; set; } = new CHUD001HSpeakerGRAPHICEQ();
+        public CHUD001HSpeakerLIMITER HUD001HSpeakerLIMITER { get; set; } = new CHUD001HSpeakerLIMITER();
         public CHUD001HSpeakerEBUSS HUD001HSpeakerEBUSS { get; set; } = new CHUD001HSpeakerEBUSS();
 
         public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", EndPointType, ID);
             HUD001HSpeakerLEVEL.GetEPAConfigString(configBeginning, ref configString);
-            HUD001HSpeakerLIMITER.GetEPAConfigString(configBeginning, ref configString);
             HUD001HSpeakerGRAPHICEQ.GetEPAConfigString(configBeginning, ref configString);
+            HUD001HSpeakerLIMITER.GetEPAConfigString(configBeginning, ref configString);
             HUD001HSpeakerEBUSS.GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -49,7 +49,7 @@ namespace EvveTor
                 new CEPAParameter("HUD001HSpeakerLEVEL_LEVEL_POLARITY", 3, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HSpeakerLEVEL_LEVEL_MAX_GAIN", 7, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HSpeakerLEVEL_LEVEL_MIN_GAIN", 8, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HSpeakerLEVEL_LEVEL_LABEL", 11, 129, typeof(string)))
+                new CEPAParameter("HUD001HSpeakerLEVEL_LEVEL_LABEL", 10, 129, typeof(string)))
         {
         }
 
@@ -98,44 +98,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block LIMITER (number 2) of the version 7 endpoint HUD001HSpeaker.
-    /// </summary>
-    public class CHUD001HSpeakerLIMITER : CEPABlock
-    {
-        public CHUD001HSpeakerLIMITER()
-            : base(2,
-                new CEPAParameter("HUD001HSpeakerLIMITER_LIMITER_ENABLE", 1, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HSpeakerLIMITER_LIMITER_THRESHOLD", 2, 10, typeof(decimal)))
-        {
-        }
-
-        public CHUD001HSpeakerLIMITER(CHUD001HSpeakerLIMITER other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal HUD001HSpeakerLIMITER_LIMITER_ENABLE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal HUD001HSpeakerLIMITER_LIMITER_THRESHOLD
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block GRAPHICEQ (number 3) of the version 7 endpoint HUD001HSpeaker.
+    /// Block GRAPHICEQ (number 6) of the version 7 endpoint HUD001HSpeaker.
     /// </summary>
     public class CHUD001HSpeakerGRAPHICEQ : CEPABlock
     {
         public CHUD001HSpeakerGRAPHICEQ()
-            : base(3,
+            : base(6,
                 new CEPAParameter("HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_ENABLE", 1, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1", 2, 10, typeof(decimal)),
                 new CEPAParameter("HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2", 3, 10, typeof(decimal)),
@@ -220,6 +188,38 @@ namespace EvveTor
         {
             get { return GetValue<decimal>(10); }
             set { SetValue(10, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block LIMITER (number 7) of the version 7 endpoint HUD001HSpeaker.
+    /// </summary>
+    public class CHUD001HSpeakerLIMITER : CEPABlock
+    {
+        public CHUD001HSpeakerLIMITER()
+            : base(7,
+                new CEPAParameter("HUD001HSpeakerLIMITER_LIMITER_ENABLE", 1, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HSpeakerLIMITER_LIMITER_THRESHOLD", 2, 10, typeof(decimal)))
+        {
+        }
+
+        public CHUD001HSpeakerLIMITER(CHUD001HSpeakerLIMITER other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal HUD001HSpeakerLIMITER_LIMITER_ENABLE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal HUD001HSpeakerLIMITER_LIMITER_THRESHOLD
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
         }
 
     }

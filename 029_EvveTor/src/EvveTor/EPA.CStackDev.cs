@@ -47,25 +47,25 @@ namespace EvveTor
                 case 1:
                     StackDevSYSTEM.GetEPAMacroString(prefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case 2:
+                case 9:
                     StackDevADMIN.GetEPAMacroString(prefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case 3:
+                case 0:
                     StackDevCLOCK.GetEPAMacroString(prefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case 4:
+                case 7:
                     StackDevDISCOVERY.GetEPAMacroString(prefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case 5:
+                case 6:
                     StackDevLOCATION.GetEPAMacroString(prefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case 6:
+                case 2:
                     StackDevNOTIFICATION.GetEPAMacroString(prefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case 7:
+                case 8:
                     StackDevSMTP.GetEPAMacroString(prefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case 8:
+                case 10:
                     StackDevSNMP_MGR.GetEPAMacroString(prefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
             }
@@ -147,12 +147,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block ADMIN (number 2) of the version 7 stack.
+    /// Block ADMIN (number 9) of the version 7 stack.
     /// </summary>
     public class CStackDevADMIN : CEPABlock
     {
         public CStackDevADMIN()
-            : base(2,
+            : base(9,
                 new CEPAParameter("ADMIN_PASSWORD", 1, 129, typeof(string)),
                 new CEPAParameter("ADMIN_USERNAME", 2, 129, typeof(string)),
                 new CEPAParameter("GetEPAConfigString", 3, 10, typeof(decimal)),
@@ -193,12 +193,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block CLOCK (number 3) of the version 7 stack.
+    /// Block CLOCK (number 0) of the version 7 stack.
     /// </summary>
     public class CStackDevCLOCK : CEPABlock
     {
         public CStackDevCLOCK()
-            : base(3,
+            : base(0,
                 new CEPAParameter("CLOCK_DAYLIGHT_SAVING", 1, 10, typeof(decimal)),
                 new CEPAParameter("CLOCK_NTP_ENABLE", 2, 10, typeof(decimal)),
                 new CEPAParameter("CLOCK_NTP_IP1", 3, 10, typeof(decimal)),
@@ -267,12 +267,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block DISCOVERY (number 4) of the version 7 stack.
+    /// Block DISCOVERY (number 7) of the version 7 stack.
     /// </summary>
     public class CStackDevDISCOVERY : CEPABlock
     {
         public CStackDevDISCOVERY()
-            : base(4,
+            : base(7,
                 new CEPAParameter("DISCOVERY_ID", 1, 10, typeof(decimal)),
                 new CEPAParameter("DISCOVERY_VIRTUAL_ID", 2, 10, typeof(decimal)),
                 new CEPAParameter("GetEPAConfigString", 3, 10, typeof(decimal)),
@@ -313,12 +313,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block LOCATION (number 5) of the version 7 stack.
+    /// Block LOCATION (number 6) of the version 7 stack.
     /// </summary>
     public class CStackDevLOCATION : CEPABlock
     {
         public CStackDevLOCATION()
-            : base(5,
+            : base(6,
                 new CEPAParameter("GetEPAConfigString", 1, 10, typeof(decimal)),
                 new CEPAParameter("GetEPAMacroString", 2, 10, typeof(decimal)),
                 new CEPAParameter("LOCATION_BUILDING", 3, 10, typeof(decimal)),
@@ -401,12 +401,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block NOTIFICATION (number 6) of the version 7 stack.
+    /// Block NOTIFICATION (number 2) of the version 7 stack.
     /// </summary>
     public class CStackDevNOTIFICATION : CEPABlock
     {
         public CStackDevNOTIFICATION()
-            : base(6,
+            : base(2,
                 new CEPAParameter("GetEPAConfigString", 1, 10, typeof(decimal)),
                 new CEPAParameter("GetEPAMacroString", 2, 10, typeof(decimal)),
                 new CEPAParameter("NOTIFICATION_HW_RESYNC", 3, 10, typeof(decimal)),
@@ -447,12 +447,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block SMTP (number 7) of the version 7 stack.
+    /// Block SMTP (number 8) of the version 7 stack.
     /// </summary>
     public class CStackDevSMTP : CEPABlock
     {
         public CStackDevSMTP()
-            : base(7,
+            : base(8,
                 new CEPAParameter("GetEPAConfigString", 1, 10, typeof(decimal)),
                 new CEPAParameter("GetEPAMacroString", 2, 10, typeof(decimal)),
                 new CEPAParameter("SMTP_EMAIL_GROUP", 3, 10, typeof(decimal)),
@@ -500,12 +500,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block SNMP_MGR (number 8) of the version 7 stack.
+    /// Block SNMP_MGR (number 10) of the version 7 stack.
     /// </summary>
     public class CStackDevSNMP_MGR : CEPABlock
     {
         public CStackDevSNMP_MGR()
-            : base(8,
+            : base(10,
                 new CEPAParameter("GetEPAConfigString", 1, 10, typeof(decimal)),
                 new CEPAParameter("GetEPAMacroString", 2, 10, typeof(decimal)),
                 new CEPAParameter("SNMP_MGR_IP", 3, 129, typeof(string)),

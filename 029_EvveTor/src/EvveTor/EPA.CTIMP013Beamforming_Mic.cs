@@ -15,43 +15,43 @@ namespace EvveTor
         public string RmrLabel { get; set; } = string.Empty;
 
         public CTIMP013Beamforming_MicLEVEL TIMP013Beamforming_MicLEVEL { get; set; } = new CTIMP013Beamforming_MicLEVEL();
-        public CTIMP013Beamforming_MicAEC TIMP013Beamforming_MicAEC { get; set; } = new CTIMP013Beamforming_MicAEC();
-        public CTIMP013Beamforming_MicALC TIMP013Beamforming_MicALC { get; set; } = new CTIMP013Beamforming_MicALC();
         public CTIMP013Beamforming_MicNC TIMP013Beamforming_MicNC { get; set; } = new CTIMP013Beamforming_MicNC();
+        public CTIMP013Beamforming_MicALC TIMP013Beamforming_MicALC { get; set; } = new CTIMP013Beamforming_MicALC();
         public CTIMP013Beamforming_MicNLP TIMP013Beamforming_MicNLP { get; set; } = new CTIMP013Beamforming_MicNLP();
-        public CTIMP013Beamforming_MicGATING TIMP013Beamforming_MicGATING { get; set; } = new CTIMP013Beamforming_MicGATING();
+        public CTIMP013Beamforming_MicAEC TIMP013Beamforming_MicAEC { get; set; } = new CTIMP013Beamforming_MicAEC();
+        public CTIMP013Beamforming_MicREFGAIN TIMP013Beamforming_MicREFGAIN { get; set; } = new CTIMP013Beamforming_MicREFGAIN();
+        public CTIMP013Beamforming_MicBF TIMP013Beamforming_MicBF { get; set; } = new CTIMP013Beamforming_MicBF();
         public CTIMP013Beamforming_MicFILTER_1 TIMP013Beamforming_MicFILTER_1 { get; set; } = new CTIMP013Beamforming_MicFILTER_1();
         public CTIMP013Beamforming_MicFILTER_2 TIMP013Beamforming_MicFILTER_2 { get; set; } = new CTIMP013Beamforming_MicFILTER_2();
         public CTIMP013Beamforming_MicFILTER_3 TIMP013Beamforming_MicFILTER_3 { get; set; } = new CTIMP013Beamforming_MicFILTER_3();
         public CTIMP013Beamforming_MicFILTER_4 TIMP013Beamforming_MicFILTER_4 { get; set; } = new CTIMP013Beamforming_MicFILTER_4();
-        public CTIMP013Beamforming_MicBF TIMP013Beamforming_MicBF { get; set; } = new CTIMP013Beamforming_MicBF();
-        public CTIMP013Beamforming_MicREFGAIN TIMP013Beamforming_MicREFGAIN { get; set; } = new CTIMP013Beamforming_MicREFGAIN();
-        public CTIMP013Beamforming_MicLOCATE TIMP013Beamforming_MicLOCATE { get; set; } = new CTIMP013Beamforming_MicLOCATE();
-        public CTIMP013Beamforming_MicEXP TIMP013Beamforming_MicEXP { get; set; } = new CTIMP013Beamforming_MicEXP();
+        public CTIMP013Beamforming_MicGATING TIMP013Beamforming_MicGATING { get; set; } = new CTIMP013Beamforming_MicGATING();
         public CTIMP013Beamforming_MicEBUSS TIMP013Beamforming_MicEBUSS { get; set; } = new CTIMP013Beamforming_MicEBUSS();
         public CTIMP013Beamforming_MicUNIT TIMP013Beamforming_MicUNIT { get; set; } = new CTIMP013Beamforming_MicUNIT();
         public CTIMP013Beamforming_MicVERSION TIMP013Beamforming_MicVERSION { get; set; } = new CTIMP013Beamforming_MicVERSION();
+        public CTIMP013Beamforming_MicLOCATE TIMP013Beamforming_MicLOCATE { get; set; } = new CTIMP013Beamforming_MicLOCATE();
+        public CTIMP013Beamforming_MicEXP TIMP013Beamforming_MicEXP { get; set; } = new CTIMP013Beamforming_MicEXP();
 
         public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", EndPointType, ID);
             TIMP013Beamforming_MicLEVEL.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013Beamforming_MicAEC.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013Beamforming_MicALC.GetEPAConfigString(configBeginning, ref configString);
             TIMP013Beamforming_MicNC.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013Beamforming_MicALC.GetEPAConfigString(configBeginning, ref configString);
             TIMP013Beamforming_MicNLP.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013Beamforming_MicGATING.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013Beamforming_MicAEC.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013Beamforming_MicREFGAIN.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013Beamforming_MicBF.GetEPAConfigString(configBeginning, ref configString);
             TIMP013Beamforming_MicFILTER_1.GetEPAConfigString(configBeginning, ref configString);
             TIMP013Beamforming_MicFILTER_2.GetEPAConfigString(configBeginning, ref configString);
             TIMP013Beamforming_MicFILTER_3.GetEPAConfigString(configBeginning, ref configString);
             TIMP013Beamforming_MicFILTER_4.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013Beamforming_MicBF.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013Beamforming_MicREFGAIN.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013Beamforming_MicLOCATE.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013Beamforming_MicEXP.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013Beamforming_MicGATING.GetEPAConfigString(configBeginning, ref configString);
             TIMP013Beamforming_MicEBUSS.GetEPAConfigString(configBeginning, ref configString);
             TIMP013Beamforming_MicUNIT.GetEPAConfigString(configBeginning, ref configString);
             TIMP013Beamforming_MicVERSION.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013Beamforming_MicLOCATE.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013Beamforming_MicEXP.GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -72,9 +72,9 @@ namespace EvveTor
             : base(1,
                 new CEPAParameter("TIMP013Beamforming_MicLEVEL_LEVEL_GAIN", 1, 10, typeof(decimal)),
                 new CEPAParameter("TIMP013Beamforming_MicLEVEL_LEVEL_MUTE", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicLEVEL_LEVEL_MAX_GAIN", 7, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicLEVEL_LEVEL_MIN_GAIN", 8, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicLEVEL_LEVEL_LABEL", 11, 129, typeof(string)))
+                new CEPAParameter("TIMP013Beamforming_MicLEVEL_LEVEL_MAX_GAIN", 5, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicLEVEL_LEVEL_MIN_GAIN", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicLEVEL_LEVEL_LABEL", 7, 129, typeof(string)))
         {
         }
 
@@ -117,26 +117,33 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block AEC (number 2) of the version 7 endpoint TIMP013Beamforming_Mic.
+    /// Block NC (number 2) of the version 7 endpoint TIMP013Beamforming_Mic.
     /// </summary>
-    public class CTIMP013Beamforming_MicAEC : CEPABlock
+    public class CTIMP013Beamforming_MicNC : CEPABlock
     {
-        public CTIMP013Beamforming_MicAEC()
+        public CTIMP013Beamforming_MicNC()
             : base(2,
-                new CEPAParameter("TIMP013Beamforming_MicAEC_AEC_ENABLE", 1, 10, typeof(decimal)))
+                new CEPAParameter("TIMP013Beamforming_MicNC_NC_ENABLE", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicNC_NC_DEPTH", 2, 10, typeof(decimal)))
         {
         }
 
-        public CTIMP013Beamforming_MicAEC(CTIMP013Beamforming_MicAEC other)
+        public CTIMP013Beamforming_MicNC(CTIMP013Beamforming_MicNC other)
             : this()
         {
             SetValues(other);
         }
 
-        public decimal TIMP013Beamforming_MicAEC_AEC_ENABLE
+        public decimal TIMP013Beamforming_MicNC_NC_ENABLE
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicNC_NC_DEPTH
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
         }
 
     }
@@ -167,44 +174,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block NC (number 4) of the version 7 endpoint TIMP013Beamforming_Mic.
-    /// </summary>
-    public class CTIMP013Beamforming_MicNC : CEPABlock
-    {
-        public CTIMP013Beamforming_MicNC()
-            : base(4,
-                new CEPAParameter("TIMP013Beamforming_MicNC_NC_ENABLE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicNC_NC_DEPTH", 2, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013Beamforming_MicNC(CTIMP013Beamforming_MicNC other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal TIMP013Beamforming_MicNC_NC_ENABLE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicNC_NC_DEPTH
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block NLP (number 5) of the version 7 endpoint TIMP013Beamforming_Mic.
+    /// Block NLP (number 4) of the version 7 endpoint TIMP013Beamforming_Mic.
     /// </summary>
     public class CTIMP013Beamforming_MicNLP : CEPABlock
     {
         public CTIMP013Beamforming_MicNLP()
-            : base(5,
+            : base(4,
                 new CEPAParameter("NLP_SETTING", 1, 10, typeof(decimal)))
         {
         }
@@ -224,12 +199,446 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block GATING (number 6) of the version 7 endpoint TIMP013Beamforming_Mic.
+    /// Block AEC (number 5) of the version 7 endpoint TIMP013Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013Beamforming_MicAEC : CEPABlock
+    {
+        public CTIMP013Beamforming_MicAEC()
+            : base(5,
+                new CEPAParameter("TIMP013Beamforming_MicAEC_AEC_ENABLE", 1, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013Beamforming_MicAEC(CTIMP013Beamforming_MicAEC other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013Beamforming_MicAEC_AEC_ENABLE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block REFGAIN (number 6) of the version 7 endpoint TIMP013Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013Beamforming_MicREFGAIN : CEPABlock
+    {
+        public CTIMP013Beamforming_MicREFGAIN()
+            : base(6,
+                new CEPAParameter("REFGAIN_GAIN", 1, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013Beamforming_MicREFGAIN(CTIMP013Beamforming_MicREFGAIN other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal REFGAIN_GAIN
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block BF (number 7) of the version 7 endpoint TIMP013Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013Beamforming_MicBF : CEPABlock
+    {
+        public CTIMP013Beamforming_MicBF()
+            : base(7,
+                new CEPAParameter("BF_BF_LED", 1, 10, typeof(decimal)),
+                new CEPAParameter("BF_DIR", 2, 10, typeof(decimal)),
+                new CEPAParameter("BF_DIR_ENABLE", 3, 10, typeof(decimal)),
+                new CEPAParameter("BF_BF_MODE", 4, 10, typeof(decimal)),
+                new CEPAParameter("BF_ZONE_1", 5, 10, typeof(decimal)),
+                new CEPAParameter("BF_ZONE_2", 6, 10, typeof(decimal)),
+                new CEPAParameter("BF_ZONE_3", 7, 10, typeof(decimal)),
+                new CEPAParameter("BF_ZONE_4", 8, 10, typeof(decimal)),
+                new CEPAParameter("BF_ZONE_5", 9, 10, typeof(decimal)),
+                new CEPAParameter("BF_ZONE_6", 10, 10, typeof(decimal)),
+                new CEPAParameter("BF_MUTE_ON", 11, 10, typeof(decimal)),
+                new CEPAParameter("BF_MUTE_OFF", 12, 10, typeof(decimal)),
+                new CEPAParameter("BF_SER_NUMBER", 13, 129, typeof(string)),
+                new CEPAParameter("BF_PCB_NUMBER", 14, 129, typeof(string)))
+        {
+        }
+
+        public CTIMP013Beamforming_MicBF(CTIMP013Beamforming_MicBF other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal BF_BF_LED
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal BF_DIR
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal BF_DIR_ENABLE
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public decimal BF_BF_MODE
+        {
+            get { return GetValue<decimal>(3); }
+            set { SetValue(3, value); }
+        }
+
+        public decimal BF_ZONE_1
+        {
+            get { return GetValue<decimal>(4); }
+            set { SetValue(4, value); }
+        }
+
+        public decimal BF_ZONE_2
+        {
+            get { return GetValue<decimal>(5); }
+            set { SetValue(5, value); }
+        }
+
+        public decimal BF_ZONE_3
+        {
+            get { return GetValue<decimal>(6); }
+            set { SetValue(6, value); }
+        }
+
+        public decimal BF_ZONE_4
+        {
+            get { return GetValue<decimal>(7); }
+            set { SetValue(7, value); }
+        }
+
+        public decimal BF_ZONE_5
+        {
+            get { return GetValue<decimal>(8); }
+            set { SetValue(8, value); }
+        }
+
+        public decimal BF_ZONE_6
+        {
+            get { return GetValue<decimal>(9); }
+            set { SetValue(9, value); }
+        }
+
+        public decimal BF_MUTE_ON
+        {
+            get { return GetValue<decimal>(10); }
+            set { SetValue(10, value); }
+        }
+
+        public decimal BF_MUTE_OFF
+        {
+            get { return GetValue<decimal>(11); }
+            set { SetValue(11, value); }
+        }
+
+        public string BF_SER_NUMBER
+        {
+            get { return GetValue<string>(12); }
+            set { SetValue(12, value); }
+        }
+
+        public string BF_PCB_NUMBER
+        {
+            get { return GetValue<string>(13); }
+            set { SetValue(13, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block FILTER_1 (number 10) of the version 7 endpoint TIMP013Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013Beamforming_MicFILTER_1 : CEPABlock
+    {
+        public CTIMP013Beamforming_MicFILTER_1()
+            : base(10,
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_TYPE", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_FCY", 2, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_GAIN", 3, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_SLOPE", 4, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_SFT", 5, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_ENABLE", 7, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013Beamforming_MicFILTER_1(CTIMP013Beamforming_MicFILTER_1 other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_TYPE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_FCY
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_GAIN
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_SLOPE
+        {
+            get { return GetValue<decimal>(3); }
+            set { SetValue(3, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_SFT
+        {
+            get { return GetValue<decimal>(4); }
+            set { SetValue(4, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_BW
+        {
+            get { return GetValue<decimal>(5); }
+            set { SetValue(5, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_ENABLE
+        {
+            get { return GetValue<decimal>(6); }
+            set { SetValue(6, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block FILTER_2 (number 11) of the version 7 endpoint TIMP013Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013Beamforming_MicFILTER_2 : CEPABlock
+    {
+        public CTIMP013Beamforming_MicFILTER_2()
+            : base(11,
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_TYPE", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_FCY", 2, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_GAIN", 3, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_SLOPE", 4, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_SFT", 5, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_ENABLE", 7, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013Beamforming_MicFILTER_2(CTIMP013Beamforming_MicFILTER_2 other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_TYPE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_FCY
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_GAIN
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_SLOPE
+        {
+            get { return GetValue<decimal>(3); }
+            set { SetValue(3, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_SFT
+        {
+            get { return GetValue<decimal>(4); }
+            set { SetValue(4, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_BW
+        {
+            get { return GetValue<decimal>(5); }
+            set { SetValue(5, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_ENABLE
+        {
+            get { return GetValue<decimal>(6); }
+            set { SetValue(6, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block FILTER_3 (number 12) of the version 7 endpoint TIMP013Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013Beamforming_MicFILTER_3 : CEPABlock
+    {
+        public CTIMP013Beamforming_MicFILTER_3()
+            : base(12,
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_TYPE", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_FCY", 2, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_GAIN", 3, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_SLOPE", 4, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_SFT", 5, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_ENABLE", 7, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013Beamforming_MicFILTER_3(CTIMP013Beamforming_MicFILTER_3 other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_TYPE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_FCY
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_GAIN
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_SLOPE
+        {
+            get { return GetValue<decimal>(3); }
+            set { SetValue(3, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_SFT
+        {
+            get { return GetValue<decimal>(4); }
+            set { SetValue(4, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_BW
+        {
+            get { return GetValue<decimal>(5); }
+            set { SetValue(5, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_ENABLE
+        {
+            get { return GetValue<decimal>(6); }
+            set { SetValue(6, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block FILTER_4 (number 13) of the version 7 endpoint TIMP013Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013Beamforming_MicFILTER_4 : CEPABlock
+    {
+        public CTIMP013Beamforming_MicFILTER_4()
+            : base(13,
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_TYPE", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_FCY", 2, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_GAIN", 3, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_SLOPE", 4, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_SFT", 5, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_ENABLE", 7, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013Beamforming_MicFILTER_4(CTIMP013Beamforming_MicFILTER_4 other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_TYPE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_FCY
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_GAIN
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_SLOPE
+        {
+            get { return GetValue<decimal>(3); }
+            set { SetValue(3, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_SFT
+        {
+            get { return GetValue<decimal>(4); }
+            set { SetValue(4, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_BW
+        {
+            get { return GetValue<decimal>(5); }
+            set { SetValue(5, value); }
+        }
+
+        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_ENABLE
+        {
+            get { return GetValue<decimal>(6); }
+            set { SetValue(6, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block GATING (number 14) of the version 7 endpoint TIMP013Beamforming_Mic.
     /// </summary>
     public class CTIMP013Beamforming_MicGATING : CEPABlock
     {
         public CTIMP013Beamforming_MicGATING()
-            : base(6,
+            : base(14,
                 new CEPAParameter("TIMP013Beamforming_MicGATING_GATING_GROUP", 1, 10, typeof(decimal)),
                 new CEPAParameter("TIMP013Beamforming_MicGATING_GATING_NONE", 2, 10, typeof(decimal)),
                 new CEPAParameter("TIMP013Beamforming_MicGATING_GATING_MODE", 3, 10, typeof(decimal)),
@@ -314,479 +723,6 @@ namespace EvveTor
         {
             get { return GetValue<decimal>(10); }
             set { SetValue(10, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block FILTER_1 (number 7) of the version 7 endpoint TIMP013Beamforming_Mic.
-    /// </summary>
-    public class CTIMP013Beamforming_MicFILTER_1 : CEPABlock
-    {
-        public CTIMP013Beamforming_MicFILTER_1()
-            : base(7,
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_BW", 6, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_ENABLE", 7, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013Beamforming_MicFILTER_1(CTIMP013Beamforming_MicFILTER_1 other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_TYPE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_FCY
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_GAIN
-        {
-            get { return GetValue<decimal>(2); }
-            set { SetValue(2, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_SLOPE
-        {
-            get { return GetValue<decimal>(3); }
-            set { SetValue(3, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_SFT
-        {
-            get { return GetValue<decimal>(4); }
-            set { SetValue(4, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_BW
-        {
-            get { return GetValue<decimal>(5); }
-            set { SetValue(5, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_ENABLE
-        {
-            get { return GetValue<decimal>(6); }
-            set { SetValue(6, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block FILTER_2 (number 8) of the version 7 endpoint TIMP013Beamforming_Mic.
-    /// </summary>
-    public class CTIMP013Beamforming_MicFILTER_2 : CEPABlock
-    {
-        public CTIMP013Beamforming_MicFILTER_2()
-            : base(8,
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_BW", 6, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_ENABLE", 7, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013Beamforming_MicFILTER_2(CTIMP013Beamforming_MicFILTER_2 other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_TYPE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_FCY
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_GAIN
-        {
-            get { return GetValue<decimal>(2); }
-            set { SetValue(2, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_SLOPE
-        {
-            get { return GetValue<decimal>(3); }
-            set { SetValue(3, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_SFT
-        {
-            get { return GetValue<decimal>(4); }
-            set { SetValue(4, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_BW
-        {
-            get { return GetValue<decimal>(5); }
-            set { SetValue(5, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_ENABLE
-        {
-            get { return GetValue<decimal>(6); }
-            set { SetValue(6, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block FILTER_3 (number 9) of the version 7 endpoint TIMP013Beamforming_Mic.
-    /// </summary>
-    public class CTIMP013Beamforming_MicFILTER_3 : CEPABlock
-    {
-        public CTIMP013Beamforming_MicFILTER_3()
-            : base(9,
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_BW", 6, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_ENABLE", 7, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013Beamforming_MicFILTER_3(CTIMP013Beamforming_MicFILTER_3 other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_TYPE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_FCY
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_GAIN
-        {
-            get { return GetValue<decimal>(2); }
-            set { SetValue(2, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_SLOPE
-        {
-            get { return GetValue<decimal>(3); }
-            set { SetValue(3, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_SFT
-        {
-            get { return GetValue<decimal>(4); }
-            set { SetValue(4, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_BW
-        {
-            get { return GetValue<decimal>(5); }
-            set { SetValue(5, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_ENABLE
-        {
-            get { return GetValue<decimal>(6); }
-            set { SetValue(6, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block FILTER_4 (number 10) of the version 7 endpoint TIMP013Beamforming_Mic.
-    /// </summary>
-    public class CTIMP013Beamforming_MicFILTER_4 : CEPABlock
-    {
-        public CTIMP013Beamforming_MicFILTER_4()
-            : base(10,
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_BW", 6, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_ENABLE", 7, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013Beamforming_MicFILTER_4(CTIMP013Beamforming_MicFILTER_4 other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_TYPE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_FCY
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_GAIN
-        {
-            get { return GetValue<decimal>(2); }
-            set { SetValue(2, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_SLOPE
-        {
-            get { return GetValue<decimal>(3); }
-            set { SetValue(3, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_SFT
-        {
-            get { return GetValue<decimal>(4); }
-            set { SetValue(4, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_BW
-        {
-            get { return GetValue<decimal>(5); }
-            set { SetValue(5, value); }
-        }
-
-        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_ENABLE
-        {
-            get { return GetValue<decimal>(6); }
-            set { SetValue(6, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block BF (number 11) of the version 7 endpoint TIMP013Beamforming_Mic.
-    /// </summary>
-    public class CTIMP013Beamforming_MicBF : CEPABlock
-    {
-        public CTIMP013Beamforming_MicBF()
-            : base(11,
-                new CEPAParameter("BF_BF_MODE", 1, 10, typeof(decimal)),
-                new CEPAParameter("BF_ZONE_1", 2, 10, typeof(decimal)),
-                new CEPAParameter("BF_ZONE_2", 3, 10, typeof(decimal)),
-                new CEPAParameter("BF_ZONE_3", 4, 10, typeof(decimal)),
-                new CEPAParameter("BF_ZONE_4", 5, 10, typeof(decimal)),
-                new CEPAParameter("BF_ZONE_5", 6, 10, typeof(decimal)),
-                new CEPAParameter("BF_ZONE_6", 7, 10, typeof(decimal)),
-                new CEPAParameter("BF_MUTE_ON", 8, 10, typeof(decimal)),
-                new CEPAParameter("BF_MUTE_OFF", 9, 10, typeof(decimal)),
-                new CEPAParameter("BF_PCB_NUMBER", 10, 129, typeof(string)),
-                new CEPAParameter("BF_BF_LED", 11, 10, typeof(decimal)),
-                new CEPAParameter("BF_DIR", 12, 10, typeof(decimal)),
-                new CEPAParameter("BF_DIR_ENABLE", 13, 10, typeof(decimal)),
-                new CEPAParameter("BF_SER_NUMBER", 14, 129, typeof(string)))
-        {
-        }
-
-        public CTIMP013Beamforming_MicBF(CTIMP013Beamforming_MicBF other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal BF_BF_MODE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal BF_ZONE_1
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-        public decimal BF_ZONE_2
-        {
-            get { return GetValue<decimal>(2); }
-            set { SetValue(2, value); }
-        }
-
-        public decimal BF_ZONE_3
-        {
-            get { return GetValue<decimal>(3); }
-            set { SetValue(3, value); }
-        }
-
-        public decimal BF_ZONE_4
-        {
-            get { return GetValue<decimal>(4); }
-            set { SetValue(4, value); }
-        }
-
-        public decimal BF_ZONE_5
-        {
-            get { return GetValue<decimal>(5); }
-            set { SetValue(5, value); }
-        }
-
-        public decimal BF_ZONE_6
-        {
-            get { return GetValue<decimal>(6); }
-            set { SetValue(6, value); }
-        }
-
-        public decimal BF_MUTE_ON
-        {
-            get { return GetValue<decimal>(7); }
-            set { SetValue(7, value); }
-        }
-
-        public decimal BF_MUTE_OFF
-        {
-            get { return GetValue<decimal>(8); }
-            set { SetValue(8, value); }
-        }
-
-        public string BF_PCB_NUMBER
-        {
-            get { return GetValue<string>(9); }
-            set { SetValue(9, value); }
-        }
-
-        public decimal BF_BF_LED
-        {
-            get { return GetValue<decimal>(10); }
-            set { SetValue(10, value); }
-        }
-
-        public decimal BF_DIR
-        {
-            get { return GetValue<decimal>(11); }
-            set { SetValue(11, value); }
-        }
-
-        public decimal BF_DIR_ENABLE
-        {
-            get { return GetValue<decimal>(12); }
-            set { SetValue(12, value); }
-        }
-
-        public string BF_SER_NUMBER
-        {
-            get { return GetValue<string>(13); }
-            set { SetValue(13, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block REFGAIN (number 12) of the version 7 endpoint TIMP013Beamforming_Mic.
-    /// </summary>
-    public class CTIMP013Beamforming_MicREFGAIN : CEPABlock
-    {
-        public CTIMP013Beamforming_MicREFGAIN()
-            : base(12,
-                new CEPAParameter("REFGAIN_GAIN", 1, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013Beamforming_MicREFGAIN(CTIMP013Beamforming_MicREFGAIN other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal REFGAIN_GAIN
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block LOCATE (number 13) of the version 7 endpoint TIMP013Beamforming_Mic.
-    /// </summary>
-    public class CTIMP013Beamforming_MicLOCATE : CEPABlock
-    {
-        public CTIMP013Beamforming_MicLOCATE()
-            : base(13,
-                new CEPAParameter("LOCATE_MODE", 1, 10, typeof(decimal)),
-                new CEPAParameter("LOCATE_TIMEOUT", 2, 10, typeof(decimal)),
-                new CEPAParameter("LOCATE_ENABLE", 3, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013Beamforming_MicLOCATE(CTIMP013Beamforming_MicLOCATE other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal LOCATE_MODE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal LOCATE_TIMEOUT
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-        public decimal LOCATE_ENABLE
-        {
-            get { return GetValue<decimal>(2); }
-            set { SetValue(2, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block EXP (number 14) of the version 7 endpoint TIMP013Beamforming_Mic.
-    /// </summary>
-    public class CTIMP013Beamforming_MicEXP : CEPABlock
-    {
-        public CTIMP013Beamforming_MicEXP()
-            : base(14,
-                new CEPAParameter("EXP_SN", 1, 129, typeof(string)))
-        {
-        }
-
-        public CTIMP013Beamforming_MicEXP(CTIMP013Beamforming_MicEXP other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public string EXP_SN
-        {
-            get { return GetValue<string>(0); }
-            set { SetValue(0, value); }
         }
 
     }
@@ -890,6 +826,70 @@ namespace EvveTor
         {
             get { return GetValue<string>(2); }
             set { SetValue(2, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block LOCATE (number 18) of the version 7 endpoint TIMP013Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013Beamforming_MicLOCATE : CEPABlock
+    {
+        public CTIMP013Beamforming_MicLOCATE()
+            : base(18,
+                new CEPAParameter("LOCATE_MODE", 1, 10, typeof(decimal)),
+                new CEPAParameter("LOCATE_TIMEOUT", 2, 10, typeof(decimal)),
+                new CEPAParameter("LOCATE_ENABLE", 3, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013Beamforming_MicLOCATE(CTIMP013Beamforming_MicLOCATE other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal LOCATE_MODE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal LOCATE_TIMEOUT
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal LOCATE_ENABLE
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block EXP (number 19) of the version 7 endpoint TIMP013Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013Beamforming_MicEXP : CEPABlock
+    {
+        public CTIMP013Beamforming_MicEXP()
+            : base(19,
+                new CEPAParameter("EXP_SN", 1, 129, typeof(string)))
+        {
+        }
+
+        public CTIMP013Beamforming_MicEXP(CTIMP013Beamforming_MicEXP other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public string EXP_SN
+        {
+            get { return GetValue<string>(0); }
+            set { SetValue(0, value); }
         }
 
     }

@@ -15,49 +15,49 @@ namespace EvveTor
         public string RmrLabel { get; set; } = string.Empty;
 
         public CTIMP013CT_Beamforming_MicLEVEL TIMP013CT_Beamforming_MicLEVEL { get; set; } = new CTIMP013CT_Beamforming_MicLEVEL();
-        public CTIMP013CT_Beamforming_MicAEC TIMP013CT_Beamforming_MicAEC { get; set; } = new CTIMP013CT_Beamforming_MicAEC();
-        public CTIMP013CT_Beamforming_MicALC TIMP013CT_Beamforming_MicALC { get; set; } = new CTIMP013CT_Beamforming_MicALC();
         public CTIMP013CT_Beamforming_MicNC TIMP013CT_Beamforming_MicNC { get; set; } = new CTIMP013CT_Beamforming_MicNC();
+        public CTIMP013CT_Beamforming_MicALC TIMP013CT_Beamforming_MicALC { get; set; } = new CTIMP013CT_Beamforming_MicALC();
         public CTIMP013CT_Beamforming_MicNLP TIMP013CT_Beamforming_MicNLP { get; set; } = new CTIMP013CT_Beamforming_MicNLP();
-        public CTIMP013CT_Beamforming_MicGATING TIMP013CT_Beamforming_MicGATING { get; set; } = new CTIMP013CT_Beamforming_MicGATING();
-        public CTIMP013CT_Beamforming_MicBF TIMP013CT_Beamforming_MicBF { get; set; } = new CTIMP013CT_Beamforming_MicBF();
+        public CTIMP013CT_Beamforming_MicAEC TIMP013CT_Beamforming_MicAEC { get; set; } = new CTIMP013CT_Beamforming_MicAEC();
         public CTIMP013CT_Beamforming_MicREFGAIN TIMP013CT_Beamforming_MicREFGAIN { get; set; } = new CTIMP013CT_Beamforming_MicREFGAIN();
+        public CTIMP013CT_Beamforming_MicBF TIMP013CT_Beamforming_MicBF { get; set; } = new CTIMP013CT_Beamforming_MicBF();
+        public CTIMP013CT_Beamforming_MicINPUT_CHANNEL TIMP013CT_Beamforming_MicINPUT_CHANNEL { get; set; } = new CTIMP013CT_Beamforming_MicINPUT_CHANNEL();
+        public CTIMP013CT_Beamforming_MicOUTPUT_CHANNEL TIMP013CT_Beamforming_MicOUTPUT_CHANNEL { get; set; } = new CTIMP013CT_Beamforming_MicOUTPUT_CHANNEL();
         public CTIMP013CT_Beamforming_MicLED_CONTROL TIMP013CT_Beamforming_MicLED_CONTROL { get; set; } = new CTIMP013CT_Beamforming_MicLED_CONTROL();
-        public CTIMP013CT_Beamforming_MicLOCATE TIMP013CT_Beamforming_MicLOCATE { get; set; } = new CTIMP013CT_Beamforming_MicLOCATE();
         public CTIMP013CT_Beamforming_MicFILTER_1 TIMP013CT_Beamforming_MicFILTER_1 { get; set; } = new CTIMP013CT_Beamforming_MicFILTER_1();
         public CTIMP013CT_Beamforming_MicFILTER_2 TIMP013CT_Beamforming_MicFILTER_2 { get; set; } = new CTIMP013CT_Beamforming_MicFILTER_2();
         public CTIMP013CT_Beamforming_MicFILTER_3 TIMP013CT_Beamforming_MicFILTER_3 { get; set; } = new CTIMP013CT_Beamforming_MicFILTER_3();
         public CTIMP013CT_Beamforming_MicFILTER_4 TIMP013CT_Beamforming_MicFILTER_4 { get; set; } = new CTIMP013CT_Beamforming_MicFILTER_4();
-        public CTIMP013CT_Beamforming_MicINPUT_CHANNEL TIMP013CT_Beamforming_MicINPUT_CHANNEL { get; set; } = new CTIMP013CT_Beamforming_MicINPUT_CHANNEL();
+        public CTIMP013CT_Beamforming_MicGATING TIMP013CT_Beamforming_MicGATING { get; set; } = new CTIMP013CT_Beamforming_MicGATING();
         public CTIMP013CT_Beamforming_MicEBUSS TIMP013CT_Beamforming_MicEBUSS { get; set; } = new CTIMP013CT_Beamforming_MicEBUSS();
         public CTIMP013CT_Beamforming_MicUNIT TIMP013CT_Beamforming_MicUNIT { get; set; } = new CTIMP013CT_Beamforming_MicUNIT();
-        public CTIMP013CT_Beamforming_MicOUTPUT_CHANNEL TIMP013CT_Beamforming_MicOUTPUT_CHANNEL { get; set; } = new CTIMP013CT_Beamforming_MicOUTPUT_CHANNEL();
-        public CTIMP013CT_Beamforming_MicEXP TIMP013CT_Beamforming_MicEXP { get; set; } = new CTIMP013CT_Beamforming_MicEXP();
         public CTIMP013CT_Beamforming_MicVERSION TIMP013CT_Beamforming_MicVERSION { get; set; } = new CTIMP013CT_Beamforming_MicVERSION();
+        public CTIMP013CT_Beamforming_MicLOCATE TIMP013CT_Beamforming_MicLOCATE { get; set; } = new CTIMP013CT_Beamforming_MicLOCATE();
+        public CTIMP013CT_Beamforming_MicEXP TIMP013CT_Beamforming_MicEXP { get; set; } = new CTIMP013CT_Beamforming_MicEXP();
 
         public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", EndPointType, ID);
             TIMP013CT_Beamforming_MicLEVEL.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013CT_Beamforming_MicAEC.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013CT_Beamforming_MicALC.GetEPAConfigString(configBeginning, ref configString);
             TIMP013CT_Beamforming_MicNC.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicALC.GetEPAConfigString(configBeginning, ref configString);
             TIMP013CT_Beamforming_MicNLP.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013CT_Beamforming_MicGATING.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013CT_Beamforming_MicBF.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicAEC.GetEPAConfigString(configBeginning, ref configString);
             TIMP013CT_Beamforming_MicREFGAIN.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicBF.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicINPUT_CHANNEL.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicOUTPUT_CHANNEL.GetEPAConfigString(configBeginning, ref configString);
             TIMP013CT_Beamforming_MicLED_CONTROL.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013CT_Beamforming_MicLOCATE.GetEPAConfigString(configBeginning, ref configString);
             TIMP013CT_Beamforming_MicFILTER_1.GetEPAConfigString(configBeginning, ref configString);
             TIMP013CT_Beamforming_MicFILTER_2.GetEPAConfigString(configBeginning, ref configString);
             TIMP013CT_Beamforming_MicFILTER_3.GetEPAConfigString(configBeginning, ref configString);
             TIMP013CT_Beamforming_MicFILTER_4.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013CT_Beamforming_MicINPUT_CHANNEL.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicGATING.GetEPAConfigString(configBeginning, ref configString);
             TIMP013CT_Beamforming_MicEBUSS.GetEPAConfigString(configBeginning, ref configString);
             TIMP013CT_Beamforming_MicUNIT.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013CT_Beamforming_MicOUTPUT_CHANNEL.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013CT_Beamforming_MicEXP.GetEPAConfigString(configBeginning, ref configString);
             TIMP013CT_Beamforming_MicVERSION.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicLOCATE.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013CT_Beamforming_MicEXP.GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -94,9 +94,9 @@ namespace EvveTor
             : base(1,
                 new CEPAParameter("TIMP013CT_Beamforming_MicLEVEL_LEVEL_GAIN", 1, 10, typeof(decimal)),
                 new CEPAParameter("TIMP013CT_Beamforming_MicLEVEL_LEVEL_MUTE", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN", 7, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN", 8, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicLEVEL_LEVEL_LABEL", 11, 129, typeof(string)))
+                new CEPAParameter("TIMP013CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN", 5, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicLEVEL_LEVEL_LABEL", 7, 129, typeof(string)))
         {
         }
 
@@ -139,26 +139,33 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block AEC (number 2) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// Block NC (number 2) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
     /// </summary>
-    public class CTIMP013CT_Beamforming_MicAEC : CEPABlock
+    public class CTIMP013CT_Beamforming_MicNC : CEPABlock
     {
-        public CTIMP013CT_Beamforming_MicAEC()
+        public CTIMP013CT_Beamforming_MicNC()
             : base(2,
-                new CEPAParameter("TIMP013CT_Beamforming_MicAEC_AEC_ENABLE", 1, 10, typeof(decimal)))
+                new CEPAParameter("TIMP013CT_Beamforming_MicNC_NC_ENABLE", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicNC_NC_DEPTH", 2, 10, typeof(decimal)))
         {
         }
 
-        public CTIMP013CT_Beamforming_MicAEC(CTIMP013CT_Beamforming_MicAEC other)
+        public CTIMP013CT_Beamforming_MicNC(CTIMP013CT_Beamforming_MicNC other)
             : this()
         {
             SetValues(other);
         }
 
-        public decimal TIMP013CT_Beamforming_MicAEC_AEC_ENABLE
+        public decimal TIMP013CT_Beamforming_MicNC_NC_ENABLE
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicNC_NC_DEPTH
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
         }
 
     }
@@ -189,44 +196,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block NC (number 4) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
-    /// </summary>
-    public class CTIMP013CT_Beamforming_MicNC : CEPABlock
-    {
-        public CTIMP013CT_Beamforming_MicNC()
-            : base(4,
-                new CEPAParameter("TIMP013CT_Beamforming_MicNC_NC_ENABLE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicNC_NC_DEPTH", 2, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013CT_Beamforming_MicNC(CTIMP013CT_Beamforming_MicNC other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal TIMP013CT_Beamforming_MicNC_NC_ENABLE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal TIMP013CT_Beamforming_MicNC_NC_DEPTH
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block NLP (number 5) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// Block NLP (number 4) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
     /// </summary>
     public class CTIMP013CT_Beamforming_MicNLP : CEPABlock
     {
         public CTIMP013CT_Beamforming_MicNLP()
-            : base(5,
+            : base(4,
                 new CEPAParameter("TIMP013CT_Beamforming_MicNLP_NLP_SETTING", 1, 10, typeof(decimal)))
         {
         }
@@ -246,107 +221,37 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block GATING (number 6) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// Block AEC (number 5) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
     /// </summary>
-    public class CTIMP013CT_Beamforming_MicGATING : CEPABlock
+    public class CTIMP013CT_Beamforming_MicAEC : CEPABlock
     {
-        public CTIMP013CT_Beamforming_MicGATING()
-            : base(6,
-                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_GROUP", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_NONE", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_MODE", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_CHAIRMAN", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_PA_ADAPT", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_ADAPT_AMB", 6, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_AMB_LEVEL", 7, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_OFF_ATTEN", 8, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_GATE_RATIO", 9, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_HOLD_TIME", 10, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_DECAY_RATE", 11, 10, typeof(decimal)))
+        public CTIMP013CT_Beamforming_MicAEC()
+            : base(5,
+                new CEPAParameter("TIMP013CT_Beamforming_MicAEC_AEC_ENABLE", 1, 10, typeof(decimal)))
         {
         }
 
-        public CTIMP013CT_Beamforming_MicGATING(CTIMP013CT_Beamforming_MicGATING other)
+        public CTIMP013CT_Beamforming_MicAEC(CTIMP013CT_Beamforming_MicAEC other)
             : this()
         {
             SetValues(other);
         }
 
-        public decimal TIMP013CT_Beamforming_MicGATING_GATING_GROUP
+        public decimal TIMP013CT_Beamforming_MicAEC_AEC_ENABLE
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal TIMP013CT_Beamforming_MicGATING_GATING_NONE
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-        public decimal TIMP013CT_Beamforming_MicGATING_GATING_MODE
-        {
-            get { return GetValue<decimal>(2); }
-            set { SetValue(2, value); }
-        }
-
-        public decimal TIMP013CT_Beamforming_MicGATING_GATING_CHAIRMAN
-        {
-            get { return GetValue<decimal>(3); }
-            set { SetValue(3, value); }
-        }
-
-        public decimal TIMP013CT_Beamforming_MicGATING_GATING_PA_ADAPT
-        {
-            get { return GetValue<decimal>(4); }
-            set { SetValue(4, value); }
-        }
-
-        public decimal TIMP013CT_Beamforming_MicGATING_GATING_ADAPT_AMB
-        {
-            get { return GetValue<decimal>(5); }
-            set { SetValue(5, value); }
-        }
-
-        public decimal TIMP013CT_Beamforming_MicGATING_GATING_AMB_LEVEL
-        {
-            get { return GetValue<decimal>(6); }
-            set { SetValue(6, value); }
-        }
-
-        public decimal TIMP013CT_Beamforming_MicGATING_GATING_OFF_ATTEN
-        {
-            get { return GetValue<decimal>(7); }
-            set { SetValue(7, value); }
-        }
-
-        public decimal TIMP013CT_Beamforming_MicGATING_GATING_GATE_RATIO
-        {
-            get { return GetValue<decimal>(8); }
-            set { SetValue(8, value); }
-        }
-
-        public decimal TIMP013CT_Beamforming_MicGATING_GATING_HOLD_TIME
-        {
-            get { return GetValue<decimal>(9); }
-            set { SetValue(9, value); }
-        }
-
-        public decimal TIMP013CT_Beamforming_MicGATING_GATING_DECAY_RATE
-        {
-            get { return GetValue<decimal>(10); }
-            set { SetValue(10, value); }
-        }
-
     }
 
     /// <summary>
-    /// Block REFGAIN (number 8) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// Block REFGAIN (number 6) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
     /// </summary>
     public class CTIMP013CT_Beamforming_MicREFGAIN : CEPABlock
     {
         public CTIMP013CT_Beamforming_MicREFGAIN()
-            : base(8,
+            : base(6,
                 new CEPAParameter("TIMP013CT_Beamforming_MicREFGAIN_REFGAIN_GAIN", 1, 10, typeof(decimal)))
         {
         }
@@ -366,12 +271,62 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block LED_CONTROL (number 9) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// Block INPUT_CHANNEL (number 8) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013CT_Beamforming_MicINPUT_CHANNEL : CEPABlock
+    {
+        public CTIMP013CT_Beamforming_MicINPUT_CHANNEL()
+            : base(8,
+                new CEPAParameter("TIMP013CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER", 1, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013CT_Beamforming_MicINPUT_CHANNEL(CTIMP013CT_Beamforming_MicINPUT_CHANNEL other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block OUTPUT_CHANNEL (number 9) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013CT_Beamforming_MicOUTPUT_CHANNEL : CEPABlock
+    {
+        public CTIMP013CT_Beamforming_MicOUTPUT_CHANNEL()
+            : base(9,
+                new CEPAParameter("TIMP013CT_Beamforming_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER", 1, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013CT_Beamforming_MicOUTPUT_CHANNEL(CTIMP013CT_Beamforming_MicOUTPUT_CHANNEL other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013CT_Beamforming_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block LED_CONTROL (number 10) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
     /// </summary>
     public class CTIMP013CT_Beamforming_MicLED_CONTROL : CEPABlock
     {
         public CTIMP013CT_Beamforming_MicLED_CONTROL()
-            : base(9,
+            : base(10,
                 new CEPAParameter("LED_CONTROL_MUTE_COLOR", 1, 10, typeof(decimal)),
                 new CEPAParameter("LED_CONTROL_UNMUTE_COLOR", 2, 10, typeof(decimal)),
                 new CEPAParameter("LED_CONTROL_MUTE_BRIGHTNESS", 3, 10, typeof(decimal)),
@@ -421,45 +376,6 @@ namespace EvveTor
         {
             get { return GetValue<decimal>(5); }
             set { SetValue(5, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block LOCATE (number 10) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
-    /// </summary>
-    public class CTIMP013CT_Beamforming_MicLOCATE : CEPABlock
-    {
-        public CTIMP013CT_Beamforming_MicLOCATE()
-            : base(10,
-                new CEPAParameter("TIMP013CT_Beamforming_MicLOCATE_LOCATE_MODE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicLOCATE_LOCATE_TIMEOUT", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicLOCATE_LOCATE_ENABLE", 3, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013CT_Beamforming_MicLOCATE(CTIMP013CT_Beamforming_MicLOCATE other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal TIMP013CT_Beamforming_MicLOCATE_LOCATE_MODE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal TIMP013CT_Beamforming_MicLOCATE_LOCATE_TIMEOUT
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-        public decimal TIMP013CT_Beamforming_MicLOCATE_LOCATE_ENABLE
-        {
-            get { return GetValue<decimal>(2); }
-            set { SetValue(2, value); }
         }
 
     }
@@ -599,26 +515,96 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block INPUT_CHANNEL (number 15) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// Block GATING (number 15) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
     /// </summary>
-    public class CTIMP013CT_Beamforming_MicINPUT_CHANNEL : CEPABlock
+    public class CTIMP013CT_Beamforming_MicGATING : CEPABlock
     {
-        public CTIMP013CT_Beamforming_MicINPUT_CHANNEL()
+        public CTIMP013CT_Beamforming_MicGATING()
             : base(15,
-                new CEPAParameter("TIMP013CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER", 1, 10, typeof(decimal)))
+                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_GROUP", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_NONE", 2, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_MODE", 3, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_CHAIRMAN", 4, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_PA_ADAPT", 5, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_ADAPT_AMB", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_AMB_LEVEL", 7, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_OFF_ATTEN", 8, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_GATE_RATIO", 9, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_HOLD_TIME", 10, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicGATING_GATING_DECAY_RATE", 11, 10, typeof(decimal)))
         {
         }
 
-        public CTIMP013CT_Beamforming_MicINPUT_CHANNEL(CTIMP013CT_Beamforming_MicINPUT_CHANNEL other)
+        public CTIMP013CT_Beamforming_MicGATING(CTIMP013CT_Beamforming_MicGATING other)
             : this()
         {
             SetValues(other);
         }
 
-        public decimal TIMP013CT_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER
+        public decimal TIMP013CT_Beamforming_MicGATING_GATING_GROUP
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicGATING_GATING_NONE
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicGATING_GATING_MODE
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicGATING_GATING_CHAIRMAN
+        {
+            get { return GetValue<decimal>(3); }
+            set { SetValue(3, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicGATING_GATING_PA_ADAPT
+        {
+            get { return GetValue<decimal>(4); }
+            set { SetValue(4, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicGATING_GATING_ADAPT_AMB
+        {
+            get { return GetValue<decimal>(5); }
+            set { SetValue(5, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicGATING_GATING_AMB_LEVEL
+        {
+            get { return GetValue<decimal>(6); }
+            set { SetValue(6, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicGATING_GATING_OFF_ATTEN
+        {
+            get { return GetValue<decimal>(7); }
+            set { SetValue(7, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicGATING_GATING_GATE_RATIO
+        {
+            get { return GetValue<decimal>(8); }
+            set { SetValue(8, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicGATING_GATING_HOLD_TIME
+        {
+            get { return GetValue<decimal>(9); }
+            set { SetValue(9, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicGATING_GATING_DECAY_RATE
+        {
+            get { return GetValue<decimal>(10); }
+            set { SetValue(10, value); }
         }
 
     }
@@ -649,69 +635,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block OUTPUT_CHANNEL (number 18) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
-    /// </summary>
-    public class CTIMP013CT_Beamforming_MicOUTPUT_CHANNEL : CEPABlock
-    {
-        public CTIMP013CT_Beamforming_MicOUTPUT_CHANNEL()
-            : base(18,
-                new CEPAParameter("TIMP013CT_Beamforming_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER", 1, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013CT_Beamforming_MicOUTPUT_CHANNEL(CTIMP013CT_Beamforming_MicOUTPUT_CHANNEL other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal TIMP013CT_Beamforming_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block EXP (number 19) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
-    /// </summary>
-    public class CTIMP013CT_Beamforming_MicEXP : CEPABlock
-    {
-        public CTIMP013CT_Beamforming_MicEXP()
-            : base(19,
-                new CEPAParameter("TIMP013CT_Beamforming_MicEXP_EXP_SN", 1, 129, typeof(string)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicEXP_EXP_DISABLE", 9, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013CT_Beamforming_MicEXP(CTIMP013CT_Beamforming_MicEXP other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public string TIMP013CT_Beamforming_MicEXP_EXP_SN
-        {
-            get { return GetValue<string>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal TIMP013CT_Beamforming_MicEXP_EXP_DISABLE
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block VERSION (number 20) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// Block VERSION (number 18) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
     /// </summary>
     public class CTIMP013CT_Beamforming_MicVERSION : CEPABlock
     {
         public CTIMP013CT_Beamforming_MicVERSION()
-            : base(20,
+            : base(18,
                 new CEPAParameter("TIMP013CT_Beamforming_MicVERSION_VERSION_MDO", 1, 129, typeof(string)),
                 new CEPAParameter("TIMP013CT_Beamforming_MicVERSION_VERSION_APP", 2, 129, typeof(string)),
                 new CEPAParameter("TIMP013CT_Beamforming_MicVERSION_VERSION_FPGA", 3, 129, typeof(string)))
@@ -740,6 +669,77 @@ namespace EvveTor
         {
             get { return GetValue<string>(2); }
             set { SetValue(2, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block LOCATE (number 19) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013CT_Beamforming_MicLOCATE : CEPABlock
+    {
+        public CTIMP013CT_Beamforming_MicLOCATE()
+            : base(19,
+                new CEPAParameter("TIMP013CT_Beamforming_MicLOCATE_LOCATE_MODE", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicLOCATE_LOCATE_TIMEOUT", 2, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicLOCATE_LOCATE_ENABLE", 3, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013CT_Beamforming_MicLOCATE(CTIMP013CT_Beamforming_MicLOCATE other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013CT_Beamforming_MicLOCATE_LOCATE_MODE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicLOCATE_LOCATE_TIMEOUT
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicLOCATE_LOCATE_ENABLE
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block EXP (number 20) of the version 7 endpoint TIMP013CT_Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013CT_Beamforming_MicEXP : CEPABlock
+    {
+        public CTIMP013CT_Beamforming_MicEXP()
+            : base(20,
+                new CEPAParameter("TIMP013CT_Beamforming_MicEXP_EXP_SN", 1, 129, typeof(string)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicEXP_EXP_DISABLE", 2, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013CT_Beamforming_MicEXP(CTIMP013CT_Beamforming_MicEXP other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public string TIMP013CT_Beamforming_MicEXP_EXP_SN
+        {
+            get { return GetValue<string>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal TIMP013CT_Beamforming_MicEXP_EXP_DISABLE
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
         }
 
     }

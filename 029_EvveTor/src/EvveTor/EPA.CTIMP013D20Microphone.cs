@@ -15,21 +15,21 @@ namespace EvveTor
         public string RmrLabel { get; set; } = string.Empty;
 
         public CTIMP013D20MicrophoneLEVEL TIMP013D20MicrophoneLEVEL { get; set; } = new CTIMP013D20MicrophoneLEVEL();
-        public CTIMP013D20MicrophoneGATING TIMP013D20MicrophoneGATING { get; set; } = new CTIMP013D20MicrophoneGATING();
         public CTIMP013D20MicrophoneINPUT_CHANNEL TIMP013D20MicrophoneINPUT_CHANNEL { get; set; } = new CTIMP013D20MicrophoneINPUT_CHANNEL();
-        public CTIMP013D20MicrophoneEXP TIMP013D20MicrophoneEXP { get; set; } = new CTIMP013D20MicrophoneEXP();
+        public CTIMP013D20MicrophoneGATING TIMP013D20MicrophoneGATING { get; set; } = new CTIMP013D20MicrophoneGATING();
         public CTIMP013D20MicrophoneUNIT TIMP013D20MicrophoneUNIT { get; set; } = new CTIMP013D20MicrophoneUNIT();
         public CTIMP013D20MicrophoneTRANSMITTER TIMP013D20MicrophoneTRANSMITTER { get; set; } = new CTIMP013D20MicrophoneTRANSMITTER();
+        public CTIMP013D20MicrophoneEXP TIMP013D20MicrophoneEXP { get; set; } = new CTIMP013D20MicrophoneEXP();
 
         public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", EndPointType, ID);
             TIMP013D20MicrophoneLEVEL.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013D20MicrophoneGATING.GetEPAConfigString(configBeginning, ref configString);
             TIMP013D20MicrophoneINPUT_CHANNEL.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013D20MicrophoneEXP.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013D20MicrophoneGATING.GetEPAConfigString(configBeginning, ref configString);
             TIMP013D20MicrophoneUNIT.GetEPAConfigString(configBeginning, ref configString);
             TIMP013D20MicrophoneTRANSMITTER.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013D20MicrophoneEXP.GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -50,10 +50,10 @@ namespace EvveTor
             : base(1,
                 new CEPAParameter("TIMP013D20MicrophoneLEVEL_LEVEL_GAIN", 1, 10, typeof(decimal)),
                 new CEPAParameter("TIMP013D20MicrophoneLEVEL_LEVEL_MUTE", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013D20MicrophoneLEVEL_LEVEL_MAX_GAIN", 7, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013D20MicrophoneLEVEL_LEVEL_MIN_GAIN", 8, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013D20MicrophoneLEVEL_LEVEL_LABEL", 11, 129, typeof(string)),
-                new CEPAParameter("LEVEL_MODE", 12, 10, typeof(decimal)))
+                new CEPAParameter("TIMP013D20MicrophoneLEVEL_LEVEL_MAX_GAIN", 5, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013D20MicrophoneLEVEL_LEVEL_MIN_GAIN", 6, 10, typeof(decimal)),
+                new CEPAParameter("LEVEL_MODE", 7, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013D20MicrophoneLEVEL_LEVEL_LABEL", 8, 129, typeof(string)))
         {
         }
 
@@ -87,27 +87,52 @@ namespace EvveTor
             set { SetValue(3, value); }
         }
 
-        public string TIMP013D20MicrophoneLEVEL_LEVEL_LABEL
+        public decimal LEVEL_MODE
         {
-            get { return GetValue<string>(4); }
+            get { return GetValue<decimal>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal LEVEL_MODE
+        public string TIMP013D20MicrophoneLEVEL_LEVEL_LABEL
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
     }
 
     /// <summary>
-    /// Block GATING (number 2) of the version 7 endpoint TIMP013D20Microphone.
+    /// Block INPUT_CHANNEL (number 2) of the version 7 endpoint TIMP013D20Microphone.
+    /// </summary>
+    public class CTIMP013D20MicrophoneINPUT_CHANNEL : CEPABlock
+    {
+        public CTIMP013D20MicrophoneINPUT_CHANNEL()
+            : base(2,
+                new CEPAParameter("TIMP013D20MicrophoneINPUT_CHANNEL_INPUT_CHANNEL_NUMBER", 1, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013D20MicrophoneINPUT_CHANNEL(CTIMP013D20MicrophoneINPUT_CHANNEL other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013D20MicrophoneINPUT_CHANNEL_INPUT_CHANNEL_NUMBER
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block GATING (number 4) of the version 7 endpoint TIMP013D20Microphone.
     /// </summary>
     public class CTIMP013D20MicrophoneGATING : CEPABlock
     {
         public CTIMP013D20MicrophoneGATING()
-            : base(2,
+            : base(4,
                 new CEPAParameter("TIMP013D20MicrophoneGATING_GATING_GROUP", 1, 10, typeof(decimal)),
                 new CEPAParameter("TIMP013D20MicrophoneGATING_GATING_NONE", 2, 10, typeof(decimal)),
                 new CEPAParameter("TIMP013D20MicrophoneGATING_GATING_MODE", 3, 10, typeof(decimal)),
@@ -190,62 +215,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block INPUT_CHANNEL (number 3) of the version 7 endpoint TIMP013D20Microphone.
-    /// </summary>
-    public class CTIMP013D20MicrophoneINPUT_CHANNEL : CEPABlock
-    {
-        public CTIMP013D20MicrophoneINPUT_CHANNEL()
-            : base(3,
-                new CEPAParameter("TIMP013D20MicrophoneINPUT_CHANNEL_INPUT_CHANNEL_NUMBER", 1, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013D20MicrophoneINPUT_CHANNEL(CTIMP013D20MicrophoneINPUT_CHANNEL other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal TIMP013D20MicrophoneINPUT_CHANNEL_INPUT_CHANNEL_NUMBER
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block EXP (number 4) of the version 7 endpoint TIMP013D20Microphone.
-    /// </summary>
-    public class CTIMP013D20MicrophoneEXP : CEPABlock
-    {
-        public CTIMP013D20MicrophoneEXP()
-            : base(4,
-                new CEPAParameter("TIMP013D20MicrophoneEXP_EXP_SN", 1, 129, typeof(string)))
-        {
-        }
-
-        public CTIMP013D20MicrophoneEXP(CTIMP013D20MicrophoneEXP other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public string TIMP013D20MicrophoneEXP_EXP_SN
-        {
-            get { return GetValue<string>(0); }
-            set { SetValue(0, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block UNIT (number 5) of the version 7 endpoint TIMP013D20Microphone.
+    /// Block UNIT (number 6) of the version 7 endpoint TIMP013D20Microphone.
     /// </summary>
     public class CTIMP013D20MicrophoneUNIT : CEPABlock
     {
         public CTIMP013D20MicrophoneUNIT()
-            : base(5,
+            : base(6,
                 new CEPAParameter("TIMP013D20MicrophoneUNIT_UNIT_SN", 2, 129, typeof(string)))
         {
         }
@@ -265,24 +240,24 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block TRANSMITTER (number 6) of the version 7 endpoint TIMP013D20Microphone.
+    /// Block TRANSMITTER (number 8) of the version 7 endpoint TIMP013D20Microphone.
     /// </summary>
     public class CTIMP013D20MicrophoneTRANSMITTER : CEPABlock
     {
         public CTIMP013D20MicrophoneTRANSMITTER()
-            : base(6,
-                new CEPAParameter("TRANSMITTER_AUTO_SCAN", 1, 10, typeof(decimal)),
-                new CEPAParameter("TRANSMITTER_BUTTON_MODE_BOUNDARY", 2, 10, typeof(decimal)),
-                new CEPAParameter("TRANSMITTER_BUTTON_MODE_PODIUM", 3, 10, typeof(decimal)),
-                new CEPAParameter("TRANSMITTER_CTRL_LOCK_BODYPACK", 4, 10, typeof(decimal)),
-                new CEPAParameter("TRANSMITTER_CTRL_LOCK_HANDHELD", 5, 10, typeof(decimal)),
-                new CEPAParameter("TRANSMITTER_LED_MODE", 6, 10, typeof(decimal)),
-                new CEPAParameter("TRANSMITTER_LOW_CUT", 7, 10, typeof(decimal)),
-                new CEPAParameter("TRANSMITTER_MUTE_MODE", 8, 10, typeof(decimal)),
-                new CEPAParameter("TRANSMITTER_POWER", 9, 10, typeof(decimal)),
-                new CEPAParameter("TRANSMITTER_POWER_SWITCH_MODE", 10, 10, typeof(decimal)),
-                new CEPAParameter("TRANSMITTER_RF_STANDBY_MODE", 11, 10, typeof(decimal)),
-                new CEPAParameter("TRANSMITTER_TYPE", 12, 10, typeof(decimal)))
+            : base(8,
+                new CEPAParameter("TRANSMITTER_TYPE", 1, 10, typeof(decimal)),
+                new CEPAParameter("TRANSMITTER_CTRL_LOCK_BODYPACK", 2, 10, typeof(decimal)),
+                new CEPAParameter("TRANSMITTER_CTRL_LOCK_HANDHELD", 3, 10, typeof(decimal)),
+                new CEPAParameter("TRANSMITTER_BUTTON_MODE_PODIUM", 4, 10, typeof(decimal)),
+                new CEPAParameter("TRANSMITTER_BUTTON_MODE_BOUNDARY", 5, 10, typeof(decimal)),
+                new CEPAParameter("TRANSMITTER_POWER_SWITCH_MODE", 6, 10, typeof(decimal)),
+                new CEPAParameter("TRANSMITTER_POWER", 7, 10, typeof(decimal)),
+                new CEPAParameter("TRANSMITTER_RF_STANDBY_MODE", 8, 10, typeof(decimal)),
+                new CEPAParameter("TRANSMITTER_MUTE_MODE", 9, 10, typeof(decimal)),
+                new CEPAParameter("TRANSMITTER_LED_MODE", 10, 10, typeof(decimal)),
+                new CEPAParameter("TRANSMITTER_AUTO_SCAN", 11, 10, typeof(decimal)),
+                new CEPAParameter("TRANSMITTER_LOW_CUT", 12, 10, typeof(decimal)))
         {
         }
 
@@ -292,76 +267,101 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal TRANSMITTER_AUTO_SCAN
+        public decimal TRANSMITTER_TYPE
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal TRANSMITTER_BUTTON_MODE_BOUNDARY
+        public decimal TRANSMITTER_CTRL_LOCK_BODYPACK
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal TRANSMITTER_BUTTON_MODE_PODIUM
+        public decimal TRANSMITTER_CTRL_LOCK_HANDHELD
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal TRANSMITTER_CTRL_LOCK_BODYPACK
+        public decimal TRANSMITTER_BUTTON_MODE_PODIUM
         {
             get { return GetValue<decimal>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal TRANSMITTER_CTRL_LOCK_HANDHELD
+        public decimal TRANSMITTER_BUTTON_MODE_BOUNDARY
         {
             get { return GetValue<decimal>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal TRANSMITTER_LED_MODE
+        public decimal TRANSMITTER_POWER_SWITCH_MODE
         {
             get { return GetValue<decimal>(5); }
             set { SetValue(5, value); }
         }
 
-        public decimal TRANSMITTER_LOW_CUT
+        public decimal TRANSMITTER_POWER
         {
             get { return GetValue<decimal>(6); }
             set { SetValue(6, value); }
         }
 
-        public decimal TRANSMITTER_MUTE_MODE
+        public decimal TRANSMITTER_RF_STANDBY_MODE
         {
             get { return GetValue<decimal>(7); }
             set { SetValue(7, value); }
         }
 
-        public decimal TRANSMITTER_POWER
+        public decimal TRANSMITTER_MUTE_MODE
         {
             get { return GetValue<decimal>(8); }
             set { SetValue(8, value); }
         }
 
-        public decimal TRANSMITTER_POWER_SWITCH_MODE
+        public decimal TRANSMITTER_LED_MODE
         {
             get { return GetValue<decimal>(9); }
             set { SetValue(9, value); }
         }
 
-        public decimal TRANSMITTER_RF_STANDBY_MODE
+        public decimal TRANSMITTER_AUTO_SCAN
         {
             get { return GetValue<decimal>(10); }
             set { SetValue(10, value); }
         }
 
-        public decimal TRANSMITTER_TYPE
+        public decimal TRANSMITTER_LOW_CUT
         {
             get { return GetValue<decimal>(11); }
             set { SetValue(11, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block EXP (number 9) of the version 7 endpoint TIMP013D20Microphone.
+    /// </summary>
+    public class CTIMP013D20MicrophoneEXP : CEPABlock
+    {
+        public CTIMP013D20MicrophoneEXP()
+            : base(9,
+                new CEPAParameter("TIMP013D20MicrophoneEXP_EXP_SN", 1, 129, typeof(string)))
+        {
+        }
+
+        public CTIMP013D20MicrophoneEXP(CTIMP013D20MicrophoneEXP other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public string TIMP013D20MicrophoneEXP_EXP_SN
+        {
+            get { return GetValue<string>(0); }
+            set { SetValue(0, value); }
         }
 
     }

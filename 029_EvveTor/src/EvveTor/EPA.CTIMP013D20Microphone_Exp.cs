@@ -16,7 +16,6 @@ namespace EvveTor
 
         public CTIMP013D20Microphone_ExpLEVEL TIMP013D20Microphone_ExpLEVEL { get; set; } = new CTIMP013D20Microphone_ExpLEVEL();
         public CTIMP013D20Microphone_ExpLOCATE TIMP013D20Microphone_ExpLOCATE { get; set; } = new CTIMP013D20Microphone_ExpLOCATE();
-        public CTIMP013D20Microphone_ExpEXP TIMP013D20Microphone_ExpEXP { get; set; } = new CTIMP013D20Microphone_ExpEXP();
         public CTIMP013D20Microphone_ExpUNIT TIMP013D20Microphone_ExpUNIT { get; set; } = new CTIMP013D20Microphone_ExpUNIT();
         public CTIMP013D20Microphone_ExpRECEIVER TIMP013D20Microphone_ExpRECEIVER { get; set; } = new CTIMP013D20Microphone_ExpRECEIVER();
         public CTIMP013D20Microphone_ExpSLOT1 TIMP013D20Microphone_ExpSLOT1 { get; set; } = new CTIMP013D20Microphone_ExpSLOT1();
@@ -25,13 +24,13 @@ namespace EvveTor
         public CTIMP013D20Microphone_ExpGPIO_IN2 TIMP013D20Microphone_ExpGPIO_IN2 { get; set; } = new CTIMP013D20Microphone_ExpGPIO_IN2();
         public CTIMP013D20Microphone_ExpGPIO_OUT1 TIMP013D20Microphone_ExpGPIO_OUT1 { get; set; } = new CTIMP013D20Microphone_ExpGPIO_OUT1();
         public CTIMP013D20Microphone_ExpGPIO_OUT2 TIMP013D20Microphone_ExpGPIO_OUT2 { get; set; } = new CTIMP013D20Microphone_ExpGPIO_OUT2();
+        public CTIMP013D20Microphone_ExpEXP TIMP013D20Microphone_ExpEXP { get; set; } = new CTIMP013D20Microphone_ExpEXP();
 
         public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", EndPointType, ID);
             TIMP013D20Microphone_ExpLEVEL.GetEPAConfigString(configBeginning, ref configString);
             TIMP013D20Microphone_ExpLOCATE.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013D20Microphone_ExpEXP.GetEPAConfigString(configBeginning, ref configString);
             TIMP013D20Microphone_ExpUNIT.GetEPAConfigString(configBeginning, ref configString);
             TIMP013D20Microphone_ExpRECEIVER.GetEPAConfigString(configBeginning, ref configString);
             TIMP013D20Microphone_ExpSLOT1.GetEPAConfigString(configBeginning, ref configString);
@@ -40,6 +39,7 @@ namespace EvveTor
             TIMP013D20Microphone_ExpGPIO_IN2.GetEPAConfigString(configBeginning, ref configString);
             TIMP013D20Microphone_ExpGPIO_OUT1.GetEPAConfigString(configBeginning, ref configString);
             TIMP013D20Microphone_ExpGPIO_OUT2.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013D20Microphone_ExpEXP.GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -58,8 +58,8 @@ namespace EvveTor
     {
         public CTIMP013D20Microphone_ExpLEVEL()
             : base(1,
-                new CEPAParameter("TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL", 11, 129, typeof(string)),
-                new CEPAParameter("LEVEL_LED", 13, 10, typeof(decimal)))
+                new CEPAParameter("LEVEL_LED", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL", 2, 129, typeof(string)))
         {
         }
 
@@ -69,15 +69,15 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public string TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL
+        public decimal LEVEL_LED
         {
-            get { return GetValue<string>(0); }
+            get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal LEVEL_LED
+        public string TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
@@ -116,31 +116,6 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block EXP (number 3) of the version 7 endpoint TIMP013D20Microphone_Exp.
-    /// </summary>
-    public class CTIMP013D20Microphone_ExpEXP : CEPABlock
-    {
-        public CTIMP013D20Microphone_ExpEXP()
-            : base(3,
-                new CEPAParameter("TIMP013D20Microphone_ExpEXP_EXP_SN", 1, 129, typeof(string)))
-        {
-        }
-
-        public CTIMP013D20Microphone_ExpEXP(CTIMP013D20Microphone_ExpEXP other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public string TIMP013D20Microphone_ExpEXP_EXP_SN
-        {
-            get { return GetValue<string>(0); }
-            set { SetValue(0, value); }
-        }
-
-    }
-
-    /// <summary>
     /// Block UNIT (number 4) of the version 7 endpoint TIMP013D20Microphone_Exp.
     /// </summary>
     public class CTIMP013D20Microphone_ExpUNIT : CEPABlock
@@ -172,13 +147,13 @@ namespace EvveTor
     {
         public CTIMP013D20Microphone_ExpRECEIVER()
             : base(5,
-                new CEPAParameter("RECEIVER_CHANNEL_MODE", 1, 10, typeof(decimal)),
-                new CEPAParameter("RECEIVER_MIXED_OUTPUT_LEVEL", 2, 10, typeof(decimal)),
-                new CEPAParameter("RECEIVER_MIXED_OUTPUT_MUTE", 3, 10, typeof(decimal)),
-                new CEPAParameter("RECEIVER_NAME", 4, 129, typeof(string)),
-                new CEPAParameter("RECEIVER_OLED_DISPLAY_MODE", 5, 10, typeof(decimal)),
-                new CEPAParameter("RECEIVER_OLED_TIMER", 6, 10, typeof(decimal)),
-                new CEPAParameter("RECEIVER_REDUNDANT", 7, 10, typeof(decimal)))
+                new CEPAParameter("RECEIVER_NAME", 1, 129, typeof(string)),
+                new CEPAParameter("RECEIVER_OLED_DISPLAY_MODE", 2, 10, typeof(decimal)),
+                new CEPAParameter("RECEIVER_OLED_TIMER", 3, 10, typeof(decimal)),
+                new CEPAParameter("RECEIVER_REDUNDANT", 4, 10, typeof(decimal)),
+                new CEPAParameter("RECEIVER_CHANNEL_MODE", 5, 10, typeof(decimal)),
+                new CEPAParameter("RECEIVER_MIXED_OUTPUT_LEVEL", 6, 10, typeof(decimal)),
+                new CEPAParameter("RECEIVER_MIXED_OUTPUT_MUTE", 7, 10, typeof(decimal)))
         {
         }
 
@@ -188,43 +163,43 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal RECEIVER_CHANNEL_MODE
+        public string RECEIVER_NAME
         {
-            get { return GetValue<decimal>(0); }
+            get { return GetValue<string>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal RECEIVER_MIXED_OUTPUT_LEVEL
+        public decimal RECEIVER_OLED_DISPLAY_MODE
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal RECEIVER_MIXED_OUTPUT_MUTE
+        public decimal RECEIVER_OLED_TIMER
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
         }
 
-        public string RECEIVER_NAME
+        public decimal RECEIVER_REDUNDANT
         {
-            get { return GetValue<string>(3); }
+            get { return GetValue<decimal>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal RECEIVER_OLED_DISPLAY_MODE
+        public decimal RECEIVER_CHANNEL_MODE
         {
             get { return GetValue<decimal>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal RECEIVER_OLED_TIMER
+        public decimal RECEIVER_MIXED_OUTPUT_LEVEL
         {
             get { return GetValue<decimal>(5); }
             set { SetValue(5, value); }
         }
 
-        public decimal RECEIVER_REDUNDANT
+        public decimal RECEIVER_MIXED_OUTPUT_MUTE
         {
             get { return GetValue<decimal>(6); }
             set { SetValue(6, value); }
@@ -239,12 +214,12 @@ namespace EvveTor
     {
         public CTIMP013D20Microphone_ExpSLOT1()
             : base(6,
-                new CEPAParameter("SLOT1_KEY", 1, 10, typeof(decimal)),
-                new CEPAParameter("SLOT1_NAME", 2, 129, typeof(string)),
-                new CEPAParameter("SLOT1_OUTPUT_LEVEL", 3, 10, typeof(decimal)),
-                new CEPAParameter("SLOT1_OUTPUT_MUTE", 4, 10, typeof(decimal)),
-                new CEPAParameter("SLOT1_RF_CHAN_NUM", 5, 10, typeof(decimal)),
-                new CEPAParameter("SLOT1_TOUR_MODE", 6, 10, typeof(decimal)))
+                new CEPAParameter("SLOT1_NAME", 1, 129, typeof(string)),
+                new CEPAParameter("SLOT1_TOUR_MODE", 3, 10, typeof(decimal)),
+                new CEPAParameter("SLOT1_KEY", 4, 10, typeof(decimal)),
+                new CEPAParameter("SLOT1_OUTPUT_LEVEL", 5, 10, typeof(decimal)),
+                new CEPAParameter("SLOT1_OUTPUT_MUTE", 6, 10, typeof(decimal)),
+                new CEPAParameter("SLOT1_RF_CHAN_NUM", 7, 10, typeof(decimal)))
         {
         }
 
@@ -254,37 +229,37 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal SLOT1_KEY
+        public string SLOT1_NAME
         {
-            get { return GetValue<decimal>(0); }
+            get { return GetValue<string>(0); }
             set { SetValue(0, value); }
         }
 
-        public string SLOT1_NAME
+        public decimal SLOT1_TOUR_MODE
         {
-            get { return GetValue<string>(1); }
+            get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal SLOT1_OUTPUT_LEVEL
+        public decimal SLOT1_KEY
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal SLOT1_OUTPUT_MUTE
+        public decimal SLOT1_OUTPUT_LEVEL
         {
             get { return GetValue<decimal>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal SLOT1_RF_CHAN_NUM
+        public decimal SLOT1_OUTPUT_MUTE
         {
             get { return GetValue<decimal>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal SLOT1_TOUR_MODE
+        public decimal SLOT1_RF_CHAN_NUM
         {
             get { return GetValue<decimal>(5); }
             set { SetValue(5, value); }
@@ -299,12 +274,12 @@ namespace EvveTor
     {
         public CTIMP013D20Microphone_ExpSLOT2()
             : base(7,
-                new CEPAParameter("SLOT2_KEY", 1, 10, typeof(decimal)),
-                new CEPAParameter("SLOT2_NAME", 2, 129, typeof(string)),
-                new CEPAParameter("SLOT2_OUTPUT_LEVEL", 3, 10, typeof(decimal)),
-                new CEPAParameter("SLOT2_OUTPUT_MUTE", 4, 10, typeof(decimal)),
-                new CEPAParameter("SLOT2_RF_CHAN_NUM", 5, 10, typeof(decimal)),
-                new CEPAParameter("SLOT2_TOUR_MODE", 6, 10, typeof(decimal)))
+                new CEPAParameter("SLOT2_NAME", 1, 129, typeof(string)),
+                new CEPAParameter("SLOT2_TOUR_MODE", 3, 10, typeof(decimal)),
+                new CEPAParameter("SLOT2_KEY", 4, 10, typeof(decimal)),
+                new CEPAParameter("SLOT2_OUTPUT_LEVEL", 5, 10, typeof(decimal)),
+                new CEPAParameter("SLOT2_OUTPUT_MUTE", 6, 10, typeof(decimal)),
+                new CEPAParameter("SLOT2_RF_CHAN_NUM", 7, 10, typeof(decimal)))
         {
         }
 
@@ -314,37 +289,37 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal SLOT2_KEY
+        public string SLOT2_NAME
         {
-            get { return GetValue<decimal>(0); }
+            get { return GetValue<string>(0); }
             set { SetValue(0, value); }
         }
 
-        public string SLOT2_NAME
+        public decimal SLOT2_TOUR_MODE
         {
-            get { return GetValue<string>(1); }
+            get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal SLOT2_OUTPUT_LEVEL
+        public decimal SLOT2_KEY
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal SLOT2_OUTPUT_MUTE
+        public decimal SLOT2_OUTPUT_LEVEL
         {
             get { return GetValue<decimal>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal SLOT2_RF_CHAN_NUM
+        public decimal SLOT2_OUTPUT_MUTE
         {
             get { return GetValue<decimal>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal SLOT2_TOUR_MODE
+        public decimal SLOT2_RF_CHAN_NUM
         {
             get { return GetValue<decimal>(5); }
             set { SetValue(5, value); }
@@ -447,6 +422,31 @@ namespace EvveTor
         public decimal GPIO_OUT2_MODE
         {
             get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block EXP (number 12) of the version 7 endpoint TIMP013D20Microphone_Exp.
+    /// </summary>
+    public class CTIMP013D20Microphone_ExpEXP : CEPABlock
+    {
+        public CTIMP013D20Microphone_ExpEXP()
+            : base(12,
+                new CEPAParameter("TIMP013D20Microphone_ExpEXP_EXP_SN", 1, 129, typeof(string)))
+        {
+        }
+
+        public CTIMP013D20Microphone_ExpEXP(CTIMP013D20Microphone_ExpEXP other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public string TIMP013D20Microphone_ExpEXP_EXP_SN
+        {
+            get { return GetValue<string>(0); }
             set { SetValue(0, value); }
         }
 

@@ -38,8 +38,8 @@ namespace EvveTor
     {
         public CTIMP013Dante_TxLEVEL()
             : base(1,
-                new CEPAParameter("TIMP013Dante_TxLEVEL_LEVEL_MUTE", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Dante_TxLEVEL_LEVEL_LABEL", 11, 129, typeof(string)))
+                new CEPAParameter("TIMP013Dante_TxLEVEL_LEVEL_MUTE", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Dante_TxLEVEL_LEVEL_LABEL", 2, 129, typeof(string)))
         {
         }
 

@@ -15,15 +15,15 @@ namespace EvveTor
         public string RmrLabel { get; set; } = string.Empty;
 
         public CTIMP013GPIO_Exp_InputLEVEL TIMP013GPIO_Exp_InputLEVEL { get; set; } = new CTIMP013GPIO_Exp_InputLEVEL();
-        public CTIMP013GPIO_Exp_InputEXP TIMP013GPIO_Exp_InputEXP { get; set; } = new CTIMP013GPIO_Exp_InputEXP();
         public CTIMP013GPIO_Exp_InputPIN TIMP013GPIO_Exp_InputPIN { get; set; } = new CTIMP013GPIO_Exp_InputPIN();
+        public CTIMP013GPIO_Exp_InputEXP TIMP013GPIO_Exp_InputEXP { get; set; } = new CTIMP013GPIO_Exp_InputEXP();
 
         public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", EndPointType, ID);
             TIMP013GPIO_Exp_InputLEVEL.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013GPIO_Exp_InputEXP.GetEPAConfigString(configBeginning, ref configString);
             TIMP013GPIO_Exp_InputPIN.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013GPIO_Exp_InputEXP.GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace EvveTor
     {
         public CTIMP013GPIO_Exp_InputLEVEL()
             : base(1,
-                new CEPAParameter("TIMP013GPIO_Exp_InputLEVEL_LEVEL_LABEL", 11, 129, typeof(string)))
+                new CEPAParameter("TIMP013GPIO_Exp_InputLEVEL_LEVEL_LABEL", 1, 129, typeof(string)))
         {
         }
 
@@ -61,37 +61,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block EXP (number 2) of the version 7 endpoint TIMP013GPIO_Exp_Input.
-    /// </summary>
-    public class CTIMP013GPIO_Exp_InputEXP : CEPABlock
-    {
-        public CTIMP013GPIO_Exp_InputEXP()
-            : base(2,
-                new CEPAParameter("TIMP013GPIO_Exp_InputEXP_EXP_SN", 1, 129, typeof(string)))
-        {
-        }
-
-        public CTIMP013GPIO_Exp_InputEXP(CTIMP013GPIO_Exp_InputEXP other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public string TIMP013GPIO_Exp_InputEXP_EXP_SN
-        {
-            get { return GetValue<string>(0); }
-            set { SetValue(0, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block PIN (number 3) of the version 7 endpoint TIMP013GPIO_Exp_Input.
+    /// Block PIN (number 2) of the version 7 endpoint TIMP013GPIO_Exp_Input.
     /// </summary>
     public class CTIMP013GPIO_Exp_InputPIN : CEPABlock
     {
         public CTIMP013GPIO_Exp_InputPIN()
-            : base(3,
+            : base(2,
                 new CEPAParameter("TIMP013GPIO_Exp_InputPIN_PIN_STATE", 1, 10, typeof(decimal)))
         {
         }
@@ -105,6 +80,31 @@ namespace EvveTor
         public decimal TIMP013GPIO_Exp_InputPIN_PIN_STATE
         {
             get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block EXP (number 3) of the version 7 endpoint TIMP013GPIO_Exp_Input.
+    /// </summary>
+    public class CTIMP013GPIO_Exp_InputEXP : CEPABlock
+    {
+        public CTIMP013GPIO_Exp_InputEXP()
+            : base(3,
+                new CEPAParameter("TIMP013GPIO_Exp_InputEXP_EXP_SN", 1, 129, typeof(string)))
+        {
+        }
+
+        public CTIMP013GPIO_Exp_InputEXP(CTIMP013GPIO_Exp_InputEXP other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public string TIMP013GPIO_Exp_InputEXP_EXP_SN
+        {
+            get { return GetValue<string>(0); }
             set { SetValue(0, value); }
         }
 

@@ -15,15 +15,15 @@ namespace EvveTor
         public string RmrLabel { get; set; } = string.Empty;
 
         public CTIMP013GPIO_Exp_OutputLEVEL TIMP013GPIO_Exp_OutputLEVEL { get; set; } = new CTIMP013GPIO_Exp_OutputLEVEL();
-        public CTIMP013GPIO_Exp_OutputEXP TIMP013GPIO_Exp_OutputEXP { get; set; } = new CTIMP013GPIO_Exp_OutputEXP();
         public CTIMP013GPIO_Exp_OutputPIN TIMP013GPIO_Exp_OutputPIN { get; set; } = new CTIMP013GPIO_Exp_OutputPIN();
+        public CTIMP013GPIO_Exp_OutputEXP TIMP013GPIO_Exp_OutputEXP { get; set; } = new CTIMP013GPIO_Exp_OutputEXP();
 
         public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", EndPointType, ID);
             TIMP013GPIO_Exp_OutputLEVEL.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013GPIO_Exp_OutputEXP.GetEPAConfigString(configBeginning, ref configString);
             TIMP013GPIO_Exp_OutputPIN.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013GPIO_Exp_OutputEXP.GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace EvveTor
     {
         public CTIMP013GPIO_Exp_OutputLEVEL()
             : base(1,
-                new CEPAParameter("TIMP013GPIO_Exp_OutputLEVEL_LEVEL_LABEL", 11, 129, typeof(string)))
+                new CEPAParameter("TIMP013GPIO_Exp_OutputLEVEL_LEVEL_LABEL", 1, 129, typeof(string)))
         {
         }
 
@@ -61,37 +61,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block EXP (number 2) of the version 7 endpoint TIMP013GPIO_Exp_Output.
-    /// </summary>
-    public class CTIMP013GPIO_Exp_OutputEXP : CEPABlock
-    {
-        public CTIMP013GPIO_Exp_OutputEXP()
-            : base(2,
-                new CEPAParameter("TIMP013GPIO_Exp_OutputEXP_EXP_SN", 1, 129, typeof(string)))
-        {
-        }
-
-        public CTIMP013GPIO_Exp_OutputEXP(CTIMP013GPIO_Exp_OutputEXP other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public string TIMP013GPIO_Exp_OutputEXP_EXP_SN
-        {
-            get { return GetValue<string>(0); }
-            set { SetValue(0, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block PIN (number 3) of the version 7 endpoint TIMP013GPIO_Exp_Output.
+    /// Block PIN (number 2) of the version 7 endpoint TIMP013GPIO_Exp_Output.
     /// </summary>
     public class CTIMP013GPIO_Exp_OutputPIN : CEPABlock
     {
         public CTIMP013GPIO_Exp_OutputPIN()
-            : base(3,
+            : base(2,
                 new CEPAParameter("TIMP013GPIO_Exp_OutputPIN_PIN_STATE", 1, 10, typeof(decimal)))
         {
         }
@@ -105,6 +80,31 @@ namespace EvveTor
         public decimal TIMP013GPIO_Exp_OutputPIN_PIN_STATE
         {
             get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block EXP (number 3) of the version 7 endpoint TIMP013GPIO_Exp_Output.
+    /// </summary>
+    public class CTIMP013GPIO_Exp_OutputEXP : CEPABlock
+    {
+        public CTIMP013GPIO_Exp_OutputEXP()
+            : base(3,
+                new CEPAParameter("TIMP013GPIO_Exp_OutputEXP_EXP_SN", 1, 129, typeof(string)))
+        {
+        }
+
+        public CTIMP013GPIO_Exp_OutputEXP(CTIMP013GPIO_Exp_OutputEXP other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public string TIMP013GPIO_Exp_OutputEXP_EXP_SN
+        {
+            get { return GetValue<string>(0); }
             set { SetValue(0, value); }
         }
 

@@ -16,34 +16,34 @@ namespace EvveTor
 
         public CTIMP013MicrophoneLEVEL TIMP013MicrophoneLEVEL { get; set; } = new CTIMP013MicrophoneLEVEL();
         public CTIMP013MicrophoneAEC TIMP013MicrophoneAEC { get; set; } = new CTIMP013MicrophoneAEC();
+        public CTIMP013MicrophoneNC TIMP013MicrophoneNC { get; set; } = new CTIMP013MicrophoneNC();
         public CTIMP013MicrophoneAGC TIMP013MicrophoneAGC { get; set; } = new CTIMP013MicrophoneAGC();
         public CTIMP013MicrophoneAGC_ALC TIMP013MicrophoneAGC_ALC { get; set; } = new CTIMP013MicrophoneAGC_ALC();
-        public CTIMP013MicrophoneNC TIMP013MicrophoneNC { get; set; } = new CTIMP013MicrophoneNC();
         public CTIMP013MicrophoneGATING TIMP013MicrophoneGATING { get; set; } = new CTIMP013MicrophoneGATING();
         public CTIMP013MicrophoneFILTER_1 TIMP013MicrophoneFILTER_1 { get; set; } = new CTIMP013MicrophoneFILTER_1();
         public CTIMP013MicrophoneFILTER_2 TIMP013MicrophoneFILTER_2 { get; set; } = new CTIMP013MicrophoneFILTER_2();
         public CTIMP013MicrophoneFILTER_3 TIMP013MicrophoneFILTER_3 { get; set; } = new CTIMP013MicrophoneFILTER_3();
         public CTIMP013MicrophoneFILTER_4 TIMP013MicrophoneFILTER_4 { get; set; } = new CTIMP013MicrophoneFILTER_4();
         public CTIMP013MicrophoneEBUSS TIMP013MicrophoneEBUSS { get; set; } = new CTIMP013MicrophoneEBUSS();
-        public CTIMP013MicrophoneDELAY TIMP013MicrophoneDELAY { get; set; } = new CTIMP013MicrophoneDELAY();
         public CTIMP013MicrophoneSIG_GEN TIMP013MicrophoneSIG_GEN { get; set; } = new CTIMP013MicrophoneSIG_GEN();
+        public CTIMP013MicrophoneDELAY TIMP013MicrophoneDELAY { get; set; } = new CTIMP013MicrophoneDELAY();
 
         public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", EndPointType, ID);
             TIMP013MicrophoneLEVEL.GetEPAConfigString(configBeginning, ref configString);
             TIMP013MicrophoneAEC.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013MicrophoneNC.GetEPAConfigString(configBeginning, ref configString);
             TIMP013MicrophoneAGC.GetEPAConfigString(configBeginning, ref configString);
             TIMP013MicrophoneAGC_ALC.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013MicrophoneNC.GetEPAConfigString(configBeginning, ref configString);
             TIMP013MicrophoneGATING.GetEPAConfigString(configBeginning, ref configString);
             TIMP013MicrophoneFILTER_1.GetEPAConfigString(configBeginning, ref configString);
             TIMP013MicrophoneFILTER_2.GetEPAConfigString(configBeginning, ref configString);
             TIMP013MicrophoneFILTER_3.GetEPAConfigString(configBeginning, ref configString);
             TIMP013MicrophoneFILTER_4.GetEPAConfigString(configBeginning, ref configString);
             TIMP013MicrophoneEBUSS.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013MicrophoneDELAY.GetEPAConfigString(configBeginning, ref configString);
             TIMP013MicrophoneSIG_GEN.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013MicrophoneDELAY.GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -64,12 +64,12 @@ namespace EvveTor
             : base(1,
                 new CEPAParameter("LEVEL_GAIN_FINE", 1, 10, typeof(decimal)),
                 new CEPAParameter("LEVEL_MUTE", 2, 10, typeof(decimal)),
-                new CEPAParameter("LEVEL_PHAN_PWR", 5, 10, typeof(decimal)),
-                new CEPAParameter("LEVEL_GAIN_COARSE", 6, 10, typeof(decimal)),
+                new CEPAParameter("LEVEL_PHAN_PWR", 3, 10, typeof(decimal)),
+                new CEPAParameter("LEVEL_GAIN_COARSE", 4, 10, typeof(decimal)),
                 new CEPAParameter("LEVEL_MAX_GAIN", 7, 10, typeof(decimal)),
                 new CEPAParameter("LEVEL_MIN_GAIN", 8, 10, typeof(decimal)),
-                new CEPAParameter("LEVEL_DIG_SRC", 10, 129, typeof(string)),
-                new CEPAParameter("LEVEL_LABEL", 11, 129, typeof(string)))
+                new CEPAParameter("LEVEL_DIG_SRC", 9, 129, typeof(string)),
+                new CEPAParameter("LEVEL_LABEL", 10, 129, typeof(string)))
         {
         }
 
@@ -176,83 +176,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block AGC (number 3) of the version 7 endpoint TIMP013Microphone.
-    /// </summary>
-    public class CTIMP013MicrophoneAGC : CEPABlock
-    {
-        public CTIMP013MicrophoneAGC()
-            : base(3,
-                new CEPAParameter("AGC_GAIN", 2, 10, typeof(decimal)),
-                new CEPAParameter("AGC_THRESHOLD", 3, 10, typeof(decimal)),
-                new CEPAParameter("AGC_TARGET_LEVEL", 4, 10, typeof(decimal)),
-                new CEPAParameter("AGC_RESPONSE_TIME", 5, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013MicrophoneAGC(CTIMP013MicrophoneAGC other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal AGC_GAIN
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal AGC_THRESHOLD
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-        public decimal AGC_TARGET_LEVEL
-        {
-            get { return GetValue<decimal>(2); }
-            set { SetValue(2, value); }
-        }
-
-        public decimal AGC_RESPONSE_TIME
-        {
-            get { return GetValue<decimal>(3); }
-            set { SetValue(3, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block AGC_ALC (number 4) of the version 7 endpoint TIMP013Microphone.
-    /// </summary>
-    public class CTIMP013MicrophoneAGC_ALC : CEPABlock
-    {
-        public CTIMP013MicrophoneAGC_ALC()
-            : base(4,
-                new CEPAParameter("AGC_ALC_MODE", 2, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013MicrophoneAGC_ALC(CTIMP013MicrophoneAGC_ALC other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal AGC_ALC_MODE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block NC (number 5) of the version 7 endpoint TIMP013Microphone.
+    /// Block NC (number 3) of the version 7 endpoint TIMP013Microphone.
     /// </summary>
     public class CTIMP013MicrophoneNC : CEPABlock
     {
         public CTIMP013MicrophoneNC()
-            : base(5,
+            : base(3,
                 new CEPAParameter("NC_ENABLE", 1, 10, typeof(decimal)),
                 new CEPAParameter("NC_DEPTH", 2, 10, typeof(decimal)))
         {
@@ -274,6 +203,77 @@ namespace EvveTor
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block AGC (number 4) of the version 7 endpoint TIMP013Microphone.
+    /// </summary>
+    public class CTIMP013MicrophoneAGC : CEPABlock
+    {
+        public CTIMP013MicrophoneAGC()
+            : base(4,
+                new CEPAParameter("AGC_GAIN", 1, 10, typeof(decimal)),
+                new CEPAParameter("AGC_TARGET_LEVEL", 2, 10, typeof(decimal)),
+                new CEPAParameter("AGC_RESPONSE_TIME", 3, 10, typeof(decimal)),
+                new CEPAParameter("AGC_THRESHOLD", 4, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013MicrophoneAGC(CTIMP013MicrophoneAGC other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal AGC_GAIN
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal AGC_TARGET_LEVEL
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal AGC_RESPONSE_TIME
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public decimal AGC_THRESHOLD
+        {
+            get { return GetValue<decimal>(3); }
+            set { SetValue(3, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block AGC_ALC (number 5) of the version 7 endpoint TIMP013Microphone.
+    /// </summary>
+    public class CTIMP013MicrophoneAGC_ALC : CEPABlock
+    {
+        public CTIMP013MicrophoneAGC_ALC()
+            : base(5,
+                new CEPAParameter("AGC_ALC_MODE", 1, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013MicrophoneAGC_ALC(CTIMP013MicrophoneAGC_ALC other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal AGC_ALC_MODE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
         }
 
     }
@@ -667,12 +667,58 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block DELAY (number 12) of the version 7 endpoint TIMP013Microphone.
+    /// Block SIG_GEN (number 12) of the version 7 endpoint TIMP013Microphone.
+    /// </summary>
+    public class CTIMP013MicrophoneSIG_GEN : CEPABlock
+    {
+        public CTIMP013MicrophoneSIG_GEN()
+            : base(12,
+                new CEPAParameter("SIG_GEN_TYPE", 1, 10, typeof(decimal)),
+                new CEPAParameter("SIG_GEN_FCY", 2, 10, typeof(decimal)),
+                new CEPAParameter("SIG_GEN_ENABLE", 3, 10, typeof(decimal)),
+                new CEPAParameter("SIG_GEN_GAIN", 4, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013MicrophoneSIG_GEN(CTIMP013MicrophoneSIG_GEN other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal SIG_GEN_TYPE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal SIG_GEN_FCY
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal SIG_GEN_ENABLE
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public decimal SIG_GEN_GAIN
+        {
+            get { return GetValue<decimal>(3); }
+            set { SetValue(3, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block DELAY (number 13) of the version 7 endpoint TIMP013Microphone.
     /// </summary>
     public class CTIMP013MicrophoneDELAY : CEPABlock
     {
         public CTIMP013MicrophoneDELAY()
-            : base(12,
+            : base(13,
                 new CEPAParameter("DELAY_ENABLE", 1, 10, typeof(decimal)),
                 new CEPAParameter("DELAY_VALUE", 2, 10, typeof(decimal)))
         {
@@ -694,52 +740,6 @@ namespace EvveTor
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block SIG_GEN (number 13) of the version 7 endpoint TIMP013Microphone.
-    /// </summary>
-    public class CTIMP013MicrophoneSIG_GEN : CEPABlock
-    {
-        public CTIMP013MicrophoneSIG_GEN()
-            : base(13,
-                new CEPAParameter("SIG_GEN_ENABLE", 5, 10, typeof(decimal)),
-                new CEPAParameter("SIG_GEN_FCY", 6, 10, typeof(decimal)),
-                new CEPAParameter("SIG_GEN_GAIN", 7, 10, typeof(decimal)),
-                new CEPAParameter("SIG_GEN_TYPE", 8, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013MicrophoneSIG_GEN(CTIMP013MicrophoneSIG_GEN other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal SIG_GEN_ENABLE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal SIG_GEN_FCY
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-        public decimal SIG_GEN_GAIN
-        {
-            get { return GetValue<decimal>(2); }
-            set { SetValue(2, value); }
-        }
-
-        public decimal SIG_GEN_TYPE
-        {
-            get { return GetValue<decimal>(3); }
-            set { SetValue(3, value); }
         }
 
     }

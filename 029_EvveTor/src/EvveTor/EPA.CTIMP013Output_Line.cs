@@ -19,10 +19,10 @@ namespace EvveTor
         public CTIMP013Output_LineFILTER_2 TIMP013Output_LineFILTER_2 { get; set; } = new CTIMP013Output_LineFILTER_2();
         public CTIMP013Output_LineFILTER_3 TIMP013Output_LineFILTER_3 { get; set; } = new CTIMP013Output_LineFILTER_3();
         public CTIMP013Output_LineFILTER_4 TIMP013Output_LineFILTER_4 { get; set; } = new CTIMP013Output_LineFILTER_4();
+        public CTIMP013Output_LineGRAPHICEQ TIMP013Output_LineGRAPHICEQ { get; set; } = new CTIMP013Output_LineGRAPHICEQ();
+        public CTIMP013Output_LineLIMITER TIMP013Output_LineLIMITER { get; set; } = new CTIMP013Output_LineLIMITER();
         public CTIMP013Output_LineDELAY TIMP013Output_LineDELAY { get; set; } = new CTIMP013Output_LineDELAY();
         public CTIMP013Output_LineCOMPRESSOR TIMP013Output_LineCOMPRESSOR { get; set; } = new CTIMP013Output_LineCOMPRESSOR();
-        public CTIMP013Output_LineLIMITER TIMP013Output_LineLIMITER { get; set; } = new CTIMP013Output_LineLIMITER();
-        public CTIMP013Output_LineGRAPHICEQ TIMP013Output_LineGRAPHICEQ { get; set; } = new CTIMP013Output_LineGRAPHICEQ();
         public CTIMP013Output_LineEBUSS TIMP013Output_LineEBUSS { get; set; } = new CTIMP013Output_LineEBUSS();
 
         public virtual void GetEPAConfigString(ref string configString)
@@ -33,10 +33,10 @@ namespace EvveTor
             TIMP013Output_LineFILTER_2.GetEPAConfigString(configBeginning, ref configString);
             TIMP013Output_LineFILTER_3.GetEPAConfigString(configBeginning, ref configString);
             TIMP013Output_LineFILTER_4.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013Output_LineGRAPHICEQ.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013Output_LineLIMITER.GetEPAConfigString(configBeginning, ref configString);
             TIMP013Output_LineDELAY.GetEPAConfigString(configBeginning, ref configString);
             TIMP013Output_LineCOMPRESSOR.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013Output_LineLIMITER.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013Output_LineGRAPHICEQ.GetEPAConfigString(configBeginning, ref configString);
             TIMP013Output_LineEBUSS.GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -63,7 +63,7 @@ namespace EvveTor
                 new CEPAParameter("TIMP013Output_LineLEVEL_LEVEL_MAX_GAIN", 7, 10, typeof(decimal)),
                 new CEPAParameter("TIMP013Output_LineLEVEL_LEVEL_MIN_GAIN", 8, 10, typeof(decimal)),
                 new CEPAParameter("LEVEL_DIG_CPY", 9, 129, typeof(string)),
-                new CEPAParameter("TIMP013Output_LineLEVEL_LEVEL_LABEL", 11, 129, typeof(string)))
+                new CEPAParameter("TIMP013Output_LineLEVEL_LEVEL_LABEL", 10, 129, typeof(string)))
         {
         }
 
@@ -392,157 +392,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block DELAY (number 6) of the version 7 endpoint TIMP013Output_Line.
-    /// </summary>
-    public class CTIMP013Output_LineDELAY : CEPABlock
-    {
-        public CTIMP013Output_LineDELAY()
-            : base(6,
-                new CEPAParameter("TIMP013Output_LineDELAY_DELAY_ENABLE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Output_LineDELAY_DELAY_VALUE", 2, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013Output_LineDELAY(CTIMP013Output_LineDELAY other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal TIMP013Output_LineDELAY_DELAY_ENABLE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal TIMP013Output_LineDELAY_DELAY_VALUE
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block COMPRESSOR (number 7) of the version 7 endpoint TIMP013Output_Line.
-    /// </summary>
-    public class CTIMP013Output_LineCOMPRESSOR : CEPABlock
-    {
-        public CTIMP013Output_LineCOMPRESSOR()
-            : base(7,
-                new CEPAParameter("COMPRESSOR_ENABLE", 1, 10, typeof(decimal)),
-                new CEPAParameter("COMPRESSOR_GROUP", 2, 10, typeof(decimal)),
-                new CEPAParameter("COMPRESSOR_THRESHOLD", 3, 10, typeof(decimal)),
-                new CEPAParameter("COMPRESSOR_RATIO", 4, 10, typeof(decimal)),
-                new CEPAParameter("COMPRESSOR_ATTACK", 5, 10, typeof(decimal)),
-                new CEPAParameter("COMPRESSOR_RELEASE", 6, 10, typeof(decimal)),
-                new CEPAParameter("COMPRESSOR_POST_GAIN", 7, 10, typeof(decimal)),
-                new CEPAParameter("COMPRESSOR_DELAY_ENABLE", 8, 10, typeof(decimal)),
-                new CEPAParameter("COMPRESSOR_DELAY", 9, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013Output_LineCOMPRESSOR(CTIMP013Output_LineCOMPRESSOR other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal COMPRESSOR_ENABLE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal COMPRESSOR_GROUP
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-        public decimal COMPRESSOR_THRESHOLD
-        {
-            get { return GetValue<decimal>(2); }
-            set { SetValue(2, value); }
-        }
-
-        public decimal COMPRESSOR_RATIO
-        {
-            get { return GetValue<decimal>(3); }
-            set { SetValue(3, value); }
-        }
-
-        public decimal COMPRESSOR_ATTACK
-        {
-            get { return GetValue<decimal>(4); }
-            set { SetValue(4, value); }
-        }
-
-        public decimal COMPRESSOR_RELEASE
-        {
-            get { return GetValue<decimal>(5); }
-            set { SetValue(5, value); }
-        }
-
-        public decimal COMPRESSOR_POST_GAIN
-        {
-            get { return GetValue<decimal>(6); }
-            set { SetValue(6, value); }
-        }
-
-        public decimal COMPRESSOR_DELAY_ENABLE
-        {
-            get { return GetValue<decimal>(7); }
-            set { SetValue(7, value); }
-        }
-
-        public decimal COMPRESSOR_DELAY
-        {
-            get { return GetValue<decimal>(8); }
-            set { SetValue(8, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block LIMITER (number 8) of the version 7 endpoint TIMP013Output_Line.
-    /// </summary>
-    public class CTIMP013Output_LineLIMITER : CEPABlock
-    {
-        public CTIMP013Output_LineLIMITER()
-            : base(8,
-                new CEPAParameter("LIMITER_ENABLE", 1, 10, typeof(decimal)),
-                new CEPAParameter("LIMITER_THRESHOLD", 2, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013Output_LineLIMITER(CTIMP013Output_LineLIMITER other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal LIMITER_ENABLE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal LIMITER_THRESHOLD
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block GRAPHICEQ (number 9) of the version 7 endpoint TIMP013Output_Line.
+    /// Block GRAPHICEQ (number 6) of the version 7 endpoint TIMP013Output_Line.
     /// </summary>
     public class CTIMP013Output_LineGRAPHICEQ : CEPABlock
     {
         public CTIMP013Output_LineGRAPHICEQ()
-            : base(9,
+            : base(6,
                 new CEPAParameter("GRAPHICEQ_ENABLE", 1, 10, typeof(decimal)),
                 new CEPAParameter("GRAPHICEQ_GAIN_1", 2, 10, typeof(decimal)),
                 new CEPAParameter("GRAPHICEQ_GAIN_2", 3, 10, typeof(decimal)),
@@ -627,6 +482,151 @@ namespace EvveTor
         {
             get { return GetValue<decimal>(10); }
             set { SetValue(10, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block LIMITER (number 7) of the version 7 endpoint TIMP013Output_Line.
+    /// </summary>
+    public class CTIMP013Output_LineLIMITER : CEPABlock
+    {
+        public CTIMP013Output_LineLIMITER()
+            : base(7,
+                new CEPAParameter("LIMITER_ENABLE", 1, 10, typeof(decimal)),
+                new CEPAParameter("LIMITER_THRESHOLD", 2, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013Output_LineLIMITER(CTIMP013Output_LineLIMITER other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal LIMITER_ENABLE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal LIMITER_THRESHOLD
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block DELAY (number 8) of the version 7 endpoint TIMP013Output_Line.
+    /// </summary>
+    public class CTIMP013Output_LineDELAY : CEPABlock
+    {
+        public CTIMP013Output_LineDELAY()
+            : base(8,
+                new CEPAParameter("TIMP013Output_LineDELAY_DELAY_ENABLE", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Output_LineDELAY_DELAY_VALUE", 2, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013Output_LineDELAY(CTIMP013Output_LineDELAY other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013Output_LineDELAY_DELAY_ENABLE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal TIMP013Output_LineDELAY_DELAY_VALUE
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block COMPRESSOR (number 9) of the version 7 endpoint TIMP013Output_Line.
+    /// </summary>
+    public class CTIMP013Output_LineCOMPRESSOR : CEPABlock
+    {
+        public CTIMP013Output_LineCOMPRESSOR()
+            : base(9,
+                new CEPAParameter("COMPRESSOR_ENABLE", 1, 10, typeof(decimal)),
+                new CEPAParameter("COMPRESSOR_GROUP", 2, 10, typeof(decimal)),
+                new CEPAParameter("COMPRESSOR_POST_GAIN", 3, 10, typeof(decimal)),
+                new CEPAParameter("COMPRESSOR_THRESHOLD", 4, 10, typeof(decimal)),
+                new CEPAParameter("COMPRESSOR_ATTACK", 5, 10, typeof(decimal)),
+                new CEPAParameter("COMPRESSOR_RATIO", 6, 10, typeof(decimal)),
+                new CEPAParameter("COMPRESSOR_RELEASE", 7, 10, typeof(decimal)),
+                new CEPAParameter("COMPRESSOR_DELAY_ENABLE", 8, 10, typeof(decimal)),
+                new CEPAParameter("COMPRESSOR_DELAY", 9, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013Output_LineCOMPRESSOR(CTIMP013Output_LineCOMPRESSOR other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal COMPRESSOR_ENABLE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal COMPRESSOR_GROUP
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal COMPRESSOR_POST_GAIN
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public decimal COMPRESSOR_THRESHOLD
+        {
+            get { return GetValue<decimal>(3); }
+            set { SetValue(3, value); }
+        }
+
+        public decimal COMPRESSOR_ATTACK
+        {
+            get { return GetValue<decimal>(4); }
+            set { SetValue(4, value); }
+        }
+
+        public decimal COMPRESSOR_RATIO
+        {
+            get { return GetValue<decimal>(5); }
+            set { SetValue(5, value); }
+        }
+
+        public decimal COMPRESSOR_RELEASE
+        {
+            get { return GetValue<decimal>(6); }
+            set { SetValue(6, value); }
+        }
+
+        public decimal COMPRESSOR_DELAY_ENABLE
+        {
+            get { return GetValue<decimal>(7); }
+            set { SetValue(7, value); }
+        }
+
+        public decimal COMPRESSOR_DELAY
+        {
+            get { return GetValue<decimal>(8); }
+            set { SetValue(8, value); }
         }
 
     }

@@ -14,7 +14,10 @@ namespace EvveTor
 
         public string RmrLabel { get; set; } = string.Empty;
 
+        public CTIMP013ProcessingFBE TIMP013ProcessingFBE { get; set; } = new CTIMP013ProcessingFBE();
         public CTIMP013ProcessingLEVEL TIMP013ProcessingLEVEL { get; set; } = new CTIMP013ProcessingLEVEL();
+        public CTIMP013ProcessingDELAY TIMP013ProcessingDELAY { get; set; } = new CTIMP013ProcessingDELAY();
+        public CTIMP013ProcessingCOMPRESSOR TIMP013ProcessingCOMPRESSOR { get; set; } = new CTIMP013ProcessingCOMPRESSOR();
         public CTIMP013ProcessingFILTER_1 TIMP013ProcessingFILTER_1 { get; set; } = new CTIMP013ProcessingFILTER_1();
         public CTIMP013ProcessingFILTER_2 TIMP013ProcessingFILTER_2 { get; set; } = new CTIMP013ProcessingFILTER_2();
         public CTIMP013ProcessingFILTER_3 TIMP013ProcessingFILTER_3 { get; set; } = new CTIMP013ProcessingFILTER_3();
@@ -30,9 +33,6 @@ namespace EvveTor
         public CTIMP013ProcessingFILTER_13 TIMP013ProcessingFILTER_13 { get; set; } = new CTIMP013ProcessingFILTER_13();
         public CTIMP013ProcessingFILTER_14 TIMP013ProcessingFILTER_14 { get; set; } = new CTIMP013ProcessingFILTER_14();
         public CTIMP013ProcessingFILTER_15 TIMP013ProcessingFILTER_15 { get; set; } = new CTIMP013ProcessingFILTER_15();
-        public CTIMP013ProcessingDELAY TIMP013ProcessingDELAY { get; set; } = new CTIMP013ProcessingDELAY();
-        public CTIMP013ProcessingCOMPRESSOR TIMP013ProcessingCOMPRESSOR { get; set; } = new CTIMP013ProcessingCOMPRESSOR();
-        public CTIMP013ProcessingFBE TIMP013ProcessingFBE { get; set; } = new CTIMP013ProcessingFBE();
         public CTIMP013ProcessingFBE_INIT TIMP013ProcessingFBE_INIT { get; set; } = new CTIMP013ProcessingFBE_INIT();
         public CTIMP013ProcessingFBE_NODE_1 TIMP013ProcessingFBE_NODE_1 { get; set; } = new CTIMP013ProcessingFBE_NODE_1();
         public CTIMP013ProcessingFBE_NODE_2 TIMP013ProcessingFBE_NODE_2 { get; set; } = new CTIMP013ProcessingFBE_NODE_2();
@@ -54,7 +54,10 @@ namespace EvveTor
         public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", EndPointType, ID);
+            TIMP013ProcessingFBE.GetEPAConfigString(configBeginning, ref configString);
             TIMP013ProcessingLEVEL.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013ProcessingDELAY.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013ProcessingCOMPRESSOR.GetEPAConfigString(configBeginning, ref configString);
             TIMP013ProcessingFILTER_1.GetEPAConfigString(configBeginning, ref configString);
             TIMP013ProcessingFILTER_2.GetEPAConfigString(configBeginning, ref configString);
             TIMP013ProcessingFILTER_3.GetEPAConfigString(configBeginning, ref configString);
@@ -70,9 +73,6 @@ namespace EvveTor
             TIMP013ProcessingFILTER_13.GetEPAConfigString(configBeginning, ref configString);
             TIMP013ProcessingFILTER_14.GetEPAConfigString(configBeginning, ref configString);
             TIMP013ProcessingFILTER_15.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013ProcessingDELAY.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013ProcessingCOMPRESSOR.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013ProcessingFBE.GetEPAConfigString(configBeginning, ref configString);
             TIMP013ProcessingFBE_INIT.GetEPAConfigString(configBeginning, ref configString);
             TIMP013ProcessingFBE_NODE_1.GetEPAConfigString(configBeginning, ref configString);
             TIMP013ProcessingFBE_NODE_2.GetEPAConfigString(configBeginning, ref configString);
@@ -102,6 +102,73 @@ namespace EvveTor
     }
 
     /// <summary>
+    /// Block FBE (number 0) of the version 7 endpoint TIMP013Processing.
+    /// </summary>
+    public class CTIMP013ProcessingFBE : CEPABlock
+    {
+        public CTIMP013ProcessingFBE()
+            : base(0,
+                new CEPAParameter("FBE_TARGET_GAIN_BF", 1, 10, typeof(decimal)),
+                new CEPAParameter("FBE_MAX_REQ_FIXED_NODES", 2, 10, typeof(decimal)),
+                new CEPAParameter("FBE_DEPTH_MODE", 3, 10, typeof(decimal)),
+                new CEPAParameter("FBE_MODE", 4, 10, typeof(decimal)),
+                new CEPAParameter("FBE_RING_ELIMINATION", 5, 10, typeof(decimal)),
+                new CEPAParameter("FBE_Q", 6, 10, typeof(decimal)),
+                new CEPAParameter("FBE_ENABLE", 7, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013ProcessingFBE(CTIMP013ProcessingFBE other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal FBE_TARGET_GAIN_BF
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal FBE_MAX_REQ_FIXED_NODES
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal FBE_DEPTH_MODE
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public decimal FBE_MODE
+        {
+            get { return GetValue<decimal>(3); }
+            set { SetValue(3, value); }
+        }
+
+        public decimal FBE_RING_ELIMINATION
+        {
+            get { return GetValue<decimal>(4); }
+            set { SetValue(4, value); }
+        }
+
+        public decimal FBE_Q
+        {
+            get { return GetValue<decimal>(5); }
+            set { SetValue(5, value); }
+        }
+
+        public decimal FBE_ENABLE
+        {
+            get { return GetValue<decimal>(6); }
+            set { SetValue(6, value); }
+        }
+
+    }
+
+    /// <summary>
     /// Block LEVEL (number 1) of the version 7 endpoint TIMP013Processing.
     /// </summary>
     public class CTIMP013ProcessingLEVEL : CEPABlock
@@ -110,9 +177,9 @@ namespace EvveTor
             : base(1,
                 new CEPAParameter("TIMP013ProcessingLEVEL_LEVEL_GAIN", 1, 10, typeof(decimal)),
                 new CEPAParameter("TIMP013ProcessingLEVEL_LEVEL_MUTE", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingLEVEL_LEVEL_MAX_GAIN", 7, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingLEVEL_LEVEL_MIN_GAIN", 8, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingLEVEL_LEVEL_LABEL", 11, 129, typeof(string)))
+                new CEPAParameter("TIMP013ProcessingLEVEL_LEVEL_MAX_GAIN", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013ProcessingLEVEL_LEVEL_MIN_GAIN", 7, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013ProcessingLEVEL_LEVEL_LABEL", 8, 129, typeof(string)))
         {
         }
 
@@ -155,12 +222,125 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_1 (number 2) of the version 7 endpoint TIMP013Processing.
+    /// Block DELAY (number 2) of the version 7 endpoint TIMP013Processing.
+    /// </summary>
+    public class CTIMP013ProcessingDELAY : CEPABlock
+    {
+        public CTIMP013ProcessingDELAY()
+            : base(2,
+                new CEPAParameter("TIMP013ProcessingDELAY_DELAY_ENABLE", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013ProcessingDELAY_DELAY_VALUE", 2, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013ProcessingDELAY(CTIMP013ProcessingDELAY other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013ProcessingDELAY_DELAY_ENABLE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal TIMP013ProcessingDELAY_DELAY_VALUE
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block COMPRESSOR (number 3) of the version 7 endpoint TIMP013Processing.
+    /// </summary>
+    public class CTIMP013ProcessingCOMPRESSOR : CEPABlock
+    {
+        public CTIMP013ProcessingCOMPRESSOR()
+            : base(3,
+                new CEPAParameter("TIMP013ProcessingCOMPRESSOR_COMPRESSOR_ENABLE", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013ProcessingCOMPRESSOR_COMPRESSOR_GROUP", 2, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013ProcessingCOMPRESSOR_COMPRESSOR_POST_GAIN", 3, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013ProcessingCOMPRESSOR_COMPRESSOR_THRESHOLD", 4, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013ProcessingCOMPRESSOR_COMPRESSOR_ATTACK", 5, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013ProcessingCOMPRESSOR_COMPRESSOR_RATIO", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013ProcessingCOMPRESSOR_COMPRESSOR_RELEASE", 7, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013ProcessingCOMPRESSOR_COMPRESSOR_DELAY_ENABLE", 8, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013ProcessingCOMPRESSOR_COMPRESSOR_DELAY", 9, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013ProcessingCOMPRESSOR(CTIMP013ProcessingCOMPRESSOR other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013ProcessingCOMPRESSOR_COMPRESSOR_ENABLE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal TIMP013ProcessingCOMPRESSOR_COMPRESSOR_GROUP
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal TIMP013ProcessingCOMPRESSOR_COMPRESSOR_POST_GAIN
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public decimal TIMP013ProcessingCOMPRESSOR_COMPRESSOR_THRESHOLD
+        {
+            get { return GetValue<decimal>(3); }
+            set { SetValue(3, value); }
+        }
+
+        public decimal TIMP013ProcessingCOMPRESSOR_COMPRESSOR_ATTACK
+        {
+            get { return GetValue<decimal>(4); }
+            set { SetValue(4, value); }
+        }
+
+        public decimal TIMP013ProcessingCOMPRESSOR_COMPRESSOR_RATIO
+        {
+            get { return GetValue<decimal>(5); }
+            set { SetValue(5, value); }
+        }
+
+        public decimal TIMP013ProcessingCOMPRESSOR_COMPRESSOR_RELEASE
+        {
+            get { return GetValue<decimal>(6); }
+            set { SetValue(6, value); }
+        }
+
+        public decimal TIMP013ProcessingCOMPRESSOR_COMPRESSOR_DELAY_ENABLE
+        {
+            get { return GetValue<decimal>(7); }
+            set { SetValue(7, value); }
+        }
+
+        public decimal TIMP013ProcessingCOMPRESSOR_COMPRESSOR_DELAY
+        {
+            get { return GetValue<decimal>(8); }
+            set { SetValue(8, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block FILTER_1 (number 4) of the version 7 endpoint TIMP013Processing.
     /// </summary>
     public class CTIMP013ProcessingFILTER_1 : CEPABlock
     {
         public CTIMP013ProcessingFILTER_1()
-            : base(2,
+            : base(4,
                 new CEPAParameter("TIMP013ProcessingFILTER_1_FILTER_1_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("TIMP013ProcessingFILTER_1_FILTER_1_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("TIMP013ProcessingFILTER_1_FILTER_1_GAIN", 3, 10, typeof(decimal)),
@@ -222,12 +402,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_2 (number 3) of the version 7 endpoint TIMP013Processing.
+    /// Block FILTER_2 (number 5) of the version 7 endpoint TIMP013Processing.
     /// </summary>
     public class CTIMP013ProcessingFILTER_2 : CEPABlock
     {
         public CTIMP013ProcessingFILTER_2()
-            : base(3,
+            : base(5,
                 new CEPAParameter("TIMP013ProcessingFILTER_2_FILTER_2_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("TIMP013ProcessingFILTER_2_FILTER_2_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("TIMP013ProcessingFILTER_2_FILTER_2_GAIN", 3, 10, typeof(decimal)),
@@ -289,12 +469,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_3 (number 4) of the version 7 endpoint TIMP013Processing.
+    /// Block FILTER_3 (number 6) of the version 7 endpoint TIMP013Processing.
     /// </summary>
     public class CTIMP013ProcessingFILTER_3 : CEPABlock
     {
         public CTIMP013ProcessingFILTER_3()
-            : base(4,
+            : base(6,
                 new CEPAParameter("TIMP013ProcessingFILTER_3_FILTER_3_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("TIMP013ProcessingFILTER_3_FILTER_3_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("TIMP013ProcessingFILTER_3_FILTER_3_GAIN", 3, 10, typeof(decimal)),
@@ -356,12 +536,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_4 (number 5) of the version 7 endpoint TIMP013Processing.
+    /// Block FILTER_4 (number 7) of the version 7 endpoint TIMP013Processing.
     /// </summary>
     public class CTIMP013ProcessingFILTER_4 : CEPABlock
     {
         public CTIMP013ProcessingFILTER_4()
-            : base(5,
+            : base(7,
                 new CEPAParameter("TIMP013ProcessingFILTER_4_FILTER_4_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("TIMP013ProcessingFILTER_4_FILTER_4_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("TIMP013ProcessingFILTER_4_FILTER_4_GAIN", 3, 10, typeof(decimal)),
@@ -423,12 +603,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_5 (number 6) of the version 7 endpoint TIMP013Processing.
+    /// Block FILTER_5 (number 8) of the version 7 endpoint TIMP013Processing.
     /// </summary>
     public class CTIMP013ProcessingFILTER_5 : CEPABlock
     {
         public CTIMP013ProcessingFILTER_5()
-            : base(6,
+            : base(8,
                 new CEPAParameter("FILTER_5_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_5_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_5_GAIN", 3, 10, typeof(decimal)),
@@ -490,12 +670,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_6 (number 7) of the version 7 endpoint TIMP013Processing.
+    /// Block FILTER_6 (number 9) of the version 7 endpoint TIMP013Processing.
     /// </summary>
     public class CTIMP013ProcessingFILTER_6 : CEPABlock
     {
         public CTIMP013ProcessingFILTER_6()
-            : base(7,
+            : base(9,
                 new CEPAParameter("FILTER_6_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_6_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_6_GAIN", 3, 10, typeof(decimal)),
@@ -557,12 +737,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_7 (number 8) of the version 7 endpoint TIMP013Processing.
+    /// Block FILTER_7 (number 10) of the version 7 endpoint TIMP013Processing.
     /// </summary>
     public class CTIMP013ProcessingFILTER_7 : CEPABlock
     {
         public CTIMP013ProcessingFILTER_7()
-            : base(8,
+            : base(10,
                 new CEPAParameter("FILTER_7_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_7_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_7_GAIN", 3, 10, typeof(decimal)),
@@ -624,12 +804,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_8 (number 9) of the version 7 endpoint TIMP013Processing.
+    /// Block FILTER_8 (number 11) of the version 7 endpoint TIMP013Processing.
     /// </summary>
     public class CTIMP013ProcessingFILTER_8 : CEPABlock
     {
         public CTIMP013ProcessingFILTER_8()
-            : base(9,
+            : base(11,
                 new CEPAParameter("FILTER_8_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_8_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_8_GAIN", 3, 10, typeof(decimal)),
@@ -691,12 +871,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_9 (number 10) of the version 7 endpoint TIMP013Processing.
+    /// Block FILTER_9 (number 12) of the version 7 endpoint TIMP013Processing.
     /// </summary>
     public class CTIMP013ProcessingFILTER_9 : CEPABlock
     {
         public CTIMP013ProcessingFILTER_9()
-            : base(10,
+            : base(12,
                 new CEPAParameter("FILTER_9_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_9_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_9_GAIN", 3, 10, typeof(decimal)),
@@ -758,12 +938,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_10 (number 11) of the version 7 endpoint TIMP013Processing.
+    /// Block FILTER_10 (number 13) of the version 7 endpoint TIMP013Processing.
     /// </summary>
     public class CTIMP013ProcessingFILTER_10 : CEPABlock
     {
         public CTIMP013ProcessingFILTER_10()
-            : base(11,
+            : base(13,
                 new CEPAParameter("FILTER_10_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_10_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_10_GAIN", 3, 10, typeof(decimal)),
@@ -825,12 +1005,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_11 (number 12) of the version 7 endpoint TIMP013Processing.
+    /// Block FILTER_11 (number 14) of the version 7 endpoint TIMP013Processing.
     /// </summary>
     public class CTIMP013ProcessingFILTER_11 : CEPABlock
     {
         public CTIMP013ProcessingFILTER_11()
-            : base(12,
+            : base(14,
                 new CEPAParameter("FILTER_11_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_11_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_11_GAIN", 3, 10, typeof(decimal)),
@@ -892,12 +1072,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_12 (number 13) of the version 7 endpoint TIMP013Processing.
+    /// Block FILTER_12 (number 15) of the version 7 endpoint TIMP013Processing.
     /// </summary>
     public class CTIMP013ProcessingFILTER_12 : CEPABlock
     {
         public CTIMP013ProcessingFILTER_12()
-            : base(13,
+            : base(15,
                 new CEPAParameter("FILTER_12_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_12_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_12_GAIN", 3, 10, typeof(decimal)),
@@ -959,12 +1139,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_13 (number 14) of the version 7 endpoint TIMP013Processing.
+    /// Block FILTER_13 (number 16) of the version 7 endpoint TIMP013Processing.
     /// </summary>
     public class CTIMP013ProcessingFILTER_13 : CEPABlock
     {
         public CTIMP013ProcessingFILTER_13()
-            : base(14,
+            : base(16,
                 new CEPAParameter("FILTER_13_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_13_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_13_GAIN", 3, 10, typeof(decimal)),
@@ -1026,12 +1206,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_14 (number 15) of the version 7 endpoint TIMP013Processing.
+    /// Block FILTER_14 (number 17) of the version 7 endpoint TIMP013Processing.
     /// </summary>
     public class CTIMP013ProcessingFILTER_14 : CEPABlock
     {
         public CTIMP013ProcessingFILTER_14()
-            : base(15,
+            : base(17,
                 new CEPAParameter("FILTER_14_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_14_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_14_GAIN", 3, 10, typeof(decimal)),
@@ -1093,12 +1273,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_15 (number 16) of the version 7 endpoint TIMP013Processing.
+    /// Block FILTER_15 (number 18) of the version 7 endpoint TIMP013Processing.
     /// </summary>
     public class CTIMP013ProcessingFILTER_15 : CEPABlock
     {
         public CTIMP013ProcessingFILTER_15()
-            : base(16,
+            : base(18,
                 new CEPAParameter("FILTER_15_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_15_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_15_GAIN", 3, 10, typeof(decimal)),
@@ -1160,186 +1340,6 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block DELAY (number 17) of the version 7 endpoint TIMP013Processing.
-    /// </summary>
-    public class CTIMP013ProcessingDELAY : CEPABlock
-    {
-        public CTIMP013ProcessingDELAY()
-            : base(17,
-                new CEPAParameter("TIMP013ProcessingDELAY_DELAY_ENABLE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingDELAY_DELAY_VALUE", 2, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013ProcessingDELAY(CTIMP013ProcessingDELAY other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal TIMP013ProcessingDELAY_DELAY_ENABLE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal TIMP013ProcessingDELAY_DELAY_VALUE
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block COMPRESSOR (number 18) of the version 7 endpoint TIMP013Processing.
-    /// </summary>
-    public class CTIMP013ProcessingCOMPRESSOR : CEPABlock
-    {
-        public CTIMP013ProcessingCOMPRESSOR()
-            : base(18,
-                new CEPAParameter("TIMP013ProcessingCOMPRESSOR_COMPRESSOR_ENABLE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingCOMPRESSOR_COMPRESSOR_GROUP", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingCOMPRESSOR_COMPRESSOR_THRESHOLD", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingCOMPRESSOR_COMPRESSOR_RATIO", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingCOMPRESSOR_COMPRESSOR_ATTACK", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingCOMPRESSOR_COMPRESSOR_RELEASE", 6, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingCOMPRESSOR_COMPRESSOR_POST_GAIN", 7, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingCOMPRESSOR_COMPRESSOR_DELAY_ENABLE", 8, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingCOMPRESSOR_COMPRESSOR_DELAY", 9, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013ProcessingCOMPRESSOR(CTIMP013ProcessingCOMPRESSOR other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal TIMP013ProcessingCOMPRESSOR_COMPRESSOR_ENABLE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal TIMP013ProcessingCOMPRESSOR_COMPRESSOR_GROUP
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-        public decimal TIMP013ProcessingCOMPRESSOR_COMPRESSOR_THRESHOLD
-        {
-            get { return GetValue<decimal>(2); }
-            set { SetValue(2, value); }
-        }
-
-        public decimal TIMP013ProcessingCOMPRESSOR_COMPRESSOR_RATIO
-        {
-            get { return GetValue<decimal>(3); }
-            set { SetValue(3, value); }
-        }
-
-        public decimal TIMP013ProcessingCOMPRESSOR_COMPRESSOR_ATTACK
-        {
-            get { return GetValue<decimal>(4); }
-            set { SetValue(4, value); }
-        }
-
-        public decimal TIMP013ProcessingCOMPRESSOR_COMPRESSOR_RELEASE
-        {
-            get { return GetValue<decimal>(5); }
-            set { SetValue(5, value); }
-        }
-
-        public decimal TIMP013ProcessingCOMPRESSOR_COMPRESSOR_POST_GAIN
-        {
-            get { return GetValue<decimal>(6); }
-            set { SetValue(6, value); }
-        }
-
-        public decimal TIMP013ProcessingCOMPRESSOR_COMPRESSOR_DELAY_ENABLE
-        {
-            get { return GetValue<decimal>(7); }
-            set { SetValue(7, value); }
-        }
-
-        public decimal TIMP013ProcessingCOMPRESSOR_COMPRESSOR_DELAY
-        {
-            get { return GetValue<decimal>(8); }
-            set { SetValue(8, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block FBE (number 19) of the version 7 endpoint TIMP013Processing.
-    /// </summary>
-    public class CTIMP013ProcessingFBE : CEPABlock
-    {
-        public CTIMP013ProcessingFBE()
-            : base(19,
-                new CEPAParameter("FBE_DEPTH_MODE", 1, 10, typeof(decimal)),
-                new CEPAParameter("FBE_ENABLE", 2, 10, typeof(decimal)),
-                new CEPAParameter("FBE_MAX_REQ_FIXED_NODES", 3, 10, typeof(decimal)),
-                new CEPAParameter("FBE_MODE", 4, 10, typeof(decimal)),
-                new CEPAParameter("FBE_Q", 5, 10, typeof(decimal)),
-                new CEPAParameter("FBE_RING_ELIMINATION", 6, 10, typeof(decimal)),
-                new CEPAParameter("FBE_TARGET_GAIN_BF", 7, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013ProcessingFBE(CTIMP013ProcessingFBE other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal FBE_DEPTH_MODE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal FBE_ENABLE
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-        public decimal FBE_MAX_REQ_FIXED_NODES
-        {
-            get { return GetValue<decimal>(2); }
-            set { SetValue(2, value); }
-        }
-
-        public decimal FBE_MODE
-        {
-            get { return GetValue<decimal>(3); }
-            set { SetValue(3, value); }
-        }
-
-        public decimal FBE_Q
-        {
-            get { return GetValue<decimal>(4); }
-            set { SetValue(4, value); }
-        }
-
-        public decimal FBE_RING_ELIMINATION
-        {
-            get { return GetValue<decimal>(5); }
-            set { SetValue(5, value); }
-        }
-
-        public decimal FBE_TARGET_GAIN_BF
-        {
-            get { return GetValue<decimal>(6); }
-            set { SetValue(6, value); }
-        }
-
-    }
-
-    /// <summary>
     /// Block FBE_INIT (number 20) of the version 7 endpoint TIMP013Processing.
     /// </summary>
     public class CTIMP013ProcessingFBE_INIT : CEPABlock
@@ -1371,9 +1371,9 @@ namespace EvveTor
     {
         public CTIMP013ProcessingFBE_NODE_1()
             : base(21,
-                new CEPAParameter("FBE_NODE_1_DEPTH", 1, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_1_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_1_Q", 3, 10, typeof(decimal)))
+                new CEPAParameter("FBE_NODE_1_FCY", 1, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_1_Q", 2, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_1_DEPTH", 3, 10, typeof(decimal)))
         {
         }
 
@@ -1383,19 +1383,19 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal FBE_NODE_1_DEPTH
+        public decimal FBE_NODE_1_FCY
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal FBE_NODE_1_FCY
+        public decimal FBE_NODE_1_Q
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FBE_NODE_1_Q
+        public decimal FBE_NODE_1_DEPTH
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
@@ -1410,9 +1410,9 @@ namespace EvveTor
     {
         public CTIMP013ProcessingFBE_NODE_2()
             : base(22,
-                new CEPAParameter("FBE_NODE_2_DEPTH", 1, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_2_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_2_Q", 3, 10, typeof(decimal)))
+                new CEPAParameter("FBE_NODE_2_FCY", 1, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_2_Q", 2, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_2_DEPTH", 3, 10, typeof(decimal)))
         {
         }
 
@@ -1422,19 +1422,19 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal FBE_NODE_2_DEPTH
+        public decimal FBE_NODE_2_FCY
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal FBE_NODE_2_FCY
+        public decimal FBE_NODE_2_Q
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FBE_NODE_2_Q
+        public decimal FBE_NODE_2_DEPTH
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
@@ -1449,9 +1449,9 @@ namespace EvveTor
     {
         public CTIMP013ProcessingFBE_NODE_3()
             : base(23,
-                new CEPAParameter("FBE_NODE_3_DEPTH", 1, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_3_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_3_Q", 3, 10, typeof(decimal)))
+                new CEPAParameter("FBE_NODE_3_FCY", 1, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_3_Q", 2, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_3_DEPTH", 3, 10, typeof(decimal)))
         {
         }
 
@@ -1461,19 +1461,19 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal FBE_NODE_3_DEPTH
+        public decimal FBE_NODE_3_FCY
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal FBE_NODE_3_FCY
+        public decimal FBE_NODE_3_Q
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FBE_NODE_3_Q
+        public decimal FBE_NODE_3_DEPTH
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
@@ -1488,9 +1488,9 @@ namespace EvveTor
     {
         public CTIMP013ProcessingFBE_NODE_4()
             : base(24,
-                new CEPAParameter("FBE_NODE_4_DEPTH", 1, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_4_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_4_Q", 3, 10, typeof(decimal)))
+                new CEPAParameter("FBE_NODE_4_FCY", 1, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_4_Q", 2, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_4_DEPTH", 3, 10, typeof(decimal)))
         {
         }
 
@@ -1500,19 +1500,19 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal FBE_NODE_4_DEPTH
+        public decimal FBE_NODE_4_FCY
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal FBE_NODE_4_FCY
+        public decimal FBE_NODE_4_Q
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FBE_NODE_4_Q
+        public decimal FBE_NODE_4_DEPTH
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
@@ -1527,9 +1527,9 @@ namespace EvveTor
     {
         public CTIMP013ProcessingFBE_NODE_5()
             : base(25,
-                new CEPAParameter("FBE_NODE_5_DEPTH", 1, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_5_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_5_Q", 3, 10, typeof(decimal)))
+                new CEPAParameter("FBE_NODE_5_FCY", 1, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_5_Q", 2, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_5_DEPTH", 3, 10, typeof(decimal)))
         {
         }
 
@@ -1539,19 +1539,19 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal FBE_NODE_5_DEPTH
+        public decimal FBE_NODE_5_FCY
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal FBE_NODE_5_FCY
+        public decimal FBE_NODE_5_Q
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FBE_NODE_5_Q
+        public decimal FBE_NODE_5_DEPTH
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
@@ -1566,9 +1566,9 @@ namespace EvveTor
     {
         public CTIMP013ProcessingFBE_NODE_6()
             : base(26,
-                new CEPAParameter("FBE_NODE_6_DEPTH", 1, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_6_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_6_Q", 3, 10, typeof(decimal)))
+                new CEPAParameter("FBE_NODE_6_FCY", 1, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_6_Q", 2, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_6_DEPTH", 3, 10, typeof(decimal)))
         {
         }
 
@@ -1578,19 +1578,19 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal FBE_NODE_6_DEPTH
+        public decimal FBE_NODE_6_FCY
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal FBE_NODE_6_FCY
+        public decimal FBE_NODE_6_Q
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FBE_NODE_6_Q
+        public decimal FBE_NODE_6_DEPTH
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
@@ -1605,9 +1605,9 @@ namespace EvveTor
     {
         public CTIMP013ProcessingFBE_NODE_7()
             : base(27,
-                new CEPAParameter("FBE_NODE_7_DEPTH", 1, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_7_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_7_Q", 3, 10, typeof(decimal)))
+                new CEPAParameter("FBE_NODE_7_FCY", 1, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_7_Q", 2, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_7_DEPTH", 3, 10, typeof(decimal)))
         {
         }
 
@@ -1617,19 +1617,19 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal FBE_NODE_7_DEPTH
+        public decimal FBE_NODE_7_FCY
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal FBE_NODE_7_FCY
+        public decimal FBE_NODE_7_Q
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FBE_NODE_7_Q
+        public decimal FBE_NODE_7_DEPTH
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
@@ -1644,9 +1644,9 @@ namespace EvveTor
     {
         public CTIMP013ProcessingFBE_NODE_8()
             : base(28,
-                new CEPAParameter("FBE_NODE_8_DEPTH", 1, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_8_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_8_Q", 3, 10, typeof(decimal)))
+                new CEPAParameter("FBE_NODE_8_FCY", 1, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_8_Q", 2, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_8_DEPTH", 3, 10, typeof(decimal)))
         {
         }
 
@@ -1656,19 +1656,19 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal FBE_NODE_8_DEPTH
+        public decimal FBE_NODE_8_FCY
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal FBE_NODE_8_FCY
+        public decimal FBE_NODE_8_Q
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FBE_NODE_8_Q
+        public decimal FBE_NODE_8_DEPTH
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
@@ -1683,9 +1683,9 @@ namespace EvveTor
     {
         public CTIMP013ProcessingFBE_NODE_9()
             : base(29,
-                new CEPAParameter("FBE_NODE_9_DEPTH", 1, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_9_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_9_Q", 3, 10, typeof(decimal)))
+                new CEPAParameter("FBE_NODE_9_FCY", 1, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_9_Q", 2, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_9_DEPTH", 3, 10, typeof(decimal)))
         {
         }
 
@@ -1695,19 +1695,19 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal FBE_NODE_9_DEPTH
+        public decimal FBE_NODE_9_FCY
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal FBE_NODE_9_FCY
+        public decimal FBE_NODE_9_Q
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FBE_NODE_9_Q
+        public decimal FBE_NODE_9_DEPTH
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
@@ -1722,9 +1722,9 @@ namespace EvveTor
     {
         public CTIMP013ProcessingFBE_NODE_10()
             : base(30,
-                new CEPAParameter("FBE_NODE_10_DEPTH", 1, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_10_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_10_Q", 3, 10, typeof(decimal)))
+                new CEPAParameter("FBE_NODE_10_FCY", 1, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_10_Q", 2, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_10_DEPTH", 3, 10, typeof(decimal)))
         {
         }
 
@@ -1734,19 +1734,19 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal FBE_NODE_10_DEPTH
+        public decimal FBE_NODE_10_FCY
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal FBE_NODE_10_FCY
+        public decimal FBE_NODE_10_Q
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FBE_NODE_10_Q
+        public decimal FBE_NODE_10_DEPTH
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
@@ -1761,9 +1761,9 @@ namespace EvveTor
     {
         public CTIMP013ProcessingFBE_NODE_11()
             : base(31,
-                new CEPAParameter("FBE_NODE_11_DEPTH", 1, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_11_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_11_Q", 3, 10, typeof(decimal)))
+                new CEPAParameter("FBE_NODE_11_FCY", 1, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_11_Q", 2, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_11_DEPTH", 3, 10, typeof(decimal)))
         {
         }
 
@@ -1773,19 +1773,19 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal FBE_NODE_11_DEPTH
+        public decimal FBE_NODE_11_FCY
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal FBE_NODE_11_FCY
+        public decimal FBE_NODE_11_Q
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FBE_NODE_11_Q
+        public decimal FBE_NODE_11_DEPTH
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
@@ -1800,9 +1800,9 @@ namespace EvveTor
     {
         public CTIMP013ProcessingFBE_NODE_12()
             : base(32,
-                new CEPAParameter("FBE_NODE_12_DEPTH", 1, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_12_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_12_Q", 3, 10, typeof(decimal)))
+                new CEPAParameter("FBE_NODE_12_FCY", 1, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_12_Q", 2, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_12_DEPTH", 3, 10, typeof(decimal)))
         {
         }
 
@@ -1812,19 +1812,19 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal FBE_NODE_12_DEPTH
+        public decimal FBE_NODE_12_FCY
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal FBE_NODE_12_FCY
+        public decimal FBE_NODE_12_Q
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FBE_NODE_12_Q
+        public decimal FBE_NODE_12_DEPTH
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
@@ -1839,9 +1839,9 @@ namespace EvveTor
     {
         public CTIMP013ProcessingFBE_NODE_13()
             : base(33,
-                new CEPAParameter("FBE_NODE_13_DEPTH", 1, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_13_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_13_Q", 3, 10, typeof(decimal)))
+                new CEPAParameter("FBE_NODE_13_FCY", 1, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_13_Q", 2, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_13_DEPTH", 3, 10, typeof(decimal)))
         {
         }
 
@@ -1851,19 +1851,19 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal FBE_NODE_13_DEPTH
+        public decimal FBE_NODE_13_FCY
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal FBE_NODE_13_FCY
+        public decimal FBE_NODE_13_Q
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FBE_NODE_13_Q
+        public decimal FBE_NODE_13_DEPTH
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
@@ -1878,9 +1878,9 @@ namespace EvveTor
     {
         public CTIMP013ProcessingFBE_NODE_14()
             : base(34,
-                new CEPAParameter("FBE_NODE_14_DEPTH", 1, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_14_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_14_Q", 3, 10, typeof(decimal)))
+                new CEPAParameter("FBE_NODE_14_FCY", 1, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_14_Q", 2, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_14_DEPTH", 3, 10, typeof(decimal)))
         {
         }
 
@@ -1890,19 +1890,19 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal FBE_NODE_14_DEPTH
+        public decimal FBE_NODE_14_FCY
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal FBE_NODE_14_FCY
+        public decimal FBE_NODE_14_Q
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FBE_NODE_14_Q
+        public decimal FBE_NODE_14_DEPTH
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
@@ -1917,9 +1917,9 @@ namespace EvveTor
     {
         public CTIMP013ProcessingFBE_NODE_15()
             : base(35,
-                new CEPAParameter("FBE_NODE_15_DEPTH", 1, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_15_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_15_Q", 3, 10, typeof(decimal)))
+                new CEPAParameter("FBE_NODE_15_FCY", 1, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_15_Q", 2, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_15_DEPTH", 3, 10, typeof(decimal)))
         {
         }
 
@@ -1929,19 +1929,19 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal FBE_NODE_15_DEPTH
+        public decimal FBE_NODE_15_FCY
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal FBE_NODE_15_FCY
+        public decimal FBE_NODE_15_Q
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FBE_NODE_15_Q
+        public decimal FBE_NODE_15_DEPTH
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
@@ -1956,9 +1956,9 @@ namespace EvveTor
     {
         public CTIMP013ProcessingFBE_NODE_16()
             : base(36,
-                new CEPAParameter("FBE_NODE_16_DEPTH", 1, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_16_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FBE_NODE_16_Q", 3, 10, typeof(decimal)))
+                new CEPAParameter("FBE_NODE_16_FCY", 1, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_16_Q", 2, 10, typeof(decimal)),
+                new CEPAParameter("FBE_NODE_16_DEPTH", 3, 10, typeof(decimal)))
         {
         }
 
@@ -1968,19 +1968,19 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal FBE_NODE_16_DEPTH
+        public decimal FBE_NODE_16_FCY
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal FBE_NODE_16_FCY
+        public decimal FBE_NODE_16_Q
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FBE_NODE_16_Q
+        public decimal FBE_NODE_16_DEPTH
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }

@@ -15,21 +15,21 @@ namespace EvveTor
         public string RmrLabel { get; set; } = string.Empty;
 
         public CTIMP013Telco_RxLEVEL TIMP013Telco_RxLEVEL { get; set; } = new CTIMP013Telco_RxLEVEL();
-        public CTIMP013Telco_RxALC TIMP013Telco_RxALC { get; set; } = new CTIMP013Telco_RxALC();
-        public CTIMP013Telco_RxNC TIMP013Telco_RxNC { get; set; } = new CTIMP013Telco_RxNC();
         public CTIMP013Telco_RxSETTINGS TIMP013Telco_RxSETTINGS { get; set; } = new CTIMP013Telco_RxSETTINGS();
-        public CTIMP013Telco_RxCE TIMP013Telco_RxCE { get; set; } = new CTIMP013Telco_RxCE();
+        public CTIMP013Telco_RxNC TIMP013Telco_RxNC { get; set; } = new CTIMP013Telco_RxNC();
         public CTIMP013Telco_RxEC TIMP013Telco_RxEC { get; set; } = new CTIMP013Telco_RxEC();
+        public CTIMP013Telco_RxCE TIMP013Telco_RxCE { get; set; } = new CTIMP013Telco_RxCE();
+        public CTIMP013Telco_RxALC TIMP013Telco_RxALC { get; set; } = new CTIMP013Telco_RxALC();
 
         public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", EndPointType, ID);
             TIMP013Telco_RxLEVEL.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013Telco_RxALC.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013Telco_RxNC.GetEPAConfigString(configBeginning, ref configString);
             TIMP013Telco_RxSETTINGS.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013Telco_RxCE.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013Telco_RxNC.GetEPAConfigString(configBeginning, ref configString);
             TIMP013Telco_RxEC.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013Telco_RxCE.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013Telco_RxALC.GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -123,69 +123,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block ALC (number 2) of the version 7 endpoint TIMP013Telco_Rx.
-    /// </summary>
-    public class CTIMP013Telco_RxALC : CEPABlock
-    {
-        public CTIMP013Telco_RxALC()
-            : base(2,
-                new CEPAParameter("ALC_ENABLE", 1, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013Telco_RxALC(CTIMP013Telco_RxALC other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal ALC_ENABLE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block NC (number 3) of the version 7 endpoint TIMP013Telco_Rx.
-    /// </summary>
-    public class CTIMP013Telco_RxNC : CEPABlock
-    {
-        public CTIMP013Telco_RxNC()
-            : base(3,
-                new CEPAParameter("TIMP013Telco_RxNC_NC_ENABLE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Telco_RxNC_NC_DEPTH", 2, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013Telco_RxNC(CTIMP013Telco_RxNC other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal TIMP013Telco_RxNC_NC_ENABLE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal TIMP013Telco_RxNC_NC_DEPTH
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block SETTINGS (number 4) of the version 7 endpoint TIMP013Telco_Rx.
+    /// Block SETTINGS (number 2) of the version 7 endpoint TIMP013Telco_Rx.
     /// </summary>
     public class CTIMP013Telco_RxSETTINGS : CEPABlock
     {
         public CTIMP013Telco_RxSETTINGS()
-            : base(4,
+            : base(2,
                 new CEPAParameter("SETTINGS_ADAPT", 1, 10, typeof(decimal)),
                 new CEPAParameter("SETTINGS_AUDIBLE_CONNECT_ENABLE", 2, 10, typeof(decimal)),
                 new CEPAParameter("SETTINGS_AUTO_ANSWER_RINGS", 3, 10, typeof(decimal)),
@@ -289,26 +232,33 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block CE (number 5) of the version 7 endpoint TIMP013Telco_Rx.
+    /// Block NC (number 5) of the version 7 endpoint TIMP013Telco_Rx.
     /// </summary>
-    public class CTIMP013Telco_RxCE : CEPABlock
+    public class CTIMP013Telco_RxNC : CEPABlock
     {
-        public CTIMP013Telco_RxCE()
+        public CTIMP013Telco_RxNC()
             : base(5,
-                new CEPAParameter("CE_ENABLE", 1, 10, typeof(decimal)))
+                new CEPAParameter("TIMP013Telco_RxNC_NC_ENABLE", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Telco_RxNC_NC_DEPTH", 2, 10, typeof(decimal)))
         {
         }
 
-        public CTIMP013Telco_RxCE(CTIMP013Telco_RxCE other)
+        public CTIMP013Telco_RxNC(CTIMP013Telco_RxNC other)
             : this()
         {
             SetValues(other);
         }
 
-        public decimal CE_ENABLE
+        public decimal TIMP013Telco_RxNC_NC_ENABLE
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
+        }
+
+        public decimal TIMP013Telco_RxNC_NC_DEPTH
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
         }
 
     }
@@ -331,6 +281,56 @@ namespace EvveTor
         }
 
         public decimal EC_ENABLE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block CE (number 7) of the version 7 endpoint TIMP013Telco_Rx.
+    /// </summary>
+    public class CTIMP013Telco_RxCE : CEPABlock
+    {
+        public CTIMP013Telco_RxCE()
+            : base(7,
+                new CEPAParameter("CE_ENABLE", 1, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013Telco_RxCE(CTIMP013Telco_RxCE other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal CE_ENABLE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block ALC (number 8) of the version 7 endpoint TIMP013Telco_Rx.
+    /// </summary>
+    public class CTIMP013Telco_RxALC : CEPABlock
+    {
+        public CTIMP013Telco_RxALC()
+            : base(8,
+                new CEPAParameter("ALC_ENABLE", 1, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013Telco_RxALC(CTIMP013Telco_RxALC other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal ALC_ENABLE
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }

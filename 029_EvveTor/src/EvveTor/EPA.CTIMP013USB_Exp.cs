@@ -15,17 +15,17 @@ namespace EvveTor
         public string RmrLabel { get; set; } = string.Empty;
 
         public CTIMP013USB_ExpLEVEL TIMP013USB_ExpLEVEL { get; set; } = new CTIMP013USB_ExpLEVEL();
-        public CTIMP013USB_ExpEXP TIMP013USB_ExpEXP { get; set; } = new CTIMP013USB_ExpEXP();
-        public CTIMP013USB_ExpUNIT TIMP013USB_ExpUNIT { get; set; } = new CTIMP013USB_ExpUNIT();
         public CTIMP013USB_ExpSERIAL_PORT TIMP013USB_ExpSERIAL_PORT { get; set; } = new CTIMP013USB_ExpSERIAL_PORT();
+        public CTIMP013USB_ExpUNIT TIMP013USB_ExpUNIT { get; set; } = new CTIMP013USB_ExpUNIT();
+        public CTIMP013USB_ExpEXP TIMP013USB_ExpEXP { get; set; } = new CTIMP013USB_ExpEXP();
 
         public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", EndPointType, ID);
             TIMP013USB_ExpLEVEL.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013USB_ExpEXP.GetEPAConfigString(configBeginning, ref configString);
-            TIMP013USB_ExpUNIT.GetEPAConfigString(configBeginning, ref configString);
             TIMP013USB_ExpSERIAL_PORT.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013USB_ExpUNIT.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013USB_ExpEXP.GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace EvveTor
     {
         public CTIMP013USB_ExpLEVEL()
             : base(1,
-                new CEPAParameter("TIMP013USB_ExpLEVEL_LEVEL_LABEL", 11, 129, typeof(string)))
+                new CEPAParameter("TIMP013USB_ExpLEVEL_LEVEL_LABEL", 2, 129, typeof(string)))
         {
         }
 
@@ -63,26 +63,68 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block EXP (number 2) of the version 7 endpoint TIMP013USB_Exp.
+    /// Block SERIAL_PORT (number 2) of the version 7 endpoint TIMP013USB_Exp.
     /// </summary>
-    public class CTIMP013USB_ExpEXP : CEPABlock
+    public class CTIMP013USB_ExpSERIAL_PORT : CEPABlock
     {
-        public CTIMP013USB_ExpEXP()
+        public CTIMP013USB_ExpSERIAL_PORT()
             : base(2,
-                new CEPAParameter("TIMP013USB_ExpEXP_EXP_SN", 1, 129, typeof(string)))
+                new CEPAParameter("SERIAL_PORT_BAUD_RATE", 1, 10, typeof(decimal)),
+                new CEPAParameter("SERIAL_PORT_DATA_BITS", 2, 10, typeof(decimal)),
+                new CEPAParameter("SERIAL_PORT_STOP_BITS", 3, 10, typeof(decimal)),
+                new CEPAParameter("SERIAL_PORT_PARITY", 4, 10, typeof(decimal)),
+                new CEPAParameter("SERIAL_PORT_FLOW_CONTROL", 5, 10, typeof(decimal)),
+                new CEPAParameter("SERIAL_PORT_ECHO", 6, 10, typeof(decimal)),
+                new CEPAParameter("SERIAL_PORT_ENABLE", 7, 10, typeof(decimal)))
         {
         }
 
-        public CTIMP013USB_ExpEXP(CTIMP013USB_ExpEXP other)
+        public CTIMP013USB_ExpSERIAL_PORT(CTIMP013USB_ExpSERIAL_PORT other)
             : this()
         {
             SetValues(other);
         }
 
-        public string TIMP013USB_ExpEXP_EXP_SN
+        public decimal SERIAL_PORT_BAUD_RATE
         {
-            get { return GetValue<string>(0); }
+            get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
+        }
+
+        public decimal SERIAL_PORT_DATA_BITS
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal SERIAL_PORT_STOP_BITS
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public decimal SERIAL_PORT_PARITY
+        {
+            get { return GetValue<decimal>(3); }
+            set { SetValue(3, value); }
+        }
+
+        public decimal SERIAL_PORT_FLOW_CONTROL
+        {
+            get { return GetValue<decimal>(4); }
+            set { SetValue(4, value); }
+        }
+
+        public decimal SERIAL_PORT_ECHO
+        {
+            get { return GetValue<decimal>(5); }
+            set { SetValue(5, value); }
+        }
+
+        public decimal SERIAL_PORT_ENABLE
+        {
+            get { return GetValue<decimal>(6); }
+            set { SetValue(6, value); }
         }
 
     }
@@ -113,68 +155,26 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block SERIAL_PORT (number 4) of the version 7 endpoint TIMP013USB_Exp.
+    /// Block EXP (number 6) of the version 7 endpoint TIMP013USB_Exp.
     /// </summary>
-    public class CTIMP013USB_ExpSERIAL_PORT : CEPABlock
+    public class CTIMP013USB_ExpEXP : CEPABlock
     {
-        public CTIMP013USB_ExpSERIAL_PORT()
-            : base(4,
-                new CEPAParameter("SERIAL_PORT_BAUD_RATE", 1, 10, typeof(decimal)),
-                new CEPAParameter("SERIAL_PORT_DATA_BITS", 2, 10, typeof(decimal)),
-                new CEPAParameter("SERIAL_PORT_ECHO", 3, 10, typeof(decimal)),
-                new CEPAParameter("SERIAL_PORT_ENABLE", 4, 10, typeof(decimal)),
-                new CEPAParameter("SERIAL_PORT_FLOW_CONTROL", 5, 10, typeof(decimal)),
-                new CEPAParameter("SERIAL_PORT_PARITY", 6, 10, typeof(decimal)),
-                new CEPAParameter("SERIAL_PORT_STOP_BITS", 7, 10, typeof(decimal)))
+        public CTIMP013USB_ExpEXP()
+            : base(6,
+                new CEPAParameter("TIMP013USB_ExpEXP_EXP_SN", 1, 129, typeof(string)))
         {
         }
 
-        public CTIMP013USB_ExpSERIAL_PORT(CTIMP013USB_ExpSERIAL_PORT other)
+        public CTIMP013USB_ExpEXP(CTIMP013USB_ExpEXP other)
             : this()
         {
             SetValues(other);
         }
 
-        public decimal SERIAL_PORT_BAUD_RATE
+        public string TIMP013USB_ExpEXP_EXP_SN
         {
-            get { return GetValue<decimal>(0); }
+            get { return GetValue<string>(0); }
             set { SetValue(0, value); }
-        }
-
-        public decimal SERIAL_PORT_DATA_BITS
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-        public decimal SERIAL_PORT_ECHO
-        {
-            get { return GetValue<decimal>(2); }
-            set { SetValue(2, value); }
-        }
-
-        public decimal SERIAL_PORT_ENABLE
-        {
-            get { return GetValue<decimal>(3); }
-            set { SetValue(3, value); }
-        }
-
-        public decimal SERIAL_PORT_FLOW_CONTROL
-        {
-            get { return GetValue<decimal>(4); }
-            set { SetValue(4, value); }
-        }
-
-        public decimal SERIAL_PORT_PARITY
-        {
-            get { return GetValue<decimal>(5); }
-            set { SetValue(5, value); }
-        }
-
-        public decimal SERIAL_PORT_STOP_BITS
-        {
-            get { return GetValue<decimal>(6); }
-            set { SetValue(6, value); }
         }
 
     }

@@ -14,16 +14,16 @@ namespace EvveTor
 
         public string RmrLabel { get; set; } = string.Empty;
 
-        public CTIMP013USB_Exp_TxLEVEL TIMP013USB_Exp_TxLEVEL { get; set; } = new CTIMP013USB_Exp_TxLEVEL();
         public CTIMP013USB_Exp_TxOUTPUT_CHANNEL TIMP013USB_Exp_TxOUTPUT_CHANNEL { get; set; } = new CTIMP013USB_Exp_TxOUTPUT_CHANNEL();
         public CTIMP013USB_Exp_TxEXP TIMP013USB_Exp_TxEXP { get; set; } = new CTIMP013USB_Exp_TxEXP();
+        public CTIMP013USB_Exp_TxLEVEL TIMP013USB_Exp_TxLEVEL { get; set; } = new CTIMP013USB_Exp_TxLEVEL();
 
         public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", EndPointType, ID);
-            TIMP013USB_Exp_TxLEVEL.GetEPAConfigString(configBeginning, ref configString);
             TIMP013USB_Exp_TxOUTPUT_CHANNEL.GetEPAConfigString(configBeginning, ref configString);
             TIMP013USB_Exp_TxEXP.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013USB_Exp_TxLEVEL.GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -36,17 +36,67 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block LEVEL (number 1) of the version 7 endpoint TIMP013USB_Exp_Tx.
+    /// Block OUTPUT_CHANNEL (number 3) of the version 7 endpoint TIMP013USB_Exp_Tx.
+    /// </summary>
+    public class CTIMP013USB_Exp_TxOUTPUT_CHANNEL : CEPABlock
+    {
+        public CTIMP013USB_Exp_TxOUTPUT_CHANNEL()
+            : base(3,
+                new CEPAParameter("TIMP013USB_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER", 1, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013USB_Exp_TxOUTPUT_CHANNEL(CTIMP013USB_Exp_TxOUTPUT_CHANNEL other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP013USB_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block EXP (number 4) of the version 7 endpoint TIMP013USB_Exp_Tx.
+    /// </summary>
+    public class CTIMP013USB_Exp_TxEXP : CEPABlock
+    {
+        public CTIMP013USB_Exp_TxEXP()
+            : base(4,
+                new CEPAParameter("TIMP013USB_Exp_TxEXP_EXP_SN", 1, 129, typeof(string)))
+        {
+        }
+
+        public CTIMP013USB_Exp_TxEXP(CTIMP013USB_Exp_TxEXP other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public string TIMP013USB_Exp_TxEXP_EXP_SN
+        {
+            get { return GetValue<string>(0); }
+            set { SetValue(0, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block LEVEL (number 30) of the version 7 endpoint TIMP013USB_Exp_Tx.
     /// </summary>
     public class CTIMP013USB_Exp_TxLEVEL : CEPABlock
     {
         public CTIMP013USB_Exp_TxLEVEL()
-            : base(1,
+            : base(30,
                 new CEPAParameter("TIMP013USB_Exp_TxLEVEL_LEVEL_GAIN", 1, 10, typeof(decimal)),
                 new CEPAParameter("TIMP013USB_Exp_TxLEVEL_LEVEL_MUTE", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013USB_Exp_TxLEVEL_LEVEL_MAX_GAIN", 7, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013USB_Exp_TxLEVEL_LEVEL_MIN_GAIN", 8, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013USB_Exp_TxLEVEL_LEVEL_LABEL", 11, 129, typeof(string)))
+                new CEPAParameter("TIMP013USB_Exp_TxLEVEL_LEVEL_MAX_GAIN", 5, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013USB_Exp_TxLEVEL_LEVEL_MIN_GAIN", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013USB_Exp_TxLEVEL_LEVEL_LABEL", 7, 129, typeof(string)))
         {
         }
 
@@ -84,56 +134,6 @@ namespace EvveTor
         {
             get { return GetValue<string>(4); }
             set { SetValue(4, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block OUTPUT_CHANNEL (number 2) of the version 7 endpoint TIMP013USB_Exp_Tx.
-    /// </summary>
-    public class CTIMP013USB_Exp_TxOUTPUT_CHANNEL : CEPABlock
-    {
-        public CTIMP013USB_Exp_TxOUTPUT_CHANNEL()
-            : base(2,
-                new CEPAParameter("TIMP013USB_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER", 1, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP013USB_Exp_TxOUTPUT_CHANNEL(CTIMP013USB_Exp_TxOUTPUT_CHANNEL other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal TIMP013USB_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block EXP (number 3) of the version 7 endpoint TIMP013USB_Exp_Tx.
-    /// </summary>
-    public class CTIMP013USB_Exp_TxEXP : CEPABlock
-    {
-        public CTIMP013USB_Exp_TxEXP()
-            : base(3,
-                new CEPAParameter("TIMP013USB_Exp_TxEXP_EXP_SN", 1, 129, typeof(string)))
-        {
-        }
-
-        public CTIMP013USB_Exp_TxEXP(CTIMP013USB_Exp_TxEXP other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public string TIMP013USB_Exp_TxEXP_EXP_SN
-        {
-            get { return GetValue<string>(0); }
-            set { SetValue(0, value); }
         }
 
     }

@@ -40,9 +40,9 @@ namespace EvveTor
             : base(1,
                 new CEPAParameter("TIMP013USB_RxLEVEL_LEVEL_GAIN", 1, 10, typeof(decimal)),
                 new CEPAParameter("TIMP013USB_RxLEVEL_LEVEL_MUTE", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013USB_RxLEVEL_LEVEL_MAX_GAIN", 7, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013USB_RxLEVEL_LEVEL_MIN_GAIN", 8, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013USB_RxLEVEL_LEVEL_LABEL", 11, 129, typeof(string)))
+                new CEPAParameter("TIMP013USB_RxLEVEL_LEVEL_MAX_GAIN", 5, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013USB_RxLEVEL_LEVEL_MIN_GAIN", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013USB_RxLEVEL_LEVEL_LABEL", 7, 129, typeof(string)))
         {
         }
 

@@ -32,17 +32,17 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block SETTINGS (number 1) of the version 7 endpoint TIMP014SFB_User_Agent.
+    /// Block SETTINGS (number 6) of the version 7 endpoint TIMP014SFB_User_Agent.
     /// </summary>
     public class CTIMP014SFB_User_AgentSETTINGS : CEPABlock
     {
         public CTIMP014SFB_User_AgentSETTINGS()
-            : base(1,
-                new CEPAParameter("SETTINGS_DOMAIN", 1, 129, typeof(string)),
-                new CEPAParameter("SETTINGS_EMAIL", 2, 129, typeof(string)),
-                new CEPAParameter("TIMP014SFB_User_AgentSETTINGS_SETTINGS_LABEL", 3, 129, typeof(string)),
-                new CEPAParameter("TIMP014SFB_User_AgentSETTINGS_SETTINGS_PASSWORD", 4, 129, typeof(string)),
-                new CEPAParameter("TIMP014SFB_User_AgentSETTINGS_SETTINGS_USERNAME", 5, 129, typeof(string)))
+            : base(6,
+                new CEPAParameter("TIMP014SFB_User_AgentSETTINGS_SETTINGS_USERNAME", 2, 129, typeof(string)),
+                new CEPAParameter("TIMP014SFB_User_AgentSETTINGS_SETTINGS_PASSWORD", 3, 129, typeof(string)),
+                new CEPAParameter("TIMP014SFB_User_AgentSETTINGS_SETTINGS_LABEL", 8, 129, typeof(string)),
+                new CEPAParameter("SETTINGS_DOMAIN", 10, 129, typeof(string)),
+                new CEPAParameter("SETTINGS_EMAIL", 11, 129, typeof(string)))
         {
         }
 
@@ -52,13 +52,13 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public string SETTINGS_DOMAIN
+        public string TIMP014SFB_User_AgentSETTINGS_SETTINGS_USERNAME
         {
             get { return GetValue<string>(0); }
             set { SetValue(0, value); }
         }
 
-        public string SETTINGS_EMAIL
+        public string TIMP014SFB_User_AgentSETTINGS_SETTINGS_PASSWORD
         {
             get { return GetValue<string>(1); }
             set { SetValue(1, value); }
@@ -70,13 +70,13 @@ namespace EvveTor
             set { SetValue(2, value); }
         }
 
-        public string TIMP014SFB_User_AgentSETTINGS_SETTINGS_PASSWORD
+        public string SETTINGS_DOMAIN
         {
             get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public string TIMP014SFB_User_AgentSETTINGS_SETTINGS_USERNAME
+        public string SETTINGS_EMAIL
         {
             get { return GetValue<string>(4); }
             set { SetValue(4, value); }

@@ -32,21 +32,21 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block SETTINGS (number 1) of the version 7 endpoint TIMP014User_Agent.
+    /// Block SETTINGS (number 6) of the version 7 endpoint TIMP014User_Agent.
     /// </summary>
     public class CTIMP014User_AgentSETTINGS : CEPABlock
     {
         public CTIMP014User_AgentSETTINGS()
-            : base(1,
-                new CEPAParameter("SETTINGS_ACTIVE_RINGTONE", 1, 10, typeof(decimal)),
-                new CEPAParameter("SETTINGS_AUTO_ANSWER", 2, 10, typeof(decimal)),
-                new CEPAParameter("SETTINGS_DISPLAY_NAME", 3, 129, typeof(string)),
-                new CEPAParameter("SETTINGS_LABEL", 4, 129, typeof(string)),
-                new CEPAParameter("SETTINGS_PASSWORD", 5, 129, typeof(string)),
-                new CEPAParameter("SETTINGS_SEC_PASSWORD", 6, 129, typeof(string)),
-                new CEPAParameter("SETTINGS_SEC_USERNAME", 7, 129, typeof(string)),
-                new CEPAParameter("SETTINGS_UA_ENABLE", 8, 10, typeof(decimal)),
-                new CEPAParameter("SETTINGS_USERNAME", 9, 129, typeof(string)))
+            : base(6,
+                new CEPAParameter("SETTINGS_UA_ENABLE", 1, 10, typeof(decimal)),
+                new CEPAParameter("SETTINGS_USERNAME", 2, 129, typeof(string)),
+                new CEPAParameter("SETTINGS_PASSWORD", 3, 129, typeof(string)),
+                new CEPAParameter("SETTINGS_SEC_USERNAME", 4, 129, typeof(string)),
+                new CEPAParameter("SETTINGS_SEC_PASSWORD", 5, 129, typeof(string)),
+                new CEPAParameter("SETTINGS_DISPLAY_NAME", 6, 129, typeof(string)),
+                new CEPAParameter("SETTINGS_ACTIVE_RINGTONE", 7, 10, typeof(decimal)),
+                new CEPAParameter("SETTINGS_LABEL", 8, 129, typeof(string)),
+                new CEPAParameter("SETTINGS_AUTO_ANSWER", 9, 10, typeof(decimal)))
         {
         }
 
@@ -56,57 +56,57 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal SETTINGS_ACTIVE_RINGTONE
+        public decimal SETTINGS_UA_ENABLE
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal SETTINGS_AUTO_ANSWER
+        public string SETTINGS_USERNAME
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public string SETTINGS_DISPLAY_NAME
+        public string SETTINGS_PASSWORD
         {
             get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public string SETTINGS_LABEL
+        public string SETTINGS_SEC_USERNAME
         {
             get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public string SETTINGS_PASSWORD
+        public string SETTINGS_SEC_PASSWORD
         {
             get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public string SETTINGS_SEC_PASSWORD
+        public string SETTINGS_DISPLAY_NAME
         {
             get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
-        public string SETTINGS_SEC_USERNAME
+        public decimal SETTINGS_ACTIVE_RINGTONE
         {
-            get { return GetValue<string>(6); }
+            get { return GetValue<decimal>(6); }
             set { SetValue(6, value); }
         }
 
-        public decimal SETTINGS_UA_ENABLE
+        public string SETTINGS_LABEL
         {
-            get { return GetValue<decimal>(7); }
+            get { return GetValue<string>(7); }
             set { SetValue(7, value); }
         }
 
-        public string SETTINGS_USERNAME
+        public decimal SETTINGS_AUTO_ANSWER
         {
-            get { return GetValue<string>(8); }
+            get { return GetValue<decimal>(8); }
             set { SetValue(8, value); }
         }
 

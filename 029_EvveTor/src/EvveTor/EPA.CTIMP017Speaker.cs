@@ -19,10 +19,10 @@ namespace EvveTor
         public CTIMP017SpeakerFILTER_2 TIMP017SpeakerFILTER_2 { get; set; } = new CTIMP017SpeakerFILTER_2();
         public CTIMP017SpeakerFILTER_3 TIMP017SpeakerFILTER_3 { get; set; } = new CTIMP017SpeakerFILTER_3();
         public CTIMP017SpeakerFILTER_4 TIMP017SpeakerFILTER_4 { get; set; } = new CTIMP017SpeakerFILTER_4();
+        public CTIMP017SpeakerGRAPHICEQ TIMP017SpeakerGRAPHICEQ { get; set; } = new CTIMP017SpeakerGRAPHICEQ();
+        public CTIMP017SpeakerLIMITER TIMP017SpeakerLIMITER { get; set; } = new CTIMP017SpeakerLIMITER();
         public CTIMP017SpeakerDELAY TIMP017SpeakerDELAY { get; set; } = new CTIMP017SpeakerDELAY();
         public CTIMP017SpeakerCOMPRESSOR TIMP017SpeakerCOMPRESSOR { get; set; } = new CTIMP017SpeakerCOMPRESSOR();
-        public CTIMP017SpeakerLIMITER TIMP017SpeakerLIMITER { get; set; } = new CTIMP017SpeakerLIMITER();
-        public CTIMP017SpeakerGRAPHICEQ TIMP017SpeakerGRAPHICEQ { get; set; } = new CTIMP017SpeakerGRAPHICEQ();
         public CTIMP017SpeakerEBUSS TIMP017SpeakerEBUSS { get; set; } = new CTIMP017SpeakerEBUSS();
 
         public virtual void GetEPAConfigString(ref string configString)
@@ -33,10 +33,10 @@ namespace EvveTor
             TIMP017SpeakerFILTER_2.GetEPAConfigString(configBeginning, ref configString);
             TIMP017SpeakerFILTER_3.GetEPAConfigString(configBeginning, ref configString);
             TIMP017SpeakerFILTER_4.GetEPAConfigString(configBeginning, ref configString);
+            TIMP017SpeakerGRAPHICEQ.GetEPAConfigString(configBeginning, ref configString);
+            TIMP017SpeakerLIMITER.GetEPAConfigString(configBeginning, ref configString);
             TIMP017SpeakerDELAY.GetEPAConfigString(configBeginning, ref configString);
             TIMP017SpeakerCOMPRESSOR.GetEPAConfigString(configBeginning, ref configString);
-            TIMP017SpeakerLIMITER.GetEPAConfigString(configBeginning, ref configString);
-            TIMP017SpeakerGRAPHICEQ.GetEPAConfigString(configBeginning, ref configString);
             TIMP017SpeakerEBUSS.GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -61,7 +61,7 @@ namespace EvveTor
                 new CEPAParameter("TIMP017SpeakerLEVEL_LEVEL_POLARITY", 3, 10, typeof(decimal)),
                 new CEPAParameter("TIMP017SpeakerLEVEL_LEVEL_MAX_GAIN", 7, 10, typeof(decimal)),
                 new CEPAParameter("TIMP017SpeakerLEVEL_LEVEL_MIN_GAIN", 8, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerLEVEL_LEVEL_LABEL", 11, 129, typeof(string)))
+                new CEPAParameter("TIMP017SpeakerLEVEL_LEVEL_LABEL", 10, 129, typeof(string)))
         {
         }
 
@@ -378,157 +378,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block DELAY (number 6) of the version 7 endpoint TIMP017Speaker.
-    /// </summary>
-    public class CTIMP017SpeakerDELAY : CEPABlock
-    {
-        public CTIMP017SpeakerDELAY()
-            : base(6,
-                new CEPAParameter("TIMP017SpeakerDELAY_DELAY_ENABLE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerDELAY_DELAY_VALUE", 2, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP017SpeakerDELAY(CTIMP017SpeakerDELAY other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal TIMP017SpeakerDELAY_DELAY_ENABLE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal TIMP017SpeakerDELAY_DELAY_VALUE
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block COMPRESSOR (number 7) of the version 7 endpoint TIMP017Speaker.
-    /// </summary>
-    public class CTIMP017SpeakerCOMPRESSOR : CEPABlock
-    {
-        public CTIMP017SpeakerCOMPRESSOR()
-            : base(7,
-                new CEPAParameter("TIMP017SpeakerCOMPRESSOR_COMPRESSOR_ENABLE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerCOMPRESSOR_COMPRESSOR_GROUP", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerCOMPRESSOR_COMPRESSOR_THRESHOLD", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerCOMPRESSOR_COMPRESSOR_RATIO", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerCOMPRESSOR_COMPRESSOR_ATTACK", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerCOMPRESSOR_COMPRESSOR_RELEASE", 6, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerCOMPRESSOR_COMPRESSOR_POST_GAIN", 7, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerCOMPRESSOR_COMPRESSOR_DELAY_ENABLE", 8, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerCOMPRESSOR_COMPRESSOR_DELAY", 9, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP017SpeakerCOMPRESSOR(CTIMP017SpeakerCOMPRESSOR other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal TIMP017SpeakerCOMPRESSOR_COMPRESSOR_ENABLE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal TIMP017SpeakerCOMPRESSOR_COMPRESSOR_GROUP
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-        public decimal TIMP017SpeakerCOMPRESSOR_COMPRESSOR_THRESHOLD
-        {
-            get { return GetValue<decimal>(2); }
-            set { SetValue(2, value); }
-        }
-
-        public decimal TIMP017SpeakerCOMPRESSOR_COMPRESSOR_RATIO
-        {
-            get { return GetValue<decimal>(3); }
-            set { SetValue(3, value); }
-        }
-
-        public decimal TIMP017SpeakerCOMPRESSOR_COMPRESSOR_ATTACK
-        {
-            get { return GetValue<decimal>(4); }
-            set { SetValue(4, value); }
-        }
-
-        public decimal TIMP017SpeakerCOMPRESSOR_COMPRESSOR_RELEASE
-        {
-            get { return GetValue<decimal>(5); }
-            set { SetValue(5, value); }
-        }
-
-        public decimal TIMP017SpeakerCOMPRESSOR_COMPRESSOR_POST_GAIN
-        {
-            get { return GetValue<decimal>(6); }
-            set { SetValue(6, value); }
-        }
-
-        public decimal TIMP017SpeakerCOMPRESSOR_COMPRESSOR_DELAY_ENABLE
-        {
-            get { return GetValue<decimal>(7); }
-            set { SetValue(7, value); }
-        }
-
-        public decimal TIMP017SpeakerCOMPRESSOR_COMPRESSOR_DELAY
-        {
-            get { return GetValue<decimal>(8); }
-            set { SetValue(8, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block LIMITER (number 8) of the version 7 endpoint TIMP017Speaker.
-    /// </summary>
-    public class CTIMP017SpeakerLIMITER : CEPABlock
-    {
-        public CTIMP017SpeakerLIMITER()
-            : base(8,
-                new CEPAParameter("TIMP017SpeakerLIMITER_LIMITER_ENABLE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerLIMITER_LIMITER_THRESHOLD", 2, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP017SpeakerLIMITER(CTIMP017SpeakerLIMITER other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal TIMP017SpeakerLIMITER_LIMITER_ENABLE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal TIMP017SpeakerLIMITER_LIMITER_THRESHOLD
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-    }
-
-    /// <summary>
-    /// Block GRAPHICEQ (number 9) of the version 7 endpoint TIMP017Speaker.
+    /// Block GRAPHICEQ (number 6) of the version 7 endpoint TIMP017Speaker.
     /// </summary>
     public class CTIMP017SpeakerGRAPHICEQ : CEPABlock
     {
         public CTIMP017SpeakerGRAPHICEQ()
-            : base(9,
+            : base(6,
                 new CEPAParameter("TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_ENABLE", 1, 10, typeof(decimal)),
                 new CEPAParameter("TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1", 2, 10, typeof(decimal)),
                 new CEPAParameter("TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2", 3, 10, typeof(decimal)),
@@ -613,6 +468,151 @@ namespace EvveTor
         {
             get { return GetValue<decimal>(10); }
             set { SetValue(10, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block LIMITER (number 7) of the version 7 endpoint TIMP017Speaker.
+    /// </summary>
+    public class CTIMP017SpeakerLIMITER : CEPABlock
+    {
+        public CTIMP017SpeakerLIMITER()
+            : base(7,
+                new CEPAParameter("TIMP017SpeakerLIMITER_LIMITER_ENABLE", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP017SpeakerLIMITER_LIMITER_THRESHOLD", 2, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP017SpeakerLIMITER(CTIMP017SpeakerLIMITER other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP017SpeakerLIMITER_LIMITER_ENABLE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal TIMP017SpeakerLIMITER_LIMITER_THRESHOLD
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block DELAY (number 8) of the version 7 endpoint TIMP017Speaker.
+    /// </summary>
+    public class CTIMP017SpeakerDELAY : CEPABlock
+    {
+        public CTIMP017SpeakerDELAY()
+            : base(8,
+                new CEPAParameter("TIMP017SpeakerDELAY_DELAY_ENABLE", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP017SpeakerDELAY_DELAY_VALUE", 2, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP017SpeakerDELAY(CTIMP017SpeakerDELAY other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP017SpeakerDELAY_DELAY_ENABLE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal TIMP017SpeakerDELAY_DELAY_VALUE
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block COMPRESSOR (number 9) of the version 7 endpoint TIMP017Speaker.
+    /// </summary>
+    public class CTIMP017SpeakerCOMPRESSOR : CEPABlock
+    {
+        public CTIMP017SpeakerCOMPRESSOR()
+            : base(9,
+                new CEPAParameter("TIMP017SpeakerCOMPRESSOR_COMPRESSOR_ENABLE", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP017SpeakerCOMPRESSOR_COMPRESSOR_GROUP", 2, 10, typeof(decimal)),
+                new CEPAParameter("TIMP017SpeakerCOMPRESSOR_COMPRESSOR_POST_GAIN", 3, 10, typeof(decimal)),
+                new CEPAParameter("TIMP017SpeakerCOMPRESSOR_COMPRESSOR_THRESHOLD", 4, 10, typeof(decimal)),
+                new CEPAParameter("TIMP017SpeakerCOMPRESSOR_COMPRESSOR_ATTACK", 5, 10, typeof(decimal)),
+                new CEPAParameter("TIMP017SpeakerCOMPRESSOR_COMPRESSOR_RATIO", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP017SpeakerCOMPRESSOR_COMPRESSOR_RELEASE", 7, 10, typeof(decimal)),
+                new CEPAParameter("TIMP017SpeakerCOMPRESSOR_COMPRESSOR_DELAY_ENABLE", 8, 10, typeof(decimal)),
+                new CEPAParameter("TIMP017SpeakerCOMPRESSOR_COMPRESSOR_DELAY", 9, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP017SpeakerCOMPRESSOR(CTIMP017SpeakerCOMPRESSOR other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP017SpeakerCOMPRESSOR_COMPRESSOR_ENABLE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal TIMP017SpeakerCOMPRESSOR_COMPRESSOR_GROUP
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal TIMP017SpeakerCOMPRESSOR_COMPRESSOR_POST_GAIN
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public decimal TIMP017SpeakerCOMPRESSOR_COMPRESSOR_THRESHOLD
+        {
+            get { return GetValue<decimal>(3); }
+            set { SetValue(3, value); }
+        }
+
+        public decimal TIMP017SpeakerCOMPRESSOR_COMPRESSOR_ATTACK
+        {
+            get { return GetValue<decimal>(4); }
+            set { SetValue(4, value); }
+        }
+
+        public decimal TIMP017SpeakerCOMPRESSOR_COMPRESSOR_RATIO
+        {
+            get { return GetValue<decimal>(5); }
+            set { SetValue(5, value); }
+        }
+
+        public decimal TIMP017SpeakerCOMPRESSOR_COMPRESSOR_RELEASE
+        {
+            get { return GetValue<decimal>(6); }
+            set { SetValue(6, value); }
+        }
+
+        public decimal TIMP017SpeakerCOMPRESSOR_COMPRESSOR_DELAY_ENABLE
+        {
+            get { return GetValue<decimal>(7); }
+            set { SetValue(7, value); }
+        }
+
+        public decimal TIMP017SpeakerCOMPRESSOR_COMPRESSOR_DELAY
+        {
+            get { return GetValue<decimal>(8); }
+            set { SetValue(8, value); }
         }
 
     }

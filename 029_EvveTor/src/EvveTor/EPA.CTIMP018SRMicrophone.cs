@@ -22,8 +22,8 @@ namespace EvveTor
         public CTIMP018SRMicrophoneFILTER_2 TIMP018SRMicrophoneFILTER_2 { get; set; } = new CTIMP018SRMicrophoneFILTER_2();
         public CTIMP018SRMicrophoneFILTER_3 TIMP018SRMicrophoneFILTER_3 { get; set; } = new CTIMP018SRMicrophoneFILTER_3();
         public CTIMP018SRMicrophoneFILTER_4 TIMP018SRMicrophoneFILTER_4 { get; set; } = new CTIMP018SRMicrophoneFILTER_4();
-        public CTIMP018SRMicrophoneSIG_GEN TIMP018SRMicrophoneSIG_GEN { get; set; } = new CTIMP018SRMicrophoneSIG_GEN();
         public CTIMP018SRMicrophoneEBUSS TIMP018SRMicrophoneEBUSS { get; set; } = new CTIMP018SRMicrophoneEBUSS();
+        public CTIMP018SRMicrophoneSIG_GEN TIMP018SRMicrophoneSIG_GEN { get; set; } = new CTIMP018SRMicrophoneSIG_GEN();
 
         public virtual void GetEPAConfigString(ref string configString)
         {
@@ -36,8 +36,8 @@ namespace EvveTor
             TIMP018SRMicrophoneFILTER_2.GetEPAConfigString(configBeginning, ref configString);
             TIMP018SRMicrophoneFILTER_3.GetEPAConfigString(configBeginning, ref configString);
             TIMP018SRMicrophoneFILTER_4.GetEPAConfigString(configBeginning, ref configString);
-            TIMP018SRMicrophoneSIG_GEN.GetEPAConfigString(configBeginning, ref configString);
             TIMP018SRMicrophoneEBUSS.GetEPAConfigString(configBeginning, ref configString);
+            TIMP018SRMicrophoneSIG_GEN.GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -58,12 +58,12 @@ namespace EvveTor
             : base(1,
                 new CEPAParameter("TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE", 1, 10, typeof(decimal)),
                 new CEPAParameter("TIMP018SRMicrophoneLEVEL_LEVEL_MUTE", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR", 3, 10, typeof(decimal)),
+                new CEPAParameter("TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE", 4, 10, typeof(decimal)),
                 new CEPAParameter("TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN", 7, 10, typeof(decimal)),
                 new CEPAParameter("TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN", 8, 10, typeof(decimal)),
-                new CEPAParameter("TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC", 10, 129, typeof(string)),
-                new CEPAParameter("TIMP018SRMicrophoneLEVEL_LEVEL_LABEL", 11, 129, typeof(string)))
+                new CEPAParameter("TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC", 9, 129, typeof(string)),
+                new CEPAParameter("TIMP018SRMicrophoneLEVEL_LEVEL_LABEL", 10, 129, typeof(string)))
         {
         }
 
@@ -124,16 +124,16 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block AGC (number 2) of the version 7 endpoint TIMP018SRMicrophone.
+    /// Block AGC (number 4) of the version 7 endpoint TIMP018SRMicrophone.
     /// </summary>
     public class CTIMP018SRMicrophoneAGC : CEPABlock
     {
         public CTIMP018SRMicrophoneAGC()
-            : base(2,
-                new CEPAParameter("TIMP018SRMicrophoneAGC_AGC_GAIN", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP018SRMicrophoneAGC_AGC_THRESHOLD", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP018SRMicrophoneAGC_AGC_TARGET_LEVEL", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP018SRMicrophoneAGC_AGC_RESPONSE_TIME", 5, 10, typeof(decimal)))
+            : base(4,
+                new CEPAParameter("TIMP018SRMicrophoneAGC_AGC_GAIN", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP018SRMicrophoneAGC_AGC_TARGET_LEVEL", 2, 10, typeof(decimal)),
+                new CEPAParameter("TIMP018SRMicrophoneAGC_AGC_RESPONSE_TIME", 3, 10, typeof(decimal)),
+                new CEPAParameter("TIMP018SRMicrophoneAGC_AGC_THRESHOLD", 4, 10, typeof(decimal)))
         {
         }
 
@@ -149,19 +149,19 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal TIMP018SRMicrophoneAGC_AGC_THRESHOLD
+        public decimal TIMP018SRMicrophoneAGC_AGC_TARGET_LEVEL
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal TIMP018SRMicrophoneAGC_AGC_TARGET_LEVEL
+        public decimal TIMP018SRMicrophoneAGC_AGC_RESPONSE_TIME
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal TIMP018SRMicrophoneAGC_AGC_RESPONSE_TIME
+        public decimal TIMP018SRMicrophoneAGC_AGC_THRESHOLD
         {
             get { return GetValue<decimal>(3); }
             set { SetValue(3, value); }
@@ -170,13 +170,13 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block AGC_ALC (number 3) of the version 7 endpoint TIMP018SRMicrophone.
+    /// Block AGC_ALC (number 5) of the version 7 endpoint TIMP018SRMicrophone.
     /// </summary>
     public class CTIMP018SRMicrophoneAGC_ALC : CEPABlock
     {
         public CTIMP018SRMicrophoneAGC_ALC()
-            : base(3,
-                new CEPAParameter("TIMP018SRMicrophoneAGC_ALC_AGC_ALC_MODE", 2, 10, typeof(decimal)))
+            : base(5,
+                new CEPAParameter("TIMP018SRMicrophoneAGC_ALC_AGC_ALC_MODE", 1, 10, typeof(decimal)))
         {
         }
 
@@ -195,12 +195,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block GATING (number 4) of the version 7 endpoint TIMP018SRMicrophone.
+    /// Block GATING (number 6) of the version 7 endpoint TIMP018SRMicrophone.
     /// </summary>
     public class CTIMP018SRMicrophoneGATING : CEPABlock
     {
         public CTIMP018SRMicrophoneGATING()
-            : base(4,
+            : base(6,
                 new CEPAParameter("TIMP018SRMicrophoneGATING_GATING_GROUP", 1, 10, typeof(decimal)),
                 new CEPAParameter("TIMP018SRMicrophoneGATING_GATING_NONE", 2, 10, typeof(decimal)),
                 new CEPAParameter("TIMP018SRMicrophoneGATING_GATING_MODE", 3, 10, typeof(decimal)),
@@ -290,12 +290,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_1 (number 5) of the version 7 endpoint TIMP018SRMicrophone.
+    /// Block FILTER_1 (number 7) of the version 7 endpoint TIMP018SRMicrophone.
     /// </summary>
     public class CTIMP018SRMicrophoneFILTER_1 : CEPABlock
     {
         public CTIMP018SRMicrophoneFILTER_1()
-            : base(5,
+            : base(7,
                 new CEPAParameter("TIMP018SRMicrophoneFILTER_1_FILTER_1_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("TIMP018SRMicrophoneFILTER_1_FILTER_1_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("TIMP018SRMicrophoneFILTER_1_FILTER_1_GAIN", 3, 10, typeof(decimal)),
@@ -357,12 +357,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_2 (number 6) of the version 7 endpoint TIMP018SRMicrophone.
+    /// Block FILTER_2 (number 8) of the version 7 endpoint TIMP018SRMicrophone.
     /// </summary>
     public class CTIMP018SRMicrophoneFILTER_2 : CEPABlock
     {
         public CTIMP018SRMicrophoneFILTER_2()
-            : base(6,
+            : base(8,
                 new CEPAParameter("TIMP018SRMicrophoneFILTER_2_FILTER_2_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("TIMP018SRMicrophoneFILTER_2_FILTER_2_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("TIMP018SRMicrophoneFILTER_2_FILTER_2_GAIN", 3, 10, typeof(decimal)),
@@ -424,12 +424,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_3 (number 7) of the version 7 endpoint TIMP018SRMicrophone.
+    /// Block FILTER_3 (number 9) of the version 7 endpoint TIMP018SRMicrophone.
     /// </summary>
     public class CTIMP018SRMicrophoneFILTER_3 : CEPABlock
     {
         public CTIMP018SRMicrophoneFILTER_3()
-            : base(7,
+            : base(9,
                 new CEPAParameter("TIMP018SRMicrophoneFILTER_3_FILTER_3_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("TIMP018SRMicrophoneFILTER_3_FILTER_3_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("TIMP018SRMicrophoneFILTER_3_FILTER_3_GAIN", 3, 10, typeof(decimal)),
@@ -491,12 +491,12 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block FILTER_4 (number 8) of the version 7 endpoint TIMP018SRMicrophone.
+    /// Block FILTER_4 (number 10) of the version 7 endpoint TIMP018SRMicrophone.
     /// </summary>
     public class CTIMP018SRMicrophoneFILTER_4 : CEPABlock
     {
         public CTIMP018SRMicrophoneFILTER_4()
-            : base(8,
+            : base(10,
                 new CEPAParameter("TIMP018SRMicrophoneFILTER_4_FILTER_4_TYPE", 1, 10, typeof(decimal)),
                 new CEPAParameter("TIMP018SRMicrophoneFILTER_4_FILTER_4_FCY", 2, 10, typeof(decimal)),
                 new CEPAParameter("TIMP018SRMicrophoneFILTER_4_FILTER_4_GAIN", 3, 10, typeof(decimal)),
@@ -558,52 +558,6 @@ namespace EvveTor
     }
 
     /// <summary>
-    /// Block SIG_GEN (number 9) of the version 7 endpoint TIMP018SRMicrophone.
-    /// </summary>
-    public class CTIMP018SRMicrophoneSIG_GEN : CEPABlock
-    {
-        public CTIMP018SRMicrophoneSIG_GEN()
-            : base(9,
-                new CEPAParameter("TIMP018SRMicrophoneSIG_GEN_SIG_GEN_ENABLE", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP018SRMicrophoneSIG_GEN_SIG_GEN_FCY", 6, 10, typeof(decimal)),
-                new CEPAParameter("TIMP018SRMicrophoneSIG_GEN_SIG_GEN_GAIN", 7, 10, typeof(decimal)),
-                new CEPAParameter("TIMP018SRMicrophoneSIG_GEN_SIG_GEN_TYPE", 8, 10, typeof(decimal)))
-        {
-        }
-
-        public CTIMP018SRMicrophoneSIG_GEN(CTIMP018SRMicrophoneSIG_GEN other)
-            : this()
-        {
-            SetValues(other);
-        }
-
-        public decimal TIMP018SRMicrophoneSIG_GEN_SIG_GEN_ENABLE
-        {
-            get { return GetValue<decimal>(0); }
-            set { SetValue(0, value); }
-        }
-
-        public decimal TIMP018SRMicrophoneSIG_GEN_SIG_GEN_FCY
-        {
-            get { return GetValue<decimal>(1); }
-            set { SetValue(1, value); }
-        }
-
-        public decimal TIMP018SRMicrophoneSIG_GEN_SIG_GEN_GAIN
-        {
-            get { return GetValue<decimal>(2); }
-            set { SetValue(2, value); }
-        }
-
-        public decimal TIMP018SRMicrophoneSIG_GEN_SIG_GEN_TYPE
-        {
-            get { return GetValue<decimal>(3); }
-            set { SetValue(3, value); }
-        }
-
-    }
-
-    /// <summary>
     /// Block EBUSS (number 11) of the version 7 endpoint TIMP018SRMicrophone.
     /// </summary>
     public class CTIMP018SRMicrophoneEBUSS : CEPABlock
@@ -624,6 +578,52 @@ namespace EvveTor
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block SIG_GEN (number 12) of the version 7 endpoint TIMP018SRMicrophone.
+    /// </summary>
+    public class CTIMP018SRMicrophoneSIG_GEN : CEPABlock
+    {
+        public CTIMP018SRMicrophoneSIG_GEN()
+            : base(12,
+                new CEPAParameter("TIMP018SRMicrophoneSIG_GEN_SIG_GEN_TYPE", 1, 10, typeof(decimal)),
+                new CEPAParameter("TIMP018SRMicrophoneSIG_GEN_SIG_GEN_FCY", 2, 10, typeof(decimal)),
+                new CEPAParameter("TIMP018SRMicrophoneSIG_GEN_SIG_GEN_ENABLE", 3, 10, typeof(decimal)),
+                new CEPAParameter("TIMP018SRMicrophoneSIG_GEN_SIG_GEN_GAIN", 4, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP018SRMicrophoneSIG_GEN(CTIMP018SRMicrophoneSIG_GEN other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal TIMP018SRMicrophoneSIG_GEN_SIG_GEN_TYPE
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+        public decimal TIMP018SRMicrophoneSIG_GEN_SIG_GEN_FCY
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal TIMP018SRMicrophoneSIG_GEN_SIG_GEN_ENABLE
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public decimal TIMP018SRMicrophoneSIG_GEN_SIG_GEN_GAIN
+        {
+            get { return GetValue<decimal>(3); }
+            set { SetValue(3, value); }
         }
 
     }
