@@ -71,6 +71,16 @@ namespace ObroNia
             return Convert.ToInt32(ThroughDecimal(val), new CultureInfo("en-US"));
         }
 
+        public static Int64 ToInt64(object val)
+        {
+            return Convert.ToInt64(ThroughDecimal(val), new CultureInfo("en-US"));
+        }
+
+        public static float ToSingle(object val)
+        {
+            return Convert.ToSingle(val, new CultureInfo("en-US"));
+        }
+
         public static string ToString(object val)
         {
             return Convert.ToString(val, new CultureInfo("en-US"));
@@ -79,6 +89,11 @@ namespace ObroNia
         public static UInt16 ToUInt16(object val)
         {
             return Convert.ToUInt16(ThroughDecimal(val), new CultureInfo("en-US"));
+        }
+
+        public static UInt64 ToUInt64(object val)
+        {
+            return Convert.ToUInt64(ThroughDecimal(val), new CultureInfo("en-US"));
         }
 
         /// <summary>
