@@ -21,14 +21,13 @@ namespace EvveTor
                 new CEPAParameter("FILTER_FCY", 10, 129, typeof(string)),
                 new CEPAParameter("FILTER_FEL", 11, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_FE", 12, 129, typeof(string)),
-                new CEPAParameter("FILTER_FNL", 13, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_FN", 14, 129, typeof(string)),
-                new CEPAParameter("FILTER_GAINL", 15, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_GAIN", 16, 129, typeof(string)),
-                new CEPAParameter("FILTER_GNL", 17, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_GN", 18, 129, typeof(string)),
-                new CEPAParameter("FILTER_MSGL", 19, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_MSG", 20, 129, typeof(string)))
+                new CEPAParameter("FILTER_FN", 13, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_GAINL", 14, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_GAIN", 15, 129, typeof(string)),
+                new CEPAParameter("FILTER_GNL", 16, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_GN", 17, 129, typeof(string)),
+                new CEPAParameter("FILTER_MSGL", 18, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_MSG", 19, 129, typeof(string)))
         {
         }
 
@@ -110,52 +109,46 @@ namespace EvveTor
             set { SetValue(11, value); }
         }
 
-        public decimal FILTER_FNL
+        public decimal FILTER_FN
         {
             get { return GetValue<decimal>(12); }
             set { SetValue(12, value); }
         }
 
-        public string FILTER_FN
-        {
-            get { return GetValue<string>(13); }
-            set { SetValue(13, value); }
-        }
-
         public decimal FILTER_GAINL
         {
-            get { return GetValue<decimal>(14); }
-            set { SetValue(14, value); }
+            get { return GetValue<decimal>(13); }
+            set { SetValue(13, value); }
         }
 
         public string FILTER_GAIN
         {
-            get { return GetValue<string>(15); }
-            set { SetValue(15, value); }
+            get { return GetValue<string>(14); }
+            set { SetValue(14, value); }
         }
 
         public decimal FILTER_GNL
         {
-            get { return GetValue<decimal>(16); }
-            set { SetValue(16, value); }
+            get { return GetValue<decimal>(15); }
+            set { SetValue(15, value); }
         }
 
         public string FILTER_GN
         {
-            get { return GetValue<string>(17); }
-            set { SetValue(17, value); }
+            get { return GetValue<string>(16); }
+            set { SetValue(16, value); }
         }
 
         public decimal FILTER_MSGL
         {
-            get { return GetValue<decimal>(18); }
-            set { SetValue(18, value); }
+            get { return GetValue<decimal>(17); }
+            set { SetValue(17, value); }
         }
 
         public string FILTER_MSG
         {
-            get { return GetValue<string>(19); }
-            set { SetValue(19, value); }
+            get { return GetValue<string>(18); }
+            set { SetValue(18, value); }
         }
 
     }

@@ -372,11 +372,11 @@ namespace EvveTor
         public CHUD001CTH_Beamforming_MicFILTER_1()
             : base(11,
                 new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_BW", 6, 129, typeof(string)),
                 new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -393,33 +393,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_FCY
+        public string HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_GAIN
+        public string HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_SLOPE
+        public string HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_SFT
+        public string HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_BW
+        public string HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -439,11 +439,11 @@ namespace EvveTor
         public CHUD001CTH_Beamforming_MicFILTER_3()
             : base(13,
                 new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_BW", 6, 129, typeof(string)),
                 new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -460,33 +460,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_FCY
+        public string HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_GAIN
+        public string HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_SLOPE
+        public string HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_SFT
+        public string HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_BW
+        public string HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -506,11 +506,11 @@ namespace EvveTor
         public CHUD001CTH_Beamforming_MicFILTER_4()
             : base(14,
                 new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_BW", 6, 129, typeof(string)),
                 new CEPAParameter("HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -527,33 +527,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_FCY
+        public string HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_GAIN
+        public string HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_SLOPE
+        public string HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_SFT
+        public string HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_BW
+        public string HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 

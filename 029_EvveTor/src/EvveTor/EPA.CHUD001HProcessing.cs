@@ -156,11 +156,11 @@ namespace EvveTor
         public CHUD001HProcessingFILTER_1()
             : base(4,
                 new CEPAParameter("HUD001HProcessingFILTER_1_FILTER_1_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_1_FILTER_1_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_1_FILTER_1_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_1_FILTER_1_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_1_FILTER_1_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_1_FILTER_1_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HProcessingFILTER_1_FILTER_1_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_1_FILTER_1_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_1_FILTER_1_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_1_FILTER_1_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_1_FILTER_1_BW", 6, 129, typeof(string)),
                 new CEPAParameter("HUD001HProcessingFILTER_1_FILTER_1_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -177,33 +177,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_1_FILTER_1_FCY
+        public string HUD001HProcessingFILTER_1_FILTER_1_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_1_FILTER_1_GAIN
+        public string HUD001HProcessingFILTER_1_FILTER_1_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_1_FILTER_1_SLOPE
+        public string HUD001HProcessingFILTER_1_FILTER_1_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_1_FILTER_1_SFT
+        public string HUD001HProcessingFILTER_1_FILTER_1_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_1_FILTER_1_BW
+        public string HUD001HProcessingFILTER_1_FILTER_1_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -223,11 +223,11 @@ namespace EvveTor
         public CHUD001HProcessingFILTER_2()
             : base(5,
                 new CEPAParameter("HUD001HProcessingFILTER_2_FILTER_2_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_2_FILTER_2_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_2_FILTER_2_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_2_FILTER_2_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_2_FILTER_2_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_2_FILTER_2_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HProcessingFILTER_2_FILTER_2_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_2_FILTER_2_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_2_FILTER_2_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_2_FILTER_2_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_2_FILTER_2_BW", 6, 129, typeof(string)),
                 new CEPAParameter("HUD001HProcessingFILTER_2_FILTER_2_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -244,33 +244,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_2_FILTER_2_FCY
+        public string HUD001HProcessingFILTER_2_FILTER_2_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_2_FILTER_2_GAIN
+        public string HUD001HProcessingFILTER_2_FILTER_2_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_2_FILTER_2_SLOPE
+        public string HUD001HProcessingFILTER_2_FILTER_2_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_2_FILTER_2_SFT
+        public string HUD001HProcessingFILTER_2_FILTER_2_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_2_FILTER_2_BW
+        public string HUD001HProcessingFILTER_2_FILTER_2_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -290,11 +290,11 @@ namespace EvveTor
         public CHUD001HProcessingFILTER_3()
             : base(6,
                 new CEPAParameter("HUD001HProcessingFILTER_3_FILTER_3_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_3_FILTER_3_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_3_FILTER_3_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_3_FILTER_3_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_3_FILTER_3_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_3_FILTER_3_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HProcessingFILTER_3_FILTER_3_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_3_FILTER_3_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_3_FILTER_3_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_3_FILTER_3_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_3_FILTER_3_BW", 6, 129, typeof(string)),
                 new CEPAParameter("HUD001HProcessingFILTER_3_FILTER_3_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -311,33 +311,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_3_FILTER_3_FCY
+        public string HUD001HProcessingFILTER_3_FILTER_3_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_3_FILTER_3_GAIN
+        public string HUD001HProcessingFILTER_3_FILTER_3_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_3_FILTER_3_SLOPE
+        public string HUD001HProcessingFILTER_3_FILTER_3_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_3_FILTER_3_SFT
+        public string HUD001HProcessingFILTER_3_FILTER_3_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_3_FILTER_3_BW
+        public string HUD001HProcessingFILTER_3_FILTER_3_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -357,11 +357,11 @@ namespace EvveTor
         public CHUD001HProcessingFILTER_4()
             : base(7,
                 new CEPAParameter("HUD001HProcessingFILTER_4_FILTER_4_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_4_FILTER_4_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_4_FILTER_4_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_4_FILTER_4_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_4_FILTER_4_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_4_FILTER_4_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HProcessingFILTER_4_FILTER_4_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_4_FILTER_4_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_4_FILTER_4_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_4_FILTER_4_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_4_FILTER_4_BW", 6, 129, typeof(string)),
                 new CEPAParameter("HUD001HProcessingFILTER_4_FILTER_4_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -378,33 +378,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_4_FILTER_4_FCY
+        public string HUD001HProcessingFILTER_4_FILTER_4_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_4_FILTER_4_GAIN
+        public string HUD001HProcessingFILTER_4_FILTER_4_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_4_FILTER_4_SLOPE
+        public string HUD001HProcessingFILTER_4_FILTER_4_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_4_FILTER_4_SFT
+        public string HUD001HProcessingFILTER_4_FILTER_4_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_4_FILTER_4_BW
+        public string HUD001HProcessingFILTER_4_FILTER_4_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -424,11 +424,11 @@ namespace EvveTor
         public CHUD001HProcessingFILTER_5()
             : base(8,
                 new CEPAParameter("HUD001HProcessingFILTER_5_FILTER_5_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_5_FILTER_5_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_5_FILTER_5_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_5_FILTER_5_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_5_FILTER_5_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_5_FILTER_5_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HProcessingFILTER_5_FILTER_5_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_5_FILTER_5_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_5_FILTER_5_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_5_FILTER_5_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_5_FILTER_5_BW", 6, 129, typeof(string)),
                 new CEPAParameter("HUD001HProcessingFILTER_5_FILTER_5_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -445,33 +445,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_5_FILTER_5_FCY
+        public string HUD001HProcessingFILTER_5_FILTER_5_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_5_FILTER_5_GAIN
+        public string HUD001HProcessingFILTER_5_FILTER_5_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_5_FILTER_5_SLOPE
+        public string HUD001HProcessingFILTER_5_FILTER_5_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_5_FILTER_5_SFT
+        public string HUD001HProcessingFILTER_5_FILTER_5_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_5_FILTER_5_BW
+        public string HUD001HProcessingFILTER_5_FILTER_5_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -491,11 +491,11 @@ namespace EvveTor
         public CHUD001HProcessingFILTER_6()
             : base(9,
                 new CEPAParameter("HUD001HProcessingFILTER_6_FILTER_6_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_6_FILTER_6_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_6_FILTER_6_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_6_FILTER_6_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_6_FILTER_6_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_6_FILTER_6_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HProcessingFILTER_6_FILTER_6_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_6_FILTER_6_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_6_FILTER_6_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_6_FILTER_6_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_6_FILTER_6_BW", 6, 129, typeof(string)),
                 new CEPAParameter("HUD001HProcessingFILTER_6_FILTER_6_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -512,33 +512,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_6_FILTER_6_FCY
+        public string HUD001HProcessingFILTER_6_FILTER_6_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_6_FILTER_6_GAIN
+        public string HUD001HProcessingFILTER_6_FILTER_6_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_6_FILTER_6_SLOPE
+        public string HUD001HProcessingFILTER_6_FILTER_6_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_6_FILTER_6_SFT
+        public string HUD001HProcessingFILTER_6_FILTER_6_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_6_FILTER_6_BW
+        public string HUD001HProcessingFILTER_6_FILTER_6_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -558,11 +558,11 @@ namespace EvveTor
         public CHUD001HProcessingFILTER_7()
             : base(10,
                 new CEPAParameter("HUD001HProcessingFILTER_7_FILTER_7_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_7_FILTER_7_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_7_FILTER_7_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_7_FILTER_7_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_7_FILTER_7_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_7_FILTER_7_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HProcessingFILTER_7_FILTER_7_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_7_FILTER_7_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_7_FILTER_7_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_7_FILTER_7_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_7_FILTER_7_BW", 6, 129, typeof(string)),
                 new CEPAParameter("HUD001HProcessingFILTER_7_FILTER_7_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -579,33 +579,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_7_FILTER_7_FCY
+        public string HUD001HProcessingFILTER_7_FILTER_7_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_7_FILTER_7_GAIN
+        public string HUD001HProcessingFILTER_7_FILTER_7_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_7_FILTER_7_SLOPE
+        public string HUD001HProcessingFILTER_7_FILTER_7_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_7_FILTER_7_SFT
+        public string HUD001HProcessingFILTER_7_FILTER_7_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_7_FILTER_7_BW
+        public string HUD001HProcessingFILTER_7_FILTER_7_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -625,11 +625,11 @@ namespace EvveTor
         public CHUD001HProcessingFILTER_8()
             : base(11,
                 new CEPAParameter("HUD001HProcessingFILTER_8_FILTER_8_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_8_FILTER_8_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_8_FILTER_8_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_8_FILTER_8_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_8_FILTER_8_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_8_FILTER_8_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HProcessingFILTER_8_FILTER_8_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_8_FILTER_8_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_8_FILTER_8_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_8_FILTER_8_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_8_FILTER_8_BW", 6, 129, typeof(string)),
                 new CEPAParameter("HUD001HProcessingFILTER_8_FILTER_8_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -646,33 +646,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_8_FILTER_8_FCY
+        public string HUD001HProcessingFILTER_8_FILTER_8_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_8_FILTER_8_GAIN
+        public string HUD001HProcessingFILTER_8_FILTER_8_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_8_FILTER_8_SLOPE
+        public string HUD001HProcessingFILTER_8_FILTER_8_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_8_FILTER_8_SFT
+        public string HUD001HProcessingFILTER_8_FILTER_8_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_8_FILTER_8_BW
+        public string HUD001HProcessingFILTER_8_FILTER_8_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -692,11 +692,11 @@ namespace EvveTor
         public CHUD001HProcessingFILTER_9()
             : base(12,
                 new CEPAParameter("HUD001HProcessingFILTER_9_FILTER_9_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_9_FILTER_9_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_9_FILTER_9_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_9_FILTER_9_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_9_FILTER_9_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_9_FILTER_9_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HProcessingFILTER_9_FILTER_9_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_9_FILTER_9_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_9_FILTER_9_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_9_FILTER_9_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_9_FILTER_9_BW", 6, 129, typeof(string)),
                 new CEPAParameter("HUD001HProcessingFILTER_9_FILTER_9_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -713,33 +713,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_9_FILTER_9_FCY
+        public string HUD001HProcessingFILTER_9_FILTER_9_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_9_FILTER_9_GAIN
+        public string HUD001HProcessingFILTER_9_FILTER_9_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_9_FILTER_9_SLOPE
+        public string HUD001HProcessingFILTER_9_FILTER_9_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_9_FILTER_9_SFT
+        public string HUD001HProcessingFILTER_9_FILTER_9_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_9_FILTER_9_BW
+        public string HUD001HProcessingFILTER_9_FILTER_9_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -759,11 +759,11 @@ namespace EvveTor
         public CHUD001HProcessingFILTER_10()
             : base(13,
                 new CEPAParameter("HUD001HProcessingFILTER_10_FILTER_10_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_10_FILTER_10_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_10_FILTER_10_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_10_FILTER_10_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_10_FILTER_10_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_10_FILTER_10_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HProcessingFILTER_10_FILTER_10_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_10_FILTER_10_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_10_FILTER_10_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_10_FILTER_10_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_10_FILTER_10_BW", 6, 129, typeof(string)),
                 new CEPAParameter("HUD001HProcessingFILTER_10_FILTER_10_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -780,33 +780,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_10_FILTER_10_FCY
+        public string HUD001HProcessingFILTER_10_FILTER_10_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_10_FILTER_10_GAIN
+        public string HUD001HProcessingFILTER_10_FILTER_10_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_10_FILTER_10_SLOPE
+        public string HUD001HProcessingFILTER_10_FILTER_10_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_10_FILTER_10_SFT
+        public string HUD001HProcessingFILTER_10_FILTER_10_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_10_FILTER_10_BW
+        public string HUD001HProcessingFILTER_10_FILTER_10_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -826,11 +826,11 @@ namespace EvveTor
         public CHUD001HProcessingFILTER_11()
             : base(14,
                 new CEPAParameter("HUD001HProcessingFILTER_11_FILTER_11_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_11_FILTER_11_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_11_FILTER_11_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_11_FILTER_11_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_11_FILTER_11_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_11_FILTER_11_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HProcessingFILTER_11_FILTER_11_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_11_FILTER_11_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_11_FILTER_11_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_11_FILTER_11_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_11_FILTER_11_BW", 6, 129, typeof(string)),
                 new CEPAParameter("HUD001HProcessingFILTER_11_FILTER_11_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -847,33 +847,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_11_FILTER_11_FCY
+        public string HUD001HProcessingFILTER_11_FILTER_11_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_11_FILTER_11_GAIN
+        public string HUD001HProcessingFILTER_11_FILTER_11_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_11_FILTER_11_SLOPE
+        public string HUD001HProcessingFILTER_11_FILTER_11_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_11_FILTER_11_SFT
+        public string HUD001HProcessingFILTER_11_FILTER_11_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_11_FILTER_11_BW
+        public string HUD001HProcessingFILTER_11_FILTER_11_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -893,11 +893,11 @@ namespace EvveTor
         public CHUD001HProcessingFILTER_12()
             : base(15,
                 new CEPAParameter("HUD001HProcessingFILTER_12_FILTER_12_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_12_FILTER_12_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_12_FILTER_12_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_12_FILTER_12_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_12_FILTER_12_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_12_FILTER_12_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HProcessingFILTER_12_FILTER_12_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_12_FILTER_12_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_12_FILTER_12_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_12_FILTER_12_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_12_FILTER_12_BW", 6, 129, typeof(string)),
                 new CEPAParameter("HUD001HProcessingFILTER_12_FILTER_12_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -914,33 +914,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_12_FILTER_12_FCY
+        public string HUD001HProcessingFILTER_12_FILTER_12_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_12_FILTER_12_GAIN
+        public string HUD001HProcessingFILTER_12_FILTER_12_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_12_FILTER_12_SLOPE
+        public string HUD001HProcessingFILTER_12_FILTER_12_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_12_FILTER_12_SFT
+        public string HUD001HProcessingFILTER_12_FILTER_12_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_12_FILTER_12_BW
+        public string HUD001HProcessingFILTER_12_FILTER_12_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -960,11 +960,11 @@ namespace EvveTor
         public CHUD001HProcessingFILTER_13()
             : base(16,
                 new CEPAParameter("HUD001HProcessingFILTER_13_FILTER_13_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_13_FILTER_13_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_13_FILTER_13_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_13_FILTER_13_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_13_FILTER_13_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_13_FILTER_13_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HProcessingFILTER_13_FILTER_13_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_13_FILTER_13_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_13_FILTER_13_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_13_FILTER_13_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_13_FILTER_13_BW", 6, 129, typeof(string)),
                 new CEPAParameter("HUD001HProcessingFILTER_13_FILTER_13_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -981,33 +981,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_13_FILTER_13_FCY
+        public string HUD001HProcessingFILTER_13_FILTER_13_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_13_FILTER_13_GAIN
+        public string HUD001HProcessingFILTER_13_FILTER_13_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_13_FILTER_13_SLOPE
+        public string HUD001HProcessingFILTER_13_FILTER_13_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_13_FILTER_13_SFT
+        public string HUD001HProcessingFILTER_13_FILTER_13_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_13_FILTER_13_BW
+        public string HUD001HProcessingFILTER_13_FILTER_13_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -1027,11 +1027,11 @@ namespace EvveTor
         public CHUD001HProcessingFILTER_14()
             : base(17,
                 new CEPAParameter("HUD001HProcessingFILTER_14_FILTER_14_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_14_FILTER_14_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_14_FILTER_14_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_14_FILTER_14_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_14_FILTER_14_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_14_FILTER_14_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HProcessingFILTER_14_FILTER_14_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_14_FILTER_14_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_14_FILTER_14_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_14_FILTER_14_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_14_FILTER_14_BW", 6, 129, typeof(string)),
                 new CEPAParameter("HUD001HProcessingFILTER_14_FILTER_14_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -1048,33 +1048,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_14_FILTER_14_FCY
+        public string HUD001HProcessingFILTER_14_FILTER_14_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_14_FILTER_14_GAIN
+        public string HUD001HProcessingFILTER_14_FILTER_14_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_14_FILTER_14_SLOPE
+        public string HUD001HProcessingFILTER_14_FILTER_14_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_14_FILTER_14_SFT
+        public string HUD001HProcessingFILTER_14_FILTER_14_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_14_FILTER_14_BW
+        public string HUD001HProcessingFILTER_14_FILTER_14_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -1094,11 +1094,11 @@ namespace EvveTor
         public CHUD001HProcessingFILTER_15()
             : base(18,
                 new CEPAParameter("HUD001HProcessingFILTER_15_FILTER_15_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_15_FILTER_15_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_15_FILTER_15_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_15_FILTER_15_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_15_FILTER_15_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("HUD001HProcessingFILTER_15_FILTER_15_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("HUD001HProcessingFILTER_15_FILTER_15_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_15_FILTER_15_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_15_FILTER_15_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_15_FILTER_15_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("HUD001HProcessingFILTER_15_FILTER_15_BW", 6, 129, typeof(string)),
                 new CEPAParameter("HUD001HProcessingFILTER_15_FILTER_15_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -1115,33 +1115,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_15_FILTER_15_FCY
+        public string HUD001HProcessingFILTER_15_FILTER_15_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_15_FILTER_15_GAIN
+        public string HUD001HProcessingFILTER_15_FILTER_15_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_15_FILTER_15_SLOPE
+        public string HUD001HProcessingFILTER_15_FILTER_15_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_15_FILTER_15_SFT
+        public string HUD001HProcessingFILTER_15_FILTER_15_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal HUD001HProcessingFILTER_15_FILTER_15_BW
+        public string HUD001HProcessingFILTER_15_FILTER_15_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 

@@ -265,8 +265,8 @@ namespace EvveTor
                 new CEPAParameter("BF_ZONE_4", 8, 10, typeof(decimal)),
                 new CEPAParameter("BF_ZONE_5", 9, 10, typeof(decimal)),
                 new CEPAParameter("BF_ZONE_6", 10, 10, typeof(decimal)),
-                new CEPAParameter("BF_MUTE_ON", 11, 10, typeof(decimal)),
-                new CEPAParameter("BF_MUTE_OFF", 12, 10, typeof(decimal)),
+                new CEPAParameter("BF_MUTE_ON", 11, 129, typeof(string)),
+                new CEPAParameter("BF_MUTE_OFF", 12, 129, typeof(string)),
                 new CEPAParameter("BF_SER_NUMBER", 13, 129, typeof(string)),
                 new CEPAParameter("BF_PCB_NUMBER", 14, 129, typeof(string)))
         {
@@ -338,15 +338,15 @@ namespace EvveTor
             set { SetValue(9, value); }
         }
 
-        public decimal BF_MUTE_ON
+        public string BF_MUTE_ON
         {
-            get { return GetValue<decimal>(10); }
+            get { return GetValue<string>(10); }
             set { SetValue(10, value); }
         }
 
-        public decimal BF_MUTE_OFF
+        public string BF_MUTE_OFF
         {
-            get { return GetValue<decimal>(11); }
+            get { return GetValue<string>(11); }
             set { SetValue(11, value); }
         }
 
@@ -372,11 +372,11 @@ namespace EvveTor
         public CTIMP013Beamforming_MicFILTER_1()
             : base(10,
                 new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_BW", 6, 129, typeof(string)),
                 new CEPAParameter("TIMP013Beamforming_MicFILTER_1_FILTER_1_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -393,33 +393,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_FCY
+        public string TIMP013Beamforming_MicFILTER_1_FILTER_1_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_GAIN
+        public string TIMP013Beamforming_MicFILTER_1_FILTER_1_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_SLOPE
+        public string TIMP013Beamforming_MicFILTER_1_FILTER_1_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_SFT
+        public string TIMP013Beamforming_MicFILTER_1_FILTER_1_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_BW
+        public string TIMP013Beamforming_MicFILTER_1_FILTER_1_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -439,11 +439,11 @@ namespace EvveTor
         public CTIMP013Beamforming_MicFILTER_2()
             : base(11,
                 new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_BW", 6, 129, typeof(string)),
                 new CEPAParameter("TIMP013Beamforming_MicFILTER_2_FILTER_2_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -460,33 +460,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_FCY
+        public string TIMP013Beamforming_MicFILTER_2_FILTER_2_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_GAIN
+        public string TIMP013Beamforming_MicFILTER_2_FILTER_2_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_SLOPE
+        public string TIMP013Beamforming_MicFILTER_2_FILTER_2_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_SFT
+        public string TIMP013Beamforming_MicFILTER_2_FILTER_2_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_BW
+        public string TIMP013Beamforming_MicFILTER_2_FILTER_2_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -506,11 +506,11 @@ namespace EvveTor
         public CTIMP013Beamforming_MicFILTER_3()
             : base(12,
                 new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_BW", 6, 129, typeof(string)),
                 new CEPAParameter("TIMP013Beamforming_MicFILTER_3_FILTER_3_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -527,33 +527,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_FCY
+        public string TIMP013Beamforming_MicFILTER_3_FILTER_3_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_GAIN
+        public string TIMP013Beamforming_MicFILTER_3_FILTER_3_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_SLOPE
+        public string TIMP013Beamforming_MicFILTER_3_FILTER_3_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_SFT
+        public string TIMP013Beamforming_MicFILTER_3_FILTER_3_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_BW
+        public string TIMP013Beamforming_MicFILTER_3_FILTER_3_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -573,11 +573,11 @@ namespace EvveTor
         public CTIMP013Beamforming_MicFILTER_4()
             : base(13,
                 new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_BW", 6, 129, typeof(string)),
                 new CEPAParameter("TIMP013Beamforming_MicFILTER_4_FILTER_4_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -594,33 +594,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_FCY
+        public string TIMP013Beamforming_MicFILTER_4_FILTER_4_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_GAIN
+        public string TIMP013Beamforming_MicFILTER_4_FILTER_4_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_SLOPE
+        public string TIMP013Beamforming_MicFILTER_4_FILTER_4_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_SFT
+        public string TIMP013Beamforming_MicFILTER_4_FILTER_4_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_BW
+        public string TIMP013Beamforming_MicFILTER_4_FILTER_4_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 

@@ -388,11 +388,11 @@ namespace EvveTor
         public CTIMP013CT_Beamforming_MicFILTER_1()
             : base(11,
                 new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_BW", 6, 129, typeof(string)),
                 new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -409,33 +409,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_FCY
+        public string TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_GAIN
+        public string TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE
+        public string TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SFT
+        public string TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_BW
+        public string TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -455,11 +455,11 @@ namespace EvveTor
         public CTIMP013CT_Beamforming_MicFILTER_4()
             : base(14,
                 new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_BW", 6, 129, typeof(string)),
                 new CEPAParameter("TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -476,33 +476,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_FCY
+        public string TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_GAIN
+        public string TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE
+        public string TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SFT
+        public string TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_BW
+        public string TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 

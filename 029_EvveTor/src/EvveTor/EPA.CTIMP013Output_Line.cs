@@ -131,11 +131,11 @@ namespace EvveTor
         public CTIMP013Output_LineFILTER_1()
             : base(2,
                 new CEPAParameter("TIMP013Output_LineFILTER_1_FILTER_1_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Output_LineFILTER_1_FILTER_1_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Output_LineFILTER_1_FILTER_1_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Output_LineFILTER_1_FILTER_1_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Output_LineFILTER_1_FILTER_1_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Output_LineFILTER_1_FILTER_1_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Output_LineFILTER_1_FILTER_1_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("TIMP013Output_LineFILTER_1_FILTER_1_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("TIMP013Output_LineFILTER_1_FILTER_1_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("TIMP013Output_LineFILTER_1_FILTER_1_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("TIMP013Output_LineFILTER_1_FILTER_1_BW", 6, 129, typeof(string)),
                 new CEPAParameter("TIMP013Output_LineFILTER_1_FILTER_1_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -152,33 +152,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_1_FILTER_1_FCY
+        public string TIMP013Output_LineFILTER_1_FILTER_1_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_1_FILTER_1_GAIN
+        public string TIMP013Output_LineFILTER_1_FILTER_1_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_1_FILTER_1_SLOPE
+        public string TIMP013Output_LineFILTER_1_FILTER_1_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_1_FILTER_1_SFT
+        public string TIMP013Output_LineFILTER_1_FILTER_1_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_1_FILTER_1_BW
+        public string TIMP013Output_LineFILTER_1_FILTER_1_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -198,11 +198,11 @@ namespace EvveTor
         public CTIMP013Output_LineFILTER_2()
             : base(3,
                 new CEPAParameter("TIMP013Output_LineFILTER_2_FILTER_2_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Output_LineFILTER_2_FILTER_2_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Output_LineFILTER_2_FILTER_2_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Output_LineFILTER_2_FILTER_2_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Output_LineFILTER_2_FILTER_2_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Output_LineFILTER_2_FILTER_2_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Output_LineFILTER_2_FILTER_2_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("TIMP013Output_LineFILTER_2_FILTER_2_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("TIMP013Output_LineFILTER_2_FILTER_2_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("TIMP013Output_LineFILTER_2_FILTER_2_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("TIMP013Output_LineFILTER_2_FILTER_2_BW", 6, 129, typeof(string)),
                 new CEPAParameter("TIMP013Output_LineFILTER_2_FILTER_2_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -219,33 +219,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_2_FILTER_2_FCY
+        public string TIMP013Output_LineFILTER_2_FILTER_2_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_2_FILTER_2_GAIN
+        public string TIMP013Output_LineFILTER_2_FILTER_2_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_2_FILTER_2_SLOPE
+        public string TIMP013Output_LineFILTER_2_FILTER_2_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_2_FILTER_2_SFT
+        public string TIMP013Output_LineFILTER_2_FILTER_2_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_2_FILTER_2_BW
+        public string TIMP013Output_LineFILTER_2_FILTER_2_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -265,11 +265,11 @@ namespace EvveTor
         public CTIMP013Output_LineFILTER_3()
             : base(4,
                 new CEPAParameter("TIMP013Output_LineFILTER_3_FILTER_3_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Output_LineFILTER_3_FILTER_3_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Output_LineFILTER_3_FILTER_3_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Output_LineFILTER_3_FILTER_3_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Output_LineFILTER_3_FILTER_3_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Output_LineFILTER_3_FILTER_3_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Output_LineFILTER_3_FILTER_3_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("TIMP013Output_LineFILTER_3_FILTER_3_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("TIMP013Output_LineFILTER_3_FILTER_3_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("TIMP013Output_LineFILTER_3_FILTER_3_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("TIMP013Output_LineFILTER_3_FILTER_3_BW", 6, 129, typeof(string)),
                 new CEPAParameter("TIMP013Output_LineFILTER_3_FILTER_3_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -286,33 +286,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_3_FILTER_3_FCY
+        public string TIMP013Output_LineFILTER_3_FILTER_3_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_3_FILTER_3_GAIN
+        public string TIMP013Output_LineFILTER_3_FILTER_3_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_3_FILTER_3_SLOPE
+        public string TIMP013Output_LineFILTER_3_FILTER_3_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_3_FILTER_3_SFT
+        public string TIMP013Output_LineFILTER_3_FILTER_3_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_3_FILTER_3_BW
+        public string TIMP013Output_LineFILTER_3_FILTER_3_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -332,11 +332,11 @@ namespace EvveTor
         public CTIMP013Output_LineFILTER_4()
             : base(5,
                 new CEPAParameter("TIMP013Output_LineFILTER_4_FILTER_4_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Output_LineFILTER_4_FILTER_4_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Output_LineFILTER_4_FILTER_4_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Output_LineFILTER_4_FILTER_4_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Output_LineFILTER_4_FILTER_4_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013Output_LineFILTER_4_FILTER_4_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013Output_LineFILTER_4_FILTER_4_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("TIMP013Output_LineFILTER_4_FILTER_4_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("TIMP013Output_LineFILTER_4_FILTER_4_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("TIMP013Output_LineFILTER_4_FILTER_4_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("TIMP013Output_LineFILTER_4_FILTER_4_BW", 6, 129, typeof(string)),
                 new CEPAParameter("TIMP013Output_LineFILTER_4_FILTER_4_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -353,33 +353,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_4_FILTER_4_FCY
+        public string TIMP013Output_LineFILTER_4_FILTER_4_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_4_FILTER_4_GAIN
+        public string TIMP013Output_LineFILTER_4_FILTER_4_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_4_FILTER_4_SLOPE
+        public string TIMP013Output_LineFILTER_4_FILTER_4_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_4_FILTER_4_SFT
+        public string TIMP013Output_LineFILTER_4_FILTER_4_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_4_FILTER_4_BW
+        public string TIMP013Output_LineFILTER_4_FILTER_4_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 

@@ -342,11 +342,11 @@ namespace EvveTor
         public CTIMP013ProcessingFILTER_1()
             : base(4,
                 new CEPAParameter("TIMP013ProcessingFILTER_1_FILTER_1_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingFILTER_1_FILTER_1_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingFILTER_1_FILTER_1_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingFILTER_1_FILTER_1_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingFILTER_1_FILTER_1_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingFILTER_1_FILTER_1_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013ProcessingFILTER_1_FILTER_1_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("TIMP013ProcessingFILTER_1_FILTER_1_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("TIMP013ProcessingFILTER_1_FILTER_1_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("TIMP013ProcessingFILTER_1_FILTER_1_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("TIMP013ProcessingFILTER_1_FILTER_1_BW", 6, 129, typeof(string)),
                 new CEPAParameter("TIMP013ProcessingFILTER_1_FILTER_1_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -363,33 +363,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal TIMP013ProcessingFILTER_1_FILTER_1_FCY
+        public string TIMP013ProcessingFILTER_1_FILTER_1_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal TIMP013ProcessingFILTER_1_FILTER_1_GAIN
+        public string TIMP013ProcessingFILTER_1_FILTER_1_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal TIMP013ProcessingFILTER_1_FILTER_1_SLOPE
+        public string TIMP013ProcessingFILTER_1_FILTER_1_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal TIMP013ProcessingFILTER_1_FILTER_1_SFT
+        public string TIMP013ProcessingFILTER_1_FILTER_1_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal TIMP013ProcessingFILTER_1_FILTER_1_BW
+        public string TIMP013ProcessingFILTER_1_FILTER_1_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -409,11 +409,11 @@ namespace EvveTor
         public CTIMP013ProcessingFILTER_2()
             : base(5,
                 new CEPAParameter("TIMP013ProcessingFILTER_2_FILTER_2_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingFILTER_2_FILTER_2_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingFILTER_2_FILTER_2_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingFILTER_2_FILTER_2_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingFILTER_2_FILTER_2_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingFILTER_2_FILTER_2_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013ProcessingFILTER_2_FILTER_2_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("TIMP013ProcessingFILTER_2_FILTER_2_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("TIMP013ProcessingFILTER_2_FILTER_2_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("TIMP013ProcessingFILTER_2_FILTER_2_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("TIMP013ProcessingFILTER_2_FILTER_2_BW", 6, 129, typeof(string)),
                 new CEPAParameter("TIMP013ProcessingFILTER_2_FILTER_2_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -430,33 +430,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal TIMP013ProcessingFILTER_2_FILTER_2_FCY
+        public string TIMP013ProcessingFILTER_2_FILTER_2_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal TIMP013ProcessingFILTER_2_FILTER_2_GAIN
+        public string TIMP013ProcessingFILTER_2_FILTER_2_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal TIMP013ProcessingFILTER_2_FILTER_2_SLOPE
+        public string TIMP013ProcessingFILTER_2_FILTER_2_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal TIMP013ProcessingFILTER_2_FILTER_2_SFT
+        public string TIMP013ProcessingFILTER_2_FILTER_2_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal TIMP013ProcessingFILTER_2_FILTER_2_BW
+        public string TIMP013ProcessingFILTER_2_FILTER_2_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -476,11 +476,11 @@ namespace EvveTor
         public CTIMP013ProcessingFILTER_3()
             : base(6,
                 new CEPAParameter("TIMP013ProcessingFILTER_3_FILTER_3_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingFILTER_3_FILTER_3_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingFILTER_3_FILTER_3_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingFILTER_3_FILTER_3_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingFILTER_3_FILTER_3_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingFILTER_3_FILTER_3_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013ProcessingFILTER_3_FILTER_3_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("TIMP013ProcessingFILTER_3_FILTER_3_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("TIMP013ProcessingFILTER_3_FILTER_3_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("TIMP013ProcessingFILTER_3_FILTER_3_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("TIMP013ProcessingFILTER_3_FILTER_3_BW", 6, 129, typeof(string)),
                 new CEPAParameter("TIMP013ProcessingFILTER_3_FILTER_3_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -497,33 +497,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal TIMP013ProcessingFILTER_3_FILTER_3_FCY
+        public string TIMP013ProcessingFILTER_3_FILTER_3_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal TIMP013ProcessingFILTER_3_FILTER_3_GAIN
+        public string TIMP013ProcessingFILTER_3_FILTER_3_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal TIMP013ProcessingFILTER_3_FILTER_3_SLOPE
+        public string TIMP013ProcessingFILTER_3_FILTER_3_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal TIMP013ProcessingFILTER_3_FILTER_3_SFT
+        public string TIMP013ProcessingFILTER_3_FILTER_3_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal TIMP013ProcessingFILTER_3_FILTER_3_BW
+        public string TIMP013ProcessingFILTER_3_FILTER_3_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -543,11 +543,11 @@ namespace EvveTor
         public CTIMP013ProcessingFILTER_4()
             : base(7,
                 new CEPAParameter("TIMP013ProcessingFILTER_4_FILTER_4_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingFILTER_4_FILTER_4_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingFILTER_4_FILTER_4_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingFILTER_4_FILTER_4_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingFILTER_4_FILTER_4_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP013ProcessingFILTER_4_FILTER_4_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP013ProcessingFILTER_4_FILTER_4_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("TIMP013ProcessingFILTER_4_FILTER_4_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("TIMP013ProcessingFILTER_4_FILTER_4_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("TIMP013ProcessingFILTER_4_FILTER_4_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("TIMP013ProcessingFILTER_4_FILTER_4_BW", 6, 129, typeof(string)),
                 new CEPAParameter("TIMP013ProcessingFILTER_4_FILTER_4_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -564,33 +564,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal TIMP013ProcessingFILTER_4_FILTER_4_FCY
+        public string TIMP013ProcessingFILTER_4_FILTER_4_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal TIMP013ProcessingFILTER_4_FILTER_4_GAIN
+        public string TIMP013ProcessingFILTER_4_FILTER_4_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal TIMP013ProcessingFILTER_4_FILTER_4_SLOPE
+        public string TIMP013ProcessingFILTER_4_FILTER_4_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal TIMP013ProcessingFILTER_4_FILTER_4_SFT
+        public string TIMP013ProcessingFILTER_4_FILTER_4_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal TIMP013ProcessingFILTER_4_FILTER_4_BW
+        public string TIMP013ProcessingFILTER_4_FILTER_4_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -610,11 +610,11 @@ namespace EvveTor
         public CTIMP013ProcessingFILTER_5()
             : base(8,
                 new CEPAParameter("FILTER_5_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_5_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_5_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_5_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_5_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_5_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_5_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("FILTER_5_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("FILTER_5_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("FILTER_5_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("FILTER_5_BW", 6, 129, typeof(string)),
                 new CEPAParameter("FILTER_5_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -631,33 +631,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal FILTER_5_FCY
+        public string FILTER_5_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FILTER_5_GAIN
+        public string FILTER_5_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal FILTER_5_SLOPE
+        public string FILTER_5_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal FILTER_5_SFT
+        public string FILTER_5_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal FILTER_5_BW
+        public string FILTER_5_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -677,11 +677,11 @@ namespace EvveTor
         public CTIMP013ProcessingFILTER_6()
             : base(9,
                 new CEPAParameter("FILTER_6_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_6_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_6_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_6_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_6_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_6_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_6_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("FILTER_6_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("FILTER_6_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("FILTER_6_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("FILTER_6_BW", 6, 129, typeof(string)),
                 new CEPAParameter("FILTER_6_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -698,33 +698,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal FILTER_6_FCY
+        public string FILTER_6_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FILTER_6_GAIN
+        public string FILTER_6_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal FILTER_6_SLOPE
+        public string FILTER_6_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal FILTER_6_SFT
+        public string FILTER_6_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal FILTER_6_BW
+        public string FILTER_6_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -744,11 +744,11 @@ namespace EvveTor
         public CTIMP013ProcessingFILTER_7()
             : base(10,
                 new CEPAParameter("FILTER_7_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_7_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_7_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_7_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_7_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_7_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_7_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("FILTER_7_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("FILTER_7_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("FILTER_7_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("FILTER_7_BW", 6, 129, typeof(string)),
                 new CEPAParameter("FILTER_7_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -765,33 +765,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal FILTER_7_FCY
+        public string FILTER_7_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FILTER_7_GAIN
+        public string FILTER_7_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal FILTER_7_SLOPE
+        public string FILTER_7_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal FILTER_7_SFT
+        public string FILTER_7_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal FILTER_7_BW
+        public string FILTER_7_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -811,11 +811,11 @@ namespace EvveTor
         public CTIMP013ProcessingFILTER_8()
             : base(11,
                 new CEPAParameter("FILTER_8_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_8_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_8_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_8_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_8_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_8_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_8_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("FILTER_8_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("FILTER_8_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("FILTER_8_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("FILTER_8_BW", 6, 129, typeof(string)),
                 new CEPAParameter("FILTER_8_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -832,33 +832,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal FILTER_8_FCY
+        public string FILTER_8_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FILTER_8_GAIN
+        public string FILTER_8_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal FILTER_8_SLOPE
+        public string FILTER_8_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal FILTER_8_SFT
+        public string FILTER_8_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal FILTER_8_BW
+        public string FILTER_8_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -878,11 +878,11 @@ namespace EvveTor
         public CTIMP013ProcessingFILTER_9()
             : base(12,
                 new CEPAParameter("FILTER_9_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_9_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_9_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_9_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_9_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_9_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_9_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("FILTER_9_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("FILTER_9_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("FILTER_9_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("FILTER_9_BW", 6, 129, typeof(string)),
                 new CEPAParameter("FILTER_9_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -899,33 +899,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal FILTER_9_FCY
+        public string FILTER_9_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FILTER_9_GAIN
+        public string FILTER_9_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal FILTER_9_SLOPE
+        public string FILTER_9_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal FILTER_9_SFT
+        public string FILTER_9_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal FILTER_9_BW
+        public string FILTER_9_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -945,11 +945,11 @@ namespace EvveTor
         public CTIMP013ProcessingFILTER_10()
             : base(13,
                 new CEPAParameter("FILTER_10_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_10_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_10_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_10_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_10_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_10_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_10_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("FILTER_10_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("FILTER_10_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("FILTER_10_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("FILTER_10_BW", 6, 129, typeof(string)),
                 new CEPAParameter("FILTER_10_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -966,33 +966,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal FILTER_10_FCY
+        public string FILTER_10_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FILTER_10_GAIN
+        public string FILTER_10_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal FILTER_10_SLOPE
+        public string FILTER_10_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal FILTER_10_SFT
+        public string FILTER_10_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal FILTER_10_BW
+        public string FILTER_10_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -1012,11 +1012,11 @@ namespace EvveTor
         public CTIMP013ProcessingFILTER_11()
             : base(14,
                 new CEPAParameter("FILTER_11_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_11_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_11_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_11_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_11_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_11_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_11_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("FILTER_11_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("FILTER_11_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("FILTER_11_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("FILTER_11_BW", 6, 129, typeof(string)),
                 new CEPAParameter("FILTER_11_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -1033,33 +1033,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal FILTER_11_FCY
+        public string FILTER_11_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FILTER_11_GAIN
+        public string FILTER_11_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal FILTER_11_SLOPE
+        public string FILTER_11_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal FILTER_11_SFT
+        public string FILTER_11_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal FILTER_11_BW
+        public string FILTER_11_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -1079,11 +1079,11 @@ namespace EvveTor
         public CTIMP013ProcessingFILTER_12()
             : base(15,
                 new CEPAParameter("FILTER_12_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_12_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_12_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_12_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_12_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_12_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_12_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("FILTER_12_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("FILTER_12_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("FILTER_12_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("FILTER_12_BW", 6, 129, typeof(string)),
                 new CEPAParameter("FILTER_12_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -1100,33 +1100,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal FILTER_12_FCY
+        public string FILTER_12_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FILTER_12_GAIN
+        public string FILTER_12_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal FILTER_12_SLOPE
+        public string FILTER_12_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal FILTER_12_SFT
+        public string FILTER_12_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal FILTER_12_BW
+        public string FILTER_12_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -1146,11 +1146,11 @@ namespace EvveTor
         public CTIMP013ProcessingFILTER_13()
             : base(16,
                 new CEPAParameter("FILTER_13_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_13_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_13_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_13_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_13_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_13_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_13_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("FILTER_13_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("FILTER_13_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("FILTER_13_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("FILTER_13_BW", 6, 129, typeof(string)),
                 new CEPAParameter("FILTER_13_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -1167,33 +1167,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal FILTER_13_FCY
+        public string FILTER_13_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FILTER_13_GAIN
+        public string FILTER_13_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal FILTER_13_SLOPE
+        public string FILTER_13_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal FILTER_13_SFT
+        public string FILTER_13_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal FILTER_13_BW
+        public string FILTER_13_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -1213,11 +1213,11 @@ namespace EvveTor
         public CTIMP013ProcessingFILTER_14()
             : base(17,
                 new CEPAParameter("FILTER_14_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_14_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_14_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_14_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_14_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_14_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_14_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("FILTER_14_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("FILTER_14_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("FILTER_14_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("FILTER_14_BW", 6, 129, typeof(string)),
                 new CEPAParameter("FILTER_14_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -1234,33 +1234,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal FILTER_14_FCY
+        public string FILTER_14_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FILTER_14_GAIN
+        public string FILTER_14_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal FILTER_14_SLOPE
+        public string FILTER_14_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal FILTER_14_SFT
+        public string FILTER_14_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal FILTER_14_BW
+        public string FILTER_14_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -1280,11 +1280,11 @@ namespace EvveTor
         public CTIMP013ProcessingFILTER_15()
             : base(18,
                 new CEPAParameter("FILTER_15_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_15_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_15_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_15_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_15_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_15_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_15_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("FILTER_15_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("FILTER_15_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("FILTER_15_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("FILTER_15_BW", 6, 129, typeof(string)),
                 new CEPAParameter("FILTER_15_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -1301,33 +1301,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal FILTER_15_FCY
+        public string FILTER_15_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal FILTER_15_GAIN
+        public string FILTER_15_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal FILTER_15_SLOPE
+        public string FILTER_15_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal FILTER_15_SFT
+        public string FILTER_15_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal FILTER_15_BW
+        public string FILTER_15_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 

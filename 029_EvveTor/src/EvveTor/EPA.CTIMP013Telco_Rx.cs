@@ -135,7 +135,7 @@ namespace EvveTor
                 new CEPAParameter("SETTINGS_AUTO_DISCONNECT_MODE", 4, 10, typeof(decimal)),
                 new CEPAParameter("SETTINGS_COUNTRY_CODE", 5, 10, typeof(decimal)),
                 new CEPAParameter("SETTINGS_HOOK_FLASH_DURATION", 6, 10, typeof(decimal)),
-                new CEPAParameter("SETTINGS_LOCAL_NUMBER", 7, 10, typeof(decimal)),
+                new CEPAParameter("SETTINGS_LOCAL_NUMBER", 7, 129, typeof(string)),
                 new CEPAParameter("SETTINGS_RING_CAD_CUST", 8, 10, typeof(decimal)),
                 new CEPAParameter("SETTINGS_RING_ENABLE", 9, 10, typeof(decimal)),
                 new CEPAParameter("SETTINGS_RING_LEVEL", 10, 10, typeof(decimal)),
@@ -187,9 +187,9 @@ namespace EvveTor
             set { SetValue(5, value); }
         }
 
-        public decimal SETTINGS_LOCAL_NUMBER
+        public string SETTINGS_LOCAL_NUMBER
         {
-            get { return GetValue<decimal>(6); }
+            get { return GetValue<string>(6); }
             set { SetValue(6, value); }
         }
 

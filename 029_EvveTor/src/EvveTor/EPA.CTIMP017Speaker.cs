@@ -117,11 +117,11 @@ namespace EvveTor
         public CTIMP017SpeakerFILTER_1()
             : base(2,
                 new CEPAParameter("TIMP017SpeakerFILTER_1_FILTER_1_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerFILTER_1_FILTER_1_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerFILTER_1_FILTER_1_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerFILTER_1_FILTER_1_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerFILTER_1_FILTER_1_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerFILTER_1_FILTER_1_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP017SpeakerFILTER_1_FILTER_1_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("TIMP017SpeakerFILTER_1_FILTER_1_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("TIMP017SpeakerFILTER_1_FILTER_1_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("TIMP017SpeakerFILTER_1_FILTER_1_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("TIMP017SpeakerFILTER_1_FILTER_1_BW", 6, 129, typeof(string)),
                 new CEPAParameter("TIMP017SpeakerFILTER_1_FILTER_1_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -138,33 +138,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal TIMP017SpeakerFILTER_1_FILTER_1_FCY
+        public string TIMP017SpeakerFILTER_1_FILTER_1_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal TIMP017SpeakerFILTER_1_FILTER_1_GAIN
+        public string TIMP017SpeakerFILTER_1_FILTER_1_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal TIMP017SpeakerFILTER_1_FILTER_1_SLOPE
+        public string TIMP017SpeakerFILTER_1_FILTER_1_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal TIMP017SpeakerFILTER_1_FILTER_1_SFT
+        public string TIMP017SpeakerFILTER_1_FILTER_1_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal TIMP017SpeakerFILTER_1_FILTER_1_BW
+        public string TIMP017SpeakerFILTER_1_FILTER_1_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -184,11 +184,11 @@ namespace EvveTor
         public CTIMP017SpeakerFILTER_2()
             : base(3,
                 new CEPAParameter("TIMP017SpeakerFILTER_2_FILTER_2_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerFILTER_2_FILTER_2_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerFILTER_2_FILTER_2_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerFILTER_2_FILTER_2_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerFILTER_2_FILTER_2_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerFILTER_2_FILTER_2_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP017SpeakerFILTER_2_FILTER_2_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("TIMP017SpeakerFILTER_2_FILTER_2_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("TIMP017SpeakerFILTER_2_FILTER_2_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("TIMP017SpeakerFILTER_2_FILTER_2_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("TIMP017SpeakerFILTER_2_FILTER_2_BW", 6, 129, typeof(string)),
                 new CEPAParameter("TIMP017SpeakerFILTER_2_FILTER_2_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -205,33 +205,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal TIMP017SpeakerFILTER_2_FILTER_2_FCY
+        public string TIMP017SpeakerFILTER_2_FILTER_2_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal TIMP017SpeakerFILTER_2_FILTER_2_GAIN
+        public string TIMP017SpeakerFILTER_2_FILTER_2_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal TIMP017SpeakerFILTER_2_FILTER_2_SLOPE
+        public string TIMP017SpeakerFILTER_2_FILTER_2_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal TIMP017SpeakerFILTER_2_FILTER_2_SFT
+        public string TIMP017SpeakerFILTER_2_FILTER_2_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal TIMP017SpeakerFILTER_2_FILTER_2_BW
+        public string TIMP017SpeakerFILTER_2_FILTER_2_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -251,11 +251,11 @@ namespace EvveTor
         public CTIMP017SpeakerFILTER_3()
             : base(4,
                 new CEPAParameter("TIMP017SpeakerFILTER_3_FILTER_3_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerFILTER_3_FILTER_3_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerFILTER_3_FILTER_3_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerFILTER_3_FILTER_3_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerFILTER_3_FILTER_3_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerFILTER_3_FILTER_3_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP017SpeakerFILTER_3_FILTER_3_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("TIMP017SpeakerFILTER_3_FILTER_3_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("TIMP017SpeakerFILTER_3_FILTER_3_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("TIMP017SpeakerFILTER_3_FILTER_3_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("TIMP017SpeakerFILTER_3_FILTER_3_BW", 6, 129, typeof(string)),
                 new CEPAParameter("TIMP017SpeakerFILTER_3_FILTER_3_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -272,33 +272,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal TIMP017SpeakerFILTER_3_FILTER_3_FCY
+        public string TIMP017SpeakerFILTER_3_FILTER_3_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal TIMP017SpeakerFILTER_3_FILTER_3_GAIN
+        public string TIMP017SpeakerFILTER_3_FILTER_3_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal TIMP017SpeakerFILTER_3_FILTER_3_SLOPE
+        public string TIMP017SpeakerFILTER_3_FILTER_3_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal TIMP017SpeakerFILTER_3_FILTER_3_SFT
+        public string TIMP017SpeakerFILTER_3_FILTER_3_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal TIMP017SpeakerFILTER_3_FILTER_3_BW
+        public string TIMP017SpeakerFILTER_3_FILTER_3_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -318,11 +318,11 @@ namespace EvveTor
         public CTIMP017SpeakerFILTER_4()
             : base(5,
                 new CEPAParameter("TIMP017SpeakerFILTER_4_FILTER_4_TYPE", 1, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerFILTER_4_FILTER_4_FCY", 2, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerFILTER_4_FILTER_4_GAIN", 3, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerFILTER_4_FILTER_4_SLOPE", 4, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerFILTER_4_FILTER_4_SFT", 5, 10, typeof(decimal)),
-                new CEPAParameter("TIMP017SpeakerFILTER_4_FILTER_4_BW", 6, 10, typeof(decimal)),
+                new CEPAParameter("TIMP017SpeakerFILTER_4_FILTER_4_FCY", 2, 129, typeof(string)),
+                new CEPAParameter("TIMP017SpeakerFILTER_4_FILTER_4_GAIN", 3, 129, typeof(string)),
+                new CEPAParameter("TIMP017SpeakerFILTER_4_FILTER_4_SLOPE", 4, 129, typeof(string)),
+                new CEPAParameter("TIMP017SpeakerFILTER_4_FILTER_4_SFT", 5, 129, typeof(string)),
+                new CEPAParameter("TIMP017SpeakerFILTER_4_FILTER_4_BW", 6, 129, typeof(string)),
                 new CEPAParameter("TIMP017SpeakerFILTER_4_FILTER_4_ENABLE", 7, 10, typeof(decimal)))
         {
         }
@@ -339,33 +339,33 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal TIMP017SpeakerFILTER_4_FILTER_4_FCY
+        public string TIMP017SpeakerFILTER_4_FILTER_4_FCY
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal TIMP017SpeakerFILTER_4_FILTER_4_GAIN
+        public string TIMP017SpeakerFILTER_4_FILTER_4_GAIN
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal TIMP017SpeakerFILTER_4_FILTER_4_SLOPE
+        public string TIMP017SpeakerFILTER_4_FILTER_4_SLOPE
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal TIMP017SpeakerFILTER_4_FILTER_4_SFT
+        public string TIMP017SpeakerFILTER_4_FILTER_4_SFT
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal TIMP017SpeakerFILTER_4_FILTER_4_BW
+        public string TIMP017SpeakerFILTER_4_FILTER_4_BW
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 

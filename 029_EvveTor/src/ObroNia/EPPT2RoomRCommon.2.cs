@@ -65,7 +65,7 @@ namespace ObroNia
 				else
 				{
 					eobj.RAMP.RAMP_EPT = paramNumber.Item1;
-					eobj.RAMP.RAMP_EPN = this.GetSystemNumbering(GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, kernel), deviceNode.ObjectID + 1);
+					eobj.RAMP.RAMP_EPN = GetSystemNumbering(GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, kernel), deviceNode.ObjectID + 1);
 				}
 			}
 
@@ -87,7 +87,7 @@ namespace ObroNia
 			// The RF scan endpoint type is fixed at 33, and the endpoint number is the last node's
 			// ObjectID plus one.
 			eobj.RFSCAN.RFSCAN_EPT = 33;
-			eobj.RFSCAN.RFSCAN_EPN = this.GetSystemNumbering(GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, kernel), objectNode.ObjectID + 1);
+			eobj.RFSCAN.RFSCAN_EPN = GetSystemNumbering(GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, kernel), objectNode.ObjectID + 1);
 			// Only Enable equal to 1 sends a timeout of 75. Every other value sends 0.
 			eobj.RFSCAN.RFSCAN_TOV = (robj.Enable == 1) ? 75 : 0;
 			eobj.RFSCAN.RFSCAN_MSG = robj.Message;
@@ -185,7 +185,7 @@ namespace ObroNia
 				else
 				{
 					eobj.EPR.EPR_EPT = paramNumber.Item1;
-					eobj.EPR.EPR_EPN = this.GetSystemNumbering(GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, kernel), deviceNode.ObjectID + 1);
+					eobj.EPR.EPR_EPN = GetSystemNumbering(GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, kernel), deviceNode.ObjectID + 1);
 				}
 			}
 
@@ -380,18 +380,18 @@ namespace ObroNia
 						// renumbered from zero at 12, so pin 12 becomes number 1 and pin 15
 						// becomes number 4. Pins 0 to 11 keep their own type and number, so pin 0
 						// becomes number 1.
-						eobj.EP.EP_EPN = this.GetSystemNumbering(GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, kernel), (objectNode.ObjectID - 12) + 1);
+						eobj.EP.EP_EPN = GetSystemNumbering(GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, kernel), (objectNode.ObjectID - 12) + 1);
 					}
 					else
 					{
 						eobj.EP.EP_EPT = paramNumber.Item1;
-						eobj.EP.EP_EPN = this.GetSystemNumbering(GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, kernel), objectNode.ObjectID + 1);
+						eobj.EP.EP_EPN = GetSystemNumbering(GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, kernel), objectNode.ObjectID + 1);
 					}
 				}
 				else
 				{
 					eobj.EP.EP_EPT = paramNumber.Item1;
-					eobj.EP.EP_EPN = this.GetSystemNumbering(GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, kernel), deviceNode.ObjectID + 1);
+					eobj.EP.EP_EPN = GetSystemNumbering(GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, kernel), deviceNode.ObjectID + 1);
 				}
 			}
 
@@ -638,7 +638,7 @@ namespace ObroNia
 				else
 				{
 					eobj.FILTER.FILTER_EPT = this.GetEPAEndPointTypeFromRoomr(deviceNode.Type);
-					eobj.FILTER.FILTER_EPN = this.GetSystemNumbering(GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, kernel), deviceNode.ObjectID + 1);
+					eobj.FILTER.FILTER_EPN = GetSystemNumbering(GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, kernel), deviceNode.ObjectID + 1);
 				}
 			}
 

@@ -17,6 +17,14 @@ namespace ObroNia
     public partial class EPPT2RoomRCommon
     {
         /// <summary>
+        /// Gives the length field written beside a text field. The length is sent as it is.
+        /// </summary>
+        internal decimal AdjustStringLength(decimal length)
+        {
+            return length;
+        }
+
+        /// <summary>
         /// Formats with en-US, so decimals always use '.' whatever the machine culture.
         /// </summary>
         internal static string MyFormat(string format, params object[] args)

@@ -6,6 +6,7 @@ using Slf;
 using System.Linq;
 using EvveTor;
 using Constants = RmrProtocol_V10.Constants;
+using static ObroNia.EPPT2RoomRCommon;
 
 namespace ObroNia
 {
@@ -21,151 +22,151 @@ namespace ObroNia
         {
             List<string> outList = new List<string>();
 
-            foreach (string key in _BeamFormingMicrophones.Keys)
+            foreach (string key in E2RCommon._BeamFormingMicrophones.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _CTBeamFormingMicrophones.Keys)
+            foreach (string key in E2RCommon._CTBeamFormingMicrophones.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _CTSpeakers.Keys)
+            foreach (string key in E2RCommon._CTSpeakers.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _CTHBeamFormingMicrophones.Keys)
+            foreach (string key in E2RCommon._CTHBeamFormingMicrophones.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _CTHSpeakers.Keys)
+            foreach (string key in E2RCommon._CTHSpeakers.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _DialogMicrophones.Keys)
+            foreach (string key in E2RCommon._DialogMicrophones.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _UsbExpRxs.Keys)
+            foreach (string key in E2RCommon._UsbExpRxs.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _UsbExpTxs.Keys)
+            foreach (string key in E2RCommon._UsbExpTxs.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _Microphones.Keys)
+            foreach (string key in E2RCommon._Microphones.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _TelcoRxs.Keys)
+            foreach (string key in E2RCommon._TelcoRxs.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _TelcoTxs.Keys)
+            foreach (string key in E2RCommon._TelcoTxs.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _VoipRxs.Keys)
+            foreach (string key in E2RCommon._VoipRxs.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _VoipTxs.Keys)
+            foreach (string key in E2RCommon._VoipTxs.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _Outputs.Keys)
+            foreach (string key in E2RCommon._Outputs.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _Speakers.Keys)
+            foreach (string key in E2RCommon._Speakers.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _ProcBlocks.Keys)
+            foreach (string key in E2RCommon._ProcBlocks.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _Faders.Keys)
+            foreach (string key in E2RCommon._Faders.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _UsbRxs.Keys)
+            foreach (string key in E2RCommon._UsbRxs.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _UsbTxs.Keys)
+            foreach (string key in E2RCommon._UsbTxs.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _VirtualRefs.Keys)
+            foreach (string key in E2RCommon._VirtualRefs.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _UserAgents.Keys)
+            foreach (string key in E2RCommon._UserAgents.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _SRMicrophones.Keys)
+            foreach (string key in E2RCommon._SRMicrophones.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _DanteRxs.Keys)
+            foreach (string key in E2RCommon._DanteRxs.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _DanteTxs.Keys)
+            foreach (string key in E2RCommon._DanteTxs.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
             }
 
-            foreach (string key in _SkypeUserAgents.Keys)
+            foreach (string key in E2RCommon._SkypeUserAgents.Keys)
             {
                 if (!outList.Contains(key))
                     outList.Add(key);
@@ -285,7 +286,7 @@ namespace ObroNia
                     break;
                 default:
                     {
-                        ThrowNotImplementedException("GetEPABoxModelFromRoomr", MyFormat("Product {0}({1}) not implemented", ((Constants.EDataType)deviceType).ToString(), ((DeviceInfo.ProductID)deviceType).ToString()), Slf.LogLevel.FATAL);
+                        E2RCommon.ThrowNotImplementedException("GetEPABoxModelFromRoomr", MyFormat("Product {0}({1}) not implemented", ((Constants.EDataType)deviceType).ToString(), ((DeviceInfo.ProductID)deviceType).ToString()), Slf.LogLevel.FATAL);
                     }
                     break;
             }
@@ -775,7 +776,7 @@ namespace ObroNia
             {
                 // Any read error is reported through ThrowNotImplementedException at FATAL level.
                 // Tables added before the error stay in the list.
-                ThrowNotImplementedException("GetTablesFromFile", MyFormat("Exception {0}", ex.Message), Slf.LogLevel.FATAL);
+                E2RCommon.ThrowNotImplementedException("GetTablesFromFile", MyFormat("Exception {0}", ex.Message), Slf.LogLevel.FATAL);
             }
             finally
             {
@@ -898,7 +899,7 @@ namespace ObroNia
             _VoipBases.Clear();
             _SkypeVoipBases.Clear();
             _SkypeVoipSettings.Clear();
-            _SkypeUserAgents.Clear();
+            E2RCommon._SkypeUserAgents.Clear();
             _Vtabledevs.Clear();
             _CustomEventDestination = string.Empty;
             _Groups.Clear();
@@ -915,20 +916,20 @@ namespace ObroNia
             _GpioOpenControllerActions.Clear();
             _GpioPoweredLogicActions.Clear();
             _TimerActions.Clear();
-            _Faders.Clear();
-            _ProcBlocks.Clear();
-            _TelcoRxs.Clear();
-            _TelcoTxs.Clear();
-            _UsbRxs.Clear();
-            _UsbTxs.Clear();
-            _UsbExpRxs.Clear();
-            _UsbExpTxs.Clear();
-            _UserAgents.Clear();
-            _VoipRxs.Clear();
-            _VoipTxs.Clear();
-            _DanteRxs.Clear();
-            _DanteTxs.Clear();
-            _GatingGroups.Clear();
+            E2RCommon._Faders.Clear();
+            E2RCommon._ProcBlocks.Clear();
+            E2RCommon._TelcoRxs.Clear();
+            E2RCommon._TelcoTxs.Clear();
+            E2RCommon._UsbRxs.Clear();
+            E2RCommon._UsbTxs.Clear();
+            E2RCommon._UsbExpRxs.Clear();
+            E2RCommon._UsbExpTxs.Clear();
+            E2RCommon._UserAgents.Clear();
+            E2RCommon._VoipRxs.Clear();
+            E2RCommon._VoipTxs.Clear();
+            E2RCommon._DanteRxs.Clear();
+            E2RCommon._DanteTxs.Clear();
+            E2RCommon._GatingGroups.Clear();
             // The index starts at 1, not 0.
             _GLinkIndex = 1;
             _GLinkAssignmentMapping.Clear();
@@ -971,24 +972,24 @@ namespace ObroNia
             // push is true. Otherwise they keep whatever was gathered into them before the reset.
             if (push)
             {
-                _BeamFormingMicrophones.Clear();
-                _Crosspoints.Clear();
-                _Microphones.Clear();
-                _SRMicrophones.Clear();
-                _Outputs.Clear();
-                _Speakers.Clear();
-                _VirtualRefs.Clear();
-                _DialogMicrophones.Clear();
-                _D20Receivers.Clear();
-                _GPIODevices.Clear();
-                _USBDevices.Clear();
-                _HuddleAuxRxs.Clear();
-                _HuddleAuxTxs.Clear();
-                _HuddleInputs.Clear();
-                _HuddleMics.Clear();
-                _HuddleOuts.Clear();
-                _HuddleProcs.Clear();
-                _HuddleSpeakers.Clear();
+                E2RCommon._BeamFormingMicrophones.Clear();
+                E2RCommon._Crosspoints.Clear();
+                E2RCommon._Microphones.Clear();
+                E2RCommon._SRMicrophones.Clear();
+                E2RCommon._Outputs.Clear();
+                E2RCommon._Speakers.Clear();
+                E2RCommon._VirtualRefs.Clear();
+                E2RCommon._DialogMicrophones.Clear();
+                E2RCommon._D20Receivers.Clear();
+                E2RCommon._GPIODevices.Clear();
+                E2RCommon._USBDevices.Clear();
+                E2RCommon._HuddleAuxRxs.Clear();
+                E2RCommon._HuddleAuxTxs.Clear();
+                E2RCommon._HuddleInputs.Clear();
+                E2RCommon._HuddleMics.Clear();
+                E2RCommon._HuddleOuts.Clear();
+                E2RCommon._HuddleProcs.Clear();
+                E2RCommon._HuddleSpeakers.Clear();
             }
         }
 
