@@ -357,6 +357,7 @@ namespace IxteLix
 
         #region Class Contract Methods - IsValid, GetHashCode, Equals, SetDefaultValues, and GetPayloadData
 
+        private const uint _MAX_FILTERS = 4;
         private SBasicMicrophone _BasicMicrophone;
         private CFilter[] _Filter = new CFilter[_MAX_FILTERS];
         private CLimiter _Limiter = new CLimiter();

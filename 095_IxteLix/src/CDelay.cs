@@ -371,7 +371,7 @@ namespace IxteLix
                 locationNodes[locationNodes.Length - 1] = nodeInfo;
                 // Count and IDNode are set before serializing, so TotalSize reflects the new path
                 // length.
-                LocationID.VersionNumber = (ushort)1;
+                LocationID.VersionNumber = (byte)1;
                 LocationID.Count = (byte)locationNodes.Length;
                 LocationID.IDNode = locationNodes;
 

@@ -837,7 +837,7 @@ namespace IxteLix
             {
                 CIDNode selfNode = new CIDNode();
                 selfNode.ObjectID = ID;
-                selfNode.Type = (byte)EDataType.StructureArray;
+                selfNode.Type = (byte)C1Packet.EDataType.StructureArray;
                 
                 // The caller's array is left unchanged; a new array one element longer is built.
                 CIDNode[] newNodes = new CIDNode[nodes.Length + 1];

@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
-using File = IxteLix.C2Files.File;
-using Directory = IxteLix.C2Files.Directory;
-using Storage = IxteLix.C2Files.Storage;
 
 namespace IxteLix
 {

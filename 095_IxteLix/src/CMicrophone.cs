@@ -1304,7 +1304,7 @@ namespace IxteLix
                 // The node type marks this object as an input in the location chain.
                 CIDNode id_node = new CIDNode();
                 id_node.ObjectID = this.ID;
-                id_node.Type = (UInt32)ENodeType.NT_Input;
+                id_node.Type = (UInt16)ENodeType.NT_Input;
 
                 // create the new location_id
                 CIDNode[] new_id_nodes = new CIDNode[nodes.Length + 1];

@@ -619,7 +619,7 @@ namespace IxteLix
                 }
                 newnodelist[newnodelist.Length - 1] = idnode;
 
-                LocationID.VersionNumber = (short)1;
+                LocationID.VersionNumber = (byte)1;
                 // Count is a byte, so a path holds at most 255 nodes before the count wraps.
                 LocationID.Count = (byte)newnodelist.Length;
                 LocationID.IDNode = newnodelist;

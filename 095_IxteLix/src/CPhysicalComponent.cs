@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Text;
-using C1Packet = IxteLix.CPayload;
+using CPayload = IxteLix.C1Packet;
 
 namespace IxteLix
 {
@@ -2367,7 +2367,7 @@ IsValidCardIndex(_PhysicalComponent.CardIndex);
             bool retVal = true;
 
             // Mark payload as empty
-            IxteLix.CPayload.InitPayload(out payload, (ushort)PayloadTypes.PhysicalComponent, 3);
+            CPayload.InitPayload(out payload, (ushort)PayloadTypes.PhysicalComponent, 3);
 
             // InitPayload runs before the try, so the out parameter is always assigned. On failure
             // the caller still gets a payload of this type whose data may be missing or partly
@@ -2495,7 +2495,7 @@ IsValidCardIndex(_PhysicalComponent.CardIndex);
                 uint offset = 0;
 
                 // create the fixed-length payloads
-                CPayload.SPayload pName = IxteLix.CPayload.ByteArrayToPayload(payload.Payload, ref offset);
+                CPayload.SPayload pName = CPayload.ByteArrayToPayload(payload.Payload, ref offset);
 
 
                 // fill the local value from variable-length data structures
@@ -2536,7 +2536,7 @@ IsValidCardIndex(_PhysicalComponent.CardIndex);
                 offset += sizeof(bool);
                 // ByteArrayToPayload advances the offset past the whole nested block, so no
                 // separate step follows it.
-                CPayload.SPayload pSecondaryName = IxteLix.CPayload.ByteArrayToPayload(payload.Payload, ref offset);
+                CPayload.SPayload pSecondaryName = CPayload.ByteArrayToPayload(payload.Payload, ref offset);
                 // A decoded string longer than 64 characters is dropped by the setter, and the
                 // previous SecondaryName remains.
                 SecondaryName = Encoding.UTF8.GetString(pSecondaryName.Payload);
@@ -2546,7 +2546,7 @@ IsValidCardIndex(_PhysicalComponent.CardIndex);
                 offset += sizeof(ushort);
                 // Parsed even when isCopy is set. With isCopy the parsed path is discarded and the
                 // current LocationID stays.
-                CPayload.SPayload pLocationID = IxteLix.CPayload.ByteArrayToPayload(payload.Payload, ref offset);
+                CPayload.SPayload pLocationID = CPayload.ByteArrayToPayload(payload.Payload, ref offset);
                 // Applied to the existing LocationID instance in place, with the same isCopy and
                 // notification choice.
                 if (!isCopy) LocationID.SetPayloadData(pLocationID, isCopy, sendNotifications);

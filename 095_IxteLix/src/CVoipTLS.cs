@@ -2,7 +2,6 @@ namespace IxteLix
 {
 	using System;
 	using System.Runtime.InteropServices;
-	using System.ComponentModel.Composition;
 	using System.Text;
 
 	using System.ComponentModel;

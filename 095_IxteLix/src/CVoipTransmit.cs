@@ -1,7 +1,6 @@
 namespace IxteLix
 {
 	using System;
-	using System.ComponentModel.Composition;
 
 	/***** METHOD DOCUMENTATION *****/
 	#region Constructors

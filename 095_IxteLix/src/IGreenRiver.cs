@@ -1,5 +1,4 @@
 using System;
-using C1Utils;
 
 namespace IxteLix
 {

@@ -1,7 +1,6 @@
-using GaldaRix;
+using static IxteLix.C1Packet;
 using IxteLix;
 using System;
-using Microsoft.VisualStudio.TextTemplating;
 
 namespace IxteLix
 {

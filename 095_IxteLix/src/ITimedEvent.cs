@@ -1,7 +1,6 @@
-using GaldaRix;
+using static IxteLix.C1Packet;
 using System.ComponentModel;
 using IxteLix;
-using Microsoft.VisualStudio.TextTemplating;
 
 namespace IxteLix
 {

@@ -1,6 +1,5 @@
-using GaldaRix;
+using static IxteLix.C1Packet;
 using IxteLix;
-using Microsoft.VisualStudio.TextTemplating;
 
 namespace IxteLix
 {

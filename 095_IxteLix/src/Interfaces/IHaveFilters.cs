@@ -1,6 +1,4 @@
-using GaldaRix;
 using IxteLix;
-using Microsoft.VisualStudio.TextTemplating;
 
 namespace IxteLix.Interfaces
 {
