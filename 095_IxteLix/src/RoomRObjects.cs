@@ -70,12 +70,33 @@ namespace IxteLix
 
         public CAudioPresenceCmd()
         {
+            Property<Boolean>("SuccessStatus", 0x00022301, true);
+            Property<Byte>("Enable", 0x00022302, 0);
+            Property<String>("Message", 0x00022303, "");
             ChildArray<CAudioPresence>("AudioPresence");
         }
 
         public CAudioPresenceCmd(CAudioPresenceCmd audiopresencecmd) : this()
         {
             SetValues(audiopresencecmd);
+        }
+
+        public Boolean SuccessStatus
+        {
+            get { return Get<Boolean>("SuccessStatus"); }
+            set { Set("SuccessStatus", value); }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public String Message
+        {
+            get { return Get<String>("Message"); }
+            set { Set("Message", value); }
         }
 
         public CAudioPresence[] AudioPresence
@@ -569,12 +590,26 @@ namespace IxteLix
 
         public CConnect()
         {
+            Property<Boolean>("SuccessStatus", 0x00020201, true);
+            Property<String>("Message", 0x00020202, "");
             Child<CConnection>("Connection");
         }
 
         public CConnect(CConnect connect) : this()
         {
             SetValues(connect);
+        }
+
+        public Boolean SuccessStatus
+        {
+            get { return Get<Boolean>("SuccessStatus"); }
+            set { Set("SuccessStatus", value); }
+        }
+
+        public String Message
+        {
+            get { return Get<String>("Message"); }
+            set { Set("Message", value); }
         }
 
         public CConnection Connection
@@ -600,7 +635,7 @@ namespace IxteLix
 
         public CConnection()
         {
-            Property<Boolean>("SuccessStatus", 0x00014401, false);
+            Property<Boolean>("SuccessStatus", 0x00014401, true);
             Property<String>("UsrName", 0x00014402, "");
             Property<String>("Password", 0x00014403, "");
             Property<UInt16>("CommandPort", 0x00014404, 0);
@@ -1097,7 +1132,9 @@ namespace IxteLix
 
         public CDanteGlobalPortCmd()
         {
-
+            Property<UInt32>("ID", 0x0000009A, 0);
+            Property<String>("Message", 0x00021501, "");
+            Property<Boolean>("SuccessStatus", 0x00021502, true);
         }
 
         public CDanteGlobalPortCmd(CDanteGlobalPortCmd danteglobalportcmd) : this()
@@ -1105,6 +1142,23 @@ namespace IxteLix
             SetValues(danteglobalportcmd);
         }
 
+        public UInt32 ID
+        {
+            get { return Get<UInt32>("ID"); }
+            set { Set("ID", value); }
+        }
+
+        public String Message
+        {
+            get { return Get<String>("Message"); }
+            set { Set("Message", value); }
+        }
+
+        public Boolean SuccessStatus
+        {
+            get { return Get<Boolean>("SuccessStatus"); }
+            set { Set("SuccessStatus", value); }
+        }
 
         public void SetValues(CDanteGlobalPortCmd danteglobalportcmd)
         {
@@ -2106,7 +2160,11 @@ namespace IxteLix
 
         public CGpioOutputPinUpdate()
         {
-
+            Property<String>("Message", 0x00021301, "");
+            Property<Boolean>("SuccessStatus", 0x00021302, true);
+            Property<UInt32>("OutputConnector", 0x00021303, 0);
+            Property<Byte>("OutputPinNumber", 0x00021304, 0);
+            Property<Byte>("OutputPinState", 0x00021305, 0);
         }
 
         public CGpioOutputPinUpdate(CGpioOutputPinUpdate gpiooutputpinupdate) : this()
@@ -2114,6 +2172,35 @@ namespace IxteLix
             SetValues(gpiooutputpinupdate);
         }
 
+        public String Message
+        {
+            get { return Get<String>("Message"); }
+            set { Set("Message", value); }
+        }
+
+        public Boolean SuccessStatus
+        {
+            get { return Get<Boolean>("SuccessStatus"); }
+            set { Set("SuccessStatus", value); }
+        }
+
+        public UInt32 OutputConnector
+        {
+            get { return Get<UInt32>("OutputConnector"); }
+            set { Set("OutputConnector", value); }
+        }
+
+        public Byte OutputPinNumber
+        {
+            get { return Get<Byte>("OutputPinNumber"); }
+            set { Set("OutputPinNumber", value); }
+        }
+
+        public Byte OutputPinState
+        {
+            get { return Get<Byte>("OutputPinState"); }
+            set { Set("OutputPinState", value); }
+        }
 
         public void SetValues(CGpioOutputPinUpdate gpiooutputpinupdate)
         {
@@ -2332,7 +2419,9 @@ namespace IxteLix
 
         public CMacroDelay()
         {
-
+            Property<UInt32>("ID", 0x0000009A, 0);
+            Property<Boolean>("SuccessStatus", 0x00021101, true);
+            Property<UInt16>("DelayTime", 0x00021102, 0);
         }
 
         public CMacroDelay(CMacroDelay macrodelay) : this()
@@ -2340,6 +2429,23 @@ namespace IxteLix
             SetValues(macrodelay);
         }
 
+        public UInt32 ID
+        {
+            get { return Get<UInt32>("ID"); }
+            set { Set("ID", value); }
+        }
+
+        public Boolean SuccessStatus
+        {
+            get { return Get<Boolean>("SuccessStatus"); }
+            set { Set("SuccessStatus", value); }
+        }
+
+        public UInt16 DelayTime
+        {
+            get { return Get<UInt16>("DelayTime"); }
+            set { Set("DelayTime", value); }
+        }
 
         public void SetValues(CMacroDelay macrodelay)
         {
@@ -2415,12 +2521,40 @@ namespace IxteLix
 
         public CMeterCmd()
         {
+            Property<Boolean>("SuccessStatus", 0x00020601, true);
+            Property<Boolean>("Enable", 0x00020602, false);
+            Property<String>("Message", 0x00020603, "");
+            Property<Byte>("Count", 0x00020604, 0);
             ChildArray<CMeter>("Meter");
         }
 
         public CMeterCmd(CMeterCmd metercmd) : this()
         {
             SetValues(metercmd);
+        }
+
+        public Boolean SuccessStatus
+        {
+            get { return Get<Boolean>("SuccessStatus"); }
+            set { Set("SuccessStatus", value); }
+        }
+
+        public Boolean Enable
+        {
+            get { return Get<Boolean>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public String Message
+        {
+            get { return Get<String>("Message"); }
+            set { Set("Message", value); }
+        }
+
+        public Byte Count
+        {
+            get { return Get<Byte>("Count"); }
+            set { Set("Count", value); }
         }
 
         public CMeter[] Meter
@@ -2444,7 +2578,15 @@ namespace IxteLix
 
         public CNotchFilterCmd()
         {
-
+            Property<Decimal>("Frequency", 0x00022001, 0M);
+            Property<Decimal>("Bandwidth", 0x00022002, 0M);
+            Property<Boolean>("SuccessStatus", 0x00022003, true);
+            Property<UInt32>("ID", 0x0000009A, 0);
+            Property<Byte>("Enable", 0x00022004, 0);
+            Property<String>("Message", 0x00022005, "");
+            Property<String>("GroupName", 0x00022006, "");
+            Property<UInt32>("GroupID", 0x00022007, 0);
+            Property<UInt32>("GroupType", 0x00022008, 0);
         }
 
         public CNotchFilterCmd(CNotchFilterCmd notchfiltercmd) : this()
@@ -2452,6 +2594,59 @@ namespace IxteLix
             SetValues(notchfiltercmd);
         }
 
+        public Decimal Frequency
+        {
+            get { return Get<Decimal>("Frequency"); }
+            set { Set("Frequency", value); }
+        }
+
+        public Decimal Bandwidth
+        {
+            get { return Get<Decimal>("Bandwidth"); }
+            set { Set("Bandwidth", value); }
+        }
+
+        public Boolean SuccessStatus
+        {
+            get { return Get<Boolean>("SuccessStatus"); }
+            set { Set("SuccessStatus", value); }
+        }
+
+        public UInt32 ID
+        {
+            get { return Get<UInt32>("ID"); }
+            set { Set("ID", value); }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public String Message
+        {
+            get { return Get<String>("Message"); }
+            set { Set("Message", value); }
+        }
+
+        public String GroupName
+        {
+            get { return Get<String>("GroupName"); }
+            set { Set("GroupName", value); }
+        }
+
+        public UInt32 GroupID
+        {
+            get { return Get<UInt32>("GroupID"); }
+            set { Set("GroupID", value); }
+        }
+
+        public UInt32 GroupType
+        {
+            get { return Get<UInt32>("GroupType"); }
+            set { Set("GroupType", value); }
+        }
 
         public void SetValues(CNotchFilterCmd notchfiltercmd)
         {
@@ -3143,7 +3338,11 @@ namespace IxteLix
 
         public CSetSystemFileCmd()
         {
-
+            Property<Boolean>("SuccessStatus", 0x00020B01, true);
+            Property<String>("BinaryFilename", 0x00020B02, "");
+            Property<String>("Message", 0x00020B03, "");
+            Property<Byte[]>("SDFValueArray", 0x00020B04, new Byte[0]);
+            Property<UInt32>("SDFValueArrayLength", 0x00020B05, 0);
         }
 
         public CSetSystemFileCmd(CSetSystemFileCmd setsystemfilecmd) : this()
@@ -3151,6 +3350,35 @@ namespace IxteLix
             SetValues(setsystemfilecmd);
         }
 
+        public Boolean SuccessStatus
+        {
+            get { return Get<Boolean>("SuccessStatus"); }
+            set { Set("SuccessStatus", value); }
+        }
+
+        public String BinaryFilename
+        {
+            get { return Get<String>("BinaryFilename"); }
+            set { Set("BinaryFilename", value); }
+        }
+
+        public String Message
+        {
+            get { return Get<String>("Message"); }
+            set { Set("Message", value); }
+        }
+
+        public Byte[] SDFValueArray
+        {
+            get { return Get<Byte[]>("SDFValueArray"); }
+            set { Set("SDFValueArray", value); }
+        }
+
+        public UInt32 SDFValueArrayLength
+        {
+            get { return Get<UInt32>("SDFValueArrayLength"); }
+            set { Set("SDFValueArrayLength", value); }
+        }
 
         public void SetValues(CSetSystemFileCmd setsystemfilecmd)
         {
@@ -3226,7 +3454,10 @@ namespace IxteLix
 
         public CStackDateTimeCmd()
         {
-
+            Property<String>("Message", 0x00022201, "");
+            Property<Boolean>("SuccessStatus", 0x00022202, true);
+            Property<UInt64>("Time", 0x00022203, 0);
+            Property<Boolean>("ToDevice", 0x00022204, false);
         }
 
         public CStackDateTimeCmd(CStackDateTimeCmd stackdatetimecmd) : this()
@@ -3234,6 +3465,29 @@ namespace IxteLix
             SetValues(stackdatetimecmd);
         }
 
+        public String Message
+        {
+            get { return Get<String>("Message"); }
+            set { Set("Message", value); }
+        }
+
+        public Boolean SuccessStatus
+        {
+            get { return Get<Boolean>("SuccessStatus"); }
+            set { Set("SuccessStatus", value); }
+        }
+
+        public UInt64 Time
+        {
+            get { return Get<UInt64>("Time"); }
+            set { Set("Time", value); }
+        }
+
+        public Boolean ToDevice
+        {
+            get { return Get<Boolean>("ToDevice"); }
+            set { Set("ToDevice", value); }
+        }
 
         public void SetValues(CStackDateTimeCmd stackdatetimecmd)
         {
