@@ -106,7 +106,7 @@ namespace IxteLix
         public override bool Equals(object other)
         {
             CRoomRObj o = other as CRoomRObj;
-            return o != null && o.GetType() == GetType() && _Declared.Equals(o._Declared) && LocationIDEquals(o.LocationID);
+            return o != null && o.GetType() == GetType() && _Declared.Equals(o._Declared) && (!Located || LocationIDEquals(o.LocationID));
         }
 
         public override int GetHashCode()
@@ -220,10 +220,16 @@ namespace IxteLix
 
         /// <summary>
         /// Sets this object's path to the parent's nodes plus one node of its own (ObjectID = ID),
-        /// then hands that path to its children.
+        /// then hands that path to its children. An object with no place of its own hands on the
+        /// parent's path.
         /// </summary>
         public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
+            if (!Located)
+            {
+                _Declared.SetLocationNodes(nodes);
+                return;
+            }
             if (addNode)
             {
                 CDeclaredProperties.AddNode(LocationID, nodes, _Declared.ID, NodeType);

@@ -3022,8 +3022,6 @@ namespace IxteLix
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EDataType.Preset; } }
 
-        protected override bool Located { get { return false; } }
-
         public CPreset()
         {
             ChildArray<CIDList>("DeviceResourceIDs");

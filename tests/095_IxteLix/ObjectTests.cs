@@ -1,0 +1,48 @@
+using IxteLix;
+using Xunit;
+
+namespace Tests.IxteLixV3
+{
+    public class ObjectTests
+    {
+        [Fact]
+        public void GpioPinIsValidOnlyWithAPortAndAPinNumber()
+        {
+            var pin = new CGPIOPin { Name = "Door", ID = 1 };
+            Assert.False(pin.IsValid());
+
+            pin.GPIOPort = "A";
+            pin.PinNumber = 5;
+            Assert.True(pin.IsValid());
+        }
+
+        [Fact]
+        public void CopyFromAPayloadKeepsIdentityAndLocation()
+        {
+            var device = new CGRDevice { ID = 3, Name = "Amp", SerialNumber = "S-100", TelnetPort = 23 };
+            device.SetLocationNodes(new CIDNode[0]);
+            var other = new CGRDevice { ID = 8, Name = "Other" };
+            C1Packet.SPayload payload;
+            device.GetPayloadData(out payload);
+
+            Assert.True(other.SetPayloadData(payload, true));
+            Assert.Equal(8u, other.ID);
+            Assert.Equal("Other", other.Name);
+            Assert.Equal("S-100", other.SerialNumber);
+            Assert.Equal(23, other.TelnetPort);
+            Assert.Equal(0, other.LocationID.Count);
+        }
+
+        [Fact]
+        public void PayloadOfAnotherTypeIsRefusedUnchanged()
+        {
+            var filter = new CFilter { ID = 2, Frequency = 1000M };
+            C1Packet.SPayload payload;
+            new CCompressor { ID = 5 }.GetPayloadData(out payload);
+
+            Assert.False(filter.SetPayloadData(payload));
+            Assert.Equal(2u, filter.ID);
+            Assert.Equal(1000M, filter.Frequency);
+        }
+    }
+}
