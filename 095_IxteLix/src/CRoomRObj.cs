@@ -339,6 +339,114 @@ namespace IxteLix
     }
 
     /// <summary>
+    /// The same pattern for the version-3 channels whose own files are missing: a CChannel with the
+    /// properties and child objects that the class declares in its constructor. Its payload is the
+    /// CChannel payload followed by what is declared.
+    /// </summary>
+    public abstract class CDeclaredChannel : CChannel
+    {
+        private readonly CDeclaredProperties _Declared = new CDeclaredProperties();
+
+        protected CDeclaredChannel()
+        {
+            _Declared.Changed = OnPropertyChanged;
+        }
+
+        /// <summary>
+        /// The payload type, Constants.EDataType; the node type is that number less 10.
+        /// </summary>
+        protected abstract UInt16 DataType { get; }
+
+        protected void Property<T>(String name, UInt32 propertyID, T defaultValue, Object min = null, Object max = null)
+        {
+            _Declared.Property(name, propertyID, defaultValue, min, max);
+        }
+
+        protected void Child<T>(String name) where T : new()
+        {
+            _Declared.Child<T>(name);
+        }
+
+        protected void ChildArray<T>(String name) where T : new()
+        {
+            _Declared.ChildArray<T>(name);
+        }
+
+        protected T Get<T>(String name)
+        {
+            return _Declared.Get<T>(name);
+        }
+
+        protected void Set<T>(String name, T value)
+        {
+            _Declared.Set(name, value);
+        }
+
+        public override void SetDefaultValues()
+        {
+            base.SetDefaultValues();
+            _Declared.SetDefaultValues();
+        }
+
+        public void SetValues(CDeclaredChannel other)
+        {
+            base.SetValues(other);
+            _Declared.SetValues(other._Declared);
+        }
+
+        public override bool Equals(object other)
+        {
+            return other != null && other.GetType() == GetType() && base.Equals(other) && _Declared.Equals(((CDeclaredChannel)other)._Declared);
+        }
+
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
+        }
+
+        public override bool IsValid()
+        {
+            return base.IsValid() || _Declared.IsValid();
+        }
+
+        public override bool GetPayloadData(out C1Packet.SPayload payload)
+        {
+            C1Packet.SPayload basePayload;
+            bool ret = base.GetPayloadData(out basePayload);
+            return _Declared.GetPayloadData(out payload, DataType, basePayload) && ret;
+        }
+
+        /// <summary>
+        /// isCopy leaves ID, Name and LocationID as they are. Any other payload type returns false
+        /// without changes.
+        /// </summary>
+        public override bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
+        {
+            return _Declared.SetPayloadData(payload, DataType, p => base.SetPayloadData(p, isCopy, sendNotifications), isCopy, sendNotifications);
+        }
+
+        public override void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
+        {
+            if (addNode)
+            {
+                CDeclaredProperties.AddNode(LocationID, nodes, ID, (UInt16)(DataType - 10));
+            }
+            base.SetLocationNodes(LocationID.IDNode, false);
+            _Declared.SetLocationNodes(LocationID.IDNode);
+        }
+
+        protected override object GetLocalObjectFromChild(CLocationID locationid)
+        {
+            return base.GetLocalObjectFromChild(locationid) ?? _Declared.GetLocalObject(locationid);
+        }
+
+        protected override bool SetLocalObjectToChild(CLocationID locationid, object obj)
+        {
+            return base.SetLocalObjectToChild(locationid, obj) || _Declared.SetLocalObject(locationid, obj);
+        }
+    }
+
+    /// <summary>
     /// The properties and child objects that a version-3 class declares, with their values and
     /// their part of the payload. CRoomRObj holds one; a class that extends one of this version's
     /// own classes (a CChannel, say) holds one for what it adds.
