@@ -15,13 +15,12 @@ namespace IxteLix
     /// </summary>
     public abstract class CRoomRObj : INotifyPropertyChanged
     {
-        private readonly CDeclaredProperties _Declared;
+        private readonly CDeclaredProperties _Declared = new CDeclaredProperties();
         private CLocationID _LocationID = new CLocationID();
-        protected bool _SendNotification = true;
+        private bool _SendNotification = true;
 
         protected CRoomRObj()
         {
-            _Declared = new CDeclaredProperties();
             _Declared.Changed = OnPropertyChanged;
         }
 
@@ -112,11 +111,6 @@ namespace IxteLix
         public override int GetHashCode()
         {
             return base.GetHashCode();
-        }
-
-        public override string ToString()
-        {
-            return GetType().Name;
         }
 
         /// <summary>
