@@ -2119,6 +2119,25 @@ namespace Common
             MixerBlock,
             CT2SoundReinforcement
         };
+
+        // 100_RoomRWrappers: the names a new DIALOG 20 receiver and its two slots are given.
+        public const string DIALOG20_RECEIVER_DEFAULT_NAME = "DIALOG20";
+        public const string DIALOG20_SLOT1_DEFAULT_NAME = "Slot 1";
+        public const string DIALOG20_SLOT2_DEFAULT_NAME = "Slot 2";
+
+        // 100_RoomRWrappers: the two kinds of output reference settings and the two lists of
+        // crosspoints that an output reference keeps.
+        public enum OutputRefType
+        {
+            OutputRefType_ReferenceBased,
+            OutputRefType_Custom
+        }
+
+        public enum OutputRefCrosspointType
+        {
+            OutputRefCrosspoint_MicRef = 1,
+            OutputRefCrosspoint_ExclusionList = 2
+        }
     }
 
 }

@@ -26,6 +26,7 @@ namespace RmrProtocol_V10
             public Object Default;
             public Object Max;
             public Object Min;
+            public Object Increment;
         }
 
         private readonly List<SProperty> _Properties = new List<SProperty>();
@@ -47,11 +48,25 @@ namespace RmrProtocol_V10
         protected abstract UInt16 ObjectType { get; }
 
         /// <summary>
-        /// Declares a property with its ID, default and, for numbers, its range.
+        /// Runs before a class's own constructor declares its ID and Name, so that a part of the
+        /// class in another file can declare its further properties and children.
         /// </summary>
-        protected void Property<T>(String name, UInt32 propertyID, T defaultValue, Object min = null, Object max = null)
+        protected CRoomRObj()
         {
-            _Properties.Add(new SProperty { Name = name, PropertyID = propertyID, ValueType = typeof(T), Default = defaultValue, Min = min, Max = max });
+            DeclareProperties();
+        }
+
+        protected virtual void DeclareProperties()
+        {
+        }
+
+        /// <summary>
+        /// Declares a property with its ID, default and, for numbers, its range and the step its
+        /// values keep to.
+        /// </summary>
+        protected void Property<T>(String name, UInt32 propertyID, T defaultValue, Object min = null, Object max = null, Object increment = null)
+        {
+            _Properties.Add(new SProperty { Name = name, PropertyID = propertyID, ValueType = typeof(T), Default = defaultValue, Min = min, Max = max, Increment = increment });
             _Values[name] = defaultValue;
         }
 
@@ -86,6 +101,8 @@ namespace RmrProtocol_V10
             if (property.Max != null && Comparer<Object>.Default.Compare(v, Convert.ChangeType(property.Max, typeof(T))) > 0) { v = Convert.ChangeType(property.Max, typeof(T)); }
             if (property.Min != null && Comparer<Object>.Default.Compare(v, Convert.ChangeType(property.Min, typeof(T))) < 0) { v = Convert.ChangeType(property.Min, typeof(T)); }
             if (v is String && ((String)v).Length > 256) { return; }
+            // A value off the property's step is refused, unless it is the maximum.
+            if (property.Increment != null && Convert.ToDecimal(v) % Convert.ToDecimal(property.Increment) != 0 && (property.Max == null || !Object.Equals(v, Convert.ChangeType(property.Max, typeof(T))))) { return; }
             _Values[name] = v;
             OnPropertyChanged(name);
         }

@@ -72,6 +72,13 @@ namespace RmrProtocol_V10
             Timp48ATED = 140,
             Timp48AVE = 141,
             Timp48SV = 142,
+
+            // 100_RoomRWrappers: the expansion card models of a GreenRiver device, and the Huddle
+            // development board.
+            DanteExpansion64 = 2200,
+            DanteExpansion128 = 2201,
+            DanteExpansion256 = 2202,
+            BetaBoard = 2203,
         }
 
         /// <summary>
@@ -135,6 +142,12 @@ namespace RmrProtocol_V10
             UsbReceive,
             VoIPReceive,
             VoipReceive,
+
+            // 100_RoomRWrappers: the names its device props give the Dante card, the VoIP interface
+            // and the telephone interface.
+            IDOBJECT_DANTE = Dante,
+            IDOBJECT_VOIP = VOIP,
+            SRTSupply = Telco,
         }
 
         public enum EBaudRate : byte
@@ -150,6 +163,9 @@ namespace RmrProtocol_V10
         {
             Off = 0,
             On = 1,
+
+            // 100_RoomRWrappers: echo the command responses only.
+            CommandResponseOn = 2,
         }
 
         public enum EFlowControl : byte

@@ -52,7 +52,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object AudioPresence of the protocol library.
     /// </summary>
-    public class CAudioPresence : CRoomRObj
+    public partial class CAudioPresence : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1202; } }
 
@@ -98,7 +98,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object AutomaticGainControl of the protocol library.
     /// </summary>
-    public class CAutomaticGainControl : CRoomRObj
+    public partial class CAutomaticGainControl : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1203; } }
 
@@ -144,7 +144,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object BFZone of the protocol library.
     /// </summary>
-    public class CBFZone : CRoomRObj
+    public partial class CBFZone : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1204; } }
 
@@ -236,7 +236,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object BeamForm2DeviceProps of the protocol library.
     /// </summary>
-    public class CBeamForm2DeviceProps : CRoomRObj
+    public partial class CBeamForm2DeviceProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1206; } }
 
@@ -507,7 +507,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object CP2GPIOExpanderDeviceProps of the protocol library.
     /// </summary>
-    public class CCP2GPIOExpanderDeviceProps : CRoomRObj
+    public partial class CCP2GPIOExpanderDeviceProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1211; } }
 
@@ -829,7 +829,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object CTDanteBeamForm2DeviceProps of the protocol library.
     /// </summary>
-    public class CCTDanteBeamForm2DeviceProps : CRoomRObj
+    public partial class CCTDanteBeamForm2DeviceProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1218; } }
 
@@ -1495,7 +1495,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Compressor of the protocol library.
     /// </summary>
-    public class CCompressor : CRoomRObj
+    public partial class CCompressor : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1232; } }
 
@@ -1819,7 +1819,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object DanteCardInfo of the protocol library.
     /// </summary>
-    public class CDanteCardInfo : CRoomRObj
+    public partial class CDanteCardInfo : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1238; } }
 
@@ -2291,7 +2291,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Dialog20DeviceProps of the protocol library.
     /// </summary>
-    public class CDialog20DeviceProps : CRoomRObj
+    public partial class CDialog20DeviceProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1247; } }
 
@@ -2930,7 +2930,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object EQBand of the protocol library.
     /// </summary>
-    public class CEQBand : CRoomRObj
+    public partial class CEQBand : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1259; } }
 
@@ -2976,7 +2976,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object EthernetValues of the protocol library.
     /// </summary>
-    public class CEthernetValues : CRoomRObj
+    public partial class CEthernetValues : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1260; } }
 
@@ -3508,7 +3508,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object FeedbackElimination of the protocol library.
     /// </summary>
-    public class CFeedbackElimination : CRoomRObj
+    public partial class CFeedbackElimination : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1270; } }
 
@@ -3675,7 +3675,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Filter of the protocol library.
     /// </summary>
-    public class CFilter : CRoomRObj
+    public partial class CFilter : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1273; } }
 
@@ -3917,7 +3917,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Gate of the protocol library.
     /// </summary>
-    public class CGate : CRoomRObj
+    public partial class CGate : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1278; } }
 
@@ -3963,7 +3963,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object GatePresence of the protocol library.
     /// </summary>
-    public class CGatePresence : CRoomRObj
+    public partial class CGatePresence : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1279; } }
 
@@ -4130,7 +4130,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object GatingGroupProps of the protocol library.
     /// </summary>
-    public class CGatingGroupProps : CRoomRObj
+    public partial class CGatingGroupProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1282; } }
 
@@ -4297,7 +4297,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object GraphicEqualizer of the protocol library.
     /// </summary>
-    public class CGraphicEqualizer : CRoomRObj
+    public partial class CGraphicEqualizer : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1285; } }
 
@@ -4418,7 +4418,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command HornFilterCmd of the protocol.
     /// </summary>
-    public class CHornFilterCmd : CRoomRObj, IRCommand
+    public partial class CHornFilterCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.HornFilterCmd; } }
 
@@ -4585,7 +4585,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object HuddleCompressor of the protocol library.
     /// </summary>
-    public class CHuddleCompressor : CRoomRObj
+    public partial class CHuddleCompressor : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1290; } }
 
@@ -5074,7 +5074,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Input of the protocol library.
     /// </summary>
-    public class CInput : CRoomRObj
+    public partial class CInput : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1300; } }
 
@@ -5166,7 +5166,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Limiter of the protocol library.
     /// </summary>
-    public class CLimiter : CRoomRObj
+    public partial class CLimiter : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1302; } }
 
@@ -5408,7 +5408,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command MatrixCmd of the protocol.
     /// </summary>
-    public class CMatrixCmd : CRoomRObj, IRCommand
+    public partial class CMatrixCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.MatrixCmd; } }
 
@@ -5514,7 +5514,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Meter of the protocol library.
     /// </summary>
-    public class CMeter : CRoomRObj
+    public partial class CMeter : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1307; } }
 
@@ -5560,7 +5560,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object MicDelay of the protocol library.
     /// </summary>
-    public class CMicDelay : CRoomRObj
+    public partial class CMicDelay : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1308; } }
 
@@ -5698,7 +5698,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object NoiseCancellation of the protocol library.
     /// </summary>
-    public class CNoiseCancellation : CRoomRObj
+    public partial class CNoiseCancellation : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1311; } }
 
@@ -5974,7 +5974,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object OutputRefCpt of the protocol library.
     /// </summary>
-    public class COutputRefCpt : CRoomRObj
+    public partial class COutputRefCpt : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1317; } }
 
@@ -6066,7 +6066,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object OutputRefProps of the protocol library.
     /// </summary>
-    public class COutputRefProps : CRoomRObj
+    public partial class COutputRefProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1319; } }
 
@@ -6608,7 +6608,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object SerialPort of the protocol library.
     /// </summary>
-    public class CSerialPort : CRoomRObj
+    public partial class CSerialPort : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1329; } }
 
@@ -8409,7 +8409,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object VoipBase of the protocol library.
     /// </summary>
-    public class CVoipBase : CRoomRObj
+    public partial class CVoipBase : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1359; } }
 

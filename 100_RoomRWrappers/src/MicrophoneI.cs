@@ -6,8 +6,9 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using RoomRWrappers.Interfaces;
 using RoomRWrappers.Helper;
-using WelsaTro;
-using WelsaTro.Constants;
+using RmrProtocol_V10;
+using Common.Helper;
+using static RmrProtocol_V10.Constants;
 using Common.Interfaces;
 using System.Xml.Linq;
 
@@ -21,12 +22,12 @@ namespace RoomRWrappers
     public class WOutputReferenceProps : INotifyPropertyChanged
     {
         #region fields
-        WelsaTro.COutputRefProps _cOutputRefPropsObj;
-        WelsaTro.COutputRefCustomProps _cOutputRefCustomPropsObj;
+        RmrProtocol_V10.COutputRefProps _cOutputRefPropsObj;
+        RmrProtocol_V10.COutputRefCustomProps _cOutputRefCustomPropsObj;
         private ICommandConsumer _commandConsumer;
         #endregion
         #region constructors
-        public WOutputReferenceProps(WelsaTro.COutputRefProps cOutputRefPropsObj, ICommandConsumer commandConsumer = null)
+        public WOutputReferenceProps(RmrProtocol_V10.COutputRefProps cOutputRefPropsObj, ICommandConsumer commandConsumer = null)
         {
             // Unlike WMicDelay, sending starts enabled here. With a null consumer nothing is sent.
             // ExclusionList stays null in this variant.
@@ -35,13 +36,13 @@ namespace RoomRWrappers
             AllowSendingCommands = true;
             _cOutputRefPropsObj = cOutputRefPropsObj;
             this.MicRefList = new ObservableCollection<OutRefCrosspoint>();
-            foreach (WelsaTro.COutputRefCpt cpt in cOutputRefPropsObj.MicRefOutputRefCpts)
+            foreach (RmrProtocol_V10.COutputRefCpt cpt in cOutputRefPropsObj.MicRefOutputRefCpts)
             {
                 this.MicRefList.Add(new OutRefCrosspoint(cpt.InputChannelID, (Common.Utahsystem.RoutableType)cpt.InputRoutableType ));
             }
         }
 
-        public WOutputReferenceProps(WelsaTro.COutputRefCustomProps cOutputRefCustomPropsObj, ICommandConsumer commandConsumer = null)
+        public WOutputReferenceProps(RmrProtocol_V10.COutputRefCustomProps cOutputRefCustomPropsObj, ICommandConsumer commandConsumer = null)
         {
             this.OutputRefType = Common.Utahsystem.OutputRefType.OutputRefType_Custom;
             _commandConsumer = commandConsumer;
@@ -49,11 +50,11 @@ namespace RoomRWrappers
             _cOutputRefCustomPropsObj = cOutputRefCustomPropsObj;
             this.MicRefList = new ObservableCollection<OutRefCrosspoint>();
             this.ExclusionList = new ObservableCollection<OutRefCrosspoint>();
-            foreach (WelsaTro.COutputRefCpt cpt in cOutputRefCustomPropsObj.MicRefOutputRefCpts)
+            foreach (RmrProtocol_V10.COutputRefCpt cpt in cOutputRefCustomPropsObj.MicRefOutputRefCpts)
             {
                 this.MicRefList.Add(new OutRefCrosspoint(cpt.InputChannelID, (Common.Utahsystem.RoutableType)cpt.InputRoutableType ));
             }
-            foreach (WelsaTro.COutputRefCpt cpt in cOutputRefCustomPropsObj.ExclusionOutputRefCpts)
+            foreach (RmrProtocol_V10.COutputRefCpt cpt in cOutputRefCustomPropsObj.ExclusionOutputRefCpts)
             {
                 this.ExclusionList.Add(new OutRefCrosspoint(cpt.InputChannelID, (Common.Utahsystem.RoutableType)cpt.InputRoutableType ));
             }

@@ -6,8 +6,8 @@ using Common.Interfaces;
 using MeterMgr;
 using MeterMgr.Interfaces;
 using RoomRWrappers.Enumerations;
-using WelsaTro;
-using WelsaTro.Constants;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
 using RoomRWrappers.Helper;
 
 namespace RoomRWrappers

@@ -4,10 +4,12 @@ using Common;
 using Common.Attributes;
 using Common.Interfaces;
 using RoomRWrappers.Enumerations;
-using WelsaTro;
-using WelsaTro.Constants;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using RoomRWrappers.Helper;
 using RoomRWrappers.Interfaces;
+using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 
 namespace RoomRWrappers
 {
@@ -153,7 +155,7 @@ namespace RoomRWrappers
         {
             get
             {
-                return WelsaTro.Constants.EDataType.DATATYPE_AUTOMATICGAINCONTROL;
+                return RmrProtocol_V10.Constants.EDataType.DATATYPE_AUTOMATICGAINCONTROL;
             }
         }
 

@@ -1,11 +1,9 @@
 using System;
 using System.Linq;
 using Common.Devices;
-using WelsaTro;
+using RmrProtocol_V10;
 using RoomRWrappers.Enumerations;
-using RoomRWrappers.Extensions;
 using RoomRWrappers.Interfaces;
-using SLF.Devices;
 
 namespace RoomRWrappers
 {

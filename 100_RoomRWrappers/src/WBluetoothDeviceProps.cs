@@ -1,6 +1,6 @@
 using System;
 using Common.Devices;
-using WelsaTro;
+using RmrProtocol_V10;
 using RoomRWrappers.Interfaces;
 
 namespace RoomRWrappers

@@ -1,6 +1,6 @@
 using System;
 using Common.Devices;
-using WelsaTro;
+using RmrProtocol_V10;
 
 
 namespace RoomRWrappers
@@ -155,7 +155,7 @@ namespace RoomRWrappers
             set { _rmrObj.SerialPort.Enable = value ? (byte)1 : (byte)0; }
         }
 
-        public WelsaTro.CCP2GPIOExpanderDeviceProps GetRoomRObject()
+        public RmrProtocol_V10.CCP2GPIOExpanderDeviceProps GetRoomRObject()
         {
             return _rmrObj;
         }

@@ -1,6 +1,6 @@
 using System;
 using Common.Devices;
-using WelsaTro;
+using RmrProtocol_V10;
 
 namespace RoomRWrappers
 {
@@ -173,7 +173,7 @@ namespace RoomRWrappers
         }
 
 
-        public WelsaTro.CCP2USBExpanderDeviceProps GetRoomRObject()
+        public RmrProtocol_V10.CCP2USBExpanderDeviceProps GetRoomRObject()
         {
             return _rmrObj;
         }

@@ -2,7 +2,7 @@ namespace RoomRWrappers
 {
     using Common.Devices;
     using RoomRWrappers.Interfaces;
-    using WelsaTro;
+    using RmrProtocol_V10;
     using System;
 
     public class WCTBeamForm2DeviceProps : IPLinkDeviceProps

@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
-using WelsaTro;
-using SLF.IDeviceTools_Tier2.PropsAndCapsBase;
+using RmrProtocol_V10;
 using Common.Interfaces;
-using Common.Communications.Commands;
-using Common.Devices.PlinkDeviceInfo;
+using Common.Devices;
 using RoomRWrappers.Interfaces;
 
 namespace RoomRWrappers

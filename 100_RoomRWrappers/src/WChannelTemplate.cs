@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
-using WelsaTro;
-using Common.Utahsystem;
+using RmrProtocol_V10;
+using static Common.Utahsystem;
 using RoomRWrappers.Interfaces;
 
 namespace RoomRWrappers

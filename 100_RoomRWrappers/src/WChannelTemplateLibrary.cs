@@ -1,8 +1,8 @@
 namespace RoomRWrappers
 {
-    using Common.Utahsystem;
+    using static Common.Utahsystem;
     using RoomRWrappers.Interfaces;
-    using WelsaTro;
+    using RmrProtocol_V10;
     using System;
     using System.Collections.Generic;
     using System.Linq;

@@ -1,11 +1,13 @@
 using System;
 using Common.Interfaces;
-using WelsaTro;
-using WelsaTro.C1Packet;
-using WelsaTro.Constants;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.C1Packet;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using System.ComponentModel;
 using RoomRWrappers.Helper;
 using RoomRWrappers.Interfaces;
+using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 using Common.Attributes;
 
 namespace RoomRWrappers

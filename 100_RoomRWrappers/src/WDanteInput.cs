@@ -1,7 +1,8 @@
 using System.ComponentModel;
-using WelsaTro;
-using WelsaTro.C1Packet;
-using WelsaTro.Constants;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.C1Packet;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using System.Windows;
 using RoomRWrappers.Helper;
 using RoomRWrappers.Interfaces;

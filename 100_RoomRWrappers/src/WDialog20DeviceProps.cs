@@ -1,5 +1,5 @@
 using Common.Devices;
-using WelsaTro;
+using RmrProtocol_V10;
 using RoomRWrappers.Interfaces;
 using System;
 using System.Collections.Generic;
@@ -178,11 +178,11 @@ namespace RoomRWrappers
         /// The enum is stored as a byte. The comparison uses its int value and the store uses the
         /// byte cast.
         /// </summary>
-        public WelsaTro.Constants.ED20Receiver_OLED_DisplayMode OLEDDisplayMode
+        public RmrProtocol_V10.Constants.ED20Receiver_OLED_DisplayMode OLEDDisplayMode
         {
             get
             {
-                return (WelsaTro.Constants.ED20Receiver_OLED_DisplayMode)this._rmrObj.OLEDDisplayMode;
+                return (RmrProtocol_V10.Constants.ED20Receiver_OLED_DisplayMode)this._rmrObj.OLEDDisplayMode;
             }
             set
             {
@@ -204,11 +204,11 @@ namespace RoomRWrappers
             }
         }
 
-        public WelsaTro.Constants.ED20Receiver_MixedOutputMute MixedOutputMute
+        public RmrProtocol_V10.Constants.ED20Receiver_MixedOutputMute MixedOutputMute
         {
             get
             {
-                return (WelsaTro.Constants.ED20Receiver_MixedOutputMute)this._rmrObj.MixedOutputMute;
+                return (RmrProtocol_V10.Constants.ED20Receiver_MixedOutputMute)this._rmrObj.MixedOutputMute;
             }
             set
             {

@@ -2,19 +2,15 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows;
-using WelsaTro;
+using RmrProtocol_V10;
 using RoomRWrappers.Helper;
 using RoomRWrappers.Enumerations;
-using RoomRWrappers.Exceptions;
 using Common.Attributes;
 using Common.Interfaces;
 using Common.Enumerations;
-using Common.Structs;
-using RoomRWrappers.Interasctives;
-using Common.Exceptions;
 using Common.Helpers;
-using SPacket = WelsaTro.C1Packet.SPacket;
-using SPayload = WelsaTro.C1Packet.SPayload;
+using SPacket = RmrProtocol_V10.C1Packet.SPacket;
+using SPayload = RmrProtocol_V10.C1Packet.SPayload;
 
 /////////////////////////////////////////////////////////////////////////////
 //
@@ -29,12 +25,12 @@ namespace RoomRWrappers
 	/// Wraps a CFeedbackElimination instance such as those from a CMicInput or CLineInput.
 	/// </summary>
 	[DisplayName("FeedbackElimination")]
-	[RmrTypeMap(typeof(WelsaTro.CFeedbackElimination))]
+	[RmrTypeMap(typeof(RmrProtocol_V10.CFeedbackElimination))]
 	public class WFeedbackElimination : INotifyPropertyChanged, IDisposable
 	{
 		#region Member Variables
 		//	The CFeedbackElimination object that is being wrapped:
-		WelsaTro.CFeedbackElimination _dsFeedbackElimination;
+		RmrProtocol_V10.CFeedbackElimination _dsFeedbackElimination;
 
 		//	Permits commands to be sent to rmr:
 		bool _allowSendingCommands;
@@ -54,7 +50,7 @@ namespace RoomRWrappers
 		/// dsFeedbackElimination must not be null: the subscription on the next line dereferences
 		/// it.
 		/// </summary>
-		public WFeedbackElimination(WelsaTro.CFeedbackElimination dsFeedbackElimination)
+		public WFeedbackElimination(RmrProtocol_V10.CFeedbackElimination dsFeedbackElimination)
 		{
 			_dsFeedbackElimination = dsFeedbackElimination;
 			// Dispose must be called to detach this handler. Until then the wrapped object holds a
@@ -324,7 +320,7 @@ namespace RoomRWrappers
 		/// Every outgoing packet takes its location from here, so changing it retargets all later
 		/// commands.
 		/// </summary>
-		public WelsaTro.CLocationID LocationID
+		public RmrProtocol_V10.CLocationID LocationID
 		{
 			get { return _dsFeedbackElimination.LocationID;}
 			set	{ _dsFeedbackElimination.LocationID = value;}
@@ -385,7 +381,7 @@ namespace RoomRWrappers
 			}
 		}
 
-		public WelsaTro.CFeedbackNotch[] FeedbackNotch
+		public RmrProtocol_V10.CFeedbackNotch[] FeedbackNotch
 		{
 			get { return _dsFeedbackElimination.FeedbackNotch; }
 			set
@@ -499,7 +495,7 @@ namespace RoomRWrappers
 		{
 			if (CommandConsumer != null)
 			{
-				CFeedbackControl control = new WelsaTro.CFeedbackControl();
+				CFeedbackControl control = new RmrProtocol_V10.CFeedbackControl();
 	  			control.LocationID = _dsFeedbackElimination.LocationID;  // for a single algorithm, copy the location ID over
 				control.GroupName = groupName;
 				control.GroupID = groupID;

@@ -3,10 +3,11 @@ using System.ComponentModel;
 using System.Linq;
 using Common.Attributes;
 using Common.Interfaces;
-using WelsaTro;
+using RmrProtocol_V10;
 using RoomRWrappers.Enumerations;
 using RoomRWrappers.Helper;
 using RoomRWrappers.Interfaces;
+using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 
 namespace RoomRWrappers
 {
@@ -159,13 +160,13 @@ namespace RoomRWrappers
                         return 500M;
                     if (value > 5000M)
                         return 5000M;
-                    return CommonHelpers.RoundDecimalToIncrement(value, WelsaTro.CFilter.Frequency_Increment);
+                    return CommonHelpers.RoundDecimalToIncrement(value, RmrProtocol_V10.CFilter.Frequency_Increment);
                 default:
                     if (value > Frequency_Max)
                         return Frequency_Max;
                     if (value < Frequency_Min)
                         return Frequency_Min;
-                    return CommonHelpers.RoundDecimalToIncrement(value, WelsaTro.CFilter.Frequency_Increment);
+                    return CommonHelpers.RoundDecimalToIncrement(value, RmrProtocol_V10.CFilter.Frequency_Increment);
             }
         }
 
@@ -174,7 +175,7 @@ namespace RoomRWrappers
             get { return DsFilter.FilterGain; }
             // Gain is only rounded to the protocol's gain increment here; FilterGain_Min and
             // FilterGain_Max are not applied in this setter.
-            set { DsFilter.FilterGain = CommonHelpers.RoundDecimalToIncrement(value, WelsaTro.CFilter.FilterGain_Increment); }
+            set { DsFilter.FilterGain = CommonHelpers.RoundDecimalToIncrement(value, RmrProtocol_V10.CFilter.FilterGain_Increment); }
         }
 
         public decimal Bandwidth
@@ -239,11 +240,11 @@ namespace RoomRWrappers
         public bool AllowSendingCommands { get; set; }
 
         #region IBase Interface Items
-        public WelsaTro.C1Packet.SPayload Payload
+        public RmrProtocol_V10.C1Packet.SPayload Payload
         {
             get
             {
-                WelsaTro.C1Packet.SPayload payload = new WelsaTro.C1Packet.SPayload();
+                RmrProtocol_V10.C1Packet.SPayload payload = new RmrProtocol_V10.C1Packet.SPayload();
                 DsFilter.GetPayloadData(out payload);
                 return payload;
             }
@@ -257,9 +258,9 @@ namespace RoomRWrappers
             } 
         }
 
-        public WelsaTro.Constants.EDataType DataType
+        public RmrProtocol_V10.Constants.EDataType DataType
         {
-            get { return WelsaTro.Constants.EDataType.Filter; }
+            get { return RmrProtocol_V10.Constants.EDataType.Filter; }
         }
 
         public string Name
@@ -720,7 +721,7 @@ namespace RoomRWrappers
         }
         #endregion
 
-        public bool SetPayloadData(WelsaTro.C1Packet.SPayload payload, bool isCopy = false)
+        public bool SetPayloadData(RmrProtocol_V10.C1Packet.SPayload payload, bool isCopy = false)
         {
             // Unlike the Payload setter, this passes isCopy through and uses false as the last
             // argument.

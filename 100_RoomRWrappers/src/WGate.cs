@@ -5,12 +5,14 @@ namespace RoomRWrappers
     using Common.Attributes;
     using Common.Enumerations;
     using Common.Interfaces;
-    using WelsaTro;
-    using WelsaTro.C1Packet;
-    using WelsaTro.Constants;
+    using RmrProtocol_V10;
+    using static RmrProtocol_V10.C1Packet;
+    using static RmrProtocol_V10.Constants;
     using RoomRWrappers.Enumerations;
     using RoomRWrappers.Helper;
     using RoomRWrappers.Interfaces;
+    using EDataType = RmrProtocol_V10.Constants.EDataType;
+    using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 
     /// <summary>
     /// Wraps a CGate so that its property changes reach UI listeners and, when enabled, go out as

@@ -2,7 +2,7 @@ namespace RoomRWrappers
 {
     using System;
     using System.ComponentModel;
-    using WelsaTro;
+    using RmrProtocol_V10;
     using MeterMgr;
     using MeterMgr.Interfaces;
     using RoomRWrappers.Enumerations;

@@ -2,7 +2,7 @@ namespace RoomRWrappers
 {
 using System.ComponentModel;
 using System.Xml.Linq;
-using WelsaTro;
+using RmrProtocol_V10;
 using RoomRWrappers.Enumerations;
 using RoomRWrappers.Helper;
 

@@ -9,13 +9,15 @@ namespace RoomRWrappers
     using Common.Enumerations;
     using Common.Interfaces;
 
-    using WelsaTro;
-    using WelsaTro.C1Packet;
-    using WelsaTro.Constants;
+    using RmrProtocol_V10;
+    using static RmrProtocol_V10.C1Packet;
+    using static RmrProtocol_V10.Constants;
 
     using RoomRWrappers.Enumerations;
     using RoomRWrappers.Helper;
     using RoomRWrappers.Interfaces;
+    using EDataType = RmrProtocol_V10.Constants.EDataType;
+    using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 
     /// <summary>
     /// Wraps a CGraphicEqualizer plus one WEQBand per band. Command settings assigned here are

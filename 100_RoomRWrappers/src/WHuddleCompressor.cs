@@ -1,8 +1,9 @@
 using Common.Attributes;
 using Common.Interfaces;
-using WelsaTro;
+using RmrProtocol_V10;
 using RoomRWrappers.Helper;
 using RoomRWrappers.Interfaces;
+using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 using System;
 using System.ComponentModel;
 

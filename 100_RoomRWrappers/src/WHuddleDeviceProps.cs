@@ -1,8 +1,8 @@
 using System;
 using System.ComponentModel;
-using Common.Devices.DeviceInfo;
+using static RmrProtocol_V10.DeviceInfo;
 using Common.Interfaces;
-using WelsaTro;
+using RmrProtocol_V10;
 
 namespace RoomRWrappers
 {

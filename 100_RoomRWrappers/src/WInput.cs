@@ -2,10 +2,12 @@ using Common;
 using Common.Attributes;
 using System;
 using RoomRWrappers.Helper;
-using WelsaTro.C1Packet;
-using WelsaTro;
-using WelsaTro.Constants;
+using static RmrProtocol_V10.C1Packet;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using RoomRWrappers.Interfaces;
+using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 using System.ComponentModel;
 using System.Xml.Linq;
 using System.Windows;
@@ -55,7 +57,7 @@ namespace RoomRWrappers
         /// </summary>
         private void ConstructorInitializer()
         {
-            RoutableType = Common.Utahsystem.RoutableType.Input;
+            RoutableType = Common.Utahsystem.RoutableType.LineInput;
             _wAutomaticGainControl = new WAutomaticGainControl(this._dsChannel.AGC);
             this._dsChannel.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(_dsChannel_PropertyChanged);
             // Starts empty rather than null.

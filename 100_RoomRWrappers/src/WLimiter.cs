@@ -1,12 +1,14 @@
 using System;
 using System.ComponentModel;
 using Common.Attributes;
-using WelsaTro;
-using WelsaTro.C1Packet;
-using WelsaTro.Constants;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.C1Packet;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using RoomRWrappers.Enumerations;
 using RoomRWrappers.Helper;
 using RoomRWrappers.Interfaces;
+using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 
 namespace RoomRWrappers
 {

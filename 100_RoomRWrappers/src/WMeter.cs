@@ -4,7 +4,7 @@ using Common.Attributes;
 using Common.Interfaces;
 using MeterMgr;
 using MeterMgr.Interfaces;
-using WelsaTro;
+using RmrProtocol_V10;
 using RoomRWrappers.Enumerations;
 using RoomRWrappers.Helper;
 namespace RoomRWrappers
@@ -51,7 +51,7 @@ namespace RoomRWrappers
 
         [DisplayType(typeof(EBoolean))]
         [UtahCmdLang(UtahCmdLangControl.AllMethods)]
-        public bool Enable { set { if (value) MeterMgr.AddMeter(LocationID, (byte)MeterType); else MeterMgr.RemoveMeter(LocationID, (byte)MeterType); } }
+        public bool Enable { set { if (value) MeterMgr.AddMeter(_dsMeter); else MeterMgr.RemoveMeter(_dsMeter); } }
 
         public MeterManager MeterMgr
         {

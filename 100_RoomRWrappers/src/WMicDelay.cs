@@ -2,11 +2,13 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using RoomRWrappers.Interfaces;
+using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 using RoomRWrappers.Helper;
-using WelsaTro;
-using WelsaTro.Constants;
-using WelsaTro.C1Packet;
-using Common.Utahsystem;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
+using static RmrProtocol_V10.C1Packet;
+using static Common.Utahsystem;
 using Common.Attributes;
 using Common.Interfaces;
 using RoomRWrappers.Enumerations;
@@ -200,13 +202,13 @@ namespace RoomRWrappers
             {
                 // Passes isSignalChanged true, whereas SetPayloadData below passes false. Pick the
                 // entry point by the flag the caller needs.
-                _dsDelay.SetPayloadData(value, isCopy:false, isSignalChanged: true);
+                _dsDelay.SetPayloadData(value, isCopy:false, true);
             }
         }
 
         public bool SetPayloadData(SPayload payload, bool isCopy = false)
         {
-            return _dsDelay.SetPayloadData(payload, isCopy, isSignalChanged: false);
+            return _dsDelay.SetPayloadData(payload, isCopy, false);
         }
 
         #endregion IWBaseObj

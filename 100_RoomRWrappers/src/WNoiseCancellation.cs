@@ -1,6 +1,6 @@
 using Common.Interfaces;
-using WelsaTro;
-using WelsaTro.C1Packet;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.C1Packet;
 using System;
 
 namespace RoomRWrappers

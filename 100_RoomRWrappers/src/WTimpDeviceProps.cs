@@ -2,7 +2,7 @@ namespace RoomRWrappers
 {
     using Common.Devices;
     using Common.Interfaces;
-    using WelsaTro;
+    using RmrProtocol_V10;
     using System;
     using System.ComponentModel;
     using System.Linq;
@@ -18,7 +18,7 @@ namespace RoomRWrappers
         /// This is the live settings object. Every property reads and writes it directly, so
         /// changes are visible to anyone else holding it, including callers of GetRmrObject.
         /// </summary>
-        private WelsaTro.CTimpDeviceProps _timpDevPropsObj;
+        private RmrProtocol_V10.CTimpDeviceProps _timpDevPropsObj;
         /// <summary>
         /// This is the product the wrapper was constructed with. HasVoIP is derived from it, not
         /// from the ProductID stored in the settings object, so setting ProductID later does not
@@ -137,158 +137,158 @@ namespace RoomRWrappers
             {
                 switch (productID)
                 {
-                    case DeviceInfo.ProductID.TIMP012:
+                    case DeviceInfo.ProductID.Timp_012:
                         {
                             // The nested initializer sets ObjectID and ID on the TimpDeviceProps
                             // that the product constructor created. The wrapper then keeps only
                             // that inner object.
                             var timp012 = new CTimp012 {TimpDeviceProps = {ObjectID = ID, ID = ID}};
                             this._timpDevPropsObj = timp012.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceType.Timp012;
+                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_012;
                             break;
                         }
 
-                    case DeviceInfo.ProductID.TIMP120:
+                    case DeviceInfo.ProductID.Timp_120:
                         {
                             var timp120 = new CTimp120 { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp120.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceType.Timp120;
+                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_120;
                             break;
                         }
 
-                    case DeviceInfo.ProductID.TIMP128:
+                    case DeviceInfo.ProductID.Timp_128:
                         {
                             var timp128 = new CTimp128 { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceType.Timp128;
+                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128;
                             break;
                         }
 
-                    case DeviceInfo.ProductID.TIMP128D:
+                    case DeviceInfo.ProductID.Timp_128D:
                         {
                             var timp128D = new CTimp128D { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128D.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceType.Timp128D;
+                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128D;
                             break;
                         }
 
-                    case DeviceInfo.ProductID.TIMP128SR:
+                    case DeviceInfo.ProductID.Timp_128SR:
                         {
                             var timp128SR = new CTimp128SR { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128SR.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceType.Timp128SR;
+                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128SR;
                             break;
                         }
 
-                    case DeviceInfo.ProductID.TIMP128SRD:
+                    case DeviceInfo.ProductID.Timp_128SRD:
                         {
                             var timp128SRD = new CTimp128SRD { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128SRD.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceType.Timp128SRD;
+                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128SRD;
                             break;
                         }
 
-                    case DeviceInfo.ProductID.TIMP128T:
+                    case DeviceInfo.ProductID.Timp_128T:
                         {
                             var timp128T = new CTimp128T { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128T.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceType.Timp128T;
+                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128T;
                             break;
                         }
 
-                    case DeviceInfo.ProductID.TIMP128TD:
+                    case DeviceInfo.ProductID.Timp_128TD:
                         {
                             var timp128TD = new CTimp128TD { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128TD.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceType.Timp128TD;
+                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128TD;
                             break;
                         }
 
-                    case DeviceInfo.ProductID.TIMP128V:
+                    case DeviceInfo.ProductID.Timp_128V:
                         {
                             var timp128V = new CTimp128V { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128V.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceType.Timp128V;
+                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128V;
                             // VoIP-capable models also get default phone enables: the first two
                             // phones on and the rest off.
                             SetupVoipUAEnable();
                             break;
                         }
 
-                    case DeviceInfo.ProductID.TIMP128VD:
+                    case DeviceInfo.ProductID.Timp_128VD:
                         {
                             var timp128VD = new CTimp128VD { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128VD.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceType.Timp128VD;
+                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128VD;
                             SetupVoipUAEnable();
                             break;
                         }
-                    case DeviceInfo.ProductID.TIMP128V2:
+                    case DeviceInfo.ProductID.Timp_128V2:
                         {
                             var timp128V2 = new CTimp128V2 { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128V2.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceType.Timp128V2;
+                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128V2;
                             SetupVoipUAEnable();
                             break;
                         }
 
-                    case DeviceInfo.ProductID.TIMP128VD2:
+                    case DeviceInfo.ProductID.Timp_128VD2:
                         {
                             var timp128VD2 = new CTimp128VD2 { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128VD2.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceType.Timp128VD;
+                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128VD;
                             SetupVoipUAEnable();
                             break;
                         }
-                    case DeviceInfo.ProductID.TIMP48T:
+                    case DeviceInfo.ProductID.Timp_48T:
                         {
                             var timp48T = new CTimp48T { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp48T.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceType.Timp48T;
+                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_48T;
                             break;
                         }
 
-                    case DeviceInfo.ProductID.TIMP48V:
+                    case DeviceInfo.ProductID.Timp_48V:
                         {
                             var timp48V = new CTimp48V { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp48V.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceType.Timp48V;
+                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_48V;
                             SetupVoipUAEnable();
                             break;
                         }
 
-                    case DeviceInfo.ProductID.TIMP128TV:
+                    case DeviceInfo.ProductID.Timp_128TV:
                         {
                             var timp128TV = new CTimp128TV { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128TV.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceType.Timp128TV;
+                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128TV;
                             SetupVoipUAEnable();
                             break;
                         }
 
-                    case DeviceInfo.ProductID.TIMP128TVD:
+                    case DeviceInfo.ProductID.Timp_128TVD:
                         {
                             var timp128TVD = new CTimp128TVD { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128TVD.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceType.Timp128TVD;
+                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128TVD;
                             SetupVoipUAEnable();
                             break;
                         }
 
-                    case DeviceInfo.ProductID.TIMP48TV:
+                    case DeviceInfo.ProductID.Timp_48TV:
                         {
                             var timp48TV = new CTimp48TV { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp48TV.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceType.Timp48TV;
+                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_48TV;
                             SetupVoipUAEnable();
                             break;
                         }
 
-                    case DeviceInfo.ProductID.TIMP48TVD:
+                    case DeviceInfo.ProductID.Timp_48TVD:
                         {
                             var timp48TVD= new CTimp48TVD { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp48TVD.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort)DeviceInfo.DeviceType.Timp48TVD;
+                            this._timpDevPropsObj.DeviceType = (ushort)DeviceInfo.DeviceID.Timp_48TVD;
                             SetupVoipUAEnable();
                             break;
                         }
@@ -325,15 +325,15 @@ namespace RoomRWrappers
         {
             switch (this._productID)
             {
-                case DeviceInfo.ProductID.TIMP128V:
-                case DeviceInfo.ProductID.TIMP128VD:
-                case DeviceInfo.ProductID.TIMP48V:
-                case DeviceInfo.ProductID.TIMP128V2:
-                case DeviceInfo.ProductID.TIMP128VD2:
-                case DeviceInfo.ProductID.TIMP128TV:
-                case DeviceInfo.ProductID.TIMP128TVD:
-                case DeviceInfo.ProductID.TIMP48TV:
-                case DeviceInfo.ProductID.TIMP48TVD:
+                case DeviceInfo.ProductID.Timp_128V:
+                case DeviceInfo.ProductID.Timp_128VD:
+                case DeviceInfo.ProductID.Timp_48V:
+                case DeviceInfo.ProductID.Timp_128V2:
+                case DeviceInfo.ProductID.Timp_128VD2:
+                case DeviceInfo.ProductID.Timp_128TV:
+                case DeviceInfo.ProductID.Timp_128TVD:
+                case DeviceInfo.ProductID.Timp_48TV:
+                case DeviceInfo.ProductID.Timp_48TVD:
                     this.HasVoIP = true;
                     break;
                 default:

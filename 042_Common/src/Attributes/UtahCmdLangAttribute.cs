@@ -25,6 +25,19 @@ namespace Common.Attributes
         None = 0,
         Hidden = 1,
         Filter = 2,
-        Toggleable = 4
+        Toggleable = 4,
+
+        // 100_RoomRWrappers: the control a wrapper property is given in the macro language.
+        Toggle = Toggleable,
+        CheckBox = 8,
+        Checkbox = CheckBox,
+        Boolean = 16,
+        Button = 32,
+        List = 64,
+        GroupComboBox = 128,
+        RankedChoice = 256,
+        Decimal = 512,
+        ScptRun = 1024,
+        AllMethods = 2048
     }
 }

@@ -36,6 +36,14 @@ namespace Common.Devices
             CP2USBExpander = CP2_USB_Expander,
             CTBeamform2 = CTBeamformingMic,
             BluetoothAdapter = Bluetooth_Expander,
+
+            // 100_RoomRWrappers: the names its beamformer wrappers give the products above.
+            BeamForm2 = BeamformingMic2,
+            CTBeamForm2 = CTBeamformingMic,
+            SSDialog20 = Dialog20,
+            Bluetooth = Bluetooth_Expander,
+            CP2GPIO_EXPANDER = CP2_GPIO_Expander,
+            CP2USB_EXPANDER = CP2_USB_Expander,
         }
 
         public enum PlinkDeviceObject

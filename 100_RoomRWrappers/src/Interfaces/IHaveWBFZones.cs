@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using WelsaTro;
+using RmrProtocol_V10;
 using System.Collections.ObjectModel;
 namespace RoomRWrappers.Interfaces
 {

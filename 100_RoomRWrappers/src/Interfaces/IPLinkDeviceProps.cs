@@ -1,4 +1,4 @@
-using WelsaTro;
+using RmrProtocol_V10;
 using Common.Devices;
 
 namespace RoomRWrappers.Interfaces

@@ -1,9 +1,8 @@
 using System;
-using WelsaTro;
+using RmrProtocol_V10;
 using Common.Interfaces;
 using System.ComponentModel;
-using Common.Utlitity;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using System.Xml.Linq;
 
 namespace RoomRWrappers.Interfaces

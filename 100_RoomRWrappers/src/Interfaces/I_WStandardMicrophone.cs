@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using WelsaTro;
+using RmrProtocol_V10;
 namespace RoomRWrappers.Interfaces
 {
     /// <summary>
@@ -41,7 +41,7 @@ namespace RoomRWrappers.Interfaces
     /// </summary>
     public interface IWBaseObj
     {
-        WelsaTro.Constants.EDataType DataType { get; }
+        RmrProtocol_V10.Constants.EDataType DataType { get; }
 
         uint ID { get; set; }
 

@@ -1,0 +1,11 @@
+namespace RoomRWrappers.Enumerations
+{
+    /// <summary>
+    /// The presence state a device reports for a channel, kept as a byte by the protocol's audio and
+    /// gate presence objects.
+    /// </summary>
+    public enum EAudioPresenceValue : byte
+    {
+        ENone = 0
+    }
+}

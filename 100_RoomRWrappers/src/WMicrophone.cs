@@ -1,0 +1,28 @@
+using System.ComponentModel;
+using RmrProtocol_V10;
+using RoomRWrappers.Helper;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
+
+namespace RoomRWrappers
+{
+    /// <summary>
+    /// Wraps one microphone channel.
+    /// </summary>
+    [RmrTypeMap(typeof(CMicrophone))]
+    [DisplayName("Microphone")]
+    public class WMicrophone : WRoutableChannel<CMicrophone>
+    {
+        public WMicrophone(CMicrophone cMicrophone) : base(cMicrophone)
+        {
+        }
+
+        public override Common.Utahsystem.RoutableType RoutableType { get { return Common.Utahsystem.RoutableType.MICROPHONE; } }
+
+        public override EDataType DataType { get { return EDataType.TMicrophone; } }
+
+        public CMicrophone Microphone()
+        {
+            return DsChannel;
+        }
+    }
+}

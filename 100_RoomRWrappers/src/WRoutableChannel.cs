@@ -1,0 +1,172 @@
+using System;
+using System.ComponentModel;
+using System.Windows;
+using System.Xml.Linq;
+using Common.Interfaces;
+using RmrProtocol_V10;
+using RoomRWrappers.Helper;
+using RoomRWrappers.Interfaces;
+using static RmrProtocol_V10.C1Packet;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
+using EEditMode = RoomRWrappers.Interfaces.EEditMode;
+
+namespace RoomRWrappers
+{
+    /// <summary>
+    /// What the channel wrappers share, as WInput does it for an input: the wrapped protocol
+    /// channel's identity, payload, clipboard, defaults and serialization, with its change notices
+    /// forwarded under the same names. A channel sends no commands of its own; its processing
+    /// blocks' wrappers do.
+    /// </summary>
+    public abstract class WRoutableChannel<T> : IWPropertyChannel where T : CRoomRObj, new()
+    {
+        private readonly T _dsChannel;
+
+        protected WRoutableChannel(T dsChannel)
+        {
+            _dsChannel = dsChannel;
+            _dsChannel.PropertyChanged += _dsChannel_PropertyChanged;
+            GroupName = string.Empty;
+        }
+
+        public void Dispose()
+        {
+            _dsChannel.PropertyChanged -= _dsChannel_PropertyChanged;
+        }
+
+        private void _dsChannel_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            RaisePropertyChanged(e.PropertyName);
+        }
+
+        /// <summary>
+        /// The wrapped protocol channel itself, not a copy.
+        /// </summary>
+        protected T DsChannel { get { return _dsChannel; } }
+
+        #region Properties
+        public abstract Common.Utahsystem.RoutableType RoutableType { get; }
+
+        public abstract EDataType DataType { get; }
+
+        [DisplayName("ID")]
+        public uint ID { get { return _dsChannel.ModelID; } set { _dsChannel.ModelID = value; } }
+
+        [DisplayName("Name")]
+        public string Name { get { return _dsChannel.ChannelName; } set { _dsChannel.ChannelName = value; } }
+
+        public CLocationID LocationID { get { return _dsChannel.LocationID; } set { _dsChannel.LocationID = value; } }
+
+        public bool AllowSendingCommands { get; set; }
+
+        public string GroupName { get; set; }
+
+        public uint GroupID { get; set; }
+
+        public EEditMode EditMode { get; set; }
+
+        public bool CanEditRuntime { get; set; }
+
+        public ICommandConsumer CommandConsumer { get; set; }
+
+        public SPayload Payload
+        {
+            get
+            {
+                SPayload sPayload;
+                _dsChannel.GetPayloadData(out sPayload);
+                return sPayload;
+            }
+            set
+            {
+                _dsChannel.SetPayloadData(value, false, true);
+            }
+        }
+        #endregion Properties
+
+        #region Serialization
+        /// <summary>
+        /// The same layout as WInput writes: the wrapper's and the protocol class's names, then the
+        /// channel's values.
+        /// </summary>
+        public XElement Serialize()
+        {
+            var element = new XElement("WrapperObj",
+                                    new XAttribute("WrapperType", GetType().Name),
+                                    new XAttribute("ObjectType", "WelsaTro." + typeof(T).Name));
+            element.Add(SerializeHelper.ClrObjToXElementHelper(_dsChannel));
+            return element;
+        }
+        #endregion Serialization
+
+        #region Clipboard Support
+        public void CopyToClipboard()
+        {
+            Clipboard.SetData(ClipboardFormatString, Payload);
+        }
+
+        /// <summary>
+        /// Pasting takes the settings and keeps this channel's name and location.
+        /// </summary>
+        public void PasteFromClipboard()
+        {
+            string name = _dsChannel.ChannelName;
+            SPayload? payload = Clipboard.GetData(ClipboardFormatString) as SPayload?;
+            _dsChannel.SetPayloadData(payload.Value, false, true);
+            _dsChannel.ChannelName = name;
+        }
+
+        public bool CanPasteFromClipboard()
+        {
+            return Clipboard.ContainsData(ClipboardFormatString);
+        }
+
+        private string ClipboardFormatString { get { return "Utah_" + typeof(T).Name + "_v" + _dsChannel.LocationID.VersionNumber; } }
+        #endregion Clipboard Support
+
+        #region IWPropertyChannel methods
+        public void DefaultChannel()
+        {
+            string name = _dsChannel.ChannelName;
+            _dsChannel.SetDefaultValues();
+            _dsChannel.ChannelName = name;
+        }
+
+        public object GetLocalObject(CLocationID locationid)
+        {
+            return _dsChannel.GetLocalObject(locationid);
+        }
+
+        public bool SetValue(CLocationID locationid, uint propertyid, object value)
+        {
+            return _dsChannel.SetValue(locationid, propertyid, value);
+        }
+
+        public bool SetPayloadData(SPayload payload, bool isCopy = false)
+        {
+            return _dsChannel.SetPayloadData(payload, isCopy, false);
+        }
+
+        public void SetMeter(CMeter meter)
+        {
+        }
+
+        public void SetAudioPresence(CAudioPresence audioPresence)
+        {
+        }
+
+        public void SetGatePresence(CGatePresence gatePresence)
+        {
+        }
+        #endregion IWPropertyChannel methods
+
+        #region INotifyPropertyChanged
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string name)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
+        }
+        #endregion INotifyPropertyChanged
+    }
+}

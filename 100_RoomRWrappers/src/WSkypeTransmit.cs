@@ -1,0 +1,28 @@
+using System.ComponentModel;
+using RmrProtocol_V10;
+using RoomRWrappers.Helper;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
+
+namespace RoomRWrappers
+{
+    /// <summary>
+    /// Wraps one Skype transmit channel, which the protocol keeps as a VoIP transmit channel.
+    /// </summary>
+    [RmrTypeMap(typeof(CVoipTransmit))]
+    [DisplayName("SkypeTransmit")]
+    public class WSkypeTransmit : WRoutableChannel<CVoipTransmit>
+    {
+        public WSkypeTransmit(CVoipTransmit cVoipTransmit) : base(cVoipTransmit)
+        {
+        }
+
+        public override Common.Utahsystem.RoutableType RoutableType { get { return Common.Utahsystem.RoutableType.SkypeTransmit; } }
+
+        public override EDataType DataType { get { return EDataType.TVoipTransmit; } }
+
+        public CVoipTransmit SkypeTransmit()
+        {
+            return DsChannel;
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System.ComponentModel;
+using RmrProtocol_V10;
+using RoomRWrappers.Helper;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
+
+namespace RoomRWrappers
+{
+    /// <summary>
+    /// Wraps one standard microphone channel.
+    /// </summary>
+    [RmrTypeMap(typeof(CStandardMicrophone))]
+    [DisplayName("StandardMicrophone")]
+    public class WStandardMicrophone : WRoutableChannel<CStandardMicrophone>
+    {
+        public WStandardMicrophone(CStandardMicrophone cStandardMicrophone) : base(cStandardMicrophone)
+        {
+        }
+
+        public override Common.Utahsystem.RoutableType RoutableType { get { return Common.Utahsystem.RoutableType.StandardMicrophone; } }
+
+        public override EDataType DataType { get { return EDataType.TStandardMicrophone; } }
+
+        public CStandardMicrophone StandardMicrophone()
+        {
+            return DsChannel;
+        }
+    }
+}
