@@ -49,14 +49,22 @@ namespace RmrProtocol_V10
         public const int FilterCount = 4;
         public const int BFZoneCount = 8;
 
-        private readonly CGate _Gate = new CGate();
-        private readonly CNoiseCancellation _NoiseCancellation = new CNoiseCancellation();
         private readonly CFilter[] _Filters = Enumerable.Range(0, FilterCount).Select(i => new CFilter { ID = (UInt32)i }).ToArray();
         private readonly CBFZone[] _BFZones = Enumerable.Range(0, BFZoneCount).Select(i => new CBFZone { ID = (UInt32)i }).ToArray();
 
-        public CGate Gate { get { return _Gate; } }
+        /// <summary>
+        /// The gate and the noise cancellation travel in the microphone's payload, so a copy of it
+        /// (a channel template's) keeps their settings.
+        /// </summary>
+        protected override void DeclareProperties()
+        {
+            Child<CGate>("Gate");
+            Child<CNoiseCancellation>("NoiseCancellation");
+        }
 
-        public CNoiseCancellation NoiseCancellation { get { return _NoiseCancellation; } }
+        public CGate Gate { get { return GetChild<CGate>("Gate"); } }
+
+        public CNoiseCancellation NoiseCancellation { get { return GetChild<CNoiseCancellation>("NoiseCancellation"); } }
 
         public CFilter GetFilter(UInt32 index)
         {
@@ -74,9 +82,15 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CDialogMicrophone
     {
-        private readonly CGate _Gate = new CGate();
+        /// <summary>
+        /// The gate travels in the microphone's payload, so a copy of it keeps the gate's settings.
+        /// </summary>
+        protected override void DeclareProperties()
+        {
+            Child<CGate>("Gate");
+        }
 
-        public CGate Gate { get { return _Gate; } }
+        public CGate Gate { get { return GetChild<CGate>("Gate"); } }
     }
 
     /// <summary>

@@ -81,6 +81,20 @@ namespace RoomRWrappers
             // the one it wraps (Name over ChannelName, ID over ModelID), listeners see the name
             // the channel raises.
             RaisePropertyChanged(e.PropertyName);
+            // Gain and mute go to the device as its other blocks' settings do: only while live or
+            // recording, and with a consumer set.
+            if (AllowSendingCommands && (EditMode == EEditMode.MacroRecord || EditMode == EEditMode.Runtime) && CommandConsumer != null)
+            {
+                switch (e.PropertyName)
+                {
+                    case "Gain":
+                        CommandConsumer.SendCommand(SPacketHelpers.PropertyToSPacket(GroupID, GroupName, _dsChannel.LocationID, CInput.Gain_PropertyID, EDataType.Decimal, _dsChannel.Gain));
+                        break;
+                    case "Mute":
+                        CommandConsumer.SendCommand(SPacketHelpers.PropertyToSPacket(GroupID, GroupName, _dsChannel.LocationID, CInput.Mute_PropertyID, EDataType.Byte, _dsChannel.Mute));
+                        break;
+                }
+            }
         }
         #endregion Propagate Notifications
 
