@@ -1,13 +1,8 @@
 using System;
 using System.Linq;
-using WelsaTro;
+using RmrProtocol_V10;
 using Slf;
-using mef = WelsaTro.Constants.EObjectType;
-using tp = WelsaTro.poller.Constants.EResponseType;
-using wis_rb = WelsaTro.CWatchItemStatus;
-using eo = EPATimpProtocol_V3.EObjectType;
-using gen = EPATimpProtocol_V3.general.Constants.EObjectType;
-using en = EPATimpProtocol_V3.general.Constants.ENames;
+using mef = RmrProtocol_V10.Constants.EObjectType;
 using Common;
 
 namespace EPATimp2RoomR_V3
@@ -31,40 +26,40 @@ namespace EPATimp2RoomR_V3
             switch (modelName) // convert model to productID
             {
                 case "Converge Pro 2 48V":
-                    producID = ((uint)WelsaTro.Constants.EMixcoreModels.MMPADC48M16VVT).ToString();
+                    producID = ((uint)RmrProtocol_V10.Constants.EMixcoreModels.MMPADC48M16VVT).ToString();
                     break;
                 case "Converge Pro 2 48T":
-                    producID = ((uint)WelsaTro.Constants.EMixcoreModels.MMPADC48M16TVT).ToString();
+                    producID = ((uint)RmrProtocol_V10.Constants.EMixcoreModels.MMPADC48M16TVT).ToString();
                     break;
                 case "Converge Pro 2 128":
                     producID = 60005u.ToString();
                     break;
                 case "Converge Pro 2 128V":
-                    producID = ((uint)WelsaTro.Constants.EMixcoreModels.MMPADC128M32VVT).ToString();
+                    producID = ((uint)RmrProtocol_V10.Constants.EMixcoreModels.MMPADC128M32VVT).ToString();
                     break;
                 case "Converge Pro 2 128VD":
-                    producID = ((uint)WelsaTro.Constants.EMixcoreModels.MMPADC128M32VV).ToString();
+                    producID = ((uint)RmrProtocol_V10.Constants.EMixcoreModels.MMPADC128M32VV).ToString();
                     break;
                 case "Converge Pro 2 128T":
-                    producID = ((uint)WelsaTro.Constants.EMixcoreModels.MMPADC128M32TVTTT).ToString();
+                    producID = ((uint)RmrProtocol_V10.Constants.EMixcoreModels.MMPADC128M32TVTTT).ToString();
                     break;
                 case "Converge Pro 2 128TD":
-                    producID = ((uint)WelsaTro.Constants.EMixcoreModels.MMPADC128M32TV).ToString();
+                    producID = ((uint)RmrProtocol_V10.Constants.EMixcoreModels.MMPADC128M32TV).ToString();
                     break;
                 case "Converge Pro 2 128D":
-                    producID = ((uint)WelsaTro.Constants.EMixcoreModels.MMPADC128M32).ToString();
+                    producID = ((uint)RmrProtocol_V10.Constants.EMixcoreModels.MMPADC128M32).ToString();
                     break;
                 case "Converge Pro 2 120":
-                    producID = ((uint)WelsaTro.Constants.EMixcoreModels.MMPADC120).ToString();
+                    producID = ((uint)RmrProtocol_V10.Constants.EMixcoreModels.MMPADC120).ToString();
                     break;
                 case "Converge Pro 2 012":
-                    producID = ((uint)WelsaTro.Constants.EMixcoreModels.GSAMPADC12).ToString();
+                    producID = ((uint)RmrProtocol_V10.Constants.EMixcoreModels.GSAMPADC12).ToString();
                     break;
                 case "Converge Pro 2 128SR":
-                    producID = ((uint)WelsaTro.Constants.EMixcoreModels.MMPADC48SR).ToString();
+                    producID = ((uint)RmrProtocol_V10.Constants.EMixcoreModels.MMPADC48SR).ToString();
                     break;
                 case "Converge Pro 2 128SRD":
-                    producID = ((uint)WelsaTro.Constants.EMixcoreModels.MMPADC48SRD).ToString();
+                    producID = ((uint)RmrProtocol_V10.Constants.EMixcoreModels.MMPADC48SRD).ToString();
                     break;
 
             }
@@ -81,7 +76,7 @@ namespace EPATimp2RoomR_V3
         {
             commandNotSupported = false;
             robj.CommandName = eobj.BXCF.BXCF_PV;
-            robj.CommandType = (byte)WelsaTro.poller.Constants.ERunCommands.RUN_COMMAND;
+            robj.CommandType = (byte)RmrProtocol_V10.poller.Constants.ERunCommands.RUN_COMMAND;
             robj.Message = eobj.BXCF.BXCF_MSG;
             return true;
         }
@@ -92,7 +87,7 @@ namespace EPATimp2RoomR_V3
         /// <param name="eobj">a command</param>
         /// <param name="robj">RoomR command to be copied into</param>
         /// <returns></returns>
-        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CCLOCKCmd eobj, ref WelsaTro.CStackDateTimeCmd robj, CVTable vtable, out bool commandNotSupported)
+        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CCLOCKCmd eobj, ref RmrProtocol_V10.CStackDateTimeCmd robj, CVTable vtable, out bool commandNotSupported)
         {
             commandNotSupported = false;
             robj.Message = eobj.CLOCK.CLOCK_MSG;
@@ -118,7 +113,7 @@ namespace EPATimp2RoomR_V3
         /// <param name="eobj">a command</param>
         /// <param name="robj">RoomR command to be copied into</param>
         /// <returns></returns>
-        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CCLRMATRIXCmd eobj, ref WelsaTro.CClearMatrix robj, out bool commandNotSupported)
+        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CCLRMATRIXCmd eobj, ref RmrProtocol_V10.CClearMatrix robj, out bool commandNotSupported)
         {
             commandNotSupported = false;
             robj.Message = eobj.CLRMATRIX.CLRMATRIX_MSG;
@@ -131,7 +126,7 @@ namespace EPATimp2RoomR_V3
         /// <param name="eobj">a command</param>
         /// <param name="robj">RoomR command to be copied into</param>
         /// <returns></returns>
-        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CDELFILECmd eobj, ref WelsaTro.CDeleteFiles robj, out bool commandNotSupported)
+        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CDELFILECmd eobj, ref RmrProtocol_V10.CDeleteFiles robj, out bool commandNotSupported)
         {
             commandNotSupported = false;
             robj.CommandType = MyConvert.ToByte(eobj.DELFILE.DELFILE_FT);
@@ -146,7 +141,7 @@ namespace EPATimp2RoomR_V3
         /// <param name="eobj">DISC command</param>
         /// <param name="robj">RoomR DISCOVERY command to be copied into</param>
         /// <returns></returns>
-        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CDISCCmd eobj, ref WelsaTro.CDiscovery robj, out bool commandNotSupported)
+        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CDISCCmd eobj, ref RmrProtocol_V10.CDiscovery robj, out bool commandNotSupported)
         {
             commandNotSupported = false;
             robj.DiscoveryLevel = MyConvert.ToByte(eobj.DISC.DISC_LEV);
@@ -163,7 +158,7 @@ namespace EPATimp2RoomR_V3
                 case (ushort)EPATimpProtocol_V3.general.Constants.EDiscoveryLevels.DISCOVER_SYSTEM:
                     robj.VirtualDID = eobj.DISC.DISC_PV;
                     d.FamilyID = eobj.DISC.DISC_PV;
-                    d.DeviceType = (ushort)WelsaTro.Constants.EDiscoveryServerTypes.COMMON;
+                    d.DeviceType = (ushort)RmrProtocol_V10.Constants.EDiscoveryServerTypes.COMMON;
                     break;
                 case (ushort)EPATimpProtocol_V3.general.Constants.EDiscoveryLevels.HARDWARE_DEVICE_TYPES:
                     // DISC_PV must hold at least seven comma-separated fields in the order serial,
@@ -197,7 +192,7 @@ namespace EPATimp2RoomR_V3
         /// <param name="eobj">DNLOAD command</param>
         /// <param name="robj">RoomR FIRMWARE_UPDATE command to be copied into</param>
         /// <returns></returns>
-        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CDNLOADCmd eobj, ref WelsaTro.CFirmwareUpdate robj, out bool commandNotSupported)
+        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CDNLOADCmd eobj, ref RmrProtocol_V10.CFirmwareUpdate robj, out bool commandNotSupported)
         {
             commandNotSupported = false;
             robj.FirmwareType = MyConvert.ToUInt16(eobj.DNLOAD.DNLOAD_FT);
@@ -212,7 +207,7 @@ namespace EPATimp2RoomR_V3
         /// <param name="eobj">DNLOAD command</param>
         /// <param name="robj">RoomR GET_LIVE_VALUES command to be copied into</param>
         /// <returns></returns>
-        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CDNLOADCmd eobj, ref WelsaTro.CGetLiveValues robj, out bool commandNotSupported)
+        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CDNLOADCmd eobj, ref RmrProtocol_V10.CGetLiveValues robj, out bool commandNotSupported)
         {
             commandNotSupported = false;
             robj.Message = eobj.DNLOAD.DNLOAD_MSG;
@@ -226,7 +221,7 @@ namespace EPATimp2RoomR_V3
         /// <param name="eobj">DNLOAD command</param>
         /// <param name="robj">RoomR CLog command to be copied into</param>
         /// <returns></returns>
-        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CDNLOADCmd eobj, ref WelsaTro.CGetLog robj, out bool commandNotSupported)
+        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CDNLOADCmd eobj, ref RmrProtocol_V10.CGetLog robj, out bool commandNotSupported)
         {
             commandNotSupported = false;
             robj.Message = eobj.DNLOAD.DNLOAD_MSG;
@@ -240,7 +235,7 @@ namespace EPATimp2RoomR_V3
         /// <param name="eobj">DNLOAD command</param>
         /// <param name="robj">RoomR SET_SYSTEM_FILE command to be copied into. (this command is configured to stop a dante master being copied during a restore)</param>
         /// <returns></returns>
-        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CDNLOADCmd eobj, ref WelsaTro.CSetSystemFileCmd robj, out bool commandNotSupported)
+        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CDNLOADCmd eobj, ref RmrProtocol_V10.CSetSystemFileCmd robj, out bool commandNotSupported)
         {
             commandNotSupported = false;
             robj.BinaryFilename = eobj.DNLOAD.DNLOAD_PV;
@@ -254,7 +249,7 @@ namespace EPATimp2RoomR_V3
         /// <param name="eobj">DNLOAD command</param>
         /// <param name="robj">RoomR TRANSFER_FILE command to be copied into</param>
         /// <returns></returns>
-        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CDNLOADCmd eobj, ref WelsaTro.CTransferFile robj, out bool commandNotSupported)
+        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CDNLOADCmd eobj, ref RmrProtocol_V10.CTransferFile robj, out bool commandNotSupported)
         {
             commandNotSupported = false;
             robj.Name = eobj.DNLOAD.DNLOAD_PV;
@@ -269,10 +264,10 @@ namespace EPATimp2RoomR_V3
         /// <param name="eobj">EPA EBUSSATU command</param>
         /// <param name="robj">RoomR RUN_COMMAND command to be copied into</param>
         /// <returns></returns>
-        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CEBUSSATUCmd eobj, ref WelsaTro.CRunCommand robj, out bool commandNotSupported)
+        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CEBUSSATUCmd eobj, ref RmrProtocol_V10.CRunCommand robj, out bool commandNotSupported)
         {
             commandNotSupported = false;
-            robj.CommandType = (byte)WelsaTro.poller.Constants.ERunCommands.GET_SET_RESOURCE;
+            robj.CommandType = (byte)RmrProtocol_V10.poller.Constants.ERunCommands.GET_SET_RESOURCE;
             robj.Message = eobj.EBUSSATU.EBUSSATU_MSG;
             return true;
         }
@@ -283,7 +278,7 @@ namespace EPATimp2RoomR_V3
         /// <param name="eobj">EP command</param>
         /// <param name="robj">RoomR SET_VALUE command to be copied into</param>
         /// <returns></returns>
-        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CEPCmd eobj, ref WelsaTro.CSetValue robj, CVTable vtable, out bool commandNotSupported)
+        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CEPCmd eobj, ref RmrProtocol_V10.CSetValue robj, CVTable vtable, out bool commandNotSupported)
         {
             commandNotSupported = false;
             bool isName = false;
@@ -334,14 +329,14 @@ namespace EPATimp2RoomR_V3
                 commandNotSupported = true;
                 return false;
             }
-            if (robj.PropertyID == (uint)WelsaTro.Constants.EProperties.AEC_COARSE_GAIN)
+            if (robj.PropertyID == (uint)RmrProtocol_V10.Constants.EProperties.AEC_COARSE_GAIN)
             {
                 byte coarseGain = E2RCommon.GetCoarseGainFromRoomR(MyConvert.ToByte(eobj.EP.EP_PV));
                 byte[] valueArray = E2RCommon.GetValueArrayFromString(coarseGain.ToString(), robj.PropertyTypeID);
                 robj.ValueArrayLength = (uint)valueArray.Length;
                 robj.ValueArray = valueArray;
             }
-            else if (robj.PropertyID == (uint)WelsaTro.Constants.EOverriddenProperties.AEC_REFERENCE || robj.PropertyID == (uint)WelsaTro.Constants.EOverriddenProperties.AAP_REFERENCE) // convert AEC and AAP refs to Y-N checkboxes...
+            else if (robj.PropertyID == (uint)RmrProtocol_V10.Constants.EOverriddenProperties.AEC_REFERENCE || robj.PropertyID == (uint)RmrProtocol_V10.Constants.EOverriddenProperties.AAP_REFERENCE) // convert AEC and AAP refs to Y-N checkboxes...
             {
                 // The EPA value "1" turns the reference on. In that case the Dante logical channel
                 // found in the configuration is sent as the value. Any other value sends 0.
@@ -386,19 +381,19 @@ namespace EPATimp2RoomR_V3
             CIDNode node = locationID.IDNode[locationID.Count - 1];
             if (node.Type == (uint)mef.T_AEC_DANTE_RX_CFG || node.Type == (uint)mef.T_AAP_DANTE_TX_CFG)
             {
-                foreach (WelsaTro.CPhysicalRoom c in Kernel.PhysicalRooms)
+                foreach (RmrProtocol_V10.CPhysicalRoom c in Kernel.PhysicalRooms)
                 {
                     // ObjectID is zero-based here, while GetLogicalChannel receives it as
                     // node.ObjectID + 1. Every physical room is searched, and a later match
                     // overwrites an earlier one through the ref argument.
-                    E2RCommon.GetLogicalChannel(locationID.IDNode[0].ObjectID, node.ObjectID + 1, WelsaTro.Constants.EDataType.DAUDIO_AEC_VALUES, ref systemNumberOfAECRemoteChan, c);
+                    E2RCommon.GetLogicalChannel(locationID.IDNode[0].ObjectID, node.ObjectID + 1, RmrProtocol_V10.Constants.EDataType.DAUDIO_AEC_VALUES, ref systemNumberOfAECRemoteChan, c);
                 }
             }
             else if (locationID.IDNode[locationID.Count - 1].Type == (uint)mef.T_DUMMY_MATRIX_OUTPUT_CFG)
             {
-                foreach (WelsaTro.CPhysicalRoom c1 in Kernel.PhysicalRooms)
+                foreach (RmrProtocol_V10.CPhysicalRoom c1 in Kernel.PhysicalRooms)
                 {
-                    E2RCommon.GetLogicalChannel(locationID.IDNode[0].ObjectID, node.ObjectID + 1, WelsaTro.Constants.EDataType.DMATRIX_IN, ref systemNumberOfAECRemoteChan, c1);
+                    E2RCommon.GetLogicalChannel(locationID.IDNode[0].ObjectID, node.ObjectID + 1, RmrProtocol_V10.Constants.EDataType.DMATRIX_IN, ref systemNumberOfAECRemoteChan, c1);
                 }
             }
             // Returns 0 when the node type is neither a Dante config type nor a dummy matrix
@@ -412,7 +407,7 @@ namespace EPATimp2RoomR_V3
         /// <param name="eobj">EP command</param>
         /// <param name="robj">RoomR MATRIX_COMMAND command to be copied into</param>
         /// <returns></returns>
-        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CEPCmd eobj, ref WelsaTro.CMatrixCmd robj, CVTable vtable, out bool commandNotSupported)
+        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CEPCmd eobj, ref RmrProtocol_V10.CMatrixCmd robj, CVTable vtable, out bool commandNotSupported)
         {
             commandNotSupported = false;
             // This method does not check channelData for null, unlike the SetValue overload. An
@@ -420,7 +415,7 @@ namespace EPATimp2RoomR_V3
             Tuple<byte, ushort, ushort> channelData = E2RCommon.GetEPDataFromSystemNumbering(eobj.EP.EP_EPT, eobj.EP.EP_EPN);
             robj.OutputRefCpt.InputRoutableType = (short)E2RCommon.ConvertEObjectToRoutableType(E2RCommon.GetRoomrChannelTypeFromEPA(channelData.Item2), false);
             robj.OutputRefCpt.InputChannelID = E2RCommon.GetRoomrLogicalChannelFromEPA(channelData.Item1, (uint)robj.OutputRefCpt.InputRoutableType, MyConvert.ToUInt32(channelData.Item3), Kernel);
-            robj.OutputRefCpt.OutputRefCrosspointType = (ushort)WelsaTro.Constants.EModels.DOUTPUT_REF_CPT;
+            robj.OutputRefCpt.OutputRefCrosspointType = (ushort)RmrProtocol_V10.Constants.EModels.DOUTPUT_REF_CPT;
             // Route is cleared only for a value of exactly "0". Any other value routes, and that
             // value is then matched as a virtual alias against the live outputs, speakers and
             // virtual references in that order.
@@ -452,7 +447,7 @@ namespace EPATimp2RoomR_V3
                             //protocolPrim,ID is Family id, first Aux is VDID, second Aux is 0 for family lookup, 1 for VDID lookup
                             CLocationID locationID = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, channelDat.Item1, channelDat.Item2, channelDat.Item3, 0, 0);
 
-                            foreach (WelsaTro.CPhysicalRoom p in Kernel.PhysicalRooms)
+                            foreach (RmrProtocol_V10.CPhysicalRoom p in Kernel.PhysicalRooms)
                             {
                                 foreach (CSubroom s in p.Subrooms)
                                 {
@@ -486,7 +481,7 @@ namespace EPATimp2RoomR_V3
                             //protocolPrim,ID is Family id, first Aux is VDID, second Aux is 0 for family lookup, 1 for VDID lookup
                             CLocationID locationID = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, channelDat.Item1, channelDat.Item2, channelDat.Item3, 0, 0);
 
-                            foreach (WelsaTro.CPhysicalRoom p in Kernel.PhysicalRooms)
+                            foreach (RmrProtocol_V10.CPhysicalRoom p in Kernel.PhysicalRooms)
                             {
                                 foreach (CSubroom s in p.Subrooms)
                                 {
@@ -515,14 +510,14 @@ namespace EPATimp2RoomR_V3
                         virAlias = o.TIMP013VirtualReferenceEBUSS.EBUSS_REF_CHAN;
                         if (virAlias.ToString() == eobj.EP.EP_PV)
                         {
-                            foreach (WelsaTro.CPhysicalRoom p in Kernel.PhysicalRooms)
+                            foreach (RmrProtocol_V10.CPhysicalRoom p in Kernel.PhysicalRooms)
                             {
                                 foreach (CSubroom s in p.Subrooms)
                                 {
                                     foreach (COutputRefCustomProps outputRefProps in ((CConfig)s.AudioConfigurations[0]).OutputRefCustomPropsArray)
                                     {
                                         //protocolPrim 16 is SOURCE_NET.
-                                        decimal ebussAlias = E2RCommon.GetSystemNumbering(E2RCommon.GetFwDidFromModelID(outputRefProps.LocationID.IDNode[0].ObjectID, Kernel), (uint)WelsaTro.Constants.EProtocolPrimitives.SOURCE_NET, outputRefProps.LocationID.IDNode[1].ObjectID + 1);
+                                        decimal ebussAlias = E2RCommon.GetSystemNumbering(E2RCommon.GetFwDidFromModelID(outputRefProps.LocationID.IDNode[0].ObjectID, Kernel), (uint)RmrProtocol_V10.Constants.EProtocolPrimitives.SOURCE_NET, outputRefProps.LocationID.IDNode[1].ObjectID + 1);
                                         if (o.ID == ebussAlias)
                                         {
                                             robj.OutputRefCpt.OutputRefPropsLocID = outputRefProps.LocationID;
@@ -549,11 +544,11 @@ namespace EPATimp2RoomR_V3
         /// <param name="eobj"></param>
         /// <param name="robj"></param>
         /// <returns></returns>
-        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CEPCFCmd eobj, ref WelsaTro.CRunCommand robj, out bool commandNotSupported)
+        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CEPCFCmd eobj, ref RmrProtocol_V10.CRunCommand robj, out bool commandNotSupported)
         {
             commandNotSupported = false;
             robj.CommandName = eobj.EPCF.EPCF_PV;
-            robj.CommandType = (byte)WelsaTro.poller.Constants.ERunCommands.RECALL_PRESET;
+            robj.CommandType = (byte)RmrProtocol_V10.poller.Constants.ERunCommands.RECALL_PRESET;
             robj.Message = eobj.EPCF.EPCF_MSG;
             return true;
         }
@@ -564,7 +559,7 @@ namespace EPATimp2RoomR_V3
         /// <param name="eobj">EPR command</param>
         /// <param name="robj">RoomR SET_RELATIVE_VALUE command to be copied into</param>
         /// <returns></returns>
-        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CEPRCmd eobj, ref WelsaTro.CSetRelativeValue robj, CVTable vtable, out bool commandNotSupported)
+        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CEPRCmd eobj, ref RmrProtocol_V10.CSetRelativeValue robj, CVTable vtable, out bool commandNotSupported)
         {
             commandNotSupported = false;
             Tuple<byte, ushort, ushort> channelData = E2RCommon.GetEPDataFromSystemNumbering(eobj.EPR.EPR_EPT, eobj.EPR.EPR_EPN);
@@ -598,7 +593,7 @@ namespace EPATimp2RoomR_V3
         /// <param name="eobj"></param>
         /// <param name="robj"></param>
         /// <returns></returns>
-        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CFACTORYDEFAULTCmd eobj, ref WelsaTro.CSystemDefault robj, out bool commandNotSupported)
+        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CFACTORYDEFAULTCmd eobj, ref RmrProtocol_V10.CSystemDefault robj, out bool commandNotSupported)
         {
             commandNotSupported = false;
             robj.Message = eobj.FACTORYDEFAULT.FACTORYDEFAULT_MSG;
@@ -611,7 +606,7 @@ namespace EPATimp2RoomR_V3
         /// <param name="eobj">FBE command</param>
         /// <param name="robj">RoomR feedback control command to be copied into</param>
         /// <returns></returns>
-        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CFBECmd eobj, ref WelsaTro.CFeedbackControl robj, CVTable vtable, out bool commandNotSupported)
+        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CFBECmd eobj, ref RmrProtocol_V10.CFeedbackControl robj, CVTable vtable, out bool commandNotSupported)
         {
             bool retVal = true;
             commandNotSupported = false;
@@ -682,7 +677,7 @@ namespace EPATimp2RoomR_V3
         /// <param name="eobj">FBE command</param>
         /// <param name="robj">RoomR SET_VALUE command to be copied into</param>
         /// <returns></returns>
-        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CFBECmd eobj, ref WelsaTro.CSetValue robj, CVTable vtable, out bool commandNotSupported)
+        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CFBECmd eobj, ref RmrProtocol_V10.CSetValue robj, CVTable vtable, out bool commandNotSupported)
         {
             commandNotSupported = false;
             robj.Message = eobj.FBE.FBE_MSG;
@@ -721,28 +716,28 @@ namespace EPATimp2RoomR_V3
             {
                 case 7:
                     // target frequency
-                    robj.PropertyID = (uint)WelsaTro.Constants.EProperties.FILTER_FREQUENCY;
-                    E2RCommon.ThrowNotImplementedException("CopyEPACmdToRoomRCmd(feedback)", string.Format("translating feedback property {0}", (WelsaTro.Constants.EProperties.FILTER_FREQUENCY).ToString()), LogLevel.Debug);
+                    robj.PropertyID = (uint)RmrProtocol_V10.Constants.EProperties.FILTER_FREQUENCY;
+                    E2RCommon.ThrowNotImplementedException("CopyEPACmdToRoomRCmd(feedback)", string.Format("translating feedback property {0}", (RmrProtocol_V10.Constants.EProperties.FILTER_FREQUENCY).ToString()), LogLevel.Debug);
                     break;
                 case 8:
                     // minimum Q
-                    robj.PropertyID = (uint)WelsaTro.Constants.EOverriddenProperties.FILTER_MINIMUM_Q;
-                    E2RCommon.ThrowNotImplementedException("CopyEPACmdToRoomRCmd(feedback)", string.Format("translating feedback property {0}", (WelsaTro.Constants.EOverriddenProperties.FILTER_MINIMUM_Q).ToString()), LogLevel.Debug);
+                    robj.PropertyID = (uint)RmrProtocol_V10.Constants.EOverriddenProperties.FILTER_MINIMUM_Q;
+                    E2RCommon.ThrowNotImplementedException("CopyEPACmdToRoomRCmd(feedback)", string.Format("translating feedback property {0}", (RmrProtocol_V10.Constants.EOverriddenProperties.FILTER_MINIMUM_Q).ToString()), LogLevel.Debug);
                     break;
                 case 9:
                     // maximum Q
-                    robj.PropertyID = (uint)WelsaTro.Constants.EOverriddenProperties.FILTER_MAXIMUM_Q;
-                    E2RCommon.ThrowNotImplementedException("CopyEPACmdToRoomRCmd(feedback)", string.Format("translating feedback property {0}", (WelsaTro.Constants.EOverriddenProperties.FILTER_MAXIMUM_Q).ToString()), LogLevel.Debug);
+                    robj.PropertyID = (uint)RmrProtocol_V10.Constants.EOverriddenProperties.FILTER_MAXIMUM_Q;
+                    E2RCommon.ThrowNotImplementedException("CopyEPACmdToRoomRCmd(feedback)", string.Format("translating feedback property {0}", (RmrProtocol_V10.Constants.EOverriddenProperties.FILTER_MAXIMUM_Q).ToString()), LogLevel.Debug);
                     break;
                 case 10:
                     // maximum gain reduction
-                    robj.PropertyID = (uint)WelsaTro.Constants.EOverriddenProperties.FILTER_MAXIMUM_GAIN_REDUCTION;
-                    E2RCommon.ThrowNotImplementedException("CopyEPACmdToRoomRCmd(feedback)", string.Format("translating feedback property {0}", (WelsaTro.Constants.EOverriddenProperties.FILTER_MAXIMUM_GAIN_REDUCTION).ToString()), LogLevel.Debug);
+                    robj.PropertyID = (uint)RmrProtocol_V10.Constants.EOverriddenProperties.FILTER_MAXIMUM_GAIN_REDUCTION;
+                    E2RCommon.ThrowNotImplementedException("CopyEPACmdToRoomRCmd(feedback)", string.Format("translating feedback property {0}", (RmrProtocol_V10.Constants.EOverriddenProperties.FILTER_MAXIMUM_GAIN_REDUCTION).ToString()), LogLevel.Debug);
                     break;
                 case 11:
                     //filter count in this group
-                    robj.PropertyID = (uint)WelsaTro.Constants.EOverriddenProperties.FILTER_DETECTED_COUNT;
-                    E2RCommon.ThrowNotImplementedException("CopyEPACmdToRoomRCmd(feedback)", string.Format("translating feedback property {0}", (WelsaTro.Constants.EOverriddenProperties.FILTER_DETECTED_COUNT).ToString()), LogLevel.Debug);
+                    robj.PropertyID = (uint)RmrProtocol_V10.Constants.EOverriddenProperties.FILTER_DETECTED_COUNT;
+                    E2RCommon.ThrowNotImplementedException("CopyEPACmdToRoomRCmd(feedback)", string.Format("translating feedback property {0}", (RmrProtocol_V10.Constants.EOverriddenProperties.FILTER_DETECTED_COUNT).ToString()), LogLevel.Debug);
                     break;
             }
 
@@ -779,7 +774,7 @@ namespace EPATimp2RoomR_V3
                     notch.Index = MyConvert.ToByte(nodeInfo[0]);
                     notch.FixedNode = nodeInfo[1] == "F" ? true : false;
                     notch.Filter.Enable = 1;
-                    notch.Filter.FilterType = (byte)WelsaTro.Constants.EFilterTypes.PARAMETRIC_FILTER;
+                    notch.Filter.FilterType = (byte)RmrProtocol_V10.Constants.EFilterTypes.PARAMETRIC_FILTER;
                     notch.Filter.ID = (uint)notch.Index;
                     // Each notch filter inherits the parent feedback location nodes, and its ID
                     // equals its index.
@@ -822,7 +817,7 @@ namespace EPATimp2RoomR_V3
         /// <param name="eobj">FILTER command</param>
         /// <param name="robj">RoomR CROSSOVER_FILTER command to be copied into</param>
         /// <returns></returns>
-        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CFILTERCmd eobj, ref WelsaTro.CCrossoverFilterCmd robj, CVTable vtable, out bool commandNotSupported)
+        private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CFILTERCmd eobj, ref RmrProtocol_V10.CCrossoverFilterCmd robj, CVTable vtable, out bool commandNotSupported)
         {
             commandNotSupported = false;
             //convert group name to ID as well.

@@ -1,7 +1,8 @@
-using WelsaTro;
-using WelsaTro.Constants;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using System;
-using static WelsaTro.Constants.EDataType;
+using static RmrProtocol_V10.Constants.EDataType;
 
 namespace EPATimp2RoomR_V3
 {

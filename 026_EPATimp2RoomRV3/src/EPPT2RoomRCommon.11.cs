@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
-using WelsaTro;
-using RPC = WelsaTro.Constants;
+using RmrProtocol_V10;
+using RPC = RmrProtocol_V10.Constants;
 using Slf;
 
 namespace EPATimp2RoomR_V3
@@ -752,7 +752,7 @@ namespace EPATimp2RoomR_V3
                 case RPC.EDataType.UINT4:
                     valueArray = BitConverter.GetBytes(MyConvert.ToUInt32(val));
                     break;
-                case RPC.EDataType.UINT8:
+                case RPC.EDataType.UInt_64:
                     valueArray = BitConverter.GetBytes(MyConvert.ToUInt64(val));
                     break;
                 case RPC.EDataType.INT2:
@@ -761,7 +761,7 @@ namespace EPATimp2RoomR_V3
                 case RPC.EDataType.INT4:
                     valueArray = BitConverter.GetBytes(MyConvert.ToInt32(val));
                     break;
-                case RPC.EDataType.INT8:
+                case RPC.EDataType.Int_64:
                     valueArray = BitConverter.GetBytes(MyConvert.ToInt64(val));
                     break;
                 case RPC.EDataType.FLOAT4:
@@ -806,7 +806,7 @@ namespace EPATimp2RoomR_V3
                 case RPC.EDataType.UINT4:
                     val = (BitConverter.ToUInt32(valueArray, 0)).ToString(new CultureInfo("en-US"));
                     break;
-                case RPC.EDataType.UINT8:
+                case RPC.EDataType.UInt_64:
                     val = (BitConverter.ToUInt64(valueArray, 0)).ToString(new CultureInfo("en-US"));
                     break;
                 case RPC.EDataType.INT2:
@@ -815,7 +815,7 @@ namespace EPATimp2RoomR_V3
                 case RPC.EDataType.INT4:
                     val = (BitConverter.ToInt32(valueArray, 0)).ToString(new CultureInfo("en-US"));
                     break;
-                case RPC.EDataType.INT8:
+                case RPC.EDataType.Int_64:
                     val = (BitConverter.ToInt64(valueArray, 0)).ToString(new CultureInfo("en-US"));
                     break;
                 case RPC.EDataType.FLOAT4:

@@ -4,7 +4,7 @@ using System.ComponentModel;
 
 namespace EPATimp2RoomR_V3
 {
-    public class EPPT2RoomRCommon
+    public partial class EPPT2RoomRCommon
     {
         /// <summary>
         /// The value is an index from 0; the speed exists only in the Description, so Baud_115200
@@ -83,6 +83,30 @@ namespace EPATimp2RoomR_V3
             Dante_Tx = 26,
             Box = 100,
             Stack = 101,
+            // The endpoint types under the names of the device's module types, which the text
+            // mapping keys its blocks by: each is the endpoint whose blocks it lists.
+            eEPMT_TIA = Microphone,
+            eEPMT_M1 = Input_Line,
+            eEPMT_PHONE = Telco_Rx,
+            eEPMT_TOA = Telco_Tx,
+            eEPMT_RX = VoIP_Rx,
+            eEPMT_VOL = VoIP_Tx,
+            eEPMT_TO = Output_Line,
+            eEPMT_VOU = Speaker,
+            eEPMT_TOD = Processing,
+            eEPMT_MAS = Fader,
+            eEPMT_E6 = Beamforming_Mic,
+            eEPMT_RXA = USB_Rx,
+            eEPMT_SPKA = USB_Tx,
+            eEPMT_SPK = Virtual_Reference,
+            eEPMT_M2 = AEC_Reference,
+            eEPMT_SIP = User_Agent,
+            eEPMT_PIN = GPIO,
+            eEPMT_TID = SR_Microphone,
+            eEPMT_RXD = Dante_Rx,
+            eEPMT_SPKD = Dante_Tx,
+            eEPMT_DOM = Box,
+            eEPMT_MDM = Stack,
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
-using WelsaTro;
-using SLF;
+using RmrProtocol_V10;
 using System;
 using Common;
 

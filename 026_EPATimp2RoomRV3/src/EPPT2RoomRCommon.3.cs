@@ -1,5 +1,6 @@
-using WelsaTro.Constants;
-using Common.Utahsystem;
+using static RmrProtocol_V10.Constants;
+using static Common.Utahsystem;
+using LogicalComponentType = Common.Utahsystem.ELogicalComponentType;
 
 namespace EPATimp2RoomR_V3
 {

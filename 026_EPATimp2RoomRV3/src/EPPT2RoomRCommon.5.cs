@@ -1,6 +1,5 @@
 using EPATimpProtocol_V3;
-using WelsaTro;
-using SLF;
+using RmrProtocol_V10;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,8 +1,6 @@
 using System;
 using System.Globalization;
-using WelsaTro;
-using RmrproObjectModel_V9;
-using Common.FactoryDesign;
+using RmrProtocol_V10;
 
 namespace EPATimp2RoomR_V3
 {
@@ -19,9 +17,9 @@ namespace EPATimp2RoomR_V3
     {
       string groupName = string.Empty;
 
-      if (robj.MatrixCmdType == Constants.EMatrixCommands.EChangeCrosspoint)
+      if (robj.MatrixCmdType == (byte)Constants.EMatrixCommands.EChangeCrosspoint)
       {
-        WelsaTro.CCrosspoint xpoint = new WelsaTro.CCrosspoint(robj.Crosspoint);
+        RmrProtocol_V10.CCrosspoint xpoint = new RmrProtocol_V10.CCrosspoint(robj.Crosspoint);
 
         if (robj.InputGroupName == string.Empty)
         {
@@ -105,7 +103,7 @@ namespace EPATimp2RoomR_V3
       {
         // This path starts a fresh crosspoint carrying only the input side of the output
         // reference. The output side is always the virtual reference connector.
-        WelsaTro.CCrosspoint xpoint = new WelsaTro.CCrosspoint();
+        RmrProtocol_V10.CCrosspoint xpoint = new RmrProtocol_V10.CCrosspoint();
 
         xpoint.InputChannelID = robj.OutputRefCpt.InputChannelID;
         xpoint.InputRoutableType = (uint)robj.OutputRefCpt.InputRoutableType;
@@ -256,7 +254,7 @@ namespace EPATimp2RoomR_V3
       }
 
       string groupName = string.Empty;
-      WelsaTro.CCrosspoint xpoint = new WelsaTro.CCrosspoint();
+      RmrProtocol_V10.CCrosspoint xpoint = new RmrProtocol_V10.CCrosspoint();
       xpoint.InputChannelID = robj.OutputRefCpt.InputChannelID;
       xpoint.InputRoutableType = (uint)robj.OutputRefCpt.InputRoutableType;
 

@@ -1,10 +1,11 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using WelsaTro;
-using WelsaTro.Constants;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using EPATimpProtocol_V3;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Slf;
 
 namespace EPATimp2RoomR_V3
@@ -99,7 +100,7 @@ namespace EPATimp2RoomR_V3
                 else
                     eobj.EP.EP_PV = (string)C1Packet.BytesToObject((EDataType)robj.PropertyTypeID, robj.ValueArray);
             }
-            else if (robj.PropertyTypeID == (uint)WelsaTro.Constants.EDataType.CString)
+            else if (robj.PropertyTypeID == (uint)RmrProtocol_V10.Constants.EDataType.CString)
                 eobj.EP.EP_PV = MyConvert.ToString(C1Packet.BytesToObject((EDataType)robj.PropertyTypeID, robj.ValueArray));
             else if (robj.ValueArray.Length <= 1)
                 eobj.EP.EP_PV = robj.ValueArray[0].ToString(new System.Globalization.CultureInfo("en-US"));
@@ -298,7 +299,7 @@ namespace EPATimp2RoomR_V3
             {
                 // Time is in seconds: seconds × 1000 gives milliseconds, × TicksPerMillisecond
                 // gives ticks from 0001-01-01. For example, 1 second becomes 10,000,000 ticks.
-                DateTime t = new DateTime(robj.Time * TimeSpan.TicksPerMillisecond * 1000);
+                DateTime t = new DateTime((long)(robj.Time * TimeSpan.TicksPerMillisecond * 1000));
 
                 eobj.CLOCK.CLOCK_DAY = MyFormat("{0}", t.Day); 
                 eobj.CLOCK.CLOCK_DAYL = AdjustStringLength(eobj.CLOCK.CLOCK_DAY.Length);

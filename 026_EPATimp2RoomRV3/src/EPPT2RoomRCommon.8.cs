@@ -1,9 +1,10 @@
 using System;
-using WelsaTro.Constants;
-using WelsaTro;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
+using RmrProtocol_V10;
 using EPATimp2RoomR_V3;
 using EPATimpProtocol_V3;
-using WelsaTro;
+using RmrProtocol_V10;
 using Slf;
 
 namespace EPATimp2RoomR_V3

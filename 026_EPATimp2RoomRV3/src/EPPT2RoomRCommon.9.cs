@@ -1,11 +1,11 @@
 using System;
 using System.Linq;
 
-using WelsaTro;
+using RmrProtocol_V10;
 
-using EDataType = WelsaTro.Constants.EDataType;
-using EProperties = WelsaTro.Constants.EProperties;
-using EOverriddenProperties = WelsaTro.Constants.EOverriddenProperties;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
+using EProperties = RmrProtocol_V10.Constants.EProperties;
+using EOverriddenProperties = RmrProtocol_V10.Constants.EOverriddenProperties;
 
 namespace EPATimp2RoomR_V3
 {
@@ -17,9 +17,9 @@ namespace EPATimp2RoomR_V3
         /// system channel number, and name receives the matched channel's name. objectType is read
         /// from cp before any field is rewritten.
         /// </summary>
-        internal void GetPhysicalIdsInput(WelsaTro.CPhysicalRoom room, ref WelsaTro.CCrosspoint cp, WelsaTro.CKernel kernel, ref string name)
+        internal void GetPhysicalIdsInput(RmrProtocol_V10.CPhysicalRoom room, ref RmrProtocol_V10.CCrosspoint cp, RmrProtocol_V10.CKernel kernel, ref string name)
         {
-            WelsaTro.Constants.EDataType objectType = this.ConvertRoutableTypeToEObject(cp.InputRoutableType);
+            RmrProtocol_V10.Constants.EDataType objectType = this.ConvertRoutableTypeToEObject(cp.InputRoutableType);
             UInt32 channelNumber = 0;
             UInt32 fwDid = 0;
             bool found = false;
@@ -27,7 +27,7 @@ namespace EPATimp2RoomR_V3
             {
                 switch (objectType)
                 {
-                    case WelsaTro.Constants.EDataType.Microphone:
+                    case RmrProtocol_V10.Constants.EDataType.Microphone:
                         // Only the first audio configuration of each subroom is searched.
                         foreach (CMicrophone mic in ((CConfig)subroom.AudioConfigurations[0]).Microphones)
                         {
@@ -46,7 +46,7 @@ namespace EPATimp2RoomR_V3
                             }
                         }
                         break;
-                    case WelsaTro.Constants.EDataType.StandardMicrophone:
+                    case RmrProtocol_V10.Constants.EDataType.StandardMicrophone:
                         foreach (CStandardMicrophone smic in ((CConfig)subroom.AudioConfigurations[0]).StandardMicrophone)
                         {
                             if (smic.ModelID == cp.InputChannelID)
@@ -59,7 +59,7 @@ namespace EPATimp2RoomR_V3
                             }
                         }
                         break;
-                    case WelsaTro.Constants.EDataType.Fader:
+                    case RmrProtocol_V10.Constants.EDataType.Fader:
                         foreach (CFader fader in ((CConfig)subroom.AudioConfigurations[0]).Faders)
                         {
                             if (fader.ModelID == cp.InputChannelID)
@@ -72,7 +72,7 @@ namespace EPATimp2RoomR_V3
                             }
                         }
                         break;
-                    case WelsaTro.Constants.EDataType.ProcBlock:
+                    case RmrProtocol_V10.Constants.EDataType.ProcBlock:
                         foreach (CProcBlock pb in ((CConfig)subroom.AudioConfigurations[0]).ProcBlocks)
                         {
                             if (pb.ModelID == cp.InputChannelID)
@@ -85,7 +85,7 @@ namespace EPATimp2RoomR_V3
                             }
                         }
                         break;
-                    case WelsaTro.Constants.EDataType.TelcoReceive:
+                    case RmrProtocol_V10.Constants.EDataType.TelcoReceive:
                         foreach (CTelcoReceive teleRx in ((CConfig)subroom.AudioConfigurations[0]).TelcoReceives)
                         {
                             if (teleRx.ModelID == cp.InputChannelID)
@@ -98,7 +98,7 @@ namespace EPATimp2RoomR_V3
                             }
                         }
                         break;
-                    case WelsaTro.Constants.EDataType.VoipReceive:
+                    case RmrProtocol_V10.Constants.EDataType.VoipReceive:
                         foreach (CVoipReceive voipRx in ((CConfig)subroom.AudioConfigurations[0]).VoipReceives)
                         {
                             if (voipRx.ModelID == cp.InputChannelID)
@@ -111,7 +111,7 @@ namespace EPATimp2RoomR_V3
                             }
                         }
                         break;
-                    case WelsaTro.Constants.EDataType.UsbReceive:
+                    case RmrProtocol_V10.Constants.EDataType.UsbReceive:
                         foreach (CUsbReceive usbRx in ((CConfig)subroom.AudioConfigurations[0]).UsbReceives)
                         {
                             if (usbRx.ModelID == cp.InputChannelID)
@@ -126,8 +126,8 @@ namespace EPATimp2RoomR_V3
                         break;
                     // Both beamforming enum values are looked up in the same beamforming
                     // microphone list.
-                    case WelsaTro.Constants.EDataType.BeamFormingMicrophone:
-                    case WelsaTro.Constants.EDataType.FormingMicrophone:
+                    case RmrProtocol_V10.Constants.EDataType.BeamFormingMicrophone:
+                    case RmrProtocol_V10.Constants.EDataType.FormingMicrophone:
                         foreach (CBeamFormingMicrophone beamMic in ((CConfig)subroom.AudioConfigurations[0]).BeamFormingMicrophones)
                         {
                             if (beamMic.ModelID == cp.InputChannelID)
@@ -140,7 +140,7 @@ namespace EPATimp2RoomR_V3
                             }
                         }
                         break;
-                    case WelsaTro.Constants.EDataType.DanteInput:
+                    case RmrProtocol_V10.Constants.EDataType.DanteInput:
                         foreach (CDanteInput dan in ((CConfig)subroom.AudioConfigurations[0]).DanteInput)
                         {
                             if (dan.ModelID == cp.InputChannelID)
@@ -183,9 +183,9 @@ namespace EPATimp2RoomR_V3
         /// rules. Fader and ProcBlock appear in both methods because either can sit at either end
         /// of a crosspoint.
         /// </summary>
-        internal void GetPhysicalIdsOutput(WelsaTro.CPhysicalRoom room, ref WelsaTro.CCrosspoint cp, WelsaTro.CKernel kernel, ref string name)
+        internal void GetPhysicalIdsOutput(RmrProtocol_V10.CPhysicalRoom room, ref RmrProtocol_V10.CCrosspoint cp, RmrProtocol_V10.CKernel kernel, ref string name)
         {
-            WelsaTro.Constants.EDataType objectType = this.ConvertRoutableTypeToEObject(cp.OutputRoutableType);
+            RmrProtocol_V10.Constants.EDataType objectType = this.ConvertRoutableTypeToEObject(cp.OutputRoutableType);
             UInt32 channelNumber = 0;
             UInt32 fwDid = 0;
             bool found = false;
@@ -193,7 +193,7 @@ namespace EPATimp2RoomR_V3
             {
                 switch (objectType)
                 {
-                    case WelsaTro.Constants.EDataType.Output:
+                    case RmrProtocol_V10.Constants.EDataType.Output:
                         foreach (COutput amp in ((CConfig)subroom.AudioConfigurations[0]).Outputs)
                         {
                             if (amp.ModelID == cp.OutputChannelID)
@@ -206,7 +206,7 @@ namespace EPATimp2RoomR_V3
                             }
                         }
                         break;
-                    case WelsaTro.Constants.EDataType.SpeakerOutput:
+                    case RmrProtocol_V10.Constants.EDataType.SpeakerOutput:
                         foreach (CSpeakerOutput spk in ((CConfig)subroom.AudioConfigurations[0]).SpeakerOutput)
                         {
                             if (spk.ModelID == cp.OutputChannelID)
@@ -219,7 +219,7 @@ namespace EPATimp2RoomR_V3
                             }
                         }
                         break;
-                    case WelsaTro.Constants.EDataType.Fader:
+                    case RmrProtocol_V10.Constants.EDataType.Fader:
                         foreach (CFader fader in ((CConfig)subroom.AudioConfigurations[0]).Faders)
                         {
                             if (fader.ModelID == cp.OutputChannelID)
@@ -232,7 +232,7 @@ namespace EPATimp2RoomR_V3
                             }
                         }
                         break;
-                    case WelsaTro.Constants.EDataType.ProcBlock:
+                    case RmrProtocol_V10.Constants.EDataType.ProcBlock:
                         foreach (CProcBlock pb in ((CConfig)subroom.AudioConfigurations[0]).ProcBlocks)
                         {
                             if (pb.ModelID == cp.OutputChannelID)
@@ -245,7 +245,7 @@ namespace EPATimp2RoomR_V3
                             }
                         }
                         break;
-                    case WelsaTro.Constants.EDataType.TelcoTransmit:
+                    case RmrProtocol_V10.Constants.EDataType.TelcoTransmit:
                         foreach (CTelcoTransmit teleTx in ((CConfig)subroom.AudioConfigurations[0]).TelcoTransmits)
                         {
                             if (teleTx.ModelID == cp.OutputChannelID)
@@ -258,7 +258,7 @@ namespace EPATimp2RoomR_V3
                             }
                         }
                         break;
-                    case WelsaTro.Constants.EDataType.VoipTransmit:
+                    case RmrProtocol_V10.Constants.EDataType.VoipTransmit:
                         foreach (CVoipTransmit voipTx in ((CConfig)subroom.AudioConfigurations[0]).VoipTransmits)
                         {
                             if (voipTx.ModelID == cp.OutputChannelID)
@@ -271,7 +271,7 @@ namespace EPATimp2RoomR_V3
                             }
                         }
                         break;
-                    case WelsaTro.Constants.EDataType.UsbTransmit:
+                    case RmrProtocol_V10.Constants.EDataType.UsbTransmit:
                         foreach (CUsbTransmit usbTx in ((CConfig)subroom.AudioConfigurations[0]).UsbTransmits)
                         {
                             if (usbTx.ModelID == cp.OutputChannelID)
@@ -284,7 +284,7 @@ namespace EPATimp2RoomR_V3
                             }
                         }
                         break;
-                    case WelsaTro.Constants.EDataType.DanteOutput:
+                    case RmrProtocol_V10.Constants.EDataType.DanteOutput:
                         foreach (CDanteOutput dan in ((CConfig)subroom.AudioConfigurations[0]).DanteOutput)
                         {
                             if (dan.ModelID == cp.OutputChannelID)
@@ -319,9 +319,9 @@ namespace EPATimp2RoomR_V3
         internal byte GetPropertyTypeIdFromPropertyId(uint propertyId)
         {
             byte typeId = 0;
-            if (WelsaTro.Constants.PropertyTypeMapping.ContainsKey(propertyId))
+            if (RmrProtocol_V10.Constants.PropertyTypeMapping.ContainsKey(propertyId))
             {
-                return WelsaTro.Constants.PropertyTypeMapping[propertyId];
+                return RmrProtocol_V10.Constants.PropertyTypeMapping[propertyId];
             }
             else
             {

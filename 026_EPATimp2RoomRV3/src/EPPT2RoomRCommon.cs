@@ -1,10 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using WelsaTro;
+using RmrProtocol_V10;
 using EPATimpProtocol_V3;
-using EDataType = WelsaTro.Constants.EDataType;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using E = System.Text.Encoding;
+using Constants = RmrProtocol_V10.Constants;
 
 namespace EPATimp2RoomR_V3
 {
@@ -29,7 +30,7 @@ namespace EPATimp2RoomR_V3
         /// edited together.
         /// </summary>
         internal Dictionary<EDataType, Common.Utahsystem.RoutableType> _ObjectToRoutableMapping = new Dictionary<EDataType, Common.Utahsystem.RoutableType>() ;
-        internal Dictionary<Common.Utahsystem.LogicalComponentType, EDataType> _LogicalToObjectMapping = new Dictionary<Common.Utahsystem.LogicalComponentType, EDataType>();
+        internal Dictionary<Common.Utahsystem.ELogicalComponentType, EDataType> _LogicalToObjectMapping = new Dictionary<Common.Utahsystem.ELogicalComponentType, EDataType>();
         internal Dictionary<ushort, string> _EPTTextToEPTMapping = new Dictionary<ushort, string>();
         /// <summary>
         /// Key is (object type, containing type). The same object type takes a different block

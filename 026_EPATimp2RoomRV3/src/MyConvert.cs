@@ -79,6 +79,10 @@ namespace EPATimp2RoomR_V3
         {
             return Convert.ToUInt64(val, fromBase);
         }
+        public static SByte ToSByte(object val)
+        {
+            return Convert.ToSByte(val, new CultureInfo("en-US"));
+        }
         #endregion Convert to Numeric
 
         #region Convert to String

@@ -1,11 +1,6 @@
 using System;
-using SLF.Model;
-using SLF;
-using SLF.Constants;
-using WelsaTro;
-using WelsaTro.Constants;
-using WelsaTro.Database;
-using WelsaTro.Packets;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
 
 namespace EPATimp2RoomR_V3
 {

@@ -11,7 +11,7 @@ namespace EPATimp2RoomR_V3
         /// read by position: endpoint type, endpoint number, block, parameter, value. A row with
         /// fewer than five fields throws IndexOutOfRangeException.
         /// </summary>
-        private bool ConvertEPLine(WelsaTro.CVTable vtable, string row, ref List<WelsaTro.C1Packet.SPacket> commands, ref EPAT2RoomR.EErrorCodes error)
+        private bool ConvertEPLine(RmrProtocol_V10.CVTable vtable, string row, ref List<RmrProtocol_V10.C1Packet.SPacket> commands, ref EPAT2RoomR.EErrorCodes error)
         {
             bool retVal = true;
             string[] parts = row.Split(',');
@@ -126,7 +126,7 @@ namespace EPATimp2RoomR_V3
                     Status = 1u,
                     PayloadData = s
                 }.GetDataStream());
-                WelsaTro.C1Packet.SPacket rcmd;
+                RmrProtocol_V10.C1Packet.SPacket rcmd;
                 bool justMaster;
                 // justMaster is not used here. Every failed conversion is handled the same way.
                 retVal = CommandConverter.ConvertFromEpa(vtable, epaBytes, out rcmd, out justMaster);
@@ -489,7 +489,7 @@ namespace EPATimp2RoomR_V3
         /// output type, output number, then three strings. A row with fewer than seven fields
         /// throws.
         /// </summary>
-        private bool ConvertMtxLine(WelsaTro.CVTable vtable, string row, ref List<WelsaTro.C1Packet.SPacket> commands, ref EPAT2RoomR.EErrorCodes error)
+        private bool ConvertMtxLine(RmrProtocol_V10.CVTable vtable, string row, ref List<RmrProtocol_V10.C1Packet.SPacket> commands, ref EPAT2RoomR.EErrorCodes error)
         {
             bool retVal = true;
             string[] parts = row.Split(',');
@@ -527,7 +527,7 @@ namespace EPATimp2RoomR_V3
                     Status = 1u,
                     PayloadData = s
                 }.GetDataStream());
-                WelsaTro.C1Packet.SPacket rcmd;
+                RmrProtocol_V10.C1Packet.SPacket rcmd;
                 bool justMaster;
                 retVal = CommandConverter.ConvertFromEpa(vtable, epaBytes, out rcmd, out justMaster);
                 if (retVal)
@@ -548,7 +548,7 @@ namespace EPATimp2RoomR_V3
         /// Turns one stack row (block, parameter, value) into a command. Unlike the other rows, a
         /// failure here is only tolerated when the converter flags it as justMaster.
         /// </summary>
-        private bool ConvertStackLine(WelsaTro.CVTable vtable, string row, ref List<WelsaTro.C1Packet.SPacket> commands, ref EPAT2RoomR.EErrorCodes error)
+        private bool ConvertStackLine(RmrProtocol_V10.CVTable vtable, string row, ref List<RmrProtocol_V10.C1Packet.SPacket> commands, ref EPAT2RoomR.EErrorCodes error)
         {
             bool retVal = true;
             string[] parts = row.Split(',');
@@ -566,7 +566,7 @@ namespace EPATimp2RoomR_V3
                 Status = 1u,
                 PayloadData = s
             }.GetDataStream());
-            WelsaTro.C1Packet.SPacket rcmd;
+            RmrProtocol_V10.C1Packet.SPacket rcmd;
             bool justMaster;
             retVal = CommandConverter.ConvertFromEpa(vtable, epaBytes, out rcmd, out justMaster);
             if (retVal)
@@ -591,7 +591,7 @@ namespace EPATimp2RoomR_V3
         /// header and the row must have the same column order. A row shorter than its header
         /// throws.
         /// </summary>
-        private bool ConvertVBoxLine(string header, string row, ref WelsaTro.CVTableDevice device, ref EPAT2RoomR.EErrorCodes error)
+        private bool ConvertVBoxLine(string header, string row, ref RmrProtocol_V10.CVTableDevice device, ref EPAT2RoomR.EErrorCodes error)
         {
             bool retVal = true;
             string[] parts = row.Split(',');
@@ -736,7 +736,7 @@ namespace EPATimp2RoomR_V3
         /// Fills a link device from a row by matching header names, like ConvertVBoxLine. Fields
         /// that fail to parse keep their previous value.
         /// </summary>
-        private bool ConvertPlinkLine(string header, string row, ref WelsaTro.CVTablePlink device, ref EPAT2RoomR.EErrorCodes error)
+        private bool ConvertPlinkLine(string header, string row, ref RmrProtocol_V10.CVTablePlink device, ref EPAT2RoomR.EErrorCodes error)
         {
             bool retVal = true;
             string[] parts = row.Split(',');
@@ -767,7 +767,7 @@ namespace EPATimp2RoomR_V3
                         {
                             // Only the first element of the mapped pair is used, with zero as the
                             // second lookup argument.
-                            Tuple<WelsaTro.Constants.EDataType, WelsaTro.Constants.EDataType> objectFromEPA = E2RCommon.GetObjectFromEPA(temp, decimal.Zero);
+                            Tuple<RmrProtocol_V10.Constants.EDataType, RmrProtocol_V10.Constants.EDataType> objectFromEPA = E2RCommon.GetObjectFromEPA(temp, decimal.Zero);
                             device.Type = (uint)objectFromEPA.Item1;
                         }
                         break;
@@ -795,17 +795,17 @@ namespace EPATimp2RoomR_V3
         /// Applies one VoIP row (channel, number, value) to every VoIP device in the table. Each
         /// matching device produces its own command.
         /// </summary>
-        private bool ConvertVoipLine(WelsaTro.CVTable vtable, string row, ref List<WelsaTro.C1Packet.SPacket> commands, ref EPAT2RoomR.EErrorCodes error)
+        private bool ConvertVoipLine(RmrProtocol_V10.CVTable vtable, string row, ref List<RmrProtocol_V10.C1Packet.SPacket> commands, ref EPAT2RoomR.EErrorCodes error)
         {
             bool retVal = true;
             string[] parts = row.Split(',');
             ushort chan = MyConvert.ToUInt16(parts[0]);
             decimal vaule = MyConvert.ToDecimal(parts[1]);
-            foreach (WelsaTro.CVTableDevice device in vtable.VTableDevice)
+            foreach (RmrProtocol_V10.CVTableDevice device in vtable.VTableDevice)
             {
                 if(IsVoipDevice(device.DeviceType))
                 {
-                    WelsaTro.CSetValue fader = new WelsaTro.CSetValue();
+                    RmrProtocol_V10.CSetValue fader = new RmrProtocol_V10.CSetValue();
                     // Block 69 with channel chan on this device. A null location means the device
                     // has no such channel, and no command is added.
                     fader.LocationID = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, device.IDNode.ObjectID, (ushort)69, (ushort)1,
@@ -840,10 +840,10 @@ namespace EPATimp2RoomR_V3
         /// configuration name. If a name is seen again, even from another subroom, the first entry
         /// is kept.
         /// </summary>
-        private bool ParseAudioConfigurations(WelsaTro.CPhysicalRoom room, string subroomName, uint subroomID, bool isAtomicSubroom, WelsaTro.CAudioConfiguration[] configs, WelsaTro.CVTable vtable, uint roomNumber, ref EPAT2RoomR.EErrorCodes error)
+        private bool ParseAudioConfigurations(RmrProtocol_V10.CPhysicalRoom room, string subroomName, uint subroomID, bool isAtomicSubroom, RmrProtocol_V10.CAudioConfiguration[] configs, RmrProtocol_V10.CVTable vtable, uint roomNumber, ref EPAT2RoomR.EErrorCodes error)
         {
             bool retVal = true;
-            foreach (WelsaTro.CAudioConfiguration configuration in configs) 
+            foreach (RmrProtocol_V10.CAudioConfiguration configuration in configs) 
             {
                 if (!_RoomDividerState.ContainsKey(configuration.Name))
                 {

@@ -267,6 +267,25 @@ namespace Common
             Function = 120,
             PowerAmp = 121,
             GPIO = 122,
+            // 026_EPATimp2RoomRV3: the routable types its version-3 converter maps to object types
+            INPUT = 2600,
+            AECREF = 2601,
+            MNRI = 2602,
+            AIC = 2603,
+            MIC = 2604,
+            SPEAKER = 2605,
+            AVC = 2606,
+            VREF = 2607,
+            CSC = 2608,
+            PLINKIN = 2609,
+            PLINKOUT = 2610,
+            SGEN = 2611,
+            TELCOTX = 2612,
+            TELCORX = 2613,
+            PROCESS = 2614,
+            BFM = 2615,
+            USBMEDIA = 2616,
+            USBTX = 2617,
         }
 
         // ******** Order of values is important. ********
@@ -314,7 +333,14 @@ namespace Common
             SilGenMatrix = 1124,
             FilterMatrix = 1125,
             MeterMatrix = 1126,
-            Generic1 = 1127
+            Generic1 = 1127,
+            // 026_EPATimp2RoomRV3: the crosspoint types its version-3 converter maps to the device's
+            Ethernet = 2600,
+            SiliconImage = 2601,
+            AscDsp = 2602,
+            ProcDsp = 2603,
+            Us = 2604,
+            UsAndThem = 2605,
         }
 
         // ******** Order of values is important. ********
@@ -456,7 +482,26 @@ namespace Common
             CTHBeamFormingMicrophone = 0x0000000000000005,
             CTHSpeaker = 0x0000000000000006,
             Dialog360Microphone = 0x0000000000000007,
-            Dialog360SpeakerOutput = 0x0000000000000009
+            Dialog360SpeakerOutput = 0x0000000000000009,
+            // 026_EPATimp2RoomRV3: the logical component types its version-3 converter maps to
+            // object types, as the channel kinds above where there is one, else from 2600 up
+            INPUT = LineInput,
+            OUTPUT = Output,
+            AIC = Microphone,
+            SPEAKER = SpeakerOutput,
+            TELCOTX = TelcoTx,
+            TELCORX = TelcoRx,
+            BFM = BeamformingMic2,
+            USBRX = USBRx,
+            USBTX = USBTx,
+            AECREF = 2600,
+            MNRI = 2601,
+            AVC = 2602,
+            VREF = 2603,
+            GPIO = 2604,
+            SGEN = 2605,
+            PROCESS = 2606,
+            OTHER = 2607,
         }
 
         /// <summary>

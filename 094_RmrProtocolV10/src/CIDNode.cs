@@ -129,5 +129,13 @@ namespace RmrProtocol_V10
                 PropertyChanged(this, new PropertyChangedEventArgs(name));
             }
         }
+
+        /// <summary>
+        /// A copy of this node, as the copy constructor makes it.
+        /// </summary>
+        public object Clone()
+        {
+            return new CIDNode(this);
+        }
     }
 }

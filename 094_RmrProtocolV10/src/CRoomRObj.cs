@@ -724,6 +724,15 @@ namespace RmrProtocol_V10
             return true;
         }
 
+        /// <summary>
+        /// The ID and payload data type of each property this object declares;
+        /// Constants.InitPropertyTypeMapping reads them.
+        /// </summary>
+        internal IEnumerable<KeyValuePair<UInt32, Constants.EDataType>> PropertyTypes
+        {
+            get { return _Properties.Where(p => p.ValueType == typeof(String) || p.ValueType.IsEnum || C1Packet.CLRTypeToRoomRTypeID.ContainsKey(p.ValueType)).Select(p => new KeyValuePair<UInt32, Constants.EDataType>(p.PropertyID, DataTypeOf(p.ValueType))); }
+        }
+
         #endregion
 
         #region INotifyPropertyChanged

@@ -1182,6 +1182,9 @@ namespace RmrProtocol_V10
         {
             Property<Byte>("MatrixCmdType", 0x0001224E, (Byte)0);
             Child<COutputRefCpt>("OutputRefCpt");
+            // 026_EPATimp2RoomRV3: whether the crosspoint's mute and attenuation go with it
+            Property<Boolean>("UseMute", 0x00026030, false);
+            Property<Boolean>("UseAttenuation", 0x00026031, false);
         }
 
         public Byte MatrixCmdType

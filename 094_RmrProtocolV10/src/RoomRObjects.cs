@@ -1541,7 +1541,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Connection of the protocol library.
     /// </summary>
-    public class CConnection : CRoomRObj
+    public partial class CConnection : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1233; } }
 
@@ -1725,7 +1725,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Crosspoint of the protocol library.
     /// </summary>
-    public class CCrosspoint : CRoomRObj
+    public partial class CCrosspoint : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1237; } }
 
@@ -2078,7 +2078,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command DeleteFiles of the protocol.
     /// </summary>
-    public class CDeleteFiles : CRoomRObj, IRCommand
+    public partial class CDeleteFiles : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.DeleteFiles; } }
 
@@ -2734,7 +2734,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command Discovery of the protocol.
     /// </summary>
-    public class CDiscovery : CRoomRObj, IRCommand
+    public partial class CDiscovery : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.Discovery; } }
 
@@ -2855,7 +2855,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command DividerStateChange of the protocol.
     /// </summary>
-    public class CDividerStateChange : CRoomRObj, IRCommand
+    public partial class CDividerStateChange : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.DividerStateChange; } }
 
@@ -3094,7 +3094,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object EventAction of the protocol library.
     /// </summary>
-    public class CEventAction : CRoomRObj
+    public partial class CEventAction : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1261; } }
 
@@ -3554,7 +3554,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object FeedbackNotch of the protocol library.
     /// </summary>
-    public class CFeedbackNotch : CRoomRObj
+    public partial class CFeedbackNotch : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1271; } }
 
@@ -4999,7 +4999,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command Identify of the protocol.
     /// </summary>
-    public class CIdentify : CRoomRObj, IRCommand
+    public partial class CIdentify : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.Identify; } }
 
@@ -5258,7 +5258,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command MacroDelay of the protocol.
     /// </summary>
-    public class CMacroDelay : CRoomRObj, IRCommand
+    public partial class CMacroDelay : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.MacroDelay; } }
 
@@ -6690,7 +6690,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command SetRelativeValue of the protocol.
     /// </summary>
-    public class CSetRelativeValue : CRoomRObj, IRCommand
+    public partial class CSetRelativeValue : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.SetRelativeValue; } }
 
@@ -7065,7 +7065,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command StackDateTimeCmd of the protocol.
     /// </summary>
-    public class CStackDateTimeCmd : CRoomRObj, IRCommand
+    public partial class CStackDateTimeCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.StackDateTimeCmd; } }
 
@@ -8242,7 +8242,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command VersionCmd of the protocol.
     /// </summary>
-    public class CVersionCmd : CRoomRObj, IRCommand
+    public partial class CVersionCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.VersionCmd; } }
 

@@ -12,7 +12,10 @@ namespace Slf
         Debug,
         Info,
         Warn,
-        Error
+        Error,
+        // 026_EPATimp2RoomRV3: the names its converter gives the levels
+        DEVELOP = Debug,
+        Crit = Error,
     }
 
     /// <summary>

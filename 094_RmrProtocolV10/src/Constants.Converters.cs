@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+
+namespace RmrProtocol_V10
+{
+    /// <summary>
+    /// The property IDs the protocol converters name, and the table of property value types.
+    /// </summary>
+    public partial class Constants
+    {
+        /// <summary>
+        /// Property IDs the converters treat specially. FILTER_FREQUENCY is a filter's Frequency
+        /// property; the others stand for no property the objects declare here, and take numbers of
+        /// their own (026_EPATimp2RoomRV3).
+        /// </summary>
+        public enum EProperties
+        {
+            FILTER_FREQUENCY = 0x0001221C,
+            gain = 2600,
+            audioInputName = 2601,
+            audioOutputName = 2602,
+            signalPresent = 2603,
+            AEC_COARSE_GAIN = 2604,
+        }
+
+        /// <summary>
+        /// Property IDs of the echo-canceller references and the feedback filters (026_EPATimp2RoomRV3).
+        /// </summary>
+        public enum EOverriddenProperties
+        {
+            AEC_REFERENCE = 2610,
+            AAP_REFERENCE = 2611,
+            FILTER_MINIMUM_Q = 2612,
+            FILTER_MAXIMUM_Q = 2613,
+            FILTER_MAXIMUM_GAIN_REDUCTION = 2614,
+            FILTER_DETECTED_COUNT = 2615,
+        }
+
+        /// <summary>
+        /// Node types of the Dante echo-canceller and matrix configurations (026_EPATimp2RoomRV3).
+        /// </summary>
+        public enum EObjectType : uint
+        {
+            T_AEC_DANTE_RX_CFG = 2620,
+            T_AAP_DANTE_TX_CFG = 2621,
+            T_DUMMY_MATRIX_OUTPUT_CFG = 2622,
+        }
+
+        /// <summary>
+        /// Product IDs of the models the version-3 converter reads from the device; the 128 model
+        /// is 60005, which the converter writes as a literal, and the others follow in its order
+        /// (026_EPATimp2RoomRV3).
+        /// </summary>
+        public enum EMixcoreModels : uint
+        {
+            MMPADC48M16VVT = 60003,
+            MMPADC48M16TVT = 60004,
+            MMPADC128M32VVT = 60006,
+            MMPADC128M32VV = 60007,
+            MMPADC128M32TVTTT = 60008,
+            MMPADC128M32TV = 60009,
+            MMPADC128M32 = 60010,
+            MMPADC120 = 60011,
+            GSAMPADC12 = 60012,
+            MMPADC48SR = 60013,
+            MMPADC48SRD = 60014,
+        }
+
+        /// <summary>
+        /// The server type of a discovered device (026_EPATimp2RoomRV3).
+        /// </summary>
+        public enum EDiscoveryServerTypes : ushort
+        {
+            COMMON = 0,
+        }
+
+        /// <summary>
+        /// Crosspoint models of an output reference (026_EPATimp2RoomRV3).
+        /// </summary>
+        public enum EModels : ushort
+        {
+            DOUTPUT_REF_CPT = 1,
+        }
+
+        /// <summary>
+        /// Protocol primitives as endpoint types: 16 is the network source (026_EPATimp2RoomRV3).
+        /// </summary>
+        public enum EProtocolPrimitives : uint
+        {
+            SOURCE_NET = 16,
+        }
+
+        /// <summary>
+        /// A filter's FilterType (026_EPATimp2RoomRV3).
+        /// </summary>
+        public enum EFilterTypes : byte
+        {
+            PARAMETRIC_FILTER = 6,
+        }
+
+        /// <summary>
+        /// Fills PropertyTypeMapping, once, from the properties the RoomR objects of this library
+        /// declare: each property ID with the data type its value travels as. An ID declared by
+        /// several objects keeps the first type found.
+        /// </summary>
+        public static void InitPropertyTypeMapping()
+        {
+            if (PropertyTypeMapping != null)
+            {
+                return;
+            }
+
+            Dictionary<uint, byte> mapping = new Dictionary<uint, byte>();
+            foreach (Type type in typeof(CRoomRObj).Assembly.GetTypes())
+            {
+                if (type.IsAbstract || !typeof(CRoomRObj).IsAssignableFrom(type) || type.GetConstructor(Type.EmptyTypes) == null)
+                {
+                    continue;
+                }
+
+                CRoomRObj obj = (CRoomRObj)Activator.CreateInstance(type);
+                foreach (KeyValuePair<uint, EDataType> property in obj.PropertyTypes)
+                {
+                    if (!mapping.ContainsKey(property.Key))
+                    {
+                        mapping.Add(property.Key, (byte)property.Value);
+                    }
+                }
+            }
+            PropertyTypeMapping = mapping;
+        }
+    }
+}
+
+namespace RmrProtocol_V10.poller
+{
+    public class Constants
+    {
+        /// <summary>
+        /// What a run command runs: a macro, a preset, or the ebus assignment update
+        /// (026_EPATimp2RoomRV3).
+        /// </summary>
+        public enum ERunCommands : byte
+        {
+            RUN_COMMAND = 0,
+            RECALL_PRESET = 1,
+            GET_SET_RESOURCE = 101,
+        }
+    }
+}

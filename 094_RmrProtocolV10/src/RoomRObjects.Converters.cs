@@ -1,0 +1,617 @@
+using System;
+
+namespace RmrProtocol_V10
+{
+    // 026_EPATimp2RoomRV3: the properties and blocks of the RoomR objects that the version-3
+    // converter reads and writes; the IDs from 0x00026001 are the project's own, and a microphone's
+    // gain and mute take an input's IDs.
+    /// <summary>
+    /// A microphone: its level, and the blocks its endpoint carries.
+    /// </summary>
+    public partial class CMicrophone
+    {
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Gain", 0x00012201, 0m);
+            Property<Byte>("Mute", 0x00012202, (Byte)0);
+            Child<CAutomaticGainControl>("AGC");
+            ChildArray<CFilter>("Filter");
+            Child<CGate>("Gate");
+            Child<CNoiseCancellation>("NoiseCancellation");
+            Child<CSignalGenerator>("SignalGenerator");
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public CAutomaticGainControl AGC
+        {
+            get { return GetChild<CAutomaticGainControl>("AGC"); }
+            set { SetChild("AGC", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public CSignalGenerator SignalGenerator
+        {
+            get { return GetChild<CSignalGenerator>("SignalGenerator"); }
+            set { SetChild("SignalGenerator", value); }
+        }
+    }
+
+    /// <summary>
+    /// A standard microphone and the blocks its endpoint carries.
+    /// </summary>
+    public partial class CStandardMicrophone
+    {
+        protected override void DeclareProperties()
+        {
+            Child<CAutomaticGainControl>("AGC");
+            ChildArray<CFilter>("Filter");
+            Child<CGate>("Gate");
+            Child<CSignalGenerator>("SignalGenerator");
+        }
+
+        public CAutomaticGainControl AGC
+        {
+            get { return GetChild<CAutomaticGainControl>("AGC"); }
+            set { SetChild("AGC", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public CSignalGenerator SignalGenerator
+        {
+            get { return GetChild<CSignalGenerator>("SignalGenerator"); }
+            set { SetChild("SignalGenerator", value); }
+        }
+    }
+
+    /// <summary>
+    /// A telephone receive channel and its noise cancellation.
+    /// </summary>
+    public partial class CTelcoReceive
+    {
+        protected override void DeclareProperties()
+        {
+            Child<CNoiseCancellation>("NoiseCancellation");
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+    }
+
+    /// <summary>
+    /// An output and the blocks its endpoint carries.
+    /// </summary>
+    public partial class COutput
+    {
+        protected override void DeclareProperties()
+        {
+            Child<CGraphicEqualizer>("GraphicEqualizer");
+            Child<CLimiter>("Limiter");
+            ChildArray<CFilter>("Filter");
+            Child<CDelay>("Delay");
+            Child<CCompressor>("Compressor");
+        }
+
+        public CGraphicEqualizer GraphicEqualizer
+        {
+            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
+            set { SetChild("GraphicEqualizer", value); }
+        }
+
+        public CLimiter Limiter
+        {
+            get { return GetChild<CLimiter>("Limiter"); }
+            set { SetChild("Limiter", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public CDelay Delay
+        {
+            get { return GetChild<CDelay>("Delay"); }
+            set { SetChild("Delay", value); }
+        }
+
+        public CCompressor Compressor
+        {
+            get { return GetChild<CCompressor>("Compressor"); }
+            set { SetChild("Compressor", value); }
+        }
+    }
+
+    /// <summary>
+    /// A speaker output and the blocks its endpoint carries.
+    /// </summary>
+    public partial class CSpeakerOutput
+    {
+        protected override void DeclareProperties()
+        {
+            Child<CGraphicEqualizer>("GraphicEqualizer");
+            Child<CLimiter>("Limiter");
+            ChildArray<CFilter>("Filter");
+            Child<CDelay>("Delay");
+            Child<CCompressor>("Compressor");
+        }
+
+        public CGraphicEqualizer GraphicEqualizer
+        {
+            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
+            set { SetChild("GraphicEqualizer", value); }
+        }
+
+        public CLimiter Limiter
+        {
+            get { return GetChild<CLimiter>("Limiter"); }
+            set { SetChild("Limiter", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public CDelay Delay
+        {
+            get { return GetChild<CDelay>("Delay"); }
+            set { SetChild("Delay", value); }
+        }
+
+        public CCompressor Compressor
+        {
+            get { return GetChild<CCompressor>("Compressor"); }
+            set { SetChild("Compressor", value); }
+        }
+    }
+
+    /// <summary>
+    /// A processing block and the blocks its endpoint carries.
+    /// </summary>
+    public partial class CProcBlock
+    {
+        protected override void DeclareProperties()
+        {
+            ChildArray<CFilter>("Filter");
+            Child<CFeedbackElimination>("FeedbackElimination");
+            Child<CDelay>("DelayObject");
+            Child<CCompressor>("CompressorObject");
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public CFeedbackElimination FeedbackElimination
+        {
+            get { return GetChild<CFeedbackElimination>("FeedbackElimination"); }
+            set { SetChild("FeedbackElimination", value); }
+        }
+
+        public CDelay DelayObject
+        {
+            get { return GetChild<CDelay>("DelayObject"); }
+            set { SetChild("DelayObject", value); }
+        }
+
+        public CCompressor CompressorObject
+        {
+            get { return GetChild<CCompressor>("CompressorObject"); }
+            set { SetChild("CompressorObject", value); }
+        }
+    }
+
+    /// <summary>
+    /// A notch the feedback eliminator has set, and its filter.
+    /// </summary>
+    public partial class CFeedbackNotch
+    {
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("Index", 0x00026001, (Byte)0);
+            Property<Boolean>("FixedNode", 0x00026002, false);
+            Child<CFilter>("Filter");
+        }
+
+        public Byte Index
+        {
+            get { return Get<Byte>("Index"); }
+            set { Set("Index", value); }
+        }
+
+        public Boolean FixedNode
+        {
+            get { return Get<Boolean>("FixedNode"); }
+            set { Set("FixedNode", value); }
+        }
+
+        public CFilter Filter
+        {
+            get { return GetChild<CFilter>("Filter"); }
+            set { SetChild("Filter", value); }
+        }
+    }
+
+    /// <summary>
+    /// A relative change of a value: its group, value type and value.
+    /// </summary>
+    public partial class CSetRelativeValue
+    {
+        protected override void DeclareProperties()
+        {
+            Property<String>("GroupName", 0x00026003, "");
+            Property<Byte>("PropertyTypeID", 0x00026004, (Byte)0);
+            Property<UInt32>("ValueArrayLength", 0x00026005, (UInt32)0);
+        }
+
+        public String GroupName
+        {
+            get { return Get<String>("GroupName"); }
+            set { Set("GroupName", value); }
+        }
+
+        public Byte PropertyTypeID
+        {
+            get { return Get<Byte>("PropertyTypeID"); }
+            set { Set("PropertyTypeID", value); }
+        }
+
+        public UInt32 ValueArrayLength
+        {
+            get { return Get<UInt32>("ValueArrayLength"); }
+            set { Set("ValueArrayLength", value); }
+        }
+
+        public Byte[] ValueArray { get; set; } = new Byte[0];
+    }
+
+    /// <summary>
+    /// A discovery: its level, the virtual DID, its status and the table it found.
+    /// </summary>
+    public partial class CDiscovery
+    {
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("DiscoveryLevel", 0x00026006, (Byte)0);
+            Property<String>("VirtualDID", 0x00026007, "");
+            Property<String>("StatusMessage", 0x00026008, "");
+            Child<CVTable>("VTable");
+        }
+
+        public Byte DiscoveryLevel
+        {
+            get { return Get<Byte>("DiscoveryLevel"); }
+            set { Set("DiscoveryLevel", value); }
+        }
+
+        public String VirtualDID
+        {
+            get { return Get<String>("VirtualDID"); }
+            set { Set("VirtualDID", value); }
+        }
+
+        public String StatusMessage
+        {
+            get { return Get<String>("StatusMessage"); }
+            set { Set("StatusMessage", value); }
+        }
+
+        public CVTable VTable
+        {
+            get { return GetChild<CVTable>("VTable"); }
+            set { SetChild("VTable", value); }
+        }
+    }
+
+    /// <summary>
+    /// The stack's date and time, in seconds since 0001-01-01, and whether it goes to the device.
+    /// </summary>
+    public partial class CStackDateTimeCmd
+    {
+        protected override void DeclareProperties()
+        {
+            Property<UInt64>("Time", 0x00026009, (UInt64)0);
+            Property<Boolean>("ToDevice", 0x0002600A, false);
+        }
+
+        public UInt64 Time
+        {
+            get { return Get<UInt64>("Time"); }
+            set { Set("Time", value); }
+        }
+
+        public Boolean ToDevice
+        {
+            get { return Get<Boolean>("ToDevice"); }
+            set { Set("ToDevice", value); }
+        }
+    }
+
+    /// <summary>
+    /// A room's divider state and its GPIO override.
+    /// </summary>
+    public partial class CDividerStateChange
+    {
+        protected override void DeclareProperties()
+        {
+            Property<UInt32>("RoomID", 0x0002600B, (UInt32)0);
+            Property<String>("DividerState", 0x0002600C, "");
+            Property<Boolean>("DividerGpioOverride", 0x0002600D, false);
+        }
+
+        public UInt32 RoomID
+        {
+            get { return Get<UInt32>("RoomID"); }
+            set { Set("RoomID", value); }
+        }
+
+        public String DividerState
+        {
+            get { return Get<String>("DividerState"); }
+            set { Set("DividerState", value); }
+        }
+
+        public Boolean DividerGpioOverride
+        {
+            get { return Get<Boolean>("DividerGpioOverride"); }
+            set { Set("DividerGpioOverride", value); }
+        }
+    }
+
+    /// <summary>
+    /// The file type and name of a file to delete.
+    /// </summary>
+    public partial class CDeleteFiles
+    {
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("CommandType", 0x0002600E, (Byte)0);
+            Property<String>("FileName", 0x0002600F, "");
+        }
+
+        public Byte CommandType
+        {
+            get { return Get<Byte>("CommandType"); }
+            set { Set("CommandType", value); }
+        }
+
+        public String FileName
+        {
+            get { return Get<String>("FileName"); }
+            set { Set("FileName", value); }
+        }
+    }
+
+    /// <summary>
+    /// The version of one part of a device.
+    /// </summary>
+    public partial class CVersionCmd
+    {
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("DeviceType", 0x00026010, (Byte)0);
+            Property<Byte>("DeviceTypeNumber", 0x00026011, (Byte)0);
+            Property<String>("VersionString", 0x00026012, "");
+        }
+
+        public Byte DeviceType
+        {
+            get { return Get<Byte>("DeviceType"); }
+            set { Set("DeviceType", value); }
+        }
+
+        public Byte DeviceTypeNumber
+        {
+            get { return Get<Byte>("DeviceTypeNumber"); }
+            set { Set("DeviceTypeNumber", value); }
+        }
+
+        public String VersionString
+        {
+            get { return Get<String>("VersionString"); }
+            set { Set("VersionString", value); }
+        }
+    }
+
+    /// <summary>
+    /// A macro's delay in milliseconds.
+    /// </summary>
+    public partial class CMacroDelay
+    {
+        protected override void DeclareProperties()
+        {
+            Property<UInt32>("DelayTime", 0x00026013, (UInt32)0);
+        }
+
+        public UInt32 DelayTime
+        {
+            get { return Get<UInt32>("DelayTime"); }
+            set { Set("DelayTime", value); }
+        }
+    }
+
+    /// <summary>
+    /// The device to identify and whether its light is on.
+    /// </summary>
+    public partial class CIdentify
+    {
+        protected override void DeclareProperties()
+        {
+            Property<String>("DeviceName", 0x00026014, "");
+            Property<Byte>("Enable", 0x00026015, (Byte)0);
+        }
+
+        public String DeviceName
+        {
+            get { return Get<String>("DeviceName"); }
+            set { Set("DeviceName", value); }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+    }
+
+    /// <summary>
+    /// A crosspoint's mute, type and attenuation.
+    /// </summary>
+    public partial class CCrosspoint
+    {
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("Mute", 0x00026016, (Byte)0);
+            Property<UInt16>("CrosspointType", 0x00026017, (UInt16)0);
+            Property<Decimal>("Attenuation", 0x00026018, 0m);
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public UInt16 CrosspointType
+        {
+            get { return Get<UInt16>("CrosspointType"); }
+            set { Set("CrosspointType", value); }
+        }
+
+        public Decimal Attenuation
+        {
+            get { return Get<Decimal>("Attenuation"); }
+            set { Set("Attenuation", value); }
+        }
+    }
+
+    /// <summary>
+    /// The user name and password of a connection.
+    /// </summary>
+    public partial class CConnection
+    {
+        protected override void DeclareProperties()
+        {
+            Property<String>("UsrName", 0x00026019, "");
+            Property<String>("Password", 0x0002601A, "");
+        }
+
+        public String UsrName
+        {
+            get { return Get<String>("UsrName"); }
+            set { Set("UsrName", value); }
+        }
+
+        public String Password
+        {
+            get { return Get<String>("Password"); }
+            set { Set("Password", value); }
+        }
+    }
+
+    public partial class CEventAction
+    {
+        /// <summary>
+        /// What an event action acts on: a GPIO input or a GPIO output.
+        /// </summary>
+        public enum EEventType
+        {
+            Input,
+            Output,
+        }
+
+        protected override void DeclareProperties()
+        {
+            Property<EEventType>("EventType", 0x0002601B, EEventType.Input);
+        }
+
+        public EEventType EventType
+        {
+            get { return Get<EEventType>("EventType"); }
+            set { Set("EventType", value); }
+        }
+    }
+
+    /// <summary>
+    /// A beamforming microphone's filters and zones as arrays.
+    /// </summary>
+    public partial class CBeamFormingMicrophone
+    {
+        public CFilter[] Filter
+        {
+            get { return _Filters; }
+        }
+
+        public CBFZone[] BFZone
+        {
+            get { return _BFZones; }
+        }
+    }
+
+    public partial class CMatrixCmd
+    {
+        /// <summary>
+        /// Whether the command carries the crosspoint's mute.
+        /// </summary>
+        public Boolean UseMute
+        {
+            get { return Get<Boolean>("UseMute"); }
+            set { Set("UseMute", value); }
+        }
+
+        /// <summary>
+        /// Whether the command carries the crosspoint's attenuation.
+        /// </summary>
+        public Boolean UseAttenuation
+        {
+            get { return Get<Boolean>("UseAttenuation"); }
+            set { Set("UseAttenuation", value); }
+        }
+    }
+}
