@@ -261,8 +261,8 @@ namespace EPATimp2RoomR_V3
             robj.LocationID = setValue.LocationID;
             robj.PropertyID = setValue.PropertyID;
             robj.PropertyTypeID = setValue.PropertyTypeID;
-            robj.ValueArray = setValue.ValueArray;
             robj.ValueArrayLength = setValue.ValueArrayLength;
+            robj.ValueArray = setValue.ValueArray;
             robj.Message = eobj.EP.EP_MSG;
             return true;
         }

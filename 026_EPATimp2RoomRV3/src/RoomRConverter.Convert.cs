@@ -513,8 +513,9 @@ namespace EPATimp2RoomR_V3
                 vtableCmd = new CVTableCmd();
             }
             CVTable vtable = new CVTable();
-            vtable.VTableDevice = devices.ToArray();
+            // Setting the count makes a new device array, so it comes first.
             vtable.Count = (ushort)devices.Count;
+            vtable.VTableDevice = devices.ToArray();
             vtableCmd.VTable = vtable;
             commands.Add(vtableCmd.GetPacketData());
 

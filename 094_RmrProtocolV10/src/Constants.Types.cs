@@ -134,7 +134,8 @@ namespace RmrProtocol_V10
             THuddleSpeakerOutput = 200,
             TBluetoothReceive = 201,
             TBluetoothTransmit = 202,
-            // 026_EPATimp2RoomRV3: the object types its tables and searches name, as the objects' own types where this library has the object
+            // 026_EPATimp2RoomRV3: the object types its tables and searches name, as the objects' own
+            // types where this library has the object.
             INPUT = 1300,
             MICROPHONE = 1309,
             Microphone = MICROPHONE,
@@ -197,7 +198,7 @@ namespace RmrProtocol_V10
             Zone = 1204,
             CCrosspoint = 1237,
             METER = 1307,
-            // 026_EPATimp2RoomRV3: the value types its value conversions name
+            // 026_EPATimp2RoomRV3: the value types its value conversions name.
             BOOLEAN = Boolean,
             UINT2 = UInt_16,
             UINT4 = UInt_32,
@@ -206,7 +207,7 @@ namespace RmrProtocol_V10
             FLOAT4 = Decimal,
             CSTRING = UTF8_String,
             CString = UTF8_String,
-            // 026_EPATimp2RoomRV3: the names its endpoint table gives the same object and block types
+            // 026_EPATimp2RoomRV3: the names its endpoint table gives the same object and block types.
             BOOL = Microphone,
             TIMESTAMP = TelcoReceive,
             INT8 = TelcoTransmit,
@@ -237,7 +238,7 @@ namespace RmrProtocol_V10
             PERCENTAGE = Compressor,
             TIMP_LENGTH = FeedbackElimination,
             TIMP_TARGET_USED_FOR_MODELING = Zone,
-            // 026_EPATimp2RoomRV3: the block types its block-number table names, as the blocks above
+            // 026_EPATimp2RoomRV3: the block types its block-number table names, as the blocks above.
             DSP = Microphone,
             DIO_IN = BASIC_MICROPHONE,
             PHANTOM = StandardMicrophone,
@@ -246,7 +247,7 @@ namespace RmrProtocol_V10
             COMPEXP = Compressor,
             GATE = Gate,
             FILTER = Filter,
-            // 026_EPATimp2RoomRV3: the types no object of this library has, from 2600 up
+            // 026_EPATimp2RoomRV3: the types no object of this library has, from 2600 up.
             Unknown = 0,
             AIC = 2600,
             MNRI = 2601,
@@ -313,7 +314,7 @@ namespace RmrProtocol_V10
             CTmateDisplayComponent = 2662,
             CStereoInputAudio = 2663,
             CStereoOutputAudio = 2664,
-            // 026_EPATimp2RoomRV3: the names its endpoint table gives the box's own settings
+            // 026_EPATimp2RoomRV3: the names its endpoint table gives the box's own settings.
             Application = APPLICATION_SETTINGS,
             TIMP_PERSONS_BIRTHDATE_FORMAT = Application,
             TIMP_PROBABILITY_HISTORY_MODEL = Network,

@@ -65,9 +65,9 @@ namespace EPATimpProtocol_V3
             string text = _Reading ? null : value.ToString(_Culture);
             decimal length = 0m;
             Text(ref text, ref length);
-            decimal read;
             if (_Reading)
             {
+                decimal read;
                 value = decimal.TryParse(text, NumberStyles.Number, _Culture, out read) ? read : 0m;
             }
         }
