@@ -32,8 +32,6 @@ namespace EPATimp2RoomR_V3
 
         internal CKernel Kernel { get; set; }
 
-        internal Dictionary<string, Constants.EDataType> GroupTypes { get; set; }
-
         /// <summary>
         /// Reads one EPA packet into a RoomR packet. commandNotSupported is set for a command this
         /// version does not carry over to RoomR, and for one whose address or property it does not

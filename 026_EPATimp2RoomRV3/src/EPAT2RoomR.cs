@@ -133,12 +133,6 @@ namespace EPATimp2RoomR_V3
             }
         }
 
-        public Dictionary<string, Constants.EDataType> GroupTypes
-        {
-            get { return _CommandConverter.GroupTypes; }
-            set { _CommandConverter.GroupTypes = value; }
-        }
-
         #region IRoomrConverter Members
 
         public bool ConvertFromEpa(CVTable vtable, byte[] epaPacket, out IRCommand roomrPacket, out bool commandNotSupported)
