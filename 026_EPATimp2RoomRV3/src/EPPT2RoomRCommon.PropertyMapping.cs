@@ -10,14 +10,16 @@ namespace EPATimp2RoomR_V3
         /// Fills the two property tables: each EPA parameter (endpoint type, block, parameter) with
         /// the RoomR property it sets (owner type, object type, property ID, block ID), and back.
         /// The level block (1) of each channel endpoint carries its gain and mute, as the text
-        /// mapping names its parameters; a microphone's level also carries the coarse gain.
+        /// mapping names its parameters: a microphone's own, an input's for the other channels.
+        /// A microphone's level also carries the coarse gain.
         /// </summary>
         internal void InitEPA2RoomRPropertyMapping()
         {
             _PropertyMappingE2R.Clear();
             _PropertyMappingR2E.Clear();
 
-            AddLevelMapping(EDataType.Microphone, EEPT.Microphone, 1, 2);
+            AddPropertyMapping(EDataType.Microphone, EEPT.Microphone, 1, 1, CMicrophone.Gain_PropertyID);
+            AddPropertyMapping(EDataType.Microphone, EEPT.Microphone, 1, 2, CMicrophone.Mute_PropertyID);
             AddPropertyMapping(EDataType.Microphone, EEPT.Microphone, 1, 4, (uint)Constants.EProperties.gain);
             AddLevelMapping(EDataType.StandardMicrophone, EEPT.SR_Microphone, 1, 2);
             AddPropertyMapping(EDataType.StandardMicrophone, EEPT.SR_Microphone, 1, 4, (uint)Constants.EProperties.gain);

@@ -27,10 +27,20 @@ namespace RmrProtocol_V10
             set { Set("Gain", value); }
         }
 
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x00012201; }
+        }
+
         public Byte Mute
         {
             get { return Get<Byte>("Mute"); }
             set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x00012202; }
         }
 
         public CAutomaticGainControl AGC

@@ -51,7 +51,7 @@ namespace Tests.EPATimp2RoomRV3
             return new CSetValue
             {
                 LocationID = Mic(kernel).LocationID,
-                PropertyID = CInput.Gain_PropertyID,
+                PropertyID = CMicrophone.Gain_PropertyID,
                 PropertyTypeID = (byte)Constants.EDataType.Decimal,
                 ValueArrayLength = (uint)value.Length,
                 ValueArray = value
@@ -136,7 +136,7 @@ namespace Tests.EPATimp2RoomRV3
                 Assert.Equal("SN1", box.SerialNumber);
                 Assert.Equal(60003, box.DeviceType);
                 Assert.Equal(1u, box.IDNode.ObjectID);
-                CSetValue gain = Assert.Single(commands.OfType<CSetValue>(), c => c.PropertyID == CInput.Gain_PropertyID);
+                CSetValue gain = Assert.Single(commands.OfType<CSetValue>(), c => c.PropertyID == CMicrophone.Gain_PropertyID);
                 Assert.Equal(Mic(kernel).LocationID, gain.LocationID);
                 Assert.Equal(-10.5m, (decimal)C1Packet.BytesToObject(Constants.EDataType.Decimal, gain.ValueArray));
             }
