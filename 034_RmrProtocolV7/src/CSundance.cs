@@ -1,5 +1,5 @@
 using System;
-using C1Packet;
+using static RmrProtocol_V7.C1Packet;
 
 namespace RmrProtocol_V7
 {
