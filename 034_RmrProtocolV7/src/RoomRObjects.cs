@@ -53,251 +53,12 @@ namespace RmrProtocol_V7
     /// <summary>
     /// RoomR object AudioConfiguration of protocol version 7.
     /// </summary>
-    public class CAudioConfiguration : CRoomRObj
+    public class CAudioConfiguration : CConfig
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EDataType.AudioConfiguration; } }
 
         public CAudioConfiguration()
         {
-            Property<UInt32>("ID", 0x0000009A, 0);
-            Property<String>("Name", 0x00000000, "");
-            Location();
-            ChildArray<CBeamFormingMicrophone>("BeamFormingMicrophones");
-            ChildArray<COutputRef>("AECRefs");
-            ChildArray<CAuxReceive>("AuxReceives");
-            ChildArray<CAuxTransmit>("AuxTransmits");
-            ChildArray<CBasicMicrophone>("BasicMicrophones");
-            ChildArray<CConvergeMatrixEvent>("ConvergeMatrixEvents");
-            ChildArray<CCrosspoint>("Crosspoints");
-            ChildArray<CDanteInput>("DanteInput");
-            ChildArray<CDanteOutput>("DanteOutput");
-            ChildArray<CDialogMicrophone>("DialogMicrophones");
-            ChildArray<CEventAction>("EventActions");
-            ChildArray<CFader>("Faders");
-            ChildArray<CGatingGroupProps>("GatingGroupPropsObjs");
-            ChildArray<CInput>("Inputs");
-            ChildArray<CMicrophone>("Microphones");
-            ChildArray<COutputGR>("OutputGRs");
-            ChildArray<COutputRefCustomProps>("OutputRefCustomPropsArray");
-            ChildArray<COutputRefProps>("OutputRefPropsArray");
-            ChildArray<COutput>("Outputs");
-            ChildArray<CProcBlock>("ProcBlocks");
-            ChildArray<CVoipReceive>("SkypeReceives");
-            ChildArray<CVoipTransmit>("SkypeTransmits");
-            ChildArray<CSpeakerOutput>("SpeakerOutput");
-            ChildArray<CStandardMicrophone>("StandardMicrophone");
-            ChildArray<CTelcoReceive>("TelcoReceives");
-            ChildArray<CTelcoTransmit>("TelcoTransmits");
-            ChildArray<CUsbReceiveExp>("UsbReceiveExps");
-            ChildArray<CUsbReceive>("UsbReceives");
-            ChildArray<CUsbTransmitExp>("UsbTransmitExps");
-            ChildArray<CUsbTransmit>("UsbTransmits");
-            ChildArray<CVoipReceive>("VoipReceives");
-            ChildArray<CVoipTransmit>("VoipTransmits");
-        }
-
-        public UInt32 ID
-        {
-            get { return Get<UInt32>("ID"); }
-            set { Set("ID", value); }
-        }
-
-        public String Name
-        {
-            get { return Get<String>("Name"); }
-            set { Set("Name", value); }
-        }
-
-        public CBeamFormingMicrophone[] BeamFormingMicrophones
-        {
-            get { return Get<CBeamFormingMicrophone[]>("BeamFormingMicrophones"); }
-            set { Set("BeamFormingMicrophones", value); }
-        }
-
-        public COutputRef[] AECRefs
-        {
-            get { return Get<COutputRef[]>("AECRefs"); }
-            set { Set("AECRefs", value); }
-        }
-
-        public CAuxReceive[] AuxReceives
-        {
-            get { return Get<CAuxReceive[]>("AuxReceives"); }
-            set { Set("AuxReceives", value); }
-        }
-
-        public CAuxTransmit[] AuxTransmits
-        {
-            get { return Get<CAuxTransmit[]>("AuxTransmits"); }
-            set { Set("AuxTransmits", value); }
-        }
-
-        public CBasicMicrophone[] BasicMicrophones
-        {
-            get { return Get<CBasicMicrophone[]>("BasicMicrophones"); }
-            set { Set("BasicMicrophones", value); }
-        }
-
-        public CConvergeMatrixEvent[] ConvergeMatrixEvents
-        {
-            get { return Get<CConvergeMatrixEvent[]>("ConvergeMatrixEvents"); }
-            set { Set("ConvergeMatrixEvents", value); }
-        }
-
-        public CCrosspoint[] Crosspoints
-        {
-            get { return Get<CCrosspoint[]>("Crosspoints"); }
-            set { Set("Crosspoints", value); }
-        }
-
-        public CDanteInput[] DanteInput
-        {
-            get { return Get<CDanteInput[]>("DanteInput"); }
-            set { Set("DanteInput", value); }
-        }
-
-        public CDanteOutput[] DanteOutput
-        {
-            get { return Get<CDanteOutput[]>("DanteOutput"); }
-            set { Set("DanteOutput", value); }
-        }
-
-        public CDialogMicrophone[] DialogMicrophones
-        {
-            get { return Get<CDialogMicrophone[]>("DialogMicrophones"); }
-            set { Set("DialogMicrophones", value); }
-        }
-
-        public CEventAction[] EventActions
-        {
-            get { return Get<CEventAction[]>("EventActions"); }
-            set { Set("EventActions", value); }
-        }
-
-        public CFader[] Faders
-        {
-            get { return Get<CFader[]>("Faders"); }
-            set { Set("Faders", value); }
-        }
-
-        public CGatingGroupProps[] GatingGroupPropsObjs
-        {
-            get { return Get<CGatingGroupProps[]>("GatingGroupPropsObjs"); }
-            set { Set("GatingGroupPropsObjs", value); }
-        }
-
-        public CInput[] Inputs
-        {
-            get { return Get<CInput[]>("Inputs"); }
-            set { Set("Inputs", value); }
-        }
-
-        public CMicrophone[] Microphones
-        {
-            get { return Get<CMicrophone[]>("Microphones"); }
-            set { Set("Microphones", value); }
-        }
-
-        public COutputGR[] OutputGRs
-        {
-            get { return Get<COutputGR[]>("OutputGRs"); }
-            set { Set("OutputGRs", value); }
-        }
-
-        public COutputRefCustomProps[] OutputRefCustomPropsArray
-        {
-            get { return Get<COutputRefCustomProps[]>("OutputRefCustomPropsArray"); }
-            set { Set("OutputRefCustomPropsArray", value); }
-        }
-
-        public COutputRefProps[] OutputRefPropsArray
-        {
-            get { return Get<COutputRefProps[]>("OutputRefPropsArray"); }
-            set { Set("OutputRefPropsArray", value); }
-        }
-
-        public COutput[] Outputs
-        {
-            get { return Get<COutput[]>("Outputs"); }
-            set { Set("Outputs", value); }
-        }
-
-        public CProcBlock[] ProcBlocks
-        {
-            get { return Get<CProcBlock[]>("ProcBlocks"); }
-            set { Set("ProcBlocks", value); }
-        }
-
-        public CVoipReceive[] SkypeReceives
-        {
-            get { return Get<CVoipReceive[]>("SkypeReceives"); }
-            set { Set("SkypeReceives", value); }
-        }
-
-        public CVoipTransmit[] SkypeTransmits
-        {
-            get { return Get<CVoipTransmit[]>("SkypeTransmits"); }
-            set { Set("SkypeTransmits", value); }
-        }
-
-        public CSpeakerOutput[] SpeakerOutput
-        {
-            get { return Get<CSpeakerOutput[]>("SpeakerOutput"); }
-            set { Set("SpeakerOutput", value); }
-        }
-
-        public CStandardMicrophone[] StandardMicrophone
-        {
-            get { return Get<CStandardMicrophone[]>("StandardMicrophone"); }
-            set { Set("StandardMicrophone", value); }
-        }
-
-        public CTelcoReceive[] TelcoReceives
-        {
-            get { return Get<CTelcoReceive[]>("TelcoReceives"); }
-            set { Set("TelcoReceives", value); }
-        }
-
-        public CTelcoTransmit[] TelcoTransmits
-        {
-            get { return Get<CTelcoTransmit[]>("TelcoTransmits"); }
-            set { Set("TelcoTransmits", value); }
-        }
-
-        public CUsbReceiveExp[] UsbReceiveExps
-        {
-            get { return Get<CUsbReceiveExp[]>("UsbReceiveExps"); }
-            set { Set("UsbReceiveExps", value); }
-        }
-
-        public CUsbReceive[] UsbReceives
-        {
-            get { return Get<CUsbReceive[]>("UsbReceives"); }
-            set { Set("UsbReceives", value); }
-        }
-
-        public CUsbTransmitExp[] UsbTransmitExps
-        {
-            get { return Get<CUsbTransmitExp[]>("UsbTransmitExps"); }
-            set { Set("UsbTransmitExps", value); }
-        }
-
-        public CUsbTransmit[] UsbTransmits
-        {
-            get { return Get<CUsbTransmit[]>("UsbTransmits"); }
-            set { Set("UsbTransmits", value); }
-        }
-
-        public CVoipReceive[] VoipReceives
-        {
-            get { return Get<CVoipReceive[]>("VoipReceives"); }
-            set { Set("VoipReceives", value); }
-        }
-
-        public CVoipTransmit[] VoipTransmits
-        {
-            get { return Get<CVoipTransmit[]>("VoipTransmits"); }
-            set { Set("VoipTransmits", value); }
         }
     }
 
@@ -6595,118 +6356,17 @@ namespace RmrProtocol_V7
     /// <summary>
     /// RoomR object Preset of protocol version 7.
     /// </summary>
-    public class CPreset : CRoomRObj
+    public class CPreset : CConfig
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EDataType.Preset; } }
 
         public CPreset()
         {
-            Property<UInt32>("ID", 0x0000009A, 0);
-            Property<String>("Name", 0x00000000, "");
-            Location();
-            ChildArray<COutputRef>("AECRefs");
-            ChildArray<CAuxReceive>("AuxReceives");
-            ChildArray<CAuxTransmit>("AuxTransmits");
-            ChildArray<CBasicMicrophone>("BasicMicrophones");
-            ChildArray<CBeamFormingMicrophone>("BeamFormingMicrophones");
-            ChildArray<CConvergeMatrixEvent>("ConvergeMatrixEvents");
-            ChildArray<CCrosspoint>("Crosspoints");
-            ChildArray<CDanteInput>("DanteInput");
-            ChildArray<CDanteOutput>("DanteOutput");
             ChildArray<CIDList>("DeviceResourceIDs");
-            ChildArray<CDialogMicrophone>("DialogMicrophones");
-            ChildArray<CEventAction>("EventActions");
-            ChildArray<CFader>("Faders");
             ChildArray<CIDList>("GatingGroupIDs");
-            ChildArray<CGatingGroupProps>("GatingGroupPropsObjs");
             ChildArray<CIDList>("GPIOIDs");
-            ChildArray<CInput>("Inputs");
             ChildArray<CIDList>("LogicalComponentIDs");
-            ChildArray<CMicrophone>("Microphones");
-            ChildArray<COutputGR>("OutputGRs");
-            ChildArray<COutputRefCustomProps>("OutputRefCustomPropsArray");
-            ChildArray<COutputRefProps>("OutputRefPropsArray");
-            ChildArray<COutput>("Outputs");
-            ChildArray<CProcBlock>("ProcBlocks");
-            ChildArray<CVoipReceive>("SkypeReceives");
-            ChildArray<CVoipTransmit>("SkypeTransmits");
-            ChildArray<CSpeakerOutput>("SpeakerOutput");
-            ChildArray<CStandardMicrophone>("StandardMicrophone");
-            ChildArray<CTelcoReceive>("TelcoReceives");
-            ChildArray<CTelcoTransmit>("TelcoTransmits");
             ChildArray<CIDList>("TimerIDs");
-            ChildArray<CUsbReceiveExp>("UsbReceiveExps");
-            ChildArray<CUsbReceive>("UsbReceives");
-            ChildArray<CUsbTransmitExp>("UsbTransmitExps");
-            ChildArray<CUsbTransmit>("UsbTransmits");
-            ChildArray<CVoipReceive>("VoipReceives");
-            ChildArray<CVoipTransmit>("VoipTransmits");
-        }
-
-        public UInt32 ID
-        {
-            get { return Get<UInt32>("ID"); }
-            set { Set("ID", value); }
-        }
-
-        public String Name
-        {
-            get { return Get<String>("Name"); }
-            set { Set("Name", value); }
-        }
-
-        public COutputRef[] AECRefs
-        {
-            get { return Get<COutputRef[]>("AECRefs"); }
-            set { Set("AECRefs", value); }
-        }
-
-        public CAuxReceive[] AuxReceives
-        {
-            get { return Get<CAuxReceive[]>("AuxReceives"); }
-            set { Set("AuxReceives", value); }
-        }
-
-        public CAuxTransmit[] AuxTransmits
-        {
-            get { return Get<CAuxTransmit[]>("AuxTransmits"); }
-            set { Set("AuxTransmits", value); }
-        }
-
-        public CBasicMicrophone[] BasicMicrophones
-        {
-            get { return Get<CBasicMicrophone[]>("BasicMicrophones"); }
-            set { Set("BasicMicrophones", value); }
-        }
-
-        public CBeamFormingMicrophone[] BeamFormingMicrophones
-        {
-            get { return Get<CBeamFormingMicrophone[]>("BeamFormingMicrophones"); }
-            set { Set("BeamFormingMicrophones", value); }
-        }
-
-        public CConvergeMatrixEvent[] ConvergeMatrixEvents
-        {
-            get { return Get<CConvergeMatrixEvent[]>("ConvergeMatrixEvents"); }
-            set { Set("ConvergeMatrixEvents", value); }
-        }
-
-        public CCrosspoint[] Crosspoints
-        {
-            get { return Get<CCrosspoint[]>("Crosspoints"); }
-            set { Set("Crosspoints", value); }
-        }
-
-        public CDanteInput[] DanteInput
-        {
-            get { return Get<CDanteInput[]>("DanteInput"); }
-            set { Set("DanteInput", value); }
-        }
-
-        public CDanteOutput[] DanteOutput
-        {
-            get { return Get<CDanteOutput[]>("DanteOutput"); }
-            set { Set("DanteOutput", value); }
         }
 
         public CIDList[] DeviceResourceIDs
@@ -6715,34 +6375,10 @@ namespace RmrProtocol_V7
             set { Set("DeviceResourceIDs", value); }
         }
 
-        public CDialogMicrophone[] DialogMicrophones
-        {
-            get { return Get<CDialogMicrophone[]>("DialogMicrophones"); }
-            set { Set("DialogMicrophones", value); }
-        }
-
-        public CEventAction[] EventActions
-        {
-            get { return Get<CEventAction[]>("EventActions"); }
-            set { Set("EventActions", value); }
-        }
-
-        public CFader[] Faders
-        {
-            get { return Get<CFader[]>("Faders"); }
-            set { Set("Faders", value); }
-        }
-
         public CIDList[] GatingGroupIDs
         {
             get { return Get<CIDList[]>("GatingGroupIDs"); }
             set { Set("GatingGroupIDs", value); }
-        }
-
-        public CGatingGroupProps[] GatingGroupPropsObjs
-        {
-            get { return Get<CGatingGroupProps[]>("GatingGroupPropsObjs"); }
-            set { Set("GatingGroupPropsObjs", value); }
         }
 
         public CIDList[] GPIOIDs
@@ -6751,130 +6387,16 @@ namespace RmrProtocol_V7
             set { Set("GPIOIDs", value); }
         }
 
-        public CInput[] Inputs
-        {
-            get { return Get<CInput[]>("Inputs"); }
-            set { Set("Inputs", value); }
-        }
-
         public CIDList[] LogicalComponentIDs
         {
             get { return Get<CIDList[]>("LogicalComponentIDs"); }
             set { Set("LogicalComponentIDs", value); }
         }
 
-        public CMicrophone[] Microphones
-        {
-            get { return Get<CMicrophone[]>("Microphones"); }
-            set { Set("Microphones", value); }
-        }
-
-        public COutputGR[] OutputGRs
-        {
-            get { return Get<COutputGR[]>("OutputGRs"); }
-            set { Set("OutputGRs", value); }
-        }
-
-        public COutputRefCustomProps[] OutputRefCustomPropsArray
-        {
-            get { return Get<COutputRefCustomProps[]>("OutputRefCustomPropsArray"); }
-            set { Set("OutputRefCustomPropsArray", value); }
-        }
-
-        public COutputRefProps[] OutputRefPropsArray
-        {
-            get { return Get<COutputRefProps[]>("OutputRefPropsArray"); }
-            set { Set("OutputRefPropsArray", value); }
-        }
-
-        public COutput[] Outputs
-        {
-            get { return Get<COutput[]>("Outputs"); }
-            set { Set("Outputs", value); }
-        }
-
-        public CProcBlock[] ProcBlocks
-        {
-            get { return Get<CProcBlock[]>("ProcBlocks"); }
-            set { Set("ProcBlocks", value); }
-        }
-
-        public CVoipReceive[] SkypeReceives
-        {
-            get { return Get<CVoipReceive[]>("SkypeReceives"); }
-            set { Set("SkypeReceives", value); }
-        }
-
-        public CVoipTransmit[] SkypeTransmits
-        {
-            get { return Get<CVoipTransmit[]>("SkypeTransmits"); }
-            set { Set("SkypeTransmits", value); }
-        }
-
-        public CSpeakerOutput[] SpeakerOutput
-        {
-            get { return Get<CSpeakerOutput[]>("SpeakerOutput"); }
-            set { Set("SpeakerOutput", value); }
-        }
-
-        public CStandardMicrophone[] StandardMicrophone
-        {
-            get { return Get<CStandardMicrophone[]>("StandardMicrophone"); }
-            set { Set("StandardMicrophone", value); }
-        }
-
-        public CTelcoReceive[] TelcoReceives
-        {
-            get { return Get<CTelcoReceive[]>("TelcoReceives"); }
-            set { Set("TelcoReceives", value); }
-        }
-
-        public CTelcoTransmit[] TelcoTransmits
-        {
-            get { return Get<CTelcoTransmit[]>("TelcoTransmits"); }
-            set { Set("TelcoTransmits", value); }
-        }
-
         public CIDList[] TimerIDs
         {
             get { return Get<CIDList[]>("TimerIDs"); }
             set { Set("TimerIDs", value); }
-        }
-
-        public CUsbReceiveExp[] UsbReceiveExps
-        {
-            get { return Get<CUsbReceiveExp[]>("UsbReceiveExps"); }
-            set { Set("UsbReceiveExps", value); }
-        }
-
-        public CUsbReceive[] UsbReceives
-        {
-            get { return Get<CUsbReceive[]>("UsbReceives"); }
-            set { Set("UsbReceives", value); }
-        }
-
-        public CUsbTransmitExp[] UsbTransmitExps
-        {
-            get { return Get<CUsbTransmitExp[]>("UsbTransmitExps"); }
-            set { Set("UsbTransmitExps", value); }
-        }
-
-        public CUsbTransmit[] UsbTransmits
-        {
-            get { return Get<CUsbTransmit[]>("UsbTransmits"); }
-            set { Set("UsbTransmits", value); }
-        }
-
-        public CVoipReceive[] VoipReceives
-        {
-            get { return Get<CVoipReceive[]>("VoipReceives"); }
-            set { Set("VoipReceives", value); }
-        }
-
-        public CVoipTransmit[] VoipTransmits
-        {
-            get { return Get<CVoipTransmit[]>("VoipTransmits"); }
-            set { Set("VoipTransmits", value); }
         }
     }
 
