@@ -226,11 +226,11 @@ namespace WindowsDialer
                                 break;
                             case "ConnectionMethod":
                                 if (current != null)                                
-                                    current.ConnectionMethod = string.Equals(xtr.ReadString(), "enSerial") ? DialerConnectionMethod.enSerial : DialerConnectionMethod.enTCPIP;
+                                    current.ConnectionMethod = string.Equals(xtr.ReadString(), "enSerial") ? DialerConnectionMethod.enSerial : DialerConnectionMethod.enTelnetIP;
                                 break;
                             case "PhoneType":
                                 if (current != null)                                
-                                    current.PhoneType = string.Equals(xtr.ReadString(),"enTelco") ? DialerPhoneType.enTelco : DialerPhoneType.enSwitchboard;
+                                    current.PhoneType = string.Equals(xtr.ReadString(),"enTelco") ? DialerPhoneType.enTelco : DialerPhoneType.enVoIP;
                                 break;
                             case "EPN_Label":
                                 if (current != null)                                

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Utils.ClearOneTelnet;
-using Utils.Logger;
 using WindowsDialer.ShareModel;
 using WindowsDialer.Utils;
 using static WindowsDialer.Utils.EnumEx;
@@ -192,7 +191,7 @@ namespace WindowsDialer
                 _lstLines[iLineId].LstLineParties != null &&
                 _lstLines[iLineId].LstLineParties.Count > iLinePartyId)
             {
-                if (enState == LinePartyState.enSILENCE)
+                if (enState == LinePartyState.enIDLE)
                 {
                     _lstLines[iLineId].LstLineParties[iLinePartyId].CallParty = string.Empty;
                     _lstLines[iLineId].LstLineParties[iLinePartyId].Digit = -1;
@@ -303,7 +302,7 @@ namespace WindowsDialer
 
                 foreach (LineParty party in _lstLines[0].LstLineParties)
                 {
-                    if (party.EnLinePartyState == LinePartyState.enSILENCE)
+                    if (party.EnLinePartyState == LinePartyState.enIDLE)
                     {
                         bAssigned = true;
                         break;
@@ -522,7 +521,7 @@ namespace WindowsDialer
 
                 _ConnectionObj.PhoneType = item.PhoneType;
 
-                if (item.ConnectionMethod == ENConnectionMethod.enTCP)
+                if (item.ConnectionMethod == DialerConnectionMethod.enTelnetIP)
                 {
                     if(item.ConnectionIP == "0.0.0.0")
                     {
@@ -683,7 +682,7 @@ namespace WindowsDialer
 
 
 
-                if (_ConnectionObj.ConnectionMethod == ENConnectionMethod.enTCP)
+                if (_ConnectionObj.ConnectionMethod == DialerConnectionMethod.enTelnetIP)
                 {
                     if (_Socket.Connected)
                     {

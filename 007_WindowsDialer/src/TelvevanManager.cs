@@ -2,7 +2,6 @@ using System;
 using WindowsDialer.Utils;
 using CommonResources;
 using WindowsDialer.ShareModel;
-using WindowsDialer.Screen.Contacts.Model;
 using WindowsDialer.Screen.Logs.Model;
 
 namespace WindowsDialer

@@ -16,7 +16,7 @@ namespace WindowsDialer.Utils
         /// InvalidOperationException when T is not an enum and ArgumentException when nothing
         /// matches.
         /// </summary>
-        public static T GetValueFromDescription<T>(string description)
+        public static T GetValueFromDescription<T>(this string description)
         {
             var type = typeof(T);
             if (!type.IsEnum) throw new InvalidOperationException();

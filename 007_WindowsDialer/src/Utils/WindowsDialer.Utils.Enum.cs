@@ -219,7 +219,13 @@ namespace WindowsDialer.Utils
         [Description("Company")]
         enCompany,
         [Description("Call Frequency")]
-        enCallFrequency
+        enCallFrequency,
+        [Description("First Name Z-A")]
+        enFirstNameDescend,
+        [Description("Last Name Z-A")]
+        enLastNameDescend,
+        [Description("Company Z-A")]
+        enCompanyDescend
     }
 
     public enum DefaultHomeScreen
@@ -291,6 +297,12 @@ namespace WindowsDialer.Utils
         enAssignedTransfer,
         [Description("BLIND TRANSFER")]
         enBlindTransfer,
+        [Description("REDIAL NEW CALL")]
+        enRedialNewCall,
+        [Description("CALL BACK NEW CALL")]
+        enCallBackNewCall,
+        [Description("CALL BACK AUTO ACCEPT INCOMING CALL")]
+        enCallBackAutoAcceptIncCall,
     };
 
     public enum DialerConnectionMethod
@@ -418,5 +430,18 @@ namespace WindowsDialer.Utils
         enConnectionInfos,
         enSoftwareUpdate,
         enAbout
+    }
+
+    /// <summary>
+    /// The rows of the phone book's sort popup, in the order the popup lists them.
+    /// </summary>
+    public enum fRowSort
+    {
+        FR_FIRST_SORT_BY_FIRST_NAME,
+        FR_FIRST_SORT_BY_FIRST_NAME_REVERSE,
+        FR_FIRST_SORT_BY_LAST_NAME,
+        FR_FIRST_SORT_BY_LAST_NAME_REVERSE,
+        FR_FIRST_SORT_BY_COMPANY,
+        FR_FIRST_SORT_BY_COMPANY_REVERSE
     }
 }

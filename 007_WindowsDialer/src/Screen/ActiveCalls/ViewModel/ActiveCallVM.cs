@@ -9,25 +9,9 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Threading;
 using Themes.Enumerations;
-using WindowsDialer.Dal;
-using WindowsDialer.Dal.Entities;
 using WindowsDialer.Screen.ActiveCalls.Model;
-using WindowsDialer.Screen.Popups.AccessCode.ViewModel;
-using WindowsDialer.Screen.Popups.CancelCall.ViewModel;
-using WindowsDialer.Screen.Popups.ChangeLineEvent.View;
-using WindowsDialer.Screen.Popups.ChangeLineEvent.ViewModel;
-using WindowsDialer.Screen.Popups.CreateAccount.ViewModel;
-using WindowsDialer.Screen.Popups.ForwardGroup.ViewModel;
-using WindowsDialer.Screen.Popups.ForwardGroup.ViewModels;
 using WindowsDialer.Screen.Popups.TransferType;
-using WindowsDialer.Screen.Settings.GeneralSetting.ViewModel;
 using WindowsDialer.ShareModel;
-using WindowsDialer.Utils.SharedPopup;
-using WindowsDialer.Utils.SharedPopup.ErrorMessage;
-using WindowsDialer.Utils.SharedPopup.WarningMessage;
-using TidyPhone;
-using TidyPhone.Enums;
-using WindowsDialer.Model;
 using WindowsDialer.Utils;
 using System.Threading;
 using System.Windows;
@@ -1442,7 +1426,7 @@ namespace WindowsDialer.Screen.ActiveCalls.ViewModel
                         case TransferType.enAssigned:
                             // The UI action is recorded before the key is sent, so the box manager
                             // already knows the intent when the state updates come back.
-                            _boxManager.EnCustomUserUIaction = CustomUserUIactions.enTransfer;
+                            _boxManager.EnCustomUserUIaction = CustomUserUIactions.enAssignedTransfer;
 
                             _boxManager._Socket_SendMessage(CmdProvider.getKeyTransferCmd(1, DialerPhoneType.enVoIP), true);
                             break;

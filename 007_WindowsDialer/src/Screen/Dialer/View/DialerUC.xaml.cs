@@ -4,8 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using WindowsDialer.DialerUserControls;
-using WindowsDialer.Local;
-using WindowsDialer.Log;
 using WindowsDialer.Screen.Dialer.ViewModel;
 using WindowsDialer.Utils;
 

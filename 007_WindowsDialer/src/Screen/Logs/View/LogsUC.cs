@@ -27,7 +27,7 @@ namespace WindowsDialer.Screen.Logs.View
         void SearchBox_GotFocus(object sender, RoutedEventArgs e)
         {
             // Text the user typed that matches the hint exactly is cleared too.
-            if (SearchBox.Text.Equals(Resources.sSearch))
+            if (SearchBox.Text.Equals(CommonResources.Properties.Resources.sSearch))
             {
                 SearchBox.Text = "";
             }
@@ -43,7 +43,7 @@ namespace WindowsDialer.Screen.Logs.View
             // Whitespace-only text is kept and does not bring the hint back.
             if (string.IsNullOrEmpty(SearchBox.Text))
             {
-                SearchBox.Text = Resources.sSearch;
+                SearchBox.Text = CommonResources.Properties.Resources.sSearch;
             }
         }
 

@@ -26,6 +26,7 @@ namespace WindowsDialer.Screen.MainDialer.View
         public MainDialer()
         {
             InitializeComponent();
+            DataContext = new MainDialerVM();
 
             // IsPressed has no change event, so a property descriptor is used to see both press
             // and release on the volume buttons.

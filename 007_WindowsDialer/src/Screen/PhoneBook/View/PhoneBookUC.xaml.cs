@@ -7,10 +7,6 @@ using System.Windows.Input;
 using log4net;
 
 using CommonResources.Properties;
-using CommonResources.Interface;
-using CP2_Model;
-using CP2_Model.Objects;
-using WindowsDialer.Externals;
 
 namespace WindowsDialer.Screen.PhoneBook.View
 {

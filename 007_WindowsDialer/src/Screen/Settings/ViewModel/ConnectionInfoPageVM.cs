@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WindowsDialer.Utils;
-using WindowsDialer.Screen.Settings.Helper;
 using WindowsDialer.ShareModel;
 
 namespace WindowsDialer.Screen.Settings.ViewModel

@@ -6,7 +6,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using WindowsDialer.Screen.Settings.Helper;
 using WindowsDialer.ShareModel;
 using WindowsDialer.Utils;
 using Common;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;
 using Common;
-using WindowsDialer.Screen.Settings.Helper;
 using WindowsDialer.ShareModel;
 using WindowsDialer.Utils;
 

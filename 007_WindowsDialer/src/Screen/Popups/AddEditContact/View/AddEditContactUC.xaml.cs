@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using Common.Validators;
 using WindowsDialer.Screen.AddEditContact.ViewModel;
-using WindowsDialer.Screen.Dialog.ViewModel;
 using CommonResources.Properties;
 using Common.Dialogs;
 
@@ -47,8 +45,8 @@ namespace WindowsDialer.Screen.Popups.AddEditContact.View
 			{
 				// Answering No restores the previous item and leaves the existing slot owner
 				// untouched.
-				if(C1MessageBox.Show(string.Format(Resources.sSpeedDialOverride, comboBoxIndex),
-					Resources.sResOwerrideConfirm, MessageBoxButton.YesNo) == MessageBoxResult.No)
+				if(C1MessageBox.Show(string.Format(CommonResources.Properties.Resources.sSpeedDialOverride, comboBoxIndex),
+					CommonResources.Properties.Resources.sResOwerrideConfirm, MessageBoxButton.YesNo) == MessageBoxResult.No)
 				{
 					((ComboBox)sender).SelectedItem = e.RemovedItems[0];
 					return;

@@ -112,7 +112,7 @@ namespace WindowsDialer.Screen.Popups.KeypadActiveCall.ViewModel
         public KeypadDlgVM(TelvevanBoxManager boxManager, DialerPhoneType phoneType)
         {
             _boxManager = boxManager;
-            this.IsVOIPPhone = phoneType == DialerPhoneType.enVOIP ? true : false;
+            this.IsVOIPPhone = phoneType == DialerPhoneType.enVoIP ? true : false;
             this.IsBackspaceEnable = true;
         }
 
