@@ -848,10 +848,10 @@ namespace WindowsDialer
                 bool bStateChanged = false;
                 bool bUpdateIndicator = false;
                 // The device ends each reply with "=>" and a failed command with "E=>"; splitting
-                // on both yields one entry per reply, plus empty entries that the loop skips.
-                // Because "=>" is listed first, an "E=>" is split at its "=>" and the leading "E"
-                // stays on the preceding entry.
-                string[] lstNestedResponses = sMsg.Split(new string[] { "=>", "E=>" }, StringSplitOptions.None);
+                // on "=>" yields one entry per reply, plus empty entries that the loop skips. The
+                // "E" of an "E=>" stays on the preceding entry. ("E=>" is no separator of its own:
+                // Split would match it at the "E" that ends a reply such as "...DIAL_TONE=>".)
+                string[] lstNestedResponses = sMsg.Split(new string[] { "=>" }, StringSplitOptions.None);
 
                 // The call-forwarding flags are reset for every message, so the event reports only
                 // forwarding notices that were part of this message.

@@ -9,8 +9,9 @@ namespace Utils.ClearOneTelnet
 {
     /// <summary>
     /// The telnet session to the box. Connect works in the background: it opens IP_Address:Port,
-    /// answers the box's user and password prompts with User and Password, and reports the session
-    /// online once the box sends anything else. From then on every read is handed on whole through
+    /// answers the box's user and password prompts (text ending in ':') with User and Password,
+    /// and reports the session online once the box shows its command prompt "=>"; a second user
+    /// prompt means the box refused them. From then on every read is handed on whole through
     /// BinarySocketMessageReceived; the box's telnet option requests are refused and left out.
     /// </summary>
     public class ClearOneTelnetSocket
@@ -186,8 +187,9 @@ namespace Utils.ClearOneTelnet
                         Write(stream, sUser);
                         sbLogin.Clear();
                     }
-                    else if (bPasswordSent || sPrompt.EndsWith("=>"))
+                    else if (sPrompt.EndsWith("=>"))
                     {
+                        // The box's command prompt: logged in.
                         lock (_locker)
                         {
                             if (_client != client)
@@ -195,7 +197,6 @@ namespace Utils.ClearOneTelnet
                             _bConnected = true;
                         }
                         OnlineChanged?.Invoke(true);
-                        BinarySocketMessageReceived?.Invoke(this, data);
                     }
                 }
             }
