@@ -4,7 +4,7 @@ using RmrCommandTranslators;
 using Slf;
 using System;
 using System.Collections.Generic;
-using WelsaTro;
+using RmrProtocol_V10;
 using FloatType = System.Single;
 using State = System.Boolean;
 

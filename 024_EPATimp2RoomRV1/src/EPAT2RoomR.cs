@@ -1,6 +1,6 @@
-using WelsaTro;
+using RmrProtocol_V10;
 using System.Collections.Generic;
-using WelsaTro.Constants;
+using static RmrProtocol_V10.Constants;
 using System;
 using Common.Interfaces;
 

@@ -1,5 +1,5 @@
-using Common.Utahsystem;
-using  WelsaTro.Constants;
+using static Common.Utahsystem;
+using static RmrProtocol_V10.Constants;
 
 
 namespace EPATimp2RoomR_V1

@@ -2,7 +2,7 @@ using Slf;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using WelsaTro;
+using RmrProtocol_V10;
 using EPATimpProtocol_V2;
 using EPApp;
 using DalveRio;

@@ -1,8 +1,8 @@
 #region Libraries
 
 using System;
-using WelsaTro;
-using WelsaTro.Constants;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
 using Common3;
 using SLF;
 

@@ -1,5 +1,5 @@
-using Common.Utahsystem;
-using WelsaTro;
+using static Common.Utahsystem;
+using RmrProtocol_V10;
 using System;
 using System.ComponentModel;
 using System.Linq;
@@ -13,7 +13,7 @@ namespace EPPT2RoomR_V3
     /// processor's endpoint type, endpoint number, block number and parameter number addressing.
     /// All members are static and keep no state between calls.
     /// </summary>
-    public class EPPT2RoomRCommon
+    public partial class EPPT2RoomRCommon
     {
         /// <summary>
         /// Function to calculate the BN and PN from given Location
@@ -2498,11 +2498,11 @@ namespace EPPT2RoomR_V3
         {
             // The first logical component with a matching id wins, and physicalId keeps its old
             // value if none matches.
-            foreach (WelsaTro.CLogicalComponent lc in room.LogicalComponents)
+            foreach (RmrProtocol_V10.CLogicalComponent lc in room.LogicalComponents)
             {
                 if (lc.ID == logicalId)
                 {
-                    foreach (WelsaTro.CPhysicalComponent pc in room.PhysicalComponents)
+                    foreach (RmrProtocol_V10.CPhysicalComponent pc in room.PhysicalComponents)
                     {
                         if (pc.ID == lc.PhysicalComponentID)
                         {
@@ -2831,7 +2831,7 @@ namespace EPPT2RoomR_V3
             }
             bool input = (epObj.Type == (uint)Constants.EDataType._BasicMicrophone);
             eobj.EP.EP_EPT = GetEPAEndPointTypeFromRoomr(epObj.Type);
-            eobj.EP.EP_EPN = epObj.ObjectID;
+            eobj.EP.EP_EPN = epObj.ObjectID + 1;
             //convert to BlockNumber and ParameterNumber
             GetEpaBlockNumberFromRoomR(robj.PropertyID, ref eobj, IDObj, epObj);
             // The parent type passed here decides the delay parameters, 8 and 9 under a compressor
@@ -3158,8 +3158,8 @@ namespace EPPT2RoomR_V3
                 // one-byte value is sent as its raw unsigned number.
                 if (robj.ValueArray.Length > 1)
                 {
-                    float f1 = Convert.ToSingle(C1Packet.BytesToObject((Constants.EDataType)robj.PropertyTypeID, robj.ValueArray));
-                    eobj.EP.EP_PV = Convert.ToDecimal(C1Packet.BytesToObject((Constants.EDataType)robj.PropertyTypeID, robj.ValueArray));
+                    float f1 = Convert.ToSingle(C1Packet.BytesToObject((RmrProtocol_V10.Constants.EDataType)robj.PropertyTypeID, robj.ValueArray));
+                    eobj.EP.EP_PV = Convert.ToDecimal(C1Packet.BytesToObject((RmrProtocol_V10.Constants.EDataType)robj.PropertyTypeID, robj.ValueArray));
                 }
                 else
                 {
@@ -3415,7 +3415,7 @@ namespace EPPT2RoomR_V3
             uint physicalId = uint.MaxValue;
             uint logicalId = uint.MaxValue;
 
-            foreach (WelsaTro.CPhysicalComponent pc in room.PhysicalComponents)
+            foreach (RmrProtocol_V10.CPhysicalComponent pc in room.PhysicalComponents)
             {
                 if (pc.PhysicalComponentType == compType)
                 {
@@ -3455,7 +3455,7 @@ namespace EPPT2RoomR_V3
             if (physicalId != uint.MaxValue)
             {
                 // The first logical component that points at the physical component wins.
-                foreach (WelsaTro.CLogicalComponent lc in room.LogicalComponents)
+                foreach (RmrProtocol_V10.CLogicalComponent lc in room.LogicalComponents)
                 {
                     if (lc.PhysicalComponentID == physicalId)
                     {

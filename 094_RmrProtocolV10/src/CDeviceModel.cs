@@ -49,7 +49,20 @@ namespace RmrProtocol_V10
         private T ItemOf<T>(String name, UInt32 index) where T : class
         {
             Array objects;
-            return _Objects.TryGetValue(name, out objects) && index < objects.Length ? (T)objects.GetValue(index) : null;
+            T item = _Objects.TryGetValue(name, out objects) && index < objects.Length ? (T)objects.GetValue(index) : null;
+            if (item != null)
+            {
+                Locate(item);
+            }
+            return item;
+        }
+
+        /// <summary>
+        /// Gives an object this model hands out its place below the device; a model whose objects
+        /// are located does it here.
+        /// </summary>
+        protected virtual void Locate(object item)
+        {
         }
 
         public CGPIOPin GetGPIOPin(UInt16 index)

@@ -37,7 +37,33 @@ namespace RmrProtocol_V10
 
         public CGRDevice GRDevice
         {
-            get { return _GRDevice; }
+            get
+            {
+                Locate(_GRDevice);
+                return _GRDevice;
+            }
+        }
+
+        /// <summary>
+        /// The type of a GreenRiver device's own node, the first of every location below it; its
+        /// object ID is the device ID.
+        /// </summary>
+        public const UInt32 GreenRiverType = 60001;
+
+        /// <summary>
+        /// Each object the device hands out (its device node, channels and their parts) is located
+        /// below the device's node, so that its location names the device it belongs to.
+        /// </summary>
+        protected override void Locate(object item)
+        {
+            CIDNode device = new CIDNode();
+            device.Type = GreenRiverType;
+            device.ObjectID = _GRDevice.DeviceID;
+            CRoomRObj obj = item as CRoomRObj;
+            if (obj != null)
+            {
+                obj.SetLocationNodes(new CIDNode[] { device });
+            }
         }
     }
 }

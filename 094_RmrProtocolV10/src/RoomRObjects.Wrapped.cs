@@ -1344,6 +1344,8 @@ namespace RmrProtocol_V10
             Child<CSerialPort>("SerialPort");
             Child<CEthernetValues>("EthernetValuesObject");
             ChildArray<CDanteCardInfo>("DanteCardInfo");
+            // 031_EPPT2RoomRV3: the redundant port's network values, which its block 14 names.
+            Child<CRedundantDevInfo>("RedundantDevInfo");
         }
 
         public String SerialNumber

@@ -1541,7 +1541,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Connection of the protocol library.
     /// </summary>
-    public class CConnection : CRoomRObj
+    public partial class CConnection : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1233; } }
 
@@ -1725,7 +1725,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Crosspoint of the protocol library.
     /// </summary>
-    public class CCrosspoint : CRoomRObj
+    public partial class CCrosspoint : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1237; } }
 
@@ -2078,7 +2078,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command DeleteFiles of the protocol.
     /// </summary>
-    public class CDeleteFiles : CRoomRObj, IRCommand
+    public partial class CDeleteFiles : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.DeleteFiles; } }
 
@@ -2734,7 +2734,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command Discovery of the protocol.
     /// </summary>
-    public class CDiscovery : CRoomRObj, IRCommand
+    public partial class CDiscovery : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.Discovery; } }
 
@@ -4222,7 +4222,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command GpioOutputPinUpdate of the protocol.
     /// </summary>
-    public class CGpioOutputPinUpdate : CRoomRObj, IRCommand
+    public partial class CGpioOutputPinUpdate : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.GpioOutputPinUpdate; } }
 
@@ -5212,7 +5212,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object LogicalComponent of the protocol library.
     /// </summary>
-    public class CLogicalComponent : CRoomRObj
+    public partial class CLogicalComponent : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1303; } }
 
@@ -5258,7 +5258,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command MacroDelay of the protocol.
     /// </summary>
-    public class CMacroDelay : CRoomRObj, IRCommand
+    public partial class CMacroDelay : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.MacroDelay; } }
 
@@ -6303,7 +6303,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object PhysicalComponent of the protocol library.
     /// </summary>
-    public class CPhysicalComponent : CRoomRObj
+    public partial class CPhysicalComponent : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1323; } }
 
@@ -7065,7 +7065,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command StackDateTimeCmd of the protocol.
     /// </summary>
-    public class CStackDateTimeCmd : CRoomRObj, IRCommand
+    public partial class CStackDateTimeCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.StackDateTimeCmd; } }
 
@@ -8242,7 +8242,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command VersionCmd of the protocol.
     /// </summary>
-    public class CVersionCmd : CRoomRObj, IRCommand
+    public partial class CVersionCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.VersionCmd; } }
 

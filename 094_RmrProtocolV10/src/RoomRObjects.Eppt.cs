@@ -1,0 +1,468 @@
+using System;
+using System.Linq;
+
+namespace RmrProtocol_V10
+{
+    // 031_EPPT2RoomRV3: the parts of a GreenRiver device's channels and device node that its EPPT
+    // block numbers name, and the members of the rooms and commands that its helpers read. A
+    // channel's parts travel in its payload and are located below it. The property IDs are this
+    // library's own numbering, from 0x00013101 up.
+
+    /// <summary>
+    /// A GreenRiver input channel with its automatic gain control, four filters, gate and noise
+    /// cancellation.
+    /// </summary>
+    public partial class CBasicMicrophone
+    {
+        public const int FilterCount = 4;
+
+        private readonly CFilter[] _Filter = Enumerable.Range(0, FilterCount).Select(i => new CFilter { ID = (UInt32)i }).ToArray();
+
+        protected override void DeclareProperties()
+        {
+            Child<CAutomaticGainControl>("AGC");
+            Child<CGate>("Gate");
+            Child<CNoiseCancellation>("NoiseCancellation");
+        }
+
+        public CAutomaticGainControl AGC { get { return GetChild<CAutomaticGainControl>("AGC"); } }
+
+        public CGate Gate { get { return GetChild<CGate>("Gate"); } }
+
+        public CNoiseCancellation NoiseCancellation { get { return GetChild<CNoiseCancellation>("NoiseCancellation"); } }
+
+        public CFilter[] Filter { get { return _Filter; } }
+
+        public override void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
+        {
+            base.SetLocationNodes(nodes, addNode);
+            AGC.SetLocationNodes(LocationID.IDNode);
+            Gate.SetLocationNodes(LocationID.IDNode);
+            NoiseCancellation.SetLocationNodes(LocationID.IDNode);
+            foreach (CFilter filter in _Filter)
+            {
+                filter.SetLocationNodes(LocationID.IDNode);
+            }
+        }
+    }
+
+    /// <summary>
+    /// A GreenRiver output channel with its four filters, compressor, delay, graphic equalizer and
+    /// limiter.
+    /// </summary>
+    public partial class COutputGR
+    {
+        public const int FilterCount = 4;
+
+        private readonly CFilter[] _Filter = Enumerable.Range(0, FilterCount).Select(i => new CFilter { ID = (UInt32)i }).ToArray();
+
+        protected override void DeclareProperties()
+        {
+            Child<CCompressor>("Compressor");
+            Child<CDelay>("Delay");
+            Child<CGraphicEqualizer>("GraphicEqualizer");
+            Child<CLimiter>("Limiter");
+        }
+
+        public CCompressor Compressor { get { return GetChild<CCompressor>("Compressor"); } }
+
+        public CDelay Delay { get { return GetChild<CDelay>("Delay"); } }
+
+        public CGraphicEqualizer GraphicEqualizer { get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); } }
+
+        public CLimiter Limiter { get { return GetChild<CLimiter>("Limiter"); } }
+
+        public CFilter[] Filter { get { return _Filter; } }
+
+        public override void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
+        {
+            base.SetLocationNodes(nodes, addNode);
+            Compressor.SetLocationNodes(LocationID.IDNode);
+            Delay.SetLocationNodes(LocationID.IDNode);
+            GraphicEqualizer.SetLocationNodes(LocationID.IDNode);
+            Limiter.SetLocationNodes(LocationID.IDNode);
+            foreach (CFilter filter in _Filter)
+            {
+                filter.SetLocationNodes(LocationID.IDNode);
+            }
+        }
+    }
+
+    public partial class CGRDevice
+    {
+        public CRedundantDevInfo RedundantDevInfo { get { return GetChild<CRedundantDevInfo>("RedundantDevInfo"); } }
+    }
+
+    /// <summary>
+    /// A room's physical component: its type, the connector of its device it stands on and, for a Dante channel, its card, connector and index.
+    /// </summary>
+    public partial class CPhysicalComponent
+    {
+        protected override void DeclareProperties()
+        {            Property<UInt16>("PhysicalComponentType", 0x00013101, (UInt16)0);
+            Property<UInt32>("DeviceConnectorIndex", 0x00013102, 0u);
+            Property<UInt32>("CardID", 0x00013103, 0u);
+            Property<UInt32>("DanteConnectorNumber", 0x00013104, 0u);
+            Property<UInt32>("DanteIndex", 0x00013105, 0u);
+        }
+
+        public UInt16 PhysicalComponentType
+        {
+            get { return Get<UInt16>("PhysicalComponentType"); }
+            set { Set("PhysicalComponentType", value); }
+        }
+
+        public static UInt32 PhysicalComponentType_PropertyID
+        {
+            get { return 0x00013101; }
+        }
+
+        public UInt32 DeviceConnectorIndex
+        {
+            get { return Get<UInt32>("DeviceConnectorIndex"); }
+            set { Set("DeviceConnectorIndex", value); }
+        }
+
+        public static UInt32 DeviceConnectorIndex_PropertyID
+        {
+            get { return 0x00013102; }
+        }
+
+        public UInt32 CardID
+        {
+            get { return Get<UInt32>("CardID"); }
+            set { Set("CardID", value); }
+        }
+
+        public static UInt32 CardID_PropertyID
+        {
+            get { return 0x00013103; }
+        }
+
+        public UInt32 DanteConnectorNumber
+        {
+            get { return Get<UInt32>("DanteConnectorNumber"); }
+            set { Set("DanteConnectorNumber", value); }
+        }
+
+        public static UInt32 DanteConnectorNumber_PropertyID
+        {
+            get { return 0x00013104; }
+        }
+
+        public UInt32 DanteIndex
+        {
+            get { return Get<UInt32>("DanteIndex"); }
+            set { Set("DanteIndex", value); }
+        }
+
+        public static UInt32 DanteIndex_PropertyID
+        {
+            get { return 0x00013105; }
+        }
+    }
+
+    /// <summary>
+    /// A room's logical component: the physical component it stands for.
+    /// </summary>
+    public partial class CLogicalComponent
+    {
+        protected override void DeclareProperties()
+        {            Property<UInt32>("PhysicalComponentID", 0x00013106, 0u);
+        }
+
+        public UInt32 PhysicalComponentID
+        {
+            get { return Get<UInt32>("PhysicalComponentID"); }
+            set { Set("PhysicalComponentID", value); }
+        }
+
+        public static UInt32 PhysicalComponentID_PropertyID
+        {
+            get { return 0x00013106; }
+        }
+    }
+
+    /// <summary>
+    /// The user name and password a connection signs in with.
+    /// </summary>
+    public partial class CConnection
+    {
+        protected override void DeclareProperties()
+        {            Property<String>("UsrName", 0x00013107, "");
+            Property<String>("Password", 0x00013108, "");
+        }
+
+        public String UsrName
+        {
+            get { return Get<String>("UsrName"); }
+            set { Set("UsrName", value); }
+        }
+
+        public static UInt32 UsrName_PropertyID
+        {
+            get { return 0x00013107; }
+        }
+
+        public String Password
+        {
+            get { return Get<String>("Password"); }
+            set { Set("Password", value); }
+        }
+
+        public static UInt32 Password_PropertyID
+        {
+            get { return 0x00013108; }
+        }
+    }
+
+    /// <summary>
+    /// How a crosspoint joins its channels, and its attenuation.
+    /// </summary>
+    public partial class CCrosspoint
+    {
+        protected override void DeclareProperties()
+        {            Property<UInt16>("CrosspointType", 0x00013109, (UInt16)0);
+            Property<Decimal>("Attenuation", 0x0001310A, 0m);
+        }
+
+        public UInt16 CrosspointType
+        {
+            get { return Get<UInt16>("CrosspointType"); }
+            set { Set("CrosspointType", value); }
+        }
+
+        public static UInt32 CrosspointType_PropertyID
+        {
+            get { return 0x00013109; }
+        }
+
+        public Decimal Attenuation
+        {
+            get { return Get<Decimal>("Attenuation"); }
+            set { Set("Attenuation", value); }
+        }
+
+        public static UInt32 Attenuation_PropertyID
+        {
+            get { return 0x0001310A; }
+        }
+    }
+
+    /// <summary>
+    /// The kind and name of the file to delete.
+    /// </summary>
+    public partial class CDeleteFiles
+    {
+        protected override void DeclareProperties()
+        {            Property<Byte>("CommandType", 0x0001310B, (Byte)0);
+            Property<String>("FileName", 0x0001310C, "");
+        }
+
+        public Byte CommandType
+        {
+            get { return Get<Byte>("CommandType"); }
+            set { Set("CommandType", value); }
+        }
+
+        public static UInt32 CommandType_PropertyID
+        {
+            get { return 0x0001310B; }
+        }
+
+        public String FileName
+        {
+            get { return Get<String>("FileName"); }
+            set { Set("FileName", value); }
+        }
+
+        public static UInt32 FileName_PropertyID
+        {
+            get { return 0x0001310C; }
+        }
+    }
+
+    /// <summary>
+    /// The connector, number and state of the output pin to set.
+    /// </summary>
+    public partial class CGpioOutputPinUpdate
+    {
+        protected override void DeclareProperties()
+        {            Property<Byte>("OutputConnector", 0x0001310D, (Byte)0);
+            Property<Byte>("OutputPinNumber", 0x0001310E, (Byte)0);
+            Property<Byte>("OutputPinState", 0x0001310F, (Byte)0);
+        }
+
+        public Byte OutputConnector
+        {
+            get { return Get<Byte>("OutputConnector"); }
+            set { Set("OutputConnector", value); }
+        }
+
+        public static UInt32 OutputConnector_PropertyID
+        {
+            get { return 0x0001310D; }
+        }
+
+        public Byte OutputPinNumber
+        {
+            get { return Get<Byte>("OutputPinNumber"); }
+            set { Set("OutputPinNumber", value); }
+        }
+
+        public static UInt32 OutputPinNumber_PropertyID
+        {
+            get { return 0x0001310E; }
+        }
+
+        public Byte OutputPinState
+        {
+            get { return Get<Byte>("OutputPinState"); }
+            set { Set("OutputPinState", value); }
+        }
+
+        public static UInt32 OutputPinState_PropertyID
+        {
+            get { return 0x0001310F; }
+        }
+    }
+
+    /// <summary>
+    /// How long a macro waits.
+    /// </summary>
+    public partial class CMacroDelay
+    {
+        protected override void DeclareProperties()
+        {            Property<Decimal>("DelayTime", 0x00013110, 0m);
+        }
+
+        public Decimal DelayTime
+        {
+            get { return Get<Decimal>("DelayTime"); }
+            set { Set("DelayTime", value); }
+        }
+
+        public static UInt32 DelayTime_PropertyID
+        {
+            get { return 0x00013110; }
+        }
+    }
+
+    /// <summary>
+    /// The stack's date and time, in seconds from the start of the calendar.
+    /// </summary>
+    public partial class CStackDateTimeCmd
+    {
+        protected override void DeclareProperties()
+        {            Property<UInt64>("Time", 0x00013111, 0UL);
+        }
+
+        public UInt64 Time
+        {
+            get { return Get<UInt64>("Time"); }
+            set { Set("Time", value); }
+        }
+
+        public static UInt32 Time_PropertyID
+        {
+            get { return 0x00013111; }
+        }
+    }
+
+    /// <summary>
+    /// The device whose version is asked, its type and the version it reports.
+    /// </summary>
+    public partial class CVersionCmd
+    {
+        protected override void DeclareProperties()
+        {            Property<UInt32>("DeviceID", 0x00013112, 0u);
+            Property<UInt16>("DeviceType", 0x00013113, (UInt16)0);
+            Property<UInt32>("DeviceTypeNumber", 0x00013114, 0u);
+            Property<String>("VersionString", 0x00013115, "");
+        }
+
+        public UInt32 DeviceID
+        {
+            get { return Get<UInt32>("DeviceID"); }
+            set { Set("DeviceID", value); }
+        }
+
+        public static UInt32 DeviceID_PropertyID
+        {
+            get { return 0x00013112; }
+        }
+
+        public UInt16 DeviceType
+        {
+            get { return Get<UInt16>("DeviceType"); }
+            set { Set("DeviceType", value); }
+        }
+
+        public static UInt32 DeviceType_PropertyID
+        {
+            get { return 0x00013113; }
+        }
+
+        public UInt32 DeviceTypeNumber
+        {
+            get { return Get<UInt32>("DeviceTypeNumber"); }
+            set { Set("DeviceTypeNumber", value); }
+        }
+
+        public static UInt32 DeviceTypeNumber_PropertyID
+        {
+            get { return 0x00013114; }
+        }
+
+        public String VersionString
+        {
+            get { return Get<String>("VersionString"); }
+            set { Set("VersionString", value); }
+        }
+
+        public static UInt32 VersionString_PropertyID
+        {
+            get { return 0x00013115; }
+        }
+    }
+
+    /// <summary>
+    /// A discovery's status, the virtual device ID it names and the table of the devices it finds.
+    /// </summary>
+    public partial class CDiscovery
+    {
+        protected override void DeclareProperties()
+        {            Property<String>("StatusMessage", 0x00013116, "");
+            Property<String>("VirtualDID", 0x00013117, "");
+            Child<CVTable>("VTable");
+        }
+
+        public String StatusMessage
+        {
+            get { return Get<String>("StatusMessage"); }
+            set { Set("StatusMessage", value); }
+        }
+
+        public static UInt32 StatusMessage_PropertyID
+        {
+            get { return 0x00013116; }
+        }
+
+        public String VirtualDID
+        {
+            get { return Get<String>("VirtualDID"); }
+            set { Set("VirtualDID", value); }
+        }
+
+        public static UInt32 VirtualDID_PropertyID
+        {
+            get { return 0x00013117; }
+        }
+
+        public CVTable VTable
+        {
+            get { return GetChild<CVTable>("VTable"); }
+            set { SetChild("VTable", value); }
+        }
+    }
+}
