@@ -1,6 +1,6 @@
 using EPATimpProtocol_V1;
-using EPPTimp2RoomR;
-using RmrCommandTranslators;
+using EPPT2Timp = EPATimpProtocol_V1;
+using CCrosspoint = EPATimpProtocol_V1.CCrosspoint;
 using Slf;
 using System;
 using System.Collections.Generic;

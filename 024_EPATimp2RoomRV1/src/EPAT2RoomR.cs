@@ -79,21 +79,18 @@ namespace EPATimp2RoomR_V1
 		/// <summary>
 		/// Convert from EPA command to a C1 packet which the kernel can process
 		/// </summary>
-		public bool ConvertFromEpa(CVTable vtable, byte[] epaPacket, out C1Packet.SPacket roomrPacket, out bool commandNotSupported)
+		public bool ConvertFromEpa(CVTable vtable, byte[] epaPacket, out IRCommand roomrPacket, out bool commandNotSupported)
 		{
-			// Always false here; unsupported commands surface only through the returned bool.
-			commandNotSupported = false;
-
-			return _CommandConverter.ConvertFromEpa(vtable, epaPacket, out roomrPacket);
+			return _CommandConverter.ConvertFromEpa(vtable, epaPacket, out roomrPacket, out commandNotSupported);
 		}
 
-		public bool ConvertToEPA(C1Packet.SPacket roomrPacket, out byte[] epaPacket, CVTable vtable)
+		public bool ConvertToEPA(IRCommand roomrPacket, out List<byte[]> epaPacket, CVTable vtable)
 		{
 			// The vtable argument is not passed on; conversion to EPA depends only on the packet.
 			return _CommandConverter.ConvertToEPA(roomrPacket, out epaPacket);
 		}
 
-		public Dictionary<string, EDataType> GroupTypes
+		public Dictionary<string, RmrProtocol_V10.Constants.EDataType> GroupTypes
 		{
 			get { return _CommandConverter.GroupTypes; }
 			set { _CommandConverter.GroupTypes = value; }
@@ -102,15 +99,48 @@ namespace EPATimp2RoomR_V1
 		/// <summary>
 		/// The error argument is passed by ref and is meaningful only when this returns false.
 		/// </summary>
-		public bool ConvertLiveValues(string directoryToFileSet, ref List<C1Packet.SPacket> commands, ref EErrorCodes error, ref CVTableCmd vtable)
+		public bool ConvertLiveValues(string directoryToFileSet, ref List<IRCommand> commands, ref uint error, ref CVTableCmd vtable)
 		{
-			return _RoomrConverter.ConvertLiveValues(directoryToFileSet, ref commands, ref error, ref vtable);
+			EErrorCodes errorCode = (EErrorCodes)error;
+			bool ret = _RoomrConverter.ConvertLiveValues(directoryToFileSet, ref commands, ref errorCode, ref vtable);
+			error = (byte)errorCode;
+			return ret;
 		}
 
-		public bool ConvertToCSV(CVTable vtable, string csvDestinationPath, ref EErrorCodes error)
+		public bool ConvertToCSV(ref CVTable vtable, string csvDestinationPath, ref uint error, bool push)
 		{
-			return _RoomrConverter.ConvertToCSV(vtable, csvDestinationPath, ref error);
+			EErrorCodes errorCode = (EErrorCodes)error;
+			bool ret = _RoomrConverter.ConvertToCSV(vtable, csvDestinationPath, ref errorCode);
+			error = (byte)errorCode;
+			return ret;
 		}
 
+		public int GetMaxSupportedFirmwareVersion()
+		{
+			return 1;
+		}
+
+		/// <summary>
+		/// The command type of a version 1 frame: which EPA command its payload holds.
+		/// </summary>
+		public enum EPATCommand : uint
+		{
+			CMD_EP = 1,
+			CMD_BOX = 12,
+			CMD_UPLOAD = 14,
+			CMD_VERSION = 17,
+			CMD_DELFILE = 19,
+			CMD_STACK = 24,
+		}
+
+		/// <summary>
+		/// What a frame does: ask for a value, set it, or answer.
+		/// </summary>
+		public enum EPacketType : uint
+		{
+			QUERY = 1,
+			CMD = 2,
+			RESPONSE = 4,
+		}
 	}
 }

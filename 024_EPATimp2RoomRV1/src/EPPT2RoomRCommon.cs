@@ -1,5 +1,5 @@
 using static Common.Utahsystem;
-using static RmrProtocol_V10.Constants;
+using static EPATimp2RoomR_V1.Constants;
 
 
 namespace EPATimp2RoomR_V1
