@@ -4,9 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using RmrProtocol_V10;
 using EPATimpProtocol_V2;
-using EPApp;
-using DalveRio;
-using EpptCommon_V2;
 using System.Globalization;
 
 namespace BraveRex
@@ -76,7 +73,7 @@ namespace BraveRex
                         // Box commands need the device name, which is looked up from the first
                         // node's ObjectID in TimpDevicePropObjs.
                         CBOXCmd epaObj = new EPATimpProtocol_V2.CBOXCmd();
-                        E2RCommon.CopyRoomRCmdToEPACmd(robj, ref epaObj, Kernel.TimpDevicePropObjs[(int)(robj.LocationID.IDNode[0].ObjectID) - 1].Name);
+                        E2RCommon.CopyRoomRCmdToEPACmd(robj, ref epaObj, Kernel.TimpDevicePropObjs[(int)(robj.LocationID.IDNode[0].ObjectID)].Name);
                         epaObj.GetEPACommandPayload(ref payload);
                         commandType = 12;
                         break;

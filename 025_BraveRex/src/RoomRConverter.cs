@@ -1,10 +1,7 @@
 #region Libraries
 
 using System;
-using RmrProtocol_V10;
-using static RmrProtocol_V10.Constants;
-using Common3;
-using SLF;
+using EDataType = BraveRex.Constants.EDataType;
 
 #endregion Libraries
 
