@@ -465,4 +465,21 @@ namespace RmrProtocol_V10
             set { SetChild("VTable", value); }
         }
     }
+
+    /// <summary>
+    /// A solution file: the kernel it holds.
+    /// </summary>
+    public partial class CFileContainer
+    {
+        protected override void DeclareProperties()
+        {
+            Child<CKernel>("Kernel");
+        }
+
+        public CKernel Kernel
+        {
+            get { return GetChild<CKernel>("Kernel"); }
+            set { SetChild("Kernel", value); }
+        }
+    }
 }

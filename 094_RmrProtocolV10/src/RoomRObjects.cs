@@ -3600,7 +3600,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Reply that carries a file.
     /// </summary>
-    public class CFileContainer : CRoomRObj, IRCommand
+    public partial class CFileContainer : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.FileContainer; } }
 
