@@ -104,6 +104,10 @@ namespace EPPT2RoomR_V3
             return new CSetValue { LocationID = location, PropertyID = propertyId, PropertyTypeID = typeId, ValueArrayLength = (uint)valueArray.Length, ValueArray = valueArray };
         }
 
+        /// <summary>
+        /// A device's answer to a discovery: its authentication port, status and virtual device
+        /// ID, and the device in the discovery's table.
+        /// </summary>
         internal static IRCommand CopyEPACmdToRoomRCmd(EpptProtocol_V3.CDISCOVERYCmd eobj)
         {
             CDiscovery robj = new CDiscovery();
@@ -111,6 +115,9 @@ namespace EPPT2RoomR_V3
             robj.StatusMessage = eobj.DISCOVERY.DISCOVERY_ST;
             robj.VirtualDID = eobj.DISCOVERY.DISCOVERY_VDID == 0 ? string.Empty : Convert.ToUInt64(eobj.DISCOVERY.DISCOVERY_VDID).ToString("X");
             robj.Message = eobj.DISCOVERY.DISCOVERY_MSG;
+            // The answer is the one device that sent it.
+            robj.VTable.Count = 1;
+            robj.VTable.VTableDevice = new CVTableDevice[] { new CVTableDevice { VirtualDID = robj.VirtualDID } };
             return robj;
         }
 

@@ -67,5 +67,23 @@ namespace Tests.EPPT2RoomRV3
             Assert.Equal(29u, back.PropertyID);
             Assert.Equal(1250f, BitConverter.ToSingle(back.ValueArray, 0));
         }
+
+        [Fact]
+        public void ADiscoveryAndADevicesAnswerConvert()
+        {
+            CDiscovery query = new CDiscovery();
+            query.VTable.AuthenticationPort = 5000;
+            query.StatusMessage = "ok";
+            query.VirtualDID = "1F";
+            List<byte[]> frames;
+            Assert.True(CommandConverter.ConvertToEPA(query, out frames, 0));
+
+            IRCommand back;
+            Assert.True(CommandConverter.ConvertFromEpa(0, 0, frames.Single(), out back));
+            CDiscovery answer = Assert.IsType<CDiscovery>(back);
+            Assert.Equal(5000, answer.VTable.AuthenticationPort);
+            Assert.Equal("ok", answer.StatusMessage);
+            Assert.Equal("1F", answer.VTable.VTableDevice.Single().VirtualDID);
+        }
     }
 }
