@@ -1,10 +1,7 @@
 #region Libraries
 
 using System;
-using WelsaTro;
-using WelsaTro.Constants;
-using Common3;
-using SLF;
+using EDataType = BraveRex.Constants.EDataType;
 
 #endregion Libraries
 
