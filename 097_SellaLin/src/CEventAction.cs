@@ -16,7 +16,7 @@ namespace SellaLin
     /// live in one structure, and the binary layout written by GetPayloadData must stay in step
     /// with SetPayloadData.
     /// </summary>
-    public class CEventAction : IROblaLixObj, INotifyPropertyChanged
+    public class CEventAction : IRRoomRObj, INotifyPropertyChanged
     {
         #region EventAction Structure
 
