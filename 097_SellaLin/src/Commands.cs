@@ -1429,7 +1429,6 @@ namespace SellaLin
 
         public CStackDateTimeCmd()
         {
-
         }
 
         public CStackDateTimeCmd(CStackDateTimeCmd other) : this()

@@ -84,7 +84,7 @@ namespace SellaLin
     /// <summary>
     /// RoomR object AudioConfiguration of protocol version 5.
     /// </summary>
-    public class CAudioConfiguration : CRoomRObj
+    public class CAudioConfiguration : CConfig
     {
         protected override UInt16 PayloadType
         {
@@ -98,214 +98,11 @@ namespace SellaLin
 
         public CAudioConfiguration()
         {
-            Property<UInt32>("ID", 154, 0);
-            Property<String>("Name", 0, "");
-            Child<CLocationID>("LocationID");
-            Child<CRoomLocationID>("RoomLocationID");
-            ChildArray<COutputRef>("AECRefs");
-            ChildArray<CBasicMicrophone>("BasicMicrophones");
-            ChildArray<CBeamFormingMicrophone>("BeamFormingMicrophones");
-            ChildArray<CConvergeMatrixEvent>("ConvergeMatrixEvents");
-            ChildArray<CCrosspoint>("Crosspoints");
-            ChildArray<CDanteInput>("DanteInput");
-            ChildArray<CDanteOutput>("DanteOutput");
-            ChildArray<CEventAction>("EventActions");
-            ChildArray<CFader>("Faders");
-            ChildArray<CGatingGroupProps>("GatingGroupPropsObjs");
-            ChildArray<CInput>("Inputs");
-            ChildArray<CMicrophone>("Microphones");
-            ChildArray<COutputGR>("OutputGRs");
-            ChildArray<COutputRefCustomProps>("OutputRefCustomPropsArray");
-            ChildArray<COutputRefProps>("OutputRefPropsArray");
-            ChildArray<COutput>("Outputs");
-            ChildArray<CProcBlock>("ProcBlocks");
-            ChildArray<CSpeakerOutput>("SpeakerOutput");
-            ChildArray<CStandardMicrophone>("StandardMicrophone");
-            ChildArray<CTelcoReceive>("TelcoReceives");
-            ChildArray<CTelcoTransmit>("TelcoTransmits");
-            ChildArray<CUsbReceive>("UsbReceives");
-            ChildArray<CUsbTransmit>("UsbTransmits");
-            ChildArray<CVoipReceive>("VoipReceives");
-            ChildArray<CVoipTransmit>("VoipTransmits");
         }
 
         public CAudioConfiguration(CAudioConfiguration other) : this()
         {
             SetValues(other);
-        }
-
-        public UInt32 ID
-        {
-            get { return Get<UInt32>("ID"); }
-            set { Set("ID", value); }
-        }
-
-        public String Name
-        {
-            get { return Get<String>("Name"); }
-            set { Set("Name", value); }
-        }
-
-        public CLocationID LocationID
-        {
-            get { return GetChild<CLocationID>("LocationID"); }
-            set { SetChild("LocationID", value); }
-        }
-
-        public CRoomLocationID RoomLocationID
-        {
-            get { return GetChild<CRoomLocationID>("RoomLocationID"); }
-            set { SetChild("RoomLocationID", value); }
-        }
-
-        public COutputRef[] AECRefs
-        {
-            get { return GetArray<COutputRef>("AECRefs"); }
-            set { SetArray("AECRefs", value); }
-        }
-
-        public CBasicMicrophone[] BasicMicrophones
-        {
-            get { return GetArray<CBasicMicrophone>("BasicMicrophones"); }
-            set { SetArray("BasicMicrophones", value); }
-        }
-
-        public CBeamFormingMicrophone[] BeamFormingMicrophones
-        {
-            get { return GetArray<CBeamFormingMicrophone>("BeamFormingMicrophones"); }
-            set { SetArray("BeamFormingMicrophones", value); }
-        }
-
-        public CConvergeMatrixEvent[] ConvergeMatrixEvents
-        {
-            get { return GetArray<CConvergeMatrixEvent>("ConvergeMatrixEvents"); }
-            set { SetArray("ConvergeMatrixEvents", value); }
-        }
-
-        public CCrosspoint[] Crosspoints
-        {
-            get { return GetArray<CCrosspoint>("Crosspoints"); }
-            set { SetArray("Crosspoints", value); }
-        }
-
-        public CDanteInput[] DanteInput
-        {
-            get { return GetArray<CDanteInput>("DanteInput"); }
-            set { SetArray("DanteInput", value); }
-        }
-
-        public CDanteOutput[] DanteOutput
-        {
-            get { return GetArray<CDanteOutput>("DanteOutput"); }
-            set { SetArray("DanteOutput", value); }
-        }
-
-        public CEventAction[] EventActions
-        {
-            get { return GetArray<CEventAction>("EventActions"); }
-            set { SetArray("EventActions", value); }
-        }
-
-        public CFader[] Faders
-        {
-            get { return GetArray<CFader>("Faders"); }
-            set { SetArray("Faders", value); }
-        }
-
-        public CGatingGroupProps[] GatingGroupPropsObjs
-        {
-            get { return GetArray<CGatingGroupProps>("GatingGroupPropsObjs"); }
-            set { SetArray("GatingGroupPropsObjs", value); }
-        }
-
-        public CInput[] Inputs
-        {
-            get { return GetArray<CInput>("Inputs"); }
-            set { SetArray("Inputs", value); }
-        }
-
-        public CMicrophone[] Microphones
-        {
-            get { return GetArray<CMicrophone>("Microphones"); }
-            set { SetArray("Microphones", value); }
-        }
-
-        public COutputGR[] OutputGRs
-        {
-            get { return GetArray<COutputGR>("OutputGRs"); }
-            set { SetArray("OutputGRs", value); }
-        }
-
-        public COutputRefCustomProps[] OutputRefCustomPropsArray
-        {
-            get { return GetArray<COutputRefCustomProps>("OutputRefCustomPropsArray"); }
-            set { SetArray("OutputRefCustomPropsArray", value); }
-        }
-
-        public COutputRefProps[] OutputRefPropsArray
-        {
-            get { return GetArray<COutputRefProps>("OutputRefPropsArray"); }
-            set { SetArray("OutputRefPropsArray", value); }
-        }
-
-        public COutput[] Outputs
-        {
-            get { return GetArray<COutput>("Outputs"); }
-            set { SetArray("Outputs", value); }
-        }
-
-        public CProcBlock[] ProcBlocks
-        {
-            get { return GetArray<CProcBlock>("ProcBlocks"); }
-            set { SetArray("ProcBlocks", value); }
-        }
-
-        public CSpeakerOutput[] SpeakerOutput
-        {
-            get { return GetArray<CSpeakerOutput>("SpeakerOutput"); }
-            set { SetArray("SpeakerOutput", value); }
-        }
-
-        public CStandardMicrophone[] StandardMicrophone
-        {
-            get { return GetArray<CStandardMicrophone>("StandardMicrophone"); }
-            set { SetArray("StandardMicrophone", value); }
-        }
-
-        public CTelcoReceive[] TelcoReceives
-        {
-            get { return GetArray<CTelcoReceive>("TelcoReceives"); }
-            set { SetArray("TelcoReceives", value); }
-        }
-
-        public CTelcoTransmit[] TelcoTransmits
-        {
-            get { return GetArray<CTelcoTransmit>("TelcoTransmits"); }
-            set { SetArray("TelcoTransmits", value); }
-        }
-
-        public CUsbReceive[] UsbReceives
-        {
-            get { return GetArray<CUsbReceive>("UsbReceives"); }
-            set { SetArray("UsbReceives", value); }
-        }
-
-        public CUsbTransmit[] UsbTransmits
-        {
-            get { return GetArray<CUsbTransmit>("UsbTransmits"); }
-            set { SetArray("UsbTransmits", value); }
-        }
-
-        public CVoipReceive[] VoipReceives
-        {
-            get { return GetArray<CVoipReceive>("VoipReceives"); }
-            set { SetArray("VoipReceives", value); }
-        }
-
-        public CVoipTransmit[] VoipTransmits
-        {
-            get { return GetArray<CVoipTransmit>("VoipTransmits"); }
-            set { SetArray("VoipTransmits", value); }
         }
     }
 
@@ -7423,7 +7220,7 @@ namespace SellaLin
     /// <summary>
     /// RoomR object Preset of protocol version 5.
     /// </summary>
-    public class CPreset : CRoomRObj
+    public class CPreset : CConfig
     {
         protected override UInt16 PayloadType
         {
@@ -7437,40 +7234,11 @@ namespace SellaLin
 
         public CPreset()
         {
-            Property<UInt32>("ID", 154, 0);
-            Property<String>("Name", 0, "");
-            Child<CLocationID>("LocationID");
-            Child<CRoomLocationID>("RoomLocationID");
-            ChildArray<COutputRef>("AECRefs");
-            ChildArray<CBasicMicrophone>("BasicMicrophones");
-            ChildArray<CBeamFormingMicrophone>("BeamFormingMicrophones");
-            ChildArray<CConvergeMatrixEvent>("ConvergeMatrixEvents");
-            ChildArray<CCrosspoint>("Crosspoints");
-            ChildArray<CDanteInput>("DanteInput");
-            ChildArray<CDanteOutput>("DanteOutput");
             ChildArray<CIDList>("DeviceResourceIDs");
-            ChildArray<CEventAction>("EventActions");
-            ChildArray<CFader>("Faders");
             ChildArray<CIDList>("GPIOIDs");
             ChildArray<CIDList>("GatingGroupIDs");
-            ChildArray<CGatingGroupProps>("GatingGroupPropsObjs");
-            ChildArray<CInput>("Inputs");
             ChildArray<CIDList>("LogicalComponentIDs");
-            ChildArray<CMicrophone>("Microphones");
-            ChildArray<COutputGR>("OutputGRs");
-            ChildArray<COutputRefCustomProps>("OutputRefCustomPropsArray");
-            ChildArray<COutputRefProps>("OutputRefPropsArray");
-            ChildArray<COutput>("Outputs");
-            ChildArray<CProcBlock>("ProcBlocks");
-            ChildArray<CSpeakerOutput>("SpeakerOutput");
-            ChildArray<CStandardMicrophone>("StandardMicrophone");
-            ChildArray<CTelcoReceive>("TelcoReceives");
-            ChildArray<CTelcoTransmit>("TelcoTransmits");
             ChildArray<CIDList>("TimerIDs");
-            ChildArray<CUsbReceive>("UsbReceives");
-            ChildArray<CUsbTransmit>("UsbTransmits");
-            ChildArray<CVoipReceive>("VoipReceives");
-            ChildArray<CVoipTransmit>("VoipTransmits");
         }
 
         public CPreset(CPreset other) : this()
@@ -7478,88 +7246,10 @@ namespace SellaLin
             SetValues(other);
         }
 
-        public UInt32 ID
-        {
-            get { return Get<UInt32>("ID"); }
-            set { Set("ID", value); }
-        }
-
-        public String Name
-        {
-            get { return Get<String>("Name"); }
-            set { Set("Name", value); }
-        }
-
-        public CLocationID LocationID
-        {
-            get { return GetChild<CLocationID>("LocationID"); }
-            set { SetChild("LocationID", value); }
-        }
-
-        public CRoomLocationID RoomLocationID
-        {
-            get { return GetChild<CRoomLocationID>("RoomLocationID"); }
-            set { SetChild("RoomLocationID", value); }
-        }
-
-        public COutputRef[] AECRefs
-        {
-            get { return GetArray<COutputRef>("AECRefs"); }
-            set { SetArray("AECRefs", value); }
-        }
-
-        public CBasicMicrophone[] BasicMicrophones
-        {
-            get { return GetArray<CBasicMicrophone>("BasicMicrophones"); }
-            set { SetArray("BasicMicrophones", value); }
-        }
-
-        public CBeamFormingMicrophone[] BeamFormingMicrophones
-        {
-            get { return GetArray<CBeamFormingMicrophone>("BeamFormingMicrophones"); }
-            set { SetArray("BeamFormingMicrophones", value); }
-        }
-
-        public CConvergeMatrixEvent[] ConvergeMatrixEvents
-        {
-            get { return GetArray<CConvergeMatrixEvent>("ConvergeMatrixEvents"); }
-            set { SetArray("ConvergeMatrixEvents", value); }
-        }
-
-        public CCrosspoint[] Crosspoints
-        {
-            get { return GetArray<CCrosspoint>("Crosspoints"); }
-            set { SetArray("Crosspoints", value); }
-        }
-
-        public CDanteInput[] DanteInput
-        {
-            get { return GetArray<CDanteInput>("DanteInput"); }
-            set { SetArray("DanteInput", value); }
-        }
-
-        public CDanteOutput[] DanteOutput
-        {
-            get { return GetArray<CDanteOutput>("DanteOutput"); }
-            set { SetArray("DanteOutput", value); }
-        }
-
         public CIDList[] DeviceResourceIDs
         {
             get { return GetArray<CIDList>("DeviceResourceIDs"); }
             set { SetArray("DeviceResourceIDs", value); }
-        }
-
-        public CEventAction[] EventActions
-        {
-            get { return GetArray<CEventAction>("EventActions"); }
-            set { SetArray("EventActions", value); }
-        }
-
-        public CFader[] Faders
-        {
-            get { return GetArray<CFader>("Faders"); }
-            set { SetArray("Faders", value); }
         }
 
         public CIDList[] GPIOIDs
@@ -7574,112 +7264,16 @@ namespace SellaLin
             set { SetArray("GatingGroupIDs", value); }
         }
 
-        public CGatingGroupProps[] GatingGroupPropsObjs
-        {
-            get { return GetArray<CGatingGroupProps>("GatingGroupPropsObjs"); }
-            set { SetArray("GatingGroupPropsObjs", value); }
-        }
-
-        public CInput[] Inputs
-        {
-            get { return GetArray<CInput>("Inputs"); }
-            set { SetArray("Inputs", value); }
-        }
-
         public CIDList[] LogicalComponentIDs
         {
             get { return GetArray<CIDList>("LogicalComponentIDs"); }
             set { SetArray("LogicalComponentIDs", value); }
         }
 
-        public CMicrophone[] Microphones
-        {
-            get { return GetArray<CMicrophone>("Microphones"); }
-            set { SetArray("Microphones", value); }
-        }
-
-        public COutputGR[] OutputGRs
-        {
-            get { return GetArray<COutputGR>("OutputGRs"); }
-            set { SetArray("OutputGRs", value); }
-        }
-
-        public COutputRefCustomProps[] OutputRefCustomPropsArray
-        {
-            get { return GetArray<COutputRefCustomProps>("OutputRefCustomPropsArray"); }
-            set { SetArray("OutputRefCustomPropsArray", value); }
-        }
-
-        public COutputRefProps[] OutputRefPropsArray
-        {
-            get { return GetArray<COutputRefProps>("OutputRefPropsArray"); }
-            set { SetArray("OutputRefPropsArray", value); }
-        }
-
-        public COutput[] Outputs
-        {
-            get { return GetArray<COutput>("Outputs"); }
-            set { SetArray("Outputs", value); }
-        }
-
-        public CProcBlock[] ProcBlocks
-        {
-            get { return GetArray<CProcBlock>("ProcBlocks"); }
-            set { SetArray("ProcBlocks", value); }
-        }
-
-        public CSpeakerOutput[] SpeakerOutput
-        {
-            get { return GetArray<CSpeakerOutput>("SpeakerOutput"); }
-            set { SetArray("SpeakerOutput", value); }
-        }
-
-        public CStandardMicrophone[] StandardMicrophone
-        {
-            get { return GetArray<CStandardMicrophone>("StandardMicrophone"); }
-            set { SetArray("StandardMicrophone", value); }
-        }
-
-        public CTelcoReceive[] TelcoReceives
-        {
-            get { return GetArray<CTelcoReceive>("TelcoReceives"); }
-            set { SetArray("TelcoReceives", value); }
-        }
-
-        public CTelcoTransmit[] TelcoTransmits
-        {
-            get { return GetArray<CTelcoTransmit>("TelcoTransmits"); }
-            set { SetArray("TelcoTransmits", value); }
-        }
-
         public CIDList[] TimerIDs
         {
             get { return GetArray<CIDList>("TimerIDs"); }
             set { SetArray("TimerIDs", value); }
-        }
-
-        public CUsbReceive[] UsbReceives
-        {
-            get { return GetArray<CUsbReceive>("UsbReceives"); }
-            set { SetArray("UsbReceives", value); }
-        }
-
-        public CUsbTransmit[] UsbTransmits
-        {
-            get { return GetArray<CUsbTransmit>("UsbTransmits"); }
-            set { SetArray("UsbTransmits", value); }
-        }
-
-        public CVoipReceive[] VoipReceives
-        {
-            get { return GetArray<CVoipReceive>("VoipReceives"); }
-            set { SetArray("VoipReceives", value); }
-        }
-
-        public CVoipTransmit[] VoipTransmits
-        {
-            get { return GetArray<CVoipTransmit>("VoipTransmits"); }
-            set { SetArray("VoipTransmits", value); }
         }
     }
 
@@ -8672,7 +8266,6 @@ namespace SellaLin
 
         public CStackSettings()
         {
-
         }
 
         public CStackSettings(CStackSettings other) : this()
