@@ -1429,11 +1429,39 @@ namespace SellaLin
 
         public CStackDateTimeCmd()
         {
+            Property<String>("Message", 1, "");
+            Property<Boolean>("SuccessStatus", 2, false);
+            Property<String>("Time", 0, "");
+            Property<Boolean>("ToDevice", 0, false);
         }
 
         public CStackDateTimeCmd(CStackDateTimeCmd other) : this()
         {
             SetValues(other);
+        }
+
+        public String Message
+        {
+            get { return Get<String>("Message"); }
+            set { Set("Message", value); }
+        }
+
+        public Boolean SuccessStatus
+        {
+            get { return Get<Boolean>("SuccessStatus"); }
+            set { Set("SuccessStatus", value); }
+        }
+
+        public String Time
+        {
+            get { return Get<String>("Time"); }
+            set { Set("Time", value); }
+        }
+
+        public Boolean ToDevice
+        {
+            get { return Get<Boolean>("ToDevice"); }
+            set { Set("ToDevice", value); }
         }
     }
 

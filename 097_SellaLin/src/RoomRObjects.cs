@@ -8266,11 +8266,102 @@ namespace SellaLin
 
         public CStackSettings()
         {
+            Property<UInt32>("ID", 154, 0);
+            Property<String>("NTP_Server1", 65802, "");
+            Property<String>("NTP_Server2", 65803, "");
+            Property<String>("Password", 65799, "");
+            Property<Byte>("SafetyMute", 76296, 0);
+            Property<String>("StackName", 65840, "");
+            Property<String>("TimeZone", 65804, "");
+            Property<Boolean>("UseDaylightSavings", 65801, false);
+            Property<Boolean>("UseNetworkTime", 65800, false);
+            Property<String>("UserName", 65857, "");
+            Child<CLocationID>("LocationID");
+            Child<CRoomLocationID>("RoomLocationID");
+            Child<CSMTP>("SMTP");
         }
 
         public CStackSettings(CStackSettings other) : this()
         {
             SetValues(other);
+        }
+
+        public UInt32 ID
+        {
+            get { return Get<UInt32>("ID"); }
+            set { Set("ID", value); }
+        }
+
+        public String NTP_Server1
+        {
+            get { return Get<String>("NTP_Server1"); }
+            set { Set("NTP_Server1", value); }
+        }
+
+        public String NTP_Server2
+        {
+            get { return Get<String>("NTP_Server2"); }
+            set { Set("NTP_Server2", value); }
+        }
+
+        public String Password
+        {
+            get { return Get<String>("Password"); }
+            set { Set("Password", value); }
+        }
+
+        public Byte SafetyMute
+        {
+            get { return Get<Byte>("SafetyMute"); }
+            set { Set("SafetyMute", value); }
+        }
+
+        public String StackName
+        {
+            get { return Get<String>("StackName"); }
+            set { Set("StackName", value); }
+        }
+
+        public String TimeZone
+        {
+            get { return Get<String>("TimeZone"); }
+            set { Set("TimeZone", value); }
+        }
+
+        public Boolean UseDaylightSavings
+        {
+            get { return Get<Boolean>("UseDaylightSavings"); }
+            set { Set("UseDaylightSavings", value); }
+        }
+
+        public Boolean UseNetworkTime
+        {
+            get { return Get<Boolean>("UseNetworkTime"); }
+            set { Set("UseNetworkTime", value); }
+        }
+
+        public String UserName
+        {
+            get { return Get<String>("UserName"); }
+            set { Set("UserName", value); }
+        }
+
+        public CLocationID LocationID
+        {
+            get { return GetChild<CLocationID>("LocationID"); }
+            set { SetChild("LocationID", value); }
+        }
+
+        public CRoomLocationID RoomLocationID
+        {
+            get { return GetChild<CRoomLocationID>("RoomLocationID"); }
+            set { SetChild("RoomLocationID", value); }
+        }
+
+        public CSMTP SMTP
+        {
+            get { return GetChild<CSMTP>("SMTP"); }
+            set { SetChild("SMTP", value); }
         }
     }
 
