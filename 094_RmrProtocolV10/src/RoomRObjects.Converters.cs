@@ -322,77 +322,15 @@ namespace RmrProtocol_V10
     }
 
     /// <summary>
-    /// A discovery: its level, the virtual DID, its status and the table it found.
-    /// </summary>
-    public partial class CDiscovery
-    {
-        protected override void DeclareProperties()
-        {
-            Property<Byte>("DiscoveryLevel", 0x00026006, (Byte)0);
-            Property<String>("VirtualDID", 0x00026007, "");
-            Property<String>("StatusMessage", 0x00026008, "");
-            Child<CVTable>("VTable");
-        }
-
-        public Byte DiscoveryLevel
-        {
-            get { return Get<Byte>("DiscoveryLevel"); }
-            set { Set("DiscoveryLevel", value); }
-        }
-
-        public String VirtualDID
-        {
-            get { return Get<String>("VirtualDID"); }
-            set { Set("VirtualDID", value); }
-        }
-
-        public String StatusMessage
-        {
-            get { return Get<String>("StatusMessage"); }
-            set { Set("StatusMessage", value); }
-        }
-
-        public CVTable VTable
-        {
-            get { return GetChild<CVTable>("VTable"); }
-            set { SetChild("VTable", value); }
-        }
-    }
-
-    /// <summary>
-    /// The stack's date and time, in seconds since 0001-01-01, and whether it goes to the device.
-    /// </summary>
-    public partial class CStackDateTimeCmd
-    {
-        protected override void DeclareProperties()
-        {
-            Property<UInt64>("Time", 0x00026009, (UInt64)0);
-            Property<Boolean>("ToDevice", 0x0002600A, false);
-        }
-
-        public UInt64 Time
-        {
-            get { return Get<UInt64>("Time"); }
-            set { Set("Time", value); }
-        }
-
-        public Boolean ToDevice
-        {
-            get { return Get<Boolean>("ToDevice"); }
-            set { Set("ToDevice", value); }
-        }
-    }
-
-    /// <summary>
     /// A room's divider state and its GPIO override.
     /// </summary>
     public partial class CDividerStateChange
     {
         protected override void DeclareProperties()
         {
-            Property<UInt32>("RoomID", 0x0002600B, (UInt32)0);
-            Property<String>("DividerState", 0x0002600C, "");
-            Property<Boolean>("DividerGpioOverride", 0x0002600D, false);
+            Property<UInt32>("RoomID", 0x00026006, (UInt32)0);
+            Property<String>("DividerState", 0x00026007, "");
+            Property<Boolean>("DividerGpioOverride", 0x00026008, false);
         }
 
         public UInt32 RoomID
@@ -415,86 +353,14 @@ namespace RmrProtocol_V10
     }
 
     /// <summary>
-    /// The file type and name of a file to delete.
-    /// </summary>
-    public partial class CDeleteFiles
-    {
-        protected override void DeclareProperties()
-        {
-            Property<Byte>("CommandType", 0x0002600E, (Byte)0);
-            Property<String>("FileName", 0x0002600F, "");
-        }
-
-        public Byte CommandType
-        {
-            get { return Get<Byte>("CommandType"); }
-            set { Set("CommandType", value); }
-        }
-
-        public String FileName
-        {
-            get { return Get<String>("FileName"); }
-            set { Set("FileName", value); }
-        }
-    }
-
-    /// <summary>
-    /// The version of one part of a device.
-    /// </summary>
-    public partial class CVersionCmd
-    {
-        protected override void DeclareProperties()
-        {
-            Property<Byte>("DeviceType", 0x00026010, (Byte)0);
-            Property<Byte>("DeviceTypeNumber", 0x00026011, (Byte)0);
-            Property<String>("VersionString", 0x00026012, "");
-        }
-
-        public Byte DeviceType
-        {
-            get { return Get<Byte>("DeviceType"); }
-            set { Set("DeviceType", value); }
-        }
-
-        public Byte DeviceTypeNumber
-        {
-            get { return Get<Byte>("DeviceTypeNumber"); }
-            set { Set("DeviceTypeNumber", value); }
-        }
-
-        public String VersionString
-        {
-            get { return Get<String>("VersionString"); }
-            set { Set("VersionString", value); }
-        }
-    }
-
-    /// <summary>
-    /// A macro's delay in milliseconds.
-    /// </summary>
-    public partial class CMacroDelay
-    {
-        protected override void DeclareProperties()
-        {
-            Property<UInt32>("DelayTime", 0x00026013, (UInt32)0);
-        }
-
-        public UInt32 DelayTime
-        {
-            get { return Get<UInt32>("DelayTime"); }
-            set { Set("DelayTime", value); }
-        }
-    }
-
-    /// <summary>
     /// The device to identify and whether its light is on.
     /// </summary>
     public partial class CIdentify
     {
         protected override void DeclareProperties()
         {
-            Property<String>("DeviceName", 0x00026014, "");
-            Property<Byte>("Enable", 0x00026015, (Byte)0);
+            Property<String>("DeviceName", 0x00026009, "");
+            Property<Byte>("Enable", 0x0002600A, (Byte)0);
         }
 
         public String DeviceName
@@ -507,61 +373,6 @@ namespace RmrProtocol_V10
         {
             get { return Get<Byte>("Enable"); }
             set { Set("Enable", value); }
-        }
-    }
-
-    /// <summary>
-    /// A crosspoint's mute, type and attenuation.
-    /// </summary>
-    public partial class CCrosspoint
-    {
-        protected override void DeclareProperties()
-        {
-            Property<Byte>("Mute", 0x00026016, (Byte)0);
-            Property<UInt16>("CrosspointType", 0x00026017, (UInt16)0);
-            Property<Decimal>("Attenuation", 0x00026018, 0m);
-        }
-
-        public Byte Mute
-        {
-            get { return Get<Byte>("Mute"); }
-            set { Set("Mute", value); }
-        }
-
-        public UInt16 CrosspointType
-        {
-            get { return Get<UInt16>("CrosspointType"); }
-            set { Set("CrosspointType", value); }
-        }
-
-        public Decimal Attenuation
-        {
-            get { return Get<Decimal>("Attenuation"); }
-            set { Set("Attenuation", value); }
-        }
-    }
-
-    /// <summary>
-    /// The user name and password of a connection.
-    /// </summary>
-    public partial class CConnection
-    {
-        protected override void DeclareProperties()
-        {
-            Property<String>("UsrName", 0x00026019, "");
-            Property<String>("Password", 0x0002601A, "");
-        }
-
-        public String UsrName
-        {
-            get { return Get<String>("UsrName"); }
-            set { Set("UsrName", value); }
-        }
-
-        public String Password
-        {
-            get { return Get<String>("Password"); }
-            set { Set("Password", value); }
         }
     }
 
@@ -578,7 +389,7 @@ namespace RmrProtocol_V10
 
         protected override void DeclareProperties()
         {
-            Property<EEventType>("EventType", 0x0002601B, EEventType.Input);
+            Property<EEventType>("EventType", 0x0002600B, EEventType.Input);
         }
 
         public EEventType EventType

@@ -3600,7 +3600,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Reply that carries a file.
     /// </summary>
-    public class CFileContainer : CRoomRObj, IRCommand
+    public partial class CFileContainer : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.FileContainer; } }
 
@@ -4222,7 +4222,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command GpioOutputPinUpdate of the protocol.
     /// </summary>
-    public class CGpioOutputPinUpdate : CRoomRObj, IRCommand
+    public partial class CGpioOutputPinUpdate : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.GpioOutputPinUpdate; } }
 
@@ -5212,7 +5212,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object LogicalComponent of the protocol library.
     /// </summary>
-    public class CLogicalComponent : CRoomRObj
+    public partial class CLogicalComponent : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1303; } }
 
@@ -6303,7 +6303,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object PhysicalComponent of the protocol library.
     /// </summary>
-    public class CPhysicalComponent : CRoomRObj
+    public partial class CPhysicalComponent : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1323; } }
 
