@@ -224,6 +224,8 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {            Property<UInt16>("CrosspointType", 0x00013109, (UInt16)0);
             Property<Decimal>("Attenuation", 0x0001310A, 0m);
+            // 026_EPATimp2RoomRV3: the crosspoint's mute, which its matrix command sends
+            Property<Byte>("Mute", 0x00026020, (Byte)0);
         }
 
         public UInt16 CrosspointType
@@ -246,6 +248,12 @@ namespace RmrProtocol_V10
         public static UInt32 Attenuation_PropertyID
         {
             get { return 0x0001310A; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
         }
     }
 
@@ -355,6 +363,8 @@ namespace RmrProtocol_V10
     {
         protected override void DeclareProperties()
         {            Property<UInt64>("Time", 0x00013111, 0UL);
+            // 026_EPATimp2RoomRV3: whether the time goes to the device
+            Property<Boolean>("ToDevice", 0x00026021, false);
         }
 
         public UInt64 Time
@@ -366,6 +376,12 @@ namespace RmrProtocol_V10
         public static UInt32 Time_PropertyID
         {
             get { return 0x00013111; }
+        }
+
+        public Boolean ToDevice
+        {
+            get { return Get<Boolean>("ToDevice"); }
+            set { Set("ToDevice", value); }
         }
     }
 
@@ -435,6 +451,8 @@ namespace RmrProtocol_V10
         {            Property<String>("StatusMessage", 0x00013116, "");
             Property<String>("VirtualDID", 0x00013117, "");
             Child<CVTable>("VTable");
+            // 026_EPATimp2RoomRV3: the level the discovery asks for
+            Property<Byte>("DiscoveryLevel", 0x00026022, (Byte)0);
         }
 
         public String StatusMessage
@@ -463,6 +481,12 @@ namespace RmrProtocol_V10
         {
             get { return GetChild<CVTable>("VTable"); }
             set { SetChild("VTable", value); }
+        }
+
+        public Byte DiscoveryLevel
+        {
+            get { return Get<Byte>("DiscoveryLevel"); }
+            set { Set("DiscoveryLevel", value); }
         }
     }
 

@@ -2855,7 +2855,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command DividerStateChange of the protocol.
     /// </summary>
-    public class CDividerStateChange : CRoomRObj, IRCommand
+    public partial class CDividerStateChange : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.DividerStateChange; } }
 
@@ -3094,7 +3094,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object EventAction of the protocol library.
     /// </summary>
-    public class CEventAction : CRoomRObj
+    public partial class CEventAction : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1261; } }
 
@@ -3554,7 +3554,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object FeedbackNotch of the protocol library.
     /// </summary>
-    public class CFeedbackNotch : CRoomRObj
+    public partial class CFeedbackNotch : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1271; } }
 
@@ -4999,7 +4999,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command Identify of the protocol.
     /// </summary>
-    public class CIdentify : CRoomRObj, IRCommand
+    public partial class CIdentify : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.Identify; } }
 
@@ -6690,7 +6690,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command SetRelativeValue of the protocol.
     /// </summary>
-    public class CSetRelativeValue : CRoomRObj, IRCommand
+    public partial class CSetRelativeValue : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.SetRelativeValue; } }
 
