@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Utils.ClearOneTelnet;
-using Utils.Logger;
 using WindowsDialer.ShareModel;
 using WindowsDialer.Utils;
 using static WindowsDialer.Utils.EnumEx;
@@ -192,7 +191,7 @@ namespace WindowsDialer
                 _lstLines[iLineId].LstLineParties != null &&
                 _lstLines[iLineId].LstLineParties.Count > iLinePartyId)
             {
-                if (enState == LinePartyState.enSILENCE)
+                if (enState == LinePartyState.enIDLE)
                 {
                     _lstLines[iLineId].LstLineParties[iLinePartyId].CallParty = string.Empty;
                     _lstLines[iLineId].LstLineParties[iLinePartyId].Digit = -1;
@@ -303,7 +302,7 @@ namespace WindowsDialer
 
                 foreach (LineParty party in _lstLines[0].LstLineParties)
                 {
-                    if (party.EnLinePartyState == LinePartyState.enSILENCE)
+                    if (party.EnLinePartyState == LinePartyState.enIDLE)
                     {
                         bAssigned = true;
                         break;
@@ -522,7 +521,7 @@ namespace WindowsDialer
 
                 _ConnectionObj.PhoneType = item.PhoneType;
 
-                if (item.ConnectionMethod == ENConnectionMethod.enTCP)
+                if (item.ConnectionMethod == DialerConnectionMethod.enTelnetIP)
                 {
                     if(item.ConnectionIP == "0.0.0.0")
                     {
@@ -683,7 +682,7 @@ namespace WindowsDialer
 
 
 
-                if (_ConnectionObj.ConnectionMethod == ENConnectionMethod.enTCP)
+                if (_ConnectionObj.ConnectionMethod == DialerConnectionMethod.enTelnetIP)
                 {
                     if (_Socket.Connected)
                     {
@@ -849,10 +848,10 @@ namespace WindowsDialer
                 bool bStateChanged = false;
                 bool bUpdateIndicator = false;
                 // The device ends each reply with "=>" and a failed command with "E=>"; splitting
-                // on both yields one entry per reply, plus empty entries that the loop skips.
-                // Because "=>" is listed first, an "E=>" is split at its "=>" and the leading "E"
-                // stays on the preceding entry.
-                string[] lstNestedResponses = sMsg.Split(new string[] { "=>", "E=>" }, StringSplitOptions.None);
+                // on "=>" yields one entry per reply, plus empty entries that the loop skips. The
+                // "E" of an "E=>" stays on the preceding entry. ("E=>" is no separator of its own:
+                // Split would match it at the "E" that ends a reply such as "...DIAL_TONE=>".)
+                string[] lstNestedResponses = sMsg.Split(new string[] { "=>" }, StringSplitOptions.None);
 
                 // The call-forwarding flags are reset for every message, so the event reports only
                 // forwarding notices that were part of this message.

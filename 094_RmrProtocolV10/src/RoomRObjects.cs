@@ -52,7 +52,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object AudioPresence of the protocol library.
     /// </summary>
-    public class CAudioPresence : CRoomRObj
+    public partial class CAudioPresence : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1202; } }
 
@@ -60,7 +60,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<Byte>("PresenceValue", 0x29000100, 0);
         }
 
         public CAudioPresence(CAudioPresence other) : this()
@@ -94,22 +93,12 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-        public Byte PresenceValue
-        {
-            get { return Get<Byte>("PresenceValue"); }
-            set { Set("PresenceValue", value); }
-        }
-
-        public static UInt32 PresenceValue_PropertyID
-        {
-            get { return 0x29000100; }
-        }
     }
 
     /// <summary>
     /// RoomR object AutomaticGainControl of the protocol library.
     /// </summary>
-    public class CAutomaticGainControl : CRoomRObj
+    public partial class CAutomaticGainControl : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1203; } }
 
@@ -117,10 +106,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<UInt16>("Attack", 0x290001D3, 0);
-            Property<decimal>("Gain", 0x29000102, 0m);
-            Property<decimal>("Target", 0x290001D4, 0m);
-            Property<decimal>("Threshold", 0x290001D5, 0m);
         }
 
         public CAutomaticGainControl(CAutomaticGainControl other) : this()
@@ -154,55 +139,12 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-        public UInt16 Attack
-        {
-            get { return Get<UInt16>("Attack"); }
-            set { Set("Attack", value); }
-        }
-
-        public static UInt32 Attack_PropertyID
-        {
-            get { return 0x290001D3; }
-        }
-
-        public decimal Gain
-        {
-            get { return Get<decimal>("Gain"); }
-            set { Set("Gain", value); }
-        }
-
-        public static UInt32 Gain_PropertyID
-        {
-            get { return 0x29000102; }
-        }
-
-        public decimal Target
-        {
-            get { return Get<decimal>("Target"); }
-            set { Set("Target", value); }
-        }
-
-        public static UInt32 Target_PropertyID
-        {
-            get { return 0x290001D4; }
-        }
-
-        public decimal Threshold
-        {
-            get { return Get<decimal>("Threshold"); }
-            set { Set("Threshold", value); }
-        }
-
-        public static UInt32 Threshold_PropertyID
-        {
-            get { return 0x290001D5; }
-        }
     }
 
     /// <summary>
     /// RoomR object BFZone of the protocol library.
     /// </summary>
-    public class CBFZone : CRoomRObj
+    public partial class CBFZone : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1204; } }
 
@@ -210,7 +152,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<Byte>("Enable", 0x2900016F, 0);
         }
 
         public CBFZone(CBFZone other) : this()
@@ -244,16 +185,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-        public Byte Enable
-        {
-            get { return Get<Byte>("Enable"); }
-            set { Set("Enable", value); }
-        }
-
-        public static UInt32 Enable_PropertyID
-        {
-            get { return 0x2900016F; }
-        }
     }
 
     /// <summary>
@@ -273,10 +204,6 @@ namespace RmrProtocol_V10
             Property<decimal>("GainMin", 0x29000104, 0m);
             Property<Byte>("Mute", 0x29000105, 0);
             Property<Byte>("PhantomPowerEnable", 0x29000106, 0);
-            Child<CAutomaticGainControl>("AGC");
-            Child<CGate>("Gate");
-            Child<CNoiseCancellation>("NoiseCancellation");
-            ChildArray<CFilter>("Filter");
         }
 
         public CBasicMicrophone(CBasicMicrophone other) : this()
@@ -375,36 +302,12 @@ namespace RmrProtocol_V10
         {
             get { return 0x29000106; }
         }
-
-        public CAutomaticGainControl AGC
-        {
-            get { return GetChild<CAutomaticGainControl>("AGC"); }
-            set { SetChild("AGC", value); }
-        }
-
-        public CGate Gate
-        {
-            get { return GetChild<CGate>("Gate"); }
-            set { SetChild("Gate", value); }
-        }
-
-        public CNoiseCancellation NoiseCancellation
-        {
-            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
-            set { SetChild("NoiseCancellation", value); }
-        }
-
-        public CFilter[] Filter
-        {
-            get { return GetArray<CFilter>("Filter"); }
-            set { SetArray("Filter", value); }
-        }
     }
 
     /// <summary>
     /// RoomR object BeamForm2DeviceProps of the protocol library.
     /// </summary>
-    public class CBeamForm2DeviceProps : CRoomRObj
+    public partial class CBeamForm2DeviceProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1206; } }
 
@@ -412,8 +315,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<Byte>("PLinkOrder", 0x29000107, 0);
-            Property<String>("SerialNumber", 0x29000108, "");
         }
 
         public CBeamForm2DeviceProps(CBeamForm2DeviceProps other) : this()
@@ -447,27 +348,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-        public Byte PLinkOrder
-        {
-            get { return Get<Byte>("PLinkOrder"); }
-            set { Set("PLinkOrder", value); }
-        }
-
-        public static UInt32 PLinkOrder_PropertyID
-        {
-            get { return 0x29000107; }
-        }
-
-        public String SerialNumber
-        {
-            get { return Get<String>("SerialNumber"); }
-            set { Set("SerialNumber", value); }
-        }
-
-        public static UInt32 SerialNumber_PropertyID
-        {
-            get { return 0x29000108; }
-        }
     }
 
     /// <summary>
@@ -492,8 +372,6 @@ namespace RmrProtocol_V10
             Property<String>("MuteOffCommand", 0x2900010D, "");
             Property<String>("MuteOnCommand", 0x2900010E, "");
             Property<Byte>("NonLinearProcessing", 0x2900010F, 0);
-            ChildArray<CBFZone>("BFZone");
-            ChildArray<CFilter>("Filter");
         }
 
         public CBeamFormingMicrophone(CBeamFormingMicrophone other) : this()
@@ -646,18 +524,6 @@ namespace RmrProtocol_V10
         public static UInt32 NonLinearProcessing_PropertyID
         {
             get { return 0x2900010F; }
-        }
-
-        public CBFZone[] BFZone
-        {
-            get { return GetArray<CBFZone>("BFZone"); }
-            set { SetArray("BFZone", value); }
-        }
-
-        public CFilter[] Filter
-        {
-            get { return GetArray<CFilter>("Filter"); }
-            set { SetArray("Filter", value); }
         }
     }
 
@@ -937,7 +803,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object CP2GPIOExpanderDeviceProps of the protocol library.
     /// </summary>
-    public class CCP2GPIOExpanderDeviceProps : CRoomRObj
+    public partial class CCP2GPIOExpanderDeviceProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1211; } }
 
@@ -945,10 +811,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<Byte>("PLinkOrder", 0x29000107, 0);
-            Property<String>("SerialNumber", 0x29000108, "");
             ChildArray<CGPIOPin>("GPIOPin");
-            Child<CSerialPort>("SerialPort");
         }
 
         public CCP2GPIOExpanderDeviceProps(CCP2GPIOExpanderDeviceProps other) : this()
@@ -982,38 +845,11 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-        public Byte PLinkOrder
-        {
-            get { return Get<Byte>("PLinkOrder"); }
-            set { Set("PLinkOrder", value); }
-        }
-
-        public static UInt32 PLinkOrder_PropertyID
-        {
-            get { return 0x29000107; }
-        }
-
-        public String SerialNumber
-        {
-            get { return Get<String>("SerialNumber"); }
-            set { Set("SerialNumber", value); }
-        }
-
-        public static UInt32 SerialNumber_PropertyID
-        {
-            get { return 0x29000108; }
-        }
 
         public CGPIOPin[] GPIOPin
         {
             get { return GetArray<CGPIOPin>("GPIOPin"); }
             set { SetArray("GPIOPin", value); }
-        }
-
-        public CSerialPort SerialPort
-        {
-            get { return GetChild<CSerialPort>("SerialPort"); }
-            set { SetChild("SerialPort", value); }
         }
     }
 
@@ -1167,8 +1003,6 @@ namespace RmrProtocol_V10
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
             Property<Byte>("LocateTimeout", 0x29000110, 0);
-            Property<Byte>("PLinkOrder", 0x29000107, 0);
-            Property<String>("SerialNumber", 0x29000108, "");
         }
 
         public CCTBeamForm2DeviceProps(CCTBeamForm2DeviceProps other) : this()
@@ -1211,28 +1045,6 @@ namespace RmrProtocol_V10
         public static UInt32 LocateTimeout_PropertyID
         {
             get { return 0x29000110; }
-        }
-
-        public Byte PLinkOrder
-        {
-            get { return Get<Byte>("PLinkOrder"); }
-            set { Set("PLinkOrder", value); }
-        }
-
-        public static UInt32 PLinkOrder_PropertyID
-        {
-            get { return 0x29000107; }
-        }
-
-        public String SerialNumber
-        {
-            get { return Get<String>("SerialNumber"); }
-            set { Set("SerialNumber", value); }
-        }
-
-        public static UInt32 SerialNumber_PropertyID
-        {
-            get { return 0x29000108; }
         }
     }
 
@@ -1565,7 +1377,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object CTDanteBeamForm2DeviceProps of the protocol library.
     /// </summary>
-    public class CCTDanteBeamForm2DeviceProps : CRoomRObj
+    public partial class CCTDanteBeamForm2DeviceProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1218; } }
 
@@ -1573,8 +1385,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<Byte>("PLinkOrder", 0x29000107, 0);
-            Property<String>("SerialNumber", 0x29000108, "");
         }
 
         public CCTDanteBeamForm2DeviceProps(CCTDanteBeamForm2DeviceProps other) : this()
@@ -1607,27 +1417,6 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
-        }
-        public Byte PLinkOrder
-        {
-            get { return Get<Byte>("PLinkOrder"); }
-            set { Set("PLinkOrder", value); }
-        }
-
-        public static UInt32 PLinkOrder_PropertyID
-        {
-            get { return 0x29000107; }
-        }
-
-        public String SerialNumber
-        {
-            get { return Get<String>("SerialNumber"); }
-            set { Set("SerialNumber", value); }
-        }
-
-        public static UInt32 SerialNumber_PropertyID
-        {
-            get { return 0x29000108; }
         }
     }
 
@@ -2722,7 +2511,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Compressor of the protocol library.
     /// </summary>
-    public class CCompressor : CRoomRObj
+    public partial class CCompressor : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1232; } }
 
@@ -2730,15 +2519,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<UInt16>("Attack", 0x290001D3, 0);
-            Property<Byte>("CompressorGroup", 0x290001D6, 0);
-            Property<Byte>("CompressorRatio", 0x290001D7, 0);
-            Property<Byte>("DelayEnable", 0x290001D8, 0);
-            Property<decimal>("DelayTime", 0x290001D9, 0m);
-            Property<Byte>("Enable", 0x2900016F, 0);
-            Property<decimal>("Gain", 0x29000102, 0m);
-            Property<UInt16>("Release", 0x290001DA, 0);
-            Property<decimal>("Threshold", 0x290001D5, 0m);
         }
 
         public CCompressor(CCompressor other) : this()
@@ -2772,110 +2552,12 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-        public UInt16 Attack
-        {
-            get { return Get<UInt16>("Attack"); }
-            set { Set("Attack", value); }
-        }
-
-        public static UInt32 Attack_PropertyID
-        {
-            get { return 0x290001D3; }
-        }
-
-        public Byte CompressorGroup
-        {
-            get { return Get<Byte>("CompressorGroup"); }
-            set { Set("CompressorGroup", value); }
-        }
-
-        public static UInt32 CompressorGroup_PropertyID
-        {
-            get { return 0x290001D6; }
-        }
-
-        public Byte CompressorRatio
-        {
-            get { return Get<Byte>("CompressorRatio"); }
-            set { Set("CompressorRatio", value); }
-        }
-
-        public static UInt32 CompressorRatio_PropertyID
-        {
-            get { return 0x290001D7; }
-        }
-
-        public Byte DelayEnable
-        {
-            get { return Get<Byte>("DelayEnable"); }
-            set { Set("DelayEnable", value); }
-        }
-
-        public static UInt32 DelayEnable_PropertyID
-        {
-            get { return 0x290001D8; }
-        }
-
-        public decimal DelayTime
-        {
-            get { return Get<decimal>("DelayTime"); }
-            set { Set("DelayTime", value); }
-        }
-
-        public static UInt32 DelayTime_PropertyID
-        {
-            get { return 0x290001D9; }
-        }
-
-        public Byte Enable
-        {
-            get { return Get<Byte>("Enable"); }
-            set { Set("Enable", value); }
-        }
-
-        public static UInt32 Enable_PropertyID
-        {
-            get { return 0x2900016F; }
-        }
-
-        public decimal Gain
-        {
-            get { return Get<decimal>("Gain"); }
-            set { Set("Gain", value); }
-        }
-
-        public static UInt32 Gain_PropertyID
-        {
-            get { return 0x29000102; }
-        }
-
-        public UInt16 Release
-        {
-            get { return Get<UInt16>("Release"); }
-            set { Set("Release", value); }
-        }
-
-        public static UInt32 Release_PropertyID
-        {
-            get { return 0x290001DA; }
-        }
-
-        public decimal Threshold
-        {
-            get { return Get<decimal>("Threshold"); }
-            set { Set("Threshold", value); }
-        }
-
-        public static UInt32 Threshold_PropertyID
-        {
-            get { return 0x290001D5; }
-        }
     }
 
     /// <summary>
     /// RoomR object Connection of the protocol library.
     /// </summary>
-    public class CConnection : CRoomRObj
+    public partial class CConnection : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1233; } }
 
@@ -2883,9 +2565,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<String>("Password", 0x29000122, "");
             Property<bool>("SuccessStatus", 0x29000123, false);
-            Property<String>("UsrName", 0x29000124, "");
         }
 
         public CConnection(CConnection other) : this()
@@ -2919,16 +2599,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-        public String Password
-        {
-            get { return Get<String>("Password"); }
-            set { Set("Password", value); }
-        }
-
-        public static UInt32 Password_PropertyID
-        {
-            get { return 0x29000122; }
-        }
 
         public bool SuccessStatus
         {
@@ -2939,17 +2609,6 @@ namespace RmrProtocol_V10
         public static UInt32 SuccessStatus_PropertyID
         {
             get { return 0x29000123; }
-        }
-
-        public String UsrName
-        {
-            get { return Get<String>("UsrName"); }
-            set { Set("UsrName", value); }
-        }
-
-        public static UInt32 UsrName_PropertyID
-        {
-            get { return 0x29000124; }
         }
     }
 
@@ -3094,7 +2753,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Crosspoint of the protocol library.
     /// </summary>
-    public class CCrosspoint : CRoomRObj
+    public partial class CCrosspoint : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1237; } }
 
@@ -3106,9 +2765,6 @@ namespace RmrProtocol_V10
             Property<UInt32>("OutputChannelID", 0x00011102, 0);
             Property<UInt32>("InputRoutableType", 0x00011103, 0);
             Property<UInt32>("OutputRoutableType", 0x00011104, 0);
-            Property<decimal>("Attenuation", 0x29000125, 0m);
-            Property<UInt16>("CrosspointType", 0x29000126, 0);
-            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CCrosspoint(CCrosspoint other) : this()
@@ -3186,44 +2842,12 @@ namespace RmrProtocol_V10
         {
             get { return 0x00011104; }
         }
-        public decimal Attenuation
-        {
-            get { return Get<decimal>("Attenuation"); }
-            set { Set("Attenuation", value); }
-        }
-
-        public static UInt32 Attenuation_PropertyID
-        {
-            get { return 0x29000125; }
-        }
-
-        public UInt16 CrosspointType
-        {
-            get { return Get<UInt16>("CrosspointType"); }
-            set { Set("CrosspointType", value); }
-        }
-
-        public static UInt32 CrosspointType_PropertyID
-        {
-            get { return 0x29000126; }
-        }
-
-        public Byte Mute
-        {
-            get { return Get<Byte>("Mute"); }
-            set { Set("Mute", value); }
-        }
-
-        public static UInt32 Mute_PropertyID
-        {
-            get { return 0x29000105; }
-        }
     }
 
     /// <summary>
     /// RoomR object DanteCardInfo of the protocol library.
     /// </summary>
-    public class CDanteCardInfo : CRoomRObj
+    public partial class CDanteCardInfo : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1238; } }
 
@@ -3505,7 +3129,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command DeleteFiles of the protocol.
     /// </summary>
-    public class CDeleteFiles : CRoomRObj, IRCommand
+    public partial class CDeleteFiles : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.DeleteFiles; } }
 
@@ -3515,8 +3139,6 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
-            Property<Byte>("CommandType", 0x29000127, 0);
-            Property<String>("FileName", 0x29000128, "");
         }
 
         public CDeleteFiles(CDeleteFiles other) : this()
@@ -3576,27 +3198,6 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.DeleteFiles; }
-        }
-        public Byte CommandType
-        {
-            get { return Get<Byte>("CommandType"); }
-            set { Set("CommandType", value); }
-        }
-
-        public static UInt32 CommandType_PropertyID
-        {
-            get { return 0x29000127; }
-        }
-
-        public String FileName
-        {
-            get { return Get<String>("FileName"); }
-            set { Set("FileName", value); }
-        }
-
-        public static UInt32 FileName_PropertyID
-        {
-            get { return 0x29000128; }
         }
     }
 
@@ -3741,7 +3342,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Dialog20DeviceProps of the protocol library.
     /// </summary>
-    public class CDialog20DeviceProps : CRoomRObj
+    public partial class CDialog20DeviceProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1247; } }
 
@@ -3749,34 +3350,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<Byte>("GPIOInputPin1State", 0x29000129, 0);
-            Property<Byte>("GPIOInputPin2State", 0x2900012A, 0);
-            Property<Byte>("GPIOOutputPin1State", 0x2900012B, 0);
-            Property<Byte>("GPIOOutputPin2State", 0x2900012C, 0);
-            Property<Byte>("LEDMode", 0x2900012D, 0);
             Property<Byte>("LocateTimeout", 0x29000110, 0);
-            Property<decimal>("MixedOutputLevel", 0x2900012E, 0m);
-            Property<Byte>("MixedOutputMute", 0x2900012F, 0);
-            Property<Byte>("OLEDDisplayMode", 0x29000130, 0);
-            Property<Byte>("OLEDTimeout", 0x29000131, 0);
-            Property<Byte>("PLinkOrder", 0x29000107, 0);
-            Property<Byte>("RFBandMode", 0x29000132, 0);
-            Property<String>("ReceiverName", 0x29000133, "");
-            Property<Byte>("RedundancyMode", 0x29000134, 0);
-            Property<String>("SerialNumber", 0x29000108, "");
-            Property<Byte>("Slot1ChannelNumber", 0x29000135, 0);
-            Property<String>("Slot1Name", 0x29000136, "");
-            Property<Byte>("Slot1TourMode", 0x29000137, 0);
-            Property<UInt16>("Slot1TourModeKey", 0x29000138, 0);
-            Property<decimal>("Slot1TransmitterOutputLevel", 0x29000139, 0m);
-            Property<Byte>("Slot1TransmitterOutputMute", 0x2900013A, 0);
-            Property<Byte>("Slot2ChannelNumber", 0x2900013B, 0);
-            Property<String>("Slot2Name", 0x2900013C, "");
-            Property<Byte>("Slot2TourMode", 0x2900013D, 0);
-            Property<UInt16>("Slot2TourModeKey", 0x2900013E, 0);
-            Property<decimal>("Slot2TransmitterOutputLevel", 0x2900013F, 0m);
-            Property<Byte>("Slot2TransmitterOutputMute", 0x29000140, 0);
-            ChildArray<CDialog20Transmitter>("Dialog20Transmitter");
         }
 
         public CDialog20DeviceProps(CDialog20DeviceProps other) : this()
@@ -3810,60 +3384,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-        public Byte GPIOInputPin1State
-        {
-            get { return Get<Byte>("GPIOInputPin1State"); }
-            set { Set("GPIOInputPin1State", value); }
-        }
-
-        public static UInt32 GPIOInputPin1State_PropertyID
-        {
-            get { return 0x29000129; }
-        }
-
-        public Byte GPIOInputPin2State
-        {
-            get { return Get<Byte>("GPIOInputPin2State"); }
-            set { Set("GPIOInputPin2State", value); }
-        }
-
-        public static UInt32 GPIOInputPin2State_PropertyID
-        {
-            get { return 0x2900012A; }
-        }
-
-        public Byte GPIOOutputPin1State
-        {
-            get { return Get<Byte>("GPIOOutputPin1State"); }
-            set { Set("GPIOOutputPin1State", value); }
-        }
-
-        public static UInt32 GPIOOutputPin1State_PropertyID
-        {
-            get { return 0x2900012B; }
-        }
-
-        public Byte GPIOOutputPin2State
-        {
-            get { return Get<Byte>("GPIOOutputPin2State"); }
-            set { Set("GPIOOutputPin2State", value); }
-        }
-
-        public static UInt32 GPIOOutputPin2State_PropertyID
-        {
-            get { return 0x2900012C; }
-        }
-
-        public Byte LEDMode
-        {
-            get { return Get<Byte>("LEDMode"); }
-            set { Set("LEDMode", value); }
-        }
-
-        public static UInt32 LEDMode_PropertyID
-        {
-            get { return 0x2900012D; }
-        }
 
         public Byte LocateTimeout
         {
@@ -3874,243 +3394,6 @@ namespace RmrProtocol_V10
         public static UInt32 LocateTimeout_PropertyID
         {
             get { return 0x29000110; }
-        }
-
-        public decimal MixedOutputLevel
-        {
-            get { return Get<decimal>("MixedOutputLevel"); }
-            set { Set("MixedOutputLevel", value); }
-        }
-
-        public static UInt32 MixedOutputLevel_PropertyID
-        {
-            get { return 0x2900012E; }
-        }
-
-        public Byte MixedOutputMute
-        {
-            get { return Get<Byte>("MixedOutputMute"); }
-            set { Set("MixedOutputMute", value); }
-        }
-
-        public static UInt32 MixedOutputMute_PropertyID
-        {
-            get { return 0x2900012F; }
-        }
-
-        public Byte OLEDDisplayMode
-        {
-            get { return Get<Byte>("OLEDDisplayMode"); }
-            set { Set("OLEDDisplayMode", value); }
-        }
-
-        public static UInt32 OLEDDisplayMode_PropertyID
-        {
-            get { return 0x29000130; }
-        }
-
-        public Byte OLEDTimeout
-        {
-            get { return Get<Byte>("OLEDTimeout"); }
-            set { Set("OLEDTimeout", value); }
-        }
-
-        public static UInt32 OLEDTimeout_PropertyID
-        {
-            get { return 0x29000131; }
-        }
-
-        public Byte PLinkOrder
-        {
-            get { return Get<Byte>("PLinkOrder"); }
-            set { Set("PLinkOrder", value); }
-        }
-
-        public static UInt32 PLinkOrder_PropertyID
-        {
-            get { return 0x29000107; }
-        }
-
-        public Byte RFBandMode
-        {
-            get { return Get<Byte>("RFBandMode"); }
-            set { Set("RFBandMode", value); }
-        }
-
-        public static UInt32 RFBandMode_PropertyID
-        {
-            get { return 0x29000132; }
-        }
-
-        public String ReceiverName
-        {
-            get { return Get<String>("ReceiverName"); }
-            set { Set("ReceiverName", value); }
-        }
-
-        public static UInt32 ReceiverName_PropertyID
-        {
-            get { return 0x29000133; }
-        }
-
-        public Byte RedundancyMode
-        {
-            get { return Get<Byte>("RedundancyMode"); }
-            set { Set("RedundancyMode", value); }
-        }
-
-        public static UInt32 RedundancyMode_PropertyID
-        {
-            get { return 0x29000134; }
-        }
-
-        public String SerialNumber
-        {
-            get { return Get<String>("SerialNumber"); }
-            set { Set("SerialNumber", value); }
-        }
-
-        public static UInt32 SerialNumber_PropertyID
-        {
-            get { return 0x29000108; }
-        }
-
-        public Byte Slot1ChannelNumber
-        {
-            get { return Get<Byte>("Slot1ChannelNumber"); }
-            set { Set("Slot1ChannelNumber", value); }
-        }
-
-        public static UInt32 Slot1ChannelNumber_PropertyID
-        {
-            get { return 0x29000135; }
-        }
-
-        public String Slot1Name
-        {
-            get { return Get<String>("Slot1Name"); }
-            set { Set("Slot1Name", value); }
-        }
-
-        public static UInt32 Slot1Name_PropertyID
-        {
-            get { return 0x29000136; }
-        }
-
-        public Byte Slot1TourMode
-        {
-            get { return Get<Byte>("Slot1TourMode"); }
-            set { Set("Slot1TourMode", value); }
-        }
-
-        public static UInt32 Slot1TourMode_PropertyID
-        {
-            get { return 0x29000137; }
-        }
-
-        public UInt16 Slot1TourModeKey
-        {
-            get { return Get<UInt16>("Slot1TourModeKey"); }
-            set { Set("Slot1TourModeKey", value); }
-        }
-
-        public static UInt32 Slot1TourModeKey_PropertyID
-        {
-            get { return 0x29000138; }
-        }
-
-        public decimal Slot1TransmitterOutputLevel
-        {
-            get { return Get<decimal>("Slot1TransmitterOutputLevel"); }
-            set { Set("Slot1TransmitterOutputLevel", value); }
-        }
-
-        public static UInt32 Slot1TransmitterOutputLevel_PropertyID
-        {
-            get { return 0x29000139; }
-        }
-
-        public Byte Slot1TransmitterOutputMute
-        {
-            get { return Get<Byte>("Slot1TransmitterOutputMute"); }
-            set { Set("Slot1TransmitterOutputMute", value); }
-        }
-
-        public static UInt32 Slot1TransmitterOutputMute_PropertyID
-        {
-            get { return 0x2900013A; }
-        }
-
-        public Byte Slot2ChannelNumber
-        {
-            get { return Get<Byte>("Slot2ChannelNumber"); }
-            set { Set("Slot2ChannelNumber", value); }
-        }
-
-        public static UInt32 Slot2ChannelNumber_PropertyID
-        {
-            get { return 0x2900013B; }
-        }
-
-        public String Slot2Name
-        {
-            get { return Get<String>("Slot2Name"); }
-            set { Set("Slot2Name", value); }
-        }
-
-        public static UInt32 Slot2Name_PropertyID
-        {
-            get { return 0x2900013C; }
-        }
-
-        public Byte Slot2TourMode
-        {
-            get { return Get<Byte>("Slot2TourMode"); }
-            set { Set("Slot2TourMode", value); }
-        }
-
-        public static UInt32 Slot2TourMode_PropertyID
-        {
-            get { return 0x2900013D; }
-        }
-
-        public UInt16 Slot2TourModeKey
-        {
-            get { return Get<UInt16>("Slot2TourModeKey"); }
-            set { Set("Slot2TourModeKey", value); }
-        }
-
-        public static UInt32 Slot2TourModeKey_PropertyID
-        {
-            get { return 0x2900013E; }
-        }
-
-        public decimal Slot2TransmitterOutputLevel
-        {
-            get { return Get<decimal>("Slot2TransmitterOutputLevel"); }
-            set { Set("Slot2TransmitterOutputLevel", value); }
-        }
-
-        public static UInt32 Slot2TransmitterOutputLevel_PropertyID
-        {
-            get { return 0x2900013F; }
-        }
-
-        public Byte Slot2TransmitterOutputMute
-        {
-            get { return Get<Byte>("Slot2TransmitterOutputMute"); }
-            set { Set("Slot2TransmitterOutputMute", value); }
-        }
-
-        public static UInt32 Slot2TransmitterOutputMute_PropertyID
-        {
-            get { return 0x29000140; }
-        }
-
-        public CDialog20Transmitter[] Dialog20Transmitter
-        {
-            get { return GetArray<CDialog20Transmitter>("Dialog20Transmitter"); }
-            set { SetArray("Dialog20Transmitter", value); }
         }
     }
 
@@ -4668,7 +3951,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command Discovery of the protocol.
     /// </summary>
-    public class CDiscovery : CRoomRObj, IRCommand
+    public partial class CDiscovery : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.Discovery; } }
 
@@ -4678,10 +3961,6 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
-            Property<Byte>("DiscoveryLevel", 0x2900014B, 0);
-            Property<String>("StatusMessage", 0x2900014C, "");
-            Property<String>("VirtualDID", 0x2900014D, "");
-            Child<CVTable>("VTable");
         }
 
         public CDiscovery(CDiscovery other) : this()
@@ -4741,44 +4020,6 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.Discovery; }
-        }
-        public Byte DiscoveryLevel
-        {
-            get { return Get<Byte>("DiscoveryLevel"); }
-            set { Set("DiscoveryLevel", value); }
-        }
-
-        public static UInt32 DiscoveryLevel_PropertyID
-        {
-            get { return 0x2900014B; }
-        }
-
-        public String StatusMessage
-        {
-            get { return Get<String>("StatusMessage"); }
-            set { Set("StatusMessage", value); }
-        }
-
-        public static UInt32 StatusMessage_PropertyID
-        {
-            get { return 0x2900014C; }
-        }
-
-        public String VirtualDID
-        {
-            get { return Get<String>("VirtualDID"); }
-            set { Set("VirtualDID", value); }
-        }
-
-        public static UInt32 VirtualDID_PropertyID
-        {
-            get { return 0x2900014D; }
-        }
-
-        public CVTable VTable
-        {
-            get { return GetChild<CVTable>("VTable"); }
-            set { SetChild("VTable", value); }
         }
     }
 
@@ -4902,7 +4143,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command DividerStateChange of the protocol.
     /// </summary>
-    public class CDividerStateChange : CRoomRObj, IRCommand
+    public partial class CDividerStateChange : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.DividerStateChange; } }
 
@@ -4912,9 +4153,6 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
-            Property<bool>("DividerGpioOverride", 0x29000154, false);
-            Property<Byte>("DividerState", 0x29000155, 0);
-            Property<UInt16>("RoomID", 0x29000156, 0);
         }
 
         public CDividerStateChange(CDividerStateChange other) : this()
@@ -4975,44 +4213,12 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.DividerStateChange; }
         }
-        public bool DividerGpioOverride
-        {
-            get { return Get<bool>("DividerGpioOverride"); }
-            set { Set("DividerGpioOverride", value); }
-        }
-
-        public static UInt32 DividerGpioOverride_PropertyID
-        {
-            get { return 0x29000154; }
-        }
-
-        public Byte DividerState
-        {
-            get { return Get<Byte>("DividerState"); }
-            set { Set("DividerState", value); }
-        }
-
-        public static UInt32 DividerState_PropertyID
-        {
-            get { return 0x29000155; }
-        }
-
-        public UInt16 RoomID
-        {
-            get { return Get<UInt16>("RoomID"); }
-            set { Set("RoomID", value); }
-        }
-
-        public static UInt32 RoomID_PropertyID
-        {
-            get { return 0x29000156; }
-        }
     }
 
     /// <summary>
     /// RoomR object EQBand of the protocol library.
     /// </summary>
-    public class CEQBand : CRoomRObj
+    public partial class CEQBand : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1259; } }
 
@@ -5020,7 +4226,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<decimal>("EqFilter", 0x29000300, 0m);
         }
 
         public CEQBand(CEQBand other) : this()
@@ -5054,22 +4259,12 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-        public decimal EqFilter
-        {
-            get { return Get<decimal>("EqFilter"); }
-            set { Set("EqFilter", value); }
-        }
-
-        public static UInt32 EqFilter_PropertyID
-        {
-            get { return 0x29000300; }
-        }
     }
 
     /// <summary>
     /// RoomR object EthernetValues of the protocol library.
     /// </summary>
-    public class CEthernetValues : CRoomRObj
+    public partial class CEthernetValues : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1260; } }
 
@@ -5222,7 +4417,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object EventAction of the protocol library.
     /// </summary>
-    public class CEventAction : CRoomRObj
+    public partial class CEventAction : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1261; } }
 
@@ -5231,7 +4426,6 @@ namespace RmrProtocol_V10
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
             Property<UInt32>("EventID", 0x2900015A, 0);
-            Property<UInt16>("EventType", 0x2900015B, 0);
             Child<CCommand>("EventCommand");
         }
 
@@ -5275,17 +4469,6 @@ namespace RmrProtocol_V10
         public static UInt32 EventID_PropertyID
         {
             get { return 0x2900015A; }
-        }
-
-        public UInt16 EventType
-        {
-            get { return Get<UInt16>("EventType"); }
-            set { Set("EventType", value); }
-        }
-
-        public static UInt32 EventType_PropertyID
-        {
-            get { return 0x2900015B; }
         }
 
         public CCommand EventCommand
@@ -5713,7 +4896,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object FeedbackElimination of the protocol library.
     /// </summary>
-    public class CFeedbackElimination : CRoomRObj
+    public partial class CFeedbackElimination : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1270; } }
 
@@ -5721,14 +4904,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<Byte>("FeedbackBandwidth", 0x290001DC, 0);
-            Property<Byte>("FeedbackDepth", 0x290001DD, 0);
-            Property<Byte>("FeedbackEnable", 0x290001DE, 0);
-            Property<decimal>("FeedbackGain", 0x290001DF, 0m);
-            Property<Byte>("FeedbackMode", 0x290001E0, 0);
-            Property<Byte>("FeedbackRingEnable", 0x290001E1, 0);
-            Property<Int16>("FixedNodeCount", 0x290001E2, 0);
-            ChildArray<CFeedbackNotch>("FeedbackNotch");
         }
 
         public CFeedbackElimination(CFeedbackElimination other) : this()
@@ -5762,94 +4937,12 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-        public Byte FeedbackBandwidth
-        {
-            get { return Get<Byte>("FeedbackBandwidth"); }
-            set { Set("FeedbackBandwidth", value); }
-        }
-
-        public static UInt32 FeedbackBandwidth_PropertyID
-        {
-            get { return 0x290001DC; }
-        }
-
-        public Byte FeedbackDepth
-        {
-            get { return Get<Byte>("FeedbackDepth"); }
-            set { Set("FeedbackDepth", value); }
-        }
-
-        public static UInt32 FeedbackDepth_PropertyID
-        {
-            get { return 0x290001DD; }
-        }
-
-        public Byte FeedbackEnable
-        {
-            get { return Get<Byte>("FeedbackEnable"); }
-            set { Set("FeedbackEnable", value); }
-        }
-
-        public static UInt32 FeedbackEnable_PropertyID
-        {
-            get { return 0x290001DE; }
-        }
-
-        public decimal FeedbackGain
-        {
-            get { return Get<decimal>("FeedbackGain"); }
-            set { Set("FeedbackGain", value); }
-        }
-
-        public static UInt32 FeedbackGain_PropertyID
-        {
-            get { return 0x290001DF; }
-        }
-
-        public Byte FeedbackMode
-        {
-            get { return Get<Byte>("FeedbackMode"); }
-            set { Set("FeedbackMode", value); }
-        }
-
-        public static UInt32 FeedbackMode_PropertyID
-        {
-            get { return 0x290001E0; }
-        }
-
-        public Byte FeedbackRingEnable
-        {
-            get { return Get<Byte>("FeedbackRingEnable"); }
-            set { Set("FeedbackRingEnable", value); }
-        }
-
-        public static UInt32 FeedbackRingEnable_PropertyID
-        {
-            get { return 0x290001E1; }
-        }
-
-        public Int16 FixedNodeCount
-        {
-            get { return Get<Int16>("FixedNodeCount"); }
-            set { Set("FixedNodeCount", value); }
-        }
-
-        public static UInt32 FixedNodeCount_PropertyID
-        {
-            get { return 0x290001E2; }
-        }
-
-        public CFeedbackNotch[] FeedbackNotch
-        {
-            get { return GetArray<CFeedbackNotch>("FeedbackNotch"); }
-            set { SetArray("FeedbackNotch", value); }
-        }
     }
 
     /// <summary>
     /// RoomR object FeedbackNotch of the protocol library.
     /// </summary>
-    public class CFeedbackNotch : CRoomRObj
+    public partial class CFeedbackNotch : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1271; } }
 
@@ -5857,9 +4950,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<bool>("FixedNode", 0x2900015C, false);
-            Property<Byte>("Index", 0x2900015D, 0);
-            Child<CFilter>("Filter");
         }
 
         public CFeedbackNotch(CFeedbackNotch other) : this()
@@ -5893,39 +4983,12 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-        public bool FixedNode
-        {
-            get { return Get<bool>("FixedNode"); }
-            set { Set("FixedNode", value); }
-        }
-
-        public static UInt32 FixedNode_PropertyID
-        {
-            get { return 0x2900015C; }
-        }
-
-        public Byte Index
-        {
-            get { return Get<Byte>("Index"); }
-            set { Set("Index", value); }
-        }
-
-        public static UInt32 Index_PropertyID
-        {
-            get { return 0x2900015D; }
-        }
-
-        public CFilter Filter
-        {
-            get { return GetChild<CFilter>("Filter"); }
-            set { SetChild("Filter", value); }
-        }
     }
 
     /// <summary>
     /// Reply that carries a file.
     /// </summary>
-    public class CFileContainer : CRoomRObj, IRCommand
+    public partial class CFileContainer : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.FileContainer; } }
 
@@ -6000,7 +5063,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Filter of the protocol library.
     /// </summary>
-    public class CFilter : CRoomRObj
+    public partial class CFilter : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1273; } }
 
@@ -6008,13 +5071,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<decimal>("Bandwidth", 0x290001E3, 0m);
-            Property<Byte>("Enable", 0x2900016F, 0);
-            Property<decimal>("FilterGain", 0x290001E4, 0m);
-            Property<Byte>("FilterSlope", 0x290001E5, 0);
-            Property<UInt16>("FilterSubType", 0x290001E6, 0);
-            Property<Byte>("FilterType", 0x290001E7, 0);
-            Property<decimal>("Frequency", 0x29000170, 0m);
         }
 
         public CFilter(CFilter other) : this()
@@ -6047,82 +5103,6 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
-        }
-        public decimal Bandwidth
-        {
-            get { return Get<decimal>("Bandwidth"); }
-            set { Set("Bandwidth", value); }
-        }
-
-        public static UInt32 Bandwidth_PropertyID
-        {
-            get { return 0x290001E3; }
-        }
-
-        public Byte Enable
-        {
-            get { return Get<Byte>("Enable"); }
-            set { Set("Enable", value); }
-        }
-
-        public static UInt32 Enable_PropertyID
-        {
-            get { return 0x2900016F; }
-        }
-
-        public decimal FilterGain
-        {
-            get { return Get<decimal>("FilterGain"); }
-            set { Set("FilterGain", value); }
-        }
-
-        public static UInt32 FilterGain_PropertyID
-        {
-            get { return 0x290001E4; }
-        }
-
-        public Byte FilterSlope
-        {
-            get { return Get<Byte>("FilterSlope"); }
-            set { Set("FilterSlope", value); }
-        }
-
-        public static UInt32 FilterSlope_PropertyID
-        {
-            get { return 0x290001E5; }
-        }
-
-        public UInt16 FilterSubType
-        {
-            get { return Get<UInt16>("FilterSubType"); }
-            set { Set("FilterSubType", value); }
-        }
-
-        public static UInt32 FilterSubType_PropertyID
-        {
-            get { return 0x290001E6; }
-        }
-
-        public Byte FilterType
-        {
-            get { return Get<Byte>("FilterType"); }
-            set { Set("FilterType", value); }
-        }
-
-        public static UInt32 FilterType_PropertyID
-        {
-            get { return 0x290001E7; }
-        }
-
-        public decimal Frequency
-        {
-            get { return Get<decimal>("Frequency"); }
-            set { Set("Frequency", value); }
-        }
-
-        public static UInt32 Frequency_PropertyID
-        {
-            get { return 0x29000170; }
         }
     }
 
@@ -6356,7 +5336,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Gate of the protocol library.
     /// </summary>
-    public class CGate : CRoomRObj
+    public partial class CGate : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1278; } }
 
@@ -6364,14 +5344,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<Byte>("AdaptiveAmbientEnable", 0x29000160, 0);
-            Property<decimal>("AmbientLevel", 0x29000161, 0m);
-            Property<Byte>("ChairmanOverrideEnable", 0x29000162, 0);
-            Property<Byte>("DecayRate", 0x29000163, 0);
-            Property<decimal>("GateHold", 0x29000164, 0m);
-            Property<Byte>("GateMode", 0x29000165, 0);
-            Property<Byte>("GateRatio", 0x29000166, 0);
-            Property<decimal>("OffAttenuation", 0x29000167, 0m);
         }
 
         public CGate(CGate other) : this()
@@ -6405,99 +5377,12 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-        public Byte AdaptiveAmbientEnable
-        {
-            get { return Get<Byte>("AdaptiveAmbientEnable"); }
-            set { Set("AdaptiveAmbientEnable", value); }
-        }
-
-        public static UInt32 AdaptiveAmbientEnable_PropertyID
-        {
-            get { return 0x29000160; }
-        }
-
-        public decimal AmbientLevel
-        {
-            get { return Get<decimal>("AmbientLevel"); }
-            set { Set("AmbientLevel", value); }
-        }
-
-        public static UInt32 AmbientLevel_PropertyID
-        {
-            get { return 0x29000161; }
-        }
-
-        public Byte ChairmanOverrideEnable
-        {
-            get { return Get<Byte>("ChairmanOverrideEnable"); }
-            set { Set("ChairmanOverrideEnable", value); }
-        }
-
-        public static UInt32 ChairmanOverrideEnable_PropertyID
-        {
-            get { return 0x29000162; }
-        }
-
-        public Byte DecayRate
-        {
-            get { return Get<Byte>("DecayRate"); }
-            set { Set("DecayRate", value); }
-        }
-
-        public static UInt32 DecayRate_PropertyID
-        {
-            get { return 0x29000163; }
-        }
-
-        public decimal GateHold
-        {
-            get { return Get<decimal>("GateHold"); }
-            set { Set("GateHold", value); }
-        }
-
-        public static UInt32 GateHold_PropertyID
-        {
-            get { return 0x29000164; }
-        }
-
-        public Byte GateMode
-        {
-            get { return Get<Byte>("GateMode"); }
-            set { Set("GateMode", value); }
-        }
-
-        public static UInt32 GateMode_PropertyID
-        {
-            get { return 0x29000165; }
-        }
-
-        public Byte GateRatio
-        {
-            get { return Get<Byte>("GateRatio"); }
-            set { Set("GateRatio", value); }
-        }
-
-        public static UInt32 GateRatio_PropertyID
-        {
-            get { return 0x29000166; }
-        }
-
-        public decimal OffAttenuation
-        {
-            get { return Get<decimal>("OffAttenuation"); }
-            set { Set("OffAttenuation", value); }
-        }
-
-        public static UInt32 OffAttenuation_PropertyID
-        {
-            get { return 0x29000167; }
-        }
     }
 
     /// <summary>
     /// RoomR object GatePresence of the protocol library.
     /// </summary>
-    public class CGatePresence : CRoomRObj
+    public partial class CGatePresence : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1279; } }
 
@@ -6505,7 +5390,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<Byte>("PresenceValue", 0x29000100, 0);
         }
 
         public CGatePresence(CGatePresence other) : this()
@@ -6538,16 +5422,6 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
-        }
-        public Byte PresenceValue
-        {
-            get { return Get<Byte>("PresenceValue"); }
-            set { Set("PresenceValue", value); }
-        }
-
-        public static UInt32 PresenceValue_PropertyID
-        {
-            get { return 0x29000100; }
         }
     }
 
@@ -6698,7 +5572,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object GatingGroupProps of the protocol library.
     /// </summary>
-    public class CGatingGroupProps : CRoomRObj
+    public partial class CGatingGroupProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1282; } }
 
@@ -6706,11 +5580,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<Byte>("FirstMicPriorityEnable", 0x2900016A, 0);
             Property<UInt32>("GatingGroupID", 0x2900016B, 0);
-            Property<UInt32>("LastMic", 0x2900016C, 0);
-            Property<Byte>("MaxMics", 0x2900016D, 0);
-            Property<bool>("NOM", 0x2900016E, false);
             ChildArray<CIDList>("MicIDs");
         }
 
@@ -6745,16 +5615,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-        public Byte FirstMicPriorityEnable
-        {
-            get { return Get<Byte>("FirstMicPriorityEnable"); }
-            set { Set("FirstMicPriorityEnable", value); }
-        }
-
-        public static UInt32 FirstMicPriorityEnable_PropertyID
-        {
-            get { return 0x2900016A; }
-        }
 
         public UInt32 GatingGroupID
         {
@@ -6765,39 +5625,6 @@ namespace RmrProtocol_V10
         public static UInt32 GatingGroupID_PropertyID
         {
             get { return 0x2900016B; }
-        }
-
-        public UInt32 LastMic
-        {
-            get { return Get<UInt32>("LastMic"); }
-            set { Set("LastMic", value); }
-        }
-
-        public static UInt32 LastMic_PropertyID
-        {
-            get { return 0x2900016C; }
-        }
-
-        public Byte MaxMics
-        {
-            get { return Get<Byte>("MaxMics"); }
-            set { Set("MaxMics", value); }
-        }
-
-        public static UInt32 MaxMics_PropertyID
-        {
-            get { return 0x2900016D; }
-        }
-
-        public bool NOM
-        {
-            get { return Get<bool>("NOM"); }
-            set { Set("NOM", value); }
-        }
-
-        public static UInt32 NOM_PropertyID
-        {
-            get { return 0x2900016E; }
         }
 
         public CIDList[] MicIDs
@@ -6856,7 +5683,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command GpioOutputPinUpdate of the protocol.
     /// </summary>
-    public class CGpioOutputPinUpdate : CRoomRObj, IRCommand
+    public partial class CGpioOutputPinUpdate : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.GpioOutputPinUpdate; } }
 
@@ -6931,7 +5758,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object GraphicEqualizer of the protocol library.
     /// </summary>
-    public class CGraphicEqualizer : CRoomRObj
+    public partial class CGraphicEqualizer : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1285; } }
 
@@ -6939,8 +5766,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<Byte>("EqAction", 0x290001E8, 0);
-            ChildArray<CEQBand>("EQBand");
         }
 
         public CGraphicEqualizer(CGraphicEqualizer other) : this()
@@ -6973,22 +5798,6 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
-        }
-        public Byte EqAction
-        {
-            get { return Get<Byte>("EqAction"); }
-            set { Set("EqAction", value); }
-        }
-
-        public static UInt32 EqAction_PropertyID
-        {
-            get { return 0x290001E8; }
-        }
-
-        public CEQBand[] EQBand
-        {
-            get { return GetArray<CEQBand>("EQBand"); }
-            set { SetArray("EQBand", value); }
         }
     }
 
@@ -7070,7 +5879,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command HornFilterCmd of the protocol.
     /// </summary>
-    public class CHornFilterCmd : CRoomRObj, IRCommand
+    public partial class CHornFilterCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.HornFilterCmd; } }
 
@@ -7080,9 +5889,6 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
-            Property<Byte>("Enable", 0x2900016F, 0);
-            Property<decimal>("Frequency", 0x29000170, 0m);
-            Property<String>("GroupName", 0x29000171, "");
         }
 
         public CHornFilterCmd(CHornFilterCmd other) : this()
@@ -7142,38 +5948,6 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.HornFilterCmd; }
-        }
-        public Byte Enable
-        {
-            get { return Get<Byte>("Enable"); }
-            set { Set("Enable", value); }
-        }
-
-        public static UInt32 Enable_PropertyID
-        {
-            get { return 0x2900016F; }
-        }
-
-        public decimal Frequency
-        {
-            get { return Get<decimal>("Frequency"); }
-            set { Set("Frequency", value); }
-        }
-
-        public static UInt32 Frequency_PropertyID
-        {
-            get { return 0x29000170; }
-        }
-
-        public String GroupName
-        {
-            get { return Get<String>("GroupName"); }
-            set { Set("GroupName", value); }
-        }
-
-        public static UInt32 GroupName_PropertyID
-        {
-            get { return 0x29000171; }
         }
     }
 
@@ -7366,7 +6140,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object HuddleCompressor of the protocol library.
     /// </summary>
-    public class CHuddleCompressor : CRoomRObj
+    public partial class CHuddleCompressor : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1290; } }
 
@@ -7420,13 +6194,9 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<Int32>("DID", 0x29000172, 0);
-            Property<UInt16>("DeviceType", 0x29000173, 0);
             Property<bool>("EnableFTP", 0x29000174, false);
             Property<Byte>("LocateTimeout", 0x29000110, 0);
-            Property<String>("SerialNumber", 0x29000108, "");
             Property<String>("VirtualDID", 0x2900014D, "");
-            ChildArray<CEthernetValues>("EthernetValues");
         }
 
         public CHuddleDeviceProps(CHuddleDeviceProps other) : this()
@@ -7460,27 +6230,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-        public Int32 DID
-        {
-            get { return Get<Int32>("DID"); }
-            set { Set("DID", value); }
-        }
-
-        public static UInt32 DID_PropertyID
-        {
-            get { return 0x29000172; }
-        }
-
-        public UInt16 DeviceType
-        {
-            get { return Get<UInt16>("DeviceType"); }
-            set { Set("DeviceType", value); }
-        }
-
-        public static UInt32 DeviceType_PropertyID
-        {
-            get { return 0x29000173; }
-        }
 
         public bool EnableFTP
         {
@@ -7504,17 +6253,6 @@ namespace RmrProtocol_V10
             get { return 0x29000110; }
         }
 
-        public String SerialNumber
-        {
-            get { return Get<String>("SerialNumber"); }
-            set { Set("SerialNumber", value); }
-        }
-
-        public static UInt32 SerialNumber_PropertyID
-        {
-            get { return 0x29000108; }
-        }
-
         public String VirtualDID
         {
             get { return Get<String>("VirtualDID"); }
@@ -7524,12 +6262,6 @@ namespace RmrProtocol_V10
         public static UInt32 VirtualDID_PropertyID
         {
             get { return 0x2900014D; }
-        }
-
-        public CEthernetValues[] EthernetValues
-        {
-            get { return GetArray<CEthernetValues>("EthernetValues"); }
-            set { SetArray("EthernetValues", value); }
         }
     }
 
@@ -8304,7 +7036,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command Identify of the protocol.
     /// </summary>
-    public class CIdentify : CRoomRObj, IRCommand
+    public partial class CIdentify : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.Identify; } }
 
@@ -8314,8 +7046,6 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
-            Property<String>("DeviceName", 0x2900017A, "");
-            Property<Byte>("Enable", 0x2900016F, 0);
             Property<bool>("Query", 0x2900017B, false);
             Property<String>("SerialNumber", 0x29000108, "");
         }
@@ -8378,27 +7108,6 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.Identify; }
         }
-        public String DeviceName
-        {
-            get { return Get<String>("DeviceName"); }
-            set { Set("DeviceName", value); }
-        }
-
-        public static UInt32 DeviceName_PropertyID
-        {
-            get { return 0x2900017A; }
-        }
-
-        public Byte Enable
-        {
-            get { return Get<Byte>("Enable"); }
-            set { Set("Enable", value); }
-        }
-
-        public static UInt32 Enable_PropertyID
-        {
-            get { return 0x2900016F; }
-        }
 
         public bool Query
         {
@@ -8426,7 +7135,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Input of the protocol library.
     /// </summary>
-    public class CInput : CRoomRObj
+    public partial class CInput : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1300; } }
 
@@ -8518,7 +7227,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Limiter of the protocol library.
     /// </summary>
-    public class CLimiter : CRoomRObj
+    public partial class CLimiter : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1302; } }
 
@@ -8526,8 +7235,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<Byte>("Enable", 0x2900016F, 0);
-            Property<decimal>("Threshold", 0x290001D5, 0m);
         }
 
         public CLimiter(CLimiter other) : this()
@@ -8561,33 +7268,12 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-        public Byte Enable
-        {
-            get { return Get<Byte>("Enable"); }
-            set { Set("Enable", value); }
-        }
-
-        public static UInt32 Enable_PropertyID
-        {
-            get { return 0x2900016F; }
-        }
-
-        public decimal Threshold
-        {
-            get { return Get<decimal>("Threshold"); }
-            set { Set("Threshold", value); }
-        }
-
-        public static UInt32 Threshold_PropertyID
-        {
-            get { return 0x290001D5; }
-        }
     }
 
     /// <summary>
     /// RoomR object LogicalComponent of the protocol library.
     /// </summary>
-    public class CLogicalComponent : CRoomRObj
+    public partial class CLogicalComponent : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1303; } }
 
@@ -8633,7 +7319,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command MacroDelay of the protocol.
     /// </summary>
-    public class CMacroDelay : CRoomRObj, IRCommand
+    public partial class CMacroDelay : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.MacroDelay; } }
 
@@ -8643,7 +7329,6 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
-            Property<UInt16>("DelayTime", 0x2900017C, 0);
         }
 
         public CMacroDelay(CMacroDelay other) : this()
@@ -8703,16 +7388,6 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.MacroDelay; }
-        }
-        public UInt16 DelayTime
-        {
-            get { return Get<UInt16>("DelayTime"); }
-            set { Set("DelayTime", value); }
-        }
-
-        public static UInt32 DelayTime_PropertyID
-        {
-            get { return 0x2900017C; }
         }
     }
 
@@ -8805,7 +7480,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command MatrixCmd of the protocol.
     /// </summary>
-    public class CMatrixCmd : CRoomRObj, IRCommand
+    public partial class CMatrixCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.MatrixCmd; } }
 
@@ -8818,11 +7493,7 @@ namespace RmrProtocol_V10
             Property<String>("InputGroupName", 0x00000004, "");
             Property<String>("OutputGroupName", 0x00000005, "");
             Child<CCrosspoint>("Crosspoint");
-            Property<Byte>("MatrixCmdType", 0x2900017F, 0);
             Property<bool>("Query", 0x2900017B, false);
-            Property<bool>("UseAttenuation", 0x29000180, false);
-            Property<bool>("UseMute", 0x29000181, false);
-            Child<COutputRefCpt>("OutputRefCpt");
         }
 
         public CMatrixCmd(CMatrixCmd other) : this()
@@ -8920,17 +7591,6 @@ namespace RmrProtocol_V10
             SetCrosspointRef = 1,
         }
 
-        public Byte MatrixCmdType
-        {
-            get { return Get<Byte>("MatrixCmdType"); }
-            set { Set("MatrixCmdType", value); }
-        }
-
-        public static UInt32 MatrixCmdType_PropertyID
-        {
-            get { return 0x2900017F; }
-        }
-
         public bool Query
         {
             get { return Get<bool>("Query"); }
@@ -8941,40 +7601,12 @@ namespace RmrProtocol_V10
         {
             get { return 0x2900017B; }
         }
-
-        public bool UseAttenuation
-        {
-            get { return Get<bool>("UseAttenuation"); }
-            set { Set("UseAttenuation", value); }
-        }
-
-        public static UInt32 UseAttenuation_PropertyID
-        {
-            get { return 0x29000180; }
-        }
-
-        public bool UseMute
-        {
-            get { return Get<bool>("UseMute"); }
-            set { Set("UseMute", value); }
-        }
-
-        public static UInt32 UseMute_PropertyID
-        {
-            get { return 0x29000181; }
-        }
-
-        public COutputRefCpt OutputRefCpt
-        {
-            get { return GetChild<COutputRefCpt>("OutputRefCpt"); }
-            set { SetChild("OutputRefCpt", value); }
-        }
     }
 
     /// <summary>
     /// RoomR object Meter of the protocol library.
     /// </summary>
-    public class CMeter : CRoomRObj
+    public partial class CMeter : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1307; } }
 
@@ -8982,8 +7614,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<UInt16>("Level", 0x29000182, 0);
-            Property<Byte>("MeterType", 0x29000183, 0);
         }
 
         public CMeter(CMeter other) : this()
@@ -9017,33 +7647,12 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-        public UInt16 Level
-        {
-            get { return Get<UInt16>("Level"); }
-            set { Set("Level", value); }
-        }
-
-        public static UInt32 Level_PropertyID
-        {
-            get { return 0x29000182; }
-        }
-
-        public Byte MeterType
-        {
-            get { return Get<Byte>("MeterType"); }
-            set { Set("MeterType", value); }
-        }
-
-        public static UInt32 MeterType_PropertyID
-        {
-            get { return 0x29000183; }
-        }
     }
 
     /// <summary>
     /// RoomR object MicDelay of the protocol library.
     /// </summary>
-    public class CMicDelay : CRoomRObj
+    public partial class CMicDelay : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1308; } }
 
@@ -9051,8 +7660,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<decimal>("DelayTiming", 0x290001DB, 0m);
-            Property<Byte>("Enable", 0x2900016F, 0);
         }
 
         public CMicDelay(CMicDelay other) : this()
@@ -9086,27 +7693,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-        public decimal DelayTiming
-        {
-            get { return Get<decimal>("DelayTiming"); }
-            set { Set("DelayTiming", value); }
-        }
-
-        public static UInt32 DelayTiming_PropertyID
-        {
-            get { return 0x290001DB; }
-        }
-
-        public Byte Enable
-        {
-            get { return Get<Byte>("Enable"); }
-            set { Set("Enable", value); }
-        }
-
-        public static UInt32 Enable_PropertyID
-        {
-            get { return 0x2900016F; }
-        }
     }
 
     /// <summary>
@@ -9124,21 +7710,14 @@ namespace RmrProtocol_V10
             Property<UInt32>("ChannelSourceID", 0x29000184, 0);
             Property<Byte>("CoarseGain", 0x29000101, 0);
             Property<Byte>("EchoCancelEnable", 0x29000176, 0);
-            Property<decimal>("Gain", 0x29000102, 0m);
             Property<decimal>("GainMax", 0x29000103, 0m);
             Property<decimal>("GainMin", 0x29000104, 0m);
-            Property<Byte>("Mute", 0x29000105, 0);
             Property<Byte>("NonLinearProcessing", 0x2900010F, 0);
             Property<Byte>("PhantomPowerEnable", 0x29000106, 0);
             Property<Byte>("PowerAmpAdaptiveModeEnable", 0x29000177, 0);
             Property<Byte>("PushToTalkEnable", 0x29000178, 0);
             Property<decimal>("PushToTalkThreshold", 0x29000179, 0m);
-            Child<CAutomaticGainControl>("AGC");
-            Child<CGate>("Gate");
             Child<CMicDelay>("MicDelay");
-            Child<CNoiseCancellation>("NoiseCancellation");
-            Child<CSignalGenerator>("SignalGenerator");
-            ChildArray<CFilter>("Filter");
         }
 
         public CMicrophone(CMicrophone other) : this()
@@ -9216,17 +7795,6 @@ namespace RmrProtocol_V10
             get { return 0x29000176; }
         }
 
-        public decimal Gain
-        {
-            get { return Get<decimal>("Gain"); }
-            set { Set("Gain", value); }
-        }
-
-        public static UInt32 Gain_PropertyID
-        {
-            get { return 0x29000102; }
-        }
-
         public decimal GainMax
         {
             get { return Get<decimal>("GainMax"); }
@@ -9247,17 +7815,6 @@ namespace RmrProtocol_V10
         public static UInt32 GainMin_PropertyID
         {
             get { return 0x29000104; }
-        }
-
-        public Byte Mute
-        {
-            get { return Get<Byte>("Mute"); }
-            set { Set("Mute", value); }
-        }
-
-        public static UInt32 Mute_PropertyID
-        {
-            get { return 0x29000105; }
         }
 
         public Byte NonLinearProcessing
@@ -9315,40 +7872,10 @@ namespace RmrProtocol_V10
             get { return 0x29000179; }
         }
 
-        public CAutomaticGainControl AGC
-        {
-            get { return GetChild<CAutomaticGainControl>("AGC"); }
-            set { SetChild("AGC", value); }
-        }
-
-        public CGate Gate
-        {
-            get { return GetChild<CGate>("Gate"); }
-            set { SetChild("Gate", value); }
-        }
-
         public CMicDelay MicDelay
         {
             get { return GetChild<CMicDelay>("MicDelay"); }
             set { SetChild("MicDelay", value); }
-        }
-
-        public CNoiseCancellation NoiseCancellation
-        {
-            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
-            set { SetChild("NoiseCancellation", value); }
-        }
-
-        public CSignalGenerator SignalGenerator
-        {
-            get { return GetChild<CSignalGenerator>("SignalGenerator"); }
-            set { SetChild("SignalGenerator", value); }
-        }
-
-        public CFilter[] Filter
-        {
-            get { return GetArray<CFilter>("Filter"); }
-            set { SetArray("Filter", value); }
         }
     }
 
@@ -9401,7 +7928,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object NoiseCancellation of the protocol library.
     /// </summary>
-    public class CNoiseCancellation : CRoomRObj
+    public partial class CNoiseCancellation : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1311; } }
 
@@ -9409,8 +7936,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<Byte>("Enable", 0x2900016F, 0);
-            Property<Byte>("NoiseCancellationLevel", 0x29000185, 0);
         }
 
         public CNoiseCancellation(CNoiseCancellation other) : this()
@@ -9443,27 +7968,6 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
-        }
-        public Byte Enable
-        {
-            get { return Get<Byte>("Enable"); }
-            set { Set("Enable", value); }
-        }
-
-        public static UInt32 Enable_PropertyID
-        {
-            get { return 0x2900016F; }
-        }
-
-        public Byte NoiseCancellationLevel
-        {
-            get { return Get<Byte>("NoiseCancellationLevel"); }
-            set { Set("NoiseCancellationLevel", value); }
-        }
-
-        public static UInt32 NoiseCancellationLevel_PropertyID
-        {
-            get { return 0x29000185; }
         }
     }
 
@@ -9577,11 +8081,6 @@ namespace RmrProtocol_V10
             Property<Byte>("MicLineSwitch", 0x29000187, 0);
             Property<Byte>("Mute", 0x29000105, 0);
             Property<Byte>("Polarity", 0x29000119, 0);
-            Child<CCompressor>("Compressor");
-            Child<CDelay>("Delay");
-            Child<CGraphicEqualizer>("GraphicEqualizer");
-            Child<CLimiter>("Limiter");
-            ChildArray<CFilter>("Filter");
         }
 
         public COutput(COutput other) : this()
@@ -9691,36 +8190,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x29000119; }
         }
-
-        public CCompressor Compressor
-        {
-            get { return GetChild<CCompressor>("Compressor"); }
-            set { SetChild("Compressor", value); }
-        }
-
-        public CDelay Delay
-        {
-            get { return GetChild<CDelay>("Delay"); }
-            set { SetChild("Delay", value); }
-        }
-
-        public CGraphicEqualizer GraphicEqualizer
-        {
-            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
-            set { SetChild("GraphicEqualizer", value); }
-        }
-
-        public CLimiter Limiter
-        {
-            get { return GetChild<CLimiter>("Limiter"); }
-            set { SetChild("Limiter", value); }
-        }
-
-        public CFilter[] Filter
-        {
-            get { return GetArray<CFilter>("Filter"); }
-            set { SetArray("Filter", value); }
-        }
     }
 
     /// <summary>
@@ -9740,11 +8209,6 @@ namespace RmrProtocol_V10
             Property<Byte>("MicLineSwitch", 0x29000187, 0);
             Property<Byte>("Mute", 0x29000105, 0);
             Property<Byte>("Polarity", 0x29000119, 0);
-            Child<CCompressor>("Compressor");
-            Child<CDelay>("Delay");
-            Child<CGraphicEqualizer>("GraphicEqualizer");
-            Child<CLimiter>("Limiter");
-            ChildArray<CFilter>("Filter");
         }
 
         public COutputGR(COutputGR other) : this()
@@ -9843,36 +8307,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x29000119; }
         }
-
-        public CCompressor Compressor
-        {
-            get { return GetChild<CCompressor>("Compressor"); }
-            set { SetChild("Compressor", value); }
-        }
-
-        public CDelay Delay
-        {
-            get { return GetChild<CDelay>("Delay"); }
-            set { SetChild("Delay", value); }
-        }
-
-        public CGraphicEqualizer GraphicEqualizer
-        {
-            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
-            set { SetChild("GraphicEqualizer", value); }
-        }
-
-        public CLimiter Limiter
-        {
-            get { return GetChild<CLimiter>("Limiter"); }
-            set { SetChild("Limiter", value); }
-        }
-
-        public CFilter[] Filter
-        {
-            get { return GetArray<CFilter>("Filter"); }
-            set { SetArray("Filter", value); }
-        }
     }
 
     /// <summary>
@@ -9924,7 +8358,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object OutputRefCpt of the protocol library.
     /// </summary>
-    public class COutputRefCpt : CRoomRObj
+    public partial class COutputRefCpt : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1317; } }
 
@@ -9932,11 +8366,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<UInt32>("InputChannelID", 0x29000188, 0);
-            Property<UInt32>("InputRoutableType", 0x29000189, 0);
-            Property<Byte>("OutputRefCrosspointType", 0x2900018A, 0);
-            Property<Byte>("Route", 0x2900018B, 0);
-            Child<CLocationID>("OutputRefPropsLocID");
         }
 
         public COutputRefCpt(COutputRefCpt other) : this()
@@ -9969,55 +8398,6 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
-        }
-        public UInt32 InputChannelID
-        {
-            get { return Get<UInt32>("InputChannelID"); }
-            set { Set("InputChannelID", value); }
-        }
-
-        public static UInt32 InputChannelID_PropertyID
-        {
-            get { return 0x29000188; }
-        }
-
-        public UInt32 InputRoutableType
-        {
-            get { return Get<UInt32>("InputRoutableType"); }
-            set { Set("InputRoutableType", value); }
-        }
-
-        public static UInt32 InputRoutableType_PropertyID
-        {
-            get { return 0x29000189; }
-        }
-
-        public Byte OutputRefCrosspointType
-        {
-            get { return Get<Byte>("OutputRefCrosspointType"); }
-            set { Set("OutputRefCrosspointType", value); }
-        }
-
-        public static UInt32 OutputRefCrosspointType_PropertyID
-        {
-            get { return 0x2900018A; }
-        }
-
-        public Byte Route
-        {
-            get { return Get<Byte>("Route"); }
-            set { Set("Route", value); }
-        }
-
-        public static UInt32 Route_PropertyID
-        {
-            get { return 0x2900018B; }
-        }
-
-        public CLocationID OutputRefPropsLocID
-        {
-            get { return GetChild<CLocationID>("OutputRefPropsLocID"); }
-            set { SetChild("OutputRefPropsLocID", value); }
         }
     }
 
@@ -10070,7 +8450,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object OutputRefProps of the protocol library.
     /// </summary>
-    public class COutputRefProps : CRoomRObj
+    public partial class COutputRefProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1319; } }
 
@@ -10078,8 +8458,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Child<CLocationID>("OutputChannelLocationID");
-            ChildArray<COutputRefCpt>("MicRefOutputRefCpts");
         }
 
         public COutputRefProps(COutputRefProps other) : this()
@@ -10112,17 +8490,6 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
-        }
-        public CLocationID OutputChannelLocationID
-        {
-            get { return GetChild<CLocationID>("OutputChannelLocationID"); }
-            set { SetChild("OutputChannelLocationID", value); }
-        }
-
-        public COutputRefCpt[] MicRefOutputRefCpts
-        {
-            get { return GetArray<COutputRefCpt>("MicRefOutputRefCpts"); }
-            set { SetArray("MicRefOutputRefCpts", value); }
         }
     }
 
@@ -10355,7 +8722,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object PhysicalComponent of the protocol library.
     /// </summary>
-    public class CPhysicalComponent : CRoomRObj
+    public partial class CPhysicalComponent : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1323; } }
 
@@ -10363,11 +8730,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<UInt32>("CardID", 0x2900018E, 0);
-            Property<UInt16>("DeviceConnectorIndex", 0x2900018F, 0);
             Property<UInt16>("DeviceType", 0x29000173, 0);
             Property<UInt32>("IDofDevice", 0x2900015F, 0);
-            Property<UInt16>("PhysicalComponentType", 0x29000190, 0);
             Property<String>("SecondaryName", 0x29000191, "");
         }
 
@@ -10402,27 +8766,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-        public UInt32 CardID
-        {
-            get { return Get<UInt32>("CardID"); }
-            set { Set("CardID", value); }
-        }
-
-        public static UInt32 CardID_PropertyID
-        {
-            get { return 0x2900018E; }
-        }
-
-        public UInt16 DeviceConnectorIndex
-        {
-            get { return Get<UInt16>("DeviceConnectorIndex"); }
-            set { Set("DeviceConnectorIndex", value); }
-        }
-
-        public static UInt32 DeviceConnectorIndex_PropertyID
-        {
-            get { return 0x2900018F; }
-        }
 
         public UInt16 DeviceType
         {
@@ -10444,17 +8787,6 @@ namespace RmrProtocol_V10
         public static UInt32 IDofDevice_PropertyID
         {
             get { return 0x2900015F; }
-        }
-
-        public UInt16 PhysicalComponentType
-        {
-            get { return Get<UInt16>("PhysicalComponentType"); }
-            set { Set("PhysicalComponentType", value); }
-        }
-
-        public static UInt32 PhysicalComponentType_PropertyID
-        {
-            get { return 0x29000190; }
         }
 
         public String SecondaryName
@@ -10484,10 +8816,6 @@ namespace RmrProtocol_V10
             Property<decimal>("GainMax", 0x29000103, 0m);
             Property<decimal>("GainMin", 0x29000104, 0m);
             Property<Byte>("Mute", 0x29000105, 0);
-            Child<CCompressor>("CompressorObject");
-            Child<CDelay>("DelayObject");
-            Child<CFeedbackElimination>("FeedbackElimination");
-            ChildArray<CFilter>("Filter");
         }
 
         public CProcBlock(CProcBlock other) : this()
@@ -10563,30 +8891,6 @@ namespace RmrProtocol_V10
         public static UInt32 Mute_PropertyID
         {
             get { return 0x29000105; }
-        }
-
-        public CCompressor CompressorObject
-        {
-            get { return GetChild<CCompressor>("CompressorObject"); }
-            set { SetChild("CompressorObject", value); }
-        }
-
-        public CDelay DelayObject
-        {
-            get { return GetChild<CDelay>("DelayObject"); }
-            set { SetChild("DelayObject", value); }
-        }
-
-        public CFeedbackElimination FeedbackElimination
-        {
-            get { return GetChild<CFeedbackElimination>("FeedbackElimination"); }
-            set { SetChild("FeedbackElimination", value); }
-        }
-
-        public CFilter[] Filter
-        {
-            get { return GetArray<CFilter>("Filter"); }
-            set { SetArray("Filter", value); }
         }
     }
 
@@ -10911,7 +9215,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object SerialPort of the protocol library.
     /// </summary>
-    public class CSerialPort : CRoomRObj
+    public partial class CSerialPort : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1329; } }
 
@@ -10923,7 +9227,6 @@ namespace RmrProtocol_V10
             Property<byte>("Echo", 0x00011030, 0);
             Property<byte>("FlowControl", 0x00011031, 0);
             Property<Byte>("DataBits", 0x29000193, 0);
-            Property<Byte>("Enable", 0x2900016F, 0);
             Property<Byte>("Parity", 0x29000194, 0);
             Property<Byte>("StopBits", 0x29000195, 0);
         }
@@ -11003,17 +9306,6 @@ namespace RmrProtocol_V10
             get { return 0x29000193; }
         }
 
-        public Byte Enable
-        {
-            get { return Get<Byte>("Enable"); }
-            set { Set("Enable", value); }
-        }
-
-        public static UInt32 Enable_PropertyID
-        {
-            get { return 0x2900016F; }
-        }
-
         public Byte Parity
         {
             get { return Get<Byte>("Parity"); }
@@ -11040,7 +9332,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command SetRelativeValue of the protocol.
     /// </summary>
-    public class CSetRelativeValue : CRoomRObj, IRCommand
+    public partial class CSetRelativeValue : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.SetRelativeValue; } }
 
@@ -11051,9 +9343,6 @@ namespace RmrProtocol_V10
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
             Property<UInt32>("PropertyID", 0x00000003, 0);
-            Property<String>("GroupName", 0x29000171, "");
-            Property<Byte>("PropertyTypeID", 0x29000196, 0);
-            Property<Byte[]>("ValueArray", 0x29000197, new Byte[0]);
         }
 
         public CSetRelativeValue(CSetRelativeValue other) : this()
@@ -11124,38 +9413,6 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.SetRelativeValue; }
-        }
-        public String GroupName
-        {
-            get { return Get<String>("GroupName"); }
-            set { Set("GroupName", value); }
-        }
-
-        public static UInt32 GroupName_PropertyID
-        {
-            get { return 0x29000171; }
-        }
-
-        public Byte PropertyTypeID
-        {
-            get { return Get<Byte>("PropertyTypeID"); }
-            set { Set("PropertyTypeID", value); }
-        }
-
-        public static UInt32 PropertyTypeID_PropertyID
-        {
-            get { return 0x29000196; }
-        }
-
-        public Byte[] ValueArray
-        {
-            get { return Get<Byte[]>("ValueArray"); }
-            set { Set("ValueArray", value); }
-        }
-
-        public static UInt32 ValueArray_PropertyID
-        {
-            get { return 0x29000197; }
         }
     }
 
@@ -11389,11 +9646,6 @@ namespace RmrProtocol_V10
             Property<decimal>("GainMin", 0x29000104, 0m);
             Property<Byte>("Mute", 0x29000105, 0);
             Property<Byte>("Polarity", 0x29000119, 0);
-            Child<CCompressor>("Compressor");
-            Child<CDelay>("Delay");
-            Child<CGraphicEqualizer>("GraphicEqualizer");
-            Child<CLimiter>("Limiter");
-            ChildArray<CFilter>("Filter");
         }
 
         public CSpeakerOutput(CSpeakerOutput other) : this()
@@ -11480,36 +9732,6 @@ namespace RmrProtocol_V10
         public static UInt32 Polarity_PropertyID
         {
             get { return 0x29000119; }
-        }
-
-        public CCompressor Compressor
-        {
-            get { return GetChild<CCompressor>("Compressor"); }
-            set { SetChild("Compressor", value); }
-        }
-
-        public CDelay Delay
-        {
-            get { return GetChild<CDelay>("Delay"); }
-            set { SetChild("Delay", value); }
-        }
-
-        public CGraphicEqualizer GraphicEqualizer
-        {
-            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
-            set { SetChild("GraphicEqualizer", value); }
-        }
-
-        public CLimiter Limiter
-        {
-            get { return GetChild<CLimiter>("Limiter"); }
-            set { SetChild("Limiter", value); }
-        }
-
-        public CFilter[] Filter
-        {
-            get { return GetArray<CFilter>("Filter"); }
-            set { SetArray("Filter", value); }
         }
     }
 
@@ -11614,7 +9836,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command StackDateTimeCmd of the protocol.
     /// </summary>
-    public class CStackDateTimeCmd : CRoomRObj, IRCommand
+    public partial class CStackDateTimeCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.StackDateTimeCmd; } }
 
@@ -11624,8 +9846,6 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
-            Property<UInt64>("Time", 0x29000199, 0);
-            Property<bool>("ToDevice", 0x2900019A, false);
         }
 
         public CStackDateTimeCmd(CStackDateTimeCmd other) : this()
@@ -11685,27 +9905,6 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.StackDateTimeCmd; }
-        }
-        public UInt64 Time
-        {
-            get { return Get<UInt64>("Time"); }
-            set { Set("Time", value); }
-        }
-
-        public static UInt32 Time_PropertyID
-        {
-            get { return 0x29000199; }
-        }
-
-        public bool ToDevice
-        {
-            get { return Get<bool>("ToDevice"); }
-            set { Set("ToDevice", value); }
-        }
-
-        public static UInt32 ToDevice_PropertyID
-        {
-            get { return 0x2900019A; }
         }
     }
 
@@ -11896,11 +10095,7 @@ namespace RmrProtocol_V10
             Property<Byte>("Mute", 0x29000105, 0);
             Property<Byte>("PhantomPowerEnable", 0x29000106, 0);
             Property<Byte>("PowerAmpAdaptiveModeEnable", 0x29000177, 0);
-            Child<CAutomaticGainControl>("AGC");
-            Child<CGate>("Gate");
             Child<CMicDelay>("MicDelay");
-            Child<CSignalGenerator>("SignalGenerator");
-            ChildArray<CFilter>("Filter");
         }
 
         public CStandardMicrophone(CStandardMicrophone other) : this()
@@ -12033,34 +10228,10 @@ namespace RmrProtocol_V10
             get { return 0x29000177; }
         }
 
-        public CAutomaticGainControl AGC
-        {
-            get { return GetChild<CAutomaticGainControl>("AGC"); }
-            set { SetChild("AGC", value); }
-        }
-
-        public CGate Gate
-        {
-            get { return GetChild<CGate>("Gate"); }
-            set { SetChild("Gate", value); }
-        }
-
         public CMicDelay MicDelay
         {
             get { return GetChild<CMicDelay>("MicDelay"); }
             set { SetChild("MicDelay", value); }
-        }
-
-        public CSignalGenerator SignalGenerator
-        {
-            get { return GetChild<CSignalGenerator>("SignalGenerator"); }
-            set { SetChild("SignalGenerator", value); }
-        }
-
-        public CFilter[] Filter
-        {
-            get { return GetArray<CFilter>("Filter"); }
-            set { SetArray("Filter", value); }
         }
     }
 
@@ -12788,7 +10959,6 @@ namespace RmrProtocol_V10
             Property<decimal>("GainMin", 0x29000104, 0m);
             Property<Byte>("Mute", 0x29000105, 0);
             Property<decimal>("ReceiveBoostLevel", 0x290001B5, 0m);
-            Child<CNoiseCancellation>("NoiseCancellation");
         }
 
         public CTelcoReceive(CTelcoReceive other) : this()
@@ -12897,12 +11067,6 @@ namespace RmrProtocol_V10
         public static UInt32 ReceiveBoostLevel_PropertyID
         {
             get { return 0x290001B5; }
-        }
-
-        public CNoiseCancellation NoiseCancellation
-        {
-            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
-            set { SetChild("NoiseCancellation", value); }
         }
     }
 
@@ -13687,7 +11851,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command VersionCmd of the protocol.
     /// </summary>
-    public class CVersionCmd : CRoomRObj, IRCommand
+    public partial class CVersionCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.VersionCmd; } }
 
@@ -13697,10 +11861,6 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
-            Property<UInt32>("DeviceID", 0x290001BC, 0);
-            Property<UInt16>("DeviceType", 0x29000173, 0);
-            Property<Byte>("DeviceTypeNumber", 0x290001BD, 0);
-            Property<String>("VersionString", 0x290001BE, "");
         }
 
         public CVersionCmd(CVersionCmd other) : this()
@@ -13760,49 +11920,6 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.VersionCmd; }
-        }
-        public UInt32 DeviceID
-        {
-            get { return Get<UInt32>("DeviceID"); }
-            set { Set("DeviceID", value); }
-        }
-
-        public static UInt32 DeviceID_PropertyID
-        {
-            get { return 0x290001BC; }
-        }
-
-        public UInt16 DeviceType
-        {
-            get { return Get<UInt16>("DeviceType"); }
-            set { Set("DeviceType", value); }
-        }
-
-        public static UInt32 DeviceType_PropertyID
-        {
-            get { return 0x29000173; }
-        }
-
-        public Byte DeviceTypeNumber
-        {
-            get { return Get<Byte>("DeviceTypeNumber"); }
-            set { Set("DeviceTypeNumber", value); }
-        }
-
-        public static UInt32 DeviceTypeNumber_PropertyID
-        {
-            get { return 0x290001BD; }
-        }
-
-        public String VersionString
-        {
-            get { return Get<String>("VersionString"); }
-            set { Set("VersionString", value); }
-        }
-
-        public static UInt32 VersionString_PropertyID
-        {
-            get { return 0x290001BE; }
         }
     }
 
@@ -13901,7 +12018,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object VoipBase of the protocol library.
     /// </summary>
-    public class CVoipBase : CRoomRObj
+    public partial class CVoipBase : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1359; } }
 

@@ -31,7 +31,10 @@ namespace Slf
         DevError = Error,
         Heavy = Error,
         C = Error,
-        FATAL = Fatal
+        FATAL = Fatal,
+        // 026_EPATimp2RoomRV3: the names its converter gives the levels
+        DEVELOP = Debug,
+        Crit = Error,
     }
 
     /// <summary>
