@@ -5,7 +5,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command BluetoothUnpair: forget the device paired to a Bluetooth channel.
     /// </summary>
-    public class CBluetoothUnpair : CRoomRObj, IRCommand
+    public partial class CBluetoothUnpair : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.BluetoothUnpair; } }
 
@@ -90,6 +90,7 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            Property<String>("BinaryFilename", 0x290001F2, "");
         }
 
         public CCommitProjectFile(CCommitProjectFile other) : this()
@@ -149,6 +150,17 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.CommitProjectFile; }
+        }
+
+        public String BinaryFilename
+        {
+            get { return Get<String>("BinaryFilename"); }
+            set { Set("BinaryFilename", value); }
+        }
+
+        public static UInt32 BinaryFilename_PropertyID
+        {
+            get { return 0x290001F2; }
         }
     }
 
@@ -471,6 +483,21 @@ namespace RmrProtocol_V10
         public static UInt32 NetworkType_PropertyID
         {
             get { return 0x290000F0; }
+        }
+    }
+
+    // 029_EvveTor: the notch filter's type code, and the route feature an output reference's
+    // crosspoint type names.
+    public partial class Constants
+    {
+        public const byte EFilterTypeNotch = 11;
+    }
+
+    public class CChannelFeature
+    {
+        public enum CrosspointTypeEnum : ushort
+        {
+            Route = 2,
         }
     }
 }

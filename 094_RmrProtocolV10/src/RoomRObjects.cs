@@ -198,7 +198,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<Byte>("CoarseGain", 0x29000101, 0);
+            Property<Byte>("CoarseGain", 0x000000E7, 0);
             Property<decimal>("Gain", 0x29000102, 0m);
             Property<decimal>("GainMax", 0x29000103, 0m);
             Property<decimal>("GainMin", 0x29000104, 0m);
@@ -245,7 +245,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 CoarseGain_PropertyID
         {
-            get { return 0x29000101; }
+            get { return 0x000000E7; }
         }
 
         public decimal Gain
@@ -315,6 +315,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("LocateTimeout", 0x29000110, 0);
         }
 
         public CBeamForm2DeviceProps(CBeamForm2DeviceProps other) : this()
@@ -347,6 +348,16 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public Byte LocateTimeout
+        {
+            get { return Get<Byte>("LocateTimeout"); }
+            set { Set("LocateTimeout", value); }
+        }
+
+        public static UInt32 LocateTimeout_PropertyID
+        {
+            get { return 0x29000110; }
         }
     }
 
@@ -2391,9 +2402,9 @@ namespace RmrProtocol_V10
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
             Property<Byte>("Hops", 0x2900011B, 0);
-            Property<UInt16>("MaxSeconds", 0x2900011C, 0);
+            Property<Byte>("MaxSeconds", 0x2900011C, 0);
             Property<String>("NetworkAddress", 0x2900011D, "");
-            Property<UInt16>("NetworkPort", 0x2900011E, 0);
+            Property<Byte>("NetworkPort", 0x2900011E, 0);
             Property<Byte>("Pings", 0x2900011F, 0);
             Property<UInt16>("Port", 0x29000120, 0);
             Property<Byte>("Type", 0x29000121, 0);
@@ -2441,9 +2452,9 @@ namespace RmrProtocol_V10
             get { return 0x2900011B; }
         }
 
-        public UInt16 MaxSeconds
+        public Byte MaxSeconds
         {
-            get { return Get<UInt16>("MaxSeconds"); }
+            get { return Get<Byte>("MaxSeconds"); }
             set { Set("MaxSeconds", value); }
         }
 
@@ -2463,9 +2474,9 @@ namespace RmrProtocol_V10
             get { return 0x2900011D; }
         }
 
-        public UInt16 NetworkPort
+        public Byte NetworkPort
         {
-            get { return Get<UInt16>("NetworkPort"); }
+            get { return Get<Byte>("NetworkPort"); }
             set { Set("NetworkPort", value); }
         }
 
@@ -2893,7 +2904,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command DanteGlobalPortCmd of the protocol.
     /// </summary>
-    public class CDanteGlobalPortCmd : CRoomRObj, IRCommand
+    public partial class CDanteGlobalPortCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.DanteGlobalPortCmd; } }
 
@@ -3876,7 +3887,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command that ends the connection to a device.
     /// </summary>
-    public class CDisconnect : CRoomRObj, IRCommand
+    public partial class CDisconnect : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.Disconnect; } }
 
@@ -5474,7 +5485,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command GatingGroupMembership of the protocol.
     /// </summary>
-    public class CGatingGroupMembership : CRoomRObj, IRCommand
+    public partial class CGatingGroupMembership : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.GatingGroupMembership; } }
 
@@ -5804,7 +5815,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command HeartBeat of the protocol.
     /// </summary>
-    public class CHeartBeat : CRoomRObj, IRCommand
+    public partial class CHeartBeat : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.HeartBeat; } }
 
@@ -6377,7 +6388,7 @@ namespace RmrProtocol_V10
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
             Property<Byte>("AgcAlcMode", 0x29000175, 0);
-            Property<Byte>("CoarseGain", 0x29000101, 0);
+            Property<Byte>("CoarseGain", 0x000000E7, 0);
             Property<Byte>("EchoCancelEnable", 0x29000176, 0);
             Property<decimal>("Gain", 0x29000102, 0m);
             Property<decimal>("GainMax", 0x29000103, 0m);
@@ -6445,7 +6456,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 CoarseGain_PropertyID
         {
-            get { return 0x29000101; }
+            get { return 0x000000E7; }
         }
 
         public Byte EchoCancelEnable
@@ -7394,7 +7405,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command MacroDelaySec of the protocol.
     /// </summary>
-    public class CMacroDelaySec : CRoomRObj, IRCommand
+    public partial class CMacroDelaySec : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.MacroDelaySec; } }
 
@@ -7707,8 +7718,8 @@ namespace RmrProtocol_V10
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
             Property<Byte>("AgcAlcMode", 0x29000175, 0);
-            Property<UInt32>("ChannelSourceID", 0x29000184, 0);
-            Property<Byte>("CoarseGain", 0x29000101, 0);
+            Property<UInt32>("ChannelSourceID", 0x000000E9, 0);
+            Property<Byte>("CoarseGain", 0x000000E7, 0);
             Property<Byte>("EchoCancelEnable", 0x29000176, 0);
             Property<decimal>("GainMax", 0x29000103, 0m);
             Property<decimal>("GainMin", 0x29000104, 0m);
@@ -7770,7 +7781,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 ChannelSourceID_PropertyID
         {
-            get { return 0x29000184; }
+            get { return 0x000000E9; }
         }
 
         public Byte CoarseGain
@@ -7781,7 +7792,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 CoarseGain_PropertyID
         {
-            get { return 0x29000101; }
+            get { return 0x000000E7; }
         }
 
         public Byte EchoCancelEnable
@@ -8074,7 +8085,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<UInt32>("ChannelDeliveryID", 0x29000186, 0);
+            Property<UInt32>("ChannelDeliveryID", 0x00010258, 0);
             Property<decimal>("Gain", 0x29000102, 0m);
             Property<decimal>("GainMax", 0x29000103, 0m);
             Property<decimal>("GainMin", 0x29000104, 0m);
@@ -8122,7 +8133,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 ChannelDeliveryID_PropertyID
         {
-            get { return 0x29000186; }
+            get { return 0x00010258; }
         }
 
         public decimal Gain
@@ -8542,7 +8553,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Notification that a partition preset has been recalled.
     /// </summary>
-    public class CPartitionPresetChange : CRoomRObj, IRCommand
+    public partial class CPartitionPresetChange : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.PartitionPresetChange; } }
 
@@ -8897,7 +8908,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command RFScanCmd of the protocol.
     /// </summary>
-    public class CRFScanCmd : CRoomRObj, IRCommand
+    public partial class CRFScanCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.RFScanCmd; } }
 
@@ -9512,7 +9523,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command SignalGeneratorCmd of the protocol.
     /// </summary>
-    public class CSignalGeneratorCmd : CRoomRObj, IRCommand
+    public partial class CSignalGeneratorCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.SignalGeneratorCmd; } }
 
@@ -9738,7 +9749,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Notification that the stack of devices has changed.
     /// </summary>
-    public class CStackChanged : CRoomRObj, IRCommand
+    public partial class CStackChanged : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.StackChanged; } }
 
@@ -10087,8 +10098,8 @@ namespace RmrProtocol_V10
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
             Property<Byte>("AgcAlcMode", 0x29000175, 0);
-            Property<UInt32>("ChannelSourceID", 0x29000184, 0);
-            Property<Byte>("CoarseGain", 0x29000101, 0);
+            Property<UInt32>("ChannelSourceID", 0x000000E9, 0);
+            Property<Byte>("CoarseGain", 0x000000E7, 0);
             Property<decimal>("Gain", 0x29000102, 0m);
             Property<decimal>("GainMax", 0x29000103, 0m);
             Property<decimal>("GainMin", 0x29000104, 0m);
@@ -10148,7 +10159,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 ChannelSourceID_PropertyID
         {
-            get { return 0x29000184; }
+            get { return 0x000000E9; }
         }
 
         public Byte CoarseGain
@@ -10159,7 +10170,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 CoarseGain_PropertyID
         {
-            get { return 0x29000101; }
+            get { return 0x000000E7; }
         }
 
         public decimal Gain
@@ -10436,7 +10447,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command SystemDefault of the protocol.
     /// </summary>
-    public class CSystemDefault : CRoomRObj, IRCommand
+    public partial class CSystemDefault : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.SystemDefault; } }
 
@@ -10557,7 +10568,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command that resets the system; SuccessStatus false reports that the reset was not allowed.
     /// </summary>
-    public class CSystemReset : CRoomRObj, IRCommand
+    public partial class CSystemReset : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.SystemReset; } }
 
@@ -10632,7 +10643,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command SystemShutdown of the protocol.
     /// </summary>
-    public class CSystemShutdown : CRoomRObj, IRCommand
+    public partial class CSystemShutdown : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.SystemShutdown; } }
 

@@ -288,13 +288,13 @@ namespace EvveTor {
             // Numeric fields go through C1Packet with their MaxParameterSize and digit count.
             // String fields are appended as held, in the order SetEPACommandPayload reads them
             // back.
-            payload += Common.EPA_Device.C1Packet.ConvertNumberToString(HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE, HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE_MaxParameterSize, HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE, HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE_MaxParameterSize, HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE.ToString().Length);
             payload += HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY;
             payload += HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN;
             payload += HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE;
             payload += HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT;
             payload += HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW;
-            payload += Common.EPA_Device.C1Packet.ConvertNumberToString(HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE, HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize, HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE, HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize, HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE.ToString().Length);
         }
         /// <summary>
         /// Reads the fields back in the same order GetEPACommandPayload writes them: TYPE, FCY,
@@ -305,7 +305,7 @@ namespace EvveTor {
             int pos = 0;
             // ConvertStringToNumber advances pos past the TYPE field, so the first Substring
             // starts where it leaves off.
-            HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE = System.Convert.ToByte(Common.EPA_Device.C1Packet.ConvertStringToNumber(payload, ref pos, HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE_MaxParameterSize));
+            HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref pos, HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE_MaxParameterSize));
             // Each string field takes exactly as many characters as its MaxParameterSize (10, 7,
             // 7, 3, 7), so a trimmed field never exceeds what its validator accepts. NUL
             // characters are stripped from both ends. Substring throws ArgumentOutOfRangeException
@@ -323,7 +323,7 @@ namespace EvveTor {
             // Goes through the property setter, so a number above 2 is clamped to 2.
             // System.Convert.ToByte throws OverflowException if the parsed number does not fit in
             // a byte.
-            HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE = System.Convert.ToByte(Common.EPA_Device.C1Packet.ConvertStringToNumber(payload, ref pos, HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize));
+            HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref pos, HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize));
         }
         protected bool IsValidHUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE(byte hud001ct_beamforming_speakerfilter_2_filter_2_type) {
             bool valid = true;

@@ -11,8 +11,12 @@ namespace EvveTor
             : base(1,
                 new CEPAParameter("BT_EPT", 1, 10, typeof(decimal)),
                 new CEPAParameter("BT_EPN", 2, 10, typeof(decimal)),
-                new CEPAParameter("BT_GNL", 3, 10, typeof(decimal)),
-                new CEPAParameter("BT_GN", 4, 129, typeof(string)))
+                new CEPAParameter("BT_V1L", 3, 10, typeof(decimal)),
+                new CEPAParameter("BT_V1", 4, 129, typeof(string)),
+                new CEPAParameter("BT_GNL", 5, 10, typeof(decimal)),
+                new CEPAParameter("BT_GN", 6, 129, typeof(string)),
+                new CEPAParameter("BT_PVL", 7, 10, typeof(decimal)),
+                new CEPAParameter("BT_PV", 8, 129, typeof(string)))
         {
         }
 
@@ -34,16 +38,40 @@ namespace EvveTor
             set { SetValue(1, value); }
         }
 
-        public decimal BT_GNL
+        public decimal BT_V1L
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
         }
 
-        public string BT_GN
+        public string BT_V1
         {
             get { return GetValue<string>(3); }
             set { SetValue(3, value); }
+        }
+
+        public decimal BT_GNL
+        {
+            get { return GetValue<decimal>(4); }
+            set { SetValue(4, value); }
+        }
+
+        public string BT_GN
+        {
+            get { return GetValue<string>(5); }
+            set { SetValue(5, value); }
+        }
+
+        public decimal BT_PVL
+        {
+            get { return GetValue<decimal>(6); }
+            set { SetValue(6, value); }
+        }
+
+        public string BT_PV
+        {
+            get { return GetValue<string>(7); }
+            set { SetValue(7, value); }
         }
 
     }

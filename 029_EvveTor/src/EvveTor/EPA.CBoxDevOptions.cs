@@ -246,7 +246,7 @@ namespace EvveTor
                 new CEPAParameter("VLAN_VOIP_STATIC_GATEWAY", 7, 129, typeof(string)),
                 new CEPAParameter("VLAN_VOIP_STATIC_IP", 8, 129, typeof(string)),
                 new CEPAParameter("VLAN_VOIP_STATIC_SUBNET", 9, 129, typeof(string)),
-                new CEPAParameter("VLAN_VOIP_UNIQUE_MAC", 10, 129, typeof(string)))
+                new CEPAParameter("VLAN_VOIP_UNIQUE_MAC", 10, 10, typeof(decimal)))
         {
         }
 
@@ -310,9 +310,9 @@ namespace EvveTor
             set { SetValue(8, value); }
         }
 
-        public string VLAN_VOIP_UNIQUE_MAC
+        public decimal VLAN_VOIP_UNIQUE_MAC
         {
-            get { return GetValue<string>(9); }
+            get { return GetValue<decimal>(9); }
             set { SetValue(9, value); }
         }
 

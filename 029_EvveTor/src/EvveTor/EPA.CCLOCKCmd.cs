@@ -9,14 +9,20 @@ namespace EvveTor
     {
         public CCLOCK()
             : base(1,
-                new CEPAParameter("CLOCK_YR", 1, 10, typeof(decimal)),
-                new CEPAParameter("CLOCK_MON", 2, 10, typeof(decimal)),
-                new CEPAParameter("CLOCK_DAY", 3, 10, typeof(decimal)),
-                new CEPAParameter("CLOCK_HR", 4, 10, typeof(decimal)),
-                new CEPAParameter("CLOCK_MN", 5, 10, typeof(decimal)),
-                new CEPAParameter("CLOCK_SEC", 6, 10, typeof(decimal)),
-                new CEPAParameter("CLOCK_MSGL", 7, 10, typeof(decimal)),
-                new CEPAParameter("CLOCK_MSG", 8, 129, typeof(string)))
+                new CEPAParameter("CLOCK_YRL", 1, 10, typeof(decimal)),
+                new CEPAParameter("CLOCK_YR", 2, 129, typeof(string)),
+                new CEPAParameter("CLOCK_MONL", 3, 10, typeof(decimal)),
+                new CEPAParameter("CLOCK_MON", 4, 129, typeof(string)),
+                new CEPAParameter("CLOCK_DAYL", 5, 10, typeof(decimal)),
+                new CEPAParameter("CLOCK_DAY", 6, 129, typeof(string)),
+                new CEPAParameter("CLOCK_HRL", 7, 10, typeof(decimal)),
+                new CEPAParameter("CLOCK_HR", 8, 129, typeof(string)),
+                new CEPAParameter("CLOCK_MNL", 9, 10, typeof(decimal)),
+                new CEPAParameter("CLOCK_MN", 10, 129, typeof(string)),
+                new CEPAParameter("CLOCK_SECL", 11, 10, typeof(decimal)),
+                new CEPAParameter("CLOCK_SEC", 12, 129, typeof(string)),
+                new CEPAParameter("CLOCK_MSGL", 13, 10, typeof(decimal)),
+                new CEPAParameter("CLOCK_MSG", 14, 129, typeof(string)))
         {
         }
 
@@ -26,52 +32,88 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal CLOCK_YR
+        public decimal CLOCK_YRL
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal CLOCK_MON
+        public string CLOCK_YR
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
-        public decimal CLOCK_DAY
+        public decimal CLOCK_MONL
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal CLOCK_HR
+        public string CLOCK_MON
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal CLOCK_MN
+        public decimal CLOCK_DAYL
         {
             get { return GetValue<decimal>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal CLOCK_SEC
+        public string CLOCK_DAY
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
-        public decimal CLOCK_MSGL
+        public decimal CLOCK_HRL
         {
             get { return GetValue<decimal>(6); }
             set { SetValue(6, value); }
         }
 
-        public string CLOCK_MSG
+        public string CLOCK_HR
         {
             get { return GetValue<string>(7); }
             set { SetValue(7, value); }
+        }
+
+        public decimal CLOCK_MNL
+        {
+            get { return GetValue<decimal>(8); }
+            set { SetValue(8, value); }
+        }
+
+        public string CLOCK_MN
+        {
+            get { return GetValue<string>(9); }
+            set { SetValue(9, value); }
+        }
+
+        public decimal CLOCK_SECL
+        {
+            get { return GetValue<decimal>(10); }
+            set { SetValue(10, value); }
+        }
+
+        public string CLOCK_SEC
+        {
+            get { return GetValue<string>(11); }
+            set { SetValue(11, value); }
+        }
+
+        public decimal CLOCK_MSGL
+        {
+            get { return GetValue<decimal>(12); }
+            set { SetValue(12, value); }
+        }
+
+        public string CLOCK_MSG
+        {
+            get { return GetValue<string>(13); }
+            set { SetValue(13, value); }
         }
 
     }

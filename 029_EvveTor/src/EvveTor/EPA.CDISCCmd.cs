@@ -10,14 +10,13 @@ namespace EvveTor
         public CDISC()
             : base(1,
                 new CEPAParameter("DISC_LEV", 1, 10, typeof(decimal)),
-                new CEPAParameter("DISC_PAL", 2, 10, typeof(decimal)),
-                new CEPAParameter("DISC_PA", 3, 129, typeof(string)),
-                new CEPAParameter("DISC_STL", 4, 10, typeof(decimal)),
-                new CEPAParameter("DISC_ST", 5, 129, typeof(string)),
-                new CEPAParameter("DISC_PVL", 6, 10, typeof(decimal)),
-                new CEPAParameter("DISC_PV", 7, 129, typeof(string)),
-                new CEPAParameter("DISC_MSGL", 8, 10, typeof(decimal)),
-                new CEPAParameter("DISC_MSG", 9, 129, typeof(string)))
+                new CEPAParameter("DISC_PA", 2, 10, typeof(decimal)),
+                new CEPAParameter("DISC_STL", 3, 10, typeof(decimal)),
+                new CEPAParameter("DISC_ST", 4, 129, typeof(string)),
+                new CEPAParameter("DISC_PVL", 5, 10, typeof(decimal)),
+                new CEPAParameter("DISC_PV", 6, 129, typeof(string)),
+                new CEPAParameter("DISC_MSGL", 7, 10, typeof(decimal)),
+                new CEPAParameter("DISC_MSG", 8, 129, typeof(string)))
         {
         }
 
@@ -33,52 +32,46 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal DISC_PAL
+        public decimal DISC_PA
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
-        public string DISC_PA
-        {
-            get { return GetValue<string>(2); }
-            set { SetValue(2, value); }
-        }
-
         public decimal DISC_STL
         {
-            get { return GetValue<decimal>(3); }
-            set { SetValue(3, value); }
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
         }
 
         public string DISC_ST
         {
-            get { return GetValue<string>(4); }
-            set { SetValue(4, value); }
+            get { return GetValue<string>(3); }
+            set { SetValue(3, value); }
         }
 
         public decimal DISC_PVL
         {
-            get { return GetValue<decimal>(5); }
-            set { SetValue(5, value); }
+            get { return GetValue<decimal>(4); }
+            set { SetValue(4, value); }
         }
 
         public string DISC_PV
         {
-            get { return GetValue<string>(6); }
-            set { SetValue(6, value); }
+            get { return GetValue<string>(5); }
+            set { SetValue(5, value); }
         }
 
         public decimal DISC_MSGL
         {
-            get { return GetValue<decimal>(7); }
-            set { SetValue(7, value); }
+            get { return GetValue<decimal>(6); }
+            set { SetValue(6, value); }
         }
 
         public string DISC_MSG
         {
-            get { return GetValue<string>(8); }
-            set { SetValue(8, value); }
+            get { return GetValue<string>(7); }
+            set { SetValue(7, value); }
         }
 
     }

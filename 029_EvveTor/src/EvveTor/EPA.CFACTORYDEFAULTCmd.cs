@@ -9,8 +9,10 @@ namespace EvveTor
     {
         public CFACTORYDEFAULT()
             : base(1,
-                new CEPAParameter("FACTORYDEFAULT_MSGL", 1, 10, typeof(decimal)),
-                new CEPAParameter("FACTORYDEFAULT_MSG", 2, 129, typeof(string)))
+                new CEPAParameter("FACTORYDEFAULT_BXNL", 1, 10, typeof(decimal)),
+                new CEPAParameter("FACTORYDEFAULT_BXN", 2, 129, typeof(string)),
+                new CEPAParameter("FACTORYDEFAULT_MSGL", 3, 10, typeof(decimal)),
+                new CEPAParameter("FACTORYDEFAULT_MSG", 4, 129, typeof(string)))
         {
         }
 
@@ -20,16 +22,28 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal FACTORYDEFAULT_MSGL
+        public decimal FACTORYDEFAULT_BXNL
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public string FACTORYDEFAULT_MSG
+        public string FACTORYDEFAULT_BXN
         {
             get { return GetValue<string>(1); }
             set { SetValue(1, value); }
+        }
+
+        public decimal FACTORYDEFAULT_MSGL
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public string FACTORYDEFAULT_MSG
+        {
+            get { return GetValue<string>(3); }
+            set { SetValue(3, value); }
         }
 
     }

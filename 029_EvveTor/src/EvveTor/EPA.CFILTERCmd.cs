@@ -13,21 +13,23 @@ namespace EvveTor
                 new CEPAParameter("FILTER_EPN", 2, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_FTL", 3, 10, typeof(decimal)),
                 new CEPAParameter("FILTER_FT", 4, 129, typeof(string)),
-                new CEPAParameter("FILTER_SLOPE", 5, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_SFT", 6, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_BWL", 7, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_BW", 8, 129, typeof(string)),
-                new CEPAParameter("FILTER_FCYL", 9, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_FCY", 10, 129, typeof(string)),
-                new CEPAParameter("FILTER_FEL", 11, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_FE", 12, 129, typeof(string)),
-                new CEPAParameter("FILTER_FN", 13, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_GAINL", 14, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_GAIN", 15, 129, typeof(string)),
-                new CEPAParameter("FILTER_GNL", 16, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_GN", 17, 129, typeof(string)),
-                new CEPAParameter("FILTER_MSGL", 18, 10, typeof(decimal)),
-                new CEPAParameter("FILTER_MSG", 19, 129, typeof(string)))
+                new CEPAParameter("FILTER_SLOPEL", 5, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_SLOPE", 6, 129, typeof(string)),
+                new CEPAParameter("FILTER_SFTL", 7, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_SFT", 8, 129, typeof(string)),
+                new CEPAParameter("FILTER_BWL", 9, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_BW", 10, 129, typeof(string)),
+                new CEPAParameter("FILTER_FCYL", 11, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_FCY", 12, 129, typeof(string)),
+                new CEPAParameter("FILTER_FEL", 13, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_FE", 14, 129, typeof(string)),
+                new CEPAParameter("FILTER_FN", 15, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_GAINL", 16, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_GAIN", 17, 129, typeof(string)),
+                new CEPAParameter("FILTER_GNL", 18, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_GN", 19, 129, typeof(string)),
+                new CEPAParameter("FILTER_MSGL", 20, 10, typeof(decimal)),
+                new CEPAParameter("FILTER_MSG", 21, 129, typeof(string)))
         {
         }
 
@@ -61,94 +63,106 @@ namespace EvveTor
             set { SetValue(3, value); }
         }
 
-        public decimal FILTER_SLOPE
+        public decimal FILTER_SLOPEL
         {
             get { return GetValue<decimal>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal FILTER_SFT
+        public string FILTER_SLOPE
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
-        public decimal FILTER_BWL
+        public decimal FILTER_SFTL
         {
             get { return GetValue<decimal>(6); }
             set { SetValue(6, value); }
         }
 
-        public string FILTER_BW
+        public string FILTER_SFT
         {
             get { return GetValue<string>(7); }
             set { SetValue(7, value); }
         }
 
-        public decimal FILTER_FCYL
+        public decimal FILTER_BWL
         {
             get { return GetValue<decimal>(8); }
             set { SetValue(8, value); }
         }
 
-        public string FILTER_FCY
+        public string FILTER_BW
         {
             get { return GetValue<string>(9); }
             set { SetValue(9, value); }
         }
 
-        public decimal FILTER_FEL
+        public decimal FILTER_FCYL
         {
             get { return GetValue<decimal>(10); }
             set { SetValue(10, value); }
         }
 
-        public string FILTER_FE
+        public string FILTER_FCY
         {
             get { return GetValue<string>(11); }
             set { SetValue(11, value); }
         }
 
-        public decimal FILTER_FN
+        public decimal FILTER_FEL
         {
             get { return GetValue<decimal>(12); }
             set { SetValue(12, value); }
         }
 
-        public decimal FILTER_GAINL
+        public string FILTER_FE
         {
-            get { return GetValue<decimal>(13); }
+            get { return GetValue<string>(13); }
             set { SetValue(13, value); }
         }
 
-        public string FILTER_GAIN
+        public decimal FILTER_FN
         {
-            get { return GetValue<string>(14); }
+            get { return GetValue<decimal>(14); }
             set { SetValue(14, value); }
         }
 
-        public decimal FILTER_GNL
+        public decimal FILTER_GAINL
         {
             get { return GetValue<decimal>(15); }
             set { SetValue(15, value); }
         }
 
-        public string FILTER_GN
+        public string FILTER_GAIN
         {
             get { return GetValue<string>(16); }
             set { SetValue(16, value); }
         }
 
-        public decimal FILTER_MSGL
+        public decimal FILTER_GNL
         {
             get { return GetValue<decimal>(17); }
             set { SetValue(17, value); }
         }
 
-        public string FILTER_MSG
+        public string FILTER_GN
         {
             get { return GetValue<string>(18); }
             set { SetValue(18, value); }
+        }
+
+        public decimal FILTER_MSGL
+        {
+            get { return GetValue<decimal>(19); }
+            set { SetValue(19, value); }
+        }
+
+        public string FILTER_MSG
+        {
+            get { return GetValue<string>(20); }
+            set { SetValue(20, value); }
         }
 
     }

@@ -9,8 +9,12 @@ namespace EvveTor
     {
         public CGP()
             : base(1,
-                new CEPAParameter("GP_MSGL", 1, 10, typeof(decimal)),
-                new CEPAParameter("GP_MSG", 2, 129, typeof(string)))
+                new CEPAParameter("GP_BXNL", 1, 10, typeof(decimal)),
+                new CEPAParameter("GP_BXN", 2, 129, typeof(string)),
+                new CEPAParameter("GP_PVL", 3, 10, typeof(decimal)),
+                new CEPAParameter("GP_PV", 4, 129, typeof(string)),
+                new CEPAParameter("GP_MSGL", 5, 10, typeof(decimal)),
+                new CEPAParameter("GP_MSG", 6, 129, typeof(string)))
         {
         }
 
@@ -20,16 +24,40 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal GP_MSGL
+        public decimal GP_BXNL
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public string GP_MSG
+        public string GP_BXN
         {
             get { return GetValue<string>(1); }
             set { SetValue(1, value); }
+        }
+
+        public decimal GP_PVL
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public string GP_PV
+        {
+            get { return GetValue<string>(3); }
+            set { SetValue(3, value); }
+        }
+
+        public decimal GP_MSGL
+        {
+            get { return GetValue<decimal>(4); }
+            set { SetValue(4, value); }
+        }
+
+        public string GP_MSG
+        {
+            get { return GetValue<string>(5); }
+            set { SetValue(5, value); }
         }
 
     }

@@ -667,7 +667,7 @@ namespace EvveTor
     {
         public CHUD001CTH_Beamforming_MicEBUSS()
             : base(16,
-                new CEPAParameter("HUD001CTH_Beamforming_MicEBUSS_EBUSS_CHAN", 1, 10, typeof(decimal)))
+                new CEPAParameter("HUD001CTH_Beamforming_MicEBUSS_EBUSS_CHAN", 1, 10, typeof(ushort)))
         {
         }
 
@@ -677,9 +677,9 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal HUD001CTH_Beamforming_MicEBUSS_EBUSS_CHAN
+        public ushort HUD001CTH_Beamforming_MicEBUSS_EBUSS_CHAN
         {
-            get { return GetValue<decimal>(0); }
+            get { return GetValue<ushort>(0); }
             set { SetValue(0, value); }
         }
 

@@ -432,7 +432,7 @@ namespace EvveTor
     {
         public CHUD001CTH_Beamforming_SpeakerEBUSS()
             : base(8,
-                new CEPAParameter("HUD001CTH_Beamforming_SpeakerEBUSS_EBUSS_REF_CHAN", 2, 10, typeof(decimal)))
+                new CEPAParameter("HUD001CTH_Beamforming_SpeakerEBUSS_EBUSS_REF_CHAN", 2, 10, typeof(ushort)))
         {
         }
 
@@ -442,9 +442,9 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal HUD001CTH_Beamforming_SpeakerEBUSS_EBUSS_REF_CHAN
+        public ushort HUD001CTH_Beamforming_SpeakerEBUSS_EBUSS_REF_CHAN
         {
-            get { return GetValue<decimal>(0); }
+            get { return GetValue<ushort>(0); }
             set { SetValue(0, value); }
         }
 

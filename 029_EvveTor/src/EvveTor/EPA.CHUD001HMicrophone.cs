@@ -639,7 +639,7 @@ namespace EvveTor
     {
         public CHUD001HMicrophoneEBUSS()
             : base(11,
-                new CEPAParameter("HUD001HMicrophoneEBUSS_EBUSS_CHAN", 1, 10, typeof(decimal)))
+                new CEPAParameter("HUD001HMicrophoneEBUSS_EBUSS_CHAN", 1, 10, typeof(ushort)))
         {
         }
 
@@ -649,9 +649,9 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal HUD001HMicrophoneEBUSS_EBUSS_CHAN
+        public ushort HUD001HMicrophoneEBUSS_EBUSS_CHAN
         {
-            get { return GetValue<decimal>(0); }
+            get { return GetValue<ushort>(0); }
             set { SetValue(0, value); }
         }
 

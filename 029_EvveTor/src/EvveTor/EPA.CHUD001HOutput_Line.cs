@@ -231,7 +231,7 @@ namespace EvveTor
     {
         public CHUD001HOutput_LineEBUSS()
             : base(10,
-                new CEPAParameter("HUD001HOutput_LineEBUSS_EBUSS_REF_CHAN", 2, 10, typeof(decimal)))
+                new CEPAParameter("HUD001HOutput_LineEBUSS_EBUSS_REF_CHAN", 2, 10, typeof(ushort)))
         {
         }
 
@@ -241,9 +241,9 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal HUD001HOutput_LineEBUSS_EBUSS_REF_CHAN
+        public ushort HUD001HOutput_LineEBUSS_EBUSS_REF_CHAN
         {
-            get { return GetValue<decimal>(0); }
+            get { return GetValue<ushort>(0); }
             set { SetValue(0, value); }
         }
 

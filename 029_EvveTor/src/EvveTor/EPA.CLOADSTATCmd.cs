@@ -9,10 +9,13 @@ namespace EvveTor
     {
         public CLOADSTAT()
             : base(1,
-                new CEPAParameter("LOADSTAT_PVL", 1, 10, typeof(decimal)),
-                new CEPAParameter("LOADSTAT_PV", 2, 129, typeof(string)),
-                new CEPAParameter("LOADSTAT_MSGL", 3, 10, typeof(decimal)),
-                new CEPAParameter("LOADSTAT_MSG", 4, 129, typeof(string)))
+                new CEPAParameter("LOADSTAT_FT", 1, 10, typeof(decimal)),
+                new CEPAParameter("LOADSTAT_BXNL", 2, 10, typeof(decimal)),
+                new CEPAParameter("LOADSTAT_BXN", 3, 129, typeof(string)),
+                new CEPAParameter("LOADSTAT_PVL", 4, 10, typeof(decimal)),
+                new CEPAParameter("LOADSTAT_PV", 5, 129, typeof(string)),
+                new CEPAParameter("LOADSTAT_MSGL", 6, 10, typeof(decimal)),
+                new CEPAParameter("LOADSTAT_MSG", 7, 129, typeof(string)))
         {
         }
 
@@ -22,28 +25,46 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal LOADSTAT_PVL
+        public decimal LOADSTAT_FT
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
+        public decimal LOADSTAT_BXNL
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public string LOADSTAT_BXN
+        {
+            get { return GetValue<string>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public decimal LOADSTAT_PVL
+        {
+            get { return GetValue<decimal>(3); }
+            set { SetValue(3, value); }
+        }
+
         public string LOADSTAT_PV
         {
-            get { return GetValue<string>(1); }
-            set { SetValue(1, value); }
+            get { return GetValue<string>(4); }
+            set { SetValue(4, value); }
         }
 
         public decimal LOADSTAT_MSGL
         {
-            get { return GetValue<decimal>(2); }
-            set { SetValue(2, value); }
+            get { return GetValue<decimal>(5); }
+            set { SetValue(5, value); }
         }
 
         public string LOADSTAT_MSG
         {
-            get { return GetValue<string>(3); }
-            set { SetValue(3, value); }
+            get { return GetValue<string>(6); }
+            set { SetValue(6, value); }
         }
 
     }

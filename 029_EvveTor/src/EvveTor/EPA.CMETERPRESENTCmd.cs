@@ -9,9 +9,12 @@ namespace EvveTor
     {
         public CMETERPRESENT()
             : base(1,
-                new CEPAParameter("METERPRESENT_TOV", 1, 10, typeof(decimal)),
-                new CEPAParameter("METERPRESENT_MSGL", 2, 10, typeof(decimal)),
-                new CEPAParameter("METERPRESENT_MSG", 3, 129, typeof(string)))
+                new CEPAParameter("METERPRESENT_RN", 1, 10, typeof(decimal)),
+                new CEPAParameter("METERPRESENT_TOV", 2, 10, typeof(decimal)),
+                new CEPAParameter("METERPRESENT_BXNL", 3, 10, typeof(decimal)),
+                new CEPAParameter("METERPRESENT_BXN", 4, 129, typeof(string)),
+                new CEPAParameter("METERPRESENT_MSGL", 5, 10, typeof(decimal)),
+                new CEPAParameter("METERPRESENT_MSG", 6, 129, typeof(string)))
         {
         }
 
@@ -21,22 +24,40 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal METERPRESENT_TOV
+        public decimal METERPRESENT_RN
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal METERPRESENT_MSGL
+        public decimal METERPRESENT_TOV
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
+        public decimal METERPRESENT_BXNL
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public string METERPRESENT_BXN
+        {
+            get { return GetValue<string>(3); }
+            set { SetValue(3, value); }
+        }
+
+        public decimal METERPRESENT_MSGL
+        {
+            get { return GetValue<decimal>(4); }
+            set { SetValue(4, value); }
+        }
+
         public string METERPRESENT_MSG
         {
-            get { return GetValue<string>(2); }
-            set { SetValue(2, value); }
+            get { return GetValue<string>(5); }
+            set { SetValue(5, value); }
         }
 
     }

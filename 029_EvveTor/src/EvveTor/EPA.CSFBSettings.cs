@@ -33,9 +33,9 @@ namespace EvveTor
                 new CEPAParameter("GetEPAMacroString", 2, 10, typeof(decimal)),
                 new CEPAParameter("SYSTEM_AUTO_DETECT_SERVER", 3, 10, typeof(decimal)),
                 new CEPAParameter("SYSTEM_ENABLE_LOGGING", 4, 10, typeof(decimal)),
-                new CEPAParameter("SYSTEM_EXTERNAL_ADDRESS", 5, 10, typeof(decimal)),
+                new CEPAParameter("SYSTEM_EXTERNAL_ADDRESS", 5, 129, typeof(string)),
                 new CEPAParameter("SYSTEM_EXTERNAL_PORT", 6, 10, typeof(decimal)),
-                new CEPAParameter("SYSTEM_INTERNAL_ADDRESS", 7, 10, typeof(decimal)),
+                new CEPAParameter("SYSTEM_INTERNAL_ADDRESS", 7, 129, typeof(string)),
                 new CEPAParameter("SYSTEM_INTERNAL_PORT", 8, 10, typeof(decimal)),
                 new CEPAParameter("SYSTEM_LOG_LEVEL", 9, 10, typeof(decimal)))
         {
@@ -71,9 +71,9 @@ namespace EvveTor
             set { SetValue(3, value); }
         }
 
-        public decimal SYSTEM_EXTERNAL_ADDRESS
+        public string SYSTEM_EXTERNAL_ADDRESS
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
@@ -83,9 +83,9 @@ namespace EvveTor
             set { SetValue(5, value); }
         }
 
-        public decimal SYSTEM_INTERNAL_ADDRESS
+        public string SYSTEM_INTERNAL_ADDRESS
         {
-            get { return GetValue<decimal>(6); }
+            get { return GetValue<string>(6); }
             set { SetValue(6, value); }
         }
 

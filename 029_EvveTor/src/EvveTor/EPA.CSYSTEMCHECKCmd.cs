@@ -9,8 +9,12 @@ namespace EvveTor
     {
         public CSYSTEMCHECK()
             : base(1,
-                new CEPAParameter("SYSTEMCHECK_MSGL", 1, 10, typeof(decimal)),
-                new CEPAParameter("SYSTEMCHECK_MSG", 2, 129, typeof(string)))
+                new CEPAParameter("SYSTEMCHECK_EPT", 1, 10, typeof(decimal)),
+                new CEPAParameter("SYSTEMCHECK_EPN", 2, 10, typeof(decimal)),
+                new CEPAParameter("SYSTEMCHECK_MLL", 3, 10, typeof(decimal)),
+                new CEPAParameter("SYSTEMCHECK_ML", 4, 129, typeof(string)),
+                new CEPAParameter("SYSTEMCHECK_MSGL", 5, 10, typeof(decimal)),
+                new CEPAParameter("SYSTEMCHECK_MSG", 6, 129, typeof(string)))
         {
         }
 
@@ -20,16 +24,40 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal SYSTEMCHECK_MSGL
+        public decimal SYSTEMCHECK_EPT
         {
             get { return GetValue<decimal>(0); }
             set { SetValue(0, value); }
         }
 
+        public decimal SYSTEMCHECK_EPN
+        {
+            get { return GetValue<decimal>(1); }
+            set { SetValue(1, value); }
+        }
+
+        public decimal SYSTEMCHECK_MLL
+        {
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
+        }
+
+        public string SYSTEMCHECK_ML
+        {
+            get { return GetValue<string>(3); }
+            set { SetValue(3, value); }
+        }
+
+        public decimal SYSTEMCHECK_MSGL
+        {
+            get { return GetValue<decimal>(4); }
+            set { SetValue(4, value); }
+        }
+
         public string SYSTEMCHECK_MSG
         {
-            get { return GetValue<string>(1); }
-            set { SetValue(1, value); }
+            get { return GetValue<string>(5); }
+            set { SetValue(5, value); }
         }
 
     }

@@ -11,9 +11,10 @@ namespace EvveTor
             : base(1,
                 new CEPAParameter("SYSTEMCHECKSTATS_EPT", 1, 10, typeof(decimal)),
                 new CEPAParameter("SYSTEMCHECKSTATS_EPN", 2, 10, typeof(decimal)),
-                new CEPAParameter("SYSTEMCHECKSTATS_SV", 3, 10, typeof(decimal)),
-                new CEPAParameter("SYSTEMCHECKSTATS_MSGL", 4, 10, typeof(decimal)),
-                new CEPAParameter("SYSTEMCHECKSTATS_MSG", 5, 129, typeof(string)))
+                new CEPAParameter("SYSTEMCHECKSTATS_SVL", 3, 10, typeof(decimal)),
+                new CEPAParameter("SYSTEMCHECKSTATS_SV", 4, 129, typeof(string)),
+                new CEPAParameter("SYSTEMCHECKSTATS_MSGL", 5, 10, typeof(decimal)),
+                new CEPAParameter("SYSTEMCHECKSTATS_MSG", 6, 129, typeof(string)))
         {
         }
 
@@ -35,22 +36,28 @@ namespace EvveTor
             set { SetValue(1, value); }
         }
 
-        public decimal SYSTEMCHECKSTATS_SV
+        public decimal SYSTEMCHECKSTATS_SVL
         {
             get { return GetValue<decimal>(2); }
             set { SetValue(2, value); }
         }
 
+        public string SYSTEMCHECKSTATS_SV
+        {
+            get { return GetValue<string>(3); }
+            set { SetValue(3, value); }
+        }
+
         public decimal SYSTEMCHECKSTATS_MSGL
         {
-            get { return GetValue<decimal>(3); }
-            set { SetValue(3, value); }
+            get { return GetValue<decimal>(4); }
+            set { SetValue(4, value); }
         }
 
         public string SYSTEMCHECKSTATS_MSG
         {
-            get { return GetValue<string>(4); }
-            set { SetValue(4, value); }
+            get { return GetValue<string>(5); }
+            set { SetValue(5, value); }
         }
 
     }

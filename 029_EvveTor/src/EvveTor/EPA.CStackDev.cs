@@ -83,10 +83,10 @@ namespace EvveTor
                 new CEPAParameter("GetEPAMacroString", 2, 10, typeof(decimal)),
                 new CEPAParameter("SYSTEM_ASYNC_FMT", 3, 10, typeof(decimal)),
                 new CEPAParameter("SYSTEM_CHAN_NUMBER_EXTEND", 4, 10, typeof(decimal)),
-                new CEPAParameter("SYSTEM_HW_RESYNC", 5, 10, typeof(decimal)),
-                new CEPAParameter("SYSTEM_MASTER", 6, 10, typeof(decimal)),
+                new CEPAParameter("SYSTEM_HW_RESYNC", 5, 129, typeof(string)),
+                new CEPAParameter("SYSTEM_MASTER", 6, 129, typeof(string)),
                 new CEPAParameter("SYSTEM_SFTYMUTE", 7, 10, typeof(decimal)),
-                new CEPAParameter("SYSTEM_SW_RESYNC", 8, 10, typeof(decimal)))
+                new CEPAParameter("SYSTEM_SW_RESYNC", 8, 129, typeof(string)))
         {
         }
 
@@ -120,15 +120,15 @@ namespace EvveTor
             set { SetValue(3, value); }
         }
 
-        public decimal SYSTEM_HW_RESYNC
+        public string SYSTEM_HW_RESYNC
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal SYSTEM_MASTER
+        public string SYSTEM_MASTER
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
@@ -138,9 +138,9 @@ namespace EvveTor
             set { SetValue(6, value); }
         }
 
-        public decimal SYSTEM_SW_RESYNC
+        public string SYSTEM_SW_RESYNC
         {
-            get { return GetValue<decimal>(7); }
+            get { return GetValue<string>(7); }
             set { SetValue(7, value); }
         }
 
@@ -201,8 +201,8 @@ namespace EvveTor
             : base(0,
                 new CEPAParameter("CLOCK_DAYLIGHT_SAVING", 1, 10, typeof(decimal)),
                 new CEPAParameter("CLOCK_NTP_ENABLE", 2, 10, typeof(decimal)),
-                new CEPAParameter("CLOCK_NTP_IP1", 3, 10, typeof(decimal)),
-                new CEPAParameter("CLOCK_NTP_IP2", 4, 10, typeof(decimal)),
+                new CEPAParameter("CLOCK_NTP_IP1", 3, 129, typeof(string)),
+                new CEPAParameter("CLOCK_NTP_IP2", 4, 129, typeof(string)),
                 new CEPAParameter("CLOCK_TIME_ZONE", 5, 10, typeof(decimal)),
                 new CEPAParameter("CLOCK_TIME_ZONE_NAME", 6, 129, typeof(string)),
                 new CEPAParameter("GetEPAConfigString", 7, 10, typeof(decimal)),
@@ -228,15 +228,15 @@ namespace EvveTor
             set { SetValue(1, value); }
         }
 
-        public decimal CLOCK_NTP_IP1
+        public string CLOCK_NTP_IP1
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal CLOCK_NTP_IP2
+        public string CLOCK_NTP_IP2
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
@@ -273,8 +273,8 @@ namespace EvveTor
     {
         public CStackDevDISCOVERY()
             : base(7,
-                new CEPAParameter("DISCOVERY_ID", 1, 10, typeof(decimal)),
-                new CEPAParameter("DISCOVERY_VIRTUAL_ID", 2, 10, typeof(decimal)),
+                new CEPAParameter("DISCOVERY_ID", 1, 129, typeof(string)),
+                new CEPAParameter("DISCOVERY_VIRTUAL_ID", 2, 129, typeof(string)),
                 new CEPAParameter("GetEPAConfigString", 3, 10, typeof(decimal)),
                 new CEPAParameter("GetEPAMacroString", 4, 10, typeof(decimal)))
         {
@@ -286,15 +286,15 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal DISCOVERY_ID
+        public string DISCOVERY_ID
         {
-            get { return GetValue<decimal>(0); }
+            get { return GetValue<string>(0); }
             set { SetValue(0, value); }
         }
 
-        public decimal DISCOVERY_VIRTUAL_ID
+        public string DISCOVERY_VIRTUAL_ID
         {
-            get { return GetValue<decimal>(1); }
+            get { return GetValue<string>(1); }
             set { SetValue(1, value); }
         }
 
@@ -321,14 +321,14 @@ namespace EvveTor
             : base(6,
                 new CEPAParameter("GetEPAConfigString", 1, 10, typeof(decimal)),
                 new CEPAParameter("GetEPAMacroString", 2, 10, typeof(decimal)),
-                new CEPAParameter("LOCATION_BUILDING", 3, 10, typeof(decimal)),
-                new CEPAParameter("LOCATION_CITY", 4, 10, typeof(decimal)),
-                new CEPAParameter("LOCATION_COMPANY", 5, 10, typeof(decimal)),
-                new CEPAParameter("LOCATION_COUNTRY", 6, 10, typeof(decimal)),
-                new CEPAParameter("LOCATION_REGION", 7, 10, typeof(decimal)),
-                new CEPAParameter("LOCATION_ROOM", 8, 10, typeof(decimal)),
+                new CEPAParameter("LOCATION_BUILDING", 3, 129, typeof(string)),
+                new CEPAParameter("LOCATION_CITY", 4, 129, typeof(string)),
+                new CEPAParameter("LOCATION_COMPANY", 5, 129, typeof(string)),
+                new CEPAParameter("LOCATION_COUNTRY", 6, 129, typeof(string)),
+                new CEPAParameter("LOCATION_REGION", 7, 129, typeof(string)),
+                new CEPAParameter("LOCATION_ROOM", 8, 129, typeof(string)),
                 new CEPAParameter("LOCATION_SITE_NAME", 9, 129, typeof(string)),
-                new CEPAParameter("LOCATION_STATE", 10, 10, typeof(decimal)))
+                new CEPAParameter("LOCATION_STATE", 10, 129, typeof(string)))
         {
         }
 
@@ -350,39 +350,39 @@ namespace EvveTor
             set { SetValue(1, value); }
         }
 
-        public decimal LOCATION_BUILDING
+        public string LOCATION_BUILDING
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal LOCATION_CITY
+        public string LOCATION_CITY
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
-        public decimal LOCATION_COMPANY
+        public string LOCATION_COMPANY
         {
-            get { return GetValue<decimal>(4); }
+            get { return GetValue<string>(4); }
             set { SetValue(4, value); }
         }
 
-        public decimal LOCATION_COUNTRY
+        public string LOCATION_COUNTRY
         {
-            get { return GetValue<decimal>(5); }
+            get { return GetValue<string>(5); }
             set { SetValue(5, value); }
         }
 
-        public decimal LOCATION_REGION
+        public string LOCATION_REGION
         {
-            get { return GetValue<decimal>(6); }
+            get { return GetValue<string>(6); }
             set { SetValue(6, value); }
         }
 
-        public decimal LOCATION_ROOM
+        public string LOCATION_ROOM
         {
-            get { return GetValue<decimal>(7); }
+            get { return GetValue<string>(7); }
             set { SetValue(7, value); }
         }
 
@@ -392,9 +392,9 @@ namespace EvveTor
             set { SetValue(8, value); }
         }
 
-        public decimal LOCATION_STATE
+        public string LOCATION_STATE
         {
-            get { return GetValue<decimal>(9); }
+            get { return GetValue<string>(9); }
             set { SetValue(9, value); }
         }
 
@@ -455,8 +455,8 @@ namespace EvveTor
             : base(8,
                 new CEPAParameter("GetEPAConfigString", 1, 10, typeof(decimal)),
                 new CEPAParameter("GetEPAMacroString", 2, 10, typeof(decimal)),
-                new CEPAParameter("SMTP_EMAIL_GROUP", 3, 10, typeof(decimal)),
-                new CEPAParameter("SMTP_EMAIL_ROUTING", 4, 10, typeof(decimal)),
+                new CEPAParameter("SMTP_EMAIL_GROUP", 3, 129, typeof(string)),
+                new CEPAParameter("SMTP_EMAIL_ROUTING", 4, 129, typeof(string)),
                 new CEPAParameter("SMTP_ENABLE", 5, 10, typeof(decimal)))
         {
         }
@@ -479,15 +479,15 @@ namespace EvveTor
             set { SetValue(1, value); }
         }
 
-        public decimal SMTP_EMAIL_GROUP
+        public string SMTP_EMAIL_GROUP
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
-        public decimal SMTP_EMAIL_ROUTING
+        public string SMTP_EMAIL_ROUTING
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 
@@ -509,7 +509,7 @@ namespace EvveTor
                 new CEPAParameter("GetEPAConfigString", 1, 10, typeof(decimal)),
                 new CEPAParameter("GetEPAMacroString", 2, 10, typeof(decimal)),
                 new CEPAParameter("SNMP_MGR_IP", 3, 129, typeof(string)),
-                new CEPAParameter("SNMP_MGR_PORT", 4, 10, typeof(decimal)),
+                new CEPAParameter("SNMP_MGR_PORT", 4, 129, typeof(string)),
                 new CEPAParameter("SNMP_MGR_READ_PASSWORD", 5, 129, typeof(string)),
                 new CEPAParameter("SNMP_MGR_WRITE_PASSWORD", 6, 129, typeof(string)))
         {
@@ -539,9 +539,9 @@ namespace EvveTor
             set { SetValue(2, value); }
         }
 
-        public decimal SNMP_MGR_PORT
+        public string SNMP_MGR_PORT
         {
-            get { return GetValue<decimal>(3); }
+            get { return GetValue<string>(3); }
             set { SetValue(3, value); }
         }
 

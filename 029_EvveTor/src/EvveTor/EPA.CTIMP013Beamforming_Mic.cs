@@ -21,6 +21,8 @@ namespace EvveTor
         public CTIMP013Beamforming_MicAEC TIMP013Beamforming_MicAEC { get; set; } = new CTIMP013Beamforming_MicAEC();
         public CTIMP013Beamforming_MicREFGAIN TIMP013Beamforming_MicREFGAIN { get; set; } = new CTIMP013Beamforming_MicREFGAIN();
         public CTIMP013Beamforming_MicBF TIMP013Beamforming_MicBF { get; set; } = new CTIMP013Beamforming_MicBF();
+        public CTIMP013Beamforming_MicINPUT_CHANNEL TIMP013Beamforming_MicINPUT_CHANNEL { get; set; } = new CTIMP013Beamforming_MicINPUT_CHANNEL();
+        public CTIMP013Beamforming_MicOUTPUT_CHANNEL TIMP013Beamforming_MicOUTPUT_CHANNEL { get; set; } = new CTIMP013Beamforming_MicOUTPUT_CHANNEL();
         public CTIMP013Beamforming_MicFILTER_1 TIMP013Beamforming_MicFILTER_1 { get; set; } = new CTIMP013Beamforming_MicFILTER_1();
         public CTIMP013Beamforming_MicFILTER_2 TIMP013Beamforming_MicFILTER_2 { get; set; } = new CTIMP013Beamforming_MicFILTER_2();
         public CTIMP013Beamforming_MicFILTER_3 TIMP013Beamforming_MicFILTER_3 { get; set; } = new CTIMP013Beamforming_MicFILTER_3();
@@ -42,6 +44,8 @@ namespace EvveTor
             TIMP013Beamforming_MicAEC.GetEPAConfigString(configBeginning, ref configString);
             TIMP013Beamforming_MicREFGAIN.GetEPAConfigString(configBeginning, ref configString);
             TIMP013Beamforming_MicBF.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013Beamforming_MicINPUT_CHANNEL.GetEPAConfigString(configBeginning, ref configString);
+            TIMP013Beamforming_MicOUTPUT_CHANNEL.GetEPAConfigString(configBeginning, ref configString);
             TIMP013Beamforming_MicFILTER_1.GetEPAConfigString(configBeginning, ref configString);
             TIMP013Beamforming_MicFILTER_2.GetEPAConfigString(configBeginning, ref configString);
             TIMP013Beamforming_MicFILTER_3.GetEPAConfigString(configBeginning, ref configString);
@@ -360,6 +364,56 @@ namespace EvveTor
         {
             get { return GetValue<string>(13); }
             set { SetValue(13, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block INPUT_CHANNEL (number 8) of the version 7 endpoint TIMP013Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013Beamforming_MicINPUT_CHANNEL : CEPABlock
+    {
+        public CTIMP013Beamforming_MicINPUT_CHANNEL()
+            : base(8,
+                new CEPAParameter("INPUT_CHANNEL_NUMBER", 1, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013Beamforming_MicINPUT_CHANNEL(CTIMP013Beamforming_MicINPUT_CHANNEL other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal INPUT_CHANNEL_NUMBER
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
+        }
+
+    }
+
+    /// <summary>
+    /// Block OUTPUT_CHANNEL (number 9) of the version 7 endpoint TIMP013Beamforming_Mic.
+    /// </summary>
+    public class CTIMP013Beamforming_MicOUTPUT_CHANNEL : CEPABlock
+    {
+        public CTIMP013Beamforming_MicOUTPUT_CHANNEL()
+            : base(9,
+                new CEPAParameter("OUTPUT_CHANNEL_NUMBER", 1, 10, typeof(decimal)))
+        {
+        }
+
+        public CTIMP013Beamforming_MicOUTPUT_CHANNEL(CTIMP013Beamforming_MicOUTPUT_CHANNEL other)
+            : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal OUTPUT_CHANNEL_NUMBER
+        {
+            get { return GetValue<decimal>(0); }
+            set { SetValue(0, value); }
         }
 
     }
@@ -734,7 +788,7 @@ namespace EvveTor
     {
         public CTIMP013Beamforming_MicEBUSS()
             : base(15,
-                new CEPAParameter("TIMP013Beamforming_MicEBUSS_EBUSS_CHAN", 1, 10, typeof(decimal)))
+                new CEPAParameter("TIMP013Beamforming_MicEBUSS_EBUSS_CHAN", 1, 10, typeof(ushort)))
         {
         }
 
@@ -744,9 +798,9 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal TIMP013Beamforming_MicEBUSS_EBUSS_CHAN
+        public ushort TIMP013Beamforming_MicEBUSS_EBUSS_CHAN
         {
-            get { return GetValue<decimal>(0); }
+            get { return GetValue<ushort>(0); }
             set { SetValue(0, value); }
         }
 

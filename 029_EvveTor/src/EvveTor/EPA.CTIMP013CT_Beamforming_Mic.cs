@@ -616,7 +616,7 @@ namespace EvveTor
     {
         public CTIMP013CT_Beamforming_MicEBUSS()
             : base(16,
-                new CEPAParameter("TIMP013CT_Beamforming_MicEBUSS_EBUSS_CHAN", 1, 10, typeof(decimal)))
+                new CEPAParameter("TIMP013CT_Beamforming_MicEBUSS_EBUSS_CHAN", 1, 10, typeof(ushort)))
         {
         }
 
@@ -626,9 +626,9 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal TIMP013CT_Beamforming_MicEBUSS_EBUSS_CHAN
+        public ushort TIMP013CT_Beamforming_MicEBUSS_EBUSS_CHAN
         {
-            get { return GetValue<decimal>(0); }
+            get { return GetValue<ushort>(0); }
             set { SetValue(0, value); }
         }
 

@@ -381,7 +381,7 @@ namespace EvveTor
     {
         public CTIMP013CT_Beamforming_SpeakerEBUSS()
             : base(8,
-                new CEPAParameter("TIMP013CT_Beamforming_SpeakerEBUSS_EBUSS_REF_CHAN", 2, 10, typeof(decimal)))
+                new CEPAParameter("TIMP013CT_Beamforming_SpeakerEBUSS_EBUSS_REF_CHAN", 2, 10, typeof(ushort)))
         {
         }
 
@@ -391,9 +391,9 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal TIMP013CT_Beamforming_SpeakerEBUSS_EBUSS_REF_CHAN
+        public ushort TIMP013CT_Beamforming_SpeakerEBUSS_EBUSS_REF_CHAN
         {
-            get { return GetValue<decimal>(0); }
+            get { return GetValue<ushort>(0); }
             set { SetValue(0, value); }
         }
 

@@ -216,7 +216,7 @@ namespace EvveTor
             : base(6,
                 new CEPAParameter("SLOT1_NAME", 1, 129, typeof(string)),
                 new CEPAParameter("SLOT1_TOUR_MODE", 3, 10, typeof(decimal)),
-                new CEPAParameter("SLOT1_KEY", 4, 10, typeof(decimal)),
+                new CEPAParameter("SLOT1_KEY", 4, 129, typeof(string)),
                 new CEPAParameter("SLOT1_OUTPUT_LEVEL", 5, 10, typeof(decimal)),
                 new CEPAParameter("SLOT1_OUTPUT_MUTE", 6, 10, typeof(decimal)),
                 new CEPAParameter("SLOT1_RF_CHAN_NUM", 7, 10, typeof(decimal)))
@@ -241,9 +241,9 @@ namespace EvveTor
             set { SetValue(1, value); }
         }
 
-        public decimal SLOT1_KEY
+        public string SLOT1_KEY
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 
@@ -276,7 +276,7 @@ namespace EvveTor
             : base(7,
                 new CEPAParameter("SLOT2_NAME", 1, 129, typeof(string)),
                 new CEPAParameter("SLOT2_TOUR_MODE", 3, 10, typeof(decimal)),
-                new CEPAParameter("SLOT2_KEY", 4, 10, typeof(decimal)),
+                new CEPAParameter("SLOT2_KEY", 4, 129, typeof(string)),
                 new CEPAParameter("SLOT2_OUTPUT_LEVEL", 5, 10, typeof(decimal)),
                 new CEPAParameter("SLOT2_OUTPUT_MUTE", 6, 10, typeof(decimal)),
                 new CEPAParameter("SLOT2_RF_CHAN_NUM", 7, 10, typeof(decimal)))
@@ -301,9 +301,9 @@ namespace EvveTor
             set { SetValue(1, value); }
         }
 
-        public decimal SLOT2_KEY
+        public string SLOT2_KEY
         {
-            get { return GetValue<decimal>(2); }
+            get { return GetValue<string>(2); }
             set { SetValue(2, value); }
         }
 

@@ -648,7 +648,7 @@ namespace EvveTor
     {
         public CTIMP013MicrophoneEBUSS()
             : base(11,
-                new CEPAParameter("EBUSS_CHAN", 1, 10, typeof(decimal)))
+                new CEPAParameter("EBUSS_CHAN", 1, 10, typeof(ushort)))
         {
         }
 
@@ -658,9 +658,9 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal EBUSS_CHAN
+        public ushort EBUSS_CHAN
         {
-            get { return GetValue<decimal>(0); }
+            get { return GetValue<ushort>(0); }
             set { SetValue(0, value); }
         }
 

@@ -638,7 +638,7 @@ namespace EvveTor
     {
         public CTIMP013Output_LineEBUSS()
             : base(10,
-                new CEPAParameter("EBUSS_REF_CHAN", 2, 10, typeof(decimal)))
+                new CEPAParameter("EBUSS_REF_CHAN", 2, 10, typeof(ushort)))
         {
         }
 
@@ -648,9 +648,9 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal EBUSS_REF_CHAN
+        public ushort EBUSS_REF_CHAN
         {
-            get { return GetValue<decimal>(0); }
+            get { return GetValue<ushort>(0); }
             set { SetValue(0, value); }
         }
 

@@ -99,7 +99,7 @@ namespace EvveTor
     {
         public CTIMP013Virtual_ReferenceEBUSS()
             : base(3,
-                new CEPAParameter("TIMP013Virtual_ReferenceEBUSS_EBUSS_REF_CHAN", 2, 10, typeof(decimal)))
+                new CEPAParameter("TIMP013Virtual_ReferenceEBUSS_EBUSS_REF_CHAN", 2, 10, typeof(ushort)))
         {
         }
 
@@ -109,9 +109,9 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal TIMP013Virtual_ReferenceEBUSS_EBUSS_REF_CHAN
+        public ushort TIMP013Virtual_ReferenceEBUSS_EBUSS_REF_CHAN
         {
-            get { return GetValue<decimal>(0); }
+            get { return GetValue<ushort>(0); }
             set { SetValue(0, value); }
         }
 

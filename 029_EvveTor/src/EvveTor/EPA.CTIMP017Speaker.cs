@@ -624,7 +624,7 @@ namespace EvveTor
     {
         public CTIMP017SpeakerEBUSS()
             : base(10,
-                new CEPAParameter("TIMP017SpeakerEBUSS_EBUSS_REF_CHAN", 2, 10, typeof(decimal)))
+                new CEPAParameter("TIMP017SpeakerEBUSS_EBUSS_REF_CHAN", 2, 10, typeof(ushort)))
         {
         }
 
@@ -634,9 +634,9 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal TIMP017SpeakerEBUSS_EBUSS_REF_CHAN
+        public ushort TIMP017SpeakerEBUSS_EBUSS_REF_CHAN
         {
-            get { return GetValue<decimal>(0); }
+            get { return GetValue<ushort>(0); }
             set { SetValue(0, value); }
         }
 

@@ -564,7 +564,7 @@ namespace EvveTor
     {
         public CTIMP018SRMicrophoneEBUSS()
             : base(11,
-                new CEPAParameter("TIMP018SRMicrophoneEBUSS_EBUSS_CHAN", 1, 10, typeof(decimal)))
+                new CEPAParameter("TIMP018SRMicrophoneEBUSS_EBUSS_CHAN", 1, 10, typeof(ushort)))
         {
         }
 
@@ -574,9 +574,9 @@ namespace EvveTor
             SetValues(other);
         }
 
-        public decimal TIMP018SRMicrophoneEBUSS_EBUSS_CHAN
+        public ushort TIMP018SRMicrophoneEBUSS_EBUSS_CHAN
         {
-            get { return GetValue<decimal>(0); }
+            get { return GetValue<ushort>(0); }
             set { SetValue(0, value); }
         }
 

@@ -10,14 +10,13 @@ namespace EvveTor
         public CVERSION()
             : base(1,
                 new CEPAParameter("VERSION_DT", 1, 10, typeof(decimal)),
-                new CEPAParameter("VERSION_DTNL", 2, 10, typeof(decimal)),
-                new CEPAParameter("VERSION_DTN", 3, 129, typeof(string)),
-                new CEPAParameter("VERSION_BXNL", 4, 10, typeof(decimal)),
-                new CEPAParameter("VERSION_BXN", 5, 129, typeof(string)),
-                new CEPAParameter("VERSION_PVL", 6, 10, typeof(decimal)),
-                new CEPAParameter("VERSION_PV", 7, 129, typeof(string)),
-                new CEPAParameter("VERSION_MSGL", 8, 10, typeof(decimal)),
-                new CEPAParameter("VERSION_MSG", 9, 129, typeof(string)))
+                new CEPAParameter("VERSION_DTN", 2, 10, typeof(decimal)),
+                new CEPAParameter("VERSION_BXNL", 3, 10, typeof(decimal)),
+                new CEPAParameter("VERSION_BXN", 4, 129, typeof(string)),
+                new CEPAParameter("VERSION_PVL", 5, 10, typeof(decimal)),
+                new CEPAParameter("VERSION_PV", 6, 129, typeof(string)),
+                new CEPAParameter("VERSION_MSGL", 7, 10, typeof(decimal)),
+                new CEPAParameter("VERSION_MSG", 8, 129, typeof(string)))
         {
         }
 
@@ -33,52 +32,46 @@ namespace EvveTor
             set { SetValue(0, value); }
         }
 
-        public decimal VERSION_DTNL
+        public decimal VERSION_DTN
         {
             get { return GetValue<decimal>(1); }
             set { SetValue(1, value); }
         }
 
-        public string VERSION_DTN
-        {
-            get { return GetValue<string>(2); }
-            set { SetValue(2, value); }
-        }
-
         public decimal VERSION_BXNL
         {
-            get { return GetValue<decimal>(3); }
-            set { SetValue(3, value); }
+            get { return GetValue<decimal>(2); }
+            set { SetValue(2, value); }
         }
 
         public string VERSION_BXN
         {
-            get { return GetValue<string>(4); }
-            set { SetValue(4, value); }
+            get { return GetValue<string>(3); }
+            set { SetValue(3, value); }
         }
 
         public decimal VERSION_PVL
         {
-            get { return GetValue<decimal>(5); }
-            set { SetValue(5, value); }
+            get { return GetValue<decimal>(4); }
+            set { SetValue(4, value); }
         }
 
         public string VERSION_PV
         {
-            get { return GetValue<string>(6); }
-            set { SetValue(6, value); }
+            get { return GetValue<string>(5); }
+            set { SetValue(5, value); }
         }
 
         public decimal VERSION_MSGL
         {
-            get { return GetValue<decimal>(7); }
-            set { SetValue(7, value); }
+            get { return GetValue<decimal>(6); }
+            set { SetValue(6, value); }
         }
 
         public string VERSION_MSG
         {
-            get { return GetValue<string>(8); }
-            set { SetValue(8, value); }
+            get { return GetValue<string>(7); }
+            set { SetValue(7, value); }
         }
 
     }

@@ -252,7 +252,7 @@ namespace ObroNia
 					// The try block wraps the type lookup and digit parsing, and the empty catch
 					// silently drops that id's entry. A duplicate id also throws in Add and is
 					// dropped the same way.
-					Tuple<Constants.EDataType, Constants.EDataType, uint, uint> tuple = E2RCommon.GetObjectFromEPA(id, 1, 0, false);
+					var tuple = E2RCommon.GetObjectFromEPA(id, 1, 0, false);
 					if (tuple.Item1 != (Constants.EDataType)0)
 					{
 						// Proceed only if the device type is implemented.

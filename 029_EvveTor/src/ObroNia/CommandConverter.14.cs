@@ -466,7 +466,8 @@ namespace ObroNia
             SetValue = 0,
             Reference = 1,
             Locate = 2,
-            GatingGroupMembership = 3
+            GatingGroupMembership = 3,
+            InternalSatuCommand = 4
         }
     }
 }

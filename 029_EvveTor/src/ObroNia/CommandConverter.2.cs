@@ -4,6 +4,8 @@ using EvveTor;
 using Slf;
 using Constants = EvveTor.Constants;
 
+using static ObroNia.EPPT2RoomRCommon;
+
 namespace ObroNia
 {
     public partial class CommandConverter

@@ -266,7 +266,7 @@ namespace ObroNia
 
                         // Only Item3 of the decoded tuple is used below. It is passed to
                         // GetSystemNumbering together with this device's DID.
-                        var epdata = this.GetEPDataFromSystemNumbering(decimal.Zero, plink.ID);
+                        var epdata = GetEPDataFromSystemNumbering(decimal.Zero, plink.ID);
                         if (plink.Type == (uint)Constants.EDataType.PLINK_HORIZON_GPIO
                             || plink.Type == (uint)Constants.EDataType.PLINK_LAN_FILTER
                             || plink.Type == (uint)Constants.EDataType.PLINK_DIALOG_20_AUDIO
@@ -282,7 +282,7 @@ namespace ObroNia
                             || plink.Type == (uint)Constants.EDataType.PLINK_MIC_SPK_FILTER
                             )
                         {
-                            result = MyConvert.ToUInt16(this.GetSystemNumbering(billNo, epdata.Item3));
+                            result = MyConvert.ToUInt16(GetSystemNumbering(billNo, epdata.Item3));
                             break;
                         }
                         else if (plink.Type == (uint)Constants.EDataType.GPIO_PORT)
@@ -295,12 +295,12 @@ namespace ObroNia
                             {
                                 continue;
                             }
-                            result = MyConvert.ToUInt16(this.GetSystemNumbering(billNo, epdata.Item3));
+                            result = MyConvert.ToUInt16(GetSystemNumbering(billNo, epdata.Item3));
                             break;
                         }
                         else if (((ushort)(locationID.IDNode[lastNum].ObjectID + 1)) % 2 == epdata.Item3 % 2)
                         {
-                            result = MyConvert.ToUInt16(this.GetSystemNumbering(billNo, epdata.Item3));
+                            result = MyConvert.ToUInt16(GetSystemNumbering(billNo, epdata.Item3));
                             break;
                         }
                     }
@@ -317,7 +317,7 @@ namespace ObroNia
             {
                 if (t2 != null)
                 {
-                    result = MyConvert.ToUInt16(this.GetSystemNumbering(billNo, locationID.IDNode[lastNum].ObjectID));
+                    result = MyConvert.ToUInt16(GetSystemNumbering(billNo, locationID.IDNode[lastNum].ObjectID));
                 }
                 else
                 {
@@ -440,21 +440,21 @@ namespace ObroNia
                         {
                             case 1:
                             case 2:
-                                sepn = MyConvert.ToUInt16(this.GetSystemNumbering(bn, 1));
+                                sepn = MyConvert.ToUInt16(GetSystemNumbering(bn, 1));
                                 break;
                             case 3:
                             case 4:
-                                sepn = MyConvert.ToUInt16(this.GetSystemNumbering(bn, 2));
+                                sepn = MyConvert.ToUInt16(GetSystemNumbering(bn, 2));
                                 break;
                             case 5:
                             case 6:
-                                sepn = MyConvert.ToUInt16(this.GetSystemNumbering(bn, 3));
+                                sepn = MyConvert.ToUInt16(GetSystemNumbering(bn, 3));
                                 break;
                         }
                     }
                     else
                     {
-                        sepn = MyConvert.ToUInt16(this.GetSystemNumbering(bn, epn));
+                        sepn = MyConvert.ToUInt16(GetSystemNumbering(bn, epn));
                     }
 
                     CVTablePlink plink = null;
@@ -509,7 +509,7 @@ namespace ObroNia
                     }
                     break;
                 case Constants.EDataType.PLINK_LAN_FILTER:
-                    sepn = MyConvert.ToUInt16(this.GetSystemNumbering(bn, epn));
+                    sepn = MyConvert.ToUInt16(GetSystemNumbering(bn, epn));
                     plink = null;
 
                     foreach (var vta in vtable.VTableDevice)
@@ -552,7 +552,7 @@ namespace ObroNia
                     }
                     break;
                 case Constants.EDataType.PLINK_HORIZON_GPIO:
-                    sepn = MyConvert.ToUInt16(this.GetSystemNumbering(bn, epn));
+                    sepn = MyConvert.ToUInt16(GetSystemNumbering(bn, epn));
                     plink = null;
 
                     foreach (var vta in vtable.VTableDevice)
@@ -594,7 +594,7 @@ namespace ObroNia
                     break;
 
                 case Constants.EDataType.PLINK_BLUETOOTH_GPIO:
-                    sepn = MyConvert.ToUInt16(this.GetSystemNumbering(bn, epn));
+                    sepn = MyConvert.ToUInt16(GetSystemNumbering(bn, epn));
                     plink = null;
 
                     foreach (var vta in vtable.VTableDevice)

@@ -36,7 +36,7 @@ namespace ObroNia
             {
                 locationID = new CLocationID(dev.LocationID);
                 timpID = dev.ObjectID;
-                deviceID = dev.DID;
+                deviceID = (uint)dev.DID;
             }
             else
             {

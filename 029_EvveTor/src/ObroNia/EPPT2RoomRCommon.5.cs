@@ -856,7 +856,7 @@ namespace ObroNia
         /// Resolves a location to its kernel object. When getParent is set, count trailing nodes
         /// are removed first. For example, 4 nodes with count 1 resolves the 3-node parent.
         /// </summary>
-        internal object GetRoomRObjectFromLocationId(CLocationID locationId, CKernel kernel, bool getParent, int count = 1)
+        internal object GetRoomRObjectFromLocationId(CLocationID locationId, CKernel kernel, bool getParent = false, int count = 1)
         {
             var temp = new CLocationID(locationId);
             if (getParent)

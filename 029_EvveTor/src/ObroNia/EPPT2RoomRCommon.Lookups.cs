@@ -36,7 +36,7 @@ namespace ObroNia
         /// Despite its name, this method only logs at the given level and never throws. Every
         /// caller carries on and returns its default: 0, null or an empty value.
         /// </summary>
-        internal void ThrowNotImplementedException(string method, string message, LogLevel level)
+        internal void ThrowNotImplementedException(string method, string message, LogLevel level = LogLevel.Error)
         {
             ILogger logger = LoggerService.GetLogger();
             var logItem = new LogItem
@@ -579,9 +579,9 @@ namespace ObroNia
         /// Inverse of QToBandwidth: 1 octave gives sinh(0.3466) = 0.3536, so Q = 1/(2*0.3536) =
         /// 1.414.
         /// </summary>
-        public double BandwidthToQ(double bandwidth)
+        public double BandwidthToQ(decimal bandwidth)
         {
-            return 1 / (2 * Math.Sinh(Ln(2) / 2 * bandwidth));
+            return 1 / (2 * Math.Sinh(Ln(2) / 2 * (double)bandwidth));
         }
 
         /// <summary>
@@ -1011,7 +1011,7 @@ namespace ObroNia
         /// here, not the order of micIDs. The first element of each pair is the endpoint type used
         /// for that list.
         /// </summary>
-        internal List<Tuple<ushort, ushort>> GetSepnsFromList(string subroomName, string configName, COutputRefCpt[] micIDs, CKernel kernel, CVTable vtable)
+        internal List<Tuple<ushort, ushort>> GetSepnsFromList(string subroomName, string configName, COutputRefCpt[] micIDs, CKernel kernel, CVTable vtable = null)
         {
             List<Tuple<ushort, ushort>> sepns = new List<Tuple<ushort, ushort>>();
             foreach (CPhysicalRoom physicalRoom in kernel.PhysicalRooms)
@@ -1153,7 +1153,7 @@ namespace ObroNia
         /// decimal, and also covering speaker outputs and voice lifts. There is no break after a
         /// match, so an id listed twice in micIDs yields the pair twice.
         /// </summary>
-        internal List<Tuple<ushort, decimal>> GetSepnsFromList(string subroomName, string configName, CIDList[] micIDs, CKernel kernel, CVTable vtable)
+        internal List<Tuple<ushort, decimal>> GetSepnsFromList(string subroomName, string configName, CIDList[] micIDs, CKernel kernel, CVTable vtable = null)
         {
             List<Tuple<ushort, decimal>> sepns = new List<Tuple<ushort, decimal>>();
             foreach (CPhysicalRoom physicalRoom in kernel.PhysicalRooms)
@@ -1462,7 +1462,7 @@ namespace ObroNia
                         result.LocationID = new CLocationID();
                         result.LocationID.IDNode = new CIDNode[1];
                         result.LocationID.IDNode[0] = device.IDNode;
-                        result.DID = (int)device.IDNode.ObjectID;
+                        result.DID = device.IDNode.ObjectID;
                         result.SerialNumber = serialNumber;
                         result.SetLocationNodes(Array.Empty<CIDNode>(), false);
                         break;

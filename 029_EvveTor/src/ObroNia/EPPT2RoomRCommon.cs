@@ -235,7 +235,7 @@ namespace ObroNia
 				CCrosspoint cpt = new CCrosspoint()
 				{ 
 					InputChannelID		= robj.OutputRefCpt.InputChannelID,
-					InputRoutableType	= robj.OutputRefCpt.InputRoutableType,
+					InputRoutableType	= (uint)robj.OutputRefCpt.InputRoutableType,
 				};
 
 				GetPhysicalIdsInput(kernel.PhysicalRooms[0], ref cpt, kernel, vtable, ref missingName);
@@ -443,7 +443,7 @@ namespace ObroNia
 			CCrosspoint cpt = new CCrosspoint()
 			{ 
 				InputChannelID		= robj.OutputRefCpt.InputChannelID,
-				InputRoutableType	= robj.OutputRefCpt.InputRoutableType,
+				InputRoutableType	= (uint)robj.OutputRefCpt.InputRoutableType,
 			};
 
 			GetPhysicalIdsInput(kernel.PhysicalRooms[0], ref cpt, kernel, vtable, ref icBN);

@@ -91,6 +91,14 @@ namespace ObroNia
             return Convert.ToUInt16(ThroughDecimal(val), new CultureInfo("en-US"));
         }
 
+        /// <summary>
+        /// Reads text written in the given base, as hexadecimal signal levels are.
+        /// </summary>
+        public static UInt32 ToUInt32(string val, int fromBase)
+        {
+            return Convert.ToUInt32(val, fromBase);
+        }
+
         public static UInt64 ToUInt64(object val)
         {
             return Convert.ToUInt64(ThroughDecimal(val), new CultureInfo("en-US"));

@@ -49,7 +49,7 @@ namespace ObroNia
 
                                 // An event type of 2 gives status 0, and every other event type
                                 // gives status 1.
-                                byte status = (byte) (action.EventType == 2 ? 0 : 1);
+                                byte status = (byte) ((int)action.EventType == 2 ? 0 : 1);
 
                                 // The value returned here is the pin's number and the out value is
                                 // its endpoint type, so the row writes the endpoint type before
@@ -91,7 +91,7 @@ namespace ObroNia
 
                                 // This uses the same status rule as the open-controller block:
                                 // event type 2 gives 0, anything else gives 1.
-                                byte status = (byte)(action.EventType == 2 ? 0 : 1);
+                                byte status = (byte)((int)action.EventType == 2 ? 0 : 1);
 
                                 // As above, the returned number goes in the third column and the
                                 // endpoint type in the second.
@@ -150,7 +150,7 @@ namespace ObroNia
                                 }
 
                                 // An event type of 1 means high, and every other value means low.
-                                var inputStatus = action.EventType == 1 ? _GpioHighString : _GpioLowString;
+                                var inputStatus = (int)action.EventType == 1 ? _GpioHighString : _GpioLowString;
 
                                 ushort logicalInput, ept;
                                 // Unlike the output blocks, the return value is the logical input
