@@ -220,7 +220,10 @@ namespace RmrProtocol_V10
             }
             foreach (SProperty property in _Properties)
             {
-                if (!Object.Equals(_Values[property.Name], o._Values[property.Name]))
+                Object v = _Values[property.Name];
+                Object w = o._Values[property.Name];
+                // A list of numbers is equal when its items are.
+                if (!Object.Equals(v, w) && !(v is Array && w is Array && ((Array)v).Cast<Object>().SequenceEqual(((Array)w).Cast<Object>())))
                 {
                     return false;
                 }

@@ -512,6 +512,14 @@ namespace ObroNia
 
                 retValue = ParseBeamFormingMicrophones(config.Name, config.BeamFormingMicrophones, ref error);
 
+                retValue = ParseCTBeamFormingMicrophones(config.Name, config.CTBeamformingMicrophones, ref error);
+
+                retValue = ParseCTHBeamFormingMicrophones(config.Name, config.CTHBeamformingMicrophones, ref error);
+
+                retValue = ParseCTSpeakers(config.Name, config.CTSpeakerOutput, ref error);
+
+                retValue = ParseCTHSpeakers(config.Name, config.CTHSpeakerOutput, ref error);
+
                 retValue = ParseCrosspoints(room, config.Name, config.Crosspoints, ref error);
 
                 retValue = ParseCustomEvents(config.ConvergeMatrixEvents, ref error);
@@ -529,6 +537,10 @@ namespace ObroNia
                 retValue = ParseHuddleAuxReceives(config.Name, config.HuddleAuxReceives, ref error);
 
                 retValue = ParseHuddleAuxTransmits(config.Name, config.HuddleAuxTransmits, ref error);
+
+                retValue = ParseBluetoothReceives(config.Name, config.BluetoothReceives, ref error);
+
+                retValue = ParseBluetoothTransmits(config.Name, config.BluetoothTransmits, ref error);
 
                 retValue = ParseHuddleLineInputs(config.Name, config.HuddleLineInputs, ref error);
 
