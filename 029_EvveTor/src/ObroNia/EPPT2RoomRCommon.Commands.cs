@@ -906,9 +906,6 @@ namespace ObroNia
                 case CCTBeamForm2DeviceProps bfct:
                     name = bfct.Name;
                     break;
-                case CCT2DeviceProps cct:
-                    name = cct.Name;
-                    break;
                 case CCP2USBExpanderDeviceProps usb:
                     name = usb.Name;
                     break;

@@ -291,7 +291,7 @@ namespace ObroNia
         /// Resolves a name to an endpoint type and, where it can, an endpoint number and location.
         /// Sources are searched in a fixed order and the first match wins: physical rooms and their
         /// subrooms, VoIP phones, Dialog20, CP2 GPIO pins and expanders, CP2 USB expanders,
-        /// beamformers, CT2, Dialog360 mics, Dialog360, Bluetooth, and the system room last. An empty
+        /// beamformers, Bluetooth, and the system room last. An empty
         /// name or a null kernel returns 0 and leaves the ref values untouched.
         /// </summary>
         internal ushort ConvertGroupNameToSystemNumbering(RmrProtocol_V10.CKernel kernel, RmrProtocol_V10.CVTable vtable, string groupname,
@@ -597,7 +597,7 @@ namespace ObroNia
                 if (timp.ID == modelId)
                 {
                     // The cast is needed because timp.DID is not typed as uint, while the huddle
-                    // and Dialog360 DIDs are returned directly.
+                    // DIDs are returned directly.
                     return (uint)timp.DID;
                 }
             }
@@ -1087,18 +1087,6 @@ namespace ObroNia
                                     }
 
                                 }
-                                foreach (var mic in config.CT2BeamFormingMicrophone)
-                                {
-                                    foreach (var micId in micIDs)
-                                    {
-                                        if (micId.InputChannelID == mic.ModelID)
-                                        {
-                                            ushort sepn = GetSepnFromVTable(mic.LocationID, GetSerialNumberFromParent(mic.LocationID, kernel), kernel, vtable);
-                                            sepns.Add(new Tuple<ushort, ushort>((ushort)48, sepn));
-                                            break;
-                                        }
-                                    }
-                                }
                                 foreach (var mic in config.CTHBeamformingMicrophones)
                                 {
                                     foreach (var micId in micIDs)
@@ -1230,44 +1218,8 @@ namespace ObroNia
 
                                 }
 
-                                foreach (var mic in config.CT2BeamFormingMicrophone) //ept 48
-                                {
-                                    foreach (var micId in micIDs)
-                                    {
-                                        if (micId.ID == mic.ModelID)
-                                        {
-                                            string serialNumber = GetSerialNumberFromParent(mic.LocationID, kernel);
-                                            ushort sepn = GetSepnFromVTable(mic.LocationID, serialNumber, kernel, vtable);
-                                            sepns.Add(new Tuple<ushort, decimal>((ushort)48, sepn));
-                                        }
-                                    }
-                                }
 
-                                foreach (var speaker in config.CT2SpeakerOutput) //ept 49
-                                {
-                                    foreach (var micId in micIDs)
-                                    {
-                                        if (micId.ID == speaker.ModelID)
-                                        {
-                                            string serialNumber = GetSerialNumberFromParent(speaker.LocationID, kernel);
-                                            ushort sepn = GetSepnFromVTable(speaker.LocationID, serialNumber, kernel, vtable);
-                                            sepns.Add(new Tuple<ushort, decimal>((ushort)49, sepn));
-                                        }
-                                    }
-                                }
 
-                                foreach (var voicelift in config.VoiceLifts) //ept 52
-                                {
-                                    foreach (var micId in micIDs)
-                                    {
-                                        if (micId.ID == voicelift.ModelID)
-                                        {
-                                            string serialNumber = GetSerialNumberFromParent(voicelift.LocationID, kernel);
-                                            ushort sepn = GetSepnFromVTable(voicelift.LocationID, serialNumber, kernel, vtable);
-                                            sepns.Add(new Tuple<ushort, decimal>((ushort)52, sepn));
-                                        }
-                                    }
-                                }
                                 foreach (var mic in config.CTHBeamformingMicrophones) //ept 50
                                 {
                                     foreach (var micId in micIDs)
@@ -2244,7 +2196,7 @@ namespace ObroNia
         /// </summary>
         internal uint GetModelIDFromFwDid(uint did, CKernel kernel)
         {
-            // Timp devices are searched before huddle and Dialog360 devices, so a DID present in
+            // Timp devices are searched before huddle devices, so a DID present in
             // more than one list returns the timp model ID; reordering these loops changes which
             // model wins.
             foreach (var timp in kernel.TimpDevicePropObjs)
@@ -2408,15 +2360,6 @@ namespace ObroNia
                                             break;
                                         }
                                     }
-                                    foreach (var mic in config.CT2BeamFormingMicrophone)
-                                    {
-                                        if (mic.ModelID == lastMic)
-                                        {
-                                            label = mic.ChannelName;
-                                            found = true;
-                                            break;
-                                        }
-                                    }
                                     foreach (var mic in config.CTHBeamformingMicrophones)
                                     {
                                         if (mic.ModelID == lastMic)
@@ -2440,15 +2383,6 @@ namespace ObroNia
                                         if (dm.ModelID == lastMic)
                                         {
                                             label = dm.ChannelName;
-                                            found = true;
-                                            break;
-                                        }
-                                    }
-                                    foreach (var vl in config.VoiceLifts)
-                                    {
-                                        if (vl.ModelID == lastMic)
-                                        {
-                                            label = vl.ChannelName;
                                             found = true;
                                             break;
                                         }
@@ -2756,32 +2690,8 @@ namespace ObroNia
                 }
                 if (didIpaddressing == true)
                     break;
-                foreach (var bm in ac.CT2BeamFormingMicrophone)
-                {
-                    if (bm.ChannelName == name)
-                    {
-                        eobj.FILTER.FILTER_EPT = 48;
-                        eobj.FILTER.FILTER_GN = string.Empty;
-                        eobj.FILTER.FILTER_EPN = GetSystemNumbering(GetFwDidFromModelID(bm.LocationID.IDNode[0].ObjectID, Kernel),
-                            (uint)(bm.LocationID.IDNode[bm.LocationID.IDNode.Length - 1].ObjectID + 1));
-                        didIpaddressing = true;
-                        break;
-                    }
-                }
                 if (didIpaddressing == true)
                     break;
-                foreach (var bm in ac.Dialog360Microphone)
-                {
-                    if (bm.ChannelName == name)
-                    {
-                        eobj.FILTER.FILTER_EPT = 68;
-                        eobj.FILTER.FILTER_GN = string.Empty;
-                        eobj.FILTER.FILTER_EPN = GetSystemNumbering(GetFwDidFromModelID(bm.LocationID.IDNode[0].ObjectID, Kernel),
-                            (uint)(bm.LocationID.IDNode[bm.LocationID.IDNode.Length - 1].ObjectID + 1));
-                        didIpaddressing = true;
-                        break;
-                    }
-                }
                 if (didIpaddressing == true)
                     break;
                 foreach (var bm in ac.CTHBeamformingMicrophones)
@@ -2812,32 +2722,8 @@ namespace ObroNia
                 }
                 if (didIpaddressing == true)
                     break;
-                foreach (var so in ac.CT2SpeakerOutput)
-                {
-                    if (so.ChannelName == name)
-                    {
-                        eobj.FILTER.FILTER_EPT = 49;
-                        eobj.FILTER.FILTER_GN = string.Empty;
-                        eobj.FILTER.FILTER_EPN = GetSystemNumbering(GetFwDidFromModelID(so.LocationID.IDNode[0].ObjectID, Kernel),
-                            (uint)(so.LocationID.IDNode[so.LocationID.IDNode.Length - 1].ObjectID + 1));
-                        didIpaddressing = true;
-                        break;
-                    }
-                }
                 if (didIpaddressing == true)
                     break;
-                foreach (var so in ac.Dialog360SpeakerOutput)
-                {
-                    if (so.ChannelName == name)
-                    {
-                        eobj.FILTER.FILTER_EPT = 69;
-                        eobj.FILTER.FILTER_GN = string.Empty;
-                        eobj.FILTER.FILTER_EPN = GetSystemNumbering(GetFwDidFromModelID(so.LocationID.IDNode[0].ObjectID, Kernel),
-                            (uint)(so.LocationID.IDNode[so.LocationID.IDNode.Length - 1].ObjectID + 1));
-                        didIpaddressing = true;
-                        break;
-                    }
-                }
                 if (didIpaddressing == true)
                     break;
                 foreach (var so in ac.CTHSpeakerOutput)
@@ -3325,28 +3211,6 @@ namespace ObroNia
         		{
         			break;
         		}
-        		foreach (var ctbf2 in conf.CT2BeamFormingMicrophone)
-        		{
-        			if (ctbf2.ChannelName == groupname)
-        			{
-        				ept = 48;
-        				foreach (var device in vTable.VTableDevice)
-        				{
-        					foreach (var plink in device.VTablePlink)
-        					{
-        						if (plink.Name == groupname)
-        						{
-        							epn = plink.ID;
-        							break;
-        						}
-        					}
-        				}
-        				gotLocId = true;
-        				locId = new CLocationID(ctbf2.LocationID);
-        				foundSubroom = true;
-        				break;
-        			}
-        		}
         		if (foundSubroom)
         		{
         			break;
@@ -3402,28 +3266,6 @@ namespace ObroNia
         		if (foundSubroom)
         		{
         			break;
-        		}
-        		foreach (var ctspkrout in conf.CT2SpeakerOutput)
-        		{
-        			if (ctspkrout.ChannelName == groupname)
-        			{
-        				ept = 49;
-        				foreach (var device in vTable.VTableDevice)
-        				{
-        					foreach (var plink in device.VTablePlink)
-        					{
-        						if (plink.Name == groupname)
-        						{
-        							epn = plink.ID;
-        							break;
-        						}
-        					}
-        				}
-        				gotLocId = true;
-        				locId = new CLocationID(ctspkrout.LocationID);
-        				foundSubroom = true;
-        				break;
-        			}
         		}
         		if (foundSubroom)
         		{
@@ -3975,28 +3817,6 @@ namespace ObroNia
         		// Voice lift channels take type code 52 and are numbered from the VTable plinks.
         		// This is the last kind checked, so it is used only when no other kind in this
         		// subroom has the name.
-        		foreach (var huddleSpkrOut in conf.VoiceLifts)
-        		{
-        			if (huddleSpkrOut.ChannelName == groupname)
-        			{
-        				ept = 52;
-        				foreach (var device in vTable.VTableDevice)
-        				{
-        					foreach (var plink in device.VTablePlink)
-        					{
-        						if (plink.Name == groupname)
-        						{
-        							epn = plink.ID;
-        							break;
-        						}
-        					}
-        				}
-        				gotLocId = true;
-        				locId = new CLocationID(huddleSpkrOut.LocationID);
-        				foundSubroom = true;
-        				break;
-        			}
-        		}
         		if (foundSubroom)
         		{
         			break;
