@@ -2,14 +2,14 @@ using DanteController.Model.ModelVO;
 using DanteController.Model;
 using DanteController.Model.DeviceModel;
 using DanteController.Model.Enumeration;
-using DanteController.Storage.Repository;
+using DanteController.Storage;
 using System.Collections.Generic;
 using DanteController.Business.Wrapper;
 using DanteController.Common.Utilities;
 
 namespace DanteController.Business.Adapter
 {
-    using Storage = DanteController.Storage.Repository.Storage;
+    using static DanteController.Storage.Repository;
 
     /// <summary>
     /// Works out, for each receiver, whether its subscription rides a multicast flow, a unicast

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using DanteController.Business.Adapter.Base;
-using DanteController.Model.ViewModel;
 using DanteController.Business.Adapter;
 using DanteController.Business.Adapter.Enumerations;
 

@@ -2,11 +2,11 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using DanteController.Business.Wrapper;
-using DanteController.Storage.Repository;
+using DanteController.Storage;
 
 namespace DanteController.Business.Initiation
 {
-    using Storage = DanteController.Storage.Repository.Storage;
+    using static DanteController.Storage.Repository;
 
     /// <summary>
     /// Process-wide singleton that starts the property listener and then runs a background loop

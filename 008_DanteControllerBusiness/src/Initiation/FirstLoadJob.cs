@@ -1,4 +1,4 @@
-using DanteController.Storage.Repository;
+using DanteController.Storage;
 
 namespace DanteController.Business.Initiation
 {

@@ -1,13 +1,13 @@
 using System;
 using System.Threading.Tasks;
 using DanteController.Business.Wrapper;
-using DanteController.Storage.Repository;
+using DanteController.Storage;
 using log4net;
 using System.Reflection;
 
 namespace DanteController.Business.Initiation
 {
-    using Storage = DanteController.Storage.Repository.Storage;
+    using static DanteController.Storage.Repository;
 
     /// <summary>
     /// Process-wide singleton that connects the Storage device lifecycle events to connection,

@@ -1,9 +1,4 @@
-using DanteController.Business.NotifyEventArgs;
-using DanteController.Business.NotifyEventArgs.Status;
-using DanteController.Business.OperationResult;
 using DanteController.Common;
-using DanteController.Common.Logger;
-using DanteController.Common.PropertyCollected;
 using DanteController.Configuration;
 using DanteController.Model;
 using DanteController.Model.Enumeration;

@@ -1,8 +1,3 @@
-using DanteController.Common.Log;
-using DanteController.Model.MulticastGroup;
-using DanteController.Model.Route;
-using DanteController.Storage.Design;
-using DanteController.Storage.ViewModel;
 using System.Windows;
 
 namespace DanteController.Business.Wrapper
@@ -10,7 +5,21 @@ namespace DanteController.Business.Wrapper
     /// <summary>
     /// Desc:DLL interface 
     /// </summary>
-    public class NativeMethod
+    public partial class NativeMethod
     {
+        /// <summary>
+        /// The states the driver reports through the connection state callback, in its order.
+        /// </summary>
+        public enum DanteController_Connection_State
+        {
+            CONNECTION_IN_RX_TIMEOUT,
+            CONNECTION_IN_RX_FAIL,
+            CONNECTION_IN_TX_TIMEOUT,
+            CONNECTION_IN_TX_FAIL,
+            CONNECTION_LOST,
+            CONNECTION_ESTABLISHED,
+            CONNECTION_NOT_ESTABLISHED,
+            Connecting
+        }
     }
 }

@@ -6,7 +6,7 @@ namespace DanteController.Business.Wrapper
     /// <summary>
     /// NativeMethod between C and C#
     /// </summary>
-    class NativeMethod
+    partial class NativeMethod
     {
         /// <summary>
         /// Set log level of native dll

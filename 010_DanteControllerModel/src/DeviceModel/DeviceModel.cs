@@ -11,6 +11,7 @@ namespace DanteController.Model.DeviceModel
         private ModelNameId _manufacturer;
         private ModelNameId _productType;
         private String _firmwareVersion;
+        private String _productVersion;
 
         public DeviceModel()
         {
@@ -34,6 +35,12 @@ namespace DanteController.Model.DeviceModel
         {
             get { return _firmwareVersion; }
             set { _firmwareVersion = value; OnPropertyChanged("FirmwareVersion"); }
+        }
+
+        public String ProductVersion
+        {
+            get { return _productVersion; }
+            set { _productVersion = value; OnPropertyChanged("ProductVersion"); }
         }
 
         public override string ToString()

@@ -6,11 +6,12 @@ using DanteController.Model;
 using DanteController.Model.Enumeration;
 using System;
 using System.Windows;
-using Event = DanteController.Model.EventLog.Event;
-using EventType = DanteController.Model.EventLog.EventType;
 
 namespace DanteController.Business.Adapter.DanteProperties
 {
+    using Event = DanteController.Model.EventLog.Event;
+    using EventType = DanteController.Model.EventLog.EventType;
+
     public class GetClockAdapter : IDantePropertyAdapter
     {
         public static readonly uint PROPERTY_GROUP_TYPE = 3;

@@ -1,10 +1,8 @@
-using DanteController.Common.Controls.App;
 using DanteController.Common.Utilities;
 using DanteController.Model;
 using DanteController.Model.DeviceModel;
 using DanteController.Model.Enumeration;
 using DanteController.Model.EventLog;
-using DanteController.Model.General;
 using DanteController.Storage;
 using System;
 

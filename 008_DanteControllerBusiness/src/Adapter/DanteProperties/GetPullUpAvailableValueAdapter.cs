@@ -1,16 +1,12 @@
 using DanteController.Business.Event;
-using DanteController.Business.Event.Message;
 using DanteController.Business.Wrapper;
-using DanteController.Common.Controls.App;
 using DanteController.Common.Utilities;
 using DanteController.Model;
 using DanteController.Model.DeviceModel;
 using DanteController.Model.Enumeration;
 using DanteController.Model.EventLog;
-using DanteController.Model.General;
 using DanteController.Storage;
 using System;
-using static DanteController.Model.Enumeration.DanteControllerEnum;
 
 namespace DanteController.Business.Adapter.DanteProperties
 {

@@ -1,17 +1,14 @@
 using DanteController.Business.Wrapper;
-using DanteController.Common.Controls.App;
 using DanteController.Common.Controls.DanteTree;
 using DanteController.Common.Utilities;
 using DanteController.Model;
 using DanteController.Model.DeviceModel;
 using DanteController.Model.Enumeration;
 using DanteController.Model.EventLog;
-using DanteController.Model.General;
 using DanteController.Storage;
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using static DanteController.Model.Enumeration.DanteControllerEnum;
 
 namespace DanteController.Business.Adapter.DanteProperties
 {

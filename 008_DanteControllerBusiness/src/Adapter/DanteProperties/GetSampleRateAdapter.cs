@@ -5,7 +5,6 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows;
-using static DanteController.Model.Enumeration.DanteControllerEnum;
 
 namespace DanteController.Business.Adapter.DanteProperties
 {

@@ -6,7 +6,6 @@ using DanteController.Model.Enumeration;
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using static DanteController.Model.Enumeration.DanteControllerEnum;
 
 namespace DanteController.Business.Adapter.DanteProperties
 {
