@@ -11,6 +11,7 @@ namespace Tests.DanteControllerStorage
     /// Add, Remove and ClearDevice go through the WPF Dispatcher's Invoke(Action), which Mono's
     /// WindowsBase lacks, so they are not run here; the steps that take no dispatcher are.
     /// </summary>
+    [Collection("Dante repository")]
     public class RepositoryTests
     {
         private static Device NewDevice(string name)
