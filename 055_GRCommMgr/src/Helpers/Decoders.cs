@@ -1,5 +1,5 @@
-using WelsaTro;
-using WelsaTro.Constants;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
 using System;
 using System.Text;
 
@@ -26,7 +26,7 @@ namespace GRCommMgr.Helpers
             // Parsing starts at the first byte of Cmd; the offset left after parsing is not read
             // again.
             UInt32 offset = 0;
-            var pktData = WelsaTro.C1Packet.ByteArrayToPacket(cmdEnvelope.Cmd, ref offset);
+            var pktData = RmrProtocol_V10.C1Packet.ByteArrayToPacket(cmdEnvelope.Cmd, ref offset);
 
             return Common.Helpers.Decoder.CommandDecoder(pktData);
         }

@@ -1,12 +1,12 @@
-using WelsaTro;
-using WelsaTro.Constants;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
 using System;
 
 namespace GRCommMgr.Helpers
 {
     public static class SPacketHelpers
     {
-        public static C1Packet.SPacket PropertyToSPacket(CLocationID locationID, uint propertyID, EDataType dataType, object value)
+        public static C1Packet.SPacket PropertyToSPacket(CLocationID locationID, uint propertyID, Constants.EDataType dataType, object value)
         {
             CSetValue cmd = new CSetValue();
 
