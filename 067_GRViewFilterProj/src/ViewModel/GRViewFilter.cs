@@ -1,4 +1,4 @@
-using Common.Devices;
+using RmrProtocol_V10;
 
 namespace GRViewFilterProj.ViewModel
 {
@@ -13,9 +13,9 @@ namespace GRViewFilterProj.ViewModel
             allFiltered, allUnFiltered, mixed
         }
 
-        private Common.Devices.DeviceInfo.ProductID _devType;
+        private RmrProtocol_V10.DeviceInfo.ProductID _devType;
 
-        public GRViewFilter(Common.Devices.DeviceInfo.ProductID deviceType)
+        public GRViewFilter(RmrProtocol_V10.DeviceInfo.ProductID deviceType)
         {
             _devType = deviceType;
             ShowGroups = true;
