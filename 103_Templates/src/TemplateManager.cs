@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using RmrProtocol_V10;
+using RoomRWrappers;
+using RoomRWrappers.Interfaces;
+using static Common.Utahsystem;
 
 namespace Templates
 {
@@ -13,7 +16,7 @@ namespace Templates
     /// </summary>
     public class TemplateManager : IDisposable
     {
-        private CChannelTemplateLibrary _channelTempLibrary;
+        private WChannelTemplateLibrary _channelTempLibrary;
 
         private readonly string _templateLibraryPath;
 
@@ -53,9 +56,9 @@ namespace Templates
             return true;
         }
 
-        public CChannelTemplate GetChannelTemplate(ERoutableType type, String templateName)
+        public WChannelTemplate GetChannelTemplate(ERoutableType type, String templateName)
         {
-            return _channelTempLibrary.GetChannelTemplate(type, templateName);
+            return _channelTempLibrary.GetChannelTemplate((RoutableType)type, templateName);
         }
 
         //returns true if the template was added/replaced, false if not.
@@ -72,7 +75,7 @@ namespace Templates
 
         public void DeleteTemplate(ERoutableType type, string channelTemplateName)
         {
-            _channelTempLibrary.DeleteChannelTemplate(type, channelTemplateName);
+            _channelTempLibrary.DeleteChannelTemplate((RoutableType)type, channelTemplateName);
         }
 
         public bool ApplyChannelTemplate(string templateName, IWPropertyChannel propChannelObj)
@@ -80,7 +83,7 @@ namespace Templates
             bool bRetVal = false;
             // Null when the channel's routable type has no template of that name. The channel is
             // then left untouched and false is returned.
-            CChannelTemplate channelTemplate = this.GetChannelTemplate(propChannelObj.RoutableType, templateName) as CChannelTemplate;
+            WChannelTemplate channelTemplate = this.GetChannelTemplate((ERoutableType)propChannelObj.RoutableType, templateName) as WChannelTemplate;
             if(channelTemplate != null)
             {
                 channelTemplate.ApplyTemplate(propChannelObj);
@@ -89,19 +92,19 @@ namespace Templates
             return bRetVal;
         }
         
-        public List<CChannelTemplate> GetAllTemplates()
+        public List<WChannelTemplate> GetAllTemplates()
         {
             return _channelTempLibrary.GetAllTemplates();
         }
 
-        public CChannelTemplateLibrary GetTemplateLibraryFromFile(string path)
+        public WChannelTemplateLibrary GetTemplateLibraryFromFile(string path)
         {
             return ImportTemplateLibrary(path);
         }
 
-        public List<CChannelTemplate> GetTemplatesByType(ERoutableType eDataType)
+        public List<WChannelTemplate> GetTemplatesByType(ERoutableType eDataType)
         {
-            return this._channelTempLibrary.GetTemplatesByType(eDataType);
+            return this._channelTempLibrary.GetTemplatesByType((RoutableType)eDataType);
         }
 
         // Export created a new template library with by the given template list
@@ -109,12 +112,12 @@ namespace Templates
         {
             // Built the same way ImportTemplateLibrary builds an empty library, so the export
             // holds only the listed templates.
-            CChannelTemplateLibrary localLib = new CChannelTemplateLibrary(new CChannelTemplateLibrary());
+            WChannelTemplateLibrary localLib = new WChannelTemplateLibrary(new CChannelTemplateLibrary());
             bool retVal = false;
 
             foreach (Tuple<string, ERoutableType> templateTuple in templateTupleList)
             {
-                CChannelTemplate channelTemplate = this.GetChannelTemplate(templateTuple.Item2, templateTuple.Item1) as CChannelTemplate;
+                WChannelTemplate channelTemplate = this.GetChannelTemplate(templateTuple.Item2, templateTuple.Item1) as WChannelTemplate;
                 // Entries not found in the current library are left out without error.
                 if (channelTemplate != null)
                 {
@@ -140,23 +143,23 @@ namespace Templates
         /// </summary>
         public bool ImportTemplateFile(string filePath, List<Tuple<string, ERoutableType>> templateTupleList, bool replaceDuplicates, bool skipDuplicates, string appendToDuplicates = "_copy")
         {
-            CChannelTemplateLibrary libToImport = ImportTemplateLibrary(filePath);
+            WChannelTemplateLibrary libToImport = ImportTemplateLibrary(filePath);
 
-            List<CChannelTemplate> importedTemplates = libToImport.GetAllTemplates();
+            List<WChannelTemplate> importedTemplates = libToImport.GetAllTemplates();
 
             foreach (Tuple<string, ERoutableType> templateTuple in templateTupleList)
             {
-                CChannelTemplate channelTemplate = libToImport.GetChannelTemplate(templateTuple.Item2, templateTuple.Item1) as CChannelTemplate;
+                WChannelTemplate channelTemplate = libToImport.GetChannelTemplate((RoutableType)templateTuple.Item2, templateTuple.Item1) as WChannelTemplate;
 
                 // A clash is a template with the same name and routable type in the current
                 // library.
-                if (_channelTempLibrary.GetChannelTemplate(templateTuple.Item2, templateTuple.Item1) == null)
+                if (_channelTempLibrary.GetChannelTemplate((RoutableType)templateTuple.Item2, templateTuple.Item1) == null)
                 {
                     _channelTempLibrary.AddChannelTemplate(channelTemplate);
                 }
                 else if (replaceDuplicates)
                 {
-                    _channelTempLibrary.DeleteChannelTemplate(templateTuple.Item2, templateTuple.Item1);
+                    _channelTempLibrary.DeleteChannelTemplate((RoutableType)templateTuple.Item2, templateTuple.Item1);
                     _channelTempLibrary.AddChannelTemplate(channelTemplate);
                 }
                 else if (!skipDuplicates)
@@ -182,7 +185,7 @@ namespace Templates
                     {
                         // exists is true when no template of this type has newName yet, which ends
                         // the loop.
-                        exists = _channelTempLibrary.GetChannelTemplate(templateTuple.Item2, newName) == null;
+                        exists = _channelTempLibrary.GetChannelTemplate((RoutableType)templateTuple.Item2, newName) == null;
                         if (exists)
                         {
                             // The imported template object itself is renamed before it is added.
@@ -213,7 +216,7 @@ namespace Templates
             }
             // The template is looked up by the first channel's routable type only, then applied to
             // every channel in the list.
-            CChannelTemplate channelTemplate = this.GetChannelTemplate(propChannelObjs[0].RoutableType, templateName) as CChannelTemplate;
+            WChannelTemplate channelTemplate = this.GetChannelTemplate((ERoutableType)propChannelObjs[0].RoutableType, templateName) as WChannelTemplate;
             if (channelTemplate != null)
             {
                 foreach(IWPropertyChannel propChannelObj in propChannelObjs)
@@ -250,10 +253,10 @@ namespace Templates
         /// CChannelTemplateLibrary. A missing file or any exception yields an empty library
         /// instead. The stream is closed in every case.
         /// </summary>
-        private CChannelTemplateLibrary ImportTemplateLibrary(string filePath)
+        private WChannelTemplateLibrary ImportTemplateLibrary(string filePath)
         {
             FileStream zipStream = null;
-            CChannelTemplateLibrary importedCTL = null;
+            WChannelTemplateLibrary importedCTL = null;
             try
             {
                 if (File.Exists(filePath))
@@ -282,16 +285,16 @@ namespace Templates
                     {
                         return null;
                     }
-                    importedCTL = new CChannelTemplateLibrary(rmrTemplateLibrary);
+                    importedCTL = new WChannelTemplateLibrary(rmrTemplateLibrary);
                 }
                 else
                 {
-                    importedCTL = new CChannelTemplateLibrary(new CChannelTemplateLibrary());
+                    importedCTL = new WChannelTemplateLibrary(new CChannelTemplateLibrary());
                 }
             }
             catch (Exception)
             {
-                importedCTL = new CChannelTemplateLibrary(new CChannelTemplateLibrary());
+                importedCTL = new WChannelTemplateLibrary(new CChannelTemplateLibrary());
             }
             finally
             {

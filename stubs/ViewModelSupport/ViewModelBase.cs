@@ -1,6 +1,7 @@
 // Stand-in for the ViewModelSupport MVVM helper library, which no package registry serves.
 // It holds only the members this suite calls: change notification by name or by property
-// expression, and property values kept by name through Get and Set.
+// expression, property values kept by name through Get and Set, and Dispose(bool) for derived view
+// models to override.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,7 +12,7 @@ namespace ViewModelSupport
     /// <summary>
     /// Base class of the suite's view models.
     /// </summary>
-    public class ViewModelBase : INotifyPropertyChanged
+    public class ViewModelBase : INotifyPropertyChanged, IDisposable
     {
         private readonly Dictionary<string, object> _values = new Dictionary<string, object>();
 
@@ -67,6 +68,20 @@ namespace ViewModelSupport
             }
 
             return member.Member.Name;
+        }
+
+        /// <summary>
+        /// Releases the view model through Dispose(bool), where a derived view model unhooks its
+        /// handlers.
+        /// </summary>
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
         }
     }
 }

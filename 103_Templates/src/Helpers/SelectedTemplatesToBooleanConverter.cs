@@ -4,7 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Data;
-using RmrProtocol_V10;
+using RoomRWrappers;
 
 namespace Templates.Helpers
 {
@@ -37,7 +37,7 @@ namespace Templates.Helpers
         /// </returns>
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
-            if (values[0] is IEnumerable<SelectableItemWrapper<CChannelTemplate>> templates)
+            if (values[0] is IEnumerable<SelectableItemWrapper<WChannelTemplate>> templates)
             {
                 var selectedCount = templates.Where(c => c.IsSelected).Count();
 

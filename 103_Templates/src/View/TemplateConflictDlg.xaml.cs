@@ -1,4 +1,4 @@
-using RmrProtocol_V10;
+using RoomRWrappers;
 using System.Collections.Generic;
 using System.Windows;
 
@@ -13,7 +13,7 @@ namespace Templates.View
         private static TemplateConflictDlg instance;
 
 
-        public TemplateConflictDlg(List<CChannelTemplate> conflicts)
+        public TemplateConflictDlg(List<WChannelTemplate> conflicts)
         {
             this.InitializeComponent();
         }
@@ -22,7 +22,7 @@ namespace Templates.View
         /// Returns the button the user chose. retval starts as Cancel and takes ReturnType as the
         /// window closes.
         /// </summary>
-        public static EConflictResolve ShowTemplateConflictDialog(List<CChannelTemplate> conflicts)
+        public static EConflictResolve ShowTemplateConflictDialog(List<WChannelTemplate> conflicts)
         {
             EConflictResolve retval = EConflictResolve.Cancel;
             if (instance == null)

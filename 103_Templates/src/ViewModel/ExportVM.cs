@@ -10,6 +10,7 @@ using ViewModelSupport;
 using System.Collections.Specialized;
 using Common.Enumerations;
 using RmrProtocol_V10;
+using RoomRWrappers;
 using Templates.Helpers;
 
 using System.Windows;
@@ -27,34 +28,34 @@ namespace Templates.ViewModel
 
         private readonly EActiveProduct _activeProduct;
         private readonly TemplateManager _templateManager;
-        private ObservableCollection<SelectableItemWrapper<CChannelTemplate>> _templateList;
-        private List<SelectableItemWrapper<CChannelTemplate>> _selectedTemplateList;
+        private ObservableCollection<SelectableItemWrapper<WChannelTemplate>> _templateList;
+        private List<SelectableItemWrapper<WChannelTemplate>> _selectedTemplateList;
 
         #endregion Private Fields
 
         #region Public Properties
 
         public TemplateManager TemplateManager { get { return _templateManager; } }
-        public ObservableCollection<SelectableItemWrapper<CChannelTemplate>> TemplateList
+        public ObservableCollection<SelectableItemWrapper<WChannelTemplate>> TemplateList
         {
             get
             {
                 if (_templateList == null)
                 {
-                    _templateList = new ObservableCollection<SelectableItemWrapper<CChannelTemplate>>();
+                    _templateList = new ObservableCollection<SelectableItemWrapper<WChannelTemplate>>();
                 }
 
                 return _templateList;
             }
         }
 
-        public List<SelectableItemWrapper<CChannelTemplate>> SelectedTemplateList
+        public List<SelectableItemWrapper<WChannelTemplate>> SelectedTemplateList
         {
             get
             {
                 if (_selectedTemplateList == null)
                 {
-                    _selectedTemplateList = new List<SelectableItemWrapper<CChannelTemplate>>();
+                    _selectedTemplateList = new List<SelectableItemWrapper<WChannelTemplate>>();
                 }
 
                 return _selectedTemplateList;
@@ -91,14 +92,14 @@ namespace Templates.ViewModel
             {
                 foreach (Object template in e.NewItems)
                 {
-                    (template as SelectableItemWrapper<CChannelTemplate>).PropertyChanged += this.Resource_PropertyChanged;
+                    (template as SelectableItemWrapper<WChannelTemplate>).PropertyChanged += this.Resource_PropertyChanged;
                 }
             }
             if (e.OldItems != null)
             {
                 foreach (Object template in e.OldItems)
                 {
-                    (template as SelectableItemWrapper<CChannelTemplate>).PropertyChanged -= this.Resource_PropertyChanged;
+                    (template as SelectableItemWrapper<WChannelTemplate>).PropertyChanged -= this.Resource_PropertyChanged;
                 }
             }
         }
@@ -108,14 +109,14 @@ namespace Templates.ViewModel
             // If the IsSelected property changed...
             if (e.PropertyName == "IsSelected")
             {
-                this.HandleMultiSelect(sender as SelectableItemWrapper<CChannelTemplate>);
+                this.HandleMultiSelect(sender as SelectableItemWrapper<WChannelTemplate>);
             }
 
             // Notify any listeners that the TemplateList collection has changed
             this.RaisePropertyChanged("TemplateList");
         }
 
-        private void HandleMultiSelect(SelectableItemWrapper<CChannelTemplate> template)
+        private void HandleMultiSelect(SelectableItemWrapper<WChannelTemplate> template)
         {
             if (template != null)
             {
@@ -155,13 +156,13 @@ namespace Templates.ViewModel
         {
             this.TemplateList.Clear();
 
-            List<CChannelTemplate> channelTemplates = this.TemplateManager.GetAllTemplates();
+            List<WChannelTemplate> channelTemplates = this.TemplateManager.GetAllTemplates();
 
             if (channelTemplates != null)
             {
-                foreach (CChannelTemplate channelTemplate in channelTemplates)
+                foreach (WChannelTemplate channelTemplate in channelTemplates)
                 {
-                    this.TemplateList.Add(new SelectableItemWrapper<CChannelTemplate>(channelTemplate));
+                    this.TemplateList.Add(new SelectableItemWrapper<WChannelTemplate>(channelTemplate));
                 }
             }
         }
@@ -172,7 +173,7 @@ namespace Templates.ViewModel
         /// </summary>
         private void SetIsSelectedResourcesProperty(bool isSelected)
         {
-            foreach (SelectableItemWrapper<CChannelTemplate> template in this.TemplateList)
+            foreach (SelectableItemWrapper<WChannelTemplate> template in this.TemplateList)
             {
                 template.IsSelected = isSelected;
             }
@@ -188,7 +189,7 @@ namespace Templates.ViewModel
 
             List<Tuple<string, ERoutableType>> templateTupleList = new List<Tuple<string, ERoutableType>>();
 
-            foreach (SelectableItemWrapper<CChannelTemplate> selectableTemplate in SelectedTemplateList)
+            foreach (SelectableItemWrapper<WChannelTemplate> selectableTemplate in SelectedTemplateList)
             {
                 templateTupleList.Add(new Tuple<string, ERoutableType>(selectableTemplate.Item.Name, (ERoutableType)selectableTemplate.Item.RoutableType));
             }

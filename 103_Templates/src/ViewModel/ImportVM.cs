@@ -7,6 +7,7 @@ using Common;
 using Common.Enumerations;
 using Microsoft.Win32;
 using RmrProtocol_V10;
+using RoomRWrappers;
 using Templates.Helpers;
 using Templates.View;
 using ViewModelSupport;
@@ -34,10 +35,10 @@ namespace Templates.ViewModel
         private readonly EActiveProduct _activeProduct;
 
         private readonly TemplateManager _templateManager;
-        private CChannelTemplateLibrary _importTemplateLibrary;
+        private WChannelTemplateLibrary _importTemplateLibrary;
 
-        private ObservableCollection<SelectableItemWrapper<CChannelTemplate>> _templateList;
-        private List<SelectableItemWrapper<CChannelTemplate>> _selectedTemplateList;
+        private ObservableCollection<SelectableItemWrapper<WChannelTemplate>> _templateList;
+        private List<SelectableItemWrapper<WChannelTemplate>> _selectedTemplateList;
         private string _importTemplateFile;
 
         private ICommand _importCommand;
@@ -76,10 +77,10 @@ namespace Templates.ViewModel
             System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
         {
             if (e.NewItems != null)
-                foreach (SelectableItemWrapper<CChannelTemplate> item in e.NewItems)
+                foreach (SelectableItemWrapper<WChannelTemplate> item in e.NewItems)
                     item.PropertyChanged += Resource_PropertyChanged;
             if (e.OldItems != null)
-                foreach (SelectableItemWrapper<CChannelTemplate> item in e.OldItems)
+                foreach (SelectableItemWrapper<WChannelTemplate> item in e.OldItems)
                     item.PropertyChanged -= Resource_PropertyChanged;
         }
 
@@ -90,7 +91,7 @@ namespace Templates.ViewModel
         private void Resource_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             if (e.PropertyName == "IsSelected")
-                HandleMultiSelect(sender as SelectableItemWrapper<CChannelTemplate>);
+                HandleMultiSelect(sender as SelectableItemWrapper<WChannelTemplate>);
 
             RaisePropertyChanged("TemplateList");
         }
@@ -100,13 +101,13 @@ namespace Templates.ViewModel
         /// plus Name, so one with a matching key is never added twice, and unticking removes every
         /// match.
         /// </summary>
-        private void HandleMultiSelect(SelectableItemWrapper<CChannelTemplate> template)
+        private void HandleMultiSelect(SelectableItemWrapper<WChannelTemplate> template)
         {
             if (template != null)
             {
                 if (template.IsSelected)
                 {
-                    if (!SelectedTemplateList.Any(delegate(SelectableItemWrapper<CChannelTemplate> t)
+                    if (!SelectedTemplateList.Any(delegate(SelectableItemWrapper<WChannelTemplate> t)
                         {
                             return t.Item.ChannelType == template.Item.ChannelType && t.Item.Name == template.Item.Name;
                         }))
@@ -116,7 +117,7 @@ namespace Templates.ViewModel
                 }
                 else
                 {
-                    SelectedTemplateList.RemoveAll(delegate(SelectableItemWrapper<CChannelTemplate> t)
+                    SelectedTemplateList.RemoveAll(delegate(SelectableItemWrapper<WChannelTemplate> t)
                     {
                         return t.Item.ChannelType == template.Item.ChannelType && t.Item.Name == template.Item.Name;
                     });
@@ -139,7 +140,7 @@ namespace Templates.ViewModel
             TemplateList.CollectionChanged -= TemplateList_CollectionChanged;
         }
 
-        public CChannelTemplateLibrary ImportTemplateLibrary
+        public WChannelTemplateLibrary ImportTemplateLibrary
         {
             get => _importTemplateLibrary;
             // Loading a library rebuilds the list and then ticks every template. Each tick goes
@@ -154,23 +155,23 @@ namespace Templates.ViewModel
 
         public TemplateManager TemplateManager => _templateManager;
 
-        public ObservableCollection<SelectableItemWrapper<CChannelTemplate>> TemplateList
+        public ObservableCollection<SelectableItemWrapper<WChannelTemplate>> TemplateList
         {
             get
             {
                 if (_templateList == null)
-                    _templateList = new ObservableCollection<SelectableItemWrapper<CChannelTemplate>>();
+                    _templateList = new ObservableCollection<SelectableItemWrapper<WChannelTemplate>>();
 
                 return _templateList;
             }
         }
 
-        public List<SelectableItemWrapper<CChannelTemplate>> SelectedTemplateList
+        public List<SelectableItemWrapper<WChannelTemplate>> SelectedTemplateList
         {
             get
             {
                 if (_selectedTemplateList == null)
-                    _selectedTemplateList = new List<SelectableItemWrapper<CChannelTemplate>>();
+                    _selectedTemplateList = new List<SelectableItemWrapper<WChannelTemplate>>();
 
                 return _selectedTemplateList;
             }
@@ -201,7 +202,7 @@ namespace Templates.ViewModel
                 if (templates == null) return;
                 foreach (var template in templates)
                 {
-                    TemplateList.Add(new SelectableItemWrapper<CChannelTemplate>(template));
+                    TemplateList.Add(new SelectableItemWrapper<WChannelTemplate>(template));
                 }
             }
         }
@@ -243,7 +244,7 @@ namespace Templates.ViewModel
         private bool ImportTemplates()
         {
             var currentTemplates = TemplateManager.GetAllTemplates();
-            var conflictingTemplates = new List<CChannelTemplate>();
+            var conflictingTemplates = new List<WChannelTemplate>();
 
             var templateSelections =
                 new List<Tuple<string, ERoutableType>>();
@@ -251,7 +252,7 @@ namespace Templates.ViewModel
             {
                 templateSelections.Add(
                     new Tuple<string, ERoutableType>(item.Item.Name, (ERoutableType)item.Item.RoutableType));
-                if (currentTemplates.Any(delegate(CChannelTemplate t) { return t.Name == item.Item.Name && t.RoutableType == item.Item.RoutableType; }))
+                if (currentTemplates.Any(delegate(WChannelTemplate t) { return t.Name == item.Item.Name && t.RoutableType == item.Item.RoutableType; }))
                     conflictingTemplates.Add(item.Item);
             }
 
