@@ -4,6 +4,8 @@ using Xunit;
 
 namespace Tests.RmrProtocolV10
 {
+    // The zipped-XML reader extracts every file to one Temp.xml in the temp folder.
+    [Collection("Temp.xml")]
     public class ZippedXmlTests
     {
         [Fact]

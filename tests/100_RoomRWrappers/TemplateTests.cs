@@ -5,6 +5,8 @@ using static Common.Utahsystem;
 
 namespace Tests.RoomRWrappers
 {
+    // The zipped-XML reader extracts every file to one Temp.xml in the temp folder.
+    [Collection("Temp.xml")]
     public class TemplateTests
     {
         private static WDialogMicrophone Microphone(string name, uint location, byte gateRatio)

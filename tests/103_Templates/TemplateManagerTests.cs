@@ -12,6 +12,8 @@ using Xunit;
 
 namespace Tests.Templates
 {
+    // The zipped-XML reader extracts every file to one Temp.xml in the temp folder.
+    [Collection("Temp.xml")]
     public class TemplateManagerTests
     {
         private static WDialogMicrophone Microphone(string name, uint location, byte gateRatio)
