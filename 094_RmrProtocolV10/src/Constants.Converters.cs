@@ -21,6 +21,8 @@ namespace RmrProtocol_V10
             audioOutputName = 2602,
             signalPresent = 2603,
             AEC_COARSE_GAIN = 2604,
+            // 029_EvveTor: the feedback eliminator's lowest frequency, which its FBE command sets
+            FEEDBACK_FRQ_MIN = 0x00290002,
         }
 
         /// <summary>
@@ -34,6 +36,11 @@ namespace RmrProtocol_V10
             FILTER_MAXIMUM_Q = 2613,
             FILTER_MAXIMUM_GAIN_REDUCTION = 2614,
             FILTER_DETECTED_COUNT = 2615,
+            // 029_EvveTor: the notch settings its FBE command sets
+            FREQUENCY = 0x00290003,
+            GAIN = 0x00290004,
+            WIDTH = 0x00290005,
+            ROLLOFF = 0x00290006,
         }
 
         /// <summary>
