@@ -2212,6 +2212,14 @@ namespace Common
             OutputRefCrosspoint_MicRef = 1,
             OutputRefCrosspoint_ExclusionList = 2
         }
+
+        // 003_VelreNex: the console program a locator or a client connection works for; a
+        // locator that serves no particular program, and a new connection, start with UNKNOWN.
+        public enum UtahConsoleApp
+        {
+            UNKNOWN = 0,
+            Unknown = UNKNOWN
+        }
     }
 
 }

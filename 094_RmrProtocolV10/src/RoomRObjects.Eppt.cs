@@ -453,6 +453,12 @@ namespace RmrProtocol_V10
             Child<CVTable>("VTable");
             // 026_EPATimp2RoomRV3: the level the discovery asks for
             Property<Byte>("DiscoveryLevel", 0x00026022, (Byte)0);
+            // 003_VelreNex: whether a discovery is turned on or off, how and for which console
+            // program it looks, and whether it names its devices' addresses
+            Property<Byte>("Enable", 0x00003001, (Byte)0);
+            Property<UInt32>("DiscoveryStrategies", 0x00003002, (UInt32)0);
+            Property<UInt16>("DeviceType", 0x00003003, (UInt16)0);
+            Property<bool>("DirectedIP", 0x00003004, false);
         }
 
         public String StatusMessage
@@ -487,6 +493,30 @@ namespace RmrProtocol_V10
         {
             get { return Get<Byte>("DiscoveryLevel"); }
             set { Set("DiscoveryLevel", value); }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public UInt32 DiscoveryStrategies
+        {
+            get { return Get<UInt32>("DiscoveryStrategies"); }
+            set { Set("DiscoveryStrategies", value); }
+        }
+
+        public UInt16 DeviceType
+        {
+            get { return Get<UInt16>("DeviceType"); }
+            set { Set("DeviceType", value); }
+        }
+
+        public bool DirectedIP
+        {
+            get { return Get<bool>("DirectedIP"); }
+            set { Set("DirectedIP", value); }
         }
     }
 

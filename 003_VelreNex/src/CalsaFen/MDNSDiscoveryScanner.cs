@@ -8,7 +8,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Zeroconf;
 using VelreNex;
-using WelsaTro;
+using RmrProtocol_V10;
 
 namespace CalsaFen
 {

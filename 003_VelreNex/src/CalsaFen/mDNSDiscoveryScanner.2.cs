@@ -1,4 +1,4 @@
-using WelsaTro;
+using RmrProtocol_V10;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,9 +1,10 @@
 using System.Net;
 using System;
+using System.Collections.Generic;
 using EPPT2RoomR_V3;
 using Common;
-using Common.Utahsystem;
-using WelsaTro;
+using static Common.Utahsystem;
+using RmrProtocol_V10;
 
 namespace VelreNex
 {
@@ -44,9 +45,9 @@ namespace VelreNex
 			// queued.
 			if (_DiscoveryQueryBuffers.Count < 1)
 			{
-				byte[] buffer;
-				CommandConverter.ConvertToEPA(discovery.GetPacketData(), out buffer, 0);
-				this._DiscoveryQueryBuffers.Add(buffer);
+				List<byte[]> buffer;
+				CommandConverter.ConvertToEPA(discovery, out buffer, 0);
+				this._DiscoveryQueryBuffers.AddRange(buffer);
 			}
 		}
 
@@ -59,15 +60,17 @@ namespace VelreNex
 		/// <param name="length">size of the message</param>
 		protected override void SocketWatcher_GotData(IPAddress address, byte[] data, int length, bool isUSB)
 		{
-			C1Packet.SPacket packet;
-			CommandConverter.ConvertFromEpa(0, 0, data, out packet);
+			IRCommand command;
+			if (!CommandConverter.ConvertFromEpa(0, 0, data, out command))
+				return;
+			C1Packet.SPacket packet = command.GetPacketData();
 			CDiscovery discovery = new CDiscovery();
 			discovery.SetPacketData(packet);
 			// The sender address from the socket replaces whatever address the packet reported.
 			discovery.VTable.VTableDevice[0].IPAddress = address.ToString();
-			// Only payload type 0 is treated as a discovery answer; other packets are parsed but
-			// dropped.
-			if (packet.Payload.Header.PayloadType == 0)
+			// Only a discovery's payload type is treated as a discovery answer; other packets are
+			// parsed but dropped.
+			if (packet.Payload.Header.PayloadType == (ushort)RmrProtocol_V10.Constants.EPayloadType.Discovery)
 				this.SendDeviceArrival(discovery.GetPacketData(), isUSB);
 		}
 

@@ -2,8 +2,8 @@ using System;
 using System.Diagnostics;
 using System.Net.Sockets;
 using Common;
-using Common.Utahsystem;
-using WelsaTro.Constants;
+using static Common.Utahsystem;
+using static RmrProtocol_V7.Constants;
 
 namespace VelreNex
 {
@@ -44,7 +44,7 @@ namespace VelreNex
             // closed.
             _Address = _Socket.Client.RemoteEndPoint.ToString();
             DeviceType = UtahConsoleApp.Unknown;
-            DiscoveryType = EDiscoveryStrategy.EthernetBroadcast;
+            DiscoveryType = EDiscoveryStrategy.Broadcast;
 
             _Timer.Elapsed += Timer_Elapsed;
             _Timer.Enabled = true;

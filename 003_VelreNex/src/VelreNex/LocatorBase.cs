@@ -1,5 +1,6 @@
-using Common.Utahsystem;
-using WelsaTro.Constants;
+using static Common.Utahsystem;
+using static RmrProtocol_V7.Constants;
+using SolvaNex;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,10 +15,10 @@ namespace VelreNex {
     /// and handle watcher replies.
     /// </summary>
     internal abstract class LocatorBase : ILocatorBase, IDisposable {
-        internal delegate void GotDataDelegate(WelsaTro.C1Packet.SPacket data, bool isUSB);
+        internal delegate void GotDataDelegate(RmrProtocol_V10.C1Packet.SPacket data, bool isUSB);
         internal event GotDataDelegate GotDataEvt;
 
-        internal delegate void LocatingStoppedDelegate(WelsaTro.C1Packet.SPacket data, bool isUSB);
+        internal delegate void LocatingStoppedDelegate(RmrProtocol_V10.C1Packet.SPacket data, bool isUSB);
         internal event LocatingStoppedDelegate LocatingStopped;
 
         protected System.Timers.Timer _Timer;
@@ -60,7 +61,7 @@ namespace VelreNex {
             Dispose();
         }
 
-        public virtual void ConfigureFromDiscovery(WelsaTro.CDiscovery discovery) {
+        public virtual void ConfigureFromDiscovery(RmrProtocol_V10.CDiscovery discovery) {
             bool Enabled = Convert.ToBoolean(discovery.Enable);
 
             if (Enabled) {
@@ -69,7 +70,7 @@ namespace VelreNex {
                 // Tested against the combined strategy, so once the specific bit has been set by
                 // any request, later enables take the directed path even when their own strategies
                 // lack it.
-                if (((byte)EDiscoveryStrategy.DISCOVERY_STRATEGY_SPECIFIC & (byte)_DiscoveryStrategy) == (byte)EDiscoveryStrategy.DISCOVERY_STRATEGY_SPECIFIC) {
+                if (((byte)EDiscoveryStrategy.Unicast & (byte)_DiscoveryStrategy) == (byte)EDiscoveryStrategy.Unicast) {
                     AddDirectedQuery(discovery);
                 }
                 else {
@@ -84,7 +85,7 @@ namespace VelreNex {
                 _DiscoveryStrategy ^= (EDiscoveryStrategy)(byte)discovery.DiscoveryStrategies;
                 // Unlike the enable path, this tests the bits of the incoming request, not the
                 // combined strategy.
-                if (((byte)WelsaTro.Constants.EDiscoveryStrategy.DISCOVERY_STRATEGY_SPECIFIC & (byte)discovery.DiscoveryStrategies) == (byte)WelsaTro.Constants.EDiscoveryStrategy.DISCOVERY_STRATEGY_SPECIFIC) {
+                if (((byte)RmrProtocol_V7.Constants.EDiscoveryStrategy.Unicast & (byte)discovery.DiscoveryStrategies) == (byte)RmrProtocol_V7.Constants.EDiscoveryStrategy.Unicast) {
                     RemoveDirectedQuery(discovery);
                 }
                 else {
@@ -96,7 +97,7 @@ namespace VelreNex {
             }
         }
 
-        public virtual void AddDeviceFamilyQuery(WelsaTro.CDiscovery discovery) {
+        public virtual void AddDeviceFamilyQuery(RmrProtocol_V10.CDiscovery discovery) {
 
         }
 
@@ -107,7 +108,7 @@ namespace VelreNex {
             Program.WriteToLogFile(String.Format("{0}(LocatorBase).RemoveDeviceFamilyQuery DiscoverySTrategy ==  {1}", ToString(), _DiscoveryStrategy), System.Diagnostics.EventLogEntryType.Information);
             // Query buffers are dropped only when multicast is off and no directed address is
             // left, so one remaining user keeps every buffer alive.
-            if (((_DiscoveryStrategy & WelsaTro.Constants.EDiscoveryStrategy.DISCOVERY_STRATEGY_MULTICAST) != WelsaTro.Constants.EDiscoveryStrategy.DISCOVERY_STRATEGY_MULTICAST) && dcnt == 0) {
+            if (((_DiscoveryStrategy & RmrProtocol_V7.Constants.EDiscoveryStrategy.Broadcast) != RmrProtocol_V7.Constants.EDiscoveryStrategy.Broadcast) && dcnt == 0) {
                 _DiscoveryQueryBuffers.Clear();
                 return true;
             }
@@ -115,11 +116,11 @@ namespace VelreNex {
             return false;
         }
 
-        public virtual void AddDirectedQuery(WelsaTro.CDiscovery discovery) {
+        public virtual void AddDirectedQuery(RmrProtocol_V10.CDiscovery discovery) {
             Program.WriteToLogFile(String.Format("{0}(LocatorBase).AddDirectedQuery called with level {1} query buffer count is {2}", ToString(), discovery.DiscoveryLevel, _DiscoveryQueryBuffers.Count), System.Diagnostics.EventLogEntryType.Information);
 
             if (discovery != null && discovery.VTable != null && discovery.VTable.Count > 0) {
-                foreach (WelsaTro.CVTableDevice vtd in discovery.VTable.VTableDevice) {
+                foreach (RmrProtocol_V10.CVTableDevice vtd in discovery.VTable.VTableDevice) {
                     // Duplicate addresses are skipped, so a repeat request neither adds a second
                     // family query nor throws on Add.
                     if (!_UnicastIPDict.ContainsKey(vtd.IPAddress)) {
@@ -140,10 +141,10 @@ namespace VelreNex {
             }
         }
 
-        public void RemoveDirectedQuery(WelsaTro.CDiscovery discovery) {
+        public void RemoveDirectedQuery(RmrProtocol_V10.CDiscovery discovery) {
             if (discovery != null && discovery.VTable != null && discovery.VTable.Count > 0) {
                 List<string> rvtd = new List<string>();
-                foreach (WelsaTro.CVTableDevice vtd in discovery.VTable.VTableDevice) {
+                foreach (RmrProtocol_V10.CVTableDevice vtd in discovery.VTable.VTableDevice) {
                     if (_UnicastIPDict.ContainsKey(vtd.IPAddress)) {
                         _UnicastIPDict.Remove(vtd.IPAddress);
                         rvtd.Add(vtd.IPAddress);
@@ -176,7 +177,7 @@ namespace VelreNex {
 
             // Same rule as RemoveDeviceFamilyQuery: while multicast is on or a directed address is
             // left, nothing is stopped.
-            if (((_DiscoveryStrategy & EDiscoveryStrategy.DISCOVERY_STRATEGY_MULTICAST) != EDiscoveryStrategy.DISCOVERY_STRATEGY_MULTICAST) &&_UnicastIPDict.Count() == 0) {
+            if (((_DiscoveryStrategy & EDiscoveryStrategy.Broadcast) != EDiscoveryStrategy.Broadcast) &&_UnicastIPDict.Count() == 0) {
                 _Timer.Stop();
                 _Timer.Enabled = false;
                 Program.WriteToLogFile(this.ToString() + "(LocatorBase).StopLocating -- STOPPING Timer", System.Diagnostics.EventLogEntryType.Information);
@@ -205,14 +206,14 @@ namespace VelreNex {
             }
         }
 
-        protected void SendDeviceArrival(WelsaTro.C1Packet.SPacket data, bool isUSB) {
+        protected void SendDeviceArrival(RmrProtocol_V10.C1Packet.SPacket data, bool isUSB) {
             
             if (GotDataEvt != null) {
                 GotDataEvt(data, isUSB);
             }
         }
 
-        protected void SendLocatingStopped(WelsaTro.C1Packet.SPacket data, bool isUSB) {
+        protected void SendLocatingStopped(RmrProtocol_V10.C1Packet.SPacket data, bool isUSB) {
 
             if (LocatingStopped != null) {
                 LocatingStopped(data, isUSB);

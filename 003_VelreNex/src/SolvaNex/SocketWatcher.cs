@@ -9,6 +9,8 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using LocatorUtils;
+using VelreNex;
+using static RmrProtocol_V7.Constants;
 
 
 namespace SolvaNex
@@ -202,7 +204,7 @@ namespace SolvaNex
 
                     foreach (var discoveryQuery in DiscoveryQueries.Enumerables)
                     {
-                        if ((DiscoveryStrategy & EDiscoveryStrategy.BroadcastDiscovery) == EDiscoveryStrategy.BroadcastDiscovery)
+                        if ((DiscoveryStrategy & EDiscoveryStrategy.Broadcast) == EDiscoveryStrategy.Broadcast)
                         {
                             Program.WriteToLogFile(string.Format("{0}.StartLocating sending BROADCAST discovery[{1}] from {2}", ToString(), queryCount, NetworkCardAddress), EventLogEntryType.Information);
                             numBytesSent = _Socket.SendTo(discoveryQuery, discoveryQuery.Length, SocketFlags.None, new IPEndPoint(IPAddress.Broadcast, ListenPort));
@@ -214,7 +216,7 @@ namespace SolvaNex
                         }
 
                         // Unicast and multicast both send to each address in DirectedQueries.
-                        if ((DiscoveryStrategy & EDiscoveryStrategy.UnicastDiscovery) == EDiscoveryStrategy.UnicastDiscovery || (DiscoveryStrategy & EDiscoveryStrategy.MulticastDiscovery) == EDiscoveryStrategy.MulticastDiscovery)
+                        if ((DiscoveryStrategy & EDiscoveryStrategy.Unicast) == EDiscoveryStrategy.Unicast || (DiscoveryStrategy & EDiscoveryStrategy.mDNS) == EDiscoveryStrategy.mDNS)
                         {
                             foreach (var dq in DirectedQueries.Enumerables)
                             {
