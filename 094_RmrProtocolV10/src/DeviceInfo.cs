@@ -72,6 +72,11 @@ namespace RmrProtocol_V10
             Timp48ATED = 140,
             Timp48AVE = 141,
             Timp48SV = 142,
+
+            // 027_SellaTia (firmware 4): the Dante products whose card channel stride it sets.
+            DES44Dante = 1808,
+            DES44P = 1809,
+            PDS512Dante = 1810,
         }
 
         /// <summary>

@@ -60,6 +60,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<byte>("PresenceValue", 0x00018100, 0);
         }
 
         public CAudioPresence(CAudioPresence other) : this()
@@ -92,6 +94,17 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public byte PresenceValue
+        {
+            get { return Get<byte>("PresenceValue"); }
+            set { Set("PresenceValue", value); }
+        }
+
+        public static UInt32 PresenceValue_PropertyID
+        {
+            get { return 0x00018100; }
         }
     }
 
@@ -198,6 +211,17 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Child<CAutomaticGainControl>("AGC");
+            Property<byte>("CoarseGain", 0x000000E7, 0);
+            ChildArray<CFilter>("Filter");
+            Property<decimal>("Gain", 0x00018101, 0);
+            Property<decimal>("GainMax", 0x00018102, 0);
+            Property<decimal>("GainMin", 0x00018103, 0);
+            Property<byte>("Mute", 0x00018104, 0);
+            Child<CGate>("Gate");
+            Child<CNoiseCancellation>("NoiseCancellation");
+            Property<byte>("PhantomPowerEnable", 0x00018105, 0);
         }
 
         public CBasicMicrophone(CBasicMicrophone other) : this()
@@ -231,6 +255,96 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+
+        public CAutomaticGainControl AGC
+        {
+            get { return GetChild<CAutomaticGainControl>("AGC"); }
+            set { SetChild("AGC", value); }
+        }
+
+        public byte CoarseGain
+        {
+            get { return Get<byte>("CoarseGain"); }
+            set { Set("CoarseGain", value); }
+        }
+
+        public static UInt32 CoarseGain_PropertyID
+        {
+            get { return 0x000000E7; }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x00018101; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x00018102; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x00018103; }
+        }
+
+        public byte Mute
+        {
+            get { return Get<byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x00018104; }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public byte PhantomPowerEnable
+        {
+            get { return Get<byte>("PhantomPowerEnable"); }
+            set { Set("PhantomPowerEnable", value); }
+        }
+
+        public static UInt32 PhantomPowerEnable_PropertyID
+        {
+            get { return 0x00018105; }
+        }
     }
 
     /// <summary>
@@ -244,6 +358,9 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<uint>("PLinkOrder", 0x00018112, 0);
+            Property<String>("SerialNumber", 0x00018113, "");
         }
 
         public CBeamForm2DeviceProps(CBeamForm2DeviceProps other) : this()
@@ -277,6 +394,28 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+
+        public uint PLinkOrder
+        {
+            get { return Get<uint>("PLinkOrder"); }
+            set { Set("PLinkOrder", value); }
+        }
+
+        public static UInt32 PLinkOrder_PropertyID
+        {
+            get { return 0x00018112; }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+
+        public static UInt32 SerialNumber_PropertyID
+        {
+            get { return 0x00018113; }
+        }
     }
 
     /// <summary>
@@ -290,6 +429,18 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<byte>("AutomaticLevelControlEnable", 0x0001810C, 0);
+            Property<byte>("BFMode", 0x0001810D, 0);
+            Property<decimal>("Gain", 0x00018101, 0);
+            Property<decimal>("GainMax", 0x00018102, 0);
+            Property<decimal>("GainMin", 0x00018103, 0);
+            Property<byte>("Mute", 0x00018104, 0);
+            Property<byte>("HDEchoCancelEnable", 0x0001810E, 0);
+            Property<byte>("LedBlinkMode", 0x0001810F, 0);
+            Property<String>("MuteOffCommand", 0x00018110, "");
+            Property<String>("MuteOnCommand", 0x00018111, "");
+            Property<byte>("NonLinearProcessing", 0x00018108, 0);
         }
 
         public CBeamFormingMicrophone(CBeamFormingMicrophone other) : this()
@@ -322,6 +473,137 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public byte AutomaticLevelControlEnable
+        {
+            get { return Get<byte>("AutomaticLevelControlEnable"); }
+            set { Set("AutomaticLevelControlEnable", value); }
+        }
+
+        public static UInt32 AutomaticLevelControlEnable_PropertyID
+        {
+            get { return 0x0001810C; }
+        }
+
+        public byte BFMode
+        {
+            get { return Get<byte>("BFMode"); }
+            set { Set("BFMode", value); }
+        }
+
+        public static UInt32 BFMode_PropertyID
+        {
+            get { return 0x0001810D; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x00018101; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x00018102; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x00018103; }
+        }
+
+        public byte Mute
+        {
+            get { return Get<byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x00018104; }
+        }
+
+        public byte HDEchoCancelEnable
+        {
+            get { return Get<byte>("HDEchoCancelEnable"); }
+            set { Set("HDEchoCancelEnable", value); }
+        }
+
+        public static UInt32 HDEchoCancelEnable_PropertyID
+        {
+            get { return 0x0001810E; }
+        }
+
+        public byte LedBlinkMode
+        {
+            get { return Get<byte>("LedBlinkMode"); }
+            set { Set("LedBlinkMode", value); }
+        }
+
+        public static UInt32 LedBlinkMode_PropertyID
+        {
+            get { return 0x0001810F; }
+        }
+
+        public String MuteOffCommand
+        {
+            get { return Get<String>("MuteOffCommand"); }
+            set { Set("MuteOffCommand", value); }
+        }
+
+        public static UInt32 MuteOffCommand_PropertyID
+        {
+            get { return 0x00018110; }
+        }
+
+        public String MuteOnCommand
+        {
+            get { return Get<String>("MuteOnCommand"); }
+            set { Set("MuteOnCommand", value); }
+        }
+
+        public static UInt32 MuteOnCommand_PropertyID
+        {
+            get { return 0x00018111; }
+        }
+
+        public byte NonLinearProcessing
+        {
+            get { return Get<byte>("NonLinearProcessing"); }
+            set { Set("NonLinearProcessing", value); }
+        }
+
+        public static UInt32 NonLinearProcessing_PropertyID
+        {
+            get { return 0x00018108; }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return _Filters; }
+        }
+
+        public CBFZone[] BFZone
+        {
+            get { return _BFZones; }
         }
     }
 
@@ -515,6 +797,9 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<uint>("PLinkOrder", 0x00018112, 0);
+            Property<String>("SerialNumber", 0x00018113, "");
         }
 
         public CCP2GPIOExpanderDeviceProps(CCP2GPIOExpanderDeviceProps other) : this()
@@ -547,6 +832,28 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public uint PLinkOrder
+        {
+            get { return Get<uint>("PLinkOrder"); }
+            set { Set("PLinkOrder", value); }
+        }
+
+        public static UInt32 PLinkOrder_PropertyID
+        {
+            get { return 0x00018112; }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+
+        public static UInt32 SerialNumber_PropertyID
+        {
+            get { return 0x00018113; }
         }
     }
 
@@ -1549,6 +1856,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<String>("Password", 0x00018114, "");
+            Property<bool>("SuccessStatus", 0x00018115, false);
+            Property<String>("UsrName", 0x00018116, "");
         }
 
         public CConnection(CConnection other) : this()
@@ -1581,6 +1892,39 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public String Password
+        {
+            get { return Get<String>("Password"); }
+            set { Set("Password", value); }
+        }
+
+        public static UInt32 Password_PropertyID
+        {
+            get { return 0x00018114; }
+        }
+
+        public bool SuccessStatus
+        {
+            get { return Get<bool>("SuccessStatus"); }
+            set { Set("SuccessStatus", value); }
+        }
+
+        public static UInt32 SuccessStatus_PropertyID
+        {
+            get { return 0x00018115; }
+        }
+
+        public String UsrName
+        {
+            get { return Get<String>("UsrName"); }
+            set { Set("UsrName", value); }
+        }
+
+        public static UInt32 UsrName_PropertyID
+        {
+            get { return 0x00018116; }
         }
     }
 
@@ -1737,6 +2081,10 @@ namespace RmrProtocol_V10
             Property<UInt32>("OutputChannelID", 0x00011102, 0);
             Property<UInt32>("InputRoutableType", 0x00011103, 0);
             Property<UInt32>("OutputRoutableType", 0x00011104, 0);
+            // 027_SellaTia (firmware 4) converter
+            Property<decimal>("Attenuation", 0x00018117, 0);
+            Property<ushort>("CrosspointType", 0x00018118, 0);
+            Property<byte>("Mute", 0x00018104, 0);
         }
 
         public CCrosspoint(CCrosspoint other) : this()
@@ -1813,6 +2161,39 @@ namespace RmrProtocol_V10
         public static UInt32 OutputRoutableType_PropertyID
         {
             get { return 0x00011104; }
+        }
+
+        public decimal Attenuation
+        {
+            get { return Get<decimal>("Attenuation"); }
+            set { Set("Attenuation", value); }
+        }
+
+        public static UInt32 Attenuation_PropertyID
+        {
+            get { return 0x00018117; }
+        }
+
+        public ushort CrosspointType
+        {
+            get { return Get<ushort>("CrosspointType"); }
+            set { Set("CrosspointType", value); }
+        }
+
+        public static UInt32 CrosspointType_PropertyID
+        {
+            get { return 0x00018118; }
+        }
+
+        public byte Mute
+        {
+            get { return Get<byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x00018104; }
         }
     }
 
@@ -2088,6 +2469,9 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            // 027_SellaTia (firmware 4) converter
+            Property<byte>("CommandType", 0x00018119, 0);
+            Property<String>("FileName", 0x0001811A, "");
         }
 
         public CDeleteFiles(CDeleteFiles other) : this()
@@ -2147,6 +2531,28 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.DeleteFiles; }
+        }
+
+        public byte CommandType
+        {
+            get { return Get<byte>("CommandType"); }
+            set { Set("CommandType", value); }
+        }
+
+        public static UInt32 CommandType_PropertyID
+        {
+            get { return 0x00018119; }
+        }
+
+        public String FileName
+        {
+            get { return Get<String>("FileName"); }
+            set { Set("FileName", value); }
+        }
+
+        public static UInt32 FileName_PropertyID
+        {
+            get { return 0x0001811A; }
         }
     }
 
@@ -2299,6 +2705,34 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            ChildArray<CDialog20Transmitter>("Dialog20Transmitter");
+            Property<byte>("GPIOInputPin1State", 0x0001811B, 0);
+            Property<byte>("GPIOInputPin2State", 0x0001811C, 0);
+            Property<byte>("GPIOOutputPin1State", 0x0001811D, 0);
+            Property<byte>("GPIOOutputPin2State", 0x0001811E, 0);
+            Property<byte>("LEDMode", 0x0001811F, 0);
+            Property<decimal>("MixedOutputLevel", 0x00018120, 0);
+            Property<byte>("MixedOutputMute", 0x00018121, 0);
+            Property<byte>("OLEDDisplayMode", 0x00018122, 0);
+            Property<byte>("OLEDTimeout", 0x00018123, 0);
+            Property<uint>("PLinkOrder", 0x00018112, 0);
+            Property<byte>("RFBandMode", 0x00018124, 0);
+            Property<String>("ReceiverName", 0x00018125, "");
+            Property<byte>("RedundancyMode", 0x00018126, 0);
+            Property<String>("SerialNumber", 0x00018113, "");
+            Property<byte>("Slot1ChannelNumber", 0x00018127, 0);
+            Property<String>("Slot1Name", 0x00018128, "");
+            Property<byte>("Slot1TourMode", 0x00018129, 0);
+            Property<String>("Slot1TourModeKey", 0x0001812A, "");
+            Property<decimal>("Slot1TransmitterOutputLevel", 0x0001812B, 0);
+            Property<byte>("Slot1TransmitterOutputMute", 0x0001812C, 0);
+            Property<byte>("Slot2ChannelNumber", 0x0001812D, 0);
+            Property<String>("Slot2Name", 0x0001812E, "");
+            Property<byte>("Slot2TourMode", 0x0001812F, 0);
+            Property<String>("Slot2TourModeKey", 0x00018130, "");
+            Property<decimal>("Slot2TransmitterOutputLevel", 0x00018131, 0);
+            Property<byte>("Slot2TransmitterOutputMute", 0x00018132, 0);
         }
 
         public CDialog20DeviceProps(CDialog20DeviceProps other) : this()
@@ -2331,6 +2765,298 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public CDialog20Transmitter[] Dialog20Transmitter
+        {
+            get { return GetArray<CDialog20Transmitter>("Dialog20Transmitter"); }
+            set { SetArray("Dialog20Transmitter", value); }
+        }
+
+        public byte GPIOInputPin1State
+        {
+            get { return Get<byte>("GPIOInputPin1State"); }
+            set { Set("GPIOInputPin1State", value); }
+        }
+
+        public static UInt32 GPIOInputPin1State_PropertyID
+        {
+            get { return 0x0001811B; }
+        }
+
+        public byte GPIOInputPin2State
+        {
+            get { return Get<byte>("GPIOInputPin2State"); }
+            set { Set("GPIOInputPin2State", value); }
+        }
+
+        public static UInt32 GPIOInputPin2State_PropertyID
+        {
+            get { return 0x0001811C; }
+        }
+
+        public byte GPIOOutputPin1State
+        {
+            get { return Get<byte>("GPIOOutputPin1State"); }
+            set { Set("GPIOOutputPin1State", value); }
+        }
+
+        public static UInt32 GPIOOutputPin1State_PropertyID
+        {
+            get { return 0x0001811D; }
+        }
+
+        public byte GPIOOutputPin2State
+        {
+            get { return Get<byte>("GPIOOutputPin2State"); }
+            set { Set("GPIOOutputPin2State", value); }
+        }
+
+        public static UInt32 GPIOOutputPin2State_PropertyID
+        {
+            get { return 0x0001811E; }
+        }
+
+        public byte LEDMode
+        {
+            get { return Get<byte>("LEDMode"); }
+            set { Set("LEDMode", value); }
+        }
+
+        public static UInt32 LEDMode_PropertyID
+        {
+            get { return 0x0001811F; }
+        }
+
+        public decimal MixedOutputLevel
+        {
+            get { return Get<decimal>("MixedOutputLevel"); }
+            set { Set("MixedOutputLevel", value); }
+        }
+
+        public static UInt32 MixedOutputLevel_PropertyID
+        {
+            get { return 0x00018120; }
+        }
+
+        public byte MixedOutputMute
+        {
+            get { return Get<byte>("MixedOutputMute"); }
+            set { Set("MixedOutputMute", value); }
+        }
+
+        public static UInt32 MixedOutputMute_PropertyID
+        {
+            get { return 0x00018121; }
+        }
+
+        public byte OLEDDisplayMode
+        {
+            get { return Get<byte>("OLEDDisplayMode"); }
+            set { Set("OLEDDisplayMode", value); }
+        }
+
+        public static UInt32 OLEDDisplayMode_PropertyID
+        {
+            get { return 0x00018122; }
+        }
+
+        public byte OLEDTimeout
+        {
+            get { return Get<byte>("OLEDTimeout"); }
+            set { Set("OLEDTimeout", value); }
+        }
+
+        public static UInt32 OLEDTimeout_PropertyID
+        {
+            get { return 0x00018123; }
+        }
+
+        public uint PLinkOrder
+        {
+            get { return Get<uint>("PLinkOrder"); }
+            set { Set("PLinkOrder", value); }
+        }
+
+        public static UInt32 PLinkOrder_PropertyID
+        {
+            get { return 0x00018112; }
+        }
+
+        public byte RFBandMode
+        {
+            get { return Get<byte>("RFBandMode"); }
+            set { Set("RFBandMode", value); }
+        }
+
+        public static UInt32 RFBandMode_PropertyID
+        {
+            get { return 0x00018124; }
+        }
+
+        public String ReceiverName
+        {
+            get { return Get<String>("ReceiverName"); }
+            set { Set("ReceiverName", value); }
+        }
+
+        public static UInt32 ReceiverName_PropertyID
+        {
+            get { return 0x00018125; }
+        }
+
+        public byte RedundancyMode
+        {
+            get { return Get<byte>("RedundancyMode"); }
+            set { Set("RedundancyMode", value); }
+        }
+
+        public static UInt32 RedundancyMode_PropertyID
+        {
+            get { return 0x00018126; }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+
+        public static UInt32 SerialNumber_PropertyID
+        {
+            get { return 0x00018113; }
+        }
+
+        public byte Slot1ChannelNumber
+        {
+            get { return Get<byte>("Slot1ChannelNumber"); }
+            set { Set("Slot1ChannelNumber", value); }
+        }
+
+        public static UInt32 Slot1ChannelNumber_PropertyID
+        {
+            get { return 0x00018127; }
+        }
+
+        public String Slot1Name
+        {
+            get { return Get<String>("Slot1Name"); }
+            set { Set("Slot1Name", value); }
+        }
+
+        public static UInt32 Slot1Name_PropertyID
+        {
+            get { return 0x00018128; }
+        }
+
+        public byte Slot1TourMode
+        {
+            get { return Get<byte>("Slot1TourMode"); }
+            set { Set("Slot1TourMode", value); }
+        }
+
+        public static UInt32 Slot1TourMode_PropertyID
+        {
+            get { return 0x00018129; }
+        }
+
+        public String Slot1TourModeKey
+        {
+            get { return Get<String>("Slot1TourModeKey"); }
+            set { Set("Slot1TourModeKey", value); }
+        }
+
+        public static UInt32 Slot1TourModeKey_PropertyID
+        {
+            get { return 0x0001812A; }
+        }
+
+        public decimal Slot1TransmitterOutputLevel
+        {
+            get { return Get<decimal>("Slot1TransmitterOutputLevel"); }
+            set { Set("Slot1TransmitterOutputLevel", value); }
+        }
+
+        public static UInt32 Slot1TransmitterOutputLevel_PropertyID
+        {
+            get { return 0x0001812B; }
+        }
+
+        public byte Slot1TransmitterOutputMute
+        {
+            get { return Get<byte>("Slot1TransmitterOutputMute"); }
+            set { Set("Slot1TransmitterOutputMute", value); }
+        }
+
+        public static UInt32 Slot1TransmitterOutputMute_PropertyID
+        {
+            get { return 0x0001812C; }
+        }
+
+        public byte Slot2ChannelNumber
+        {
+            get { return Get<byte>("Slot2ChannelNumber"); }
+            set { Set("Slot2ChannelNumber", value); }
+        }
+
+        public static UInt32 Slot2ChannelNumber_PropertyID
+        {
+            get { return 0x0001812D; }
+        }
+
+        public String Slot2Name
+        {
+            get { return Get<String>("Slot2Name"); }
+            set { Set("Slot2Name", value); }
+        }
+
+        public static UInt32 Slot2Name_PropertyID
+        {
+            get { return 0x0001812E; }
+        }
+
+        public byte Slot2TourMode
+        {
+            get { return Get<byte>("Slot2TourMode"); }
+            set { Set("Slot2TourMode", value); }
+        }
+
+        public static UInt32 Slot2TourMode_PropertyID
+        {
+            get { return 0x0001812F; }
+        }
+
+        public String Slot2TourModeKey
+        {
+            get { return Get<String>("Slot2TourModeKey"); }
+            set { Set("Slot2TourModeKey", value); }
+        }
+
+        public static UInt32 Slot2TourModeKey_PropertyID
+        {
+            get { return 0x00018130; }
+        }
+
+        public decimal Slot2TransmitterOutputLevel
+        {
+            get { return Get<decimal>("Slot2TransmitterOutputLevel"); }
+            set { Set("Slot2TransmitterOutputLevel", value); }
+        }
+
+        public static UInt32 Slot2TransmitterOutputLevel_PropertyID
+        {
+            get { return 0x00018131; }
+        }
+
+        public byte Slot2TransmitterOutputMute
+        {
+            get { return Get<byte>("Slot2TransmitterOutputMute"); }
+            set { Set("Slot2TransmitterOutputMute", value); }
+        }
+
+        public static UInt32 Slot2TransmitterOutputMute_PropertyID
+        {
+            get { return 0x00018132; }
         }
     }
 
@@ -2391,6 +3117,18 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<byte>("BodyPackTXControlsLock", 0x00018133, 0);
+            Property<byte>("BoundaryButtonMode", 0x00018134, 0);
+            Property<byte>("HandheldTXControlsLock", 0x00018135, 0);
+            Property<byte>("LEDMode", 0x0001811F, 0);
+            Property<byte>("LowCut", 0x00018136, 0);
+            Property<byte>("MuteMode", 0x00018137, 0);
+            Property<byte>("PodiumButtonMode", 0x00018138, 0);
+            Property<byte>("PowerSwitchMode", 0x00018139, 0);
+            Property<byte>("RFStandbyMode", 0x0001813A, 0);
+            Property<byte>("TransmitRFPower", 0x0001813B, 0);
+            Property<byte>("TransmitterType", 0x0001813C, 0);
         }
 
         public CDialog20Transmitter(CDialog20Transmitter other) : this()
@@ -2423,6 +3161,127 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public byte BodyPackTXControlsLock
+        {
+            get { return Get<byte>("BodyPackTXControlsLock"); }
+            set { Set("BodyPackTXControlsLock", value); }
+        }
+
+        public static UInt32 BodyPackTXControlsLock_PropertyID
+        {
+            get { return 0x00018133; }
+        }
+
+        public byte BoundaryButtonMode
+        {
+            get { return Get<byte>("BoundaryButtonMode"); }
+            set { Set("BoundaryButtonMode", value); }
+        }
+
+        public static UInt32 BoundaryButtonMode_PropertyID
+        {
+            get { return 0x00018134; }
+        }
+
+        public byte HandheldTXControlsLock
+        {
+            get { return Get<byte>("HandheldTXControlsLock"); }
+            set { Set("HandheldTXControlsLock", value); }
+        }
+
+        public static UInt32 HandheldTXControlsLock_PropertyID
+        {
+            get { return 0x00018135; }
+        }
+
+        public byte LEDMode
+        {
+            get { return Get<byte>("LEDMode"); }
+            set { Set("LEDMode", value); }
+        }
+
+        public static UInt32 LEDMode_PropertyID
+        {
+            get { return 0x0001811F; }
+        }
+
+        public byte LowCut
+        {
+            get { return Get<byte>("LowCut"); }
+            set { Set("LowCut", value); }
+        }
+
+        public static UInt32 LowCut_PropertyID
+        {
+            get { return 0x00018136; }
+        }
+
+        public byte MuteMode
+        {
+            get { return Get<byte>("MuteMode"); }
+            set { Set("MuteMode", value); }
+        }
+
+        public static UInt32 MuteMode_PropertyID
+        {
+            get { return 0x00018137; }
+        }
+
+        public byte PodiumButtonMode
+        {
+            get { return Get<byte>("PodiumButtonMode"); }
+            set { Set("PodiumButtonMode", value); }
+        }
+
+        public static UInt32 PodiumButtonMode_PropertyID
+        {
+            get { return 0x00018138; }
+        }
+
+        public byte PowerSwitchMode
+        {
+            get { return Get<byte>("PowerSwitchMode"); }
+            set { Set("PowerSwitchMode", value); }
+        }
+
+        public static UInt32 PowerSwitchMode_PropertyID
+        {
+            get { return 0x00018139; }
+        }
+
+        public byte RFStandbyMode
+        {
+            get { return Get<byte>("RFStandbyMode"); }
+            set { Set("RFStandbyMode", value); }
+        }
+
+        public static UInt32 RFStandbyMode_PropertyID
+        {
+            get { return 0x0001813A; }
+        }
+
+        public byte TransmitRFPower
+        {
+            get { return Get<byte>("TransmitRFPower"); }
+            set { Set("TransmitRFPower", value); }
+        }
+
+        public static UInt32 TransmitRFPower_PropertyID
+        {
+            get { return 0x0001813B; }
+        }
+
+        public byte TransmitterType
+        {
+            get { return Get<byte>("TransmitterType"); }
+            set { Set("TransmitterType", value); }
+        }
+
+        public static UInt32 TransmitterType_PropertyID
+        {
+            get { return 0x0001813C; }
         }
     }
 
@@ -2621,6 +3480,9 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<decimal>("Gain", 0x00018101, 0);
+            Property<byte>("Mute", 0x00018104, 0);
         }
 
         public CDialogMicrophone(CDialogMicrophone other) : this()
@@ -2653,6 +3515,28 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x00018101; }
+        }
+
+        public byte Mute
+        {
+            get { return Get<byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x00018104; }
         }
     }
 
@@ -2744,6 +3628,10 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            // 027_SellaTia (firmware 4) converter
+            Property<byte>("DiscoveryLevel", 0x0001813D, 0);
+            Property<String>("StatusMessage", 0x0001813E, "");
+            Property<String>("VirtualDID", 0x0001813F, "");
         }
 
         public CDiscovery(CDiscovery other) : this()
@@ -2804,6 +3692,47 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.Discovery; }
         }
+
+        public byte DiscoveryLevel
+        {
+            get { return Get<byte>("DiscoveryLevel"); }
+            set { Set("DiscoveryLevel", value); }
+        }
+
+        public static UInt32 DiscoveryLevel_PropertyID
+        {
+            get { return 0x0001813D; }
+        }
+
+        public String StatusMessage
+        {
+            get { return Get<String>("StatusMessage"); }
+            set { Set("StatusMessage", value); }
+        }
+
+        public static UInt32 StatusMessage_PropertyID
+        {
+            get { return 0x0001813E; }
+        }
+
+        public String VirtualDID
+        {
+            get { return Get<String>("VirtualDID"); }
+            set { Set("VirtualDID", value); }
+        }
+
+        public static UInt32 VirtualDID_PropertyID
+        {
+            get { return 0x0001813F; }
+        }
+
+        private CVTable _VTable = new CVTable();
+
+        public CVTable VTable
+        {
+            get { return _VTable; }
+            set { _VTable = value; }
+        }
     }
 
     /// <summary>
@@ -2817,6 +3746,12 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<bool>("DividerOpenOnHigh", 0x00018140, false);
+            Property<uint>("GPIOPinID", 0x00018141, 0);
+            Property<decimal>("Left", 0x00018142, 0);
+            ChildArray<CIDList>("SubroomsToLeft");
+            ChildArray<CIDList>("SubroomsToRight");
         }
 
         public CDivider(CDivider other) : this()
@@ -2850,6 +3785,51 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+
+        public bool DividerOpenOnHigh
+        {
+            get { return Get<bool>("DividerOpenOnHigh"); }
+            set { Set("DividerOpenOnHigh", value); }
+        }
+
+        public static UInt32 DividerOpenOnHigh_PropertyID
+        {
+            get { return 0x00018140; }
+        }
+
+        public uint GPIOPinID
+        {
+            get { return Get<uint>("GPIOPinID"); }
+            set { Set("GPIOPinID", value); }
+        }
+
+        public static UInt32 GPIOPinID_PropertyID
+        {
+            get { return 0x00018141; }
+        }
+
+        public decimal Left
+        {
+            get { return Get<decimal>("Left"); }
+            set { Set("Left", value); }
+        }
+
+        public static UInt32 Left_PropertyID
+        {
+            get { return 0x00018142; }
+        }
+
+        public CIDList[] SubroomsToLeft
+        {
+            get { return GetArray<CIDList>("SubroomsToLeft"); }
+            set { SetArray("SubroomsToLeft", value); }
+        }
+
+        public CIDList[] SubroomsToRight
+        {
+            get { return GetArray<CIDList>("SubroomsToRight"); }
+            set { SetArray("SubroomsToRight", value); }
+        }
     }
 
     /// <summary>
@@ -2865,6 +3845,10 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            // 027_SellaTia (firmware 4) converter
+            Property<bool>("DividerGpioOverride", 0x00018143, false);
+            Property<String>("DividerState", 0x00018144, "");
+            Property<ushort>("RoomID", 0x00018145, 0);
         }
 
         public CDividerStateChange(CDividerStateChange other) : this()
@@ -2924,6 +3908,39 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.DividerStateChange; }
+        }
+
+        public bool DividerGpioOverride
+        {
+            get { return Get<bool>("DividerGpioOverride"); }
+            set { Set("DividerGpioOverride", value); }
+        }
+
+        public static UInt32 DividerGpioOverride_PropertyID
+        {
+            get { return 0x00018143; }
+        }
+
+        public String DividerState
+        {
+            get { return Get<String>("DividerState"); }
+            set { Set("DividerState", value); }
+        }
+
+        public static UInt32 DividerState_PropertyID
+        {
+            get { return 0x00018144; }
+        }
+
+        public ushort RoomID
+        {
+            get { return Get<ushort>("RoomID"); }
+            set { Set("RoomID", value); }
+        }
+
+        public static UInt32 RoomID_PropertyID
+        {
+            get { return 0x00018145; }
         }
     }
 
@@ -3102,6 +4119,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Child<CCommand>("EventCommand");
+            Property<uint>("EventID", 0x00018146, 0);
+            Property<ushort>("EventType", 0x00018147, 0);
         }
 
         public CEventAction(CEventAction other) : this()
@@ -3134,6 +4155,34 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public CCommand EventCommand
+        {
+            get { return GetChild<CCommand>("EventCommand"); }
+            set { SetChild("EventCommand", value); }
+        }
+
+        public uint EventID
+        {
+            get { return Get<uint>("EventID"); }
+            set { Set("EventID", value); }
+        }
+
+        public static UInt32 EventID_PropertyID
+        {
+            get { return 0x00018146; }
+        }
+
+        public ushort EventType
+        {
+            get { return Get<ushort>("EventType"); }
+            set { Set("EventType", value); }
+        }
+
+        public static UInt32 EventType_PropertyID
+        {
+            get { return 0x00018147; }
         }
     }
 
@@ -3470,6 +4519,11 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<decimal>("Gain", 0x00018101, 0);
+            Property<decimal>("GainMax", 0x00018102, 0);
+            Property<decimal>("GainMin", 0x00018103, 0);
+            Property<byte>("Mute", 0x00018104, 0);
         }
 
         public CFader(CFader other) : this()
@@ -3502,6 +4556,50 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x00018101; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x00018102; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x00018103; }
+        }
+
+        public byte Mute
+        {
+            get { return Get<byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x00018104; }
         }
     }
 
@@ -3775,6 +4873,9 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<ushort>("GPIOPinType", 0x00018148, 0);
+            Property<uint>("IDofDevice", 0x00018149, 0);
         }
 
         public CGPIOPin(CGPIOPin other) : this()
@@ -3807,6 +4908,28 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public ushort GPIOPinType
+        {
+            get { return Get<ushort>("GPIOPinType"); }
+            set { Set("GPIOPinType", value); }
+        }
+
+        public static UInt32 GPIOPinType_PropertyID
+        {
+            get { return 0x00018148; }
+        }
+
+        public uint IDofDevice
+        {
+            get { return Get<uint>("IDofDevice"); }
+            set { Set("IDofDevice", value); }
+        }
+
+        public static UInt32 IDofDevice_PropertyID
+        {
+            get { return 0x00018149; }
         }
     }
 
@@ -3925,6 +5048,15 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<byte>("AdaptiveAmbientEnable", 0x0001814A, 0);
+            Property<decimal>("AmbientLevel", 0x0001814B, 0);
+            Property<byte>("ChairmanOverrideEnable", 0x0001814C, 0);
+            Property<byte>("DecayRate", 0x0001814D, 0);
+            Property<decimal>("GateHold", 0x0001814E, 0);
+            Property<byte>("GateMode", 0x0001814F, 0);
+            Property<byte>("GateRatio", 0x00018150, 0);
+            Property<decimal>("OffAttenuation", 0x00018151, 0);
         }
 
         public CGate(CGate other) : this()
@@ -3958,6 +5090,94 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+
+        public byte AdaptiveAmbientEnable
+        {
+            get { return Get<byte>("AdaptiveAmbientEnable"); }
+            set { Set("AdaptiveAmbientEnable", value); }
+        }
+
+        public static UInt32 AdaptiveAmbientEnable_PropertyID
+        {
+            get { return 0x0001814A; }
+        }
+
+        public decimal AmbientLevel
+        {
+            get { return Get<decimal>("AmbientLevel"); }
+            set { Set("AmbientLevel", value); }
+        }
+
+        public static UInt32 AmbientLevel_PropertyID
+        {
+            get { return 0x0001814B; }
+        }
+
+        public byte ChairmanOverrideEnable
+        {
+            get { return Get<byte>("ChairmanOverrideEnable"); }
+            set { Set("ChairmanOverrideEnable", value); }
+        }
+
+        public static UInt32 ChairmanOverrideEnable_PropertyID
+        {
+            get { return 0x0001814C; }
+        }
+
+        public byte DecayRate
+        {
+            get { return Get<byte>("DecayRate"); }
+            set { Set("DecayRate", value); }
+        }
+
+        public static UInt32 DecayRate_PropertyID
+        {
+            get { return 0x0001814D; }
+        }
+
+        public decimal GateHold
+        {
+            get { return Get<decimal>("GateHold"); }
+            set { Set("GateHold", value); }
+        }
+
+        public static UInt32 GateHold_PropertyID
+        {
+            get { return 0x0001814E; }
+        }
+
+        public byte GateMode
+        {
+            get { return Get<byte>("GateMode"); }
+            set { Set("GateMode", value); }
+        }
+
+        public static UInt32 GateMode_PropertyID
+        {
+            get { return 0x0001814F; }
+        }
+
+        public byte GateRatio
+        {
+            get { return Get<byte>("GateRatio"); }
+            set { Set("GateRatio", value); }
+        }
+
+        public static UInt32 GateRatio_PropertyID
+        {
+            get { return 0x00018150; }
+        }
+
+        public decimal OffAttenuation
+        {
+            get { return Get<decimal>("OffAttenuation"); }
+            set { Set("OffAttenuation", value); }
+        }
+
+        public static UInt32 OffAttenuation_PropertyID
+        {
+            get { return 0x00018151; }
+        }
     }
 
     /// <summary>
@@ -3971,6 +5191,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<byte>("PresenceValue", 0x00018100, 0);
         }
 
         public CGatePresence(CGatePresence other) : this()
@@ -4003,6 +5225,17 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public byte PresenceValue
+        {
+            get { return Get<byte>("PresenceValue"); }
+            set { Set("PresenceValue", value); }
+        }
+
+        public static UInt32 PresenceValue_PropertyID
+        {
+            get { return 0x00018100; }
         }
     }
 
@@ -4138,6 +5371,13 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<byte>("FirstMicPriorityEnable", 0x00018152, 0);
+            Property<uint>("GatingGroupID", 0x00018153, 0);
+            Property<uint>("LastMic", 0x00018154, 0);
+            Property<byte>("MaxMics", 0x00018155, 0);
+            ChildArray<CIDList>("MicIDs");
+            Property<bool>("NOM", 0x00018156, false);
         }
 
         public CGatingGroupProps(CGatingGroupProps other) : this()
@@ -4170,6 +5410,67 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public byte FirstMicPriorityEnable
+        {
+            get { return Get<byte>("FirstMicPriorityEnable"); }
+            set { Set("FirstMicPriorityEnable", value); }
+        }
+
+        public static UInt32 FirstMicPriorityEnable_PropertyID
+        {
+            get { return 0x00018152; }
+        }
+
+        public uint GatingGroupID
+        {
+            get { return Get<uint>("GatingGroupID"); }
+            set { Set("GatingGroupID", value); }
+        }
+
+        public static UInt32 GatingGroupID_PropertyID
+        {
+            get { return 0x00018153; }
+        }
+
+        public uint LastMic
+        {
+            get { return Get<uint>("LastMic"); }
+            set { Set("LastMic", value); }
+        }
+
+        public static UInt32 LastMic_PropertyID
+        {
+            get { return 0x00018154; }
+        }
+
+        public byte MaxMics
+        {
+            get { return Get<byte>("MaxMics"); }
+            set { Set("MaxMics", value); }
+        }
+
+        public static UInt32 MaxMics_PropertyID
+        {
+            get { return 0x00018155; }
+        }
+
+        public CIDList[] MicIDs
+        {
+            get { return GetArray<CIDList>("MicIDs"); }
+            set { SetArray("MicIDs", value); }
+        }
+
+        public bool NOM
+        {
+            get { return Get<bool>("NOM"); }
+            set { Set("NOM", value); }
+        }
+
+        public static UInt32 NOM_PropertyID
+        {
+            get { return 0x00018156; }
         }
     }
 
@@ -4428,6 +5729,10 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            // 027_SellaTia (firmware 4) converter
+            Property<byte>("Enable", 0x00018157, 0);
+            Property<decimal>("Frequency", 0x00018158, 0);
+            Property<String>("GroupName", 0x00018159, "");
         }
 
         public CHornFilterCmd(CHornFilterCmd other) : this()
@@ -4487,6 +5792,39 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.HornFilterCmd; }
+        }
+
+        public byte Enable
+        {
+            get { return Get<byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x00018157; }
+        }
+
+        public decimal Frequency
+        {
+            get { return Get<decimal>("Frequency"); }
+            set { Set("Frequency", value); }
+        }
+
+        public static UInt32 Frequency_PropertyID
+        {
+            get { return 0x00018158; }
+        }
+
+        public String GroupName
+        {
+            get { return Get<String>("GroupName"); }
+            set { Set("GroupName", value); }
+        }
+
+        public static UInt32 GroupName_PropertyID
+        {
+            get { return 0x00018159; }
         }
     }
 
@@ -5009,6 +6347,11 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            // 027_SellaTia (firmware 4) converter
+            Property<String>("DeviceName", 0x0001815A, "");
+            Property<bool>("Enable", 0x00018157, false);
+            Property<bool>("Query", 0x0001815B, false);
+            Property<String>("SerialNumber", 0x00018113, "");
         }
 
         public CIdentify(CIdentify other) : this()
@@ -5068,6 +6411,50 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.Identify; }
+        }
+
+        public String DeviceName
+        {
+            get { return Get<String>("DeviceName"); }
+            set { Set("DeviceName", value); }
+        }
+
+        public static UInt32 DeviceName_PropertyID
+        {
+            get { return 0x0001815A; }
+        }
+
+        public bool Enable
+        {
+            get { return Get<bool>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x00018157; }
+        }
+
+        public bool Query
+        {
+            get { return Get<bool>("Query"); }
+            set { Set("Query", value); }
+        }
+
+        public static UInt32 Query_PropertyID
+        {
+            get { return 0x0001815B; }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+
+        public static UInt32 SerialNumber_PropertyID
+        {
+            get { return 0x00018113; }
         }
     }
 
@@ -5268,6 +6655,8 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            // 027_SellaTia (firmware 4) converter
+            Property<uint>("DelayTime", 0x0001815C, 0);
         }
 
         public CMacroDelay(CMacroDelay other) : this()
@@ -5328,6 +6717,17 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.MacroDelay; }
         }
+
+        public uint DelayTime
+        {
+            get { return Get<uint>("DelayTime"); }
+            set { Set("DelayTime", value); }
+        }
+
+        public static UInt32 DelayTime_PropertyID
+        {
+            get { return 0x0001815C; }
+        }
     }
 
     /// <summary>
@@ -5343,6 +6743,8 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            // 027_SellaTia (firmware 4) converter
+            Property<uint>("Delay", 0x0001815D, 0);
         }
 
         public CMacroDelaySec(CMacroDelaySec other) : this()
@@ -5403,6 +6805,17 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.MacroDelaySec; }
         }
+
+        public uint Delay
+        {
+            get { return Get<uint>("Delay"); }
+            set { Set("Delay", value); }
+        }
+
+        public static UInt32 Delay_PropertyID
+        {
+            get { return 0x0001815D; }
+        }
     }
 
     /// <summary>
@@ -5421,6 +6834,12 @@ namespace RmrProtocol_V10
             Property<String>("InputGroupName", 0x00000004, "");
             Property<String>("OutputGroupName", 0x00000005, "");
             Child<CCrosspoint>("Crosspoint");
+            // 027_SellaTia (firmware 4) converter
+            Property<byte>("MatrixCmdType", 0x0001815E, 0);
+            Child<COutputRefCpt>("OutputRefCpt");
+            Property<bool>("Query", 0x0001815B, false);
+            Property<bool>("UseAttenuation", 0x0001815F, false);
+            Property<bool>("UseMute", 0x00018160, false);
         }
 
         public CMatrixCmd(CMatrixCmd other) : this()
@@ -5509,6 +6928,56 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.MatrixCmd; }
         }
+
+        public byte MatrixCmdType
+        {
+            get { return Get<byte>("MatrixCmdType"); }
+            set { Set("MatrixCmdType", value); }
+        }
+
+        public static UInt32 MatrixCmdType_PropertyID
+        {
+            get { return 0x0001815E; }
+        }
+
+        public COutputRefCpt OutputRefCpt
+        {
+            get { return GetChild<COutputRefCpt>("OutputRefCpt"); }
+            set { SetChild("OutputRefCpt", value); }
+        }
+
+        public bool Query
+        {
+            get { return Get<bool>("Query"); }
+            set { Set("Query", value); }
+        }
+
+        public static UInt32 Query_PropertyID
+        {
+            get { return 0x0001815B; }
+        }
+
+        public bool UseAttenuation
+        {
+            get { return Get<bool>("UseAttenuation"); }
+            set { Set("UseAttenuation", value); }
+        }
+
+        public static UInt32 UseAttenuation_PropertyID
+        {
+            get { return 0x0001815F; }
+        }
+
+        public bool UseMute
+        {
+            get { return Get<bool>("UseMute"); }
+            set { Set("UseMute", value); }
+        }
+
+        public static UInt32 UseMute_PropertyID
+        {
+            get { return 0x00018160; }
+        }
     }
 
     /// <summary>
@@ -5522,6 +6991,9 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<decimal>("Level", 0x00018161, 0);
+            Property<byte>("MeterType", 0x00018162, 0);
         }
 
         public CMeter(CMeter other) : this()
@@ -5554,6 +7026,28 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public decimal Level
+        {
+            get { return Get<decimal>("Level"); }
+            set { Set("Level", value); }
+        }
+
+        public static UInt32 Level_PropertyID
+        {
+            get { return 0x00018161; }
+        }
+
+        public byte MeterType
+        {
+            get { return Get<byte>("MeterType"); }
+            set { Set("MeterType", value); }
+        }
+
+        public static UInt32 MeterType_PropertyID
+        {
+            get { return 0x00018162; }
         }
     }
 
@@ -5614,6 +7108,25 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Child<CAutomaticGainControl>("AGC");
+            Property<byte>("AgcAlcMode", 0x00018106, 0);
+            Property<uint>("ChannelSourceID", 0x000000E9, 0);
+            Property<byte>("CoarseGain", 0x000000E7, 0);
+            Property<byte>("EchoCancelEnable", 0x00018107, 0);
+            ChildArray<CFilter>("Filter");
+            Property<decimal>("Gain", 0x00018101, 0);
+            Property<decimal>("GainMax", 0x00018102, 0);
+            Property<decimal>("GainMin", 0x00018103, 0);
+            Property<byte>("Mute", 0x00018104, 0);
+            Child<CGate>("Gate");
+            Child<CNoiseCancellation>("NoiseCancellation");
+            Property<byte>("NonLinearProcessing", 0x00018108, 0);
+            Property<byte>("PhantomPowerEnable", 0x00018105, 0);
+            Property<byte>("PowerAmpAdaptiveModeEnable", 0x00018109, 0);
+            Property<byte>("PushToTalkEnable", 0x0001810A, 0);
+            Property<decimal>("PushToTalkThreshold", 0x0001810B, 0);
+            Child<CSignalGenerator>("SignalGenerator");
         }
 
         public CMicrophone(CMicrophone other) : this()
@@ -5646,6 +7159,179 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public CAutomaticGainControl AGC
+        {
+            get { return GetChild<CAutomaticGainControl>("AGC"); }
+            set { SetChild("AGC", value); }
+        }
+
+        public byte AgcAlcMode
+        {
+            get { return Get<byte>("AgcAlcMode"); }
+            set { Set("AgcAlcMode", value); }
+        }
+
+        public static UInt32 AgcAlcMode_PropertyID
+        {
+            get { return 0x00018106; }
+        }
+
+        public uint ChannelSourceID
+        {
+            get { return Get<uint>("ChannelSourceID"); }
+            set { Set("ChannelSourceID", value); }
+        }
+
+        public static UInt32 ChannelSourceID_PropertyID
+        {
+            get { return 0x000000E9; }
+        }
+
+        public byte CoarseGain
+        {
+            get { return Get<byte>("CoarseGain"); }
+            set { Set("CoarseGain", value); }
+        }
+
+        public static UInt32 CoarseGain_PropertyID
+        {
+            get { return 0x000000E7; }
+        }
+
+        public byte EchoCancelEnable
+        {
+            get { return Get<byte>("EchoCancelEnable"); }
+            set { Set("EchoCancelEnable", value); }
+        }
+
+        public static UInt32 EchoCancelEnable_PropertyID
+        {
+            get { return 0x00018107; }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x00018101; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x00018102; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x00018103; }
+        }
+
+        public byte Mute
+        {
+            get { return Get<byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x00018104; }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public byte NonLinearProcessing
+        {
+            get { return Get<byte>("NonLinearProcessing"); }
+            set { Set("NonLinearProcessing", value); }
+        }
+
+        public static UInt32 NonLinearProcessing_PropertyID
+        {
+            get { return 0x00018108; }
+        }
+
+        public byte PhantomPowerEnable
+        {
+            get { return Get<byte>("PhantomPowerEnable"); }
+            set { Set("PhantomPowerEnable", value); }
+        }
+
+        public static UInt32 PhantomPowerEnable_PropertyID
+        {
+            get { return 0x00018105; }
+        }
+
+        public byte PowerAmpAdaptiveModeEnable
+        {
+            get { return Get<byte>("PowerAmpAdaptiveModeEnable"); }
+            set { Set("PowerAmpAdaptiveModeEnable", value); }
+        }
+
+        public static UInt32 PowerAmpAdaptiveModeEnable_PropertyID
+        {
+            get { return 0x00018109; }
+        }
+
+        public byte PushToTalkEnable
+        {
+            get { return Get<byte>("PushToTalkEnable"); }
+            set { Set("PushToTalkEnable", value); }
+        }
+
+        public static UInt32 PushToTalkEnable_PropertyID
+        {
+            get { return 0x0001810A; }
+        }
+
+        public decimal PushToTalkThreshold
+        {
+            get { return Get<decimal>("PushToTalkThreshold"); }
+            set { Set("PushToTalkThreshold", value); }
+        }
+
+        public static UInt32 PushToTalkThreshold_PropertyID
+        {
+            get { return 0x0001810B; }
+        }
+
+        public CSignalGenerator SignalGenerator
+        {
+            get { return GetChild<CSignalGenerator>("SignalGenerator"); }
+            set { SetChild("SignalGenerator", value); }
         }
     }
 
@@ -5706,6 +7392,9 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<byte>("Enable", 0x00018157, 0);
+            Property<byte>("NoiseCancellationDepth", 0x00018163, 0);
         }
 
         public CNoiseCancellation(CNoiseCancellation other) : this()
@@ -5738,6 +7427,28 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public byte Enable
+        {
+            get { return Get<byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x00018157; }
+        }
+
+        public byte NoiseCancellationDepth
+        {
+            get { return Get<byte>("NoiseCancellationDepth"); }
+            set { Set("NoiseCancellationDepth", value); }
+        }
+
+        public static UInt32 NoiseCancellationDepth_PropertyID
+        {
+            get { return 0x00018163; }
         }
     }
 
@@ -5844,6 +7555,19 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<uint>("ChannelDeliveryID", 0x00010258, 0);
+            Child<CCompressor>("Compressor");
+            Child<CDelay>("Delay");
+            ChildArray<CFilter>("Filter");
+            Property<decimal>("Gain", 0x00018101, 0);
+            Property<decimal>("GainMax", 0x00018102, 0);
+            Property<decimal>("GainMin", 0x00018103, 0);
+            Property<byte>("Mute", 0x00018104, 0);
+            Child<CGraphicEqualizer>("GraphicEqualizer");
+            Child<CLimiter>("Limiter");
+            Property<byte>("MicLineSwitch", 0x00018164, 0);
+            Property<byte>("Polarity", 0x00018165, 0);
         }
 
         public COutput(COutput other) : this()
@@ -5877,6 +7601,113 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+
+        public uint ChannelDeliveryID
+        {
+            get { return Get<uint>("ChannelDeliveryID"); }
+            set { Set("ChannelDeliveryID", value); }
+        }
+
+        public static UInt32 ChannelDeliveryID_PropertyID
+        {
+            get { return 0x00010258; }
+        }
+
+        public CCompressor Compressor
+        {
+            get { return GetChild<CCompressor>("Compressor"); }
+            set { SetChild("Compressor", value); }
+        }
+
+        public CDelay Delay
+        {
+            get { return GetChild<CDelay>("Delay"); }
+            set { SetChild("Delay", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x00018101; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x00018102; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x00018103; }
+        }
+
+        public byte Mute
+        {
+            get { return Get<byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x00018104; }
+        }
+
+        public CGraphicEqualizer GraphicEqualizer
+        {
+            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
+            set { SetChild("GraphicEqualizer", value); }
+        }
+
+        public CLimiter Limiter
+        {
+            get { return GetChild<CLimiter>("Limiter"); }
+            set { SetChild("Limiter", value); }
+        }
+
+        public byte MicLineSwitch
+        {
+            get { return Get<byte>("MicLineSwitch"); }
+            set { Set("MicLineSwitch", value); }
+        }
+
+        public static UInt32 MicLineSwitch_PropertyID
+        {
+            get { return 0x00018164; }
+        }
+
+        public byte Polarity
+        {
+            get { return Get<byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+
+        public static UInt32 Polarity_PropertyID
+        {
+            get { return 0x00018165; }
+        }
     }
 
     /// <summary>
@@ -5890,6 +7721,18 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Child<CCompressor>("Compressor");
+            Child<CDelay>("Delay");
+            ChildArray<CFilter>("Filter");
+            Property<decimal>("Gain", 0x00018101, 0);
+            Property<decimal>("GainMax", 0x00018102, 0);
+            Property<decimal>("GainMin", 0x00018103, 0);
+            Property<byte>("Mute", 0x00018104, 0);
+            Child<CGraphicEqualizer>("GraphicEqualizer");
+            Child<CLimiter>("Limiter");
+            Property<byte>("MicLineSwitch", 0x00018164, 0);
+            Property<byte>("Polarity", 0x00018165, 0);
         }
 
         public COutputGR(COutputGR other) : this()
@@ -5922,6 +7765,102 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public CCompressor Compressor
+        {
+            get { return GetChild<CCompressor>("Compressor"); }
+            set { SetChild("Compressor", value); }
+        }
+
+        public CDelay Delay
+        {
+            get { return GetChild<CDelay>("Delay"); }
+            set { SetChild("Delay", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x00018101; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x00018102; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x00018103; }
+        }
+
+        public byte Mute
+        {
+            get { return Get<byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x00018104; }
+        }
+
+        public CGraphicEqualizer GraphicEqualizer
+        {
+            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
+            set { SetChild("GraphicEqualizer", value); }
+        }
+
+        public CLimiter Limiter
+        {
+            get { return GetChild<CLimiter>("Limiter"); }
+            set { SetChild("Limiter", value); }
+        }
+
+        public byte MicLineSwitch
+        {
+            get { return Get<byte>("MicLineSwitch"); }
+            set { Set("MicLineSwitch", value); }
+        }
+
+        public static UInt32 MicLineSwitch_PropertyID
+        {
+            get { return 0x00018164; }
+        }
+
+        public byte Polarity
+        {
+            get { return Get<byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+
+        public static UInt32 Polarity_PropertyID
+        {
+            get { return 0x00018165; }
         }
     }
 
@@ -5982,6 +7921,11 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<uint>("InputChannelID", 0x00018166, 0);
+            Property<short>("InputRoutableType", 0x00018167, 0);
+            Property<ushort>("OutputRefCrosspointType", 0x00018168, 0);
+            Property<bool>("Route", 0x00018169, false);
         }
 
         public COutputRefCpt(COutputRefCpt other) : this()
@@ -6014,6 +7958,58 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public uint InputChannelID
+        {
+            get { return Get<uint>("InputChannelID"); }
+            set { Set("InputChannelID", value); }
+        }
+
+        public static UInt32 InputChannelID_PropertyID
+        {
+            get { return 0x00018166; }
+        }
+
+        public short InputRoutableType
+        {
+            get { return Get<short>("InputRoutableType"); }
+            set { Set("InputRoutableType", value); }
+        }
+
+        public static UInt32 InputRoutableType_PropertyID
+        {
+            get { return 0x00018167; }
+        }
+
+        public ushort OutputRefCrosspointType
+        {
+            get { return Get<ushort>("OutputRefCrosspointType"); }
+            set { Set("OutputRefCrosspointType", value); }
+        }
+
+        public static UInt32 OutputRefCrosspointType_PropertyID
+        {
+            get { return 0x00018168; }
+        }
+
+        public bool Route
+        {
+            get { return Get<bool>("Route"); }
+            set { Set("Route", value); }
+        }
+
+        public static UInt32 Route_PropertyID
+        {
+            get { return 0x00018169; }
+        }
+
+        private CLocationID _OutputRefPropsLocID = new CLocationID();
+
+        public CLocationID OutputRefPropsLocID
+        {
+            get { return _OutputRefPropsLocID; }
+            set { _OutputRefPropsLocID = value; }
         }
     }
 
@@ -6074,6 +8070,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            ChildArray<COutputRefCpt>("MicRefOutputRefCpts");
         }
 
         public COutputRefProps(COutputRefProps other) : this()
@@ -6106,6 +8104,20 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public COutputRefCpt[] MicRefOutputRefCpts
+        {
+            get { return GetArray<COutputRefCpt>("MicRefOutputRefCpts"); }
+            set { SetArray("MicRefOutputRefCpts", value); }
+        }
+
+        private CLocationID _OutputChannelLocationID = new CLocationID();
+
+        public CLocationID OutputChannelLocationID
+        {
+            get { return _OutputChannelLocationID; }
+            set { _OutputChannelLocationID = value; }
         }
     }
 
@@ -6170,6 +8182,10 @@ namespace RmrProtocol_V10
             Property<bool>("SuccessStatus", 0x00000002, true);
             Property<UInt32>("PresetID", 0x00000003, 0);
             Property<String>("PresetName", 0x00000004, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<bool>("PartitionActive", 0x0001816A, false);
+            Property<String>("PartitionName", 0x0001816B, "");
+            Property<ushort>("RoomID", 0x00018145, 0);
         }
 
         public CPartitionPresetChange(CPartitionPresetChange other) : this()
@@ -6252,6 +8268,39 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.PartitionPresetChange; }
         }
+
+        public bool PartitionActive
+        {
+            get { return Get<bool>("PartitionActive"); }
+            set { Set("PartitionActive", value); }
+        }
+
+        public static UInt32 PartitionActive_PropertyID
+        {
+            get { return 0x0001816A; }
+        }
+
+        public String PartitionName
+        {
+            get { return Get<String>("PartitionName"); }
+            set { Set("PartitionName", value); }
+        }
+
+        public static UInt32 PartitionName_PropertyID
+        {
+            get { return 0x0001816B; }
+        }
+
+        public ushort RoomID
+        {
+            get { return Get<ushort>("RoomID"); }
+            set { Set("RoomID", value); }
+        }
+
+        public static UInt32 RoomID_PropertyID
+        {
+            get { return 0x00018145; }
+        }
     }
 
     /// <summary>
@@ -6311,6 +8360,13 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<uint>("CardID", 0x0001816C, 0);
+            Property<ushort>("DeviceConnectorIndex", 0x0001816D, 0);
+            Property<ushort>("DeviceType", 0x0001816E, 0);
+            Property<uint>("IDofDevice", 0x00018149, 0);
+            Property<ushort>("PhysicalComponentType", 0x0001816F, 0);
+            Property<String>("SecondaryName", 0x00018170, "");
         }
 
         public CPhysicalComponent(CPhysicalComponent other) : this()
@@ -6344,6 +8400,72 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+
+        public uint CardID
+        {
+            get { return Get<uint>("CardID"); }
+            set { Set("CardID", value); }
+        }
+
+        public static UInt32 CardID_PropertyID
+        {
+            get { return 0x0001816C; }
+        }
+
+        public ushort DeviceConnectorIndex
+        {
+            get { return Get<ushort>("DeviceConnectorIndex"); }
+            set { Set("DeviceConnectorIndex", value); }
+        }
+
+        public static UInt32 DeviceConnectorIndex_PropertyID
+        {
+            get { return 0x0001816D; }
+        }
+
+        public ushort DeviceType
+        {
+            get { return Get<ushort>("DeviceType"); }
+            set { Set("DeviceType", value); }
+        }
+
+        public static UInt32 DeviceType_PropertyID
+        {
+            get { return 0x0001816E; }
+        }
+
+        public uint IDofDevice
+        {
+            get { return Get<uint>("IDofDevice"); }
+            set { Set("IDofDevice", value); }
+        }
+
+        public static UInt32 IDofDevice_PropertyID
+        {
+            get { return 0x00018149; }
+        }
+
+        public ushort PhysicalComponentType
+        {
+            get { return Get<ushort>("PhysicalComponentType"); }
+            set { Set("PhysicalComponentType", value); }
+        }
+
+        public static UInt32 PhysicalComponentType_PropertyID
+        {
+            get { return 0x0001816F; }
+        }
+
+        public String SecondaryName
+        {
+            get { return Get<String>("SecondaryName"); }
+            set { Set("SecondaryName", value); }
+        }
+
+        public static UInt32 SecondaryName_PropertyID
+        {
+            get { return 0x00018170; }
+        }
     }
 
     /// <summary>
@@ -6357,6 +8479,15 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Child<CCompressor>("CompressorObject");
+            Child<CDelay>("DelayObject");
+            Child<CFeedbackElimination>("FeedbackElimination");
+            ChildArray<CFilter>("Filter");
+            Property<decimal>("Gain", 0x00018101, 0);
+            Property<decimal>("GainMax", 0x00018102, 0);
+            Property<decimal>("GainMin", 0x00018103, 0);
+            Property<byte>("Mute", 0x00018104, 0);
         }
 
         public CProcBlock(CProcBlock other) : this()
@@ -6390,6 +8521,74 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+
+        public CCompressor CompressorObject
+        {
+            get { return GetChild<CCompressor>("CompressorObject"); }
+            set { SetChild("CompressorObject", value); }
+        }
+
+        public CDelay DelayObject
+        {
+            get { return GetChild<CDelay>("DelayObject"); }
+            set { SetChild("DelayObject", value); }
+        }
+
+        public CFeedbackElimination FeedbackElimination
+        {
+            get { return GetChild<CFeedbackElimination>("FeedbackElimination"); }
+            set { SetChild("FeedbackElimination", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x00018101; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x00018102; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x00018103; }
+        }
+
+        public byte Mute
+        {
+            get { return Get<byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x00018104; }
+        }
     }
 
     /// <summary>
@@ -6405,6 +8604,9 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            // 027_SellaTia (firmware 4) converter
+            Property<bool>("Enable", 0x00018157, false);
+            Property<decimal>("SignalStrength", 0x00018171, 0);
         }
 
         public CRFScanCmd(CRFScanCmd other) : this()
@@ -6464,6 +8666,28 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.RFScanCmd; }
+        }
+
+        public bool Enable
+        {
+            get { return Get<bool>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x00018157; }
+        }
+
+        public decimal SignalStrength
+        {
+            get { return Get<decimal>("SignalStrength"); }
+            set { Set("SignalStrength", value); }
+        }
+
+        public static UInt32 SignalStrength_PropertyID
+        {
+            get { return 0x00018171; }
         }
     }
 
@@ -6701,6 +8925,10 @@ namespace RmrProtocol_V10
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
             Property<UInt32>("PropertyID", 0x00000003, 0);
+            // 027_SellaTia (firmware 4) converter
+            Property<String>("GroupName", 0x00018159, "");
+            Property<byte>("PropertyTypeID", 0x00018172, 0);
+            Property<uint>("ValueArrayLength", 0x00018173, 0);
         }
 
         public CSetRelativeValue(CSetRelativeValue other) : this()
@@ -6771,6 +8999,47 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.SetRelativeValue; }
+        }
+
+        public String GroupName
+        {
+            get { return Get<String>("GroupName"); }
+            set { Set("GroupName", value); }
+        }
+
+        public static UInt32 GroupName_PropertyID
+        {
+            get { return 0x00018159; }
+        }
+
+        public byte PropertyTypeID
+        {
+            get { return Get<byte>("PropertyTypeID"); }
+            set { Set("PropertyTypeID", value); }
+        }
+
+        public static UInt32 PropertyTypeID_PropertyID
+        {
+            get { return 0x00018172; }
+        }
+
+        public uint ValueArrayLength
+        {
+            get { return Get<uint>("ValueArrayLength"); }
+            set { Set("ValueArrayLength", value); }
+        }
+
+        public static UInt32 ValueArrayLength_PropertyID
+        {
+            get { return 0x00018173; }
+        }
+
+        private byte[] _ValueArray = new byte[0];
+
+        public byte[] ValueArray
+        {
+            get { return _ValueArray; }
+            set { _ValueArray = value; }
         }
     }
 
@@ -6952,6 +9221,17 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Child<CCompressor>("Compressor");
+            Child<CDelay>("Delay");
+            ChildArray<CFilter>("Filter");
+            Property<decimal>("Gain", 0x00018101, 0);
+            Property<decimal>("GainMax", 0x00018102, 0);
+            Property<decimal>("GainMin", 0x00018103, 0);
+            Property<byte>("Mute", 0x00018104, 0);
+            Child<CGraphicEqualizer>("GraphicEqualizer");
+            Child<CLimiter>("Limiter");
+            Property<byte>("Polarity", 0x00018165, 0);
         }
 
         public CSpeakerOutput(CSpeakerOutput other) : this()
@@ -6985,6 +9265,91 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+
+        public CCompressor Compressor
+        {
+            get { return GetChild<CCompressor>("Compressor"); }
+            set { SetChild("Compressor", value); }
+        }
+
+        public CDelay Delay
+        {
+            get { return GetChild<CDelay>("Delay"); }
+            set { SetChild("Delay", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x00018101; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x00018102; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x00018103; }
+        }
+
+        public byte Mute
+        {
+            get { return Get<byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x00018104; }
+        }
+
+        public CGraphicEqualizer GraphicEqualizer
+        {
+            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
+            set { SetChild("GraphicEqualizer", value); }
+        }
+
+        public CLimiter Limiter
+        {
+            get { return GetChild<CLimiter>("Limiter"); }
+            set { SetChild("Limiter", value); }
+        }
+
+        public byte Polarity
+        {
+            get { return Get<byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+
+        public static UInt32 Polarity_PropertyID
+        {
+            get { return 0x00018165; }
+        }
     }
 
     /// <summary>
@@ -7000,6 +9365,9 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            // 027_SellaTia (firmware 4) converter
+            Property<ushort>("DeviceType", 0x0001816E, 0);
+            Property<byte>("StackChangedEvent", 0x00018174, 0);
         }
 
         public CStackChanged(CStackChanged other) : this()
@@ -7060,6 +9428,28 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.StackChanged; }
         }
+
+        public ushort DeviceType
+        {
+            get { return Get<ushort>("DeviceType"); }
+            set { Set("DeviceType", value); }
+        }
+
+        public static UInt32 DeviceType_PropertyID
+        {
+            get { return 0x0001816E; }
+        }
+
+        public byte StackChangedEvent
+        {
+            get { return Get<byte>("StackChangedEvent"); }
+            set { Set("StackChangedEvent", value); }
+        }
+
+        public static UInt32 StackChangedEvent_PropertyID
+        {
+            get { return 0x00018174; }
+        }
     }
 
     /// <summary>
@@ -7075,6 +9465,9 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            // 027_SellaTia (firmware 4) converter
+            Property<String>("Time", 0x00018175, "");
+            Property<bool>("ToDevice", 0x00018176, false);
         }
 
         public CStackDateTimeCmd(CStackDateTimeCmd other) : this()
@@ -7135,6 +9528,28 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.StackDateTimeCmd; }
         }
+
+        public String Time
+        {
+            get { return Get<String>("Time"); }
+            set { Set("Time", value); }
+        }
+
+        public static UInt32 Time_PropertyID
+        {
+            get { return 0x00018175; }
+        }
+
+        public bool ToDevice
+        {
+            get { return Get<bool>("ToDevice"); }
+            set { Set("ToDevice", value); }
+        }
+
+        public static UInt32 ToDevice_PropertyID
+        {
+            get { return 0x00018176; }
+        }
     }
 
     /// <summary>
@@ -7148,6 +9563,17 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<String>("NTP_Server1", 0x00018177, "");
+            Property<String>("NTP_Server2", 0x00018178, "");
+            Property<String>("NtpClockMaster", 0x00018179, "");
+            Property<String>("Password", 0x00018114, "");
+            Child<CSMTP>("SMTP");
+            Child<CSNMPSettings>("SNMPSettings");
+            Property<String>("StackName", 0x0001817A, "");
+            Property<String>("TimeZone", 0x0001817B, "");
+            Property<bool>("UseDaylightSavings", 0x0001817C, false);
+            Property<String>("UserName", 0x0001817D, "");
         }
 
         public CStackSettings(CStackSettings other) : this()
@@ -7181,6 +9607,106 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+
+        public String NTP_Server1
+        {
+            get { return Get<String>("NTP_Server1"); }
+            set { Set("NTP_Server1", value); }
+        }
+
+        public static UInt32 NTP_Server1_PropertyID
+        {
+            get { return 0x00018177; }
+        }
+
+        public String NTP_Server2
+        {
+            get { return Get<String>("NTP_Server2"); }
+            set { Set("NTP_Server2", value); }
+        }
+
+        public static UInt32 NTP_Server2_PropertyID
+        {
+            get { return 0x00018178; }
+        }
+
+        public String NtpClockMaster
+        {
+            get { return Get<String>("NtpClockMaster"); }
+            set { Set("NtpClockMaster", value); }
+        }
+
+        public static UInt32 NtpClockMaster_PropertyID
+        {
+            get { return 0x00018179; }
+        }
+
+        public String Password
+        {
+            get { return Get<String>("Password"); }
+            set { Set("Password", value); }
+        }
+
+        public static UInt32 Password_PropertyID
+        {
+            get { return 0x00018114; }
+        }
+
+        public CSMTP SMTP
+        {
+            get { return GetChild<CSMTP>("SMTP"); }
+            set { SetChild("SMTP", value); }
+        }
+
+        public CSNMPSettings SNMPSettings
+        {
+            get { return GetChild<CSNMPSettings>("SNMPSettings"); }
+            set { SetChild("SNMPSettings", value); }
+        }
+
+        public String StackName
+        {
+            get { return Get<String>("StackName"); }
+            set { Set("StackName", value); }
+        }
+
+        public static UInt32 StackName_PropertyID
+        {
+            get { return 0x0001817A; }
+        }
+
+        public String TimeZone
+        {
+            get { return Get<String>("TimeZone"); }
+            set { Set("TimeZone", value); }
+        }
+
+        public static UInt32 TimeZone_PropertyID
+        {
+            get { return 0x0001817B; }
+        }
+
+        public bool UseDaylightSavings
+        {
+            get { return Get<bool>("UseDaylightSavings"); }
+            set { Set("UseDaylightSavings", value); }
+        }
+
+        public static UInt32 UseDaylightSavings_PropertyID
+        {
+            get { return 0x0001817C; }
+        }
+
+        public String UserName
+        {
+            get { return Get<String>("UserName"); }
+            set { Set("UserName", value); }
+        }
+
+        public static UInt32 UserName_PropertyID
+        {
+            get { return 0x0001817D; }
+        }
     }
 
     /// <summary>
@@ -7194,6 +9720,20 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Child<CAutomaticGainControl>("AGC");
+            Property<byte>("AgcAlcMode", 0x00018106, 0);
+            Property<uint>("ChannelSourceID", 0x000000E9, 0);
+            Property<byte>("CoarseGain", 0x000000E7, 0);
+            ChildArray<CFilter>("Filter");
+            Property<decimal>("Gain", 0x00018101, 0);
+            Property<decimal>("GainMax", 0x00018102, 0);
+            Property<decimal>("GainMin", 0x00018103, 0);
+            Property<byte>("Mute", 0x00018104, 0);
+            Child<CGate>("Gate");
+            Property<byte>("PhantomPowerEnable", 0x00018105, 0);
+            Property<byte>("PowerAmpAdaptiveModeEnable", 0x00018109, 0);
+            Child<CSignalGenerator>("SignalGenerator");
         }
 
         public CStandardMicrophone(CStandardMicrophone other) : this()
@@ -7227,6 +9767,129 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+
+        public CAutomaticGainControl AGC
+        {
+            get { return GetChild<CAutomaticGainControl>("AGC"); }
+            set { SetChild("AGC", value); }
+        }
+
+        public byte AgcAlcMode
+        {
+            get { return Get<byte>("AgcAlcMode"); }
+            set { Set("AgcAlcMode", value); }
+        }
+
+        public static UInt32 AgcAlcMode_PropertyID
+        {
+            get { return 0x00018106; }
+        }
+
+        public uint ChannelSourceID
+        {
+            get { return Get<uint>("ChannelSourceID"); }
+            set { Set("ChannelSourceID", value); }
+        }
+
+        public static UInt32 ChannelSourceID_PropertyID
+        {
+            get { return 0x000000E9; }
+        }
+
+        public byte CoarseGain
+        {
+            get { return Get<byte>("CoarseGain"); }
+            set { Set("CoarseGain", value); }
+        }
+
+        public static UInt32 CoarseGain_PropertyID
+        {
+            get { return 0x000000E7; }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x00018101; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x00018102; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x00018103; }
+        }
+
+        public byte Mute
+        {
+            get { return Get<byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x00018104; }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public byte PhantomPowerEnable
+        {
+            get { return Get<byte>("PhantomPowerEnable"); }
+            set { Set("PhantomPowerEnable", value); }
+        }
+
+        public static UInt32 PhantomPowerEnable_PropertyID
+        {
+            get { return 0x00018105; }
+        }
+
+        public byte PowerAmpAdaptiveModeEnable
+        {
+            get { return Get<byte>("PowerAmpAdaptiveModeEnable"); }
+            set { Set("PowerAmpAdaptiveModeEnable", value); }
+        }
+
+        public static UInt32 PowerAmpAdaptiveModeEnable_PropertyID
+        {
+            get { return 0x00018109; }
+        }
+
+        public CSignalGenerator SignalGenerator
+        {
+            get { return GetChild<CSignalGenerator>("SignalGenerator"); }
+            set { SetChild("SignalGenerator", value); }
+        }
     }
 
     /// <summary>
@@ -7253,6 +9916,8 @@ namespace RmrProtocol_V10
             ChildArray<CAudioConfiguration>("AudioConfigurations");
             ChildArray<CPreset>("Presets");
             ChildArray<CFVData>("FlowViewDataObjs");
+            // 027_SellaTia (firmware 4) converter
+            Property<bool>("IsAtomicSubroom", 0x0001817E, false);
         }
 
         public CSubroom(CSubroom other) : this()
@@ -7413,6 +10078,17 @@ namespace RmrProtocol_V10
         {
             get { return GetArray<CFVData>("FlowViewDataObjs"); }
             set { SetArray("FlowViewDataObjs", value); }
+        }
+
+        public bool IsAtomicSubroom
+        {
+            get { return Get<bool>("IsAtomicSubroom"); }
+            set { Set("IsAtomicSubroom", value); }
+        }
+
+        public static UInt32 IsAtomicSubroom_PropertyID
+        {
+            get { return 0x0001817E; }
         }
     }
 
@@ -7698,6 +10374,21 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<decimal>("AudibleHookIndicationLevel", 0x0001817F, 0);
+            Property<byte>("AutoAnswerRings", 0x00018180, 0);
+            Property<byte>("AutoDisconnect", 0x00018181, 0);
+            Property<byte>("CountryCode", 0x00018182, 0);
+            Property<decimal>("DTMFLevel", 0x00018183, 0);
+            Property<ushort>("HookFlashDuration", 0x00018184, 0);
+            Property<String>("LocalNumber", 0x00018185, "");
+            Property<byte>("RingCadence", 0x00018186, 0);
+            Property<ushort>("RingOffTime", 0x00018187, 0);
+            Property<ushort>("RingOnTime", 0x00018188, 0);
+            Property<byte>("RingerEnable", 0x00018189, 0);
+            Property<decimal>("RingerLevel", 0x0001818A, 0);
+            Property<byte>("RingerSelection", 0x0001818B, 0);
+            Property<byte>("TelcoAdaptMode", 0x0001818C, 0);
         }
 
         public CTelcoConfig(CTelcoConfig other) : this()
@@ -7731,6 +10422,160 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+
+        public decimal AudibleHookIndicationLevel
+        {
+            get { return Get<decimal>("AudibleHookIndicationLevel"); }
+            set { Set("AudibleHookIndicationLevel", value); }
+        }
+
+        public static UInt32 AudibleHookIndicationLevel_PropertyID
+        {
+            get { return 0x0001817F; }
+        }
+
+        public byte AutoAnswerRings
+        {
+            get { return Get<byte>("AutoAnswerRings"); }
+            set { Set("AutoAnswerRings", value); }
+        }
+
+        public static UInt32 AutoAnswerRings_PropertyID
+        {
+            get { return 0x00018180; }
+        }
+
+        public byte AutoDisconnect
+        {
+            get { return Get<byte>("AutoDisconnect"); }
+            set { Set("AutoDisconnect", value); }
+        }
+
+        public static UInt32 AutoDisconnect_PropertyID
+        {
+            get { return 0x00018181; }
+        }
+
+        public byte CountryCode
+        {
+            get { return Get<byte>("CountryCode"); }
+            set { Set("CountryCode", value); }
+        }
+
+        public static UInt32 CountryCode_PropertyID
+        {
+            get { return 0x00018182; }
+        }
+
+        public decimal DTMFLevel
+        {
+            get { return Get<decimal>("DTMFLevel"); }
+            set { Set("DTMFLevel", value); }
+        }
+
+        public static UInt32 DTMFLevel_PropertyID
+        {
+            get { return 0x00018183; }
+        }
+
+        public ushort HookFlashDuration
+        {
+            get { return Get<ushort>("HookFlashDuration"); }
+            set { Set("HookFlashDuration", value); }
+        }
+
+        public static UInt32 HookFlashDuration_PropertyID
+        {
+            get { return 0x00018184; }
+        }
+
+        public String LocalNumber
+        {
+            get { return Get<String>("LocalNumber"); }
+            set { Set("LocalNumber", value); }
+        }
+
+        public static UInt32 LocalNumber_PropertyID
+        {
+            get { return 0x00018185; }
+        }
+
+        public byte RingCadence
+        {
+            get { return Get<byte>("RingCadence"); }
+            set { Set("RingCadence", value); }
+        }
+
+        public static UInt32 RingCadence_PropertyID
+        {
+            get { return 0x00018186; }
+        }
+
+        public ushort RingOffTime
+        {
+            get { return Get<ushort>("RingOffTime"); }
+            set { Set("RingOffTime", value); }
+        }
+
+        public static UInt32 RingOffTime_PropertyID
+        {
+            get { return 0x00018187; }
+        }
+
+        public ushort RingOnTime
+        {
+            get { return Get<ushort>("RingOnTime"); }
+            set { Set("RingOnTime", value); }
+        }
+
+        public static UInt32 RingOnTime_PropertyID
+        {
+            get { return 0x00018188; }
+        }
+
+        public byte RingerEnable
+        {
+            get { return Get<byte>("RingerEnable"); }
+            set { Set("RingerEnable", value); }
+        }
+
+        public static UInt32 RingerEnable_PropertyID
+        {
+            get { return 0x00018189; }
+        }
+
+        public decimal RingerLevel
+        {
+            get { return Get<decimal>("RingerLevel"); }
+            set { Set("RingerLevel", value); }
+        }
+
+        public static UInt32 RingerLevel_PropertyID
+        {
+            get { return 0x0001818A; }
+        }
+
+        public byte RingerSelection
+        {
+            get { return Get<byte>("RingerSelection"); }
+            set { Set("RingerSelection", value); }
+        }
+
+        public static UInt32 RingerSelection_PropertyID
+        {
+            get { return 0x0001818B; }
+        }
+
+        public byte TelcoAdaptMode
+        {
+            get { return Get<byte>("TelcoAdaptMode"); }
+            set { Set("TelcoAdaptMode", value); }
+        }
+
+        public static UInt32 TelcoAdaptMode_PropertyID
+        {
+            get { return 0x0001818C; }
+        }
     }
 
     /// <summary>
@@ -7744,6 +10589,15 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<byte>("AutomaticLevelControlEnable", 0x0001810C, 0);
+            Property<byte>("ClearEffectEnable", 0x0001818D, 0);
+            Property<decimal>("Gain", 0x00018101, 0);
+            Property<decimal>("GainMax", 0x00018102, 0);
+            Property<decimal>("GainMin", 0x00018103, 0);
+            Property<byte>("Mute", 0x00018104, 0);
+            Child<CNoiseCancellation>("NoiseCancellation");
+            Property<decimal>("ReceiveBoostLevel", 0x0001818E, 0);
         }
 
         public CTelcoReceive(CTelcoReceive other) : this()
@@ -7777,6 +10631,89 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+
+        public byte AutomaticLevelControlEnable
+        {
+            get { return Get<byte>("AutomaticLevelControlEnable"); }
+            set { Set("AutomaticLevelControlEnable", value); }
+        }
+
+        public static UInt32 AutomaticLevelControlEnable_PropertyID
+        {
+            get { return 0x0001810C; }
+        }
+
+        public byte ClearEffectEnable
+        {
+            get { return Get<byte>("ClearEffectEnable"); }
+            set { Set("ClearEffectEnable", value); }
+        }
+
+        public static UInt32 ClearEffectEnable_PropertyID
+        {
+            get { return 0x0001818D; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x00018101; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x00018102; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x00018103; }
+        }
+
+        public byte Mute
+        {
+            get { return Get<byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x00018104; }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public decimal ReceiveBoostLevel
+        {
+            get { return Get<decimal>("ReceiveBoostLevel"); }
+            set { Set("ReceiveBoostLevel", value); }
+        }
+
+        public static UInt32 ReceiveBoostLevel_PropertyID
+        {
+            get { return 0x0001818E; }
+        }
     }
 
     /// <summary>
@@ -7790,6 +10727,11 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<decimal>("Gain", 0x00018101, 0);
+            Property<decimal>("GainMax", 0x00018102, 0);
+            Property<decimal>("GainMin", 0x00018103, 0);
+            Property<byte>("Mute", 0x00018104, 0);
         }
 
         public CTelcoTransmit(CTelcoTransmit other) : this()
@@ -7823,6 +10765,50 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x00018101; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x00018102; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x00018103; }
+        }
+
+        public byte Mute
+        {
+            get { return Get<byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x00018104; }
+        }
     }
 
     /// <summary>
@@ -7836,6 +10822,14 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<String>("EndDate", 0x0001818F, "");
+            Property<ushort>("EndTime", 0x00018190, 0);
+            Property<ushort>("EventType", 0x00018147, 0);
+            Property<ushort>("MonthlyRecurrenceType", 0x00018191, 0);
+            Property<String>("StartDate", 0x00018192, "");
+            Property<ushort>("StartTime", 0x00018193, 0);
+            Property<byte>("WeekdayRecurrence", 0x00018194, 0);
         }
 
         public CTimedEvent(CTimedEvent other) : this()
@@ -7868,6 +10862,83 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public String EndDate
+        {
+            get { return Get<String>("EndDate"); }
+            set { Set("EndDate", value); }
+        }
+
+        public static UInt32 EndDate_PropertyID
+        {
+            get { return 0x0001818F; }
+        }
+
+        public ushort EndTime
+        {
+            get { return Get<ushort>("EndTime"); }
+            set { Set("EndTime", value); }
+        }
+
+        public static UInt32 EndTime_PropertyID
+        {
+            get { return 0x00018190; }
+        }
+
+        public ushort EventType
+        {
+            get { return Get<ushort>("EventType"); }
+            set { Set("EventType", value); }
+        }
+
+        public static UInt32 EventType_PropertyID
+        {
+            get { return 0x00018147; }
+        }
+
+        public ushort MonthlyRecurrenceType
+        {
+            get { return Get<ushort>("MonthlyRecurrenceType"); }
+            set { Set("MonthlyRecurrenceType", value); }
+        }
+
+        public static UInt32 MonthlyRecurrenceType_PropertyID
+        {
+            get { return 0x00018191; }
+        }
+
+        public String StartDate
+        {
+            get { return Get<String>("StartDate"); }
+            set { Set("StartDate", value); }
+        }
+
+        public static UInt32 StartDate_PropertyID
+        {
+            get { return 0x00018192; }
+        }
+
+        public ushort StartTime
+        {
+            get { return Get<ushort>("StartTime"); }
+            set { Set("StartTime", value); }
+        }
+
+        public static UInt32 StartTime_PropertyID
+        {
+            get { return 0x00018193; }
+        }
+
+        public byte WeekdayRecurrence
+        {
+            get { return Get<byte>("WeekdayRecurrence"); }
+            set { Set("WeekdayRecurrence", value); }
+        }
+
+        public static UInt32 WeekdayRecurrence_PropertyID
+        {
+            get { return 0x00018194; }
         }
     }
 
@@ -8252,6 +11323,11 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            // 027_SellaTia (firmware 4) converter
+            Property<uint>("DeviceID", 0x00018195, 0);
+            Property<ushort>("DeviceType", 0x0001816E, 0);
+            Property<ushort>("DeviceTypeNumber", 0x00018196, 0);
+            Property<String>("VersionString", 0x00018197, "");
         }
 
         public CVersionCmd(CVersionCmd other) : this()
@@ -8311,6 +11387,50 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.VersionCmd; }
+        }
+
+        public uint DeviceID
+        {
+            get { return Get<uint>("DeviceID"); }
+            set { Set("DeviceID", value); }
+        }
+
+        public static UInt32 DeviceID_PropertyID
+        {
+            get { return 0x00018195; }
+        }
+
+        public ushort DeviceType
+        {
+            get { return Get<ushort>("DeviceType"); }
+            set { Set("DeviceType", value); }
+        }
+
+        public static UInt32 DeviceType_PropertyID
+        {
+            get { return 0x0001816E; }
+        }
+
+        public ushort DeviceTypeNumber
+        {
+            get { return Get<ushort>("DeviceTypeNumber"); }
+            set { Set("DeviceTypeNumber", value); }
+        }
+
+        public static UInt32 DeviceTypeNumber_PropertyID
+        {
+            get { return 0x00018196; }
+        }
+
+        public String VersionString
+        {
+            get { return Get<String>("VersionString"); }
+            set { Set("VersionString", value); }
+        }
+
+        public static UInt32 VersionString_PropertyID
+        {
+            get { return 0x00018197; }
         }
     }
 

@@ -12,7 +12,18 @@ namespace Slf
         Debug,
         Info,
         Warn,
-        Error
+        Error,
+        Fatal,
+
+        // The names the firmware-4 converter (027_SellaTia) logs at.
+        EXTRADEBUG = Debug,
+        DEVINFO = Debug,
+        INFO = Info,
+        NOTICE = Info,
+        WARN = Warn,
+        ERROR = Error,
+        CRIT = Fatal,
+        Always = Fatal
     }
 
     /// <summary>

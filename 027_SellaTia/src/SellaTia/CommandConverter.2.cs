@@ -1,8 +1,7 @@
-using EPATimp2Olympus;
 using ZalviVio;
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
-using RoomRLibrary;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using Rr = RmrProtocol_V10;
 using System;
 using Slf;

@@ -5,7 +5,7 @@ using System.Globalization;
 using ZalviVio;
 
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
 
 using Slf;
 

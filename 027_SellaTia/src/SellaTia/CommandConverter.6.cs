@@ -4,7 +4,7 @@ using RmrProtocol_V10;
 using Slf;
 using ZalviVio;
 using System.Collections.Concurrent;
-using EPAT2RoomR;
+using static SellaTia.EPAT2RoomR;
 
 namespace SellaTia
 {

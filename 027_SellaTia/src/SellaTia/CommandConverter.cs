@@ -51,215 +51,215 @@ namespace SellaTia
 
             switch (irobj.PayloadType)
             {
-                case Constants.EPayloadType.discovery:
+                case Constants.EPayloadType.Discovery:
                     retVal = GetEPAForDiscovery(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.disconnect:
+                case Constants.EPayloadType.Disconnect:
                     retVal = GetEPAForDisconnect(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.connect:
+                case Constants.EPayloadType.Connect:
                     retVal = GetEPAForConnect(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.firmwareUpdate:
+                case Constants.EPayloadType.FirmwareUpload:
                     retVal = GetEPAForFirmwareUpdate(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.firmwareUpgradeStatus:
+                case Constants.EPayloadType.FirmwareStatus:
                     retVal = GetEPAForFirmwareUpgradeStatus(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.systemReset:
+                case Constants.EPayloadType.SystemReset:
                     retVal = GetEPAForSystemReset(irobj, ref epaPacket);
                     break;
 
                 // Only the meter and matrix builders receive the translation table.
-                case Constants.EPayloadType.meterCmd:
+                case Constants.EPayloadType.Meter:
                     retVal = GetEPAForMeterCmd(irobj, ref epaPacket, vtable);
                     break;
 
-                case Constants.EPayloadType.getValue:
+                case Constants.EPayloadType.GetValue:
                     retVal = GetEPAForGetValue(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.setValue:
+                case Constants.EPayloadType.SetValue:
                     retVal = GetEPAForSetValue(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.getLog:
+                case Constants.EPayloadType.GetLog:
                     retVal = GetEPAForGetLog(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.getSystemFile:
+                case Constants.EPayloadType.GetSystemFile:
                     retVal = GetEPAForGetSystemFileCmd(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.setSystemFile:
+                case Constants.EPayloadType.SetSystemFile:
                     retVal = GetEPAForSetSystemFile(irobj, ref epaPacket);
                     break;
 
                 // Deliberately not converted. It is logged at Debug level and returns false. An
                 // unknown type gets the same result but is logged at Error level.
-                case Constants.EPayloadType.keyValue:
+                case Constants.EPayloadType.KeyValue:
                     E2RCommon.ThrowNotImplementedException("ConvertToEPA", E2RCommon.MyFormat("Not converting RoomR command {0} on purpose", irobj.PayloadType.ToString()), LogLevel.Debug);
                     retVal = false;
                     break;
 
-                case Constants.EPayloadType.systemShutdown:
+                case Constants.EPayloadType.SystemShutdown:
                     retVal = GetEPAForSystemShutdown(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.systemDefault:
+                case Constants.EPayloadType.SystemDefault:
                     retVal = GetEPAForSystemDefault(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.matrixCmd:
+                case Constants.EPayloadType.MatrixCmd:
                     retVal = GetEPAForMatrixCmd(irobj, ref epaPacket, vtable);
                     break;
 
-                case Constants.EPayloadType.versionCmd:
+                case Constants.EPayloadType.VersionCmd:
                     retVal = GetEPAForVersionCmd(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.macroDelay:
+                case Constants.EPayloadType.MacroDelay:
                     retVal = GetEPAForMacroDelay(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.getLiveValues:
+                case Constants.EPayloadType.GetLiveValues:
                     retVal = GetEPAForGetLiveValues(irobj, ref epaPacket);
                     break;
 
                 // Skipped on purpose, like keyValue.
-                case Constants.EPayloadType.getLogFromPage:
+                case Constants.EPayloadType.GetLogFromPage:
                     E2RCommon.ThrowNotImplementedException("ConvertToEPA", E2RCommon.MyFormat("Not converting RoomR command {0} on purpose", irobj.PayloadType.ToString()), LogLevel.Debug);
                     retVal = false;
                     break;
 
-                case Constants.EPayloadType.runCommand:
+                case Constants.EPayloadType.RunCommand:
                     retVal = GetEPAForRunCommand(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.danteGlobalPortCmd:
+                case Constants.EPayloadType.DanteGlobalPortCmd:
                     retVal = GetEPAForDanteGlobalPortCmd(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.deleteFiles:
+                case Constants.EPayloadType.DeleteFiles:
                     retVal = GetEPAForDeleteFiles(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.clearMatrix:
+                case Constants.EPayloadType.ClearMatrix:
                     retVal = GetEPAForClearMatrix(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.transferFile:
+                case Constants.EPayloadType.TransferFile:
                     retVal = GetEPAForTransferFile(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.heartBeat:
+                case Constants.EPayloadType.HeartBeat:
                     retVal = GetEPAForHeartBeat(irobj, ref epaPacket);
                     break;
 
                 // Skipped on purpose, like keyValue.
-                case Constants.EPayloadType.testGate:
+                case Constants.EPayloadType.TestGate:
                     E2RCommon.ThrowNotImplementedException("ConvertToEPA", E2RCommon.MyFormat("Not converting RoomR command {0} on purpose", irobj.PayloadType.ToString()), LogLevel.Debug);
                     retVal = false;
                     break;
 
-                case Constants.EPayloadType.passFilterCmd:
+                case Constants.EPayloadType.PassFilterCmd:
                     retVal = GetEPAForPassFilterCmd(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.shelvingFilterCmd:
+                case Constants.EPayloadType.ShelvingFilterCmd:
                     retVal = GetEPAForShelvingFilterCmd(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.peqFilterCmd:
+                case Constants.EPayloadType.PeqFilterCmd:
                     retVal = GetEPAForPeqFilterCmd(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.hornFilterCmd:
+                case Constants.EPayloadType.HornFilterCmd:
                     retVal = GetEPAForHornFilterCmd(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.crossoverFilterCmd:
+                case Constants.EPayloadType.CrossoverFilterCmd:
                     retVal = GetEPAForCrossoverFilterCmd(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.notchFilterCmd:
+                case Constants.EPayloadType.NotchFilterCmd:
                     retVal = GetEPAForNotchFilterCmd(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.clearFilter:
+                case Constants.EPayloadType.ClearFilter:
                     retVal = GetEPAForClearFilter(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.stackDateTime:
+                case Constants.EPayloadType.StackDateTimeCmd:
                     retVal = GetEPAForStackDateTime(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.audioPresence:
+                case Constants.EPayloadType.AudioPresence:
                     retVal = GetEPAForAudioPresence(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.gatePresence:
+                case Constants.EPayloadType.GatePresence:
                     retVal = GetEPAForGatePresence(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.identify:
+                case Constants.EPayloadType.Identify:
                     retVal = GetEPAForIdentify(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.systemChecks:
+                case Constants.EPayloadType.SystemChecks:
                     retVal = GetEPAForSystemChecks(irobj, ref epaPacket);
                     break;
 
                 // Skipped on purpose, like keyValue.
-                case Constants.EPayloadType.alertMessage:
+                case Constants.EPayloadType.AlertMessage:
                     E2RCommon.ThrowNotImplementedException("ConvertToEPA", E2RCommon.MyFormat("Not converting RoomR command {0} on purpose", irobj.PayloadType.ToString()), LogLevel.Debug);
                     retVal = false;
                     break;
 
-                case Constants.EPayloadType.dividerStateChange:
+                case Constants.EPayloadType.DividerStateChange:
                     retVal = GetEPAForDividerStateChange(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.partitionPresetChange:
+                case Constants.EPayloadType.PartitionPresetChange:
                     retVal = GetEPAForPartitionPresetChange(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.massUpgradeToolVersion:
+                case Constants.EPayloadType.MassUpgradeToolVersion:
                     E2RCommon.ThrowNotImplementedException("ConvertToEPA", E2RCommon.MyFormat("Not converting RoomR command {0} on purpose", irobj.PayloadType.ToString()), LogLevel.Debug);
                     retVal = false;
                     break;
 
-                case Constants.EPayloadType.feedbackControl:
+                case Constants.EPayloadType.FeedbackControl:
                     retVal = GetEPAForFeedbackControl(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.ipAddressChanged:
+                case Constants.EPayloadType.IPAddressChanged:
                     retVal = GetEPAForIPAddressChanged(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.setRelativeValue:
+                case Constants.EPayloadType.SetRelativeValue:
                     retVal = GetEPAForSetRelativeValue(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.ramp:
+                case Constants.EPayloadType.Ramp:
                     retVal = GetEPAForRamp(irobj, ref epaPacket);
                     break;
                     
-                case Constants.EPayloadType.RFScan:
+                case Constants.EPayloadType.RFScanCmd:
                     retVal = GetEPAForRFScanCmd(irobj, ref epaPacket);
                     break;
 
-                case Constants.EPayloadType.retrievedLoggedData:
+                case Constants.EPayloadType.RetrievedLoggedData:
                     E2RCommon.ThrowNotImplementedException("ConvertToEPA", E2RCommon.MyFormat("Not converting RoomR command {0} on purpose", irobj.PayloadType.ToString()), LogLevel.Debug);
                     retVal = false;
                     break;
 
-                case Constants.EPayloadType.commitChanges:
+                case Constants.EPayloadType.CommitChangesCmd:
                     retVal = GetEPAForCommitChangesCmd(irobj, ref epaPacket);
                     break;
 

@@ -2,7 +2,6 @@ using ZalviVio;
 using System;
 using Constants = RmrProtocol_V10.Constants;
 using RmrProtocol_V10;
-using Math;
 using Slf;
 
 namespace SellaTia

@@ -2,9 +2,9 @@ using System;
 using RmrProtocol_V10;
 
 using ZalviVio;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 
-using MyLogger = LibSharedFw.CLogger;
 using Slf;
 using SellaTia;
 

@@ -1,14 +1,11 @@
 using RmrProtocol_V10;
-using SLF;
+using Slf;
 using System;
 using System.Linq;
-using LibraryXP.LibraryJfk;
 using System.Runtime.Serialization.Json;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using System.Globalization;
-using RoomREPPTTranslation;
-using RmrProtocol_V10.V3;
-using RmrProtocolV2D0;
 
 
 namespace SellaTia

@@ -1,8 +1,8 @@
 using System;
 
-using SLF;
+using Slf;
 using Common;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
 
 namespace SellaTia
 {

@@ -1,6 +1,4 @@
-using EPAT2RoomR;
-using EPPT2Common;
-using EPPT2RoomRCommon;
+using static SellaTia.EPAT2RoomR;
 using RmrProtocol_V10;
 using System;
 using System.Collections.Generic;

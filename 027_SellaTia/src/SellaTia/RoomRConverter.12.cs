@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using EPAT2RoomR;
+using static SellaTia.EPAT2RoomR;
 using RmrProtocol_V10;
-using SLF;
+using Slf;
 
 namespace SellaTia
 {

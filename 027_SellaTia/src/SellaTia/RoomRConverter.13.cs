@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SoundFieldLinkHelper;
-using APILoader;
 using Common;
 using System.Text.RegularExpressions;
 using ZalviVio;
-using static RoomR_V10.CTeslaRoom;
 
 namespace SellaTia
 {

@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 
-using Common.BipSegment;
-using Common.SegmentForm;
-using Common.BipParser;
-using EPAT2RoomR;
-using EPAT2RoomR_GlinkAssignment;
+using static SellaTia.EPAT2RoomR;
 using ZalviVio;
 using RmrProtocol_V10;
 using Common;

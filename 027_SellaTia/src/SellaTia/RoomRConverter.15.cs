@@ -5,10 +5,9 @@ using System.Windows;
 using System.IO;
 using System.Collections.Generic;
 using SellaTia;
-using Common.Selterel;
 using ZalviVio;
 using RmrProtocol_V10;
-using EPAT2RoomR;
+using static SellaTia.EPAT2RoomR;
 
 #endregion
 

@@ -2,14 +2,12 @@ using System;
 
 
 using Common;
-using SLF;
+using Slf;
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
-using RmrProtocol_V10.Messages;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using System.Timers;
-using QueueManagement;
 
-using RmrProtocol_V10.Utility;
 
 namespace SellaTia
 {

@@ -10,9 +10,9 @@ using System.Xml.Linq;
 using Slf;
 using Common;
 using RmrProtocol_V10;
+using Constants = RmrProtocol_V10.Constants;
 using ZalviVio;
 
-using RoomR_V10;
 
 
 namespace SellaTia
@@ -306,166 +306,166 @@ namespace SellaTia
             // from the whole parsed packet.
             switch ((Constants.EPayloadType)packet.Payload.Header.PayloadType)
             {
-                case Constants.EPayloadType.AUDIO_PRESENCE_CMD:
+                case Constants.EPayloadType.AudioPresence:
                     rCmd = new CAudioPresenceCmd(packet);
                     break;
-                case Constants.EPayloadType.BLUETOOTH_UNPAIR:
+                case Constants.EPayloadType.BluetoothUnpair:
                     rCmd = new CBluetoothUnpair(packet);
                     break;
-                case Constants.EPayloadType.CLEAR_FILTER:
+                case Constants.EPayloadType.ClearFilter:
                     rCmd = new CClearFilter(packet);
                     break;
-                case Constants.EPayloadType.CLEAR_MATRIX:
+                case Constants.EPayloadType.ClearMatrix:
                     rCmd = new CClearMatrix(packet);
                     break;
-                case Constants.EPayloadType.COMMIT_CHANGES_CMD:
+                case Constants.EPayloadType.CommitChangesCmd:
                     rCmd = new CCommitChangesCmd(packet);
                     break;
-                case Constants.EPayloadType.CONNECT:
+                case Constants.EPayloadType.Connect:
                     rCmd = new CConnect(packet);
                     break;
-                case Constants.EPayloadType.CROSSOVER_FILTER:
+                case Constants.EPayloadType.CrossoverFilterCmd:
                     rCmd = new CCrossoverFilterCmd(packet);
                     break;
-                case Constants.EPayloadType.DANTE_GLOBAL_PORT_CMD:
+                case Constants.EPayloadType.DanteGlobalPortCmd:
                     rCmd = new CDanteGlobalPortCmd(packet);
                     break;
-                case Constants.EPayloadType.DELETE_FILES:
+                case Constants.EPayloadType.DeleteFiles:
                     rCmd = new CDeleteFiles(packet);
                     break;
-                case Constants.EPayloadType.DISCONNECT:
+                case Constants.EPayloadType.Disconnect:
                     rCmd = new CDisconnect(packet);
                     break;
-                case Constants.EPayloadType.DISCOVERY:
+                case Constants.EPayloadType.Discovery:
                     rCmd = new CDiscovery(packet);
                     break;
-                case Constants.EPayloadType.DIVIDER_STATE_CHANGE:
+                case Constants.EPayloadType.DividerStateChange:
                     rCmd = new CDividerStateChange(packet);
                     break;
-                case Constants.EPayloadType.FEEDBACK_CONTROL:
+                case Constants.EPayloadType.FeedbackControl:
                     rCmd = new CFeedbackControl(packet);
                     break;
-                case Constants.EPayloadType.FILE_CONTAINER:
+                case Constants.EPayloadType.FileContainer:
                     rCmd = new CFileContainer(packet);
                     break;
-                case Constants.EPayloadType.FIRMWARE_UPGRADE_STATUS:
+                case Constants.EPayloadType.FirmwareStatus:
                     rCmd = new CFirmwareUpgradeStatus(packet);
                     break;
-                case Constants.EPayloadType.FIRMWARE_UPDATE:
+                case Constants.EPayloadType.FirmwareUpload:
                     rCmd = new CFirmwareUpdate(packet);
                     break;
-                case Constants.EPayloadType.GATE_PRESENCE_CMD:
+                case Constants.EPayloadType.GatePresence:
                     rCmd = new CGatePresenceCmd(packet);
                     break;
-                case Constants.EPayloadType.GATING_GROUP_MEMBERSHIP:
+                case Constants.EPayloadType.GatingGroupMembership:
                     rCmd = new CGatingGroupMembership(packet);
                     break;
-                case Constants.EPayloadType.GET_LIVE_VALUES:
+                case Constants.EPayloadType.GetLiveValues:
                     rCmd = new CGetLiveValues(packet);
                     break;
-                case Constants.EPayloadType.GET_LOG:
+                case Constants.EPayloadType.GetLog:
                     rCmd = new CGetLog(packet);
                     break;
-                case Constants.EPayloadType.GET_STACK_NETWORK_INFO:
+                case Constants.EPayloadType.GetStackNetworkInfo:
                     rCmd = new CGetStackNetworkInfo(packet);
                     break;
-                case Constants.EPayloadType.GET_SYSTEM_FILE:
+                case Constants.EPayloadType.GetSystemFile:
                     rCmd = new CGetSystemFileCmd(packet);
                     break;
-                case Constants.EPayloadType.GET_VALUE:
+                case Constants.EPayloadType.GetValue:
                     rCmd = new CGetValue(packet);
                     break;
-                case Constants.EPayloadType.GPIO_OUTPUT_PIN_UPDATE:
+                case Constants.EPayloadType.GpioOutputPinUpdate:
                     rCmd = new CGpioOutputPinUpdate(packet);
                     break;
-                case Constants.EPayloadType.HEARTBEAT:
+                case Constants.EPayloadType.HeartBeat:
                     rCmd = new CHeartBeat(packet);
                     break;
-                case Constants.EPayloadType.HORN_FILTER:
+                case Constants.EPayloadType.HornFilterCmd:
                     rCmd = new CHornFilterCmd(packet);
                     break;
-                case Constants.EPayloadType.IDENTIFY:
+                case Constants.EPayloadType.Identify:
                     rCmd = new CIdentify(packet);
                     break;
-                case Constants.EPayloadType.IPADDRESS_CHANGED:
+                case Constants.EPayloadType.IPAddressChanged:
                     rCmd = new CIPAddressChanged(packet);
                     break;
-                case Constants.EPayloadType.MACRO_DELAY:
+                case Constants.EPayloadType.MacroDelay:
                     rCmd = new CMacroDelay(packet);
                     break;
-                case Constants.EPayloadType.MACRO_DELAY_SEC:
+                case Constants.EPayloadType.MacroDelaySec:
                     rCmd = new CMacroDelaySec(packet);
                     break;
-                case Constants.EPayloadType.MATRIX:
+                case Constants.EPayloadType.MatrixCmd:
                     rCmd = new CMatrixCmd(packet);
                     break;
-                case Constants.EPayloadType.METERING:
+                case Constants.EPayloadType.Meter:
                     rCmd = new CMeterCmd(packet);
                     break;
-                case Constants.EPayloadType.NOTCH_FILTER:
+                case Constants.EPayloadType.NotchFilterCmd:
                     rCmd = new CNotchFilterCmd(packet);
                     break;
-                case Constants.EPayloadType.PARTITION_PRESET_CHANGE:
+                case Constants.EPayloadType.PartitionPresetChange:
                     rCmd = new CPartitionPresetChange(packet);
                     break;
-                case Constants.EPayloadType.PASS_FILTER:
+                case Constants.EPayloadType.PassFilterCmd:
                     rCmd = new CPassFilterCmd(packet);
                     break;
-                case Constants.EPayloadType.PEQ_FILTER:
+                case Constants.EPayloadType.PeqFilterCmd:
                     rCmd = new CPeqFilterCmd(packet);
                     break;
-                case Constants.EPayloadType.RAMP:
+                case Constants.EPayloadType.Ramp:
                     rCmd = new CRamp(packet);
                     break;
-                case Constants.EPayloadType.RF_SCAN:
+                case Constants.EPayloadType.RFScanCmd:
                     rCmd = new CRFScanCmd(packet);
                     break;
-                case Constants.EPayloadType.RUN_COMMAND:
+                case Constants.EPayloadType.RunCommand:
                     rCmd = new CRunCommand(packet);
                     break;
-                case Constants.EPayloadType.SET_RELATIVE_VALUE:
+                case Constants.EPayloadType.SetRelativeValue:
                     rCmd = new CSetRelativeValue(packet);
                     break;
-                case Constants.EPayloadType.SET_SYSTEM_FILE:
+                case Constants.EPayloadType.SetSystemFile:
                     rCmd = new CSetSystemFileCmd(packet);
                     break;
-                case Constants.EPayloadType.SET_VALUE:
+                case Constants.EPayloadType.SetValue:
                     rCmd = new CSetValue(packet);
                     break;
-                case Constants.EPayloadType.SHELVING_FILTER:
+                case Constants.EPayloadType.ShelvingFilterCmd:
                     rCmd = new CShelvingFilterCmd(packet);
                     break;
-                case Constants.EPayloadType.SIGNAL_GENERATOR:
+                case Constants.EPayloadType.SignalGeneratorCmd:
                     rCmd = new CSignalGeneratorCmd(packet);
                     break;
-                case Constants.EPayloadType.STACK_CHANGED:
+                case Constants.EPayloadType.StackChanged:
                     rCmd = new CStackChanged(packet);
                     break;
-                case Constants.EPayloadType.STACK_DATETIME:
+                case Constants.EPayloadType.StackDateTimeCmd:
                     rCmd = new CStackDateTimeCmd(packet);
                     break;
-                case Constants.EPayloadType.SYSTEM_CHECKS:
+                case Constants.EPayloadType.SystemChecks:
                     rCmd = new CSystemChecks(packet);
                     break;
-                case Constants.EPayloadType.SYSTEM_DEFAULT:
+                case Constants.EPayloadType.SystemDefault:
                     rCmd = new CSystemDefault(packet);
                     break;
-                case Constants.EPayloadType.SYSTEM_RESET:
+                case Constants.EPayloadType.SystemReset:
                     rCmd = new CSystemReset(packet);
                     break;
-                case Constants.EPayloadType.SYSTEM_SHUTDOWN:
+                case Constants.EPayloadType.SystemShutdown:
                     rCmd = new CSystemShutdown(packet);
                     break;
-                case Constants.EPayloadType.TRANSFER_FILE:
+                case Constants.EPayloadType.TransferFile:
                     rCmd = new CTransferFile(packet);
                     break;
-                case Constants.EPayloadType.TRANSFER_VOIP_CERTS:
+                case Constants.EPayloadType.TransferVoipCerts:
                     rCmd = new CTransferVoipCerts(packet);
                     break;
-                case Constants.EPayloadType.VERSION_CMD:
+                case Constants.EPayloadType.VersionCmd:
                     rCmd = new CVersionCmd(packet);
                     break;
-                case Constants.EPayloadType.VIRTUAL_TABLE:
+                case Constants.EPayloadType.VTableCmd:
                     rCmd = new CVTableCmd(packet);
                     break;
                 default:
@@ -657,22 +657,22 @@ namespace SellaTia
             // A recurrence type not listed here returns an empty string.
             switch ((Utahsystem.EMonthlyRecurrenceType)monthlyRecurranceType)
             {
-                case Utahsystem.EMonthlyRecurrenceType.WEEK1:
+                case Utahsystem.EMonthlyRecurrenceType.First:
                     range = "1-7";
                     break;
-                case Utahsystem.EMonthlyRecurrenceType.WEEK2:
+                case Utahsystem.EMonthlyRecurrenceType.Second:
                     range = "8-15";
                     break;
-                case Utahsystem.EMonthlyRecurrenceType.WEEK3:
+                case Utahsystem.EMonthlyRecurrenceType.Third:
                     range = "16-22";
                     break;
-                case Utahsystem.EMonthlyRecurrenceType.WEEK4:
+                case Utahsystem.EMonthlyRecurrenceType.Fourth:
                     range = "23-29";
                     break;
-                case Utahsystem.EMonthlyRecurrenceType.WEEK5:
+                case Utahsystem.EMonthlyRecurrenceType.Last:
                     range = "23-31";
                     break;
-                case Utahsystem.EMonthlyRecurrenceType.MONTHLY:
+                case Utahsystem.EMonthlyRecurrenceType.Specific:
                     // The en-US culture keeps the day number in plain ASCII digits, whatever the
                     // machine's locale.
                     range = day.ToString(new CultureInfo("en-US"));

@@ -1,5 +1,4 @@
 using RmrProtocol_V10;
-using EPPT2RoomRCommon;
 using ZalviVio;
 
 namespace SellaTia

@@ -2,7 +2,6 @@ using System;
 
 using RmrProtocol_V10;
 using ZalviVio;
-using EPPT2RoomRCommon;
 
 namespace SellaTia
 {

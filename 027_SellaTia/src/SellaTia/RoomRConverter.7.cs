@@ -5,7 +5,7 @@ using System.Linq.Expressions;
 using Slf;
 using ZalviVio;
 using RmrProtocol_V10;
-using EPAT2RoomR;
+using static SellaTia.EPAT2RoomR;
 using EDataType = RmrProtocol_V10.Constants.EDataType;
 
 namespace SellaTia

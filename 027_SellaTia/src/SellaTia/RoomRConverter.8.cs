@@ -1,18 +1,12 @@
 using System;
 using System.Collections.Generic;
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
-using TTProtocolLib.Protocol;
-using TTProtocolLib.TTClass;
-using TTProtocolLib.TTDevice;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using Slf;
-using MinervaCommon.Packet;
 using ZalviVio;
-using RmrProtocol_V10.Exceptions;
-using RoomR.V10.GMF.Converters.EPAT;
-using EPAT2RoomR;
+using static SellaTia.EPAT2RoomR;
 using System.Diagnostics;
-using RmrProtocol_V10.TTClass;
 
 namespace SellaTia
 {

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Globalization;
-using EPATRFrameWork;
 using RmrProtocol_V10;
-using EPATSubsystems;
 using ZalviVio;
 using Common;
 using EEventType = Common.Utahsystem.EEventType;
@@ -470,8 +468,8 @@ namespace SellaTia
                     {
                     switch ((EEventType)eventAction.EventType)
                         {
-                        case EEventType.eventTypeGpioLogicInput:
-                        case EEventType.eventTypeGpioOpenControllerInput:
+                        case EEventType.GPIOHigh:
+                        case EEventType.GPIOLow:
                             // One action can land in more than one list if its EventID is a key in
                             // several pin dictionaries. An action whose EventID matches no pin is
                             // dropped.
@@ -485,15 +483,15 @@ namespace SellaTia
                                 PoweredInputs.Add(eventAction);
                             break;
 
-                        case EEventType.eventTypeTimerEventType:
+                        case EEventType.Timer:
                             Timers.Add(eventAction);
                             break;
 
                         // Remote and unknown events produce no output.
-                        case EEventType.eventTypeRemote:
+                        case EEventType.Logical:
                             break;
 
-                        case EEventType.eventTypeUnknown:
+                        case EEventType.None:
                             break;
                         }
                     }
@@ -752,7 +750,7 @@ namespace SellaTia
 
                     switch ((EGPIOPinType)pin.GPIOPinType)
                         {
-                        case EGPIOPinType.pinTypeLogicInput:
+                        case EGPIOPinType.Logic_Input:
                             _GpioLogicInput.Add(pin.ModelID, pin);
                             GPIOIn.ID = MyConvert.ToUInt32(sepn);
                             GPIOIn.RmrLabel = pin.Name;
@@ -770,7 +768,7 @@ namespace SellaTia
 
                             break;
 
-                        case EGPIOPinType.pinTypeOpenCollectorOutput:
+                        case EGPIOPinType.Open_Collector_Output:
                             // Only this case checks for a repeated ModelID. The other Add calls
                             // throw on a repeat, and no try here catches that.
                             if (!_GpioOpenCollectorOutput.ContainsKey(pin.ModelID))
@@ -792,7 +790,7 @@ namespace SellaTia
 
                             break;
 
-                        case EGPIOPinType.pinTypePoweredLogicOutput:
+                        case EGPIOPinType.Powered_Logic_Output:
                             _GpioPoweredLogicOutput.Add(pin.ModelID, pin);
                             GPIOOut.ID = MyConvert.ToUInt32(sepn);
                             GPIOOut.RmrLabel = pin.Name;
@@ -819,7 +817,7 @@ namespace SellaTia
 
                     switch ((EGPIOPinType)pin.GPIOPinType)
                         {
-                        case EGPIOPinType.pinTypeLogicInput:
+                        case EGPIOPinType.Logic_Input:
                             _GpioLogicInput.Add(pin.ModelID, pin);
                             GPIO.ID = MyConvert.ToUInt32(sepn);
                             GPIO.RmrLabel = pin.Name;
@@ -829,7 +827,7 @@ namespace SellaTia
                             GPIO.TIMP013GPIOPIN.PIN_STATE = 0;
                             break;
 
-                        case EGPIOPinType.pinTypeOpenCollectorOutput:
+                        case EGPIOPinType.Open_Collector_Output:
                             _GpioOpenCollectorOutput.Add(pin.ModelID, pin);
                             GPIO.ID = MyConvert.ToUInt32(sepn);
                             GPIO.RmrLabel = pin.Name;
@@ -837,7 +835,7 @@ namespace SellaTia
                             GPIO.TIMP013GPIOPIN.PIN_STATE = 0;
                             break;
 
-                        case EGPIOPinType.pinTypePoweredLogicOutput:
+                        case EGPIOPinType.Powered_Logic_Output:
                             _GpioPoweredLogicOutput.Add(pin.ModelID, pin);
                             GPIO.ID = MyConvert.ToUInt32(sepn);
                             GPIO.RmrLabel = pin.Name;

@@ -2,8 +2,6 @@ namespace SellaTia
 {
     using System;
     using System.Globalization;
-    using RmrProtocol;
-    using EPATimpProtocol;
 
     partial class RoomRConverter
     {

@@ -1,4 +1,5 @@
 using System;
+using RmrProtocol_V10;
 
 namespace ZalviVio
 {

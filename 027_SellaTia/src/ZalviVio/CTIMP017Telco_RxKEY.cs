@@ -1,7 +1,7 @@
 using System;
+using RmrProtocol_V10;
 using System.ComponentModel;
 using System.Xml.XPath;
-using RoomR;
 
 
 namespace ZalviVio

@@ -2,6 +2,7 @@
 #pragma warning disable 1591, 1592
 
 using System;
+using RmrProtocol_V10;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 

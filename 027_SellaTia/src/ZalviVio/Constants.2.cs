@@ -1,5 +1,3 @@
-using RoomR_V10.Rm;
-using RoomR_V10.RmGraph;
 
 namespace ZalviVio
 {
