@@ -8,6 +8,6 @@ namespace RmrProtocol_V10
         /// <summary>
         /// Only Constants can replace this table, but any caller can change its entries.
         /// </summary>
-        public static Dictionary<uint, byte> PropertyTypeMapping { get; private set; }
+        public static Dictionary<uint, byte> PropertyTypeMapping { get; private set; } = new Dictionary<uint, byte>();
     }
 }

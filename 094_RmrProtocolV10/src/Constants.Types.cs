@@ -275,6 +275,17 @@ namespace RmrProtocol_V10
             VIP800_TELCO = 18083,
             VIP800_VOIP_POTS = 18084,
             VIP800_VOIP_POTS_DANTE = 18085,
+            CMicrophone = 1309,
+            CBasicMicrophone = 1205,
+            CStandardMicrophone = 1338,
+            CBeamFormingMicrophone = 1207,
+            CDialogMicrophone = 1254,
+            CUsbReceive = 1350,
+            CUsbReceiveExp = 1351,
+            CTelcoReceive = 1345,
+            CVoipReceive = 1362,
+            CDanteInput = 1240,
+            COutputGR = 1315,
         }
 
         /// <summary>

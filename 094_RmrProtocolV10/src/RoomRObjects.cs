@@ -6349,7 +6349,7 @@ namespace RmrProtocol_V10
             Property<bool>("SuccessStatus", 0x00000002, true);
             // 027_SellaTia (firmware 4) converter
             Property<String>("DeviceName", 0x0001815A, "");
-            Property<bool>("Enable", 0x00018157, false);
+            Property<byte>("Enable", 0x00018157, 0);
             Property<bool>("Query", 0x0001815B, false);
             Property<String>("SerialNumber", 0x00018113, "");
         }
@@ -6424,9 +6424,9 @@ namespace RmrProtocol_V10
             get { return 0x0001815A; }
         }
 
-        public bool Enable
+        public byte Enable
         {
-            get { return Get<bool>("Enable"); }
+            get { return Get<byte>("Enable"); }
             set { Set("Enable", value); }
         }
 
@@ -8183,7 +8183,7 @@ namespace RmrProtocol_V10
             Property<UInt32>("PresetID", 0x00000003, 0);
             Property<String>("PresetName", 0x00000004, "");
             // 027_SellaTia (firmware 4) converter
-            Property<bool>("PartitionActive", 0x0001816A, false);
+            Property<byte>("PartitionActive", 0x0001816A, 0);
             Property<String>("PartitionName", 0x0001816B, "");
             Property<ushort>("RoomID", 0x00018145, 0);
         }
@@ -8269,9 +8269,9 @@ namespace RmrProtocol_V10
             get { return Constants.EPayloadType.PartitionPresetChange; }
         }
 
-        public bool PartitionActive
+        public byte PartitionActive
         {
-            get { return Get<bool>("PartitionActive"); }
+            get { return Get<byte>("PartitionActive"); }
             set { Set("PartitionActive", value); }
         }
 
@@ -8605,8 +8605,7 @@ namespace RmrProtocol_V10
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
             // 027_SellaTia (firmware 4) converter
-            Property<bool>("Enable", 0x00018157, false);
-            Property<decimal>("SignalStrength", 0x00018171, 0);
+            Property<byte>("Enable", 0x00018157, 0);
         }
 
         public CRFScanCmd(CRFScanCmd other) : this()
@@ -8668,9 +8667,9 @@ namespace RmrProtocol_V10
             get { return Constants.EPayloadType.RFScanCmd; }
         }
 
-        public bool Enable
+        public byte Enable
         {
-            get { return Get<bool>("Enable"); }
+            get { return Get<byte>("Enable"); }
             set { Set("Enable", value); }
         }
 
@@ -8679,15 +8678,12 @@ namespace RmrProtocol_V10
             get { return 0x00018157; }
         }
 
-        public decimal SignalStrength
-        {
-            get { return Get<decimal>("SignalStrength"); }
-            set { Set("SignalStrength", value); }
-        }
+        private byte[] _SignalStrength = new byte[0];
 
-        public static UInt32 SignalStrength_PropertyID
+        public byte[] SignalStrength
         {
-            get { return 0x00018171; }
+            get { return _SignalStrength; }
+            set { _SignalStrength = value; }
         }
     }
 
@@ -9466,7 +9462,7 @@ namespace RmrProtocol_V10
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
             // 027_SellaTia (firmware 4) converter
-            Property<String>("Time", 0x00018175, "");
+            Property<UInt64>("Time", 0x00018175, 0);
             Property<bool>("ToDevice", 0x00018176, false);
         }
 
@@ -9529,9 +9525,9 @@ namespace RmrProtocol_V10
             get { return Constants.EPayloadType.StackDateTimeCmd; }
         }
 
-        public String Time
+        public UInt64 Time
         {
-            get { return Get<String>("Time"); }
+            get { return Get<UInt64>("Time"); }
             set { Set("Time", value); }
         }
 
@@ -11083,14 +11079,14 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object UsbReceiveExp of the protocol library.
     /// </summary>
-    public class CUsbReceiveExp : CRoomRObj
+    public class CUsbReceiveExp : CUsbReceive
     {
         protected override UInt16 ObjectType { get { return 1351; } }
 
         public CUsbReceiveExp()
         {
-            Property<UInt32>("ID", 0x0000009A, 0);
-            Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter: an expander channel is a CUsbReceive, whose
+            // constructor declares its ID and Name.
         }
 
         public CUsbReceiveExp(CUsbReceiveExp other) : this()
@@ -11175,14 +11171,14 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object UsbTransmitExp of the protocol library.
     /// </summary>
-    public class CUsbTransmitExp : CRoomRObj
+    public class CUsbTransmitExp : CUsbTransmit
     {
         protected override UInt16 ObjectType { get { return 1353; } }
 
         public CUsbTransmitExp()
         {
-            Property<UInt32>("ID", 0x0000009A, 0);
-            Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter: an expander channel is a CUsbTransmit, whose
+            // constructor declares its ID and Name.
         }
 
         public CUsbTransmitExp(CUsbTransmitExp other) : this()

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using RmrProtocol_V10;
 using Slf;
 using ZalviVio;
+using Constants = RmrProtocol_V10.Constants;
 using System.Collections.Concurrent;
 using static SellaTia.EPAT2RoomR;
 

@@ -111,7 +111,7 @@ namespace SellaTia
             VBOX = 9,
             LABELS = 10,
             BFMFirmwareBundle = 11,
-            DIALOG = 12,
+            DIALOG20EXPFirmwareBundle = 12,
             USBEXPFirmwareBundle = 13,
             GPIOEXPFirmwareBundle = 14
         }

@@ -14,10 +14,9 @@ namespace ZalviVio
             P(nameof(RAMP_GN), 4, 0),
             P(nameof(RAMP_PVGL), 5, 4),
             P(nameof(RAMP_PVG), 6, 0),
-            P(nameof(RAMP_PVRL), 7, 4),
-            P(nameof(RAMP_PVR), 8, 0),
-            P(nameof(RAMP_MSGL), 9, 4),
-            P(nameof(RAMP_MSG), 10, 0))
+            P(nameof(RAMP_PVR), 7, 8),
+            P(nameof(RAMP_MSGL), 8, 4),
+            P(nameof(RAMP_MSG), 9, 0))
         {
         }
 
@@ -38,9 +37,7 @@ namespace ZalviVio
 
         public string RAMP_PVG { get; set; }
 
-        public decimal RAMP_PVRL { get; set; }
-
-        public string RAMP_PVR { get; set; }
+        public decimal RAMP_PVR { get; set; }
 
         public decimal RAMP_MSGL { get; set; }
 
