@@ -77,6 +77,12 @@ namespace RmrProtocol_V10
             DES44Dante = 1808,
             DES44P = 1809,
             PDS512Dante = 1810,
+            // 100_RoomRWrappers: the expansion card models of a GreenRiver device, and the Huddle
+            // development board.
+            DanteExpansion64 = 2200,
+            DanteExpansion128 = 2201,
+            DanteExpansion256 = 2202,
+            BetaBoard = 2203,
         }
 
         /// <summary>
@@ -140,6 +146,12 @@ namespace RmrProtocol_V10
             UsbReceive,
             VoIPReceive,
             VoipReceive,
+
+            // 100_RoomRWrappers: the names its device props give the Dante card, the VoIP interface
+            // and the telephone interface.
+            IDOBJECT_DANTE = Dante,
+            IDOBJECT_VOIP = VOIP,
+            SRTSupply = Telco,
         }
 
         public enum EBaudRate : byte
@@ -155,6 +167,9 @@ namespace RmrProtocol_V10
         {
             Off = 0,
             On = 1,
+
+            // 100_RoomRWrappers: echo the command responses only.
+            CommandResponseOn = 2,
         }
 
         public enum EFlowControl : byte

@@ -52,7 +52,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object AudioPresence of the protocol library.
     /// </summary>
-    public class CAudioPresence : CRoomRObj
+    public partial class CAudioPresence : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1202; } }
 
@@ -60,8 +60,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<byte>("PresenceValue", 0x00018100, 0);
         }
 
         public CAudioPresence(CAudioPresence other) : this()
@@ -95,23 +93,12 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
-        public byte PresenceValue
-        {
-            get { return Get<byte>("PresenceValue"); }
-            set { Set("PresenceValue", value); }
-        }
-
-        public static UInt32 PresenceValue_PropertyID
-        {
-            get { return 0x00018100; }
-        }
     }
 
     /// <summary>
     /// RoomR object AutomaticGainControl of the protocol library.
     /// </summary>
-    public class CAutomaticGainControl : CRoomRObj
+    public partial class CAutomaticGainControl : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1203; } }
 
@@ -157,7 +144,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object BFZone of the protocol library.
     /// </summary>
-    public class CBFZone : CRoomRObj
+    public partial class CBFZone : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1204; } }
 
@@ -350,7 +337,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object BeamForm2DeviceProps of the protocol library.
     /// </summary>
-    public class CBeamForm2DeviceProps : CRoomRObj
+    public partial class CBeamForm2DeviceProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1206; } }
 
@@ -358,9 +345,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<uint>("PLinkOrder", 0x00018112, 0);
-            Property<String>("SerialNumber", 0x00018113, "");
         }
 
         public CBeamForm2DeviceProps(CBeamForm2DeviceProps other) : this()
@@ -393,28 +377,6 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
-        }
-
-        public uint PLinkOrder
-        {
-            get { return Get<uint>("PLinkOrder"); }
-            set { Set("PLinkOrder", value); }
-        }
-
-        public static UInt32 PLinkOrder_PropertyID
-        {
-            get { return 0x00018112; }
-        }
-
-        public String SerialNumber
-        {
-            get { return Get<String>("SerialNumber"); }
-            set { Set("SerialNumber", value); }
-        }
-
-        public static UInt32 SerialNumber_PropertyID
-        {
-            get { return 0x00018113; }
         }
     }
 
@@ -789,7 +751,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object CP2GPIOExpanderDeviceProps of the protocol library.
     /// </summary>
-    public class CCP2GPIOExpanderDeviceProps : CRoomRObj
+    public partial class CCP2GPIOExpanderDeviceProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1211; } }
 
@@ -797,9 +759,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<uint>("PLinkOrder", 0x00018112, 0);
-            Property<String>("SerialNumber", 0x00018113, "");
         }
 
         public CCP2GPIOExpanderDeviceProps(CCP2GPIOExpanderDeviceProps other) : this()
@@ -832,28 +791,6 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
-        }
-
-        public uint PLinkOrder
-        {
-            get { return Get<uint>("PLinkOrder"); }
-            set { Set("PLinkOrder", value); }
-        }
-
-        public static UInt32 PLinkOrder_PropertyID
-        {
-            get { return 0x00018112; }
-        }
-
-        public String SerialNumber
-        {
-            get { return Get<String>("SerialNumber"); }
-            set { Set("SerialNumber", value); }
-        }
-
-        public static UInt32 SerialNumber_PropertyID
-        {
-            get { return 0x00018113; }
         }
     }
 
@@ -1136,7 +1073,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object CTDanteBeamForm2DeviceProps of the protocol library.
     /// </summary>
-    public class CCTDanteBeamForm2DeviceProps : CRoomRObj
+    public partial class CCTDanteBeamForm2DeviceProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1218; } }
 
@@ -1802,7 +1739,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Compressor of the protocol library.
     /// </summary>
-    public class CCompressor : CRoomRObj
+    public partial class CCompressor : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1232; } }
 
@@ -2200,7 +2137,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object DanteCardInfo of the protocol library.
     /// </summary>
-    public class CDanteCardInfo : CRoomRObj
+    public partial class CDanteCardInfo : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1238; } }
 
@@ -2697,7 +2634,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Dialog20DeviceProps of the protocol library.
     /// </summary>
-    public class CDialog20DeviceProps : CRoomRObj
+    public partial class CDialog20DeviceProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1247; } }
 
@@ -2705,34 +2642,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            ChildArray<CDialog20Transmitter>("Dialog20Transmitter");
-            Property<byte>("GPIOInputPin1State", 0x0001811B, 0);
-            Property<byte>("GPIOInputPin2State", 0x0001811C, 0);
-            Property<byte>("GPIOOutputPin1State", 0x0001811D, 0);
-            Property<byte>("GPIOOutputPin2State", 0x0001811E, 0);
-            Property<byte>("LEDMode", 0x0001811F, 0);
-            Property<decimal>("MixedOutputLevel", 0x00018120, 0);
-            Property<byte>("MixedOutputMute", 0x00018121, 0);
-            Property<byte>("OLEDDisplayMode", 0x00018122, 0);
-            Property<byte>("OLEDTimeout", 0x00018123, 0);
-            Property<uint>("PLinkOrder", 0x00018112, 0);
-            Property<byte>("RFBandMode", 0x00018124, 0);
-            Property<String>("ReceiverName", 0x00018125, "");
-            Property<byte>("RedundancyMode", 0x00018126, 0);
-            Property<String>("SerialNumber", 0x00018113, "");
-            Property<byte>("Slot1ChannelNumber", 0x00018127, 0);
-            Property<String>("Slot1Name", 0x00018128, "");
-            Property<byte>("Slot1TourMode", 0x00018129, 0);
-            Property<String>("Slot1TourModeKey", 0x0001812A, "");
-            Property<decimal>("Slot1TransmitterOutputLevel", 0x0001812B, 0);
-            Property<byte>("Slot1TransmitterOutputMute", 0x0001812C, 0);
-            Property<byte>("Slot2ChannelNumber", 0x0001812D, 0);
-            Property<String>("Slot2Name", 0x0001812E, "");
-            Property<byte>("Slot2TourMode", 0x0001812F, 0);
-            Property<String>("Slot2TourModeKey", 0x00018130, "");
-            Property<decimal>("Slot2TransmitterOutputLevel", 0x00018131, 0);
-            Property<byte>("Slot2TransmitterOutputMute", 0x00018132, 0);
         }
 
         public CDialog20DeviceProps(CDialog20DeviceProps other) : this()
@@ -2765,298 +2674,6 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
-        }
-
-        public CDialog20Transmitter[] Dialog20Transmitter
-        {
-            get { return GetArray<CDialog20Transmitter>("Dialog20Transmitter"); }
-            set { SetArray("Dialog20Transmitter", value); }
-        }
-
-        public byte GPIOInputPin1State
-        {
-            get { return Get<byte>("GPIOInputPin1State"); }
-            set { Set("GPIOInputPin1State", value); }
-        }
-
-        public static UInt32 GPIOInputPin1State_PropertyID
-        {
-            get { return 0x0001811B; }
-        }
-
-        public byte GPIOInputPin2State
-        {
-            get { return Get<byte>("GPIOInputPin2State"); }
-            set { Set("GPIOInputPin2State", value); }
-        }
-
-        public static UInt32 GPIOInputPin2State_PropertyID
-        {
-            get { return 0x0001811C; }
-        }
-
-        public byte GPIOOutputPin1State
-        {
-            get { return Get<byte>("GPIOOutputPin1State"); }
-            set { Set("GPIOOutputPin1State", value); }
-        }
-
-        public static UInt32 GPIOOutputPin1State_PropertyID
-        {
-            get { return 0x0001811D; }
-        }
-
-        public byte GPIOOutputPin2State
-        {
-            get { return Get<byte>("GPIOOutputPin2State"); }
-            set { Set("GPIOOutputPin2State", value); }
-        }
-
-        public static UInt32 GPIOOutputPin2State_PropertyID
-        {
-            get { return 0x0001811E; }
-        }
-
-        public byte LEDMode
-        {
-            get { return Get<byte>("LEDMode"); }
-            set { Set("LEDMode", value); }
-        }
-
-        public static UInt32 LEDMode_PropertyID
-        {
-            get { return 0x0001811F; }
-        }
-
-        public decimal MixedOutputLevel
-        {
-            get { return Get<decimal>("MixedOutputLevel"); }
-            set { Set("MixedOutputLevel", value); }
-        }
-
-        public static UInt32 MixedOutputLevel_PropertyID
-        {
-            get { return 0x00018120; }
-        }
-
-        public byte MixedOutputMute
-        {
-            get { return Get<byte>("MixedOutputMute"); }
-            set { Set("MixedOutputMute", value); }
-        }
-
-        public static UInt32 MixedOutputMute_PropertyID
-        {
-            get { return 0x00018121; }
-        }
-
-        public byte OLEDDisplayMode
-        {
-            get { return Get<byte>("OLEDDisplayMode"); }
-            set { Set("OLEDDisplayMode", value); }
-        }
-
-        public static UInt32 OLEDDisplayMode_PropertyID
-        {
-            get { return 0x00018122; }
-        }
-
-        public byte OLEDTimeout
-        {
-            get { return Get<byte>("OLEDTimeout"); }
-            set { Set("OLEDTimeout", value); }
-        }
-
-        public static UInt32 OLEDTimeout_PropertyID
-        {
-            get { return 0x00018123; }
-        }
-
-        public uint PLinkOrder
-        {
-            get { return Get<uint>("PLinkOrder"); }
-            set { Set("PLinkOrder", value); }
-        }
-
-        public static UInt32 PLinkOrder_PropertyID
-        {
-            get { return 0x00018112; }
-        }
-
-        public byte RFBandMode
-        {
-            get { return Get<byte>("RFBandMode"); }
-            set { Set("RFBandMode", value); }
-        }
-
-        public static UInt32 RFBandMode_PropertyID
-        {
-            get { return 0x00018124; }
-        }
-
-        public String ReceiverName
-        {
-            get { return Get<String>("ReceiverName"); }
-            set { Set("ReceiverName", value); }
-        }
-
-        public static UInt32 ReceiverName_PropertyID
-        {
-            get { return 0x00018125; }
-        }
-
-        public byte RedundancyMode
-        {
-            get { return Get<byte>("RedundancyMode"); }
-            set { Set("RedundancyMode", value); }
-        }
-
-        public static UInt32 RedundancyMode_PropertyID
-        {
-            get { return 0x00018126; }
-        }
-
-        public String SerialNumber
-        {
-            get { return Get<String>("SerialNumber"); }
-            set { Set("SerialNumber", value); }
-        }
-
-        public static UInt32 SerialNumber_PropertyID
-        {
-            get { return 0x00018113; }
-        }
-
-        public byte Slot1ChannelNumber
-        {
-            get { return Get<byte>("Slot1ChannelNumber"); }
-            set { Set("Slot1ChannelNumber", value); }
-        }
-
-        public static UInt32 Slot1ChannelNumber_PropertyID
-        {
-            get { return 0x00018127; }
-        }
-
-        public String Slot1Name
-        {
-            get { return Get<String>("Slot1Name"); }
-            set { Set("Slot1Name", value); }
-        }
-
-        public static UInt32 Slot1Name_PropertyID
-        {
-            get { return 0x00018128; }
-        }
-
-        public byte Slot1TourMode
-        {
-            get { return Get<byte>("Slot1TourMode"); }
-            set { Set("Slot1TourMode", value); }
-        }
-
-        public static UInt32 Slot1TourMode_PropertyID
-        {
-            get { return 0x00018129; }
-        }
-
-        public String Slot1TourModeKey
-        {
-            get { return Get<String>("Slot1TourModeKey"); }
-            set { Set("Slot1TourModeKey", value); }
-        }
-
-        public static UInt32 Slot1TourModeKey_PropertyID
-        {
-            get { return 0x0001812A; }
-        }
-
-        public decimal Slot1TransmitterOutputLevel
-        {
-            get { return Get<decimal>("Slot1TransmitterOutputLevel"); }
-            set { Set("Slot1TransmitterOutputLevel", value); }
-        }
-
-        public static UInt32 Slot1TransmitterOutputLevel_PropertyID
-        {
-            get { return 0x0001812B; }
-        }
-
-        public byte Slot1TransmitterOutputMute
-        {
-            get { return Get<byte>("Slot1TransmitterOutputMute"); }
-            set { Set("Slot1TransmitterOutputMute", value); }
-        }
-
-        public static UInt32 Slot1TransmitterOutputMute_PropertyID
-        {
-            get { return 0x0001812C; }
-        }
-
-        public byte Slot2ChannelNumber
-        {
-            get { return Get<byte>("Slot2ChannelNumber"); }
-            set { Set("Slot2ChannelNumber", value); }
-        }
-
-        public static UInt32 Slot2ChannelNumber_PropertyID
-        {
-            get { return 0x0001812D; }
-        }
-
-        public String Slot2Name
-        {
-            get { return Get<String>("Slot2Name"); }
-            set { Set("Slot2Name", value); }
-        }
-
-        public static UInt32 Slot2Name_PropertyID
-        {
-            get { return 0x0001812E; }
-        }
-
-        public byte Slot2TourMode
-        {
-            get { return Get<byte>("Slot2TourMode"); }
-            set { Set("Slot2TourMode", value); }
-        }
-
-        public static UInt32 Slot2TourMode_PropertyID
-        {
-            get { return 0x0001812F; }
-        }
-
-        public String Slot2TourModeKey
-        {
-            get { return Get<String>("Slot2TourModeKey"); }
-            set { Set("Slot2TourModeKey", value); }
-        }
-
-        public static UInt32 Slot2TourModeKey_PropertyID
-        {
-            get { return 0x00018130; }
-        }
-
-        public decimal Slot2TransmitterOutputLevel
-        {
-            get { return Get<decimal>("Slot2TransmitterOutputLevel"); }
-            set { Set("Slot2TransmitterOutputLevel", value); }
-        }
-
-        public static UInt32 Slot2TransmitterOutputLevel_PropertyID
-        {
-            get { return 0x00018131; }
-        }
-
-        public byte Slot2TransmitterOutputMute
-        {
-            get { return Get<byte>("Slot2TransmitterOutputMute"); }
-            set { Set("Slot2TransmitterOutputMute", value); }
-        }
-
-        public static UInt32 Slot2TransmitterOutputMute_PropertyID
-        {
-            get { return 0x00018132; }
         }
     }
 
@@ -3947,7 +3564,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object EQBand of the protocol library.
     /// </summary>
-    public class CEQBand : CRoomRObj
+    public partial class CEQBand : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1259; } }
 
@@ -3993,7 +3610,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object EthernetValues of the protocol library.
     /// </summary>
-    public class CEthernetValues : CRoomRObj
+    public partial class CEthernetValues : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1260; } }
 
@@ -4606,7 +4223,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object FeedbackElimination of the protocol library.
     /// </summary>
-    public class CFeedbackElimination : CRoomRObj
+    public partial class CFeedbackElimination : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1270; } }
 
@@ -4773,7 +4390,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Filter of the protocol library.
     /// </summary>
-    public class CFilter : CRoomRObj
+    public partial class CFilter : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1273; } }
 
@@ -5040,7 +4657,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Gate of the protocol library.
     /// </summary>
-    public class CGate : CRoomRObj
+    public partial class CGate : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1278; } }
 
@@ -5048,15 +4665,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<byte>("AdaptiveAmbientEnable", 0x0001814A, 0);
-            Property<decimal>("AmbientLevel", 0x0001814B, 0);
-            Property<byte>("ChairmanOverrideEnable", 0x0001814C, 0);
-            Property<byte>("DecayRate", 0x0001814D, 0);
-            Property<decimal>("GateHold", 0x0001814E, 0);
-            Property<byte>("GateMode", 0x0001814F, 0);
-            Property<byte>("GateRatio", 0x00018150, 0);
-            Property<decimal>("OffAttenuation", 0x00018151, 0);
         }
 
         public CGate(CGate other) : this()
@@ -5090,100 +4698,12 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
-        public byte AdaptiveAmbientEnable
-        {
-            get { return Get<byte>("AdaptiveAmbientEnable"); }
-            set { Set("AdaptiveAmbientEnable", value); }
-        }
-
-        public static UInt32 AdaptiveAmbientEnable_PropertyID
-        {
-            get { return 0x0001814A; }
-        }
-
-        public decimal AmbientLevel
-        {
-            get { return Get<decimal>("AmbientLevel"); }
-            set { Set("AmbientLevel", value); }
-        }
-
-        public static UInt32 AmbientLevel_PropertyID
-        {
-            get { return 0x0001814B; }
-        }
-
-        public byte ChairmanOverrideEnable
-        {
-            get { return Get<byte>("ChairmanOverrideEnable"); }
-            set { Set("ChairmanOverrideEnable", value); }
-        }
-
-        public static UInt32 ChairmanOverrideEnable_PropertyID
-        {
-            get { return 0x0001814C; }
-        }
-
-        public byte DecayRate
-        {
-            get { return Get<byte>("DecayRate"); }
-            set { Set("DecayRate", value); }
-        }
-
-        public static UInt32 DecayRate_PropertyID
-        {
-            get { return 0x0001814D; }
-        }
-
-        public decimal GateHold
-        {
-            get { return Get<decimal>("GateHold"); }
-            set { Set("GateHold", value); }
-        }
-
-        public static UInt32 GateHold_PropertyID
-        {
-            get { return 0x0001814E; }
-        }
-
-        public byte GateMode
-        {
-            get { return Get<byte>("GateMode"); }
-            set { Set("GateMode", value); }
-        }
-
-        public static UInt32 GateMode_PropertyID
-        {
-            get { return 0x0001814F; }
-        }
-
-        public byte GateRatio
-        {
-            get { return Get<byte>("GateRatio"); }
-            set { Set("GateRatio", value); }
-        }
-
-        public static UInt32 GateRatio_PropertyID
-        {
-            get { return 0x00018150; }
-        }
-
-        public decimal OffAttenuation
-        {
-            get { return Get<decimal>("OffAttenuation"); }
-            set { Set("OffAttenuation", value); }
-        }
-
-        public static UInt32 OffAttenuation_PropertyID
-        {
-            get { return 0x00018151; }
-        }
     }
 
     /// <summary>
     /// RoomR object GatePresence of the protocol library.
     /// </summary>
-    public class CGatePresence : CRoomRObj
+    public partial class CGatePresence : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1279; } }
 
@@ -5191,8 +4711,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<byte>("PresenceValue", 0x00018100, 0);
         }
 
         public CGatePresence(CGatePresence other) : this()
@@ -5225,17 +4743,6 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
-        }
-
-        public byte PresenceValue
-        {
-            get { return Get<byte>("PresenceValue"); }
-            set { Set("PresenceValue", value); }
-        }
-
-        public static UInt32 PresenceValue_PropertyID
-        {
-            get { return 0x00018100; }
         }
     }
 
@@ -5363,7 +4870,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object GatingGroupProps of the protocol library.
     /// </summary>
-    public class CGatingGroupProps : CRoomRObj
+    public partial class CGatingGroupProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1282; } }
 
@@ -5372,12 +4879,8 @@ namespace RmrProtocol_V10
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
             // 027_SellaTia (firmware 4) converter
-            Property<byte>("FirstMicPriorityEnable", 0x00018152, 0);
             Property<uint>("GatingGroupID", 0x00018153, 0);
-            Property<uint>("LastMic", 0x00018154, 0);
-            Property<byte>("MaxMics", 0x00018155, 0);
             ChildArray<CIDList>("MicIDs");
-            Property<bool>("NOM", 0x00018156, false);
         }
 
         public CGatingGroupProps(CGatingGroupProps other) : this()
@@ -5412,17 +4915,6 @@ namespace RmrProtocol_V10
             get { return 0x00000000; }
         }
 
-        public byte FirstMicPriorityEnable
-        {
-            get { return Get<byte>("FirstMicPriorityEnable"); }
-            set { Set("FirstMicPriorityEnable", value); }
-        }
-
-        public static UInt32 FirstMicPriorityEnable_PropertyID
-        {
-            get { return 0x00018152; }
-        }
-
         public uint GatingGroupID
         {
             get { return Get<uint>("GatingGroupID"); }
@@ -5434,43 +4926,10 @@ namespace RmrProtocol_V10
             get { return 0x00018153; }
         }
 
-        public uint LastMic
-        {
-            get { return Get<uint>("LastMic"); }
-            set { Set("LastMic", value); }
-        }
-
-        public static UInt32 LastMic_PropertyID
-        {
-            get { return 0x00018154; }
-        }
-
-        public byte MaxMics
-        {
-            get { return Get<byte>("MaxMics"); }
-            set { Set("MaxMics", value); }
-        }
-
-        public static UInt32 MaxMics_PropertyID
-        {
-            get { return 0x00018155; }
-        }
-
         public CIDList[] MicIDs
         {
             get { return GetArray<CIDList>("MicIDs"); }
             set { SetArray("MicIDs", value); }
-        }
-
-        public bool NOM
-        {
-            get { return Get<bool>("NOM"); }
-            set { Set("NOM", value); }
-        }
-
-        public static UInt32 NOM_PropertyID
-        {
-            get { return 0x00018156; }
         }
     }
 
@@ -5598,7 +5057,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object GraphicEqualizer of the protocol library.
     /// </summary>
-    public class CGraphicEqualizer : CRoomRObj
+    public partial class CGraphicEqualizer : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1285; } }
 
@@ -5719,7 +5178,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command HornFilterCmd of the protocol.
     /// </summary>
-    public class CHornFilterCmd : CRoomRObj, IRCommand
+    public partial class CHornFilterCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.HornFilterCmd; } }
 
@@ -5729,10 +5188,6 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
-            // 027_SellaTia (firmware 4) converter
-            Property<byte>("Enable", 0x00018157, 0);
-            Property<decimal>("Frequency", 0x00018158, 0);
-            Property<String>("GroupName", 0x00018159, "");
         }
 
         public CHornFilterCmd(CHornFilterCmd other) : this()
@@ -5792,39 +5247,6 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.HornFilterCmd; }
-        }
-
-        public byte Enable
-        {
-            get { return Get<byte>("Enable"); }
-            set { Set("Enable", value); }
-        }
-
-        public static UInt32 Enable_PropertyID
-        {
-            get { return 0x00018157; }
-        }
-
-        public decimal Frequency
-        {
-            get { return Get<decimal>("Frequency"); }
-            set { Set("Frequency", value); }
-        }
-
-        public static UInt32 Frequency_PropertyID
-        {
-            get { return 0x00018158; }
-        }
-
-        public String GroupName
-        {
-            get { return Get<String>("GroupName"); }
-            set { Set("GroupName", value); }
-        }
-
-        public static UInt32 GroupName_PropertyID
-        {
-            get { return 0x00018159; }
         }
     }
 
@@ -5923,7 +5345,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object HuddleCompressor of the protocol library.
     /// </summary>
-    public class CHuddleCompressor : CRoomRObj
+    public partial class CHuddleCompressor : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1290; } }
 
@@ -6461,7 +5883,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Input of the protocol library.
     /// </summary>
-    public class CInput : CRoomRObj
+    public partial class CInput : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1300; } }
 
@@ -6553,7 +5975,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Limiter of the protocol library.
     /// </summary>
-    public class CLimiter : CRoomRObj
+    public partial class CLimiter : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1302; } }
 
@@ -6821,7 +6243,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command MatrixCmd of the protocol.
     /// </summary>
-    public class CMatrixCmd : CRoomRObj, IRCommand
+    public partial class CMatrixCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.MatrixCmd; } }
 
@@ -6835,8 +6257,6 @@ namespace RmrProtocol_V10
             Property<String>("OutputGroupName", 0x00000005, "");
             Child<CCrosspoint>("Crosspoint");
             // 027_SellaTia (firmware 4) converter
-            Property<byte>("MatrixCmdType", 0x0001815E, 0);
-            Child<COutputRefCpt>("OutputRefCpt");
             Property<bool>("Query", 0x0001815B, false);
             Property<bool>("UseAttenuation", 0x0001815F, false);
             Property<bool>("UseMute", 0x00018160, false);
@@ -6929,23 +6349,6 @@ namespace RmrProtocol_V10
             get { return Constants.EPayloadType.MatrixCmd; }
         }
 
-        public byte MatrixCmdType
-        {
-            get { return Get<byte>("MatrixCmdType"); }
-            set { Set("MatrixCmdType", value); }
-        }
-
-        public static UInt32 MatrixCmdType_PropertyID
-        {
-            get { return 0x0001815E; }
-        }
-
-        public COutputRefCpt OutputRefCpt
-        {
-            get { return GetChild<COutputRefCpt>("OutputRefCpt"); }
-            set { SetChild("OutputRefCpt", value); }
-        }
-
         public bool Query
         {
             get { return Get<bool>("Query"); }
@@ -6983,7 +6386,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Meter of the protocol library.
     /// </summary>
-    public class CMeter : CRoomRObj
+    public partial class CMeter : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1307; } }
 
@@ -6991,9 +6394,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<decimal>("Level", 0x00018161, 0);
-            Property<byte>("MeterType", 0x00018162, 0);
         }
 
         public CMeter(CMeter other) : this()
@@ -7027,34 +6427,12 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
-        public decimal Level
-        {
-            get { return Get<decimal>("Level"); }
-            set { Set("Level", value); }
-        }
-
-        public static UInt32 Level_PropertyID
-        {
-            get { return 0x00018161; }
-        }
-
-        public byte MeterType
-        {
-            get { return Get<byte>("MeterType"); }
-            set { Set("MeterType", value); }
-        }
-
-        public static UInt32 MeterType_PropertyID
-        {
-            get { return 0x00018162; }
-        }
     }
 
     /// <summary>
     /// RoomR object MicDelay of the protocol library.
     /// </summary>
-    public class CMicDelay : CRoomRObj
+    public partial class CMicDelay : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1308; } }
 
@@ -7384,7 +6762,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object NoiseCancellation of the protocol library.
     /// </summary>
-    public class CNoiseCancellation : CRoomRObj
+    public partial class CNoiseCancellation : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1311; } }
 
@@ -7393,7 +6771,6 @@ namespace RmrProtocol_V10
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
             // 027_SellaTia (firmware 4) converter
-            Property<byte>("Enable", 0x00018157, 0);
             Property<byte>("NoiseCancellationDepth", 0x00018163, 0);
         }
 
@@ -7427,17 +6804,6 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
-        }
-
-        public byte Enable
-        {
-            get { return Get<byte>("Enable"); }
-            set { Set("Enable", value); }
-        }
-
-        public static UInt32 Enable_PropertyID
-        {
-            get { return 0x00018157; }
         }
 
         public byte NoiseCancellationDepth
@@ -7913,7 +7279,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object OutputRefCpt of the protocol library.
     /// </summary>
-    public class COutputRefCpt : CRoomRObj
+    public partial class COutputRefCpt : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1317; } }
 
@@ -7921,11 +7287,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<uint>("InputChannelID", 0x00018166, 0);
-            Property<short>("InputRoutableType", 0x00018167, 0);
-            Property<ushort>("OutputRefCrosspointType", 0x00018168, 0);
-            Property<bool>("Route", 0x00018169, false);
         }
 
         public COutputRefCpt(COutputRefCpt other) : this()
@@ -7958,58 +7319,6 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
-        }
-
-        public uint InputChannelID
-        {
-            get { return Get<uint>("InputChannelID"); }
-            set { Set("InputChannelID", value); }
-        }
-
-        public static UInt32 InputChannelID_PropertyID
-        {
-            get { return 0x00018166; }
-        }
-
-        public short InputRoutableType
-        {
-            get { return Get<short>("InputRoutableType"); }
-            set { Set("InputRoutableType", value); }
-        }
-
-        public static UInt32 InputRoutableType_PropertyID
-        {
-            get { return 0x00018167; }
-        }
-
-        public ushort OutputRefCrosspointType
-        {
-            get { return Get<ushort>("OutputRefCrosspointType"); }
-            set { Set("OutputRefCrosspointType", value); }
-        }
-
-        public static UInt32 OutputRefCrosspointType_PropertyID
-        {
-            get { return 0x00018168; }
-        }
-
-        public bool Route
-        {
-            get { return Get<bool>("Route"); }
-            set { Set("Route", value); }
-        }
-
-        public static UInt32 Route_PropertyID
-        {
-            get { return 0x00018169; }
-        }
-
-        private CLocationID _OutputRefPropsLocID = new CLocationID();
-
-        public CLocationID OutputRefPropsLocID
-        {
-            get { return _OutputRefPropsLocID; }
-            set { _OutputRefPropsLocID = value; }
         }
     }
 
@@ -8062,7 +7371,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object OutputRefProps of the protocol library.
     /// </summary>
-    public class COutputRefProps : CRoomRObj
+    public partial class COutputRefProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1319; } }
 
@@ -8070,8 +7379,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            ChildArray<COutputRefCpt>("MicRefOutputRefCpts");
         }
 
         public COutputRefProps(COutputRefProps other) : this()
@@ -8104,20 +7411,6 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
-        }
-
-        public COutputRefCpt[] MicRefOutputRefCpts
-        {
-            get { return GetArray<COutputRefCpt>("MicRefOutputRefCpts"); }
-            set { SetArray("MicRefOutputRefCpts", value); }
-        }
-
-        private CLocationID _OutputChannelLocationID = new CLocationID();
-
-        public CLocationID OutputChannelLocationID
-        {
-            get { return _OutputChannelLocationID; }
-            set { _OutputChannelLocationID = value; }
         }
     }
 
@@ -8828,7 +8121,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object SerialPort of the protocol library.
     /// </summary>
-    public class CSerialPort : CRoomRObj
+    public partial class CSerialPort : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1329; } }
 
@@ -11525,7 +10818,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object VoipBase of the protocol library.
     /// </summary>
-    public class CVoipBase : CRoomRObj
+    public partial class CVoipBase : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1359; } }
 
