@@ -658,6 +658,15 @@ namespace RmrProtocol_V10
         public bool TimedEventEquals(CTimedEvent other){
             return(this._TimedEvent.Equals(other));
         }
-        
+
+        // The file name the firmware update names, as the EPA converters write and read
+        // it; it does not travel in the packet.
+        private string _BinaryFilename = string.Empty;
+
+        public string BinaryFilename
+        {
+            get { return _BinaryFilename; }
+            set { _BinaryFilename = value; OnPropertyChanged("BinaryFilename"); }
+        }
     }
 }

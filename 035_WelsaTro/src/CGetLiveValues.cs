@@ -481,5 +481,15 @@ namespace RmrProtocol_V10
             return;
         }
         #endregion
+
+        // The file name the live value request names, as the EPA converters write and read
+        // it; it does not travel in the packet.
+        private string _BinaryFilename = string.Empty;
+
+        public string BinaryFilename
+        {
+            get { return _BinaryFilename; }
+            set { _BinaryFilename = value; OnPropertyChanged("BinaryFilename"); }
+        }
     }
 }

@@ -507,5 +507,15 @@ namespace RmrProtocol_V10
                 PropertyChanged(this, new PropertyChangedEventArgs(name));
             }
         }
+
+        // The box the system file request goes to, as the EPA converters write
+        // and read it; it does not travel in the packet.
+        private string _Name = string.Empty;
+
+        public string Name
+        {
+            get { return _Name; }
+            set { _Name = value; OnPropertyChanged("Name"); }
+        }
     }
 }

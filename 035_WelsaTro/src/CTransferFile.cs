@@ -571,5 +571,14 @@ namespace RmrProtocol_V10
 		private bool _SendNotification = true;
 	#endregion
 
+		// The file name the transfer names, as the EPA converters write and read
+		// it; it does not travel in the packet.
+		private string _BinaryFilename = string.Empty;
+
+		public string BinaryFilename
+		{
+			get { return _BinaryFilename; }
+			set { _BinaryFilename = value; OnPropertyChanged("BinaryFilename"); }
+		}
 	}
 }

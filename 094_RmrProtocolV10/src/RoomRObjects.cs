@@ -2358,6 +2358,9 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<byte>("Enable", 0x00018157, 0);
+            Property<decimal>("DelayTiming", 0x00018198, 0);
         }
 
         public CDelay(CDelay other) : this()
@@ -2390,6 +2393,28 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public byte Enable
+        {
+            get { return Get<byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x00018157; }
+        }
+
+        public decimal DelayTiming
+        {
+            get { return Get<decimal>("DelayTiming"); }
+            set { Set("DelayTiming", value); }
+        }
+
+        public static UInt32 DelayTiming_PropertyID
+        {
+            get { return 0x00018198; }
         }
     }
 
@@ -4277,6 +4302,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Child<CFilter>("Filter");
         }
 
         public CFeedbackNotch(CFeedbackNotch other) : this()
@@ -4309,6 +4336,12 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public CFilter Filter
+        {
+            get { return GetChild<CFilter>("Filter"); }
+            set { SetChild("Filter", value); }
         }
     }
 
@@ -8037,6 +8070,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<bool>("UseSMTP", 0x0001819B, false);
+            Property<String>("EmailGroup", 0x0001819C, "");
+            Property<String>("EmailRoute", 0x0001819D, "");
         }
 
         public CSMTP(CSMTP other) : this()
@@ -8070,6 +8107,39 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+
+        public bool UseSMTP
+        {
+            get { return Get<bool>("UseSMTP"); }
+            set { Set("UseSMTP", value); }
+        }
+
+        public static UInt32 UseSMTP_PropertyID
+        {
+            get { return 0x0001819B; }
+        }
+
+        public String EmailGroup
+        {
+            get { return Get<String>("EmailGroup"); }
+            set { Set("EmailGroup", value); }
+        }
+
+        public static UInt32 EmailGroup_PropertyID
+        {
+            get { return 0x0001819C; }
+        }
+
+        public String EmailRoute
+        {
+            get { return Get<String>("EmailRoute"); }
+            set { Set("EmailRoute", value); }
+        }
+
+        public static UInt32 EmailRoute_PropertyID
+        {
+            get { return 0x0001819D; }
+        }
     }
 
     /// <summary>
@@ -8083,6 +8153,11 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<String>("ManagerIP", 0x0001819E, "");
+            Property<ushort>("ManagerPort", 0x0001819F, 0);
+            Property<String>("PublicCommunity", 0x000181A0, "");
+            Property<String>("PrivateCommunity", 0x000181A1, "");
         }
 
         public CSNMPSettings(CSNMPSettings other) : this()
@@ -8115,6 +8190,50 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public String ManagerIP
+        {
+            get { return Get<String>("ManagerIP"); }
+            set { Set("ManagerIP", value); }
+        }
+
+        public static UInt32 ManagerIP_PropertyID
+        {
+            get { return 0x0001819E; }
+        }
+
+        public ushort ManagerPort
+        {
+            get { return Get<ushort>("ManagerPort"); }
+            set { Set("ManagerPort", value); }
+        }
+
+        public static UInt32 ManagerPort_PropertyID
+        {
+            get { return 0x0001819F; }
+        }
+
+        public String PublicCommunity
+        {
+            get { return Get<String>("PublicCommunity"); }
+            set { Set("PublicCommunity", value); }
+        }
+
+        public static UInt32 PublicCommunity_PropertyID
+        {
+            get { return 0x000181A0; }
+        }
+
+        public String PrivateCommunity
+        {
+            get { return Get<String>("PrivateCommunity"); }
+            set { Set("PrivateCommunity", value); }
+        }
+
+        public static UInt32 PrivateCommunity_PropertyID
+        {
+            get { return 0x000181A1; }
         }
     }
 
@@ -8343,6 +8462,11 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<byte>("Enable", 0x00018157, 0);
+            Property<decimal>("Frequency", 0x00018158, 0);
+            Property<decimal>("Amplitude", 0x00018199, 0);
+            Property<byte>("SignalGeneratorType", 0x0001819A, 0);
         }
 
         public CSignalGenerator(CSignalGenerator other) : this()
@@ -8375,6 +8499,50 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public byte Enable
+        {
+            get { return Get<byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x00018157; }
+        }
+
+        public decimal Frequency
+        {
+            get { return Get<decimal>("Frequency"); }
+            set { Set("Frequency", value); }
+        }
+
+        public static UInt32 Frequency_PropertyID
+        {
+            get { return 0x00018158; }
+        }
+
+        public decimal Amplitude
+        {
+            get { return Get<decimal>("Amplitude"); }
+            set { Set("Amplitude", value); }
+        }
+
+        public static UInt32 Amplitude_PropertyID
+        {
+            get { return 0x00018199; }
+        }
+
+        public byte SignalGeneratorType
+        {
+            get { return Get<byte>("SignalGeneratorType"); }
+            set { Set("SignalGeneratorType", value); }
+        }
+
+        public static UInt32 SignalGeneratorType_PropertyID
+        {
+            get { return 0x0001819A; }
         }
     }
 

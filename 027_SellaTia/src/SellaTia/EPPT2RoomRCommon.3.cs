@@ -270,7 +270,7 @@ namespace SellaTia
         /// <param name="bn"></param>
         /// <param name="pn"></param>
         /// <returns></returns>
-        internal CLocationID GetRoomrLocationIdFromEPA(CVTable vtable, CKernel kernel, bool isAGroup, object boxId, ushort ept, ushort epn, decimal bn, ushort pn = 0)
+        internal CLocationID GetRoomrLocationIdFromEPA(CVTable vtable, CKernel kernel, bool isAGroup, object boxId, ushort ept, ushort epn, decimal bn = 0, ushort pn = 0)
         {
             bool handled = false;
             CLocationID roomrLocationId = null;

@@ -22,6 +22,7 @@ namespace SellaTia
         public EPPT2RoomRCommon()
         {
             InitEndpointMapping();
+            InitEPTTextToEPTMapping();
             InitObjectToBlockNumberMapping();
             InitObjectToRoutableMapping();
             InitPropertyMapping();
@@ -49,8 +50,8 @@ namespace SellaTia
         /// <summary>The RoomR object kind of each routable type, and back.</summary>
         internal Dictionary<EDataType, Utahsystem.RoutableType> _ObjectToRoutableMapping = new Dictionary<EDataType, Utahsystem.RoutableType>();
 
-        /// <summary>The endpoint type named by each endpoint type text.</summary>
-        internal Dictionary<string, ushort> _EPTTextToEPTMapping = new Dictionary<string, ushort>();
+        /// <summary>The text of each endpoint type, as the allocation tables write it.</summary>
+        internal Dictionary<ushort, string> _EPTTextToEPTMapping = new Dictionary<ushort, string>();
 
         // The converted blocks of the kernel, by configuration name; live values come in under
         // "live".
@@ -580,14 +581,38 @@ namespace SellaTia
         }
 
         /// <summary>
+        /// Fills the endpoint type texts of the version-4 endpoint types (the numbers of
+        /// <see cref="ZalviVio.CTIMPDefine"/>).
+        /// </summary>
+        private void InitEPTTextToEPTMapping()
+        {
+            _EPTTextToEPTMapping.Clear();
+            string[] texts =
+            {
+                "1:MIC", "2:INPUT", "3:TELCO_RX", "4:TELCO_TX", "5:VOIP_RX", "6:VOIP_TX", "7:OUTPUT", "8:SPEAKER",
+                "9:PROC", "10:FADER", "13:BFM", "14:USB_RX", "15:USB_TX", "16:VIRTUAL_REF", "17:AEC_REF",
+                "18:PLINKIN", "19:PLINKOUT", "20:UA", "21:GPIO", "23:PLINK_REF", "24:SRMIC", "25:DANTE_RX",
+                "26:DANTE_TX", "27:SFBUA", "28:D20MIC", "29:USBE_RX", "30:USBE_TX", "31:GPIOE_IN", "32:GPIOE_OUT",
+                "33:EXP_D20MIC", "34:EXP_USB", "35:EXP_GPIO",
+            };
+            foreach (string text in texts)
+            {
+                string[] parts = text.Split(':');
+                _EPTTextToEPTMapping.Add(ushort.Parse(parts[0], CultureInfo.InvariantCulture), parts[1]);
+            }
+        }
+
+        /// <summary>
         /// The endpoint type an endpoint type text names, or the text's own number.
         /// </summary>
         internal ushort GetRoomRObjectEnumFromEPA(string ept)
         {
-            ushort result;
-            if (_EPTTextToEPTMapping.TryGetValue(ept, out result))
+            foreach (KeyValuePair<ushort, string> kvp in _EPTTextToEPTMapping)
             {
-                return result;
+                if (kvp.Value == ept)
+                {
+                    return kvp.Key;
+                }
             }
             return MyConvert.ToUInt16(ept);
         }

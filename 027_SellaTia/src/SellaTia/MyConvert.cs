@@ -84,6 +84,11 @@ namespace SellaTia
             return Convert.ToUInt32(Fractional(val), _Culture);
         }
 
+        public static UInt32 ToUInt32(string val, int fromBase)
+        {
+            return Convert.ToUInt32(val, fromBase);
+        }
+
         static object Fractional(object val)
         {
             string text = val as string;

@@ -137,7 +137,7 @@ namespace SellaTia
                 try
                 {
                     CTIMP013Microphone tempMicrophone = new CTIMP013Microphone();
-                    CopyRoomRToIXDEZO(microphone, ref tempMicrophone);
+                    CopyRoomRToEPA(microphone, ref tempMicrophone);
                     tempMicrophones.Add(tempMicrophone);
 
                     // Store Groups
@@ -183,7 +183,7 @@ namespace SellaTia
                 try
                 {
                     CTIMP013Output_Line tempOutput = new CTIMP013Output_Line();
-                    CopyRoomRToIXDEZO(outputGR, ref tempOutput);
+                    CopyRoomRToEPA(outputGR, ref tempOutput);
                     tempOutputs.Add(tempOutput);
 
                     // Store Groups
@@ -505,7 +505,7 @@ namespace SellaTia
                 try 
                 {
                     CTIMP013Output_Line tempOutput = new CTIMP013Output_Line();
-                    CopyRoomRToIXDEZO(output, ref tempOutput);
+                    CopyRoomRToEPA(output, ref tempOutput);
                     tempOutputs.Add(tempOutput);
 
                     // Store the glink
@@ -670,7 +670,7 @@ namespace SellaTia
                 try
                 {
                     CTIMP013Processing tempProcessing = new CTIMP013Processing();
-                    CopyRoomRToIXDEZO(procBlock, ref tempProcessing);
+                    CopyRoomRToEPA(procBlock, ref tempProcessing);
                     tempProcessings.Add(tempProcessing);
 
                     // Store the GLink
@@ -832,7 +832,7 @@ namespace SellaTia
                 try 
                 {
                     CTIMP017Speaker tempSpeaker = new CTIMP017Speaker();
-                    CopyRoomRToIXDEZO(speaker, ref tempSpeaker);
+                    CopyRoomRToEPA(speaker, ref tempSpeaker);
                     tempSpeakers.Add(tempSpeaker);
 
                     // Store the GLink
@@ -879,7 +879,7 @@ namespace SellaTia
 
             if (Kernel.TimpDevicePropObjs.Length > 0)
             {
-                CopyRoomRToIXDEZO(Kernel.StackSettingsObj, ref _StackInfo, Kernel.TimpDevicePropObjs[0].VirtualDID);
+                CopyRoomRToEPA(Kernel.StackSettingsObj, ref _StackInfo, Kernel.TimpDevicePropObjs[0].VirtualDID);
                 _StackInfo.StackDevDISCOVERY.DISCOVERY_VIRTUAL_ID = Kernel.TimpDevicePropObjs[0].VirtualDID;
                 return true;
             }

@@ -178,7 +178,7 @@ namespace SellaTia
                                 // A null result means the receive ID has no system numbering, and
                                 // that receive is left unchanged.
                                 Tuple<byte, UInt16, UInt16> epData = E2RCommon.GetEPDataFromSystemNumbering(
-                                                                     (decimal)EPPT2Common.Structures.EBlockCodes.TELCO_RX,
+                                                                     (decimal)EBlockCodes.TELCO_RX,
                                                                      rx.ID);
 
                                 if (epData != null)

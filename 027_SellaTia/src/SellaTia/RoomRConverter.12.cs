@@ -645,13 +645,13 @@ namespace SellaTia
             {
               WriteToFile(fileStream, E2RCommon.MyFormat("{0},{1}_{2}", new object[] {"MTCF", text, "MTCF"}), true);
             }
-            if (File.Exists(_DestinationDirectory + "\\" + text + _GpioFileNameSuffix))
+            if (File.Exists(Path.Combine(_DestinationDirectory, text + _GpioFileNameSuffix)))
             {
               WriteToFile(fileStream, E2RCommon.MyFormat("{0},{1}{2}", new object[] {_MacroFilePrefix, text, _GpioFileNameSuffix}), true);
             }
             // GGCF is tested with a fixed ".txt" extension, unlike the other references, which
             // take their suffix from fields.
-            if (File.Exists(_DestinationDirectory + "\\" + text + "_GGCF.txt"))
+            if (File.Exists(Path.Combine(_DestinationDirectory, text + "_GGCF.txt")))
             {
               WriteToFile(fileStream, E2RCommon.MyFormat("GGCF,{0}_GGCF{1}", new object[] {text, ".txt"}), true);
             }

@@ -800,7 +800,7 @@ namespace SellaTia
                 {
                     // Only rows whose mix file already exists in the destination directory are
                     // written, so mix files must be written before this table.
-                    if (File.Exists(_DestinationDirectory + "\\" + kvp.Value.MixName))
+                    if (File.Exists(Path.Combine(_DestinationDirectory, kvp.Value.MixName)))
                     {
                         // A row holds the room number, sub-room name, mix file name and divider
                         // states, and ends with its own line break.
@@ -851,7 +851,7 @@ namespace SellaTia
                         else if (property.ROOM.ROOM_RN == 1 && property.ROOM.ROOM_OPT == (uint)CROOMCmd.EROOM_OPT.DividerFileNameUpdateOpt)
                         {
                             // Skip entries where divider filename was not found
-                            if (File.Exists(_DestinationDirectory + "\\" + property.ROOM.ROOM_V2))
+                            if (File.Exists(Path.Combine(_DestinationDirectory, property.ROOM.ROOM_V2)))
                             {
                                 // Divider file name updates for room 1 are kept only when the file
                                 // named in V2 already exists in the destination directory.

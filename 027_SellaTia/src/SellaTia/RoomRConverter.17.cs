@@ -25,7 +25,7 @@ namespace SellaTia
         /// </summary>
         private FileStream CreateFile(string name, string suffix, string header, string tableStart, string tableHeader)
         {
-            string fileName = E2RCommon.MyFormat("{0}\\{1}{2}", _DestinationDirectory, name, suffix);
+            string fileName = Path.Combine(_DestinationDirectory, name + suffix);
             FileStream fs = null;
 
             try
@@ -328,25 +328,25 @@ namespace SellaTia
                     rCmd = new CCrossoverFilterCmd(packet);
                     break;
                 case Constants.EPayloadType.DanteGlobalPortCmd:
-                    rCmd = new CDanteGlobalPortCmd(packet);
+                    rCmd = new CDanteGlobalPortCmd(packet.Payload);
                     break;
                 case Constants.EPayloadType.DeleteFiles:
-                    rCmd = new CDeleteFiles(packet);
+                    rCmd = new CDeleteFiles(packet.Payload);
                     break;
                 case Constants.EPayloadType.Disconnect:
-                    rCmd = new CDisconnect(packet);
+                    rCmd = new CDisconnect(packet.Payload);
                     break;
                 case Constants.EPayloadType.Discovery:
-                    rCmd = new CDiscovery(packet);
+                    rCmd = new CDiscovery(packet.Payload);
                     break;
                 case Constants.EPayloadType.DividerStateChange:
-                    rCmd = new CDividerStateChange(packet);
+                    rCmd = new CDividerStateChange(packet.Payload);
                     break;
                 case Constants.EPayloadType.FeedbackControl:
                     rCmd = new CFeedbackControl(packet);
                     break;
                 case Constants.EPayloadType.FileContainer:
-                    rCmd = new CFileContainer(packet);
+                    rCmd = new CFileContainer(packet.Payload);
                     break;
                 case Constants.EPayloadType.FirmwareStatus:
                     rCmd = new CFirmwareUpgradeStatus(packet);
@@ -358,7 +358,7 @@ namespace SellaTia
                     rCmd = new CGatePresenceCmd(packet);
                     break;
                 case Constants.EPayloadType.GatingGroupMembership:
-                    rCmd = new CGatingGroupMembership(packet);
+                    rCmd = new CGatingGroupMembership(packet.Payload);
                     break;
                 case Constants.EPayloadType.GetLiveValues:
                     rCmd = new CGetLiveValues(packet);
@@ -376,28 +376,28 @@ namespace SellaTia
                     rCmd = new CGetValue(packet);
                     break;
                 case Constants.EPayloadType.GpioOutputPinUpdate:
-                    rCmd = new CGpioOutputPinUpdate(packet);
+                    rCmd = new CGpioOutputPinUpdate(packet.Payload);
                     break;
                 case Constants.EPayloadType.HeartBeat:
-                    rCmd = new CHeartBeat(packet);
+                    rCmd = new CHeartBeat(packet.Payload);
                     break;
                 case Constants.EPayloadType.HornFilterCmd:
-                    rCmd = new CHornFilterCmd(packet);
+                    rCmd = new CHornFilterCmd(packet.Payload);
                     break;
                 case Constants.EPayloadType.Identify:
-                    rCmd = new CIdentify(packet);
+                    rCmd = new CIdentify(packet.Payload);
                     break;
                 case Constants.EPayloadType.IPAddressChanged:
                     rCmd = new CIPAddressChanged(packet);
                     break;
                 case Constants.EPayloadType.MacroDelay:
-                    rCmd = new CMacroDelay(packet);
+                    rCmd = new CMacroDelay(packet.Payload);
                     break;
                 case Constants.EPayloadType.MacroDelaySec:
-                    rCmd = new CMacroDelaySec(packet);
+                    rCmd = new CMacroDelaySec(packet.Payload);
                     break;
                 case Constants.EPayloadType.MatrixCmd:
-                    rCmd = new CMatrixCmd(packet);
+                    rCmd = new CMatrixCmd(packet.Payload);
                     break;
                 case Constants.EPayloadType.Meter:
                     rCmd = new CMeterCmd(packet);
@@ -406,7 +406,7 @@ namespace SellaTia
                     rCmd = new CNotchFilterCmd(packet);
                     break;
                 case Constants.EPayloadType.PartitionPresetChange:
-                    rCmd = new CPartitionPresetChange(packet);
+                    rCmd = new CPartitionPresetChange(packet.Payload);
                     break;
                 case Constants.EPayloadType.PassFilterCmd:
                     rCmd = new CPassFilterCmd(packet);
@@ -418,13 +418,13 @@ namespace SellaTia
                     rCmd = new CRamp(packet);
                     break;
                 case Constants.EPayloadType.RFScanCmd:
-                    rCmd = new CRFScanCmd(packet);
+                    rCmd = new CRFScanCmd(packet.Payload);
                     break;
                 case Constants.EPayloadType.RunCommand:
                     rCmd = new CRunCommand(packet);
                     break;
                 case Constants.EPayloadType.SetRelativeValue:
-                    rCmd = new CSetRelativeValue(packet);
+                    rCmd = new CSetRelativeValue(packet.Payload);
                     break;
                 case Constants.EPayloadType.SetSystemFile:
                     rCmd = new CSetSystemFileCmd(packet);
@@ -436,25 +436,25 @@ namespace SellaTia
                     rCmd = new CShelvingFilterCmd(packet);
                     break;
                 case Constants.EPayloadType.SignalGeneratorCmd:
-                    rCmd = new CSignalGeneratorCmd(packet);
+                    rCmd = new CSignalGeneratorCmd(packet.Payload);
                     break;
                 case Constants.EPayloadType.StackChanged:
-                    rCmd = new CStackChanged(packet);
+                    rCmd = new CStackChanged(packet.Payload);
                     break;
                 case Constants.EPayloadType.StackDateTimeCmd:
-                    rCmd = new CStackDateTimeCmd(packet);
+                    rCmd = new CStackDateTimeCmd(packet.Payload);
                     break;
                 case Constants.EPayloadType.SystemChecks:
                     rCmd = new CSystemChecks(packet);
                     break;
                 case Constants.EPayloadType.SystemDefault:
-                    rCmd = new CSystemDefault(packet);
+                    rCmd = new CSystemDefault(packet.Payload);
                     break;
                 case Constants.EPayloadType.SystemReset:
-                    rCmd = new CSystemReset(packet);
+                    rCmd = new CSystemReset(packet.Payload);
                     break;
                 case Constants.EPayloadType.SystemShutdown:
-                    rCmd = new CSystemShutdown(packet);
+                    rCmd = new CSystemShutdown(packet.Payload);
                     break;
                 case Constants.EPayloadType.TransferFile:
                     rCmd = new CTransferFile(packet);
@@ -463,7 +463,7 @@ namespace SellaTia
                     rCmd = new CTransferVoipCerts(packet);
                     break;
                 case Constants.EPayloadType.VersionCmd:
-                    rCmd = new CVersionCmd(packet);
+                    rCmd = new CVersionCmd(packet.Payload);
                     break;
                 case Constants.EPayloadType.VTableCmd:
                     rCmd = new CVTableCmd(packet);

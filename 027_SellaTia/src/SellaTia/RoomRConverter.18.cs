@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
+using Constants = ZalviVio.Constants;
 
 #pragma warning disable 102
 namespace SellaTia

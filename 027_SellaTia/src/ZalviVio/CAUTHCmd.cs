@@ -38,6 +38,11 @@ namespace ZalviVio
         {
         }
 
+        public CAUTHCmd(CAUTHCmd other) : this()
+        {
+            AUTH = new CAUTH(other.AUTH);
+        }
+
         public CAUTH AUTH
         {
             get { return Data; }

@@ -50,6 +50,11 @@ namespace ZalviVio
         {
         }
 
+        public CBOXCmd(CBOXCmd other) : this()
+        {
+            BOX = new CBOX(other.BOX);
+        }
+
         public CBOX BOX
         {
             get { return Data; }

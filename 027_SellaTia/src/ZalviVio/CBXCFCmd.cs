@@ -38,6 +38,11 @@ namespace ZalviVio
         {
         }
 
+        public CBXCFCmd(CBXCFCmd other) : this()
+        {
+            BXCF = new CBXCF(other.BXCF);
+        }
+
         public CBXCF BXCF
         {
             get { return Data; }

@@ -32,6 +32,11 @@ namespace ZalviVio
         {
         }
 
+        public CCLRMATRIXCmd(CCLRMATRIXCmd other) : this()
+        {
+            CLRMATRIX = new CCLRMATRIX(other.CLRMATRIX);
+        }
+
         public CCLRMATRIX CLRMATRIX
         {
             get { return Data; }

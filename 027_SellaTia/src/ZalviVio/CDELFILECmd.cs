@@ -47,6 +47,11 @@ namespace ZalviVio
         {
         }
 
+        public CDELFILECmd(CDELFILECmd other) : this()
+        {
+            DELFILE = new CDELFILE(other.DELFILE);
+        }
+
         public CDELFILE DELFILE
         {
             get { return Data; }

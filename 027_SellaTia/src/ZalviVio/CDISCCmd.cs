@@ -47,6 +47,11 @@ namespace ZalviVio
         {
         }
 
+        public CDISCCmd(CDISCCmd other) : this()
+        {
+            DISC = new CDISC(other.DISC);
+        }
+
         public CDISC DISC
         {
             get { return Data; }

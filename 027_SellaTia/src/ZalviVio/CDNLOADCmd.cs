@@ -47,6 +47,11 @@ namespace ZalviVio
         {
         }
 
+        public CDNLOADCmd(CDNLOADCmd other) : this()
+        {
+            DNLOAD = new CDNLOAD(other.DNLOAD);
+        }
+
         public CDNLOAD DNLOAD
         {
             get { return Data; }

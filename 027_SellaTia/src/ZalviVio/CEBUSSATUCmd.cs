@@ -32,6 +32,11 @@ namespace ZalviVio
         {
         }
 
+        public CEBUSSATUCmd(CEBUSSATUCmd other) : this()
+        {
+            EBUSSATU = new CEBUSSATU(other.EBUSSATU);
+        }
+
         public CEBUSSATU EBUSSATU
         {
             get { return Data; }

@@ -38,6 +38,11 @@ namespace ZalviVio
         {
         }
 
+        public CEPCFCmd(CEPCFCmd other) : this()
+        {
+            EPCF = new CEPCF(other.EPCF);
+        }
+
         public CEPCF EPCF
         {
             get { return Data; }

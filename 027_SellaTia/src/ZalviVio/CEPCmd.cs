@@ -56,6 +56,11 @@ namespace ZalviVio
         {
         }
 
+        public CEPCmd(CEPCmd other) : this()
+        {
+            EP = new CEP(other.EP);
+        }
+
         public CEP EP
         {
             get { return Data; }

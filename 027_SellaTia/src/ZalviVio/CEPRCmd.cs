@@ -56,6 +56,11 @@ namespace ZalviVio
         {
         }
 
+        public CEPRCmd(CEPRCmd other) : this()
+        {
+            EPR = new CEPR(other.EPR);
+        }
+
         public CEPR EPR
         {
             get { return Data; }

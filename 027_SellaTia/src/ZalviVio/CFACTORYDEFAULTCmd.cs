@@ -38,6 +38,11 @@ namespace ZalviVio
         {
         }
 
+        public CFACTORYDEFAULTCmd(CFACTORYDEFAULTCmd other) : this()
+        {
+            FACTORYDEFAULT = new CFACTORYDEFAULT(other.FACTORYDEFAULT);
+        }
+
         public CFACTORYDEFAULT FACTORYDEFAULT
         {
             get { return Data; }

@@ -53,6 +53,11 @@ namespace ZalviVio
         {
         }
 
+        public CFBECmd(CFBECmd other) : this()
+        {
+            FBE = new CFBE(other.FBE);
+        }
+
         public CFBE FBE
         {
             get { return Data; }

@@ -89,6 +89,11 @@ namespace ZalviVio
         {
         }
 
+        public CFILTERCmd(CFILTERCmd other) : this()
+        {
+            FILTER = new CFILTER(other.FILTER);
+        }
+
         public CFILTER FILTER
         {
             get { return Data; }

@@ -44,6 +44,11 @@ namespace ZalviVio
         {
         }
 
+        public CGATECmd(CGATECmd other) : this()
+        {
+            GATE = new CGATE(other.GATE);
+        }
+
         public CGATE GATE
         {
             get { return Data; }

@@ -50,6 +50,11 @@ namespace ZalviVio
         {
         }
 
+        public CGATEREPORTCmd(CGATEREPORTCmd other) : this()
+        {
+            GATEREPORT = new CGATEREPORT(other.GATEREPORT);
+        }
+
         public CGATEREPORT GATEREPORT
         {
             get { return Data; }

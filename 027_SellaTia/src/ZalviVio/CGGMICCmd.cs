@@ -8,14 +8,13 @@ namespace ZalviVio
     public class CGGMIC : CEPAParameters
     {
         public CGGMIC() : base(0,
-            P(nameof(GGMIC_GGNL), 1, 4),
-            P(nameof(GGMIC_GGN), 2, 0),
-            P(nameof(GGMIC_BN), 3, 4),
-            P(nameof(GGMIC_PN), 4, 2),
-            P(nameof(GGMIC_PVL), 5, 4),
-            P(nameof(GGMIC_PV), 6, 0),
-            P(nameof(GGMIC_MSGL), 7, 4),
-            P(nameof(GGMIC_MSG), 8, 0))
+            P(nameof(GGMIC_GGN), 1, 4),
+            P(nameof(GGMIC_BN), 2, 4),
+            P(nameof(GGMIC_PN), 3, 2),
+            P(nameof(GGMIC_PVL), 4, 4),
+            P(nameof(GGMIC_PV), 5, 0),
+            P(nameof(GGMIC_MSGL), 6, 4),
+            P(nameof(GGMIC_MSG), 7, 0))
         {
         }
 
@@ -24,9 +23,7 @@ namespace ZalviVio
             SetValues(other);
         }
 
-        public decimal GGMIC_GGNL { get; set; }
-
-        public string GGMIC_GGN { get; set; }
+        public decimal GGMIC_GGN { get; set; }
 
         public decimal GGMIC_BN { get; set; }
 
@@ -48,6 +45,11 @@ namespace ZalviVio
     {
         public CGGMICCmd() : base(Constants.EPayloadType.GGMICCmd)
         {
+        }
+
+        public CGGMICCmd(CGGMICCmd other) : this()
+        {
+            GGMIC = new CGGMIC(other.GGMIC);
         }
 
         public CGGMIC GGMIC

@@ -44,6 +44,11 @@ namespace ZalviVio
         {
         }
 
+        public CGPCmd(CGPCmd other) : this()
+        {
+            GP = new CGP(other.GP);
+        }
+
         public CGP GP
         {
             get { return Data; }

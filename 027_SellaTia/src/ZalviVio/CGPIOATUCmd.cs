@@ -32,6 +32,11 @@ namespace ZalviVio
         {
         }
 
+        public CGPIOATUCmd(CGPIOATUCmd other) : this()
+        {
+            GPIOATU = new CGPIOATU(other.GPIOATU);
+        }
+
         public CGPIOATU GPIOATU
         {
             get { return Data; }

@@ -32,6 +32,11 @@ namespace ZalviVio
         {
         }
 
+        public CHEARTBEATCmd(CHEARTBEATCmd other) : this()
+        {
+            HEARTBEAT = new CHEARTBEAT(other.HEARTBEAT);
+        }
+
         public CHEARTBEAT HEARTBEAT
         {
             get { return Data; }

@@ -50,6 +50,11 @@ namespace ZalviVio
         {
         }
 
+        public CLEVELCmd(CLEVELCmd other) : this()
+        {
+            LEVEL = new CLEVEL(other.LEVEL);
+        }
+
         public CLEVEL LEVEL
         {
             get { return Data; }

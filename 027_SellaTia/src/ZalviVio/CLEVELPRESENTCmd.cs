@@ -50,6 +50,11 @@ namespace ZalviVio
         {
         }
 
+        public CLEVELPRESENTCmd(CLEVELPRESENTCmd other) : this()
+        {
+            LEVELPRESENT = new CLEVELPRESENT(other.LEVELPRESENT);
+        }
+
         public CLEVELPRESENT LEVELPRESENT
         {
             get { return Data; }

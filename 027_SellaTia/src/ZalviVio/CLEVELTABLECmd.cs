@@ -47,6 +47,11 @@ namespace ZalviVio
         {
         }
 
+        public CLEVELTABLECmd(CLEVELTABLECmd other) : this()
+        {
+            LEVELTABLE = new CLEVELTABLE(other.LEVELTABLE);
+        }
+
         public CLEVELTABLE LEVELTABLE
         {
             get { return Data; }

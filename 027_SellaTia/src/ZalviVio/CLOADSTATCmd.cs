@@ -47,6 +47,11 @@ namespace ZalviVio
         {
         }
 
+        public CLOADSTATCmd(CLOADSTATCmd other) : this()
+        {
+            LOADSTAT = new CLOADSTAT(other.LOADSTAT);
+        }
+
         public CLOADSTAT LOADSTAT
         {
             get { return Data; }

@@ -38,6 +38,11 @@ namespace ZalviVio
         {
         }
 
+        public CMCCFCmd(CMCCFCmd other) : this()
+        {
+            MCCF = new CMCCF(other.MCCF);
+        }
+
         public CMCCF MCCF
         {
             get { return Data; }

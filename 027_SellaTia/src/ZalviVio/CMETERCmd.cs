@@ -50,6 +50,11 @@ namespace ZalviVio
         {
         }
 
+        public CMETERCmd(CMETERCmd other) : this()
+        {
+            METER = new CMETER(other.METER);
+        }
+
         public CMETER METER
         {
             get { return Data; }

@@ -44,6 +44,11 @@ namespace ZalviVio
         {
         }
 
+        public CMETERPRESENTCmd(CMETERPRESENTCmd other) : this()
+        {
+            METERPRESENT = new CMETERPRESENT(other.METERPRESENT);
+        }
+
         public CMETERPRESENT METERPRESENT
         {
             get { return Data; }

@@ -47,6 +47,11 @@ namespace ZalviVio
         {
         }
 
+        public CMETERTABLECmd(CMETERTABLECmd other) : this()
+        {
+            METERTABLE = new CMETERTABLE(other.METERTABLE);
+        }
+
         public CMETERTABLE METERTABLE
         {
             get { return Data; }

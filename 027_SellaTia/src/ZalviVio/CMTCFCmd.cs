@@ -38,6 +38,11 @@ namespace ZalviVio
         {
         }
 
+        public CMTCFCmd(CMTCFCmd other) : this()
+        {
+            MTCF = new CMTCF(other.MTCF);
+        }
+
         public CMTCF MTCF
         {
             get { return Data; }

@@ -74,6 +74,11 @@ namespace ZalviVio
         {
         }
 
+        public CMTXCmd(CMTXCmd other) : this()
+        {
+            MTX = new CMTX(other.MTX);
+        }
+
         public CMTX MTX
         {
             get { return Data; }

@@ -44,6 +44,11 @@ namespace ZalviVio
         {
         }
 
+        public CPLNCmd(CPLNCmd other) : this()
+        {
+            PLN = new CPLN(other.PLN);
+        }
+
         public CPLN PLN
         {
             get { return Data; }

@@ -53,6 +53,11 @@ namespace ZalviVio
         {
         }
 
+        public CRAMPCmd(CRAMPCmd other) : this()
+        {
+            RAMP = new CRAMP(other.RAMP);
+        }
+
         public CRAMP RAMP
         {
             get { return Data; }

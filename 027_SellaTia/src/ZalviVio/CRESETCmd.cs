@@ -38,6 +38,11 @@ namespace ZalviVio
         {
         }
 
+        public CRESETCmd(CRESETCmd other) : this()
+        {
+            RESET = new CRESET(other.RESET);
+        }
+
         public CRESET RESET
         {
             get { return Data; }

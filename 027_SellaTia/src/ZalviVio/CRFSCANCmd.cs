@@ -41,6 +41,11 @@ namespace ZalviVio
         {
         }
 
+        public CRFSCANCmd(CRFSCANCmd other) : this()
+        {
+            RFSCAN = new CRFSCAN(other.RFSCAN);
+        }
+
         public CRFSCAN RFSCAN
         {
             get { return Data; }

@@ -47,6 +47,11 @@ namespace ZalviVio
         {
         }
 
+        public CRFSCANLEVELCmd(CRFSCANLEVELCmd other) : this()
+        {
+            RFSCANLEVEL = new CRFSCANLEVEL(other.RFSCANLEVEL);
+        }
+
         public CRFSCANLEVEL RFSCANLEVEL
         {
             get { return Data; }

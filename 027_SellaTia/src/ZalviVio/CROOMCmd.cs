@@ -62,6 +62,11 @@ namespace ZalviVio
         {
         }
 
+        public CROOMCmd(CROOMCmd other) : this()
+        {
+            ROOM = new CROOM(other.ROOM);
+        }
+
         public CROOM ROOM
         {
             get { return Data; }

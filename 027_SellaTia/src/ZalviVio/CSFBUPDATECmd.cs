@@ -38,6 +38,11 @@ namespace ZalviVio
         {
         }
 
+        public CSFBUPDATECmd(CSFBUPDATECmd other) : this()
+        {
+            SFBUPDATE = new CSFBUPDATE(other.SFBUPDATE);
+        }
+
         public CSFBUPDATE SFBUPDATE
         {
             get { return Data; }

@@ -38,6 +38,11 @@ namespace ZalviVio
         {
         }
 
+        public CSHUTDOWNCmd(CSHUTDOWNCmd other) : this()
+        {
+            SHUTDOWN = new CSHUTDOWN(other.SHUTDOWN);
+        }
+
         public CSHUTDOWN SHUTDOWN
         {
             get { return Data; }

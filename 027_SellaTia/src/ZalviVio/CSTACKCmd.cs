@@ -44,6 +44,11 @@ namespace ZalviVio
         {
         }
 
+        public CSTACKCmd(CSTACKCmd other) : this()
+        {
+            STACK = new CSTACK(other.STACK);
+        }
+
         public CSTACK STACK
         {
             get { return Data; }

@@ -10,8 +10,8 @@ namespace ZalviVio
         public CSYSTEMCHECK() : base(0,
             P(nameof(SYSTEMCHECK_EPT), 1, 2),
             P(nameof(SYSTEMCHECK_EPN), 2, 4),
-            P(nameof(SYSTEMCHECK_PVL), 3, 4),
-            P(nameof(SYSTEMCHECK_PV), 4, 0),
+            P(nameof(SYSTEMCHECK_MLL), 3, 4),
+            P(nameof(SYSTEMCHECK_ML), 4, 0),
             P(nameof(SYSTEMCHECK_MSGL), 5, 4),
             P(nameof(SYSTEMCHECK_MSG), 6, 0))
         {
@@ -26,9 +26,9 @@ namespace ZalviVio
 
         public decimal SYSTEMCHECK_EPN { get; set; }
 
-        public decimal SYSTEMCHECK_PVL { get; set; }
+        public decimal SYSTEMCHECK_MLL { get; set; }
 
-        public string SYSTEMCHECK_PV { get; set; }
+        public string SYSTEMCHECK_ML { get; set; }
 
         public decimal SYSTEMCHECK_MSGL { get; set; }
 
@@ -42,6 +42,11 @@ namespace ZalviVio
     {
         public CSYSTEMCHECKCmd() : base(Constants.EPayloadType.SYSTEMCHECKCmd)
         {
+        }
+
+        public CSYSTEMCHECKCmd(CSYSTEMCHECKCmd other) : this()
+        {
+            SYSTEMCHECK = new CSYSTEMCHECK(other.SYSTEMCHECK);
         }
 
         public CSYSTEMCHECK SYSTEMCHECK

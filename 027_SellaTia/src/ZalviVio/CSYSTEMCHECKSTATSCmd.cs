@@ -44,6 +44,11 @@ namespace ZalviVio
         {
         }
 
+        public CSYSTEMCHECKSTATSCmd(CSYSTEMCHECKSTATSCmd other) : this()
+        {
+            SYSTEMCHECKSTATS = new CSYSTEMCHECKSTATS(other.SYSTEMCHECKSTATS);
+        }
+
         public CSYSTEMCHECKSTATS SYSTEMCHECKSTATS
         {
             get { return Data; }

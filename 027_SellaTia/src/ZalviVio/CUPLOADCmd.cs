@@ -47,6 +47,11 @@ namespace ZalviVio
         {
         }
 
+        public CUPLOADCmd(CUPLOADCmd other) : this()
+        {
+            UPLOAD = new CUPLOAD(other.UPLOAD);
+        }
+
         public CUPLOAD UPLOAD
         {
             get { return Data; }

@@ -50,6 +50,11 @@ namespace ZalviVio
         {
         }
 
+        public CVERSIONCmd(CVERSIONCmd other) : this()
+        {
+            VERSION = new CVERSION(other.VERSION);
+        }
+
         public CVERSION VERSION
         {
             get { return Data; }

@@ -38,6 +38,11 @@ namespace ZalviVio
         {
         }
 
+        public CVOIPUPDATECmd(CVOIPUPDATECmd other) : this()
+        {
+            VOIPUPDATE = new CVOIPUPDATE(other.VOIPUPDATE);
+        }
+
         public CVOIPUPDATE VOIPUPDATE
         {
             get { return Data; }

@@ -35,6 +35,11 @@ namespace ZalviVio
         {
         }
 
+        public CWAITCmd(CWAITCmd other) : this()
+        {
+            WAIT = new CWAIT(other.WAIT);
+        }
+
         public CWAIT WAIT
         {
             get { return Data; }

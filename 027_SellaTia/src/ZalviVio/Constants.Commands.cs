@@ -110,6 +110,59 @@ namespace ZalviVio
         {
             VirtualReference = (int)CTIMPDefine.eVirtUMics
         }
+
+        /// <summary>
+        /// The endpoint types of the input channels that a crosspoint's input names.
+        /// </summary>
+        public enum LocationID
+        {
+            Microphones = (int)CTIMPDefine.eMicrophone,
+            Input = 2,
+            Telco = (int)CTIMPDefine.eCTelco_Rx,
+            SIP = (int)CTIMPDefine.eCVoIP_Rx,
+            ProcBlocks = (int)CTIMPDefine.eDProcessing,
+            Faders = (int)CTIMPDefine.eDFader,
+            BeamForming = (int)CTIMPDefine.eIURObjBeamforming_Mic,
+            UsbReceive = (int)CTIMPDefine.eUSBRx,
+            SRModel = (int)CTIMPDefine.eCTelco_SR_Mic,
+            DanteRx = (int)CTIMPDefine.eCDante_Rx,
+            DialogMicrophones = (int)CTIMPDefine.eCDialog_Mic
+        }
+    }
+
+    /// <summary>
+    /// The values of a microphone's level mode parameter.
+    /// </summary>
+    public static class eEpa_Mic_Level_Mode
+    {
+        public const byte Mode_Mic = 0;
+        public const byte Mode_Line = 1;
+    }
+
+    /// <summary>
+    /// The gating group parameter of a microphone that belongs to no gating group.
+    /// </summary>
+    public static class eEpa_Gate_Groups
+    {
+        public const byte Group_None = 0;
+    }
+
+    /// <summary>
+    /// The values of a microphone's "gating none" flag: off leaves it gated.
+    /// </summary>
+    public static class eEpa_Gate_None
+    {
+        public const byte None_Off = 0;
+        public const byte None_On = 1;
+    }
+
+    /// <summary>
+    /// The values of a microphone's PA adapt flag.
+    /// </summary>
+    public static class eEpa_Gate_PA_Adapt
+    {
+        public const byte PA_Adapt_Off = 0;
+        public const byte PA_Adapt_On = 1;
     }
 
     /// <summary>
