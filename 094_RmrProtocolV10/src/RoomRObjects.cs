@@ -3392,8 +3392,6 @@ namespace RmrProtocol_V10
             Property<bool>("DividerOpenOnHigh", 0x00018140, false);
             Property<uint>("GPIOPinID", 0x00018141, 0);
             Property<decimal>("Left", 0x00018142, 0);
-            ChildArray<CIDList>("SubroomsToLeft");
-            ChildArray<CIDList>("SubroomsToRight");
         }
 
         public CDivider(CDivider other) : this()
@@ -3461,16 +3459,22 @@ namespace RmrProtocol_V10
             get { return 0x00018142; }
         }
 
-        public CIDList[] SubroomsToLeft
+        private uint[] _SubroomsToLeft = new uint[0];
+
+        /// <summary>The IDs of the subrooms on this side of the divider, ending at the first 0.</summary>
+        public uint[] SubroomsToLeft
         {
-            get { return GetArray<CIDList>("SubroomsToLeft"); }
-            set { SetArray("SubroomsToLeft", value); }
+            get { return _SubroomsToLeft; }
+            set { _SubroomsToLeft = value; }
         }
 
-        public CIDList[] SubroomsToRight
+        private uint[] _SubroomsToRight = new uint[0];
+
+        /// <summary>The IDs of the subrooms on this side of the divider, ending at the first 0.</summary>
+        public uint[] SubroomsToRight
         {
-            get { return GetArray<CIDList>("SubroomsToRight"); }
-            set { SetArray("SubroomsToRight", value); }
+            get { return _SubroomsToRight; }
+            set { _SubroomsToRight = value; }
         }
     }
 
@@ -3649,6 +3653,8 @@ namespace RmrProtocol_V10
             Property<String>("Gateway", 0x0001102C, "");
             Property<String>("DNSAddress1", 0x0001102D, "");
             Property<String>("DNSAddress2", 0x0001102E, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<String>("DomainName", 0x000181AC, "");
         }
 
         public CEthernetValues(CEthernetValues other) : this()
@@ -3747,6 +3753,17 @@ namespace RmrProtocol_V10
         public static UInt32 DNSAddress2_PropertyID
         {
             get { return 0x0001102E; }
+        }
+
+        public String DomainName
+        {
+            get { return Get<String>("DomainName"); }
+            set { Set("DomainName", value); }
+        }
+
+        public static UInt32 DomainName_PropertyID
+        {
+            get { return 0x000181AC; }
         }
     }
 
@@ -6199,7 +6216,7 @@ namespace RmrProtocol_V10
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
             // 027_SellaTia (firmware 4) converter
-            Property<uint>("Delay", 0x0001815D, 0);
+            Property<ushort>("Delay", 0x0001815D, 0);
         }
 
         public CMacroDelaySec(CMacroDelaySec other) : this()
@@ -6261,9 +6278,9 @@ namespace RmrProtocol_V10
             get { return Constants.EPayloadType.MacroDelaySec; }
         }
 
-        public uint Delay
+        public ushort Delay
         {
-            get { return Get<uint>("Delay"); }
+            get { return Get<ushort>("Delay"); }
             set { Set("Delay", value); }
         }
 
@@ -7688,7 +7705,7 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             // 027_SellaTia (firmware 4) converter
             Property<uint>("CardID", 0x0001816C, 0);
-            Property<ushort>("DeviceConnectorIndex", 0x0001816D, 0);
+            Property<uint>("DeviceConnectorIndex", 0x0001816D, 0);
             Property<ushort>("DeviceType", 0x0001816E, 0);
             Property<uint>("IDofDevice", 0x00018149, 0);
             Property<ushort>("PhysicalComponentType", 0x0001816F, 0);
@@ -7738,9 +7755,9 @@ namespace RmrProtocol_V10
             get { return 0x0001816C; }
         }
 
-        public ushort DeviceConnectorIndex
+        public uint DeviceConnectorIndex
         {
-            get { return Get<ushort>("DeviceConnectorIndex"); }
+            get { return Get<uint>("DeviceConnectorIndex"); }
             set { Set("DeviceConnectorIndex", value); }
         }
 
@@ -8251,6 +8268,10 @@ namespace RmrProtocol_V10
             Property<byte>("BaudRate", 0x0001102F, 0);
             Property<byte>("Echo", 0x00011030, 0);
             Property<byte>("FlowControl", 0x00011031, 0);
+            // 027_SellaTia (firmware 4) converter
+            Property<byte>("DataBits", 0x000181A9, 0);
+            Property<byte>("StopBits", 0x000181AA, 0);
+            Property<byte>("Parity", 0x000181AB, 0);
         }
 
         public CSerialPort(CSerialPort other) : this()
@@ -8316,6 +8337,39 @@ namespace RmrProtocol_V10
         public static UInt32 FlowControl_PropertyID
         {
             get { return 0x00011031; }
+        }
+
+        public byte DataBits
+        {
+            get { return Get<byte>("DataBits"); }
+            set { Set("DataBits", value); }
+        }
+
+        public static UInt32 DataBits_PropertyID
+        {
+            get { return 0x000181A9; }
+        }
+
+        public byte StopBits
+        {
+            get { return Get<byte>("StopBits"); }
+            set { Set("StopBits", value); }
+        }
+
+        public static UInt32 StopBits_PropertyID
+        {
+            get { return 0x000181AA; }
+        }
+
+        public byte Parity
+        {
+            get { return Get<byte>("Parity"); }
+            set { Set("Parity", value); }
+        }
+
+        public static UInt32 Parity_PropertyID
+        {
+            get { return 0x000181AB; }
         }
     }
 
@@ -10502,6 +10556,11 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<decimal>("Gain", 0x00018101, 0);
+            Property<decimal>("GainMax", 0x00018102, 0);
+            Property<decimal>("GainMin", 0x00018103, 0);
+            Property<byte>("Mute", 0x00018104, 0);
         }
 
         public CUsbReceive(CUsbReceive other) : this()
@@ -10534,6 +10593,50 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x00018101; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x00018102; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x00018103; }
+        }
+
+        public byte Mute
+        {
+            get { return Get<byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x00018104; }
         }
     }
 
@@ -10594,6 +10697,11 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<decimal>("Gain", 0x00018101, 0);
+            Property<decimal>("GainMax", 0x00018102, 0);
+            Property<decimal>("GainMin", 0x00018103, 0);
+            Property<byte>("Mute", 0x00018104, 0);
         }
 
         public CUsbTransmit(CUsbTransmit other) : this()
@@ -10626,6 +10734,50 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x00018101; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x00018102; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x00018103; }
+        }
+
+        public byte Mute
+        {
+            get { return Get<byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x00018104; }
         }
     }
 
@@ -11542,6 +11694,14 @@ namespace RmrProtocol_V10
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
             Property<bool>("UAEnable", 0x00011033, false);
+            // 027_SellaTia (firmware 4) converter
+            Property<String>("PrimaryPassword", 0x000181A2, "");
+            Property<String>("SecondaryPassword", 0x000181A3, "");
+            Property<String>("SecondaryUserName", 0x000181A4, "");
+            Property<String>("PrimaryUserName", 0x000181A5, "");
+            Property<String>("DisplayName", 0x000181A6, "");
+            Property<byte>("ActiveRingtone", 0x000181A7, 0);
+            Property<bool>("AutoAnswerEnable", 0x000181A8, false);
         }
 
         public CVoipPhone(CVoipPhone other) : this()
@@ -11586,6 +11746,83 @@ namespace RmrProtocol_V10
         {
             get { return 0x00011033; }
         }
+
+        public String PrimaryPassword
+        {
+            get { return Get<String>("PrimaryPassword"); }
+            set { Set("PrimaryPassword", value); }
+        }
+
+        public static UInt32 PrimaryPassword_PropertyID
+        {
+            get { return 0x000181A2; }
+        }
+
+        public String SecondaryPassword
+        {
+            get { return Get<String>("SecondaryPassword"); }
+            set { Set("SecondaryPassword", value); }
+        }
+
+        public static UInt32 SecondaryPassword_PropertyID
+        {
+            get { return 0x000181A3; }
+        }
+
+        public String SecondaryUserName
+        {
+            get { return Get<String>("SecondaryUserName"); }
+            set { Set("SecondaryUserName", value); }
+        }
+
+        public static UInt32 SecondaryUserName_PropertyID
+        {
+            get { return 0x000181A4; }
+        }
+
+        public String PrimaryUserName
+        {
+            get { return Get<String>("PrimaryUserName"); }
+            set { Set("PrimaryUserName", value); }
+        }
+
+        public static UInt32 PrimaryUserName_PropertyID
+        {
+            get { return 0x000181A5; }
+        }
+
+        public String DisplayName
+        {
+            get { return Get<String>("DisplayName"); }
+            set { Set("DisplayName", value); }
+        }
+
+        public static UInt32 DisplayName_PropertyID
+        {
+            get { return 0x000181A6; }
+        }
+
+        public byte ActiveRingtone
+        {
+            get { return Get<byte>("ActiveRingtone"); }
+            set { Set("ActiveRingtone", value); }
+        }
+
+        public static UInt32 ActiveRingtone_PropertyID
+        {
+            get { return 0x000181A7; }
+        }
+
+        public bool AutoAnswerEnable
+        {
+            get { return Get<bool>("AutoAnswerEnable"); }
+            set { Set("AutoAnswerEnable", value); }
+        }
+
+        public static UInt32 AutoAnswerEnable_PropertyID
+        {
+            get { return 0x000181A8; }
+        }
     }
 
     /// <summary>
@@ -11599,6 +11836,11 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<decimal>("Gain", 0x00018101, 0);
+            Property<decimal>("GainMax", 0x00018102, 0);
+            Property<decimal>("GainMin", 0x00018103, 0);
+            Property<byte>("Mute", 0x00018104, 0);
         }
 
         public CVoipReceive(CVoipReceive other) : this()
@@ -11632,6 +11874,50 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x00018101; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x00018102; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x00018103; }
+        }
+
+        public byte Mute
+        {
+            get { return Get<byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x00018104; }
+        }
     }
 
     /// <summary>
@@ -11645,6 +11931,11 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<decimal>("Gain", 0x00018101, 0);
+            Property<decimal>("GainMax", 0x00018102, 0);
+            Property<decimal>("GainMin", 0x00018103, 0);
+            Property<byte>("Mute", 0x00018104, 0);
         }
 
         public CVoipTransmit(CVoipTransmit other) : this()
@@ -11677,6 +11968,50 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x00018101; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x00018102; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x00018103; }
+        }
+
+        public byte Mute
+        {
+            get { return Get<byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x00018104; }
         }
     }
 

@@ -1746,6 +1746,23 @@ namespace SellaTia
             eobj.STACK.STACK_MSGL = eobj.STACK.STACK_MSG.Length;
         }
 
+        /// <summary>
+        /// A set value of the stack's settings: the last location node is the object, its own
+        /// parent and its instance, as for a get value.
+        /// </summary>
+        internal void CopyRoomRCmdToEPACmd(CSetValue robj, ref CSTACKCmd eobj)
+        {
+            var lastNode = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 1];
+            var bnInfo = GetEPAParameterNumberFromRoomr(lastNode.Type, robj.PropertyID, lastNode.Type, lastNode.ObjectID);
+
+            eobj.STACK.STACK_BN = bnInfo.Item2;
+            eobj.STACK.STACK_PN = bnInfo.Item3;
+            eobj.STACK.STACK_PV = GetValueFromValueArray(robj.ValueArray, robj.PropertyTypeID);
+            eobj.STACK.STACK_PVL = eobj.STACK.STACK_PV.Length;
+            eobj.STACK.STACK_MSG = robj.Message;
+            eobj.STACK.STACK_MSGL = eobj.STACK.STACK_MSG.Length;
+        }
+
         internal void CopyRoomRCmdToEPACmd(RmrProtocol_V10.CSetValue robj, ref ZalviVio.CWAITCmd eobj)
         {
             // ValueArray must hold a 4-byte float at offset 0. The delay is that float as a
@@ -1755,7 +1772,7 @@ namespace SellaTia
             eobj.WAIT.WAIT_MSGL = eobj.WAIT.WAIT_MSG.Length;
         }
 
-        internal void CopyRoomRCmdToEPACmd(RmrProtocol_V10.CSetValue robj, ref ZalviVio.CEPCmd eobj, CKernel kernel, bool fromMacro)
+        internal void CopyRoomRCmdToEPACmd(RmrProtocol_V10.CSetValue robj, ref ZalviVio.CEPCmd eobj, CKernel kernel, bool fromMacro = false)
         {
             CIDNode cidNodeObj = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 1];
             CIDNode epObj = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 1];

@@ -385,7 +385,7 @@ namespace SellaTia
         /// The object and sub-object kinds block bn of an endpoint of type ept binds to; kind 0 for
         /// both when the table has no entry.
         /// </summary>
-        internal Tuple<EDataType, EDataType> GetObjectFromEPA(decimal ept, decimal bn, ushort pn)
+        internal Tuple<EDataType, EDataType> GetObjectFromEPA(decimal ept, decimal bn, ushort pn = 0)
         {
             var key = new Tuple<ushort, ushort>(MyConvert.ToUInt16(ept), MyConvert.ToUInt16(bn));
             Tuple<EDataType, EDataType> result;
@@ -667,5 +667,122 @@ namespace SellaTia
         }
 
         #endregion
+
+        /// <summary>
+        /// The model ID of the device with firmware DID did; 0 when there is none.
+        /// </summary>
+        internal uint GetModelIDFromFwDid(uint did, CKernel kernel)
+        {
+            foreach (var dev in kernel.TimpDevicePropObjs)
+            {
+                if (dev.DID == did)
+                {
+                    return dev.ID;
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// The gated microphones of a subroom's configuration, each with its endpoint type and
+        /// system endpoint number: microphones (1), standard microphones (24), beamforming
+        /// microphones (13) and dialog microphones (28), in that order.
+        /// </summary>
+        private IEnumerable<Tuple<IRChannel, ushort, ushort>> GetGatedMicrophones(string subroomName, string configName, CKernel kernel)
+        {
+            foreach (CPhysicalRoom room in kernel.PhysicalRooms)
+            {
+                foreach (CSubroom subroom in room.Subrooms)
+                {
+                    if (subroom.Name != subroomName)
+                    {
+                        continue;
+                    }
+                    foreach (CAudioConfiguration config in subroom.AudioConfigurations)
+                    {
+                        if (config.Name != configName)
+                        {
+                            continue;
+                        }
+                        var kinds = new[]
+                        {
+                            Tuple.Create((IEnumerable<IRChannel>)config.Microphones, CTIMPDefine.eMicrophone),
+                            Tuple.Create((IEnumerable<IRChannel>)config.StandardMicrophone, CTIMPDefine.eCTelco_SR_Mic),
+                            Tuple.Create((IEnumerable<IRChannel>)config.BeamFormingMicrophones, CTIMPDefine.eIURObjBeamforming_Mic),
+                            Tuple.Create((IEnumerable<IRChannel>)config.DialogMicrophones, CTIMPDefine.eCDialog_Mic),
+                        };
+                        foreach (var kind in kinds)
+                        {
+                            foreach (IRChannel mic in kind.Item1)
+                            {
+                                CLocationID loc = mic.LocationID;
+                                ushort sepn = MyConvert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(loc.IDNode[0].ObjectID, kernel), loc.IDNode[1].ObjectID + 1));
+                                yield return Tuple.Create(mic, (ushort)kind.Item2, sepn);
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The (endpoint type, system endpoint number) of each gated microphone of the
+        /// configuration that a crosspoint of the list takes as its input.
+        /// </summary>
+        internal List<Tuple<ushort, ushort>> GetSepnsFromList(string subroomName, string configName, COutputRefCpt[] micIDs, CKernel kernel)
+        {
+            return GetGatedMicrophones(subroomName, configName, kernel)
+                .Where(mic => micIDs.Any(cpt => cpt.InputChannelID == mic.Item1.ModelID))
+                .Select(mic => Tuple.Create(mic.Item2, mic.Item3)).ToList();
+        }
+
+        /// <summary>
+        /// The (endpoint type, system endpoint number) of each gated microphone of the
+        /// configuration whose model ID the list holds.
+        /// </summary>
+        internal List<Tuple<ushort, decimal>> GetSepnsFromList(string subroomName, string configName, CIDList[] micIDs, CKernel kernel)
+        {
+            return GetGatedMicrophones(subroomName, configName, kernel)
+                .Where(mic => micIDs.Any(id => id.ID == mic.Item1.ModelID))
+                .Select(mic => Tuple.Create(mic.Item2, (decimal)mic.Item3)).ToList();
+        }
+
+        /// <summary>
+        /// The gating group's "last microphone" value: "1" when it is disabled (uint.MaxValue),
+        /// "0" when it is free (uint.MaxValue - 1), else the channel name of the microphone with
+        /// that model ID in any configuration; empty when there is none.
+        /// </summary>
+        internal string GetLastMicProperty(CKernel kernel, string subroomName, string configName, uint lastMic)
+        {
+            if (lastMic == uint.MaxValue)
+            {
+                return "1";
+            }
+            if (lastMic == uint.MaxValue - 1)
+            {
+                return "0";
+            }
+            var mic = GetGatedMicrophones(subroomName, configName, kernel).FirstOrDefault(m => m.Item1.ModelID == lastMic);
+            return mic == null ? string.Empty : mic.Item1.ChannelName;
+        }
+
+        /// <summary>
+        /// Resolves a filter command's group name against the channels of the subrooms and, on a
+        /// match, addresses the filter by the channel's endpoint type and number as well.
+        /// </summary>
+        private bool LookThroughSubrooms(CSubroom[] subrooms, ref CFILTERCmd eobj, CKernel kernel)
+        {
+            ushort ept = 0;
+            decimal epn = 0;
+            bool gotLocId = false;
+            CLocationID locId = null;
+            if (!LookThroughSubrooms(subrooms, eobj.FILTER.FILTER_GN, ref ept, ref epn, kernel, ref gotLocId, ref locId))
+            {
+                return false;
+            }
+            eobj.FILTER.FILTER_EPT = ept;
+            eobj.FILTER.FILTER_EPN = epn;
+            return true;
+        }
     }
 }

@@ -35,20 +35,20 @@ namespace ZalviVio
     {
         public CStackDevSYSTEM() : base(1,
             P(nameof(SYSTEM_SFTYMUTE), 1, 8),
-            P(nameof(SYSTEM_MASTER), 2, 8),
-            P(nameof(SYSTEM_HW_RESYNC), 3, 8),
-            P(nameof(SYSTEM_SW_RESYNC), 4, 8),
+            P(nameof(SYSTEM_MASTER), 2, 32),
+            P(nameof(SYSTEM_HW_RESYNC), 3, 32),
+            P(nameof(SYSTEM_SW_RESYNC), 4, 32),
             P(nameof(SYSTEM_ASYNC_FMT), 5, 8))
         {
         }
 
         public decimal SYSTEM_SFTYMUTE { get; set; }
 
-        public decimal SYSTEM_MASTER { get; set; }
+        public string SYSTEM_MASTER { get; set; }
 
-        public decimal SYSTEM_HW_RESYNC { get; set; }
+        public string SYSTEM_HW_RESYNC { get; set; }
 
-        public decimal SYSTEM_SW_RESYNC { get; set; }
+        public string SYSTEM_SW_RESYNC { get; set; }
 
         public decimal SYSTEM_ASYNC_FMT { get; set; }
     }
@@ -134,11 +134,14 @@ namespace ZalviVio
     public class CStackDevDISCOVERY : CEPAParameters
     {
         public CStackDevDISCOVERY() : base(7,
-            P(nameof(DISCOVERY_ID), 1, 8))
+            P(nameof(DISCOVERY_ID), 1, 32),
+            P(nameof(DISCOVERY_VIRTUAL_ID), 2, 32))
         {
         }
 
-        public decimal DISCOVERY_ID { get; set; }
+        public string DISCOVERY_ID { get; set; }
+
+        public string DISCOVERY_VIRTUAL_ID { get; set; }
     }
 
     /// <summary>

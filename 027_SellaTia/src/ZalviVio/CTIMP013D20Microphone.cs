@@ -19,6 +19,8 @@ namespace ZalviVio
 
         public CTIMP013D20MicrophoneUNIT TIMP013D20MicrophoneUNIT { get; set; } = new CTIMP013D20MicrophoneUNIT();
 
+        public CTIMP013D20MicrophoneTRANSMITTER TIMP013D20MicrophoneTRANSMITTER { get; set; } = new CTIMP013D20MicrophoneTRANSMITTER();
+
         public CTIMP013D20MicrophoneEXP TIMP013D20MicrophoneEXP { get; set; } = new CTIMP013D20MicrophoneEXP();
     }
 
@@ -114,6 +116,52 @@ namespace ZalviVio
         }
 
         public string TIMP013D20MicrophoneUNIT_UNIT_SN { get; set; }
+    }
+
+    /// <summary>
+    /// Sub-block TRANSMITTER (8) of TIMP013D20Microphone.
+    /// </summary>
+    public class CTIMP013D20MicrophoneTRANSMITTER : CEPAParameters
+    {
+        public CTIMP013D20MicrophoneTRANSMITTER() : base(8,
+            P(nameof(TRANSMITTER_TYPE), 1, 3),
+            P(nameof(TRANSMITTER_CTRL_LOCK_BODYPACK), 2, 3),
+            P(nameof(TRANSMITTER_CTRL_LOCK_HANDHELD), 3, 3),
+            P(nameof(TRANSMITTER_BUTTON_MODE_BOUNDARY), 4, 3),
+            P(nameof(TRANSMITTER_BUTTON_MODE_PODIUM), 5, 3),
+            P(nameof(TRANSMITTER_POWER_SWITCH_MODE), 6, 3),
+            P(nameof(TRANSMITTER_POWER), 7, 3),
+            P(nameof(TRANSMITTER_RF_STANDBY_MODE), 8, 3),
+            P(nameof(TRANSMITTER_MUTE_MODE), 9, 3),
+            P(nameof(TRANSMITTER_LED_MODE), 10, 3),
+            P(nameof(TRANSMITTER_AUTO_SCAN), 11, 3),
+            P(nameof(TRANSMITTER_LOW_CUT), 12, 3))
+        {
+        }
+
+        public byte TRANSMITTER_TYPE { get; set; }
+
+        public byte TRANSMITTER_CTRL_LOCK_BODYPACK { get; set; }
+
+        public byte TRANSMITTER_CTRL_LOCK_HANDHELD { get; set; }
+
+        public byte TRANSMITTER_BUTTON_MODE_BOUNDARY { get; set; }
+
+        public byte TRANSMITTER_BUTTON_MODE_PODIUM { get; set; }
+
+        public byte TRANSMITTER_POWER_SWITCH_MODE { get; set; }
+
+        public byte TRANSMITTER_POWER { get; set; }
+
+        public byte TRANSMITTER_RF_STANDBY_MODE { get; set; }
+
+        public byte TRANSMITTER_MUTE_MODE { get; set; }
+
+        public byte TRANSMITTER_LED_MODE { get; set; }
+
+        public byte TRANSMITTER_AUTO_SCAN { get; set; }
+
+        public byte TRANSMITTER_LOW_CUT { get; set; }
     }
 
     /// <summary>

@@ -99,9 +99,9 @@ namespace ZalviVio
 
         public decimal SETTINGS_HOOK_LEVEL { get; set; }
 
-        public byte SETTINGS_RING_ON_TIME { get; set; }
+        public ushort SETTINGS_RING_ON_TIME { get; set; }
 
-        public byte SETTINGS_RING_OFF_TIME { get; set; }
+        public ushort SETTINGS_RING_OFF_TIME { get; set; }
 
         public byte SETTINGS_COUNTRY_CODE { get; set; }
 

@@ -11,9 +11,24 @@ namespace ZalviVio
         {
         }
 
+        public CTIMP013Virtual_ReferenceLEVEL TIMP013Virtual_ReferenceLEVEL { get; set; } = new CTIMP013Virtual_ReferenceLEVEL();
+
         public CTIMP013Virtual_ReferenceMIRROR TIMP013Virtual_ReferenceMIRROR { get; set; } = new CTIMP013Virtual_ReferenceMIRROR();
 
         public CTIMP013Virtual_ReferenceEBUSS TIMP013Virtual_ReferenceEBUSS { get; set; } = new CTIMP013Virtual_ReferenceEBUSS();
+    }
+
+    /// <summary>
+    /// Sub-block LEVEL (1) of TIMP013Virtual_Reference.
+    /// </summary>
+    public class CTIMP013Virtual_ReferenceLEVEL : CEPAParameters
+    {
+        public CTIMP013Virtual_ReferenceLEVEL() : base(1,
+            P(nameof(TIMP013Virtual_ReferenceLEVEL_LEVEL_LABEL), 11, 129))
+        {
+        }
+
+        public string TIMP013Virtual_ReferenceLEVEL_LEVEL_LABEL { get; set; }
     }
 
     /// <summary>
