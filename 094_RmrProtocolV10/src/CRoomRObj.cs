@@ -53,6 +53,12 @@ namespace RmrProtocol_V10
         /// </summary>
         protected CRoomRObj()
         {
+            // A channel keeps the ID of the model object it stands for in its payload and XML, as
+            // property 0xE8, so that copies of a kernel still find their channels by it.
+            if (this is IRChannel)
+            {
+                Property<UInt32>("ModelID", 0x000000E8, 0u);
+            }
             DeclareProperties();
         }
 
@@ -159,9 +165,19 @@ namespace RmrProtocol_V10
         }
 
         /// <summary>
-        /// The ID of the model object a channel stands for, which IRChannel reports.
+        /// The ID of the model object a channel stands for, which IRChannel reports; a channel
+        /// holds it as a property.
         /// </summary>
-        public UInt32 ModelID { get; set; }
+        public UInt32 ModelID
+        {
+            get { return _Values.ContainsKey("ModelID") ? (UInt32)_Values["ModelID"] : _ModelID; }
+            set
+            {
+                if (_Values.ContainsKey("ModelID")) { Set("ModelID", value); } else { _ModelID = value; }
+            }
+        }
+
+        private UInt32 _ModelID;
 
         /// <summary>
         /// A channel's name is its Name property.

@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+using RmrProtocol_V10;
+using SellaTia;
+using Xunit;
+
+namespace Tests.SellaTia
+{
+    public class CommandTests
+    {
+        [Fact]
+        public void AMicrophoneGainGoesToTheDeviceAndComesBack()
+        {
+            var room = new Room();
+            var converter = new EPAT2RoomR { Kernel = room.Kernel };
+            var set = new CSetValue();
+            set.LocationID = new CLocationID(room.Microphone.LocationID);
+            set.PropertyID = CMicrophone.Gain_PropertyID;
+            set.PropertyTypeID = (byte)Constants.EDataType.Decimal;
+            byte[] gain = C1Packet.ObjectToBytes(Constants.EDataType.Decimal, -6.5m);
+            set.ValueArrayLength = (uint)gain.Length;
+            set.ValueArray = gain;
+
+            Assert.True(converter.ConvertToEPA(set, out List<byte[]> packets, room.VTable));
+            Assert.Single(packets);
+            Assert.True(converter.ConvertFromEpa(room.VTable, packets[0], out IRCommand back, out bool notSupported));
+
+            Assert.False(notSupported);
+            var value = Assert.IsType<CSetValue>(back);
+            Assert.Equal(room.Microphone.LocationID, value.LocationID);
+            Assert.Equal(CMicrophone.Gain_PropertyID, value.PropertyID);
+            Assert.Equal(-6.5m, C1Packet.BytesToObject(value.PropertyTypeID, value.ValueArray));
+        }
+
+        [Fact]
+        public void AMatrixCrosspointGoesToTheDeviceAndComesBack()
+        {
+            var room = new Room();
+            var converter = new EPAT2RoomR { Kernel = room.Kernel };
+            var matrix = new CMatrixCmd { MatrixCmdType = 0, UseMute = true, UseAttenuation = true };
+            matrix.Crosspoint = new CCrosspoint
+            {
+                InputRoutableType = (uint)Common.Utahsystem.RoutableType.MICROPHONE,
+                InputChannelID = room.Microphone.ModelID,
+                OutputRoutableType = (uint)Common.Utahsystem.RoutableType.OUTPUT,
+                OutputChannelID = room.Output.ModelID,
+                Mute = 1,
+                Attenuation = -12m,
+                CrosspointType = (ushort)Common.Utahsystem.CrosspointType.Gated,
+            };
+
+            Assert.True(converter.ConvertToEPA(matrix, out List<byte[]> packets, room.VTable));
+            Assert.Single(packets);
+            Assert.True(converter.ConvertFromEpa(room.VTable, packets[0], out IRCommand back, out bool notSupported));
+
+            var crosspoint = Assert.IsType<CMatrixCmd>(back).Crosspoint;
+            Assert.Equal((uint)Common.Utahsystem.RoutableType.MICROPHONE, crosspoint.InputRoutableType);
+            Assert.Equal(room.Microphone.ModelID, crosspoint.InputChannelID);
+            Assert.Equal((uint)Common.Utahsystem.RoutableType.OUTPUT, crosspoint.OutputRoutableType);
+            Assert.Equal(room.Output.ModelID, crosspoint.OutputChannelID);
+            Assert.Equal(1, crosspoint.Mute);
+            Assert.Equal(-12m, crosspoint.Attenuation);
+            Assert.Equal((ushort)Common.Utahsystem.CrosspointType.Gated, crosspoint.CrosspointType);
+        }
+    }
+}
