@@ -61,5 +61,33 @@ namespace Tests.SellaTia
             Assert.Equal(-12m, crosspoint.Attenuation);
             Assert.Equal((ushort)Common.Utahsystem.CrosspointType.Gated, crosspoint.CrosspointType);
         }
+
+        [Fact]
+        public void ACommandTheConverterDoesNotTakeIsFlaggedNotSupported()
+        {
+            var room = new Room();
+            var converter = new EPAT2RoomR { Kernel = room.Kernel };
+            byte[] gpioInput = new CommPacketStructure { CommandType = (uint)global::ZalviVio.Constants.EPayloadType.GPIOATU_INCmd, PacketType = 1, PayloadData = string.Empty }.GetDataStream();
+            byte[] unknown = new CommPacketStructure { CommandType = 250, PacketType = 1, PayloadData = string.Empty }.GetDataStream();
+
+            Assert.True(converter.ConvertFromEpa(room.VTable, gpioInput, out IRCommand skipped, out bool skippedNotSupported));
+            Assert.True(skippedNotSupported);
+            Assert.Null(skipped);
+            Assert.False(converter.ConvertFromEpa(room.VTable, unknown, out IRCommand none, out bool unknownNotSupported));
+            Assert.True(unknownNotSupported);
+        }
+
+        [Fact]
+        public void APacketWithoutItsStartByteIsRefused()
+        {
+            var room = new Room();
+            var converter = new EPAT2RoomR { Kernel = room.Kernel };
+            byte[] packet = new CommPacketStructure { CommandType = (uint)global::ZalviVio.Constants.EPayloadType.HEARTBEATCmd, PacketType = 1, PayloadData = "0000" }.GetDataStream();
+            packet[0] = (byte)'X';
+
+            Assert.False(converter.ConvertFromEpa(room.VTable, packet, out IRCommand command, out bool notSupported));
+            Assert.Null(command);
+            Assert.False(notSupported);
+        }
     }
 }

@@ -22,6 +22,7 @@ namespace Tests.SellaTia
             Device.Name = "Box1";
             Device.SerialNumber = "SN0001";
             Device.DeviceType = (ushort)Constants.EDataType.TIMP_BOX_STD;
+            Device.VoipVlan.EthernetValues = new[] { new CEthernetValues() };
             Device.SetLocationNodes(new CIDNode[0]);
 
             Microphone.ID = 0;
@@ -48,7 +49,7 @@ namespace Tests.SellaTia
             Kernel.PhysicalRooms = new[] { room };
 
             var vdevice = new CVTableDevice { Name = Device.Name, SerialNumber = Device.SerialNumber, DeviceType = Device.DeviceType };
-            vdevice.IDNode = new CIDNode { Type = 1099, ObjectID = (uint)Device.DID };
+            vdevice.IDNode = new CIDNode { Type = Device.DeviceType, ObjectID = (uint)Device.DID };
             VTable.VTableDevice = new[] { vdevice };
         }
     }

@@ -287,7 +287,12 @@ namespace SellaTia
                 }
                 _PropertyMappingR2E[roomr] = epa;
             }
-            RmrProtocol_V10.Constants.PropertyTypeMapping[propertyId] = (byte)valueType;
+            // The type table is the library's, shared by every converter, so it is filled under a
+            // lock: converters may be made on several threads at once.
+            lock (RmrProtocol_V10.Constants.PropertyTypeMapping)
+            {
+                RmrProtocol_V10.Constants.PropertyTypeMapping[propertyId] = (byte)valueType;
+            }
         }
 
         #endregion
