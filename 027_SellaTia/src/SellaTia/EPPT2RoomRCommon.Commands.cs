@@ -1663,12 +1663,6 @@ namespace SellaTia
                 case CBeamForm2DeviceProps bf2:
                     name = bf2.Name;
                     break;
-                case CCTBeamForm2DeviceProps bfct:
-                    name = bfct.Name;
-                    break;
-                case CCT2DeviceProps cct:
-                    name = cct.Name;
-                    break;
                 case CCP2USBExpanderDeviceProps usb:
                     name = usb.Name;
                     break;
@@ -1888,21 +1882,9 @@ namespace SellaTia
                 {
                     robj.GroupName = bf2prop.Name;
                 }
-                else if (obj is CCTBeamForm2DeviceProps cttbf2prop)
-                {
-                    robj.GroupName = cttbf2prop.Name;
-                }
-                else if (obj is CCT2DeviceProps ct2prop)
-                {
-                    robj.GroupName = ct2prop.Name;
-                }
                 else if (obj is CCP2USBExpanderDeviceProps cp2exp)
                 {
                     robj.GroupName = cp2exp.Name;
-                }
-                else if (obj is CBluetoothDeviceProps blbro)
-                {
-                    robj.GroupName = blbro.Name;
                 }
                 else if ((obj is CGPIOPin) && (IsTestLampCrossKotSetPoint))
                 {
@@ -2105,89 +2087,20 @@ namespace SellaTia
         }
 
         /// <summary>
-        /// Returns a comma seperated string of ushort values that represent the
-        /// EPN of the passed microphone list.
+        /// The system endpoint numbers of the microphones, comma separated ("2,5"); empty for no
+        /// microphones. The last location node gives both the device and the one-based channel.
         /// </summary>
-        /// <param name="microphones">Microphone list</param>
-        /// <param name="kernel">Kernel base object holds significant referances to 
-        /// the Roomr file specified by the user.</param>
-        /// <returns>String of comma seperated values that represetn the EPN</returns>
-        private string GetMicrophoneList(CBasicMicrophone[] microphones, CKernel kernel)
+        private string GetMicrophoneList(IEnumerable<IRChannel> microphones, CKernel kernel)
         {
-            // Builds "a,b,c" by appending each number with a trailing comma and trimming at the
-            // end. For example, endpoint numbers 2 and 5 give "2,5," and then "2,5". An empty
-            // array returns an empty string.
-            string did_list = string.Empty;
-            foreach (var bm in microphones)
-            {
-                // Unlike LookThroughSubrooms, only the last node of the path is used here. Its
-                // ObjectID feeds both the device lookup and the one-based channel, so ObjectID 0
-                // gives channel 1. An empty IDNode array throws.
-                var loc_last = bm.LocationID.IDNode[bm.LocationID.IDNode.Length - 1];
-                var tType = GetEPAParameterNumberFromRoomr(loc_last.Type, 197u, loc_last.Type,
-                            0u);
-                // The number is narrowed to ushort before formatting, so the list holds 16-bit
-                // values as the summary states.
-                var epn = MyConvert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(loc_last.ObjectID, kernel),
-                        (uint)(loc_last.ObjectID + 1)));
-                did_list += MyFormat("{0},", epn);
-            }
-            // Trim removes commas from both ends. Only the trailing one can be present, because
-            // every entry is written as a number followed by a comma.
-            did_list = did_list.Trim(',');
-            return did_list;
-        }
-
-        /// <summary>
-        /// Returns a comma seperated string of ushort values that represent the
-        /// EPN of the passed microphone list.
-        /// </summary>
-        /// <param name="microphones">Microphone list</param>
-        /// <param name="kernel">Kernel base object holds significant referances to 
-        /// the Roomr file specified by the user.</param>
-        /// <returns>String of comma seperated values that represetn the EPN</returns>
-        private string GetMicrophoneList(CMicrophone[] microphones, CKernel kernel)
-        {
-            // Same logic as the CBasicMicrophone overload, for CMicrophone arrays. Changes to the
-            // numbering should be kept in step across all three overloads.
             string did_list = string.Empty;
             foreach (var bm in microphones)
             {
                 var loc_last = bm.LocationID.IDNode[bm.LocationID.IDNode.Length - 1];
-                var tType = GetEPAParameterNumberFromRoomr(loc_last.Type, 197u, loc_last.Type,
-                            0u);
                 var epn = MyConvert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(loc_last.ObjectID, kernel),
                         (uint)(loc_last.ObjectID + 1)));
                 did_list += MyFormat("{0},", epn);
             }
-            did_list = did_list.Trim(',');
-            return did_list;
-        }
-
-        /// <summary>
-        /// Returns a comma seperated string of ushort values that represent the
-        /// EPN of the passed microphone list.
-        /// </summary>
-        /// <param name="microphones">Microphone list</param>
-        /// <param name="kernel">Kernel base object holds significant referances to 
-        /// the Roomr file specified by the user.</param>
-        /// <returns>String of comma seperated values that represetn the EPN</returns>
-        private string GetMicrophoneList(CStandardMicrophone[] microphones, CKernel kernel)
-        {
-            // Same logic as the CBasicMicrophone overload, for CStandardMicrophone arrays. Keep
-            // the numbering in step with the other two overloads.
-            string did_list = string.Empty;
-            foreach (var bm in microphones)
-            {
-                var loc_last = bm.LocationID.IDNode[bm.LocationID.IDNode.Length - 1];
-                var tType = GetEPAParameterNumberFromRoomr(loc_last.Type, 197u, loc_last.Type,
-                            0u);
-                var epn = MyConvert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(loc_last.ObjectID, kernel),
-                        (uint)(loc_last.ObjectID + 1)));
-                did_list += MyFormat("{0},", epn);
-            }
-            did_list = did_list.Trim(',');
-            return did_list;
+            return did_list.Trim(',');
         }
 
         /// <summary>
