@@ -640,7 +640,7 @@ namespace RmrProtocol_V10
         }
 
         /// <summary>
-        /// Every entry is extracted to the same Temp.xml in the temp folder, so only the last entry
+        /// Every entry is extracted to the same temporary file of this call, so only the last entry
         /// is loaded. DTDs and external resolution are turned off for the load. The first child of
         /// Root names the type, and that element's first child is passed to FromXml. Returns false
         /// for a non-Root document, an unknown type name, or a FromXml failure.
@@ -650,7 +650,8 @@ namespace RmrProtocol_V10
             bool success = true;
             obj = null;
 
-            String path = String.Format("{0}\\Temp.xml", System.IO.Path.GetTempPath());
+            // A file of its own for each call, so that loads on several threads do not meet.
+            String path = System.IO.Path.GetTempFileName();
             ZipFile zipFile = new ZipFile(File.OpenRead(pathToZippedFile));
             foreach (ZipEntry entry in zipFile)
             {
@@ -669,6 +670,7 @@ namespace RmrProtocol_V10
             var readerSettings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null, IgnoreWhitespace = true };
             using (var reader = XmlReader.Create(path, readerSettings))
                 document = XDocument.Load(reader);
+            File.Delete(path);
             var root = document.FirstNode as XElement;
 
             if (root.Name.LocalName == "Root")
@@ -697,7 +699,8 @@ namespace RmrProtocol_V10
             version = 0;
             obj = null;
 
-            String path = String.Format("{0}\\Temp.xml", System.IO.Path.GetTempPath());
+            // A file of its own for each call, so that loads on several threads do not meet.
+            String path = System.IO.Path.GetTempFileName();
             ZipFile zipFile = new ZipFile(new MemoryStream(array));
             foreach (ZipEntry entry in zipFile)
             {
@@ -716,6 +719,7 @@ namespace RmrProtocol_V10
             var readerSettings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null, IgnoreWhitespace = true };
             using (var reader = XmlReader.Create(path, readerSettings))
                 xml = XDocument.Load(reader);
+            File.Delete(path);
 
             if (xml != null)
             {

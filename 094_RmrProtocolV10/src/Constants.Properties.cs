@@ -3,26 +3,6 @@ namespace RmrProtocol_V10
     public partial class Constants
     {
         /// <summary>
-        /// RoomR properties that a command names by number rather than through an object's
-        /// property.
-        /// </summary>
-        public enum EProperties : uint
-        {
-            AC_MUTE = 0x00018001,
-        }
-
-        /// <summary>
-        /// RoomR properties a feedback command sets in place of the object's own ones.
-        /// </summary>
-        public enum EOverriddenProperties : uint
-        {
-            AUTOMIX_ON = 0x00018002,
-            INPUT_GAIN = 0x00018003,
-            OUTPUT_GAIN = 0x00018004,
-            OUTPUT_MUTE = 0x00018005,
-        }
-
-        /// <summary>
         /// The types of the node under a device that mark a location as a linked (PLink) device's
         /// or channel's.
         /// </summary>

@@ -1182,6 +1182,9 @@ namespace RmrProtocol_V10
         {
             Property<Byte>("MatrixCmdType", 0x0001224E, (Byte)0);
             Child<COutputRefCpt>("OutputRefCpt");
+            // 026_EPATimp2RoomRV3: whether the crosspoint's mute and attenuation go with it
+            Property<Boolean>("UseMute", 0x00026030, false);
+            Property<Boolean>("UseAttenuation", 0x00026031, false);
         }
 
         public Byte MatrixCmdType
@@ -1344,6 +1347,8 @@ namespace RmrProtocol_V10
             Child<CSerialPort>("SerialPort");
             Child<CEthernetValues>("EthernetValuesObject");
             ChildArray<CDanteCardInfo>("DanteCardInfo");
+            // 031_EPPT2RoomRV3: the redundant port's network values, which its block 14 names.
+            Child<CRedundantDevInfo>("RedundantDevInfo");
         }
 
         public String SerialNumber

@@ -199,15 +199,11 @@ namespace RmrProtocol_V10
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
             // 027_SellaTia (firmware 4) converter
-            Child<CAutomaticGainControl>("AGC");
             Property<byte>("CoarseGain", 0x000000E7, 0);
-            ChildArray<CFilter>("Filter");
             Property<decimal>("Gain", 0x00018101, 0);
             Property<decimal>("GainMax", 0x00018102, 0);
             Property<decimal>("GainMin", 0x00018103, 0);
             Property<byte>("Mute", 0x00018104, 0);
-            Child<CGate>("Gate");
-            Child<CNoiseCancellation>("NoiseCancellation");
             Property<byte>("PhantomPowerEnable", 0x00018105, 0);
         }
 
@@ -243,12 +239,6 @@ namespace RmrProtocol_V10
             get { return 0x00000000; }
         }
 
-        public CAutomaticGainControl AGC
-        {
-            get { return GetChild<CAutomaticGainControl>("AGC"); }
-            set { SetChild("AGC", value); }
-        }
-
         public byte CoarseGain
         {
             get { return Get<byte>("CoarseGain"); }
@@ -258,12 +248,6 @@ namespace RmrProtocol_V10
         public static UInt32 CoarseGain_PropertyID
         {
             get { return 0x000000E7; }
-        }
-
-        public CFilter[] Filter
-        {
-            get { return GetArray<CFilter>("Filter"); }
-            set { SetArray("Filter", value); }
         }
 
         public decimal Gain
@@ -308,18 +292,6 @@ namespace RmrProtocol_V10
         public static UInt32 Mute_PropertyID
         {
             get { return 0x00018104; }
-        }
-
-        public CGate Gate
-        {
-            get { return GetChild<CGate>("Gate"); }
-            set { SetChild("Gate", value); }
-        }
-
-        public CNoiseCancellation NoiseCancellation
-        {
-            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
-            set { SetChild("NoiseCancellation", value); }
         }
 
         public byte PhantomPowerEnable
@@ -556,16 +528,6 @@ namespace RmrProtocol_V10
         public static UInt32 NonLinearProcessing_PropertyID
         {
             get { return 0x00018108; }
-        }
-
-        public CFilter[] Filter
-        {
-            get { return _Filters; }
-        }
-
-        public CBFZone[] BFZone
-        {
-            get { return _BFZones; }
         }
     }
 
@@ -1785,7 +1747,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Connection of the protocol library.
     /// </summary>
-    public class CConnection : CRoomRObj
+    public partial class CConnection : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1233; } }
 
@@ -1794,9 +1756,7 @@ namespace RmrProtocol_V10
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
             // 027_SellaTia (firmware 4) converter
-            Property<String>("Password", 0x00018114, "");
             Property<bool>("SuccessStatus", 0x00018115, false);
-            Property<String>("UsrName", 0x00018116, "");
         }
 
         public CConnection(CConnection other) : this()
@@ -1831,17 +1791,6 @@ namespace RmrProtocol_V10
             get { return 0x00000000; }
         }
 
-        public String Password
-        {
-            get { return Get<String>("Password"); }
-            set { Set("Password", value); }
-        }
-
-        public static UInt32 Password_PropertyID
-        {
-            get { return 0x00018114; }
-        }
-
         public bool SuccessStatus
         {
             get { return Get<bool>("SuccessStatus"); }
@@ -1851,17 +1800,6 @@ namespace RmrProtocol_V10
         public static UInt32 SuccessStatus_PropertyID
         {
             get { return 0x00018115; }
-        }
-
-        public String UsrName
-        {
-            get { return Get<String>("UsrName"); }
-            set { Set("UsrName", value); }
-        }
-
-        public static UInt32 UsrName_PropertyID
-        {
-            get { return 0x00018116; }
         }
     }
 
@@ -2006,7 +1944,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Crosspoint of the protocol library.
     /// </summary>
-    public class CCrosspoint : CRoomRObj
+    public partial class CCrosspoint : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1237; } }
 
@@ -2018,10 +1956,6 @@ namespace RmrProtocol_V10
             Property<UInt32>("OutputChannelID", 0x00011102, 0);
             Property<UInt32>("InputRoutableType", 0x00011103, 0);
             Property<UInt32>("OutputRoutableType", 0x00011104, 0);
-            // 027_SellaTia (firmware 4) converter
-            Property<decimal>("Attenuation", 0x00018117, 0);
-            Property<ushort>("CrosspointType", 0x00018118, 0);
-            Property<byte>("Mute", 0x00018104, 0);
         }
 
         public CCrosspoint(CCrosspoint other) : this()
@@ -2098,39 +2032,6 @@ namespace RmrProtocol_V10
         public static UInt32 OutputRoutableType_PropertyID
         {
             get { return 0x00011104; }
-        }
-
-        public decimal Attenuation
-        {
-            get { return Get<decimal>("Attenuation"); }
-            set { Set("Attenuation", value); }
-        }
-
-        public static UInt32 Attenuation_PropertyID
-        {
-            get { return 0x00018117; }
-        }
-
-        public ushort CrosspointType
-        {
-            get { return Get<ushort>("CrosspointType"); }
-            set { Set("CrosspointType", value); }
-        }
-
-        public static UInt32 CrosspointType_PropertyID
-        {
-            get { return 0x00018118; }
-        }
-
-        public byte Mute
-        {
-            get { return Get<byte>("Mute"); }
-            set { Set("Mute", value); }
-        }
-
-        public static UInt32 Mute_PropertyID
-        {
-            get { return 0x00018104; }
         }
     }
 
@@ -2421,7 +2322,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command DeleteFiles of the protocol.
     /// </summary>
-    public class CDeleteFiles : CRoomRObj, IRCommand
+    public partial class CDeleteFiles : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.DeleteFiles; } }
 
@@ -2431,9 +2332,6 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
-            // 027_SellaTia (firmware 4) converter
-            Property<byte>("CommandType", 0x00018119, 0);
-            Property<String>("FileName", 0x0001811A, "");
         }
 
         public CDeleteFiles(CDeleteFiles other) : this()
@@ -2493,28 +2391,6 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.DeleteFiles; }
-        }
-
-        public byte CommandType
-        {
-            get { return Get<byte>("CommandType"); }
-            set { Set("CommandType", value); }
-        }
-
-        public static UInt32 CommandType_PropertyID
-        {
-            get { return 0x00018119; }
-        }
-
-        public String FileName
-        {
-            get { return Get<String>("FileName"); }
-            set { Set("FileName", value); }
-        }
-
-        public static UInt32 FileName_PropertyID
-        {
-            get { return 0x0001811A; }
         }
     }
 
@@ -3260,7 +3136,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command Discovery of the protocol.
     /// </summary>
-    public class CDiscovery : CRoomRObj, IRCommand
+    public partial class CDiscovery : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.Discovery; } }
 
@@ -3270,10 +3146,6 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
-            // 027_SellaTia (firmware 4) converter
-            Property<byte>("DiscoveryLevel", 0x0001813D, 0);
-            Property<String>("StatusMessage", 0x0001813E, "");
-            Property<String>("VirtualDID", 0x0001813F, "");
         }
 
         public CDiscovery(CDiscovery other) : this()
@@ -3333,47 +3205,6 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.Discovery; }
-        }
-
-        public byte DiscoveryLevel
-        {
-            get { return Get<byte>("DiscoveryLevel"); }
-            set { Set("DiscoveryLevel", value); }
-        }
-
-        public static UInt32 DiscoveryLevel_PropertyID
-        {
-            get { return 0x0001813D; }
-        }
-
-        public String StatusMessage
-        {
-            get { return Get<String>("StatusMessage"); }
-            set { Set("StatusMessage", value); }
-        }
-
-        public static UInt32 StatusMessage_PropertyID
-        {
-            get { return 0x0001813E; }
-        }
-
-        public String VirtualDID
-        {
-            get { return Get<String>("VirtualDID"); }
-            set { Set("VirtualDID", value); }
-        }
-
-        public static UInt32 VirtualDID_PropertyID
-        {
-            get { return 0x0001813F; }
-        }
-
-        private CVTable _VTable = new CVTable();
-
-        public CVTable VTable
-        {
-            get { return _VTable; }
-            set { _VTable = value; }
         }
     }
 
@@ -3481,7 +3312,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command DividerStateChange of the protocol.
     /// </summary>
-    public class CDividerStateChange : CRoomRObj, IRCommand
+    public partial class CDividerStateChange : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.DividerStateChange; } }
 
@@ -3491,10 +3322,6 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
-            // 027_SellaTia (firmware 4) converter
-            Property<bool>("DividerGpioOverride", 0x00018143, false);
-            Property<String>("DividerState", 0x00018144, "");
-            Property<ushort>("RoomID", 0x00018145, 0);
         }
 
         public CDividerStateChange(CDividerStateChange other) : this()
@@ -3554,39 +3381,6 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.DividerStateChange; }
-        }
-
-        public bool DividerGpioOverride
-        {
-            get { return Get<bool>("DividerGpioOverride"); }
-            set { Set("DividerGpioOverride", value); }
-        }
-
-        public static UInt32 DividerGpioOverride_PropertyID
-        {
-            get { return 0x00018143; }
-        }
-
-        public String DividerState
-        {
-            get { return Get<String>("DividerState"); }
-            set { Set("DividerState", value); }
-        }
-
-        public static UInt32 DividerState_PropertyID
-        {
-            get { return 0x00018144; }
-        }
-
-        public ushort RoomID
-        {
-            get { return Get<ushort>("RoomID"); }
-            set { Set("RoomID", value); }
-        }
-
-        public static UInt32 RoomID_PropertyID
-        {
-            get { return 0x00018145; }
         }
     }
 
@@ -3770,7 +3564,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object EventAction of the protocol library.
     /// </summary>
-    public class CEventAction : CRoomRObj
+    public partial class CEventAction : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1261; } }
 
@@ -3781,7 +3575,6 @@ namespace RmrProtocol_V10
             // 027_SellaTia (firmware 4) converter
             Child<CCommand>("EventCommand");
             Property<uint>("EventID", 0x00018146, 0);
-            Property<ushort>("EventType", 0x00018147, 0);
         }
 
         public CEventAction(CEventAction other) : this()
@@ -3831,17 +3624,6 @@ namespace RmrProtocol_V10
         public static UInt32 EventID_PropertyID
         {
             get { return 0x00018146; }
-        }
-
-        public ushort EventType
-        {
-            get { return Get<ushort>("EventType"); }
-            set { Set("EventType", value); }
-        }
-
-        public static UInt32 EventType_PropertyID
-        {
-            get { return 0x00018147; }
         }
     }
 
@@ -4311,7 +4093,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object FeedbackNotch of the protocol library.
     /// </summary>
-    public class CFeedbackNotch : CRoomRObj
+    public partial class CFeedbackNotch : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1271; } }
 
@@ -4319,8 +4101,6 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Child<CFilter>("Filter");
         }
 
         public CFeedbackNotch(CFeedbackNotch other) : this()
@@ -4354,18 +4134,12 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
-        public CFilter Filter
-        {
-            get { return GetChild<CFilter>("Filter"); }
-            set { SetChild("Filter", value); }
-        }
     }
 
     /// <summary>
     /// Reply that carries a file.
     /// </summary>
-    public class CFileContainer : CRoomRObj, IRCommand
+    public partial class CFileContainer : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.FileContainer; } }
 
@@ -5032,7 +4806,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command GpioOutputPinUpdate of the protocol.
     /// </summary>
-    public class CGpioOutputPinUpdate : CRoomRObj, IRCommand
+    public partial class CGpioOutputPinUpdate : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.GpioOutputPinUpdate; } }
 
@@ -5809,7 +5583,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command Identify of the protocol.
     /// </summary>
-    public class CIdentify : CRoomRObj, IRCommand
+    public partial class CIdentify : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.Identify; } }
 
@@ -5820,8 +5594,6 @@ namespace RmrProtocol_V10
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
             // 027_SellaTia (firmware 4) converter
-            Property<String>("DeviceName", 0x0001815A, "");
-            Property<byte>("Enable", 0x00018157, 0);
             Property<bool>("Query", 0x0001815B, false);
             Property<String>("SerialNumber", 0x00018113, "");
         }
@@ -5883,28 +5655,6 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.Identify; }
-        }
-
-        public String DeviceName
-        {
-            get { return Get<String>("DeviceName"); }
-            set { Set("DeviceName", value); }
-        }
-
-        public static UInt32 DeviceName_PropertyID
-        {
-            get { return 0x0001815A; }
-        }
-
-        public byte Enable
-        {
-            get { return Get<byte>("Enable"); }
-            set { Set("Enable", value); }
-        }
-
-        public static UInt32 Enable_PropertyID
-        {
-            get { return 0x00018157; }
         }
 
         public bool Query
@@ -6071,7 +5821,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object LogicalComponent of the protocol library.
     /// </summary>
-    public class CLogicalComponent : CRoomRObj
+    public partial class CLogicalComponent : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1303; } }
 
@@ -6117,7 +5867,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command MacroDelay of the protocol.
     /// </summary>
-    public class CMacroDelay : CRoomRObj, IRCommand
+    public partial class CMacroDelay : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.MacroDelay; } }
 
@@ -6127,8 +5877,6 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
-            // 027_SellaTia (firmware 4) converter
-            Property<uint>("DelayTime", 0x0001815C, 0);
         }
 
         public CMacroDelay(CMacroDelay other) : this()
@@ -6188,17 +5936,6 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.MacroDelay; }
-        }
-
-        public uint DelayTime
-        {
-            get { return Get<uint>("DelayTime"); }
-            set { Set("DelayTime", value); }
-        }
-
-        public static UInt32 DelayTime_PropertyID
-        {
-            get { return 0x0001815C; }
         }
     }
 
@@ -6308,8 +6045,6 @@ namespace RmrProtocol_V10
             Child<CCrosspoint>("Crosspoint");
             // 027_SellaTia (firmware 4) converter
             Property<bool>("Query", 0x0001815B, false);
-            Property<bool>("UseAttenuation", 0x0001815F, false);
-            Property<bool>("UseMute", 0x00018160, false);
         }
 
         public CMatrixCmd(CMatrixCmd other) : this()
@@ -6408,28 +6143,6 @@ namespace RmrProtocol_V10
         public static UInt32 Query_PropertyID
         {
             get { return 0x0001815B; }
-        }
-
-        public bool UseAttenuation
-        {
-            get { return Get<bool>("UseAttenuation"); }
-            set { Set("UseAttenuation", value); }
-        }
-
-        public static UInt32 UseAttenuation_PropertyID
-        {
-            get { return 0x0001815F; }
-        }
-
-        public bool UseMute
-        {
-            get { return Get<bool>("UseMute"); }
-            set { Set("UseMute", value); }
-        }
-
-        public static UInt32 UseMute_PropertyID
-        {
-            get { return 0x00018160; }
         }
     }
 
@@ -6537,24 +6250,17 @@ namespace RmrProtocol_V10
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
             // 027_SellaTia (firmware 4) converter
-            Child<CAutomaticGainControl>("AGC");
             Property<byte>("AgcAlcMode", 0x00018106, 0);
             Property<uint>("ChannelSourceID", 0x000000E9, 0);
             Property<byte>("CoarseGain", 0x000000E7, 0);
             Property<byte>("EchoCancelEnable", 0x00018107, 0);
-            ChildArray<CFilter>("Filter");
-            Property<decimal>("Gain", 0x00018101, 0);
             Property<decimal>("GainMax", 0x00018102, 0);
             Property<decimal>("GainMin", 0x00018103, 0);
-            Property<byte>("Mute", 0x00018104, 0);
-            Child<CGate>("Gate");
-            Child<CNoiseCancellation>("NoiseCancellation");
             Property<byte>("NonLinearProcessing", 0x00018108, 0);
             Property<byte>("PhantomPowerEnable", 0x00018105, 0);
             Property<byte>("PowerAmpAdaptiveModeEnable", 0x00018109, 0);
             Property<byte>("PushToTalkEnable", 0x0001810A, 0);
             Property<decimal>("PushToTalkThreshold", 0x0001810B, 0);
-            Child<CSignalGenerator>("SignalGenerator");
         }
 
         public CMicrophone(CMicrophone other) : this()
@@ -6587,12 +6293,6 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
-        }
-
-        public CAutomaticGainControl AGC
-        {
-            get { return GetChild<CAutomaticGainControl>("AGC"); }
-            set { SetChild("AGC", value); }
         }
 
         public byte AgcAlcMode
@@ -6639,23 +6339,6 @@ namespace RmrProtocol_V10
             get { return 0x00018107; }
         }
 
-        public CFilter[] Filter
-        {
-            get { return GetArray<CFilter>("Filter"); }
-            set { SetArray("Filter", value); }
-        }
-
-        public decimal Gain
-        {
-            get { return Get<decimal>("Gain"); }
-            set { Set("Gain", value); }
-        }
-
-        public static UInt32 Gain_PropertyID
-        {
-            get { return 0x00018101; }
-        }
-
         public decimal GainMax
         {
             get { return Get<decimal>("GainMax"); }
@@ -6676,29 +6359,6 @@ namespace RmrProtocol_V10
         public static UInt32 GainMin_PropertyID
         {
             get { return 0x00018103; }
-        }
-
-        public byte Mute
-        {
-            get { return Get<byte>("Mute"); }
-            set { Set("Mute", value); }
-        }
-
-        public static UInt32 Mute_PropertyID
-        {
-            get { return 0x00018104; }
-        }
-
-        public CGate Gate
-        {
-            get { return GetChild<CGate>("Gate"); }
-            set { SetChild("Gate", value); }
-        }
-
-        public CNoiseCancellation NoiseCancellation
-        {
-            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
-            set { SetChild("NoiseCancellation", value); }
         }
 
         public byte NonLinearProcessing
@@ -6754,12 +6414,6 @@ namespace RmrProtocol_V10
         public static UInt32 PushToTalkThreshold_PropertyID
         {
             get { return 0x0001810B; }
-        }
-
-        public CSignalGenerator SignalGenerator
-        {
-            get { return GetChild<CSignalGenerator>("SignalGenerator"); }
-            set { SetChild("SignalGenerator", value); }
         }
     }
 
@@ -6973,15 +6627,10 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             // 027_SellaTia (firmware 4) converter
             Property<uint>("ChannelDeliveryID", 0x00010258, 0);
-            Child<CCompressor>("Compressor");
-            Child<CDelay>("Delay");
-            ChildArray<CFilter>("Filter");
             Property<decimal>("Gain", 0x00018101, 0);
             Property<decimal>("GainMax", 0x00018102, 0);
             Property<decimal>("GainMin", 0x00018103, 0);
             Property<byte>("Mute", 0x00018104, 0);
-            Child<CGraphicEqualizer>("GraphicEqualizer");
-            Child<CLimiter>("Limiter");
             Property<byte>("MicLineSwitch", 0x00018164, 0);
             Property<byte>("Polarity", 0x00018165, 0);
         }
@@ -7029,24 +6678,6 @@ namespace RmrProtocol_V10
             get { return 0x00010258; }
         }
 
-        public CCompressor Compressor
-        {
-            get { return GetChild<CCompressor>("Compressor"); }
-            set { SetChild("Compressor", value); }
-        }
-
-        public CDelay Delay
-        {
-            get { return GetChild<CDelay>("Delay"); }
-            set { SetChild("Delay", value); }
-        }
-
-        public CFilter[] Filter
-        {
-            get { return GetArray<CFilter>("Filter"); }
-            set { SetArray("Filter", value); }
-        }
-
         public decimal Gain
         {
             get { return Get<decimal>("Gain"); }
@@ -7089,18 +6720,6 @@ namespace RmrProtocol_V10
         public static UInt32 Mute_PropertyID
         {
             get { return 0x00018104; }
-        }
-
-        public CGraphicEqualizer GraphicEqualizer
-        {
-            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
-            set { SetChild("GraphicEqualizer", value); }
-        }
-
-        public CLimiter Limiter
-        {
-            get { return GetChild<CLimiter>("Limiter"); }
-            set { SetChild("Limiter", value); }
         }
 
         public byte MicLineSwitch
@@ -7138,15 +6757,10 @@ namespace RmrProtocol_V10
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
             // 027_SellaTia (firmware 4) converter
-            Child<CCompressor>("Compressor");
-            Child<CDelay>("Delay");
-            ChildArray<CFilter>("Filter");
             Property<decimal>("Gain", 0x00018101, 0);
             Property<decimal>("GainMax", 0x00018102, 0);
             Property<decimal>("GainMin", 0x00018103, 0);
             Property<byte>("Mute", 0x00018104, 0);
-            Child<CGraphicEqualizer>("GraphicEqualizer");
-            Child<CLimiter>("Limiter");
             Property<byte>("MicLineSwitch", 0x00018164, 0);
             Property<byte>("Polarity", 0x00018165, 0);
         }
@@ -7181,24 +6795,6 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
-        }
-
-        public CCompressor Compressor
-        {
-            get { return GetChild<CCompressor>("Compressor"); }
-            set { SetChild("Compressor", value); }
-        }
-
-        public CDelay Delay
-        {
-            get { return GetChild<CDelay>("Delay"); }
-            set { SetChild("Delay", value); }
-        }
-
-        public CFilter[] Filter
-        {
-            get { return GetArray<CFilter>("Filter"); }
-            set { SetArray("Filter", value); }
         }
 
         public decimal Gain
@@ -7243,18 +6839,6 @@ namespace RmrProtocol_V10
         public static UInt32 Mute_PropertyID
         {
             get { return 0x00018104; }
-        }
-
-        public CGraphicEqualizer GraphicEqualizer
-        {
-            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
-            set { SetChild("GraphicEqualizer", value); }
-        }
-
-        public CLimiter Limiter
-        {
-            get { return GetChild<CLimiter>("Limiter"); }
-            set { SetChild("Limiter", value); }
         }
 
         public byte MicLineSwitch
@@ -7695,7 +7279,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object PhysicalComponent of the protocol library.
     /// </summary>
-    public class CPhysicalComponent : CRoomRObj
+    public partial class CPhysicalComponent : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1323; } }
 
@@ -7704,11 +7288,8 @@ namespace RmrProtocol_V10
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
             // 027_SellaTia (firmware 4) converter
-            Property<uint>("CardID", 0x0001816C, 0);
-            Property<uint>("DeviceConnectorIndex", 0x0001816D, 0);
             Property<ushort>("DeviceType", 0x0001816E, 0);
             Property<uint>("IDofDevice", 0x00018149, 0);
-            Property<ushort>("PhysicalComponentType", 0x0001816F, 0);
             Property<String>("SecondaryName", 0x00018170, "");
         }
 
@@ -7744,28 +7325,6 @@ namespace RmrProtocol_V10
             get { return 0x00000000; }
         }
 
-        public uint CardID
-        {
-            get { return Get<uint>("CardID"); }
-            set { Set("CardID", value); }
-        }
-
-        public static UInt32 CardID_PropertyID
-        {
-            get { return 0x0001816C; }
-        }
-
-        public uint DeviceConnectorIndex
-        {
-            get { return Get<uint>("DeviceConnectorIndex"); }
-            set { Set("DeviceConnectorIndex", value); }
-        }
-
-        public static UInt32 DeviceConnectorIndex_PropertyID
-        {
-            get { return 0x0001816D; }
-        }
-
         public ushort DeviceType
         {
             get { return Get<ushort>("DeviceType"); }
@@ -7786,17 +7345,6 @@ namespace RmrProtocol_V10
         public static UInt32 IDofDevice_PropertyID
         {
             get { return 0x00018149; }
-        }
-
-        public ushort PhysicalComponentType
-        {
-            get { return Get<ushort>("PhysicalComponentType"); }
-            set { Set("PhysicalComponentType", value); }
-        }
-
-        public static UInt32 PhysicalComponentType_PropertyID
-        {
-            get { return 0x0001816F; }
         }
 
         public String SecondaryName
@@ -7823,10 +7371,6 @@ namespace RmrProtocol_V10
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
             // 027_SellaTia (firmware 4) converter
-            Child<CCompressor>("CompressorObject");
-            Child<CDelay>("DelayObject");
-            Child<CFeedbackElimination>("FeedbackElimination");
-            ChildArray<CFilter>("Filter");
             Property<decimal>("Gain", 0x00018101, 0);
             Property<decimal>("GainMax", 0x00018102, 0);
             Property<decimal>("GainMin", 0x00018103, 0);
@@ -7863,30 +7407,6 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
-        }
-
-        public CCompressor CompressorObject
-        {
-            get { return GetChild<CCompressor>("CompressorObject"); }
-            set { SetChild("CompressorObject", value); }
-        }
-
-        public CDelay DelayObject
-        {
-            get { return GetChild<CDelay>("DelayObject"); }
-            set { SetChild("DelayObject", value); }
-        }
-
-        public CFeedbackElimination FeedbackElimination
-        {
-            get { return GetChild<CFeedbackElimination>("FeedbackElimination"); }
-            set { SetChild("FeedbackElimination", value); }
-        }
-
-        public CFilter[] Filter
-        {
-            get { return GetArray<CFilter>("Filter"); }
-            set { SetArray("Filter", value); }
         }
 
         public decimal Gain
@@ -8376,7 +7896,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command SetRelativeValue of the protocol.
     /// </summary>
-    public class CSetRelativeValue : CRoomRObj, IRCommand
+    public partial class CSetRelativeValue : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.SetRelativeValue; } }
 
@@ -8387,10 +7907,6 @@ namespace RmrProtocol_V10
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
             Property<UInt32>("PropertyID", 0x00000003, 0);
-            // 027_SellaTia (firmware 4) converter
-            Property<String>("GroupName", 0x00018159, "");
-            Property<byte>("PropertyTypeID", 0x00018172, 0);
-            Property<uint>("ValueArrayLength", 0x00018173, 0);
         }
 
         public CSetRelativeValue(CSetRelativeValue other) : this()
@@ -8461,47 +7977,6 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.SetRelativeValue; }
-        }
-
-        public String GroupName
-        {
-            get { return Get<String>("GroupName"); }
-            set { Set("GroupName", value); }
-        }
-
-        public static UInt32 GroupName_PropertyID
-        {
-            get { return 0x00018159; }
-        }
-
-        public byte PropertyTypeID
-        {
-            get { return Get<byte>("PropertyTypeID"); }
-            set { Set("PropertyTypeID", value); }
-        }
-
-        public static UInt32 PropertyTypeID_PropertyID
-        {
-            get { return 0x00018172; }
-        }
-
-        public uint ValueArrayLength
-        {
-            get { return Get<uint>("ValueArrayLength"); }
-            set { Set("ValueArrayLength", value); }
-        }
-
-        public static UInt32 ValueArrayLength_PropertyID
-        {
-            get { return 0x00018173; }
-        }
-
-        private byte[] _ValueArray = new byte[0];
-
-        public byte[] ValueArray
-        {
-            get { return _ValueArray; }
-            set { _ValueArray = value; }
         }
     }
 
@@ -8733,15 +8208,10 @@ namespace RmrProtocol_V10
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
             // 027_SellaTia (firmware 4) converter
-            Child<CCompressor>("Compressor");
-            Child<CDelay>("Delay");
-            ChildArray<CFilter>("Filter");
             Property<decimal>("Gain", 0x00018101, 0);
             Property<decimal>("GainMax", 0x00018102, 0);
             Property<decimal>("GainMin", 0x00018103, 0);
             Property<byte>("Mute", 0x00018104, 0);
-            Child<CGraphicEqualizer>("GraphicEqualizer");
-            Child<CLimiter>("Limiter");
             Property<byte>("Polarity", 0x00018165, 0);
         }
 
@@ -8775,24 +8245,6 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
-        }
-
-        public CCompressor Compressor
-        {
-            get { return GetChild<CCompressor>("Compressor"); }
-            set { SetChild("Compressor", value); }
-        }
-
-        public CDelay Delay
-        {
-            get { return GetChild<CDelay>("Delay"); }
-            set { SetChild("Delay", value); }
-        }
-
-        public CFilter[] Filter
-        {
-            get { return GetArray<CFilter>("Filter"); }
-            set { SetArray("Filter", value); }
         }
 
         public decimal Gain
@@ -8837,18 +8289,6 @@ namespace RmrProtocol_V10
         public static UInt32 Mute_PropertyID
         {
             get { return 0x00018104; }
-        }
-
-        public CGraphicEqualizer GraphicEqualizer
-        {
-            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
-            set { SetChild("GraphicEqualizer", value); }
-        }
-
-        public CLimiter Limiter
-        {
-            get { return GetChild<CLimiter>("Limiter"); }
-            set { SetChild("Limiter", value); }
         }
 
         public byte Polarity
@@ -8966,7 +8406,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command StackDateTimeCmd of the protocol.
     /// </summary>
-    public class CStackDateTimeCmd : CRoomRObj, IRCommand
+    public partial class CStackDateTimeCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.StackDateTimeCmd; } }
 
@@ -8976,9 +8416,6 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
-            // 027_SellaTia (firmware 4) converter
-            Property<UInt64>("Time", 0x00018175, 0);
-            Property<bool>("ToDevice", 0x00018176, false);
         }
 
         public CStackDateTimeCmd(CStackDateTimeCmd other) : this()
@@ -9038,28 +8475,6 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.StackDateTimeCmd; }
-        }
-
-        public UInt64 Time
-        {
-            get { return Get<UInt64>("Time"); }
-            set { Set("Time", value); }
-        }
-
-        public static UInt32 Time_PropertyID
-        {
-            get { return 0x00018175; }
-        }
-
-        public bool ToDevice
-        {
-            get { return Get<bool>("ToDevice"); }
-            set { Set("ToDevice", value); }
-        }
-
-        public static UInt32 ToDevice_PropertyID
-        {
-            get { return 0x00018176; }
         }
     }
 
@@ -9232,19 +8647,15 @@ namespace RmrProtocol_V10
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
             // 027_SellaTia (firmware 4) converter
-            Child<CAutomaticGainControl>("AGC");
             Property<byte>("AgcAlcMode", 0x00018106, 0);
             Property<uint>("ChannelSourceID", 0x000000E9, 0);
             Property<byte>("CoarseGain", 0x000000E7, 0);
-            ChildArray<CFilter>("Filter");
             Property<decimal>("Gain", 0x00018101, 0);
             Property<decimal>("GainMax", 0x00018102, 0);
             Property<decimal>("GainMin", 0x00018103, 0);
             Property<byte>("Mute", 0x00018104, 0);
-            Child<CGate>("Gate");
             Property<byte>("PhantomPowerEnable", 0x00018105, 0);
             Property<byte>("PowerAmpAdaptiveModeEnable", 0x00018109, 0);
-            Child<CSignalGenerator>("SignalGenerator");
         }
 
         public CStandardMicrophone(CStandardMicrophone other) : this()
@@ -9279,12 +8690,6 @@ namespace RmrProtocol_V10
             get { return 0x00000000; }
         }
 
-        public CAutomaticGainControl AGC
-        {
-            get { return GetChild<CAutomaticGainControl>("AGC"); }
-            set { SetChild("AGC", value); }
-        }
-
         public byte AgcAlcMode
         {
             get { return Get<byte>("AgcAlcMode"); }
@@ -9316,12 +8721,6 @@ namespace RmrProtocol_V10
         public static UInt32 CoarseGain_PropertyID
         {
             get { return 0x000000E7; }
-        }
-
-        public CFilter[] Filter
-        {
-            get { return GetArray<CFilter>("Filter"); }
-            set { SetArray("Filter", value); }
         }
 
         public decimal Gain
@@ -9368,12 +8767,6 @@ namespace RmrProtocol_V10
             get { return 0x00018104; }
         }
 
-        public CGate Gate
-        {
-            get { return GetChild<CGate>("Gate"); }
-            set { SetChild("Gate", value); }
-        }
-
         public byte PhantomPowerEnable
         {
             get { return Get<byte>("PhantomPowerEnable"); }
@@ -9394,12 +8787,6 @@ namespace RmrProtocol_V10
         public static UInt32 PowerAmpAdaptiveModeEnable_PropertyID
         {
             get { return 0x00018109; }
-        }
-
-        public CSignalGenerator SignalGenerator
-        {
-            get { return GetChild<CSignalGenerator>("SignalGenerator"); }
-            set { SetChild("SignalGenerator", value); }
         }
     }
 
@@ -10107,7 +9494,6 @@ namespace RmrProtocol_V10
             Property<decimal>("GainMax", 0x00018102, 0);
             Property<decimal>("GainMin", 0x00018103, 0);
             Property<byte>("Mute", 0x00018104, 0);
-            Child<CNoiseCancellation>("NoiseCancellation");
             Property<decimal>("ReceiveBoostLevel", 0x0001818E, 0);
         }
 
@@ -10207,12 +9593,6 @@ namespace RmrProtocol_V10
         public static UInt32 Mute_PropertyID
         {
             get { return 0x00018104; }
-        }
-
-        public CNoiseCancellation NoiseCancellation
-        {
-            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
-            set { SetChild("NoiseCancellation", value); }
         }
 
         public decimal ReceiveBoostLevel
@@ -10922,7 +10302,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command VersionCmd of the protocol.
     /// </summary>
-    public class CVersionCmd : CRoomRObj, IRCommand
+    public partial class CVersionCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.VersionCmd; } }
 
@@ -10932,11 +10312,6 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
-            // 027_SellaTia (firmware 4) converter
-            Property<uint>("DeviceID", 0x00018195, 0);
-            Property<ushort>("DeviceType", 0x0001816E, 0);
-            Property<ushort>("DeviceTypeNumber", 0x00018196, 0);
-            Property<String>("VersionString", 0x00018197, "");
         }
 
         public CVersionCmd(CVersionCmd other) : this()
@@ -10996,50 +10371,6 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.VersionCmd; }
-        }
-
-        public uint DeviceID
-        {
-            get { return Get<uint>("DeviceID"); }
-            set { Set("DeviceID", value); }
-        }
-
-        public static UInt32 DeviceID_PropertyID
-        {
-            get { return 0x00018195; }
-        }
-
-        public ushort DeviceType
-        {
-            get { return Get<ushort>("DeviceType"); }
-            set { Set("DeviceType", value); }
-        }
-
-        public static UInt32 DeviceType_PropertyID
-        {
-            get { return 0x0001816E; }
-        }
-
-        public ushort DeviceTypeNumber
-        {
-            get { return Get<ushort>("DeviceTypeNumber"); }
-            set { Set("DeviceTypeNumber", value); }
-        }
-
-        public static UInt32 DeviceTypeNumber_PropertyID
-        {
-            get { return 0x00018196; }
-        }
-
-        public String VersionString
-        {
-            get { return Get<String>("VersionString"); }
-            set { Set("VersionString", value); }
-        }
-
-        public static UInt32 VersionString_PropertyID
-        {
-            get { return 0x00018197; }
         }
     }
 

@@ -23,7 +23,10 @@ namespace Slf
         WARN = Warn,
         ERROR = Error,
         CRIT = Fatal,
-        Always = Fatal
+        Always = Fatal,
+        // 026_EPATimp2RoomRV3: the names its converter gives the levels
+        DEVELOP = Debug,
+        Crit = Error,
     }
 
     /// <summary>

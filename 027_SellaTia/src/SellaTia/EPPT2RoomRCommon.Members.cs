@@ -21,6 +21,7 @@ namespace SellaTia
 
         public EPPT2RoomRCommon()
         {
+            RmrProtocol_V10.Constants.InitPropertyTypeMapping();
             InitEndpointMapping();
             InitEPTTextToEPTMapping();
             InitObjectToBlockNumberMapping();
@@ -219,7 +220,7 @@ namespace SellaTia
 
         /// <summary>
         /// The level parameters of each channel block and the RoomR properties they carry, both
-        /// ways, with each property's value type.
+        /// ways.
         /// </summary>
         internal void InitPropertyMapping()
         {
@@ -227,55 +228,55 @@ namespace SellaTia
             _PropertyMappingR2E.Clear();
 
             EDataType[] mics = { EDataType.CMicrophone, EDataType.CBasicMicrophone };
-            AddLevelProperty(CTIMPDefine.eMicrophone, 1, CMicrophone.Gain_PropertyID, EDataType.Decimal, mics);
-            AddLevelProperty(CTIMPDefine.eMicrophone, 2, CMicrophone.Mute_PropertyID, EDataType.UInt_8, mics);
-            AddLevelProperty(CTIMPDefine.eMicrophone, 3, CMicrophone.PhantomPowerEnable_PropertyID, EDataType.UInt_8, mics);
-            AddLevelProperty(CTIMPDefine.eMicrophone, 4, CMicrophone.CoarseGain_PropertyID, EDataType.UInt_8, mics);
-            AddLevelProperty(CTIMPDefine.eMicrophone, 7, CMicrophone.GainMax_PropertyID, EDataType.Decimal, mics);
-            AddLevelProperty(CTIMPDefine.eMicrophone, 8, CMicrophone.GainMin_PropertyID, EDataType.Decimal, mics);
+            AddLevelProperty(CTIMPDefine.eMicrophone, 1, CMicrophone.Gain_PropertyID, mics);
+            AddLevelProperty(CTIMPDefine.eMicrophone, 2, CMicrophone.Mute_PropertyID, mics);
+            AddLevelProperty(CTIMPDefine.eMicrophone, 3, CMicrophone.PhantomPowerEnable_PropertyID, mics);
+            AddLevelProperty(CTIMPDefine.eMicrophone, 4, CMicrophone.CoarseGain_PropertyID, mics);
+            AddLevelProperty(CTIMPDefine.eMicrophone, 7, CMicrophone.GainMax_PropertyID, mics);
+            AddLevelProperty(CTIMPDefine.eMicrophone, 8, CMicrophone.GainMin_PropertyID, mics);
 
             EDataType[] srMics = { EDataType.CStandardMicrophone };
-            AddLevelProperty(CTIMPDefine.eCTelco_SR_Mic, 1, CStandardMicrophone.Gain_PropertyID, EDataType.Decimal, srMics);
-            AddLevelProperty(CTIMPDefine.eCTelco_SR_Mic, 2, CStandardMicrophone.Mute_PropertyID, EDataType.UInt_8, srMics);
-            AddLevelProperty(CTIMPDefine.eCTelco_SR_Mic, 7, CStandardMicrophone.GainMax_PropertyID, EDataType.Decimal, srMics);
-            AddLevelProperty(CTIMPDefine.eCTelco_SR_Mic, 8, CStandardMicrophone.GainMin_PropertyID, EDataType.Decimal, srMics);
+            AddLevelProperty(CTIMPDefine.eCTelco_SR_Mic, 1, CStandardMicrophone.Gain_PropertyID, srMics);
+            AddLevelProperty(CTIMPDefine.eCTelco_SR_Mic, 2, CStandardMicrophone.Mute_PropertyID, srMics);
+            AddLevelProperty(CTIMPDefine.eCTelco_SR_Mic, 7, CStandardMicrophone.GainMax_PropertyID, srMics);
+            AddLevelProperty(CTIMPDefine.eCTelco_SR_Mic, 8, CStandardMicrophone.GainMin_PropertyID, srMics);
 
             EDataType[] outputs = { EDataType.COutput, EDataType.COutputGR };
-            AddLevelProperty(CTIMPDefine.eOutput, 1, COutput.Gain_PropertyID, EDataType.Decimal, outputs);
-            AddLevelProperty(CTIMPDefine.eOutput, 2, COutput.Mute_PropertyID, EDataType.UInt_8, outputs);
-            AddLevelProperty(CTIMPDefine.eOutput, 3, COutput.Polarity_PropertyID, EDataType.UInt_8, outputs);
-            AddLevelProperty(CTIMPDefine.eOutput, 4, COutput.MicLineSwitch_PropertyID, EDataType.UInt_8, outputs);
-            AddLevelProperty(CTIMPDefine.eOutput, 7, COutput.GainMax_PropertyID, EDataType.Decimal, outputs);
-            AddLevelProperty(CTIMPDefine.eOutput, 8, COutput.GainMin_PropertyID, EDataType.Decimal, outputs);
+            AddLevelProperty(CTIMPDefine.eOutput, 1, COutput.Gain_PropertyID, outputs);
+            AddLevelProperty(CTIMPDefine.eOutput, 2, COutput.Mute_PropertyID, outputs);
+            AddLevelProperty(CTIMPDefine.eOutput, 3, COutput.Polarity_PropertyID, outputs);
+            AddLevelProperty(CTIMPDefine.eOutput, 4, COutput.MicLineSwitch_PropertyID, outputs);
+            AddLevelProperty(CTIMPDefine.eOutput, 7, COutput.GainMax_PropertyID, outputs);
+            AddLevelProperty(CTIMPDefine.eOutput, 8, COutput.GainMin_PropertyID, outputs);
 
             EDataType[] speakers = { EDataType.CSpeakerOutput };
-            AddLevelProperty(CTIMPDefine.eSpeaker, 1, CSpeakerOutput.Gain_PropertyID, EDataType.Decimal, speakers);
-            AddLevelProperty(CTIMPDefine.eSpeaker, 2, CSpeakerOutput.Mute_PropertyID, EDataType.UInt_8, speakers);
-            AddLevelProperty(CTIMPDefine.eSpeaker, 3, CSpeakerOutput.Polarity_PropertyID, EDataType.UInt_8, speakers);
-            AddLevelProperty(CTIMPDefine.eSpeaker, 7, CSpeakerOutput.GainMax_PropertyID, EDataType.Decimal, speakers);
-            AddLevelProperty(CTIMPDefine.eSpeaker, 8, CSpeakerOutput.GainMin_PropertyID, EDataType.Decimal, speakers);
+            AddLevelProperty(CTIMPDefine.eSpeaker, 1, CSpeakerOutput.Gain_PropertyID, speakers);
+            AddLevelProperty(CTIMPDefine.eSpeaker, 2, CSpeakerOutput.Mute_PropertyID, speakers);
+            AddLevelProperty(CTIMPDefine.eSpeaker, 3, CSpeakerOutput.Polarity_PropertyID, speakers);
+            AddLevelProperty(CTIMPDefine.eSpeaker, 7, CSpeakerOutput.GainMax_PropertyID, speakers);
+            AddLevelProperty(CTIMPDefine.eSpeaker, 8, CSpeakerOutput.GainMin_PropertyID, speakers);
 
             foreach (var kind in new[] { Tuple.Create(CTIMPDefine.eDProcessing, EDataType.CProcBlock), Tuple.Create(CTIMPDefine.eDFader, EDataType.CFader) })
             {
-                AddLevelProperty(kind.Item1, 1, CProcBlock.Gain_PropertyID, EDataType.Decimal, kind.Item2);
-                AddLevelProperty(kind.Item1, 2, CProcBlock.Mute_PropertyID, EDataType.UInt_8, kind.Item2);
-                AddLevelProperty(kind.Item1, 6, CProcBlock.GainMax_PropertyID, EDataType.Decimal, kind.Item2);
-                AddLevelProperty(kind.Item1, 7, CProcBlock.GainMin_PropertyID, EDataType.Decimal, kind.Item2);
+                AddLevelProperty(kind.Item1, 1, CProcBlock.Gain_PropertyID, kind.Item2);
+                AddLevelProperty(kind.Item1, 2, CProcBlock.Mute_PropertyID, kind.Item2);
+                AddLevelProperty(kind.Item1, 6, CProcBlock.GainMax_PropertyID, kind.Item2);
+                AddLevelProperty(kind.Item1, 7, CProcBlock.GainMin_PropertyID, kind.Item2);
             }
 
-            AddLevelProperty(CTIMPDefine.eCTelco_Rx, 1, CTelcoReceive.Gain_PropertyID, EDataType.Decimal, EDataType.CTelcoReceive);
-            AddLevelProperty(CTIMPDefine.eCTelco_Rx, 2, CTelcoReceive.Mute_PropertyID, EDataType.UInt_8, EDataType.CTelcoReceive);
-            AddLevelProperty(CTIMPDefine.eCTelco_Tx, 1, CTelcoTransmit.Gain_PropertyID, EDataType.Decimal, EDataType.CTelcoTransmit);
-            AddLevelProperty(CTIMPDefine.eCTelco_Tx, 2, CTelcoTransmit.Mute_PropertyID, EDataType.UInt_8, EDataType.CTelcoTransmit);
-            AddLevelProperty(CTIMPDefine.eIURObjBeamforming_Mic, 1, CBeamFormingMicrophone.Gain_PropertyID, EDataType.Decimal, EDataType.CBeamFormingMicrophone);
-            AddLevelProperty(CTIMPDefine.eIURObjBeamforming_Mic, 2, CBeamFormingMicrophone.Mute_PropertyID, EDataType.UInt_8, EDataType.CBeamFormingMicrophone);
+            AddLevelProperty(CTIMPDefine.eCTelco_Rx, 1, CTelcoReceive.Gain_PropertyID, EDataType.CTelcoReceive);
+            AddLevelProperty(CTIMPDefine.eCTelco_Rx, 2, CTelcoReceive.Mute_PropertyID, EDataType.CTelcoReceive);
+            AddLevelProperty(CTIMPDefine.eCTelco_Tx, 1, CTelcoTransmit.Gain_PropertyID, EDataType.CTelcoTransmit);
+            AddLevelProperty(CTIMPDefine.eCTelco_Tx, 2, CTelcoTransmit.Mute_PropertyID, EDataType.CTelcoTransmit);
+            AddLevelProperty(CTIMPDefine.eIURObjBeamforming_Mic, 1, CBeamFormingMicrophone.Gain_PropertyID, EDataType.CBeamFormingMicrophone);
+            AddLevelProperty(CTIMPDefine.eIURObjBeamforming_Mic, 2, CBeamFormingMicrophone.Mute_PropertyID, EDataType.CBeamFormingMicrophone);
         }
 
         /// <summary>
         /// Enters a parameter of an endpoint's LEVEL block (block 1) for each channel kind that
         /// uses it; the first kind is the one the EPA side converts back to.
         /// </summary>
-        private void AddLevelProperty(CTIMPDefine endPointType, ushort parameterNumber, uint propertyId, EDataType valueType, params EDataType[] channelTypes)
+        private void AddLevelProperty(CTIMPDefine endPointType, ushort parameterNumber, uint propertyId, params EDataType[] channelTypes)
         {
             var epa = new Tuple<ushort, ushort, ushort>((ushort)endPointType, 1, parameterNumber);
             foreach (EDataType channelType in channelTypes)
@@ -286,12 +287,6 @@ namespace SellaTia
                     _PropertyMappingE2R.Add(epa, roomr);
                 }
                 _PropertyMappingR2E[roomr] = epa;
-            }
-            // The type table is the library's, shared by every converter, so it is filled under a
-            // lock: converters may be made on several threads at once.
-            lock (RmrProtocol_V10.Constants.PropertyTypeMapping)
-            {
-                RmrProtocol_V10.Constants.PropertyTypeMapping[propertyId] = (byte)valueType;
             }
         }
 

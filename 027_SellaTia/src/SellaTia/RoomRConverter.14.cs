@@ -298,7 +298,7 @@ namespace SellaTia
 
                                 // The output state is 0 only for event type 2. Every other event
                                 // type writes 1.
-                                byte state = (byte)(loA.EventType == 2 ?
+                                byte state = (byte)((int)loA.EventType == 2 ?
                                       0 : 1);
                                 UInt16 ept = 0;
                                 UInt16 sepn = GetSepnFromEventAction(loA, out ept);
@@ -330,7 +330,7 @@ namespace SellaTia
                                 // whole.
                                 cmd = cmd.Substring(cmd.IndexOf(',') + 1);
 
-                                byte state = (byte)(loA.EventType == 2 ?
+                                byte state = (byte)((int)loA.EventType == 2 ?
                                        0 : 1);
                                 UInt16 ept = 0;
                                 UInt16 sepn = GetSepnFromEventAction(loA, out ept);
@@ -374,7 +374,7 @@ namespace SellaTia
 
                                 // The test differs from the output branches: event type 1 maps to
                                 // the high string and every other type to the low string.
-                                string pinState = loA.EventType == 1 ?
+                                string pinState = (int)loA.EventType == 1 ?
                                             _GpioHighString :
                                             _GpioLowString;
                                 UInt16 ept;
