@@ -508,14 +508,9 @@ namespace RmrProtocol_V10
             }
         }
 
-        // The box the system file request goes to, as the EPA converters write
-        // and read it; it does not travel in the packet.
-        private string _Name = string.Empty;
-
-        public string Name
-        {
-            get { return _Name; }
-            set { _Name = value; OnPropertyChanged("Name"); }
-        }
+        /// <summary>
+        /// The name the converters give the command.
+        /// </summary>
+        public String Name { get; set; } = String.Empty;
     }
 }

@@ -571,14 +571,15 @@ namespace RmrProtocol_V10
 		private bool _SendNotification = true;
 	#endregion
 
-		// The file name the transfer names, as the EPA converters write and read
-		// it; it does not travel in the packet.
-		private string _BinaryFilename = string.Empty;
 
-		public string BinaryFilename
-		{
-			get { return _BinaryFilename; }
-			set { _BinaryFilename = value; OnPropertyChanged("BinaryFilename"); }
-		}
+		/// <summary>
+		/// The file the command names, as the converters and the device handler pass it.
+		/// </summary>
+		public String BinaryFilename { get; set; } = String.Empty;
+
+		/// <summary>
+		/// Whether the file goes over FTP rather than in packets.
+		/// </summary>
+		public bool UseFTP { get; set; }
 	}
 }

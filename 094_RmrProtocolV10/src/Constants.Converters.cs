@@ -23,6 +23,8 @@ namespace RmrProtocol_V10
             AEC_COARSE_GAIN = 2604,
             // 027_SellaTia (firmware 4): the mute a command names by number.
             AC_MUTE = 0x00018001,
+            // 029_EvveTor: the feedback eliminator's lowest frequency, which its FBE command sets
+            FEEDBACK_FRQ_MIN = 0x00290002,
         }
 
         /// <summary>
@@ -42,6 +44,11 @@ namespace RmrProtocol_V10
             INPUT_GAIN = 0x00018003,
             OUTPUT_GAIN = 0x00018004,
             OUTPUT_MUTE = 0x00018005,
+            // 029_EvveTor: the notch settings its FBE command sets
+            FREQUENCY = 0x00290003,
+            GAIN = 0x00290004,
+            WIDTH = 0x00290005,
+            ROLLOFF = 0x00290006,
         }
 
         /// <summary>

@@ -198,13 +198,12 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<byte>("CoarseGain", 0x000000E7, 0);
-            Property<decimal>("Gain", 0x00018101, 0);
-            Property<decimal>("GainMax", 0x00018102, 0);
-            Property<decimal>("GainMin", 0x00018103, 0);
-            Property<byte>("Mute", 0x00018104, 0);
-            Property<byte>("PhantomPowerEnable", 0x00018105, 0);
+            Property<Byte>("CoarseGain", 0x000000E7, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("PhantomPowerEnable", 0x29000106, 0);
         }
 
         public CBasicMicrophone(CBasicMicrophone other) : this()
@@ -238,10 +237,9 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
-        public byte CoarseGain
+        public Byte CoarseGain
         {
-            get { return Get<byte>("CoarseGain"); }
+            get { return Get<Byte>("CoarseGain"); }
             set { Set("CoarseGain", value); }
         }
 
@@ -258,7 +256,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 Gain_PropertyID
         {
-            get { return 0x00018101; }
+            get { return 0x29000102; }
         }
 
         public decimal GainMax
@@ -269,7 +267,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMax_PropertyID
         {
-            get { return 0x00018102; }
+            get { return 0x29000103; }
         }
 
         public decimal GainMin
@@ -280,29 +278,29 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMin_PropertyID
         {
-            get { return 0x00018103; }
+            get { return 0x29000104; }
         }
 
-        public byte Mute
+        public Byte Mute
         {
-            get { return Get<byte>("Mute"); }
+            get { return Get<Byte>("Mute"); }
             set { Set("Mute", value); }
         }
 
         public static UInt32 Mute_PropertyID
         {
-            get { return 0x00018104; }
+            get { return 0x29000105; }
         }
 
-        public byte PhantomPowerEnable
+        public Byte PhantomPowerEnable
         {
-            get { return Get<byte>("PhantomPowerEnable"); }
+            get { return Get<Byte>("PhantomPowerEnable"); }
             set { Set("PhantomPowerEnable", value); }
         }
 
         public static UInt32 PhantomPowerEnable_PropertyID
         {
-            get { return 0x00018105; }
+            get { return 0x29000106; }
         }
     }
 
@@ -317,6 +315,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("LocateTimeout", 0x29000110, 0);
         }
 
         public CBeamForm2DeviceProps(CBeamForm2DeviceProps other) : this()
@@ -350,6 +349,16 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte LocateTimeout
+        {
+            get { return Get<Byte>("LocateTimeout"); }
+            set { Set("LocateTimeout", value); }
+        }
+
+        public static UInt32 LocateTimeout_PropertyID
+        {
+            get { return 0x29000110; }
+        }
     }
 
     /// <summary>
@@ -363,18 +372,17 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<byte>("AutomaticLevelControlEnable", 0x0001810C, 0);
-            Property<byte>("BFMode", 0x0001810D, 0);
-            Property<decimal>("Gain", 0x00018101, 0);
-            Property<decimal>("GainMax", 0x00018102, 0);
-            Property<decimal>("GainMin", 0x00018103, 0);
-            Property<byte>("Mute", 0x00018104, 0);
-            Property<byte>("HDEchoCancelEnable", 0x0001810E, 0);
-            Property<byte>("LedBlinkMode", 0x0001810F, 0);
-            Property<String>("MuteOffCommand", 0x00018110, "");
-            Property<String>("MuteOnCommand", 0x00018111, "");
-            Property<byte>("NonLinearProcessing", 0x00018108, 0);
+            Property<Byte>("AutomaticLevelControlEnable", 0x29000109, 0);
+            Property<Byte>("BFMode", 0x2900010A, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("HDEchoCancelEnable", 0x2900010B, 0);
+            Property<Byte>("LedBlinkMode", 0x2900010C, 0);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<String>("MuteOffCommand", 0x2900010D, "");
+            Property<String>("MuteOnCommand", 0x2900010E, "");
+            Property<Byte>("NonLinearProcessing", 0x2900010F, 0);
         }
 
         public CBeamFormingMicrophone(CBeamFormingMicrophone other) : this()
@@ -408,27 +416,26 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
-        public byte AutomaticLevelControlEnable
+        public Byte AutomaticLevelControlEnable
         {
-            get { return Get<byte>("AutomaticLevelControlEnable"); }
+            get { return Get<Byte>("AutomaticLevelControlEnable"); }
             set { Set("AutomaticLevelControlEnable", value); }
         }
 
         public static UInt32 AutomaticLevelControlEnable_PropertyID
         {
-            get { return 0x0001810C; }
+            get { return 0x29000109; }
         }
 
-        public byte BFMode
+        public Byte BFMode
         {
-            get { return Get<byte>("BFMode"); }
+            get { return Get<Byte>("BFMode"); }
             set { Set("BFMode", value); }
         }
 
         public static UInt32 BFMode_PropertyID
         {
-            get { return 0x0001810D; }
+            get { return 0x2900010A; }
         }
 
         public decimal Gain
@@ -439,7 +446,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 Gain_PropertyID
         {
-            get { return 0x00018101; }
+            get { return 0x29000102; }
         }
 
         public decimal GainMax
@@ -450,7 +457,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMax_PropertyID
         {
-            get { return 0x00018102; }
+            get { return 0x29000103; }
         }
 
         public decimal GainMin
@@ -461,40 +468,40 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMin_PropertyID
         {
-            get { return 0x00018103; }
+            get { return 0x29000104; }
         }
 
-        public byte Mute
+        public Byte HDEchoCancelEnable
         {
-            get { return Get<byte>("Mute"); }
-            set { Set("Mute", value); }
-        }
-
-        public static UInt32 Mute_PropertyID
-        {
-            get { return 0x00018104; }
-        }
-
-        public byte HDEchoCancelEnable
-        {
-            get { return Get<byte>("HDEchoCancelEnable"); }
+            get { return Get<Byte>("HDEchoCancelEnable"); }
             set { Set("HDEchoCancelEnable", value); }
         }
 
         public static UInt32 HDEchoCancelEnable_PropertyID
         {
-            get { return 0x0001810E; }
+            get { return 0x2900010B; }
         }
 
-        public byte LedBlinkMode
+        public Byte LedBlinkMode
         {
-            get { return Get<byte>("LedBlinkMode"); }
+            get { return Get<Byte>("LedBlinkMode"); }
             set { Set("LedBlinkMode", value); }
         }
 
         public static UInt32 LedBlinkMode_PropertyID
         {
-            get { return 0x0001810F; }
+            get { return 0x2900010C; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
         }
 
         public String MuteOffCommand
@@ -505,7 +512,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 MuteOffCommand_PropertyID
         {
-            get { return 0x00018110; }
+            get { return 0x2900010D; }
         }
 
         public String MuteOnCommand
@@ -516,18 +523,18 @@ namespace RmrProtocol_V10
 
         public static UInt32 MuteOnCommand_PropertyID
         {
-            get { return 0x00018111; }
+            get { return 0x2900010E; }
         }
 
-        public byte NonLinearProcessing
+        public Byte NonLinearProcessing
         {
-            get { return Get<byte>("NonLinearProcessing"); }
+            get { return Get<Byte>("NonLinearProcessing"); }
             set { Set("NonLinearProcessing", value); }
         }
 
         public static UInt32 NonLinearProcessing_PropertyID
         {
-            get { return 0x00018108; }
+            get { return 0x2900010F; }
         }
     }
 
@@ -629,6 +636,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CBluetoothReceive(CBluetoothReceive other) : this()
@@ -662,6 +673,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
     }
 
     /// <summary>
@@ -675,6 +729,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CBluetoothTransmit(CBluetoothTransmit other) : this()
@@ -708,6 +766,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
     }
 
     /// <summary>
@@ -721,6 +822,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            ChildArray<CGPIOPin>("GPIOPin");
         }
 
         public CCP2GPIOExpanderDeviceProps(CCP2GPIOExpanderDeviceProps other) : this()
@@ -753,6 +855,12 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public CGPIOPin[] GPIOPin
+        {
+            get { return GetArray<CGPIOPin>("GPIOPin"); }
+            set { SetArray("GPIOPin", value); }
         }
     }
 
@@ -905,6 +1013,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("LocateTimeout", 0x29000110, 0);
         }
 
         public CCTBeamForm2DeviceProps(CCTBeamForm2DeviceProps other) : this()
@@ -938,6 +1047,16 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte LocateTimeout
+        {
+            get { return Get<Byte>("LocateTimeout"); }
+            set { Set("LocateTimeout", value); }
+        }
+
+        public static UInt32 LocateTimeout_PropertyID
+        {
+            get { return 0x29000110; }
+        }
     }
 
     /// <summary>
@@ -951,6 +1070,25 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("AutomaticLevelControlEnable", 0x29000109, 0);
+            Property<Byte>("CTBFMode", 0x29000111, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("HDEchoCancelEnable", 0x2900010B, 0);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("MuteBrightness", 0x29000112, 0);
+            Property<Byte>("MuteColor", 0x29000113, 0);
+            Property<Byte>("MuteLedBlinkMode", 0x29000114, 0);
+            Property<Byte>("NonLinearProcessing", 0x2900010F, 0);
+            Property<Byte>("PoeSwitchPosition", 0x29000115, 0);
+            Property<Byte>("UnMuteBrightness", 0x29000116, 0);
+            Property<Byte>("UnMuteLedBlinkMode", 0x29000117, 0);
+            Property<Byte>("UnmuteColor", 0x29000118, 0);
+            Child<CGate>("Gate");
+            Child<CNoiseCancellation>("NoiseCancellation");
+            ChildArray<CBFZone>("BFZone");
+            ChildArray<CFilter>("Filter");
         }
 
         public CCTBeamFormingMicrophone(CCTBeamFormingMicrophone other) : this()
@@ -984,6 +1122,194 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte AutomaticLevelControlEnable
+        {
+            get { return Get<Byte>("AutomaticLevelControlEnable"); }
+            set { Set("AutomaticLevelControlEnable", value); }
+        }
+
+        public static UInt32 AutomaticLevelControlEnable_PropertyID
+        {
+            get { return 0x29000109; }
+        }
+
+        public Byte CTBFMode
+        {
+            get { return Get<Byte>("CTBFMode"); }
+            set { Set("CTBFMode", value); }
+        }
+
+        public static UInt32 CTBFMode_PropertyID
+        {
+            get { return 0x29000111; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte HDEchoCancelEnable
+        {
+            get { return Get<Byte>("HDEchoCancelEnable"); }
+            set { Set("HDEchoCancelEnable", value); }
+        }
+
+        public static UInt32 HDEchoCancelEnable_PropertyID
+        {
+            get { return 0x2900010B; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte MuteBrightness
+        {
+            get { return Get<Byte>("MuteBrightness"); }
+            set { Set("MuteBrightness", value); }
+        }
+
+        public static UInt32 MuteBrightness_PropertyID
+        {
+            get { return 0x29000112; }
+        }
+
+        public Byte MuteColor
+        {
+            get { return Get<Byte>("MuteColor"); }
+            set { Set("MuteColor", value); }
+        }
+
+        public static UInt32 MuteColor_PropertyID
+        {
+            get { return 0x29000113; }
+        }
+
+        public Byte MuteLedBlinkMode
+        {
+            get { return Get<Byte>("MuteLedBlinkMode"); }
+            set { Set("MuteLedBlinkMode", value); }
+        }
+
+        public static UInt32 MuteLedBlinkMode_PropertyID
+        {
+            get { return 0x29000114; }
+        }
+
+        public Byte NonLinearProcessing
+        {
+            get { return Get<Byte>("NonLinearProcessing"); }
+            set { Set("NonLinearProcessing", value); }
+        }
+
+        public static UInt32 NonLinearProcessing_PropertyID
+        {
+            get { return 0x2900010F; }
+        }
+
+        public Byte PoeSwitchPosition
+        {
+            get { return Get<Byte>("PoeSwitchPosition"); }
+            set { Set("PoeSwitchPosition", value); }
+        }
+
+        public static UInt32 PoeSwitchPosition_PropertyID
+        {
+            get { return 0x29000115; }
+        }
+
+        public Byte UnMuteBrightness
+        {
+            get { return Get<Byte>("UnMuteBrightness"); }
+            set { Set("UnMuteBrightness", value); }
+        }
+
+        public static UInt32 UnMuteBrightness_PropertyID
+        {
+            get { return 0x29000116; }
+        }
+
+        public Byte UnMuteLedBlinkMode
+        {
+            get { return Get<Byte>("UnMuteLedBlinkMode"); }
+            set { Set("UnMuteLedBlinkMode", value); }
+        }
+
+        public static UInt32 UnMuteLedBlinkMode_PropertyID
+        {
+            get { return 0x29000117; }
+        }
+
+        public Byte UnmuteColor
+        {
+            get { return Get<Byte>("UnmuteColor"); }
+            set { Set("UnmuteColor", value); }
+        }
+
+        public static UInt32 UnmuteColor_PropertyID
+        {
+            get { return 0x29000118; }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public CBFZone[] BFZone
+        {
+            get { return GetArray<CBFZone>("BFZone"); }
+            set { SetArray("BFZone", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
     }
 
     /// <summary>
@@ -997,6 +1323,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Child<CGate>("Gate");
+            Child<CNoiseCancellation>("NoiseCancellation");
+            ChildArray<CBFZone>("BFZone");
+            ChildArray<CFilter>("Filter");
         }
 
         public CCTDBeamFormingMicrophone(CCTDBeamFormingMicrophone other) : this()
@@ -1029,6 +1359,29 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public CBFZone[] BFZone
+        {
+            get { return GetArray<CBFZone>("BFZone"); }
+            set { SetArray("BFZone", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
         }
     }
 
@@ -1089,6 +1442,9 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("LocateTimeout", 0x29000110, 0);
+            Property<Byte>("PLinkOrder", 0x29000107, 0);
+            Property<String>("SerialNumber", 0x29000108, "");
         }
 
         public CCTHBeamForm2DeviceProps(CCTHBeamForm2DeviceProps other) : this()
@@ -1122,6 +1478,38 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte LocateTimeout
+        {
+            get { return Get<Byte>("LocateTimeout"); }
+            set { Set("LocateTimeout", value); }
+        }
+
+        public static UInt32 LocateTimeout_PropertyID
+        {
+            get { return 0x29000110; }
+        }
+
+        public Byte PLinkOrder
+        {
+            get { return Get<Byte>("PLinkOrder"); }
+            set { Set("PLinkOrder", value); }
+        }
+
+        public static UInt32 PLinkOrder_PropertyID
+        {
+            get { return 0x29000107; }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+
+        public static UInt32 SerialNumber_PropertyID
+        {
+            get { return 0x29000108; }
+        }
     }
 
     /// <summary>
@@ -1135,6 +1523,25 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("AutomaticLevelControlEnable", 0x29000109, 0);
+            Property<Byte>("CTBFMode", 0x29000111, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("HDEchoCancelEnable", 0x2900010B, 0);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("MuteBrightness", 0x29000112, 0);
+            Property<Byte>("MuteColor", 0x29000113, 0);
+            Property<Byte>("MuteLedBlinkMode", 0x29000114, 0);
+            Property<Byte>("NonLinearProcessing", 0x2900010F, 0);
+            Property<Byte>("PoeSwitchPosition", 0x29000115, 0);
+            Property<Byte>("UnMuteBrightness", 0x29000116, 0);
+            Property<Byte>("UnMuteLedBlinkMode", 0x29000117, 0);
+            Property<Byte>("UnmuteColor", 0x29000118, 0);
+            Child<CGate>("Gate");
+            Child<CNoiseCancellation>("NoiseCancellation");
+            ChildArray<CBFZone>("BFZone");
+            ChildArray<CFilter>("Filter");
         }
 
         public CCTHBeamFormingMicrophone(CCTHBeamFormingMicrophone other) : this()
@@ -1168,6 +1575,194 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte AutomaticLevelControlEnable
+        {
+            get { return Get<Byte>("AutomaticLevelControlEnable"); }
+            set { Set("AutomaticLevelControlEnable", value); }
+        }
+
+        public static UInt32 AutomaticLevelControlEnable_PropertyID
+        {
+            get { return 0x29000109; }
+        }
+
+        public Byte CTBFMode
+        {
+            get { return Get<Byte>("CTBFMode"); }
+            set { Set("CTBFMode", value); }
+        }
+
+        public static UInt32 CTBFMode_PropertyID
+        {
+            get { return 0x29000111; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte HDEchoCancelEnable
+        {
+            get { return Get<Byte>("HDEchoCancelEnable"); }
+            set { Set("HDEchoCancelEnable", value); }
+        }
+
+        public static UInt32 HDEchoCancelEnable_PropertyID
+        {
+            get { return 0x2900010B; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte MuteBrightness
+        {
+            get { return Get<Byte>("MuteBrightness"); }
+            set { Set("MuteBrightness", value); }
+        }
+
+        public static UInt32 MuteBrightness_PropertyID
+        {
+            get { return 0x29000112; }
+        }
+
+        public Byte MuteColor
+        {
+            get { return Get<Byte>("MuteColor"); }
+            set { Set("MuteColor", value); }
+        }
+
+        public static UInt32 MuteColor_PropertyID
+        {
+            get { return 0x29000113; }
+        }
+
+        public Byte MuteLedBlinkMode
+        {
+            get { return Get<Byte>("MuteLedBlinkMode"); }
+            set { Set("MuteLedBlinkMode", value); }
+        }
+
+        public static UInt32 MuteLedBlinkMode_PropertyID
+        {
+            get { return 0x29000114; }
+        }
+
+        public Byte NonLinearProcessing
+        {
+            get { return Get<Byte>("NonLinearProcessing"); }
+            set { Set("NonLinearProcessing", value); }
+        }
+
+        public static UInt32 NonLinearProcessing_PropertyID
+        {
+            get { return 0x2900010F; }
+        }
+
+        public Byte PoeSwitchPosition
+        {
+            get { return Get<Byte>("PoeSwitchPosition"); }
+            set { Set("PoeSwitchPosition", value); }
+        }
+
+        public static UInt32 PoeSwitchPosition_PropertyID
+        {
+            get { return 0x29000115; }
+        }
+
+        public Byte UnMuteBrightness
+        {
+            get { return Get<Byte>("UnMuteBrightness"); }
+            set { Set("UnMuteBrightness", value); }
+        }
+
+        public static UInt32 UnMuteBrightness_PropertyID
+        {
+            get { return 0x29000116; }
+        }
+
+        public Byte UnMuteLedBlinkMode
+        {
+            get { return Get<Byte>("UnMuteLedBlinkMode"); }
+            set { Set("UnMuteLedBlinkMode", value); }
+        }
+
+        public static UInt32 UnMuteLedBlinkMode_PropertyID
+        {
+            get { return 0x29000117; }
+        }
+
+        public Byte UnmuteColor
+        {
+            get { return Get<Byte>("UnmuteColor"); }
+            set { Set("UnmuteColor", value); }
+        }
+
+        public static UInt32 UnmuteColor_PropertyID
+        {
+            get { return 0x29000118; }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public CBFZone[] BFZone
+        {
+            get { return GetArray<CBFZone>("BFZone"); }
+            set { SetArray("BFZone", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
     }
 
     /// <summary>
@@ -1181,6 +1776,12 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("Polarity", 0x29000119, 0);
+            ChildArray<CFilter>("Filter");
         }
 
         public CCTHSpeakerOutput(CCTHSpeakerOutput other) : this()
@@ -1214,6 +1815,66 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+
+        public static UInt32 Polarity_PropertyID
+        {
+            get { return 0x29000119; }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
     }
 
     /// <summary>
@@ -1227,6 +1888,12 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("Polarity", 0x29000119, 0);
+            ChildArray<CFilter>("Filter");
         }
 
         public CCTSpeakerOutput(CCTSpeakerOutput other) : this()
@@ -1259,6 +1926,66 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+
+        public static UInt32 Polarity_PropertyID
+        {
+            get { return 0x29000119; }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
         }
     }
 
@@ -1365,6 +2092,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte[]>("CertificateData", 0x2900011A, new Byte[0]);
         }
 
         public CCertificate(CCertificate other) : this()
@@ -1397,6 +2125,16 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public Byte[] CertificateData
+        {
+            get { return Get<Byte[]>("CertificateData"); }
+            set { Set("CertificateData", value); }
+        }
+
+        public static UInt32 CertificateData_PropertyID
+        {
+            get { return 0x2900011A; }
         }
     }
 
@@ -1663,6 +2401,13 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("Hops", 0x2900011B, 0);
+            Property<Byte>("MaxSeconds", 0x2900011C, 0);
+            Property<String>("NetworkAddress", 0x2900011D, "");
+            Property<Byte>("NetworkPort", 0x2900011E, 0);
+            Property<Byte>("Pings", 0x2900011F, 0);
+            Property<UInt16>("Port", 0x29000120, 0);
+            Property<Byte>("Type", 0x29000121, 0);
         }
 
         public CCommunicationTestProps(CCommunicationTestProps other) : this()
@@ -1695,6 +2440,82 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public Byte Hops
+        {
+            get { return Get<Byte>("Hops"); }
+            set { Set("Hops", value); }
+        }
+
+        public static UInt32 Hops_PropertyID
+        {
+            get { return 0x2900011B; }
+        }
+
+        public Byte MaxSeconds
+        {
+            get { return Get<Byte>("MaxSeconds"); }
+            set { Set("MaxSeconds", value); }
+        }
+
+        public static UInt32 MaxSeconds_PropertyID
+        {
+            get { return 0x2900011C; }
+        }
+
+        public String NetworkAddress
+        {
+            get { return Get<String>("NetworkAddress"); }
+            set { Set("NetworkAddress", value); }
+        }
+
+        public static UInt32 NetworkAddress_PropertyID
+        {
+            get { return 0x2900011D; }
+        }
+
+        public Byte NetworkPort
+        {
+            get { return Get<Byte>("NetworkPort"); }
+            set { Set("NetworkPort", value); }
+        }
+
+        public static UInt32 NetworkPort_PropertyID
+        {
+            get { return 0x2900011E; }
+        }
+
+        public Byte Pings
+        {
+            get { return Get<Byte>("Pings"); }
+            set { Set("Pings", value); }
+        }
+
+        public static UInt32 Pings_PropertyID
+        {
+            get { return 0x2900011F; }
+        }
+
+        public UInt16 Port
+        {
+            get { return Get<UInt16>("Port"); }
+            set { Set("Port", value); }
+        }
+
+        public static UInt32 Port_PropertyID
+        {
+            get { return 0x29000120; }
+        }
+
+        public Byte Type
+        {
+            get { return Get<Byte>("Type"); }
+            set { Set("Type", value); }
+        }
+
+        public static UInt32 Type_PropertyID
+        {
+            get { return 0x29000121; }
         }
     }
 
@@ -1755,8 +2576,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<bool>("SuccessStatus", 0x00018115, false);
+            Property<bool>("SuccessStatus", 0x29000123, false);
         }
 
         public CConnection(CConnection other) : this()
@@ -1799,7 +2619,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 SuccessStatus_PropertyID
         {
-            get { return 0x00018115; }
+            get { return 0x29000123; }
         }
     }
 
@@ -2084,7 +2904,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command DanteGlobalPortCmd of the protocol.
     /// </summary>
-    public class CDanteGlobalPortCmd : CRoomRObj, IRCommand
+    public partial class CDanteGlobalPortCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.DanteGlobalPortCmd; } }
 
@@ -2259,9 +3079,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<byte>("Enable", 0x00018157, 0);
-            Property<decimal>("DelayTiming", 0x00018198, 0);
+            Property<decimal>("DelayTiming", 0x290001DB, 0m);
+            Property<Byte>("Enable", 0x2900016F, 0);
         }
 
         public CDelay(CDelay other) : this()
@@ -2295,18 +3114,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
-        public byte Enable
-        {
-            get { return Get<byte>("Enable"); }
-            set { Set("Enable", value); }
-        }
-
-        public static UInt32 Enable_PropertyID
-        {
-            get { return 0x00018157; }
-        }
-
         public decimal DelayTiming
         {
             get { return Get<decimal>("DelayTiming"); }
@@ -2315,7 +3122,18 @@ namespace RmrProtocol_V10
 
         public static UInt32 DelayTiming_PropertyID
         {
-            get { return 0x00018198; }
+            get { return 0x290001DB; }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x2900016F; }
         }
     }
 
@@ -2543,6 +3361,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("LocateTimeout", 0x29000110, 0);
         }
 
         public CDialog20DeviceProps(CDialog20DeviceProps other) : this()
@@ -2575,6 +3394,17 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public Byte LocateTimeout
+        {
+            get { return Get<Byte>("LocateTimeout"); }
+            set { Set("LocateTimeout", value); }
+        }
+
+        public static UInt32 LocateTimeout_PropertyID
+        {
+            get { return 0x29000110; }
         }
     }
 
@@ -2635,18 +3465,17 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<byte>("BodyPackTXControlsLock", 0x00018133, 0);
-            Property<byte>("BoundaryButtonMode", 0x00018134, 0);
-            Property<byte>("HandheldTXControlsLock", 0x00018135, 0);
-            Property<byte>("LEDMode", 0x0001811F, 0);
-            Property<byte>("LowCut", 0x00018136, 0);
-            Property<byte>("MuteMode", 0x00018137, 0);
-            Property<byte>("PodiumButtonMode", 0x00018138, 0);
-            Property<byte>("PowerSwitchMode", 0x00018139, 0);
-            Property<byte>("RFStandbyMode", 0x0001813A, 0);
-            Property<byte>("TransmitRFPower", 0x0001813B, 0);
-            Property<byte>("TransmitterType", 0x0001813C, 0);
+            Property<Byte>("BodyPackTXControlsLock", 0x29000141, 0);
+            Property<Byte>("BoundaryButtonMode", 0x29000142, 0);
+            Property<Byte>("HandheldTXControlsLock", 0x29000143, 0);
+            Property<Byte>("LEDMode", 0x2900012D, 0);
+            Property<Byte>("LowCut", 0x29000144, 0);
+            Property<Byte>("MuteMode", 0x29000145, 0);
+            Property<Byte>("PodiumButtonMode", 0x29000146, 0);
+            Property<Byte>("PowerSwitchMode", 0x29000147, 0);
+            Property<Byte>("RFStandbyMode", 0x29000148, 0);
+            Property<Byte>("TransmitRFPower", 0x29000149, 0);
+            Property<Byte>("TransmitterType", 0x2900014A, 0);
         }
 
         public CDialog20Transmitter(CDialog20Transmitter other) : this()
@@ -2680,126 +3509,125 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
-        public byte BodyPackTXControlsLock
+        public Byte BodyPackTXControlsLock
         {
-            get { return Get<byte>("BodyPackTXControlsLock"); }
+            get { return Get<Byte>("BodyPackTXControlsLock"); }
             set { Set("BodyPackTXControlsLock", value); }
         }
 
         public static UInt32 BodyPackTXControlsLock_PropertyID
         {
-            get { return 0x00018133; }
+            get { return 0x29000141; }
         }
 
-        public byte BoundaryButtonMode
+        public Byte BoundaryButtonMode
         {
-            get { return Get<byte>("BoundaryButtonMode"); }
+            get { return Get<Byte>("BoundaryButtonMode"); }
             set { Set("BoundaryButtonMode", value); }
         }
 
         public static UInt32 BoundaryButtonMode_PropertyID
         {
-            get { return 0x00018134; }
+            get { return 0x29000142; }
         }
 
-        public byte HandheldTXControlsLock
+        public Byte HandheldTXControlsLock
         {
-            get { return Get<byte>("HandheldTXControlsLock"); }
+            get { return Get<Byte>("HandheldTXControlsLock"); }
             set { Set("HandheldTXControlsLock", value); }
         }
 
         public static UInt32 HandheldTXControlsLock_PropertyID
         {
-            get { return 0x00018135; }
+            get { return 0x29000143; }
         }
 
-        public byte LEDMode
+        public Byte LEDMode
         {
-            get { return Get<byte>("LEDMode"); }
+            get { return Get<Byte>("LEDMode"); }
             set { Set("LEDMode", value); }
         }
 
         public static UInt32 LEDMode_PropertyID
         {
-            get { return 0x0001811F; }
+            get { return 0x2900012D; }
         }
 
-        public byte LowCut
+        public Byte LowCut
         {
-            get { return Get<byte>("LowCut"); }
+            get { return Get<Byte>("LowCut"); }
             set { Set("LowCut", value); }
         }
 
         public static UInt32 LowCut_PropertyID
         {
-            get { return 0x00018136; }
+            get { return 0x29000144; }
         }
 
-        public byte MuteMode
+        public Byte MuteMode
         {
-            get { return Get<byte>("MuteMode"); }
+            get { return Get<Byte>("MuteMode"); }
             set { Set("MuteMode", value); }
         }
 
         public static UInt32 MuteMode_PropertyID
         {
-            get { return 0x00018137; }
+            get { return 0x29000145; }
         }
 
-        public byte PodiumButtonMode
+        public Byte PodiumButtonMode
         {
-            get { return Get<byte>("PodiumButtonMode"); }
+            get { return Get<Byte>("PodiumButtonMode"); }
             set { Set("PodiumButtonMode", value); }
         }
 
         public static UInt32 PodiumButtonMode_PropertyID
         {
-            get { return 0x00018138; }
+            get { return 0x29000146; }
         }
 
-        public byte PowerSwitchMode
+        public Byte PowerSwitchMode
         {
-            get { return Get<byte>("PowerSwitchMode"); }
+            get { return Get<Byte>("PowerSwitchMode"); }
             set { Set("PowerSwitchMode", value); }
         }
 
         public static UInt32 PowerSwitchMode_PropertyID
         {
-            get { return 0x00018139; }
+            get { return 0x29000147; }
         }
 
-        public byte RFStandbyMode
+        public Byte RFStandbyMode
         {
-            get { return Get<byte>("RFStandbyMode"); }
+            get { return Get<Byte>("RFStandbyMode"); }
             set { Set("RFStandbyMode", value); }
         }
 
         public static UInt32 RFStandbyMode_PropertyID
         {
-            get { return 0x0001813A; }
+            get { return 0x29000148; }
         }
 
-        public byte TransmitRFPower
+        public Byte TransmitRFPower
         {
-            get { return Get<byte>("TransmitRFPower"); }
+            get { return Get<Byte>("TransmitRFPower"); }
             set { Set("TransmitRFPower", value); }
         }
 
         public static UInt32 TransmitRFPower_PropertyID
         {
-            get { return 0x0001813B; }
+            get { return 0x29000149; }
         }
 
-        public byte TransmitterType
+        public Byte TransmitterType
         {
-            get { return Get<byte>("TransmitterType"); }
+            get { return Get<Byte>("TransmitterType"); }
             set { Set("TransmitterType", value); }
         }
 
         public static UInt32 TransmitterType_PropertyID
         {
-            get { return 0x0001813C; }
+            get { return 0x2900014A; }
         }
     }
 
@@ -2998,9 +3826,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<decimal>("Gain", 0x00018101, 0);
-            Property<byte>("Mute", 0x00018104, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CDialogMicrophone(CDialogMicrophone other) : this()
@@ -3034,7 +3861,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
         public decimal Gain
         {
             get { return Get<decimal>("Gain"); }
@@ -3043,25 +3869,25 @@ namespace RmrProtocol_V10
 
         public static UInt32 Gain_PropertyID
         {
-            get { return 0x00018101; }
+            get { return 0x29000102; }
         }
 
-        public byte Mute
+        public Byte Mute
         {
-            get { return Get<byte>("Mute"); }
+            get { return Get<Byte>("Mute"); }
             set { Set("Mute", value); }
         }
 
         public static UInt32 Mute_PropertyID
         {
-            get { return 0x00018104; }
+            get { return 0x29000105; }
         }
     }
 
     /// <summary>
     /// Command that ends the connection to a device.
     /// </summary>
-    public class CDisconnect : CRoomRObj, IRCommand
+    public partial class CDisconnect : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.Disconnect; } }
 
@@ -3219,10 +4045,12 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<bool>("DividerOpenOnHigh", 0x00018140, false);
-            Property<uint>("GPIOPinID", 0x00018141, 0);
-            Property<decimal>("Left", 0x00018142, 0);
+            Property<bool>("DefaultClosed", 0x2900014E, false);
+            Property<bool>("DividerOpenOnHigh", 0x2900014F, false);
+            Property<UInt32>("GPIOPinID", 0x29000150, 0);
+            Property<decimal>("Left", 0x29000151, 0m);
+            Property<UInt32[]>("SubroomsToLeft", 0x29000152, new UInt32[0]);
+            Property<UInt32[]>("SubroomsToRight", 0x29000153, new UInt32[0]);
         }
 
         public CDivider(CDivider other) : this()
@@ -3256,6 +4084,16 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public bool DefaultClosed
+        {
+            get { return Get<bool>("DefaultClosed"); }
+            set { Set("DefaultClosed", value); }
+        }
+
+        public static UInt32 DefaultClosed_PropertyID
+        {
+            get { return 0x2900014E; }
+        }
 
         public bool DividerOpenOnHigh
         {
@@ -3265,18 +4103,18 @@ namespace RmrProtocol_V10
 
         public static UInt32 DividerOpenOnHigh_PropertyID
         {
-            get { return 0x00018140; }
+            get { return 0x2900014F; }
         }
 
-        public uint GPIOPinID
+        public UInt32 GPIOPinID
         {
-            get { return Get<uint>("GPIOPinID"); }
+            get { return Get<UInt32>("GPIOPinID"); }
             set { Set("GPIOPinID", value); }
         }
 
         public static UInt32 GPIOPinID_PropertyID
         {
-            get { return 0x00018141; }
+            get { return 0x29000150; }
         }
 
         public decimal Left
@@ -3287,25 +4125,29 @@ namespace RmrProtocol_V10
 
         public static UInt32 Left_PropertyID
         {
-            get { return 0x00018142; }
+            get { return 0x29000151; }
         }
 
-        private uint[] _SubroomsToLeft = new uint[0];
-
-        /// <summary>The IDs of the subrooms on this side of the divider, ending at the first 0.</summary>
-        public uint[] SubroomsToLeft
+        public UInt32[] SubroomsToLeft
         {
-            get { return _SubroomsToLeft; }
-            set { _SubroomsToLeft = value; }
+            get { return Get<UInt32[]>("SubroomsToLeft"); }
+            set { Set("SubroomsToLeft", value); }
         }
 
-        private uint[] _SubroomsToRight = new uint[0];
-
-        /// <summary>The IDs of the subrooms on this side of the divider, ending at the first 0.</summary>
-        public uint[] SubroomsToRight
+        public static UInt32 SubroomsToLeft_PropertyID
         {
-            get { return _SubroomsToRight; }
-            set { _SubroomsToRight = value; }
+            get { return 0x29000152; }
+        }
+
+        public UInt32[] SubroomsToRight
+        {
+            get { return Get<UInt32[]>("SubroomsToRight"); }
+            set { Set("SubroomsToRight", value); }
+        }
+
+        public static UInt32 SubroomsToRight_PropertyID
+        {
+            get { return 0x29000153; }
         }
     }
 
@@ -3447,8 +4289,9 @@ namespace RmrProtocol_V10
             Property<String>("Gateway", 0x0001102C, "");
             Property<String>("DNSAddress1", 0x0001102D, "");
             Property<String>("DNSAddress2", 0x0001102E, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<String>("DomainName", 0x000181AC, "");
+            Property<String>("DomainName", 0x29000157, "");
+            Property<UInt16>("LinkStatus", 0x29000158, 0);
+            Property<String>("MacAddress", 0x29000159, "");
         }
 
         public CEthernetValues(CEthernetValues other) : this()
@@ -3548,7 +4391,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x0001102E; }
         }
-
         public String DomainName
         {
             get { return Get<String>("DomainName"); }
@@ -3557,7 +4399,29 @@ namespace RmrProtocol_V10
 
         public static UInt32 DomainName_PropertyID
         {
-            get { return 0x000181AC; }
+            get { return 0x29000157; }
+        }
+
+        public UInt16 LinkStatus
+        {
+            get { return Get<UInt16>("LinkStatus"); }
+            set { Set("LinkStatus", value); }
+        }
+
+        public static UInt32 LinkStatus_PropertyID
+        {
+            get { return 0x29000158; }
+        }
+
+        public String MacAddress
+        {
+            get { return Get<String>("MacAddress"); }
+            set { Set("MacAddress", value); }
+        }
+
+        public static UInt32 MacAddress_PropertyID
+        {
+            get { return 0x29000159; }
         }
     }
 
@@ -3572,9 +4436,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
+            Property<UInt32>("EventID", 0x2900015A, 0);
             Child<CCommand>("EventCommand");
-            Property<uint>("EventID", 0x00018146, 0);
         }
 
         public CEventAction(CEventAction other) : this()
@@ -3608,22 +4471,21 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
-        public CCommand EventCommand
+        public UInt32 EventID
         {
-            get { return GetChild<CCommand>("EventCommand"); }
-            set { SetChild("EventCommand", value); }
-        }
-
-        public uint EventID
-        {
-            get { return Get<uint>("EventID"); }
+            get { return Get<UInt32>("EventID"); }
             set { Set("EventID", value); }
         }
 
         public static UInt32 EventID_PropertyID
         {
-            get { return 0x00018146; }
+            get { return 0x2900015A; }
+        }
+
+        public CCommand EventCommand
+        {
+            get { return GetChild<CCommand>("EventCommand"); }
+            set { SetChild("EventCommand", value); }
         }
     }
 
@@ -3960,11 +4822,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<decimal>("Gain", 0x00018101, 0);
-            Property<decimal>("GainMax", 0x00018102, 0);
-            Property<decimal>("GainMin", 0x00018103, 0);
-            Property<byte>("Mute", 0x00018104, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CFader(CFader other) : this()
@@ -3998,7 +4859,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
         public decimal Gain
         {
             get { return Get<decimal>("Gain"); }
@@ -4007,7 +4867,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 Gain_PropertyID
         {
-            get { return 0x00018101; }
+            get { return 0x29000102; }
         }
 
         public decimal GainMax
@@ -4018,7 +4878,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMax_PropertyID
         {
-            get { return 0x00018102; }
+            get { return 0x29000103; }
         }
 
         public decimal GainMin
@@ -4029,18 +4889,18 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMin_PropertyID
         {
-            get { return 0x00018103; }
+            get { return 0x29000104; }
         }
 
-        public byte Mute
+        public Byte Mute
         {
-            get { return Get<byte>("Mute"); }
+            get { return Get<Byte>("Mute"); }
             set { Set("Mute", value); }
         }
 
         public static UInt32 Mute_PropertyID
         {
-            get { return 0x00018104; }
+            get { return 0x29000105; }
         }
     }
 
@@ -4314,9 +5174,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<ushort>("GPIOPinType", 0x00018148, 0);
-            Property<uint>("IDofDevice", 0x00018149, 0);
+            Property<EGPIOPinTypes>("GPIOPinType", 0x2900015E, 0);
+            Property<UInt32>("IDofDevice", 0x2900015F, 0);
         }
 
         public CGPIOPin(CGPIOPin other) : this()
@@ -4350,27 +5209,34 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
-        public ushort GPIOPinType
+        public EGPIOPinTypes GPIOPinType
         {
-            get { return Get<ushort>("GPIOPinType"); }
+            get { return Get<EGPIOPinTypes>("GPIOPinType"); }
             set { Set("GPIOPinType", value); }
+        }
+
+        /// <summary>
+        /// The pin's use, numbered as Common's EGPIOPinType.
+        /// </summary>
+        public enum EGPIOPinTypes : ushort
+        {
+            Input = 4,
         }
 
         public static UInt32 GPIOPinType_PropertyID
         {
-            get { return 0x00018148; }
+            get { return 0x2900015E; }
         }
 
-        public uint IDofDevice
+        public UInt32 IDofDevice
         {
-            get { return Get<uint>("IDofDevice"); }
+            get { return Get<UInt32>("IDofDevice"); }
             set { Set("IDofDevice", value); }
         }
 
         public static UInt32 IDofDevice_PropertyID
         {
-            get { return 0x00018149; }
+            get { return 0x2900015F; }
         }
     }
 
@@ -4619,7 +5485,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command GatingGroupMembership of the protocol.
     /// </summary>
-    public class CGatingGroupMembership : CRoomRObj, IRCommand
+    public partial class CGatingGroupMembership : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.GatingGroupMembership; } }
 
@@ -4629,6 +5495,8 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            Property<bool>("AddToList", 0x29000168, false);
+            Property<UInt32>("GroupID", 0x29000169, 0);
         }
 
         public CGatingGroupMembership(CGatingGroupMembership other) : this()
@@ -4689,6 +5557,27 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.GatingGroupMembership; }
         }
+        public bool AddToList
+        {
+            get { return Get<bool>("AddToList"); }
+            set { Set("AddToList", value); }
+        }
+
+        public static UInt32 AddToList_PropertyID
+        {
+            get { return 0x29000168; }
+        }
+
+        public UInt32 GroupID
+        {
+            get { return Get<UInt32>("GroupID"); }
+            set { Set("GroupID", value); }
+        }
+
+        public static UInt32 GroupID_PropertyID
+        {
+            get { return 0x29000169; }
+        }
     }
 
     /// <summary>
@@ -4702,8 +5591,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<uint>("GatingGroupID", 0x00018153, 0);
+            Property<UInt32>("GatingGroupID", 0x2900016B, 0);
             ChildArray<CIDList>("MicIDs");
         }
 
@@ -4739,15 +5627,15 @@ namespace RmrProtocol_V10
             get { return 0x00000000; }
         }
 
-        public uint GatingGroupID
+        public UInt32 GatingGroupID
         {
-            get { return Get<uint>("GatingGroupID"); }
+            get { return Get<UInt32>("GatingGroupID"); }
             set { Set("GatingGroupID", value); }
         }
 
         public static UInt32 GatingGroupID_PropertyID
         {
-            get { return 0x00018153; }
+            get { return 0x2900016B; }
         }
 
         public CIDList[] MicIDs
@@ -4927,7 +5815,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command HeartBeat of the protocol.
     /// </summary>
-    public class CHeartBeat : CRoomRObj, IRCommand
+    public partial class CHeartBeat : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.HeartBeat; } }
 
@@ -5085,6 +5973,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CHuddleAuxReceive(CHuddleAuxReceive other) : this()
@@ -5118,6 +6010,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
     }
 
     /// <summary>
@@ -5131,6 +6066,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CHuddleAuxTransmit(CHuddleAuxTransmit other) : this()
@@ -5163,6 +6102,49 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
         }
     }
 
@@ -5223,6 +6205,9 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<bool>("EnableFTP", 0x29000174, false);
+            Property<Byte>("LocateTimeout", 0x29000110, 0);
+            Property<String>("VirtualDID", 0x2900014D, "");
         }
 
         public CHuddleDeviceProps(CHuddleDeviceProps other) : this()
@@ -5256,6 +6241,39 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+
+        public bool EnableFTP
+        {
+            get { return Get<bool>("EnableFTP"); }
+            set { Set("EnableFTP", value); }
+        }
+
+        public static UInt32 EnableFTP_PropertyID
+        {
+            get { return 0x29000174; }
+        }
+
+        public Byte LocateTimeout
+        {
+            get { return Get<Byte>("LocateTimeout"); }
+            set { Set("LocateTimeout", value); }
+        }
+
+        public static UInt32 LocateTimeout_PropertyID
+        {
+            get { return 0x29000110; }
+        }
+
+        public String VirtualDID
+        {
+            get { return Get<String>("VirtualDID"); }
+            set { Set("VirtualDID", value); }
+        }
+
+        public static UInt32 VirtualDID_PropertyID
+        {
+            get { return 0x2900014D; }
+        }
     }
 
     /// <summary>
@@ -5269,6 +6287,11 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Child<CSignalGenerator>("SignalGenerator");
         }
 
         public CHuddleLineInput(CHuddleLineInput other) : this()
@@ -5302,6 +6325,55 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public CSignalGenerator SignalGenerator
+        {
+            get { return GetChild<CSignalGenerator>("SignalGenerator"); }
+            set { SetChild("SignalGenerator", value); }
+        }
     }
 
     /// <summary>
@@ -5315,6 +6387,23 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("AgcAlcMode", 0x29000175, 0);
+            Property<Byte>("CoarseGain", 0x000000E7, 0);
+            Property<Byte>("EchoCancelEnable", 0x29000176, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("NonLinearProcessing", 0x2900010F, 0);
+            Property<Byte>("PhantomPowerEnable", 0x29000106, 0);
+            Property<Byte>("PowerAmpAdaptiveModeEnable", 0x29000177, 0);
+            Property<Byte>("PushToTalkEnable", 0x29000178, 0);
+            Property<decimal>("PushToTalkThreshold", 0x29000179, 0m);
+            Child<CAutomaticGainControl>("AGC");
+            Child<CGate>("Gate");
+            Child<CNoiseCancellation>("NoiseCancellation");
+            Child<CSignalGenerator>("SignalGenerator");
+            ChildArray<CFilter>("Filter");
         }
 
         public CHuddleMicrophone(CHuddleMicrophone other) : this()
@@ -5348,6 +6437,167 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte AgcAlcMode
+        {
+            get { return Get<Byte>("AgcAlcMode"); }
+            set { Set("AgcAlcMode", value); }
+        }
+
+        public static UInt32 AgcAlcMode_PropertyID
+        {
+            get { return 0x29000175; }
+        }
+
+        public Byte CoarseGain
+        {
+            get { return Get<Byte>("CoarseGain"); }
+            set { Set("CoarseGain", value); }
+        }
+
+        public static UInt32 CoarseGain_PropertyID
+        {
+            get { return 0x000000E7; }
+        }
+
+        public Byte EchoCancelEnable
+        {
+            get { return Get<Byte>("EchoCancelEnable"); }
+            set { Set("EchoCancelEnable", value); }
+        }
+
+        public static UInt32 EchoCancelEnable_PropertyID
+        {
+            get { return 0x29000176; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte NonLinearProcessing
+        {
+            get { return Get<Byte>("NonLinearProcessing"); }
+            set { Set("NonLinearProcessing", value); }
+        }
+
+        public static UInt32 NonLinearProcessing_PropertyID
+        {
+            get { return 0x2900010F; }
+        }
+
+        public Byte PhantomPowerEnable
+        {
+            get { return Get<Byte>("PhantomPowerEnable"); }
+            set { Set("PhantomPowerEnable", value); }
+        }
+
+        public static UInt32 PhantomPowerEnable_PropertyID
+        {
+            get { return 0x29000106; }
+        }
+
+        public Byte PowerAmpAdaptiveModeEnable
+        {
+            get { return Get<Byte>("PowerAmpAdaptiveModeEnable"); }
+            set { Set("PowerAmpAdaptiveModeEnable", value); }
+        }
+
+        public static UInt32 PowerAmpAdaptiveModeEnable_PropertyID
+        {
+            get { return 0x29000177; }
+        }
+
+        public Byte PushToTalkEnable
+        {
+            get { return Get<Byte>("PushToTalkEnable"); }
+            set { Set("PushToTalkEnable", value); }
+        }
+
+        public static UInt32 PushToTalkEnable_PropertyID
+        {
+            get { return 0x29000178; }
+        }
+
+        public decimal PushToTalkThreshold
+        {
+            get { return Get<decimal>("PushToTalkThreshold"); }
+            set { Set("PushToTalkThreshold", value); }
+        }
+
+        public static UInt32 PushToTalkThreshold_PropertyID
+        {
+            get { return 0x29000179; }
+        }
+
+        public CAutomaticGainControl AGC
+        {
+            get { return GetChild<CAutomaticGainControl>("AGC"); }
+            set { SetChild("AGC", value); }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public CSignalGenerator SignalGenerator
+        {
+            get { return GetChild<CSignalGenerator>("SignalGenerator"); }
+            set { SetChild("SignalGenerator", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
     }
 
     /// <summary>
@@ -5361,6 +6611,13 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("Polarity", 0x29000119, 0);
+            Child<CGraphicEqualizer>("GraphicEqualizer");
+            Child<CLimiter>("Limiter");
         }
 
         public CHuddleOutput(CHuddleOutput other) : this()
@@ -5394,6 +6651,72 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+
+        public static UInt32 Polarity_PropertyID
+        {
+            get { return 0x29000119; }
+        }
+
+        public CGraphicEqualizer GraphicEqualizer
+        {
+            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
+            set { SetChild("GraphicEqualizer", value); }
+        }
+
+        public CLimiter Limiter
+        {
+            get { return GetChild<CLimiter>("Limiter"); }
+            set { SetChild("Limiter", value); }
+        }
     }
 
     /// <summary>
@@ -5407,6 +6730,13 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Child<CDelay>("DelayObject");
+            Child<CHuddleCompressor>("HuddleCompressor");
+            ChildArray<CFilter>("Filter");
         }
 
         public CHuddleProcBlock(CHuddleProcBlock other) : this()
@@ -5440,6 +6770,67 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public CDelay DelayObject
+        {
+            get { return GetChild<CDelay>("DelayObject"); }
+            set { SetChild("DelayObject", value); }
+        }
+
+        public CHuddleCompressor HuddleCompressor
+        {
+            get { return GetChild<CHuddleCompressor>("HuddleCompressor"); }
+            set { SetChild("HuddleCompressor", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
     }
 
     /// <summary>
@@ -5453,6 +6844,13 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("Polarity", 0x29000119, 0);
+            Child<CGraphicEqualizer>("GraphicEqualizer");
+            Child<CLimiter>("Limiter");
         }
 
         public CHuddleSpeakerOutput(CHuddleSpeakerOutput other) : this()
@@ -5485,6 +6883,72 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+
+        public static UInt32 Polarity_PropertyID
+        {
+            get { return 0x29000119; }
+        }
+
+        public CGraphicEqualizer GraphicEqualizer
+        {
+            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
+            set { SetChild("GraphicEqualizer", value); }
+        }
+
+        public CLimiter Limiter
+        {
+            get { return GetChild<CLimiter>("Limiter"); }
+            set { SetChild("Limiter", value); }
         }
     }
 
@@ -5593,9 +7057,8 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
-            // 027_SellaTia (firmware 4) converter
-            Property<bool>("Query", 0x0001815B, false);
-            Property<String>("SerialNumber", 0x00018113, "");
+            Property<bool>("Query", 0x2900017B, false);
+            Property<String>("SerialNumber", 0x29000108, "");
         }
 
         public CIdentify(CIdentify other) : this()
@@ -5665,7 +7128,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 Query_PropertyID
         {
-            get { return 0x0001815B; }
+            get { return 0x2900017B; }
         }
 
         public String SerialNumber
@@ -5676,7 +7139,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 SerialNumber_PropertyID
         {
-            get { return 0x00018113; }
+            get { return 0x29000108; }
         }
     }
 
@@ -5942,7 +7405,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command MacroDelaySec of the protocol.
     /// </summary>
-    public class CMacroDelaySec : CRoomRObj, IRCommand
+    public partial class CMacroDelaySec : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.MacroDelaySec; } }
 
@@ -5952,8 +7415,7 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
-            // 027_SellaTia (firmware 4) converter
-            Property<ushort>("Delay", 0x0001815D, 0);
+            Property<UInt16>("Delay", 0x2900017D, 0);
         }
 
         public CMacroDelaySec(CMacroDelaySec other) : this()
@@ -6014,16 +7476,15 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.MacroDelaySec; }
         }
-
-        public ushort Delay
+        public UInt16 Delay
         {
-            get { return Get<ushort>("Delay"); }
+            get { return Get<UInt16>("Delay"); }
             set { Set("Delay", value); }
         }
 
         public static UInt32 Delay_PropertyID
         {
-            get { return 0x0001815D; }
+            get { return 0x2900017D; }
         }
     }
 
@@ -6043,8 +7504,7 @@ namespace RmrProtocol_V10
             Property<String>("InputGroupName", 0x00000004, "");
             Property<String>("OutputGroupName", 0x00000005, "");
             Child<CCrosspoint>("Crosspoint");
-            // 027_SellaTia (firmware 4) converter
-            Property<bool>("Query", 0x0001815B, false);
+            Property<bool>("Query", 0x2900017B, false);
         }
 
         public CMatrixCmd(CMatrixCmd other) : this()
@@ -6133,6 +7593,14 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.MatrixCmd; }
         }
+        /// <summary>
+        /// What a matrix command sets; the converters name the reference crosspoint kind.
+        /// </summary>
+        public enum CommandTypeEnum : byte
+        {
+            SetCrosspoint = 0,
+            SetCrosspointRef = 1,
+        }
 
         public bool Query
         {
@@ -6142,7 +7610,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 Query_PropertyID
         {
-            get { return 0x0001815B; }
+            get { return 0x2900017B; }
         }
     }
 
@@ -6249,18 +7717,18 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<byte>("AgcAlcMode", 0x00018106, 0);
-            Property<uint>("ChannelSourceID", 0x000000E9, 0);
-            Property<byte>("CoarseGain", 0x000000E7, 0);
-            Property<byte>("EchoCancelEnable", 0x00018107, 0);
-            Property<decimal>("GainMax", 0x00018102, 0);
-            Property<decimal>("GainMin", 0x00018103, 0);
-            Property<byte>("NonLinearProcessing", 0x00018108, 0);
-            Property<byte>("PhantomPowerEnable", 0x00018105, 0);
-            Property<byte>("PowerAmpAdaptiveModeEnable", 0x00018109, 0);
-            Property<byte>("PushToTalkEnable", 0x0001810A, 0);
-            Property<decimal>("PushToTalkThreshold", 0x0001810B, 0);
+            Property<Byte>("AgcAlcMode", 0x29000175, 0);
+            Property<UInt32>("ChannelSourceID", 0x000000E9, 0);
+            Property<Byte>("CoarseGain", 0x000000E7, 0);
+            Property<Byte>("EchoCancelEnable", 0x29000176, 0);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("NonLinearProcessing", 0x2900010F, 0);
+            Property<Byte>("PhantomPowerEnable", 0x29000106, 0);
+            Property<Byte>("PowerAmpAdaptiveModeEnable", 0x29000177, 0);
+            Property<Byte>("PushToTalkEnable", 0x29000178, 0);
+            Property<decimal>("PushToTalkThreshold", 0x29000179, 0m);
+            Child<CMicDelay>("MicDelay");
         }
 
         public CMicrophone(CMicrophone other) : this()
@@ -6294,21 +7762,20 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
-        public byte AgcAlcMode
+        public Byte AgcAlcMode
         {
-            get { return Get<byte>("AgcAlcMode"); }
+            get { return Get<Byte>("AgcAlcMode"); }
             set { Set("AgcAlcMode", value); }
         }
 
         public static UInt32 AgcAlcMode_PropertyID
         {
-            get { return 0x00018106; }
+            get { return 0x29000175; }
         }
 
-        public uint ChannelSourceID
+        public UInt32 ChannelSourceID
         {
-            get { return Get<uint>("ChannelSourceID"); }
+            get { return Get<UInt32>("ChannelSourceID"); }
             set { Set("ChannelSourceID", value); }
         }
 
@@ -6317,9 +7784,9 @@ namespace RmrProtocol_V10
             get { return 0x000000E9; }
         }
 
-        public byte CoarseGain
+        public Byte CoarseGain
         {
-            get { return Get<byte>("CoarseGain"); }
+            get { return Get<Byte>("CoarseGain"); }
             set { Set("CoarseGain", value); }
         }
 
@@ -6328,15 +7795,15 @@ namespace RmrProtocol_V10
             get { return 0x000000E7; }
         }
 
-        public byte EchoCancelEnable
+        public Byte EchoCancelEnable
         {
-            get { return Get<byte>("EchoCancelEnable"); }
+            get { return Get<Byte>("EchoCancelEnable"); }
             set { Set("EchoCancelEnable", value); }
         }
 
         public static UInt32 EchoCancelEnable_PropertyID
         {
-            get { return 0x00018107; }
+            get { return 0x29000176; }
         }
 
         public decimal GainMax
@@ -6347,7 +7814,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMax_PropertyID
         {
-            get { return 0x00018102; }
+            get { return 0x29000103; }
         }
 
         public decimal GainMin
@@ -6358,51 +7825,51 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMin_PropertyID
         {
-            get { return 0x00018103; }
+            get { return 0x29000104; }
         }
 
-        public byte NonLinearProcessing
+        public Byte NonLinearProcessing
         {
-            get { return Get<byte>("NonLinearProcessing"); }
+            get { return Get<Byte>("NonLinearProcessing"); }
             set { Set("NonLinearProcessing", value); }
         }
 
         public static UInt32 NonLinearProcessing_PropertyID
         {
-            get { return 0x00018108; }
+            get { return 0x2900010F; }
         }
 
-        public byte PhantomPowerEnable
+        public Byte PhantomPowerEnable
         {
-            get { return Get<byte>("PhantomPowerEnable"); }
+            get { return Get<Byte>("PhantomPowerEnable"); }
             set { Set("PhantomPowerEnable", value); }
         }
 
         public static UInt32 PhantomPowerEnable_PropertyID
         {
-            get { return 0x00018105; }
+            get { return 0x29000106; }
         }
 
-        public byte PowerAmpAdaptiveModeEnable
+        public Byte PowerAmpAdaptiveModeEnable
         {
-            get { return Get<byte>("PowerAmpAdaptiveModeEnable"); }
+            get { return Get<Byte>("PowerAmpAdaptiveModeEnable"); }
             set { Set("PowerAmpAdaptiveModeEnable", value); }
         }
 
         public static UInt32 PowerAmpAdaptiveModeEnable_PropertyID
         {
-            get { return 0x00018109; }
+            get { return 0x29000177; }
         }
 
-        public byte PushToTalkEnable
+        public Byte PushToTalkEnable
         {
-            get { return Get<byte>("PushToTalkEnable"); }
+            get { return Get<Byte>("PushToTalkEnable"); }
             set { Set("PushToTalkEnable", value); }
         }
 
         public static UInt32 PushToTalkEnable_PropertyID
         {
-            get { return 0x0001810A; }
+            get { return 0x29000178; }
         }
 
         public decimal PushToTalkThreshold
@@ -6413,7 +7880,13 @@ namespace RmrProtocol_V10
 
         public static UInt32 PushToTalkThreshold_PropertyID
         {
-            get { return 0x0001810B; }
+            get { return 0x29000179; }
+        }
+
+        public CMicDelay MicDelay
+        {
+            get { return GetChild<CMicDelay>("MicDelay"); }
+            set { SetChild("MicDelay", value); }
         }
     }
 
@@ -6625,14 +8098,13 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<uint>("ChannelDeliveryID", 0x00010258, 0);
-            Property<decimal>("Gain", 0x00018101, 0);
-            Property<decimal>("GainMax", 0x00018102, 0);
-            Property<decimal>("GainMin", 0x00018103, 0);
-            Property<byte>("Mute", 0x00018104, 0);
-            Property<byte>("MicLineSwitch", 0x00018164, 0);
-            Property<byte>("Polarity", 0x00018165, 0);
+            Property<UInt32>("ChannelDeliveryID", 0x00010258, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("MicLineSwitch", 0x29000187, 0);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("Polarity", 0x29000119, 0);
         }
 
         public COutput(COutput other) : this()
@@ -6666,10 +8138,9 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
-        public uint ChannelDeliveryID
+        public UInt32 ChannelDeliveryID
         {
-            get { return Get<uint>("ChannelDeliveryID"); }
+            get { return Get<UInt32>("ChannelDeliveryID"); }
             set { Set("ChannelDeliveryID", value); }
         }
 
@@ -6686,7 +8157,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 Gain_PropertyID
         {
-            get { return 0x00018101; }
+            get { return 0x29000102; }
         }
 
         public decimal GainMax
@@ -6697,7 +8168,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMax_PropertyID
         {
-            get { return 0x00018102; }
+            get { return 0x29000103; }
         }
 
         public decimal GainMin
@@ -6708,40 +8179,40 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMin_PropertyID
         {
-            get { return 0x00018103; }
+            get { return 0x29000104; }
         }
 
-        public byte Mute
+        public Byte MicLineSwitch
         {
-            get { return Get<byte>("Mute"); }
-            set { Set("Mute", value); }
-        }
-
-        public static UInt32 Mute_PropertyID
-        {
-            get { return 0x00018104; }
-        }
-
-        public byte MicLineSwitch
-        {
-            get { return Get<byte>("MicLineSwitch"); }
+            get { return Get<Byte>("MicLineSwitch"); }
             set { Set("MicLineSwitch", value); }
         }
 
         public static UInt32 MicLineSwitch_PropertyID
         {
-            get { return 0x00018164; }
+            get { return 0x29000187; }
         }
 
-        public byte Polarity
+        public Byte Mute
         {
-            get { return Get<byte>("Polarity"); }
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
             set { Set("Polarity", value); }
         }
 
         public static UInt32 Polarity_PropertyID
         {
-            get { return 0x00018165; }
+            get { return 0x29000119; }
         }
     }
 
@@ -6756,13 +8227,12 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<decimal>("Gain", 0x00018101, 0);
-            Property<decimal>("GainMax", 0x00018102, 0);
-            Property<decimal>("GainMin", 0x00018103, 0);
-            Property<byte>("Mute", 0x00018104, 0);
-            Property<byte>("MicLineSwitch", 0x00018164, 0);
-            Property<byte>("Polarity", 0x00018165, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("MicLineSwitch", 0x29000187, 0);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("Polarity", 0x29000119, 0);
         }
 
         public COutputGR(COutputGR other) : this()
@@ -6796,7 +8266,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
         public decimal Gain
         {
             get { return Get<decimal>("Gain"); }
@@ -6805,7 +8274,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 Gain_PropertyID
         {
-            get { return 0x00018101; }
+            get { return 0x29000102; }
         }
 
         public decimal GainMax
@@ -6816,7 +8285,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMax_PropertyID
         {
-            get { return 0x00018102; }
+            get { return 0x29000103; }
         }
 
         public decimal GainMin
@@ -6827,40 +8296,40 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMin_PropertyID
         {
-            get { return 0x00018103; }
+            get { return 0x29000104; }
         }
 
-        public byte Mute
+        public Byte MicLineSwitch
         {
-            get { return Get<byte>("Mute"); }
-            set { Set("Mute", value); }
-        }
-
-        public static UInt32 Mute_PropertyID
-        {
-            get { return 0x00018104; }
-        }
-
-        public byte MicLineSwitch
-        {
-            get { return Get<byte>("MicLineSwitch"); }
+            get { return Get<Byte>("MicLineSwitch"); }
             set { Set("MicLineSwitch", value); }
         }
 
         public static UInt32 MicLineSwitch_PropertyID
         {
-            get { return 0x00018164; }
+            get { return 0x29000187; }
         }
 
-        public byte Polarity
+        public Byte Mute
         {
-            get { return Get<byte>("Polarity"); }
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
             set { Set("Polarity", value); }
         }
 
         public static UInt32 Polarity_PropertyID
         {
-            get { return 0x00018165; }
+            get { return 0x29000119; }
         }
     }
 
@@ -7097,7 +8566,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Notification that a partition preset has been recalled.
     /// </summary>
-    public class CPartitionPresetChange : CRoomRObj, IRCommand
+    public partial class CPartitionPresetChange : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.PartitionPresetChange; } }
 
@@ -7109,10 +8578,9 @@ namespace RmrProtocol_V10
             Property<bool>("SuccessStatus", 0x00000002, true);
             Property<UInt32>("PresetID", 0x00000003, 0);
             Property<String>("PresetName", 0x00000004, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<byte>("PartitionActive", 0x0001816A, 0);
-            Property<String>("PartitionName", 0x0001816B, "");
-            Property<ushort>("RoomID", 0x00018145, 0);
+            Property<Byte>("PartitionActive", 0x2900018C, 0);
+            Property<String>("PartitionName", 0x2900018D, "");
+            Property<UInt16>("RoomID", 0x29000156, 0);
         }
 
         public CPartitionPresetChange(CPartitionPresetChange other) : this()
@@ -7195,16 +8663,15 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.PartitionPresetChange; }
         }
-
-        public byte PartitionActive
+        public Byte PartitionActive
         {
-            get { return Get<byte>("PartitionActive"); }
+            get { return Get<Byte>("PartitionActive"); }
             set { Set("PartitionActive", value); }
         }
 
         public static UInt32 PartitionActive_PropertyID
         {
-            get { return 0x0001816A; }
+            get { return 0x2900018C; }
         }
 
         public String PartitionName
@@ -7215,18 +8682,18 @@ namespace RmrProtocol_V10
 
         public static UInt32 PartitionName_PropertyID
         {
-            get { return 0x0001816B; }
+            get { return 0x2900018D; }
         }
 
-        public ushort RoomID
+        public UInt16 RoomID
         {
-            get { return Get<ushort>("RoomID"); }
+            get { return Get<UInt16>("RoomID"); }
             set { Set("RoomID", value); }
         }
 
         public static UInt32 RoomID_PropertyID
         {
-            get { return 0x00018145; }
+            get { return 0x29000156; }
         }
     }
 
@@ -7287,10 +8754,9 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<ushort>("DeviceType", 0x0001816E, 0);
-            Property<uint>("IDofDevice", 0x00018149, 0);
-            Property<String>("SecondaryName", 0x00018170, "");
+            Property<UInt16>("DeviceType", 0x29000173, 0);
+            Property<UInt32>("IDofDevice", 0x2900015F, 0);
+            Property<String>("SecondaryName", 0x29000191, "");
         }
 
         public CPhysicalComponent(CPhysicalComponent other) : this()
@@ -7325,26 +8791,26 @@ namespace RmrProtocol_V10
             get { return 0x00000000; }
         }
 
-        public ushort DeviceType
+        public UInt16 DeviceType
         {
-            get { return Get<ushort>("DeviceType"); }
+            get { return Get<UInt16>("DeviceType"); }
             set { Set("DeviceType", value); }
         }
 
         public static UInt32 DeviceType_PropertyID
         {
-            get { return 0x0001816E; }
+            get { return 0x29000173; }
         }
 
-        public uint IDofDevice
+        public UInt32 IDofDevice
         {
-            get { return Get<uint>("IDofDevice"); }
+            get { return Get<UInt32>("IDofDevice"); }
             set { Set("IDofDevice", value); }
         }
 
         public static UInt32 IDofDevice_PropertyID
         {
-            get { return 0x00018149; }
+            get { return 0x2900015F; }
         }
 
         public String SecondaryName
@@ -7355,7 +8821,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 SecondaryName_PropertyID
         {
-            get { return 0x00018170; }
+            get { return 0x29000191; }
         }
     }
 
@@ -7370,11 +8836,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<decimal>("Gain", 0x00018101, 0);
-            Property<decimal>("GainMax", 0x00018102, 0);
-            Property<decimal>("GainMin", 0x00018103, 0);
-            Property<byte>("Mute", 0x00018104, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CProcBlock(CProcBlock other) : this()
@@ -7408,7 +8873,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
         public decimal Gain
         {
             get { return Get<decimal>("Gain"); }
@@ -7417,7 +8881,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 Gain_PropertyID
         {
-            get { return 0x00018101; }
+            get { return 0x29000102; }
         }
 
         public decimal GainMax
@@ -7428,7 +8892,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMax_PropertyID
         {
-            get { return 0x00018102; }
+            get { return 0x29000103; }
         }
 
         public decimal GainMin
@@ -7439,25 +8903,25 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMin_PropertyID
         {
-            get { return 0x00018103; }
+            get { return 0x29000104; }
         }
 
-        public byte Mute
+        public Byte Mute
         {
-            get { return Get<byte>("Mute"); }
+            get { return Get<Byte>("Mute"); }
             set { Set("Mute", value); }
         }
 
         public static UInt32 Mute_PropertyID
         {
-            get { return 0x00018104; }
+            get { return 0x29000105; }
         }
     }
 
     /// <summary>
     /// Command RFScanCmd of the protocol.
     /// </summary>
-    public class CRFScanCmd : CRoomRObj, IRCommand
+    public partial class CRFScanCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.RFScanCmd; } }
 
@@ -7467,8 +8931,8 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
-            // 027_SellaTia (firmware 4) converter
-            Property<byte>("Enable", 0x00018157, 0);
+            Property<Byte>("Enable", 0x2900016F, 0);
+            Property<Byte[]>("SignalStrength", 0x29000192, new Byte[0]);
         }
 
         public CRFScanCmd(CRFScanCmd other) : this()
@@ -7529,24 +8993,26 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.RFScanCmd; }
         }
-
-        public byte Enable
+        public Byte Enable
         {
-            get { return Get<byte>("Enable"); }
+            get { return Get<Byte>("Enable"); }
             set { Set("Enable", value); }
         }
 
         public static UInt32 Enable_PropertyID
         {
-            get { return 0x00018157; }
+            get { return 0x2900016F; }
         }
 
-        private byte[] _SignalStrength = new byte[0];
-
-        public byte[] SignalStrength
+        public Byte[] SignalStrength
         {
-            get { return _SignalStrength; }
-            set { _SignalStrength = value; }
+            get { return Get<Byte[]>("SignalStrength"); }
+            set { Set("SignalStrength", value); }
+        }
+
+        public static UInt32 SignalStrength_PropertyID
+        {
+            get { return 0x29000192; }
         }
     }
 
@@ -7607,10 +9073,9 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<bool>("UseSMTP", 0x0001819B, false);
-            Property<String>("EmailGroup", 0x0001819C, "");
-            Property<String>("EmailRoute", 0x0001819D, "");
+            Property<String>("EmailGroup", 0x290001E9, "");
+            Property<String>("EmailRoute", 0x290001EA, "");
+            Property<bool>("UseSMTP", 0x290001EB, false);
         }
 
         public CSMTP(CSMTP other) : this()
@@ -7644,18 +9109,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
-        public bool UseSMTP
-        {
-            get { return Get<bool>("UseSMTP"); }
-            set { Set("UseSMTP", value); }
-        }
-
-        public static UInt32 UseSMTP_PropertyID
-        {
-            get { return 0x0001819B; }
-        }
-
         public String EmailGroup
         {
             get { return Get<String>("EmailGroup"); }
@@ -7664,7 +9117,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 EmailGroup_PropertyID
         {
-            get { return 0x0001819C; }
+            get { return 0x290001E9; }
         }
 
         public String EmailRoute
@@ -7675,7 +9128,18 @@ namespace RmrProtocol_V10
 
         public static UInt32 EmailRoute_PropertyID
         {
-            get { return 0x0001819D; }
+            get { return 0x290001EA; }
+        }
+
+        public bool UseSMTP
+        {
+            get { return Get<bool>("UseSMTP"); }
+            set { Set("UseSMTP", value); }
+        }
+
+        public static UInt32 UseSMTP_PropertyID
+        {
+            get { return 0x290001EB; }
         }
     }
 
@@ -7690,11 +9154,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<String>("ManagerIP", 0x0001819E, "");
-            Property<ushort>("ManagerPort", 0x0001819F, 0);
-            Property<String>("PublicCommunity", 0x000181A0, "");
-            Property<String>("PrivateCommunity", 0x000181A1, "");
+            Property<String>("ManagerIP", 0x290001EC, "");
+            Property<Int32>("ManagerPort", 0x290001ED, 0);
+            Property<String>("PrivateCommunity", 0x290001EE, "");
+            Property<String>("PublicCommunity", 0x290001EF, "");
         }
 
         public CSNMPSettings(CSNMPSettings other) : this()
@@ -7728,7 +9191,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
         public String ManagerIP
         {
             get { return Get<String>("ManagerIP"); }
@@ -7737,29 +9199,18 @@ namespace RmrProtocol_V10
 
         public static UInt32 ManagerIP_PropertyID
         {
-            get { return 0x0001819E; }
+            get { return 0x290001EC; }
         }
 
-        public ushort ManagerPort
+        public Int32 ManagerPort
         {
-            get { return Get<ushort>("ManagerPort"); }
+            get { return Get<Int32>("ManagerPort"); }
             set { Set("ManagerPort", value); }
         }
 
         public static UInt32 ManagerPort_PropertyID
         {
-            get { return 0x0001819F; }
-        }
-
-        public String PublicCommunity
-        {
-            get { return Get<String>("PublicCommunity"); }
-            set { Set("PublicCommunity", value); }
-        }
-
-        public static UInt32 PublicCommunity_PropertyID
-        {
-            get { return 0x000181A0; }
+            get { return 0x290001ED; }
         }
 
         public String PrivateCommunity
@@ -7770,7 +9221,18 @@ namespace RmrProtocol_V10
 
         public static UInt32 PrivateCommunity_PropertyID
         {
-            get { return 0x000181A1; }
+            get { return 0x290001EE; }
+        }
+
+        public String PublicCommunity
+        {
+            get { return Get<String>("PublicCommunity"); }
+            set { Set("PublicCommunity", value); }
+        }
+
+        public static UInt32 PublicCommunity_PropertyID
+        {
+            get { return 0x290001EF; }
         }
     }
 
@@ -7788,10 +9250,9 @@ namespace RmrProtocol_V10
             Property<byte>("BaudRate", 0x0001102F, 0);
             Property<byte>("Echo", 0x00011030, 0);
             Property<byte>("FlowControl", 0x00011031, 0);
-            // 027_SellaTia (firmware 4) converter
-            Property<byte>("DataBits", 0x000181A9, 0);
-            Property<byte>("StopBits", 0x000181AA, 0);
-            Property<byte>("Parity", 0x000181AB, 0);
+            Property<Byte>("DataBits", 0x29000193, 0);
+            Property<Byte>("Parity", 0x29000194, 0);
+            Property<Byte>("StopBits", 0x29000195, 0);
         }
 
         public CSerialPort(CSerialPort other) : this()
@@ -7858,38 +9319,37 @@ namespace RmrProtocol_V10
         {
             get { return 0x00011031; }
         }
-
-        public byte DataBits
+        public Byte DataBits
         {
-            get { return Get<byte>("DataBits"); }
+            get { return Get<Byte>("DataBits"); }
             set { Set("DataBits", value); }
         }
 
         public static UInt32 DataBits_PropertyID
         {
-            get { return 0x000181A9; }
+            get { return 0x29000193; }
         }
 
-        public byte StopBits
+        public Byte Parity
         {
-            get { return Get<byte>("StopBits"); }
-            set { Set("StopBits", value); }
-        }
-
-        public static UInt32 StopBits_PropertyID
-        {
-            get { return 0x000181AA; }
-        }
-
-        public byte Parity
-        {
-            get { return Get<byte>("Parity"); }
+            get { return Get<Byte>("Parity"); }
             set { Set("Parity", value); }
         }
 
         public static UInt32 Parity_PropertyID
         {
-            get { return 0x000181AB; }
+            get { return 0x29000194; }
+        }
+
+        public Byte StopBits
+        {
+            get { return Get<Byte>("StopBits"); }
+            set { Set("StopBits", value); }
+        }
+
+        public static UInt32 StopBits_PropertyID
+        {
+            get { return 0x29000195; }
         }
     }
 
@@ -7991,11 +9451,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<byte>("Enable", 0x00018157, 0);
-            Property<decimal>("Frequency", 0x00018158, 0);
-            Property<decimal>("Amplitude", 0x00018199, 0);
-            Property<byte>("SignalGeneratorType", 0x0001819A, 0);
+            Property<decimal>("Amplitude", 0x290001F0, 0m);
+            Property<Byte>("Enable", 0x2900016F, 0);
+            Property<decimal>("Frequency", 0x29000170, 0m);
+            Property<Byte>("SignalGeneratorType", 0x290001F1, 0);
         }
 
         public CSignalGenerator(CSignalGenerator other) : this()
@@ -8029,16 +9488,26 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
-        public byte Enable
+        public decimal Amplitude
         {
-            get { return Get<byte>("Enable"); }
+            get { return Get<decimal>("Amplitude"); }
+            set { Set("Amplitude", value); }
+        }
+
+        public static UInt32 Amplitude_PropertyID
+        {
+            get { return 0x290001F0; }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
             set { Set("Enable", value); }
         }
 
         public static UInt32 Enable_PropertyID
         {
-            get { return 0x00018157; }
+            get { return 0x2900016F; }
         }
 
         public decimal Frequency
@@ -8049,36 +9518,25 @@ namespace RmrProtocol_V10
 
         public static UInt32 Frequency_PropertyID
         {
-            get { return 0x00018158; }
+            get { return 0x29000170; }
         }
 
-        public decimal Amplitude
+        public Byte SignalGeneratorType
         {
-            get { return Get<decimal>("Amplitude"); }
-            set { Set("Amplitude", value); }
-        }
-
-        public static UInt32 Amplitude_PropertyID
-        {
-            get { return 0x00018199; }
-        }
-
-        public byte SignalGeneratorType
-        {
-            get { return Get<byte>("SignalGeneratorType"); }
+            get { return Get<Byte>("SignalGeneratorType"); }
             set { Set("SignalGeneratorType", value); }
         }
 
         public static UInt32 SignalGeneratorType_PropertyID
         {
-            get { return 0x0001819A; }
+            get { return 0x290001F1; }
         }
     }
 
     /// <summary>
     /// Command SignalGeneratorCmd of the protocol.
     /// </summary>
-    public class CSignalGeneratorCmd : CRoomRObj, IRCommand
+    public partial class CSignalGeneratorCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.SignalGeneratorCmd; } }
 
@@ -8207,12 +9665,11 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<decimal>("Gain", 0x00018101, 0);
-            Property<decimal>("GainMax", 0x00018102, 0);
-            Property<decimal>("GainMin", 0x00018103, 0);
-            Property<byte>("Mute", 0x00018104, 0);
-            Property<byte>("Polarity", 0x00018165, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("Polarity", 0x29000119, 0);
         }
 
         public CSpeakerOutput(CSpeakerOutput other) : this()
@@ -8246,7 +9703,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
         public decimal Gain
         {
             get { return Get<decimal>("Gain"); }
@@ -8255,7 +9711,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 Gain_PropertyID
         {
-            get { return 0x00018101; }
+            get { return 0x29000102; }
         }
 
         public decimal GainMax
@@ -8266,7 +9722,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMax_PropertyID
         {
-            get { return 0x00018102; }
+            get { return 0x29000103; }
         }
 
         public decimal GainMin
@@ -8277,36 +9733,36 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMin_PropertyID
         {
-            get { return 0x00018103; }
+            get { return 0x29000104; }
         }
 
-        public byte Mute
+        public Byte Mute
         {
-            get { return Get<byte>("Mute"); }
+            get { return Get<Byte>("Mute"); }
             set { Set("Mute", value); }
         }
 
         public static UInt32 Mute_PropertyID
         {
-            get { return 0x00018104; }
+            get { return 0x29000105; }
         }
 
-        public byte Polarity
+        public Byte Polarity
         {
-            get { return Get<byte>("Polarity"); }
+            get { return Get<Byte>("Polarity"); }
             set { Set("Polarity", value); }
         }
 
         public static UInt32 Polarity_PropertyID
         {
-            get { return 0x00018165; }
+            get { return 0x29000119; }
         }
     }
 
     /// <summary>
     /// Notification that the stack of devices has changed.
     /// </summary>
-    public class CStackChanged : CRoomRObj, IRCommand
+    public partial class CStackChanged : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.StackChanged; } }
 
@@ -8316,9 +9772,8 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
-            // 027_SellaTia (firmware 4) converter
-            Property<ushort>("DeviceType", 0x0001816E, 0);
-            Property<byte>("StackChangedEvent", 0x00018174, 0);
+            Property<UInt16>("DeviceType", 0x29000173, 0);
+            Property<Byte>("StackChangedEvent", 0x29000198, 0);
         }
 
         public CStackChanged(CStackChanged other) : this()
@@ -8379,27 +9834,26 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.StackChanged; }
         }
-
-        public ushort DeviceType
+        public UInt16 DeviceType
         {
-            get { return Get<ushort>("DeviceType"); }
+            get { return Get<UInt16>("DeviceType"); }
             set { Set("DeviceType", value); }
         }
 
         public static UInt32 DeviceType_PropertyID
         {
-            get { return 0x0001816E; }
+            get { return 0x29000173; }
         }
 
-        public byte StackChangedEvent
+        public Byte StackChangedEvent
         {
-            get { return Get<byte>("StackChangedEvent"); }
+            get { return Get<Byte>("StackChangedEvent"); }
             set { Set("StackChangedEvent", value); }
         }
 
         public static UInt32 StackChangedEvent_PropertyID
         {
-            get { return 0x00018174; }
+            get { return 0x29000198; }
         }
     }
 
@@ -8489,17 +9943,17 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<String>("NTP_Server1", 0x00018177, "");
-            Property<String>("NTP_Server2", 0x00018178, "");
-            Property<String>("NtpClockMaster", 0x00018179, "");
-            Property<String>("Password", 0x00018114, "");
+            Property<Byte>("HighChannelCLinkCount", 0x2900019B, 0);
+            Property<String>("NTP_Server1", 0x2900019C, "");
+            Property<String>("NTP_Server2", 0x2900019D, "");
+            Property<String>("NtpClockMaster", 0x2900019E, "");
+            Property<String>("Password", 0x29000122, "");
+            Property<String>("StackName", 0x2900019F, "");
+            Property<String>("TimeZone", 0x290001A0, "");
+            Property<bool>("UseDaylightSavings", 0x290001A1, false);
+            Property<String>("UserName", 0x290001A2, "");
             Child<CSMTP>("SMTP");
             Child<CSNMPSettings>("SNMPSettings");
-            Property<String>("StackName", 0x0001817A, "");
-            Property<String>("TimeZone", 0x0001817B, "");
-            Property<bool>("UseDaylightSavings", 0x0001817C, false);
-            Property<String>("UserName", 0x0001817D, "");
         }
 
         public CStackSettings(CStackSettings other) : this()
@@ -8533,6 +9987,16 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte HighChannelCLinkCount
+        {
+            get { return Get<Byte>("HighChannelCLinkCount"); }
+            set { Set("HighChannelCLinkCount", value); }
+        }
+
+        public static UInt32 HighChannelCLinkCount_PropertyID
+        {
+            get { return 0x2900019B; }
+        }
 
         public String NTP_Server1
         {
@@ -8542,7 +10006,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 NTP_Server1_PropertyID
         {
-            get { return 0x00018177; }
+            get { return 0x2900019C; }
         }
 
         public String NTP_Server2
@@ -8553,7 +10017,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 NTP_Server2_PropertyID
         {
-            get { return 0x00018178; }
+            get { return 0x2900019D; }
         }
 
         public String NtpClockMaster
@@ -8564,7 +10028,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 NtpClockMaster_PropertyID
         {
-            get { return 0x00018179; }
+            get { return 0x2900019E; }
         }
 
         public String Password
@@ -8575,7 +10039,51 @@ namespace RmrProtocol_V10
 
         public static UInt32 Password_PropertyID
         {
-            get { return 0x00018114; }
+            get { return 0x29000122; }
+        }
+
+        public String StackName
+        {
+            get { return Get<String>("StackName"); }
+            set { Set("StackName", value); }
+        }
+
+        public static UInt32 StackName_PropertyID
+        {
+            get { return 0x2900019F; }
+        }
+
+        public String TimeZone
+        {
+            get { return Get<String>("TimeZone"); }
+            set { Set("TimeZone", value); }
+        }
+
+        public static UInt32 TimeZone_PropertyID
+        {
+            get { return 0x290001A0; }
+        }
+
+        public bool UseDaylightSavings
+        {
+            get { return Get<bool>("UseDaylightSavings"); }
+            set { Set("UseDaylightSavings", value); }
+        }
+
+        public static UInt32 UseDaylightSavings_PropertyID
+        {
+            get { return 0x290001A1; }
+        }
+
+        public String UserName
+        {
+            get { return Get<String>("UserName"); }
+            set { Set("UserName", value); }
+        }
+
+        public static UInt32 UserName_PropertyID
+        {
+            get { return 0x290001A2; }
         }
 
         public CSMTP SMTP
@@ -8588,50 +10096,6 @@ namespace RmrProtocol_V10
         {
             get { return GetChild<CSNMPSettings>("SNMPSettings"); }
             set { SetChild("SNMPSettings", value); }
-        }
-
-        public String StackName
-        {
-            get { return Get<String>("StackName"); }
-            set { Set("StackName", value); }
-        }
-
-        public static UInt32 StackName_PropertyID
-        {
-            get { return 0x0001817A; }
-        }
-
-        public String TimeZone
-        {
-            get { return Get<String>("TimeZone"); }
-            set { Set("TimeZone", value); }
-        }
-
-        public static UInt32 TimeZone_PropertyID
-        {
-            get { return 0x0001817B; }
-        }
-
-        public bool UseDaylightSavings
-        {
-            get { return Get<bool>("UseDaylightSavings"); }
-            set { Set("UseDaylightSavings", value); }
-        }
-
-        public static UInt32 UseDaylightSavings_PropertyID
-        {
-            get { return 0x0001817C; }
-        }
-
-        public String UserName
-        {
-            get { return Get<String>("UserName"); }
-            set { Set("UserName", value); }
-        }
-
-        public static UInt32 UserName_PropertyID
-        {
-            get { return 0x0001817D; }
         }
     }
 
@@ -8646,16 +10110,16 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<byte>("AgcAlcMode", 0x00018106, 0);
-            Property<uint>("ChannelSourceID", 0x000000E9, 0);
-            Property<byte>("CoarseGain", 0x000000E7, 0);
-            Property<decimal>("Gain", 0x00018101, 0);
-            Property<decimal>("GainMax", 0x00018102, 0);
-            Property<decimal>("GainMin", 0x00018103, 0);
-            Property<byte>("Mute", 0x00018104, 0);
-            Property<byte>("PhantomPowerEnable", 0x00018105, 0);
-            Property<byte>("PowerAmpAdaptiveModeEnable", 0x00018109, 0);
+            Property<Byte>("AgcAlcMode", 0x29000175, 0);
+            Property<UInt32>("ChannelSourceID", 0x000000E9, 0);
+            Property<Byte>("CoarseGain", 0x000000E7, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("PhantomPowerEnable", 0x29000106, 0);
+            Property<Byte>("PowerAmpAdaptiveModeEnable", 0x29000177, 0);
+            Child<CMicDelay>("MicDelay");
         }
 
         public CStandardMicrophone(CStandardMicrophone other) : this()
@@ -8689,21 +10153,20 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
-        public byte AgcAlcMode
+        public Byte AgcAlcMode
         {
-            get { return Get<byte>("AgcAlcMode"); }
+            get { return Get<Byte>("AgcAlcMode"); }
             set { Set("AgcAlcMode", value); }
         }
 
         public static UInt32 AgcAlcMode_PropertyID
         {
-            get { return 0x00018106; }
+            get { return 0x29000175; }
         }
 
-        public uint ChannelSourceID
+        public UInt32 ChannelSourceID
         {
-            get { return Get<uint>("ChannelSourceID"); }
+            get { return Get<UInt32>("ChannelSourceID"); }
             set { Set("ChannelSourceID", value); }
         }
 
@@ -8712,9 +10175,9 @@ namespace RmrProtocol_V10
             get { return 0x000000E9; }
         }
 
-        public byte CoarseGain
+        public Byte CoarseGain
         {
-            get { return Get<byte>("CoarseGain"); }
+            get { return Get<Byte>("CoarseGain"); }
             set { Set("CoarseGain", value); }
         }
 
@@ -8731,7 +10194,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 Gain_PropertyID
         {
-            get { return 0x00018101; }
+            get { return 0x29000102; }
         }
 
         public decimal GainMax
@@ -8742,7 +10205,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMax_PropertyID
         {
-            get { return 0x00018102; }
+            get { return 0x29000103; }
         }
 
         public decimal GainMin
@@ -8753,40 +10216,46 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMin_PropertyID
         {
-            get { return 0x00018103; }
+            get { return 0x29000104; }
         }
 
-        public byte Mute
+        public Byte Mute
         {
-            get { return Get<byte>("Mute"); }
+            get { return Get<Byte>("Mute"); }
             set { Set("Mute", value); }
         }
 
         public static UInt32 Mute_PropertyID
         {
-            get { return 0x00018104; }
+            get { return 0x29000105; }
         }
 
-        public byte PhantomPowerEnable
+        public Byte PhantomPowerEnable
         {
-            get { return Get<byte>("PhantomPowerEnable"); }
+            get { return Get<Byte>("PhantomPowerEnable"); }
             set { Set("PhantomPowerEnable", value); }
         }
 
         public static UInt32 PhantomPowerEnable_PropertyID
         {
-            get { return 0x00018105; }
+            get { return 0x29000106; }
         }
 
-        public byte PowerAmpAdaptiveModeEnable
+        public Byte PowerAmpAdaptiveModeEnable
         {
-            get { return Get<byte>("PowerAmpAdaptiveModeEnable"); }
+            get { return Get<Byte>("PowerAmpAdaptiveModeEnable"); }
             set { Set("PowerAmpAdaptiveModeEnable", value); }
         }
 
         public static UInt32 PowerAmpAdaptiveModeEnable_PropertyID
         {
-            get { return 0x00018109; }
+            get { return 0x29000177; }
+        }
+
+        public CMicDelay MicDelay
+        {
+            get { return GetChild<CMicDelay>("MicDelay"); }
+            set { SetChild("MicDelay", value); }
         }
     }
 
@@ -8814,8 +10283,7 @@ namespace RmrProtocol_V10
             ChildArray<CAudioConfiguration>("AudioConfigurations");
             ChildArray<CPreset>("Presets");
             ChildArray<CFVData>("FlowViewDataObjs");
-            // 027_SellaTia (firmware 4) converter
-            Property<bool>("IsAtomicSubroom", 0x0001817E, false);
+            Property<bool>("IsAtomicSubroom", 0x290001A3, false);
         }
 
         public CSubroom(CSubroom other) : this()
@@ -8977,7 +10445,6 @@ namespace RmrProtocol_V10
             get { return GetArray<CFVData>("FlowViewDataObjs"); }
             set { SetArray("FlowViewDataObjs", value); }
         }
-
         public bool IsAtomicSubroom
         {
             get { return Get<bool>("IsAtomicSubroom"); }
@@ -8986,14 +10453,14 @@ namespace RmrProtocol_V10
 
         public static UInt32 IsAtomicSubroom_PropertyID
         {
-            get { return 0x0001817E; }
+            get { return 0x290001A3; }
         }
     }
 
     /// <summary>
     /// Command SystemDefault of the protocol.
     /// </summary>
-    public class CSystemDefault : CRoomRObj, IRCommand
+    public partial class CSystemDefault : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.SystemDefault; } }
 
@@ -9114,7 +10581,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command that resets the system; SuccessStatus false reports that the reset was not allowed.
     /// </summary>
-    public class CSystemReset : CRoomRObj, IRCommand
+    public partial class CSystemReset : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.SystemReset; } }
 
@@ -9189,7 +10656,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command SystemShutdown of the protocol.
     /// </summary>
-    public class CSystemShutdown : CRoomRObj, IRCommand
+    public partial class CSystemShutdown : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.SystemShutdown; } }
 
@@ -9272,21 +10739,22 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<decimal>("AudibleHookIndicationLevel", 0x0001817F, 0);
-            Property<byte>("AutoAnswerRings", 0x00018180, 0);
-            Property<byte>("AutoDisconnect", 0x00018181, 0);
-            Property<byte>("CountryCode", 0x00018182, 0);
-            Property<decimal>("DTMFLevel", 0x00018183, 0);
-            Property<ushort>("HookFlashDuration", 0x00018184, 0);
-            Property<String>("LocalNumber", 0x00018185, "");
-            Property<byte>("RingCadence", 0x00018186, 0);
-            Property<ushort>("RingOffTime", 0x00018187, 0);
-            Property<ushort>("RingOnTime", 0x00018188, 0);
-            Property<byte>("RingerEnable", 0x00018189, 0);
-            Property<decimal>("RingerLevel", 0x0001818A, 0);
-            Property<byte>("RingerSelection", 0x0001818B, 0);
-            Property<byte>("TelcoAdaptMode", 0x0001818C, 0);
+            Property<Byte>("AudibleHookIndicationEnable", 0x290001A4, 0);
+            Property<decimal>("AudibleHookIndicationLevel", 0x290001A5, 0m);
+            Property<Byte>("AutoAnswerRings", 0x290001A6, 0);
+            Property<Byte>("AutoDisconnect", 0x290001A7, 0);
+            Property<Byte>("CountryCode", 0x290001A8, 0);
+            Property<decimal>("DTMFLevel", 0x290001A9, 0m);
+            Property<decimal>("DialToneLevel", 0x290001AA, 0m);
+            Property<UInt16>("HookFlashDuration", 0x290001AB, 0);
+            Property<String>("LocalNumber", 0x290001AC, "");
+            Property<Byte>("RingCadence", 0x290001AD, 0);
+            Property<Byte>("RingOffTime", 0x290001AE, 0);
+            Property<Byte>("RingOnTime", 0x290001AF, 0);
+            Property<Byte>("RingerEnable", 0x290001B0, 0);
+            Property<decimal>("RingerLevel", 0x290001B1, 0m);
+            Property<Byte>("RingerSelection", 0x290001B2, 0);
+            Property<Byte>("TelcoAdaptMode", 0x290001B3, 0);
         }
 
         public CTelcoConfig(CTelcoConfig other) : this()
@@ -9320,6 +10788,16 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte AudibleHookIndicationEnable
+        {
+            get { return Get<Byte>("AudibleHookIndicationEnable"); }
+            set { Set("AudibleHookIndicationEnable", value); }
+        }
+
+        public static UInt32 AudibleHookIndicationEnable_PropertyID
+        {
+            get { return 0x290001A4; }
+        }
 
         public decimal AudibleHookIndicationLevel
         {
@@ -9329,40 +10807,40 @@ namespace RmrProtocol_V10
 
         public static UInt32 AudibleHookIndicationLevel_PropertyID
         {
-            get { return 0x0001817F; }
+            get { return 0x290001A5; }
         }
 
-        public byte AutoAnswerRings
+        public Byte AutoAnswerRings
         {
-            get { return Get<byte>("AutoAnswerRings"); }
+            get { return Get<Byte>("AutoAnswerRings"); }
             set { Set("AutoAnswerRings", value); }
         }
 
         public static UInt32 AutoAnswerRings_PropertyID
         {
-            get { return 0x00018180; }
+            get { return 0x290001A6; }
         }
 
-        public byte AutoDisconnect
+        public Byte AutoDisconnect
         {
-            get { return Get<byte>("AutoDisconnect"); }
+            get { return Get<Byte>("AutoDisconnect"); }
             set { Set("AutoDisconnect", value); }
         }
 
         public static UInt32 AutoDisconnect_PropertyID
         {
-            get { return 0x00018181; }
+            get { return 0x290001A7; }
         }
 
-        public byte CountryCode
+        public Byte CountryCode
         {
-            get { return Get<byte>("CountryCode"); }
+            get { return Get<Byte>("CountryCode"); }
             set { Set("CountryCode", value); }
         }
 
         public static UInt32 CountryCode_PropertyID
         {
-            get { return 0x00018182; }
+            get { return 0x290001A8; }
         }
 
         public decimal DTMFLevel
@@ -9373,18 +10851,29 @@ namespace RmrProtocol_V10
 
         public static UInt32 DTMFLevel_PropertyID
         {
-            get { return 0x00018183; }
+            get { return 0x290001A9; }
         }
 
-        public ushort HookFlashDuration
+        public decimal DialToneLevel
         {
-            get { return Get<ushort>("HookFlashDuration"); }
+            get { return Get<decimal>("DialToneLevel"); }
+            set { Set("DialToneLevel", value); }
+        }
+
+        public static UInt32 DialToneLevel_PropertyID
+        {
+            get { return 0x290001AA; }
+        }
+
+        public UInt16 HookFlashDuration
+        {
+            get { return Get<UInt16>("HookFlashDuration"); }
             set { Set("HookFlashDuration", value); }
         }
 
         public static UInt32 HookFlashDuration_PropertyID
         {
-            get { return 0x00018184; }
+            get { return 0x290001AB; }
         }
 
         public String LocalNumber
@@ -9395,51 +10884,51 @@ namespace RmrProtocol_V10
 
         public static UInt32 LocalNumber_PropertyID
         {
-            get { return 0x00018185; }
+            get { return 0x290001AC; }
         }
 
-        public byte RingCadence
+        public Byte RingCadence
         {
-            get { return Get<byte>("RingCadence"); }
+            get { return Get<Byte>("RingCadence"); }
             set { Set("RingCadence", value); }
         }
 
         public static UInt32 RingCadence_PropertyID
         {
-            get { return 0x00018186; }
+            get { return 0x290001AD; }
         }
 
-        public ushort RingOffTime
+        public Byte RingOffTime
         {
-            get { return Get<ushort>("RingOffTime"); }
+            get { return Get<Byte>("RingOffTime"); }
             set { Set("RingOffTime", value); }
         }
 
         public static UInt32 RingOffTime_PropertyID
         {
-            get { return 0x00018187; }
+            get { return 0x290001AE; }
         }
 
-        public ushort RingOnTime
+        public Byte RingOnTime
         {
-            get { return Get<ushort>("RingOnTime"); }
+            get { return Get<Byte>("RingOnTime"); }
             set { Set("RingOnTime", value); }
         }
 
         public static UInt32 RingOnTime_PropertyID
         {
-            get { return 0x00018188; }
+            get { return 0x290001AF; }
         }
 
-        public byte RingerEnable
+        public Byte RingerEnable
         {
-            get { return Get<byte>("RingerEnable"); }
+            get { return Get<Byte>("RingerEnable"); }
             set { Set("RingerEnable", value); }
         }
 
         public static UInt32 RingerEnable_PropertyID
         {
-            get { return 0x00018189; }
+            get { return 0x290001B0; }
         }
 
         public decimal RingerLevel
@@ -9450,29 +10939,29 @@ namespace RmrProtocol_V10
 
         public static UInt32 RingerLevel_PropertyID
         {
-            get { return 0x0001818A; }
+            get { return 0x290001B1; }
         }
 
-        public byte RingerSelection
+        public Byte RingerSelection
         {
-            get { return Get<byte>("RingerSelection"); }
+            get { return Get<Byte>("RingerSelection"); }
             set { Set("RingerSelection", value); }
         }
 
         public static UInt32 RingerSelection_PropertyID
         {
-            get { return 0x0001818B; }
+            get { return 0x290001B2; }
         }
 
-        public byte TelcoAdaptMode
+        public Byte TelcoAdaptMode
         {
-            get { return Get<byte>("TelcoAdaptMode"); }
+            get { return Get<Byte>("TelcoAdaptMode"); }
             set { Set("TelcoAdaptMode", value); }
         }
 
         public static UInt32 TelcoAdaptMode_PropertyID
         {
-            get { return 0x0001818C; }
+            get { return 0x290001B3; }
         }
     }
 
@@ -9487,14 +10976,13 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<byte>("AutomaticLevelControlEnable", 0x0001810C, 0);
-            Property<byte>("ClearEffectEnable", 0x0001818D, 0);
-            Property<decimal>("Gain", 0x00018101, 0);
-            Property<decimal>("GainMax", 0x00018102, 0);
-            Property<decimal>("GainMin", 0x00018103, 0);
-            Property<byte>("Mute", 0x00018104, 0);
-            Property<decimal>("ReceiveBoostLevel", 0x0001818E, 0);
+            Property<Byte>("AutomaticLevelControlEnable", 0x29000109, 0);
+            Property<Byte>("ClearEffectEnable", 0x290001B4, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<decimal>("ReceiveBoostLevel", 0x290001B5, 0m);
         }
 
         public CTelcoReceive(CTelcoReceive other) : this()
@@ -9528,27 +11016,26 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
-        public byte AutomaticLevelControlEnable
+        public Byte AutomaticLevelControlEnable
         {
-            get { return Get<byte>("AutomaticLevelControlEnable"); }
+            get { return Get<Byte>("AutomaticLevelControlEnable"); }
             set { Set("AutomaticLevelControlEnable", value); }
         }
 
         public static UInt32 AutomaticLevelControlEnable_PropertyID
         {
-            get { return 0x0001810C; }
+            get { return 0x29000109; }
         }
 
-        public byte ClearEffectEnable
+        public Byte ClearEffectEnable
         {
-            get { return Get<byte>("ClearEffectEnable"); }
+            get { return Get<Byte>("ClearEffectEnable"); }
             set { Set("ClearEffectEnable", value); }
         }
 
         public static UInt32 ClearEffectEnable_PropertyID
         {
-            get { return 0x0001818D; }
+            get { return 0x290001B4; }
         }
 
         public decimal Gain
@@ -9559,7 +11046,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 Gain_PropertyID
         {
-            get { return 0x00018101; }
+            get { return 0x29000102; }
         }
 
         public decimal GainMax
@@ -9570,7 +11057,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMax_PropertyID
         {
-            get { return 0x00018102; }
+            get { return 0x29000103; }
         }
 
         public decimal GainMin
@@ -9581,18 +11068,18 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMin_PropertyID
         {
-            get { return 0x00018103; }
+            get { return 0x29000104; }
         }
 
-        public byte Mute
+        public Byte Mute
         {
-            get { return Get<byte>("Mute"); }
+            get { return Get<Byte>("Mute"); }
             set { Set("Mute", value); }
         }
 
         public static UInt32 Mute_PropertyID
         {
-            get { return 0x00018104; }
+            get { return 0x29000105; }
         }
 
         public decimal ReceiveBoostLevel
@@ -9603,7 +11090,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 ReceiveBoostLevel_PropertyID
         {
-            get { return 0x0001818E; }
+            get { return 0x290001B5; }
         }
     }
 
@@ -9618,11 +11105,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<decimal>("Gain", 0x00018101, 0);
-            Property<decimal>("GainMax", 0x00018102, 0);
-            Property<decimal>("GainMin", 0x00018103, 0);
-            Property<byte>("Mute", 0x00018104, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CTelcoTransmit(CTelcoTransmit other) : this()
@@ -9656,7 +11142,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
         public decimal Gain
         {
             get { return Get<decimal>("Gain"); }
@@ -9665,7 +11150,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 Gain_PropertyID
         {
-            get { return 0x00018101; }
+            get { return 0x29000102; }
         }
 
         public decimal GainMax
@@ -9676,7 +11161,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMax_PropertyID
         {
-            get { return 0x00018102; }
+            get { return 0x29000103; }
         }
 
         public decimal GainMin
@@ -9687,18 +11172,18 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMin_PropertyID
         {
-            get { return 0x00018103; }
+            get { return 0x29000104; }
         }
 
-        public byte Mute
+        public Byte Mute
         {
-            get { return Get<byte>("Mute"); }
+            get { return Get<Byte>("Mute"); }
             set { Set("Mute", value); }
         }
 
         public static UInt32 Mute_PropertyID
         {
-            get { return 0x00018104; }
+            get { return 0x29000105; }
         }
     }
 
@@ -9713,14 +11198,13 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<String>("EndDate", 0x0001818F, "");
-            Property<ushort>("EndTime", 0x00018190, 0);
-            Property<ushort>("EventType", 0x00018147, 0);
-            Property<ushort>("MonthlyRecurrenceType", 0x00018191, 0);
-            Property<String>("StartDate", 0x00018192, "");
-            Property<ushort>("StartTime", 0x00018193, 0);
-            Property<byte>("WeekdayRecurrence", 0x00018194, 0);
+            Property<String>("EndDate", 0x290001B6, "");
+            Property<UInt16>("EndTime", 0x290001B7, 0);
+            Property<UInt16>("EventType", 0x2900015B, 0);
+            Property<UInt16>("MonthlyRecurrenceType", 0x290001B8, 0);
+            Property<String>("StartDate", 0x290001B9, "");
+            Property<UInt16>("StartTime", 0x290001BA, 0);
+            Property<Byte>("WeekdayRecurrence", 0x290001BB, 0);
         }
 
         public CTimedEvent(CTimedEvent other) : this()
@@ -9754,7 +11238,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
         public String EndDate
         {
             get { return Get<String>("EndDate"); }
@@ -9763,40 +11246,40 @@ namespace RmrProtocol_V10
 
         public static UInt32 EndDate_PropertyID
         {
-            get { return 0x0001818F; }
+            get { return 0x290001B6; }
         }
 
-        public ushort EndTime
+        public UInt16 EndTime
         {
-            get { return Get<ushort>("EndTime"); }
+            get { return Get<UInt16>("EndTime"); }
             set { Set("EndTime", value); }
         }
 
         public static UInt32 EndTime_PropertyID
         {
-            get { return 0x00018190; }
+            get { return 0x290001B7; }
         }
 
-        public ushort EventType
+        public UInt16 EventType
         {
-            get { return Get<ushort>("EventType"); }
+            get { return Get<UInt16>("EventType"); }
             set { Set("EventType", value); }
         }
 
         public static UInt32 EventType_PropertyID
         {
-            get { return 0x00018147; }
+            get { return 0x2900015B; }
         }
 
-        public ushort MonthlyRecurrenceType
+        public UInt16 MonthlyRecurrenceType
         {
-            get { return Get<ushort>("MonthlyRecurrenceType"); }
+            get { return Get<UInt16>("MonthlyRecurrenceType"); }
             set { Set("MonthlyRecurrenceType", value); }
         }
 
         public static UInt32 MonthlyRecurrenceType_PropertyID
         {
-            get { return 0x00018191; }
+            get { return 0x290001B8; }
         }
 
         public String StartDate
@@ -9807,29 +11290,29 @@ namespace RmrProtocol_V10
 
         public static UInt32 StartDate_PropertyID
         {
-            get { return 0x00018192; }
+            get { return 0x290001B9; }
         }
 
-        public ushort StartTime
+        public UInt16 StartTime
         {
-            get { return Get<ushort>("StartTime"); }
+            get { return Get<UInt16>("StartTime"); }
             set { Set("StartTime", value); }
         }
 
         public static UInt32 StartTime_PropertyID
         {
-            get { return 0x00018193; }
+            get { return 0x290001BA; }
         }
 
-        public byte WeekdayRecurrence
+        public Byte WeekdayRecurrence
         {
-            get { return Get<byte>("WeekdayRecurrence"); }
+            get { return Get<Byte>("WeekdayRecurrence"); }
             set { Set("WeekdayRecurrence", value); }
         }
 
         public static UInt32 WeekdayRecurrence_PropertyID
         {
-            get { return 0x00018194; }
+            get { return 0x290001BB; }
         }
     }
 
@@ -9936,11 +11419,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<decimal>("Gain", 0x00018101, 0);
-            Property<decimal>("GainMax", 0x00018102, 0);
-            Property<decimal>("GainMin", 0x00018103, 0);
-            Property<byte>("Mute", 0x00018104, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CUsbReceive(CUsbReceive other) : this()
@@ -9974,7 +11456,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
         public decimal Gain
         {
             get { return Get<decimal>("Gain"); }
@@ -9983,7 +11464,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 Gain_PropertyID
         {
-            get { return 0x00018101; }
+            get { return 0x29000102; }
         }
 
         public decimal GainMax
@@ -9994,7 +11475,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMax_PropertyID
         {
-            get { return 0x00018102; }
+            get { return 0x29000103; }
         }
 
         public decimal GainMin
@@ -10005,32 +11486,36 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMin_PropertyID
         {
-            get { return 0x00018103; }
+            get { return 0x29000104; }
         }
 
-        public byte Mute
+        public Byte Mute
         {
-            get { return Get<byte>("Mute"); }
+            get { return Get<Byte>("Mute"); }
             set { Set("Mute", value); }
         }
 
         public static UInt32 Mute_PropertyID
         {
-            get { return 0x00018104; }
+            get { return 0x29000105; }
         }
     }
 
     /// <summary>
     /// RoomR object UsbReceiveExp of the protocol library.
     /// </summary>
-    public class CUsbReceiveExp : CUsbReceive
+    public class CUsbReceiveExp : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1351; } }
 
         public CUsbReceiveExp()
         {
-            // 027_SellaTia (firmware 4) converter: an expander channel is a CUsbReceive, whose
-            // constructor declares its ID and Name.
+            Property<UInt32>("ID", 0x0000009A, 0);
+            Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CUsbReceiveExp(CUsbReceiveExp other) : this()
@@ -10064,6 +11549,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
     }
 
     /// <summary>
@@ -10077,11 +11605,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<decimal>("Gain", 0x00018101, 0);
-            Property<decimal>("GainMax", 0x00018102, 0);
-            Property<decimal>("GainMin", 0x00018103, 0);
-            Property<byte>("Mute", 0x00018104, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CUsbTransmit(CUsbTransmit other) : this()
@@ -10115,7 +11642,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
         public decimal Gain
         {
             get { return Get<decimal>("Gain"); }
@@ -10124,7 +11650,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 Gain_PropertyID
         {
-            get { return 0x00018101; }
+            get { return 0x29000102; }
         }
 
         public decimal GainMax
@@ -10135,7 +11661,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMax_PropertyID
         {
-            get { return 0x00018102; }
+            get { return 0x29000103; }
         }
 
         public decimal GainMin
@@ -10146,32 +11672,36 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMin_PropertyID
         {
-            get { return 0x00018103; }
+            get { return 0x29000104; }
         }
 
-        public byte Mute
+        public Byte Mute
         {
-            get { return Get<byte>("Mute"); }
+            get { return Get<Byte>("Mute"); }
             set { Set("Mute", value); }
         }
 
         public static UInt32 Mute_PropertyID
         {
-            get { return 0x00018104; }
+            get { return 0x29000105; }
         }
     }
 
     /// <summary>
     /// RoomR object UsbTransmitExp of the protocol library.
     /// </summary>
-    public class CUsbTransmitExp : CUsbTransmit
+    public class CUsbTransmitExp : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1353; } }
 
         public CUsbTransmitExp()
         {
-            // 027_SellaTia (firmware 4) converter: an expander channel is a CUsbTransmit, whose
-            // constructor declares its ID and Name.
+            Property<UInt32>("ID", 0x0000009A, 0);
+            Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CUsbTransmitExp(CUsbTransmitExp other) : this()
@@ -10204,6 +11734,49 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
         }
     }
 
@@ -10507,6 +12080,19 @@ namespace RmrProtocol_V10
             ChildArray<CCertificate>("CaCertificates");
             Child<CCertificate>("SipPublicCertificate");
             Child<CCertificate>("SipPrivateCertificate");
+            Property<String>("DNSDomain1", 0x290001BF, "");
+            Property<String>("DNSDomain2", 0x290001C0, "");
+            Property<String>("DNSDomain3", 0x290001C1, "");
+            Property<String>("DNSDomain4", 0x290001C2, "");
+            Property<String>("DNSDomain5", 0x290001C3, "");
+            Property<String>("DNSServer1", 0x290001C4, "");
+            Property<String>("DNSServer2", 0x290001C5, "");
+            Property<String>("DNSServer3", 0x290001C6, "");
+            Property<String>("DNSServer4", 0x290001C7, "");
+            Property<String>("DNSServer5", 0x290001C8, "");
+            Property<UInt16>("DNSServerPort", 0x290001C9, 0);
+            Property<Byte>("MaxDNSDomains", 0x290001CA, 0);
+            Property<Byte>("MaxDNSServers", 0x290001CB, 0);
         }
 
         public CVoipBase(CVoipBase other) : this()
@@ -10845,6 +12431,148 @@ namespace RmrProtocol_V10
             get { return GetChild<CCertificate>("SipPrivateCertificate"); }
             set { SetChild("SipPrivateCertificate", value); }
         }
+        public String DNSDomain1
+        {
+            get { return Get<String>("DNSDomain1"); }
+            set { Set("DNSDomain1", value); }
+        }
+
+        public static UInt32 DNSDomain1_PropertyID
+        {
+            get { return 0x290001BF; }
+        }
+
+        public String DNSDomain2
+        {
+            get { return Get<String>("DNSDomain2"); }
+            set { Set("DNSDomain2", value); }
+        }
+
+        public static UInt32 DNSDomain2_PropertyID
+        {
+            get { return 0x290001C0; }
+        }
+
+        public String DNSDomain3
+        {
+            get { return Get<String>("DNSDomain3"); }
+            set { Set("DNSDomain3", value); }
+        }
+
+        public static UInt32 DNSDomain3_PropertyID
+        {
+            get { return 0x290001C1; }
+        }
+
+        public String DNSDomain4
+        {
+            get { return Get<String>("DNSDomain4"); }
+            set { Set("DNSDomain4", value); }
+        }
+
+        public static UInt32 DNSDomain4_PropertyID
+        {
+            get { return 0x290001C2; }
+        }
+
+        public String DNSDomain5
+        {
+            get { return Get<String>("DNSDomain5"); }
+            set { Set("DNSDomain5", value); }
+        }
+
+        public static UInt32 DNSDomain5_PropertyID
+        {
+            get { return 0x290001C3; }
+        }
+
+        public String DNSServer1
+        {
+            get { return Get<String>("DNSServer1"); }
+            set { Set("DNSServer1", value); }
+        }
+
+        public static UInt32 DNSServer1_PropertyID
+        {
+            get { return 0x290001C4; }
+        }
+
+        public String DNSServer2
+        {
+            get { return Get<String>("DNSServer2"); }
+            set { Set("DNSServer2", value); }
+        }
+
+        public static UInt32 DNSServer2_PropertyID
+        {
+            get { return 0x290001C5; }
+        }
+
+        public String DNSServer3
+        {
+            get { return Get<String>("DNSServer3"); }
+            set { Set("DNSServer3", value); }
+        }
+
+        public static UInt32 DNSServer3_PropertyID
+        {
+            get { return 0x290001C6; }
+        }
+
+        public String DNSServer4
+        {
+            get { return Get<String>("DNSServer4"); }
+            set { Set("DNSServer4", value); }
+        }
+
+        public static UInt32 DNSServer4_PropertyID
+        {
+            get { return 0x290001C7; }
+        }
+
+        public String DNSServer5
+        {
+            get { return Get<String>("DNSServer5"); }
+            set { Set("DNSServer5", value); }
+        }
+
+        public static UInt32 DNSServer5_PropertyID
+        {
+            get { return 0x290001C8; }
+        }
+
+        public UInt16 DNSServerPort
+        {
+            get { return Get<UInt16>("DNSServerPort"); }
+            set { Set("DNSServerPort", value); }
+        }
+
+        public static UInt32 DNSServerPort_PropertyID
+        {
+            get { return 0x290001C9; }
+        }
+
+        public Byte MaxDNSDomains
+        {
+            get { return Get<Byte>("MaxDNSDomains"); }
+            set { Set("MaxDNSDomains", value); }
+        }
+
+        public static UInt32 MaxDNSDomains_PropertyID
+        {
+            get { return 0x290001CA; }
+        }
+
+        public Byte MaxDNSServers
+        {
+            get { return Get<Byte>("MaxDNSServers"); }
+            set { Set("MaxDNSServers", value); }
+        }
+
+        public static UInt32 MaxDNSServers_PropertyID
+        {
+            get { return 0x290001CB; }
+        }
     }
 
     /// <summary>
@@ -11025,14 +12753,13 @@ namespace RmrProtocol_V10
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
             Property<bool>("UAEnable", 0x00011033, false);
-            // 027_SellaTia (firmware 4) converter
-            Property<String>("PrimaryPassword", 0x000181A2, "");
-            Property<String>("SecondaryPassword", 0x000181A3, "");
-            Property<String>("SecondaryUserName", 0x000181A4, "");
-            Property<String>("PrimaryUserName", 0x000181A5, "");
-            Property<String>("DisplayName", 0x000181A6, "");
-            Property<byte>("ActiveRingtone", 0x000181A7, 0);
-            Property<bool>("AutoAnswerEnable", 0x000181A8, false);
+            Property<Byte>("ActiveRingtone", 0x290001CC, 0);
+            Property<Byte>("AutoAnswerEnable", 0x290001CD, 0);
+            Property<String>("DisplayName", 0x290001CE, "");
+            Property<String>("PrimaryPassword", 0x290001CF, "");
+            Property<String>("PrimaryUserName", 0x290001D0, "");
+            Property<String>("SecondaryPassword", 0x290001D1, "");
+            Property<String>("SecondaryUserName", 0x290001D2, "");
         }
 
         public CVoipPhone(CVoipPhone other) : this()
@@ -11077,49 +12804,26 @@ namespace RmrProtocol_V10
         {
             get { return 0x00011033; }
         }
-
-        public String PrimaryPassword
+        public Byte ActiveRingtone
         {
-            get { return Get<String>("PrimaryPassword"); }
-            set { Set("PrimaryPassword", value); }
+            get { return Get<Byte>("ActiveRingtone"); }
+            set { Set("ActiveRingtone", value); }
         }
 
-        public static UInt32 PrimaryPassword_PropertyID
+        public static UInt32 ActiveRingtone_PropertyID
         {
-            get { return 0x000181A2; }
+            get { return 0x290001CC; }
         }
 
-        public String SecondaryPassword
+        public Byte AutoAnswerEnable
         {
-            get { return Get<String>("SecondaryPassword"); }
-            set { Set("SecondaryPassword", value); }
+            get { return Get<Byte>("AutoAnswerEnable"); }
+            set { Set("AutoAnswerEnable", value); }
         }
 
-        public static UInt32 SecondaryPassword_PropertyID
+        public static UInt32 AutoAnswerEnable_PropertyID
         {
-            get { return 0x000181A3; }
-        }
-
-        public String SecondaryUserName
-        {
-            get { return Get<String>("SecondaryUserName"); }
-            set { Set("SecondaryUserName", value); }
-        }
-
-        public static UInt32 SecondaryUserName_PropertyID
-        {
-            get { return 0x000181A4; }
-        }
-
-        public String PrimaryUserName
-        {
-            get { return Get<String>("PrimaryUserName"); }
-            set { Set("PrimaryUserName", value); }
-        }
-
-        public static UInt32 PrimaryUserName_PropertyID
-        {
-            get { return 0x000181A5; }
+            get { return 0x290001CD; }
         }
 
         public String DisplayName
@@ -11130,29 +12834,51 @@ namespace RmrProtocol_V10
 
         public static UInt32 DisplayName_PropertyID
         {
-            get { return 0x000181A6; }
+            get { return 0x290001CE; }
         }
 
-        public byte ActiveRingtone
+        public String PrimaryPassword
         {
-            get { return Get<byte>("ActiveRingtone"); }
-            set { Set("ActiveRingtone", value); }
+            get { return Get<String>("PrimaryPassword"); }
+            set { Set("PrimaryPassword", value); }
         }
 
-        public static UInt32 ActiveRingtone_PropertyID
+        public static UInt32 PrimaryPassword_PropertyID
         {
-            get { return 0x000181A7; }
+            get { return 0x290001CF; }
         }
 
-        public bool AutoAnswerEnable
+        public String PrimaryUserName
         {
-            get { return Get<bool>("AutoAnswerEnable"); }
-            set { Set("AutoAnswerEnable", value); }
+            get { return Get<String>("PrimaryUserName"); }
+            set { Set("PrimaryUserName", value); }
         }
 
-        public static UInt32 AutoAnswerEnable_PropertyID
+        public static UInt32 PrimaryUserName_PropertyID
         {
-            get { return 0x000181A8; }
+            get { return 0x290001D0; }
+        }
+
+        public String SecondaryPassword
+        {
+            get { return Get<String>("SecondaryPassword"); }
+            set { Set("SecondaryPassword", value); }
+        }
+
+        public static UInt32 SecondaryPassword_PropertyID
+        {
+            get { return 0x290001D1; }
+        }
+
+        public String SecondaryUserName
+        {
+            get { return Get<String>("SecondaryUserName"); }
+            set { Set("SecondaryUserName", value); }
+        }
+
+        public static UInt32 SecondaryUserName_PropertyID
+        {
+            get { return 0x290001D2; }
         }
     }
 
@@ -11167,11 +12893,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<decimal>("Gain", 0x00018101, 0);
-            Property<decimal>("GainMax", 0x00018102, 0);
-            Property<decimal>("GainMin", 0x00018103, 0);
-            Property<byte>("Mute", 0x00018104, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CVoipReceive(CVoipReceive other) : this()
@@ -11205,7 +12930,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
         public decimal Gain
         {
             get { return Get<decimal>("Gain"); }
@@ -11214,7 +12938,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 Gain_PropertyID
         {
-            get { return 0x00018101; }
+            get { return 0x29000102; }
         }
 
         public decimal GainMax
@@ -11225,7 +12949,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMax_PropertyID
         {
-            get { return 0x00018102; }
+            get { return 0x29000103; }
         }
 
         public decimal GainMin
@@ -11236,18 +12960,18 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMin_PropertyID
         {
-            get { return 0x00018103; }
+            get { return 0x29000104; }
         }
 
-        public byte Mute
+        public Byte Mute
         {
-            get { return Get<byte>("Mute"); }
+            get { return Get<Byte>("Mute"); }
             set { Set("Mute", value); }
         }
 
         public static UInt32 Mute_PropertyID
         {
-            get { return 0x00018104; }
+            get { return 0x29000105; }
         }
     }
 
@@ -11262,11 +12986,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
-            Property<decimal>("Gain", 0x00018101, 0);
-            Property<decimal>("GainMax", 0x00018102, 0);
-            Property<decimal>("GainMin", 0x00018103, 0);
-            Property<byte>("Mute", 0x00018104, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CVoipTransmit(CVoipTransmit other) : this()
@@ -11300,7 +13023,6 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
-
         public decimal Gain
         {
             get { return Get<decimal>("Gain"); }
@@ -11309,7 +13031,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 Gain_PropertyID
         {
-            get { return 0x00018101; }
+            get { return 0x29000102; }
         }
 
         public decimal GainMax
@@ -11320,7 +13042,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMax_PropertyID
         {
-            get { return 0x00018102; }
+            get { return 0x29000103; }
         }
 
         public decimal GainMin
@@ -11331,18 +13053,18 @@ namespace RmrProtocol_V10
 
         public static UInt32 GainMin_PropertyID
         {
-            get { return 0x00018103; }
+            get { return 0x29000104; }
         }
 
-        public byte Mute
+        public Byte Mute
         {
-            get { return Get<byte>("Mute"); }
+            get { return Get<Byte>("Mute"); }
             set { Set("Mute", value); }
         }
 
         public static UInt32 Mute_PropertyID
         {
-            get { return 0x00018104; }
+            get { return 0x29000105; }
         }
     }
 

@@ -488,7 +488,7 @@ namespace SellaTia
 
                 // Pin type 4 is treated as an expansion input; any other type on a plink channel
                 // is an expansion output.
-                if (pin.GPIOPinType == 4)
+                if ((int)pin.GPIOPinType == 4)
                 {
                     ept = (UInt16)EPPT2RoomRCommon.EEPT._GPIO_Exp_Input;
                 }

@@ -310,7 +310,7 @@ namespace SellaTia
                     rCmd = new CAudioPresenceCmd(packet);
                     break;
                 case Constants.EPayloadType.BluetoothUnpair:
-                    rCmd = new CBluetoothUnpair(packet);
+                    rCmd = new CBluetoothUnpair(packet.Payload);
                     break;
                 case Constants.EPayloadType.ClearFilter:
                     rCmd = new CClearFilter(packet);

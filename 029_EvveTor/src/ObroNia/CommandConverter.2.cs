@@ -1,8 +1,10 @@
 using System;
 using RmrProtocol_V10;
-using EPPT2RoomRCommon;
 using EvveTor;
 using Slf;
+using Constants = EvveTor.Constants;
+
+using static ObroNia.EPPT2RoomRCommon;
 
 namespace ObroNia
 {
