@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 
-using Common.BipSegment;
-using Common.SegmentForm;
-using Common.BipParser;
-using EPAT2RoomR;
-using EPAT2RoomR_GlinkAssignment;
+using static SellaTia.EPAT2RoomR;
 using ZalviVio;
 using RmrProtocol_V10;
 using Common;
@@ -302,7 +298,7 @@ namespace SellaTia
 
                                 // The output state is 0 only for event type 2. Every other event
                                 // type writes 1.
-                                byte state = (byte)(loA.EventType == 2 ?
+                                byte state = (byte)((int)loA.EventType == 2 ?
                                       0 : 1);
                                 UInt16 ept = 0;
                                 UInt16 sepn = GetSepnFromEventAction(loA, out ept);
@@ -334,7 +330,7 @@ namespace SellaTia
                                 // whole.
                                 cmd = cmd.Substring(cmd.IndexOf(',') + 1);
 
-                                byte state = (byte)(loA.EventType == 2 ?
+                                byte state = (byte)((int)loA.EventType == 2 ?
                                        0 : 1);
                                 UInt16 ept = 0;
                                 UInt16 sepn = GetSepnFromEventAction(loA, out ept);
@@ -378,7 +374,7 @@ namespace SellaTia
 
                                 // The test differs from the output branches: event type 1 maps to
                                 // the high string and every other type to the low string.
-                                string pinState = loA.EventType == 1 ?
+                                string pinState = (int)loA.EventType == 1 ?
                                             _GpioHighString :
                                             _GpioLowString;
                                 UInt16 ept;
@@ -492,7 +488,7 @@ namespace SellaTia
 
                 // Pin type 4 is treated as an expansion input; any other type on a plink channel
                 // is an expansion output.
-                if (pin.GPIOPinType == 4)
+                if ((int)pin.GPIOPinType == 4)
                 {
                     ept = (UInt16)EPPT2RoomRCommon.EEPT._GPIO_Exp_Input;
                 }
@@ -804,7 +800,7 @@ namespace SellaTia
                 {
                     // Only rows whose mix file already exists in the destination directory are
                     // written, so mix files must be written before this table.
-                    if (File.Exists(_DestinationDirectory + "\\" + kvp.Value.MixName))
+                    if (File.Exists(Path.Combine(_DestinationDirectory, kvp.Value.MixName)))
                     {
                         // A row holds the room number, sub-room name, mix file name and divider
                         // states, and ends with its own line break.
@@ -855,7 +851,7 @@ namespace SellaTia
                         else if (property.ROOM.ROOM_RN == 1 && property.ROOM.ROOM_OPT == (uint)CROOMCmd.EROOM_OPT.DividerFileNameUpdateOpt)
                         {
                             // Skip entries where divider filename was not found
-                            if (File.Exists(_DestinationDirectory + "\\" + property.ROOM.ROOM_V2))
+                            if (File.Exists(Path.Combine(_DestinationDirectory, property.ROOM.ROOM_V2)))
                             {
                                 // Divider file name updates for room 1 are kept only when the file
                                 // named in V2 already exists in the destination directory.
