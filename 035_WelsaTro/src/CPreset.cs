@@ -5,7 +5,7 @@ using System.Text;
 using System.Xml.Linq;
 
 namespace RmrProtocol_V10 {
-    public class CPreset : CConfig, IRRoomRObj {
+    public partial class CPreset : CConfig, IRRoomRObj {
         #region Members
         private CIDList[] _DeviceResourceIDs;
         private uint _DeviceResourceIDsCount;

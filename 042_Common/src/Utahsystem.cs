@@ -286,6 +286,17 @@ namespace Common
             BFM = 2615,
             USBMEDIA = 2616,
             USBTX = 2617,
+            // 047_Model: the kinds of the channel wrappers the model's configurations hold
+            BasicMicrophone = ERoutableType.BasicMicrophone,
+            OutputGR = ERoutableType.OutputGR,
+            CT2BeamFormingMicrophone = ERoutableType.CT2BeamFormingMicrophone,
+            CTHBeamFormingMicrophone = ERoutableType.CTHBeamFormingMicrophone,
+            CTHSpeaker = ERoutableType.CTHSpeaker,
+            CT2Speaker = ERoutableType.CT2Speaker,
+            Dialog360Microphone = ERoutableType.Dialog360Microphone,
+            Dialog360SpeakerOutput = ERoutableType.Dialog360SpeakerOutput,
+            MixerBlock = ERoutableType.MixerBlock,
+            CT2VoiceLift = ERoutableType.CT2VoiceLift,
         }
 
         // ******** Order of values is important. ********
@@ -349,7 +360,11 @@ namespace Common
             Add,
             Delete,
             Update,
-            None
+            None,
+            // 047_Model: the names the model gives the actions, and a reorder
+            eAdd = Add,
+            eDelete = Delete,
+            ReOder = 4701,
         }
 
         // ******** Order of values is important. ********
@@ -369,7 +384,10 @@ namespace Common
         public enum EDividerType
         {
             GPIODivider,
-            NonGPIODivider
+            NonGPIODivider,
+            // 047_Model: the names the model gives the divider kinds
+            EDT_GPIO = GPIODivider,
+            EDT_Manual = NonGPIODivider,
         }
 
         // ******** Order of values is important. ********
@@ -386,6 +404,13 @@ namespace Common
             Trigger = Timer,
             TriggerConditional = Logical,
             ProgrammerDefined = None,
+            // 047_Model: the names the model gives the event types
+            eGPORising = GPIOHigh,
+            eGPOFalling = GPIOLow,
+            TIMER = Timer,
+            TimerInput = Timer,
+            GPIInput = 4701,
+            GPOInput = 4702,
         }
 
         public enum EFileTypes
@@ -425,6 +450,13 @@ namespace Common
             PIN_INPUT = Logic_Input,
             PIN_OUTPUT_OPENCOLLECTOR = Open_Collector_Output,
             PIN_OUTPUT_POWERED_LOGIC = Powered_Logic_Output,
+            // 047_Model: the names the model gives the pin types, and the pin kinds of its device descriptors
+            LogicInput = Logic_Input,
+            OpenCollector_Output = Open_Collector_Output,
+            PwrLimited_Output = Powered_Logic_Output,
+            ePinType_Control = Control,
+            ePinType_Audio = 4701,
+            ePinType_Both = 4702,
         }
 
         public enum EKernelType
@@ -512,6 +544,140 @@ namespace Common
             SGEN = 2605,
             PROCESS = 2606,
             OTHER = 2607,
+            // 047_Model: every logical component type, the model's lookups' default filter
+            All = None,
+            // 047_Model: the names the model gives the logical component types; Invalid is the unset type
+            Invalid = 0,
+            INVALID = Invalid,
+            ALL = All,
+            eALL = All,
+            CBasicMicrophone = BasicMicrophone,
+            COutputGR = OutputGR,
+            DanteInput = DanteLineInput,
+            AMPLIFIER = 4701,
+            AMPLIFI_3_VIRTUAL_IN = 4702,
+            AMP_IN = 4703,
+            AMP_OUT = 4704,
+            ANALOG_RX = 4705,
+            ANALOG_TX = 4706,
+            ANALOG_TX_32CH = 4707,
+            AUDIOOUT_AEC = 4708,
+            AUDIO_AES_STEREO_IN = 4709,
+            AUDIO_AES_STEREO_OUT = 4710,
+            AUDIO_DANTE_IN = 4711,
+            AUDIO_DANTE_OUT = 4712,
+            AUDIO_DANTE_STEREO_IN = 4713,
+            AUDIO_DANTE_STEREO_OUT = 4714,
+            AUDIO_DI16 = 4715,
+            AUDIO_IN = 4716,
+            AUDIO_INTERNAL_IN = 4717,
+            AUDIO_IN_ADC = 4718,
+            AUDIO_MDII_STEREO_IN = 4719,
+            AUDIO_MDII_STEREO_OUT = 4720,
+            AUDIO_OUT = 4721,
+            AUDIO_PLINK_INPUT = 4722,
+            AUDIO_PLINK_OUTPUT = 4723,
+            AudioConnector = 4724,
+            AudioConnectorTx = 4725,
+            BLUETOOTH_IN = 4726,
+            BMA360Speaker1 = 4727,
+            CARD_IN = 4728,
+            CARD_OUT = 4729,
+            CTSpeaker1 = 4730,
+            CTSpeaker2 = 4731,
+            CustomGpio = 4732,
+            CustomGpioOutput = 4733,
+            DAD_AMP_OUT = 4734,
+            DAD_TLP_OUT = 4735,
+            DELIVERY = 4736,
+            DEVICE = 4737,
+            DIALOG360Speaker1 = 4738,
+            DiscreteMic = 4739,
+            DiscreteMicOutput = 4740,
+            ELCType_MixerBlock = 4741,
+            FarEndInput = 4742,
+            Gpio = 4743,
+            GpioOutput = 4744,
+            HEADSET_IN = 4745,
+            IO_GROUP = 4746,
+            Line = 4747,
+            LineInputAuto = 4748,
+            LineOutput = 4749,
+            MIC = 4750,
+            MatrixAudioConnector = 4751,
+            MatrixVideoConnector = 4752,
+            Mic = 4753,
+            MicLineIn = 4754,
+            MicLineInAEC = 4755,
+            MicLineInput = 4756,
+            MicLineInputAuto = 4757,
+            MicLineOut = 4758,
+            NoWireLineOutAT = 4759,
+            NoWireMicAT = 4760,
+            NoWireMicATNA = 4761,
+            NoWireMicBT = 4762,
+            NoWireMicPC = 4763,
+            NoWireSpeakerAT = 4764,
+            NoWireSpeakerBT = 4765,
+            PLINK_AUDIOOUT_AEC = 4766,
+            PLINK_AUDIO_IN = 4767,
+            PLINK_ICON_TOUCHPANEL = 4768,
+            PLINK_REL_ACT1_AUTO = 4769,
+            PLINK_REL_ACT2_OPTION = 4770,
+            PLINK_SOUND_MASK4 = 4771,
+            PLINK_SP500_VIRTUAL = 4772,
+            PLINK_TG1_IN = 4773,
+            PLINK_TG1_OUT = 4774,
+            Programmer = 4775,
+            RECORDER = 4776,
+            RSIG_140_IN = 4777,
+            SOURCE = 4778,
+            SP500_INPUT = 4779,
+            Skype = 4780,
+            SkypeInput = 4781,
+            SkypeNA = 4782,
+            SkypeOutput = 4783,
+            Speaker = 4784,
+            SpeakerInput = 4785,
+            Telco = 4786,
+            TelcoNA = 4787,
+            USB = 4788,
+            USBNA = 4789,
+            VCROVPConnector = 4790,
+            VIRTUAL_DELIVERY = 4791,
+            VIRTUAL_DEVICE = 4792,
+            VIRTUAL_IN_L = 4793,
+            VIRTUAL_OUT_L = 4794,
+            VIRTUAL_RECORDER = 4795,
+            VIRTUAL_SOURCE = 4796,
+            VOIP = 4797,
+            VOIPNA = 4798,
+            VOLUME = 4799,
+            VideoConnector = 4800,
+            VideoInput = 4801,
+            VideoOutput = 4802,
+            VoiceLift = 4803,
+            e360BMAMic = 4804,
+            e360BMASpeaker = 4805,
+            e360BMAVL = 4806,
+            e360DialogMicrophone = 4807,
+            e360DialogSpeakerOutput = 4808,
+            eBMASound = 4809,
+            eBeamformingArray = 4810,
+            eBeamformingSpeaker = 4811,
+            eBeamformingTracker = 4812,
+            eCTBeamFormingMicrophone = 4813,
+            eCTHSpeaker = 4814,
+            eCTSpeaker = 4815,
+            eExpansionRack = 4816,
+            eHubRack = 4817,
+            eLineCodec = 4818,
+            eMicrophone = 4819,
+            eSpeaker = 4820,
+            eTelco = 4821,
+            eVoip = 4822,
+            xUSBNA = 4823,
+            xUSBPC = 4824,
         }
 
         /// <summary>
@@ -733,6 +899,22 @@ namespace Common
             /// this enum with ==.
             /// </summary>
             Camera = 0x00000016,
+            // 047_Model: the resource kinds the model names; Invalid is no resource
+            Invalid = 0,
+            Undefined = Invalid,
+            FaderBlock = Fader,
+            AuxProcBlock = 0x20,
+            EmrDevDantePatch = 0x40,
+            EmrDevMicGain = 0x80,
+            Gen2200_av_in = 0x100,
+            Gen2200_av_out = 0x200,
+            INPUTDEVICE = 0x400,
+            IRBlasterDevice = 0x800,
+            InputCrosspoint = 0x1000,
+            NetAvDevice = 0x2000,
+            OUTPUTDEVICE = 0x4000,
+            OutputCrosspoint = 0x8000,
+            OutputGang = 0x10000,
         }
 
         /// <summary>
@@ -775,7 +957,10 @@ namespace Common
             Third,		//2
             Fourth,		//3
             Last,		//4
-            Specific    //5
+            Specific, //5
+            // 047_Model: no monthly recurrence, and a recurrence on a day of the month
+            None = 4700,
+            MonthlyDayOfMonth = 4701,
         }
 
         // ******** Order of values is important. ********
@@ -793,13 +978,26 @@ namespace Common
             ComponentGroup = 8,
             ColoredBox = 9,
             Camera = 10,
-            CameraConfig = 11
+            CameraConfig = 11,
+            // 047_Model: the names the model gives the nameable kinds above, and its other kinds
+            OutputRef = OutputReference,
+            ComponentBox = ColoredBox,
+            CameraPreset = CameraConfig,
+            ModelDeviceResource = DeviceResource,
+            ModelGatingGroup = GatingGroup,
+            RmrGroupType_ComponentGroup = ComponentGroup,
+            AICPhysicalComponent = 4701,
+            LogicalGroup = 4702,
+            PhysicalGroup = 4703,
+            SelfContainedMaxObject = 4704,
         }
 
         public enum ERoomChannelType
         {
             RoomInputChannel,
-            RoomOutputChannel
+            RoomOutputChannel,
+            // 047_Model: the name the model gives a room input channel
+            Input = RoomInputChannel,
         }
 
         // ******** Order of values is important. ********
@@ -814,6 +1012,8 @@ namespace Common
             AnnualOneTime = Daily,
             DailyOneTime = Weekly,
             MonthlyOneTime = Monthly,
+            // 047_Model: an event every weekday
+            EveryWeekday = 4701,
         }
 
         // ******** Order of values is important. ********

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using RmrProtocol_V10;
 using System.Diagnostics;
+using Common.Interfaces;
 
 namespace Model
 {

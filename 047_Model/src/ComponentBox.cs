@@ -1,6 +1,6 @@
 using System.Windows;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using RmrProtocol_V10;
 
 namespace Model

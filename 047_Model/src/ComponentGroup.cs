@@ -1,12 +1,12 @@
 using Common;
 using Common.Interfaces;
-using Common.Selterel;
 using Model.Utilities;
 using RmrProtocol_V10;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using static Common.Utahsystem;
 
 namespace Model
 {
@@ -300,5 +300,13 @@ namespace Model
 			return true;
 		}
 		#endregion
+
+		/// <summary>
+		/// Whether the component is a member of the group.
+		/// </summary>
+		public bool HasComponent(uint componentID)
+		{
+			return ContainsComponentID(componentID);
+		}
 	}
 }

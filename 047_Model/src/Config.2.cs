@@ -1,12 +1,14 @@
 using System;
 using System.Collections.Generic;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using RmrProtocol_V10;
 using Slf;
 using System.Linq;
 
 using Common;
+using RoomRWrappers;
+using RoomRWrappers.Interfaces;
 
 namespace Model
 {
@@ -511,12 +513,12 @@ namespace Model
         {
             // The indexer throws if ModelID is not registered. The null check only catches objects
             // that are not IWPropertyChannel.
-            var prop = (_propertyObjs[chan.ModelID] as IWPropertyChannel);
+            var prop = (_propertyObjs[chan.ID] as IWPropertyChannel);
             if (null == prop)
                 return;
 
             // The channel's payload is copied into the stored object.
-            prop.SetPayloadData(chan.Payload, true, true);
+            prop.SetPayloadData(chan.Payload, true);
         }
 
         public IWPropertyChannel GetPropertyObject(IRoutable iRoutable)

@@ -3,6 +3,9 @@ using Common;
 using Common.Devices;
 using RmrProtocol_V10;
 using Slf;
+using RoomRWrappers;
+using RoomRWrappers.Interfaces;
+using Common.Interfaces;
 
 namespace Model
 {
@@ -31,105 +34,105 @@ namespace Model
                         // The (ushort) casts run unchecked by default, so an Index above 65535
                         // wraps round (65537 becomes 1) and addresses a different channel. The
                         // PLink cases pass Index without this cast.
-                        PropertyObj = new CMicrophone((CMicrophone)(DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.Microphone, (ushort)propObjectContainer.Index, 0)));
+                        PropertyObj = new WMicrophone((CMicrophone)(DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.Microphone, (ushort)propObjectContainer.Index, 0)));
                         break;
                     case ERoutableType.BasicMic:
-                        PropertyObj = new CBasicMicrophone((CBasicMicrophone)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.BasicMic, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WBasicMicrophone((CBasicMicrophone)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.BasicMic, (ushort)propObjectContainer.Index, 0));
                         break;
                     case ERoutableType.StandardMic:
-                        PropertyObj = new CStandardMicrophone((CStandardMicrophone)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.StandardMic, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WStandardMicrophone((CStandardMicrophone)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.StandardMic, (ushort)propObjectContainer.Index, 0));
                         break;
                     case ERoutableType.DialogMic:
                         // PLink channels are looked up by the PLink product and virtual connector
                         // as well as the host device, not by device and index alone.
-                        PropertyObj = new CDialogMicrophone((CDialogMicrophone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                        PropertyObj = new WDialogMicrophone((CDialogMicrophone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
                             propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.Dialog_Microphone, propObjectContainer.Index));
                         break;
                     case ERoutableType.BeamFormingMic:
-                        PropertyObj = new CBeamFormingMicrophone((CBeamFormingMicrophone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                        PropertyObj = new WBeamFormingMicrophone((CBeamFormingMicrophone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
                             propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.BeamForming_Microphone, propObjectContainer.Index));
                         break;
                     case ERoutableType.CTBeamFormingMic:
-                        PropertyObj = new CCTBeamFormingMicrophone((CCTBeamFormingMicrophone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                        PropertyObj = new WCTBeamFormingMicrophone((CCTBeamFormingMicrophone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
                             propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.CT360Mic, propObjectContainer.Index));
                         break;
                     case ERoutableType.CT2BeamFormingMic:
-                        PropertyObj = new CCT2BeamFormingMicrophone((CCT2BeamFormingMicrophone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                        PropertyObj = new WCT2BeamFormingMicrophone((CCT2BeamFormingMicrophone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
                             propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.CT2Mic, propObjectContainer.Index));
 
                         break;
                     case ERoutableType.SoundReinforcement:
-                        PropertyObj = new CVoiceLift((CVoiceLift)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                        PropertyObj = new WVoiceLift((CVoiceLift)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
                                propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.VoiceLift, propObjectContainer.Index));
                         break;
                     case ERoutableType.CTHBeamFormingMic:
-                        PropertyObj = new CCTHBeamFormingMicrophone((CCTHBeamFormingMicrophone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                        PropertyObj = new WCTHBeamFormingMicrophone((CCTHBeamFormingMicrophone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
                             propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.CTH_Microphone, propObjectContainer.Index));
                         break;
                     case ERoutableType.Dialog360Mic:
-                        PropertyObj = new CDialog360Microphone((CDialog360Microphone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                        PropertyObj = new WDialog360Microphone((CDialog360Microphone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
                             propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.Dialog360_Microphone, propObjectContainer.Index));
                         break;
                     case ERoutableType.CTSpeakerOutput:
-                        PropertyObj = new CCTSpeakerOutput((CCTSpeakerOutput)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                        PropertyObj = new WCTSpeakerOutput((CCTSpeakerOutput)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
                             propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.CT360Speaker_Output, propObjectContainer.Index));
                         break;
                     case ERoutableType.CT2SpeakerOutput:
-                        PropertyObj = new CCT2SpeakerOutput((CCT2SpeakerOutput)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                        PropertyObj = new WCT2SpeakerOutput((CCT2SpeakerOutput)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
                             propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.CT2Speaker_Output, propObjectContainer.Index));
                         break;
                     case ERoutableType.CTHSpeakerOutput:
-                        PropertyObj = new CCTHSpeakerOutput((CCTHSpeakerOutput)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                        PropertyObj = new WCTHSpeakerOutput((CCTHSpeakerOutput)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
                             propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.CTH_Speaker_Output, propObjectContainer.Index));
                         break;
                     case ERoutableType.Dialog360SpeakerOutput:
-                        PropertyObj = new CDialog360SpeakerOutput((CDialog360SpeakerOutput)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                        PropertyObj = new WDialog360SpeakerOutput((CDialog360SpeakerOutput)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
                             propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.Dialog360_SpeakerPlate, propObjectContainer.Index));
                         break;
 
                     //Input
                     case ERoutableType.Input:
-                        PropertyObj = new CInput((CInput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.Input, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WInput((CInput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.Input, (ushort)propObjectContainer.Index, 0));
                         break;
                     //OutPut
                     case ERoutableType.Output:
-                        PropertyObj = new COutput((COutput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.Output, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WOutput((COutput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.Output, (ushort)propObjectContainer.Index, 0));
                         break;
                     case ERoutableType.OutputGR:
-                        PropertyObj = new COutputGR((COutputGR)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.OutputGR, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WOutputGR((COutputGR)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.OutputGR, (ushort)propObjectContainer.Index, 0));
                         break;
                     case ERoutableType.SpeakerOutput:
-                        PropertyObj = new CSpeakerOutput((CSpeakerOutput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.SpeakerOutput, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WSpeakerOutput((CSpeakerOutput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.SpeakerOutput, (ushort)propObjectContainer.Index, 0));
                         break;
                     //Audio Gateway
                     case ERoutableType.IMixBoxReceive: //Telco
-                        PropertyObj = new CTelcoReceive((CTelcoReceive)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.IMixBoxReceive, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WTelcoReceive((CTelcoReceive)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.IMixBoxReceive, (ushort)propObjectContainer.Index, 0));
                         break;
                     case ERoutableType.IMixBoxTransmit://Telco
-                        PropertyObj = new CTelcoTransmit((CTelcoTransmit)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.IMixBoxTransmit, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WTelcoTransmit((CTelcoTransmit)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.IMixBoxTransmit, (ushort)propObjectContainer.Index, 0));
                         break;
                     case ERoutableType.USBReceive: //USB
-                        PropertyObj = new CUsbReceive((CUsbReceive)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.USBReceive, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WUSBReceive((CUsbReceive)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.USBReceive, (ushort)propObjectContainer.Index, 0));
                         break;
                     case ERoutableType.USBReceiveCTExpPort:
-                        PropertyObj = new CUsbReceiveExp((CUsbReceiveExp)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                        PropertyObj = new WUSBReceiveExp((CUsbReceiveExp)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
                                 propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.USBI, propObjectContainer.Index));
                         break;
                     case ERoutableType.USBTransmit:
-                        PropertyObj = new CUsbTransmit((CUsbTransmit)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.USBTransmit, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WUSBTransmit((CUsbTransmit)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.USBTransmit, (ushort)propObjectContainer.Index, 0));
                         break;
                     case ERoutableType.USBTransmitCTExpPort:
-                        PropertyObj = new CUsbTransmitExp((CUsbTransmitExp)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                        PropertyObj = new WUSBTransmitExp((CUsbTransmitExp)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
                                  propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.USBO, propObjectContainer.Index));
                         break;
                     case ERoutableType.VoIPReceive:
-                        PropertyObj = new CVoipReceive((CVoipReceive)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.VoIPReceive, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WVoIPReceive((CVoipReceive)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.VoIPReceive, (ushort)propObjectContainer.Index, 0));
                         break;
                     case ERoutableType.VoIPTransmit:
-                        PropertyObj = new CVoipTransmit((CVoipTransmit)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.VoIPTransmit, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WVoIPTransmit((CVoipTransmit)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.VoIPTransmit, (ushort)propObjectContainer.Index, 0));
                         break;
                    case ERoutableType.BluetoothReceive:
-                        PropertyObj = new CBluetoothReceive((CBluetoothReceive)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(
+                        PropertyObj = new WBluetoothReceive((CBluetoothReceive)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(
                                    propObjectContainer.DeviceProductID,
                                    propObjectContainer.IDofDevice,
                                    propObjectContainer.PlinkProductID,
@@ -137,7 +140,7 @@ namespace Model
                                    PlinkDeviceInfo.PlinkDeviceObject.BluetoothAudioPairingI, propObjectContainer.Index));
                         break;
                     case ERoutableType.BluetoothTransmit:
-                        PropertyObj = new CBluetoothTransmit((CBluetoothTransmit)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(
+                        PropertyObj = new WBluetoothTransmit((CBluetoothTransmit)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(
                             propObjectContainer.DeviceProductID,
                             propObjectContainer.IDofDevice,
                             propObjectContainer.PlinkProductID,
@@ -165,17 +168,17 @@ namespace Model
                         }
                     //DSP
                     case ERoutableType.ProcessingBlock:
-                        PropertyObj = new CProcBlock((CProcBlock)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.ProcessingBlock, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WProcBlock((CProcBlock)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.ProcessingBlock, (ushort)propObjectContainer.Index, 0));
                         break;
                     case ERoutableType.DSPFader:
-                        PropertyObj = new CFader((CFader)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.DSPFader, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WFader((CFader)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.DSPFader, (ushort)propObjectContainer.Index, 0));
                         break;
                     //Mixer
                     case ERoutableType.MixerBlock:
                         // The mixer is built from a new default CMixerBlock, so it ignores the
                         // container's product, device and index. Only the name and ID set below
                         // come from the container.
-                        PropertyObj = new CMixerBlock(new CMixerBlock());
+                        PropertyObj = new WMixerBlock(new CMixerBlock());
                         break;
                     case ERoutableType.DanteInput:
                         // Dante channels come from the card-specific factory method. They go into
@@ -190,7 +193,7 @@ namespace Model
                         // the ID is read back as the dictionary key two lines down.
                         danteInput.ChannelName = propObjectContainer.Name;
                         danteInput.ModelID = propObjectContainer.ID;
-                        IRRoutableChannel cDanteInput = new CDanteInput(danteInput);
+                        IWRoutableChannel cDanteInput = new WDanteInput(danteInput);
                         // Dictionary.Add throws ArgumentException if this ModelID is already in
                         // _basePropObjs. Calling this twice for the same Dante container fails
                         // instead of replacing the entry.
@@ -206,30 +209,30 @@ namespace Model
                                                                   (ushort)propObjectContainer.Index);
                         danteOutput.ChannelName = propObjectContainer.Name;
                         danteOutput.ModelID = propObjectContainer.ID;
-                        IRRoutableChannel cDanteOutput = new CDanteOutput(danteOutput);
+                        IWRoutableChannel cDanteOutput = new WDanteOutput(danteOutput);
                         // Throws ArgumentException on a duplicate ModelID, as for the Dante input.
                         _basePropObjs.Add(danteOutput.ModelID, cDanteOutput);
                         break;
                     case ERoutableType.HuddleLocalMic:
-                        PropertyObj = new CHuddleMicrophone((CHuddleMicrophone)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleLocalMic, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WHuddleMicrophone((CHuddleMicrophone)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleLocalMic, (ushort)propObjectContainer.Index, 0));
                         break;
                     case ERoutableType.HuddleAuxRxLine3:
-                        PropertyObj = new CHuddleLineInput((CHuddleLineInput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleAuxRxLine3, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WHuddleLineInput((CHuddleLineInput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleAuxRxLine3, (ushort)propObjectContainer.Index, 0));
                         break;
                     case ERoutableType.HuddleLocalOut:
-                        PropertyObj = new CHuddleOutput((CHuddleOutput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleLocalOut, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WHuddleOutput((CHuddleOutput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleLocalOut, (ushort)propObjectContainer.Index, 0));
                         break;
                     case ERoutableType.HuddleSpeakerOut:
-                        PropertyObj = new CHuddleSpeakerOutput((CHuddleSpeakerOutput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleSpeakerOut, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WHuddleSpeakerOutput((CHuddleSpeakerOutput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleSpeakerOut, (ushort)propObjectContainer.Index, 0));
                         break;
                     case ERoutableType.HuddleLocalAuxRx:
-                        PropertyObj = new CHuddleAuxReceive((CHuddleAuxReceive)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleLocalAuxRx, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WHuddleAuxReceive((CHuddleAuxReceive)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleLocalAuxRx, (ushort)propObjectContainer.Index, 0));
                         break;
                     case ERoutableType.HuddleAuxTx:
-                        PropertyObj = new CHuddleAuxTransmit((CHuddleAuxTransmit)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleAuxTx, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WHuddleAuxTransmit((CHuddleAuxTransmit)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleAuxTx, (ushort)propObjectContainer.Index, 0));
                         break;
                     case ERoutableType.HuddleFader:
-                        PropertyObj = new CHuddleProcBlock((CHuddleProcBlock)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleFader, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WHuddleProcBlock((CHuddleProcBlock)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleFader, (ushort)propObjectContainer.Index, 0));
                         break;
                     default:
                         break;
@@ -240,14 +243,14 @@ namespace Model
                 {
                     // Name and ID are set before the handler is attached, so any change notices
                     // these two setters raise are not passed to ChannelPropertyChangedCallback.
-                    PropertyObj.ChannelName = propObjectContainer.Name;
+                    PropertyObj.Name = propObjectContainer.Name;
                     // ModelID has to be set before the Add below, because it is the key.
-                    PropertyObj.ModelID = propObjectContainer.ID;
+                    PropertyObj.ID = propObjectContainer.ID;
                     PropertyObj.PropertyChanged += PropertyObj_PropertyChanged;
                     // Throws ArgumentException if this ID is already present, so each container ID
                     // can be created only once here. The Generate methods below check first and do
                     // not throw.
-                    _propertyObjs.Add(PropertyObj.ModelID, PropertyObj);
+                    _propertyObjs.Add(PropertyObj.ID, PropertyObj);
                 }
             }
         }
@@ -279,14 +282,14 @@ namespace Model
                     // The stored key is the new wrapper's ModelID, while the lookups below use the
                     // argument's ModelID. If the two differ, the indexer throws
                     // KeyNotFoundException and the method returns null.
-                    IWPropertyChannel PropertyObj = new CMicrophone(cMicrophone);
+                    IWPropertyChannel PropertyObj = new WMicrophone(cMicrophone);
                     if (PropertyObj != null)
                     {
-                        PropertyObj.ChannelName = cMicrophone.ChannelName;
+                        PropertyObj.Name = cMicrophone.ChannelName;
                         // The handler is attached once, when the wrapper is created, so repeated
                         // calls do not forward each change more than once.
                         PropertyObj.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(PropertyObj.ModelID, PropertyObj);
+                        _propertyObjs.Add(PropertyObj.ID, PropertyObj);
                     }
                 }
                 // CommandConsumer is set again on every call, including for wrappers that already
@@ -316,12 +319,12 @@ namespace Model
                 // A null argument throws here and ends in a null return.
                 if (!_propertyObjs.ContainsKey(cBasicMicrophone.ModelID))
                 {
-                    IWPropertyChannel PropertyObj = new CBasicMicrophone(cBasicMicrophone);
+                    IWPropertyChannel PropertyObj = new WBasicMicrophone(cBasicMicrophone);
                     if (PropertyObj != null)
                     {
-                        PropertyObj.ChannelName = cBasicMicrophone.ChannelName;
+                        PropertyObj.Name = cBasicMicrophone.ChannelName;
                         PropertyObj.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(PropertyObj.ModelID, PropertyObj);
+                        _propertyObjs.Add(PropertyObj.ID, PropertyObj);
                     }
                 }
                 // An existing entry may have been made by CreatePropertyObject for a different
@@ -349,12 +352,12 @@ namespace Model
                 // A null argument ends in a null return through the catch.
                 if (!_propertyObjs.ContainsKey(cStandardMicrophone.ModelID))
                 {
-                    IWPropertyChannel PropertyObj = new CStandardMicrophone(cStandardMicrophone);
+                    IWPropertyChannel PropertyObj = new WStandardMicrophone(cStandardMicrophone);
                     if (PropertyObj != null)
                     {
-                        PropertyObj.ChannelName = cStandardMicrophone.ChannelName;
+                        PropertyObj.Name = cStandardMicrophone.ChannelName;
                         PropertyObj.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(PropertyObj.ModelID, PropertyObj);
+                        _propertyObjs.Add(PropertyObj.ID, PropertyObj);
                     }
                 }
                 // Runs for new and existing entries alike.
@@ -381,12 +384,12 @@ namespace Model
                 // A null argument ends in a null return through the catch.
                 if (!_propertyObjs.ContainsKey(beamFormingMicrophone.ModelID))
                 {
-                    IWPropertyChannel PropertyObj = new CBeamFormingMicrophone(beamFormingMicrophone);
+                    IWPropertyChannel PropertyObj = new WBeamFormingMicrophone(beamFormingMicrophone);
                     if (PropertyObj != null)
                     {
-                        PropertyObj.ChannelName = beamFormingMicrophone.ChannelName;
+                        PropertyObj.Name = beamFormingMicrophone.ChannelName;
                         PropertyObj.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(PropertyObj.ModelID, PropertyObj);
+                        _propertyObjs.Add(PropertyObj.ID, PropertyObj);
                     }
                 }
                 // The stored key is the wrapper's ModelID, while this lookup uses the argument's.
@@ -413,12 +416,12 @@ namespace Model
                 // A null argument ends in a null return through the catch.
                 if (!_propertyObjs.ContainsKey(cBeamFormingMicrophone.ModelID))
                 {
-                    IWPropertyChannel PropertyObj = new CCTBeamFormingMicrophone(cBeamFormingMicrophone);
+                    IWPropertyChannel PropertyObj = new WCTBeamFormingMicrophone(cBeamFormingMicrophone);
                     if (PropertyObj != null)
                     {
-                        PropertyObj.ChannelName = cBeamFormingMicrophone.ChannelName;
+                        PropertyObj.Name = cBeamFormingMicrophone.ChannelName;
                         PropertyObj.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(PropertyObj.ModelID, PropertyObj);
+                        _propertyObjs.Add(PropertyObj.ID, PropertyObj);
                     }
                 }
                 // The consumer is reassigned on every call.
@@ -444,12 +447,12 @@ namespace Model
                 // A null argument ends in a null return through the catch.
                 if (!_propertyObjs.ContainsKey(cBeamFormingMicrophone.ModelID))
                 {
-                    IWPropertyChannel PropertyObj = new CCT2BeamFormingMicrophone(cBeamFormingMicrophone);
+                    IWPropertyChannel PropertyObj = new WCT2BeamFormingMicrophone(cBeamFormingMicrophone);
                     if (PropertyObj != null)
                     {
-                        PropertyObj.ChannelName = cBeamFormingMicrophone.ChannelName;
+                        PropertyObj.Name = cBeamFormingMicrophone.ChannelName;
                         PropertyObj.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(PropertyObj.ModelID, PropertyObj);
+                        _propertyObjs.Add(PropertyObj.ID, PropertyObj);
                     }
                 }
                 // The consumer is reassigned on every call.
@@ -475,12 +478,12 @@ namespace Model
                 // A null argument ends in a null return through the catch.
                 if (!_propertyObjs.ContainsKey(cDialog360Microphone.ModelID))
                 {
-                    IWPropertyChannel PropertyObj = new CDialog360Microphone(cDialog360Microphone);
+                    IWPropertyChannel PropertyObj = new WDialog360Microphone(cDialog360Microphone);
                     if (PropertyObj != null)
                     {
-                        PropertyObj.ChannelName = cDialog360Microphone.ChannelName;
+                        PropertyObj.Name = cDialog360Microphone.ChannelName;
                         PropertyObj.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(PropertyObj.ModelID, PropertyObj);
+                        _propertyObjs.Add(PropertyObj.ID, PropertyObj);
                     }
                 }
                 // The consumer is reassigned on every call.
@@ -508,12 +511,12 @@ namespace Model
                 // A null argument ends in a null return through the catch.
                 if (!_propertyObjs.ContainsKey(obj.ModelID))
                 {
-                    PropertyObj = new CVoiceLift(obj);
+                    PropertyObj = new WVoiceLift(obj);
                     if (PropertyObj != null)
                     {
-                        PropertyObj.ChannelName = obj.ChannelName;
+                        PropertyObj.Name = obj.ChannelName;
                         PropertyObj.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(PropertyObj.ModelID, PropertyObj);
+                        _propertyObjs.Add(PropertyObj.ID, PropertyObj);
                     }
                 }
                 // The consumer is reassigned on every call, including for an entry

@@ -3,6 +3,8 @@ using System;
 using Common;
 using Slf;
 using RmrProtocol_V10;
+using RoomRWrappers;
+using RoomRWrappers.Interfaces;
 
 namespace Model
 {
@@ -26,13 +28,13 @@ namespace Model
                 // that wrapper is returned as is, whatever its type.
                 if (!_propertyObjs.ContainsKey(cBeamFormingMicrophone.ModelID))
                 {
-                    IWPropertyChannel cModelHBFMic = new CCTHBeamFormingMicrophone(cBeamFormingMicrophone);
+                    IWPropertyChannel cModelHBFMic = new WCTHBeamFormingMicrophone(cBeamFormingMicrophone);
                     if (cModelHBFMic != null)
                     {
                         // ChannelName is copied separately after construction, so the wrapper
                         // carries the argument's name even if the copy constructor does not copy
                         // it.
-                        cModelHBFMic.ChannelName = cBeamFormingMicrophone.ChannelName;
+                        cModelHBFMic.Name = cBeamFormingMicrophone.ChannelName;
                         // The handler is attached only when the wrapper is first created. A second
                         // call for the same ModelID never subscribes again, so each change raises
                         // PropertyObj_PropertyChanged once.
@@ -42,7 +44,7 @@ namespace Model
                         // unchanged. Otherwise the indexer below throws KeyNotFoundException,
                         // which is logged, and the method returns null while the entry stays in
                         // the cache.
-                        _propertyObjs.Add(cModelHBFMic.ModelID, cModelHBFMic);
+                        _propertyObjs.Add(cModelHBFMic.ID, cModelHBFMic);
                     }
                 }
 
@@ -71,12 +73,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(obj.ModelID))
                 {
-                    IWPropertyChannel cModelSpk = new CCTSpeakerOutput(obj);
+                    IWPropertyChannel cModelSpk = new WCTSpeakerOutput(obj);
                     if (cModelSpk != null)
                     {
-                        cModelSpk.ChannelName = obj.ChannelName;
+                        cModelSpk.Name = obj.ChannelName;
                         cModelSpk.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelSpk.ModelID, cModelSpk);
+                        _propertyObjs.Add(cModelSpk.ID, cModelSpk);
                     }
                 }
 
@@ -101,12 +103,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(obj.ModelID))
                 {
-                    IWPropertyChannel cModelSpk = new CCT2SpeakerOutput(obj);
+                    IWPropertyChannel cModelSpk = new WCT2SpeakerOutput(obj);
                     if (cModelSpk != null)
                     {
-                        cModelSpk.ChannelName = obj.ChannelName;
+                        cModelSpk.Name = obj.ChannelName;
                         cModelSpk.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelSpk.ModelID, cModelSpk);
+                        _propertyObjs.Add(cModelSpk.ID, cModelSpk);
                     }
                 }
 
@@ -129,12 +131,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(obj.ModelID))
                 {
-                    IWPropertyChannel cModelSpk = new CCTHSpeakerOutput(obj);
+                    IWPropertyChannel cModelSpk = new WCTHSpeakerOutput(obj);
                     if (cModelSpk != null)
                     {
-                        cModelSpk.ChannelName = obj.ChannelName;
+                        cModelSpk.Name = obj.ChannelName;
                         cModelSpk.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelSpk.ModelID, cModelSpk);
+                        _propertyObjs.Add(cModelSpk.ID, cModelSpk);
                     }
                 }
 
@@ -157,12 +159,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(obj.ModelID))
                 {
-                    IWPropertyChannel cModelSpk = new CDialog360SpeakerOutput(obj);
+                    IWPropertyChannel cModelSpk = new WDialog360SpeakerOutput(obj);
                     if (cModelSpk != null)
                     {
-                        cModelSpk.ChannelName = obj.ChannelName;
+                        cModelSpk.Name = obj.ChannelName;
                         cModelSpk.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelSpk.ModelID, cModelSpk);
+                        _propertyObjs.Add(cModelSpk.ID, cModelSpk);
                     }
                 }
 
@@ -185,12 +187,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cInput.ModelID))
                 {
-                    IWPropertyChannel cModelInput = new CInput(cInput);
+                    IWPropertyChannel cModelInput = new WInput(cInput);
                     if (cModelInput != null)
                     {
-                        cModelInput.ChannelName = cInput.ChannelName;
+                        cModelInput.Name = cInput.ChannelName;
                         cModelInput.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelInput.ModelID, cModelInput);
+                        _propertyObjs.Add(cModelInput.ID, cModelInput);
                     }
                 }
 
@@ -213,12 +215,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cOutput.ModelID))
                 {
-                    IWPropertyChannel cModelOutput = new COutput(cOutput);
+                    IWPropertyChannel cModelOutput = new WOutput(cOutput);
                     if (cModelOutput != null)
                     {
-                        cModelOutput.ChannelName = cOutput.ChannelName;
+                        cModelOutput.Name = cOutput.ChannelName;
                         cModelOutput.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelOutput.ModelID, cModelOutput);
+                        _propertyObjs.Add(cModelOutput.ID, cModelOutput);
                     }
                 }
 
@@ -241,12 +243,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cOutputGR.ModelID))
                 {
-                    IWPropertyChannel cModelOutputGR = new COutputGR(cOutputGR);
+                    IWPropertyChannel cModelOutputGR = new WOutputGR(cOutputGR);
                     if (cModelOutputGR != null)
                     {
-                        cModelOutputGR.ChannelName = cOutputGR.ChannelName;
+                        cModelOutputGR.Name = cOutputGR.ChannelName;
                         cModelOutputGR.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelOutputGR.ModelID, cModelOutputGR);
+                        _propertyObjs.Add(cModelOutputGR.ID, cModelOutputGR);
                     }
                 }
 
@@ -270,12 +272,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cTelcoReceive.ModelID))
                 {
-                    IWPropertyChannel cModelTelcoRx = new CTelcoReceive(cTelcoReceive);
+                    IWPropertyChannel cModelTelcoRx = new WTelcoReceive(cTelcoReceive);
                     if (cModelTelcoRx != null)
                     {
-                        cModelTelcoRx.ChannelName = cTelcoReceive.ChannelName;
+                        cModelTelcoRx.Name = cTelcoReceive.ChannelName;
                         cModelTelcoRx.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelTelcoRx.ModelID, cModelTelcoRx);
+                        _propertyObjs.Add(cModelTelcoRx.ID, cModelTelcoRx);
                     }
                 }
 
@@ -299,12 +301,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cTelcoTransmit.ModelID))
                 {
-                    IWPropertyChannel cModelTelcoTx = new CTelcoTransmit(cTelcoTransmit);
+                    IWPropertyChannel cModelTelcoTx = new WTelcoTransmit(cTelcoTransmit);
                     if (cModelTelcoTx != null)
                     {
-                        cModelTelcoTx.ChannelName = cTelcoTransmit.ChannelName;
+                        cModelTelcoTx.Name = cTelcoTransmit.ChannelName;
                         cModelTelcoTx.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelTelcoTx.ModelID, cModelTelcoTx);
+                        _propertyObjs.Add(cModelTelcoTx.ID, cModelTelcoTx);
                     }
                 }
 
@@ -330,12 +332,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cVoipTransmit.ModelID))
                 {
-                    IWPropertyChannel cModelVoipTx = new CVoipTransmit(cVoipTransmit);
+                    IWPropertyChannel cModelVoipTx = new WVoIPTransmit(cVoipTransmit);
                     if (cModelVoipTx != null)
                     {
-                        cModelVoipTx.ChannelName = cVoipTransmit.ChannelName;
+                        cModelVoipTx.Name = cVoipTransmit.ChannelName;
                         cModelVoipTx.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelVoipTx.ModelID, cModelVoipTx);
+                        _propertyObjs.Add(cModelVoipTx.ID, cModelVoipTx);
                     }
                 }
 
@@ -364,9 +366,9 @@ namespace Model
                     IWPropertyChannel cModelSkypeTx = new WSkypeTransmit(skypeTransmit);
                     if (cModelSkypeTx != null)
                     {
-                        cModelSkypeTx.ChannelName = skypeTransmit.ChannelName;
+                        cModelSkypeTx.Name = skypeTransmit.ChannelName;
                         cModelSkypeTx.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelSkypeTx.ModelID, cModelSkypeTx);
+                        _propertyObjs.Add(cModelSkypeTx.ID, cModelSkypeTx);
                     }
                 }
 
@@ -391,12 +393,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cVoipReceive.ModelID))
                 {
-                    IWPropertyChannel cModelVoipRx = new CVoipReceive(cVoipReceive);
+                    IWPropertyChannel cModelVoipRx = new WVoIPReceive(cVoipReceive);
                     if (cModelVoipRx != null)
                     {
-                        cModelVoipRx.ChannelName = cVoipReceive.ChannelName;
+                        cModelVoipRx.Name = cVoipReceive.ChannelName;
                         cModelVoipRx.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelVoipRx.ModelID, cModelVoipRx);
+                        _propertyObjs.Add(cModelVoipRx.ID, cModelVoipRx);
                     }
                 }
 
@@ -424,9 +426,9 @@ namespace Model
                     IWPropertyChannel cModelSkypeTx = new WSkypeReceive(skypeReceive);
                     if (cModelSkypeTx != null)
                     {
-                        cModelSkypeTx.ChannelName = skypeReceive.ChannelName;
+                        cModelSkypeTx.Name = skypeReceive.ChannelName;
                         cModelSkypeTx.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelSkypeTx.ModelID, cModelSkypeTx);
+                        _propertyObjs.Add(cModelSkypeTx.ID, cModelSkypeTx);
                     }
                 }
 
@@ -448,12 +450,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cusbReceive.ModelID))
                 {
-                    IWPropertyChannel cModelUsbRx = new CUsbReceive(cusbReceive);
+                    IWPropertyChannel cModelUsbRx = new WUSBReceive(cusbReceive);
                     if (cModelUsbRx != null)
                     {
-                        cModelUsbRx.ChannelName = cusbReceive.ChannelName;
+                        cModelUsbRx.Name = cusbReceive.ChannelName;
                         cModelUsbRx.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelUsbRx.ModelID, cModelUsbRx);
+                        _propertyObjs.Add(cModelUsbRx.ID, cModelUsbRx);
                     }
                 }
 
@@ -475,12 +477,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cusbTransmit.ModelID))
                 {
-                    IWPropertyChannel cModelUsbTx = new CUsbTransmit(cusbTransmit);
+                    IWPropertyChannel cModelUsbTx = new WUSBTransmit(cusbTransmit);
                     if (cModelUsbTx != null)
                     {
-                        cModelUsbTx.ChannelName = cusbTransmit.ChannelName;
+                        cModelUsbTx.Name = cusbTransmit.ChannelName;
                         cModelUsbTx.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelUsbTx.ModelID, cModelUsbTx);
+                        _propertyObjs.Add(cModelUsbTx.ID, cModelUsbTx);
                     }
                 }
 
@@ -503,12 +505,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cusbReceiveExp.ModelID))
                 {
-                    IWPropertyChannel cModelUsbRx = new CUsbReceiveExp(cusbReceiveExp);
+                    IWPropertyChannel cModelUsbRx = new WUSBReceiveExp(cusbReceiveExp);
                     if (cModelUsbRx != null)
                     {
-                        cModelUsbRx.ChannelName = cusbReceiveExp.ChannelName;
+                        cModelUsbRx.Name = cusbReceiveExp.ChannelName;
                         cModelUsbRx.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelUsbRx.ModelID, cModelUsbRx);
+                        _propertyObjs.Add(cModelUsbRx.ID, cModelUsbRx);
                     }
                 }
 
@@ -531,12 +533,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cusbTransmitExp.ModelID))
                 {
-                    IWPropertyChannel cModelUsbTx = new CUsbTransmitExp(cusbTransmitExp);
+                    IWPropertyChannel cModelUsbTx = new WUSBTransmitExp(cusbTransmitExp);
                     if (cModelUsbTx != null)
                     {
-                        cModelUsbTx.ChannelName = cusbTransmitExp.ChannelName;
+                        cModelUsbTx.Name = cusbTransmitExp.ChannelName;
                         cModelUsbTx.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelUsbTx.ModelID, cModelUsbTx);
+                        _propertyObjs.Add(cModelUsbTx.ID, cModelUsbTx);
                     }
                 }
 
@@ -559,12 +561,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cProcBlock.ModelID))
                 {
-                    IWPropertyChannel cModelProcBlock = new CProcBlock(cProcBlock);
+                    IWPropertyChannel cModelProcBlock = new WProcBlock(cProcBlock);
                     if (cModelProcBlock != null)
                     {
-                        cModelProcBlock.ChannelName = cProcBlock.ChannelName;
+                        cModelProcBlock.Name = cProcBlock.ChannelName;
                         cModelProcBlock.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelProcBlock.ModelID, cModelProcBlock);
+                        _propertyObjs.Add(cModelProcBlock.ID, cModelProcBlock);
                     }
                 }
 
@@ -586,12 +588,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cFader.ModelID))
                 {
-                    IWPropertyChannel cModelFader = new CFader(cFader);
+                    IWPropertyChannel cModelFader = new WFader(cFader);
                     if (cModelFader != null)
                     {
-                        cModelFader.ChannelName = cFader.ChannelName;
+                        cModelFader.Name = cFader.ChannelName;
                         cModelFader.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelFader.ModelID, cModelFader);
+                        _propertyObjs.Add(cModelFader.ID, cModelFader);
                     }
                 }
 
@@ -613,12 +615,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cSpeakerOutput.ModelID))
                 {
-                    IWPropertyChannel cModelSpkOutput = new CSpeakerOutput(cSpeakerOutput);
+                    IWPropertyChannel cModelSpkOutput = new WSpeakerOutput(cSpeakerOutput);
                     if (cModelSpkOutput != null)
                     {
-                        cModelSpkOutput.ChannelName = cSpeakerOutput.ChannelName;
+                        cModelSpkOutput.Name = cSpeakerOutput.ChannelName;
                         cModelSpkOutput.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelSpkOutput.ModelID, cModelSpkOutput);
+                        _propertyObjs.Add(cModelSpkOutput.ID, cModelSpkOutput);
                     }
                 }
 
@@ -640,12 +642,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cDialogMicrophone.ModelID))
                 {
-                    IWPropertyChannel cModelDiaMic = new CDialogMicrophone(cDialogMicrophone);
+                    IWPropertyChannel cModelDiaMic = new WDialogMicrophone(cDialogMicrophone);
                     if (cModelDiaMic != null)
                     {
-                        cModelDiaMic.ChannelName = cDialogMicrophone.ChannelName;
+                        cModelDiaMic.Name = cDialogMicrophone.ChannelName;
                         cModelDiaMic.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelDiaMic.ModelID, cModelDiaMic);
+                        _propertyObjs.Add(cModelDiaMic.ID, cModelDiaMic);
                     }
                 }
 
@@ -668,12 +670,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cHuddleMic.ModelID))
                 {
-                    IWPropertyChannel cModelHuddleMic = new CHuddleMicrophone(cHuddleMic);
+                    IWPropertyChannel cModelHuddleMic = new WHuddleMicrophone(cHuddleMic);
                     if (cModelHuddleMic != null)
                     {
-                        cModelHuddleMic.ChannelName = cHuddleMic.ChannelName;
+                        cModelHuddleMic.Name = cHuddleMic.ChannelName;
                         cModelHuddleMic.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelHuddleMic.ModelID, cModelHuddleMic);
+                        _propertyObjs.Add(cModelHuddleMic.ID, cModelHuddleMic);
                     }
                 }
 
@@ -696,12 +698,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cHuddleLineInput.ModelID))
                 {
-                    IWPropertyChannel cModelHuddleLineInput = new CHuddleLineInput(cHuddleLineInput);
+                    IWPropertyChannel cModelHuddleLineInput = new WHuddleLineInput(cHuddleLineInput);
                     if(cModelHuddleLineInput != null)
                     {
-                        cModelHuddleLineInput.ChannelName = cHuddleLineInput.ChannelName;
+                        cModelHuddleLineInput.Name = cHuddleLineInput.ChannelName;
                         cModelHuddleLineInput.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelHuddleLineInput.ModelID, cModelHuddleLineInput);
+                        _propertyObjs.Add(cModelHuddleLineInput.ID, cModelHuddleLineInput);
                     }
                 }
 
@@ -724,12 +726,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cHuddleAuxRx.ModelID))
                 {
-                    IWPropertyChannel cModelHuddleAuxRx = new CHuddleAuxReceive(cHuddleAuxRx);
+                    IWPropertyChannel cModelHuddleAuxRx = new WHuddleAuxReceive(cHuddleAuxRx);
                     if(cModelHuddleAuxRx != null)
                     {
-                        cModelHuddleAuxRx.ChannelName = cHuddleAuxRx.ChannelName;
+                        cModelHuddleAuxRx.Name = cHuddleAuxRx.ChannelName;
                         cModelHuddleAuxRx.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelHuddleAuxRx.ModelID, cModelHuddleAuxRx);
+                        _propertyObjs.Add(cModelHuddleAuxRx.ID, cModelHuddleAuxRx);
                     }
                 }
 
@@ -751,12 +753,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cHuddleOutput.ModelID))
                 {
-                    IWPropertyChannel cModelHuddleOutput = new CHuddleOutput(cHuddleOutput);
+                    IWPropertyChannel cModelHuddleOutput = new WHuddleOutput(cHuddleOutput);
                     if(cModelHuddleOutput != null)
                     {
-                        cModelHuddleOutput.ChannelName = cHuddleOutput.ChannelName;
+                        cModelHuddleOutput.Name = cHuddleOutput.ChannelName;
                         cModelHuddleOutput.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelHuddleOutput.ModelID, cModelHuddleOutput);
+                        _propertyObjs.Add(cModelHuddleOutput.ID, cModelHuddleOutput);
                     }
                 }
 
@@ -779,12 +781,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cHuddleSpeakerOutput.ModelID))
                 {
-                    IWPropertyChannel cModelHuddleSpeakerOutput = new CHuddleSpeakerOutput(cHuddleSpeakerOutput);
+                    IWPropertyChannel cModelHuddleSpeakerOutput = new WHuddleSpeakerOutput(cHuddleSpeakerOutput);
                     if(cModelHuddleSpeakerOutput != null)
                     {
-                        cModelHuddleSpeakerOutput.ChannelName = cHuddleSpeakerOutput.ChannelName;
+                        cModelHuddleSpeakerOutput.Name = cHuddleSpeakerOutput.ChannelName;
                         cModelHuddleSpeakerOutput.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(cModelHuddleSpeakerOutput.ModelID, cModelHuddleSpeakerOutput);
+                        _propertyObjs.Add(cModelHuddleSpeakerOutput.ID, cModelHuddleSpeakerOutput);
                     }
                 }
 

@@ -7,6 +7,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
+using RoomRWrappers;
+using RoomRWrappers.Interfaces;
 
 namespace Model
 {
@@ -21,12 +23,12 @@ namespace Model
                 // the cached object and leave its name and payload as they are.
                 if (!_propertyObjs.ContainsKey(cHuddleAuxTx.ModelID))
                 {
-                    IWPropertyChannel wrapper = new CHuddleAuxTransmit(cHuddleAuxTx);
+                    IWPropertyChannel wrapper = new WHuddleAuxTransmit(cHuddleAuxTx);
                     if (wrapper != null)
                     {
-                        wrapper.ChannelName = cHuddleAuxTx.ChannelName;
+                        wrapper.Name = cHuddleAuxTx.ChannelName;
                         wrapper.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(wrapper.ModelID, wrapper);
+                        _propertyObjs.Add(wrapper.ID, wrapper);
                     }
                 }
                 // The command consumer is reassigned on every call, including for cached wrappers,
@@ -48,12 +50,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cBluetoothRx.ModelID))
                 {
-                    IWPropertyChannel wrapper = new CBluetoothReceive(cBluetoothRx);
+                    IWPropertyChannel wrapper = new WBluetoothReceive(cBluetoothRx);
                     if (wrapper != null)
                     {
-                        wrapper.ChannelName = cBluetoothRx.ChannelName;
+                        wrapper.Name = cBluetoothRx.ChannelName;
                         wrapper.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(wrapper.ModelID, wrapper);
+                        _propertyObjs.Add(wrapper.ID, wrapper);
                     }
                 }
                 _propertyObjs[cBluetoothRx.ModelID].CommandConsumer = CommandConsumer;
@@ -72,12 +74,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cBluetoothTx.ModelID))
                 {
-                    IWPropertyChannel wrapper = new CBluetoothTransmit(cBluetoothTx);
+                    IWPropertyChannel wrapper = new WBluetoothTransmit(cBluetoothTx);
                     if (wrapper != null)
                     {
-                        wrapper.ChannelName = cBluetoothTx.ChannelName;
+                        wrapper.Name = cBluetoothTx.ChannelName;
                         wrapper.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(wrapper.ModelID, wrapper);
+                        _propertyObjs.Add(wrapper.ID, wrapper);
                     }
                 }
                 _propertyObjs[cBluetoothTx.ModelID].CommandConsumer = CommandConsumer;
@@ -96,12 +98,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cHuddleProcBlock.ModelID))
                 {
-                    IWPropertyChannel wrapper = new CHuddleProcBlock(cHuddleProcBlock);
+                    IWPropertyChannel wrapper = new WHuddleProcBlock(cHuddleProcBlock);
                     if (wrapper != null)
                     {
-                        wrapper.ChannelName = cHuddleProcBlock.ChannelName;
+                        wrapper.Name = cHuddleProcBlock.ChannelName;
                         wrapper.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(wrapper.ModelID, wrapper);
+                        _propertyObjs.Add(wrapper.ID, wrapper);
                     }
                 }
                 _propertyObjs[cHuddleProcBlock.ModelID].CommandConsumer = CommandConsumer;
@@ -120,12 +122,12 @@ namespace Model
             {
                 if (!_propertyObjs.ContainsKey(cMixerBlock.ModelID))
                 {
-                    IWPropertyChannel wrapper = new CMixerBlock(cMixerBlock);
+                    IWPropertyChannel wrapper = new WMixerBlock(cMixerBlock);
                     if (wrapper != null)
                     {
-                        wrapper.ChannelName = cMixerBlock.ChannelName;
+                        wrapper.Name = cMixerBlock.ChannelName;
                         wrapper.PropertyChanged += PropertyObj_PropertyChanged;
-                        _propertyObjs.Add(wrapper.ModelID, wrapper);
+                        _propertyObjs.Add(wrapper.ID, wrapper);
                     }
                 }
                 _propertyObjs[cMixerBlock.ModelID].CommandConsumer = CommandConsumer;
@@ -146,7 +148,7 @@ namespace Model
         {
             if (_propertyObjs.ContainsKey(iRoutable.ID))
             {
-                _propertyObjs[iRoutable.ID].ChannelName = iRoutable.Name;
+                _propertyObjs[iRoutable.ID].Name = iRoutable.Name;
             }
         }
         public void UpdatePropsObjectWithTemplate(uint itemID, ERoutableType routableType, string templateName)
@@ -164,7 +166,7 @@ namespace Model
                 foreach (var channelPropObj in ChannelsPropObjs)
                 {
                     layout = channelPropObj.Payload;
-                    var prop = _propertyObjs.Where(pair => pair.Key == channelPropObj.ModelID)
+                    var prop = _propertyObjs.Where(pair => pair.Key == channelPropObj.ID)
                         .Select(pair => pair.Value)
                         .FirstOrDefault();
 
@@ -244,7 +246,7 @@ namespace Model
                 {
                     // Dictionary.Add throws if a channel ModelID is already present, so this
                     // expects a config that does not yet hold these channels.
-                    _propertyObjs.Add(channel.ModelID, channel);
+                    _propertyObjs.Add(channel.ID, channel);
                 }
             }
 
@@ -566,9 +568,9 @@ namespace Model
                 {
                     return true;
                 }
-                else if (property is IHaveRBFZones iHaveRBF)
+                else if (property is IHaveWBFZones iHaveRBF)
                 {
-                    if (iHaveRBF.BFZones.Any(x => x.LocationID.Equals(controllerLocationID)))
+                    if (iHaveRBF.BFZone.Any(x => x.LocationID.Equals(controllerLocationID)))
                     {
                         return true;
                     }

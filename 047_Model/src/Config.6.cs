@@ -2,9 +2,10 @@ using System;
 using System.Linq;
 using Common;
 using System.Collections.Generic;
-using SLF;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using RmrProtocol_V10;
+using RoomRWrappers;
+using RoomRWrappers.Interfaces;
 
 namespace Model
 {
@@ -296,16 +297,16 @@ namespace Model
                     _propertyObjs.Where(WPropertyChannel =>
                     {
                         if (
-                           WPropertyChannel.Value.RoutableType == ERoutableType.eMic
-                         || WPropertyChannel.Value.RoutableType == ERoutableType.eNom
+                           (ERoutableType)WPropertyChannel.Value.RoutableType == ERoutableType.eMic
+                         || (ERoutableType)WPropertyChannel.Value.RoutableType == ERoutableType.eNom
                          )
                         {
                             // A ChannelSourceID of 0 means unassigned, so such channels are never
                             // counted.
-                            if (((IHaveRChannelSourceID)WPropertyChannel.Value).ChannelSourceID >
+                            if (((IHaveWChannelSourceID)WPropertyChannel.Value).ChannelSourceID >
                                 0)
                             {
-                                return ((IHaveRChannelSourceID)WPropertyChannel.Value).ChannelSourceID ==
+                                return ((IHaveWChannelSourceID)WPropertyChannel.Value).ChannelSourceID ==
                                        excludeID;
                             }
                         }
@@ -315,7 +316,7 @@ namespace Model
                                .ToList())
                 {
                     // done .ToList() just to force it to iterate before the following statement begins
-                    ((IHaveRChannelSourceID)rProp).ChannelSourceID = 0;
+                    ((IHaveWChannelSourceID)rProp).ChannelSourceID = 0;
                 }
             }
         }
@@ -330,20 +331,20 @@ namespace Model
                         .Where(WPropertyChannel =>
                         {
                             if (
-                               WPropertyChannel.Value.RoutableType == ERoutableType.eMic
-                             || WPropertyChannel.Value.RoutableType == ERoutableType.eNom
+                               (ERoutableType)WPropertyChannel.Value.RoutableType == ERoutableType.eMic
+                             || (ERoutableType)WPropertyChannel.Value.RoutableType == ERoutableType.eNom
                              )
                             {
-                                if (((IHaveRChannelSourceID)WPropertyChannel.Value).ChannelSourceID >
+                                if (((IHaveWChannelSourceID)WPropertyChannel.Value).ChannelSourceID >
                                     0)
                                 {
-                                    return ((IHaveRChannelSourceID)WPropertyChannel.Value).ChannelSourceID !=
+                                    return ((IHaveWChannelSourceID)WPropertyChannel.Value).ChannelSourceID !=
                                            excludeID;
                                 }
                             }
                             return false;
                         })
-                        .Select(WPropertyChannel => ((IHaveRChannelSourceID)WPropertyChannel.Value).ChannelSourceID))
+                        .Select(WPropertyChannel => ((IHaveWChannelSourceID)WPropertyChannel.Value).ChannelSourceID))
                     .ToList();
         }
 
@@ -356,28 +357,28 @@ namespace Model
             return (_propertyObjs
                         .Where(WPropertyChannel =>
                         {
-                            if (WPropertyChannel.Value.RoutableType == ERoutableType.eOutput)
+                            if ((ERoutableType)WPropertyChannel.Value.RoutableType == ERoutableType.eOutput)
                             {
-                                if (((IHaveRChannelDeliveryID)WPropertyChannel.Value).ChannelDeliveryID >
+                                if (((IHaveWChannelDeliveryID)WPropertyChannel.Value).ChannelDeliveryID >
                                     0)
                                 {
-                                    return ((IHaveRChannelDeliveryID)WPropertyChannel.Value).ChannelDeliveryID !=
+                                    return ((IHaveWChannelDeliveryID)WPropertyChannel.Value).ChannelDeliveryID !=
                                            excludeID;
                                 }
                             }
                             return false;
                         })
-                        .Select(WPropertyChannel => ((IHaveRChannelDeliveryID)WPropertyChannel.Value).ChannelDeliveryID))
+                        .Select(WPropertyChannel => ((IHaveWChannelDeliveryID)WPropertyChannel.Value).ChannelDeliveryID))
                     .ToList();
         }
 
         public void RefreshChannelSourceLists()
         {
-            foreach (IHaveRChannelSourceID prop in _propertyObjs
+            foreach (IHaveWChannelSourceID prop in _propertyObjs
                                                      .Where(WPropertyChannel =>
                                                      {
-                                                         if (WPropertyChannel.Value.RoutableType == ERoutableType.eMic
-                                                          || WPropertyChannel.Value.RoutableType == ERoutableType.eNom
+                                                         if ((ERoutableType)WPropertyChannel.Value.RoutableType == ERoutableType.eMic
+                                                          || (ERoutableType)WPropertyChannel.Value.RoutableType == ERoutableType.eNom
                                                           )
                                                          {
                                                              return true;
@@ -393,8 +394,8 @@ namespace Model
 
         public void RefreshChannelDeliveryLists()
         {
-            foreach (IHaveRChannelDeliveryID prop in _propertyObjs
-                                                     .Where(WPropertyChannel => WPropertyChannel.Value.RoutableType ==
+            foreach (IHaveWChannelDeliveryID prop in _propertyObjs
+                                                     .Where(WPropertyChannel => (ERoutableType)WPropertyChannel.Value.RoutableType ==
                                                                                 ERoutableType.eOutput)
                                                      .Select(WPropertyChannel => WPropertyChannel.Value)
                                                      .ToList())
@@ -404,11 +405,11 @@ namespace Model
         }
 
 
-        public List<IRRoutableChannel> GetDanteChannels()
+        public List<IWRoutableChannel> GetDanteChannels()
         {
             // Returns a snapshot of every network audio channel in _basePropObjs, with no
             // filtering by device.
-            return _basePropObjs.Values.ToList<IRRoutableChannel>();
+            return _basePropObjs.Values.ToList<IWRoutableChannel>();
         }
 
         internal void SynchronizeComponent(uint sourceLogicalComponentID,
@@ -421,7 +422,6 @@ namespace Model
                 // The payload is copied first. The network channel IDs are then set separately,
                 // because they are assigned here rather than taken from the payload.
                 destProp.SetPayloadData(sourceProp.Payload,
-                                        true,
                                         true);
 
                 //set channelid stuff
@@ -454,7 +454,6 @@ namespace Model
             if ((sourceProp != null) && (destProp != null))
             {
                 destProp.SetPayloadData(sourceProp.Payload,
-                                        true,
                                         true);
             }
         }
@@ -557,7 +556,7 @@ namespace Model
                 }
 
                 //if its a device resource, do the exclusion list
-                if (sourceProps.OutputRefType == EOutputRefType.eDeviceResource)
+                if ((EOutputRefType)sourceProps.OutputRefType == EOutputRefType.eDeviceResource)
                 {
                     foreach (OutRefCrosspoint outRefCrosspoint in sourceProps.ExclusionList)
                     {
@@ -652,9 +651,9 @@ namespace Model
                         {
                             // The indexer throws if the stored ChannelSourceID is no longer in
                             // _basePropObjs.
-                            IRRoutableChannel oldchan =
+                            IWRoutableChannel oldchan =
                                 _basePropObjs[((CMicrophone)prop).ChannelSourceID];
-                            IRRoutableChannel newchan;
+                            IWRoutableChannel newchan;
                             // match on index and channel number
                             newchan =
                                 // find first ONE
@@ -680,9 +679,9 @@ namespace Model
                     {
                         // The same remapping as for mics, but using ChannelDeliveryID. The indexer
                         // throws if the stored ID is missing.
-                        IRRoutableChannel oldchan =
+                        IWRoutableChannel oldchan =
                             _basePropObjs[((COutput)prop).ChannelDeliveryID];
-                        IRRoutableChannel newchan;
+                        IWRoutableChannel newchan;
 
                         // match on index and channel number
                         newchan =

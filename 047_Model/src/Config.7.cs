@@ -5,8 +5,10 @@ using System.Xml.Linq;
 using RmrProtocol_V10;
 using Model.Utilities;
 using Common;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Slf;
+using RoomRWrappers;
+using RoomRWrappers.Interfaces;
 namespace Model
 {
     ///-----------------------------------------------------------------------
@@ -248,7 +250,7 @@ namespace Model
                     //Only need to look at Actions on current Logical Components
                     if (_propertyObjs.ContainsKey(componentID))
                     {
-                        string param = parameters.Where(r => r == _propertyObjs[componentID].ChannelName).FirstOrDefault();
+                        string param = parameters.Where(r => r == _propertyObjs[componentID].Name).FirstOrDefault();
                         if (param != null) 
                         {
                             eventKeysToRemove.Add(kvp.Key);
@@ -360,7 +362,7 @@ namespace Model
         {
             List<CDanteInput> danteInputs = new List<CDanteInput>();
 
-            foreach(KeyValuePair<uint, IRRoutableChannel> channel in _basePropObjs)
+            foreach(KeyValuePair<uint, IWRoutableChannel> channel in _basePropObjs)
             {
                 if (channel.Value is CDanteInput)
                     danteInputs.Add((CDanteInput)channel.Value);
@@ -384,7 +386,7 @@ namespace Model
         {
             List<CDanteOutput> danteOutputs = new List<CDanteOutput>();
 
-            foreach (KeyValuePair<uint, IRRoutableChannel> channel in _basePropObjs)
+            foreach (KeyValuePair<uint, IWRoutableChannel> channel in _basePropObjs)
             {
                 if (channel.Value is CDanteOutput)
                     danteOutputs.Add((CDanteOutput)channel.Value);

@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common;
-using Common.DataAccess;
 using Common.Extensions;
-using Common.Managers;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 using RmrProtocol_V10;
+using RoomRWrappers;
+using RoomRWrappers.Interfaces;
 
 namespace Model
 {
@@ -28,7 +28,7 @@ namespace Model
             // sorted by ID.
             foreach (KeyValuePair<uint, IWPropertyChannel> pair in _propertyObjs)
             {
-                if (pair.Value.RoutableType == routableType)
+                if ((ERoutableType)pair.Value.RoutableType == routableType)
                     listProperies.Add(pair.Value);
             }
 
@@ -327,7 +327,7 @@ namespace Model
                     CEventAction action = new CEventAction()
                     {
                         EventID = item.Key.Value,
-                        EventType = (ushort)item.Key.Key
+                        EventType = (CEventAction.EEventType)item.Key.Key
                     };
 
                     KeyValuePair<EEventType, uint> pair = new KeyValuePair<EEventType, uint>(item.Key.Key, item.Key.Value);
@@ -398,7 +398,7 @@ namespace Model
         /// </summary>
         internal COutputRefProps[] GetOutputRefPropsArray()
         {
-            List<COutputRefProps> listProperies = _outputReferencePropsObjs.Where(pair => pair.Value.OutputRefType == EOutputRefType.eRefCentral).Select(pair => pair.Value.OutputRefProps).ToList();
+            List<COutputRefProps> listProperies = _outputReferencePropsObjs.Where(pair => (EOutputRefType)pair.Value.OutputRefType == EOutputRefType.eRefCentral).Select(pair => pair.Value.OutputRefProps).ToList();
 
             COutputRefProps[] refProps = new COutputRefProps[listProperies.Count];
 
@@ -417,7 +417,7 @@ namespace Model
         /// </summary>
         internal COutputRefCustomProps[] GetOutputRefCustomPropsArray()
         {
-            List<COutputRefCustomProps> listProperies = _outputReferencePropsObjs.Where(pair => pair.Value.OutputRefType == EOutputRefType.eRefCustom).Select(pair => pair.Value.OutputRefCustomProps).ToList();
+            List<COutputRefCustomProps> listProperies = _outputReferencePropsObjs.Where(pair => (EOutputRefType)pair.Value.OutputRefType == EOutputRefType.eRefCustom).Select(pair => pair.Value.OutputRefCustomProps).ToList();
             COutputRefCustomProps[] refProps = new COutputRefCustomProps[listProperies.Count];
             int index = 0;
             foreach (var r in listProperies)

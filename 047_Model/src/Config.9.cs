@@ -4,11 +4,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Threading;
-using Common.Global;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using DebugUtils;
-using DebugUtils.Diagnostics;
 using ViewModelSupport;
+using RoomRWrappers;
+using RoomRWrappers.Interfaces;
 
 namespace Model
 {
@@ -126,10 +126,10 @@ namespace Model
             var micChannel = _propertyObjs.Where(x => x.Key == micId).Select(x => x.Value);
             foreach (var channel in micChannel)
             {
-                IHaveRBFZones hasBFZones = channel as IHaveRBFZones;
+                IHaveWBFZones hasBFZones = channel as IHaveWBFZones;
                 if (hasBFZones != null)
                 {
-                    foreach (RmrProtocol_V10.CBFZone zone in hasBFZones.BFZones)
+                    foreach (RmrProtocol_V10.CBFZone zone in hasBFZones.BFZone)
                     {
                         foreach (var tc in GetAllTruthConfigObj().Where(x => x.ControllerLocationID == zone.LocationID))
                         {
@@ -152,21 +152,21 @@ namespace Model
         /// channels that share the same ChannelSourceID, leaving out the given channel. Any other
         /// channel type returns just itself.
         /// </summary>
-        private static IEnumerable<RmrProtocol_V10.IWPropertyChannel> GetAssociatedMicChannel(IWPropertyChannel channel)
+        private IEnumerable<IWPropertyChannel> GetAssociatedMicChannel(IWPropertyChannel channel)
         {
-            if (channel.RoutableType != ERoutableType.MicrophoneInput && channel.RoutableType != ERoutableType.MicrophoneInputMetaChannel)
+            if ((ERoutableType)channel.RoutableType != ERoutableType.MicrophoneInput && (ERoutableType)channel.RoutableType != ERoutableType.MicrophoneInputMetaChannel)
             {
                 return Enumerable.Repeat(channel, 1);
             }
 
-            // The cast assumes every microphone channel implements IHaveRChannelSourceID; a
+            // The cast assumes every microphone channel implements IHaveWChannelSourceID; a
             // channel that does not throws InvalidCastException.
-            uint channelSourceID = ((IHaveRChannelSourceID)channel).ChannelSourceID;
-            uint excludeID = channel.ModelID;
+            uint channelSourceID = ((IHaveWChannelSourceID)channel).ChannelSourceID;
+            uint excludeID = channel.ID;
 
-            return channel.Session._propertyObjs
-                .Where(WPropertyChannel => (WPropertyChannel.Value.RoutableType == ERoutableType.MicrophoneInput || WPropertyChannel.Value.RoutableType == ERoutableType.MicrophoneInputMetaChannel)
-                    && ((IHaveRChannelSourceID)WPropertyChannel.Value).ChannelSourceID == channelSourceID && WPropertyChannel.Value.ModelID != excludeID)
+            return _propertyObjs
+                .Where(WPropertyChannel => ((ERoutableType)WPropertyChannel.Value.RoutableType == ERoutableType.MicrophoneInput || (ERoutableType)WPropertyChannel.Value.RoutableType == ERoutableType.MicrophoneInputMetaChannel)
+                    && ((IHaveWChannelSourceID)WPropertyChannel.Value).ChannelSourceID == channelSourceID && WPropertyChannel.Value.ID != excludeID)
                 .Select(WPropertyChannel => WPropertyChannel.Value);
         }
         #endregion

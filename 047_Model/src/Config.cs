@@ -5,13 +5,18 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
 using System.Xml.Linq;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using RmrProtocol_V10;
 using Slf;
 using static RmrProtocol_V10.CChannel;
 using Tuple = System.Tuple;
-using RmrProtocol_V10.DeviceInfo;
+using static RmrProtocol_V10.DeviceInfo;
 using Common.Devices;
+using RoomRWrappers;
+using RoomRWrappers.Interfaces;
+using RoomRWrappers.Helper;
+using RoomRWrappers.Enumerations;
+using Common.Interfaces;
 
 #endregion
 
@@ -80,7 +85,7 @@ namespace Model
         /// <summary>
         ///     BasePropObjs is a Base Routable Channel for Dante and EtherACDP routing.
         /// </summary>
-        protected Dictionary<uint, IRRoutableChannel> _basePropObjs;
+        protected Dictionary<uint, IWRoutableChannel> _basePropObjs;
 
         /// <summary>
         /// OutputReferenceProps Objects having index and OutputRefID. This to maintain the object while saving and loading.
@@ -208,7 +213,7 @@ namespace Model
             _savedAttenuationInputGroup = new Dictionary<uint, Dictionary<uint, Tuple<string, bool>>>();
             _savedAttenuationOutputGroup = new Dictionary<uint, Dictionary<uint, Tuple<string, bool>>>();
             _savedAttenuationBothGroups = new Dictionary<uint, Dictionary<uint, Tuple<string, bool>>>();
-            _basePropObjs = new Dictionary<uint, IRRoutableChannel>();
+            _basePropObjs = new Dictionary<uint, IWRoutableChannel>();
             _outputReferencePropsObjs = new Dictionary<uint, OutputReferenceProps>();
             // Attenuation saving is on by default. Turning it off with SaveAttenuation makes every
             // AddSavedAttenuation method do nothing.
@@ -253,12 +258,12 @@ namespace Model
                                 CUnit.PRODUCT_ID_ROOMR, logComp.IDofDevice, ERoutableType.Microphone);
                             // Keys are logical component IDs. A component ID that appears twice in
                             // the list throws ArgumentException.
-                            _propertyObjs.Add(logComp.ID, new CBasicMicrophone(basicMic));
+                            _propertyObjs.Add(logComp.ID, new WBasicMicrophone(basicMic));
                             break;
                         case ELogicalComponentType.COutputGR:
                             COutputGR outGR = (COutputGR)DeviceChannelPropertyObjectFactory.GetPropertyObject(
                                 CUnit.PRODUCT_ID_ROOMR, logComp.IDofDevice, ERoutableType.OutputGr);
-                            _propertyObjs.Add(logComp.ID, new COutputGR(outGR));
+                            _propertyObjs.Add(logComp.ID, new WOutputGR(outGR));
                             break;
                     }
                             
@@ -328,70 +333,70 @@ namespace Model
             switch (objectType)
             {
                 case "CMicrophone":
-                    propertyObject = new CMicrophone(propertyObjectElement);
+                    propertyObject = new WMicrophone((CMicrophone)SerializeHelper.XElementToChannelHelper(propertyObjectElement, objectType));
                     break;
                 case "CBasicMicrophone":
-                    propertyObject = new CBasicMicrophone(propertyObjectElement);
+                    propertyObject = new WBasicMicrophone((CBasicMicrophone)SerializeHelper.XElementToChannelHelper(propertyObjectElement, objectType));
                     break;
                 case "CBeamFormingMicrophone":
-                    propertyObject = new CBeamFormingMicrophone(propertyObjectElement);
+                    propertyObject = new WBeamFormingMicrophone((CBeamFormingMicrophone)SerializeHelper.XElementToChannelHelper(propertyObjectElement, objectType));
                     break;
                 case "CInput":
-                    propertyObject = new CInput(propertyObjectElement);
+                    propertyObject = new WInput(propertyObjectElement);
                     break;
                 case "COutput":
-                    propertyObject = new COutput(propertyObjectElement);
+                    propertyObject = new WOutput((COutput)SerializeHelper.XElementToChannelHelper(propertyObjectElement, objectType));
                     break;
                 case "COutputGR":
-                    propertyObject = new COutputGR(propertyObjectElement);
+                    propertyObject = new WOutputGR((COutputGR)SerializeHelper.XElementToChannelHelper(propertyObjectElement, objectType));
                     break;
                 case "CTelcoTransmit":
-                    propertyObject = new CTelcoTransmit(propertyObjectElement);
+                    propertyObject = new WTelcoTransmit((CTelcoTransmit)SerializeHelper.XElementToChannelHelper(propertyObjectElement, objectType));
                     break;
                 case "CTelcoReceive":
-                    propertyObject = new CTelcoReceive(propertyObjectElement);
+                    propertyObject = new WTelcoReceive((CTelcoReceive)SerializeHelper.XElementToChannelHelper(propertyObjectElement, objectType));
                     break;
                 case "CProcBlock":
-                    propertyObject = new CProcBlock(propertyObjectElement);
+                    propertyObject = new WProcBlock((CProcBlock)SerializeHelper.XElementToChannelHelper(propertyObjectElement, objectType));
                     break;
                 case "CFader":
-                    propertyObject = new CFader(propertyObjectElement);
+                    propertyObject = new WFader((CFader)SerializeHelper.XElementToChannelHelper(propertyObjectElement, objectType));
                     break;
                 case "CSpeakerOutput":
-                    propertyObject = new CSpeakerOutput(propertyObjectElement);
+                    propertyObject = new WSpeakerOutput((CSpeakerOutput)SerializeHelper.XElementToChannelHelper(propertyObjectElement, objectType));
                     break;
                 case "CDialogMicrophone":
-                    propertyObject = new CDialogMicrophone(propertyObjectElement);
+                    propertyObject = new WDialogMicrophone((CDialogMicrophone)SerializeHelper.XElementToChannelHelper(propertyObjectElement, objectType));
                     break;
                 // This XML type name differs from the class it creates.
                 case "WHuddleMic":
-                    propertyObject = new CHuddleMicrophone(propertyObjectElement);
+                    propertyObject = new WHuddleMicrophone((CHuddleMicrophone)SerializeHelper.XElementToChannelHelper(propertyObjectElement, objectType));
                     break;
                 case "CHuddleLineInput":
-                    propertyObject = new CHuddleLineInput(propertyObjectElement);
+                    propertyObject = new WHuddleLineInput((CHuddleLineInput)SerializeHelper.XElementToChannelHelper(propertyObjectElement, objectType));
                     break;
                 case "CHuddleAuxReceive":
-                    propertyObject = new CHuddleAuxReceive(propertyObjectElement);
+                    propertyObject = new WHuddleAuxReceive((CHuddleAuxReceive)SerializeHelper.XElementToChannelHelper(propertyObjectElement, objectType));
                     break;
                 case "CHuddleOutput":
-                    propertyObject = new CHuddleOutput(propertyObjectElement);
+                    propertyObject = new WHuddleOutput((CHuddleOutput)SerializeHelper.XElementToChannelHelper(propertyObjectElement, objectType));
                     break;
                 case "CHuddleSpeakerOutput":
-                    propertyObject = new CHuddleSpeakerOutput(propertyObjectElement);
+                    propertyObject = new WHuddleSpeakerOutput((CHuddleSpeakerOutput)SerializeHelper.XElementToChannelHelper(propertyObjectElement, objectType));
                     break;
                 // This XML type name differs from the class it creates.
                 case "WHuddleAuxTx":
-                    propertyObject = new CHuddleAuxTransmit(propertyObjectElement);
+                    propertyObject = new WHuddleAuxTransmit((CHuddleAuxTransmit)SerializeHelper.XElementToChannelHelper(propertyObjectElement, objectType));
                     break;
                 case "CHuddleProcBlock":
-                    propertyObject = new CHuddleProcBlock(propertyObjectElement);
+                    propertyObject = new WHuddleProcBlock((CHuddleProcBlock)SerializeHelper.XElementToChannelHelper(propertyObjectElement, objectType));
                     break;
                 case "CDialog360Microphone":
-                    propertyObject = new CDialog360Microphone(propertyObjectElement);
+                    propertyObject = new WDialog360Microphone((CDialog360Microphone)SerializeHelper.XElementToChannelHelper(propertyObjectElement, objectType));
                     break;
                 // The lowercase "speaker" in this key must match the saved XML exactly.
                 case "CDialog360speakerOutput":
-                    propertyObject = new CDialog360SpeakerOutput(propertyObjectElement);
+                    propertyObject = new WDialog360SpeakerOutput((CDialog360SpeakerOutput)SerializeHelper.XElementToChannelHelper(propertyObjectElement, objectType));
                     break;
             }
             
@@ -850,12 +855,12 @@ namespace Model
             // ModelID repeated across both lists throws ArgumentException.
             foreach (CDanteInput cDante in cConfig.DanteInput)
             {
-                _basePropObjs.Add(cDante.ModelID, new CDanteInput(cDante));
+                _basePropObjs.Add(cDante.ModelID, new WDanteInput(cDante));
             }
 
             foreach (CDanteOutput cDante in cConfig.DanteOutput)
             {
-                _basePropObjs.Add(cDante.ModelID, new CDanteOutput(cDante));
+                _basePropObjs.Add(cDante.ModelID, new WDanteOutput(cDante));
             }
         }
 

@@ -1,7 +1,6 @@
 using Common;
 using RmrProtocol_V10;
 using DebugUtils;
-using DebugUtils.Diagnostics;
 
 namespace Model
 {

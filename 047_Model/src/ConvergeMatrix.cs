@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Common;
 using System.Windows;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using RmrProtocol_V10;
 
 namespace Model

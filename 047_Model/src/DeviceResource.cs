@@ -2,12 +2,12 @@ using System;
 
 using Common;
 using Common.Interfaces;
-using Common.PropTypes;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 using DebugUtils;
 
 using RmrProtocol_V10;
+using Common.Devices;
 
 namespace Model
 {
@@ -16,7 +16,7 @@ namespace Model
     /// <summary>
     /// Summary description for DeviceResource.
     /// </summary>
-    public class DeviceResource : ModelNotifyChanged, IRoutable
+    public class DeviceResource : ModelNotifyChanged, IRoutable, IPropObjectContainer
     {
         #region Private Members
 

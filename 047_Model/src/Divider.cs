@@ -1,7 +1,7 @@
 using System.Windows;
 
 using Common;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 using DebugUtils;
 
@@ -82,6 +82,17 @@ namespace Model
         /// </summary>
         ///
         public Point BottomRight { get; set; }
+
+        /// <summary>
+        /// The divider's position and extent, from its corners.
+        /// </summary>
+        public double X => TopLeft.X;
+
+        public double Y => TopLeft.Y;
+
+        public double Width => BottomRight.X - TopLeft.X;
+
+        public double Height => BottomRight.Y - TopLeft.Y;
 
         public EDividerType DividerType
         {

@@ -1,7 +1,7 @@
 using System;
 
 using Common;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 using DebugUtils;
 
@@ -107,7 +107,7 @@ namespace Model
                     _cGPIOPin.SubroomID = SubroomID;
                     // PinState is not copied into the wire object here, so a state held only in
                     // this model is not sent.
-                    _cGPIOPin.GPIOPinType = (ushort) PinType;
+                    _cGPIOPin.GPIOPinType = (CGPIOPin.EGPIOPinTypes) PinType;
 
                     return _cGPIOPin;
                 }

@@ -1,6 +1,6 @@
 using Common;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 using DebugUtils;
 

@@ -6,8 +6,11 @@ using Common;
 using System.Windows.Threading;
 using RmrProtocol_V10;
 using DebugUtils;
+using RoomRWrappers;
+using RoomRWrappers.Interfaces;
+using RoomRWrappers.Enumerations;
+using Common.Devices;
 
-using LegacyConnectCode;
 
 namespace Model {
     public partial class Kernel :
@@ -133,8 +136,8 @@ namespace Model {
                             index = 0;
                             for (int i = 0; i < 0; i++) {
                                 foreach (var conn in devConns) {
-                                    if (devPhysicalConns.Where(r => r.HostPlinkDeviceID == pl.ModelID && r.ConnectorIndex == index).Count() <= 0) {
-                                        outputs.Add(new AvailableChannelDescriptor(dev.Name, dev.ID, dev.DeviceTypeName, dev.DID, conn, index, (DeviceInfo.ConnectorType)devConnType, pl.ModelID, (int)pl.VirtualConnectorIndex));
+                                    if (devPhysicalConns.Where(r => r.HostPlinkDeviceID == pl.ID && r.ConnectorIndex == index).Count() <= 0) {
+                                        outputs.Add(new AvailableChannelDescriptor(dev.Name, dev.ID, dev.DeviceTypeName, dev.DID, conn, index, (DeviceInfo.ConnectorType)devConnType, pl.ID, (int)pl.VirtualConnectorIndex));
                                     }
                                     ++index;
                                 }
@@ -154,11 +157,11 @@ namespace Model {
                             for (int i = 0; i < 2; i++) {
                                 // The index restarts at 0 per board, so allocations are told apart
                                 // by HostPlinkDeviceID, not by index alone.
-                                if (devPhysicalConns.Where(r => r.HostPlinkDeviceID == pl.ModelID && r.ConnectorIndex == index).Count() <= 0) {
+                                if (devPhysicalConns.Where(r => r.HostPlinkDeviceID == pl.ID && r.ConnectorIndex == index).Count() <= 0) {
                                     // Board entries carry dev.DID, the board's ModelID and its
                                     // virtual connector index, unlike onboard entries, which pass
                                     // the device ID.
-                                    outputs.Add(new AvailableChannelDescriptor(dev.Name, dev.ID, dev.DeviceTypeName, dev.DID, "myxUSB", index, (DeviceInfo.ConnectorType)devConnType, pl.ModelID, (int)pl.VirtualConnectorIndex));
+                                    outputs.Add(new AvailableChannelDescriptor(dev.Name, dev.ID, dev.DeviceTypeName, dev.DID, "myxUSB", index, (DeviceInfo.ConnectorType)devConnType, pl.ID, (int)pl.VirtualConnectorIndex));
                                 }
                                 ++index;
                             }
@@ -173,8 +176,8 @@ namespace Model {
                             index = 0;
                             // A Bluetooth board offers a single slot, index 0.
                             for (int i = 0; i < 1; i++) {
-                                if (devPhysicalConns.Where(r => r.HostPlinkDeviceID == pl.ModelID && r.ConnectorIndex == index).Count() <= 0) {
-                                    outputs.Add(new AvailableChannelDescriptor(dev.Name, dev.ID, dev.DeviceTypeName, dev.DID, "myBluetooth", index, (DeviceInfo.ConnectorType)devConnType, pl.ModelID, (int)pl.VirtualConnectorIndex));
+                                if (devPhysicalConns.Where(r => r.HostPlinkDeviceID == pl.ID && r.ConnectorIndex == index).Count() <= 0) {
+                                    outputs.Add(new AvailableChannelDescriptor(dev.Name, dev.ID, dev.DeviceTypeName, dev.DID, "myBluetooth", index, (DeviceInfo.ConnectorType)devConnType, pl.ID, (int)pl.VirtualConnectorIndex));
                                 }
                                 ++index;
                             }
@@ -189,8 +192,8 @@ namespace Model {
                             index = 0;
                             // Each dialog mic board offers two slots, indices 0 and 1.
                             for (int i = 0; i < 2; i++) {
-                                if (devPhysicalConns.Where(r => r.HostPlinkDeviceID == pl.ModelID && r.ConnectorIndex == index).Count() <= 0) {
-                                    outputs.Add(new AvailableChannelDescriptor(dev.Name, dev.ID, dev.DeviceTypeName, dev.DID, "myDialogMic", index, (DeviceInfo.ConnectorType)devConnType, pl.ModelID, (int)pl.VirtualConnectorIndex));
+                                if (devPhysicalConns.Where(r => r.HostPlinkDeviceID == pl.ID && r.ConnectorIndex == index).Count() <= 0) {
+                                    outputs.Add(new AvailableChannelDescriptor(dev.Name, dev.ID, dev.DeviceTypeName, dev.DID, "myDialogMic", index, (DeviceInfo.ConnectorType)devConnType, pl.ID, (int)pl.VirtualConnectorIndex));
                                 }
                                 ++index;
                             }
@@ -205,8 +208,8 @@ namespace Model {
                             index = 0;
                             // Each speaker board offers two slots, indices 0 and 1.
                             for (int i = 0; i < 2; i++) {
-                                if (devPhysicalConns.Where(r => r.HostPlinkDeviceID == pl.ModelID && r.ConnectorIndex == index).Count() <= 0) {
-                                    outputs.Add(new AvailableChannelDescriptor(dev.Name, dev.ID, dev.DeviceTypeName, dev.DID, "myCTSpeaker", index, (DeviceInfo.ConnectorType)devConnType, pl.ModelID, (int)pl.VirtualConnectorIndex));
+                                if (devPhysicalConns.Where(r => r.HostPlinkDeviceID == pl.ID && r.ConnectorIndex == index).Count() <= 0) {
+                                    outputs.Add(new AvailableChannelDescriptor(dev.Name, dev.ID, dev.DeviceTypeName, dev.DID, "myCTSpeaker", index, (DeviceInfo.ConnectorType)devConnType, pl.ID, (int)pl.VirtualConnectorIndex));
                                 }
                                 ++index;
                             }
@@ -222,8 +225,8 @@ namespace Model {
                             // Line outputs can also come from this speaker board type, with two
                             // slots each, in addition to the onboard connectors listed above.
                             for (int i = 0; i < 2; i++) {
-                                if (devPhysicalConns.Where(r => r.HostPlinkDeviceID == pl.ModelID && r.ConnectorIndex == index).Count() <= 0) {
-                                    outputs.Add(new AvailableChannelDescriptor(dev.Name, dev.ID, dev.DeviceTypeName, dev.DID, "myCTHSpeaker", index, (DeviceInfo.ConnectorType)devConnType, pl.ModelID, (int)pl.VirtualConnectorIndex));
+                                if (devPhysicalConns.Where(r => r.HostPlinkDeviceID == pl.ID && r.ConnectorIndex == index).Count() <= 0) {
+                                    outputs.Add(new AvailableChannelDescriptor(dev.Name, dev.ID, dev.DeviceTypeName, dev.DID, "myCTHSpeaker", index, (DeviceInfo.ConnectorType)devConnType, pl.ID, (int)pl.VirtualConnectorIndex));
                                 }
                                 ++index;
                             }

@@ -2,8 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using RmrProtocol_V10;
+using RoomRWrappers;
+using Common.Devices;
+using Common.Devices;
 
 namespace Model
 {
@@ -594,10 +597,10 @@ namespace Model
                             // The peripheral is matched by ModelID rather than by dictionary key,
                             // so plinkDeviceID here must be a model ID. A peripheral that is not
                             // one of the four listed beamform/ceiling types gives an empty label.
-                            var plinkDevice = _pLinkDevices.Where((pair) => pair.Value.ModelID == plinkDeviceID).Select((pair) => pair.Value).FirstOrDefault();
+                            var plinkDevice = _pLinkDevices.Where((pair) => pair.Value.ID == plinkDeviceID).Select((pair) => pair.Value).FirstOrDefault();
 
                             if (plinkDevice == null ||
-                                !(plinkDevice is CBeamForm2DeviceProps || plinkDevice is CCTBeamForm2DeviceProps ||
+                                !(plinkDevice is WBeamForm2DeviceProps || plinkDevice is WCTBeamForm2DeviceProps ||
                                   plinkDevice is CCTHBeamForm2DeviceProps || plinkDevice is CCT2DeviceProps))
                             {
                                 return "";

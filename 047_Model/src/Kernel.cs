@@ -1,20 +1,17 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
-using Common.Helper;
-using Common.Wall;
-using Model.CustomConfigClasses;
 using Model.Utilities;
 using RmrProtocol_V10;
-using RmrProtocol_V10.ModelPropsAndUtils;
 using Slf;
 #if FACTORY
-using BackupFactory.Utilities;
 #endif
 using Common;
-using Common.Utahsystem;
-using VisualProperties;
-using Model.Room;
+using static Common.Utahsystem;
+using RoomRWrappers;
+using RoomRWrappers.Interfaces;
+using RoomRWrappers.Enumerations;
+using Common.Devices;
 namespace Model
 {
     public partial class Kernel : ModelNotifyChanged, IEqualityComparer<Kernel>
@@ -61,7 +58,7 @@ namespace Model
 
         public IPLinkDeviceProps GetPLinkDeviceByLocationID(CLocationID locationID)
         {
-            return _pLinkDevices.Where(pair => pair.Value.LocationID.Equals(locationID)).Select(pair => pair.Value).FirstOrDefault();
+            return _pLinkDevices.Where(pair => LocationIDOf(pair.Value).Equals(locationID)).Select(pair => pair.Value).FirstOrDefault();
         }
 
         /// <summary>
@@ -94,9 +91,9 @@ namespace Model
                                         _pLinkAllocations[pLinkDeviceID].DeviceID, _pLinkDevices[pLinkDeviceID].Name, 
                                         pctFromLeft, pctFromTop, _pLinkDevices[pLinkDeviceID].VirtualConnectorIndex);
 
-                if (_pLinkDevices[pLinkDeviceID] is CBeamForm2DeviceProps)
+                if (_pLinkDevices[pLinkDeviceID] is WBeamForm2DeviceProps)
                 {
-                    CBeamForm2DeviceProps props = (CBeamForm2DeviceProps)_pLinkDevices[pLinkDeviceID];
+                    WBeamForm2DeviceProps props = (WBeamForm2DeviceProps)_pLinkDevices[pLinkDeviceID];
                     physRoom.UpdateBeamFormingMicBeamConfiguration(pLinkDeviceID, unchecked((EBFMMountStyle)(byte)props.BeamConfiguration));
                 }
 
@@ -153,7 +150,7 @@ namespace Model
 
         public List<IPLinkDeviceProps> GetAllPLinkForDevice(uint IDofDevice)
         {
-            return _pLinkDevices.Where(r => GetOwningDevice(r.Value.ModelID).ID == IDofDevice).Select(r => r.Value).ToList();
+            return _pLinkDevices.Where(r => GetOwningDevice(r.Value.ID).ID == IDofDevice).Select(r => r.Value).ToList();
         }
 
         /// <summary>
@@ -277,10 +274,10 @@ namespace Model
             if (_pLinkDevices[pLinkDevID].PLinkProductID == PlinkDeviceInfo.PlinkProductID.PLink_MicInput
                 || _pLinkDevices[pLinkDevID].PLinkProductID == PlinkDeviceInfo.PlinkProductID.PLink_BeamForming_V1)
             {
-                if (_pLinkDevices[pLinkDevID] is CBeamForm2DeviceProps)
+                if (_pLinkDevices[pLinkDevID] is WBeamForm2DeviceProps)
                 {
-                    CBeamForm2DeviceProps props = (CBeamForm2DeviceProps)_pLinkDevices[pLinkDevID];
-                    props.BeamConfiguration = (short)beamConfig;
+                    WBeamForm2DeviceProps props = (WBeamForm2DeviceProps)_pLinkDevices[pLinkDevID];
+                    props.BeamConfiguration = beamConfig;
                     if (_pLinkAllocations[pLinkDevID].PhysRoomID != 0)
                     {
                         // if allocated set physRoom config
@@ -290,11 +287,11 @@ namespace Model
             }
             if (_pLinkDevices[pLinkDevID].PLinkProductID == PlinkDeviceInfo.PlinkProductID.PLink_ControlExpanderType_3)
             {
-                ((CCP2GPIOExpanderDeviceProps)_pLinkDevices[pLinkDevID]).EnableSerialPort = enableSerialPort;
+                ((WCP2GPIOExpanderDeviceProps)_pLinkDevices[pLinkDevID]).EnableSerialPort = enableSerialPort;
             }
             if (_pLinkDevices[pLinkDevID].PLinkProductID == PlinkDeviceInfo.PlinkProductID.PLink_ControlExpanderType_4)
             {
-                ((CCP2USBExpanderDeviceProps)_pLinkDevices[pLinkDevID]).EnableSerialPort = enableSerialPort;
+                ((WCP2USBExpanderDeviceProps)_pLinkDevices[pLinkDevID]).EnableSerialPort = enableSerialPort;
             }
         }
 
@@ -312,16 +309,16 @@ namespace Model
             {
                 PLinkDevInfoObj pInfo = new PLinkDevInfoObj
                 {
-                    ID = plinkProps.ModelID,
+                    ID = plinkProps.ID,
                     PLinkDevName = plinkProps.Name,
                     PLinkDeviceTypeName = plinkProps.DeviceTypeName,
                     PLinkDevProductID = plinkProps.PLinkProductID,
                     ConnectorNameIndex = Common.Properties.Resources.PLink + "_" + index.ToString(),
                     SerialNumber = plinkProps.SerialNumber
                 };
-                if (_pLinkAllocations[plinkProps.ModelID].PhysRoomID != 0)
+                if (_pLinkAllocations[plinkProps.ID].PhysRoomID != 0)
                 {
-                    pInfo.PhysRoomID = _pLinkAllocations[plinkProps.ModelID].PhysRoomID;
+                    pInfo.PhysRoomID = _pLinkAllocations[plinkProps.ID].PhysRoomID;
                 }
                 pLinkPropObjects.Add(pInfo);
                 index++;
@@ -331,19 +328,19 @@ namespace Model
 
         public void ReplacePlinkDevPropsObj(IPLinkDeviceProps plinkDevPropsObj)
         {
-            if (_pLinkDevices.ContainsKey(plinkDevPropsObj.ModelID))
+            if (_pLinkDevices.ContainsKey(plinkDevPropsObj.ID))
             {
-                _pLinkDevices.Remove(plinkDevPropsObj.ModelID);
-                _pLinkDevices.Add(plinkDevPropsObj.ModelID, plinkDevPropsObj);
+                _pLinkDevices.Remove(plinkDevPropsObj.ID);
+                _pLinkDevices.Add(plinkDevPropsObj.ID, plinkDevPropsObj);
             }
         }
 
         public IPLinkDeviceProps GetPlinkDevicePropsByLocationID(CLocationID locationID)
         {
-            return _pLinkDevices.Where(pair => pair.Value.LocationID.IDNode[0].Type == locationID.IDNode[0].Type 
-            &&  pair.Value.LocationID.IDNode[0].ObjectID == locationID.IDNode[0].ObjectID
-            && pair.Value.LocationID.IDNode[1].Type == locationID.IDNode[1].Type
-            && pair.Value.LocationID.IDNode[1].ObjectID == locationID.IDNode[1].ObjectID).Select(x=>x.Value).FirstOrDefault();
+            return _pLinkDevices.Where(pair => LocationIDOf(pair.Value).IDNode[0].Type == locationID.IDNode[0].Type 
+            &&  LocationIDOf(pair.Value).IDNode[0].ObjectID == locationID.IDNode[0].ObjectID
+            && LocationIDOf(pair.Value).IDNode[1].Type == locationID.IDNode[1].Type
+            && LocationIDOf(pair.Value).IDNode[1].ObjectID == locationID.IDNode[1].ObjectID).Select(x=>x.Value).FirstOrDefault();
         }
     }
 }

@@ -5,11 +5,12 @@ using System.Xml.Serialization;
 using Common;
 using Common.Extensions;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using CommonResources;
 using Model.Interfaces;
 using Model.Utilities;
 using RmrProtocol_V10;
+using Common.Devices;
 
 namespace Model
 {
@@ -203,7 +204,7 @@ namespace Model
                             }
                             foreach (var mic in micLogicalComponentList)
                             {
-                                defaultOutputRefProp.AddMicrophoneRef(mic.ID, ERoutableType.Microphone);
+                                defaultOutputRefProp.AddMicrophoneRef(mic.ID, (RoutableType)ERoutableType.Microphone);
                             }
                         }
                     }

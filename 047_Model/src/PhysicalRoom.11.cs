@@ -2,9 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Model.Utilities;
 using RmrProtocol_V10;
+using Common.Devices;
 using Slf;
 
 namespace Model
@@ -169,7 +170,7 @@ namespace Model
                 {
                     // The dictionary key pair carries the event type and ID. The event type is
                     // narrowed to UInt16 for the protocol.
-                    RmrProtocol_V10.CEventAction eventAction = new RmrProtocol_V10.CEventAction { EventID = eventActionPair.Key.Value, EventType = (UInt16)eventActionPair.Key.Key };
+                    RmrProtocol_V10.CEventAction eventAction = new RmrProtocol_V10.CEventAction { EventID = eventActionPair.Key.Value, EventType = (CEventAction.EEventType)eventActionPair.Key.Key };
                     var key = new KeyValuePair<EEventType, UInt32>(eventActionPair.Key.Key, eventActionPair.Key.Value);
                     if (_eventActionsCmds.ContainsKey(key))
                     {

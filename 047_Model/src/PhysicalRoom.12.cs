@@ -1,12 +1,8 @@
 using Common.Interfaces;
-using Common.Utahsystem;
-using CommonResources.Logging;
+using static Common.Utahsystem;
 using Model.Interfaces;
-using Model.Interfaces.ChangeRequests;
-using Model.ListItems;
-using Model.LogicalComponents;
-using Model.Routing;
 using RmrProtocol_V10;
+using Common;
 
 namespace Model
 {

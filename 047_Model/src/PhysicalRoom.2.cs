@@ -4,10 +4,12 @@ using System.Linq;
 using System.Windows;
 using Common;
 using Common.Interfaces;
-using Common.Utahsystem;
-using FileUpConvert;
+using static Common.Utahsystem;
+// TEMP-051 using FileUpConvert;
 using Model.Interfaces;
 using RmrProtocol_V10;
+using RoomRWrappers.Enumerations;
+using Common.Devices;
 
 namespace Model
 {

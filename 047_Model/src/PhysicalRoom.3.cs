@@ -6,7 +6,8 @@ using Common.Interfaces;
 using Model.Interfaces;
 using RmrProtocol_V10;
 using System.Windows;
-using Common.Selterel;
+using Common.Devices;
+using static Common.Utahsystem;
 
 namespace Model
 {

@@ -7,7 +7,7 @@ namespace Model
   using System.Windows;
   using Common;
   using Common.Interfaces;
-  using Common.Utahsystem;
+  using static Common.Utahsystem;
   using Model.Interfaces;
   using RmrProtocol_V10;
 

@@ -466,7 +466,7 @@ namespace Model
                             {
                                 if (group.Value.RemoveComponent(devResource.ID))
                                 {
-                                    EventHandler<GroupChangedEventArgs> handler = GroupChangedEvent;
+                                    var handler = GroupChangedEvent;
                                     if (handler != null)
                                     {
                                         GroupChangedEventArgs eventArgs = new GroupChangedEventArgs {ActionType = Utahsystem.ECommonAction.Delete, Group = group.Value, MemberID = devResource.ID};

@@ -1,13 +1,9 @@
 namespace Model {
     using Common;
     using Common.Interfaces;
-    using Common.Room;
     using Model.Interfaces;
-    using Model.OpenSSA;
-    using Model.Room;
     using Model.Utilities;
     using RmrProtocol_V10;
-    using RoomR_V10;
     using Slf;
     using System;
     using System.Collections.Generic;

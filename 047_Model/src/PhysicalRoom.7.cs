@@ -4,16 +4,13 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using Model.Interfaces;
-using Model.ModelResources;
 using Model.Utilities;
 using RmrProtocol_V10;
 using Common;
 using Common.Extensions;
 using Common.Interfaces;
-using Common.Utahsystem;
-using Model.Utilities.Extensions;
+using static Common.Utahsystem;
 using Slf;
-using Common.Utahsystem.Extensions;
 
 namespace Model
 {

@@ -5,24 +5,11 @@ using System.Windows;
 using System.Xml.Linq;
 using Common;
 using Common.Interfaces;
-using Common.Selterel;
-using Common.Selterel.PresetManager.AudioConfiguration;
-using Common.Selterel.PresetManager.BackgroundMusic;
-using Common.Selterel.PresetManager.Divider;
-using Common.Selterel.PresetManager.General;
-using Common.Selterel.PresetManager.GeneralAudioConfiguration;
-using Common.Selterel.PresetManager.Microphone;
-using Common.Selterel.PresetManager.SourceSelect;
-using Common.Selterel.PresetManager.Speaker;
 using Model;
 using Model.Interfaces;
-using Model.RoomResourceManager;
-using ModelSupport;
 using RmrProtocol_V10;
-using RmrProtocol_V10.DeviceInfo;
-using RmrProtocol_V10.Enums;
-using CommonResource = Common.Resource;
-using SettingName = Common.Selterel.PresetManager.Microphone.SettingName;
+using static RmrProtocol_V10.DeviceInfo;
+using static Common.Utahsystem;
 
 namespace Model
 {

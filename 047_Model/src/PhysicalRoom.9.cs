@@ -2,21 +2,13 @@ namespace Model
 {
     using Common;
     using Common.Interfaces;
-    using Common.Structs;
-    using Common.Utahsystem;
+    using static Common.Utahsystem;
     using Model.Interfaces;
-    using Model.SubroomChannelMgr;
     using Model.Utilities;
     using RmrProtocol_V10;
-    using RmrProtocol_V10.DeviceInfo;
-    using RmrProtocol_V10.isRouteParams;
-    using RmrProtocol_V10.Messages;
-    using RmrProtocol_V10.PlinkDeviceInfo;
-    using RmrProtocol_V10.PointInfo;
-    using RmrProtocol_V10.SystemInfo;
-    using RoomR_V10.RoutingTables;
+    using static RmrProtocol_V10.DeviceInfo;
+    using static Common.Devices.PlinkDeviceInfo;
     using Slf;
-    using SLF_Utah;
     using System;
     using System.Collections.Generic;
     using System.IO.Compression;

@@ -5,14 +5,12 @@ using System.Linq;
 using System.Windows;
 using System.Xml.Serialization;
 using Common;
-using Common.Controllers;
 using Common.Interfaces;
-using Common.LogicalCommands;
-using Common.Subsystems;
-using Common.Selterel;
 using Model.Properties;
 using PhysicalComponent = Model.PhysicalComponent;
 using RmrProtocol_V10;
+using Common.Devices;
+using static Common.Utahsystem;
 
 namespace Model
 {
@@ -21,34 +19,24 @@ namespace Model
 	{
 		#region Event and Delegate Definitions
 
-		public delegate void DividerAddedDelegate(uint dividerID); 
         public event DividerAddedDelegate DividerAdded;
 
-		public delegate void DividerRemovedDelegate (uint dividerID); 
         public event DividerRemovedDelegate DividerRemoved;
 
-		public delegate void PhysicalComponentAddedDelegate(PhysicalComponent physComponent);
 		public event PhysicalComponentAddedDelegate PhysicalComponentAdded;
 
-		public delegate void PhysicalComponentRemovedDelegate(uint InstanceID);
 		public event PhysicalComponentRemovedDelegate PhysicalComponentRemoved;
 
-		public delegate void PhysicalComponentModifiedDelegate(PhysicalComponent physComponent);
 		public event PhysicalComponentModifiedDelegate PhysicalComponentModified;
 
-		public delegate void PhysicalComponentRenamedDelegate(PhysicalComponent physComponent);
 		public event PhysicalComponentRenamedDelegate PhysicalComponentRenamed;
 
-		public delegate void ObjectNameChangedDelegate(uint objectID, RmrProtocol_V10.EObjectType objectType);
 		public event ObjectNameChangedDelegate ObjectNameChanged;
 		
-		public delegate void DeviceResourceRemovedDelegate(DeviceResource deviceResource);
         public event DeviceResourceRemovedDelegate DeviceResourceRemoved;
 
-        public delegate void RoomChangedEventDelegate(RoomChangedEventArgs e);
         public event RoomChangedEventDelegate PhysRoomChangedEvent;
 
-        public delegate void GroupChangedEventDelegate(Group group, ProxyChangeEventArgs e);
         public event GroupChangedEventDelegate GroupChangedEvent;
 		#endregion
 		#region Member Variables
@@ -248,10 +236,10 @@ namespace Model
                     (EPhysicalComponentType) cPhysComp.PhysicalComponentType, cPhysComp.Name, cPhysComp.SecondaryName,
                     cPhysComp.X,
                     cPhysComp.Y, (DeviceInfo.ProductID) cPhysComp.DeviceType, cPhysComp.IDofDevice,
-                    cPhysComp.DeviceConnectorIndex, cPhysComp.PLinkDeviceID,
+                    (int)cPhysComp.DeviceConnectorIndex, cPhysComp.PLinkDeviceID,
                     (PlinkDeviceInfo.PlinkProductID) cPhysComp.PlinkProductID, cPhysComp.PlinkVirtualConnectorIndex,
-                    cPhysComp.CardID, cPhysComp.CardIndex, cPhysComp.IsEnabled, cPhysComp.DanteConnectorNumber,
-                    cPhysComp.DanteIndex, cPhysComp.IsAvailable);
+                    cPhysComp.CardID, cPhysComp.CardIndex, cPhysComp.IsEnabled, (int)cPhysComp.DanteConnectorNumber,
+                    (int)cPhysComp.DanteIndex, cPhysComp.IsAvailable);
                 if (physComp != null)
                 {
                     _physicalComponents.Add(physComp.ID, physComp);
@@ -285,8 +273,8 @@ namespace Model
             foreach (CDivider cDivider in cPhysRoom.Dividers)
             {
                 Divider divider = new Divider(cDivider.ID, cDivider.Name, 0, 0,
-                    new Point(cDivider.Left, cDivider.Top),
-                    new Point(cDivider.Right, cDivider.Bottom), cDivider.GPIOPinID,
+                    new Point((double)cDivider.Left, (double)cDivider.Top),
+                    new Point((double)cDivider.Right, (double)cDivider.Bottom), cDivider.GPIOPinID,
                     cDivider.DividerOpenOnHigh, cDivider.FixedState, cDivider.DefaultClosed);
                 
                 if (divider != null)

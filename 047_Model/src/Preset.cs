@@ -3,12 +3,12 @@ using System.Linq;
 using System.Collections.Generic;
 
 using Common;
-using Common.Audiopath;
 using Common.Interfaces;
-using Common.Interfaces.Audiopath;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 using RmrProtocol_V10;
+using RoomRWrappers;
+using RoomRWrappers.Interfaces;
 
 namespace Model
 {
@@ -360,7 +360,7 @@ namespace Model
                     config.GetAllChannelPropertyObjects();
                 // IDs are appended without checking whether they are already in the list.
                 for (int i = 0; i < channels.Count; i++)
-                    LogicalCompIDs.Add(channels[i].ModelID);
+                    LogicalCompIDs.Add(channels[i].ID);
             }
 
             // Property objects are always imported, but the channel IDs above are added only when

@@ -4,7 +4,7 @@ using System.Xml.Linq;
 using System.Globalization;
 
 using RmrProtocol_V10;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Slf;
 
 namespace Model

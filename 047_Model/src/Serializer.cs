@@ -6,12 +6,14 @@ using System.Text;
 using FileUpConvert;
 
 using Common.Helpers;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 using Model.Interfaces;
 
 using RmrProtocol_V10;
 using Slf;
+using Common.Interfaces;
+using Common.Devices;
 
 namespace Model
 {

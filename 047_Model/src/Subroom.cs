@@ -5,10 +5,11 @@ using System.Linq;
 using System.Windows;
 using Common;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using RmrProtocol_V10;
 using Model.Interfaces;
 using Model.Utilities;
+using RoomRWrappers.Enumerations;
 
 namespace Model
 {
@@ -72,6 +73,13 @@ namespace Model
         public uint ID { get; set; }
         public Point TopLeft { get; set; }
         public Point BottomRight { get; set; }
+
+        /// <summary>
+        /// The subroom's other corners.
+        /// </summary>
+        public Point TopRight => new Point(BottomRight.X, TopLeft.Y);
+
+        public Point BottomLeft => new Point(TopLeft.X, BottomRight.Y);
         public bool IsBaseSubroom { get; set; }
         public bool IsPrimarySubroom { get; set; }
         /// <summary>
@@ -1306,5 +1314,50 @@ namespace Model
             }
         }
 
+        /// <summary>
+        /// The same test for a position given in decimals, as physical components keep theirs.
+        /// </summary>
+        public bool ContainsPoint(decimal x, decimal y)
+        {
+            return ContainsPoint((double)x, (double)y);
+        }
+
+        #region Event actions
+        // A subroom's event actions are its room's: these forward to the containing room.
+        public void AddEventAction(EEventType eType, uint eventId, string command)
+        {
+            _physicalRoom.AddEventAction(eType, eventId, command);
+        }
+
+        public void AddEventAction(EEventType eType, uint eventId, CCommand command)
+        {
+            _physicalRoom.AddEventAction(eType, eventId, command);
+        }
+
+        public void DeleteEventAction(EEventType eType, uint eventId)
+        {
+            _physicalRoom.DeleteEventAction(eType, eventId);
+        }
+
+        public string GetEventAction(EEventType eType, uint eventId)
+        {
+            return _physicalRoom.GetEventAction(eType, eventId);
+        }
+
+        public CCommand GetEventActionCmd(EEventType eType, uint eventId)
+        {
+            return _physicalRoom.GetEventActionCmd(eType, eventId);
+        }
+
+        public void UpdateEventAction(EEventType eType, uint eventId, string command)
+        {
+            _physicalRoom.UpdateEventAction(eType, eventId, command);
+        }
+
+        public void UpdateEventAction(EEventType eType, uint eventId, CCommand command)
+        {
+            _physicalRoom.UpdateEventAction(eType, eventId, command);
+        }
+        #endregion
     }
 }

@@ -96,5 +96,21 @@ namespace Model
             // location ids are fixed at construction.
             ModelID = newId;
         }
+    
+        /// <summary>
+        /// The gating group the controller stands in: the ID its location starts with.
+        /// </summary>
+        public uint GatingGroupID
+        {
+            get { return ControllerLocationID != null && ControllerLocationID.IDNode.Length > 0 ? ControllerLocationID.IDNode[0].ObjectID : 0; }
+        }
+
+        /// <summary>
+        /// The channel the controller is: the ID its location ends with.
+        /// </summary>
+        public uint DestinationChannelId
+        {
+            get { return ControllerLocationID != null && ControllerLocationID.IDNode.Length > 0 ? ControllerLocationID.IDNode[ControllerLocationID.IDNode.Length - 1].ObjectID : 0; }
+        }
     }
 }

@@ -15,6 +15,18 @@ namespace RmrProtocol_V10
         string CpuTemp { get; set; }
         string PowerSupplyTemp { get; set; }
         object GetRmrObject();
+        // 047_Model: what the model's Device reads and writes through its props
+        uint ID { get; set; }
+        int DID { get; set; }
+        string Name { get; set; }
+        string SerialNumber { get; set; }
+        string MacAddress { get; }
+        int OrderIndex { get; set; }
+        string DeviceTypeName { get; set; }
+        bool EnableFTP { get; set; }
+        bool CiscoMuteSync { get; set; }
+        bool UsbAudioMuteSync { get; set; }
+        bool LongDistancePlink { get; set; }
     }
 
     /// <summary>

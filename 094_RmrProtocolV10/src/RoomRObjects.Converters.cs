@@ -298,6 +298,8 @@ namespace RmrProtocol_V10
             Property<String>("GroupName", 0x00026003, "");
             Property<Byte>("PropertyTypeID", 0x00026004, (Byte)0);
             Property<UInt32>("ValueArrayLength", 0x00026005, (UInt32)0);
+            // 047_Model: the group a relative value stands for
+            Property<UInt32>("GroupID", 0x0004706D, 0u);
         }
 
         public String GroupName
@@ -390,6 +392,8 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Property<EEventType>("EventType", 0x0002600B, EEventType.Input);
+            // 047_Model: the command text of an event action
+            Property<String>("Cmd", 0x00047072, "");
         }
 
         public EEventType EventType

@@ -104,6 +104,15 @@ namespace RmrProtocol_V10
             Property<UInt32>("CardID", 0x00013103, 0u);
             Property<UInt32>("DanteConnectorNumber", 0x00013104, 0u);
             Property<UInt32>("DanteIndex", 0x00013105, 0u);
+            // 047_Model: what the project model saves of a physical component
+            Property<Decimal>("X", 0x00047063, 0m);
+            Property<Decimal>("Y", 0x00047064, 0m);
+            Property<UInt32>("PLinkDeviceID", 0x00047065, 0u);
+            Property<Int32>("PlinkProductID", 0x00047066, 0);
+            Property<Int32>("PlinkVirtualConnectorIndex", 0x00047067, 0);
+            Property<UInt16>("CardIndex", 0x00047068, (UInt16)0);
+            Property<Boolean>("IsEnabled", 0x00047069, false);
+            Property<Boolean>("IsAvailable", 0x0004706A, false);
         }
 
         public UInt16 PhysicalComponentType
@@ -169,6 +178,20 @@ namespace RmrProtocol_V10
     {
         protected override void DeclareProperties()
         {            Property<UInt32>("PhysicalComponentID", 0x00013106, 0u);
+            // 047_Model: what the project model saves of a logical component
+            Property<String>("SecondaryName", 0x00047056, "");
+            Property<UInt64>("LogicalComponentType", 0x00047057, 0ul);
+            Property<UInt16>("DeviceType", 0x00047058, (UInt16)0);
+            Property<UInt32>("IDofDevice", 0x00047059, 0u);
+            Property<UInt32>("DeviceConnectorIndex", 0x0004705A, 0u);
+            Property<Int32>("PlinkProductID", 0x0004705B, 0);
+            Property<Int32>("PlinkVirtualConnectorIndex", 0x0004705C, 0);
+            Property<UInt32>("PLinkDeviceID", 0x0004705D, 0u);
+            Property<UInt32>("CardID", 0x0004705E, 0u);
+            Property<UInt16>("CardIndex", 0x0004705F, (UInt16)0);
+            Property<Boolean>("IsEnabled", 0x00047060, false);
+            Property<UInt32>("DanteConnectorNumber", 0x00047061, 0u);
+            Property<UInt32>("DanteIndex", 0x00047062, 0u);
         }
 
         public UInt32 PhysicalComponentID

@@ -1185,6 +1185,9 @@ namespace RmrProtocol_V10
             // 026_EPATimp2RoomRV3: whether the crosspoint's mute and attenuation go with it
             Property<Boolean>("UseMute", 0x00026030, false);
             Property<Boolean>("UseAttenuation", 0x00026031, false);
+            // 047_Model: the groups a matrix command's input and output stand for
+            Property<UInt32>("InputGroupID", 0x0004706B, 0u);
+            Property<UInt32>("OutputGroupID", 0x0004706C, 0u);
         }
 
         public Byte MatrixCmdType

@@ -1992,7 +1992,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object CameraPreset of the protocol library.
     /// </summary>
-    public class CCameraPreset : CRoomRObj
+    public partial class CCameraPreset : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1223; } }
 
@@ -2038,7 +2038,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object CameraProps of the protocol library.
     /// </summary>
-    public class CCameraProps : CRoomRObj
+    public partial class CCameraProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1224; } }
 
@@ -2084,7 +2084,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Certificate of the protocol library.
     /// </summary>
-    public class CCertificate : CRoomRObj
+    public partial class CCertificate : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1225; } }
 
@@ -2187,7 +2187,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object ChannelConnector of the protocol library.
     /// </summary>
-    public class CChannelConnector : CRoomRObj
+    public partial class CChannelConnector : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1227; } }
 
@@ -2233,7 +2233,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object CheckList of the protocol library.
     /// </summary>
-    public class CCheckList : CRoomRObj
+    public partial class CCheckList : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1228; } }
 
@@ -2672,7 +2672,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Controller of the protocol library.
     /// </summary>
-    public class CController : CRoomRObj
+    public partial class CController : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1235; } }
 
@@ -3261,7 +3261,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object DevicePoolResource of the protocol library.
     /// </summary>
-    public class CDevicePoolResource : CRoomRObj
+    public partial class CDevicePoolResource : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1245; } }
 
@@ -3307,7 +3307,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object DeviceResource of the protocol library.
     /// </summary>
-    public class CDeviceResource : CRoomRObj
+    public partial class CDeviceResource : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1246; } }
 
@@ -4037,7 +4037,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Divider of the protocol library.
     /// </summary>
-    public class CDivider : CRoomRObj
+    public partial class CDivider : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1257; } }
 
@@ -4584,7 +4584,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object FVAnnotation of the protocol library.
     /// </summary>
-    public class CFVAnnotation : CRoomRObj
+    public partial class CFVAnnotation : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1264; } }
 
@@ -4630,7 +4630,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object FVExpansionState of the protocol library.
     /// </summary>
-    public class CFVExpansionState : CRoomRObj
+    public partial class CFVExpansionState : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1265; } }
 
@@ -4676,7 +4676,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object FVHideRoute of the protocol library.
     /// </summary>
-    public class CFVHideRoute : CRoomRObj
+    public partial class CFVHideRoute : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1266; } }
 
@@ -4722,7 +4722,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object FVPosition of the protocol library.
     /// </summary>
-    public class CFVPosition : CRoomRObj
+    public partial class CFVPosition : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1267; } }
 
@@ -4768,7 +4768,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object FVSize of the protocol library.
     /// </summary>
-    public class CFVSize : CRoomRObj
+    public partial class CFVSize : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1268; } }
 
@@ -5166,7 +5166,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object GPIOPin of the protocol library.
     /// </summary>
-    public class CGPIOPin : CRoomRObj
+    public partial class CGPIOPin : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1275; } }
 
@@ -5439,7 +5439,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object GatingGroup of the protocol library.
     /// </summary>
-    public class CGatingGroup : CRoomRObj
+    public partial class CGatingGroup : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1280; } }
 
@@ -7001,7 +7001,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object IDPair of the protocol library.
     /// </summary>
-    public class CIDPair : CRoomRObj
+    public partial class CIDPair : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1298; } }
 
@@ -7192,7 +7192,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object KernelRoomChannel of the protocol library.
     /// </summary>
-    public class CKernelRoomChannel : CRoomRObj
+    public partial class CKernelRoomChannel : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1301; } }
 
@@ -8336,7 +8336,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object OutputRef of the protocol library.
     /// </summary>
-    public class COutputRef : CRoomRObj
+    public partial class COutputRef : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1316; } }
 
@@ -8428,7 +8428,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object OutputRefCustomTracker of the protocol library.
     /// </summary>
-    public class COutputRefCustomTracker : CRoomRObj
+    public partial class COutputRefCustomTracker : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1318; } }
 
@@ -8520,7 +8520,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object PLinkDeviceAllocation of the protocol library.
     /// </summary>
-    public class CPLinkDeviceAllocation : CRoomRObj
+    public partial class CPLinkDeviceAllocation : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1320; } }
 
@@ -9019,7 +9019,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object RoomChannel of the protocol library.
     /// </summary>
-    public class CRoomChannel : CRoomRObj
+    public partial class CRoomChannel : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1326; } }
 
@@ -9935,7 +9935,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object StackSettings of the protocol library.
     /// </summary>
-    public class CStackSettings : CRoomRObj
+    public partial class CStackSettings : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1337; } }
 
@@ -10535,7 +10535,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object SystemPoolResource of the protocol library.
     /// </summary>
-    public class CSystemPoolResource : CRoomRObj
+    public partial class CSystemPoolResource : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1341; } }
 
@@ -11190,7 +11190,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object TimedEvent of the protocol library.
     /// </summary>
-    public class CTimedEvent : CRoomRObj
+    public partial class CTimedEvent : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1347; } }
 
@@ -11365,7 +11365,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object TruthConfig of the protocol library.
     /// </summary>
-    public class CTruthConfig : CRoomRObj
+    public partial class CTruthConfig : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1349; } }
 
@@ -11783,7 +11783,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object UserDefinedProjectProperty of the protocol library.
     /// </summary>
-    public class CUserDefinedProjectProperty : CRoomRObj
+    public partial class CUserDefinedProjectProperty : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1354; } }
 
@@ -12744,7 +12744,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object VoipPhone of the protocol library.
     /// </summary>
-    public class CVoipPhone : CRoomRObj
+    public partial class CVoipPhone : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1361; } }
 

@@ -44,6 +44,10 @@ namespace Slf
         // 026_EPATimp2RoomRV3: the names its converter gives the levels
         DEVELOP = Debug,
         Crit = Error,
+        // 047_Model: the levels the model logs at
+        DebugOnly = Debug,
+        L1_CALL_FLOW = Debug,
+        VERY_LOW = Debug,
     }
 
     /// <summary>
@@ -64,6 +68,15 @@ namespace Slf
         void Error(string message);
 
         void Error(string format, params object[] args);
+
+        // 047_Model: an error with the exception that caused it, and the other levels.
+        void Error(System.Exception exception, string message);
+
+        void Info(string message);
+
+        void Warn(string message);
+
+        void Fatal(string message);
 
         void Log(LogItem item);
 
@@ -89,6 +102,26 @@ namespace Slf
             public void Error(string message)
             {
                 Write(LogLevel.Error, message);
+            }
+
+            public void Error(System.Exception exception, string message)
+            {
+                Write(LogLevel.Error, message + " " + exception);
+            }
+
+            public void Info(string message)
+            {
+                Write(LogLevel.Info, message);
+            }
+
+            public void Warn(string message)
+            {
+                Write(LogLevel.Warn, message);
+            }
+
+            public void Fatal(string message)
+            {
+                Write(LogLevel.Fatal, message);
             }
 
             public void Error(string format, params object[] args)

@@ -17,6 +17,8 @@ namespace Common.Devices
             DANTE_128 = 2,
             DANTE_256 = 3,
             UNKNOWN = 0xFF,
+            // 047_Model: a Dante card, as the model's configurations name it
+            DanteCard = DANTE_64,
         }
         #endregion
 

@@ -3932,5 +3932,13 @@ namespace Common.Devices
         /// </summary>
         private static readonly object _lock = new object();
         #endregion
+
+        /// <summary>
+        /// 047_Model: the property object of a device's channel at connector 0.
+        /// </summary>
+        public static IRChannel GetPropertyObject(DeviceInfo.ProductID productID, uint IDOfDevice, ERoutableType routableType)
+        {
+            return GetPropertyObject(productID, IDOfDevice, routableType, 0);
+        }
     }
 }

@@ -44,6 +44,34 @@ namespace Common.Devices
             Bluetooth = Bluetooth_Expander,
             CP2GPIO_EXPANDER = CP2_GPIO_Expander,
             CP2USB_EXPANDER = CP2_USB_Expander,
+            // 047_Model: the bound of the products, which the model's lookups take for every product
+            PlinkProductIDMAX = 4700,
+            // 047_Model: the products the model's kernel and rooms name
+            PLink_BeamForming_V1 = BeamformingMic2,
+            PLink_ControlExpanderType_3 = CP2_GPIO_Expander,
+            PLink_ControlExpanderType_4 = CP2_USB_Expander,
+            CCTHBeamForm2_v1 = CTHBeamform2,
+            CTHSPEAKERBOARD = 4701,
+            CTSPEAKERBOARD = 4702,
+            MYBTBOARD = 4703,
+            MYDIALMICBOARD = 4704,
+            PLink_AudioOutput = 4705,
+            PLink_MicInput = 4706,
+            PRODUCT_ID_AMPLIFI3_MIX = 4707,
+            PRODUCT_ID_RELAY_ACTUATOR = 4708,
+            PRODUCT_ID_ROCKETLINEAMP = 4709,
+            PRODUCT_ID_TOUCHPANEL = 4710,
+            Types_plnkAic128PlinkModeID = 4711,
+            Types_plnkAic440xPlinkModeID = 4712,
+            Types_plnkAicIoxPlinkModeID = 4713,
+            Types_plnkBfm3PlinkModeID = 4714,
+            Types_plnkGpio4xPlinkModeID = 4715,
+            Types_plnkHdbaciPlinkModeID = 4716,
+            USBACCESSORYBOARD = 4717,
+            eObTrsfrDualPairBdg = 4718,
+            eRole5TelcoMix = 4719,
+            // 047_Model: the product of older files' logical components that holds only inputs and outputs
+            VERSIPORT = 4724,
         }
 
         public enum PlinkDeviceObject
@@ -85,6 +113,22 @@ namespace Common.Devices
             BluetoothReceive = BluetoothRx,
             BluetoothTransmit = BluetoothTx,
             CTSpkrOutput = CTSpeaker,
+            // 047_Model: the names the model's configurations give the objects above
+            BeamForming_Microphone = BeamformingMic2,
+            CT360Mic = CTBeamformingMic,
+            CT2Mic = CT2BeamFormingMic,
+            CTH_Microphone = CTHBeamFormingMic,
+            Dialog360_Microphone = Dialog360Mic,
+            Dialog360_SpeakerPlate = Dialog360Speaker,
+            Dialog_Microphone = DialogMic,
+            CT360Speaker_Output = CTSpeaker,
+            CT2Speaker_Output = CT2SpkrOutput,
+            CTH_Speaker_Output = CTHSpkrOutput,
+            VoiceLift = CT2VoiceLift,
+            USBI = USBRx,
+            USBO = USBTx,
+            BluetoothAudioPairingI = BluetoothRx,
+            BluetoothAudioPairingO = BluetoothTx,
         }
         #endregion
 

@@ -1,5 +1,5 @@
 using Common.Devices;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using RmrProtocol_V10;
 using System;
 using System.Collections.Generic;

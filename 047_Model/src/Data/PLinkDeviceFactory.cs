@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using RmrProtocol_V10;
+using Common.Devices;
 
 namespace Model.Data
 {

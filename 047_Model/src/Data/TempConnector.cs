@@ -1,5 +1,5 @@
 using System;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 namespace Model.Data
 {

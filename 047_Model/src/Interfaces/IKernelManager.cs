@@ -1,8 +1,9 @@
 using System;
 using System.Linq;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Model.Interfaces;
 using RmrProtocol_V10;
+using Common.Interfaces;
 
 namespace Model.Interfaces
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Common.Helpers;
 using RmrProtocol_V10;
 

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using RmrProtocol_V10;
+using RoomRWrappers;
+using RoomRWrappers.Interfaces;
 namespace Model.Interfaces
 {
     /// <summary>

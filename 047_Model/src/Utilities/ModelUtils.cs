@@ -5,9 +5,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using static RmrProtocol_V10.PlinkDeviceInfo;
-using RmrProtocol_V10.Constants;
+using static Common.Devices.PlinkDeviceInfo;
+using static RmrProtocol_V10.Constants;
 using CommonResources.Properties;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 
 
 namespace Model.Utilities
@@ -49,14 +50,14 @@ namespace Model.Utilities
 
                 CIDNode idNodeHub = new CIDNode()
                 {
-                    ObjectID = physicalComponent.PLinkVirtualConnectorIndex,
+                    ObjectID = (uint)physicalComponent.PLinkVirtualConnectorIndex,
                     Type = (UInt16)(PLinkDeviceObjectFactory.PlinkDeviceProductIDToRoomRPlinkDevice(physicalComponent.PLinkProductID))
                 };
                 idNodes[1] = idNodeHub;
 
                 CIDNode idNodeLogComp = new CIDNode()
                 {
-                    ObjectID = physicalComponent.DeviceConnectorIndex,
+                    ObjectID = (uint)physicalComponent.DeviceConnectorIndex,
                     Type = (UInt16)(LogicalComponentTypeToRoomRObjectID(logComp.LogicalComponentType))
                 };
                 idNodes[2] = idNodeLogComp;
@@ -67,7 +68,7 @@ namespace Model.Utilities
                 idNodes = new CIDNode[2];
                 CIDNode idNodeLogComp = new CIDNode()
                 {
-                    ObjectID = physicalComponent.DeviceConnectorIndex,
+                    ObjectID = (uint)physicalComponent.DeviceConnectorIndex,
                     Type = (UInt16)(LogicalComponentTypeToRoomRObjectID(logComp.LogicalComponentType))
                 };
                 idNodes[1] = idNodeLogComp;
@@ -82,7 +83,7 @@ namespace Model.Utilities
             locID.IDNode = idNodes;
             // The total size is taken from the serialized payload header, so it must be set after
             // IDNode is assigned.
-            locID.GetPayloadData(out CLocationID.SPayload p);
+            locID.GetPayloadData(out C1Packet.SPayload p);
             locID.TotalSize = p.Header.PayloadLength;
 
             return locID;

@@ -26,6 +26,14 @@ namespace Model.Utilities
         /// <param name="methodName"></param>
         /// <param name="message"></param>
         /// <param name="level"></param>
+        /// <summary>
+        /// The same line at the debug level.
+        /// </summary>
+        public static void WriteLine(string className, string methodName, string message)
+        {
+            WriteLine(className, methodName, message, LogLevel.Debug);
+        }
+
         public static void WriteLine(string className, string methodName, string message, LogLevel level)
         {
             string logText = $"[{className}] {methodName}: {message}";

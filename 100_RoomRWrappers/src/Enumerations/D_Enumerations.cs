@@ -80,7 +80,13 @@ namespace RoomRWrappers.Enumerations
         [Description("Ceiling")]
         Ceiling = 3,
         [Description("Wall")]
-        Wall= 4
+        Wall= 4,
+        // 047_Model: the mount styles the model's beamforming devices name
+        FactoryPreset = Auto,
+        TableTop = Table,
+        CeilingUp = 5,
+        CelingDown = Ceiling,
+        BFM_MOUNT_ON_WALL = Wall,
     }
     /// <summary>
     /// EBFMMuteLEDMode 

@@ -1,0 +1,1039 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Common;
+using Common.Interfaces;
+using Common.Devices;
+using static Common.Utahsystem;
+using Model.Data;
+using Model.Utilities;
+using RmrProtocol_V10;
+using RoomRWrappers;
+using RoomRWrappers.Interfaces;
+using RoomRWrappers.Enumerations;
+
+namespace Model
+{
+    /// <summary>
+    /// The kernel's own state: the project's names, its devices and their cards, its rooms (the
+    /// system room and the physical rooms), the P-Link devices on the devices and the rooms they
+    /// are given to, the device connectors, GPIO pins and pool resources the rooms use, the room
+    /// channels, the stack settings, the cameras and the project's notes and properties. It reads
+    /// itself from a CKernel and writes itself back to one.
+    /// </summary>
+    public partial class Kernel : ModelNotifyChanged, IEqualityComparer<Kernel>
+    {
+        #region Delegates and events
+        /// <summary>
+        /// Gives a kernel room channel's room and remote names.
+        /// </summary>
+        public delegate void GetRoomChannelNamesDelegate(uint kernelRoomChannelID, out string roomName, out string remoteName);
+
+        public delegate void ObjectAddDeleteDelegate(bool isAdd, uint ID);
+
+        public delegate void ChannelAddDeleteDelegate(bool isAdd, uint physRoomID, uint physCompID);
+
+        public delegate void DeviceReplaceDelegate();
+
+        public delegate void NameChangedDelegate(uint ID, string newName);
+
+        public event ObjectAddDeleteDelegate DeviceAddDeleteEvt;
+
+        public event ObjectAddDeleteDelegate PlinkDeviceAddDeleteEvt;
+
+        public event ObjectAddDeleteDelegate PhysRoomAddDeleteEvt;
+
+        public event ObjectAddDeleteDelegate DevPoolResourceAddDeleteEvt;
+
+        public event ObjectAddDeleteDelegate SystemPoolResourceAddDeleteEvt;
+
+        public event ChannelAddDeleteDelegate ChannelAddDeleteEvt;
+
+        public event DeviceReplaceDelegate DeviceReplaceEvt;
+
+        public event NameChangedDelegate DeviceNameChangedEvent;
+
+        public event NameChangedDelegate PLinkDeviceNameChangedEvent;
+        #endregion
+
+        #region Constants
+        /// <summary>
+        /// The system room always has this ID; physical rooms number from 1.
+        /// </summary>
+        public const uint SYSTEM_ROOM_ID = 10000;
+
+        private const double DEFAULT_ROOM_HEIGHT = 400;
+        private const double DEFAULT_ROOM_WIDTH = 600;
+
+        /// <summary>
+        /// A system holds at most this many cameras.
+        /// </summary>
+        private const uint MAX_CAMERA_COUNT = 8;
+
+        public int ProjectNameMaxLength { get { return 32; } }
+        #endregion
+
+        #region State
+        private readonly Dictionary<uint, Device> _devices = new Dictionary<uint, Device>();
+        private readonly Dictionary<uint, PhysicalRoom> _physRooms = new Dictionary<uint, PhysicalRoom>();
+        private PhysicalRoom _systemRoom;
+        private readonly Dictionary<uint, IPLinkDeviceProps> _pLinkDevices = new Dictionary<uint, IPLinkDeviceProps>();
+        private readonly Dictionary<uint, PLinkDeviceAllocation> _pLinkAllocations = new Dictionary<uint, PLinkDeviceAllocation>();
+        private readonly Dictionary<uint, GPIOPin> _gpioPins = new Dictionary<uint, GPIOPin>();
+        private readonly Dictionary<uint, DevicePoolResource> _devicePoolResources = new Dictionary<uint, DevicePoolResource>();
+        private readonly Dictionary<uint, SystemPoolResource> _systemPoolResources = new Dictionary<uint, SystemPoolResource>();
+        private readonly Dictionary<uint, KernelRoomChannel> _kernelRoomChannels = new Dictionary<uint, KernelRoomChannel>();
+        private readonly Dictionary<uint, DevCard> _devCards = new Dictionary<uint, DevCard>();
+        private readonly Dictionary<uint, CameraProps> _cameraProps = new Dictionary<uint, CameraProps>();
+        private readonly Dictionary<uint, UserDefinedProjectProperty> _userDefinedProjectProperties = new Dictionary<uint, UserDefinedProjectProperty>();
+        private readonly Dictionary<uint, ProjectNote> _projectNotes = new Dictionary<uint, ProjectNote>();
+        private StackSettings _stackSettings = new StackSettings();
+        private CheckList _checkList;
+        private uint _nextSystemPoolResourceID = 1;
+        private string _projectName = string.Empty;
+
+        /// <summary>
+        /// The device connectors the rooms' physical components stand on.
+        /// </summary>
+        public List<ChannelConnector> AllocatedConnectors { get; } = new List<ChannelConnector>();
+        #endregion
+
+        #region Construction
+        /// <summary>
+        /// A new project: its system room and the system's camera slots.
+        /// </summary>
+        public Kernel() : this(false)
+        {
+        }
+
+        /// <summary>
+        /// With snub true the kernel starts empty, to be filled by PopulateKernelFromRmrObject;
+        /// otherwise it is a new project with its system room and camera slots.
+        /// </summary>
+        public Kernel(bool snub)
+        {
+            NextPhysRoomID = 1;
+            NextNewDeviceID = 1;
+            NextPLinkDeviceID = 1;
+            NextGPIOPinID = 1;
+            NextKernelRoomChannelID = 1;
+            NextDevicePoolResourceID = 1;
+            NextCardID = 1;
+            NextProjectNoteID = 1;
+            NextUserDefinedProjectPropID = 1;
+            NextOutputRefCustomTrackerID = 1;
+            NextCameraID = 1;
+            MajorVersion = string.Empty;
+            MinorVersion = string.Empty;
+            Description = string.Empty;
+            Author = string.Empty;
+            SolutionName = string.Empty;
+            if (!snub)
+            {
+                _systemRoom = new PhysicalRoom(SYSTEM_ROOM_ID, DEFAULT_ROOM_HEIGHT, DEFAULT_ROOM_WIDTH, "System", 0, new List<uint>(), true, 0, true);
+                AddCameraToSystemPool();
+            }
+        }
+        #endregion
+
+        #region Project properties
+        public uint ID { get; set; }
+
+        public string ProjectName
+        {
+            get { return _projectName; }
+            set
+            {
+                _projectName = value;
+                RaisePropertyChanged(nameof(ProjectName));
+            }
+        }
+
+        public string StackName
+        {
+            get { return _stackSettings.StackName; }
+            set
+            {
+                _stackSettings.StackName = value;
+                RaisePropertyChanged(nameof(StackName));
+            }
+        }
+
+        public string SolutionName { get; set; }
+
+        public string Description { get; set; }
+
+        public string Author { get; set; }
+
+        public string MajorVersion { get; set; }
+
+        public string MinorVersion { get; set; }
+
+        public uint LocateTimeout { get; set; }
+
+        public ulong OperationMode { get; set; }
+
+        public byte AuditRan { get; set; }
+
+        public uint NextPhysRoomID { get; set; }
+
+        public uint NextNewDeviceID { get; set; }
+
+        public uint NextPLinkDeviceID { get; set; }
+
+        public uint NextGPIOPinID { get; set; }
+
+        public uint NextKernelRoomChannelID { get; set; }
+
+        public uint NextDevicePoolResourceID { get; set; }
+
+        public uint NextCardID { get; set; }
+
+        public uint NextProjectNoteID { get; set; }
+
+        public uint NextUserDefinedProjectPropID { get; set; }
+
+        public uint NextOutputRefCustomTrackerID { get; set; }
+
+        public uint NextCameraID { get; set; }
+
+        public StackSettings GetStackSettings()
+        {
+            return _stackSettings;
+        }
+
+        public CheckList GetProjectCheckList()
+        {
+            return _checkList;
+        }
+        #endregion
+
+        #region Devices
+        /// <summary>
+        /// Adds a new device of the product; a name not given is made from its product. The DID -1
+        /// leaves the device's own. Returns null for a product the factory does not make.
+        /// </summary>
+        public Device AddDevice(DeviceInfo.ProductID productID, string name, int DID = -1, int orderIndex = 0)
+        {
+            uint deviceID = NextNewDeviceID++;
+            string deviceName = string.IsNullOrEmpty(name)
+                ? CreateDefaultObjectName(DeviceInfo.ProductIDToDefaultDeviceName(productID), EPhysicalComponentType.Invalid, string.Empty, false, 1, GetAllObjectNames())
+                : name;
+            Device device = DeviceFactory.CreateDevice(productID, deviceName, null, deviceID, DID);
+            if (device == null)
+            {
+                return null;
+            }
+            device.OrderIndex = orderIndex;
+            _devices.Add(deviceID, device);
+            DeviceAddDeleteEvt?.Invoke(true, deviceID);
+            return device;
+        }
+
+        /// <summary>
+        /// Removes a device and everything that stands on it: its P-Link devices, the channels on
+        /// its connectors, its GPIO pins, pool resources and cards.
+        /// </summary>
+        public bool DeleteDevice(uint deviceID)
+        {
+            if (!_devices.ContainsKey(deviceID))
+            {
+                return false;
+            }
+            foreach (ChannelConnector connector in AllocatedConnectors.Where(c => c.IDofDevice == deviceID).ToList())
+            {
+                DeallocateChannel(connector.PhysicalRoomID, connector.PhysicalComponentID);
+            }
+            foreach (uint pLinkDeviceID in _pLinkAllocations.Where(pair => pair.Value.DeviceID == deviceID).Select(pair => pair.Key).ToList())
+            {
+                DeletePLinkDevice(pLinkDeviceID);
+            }
+            foreach (uint pinID in _gpioPins.Where(pair => pair.Value.IDofDevice == deviceID).Select(pair => pair.Key).ToList())
+            {
+                _gpioPins.Remove(pinID);
+            }
+            foreach (uint resourceID in _devicePoolResources.Where(pair => pair.Value.IDofDevice == deviceID).Select(pair => pair.Key).ToList())
+            {
+                _devicePoolResources.Remove(resourceID);
+            }
+            foreach (uint cardID in _devCards.Where(pair => pair.Value.IDofDevice == deviceID).Select(pair => pair.Key).ToList())
+            {
+                _devCards.Remove(cardID);
+            }
+            _devices.Remove(deviceID);
+            DeviceAddDeleteEvt?.Invoke(false, deviceID);
+            return true;
+        }
+
+        public Device GetDevice(uint deviceID)
+        {
+            Device device;
+            _devices.TryGetValue(deviceID, out device);
+            return device;
+        }
+
+        public List<Device> GetDeviceAll()
+        {
+            return _devices.Values.ToList();
+        }
+
+        public List<uint> GetDeviceIDs()
+        {
+            return _devices.Keys.ToList();
+        }
+
+        public List<string> GetDeviceNames()
+        {
+            return _devices.Values.Select(device => device.Name).ToList();
+        }
+
+        public string GetDeviceName(uint deviceID)
+        {
+            Device device = GetDevice(deviceID);
+            return device == null ? string.Empty : device.Name;
+        }
+
+        public int GetDeviceCount()
+        {
+            return _devices.Count;
+        }
+
+        /// <summary>
+        /// The devices in the order they stand in the stack: by order index, then by ID.
+        /// </summary>
+        public List<Device> GetAllDevicesByStackOrder()
+        {
+            return _devices.Values.OrderBy(device => device.OrderIndex).ThenBy(device => device.ID).ToList();
+        }
+
+        public void RenameDevice(uint deviceID, string newName)
+        {
+            Device device = GetDevice(deviceID);
+            if (device != null && device.Name != newName)
+            {
+                device.Name = newName;
+                DeviceNameChangedEvent?.Invoke(deviceID, newName);
+            }
+        }
+        #endregion
+
+        #region Device cards
+        public uint AddDeviceCard(uint deviceID, DeviceCardInfo.DeviceCardType cardType, uint physRoomID, ushort slot)
+        {
+            uint cardID = NextCardID++;
+            _devCards.Add(cardID, new DevCard(cardID, deviceID, slot, cardType, (ushort)DeviceCardInfo.GetDanteChannelCount(cardType)));
+            return cardID;
+        }
+
+        public bool RemoveDeviceCard(uint deviceID, uint cardID)
+        {
+            DevCard card;
+            return _devCards.TryGetValue(cardID, out card) && card.IDofDevice == deviceID && _devCards.Remove(cardID);
+        }
+
+        public bool HasDeviceCardInSlot(uint deviceID, ushort slot)
+        {
+            return _devCards.Values.Any(card => card.IDofDevice == deviceID && card.DeviceSlot == slot);
+        }
+
+        public DeviceCardInfo.DeviceCardType GetCardType(uint deviceID, ushort slot)
+        {
+            DevCard card = _devCards.Values.FirstOrDefault(c => c.IDofDevice == deviceID && c.DeviceSlot == slot);
+            return card == null ? DeviceCardInfo.DeviceCardType.NONE : card.DevCardType;
+        }
+
+        public uint GetDeviceCardID(uint deviceID, ushort slot)
+        {
+            DevCard card = _devCards.Values.FirstOrDefault(c => c.IDofDevice == deviceID && c.DeviceSlot == slot);
+            return card == null ? 0 : card.ID;
+        }
+        #endregion
+
+        #region Rooms
+        /// <summary>
+        /// Adds a physical room of the given size with the given number of dividers; its name is
+        /// made unique among the project's names.
+        /// </summary>
+        public PhysicalRoom AddPhysicalRoom(string name, int numDividers = 0, double height = DEFAULT_ROOM_HEIGHT, double width = DEFAULT_ROOM_WIDTH, bool abcNaming = true)
+        {
+            uint roomID = NextPhysRoomID++;
+            string roomName = GetAllObjectNames().Contains(name) ? CreateDefaultObjectName(name, EPhysicalComponentType.Invalid, string.Empty, false, 1, GetAllObjectNames()) : name;
+            List<uint> dividerPins = Enumerable.Repeat(0u, numDividers).ToList();
+            PhysicalRoom room = new PhysicalRoom(roomID, height, width, roomName, numDividers, dividerPins, abcNaming, _physRooms.Count);
+            _physRooms.Add(roomID, room);
+            PhysRoomAddDeleteEvt?.Invoke(true, roomID);
+            return room;
+        }
+
+        /// <summary>
+        /// Removes a physical room and gives back every resource it was given.
+        /// </summary>
+        public bool DeletePhysicalRoom(uint physRoomID)
+        {
+            if (!_physRooms.ContainsKey(physRoomID))
+            {
+                return false;
+            }
+            foreach (ChannelConnector connector in AllocatedConnectors.Where(c => c.PhysicalRoomID == physRoomID).ToList())
+            {
+                AllocatedConnectors.Remove(connector);
+            }
+            foreach (PLinkDeviceAllocation allocation in _pLinkAllocations.Values.Where(a => a.PhysRoomID == physRoomID))
+            {
+                allocation.PhysRoomID = 0;
+            }
+            foreach (GPIOPin pin in _gpioPins.Values.Where(p => p.PhysRoomID == physRoomID))
+            {
+                pin.PhysRoomID = 0;
+                pin.SubroomID = 0;
+            }
+            foreach (DevicePoolResource resource in _devicePoolResources.Values.Where(r => r.PhysRoomID == physRoomID))
+            {
+                resource.PhysRoomID = 0;
+            }
+            foreach (SystemPoolResource resource in _systemPoolResources.Values.Where(r => r.PhysRoomID == physRoomID))
+            {
+                resource.PhysRoomID = 0;
+            }
+            _physRooms.Remove(physRoomID);
+            PhysRoomAddDeleteEvt?.Invoke(false, physRoomID);
+            return true;
+        }
+
+        /// <summary>
+        /// A physical room by ID; the system room answers to its own ID.
+        /// </summary>
+        public PhysicalRoom GetPhysicalRoom(uint physRoomID)
+        {
+            if (_systemRoom != null && _systemRoom.ID == physRoomID)
+            {
+                return _systemRoom;
+            }
+            PhysicalRoom room;
+            _physRooms.TryGetValue(physRoomID, out room);
+            return room;
+        }
+
+        public PhysicalRoom GetPhysicalRoom(string roomName)
+        {
+            return GetPhysicalRoomList().FirstOrDefault(room => room.Name == roomName);
+        }
+
+        public PhysicalRoom GetSystemRoom()
+        {
+            return _systemRoom;
+        }
+
+        /// <summary>
+        /// The physical rooms in their order, without the system room.
+        /// </summary>
+        public List<PhysicalRoom> GetPhysicalRoomList()
+        {
+            return _physRooms.Values.OrderBy(room => room.OrderIndex).ThenBy(room => room.ID).ToList();
+        }
+
+        public PhysicalRoom GetFirstPhysicalRoom()
+        {
+            return GetPhysicalRoomList().FirstOrDefault();
+        }
+
+        public int GetNumberPhysicalRooms()
+        {
+            return _physRooms.Count;
+        }
+
+        /// <summary>
+        /// Renames an object of a room (a component, a resource, a group) through the room.
+        /// </summary>
+        public bool RenameNameableObject(PhysicalRoom physRoom, INameableObject nameableObject, string newName, bool isSecondaryName)
+        {
+            return physRoom != null && physRoom.RenameNameableObject(nameableObject, newName, isSecondaryName);
+        }
+
+        /// <summary>
+        /// Gives a kernel room channel's names: the room that owns it and the name it is shared
+        /// under.
+        /// </summary>
+        private void GetRoomChannelNames(uint kernelRoomChannelID, out string roomName, out string remoteName)
+        {
+            roomName = string.Empty;
+            remoteName = string.Empty;
+            KernelRoomChannel channel;
+            if (_kernelRoomChannels.TryGetValue(kernelRoomChannelID, out channel))
+            {
+                PhysicalRoom room = GetPhysicalRoom(channel.PhysicalRoomID);
+                roomName = room == null ? string.Empty : room.Name;
+                remoteName = channel.Name;
+            }
+        }
+        #endregion
+
+        #region Names
+        /// <summary>
+        /// Every name the project holds: its devices, P-Link devices and rooms, and each room's
+        /// components, resources and groups.
+        /// </summary>
+        public List<string> GetAllObjectNames()
+        {
+            List<string> names = new List<string>();
+            names.AddRange(_devices.Values.Select(device => device.Name));
+            names.AddRange(_pLinkDevices.Values.Select(device => device.Name));
+            foreach (PhysicalRoom room in AllRooms())
+            {
+                names.Add(room.Name);
+                names.AddRange(room.GetAllPhysicalComponents().Select(component => component.Name));
+                names.AddRange(room.GetAllComponentGroupsToList().Select(group => group.Name));
+            }
+            names.AddRange(_gpioPins.Values.Select(pin => pin.Name));
+            return names.Where(name => !string.IsNullOrEmpty(name)).Distinct().ToList();
+        }
+
+        /// <summary>
+        /// Makes a name from a base name, optionally after the device's name, with the first number
+        /// from index + 1 up that no existing name holds: "Mic" on device "Main" gives "Main_Mic1".
+        /// With appendNumber false the bare name is kept when it is free.
+        /// </summary>
+        public string CreateDefaultObjectName(string baseName, EPhysicalComponentType physCompType, string deviceName, bool useDeviceName, int index, List<string> existingNames, bool appendNumber = true)
+        {
+            string prefix = (useDeviceName && !string.IsNullOrEmpty(deviceName) ? deviceName + "_" : string.Empty) + baseName;
+            List<string> names = existingNames ?? new List<string>();
+            if (!appendNumber && !names.Contains(prefix))
+            {
+                return prefix;
+            }
+            int number = Math.Max(index, 0) + 1;
+            while (names.Contains(prefix + number))
+            {
+                number++;
+            }
+            return prefix + number;
+        }
+        #endregion
+
+        #region P-Link devices
+        /// <summary>
+        /// Adds a P-Link device on a device; its props come from the product's factory. Returns
+        /// the new device's ID, or 0 when the product has no props.
+        /// </summary>
+        public uint AddPLinkDevice(PlinkDeviceInfo.PlinkProductID pLinkProductID, uint deviceID, string name, ushort virtualConnectorIndex, byte pLinkOrder)
+        {
+            Device device = GetDevice(deviceID);
+            if (device == null)
+            {
+                return 0;
+            }
+            uint pLinkDeviceID = NextPLinkDeviceID++;
+            IPLinkDeviceProps props = CreatePLinkDeviceProps(pLinkProductID, device, pLinkDeviceID, name, virtualConnectorIndex, pLinkOrder);
+            if (props == null)
+            {
+                return 0;
+            }
+            _pLinkDevices.Add(pLinkDeviceID, props);
+            _pLinkAllocations.Add(pLinkDeviceID, new PLinkDeviceAllocation(deviceID, 0));
+            PlinkDeviceAddDeleteEvt?.Invoke(true, pLinkDeviceID);
+            return pLinkDeviceID;
+        }
+
+        private static IPLinkDeviceProps CreatePLinkDeviceProps(PlinkDeviceInfo.PlinkProductID pLinkProductID, Device device, uint pLinkDeviceID, string name, ushort virtualConnectorIndex, byte pLinkOrder)
+        {
+            object rmrProps = PLinkDeviceObjectFactory.GetPLinkDeviceProps(pLinkProductID, device.ProductID, device.ID, virtualConnectorIndex);
+            if (rmrProps is CBeamForm2DeviceProps)
+            {
+                return new WBeamForm2DeviceProps((CBeamForm2DeviceProps)rmrProps, pLinkDeviceID, name, virtualConnectorIndex, pLinkOrder, EBFMMountStyle.Auto);
+            }
+            if (rmrProps is CBluetoothDeviceProps)
+            {
+                return new WBluetoothDeviceProps((CBluetoothDeviceProps)rmrProps, pLinkDeviceID, name, virtualConnectorIndex, pLinkOrder);
+            }
+            IPLinkDeviceProps props = WrapPLinkDeviceProps(rmrProps);
+            if (props != null)
+            {
+                props.Name = name;
+                props.PLinkOrder = pLinkOrder;
+                SetPLinkModelID(rmrProps, pLinkDeviceID);
+            }
+            return props;
+        }
+
+        /// <summary>
+        /// The wrapper of a P-Link device's protocol props, as the kernel keeps it.
+        /// </summary>
+        private static IPLinkDeviceProps WrapPLinkDeviceProps(object rmrProps)
+        {
+            if (rmrProps is CBeamForm2DeviceProps)
+            {
+                return new WBeamForm2DeviceProps((CBeamForm2DeviceProps)rmrProps);
+            }
+            if (rmrProps is CCTBeamForm2DeviceProps)
+            {
+                return new WCTBeamForm2DeviceProps((CCTBeamForm2DeviceProps)rmrProps);
+            }
+            if (rmrProps is CCTDanteBeamForm2DeviceProps)
+            {
+                return new WCTDanteBeamForm2DeviceProps((CCTDanteBeamForm2DeviceProps)rmrProps);
+            }
+            if (rmrProps is CBluetoothDeviceProps)
+            {
+                return new WBluetoothDeviceProps((CBluetoothDeviceProps)rmrProps);
+            }
+            if (rmrProps is CCP2GPIOExpanderDeviceProps)
+            {
+                return new WCP2GPIOExpanderDeviceProps((CCP2GPIOExpanderDeviceProps)rmrProps);
+            }
+            if (rmrProps is CCP2USBExpanderDeviceProps)
+            {
+                return new WCP2USBExpanderDeviceProps((CCP2USBExpanderDeviceProps)rmrProps);
+            }
+            if (rmrProps is CDialog20DeviceProps)
+            {
+                return new WDialog20DeviceProps((CDialog20DeviceProps)rmrProps);
+            }
+            return null;
+        }
+
+        private static void SetPLinkModelID(object rmrProps, uint pLinkDeviceID)
+        {
+            CRoomRObj roomRObj = rmrProps as CRoomRObj;
+            if (roomRObj != null)
+            {
+                roomRObj.ModelID = pLinkDeviceID;
+            }
+        }
+
+        /// <summary>
+        /// The location of the protocol props a P-Link device's wrapper holds.
+        /// </summary>
+        private static CLocationID LocationIDOf(IPLinkDeviceProps props)
+        {
+            if (props is WBeamForm2DeviceProps) return ((WBeamForm2DeviceProps)props).GetRoomRObject().LocationID;
+            if (props is WCTBeamForm2DeviceProps) return ((WCTBeamForm2DeviceProps)props).GetRoomRObject().LocationID;
+            if (props is WCTDanteBeamForm2DeviceProps) return ((WCTDanteBeamForm2DeviceProps)props).GetRoomRObject().LocationID;
+            if (props is WBluetoothDeviceProps) return ((WBluetoothDeviceProps)props).GetRoomRObject().LocationID;
+            if (props is WCP2GPIOExpanderDeviceProps) return ((WCP2GPIOExpanderDeviceProps)props).GetRoomRObject().LocationID;
+            if (props is WCP2USBExpanderDeviceProps) return ((WCP2USBExpanderDeviceProps)props).GetRoomRObject().LocationID;
+            if (props is WDialog20DeviceProps) return ((WDialog20DeviceProps)props).GetRoomRObject().LocationID;
+            return new CLocationID();
+        }
+
+        /// <summary>
+        /// Removes a P-Link device, first taking it out of the room it is given to.
+        /// </summary>
+        public bool DeletePLinkDevice(uint pLinkDeviceID)
+        {
+            if (!_pLinkDevices.ContainsKey(pLinkDeviceID))
+            {
+                return false;
+            }
+            if (_pLinkAllocations[pLinkDeviceID].PhysRoomID != 0)
+            {
+                ReleasePLinkDeviceFromPhysRoom(pLinkDeviceID, _pLinkDevices[pLinkDeviceID].Name, _pLinkDevices[pLinkDeviceID].PLinkProductID);
+            }
+            _pLinkDevices.Remove(pLinkDeviceID);
+            _pLinkAllocations.Remove(pLinkDeviceID);
+            PlinkDeviceAddDeleteEvt?.Invoke(false, pLinkDeviceID);
+            return true;
+        }
+
+        public int GetPLinkDeviceCount(PlinkDeviceInfo.PlinkProductID pLinkProductID)
+        {
+            return _pLinkDevices.Values.Count(device => device.PLinkProductID == pLinkProductID);
+        }
+
+        /// <summary>
+        /// Renames a P-Link device's components in the room it is given to and tells listeners.
+        /// </summary>
+        private void PLinkDeviceNameUpdated(uint pLinkDeviceID, string deviceName)
+        {
+            PhysicalRoom room = GetPhysicalRoom(_pLinkAllocations[pLinkDeviceID].PhysRoomID);
+            if (room != null)
+            {
+                room.RenamePLinkDevice(pLinkDeviceID, deviceName);
+            }
+            PLinkDeviceNameChangedEvent?.Invoke(pLinkDeviceID, deviceName);
+        }
+        #endregion
+
+        #region Channels
+        /// <summary>
+        /// Gives a room a device connector: a physical component of the given type is placed at
+        /// the position, with its logical components, and the connector is marked as used. Returns
+        /// the physical component's ID, or 0 when the room is unknown.
+        /// </summary>
+        public uint AllocateChannel(EPhysicalComponentType physCompType, DeviceInfo.ConnectorType connectorType, uint physRoomID, uint IDofDevice,
+            int connectorIndex, string name, int x, int y, PlinkDeviceInfo.PlinkProductID pLinkProductID = 0, uint hostPlinkDeviceID = 0,
+            int pLinkVirtualConnectorIndex = 0, uint cardID = 0, uint deviceCardID = 0)
+        {
+            PhysicalRoom room = GetPhysicalRoom(physRoomID);
+            Device device = GetDevice(IDofDevice);
+            if (room == null || device == null)
+            {
+                return 0;
+            }
+            uint physCompID = room.AddPhysicalComponent(physCompType, name, null, x, y, device.ProductID, IDofDevice, connectorIndex, true,
+                hostPlinkDeviceID, pLinkProductID, pLinkVirtualConnectorIndex, 0, 0, cardID);
+            AllocatedConnectors.Add(new ChannelConnector(physRoomID, physCompID, physCompType, IDofDevice, hostPlinkDeviceID, deviceCardID, connectorType, connectorIndex));
+            ChannelAddDeleteEvt?.Invoke(true, physRoomID, physCompID);
+            return physCompID;
+        }
+
+        /// <summary>
+        /// Takes a channel back from a room: its physical component (with its logical components
+        /// and their crosspoints) is deleted and its connector is free again.
+        /// </summary>
+        public void DeallocateChannel(uint physRoomID, uint physCompID)
+        {
+            PhysicalRoom room = GetPhysicalRoom(physRoomID);
+            if (room != null)
+            {
+                room.DeletePhysicalComponent(room.GetRmrObject(), physCompID);
+            }
+            AllocatedConnectors.RemoveAll(connector => connector.PhysicalRoomID == physRoomID && connector.PhysicalComponentID == physCompID);
+            ChannelAddDeleteEvt?.Invoke(false, physRoomID, physCompID);
+        }
+
+        public int GetAllocatedChannelsCount()
+        {
+            return AllocatedConnectors.Count;
+        }
+
+        /// <summary>
+        /// The connectors of one kind on a device and the room each is given to (0 when free).
+        /// </summary>
+        public List<ConnectorInfoObj> GetConnectorInfoObjects(uint deviceID, DeviceInfo.ConnectorType connectorType)
+        {
+            List<ConnectorInfoObj> connectors = new List<ConnectorInfoObj>();
+            Device device = GetDevice(deviceID);
+            if (device == null)
+            {
+                return connectors;
+            }
+            List<string> names = new DeviceInfo().GetConnectorNames(device.ProductID, connectorType);
+            for (int index = 0; index < names.Count; index++)
+            {
+                ChannelConnector used = AllocatedConnectors.FirstOrDefault(c => c.IDofDevice == deviceID && c.DeviceConnType == connectorType && c.ConnectorIndex == index && c.HostPlinkDeviceID == 0);
+                connectors.Add(new ConnectorInfoObj((uint)index, names[index], used == null ? 0 : used.PhysicalRoomID));
+            }
+            return connectors;
+        }
+        #endregion
+
+        #region GPIO pins
+        public uint AddGPIOPin(uint deviceID, string port, int pinNumber, EGPIOPinType pinType, string name, uint hostPlinkDeviceID = 0)
+        {
+            uint pinID = NextGPIOPinID++;
+            _gpioPins.Add(pinID, new GPIOPin(pinID, deviceID, port, pinNumber, pinType, name, GetDevice(deviceID)?.DID ?? 0, hostPlinkDeviceID, 0, 0, 0));
+            return pinID;
+        }
+
+        public List<GPIOPin> GetAllGPIOPins()
+        {
+            return _gpioPins.Values.ToList();
+        }
+
+        public GPIOPin GetGPIOPin(uint pinID)
+        {
+            GPIOPin pin;
+            _gpioPins.TryGetValue(pinID, out pin);
+            return pin;
+        }
+
+        public List<GPIOPin> GetGPIOPinsByDevice(uint deviceID)
+        {
+            return _gpioPins.Values.Where(pin => pin.IDofDevice == deviceID).ToList();
+        }
+
+        public List<GPIOPin> GetGPIOPinsOfType(EGPIOPinType pinType)
+        {
+            return _gpioPins.Values.Where(pin => pin.PinType == pinType).ToList();
+        }
+
+        public List<GPIOPin> GetAllocatedGPIOPins()
+        {
+            return _gpioPins.Values.Where(pin => pin.PhysRoomID != 0).ToList();
+        }
+
+        public List<AvailableGPIOPin> GetAvailableGPIOPins()
+        {
+            return _gpioPins.Values.Where(pin => pin.PhysRoomID == 0)
+                .Select(pin => new AvailableGPIOPin(GetDeviceName(pin.IDofDevice), GetDevice(pin.IDofDevice)?.DeviceTypeName ?? string.Empty, pin))
+                .ToList();
+        }
+
+        public bool AllocateGPIOPin(uint pinID, uint physRoomID, uint subroomID)
+        {
+            GPIOPin pin = GetGPIOPin(pinID);
+            if (pin == null || GetPhysicalRoom(physRoomID) == null)
+            {
+                return false;
+            }
+            pin.PhysRoomID = physRoomID;
+            pin.SubroomID = subroomID;
+            return true;
+        }
+
+        public void DeallocateGPIOPin(uint pinID)
+        {
+            GPIOPin pin = GetGPIOPin(pinID);
+            if (pin != null)
+            {
+                PhysicalRoom room = GetPhysicalRoom(pin.PhysRoomID);
+                if (room != null)
+                {
+                    foreach (Subroom subroom in room.GetAllSubrooms())
+                    {
+                        subroom.HandleGPIOPinRemoval(pinID);
+                    }
+                }
+                pin.PhysRoomID = 0;
+                pin.SubroomID = 0;
+            }
+        }
+
+        public string GetGPIOPinHardwareAddressString(uint pinID)
+        {
+            GPIOPin pin = GetGPIOPin(pinID);
+            return pin == null ? string.Empty : GetDeviceName(pin.IDofDevice) + " :: " + pin.Port + pin.PinNumber;
+        }
+        #endregion
+
+        #region Pool resources
+        public uint AddDevicePoolResource(EDevicePoolResourceType type, uint deviceID, uint index)
+        {
+            uint resourceID = NextDevicePoolResourceID++;
+            _devicePoolResources.Add(resourceID, new DevicePoolResource(resourceID, type, deviceID, index));
+            DevPoolResourceAddDeleteEvt?.Invoke(true, resourceID);
+            return resourceID;
+        }
+
+        /// <summary>
+        /// Gives a room up to count free resources of a device pool kind; returns how many it got.
+        /// </summary>
+        public int AllocateDevicePoolResources(EDevicePoolResourceType type, int count, uint physRoomID, uint subroomID, uint deviceID)
+        {
+            int allocated = 0;
+            foreach (DevicePoolResource resource in _devicePoolResources.Values.Where(r => r.DevPoolResType == type && r.PhysRoomID == 0 && (deviceID == 0 || r.IDofDevice == deviceID)).Take(count).ToList())
+            {
+                resource.PhysRoomID = physRoomID;
+                allocated++;
+            }
+            return allocated;
+        }
+
+        public void DeallocateDevicePoolResource(uint resourceID)
+        {
+            DevicePoolResource resource;
+            if (_devicePoolResources.TryGetValue(resourceID, out resource))
+            {
+                resource.PhysRoomID = 0;
+            }
+        }
+
+        public int GetAvailableDevicePoolResourceCount(EDevicePoolResourceType type)
+        {
+            return _devicePoolResources.Values.Count(r => r.DevPoolResType == type && r.PhysRoomID == 0);
+        }
+
+        public int GetAllocatedDevicePoolResourceCount(EDevicePoolResourceType type)
+        {
+            return _devicePoolResources.Values.Count(r => r.DevPoolResType == type && r.PhysRoomID != 0);
+        }
+
+        public uint AddSystemPoolResource(ESystemPoolResourceType type, uint index)
+        {
+            uint resourceID = _nextSystemPoolResourceID++;
+            _systemPoolResources.Add(resourceID, new SystemPoolResource(resourceID, type, index));
+            SystemPoolResourceAddDeleteEvt?.Invoke(true, resourceID);
+            return resourceID;
+        }
+
+        public List<SystemPoolResource> GetAvailableSystemResource(ESystemPoolResourceType type)
+        {
+            return _systemPoolResources.Values.Where(r => r.Type == type && r.PhysRoomID == 0).ToList();
+        }
+
+        public int GetAvailableSystemResourceCount(ESystemPoolResourceType type)
+        {
+            return GetAvailableSystemResource(type).Count;
+        }
+
+        public int GetAllocatedSystemPoolResourcesCount(ESystemPoolResourceType type)
+        {
+            return _systemPoolResources.Values.Count(r => r.Type == type && r.PhysRoomID != 0);
+        }
+
+        /// <summary>
+        /// Gives a room up to count free system resources of a kind; returns how many it got.
+        /// </summary>
+        public int AllocateSystemResources(ESystemPoolResourceType type, int count, uint physRoomID, uint subroomID, string name)
+        {
+            int allocated = 0;
+            foreach (SystemPoolResource resource in GetAvailableSystemResource(type).OrderBy(r => r.Index).Take(count))
+            {
+                resource.PhysRoomID = physRoomID;
+                allocated++;
+            }
+            return allocated;
+        }
+
+        public void DeallocateSystemPoolResource(uint resourceID)
+        {
+            SystemPoolResource resource;
+            if (_systemPoolResources.TryGetValue(resourceID, out resource))
+            {
+                resource.PhysRoomID = 0;
+            }
+        }
+
+        public uint GetSystemResourceAssignedPhysicalRoomIDByIndex(ESystemPoolResourceType type, int index)
+        {
+            SystemPoolResource resource = _systemPoolResources.Values.FirstOrDefault(r => r.Type == type && r.Index == index);
+            return resource == null ? 0 : resource.PhysRoomID;
+        }
+
+        private uint GetMaxCameraCount()
+        {
+            return MAX_CAMERA_COUNT;
+        }
+        #endregion
+
+        #region Cameras
+        public List<CameraProps> GetAllCameraPropObj()
+        {
+            return _cameraProps.Values.ToList();
+        }
+
+        public List<CameraProps> GetAllCameras()
+        {
+            return GetAllCameraPropObj();
+        }
+
+        public int GetCameraCount()
+        {
+            return _cameraProps.Count;
+        }
+
+        public CameraProps GetCameraPropObj(uint modelID)
+        {
+            CameraProps cameraProps;
+            _cameraProps.TryGetValue(modelID, out cameraProps);
+            return cameraProps;
+        }
+
+        public Camera GetCamera(uint modelID)
+        {
+            return GetCameraPropObj(modelID)?.Camera;
+        }
+
+        public void ReplaceCameraPropsObject(CameraProps cameraProps)
+        {
+            _cameraProps[cameraProps.ModelID] = cameraProps;
+        }
+
+        public bool RemoveCameraPropObj(uint modelID)
+        {
+            return _cameraProps.Remove(modelID);
+        }
+
+        public void UpdateCameraGatingGroupIDProperty(uint modelID, uint gatingGroupID)
+        {
+            CameraProps cameraProps = GetCameraPropObj(modelID);
+            if (cameraProps != null)
+            {
+                cameraProps.GatingGroupID = gatingGroupID;
+            }
+        }
+        #endregion
+
+        #region Project notes and properties
+        public uint AddProjectNote(DateTime noteDateTime, string author, string text)
+        {
+            uint noteID = NextProjectNoteID++;
+            _projectNotes.Add(noteID, new ProjectNote(noteID, noteDateTime.ToString("s"), author, text));
+            return noteID;
+        }
+
+        public bool DeleteProjectNote(uint noteID)
+        {
+            return _projectNotes.Remove(noteID);
+        }
+
+        public List<ProjectNote> GetProjectNotes()
+        {
+            return _projectNotes.Values.OrderBy(note => note.ID).ToList();
+        }
+
+        public uint AddUserDefinedProjectProperty(uint index, string propertyName, string propertyValue = "")
+        {
+            uint propertyID = NextUserDefinedProjectPropID++;
+            _userDefinedProjectProperties.Add(propertyID, new UserDefinedProjectProperty(propertyID, index, propertyName, propertyValue));
+            return propertyID;
+        }
+
+        public bool DeleteUserDefinedProjectProperty(uint propertyID)
+        {
+            return _userDefinedProjectProperties.Remove(propertyID);
+        }
+
+        public List<UserDefinedProjectProperty> GetUserDefinedProjectProperties()
+        {
+            return _userDefinedProjectProperties.Values.ToList();
+        }
+
+        /// <summary>
+        /// Moves a property one place up or down, swapping its index with its neighbour's.
+        /// </summary>
+        public void ReorderProjectProperty(uint propertyID, bool moveUp)
+        {
+            UserDefinedProjectProperty property;
+            if (!_userDefinedProjectProperties.TryGetValue(propertyID, out property))
+            {
+                return;
+            }
+            List<UserDefinedProjectProperty> ordered = _userDefinedProjectProperties.Values.OrderBy(p => p.Index).ToList();
+            int position = ordered.IndexOf(property);
+            int other = moveUp ? position - 1 : position + 1;
+            if (other < 0 || other >= ordered.Count)
+            {
+                return;
+            }
+            uint index = property.Index;
+            property.Index = ordered[other].Index;
+            ordered[other].Index = index;
+        }
+        #endregion
+
+        #region All rooms
+        private IEnumerable<PhysicalRoom> AllRooms()
+        {
+            if (_systemRoom != null)
+            {
+                yield return _systemRoom;
+            }
+            foreach (PhysicalRoom room in _physRooms.Values)
+            {
+                yield return room;
+            }
+        }
+        #endregion
+
+        #region IEqualityComparer<Kernel>
+        public bool Equals(Kernel x, Kernel y)
+        {
+            if (ReferenceEquals(x, y))
+            {
+                return true;
+            }
+            if (x == null || y == null)
+            {
+                return false;
+            }
+            return x.ID == y.ID;
+        }
+
+        public int GetHashCode(Kernel obj)
+        {
+            return obj == null ? 0 : obj.ID.GetHashCode();
+        }
+        #endregion
+    }
+}
