@@ -6,7 +6,7 @@ namespace SyneLia
 /// Holds the protocol code lists as one nested enum, so callers write
 /// Constants.EDataType.&lt;name&gt;. The class has no members of its own.
 /// </summary>
-public class Constants
+public partial class Constants
 	{
 
 /// <summary>

@@ -4,7 +4,7 @@ namespace SyneLia
     /// Holds the fixed numbering shared by the control software and the hardware. Each code is an
     /// int, so casting an EObjects value gives the number exchanged with the device.
     /// </summary>
-    public class Constants
+    public partial class Constants
     {
         /// <summary>
         /// Only the first member has an explicit value. Every later member is the previous one plus

@@ -8,7 +8,7 @@ namespace SyneLia
     /// Holds the override-label enumeration used by the protocol layer. It is nested, so outside
     /// code refers to it as Constants.EOverriddenProperties.
     /// </summary>
-    public class Constants
+    public partial class Constants
     {
         /// <summary>
         /// The underlying type is the default int. Every member without an explicit value gets the

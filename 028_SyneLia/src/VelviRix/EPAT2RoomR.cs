@@ -1,0 +1,154 @@
+using System.Collections.Generic;
+using Common.Interfaces;
+using RmrProtocol_V10;
+
+namespace VelviRix
+{
+    /// <summary>
+    /// The converter of firmware version 6: its members go to the command converter and the room
+    /// converter, which share one EPPT2RoomRCommon.
+    /// </summary>
+    public class EPAT2RoomR : IRoomrConverter
+    {
+        private readonly EPPT2RoomRCommon _Common = new EPPT2RoomRCommon();
+        private readonly CommandConverter _CommandConverter;
+        private readonly RoomRConverter _RoomrConverter;
+        private CKernel _Kernel;
+
+        public EPAT2RoomR()
+        {
+            _CommandConverter = new CommandConverter(_Common);
+            _RoomrConverter = new RoomRConverter(_Common, _CommandConverter);
+        }
+
+        /// <summary>
+        /// They travel through the interface's uint error, so their numbers stay as they are.
+        /// </summary>
+        public enum EErrorCodes : byte
+        {
+            None = 0,
+            SetPayloadFailed = 1,
+            PayloadCreationFailed = 2,
+            FileReadFailed = 3,
+            FileDoesNotExist = 4,
+            DestinationDirectoryCreationFailed = 5,
+            FileCreationFailed = 6,
+            FileCloseFailed = 7,
+            RevisionMismatch = 8,
+            CommandPrefixNotImplemented = 9,
+            ConversionFailed = 10,
+            MethodNotImplemented = 11,
+            MacroCommandTranslationNotImplemented = 12,
+            CommandCannotBeMacro = 13,
+            MacroTranslationFailed = 14,
+            CustomEventTranslationFailed = 15,
+            PartialConversionFailed = 16,
+            VTableIsNull = 17,
+            KernelIsNull = 18,
+            InvalidMacroLine = 19
+        }
+
+        /// <summary>
+        /// The file type of an upload, download or delete, as the device numbers it.
+        /// </summary>
+        public enum EUploadDownloadFileTypes
+        {
+            Application = 1,
+            Config = 2,
+            Syslog = 3,
+            Live = 4,
+            Kernel = 5,
+            Software = 6,
+            FirmwareBundle = 7,
+            TFTP = 8,
+            VBOX = 9,
+            LABELS = 10,
+            BFMFirmwareBundle = 11,
+            DIALOG20EXPFirmwareBundle = 12,
+            USBEXPFirmwareBundle = 13,
+            GPIOEXPFirmwareBundle = 14,
+            VCert = 15,
+            CTBFMFirmwareBundle = 16,
+            CTDBFMFirmwareBundle = 17,
+            BTFirmwareBundle = 18,
+            CTHBFMFirmwareBundle = 19,
+        }
+
+        /// <summary>
+        /// Setting the kernel gives it to both converters.
+        /// </summary>
+        public CKernel Kernel
+        {
+            get { return _Kernel; }
+            set
+            {
+                _Kernel = value;
+                _CommandConverter.Kernel = _Kernel;
+                _RoomrConverter.Kernel = _Kernel;
+            }
+        }
+
+        public Dictionary<string, RmrProtocol_V10.Constants.EDataType> GroupTypes
+        {
+            get { return _CommandConverter.GroupTypes; }
+            set { _CommandConverter.GroupTypes = value; }
+        }
+
+        #region IRoomrConverter Members
+
+        public bool ConvertFromEpa(CVTable vtable, byte[] epaPacket, out IRCommand roomrPacket, out bool commandNotSupported)
+        {
+            return _CommandConverter.ConvertFromEpa(vtable, epaPacket, out roomrPacket, out commandNotSupported);
+        }
+
+        /// <summary>
+        /// The command converter joins the packets of one command into one stream, which goes out
+        /// as the list's one entry.
+        /// </summary>
+        public bool ConvertToEPA(IRCommand roomrPacket, out List<byte[]> epaPacket, CVTable vtable)
+        {
+            byte[] packets;
+            bool ret = _CommandConverter.ConvertToEPA(roomrPacket, out packets, vtable);
+            epaPacket = new List<byte[]>();
+            if (packets != null)
+            {
+                epaPacket.Add(packets);
+            }
+            return ret;
+        }
+
+        public bool ConvertLiveValues(string directoryToFileSet, ref List<IRCommand> commands, ref uint error, ref CVTableCmd vtable)
+        {
+            EErrorCodes errorCode = (EErrorCodes)error;
+            bool ret = _RoomrConverter.ConvertLiveValues(directoryToFileSet, ref commands, ref errorCode, ref vtable);
+            error = (byte)errorCode;
+            return ret;
+        }
+
+        public bool ConvertToCSV(ref CVTable vtable, string csvDestinationPath, ref uint error, bool push)
+        {
+            if (vtable == null)
+            {
+                error = (uint)EErrorCodes.VTableIsNull;
+                return false;
+            }
+            if (Kernel == null)
+            {
+                error = (uint)EErrorCodes.KernelIsNull;
+                return false;
+            }
+
+            EErrorCodes errorCode = (EErrorCodes)error;
+            bool ret = _RoomrConverter.ConvertToCSV(ref vtable, csvDestinationPath, ref errorCode);
+            error = (byte)errorCode;
+            return ret;
+        }
+
+        public int GetMaxSupportedFirmwareVersion()
+        {
+            return 6;
+        }
+
+        #endregion
+    }
+}
