@@ -198,6 +198,12 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("CoarseGain", 0x29000101, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("PhantomPowerEnable", 0x29000106, 0);
         }
 
         public CBasicMicrophone(CBasicMicrophone other) : this()
@@ -230,6 +236,71 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public Byte CoarseGain
+        {
+            get { return Get<Byte>("CoarseGain"); }
+            set { Set("CoarseGain", value); }
+        }
+
+        public static UInt32 CoarseGain_PropertyID
+        {
+            get { return 0x29000101; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte PhantomPowerEnable
+        {
+            get { return Get<Byte>("PhantomPowerEnable"); }
+            set { Set("PhantomPowerEnable", value); }
+        }
+
+        public static UInt32 PhantomPowerEnable_PropertyID
+        {
+            get { return 0x29000106; }
         }
     }
 
@@ -290,6 +361,17 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("AutomaticLevelControlEnable", 0x29000109, 0);
+            Property<Byte>("BFMode", 0x2900010A, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("HDEchoCancelEnable", 0x2900010B, 0);
+            Property<Byte>("LedBlinkMode", 0x2900010C, 0);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<String>("MuteOffCommand", 0x2900010D, "");
+            Property<String>("MuteOnCommand", 0x2900010E, "");
+            Property<Byte>("NonLinearProcessing", 0x2900010F, 0);
         }
 
         public CBeamFormingMicrophone(CBeamFormingMicrophone other) : this()
@@ -322,6 +404,126 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public Byte AutomaticLevelControlEnable
+        {
+            get { return Get<Byte>("AutomaticLevelControlEnable"); }
+            set { Set("AutomaticLevelControlEnable", value); }
+        }
+
+        public static UInt32 AutomaticLevelControlEnable_PropertyID
+        {
+            get { return 0x29000109; }
+        }
+
+        public Byte BFMode
+        {
+            get { return Get<Byte>("BFMode"); }
+            set { Set("BFMode", value); }
+        }
+
+        public static UInt32 BFMode_PropertyID
+        {
+            get { return 0x2900010A; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte HDEchoCancelEnable
+        {
+            get { return Get<Byte>("HDEchoCancelEnable"); }
+            set { Set("HDEchoCancelEnable", value); }
+        }
+
+        public static UInt32 HDEchoCancelEnable_PropertyID
+        {
+            get { return 0x2900010B; }
+        }
+
+        public Byte LedBlinkMode
+        {
+            get { return Get<Byte>("LedBlinkMode"); }
+            set { Set("LedBlinkMode", value); }
+        }
+
+        public static UInt32 LedBlinkMode_PropertyID
+        {
+            get { return 0x2900010C; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public String MuteOffCommand
+        {
+            get { return Get<String>("MuteOffCommand"); }
+            set { Set("MuteOffCommand", value); }
+        }
+
+        public static UInt32 MuteOffCommand_PropertyID
+        {
+            get { return 0x2900010D; }
+        }
+
+        public String MuteOnCommand
+        {
+            get { return Get<String>("MuteOnCommand"); }
+            set { Set("MuteOnCommand", value); }
+        }
+
+        public static UInt32 MuteOnCommand_PropertyID
+        {
+            get { return 0x2900010E; }
+        }
+
+        public Byte NonLinearProcessing
+        {
+            get { return Get<Byte>("NonLinearProcessing"); }
+            set { Set("NonLinearProcessing", value); }
+        }
+
+        public static UInt32 NonLinearProcessing_PropertyID
+        {
+            get { return 0x2900010F; }
         }
     }
 
@@ -423,6 +625,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CBluetoothReceive(CBluetoothReceive other) : this()
@@ -456,6 +662,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
     }
 
     /// <summary>
@@ -469,6 +718,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CBluetoothTransmit(CBluetoothTransmit other) : this()
@@ -502,6 +755,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
     }
 
     /// <summary>
@@ -515,6 +811,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            ChildArray<CGPIOPin>("GPIOPin");
         }
 
         public CCP2GPIOExpanderDeviceProps(CCP2GPIOExpanderDeviceProps other) : this()
@@ -547,6 +844,12 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public CGPIOPin[] GPIOPin
+        {
+            get { return GetArray<CGPIOPin>("GPIOPin"); }
+            set { SetArray("GPIOPin", value); }
         }
     }
 
@@ -699,6 +1002,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("LocateTimeout", 0x29000110, 0);
         }
 
         public CCTBeamForm2DeviceProps(CCTBeamForm2DeviceProps other) : this()
@@ -732,6 +1036,16 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte LocateTimeout
+        {
+            get { return Get<Byte>("LocateTimeout"); }
+            set { Set("LocateTimeout", value); }
+        }
+
+        public static UInt32 LocateTimeout_PropertyID
+        {
+            get { return 0x29000110; }
+        }
     }
 
     /// <summary>
@@ -745,6 +1059,25 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("AutomaticLevelControlEnable", 0x29000109, 0);
+            Property<Byte>("CTBFMode", 0x29000111, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("HDEchoCancelEnable", 0x2900010B, 0);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("MuteBrightness", 0x29000112, 0);
+            Property<Byte>("MuteColor", 0x29000113, 0);
+            Property<Byte>("MuteLedBlinkMode", 0x29000114, 0);
+            Property<Byte>("NonLinearProcessing", 0x2900010F, 0);
+            Property<Byte>("PoeSwitchPosition", 0x29000115, 0);
+            Property<Byte>("UnMuteBrightness", 0x29000116, 0);
+            Property<Byte>("UnMuteLedBlinkMode", 0x29000117, 0);
+            Property<Byte>("UnmuteColor", 0x29000118, 0);
+            Child<CGate>("Gate");
+            Child<CNoiseCancellation>("NoiseCancellation");
+            ChildArray<CBFZone>("BFZone");
+            ChildArray<CFilter>("Filter");
         }
 
         public CCTBeamFormingMicrophone(CCTBeamFormingMicrophone other) : this()
@@ -778,6 +1111,194 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte AutomaticLevelControlEnable
+        {
+            get { return Get<Byte>("AutomaticLevelControlEnable"); }
+            set { Set("AutomaticLevelControlEnable", value); }
+        }
+
+        public static UInt32 AutomaticLevelControlEnable_PropertyID
+        {
+            get { return 0x29000109; }
+        }
+
+        public Byte CTBFMode
+        {
+            get { return Get<Byte>("CTBFMode"); }
+            set { Set("CTBFMode", value); }
+        }
+
+        public static UInt32 CTBFMode_PropertyID
+        {
+            get { return 0x29000111; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte HDEchoCancelEnable
+        {
+            get { return Get<Byte>("HDEchoCancelEnable"); }
+            set { Set("HDEchoCancelEnable", value); }
+        }
+
+        public static UInt32 HDEchoCancelEnable_PropertyID
+        {
+            get { return 0x2900010B; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte MuteBrightness
+        {
+            get { return Get<Byte>("MuteBrightness"); }
+            set { Set("MuteBrightness", value); }
+        }
+
+        public static UInt32 MuteBrightness_PropertyID
+        {
+            get { return 0x29000112; }
+        }
+
+        public Byte MuteColor
+        {
+            get { return Get<Byte>("MuteColor"); }
+            set { Set("MuteColor", value); }
+        }
+
+        public static UInt32 MuteColor_PropertyID
+        {
+            get { return 0x29000113; }
+        }
+
+        public Byte MuteLedBlinkMode
+        {
+            get { return Get<Byte>("MuteLedBlinkMode"); }
+            set { Set("MuteLedBlinkMode", value); }
+        }
+
+        public static UInt32 MuteLedBlinkMode_PropertyID
+        {
+            get { return 0x29000114; }
+        }
+
+        public Byte NonLinearProcessing
+        {
+            get { return Get<Byte>("NonLinearProcessing"); }
+            set { Set("NonLinearProcessing", value); }
+        }
+
+        public static UInt32 NonLinearProcessing_PropertyID
+        {
+            get { return 0x2900010F; }
+        }
+
+        public Byte PoeSwitchPosition
+        {
+            get { return Get<Byte>("PoeSwitchPosition"); }
+            set { Set("PoeSwitchPosition", value); }
+        }
+
+        public static UInt32 PoeSwitchPosition_PropertyID
+        {
+            get { return 0x29000115; }
+        }
+
+        public Byte UnMuteBrightness
+        {
+            get { return Get<Byte>("UnMuteBrightness"); }
+            set { Set("UnMuteBrightness", value); }
+        }
+
+        public static UInt32 UnMuteBrightness_PropertyID
+        {
+            get { return 0x29000116; }
+        }
+
+        public Byte UnMuteLedBlinkMode
+        {
+            get { return Get<Byte>("UnMuteLedBlinkMode"); }
+            set { Set("UnMuteLedBlinkMode", value); }
+        }
+
+        public static UInt32 UnMuteLedBlinkMode_PropertyID
+        {
+            get { return 0x29000117; }
+        }
+
+        public Byte UnmuteColor
+        {
+            get { return Get<Byte>("UnmuteColor"); }
+            set { Set("UnmuteColor", value); }
+        }
+
+        public static UInt32 UnmuteColor_PropertyID
+        {
+            get { return 0x29000118; }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public CBFZone[] BFZone
+        {
+            get { return GetArray<CBFZone>("BFZone"); }
+            set { SetArray("BFZone", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
     }
 
     /// <summary>
@@ -791,6 +1312,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Child<CGate>("Gate");
+            Child<CNoiseCancellation>("NoiseCancellation");
+            ChildArray<CBFZone>("BFZone");
+            ChildArray<CFilter>("Filter");
         }
 
         public CCTDBeamFormingMicrophone(CCTDBeamFormingMicrophone other) : this()
@@ -823,6 +1348,29 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public CBFZone[] BFZone
+        {
+            get { return GetArray<CBFZone>("BFZone"); }
+            set { SetArray("BFZone", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
         }
     }
 
@@ -883,6 +1431,9 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("LocateTimeout", 0x29000110, 0);
+            Property<Byte>("PLinkOrder", 0x29000107, 0);
+            Property<String>("SerialNumber", 0x29000108, "");
         }
 
         public CCTHBeamForm2DeviceProps(CCTHBeamForm2DeviceProps other) : this()
@@ -916,6 +1467,38 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte LocateTimeout
+        {
+            get { return Get<Byte>("LocateTimeout"); }
+            set { Set("LocateTimeout", value); }
+        }
+
+        public static UInt32 LocateTimeout_PropertyID
+        {
+            get { return 0x29000110; }
+        }
+
+        public Byte PLinkOrder
+        {
+            get { return Get<Byte>("PLinkOrder"); }
+            set { Set("PLinkOrder", value); }
+        }
+
+        public static UInt32 PLinkOrder_PropertyID
+        {
+            get { return 0x29000107; }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+
+        public static UInt32 SerialNumber_PropertyID
+        {
+            get { return 0x29000108; }
+        }
     }
 
     /// <summary>
@@ -929,6 +1512,25 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("AutomaticLevelControlEnable", 0x29000109, 0);
+            Property<Byte>("CTBFMode", 0x29000111, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("HDEchoCancelEnable", 0x2900010B, 0);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("MuteBrightness", 0x29000112, 0);
+            Property<Byte>("MuteColor", 0x29000113, 0);
+            Property<Byte>("MuteLedBlinkMode", 0x29000114, 0);
+            Property<Byte>("NonLinearProcessing", 0x2900010F, 0);
+            Property<Byte>("PoeSwitchPosition", 0x29000115, 0);
+            Property<Byte>("UnMuteBrightness", 0x29000116, 0);
+            Property<Byte>("UnMuteLedBlinkMode", 0x29000117, 0);
+            Property<Byte>("UnmuteColor", 0x29000118, 0);
+            Child<CGate>("Gate");
+            Child<CNoiseCancellation>("NoiseCancellation");
+            ChildArray<CBFZone>("BFZone");
+            ChildArray<CFilter>("Filter");
         }
 
         public CCTHBeamFormingMicrophone(CCTHBeamFormingMicrophone other) : this()
@@ -962,6 +1564,194 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte AutomaticLevelControlEnable
+        {
+            get { return Get<Byte>("AutomaticLevelControlEnable"); }
+            set { Set("AutomaticLevelControlEnable", value); }
+        }
+
+        public static UInt32 AutomaticLevelControlEnable_PropertyID
+        {
+            get { return 0x29000109; }
+        }
+
+        public Byte CTBFMode
+        {
+            get { return Get<Byte>("CTBFMode"); }
+            set { Set("CTBFMode", value); }
+        }
+
+        public static UInt32 CTBFMode_PropertyID
+        {
+            get { return 0x29000111; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte HDEchoCancelEnable
+        {
+            get { return Get<Byte>("HDEchoCancelEnable"); }
+            set { Set("HDEchoCancelEnable", value); }
+        }
+
+        public static UInt32 HDEchoCancelEnable_PropertyID
+        {
+            get { return 0x2900010B; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte MuteBrightness
+        {
+            get { return Get<Byte>("MuteBrightness"); }
+            set { Set("MuteBrightness", value); }
+        }
+
+        public static UInt32 MuteBrightness_PropertyID
+        {
+            get { return 0x29000112; }
+        }
+
+        public Byte MuteColor
+        {
+            get { return Get<Byte>("MuteColor"); }
+            set { Set("MuteColor", value); }
+        }
+
+        public static UInt32 MuteColor_PropertyID
+        {
+            get { return 0x29000113; }
+        }
+
+        public Byte MuteLedBlinkMode
+        {
+            get { return Get<Byte>("MuteLedBlinkMode"); }
+            set { Set("MuteLedBlinkMode", value); }
+        }
+
+        public static UInt32 MuteLedBlinkMode_PropertyID
+        {
+            get { return 0x29000114; }
+        }
+
+        public Byte NonLinearProcessing
+        {
+            get { return Get<Byte>("NonLinearProcessing"); }
+            set { Set("NonLinearProcessing", value); }
+        }
+
+        public static UInt32 NonLinearProcessing_PropertyID
+        {
+            get { return 0x2900010F; }
+        }
+
+        public Byte PoeSwitchPosition
+        {
+            get { return Get<Byte>("PoeSwitchPosition"); }
+            set { Set("PoeSwitchPosition", value); }
+        }
+
+        public static UInt32 PoeSwitchPosition_PropertyID
+        {
+            get { return 0x29000115; }
+        }
+
+        public Byte UnMuteBrightness
+        {
+            get { return Get<Byte>("UnMuteBrightness"); }
+            set { Set("UnMuteBrightness", value); }
+        }
+
+        public static UInt32 UnMuteBrightness_PropertyID
+        {
+            get { return 0x29000116; }
+        }
+
+        public Byte UnMuteLedBlinkMode
+        {
+            get { return Get<Byte>("UnMuteLedBlinkMode"); }
+            set { Set("UnMuteLedBlinkMode", value); }
+        }
+
+        public static UInt32 UnMuteLedBlinkMode_PropertyID
+        {
+            get { return 0x29000117; }
+        }
+
+        public Byte UnmuteColor
+        {
+            get { return Get<Byte>("UnmuteColor"); }
+            set { Set("UnmuteColor", value); }
+        }
+
+        public static UInt32 UnmuteColor_PropertyID
+        {
+            get { return 0x29000118; }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public CBFZone[] BFZone
+        {
+            get { return GetArray<CBFZone>("BFZone"); }
+            set { SetArray("BFZone", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
     }
 
     /// <summary>
@@ -975,6 +1765,12 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("Polarity", 0x29000119, 0);
+            ChildArray<CFilter>("Filter");
         }
 
         public CCTHSpeakerOutput(CCTHSpeakerOutput other) : this()
@@ -1008,6 +1804,66 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+
+        public static UInt32 Polarity_PropertyID
+        {
+            get { return 0x29000119; }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
     }
 
     /// <summary>
@@ -1021,6 +1877,12 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("Polarity", 0x29000119, 0);
+            ChildArray<CFilter>("Filter");
         }
 
         public CCTSpeakerOutput(CCTSpeakerOutput other) : this()
@@ -1053,6 +1915,66 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+
+        public static UInt32 Polarity_PropertyID
+        {
+            get { return 0x29000119; }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
         }
     }
 
@@ -1159,6 +2081,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte[]>("CertificateData", 0x2900011A, new Byte[0]);
         }
 
         public CCertificate(CCertificate other) : this()
@@ -1191,6 +2114,16 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public Byte[] CertificateData
+        {
+            get { return Get<Byte[]>("CertificateData"); }
+            set { Set("CertificateData", value); }
+        }
+
+        public static UInt32 CertificateData_PropertyID
+        {
+            get { return 0x2900011A; }
         }
     }
 
@@ -1457,6 +2390,13 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("Hops", 0x2900011B, 0);
+            Property<UInt16>("MaxSeconds", 0x2900011C, 0);
+            Property<String>("NetworkAddress", 0x2900011D, "");
+            Property<UInt16>("NetworkPort", 0x2900011E, 0);
+            Property<Byte>("Pings", 0x2900011F, 0);
+            Property<UInt16>("Port", 0x29000120, 0);
+            Property<Byte>("Type", 0x29000121, 0);
         }
 
         public CCommunicationTestProps(CCommunicationTestProps other) : this()
@@ -1489,6 +2429,82 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public Byte Hops
+        {
+            get { return Get<Byte>("Hops"); }
+            set { Set("Hops", value); }
+        }
+
+        public static UInt32 Hops_PropertyID
+        {
+            get { return 0x2900011B; }
+        }
+
+        public UInt16 MaxSeconds
+        {
+            get { return Get<UInt16>("MaxSeconds"); }
+            set { Set("MaxSeconds", value); }
+        }
+
+        public static UInt32 MaxSeconds_PropertyID
+        {
+            get { return 0x2900011C; }
+        }
+
+        public String NetworkAddress
+        {
+            get { return Get<String>("NetworkAddress"); }
+            set { Set("NetworkAddress", value); }
+        }
+
+        public static UInt32 NetworkAddress_PropertyID
+        {
+            get { return 0x2900011D; }
+        }
+
+        public UInt16 NetworkPort
+        {
+            get { return Get<UInt16>("NetworkPort"); }
+            set { Set("NetworkPort", value); }
+        }
+
+        public static UInt32 NetworkPort_PropertyID
+        {
+            get { return 0x2900011E; }
+        }
+
+        public Byte Pings
+        {
+            get { return Get<Byte>("Pings"); }
+            set { Set("Pings", value); }
+        }
+
+        public static UInt32 Pings_PropertyID
+        {
+            get { return 0x2900011F; }
+        }
+
+        public UInt16 Port
+        {
+            get { return Get<UInt16>("Port"); }
+            set { Set("Port", value); }
+        }
+
+        public static UInt32 Port_PropertyID
+        {
+            get { return 0x29000120; }
+        }
+
+        public Byte Type
+        {
+            get { return Get<Byte>("Type"); }
+            set { Set("Type", value); }
+        }
+
+        public static UInt32 Type_PropertyID
+        {
+            get { return 0x29000121; }
         }
     }
 
@@ -1549,6 +2565,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<bool>("SuccessStatus", 0x29000123, false);
         }
 
         public CConnection(CConnection other) : this()
@@ -1581,6 +2598,17 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public bool SuccessStatus
+        {
+            get { return Get<bool>("SuccessStatus"); }
+            set { Set("SuccessStatus", value); }
+        }
+
+        public static UInt32 SuccessStatus_PropertyID
+        {
+            get { return 0x29000123; }
         }
     }
 
@@ -2040,6 +3068,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("DelayTiming", 0x290001DB, 0m);
+            Property<Byte>("Enable", 0x2900016F, 0);
         }
 
         public CDelay(CDelay other) : this()
@@ -2072,6 +3102,27 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal DelayTiming
+        {
+            get { return Get<decimal>("DelayTiming"); }
+            set { Set("DelayTiming", value); }
+        }
+
+        public static UInt32 DelayTiming_PropertyID
+        {
+            get { return 0x290001DB; }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x2900016F; }
         }
     }
 
@@ -2299,6 +3350,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("LocateTimeout", 0x29000110, 0);
         }
 
         public CDialog20DeviceProps(CDialog20DeviceProps other) : this()
@@ -2331,6 +3383,17 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public Byte LocateTimeout
+        {
+            get { return Get<Byte>("LocateTimeout"); }
+            set { Set("LocateTimeout", value); }
+        }
+
+        public static UInt32 LocateTimeout_PropertyID
+        {
+            get { return 0x29000110; }
         }
     }
 
@@ -2391,6 +3454,17 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("BodyPackTXControlsLock", 0x29000141, 0);
+            Property<Byte>("BoundaryButtonMode", 0x29000142, 0);
+            Property<Byte>("HandheldTXControlsLock", 0x29000143, 0);
+            Property<Byte>("LEDMode", 0x2900012D, 0);
+            Property<Byte>("LowCut", 0x29000144, 0);
+            Property<Byte>("MuteMode", 0x29000145, 0);
+            Property<Byte>("PodiumButtonMode", 0x29000146, 0);
+            Property<Byte>("PowerSwitchMode", 0x29000147, 0);
+            Property<Byte>("RFStandbyMode", 0x29000148, 0);
+            Property<Byte>("TransmitRFPower", 0x29000149, 0);
+            Property<Byte>("TransmitterType", 0x2900014A, 0);
         }
 
         public CDialog20Transmitter(CDialog20Transmitter other) : this()
@@ -2423,6 +3497,126 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public Byte BodyPackTXControlsLock
+        {
+            get { return Get<Byte>("BodyPackTXControlsLock"); }
+            set { Set("BodyPackTXControlsLock", value); }
+        }
+
+        public static UInt32 BodyPackTXControlsLock_PropertyID
+        {
+            get { return 0x29000141; }
+        }
+
+        public Byte BoundaryButtonMode
+        {
+            get { return Get<Byte>("BoundaryButtonMode"); }
+            set { Set("BoundaryButtonMode", value); }
+        }
+
+        public static UInt32 BoundaryButtonMode_PropertyID
+        {
+            get { return 0x29000142; }
+        }
+
+        public Byte HandheldTXControlsLock
+        {
+            get { return Get<Byte>("HandheldTXControlsLock"); }
+            set { Set("HandheldTXControlsLock", value); }
+        }
+
+        public static UInt32 HandheldTXControlsLock_PropertyID
+        {
+            get { return 0x29000143; }
+        }
+
+        public Byte LEDMode
+        {
+            get { return Get<Byte>("LEDMode"); }
+            set { Set("LEDMode", value); }
+        }
+
+        public static UInt32 LEDMode_PropertyID
+        {
+            get { return 0x2900012D; }
+        }
+
+        public Byte LowCut
+        {
+            get { return Get<Byte>("LowCut"); }
+            set { Set("LowCut", value); }
+        }
+
+        public static UInt32 LowCut_PropertyID
+        {
+            get { return 0x29000144; }
+        }
+
+        public Byte MuteMode
+        {
+            get { return Get<Byte>("MuteMode"); }
+            set { Set("MuteMode", value); }
+        }
+
+        public static UInt32 MuteMode_PropertyID
+        {
+            get { return 0x29000145; }
+        }
+
+        public Byte PodiumButtonMode
+        {
+            get { return Get<Byte>("PodiumButtonMode"); }
+            set { Set("PodiumButtonMode", value); }
+        }
+
+        public static UInt32 PodiumButtonMode_PropertyID
+        {
+            get { return 0x29000146; }
+        }
+
+        public Byte PowerSwitchMode
+        {
+            get { return Get<Byte>("PowerSwitchMode"); }
+            set { Set("PowerSwitchMode", value); }
+        }
+
+        public static UInt32 PowerSwitchMode_PropertyID
+        {
+            get { return 0x29000147; }
+        }
+
+        public Byte RFStandbyMode
+        {
+            get { return Get<Byte>("RFStandbyMode"); }
+            set { Set("RFStandbyMode", value); }
+        }
+
+        public static UInt32 RFStandbyMode_PropertyID
+        {
+            get { return 0x29000148; }
+        }
+
+        public Byte TransmitRFPower
+        {
+            get { return Get<Byte>("TransmitRFPower"); }
+            set { Set("TransmitRFPower", value); }
+        }
+
+        public static UInt32 TransmitRFPower_PropertyID
+        {
+            get { return 0x29000149; }
+        }
+
+        public Byte TransmitterType
+        {
+            get { return Get<Byte>("TransmitterType"); }
+            set { Set("TransmitterType", value); }
+        }
+
+        public static UInt32 TransmitterType_PropertyID
+        {
+            get { return 0x2900014A; }
         }
     }
 
@@ -2621,6 +3815,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CDialogMicrophone(CDialogMicrophone other) : this()
@@ -2653,6 +3849,27 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
         }
     }
 
@@ -2817,6 +4034,12 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<bool>("DefaultClosed", 0x2900014E, false);
+            Property<bool>("DividerOpenOnHigh", 0x2900014F, false);
+            Property<UInt32>("GPIOPinID", 0x29000150, 0);
+            Property<decimal>("Left", 0x29000151, 0m);
+            Property<UInt32[]>("SubroomsToLeft", 0x29000152, new UInt32[0]);
+            Property<UInt32[]>("SubroomsToRight", 0x29000153, new UInt32[0]);
         }
 
         public CDivider(CDivider other) : this()
@@ -2850,12 +4073,77 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public bool DefaultClosed
+        {
+            get { return Get<bool>("DefaultClosed"); }
+            set { Set("DefaultClosed", value); }
+        }
+
+        public static UInt32 DefaultClosed_PropertyID
+        {
+            get { return 0x2900014E; }
+        }
+
+        public bool DividerOpenOnHigh
+        {
+            get { return Get<bool>("DividerOpenOnHigh"); }
+            set { Set("DividerOpenOnHigh", value); }
+        }
+
+        public static UInt32 DividerOpenOnHigh_PropertyID
+        {
+            get { return 0x2900014F; }
+        }
+
+        public UInt32 GPIOPinID
+        {
+            get { return Get<UInt32>("GPIOPinID"); }
+            set { Set("GPIOPinID", value); }
+        }
+
+        public static UInt32 GPIOPinID_PropertyID
+        {
+            get { return 0x29000150; }
+        }
+
+        public decimal Left
+        {
+            get { return Get<decimal>("Left"); }
+            set { Set("Left", value); }
+        }
+
+        public static UInt32 Left_PropertyID
+        {
+            get { return 0x29000151; }
+        }
+
+        public UInt32[] SubroomsToLeft
+        {
+            get { return Get<UInt32[]>("SubroomsToLeft"); }
+            set { Set("SubroomsToLeft", value); }
+        }
+
+        public static UInt32 SubroomsToLeft_PropertyID
+        {
+            get { return 0x29000152; }
+        }
+
+        public UInt32[] SubroomsToRight
+        {
+            get { return Get<UInt32[]>("SubroomsToRight"); }
+            set { Set("SubroomsToRight", value); }
+        }
+
+        public static UInt32 SubroomsToRight_PropertyID
+        {
+            get { return 0x29000153; }
+        }
     }
 
     /// <summary>
     /// Command DividerStateChange of the protocol.
     /// </summary>
-    public class CDividerStateChange : CRoomRObj, IRCommand
+    public partial class CDividerStateChange : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.DividerStateChange; } }
 
@@ -2990,6 +4278,9 @@ namespace RmrProtocol_V10
             Property<String>("Gateway", 0x0001102C, "");
             Property<String>("DNSAddress1", 0x0001102D, "");
             Property<String>("DNSAddress2", 0x0001102E, "");
+            Property<String>("DomainName", 0x29000157, "");
+            Property<UInt16>("LinkStatus", 0x29000158, 0);
+            Property<String>("MacAddress", 0x29000159, "");
         }
 
         public CEthernetValues(CEthernetValues other) : this()
@@ -3089,12 +4380,44 @@ namespace RmrProtocol_V10
         {
             get { return 0x0001102E; }
         }
+        public String DomainName
+        {
+            get { return Get<String>("DomainName"); }
+            set { Set("DomainName", value); }
+        }
+
+        public static UInt32 DomainName_PropertyID
+        {
+            get { return 0x29000157; }
+        }
+
+        public UInt16 LinkStatus
+        {
+            get { return Get<UInt16>("LinkStatus"); }
+            set { Set("LinkStatus", value); }
+        }
+
+        public static UInt32 LinkStatus_PropertyID
+        {
+            get { return 0x29000158; }
+        }
+
+        public String MacAddress
+        {
+            get { return Get<String>("MacAddress"); }
+            set { Set("MacAddress", value); }
+        }
+
+        public static UInt32 MacAddress_PropertyID
+        {
+            get { return 0x29000159; }
+        }
     }
 
     /// <summary>
     /// RoomR object EventAction of the protocol library.
     /// </summary>
-    public class CEventAction : CRoomRObj
+    public partial class CEventAction : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1261; } }
 
@@ -3102,6 +4425,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<UInt32>("EventID", 0x2900015A, 0);
+            Child<CCommand>("EventCommand");
         }
 
         public CEventAction(CEventAction other) : this()
@@ -3134,6 +4459,22 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public UInt32 EventID
+        {
+            get { return Get<UInt32>("EventID"); }
+            set { Set("EventID", value); }
+        }
+
+        public static UInt32 EventID_PropertyID
+        {
+            get { return 0x2900015A; }
+        }
+
+        public CCommand EventCommand
+        {
+            get { return GetChild<CCommand>("EventCommand"); }
+            set { SetChild("EventCommand", value); }
         }
     }
 
@@ -3470,6 +4811,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CFader(CFader other) : this()
@@ -3502,6 +4847,49 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
         }
     }
 
@@ -3554,7 +4942,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object FeedbackNotch of the protocol library.
     /// </summary>
-    public class CFeedbackNotch : CRoomRObj
+    public partial class CFeedbackNotch : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1271; } }
 
@@ -3775,6 +5163,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<EGPIOPinTypes>("GPIOPinType", 0x2900015E, 0);
+            Property<UInt32>("IDofDevice", 0x2900015F, 0);
         }
 
         public CGPIOPin(CGPIOPin other) : this()
@@ -3807,6 +5197,35 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public EGPIOPinTypes GPIOPinType
+        {
+            get { return Get<EGPIOPinTypes>("GPIOPinType"); }
+            set { Set("GPIOPinType", value); }
+        }
+
+        /// <summary>
+        /// The pin's use, numbered as Common's EGPIOPinType.
+        /// </summary>
+        public enum EGPIOPinTypes : ushort
+        {
+            Input = 4,
+        }
+
+        public static UInt32 GPIOPinType_PropertyID
+        {
+            get { return 0x2900015E; }
+        }
+
+        public UInt32 IDofDevice
+        {
+            get { return Get<UInt32>("IDofDevice"); }
+            set { Set("IDofDevice", value); }
+        }
+
+        public static UInt32 IDofDevice_PropertyID
+        {
+            get { return 0x2900015F; }
         }
     }
 
@@ -4065,6 +5484,8 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            Property<bool>("AddToList", 0x29000168, false);
+            Property<UInt32>("GroupID", 0x29000169, 0);
         }
 
         public CGatingGroupMembership(CGatingGroupMembership other) : this()
@@ -4125,6 +5546,27 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.GatingGroupMembership; }
         }
+        public bool AddToList
+        {
+            get { return Get<bool>("AddToList"); }
+            set { Set("AddToList", value); }
+        }
+
+        public static UInt32 AddToList_PropertyID
+        {
+            get { return 0x29000168; }
+        }
+
+        public UInt32 GroupID
+        {
+            get { return Get<UInt32>("GroupID"); }
+            set { Set("GroupID", value); }
+        }
+
+        public static UInt32 GroupID_PropertyID
+        {
+            get { return 0x29000169; }
+        }
     }
 
     /// <summary>
@@ -4138,6 +5580,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<UInt32>("GatingGroupID", 0x2900016B, 0);
+            ChildArray<CIDList>("MicIDs");
         }
 
         public CGatingGroupProps(CGatingGroupProps other) : this()
@@ -4170,6 +5614,23 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public UInt32 GatingGroupID
+        {
+            get { return Get<UInt32>("GatingGroupID"); }
+            set { Set("GatingGroupID", value); }
+        }
+
+        public static UInt32 GatingGroupID_PropertyID
+        {
+            get { return 0x2900016B; }
+        }
+
+        public CIDList[] MicIDs
+        {
+            get { return GetArray<CIDList>("MicIDs"); }
+            set { SetArray("MicIDs", value); }
         }
     }
 
@@ -4501,6 +5962,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CHuddleAuxReceive(CHuddleAuxReceive other) : this()
@@ -4534,6 +5999,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
     }
 
     /// <summary>
@@ -4547,6 +6055,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CHuddleAuxTransmit(CHuddleAuxTransmit other) : this()
@@ -4579,6 +6091,49 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
         }
     }
 
@@ -4639,6 +6194,9 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<bool>("EnableFTP", 0x29000174, false);
+            Property<Byte>("LocateTimeout", 0x29000110, 0);
+            Property<String>("VirtualDID", 0x2900014D, "");
         }
 
         public CHuddleDeviceProps(CHuddleDeviceProps other) : this()
@@ -4672,6 +6230,39 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+
+        public bool EnableFTP
+        {
+            get { return Get<bool>("EnableFTP"); }
+            set { Set("EnableFTP", value); }
+        }
+
+        public static UInt32 EnableFTP_PropertyID
+        {
+            get { return 0x29000174; }
+        }
+
+        public Byte LocateTimeout
+        {
+            get { return Get<Byte>("LocateTimeout"); }
+            set { Set("LocateTimeout", value); }
+        }
+
+        public static UInt32 LocateTimeout_PropertyID
+        {
+            get { return 0x29000110; }
+        }
+
+        public String VirtualDID
+        {
+            get { return Get<String>("VirtualDID"); }
+            set { Set("VirtualDID", value); }
+        }
+
+        public static UInt32 VirtualDID_PropertyID
+        {
+            get { return 0x2900014D; }
+        }
     }
 
     /// <summary>
@@ -4685,6 +6276,11 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Child<CSignalGenerator>("SignalGenerator");
         }
 
         public CHuddleLineInput(CHuddleLineInput other) : this()
@@ -4718,6 +6314,55 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public CSignalGenerator SignalGenerator
+        {
+            get { return GetChild<CSignalGenerator>("SignalGenerator"); }
+            set { SetChild("SignalGenerator", value); }
+        }
     }
 
     /// <summary>
@@ -4731,6 +6376,23 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("AgcAlcMode", 0x29000175, 0);
+            Property<Byte>("CoarseGain", 0x29000101, 0);
+            Property<Byte>("EchoCancelEnable", 0x29000176, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("NonLinearProcessing", 0x2900010F, 0);
+            Property<Byte>("PhantomPowerEnable", 0x29000106, 0);
+            Property<Byte>("PowerAmpAdaptiveModeEnable", 0x29000177, 0);
+            Property<Byte>("PushToTalkEnable", 0x29000178, 0);
+            Property<decimal>("PushToTalkThreshold", 0x29000179, 0m);
+            Child<CAutomaticGainControl>("AGC");
+            Child<CGate>("Gate");
+            Child<CNoiseCancellation>("NoiseCancellation");
+            Child<CSignalGenerator>("SignalGenerator");
+            ChildArray<CFilter>("Filter");
         }
 
         public CHuddleMicrophone(CHuddleMicrophone other) : this()
@@ -4764,6 +6426,167 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte AgcAlcMode
+        {
+            get { return Get<Byte>("AgcAlcMode"); }
+            set { Set("AgcAlcMode", value); }
+        }
+
+        public static UInt32 AgcAlcMode_PropertyID
+        {
+            get { return 0x29000175; }
+        }
+
+        public Byte CoarseGain
+        {
+            get { return Get<Byte>("CoarseGain"); }
+            set { Set("CoarseGain", value); }
+        }
+
+        public static UInt32 CoarseGain_PropertyID
+        {
+            get { return 0x29000101; }
+        }
+
+        public Byte EchoCancelEnable
+        {
+            get { return Get<Byte>("EchoCancelEnable"); }
+            set { Set("EchoCancelEnable", value); }
+        }
+
+        public static UInt32 EchoCancelEnable_PropertyID
+        {
+            get { return 0x29000176; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte NonLinearProcessing
+        {
+            get { return Get<Byte>("NonLinearProcessing"); }
+            set { Set("NonLinearProcessing", value); }
+        }
+
+        public static UInt32 NonLinearProcessing_PropertyID
+        {
+            get { return 0x2900010F; }
+        }
+
+        public Byte PhantomPowerEnable
+        {
+            get { return Get<Byte>("PhantomPowerEnable"); }
+            set { Set("PhantomPowerEnable", value); }
+        }
+
+        public static UInt32 PhantomPowerEnable_PropertyID
+        {
+            get { return 0x29000106; }
+        }
+
+        public Byte PowerAmpAdaptiveModeEnable
+        {
+            get { return Get<Byte>("PowerAmpAdaptiveModeEnable"); }
+            set { Set("PowerAmpAdaptiveModeEnable", value); }
+        }
+
+        public static UInt32 PowerAmpAdaptiveModeEnable_PropertyID
+        {
+            get { return 0x29000177; }
+        }
+
+        public Byte PushToTalkEnable
+        {
+            get { return Get<Byte>("PushToTalkEnable"); }
+            set { Set("PushToTalkEnable", value); }
+        }
+
+        public static UInt32 PushToTalkEnable_PropertyID
+        {
+            get { return 0x29000178; }
+        }
+
+        public decimal PushToTalkThreshold
+        {
+            get { return Get<decimal>("PushToTalkThreshold"); }
+            set { Set("PushToTalkThreshold", value); }
+        }
+
+        public static UInt32 PushToTalkThreshold_PropertyID
+        {
+            get { return 0x29000179; }
+        }
+
+        public CAutomaticGainControl AGC
+        {
+            get { return GetChild<CAutomaticGainControl>("AGC"); }
+            set { SetChild("AGC", value); }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public CSignalGenerator SignalGenerator
+        {
+            get { return GetChild<CSignalGenerator>("SignalGenerator"); }
+            set { SetChild("SignalGenerator", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
     }
 
     /// <summary>
@@ -4777,6 +6600,13 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("Polarity", 0x29000119, 0);
+            Child<CGraphicEqualizer>("GraphicEqualizer");
+            Child<CLimiter>("Limiter");
         }
 
         public CHuddleOutput(CHuddleOutput other) : this()
@@ -4810,6 +6640,72 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+
+        public static UInt32 Polarity_PropertyID
+        {
+            get { return 0x29000119; }
+        }
+
+        public CGraphicEqualizer GraphicEqualizer
+        {
+            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
+            set { SetChild("GraphicEqualizer", value); }
+        }
+
+        public CLimiter Limiter
+        {
+            get { return GetChild<CLimiter>("Limiter"); }
+            set { SetChild("Limiter", value); }
+        }
     }
 
     /// <summary>
@@ -4823,6 +6719,13 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Child<CDelay>("DelayObject");
+            Child<CHuddleCompressor>("HuddleCompressor");
+            ChildArray<CFilter>("Filter");
         }
 
         public CHuddleProcBlock(CHuddleProcBlock other) : this()
@@ -4856,6 +6759,67 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public CDelay DelayObject
+        {
+            get { return GetChild<CDelay>("DelayObject"); }
+            set { SetChild("DelayObject", value); }
+        }
+
+        public CHuddleCompressor HuddleCompressor
+        {
+            get { return GetChild<CHuddleCompressor>("HuddleCompressor"); }
+            set { SetChild("HuddleCompressor", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
     }
 
     /// <summary>
@@ -4869,6 +6833,13 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("Polarity", 0x29000119, 0);
+            Child<CGraphicEqualizer>("GraphicEqualizer");
+            Child<CLimiter>("Limiter");
         }
 
         public CHuddleSpeakerOutput(CHuddleSpeakerOutput other) : this()
@@ -4901,6 +6872,72 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+
+        public static UInt32 Polarity_PropertyID
+        {
+            get { return 0x29000119; }
+        }
+
+        public CGraphicEqualizer GraphicEqualizer
+        {
+            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
+            set { SetChild("GraphicEqualizer", value); }
+        }
+
+        public CLimiter Limiter
+        {
+            get { return GetChild<CLimiter>("Limiter"); }
+            set { SetChild("Limiter", value); }
         }
     }
 
@@ -4999,7 +7036,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command Identify of the protocol.
     /// </summary>
-    public class CIdentify : CRoomRObj, IRCommand
+    public partial class CIdentify : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.Identify; } }
 
@@ -5009,6 +7046,8 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            Property<bool>("Query", 0x2900017B, false);
+            Property<String>("SerialNumber", 0x29000108, "");
         }
 
         public CIdentify(CIdentify other) : this()
@@ -5068,6 +7107,28 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.Identify; }
+        }
+
+        public bool Query
+        {
+            get { return Get<bool>("Query"); }
+            set { Set("Query", value); }
+        }
+
+        public static UInt32 Query_PropertyID
+        {
+            get { return 0x2900017B; }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+
+        public static UInt32 SerialNumber_PropertyID
+        {
+            get { return 0x29000108; }
         }
     }
 
@@ -5343,6 +7404,7 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            Property<UInt16>("Delay", 0x2900017D, 0);
         }
 
         public CMacroDelaySec(CMacroDelaySec other) : this()
@@ -5403,6 +7465,16 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.MacroDelaySec; }
         }
+        public UInt16 Delay
+        {
+            get { return Get<UInt16>("Delay"); }
+            set { Set("Delay", value); }
+        }
+
+        public static UInt32 Delay_PropertyID
+        {
+            get { return 0x2900017D; }
+        }
     }
 
     /// <summary>
@@ -5421,6 +7493,7 @@ namespace RmrProtocol_V10
             Property<String>("InputGroupName", 0x00000004, "");
             Property<String>("OutputGroupName", 0x00000005, "");
             Child<CCrosspoint>("Crosspoint");
+            Property<bool>("Query", 0x2900017B, false);
         }
 
         public CMatrixCmd(CMatrixCmd other) : this()
@@ -5508,6 +7581,25 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.MatrixCmd; }
+        }
+        /// <summary>
+        /// What a matrix command sets; the converters name the reference crosspoint kind.
+        /// </summary>
+        public enum CommandTypeEnum : byte
+        {
+            SetCrosspoint = 0,
+            SetCrosspointRef = 1,
+        }
+
+        public bool Query
+        {
+            get { return Get<bool>("Query"); }
+            set { Set("Query", value); }
+        }
+
+        public static UInt32 Query_PropertyID
+        {
+            get { return 0x2900017B; }
         }
     }
 
@@ -5614,6 +7706,18 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("AgcAlcMode", 0x29000175, 0);
+            Property<UInt32>("ChannelSourceID", 0x29000184, 0);
+            Property<Byte>("CoarseGain", 0x29000101, 0);
+            Property<Byte>("EchoCancelEnable", 0x29000176, 0);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("NonLinearProcessing", 0x2900010F, 0);
+            Property<Byte>("PhantomPowerEnable", 0x29000106, 0);
+            Property<Byte>("PowerAmpAdaptiveModeEnable", 0x29000177, 0);
+            Property<Byte>("PushToTalkEnable", 0x29000178, 0);
+            Property<decimal>("PushToTalkThreshold", 0x29000179, 0m);
+            Child<CMicDelay>("MicDelay");
         }
 
         public CMicrophone(CMicrophone other) : this()
@@ -5646,6 +7750,132 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public Byte AgcAlcMode
+        {
+            get { return Get<Byte>("AgcAlcMode"); }
+            set { Set("AgcAlcMode", value); }
+        }
+
+        public static UInt32 AgcAlcMode_PropertyID
+        {
+            get { return 0x29000175; }
+        }
+
+        public UInt32 ChannelSourceID
+        {
+            get { return Get<UInt32>("ChannelSourceID"); }
+            set { Set("ChannelSourceID", value); }
+        }
+
+        public static UInt32 ChannelSourceID_PropertyID
+        {
+            get { return 0x29000184; }
+        }
+
+        public Byte CoarseGain
+        {
+            get { return Get<Byte>("CoarseGain"); }
+            set { Set("CoarseGain", value); }
+        }
+
+        public static UInt32 CoarseGain_PropertyID
+        {
+            get { return 0x29000101; }
+        }
+
+        public Byte EchoCancelEnable
+        {
+            get { return Get<Byte>("EchoCancelEnable"); }
+            set { Set("EchoCancelEnable", value); }
+        }
+
+        public static UInt32 EchoCancelEnable_PropertyID
+        {
+            get { return 0x29000176; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte NonLinearProcessing
+        {
+            get { return Get<Byte>("NonLinearProcessing"); }
+            set { Set("NonLinearProcessing", value); }
+        }
+
+        public static UInt32 NonLinearProcessing_PropertyID
+        {
+            get { return 0x2900010F; }
+        }
+
+        public Byte PhantomPowerEnable
+        {
+            get { return Get<Byte>("PhantomPowerEnable"); }
+            set { Set("PhantomPowerEnable", value); }
+        }
+
+        public static UInt32 PhantomPowerEnable_PropertyID
+        {
+            get { return 0x29000106; }
+        }
+
+        public Byte PowerAmpAdaptiveModeEnable
+        {
+            get { return Get<Byte>("PowerAmpAdaptiveModeEnable"); }
+            set { Set("PowerAmpAdaptiveModeEnable", value); }
+        }
+
+        public static UInt32 PowerAmpAdaptiveModeEnable_PropertyID
+        {
+            get { return 0x29000177; }
+        }
+
+        public Byte PushToTalkEnable
+        {
+            get { return Get<Byte>("PushToTalkEnable"); }
+            set { Set("PushToTalkEnable", value); }
+        }
+
+        public static UInt32 PushToTalkEnable_PropertyID
+        {
+            get { return 0x29000178; }
+        }
+
+        public decimal PushToTalkThreshold
+        {
+            get { return Get<decimal>("PushToTalkThreshold"); }
+            set { Set("PushToTalkThreshold", value); }
+        }
+
+        public static UInt32 PushToTalkThreshold_PropertyID
+        {
+            get { return 0x29000179; }
+        }
+
+        public CMicDelay MicDelay
+        {
+            get { return GetChild<CMicDelay>("MicDelay"); }
+            set { SetChild("MicDelay", value); }
         }
     }
 
@@ -5844,6 +8074,13 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<UInt32>("ChannelDeliveryID", 0x29000186, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("MicLineSwitch", 0x29000187, 0);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("Polarity", 0x29000119, 0);
         }
 
         public COutput(COutput other) : this()
@@ -5877,6 +8114,82 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public UInt32 ChannelDeliveryID
+        {
+            get { return Get<UInt32>("ChannelDeliveryID"); }
+            set { Set("ChannelDeliveryID", value); }
+        }
+
+        public static UInt32 ChannelDeliveryID_PropertyID
+        {
+            get { return 0x29000186; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte MicLineSwitch
+        {
+            get { return Get<Byte>("MicLineSwitch"); }
+            set { Set("MicLineSwitch", value); }
+        }
+
+        public static UInt32 MicLineSwitch_PropertyID
+        {
+            get { return 0x29000187; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+
+        public static UInt32 Polarity_PropertyID
+        {
+            get { return 0x29000119; }
+        }
     }
 
     /// <summary>
@@ -5890,6 +8203,12 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("MicLineSwitch", 0x29000187, 0);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("Polarity", 0x29000119, 0);
         }
 
         public COutputGR(COutputGR other) : this()
@@ -5922,6 +8241,71 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte MicLineSwitch
+        {
+            get { return Get<Byte>("MicLineSwitch"); }
+            set { Set("MicLineSwitch", value); }
+        }
+
+        public static UInt32 MicLineSwitch_PropertyID
+        {
+            get { return 0x29000187; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+
+        public static UInt32 Polarity_PropertyID
+        {
+            get { return 0x29000119; }
         }
     }
 
@@ -6170,6 +8554,9 @@ namespace RmrProtocol_V10
             Property<bool>("SuccessStatus", 0x00000002, true);
             Property<UInt32>("PresetID", 0x00000003, 0);
             Property<String>("PresetName", 0x00000004, "");
+            Property<Byte>("PartitionActive", 0x2900018C, 0);
+            Property<String>("PartitionName", 0x2900018D, "");
+            Property<UInt16>("RoomID", 0x29000156, 0);
         }
 
         public CPartitionPresetChange(CPartitionPresetChange other) : this()
@@ -6252,6 +8639,38 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.PartitionPresetChange; }
         }
+        public Byte PartitionActive
+        {
+            get { return Get<Byte>("PartitionActive"); }
+            set { Set("PartitionActive", value); }
+        }
+
+        public static UInt32 PartitionActive_PropertyID
+        {
+            get { return 0x2900018C; }
+        }
+
+        public String PartitionName
+        {
+            get { return Get<String>("PartitionName"); }
+            set { Set("PartitionName", value); }
+        }
+
+        public static UInt32 PartitionName_PropertyID
+        {
+            get { return 0x2900018D; }
+        }
+
+        public UInt16 RoomID
+        {
+            get { return Get<UInt16>("RoomID"); }
+            set { Set("RoomID", value); }
+        }
+
+        public static UInt32 RoomID_PropertyID
+        {
+            get { return 0x29000156; }
+        }
     }
 
     /// <summary>
@@ -6311,6 +8730,9 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<UInt16>("DeviceType", 0x29000173, 0);
+            Property<UInt32>("IDofDevice", 0x2900015F, 0);
+            Property<String>("SecondaryName", 0x29000191, "");
         }
 
         public CPhysicalComponent(CPhysicalComponent other) : this()
@@ -6344,6 +8766,39 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+
+        public UInt16 DeviceType
+        {
+            get { return Get<UInt16>("DeviceType"); }
+            set { Set("DeviceType", value); }
+        }
+
+        public static UInt32 DeviceType_PropertyID
+        {
+            get { return 0x29000173; }
+        }
+
+        public UInt32 IDofDevice
+        {
+            get { return Get<UInt32>("IDofDevice"); }
+            set { Set("IDofDevice", value); }
+        }
+
+        public static UInt32 IDofDevice_PropertyID
+        {
+            get { return 0x2900015F; }
+        }
+
+        public String SecondaryName
+        {
+            get { return Get<String>("SecondaryName"); }
+            set { Set("SecondaryName", value); }
+        }
+
+        public static UInt32 SecondaryName_PropertyID
+        {
+            get { return 0x29000191; }
+        }
     }
 
     /// <summary>
@@ -6357,6 +8812,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CProcBlock(CProcBlock other) : this()
@@ -6390,6 +8849,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
     }
 
     /// <summary>
@@ -6405,6 +8907,8 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            Property<Byte>("Enable", 0x2900016F, 0);
+            Property<Byte[]>("SignalStrength", 0x29000192, new Byte[0]);
         }
 
         public CRFScanCmd(CRFScanCmd other) : this()
@@ -6465,6 +8969,27 @@ namespace RmrProtocol_V10
         {
             get { return Constants.EPayloadType.RFScanCmd; }
         }
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x2900016F; }
+        }
+
+        public Byte[] SignalStrength
+        {
+            get { return Get<Byte[]>("SignalStrength"); }
+            set { Set("SignalStrength", value); }
+        }
+
+        public static UInt32 SignalStrength_PropertyID
+        {
+            get { return 0x29000192; }
+        }
     }
 
     /// <summary>
@@ -6524,6 +9049,9 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<String>("EmailGroup", 0x290001E9, "");
+            Property<String>("EmailRoute", 0x290001EA, "");
+            Property<bool>("UseSMTP", 0x290001EB, false);
         }
 
         public CSMTP(CSMTP other) : this()
@@ -6557,6 +9085,38 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public String EmailGroup
+        {
+            get { return Get<String>("EmailGroup"); }
+            set { Set("EmailGroup", value); }
+        }
+
+        public static UInt32 EmailGroup_PropertyID
+        {
+            get { return 0x290001E9; }
+        }
+
+        public String EmailRoute
+        {
+            get { return Get<String>("EmailRoute"); }
+            set { Set("EmailRoute", value); }
+        }
+
+        public static UInt32 EmailRoute_PropertyID
+        {
+            get { return 0x290001EA; }
+        }
+
+        public bool UseSMTP
+        {
+            get { return Get<bool>("UseSMTP"); }
+            set { Set("UseSMTP", value); }
+        }
+
+        public static UInt32 UseSMTP_PropertyID
+        {
+            get { return 0x290001EB; }
+        }
     }
 
     /// <summary>
@@ -6570,6 +9130,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<String>("ManagerIP", 0x290001EC, "");
+            Property<Int32>("ManagerPort", 0x290001ED, 0);
+            Property<String>("PrivateCommunity", 0x290001EE, "");
+            Property<String>("PublicCommunity", 0x290001EF, "");
         }
 
         public CSNMPSettings(CSNMPSettings other) : this()
@@ -6603,6 +9167,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public String ManagerIP
+        {
+            get { return Get<String>("ManagerIP"); }
+            set { Set("ManagerIP", value); }
+        }
+
+        public static UInt32 ManagerIP_PropertyID
+        {
+            get { return 0x290001EC; }
+        }
+
+        public Int32 ManagerPort
+        {
+            get { return Get<Int32>("ManagerPort"); }
+            set { Set("ManagerPort", value); }
+        }
+
+        public static UInt32 ManagerPort_PropertyID
+        {
+            get { return 0x290001ED; }
+        }
+
+        public String PrivateCommunity
+        {
+            get { return Get<String>("PrivateCommunity"); }
+            set { Set("PrivateCommunity", value); }
+        }
+
+        public static UInt32 PrivateCommunity_PropertyID
+        {
+            get { return 0x290001EE; }
+        }
+
+        public String PublicCommunity
+        {
+            get { return Get<String>("PublicCommunity"); }
+            set { Set("PublicCommunity", value); }
+        }
+
+        public static UInt32 PublicCommunity_PropertyID
+        {
+            get { return 0x290001EF; }
+        }
     }
 
     /// <summary>
@@ -6619,6 +9226,9 @@ namespace RmrProtocol_V10
             Property<byte>("BaudRate", 0x0001102F, 0);
             Property<byte>("Echo", 0x00011030, 0);
             Property<byte>("FlowControl", 0x00011031, 0);
+            Property<Byte>("DataBits", 0x29000193, 0);
+            Property<Byte>("Parity", 0x29000194, 0);
+            Property<Byte>("StopBits", 0x29000195, 0);
         }
 
         public CSerialPort(CSerialPort other) : this()
@@ -6685,12 +9295,44 @@ namespace RmrProtocol_V10
         {
             get { return 0x00011031; }
         }
+        public Byte DataBits
+        {
+            get { return Get<Byte>("DataBits"); }
+            set { Set("DataBits", value); }
+        }
+
+        public static UInt32 DataBits_PropertyID
+        {
+            get { return 0x29000193; }
+        }
+
+        public Byte Parity
+        {
+            get { return Get<Byte>("Parity"); }
+            set { Set("Parity", value); }
+        }
+
+        public static UInt32 Parity_PropertyID
+        {
+            get { return 0x29000194; }
+        }
+
+        public Byte StopBits
+        {
+            get { return Get<Byte>("StopBits"); }
+            set { Set("StopBits", value); }
+        }
+
+        public static UInt32 StopBits_PropertyID
+        {
+            get { return 0x29000195; }
+        }
     }
 
     /// <summary>
     /// Command SetRelativeValue of the protocol.
     /// </summary>
-    public class CSetRelativeValue : CRoomRObj, IRCommand
+    public partial class CSetRelativeValue : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.SetRelativeValue; } }
 
@@ -6785,6 +9427,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Amplitude", 0x290001F0, 0m);
+            Property<Byte>("Enable", 0x2900016F, 0);
+            Property<decimal>("Frequency", 0x29000170, 0m);
+            Property<Byte>("SignalGeneratorType", 0x290001F1, 0);
         }
 
         public CSignalGenerator(CSignalGenerator other) : this()
@@ -6817,6 +9463,49 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal Amplitude
+        {
+            get { return Get<decimal>("Amplitude"); }
+            set { Set("Amplitude", value); }
+        }
+
+        public static UInt32 Amplitude_PropertyID
+        {
+            get { return 0x290001F0; }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x2900016F; }
+        }
+
+        public decimal Frequency
+        {
+            get { return Get<decimal>("Frequency"); }
+            set { Set("Frequency", value); }
+        }
+
+        public static UInt32 Frequency_PropertyID
+        {
+            get { return 0x29000170; }
+        }
+
+        public Byte SignalGeneratorType
+        {
+            get { return Get<Byte>("SignalGeneratorType"); }
+            set { Set("SignalGeneratorType", value); }
+        }
+
+        public static UInt32 SignalGeneratorType_PropertyID
+        {
+            get { return 0x290001F1; }
         }
     }
 
@@ -6952,6 +9641,11 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("Polarity", 0x29000119, 0);
         }
 
         public CSpeakerOutput(CSpeakerOutput other) : this()
@@ -6985,6 +9679,60 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+
+        public static UInt32 Polarity_PropertyID
+        {
+            get { return 0x29000119; }
+        }
     }
 
     /// <summary>
@@ -7000,6 +9748,8 @@ namespace RmrProtocol_V10
             Property<String>("Name", 0x00000000, "");
             Property<String>("Message", 0x00000001, "");
             Property<bool>("SuccessStatus", 0x00000002, true);
+            Property<UInt16>("DeviceType", 0x29000173, 0);
+            Property<Byte>("StackChangedEvent", 0x29000198, 0);
         }
 
         public CStackChanged(CStackChanged other) : this()
@@ -7059,6 +9809,27 @@ namespace RmrProtocol_V10
         public Constants.EPayloadType PayloadType
         {
             get { return Constants.EPayloadType.StackChanged; }
+        }
+        public UInt16 DeviceType
+        {
+            get { return Get<UInt16>("DeviceType"); }
+            set { Set("DeviceType", value); }
+        }
+
+        public static UInt32 DeviceType_PropertyID
+        {
+            get { return 0x29000173; }
+        }
+
+        public Byte StackChangedEvent
+        {
+            get { return Get<Byte>("StackChangedEvent"); }
+            set { Set("StackChangedEvent", value); }
+        }
+
+        public static UInt32 StackChangedEvent_PropertyID
+        {
+            get { return 0x29000198; }
         }
     }
 
@@ -7148,6 +9919,17 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("HighChannelCLinkCount", 0x2900019B, 0);
+            Property<String>("NTP_Server1", 0x2900019C, "");
+            Property<String>("NTP_Server2", 0x2900019D, "");
+            Property<String>("NtpClockMaster", 0x2900019E, "");
+            Property<String>("Password", 0x29000122, "");
+            Property<String>("StackName", 0x2900019F, "");
+            Property<String>("TimeZone", 0x290001A0, "");
+            Property<bool>("UseDaylightSavings", 0x290001A1, false);
+            Property<String>("UserName", 0x290001A2, "");
+            Child<CSMTP>("SMTP");
+            Child<CSNMPSettings>("SNMPSettings");
         }
 
         public CStackSettings(CStackSettings other) : this()
@@ -7181,6 +9963,116 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte HighChannelCLinkCount
+        {
+            get { return Get<Byte>("HighChannelCLinkCount"); }
+            set { Set("HighChannelCLinkCount", value); }
+        }
+
+        public static UInt32 HighChannelCLinkCount_PropertyID
+        {
+            get { return 0x2900019B; }
+        }
+
+        public String NTP_Server1
+        {
+            get { return Get<String>("NTP_Server1"); }
+            set { Set("NTP_Server1", value); }
+        }
+
+        public static UInt32 NTP_Server1_PropertyID
+        {
+            get { return 0x2900019C; }
+        }
+
+        public String NTP_Server2
+        {
+            get { return Get<String>("NTP_Server2"); }
+            set { Set("NTP_Server2", value); }
+        }
+
+        public static UInt32 NTP_Server2_PropertyID
+        {
+            get { return 0x2900019D; }
+        }
+
+        public String NtpClockMaster
+        {
+            get { return Get<String>("NtpClockMaster"); }
+            set { Set("NtpClockMaster", value); }
+        }
+
+        public static UInt32 NtpClockMaster_PropertyID
+        {
+            get { return 0x2900019E; }
+        }
+
+        public String Password
+        {
+            get { return Get<String>("Password"); }
+            set { Set("Password", value); }
+        }
+
+        public static UInt32 Password_PropertyID
+        {
+            get { return 0x29000122; }
+        }
+
+        public String StackName
+        {
+            get { return Get<String>("StackName"); }
+            set { Set("StackName", value); }
+        }
+
+        public static UInt32 StackName_PropertyID
+        {
+            get { return 0x2900019F; }
+        }
+
+        public String TimeZone
+        {
+            get { return Get<String>("TimeZone"); }
+            set { Set("TimeZone", value); }
+        }
+
+        public static UInt32 TimeZone_PropertyID
+        {
+            get { return 0x290001A0; }
+        }
+
+        public bool UseDaylightSavings
+        {
+            get { return Get<bool>("UseDaylightSavings"); }
+            set { Set("UseDaylightSavings", value); }
+        }
+
+        public static UInt32 UseDaylightSavings_PropertyID
+        {
+            get { return 0x290001A1; }
+        }
+
+        public String UserName
+        {
+            get { return Get<String>("UserName"); }
+            set { Set("UserName", value); }
+        }
+
+        public static UInt32 UserName_PropertyID
+        {
+            get { return 0x290001A2; }
+        }
+
+        public CSMTP SMTP
+        {
+            get { return GetChild<CSMTP>("SMTP"); }
+            set { SetChild("SMTP", value); }
+        }
+
+        public CSNMPSettings SNMPSettings
+        {
+            get { return GetChild<CSNMPSettings>("SNMPSettings"); }
+            set { SetChild("SNMPSettings", value); }
+        }
     }
 
     /// <summary>
@@ -7194,6 +10086,16 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("AgcAlcMode", 0x29000175, 0);
+            Property<UInt32>("ChannelSourceID", 0x29000184, 0);
+            Property<Byte>("CoarseGain", 0x29000101, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("PhantomPowerEnable", 0x29000106, 0);
+            Property<Byte>("PowerAmpAdaptiveModeEnable", 0x29000177, 0);
+            Child<CMicDelay>("MicDelay");
         }
 
         public CStandardMicrophone(CStandardMicrophone other) : this()
@@ -7227,6 +10129,110 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte AgcAlcMode
+        {
+            get { return Get<Byte>("AgcAlcMode"); }
+            set { Set("AgcAlcMode", value); }
+        }
+
+        public static UInt32 AgcAlcMode_PropertyID
+        {
+            get { return 0x29000175; }
+        }
+
+        public UInt32 ChannelSourceID
+        {
+            get { return Get<UInt32>("ChannelSourceID"); }
+            set { Set("ChannelSourceID", value); }
+        }
+
+        public static UInt32 ChannelSourceID_PropertyID
+        {
+            get { return 0x29000184; }
+        }
+
+        public Byte CoarseGain
+        {
+            get { return Get<Byte>("CoarseGain"); }
+            set { Set("CoarseGain", value); }
+        }
+
+        public static UInt32 CoarseGain_PropertyID
+        {
+            get { return 0x29000101; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public Byte PhantomPowerEnable
+        {
+            get { return Get<Byte>("PhantomPowerEnable"); }
+            set { Set("PhantomPowerEnable", value); }
+        }
+
+        public static UInt32 PhantomPowerEnable_PropertyID
+        {
+            get { return 0x29000106; }
+        }
+
+        public Byte PowerAmpAdaptiveModeEnable
+        {
+            get { return Get<Byte>("PowerAmpAdaptiveModeEnable"); }
+            set { Set("PowerAmpAdaptiveModeEnable", value); }
+        }
+
+        public static UInt32 PowerAmpAdaptiveModeEnable_PropertyID
+        {
+            get { return 0x29000177; }
+        }
+
+        public CMicDelay MicDelay
+        {
+            get { return GetChild<CMicDelay>("MicDelay"); }
+            set { SetChild("MicDelay", value); }
+        }
     }
 
     /// <summary>
@@ -7253,6 +10259,7 @@ namespace RmrProtocol_V10
             ChildArray<CAudioConfiguration>("AudioConfigurations");
             ChildArray<CPreset>("Presets");
             ChildArray<CFVData>("FlowViewDataObjs");
+            Property<bool>("IsAtomicSubroom", 0x290001A3, false);
         }
 
         public CSubroom(CSubroom other) : this()
@@ -7413,6 +10420,16 @@ namespace RmrProtocol_V10
         {
             get { return GetArray<CFVData>("FlowViewDataObjs"); }
             set { SetArray("FlowViewDataObjs", value); }
+        }
+        public bool IsAtomicSubroom
+        {
+            get { return Get<bool>("IsAtomicSubroom"); }
+            set { Set("IsAtomicSubroom", value); }
+        }
+
+        public static UInt32 IsAtomicSubroom_PropertyID
+        {
+            get { return 0x290001A3; }
         }
     }
 
@@ -7698,6 +10715,22 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("AudibleHookIndicationEnable", 0x290001A4, 0);
+            Property<decimal>("AudibleHookIndicationLevel", 0x290001A5, 0m);
+            Property<Byte>("AutoAnswerRings", 0x290001A6, 0);
+            Property<Byte>("AutoDisconnect", 0x290001A7, 0);
+            Property<Byte>("CountryCode", 0x290001A8, 0);
+            Property<decimal>("DTMFLevel", 0x290001A9, 0m);
+            Property<decimal>("DialToneLevel", 0x290001AA, 0m);
+            Property<UInt16>("HookFlashDuration", 0x290001AB, 0);
+            Property<String>("LocalNumber", 0x290001AC, "");
+            Property<Byte>("RingCadence", 0x290001AD, 0);
+            Property<Byte>("RingOffTime", 0x290001AE, 0);
+            Property<Byte>("RingOnTime", 0x290001AF, 0);
+            Property<Byte>("RingerEnable", 0x290001B0, 0);
+            Property<decimal>("RingerLevel", 0x290001B1, 0m);
+            Property<Byte>("RingerSelection", 0x290001B2, 0);
+            Property<Byte>("TelcoAdaptMode", 0x290001B3, 0);
         }
 
         public CTelcoConfig(CTelcoConfig other) : this()
@@ -7731,6 +10764,181 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte AudibleHookIndicationEnable
+        {
+            get { return Get<Byte>("AudibleHookIndicationEnable"); }
+            set { Set("AudibleHookIndicationEnable", value); }
+        }
+
+        public static UInt32 AudibleHookIndicationEnable_PropertyID
+        {
+            get { return 0x290001A4; }
+        }
+
+        public decimal AudibleHookIndicationLevel
+        {
+            get { return Get<decimal>("AudibleHookIndicationLevel"); }
+            set { Set("AudibleHookIndicationLevel", value); }
+        }
+
+        public static UInt32 AudibleHookIndicationLevel_PropertyID
+        {
+            get { return 0x290001A5; }
+        }
+
+        public Byte AutoAnswerRings
+        {
+            get { return Get<Byte>("AutoAnswerRings"); }
+            set { Set("AutoAnswerRings", value); }
+        }
+
+        public static UInt32 AutoAnswerRings_PropertyID
+        {
+            get { return 0x290001A6; }
+        }
+
+        public Byte AutoDisconnect
+        {
+            get { return Get<Byte>("AutoDisconnect"); }
+            set { Set("AutoDisconnect", value); }
+        }
+
+        public static UInt32 AutoDisconnect_PropertyID
+        {
+            get { return 0x290001A7; }
+        }
+
+        public Byte CountryCode
+        {
+            get { return Get<Byte>("CountryCode"); }
+            set { Set("CountryCode", value); }
+        }
+
+        public static UInt32 CountryCode_PropertyID
+        {
+            get { return 0x290001A8; }
+        }
+
+        public decimal DTMFLevel
+        {
+            get { return Get<decimal>("DTMFLevel"); }
+            set { Set("DTMFLevel", value); }
+        }
+
+        public static UInt32 DTMFLevel_PropertyID
+        {
+            get { return 0x290001A9; }
+        }
+
+        public decimal DialToneLevel
+        {
+            get { return Get<decimal>("DialToneLevel"); }
+            set { Set("DialToneLevel", value); }
+        }
+
+        public static UInt32 DialToneLevel_PropertyID
+        {
+            get { return 0x290001AA; }
+        }
+
+        public UInt16 HookFlashDuration
+        {
+            get { return Get<UInt16>("HookFlashDuration"); }
+            set { Set("HookFlashDuration", value); }
+        }
+
+        public static UInt32 HookFlashDuration_PropertyID
+        {
+            get { return 0x290001AB; }
+        }
+
+        public String LocalNumber
+        {
+            get { return Get<String>("LocalNumber"); }
+            set { Set("LocalNumber", value); }
+        }
+
+        public static UInt32 LocalNumber_PropertyID
+        {
+            get { return 0x290001AC; }
+        }
+
+        public Byte RingCadence
+        {
+            get { return Get<Byte>("RingCadence"); }
+            set { Set("RingCadence", value); }
+        }
+
+        public static UInt32 RingCadence_PropertyID
+        {
+            get { return 0x290001AD; }
+        }
+
+        public Byte RingOffTime
+        {
+            get { return Get<Byte>("RingOffTime"); }
+            set { Set("RingOffTime", value); }
+        }
+
+        public static UInt32 RingOffTime_PropertyID
+        {
+            get { return 0x290001AE; }
+        }
+
+        public Byte RingOnTime
+        {
+            get { return Get<Byte>("RingOnTime"); }
+            set { Set("RingOnTime", value); }
+        }
+
+        public static UInt32 RingOnTime_PropertyID
+        {
+            get { return 0x290001AF; }
+        }
+
+        public Byte RingerEnable
+        {
+            get { return Get<Byte>("RingerEnable"); }
+            set { Set("RingerEnable", value); }
+        }
+
+        public static UInt32 RingerEnable_PropertyID
+        {
+            get { return 0x290001B0; }
+        }
+
+        public decimal RingerLevel
+        {
+            get { return Get<decimal>("RingerLevel"); }
+            set { Set("RingerLevel", value); }
+        }
+
+        public static UInt32 RingerLevel_PropertyID
+        {
+            get { return 0x290001B1; }
+        }
+
+        public Byte RingerSelection
+        {
+            get { return Get<Byte>("RingerSelection"); }
+            set { Set("RingerSelection", value); }
+        }
+
+        public static UInt32 RingerSelection_PropertyID
+        {
+            get { return 0x290001B2; }
+        }
+
+        public Byte TelcoAdaptMode
+        {
+            get { return Get<Byte>("TelcoAdaptMode"); }
+            set { Set("TelcoAdaptMode", value); }
+        }
+
+        public static UInt32 TelcoAdaptMode_PropertyID
+        {
+            get { return 0x290001B3; }
+        }
     }
 
     /// <summary>
@@ -7744,6 +10952,13 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<Byte>("AutomaticLevelControlEnable", 0x29000109, 0);
+            Property<Byte>("ClearEffectEnable", 0x290001B4, 0);
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<decimal>("ReceiveBoostLevel", 0x290001B5, 0m);
         }
 
         public CTelcoReceive(CTelcoReceive other) : this()
@@ -7777,6 +10992,82 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public Byte AutomaticLevelControlEnable
+        {
+            get { return Get<Byte>("AutomaticLevelControlEnable"); }
+            set { Set("AutomaticLevelControlEnable", value); }
+        }
+
+        public static UInt32 AutomaticLevelControlEnable_PropertyID
+        {
+            get { return 0x29000109; }
+        }
+
+        public Byte ClearEffectEnable
+        {
+            get { return Get<Byte>("ClearEffectEnable"); }
+            set { Set("ClearEffectEnable", value); }
+        }
+
+        public static UInt32 ClearEffectEnable_PropertyID
+        {
+            get { return 0x290001B4; }
+        }
+
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
+
+        public decimal ReceiveBoostLevel
+        {
+            get { return Get<decimal>("ReceiveBoostLevel"); }
+            set { Set("ReceiveBoostLevel", value); }
+        }
+
+        public static UInt32 ReceiveBoostLevel_PropertyID
+        {
+            get { return 0x290001B5; }
+        }
     }
 
     /// <summary>
@@ -7790,6 +11081,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CTelcoTransmit(CTelcoTransmit other) : this()
@@ -7823,6 +11118,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
     }
 
     /// <summary>
@@ -7836,6 +11174,13 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<String>("EndDate", 0x290001B6, "");
+            Property<UInt16>("EndTime", 0x290001B7, 0);
+            Property<UInt16>("EventType", 0x2900015B, 0);
+            Property<UInt16>("MonthlyRecurrenceType", 0x290001B8, 0);
+            Property<String>("StartDate", 0x290001B9, "");
+            Property<UInt16>("StartTime", 0x290001BA, 0);
+            Property<Byte>("WeekdayRecurrence", 0x290001BB, 0);
         }
 
         public CTimedEvent(CTimedEvent other) : this()
@@ -7868,6 +11213,82 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public String EndDate
+        {
+            get { return Get<String>("EndDate"); }
+            set { Set("EndDate", value); }
+        }
+
+        public static UInt32 EndDate_PropertyID
+        {
+            get { return 0x290001B6; }
+        }
+
+        public UInt16 EndTime
+        {
+            get { return Get<UInt16>("EndTime"); }
+            set { Set("EndTime", value); }
+        }
+
+        public static UInt32 EndTime_PropertyID
+        {
+            get { return 0x290001B7; }
+        }
+
+        public UInt16 EventType
+        {
+            get { return Get<UInt16>("EventType"); }
+            set { Set("EventType", value); }
+        }
+
+        public static UInt32 EventType_PropertyID
+        {
+            get { return 0x2900015B; }
+        }
+
+        public UInt16 MonthlyRecurrenceType
+        {
+            get { return Get<UInt16>("MonthlyRecurrenceType"); }
+            set { Set("MonthlyRecurrenceType", value); }
+        }
+
+        public static UInt32 MonthlyRecurrenceType_PropertyID
+        {
+            get { return 0x290001B8; }
+        }
+
+        public String StartDate
+        {
+            get { return Get<String>("StartDate"); }
+            set { Set("StartDate", value); }
+        }
+
+        public static UInt32 StartDate_PropertyID
+        {
+            get { return 0x290001B9; }
+        }
+
+        public UInt16 StartTime
+        {
+            get { return Get<UInt16>("StartTime"); }
+            set { Set("StartTime", value); }
+        }
+
+        public static UInt32 StartTime_PropertyID
+        {
+            get { return 0x290001BA; }
+        }
+
+        public Byte WeekdayRecurrence
+        {
+            get { return Get<Byte>("WeekdayRecurrence"); }
+            set { Set("WeekdayRecurrence", value); }
+        }
+
+        public static UInt32 WeekdayRecurrence_PropertyID
+        {
+            get { return 0x290001BB; }
         }
     }
 
@@ -7974,6 +11395,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CUsbReceive(CUsbReceive other) : this()
@@ -8007,6 +11432,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
     }
 
     /// <summary>
@@ -8020,6 +11488,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CUsbReceiveExp(CUsbReceiveExp other) : this()
@@ -8053,6 +11525,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
     }
 
     /// <summary>
@@ -8066,6 +11581,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CUsbTransmit(CUsbTransmit other) : this()
@@ -8099,6 +11618,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
     }
 
     /// <summary>
@@ -8112,6 +11674,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CUsbTransmitExp(CUsbTransmitExp other) : this()
@@ -8144,6 +11710,49 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
         }
     }
 
@@ -8447,6 +12056,19 @@ namespace RmrProtocol_V10
             ChildArray<CCertificate>("CaCertificates");
             Child<CCertificate>("SipPublicCertificate");
             Child<CCertificate>("SipPrivateCertificate");
+            Property<String>("DNSDomain1", 0x290001BF, "");
+            Property<String>("DNSDomain2", 0x290001C0, "");
+            Property<String>("DNSDomain3", 0x290001C1, "");
+            Property<String>("DNSDomain4", 0x290001C2, "");
+            Property<String>("DNSDomain5", 0x290001C3, "");
+            Property<String>("DNSServer1", 0x290001C4, "");
+            Property<String>("DNSServer2", 0x290001C5, "");
+            Property<String>("DNSServer3", 0x290001C6, "");
+            Property<String>("DNSServer4", 0x290001C7, "");
+            Property<String>("DNSServer5", 0x290001C8, "");
+            Property<UInt16>("DNSServerPort", 0x290001C9, 0);
+            Property<Byte>("MaxDNSDomains", 0x290001CA, 0);
+            Property<Byte>("MaxDNSServers", 0x290001CB, 0);
         }
 
         public CVoipBase(CVoipBase other) : this()
@@ -8785,6 +12407,148 @@ namespace RmrProtocol_V10
             get { return GetChild<CCertificate>("SipPrivateCertificate"); }
             set { SetChild("SipPrivateCertificate", value); }
         }
+        public String DNSDomain1
+        {
+            get { return Get<String>("DNSDomain1"); }
+            set { Set("DNSDomain1", value); }
+        }
+
+        public static UInt32 DNSDomain1_PropertyID
+        {
+            get { return 0x290001BF; }
+        }
+
+        public String DNSDomain2
+        {
+            get { return Get<String>("DNSDomain2"); }
+            set { Set("DNSDomain2", value); }
+        }
+
+        public static UInt32 DNSDomain2_PropertyID
+        {
+            get { return 0x290001C0; }
+        }
+
+        public String DNSDomain3
+        {
+            get { return Get<String>("DNSDomain3"); }
+            set { Set("DNSDomain3", value); }
+        }
+
+        public static UInt32 DNSDomain3_PropertyID
+        {
+            get { return 0x290001C1; }
+        }
+
+        public String DNSDomain4
+        {
+            get { return Get<String>("DNSDomain4"); }
+            set { Set("DNSDomain4", value); }
+        }
+
+        public static UInt32 DNSDomain4_PropertyID
+        {
+            get { return 0x290001C2; }
+        }
+
+        public String DNSDomain5
+        {
+            get { return Get<String>("DNSDomain5"); }
+            set { Set("DNSDomain5", value); }
+        }
+
+        public static UInt32 DNSDomain5_PropertyID
+        {
+            get { return 0x290001C3; }
+        }
+
+        public String DNSServer1
+        {
+            get { return Get<String>("DNSServer1"); }
+            set { Set("DNSServer1", value); }
+        }
+
+        public static UInt32 DNSServer1_PropertyID
+        {
+            get { return 0x290001C4; }
+        }
+
+        public String DNSServer2
+        {
+            get { return Get<String>("DNSServer2"); }
+            set { Set("DNSServer2", value); }
+        }
+
+        public static UInt32 DNSServer2_PropertyID
+        {
+            get { return 0x290001C5; }
+        }
+
+        public String DNSServer3
+        {
+            get { return Get<String>("DNSServer3"); }
+            set { Set("DNSServer3", value); }
+        }
+
+        public static UInt32 DNSServer3_PropertyID
+        {
+            get { return 0x290001C6; }
+        }
+
+        public String DNSServer4
+        {
+            get { return Get<String>("DNSServer4"); }
+            set { Set("DNSServer4", value); }
+        }
+
+        public static UInt32 DNSServer4_PropertyID
+        {
+            get { return 0x290001C7; }
+        }
+
+        public String DNSServer5
+        {
+            get { return Get<String>("DNSServer5"); }
+            set { Set("DNSServer5", value); }
+        }
+
+        public static UInt32 DNSServer5_PropertyID
+        {
+            get { return 0x290001C8; }
+        }
+
+        public UInt16 DNSServerPort
+        {
+            get { return Get<UInt16>("DNSServerPort"); }
+            set { Set("DNSServerPort", value); }
+        }
+
+        public static UInt32 DNSServerPort_PropertyID
+        {
+            get { return 0x290001C9; }
+        }
+
+        public Byte MaxDNSDomains
+        {
+            get { return Get<Byte>("MaxDNSDomains"); }
+            set { Set("MaxDNSDomains", value); }
+        }
+
+        public static UInt32 MaxDNSDomains_PropertyID
+        {
+            get { return 0x290001CA; }
+        }
+
+        public Byte MaxDNSServers
+        {
+            get { return Get<Byte>("MaxDNSServers"); }
+            set { Set("MaxDNSServers", value); }
+        }
+
+        public static UInt32 MaxDNSServers_PropertyID
+        {
+            get { return 0x290001CB; }
+        }
     }
 
     /// <summary>
@@ -8965,6 +12729,13 @@ namespace RmrProtocol_V10
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
             Property<bool>("UAEnable", 0x00011033, false);
+            Property<Byte>("ActiveRingtone", 0x290001CC, 0);
+            Property<Byte>("AutoAnswerEnable", 0x290001CD, 0);
+            Property<String>("DisplayName", 0x290001CE, "");
+            Property<String>("PrimaryPassword", 0x290001CF, "");
+            Property<String>("PrimaryUserName", 0x290001D0, "");
+            Property<String>("SecondaryPassword", 0x290001D1, "");
+            Property<String>("SecondaryUserName", 0x290001D2, "");
         }
 
         public CVoipPhone(CVoipPhone other) : this()
@@ -9009,6 +12780,82 @@ namespace RmrProtocol_V10
         {
             get { return 0x00011033; }
         }
+        public Byte ActiveRingtone
+        {
+            get { return Get<Byte>("ActiveRingtone"); }
+            set { Set("ActiveRingtone", value); }
+        }
+
+        public static UInt32 ActiveRingtone_PropertyID
+        {
+            get { return 0x290001CC; }
+        }
+
+        public Byte AutoAnswerEnable
+        {
+            get { return Get<Byte>("AutoAnswerEnable"); }
+            set { Set("AutoAnswerEnable", value); }
+        }
+
+        public static UInt32 AutoAnswerEnable_PropertyID
+        {
+            get { return 0x290001CD; }
+        }
+
+        public String DisplayName
+        {
+            get { return Get<String>("DisplayName"); }
+            set { Set("DisplayName", value); }
+        }
+
+        public static UInt32 DisplayName_PropertyID
+        {
+            get { return 0x290001CE; }
+        }
+
+        public String PrimaryPassword
+        {
+            get { return Get<String>("PrimaryPassword"); }
+            set { Set("PrimaryPassword", value); }
+        }
+
+        public static UInt32 PrimaryPassword_PropertyID
+        {
+            get { return 0x290001CF; }
+        }
+
+        public String PrimaryUserName
+        {
+            get { return Get<String>("PrimaryUserName"); }
+            set { Set("PrimaryUserName", value); }
+        }
+
+        public static UInt32 PrimaryUserName_PropertyID
+        {
+            get { return 0x290001D0; }
+        }
+
+        public String SecondaryPassword
+        {
+            get { return Get<String>("SecondaryPassword"); }
+            set { Set("SecondaryPassword", value); }
+        }
+
+        public static UInt32 SecondaryPassword_PropertyID
+        {
+            get { return 0x290001D1; }
+        }
+
+        public String SecondaryUserName
+        {
+            get { return Get<String>("SecondaryUserName"); }
+            set { Set("SecondaryUserName", value); }
+        }
+
+        public static UInt32 SecondaryUserName_PropertyID
+        {
+            get { return 0x290001D2; }
+        }
     }
 
     /// <summary>
@@ -9022,6 +12869,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CVoipReceive(CVoipReceive other) : this()
@@ -9055,6 +12906,49 @@ namespace RmrProtocol_V10
         {
             get { return 0x00000000; }
         }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
+        }
     }
 
     /// <summary>
@@ -9068,6 +12962,10 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            Property<decimal>("Gain", 0x29000102, 0m);
+            Property<decimal>("GainMax", 0x29000103, 0m);
+            Property<decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CVoipTransmit(CVoipTransmit other) : this()
@@ -9100,6 +12998,49 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+        public decimal Gain
+        {
+            get { return Get<decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public static UInt32 Gain_PropertyID
+        {
+            get { return 0x29000102; }
+        }
+
+        public decimal GainMax
+        {
+            get { return Get<decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public static UInt32 GainMax_PropertyID
+        {
+            get { return 0x29000103; }
+        }
+
+        public decimal GainMin
+        {
+            get { return Get<decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public static UInt32 GainMin_PropertyID
+        {
+            get { return 0x29000104; }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x29000105; }
         }
     }
 
