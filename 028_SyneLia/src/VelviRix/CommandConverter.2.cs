@@ -6,6 +6,11 @@ using Slf;
 using static SyneLia.Constants;
 using static RmrProtocol_V10.RoomRCmdData;
 using static RmrProtocol_V10.Constants;
+using EPayloadType = SyneLia.Constants.EPayloadType;
+using EPacketType = RmrProtocol_V10.RoomRCmdData.EPacketType;
+
+using EDataType = RmrProtocol_V10.Constants.EDataType;
+using Constants = RmrProtocol_V10.Constants;
 
 namespace VelviRix
 {
@@ -247,7 +252,7 @@ namespace VelviRix
 
                 CommPacketStructure packetStruct = new CommPacketStructure(this.E2RCommon, this.Kernel)
                 {
-                    CommandType = (uint)EPayloadType.HEARBEATCmd,
+                    CommandType = (uint)EPayloadType.HEARTBEATCmd,
                     PacketType = (uint)EPacketType.EPAToDevice,
                     PayloadData = epaPayload,
                     Status = (uint)Status.OK
@@ -835,7 +840,7 @@ namespace VelviRix
                 string epaPayload = string.Empty;
                 CRunCommand robj = irobj as CRunCommand;
 
-                switch (robj.CommandType)
+                switch ((uint)robj.CommandType)
                 {
                     case (uint)ERunCommandType.SendPowerCommand:
                         {

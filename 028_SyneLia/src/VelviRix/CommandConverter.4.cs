@@ -7,6 +7,9 @@ using static SyneLia.Constants;
 using static RmrProtocol_V10.RoomRCmdData;
 using EPayloadType = SyneLia.Constants.EPayloadType;
 
+using EDataType = RmrProtocol_V10.Constants.EDataType;
+using Constants = RmrProtocol_V10.Constants;
+
 namespace VelviRix
 {
     /// <summary>
@@ -475,7 +478,7 @@ namespace VelviRix
                 CEPCmd epaCmd = new CEPCmd();
                 epaCmd.SetEPACommandPayload(packet.PayloadData);
 
-                CMatrixCmd robj = new CMatrixCmd { MatrixCmdType = (byte)ERmrMatrixCmds.REFERENCE };
+                CMatrixCmd robj = new CMatrixCmd { MatrixCmdType = (byte)EMatrixCmdType.Reference };
                 retval = CopyEPACmdToRoomRCmd(epaCmd, ref robj, vtable, out commandNotSupported);
                 robj.SuccessStatus = packet.Status == (uint)Status.OK;
 

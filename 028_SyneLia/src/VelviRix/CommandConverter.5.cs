@@ -6,6 +6,7 @@ using RmrProtocol_V10;
 using Slf;
 using static SyneLia.Constants;
 using EDataType = RmrProtocol_V10.Constants.EDataType;
+using Constants = RmrProtocol_V10.Constants;
 
 namespace VelviRix
 {
@@ -2176,6 +2177,55 @@ namespace VelviRix
             commandNotSupported = false;
             robj.DelayTime = MyConvert.ToUInt16(eobj.WAIT.WAIT_DLY);
             robj.Message = eobj.WAIT.WAIT_MSG;
+            return true;
+        }
+    
+        private bool CopyEPACmdToRoomRCmd(CDISCCmd eobj, ref RmrProtocol_V10.CDiscovery robj,
+            out bool commandNotSupported)
+        {
+            commandNotSupported = false;
+            robj.DiscoveryLevel = MyConvert.ToByte(eobj.DISC.DISC_LEV);
+            robj.Message = eobj.DISC.DISC_MSG;
+            robj.StatusMessage = eobj.DISC.DISC_ST;
+            robj.VTable.AuthenticationPort = MyConvert.ToUInt16(eobj.DISC.DISC_PA);
+            robj.VTable.Count = 1;
+            robj.VTable.VTableDevice = new CVTableDevice[1];
+            CVTableDevice vdobj = new CVTableDevice();
+            string[] splits;
+
+            switch (MyConvert.ToUInt16(eobj.DISC.DISC_LEV))
+            {
+                case 0:
+                    robj.VirtualDID = eobj.DISC.DISC_PV;
+                    vdobj.FamilyID = eobj.DISC.DISC_PV;
+                    vdobj.DeviceType = 0; // it's a hub not a box
+                    break;
+                case 1:
+                    splits = eobj.DISC.DISC_PV.Split(',');
+                    vdobj.SerialNumber = splits[0];
+                    vdobj.DeviceType =  (ushort)GetRoomrBoxModelFromEPA(splits[1]);
+                    vdobj.MacAddress = splits[2];
+                    vdobj.Version = splits[3];
+                    vdobj.Name = splits[4];
+                    vdobj.FamilyID = splits[5];
+                    vdobj.VirtualDID = splits[6];
+
+                    if (splits.Length >= 8)
+                    {
+                        vdobj.LocateLED = MyConvert.StringToBoolean(splits[7]);
+                    }
+                    break;
+                case 2:
+                    splits = eobj.DISC.DISC_PV.Split(',');
+                    vdobj.LocateLED = MyConvert.ToBoolean(splits[0]);
+                    break;
+                case 3: // too early to do so
+                case 4: // this is useless for both timp and roomr
+                    commandNotSupported = true;
+                    return false;
+            }
+
+            robj.VTable.VTableDevice[0] = vdobj;
             return true;
         }
     }

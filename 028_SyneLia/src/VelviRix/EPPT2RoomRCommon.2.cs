@@ -5,6 +5,7 @@ using SyneLia;
 using RmrProtocol_V10;
 using Slf;
 using EDataType = RmrProtocol_V10.Constants.EDataType;
+using Constants = RmrProtocol_V10.Constants;
 
 namespace VelviRix
 {

@@ -33,5 +33,24 @@ namespace VelviRix
         {
             return length;
         }
+    
+        /// <summary>
+        /// A filter's type as its EPA command numbers it.
+        /// </summary>
+        internal enum EFilterTypes : byte
+        {
+            None,
+            AllPass,
+            LowPass,
+            HighPass,
+            LowShelving,
+            HighShelving,
+            PEQ,
+            CDHorn,
+            BesselCrossover,
+            ButterworthCrossover,
+            LinkwitzRileyCrossover,
+            Notch
+        }
     }
 }

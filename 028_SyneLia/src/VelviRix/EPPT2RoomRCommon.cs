@@ -13,6 +13,7 @@ using LocationIDType = System.UInt16;
 using DataValueType = System.Decimal;
 
 using static RmrProtocol_V10.Constants.EDataType;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 
 namespace VelviRix {
   public partial class EPPT2RoomRCommon {

@@ -27,6 +27,14 @@ namespace VelviRix
             }
         }
 
+        /// <summary>
+        /// "0" and "1" read as false and true; any other text as a boolean's name.
+        /// </summary>
+        public static bool StringToBoolean(string val)
+        {
+            return val == "1" || (val != "0" && ToBoolean(val));
+        }
+
         public static byte ToByte(object val)
         {
             return Convert.ToByte(Integral(val), _Culture);
