@@ -20,21 +20,29 @@ namespace ObroNia
             _PropertyMappingE2R = new Dictionary<Tuple<UInt16, UInt16, UInt16>, Tuple<EDataType, EDataType, UInt32, UInt32>>();
             _PropertyMappingR2E = new Dictionary<Tuple<EDataType, EDataType, UInt32, UInt32>, Tuple<UInt16, UInt16, UInt16>>();
             // endpoint type 1
-            Map(1, 1, 1, 1004, 1004, CBasicMicrophone.Gain_PropertyID, 0);
-            Map(1, 1, 2, 1004, 1004, CBasicMicrophone.Mute_PropertyID, 0);
-            Map(1, 1, 3, 1004, 1004, CBasicMicrophone.PhantomPowerEnable_PropertyID, 0);
-            Map(1, 1, 4, 1004, 1004, CBasicMicrophone.CoarseGain_PropertyID, 0);
-            Map(1, 1, 7, 1004, 1004, CBasicMicrophone.GainMax_PropertyID, 0);
-            Map(1, 1, 8, 1004, 1004, CBasicMicrophone.GainMin_PropertyID, 0);
+            Map(1, 1, 1, 1004, 1004, CMicrophone.Gain_PropertyID, 0);
+            Map(1, 1, 2, 1004, 1004, CMicrophone.Mute_PropertyID, 0);
+            Map(1, 1, 3, 1004, 1004, CMicrophone.PhantomPowerEnable_PropertyID, 0);
+            Map(1, 1, 4, 1004, 1004, CMicrophone.CoarseGain_PropertyID, 0);
+            Map(1, 1, 7, 1004, 1004, CMicrophone.GainMax_PropertyID, 0);
+            Map(1, 1, 8, 1004, 1004, CMicrophone.GainMin_PropertyID, 0);
+            Map(1, 1, 9, 1004, 1004, CMicrophone.ChannelSourceID_PropertyID, 0);
+            Map(1, 2, 1, 1004, 1004, CMicrophone.EchoCancelEnable_PropertyID, 0);
+            Map(1, 2, 2, 1004, 1004, CMicrophone.NonLinearProcessing_PropertyID, 0);
+            Map(1, 2, 3, 1004, 1004, CMicrophone.PushToTalkEnable_PropertyID, 0);
+            Map(1, 2, 4, 1004, 1004, CMicrophone.PushToTalkThreshold_PropertyID, 0);
             Map(1, 3, 2, 1004, 1036, CNoiseCancellation.NoiseCancellationLevel_PropertyID, 0);
             Map(1, 3, 1, 1004, 1036, CNoiseCancellation.Enable_PropertyID, 0);
             Map(1, 4, 1, 1004, 1003, CAutomaticGainControl.Gain_PropertyID, 0);
-            Map(1, 4, 3, 1004, 1003, CAutomaticGainControl.Attack_PropertyID, 0);
             Map(1, 4, 2, 1004, 1003, CAutomaticGainControl.Target_PropertyID, 0);
+            Map(1, 4, 3, 1004, 1003, CAutomaticGainControl.Attack_PropertyID, 0);
             Map(1, 4, 4, 1004, 1003, CAutomaticGainControl.Threshold_PropertyID, 0);
+            Map(1, 5, 1, 1004, 1004, CMicrophone.AgcAlcMode_PropertyID, 0);
             Map(1, 6, 3, 1004, 1035, CGate.GateMode_PropertyID, 0);
             Map(1, 6, 4, 1004, 1035, CGate.ChairmanOverrideEnable_PropertyID, 0);
+            Map(1, 6, 5, 1004, 1004, CMicrophone.PowerAmpAdaptiveModeEnable_PropertyID, 0);
             Map(1, 6, 6, 1004, 1035, CGate.AdaptiveAmbientEnable_PropertyID, 0);
+            Map(1, 6, 7, 1004, 1035, CGate.AmbientLevel_PropertyID, 0);
             Map(1, 6, 8, 1004, 1035, CGate.OffAttenuation_PropertyID, 0);
             Map(1, 6, 9, 1004, 1035, CGate.GateRatio_PropertyID, 0);
             Map(1, 6, 10, 1004, 1035, CGate.GateHold_PropertyID, 0);
@@ -67,53 +75,92 @@ namespace ObroNia
             Map(1, 10, 5, 1004, 1010, CFilter.FilterSubType_PropertyID, 3);
             Map(1, 10, 4, 1004, 1010, CFilter.FilterSlope_PropertyID, 3);
             Map(1, 10, 1, 1004, 1010, CFilter.FilterType_PropertyID, 3);
+            Map(1, 12, 3, 1004, 1020, CSignalGenerator.Enable_PropertyID, 0);
+            Map(1, 12, 2, 1004, 1020, CSignalGenerator.Frequency_PropertyID, 0);
+            Map(1, 12, 4, 1004, 1020, CSignalGenerator.Amplitude_PropertyID, 0);
+            Map(1, 12, 1, 1004, 1020, CSignalGenerator.SignalGeneratorType_PropertyID, 0);
+            Map(1, 13, 1, 1004, 1165, CMicDelay.Enable_PropertyID, 0);
+            Map(1, 13, 2, 1004, 1165, CMicDelay.DelayTiming_PropertyID, 0);
+            // endpoint type 7
+            Map(7, 1, 1, 1005, 1005, COutput.Gain_PropertyID, 0);
+            Map(7, 1, 2, 1005, 1005, COutput.Mute_PropertyID, 0);
+            Map(7, 1, 3, 1005, 1005, COutput.Polarity_PropertyID, 0);
+            Map(7, 1, 4, 1005, 1005, COutput.MicLineSwitch_PropertyID, 0);
+            Map(7, 1, 7, 1005, 1005, COutput.GainMax_PropertyID, 0);
+            Map(7, 1, 8, 1005, 1005, COutput.GainMin_PropertyID, 0);
+            Map(7, 1, 9, 1005, 1005, COutput.ChannelDeliveryID_PropertyID, 0);
+            Map(7, 2, 6, 1005, 1010, CFilter.Bandwidth_PropertyID, 0);
+            Map(7, 2, 7, 1005, 1010, CFilter.Enable_PropertyID, 0);
+            Map(7, 2, 2, 1005, 1010, CFilter.Frequency_PropertyID, 0);
+            Map(7, 2, 3, 1005, 1010, CFilter.FilterGain_PropertyID, 0);
+            Map(7, 2, 5, 1005, 1010, CFilter.FilterSubType_PropertyID, 0);
+            Map(7, 2, 4, 1005, 1010, CFilter.FilterSlope_PropertyID, 0);
+            Map(7, 2, 1, 1005, 1010, CFilter.FilterType_PropertyID, 0);
+            Map(7, 3, 6, 1005, 1010, CFilter.Bandwidth_PropertyID, 1);
+            Map(7, 3, 7, 1005, 1010, CFilter.Enable_PropertyID, 1);
+            Map(7, 3, 2, 1005, 1010, CFilter.Frequency_PropertyID, 1);
+            Map(7, 3, 3, 1005, 1010, CFilter.FilterGain_PropertyID, 1);
+            Map(7, 3, 5, 1005, 1010, CFilter.FilterSubType_PropertyID, 1);
+            Map(7, 3, 4, 1005, 1010, CFilter.FilterSlope_PropertyID, 1);
+            Map(7, 3, 1, 1005, 1010, CFilter.FilterType_PropertyID, 1);
+            Map(7, 4, 6, 1005, 1010, CFilter.Bandwidth_PropertyID, 2);
+            Map(7, 4, 7, 1005, 1010, CFilter.Enable_PropertyID, 2);
+            Map(7, 4, 2, 1005, 1010, CFilter.Frequency_PropertyID, 2);
+            Map(7, 4, 3, 1005, 1010, CFilter.FilterGain_PropertyID, 2);
+            Map(7, 4, 5, 1005, 1010, CFilter.FilterSubType_PropertyID, 2);
+            Map(7, 4, 4, 1005, 1010, CFilter.FilterSlope_PropertyID, 2);
+            Map(7, 4, 1, 1005, 1010, CFilter.FilterType_PropertyID, 2);
+            Map(7, 5, 6, 1005, 1010, CFilter.Bandwidth_PropertyID, 3);
+            Map(7, 5, 7, 1005, 1010, CFilter.Enable_PropertyID, 3);
+            Map(7, 5, 2, 1005, 1010, CFilter.Frequency_PropertyID, 3);
+            Map(7, 5, 3, 1005, 1010, CFilter.FilterGain_PropertyID, 3);
+            Map(7, 5, 5, 1005, 1010, CFilter.FilterSubType_PropertyID, 3);
+            Map(7, 5, 4, 1005, 1010, CFilter.FilterSlope_PropertyID, 3);
+            Map(7, 5, 1, 1005, 1010, CFilter.FilterType_PropertyID, 3);
+            Map(7, 6, 1, 1005, 1026, CGraphicEqualizer.EqAction_PropertyID, 0);
+            Map(7, 7, 1, 1005, 1028, CLimiter.Enable_PropertyID, 0);
+            Map(7, 7, 2, 1005, 1028, CLimiter.Threshold_PropertyID, 0);
+            Map(7, 8, 1, 1005, 1025, CDelay.Enable_PropertyID, 0);
+            Map(7, 8, 2, 1005, 1025, CDelay.DelayTiming_PropertyID, 0);
+            Map(7, 9, 1, 1005, 1011, CCompressor.Enable_PropertyID, 0);
+            Map(7, 9, 2, 1005, 1011, CCompressor.CompressorGroup_PropertyID, 0);
+            Map(7, 9, 3, 1005, 1011, CCompressor.Gain_PropertyID, 0);
+            Map(7, 9, 4, 1005, 1011, CCompressor.Threshold_PropertyID, 0);
+            Map(7, 9, 5, 1005, 1011, CCompressor.Attack_PropertyID, 0);
+            Map(7, 9, 6, 1005, 1011, CCompressor.CompressorRatio_PropertyID, 0);
+            Map(7, 9, 7, 1005, 1011, CCompressor.Release_PropertyID, 0);
+            Map(7, 9, 8, 1005, 1011, CCompressor.DelayEnable_PropertyID, 0);
+            Map(7, 9, 9, 1005, 1011, CCompressor.DelayTime_PropertyID, 0);
+            // endpoint type 1
+            Map(1, 1, 1, 1004, 1004, CBasicMicrophone.Gain_PropertyID, 0);
+            Map(1, 1, 2, 1004, 1004, CBasicMicrophone.Mute_PropertyID, 0);
+            Map(1, 1, 3, 1004, 1004, CBasicMicrophone.PhantomPowerEnable_PropertyID, 0);
+            Map(1, 1, 4, 1004, 1004, CBasicMicrophone.CoarseGain_PropertyID, 0);
+            Map(1, 1, 7, 1004, 1004, CBasicMicrophone.GainMax_PropertyID, 0);
+            Map(1, 1, 8, 1004, 1004, CBasicMicrophone.GainMin_PropertyID, 0);
             // endpoint type 13
             Map(13, 1, 1, 1029, 1029, CBeamFormingMicrophone.Gain_PropertyID, 0);
             Map(13, 1, 2, 1029, 1029, CBeamFormingMicrophone.Mute_PropertyID, 0);
             Map(13, 1, 5, 1029, 1029, CBeamFormingMicrophone.GainMax_PropertyID, 0);
             Map(13, 1, 6, 1029, 1029, CBeamFormingMicrophone.GainMin_PropertyID, 0);
+            Map(13, 2, 1, 1029, 1036, CNoiseCancellation.Enable_PropertyID, 0);
+            Map(13, 2, 2, 1029, 1036, CNoiseCancellation.NoiseCancellationLevel_PropertyID, 0);
             Map(13, 3, 1, 1029, 1029, CBeamFormingMicrophone.AutomaticLevelControlEnable_PropertyID, 0);
             Map(13, 4, 1, 1029, 1029, CBeamFormingMicrophone.NonLinearProcessing_PropertyID, 0);
             Map(13, 5, 1, 1029, 1029, CBeamFormingMicrophone.HDEchoCancelEnable_PropertyID, 0);
             Map(13, 7, 1, 1029, 1029, CBeamFormingMicrophone.LedBlinkMode_PropertyID, 0);
             Map(13, 7, 2, 1029, 1029, CBeamFormingMicrophone.BFMode_PropertyID, 0);
             Map(13, 7, 4, 1029, 1029, CBeamFormingMicrophone.BFMode_PropertyID, 0);
-            Map(13, 7, 5, 1029, 1131, CBFZone.Enable_PropertyID, 0);
-            Map(13, 7, 6, 1029, 1131, CBFZone.Enable_PropertyID, 1);
-            Map(13, 7, 7, 1029, 1131, CBFZone.Enable_PropertyID, 2);
-            Map(13, 7, 8, 1029, 1131, CBFZone.Enable_PropertyID, 3);
-            Map(13, 7, 9, 1029, 1131, CBFZone.Enable_PropertyID, 4);
-            Map(13, 7, 10, 1029, 1131, CBFZone.Enable_PropertyID, 5);
             Map(13, 7, 11, 1029, 1029, CBeamFormingMicrophone.MuteOnCommand_PropertyID, 0);
             Map(13, 7, 12, 1029, 1029, CBeamFormingMicrophone.MuteOffCommand_PropertyID, 0);
-            Map(13, 10, 6, 1029, 1010, CFilter.Bandwidth_PropertyID, 0);
-            Map(13, 10, 7, 1029, 1010, CFilter.Enable_PropertyID, 0);
-            Map(13, 10, 2, 1029, 1010, CFilter.Frequency_PropertyID, 0);
-            Map(13, 10, 3, 1029, 1010, CFilter.FilterGain_PropertyID, 0);
-            Map(13, 10, 5, 1029, 1010, CFilter.FilterSubType_PropertyID, 0);
-            Map(13, 10, 4, 1029, 1010, CFilter.FilterSlope_PropertyID, 0);
-            Map(13, 10, 1, 1029, 1010, CFilter.FilterType_PropertyID, 0);
-            Map(13, 11, 6, 1029, 1010, CFilter.Bandwidth_PropertyID, 1);
-            Map(13, 11, 7, 1029, 1010, CFilter.Enable_PropertyID, 1);
-            Map(13, 11, 2, 1029, 1010, CFilter.Frequency_PropertyID, 1);
-            Map(13, 11, 3, 1029, 1010, CFilter.FilterGain_PropertyID, 1);
-            Map(13, 11, 5, 1029, 1010, CFilter.FilterSubType_PropertyID, 1);
-            Map(13, 11, 4, 1029, 1010, CFilter.FilterSlope_PropertyID, 1);
-            Map(13, 11, 1, 1029, 1010, CFilter.FilterType_PropertyID, 1);
-            Map(13, 12, 6, 1029, 1010, CFilter.Bandwidth_PropertyID, 2);
-            Map(13, 12, 7, 1029, 1010, CFilter.Enable_PropertyID, 2);
-            Map(13, 12, 2, 1029, 1010, CFilter.Frequency_PropertyID, 2);
-            Map(13, 12, 3, 1029, 1010, CFilter.FilterGain_PropertyID, 2);
-            Map(13, 12, 5, 1029, 1010, CFilter.FilterSubType_PropertyID, 2);
-            Map(13, 12, 4, 1029, 1010, CFilter.FilterSlope_PropertyID, 2);
-            Map(13, 12, 1, 1029, 1010, CFilter.FilterType_PropertyID, 2);
-            Map(13, 13, 6, 1029, 1010, CFilter.Bandwidth_PropertyID, 3);
-            Map(13, 13, 7, 1029, 1010, CFilter.Enable_PropertyID, 3);
-            Map(13, 13, 2, 1029, 1010, CFilter.Frequency_PropertyID, 3);
-            Map(13, 13, 3, 1029, 1010, CFilter.FilterGain_PropertyID, 3);
-            Map(13, 13, 5, 1029, 1010, CFilter.FilterSubType_PropertyID, 3);
-            Map(13, 13, 4, 1029, 1010, CFilter.FilterSlope_PropertyID, 3);
-            Map(13, 13, 1, 1029, 1010, CFilter.FilterType_PropertyID, 3);
+            Map(13, 14, 3, 1029, 1035, CGate.GateMode_PropertyID, 0);
+            Map(13, 14, 4, 1029, 1035, CGate.ChairmanOverrideEnable_PropertyID, 0);
+            Map(13, 14, 6, 1029, 1035, CGate.AdaptiveAmbientEnable_PropertyID, 0);
+            Map(13, 14, 7, 1029, 1035, CGate.AmbientLevel_PropertyID, 0);
+            Map(13, 14, 8, 1029, 1035, CGate.OffAttenuation_PropertyID, 0);
+            Map(13, 14, 9, 1029, 1035, CGate.GateRatio_PropertyID, 0);
+            Map(13, 14, 10, 1029, 1035, CGate.GateHold_PropertyID, 0);
+            Map(13, 14, 11, 1029, 1035, CGate.DecayRate_PropertyID, 0);
             // endpoint type 42
             Map(42, 1, 1, 1155, 1155, CBluetoothReceive.Gain_PropertyID, 0);
             Map(42, 1, 7, 1155, 1155, CBluetoothReceive.GainMax_PropertyID, 0);
@@ -307,6 +354,13 @@ namespace ObroNia
             // endpoint type 28
             Map(28, 1, 1, 1137, 1137, CDialogMicrophone.Gain_PropertyID, 0);
             Map(28, 1, 2, 1137, 1137, CDialogMicrophone.Mute_PropertyID, 0);
+            Map(28, 4, 3, 1137, 1035, CGate.GateMode_PropertyID, 0);
+            Map(28, 4, 4, 1137, 1035, CGate.ChairmanOverrideEnable_PropertyID, 0);
+            Map(28, 4, 6, 1137, 1035, CGate.AdaptiveAmbientEnable_PropertyID, 0);
+            Map(28, 4, 8, 1137, 1035, CGate.OffAttenuation_PropertyID, 0);
+            Map(28, 4, 9, 1137, 1035, CGate.GateRatio_PropertyID, 0);
+            Map(28, 4, 10, 1137, 1035, CGate.GateHold_PropertyID, 0);
+            Map(28, 4, 11, 1137, 1035, CGate.DecayRate_PropertyID, 0);
             // endpoint type 10
             Map(10, 1, 1, 1013, 1013, CFader.Gain_PropertyID, 0);
             Map(10, 1, 2, 1013, 1013, CFader.Mute_PropertyID, 0);
@@ -433,71 +487,13 @@ namespace ObroNia
             Map(41, 6, 1, 1154, 1026, CGraphicEqualizer.EqAction_PropertyID, 0);
             Map(41, 7, 1, 1154, 1028, CLimiter.Enable_PropertyID, 0);
             Map(41, 7, 2, 1154, 1028, CLimiter.Threshold_PropertyID, 0);
-            // endpoint type 1
-            Map(1, 1, 9, 1004, 1004, CMicrophone.ChannelSourceID_PropertyID, 0);
-            Map(1, 2, 1, 1004, 1004, CMicrophone.EchoCancelEnable_PropertyID, 0);
-            Map(1, 2, 2, 1004, 1004, CMicrophone.NonLinearProcessing_PropertyID, 0);
-            Map(1, 2, 3, 1004, 1004, CMicrophone.PushToTalkEnable_PropertyID, 0);
-            Map(1, 2, 4, 1004, 1004, CMicrophone.PushToTalkThreshold_PropertyID, 0);
-            Map(1, 5, 1, 1004, 1004, CMicrophone.AgcAlcMode_PropertyID, 0);
-            Map(1, 6, 5, 1004, 1004, CMicrophone.PowerAmpAdaptiveModeEnable_PropertyID, 0);
-            Map(1, 6, 7, 1004, 1035, CGate.AmbientLevel_PropertyID, 0);
-            Map(1, 12, 3, 1004, 1020, CSignalGenerator.Enable_PropertyID, 0);
-            Map(1, 12, 2, 1004, 1020, CSignalGenerator.Frequency_PropertyID, 0);
-            Map(1, 12, 4, 1004, 1020, CSignalGenerator.Amplitude_PropertyID, 0);
-            Map(1, 12, 1, 1004, 1020, CSignalGenerator.SignalGeneratorType_PropertyID, 0);
-            Map(1, 13, 1, 1004, 1165, CMicDelay.Enable_PropertyID, 0);
-            Map(1, 13, 2, 1004, 1165, CMicDelay.DelayTiming_PropertyID, 0);
             // endpoint type 7
-            Map(7, 1, 1, 1005, 1005, COutput.Gain_PropertyID, 0);
-            Map(7, 1, 2, 1005, 1005, COutput.Mute_PropertyID, 0);
-            Map(7, 1, 3, 1005, 1005, COutput.Polarity_PropertyID, 0);
-            Map(7, 1, 4, 1005, 1005, COutput.MicLineSwitch_PropertyID, 0);
-            Map(7, 1, 7, 1005, 1005, COutput.GainMax_PropertyID, 0);
-            Map(7, 1, 8, 1005, 1005, COutput.GainMin_PropertyID, 0);
-            Map(7, 1, 9, 1005, 1005, COutput.ChannelDeliveryID_PropertyID, 0);
-            Map(7, 2, 6, 1005, 1010, CFilter.Bandwidth_PropertyID, 0);
-            Map(7, 2, 7, 1005, 1010, CFilter.Enable_PropertyID, 0);
-            Map(7, 2, 2, 1005, 1010, CFilter.Frequency_PropertyID, 0);
-            Map(7, 2, 3, 1005, 1010, CFilter.FilterGain_PropertyID, 0);
-            Map(7, 2, 5, 1005, 1010, CFilter.FilterSubType_PropertyID, 0);
-            Map(7, 2, 4, 1005, 1010, CFilter.FilterSlope_PropertyID, 0);
-            Map(7, 2, 1, 1005, 1010, CFilter.FilterType_PropertyID, 0);
-            Map(7, 3, 6, 1005, 1010, CFilter.Bandwidth_PropertyID, 1);
-            Map(7, 3, 7, 1005, 1010, CFilter.Enable_PropertyID, 1);
-            Map(7, 3, 2, 1005, 1010, CFilter.Frequency_PropertyID, 1);
-            Map(7, 3, 3, 1005, 1010, CFilter.FilterGain_PropertyID, 1);
-            Map(7, 3, 5, 1005, 1010, CFilter.FilterSubType_PropertyID, 1);
-            Map(7, 3, 4, 1005, 1010, CFilter.FilterSlope_PropertyID, 1);
-            Map(7, 3, 1, 1005, 1010, CFilter.FilterType_PropertyID, 1);
-            Map(7, 4, 6, 1005, 1010, CFilter.Bandwidth_PropertyID, 2);
-            Map(7, 4, 7, 1005, 1010, CFilter.Enable_PropertyID, 2);
-            Map(7, 4, 2, 1005, 1010, CFilter.Frequency_PropertyID, 2);
-            Map(7, 4, 3, 1005, 1010, CFilter.FilterGain_PropertyID, 2);
-            Map(7, 4, 5, 1005, 1010, CFilter.FilterSubType_PropertyID, 2);
-            Map(7, 4, 4, 1005, 1010, CFilter.FilterSlope_PropertyID, 2);
-            Map(7, 4, 1, 1005, 1010, CFilter.FilterType_PropertyID, 2);
-            Map(7, 5, 6, 1005, 1010, CFilter.Bandwidth_PropertyID, 3);
-            Map(7, 5, 7, 1005, 1010, CFilter.Enable_PropertyID, 3);
-            Map(7, 5, 2, 1005, 1010, CFilter.Frequency_PropertyID, 3);
-            Map(7, 5, 3, 1005, 1010, CFilter.FilterGain_PropertyID, 3);
-            Map(7, 5, 5, 1005, 1010, CFilter.FilterSubType_PropertyID, 3);
-            Map(7, 5, 4, 1005, 1010, CFilter.FilterSlope_PropertyID, 3);
-            Map(7, 5, 1, 1005, 1010, CFilter.FilterType_PropertyID, 3);
-            Map(7, 6, 1, 1005, 1026, CGraphicEqualizer.EqAction_PropertyID, 0);
-            Map(7, 7, 1, 1005, 1028, CLimiter.Enable_PropertyID, 0);
-            Map(7, 7, 2, 1005, 1028, CLimiter.Threshold_PropertyID, 0);
-            Map(7, 8, 1, 1005, 1025, CDelay.Enable_PropertyID, 0);
-            Map(7, 8, 2, 1005, 1025, CDelay.DelayTiming_PropertyID, 0);
-            Map(7, 9, 1, 1005, 1011, CCompressor.Enable_PropertyID, 0);
-            Map(7, 9, 2, 1005, 1011, CCompressor.CompressorGroup_PropertyID, 0);
-            Map(7, 9, 3, 1005, 1011, CCompressor.Gain_PropertyID, 0);
-            Map(7, 9, 4, 1005, 1011, CCompressor.Threshold_PropertyID, 0);
-            Map(7, 9, 5, 1005, 1011, CCompressor.Attack_PropertyID, 0);
-            Map(7, 9, 6, 1005, 1011, CCompressor.CompressorRatio_PropertyID, 0);
-            Map(7, 9, 7, 1005, 1011, CCompressor.Release_PropertyID, 0);
-            Map(7, 9, 8, 1005, 1011, CCompressor.DelayEnable_PropertyID, 0);
-            Map(7, 9, 9, 1005, 1011, CCompressor.DelayTime_PropertyID, 0);
+            Map(7, 1, 1, 1005, 1005, COutputGR.Gain_PropertyID, 0);
+            Map(7, 1, 2, 1005, 1005, COutputGR.Mute_PropertyID, 0);
+            Map(7, 1, 3, 1005, 1005, COutputGR.Polarity_PropertyID, 0);
+            Map(7, 1, 4, 1005, 1005, COutputGR.MicLineSwitch_PropertyID, 0);
+            Map(7, 1, 7, 1005, 1005, COutputGR.GainMax_PropertyID, 0);
+            Map(7, 1, 8, 1005, 1005, COutputGR.GainMin_PropertyID, 0);
             // endpoint type 8
             Map(8, 1, 1, 1027, 1027, CSpeakerOutput.Gain_PropertyID, 0);
             Map(8, 1, 2, 1027, 1027, CSpeakerOutput.Mute_PropertyID, 0);
@@ -730,14 +726,17 @@ namespace ObroNia
         }
 
         /// <summary>
-        /// The first row for a RoomR property decides where it is sent; later rows for the same
-        /// property are read back only.
+        /// The first row for an EPA parameter decides the RoomR property it is read back as, and
+        /// the first row for a RoomR property the parameter it is sent to.
         /// </summary>
         private void Map(ushort ept, ushort bn, ushort pn, ushort objectType, ushort holderType, uint propertyId, uint index)
         {
             var epa = Tuple.Create(ept, bn, pn);
             var roomr = Tuple.Create((EDataType)objectType, (EDataType)holderType, propertyId, index);
-            _PropertyMappingE2R[epa] = roomr;
+            if (!_PropertyMappingE2R.ContainsKey(epa))
+            {
+                _PropertyMappingE2R.Add(epa, roomr);
+            }
             if (!_PropertyMappingR2E.ContainsKey(roomr))
             {
                 _PropertyMappingR2E.Add(roomr, epa);
