@@ -944,6 +944,12 @@ namespace SyneLia
 		{
 		}
 
+		public CBOXCmd(CBOXCmd other)
+			: this()
+		{
+			SetValues(other);
+		}
+
 		public CBOX BOX
 		{
 			get { return _Block; }

@@ -83,8 +83,8 @@ namespace VelviRix
             {
                 if (robj.PropertyID == 109)
                 {
-                    EBaudRate bRate;
-                    Enum.TryParse<EBaudRate>("baud_" + eobj.BOX.BOX_PV, true, out bRate);
+                    EPPT2RoomRCommon.EBaudRate bRate;
+                    Enum.TryParse<EPPT2RoomRCommon.EBaudRate>("baud_" + eobj.BOX.BOX_PV, true, out bRate);
                     byte[] valArr = E2RCommon.GetValueArrayFromString(((int)bRate).ToString(), robj.PropertyTypeID);
                     robj.ValueArrayLength = (uint)valArr.Length;
                     robj.ValueArray = valArr;
@@ -874,7 +874,7 @@ namespace VelviRix
                 eobj.EPR.EPR_EPN = ep_epn;
                 if (eobj.EPR.EPR_EPT == 0)
                 {
-                    E2RCommon.ThrowNotImplementedException("CopyEPACmdToRoomRCmd(ep.CEPRCmd)", string.Format("Group name {0} not found.", eobj.EPR.EPR_GN), LogLevel.WARN);
+                    E2RCommon.ThrowNotImplementedException("CopyEPACmdToRoomRCmd(ep.CEPRCmd)", string.Format("Group name {0} not found.", eobj.EPR.EPR_GN), LogLevel.Warn);
                 }
             }
 
@@ -1043,20 +1043,20 @@ namespace VelviRix
                     E2RCommon.ThrowNotImplementedException("CopyEPACmdToRoomRCmd(feedback)", string.Format("translating feedback property {0}", (Constants.EProperties.FEEDBACK_FRQ_MIN).ToString()), LogLevel.INFO);
                     break;
                 case (byte)EFeedbackCommands.SetDwell:
-                    robj.PropertyID = (uint)EOverriddenProperties.FREQUENCY;
-                    E2RCommon.ThrowNotImplementedException("CopyEPACmdToRoomRCmd(feedback)", string.Format("translating feedback property {0}", (EOverriddenProperties.FREQUENCY).ToString()), LogLevel.INFO);
+                    robj.PropertyID = (uint)RmrProtocol_V10.Constants.EOverriddenProperties.FREQUENCY;
+                    E2RCommon.ThrowNotImplementedException("CopyEPACmdToRoomRCmd(feedback)", string.Format("translating feedback property {0}", (RmrProtocol_V10.Constants.EOverriddenProperties.FREQUENCY).ToString()), LogLevel.INFO);
                     break;
                 case (byte)EFeedbackCommands.SetGain:
-                    robj.PropertyID =(uint) EOverriddenProperties.GAIN;
-                    E2RCommon.ThrowNotImplementedException("CopyEPACmdToRoomRCmd(feedback)", string.Format("translating feedback property {0}", (EOverriddenProperties.GAIN).ToString()), LogLevel.INFO);
+                    robj.PropertyID =(uint) RmrProtocol_V10.Constants.EOverriddenProperties.GAIN;
+                    E2RCommon.ThrowNotImplementedException("CopyEPACmdToRoomRCmd(feedback)", string.Format("translating feedback property {0}", (RmrProtocol_V10.Constants.EOverriddenProperties.GAIN).ToString()), LogLevel.INFO);
                     break;
                 case (byte)EFeedbackCommands.SetWidth:
-                    robj.PropertyID = (uint)EOverriddenProperties.WIDTH;
-                    E2RCommon.ThrowNotImplementedException("CopyEPACmdToRoomRCmd(feedback)", string.Format("translating feedback property {0}", (EOverriddenProperties.WIDTH).ToString()), LogLevel.INFO);
+                    robj.PropertyID = (uint)RmrProtocol_V10.Constants.EOverriddenProperties.WIDTH;
+                    E2RCommon.ThrowNotImplementedException("CopyEPACmdToRoomRCmd(feedback)", string.Format("translating feedback property {0}", (RmrProtocol_V10.Constants.EOverriddenProperties.WIDTH).ToString()), LogLevel.INFO);
                     break;
                 case (byte)EFeedbackCommands.SetRolloff:
-                    robj.PropertyID = (uint)EOverriddenProperties.ROLLOFF;
-                    E2RCommon.ThrowNotImplementedException("CopyEPACmdToRoomRCmd(feedback)", string.Format("translating feedback property {0}", (EOverriddenProperties.ROLLOFF).ToString()), LogLevel.INFO);
+                    robj.PropertyID = (uint)RmrProtocol_V10.Constants.EOverriddenProperties.ROLLOFF;
+                    E2RCommon.ThrowNotImplementedException("CopyEPACmdToRoomRCmd(feedback)", string.Format("translating feedback property {0}", (RmrProtocol_V10.Constants.EOverriddenProperties.ROLLOFF).ToString()), LogLevel.INFO);
                     break;
             }
 
@@ -1503,7 +1503,7 @@ namespace VelviRix
             robj.ReportNumber = MyConvert.ToByte(eobj.LEVELTABLE.LEVELTABLE_TN);
             ushort numElements = MyConvert.ToUInt16(eobj.LEVELTABLE.LEVELTABLE_NE);
 
-            E2RCommon.ThrowNotImplementedException(MethodBase.GetCurrentMethod().Name, "Got meters for: " + eobj.LEVELTABLE.LEVELTABLE_PV, LogLevel.Trace);
+            E2RCommon.ThrowNotImplementedException(System.Reflection.MethodBase.GetCurrentMethod().Name, "Got meters for: " + eobj.LEVELTABLE.LEVELTABLE_PV, LogLevel.Trace);
 
             int valueIndex = 0;
             List<RmrProtocol_V10.CMeter> meterList = new List<RmrProtocol_V10.CMeter>();
@@ -1522,7 +1522,7 @@ namespace VelviRix
                     newMeter.ID = newMeter.LocationID.IDNode[0].ObjectID;
                     newMeter.MeterType = MyConvert.ToByte(values[valueIndex++]);
                     string hexVal = values[valueIndex++];
-                    newMeter.Level = sbyte.Parse(hexVal, S.NumberStyles.HexNumber);
+                    newMeter.Level = sbyte.Parse(hexVal, NumberStyles.HexNumber);
 
                     meterList.Add(newMeter);
                 }

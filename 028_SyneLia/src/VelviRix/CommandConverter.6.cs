@@ -1389,7 +1389,7 @@ namespace VelviRix
                 List<byte> tmplist = new List<byte>();
                 try
                 {
-                    Tuple<Constants.EDataType, Constants.EDataType, uint, uint> tuple = E2RCommon.GetObjectFromEPA(id, 1, 0, false);
+                    var tuple = E2RCommon.GetObjectFromEPA(id, 1, 0, false);
                     if (tuple.Item1 != (Constants.EDataType)0)
                     {
                         for (int j = 0; j < presentList.Length; j++)
@@ -1552,31 +1552,21 @@ namespace VelviRix
                         recipient = E2RCommon.GetEPAParameterNumberFromRoomr(lastNode.Type, robj.PropertyID, lastNode.Type, lastNode.ObjectID, true);
                     }
 
+                    // Version 6 has no VoIP configuration command: the VoIP settings are box
+                    // settings (the box's VoIP sub-blocks), so they go as box commands.
                     Tuple<Constants.EDataType, Constants.EDataType, uint, uint> tuple = E2RCommon.GetE2rFromR2E(recipient);
                     if (tuple != null)
                     {
-                        if ((tuple.Item1 == (Constants.EDataType)1104 && tuple.Item2 != (Constants.EDataType)1113) ||
-                            (tuple.Item1 == (Constants.EDataType)1104 && tuple.Item2 != (Constants.EDataType)1147) ||
-                            (tuple.Item1 == (Constants.EDataType)1147 && tuple.Item2 != (Constants.EDataType)1147))
-                        {
-                            string dName = GetDeviceNameFromSetValue(robj);
-                            CBOXCmd[] boxes = null;
-                            E2RCommon.CopyRoomRCmdToEPACmd(robj, ref boxes, dName);
-                            r = new string[boxes.Length];
+                        string dName = GetDeviceNameFromSetValue(robj);
+                        CBOXCmd[] boxes = null;
+                        E2RCommon.CopyRoomRCmdToEPACmd(robj, ref boxes, dName);
+                        r = new string[boxes.Length];
 
-                            for (int i = 0; i < boxes.Length; i++)
-                            {
-                                boxes[i].GetEPACommandPayload(ref r[i]);
-                            }
-                            commandType = 12;
-                        }
-                        else
+                        for (int i = 0; i < boxes.Length; i++)
                         {
-                            CVOIPCFGCmd cfg = new CVOIPCFGCmd();
-                            E2RCommon.CopyRoomRCmdToEPACmd(robj, ref cfg, recipient);
-                            cfg.GetEPACommandPayload(ref r[0]);
-                            commandType = 78;
+                            boxes[i].GetEPACommandPayload(ref r[i]);
                         }
+                        commandType = 12;
                     }
                     else
                     {
@@ -1872,7 +1862,8 @@ namespace VelviRix
             SetValue = 0,
             Reference = 1,
             Locate = 2,
-            GatingGroupMembership = 3
+            GatingGroupMembership = 3,
+            InternalSatuCommand = 4
         }
     
         /// <summary>
@@ -1889,6 +1880,78 @@ namespace VelviRix
             Buffer.BlockCopy(first, 0, combined, 0, first.Length);
             Buffer.BlockCopy(second, 0, combined, first.Length, second.Length);
             return combined;
+        }
+    
+        private EDataType GetRoomrBoxModelFromEPA(string deviceType)
+        {
+            EDataType model = EDataType.UC_TI_MP_2_2_128;
+
+            switch (deviceType)
+            {
+                case "TIMP-010":
+                    model = EDataType.UC_TI_MP_2_2_128;
+                    break;
+                case "TIMP-011":
+                    model = EDataType.UC_TI_MP_2_2_128D;
+                    break;
+                case "TIMP-012":
+                    model = EDataType.UC_TI_MP_2_2_128T;
+                    break;
+                case "TIMP-013":
+                    model = EDataType.UC_TI_MP_2_2_128TD;
+                    break;
+                case "TIMP-014":
+                    model = EDataType.UC_TI_MP_2_2_128V;
+                    break;
+                case "TIMP-015":
+                    model = EDataType.UC_TI_MP_2_2_128VD;
+                    break;
+                case "TIMP-016":
+                    model = EDataType.UC_TI_MP_2_2_120;
+                    break;
+                case "TIMP-017":
+                    model = EDataType.UC_TI_MP_2_2_48T;
+                    break;
+                case "TIMP-018":
+                    model = EDataType.UC_TI_MP_2_2_128SR;
+                    break;
+                case "TIMP-019":
+                    model = EDataType.UC_TI_MP_2_2_128SRD;
+                    break;
+                case "TIMP-020":
+                    model = EDataType.UC_TI_MP_2_2_48V;
+                    break;
+                case "TIMP-021":
+                    model = EDataType.UC_TI_MP_2_2_012;
+                    break;
+                case "TIMP-022":
+                    model = EDataType.UC_TI_MP_2_2_128V;
+                    break;
+                case "TIMP-023":
+                    model = EDataType.UC_TI_MP_2_2_128VD;
+                    break;
+                case "TIMP-024":
+                    model = EDataType.UC_TI_MP_2_2_48TV;
+                    break;
+                case "TIMP-025":
+                    model = EDataType.UC_TI_MP_2_2_128TV;
+                    break;
+                case "TIMP-026":
+                    model = EDataType.UC_TI_MP_2_2_128TVD;
+                    break;
+                case "TIMP-027":
+                    model = EDataType.UC_TI_MP_2_2_48D_120VD;
+                    break;
+                case "HUD-001":
+                    model = EDataType.UC_Utility_2_HUD_1_1U;
+                    break;
+                default:
+                    E2RCommon.ThrowNotImplementedException("GetRoomrBoxModelFromEPA",
+                        EPPT2RoomRCommon.MyFormat("Product {0} not implemented", deviceType), LogLevel.ERROR);
+                    break;
+            }
+
+            return model;
         }
     }
 }

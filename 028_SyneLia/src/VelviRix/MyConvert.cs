@@ -75,6 +75,21 @@ namespace VelviRix
             return Convert.ToUInt32(Integral(val), _Culture);
         }
 
+        public static long ToInt64(object val)
+        {
+            return Convert.ToInt64(Integral(val), _Culture);
+        }
+
+        public static float ToSingle(object val)
+        {
+            return Convert.ToSingle(val, _Culture);
+        }
+
+        public static uint ToUInt32(string val, int fromBase)
+        {
+            return Convert.ToUInt32(val, fromBase);
+        }
+
         public static ulong ToUInt64(object val)
         {
             return Convert.ToUInt64(Integral(val), _Culture);
