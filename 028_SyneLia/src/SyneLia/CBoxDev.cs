@@ -658,5 +658,30 @@ namespace SyneLia
 		 }
 	  }	
 		#endregion
+		#region [ EPA read back ]
+		/// <summary>
+		/// Reads back the lines GetEPAConfigString writes, "116,ID,sub-block,parameter,value": the
+		/// ID and each value into its sub-block. Lines of another block are passed over; it returns
+		/// false when a line names a sub-block or parameter this box does not configure.
+		/// </summary>
+		public virtual bool SetEPAConfigString( string configString )
+		{
+			CParameterBlock[] blocks = { _BoxDevUNIT, _BoxDevRSVD2, _BoxDevRSVD3, _BoxDevRSVD4, _BoxDevSERIAL_PORT, _BoxDevETHERNET_PORT, _BoxDevDANTE,
+				_BoxDevNOTIFICATION, _BoxDevVLAN_VOIP, _BoxDevVOIP_CFG, _BoxDevDSCP, _BoxDevRSVD5, _BoxDevAVAHI, _BoxDevREPORT, _BoxDevVOIP_PORT,
+				_BoxDevVOIP_CONNECT, _BoxDevUSB_PORT, _BoxDevLOCATE, _BoxDevPLINK, _BoxDevAEC_REFERENCE_BOOST, _BoxDevTLS_CERTIFICATES };
+			bool known = true;
+			foreach( string line in configString.Split( new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries ) )
+			{
+				string[] fields = line.Split( new[] { ',' }, 5 );
+				if( fields.Length == 5 && fields[0] == "116" )
+				{
+					ID = uint.Parse( fields[1] );
+					CParameterBlock block = Array.Find( blocks, b => b.BlockNumber.ToString() == fields[2] );
+					known &= block != null && block.SetEPAConfigValue( ushort.Parse( fields[3] ), fields[4] );
+				}
+			}
+			return known;
+		}
+		#endregion
 	}
 }
