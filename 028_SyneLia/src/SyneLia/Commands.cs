@@ -1759,7 +1759,7 @@ namespace SyneLia
 	}
 
 	/// <summary>
-	/// The GPIOATU_IN command's parameters, in payload order.
+	/// The GPIOATU_IN command's block; the converter reads none of its parameters.
 	/// </summary>
 	public class CGPIOATU_IN : CParameterBlock
 	{
@@ -1767,6 +1767,7 @@ namespace SyneLia
 			: base(0)
 		{
 		}
+
 		public CGPIOATU_IN(CGPIOATU_IN other)
 			: this()
 		{

@@ -8,7 +8,6 @@ using static RmrProtocol_V10.RoomRCmdData;
 using static RmrProtocol_V10.Constants;
 using EPayloadType = SyneLia.Constants.EPayloadType;
 using EPacketType = RmrProtocol_V10.RoomRCmdData.EPacketType;
-
 using EDataType = RmrProtocol_V10.Constants.EDataType;
 using Constants = RmrProtocol_V10.Constants;
 

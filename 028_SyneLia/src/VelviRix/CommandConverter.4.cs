@@ -6,7 +6,6 @@ using Slf;
 using static SyneLia.Constants;
 using static RmrProtocol_V10.RoomRCmdData;
 using EPayloadType = SyneLia.Constants.EPayloadType;
-
 using EDataType = RmrProtocol_V10.Constants.EDataType;
 using Constants = RmrProtocol_V10.Constants;
 

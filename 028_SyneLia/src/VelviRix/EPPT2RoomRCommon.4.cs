@@ -193,29 +193,6 @@ namespace VelviRix
 
             return locId;
         }
-        private uint GetGPIODevID(uint pinID)
-        {
-            uint ret = 0;
-            // The device ID is the hundreds part of the pin ID. For example, pin 305 gives device
-            // 3, and any pin below 100 gives 0.
-            ret = pinID / 100;
-            return ret;
-        }
-        internal void PrintLocationID(string method, CLocationID id)
-        {
-            if (id != null)
-            {
-                var location = string.Empty;
-                foreach (var loc in id.IDNode)
-                {
-                    location += string.Format("{0}:{1} ", ((Constants.EDataType)loc.Type).ToString(), loc.ObjectID);
-                }
-
-                // This only logs the node path. Each node is written as "Type:ObjectID" with a
-                // trailing space.
-                this.ThrowNotImplementedException(method, location, LogLevel.MINIMAL);
-            }
-        }
         /// <summary>
         /// This returns the system endpoint number of the plink whose type and serial number match
         /// the last node of locationID. The first node identifies the owning timp or huddle device,

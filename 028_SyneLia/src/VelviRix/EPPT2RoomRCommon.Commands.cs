@@ -20,7 +20,6 @@ namespace VelviRix
         internal void CopyRoomRCmdToEPACmd(RmrProtocol_V10.CSystemChecks robj, ref CSYSTEMCHECKCmd eobj, CKernel kernel)
         {
 
-
             CIDNode cidNodeObj = null;
 
             if (robj.Output != null)
@@ -855,7 +854,6 @@ namespace VelviRix
             eobj.EP.EP_GN = name;
             eobj.EP.EP_GNL = eobj.EP.EP_GN.Length;
 
-
         }
 
         /// <summary> Covert RoomR Get Value Command to EPA Stack Command.</summary>
@@ -1131,26 +1129,5 @@ namespace VelviRix
             return message;
         }
 
-        /// <summary>
-        /// Cuts up to 8192 bytes off the front of the array and hands back the rest through the ref,
-        /// so repeated calls walk the buffer in order. For a 20000 byte buffer the calls return 8192,
-        /// 8192 and 3616 bytes and leave an empty array.
-        /// </summary>
-        private string GetFirst8K(ref byte[] ary)
-        {
-           int c8k = 8192;
-           int length = ary.Length > c8k ? c8k : ary.Length;
-           byte[] use = new byte[length];
-           Array.Copy(ary, 0, use, 0, length);
-
-           // The remainder is copied into a new array rather than trimmed in place, so the caller's
-           // loop ends once this reaches length zero.
-           byte[] newAry = new byte[ary.Length - length];
-           Array.Copy(ary, length, newAry, 0, newAry.Length);
-
-           ary = newAry;
-           // The chunk goes into the string payload as UTF-8 text.
-           return Encoding.UTF8.GetString(use);
-        }
     }
 }

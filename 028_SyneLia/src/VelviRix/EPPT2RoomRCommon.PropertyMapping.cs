@@ -12,8 +12,10 @@ namespace VelviRix
         /// Fills both property tables from one list. Each row is an EPA parameter (EPT, BN, PN)
         /// and the RoomR property it carries: the object type, the type of the object or
         /// sub-object that holds the property, the property id and the sub-object index (the
-        /// filter number; 0 elsewhere). The rows follow what CopyRoomRToEPA writes into each
-        /// block, so a value set through one table is read back through the other.
+        /// filter number; 0 elsewhere). Version 6 numbers its endpoints and blocks as version 7
+        /// does, and its converter holds no copies of the kernel into blocks to read the rows off,
+        /// so they are the version 7 converter's; a value set through one table is read back
+        /// through the other.
         /// </summary>
         internal void InitEPA2RoomRPropertyMapping()
         {

@@ -21,7 +21,6 @@ namespace VelviRix
         internal Dictionary<Tuple<EDataType, EDataType>, UInt16> _ObjectToBlockNumberMapping = new Dictionary<Tuple<EDataType, EDataType>, UInt16>();
         internal Dictionary<ERoutableType, EDataType> _RoutableToObjectMapping = new Dictionary<ERoutableType, EDataType>();
         internal Dictionary<EDataType, ERoutableType> _ObjectToRoutableMapping = new Dictionary<EDataType, ERoutableType>();
-        internal Dictionary<UInt16, string> _EPTTextToEPTMapping = new Dictionary<UInt16, string>();
 
         /// <summary>
         /// Block lists are grouped under a configuration name ("live" for the running values).
@@ -43,12 +42,11 @@ namespace VelviRix
             InitEndpointMapping();
             InitObjectToBlockNumberMapping();
             InitObjectToRoutableMapping();
-            InitEPTTextToEPTMapping();
             InitEPA2RoomRPropertyMapping();
         }
 
         /// <summary>
-        /// One row per endpoint block of version 7: EPT, BN, object type, sub-object type.
+        /// One row per endpoint block, numbered as in version 7: EPT, BN, object type, sub-object type.
         /// </summary>
         private static readonly ushort[,] EndpointRows =
         {
@@ -219,54 +217,5 @@ namespace VelviRix
             _RoutableToObjectMapping.Add(ERoutableType.CTHSpeaker, EDataType.EtCTHSpeakerOutput);
         }
 
-        private void InitEPTTextToEPTMapping()
-        {
-            _EPTTextToEPTMapping.Clear();
-            _EPTTextToEPTMapping.Add(1, "MIC");
-            _EPTTextToEPTMapping.Add(2, "INPUT");
-            _EPTTextToEPTMapping.Add(3, "TELCO_RX");
-            _EPTTextToEPTMapping.Add(4, "TELCO_TX");
-            _EPTTextToEPTMapping.Add(5, "VOIP_RX");
-            _EPTTextToEPTMapping.Add(6, "VOIP_TX");
-            _EPTTextToEPTMapping.Add(7, "OUTPUT");
-            _EPTTextToEPTMapping.Add(8, "SPEAKER");
-            _EPTTextToEPTMapping.Add(9, "PROC");
-            _EPTTextToEPTMapping.Add(10, "FADER");
-            _EPTTextToEPTMapping.Add(13, "BFM");
-            _EPTTextToEPTMapping.Add(14, "USB_RX");
-            _EPTTextToEPTMapping.Add(15, "USB_TX");
-            _EPTTextToEPTMapping.Add(16, "VIRTUAL_REF");
-            _EPTTextToEPTMapping.Add(17, "AEC_REF");
-            _EPTTextToEPTMapping.Add(18, "PLINKIN");
-            _EPTTextToEPTMapping.Add(19, "PLINKOUT");
-            _EPTTextToEPTMapping.Add(20, "UA");
-            _EPTTextToEPTMapping.Add(21, "GPIO");
-            _EPTTextToEPTMapping.Add(23, "PLINK_REF");
-            _EPTTextToEPTMapping.Add(24, "SRMIC");
-            _EPTTextToEPTMapping.Add(25, "DANTE_RX");
-            _EPTTextToEPTMapping.Add(26, "DANTE_TX");
-            _EPTTextToEPTMapping.Add(27, "SFBUA");
-            _EPTTextToEPTMapping.Add(28, "D20MIC");
-            _EPTTextToEPTMapping.Add(29, "USBE_RX");
-            _EPTTextToEPTMapping.Add(30, "USBE_TX");
-            _EPTTextToEPTMapping.Add(31, "GPIOE_IN");
-            _EPTTextToEPTMapping.Add(32, "GPIOE_OUT");
-            _EPTTextToEPTMapping.Add(33, "EXP_D20MIC");
-            _EPTTextToEPTMapping.Add(34, "EXP_USB");
-            _EPTTextToEPTMapping.Add(35, "EXP_GPIO");
-            _EPTTextToEPTMapping.Add(36, "AUX_RX");
-            _EPTTextToEPTMapping.Add(37, "AUX_TX");
-            _EPTTextToEPTMapping.Add(38, "MIC");
-            _EPTTextToEPTMapping.Add(39, "PROC");
-            _EPTTextToEPTMapping.Add(40, "OUTPUT");
-            _EPTTextToEPTMapping.Add(41, "SPEAKER");
-            _EPTTextToEPTMapping.Add(42, "BT_RX");
-            _EPTTextToEPTMapping.Add(43, "BT_TX");
-            _EPTTextToEPTMapping.Add(44, "EXP_BT");
-            _EPTTextToEPTMapping.Add(45, "CTBFM");
-            _EPTTextToEPTMapping.Add(47, "CTBFM_SPKR");
-            _EPTTextToEPTMapping.Add(50, "CTHBFM");
-            _EPTTextToEPTMapping.Add(51, "CTHBFM_SPKR");
-        }
     }
 }

@@ -40,92 +40,6 @@ namespace VelviRix
     }
 
     /// <summary>
-    /// Endpoint types (EPT) under the names the version 6 converter gives them where it files a
-    /// channel by its endpoint: the logic type of a model ID, the object type of a gating or GLink
-    /// entry, the source of a GLink, the plink list of an expansion channel, and the link an
-    /// output reference is read from.
-    /// </summary>
-    internal enum LogicType : ushort
-    {
-        BasicNoiseMic = 1,
-        AuxInput = 2,
-        TelecomRx = 3,
-        VoipRx = 5,
-        Processing = 9,
-        Fader = 10,
-        BeamformingMic = 13,
-        UsbIn = 14,
-        DaisyChainRx = 24,
-        DaisyChainIn = 25,
-        Dialog = 28,
-        UsbExpIn = 29,
-        Aux = 38,
-        BluetoothIn = 42,
-        CTBeamformingMic = 45,
-        CTHBeamformingMic = 50,
-    }
-
-    internal enum ETTAGObjTypes : ushort
-    {
-        OBJT_MIC001 = 1,
-        OBJT_BF001 = 13,
-        OBJT_SRMIC001 = 24,
-        OBJT_D20MIC001 = 28,
-        OBJT_HUDMMOBX = 37,
-        OBJT_HUDMIC001 = 38,
-        OBJT_HUDPROC = 39,
-        OBJT_HUDLN_LEV = 40,
-        OBJT_HUDAUDOUT = 41,
-        OBJT_TTMC001 = 45,
-        OBJT_TCTC001 = 50,
-    }
-
-    internal enum GLinkSourceTypes : ushort
-    {
-        VoiceSynthesis = 6,
-        Ethernet = 7,
-        Usb = 15,
-        AudioShMem = 16,
-        AudioExp = 30,
-    }
-
-    internal enum PLinkLists : ushort
-    {
-        UsbExp = 30,
-    }
-
-    internal enum EASILinkType
-    {
-        BFMixerInputConnection = 13,
-        SRUnitOutputConnection = 24,
-        HuddleUnitOutputConnection = 38,
-        Beamforming_CT_Mixer_Input_Connection = 45,
-    }
-
-    /// <summary>
-    /// Endpoint types of the channels an output reference can name; passed where a decimal
-    /// endpoint type is taken.
-    /// </summary>
-    internal static class DeviceIndex
-    {
-        internal const int TIMP013 = 7;
-        internal const int TIMP017 = 8;
-        internal const int TIMP013VREF = 16;
-        internal const int HUD001HOut = 40;
-        internal const int HUD001HSpkr = 41;
-        internal const int TIMP013CTSpkr = 47;
-        internal const int HUD001CTHSpkr = 51;
-    }
-
-    /// <summary>
-    /// The endpoint type of a custom (virtual) output reference.
-    /// </summary>
-    internal enum VBoxDeviceType : uint
-    {
-        Doc_Controller = 16,
-    }
-
-    /// <summary>
     /// The endpoint type a plink list names for a device found in the park.
     /// </summary>
     internal enum ENetworkDataTypes : ushort
@@ -211,27 +125,10 @@ namespace VelviRix
         IsHorizontal = 0x29000292,
     }
 
-
-
-
-    /// <summary>
-    /// The ROOM option of a room command sent as text.
-    /// </summary>
-    internal enum EEPAMatrix
-    {
-        AsciiRoom = 1,
-    }
-
-    internal enum ETIMPPacketType : uint
-    {
-        MTX = (uint)SyneLia.Constants.EPayloadType.MTXCmd,
-    }
-
     internal enum ERunCommandTypes : byte
     {
         User = 1,
     }
-
 
     internal enum CParkevents : byte
     {
