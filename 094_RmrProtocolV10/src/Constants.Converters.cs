@@ -21,6 +21,8 @@ namespace RmrProtocol_V10
             audioOutputName = 2602,
             signalPresent = 2603,
             AEC_COARSE_GAIN = 2604,
+            // 027_SellaTia (firmware 4): the mute a command names by number.
+            AC_MUTE = 0x00018001,
             // 029_EvveTor: the feedback eliminator's lowest frequency, which its FBE command sets
             FEEDBACK_FRQ_MIN = 0x00290002,
         }
@@ -36,6 +38,12 @@ namespace RmrProtocol_V10
             FILTER_MAXIMUM_Q = 2613,
             FILTER_MAXIMUM_GAIN_REDUCTION = 2614,
             FILTER_DETECTED_COUNT = 2615,
+            // 027_SellaTia (firmware 4): the properties a feedback command sets in place of the
+            // object's own ones.
+            AUTOMIX_ON = 0x00018002,
+            INPUT_GAIN = 0x00018003,
+            OUTPUT_GAIN = 0x00018004,
+            OUTPUT_MUTE = 0x00018005,
             // 029_EvveTor: the notch settings its FBE command sets
             FREQUENCY = 0x00290003,
             GAIN = 0x00290004,

@@ -14,6 +14,15 @@ namespace Slf
         Warn,
         Error,
         Fatal,
+
+        // The names the firmware-4 converter (027_SellaTia) logs at.
+        EXTRADEBUG = Debug,
+        DEVINFO = Debug,
+        INFO = Info,
+        NOTICE = Info,
+        WARN = Warn,
+        CRIT = Fatal,
+        Always = Fatal,
         // 029_EvveTor: the names its converter gives the levels
         DEBUG = Debug,
         Trace = Debug,

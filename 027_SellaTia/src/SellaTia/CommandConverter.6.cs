@@ -3,8 +3,9 @@ using System.Collections.Generic;
 using RmrProtocol_V10;
 using Slf;
 using ZalviVio;
+using Constants = RmrProtocol_V10.Constants;
 using System.Collections.Concurrent;
-using EPAT2RoomR;
+using static SellaTia.EPAT2RoomR;
 
 namespace SellaTia
 {

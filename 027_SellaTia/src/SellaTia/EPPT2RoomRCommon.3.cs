@@ -1,14 +1,11 @@
 using RmrProtocol_V10;
-using SLF;
+using Slf;
 using System;
 using System.Linq;
-using LibraryXP.LibraryJfk;
 using System.Runtime.Serialization.Json;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using System.Globalization;
-using RoomREPPTTranslation;
-using RmrProtocol_V10.V3;
-using RmrProtocolV2D0;
 
 
 namespace SellaTia
@@ -273,7 +270,7 @@ namespace SellaTia
         /// <param name="bn"></param>
         /// <param name="pn"></param>
         /// <returns></returns>
-        internal CLocationID GetRoomrLocationIdFromEPA(CVTable vtable, CKernel kernel, bool isAGroup, object boxId, ushort ept, ushort epn, decimal bn, ushort pn = 0)
+        internal CLocationID GetRoomrLocationIdFromEPA(CVTable vtable, CKernel kernel, bool isAGroup, object boxId, ushort ept, ushort epn, decimal bn = 0, ushort pn = 0)
         {
             bool handled = false;
             CLocationID roomrLocationId = null;
