@@ -44,8 +44,6 @@ namespace Slf
         // 026_EPATimp2RoomRV3: the names its converter gives the levels
         DEVELOP = Debug,
         Crit = Error,
-        // 028_SyneLia: the names its converter gives the levels
-        INFO = Info,
     }
 
     /// <summary>
