@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
-using static EPPT2RoomRCommon;
+using static RenroNor.EPPT2RoomRCommon;
 
 namespace RenroNor
 {

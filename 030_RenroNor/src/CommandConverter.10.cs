@@ -1,32 +1,22 @@
 using System;
 using System.Reflection;
 
-using Timesys;
 
 
 
 using Slf;
-using MyTimerUtil;
 
-using GeneralUtils;
 
 
 
 // Timp
- using EPAT2RoomR;
+ using static RenroNor.EPAT2RoomR;
 using DaldaVan;
-using TimpCommPacketsManager;
 
 // Roomtro
 using RmrProtocol_V10;
-using TcpPacketsManager;
 
 // Common
-using EPPT2RoomRCommon;
-using Common_V10;
-using DataAccess;
-using Utils;
-using TcpCommunicator_Common;
 
 
 namespace RenroNor

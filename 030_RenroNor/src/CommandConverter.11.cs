@@ -2,7 +2,6 @@ using System;
 using Slf;
 using RmrProtocol_V10;
 using DaldaVan;
-using RoomR_V10;
 
 
 namespace RenroNor
@@ -19,10 +18,10 @@ namespace RenroNor
 			{
 				CWAITCmd cmd = new CWAITCmd();
 				// The payload must be loaded into the command before the copy below reads it.
-				cmd.SetIXDEZOCommandPayload(packet.PayloadData);
+				cmd.SetEPACommandPayload(packet.PayloadData);
 
 				CMacroDelay macroDelay = new CMacroDelay();
-				commandfound = CopyIXDEZOCmdToRoomRCmd(cmd, ref macroDelay, out commandNotSupported);
+				commandfound = CopyEPACmdToRoomRCmd(cmd, ref macroDelay, out commandNotSupported);
 				// SuccessStatus is set even when no command was found, but the delay is only
 				// handed out when commandfound is true. Only a status of exactly 1 counts as
 				// success.

@@ -1,11 +1,9 @@
-using RoomR_V10;
 using Common;
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
 using ICSharpCode.SharpZipLib.Zip;
 using Slf;
 using System;
-using RmrProtocol_V10.Map;
 
 
 namespace RenroNor

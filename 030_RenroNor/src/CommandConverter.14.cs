@@ -1,11 +1,8 @@
 using System;
 using ICSharpCode.SharpZipLib.GZip;
 
-using RmrProtocol_V10.Constants;
-using RmrProtocol_V10.FunctionBlocks;
+using static RmrProtocol_V10.Constants;
 using RmrProtocol_V10;
-using RmrProtocol_V10.FilterBlocks;
-using RmrProtocol_V10.ROSumBlocks;
 using Slf;
 namespace RenroNor
 {

@@ -3,14 +3,13 @@ using System.Linq;
 using System.Reflection;
 using Common;
 using DaldaVan;
-using EPPT2RoomRCommon;
 using Slf;
 using static DaldaVan.Constants;
 using RMR = RmrProtocol_V10;
 using IRCommand = RmrProtocol_V10.IRCommand;
 using CLocationID = RmrProtocol_V10.CLocationID;
-using static EPPT2RoomRCommon.EPPT2RoomRCommon;
-using static RmrProtocol_V10.Constants.Constants;
+using static RenroNor.EPPT2RoomRCommon;
+using static RmrProtocol_V10.Constants;
 
 namespace RenroNor
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Concurrent;
 using Slf;
 using Common;
-using MyConvert = EPPT2RoomRCommon.ConvertEx;
 using RoomRProtocol = RmrProtocol_V10;
 
 namespace RenroNor

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using DaldaVan;
-using Serialization_V8;
 using Slf;
 
 namespace RenroNor

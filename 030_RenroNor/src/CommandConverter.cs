@@ -1,6 +1,6 @@
 using ICSharpCode.SharpZipLib.Core;
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
 using Slf;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Common.Interfaces;
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
 
 namespace RenroNor
 {

@@ -2,7 +2,6 @@ using System;
 using ICSharpCode.SharpZipLib.Zip;
 using System.CodeDom;
 using System.Security.Policy;
-using RoomR_V10;
 
 namespace RenroNor
 {

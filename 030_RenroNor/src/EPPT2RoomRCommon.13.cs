@@ -1,9 +1,6 @@
 using System;
 
-using PlatformShared;
-using ExtensionMethods;
 using Common;
-using is20;
 
 namespace RenroNor
 {

@@ -9,11 +9,9 @@ using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using DaldaVan;
 using ICSharpCode.SharpZipLib.Zip;
-using RmrCommonLib;
 using RmrProtocol_V10;
 using Slf;
 using static RmrProtocol_V10.Constants;
-using static RmrProtocol_V10.CDevice;
 
 namespace RenroNor
 {

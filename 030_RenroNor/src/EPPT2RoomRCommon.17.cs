@@ -1,6 +1,5 @@
 using DaldaVan;
 using RmrProtocol_V10;
-using SLF;
 using System;
 using System.Globalization;
 using System.Linq;

@@ -3,18 +3,12 @@ using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Text;
 
-using Common.Utility;
 using DaldaVan;
 
 namespace RenroNor
 {
    public partial class EPPT2RoomRCommon
    {
-      #region Attributes
-
-      internal Dictionary<RmrProtocol_V10.ERoutableType, RmrProtocol_V10.Constants.EDataType> _RoutableToObjectMapping;
-      internal Dictionary<RmrProtocol_V10.Constants.EDataType, RmrProtocol_V10.ERoutableType> _ObjectToRoutableMapping;
-      #endregion
       #region Method
 
       #region Copy RoomR Cmds to EPA Cmds

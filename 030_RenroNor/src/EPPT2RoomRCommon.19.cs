@@ -1,11 +1,8 @@
 namespace RenroNor
 {
     using System;
-    using Audio.CustomerCommon;
-    using Audio.CustomerCommon.EPAProtocol;
     using RmrProtocol_V10;
 
-    using EDataType = Audio.CustomerCommon.EPAProtocol.EDataType;
 
     /// <summary>
     /// This class is used to translate EPhone Protocol to RoomR Protocol and vice versa.

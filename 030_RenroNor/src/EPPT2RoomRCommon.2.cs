@@ -2,11 +2,6 @@ using System;
 using System.Xml.Schema;
 using ICSharpCode.SharpZipLib.Zip;
 
-using RmrData_V10;
-using RmrUtilsNet;
-using Common_Utc;
-using RoomrPrj;
-using Common_Hvac;
 
 namespace RenroNor
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
 using RmrProtocol_V10;
 
 namespace RenroNor

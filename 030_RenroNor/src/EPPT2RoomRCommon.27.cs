@@ -6,8 +6,7 @@ namespace RenroNor
     using System.Globalization;
     using System.Reflection;
     using RmrProtocol_V10;
-    using RmrProtocol_V10.Constants;
-    using RmrProtocol_V10.Presets;
+    using static RmrProtocol_V10.Constants;
     using Slf;
     public partial class EPPT2RoomRCommon
     {

@@ -1,7 +1,7 @@
 using System;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
 
 namespace RenroNor
     {

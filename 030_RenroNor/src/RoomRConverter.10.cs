@@ -2,8 +2,6 @@ using System;
 using RmrProtocol_V10; // The RoomR object model
 using Common; // The RoomR common
 using DaldaVan; // The EPA Object model
-using EPATimpCommon_V8; // The EPA common
-using SLF; // For the sorted lists.
 using System.Linq;
 using ICSharpCode.SharpZipLib.Zip;
 // Class to provide EPA conversion to and from RoomR.

@@ -193,31 +193,6 @@ namespace RenroNor
         }
 
         /// <summary>
-        /// Resolves a certificate file name to a full path inside the destination folder. An empty
-        /// destination means the current working directory. Both paths go through GetFullPath so
-        /// any ".." segments are collapsed before the prefix test.
-        /// </summary>
-        private string GetCertFilePath(string fileName)
-        {
-            string baseDir = Path.GetFullPath(String.IsNullOrEmpty(_DestinationDirectory) ? "." : _DestinationDirectory);
-            string fullPath = Path.GetFullPath(Path.Combine(baseDir, fileName));
-            // The trailing separator makes the test match whole folder names only. With base
-            // "C:\out", the path "C:\outside\a.pem" would pass a bare "C:\out" prefix but fails
-            // "C:\out\".
-            string basePrefix = baseDir.EndsWith(Path.DirectorySeparatorChar.ToString()) ? baseDir : baseDir + Path.DirectorySeparatorChar;
-            // Case is ignored in the comparison. A name such as "..\a.pem" resolves to the parent
-            // folder and is refused. A rooted name replaces the base in Path.Combine, so it is
-            // refused unless it points inside the folder.
-            if (!fullPath.StartsWith(basePrefix, StringComparison.OrdinalIgnoreCase))
-            {
-                // CopyCertFiles calls this inside its try blocks, so this exception reaches the
-                // same error report as a failed write.
-                throw new IOException("File name " + fileName + " is outside the destination directory.");
-            }
-            return fullPath;
-        }
-
-        /// <summary>
         /// Copies a SIP user agent's enable flag, primary and secondary credentials, display name,
         /// ringtone and auto-answer flag. Name is used both as RmrLabel and as SETTINGS_LABEL.
         /// </summary>

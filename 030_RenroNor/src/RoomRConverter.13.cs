@@ -1,17 +1,9 @@
 using System.Collections.Generic;
 using System.Linq.Expressions;
-using EPAT2RoomR;
-using EPPT_V3;
-using EPPTVCA;
-using RmrCommType_V10;
-using RmrError;
+using static RenroNor.EPAT2RoomR;
 using RmrProtocol_V10;
-using RmTypes_V10;
-using RoomR;
 using Slf;
 using DaldaVan;
-using EPATCommType_V8;
-using EPATRmrConverter;
 using ICSharpCode.SharpZipLib.Zip;
 using EPayloadType = DaldaVan.Constants.EPayloadType;
 

@@ -9,7 +9,6 @@ using ICSharpCode.SharpZipLib.Zip;
 using RmrProtocol_V10;
 using DaldaVan;
 
-using RoomR_V10;
 using System.Linq;
 #endregion
 

@@ -1,11 +1,8 @@
-using EPALib_V10;
-using EPALib_V10.Constants;
 using RmrProtocol_V10;
 using Slf;
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using EPATApiLib_V10;
 using DaldaVan;
 
 namespace RenroNor

@@ -2,20 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using EPPT2RoomR;
 using Slf;
 using DaldaVan;
 using System.Reflection;
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
 using ICSharpCode.SharpZipLib.Core;
-using EPAT2RoomR;
+using static RenroNor.EPAT2RoomR;
 // common and deprecated : 2015Sep16
-using ERoomRAudioMatrixType = RmrProtocol_V10.Constants.EAudioMatrixType;
-using ERoomRLevelMode = RmrProtocol_V10.Constants.ELevelMode;
-using EPPT2RoomR_Common;
 using System.Xml.Linq;
-using RmrProtocol_V10.Extensions;
 
 namespace RenroNor
 {

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using DaldaVan;
 using RmrProtocol_V10;
-using EPAT2RoomR;
+using static RenroNor.EPAT2RoomR;
 
 namespace RenroNor
 {

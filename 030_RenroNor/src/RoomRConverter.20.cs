@@ -1,4 +1,3 @@
-using EPPT2RoomRCommonLib;
 using RmrProtocol_V10;
 using Slf;
 using System;

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using DaldaVan;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using System.Media;
 using RmrProtocol_V10;
-using EPAT2RoomR;
+using static RenroNor.EPAT2RoomR;
 using LogLevel = Slf.LogLevel;
 
 namespace RenroNor

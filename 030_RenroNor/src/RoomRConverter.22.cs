@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Reflection;
 using RmrProtocol_V10;
-using RoomState_V10;
 using Slf;
 using ICSharpCode.SharpZipLib.Zip;
-using RoomMemoryModel_V10;
 using IXDEZO = DaldaVan;
 
 namespace RenroNor
@@ -270,7 +268,7 @@ namespace RenroNor
                 try
                 {
                     IXDEZO.CTIMP013Microphone timP013Microphone = new IXDEZO.CTIMP013Microphone();
-                    this.CopyRoomRToIXDEZO(microphone, ref timP013Microphone);
+                    this.CopyRoomRToEPA(microphone, ref timP013Microphone);
                     microphoneList.Add(timP013Microphone);
                     List<object> objectList = new List<object>(1) { timP013Microphone };
                     // The group is named by channel name, and an existing group with that name is
@@ -310,7 +308,7 @@ namespace RenroNor
                 try
                 {
                     IXDEZO.CTIMP013Output_Line timP013OutputLine = new IXDEZO.CTIMP013Output_Line();
-                    this.CopyRoomRToIXDEZO(outputGr, ref timP013OutputLine);
+                    this.CopyRoomRToEPA(outputGr, ref timP013OutputLine);
                     outputLineList.Add(timP013OutputLine);
                     if (!this._Groups.ContainsKey(outputGr.ChannelName))
                     {

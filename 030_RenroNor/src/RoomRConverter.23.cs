@@ -4,7 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Xml.Serialization;
 using Slf;
-using EPAT2RoomR;
+using static RenroNor.EPAT2RoomR;
 using Common;
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.GZip;

@@ -1,12 +1,9 @@
-using EPAT2RoomR;
-using EPPT2RoomRCommon_V1;
-using EPPT2RoomRConverterInterface_V1;
+using static RenroNor.EPAT2RoomR;
 using RmrProtocol_V10;
 using Slf;
 using System;
 using System.Collections.Generic;
 using DaldaVan;
-using static DaldaVan.CTIMP029VoIP_SettingsTUNNEL_SETTINGS;
 using static RmrProtocol_V10.CKernel;
 
 namespace RenroNor

@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using RmrProtocol_V10;
 using DaldaVan;
-using EPPT2RoomR_Common;
-using EPATS2RmrSettings_V3;
-using EPAT2RoomR;
+using static RenroNor.EPAT2RoomR;
 using System.IO;
-using EPATNetIDProtocol;
 
 namespace RenroNor
 {

@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace RenroNor
 {
-    using static EPPT2RoomRCommon;
+    using static RenroNor.EPPT2RoomRCommon;
 
     public partial class RoomRConverter
     {

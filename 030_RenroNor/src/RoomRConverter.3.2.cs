@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using RmrProtocol_V10;
-using EPAT2RoomR;
+using static RenroNor.EPAT2RoomR;
 
 namespace RenroNor
 {

@@ -1,4 +1,4 @@
-using EPAT2RoomR;
+using static RenroNor.EPAT2RoomR;
 using DaldaVan;
 using System.Collections.Generic;
 using System.IO;

@@ -1,5 +1,5 @@
 using System;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
 
 namespace RenroNor
 {

@@ -4,30 +4,17 @@ using System.Text.RegularExpressions;
 using System.Collections.Generic;
 using System.Linq;
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
 using DaldaVan;
-using EPPT2RoomRCommon;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Xml.Linq;
 using Slf;
-using Common.DataUtils;
-using static EPPT2RoomRCommon.EPPT2RoomRCommon;
+using static RenroNor.EPPT2RoomRCommon;
 
 namespace RenroNor
 {
     public partial class RoomRConverter
     {
-        internal EPPT2RoomRCommon.EPPT2RoomRCommon E2RCommon { get; }
-
-        // The top level element of the rmrProtocol_V10.
-        public CKernel Kernel { get; set; }
-        private CVTable VTable { get; set; }
-        // Dictionary used to identify vbox devices and their connections to devices on the network
-        // Key is the desired device's did, value is a CVTableDevice object.
-        readonly Dictionary<uint, CVTableDevice> _Vtabledevs;
-        readonly Dictionary<string, List<CEventAction>> _GpioLogicInputActions;
-        readonly Dictionary<string, List<CEventAction>> _GpioOpenControllerActions;
-        readonly Dictionary<string, List<CEventAction>> _GpioPoweredLogicActions;
         /// <summary>
         /// Adds one ROOM command with option 7 for each available subroom. It carries the subroom
         /// name and the name of its default audio configuration. Each length field must match its

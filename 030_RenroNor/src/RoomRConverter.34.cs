@@ -10,7 +10,7 @@ using Rmr = RmrProtocol_V10;
 using Tmp = DaldaVan;
 using EDataType = RmrProtocol_V10.Constants.EDataType;
 
-using static MyConvert;
+using static RenroNor.MyConvert;
 
 namespace RenroNor
 {

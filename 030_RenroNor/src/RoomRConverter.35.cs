@@ -1,7 +1,6 @@
 #region Added Imports
 
 using System;
-using RoomR_V10;
 using System.Runtime.CompilerServices;
 
 #endregion

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using DaldaVan;
 using RmrProtocol_V10;
-using EPAT2RoomR;
+using static RenroNor.EPAT2RoomR;
 using LogLevel = Slf.LogLevel;
 
 namespace RenroNor

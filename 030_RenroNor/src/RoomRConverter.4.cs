@@ -1,6 +1,3 @@
-using EPPT2RoomRCommon;
-using com.AMX.SDKTools.Logging;
-using com.AMX.SDKTools;
 
 namespace RenroNor
 {

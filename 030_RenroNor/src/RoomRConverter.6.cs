@@ -1,5 +1,3 @@
-using EPPT2RoomRCommon = EPATimp2RoomRCommon.Common;
-using EPPTCommon = EPATimpCommon.Common;
 using RmrKernel = RmrProtocol_V10.CKernel;
 
 namespace RenroNor

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using DaldaVan;
 using RmrProtocol_V10;
-using EPAT2RoomR;
+using static RenroNor.EPAT2RoomR;
 using LogLevel = Slf.LogLevel;
 
 namespace RenroNor

@@ -1,8 +1,6 @@
 using DaldaVan;
 using RmrProtocol_V10;
 
-using RoomREquipmentType_V10 = RmrProtocol_V10.EquipmentType;
-using RoomRImplementationType_V10 = RmrProtocol_V10.ImplementationType;
 
 namespace RenroNor
 {

@@ -1,6 +1,3 @@
-using ModuleBase;
-using SLF.ToolKit;
-using SLF.ToolKit.IO_Support;
 using RmrProtocol_V10;
 
 namespace RenroNor

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using DaldaVan;
 using RmrProtocol_V10;
 

@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using DaldaVan;
 using RmrProtocol_V10;
 using Slf;
-using EPATimpProtocol;
 using System.Security.Policy;
 using System.Security.Cryptography;
 using System.Globalization;

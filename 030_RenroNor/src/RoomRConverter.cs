@@ -1,17 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using EPATimp2RoomR;
 using DaldaVan;
 using Common;
-using EPAT2RoomR;
+using static RenroNor.EPAT2RoomR;
 using ICSharpCode.SharpZipLib.Zip;
 using RmrProtocol_V10;
 using Slf;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
-using static DaldaVan.CTimp004;
 using static RmrProtocol_V10.Constants;
 
 namespace RenroNor

@@ -1,7 +1,5 @@
-using EPAT2RoomR;
-using EPPT2RoomR;
+using static RenroNor.EPAT2RoomR;
 using ICSharpCode.SharpZipLib.Zip;
-using ProtocolConverters;
 using RmrProtocol_V10;
 using Slf;
 using System;

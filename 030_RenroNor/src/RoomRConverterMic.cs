@@ -1,11 +1,9 @@
 #region Using
 
 using System;
-using RoomR_V10;
 using RmrProtocol_V10;
 using DaldaVan;
 
-using BoomR_Library.Tools;
 
 #endregion // Using
 

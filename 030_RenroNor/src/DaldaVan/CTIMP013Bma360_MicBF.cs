@@ -1,6 +1,5 @@
 namespace DaldaVan
 {
-using Solmetix.Receptor;
 using System;
 using System.ComponentModel;
 using System.Net.Sockets;

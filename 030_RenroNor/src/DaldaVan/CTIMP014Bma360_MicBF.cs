@@ -3,7 +3,6 @@ using System.Linq;
 using System.IO.Ports;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using SLF;
 
 namespace DaldaVan
 {

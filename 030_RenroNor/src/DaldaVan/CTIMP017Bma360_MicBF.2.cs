@@ -1,6 +1,5 @@
 namespace DaldaVan
 {
-    using SLF;
     using System;
     using System.ComponentModel;
 

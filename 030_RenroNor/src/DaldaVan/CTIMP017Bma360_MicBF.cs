@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
 
-using IXDEZO_V5;
 
 namespace DaldaVan
 {
