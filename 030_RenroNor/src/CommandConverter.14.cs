@@ -2,6 +2,8 @@ using System;
 using ICSharpCode.SharpZipLib.GZip;
 
 using static RmrProtocol_V10.Constants;
+
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using RmrProtocol_V10;
 using Slf;
 namespace RenroNor

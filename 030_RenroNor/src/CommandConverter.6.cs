@@ -19,7 +19,7 @@ using ESYSTEMCHECKCmd = DaldaVan.CSYSTEMCHECKCmd;
 using ESYSTEMCHECKSTATSCmd = DaldaVan.CSYSTEMCHECKSTATSCmd;
 using EUPLOADCmd = DaldaVan.CUPLOADCmd;
 using EVERSIONCmd = DaldaVan.CVERSIONCmd;
-using EVISCACmd = DaldaVan.CVISCACmd;
+using EVISCACmd = DaldaVan.CVISCACMDCmd;
 
 namespace RenroNor
 {
@@ -662,37 +662,37 @@ namespace RenroNor
             commandNotSupported = false;
             // Only "raw", "run" and "clear" are handled, compared case-insensitively. Any other
             // verb is reported as not supported rather than as a failure.
-            string cmd = eobj.VISCA.VISCA_CMD.ToLower();
+            string cmd = eobj.VISCACMD.VISCACMD_CMD.ToLower();
             if (cmd != "raw" && cmd != "run" && cmd != "clear")
             {
                 commandNotSupported = true;
                 return false;
             }
             CTimpDeviceProps camera;
-            camera = E2RCommon.GetTimpDeviceFromEPA(vtable, Kernel, eobj.VISCA.VISCA_BXN);
+            camera = E2RCommon.GetTimpDeviceFromEPA(vtable, Kernel, eobj.VISCACMD.VISCACMD_BXN);
             // A device without camera properties is rejected the same way as an unknown device.
             if (camera == null || camera.CameraProps == null)
             {
                 return false;
             }
             robj.LocationID = new CLocationID(camera.CameraProps.LocationID);
-            robj.Message = eobj.VISCA.VISCA_MSG;
-            if (eobj.VISCA.VISCA_CMD.ToLower() == "raw")
+            robj.Message = eobj.VISCACMD.VISCACMD_MSG;
+            if (eobj.VISCACMD.VISCACMD_CMD.ToLower() == "raw")
             {
                 // this is a bit weak, but the camera field catches all commands IF it's the exact same string
                 foreach(var cmdPair in E2RCommon._CammaraCommands)
                 {
-                    if(eobj.VISCA.VISCA_V1.Contains(cmdPair.Value))
+                    if(eobj.VISCACMD.VISCACMD_V1.Contains(cmdPair.Value))
                     {
                         robj.CameraControlEnum = (byte)cmdPair.Key;
                         break;
                     }
-                    else if (eobj.VISCA.VISCA_V1.Contains("\\x01\\x04\\x3F\\x02"))
+                    else if (eobj.VISCACMD.VISCACMD_V1.Contains("\\x01\\x04\\x3F\\x02"))
                     {
                         robj.CameraControlEnum = (byte)ECameraCommand.ADM_CameraPresetSave;
                         break;
                     }
-                    else if (eobj.VISCA.VISCA_V1.Contains("\\x01\\x04\\x3F\\x01"))
+                    else if (eobj.VISCACMD.VISCACMD_V1.Contains("\\x01\\x04\\x3F\\x01"))
                     {
                         robj.CameraControlEnum = (byte)ECameraCommand.ADM_CameraPresetRun;
                         break;
@@ -709,7 +709,7 @@ namespace RenroNor
                 else if(robj.CameraControlEnum == (byte)ECameraCommand.ADM_CameraPresetRun
                         || robj.CameraControlEnum == (byte)ECameraCommand.ADM_CameraPresetSave)
                 {
-                    var split = eobj.VISCA.VISCA_V1.Split(new string[] { "\\x" }, StringSplitOptions.RemoveEmptyEntries);
+                    var split = eobj.VISCACMD.VISCACMD_V1.Split(new string[] { "\\x" }, StringSplitOptions.RemoveEmptyEntries);
                     if (split.Length < 2)
                     {
                         return false;
@@ -720,9 +720,9 @@ namespace RenroNor
                     robj.Number = Convert.ToByte(split[split.Length-2],16);
                 }
             }
-            else if (eobj.VISCA.VISCA_CMD.ToLower() == "run")
+            else if (eobj.VISCACMD.VISCACMD_CMD.ToLower() == "run")
             {
-                string[] vs = eobj.VISCA.VISCA_V1.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] vs = eobj.VISCACMD.VISCACMD_V1.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 if (vs.Length == 0)
                 {
                     return false;
@@ -731,7 +731,7 @@ namespace RenroNor
                 // value above 255 or a non-number makes Convert throw; nothing here catches it.
                 robj.Number = Convert.ToByte(vs[0]);
             }
-            else if (eobj.VISCA.VISCA_CMD.ToLower() == "clear")
+            else if (eobj.VISCACMD.VISCACMD_CMD.ToLower() == "clear")
             {
                 robj.CameraControlEnum = (byte)ECameraCommand.ADM_CameraClear;
             }
@@ -744,11 +744,11 @@ namespace RenroNor
             bool ok = true;
             commandNotSupported = false;
             CTimpDeviceProps camera;
-            camera = E2RCommon.GetTimpDeviceFromEPA(vtable, Kernel, eobj.VISCA.VISCA_BXN);
+            camera = E2RCommon.GetTimpDeviceFromEPA(vtable, Kernel, eobj.VISCACMD.VISCACMD_BXN);
             // The parse runs before the null checks, so a non-numeric VISCA_V1 throws even when
             // the camera is unknown. Presets are 1-based in the command and 0-based in
             // CameraPreset, so 1 selects element 0.
-            int preIdx = Convert.ToInt32(eobj.VISCA.VISCA_V1);
+            int preIdx = Convert.ToInt32(eobj.VISCACMD.VISCACMD_V1);
             if (camera == null || camera.CameraProps == null || camera.CameraProps.CameraPreset == null
                 || preIdx < 1 || preIdx > camera.CameraProps.CameraPreset.Count())
             {
@@ -757,24 +757,24 @@ namespace RenroNor
             robj.LocationID = new CLocationID(camera.CameraProps.CameraPreset[preIdx - 1].LocationID);
             // A verb other than enable, label or pos still returns true with only LocationID and
             // Message set.
-            switch(eobj.VISCA.VISCA_CMD.ToLower())
+            switch(eobj.VISCACMD.VISCACMD_CMD.ToLower())
             {
                 case "enable":
-                    robj.Enable = Convert.ToByte(eobj.VISCA.VISCA_V2);
+                    robj.Enable = Convert.ToByte(eobj.VISCACMD.VISCACMD_V2);
                     robj.PropertyID = 178; // ADM_PresetEnable
                     break;
                 case "label":
-                    robj.Name = eobj.VISCA.VISCA_V2;
+                    robj.Name = eobj.VISCACMD.VISCACMD_V2;
                     // PropertyID 0 is sent for a label change.
                     robj.PropertyID = 0; // Does not exist
                     break;
                 case "pos":
-                    robj.PresetString = eobj.VISCA.VISCA_V2;
+                    robj.PresetString = eobj.VISCACMD.VISCACMD_V2;
                     robj.PropertyID = 357; // CameraPreset
                     break;
             }
             
-            robj.Message = eobj.VISCA.VISCA_MSG;
+            robj.Message = eobj.VISCACMD.VISCACMD_MSG;
             return ok;
         }
 

@@ -17,18 +17,18 @@ namespace RenroNor
         /// device, the camera preset, the controller location and the configuration name. It always
         /// returns true; lookup failures surface as exceptions.
         /// </summary>
-        private bool CopyEPACmdToRoomRCmd(CVISCACmd eobj, ref CCameraTruthTableCmd robj, CVTable vtable, out bool commandNotSupported)
+        private bool CopyEPACmdToRoomRCmd(CVISCACMDCmd eobj, ref CCameraTruthTableCmd robj, CVTable vtable, out bool commandNotSupported)
         {
             bool retVal = true;
 
             commandNotSupported = false;
             // This call is used for debug logging of the incoming line, not to abort the
             // conversion.
-            E2RCommon.ThrowNotImplementedException(MethodBase.GetCurrentMethod().Name, "Converting truth table line: " + eobj.VISCA.VISCA_BXN + " " + eobj.VISCA.VISCA_CMD + " " + eobj.VISCA.VISCA_V1 + " " + eobj.VISCA.VISCA_V2 + " " + eobj.VISCA.VISCA_V3, LogLevel.Debug);
+            E2RCommon.ThrowNotImplementedException(MethodBase.GetCurrentMethod().Name, "Converting truth table line: " + eobj.VISCACMD.VISCACMD_BXN + " " + eobj.VISCACMD.VISCACMD_CMD + " " + eobj.VISCACMD.VISCACMD_V1 + " " + eobj.VISCACMD.VISCACMD_V2 + " " + eobj.VISCACMD.VISCACMD_V3, LogLevel.Debug);
 
             // First get the Timp Device Props object for the specified Name.
 
-            CTimpDeviceProps oProps = E2RCommon.GetTimpDeviceFromEPA(vtable, Kernel, eobj.VISCA.VISCA_BXN);
+            CTimpDeviceProps oProps = E2RCommon.GetTimpDeviceFromEPA(vtable, Kernel, eobj.VISCACMD.VISCACMD_BXN);
 
             robj.LocationID = new CLocationID(oProps.CameraProps.LocationID);
             // The last IDNode of the location path supplies the command's ID, so a LocationID with
@@ -36,11 +36,11 @@ namespace RenroNor
             robj.ID = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 1].ObjectID;
             // VISCA_V1 is a one-based preset number, so "1" selects CameraPreset[0]; a value of 0
             // or one above the preset count throws out of range.
-            robj.TruthConfig.CameraPresetLocationID = oProps.CameraProps.CameraPreset[Convert.ToInt32(eobj.VISCA.VISCA_V1) - 1].LocationID;
+            robj.TruthConfig.CameraPresetLocationID = oProps.CameraProps.CameraPreset[Convert.ToInt32(eobj.VISCACMD.VISCACMD_V1) - 1].LocationID;
 
             // Need to look up the MixFrequency for the specified Name, then test the EPA name against what
             // is in the _ListOfCONames; otherwise, the EPA name will be written to the Config as Controller.
-            robj.Message = eobj.VISCA.VISCA_MSG;
+            robj.Message = eobj.VISCACMD.VISCACMD_MSG;
 
             bool isCO = false;
             CLocationID cobjLocationID = null;
@@ -48,7 +48,7 @@ namespace RenroNor
             bool microphoneControl;
 
             // V9.99t  Changed this call:
-            E2RCommon.ConvertGroupNameToSystemNumbering(Kernel, vtable, eobj.VISCA.VISCA_V2, ref mixFrequency, out microphoneControl,
+            E2RCommon.ConvertGroupNameToSystemNumbering(Kernel, vtable, eobj.VISCACMD.VISCACMD_V2, ref mixFrequency, out microphoneControl,
                                                         ref isCO, ref cobjLocationID, decimal.Zero);
 
             // V9.99t
@@ -62,12 +62,12 @@ namespace RenroNor
             // the appropriate ControlGroup or SubroomFreeRunBeam.
 
             // For EPA emulation, we now set the ControllerLocationID directly
-            if (eobj.VISCA.VISCA_V3.Length == 1)    // control group can be '0'..'9', 'A'..'F'
+            if (eobj.VISCACMD.VISCACMD_V3.Length == 1)    // control group can be '0'..'9', 'A'..'F'
             {
                 robj.TruthConfig.ControllerLocationID = cobjLocationID;                 // assigned above
                 // Convert.ToByte parses the one-character string as decimal, so '0'..'9' work and
                 // 'A'..'F' throw a FormatException.
-                robj.TruthConfig.TruthConfigState = Convert.ToByte(eobj.VISCA.VISCA_V3);
+                robj.TruthConfig.TruthConfigState = Convert.ToByte(eobj.VISCACMD.VISCACMD_V3);
             }
             else // = audio delay (a-l) plus optional mic group
             {
@@ -80,19 +80,19 @@ namespace RenroNor
                     // Characters of VISCA_V3 map to BFZone entries in reverse: the first character
                     // uses the highest index. For "..3" the loop skips two dots and picks
                     // BFZone[0] with state 3.
-                    int index = eobj.VISCA.VISCA_V3.Length - 1;
+                    int index = eobj.VISCACMD.VISCACMD_V3.Length - 1;
                     
-                    for (int i = 0; i < eobj.VISCA.VISCA_V3.Length; i++)
+                    for (int i = 0; i < eobj.VISCACMD.VISCACMD_V3.Length; i++)
                     {
                         // A '.' marks a mic group with no value; only the first non-dot character
                         // is used, and if every character is a dot the controller and state stay
                         // unset.
-                        if (eobj.VISCA.VISCA_V3[i] != '.') // test for validity set at file load
+                        if (eobj.VISCACMD.VISCACMD_V3[i] != '.') // test for validity set at file load
                         {
                             robj.TruthConfig.ControllerLocationID = fbm.BFZone[index].LocationID;
                             // The single character is converted as a decimal digit string, so only
                             // '0'..'9' succeed; a letter throws a FormatException.
-                            robj.TruthConfig.TruthConfigState = Convert.ToByte(Convert.ToString(eobj.VISCA.VISCA_V3[i]));
+                            robj.TruthConfig.TruthConfigState = Convert.ToByte(Convert.ToString(eobj.VISCACMD.VISCACMD_V3[i]));
                             break;
                         }
                         index--; // next lowest mic
@@ -136,7 +136,7 @@ namespace RenroNor
                         else
                         {
                             // In EPA R9.5, they changed it to pass the config name
-                            if (eobj.VISCA.VISCA_V4.Contains(audioConfig.Name))
+                            if (eobj.VISCACMD.VISCACMD_V4.Contains(audioConfig.Name))
                             {
                                 robj.ConfigName = audioConfig.Name;
                                 break;
@@ -397,12 +397,12 @@ namespace RenroNor
 
                 // Convert the incoming RoomR command to an EPA command
                 CManualCameraCmd eobj = irobj as CManualCameraCmd;
-                List<CVISCACmd> listXObj = new List<CVISCACmd>();
+                List<CVISCACMDCmd> listXObj = new List<CVISCACMDCmd>();
                 // One camera command can become several VISCA lines, each sent in its own packet
                 // with command type 87.
                 E2RCommon.CopyRoomRCmdToEPACmd(eobj, ref listXObj, Kernel);
 
-                foreach (CVISCACmd xobj in listXObj)
+                foreach (CVISCACMDCmd xobj in listXObj)
                 {
                     // Get the Command String and put it in the packet structure
 
@@ -449,13 +449,13 @@ namespace RenroNor
 
                 // Here we need to turn the CPreset cmd into VISCA commands, each with a sync packet..
                 // ..so, it will be a list.
-                List<CVISCACmd> listXObj = new List<CVISCACmd>();
+                List<CVISCACMDCmd> listXObj = new List<CVISCACMDCmd>();
 
                 // Each VISCA command from the preset becomes its own packet, so epaPacket can grow
                 // by more than one entry.
                 E2RCommon.CopyRoomRCmdToEPACmd(eobj, ref listXObj, Kernel);
 
-                foreach (CVISCACmd xobj in listXObj)
+                foreach (CVISCACMDCmd xobj in listXObj)
                 {
                     // Get the Command String and put it in the packet structure
 
@@ -499,11 +499,11 @@ namespace RenroNor
 
                 // Convert the incoming RoomR command to an EPA command
                 CCameraTruthTableCmd eobj = irobj as CCameraTruthTableCmd;
-                List<CVISCACmd> listXObj = new List<CVISCACmd>();
+                List<CVISCACMDCmd> listXObj = new List<CVISCACMDCmd>();
                 // An empty list leaves epaPacket unchanged and still returns true.
                 E2RCommon.CopyRoomRCmdToEPACmd(eobj, ref listXObj, Kernel);
 
-                foreach (CVISCACmd xobj in listXObj)
+                foreach (CVISCACMDCmd xobj in listXObj)
                 {
                     // Get the Command String and put it in the packet structure
 

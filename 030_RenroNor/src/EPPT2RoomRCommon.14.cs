@@ -27,7 +27,7 @@ namespace RenroNor
         /// <param name="eobj">EPA command.</param>
         /// <param name="kernel">RoomR kernel.</param>
         internal void CopyRoomRCmdToEPACmd(CManualCameraCmd robj, ref
-            List<CVISCACmd> eobj, CKernel kernel)
+            List<CVISCACMDCmd> eobj, CKernel kernel)
         {
             ThrowNotImplementedException(MethodBase.GetCurrentMethod().Name, string.Format("Translating camera command {0}", (ECameraCommand)robj.CameraControlEnum), LogLevel.Verbose);
             kernel.GetLocalObject(robj.LocationID);
@@ -38,43 +38,43 @@ namespace RenroNor
                 // The owning device is found from the first ID node, and its Name becomes the box
                 // name.
                 CTimpDeviceProps timpDev = GetTimpDevFromIdNode(robj.LocationID.IDNode[0], kernel);
-                CVISCACmd eCmd = new CVISCACmd();  // Create an EPA VISCA command that will get populated
-                eCmd.VISCA.VISCA_BXN = timpDev.Name;
+                CVISCACMDCmd eCmd = new CVISCACMDCmd();  // Create an EPA VISCA command that will get populated
+                eCmd.VISCACMD.VISCACMD_BXN = timpDev.Name;
                 // Every length field mirrors the string set just before it, so it must be
                 // recomputed whenever that string changes.
-                eCmd.VISCA.VISCA_BXNL = eCmd.VISCA.VISCA_BXN.Length;
-                eCmd.VISCA.VISCA_CMD = "RAW";
-                eCmd.VISCA.VISCA_CMDL = eCmd.VISCA.VISCA_CMD.Length;
+                eCmd.VISCACMD.VISCACMD_BXNL = eCmd.VISCACMD.VISCACMD_BXN.Length;
+                eCmd.VISCACMD.VISCACMD_CMD = "RAW";
+                eCmd.VISCACMD.VISCACMD_CMDL = eCmd.VISCACMD.VISCACMD_CMD.Length;
                 switch ((ECameraCommand)robj.CameraControlEnum)
                 {
                     case ECameraCommand.PTZUp:
                         // "\\x8" is literal text, not an escape, and the camera's VISCA ID is
                         // appended in hex. For example, ID 1 gives "\x81" followed by the command
                         // text. An ID of 16 or more gives two hex digits.
-                        eCmd.VISCA.VISCA_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.PTZUp]);
-                        eCmd.VISCA.VISCA_V1L = eCmd.VISCA.VISCA_V1.Length;
+                        eCmd.VISCACMD.VISCACMD_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.PTZUp]);
+                        eCmd.VISCACMD.VISCACMD_V1L = eCmd.VISCACMD.VISCACMD_V1.Length;
                         break;
                     case ECameraCommand.PTZDown:
-                        eCmd.VISCA.VISCA_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.PTZDown]);
-                        eCmd.VISCA.VISCA_V1L = eCmd.VISCA.VISCA_V1.Length;
+                        eCmd.VISCACMD.VISCACMD_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.PTZDown]);
+                        eCmd.VISCACMD.VISCACMD_V1L = eCmd.VISCACMD.VISCACMD_V1.Length;
                         break;
                     case ECameraCommand.ZoomTele:
                         // Zoom commands go in V2 while pan/tilt and the others use V1, so each
                         // case fills only its own value field.
-                        eCmd.VISCA.VISCA_V2 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.ZoomTele]);
-                        eCmd.VISCA.VISCA_V2L = eCmd.VISCA.VISCA_V2.Length;
+                        eCmd.VISCACMD.VISCACMD_V2 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.ZoomTele]);
+                        eCmd.VISCACMD.VISCACMD_V2L = eCmd.VISCACMD.VISCACMD_V2.Length;
                         break;
                     case ECameraCommand.PTZLeft:
-                        eCmd.VISCA.VISCA_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.PTZLeft]);
-                        eCmd.VISCA.VISCA_V1L = eCmd.VISCA.VISCA_V1.Length;
+                        eCmd.VISCACMD.VISCACMD_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.PTZLeft]);
+                        eCmd.VISCACMD.VISCACMD_V1L = eCmd.VISCACMD.VISCACMD_V1.Length;
                         break;
                     case ECameraCommand.PTZRight:
-                        eCmd.VISCA.VISCA_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.PTZRight]);
-                        eCmd.VISCA.VISCA_V1L = eCmd.VISCA.VISCA_V1.Length;
+                        eCmd.VISCACMD.VISCACMD_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.PTZRight]);
+                        eCmd.VISCACMD.VISCACMD_V1L = eCmd.VISCACMD.VISCACMD_V1.Length;
                         break;
                     case ECameraCommand.ZoomWide:
-                        eCmd.VISCA.VISCA_V2 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.ZoomWide]);
-                        eCmd.VISCA.VISCA_V2L = eCmd.VISCA.VISCA_V2.Length;
+                        eCmd.VISCACMD.VISCACMD_V2 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.ZoomWide]);
+                        eCmd.VISCACMD.VISCACMD_V2L = eCmd.VISCACMD.VISCACMD_V2.Length;
                         break;
                     case ECameraCommand.PTZStop:
                         // PTZStop is shared by two stops. Number 0 stops pan/tilt, and any other
@@ -82,61 +82,61 @@ namespace RenroNor
                         if (robj.Number == 0)
                         {   
                             // PTZStop
-                            eCmd.VISCA.VISCA_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.PTZStop]);
+                            eCmd.VISCACMD.VISCACMD_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.PTZStop]);
                         }
                         else
                         {   
                             // PTZStopZoom
-                            eCmd.VISCA.VISCA_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.PZomStop]);
+                            eCmd.VISCACMD.VISCACMD_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.PZomStop]);
                         }
-                        eCmd.VISCA.VISCA_V1L = eCmd.VISCA.VISCA_V1.Length;
+                        eCmd.VISCACMD.VISCACMD_V1L = eCmd.VISCACMD.VISCACMD_V1.Length;
                         break;
                     case ECameraCommand.FocusAuto:
-                        eCmd.VISCA.VISCA_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.FocusAuto]);
-                        eCmd.VISCA.VISCA_V1L = eCmd.VISCA.VISCA_V1.Length;
+                        eCmd.VISCACMD.VISCACMD_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.FocusAuto]);
+                        eCmd.VISCACMD.VISCACMD_V1L = eCmd.VISCACMD.VISCACMD_V1.Length;
                         break;
                     case ECameraCommand.GoToPreset:
                         // RoomR preset numbers are 0-based and the device's are 1-based, so Number
                         // 0 becomes preset 1. The result is inserted into the GoToPreset template.
-                        eCmd.VISCA.VISCA_V1 = string.Format("\\x8{0:X}{1}", id, string.Format(_CammaraCommands[ECameraCommand.GoToPreset], (robj.Number + 1)));
-                        eCmd.VISCA.VISCA_V1L = eCmd.VISCA.VISCA_V1.Length;
+                        eCmd.VISCACMD.VISCACMD_V1 = string.Format("\\x8{0:X}{1}", id, string.Format(_CammaraCommands[ECameraCommand.GoToPreset], (robj.Number + 1)));
+                        eCmd.VISCACMD.VISCACMD_V1L = eCmd.VISCACMD.VISCACMD_V1.Length;
                         break;
                     case ECameraCommand.TriggerPreset:
                         // Triggering a preset replaces the RAW command with RUN and sends only the
                         // 1-based preset number, with no VISCA prefix.
-                        eCmd.VISCA.VISCA_CMD = "RUN";
-                        eCmd.VISCA.VISCA_CMDL = eCmd.VISCA.VISCA_CMD.Length;
-                        eCmd.VISCA.VISCA_V1 = string.Format("{0}", (robj.Number + 1));
-                        eCmd.VISCA.VISCA_V1L = eCmd.VISCA.VISCA_V1.Length;
+                        eCmd.VISCACMD.VISCACMD_CMD = "RUN";
+                        eCmd.VISCACMD.VISCACMD_CMDL = eCmd.VISCACMD.VISCACMD_CMD.Length;
+                        eCmd.VISCACMD.VISCACMD_V1 = string.Format("{0}", (robj.Number + 1));
+                        eCmd.VISCACMD.VISCACMD_V1L = eCmd.VISCACMD.VISCACMD_V1.Length;
                         break;
                     case ECameraCommand.GlobePowerOn:
-                        eCmd.VISCA.VISCA_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.GlobePowerOn]);
-                        eCmd.VISCA.VISCA_V1L = eCmd.VISCA.VISCA_V1.Length;
+                        eCmd.VISCACMD.VISCACMD_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.GlobePowerOn]);
+                        eCmd.VISCACMD.VISCACMD_V1L = eCmd.VISCACMD.VISCACMD_V1.Length;
                         break;
                     case ECameraCommand.GlobePowerOff:
-                        eCmd.VISCA.VISCA_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.GlobePowerOff]);
-                        eCmd.VISCA.VISCA_V1L = eCmd.VISCA.VISCA_V1.Length;
+                        eCmd.VISCACMD.VISCACMD_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.GlobePowerOff]);
+                        eCmd.VISCACMD.VISCACMD_V1L = eCmd.VISCACMD.VISCACMD_V1.Length;
                         break;
                     case ECameraCommand.GlobeStatus:
-                        eCmd.VISCA.VISCA_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.GlobeStatus]);
-                        eCmd.VISCA.VISCA_V1L = eCmd.VISCA.VISCA_V1.Length;
+                        eCmd.VISCACMD.VISCACMD_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.GlobeStatus]);
+                        eCmd.VISCACMD.VISCACMD_V1L = eCmd.VISCACMD.VISCACMD_V1.Length;
                         break;
                     case ECameraCommand.ExposureAuto:
-                        eCmd.VISCA.VISCA_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.ExposureAuto]);
-                        eCmd.VISCA.VISCA_V1L = eCmd.VISCA.VISCA_V1.Length;
+                        eCmd.VISCACMD.VISCACMD_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.ExposureAuto]);
+                        eCmd.VISCACMD.VISCACMD_V1L = eCmd.VISCACMD.VISCACMD_V1.Length;
                         break;
                     case ECameraCommand.BacklightOn:
-                        eCmd.VISCA.VISCA_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.BacklightOn]);
-                        eCmd.VISCA.VISCA_V1L = eCmd.VISCA.VISCA_V1.Length;
+                        eCmd.VISCACMD.VISCACMD_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.BacklightOn]);
+                        eCmd.VISCACMD.VISCACMD_V1L = eCmd.VISCACMD.VISCACMD_V1.Length;
                         break;
                     case ECameraCommand.BacklightOff:
-                        eCmd.VISCA.VISCA_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.BacklightOff]);
-                        eCmd.VISCA.VISCA_V1L = eCmd.VISCA.VISCA_V1.Length;
+                        eCmd.VISCACMD.VISCACMD_V1 = string.Format("\\x8{0:X}{1}", id, _CammaraCommands[ECameraCommand.BacklightOff]);
+                        eCmd.VISCACMD.VISCACMD_V1L = eCmd.VISCACMD.VISCACMD_V1.Length;
                         break;
                     case ECameraCommand.ClearMemory:
                         // CLEAR sends no value fields. It only swaps the command name set above.
-                        eCmd.VISCA.VISCA_CMD = "CLEAR";
-                        eCmd.VISCA.VISCA_CMDL = eCmd.VISCA.VISCA_CMD.Length;
+                        eCmd.VISCACMD.VISCACMD_CMD = "CLEAR";
+                        eCmd.VISCACMD.VISCACMD_CMDL = eCmd.VISCACMD.VISCACMD_CMD.Length;
                         break;
                 }
                 // The command is added even when no case matches. In that case it carries only the
@@ -152,43 +152,43 @@ namespace RenroNor
         /// <param name="eobj">EPA command.</param>
         /// <param name="kernel">RoomR kernel.</param>
         internal void CopyRoomRCmdToEPACmd(CCameraPresetCmd robj,
-            ref List<CVISCACmd> eobj, CKernel kernel)
+            ref List<CVISCACMDCmd> eobj, CKernel kernel)
         {
             CCameraPreset obj =
                 kernel.GetLocalObject(robj.LocationID) as CCameraPreset;
             if (obj != null)
             {
                 CTimpDeviceProps dev = GetTimpDevFromIdNode(robj.LocationID.IDNode[0], kernel);
-                CVISCACmd eCmd = new CVISCACmd();  // Create an EPA VISCA command that will get populated
-                eCmd.VISCA.VISCA_BXN = dev.Name;
-                eCmd.VISCA.VISCA_BXNL = eCmd.VISCA.VISCA_BXN.Length;
+                CVISCACMDCmd eCmd = new CVISCACMDCmd();  // Create an EPA VISCA command that will get populated
+                eCmd.VISCACMD.VISCACMD_BXN = dev.Name;
+                eCmd.VISCACMD.VISCACMD_BXNL = eCmd.VISCACMD.VISCACMD_BXN.Length;
                 // The preset slot is the ObjectID of the last ID node plus one, giving a 1-based
                 // preset on the device.
-                eCmd.VISCA.VISCA_V1 = string.Format("{0}", (obj.LocationID.IDNode[obj.LocationID.IDNode.Length - 1].ObjectID + 1));
-                eCmd.VISCA.VISCA_V1L = eCmd.VISCA.VISCA_V1.Length;
+                eCmd.VISCACMD.VISCACMD_V1 = string.Format("{0}", (obj.LocationID.IDNode[obj.LocationID.IDNode.Length - 1].ObjectID + 1));
+                eCmd.VISCACMD.VISCACMD_V1L = eCmd.VISCACMD.VISCACMD_V1.Length;
                 // Two property IDs map to each of ENABLE and POS. Every case sets both CMD and V2,
                 // which the lengths below depend on.
                 switch (robj.PropertyID)
                 {
                     case 178:   // Enable
                     case 184:
-                        eCmd.VISCA.VISCA_CMD = "ENABLE";
-                        eCmd.VISCA.VISCA_V2 = string.Format("{0}", robj.Enable);
+                        eCmd.VISCACMD.VISCACMD_CMD = "ENABLE";
+                        eCmd.VISCACMD.VISCACMD_V2 = string.Format("{0}", robj.Enable);
                         break;
                     case 0:     // Label
-                        eCmd.VISCA.VISCA_CMD = "LABEL";
+                        eCmd.VISCACMD.VISCACMD_CMD = "LABEL";
                         // A null name or position is sent as an empty string so the length stays
                         // valid.
-                        eCmd.VISCA.VISCA_V2 = robj.Name == null ? string.Empty : robj.Name;
+                        eCmd.VISCACMD.VISCACMD_V2 = robj.Name == null ? string.Empty : robj.Name;
                         break;
                     case 357:   // Pan-Tilt
                     case 0x10344:
-                        eCmd.VISCA.VISCA_CMD = "POS";
-                        eCmd.VISCA.VISCA_V2 = robj.PresetString == null ? string.Empty : robj.PresetString;
+                        eCmd.VISCACMD.VISCACMD_CMD = "POS";
+                        eCmd.VISCACMD.VISCACMD_V2 = robj.PresetString == null ? string.Empty : robj.PresetString;
                         break;
                 }
-                eCmd.VISCA.VISCA_CMDL = eCmd.VISCA.VISCA_CMD.Length;
-                eCmd.VISCA.VISCA_V2L = eCmd.VISCA.VISCA_V2.Length;
+                eCmd.VISCACMD.VISCACMD_CMDL = eCmd.VISCACMD.VISCACMD_CMD.Length;
+                eCmd.VISCACMD.VISCACMD_V2L = eCmd.VISCACMD.VISCACMD_V2.Length;
                 eobj.Add(eCmd);
             }
         }
@@ -200,7 +200,7 @@ namespace RenroNor
         /// <param name="eobj">EPA command.</param>
         /// <param name="kernel">RoomR kernel.</param>
         internal void CopyRoomRCmdToEPACmd(RmrProtocol_V10.CCameraTruthTableCmd robj,
-            ref List<CVISCACmd> eobj, CKernel kernel)
+            ref List<CVISCACMDCmd> eobj, CKernel kernel)
         {
             CCameraProps props = kernel.GetLocalObject(robj.LocationID) as CCameraProps;
             if (props != null)
@@ -211,11 +211,11 @@ namespace RenroNor
                 {
                     CTruthConfig truthConfig = robj.TruthConfig;
                     CTimpDeviceProps timpDev = GetTimpDevFromIdNode(props.LocationID.IDNode[0], kernel);
-                    CVISCACmd eCmd = new CVISCACmd();  // Create an EPA VISCA command that will get populated
-                    eCmd.VISCA.VISCA_BXN = timpDev.Name;
-                    eCmd.VISCA.VISCA_BXNL = eCmd.VISCA.VISCA_BXN.Length;
-                    eCmd.VISCA.VISCA_CMD = "SET_TT";
-                    eCmd.VISCA.VISCA_CMDL = eCmd.VISCA.VISCA_CMD.Length;
+                    CVISCACMDCmd eCmd = new CVISCACMDCmd();  // Create an EPA VISCA command that will get populated
+                    eCmd.VISCACMD.VISCACMD_BXN = timpDev.Name;
+                    eCmd.VISCACMD.VISCACMD_BXNL = eCmd.VISCACMD.VISCACMD_BXN.Length;
+                    eCmd.VISCACMD.VISCACMD_CMD = "SET_TT";
+                    eCmd.VISCACMD.VISCACMD_CMDL = eCmd.VISCACMD.VISCACMD_CMD.Length;
                     bool isPowerState = false;
                     // Controller objects are looked up only in the first physical room.
                     IRChannel irChannelObjs = kernel.PhysicalRooms[0].GetLocalObject(truthConfig.ControllerLocationID) as IRChannel;
@@ -236,26 +236,26 @@ namespace RenroNor
                     }
                     // Convert the index from 0 to 1
                     uint index = truthConfig.CameraPresetLocationID.IDNode[truthConfig.CameraPresetLocationID.IDNode.Length - 1].ObjectID + 1;
-                    eCmd.VISCA.VISCA_V1 = string.Format("{0}", index);
-                    eCmd.VISCA.VISCA_V1L = eCmd.VISCA.VISCA_V1.Length;
-                    eCmd.VISCA.VISCA_V2 = irChannelObjs.ChannelName == null ? string.Empty : irChannelObjs.ChannelName;
-                    eCmd.VISCA.VISCA_V2L = eCmd.VISCA.VISCA_V2.Length;
+                    eCmd.VISCACMD.VISCACMD_V1 = string.Format("{0}", index);
+                    eCmd.VISCACMD.VISCACMD_V1L = eCmd.VISCACMD.VISCACMD_V1.Length;
+                    eCmd.VISCACMD.VISCACMD_V2 = irChannelObjs.ChannelName == null ? string.Empty : irChannelObjs.ChannelName;
+                    eCmd.VISCACMD.VISCACMD_V2L = eCmd.VISCACMD.VISCACMD_V2.Length;
                     if (isPowerState)
                     {
                         // The last node of the original controller ID chooses which mask position
                         // gets the state, so only that position differs from '.'.
                         uint powerState = truthConfig.ControllerLocationID.IDNode[truthConfig.ControllerLocationID.IDNode.Length - 1].ObjectID;
-                        eCmd.VISCA.VISCA_V3 = UpdateConfigState(robj.TruthConfig.TruthConfigState, powerState);
+                        eCmd.VISCACMD.VISCACMD_V3 = UpdateConfigState(robj.TruthConfig.TruthConfigState, powerState);
                     }
                     else
                     {
                         // A plain channel sends the state value as it is, not as a mask.
-                        eCmd.VISCA.VISCA_V3 = string.Format("{0}", robj.TruthConfig.TruthConfigState);
+                        eCmd.VISCACMD.VISCACMD_V3 = string.Format("{0}", robj.TruthConfig.TruthConfigState);
                     }
 
-                    eCmd.VISCA.VISCA_V3L = eCmd.VISCA.VISCA_V3.Length;
+                    eCmd.VISCACMD.VISCACMD_V3L = eCmd.VISCACMD.VISCACMD_V3.Length;
                     // This logs the full truth table line at verbose level before it is queued.
-                    ThrowNotImplementedException(MethodBase.GetCurrentMethod().Name, "Sending truth table command: " + eCmd.VISCA.VISCA_BXN + " " + eCmd.VISCA.VISCA_V1 + " " + eCmd.VISCA.VISCA_V2 + " " + eCmd.VISCA.VISCA_V3, LogLevel.Verbose);
+                    ThrowNotImplementedException(MethodBase.GetCurrentMethod().Name, "Sending truth table command: " + eCmd.VISCACMD.VISCACMD_BXN + " " + eCmd.VISCACMD.VISCACMD_V1 + " " + eCmd.VISCACMD.VISCACMD_V2 + " " + eCmd.VISCACMD.VISCACMD_V3, LogLevel.Verbose);
                     eobj.Add(eCmd);
                 }
             }

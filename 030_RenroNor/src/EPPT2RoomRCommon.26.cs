@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using RmrProtocol_V10;
 
 namespace RenroNor

@@ -7,6 +7,7 @@ namespace RenroNor
     using System.Reflection;
     using RmrProtocol_V10;
     using static RmrProtocol_V10.Constants;
+    using EDataType = RmrProtocol_V10.Constants.EDataType;
     using Slf;
     public partial class EPPT2RoomRCommon
     {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using RmrProtocol_V10;
 
 using DaldaVan;
+using Constants = RmrProtocol_V10.Constants;
 
 namespace RenroNor
 {

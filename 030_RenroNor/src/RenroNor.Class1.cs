@@ -835,10 +835,10 @@ namespace RenroNor
             irobj = null;
             try
             {
-                CVISCACmd epacmd = new CVISCACmd();
+                CVISCACMDCmd epacmd = new CVISCACMDCmd();
                 epacmd.SetEPACommandPayload(packet.PayloadData);
                 // A null VISCA_CMD throws here and is caught below, ending with false.
-                switch (epacmd.VISCA.VISCA_CMD.ToLower())
+                switch (epacmd.VISCACMD.VISCACMD_CMD.ToLower())
                 {
                     // Direct camera actions become CManualCameraCmd.
                     case "raw":

@@ -515,7 +515,7 @@ namespace RenroNor
         private bool GetManualCameraMacroString(CManualCameraCmd robj, ref string macrostring)
         {
             var result = true;
-            var eobjarray = new List<CVISCACmd>();
+            var eobjarray = new List<CVISCACMDCmd>();
             // The camera number is decremented in place on the caller's object before copying.
             // Calling this twice on the same object shifts it twice.
             robj.Number--;
@@ -524,9 +524,9 @@ namespace RenroNor
             var eobj = eobjarray[0];
             macrostring =
                 "VISCA," +
-                eobj.VISCA.VISCA_BXN + "," +
-                eobj.VISCA.VISCA_CMD + "," +
-                eobj.VISCA.VISCA_V1;
+                eobj.VISCACMD.VISCACMD_BXN + "," +
+                eobj.VISCACMD.VISCACMD_CMD + "," +
+                eobj.VISCACMD.VISCACMD_V1;
 
             return result;
         }
@@ -645,15 +645,15 @@ namespace RenroNor
         private bool CreateCamPresetEnableCommand(string devName, List<IRCommand> commands, string[] cols, string fileName)
         {
             var result = true;
-            var eobj = new CVISCACmd();
-            eobj.VISCA.VISCA_BXN = devName; // device name
-            eobj.VISCA.VISCA_BXNL = eobj.VISCA.VISCA_BXN.Length;
-            eobj.VISCA.VISCA_CMD = "ENABLE";
-            eobj.VISCA.VISCA_CMDL = eobj.VISCA.VISCA_CMD.Length;
-            eobj.VISCA.VISCA_V1 = cols[0]; // preset order
-            eobj.VISCA.VISCA_V1L = eobj.VISCA.VISCA_V1.Length;
-            eobj.VISCA.VISCA_V2 = cols[1]; // preset label
-            eobj.VISCA.VISCA_V2L = eobj.VISCA.VISCA_V2.Length;
+            var eobj = new CVISCACMDCmd();
+            eobj.VISCACMD.VISCACMD_BXN = devName; // device name
+            eobj.VISCACMD.VISCACMD_BXNL = eobj.VISCACMD.VISCACMD_BXN.Length;
+            eobj.VISCACMD.VISCACMD_CMD = "ENABLE";
+            eobj.VISCACMD.VISCACMD_CMDL = eobj.VISCACMD.VISCACMD_CMD.Length;
+            eobj.VISCACMD.VISCACMD_V1 = cols[0]; // preset order
+            eobj.VISCACMD.VISCACMD_V1L = eobj.VISCACMD.VISCACMD_V1.Length;
+            eobj.VISCACMD.VISCACMD_V2 = cols[1]; // preset label
+            eobj.VISCACMD.VISCACMD_V2L = eobj.VISCACMD.VISCACMD_V2.Length;
             var epaPayload = string.Empty;
             eobj.GetEPACommandPayload(ref epaPayload);
             var tmp = new CommPacketStructure(E2RCommon, Kernel);
@@ -685,15 +685,15 @@ namespace RenroNor
         private bool CreateCamPresetLabelCommand(string devName, List<IRCommand> commands, string[] cols, string fileName)
         {
             var result = true;
-            var eobj = new CVISCACmd();
-            eobj.VISCA.VISCA_BXN = devName; // device name
-            eobj.VISCA.VISCA_BXNL = eobj.VISCA.VISCA_BXN.Length;
-            eobj.VISCA.VISCA_CMD = "LABEL";
-            eobj.VISCA.VISCA_CMDL = eobj.VISCA.VISCA_CMD.Length;
-            eobj.VISCA.VISCA_V1 = cols[0]; // preset order
-            eobj.VISCA.VISCA_V1L = eobj.VISCA.VISCA_V1.Length;
-            eobj.VISCA.VISCA_V2 = cols[2]; // preset num
-            eobj.VISCA.VISCA_V2L = eobj.VISCA.VISCA_V2.Length;
+            var eobj = new CVISCACMDCmd();
+            eobj.VISCACMD.VISCACMD_BXN = devName; // device name
+            eobj.VISCACMD.VISCACMD_BXNL = eobj.VISCACMD.VISCACMD_BXN.Length;
+            eobj.VISCACMD.VISCACMD_CMD = "LABEL";
+            eobj.VISCACMD.VISCACMD_CMDL = eobj.VISCACMD.VISCACMD_CMD.Length;
+            eobj.VISCACMD.VISCACMD_V1 = cols[0]; // preset order
+            eobj.VISCACMD.VISCACMD_V1L = eobj.VISCACMD.VISCACMD_V1.Length;
+            eobj.VISCACMD.VISCACMD_V2 = cols[2]; // preset num
+            eobj.VISCACMD.VISCACMD_V2L = eobj.VISCACMD.VISCACMD_V2.Length;
             var epaPayload = string.Empty;
             eobj.GetEPACommandPayload(ref epaPayload);
             var tmp = new CommPacketStructure(E2RCommon, Kernel);
@@ -721,15 +721,15 @@ namespace RenroNor
         private bool CreateCamPresetPosCommand(string devName, List<IRCommand> commands, string[] cols, string fileName)
         {
             var result = true;
-            var eobj = new CVISCACmd();
-            eobj.VISCA.VISCA_BXN = devName; // device name
-            eobj.VISCA.VISCA_BXNL = eobj.VISCA.VISCA_BXN.Length;
-            eobj.VISCA.VISCA_CMD = "POS";
-            eobj.VISCA.VISCA_CMDL = eobj.VISCA.VISCA_CMD.Length;
-            eobj.VISCA.VISCA_V1 = cols[0]; // preset order 
-            eobj.VISCA.VISCA_V1L = eobj.VISCA.VISCA_V1.Length;
-            eobj.VISCA.VISCA_V2 = cols[3]; // geo coord
-            eobj.VISCA.VISCA_V2L = eobj.VISCA.VISCA_V2.Length;
+            var eobj = new CVISCACMDCmd();
+            eobj.VISCACMD.VISCACMD_BXN = devName; // device name
+            eobj.VISCACMD.VISCACMD_BXNL = eobj.VISCACMD.VISCACMD_BXN.Length;
+            eobj.VISCACMD.VISCACMD_CMD = "POS";
+            eobj.VISCACMD.VISCACMD_CMDL = eobj.VISCACMD.VISCACMD_CMD.Length;
+            eobj.VISCACMD.VISCACMD_V1 = cols[0]; // preset order 
+            eobj.VISCACMD.VISCACMD_V1L = eobj.VISCACMD.VISCACMD_V1.Length;
+            eobj.VISCACMD.VISCACMD_V2 = cols[3]; // geo coord
+            eobj.VISCACMD.VISCACMD_V2L = eobj.VISCACMD.VISCACMD_V2.Length;
             var epaPayload = string.Empty;
             eobj.GetEPACommandPayload(ref epaPayload);
 

@@ -135,22 +135,22 @@ namespace RenroNor
             bool converted = true;
 
             string[] values = row.Split(new char[] { ',' });
-            DaldaVan.CVISCACmd eobj = new DaldaVan.CVISCACmd();
-            eobj.VISCA.VISCA_BXN = devName;
-            eobj.VISCA.VISCA_BXNL = (decimal)eobj.VISCA.VISCA_BXN.Length;
-            eobj.VISCA.VISCA_CMD = "SET_TT";
-            eobj.VISCA.VISCA_CMDL = (decimal)eobj.VISCA.VISCA_CMD.Length;
-            eobj.VISCA.VISCA_V1 = values[0];
-            eobj.VISCA.VISCA_V1L = (decimal)eobj.VISCA.VISCA_V1.Length;
-            eobj.VISCA.VISCA_V2 = values[3];
-            eobj.VISCA.VISCA_V2L = (decimal)eobj.VISCA.VISCA_V2.Length;
-            eobj.VISCA.VISCA_V4 = fileName;
-            eobj.VISCA.VISCA_V4L = (decimal)eobj.VISCA.VISCA_V4.Length;
+            DaldaVan.CVISCACMDCmd eobj = new DaldaVan.CVISCACMDCmd();
+            eobj.VISCACMD.VISCACMD_BXN = devName;
+            eobj.VISCACMD.VISCACMD_BXNL = (decimal)eobj.VISCACMD.VISCACMD_BXN.Length;
+            eobj.VISCACMD.VISCACMD_CMD = "SET_TT";
+            eobj.VISCACMD.VISCACMD_CMDL = (decimal)eobj.VISCACMD.VISCACMD_CMD.Length;
+            eobj.VISCACMD.VISCACMD_V1 = values[0];
+            eobj.VISCACMD.VISCACMD_V1L = (decimal)eobj.VISCACMD.VISCACMD_V1.Length;
+            eobj.VISCACMD.VISCACMD_V2 = values[3];
+            eobj.VISCACMD.VISCACMD_V2L = (decimal)eobj.VISCACMD.VISCACMD_V2.Length;
+            eobj.VISCACMD.VISCACMD_V4 = fileName;
+            eobj.VISCACMD.VISCACMD_V4L = (decimal)eobj.VISCACMD.VISCACMD_V4.Length;
             // A single-character column 4 is sent as it is.
             if (values[4].Length == 1)
             {
-                eobj.VISCA.VISCA_V3 = values[4];
-                eobj.VISCA.VISCA_V3L = (decimal)eobj.VISCA.VISCA_V3.Length;
+                eobj.VISCACMD.VISCACMD_V3 = values[4];
+                eobj.VISCACMD.VISCACMD_V3L = (decimal)eobj.VISCACMD.VISCACMD_V3.Length;
                 converted = SendTruthTableCmd(commands, eobj);
             }
             else
@@ -160,8 +160,8 @@ namespace RenroNor
                 // and changed between sends, so its payload must be read before the next change.
                 for (int i = 0; i < values[4].Length; i++)
                 {
-                    eobj.VISCA.VISCA_V3 = GetSingleBeam(values[4], i);
-                    eobj.VISCA.VISCA_V3L = (decimal)eobj.VISCA.VISCA_V3.Length;
+                    eobj.VISCACMD.VISCACMD_V3 = GetSingleBeam(values[4], i);
+                    eobj.VISCACMD.VISCACMD_V3L = (decimal)eobj.VISCACMD.VISCACMD_V3.Length;
                     // Only the result of the last send is returned.
                     converted = SendTruthTableCmd(commands, eobj);
                 }
@@ -195,7 +195,7 @@ namespace RenroNor
         /// platform. A payload that fails to convert is dropped without notice, and the method
         /// always returns true, so truth-table rows never stop the loop.
         /// </summary>
-        private bool SendTruthTableCmd(List<IRCommand> commands, DaldaVan.CVISCACmd eobj)
+        private bool SendTruthTableCmd(List<IRCommand> commands, DaldaVan.CVISCACMDCmd eobj)
         {
             bool converted;
             string str = string.Empty;

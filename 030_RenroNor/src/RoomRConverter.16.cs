@@ -408,15 +408,15 @@ namespace RenroNor
         private bool ConvertCameraTruthLine(string devName, string row, ref List<IRCommand> commands)
         {
             var cmds = row.Split(new[] { ',' });
-            var cmd = new DaldaVan.CVISCACmd();
-            cmd.VISCA.VISCA_BXN = devName;
-            cmd.VISCA.VISCA_BXNL = cmd.VISCA.VISCA_BXN.Length;
-            cmd.VISCA.VISCA_CMD = cmds[0];
-            cmd.VISCA.VISCA_CMDL = cmd.VISCA.VISCA_CMD.Length;
-            cmd.VISCA.VISCA_V1 = cmds[1];
-            cmd.VISCA.VISCA_V1L = cmd.VISCA.VISCA_V1.Length;
-            cmd.VISCA.VISCA_V2 = cmds[2];
-            cmd.VISCA.VISCA_V2L = cmd.VISCA.VISCA_V2.Length;
+            var cmd = new DaldaVan.CVISCACMDCmd();
+            cmd.VISCACMD.VISCACMD_BXN = devName;
+            cmd.VISCACMD.VISCACMD_BXNL = cmd.VISCACMD.VISCACMD_BXN.Length;
+            cmd.VISCACMD.VISCACMD_CMD = cmds[0];
+            cmd.VISCACMD.VISCACMD_CMDL = cmd.VISCACMD.VISCACMD_CMD.Length;
+            cmd.VISCACMD.VISCACMD_V1 = cmds[1];
+            cmd.VISCACMD.VISCACMD_V1L = cmd.VISCACMD.VISCACMD_V1.Length;
+            cmd.VISCACMD.VISCACMD_V2 = cmds[2];
+            cmd.VISCACMD.VISCACMD_V2L = cmd.VISCACMD.VISCACMD_V2.Length;
 
             string epaPayload = string.Empty;
             cmd.GetEPACommandPayload(ref epaPayload);

@@ -3,6 +3,7 @@ namespace DaldaVan
 using System;
 using System.ComponentModel;
 using System.Net.Sockets;
+using RmrProtocol_V10;
 public partial class CTIMP013Bma360_MicBF : INotifyPropertyChanged
 {
 #region Methods

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
+using RmrProtocol_V10;
 
 
 namespace DaldaVan

@@ -1,0 +1,70 @@
+using System;
+
+namespace DaldaVan
+{
+    /// <summary>
+    /// The USB transmit channel endpoint (type 15) with its blocks, in block-number order.
+    /// </summary>
+    public class CTIMP013USB_Tx : CEPAEndPoint
+    {
+        protected override UInt16 EndPointType { get { return 15; } }
+
+        public CTIMP013USB_Tx()
+        {
+            Block(new CTIMP013USB_TxLEVEL());
+        }
+
+        public CTIMP013USB_TxLEVEL TIMP013USB_TxLEVEL
+        {
+            get { return GetBlock<CTIMP013USB_TxLEVEL>(); }
+            set { SetBlock(value); }
+        }
+    }
+
+    /// <summary>
+    /// The LEVEL block (1) of CTIMP013USB_Tx.
+    /// </summary>
+    public class CTIMP013USB_TxLEVEL : CEPABlock
+    {
+        protected override UInt16 BlockNumber { get { return 1; } }
+
+        public CTIMP013USB_TxLEVEL()
+        {
+            Parameter<decimal>("TIMP013USB_TxLEVEL_LEVEL_GAIN", 1, 0, 0m);
+            Parameter<decimal>("TIMP013USB_TxLEVEL_LEVEL_MUTE", 2, 0, 0m);
+            Parameter<string>("TIMP013USB_TxLEVEL_LEVEL_LABEL", 3, 0, "");
+            Parameter<decimal>("TIMP013USB_TxLEVEL_LEVEL_MAX_GAIN", 5, 0, 0m);
+            Parameter<decimal>("TIMP013USB_TxLEVEL_LEVEL_MIN_GAIN", 6, 0, 0m);
+        }
+
+        public decimal TIMP013USB_TxLEVEL_LEVEL_GAIN
+        {
+            get { return Get<decimal>("TIMP013USB_TxLEVEL_LEVEL_GAIN"); }
+            set { Set("TIMP013USB_TxLEVEL_LEVEL_GAIN", value); }
+        }
+
+        public decimal TIMP013USB_TxLEVEL_LEVEL_MUTE
+        {
+            get { return Get<decimal>("TIMP013USB_TxLEVEL_LEVEL_MUTE"); }
+            set { Set("TIMP013USB_TxLEVEL_LEVEL_MUTE", value); }
+        }
+
+        public string TIMP013USB_TxLEVEL_LEVEL_LABEL
+        {
+            get { return Get<string>("TIMP013USB_TxLEVEL_LEVEL_LABEL"); }
+            set { Set("TIMP013USB_TxLEVEL_LEVEL_LABEL", value); }
+        }
+
+        public decimal TIMP013USB_TxLEVEL_LEVEL_MAX_GAIN
+        {
+            get { return Get<decimal>("TIMP013USB_TxLEVEL_LEVEL_MAX_GAIN"); }
+            set { Set("TIMP013USB_TxLEVEL_LEVEL_MAX_GAIN", value); }
+        }
+
+        public decimal TIMP013USB_TxLEVEL_LEVEL_MIN_GAIN
+        {
+            get { return Get<decimal>("TIMP013USB_TxLEVEL_LEVEL_MIN_GAIN"); }
+            set { Set("TIMP013USB_TxLEVEL_LEVEL_MIN_GAIN", value); }
+        }
+    }
+}
