@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
 using static RenroNor.EPPT2RoomRCommon;
+using Constants = DaldaVan.Constants;
 
 namespace RenroNor
 {
@@ -2146,5 +2147,13 @@ namespace RenroNor
             EXP_BT      = 16,
             CTHBFM      = 17
         }
+
+        /// <summary>
+        /// The packet types of the packets the converter builds: to a device on the network, to the
+        /// host, and to the router.
+        /// </summary>
+        public const uint NETWORK_DEVICE_PACKET = (uint)Constants.EPacketType.Command;
+        public const uint HOST_PACKET = (uint)Constants.EPacketType.Internal;
+        public const uint ROUTER_PACKET = (uint)Constants.EPacketType.Request;
     }
 }

@@ -1,6 +1,7 @@
 using Common;
 using RmrProtocol_V10;
 using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using ICSharpCode.SharpZipLib.Zip;
 using Slf;
 using System;

@@ -597,7 +597,7 @@ namespace RenroNor
             // Meter, phase, mute, level and level query need nothing more. Status also converts
             // the value into feedback notches for the location. Every other option returns false,
             // but commandNotSupported stays false.
-            switch (eobj.FBE.FBE_FBEO)
+            switch ((DaldaVan.CEPMPX_FBEAbstractContainer.FBE_FBEO_enum)eobj.FBE.FBE_FBEO)
             {
                 case DaldaVan.CEPMPX_FBEAbstractContainer.FBE_FBEO_enum.METER:
                 case DaldaVan.CEPMPX_FBEAbstractContainer.FBE_FBEO_enum.PHASE:

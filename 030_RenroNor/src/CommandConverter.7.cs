@@ -274,7 +274,7 @@ namespace RenroNor
                 CommPacketStructure cps = new CommPacketStructure(E2RCommon, Kernel)
                 {
                     CommandType = 35,
-                    PacketType = CCommPacketStructure.NETWORK_DEVICE_PACKET,
+                    PacketType = CommPacketStructure.NETWORK_DEVICE_PACKET,
                     PayloadData = epaCommandString,
                     Status = RoomRObject.STATUS_DIRTY,
                 };
@@ -321,7 +321,7 @@ namespace RenroNor
                 CommPacketStructure cps = new CommPacketStructure(E2RCommon, Kernel)
                 {
                     CommandType = 82,
-                    PacketType = CCommPacketStructure.NETWORK_DEVICE_PACKET,
+                    PacketType = CommPacketStructure.NETWORK_DEVICE_PACKET,
                     PayloadData = epaCommandString,
                     Status = RoomRObject.STATUS_DIRTY,
                 };
@@ -365,7 +365,7 @@ namespace RenroNor
                 CommPacketStructure cps = new CommPacketStructure(E2RCommon, Kernel)
                 {
                     CommandType = 74,
-                    PacketType = CCommPacketStructure.NETWORK_DEVICE_PACKET,
+                    PacketType = CommPacketStructure.NETWORK_DEVICE_PACKET,
                     PayloadData = epaCommandString,
                     Status = RoomRObject.STATUS_DIRTY,
                 };
@@ -413,7 +413,7 @@ namespace RenroNor
                     CommPacketStructure cps = new CommPacketStructure(E2RCommon, Kernel)
                     {
                         CommandType = 87,
-                        PacketType = CCommPacketStructure.NETWORK_DEVICE_PACKET,
+                        PacketType = CommPacketStructure.NETWORK_DEVICE_PACKET,
                         PayloadData = epaCommandString,
                         Status = RoomRObject.STATUS_DIRTY,
                     };
@@ -466,7 +466,7 @@ namespace RenroNor
                     CommPacketStructure cps = new CommPacketStructure(E2RCommon, Kernel)
                     {
                         CommandType = 87,
-                        PacketType = CCommPacketStructure.NETWORK_DEVICE_PACKET,
+                        PacketType = CommPacketStructure.NETWORK_DEVICE_PACKET,
                         PayloadData = epaCommandString,
                         Status = RoomRObject.STATUS_DIRTY,
                     };
@@ -514,7 +514,7 @@ namespace RenroNor
                     CommPacketStructure cps = new CommPacketStructure(E2RCommon, Kernel)
                     {
                         CommandType = 87,
-                        PacketType = CCommPacketStructure.NETWORK_DEVICE_PACKET,
+                        PacketType = CommPacketStructure.NETWORK_DEVICE_PACKET,
                         PayloadData = epaCommandString,
                         Status = RoomRObject.STATUS_DIRTY,
                     };
@@ -559,7 +559,7 @@ namespace RenroNor
                 CommPacketStructure cps = new CommPacketStructure(E2RCommon, Kernel)
                 {
                     CommandType = 5,
-                    PacketType = CCommPacketStructure.NETWORK_DEVICE_PACKET,
+                    PacketType = CommPacketStructure.NETWORK_DEVICE_PACKET,
                     PayloadData = epaCommandString,
                     Status = RoomRObject.STATUS_DIRTY,
                 };
@@ -603,7 +603,7 @@ namespace RenroNor
                 CommPacketStructure cps = new CommPacketStructure(E2RCommon, Kernel)
                 {
                     CommandType = 8,
-                    PacketType = CCommPacketStructure.NETWORK_DEVICE_PACKET,
+                    PacketType = CommPacketStructure.NETWORK_DEVICE_PACKET,
                     PayloadData = epaCommandString,
                     Status = RoomRObject.STATUS_DIRTY,
                 };
@@ -674,7 +674,7 @@ namespace RenroNor
                 cps = new CommPacketStructure(E2RCommon, Kernel)
                 {
                     CommandType = cmdType,                                      // 39 for VOIPUPDATE or 62 for SFBUPDATE
-                    PacketType = CCommPacketStructure.NETWORK_DEVICE_PACKET,
+                    PacketType = CommPacketStructure.NETWORK_DEVICE_PACKET,
                     PayloadData = epaCommandString,
                     Status = RoomRObject.STATUS_DIRTY
                 };
@@ -786,7 +786,7 @@ namespace RenroNor
                 CommPacketStructure cps = new CommPacketStructure(E2RCommon, Kernel)
                 {
                     CommandType = 43,
-                    PacketType = CCommPacketStructure.HOST_PACKET,
+                    PacketType = CommPacketStructure.HOST_PACKET,
                     PayloadData = epaCommandString,
                     Status = RoomRObject.STATUS_DIRTY
                 };
@@ -830,7 +830,7 @@ namespace RenroNor
                 CommPacketStructure cps = new CommPacketStructure(E2RCommon, Kernel)
                 {
                     CommandType = 5,
-                    PacketType = CCommPacketStructure.NETWORK_DEVICE_PACKET,
+                    PacketType = CommPacketStructure.NETWORK_DEVICE_PACKET,
                     PayloadData = epaCommandString,
                     Status = RoomRObject.STATUS_DIRTY,
                 };
@@ -880,7 +880,7 @@ namespace RenroNor
                         CommPacketStructure cps = new CommPacketStructure(E2RCommon, Kernel)
                         {
                             CommandType = 22,
-                            PacketType = CCommPacketStructure.ROUTER_PACKET,
+                            PacketType = CommPacketStructure.ROUTER_PACKET,
                             PayloadData = epaCommandString,
                             Status = RoomRObject.STATUS_DIRTY,
                         };
@@ -933,7 +933,7 @@ namespace RenroNor
                     CommPacketStructure cps = new CommPacketStructure(E2RCommon, Kernel)
                     {
                         CommandType = 18,
-                        PacketType = CCommPacketStructure.HOST_PACKET,
+                        PacketType = CommPacketStructure.HOST_PACKET,
                         PayloadData = epaCommandString,
                         Status = RoomRObject.STATUS_DIRTY,
                     };
@@ -983,7 +983,7 @@ namespace RenroNor
                 CommPacketStructure cps = new CommPacketStructure(E2RCommon, Kernel)
                 {
                     CommandType = 42,
-                    PacketType = CCommPacketStructure.HOST_PACKET,
+                    PacketType = CommPacketStructure.HOST_PACKET,
                     PayloadData = epaCommandString,
                     Status = RoomRObject.STATUS_DIRTY,
                 };
@@ -1036,7 +1036,7 @@ namespace RenroNor
                         CommPacketStructure cps = new CommPacketStructure(E2RCommon, Kernel)
                         {
                             CommandType = 50, // same as DIVSET
-                            PacketType = CCommPacketStructure.HOST_PACKET,
+                            PacketType = CommPacketStructure.HOST_PACKET,
                             PayloadData = epaCommandString,
                             Status = RoomRObject.STATUS_DIRTY,
                         };
@@ -1082,7 +1082,7 @@ namespace RenroNor
                 CommPacketStructure cps = new CommPacketStructure(E2RCommon, Kernel)
                 {
                     CommandType = 12,
-                    PacketType = CCommPacketStructure.HOST_PACKET,
+                    PacketType = CommPacketStructure.HOST_PACKET,
                     PayloadData = epaCommandString,
                     Status = RoomRObject.STATUS_DIRTY,
                 };
@@ -1126,7 +1126,7 @@ namespace RenroNor
                 CommPacketStructure cps = new CommPacketStructure(E2RCommon, Kernel)
                 {
                     CommandType = 56,
-                    PacketType = CCommPacketStructure.HOST_PACKET,
+                    PacketType = CommPacketStructure.HOST_PACKET,
                     PayloadData = epaCommandString,
                     Status = RoomRObject.STATUS_DIRTY,
                 };
@@ -1170,7 +1170,7 @@ namespace RenroNor
                 CommPacketStructure cps = new CommPacketStructure(E2RCommon, Kernel)
                 {
                     CommandType = 15,
-                    PacketType = CCommPacketStructure.ROUTER_PACKET,
+                    PacketType = CommPacketStructure.ROUTER_PACKET,
                     PayloadData = epaCommandString,
                     Status = RoomRObject.STATUS_DIRTY,
                 };

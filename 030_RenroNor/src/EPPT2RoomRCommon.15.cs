@@ -12,6 +12,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using RmrProtocol_V10;
 using Slf;
 using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 
 namespace RenroNor
 {

@@ -3,6 +3,7 @@ using RmrProtocol_V10;
 using System;
 using System.Globalization;
 using System.Linq;
+using Constants = RmrProtocol_V10.Constants;
 
 namespace RenroNor
 {

@@ -325,7 +325,7 @@ namespace RenroNor
                   {
                      if(c.Name == groupname)
                      {
-                        epType = (ushort)EPALib.EndpointTypes._tagEndpointTypes.ET_CNC;
+                        epType = (ushort)DaldaVan.EndpointTypes._tagEndpointTypes.ET_CNC;
                         // The endpoint number is the device ID followed by the two-digit,
                         // one-based phone index. Device 5 with phone ID 2 gives "503", which is
                         // 503. The result must fit in a UInt16.
@@ -344,7 +344,7 @@ namespace RenroNor
             {
                if(db2.Name == groupname)
                {
-                  epType = (ushort)EPALib.EndpointTypes._tagEndpointTypes.ET_Dialog20_WOD;
+                  epType = (ushort)DaldaVan.EndpointTypes._tagEndpointTypes.ET_Dialog20_WOD;
                   locId = new RmrProtocol_V10.CLocationID(db2.LocationID);
                   gotLocId = true;
                   // The device ID falls back to the first node of the location. A vtable device
@@ -378,7 +378,7 @@ namespace RenroNor
                   // with the same name resolve to the pin.
                   if(gp2.Name == groupname)
                   {
-                     epType = (ushort)EPALib.EndpointTypes._tagEndpointTypes.ET_Input_Ctrl;
+                     epType = (ushort)DaldaVan.EndpointTypes._tagEndpointTypes.ET_Input_Ctrl;
                      // Block 2 takes its location from the expander's serial port. Any other block
                      // uses the pin location, or the expander location in the USB case.
                      if(blockNumber == 2)
@@ -404,7 +404,7 @@ namespace RenroNor
                }
                if(cp2.Name == groupname)
                {
-                  epType = (ushort)EPALib.EndpointTypes._tagEndpointTypes.ET_Input_Ctrl;
+                  epType = (ushort)DaldaVan.EndpointTypes._tagEndpointTypes.ET_Input_Ctrl;
                   locId = new RmrProtocol_V10.CLocationID(cp2.LocationID);
                   gotLocId = true;
                   foundIt = true;
@@ -418,7 +418,7 @@ namespace RenroNor
             {
                if(cp3.Name == groupname)
                {
-                  epType = (ushort)EPALib.EndpointTypes._tagEndpointTypes.ET_USB_Aud_Control;
+                  epType = (ushort)DaldaVan.EndpointTypes._tagEndpointTypes.ET_USB_Aud_Control;
                   if(blockNumber == 2)
                   {
                      locId = new RmrProtocol_V10.CLocationID(cp3.SerialPort.LocationID);
@@ -447,7 +447,7 @@ namespace RenroNor
             {
                if(cth.Name == groupname)
                {
-                  epType = (ushort)EPALib.EndpointTypes._tagEndpointTypes.ET_Input_UBM_Output;
+                  epType = (ushort)DaldaVan.EndpointTypes._tagEndpointTypes.ET_Input_UBM_Output;
                   locId = new RmrProtocol_V10.CLocationID(cth.LocationID);
                   gotLocId = true;
                   uint did = 0;
@@ -469,7 +469,7 @@ namespace RenroNor
             {
                if(ct2.Name == groupname)
                {
-                  epType = (ushort)EPALib.EndpointTypes._tagEndpointTypes.ET_Dante;
+                  epType = (ushort)DaldaVan.EndpointTypes._tagEndpointTypes.ET_Dante;
                   locId = new RmrProtocol_V10.CLocationID(ct2.LocationID);
                   gotLocId = true;
                   uint did = 0;
@@ -491,7 +491,7 @@ namespace RenroNor
             {
                if(dmp.Name == groupname)
                {
-                  epType = (ushort)EPALib.EndpointTypes._tagEndpointTypes.ET_USB_Aud_Out;
+                  epType = (ushort)DaldaVan.EndpointTypes._tagEndpointTypes.ET_USB_Aud_Out;
                   locId = new RmrProtocol_V10.CLocationID(dmp.LocationID);
                   gotLocId = true;
                   uint did = 0;
@@ -513,7 +513,7 @@ namespace RenroNor
             {
                if(dp.Name == groupname)
                {
-                  epType = (ushort)EPALib.EndpointTypes._tagEndpointTypes.ET_USB_Aud_Out;
+                  epType = (ushort)DaldaVan.EndpointTypes._tagEndpointTypes.ET_USB_Aud_Out;
                   locId = new RmrProtocol_V10.CLocationID(dp.LocationID);
                   gotLocId = true;
                   uint did = 0;

@@ -12,6 +12,7 @@ using RR = RmrProtocol_V10;
 using RoomR2 = RmrProtocol_V10;
 using Constants = RmrProtocol_V10.Constants;
 using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using RmrProtocol_V10;
 using System.IO;
 

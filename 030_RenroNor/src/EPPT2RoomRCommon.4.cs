@@ -2,6 +2,7 @@ using System;
 using static Common.Utahsystem;
 using RmrProtocol_V10;
 using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 
 namespace RenroNor
     {

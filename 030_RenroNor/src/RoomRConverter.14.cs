@@ -10,6 +10,8 @@ using RmrProtocol_V10;
 using DaldaVan;
 
 using System.Linq;
+
+using Constants = DaldaVan.Constants;
 #endregion
 
 namespace RenroNor

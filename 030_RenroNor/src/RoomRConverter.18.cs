@@ -408,7 +408,7 @@ namespace RenroNor
                 {
                     CommandType = 6,
                     PacketType = 4,
-                    Status = (uint)EPALib_V10.Constants.EPAConstants.Request_Response_Status.Request,
+                    Status = (uint)DaldaVan.Constants.EPAConstants.Request_Response_Status.Request,
                     PayloadData = payload
                 };
                 byte[] ds = pkt.GetDataStream();
@@ -451,7 +451,7 @@ namespace RenroNor
             {
                 CommandType = 24,
                 PacketType = 4,
-                Status = (uint)EPALib_V10.Constants.EPAConstants.Request_Response_Status.Request,
+                Status = (uint)DaldaVan.Constants.EPAConstants.Request_Response_Status.Request,
                 PayloadData = payload
             };
             byte[] ds = pkt.GetDataStream();
@@ -498,52 +498,52 @@ namespace RenroNor
                         switch (clump[i])
                         {
                             case "TIMP-001":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.MPS_RACK;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.MPS_RACK;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                                 break;
                             case "TIMP-002":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.MPT_RACK;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.MPT_RACK;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                                 break;
                             case "TIMP-003":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.SP_RACK;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.SP_RACK;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                                 break;
                             case "TIMP-004":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.SP_RACK;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.SP_RACK;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                                 break;
                             case "TIMP-005":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.MPS_RACK;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.MPS_RACK;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                                 break;
                             case "TIMP-006":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.MPT_RACK;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.MPT_RACK;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                                 break;
                             case "TIMP-010":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.AA_TASHA;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.AA_TASHA;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                                break;
                             case "TIMP-011":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.AA_KIAN;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.AA_KIAN;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                                 break;
                             case "TIMP-012":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.SP_RACK;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.SP_RACK;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                                 break;
                             case "TIMP-013":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.AA_SAIRA;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.AA_SAIRA;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                                break;
@@ -551,82 +551,82 @@ namespace RenroNor
                                 // Bundle models keep their own DeviceType but record the rack they
                                 // are built on as OriginalType, unlike every other model, where
                                 // both match.
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.EX_SAIRA_BUNDLE;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.EX_SAIRA_BUNDLE;
                                 device.IDNode.Type = (uint)device.DeviceType;
-                                device.OriginalType = (uint)EPAConstants.MtrxIdEnumerations.MPS_RACK;
+                                device.OriginalType = (uint)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.MPS_RACK;
                                 break;
                             case "TIMP-015":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.EX_TASHA_BUNDLE;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.EX_TASHA_BUNDLE;
                                 device.IDNode.Type = (uint)device.DeviceType;
-                                device.OriginalType = (uint)EPAConstants.MtrxIdEnumerations.MPT_RACK;
+                                device.OriginalType = (uint)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.MPT_RACK;
                                 break;
                         case "TIMP-016":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.MPT_TELCO;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.MPT_TELCO;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                             break;
                             case "TIMP-017":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.AA_HARIDRA;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.AA_HARIDRA;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                                 break;
                             case "TIMP-018":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.AA_SAMIRA;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.AA_SAMIRA;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                                 break;
                             case "TIMP-019":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.AA_SARIRA;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.AA_SARIRA;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                                 break;
                             case "TIMP-020":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.AA_TASHIRA;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.AA_TASHIRA;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                                 break;
                             case "TIMP-021":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.AA_KIANIRA;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.AA_KIANIRA;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                                 break;
                             case "TIMP-022":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.EX_TASHIRA_BUNDLE;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.EX_TASHIRA_BUNDLE;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                                 break;
                             case "TIMP-023":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.EX_KIANIRA_BUNDLE;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.EX_KIANIRA_BUNDLE;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                                 break;
                             case "TIMP-024":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.AA_HARIDRANT;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.AA_HARIDRANT;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                                 break;
                             case "TIMP-025":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.AA_SAMIRANRA;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.AA_SAMIRANRA;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                                 break;
                             case "TIMP-026":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.AA_SARIDRA;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.AA_SARIDRA;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                                 break;
                         case "TIMP-027":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.EX_KIANIRA_BUNDLE_WB;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.EX_KIANIRA_BUNDLE_WB;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                             break;
                             case "HUD-001":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.AA_HIMIRA;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.AA_HIMIRA;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                                 break;
                             case "HUD-002":
-                                device.DeviceType = (ushort)EPALib_V10.Constants.EPAConstants.MtrxIdEnumerations.AA_NIMITA;
+                                device.DeviceType = (ushort)DaldaVan.Constants.EPAConstants.MtrxIdEnumerations.AA_NIMITA;
                                 device.IDNode.Type = (uint)device.DeviceType;
                                 device.OriginalType = (uint)device.DeviceType;
                                 break;
@@ -761,9 +761,9 @@ namespace RenroNor
             if (device.Type == (uint)RmrProtocol_V10.Constants.EDataType.Plinkb_Gen20)
             {
                 if (plinkType == 2)
-                    device.D20Type = (uint)EPATApiLib_V10.Enumerations.EType.D20;
+                    device.D20Type = (uint)DaldaVan.Enumerations.EType.D20;
                 else if (plinkType == 17)
-                    device.D20Type = (uint)EPATApiLib_V10.Enumerations.EType.XLink;
+                    device.D20Type = (uint)DaldaVan.Enumerations.EType.XLink;
             }
             return returnValue;
         }
@@ -801,7 +801,7 @@ namespace RenroNor
                     {
                         CommandType = 78,
                         PacketType = 4,
-                        Status = (uint)EPALib_V10.Constants.EPAConstants.Request_Response_Status.Request,
+                        Status = (uint)DaldaVan.Constants.EPAConstants.Request_Response_Status.Request,
                         PayloadData = payload
                     };
                     byte[] ds = pkt.GetDataStream();

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using DaldaVan;
 using RmrProtocol_V10;
+using Constants = RmrProtocol_V10.Constants;
 
 namespace RenroNor
 {

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using RmrProtocol_V10;
 using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using DaldaVan;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Xml.Linq;

@@ -217,38 +217,38 @@ namespace RenroNor
 
 
             eobj.TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE = robj.Filter[0].FilterType;
-            // Speaker filter numbers are turned into text through SLF.MyConvert.ToString with an
+            // Speaker filter numbers are turned into text through MyConvert.ToString with an
             // explicit object cast, while the microphone copy uses EPPT2RoomRCommon.MyFormat; each
             // value is boxed before it is converted.
-            eobj.TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY = SLF.MyConvert.ToString((object)robj.Filter[0].Frequency);
-            eobj.TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN = SLF.MyConvert.ToString((object)robj.Filter[0].FilterGain);
-            eobj.TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE = SLF.MyConvert.ToString((object)robj.Filter[0].FilterSlope);
-            eobj.TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT = SLF.MyConvert.ToString((object)robj.Filter[0].FilterSubType);
-            eobj.TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW = SLF.MyConvert.ToString((object)robj.Filter[0].Bandwidth);
+            eobj.TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY = MyConvert.ToString((object)robj.Filter[0].Frequency);
+            eobj.TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN = MyConvert.ToString((object)robj.Filter[0].FilterGain);
+            eobj.TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE = MyConvert.ToString((object)robj.Filter[0].FilterSlope);
+            eobj.TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT = MyConvert.ToString((object)robj.Filter[0].FilterSubType);
+            eobj.TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW = MyConvert.ToString((object)robj.Filter[0].Bandwidth);
             eobj.TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE = robj.Filter[0].Enable;
 
             eobj.TIMP013CT_Beamforming_SpeakerFILTER_2.TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE = robj.Filter[1].FilterType;
-            eobj.TIMP013CT_Beamforming_SpeakerFILTER_2.TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY = SLF.MyConvert.ToString((object)robj.Filter[1].Frequency);
-            eobj.TIMP013CT_Beamforming_SpeakerFILTER_2.TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN = SLF.MyConvert.ToString((object)robj.Filter[1].FilterGain);
-            eobj.TIMP013CT_Beamforming_SpeakerFILTER_2.TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE = SLF.MyConvert.ToString((object)robj.Filter[1].FilterSlope);
-            eobj.TIMP013CT_Beamforming_SpeakerFILTER_2.TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT = SLF.MyConvert.ToString((object)robj.Filter[1].FilterSubType);
-            eobj.TIMP013CT_Beamforming_SpeakerFILTER_2.TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW = SLF.MyConvert.ToString((object)robj.Filter[1].Bandwidth);
+            eobj.TIMP013CT_Beamforming_SpeakerFILTER_2.TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY = MyConvert.ToString((object)robj.Filter[1].Frequency);
+            eobj.TIMP013CT_Beamforming_SpeakerFILTER_2.TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN = MyConvert.ToString((object)robj.Filter[1].FilterGain);
+            eobj.TIMP013CT_Beamforming_SpeakerFILTER_2.TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE = MyConvert.ToString((object)robj.Filter[1].FilterSlope);
+            eobj.TIMP013CT_Beamforming_SpeakerFILTER_2.TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT = MyConvert.ToString((object)robj.Filter[1].FilterSubType);
+            eobj.TIMP013CT_Beamforming_SpeakerFILTER_2.TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW = MyConvert.ToString((object)robj.Filter[1].Bandwidth);
             eobj.TIMP013CT_Beamforming_SpeakerFILTER_2.TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE = robj.Filter[1].Enable;
 
             eobj.TIMP013CT_Beamforming_SpeakerFILTER_3.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE = robj.Filter[2].FilterType;
-            eobj.TIMP013CT_Beamforming_SpeakerFILTER_3.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_FCY = SLF.MyConvert.ToString((object)robj.Filter[2].Frequency);
-            eobj.TIMP013CT_Beamforming_SpeakerFILTER_3.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN = SLF.MyConvert.ToString((object)robj.Filter[2].FilterGain);
-            eobj.TIMP013CT_Beamforming_SpeakerFILTER_3.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE = SLF.MyConvert.ToString((object)robj.Filter[2].FilterSlope);
-            eobj.TIMP013CT_Beamforming_SpeakerFILTER_3.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_SFT = SLF.MyConvert.ToString((object)robj.Filter[2].FilterSubType);
-            eobj.TIMP013CT_Beamforming_SpeakerFILTER_3.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_BW = SLF.MyConvert.ToString((object)robj.Filter[2].Bandwidth);
+            eobj.TIMP013CT_Beamforming_SpeakerFILTER_3.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_FCY = MyConvert.ToString((object)robj.Filter[2].Frequency);
+            eobj.TIMP013CT_Beamforming_SpeakerFILTER_3.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN = MyConvert.ToString((object)robj.Filter[2].FilterGain);
+            eobj.TIMP013CT_Beamforming_SpeakerFILTER_3.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE = MyConvert.ToString((object)robj.Filter[2].FilterSlope);
+            eobj.TIMP013CT_Beamforming_SpeakerFILTER_3.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_SFT = MyConvert.ToString((object)robj.Filter[2].FilterSubType);
+            eobj.TIMP013CT_Beamforming_SpeakerFILTER_3.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_BW = MyConvert.ToString((object)robj.Filter[2].Bandwidth);
             eobj.TIMP013CT_Beamforming_SpeakerFILTER_3.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE = robj.Filter[2].Enable;
 
             eobj.TIMP013CT_Beamforming_SpeakerFILTER_4.TIMP013CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE = robj.Filter[3].FilterType;
-            eobj.TIMP013CT_Beamforming_SpeakerFILTER_4.TIMP013CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY = SLF.MyConvert.ToString((object)robj.Filter[3].Frequency);
-            eobj.TIMP013CT_Beamforming_SpeakerFILTER_4.TIMP013CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN = SLF.MyConvert.ToString((object)robj.Filter[3].FilterGain);
-            eobj.TIMP013CT_Beamforming_SpeakerFILTER_4.TIMP013CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE = SLF.MyConvert.ToString((object)robj.Filter[3].FilterSlope);
-            eobj.TIMP013CT_Beamforming_SpeakerFILTER_4.TIMP013CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT = SLF.MyConvert.ToString((object)robj.Filter[3].FilterSubType);
-            eobj.TIMP013CT_Beamforming_SpeakerFILTER_4.TIMP013CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW = SLF.MyConvert.ToString((object)robj.Filter[3].Bandwidth);
+            eobj.TIMP013CT_Beamforming_SpeakerFILTER_4.TIMP013CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY = MyConvert.ToString((object)robj.Filter[3].Frequency);
+            eobj.TIMP013CT_Beamforming_SpeakerFILTER_4.TIMP013CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN = MyConvert.ToString((object)robj.Filter[3].FilterGain);
+            eobj.TIMP013CT_Beamforming_SpeakerFILTER_4.TIMP013CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE = MyConvert.ToString((object)robj.Filter[3].FilterSlope);
+            eobj.TIMP013CT_Beamforming_SpeakerFILTER_4.TIMP013CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT = MyConvert.ToString((object)robj.Filter[3].FilterSubType);
+            eobj.TIMP013CT_Beamforming_SpeakerFILTER_4.TIMP013CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW = MyConvert.ToString((object)robj.Filter[3].Bandwidth);
             eobj.TIMP013CT_Beamforming_SpeakerFILTER_4.TIMP013CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE = robj.Filter[3].Enable;
 
             // Only the serial number is set in the EXP section; unlike the microphone copy, no

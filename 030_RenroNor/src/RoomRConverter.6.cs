@@ -263,7 +263,7 @@ namespace RenroNor
       // The EPA side stores the generator frequency as UInt16, so it holds whole values from 0 to
       // 65535, for example 1000. The conversion goes through MyConvert.ToUInt16 instead of a plain
       // cast.
-      eobj.HUD001Input_LineSIG_GEN.HUD001Input_LineSIG_GEN_SIG_GEN_FCY = EPPTCommon.MyConvert.ToUInt16(robj.SignalGenerator.Frequency);
+      eobj.HUD001Input_LineSIG_GEN.HUD001Input_LineSIG_GEN_SIG_GEN_FCY = MyConvert.ToUInt16(robj.SignalGenerator.Frequency);
       // The generator's Amplitude is stored in the GAIN field. Its type is copied unchanged.
       eobj.HUD001Input_LineSIG_GEN.HUD001Input_LineSIG_GEN_SIG_GEN_GAIN = robj.SignalGenerator.Amplitude;
       eobj.HUD001Input_LineSIG_GEN.HUD001Input_LineSIG_GEN_SIG_GEN_TYPE = robj.SignalGenerator.SignalGeneratorType;

@@ -314,7 +314,14 @@ namespace Common
             SilGenMatrix = 1124,
             FilterMatrix = 1125,
             MeterMatrix = 1126,
-            Generic1 = 1127
+            Generic1 = 1127,
+            // 030_RenroNor: the crosspoint types its converter names, from 3000 up
+            Camera = 3000,
+            Control = 3001,
+            Mic = 3002,
+            NoRouting = 3003,
+            UsbAudio = 3004,
+            VideoAudio = 3005,
         }
 
         // ******** Order of values is important. ********
@@ -353,7 +360,15 @@ namespace Common
             GPIOHigh,    //1
             GPIOLow,     //2	
             Timer,			//3
-            Logical         //4
+            Logical,         //4
+            // 030_RenroNor: the names its converter gives the event types
+            NONE = None,
+            High = GPIOHigh,
+            Low = GPIOLow,
+            TIMER = Timer,
+            CUSTOM = Logical,
+            INPUT = 3000,
+            OUTPUT = 3001,
         }
 
         public enum EFileTypes
@@ -389,6 +404,11 @@ namespace Common
             Powered_Logic_Output = 0x03,
             [System.ComponentModel.Description(GPIOLogicInputTypeName)] // Display string referenced in config file; do not change.
             Logic_Input = 0x04,
+            // 030_RenroNor: the names its converter gives the pin types
+            LogicInput = Logic_Input,
+            OpenCollector = Open_Collector_Output,
+            PoweredLogicOutput = Powered_Logic_Output,
+            Horn_Usage = 3000,
         }
 
         public enum EKernelType
@@ -456,7 +476,43 @@ namespace Common
             CTHBeamFormingMicrophone = 0x0000000000000005,
             CTHSpeaker = 0x0000000000000006,
             Dialog360Microphone = 0x0000000000000007,
-            Dialog360SpeakerOutput = 0x0000000000000009
+            Dialog360SpeakerOutput = 0x0000000000000009,
+            // 030_RenroNor: the logical component types its converter names, from 3000 up
+            ACT = 3000,
+            AEC = 3001,
+            ALC = 3002,
+            AUDIO_GENERATOR = 3003,
+            AUDIO_IN_CONN_GROUP = 3004,
+            AUDIO_IN_CONN_GROUP_EXP = 3005,
+            AUDIO_OUT_CONN_GROUP_EXP = 3006,
+            AUDIO_PLAY_VOLTAGE = 3007,
+            BFM_BLOCKS = 3008,
+            BFM_V2_BLOCKS = 3009,
+            BI_QUAD = 3010,
+            COMPRESSOR = 3011,
+            CROSS_POINT = 3012,
+            DELAY = 3013,
+            DRC = 3014,
+            ENERGY_CHANGE_DETECT = 3015,
+            FADER = 3016,
+            GEQ = 3017,
+            IIR3_PROC = 3018,
+            INVERT = 3019,
+            LIMITER = 3020,
+            LINE_OUT = 3021,
+            LINE_OUT_CONN_GROUP = 3022,
+            LOG_IN = 3023,
+            LOG_OUT = 3024,
+            MIC = 3025,
+            MIXER = 3026,
+            NR = 3027,
+            OBA_CROSS_POINT = 3028,
+            PEQ = 3029,
+            PROC_COEFF = 3030,
+            SIDE_TONE = 3031,
+            SPKR = 3032,
+            TALVITRA_OBA_PROC = 3033,
+            WARNING = 3034,
         }
 
         /// <summary>
@@ -720,7 +776,14 @@ namespace Common
             Third,		//2
             Fourth,		//3
             Last,		//4
-            Specific    //5
+            Specific,    //5
+            // 030_RenroNor: the names its converter gives the recurrences
+            FIRST = First,
+            SECOND = Second,
+            THIRD = Third,
+            FOURTH = Fourth,
+            LAST = Last,
+            DAY = Specific,
         }
 
         // ******** Order of values is important. ********
@@ -753,7 +816,13 @@ namespace Common
             OneTime,    //0
             Daily,      //1
             Weekly,     //2
-            Monthly     //3
+            Monthly,     //3
+            // 030_RenroNor: the names its converter gives the schedules
+            ONCE = OneTime,
+            DAILY = Daily,
+            WEEKLY = Weekly,
+            MONTHLY = Monthly,
+            YEARLY = 3000,
         }
 
         // ******** Order of values is important. ********

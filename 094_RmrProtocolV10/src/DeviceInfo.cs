@@ -72,6 +72,10 @@ namespace RmrProtocol_V10
             Timp48ATED = 140,
             Timp48AVE = 141,
             Timp48SV = 142,
+            // 030_RenroNor: the products its converter names, from 3000 up
+            Hud0351 = 3000,
+            Hud0361 = 3001,
+            VUC162 = 3002,
         }
 
         /// <summary>

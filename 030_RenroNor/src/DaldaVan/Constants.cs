@@ -97,6 +97,11 @@ namespace DaldaVan
             TLS_CERT_CHECKCmd,
             FCCmd,
             VISCACmd = 87,
+            // The run-command types a RoomR run command carries (CMCCF as MCCF reads back).
+            CMCCF = 0,
+            CROOMCHNG = 100,
+            CEBUSSATU = 101,
+            CMCCFDOUBLE = 102,
         }
 
         /// <summary>
@@ -104,23 +109,23 @@ namespace DaldaVan
         /// </summary>
         public enum ECommandType
         {
-            CEP = EPayloadType.EPCmd,
-            CEPR = EPayloadType.EPRCmd,
-            CFILTER = EPayloadType.FILTERCmd,
-            CMTX = EPayloadType.MTXCmd,
-            CEBUSSATU = EPayloadType.EBUSSATUCmd,
-            CMCCF = EPayloadType.MCCFCmd,
-            CWAIT = EPayloadType.WAITCmd,
-            CBOX = EPayloadType.BOXCmd,
-            CUPLOAD = EPayloadType.UPLOADCmd,
-            CDNLOAD = EPayloadType.DNLOADCmd,
-            CLOADSTAT = EPayloadType.LOADSTATCmd,
-            CHEARTBEAT = EPayloadType.HEARTBEATCmd,
-            CMETERTABLE = EPayloadType.METERTABLECmd,
-            CGATE = EPayloadType.GATECmd,
-            CROOMCHNG = EPayloadType.ROOMCmd,
-            CRAMP = EPayloadType.RAMPCmd,
-            CRFSCAN = EPayloadType.RFSCANCmd,
+            CEP = (int)EPayloadType.EPCmd,
+            CEPR = (int)EPayloadType.EPRCmd,
+            CFILTER = (int)EPayloadType.FILTERCmd,
+            CMTX = (int)EPayloadType.MTXCmd,
+            CEBUSSATU = (int)EPayloadType.EBUSSATUCmd,
+            CMCCF = (int)EPayloadType.MCCFCmd,
+            CWAIT = (int)EPayloadType.WAITCmd,
+            CBOX = (int)EPayloadType.BOXCmd,
+            CUPLOAD = (int)EPayloadType.UPLOADCmd,
+            CDNLOAD = (int)EPayloadType.DNLOADCmd,
+            CLOADSTAT = (int)EPayloadType.LOADSTATCmd,
+            CHEARTBEAT = (int)EPayloadType.HEARTBEATCmd,
+            CMETERTABLE = (int)EPayloadType.METERTABLECmd,
+            CGATE = (int)EPayloadType.GATECmd,
+            CROOMCHNG = (int)EPayloadType.ROOMCmd,
+            CRAMP = (int)EPayloadType.RAMPCmd,
+            CRFSCAN = (int)EPayloadType.RFSCANCmd,
         }
 
         /// <summary>
