@@ -12,7 +12,7 @@ namespace RmrProtocol_V10
     /// and an XML element. Setters validate and raise PropertyChanged, and a rejected value is
     /// dropped without error, keeping the previous one.
     /// </summary>
-    public class CFirmwareUpdate : IRCommand, INotifyPropertyChanged
+    public partial class CFirmwareUpdate : IRCommand, INotifyPropertyChanged
     {
         public CFirmwareUpdate()
         {

@@ -8,7 +8,7 @@ using System.Text;
 
 namespace RmrProtocol_V10
 {
-    public class CGetLog : IRCommand, INotifyPropertyChanged
+    public partial class CGetLog : IRCommand, INotifyPropertyChanged
     {
         #region Structure
         [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]

@@ -12,7 +12,7 @@ namespace RmrProtocol_V10
     /// Request/reply for a stored system file. It converts to a binary packet, from a packet or raw
     /// bytes, and to and from XML, keeping any unrecognised XML attributes and child elements.
     /// </summary>
-    public class CGetSystemFileCmd : IRCommand, INotifyPropertyChanged
+    public partial class CGetSystemFileCmd : IRCommand, INotifyPropertyChanged
     {
         protected List<XElement> _UnknownNodes = new List<XElement>();
         protected List<XAttribute> _UnknownAttributes = new List<XAttribute>();

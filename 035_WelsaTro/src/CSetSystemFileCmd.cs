@@ -11,7 +11,7 @@ namespace RmrProtocol_V10
     /// It converts to and from packets and XML, and each setter validates before storing and
     /// notifying.
     /// </summary>
-    public class CSetSystemFileCmd : IRCommand, INotifyPropertyChanged
+    public partial class CSetSystemFileCmd : IRCommand, INotifyPropertyChanged
     {
         [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]
         private struct SSetSystemFileCmd

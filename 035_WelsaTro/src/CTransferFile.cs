@@ -13,7 +13,7 @@ namespace RmrProtocol_V10
 	/// live in one private struct and are written through the property setters, so each write is
 	/// checked and bound views are notified.
 	/// </summary>
-	public class CTransferFile : IRCommand, INotifyPropertyChanged
+	public partial class CTransferFile : IRCommand, INotifyPropertyChanged
 	{
 		#region Default Constructors
 

@@ -8,7 +8,7 @@ using System.Xml.Linq;
 
 namespace RmrProtocol_V10
 {
-    public class CVTable : IRRoomRObj, INotifyPropertyChanged
+    public partial class CVTable : IRRoomRObj, INotifyPropertyChanged
     {
         #region Top Level Property Min Max Defaults
 

@@ -6,7 +6,7 @@ namespace RmrProtocol_V10
     /// Command ManualCameraCmd of the protocol: a manual control of a camera, as Common's Decoder
     /// reads it from a packet.
     /// </summary>
-    public class CManualCameraCmd : CRoomRObj, IRCommand
+    public partial class CManualCameraCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.ManualCameraCmd; } }
 

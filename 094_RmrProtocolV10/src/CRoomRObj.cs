@@ -74,6 +74,19 @@ namespace RmrProtocol_V10
             _Children[name] = new T();
         }
 
+        /// <summary>
+        /// Lets another piece of a class declare the properties, children and arrays that piece
+        /// adds; it runs before the class's own constructor declares its properties.
+        /// </summary>
+        protected virtual void DeclareProperties()
+        {
+        }
+
+        protected CRoomRObj()
+        {
+            DeclareProperties();
+        }
+
         protected T Get<T>(String name)
         {
             return (T)_Values[name];

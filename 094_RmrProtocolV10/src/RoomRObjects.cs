@@ -52,7 +52,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object AudioPresence of the protocol library.
     /// </summary>
-    public class CAudioPresence : CRoomRObj
+    public partial class CAudioPresence : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1202; } }
 
@@ -98,7 +98,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object AutomaticGainControl of the protocol library.
     /// </summary>
-    public class CAutomaticGainControl : CRoomRObj
+    public partial class CAutomaticGainControl : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1203; } }
 
@@ -144,7 +144,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object BFZone of the protocol library.
     /// </summary>
-    public class CBFZone : CRoomRObj
+    public partial class CBFZone : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1204; } }
 
@@ -236,7 +236,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object BeamForm2DeviceProps of the protocol library.
     /// </summary>
-    public class CBeamForm2DeviceProps : CRoomRObj
+    public partial class CBeamForm2DeviceProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1206; } }
 
@@ -328,7 +328,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command that turns a beam-forming device's beam reports on (Enable 1) or off (Enable 0).
     /// </summary>
-    public class CBeamReportCmd : CRoomRObj, IRCommand
+    public partial class CBeamReportCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.BeamReportCmd; } }
 
@@ -507,7 +507,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object CP2GPIOExpanderDeviceProps of the protocol library.
     /// </summary>
-    public class CCP2GPIOExpanderDeviceProps : CRoomRObj
+    public partial class CCP2GPIOExpanderDeviceProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1211; } }
 
@@ -1059,7 +1059,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object CameraPreset of the protocol library.
     /// </summary>
-    public class CCameraPreset : CRoomRObj
+    public partial class CCameraPreset : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1223; } }
 
@@ -1105,7 +1105,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object CameraProps of the protocol library.
     /// </summary>
-    public class CCameraProps : CRoomRObj
+    public partial class CCameraProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1224; } }
 
@@ -1151,7 +1151,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Certificate of the protocol library.
     /// </summary>
-    public class CCertificate : CRoomRObj
+    public partial class CCertificate : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1225; } }
 
@@ -1495,7 +1495,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Compressor of the protocol library.
     /// </summary>
-    public class CCompressor : CRoomRObj
+    public partial class CCompressor : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1232; } }
 
@@ -1541,7 +1541,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Connection of the protocol library.
     /// </summary>
-    public class CConnection : CRoomRObj
+    public partial class CConnection : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1233; } }
 
@@ -1725,7 +1725,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Crosspoint of the protocol library.
     /// </summary>
-    public class CCrosspoint : CRoomRObj
+    public partial class CCrosspoint : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1237; } }
 
@@ -2032,7 +2032,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Delay of the protocol library.
     /// </summary>
-    public class CDelay : CRoomRObj
+    public partial class CDelay : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1242; } }
 
@@ -2078,7 +2078,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command DeleteFiles of the protocol.
     /// </summary>
-    public class CDeleteFiles : CRoomRObj, IRCommand
+    public partial class CDeleteFiles : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.DeleteFiles; } }
 
@@ -2291,7 +2291,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Dialog20DeviceProps of the protocol library.
     /// </summary>
-    public class CDialog20DeviceProps : CRoomRObj
+    public partial class CDialog20DeviceProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1247; } }
 
@@ -2383,7 +2383,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Dialog20Transmitter of the protocol library.
     /// </summary>
-    public class CDialog20Transmitter : CRoomRObj
+    public partial class CDialog20Transmitter : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1249; } }
 
@@ -2734,7 +2734,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command Discovery of the protocol.
     /// </summary>
-    public class CDiscovery : CRoomRObj, IRCommand
+    public partial class CDiscovery : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.Discovery; } }
 
@@ -2809,7 +2809,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Divider of the protocol library.
     /// </summary>
-    public class CDivider : CRoomRObj
+    public partial class CDivider : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1257; } }
 
@@ -2855,7 +2855,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command DividerStateChange of the protocol.
     /// </summary>
-    public class CDividerStateChange : CRoomRObj, IRCommand
+    public partial class CDividerStateChange : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.DividerStateChange; } }
 
@@ -2930,7 +2930,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object EQBand of the protocol library.
     /// </summary>
-    public class CEQBand : CRoomRObj
+    public partial class CEQBand : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1259; } }
 
@@ -2976,7 +2976,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object EthernetValues of the protocol library.
     /// </summary>
-    public class CEthernetValues : CRoomRObj
+    public partial class CEthernetValues : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1260; } }
 
@@ -3094,7 +3094,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object EventAction of the protocol library.
     /// </summary>
-    public class CEventAction : CRoomRObj
+    public partial class CEventAction : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1261; } }
 
@@ -3508,7 +3508,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object FeedbackElimination of the protocol library.
     /// </summary>
-    public class CFeedbackElimination : CRoomRObj
+    public partial class CFeedbackElimination : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1270; } }
 
@@ -3554,7 +3554,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object FeedbackNotch of the protocol library.
     /// </summary>
-    public class CFeedbackNotch : CRoomRObj
+    public partial class CFeedbackNotch : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1271; } }
 
@@ -3675,7 +3675,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Filter of the protocol library.
     /// </summary>
-    public class CFilter : CRoomRObj
+    public partial class CFilter : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1273; } }
 
@@ -3767,7 +3767,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object GPIOPin of the protocol library.
     /// </summary>
-    public class CGPIOPin : CRoomRObj
+    public partial class CGPIOPin : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1275; } }
 
@@ -3917,7 +3917,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Gate of the protocol library.
     /// </summary>
-    public class CGate : CRoomRObj
+    public partial class CGate : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1278; } }
 
@@ -3963,7 +3963,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object GatePresence of the protocol library.
     /// </summary>
-    public class CGatePresence : CRoomRObj
+    public partial class CGatePresence : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1279; } }
 
@@ -4055,7 +4055,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command GatingGroupMembership of the protocol.
     /// </summary>
-    public class CGatingGroupMembership : CRoomRObj, IRCommand
+    public partial class CGatingGroupMembership : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.GatingGroupMembership; } }
 
@@ -4130,7 +4130,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object GatingGroupProps of the protocol library.
     /// </summary>
-    public class CGatingGroupProps : CRoomRObj
+    public partial class CGatingGroupProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1282; } }
 
@@ -4297,7 +4297,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object GraphicEqualizer of the protocol library.
     /// </summary>
-    public class CGraphicEqualizer : CRoomRObj
+    public partial class CGraphicEqualizer : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1285; } }
 
@@ -4418,7 +4418,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command HornFilterCmd of the protocol.
     /// </summary>
-    public class CHornFilterCmd : CRoomRObj, IRCommand
+    public partial class CHornFilterCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.HornFilterCmd; } }
 
@@ -4999,7 +4999,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command Identify of the protocol.
     /// </summary>
-    public class CIdentify : CRoomRObj, IRCommand
+    public partial class CIdentify : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.Identify; } }
 
@@ -5166,7 +5166,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Limiter of the protocol library.
     /// </summary>
-    public class CLimiter : CRoomRObj
+    public partial class CLimiter : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1302; } }
 
@@ -5258,7 +5258,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command MacroDelay of the protocol.
     /// </summary>
-    public class CMacroDelay : CRoomRObj, IRCommand
+    public partial class CMacroDelay : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.MacroDelay; } }
 
@@ -5333,7 +5333,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command MacroDelaySec of the protocol.
     /// </summary>
-    public class CMacroDelaySec : CRoomRObj, IRCommand
+    public partial class CMacroDelaySec : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.MacroDelaySec; } }
 
@@ -5408,7 +5408,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command MatrixCmd of the protocol.
     /// </summary>
-    public class CMatrixCmd : CRoomRObj, IRCommand
+    public partial class CMatrixCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.MatrixCmd; } }
 
@@ -5514,7 +5514,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Meter of the protocol library.
     /// </summary>
-    public class CMeter : CRoomRObj
+    public partial class CMeter : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1307; } }
 
@@ -5560,7 +5560,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object MicDelay of the protocol library.
     /// </summary>
-    public class CMicDelay : CRoomRObj
+    public partial class CMicDelay : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1308; } }
 
@@ -5698,7 +5698,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object NoiseCancellation of the protocol library.
     /// </summary>
-    public class CNoiseCancellation : CRoomRObj
+    public partial class CNoiseCancellation : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1311; } }
 
@@ -5974,7 +5974,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object OutputRefCpt of the protocol library.
     /// </summary>
-    public class COutputRefCpt : CRoomRObj
+    public partial class COutputRefCpt : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1317; } }
 
@@ -6066,7 +6066,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object OutputRefProps of the protocol library.
     /// </summary>
-    public class COutputRefProps : CRoomRObj
+    public partial class COutputRefProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1319; } }
 
@@ -6158,7 +6158,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Notification that a partition preset has been recalled.
     /// </summary>
-    public class CPartitionPresetChange : CRoomRObj, IRCommand
+    public partial class CPartitionPresetChange : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.PartitionPresetChange; } }
 
@@ -6303,7 +6303,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object PhysicalComponent of the protocol library.
     /// </summary>
-    public class CPhysicalComponent : CRoomRObj
+    public partial class CPhysicalComponent : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1323; } }
 
@@ -6395,7 +6395,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command RFScanCmd of the protocol.
     /// </summary>
-    public class CRFScanCmd : CRoomRObj, IRCommand
+    public partial class CRFScanCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.RFScanCmd; } }
 
@@ -6516,7 +6516,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object SMTP of the protocol library.
     /// </summary>
-    public class CSMTP : CRoomRObj
+    public partial class CSMTP : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1327; } }
 
@@ -6562,7 +6562,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object SNMPSettings of the protocol library.
     /// </summary>
-    public class CSNMPSettings : CRoomRObj
+    public partial class CSNMPSettings : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1328; } }
 
@@ -6608,7 +6608,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object SerialPort of the protocol library.
     /// </summary>
-    public class CSerialPort : CRoomRObj
+    public partial class CSerialPort : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1329; } }
 
@@ -6690,7 +6690,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command SetRelativeValue of the protocol.
     /// </summary>
-    public class CSetRelativeValue : CRoomRObj, IRCommand
+    public partial class CSetRelativeValue : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.SetRelativeValue; } }
 
@@ -6777,7 +6777,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object SignalGenerator of the protocol library.
     /// </summary>
-    public class CSignalGenerator : CRoomRObj
+    public partial class CSignalGenerator : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1331; } }
 
@@ -6990,7 +6990,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Notification that the stack of devices has changed.
     /// </summary>
-    public class CStackChanged : CRoomRObj, IRCommand
+    public partial class CStackChanged : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.StackChanged; } }
 
@@ -7065,7 +7065,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command StackDateTimeCmd of the protocol.
     /// </summary>
-    public class CStackDateTimeCmd : CRoomRObj, IRCommand
+    public partial class CStackDateTimeCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.StackDateTimeCmd; } }
 
@@ -7140,7 +7140,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object StackSettings of the protocol library.
     /// </summary>
-    public class CStackSettings : CRoomRObj
+    public partial class CStackSettings : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1337; } }
 
@@ -7232,7 +7232,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Subroom of the protocol library.
     /// </summary>
-    public class CSubroom : CRoomRObj
+    public partial class CSubroom : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1339; } }
 
@@ -7690,7 +7690,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object TelcoConfig of the protocol library.
     /// </summary>
-    public class CTelcoConfig : CRoomRObj
+    public partial class CTelcoConfig : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1344; } }
 
@@ -7828,7 +7828,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object TimedEvent of the protocol library.
     /// </summary>
-    public class CTimedEvent : CRoomRObj
+    public partial class CTimedEvent : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1347; } }
 
@@ -7920,7 +7920,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object TruthConfig of the protocol library.
     /// </summary>
-    public class CTruthConfig : CRoomRObj
+    public partial class CTruthConfig : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1349; } }
 
@@ -8012,7 +8012,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object UsbReceiveExp of the protocol library.
     /// </summary>
-    public class CUsbReceiveExp : CRoomRObj
+    public partial class CUsbReceiveExp : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1351; } }
 
@@ -8104,7 +8104,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object UsbTransmitExp of the protocol library.
     /// </summary>
-    public class CUsbTransmitExp : CRoomRObj
+    public partial class CUsbTransmitExp : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1353; } }
 
@@ -8242,7 +8242,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command VersionCmd of the protocol.
     /// </summary>
-    public class CVersionCmd : CRoomRObj, IRCommand
+    public partial class CVersionCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.VersionCmd; } }
 
@@ -8409,7 +8409,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object VoipBase of the protocol library.
     /// </summary>
-    public class CVoipBase : CRoomRObj
+    public partial class CVoipBase : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1359; } }
 
@@ -8956,7 +8956,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object VoipPhone of the protocol library.
     /// </summary>
-    public class CVoipPhone : CRoomRObj
+    public partial class CVoipPhone : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1361; } }
 

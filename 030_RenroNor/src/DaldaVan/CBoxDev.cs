@@ -188,7 +188,7 @@ namespace DaldaVan
         public CBoxDevVISCA()
         {
             Parameter<decimal>("VISCA_ENABLE", 1, 0, 0m);
-            Parameter<decimal>("VISCA_IP", 2, 0, 0m);
+            Parameter<string>("VISCA_IP", 2, 0, "");
             Parameter<decimal>("VISCA_MODE", 3, 0, 0m);
             Parameter<decimal>("VISCA_PORT", 4, 0, 0m);
             Parameter<decimal>("VISCA_SWITCH_DELAY", 5, 0, 0m);
@@ -200,9 +200,9 @@ namespace DaldaVan
             set { Set("VISCA_ENABLE", value); }
         }
 
-        public decimal VISCA_IP
+        public string VISCA_IP
         {
-            get { return Get<decimal>("VISCA_IP"); }
+            get { return Get<string>("VISCA_IP"); }
             set { Set("VISCA_IP", value); }
         }
 
@@ -310,7 +310,7 @@ namespace DaldaVan
             Parameter<decimal>("ETHERNET_PORT_DHCP_ENABLE", 1, 0, 0m);
             Parameter<string>("ETHERNET_PORT_STATIC_ALT_DNS", 2, 0, "");
             Parameter<string>("ETHERNET_PORT_STATIC_DNS", 3, 0, "");
-            Parameter<decimal>("ETHERNET_PORT_STATIC_DOMAIN_NAME", 4, 0, 0m);
+            Parameter<string>("ETHERNET_PORT_STATIC_DOMAIN_NAME", 4, 0, "");
             Parameter<string>("ETHERNET_PORT_STATIC_GATEWAY", 5, 0, "");
             Parameter<string>("ETHERNET_PORT_STATIC_IP", 6, 0, "");
             Parameter<string>("ETHERNET_PORT_STATIC_SUBNET", 7, 0, "");
@@ -334,9 +334,9 @@ namespace DaldaVan
             set { Set("ETHERNET_PORT_STATIC_DNS", value); }
         }
 
-        public decimal ETHERNET_PORT_STATIC_DOMAIN_NAME
+        public string ETHERNET_PORT_STATIC_DOMAIN_NAME
         {
-            get { return Get<decimal>("ETHERNET_PORT_STATIC_DOMAIN_NAME"); }
+            get { return Get<string>("ETHERNET_PORT_STATIC_DOMAIN_NAME"); }
             set { Set("ETHERNET_PORT_STATIC_DOMAIN_NAME", value); }
         }
 
@@ -508,7 +508,7 @@ namespace DaldaVan
         public CBoxDevVOIP_PORT()
         {
             Parameter<decimal>("VOIP_PORT_DHCP_ENABLE", 1, 0, 0m);
-            Parameter<decimal>("VOIP_PORT_DOMAIN_NAME", 2, 0, 0m);
+            Parameter<string>("VOIP_PORT_DOMAIN_NAME", 2, 0, "");
             Parameter<string>("VOIP_PORT_MAC", 3, 0, "");
             Parameter<string>("VOIP_PORT_STATIC_ALT_DNS", 4, 0, "");
             Parameter<string>("VOIP_PORT_STATIC_DNS", 5, 0, "");
@@ -523,9 +523,9 @@ namespace DaldaVan
             set { Set("VOIP_PORT_DHCP_ENABLE", value); }
         }
 
-        public decimal VOIP_PORT_DOMAIN_NAME
+        public string VOIP_PORT_DOMAIN_NAME
         {
-            get { return Get<decimal>("VOIP_PORT_DOMAIN_NAME"); }
+            get { return Get<string>("VOIP_PORT_DOMAIN_NAME"); }
             set { Set("VOIP_PORT_DOMAIN_NAME", value); }
         }
 

@@ -83,9 +83,9 @@ namespace DaldaVan
         public CHUD001Bluetooth_ExpEXP()
         {
             Parameter<string>("HUD001Bluetooth_ExpEXP_EXP_SN", 1, 0, "");
-            Parameter<decimal>("HUD001Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS", 2, 0, 0m);
-            Parameter<decimal>("HUD001Bluetooth_ExpEXP_EXP_BT_PAIR_NAME", 3, 0, 0m);
-            Parameter<decimal>("HUD001Bluetooth_ExpEXP_EXP_DEVICE_PAIRED_NAME", 4, 0, 0m);
+            Parameter<string>("HUD001Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS", 2, 0, "");
+            Parameter<string>("HUD001Bluetooth_ExpEXP_EXP_BT_PAIR_NAME", 3, 0, "");
+            Parameter<string>("HUD001Bluetooth_ExpEXP_EXP_DEVICE_PAIRED_NAME", 4, 0, "");
             Parameter<decimal>("HUD001Bluetooth_ExpEXP_EXP_DISABLE", 5, 0, 0m);
             Parameter<decimal>("HUD001Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE", 6, 0, 0m);
             Parameter<decimal>("HUD001Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT", 7, 0, 0m);
@@ -99,21 +99,21 @@ namespace DaldaVan
             set { Set("HUD001Bluetooth_ExpEXP_EXP_SN", value); }
         }
 
-        public decimal HUD001Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS
+        public string HUD001Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS
         {
-            get { return Get<decimal>("HUD001Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS"); }
+            get { return Get<string>("HUD001Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS"); }
             set { Set("HUD001Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS", value); }
         }
 
-        public decimal HUD001Bluetooth_ExpEXP_EXP_BT_PAIR_NAME
+        public string HUD001Bluetooth_ExpEXP_EXP_BT_PAIR_NAME
         {
-            get { return Get<decimal>("HUD001Bluetooth_ExpEXP_EXP_BT_PAIR_NAME"); }
+            get { return Get<string>("HUD001Bluetooth_ExpEXP_EXP_BT_PAIR_NAME"); }
             set { Set("HUD001Bluetooth_ExpEXP_EXP_BT_PAIR_NAME", value); }
         }
 
-        public decimal HUD001Bluetooth_ExpEXP_EXP_DEVICE_PAIRED_NAME
+        public string HUD001Bluetooth_ExpEXP_EXP_DEVICE_PAIRED_NAME
         {
-            get { return Get<decimal>("HUD001Bluetooth_ExpEXP_EXP_DEVICE_PAIRED_NAME"); }
+            get { return Get<string>("HUD001Bluetooth_ExpEXP_EXP_DEVICE_PAIRED_NAME"); }
             set { Set("HUD001Bluetooth_ExpEXP_EXP_DEVICE_PAIRED_NAME", value); }
         }
 

@@ -390,11 +390,11 @@ namespace DaldaVan
         public CHUD001HMicrophoneFILTER_1()
         {
             Parameter<decimal>("HUD001HMicrophoneFILTER_1_FILTER_1_TYPE", 1, 0, 0m);
-            Parameter<decimal>("HUD001HMicrophoneFILTER_1_FILTER_1_FCY", 2, 0, 0m);
-            Parameter<decimal>("HUD001HMicrophoneFILTER_1_FILTER_1_GAIN", 3, 0, 0m);
-            Parameter<decimal>("HUD001HMicrophoneFILTER_1_FILTER_1_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("HUD001HMicrophoneFILTER_1_FILTER_1_SFT", 5, 0, 0m);
-            Parameter<decimal>("HUD001HMicrophoneFILTER_1_FILTER_1_BW", 6, 0, 0m);
+            Parameter<string>("HUD001HMicrophoneFILTER_1_FILTER_1_FCY", 2, 0, "");
+            Parameter<string>("HUD001HMicrophoneFILTER_1_FILTER_1_GAIN", 3, 0, "");
+            Parameter<string>("HUD001HMicrophoneFILTER_1_FILTER_1_SLOPE", 4, 0, "");
+            Parameter<string>("HUD001HMicrophoneFILTER_1_FILTER_1_SFT", 5, 0, "");
+            Parameter<string>("HUD001HMicrophoneFILTER_1_FILTER_1_BW", 6, 0, "");
             Parameter<decimal>("HUD001HMicrophoneFILTER_1_FILTER_1_ENABLE", 7, 0, 0m);
         }
 
@@ -404,33 +404,33 @@ namespace DaldaVan
             set { Set("HUD001HMicrophoneFILTER_1_FILTER_1_TYPE", value); }
         }
 
-        public decimal HUD001HMicrophoneFILTER_1_FILTER_1_FCY
+        public string HUD001HMicrophoneFILTER_1_FILTER_1_FCY
         {
-            get { return Get<decimal>("HUD001HMicrophoneFILTER_1_FILTER_1_FCY"); }
+            get { return Get<string>("HUD001HMicrophoneFILTER_1_FILTER_1_FCY"); }
             set { Set("HUD001HMicrophoneFILTER_1_FILTER_1_FCY", value); }
         }
 
-        public decimal HUD001HMicrophoneFILTER_1_FILTER_1_GAIN
+        public string HUD001HMicrophoneFILTER_1_FILTER_1_GAIN
         {
-            get { return Get<decimal>("HUD001HMicrophoneFILTER_1_FILTER_1_GAIN"); }
+            get { return Get<string>("HUD001HMicrophoneFILTER_1_FILTER_1_GAIN"); }
             set { Set("HUD001HMicrophoneFILTER_1_FILTER_1_GAIN", value); }
         }
 
-        public decimal HUD001HMicrophoneFILTER_1_FILTER_1_SLOPE
+        public string HUD001HMicrophoneFILTER_1_FILTER_1_SLOPE
         {
-            get { return Get<decimal>("HUD001HMicrophoneFILTER_1_FILTER_1_SLOPE"); }
+            get { return Get<string>("HUD001HMicrophoneFILTER_1_FILTER_1_SLOPE"); }
             set { Set("HUD001HMicrophoneFILTER_1_FILTER_1_SLOPE", value); }
         }
 
-        public decimal HUD001HMicrophoneFILTER_1_FILTER_1_SFT
+        public string HUD001HMicrophoneFILTER_1_FILTER_1_SFT
         {
-            get { return Get<decimal>("HUD001HMicrophoneFILTER_1_FILTER_1_SFT"); }
+            get { return Get<string>("HUD001HMicrophoneFILTER_1_FILTER_1_SFT"); }
             set { Set("HUD001HMicrophoneFILTER_1_FILTER_1_SFT", value); }
         }
 
-        public decimal HUD001HMicrophoneFILTER_1_FILTER_1_BW
+        public string HUD001HMicrophoneFILTER_1_FILTER_1_BW
         {
-            get { return Get<decimal>("HUD001HMicrophoneFILTER_1_FILTER_1_BW"); }
+            get { return Get<string>("HUD001HMicrophoneFILTER_1_FILTER_1_BW"); }
             set { Set("HUD001HMicrophoneFILTER_1_FILTER_1_BW", value); }
         }
 
@@ -451,11 +451,11 @@ namespace DaldaVan
         public CHUD001HMicrophoneFILTER_2()
         {
             Parameter<decimal>("HUD001HMicrophoneFILTER_2_FILTER_2_TYPE", 1, 0, 0m);
-            Parameter<decimal>("HUD001HMicrophoneFILTER_2_FILTER_2_FCY", 2, 0, 0m);
-            Parameter<decimal>("HUD001HMicrophoneFILTER_2_FILTER_2_GAIN", 3, 0, 0m);
-            Parameter<decimal>("HUD001HMicrophoneFILTER_2_FILTER_2_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("HUD001HMicrophoneFILTER_2_FILTER_2_SFT", 5, 0, 0m);
-            Parameter<decimal>("HUD001HMicrophoneFILTER_2_FILTER_2_BW", 6, 0, 0m);
+            Parameter<string>("HUD001HMicrophoneFILTER_2_FILTER_2_FCY", 2, 0, "");
+            Parameter<string>("HUD001HMicrophoneFILTER_2_FILTER_2_GAIN", 3, 0, "");
+            Parameter<string>("HUD001HMicrophoneFILTER_2_FILTER_2_SLOPE", 4, 0, "");
+            Parameter<string>("HUD001HMicrophoneFILTER_2_FILTER_2_SFT", 5, 0, "");
+            Parameter<string>("HUD001HMicrophoneFILTER_2_FILTER_2_BW", 6, 0, "");
             Parameter<decimal>("HUD001HMicrophoneFILTER_2_FILTER_2_ENABLE", 7, 0, 0m);
         }
 
@@ -465,33 +465,33 @@ namespace DaldaVan
             set { Set("HUD001HMicrophoneFILTER_2_FILTER_2_TYPE", value); }
         }
 
-        public decimal HUD001HMicrophoneFILTER_2_FILTER_2_FCY
+        public string HUD001HMicrophoneFILTER_2_FILTER_2_FCY
         {
-            get { return Get<decimal>("HUD001HMicrophoneFILTER_2_FILTER_2_FCY"); }
+            get { return Get<string>("HUD001HMicrophoneFILTER_2_FILTER_2_FCY"); }
             set { Set("HUD001HMicrophoneFILTER_2_FILTER_2_FCY", value); }
         }
 
-        public decimal HUD001HMicrophoneFILTER_2_FILTER_2_GAIN
+        public string HUD001HMicrophoneFILTER_2_FILTER_2_GAIN
         {
-            get { return Get<decimal>("HUD001HMicrophoneFILTER_2_FILTER_2_GAIN"); }
+            get { return Get<string>("HUD001HMicrophoneFILTER_2_FILTER_2_GAIN"); }
             set { Set("HUD001HMicrophoneFILTER_2_FILTER_2_GAIN", value); }
         }
 
-        public decimal HUD001HMicrophoneFILTER_2_FILTER_2_SLOPE
+        public string HUD001HMicrophoneFILTER_2_FILTER_2_SLOPE
         {
-            get { return Get<decimal>("HUD001HMicrophoneFILTER_2_FILTER_2_SLOPE"); }
+            get { return Get<string>("HUD001HMicrophoneFILTER_2_FILTER_2_SLOPE"); }
             set { Set("HUD001HMicrophoneFILTER_2_FILTER_2_SLOPE", value); }
         }
 
-        public decimal HUD001HMicrophoneFILTER_2_FILTER_2_SFT
+        public string HUD001HMicrophoneFILTER_2_FILTER_2_SFT
         {
-            get { return Get<decimal>("HUD001HMicrophoneFILTER_2_FILTER_2_SFT"); }
+            get { return Get<string>("HUD001HMicrophoneFILTER_2_FILTER_2_SFT"); }
             set { Set("HUD001HMicrophoneFILTER_2_FILTER_2_SFT", value); }
         }
 
-        public decimal HUD001HMicrophoneFILTER_2_FILTER_2_BW
+        public string HUD001HMicrophoneFILTER_2_FILTER_2_BW
         {
-            get { return Get<decimal>("HUD001HMicrophoneFILTER_2_FILTER_2_BW"); }
+            get { return Get<string>("HUD001HMicrophoneFILTER_2_FILTER_2_BW"); }
             set { Set("HUD001HMicrophoneFILTER_2_FILTER_2_BW", value); }
         }
 
@@ -512,11 +512,11 @@ namespace DaldaVan
         public CHUD001HMicrophoneFILTER_3()
         {
             Parameter<decimal>("HUD001HMicrophoneFILTER_3_FILTER_3_TYPE", 1, 0, 0m);
-            Parameter<decimal>("HUD001HMicrophoneFILTER_3_FILTER_3_FCY", 2, 0, 0m);
-            Parameter<decimal>("HUD001HMicrophoneFILTER_3_FILTER_3_GAIN", 3, 0, 0m);
-            Parameter<decimal>("HUD001HMicrophoneFILTER_3_FILTER_3_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("HUD001HMicrophoneFILTER_3_FILTER_3_SFT", 5, 0, 0m);
-            Parameter<decimal>("HUD001HMicrophoneFILTER_3_FILTER_3_BW", 6, 0, 0m);
+            Parameter<string>("HUD001HMicrophoneFILTER_3_FILTER_3_FCY", 2, 0, "");
+            Parameter<string>("HUD001HMicrophoneFILTER_3_FILTER_3_GAIN", 3, 0, "");
+            Parameter<string>("HUD001HMicrophoneFILTER_3_FILTER_3_SLOPE", 4, 0, "");
+            Parameter<string>("HUD001HMicrophoneFILTER_3_FILTER_3_SFT", 5, 0, "");
+            Parameter<string>("HUD001HMicrophoneFILTER_3_FILTER_3_BW", 6, 0, "");
             Parameter<decimal>("HUD001HMicrophoneFILTER_3_FILTER_3_ENABLE", 7, 0, 0m);
         }
 
@@ -526,33 +526,33 @@ namespace DaldaVan
             set { Set("HUD001HMicrophoneFILTER_3_FILTER_3_TYPE", value); }
         }
 
-        public decimal HUD001HMicrophoneFILTER_3_FILTER_3_FCY
+        public string HUD001HMicrophoneFILTER_3_FILTER_3_FCY
         {
-            get { return Get<decimal>("HUD001HMicrophoneFILTER_3_FILTER_3_FCY"); }
+            get { return Get<string>("HUD001HMicrophoneFILTER_3_FILTER_3_FCY"); }
             set { Set("HUD001HMicrophoneFILTER_3_FILTER_3_FCY", value); }
         }
 
-        public decimal HUD001HMicrophoneFILTER_3_FILTER_3_GAIN
+        public string HUD001HMicrophoneFILTER_3_FILTER_3_GAIN
         {
-            get { return Get<decimal>("HUD001HMicrophoneFILTER_3_FILTER_3_GAIN"); }
+            get { return Get<string>("HUD001HMicrophoneFILTER_3_FILTER_3_GAIN"); }
             set { Set("HUD001HMicrophoneFILTER_3_FILTER_3_GAIN", value); }
         }
 
-        public decimal HUD001HMicrophoneFILTER_3_FILTER_3_SLOPE
+        public string HUD001HMicrophoneFILTER_3_FILTER_3_SLOPE
         {
-            get { return Get<decimal>("HUD001HMicrophoneFILTER_3_FILTER_3_SLOPE"); }
+            get { return Get<string>("HUD001HMicrophoneFILTER_3_FILTER_3_SLOPE"); }
             set { Set("HUD001HMicrophoneFILTER_3_FILTER_3_SLOPE", value); }
         }
 
-        public decimal HUD001HMicrophoneFILTER_3_FILTER_3_SFT
+        public string HUD001HMicrophoneFILTER_3_FILTER_3_SFT
         {
-            get { return Get<decimal>("HUD001HMicrophoneFILTER_3_FILTER_3_SFT"); }
+            get { return Get<string>("HUD001HMicrophoneFILTER_3_FILTER_3_SFT"); }
             set { Set("HUD001HMicrophoneFILTER_3_FILTER_3_SFT", value); }
         }
 
-        public decimal HUD001HMicrophoneFILTER_3_FILTER_3_BW
+        public string HUD001HMicrophoneFILTER_3_FILTER_3_BW
         {
-            get { return Get<decimal>("HUD001HMicrophoneFILTER_3_FILTER_3_BW"); }
+            get { return Get<string>("HUD001HMicrophoneFILTER_3_FILTER_3_BW"); }
             set { Set("HUD001HMicrophoneFILTER_3_FILTER_3_BW", value); }
         }
 
@@ -573,11 +573,11 @@ namespace DaldaVan
         public CHUD001HMicrophoneFILTER_4()
         {
             Parameter<decimal>("HUD001HMicrophoneFILTER_4_FILTER_4_TYPE", 1, 0, 0m);
-            Parameter<decimal>("HUD001HMicrophoneFILTER_4_FILTER_4_FCY", 2, 0, 0m);
-            Parameter<decimal>("HUD001HMicrophoneFILTER_4_FILTER_4_GAIN", 3, 0, 0m);
-            Parameter<decimal>("HUD001HMicrophoneFILTER_4_FILTER_4_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("HUD001HMicrophoneFILTER_4_FILTER_4_SFT", 5, 0, 0m);
-            Parameter<decimal>("HUD001HMicrophoneFILTER_4_FILTER_4_BW", 6, 0, 0m);
+            Parameter<string>("HUD001HMicrophoneFILTER_4_FILTER_4_FCY", 2, 0, "");
+            Parameter<string>("HUD001HMicrophoneFILTER_4_FILTER_4_GAIN", 3, 0, "");
+            Parameter<string>("HUD001HMicrophoneFILTER_4_FILTER_4_SLOPE", 4, 0, "");
+            Parameter<string>("HUD001HMicrophoneFILTER_4_FILTER_4_SFT", 5, 0, "");
+            Parameter<string>("HUD001HMicrophoneFILTER_4_FILTER_4_BW", 6, 0, "");
             Parameter<decimal>("HUD001HMicrophoneFILTER_4_FILTER_4_ENABLE", 7, 0, 0m);
         }
 
@@ -587,33 +587,33 @@ namespace DaldaVan
             set { Set("HUD001HMicrophoneFILTER_4_FILTER_4_TYPE", value); }
         }
 
-        public decimal HUD001HMicrophoneFILTER_4_FILTER_4_FCY
+        public string HUD001HMicrophoneFILTER_4_FILTER_4_FCY
         {
-            get { return Get<decimal>("HUD001HMicrophoneFILTER_4_FILTER_4_FCY"); }
+            get { return Get<string>("HUD001HMicrophoneFILTER_4_FILTER_4_FCY"); }
             set { Set("HUD001HMicrophoneFILTER_4_FILTER_4_FCY", value); }
         }
 
-        public decimal HUD001HMicrophoneFILTER_4_FILTER_4_GAIN
+        public string HUD001HMicrophoneFILTER_4_FILTER_4_GAIN
         {
-            get { return Get<decimal>("HUD001HMicrophoneFILTER_4_FILTER_4_GAIN"); }
+            get { return Get<string>("HUD001HMicrophoneFILTER_4_FILTER_4_GAIN"); }
             set { Set("HUD001HMicrophoneFILTER_4_FILTER_4_GAIN", value); }
         }
 
-        public decimal HUD001HMicrophoneFILTER_4_FILTER_4_SLOPE
+        public string HUD001HMicrophoneFILTER_4_FILTER_4_SLOPE
         {
-            get { return Get<decimal>("HUD001HMicrophoneFILTER_4_FILTER_4_SLOPE"); }
+            get { return Get<string>("HUD001HMicrophoneFILTER_4_FILTER_4_SLOPE"); }
             set { Set("HUD001HMicrophoneFILTER_4_FILTER_4_SLOPE", value); }
         }
 
-        public decimal HUD001HMicrophoneFILTER_4_FILTER_4_SFT
+        public string HUD001HMicrophoneFILTER_4_FILTER_4_SFT
         {
-            get { return Get<decimal>("HUD001HMicrophoneFILTER_4_FILTER_4_SFT"); }
+            get { return Get<string>("HUD001HMicrophoneFILTER_4_FILTER_4_SFT"); }
             set { Set("HUD001HMicrophoneFILTER_4_FILTER_4_SFT", value); }
         }
 
-        public decimal HUD001HMicrophoneFILTER_4_FILTER_4_BW
+        public string HUD001HMicrophoneFILTER_4_FILTER_4_BW
         {
-            get { return Get<decimal>("HUD001HMicrophoneFILTER_4_FILTER_4_BW"); }
+            get { return Get<string>("HUD001HMicrophoneFILTER_4_FILTER_4_BW"); }
             set { Set("HUD001HMicrophoneFILTER_4_FILTER_4_BW", value); }
         }
 

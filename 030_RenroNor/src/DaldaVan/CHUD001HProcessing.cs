@@ -216,11 +216,11 @@ namespace DaldaVan
         public CHUD001HProcessingFILTER_1()
         {
             Parameter<decimal>("HUD001HProcessingFILTER_1_FILTER_1_TYPE", 1, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_1_FILTER_1_FCY", 2, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_1_FILTER_1_GAIN", 3, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_1_FILTER_1_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_1_FILTER_1_SFT", 5, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_1_FILTER_1_BW", 6, 0, 0m);
+            Parameter<string>("HUD001HProcessingFILTER_1_FILTER_1_FCY", 2, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_1_FILTER_1_GAIN", 3, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_1_FILTER_1_SLOPE", 4, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_1_FILTER_1_SFT", 5, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_1_FILTER_1_BW", 6, 0, "");
             Parameter<decimal>("HUD001HProcessingFILTER_1_FILTER_1_ENABLE", 7, 0, 0m);
         }
 
@@ -230,33 +230,33 @@ namespace DaldaVan
             set { Set("HUD001HProcessingFILTER_1_FILTER_1_TYPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_1_FILTER_1_FCY
+        public string HUD001HProcessingFILTER_1_FILTER_1_FCY
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_1_FILTER_1_FCY"); }
+            get { return Get<string>("HUD001HProcessingFILTER_1_FILTER_1_FCY"); }
             set { Set("HUD001HProcessingFILTER_1_FILTER_1_FCY", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_1_FILTER_1_GAIN
+        public string HUD001HProcessingFILTER_1_FILTER_1_GAIN
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_1_FILTER_1_GAIN"); }
+            get { return Get<string>("HUD001HProcessingFILTER_1_FILTER_1_GAIN"); }
             set { Set("HUD001HProcessingFILTER_1_FILTER_1_GAIN", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_1_FILTER_1_SLOPE
+        public string HUD001HProcessingFILTER_1_FILTER_1_SLOPE
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_1_FILTER_1_SLOPE"); }
+            get { return Get<string>("HUD001HProcessingFILTER_1_FILTER_1_SLOPE"); }
             set { Set("HUD001HProcessingFILTER_1_FILTER_1_SLOPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_1_FILTER_1_SFT
+        public string HUD001HProcessingFILTER_1_FILTER_1_SFT
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_1_FILTER_1_SFT"); }
+            get { return Get<string>("HUD001HProcessingFILTER_1_FILTER_1_SFT"); }
             set { Set("HUD001HProcessingFILTER_1_FILTER_1_SFT", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_1_FILTER_1_BW
+        public string HUD001HProcessingFILTER_1_FILTER_1_BW
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_1_FILTER_1_BW"); }
+            get { return Get<string>("HUD001HProcessingFILTER_1_FILTER_1_BW"); }
             set { Set("HUD001HProcessingFILTER_1_FILTER_1_BW", value); }
         }
 
@@ -277,11 +277,11 @@ namespace DaldaVan
         public CHUD001HProcessingFILTER_2()
         {
             Parameter<decimal>("HUD001HProcessingFILTER_2_FILTER_2_TYPE", 1, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_2_FILTER_2_FCY", 2, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_2_FILTER_2_GAIN", 3, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_2_FILTER_2_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_2_FILTER_2_SFT", 5, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_2_FILTER_2_BW", 6, 0, 0m);
+            Parameter<string>("HUD001HProcessingFILTER_2_FILTER_2_FCY", 2, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_2_FILTER_2_GAIN", 3, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_2_FILTER_2_SLOPE", 4, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_2_FILTER_2_SFT", 5, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_2_FILTER_2_BW", 6, 0, "");
             Parameter<decimal>("HUD001HProcessingFILTER_2_FILTER_2_ENABLE", 7, 0, 0m);
         }
 
@@ -291,33 +291,33 @@ namespace DaldaVan
             set { Set("HUD001HProcessingFILTER_2_FILTER_2_TYPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_2_FILTER_2_FCY
+        public string HUD001HProcessingFILTER_2_FILTER_2_FCY
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_2_FILTER_2_FCY"); }
+            get { return Get<string>("HUD001HProcessingFILTER_2_FILTER_2_FCY"); }
             set { Set("HUD001HProcessingFILTER_2_FILTER_2_FCY", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_2_FILTER_2_GAIN
+        public string HUD001HProcessingFILTER_2_FILTER_2_GAIN
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_2_FILTER_2_GAIN"); }
+            get { return Get<string>("HUD001HProcessingFILTER_2_FILTER_2_GAIN"); }
             set { Set("HUD001HProcessingFILTER_2_FILTER_2_GAIN", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_2_FILTER_2_SLOPE
+        public string HUD001HProcessingFILTER_2_FILTER_2_SLOPE
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_2_FILTER_2_SLOPE"); }
+            get { return Get<string>("HUD001HProcessingFILTER_2_FILTER_2_SLOPE"); }
             set { Set("HUD001HProcessingFILTER_2_FILTER_2_SLOPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_2_FILTER_2_SFT
+        public string HUD001HProcessingFILTER_2_FILTER_2_SFT
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_2_FILTER_2_SFT"); }
+            get { return Get<string>("HUD001HProcessingFILTER_2_FILTER_2_SFT"); }
             set { Set("HUD001HProcessingFILTER_2_FILTER_2_SFT", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_2_FILTER_2_BW
+        public string HUD001HProcessingFILTER_2_FILTER_2_BW
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_2_FILTER_2_BW"); }
+            get { return Get<string>("HUD001HProcessingFILTER_2_FILTER_2_BW"); }
             set { Set("HUD001HProcessingFILTER_2_FILTER_2_BW", value); }
         }
 
@@ -338,11 +338,11 @@ namespace DaldaVan
         public CHUD001HProcessingFILTER_3()
         {
             Parameter<decimal>("HUD001HProcessingFILTER_3_FILTER_3_TYPE", 1, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_3_FILTER_3_FCY", 2, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_3_FILTER_3_GAIN", 3, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_3_FILTER_3_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_3_FILTER_3_SFT", 5, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_3_FILTER_3_BW", 6, 0, 0m);
+            Parameter<string>("HUD001HProcessingFILTER_3_FILTER_3_FCY", 2, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_3_FILTER_3_GAIN", 3, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_3_FILTER_3_SLOPE", 4, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_3_FILTER_3_SFT", 5, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_3_FILTER_3_BW", 6, 0, "");
             Parameter<decimal>("HUD001HProcessingFILTER_3_FILTER_3_ENABLE", 7, 0, 0m);
         }
 
@@ -352,33 +352,33 @@ namespace DaldaVan
             set { Set("HUD001HProcessingFILTER_3_FILTER_3_TYPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_3_FILTER_3_FCY
+        public string HUD001HProcessingFILTER_3_FILTER_3_FCY
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_3_FILTER_3_FCY"); }
+            get { return Get<string>("HUD001HProcessingFILTER_3_FILTER_3_FCY"); }
             set { Set("HUD001HProcessingFILTER_3_FILTER_3_FCY", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_3_FILTER_3_GAIN
+        public string HUD001HProcessingFILTER_3_FILTER_3_GAIN
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_3_FILTER_3_GAIN"); }
+            get { return Get<string>("HUD001HProcessingFILTER_3_FILTER_3_GAIN"); }
             set { Set("HUD001HProcessingFILTER_3_FILTER_3_GAIN", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_3_FILTER_3_SLOPE
+        public string HUD001HProcessingFILTER_3_FILTER_3_SLOPE
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_3_FILTER_3_SLOPE"); }
+            get { return Get<string>("HUD001HProcessingFILTER_3_FILTER_3_SLOPE"); }
             set { Set("HUD001HProcessingFILTER_3_FILTER_3_SLOPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_3_FILTER_3_SFT
+        public string HUD001HProcessingFILTER_3_FILTER_3_SFT
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_3_FILTER_3_SFT"); }
+            get { return Get<string>("HUD001HProcessingFILTER_3_FILTER_3_SFT"); }
             set { Set("HUD001HProcessingFILTER_3_FILTER_3_SFT", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_3_FILTER_3_BW
+        public string HUD001HProcessingFILTER_3_FILTER_3_BW
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_3_FILTER_3_BW"); }
+            get { return Get<string>("HUD001HProcessingFILTER_3_FILTER_3_BW"); }
             set { Set("HUD001HProcessingFILTER_3_FILTER_3_BW", value); }
         }
 
@@ -399,11 +399,11 @@ namespace DaldaVan
         public CHUD001HProcessingFILTER_4()
         {
             Parameter<decimal>("HUD001HProcessingFILTER_4_FILTER_4_TYPE", 1, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_4_FILTER_4_FCY", 2, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_4_FILTER_4_GAIN", 3, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_4_FILTER_4_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_4_FILTER_4_SFT", 5, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_4_FILTER_4_BW", 6, 0, 0m);
+            Parameter<string>("HUD001HProcessingFILTER_4_FILTER_4_FCY", 2, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_4_FILTER_4_GAIN", 3, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_4_FILTER_4_SLOPE", 4, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_4_FILTER_4_SFT", 5, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_4_FILTER_4_BW", 6, 0, "");
             Parameter<decimal>("HUD001HProcessingFILTER_4_FILTER_4_ENABLE", 7, 0, 0m);
         }
 
@@ -413,33 +413,33 @@ namespace DaldaVan
             set { Set("HUD001HProcessingFILTER_4_FILTER_4_TYPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_4_FILTER_4_FCY
+        public string HUD001HProcessingFILTER_4_FILTER_4_FCY
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_4_FILTER_4_FCY"); }
+            get { return Get<string>("HUD001HProcessingFILTER_4_FILTER_4_FCY"); }
             set { Set("HUD001HProcessingFILTER_4_FILTER_4_FCY", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_4_FILTER_4_GAIN
+        public string HUD001HProcessingFILTER_4_FILTER_4_GAIN
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_4_FILTER_4_GAIN"); }
+            get { return Get<string>("HUD001HProcessingFILTER_4_FILTER_4_GAIN"); }
             set { Set("HUD001HProcessingFILTER_4_FILTER_4_GAIN", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_4_FILTER_4_SLOPE
+        public string HUD001HProcessingFILTER_4_FILTER_4_SLOPE
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_4_FILTER_4_SLOPE"); }
+            get { return Get<string>("HUD001HProcessingFILTER_4_FILTER_4_SLOPE"); }
             set { Set("HUD001HProcessingFILTER_4_FILTER_4_SLOPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_4_FILTER_4_SFT
+        public string HUD001HProcessingFILTER_4_FILTER_4_SFT
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_4_FILTER_4_SFT"); }
+            get { return Get<string>("HUD001HProcessingFILTER_4_FILTER_4_SFT"); }
             set { Set("HUD001HProcessingFILTER_4_FILTER_4_SFT", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_4_FILTER_4_BW
+        public string HUD001HProcessingFILTER_4_FILTER_4_BW
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_4_FILTER_4_BW"); }
+            get { return Get<string>("HUD001HProcessingFILTER_4_FILTER_4_BW"); }
             set { Set("HUD001HProcessingFILTER_4_FILTER_4_BW", value); }
         }
 
@@ -460,11 +460,11 @@ namespace DaldaVan
         public CHUD001HProcessingFILTER_5()
         {
             Parameter<decimal>("HUD001HProcessingFILTER_5_FILTER_5_TYPE", 1, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_5_FILTER_5_FCY", 2, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_5_FILTER_5_GAIN", 3, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_5_FILTER_5_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_5_FILTER_5_SFT", 5, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_5_FILTER_5_BW", 6, 0, 0m);
+            Parameter<string>("HUD001HProcessingFILTER_5_FILTER_5_FCY", 2, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_5_FILTER_5_GAIN", 3, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_5_FILTER_5_SLOPE", 4, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_5_FILTER_5_SFT", 5, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_5_FILTER_5_BW", 6, 0, "");
             Parameter<decimal>("HUD001HProcessingFILTER_5_FILTER_5_ENABLE", 7, 0, 0m);
         }
 
@@ -474,33 +474,33 @@ namespace DaldaVan
             set { Set("HUD001HProcessingFILTER_5_FILTER_5_TYPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_5_FILTER_5_FCY
+        public string HUD001HProcessingFILTER_5_FILTER_5_FCY
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_5_FILTER_5_FCY"); }
+            get { return Get<string>("HUD001HProcessingFILTER_5_FILTER_5_FCY"); }
             set { Set("HUD001HProcessingFILTER_5_FILTER_5_FCY", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_5_FILTER_5_GAIN
+        public string HUD001HProcessingFILTER_5_FILTER_5_GAIN
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_5_FILTER_5_GAIN"); }
+            get { return Get<string>("HUD001HProcessingFILTER_5_FILTER_5_GAIN"); }
             set { Set("HUD001HProcessingFILTER_5_FILTER_5_GAIN", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_5_FILTER_5_SLOPE
+        public string HUD001HProcessingFILTER_5_FILTER_5_SLOPE
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_5_FILTER_5_SLOPE"); }
+            get { return Get<string>("HUD001HProcessingFILTER_5_FILTER_5_SLOPE"); }
             set { Set("HUD001HProcessingFILTER_5_FILTER_5_SLOPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_5_FILTER_5_SFT
+        public string HUD001HProcessingFILTER_5_FILTER_5_SFT
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_5_FILTER_5_SFT"); }
+            get { return Get<string>("HUD001HProcessingFILTER_5_FILTER_5_SFT"); }
             set { Set("HUD001HProcessingFILTER_5_FILTER_5_SFT", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_5_FILTER_5_BW
+        public string HUD001HProcessingFILTER_5_FILTER_5_BW
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_5_FILTER_5_BW"); }
+            get { return Get<string>("HUD001HProcessingFILTER_5_FILTER_5_BW"); }
             set { Set("HUD001HProcessingFILTER_5_FILTER_5_BW", value); }
         }
 
@@ -521,11 +521,11 @@ namespace DaldaVan
         public CHUD001HProcessingFILTER_6()
         {
             Parameter<decimal>("HUD001HProcessingFILTER_6_FILTER_6_TYPE", 1, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_6_FILTER_6_FCY", 2, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_6_FILTER_6_GAIN", 3, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_6_FILTER_6_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_6_FILTER_6_SFT", 5, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_6_FILTER_6_BW", 6, 0, 0m);
+            Parameter<string>("HUD001HProcessingFILTER_6_FILTER_6_FCY", 2, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_6_FILTER_6_GAIN", 3, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_6_FILTER_6_SLOPE", 4, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_6_FILTER_6_SFT", 5, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_6_FILTER_6_BW", 6, 0, "");
             Parameter<decimal>("HUD001HProcessingFILTER_6_FILTER_6_ENABLE", 7, 0, 0m);
         }
 
@@ -535,33 +535,33 @@ namespace DaldaVan
             set { Set("HUD001HProcessingFILTER_6_FILTER_6_TYPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_6_FILTER_6_FCY
+        public string HUD001HProcessingFILTER_6_FILTER_6_FCY
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_6_FILTER_6_FCY"); }
+            get { return Get<string>("HUD001HProcessingFILTER_6_FILTER_6_FCY"); }
             set { Set("HUD001HProcessingFILTER_6_FILTER_6_FCY", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_6_FILTER_6_GAIN
+        public string HUD001HProcessingFILTER_6_FILTER_6_GAIN
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_6_FILTER_6_GAIN"); }
+            get { return Get<string>("HUD001HProcessingFILTER_6_FILTER_6_GAIN"); }
             set { Set("HUD001HProcessingFILTER_6_FILTER_6_GAIN", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_6_FILTER_6_SLOPE
+        public string HUD001HProcessingFILTER_6_FILTER_6_SLOPE
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_6_FILTER_6_SLOPE"); }
+            get { return Get<string>("HUD001HProcessingFILTER_6_FILTER_6_SLOPE"); }
             set { Set("HUD001HProcessingFILTER_6_FILTER_6_SLOPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_6_FILTER_6_SFT
+        public string HUD001HProcessingFILTER_6_FILTER_6_SFT
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_6_FILTER_6_SFT"); }
+            get { return Get<string>("HUD001HProcessingFILTER_6_FILTER_6_SFT"); }
             set { Set("HUD001HProcessingFILTER_6_FILTER_6_SFT", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_6_FILTER_6_BW
+        public string HUD001HProcessingFILTER_6_FILTER_6_BW
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_6_FILTER_6_BW"); }
+            get { return Get<string>("HUD001HProcessingFILTER_6_FILTER_6_BW"); }
             set { Set("HUD001HProcessingFILTER_6_FILTER_6_BW", value); }
         }
 
@@ -582,11 +582,11 @@ namespace DaldaVan
         public CHUD001HProcessingFILTER_7()
         {
             Parameter<decimal>("HUD001HProcessingFILTER_7_FILTER_7_TYPE", 1, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_7_FILTER_7_FCY", 2, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_7_FILTER_7_GAIN", 3, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_7_FILTER_7_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_7_FILTER_7_SFT", 5, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_7_FILTER_7_BW", 6, 0, 0m);
+            Parameter<string>("HUD001HProcessingFILTER_7_FILTER_7_FCY", 2, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_7_FILTER_7_GAIN", 3, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_7_FILTER_7_SLOPE", 4, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_7_FILTER_7_SFT", 5, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_7_FILTER_7_BW", 6, 0, "");
             Parameter<decimal>("HUD001HProcessingFILTER_7_FILTER_7_ENABLE", 7, 0, 0m);
         }
 
@@ -596,33 +596,33 @@ namespace DaldaVan
             set { Set("HUD001HProcessingFILTER_7_FILTER_7_TYPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_7_FILTER_7_FCY
+        public string HUD001HProcessingFILTER_7_FILTER_7_FCY
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_7_FILTER_7_FCY"); }
+            get { return Get<string>("HUD001HProcessingFILTER_7_FILTER_7_FCY"); }
             set { Set("HUD001HProcessingFILTER_7_FILTER_7_FCY", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_7_FILTER_7_GAIN
+        public string HUD001HProcessingFILTER_7_FILTER_7_GAIN
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_7_FILTER_7_GAIN"); }
+            get { return Get<string>("HUD001HProcessingFILTER_7_FILTER_7_GAIN"); }
             set { Set("HUD001HProcessingFILTER_7_FILTER_7_GAIN", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_7_FILTER_7_SLOPE
+        public string HUD001HProcessingFILTER_7_FILTER_7_SLOPE
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_7_FILTER_7_SLOPE"); }
+            get { return Get<string>("HUD001HProcessingFILTER_7_FILTER_7_SLOPE"); }
             set { Set("HUD001HProcessingFILTER_7_FILTER_7_SLOPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_7_FILTER_7_SFT
+        public string HUD001HProcessingFILTER_7_FILTER_7_SFT
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_7_FILTER_7_SFT"); }
+            get { return Get<string>("HUD001HProcessingFILTER_7_FILTER_7_SFT"); }
             set { Set("HUD001HProcessingFILTER_7_FILTER_7_SFT", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_7_FILTER_7_BW
+        public string HUD001HProcessingFILTER_7_FILTER_7_BW
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_7_FILTER_7_BW"); }
+            get { return Get<string>("HUD001HProcessingFILTER_7_FILTER_7_BW"); }
             set { Set("HUD001HProcessingFILTER_7_FILTER_7_BW", value); }
         }
 
@@ -643,11 +643,11 @@ namespace DaldaVan
         public CHUD001HProcessingFILTER_8()
         {
             Parameter<decimal>("HUD001HProcessingFILTER_8_FILTER_8_TYPE", 1, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_8_FILTER_8_FCY", 2, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_8_FILTER_8_GAIN", 3, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_8_FILTER_8_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_8_FILTER_8_SFT", 5, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_8_FILTER_8_BW", 6, 0, 0m);
+            Parameter<string>("HUD001HProcessingFILTER_8_FILTER_8_FCY", 2, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_8_FILTER_8_GAIN", 3, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_8_FILTER_8_SLOPE", 4, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_8_FILTER_8_SFT", 5, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_8_FILTER_8_BW", 6, 0, "");
             Parameter<decimal>("HUD001HProcessingFILTER_8_FILTER_8_ENABLE", 7, 0, 0m);
         }
 
@@ -657,33 +657,33 @@ namespace DaldaVan
             set { Set("HUD001HProcessingFILTER_8_FILTER_8_TYPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_8_FILTER_8_FCY
+        public string HUD001HProcessingFILTER_8_FILTER_8_FCY
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_8_FILTER_8_FCY"); }
+            get { return Get<string>("HUD001HProcessingFILTER_8_FILTER_8_FCY"); }
             set { Set("HUD001HProcessingFILTER_8_FILTER_8_FCY", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_8_FILTER_8_GAIN
+        public string HUD001HProcessingFILTER_8_FILTER_8_GAIN
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_8_FILTER_8_GAIN"); }
+            get { return Get<string>("HUD001HProcessingFILTER_8_FILTER_8_GAIN"); }
             set { Set("HUD001HProcessingFILTER_8_FILTER_8_GAIN", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_8_FILTER_8_SLOPE
+        public string HUD001HProcessingFILTER_8_FILTER_8_SLOPE
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_8_FILTER_8_SLOPE"); }
+            get { return Get<string>("HUD001HProcessingFILTER_8_FILTER_8_SLOPE"); }
             set { Set("HUD001HProcessingFILTER_8_FILTER_8_SLOPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_8_FILTER_8_SFT
+        public string HUD001HProcessingFILTER_8_FILTER_8_SFT
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_8_FILTER_8_SFT"); }
+            get { return Get<string>("HUD001HProcessingFILTER_8_FILTER_8_SFT"); }
             set { Set("HUD001HProcessingFILTER_8_FILTER_8_SFT", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_8_FILTER_8_BW
+        public string HUD001HProcessingFILTER_8_FILTER_8_BW
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_8_FILTER_8_BW"); }
+            get { return Get<string>("HUD001HProcessingFILTER_8_FILTER_8_BW"); }
             set { Set("HUD001HProcessingFILTER_8_FILTER_8_BW", value); }
         }
 
@@ -704,11 +704,11 @@ namespace DaldaVan
         public CHUD001HProcessingFILTER_9()
         {
             Parameter<decimal>("HUD001HProcessingFILTER_9_FILTER_9_TYPE", 1, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_9_FILTER_9_FCY", 2, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_9_FILTER_9_GAIN", 3, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_9_FILTER_9_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_9_FILTER_9_SFT", 5, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_9_FILTER_9_BW", 6, 0, 0m);
+            Parameter<string>("HUD001HProcessingFILTER_9_FILTER_9_FCY", 2, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_9_FILTER_9_GAIN", 3, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_9_FILTER_9_SLOPE", 4, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_9_FILTER_9_SFT", 5, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_9_FILTER_9_BW", 6, 0, "");
             Parameter<decimal>("HUD001HProcessingFILTER_9_FILTER_9_ENABLE", 7, 0, 0m);
         }
 
@@ -718,33 +718,33 @@ namespace DaldaVan
             set { Set("HUD001HProcessingFILTER_9_FILTER_9_TYPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_9_FILTER_9_FCY
+        public string HUD001HProcessingFILTER_9_FILTER_9_FCY
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_9_FILTER_9_FCY"); }
+            get { return Get<string>("HUD001HProcessingFILTER_9_FILTER_9_FCY"); }
             set { Set("HUD001HProcessingFILTER_9_FILTER_9_FCY", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_9_FILTER_9_GAIN
+        public string HUD001HProcessingFILTER_9_FILTER_9_GAIN
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_9_FILTER_9_GAIN"); }
+            get { return Get<string>("HUD001HProcessingFILTER_9_FILTER_9_GAIN"); }
             set { Set("HUD001HProcessingFILTER_9_FILTER_9_GAIN", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_9_FILTER_9_SLOPE
+        public string HUD001HProcessingFILTER_9_FILTER_9_SLOPE
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_9_FILTER_9_SLOPE"); }
+            get { return Get<string>("HUD001HProcessingFILTER_9_FILTER_9_SLOPE"); }
             set { Set("HUD001HProcessingFILTER_9_FILTER_9_SLOPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_9_FILTER_9_SFT
+        public string HUD001HProcessingFILTER_9_FILTER_9_SFT
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_9_FILTER_9_SFT"); }
+            get { return Get<string>("HUD001HProcessingFILTER_9_FILTER_9_SFT"); }
             set { Set("HUD001HProcessingFILTER_9_FILTER_9_SFT", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_9_FILTER_9_BW
+        public string HUD001HProcessingFILTER_9_FILTER_9_BW
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_9_FILTER_9_BW"); }
+            get { return Get<string>("HUD001HProcessingFILTER_9_FILTER_9_BW"); }
             set { Set("HUD001HProcessingFILTER_9_FILTER_9_BW", value); }
         }
 
@@ -765,11 +765,11 @@ namespace DaldaVan
         public CHUD001HProcessingFILTER_10()
         {
             Parameter<decimal>("HUD001HProcessingFILTER_10_FILTER_10_TYPE", 1, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_10_FILTER_10_FCY", 2, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_10_FILTER_10_GAIN", 3, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_10_FILTER_10_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_10_FILTER_10_SFT", 5, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_10_FILTER_10_BW", 6, 0, 0m);
+            Parameter<string>("HUD001HProcessingFILTER_10_FILTER_10_FCY", 2, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_10_FILTER_10_GAIN", 3, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_10_FILTER_10_SLOPE", 4, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_10_FILTER_10_SFT", 5, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_10_FILTER_10_BW", 6, 0, "");
             Parameter<decimal>("HUD001HProcessingFILTER_10_FILTER_10_ENABLE", 7, 0, 0m);
         }
 
@@ -779,33 +779,33 @@ namespace DaldaVan
             set { Set("HUD001HProcessingFILTER_10_FILTER_10_TYPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_10_FILTER_10_FCY
+        public string HUD001HProcessingFILTER_10_FILTER_10_FCY
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_10_FILTER_10_FCY"); }
+            get { return Get<string>("HUD001HProcessingFILTER_10_FILTER_10_FCY"); }
             set { Set("HUD001HProcessingFILTER_10_FILTER_10_FCY", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_10_FILTER_10_GAIN
+        public string HUD001HProcessingFILTER_10_FILTER_10_GAIN
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_10_FILTER_10_GAIN"); }
+            get { return Get<string>("HUD001HProcessingFILTER_10_FILTER_10_GAIN"); }
             set { Set("HUD001HProcessingFILTER_10_FILTER_10_GAIN", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_10_FILTER_10_SLOPE
+        public string HUD001HProcessingFILTER_10_FILTER_10_SLOPE
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_10_FILTER_10_SLOPE"); }
+            get { return Get<string>("HUD001HProcessingFILTER_10_FILTER_10_SLOPE"); }
             set { Set("HUD001HProcessingFILTER_10_FILTER_10_SLOPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_10_FILTER_10_SFT
+        public string HUD001HProcessingFILTER_10_FILTER_10_SFT
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_10_FILTER_10_SFT"); }
+            get { return Get<string>("HUD001HProcessingFILTER_10_FILTER_10_SFT"); }
             set { Set("HUD001HProcessingFILTER_10_FILTER_10_SFT", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_10_FILTER_10_BW
+        public string HUD001HProcessingFILTER_10_FILTER_10_BW
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_10_FILTER_10_BW"); }
+            get { return Get<string>("HUD001HProcessingFILTER_10_FILTER_10_BW"); }
             set { Set("HUD001HProcessingFILTER_10_FILTER_10_BW", value); }
         }
 
@@ -826,11 +826,11 @@ namespace DaldaVan
         public CHUD001HProcessingFILTER_11()
         {
             Parameter<decimal>("HUD001HProcessingFILTER_11_FILTER_11_TYPE", 1, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_11_FILTER_11_FCY", 2, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_11_FILTER_11_GAIN", 3, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_11_FILTER_11_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_11_FILTER_11_SFT", 5, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_11_FILTER_11_BW", 6, 0, 0m);
+            Parameter<string>("HUD001HProcessingFILTER_11_FILTER_11_FCY", 2, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_11_FILTER_11_GAIN", 3, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_11_FILTER_11_SLOPE", 4, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_11_FILTER_11_SFT", 5, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_11_FILTER_11_BW", 6, 0, "");
             Parameter<decimal>("HUD001HProcessingFILTER_11_FILTER_11_ENABLE", 7, 0, 0m);
         }
 
@@ -840,33 +840,33 @@ namespace DaldaVan
             set { Set("HUD001HProcessingFILTER_11_FILTER_11_TYPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_11_FILTER_11_FCY
+        public string HUD001HProcessingFILTER_11_FILTER_11_FCY
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_11_FILTER_11_FCY"); }
+            get { return Get<string>("HUD001HProcessingFILTER_11_FILTER_11_FCY"); }
             set { Set("HUD001HProcessingFILTER_11_FILTER_11_FCY", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_11_FILTER_11_GAIN
+        public string HUD001HProcessingFILTER_11_FILTER_11_GAIN
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_11_FILTER_11_GAIN"); }
+            get { return Get<string>("HUD001HProcessingFILTER_11_FILTER_11_GAIN"); }
             set { Set("HUD001HProcessingFILTER_11_FILTER_11_GAIN", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_11_FILTER_11_SLOPE
+        public string HUD001HProcessingFILTER_11_FILTER_11_SLOPE
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_11_FILTER_11_SLOPE"); }
+            get { return Get<string>("HUD001HProcessingFILTER_11_FILTER_11_SLOPE"); }
             set { Set("HUD001HProcessingFILTER_11_FILTER_11_SLOPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_11_FILTER_11_SFT
+        public string HUD001HProcessingFILTER_11_FILTER_11_SFT
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_11_FILTER_11_SFT"); }
+            get { return Get<string>("HUD001HProcessingFILTER_11_FILTER_11_SFT"); }
             set { Set("HUD001HProcessingFILTER_11_FILTER_11_SFT", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_11_FILTER_11_BW
+        public string HUD001HProcessingFILTER_11_FILTER_11_BW
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_11_FILTER_11_BW"); }
+            get { return Get<string>("HUD001HProcessingFILTER_11_FILTER_11_BW"); }
             set { Set("HUD001HProcessingFILTER_11_FILTER_11_BW", value); }
         }
 
@@ -887,11 +887,11 @@ namespace DaldaVan
         public CHUD001HProcessingFILTER_12()
         {
             Parameter<decimal>("HUD001HProcessingFILTER_12_FILTER_12_TYPE", 1, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_12_FILTER_12_FCY", 2, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_12_FILTER_12_GAIN", 3, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_12_FILTER_12_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_12_FILTER_12_SFT", 5, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_12_FILTER_12_BW", 6, 0, 0m);
+            Parameter<string>("HUD001HProcessingFILTER_12_FILTER_12_FCY", 2, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_12_FILTER_12_GAIN", 3, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_12_FILTER_12_SLOPE", 4, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_12_FILTER_12_SFT", 5, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_12_FILTER_12_BW", 6, 0, "");
             Parameter<decimal>("HUD001HProcessingFILTER_12_FILTER_12_ENABLE", 7, 0, 0m);
         }
 
@@ -901,33 +901,33 @@ namespace DaldaVan
             set { Set("HUD001HProcessingFILTER_12_FILTER_12_TYPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_12_FILTER_12_FCY
+        public string HUD001HProcessingFILTER_12_FILTER_12_FCY
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_12_FILTER_12_FCY"); }
+            get { return Get<string>("HUD001HProcessingFILTER_12_FILTER_12_FCY"); }
             set { Set("HUD001HProcessingFILTER_12_FILTER_12_FCY", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_12_FILTER_12_GAIN
+        public string HUD001HProcessingFILTER_12_FILTER_12_GAIN
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_12_FILTER_12_GAIN"); }
+            get { return Get<string>("HUD001HProcessingFILTER_12_FILTER_12_GAIN"); }
             set { Set("HUD001HProcessingFILTER_12_FILTER_12_GAIN", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_12_FILTER_12_SLOPE
+        public string HUD001HProcessingFILTER_12_FILTER_12_SLOPE
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_12_FILTER_12_SLOPE"); }
+            get { return Get<string>("HUD001HProcessingFILTER_12_FILTER_12_SLOPE"); }
             set { Set("HUD001HProcessingFILTER_12_FILTER_12_SLOPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_12_FILTER_12_SFT
+        public string HUD001HProcessingFILTER_12_FILTER_12_SFT
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_12_FILTER_12_SFT"); }
+            get { return Get<string>("HUD001HProcessingFILTER_12_FILTER_12_SFT"); }
             set { Set("HUD001HProcessingFILTER_12_FILTER_12_SFT", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_12_FILTER_12_BW
+        public string HUD001HProcessingFILTER_12_FILTER_12_BW
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_12_FILTER_12_BW"); }
+            get { return Get<string>("HUD001HProcessingFILTER_12_FILTER_12_BW"); }
             set { Set("HUD001HProcessingFILTER_12_FILTER_12_BW", value); }
         }
 
@@ -948,11 +948,11 @@ namespace DaldaVan
         public CHUD001HProcessingFILTER_13()
         {
             Parameter<decimal>("HUD001HProcessingFILTER_13_FILTER_13_TYPE", 1, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_13_FILTER_13_FCY", 2, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_13_FILTER_13_GAIN", 3, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_13_FILTER_13_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_13_FILTER_13_SFT", 5, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_13_FILTER_13_BW", 6, 0, 0m);
+            Parameter<string>("HUD001HProcessingFILTER_13_FILTER_13_FCY", 2, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_13_FILTER_13_GAIN", 3, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_13_FILTER_13_SLOPE", 4, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_13_FILTER_13_SFT", 5, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_13_FILTER_13_BW", 6, 0, "");
             Parameter<decimal>("HUD001HProcessingFILTER_13_FILTER_13_ENABLE", 7, 0, 0m);
         }
 
@@ -962,33 +962,33 @@ namespace DaldaVan
             set { Set("HUD001HProcessingFILTER_13_FILTER_13_TYPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_13_FILTER_13_FCY
+        public string HUD001HProcessingFILTER_13_FILTER_13_FCY
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_13_FILTER_13_FCY"); }
+            get { return Get<string>("HUD001HProcessingFILTER_13_FILTER_13_FCY"); }
             set { Set("HUD001HProcessingFILTER_13_FILTER_13_FCY", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_13_FILTER_13_GAIN
+        public string HUD001HProcessingFILTER_13_FILTER_13_GAIN
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_13_FILTER_13_GAIN"); }
+            get { return Get<string>("HUD001HProcessingFILTER_13_FILTER_13_GAIN"); }
             set { Set("HUD001HProcessingFILTER_13_FILTER_13_GAIN", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_13_FILTER_13_SLOPE
+        public string HUD001HProcessingFILTER_13_FILTER_13_SLOPE
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_13_FILTER_13_SLOPE"); }
+            get { return Get<string>("HUD001HProcessingFILTER_13_FILTER_13_SLOPE"); }
             set { Set("HUD001HProcessingFILTER_13_FILTER_13_SLOPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_13_FILTER_13_SFT
+        public string HUD001HProcessingFILTER_13_FILTER_13_SFT
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_13_FILTER_13_SFT"); }
+            get { return Get<string>("HUD001HProcessingFILTER_13_FILTER_13_SFT"); }
             set { Set("HUD001HProcessingFILTER_13_FILTER_13_SFT", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_13_FILTER_13_BW
+        public string HUD001HProcessingFILTER_13_FILTER_13_BW
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_13_FILTER_13_BW"); }
+            get { return Get<string>("HUD001HProcessingFILTER_13_FILTER_13_BW"); }
             set { Set("HUD001HProcessingFILTER_13_FILTER_13_BW", value); }
         }
 
@@ -1009,11 +1009,11 @@ namespace DaldaVan
         public CHUD001HProcessingFILTER_14()
         {
             Parameter<decimal>("HUD001HProcessingFILTER_14_FILTER_14_TYPE", 1, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_14_FILTER_14_FCY", 2, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_14_FILTER_14_GAIN", 3, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_14_FILTER_14_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_14_FILTER_14_SFT", 5, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_14_FILTER_14_BW", 6, 0, 0m);
+            Parameter<string>("HUD001HProcessingFILTER_14_FILTER_14_FCY", 2, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_14_FILTER_14_GAIN", 3, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_14_FILTER_14_SLOPE", 4, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_14_FILTER_14_SFT", 5, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_14_FILTER_14_BW", 6, 0, "");
             Parameter<decimal>("HUD001HProcessingFILTER_14_FILTER_14_ENABLE", 7, 0, 0m);
         }
 
@@ -1023,33 +1023,33 @@ namespace DaldaVan
             set { Set("HUD001HProcessingFILTER_14_FILTER_14_TYPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_14_FILTER_14_FCY
+        public string HUD001HProcessingFILTER_14_FILTER_14_FCY
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_14_FILTER_14_FCY"); }
+            get { return Get<string>("HUD001HProcessingFILTER_14_FILTER_14_FCY"); }
             set { Set("HUD001HProcessingFILTER_14_FILTER_14_FCY", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_14_FILTER_14_GAIN
+        public string HUD001HProcessingFILTER_14_FILTER_14_GAIN
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_14_FILTER_14_GAIN"); }
+            get { return Get<string>("HUD001HProcessingFILTER_14_FILTER_14_GAIN"); }
             set { Set("HUD001HProcessingFILTER_14_FILTER_14_GAIN", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_14_FILTER_14_SLOPE
+        public string HUD001HProcessingFILTER_14_FILTER_14_SLOPE
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_14_FILTER_14_SLOPE"); }
+            get { return Get<string>("HUD001HProcessingFILTER_14_FILTER_14_SLOPE"); }
             set { Set("HUD001HProcessingFILTER_14_FILTER_14_SLOPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_14_FILTER_14_SFT
+        public string HUD001HProcessingFILTER_14_FILTER_14_SFT
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_14_FILTER_14_SFT"); }
+            get { return Get<string>("HUD001HProcessingFILTER_14_FILTER_14_SFT"); }
             set { Set("HUD001HProcessingFILTER_14_FILTER_14_SFT", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_14_FILTER_14_BW
+        public string HUD001HProcessingFILTER_14_FILTER_14_BW
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_14_FILTER_14_BW"); }
+            get { return Get<string>("HUD001HProcessingFILTER_14_FILTER_14_BW"); }
             set { Set("HUD001HProcessingFILTER_14_FILTER_14_BW", value); }
         }
 
@@ -1070,11 +1070,11 @@ namespace DaldaVan
         public CHUD001HProcessingFILTER_15()
         {
             Parameter<decimal>("HUD001HProcessingFILTER_15_FILTER_15_TYPE", 1, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_15_FILTER_15_FCY", 2, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_15_FILTER_15_GAIN", 3, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_15_FILTER_15_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_15_FILTER_15_SFT", 5, 0, 0m);
-            Parameter<decimal>("HUD001HProcessingFILTER_15_FILTER_15_BW", 6, 0, 0m);
+            Parameter<string>("HUD001HProcessingFILTER_15_FILTER_15_FCY", 2, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_15_FILTER_15_GAIN", 3, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_15_FILTER_15_SLOPE", 4, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_15_FILTER_15_SFT", 5, 0, "");
+            Parameter<string>("HUD001HProcessingFILTER_15_FILTER_15_BW", 6, 0, "");
             Parameter<decimal>("HUD001HProcessingFILTER_15_FILTER_15_ENABLE", 7, 0, 0m);
         }
 
@@ -1084,33 +1084,33 @@ namespace DaldaVan
             set { Set("HUD001HProcessingFILTER_15_FILTER_15_TYPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_15_FILTER_15_FCY
+        public string HUD001HProcessingFILTER_15_FILTER_15_FCY
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_15_FILTER_15_FCY"); }
+            get { return Get<string>("HUD001HProcessingFILTER_15_FILTER_15_FCY"); }
             set { Set("HUD001HProcessingFILTER_15_FILTER_15_FCY", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_15_FILTER_15_GAIN
+        public string HUD001HProcessingFILTER_15_FILTER_15_GAIN
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_15_FILTER_15_GAIN"); }
+            get { return Get<string>("HUD001HProcessingFILTER_15_FILTER_15_GAIN"); }
             set { Set("HUD001HProcessingFILTER_15_FILTER_15_GAIN", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_15_FILTER_15_SLOPE
+        public string HUD001HProcessingFILTER_15_FILTER_15_SLOPE
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_15_FILTER_15_SLOPE"); }
+            get { return Get<string>("HUD001HProcessingFILTER_15_FILTER_15_SLOPE"); }
             set { Set("HUD001HProcessingFILTER_15_FILTER_15_SLOPE", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_15_FILTER_15_SFT
+        public string HUD001HProcessingFILTER_15_FILTER_15_SFT
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_15_FILTER_15_SFT"); }
+            get { return Get<string>("HUD001HProcessingFILTER_15_FILTER_15_SFT"); }
             set { Set("HUD001HProcessingFILTER_15_FILTER_15_SFT", value); }
         }
 
-        public decimal HUD001HProcessingFILTER_15_FILTER_15_BW
+        public string HUD001HProcessingFILTER_15_FILTER_15_BW
         {
-            get { return Get<decimal>("HUD001HProcessingFILTER_15_FILTER_15_BW"); }
+            get { return Get<string>("HUD001HProcessingFILTER_15_FILTER_15_BW"); }
             set { Set("HUD001HProcessingFILTER_15_FILTER_15_BW", value); }
         }
 

@@ -88,8 +88,8 @@ namespace DaldaVan
         {
             Parameter<decimal>("CLOCK_DAYLIGHT_SAVING", 1, 0, 0m);
             Parameter<decimal>("CLOCK_NTP_ENABLE", 2, 0, 0m);
-            Parameter<decimal>("CLOCK_NTP_IP1", 3, 0, 0m);
-            Parameter<decimal>("CLOCK_NTP_IP2", 4, 0, 0m);
+            Parameter<string>("CLOCK_NTP_IP1", 3, 0, "");
+            Parameter<string>("CLOCK_NTP_IP2", 4, 0, "");
             Parameter<decimal>("CLOCK_TIME_ZONE", 5, 0, 0m);
             Parameter<decimal>("CLOCK_TIME_ZONE_NAME", 6, 0, 0m);
         }
@@ -106,15 +106,15 @@ namespace DaldaVan
             set { Set("CLOCK_NTP_ENABLE", value); }
         }
 
-        public decimal CLOCK_NTP_IP1
+        public string CLOCK_NTP_IP1
         {
-            get { return Get<decimal>("CLOCK_NTP_IP1"); }
+            get { return Get<string>("CLOCK_NTP_IP1"); }
             set { Set("CLOCK_NTP_IP1", value); }
         }
 
-        public decimal CLOCK_NTP_IP2
+        public string CLOCK_NTP_IP2
         {
-            get { return Get<decimal>("CLOCK_NTP_IP2"); }
+            get { return Get<string>("CLOCK_NTP_IP2"); }
             set { Set("CLOCK_NTP_IP2", value); }
         }
 
@@ -222,15 +222,15 @@ namespace DaldaVan
         {
             Parameter<decimal>("DOT1X_ANONYMOUS_IDENTITY", 1, 0, 0m);
             Parameter<decimal>("DOT1X_AUTHTYPE", 2, 0, 0m);
-            Parameter<decimal>("DOT1X_CA_CERT", 3, 0, 0m);
-            Parameter<decimal>("DOT1X_CLIENT_CERTIFICATE", 4, 0, 0m);
+            Parameter<string>("DOT1X_CA_CERT", 3, 0, "");
+            Parameter<string>("DOT1X_CLIENT_CERTIFICATE", 4, 0, "");
             Parameter<decimal>("DOT1X_ENABLE", 5, 0, 0m);
             Parameter<decimal>("DOT1X_IDENTITY", 6, 0, 0m);
             Parameter<decimal>("DOT1X_INNER_AUTHENTICATION", 7, 0, 0m);
-            Parameter<decimal>("DOT1X_PASSWORD", 8, 0, 0m);
+            Parameter<string>("DOT1X_PASSWORD", 8, 0, "");
             Parameter<decimal>("DOT1X_PEAP", 9, 0, 0m);
-            Parameter<decimal>("DOT1X_PRIVATE_KEY", 10, 0, 0m);
-            Parameter<decimal>("DOT1X_PRIVATE_KEY_PASSWORD", 11, 0, 0m);
+            Parameter<string>("DOT1X_PRIVATE_KEY", 10, 0, "");
+            Parameter<string>("DOT1X_PRIVATE_KEY_PASSWORD", 11, 0, "");
             Parameter<decimal>("DOT1X_USERNAME", 12, 0, 0m);
         }
 
@@ -246,15 +246,15 @@ namespace DaldaVan
             set { Set("DOT1X_AUTHTYPE", value); }
         }
 
-        public decimal DOT1X_CA_CERT
+        public string DOT1X_CA_CERT
         {
-            get { return Get<decimal>("DOT1X_CA_CERT"); }
+            get { return Get<string>("DOT1X_CA_CERT"); }
             set { Set("DOT1X_CA_CERT", value); }
         }
 
-        public decimal DOT1X_CLIENT_CERTIFICATE
+        public string DOT1X_CLIENT_CERTIFICATE
         {
-            get { return Get<decimal>("DOT1X_CLIENT_CERTIFICATE"); }
+            get { return Get<string>("DOT1X_CLIENT_CERTIFICATE"); }
             set { Set("DOT1X_CLIENT_CERTIFICATE", value); }
         }
 
@@ -276,9 +276,9 @@ namespace DaldaVan
             set { Set("DOT1X_INNER_AUTHENTICATION", value); }
         }
 
-        public decimal DOT1X_PASSWORD
+        public string DOT1X_PASSWORD
         {
-            get { return Get<decimal>("DOT1X_PASSWORD"); }
+            get { return Get<string>("DOT1X_PASSWORD"); }
             set { Set("DOT1X_PASSWORD", value); }
         }
 
@@ -288,15 +288,15 @@ namespace DaldaVan
             set { Set("DOT1X_PEAP", value); }
         }
 
-        public decimal DOT1X_PRIVATE_KEY
+        public string DOT1X_PRIVATE_KEY
         {
-            get { return Get<decimal>("DOT1X_PRIVATE_KEY"); }
+            get { return Get<string>("DOT1X_PRIVATE_KEY"); }
             set { Set("DOT1X_PRIVATE_KEY", value); }
         }
 
-        public decimal DOT1X_PRIVATE_KEY_PASSWORD
+        public string DOT1X_PRIVATE_KEY_PASSWORD
         {
-            get { return Get<decimal>("DOT1X_PRIVATE_KEY_PASSWORD"); }
+            get { return Get<string>("DOT1X_PRIVATE_KEY_PASSWORD"); }
             set { Set("DOT1X_PRIVATE_KEY_PASSWORD", value); }
         }
 
@@ -384,13 +384,13 @@ namespace DaldaVan
 
         public CStackDevDISCOVERY()
         {
-            Parameter<decimal>("DISCOVERY_ID", 1, 0, 0m);
+            Parameter<string>("DISCOVERY_ID", 1, 0, "");
             Parameter<string>("DISCOVERY_VIRTUAL_ID", 2, 0, "");
         }
 
-        public decimal DISCOVERY_ID
+        public string DISCOVERY_ID
         {
-            get { return Get<decimal>("DISCOVERY_ID"); }
+            get { return Get<string>("DISCOVERY_ID"); }
             set { Set("DISCOVERY_ID", value); }
         }
 
@@ -443,19 +443,19 @@ namespace DaldaVan
 
         public CStackDevADMIN()
         {
-            Parameter<decimal>("ADMIN_PASSWORD", 1, 0, 0m);
-            Parameter<decimal>("ADMIN_USERNAME", 2, 0, 0m);
+            Parameter<string>("ADMIN_PASSWORD", 1, 0, "");
+            Parameter<string>("ADMIN_USERNAME", 2, 0, "");
         }
 
-        public decimal ADMIN_PASSWORD
+        public string ADMIN_PASSWORD
         {
-            get { return Get<decimal>("ADMIN_PASSWORD"); }
+            get { return Get<string>("ADMIN_PASSWORD"); }
             set { Set("ADMIN_PASSWORD", value); }
         }
 
-        public decimal ADMIN_USERNAME
+        public string ADMIN_USERNAME
         {
-            get { return Get<decimal>("ADMIN_USERNAME"); }
+            get { return Get<string>("ADMIN_USERNAME"); }
             set { Set("ADMIN_USERNAME", value); }
         }
     }
@@ -469,15 +469,15 @@ namespace DaldaVan
 
         public CStackDevSNMP_MGR()
         {
-            Parameter<decimal>("SNMP_MGR_IP", 1, 0, 0m);
+            Parameter<string>("SNMP_MGR_IP", 1, 0, "");
             Parameter<decimal>("SNMP_MGR_PORT", 2, 0, 0m);
             Parameter<decimal>("SNMP_MGR_READ_PASSWORD", 3, 0, 0m);
             Parameter<decimal>("SNMP_MGR_WRITE_PASSWORD", 4, 0, 0m);
         }
 
-        public decimal SNMP_MGR_IP
+        public string SNMP_MGR_IP
         {
-            get { return Get<decimal>("SNMP_MGR_IP"); }
+            get { return Get<string>("SNMP_MGR_IP"); }
             set { Set("SNMP_MGR_IP", value); }
         }
 

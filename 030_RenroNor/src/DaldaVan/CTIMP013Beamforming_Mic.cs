@@ -315,8 +315,8 @@ namespace DaldaVan
             Parameter<decimal>("BF_ZONE_4", 8, 0, 0m);
             Parameter<decimal>("BF_ZONE_5", 9, 0, 0m);
             Parameter<decimal>("BF_ZONE_6", 10, 0, 0m);
-            Parameter<decimal>("BF_MUTE_ON", 11, 0, 0m);
-            Parameter<decimal>("BF_MUTE_OFF", 12, 0, 0m);
+            Parameter<string>("BF_MUTE_ON", 11, 0, "");
+            Parameter<string>("BF_MUTE_OFF", 12, 0, "");
             Parameter<string>("BF_SER_NUMBER", 13, 0, "");
             Parameter<string>("BF_PCB_NUMBER", 14, 0, "");
         }
@@ -381,15 +381,15 @@ namespace DaldaVan
             set { Set("BF_ZONE_6", value); }
         }
 
-        public decimal BF_MUTE_ON
+        public string BF_MUTE_ON
         {
-            get { return Get<decimal>("BF_MUTE_ON"); }
+            get { return Get<string>("BF_MUTE_ON"); }
             set { Set("BF_MUTE_ON", value); }
         }
 
-        public decimal BF_MUTE_OFF
+        public string BF_MUTE_OFF
         {
-            get { return Get<decimal>("BF_MUTE_OFF"); }
+            get { return Get<string>("BF_MUTE_OFF"); }
             set { Set("BF_MUTE_OFF", value); }
         }
 
@@ -454,11 +454,11 @@ namespace DaldaVan
         public CTIMP013Beamforming_MicFILTER_1()
         {
             Parameter<decimal>("TIMP013Beamforming_MicFILTER_1_FILTER_1_TYPE", 1, 0, 0m);
-            Parameter<decimal>("TIMP013Beamforming_MicFILTER_1_FILTER_1_FCY", 2, 0, 0m);
-            Parameter<decimal>("TIMP013Beamforming_MicFILTER_1_FILTER_1_GAIN", 3, 0, 0m);
-            Parameter<decimal>("TIMP013Beamforming_MicFILTER_1_FILTER_1_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("TIMP013Beamforming_MicFILTER_1_FILTER_1_SFT", 5, 0, 0m);
-            Parameter<decimal>("TIMP013Beamforming_MicFILTER_1_FILTER_1_BW", 6, 0, 0m);
+            Parameter<string>("TIMP013Beamforming_MicFILTER_1_FILTER_1_FCY", 2, 0, "");
+            Parameter<string>("TIMP013Beamforming_MicFILTER_1_FILTER_1_GAIN", 3, 0, "");
+            Parameter<string>("TIMP013Beamforming_MicFILTER_1_FILTER_1_SLOPE", 4, 0, "");
+            Parameter<string>("TIMP013Beamforming_MicFILTER_1_FILTER_1_SFT", 5, 0, "");
+            Parameter<string>("TIMP013Beamforming_MicFILTER_1_FILTER_1_BW", 6, 0, "");
             Parameter<decimal>("TIMP013Beamforming_MicFILTER_1_FILTER_1_ENABLE", 7, 0, 0m);
         }
 
@@ -468,33 +468,33 @@ namespace DaldaVan
             set { Set("TIMP013Beamforming_MicFILTER_1_FILTER_1_TYPE", value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_FCY
+        public string TIMP013Beamforming_MicFILTER_1_FILTER_1_FCY
         {
-            get { return Get<decimal>("TIMP013Beamforming_MicFILTER_1_FILTER_1_FCY"); }
+            get { return Get<string>("TIMP013Beamforming_MicFILTER_1_FILTER_1_FCY"); }
             set { Set("TIMP013Beamforming_MicFILTER_1_FILTER_1_FCY", value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_GAIN
+        public string TIMP013Beamforming_MicFILTER_1_FILTER_1_GAIN
         {
-            get { return Get<decimal>("TIMP013Beamforming_MicFILTER_1_FILTER_1_GAIN"); }
+            get { return Get<string>("TIMP013Beamforming_MicFILTER_1_FILTER_1_GAIN"); }
             set { Set("TIMP013Beamforming_MicFILTER_1_FILTER_1_GAIN", value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_SLOPE
+        public string TIMP013Beamforming_MicFILTER_1_FILTER_1_SLOPE
         {
-            get { return Get<decimal>("TIMP013Beamforming_MicFILTER_1_FILTER_1_SLOPE"); }
+            get { return Get<string>("TIMP013Beamforming_MicFILTER_1_FILTER_1_SLOPE"); }
             set { Set("TIMP013Beamforming_MicFILTER_1_FILTER_1_SLOPE", value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_SFT
+        public string TIMP013Beamforming_MicFILTER_1_FILTER_1_SFT
         {
-            get { return Get<decimal>("TIMP013Beamforming_MicFILTER_1_FILTER_1_SFT"); }
+            get { return Get<string>("TIMP013Beamforming_MicFILTER_1_FILTER_1_SFT"); }
             set { Set("TIMP013Beamforming_MicFILTER_1_FILTER_1_SFT", value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_1_FILTER_1_BW
+        public string TIMP013Beamforming_MicFILTER_1_FILTER_1_BW
         {
-            get { return Get<decimal>("TIMP013Beamforming_MicFILTER_1_FILTER_1_BW"); }
+            get { return Get<string>("TIMP013Beamforming_MicFILTER_1_FILTER_1_BW"); }
             set { Set("TIMP013Beamforming_MicFILTER_1_FILTER_1_BW", value); }
         }
 
@@ -515,11 +515,11 @@ namespace DaldaVan
         public CTIMP013Beamforming_MicFILTER_2()
         {
             Parameter<decimal>("TIMP013Beamforming_MicFILTER_2_FILTER_2_TYPE", 1, 0, 0m);
-            Parameter<decimal>("TIMP013Beamforming_MicFILTER_2_FILTER_2_FCY", 2, 0, 0m);
-            Parameter<decimal>("TIMP013Beamforming_MicFILTER_2_FILTER_2_GAIN", 3, 0, 0m);
-            Parameter<decimal>("TIMP013Beamforming_MicFILTER_2_FILTER_2_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("TIMP013Beamforming_MicFILTER_2_FILTER_2_SFT", 5, 0, 0m);
-            Parameter<decimal>("TIMP013Beamforming_MicFILTER_2_FILTER_2_BW", 6, 0, 0m);
+            Parameter<string>("TIMP013Beamforming_MicFILTER_2_FILTER_2_FCY", 2, 0, "");
+            Parameter<string>("TIMP013Beamforming_MicFILTER_2_FILTER_2_GAIN", 3, 0, "");
+            Parameter<string>("TIMP013Beamforming_MicFILTER_2_FILTER_2_SLOPE", 4, 0, "");
+            Parameter<string>("TIMP013Beamforming_MicFILTER_2_FILTER_2_SFT", 5, 0, "");
+            Parameter<string>("TIMP013Beamforming_MicFILTER_2_FILTER_2_BW", 6, 0, "");
             Parameter<decimal>("TIMP013Beamforming_MicFILTER_2_FILTER_2_ENABLE", 7, 0, 0m);
         }
 
@@ -529,33 +529,33 @@ namespace DaldaVan
             set { Set("TIMP013Beamforming_MicFILTER_2_FILTER_2_TYPE", value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_FCY
+        public string TIMP013Beamforming_MicFILTER_2_FILTER_2_FCY
         {
-            get { return Get<decimal>("TIMP013Beamforming_MicFILTER_2_FILTER_2_FCY"); }
+            get { return Get<string>("TIMP013Beamforming_MicFILTER_2_FILTER_2_FCY"); }
             set { Set("TIMP013Beamforming_MicFILTER_2_FILTER_2_FCY", value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_GAIN
+        public string TIMP013Beamforming_MicFILTER_2_FILTER_2_GAIN
         {
-            get { return Get<decimal>("TIMP013Beamforming_MicFILTER_2_FILTER_2_GAIN"); }
+            get { return Get<string>("TIMP013Beamforming_MicFILTER_2_FILTER_2_GAIN"); }
             set { Set("TIMP013Beamforming_MicFILTER_2_FILTER_2_GAIN", value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_SLOPE
+        public string TIMP013Beamforming_MicFILTER_2_FILTER_2_SLOPE
         {
-            get { return Get<decimal>("TIMP013Beamforming_MicFILTER_2_FILTER_2_SLOPE"); }
+            get { return Get<string>("TIMP013Beamforming_MicFILTER_2_FILTER_2_SLOPE"); }
             set { Set("TIMP013Beamforming_MicFILTER_2_FILTER_2_SLOPE", value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_SFT
+        public string TIMP013Beamforming_MicFILTER_2_FILTER_2_SFT
         {
-            get { return Get<decimal>("TIMP013Beamforming_MicFILTER_2_FILTER_2_SFT"); }
+            get { return Get<string>("TIMP013Beamforming_MicFILTER_2_FILTER_2_SFT"); }
             set { Set("TIMP013Beamforming_MicFILTER_2_FILTER_2_SFT", value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_2_FILTER_2_BW
+        public string TIMP013Beamforming_MicFILTER_2_FILTER_2_BW
         {
-            get { return Get<decimal>("TIMP013Beamforming_MicFILTER_2_FILTER_2_BW"); }
+            get { return Get<string>("TIMP013Beamforming_MicFILTER_2_FILTER_2_BW"); }
             set { Set("TIMP013Beamforming_MicFILTER_2_FILTER_2_BW", value); }
         }
 
@@ -576,11 +576,11 @@ namespace DaldaVan
         public CTIMP013Beamforming_MicFILTER_3()
         {
             Parameter<decimal>("TIMP013Beamforming_MicFILTER_3_FILTER_3_TYPE", 1, 0, 0m);
-            Parameter<decimal>("TIMP013Beamforming_MicFILTER_3_FILTER_3_FCY", 2, 0, 0m);
-            Parameter<decimal>("TIMP013Beamforming_MicFILTER_3_FILTER_3_GAIN", 3, 0, 0m);
-            Parameter<decimal>("TIMP013Beamforming_MicFILTER_3_FILTER_3_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("TIMP013Beamforming_MicFILTER_3_FILTER_3_SFT", 5, 0, 0m);
-            Parameter<decimal>("TIMP013Beamforming_MicFILTER_3_FILTER_3_BW", 6, 0, 0m);
+            Parameter<string>("TIMP013Beamforming_MicFILTER_3_FILTER_3_FCY", 2, 0, "");
+            Parameter<string>("TIMP013Beamforming_MicFILTER_3_FILTER_3_GAIN", 3, 0, "");
+            Parameter<string>("TIMP013Beamforming_MicFILTER_3_FILTER_3_SLOPE", 4, 0, "");
+            Parameter<string>("TIMP013Beamforming_MicFILTER_3_FILTER_3_SFT", 5, 0, "");
+            Parameter<string>("TIMP013Beamforming_MicFILTER_3_FILTER_3_BW", 6, 0, "");
             Parameter<decimal>("TIMP013Beamforming_MicFILTER_3_FILTER_3_ENABLE", 7, 0, 0m);
         }
 
@@ -590,33 +590,33 @@ namespace DaldaVan
             set { Set("TIMP013Beamforming_MicFILTER_3_FILTER_3_TYPE", value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_FCY
+        public string TIMP013Beamforming_MicFILTER_3_FILTER_3_FCY
         {
-            get { return Get<decimal>("TIMP013Beamforming_MicFILTER_3_FILTER_3_FCY"); }
+            get { return Get<string>("TIMP013Beamforming_MicFILTER_3_FILTER_3_FCY"); }
             set { Set("TIMP013Beamforming_MicFILTER_3_FILTER_3_FCY", value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_GAIN
+        public string TIMP013Beamforming_MicFILTER_3_FILTER_3_GAIN
         {
-            get { return Get<decimal>("TIMP013Beamforming_MicFILTER_3_FILTER_3_GAIN"); }
+            get { return Get<string>("TIMP013Beamforming_MicFILTER_3_FILTER_3_GAIN"); }
             set { Set("TIMP013Beamforming_MicFILTER_3_FILTER_3_GAIN", value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_SLOPE
+        public string TIMP013Beamforming_MicFILTER_3_FILTER_3_SLOPE
         {
-            get { return Get<decimal>("TIMP013Beamforming_MicFILTER_3_FILTER_3_SLOPE"); }
+            get { return Get<string>("TIMP013Beamforming_MicFILTER_3_FILTER_3_SLOPE"); }
             set { Set("TIMP013Beamforming_MicFILTER_3_FILTER_3_SLOPE", value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_SFT
+        public string TIMP013Beamforming_MicFILTER_3_FILTER_3_SFT
         {
-            get { return Get<decimal>("TIMP013Beamforming_MicFILTER_3_FILTER_3_SFT"); }
+            get { return Get<string>("TIMP013Beamforming_MicFILTER_3_FILTER_3_SFT"); }
             set { Set("TIMP013Beamforming_MicFILTER_3_FILTER_3_SFT", value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_3_FILTER_3_BW
+        public string TIMP013Beamforming_MicFILTER_3_FILTER_3_BW
         {
-            get { return Get<decimal>("TIMP013Beamforming_MicFILTER_3_FILTER_3_BW"); }
+            get { return Get<string>("TIMP013Beamforming_MicFILTER_3_FILTER_3_BW"); }
             set { Set("TIMP013Beamforming_MicFILTER_3_FILTER_3_BW", value); }
         }
 
@@ -637,11 +637,11 @@ namespace DaldaVan
         public CTIMP013Beamforming_MicFILTER_4()
         {
             Parameter<decimal>("TIMP013Beamforming_MicFILTER_4_FILTER_4_TYPE", 1, 0, 0m);
-            Parameter<decimal>("TIMP013Beamforming_MicFILTER_4_FILTER_4_FCY", 2, 0, 0m);
-            Parameter<decimal>("TIMP013Beamforming_MicFILTER_4_FILTER_4_GAIN", 3, 0, 0m);
-            Parameter<decimal>("TIMP013Beamforming_MicFILTER_4_FILTER_4_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("TIMP013Beamforming_MicFILTER_4_FILTER_4_SFT", 5, 0, 0m);
-            Parameter<decimal>("TIMP013Beamforming_MicFILTER_4_FILTER_4_BW", 6, 0, 0m);
+            Parameter<string>("TIMP013Beamforming_MicFILTER_4_FILTER_4_FCY", 2, 0, "");
+            Parameter<string>("TIMP013Beamforming_MicFILTER_4_FILTER_4_GAIN", 3, 0, "");
+            Parameter<string>("TIMP013Beamforming_MicFILTER_4_FILTER_4_SLOPE", 4, 0, "");
+            Parameter<string>("TIMP013Beamforming_MicFILTER_4_FILTER_4_SFT", 5, 0, "");
+            Parameter<string>("TIMP013Beamforming_MicFILTER_4_FILTER_4_BW", 6, 0, "");
             Parameter<decimal>("TIMP013Beamforming_MicFILTER_4_FILTER_4_ENABLE", 7, 0, 0m);
         }
 
@@ -651,33 +651,33 @@ namespace DaldaVan
             set { Set("TIMP013Beamforming_MicFILTER_4_FILTER_4_TYPE", value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_FCY
+        public string TIMP013Beamforming_MicFILTER_4_FILTER_4_FCY
         {
-            get { return Get<decimal>("TIMP013Beamforming_MicFILTER_4_FILTER_4_FCY"); }
+            get { return Get<string>("TIMP013Beamforming_MicFILTER_4_FILTER_4_FCY"); }
             set { Set("TIMP013Beamforming_MicFILTER_4_FILTER_4_FCY", value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_GAIN
+        public string TIMP013Beamforming_MicFILTER_4_FILTER_4_GAIN
         {
-            get { return Get<decimal>("TIMP013Beamforming_MicFILTER_4_FILTER_4_GAIN"); }
+            get { return Get<string>("TIMP013Beamforming_MicFILTER_4_FILTER_4_GAIN"); }
             set { Set("TIMP013Beamforming_MicFILTER_4_FILTER_4_GAIN", value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_SLOPE
+        public string TIMP013Beamforming_MicFILTER_4_FILTER_4_SLOPE
         {
-            get { return Get<decimal>("TIMP013Beamforming_MicFILTER_4_FILTER_4_SLOPE"); }
+            get { return Get<string>("TIMP013Beamforming_MicFILTER_4_FILTER_4_SLOPE"); }
             set { Set("TIMP013Beamforming_MicFILTER_4_FILTER_4_SLOPE", value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_SFT
+        public string TIMP013Beamforming_MicFILTER_4_FILTER_4_SFT
         {
-            get { return Get<decimal>("TIMP013Beamforming_MicFILTER_4_FILTER_4_SFT"); }
+            get { return Get<string>("TIMP013Beamforming_MicFILTER_4_FILTER_4_SFT"); }
             set { Set("TIMP013Beamforming_MicFILTER_4_FILTER_4_SFT", value); }
         }
 
-        public decimal TIMP013Beamforming_MicFILTER_4_FILTER_4_BW
+        public string TIMP013Beamforming_MicFILTER_4_FILTER_4_BW
         {
-            get { return Get<decimal>("TIMP013Beamforming_MicFILTER_4_FILTER_4_BW"); }
+            get { return Get<string>("TIMP013Beamforming_MicFILTER_4_FILTER_4_BW"); }
             set { Set("TIMP013Beamforming_MicFILTER_4_FILTER_4_BW", value); }
         }
 

@@ -386,11 +386,11 @@ namespace DaldaVan
         public CTIMP013Bma360_MicFILTER_1()
         {
             Parameter<decimal>("TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE", 1, 0, 0m);
-            Parameter<decimal>("TIMP013Bma360_MicFILTER_1_FILTER_1_FCY", 2, 0, 0m);
-            Parameter<decimal>("TIMP013Bma360_MicFILTER_1_FILTER_1_GAIN", 3, 0, 0m);
-            Parameter<decimal>("TIMP013Bma360_MicFILTER_1_FILTER_1_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("TIMP013Bma360_MicFILTER_1_FILTER_1_SFT", 5, 0, 0m);
-            Parameter<decimal>("TIMP013Bma360_MicFILTER_1_FILTER_1_BW", 6, 0, 0m);
+            Parameter<string>("TIMP013Bma360_MicFILTER_1_FILTER_1_FCY", 2, 0, "");
+            Parameter<string>("TIMP013Bma360_MicFILTER_1_FILTER_1_GAIN", 3, 0, "");
+            Parameter<string>("TIMP013Bma360_MicFILTER_1_FILTER_1_SLOPE", 4, 0, "");
+            Parameter<string>("TIMP013Bma360_MicFILTER_1_FILTER_1_SFT", 5, 0, "");
+            Parameter<string>("TIMP013Bma360_MicFILTER_1_FILTER_1_BW", 6, 0, "");
             Parameter<decimal>("TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE", 7, 0, 0m);
         }
 
@@ -400,33 +400,33 @@ namespace DaldaVan
             set { Set("TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE", value); }
         }
 
-        public decimal TIMP013Bma360_MicFILTER_1_FILTER_1_FCY
+        public string TIMP013Bma360_MicFILTER_1_FILTER_1_FCY
         {
-            get { return Get<decimal>("TIMP013Bma360_MicFILTER_1_FILTER_1_FCY"); }
+            get { return Get<string>("TIMP013Bma360_MicFILTER_1_FILTER_1_FCY"); }
             set { Set("TIMP013Bma360_MicFILTER_1_FILTER_1_FCY", value); }
         }
 
-        public decimal TIMP013Bma360_MicFILTER_1_FILTER_1_GAIN
+        public string TIMP013Bma360_MicFILTER_1_FILTER_1_GAIN
         {
-            get { return Get<decimal>("TIMP013Bma360_MicFILTER_1_FILTER_1_GAIN"); }
+            get { return Get<string>("TIMP013Bma360_MicFILTER_1_FILTER_1_GAIN"); }
             set { Set("TIMP013Bma360_MicFILTER_1_FILTER_1_GAIN", value); }
         }
 
-        public decimal TIMP013Bma360_MicFILTER_1_FILTER_1_SLOPE
+        public string TIMP013Bma360_MicFILTER_1_FILTER_1_SLOPE
         {
-            get { return Get<decimal>("TIMP013Bma360_MicFILTER_1_FILTER_1_SLOPE"); }
+            get { return Get<string>("TIMP013Bma360_MicFILTER_1_FILTER_1_SLOPE"); }
             set { Set("TIMP013Bma360_MicFILTER_1_FILTER_1_SLOPE", value); }
         }
 
-        public decimal TIMP013Bma360_MicFILTER_1_FILTER_1_SFT
+        public string TIMP013Bma360_MicFILTER_1_FILTER_1_SFT
         {
-            get { return Get<decimal>("TIMP013Bma360_MicFILTER_1_FILTER_1_SFT"); }
+            get { return Get<string>("TIMP013Bma360_MicFILTER_1_FILTER_1_SFT"); }
             set { Set("TIMP013Bma360_MicFILTER_1_FILTER_1_SFT", value); }
         }
 
-        public decimal TIMP013Bma360_MicFILTER_1_FILTER_1_BW
+        public string TIMP013Bma360_MicFILTER_1_FILTER_1_BW
         {
-            get { return Get<decimal>("TIMP013Bma360_MicFILTER_1_FILTER_1_BW"); }
+            get { return Get<string>("TIMP013Bma360_MicFILTER_1_FILTER_1_BW"); }
             set { Set("TIMP013Bma360_MicFILTER_1_FILTER_1_BW", value); }
         }
 
@@ -447,11 +447,11 @@ namespace DaldaVan
         public CTIMP013Bma360_MicFILTER_2()
         {
             Parameter<decimal>("TIMP013Bma360_MicFILTER_2_FILTER_2_TYPE", 1, 0, 0m);
-            Parameter<decimal>("TIMP013Bma360_MicFILTER_2_FILTER_2_FCY", 2, 0, 0m);
-            Parameter<decimal>("TIMP013Bma360_MicFILTER_2_FILTER_2_GAIN", 3, 0, 0m);
-            Parameter<decimal>("TIMP013Bma360_MicFILTER_2_FILTER_2_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("TIMP013Bma360_MicFILTER_2_FILTER_2_SFT", 5, 0, 0m);
-            Parameter<decimal>("TIMP013Bma360_MicFILTER_2_FILTER_2_BW", 6, 0, 0m);
+            Parameter<string>("TIMP013Bma360_MicFILTER_2_FILTER_2_FCY", 2, 0, "");
+            Parameter<string>("TIMP013Bma360_MicFILTER_2_FILTER_2_GAIN", 3, 0, "");
+            Parameter<string>("TIMP013Bma360_MicFILTER_2_FILTER_2_SLOPE", 4, 0, "");
+            Parameter<string>("TIMP013Bma360_MicFILTER_2_FILTER_2_SFT", 5, 0, "");
+            Parameter<string>("TIMP013Bma360_MicFILTER_2_FILTER_2_BW", 6, 0, "");
             Parameter<decimal>("TIMP013Bma360_MicFILTER_2_FILTER_2_ENABLE", 7, 0, 0m);
         }
 
@@ -461,33 +461,33 @@ namespace DaldaVan
             set { Set("TIMP013Bma360_MicFILTER_2_FILTER_2_TYPE", value); }
         }
 
-        public decimal TIMP013Bma360_MicFILTER_2_FILTER_2_FCY
+        public string TIMP013Bma360_MicFILTER_2_FILTER_2_FCY
         {
-            get { return Get<decimal>("TIMP013Bma360_MicFILTER_2_FILTER_2_FCY"); }
+            get { return Get<string>("TIMP013Bma360_MicFILTER_2_FILTER_2_FCY"); }
             set { Set("TIMP013Bma360_MicFILTER_2_FILTER_2_FCY", value); }
         }
 
-        public decimal TIMP013Bma360_MicFILTER_2_FILTER_2_GAIN
+        public string TIMP013Bma360_MicFILTER_2_FILTER_2_GAIN
         {
-            get { return Get<decimal>("TIMP013Bma360_MicFILTER_2_FILTER_2_GAIN"); }
+            get { return Get<string>("TIMP013Bma360_MicFILTER_2_FILTER_2_GAIN"); }
             set { Set("TIMP013Bma360_MicFILTER_2_FILTER_2_GAIN", value); }
         }
 
-        public decimal TIMP013Bma360_MicFILTER_2_FILTER_2_SLOPE
+        public string TIMP013Bma360_MicFILTER_2_FILTER_2_SLOPE
         {
-            get { return Get<decimal>("TIMP013Bma360_MicFILTER_2_FILTER_2_SLOPE"); }
+            get { return Get<string>("TIMP013Bma360_MicFILTER_2_FILTER_2_SLOPE"); }
             set { Set("TIMP013Bma360_MicFILTER_2_FILTER_2_SLOPE", value); }
         }
 
-        public decimal TIMP013Bma360_MicFILTER_2_FILTER_2_SFT
+        public string TIMP013Bma360_MicFILTER_2_FILTER_2_SFT
         {
-            get { return Get<decimal>("TIMP013Bma360_MicFILTER_2_FILTER_2_SFT"); }
+            get { return Get<string>("TIMP013Bma360_MicFILTER_2_FILTER_2_SFT"); }
             set { Set("TIMP013Bma360_MicFILTER_2_FILTER_2_SFT", value); }
         }
 
-        public decimal TIMP013Bma360_MicFILTER_2_FILTER_2_BW
+        public string TIMP013Bma360_MicFILTER_2_FILTER_2_BW
         {
-            get { return Get<decimal>("TIMP013Bma360_MicFILTER_2_FILTER_2_BW"); }
+            get { return Get<string>("TIMP013Bma360_MicFILTER_2_FILTER_2_BW"); }
             set { Set("TIMP013Bma360_MicFILTER_2_FILTER_2_BW", value); }
         }
 
@@ -508,11 +508,11 @@ namespace DaldaVan
         public CTIMP013Bma360_MicFILTER_3()
         {
             Parameter<decimal>("TIMP013Bma360_MicFILTER_3_FILTER_3_TYPE", 1, 0, 0m);
-            Parameter<decimal>("TIMP013Bma360_MicFILTER_3_FILTER_3_FCY", 2, 0, 0m);
-            Parameter<decimal>("TIMP013Bma360_MicFILTER_3_FILTER_3_GAIN", 3, 0, 0m);
-            Parameter<decimal>("TIMP013Bma360_MicFILTER_3_FILTER_3_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("TIMP013Bma360_MicFILTER_3_FILTER_3_SFT", 5, 0, 0m);
-            Parameter<decimal>("TIMP013Bma360_MicFILTER_3_FILTER_3_BW", 6, 0, 0m);
+            Parameter<string>("TIMP013Bma360_MicFILTER_3_FILTER_3_FCY", 2, 0, "");
+            Parameter<string>("TIMP013Bma360_MicFILTER_3_FILTER_3_GAIN", 3, 0, "");
+            Parameter<string>("TIMP013Bma360_MicFILTER_3_FILTER_3_SLOPE", 4, 0, "");
+            Parameter<string>("TIMP013Bma360_MicFILTER_3_FILTER_3_SFT", 5, 0, "");
+            Parameter<string>("TIMP013Bma360_MicFILTER_3_FILTER_3_BW", 6, 0, "");
             Parameter<decimal>("TIMP013Bma360_MicFILTER_3_FILTER_3_ENABLE", 7, 0, 0m);
         }
 
@@ -522,33 +522,33 @@ namespace DaldaVan
             set { Set("TIMP013Bma360_MicFILTER_3_FILTER_3_TYPE", value); }
         }
 
-        public decimal TIMP013Bma360_MicFILTER_3_FILTER_3_FCY
+        public string TIMP013Bma360_MicFILTER_3_FILTER_3_FCY
         {
-            get { return Get<decimal>("TIMP013Bma360_MicFILTER_3_FILTER_3_FCY"); }
+            get { return Get<string>("TIMP013Bma360_MicFILTER_3_FILTER_3_FCY"); }
             set { Set("TIMP013Bma360_MicFILTER_3_FILTER_3_FCY", value); }
         }
 
-        public decimal TIMP013Bma360_MicFILTER_3_FILTER_3_GAIN
+        public string TIMP013Bma360_MicFILTER_3_FILTER_3_GAIN
         {
-            get { return Get<decimal>("TIMP013Bma360_MicFILTER_3_FILTER_3_GAIN"); }
+            get { return Get<string>("TIMP013Bma360_MicFILTER_3_FILTER_3_GAIN"); }
             set { Set("TIMP013Bma360_MicFILTER_3_FILTER_3_GAIN", value); }
         }
 
-        public decimal TIMP013Bma360_MicFILTER_3_FILTER_3_SLOPE
+        public string TIMP013Bma360_MicFILTER_3_FILTER_3_SLOPE
         {
-            get { return Get<decimal>("TIMP013Bma360_MicFILTER_3_FILTER_3_SLOPE"); }
+            get { return Get<string>("TIMP013Bma360_MicFILTER_3_FILTER_3_SLOPE"); }
             set { Set("TIMP013Bma360_MicFILTER_3_FILTER_3_SLOPE", value); }
         }
 
-        public decimal TIMP013Bma360_MicFILTER_3_FILTER_3_SFT
+        public string TIMP013Bma360_MicFILTER_3_FILTER_3_SFT
         {
-            get { return Get<decimal>("TIMP013Bma360_MicFILTER_3_FILTER_3_SFT"); }
+            get { return Get<string>("TIMP013Bma360_MicFILTER_3_FILTER_3_SFT"); }
             set { Set("TIMP013Bma360_MicFILTER_3_FILTER_3_SFT", value); }
         }
 
-        public decimal TIMP013Bma360_MicFILTER_3_FILTER_3_BW
+        public string TIMP013Bma360_MicFILTER_3_FILTER_3_BW
         {
-            get { return Get<decimal>("TIMP013Bma360_MicFILTER_3_FILTER_3_BW"); }
+            get { return Get<string>("TIMP013Bma360_MicFILTER_3_FILTER_3_BW"); }
             set { Set("TIMP013Bma360_MicFILTER_3_FILTER_3_BW", value); }
         }
 
@@ -569,11 +569,11 @@ namespace DaldaVan
         public CTIMP013Bma360_MicFILTER_4()
         {
             Parameter<decimal>("TIMP013Bma360_MicFILTER_4_FILTER_4_TYPE", 1, 0, 0m);
-            Parameter<decimal>("TIMP013Bma360_MicFILTER_4_FILTER_4_FCY", 2, 0, 0m);
-            Parameter<decimal>("TIMP013Bma360_MicFILTER_4_FILTER_4_GAIN", 3, 0, 0m);
-            Parameter<decimal>("TIMP013Bma360_MicFILTER_4_FILTER_4_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("TIMP013Bma360_MicFILTER_4_FILTER_4_SFT", 5, 0, 0m);
-            Parameter<decimal>("TIMP013Bma360_MicFILTER_4_FILTER_4_BW", 6, 0, 0m);
+            Parameter<string>("TIMP013Bma360_MicFILTER_4_FILTER_4_FCY", 2, 0, "");
+            Parameter<string>("TIMP013Bma360_MicFILTER_4_FILTER_4_GAIN", 3, 0, "");
+            Parameter<string>("TIMP013Bma360_MicFILTER_4_FILTER_4_SLOPE", 4, 0, "");
+            Parameter<string>("TIMP013Bma360_MicFILTER_4_FILTER_4_SFT", 5, 0, "");
+            Parameter<string>("TIMP013Bma360_MicFILTER_4_FILTER_4_BW", 6, 0, "");
             Parameter<decimal>("TIMP013Bma360_MicFILTER_4_FILTER_4_ENABLE", 7, 0, 0m);
         }
 
@@ -583,33 +583,33 @@ namespace DaldaVan
             set { Set("TIMP013Bma360_MicFILTER_4_FILTER_4_TYPE", value); }
         }
 
-        public decimal TIMP013Bma360_MicFILTER_4_FILTER_4_FCY
+        public string TIMP013Bma360_MicFILTER_4_FILTER_4_FCY
         {
-            get { return Get<decimal>("TIMP013Bma360_MicFILTER_4_FILTER_4_FCY"); }
+            get { return Get<string>("TIMP013Bma360_MicFILTER_4_FILTER_4_FCY"); }
             set { Set("TIMP013Bma360_MicFILTER_4_FILTER_4_FCY", value); }
         }
 
-        public decimal TIMP013Bma360_MicFILTER_4_FILTER_4_GAIN
+        public string TIMP013Bma360_MicFILTER_4_FILTER_4_GAIN
         {
-            get { return Get<decimal>("TIMP013Bma360_MicFILTER_4_FILTER_4_GAIN"); }
+            get { return Get<string>("TIMP013Bma360_MicFILTER_4_FILTER_4_GAIN"); }
             set { Set("TIMP013Bma360_MicFILTER_4_FILTER_4_GAIN", value); }
         }
 
-        public decimal TIMP013Bma360_MicFILTER_4_FILTER_4_SLOPE
+        public string TIMP013Bma360_MicFILTER_4_FILTER_4_SLOPE
         {
-            get { return Get<decimal>("TIMP013Bma360_MicFILTER_4_FILTER_4_SLOPE"); }
+            get { return Get<string>("TIMP013Bma360_MicFILTER_4_FILTER_4_SLOPE"); }
             set { Set("TIMP013Bma360_MicFILTER_4_FILTER_4_SLOPE", value); }
         }
 
-        public decimal TIMP013Bma360_MicFILTER_4_FILTER_4_SFT
+        public string TIMP013Bma360_MicFILTER_4_FILTER_4_SFT
         {
-            get { return Get<decimal>("TIMP013Bma360_MicFILTER_4_FILTER_4_SFT"); }
+            get { return Get<string>("TIMP013Bma360_MicFILTER_4_FILTER_4_SFT"); }
             set { Set("TIMP013Bma360_MicFILTER_4_FILTER_4_SFT", value); }
         }
 
-        public decimal TIMP013Bma360_MicFILTER_4_FILTER_4_BW
+        public string TIMP013Bma360_MicFILTER_4_FILTER_4_BW
         {
-            get { return Get<decimal>("TIMP013Bma360_MicFILTER_4_FILTER_4_BW"); }
+            get { return Get<string>("TIMP013Bma360_MicFILTER_4_FILTER_4_BW"); }
             set { Set("TIMP013Bma360_MicFILTER_4_FILTER_4_BW", value); }
         }
 
@@ -876,9 +876,9 @@ namespace DaldaVan
 
         public CTIMP013Bma360_MicBEAMS()
         {
-            Parameter<decimal>("BEAMS_CUSTOM_ALLOCATED", 1, 0, 0m);
+            Parameter<string>("BEAMS_CUSTOM_ALLOCATED", 1, 0, "");
             Parameter<decimal>("BEAMS_CUSTOM_BEAMS", 2, 0, 0m);
-            Parameter<decimal>("BEAMS_CUSTOM_ENABLED", 3, 0, 0m);
+            Parameter<string>("BEAMS_CUSTOM_ENABLED", 3, 0, "");
             Parameter<decimal>("BEAMS_HEIGHT", 4, 0, 0m);
             Parameter<decimal>("BEAMS_HIGH_PASS", 5, 0, 0m);
             Parameter<decimal>("BEAMS_HOLD_TIME", 6, 0, 0m);
@@ -893,9 +893,9 @@ namespace DaldaVan
             Parameter<decimal>("BEAMS_SIZE", 15, 0, 0m);
         }
 
-        public decimal BEAMS_CUSTOM_ALLOCATED
+        public string BEAMS_CUSTOM_ALLOCATED
         {
-            get { return Get<decimal>("BEAMS_CUSTOM_ALLOCATED"); }
+            get { return Get<string>("BEAMS_CUSTOM_ALLOCATED"); }
             set { Set("BEAMS_CUSTOM_ALLOCATED", value); }
         }
 
@@ -905,9 +905,9 @@ namespace DaldaVan
             set { Set("BEAMS_CUSTOM_BEAMS", value); }
         }
 
-        public decimal BEAMS_CUSTOM_ENABLED
+        public string BEAMS_CUSTOM_ENABLED
         {
-            get { return Get<decimal>("BEAMS_CUSTOM_ENABLED"); }
+            get { return Get<string>("BEAMS_CUSTOM_ENABLED"); }
             set { Set("BEAMS_CUSTOM_ENABLED", value); }
         }
 

@@ -171,7 +171,7 @@ namespace DaldaVan
 
         public CTIMP013D20Microphone_ExpRECEIVER()
         {
-            Parameter<decimal>("RECEIVER_NAME", 1, 0, 0m);
+            Parameter<string>("RECEIVER_NAME", 1, 0, "");
             Parameter<decimal>("RECEIVER_OLED_DISPLAY_MODE", 2, 0, 0m);
             Parameter<decimal>("RECEIVER_OLED_TIMER", 3, 0, 0m);
             Parameter<decimal>("RECEIVER_REDUNDANT", 4, 0, 0m);
@@ -180,9 +180,9 @@ namespace DaldaVan
             Parameter<decimal>("RECEIVER_MIXED_OUTPUT_MUTE", 7, 0, 0m);
         }
 
-        public decimal RECEIVER_NAME
+        public string RECEIVER_NAME
         {
-            get { return Get<decimal>("RECEIVER_NAME"); }
+            get { return Get<string>("RECEIVER_NAME"); }
             set { Set("RECEIVER_NAME", value); }
         }
 
@@ -232,17 +232,17 @@ namespace DaldaVan
 
         public CTIMP013D20Microphone_ExpSLOT1()
         {
-            Parameter<decimal>("SLOT1_NAME", 1, 0, 0m);
+            Parameter<string>("SLOT1_NAME", 1, 0, "");
             Parameter<decimal>("SLOT1_OUTPUT_LEVEL", 2, 0, 0m);
             Parameter<decimal>("SLOT1_TOUR_MODE", 3, 0, 0m);
-            Parameter<decimal>("SLOT1_KEY", 4, 0, 0m);
+            Parameter<string>("SLOT1_KEY", 4, 0, "");
             Parameter<decimal>("SLOT1_OUTPUT_MUTE", 5, 0, 0m);
-            Parameter<decimal>("SLOT1_RF_CHAN_NUM", 6, 0, 0m);
+            Parameter<string>("SLOT1_RF_CHAN_NUM", 6, 0, "");
         }
 
-        public decimal SLOT1_NAME
+        public string SLOT1_NAME
         {
-            get { return Get<decimal>("SLOT1_NAME"); }
+            get { return Get<string>("SLOT1_NAME"); }
             set { Set("SLOT1_NAME", value); }
         }
 
@@ -258,9 +258,9 @@ namespace DaldaVan
             set { Set("SLOT1_TOUR_MODE", value); }
         }
 
-        public decimal SLOT1_KEY
+        public string SLOT1_KEY
         {
-            get { return Get<decimal>("SLOT1_KEY"); }
+            get { return Get<string>("SLOT1_KEY"); }
             set { Set("SLOT1_KEY", value); }
         }
 
@@ -270,9 +270,9 @@ namespace DaldaVan
             set { Set("SLOT1_OUTPUT_MUTE", value); }
         }
 
-        public decimal SLOT1_RF_CHAN_NUM
+        public string SLOT1_RF_CHAN_NUM
         {
-            get { return Get<decimal>("SLOT1_RF_CHAN_NUM"); }
+            get { return Get<string>("SLOT1_RF_CHAN_NUM"); }
             set { Set("SLOT1_RF_CHAN_NUM", value); }
         }
     }
@@ -286,17 +286,17 @@ namespace DaldaVan
 
         public CTIMP013D20Microphone_ExpSLOT2()
         {
-            Parameter<decimal>("SLOT2_NAME", 1, 0, 0m);
+            Parameter<string>("SLOT2_NAME", 1, 0, "");
             Parameter<decimal>("SLOT2_OUTPUT_LEVEL", 2, 0, 0m);
             Parameter<decimal>("SLOT2_TOUR_MODE", 3, 0, 0m);
-            Parameter<decimal>("SLOT2_KEY", 4, 0, 0m);
+            Parameter<string>("SLOT2_KEY", 4, 0, "");
             Parameter<decimal>("SLOT2_OUTPUT_MUTE", 5, 0, 0m);
-            Parameter<decimal>("SLOT2_RF_CHAN_NUM", 6, 0, 0m);
+            Parameter<string>("SLOT2_RF_CHAN_NUM", 6, 0, "");
         }
 
-        public decimal SLOT2_NAME
+        public string SLOT2_NAME
         {
-            get { return Get<decimal>("SLOT2_NAME"); }
+            get { return Get<string>("SLOT2_NAME"); }
             set { Set("SLOT2_NAME", value); }
         }
 
@@ -312,9 +312,9 @@ namespace DaldaVan
             set { Set("SLOT2_TOUR_MODE", value); }
         }
 
-        public decimal SLOT2_KEY
+        public string SLOT2_KEY
         {
-            get { return Get<decimal>("SLOT2_KEY"); }
+            get { return Get<string>("SLOT2_KEY"); }
             set { Set("SLOT2_KEY", value); }
         }
 
@@ -324,9 +324,9 @@ namespace DaldaVan
             set { Set("SLOT2_OUTPUT_MUTE", value); }
         }
 
-        public decimal SLOT2_RF_CHAN_NUM
+        public string SLOT2_RF_CHAN_NUM
         {
-            get { return Get<decimal>("SLOT2_RF_CHAN_NUM"); }
+            get { return Get<string>("SLOT2_RF_CHAN_NUM"); }
             set { Set("SLOT2_RF_CHAN_NUM", value); }
         }
     }

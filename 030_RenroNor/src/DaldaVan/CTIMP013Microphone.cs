@@ -117,7 +117,7 @@ namespace DaldaVan
             Parameter<decimal>("LEVEL_GAIN_FINE", 1, 0, 0m);
             Parameter<decimal>("LEVEL_MUTE", 2, 0, 0m);
             Parameter<decimal>("LEVEL_PHAN_PWR", 3, 0, 0m);
-            Parameter<decimal>("LEVEL_GAIN_COARSE", 4, 0, 0m);
+            Parameter<byte>("LEVEL_GAIN_COARSE", 4, 0, 0);
             Parameter<string>("LEVEL_LABEL", 5, 0, "");
             Parameter<decimal>("LEVEL_MAX_GAIN", 7, 0, 0m);
             Parameter<decimal>("LEVEL_MIN_GAIN", 8, 0, 0m);
@@ -142,9 +142,9 @@ namespace DaldaVan
             set { Set("LEVEL_PHAN_PWR", value); }
         }
 
-        public decimal LEVEL_GAIN_COARSE
+        public byte LEVEL_GAIN_COARSE
         {
-            get { return Get<decimal>("LEVEL_GAIN_COARSE"); }
+            get { return Get<byte>("LEVEL_GAIN_COARSE"); }
             set { Set("LEVEL_GAIN_COARSE", value); }
         }
 
@@ -397,11 +397,11 @@ namespace DaldaVan
         public CTIMP013MicrophoneFILTER_1()
         {
             Parameter<decimal>("FILTER_1_TYPE", 1, 0, 0m);
-            Parameter<decimal>("FILTER_1_FCY", 2, 0, 0m);
-            Parameter<decimal>("FILTER_1_GAIN", 3, 0, 0m);
-            Parameter<decimal>("FILTER_1_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("FILTER_1_SFT", 5, 0, 0m);
-            Parameter<decimal>("FILTER_1_BW", 6, 0, 0m);
+            Parameter<string>("FILTER_1_FCY", 2, 0, "");
+            Parameter<string>("FILTER_1_GAIN", 3, 0, "");
+            Parameter<string>("FILTER_1_SLOPE", 4, 0, "");
+            Parameter<string>("FILTER_1_SFT", 5, 0, "");
+            Parameter<string>("FILTER_1_BW", 6, 0, "");
             Parameter<decimal>("FILTER_1_ENABLE", 7, 0, 0m);
         }
 
@@ -411,33 +411,33 @@ namespace DaldaVan
             set { Set("FILTER_1_TYPE", value); }
         }
 
-        public decimal FILTER_1_FCY
+        public string FILTER_1_FCY
         {
-            get { return Get<decimal>("FILTER_1_FCY"); }
+            get { return Get<string>("FILTER_1_FCY"); }
             set { Set("FILTER_1_FCY", value); }
         }
 
-        public decimal FILTER_1_GAIN
+        public string FILTER_1_GAIN
         {
-            get { return Get<decimal>("FILTER_1_GAIN"); }
+            get { return Get<string>("FILTER_1_GAIN"); }
             set { Set("FILTER_1_GAIN", value); }
         }
 
-        public decimal FILTER_1_SLOPE
+        public string FILTER_1_SLOPE
         {
-            get { return Get<decimal>("FILTER_1_SLOPE"); }
+            get { return Get<string>("FILTER_1_SLOPE"); }
             set { Set("FILTER_1_SLOPE", value); }
         }
 
-        public decimal FILTER_1_SFT
+        public string FILTER_1_SFT
         {
-            get { return Get<decimal>("FILTER_1_SFT"); }
+            get { return Get<string>("FILTER_1_SFT"); }
             set { Set("FILTER_1_SFT", value); }
         }
 
-        public decimal FILTER_1_BW
+        public string FILTER_1_BW
         {
-            get { return Get<decimal>("FILTER_1_BW"); }
+            get { return Get<string>("FILTER_1_BW"); }
             set { Set("FILTER_1_BW", value); }
         }
 
@@ -458,11 +458,11 @@ namespace DaldaVan
         public CTIMP013MicrophoneFILTER_2()
         {
             Parameter<decimal>("FILTER_2_TYPE", 1, 0, 0m);
-            Parameter<decimal>("FILTER_2_FCY", 2, 0, 0m);
-            Parameter<decimal>("FILTER_2_GAIN", 3, 0, 0m);
-            Parameter<decimal>("FILTER_2_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("FILTER_2_SFT", 5, 0, 0m);
-            Parameter<decimal>("FILTER_2_BW", 6, 0, 0m);
+            Parameter<string>("FILTER_2_FCY", 2, 0, "");
+            Parameter<string>("FILTER_2_GAIN", 3, 0, "");
+            Parameter<string>("FILTER_2_SLOPE", 4, 0, "");
+            Parameter<string>("FILTER_2_SFT", 5, 0, "");
+            Parameter<string>("FILTER_2_BW", 6, 0, "");
             Parameter<decimal>("FILTER_2_ENABLE", 7, 0, 0m);
         }
 
@@ -472,33 +472,33 @@ namespace DaldaVan
             set { Set("FILTER_2_TYPE", value); }
         }
 
-        public decimal FILTER_2_FCY
+        public string FILTER_2_FCY
         {
-            get { return Get<decimal>("FILTER_2_FCY"); }
+            get { return Get<string>("FILTER_2_FCY"); }
             set { Set("FILTER_2_FCY", value); }
         }
 
-        public decimal FILTER_2_GAIN
+        public string FILTER_2_GAIN
         {
-            get { return Get<decimal>("FILTER_2_GAIN"); }
+            get { return Get<string>("FILTER_2_GAIN"); }
             set { Set("FILTER_2_GAIN", value); }
         }
 
-        public decimal FILTER_2_SLOPE
+        public string FILTER_2_SLOPE
         {
-            get { return Get<decimal>("FILTER_2_SLOPE"); }
+            get { return Get<string>("FILTER_2_SLOPE"); }
             set { Set("FILTER_2_SLOPE", value); }
         }
 
-        public decimal FILTER_2_SFT
+        public string FILTER_2_SFT
         {
-            get { return Get<decimal>("FILTER_2_SFT"); }
+            get { return Get<string>("FILTER_2_SFT"); }
             set { Set("FILTER_2_SFT", value); }
         }
 
-        public decimal FILTER_2_BW
+        public string FILTER_2_BW
         {
-            get { return Get<decimal>("FILTER_2_BW"); }
+            get { return Get<string>("FILTER_2_BW"); }
             set { Set("FILTER_2_BW", value); }
         }
 
@@ -519,11 +519,11 @@ namespace DaldaVan
         public CTIMP013MicrophoneFILTER_3()
         {
             Parameter<decimal>("FILTER_3_TYPE", 1, 0, 0m);
-            Parameter<decimal>("FILTER_3_FCY", 2, 0, 0m);
-            Parameter<decimal>("FILTER_3_GAIN", 3, 0, 0m);
-            Parameter<decimal>("FILTER_3_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("FILTER_3_SFT", 5, 0, 0m);
-            Parameter<decimal>("FILTER_3_BW", 6, 0, 0m);
+            Parameter<string>("FILTER_3_FCY", 2, 0, "");
+            Parameter<string>("FILTER_3_GAIN", 3, 0, "");
+            Parameter<string>("FILTER_3_SLOPE", 4, 0, "");
+            Parameter<string>("FILTER_3_SFT", 5, 0, "");
+            Parameter<string>("FILTER_3_BW", 6, 0, "");
             Parameter<decimal>("FILTER_3_ENABLE", 7, 0, 0m);
         }
 
@@ -533,33 +533,33 @@ namespace DaldaVan
             set { Set("FILTER_3_TYPE", value); }
         }
 
-        public decimal FILTER_3_FCY
+        public string FILTER_3_FCY
         {
-            get { return Get<decimal>("FILTER_3_FCY"); }
+            get { return Get<string>("FILTER_3_FCY"); }
             set { Set("FILTER_3_FCY", value); }
         }
 
-        public decimal FILTER_3_GAIN
+        public string FILTER_3_GAIN
         {
-            get { return Get<decimal>("FILTER_3_GAIN"); }
+            get { return Get<string>("FILTER_3_GAIN"); }
             set { Set("FILTER_3_GAIN", value); }
         }
 
-        public decimal FILTER_3_SLOPE
+        public string FILTER_3_SLOPE
         {
-            get { return Get<decimal>("FILTER_3_SLOPE"); }
+            get { return Get<string>("FILTER_3_SLOPE"); }
             set { Set("FILTER_3_SLOPE", value); }
         }
 
-        public decimal FILTER_3_SFT
+        public string FILTER_3_SFT
         {
-            get { return Get<decimal>("FILTER_3_SFT"); }
+            get { return Get<string>("FILTER_3_SFT"); }
             set { Set("FILTER_3_SFT", value); }
         }
 
-        public decimal FILTER_3_BW
+        public string FILTER_3_BW
         {
-            get { return Get<decimal>("FILTER_3_BW"); }
+            get { return Get<string>("FILTER_3_BW"); }
             set { Set("FILTER_3_BW", value); }
         }
 
@@ -580,11 +580,11 @@ namespace DaldaVan
         public CTIMP013MicrophoneFILTER_4()
         {
             Parameter<decimal>("FILTER_4_TYPE", 1, 0, 0m);
-            Parameter<decimal>("FILTER_4_FCY", 2, 0, 0m);
-            Parameter<decimal>("FILTER_4_GAIN", 3, 0, 0m);
-            Parameter<decimal>("FILTER_4_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("FILTER_4_SFT", 5, 0, 0m);
-            Parameter<decimal>("FILTER_4_BW", 6, 0, 0m);
+            Parameter<string>("FILTER_4_FCY", 2, 0, "");
+            Parameter<string>("FILTER_4_GAIN", 3, 0, "");
+            Parameter<string>("FILTER_4_SLOPE", 4, 0, "");
+            Parameter<string>("FILTER_4_SFT", 5, 0, "");
+            Parameter<string>("FILTER_4_BW", 6, 0, "");
             Parameter<decimal>("FILTER_4_ENABLE", 7, 0, 0m);
         }
 
@@ -594,33 +594,33 @@ namespace DaldaVan
             set { Set("FILTER_4_TYPE", value); }
         }
 
-        public decimal FILTER_4_FCY
+        public string FILTER_4_FCY
         {
-            get { return Get<decimal>("FILTER_4_FCY"); }
+            get { return Get<string>("FILTER_4_FCY"); }
             set { Set("FILTER_4_FCY", value); }
         }
 
-        public decimal FILTER_4_GAIN
+        public string FILTER_4_GAIN
         {
-            get { return Get<decimal>("FILTER_4_GAIN"); }
+            get { return Get<string>("FILTER_4_GAIN"); }
             set { Set("FILTER_4_GAIN", value); }
         }
 
-        public decimal FILTER_4_SLOPE
+        public string FILTER_4_SLOPE
         {
-            get { return Get<decimal>("FILTER_4_SLOPE"); }
+            get { return Get<string>("FILTER_4_SLOPE"); }
             set { Set("FILTER_4_SLOPE", value); }
         }
 
-        public decimal FILTER_4_SFT
+        public string FILTER_4_SFT
         {
-            get { return Get<decimal>("FILTER_4_SFT"); }
+            get { return Get<string>("FILTER_4_SFT"); }
             set { Set("FILTER_4_SFT", value); }
         }
 
-        public decimal FILTER_4_BW
+        public string FILTER_4_BW
         {
-            get { return Get<decimal>("FILTER_4_BW"); }
+            get { return Get<string>("FILTER_4_BW"); }
             set { Set("FILTER_4_BW", value); }
         }
 

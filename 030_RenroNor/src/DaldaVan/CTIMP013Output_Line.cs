@@ -162,11 +162,11 @@ namespace DaldaVan
         public CTIMP013Output_LineFILTER_1()
         {
             Parameter<decimal>("TIMP013Output_LineFILTER_1_FILTER_1_TYPE", 1, 0, 0m);
-            Parameter<decimal>("TIMP013Output_LineFILTER_1_FILTER_1_FCY", 2, 0, 0m);
-            Parameter<decimal>("TIMP013Output_LineFILTER_1_FILTER_1_GAIN", 3, 0, 0m);
-            Parameter<decimal>("TIMP013Output_LineFILTER_1_FILTER_1_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("TIMP013Output_LineFILTER_1_FILTER_1_SFT", 5, 0, 0m);
-            Parameter<decimal>("TIMP013Output_LineFILTER_1_FILTER_1_BW", 6, 0, 0m);
+            Parameter<string>("TIMP013Output_LineFILTER_1_FILTER_1_FCY", 2, 0, "");
+            Parameter<string>("TIMP013Output_LineFILTER_1_FILTER_1_GAIN", 3, 0, "");
+            Parameter<string>("TIMP013Output_LineFILTER_1_FILTER_1_SLOPE", 4, 0, "");
+            Parameter<string>("TIMP013Output_LineFILTER_1_FILTER_1_SFT", 5, 0, "");
+            Parameter<string>("TIMP013Output_LineFILTER_1_FILTER_1_BW", 6, 0, "");
             Parameter<decimal>("TIMP013Output_LineFILTER_1_FILTER_1_ENABLE", 7, 0, 0m);
         }
 
@@ -176,33 +176,33 @@ namespace DaldaVan
             set { Set("TIMP013Output_LineFILTER_1_FILTER_1_TYPE", value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_1_FILTER_1_FCY
+        public string TIMP013Output_LineFILTER_1_FILTER_1_FCY
         {
-            get { return Get<decimal>("TIMP013Output_LineFILTER_1_FILTER_1_FCY"); }
+            get { return Get<string>("TIMP013Output_LineFILTER_1_FILTER_1_FCY"); }
             set { Set("TIMP013Output_LineFILTER_1_FILTER_1_FCY", value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_1_FILTER_1_GAIN
+        public string TIMP013Output_LineFILTER_1_FILTER_1_GAIN
         {
-            get { return Get<decimal>("TIMP013Output_LineFILTER_1_FILTER_1_GAIN"); }
+            get { return Get<string>("TIMP013Output_LineFILTER_1_FILTER_1_GAIN"); }
             set { Set("TIMP013Output_LineFILTER_1_FILTER_1_GAIN", value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_1_FILTER_1_SLOPE
+        public string TIMP013Output_LineFILTER_1_FILTER_1_SLOPE
         {
-            get { return Get<decimal>("TIMP013Output_LineFILTER_1_FILTER_1_SLOPE"); }
+            get { return Get<string>("TIMP013Output_LineFILTER_1_FILTER_1_SLOPE"); }
             set { Set("TIMP013Output_LineFILTER_1_FILTER_1_SLOPE", value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_1_FILTER_1_SFT
+        public string TIMP013Output_LineFILTER_1_FILTER_1_SFT
         {
-            get { return Get<decimal>("TIMP013Output_LineFILTER_1_FILTER_1_SFT"); }
+            get { return Get<string>("TIMP013Output_LineFILTER_1_FILTER_1_SFT"); }
             set { Set("TIMP013Output_LineFILTER_1_FILTER_1_SFT", value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_1_FILTER_1_BW
+        public string TIMP013Output_LineFILTER_1_FILTER_1_BW
         {
-            get { return Get<decimal>("TIMP013Output_LineFILTER_1_FILTER_1_BW"); }
+            get { return Get<string>("TIMP013Output_LineFILTER_1_FILTER_1_BW"); }
             set { Set("TIMP013Output_LineFILTER_1_FILTER_1_BW", value); }
         }
 
@@ -223,11 +223,11 @@ namespace DaldaVan
         public CTIMP013Output_LineFILTER_2()
         {
             Parameter<decimal>("TIMP013Output_LineFILTER_2_FILTER_2_TYPE", 1, 0, 0m);
-            Parameter<decimal>("TIMP013Output_LineFILTER_2_FILTER_2_FCY", 2, 0, 0m);
-            Parameter<decimal>("TIMP013Output_LineFILTER_2_FILTER_2_GAIN", 3, 0, 0m);
-            Parameter<decimal>("TIMP013Output_LineFILTER_2_FILTER_2_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("TIMP013Output_LineFILTER_2_FILTER_2_SFT", 5, 0, 0m);
-            Parameter<decimal>("TIMP013Output_LineFILTER_2_FILTER_2_BW", 6, 0, 0m);
+            Parameter<string>("TIMP013Output_LineFILTER_2_FILTER_2_FCY", 2, 0, "");
+            Parameter<string>("TIMP013Output_LineFILTER_2_FILTER_2_GAIN", 3, 0, "");
+            Parameter<string>("TIMP013Output_LineFILTER_2_FILTER_2_SLOPE", 4, 0, "");
+            Parameter<string>("TIMP013Output_LineFILTER_2_FILTER_2_SFT", 5, 0, "");
+            Parameter<string>("TIMP013Output_LineFILTER_2_FILTER_2_BW", 6, 0, "");
             Parameter<decimal>("TIMP013Output_LineFILTER_2_FILTER_2_ENABLE", 7, 0, 0m);
         }
 
@@ -237,33 +237,33 @@ namespace DaldaVan
             set { Set("TIMP013Output_LineFILTER_2_FILTER_2_TYPE", value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_2_FILTER_2_FCY
+        public string TIMP013Output_LineFILTER_2_FILTER_2_FCY
         {
-            get { return Get<decimal>("TIMP013Output_LineFILTER_2_FILTER_2_FCY"); }
+            get { return Get<string>("TIMP013Output_LineFILTER_2_FILTER_2_FCY"); }
             set { Set("TIMP013Output_LineFILTER_2_FILTER_2_FCY", value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_2_FILTER_2_GAIN
+        public string TIMP013Output_LineFILTER_2_FILTER_2_GAIN
         {
-            get { return Get<decimal>("TIMP013Output_LineFILTER_2_FILTER_2_GAIN"); }
+            get { return Get<string>("TIMP013Output_LineFILTER_2_FILTER_2_GAIN"); }
             set { Set("TIMP013Output_LineFILTER_2_FILTER_2_GAIN", value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_2_FILTER_2_SLOPE
+        public string TIMP013Output_LineFILTER_2_FILTER_2_SLOPE
         {
-            get { return Get<decimal>("TIMP013Output_LineFILTER_2_FILTER_2_SLOPE"); }
+            get { return Get<string>("TIMP013Output_LineFILTER_2_FILTER_2_SLOPE"); }
             set { Set("TIMP013Output_LineFILTER_2_FILTER_2_SLOPE", value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_2_FILTER_2_SFT
+        public string TIMP013Output_LineFILTER_2_FILTER_2_SFT
         {
-            get { return Get<decimal>("TIMP013Output_LineFILTER_2_FILTER_2_SFT"); }
+            get { return Get<string>("TIMP013Output_LineFILTER_2_FILTER_2_SFT"); }
             set { Set("TIMP013Output_LineFILTER_2_FILTER_2_SFT", value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_2_FILTER_2_BW
+        public string TIMP013Output_LineFILTER_2_FILTER_2_BW
         {
-            get { return Get<decimal>("TIMP013Output_LineFILTER_2_FILTER_2_BW"); }
+            get { return Get<string>("TIMP013Output_LineFILTER_2_FILTER_2_BW"); }
             set { Set("TIMP013Output_LineFILTER_2_FILTER_2_BW", value); }
         }
 
@@ -284,11 +284,11 @@ namespace DaldaVan
         public CTIMP013Output_LineFILTER_3()
         {
             Parameter<decimal>("TIMP013Output_LineFILTER_3_FILTER_3_TYPE", 1, 0, 0m);
-            Parameter<decimal>("TIMP013Output_LineFILTER_3_FILTER_3_FCY", 2, 0, 0m);
-            Parameter<decimal>("TIMP013Output_LineFILTER_3_FILTER_3_GAIN", 3, 0, 0m);
-            Parameter<decimal>("TIMP013Output_LineFILTER_3_FILTER_3_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("TIMP013Output_LineFILTER_3_FILTER_3_SFT", 5, 0, 0m);
-            Parameter<decimal>("TIMP013Output_LineFILTER_3_FILTER_3_BW", 6, 0, 0m);
+            Parameter<string>("TIMP013Output_LineFILTER_3_FILTER_3_FCY", 2, 0, "");
+            Parameter<string>("TIMP013Output_LineFILTER_3_FILTER_3_GAIN", 3, 0, "");
+            Parameter<string>("TIMP013Output_LineFILTER_3_FILTER_3_SLOPE", 4, 0, "");
+            Parameter<string>("TIMP013Output_LineFILTER_3_FILTER_3_SFT", 5, 0, "");
+            Parameter<string>("TIMP013Output_LineFILTER_3_FILTER_3_BW", 6, 0, "");
             Parameter<decimal>("TIMP013Output_LineFILTER_3_FILTER_3_ENABLE", 7, 0, 0m);
         }
 
@@ -298,33 +298,33 @@ namespace DaldaVan
             set { Set("TIMP013Output_LineFILTER_3_FILTER_3_TYPE", value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_3_FILTER_3_FCY
+        public string TIMP013Output_LineFILTER_3_FILTER_3_FCY
         {
-            get { return Get<decimal>("TIMP013Output_LineFILTER_3_FILTER_3_FCY"); }
+            get { return Get<string>("TIMP013Output_LineFILTER_3_FILTER_3_FCY"); }
             set { Set("TIMP013Output_LineFILTER_3_FILTER_3_FCY", value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_3_FILTER_3_GAIN
+        public string TIMP013Output_LineFILTER_3_FILTER_3_GAIN
         {
-            get { return Get<decimal>("TIMP013Output_LineFILTER_3_FILTER_3_GAIN"); }
+            get { return Get<string>("TIMP013Output_LineFILTER_3_FILTER_3_GAIN"); }
             set { Set("TIMP013Output_LineFILTER_3_FILTER_3_GAIN", value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_3_FILTER_3_SLOPE
+        public string TIMP013Output_LineFILTER_3_FILTER_3_SLOPE
         {
-            get { return Get<decimal>("TIMP013Output_LineFILTER_3_FILTER_3_SLOPE"); }
+            get { return Get<string>("TIMP013Output_LineFILTER_3_FILTER_3_SLOPE"); }
             set { Set("TIMP013Output_LineFILTER_3_FILTER_3_SLOPE", value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_3_FILTER_3_SFT
+        public string TIMP013Output_LineFILTER_3_FILTER_3_SFT
         {
-            get { return Get<decimal>("TIMP013Output_LineFILTER_3_FILTER_3_SFT"); }
+            get { return Get<string>("TIMP013Output_LineFILTER_3_FILTER_3_SFT"); }
             set { Set("TIMP013Output_LineFILTER_3_FILTER_3_SFT", value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_3_FILTER_3_BW
+        public string TIMP013Output_LineFILTER_3_FILTER_3_BW
         {
-            get { return Get<decimal>("TIMP013Output_LineFILTER_3_FILTER_3_BW"); }
+            get { return Get<string>("TIMP013Output_LineFILTER_3_FILTER_3_BW"); }
             set { Set("TIMP013Output_LineFILTER_3_FILTER_3_BW", value); }
         }
 
@@ -345,11 +345,11 @@ namespace DaldaVan
         public CTIMP013Output_LineFILTER_4()
         {
             Parameter<decimal>("TIMP013Output_LineFILTER_4_FILTER_4_TYPE", 1, 0, 0m);
-            Parameter<decimal>("TIMP013Output_LineFILTER_4_FILTER_4_FCY", 2, 0, 0m);
-            Parameter<decimal>("TIMP013Output_LineFILTER_4_FILTER_4_GAIN", 3, 0, 0m);
-            Parameter<decimal>("TIMP013Output_LineFILTER_4_FILTER_4_SLOPE", 4, 0, 0m);
-            Parameter<decimal>("TIMP013Output_LineFILTER_4_FILTER_4_SFT", 5, 0, 0m);
-            Parameter<decimal>("TIMP013Output_LineFILTER_4_FILTER_4_BW", 6, 0, 0m);
+            Parameter<string>("TIMP013Output_LineFILTER_4_FILTER_4_FCY", 2, 0, "");
+            Parameter<string>("TIMP013Output_LineFILTER_4_FILTER_4_GAIN", 3, 0, "");
+            Parameter<string>("TIMP013Output_LineFILTER_4_FILTER_4_SLOPE", 4, 0, "");
+            Parameter<string>("TIMP013Output_LineFILTER_4_FILTER_4_SFT", 5, 0, "");
+            Parameter<string>("TIMP013Output_LineFILTER_4_FILTER_4_BW", 6, 0, "");
             Parameter<decimal>("TIMP013Output_LineFILTER_4_FILTER_4_ENABLE", 7, 0, 0m);
         }
 
@@ -359,33 +359,33 @@ namespace DaldaVan
             set { Set("TIMP013Output_LineFILTER_4_FILTER_4_TYPE", value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_4_FILTER_4_FCY
+        public string TIMP013Output_LineFILTER_4_FILTER_4_FCY
         {
-            get { return Get<decimal>("TIMP013Output_LineFILTER_4_FILTER_4_FCY"); }
+            get { return Get<string>("TIMP013Output_LineFILTER_4_FILTER_4_FCY"); }
             set { Set("TIMP013Output_LineFILTER_4_FILTER_4_FCY", value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_4_FILTER_4_GAIN
+        public string TIMP013Output_LineFILTER_4_FILTER_4_GAIN
         {
-            get { return Get<decimal>("TIMP013Output_LineFILTER_4_FILTER_4_GAIN"); }
+            get { return Get<string>("TIMP013Output_LineFILTER_4_FILTER_4_GAIN"); }
             set { Set("TIMP013Output_LineFILTER_4_FILTER_4_GAIN", value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_4_FILTER_4_SLOPE
+        public string TIMP013Output_LineFILTER_4_FILTER_4_SLOPE
         {
-            get { return Get<decimal>("TIMP013Output_LineFILTER_4_FILTER_4_SLOPE"); }
+            get { return Get<string>("TIMP013Output_LineFILTER_4_FILTER_4_SLOPE"); }
             set { Set("TIMP013Output_LineFILTER_4_FILTER_4_SLOPE", value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_4_FILTER_4_SFT
+        public string TIMP013Output_LineFILTER_4_FILTER_4_SFT
         {
-            get { return Get<decimal>("TIMP013Output_LineFILTER_4_FILTER_4_SFT"); }
+            get { return Get<string>("TIMP013Output_LineFILTER_4_FILTER_4_SFT"); }
             set { Set("TIMP013Output_LineFILTER_4_FILTER_4_SFT", value); }
         }
 
-        public decimal TIMP013Output_LineFILTER_4_FILTER_4_BW
+        public string TIMP013Output_LineFILTER_4_FILTER_4_BW
         {
-            get { return Get<decimal>("TIMP013Output_LineFILTER_4_FILTER_4_BW"); }
+            get { return Get<string>("TIMP013Output_LineFILTER_4_FILTER_4_BW"); }
             set { Set("TIMP013Output_LineFILTER_4_FILTER_4_BW", value); }
         }
 

@@ -146,8 +146,8 @@ namespace DaldaVan
             Parameter<decimal>("SETTINGS_AUTO_DISCONNECT_MODE", 4, 0, 0m);
             Parameter<decimal>("SETTINGS_COUNTRY_CODE", 5, 0, 0m);
             Parameter<decimal>("SETTINGS_HOOK_FLASH_DURATION", 6, 0, 0m);
-            Parameter<decimal>("SETTINGS_LOCAL_NUMBER", 7, 0, 0m);
-            Parameter<decimal>("SETTINGS_RING_CAD_CUST", 8, 0, 0m);
+            Parameter<string>("SETTINGS_LOCAL_NUMBER", 7, 0, "");
+            Parameter<string>("SETTINGS_RING_CAD_CUST", 8, 0, "");
             Parameter<decimal>("SETTINGS_RING_ENABLE", 9, 0, 0m);
             Parameter<decimal>("SETTINGS_RING_LEVEL", 10, 0, 0m);
             Parameter<decimal>("SETTINGS_RING_OFF_TIME", 11, 0, 0m);
@@ -191,15 +191,15 @@ namespace DaldaVan
             set { Set("SETTINGS_HOOK_FLASH_DURATION", value); }
         }
 
-        public decimal SETTINGS_LOCAL_NUMBER
+        public string SETTINGS_LOCAL_NUMBER
         {
-            get { return Get<decimal>("SETTINGS_LOCAL_NUMBER"); }
+            get { return Get<string>("SETTINGS_LOCAL_NUMBER"); }
             set { Set("SETTINGS_LOCAL_NUMBER", value); }
         }
 
-        public decimal SETTINGS_RING_CAD_CUST
+        public string SETTINGS_RING_CAD_CUST
         {
-            get { return Get<decimal>("SETTINGS_RING_CAD_CUST"); }
+            get { return Get<string>("SETTINGS_RING_CAD_CUST"); }
             set { Set("SETTINGS_RING_CAD_CUST", value); }
         }
 

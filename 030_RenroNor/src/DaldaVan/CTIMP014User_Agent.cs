@@ -31,11 +31,11 @@ namespace DaldaVan
         public CTIMP014User_AgentSETTINGS()
         {
             Parameter<decimal>("SETTINGS_UA_ENABLE", 1, 0, 0m);
-            Parameter<decimal>("SETTINGS_USERNAME", 2, 0, 0m);
-            Parameter<decimal>("SETTINGS_PASSWORD", 3, 0, 0m);
-            Parameter<decimal>("SETTINGS_SEC_USERNAME", 4, 0, 0m);
-            Parameter<decimal>("SETTINGS_SEC_PASSWORD", 5, 0, 0m);
-            Parameter<decimal>("SETTINGS_DISPLAY_NAME", 6, 0, 0m);
+            Parameter<string>("SETTINGS_USERNAME", 2, 0, "");
+            Parameter<string>("SETTINGS_PASSWORD", 3, 0, "");
+            Parameter<string>("SETTINGS_SEC_USERNAME", 4, 0, "");
+            Parameter<string>("SETTINGS_SEC_PASSWORD", 5, 0, "");
+            Parameter<string>("SETTINGS_DISPLAY_NAME", 6, 0, "");
             Parameter<decimal>("SETTINGS_ACTIVE_RINGTONE", 7, 0, 0m);
             Parameter<string>("SETTINGS_LABEL", 8, 0, "");
             Parameter<decimal>("SETTINGS_AUTO_ANSWER", 9, 0, 0m);
@@ -47,33 +47,33 @@ namespace DaldaVan
             set { Set("SETTINGS_UA_ENABLE", value); }
         }
 
-        public decimal SETTINGS_USERNAME
+        public string SETTINGS_USERNAME
         {
-            get { return Get<decimal>("SETTINGS_USERNAME"); }
+            get { return Get<string>("SETTINGS_USERNAME"); }
             set { Set("SETTINGS_USERNAME", value); }
         }
 
-        public decimal SETTINGS_PASSWORD
+        public string SETTINGS_PASSWORD
         {
-            get { return Get<decimal>("SETTINGS_PASSWORD"); }
+            get { return Get<string>("SETTINGS_PASSWORD"); }
             set { Set("SETTINGS_PASSWORD", value); }
         }
 
-        public decimal SETTINGS_SEC_USERNAME
+        public string SETTINGS_SEC_USERNAME
         {
-            get { return Get<decimal>("SETTINGS_SEC_USERNAME"); }
+            get { return Get<string>("SETTINGS_SEC_USERNAME"); }
             set { Set("SETTINGS_SEC_USERNAME", value); }
         }
 
-        public decimal SETTINGS_SEC_PASSWORD
+        public string SETTINGS_SEC_PASSWORD
         {
-            get { return Get<decimal>("SETTINGS_SEC_PASSWORD"); }
+            get { return Get<string>("SETTINGS_SEC_PASSWORD"); }
             set { Set("SETTINGS_SEC_PASSWORD", value); }
         }
 
-        public decimal SETTINGS_DISPLAY_NAME
+        public string SETTINGS_DISPLAY_NAME
         {
-            get { return Get<decimal>("SETTINGS_DISPLAY_NAME"); }
+            get { return Get<string>("SETTINGS_DISPLAY_NAME"); }
             set { Set("SETTINGS_DISPLAY_NAME", value); }
         }
 

@@ -201,8 +201,8 @@ namespace DaldaVan
 
         public CTIMP018SRMicrophoneLEVEL()
         {
-            Parameter<decimal>("TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC", 1, 0, 0m);
-            Parameter<decimal>("TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE", 2, 0, 0m);
+            Parameter<string>("TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC", 1, 0, "");
+            Parameter<byte>("TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE", 2, 0, 0);
             Parameter<decimal>("TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE", 3, 0, 0m);
             Parameter<string>("TIMP018SRMicrophoneLEVEL_LEVEL_LABEL", 4, 0, "");
             Parameter<decimal>("TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN", 5, 0, 0m);
@@ -211,15 +211,15 @@ namespace DaldaVan
             Parameter<decimal>("TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR", 8, 0, 0m);
         }
 
-        public decimal TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC
+        public string TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC
         {
-            get { return Get<decimal>("TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC"); }
+            get { return Get<string>("TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC"); }
             set { Set("TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC", value); }
         }
 
-        public decimal TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE
+        public byte TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE
         {
-            get { return Get<decimal>("TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE"); }
+            get { return Get<byte>("TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE"); }
             set { Set("TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE", value); }
         }
 
@@ -328,18 +328,18 @@ namespace DaldaVan
 
         public CTIMP018SRMicrophoneFILTER_1()
         {
-            Parameter<decimal>("TIMP018SRMicrophoneFILTER_1_FILTER_1_BW", 1, 0, 0m);
+            Parameter<string>("TIMP018SRMicrophoneFILTER_1_FILTER_1_BW", 1, 0, "");
             Parameter<decimal>("TIMP018SRMicrophoneFILTER_1_FILTER_1_ENABLE", 2, 0, 0m);
-            Parameter<decimal>("TIMP018SRMicrophoneFILTER_1_FILTER_1_FCY", 3, 0, 0m);
-            Parameter<decimal>("TIMP018SRMicrophoneFILTER_1_FILTER_1_GAIN", 4, 0, 0m);
-            Parameter<decimal>("TIMP018SRMicrophoneFILTER_1_FILTER_1_SFT", 5, 0, 0m);
-            Parameter<decimal>("TIMP018SRMicrophoneFILTER_1_FILTER_1_SLOPE", 6, 0, 0m);
+            Parameter<string>("TIMP018SRMicrophoneFILTER_1_FILTER_1_FCY", 3, 0, "");
+            Parameter<string>("TIMP018SRMicrophoneFILTER_1_FILTER_1_GAIN", 4, 0, "");
+            Parameter<string>("TIMP018SRMicrophoneFILTER_1_FILTER_1_SFT", 5, 0, "");
+            Parameter<string>("TIMP018SRMicrophoneFILTER_1_FILTER_1_SLOPE", 6, 0, "");
             Parameter<decimal>("TIMP018SRMicrophoneFILTER_1_FILTER_1_TYPE", 7, 0, 0m);
         }
 
-        public decimal TIMP018SRMicrophoneFILTER_1_FILTER_1_BW
+        public string TIMP018SRMicrophoneFILTER_1_FILTER_1_BW
         {
-            get { return Get<decimal>("TIMP018SRMicrophoneFILTER_1_FILTER_1_BW"); }
+            get { return Get<string>("TIMP018SRMicrophoneFILTER_1_FILTER_1_BW"); }
             set { Set("TIMP018SRMicrophoneFILTER_1_FILTER_1_BW", value); }
         }
 
@@ -349,27 +349,27 @@ namespace DaldaVan
             set { Set("TIMP018SRMicrophoneFILTER_1_FILTER_1_ENABLE", value); }
         }
 
-        public decimal TIMP018SRMicrophoneFILTER_1_FILTER_1_FCY
+        public string TIMP018SRMicrophoneFILTER_1_FILTER_1_FCY
         {
-            get { return Get<decimal>("TIMP018SRMicrophoneFILTER_1_FILTER_1_FCY"); }
+            get { return Get<string>("TIMP018SRMicrophoneFILTER_1_FILTER_1_FCY"); }
             set { Set("TIMP018SRMicrophoneFILTER_1_FILTER_1_FCY", value); }
         }
 
-        public decimal TIMP018SRMicrophoneFILTER_1_FILTER_1_GAIN
+        public string TIMP018SRMicrophoneFILTER_1_FILTER_1_GAIN
         {
-            get { return Get<decimal>("TIMP018SRMicrophoneFILTER_1_FILTER_1_GAIN"); }
+            get { return Get<string>("TIMP018SRMicrophoneFILTER_1_FILTER_1_GAIN"); }
             set { Set("TIMP018SRMicrophoneFILTER_1_FILTER_1_GAIN", value); }
         }
 
-        public decimal TIMP018SRMicrophoneFILTER_1_FILTER_1_SFT
+        public string TIMP018SRMicrophoneFILTER_1_FILTER_1_SFT
         {
-            get { return Get<decimal>("TIMP018SRMicrophoneFILTER_1_FILTER_1_SFT"); }
+            get { return Get<string>("TIMP018SRMicrophoneFILTER_1_FILTER_1_SFT"); }
             set { Set("TIMP018SRMicrophoneFILTER_1_FILTER_1_SFT", value); }
         }
 
-        public decimal TIMP018SRMicrophoneFILTER_1_FILTER_1_SLOPE
+        public string TIMP018SRMicrophoneFILTER_1_FILTER_1_SLOPE
         {
-            get { return Get<decimal>("TIMP018SRMicrophoneFILTER_1_FILTER_1_SLOPE"); }
+            get { return Get<string>("TIMP018SRMicrophoneFILTER_1_FILTER_1_SLOPE"); }
             set { Set("TIMP018SRMicrophoneFILTER_1_FILTER_1_SLOPE", value); }
         }
 
@@ -389,18 +389,18 @@ namespace DaldaVan
 
         public CTIMP018SRMicrophoneFILTER_2()
         {
-            Parameter<decimal>("TIMP018SRMicrophoneFILTER_2_FILTER_2_BW", 1, 0, 0m);
+            Parameter<string>("TIMP018SRMicrophoneFILTER_2_FILTER_2_BW", 1, 0, "");
             Parameter<decimal>("TIMP018SRMicrophoneFILTER_2_FILTER_2_ENABLE", 2, 0, 0m);
-            Parameter<decimal>("TIMP018SRMicrophoneFILTER_2_FILTER_2_FCY", 3, 0, 0m);
-            Parameter<decimal>("TIMP018SRMicrophoneFILTER_2_FILTER_2_GAIN", 4, 0, 0m);
-            Parameter<decimal>("TIMP018SRMicrophoneFILTER_2_FILTER_2_SFT", 5, 0, 0m);
-            Parameter<decimal>("TIMP018SRMicrophoneFILTER_2_FILTER_2_SLOPE", 6, 0, 0m);
+            Parameter<string>("TIMP018SRMicrophoneFILTER_2_FILTER_2_FCY", 3, 0, "");
+            Parameter<string>("TIMP018SRMicrophoneFILTER_2_FILTER_2_GAIN", 4, 0, "");
+            Parameter<string>("TIMP018SRMicrophoneFILTER_2_FILTER_2_SFT", 5, 0, "");
+            Parameter<string>("TIMP018SRMicrophoneFILTER_2_FILTER_2_SLOPE", 6, 0, "");
             Parameter<decimal>("TIMP018SRMicrophoneFILTER_2_FILTER_2_TYPE", 7, 0, 0m);
         }
 
-        public decimal TIMP018SRMicrophoneFILTER_2_FILTER_2_BW
+        public string TIMP018SRMicrophoneFILTER_2_FILTER_2_BW
         {
-            get { return Get<decimal>("TIMP018SRMicrophoneFILTER_2_FILTER_2_BW"); }
+            get { return Get<string>("TIMP018SRMicrophoneFILTER_2_FILTER_2_BW"); }
             set { Set("TIMP018SRMicrophoneFILTER_2_FILTER_2_BW", value); }
         }
 
@@ -410,27 +410,27 @@ namespace DaldaVan
             set { Set("TIMP018SRMicrophoneFILTER_2_FILTER_2_ENABLE", value); }
         }
 
-        public decimal TIMP018SRMicrophoneFILTER_2_FILTER_2_FCY
+        public string TIMP018SRMicrophoneFILTER_2_FILTER_2_FCY
         {
-            get { return Get<decimal>("TIMP018SRMicrophoneFILTER_2_FILTER_2_FCY"); }
+            get { return Get<string>("TIMP018SRMicrophoneFILTER_2_FILTER_2_FCY"); }
             set { Set("TIMP018SRMicrophoneFILTER_2_FILTER_2_FCY", value); }
         }
 
-        public decimal TIMP018SRMicrophoneFILTER_2_FILTER_2_GAIN
+        public string TIMP018SRMicrophoneFILTER_2_FILTER_2_GAIN
         {
-            get { return Get<decimal>("TIMP018SRMicrophoneFILTER_2_FILTER_2_GAIN"); }
+            get { return Get<string>("TIMP018SRMicrophoneFILTER_2_FILTER_2_GAIN"); }
             set { Set("TIMP018SRMicrophoneFILTER_2_FILTER_2_GAIN", value); }
         }
 
-        public decimal TIMP018SRMicrophoneFILTER_2_FILTER_2_SFT
+        public string TIMP018SRMicrophoneFILTER_2_FILTER_2_SFT
         {
-            get { return Get<decimal>("TIMP018SRMicrophoneFILTER_2_FILTER_2_SFT"); }
+            get { return Get<string>("TIMP018SRMicrophoneFILTER_2_FILTER_2_SFT"); }
             set { Set("TIMP018SRMicrophoneFILTER_2_FILTER_2_SFT", value); }
         }
 
-        public decimal TIMP018SRMicrophoneFILTER_2_FILTER_2_SLOPE
+        public string TIMP018SRMicrophoneFILTER_2_FILTER_2_SLOPE
         {
-            get { return Get<decimal>("TIMP018SRMicrophoneFILTER_2_FILTER_2_SLOPE"); }
+            get { return Get<string>("TIMP018SRMicrophoneFILTER_2_FILTER_2_SLOPE"); }
             set { Set("TIMP018SRMicrophoneFILTER_2_FILTER_2_SLOPE", value); }
         }
 
@@ -450,18 +450,18 @@ namespace DaldaVan
 
         public CTIMP018SRMicrophoneFILTER_3()
         {
-            Parameter<decimal>("TIMP018SRMicrophoneFILTER_3_FILTER_3_BW", 1, 0, 0m);
+            Parameter<string>("TIMP018SRMicrophoneFILTER_3_FILTER_3_BW", 1, 0, "");
             Parameter<decimal>("TIMP018SRMicrophoneFILTER_3_FILTER_3_ENABLE", 2, 0, 0m);
-            Parameter<decimal>("TIMP018SRMicrophoneFILTER_3_FILTER_3_FCY", 3, 0, 0m);
-            Parameter<decimal>("TIMP018SRMicrophoneFILTER_3_FILTER_3_GAIN", 4, 0, 0m);
-            Parameter<decimal>("TIMP018SRMicrophoneFILTER_3_FILTER_3_SFT", 5, 0, 0m);
-            Parameter<decimal>("TIMP018SRMicrophoneFILTER_3_FILTER_3_SLOPE", 6, 0, 0m);
+            Parameter<string>("TIMP018SRMicrophoneFILTER_3_FILTER_3_FCY", 3, 0, "");
+            Parameter<string>("TIMP018SRMicrophoneFILTER_3_FILTER_3_GAIN", 4, 0, "");
+            Parameter<string>("TIMP018SRMicrophoneFILTER_3_FILTER_3_SFT", 5, 0, "");
+            Parameter<string>("TIMP018SRMicrophoneFILTER_3_FILTER_3_SLOPE", 6, 0, "");
             Parameter<decimal>("TIMP018SRMicrophoneFILTER_3_FILTER_3_TYPE", 7, 0, 0m);
         }
 
-        public decimal TIMP018SRMicrophoneFILTER_3_FILTER_3_BW
+        public string TIMP018SRMicrophoneFILTER_3_FILTER_3_BW
         {
-            get { return Get<decimal>("TIMP018SRMicrophoneFILTER_3_FILTER_3_BW"); }
+            get { return Get<string>("TIMP018SRMicrophoneFILTER_3_FILTER_3_BW"); }
             set { Set("TIMP018SRMicrophoneFILTER_3_FILTER_3_BW", value); }
         }
 
@@ -471,27 +471,27 @@ namespace DaldaVan
             set { Set("TIMP018SRMicrophoneFILTER_3_FILTER_3_ENABLE", value); }
         }
 
-        public decimal TIMP018SRMicrophoneFILTER_3_FILTER_3_FCY
+        public string TIMP018SRMicrophoneFILTER_3_FILTER_3_FCY
         {
-            get { return Get<decimal>("TIMP018SRMicrophoneFILTER_3_FILTER_3_FCY"); }
+            get { return Get<string>("TIMP018SRMicrophoneFILTER_3_FILTER_3_FCY"); }
             set { Set("TIMP018SRMicrophoneFILTER_3_FILTER_3_FCY", value); }
         }
 
-        public decimal TIMP018SRMicrophoneFILTER_3_FILTER_3_GAIN
+        public string TIMP018SRMicrophoneFILTER_3_FILTER_3_GAIN
         {
-            get { return Get<decimal>("TIMP018SRMicrophoneFILTER_3_FILTER_3_GAIN"); }
+            get { return Get<string>("TIMP018SRMicrophoneFILTER_3_FILTER_3_GAIN"); }
             set { Set("TIMP018SRMicrophoneFILTER_3_FILTER_3_GAIN", value); }
         }
 
-        public decimal TIMP018SRMicrophoneFILTER_3_FILTER_3_SFT
+        public string TIMP018SRMicrophoneFILTER_3_FILTER_3_SFT
         {
-            get { return Get<decimal>("TIMP018SRMicrophoneFILTER_3_FILTER_3_SFT"); }
+            get { return Get<string>("TIMP018SRMicrophoneFILTER_3_FILTER_3_SFT"); }
             set { Set("TIMP018SRMicrophoneFILTER_3_FILTER_3_SFT", value); }
         }
 
-        public decimal TIMP018SRMicrophoneFILTER_3_FILTER_3_SLOPE
+        public string TIMP018SRMicrophoneFILTER_3_FILTER_3_SLOPE
         {
-            get { return Get<decimal>("TIMP018SRMicrophoneFILTER_3_FILTER_3_SLOPE"); }
+            get { return Get<string>("TIMP018SRMicrophoneFILTER_3_FILTER_3_SLOPE"); }
             set { Set("TIMP018SRMicrophoneFILTER_3_FILTER_3_SLOPE", value); }
         }
 
@@ -511,18 +511,18 @@ namespace DaldaVan
 
         public CTIMP018SRMicrophoneFILTER_4()
         {
-            Parameter<decimal>("TIMP018SRMicrophoneFILTER_4_FILTER_4_BW", 1, 0, 0m);
+            Parameter<string>("TIMP018SRMicrophoneFILTER_4_FILTER_4_BW", 1, 0, "");
             Parameter<decimal>("TIMP018SRMicrophoneFILTER_4_FILTER_4_ENABLE", 2, 0, 0m);
-            Parameter<decimal>("TIMP018SRMicrophoneFILTER_4_FILTER_4_FCY", 3, 0, 0m);
-            Parameter<decimal>("TIMP018SRMicrophoneFILTER_4_FILTER_4_GAIN", 4, 0, 0m);
-            Parameter<decimal>("TIMP018SRMicrophoneFILTER_4_FILTER_4_SFT", 5, 0, 0m);
-            Parameter<decimal>("TIMP018SRMicrophoneFILTER_4_FILTER_4_SLOPE", 6, 0, 0m);
+            Parameter<string>("TIMP018SRMicrophoneFILTER_4_FILTER_4_FCY", 3, 0, "");
+            Parameter<string>("TIMP018SRMicrophoneFILTER_4_FILTER_4_GAIN", 4, 0, "");
+            Parameter<string>("TIMP018SRMicrophoneFILTER_4_FILTER_4_SFT", 5, 0, "");
+            Parameter<string>("TIMP018SRMicrophoneFILTER_4_FILTER_4_SLOPE", 6, 0, "");
             Parameter<decimal>("TIMP018SRMicrophoneFILTER_4_FILTER_4_TYPE", 7, 0, 0m);
         }
 
-        public decimal TIMP018SRMicrophoneFILTER_4_FILTER_4_BW
+        public string TIMP018SRMicrophoneFILTER_4_FILTER_4_BW
         {
-            get { return Get<decimal>("TIMP018SRMicrophoneFILTER_4_FILTER_4_BW"); }
+            get { return Get<string>("TIMP018SRMicrophoneFILTER_4_FILTER_4_BW"); }
             set { Set("TIMP018SRMicrophoneFILTER_4_FILTER_4_BW", value); }
         }
 
@@ -532,27 +532,27 @@ namespace DaldaVan
             set { Set("TIMP018SRMicrophoneFILTER_4_FILTER_4_ENABLE", value); }
         }
 
-        public decimal TIMP018SRMicrophoneFILTER_4_FILTER_4_FCY
+        public string TIMP018SRMicrophoneFILTER_4_FILTER_4_FCY
         {
-            get { return Get<decimal>("TIMP018SRMicrophoneFILTER_4_FILTER_4_FCY"); }
+            get { return Get<string>("TIMP018SRMicrophoneFILTER_4_FILTER_4_FCY"); }
             set { Set("TIMP018SRMicrophoneFILTER_4_FILTER_4_FCY", value); }
         }
 
-        public decimal TIMP018SRMicrophoneFILTER_4_FILTER_4_GAIN
+        public string TIMP018SRMicrophoneFILTER_4_FILTER_4_GAIN
         {
-            get { return Get<decimal>("TIMP018SRMicrophoneFILTER_4_FILTER_4_GAIN"); }
+            get { return Get<string>("TIMP018SRMicrophoneFILTER_4_FILTER_4_GAIN"); }
             set { Set("TIMP018SRMicrophoneFILTER_4_FILTER_4_GAIN", value); }
         }
 
-        public decimal TIMP018SRMicrophoneFILTER_4_FILTER_4_SFT
+        public string TIMP018SRMicrophoneFILTER_4_FILTER_4_SFT
         {
-            get { return Get<decimal>("TIMP018SRMicrophoneFILTER_4_FILTER_4_SFT"); }
+            get { return Get<string>("TIMP018SRMicrophoneFILTER_4_FILTER_4_SFT"); }
             set { Set("TIMP018SRMicrophoneFILTER_4_FILTER_4_SFT", value); }
         }
 
-        public decimal TIMP018SRMicrophoneFILTER_4_FILTER_4_SLOPE
+        public string TIMP018SRMicrophoneFILTER_4_FILTER_4_SLOPE
         {
-            get { return Get<decimal>("TIMP018SRMicrophoneFILTER_4_FILTER_4_SLOPE"); }
+            get { return Get<string>("TIMP018SRMicrophoneFILTER_4_FILTER_4_SLOPE"); }
             set { Set("TIMP018SRMicrophoneFILTER_4_FILTER_4_SLOPE", value); }
         }
 

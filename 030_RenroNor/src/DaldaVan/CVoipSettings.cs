@@ -36,10 +36,10 @@ namespace DaldaVan
             Parameter<decimal>("SYSTEM_DIGIT_MAP_LONGTIMER", 4, 0, 0m);
             Parameter<decimal>("SYSTEM_DIGIT_MAP_SHORT_TIMER", 5, 0, 0m);
             Parameter<decimal>("SYSTEM_DIGIT_MAP_START_TIMEOUT", 6, 0, 0m);
-            Parameter<decimal>("SYSTEM_DNSSERVER1", 7, 0, 0m);
-            Parameter<decimal>("SYSTEM_DNSSERVER2", 8, 0, 0m);
-            Parameter<decimal>("SYSTEM_DNSSERVER3", 9, 0, 0m);
-            Parameter<decimal>("SYSTEM_DNSSERVER4", 10, 0, 0m);
+            Parameter<string>("SYSTEM_DNSSERVER1", 7, 0, "");
+            Parameter<string>("SYSTEM_DNSSERVER2", 8, 0, "");
+            Parameter<string>("SYSTEM_DNSSERVER3", 9, 0, "");
+            Parameter<string>("SYSTEM_DNSSERVER4", 10, 0, "");
             Parameter<decimal>("SYSTEM_DTMF_RELAY", 11, 0, 0m);
             Parameter<decimal>("SYSTEM_ENABLE_SRTP", 12, 0, 0m);
             Parameter<decimal>("SYSTEM_OBP_ENABLE", 13, 0, 0m);
@@ -84,9 +84,9 @@ namespace DaldaVan
             Parameter<string>("SYSTEM_USER_DOMAIN", 52, 0, "");
             Parameter<decimal>("SYSTEM_VOIP_CFG_AUTO", 53, 0, 0m);
             Parameter<decimal>("SYSTEM_VOIP_CFG_ENABLE", 54, 0, 0m);
-            Parameter<decimal>("SYSTEM_VOIP_CFG_PASSWORD", 55, 0, 0m);
-            Parameter<decimal>("SYSTEM_VOIP_CFG_URL", 56, 0, 0m);
-            Parameter<decimal>("SYSTEM_VOIP_CFG_USERNAME", 57, 0, 0m);
+            Parameter<string>("SYSTEM_VOIP_CFG_PASSWORD", 55, 0, "");
+            Parameter<string>("SYSTEM_VOIP_CFG_URL", 56, 0, "");
+            Parameter<string>("SYSTEM_VOIP_CFG_USERNAME", 57, 0, "");
         }
 
         public decimal SYSTEM_DEBUG_LEVEL
@@ -125,27 +125,27 @@ namespace DaldaVan
             set { Set("SYSTEM_DIGIT_MAP_START_TIMEOUT", value); }
         }
 
-        public decimal SYSTEM_DNSSERVER1
+        public string SYSTEM_DNSSERVER1
         {
-            get { return Get<decimal>("SYSTEM_DNSSERVER1"); }
+            get { return Get<string>("SYSTEM_DNSSERVER1"); }
             set { Set("SYSTEM_DNSSERVER1", value); }
         }
 
-        public decimal SYSTEM_DNSSERVER2
+        public string SYSTEM_DNSSERVER2
         {
-            get { return Get<decimal>("SYSTEM_DNSSERVER2"); }
+            get { return Get<string>("SYSTEM_DNSSERVER2"); }
             set { Set("SYSTEM_DNSSERVER2", value); }
         }
 
-        public decimal SYSTEM_DNSSERVER3
+        public string SYSTEM_DNSSERVER3
         {
-            get { return Get<decimal>("SYSTEM_DNSSERVER3"); }
+            get { return Get<string>("SYSTEM_DNSSERVER3"); }
             set { Set("SYSTEM_DNSSERVER3", value); }
         }
 
-        public decimal SYSTEM_DNSSERVER4
+        public string SYSTEM_DNSSERVER4
         {
-            get { return Get<decimal>("SYSTEM_DNSSERVER4"); }
+            get { return Get<string>("SYSTEM_DNSSERVER4"); }
             set { Set("SYSTEM_DNSSERVER4", value); }
         }
 
@@ -413,21 +413,21 @@ namespace DaldaVan
             set { Set("SYSTEM_VOIP_CFG_ENABLE", value); }
         }
 
-        public decimal SYSTEM_VOIP_CFG_PASSWORD
+        public string SYSTEM_VOIP_CFG_PASSWORD
         {
-            get { return Get<decimal>("SYSTEM_VOIP_CFG_PASSWORD"); }
+            get { return Get<string>("SYSTEM_VOIP_CFG_PASSWORD"); }
             set { Set("SYSTEM_VOIP_CFG_PASSWORD", value); }
         }
 
-        public decimal SYSTEM_VOIP_CFG_URL
+        public string SYSTEM_VOIP_CFG_URL
         {
-            get { return Get<decimal>("SYSTEM_VOIP_CFG_URL"); }
+            get { return Get<string>("SYSTEM_VOIP_CFG_URL"); }
             set { Set("SYSTEM_VOIP_CFG_URL", value); }
         }
 
-        public decimal SYSTEM_VOIP_CFG_USERNAME
+        public string SYSTEM_VOIP_CFG_USERNAME
         {
-            get { return Get<decimal>("SYSTEM_VOIP_CFG_USERNAME"); }
+            get { return Get<string>("SYSTEM_VOIP_CFG_USERNAME"); }
             set { Set("SYSTEM_VOIP_CFG_USERNAME", value); }
         }
     }

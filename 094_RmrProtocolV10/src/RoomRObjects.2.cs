@@ -1,0 +1,6191 @@
+using System;
+
+namespace RmrProtocol_V10
+{
+    // The members and classes of the RoomR objects that the version 8 converter (030_RenroNor) names;
+    // values, XML and payloads follow the declarations as in RoomRObjects.cs. Property IDs that no line
+    // gives are numbered from 0x00030000.
+
+    public partial class CAudioPresence
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("PresenceValue", 0x00030000, 0);
+        }
+
+        public Byte PresenceValue
+        {
+            get { return Get<Byte>("PresenceValue"); }
+            set { Set("PresenceValue", value); }
+        }
+    }
+
+    public partial class CAutomaticGainControl
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Attack", 0x000300F1, 0m);
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("Target", 0x000300F2, 0m);
+            Property<Decimal>("Threshold", 0x000300F3, 0m);
+        }
+
+        public Decimal Attack
+        {
+            get { return Get<Decimal>("Attack"); }
+            set { Set("Attack", value); }
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal Target
+        {
+            get { return Get<Decimal>("Target"); }
+            set { Set("Target", value); }
+        }
+
+        public Decimal Threshold
+        {
+            get { return Get<Decimal>("Threshold"); }
+            set { Set("Threshold", value); }
+        }
+    }
+
+    public partial class CBFZone
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("BeamWidth", 0x000300F4, 0);
+            Property<Byte>("Enable", 0x00030030, 0);
+            Property<Byte>("Mute", 0x00030004, 0);
+            Property<Byte>("TalkerHeight", 0x000300F5, 0);
+            Property<Byte>("X", 0x000300F6, 0);
+            Property<Byte>("Y", 0x000300F7, 0);
+        }
+
+        public Byte BeamWidth
+        {
+            get { return Get<Byte>("BeamWidth"); }
+            set { Set("BeamWidth", value); }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public Byte TalkerHeight
+        {
+            get { return Get<Byte>("TalkerHeight"); }
+            set { Set("TalkerHeight", value); }
+        }
+
+        public Byte X
+        {
+            get { return Get<Byte>("X"); }
+            set { Set("X", value); }
+        }
+
+        public Byte Y
+        {
+            get { return Get<Byte>("Y"); }
+            set { Set("Y", value); }
+        }
+    }
+
+    public partial class CBasicMicrophone
+    {
+
+        protected override void DeclareProperties()
+        {
+            Child<CAutomaticGainControl>("AGC");
+            Property<Decimal>("CoarseGain", 0x000000E7, 0m);
+            ChildArray<CFilter>("Filter");
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Child<CGate>("Gate");
+            Property<Byte>("Mute", 0x00030004, 0);
+            Child<CNoiseCancellation>("NoiseCancellation");
+            Property<Byte>("PhantomPowerEnable", 0x00030005, 0);
+        }
+
+        public CAutomaticGainControl AGC
+        {
+            get { return GetChild<CAutomaticGainControl>("AGC"); }
+            set { SetChild("AGC", value); }
+        }
+
+        public Decimal CoarseGain
+        {
+            get { return Get<Decimal>("CoarseGain"); }
+            set { Set("CoarseGain", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public Byte PhantomPowerEnable
+        {
+            get { return Get<Byte>("PhantomPowerEnable"); }
+            set { Set("PhantomPowerEnable", value); }
+        }
+    }
+
+    public partial class CBeamForm2DeviceProps
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<UInt32>("LocateTimeout", 0x00030006, 0);
+            Property<Byte>("PLinkOrder", 0x00030007, 0);
+            Property<String>("SerialNumber", 0x00030008, "");
+        }
+
+        public UInt32 LocateTimeout
+        {
+            get { return Get<UInt32>("LocateTimeout"); }
+            set { Set("LocateTimeout", value); }
+        }
+
+        public Byte PLinkOrder
+        {
+            get { return Get<Byte>("PLinkOrder"); }
+            set { Set("PLinkOrder", value); }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+    }
+
+    public partial class CBeamFormingMicrophone
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("AutomaticLevelControlEnable", 0x00030009, 0);
+            Property<Byte>("BFMode", 0x0003000A, 0);
+            ChildArray<CBFZone>("BFZone");
+            ChildArray<CFilter>("Filter");
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Property<Byte>("HDEchoCancelEnable", 0x0003000B, 0);
+            Property<Byte>("LedBlinkMode", 0x0003000C, 0);
+            Property<Byte>("Mute", 0x00030004, 0);
+            Property<String>("MuteOffCommand", 0x0003000D, "");
+            Property<String>("MuteOnCommand", 0x0003000E, "");
+            Property<Byte>("NonLinearProcessing", 0x0003000F, 0);
+        }
+
+        public Byte AutomaticLevelControlEnable
+        {
+            get { return Get<Byte>("AutomaticLevelControlEnable"); }
+            set { Set("AutomaticLevelControlEnable", value); }
+        }
+
+        public Byte BFMode
+        {
+            get { return Get<Byte>("BFMode"); }
+            set { Set("BFMode", value); }
+        }
+
+        public CBFZone[] BFZone
+        {
+            get { return GetArray<CBFZone>("BFZone"); }
+            set { SetArray("BFZone", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public Byte HDEchoCancelEnable
+        {
+            get { return Get<Byte>("HDEchoCancelEnable"); }
+            set { Set("HDEchoCancelEnable", value); }
+        }
+
+        public Byte LedBlinkMode
+        {
+            get { return Get<Byte>("LedBlinkMode"); }
+            set { Set("LedBlinkMode", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public String MuteOffCommand
+        {
+            get { return Get<String>("MuteOffCommand"); }
+            set { Set("MuteOffCommand", value); }
+        }
+
+        public String MuteOnCommand
+        {
+            get { return Get<String>("MuteOnCommand"); }
+            set { Set("MuteOnCommand", value); }
+        }
+
+        public Byte NonLinearProcessing
+        {
+            get { return Get<Byte>("NonLinearProcessing"); }
+            set { Set("NonLinearProcessing", value); }
+        }
+    }
+
+    /// <summary>
+    /// RoomR object BeamReport of the protocol library, as the converter reads and writes it.
+    /// </summary>
+    public partial class CBeamReport : CRoomRObj
+    {
+        protected override UInt16 ObjectType { get { return 3101; } }
+
+        public CBeamReport()
+        {
+            Property<UInt32>("ID", 0x0000009A, 0);
+            Property<String>("Name", 0x00000000, "");
+        }
+
+        public CBeamReport(C1Packet.SPayload payload) : this()
+        {
+            SetPayloadData(payload, false, true);
+        }
+
+        public UInt32 ID
+        {
+            get { return Get<UInt32>("ID"); }
+            set { Set("ID", value); }
+        }
+
+        public String Name
+        {
+            get { return Get<String>("Name"); }
+            set { Set("Name", value); }
+        }
+
+        protected override void DeclareProperties()
+        {
+            ChildArray<CBFZone>("BFZone");
+        }
+
+        public CBFZone[] BFZone
+        {
+            get { return GetArray<CBFZone>("BFZone"); }
+            set { SetArray("BFZone", value); }
+        }
+    }
+
+    public partial class CBeamReportCmd
+    {
+
+        protected override void DeclareProperties()
+        {
+            ChildArray<CBeamReport>("BeamReport");
+            Property<Byte>("Count", 0x00030010, 0);
+        }
+
+        public CBeamReport[] BeamReport
+        {
+            get { return GetArray<CBeamReport>("BeamReport"); }
+            set { SetArray("BeamReport", value); }
+        }
+
+        public Byte Count
+        {
+            get { return Get<Byte>("Count"); }
+            set { Set("Count", value); }
+        }
+    }
+
+    public partial class CBluetoothDeviceProps
+    {
+
+        public Byte Disable { get; set; }
+
+        public String MacAddress { get; set; }
+
+        public Byte NoAudioEnable { get; set; }
+
+        public Byte NoAudioTimeout { get; set; }
+
+        public Byte OutOfRangeEnable { get; set; }
+
+        public Byte OutOfRangeTimeout { get; set; }
+
+        public String PairName { get; set; }
+
+        public String PairedDeviceName { get; set; }
+    }
+
+    public partial class CBluetoothReceive
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Property<Byte>("Mute", 0x00030004, 0);
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+    }
+
+    public partial class CBluetoothTransmit
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Property<Byte>("Mute", 0x00030004, 0);
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+    }
+
+    /// <summary>
+    /// Command BluetoothUnpair of the protocol library, as the converter reads and writes it.
+    /// </summary>
+    public partial class CBluetoothUnpair : CRoomRObj, IRCommand
+    {
+        protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.BluetoothUnpair; } }
+
+        public CBluetoothUnpair()
+        {
+            Property<UInt32>("ID", 0x0000009A, 0);
+            Property<String>("Name", 0x00000000, "");
+        }
+
+        public CBluetoothUnpair(C1Packet.SPayload payload) : this()
+        {
+            SetPayloadData(payload, false, true);
+        }
+
+        public CBluetoothUnpair(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
+
+        public Constants.EPayloadType PayloadType
+        {
+            get { return Constants.EPayloadType.BluetoothUnpair; }
+        }
+
+        public UInt32 ID
+        {
+            get { return Get<UInt32>("ID"); }
+            set { Set("ID", value); }
+        }
+
+        public String Name
+        {
+            get { return Get<String>("Name"); }
+            set { Set("Name", value); }
+        }
+
+        protected override void DeclareProperties()
+        {
+            Property<bool>("SuccessStatus", 0x00030011, false);
+        }
+
+        public bool SuccessStatus
+        {
+            get { return Get<bool>("SuccessStatus"); }
+            set { Set("SuccessStatus", value); }
+        }
+    }
+
+    public partial class CCP2GPIOExpanderDeviceProps
+    {
+
+        protected override void DeclareProperties()
+        {
+            ChildArray<CGPIOPin>("GPIOPin");
+            Property<Byte>("PLinkOrder", 0x00030007, 0);
+            Property<String>("SerialNumber", 0x00030008, "");
+            Child<CSerialPort>("SerialPort");
+        }
+
+        public CGPIOPin[] GPIOPin
+        {
+            get { return GetArray<CGPIOPin>("GPIOPin"); }
+            set { SetArray("GPIOPin", value); }
+        }
+
+        public Byte PLinkOrder
+        {
+            get { return Get<Byte>("PLinkOrder"); }
+            set { Set("PLinkOrder", value); }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+
+        public CSerialPort SerialPort
+        {
+            get { return GetChild<CSerialPort>("SerialPort"); }
+            set { SetChild("SerialPort", value); }
+        }
+    }
+
+    public partial class CCP2USBExpanderDeviceProps
+    {
+
+        public CUsbReceive[] UsbReceiveExp { get; set; } = new CUsbReceive[0];
+
+        public CUsbTransmit[] UsbTransmitExp { get; set; } = new CUsbTransmit[0];
+    }
+
+    public partial class CCT2BeamFormingMicrophone
+    {
+
+        protected override void DeclareProperties()
+        {
+            Child<CAutomaticGainControl>("AGC");
+            Property<Byte>("AgcAlcMode", 0x00030012, 0);
+            Property<Byte>("AllocatedCustomBeams", 0x00030013, 0);
+            ChildArray<CBFZone>("BFZone");
+            Property<Byte>("BeamRotation", 0x00030014, 0);
+            Property<Byte>("CeilingHeight", 0x00030015, 0);
+            Property<Byte>("CoveragePattern", 0x00030016, 0);
+            Property<Byte>("CoverageSize", 0x00030017, 0);
+            Property<Byte>("CustomBeam", 0x00030018, 0);
+            Property<Byte>("EnabledCustomBeams", 0x00030019, 0);
+            ChildArray<CFilter>("Filter");
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Child<CGate>("Gate");
+            Property<Byte>("HDEchoCancelEnable", 0x0003000B, 0);
+            Property<Decimal>("HoldTime", 0x0003001A, 0m);
+            Property<Byte>("LastBeamOn", 0x0003001B, 0);
+            Property<Byte>("MaxActiveBeams", 0x0003001C, 0);
+            Property<Byte>("Mute", 0x00030004, 0);
+            Property<Byte>("MuteBrightness", 0x0003001D, 0);
+            Property<Byte>("MuteColor", 0x0003001E, 0);
+            Property<Byte>("MuteLedBlinkMode", 0x0003001F, 0);
+            Child<CNoiseCancellation>("NoiseCancellation");
+            Property<Byte>("NonLinearProcessing", 0x0003000F, 0);
+            Property<Decimal>("OffAttenuation", 0x00030020, 0m);
+            Property<Byte>("PoeSwitchPosition", 0x00030021, 0);
+            Property<Decimal>("RefGain", 0x00030022, 0m);
+            Property<Byte>("Sensitivity", 0x00030023, 0);
+            Property<Byte>("SetHighPass", 0x00030024, 0);
+            Property<Byte>("SetHumFilter", 0x00030025, 0);
+            Property<Byte>("SetLowPass", 0x00030026, 0);
+            Property<Byte>("UnMuteBrightness", 0x00030027, 0);
+            Property<Byte>("UnMuteLedBlinkMode", 0x00030028, 0);
+            Property<Byte>("UnmuteColor", 0x00030029, 0);
+        }
+
+        public CAutomaticGainControl AGC
+        {
+            get { return GetChild<CAutomaticGainControl>("AGC"); }
+            set { SetChild("AGC", value); }
+        }
+
+        public Byte AgcAlcMode
+        {
+            get { return Get<Byte>("AgcAlcMode"); }
+            set { Set("AgcAlcMode", value); }
+        }
+
+        public Byte AllocatedCustomBeams
+        {
+            get { return Get<Byte>("AllocatedCustomBeams"); }
+            set { Set("AllocatedCustomBeams", value); }
+        }
+
+        public CBFZone[] BFZone
+        {
+            get { return GetArray<CBFZone>("BFZone"); }
+            set { SetArray("BFZone", value); }
+        }
+
+        public Byte BeamRotation
+        {
+            get { return Get<Byte>("BeamRotation"); }
+            set { Set("BeamRotation", value); }
+        }
+
+        public Byte CeilingHeight
+        {
+            get { return Get<Byte>("CeilingHeight"); }
+            set { Set("CeilingHeight", value); }
+        }
+
+        public Byte CoveragePattern
+        {
+            get { return Get<Byte>("CoveragePattern"); }
+            set { Set("CoveragePattern", value); }
+        }
+
+        public Byte CoverageSize
+        {
+            get { return Get<Byte>("CoverageSize"); }
+            set { Set("CoverageSize", value); }
+        }
+
+        public Byte CustomBeam
+        {
+            get { return Get<Byte>("CustomBeam"); }
+            set { Set("CustomBeam", value); }
+        }
+
+        public Byte EnabledCustomBeams
+        {
+            get { return Get<Byte>("EnabledCustomBeams"); }
+            set { Set("EnabledCustomBeams", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public Byte HDEchoCancelEnable
+        {
+            get { return Get<Byte>("HDEchoCancelEnable"); }
+            set { Set("HDEchoCancelEnable", value); }
+        }
+
+        public Decimal HoldTime
+        {
+            get { return Get<Decimal>("HoldTime"); }
+            set { Set("HoldTime", value); }
+        }
+
+        public Byte LastBeamOn
+        {
+            get { return Get<Byte>("LastBeamOn"); }
+            set { Set("LastBeamOn", value); }
+        }
+
+        public Byte MaxActiveBeams
+        {
+            get { return Get<Byte>("MaxActiveBeams"); }
+            set { Set("MaxActiveBeams", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public Byte MuteBrightness
+        {
+            get { return Get<Byte>("MuteBrightness"); }
+            set { Set("MuteBrightness", value); }
+        }
+
+        public Byte MuteColor
+        {
+            get { return Get<Byte>("MuteColor"); }
+            set { Set("MuteColor", value); }
+        }
+
+        public Byte MuteLedBlinkMode
+        {
+            get { return Get<Byte>("MuteLedBlinkMode"); }
+            set { Set("MuteLedBlinkMode", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public Byte NonLinearProcessing
+        {
+            get { return Get<Byte>("NonLinearProcessing"); }
+            set { Set("NonLinearProcessing", value); }
+        }
+
+        public Decimal OffAttenuation
+        {
+            get { return Get<Decimal>("OffAttenuation"); }
+            set { Set("OffAttenuation", value); }
+        }
+
+        public Byte PoeSwitchPosition
+        {
+            get { return Get<Byte>("PoeSwitchPosition"); }
+            set { Set("PoeSwitchPosition", value); }
+        }
+
+        public Decimal RefGain
+        {
+            get { return Get<Decimal>("RefGain"); }
+            set { Set("RefGain", value); }
+        }
+
+        public Byte Sensitivity
+        {
+            get { return Get<Byte>("Sensitivity"); }
+            set { Set("Sensitivity", value); }
+        }
+
+        public Byte SetHighPass
+        {
+            get { return Get<Byte>("SetHighPass"); }
+            set { Set("SetHighPass", value); }
+        }
+
+        public Byte SetHumFilter
+        {
+            get { return Get<Byte>("SetHumFilter"); }
+            set { Set("SetHumFilter", value); }
+        }
+
+        public Byte SetLowPass
+        {
+            get { return Get<Byte>("SetLowPass"); }
+            set { Set("SetLowPass", value); }
+        }
+
+        public Byte UnMuteBrightness
+        {
+            get { return Get<Byte>("UnMuteBrightness"); }
+            set { Set("UnMuteBrightness", value); }
+        }
+
+        public Byte UnMuteLedBlinkMode
+        {
+            get { return Get<Byte>("UnMuteLedBlinkMode"); }
+            set { Set("UnMuteLedBlinkMode", value); }
+        }
+
+        public Byte UnmuteColor
+        {
+            get { return Get<Byte>("UnmuteColor"); }
+            set { Set("UnmuteColor", value); }
+        }
+    }
+
+    public partial class CCT2DeviceProps
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<bool>("Bridge", 0x0003002A, false);
+            Property<UInt32>("LocateTimeout", 0x00030006, 0);
+            Property<Byte>("PLinkOrder", 0x00030007, 0);
+            Property<String>("SerialNumber", 0x00030008, "");
+        }
+
+        public bool Bridge
+        {
+            get { return Get<bool>("Bridge"); }
+            set { Set("Bridge", value); }
+        }
+
+        public UInt32 LocateTimeout
+        {
+            get { return Get<UInt32>("LocateTimeout"); }
+            set { Set("LocateTimeout", value); }
+        }
+
+        public Byte PLinkOrder
+        {
+            get { return Get<Byte>("PLinkOrder"); }
+            set { Set("PLinkOrder", value); }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+    }
+
+    public partial class CCT2SpeakerOutput
+    {
+
+        protected override void DeclareProperties()
+        {
+            ChildArray<CFilter>("Filter");
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Property<Byte>("Mute", 0x00030004, 0);
+            Property<Byte>("Polarity", 0x0003002B, 0);
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+    }
+
+    public partial class CCTBeamForm2DeviceProps
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<UInt32>("LocateTimeout", 0x00030006, 0);
+            Property<Byte>("PLinkOrder", 0x00030007, 0);
+            Property<String>("SerialNumber", 0x00030008, "");
+        }
+
+        public UInt32 LocateTimeout
+        {
+            get { return Get<UInt32>("LocateTimeout"); }
+            set { Set("LocateTimeout", value); }
+        }
+
+        public Byte PLinkOrder
+        {
+            get { return Get<Byte>("PLinkOrder"); }
+            set { Set("PLinkOrder", value); }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+    }
+
+    public partial class CCTBeamFormingMicrophone
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("AutomaticLevelControlEnable", 0x00030009, 0);
+            ChildArray<CBFZone>("BFZone");
+            Property<Byte>("CTBFMode", 0x0003002C, 0);
+            ChildArray<CFilter>("Filter");
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Child<CGate>("Gate");
+            Property<Byte>("HDEchoCancelEnable", 0x0003000B, 0);
+            Property<Byte>("Mute", 0x00030004, 0);
+            Property<Byte>("MuteBrightness", 0x0003001D, 0);
+            Property<Byte>("MuteColor", 0x0003001E, 0);
+            Property<Byte>("MuteLedBlinkMode", 0x0003001F, 0);
+            Child<CNoiseCancellation>("NoiseCancellation");
+            Property<Byte>("NonLinearProcessing", 0x0003000F, 0);
+            Property<Byte>("PoeSwitchPosition", 0x00030021, 0);
+            Property<Byte>("UnMuteBrightness", 0x00030027, 0);
+            Property<Byte>("UnMuteLedBlinkMode", 0x00030028, 0);
+            Property<Byte>("UnmuteColor", 0x00030029, 0);
+        }
+
+        public Byte AutomaticLevelControlEnable
+        {
+            get { return Get<Byte>("AutomaticLevelControlEnable"); }
+            set { Set("AutomaticLevelControlEnable", value); }
+        }
+
+        public CBFZone[] BFZone
+        {
+            get { return GetArray<CBFZone>("BFZone"); }
+            set { SetArray("BFZone", value); }
+        }
+
+        public Byte CTBFMode
+        {
+            get { return Get<Byte>("CTBFMode"); }
+            set { Set("CTBFMode", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public Byte HDEchoCancelEnable
+        {
+            get { return Get<Byte>("HDEchoCancelEnable"); }
+            set { Set("HDEchoCancelEnable", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public Byte MuteBrightness
+        {
+            get { return Get<Byte>("MuteBrightness"); }
+            set { Set("MuteBrightness", value); }
+        }
+
+        public Byte MuteColor
+        {
+            get { return Get<Byte>("MuteColor"); }
+            set { Set("MuteColor", value); }
+        }
+
+        public Byte MuteLedBlinkMode
+        {
+            get { return Get<Byte>("MuteLedBlinkMode"); }
+            set { Set("MuteLedBlinkMode", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public Byte NonLinearProcessing
+        {
+            get { return Get<Byte>("NonLinearProcessing"); }
+            set { Set("NonLinearProcessing", value); }
+        }
+
+        public Byte PoeSwitchPosition
+        {
+            get { return Get<Byte>("PoeSwitchPosition"); }
+            set { Set("PoeSwitchPosition", value); }
+        }
+
+        public Byte UnMuteBrightness
+        {
+            get { return Get<Byte>("UnMuteBrightness"); }
+            set { Set("UnMuteBrightness", value); }
+        }
+
+        public Byte UnMuteLedBlinkMode
+        {
+            get { return Get<Byte>("UnMuteLedBlinkMode"); }
+            set { Set("UnMuteLedBlinkMode", value); }
+        }
+
+        public Byte UnmuteColor
+        {
+            get { return Get<Byte>("UnmuteColor"); }
+            set { Set("UnmuteColor", value); }
+        }
+    }
+
+    public partial class CCTHBeamForm2DeviceProps
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<UInt32>("LocateTimeout", 0x00030006, 0);
+            Property<Byte>("PLinkOrder", 0x00030007, 0);
+            Property<String>("SerialNumber", 0x00030008, "");
+        }
+
+        public UInt32 LocateTimeout
+        {
+            get { return Get<UInt32>("LocateTimeout"); }
+            set { Set("LocateTimeout", value); }
+        }
+
+        public Byte PLinkOrder
+        {
+            get { return Get<Byte>("PLinkOrder"); }
+            set { Set("PLinkOrder", value); }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+    }
+
+    public partial class CCTHBeamFormingMicrophone
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("AutomaticLevelControlEnable", 0x00030009, 0);
+            ChildArray<CBFZone>("BFZone");
+            Property<Byte>("CTBFMode", 0x0003002C, 0);
+            ChildArray<CFilter>("Filter");
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Child<CGate>("Gate");
+            Property<Byte>("HDEchoCancelEnable", 0x0003000B, 0);
+            Property<Byte>("Mute", 0x00030004, 0);
+            Property<Byte>("MuteBrightness", 0x0003001D, 0);
+            Property<Byte>("MuteColor", 0x0003001E, 0);
+            Property<Byte>("MuteLedBlinkMode", 0x0003001F, 0);
+            Child<CNoiseCancellation>("NoiseCancellation");
+            Property<Byte>("NonLinearProcessing", 0x0003000F, 0);
+            Property<Byte>("PoeSwitchPosition", 0x00030021, 0);
+            Property<Decimal>("RefGain", 0x00030022, 0m);
+            Property<Byte>("UnMuteBrightness", 0x00030027, 0);
+            Property<Byte>("UnMuteLedBlinkMode", 0x00030028, 0);
+            Property<Byte>("UnmuteColor", 0x00030029, 0);
+        }
+
+        public Byte AutomaticLevelControlEnable
+        {
+            get { return Get<Byte>("AutomaticLevelControlEnable"); }
+            set { Set("AutomaticLevelControlEnable", value); }
+        }
+
+        public CBFZone[] BFZone
+        {
+            get { return GetArray<CBFZone>("BFZone"); }
+            set { SetArray("BFZone", value); }
+        }
+
+        public Byte CTBFMode
+        {
+            get { return Get<Byte>("CTBFMode"); }
+            set { Set("CTBFMode", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public Byte HDEchoCancelEnable
+        {
+            get { return Get<Byte>("HDEchoCancelEnable"); }
+            set { Set("HDEchoCancelEnable", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public Byte MuteBrightness
+        {
+            get { return Get<Byte>("MuteBrightness"); }
+            set { Set("MuteBrightness", value); }
+        }
+
+        public Byte MuteColor
+        {
+            get { return Get<Byte>("MuteColor"); }
+            set { Set("MuteColor", value); }
+        }
+
+        public Byte MuteLedBlinkMode
+        {
+            get { return Get<Byte>("MuteLedBlinkMode"); }
+            set { Set("MuteLedBlinkMode", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public Byte NonLinearProcessing
+        {
+            get { return Get<Byte>("NonLinearProcessing"); }
+            set { Set("NonLinearProcessing", value); }
+        }
+
+        public Byte PoeSwitchPosition
+        {
+            get { return Get<Byte>("PoeSwitchPosition"); }
+            set { Set("PoeSwitchPosition", value); }
+        }
+
+        public Decimal RefGain
+        {
+            get { return Get<Decimal>("RefGain"); }
+            set { Set("RefGain", value); }
+        }
+
+        public Byte UnMuteBrightness
+        {
+            get { return Get<Byte>("UnMuteBrightness"); }
+            set { Set("UnMuteBrightness", value); }
+        }
+
+        public Byte UnMuteLedBlinkMode
+        {
+            get { return Get<Byte>("UnMuteLedBlinkMode"); }
+            set { Set("UnMuteLedBlinkMode", value); }
+        }
+
+        public Byte UnmuteColor
+        {
+            get { return Get<Byte>("UnmuteColor"); }
+            set { Set("UnmuteColor", value); }
+        }
+    }
+
+    public partial class CCTHSpeakerOutput
+    {
+
+        protected override void DeclareProperties()
+        {
+            ChildArray<CFilter>("Filter");
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Property<Byte>("Mute", 0x00030004, 0);
+            Property<Byte>("Polarity", 0x0003002B, 0);
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+    }
+
+    public partial class CCTSpeakerOutput
+    {
+
+        protected override void DeclareProperties()
+        {
+            ChildArray<CFilter>("Filter");
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Property<Byte>("Mute", 0x00030004, 0);
+            Property<Byte>("Polarity", 0x0003002B, 0);
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+    }
+
+    public partial class CCameraPreset
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<String>("HexString", 0x0003002D, "");
+            Property<bool>("IsEnabled", 0x0003002E, false);
+        }
+
+        public String HexString
+        {
+            get { return Get<String>("HexString"); }
+            set { Set("HexString", value); }
+        }
+
+        public bool IsEnabled
+        {
+            get { return Get<bool>("IsEnabled"); }
+            set { Set("IsEnabled", value); }
+        }
+    }
+
+    /// <summary>
+    /// Command CameraPresetCmd of the protocol library, as the converter reads and writes it.
+    /// </summary>
+    public partial class CCameraPresetCmd : CRoomRObj, IRCommand
+    {
+        protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.CameraPresetCmd; } }
+
+        public CCameraPresetCmd()
+        {
+            Property<UInt32>("ID", 0x0000009A, 0);
+            Property<String>("Name", 0x00000000, "");
+        }
+
+        public CCameraPresetCmd(C1Packet.SPayload payload) : this()
+        {
+            SetPayloadData(payload, false, true);
+        }
+
+        public CCameraPresetCmd(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
+
+        public Constants.EPayloadType PayloadType
+        {
+            get { return Constants.EPayloadType.CameraPresetCmd; }
+        }
+
+        public UInt32 ID
+        {
+            get { return Get<UInt32>("ID"); }
+            set { Set("ID", value); }
+        }
+
+        public String Name
+        {
+            get { return Get<String>("Name"); }
+            set { Set("Name", value); }
+        }
+
+        protected override void DeclareProperties()
+        {
+            Property<String>("ConfigName", 0x0003002F, "");
+            Property<Byte>("Enable", 0x00030030, 0);
+            Property<String>("Message", 0x00030031, "");
+            Property<String>("PresetString", 0x00030032, "");
+            Property<UInt32>("PropertyID", 0x00000000, 0);
+            Property<bool>("SuccessStatus", 0x00030011, false);
+        }
+
+        public String ConfigName
+        {
+            get { return Get<String>("ConfigName"); }
+            set { Set("ConfigName", value); }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public String Message
+        {
+            get { return Get<String>("Message"); }
+            set { Set("Message", value); }
+        }
+
+        public String PresetString
+        {
+            get { return Get<String>("PresetString"); }
+            set { Set("PresetString", value); }
+        }
+
+        public UInt32 PropertyID
+        {
+            get { return Get<UInt32>("PropertyID"); }
+            set { Set("PropertyID", value); }
+        }
+
+        public bool SuccessStatus
+        {
+            get { return Get<bool>("SuccessStatus"); }
+            set { Set("SuccessStatus", value); }
+        }
+    }
+
+    public partial class CCameraProps
+    {
+
+        protected override void DeclareProperties()
+        {
+            Child<CCamera>("Camera");
+            ChildArray<CCameraPreset>("CameraPreset");
+            Child<CDelay>("Delay");
+            Property<UInt32>("GatingGroupID", 0x00030034, 0);
+            Property<String>("IPAddress", 0x00030035, "");
+            Property<bool>("IsEnabled", 0x0003002E, false);
+            Property<Byte>("Port", 0x00030036, 0);
+            Property<UInt32>("ViscaID", 0x00030037, 0);
+            Property<Byte>("ViscaMode", 0x00030038, 0);
+        }
+
+        public CCamera Camera
+        {
+            get { return GetChild<CCamera>("Camera"); }
+            set { SetChild("Camera", value); }
+        }
+
+        public CCameraPreset[] CameraPreset
+        {
+            get { return GetArray<CCameraPreset>("CameraPreset"); }
+            set { SetArray("CameraPreset", value); }
+        }
+
+        public CDelay Delay
+        {
+            get { return GetChild<CDelay>("Delay"); }
+            set { SetChild("Delay", value); }
+        }
+
+        public UInt32 GatingGroupID
+        {
+            get { return Get<UInt32>("GatingGroupID"); }
+            set { Set("GatingGroupID", value); }
+        }
+
+        public String IPAddress
+        {
+            get { return Get<String>("IPAddress"); }
+            set { Set("IPAddress", value); }
+        }
+
+        public bool IsEnabled
+        {
+            get { return Get<bool>("IsEnabled"); }
+            set { Set("IsEnabled", value); }
+        }
+
+        public Byte Port
+        {
+            get { return Get<Byte>("Port"); }
+            set { Set("Port", value); }
+        }
+
+        public UInt32 ViscaID
+        {
+            get { return Get<UInt32>("ViscaID"); }
+            set { Set("ViscaID", value); }
+        }
+
+        public Byte ViscaMode
+        {
+            get { return Get<Byte>("ViscaMode"); }
+            set { Set("ViscaMode", value); }
+        }
+    }
+
+    /// <summary>
+    /// Command CameraTruthTableCmd of the protocol library, as the converter reads and writes it.
+    /// </summary>
+    public partial class CCameraTruthTableCmd : CRoomRObj, IRCommand
+    {
+        protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.CameraTruthTableCmd; } }
+
+        public CCameraTruthTableCmd()
+        {
+            Property<UInt32>("ID", 0x0000009A, 0);
+            Property<String>("Name", 0x00000000, "");
+        }
+
+        public CCameraTruthTableCmd(C1Packet.SPayload payload) : this()
+        {
+            SetPayloadData(payload, false, true);
+        }
+
+        public CCameraTruthTableCmd(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
+
+        public Constants.EPayloadType PayloadType
+        {
+            get { return Constants.EPayloadType.CameraTruthTableCmd; }
+        }
+
+        public UInt32 ID
+        {
+            get { return Get<UInt32>("ID"); }
+            set { Set("ID", value); }
+        }
+
+        public String Name
+        {
+            get { return Get<String>("Name"); }
+            set { Set("Name", value); }
+        }
+
+        protected override void DeclareProperties()
+        {
+            Property<String>("ConfigName", 0x0003002F, "");
+            Property<String>("Message", 0x00030031, "");
+            Property<bool>("SuccessStatus", 0x00030011, false);
+            Child<CTruthConfig>("TruthConfig");
+        }
+
+        public String ConfigName
+        {
+            get { return Get<String>("ConfigName"); }
+            set { Set("ConfigName", value); }
+        }
+
+        public String Message
+        {
+            get { return Get<String>("Message"); }
+            set { Set("Message", value); }
+        }
+
+        public bool SuccessStatus
+        {
+            get { return Get<bool>("SuccessStatus"); }
+            set { Set("SuccessStatus", value); }
+        }
+
+        public CTruthConfig TruthConfig
+        {
+            get { return GetChild<CTruthConfig>("TruthConfig"); }
+            set { SetChild("TruthConfig", value); }
+        }
+    }
+
+    public partial class CCertificate
+    {
+
+        protected override void DeclareProperties()
+        {
+        }
+
+        public Byte[] CertificateData { get; set; } = new Byte[0];
+    }
+
+    /// <summary>
+    /// Command CommitProjectFile of the protocol library, as the converter reads and writes it.
+    /// </summary>
+    public partial class CCommitProjectFile : CRoomRObj, IRCommand
+    {
+        protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.CommitProjectFile; } }
+
+        public CCommitProjectFile()
+        {
+            Property<UInt32>("ID", 0x0000009A, 0);
+            Property<String>("Name", 0x00000000, "");
+        }
+
+        public CCommitProjectFile(C1Packet.SPayload payload) : this()
+        {
+            SetPayloadData(payload, false, true);
+        }
+
+        public CCommitProjectFile(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
+
+        public Constants.EPayloadType PayloadType
+        {
+            get { return Constants.EPayloadType.CommitProjectFile; }
+        }
+
+        public UInt32 ID
+        {
+            get { return Get<UInt32>("ID"); }
+            set { Set("ID", value); }
+        }
+
+        public String Name
+        {
+            get { return Get<String>("Name"); }
+            set { Set("Name", value); }
+        }
+
+        protected override void DeclareProperties()
+        {
+            Property<String>("BinaryFilename", 0x0003003A, "");
+            Property<String>("Message", 0x00030031, "");
+        }
+
+        public String BinaryFilename
+        {
+            get { return Get<String>("BinaryFilename"); }
+            set { Set("BinaryFilename", value); }
+        }
+
+        public String Message
+        {
+            get { return Get<String>("Message"); }
+            set { Set("Message", value); }
+        }
+    }
+
+    /// <summary>
+    /// Command CommunicationTestCmd of the protocol library, as the converter reads and writes it.
+    /// </summary>
+    public partial class CCommunicationTestCmd : CRoomRObj, IRCommand
+    {
+        protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.CommunicationTestCmd; } }
+
+        public CCommunicationTestCmd()
+        {
+            Property<UInt32>("ID", 0x0000009A, 0);
+            Property<String>("Name", 0x00000000, "");
+        }
+
+        public CCommunicationTestCmd(C1Packet.SPayload payload) : this()
+        {
+            SetPayloadData(payload, false, true);
+        }
+
+        public CCommunicationTestCmd(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
+
+        public Constants.EPayloadType PayloadType
+        {
+            get { return Constants.EPayloadType.CommunicationTestCmd; }
+        }
+
+        public UInt32 ID
+        {
+            get { return Get<UInt32>("ID"); }
+            set { Set("ID", value); }
+        }
+
+        public String Name
+        {
+            get { return Get<String>("Name"); }
+            set { Set("Name", value); }
+        }
+
+        protected override void DeclareProperties()
+        {
+            Property<String>("FQDN", 0x0003003B, "");
+            Property<Byte>("Hops", 0x0003003C, 0);
+            Property<Byte>("MaxSeconds", 0x0003003D, 0);
+            Property<String>("Message", 0x00030031, "");
+            Property<Byte>("NetworkPort", 0x0003003E, 0);
+            Property<Byte>("Port", 0x00030036, 0);
+            Property<bool>("SuccessStatus", 0x00030011, false);
+            Property<Byte>("Type", 0x0003003F, 0);
+        }
+
+        public String FQDN
+        {
+            get { return Get<String>("FQDN"); }
+            set { Set("FQDN", value); }
+        }
+
+        public Byte Hops
+        {
+            get { return Get<Byte>("Hops"); }
+            set { Set("Hops", value); }
+        }
+
+        public Byte MaxSeconds
+        {
+            get { return Get<Byte>("MaxSeconds"); }
+            set { Set("MaxSeconds", value); }
+        }
+
+        public String Message
+        {
+            get { return Get<String>("Message"); }
+            set { Set("Message", value); }
+        }
+
+        public Byte NetworkPort
+        {
+            get { return Get<Byte>("NetworkPort"); }
+            set { Set("NetworkPort", value); }
+        }
+
+        public Byte Port
+        {
+            get { return Get<Byte>("Port"); }
+            set { Set("Port", value); }
+        }
+
+        public bool SuccessStatus
+        {
+            get { return Get<bool>("SuccessStatus"); }
+            set { Set("SuccessStatus", value); }
+        }
+
+        public Byte Type
+        {
+            get { return Get<Byte>("Type"); }
+            set { Set("Type", value); }
+        }
+    }
+
+    public partial class CCompressor
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Attack", 0x000300F1, 0m);
+            Property<Byte>("CompressorGroup", 0x000300F8, 0);
+            Property<Decimal>("CompressorRatio", 0x000300F9, 0m);
+            Property<Byte>("DelayEnable", 0x000300FA, 0);
+            Property<Decimal>("DelayTime", 0x0003009B, 0m);
+            Property<Byte>("Enable", 0x00030030, 0);
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("Release", 0x000300FB, 0m);
+            Property<Decimal>("Threshold", 0x000300F3, 0m);
+        }
+
+        public Decimal Attack
+        {
+            get { return Get<Decimal>("Attack"); }
+            set { Set("Attack", value); }
+        }
+
+        public Byte CompressorGroup
+        {
+            get { return Get<Byte>("CompressorGroup"); }
+            set { Set("CompressorGroup", value); }
+        }
+
+        public Decimal CompressorRatio
+        {
+            get { return Get<Decimal>("CompressorRatio"); }
+            set { Set("CompressorRatio", value); }
+        }
+
+        public Byte DelayEnable
+        {
+            get { return Get<Byte>("DelayEnable"); }
+            set { Set("DelayEnable", value); }
+        }
+
+        public Decimal DelayTime
+        {
+            get { return Get<Decimal>("DelayTime"); }
+            set { Set("DelayTime", value); }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal Release
+        {
+            get { return Get<Decimal>("Release"); }
+            set { Set("Release", value); }
+        }
+
+        public Decimal Threshold
+        {
+            get { return Get<Decimal>("Threshold"); }
+            set { Set("Threshold", value); }
+        }
+    }
+
+    public partial class CConnection
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<String>("Password", 0x00030040, "");
+            Property<bool>("SuccessStatus", 0x00030011, false);
+            Property<String>("UsrName", 0x00030041, "");
+        }
+
+        public String Password
+        {
+            get { return Get<String>("Password"); }
+            set { Set("Password", value); }
+        }
+
+        public bool SuccessStatus
+        {
+            get { return Get<bool>("SuccessStatus"); }
+            set { Set("SuccessStatus", value); }
+        }
+
+        public String UsrName
+        {
+            get { return Get<String>("UsrName"); }
+            set { Set("UsrName", value); }
+        }
+    }
+
+    public partial class CCrosspoint
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Attenuation", 0x00030042, 0m);
+            Property<Byte>("CrosspointType", 0x00030043, 0);
+            Property<Byte>("Mute", 0x00030004, 0);
+        }
+
+        public Decimal Attenuation
+        {
+            get { return Get<Decimal>("Attenuation"); }
+            set { Set("Attenuation", value); }
+        }
+
+        public Byte CrosspointType
+        {
+            get { return Get<Byte>("CrosspointType"); }
+            set { Set("CrosspointType", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+    }
+
+    public partial class CDelay
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("DelayTiming", 0x000300FC, 0);
+            Property<Byte>("Enable", 0x00030030, 0);
+        }
+
+        public Byte DelayTiming
+        {
+            get { return Get<Byte>("DelayTiming"); }
+            set { Set("DelayTiming", value); }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+    }
+
+    public partial class CDeleteFiles
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("CommandType", 0x00030044, 0);
+            Property<String>("FileName", 0x00030045, "");
+        }
+
+        public Byte CommandType
+        {
+            get { return Get<Byte>("CommandType"); }
+            set { Set("CommandType", value); }
+        }
+
+        public String FileName
+        {
+            get { return Get<String>("FileName"); }
+            set { Set("FileName", value); }
+        }
+    }
+
+    public partial class CDialog20DeviceProps
+    {
+
+        protected override void DeclareProperties()
+        {
+            ChildArray<CDialog20Transmitter>("Dialog20Transmitter");
+            ChildArray<CDialogMicrophone>("DialogMicrophone");
+            Property<Byte>("GPIOInputPin1State", 0x00030046, 0);
+            Property<Byte>("GPIOInputPin2State", 0x00030047, 0);
+            Property<Byte>("GPIOOutputPin1State", 0x00030048, 0);
+            Property<Byte>("GPIOOutputPin2State", 0x00030049, 0);
+            Property<Byte>("LEDMode", 0x0003004A, 0);
+            Property<UInt32>("LocateTimeout", 0x00030006, 0);
+            Property<Decimal>("MixedOutputLevel", 0x0003004B, 0m);
+            Property<Byte>("MixedOutputMute", 0x0003004C, 0);
+            Property<Byte>("OLEDDisplayMode", 0x0003004D, 0);
+            Property<Byte>("OLEDTimeout", 0x0003004E, 0);
+            Property<Byte>("PLinkOrder", 0x00030007, 0);
+            Property<Byte>("RFBandMode", 0x0003004F, 0);
+            Property<String>("ReceiverName", 0x00030050, "");
+            Property<Byte>("RedundancyMode", 0x00030051, 0);
+            Property<String>("SerialNumber", 0x00030008, "");
+            Property<String>("Slot1ChannelNumber", 0x00030052, "");
+            Property<String>("Slot1Name", 0x00030053, "");
+            Property<Byte>("Slot1TourMode", 0x00030054, 0);
+            Property<String>("Slot1TourModeKey", 0x00030055, "");
+            Property<Decimal>("Slot1TransmitterOutputLevel", 0x00030056, 0m);
+            Property<Byte>("Slot1TransmitterOutputMute", 0x00030057, 0);
+            Property<String>("Slot2ChannelNumber", 0x00030058, "");
+            Property<String>("Slot2Name", 0x00030059, "");
+            Property<Byte>("Slot2TourMode", 0x0003005A, 0);
+            Property<String>("Slot2TourModeKey", 0x0003005B, "");
+            Property<Decimal>("Slot2TransmitterOutputLevel", 0x0003005C, 0m);
+            Property<Byte>("Slot2TransmitterOutputMute", 0x0003005D, 0);
+        }
+
+        public CDialog20Transmitter[] Dialog20Transmitter
+        {
+            get { return GetArray<CDialog20Transmitter>("Dialog20Transmitter"); }
+            set { SetArray("Dialog20Transmitter", value); }
+        }
+
+        public CDialogMicrophone[] DialogMicrophone
+        {
+            get { return GetArray<CDialogMicrophone>("DialogMicrophone"); }
+            set { SetArray("DialogMicrophone", value); }
+        }
+
+        public Byte GPIOInputPin1State
+        {
+            get { return Get<Byte>("GPIOInputPin1State"); }
+            set { Set("GPIOInputPin1State", value); }
+        }
+
+        public Byte GPIOInputPin2State
+        {
+            get { return Get<Byte>("GPIOInputPin2State"); }
+            set { Set("GPIOInputPin2State", value); }
+        }
+
+        public Byte GPIOOutputPin1State
+        {
+            get { return Get<Byte>("GPIOOutputPin1State"); }
+            set { Set("GPIOOutputPin1State", value); }
+        }
+
+        public Byte GPIOOutputPin2State
+        {
+            get { return Get<Byte>("GPIOOutputPin2State"); }
+            set { Set("GPIOOutputPin2State", value); }
+        }
+
+        public Byte LEDMode
+        {
+            get { return Get<Byte>("LEDMode"); }
+            set { Set("LEDMode", value); }
+        }
+
+        public UInt32 LocateTimeout
+        {
+            get { return Get<UInt32>("LocateTimeout"); }
+            set { Set("LocateTimeout", value); }
+        }
+
+        public Decimal MixedOutputLevel
+        {
+            get { return Get<Decimal>("MixedOutputLevel"); }
+            set { Set("MixedOutputLevel", value); }
+        }
+
+        public Byte MixedOutputMute
+        {
+            get { return Get<Byte>("MixedOutputMute"); }
+            set { Set("MixedOutputMute", value); }
+        }
+
+        public Byte OLEDDisplayMode
+        {
+            get { return Get<Byte>("OLEDDisplayMode"); }
+            set { Set("OLEDDisplayMode", value); }
+        }
+
+        public Byte OLEDTimeout
+        {
+            get { return Get<Byte>("OLEDTimeout"); }
+            set { Set("OLEDTimeout", value); }
+        }
+
+        public Byte PLinkOrder
+        {
+            get { return Get<Byte>("PLinkOrder"); }
+            set { Set("PLinkOrder", value); }
+        }
+
+        public Byte RFBandMode
+        {
+            get { return Get<Byte>("RFBandMode"); }
+            set { Set("RFBandMode", value); }
+        }
+
+        public String ReceiverName
+        {
+            get { return Get<String>("ReceiverName"); }
+            set { Set("ReceiverName", value); }
+        }
+
+        public Byte RedundancyMode
+        {
+            get { return Get<Byte>("RedundancyMode"); }
+            set { Set("RedundancyMode", value); }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+
+        public String Slot1ChannelNumber
+        {
+            get { return Get<String>("Slot1ChannelNumber"); }
+            set { Set("Slot1ChannelNumber", value); }
+        }
+
+        public String Slot1Name
+        {
+            get { return Get<String>("Slot1Name"); }
+            set { Set("Slot1Name", value); }
+        }
+
+        public Byte Slot1TourMode
+        {
+            get { return Get<Byte>("Slot1TourMode"); }
+            set { Set("Slot1TourMode", value); }
+        }
+
+        public String Slot1TourModeKey
+        {
+            get { return Get<String>("Slot1TourModeKey"); }
+            set { Set("Slot1TourModeKey", value); }
+        }
+
+        public Decimal Slot1TransmitterOutputLevel
+        {
+            get { return Get<Decimal>("Slot1TransmitterOutputLevel"); }
+            set { Set("Slot1TransmitterOutputLevel", value); }
+        }
+
+        public Byte Slot1TransmitterOutputMute
+        {
+            get { return Get<Byte>("Slot1TransmitterOutputMute"); }
+            set { Set("Slot1TransmitterOutputMute", value); }
+        }
+
+        public String Slot2ChannelNumber
+        {
+            get { return Get<String>("Slot2ChannelNumber"); }
+            set { Set("Slot2ChannelNumber", value); }
+        }
+
+        public String Slot2Name
+        {
+            get { return Get<String>("Slot2Name"); }
+            set { Set("Slot2Name", value); }
+        }
+
+        public Byte Slot2TourMode
+        {
+            get { return Get<Byte>("Slot2TourMode"); }
+            set { Set("Slot2TourMode", value); }
+        }
+
+        public String Slot2TourModeKey
+        {
+            get { return Get<String>("Slot2TourModeKey"); }
+            set { Set("Slot2TourModeKey", value); }
+        }
+
+        public Decimal Slot2TransmitterOutputLevel
+        {
+            get { return Get<Decimal>("Slot2TransmitterOutputLevel"); }
+            set { Set("Slot2TransmitterOutputLevel", value); }
+        }
+
+        public Byte Slot2TransmitterOutputMute
+        {
+            get { return Get<Byte>("Slot2TransmitterOutputMute"); }
+            set { Set("Slot2TransmitterOutputMute", value); }
+        }
+    }
+
+    public partial class CDialog20Transmitter
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("BodyPackTXControlsLock", 0x0003005E, 0);
+            Property<Byte>("BoundaryButtonMode", 0x0003005F, 0);
+            Property<Byte>("HandheldTXControlsLock", 0x00030060, 0);
+            Property<Byte>("LEDMode", 0x0003004A, 0);
+            Property<Byte>("LowCut", 0x00030061, 0);
+            Property<Byte>("MuteMode", 0x00030062, 0);
+            Property<Byte>("PodiumButtonMode", 0x00030063, 0);
+            Property<Byte>("PowerSwitchMode", 0x00030064, 0);
+            Property<Byte>("RFStandbyMode", 0x00030065, 0);
+            Property<Byte>("TransmitRFPower", 0x00030066, 0);
+            Property<Byte>("TransmitterType", 0x00030067, 0);
+        }
+
+        public Byte BodyPackTXControlsLock
+        {
+            get { return Get<Byte>("BodyPackTXControlsLock"); }
+            set { Set("BodyPackTXControlsLock", value); }
+        }
+
+        public Byte BoundaryButtonMode
+        {
+            get { return Get<Byte>("BoundaryButtonMode"); }
+            set { Set("BoundaryButtonMode", value); }
+        }
+
+        public Byte HandheldTXControlsLock
+        {
+            get { return Get<Byte>("HandheldTXControlsLock"); }
+            set { Set("HandheldTXControlsLock", value); }
+        }
+
+        public Byte LEDMode
+        {
+            get { return Get<Byte>("LEDMode"); }
+            set { Set("LEDMode", value); }
+        }
+
+        public Byte LowCut
+        {
+            get { return Get<Byte>("LowCut"); }
+            set { Set("LowCut", value); }
+        }
+
+        public Byte MuteMode
+        {
+            get { return Get<Byte>("MuteMode"); }
+            set { Set("MuteMode", value); }
+        }
+
+        public Byte PodiumButtonMode
+        {
+            get { return Get<Byte>("PodiumButtonMode"); }
+            set { Set("PodiumButtonMode", value); }
+        }
+
+        public Byte PowerSwitchMode
+        {
+            get { return Get<Byte>("PowerSwitchMode"); }
+            set { Set("PowerSwitchMode", value); }
+        }
+
+        public Byte RFStandbyMode
+        {
+            get { return Get<Byte>("RFStandbyMode"); }
+            set { Set("RFStandbyMode", value); }
+        }
+
+        public Byte TransmitRFPower
+        {
+            get { return Get<Byte>("TransmitRFPower"); }
+            set { Set("TransmitRFPower", value); }
+        }
+
+        public Byte TransmitterType
+        {
+            get { return Get<Byte>("TransmitterType"); }
+            set { Set("TransmitterType", value); }
+        }
+    }
+
+    public partial class CDialog360DeviceProps
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<UInt32>("DID", 0x00030068, 0);
+            Property<Byte>("EnableFTP", 0x00030069, 0);
+            ChildArray<CEthernetValues>("EthernetValues");
+            Property<UInt32>("LocateTimeout", 0x00030006, 0);
+            Property<String>("SerialNumber", 0x00030008, "");
+            Property<UInt32>("VirtualDID", 0x0003006A, 0);
+        }
+
+        public UInt32 DID
+        {
+            get { return Get<UInt32>("DID"); }
+            set { Set("DID", value); }
+        }
+
+        public Byte EnableFTP
+        {
+            get { return Get<Byte>("EnableFTP"); }
+            set { Set("EnableFTP", value); }
+        }
+
+        public CEthernetValues[] EthernetValues
+        {
+            get { return GetArray<CEthernetValues>("EthernetValues"); }
+            set { SetArray("EthernetValues", value); }
+        }
+
+        public UInt32 LocateTimeout
+        {
+            get { return Get<UInt32>("LocateTimeout"); }
+            set { Set("LocateTimeout", value); }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+
+        public UInt32 VirtualDID
+        {
+            get { return Get<UInt32>("VirtualDID"); }
+            set { Set("VirtualDID", value); }
+        }
+    }
+
+    public partial class CDialog360MicDeviceProps
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<UInt32>("LocateTimeout", 0x00030006, 0);
+            Property<String>("SerialNumber", 0x00030008, "");
+        }
+
+        public UInt32 LocateTimeout
+        {
+            get { return Get<UInt32>("LocateTimeout"); }
+            set { Set("LocateTimeout", value); }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+    }
+
+    public partial class CDialog360Microphone
+    {
+
+        protected override void DeclareProperties()
+        {
+            ChildArray<CBFZone>("BFZone");
+            Property<Byte>("BeamPattern", 0x0003006B, 0);
+            Property<Byte>("BeamRotation", 0x00030014, 0);
+            Property<Byte>("CeilingHeight", 0x00030015, 0);
+            Property<Byte>("CoverageSize", 0x00030017, 0);
+            ChildArray<CFilter>("Filter");
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Property<Decimal>("HoldTime", 0x0003001A, 0m);
+            Property<Byte>("Mute", 0x00030004, 0);
+            Property<Byte>("MuteBrightness", 0x0003001D, 0);
+            Property<Byte>("MuteColor", 0x0003001E, 0);
+            Property<Byte>("MuteLedBlinkMode", 0x0003001F, 0);
+            Property<Decimal>("OffAttenuation", 0x00030020, 0m);
+            Property<Byte>("PoeSwitchPosition", 0x00030021, 0);
+            Property<Byte>("Sensitivity", 0x00030023, 0);
+            Property<Byte>("SetHighPass", 0x00030024, 0);
+            Property<Byte>("SetHumFilter", 0x00030025, 0);
+            Property<Byte>("SetLowPass", 0x00030026, 0);
+            Property<Byte>("UnMuteBrightness", 0x00030027, 0);
+            Property<Byte>("UnMuteLedBlinkMode", 0x00030028, 0);
+            Property<Byte>("UnmuteColor", 0x00030029, 0);
+        }
+
+        public CBFZone[] BFZone
+        {
+            get { return GetArray<CBFZone>("BFZone"); }
+            set { SetArray("BFZone", value); }
+        }
+
+        public Byte BeamPattern
+        {
+            get { return Get<Byte>("BeamPattern"); }
+            set { Set("BeamPattern", value); }
+        }
+
+        public Byte BeamRotation
+        {
+            get { return Get<Byte>("BeamRotation"); }
+            set { Set("BeamRotation", value); }
+        }
+
+        public Byte CeilingHeight
+        {
+            get { return Get<Byte>("CeilingHeight"); }
+            set { Set("CeilingHeight", value); }
+        }
+
+        public Byte CoverageSize
+        {
+            get { return Get<Byte>("CoverageSize"); }
+            set { Set("CoverageSize", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public Decimal HoldTime
+        {
+            get { return Get<Decimal>("HoldTime"); }
+            set { Set("HoldTime", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public Byte MuteBrightness
+        {
+            get { return Get<Byte>("MuteBrightness"); }
+            set { Set("MuteBrightness", value); }
+        }
+
+        public Byte MuteColor
+        {
+            get { return Get<Byte>("MuteColor"); }
+            set { Set("MuteColor", value); }
+        }
+
+        public Byte MuteLedBlinkMode
+        {
+            get { return Get<Byte>("MuteLedBlinkMode"); }
+            set { Set("MuteLedBlinkMode", value); }
+        }
+
+        public Decimal OffAttenuation
+        {
+            get { return Get<Decimal>("OffAttenuation"); }
+            set { Set("OffAttenuation", value); }
+        }
+
+        public Byte PoeSwitchPosition
+        {
+            get { return Get<Byte>("PoeSwitchPosition"); }
+            set { Set("PoeSwitchPosition", value); }
+        }
+
+        public Byte Sensitivity
+        {
+            get { return Get<Byte>("Sensitivity"); }
+            set { Set("Sensitivity", value); }
+        }
+
+        public Byte SetHighPass
+        {
+            get { return Get<Byte>("SetHighPass"); }
+            set { Set("SetHighPass", value); }
+        }
+
+        public Byte SetHumFilter
+        {
+            get { return Get<Byte>("SetHumFilter"); }
+            set { Set("SetHumFilter", value); }
+        }
+
+        public Byte SetLowPass
+        {
+            get { return Get<Byte>("SetLowPass"); }
+            set { Set("SetLowPass", value); }
+        }
+
+        public Byte UnMuteBrightness
+        {
+            get { return Get<Byte>("UnMuteBrightness"); }
+            set { Set("UnMuteBrightness", value); }
+        }
+
+        public Byte UnMuteLedBlinkMode
+        {
+            get { return Get<Byte>("UnMuteLedBlinkMode"); }
+            set { Set("UnMuteLedBlinkMode", value); }
+        }
+
+        public Byte UnmuteColor
+        {
+            get { return Get<Byte>("UnmuteColor"); }
+            set { Set("UnmuteColor", value); }
+        }
+    }
+
+    public partial class CDialog360SpeakerOutput
+    {
+
+        protected override void DeclareProperties()
+        {
+            ChildArray<CFilter>("Filter");
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Property<Byte>("Mute", 0x00030004, 0);
+            Property<Byte>("Polarity", 0x0003002B, 0);
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+    }
+
+    public partial class CDialogMicrophone
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Byte>("Mute", 0x00030004, 0);
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+    }
+
+    public partial class CDiscovery
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("DiscoveryLevel", 0x0003006C, 0m);
+            Property<String>("StatusMessage", 0x0003006D, "");
+            Child<CVTable>("VTable");
+            Property<UInt32>("VirtualDID", 0x0003006A, 0);
+        }
+
+        public Decimal DiscoveryLevel
+        {
+            get { return Get<Decimal>("DiscoveryLevel"); }
+            set { Set("DiscoveryLevel", value); }
+        }
+
+        public String StatusMessage
+        {
+            get { return Get<String>("StatusMessage"); }
+            set { Set("StatusMessage", value); }
+        }
+
+        public CVTable VTable
+        {
+            get { return GetChild<CVTable>("VTable"); }
+            set { SetChild("VTable", value); }
+        }
+
+        public UInt32 VirtualDID
+        {
+            get { return Get<UInt32>("VirtualDID"); }
+            set { Set("VirtualDID", value); }
+        }
+    }
+
+    public partial class CDivider
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<bool>("DefaultClosed", 0x0003006E, false);
+            Property<bool>("DividerOpenOnHigh", 0x0003006F, false);
+            Property<UInt32>("GPIOPinID", 0x00030070, 0);
+            Property<Decimal>("Left", 0x00030071, 0m);
+        }
+
+        public bool DefaultClosed
+        {
+            get { return Get<bool>("DefaultClosed"); }
+            set { Set("DefaultClosed", value); }
+        }
+
+        public bool DividerOpenOnHigh
+        {
+            get { return Get<bool>("DividerOpenOnHigh"); }
+            set { Set("DividerOpenOnHigh", value); }
+        }
+
+        public UInt32 GPIOPinID
+        {
+            get { return Get<UInt32>("GPIOPinID"); }
+            set { Set("GPIOPinID", value); }
+        }
+
+        public Decimal Left
+        {
+            get { return Get<Decimal>("Left"); }
+            set { Set("Left", value); }
+        }
+
+        public UInt32[] SubroomsToLeft { get; set; } = new UInt32[16];
+
+        public UInt32[] SubroomsToRight { get; set; } = new UInt32[16];
+    }
+
+    public partial class CDividerStateChange
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<bool>("DividerGpioOverride", 0x00030074, false);
+            Property<String>("DividerState", 0x00030075, "");
+            Property<UInt32>("RoomID", 0x00030076, 0);
+        }
+
+        public bool DividerGpioOverride
+        {
+            get { return Get<bool>("DividerGpioOverride"); }
+            set { Set("DividerGpioOverride", value); }
+        }
+
+        public String DividerState
+        {
+            get { return Get<String>("DividerState"); }
+            set { Set("DividerState", value); }
+        }
+
+        public UInt32 RoomID
+        {
+            get { return Get<UInt32>("RoomID"); }
+            set { Set("RoomID", value); }
+        }
+    }
+
+    /// <summary>
+    /// RoomR object DotOneX of the protocol library, as the converter reads and writes it.
+    /// </summary>
+    public partial class CDotOneX : CRoomRObj
+    {
+        protected override UInt16 ObjectType { get { return 3100; } }
+
+        public CDotOneX()
+        {
+            Property<UInt32>("ID", 0x0000009A, 0);
+            Property<String>("Name", 0x00000000, "");
+        }
+
+        public CDotOneX(C1Packet.SPayload payload) : this()
+        {
+            SetPayloadData(payload, false, true);
+        }
+
+        public UInt32 ID
+        {
+            get { return Get<UInt32>("ID"); }
+            set { Set("ID", value); }
+        }
+
+        public String Name
+        {
+            get { return Get<String>("Name"); }
+            set { Set("Name", value); }
+        }
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("AnonymousIdentity", 0x000300FD, 0);
+            Child<CCertificate>("CaCert");
+            Child<CCertificate>("ClientCert");
+            Property<Byte>("DotOneXAuthType", 0x000300FE, 0);
+            Property<Byte>("Enable", 0x00030030, 0);
+            Property<Byte>("Identity", 0x000300FF, 0);
+            Property<Byte>("InnerAuthentication", 0x00030100, 0);
+            Property<Byte>("PEAPVersion", 0x00030101, 0);
+            Property<String>("Password", 0x00030040, "");
+            Child<CCertificate>("PrivateKey");
+            Property<String>("PrivateKeyPassword", 0x00030102, "");
+            Property<Byte>("Username", 0x00030103, 0);
+        }
+
+        public Byte AnonymousIdentity
+        {
+            get { return Get<Byte>("AnonymousIdentity"); }
+            set { Set("AnonymousIdentity", value); }
+        }
+
+        public CCertificate CaCert
+        {
+            get { return GetChild<CCertificate>("CaCert"); }
+            set { SetChild("CaCert", value); }
+        }
+
+        public CCertificate ClientCert
+        {
+            get { return GetChild<CCertificate>("ClientCert"); }
+            set { SetChild("ClientCert", value); }
+        }
+
+        public Byte DotOneXAuthType
+        {
+            get { return Get<Byte>("DotOneXAuthType"); }
+            set { Set("DotOneXAuthType", value); }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public Byte Identity
+        {
+            get { return Get<Byte>("Identity"); }
+            set { Set("Identity", value); }
+        }
+
+        public Byte InnerAuthentication
+        {
+            get { return Get<Byte>("InnerAuthentication"); }
+            set { Set("InnerAuthentication", value); }
+        }
+
+        public Byte PEAPVersion
+        {
+            get { return Get<Byte>("PEAPVersion"); }
+            set { Set("PEAPVersion", value); }
+        }
+
+        public String Password
+        {
+            get { return Get<String>("Password"); }
+            set { Set("Password", value); }
+        }
+
+        public CCertificate PrivateKey
+        {
+            get { return GetChild<CCertificate>("PrivateKey"); }
+            set { SetChild("PrivateKey", value); }
+        }
+
+        public String PrivateKeyPassword
+        {
+            get { return Get<String>("PrivateKeyPassword"); }
+            set { Set("PrivateKeyPassword", value); }
+        }
+
+        public Byte Username
+        {
+            get { return Get<Byte>("Username"); }
+            set { Set("Username", value); }
+        }
+    }
+
+    public partial class CEQBand
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("EqFilter", 0x0003011C, 0);
+        }
+
+        public Byte EqFilter
+        {
+            get { return Get<Byte>("EqFilter"); }
+            set { Set("EqFilter", value); }
+        }
+    }
+
+    /// <summary>
+    /// Command EthernetUpdateCmd of the protocol library, as the converter reads and writes it.
+    /// </summary>
+    public partial class CEthernetUpdateCmd : CRoomRObj, IRCommand
+    {
+        protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.EthernetUpdateCmd; } }
+
+        public CEthernetUpdateCmd()
+        {
+            Property<UInt32>("ID", 0x0000009A, 0);
+            Property<String>("Name", 0x00000000, "");
+        }
+
+        public CEthernetUpdateCmd(C1Packet.SPayload payload) : this()
+        {
+            SetPayloadData(payload, false, true);
+        }
+
+        public CEthernetUpdateCmd(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
+
+        public Constants.EPayloadType PayloadType
+        {
+            get { return Constants.EPayloadType.EthernetUpdateCmd; }
+        }
+
+        public UInt32 ID
+        {
+            get { return Get<UInt32>("ID"); }
+            set { Set("ID", value); }
+        }
+
+        public String Name
+        {
+            get { return Get<String>("Name"); }
+            set { Set("Name", value); }
+        }
+
+        protected override void DeclareProperties()
+        {
+            Property<String>("Message", 0x00030031, "");
+        }
+
+        public String Message
+        {
+            get { return Get<String>("Message"); }
+            set { Set("Message", value); }
+        }
+    }
+
+    public partial class CEthernetValues
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<String>("DomainName", 0x00030077, "");
+            Property<Byte>("LinkStatus", 0x00030078, 0);
+            Property<String>("MacAddress", 0x00030079, "");
+        }
+
+        public String DomainName
+        {
+            get { return Get<String>("DomainName"); }
+            set { Set("DomainName", value); }
+        }
+
+        public Byte LinkStatus
+        {
+            get { return Get<Byte>("LinkStatus"); }
+            set { Set("LinkStatus", value); }
+        }
+
+        public String MacAddress
+        {
+            get { return Get<String>("MacAddress"); }
+            set { Set("MacAddress", value); }
+        }
+    }
+
+    public partial class CEventAction
+    {
+
+        protected override void DeclareProperties()
+        {
+            Child<CEventCommand>("EventCommand");
+            Property<UInt32>("EventID", 0x0003007B, 0);
+            Property<Byte>("EventType", 0x0003007C, 0);
+        }
+
+        public CEventCommand EventCommand
+        {
+            get { return GetChild<CEventCommand>("EventCommand"); }
+            set { SetChild("EventCommand", value); }
+        }
+
+        public UInt32 EventID
+        {
+            get { return Get<UInt32>("EventID"); }
+            set { Set("EventID", value); }
+        }
+
+        public Byte EventType
+        {
+            get { return Get<Byte>("EventType"); }
+            set { Set("EventType", value); }
+        }
+    }
+
+    /// <summary>
+    /// RoomR object EventCommand of the protocol library, as the converter reads and writes it.
+    /// </summary>
+    public partial class CEventCommand : CRoomRObj
+    {
+        protected override UInt16 ObjectType { get { return 3107; } }
+
+        public CEventCommand()
+        {
+            Property<UInt32>("ID", 0x0000009A, 0);
+            Property<String>("Name", 0x00000000, "");
+        }
+
+        public CEventCommand(C1Packet.SPayload payload) : this()
+        {
+            SetPayloadData(payload, false, true);
+        }
+
+        public UInt32 ID
+        {
+            get { return Get<UInt32>("ID"); }
+            set { Set("ID", value); }
+        }
+
+        public String Name
+        {
+            get { return Get<String>("Name"); }
+            set { Set("Name", value); }
+        }
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("CmdLength", 0x00030104, 0);
+        }
+
+        public Byte CmdLength
+        {
+            get { return Get<Byte>("CmdLength"); }
+            set { Set("CmdLength", value); }
+        }
+
+        public Byte[] Cmd { get; set; } = new Byte[0];
+    }
+
+    public partial class CFader
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Property<Byte>("Mute", 0x00030004, 0);
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+    }
+
+    public partial class CFeedbackElimination
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("FeedbackBandwidth", 0x00030105, 0m);
+            Property<Decimal>("FeedbackDepth", 0x00030106, 0m);
+            Property<Byte>("FeedbackEnable", 0x00030107, 0);
+            Property<Decimal>("FeedbackGain", 0x00030108, 0m);
+            Property<Byte>("FeedbackMode", 0x00030109, 0);
+            ChildArray<CFeedbackNotch>("FeedbackNotch");
+            Property<Byte>("FeedbackRingEnable", 0x0003010A, 0);
+            Property<Byte>("FixedNodeCount", 0x0003010B, 0);
+        }
+
+        public Decimal FeedbackBandwidth
+        {
+            get { return Get<Decimal>("FeedbackBandwidth"); }
+            set { Set("FeedbackBandwidth", value); }
+        }
+
+        public Decimal FeedbackDepth
+        {
+            get { return Get<Decimal>("FeedbackDepth"); }
+            set { Set("FeedbackDepth", value); }
+        }
+
+        public Byte FeedbackEnable
+        {
+            get { return Get<Byte>("FeedbackEnable"); }
+            set { Set("FeedbackEnable", value); }
+        }
+
+        public Decimal FeedbackGain
+        {
+            get { return Get<Decimal>("FeedbackGain"); }
+            set { Set("FeedbackGain", value); }
+        }
+
+        public Byte FeedbackMode
+        {
+            get { return Get<Byte>("FeedbackMode"); }
+            set { Set("FeedbackMode", value); }
+        }
+
+        public CFeedbackNotch[] FeedbackNotch
+        {
+            get { return GetArray<CFeedbackNotch>("FeedbackNotch"); }
+            set { SetArray("FeedbackNotch", value); }
+        }
+
+        public Byte FeedbackRingEnable
+        {
+            get { return Get<Byte>("FeedbackRingEnable"); }
+            set { Set("FeedbackRingEnable", value); }
+        }
+
+        public Byte FixedNodeCount
+        {
+            get { return Get<Byte>("FixedNodeCount"); }
+            set { Set("FixedNodeCount", value); }
+        }
+    }
+
+    public partial class CFeedbackNotch
+    {
+
+        protected override void DeclareProperties()
+        {
+            Child<CFilter>("Filter");
+            Property<bool>("FixedNode", 0x0003007D, false);
+            Property<Byte>("Index", 0x0003007E, 0);
+        }
+
+        public CFilter Filter
+        {
+            get { return GetChild<CFilter>("Filter"); }
+            set { SetChild("Filter", value); }
+        }
+
+        public bool FixedNode
+        {
+            get { return Get<bool>("FixedNode"); }
+            set { Set("FixedNode", value); }
+        }
+
+        public Byte Index
+        {
+            get { return Get<Byte>("Index"); }
+            set { Set("Index", value); }
+        }
+    }
+
+    public partial class CFilter
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Bandwidth", 0x0003010C, 0m);
+            Property<Byte>("Enable", 0x00030030, 0);
+            Property<Decimal>("FilterGain", 0x0003010D, 0m);
+            Property<Byte>("FilterSlope", 0x0003010E, 0);
+            Property<Byte>("FilterSubType", 0x0003010F, 0);
+            Property<Byte>("FilterType", 0x00030110, 0);
+            Property<Decimal>("Frequency", 0x00030092, 0m);
+        }
+
+        public Decimal Bandwidth
+        {
+            get { return Get<Decimal>("Bandwidth"); }
+            set { Set("Bandwidth", value); }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public Decimal FilterGain
+        {
+            get { return Get<Decimal>("FilterGain"); }
+            set { Set("FilterGain", value); }
+        }
+
+        public Byte FilterSlope
+        {
+            get { return Get<Byte>("FilterSlope"); }
+            set { Set("FilterSlope", value); }
+        }
+
+        public Byte FilterSubType
+        {
+            get { return Get<Byte>("FilterSubType"); }
+            set { Set("FilterSubType", value); }
+        }
+
+        public Byte FilterType
+        {
+            get { return Get<Byte>("FilterType"); }
+            set { Set("FilterType", value); }
+        }
+
+        public Decimal Frequency
+        {
+            get { return Get<Decimal>("Frequency"); }
+            set { Set("Frequency", value); }
+        }
+    }
+
+    public partial class CFirmwareUpdate
+    {
+
+        public String BinaryFilename { get; set; }
+    }
+
+    /// <summary>
+    /// Command FullEraseCmd of the protocol library, as the converter reads and writes it.
+    /// </summary>
+    public partial class CFullEraseCmd : CRoomRObj, IRCommand
+    {
+        protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.FullEraseCmd; } }
+
+        public CFullEraseCmd()
+        {
+            Property<UInt32>("ID", 0x0000009A, 0);
+            Property<String>("Name", 0x00000000, "");
+        }
+
+        public CFullEraseCmd(C1Packet.SPayload payload) : this()
+        {
+            SetPayloadData(payload, false, true);
+        }
+
+        public CFullEraseCmd(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
+
+        public Constants.EPayloadType PayloadType
+        {
+            get { return Constants.EPayloadType.FullEraseCmd; }
+        }
+
+        public UInt32 ID
+        {
+            get { return Get<UInt32>("ID"); }
+            set { Set("ID", value); }
+        }
+
+        public String Name
+        {
+            get { return Get<String>("Name"); }
+            set { Set("Name", value); }
+        }
+
+        protected override void DeclareProperties()
+        {
+            Property<String>("Message", 0x00030031, "");
+            Property<Byte>("Step", 0x0003007F, 0);
+            Property<bool>("SuccessStatus", 0x00030011, false);
+        }
+
+        public String Message
+        {
+            get { return Get<String>("Message"); }
+            set { Set("Message", value); }
+        }
+
+        public Byte Step
+        {
+            get { return Get<Byte>("Step"); }
+            set { Set("Step", value); }
+        }
+
+        public bool SuccessStatus
+        {
+            get { return Get<bool>("SuccessStatus"); }
+            set { Set("SuccessStatus", value); }
+        }
+    }
+
+    public partial class CGPIOPin
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("GPIOPinType", 0x00030080, 0);
+            Property<UInt32>("IDofDevice", 0x00030081, 0);
+        }
+
+        public Byte GPIOPinType
+        {
+            get { return Get<Byte>("GPIOPinType"); }
+            set { Set("GPIOPinType", value); }
+        }
+
+        public UInt32 IDofDevice
+        {
+            get { return Get<UInt32>("IDofDevice"); }
+            set { Set("IDofDevice", value); }
+        }
+    }
+
+    public partial class CGate
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("AdaptiveAmbientEnable", 0x00030082, 0);
+            Property<Decimal>("AmbientLevel", 0x00030083, 0m);
+            Property<Byte>("ChairmanOverrideEnable", 0x00030084, 0);
+            Property<Decimal>("DecayRate", 0x00030085, 0m);
+            Property<Decimal>("GateHold", 0x00030086, 0m);
+            Property<Byte>("GateMode", 0x00030087, 0);
+            Property<Decimal>("GateRatio", 0x00030088, 0m);
+            Property<Decimal>("OffAttenuation", 0x00030020, 0m);
+        }
+
+        public Byte AdaptiveAmbientEnable
+        {
+            get { return Get<Byte>("AdaptiveAmbientEnable"); }
+            set { Set("AdaptiveAmbientEnable", value); }
+        }
+
+        public Decimal AmbientLevel
+        {
+            get { return Get<Decimal>("AmbientLevel"); }
+            set { Set("AmbientLevel", value); }
+        }
+
+        public Byte ChairmanOverrideEnable
+        {
+            get { return Get<Byte>("ChairmanOverrideEnable"); }
+            set { Set("ChairmanOverrideEnable", value); }
+        }
+
+        public Decimal DecayRate
+        {
+            get { return Get<Decimal>("DecayRate"); }
+            set { Set("DecayRate", value); }
+        }
+
+        public Decimal GateHold
+        {
+            get { return Get<Decimal>("GateHold"); }
+            set { Set("GateHold", value); }
+        }
+
+        public Byte GateMode
+        {
+            get { return Get<Byte>("GateMode"); }
+            set { Set("GateMode", value); }
+        }
+
+        public Decimal GateRatio
+        {
+            get { return Get<Decimal>("GateRatio"); }
+            set { Set("GateRatio", value); }
+        }
+
+        public Decimal OffAttenuation
+        {
+            get { return Get<Decimal>("OffAttenuation"); }
+            set { Set("OffAttenuation", value); }
+        }
+    }
+
+    public partial class CGatePresence
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("PresenceValue", 0x00030000, 0);
+        }
+
+        public Byte PresenceValue
+        {
+            get { return Get<Byte>("PresenceValue"); }
+            set { Set("PresenceValue", value); }
+        }
+    }
+
+    public partial class CGatingGroupMembership
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<bool>("AddToList", 0x00030089, false);
+            Property<UInt32>("GroupID", 0x0003008A, 0);
+        }
+
+        public bool AddToList
+        {
+            get { return Get<bool>("AddToList"); }
+            set { Set("AddToList", value); }
+        }
+
+        public UInt32 GroupID
+        {
+            get { return Get<UInt32>("GroupID"); }
+            set { Set("GroupID", value); }
+        }
+    }
+
+    public partial class CGatingGroupProps
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("DuckerAttenuation", 0x0003008B, 0m);
+            Property<Byte>("DuckerChairmanEnable", 0x0003008C, 0);
+            Property<Byte>("FirstMicPriorityEnable", 0x0003008D, 0);
+            Property<UInt32>("GatingGroupID", 0x00030034, 0);
+            Property<Byte>("LastMic", 0x0003008E, 0);
+            Property<Byte>("MaxMics", 0x0003008F, 0);
+            Property<Byte>("MicIDs", 0x00030090, 0);
+            Property<Byte>("NOM", 0x00030091, 0);
+        }
+
+        public Decimal DuckerAttenuation
+        {
+            get { return Get<Decimal>("DuckerAttenuation"); }
+            set { Set("DuckerAttenuation", value); }
+        }
+
+        public Byte DuckerChairmanEnable
+        {
+            get { return Get<Byte>("DuckerChairmanEnable"); }
+            set { Set("DuckerChairmanEnable", value); }
+        }
+
+        public Byte FirstMicPriorityEnable
+        {
+            get { return Get<Byte>("FirstMicPriorityEnable"); }
+            set { Set("FirstMicPriorityEnable", value); }
+        }
+
+        public UInt32 GatingGroupID
+        {
+            get { return Get<UInt32>("GatingGroupID"); }
+            set { Set("GatingGroupID", value); }
+        }
+
+        public Byte LastMic
+        {
+            get { return Get<Byte>("LastMic"); }
+            set { Set("LastMic", value); }
+        }
+
+        public Byte MaxMics
+        {
+            get { return Get<Byte>("MaxMics"); }
+            set { Set("MaxMics", value); }
+        }
+
+        public Byte MicIDs
+        {
+            get { return Get<Byte>("MicIDs"); }
+            set { Set("MicIDs", value); }
+        }
+
+        public Byte NOM
+        {
+            get { return Get<Byte>("NOM"); }
+            set { Set("NOM", value); }
+        }
+    }
+
+    public partial class CGetLiveValues
+    {
+
+        public String BinaryFilename { get; set; }
+    }
+
+    public partial class CGetLog
+    {
+
+        public String BinaryFilename { get; set; }
+    }
+
+    public partial class CGetSystemFileCmd
+    {
+
+        public String Name { get; set; }
+    }
+
+    public partial class CGraphicEqualizer
+    {
+
+        protected override void DeclareProperties()
+        {
+            ChildArray<CEQBand>("EQBand");
+            Property<Byte>("EqAction", 0x00030112, 0);
+        }
+
+        public CEQBand[] EQBand
+        {
+            get { return GetArray<CEQBand>("EQBand"); }
+            set { SetArray("EQBand", value); }
+        }
+
+        public Byte EqAction
+        {
+            get { return Get<Byte>("EqAction"); }
+            set { Set("EqAction", value); }
+        }
+    }
+
+    public partial class CHornFilterCmd
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("Enable", 0x00030030, 0);
+            Property<Decimal>("Frequency", 0x00030092, 0m);
+            Property<String>("GroupName", 0x00030093, "");
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public Decimal Frequency
+        {
+            get { return Get<Decimal>("Frequency"); }
+            set { Set("Frequency", value); }
+        }
+
+        public String GroupName
+        {
+            get { return Get<String>("GroupName"); }
+            set { Set("GroupName", value); }
+        }
+    }
+
+    public partial class CHuddleAuxReceive
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Property<Byte>("Mute", 0x00030004, 0);
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+    }
+
+    public partial class CHuddleAuxTransmit
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Property<Byte>("Mute", 0x00030004, 0);
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+    }
+
+    public partial class CHuddleDeviceProps
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<UInt32>("DID", 0x00030068, 0);
+            Property<Byte>("DeviceType", 0x00030094, 0);
+            Property<Byte>("EnableFTP", 0x00030069, 0);
+            ChildArray<CEthernetValues>("EthernetValues");
+            Property<UInt32>("LocateTimeout", 0x00030006, 0);
+            Property<String>("SerialNumber", 0x00030008, "");
+            Property<UInt32>("VirtualDID", 0x0003006A, 0);
+        }
+
+        public UInt32 DID
+        {
+            get { return Get<UInt32>("DID"); }
+            set { Set("DID", value); }
+        }
+
+        public Byte DeviceType
+        {
+            get { return Get<Byte>("DeviceType"); }
+            set { Set("DeviceType", value); }
+        }
+
+        public Byte EnableFTP
+        {
+            get { return Get<Byte>("EnableFTP"); }
+            set { Set("EnableFTP", value); }
+        }
+
+        public CEthernetValues[] EthernetValues
+        {
+            get { return GetArray<CEthernetValues>("EthernetValues"); }
+            set { SetArray("EthernetValues", value); }
+        }
+
+        public UInt32 LocateTimeout
+        {
+            get { return Get<UInt32>("LocateTimeout"); }
+            set { Set("LocateTimeout", value); }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+
+        public UInt32 VirtualDID
+        {
+            get { return Get<UInt32>("VirtualDID"); }
+            set { Set("VirtualDID", value); }
+        }
+    }
+
+    public partial class CHuddleLineInput
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Property<Byte>("Mute", 0x00030004, 0);
+            Child<CSignalGenerator>("SignalGenerator");
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public CSignalGenerator SignalGenerator
+        {
+            get { return GetChild<CSignalGenerator>("SignalGenerator"); }
+            set { SetChild("SignalGenerator", value); }
+        }
+    }
+
+    public partial class CHuddleMicrophone
+    {
+
+        protected override void DeclareProperties()
+        {
+            Child<CAutomaticGainControl>("AGC");
+            Property<Byte>("AgcAlcMode", 0x00030012, 0);
+            Property<Decimal>("CoarseGain", 0x000000E7, 0m);
+            Property<Byte>("EchoCancelEnable", 0x00030095, 0);
+            ChildArray<CFilter>("Filter");
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Child<CGate>("Gate");
+            Property<Byte>("Mute", 0x00030004, 0);
+            Child<CNoiseCancellation>("NoiseCancellation");
+            Property<Byte>("NonLinearProcessing", 0x0003000F, 0);
+            Property<Byte>("PhantomPowerEnable", 0x00030005, 0);
+            Property<Byte>("PowerAmpAdaptiveModeEnable", 0x00030096, 0);
+            Property<Byte>("PushToTalkEnable", 0x00030097, 0);
+            Property<Decimal>("PushToTalkThreshold", 0x00030098, 0m);
+            Property<Decimal>("RefGain", 0x00030022, 0m);
+            Child<CSignalGenerator>("SignalGenerator");
+        }
+
+        public CAutomaticGainControl AGC
+        {
+            get { return GetChild<CAutomaticGainControl>("AGC"); }
+            set { SetChild("AGC", value); }
+        }
+
+        public Byte AgcAlcMode
+        {
+            get { return Get<Byte>("AgcAlcMode"); }
+            set { Set("AgcAlcMode", value); }
+        }
+
+        public Decimal CoarseGain
+        {
+            get { return Get<Decimal>("CoarseGain"); }
+            set { Set("CoarseGain", value); }
+        }
+
+        public Byte EchoCancelEnable
+        {
+            get { return Get<Byte>("EchoCancelEnable"); }
+            set { Set("EchoCancelEnable", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public Byte NonLinearProcessing
+        {
+            get { return Get<Byte>("NonLinearProcessing"); }
+            set { Set("NonLinearProcessing", value); }
+        }
+
+        public Byte PhantomPowerEnable
+        {
+            get { return Get<Byte>("PhantomPowerEnable"); }
+            set { Set("PhantomPowerEnable", value); }
+        }
+
+        public Byte PowerAmpAdaptiveModeEnable
+        {
+            get { return Get<Byte>("PowerAmpAdaptiveModeEnable"); }
+            set { Set("PowerAmpAdaptiveModeEnable", value); }
+        }
+
+        public Byte PushToTalkEnable
+        {
+            get { return Get<Byte>("PushToTalkEnable"); }
+            set { Set("PushToTalkEnable", value); }
+        }
+
+        public Decimal PushToTalkThreshold
+        {
+            get { return Get<Decimal>("PushToTalkThreshold"); }
+            set { Set("PushToTalkThreshold", value); }
+        }
+
+        public Decimal RefGain
+        {
+            get { return Get<Decimal>("RefGain"); }
+            set { Set("RefGain", value); }
+        }
+
+        public CSignalGenerator SignalGenerator
+        {
+            get { return GetChild<CSignalGenerator>("SignalGenerator"); }
+            set { SetChild("SignalGenerator", value); }
+        }
+    }
+
+    public partial class CHuddleOutput
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Child<CGraphicEqualizer>("GraphicEqualizer");
+            Child<CLimiter>("Limiter");
+            Property<Byte>("Mute", 0x00030004, 0);
+            Property<Byte>("Polarity", 0x0003002B, 0);
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public CGraphicEqualizer GraphicEqualizer
+        {
+            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
+            set { SetChild("GraphicEqualizer", value); }
+        }
+
+        public CLimiter Limiter
+        {
+            get { return GetChild<CLimiter>("Limiter"); }
+            set { SetChild("Limiter", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+    }
+
+    public partial class CHuddleProcBlock
+    {
+
+        protected override void DeclareProperties()
+        {
+            Child<CDelay>("DelayObject");
+            ChildArray<CFilter>("Filter");
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Child<CHuddleCompressor>("HuddleCompressor");
+            Property<Byte>("Mute", 0x00030004, 0);
+        }
+
+        public CDelay DelayObject
+        {
+            get { return GetChild<CDelay>("DelayObject"); }
+            set { SetChild("DelayObject", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public CHuddleCompressor HuddleCompressor
+        {
+            get { return GetChild<CHuddleCompressor>("HuddleCompressor"); }
+            set { SetChild("HuddleCompressor", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+    }
+
+    public partial class CHuddleSpeakerOutput
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Child<CGraphicEqualizer>("GraphicEqualizer");
+            Child<CLimiter>("Limiter");
+            Property<Byte>("Mute", 0x00030004, 0);
+            Property<Byte>("Polarity", 0x0003002B, 0);
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public CGraphicEqualizer GraphicEqualizer
+        {
+            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
+            set { SetChild("GraphicEqualizer", value); }
+        }
+
+        public CLimiter Limiter
+        {
+            get { return GetChild<CLimiter>("Limiter"); }
+            set { SetChild("Limiter", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+    }
+
+    public partial class CIdentify
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<String>("DeviceName", 0x00030099, "");
+            Property<Byte>("Enable", 0x00030030, 0);
+            Property<UInt32>("LocateTimeout", 0x00030006, 0);
+            Property<bool>("Query", 0x0003009A, false);
+            Property<String>("SerialNumber", 0x00030008, "");
+        }
+
+        public String DeviceName
+        {
+            get { return Get<String>("DeviceName"); }
+            set { Set("DeviceName", value); }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public UInt32 LocateTimeout
+        {
+            get { return Get<UInt32>("LocateTimeout"); }
+            set { Set("LocateTimeout", value); }
+        }
+
+        public bool Query
+        {
+            get { return Get<bool>("Query"); }
+            set { Set("Query", value); }
+        }
+
+        public String SerialNumber
+        {
+            get { return Get<String>("SerialNumber"); }
+            set { Set("SerialNumber", value); }
+        }
+    }
+
+    public partial class CLimiter
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("Enable", 0x00030030, 0);
+            Property<Decimal>("Threshold", 0x000300F3, 0m);
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public Decimal Threshold
+        {
+            get { return Get<Decimal>("Threshold"); }
+            set { Set("Threshold", value); }
+        }
+    }
+
+    public partial class CMacroDelay
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("DelayTime", 0x0003009B, 0m);
+        }
+
+        public Decimal DelayTime
+        {
+            get { return Get<Decimal>("DelayTime"); }
+            set { Set("DelayTime", value); }
+        }
+    }
+
+    public partial class CMacroDelaySec
+    {
+
+        protected override void DeclareProperties()
+        {
+            Child<CDelay>("Delay");
+        }
+
+        public CDelay Delay
+        {
+            get { return GetChild<CDelay>("Delay"); }
+            set { SetChild("Delay", value); }
+        }
+    }
+
+    public partial class CManualCameraCmd
+    {
+
+        public Byte CameraControlEnum { get; set; }
+
+        public String Number { get; set; }
+    }
+
+    public partial class CMatrixCmd
+    {
+
+        public enum ECptType : byte
+        {
+            CPT = 1,
+        }
+
+        public enum ESwcType : byte
+        {
+            SWC = 1,
+        }
+
+        public enum EMatrixCmdType : byte
+        {
+            MTX = 1,
+        }
+
+        public enum EMatrixCmd : byte
+        {
+            ReferenceChange = 1,
+        }
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("MatrixCmdType", 0x0003009E, 0);
+            Child<COutputRefCpt>("OutputRefCpt");
+            Property<bool>("Query", 0x0003009A, false);
+            Property<bool>("UseAttenuation", 0x0003009F, false);
+            Property<bool>("UseMute", 0x000300A0, false);
+        }
+
+        public Byte MatrixCmdType
+        {
+            get { return Get<Byte>("MatrixCmdType"); }
+            set { Set("MatrixCmdType", value); }
+        }
+
+        public COutputRefCpt OutputRefCpt
+        {
+            get { return GetChild<COutputRefCpt>("OutputRefCpt"); }
+            set { SetChild("OutputRefCpt", value); }
+        }
+
+        public bool Query
+        {
+            get { return Get<bool>("Query"); }
+            set { Set("Query", value); }
+        }
+
+        public bool UseAttenuation
+        {
+            get { return Get<bool>("UseAttenuation"); }
+            set { Set("UseAttenuation", value); }
+        }
+
+        public bool UseMute
+        {
+            get { return Get<bool>("UseMute"); }
+            set { Set("UseMute", value); }
+        }
+    }
+
+    public partial class CMeter
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Level", 0x000300A1, 0m);
+            Property<Byte>("MeterType", 0x000300A2, 0);
+        }
+
+        public Decimal Level
+        {
+            get { return Get<Decimal>("Level"); }
+            set { Set("Level", value); }
+        }
+
+        public Byte MeterType
+        {
+            get { return Get<Byte>("MeterType"); }
+            set { Set("MeterType", value); }
+        }
+    }
+
+    public partial class CMicDelay
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("DelayTiming", 0x000300FC, 0);
+            Property<Byte>("Enable", 0x00030030, 0);
+        }
+
+        public Byte DelayTiming
+        {
+            get { return Get<Byte>("DelayTiming"); }
+            set { Set("DelayTiming", value); }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+    }
+
+    public partial class CMicrophone
+    {
+
+        protected override void DeclareProperties()
+        {
+            Child<CAutomaticGainControl>("AGC");
+            Property<Byte>("AgcAlcMode", 0x00030012, 0);
+            Property<UInt32>("ChannelSourceID", 0x000300A3, 0);
+            Property<Decimal>("CoarseGain", 0x000000E7, 0m);
+            Property<Byte>("EchoCancelEnable", 0x00030095, 0);
+            ChildArray<CFilter>("Filter");
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Child<CGate>("Gate");
+            Child<CMicDelay>("MicDelay");
+            Property<Byte>("Mute", 0x00030004, 0);
+            Child<CNoiseCancellation>("NoiseCancellation");
+            Property<Byte>("NonLinearProcessing", 0x0003000F, 0);
+            Property<Byte>("PhantomPowerEnable", 0x00030005, 0);
+            Property<Byte>("PowerAmpAdaptiveModeEnable", 0x00030096, 0);
+            Property<Byte>("PushToTalkEnable", 0x00030097, 0);
+            Property<Decimal>("PushToTalkThreshold", 0x00030098, 0m);
+            Child<CSignalGenerator>("SignalGenerator");
+        }
+
+        public CAutomaticGainControl AGC
+        {
+            get { return GetChild<CAutomaticGainControl>("AGC"); }
+            set { SetChild("AGC", value); }
+        }
+
+        public Byte AgcAlcMode
+        {
+            get { return Get<Byte>("AgcAlcMode"); }
+            set { Set("AgcAlcMode", value); }
+        }
+
+        public UInt32 ChannelSourceID
+        {
+            get { return Get<UInt32>("ChannelSourceID"); }
+            set { Set("ChannelSourceID", value); }
+        }
+
+        public Decimal CoarseGain
+        {
+            get { return Get<Decimal>("CoarseGain"); }
+            set { Set("CoarseGain", value); }
+        }
+
+        public Byte EchoCancelEnable
+        {
+            get { return Get<Byte>("EchoCancelEnable"); }
+            set { Set("EchoCancelEnable", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public CMicDelay MicDelay
+        {
+            get { return GetChild<CMicDelay>("MicDelay"); }
+            set { SetChild("MicDelay", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public Byte NonLinearProcessing
+        {
+            get { return Get<Byte>("NonLinearProcessing"); }
+            set { Set("NonLinearProcessing", value); }
+        }
+
+        public Byte PhantomPowerEnable
+        {
+            get { return Get<Byte>("PhantomPowerEnable"); }
+            set { Set("PhantomPowerEnable", value); }
+        }
+
+        public Byte PowerAmpAdaptiveModeEnable
+        {
+            get { return Get<Byte>("PowerAmpAdaptiveModeEnable"); }
+            set { Set("PowerAmpAdaptiveModeEnable", value); }
+        }
+
+        public Byte PushToTalkEnable
+        {
+            get { return Get<Byte>("PushToTalkEnable"); }
+            set { Set("PushToTalkEnable", value); }
+        }
+
+        public Decimal PushToTalkThreshold
+        {
+            get { return Get<Decimal>("PushToTalkThreshold"); }
+            set { Set("PushToTalkThreshold", value); }
+        }
+
+        public CSignalGenerator SignalGenerator
+        {
+            get { return GetChild<CSignalGenerator>("SignalGenerator"); }
+            set { SetChild("SignalGenerator", value); }
+        }
+    }
+
+    /// <summary>
+    /// Command NetworkUpdateCmd of the protocol library, as the converter reads and writes it.
+    /// </summary>
+    public partial class CNetworkUpdate : CRoomRObj, IRCommand
+    {
+        protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.NetworkUpdateCmd; } }
+
+        public CNetworkUpdate()
+        {
+            Property<UInt32>("ID", 0x0000009A, 0);
+            Property<String>("Name", 0x00000000, "");
+        }
+
+        public CNetworkUpdate(C1Packet.SPayload payload) : this()
+        {
+            SetPayloadData(payload, false, true);
+        }
+
+        public CNetworkUpdate(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
+
+        public Constants.EPayloadType PayloadType
+        {
+            get { return Constants.EPayloadType.NetworkUpdateCmd; }
+        }
+
+        public UInt32 ID
+        {
+            get { return Get<UInt32>("ID"); }
+            set { Set("ID", value); }
+        }
+
+        public String Name
+        {
+            get { return Get<String>("Name"); }
+            set { Set("Name", value); }
+        }
+
+        public enum ENetworkType : byte
+        {
+            WIRED = 1,
+            WIRELESS = 2,
+            LTE = 3,
+        }
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("NetworkType", 0x000300A4, 0);
+        }
+
+        public Byte NetworkType
+        {
+            get { return Get<Byte>("NetworkType"); }
+            set { Set("NetworkType", value); }
+        }
+    }
+
+    public partial class CNoiseCancellation
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("Enable", 0x00030030, 0);
+            Property<Decimal>("NoiseCancellationDepth", 0x000300A5, 0m);
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public Decimal NoiseCancellationDepth
+        {
+            get { return Get<Decimal>("NoiseCancellationDepth"); }
+            set { Set("NoiseCancellationDepth", value); }
+        }
+    }
+
+    public partial class COutput
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<UInt32>("ChannelDeliveryID", 0x000300A6, 0);
+            Child<CCompressor>("Compressor");
+            Child<CDelay>("Delay");
+            ChildArray<CFilter>("Filter");
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Child<CGraphicEqualizer>("GraphicEqualizer");
+            Child<CLimiter>("Limiter");
+            Property<Byte>("MicLineSwitch", 0x000300A7, 0);
+            Property<Byte>("Mute", 0x00030004, 0);
+            Property<Byte>("Polarity", 0x0003002B, 0);
+        }
+
+        public UInt32 ChannelDeliveryID
+        {
+            get { return Get<UInt32>("ChannelDeliveryID"); }
+            set { Set("ChannelDeliveryID", value); }
+        }
+
+        public CCompressor Compressor
+        {
+            get { return GetChild<CCompressor>("Compressor"); }
+            set { SetChild("Compressor", value); }
+        }
+
+        public CDelay Delay
+        {
+            get { return GetChild<CDelay>("Delay"); }
+            set { SetChild("Delay", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public CGraphicEqualizer GraphicEqualizer
+        {
+            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
+            set { SetChild("GraphicEqualizer", value); }
+        }
+
+        public CLimiter Limiter
+        {
+            get { return GetChild<CLimiter>("Limiter"); }
+            set { SetChild("Limiter", value); }
+        }
+
+        public Byte MicLineSwitch
+        {
+            get { return Get<Byte>("MicLineSwitch"); }
+            set { Set("MicLineSwitch", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+    }
+
+    public partial class COutputGR
+    {
+
+        protected override void DeclareProperties()
+        {
+            Child<CCompressor>("Compressor");
+            Child<CDelay>("Delay");
+            ChildArray<CFilter>("Filter");
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Child<CGraphicEqualizer>("GraphicEqualizer");
+            Child<CLimiter>("Limiter");
+            Property<Byte>("MicLineSwitch", 0x000300A7, 0);
+            Property<Byte>("Mute", 0x00030004, 0);
+            Property<Byte>("Polarity", 0x0003002B, 0);
+        }
+
+        public CCompressor Compressor
+        {
+            get { return GetChild<CCompressor>("Compressor"); }
+            set { SetChild("Compressor", value); }
+        }
+
+        public CDelay Delay
+        {
+            get { return GetChild<CDelay>("Delay"); }
+            set { SetChild("Delay", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public CGraphicEqualizer GraphicEqualizer
+        {
+            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
+            set { SetChild("GraphicEqualizer", value); }
+        }
+
+        public CLimiter Limiter
+        {
+            get { return GetChild<CLimiter>("Limiter"); }
+            set { SetChild("Limiter", value); }
+        }
+
+        public Byte MicLineSwitch
+        {
+            get { return Get<Byte>("MicLineSwitch"); }
+            set { Set("MicLineSwitch", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+    }
+
+    public partial class COutputRefCpt
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<UInt32>("InputChannelID", 0x000300A8, 0);
+            Property<Byte>("InputRoutableType", 0x000300A9, 0);
+            Property<Byte>("OutputRefCrosspointType", 0x000300AA, 0);
+            Property<bool>("Route", 0x000300AB, false);
+        }
+
+        public UInt32 InputChannelID
+        {
+            get { return Get<UInt32>("InputChannelID"); }
+            set { Set("InputChannelID", value); }
+        }
+
+        public Byte InputRoutableType
+        {
+            get { return Get<Byte>("InputRoutableType"); }
+            set { Set("InputRoutableType", value); }
+        }
+
+        public Byte OutputRefCrosspointType
+        {
+            get { return Get<Byte>("OutputRefCrosspointType"); }
+            set { Set("OutputRefCrosspointType", value); }
+        }
+
+        public CLocationID OutputRefPropsLocID { get; set; } = new CLocationID();
+
+        public bool Route
+        {
+            get { return Get<bool>("Route"); }
+            set { Set("Route", value); }
+        }
+    }
+
+    public partial class COutputRefProps
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("MicRefOutputRefCpts", 0x000300AC, 0);
+        }
+
+        public Byte MicRefOutputRefCpts
+        {
+            get { return Get<Byte>("MicRefOutputRefCpts"); }
+            set { Set("MicRefOutputRefCpts", value); }
+        }
+
+        public CLocationID OutputChannelLocationID { get; set; } = new CLocationID();
+    }
+
+    public partial class CPartitionPresetChange
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<bool>("PartitionActive", 0x000300AD, false);
+            Property<String>("PartitionName", 0x000300AE, "");
+            Property<UInt32>("RoomID", 0x00030076, 0);
+        }
+
+        public bool PartitionActive
+        {
+            get { return Get<bool>("PartitionActive"); }
+            set { Set("PartitionActive", value); }
+        }
+
+        public String PartitionName
+        {
+            get { return Get<String>("PartitionName"); }
+            set { Set("PartitionName", value); }
+        }
+
+        public UInt32 RoomID
+        {
+            get { return Get<UInt32>("RoomID"); }
+            set { Set("RoomID", value); }
+        }
+    }
+
+    public partial class CPhysicalComponent
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<UInt32>("CardID", 0x000300AF, 0);
+            Property<Byte>("DeviceConnectorIndex", 0x000300B0, 0);
+            Property<Byte>("DeviceType", 0x00030094, 0);
+            Property<UInt32>("IDofDevice", 0x00030081, 0);
+            Property<Byte>("PhysicalComponentType", 0x000300B1, 0);
+            Property<String>("SecondaryName", 0x000300B2, "");
+        }
+
+        public UInt32 CardID
+        {
+            get { return Get<UInt32>("CardID"); }
+            set { Set("CardID", value); }
+        }
+
+        public Byte DeviceConnectorIndex
+        {
+            get { return Get<Byte>("DeviceConnectorIndex"); }
+            set { Set("DeviceConnectorIndex", value); }
+        }
+
+        public Byte DeviceType
+        {
+            get { return Get<Byte>("DeviceType"); }
+            set { Set("DeviceType", value); }
+        }
+
+        public UInt32 IDofDevice
+        {
+            get { return Get<UInt32>("IDofDevice"); }
+            set { Set("IDofDevice", value); }
+        }
+
+        public Byte PhysicalComponentType
+        {
+            get { return Get<Byte>("PhysicalComponentType"); }
+            set { Set("PhysicalComponentType", value); }
+        }
+
+        public String SecondaryName
+        {
+            get { return Get<String>("SecondaryName"); }
+            set { Set("SecondaryName", value); }
+        }
+    }
+
+    public partial class CProcBlock
+    {
+
+        protected override void DeclareProperties()
+        {
+            Child<CCompressor>("CompressorObject");
+            Child<CDelay>("DelayObject");
+            Child<CFeedbackElimination>("FeedbackElimination");
+            ChildArray<CFilter>("Filter");
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Property<Byte>("Mute", 0x00030004, 0);
+        }
+
+        public CCompressor CompressorObject
+        {
+            get { return GetChild<CCompressor>("CompressorObject"); }
+            set { SetChild("CompressorObject", value); }
+        }
+
+        public CDelay DelayObject
+        {
+            get { return GetChild<CDelay>("DelayObject"); }
+            set { SetChild("DelayObject", value); }
+        }
+
+        public CFeedbackElimination FeedbackElimination
+        {
+            get { return GetChild<CFeedbackElimination>("FeedbackElimination"); }
+            set { SetChild("FeedbackElimination", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+    }
+
+    public partial class CRFScanCmd
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("Enable", 0x00030030, 0);
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public Byte[] SignalStrength { get; set; } = new Byte[64];
+    }
+
+    public partial class CSMTP
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("EmailGroup", 0x00030113, 0);
+            Property<Byte>("EmailRoute", 0x00030114, 0);
+            Property<Byte>("UseSMTP", 0x00030115, 0);
+        }
+
+        public Byte EmailGroup
+        {
+            get { return Get<Byte>("EmailGroup"); }
+            set { Set("EmailGroup", value); }
+        }
+
+        public Byte EmailRoute
+        {
+            get { return Get<Byte>("EmailRoute"); }
+            set { Set("EmailRoute", value); }
+        }
+
+        public Byte UseSMTP
+        {
+            get { return Get<Byte>("UseSMTP"); }
+            set { Set("UseSMTP", value); }
+        }
+    }
+
+    public partial class CSNMPSettings
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<String>("ManagerIP", 0x00030116, "");
+            Property<Byte>("ManagerPort", 0x00030117, 0);
+            Property<Byte>("PrivateCommunity", 0x00030118, 0);
+            Property<Byte>("PublicCommunity", 0x00030119, 0);
+        }
+
+        public String ManagerIP
+        {
+            get { return Get<String>("ManagerIP"); }
+            set { Set("ManagerIP", value); }
+        }
+
+        public Byte ManagerPort
+        {
+            get { return Get<Byte>("ManagerPort"); }
+            set { Set("ManagerPort", value); }
+        }
+
+        public Byte PrivateCommunity
+        {
+            get { return Get<Byte>("PrivateCommunity"); }
+            set { Set("PrivateCommunity", value); }
+        }
+
+        public Byte PublicCommunity
+        {
+            get { return Get<Byte>("PublicCommunity"); }
+            set { Set("PublicCommunity", value); }
+        }
+    }
+
+    public partial class CSerialPort
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("DataBits", 0x000300B4, 0);
+            Property<Byte>("Enable", 0x00030030, 0);
+            Property<Byte>("Parity", 0x000300B5, 0);
+            Property<Byte>("StopBits", 0x000300B6, 0);
+        }
+
+        public Byte DataBits
+        {
+            get { return Get<Byte>("DataBits"); }
+            set { Set("DataBits", value); }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public Byte Parity
+        {
+            get { return Get<Byte>("Parity"); }
+            set { Set("Parity", value); }
+        }
+
+        public Byte StopBits
+        {
+            get { return Get<Byte>("StopBits"); }
+            set { Set("StopBits", value); }
+        }
+    }
+
+    public partial class CSetRelativeValue
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<String>("GroupName", 0x00030093, "");
+            Property<UInt32>("PropertyTypeID", 0x000300B7, 0);
+            Property<Byte>("ValueArray", 0x000300B8, 0);
+        }
+
+        public String GroupName
+        {
+            get { return Get<String>("GroupName"); }
+            set { Set("GroupName", value); }
+        }
+
+        public UInt32 PropertyTypeID
+        {
+            get { return Get<UInt32>("PropertyTypeID"); }
+            set { Set("PropertyTypeID", value); }
+        }
+
+        public Byte ValueArray
+        {
+            get { return Get<Byte>("ValueArray"); }
+            set { Set("ValueArray", value); }
+        }
+    }
+
+    public partial class CSetSystemFileCmd
+    {
+
+        public String Name { get; set; }
+    }
+
+    public partial class CSignalGenerator
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("Amplitude", 0x0003011A, 0);
+            Property<Byte>("Enable", 0x00030030, 0);
+            Property<Decimal>("Frequency", 0x00030092, 0m);
+            Property<Byte>("SignalGeneratorType", 0x0003011B, 0);
+        }
+
+        public Byte Amplitude
+        {
+            get { return Get<Byte>("Amplitude"); }
+            set { Set("Amplitude", value); }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+
+        public Decimal Frequency
+        {
+            get { return Get<Decimal>("Frequency"); }
+            set { Set("Frequency", value); }
+        }
+
+        public Byte SignalGeneratorType
+        {
+            get { return Get<Byte>("SignalGeneratorType"); }
+            set { Set("SignalGeneratorType", value); }
+        }
+    }
+
+    public partial class CSpeakerOutput
+    {
+
+        protected override void DeclareProperties()
+        {
+            Child<CCompressor>("Compressor");
+            Child<CDelay>("Delay");
+            ChildArray<CFilter>("Filter");
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Child<CGraphicEqualizer>("GraphicEqualizer");
+            Child<CLimiter>("Limiter");
+            Property<Byte>("Mute", 0x00030004, 0);
+            Property<Byte>("Polarity", 0x0003002B, 0);
+        }
+
+        public CCompressor Compressor
+        {
+            get { return GetChild<CCompressor>("Compressor"); }
+            set { SetChild("Compressor", value); }
+        }
+
+        public CDelay Delay
+        {
+            get { return GetChild<CDelay>("Delay"); }
+            set { SetChild("Delay", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public CGraphicEqualizer GraphicEqualizer
+        {
+            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
+            set { SetChild("GraphicEqualizer", value); }
+        }
+
+        public CLimiter Limiter
+        {
+            get { return GetChild<CLimiter>("Limiter"); }
+            set { SetChild("Limiter", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public Byte Polarity
+        {
+            get { return Get<Byte>("Polarity"); }
+            set { Set("Polarity", value); }
+        }
+    }
+
+    public partial class CStackChanged
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("DeviceType", 0x00030094, 0);
+            Property<Byte>("StackChangedEvent", 0x000300B9, 0);
+        }
+
+        public Byte DeviceType
+        {
+            get { return Get<Byte>("DeviceType"); }
+            set { Set("DeviceType", value); }
+        }
+
+        public Byte StackChangedEvent
+        {
+            get { return Get<Byte>("StackChangedEvent"); }
+            set { Set("StackChangedEvent", value); }
+        }
+    }
+
+    public partial class CStackDateTimeCmd
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Time", 0x000300BA, 0m);
+            Property<bool>("ToDevice", 0x000300BB, false);
+        }
+
+        public Decimal Time
+        {
+            get { return Get<Decimal>("Time"); }
+            set { Set("Time", value); }
+        }
+
+        public bool ToDevice
+        {
+            get { return Get<bool>("ToDevice"); }
+            set { Set("ToDevice", value); }
+        }
+    }
+
+    public partial class CStackSettings
+    {
+
+        protected override void DeclareProperties()
+        {
+            Child<CDotOneX>("DotOneX");
+            Property<Byte>("HighChannelCLinkCount", 0x000300BC, 0);
+            Property<String>("NTP_Server1", 0x000300BD, "");
+            Property<String>("NTP_Server2", 0x000300BE, "");
+            Property<Byte>("NtpClockMaster", 0x000300BF, 0);
+            Property<String>("Password", 0x00030040, "");
+            Child<CSMTP>("SMTP");
+            Child<CSNMPSettings>("SNMPSettings");
+            Property<String>("StackName", 0x000300C0, "");
+            Property<Byte>("TimeZone", 0x000300C1, 0);
+            Property<Byte>("UseDaylightSavings", 0x000300C2, 0);
+            Property<String>("UserName", 0x000300C3, "");
+        }
+
+        public CDotOneX DotOneX
+        {
+            get { return GetChild<CDotOneX>("DotOneX"); }
+            set { SetChild("DotOneX", value); }
+        }
+
+        public Byte HighChannelCLinkCount
+        {
+            get { return Get<Byte>("HighChannelCLinkCount"); }
+            set { Set("HighChannelCLinkCount", value); }
+        }
+
+        public String NTP_Server1
+        {
+            get { return Get<String>("NTP_Server1"); }
+            set { Set("NTP_Server1", value); }
+        }
+
+        public String NTP_Server2
+        {
+            get { return Get<String>("NTP_Server2"); }
+            set { Set("NTP_Server2", value); }
+        }
+
+        public Byte NtpClockMaster
+        {
+            get { return Get<Byte>("NtpClockMaster"); }
+            set { Set("NtpClockMaster", value); }
+        }
+
+        public String Password
+        {
+            get { return Get<String>("Password"); }
+            set { Set("Password", value); }
+        }
+
+        public CSMTP SMTP
+        {
+            get { return GetChild<CSMTP>("SMTP"); }
+            set { SetChild("SMTP", value); }
+        }
+
+        public CSNMPSettings SNMPSettings
+        {
+            get { return GetChild<CSNMPSettings>("SNMPSettings"); }
+            set { SetChild("SNMPSettings", value); }
+        }
+
+        public String StackName
+        {
+            get { return Get<String>("StackName"); }
+            set { Set("StackName", value); }
+        }
+
+        public Byte TimeZone
+        {
+            get { return Get<Byte>("TimeZone"); }
+            set { Set("TimeZone", value); }
+        }
+
+        public Byte UseDaylightSavings
+        {
+            get { return Get<Byte>("UseDaylightSavings"); }
+            set { Set("UseDaylightSavings", value); }
+        }
+
+        public String UserName
+        {
+            get { return Get<String>("UserName"); }
+            set { Set("UserName", value); }
+        }
+    }
+
+    public partial class CStandardMicrophone
+    {
+
+        protected override void DeclareProperties()
+        {
+            Child<CAutomaticGainControl>("AGC");
+            Property<Byte>("AgcAlcMode", 0x00030012, 0);
+            Property<UInt32>("ChannelSourceID", 0x000300A3, 0);
+            Property<Decimal>("CoarseGain", 0x000000E7, 0m);
+            ChildArray<CFilter>("Filter");
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Child<CGate>("Gate");
+            Child<CMicDelay>("MicDelay");
+            Property<Byte>("Mute", 0x00030004, 0);
+            Property<Byte>("PhantomPowerEnable", 0x00030005, 0);
+            Property<Byte>("PowerAmpAdaptiveModeEnable", 0x00030096, 0);
+            Child<CSignalGenerator>("SignalGenerator");
+        }
+
+        public CAutomaticGainControl AGC
+        {
+            get { return GetChild<CAutomaticGainControl>("AGC"); }
+            set { SetChild("AGC", value); }
+        }
+
+        public Byte AgcAlcMode
+        {
+            get { return Get<Byte>("AgcAlcMode"); }
+            set { Set("AgcAlcMode", value); }
+        }
+
+        public UInt32 ChannelSourceID
+        {
+            get { return Get<UInt32>("ChannelSourceID"); }
+            set { Set("ChannelSourceID", value); }
+        }
+
+        public Decimal CoarseGain
+        {
+            get { return Get<Decimal>("CoarseGain"); }
+            set { Set("CoarseGain", value); }
+        }
+
+        public CFilter[] Filter
+        {
+            get { return GetArray<CFilter>("Filter"); }
+            set { SetArray("Filter", value); }
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public CMicDelay MicDelay
+        {
+            get { return GetChild<CMicDelay>("MicDelay"); }
+            set { SetChild("MicDelay", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public Byte PhantomPowerEnable
+        {
+            get { return Get<Byte>("PhantomPowerEnable"); }
+            set { Set("PhantomPowerEnable", value); }
+        }
+
+        public Byte PowerAmpAdaptiveModeEnable
+        {
+            get { return Get<Byte>("PowerAmpAdaptiveModeEnable"); }
+            set { Set("PowerAmpAdaptiveModeEnable", value); }
+        }
+
+        public CSignalGenerator SignalGenerator
+        {
+            get { return GetChild<CSignalGenerator>("SignalGenerator"); }
+            set { SetChild("SignalGenerator", value); }
+        }
+    }
+
+    public partial class CSubroom
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<bool>("IsAtomicSubroom", 0x000300C4, false);
+        }
+
+        public bool IsAtomicSubroom
+        {
+            get { return Get<bool>("IsAtomicSubroom"); }
+            set { Set("IsAtomicSubroom", value); }
+        }
+    }
+
+    public partial class CTelcoConfig
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("AudibleHookIndicationEnable", 0x000300C5, 0);
+            Property<Decimal>("AudibleHookIndicationLevel", 0x000300C6, 0m);
+            Property<Byte>("AutoAnswerRings", 0x000300C7, 0);
+            Property<Byte>("AutoDisconnect", 0x000300C8, 0);
+            Property<Byte>("CountryCode", 0x000300C9, 0);
+            Property<Decimal>("DTMFLevel", 0x000300CA, 0m);
+            Property<Decimal>("DialToneLevel", 0x000300CB, 0m);
+            Property<Byte>("HookFlashDuration", 0x000300CC, 0);
+            Property<String>("LocalNumber", 0x000300CD, "");
+            Property<String>("RingCadence", 0x000300CE, "");
+            Property<Decimal>("RingOffTime", 0x000300CF, 0m);
+            Property<Decimal>("RingOnTime", 0x000300D0, 0m);
+            Property<Byte>("RingerEnable", 0x000300D1, 0);
+            Property<Decimal>("RingerLevel", 0x000300D2, 0m);
+            Property<Byte>("RingerSelection", 0x000300D3, 0);
+            Property<Byte>("TelcoAdaptMode", 0x000300D4, 0);
+        }
+
+        public Byte AudibleHookIndicationEnable
+        {
+            get { return Get<Byte>("AudibleHookIndicationEnable"); }
+            set { Set("AudibleHookIndicationEnable", value); }
+        }
+
+        public Decimal AudibleHookIndicationLevel
+        {
+            get { return Get<Decimal>("AudibleHookIndicationLevel"); }
+            set { Set("AudibleHookIndicationLevel", value); }
+        }
+
+        public Byte AutoAnswerRings
+        {
+            get { return Get<Byte>("AutoAnswerRings"); }
+            set { Set("AutoAnswerRings", value); }
+        }
+
+        public Byte AutoDisconnect
+        {
+            get { return Get<Byte>("AutoDisconnect"); }
+            set { Set("AutoDisconnect", value); }
+        }
+
+        public Byte CountryCode
+        {
+            get { return Get<Byte>("CountryCode"); }
+            set { Set("CountryCode", value); }
+        }
+
+        public Decimal DTMFLevel
+        {
+            get { return Get<Decimal>("DTMFLevel"); }
+            set { Set("DTMFLevel", value); }
+        }
+
+        public Decimal DialToneLevel
+        {
+            get { return Get<Decimal>("DialToneLevel"); }
+            set { Set("DialToneLevel", value); }
+        }
+
+        public Byte HookFlashDuration
+        {
+            get { return Get<Byte>("HookFlashDuration"); }
+            set { Set("HookFlashDuration", value); }
+        }
+
+        public String LocalNumber
+        {
+            get { return Get<String>("LocalNumber"); }
+            set { Set("LocalNumber", value); }
+        }
+
+        public String RingCadence
+        {
+            get { return Get<String>("RingCadence"); }
+            set { Set("RingCadence", value); }
+        }
+
+        public Decimal RingOffTime
+        {
+            get { return Get<Decimal>("RingOffTime"); }
+            set { Set("RingOffTime", value); }
+        }
+
+        public Decimal RingOnTime
+        {
+            get { return Get<Decimal>("RingOnTime"); }
+            set { Set("RingOnTime", value); }
+        }
+
+        public Byte RingerEnable
+        {
+            get { return Get<Byte>("RingerEnable"); }
+            set { Set("RingerEnable", value); }
+        }
+
+        public Decimal RingerLevel
+        {
+            get { return Get<Decimal>("RingerLevel"); }
+            set { Set("RingerLevel", value); }
+        }
+
+        public Byte RingerSelection
+        {
+            get { return Get<Byte>("RingerSelection"); }
+            set { Set("RingerSelection", value); }
+        }
+
+        public Byte TelcoAdaptMode
+        {
+            get { return Get<Byte>("TelcoAdaptMode"); }
+            set { Set("TelcoAdaptMode", value); }
+        }
+    }
+
+    public partial class CTelcoReceive
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("AutomaticLevelControlEnable", 0x00030009, 0);
+            Property<Byte>("ClearEffectEnable", 0x000300D5, 0);
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Property<Byte>("Mute", 0x00030004, 0);
+            Child<CNoiseCancellation>("NoiseCancellation");
+            Property<Decimal>("ReceiveBoostLevel", 0x000300D6, 0m);
+        }
+
+        public Byte AutomaticLevelControlEnable
+        {
+            get { return Get<Byte>("AutomaticLevelControlEnable"); }
+            set { Set("AutomaticLevelControlEnable", value); }
+        }
+
+        public Byte ClearEffectEnable
+        {
+            get { return Get<Byte>("ClearEffectEnable"); }
+            set { Set("ClearEffectEnable", value); }
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public CNoiseCancellation NoiseCancellation
+        {
+            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
+            set { SetChild("NoiseCancellation", value); }
+        }
+
+        public Decimal ReceiveBoostLevel
+        {
+            get { return Get<Decimal>("ReceiveBoostLevel"); }
+            set { Set("ReceiveBoostLevel", value); }
+        }
+    }
+
+    public partial class CTelcoTransmit
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Property<Byte>("Mute", 0x00030004, 0);
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+    }
+
+    public partial class CTimedEvent
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("EndDate", 0x000300D7, 0);
+            Property<Decimal>("EndTime", 0x000300D8, 0m);
+            Property<Byte>("EventType", 0x0003007C, 0);
+            Property<Byte>("MonthlyRecurrenceType", 0x000300D9, 0);
+            Property<Byte>("StartDate", 0x000300DA, 0);
+            Property<Decimal>("StartTime", 0x000300DB, 0m);
+            Property<Byte>("WeekdayRecurrence", 0x000300DC, 0);
+        }
+
+        public Byte EndDate
+        {
+            get { return Get<Byte>("EndDate"); }
+            set { Set("EndDate", value); }
+        }
+
+        public Decimal EndTime
+        {
+            get { return Get<Decimal>("EndTime"); }
+            set { Set("EndTime", value); }
+        }
+
+        public Byte EventType
+        {
+            get { return Get<Byte>("EventType"); }
+            set { Set("EventType", value); }
+        }
+
+        public Byte MonthlyRecurrenceType
+        {
+            get { return Get<Byte>("MonthlyRecurrenceType"); }
+            set { Set("MonthlyRecurrenceType", value); }
+        }
+
+        public Byte StartDate
+        {
+            get { return Get<Byte>("StartDate"); }
+            set { Set("StartDate", value); }
+        }
+
+        public Decimal StartTime
+        {
+            get { return Get<Decimal>("StartTime"); }
+            set { Set("StartTime", value); }
+        }
+
+        public Byte WeekdayRecurrence
+        {
+            get { return Get<Byte>("WeekdayRecurrence"); }
+            set { Set("WeekdayRecurrence", value); }
+        }
+    }
+
+    public partial class CTransferFile
+    {
+
+        public String BinaryFilename { get; set; }
+
+        public bool UseFTP { get; set; }
+    }
+
+    public partial class CTruthConfig
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("TruthConfigState", 0x000300DD, 0);
+        }
+
+        public CLocationID CameraPresetLocationID { get; set; } = new CLocationID();
+
+        public CLocationID ControllerLocationID { get; set; } = new CLocationID();
+
+        public Byte TruthConfigState
+        {
+            get { return Get<Byte>("TruthConfigState"); }
+            set { Set("TruthConfigState", value); }
+        }
+    }
+
+    public partial class CUsbReceive
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Property<Byte>("Mute", 0x00030004, 0);
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+    }
+
+    public partial class CUsbReceiveExp
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Property<Byte>("Mute", 0x00030004, 0);
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+    }
+
+    public partial class CUsbTransmit
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Property<Byte>("Mute", 0x00030004, 0);
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+    }
+
+    public partial class CUsbTransmitExp
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Property<Byte>("Mute", 0x00030004, 0);
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+    }
+
+    public partial class CVTable
+    {
+
+        public Byte Offline { get; set; }
+    }
+
+    public partial class CVTablePlink
+    {
+
+        public Byte D20Type { get; set; }
+    }
+
+    public partial class CVersionCmd
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<UInt32>("DeviceID", 0x000300DE, 0);
+            Property<Byte>("DeviceType", 0x00030094, 0);
+            Property<String>("DeviceTypeNumber", 0x000300DF, "");
+            Property<String>("VersionString", 0x000300E0, "");
+        }
+
+        public UInt32 DeviceID
+        {
+            get { return Get<UInt32>("DeviceID"); }
+            set { Set("DeviceID", value); }
+        }
+
+        public Byte DeviceType
+        {
+            get { return Get<Byte>("DeviceType"); }
+            set { Set("DeviceType", value); }
+        }
+
+        public String DeviceTypeNumber
+        {
+            get { return Get<String>("DeviceTypeNumber"); }
+            set { Set("DeviceTypeNumber", value); }
+        }
+
+        public String VersionString
+        {
+            get { return Get<String>("VersionString"); }
+            set { Set("VersionString", value); }
+        }
+    }
+
+    public partial class CVoiceLift
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Child<CGate>("Gate");
+            Property<Byte>("Mute", 0x00030004, 0);
+            Property<Byte>("RouteType", 0x000300E1, 0);
+            ChildArray<CZone>("Zone");
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public CGate Gate
+        {
+            get { return GetChild<CGate>("Gate"); }
+            set { SetChild("Gate", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public Byte RouteType
+        {
+            get { return Get<Byte>("RouteType"); }
+            set { Set("RouteType", value); }
+        }
+
+        public CZone[] Zone
+        {
+            get { return GetArray<CZone>("Zone"); }
+            set { SetArray("Zone", value); }
+        }
+    }
+
+    public partial class CVoipBase
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<String>("DNSServer1", 0x000300E2, "");
+            Property<String>("DNSServer2", 0x000300E3, "");
+            Property<String>("DNSServer3", 0x000300E4, "");
+            Property<String>("DNSServer4", 0x000300E5, "");
+            Property<String>("FQDN", 0x0003003B, "");
+            Property<Byte>("VoipAutoConfigEnable", 0x000300E6, 0);
+            Property<Byte>("VoipAutoConfigOnBoot", 0x000300E7, 0);
+            Property<String>("VoipAutoConfigPassword", 0x000300E8, "");
+            Property<String>("VoipAutoConfigUserName", 0x000300E9, "");
+        }
+
+        public String DNSServer1
+        {
+            get { return Get<String>("DNSServer1"); }
+            set { Set("DNSServer1", value); }
+        }
+
+        public String DNSServer2
+        {
+            get { return Get<String>("DNSServer2"); }
+            set { Set("DNSServer2", value); }
+        }
+
+        public String DNSServer3
+        {
+            get { return Get<String>("DNSServer3"); }
+            set { Set("DNSServer3", value); }
+        }
+
+        public String DNSServer4
+        {
+            get { return Get<String>("DNSServer4"); }
+            set { Set("DNSServer4", value); }
+        }
+
+        public String FQDN
+        {
+            get { return Get<String>("FQDN"); }
+            set { Set("FQDN", value); }
+        }
+
+        public Byte VoipAutoConfigEnable
+        {
+            get { return Get<Byte>("VoipAutoConfigEnable"); }
+            set { Set("VoipAutoConfigEnable", value); }
+        }
+
+        public Byte VoipAutoConfigOnBoot
+        {
+            get { return Get<Byte>("VoipAutoConfigOnBoot"); }
+            set { Set("VoipAutoConfigOnBoot", value); }
+        }
+
+        public String VoipAutoConfigPassword
+        {
+            get { return Get<String>("VoipAutoConfigPassword"); }
+            set { Set("VoipAutoConfigPassword", value); }
+        }
+
+        public String VoipAutoConfigUserName
+        {
+            get { return Get<String>("VoipAutoConfigUserName"); }
+            set { Set("VoipAutoConfigUserName", value); }
+        }
+    }
+
+    public partial class CVoipPhone
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("ActiveRingtone", 0x000300EA, 0);
+            Property<Byte>("AutoAnswerEnable", 0x000300EB, 0);
+            Property<String>("DisplayName", 0x000300EC, "");
+            Property<String>("PrimaryPassword", 0x000300ED, "");
+            Property<String>("PrimaryUserName", 0x000300EE, "");
+            Property<String>("SecondaryPassword", 0x000300EF, "");
+            Property<String>("SecondaryUserName", 0x000300F0, "");
+        }
+
+        public Byte ActiveRingtone
+        {
+            get { return Get<Byte>("ActiveRingtone"); }
+            set { Set("ActiveRingtone", value); }
+        }
+
+        public Byte AutoAnswerEnable
+        {
+            get { return Get<Byte>("AutoAnswerEnable"); }
+            set { Set("AutoAnswerEnable", value); }
+        }
+
+        public String DisplayName
+        {
+            get { return Get<String>("DisplayName"); }
+            set { Set("DisplayName", value); }
+        }
+
+        public String PrimaryPassword
+        {
+            get { return Get<String>("PrimaryPassword"); }
+            set { Set("PrimaryPassword", value); }
+        }
+
+        public String PrimaryUserName
+        {
+            get { return Get<String>("PrimaryUserName"); }
+            set { Set("PrimaryUserName", value); }
+        }
+
+        public String SecondaryPassword
+        {
+            get { return Get<String>("SecondaryPassword"); }
+            set { Set("SecondaryPassword", value); }
+        }
+
+        public String SecondaryUserName
+        {
+            get { return Get<String>("SecondaryUserName"); }
+            set { Set("SecondaryUserName", value); }
+        }
+    }
+
+    public partial class CVoipReceive
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Property<Byte>("Mute", 0x00030004, 0);
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+    }
+
+    public partial class CVoipTransmit
+    {
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Property<Byte>("Mute", 0x00030004, 0);
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+    }
+
+    /// <summary>
+    /// RoomR object Zone of the protocol library, as the converter reads and writes it.
+    /// </summary>
+    public partial class CZone : CRoomRObj
+    {
+        protected override UInt16 ObjectType { get { return 3102; } }
+
+        public CZone()
+        {
+            Property<UInt32>("ID", 0x0000009A, 0);
+            Property<String>("Name", 0x00000000, "");
+        }
+
+        public CZone(C1Packet.SPayload payload) : this()
+        {
+            SetPayloadData(payload, false, true);
+        }
+
+        public UInt32 ID
+        {
+            get { return Get<UInt32>("ID"); }
+            set { Set("ID", value); }
+        }
+
+        public String Name
+        {
+            get { return Get<String>("Name"); }
+            set { Set("Name", value); }
+        }
+
+        protected override void DeclareProperties()
+        {
+            Property<Decimal>("Attenuation", 0x00030042, 0m);
+            Property<Byte>("Enable", 0x00030030, 0);
+        }
+
+        public Decimal Attenuation
+        {
+            get { return Get<Decimal>("Attenuation"); }
+            set { Set("Attenuation", value); }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
+        }
+    }
+
+    /// <summary>
+    /// RoomR object CTSpeaker of the protocol library, as the converter reads and writes it.
+    /// </summary>
+    public partial class CCTSpeaker : CRoomRObj
+    {
+        protected override UInt16 ObjectType { get { return 3103; } }
+
+        public CCTSpeaker()
+        {
+            Property<UInt32>("ID", 0x0000009A, 0);
+            Property<String>("Name", 0x00000000, "");
+        }
+
+        public CCTSpeaker(C1Packet.SPayload payload) : this()
+        {
+            SetPayloadData(payload, false, true);
+        }
+
+        public UInt32 ID
+        {
+            get { return Get<UInt32>("ID"); }
+            set { Set("ID", value); }
+        }
+
+        public String Name
+        {
+            get { return Get<String>("Name"); }
+            set { Set("Name", value); }
+        }
+    }
+
+    /// <summary>
+    /// RoomR object CTHSpeaker of the protocol library, as the converter reads and writes it.
+    /// </summary>
+    public partial class CCTHSpeaker : CRoomRObj
+    {
+        protected override UInt16 ObjectType { get { return 3104; } }
+
+        public CCTHSpeaker()
+        {
+            Property<UInt32>("ID", 0x0000009A, 0);
+            Property<String>("Name", 0x00000000, "");
+        }
+
+        public CCTHSpeaker(C1Packet.SPayload payload) : this()
+        {
+            SetPayloadData(payload, false, true);
+        }
+
+        public UInt32 ID
+        {
+            get { return Get<UInt32>("ID"); }
+            set { Set("ID", value); }
+        }
+
+        public String Name
+        {
+            get { return Get<String>("Name"); }
+            set { Set("Name", value); }
+        }
+    }
+
+    /// <summary>
+    /// RoomR object CT2Speaker of the protocol library, as the converter reads and writes it.
+    /// </summary>
+    public partial class CCT2Speaker : CRoomRObj
+    {
+        protected override UInt16 ObjectType { get { return 3105; } }
+
+        public CCT2Speaker()
+        {
+            Property<UInt32>("ID", 0x0000009A, 0);
+            Property<String>("Name", 0x00000000, "");
+        }
+
+        public CCT2Speaker(C1Packet.SPayload payload) : this()
+        {
+            SetPayloadData(payload, false, true);
+        }
+
+        public UInt32 ID
+        {
+            get { return Get<UInt32>("ID"); }
+            set { Set("ID", value); }
+        }
+
+        public String Name
+        {
+            get { return Get<String>("Name"); }
+            set { Set("Name", value); }
+        }
+    }
+
+    /// <summary>
+    /// RoomR object Camera of the protocol library, as the converter reads and writes it.
+    /// </summary>
+    public partial class CCamera : CRoomRObj
+    {
+        protected override UInt16 ObjectType { get { return 3106; } }
+
+        public CCamera()
+        {
+            Property<UInt32>("ID", 0x0000009A, 0);
+            Property<String>("Name", 0x00000000, "");
+        }
+
+        public CCamera(C1Packet.SPayload payload) : this()
+        {
+            SetPayloadData(payload, false, true);
+        }
+
+        public UInt32 ID
+        {
+            get { return Get<UInt32>("ID"); }
+            set { Set("ID", value); }
+        }
+
+        public String Name
+        {
+            get { return Get<String>("Name"); }
+            set { Set("Name", value); }
+        }
+    }
+}
