@@ -44,7 +44,7 @@ namespace RenroNor
                         // object ID. Each device type uses its own table number, and that number
                         // must agree with the one passed to GetFilterIndexFromBlockNumber in the
                         // same branch.
-                        switch (E2RCommon.GetObjectFromEPA(1M, bn, pn).EPAObjectID)
+                        switch (E2RCommon.GetObjectFromEPA(1M, bn, pn).Item2)
                         {
                             case EDataType.CMAXDeviceMicrophone:
                                 // pn 5 is deliberately not mapped to the gate. The location stays
@@ -82,7 +82,7 @@ namespace RenroNor
                         break;
                     case "CStandardMicrophone":
                         obj = (CStandardMicrophone)objTest;
-                        switch (E2RCommon.GetObjectFromEPA(1M, bn, pn).EPAObjectID)
+                        switch (E2RCommon.GetObjectFromEPA(1M, bn, pn).Item2)
                         {
                             case EDataType.CMAXDeviceAGC:
                                 subObjectLocationId = new CLocationID(((CStandardMicrophone)obj).AGC.LocationID);
@@ -114,7 +114,7 @@ namespace RenroNor
                         obj = (CDialogMicrophone)objTest;
                         // Only the gate is a separate sub-part here. Every other parameter belongs
                         // to the microphone itself.
-                        switch (E2RCommon.GetObjectFromEPA(28M, bn, pn).EPAObjectID)
+                        switch (E2RCommon.GetObjectFromEPA(28M, bn, pn).Item2)
                         {
                             case EDataType.CMAXDeviceMicrophone: // Gate parameters
                                 if (pn != 5)
@@ -129,7 +129,7 @@ namespace RenroNor
                         obj = (COutput)objTest;
                         // Outputs and speaker outputs resolve the delay through the MicDelayItem
                         // ID, not MicDelay.
-                        switch (E2RCommon.GetObjectFromEPA(7M, bn, pn).EPAObjectID)
+                        switch (E2RCommon.GetObjectFromEPA(7M, bn, pn).Item2)
                         {
                             case EDataType.CMAXDeviceMicDelayItem:
                                 subObjectLocationId = new CLocationID(((COutput)obj).Delay.LocationID);
@@ -194,7 +194,7 @@ namespace RenroNor
                         break;
                     case "CSpeakerOutput":
                         obj = (CSpeakerOutput)objTest;
-                        switch (E2RCommon.GetObjectFromEPA(8M, bn, pn).EPAObjectID)
+                        switch (E2RCommon.GetObjectFromEPA(8M, bn, pn).Item2)
                         {
                             case EDataType.CMAXDeviceMicDelayItem:
                                 subObjectLocationId = new CLocationID(((CSpeakerOutput)obj).Delay.LocationID);
@@ -260,7 +260,7 @@ namespace RenroNor
                         obj = (CCTSpeakerOutput)objTest;
                         // The CT speaker variants only split out filters. Everything else maps to
                         // the output itself.
-                        switch (E2RCommon.GetObjectFromEPA(47M, bn, pn).EPAObjectID)
+                        switch (E2RCommon.GetObjectFromEPA(47M, bn, pn).Item2)
                         {
                             case EDataType.CMAXDeviceFilter:
                                 {
@@ -275,7 +275,7 @@ namespace RenroNor
                         break;
                     case "CCT2SpeakerOutput":
                         obj = (CCT2SpeakerOutput)objTest;
-                        switch (E2RCommon.GetObjectFromEPA(49M, bn, pn).EPAObjectID)
+                        switch (E2RCommon.GetObjectFromEPA(49M, bn, pn).Item2)
                         {
                             case EDataType.CMAXDeviceFilter:
                                 {
@@ -290,7 +290,7 @@ namespace RenroNor
                         break;
                     case "CCTHSpeakerOutput":
                         obj = (CCTHSpeakerOutput)objTest;
-                        switch (E2RCommon.GetObjectFromEPA(51M, bn, pn).EPAObjectID)
+                        switch (E2RCommon.GetObjectFromEPA(51M, bn, pn).Item2)
                         {
                             case EDataType.CMAXDeviceFilter:
                                 {
@@ -305,7 +305,7 @@ namespace RenroNor
                         break;
                     case "CTelcoReceive":
                         obj = (CTelcoReceive)objTest;
-                        switch (E2RCommon.GetObjectFromEPA(3M, bn, pn).EPAObjectID)
+                        switch (E2RCommon.GetObjectFromEPA(3M, bn, pn).Item2)
                         {
                             case EDataType.CMAXDeviceNoiseCancellation:
                             // Both noise-cancellation IDs lead to the same sub-part.
@@ -381,7 +381,7 @@ namespace RenroNor
                         obj = (CProcBlock)objTest;
                         // The table number for the filter index (9) matches the number used to
                         // look up the ID (9M) in this branch.
-                        switch (E2RCommon.GetObjectFromEPA(9M, bn, pn).EPAObjectID)
+                        switch (E2RCommon.GetObjectFromEPA(9M, bn, pn).Item2)
                         {
                             case EDataType.CMAXDeviceFilter:
                                 {
@@ -409,7 +409,7 @@ namespace RenroNor
                         break;
                     case "CBeamFormingMicrophone":
                         obj = (CBeamFormingMicrophone)objTest;
-                        switch (E2RCommon.GetObjectFromEPA(13M, bn, pn).EPAObjectID)
+                        switch (E2RCommon.GetObjectFromEPA(13M, bn, pn).Item2)
                         {
                             case EDataType.CMAXDeviceFilter:
                                 {
@@ -457,7 +457,7 @@ namespace RenroNor
                         break;
                     case "CCTBeamFormingMicrophone":
                         obj = (CCTBeamFormingMicrophone)objTest;
-                        switch (E2RCommon.GetObjectFromEPA(45M, bn, pn).EPAObjectID)
+                        switch (E2RCommon.GetObjectFromEPA(45M, bn, pn).Item2)
                         {
                             case EDataType.CMAXDeviceFilter:
                                 {
@@ -508,7 +508,7 @@ namespace RenroNor
                         break;
                     case "CCT2BeamFormingMicrophone":
                         obj = (CCT2BeamFormingMicrophone)objTest;
-                        switch (E2RCommon.GetObjectFromEPA(48M, bn, pn).EPAObjectID)
+                        switch (E2RCommon.GetObjectFromEPA(48M, bn, pn).Item2)
                         {
                             case EDataType.CMAXDeviceFilter:
                                 {
@@ -577,7 +577,7 @@ namespace RenroNor
                         break;
                     case "CCTHBeamFormingMicrophone":
                         obj = (CCTHBeamFormingMicrophone)objTest;
-                        switch (E2RCommon.GetObjectFromEPA(50M, bn, pn).EPAObjectID)
+                        switch (E2RCommon.GetObjectFromEPA(50M, bn, pn).Item2)
                         {
                             case EDataType.CMAXDeviceFilter:
                                 {
@@ -629,7 +629,7 @@ namespace RenroNor
                         obj = (CDialog360Microphone)objTest;
                         // The Dialog 360 microphone looks up its IDs with table 3, and computes
                         // filter indexes with table 3 as well.
-                        switch (E2RCommon.GetObjectFromEPA(3M, bn, pn).EPAObjectID)
+                        switch (E2RCommon.GetObjectFromEPA(3M, bn, pn).Item2)
                         {
                             case EDataType.CMAXDeviceFilter:
                                 {
@@ -678,7 +678,7 @@ namespace RenroNor
                         obj = (CHuddleMicrophone)objTest;
                         // Huddle devices pass true as the fourth argument. Their filter index
                         // below is computed with table 1, not with the 38 used for this lookup.
-                        switch (E2RCommon.GetObjectFromEPA(38M, bn, pn, true).EPAObjectID)
+                        switch (E2RCommon.GetObjectFromEPA(38M, bn, pn, true).Item2)
                         {
                             case EDataType.CMAXDeviceMicrophone: // Gate parameters
                                 if (pn != 5)
@@ -706,7 +706,7 @@ namespace RenroNor
                         break;
                     case "CHuddleLineInput":
                         obj = (CHuddleLineInput)objTest;
-                        switch (E2RCommon.GetObjectFromEPA(2M, bn, pn, true).EPAObjectID)
+                        switch (E2RCommon.GetObjectFromEPA(2M, bn, pn, true).Item2)
                         {
                             case EDataType.CMAXDeviceSignalGenerator:
                                 subObjectLocationId = new CLocationID(((CHuddleLineInput)obj).SignalGenerator.LocationID);
@@ -718,7 +718,7 @@ namespace RenroNor
                         break;
                     case "CHuddleProcBlock":
                         obj = (CHuddleProcBlock)objTest;
-                        switch (E2RCommon.GetObjectFromEPA(39M, bn, pn, true).EPAObjectID)
+                        switch (E2RCommon.GetObjectFromEPA(39M, bn, pn, true).Item2)
                         {
                             case EDataType.CMAXDeviceMicDelayItem:
                                 subObjectLocationId = new CLocationID(((CHuddleProcBlock)obj).DelayObject.LocationID);
@@ -741,7 +741,7 @@ namespace RenroNor
                         break;
                     case "CHuddleOutput":
                         obj = (CHuddleOutput)objTest;
-                        switch (E2RCommon.GetObjectFromEPA(40M, bn, pn, true).EPAObjectID)
+                        switch (E2RCommon.GetObjectFromEPA(40M, bn, pn, true).Item2)
                         {
                             case EDataType.CMAXDeviceGraphicEqualizer:
                                 // pn 1 is the whole equaliser, pn 2 to 11 are EQBand[pn - 2], and
@@ -794,7 +794,7 @@ namespace RenroNor
                         break;
                     case "CHuddleSpeakerOutput":
                         obj = (CHuddleSpeakerOutput)objTest;
-                        switch (E2RCommon.GetObjectFromEPA(41M, bn, pn, true).EPAObjectID)
+                        switch (E2RCommon.GetObjectFromEPA(41M, bn, pn, true).Item2)
                         {
                             case EDataType.CMAXDeviceGraphicEqualizer:
                                 // Same band mapping as CHuddleOutput.
@@ -848,7 +848,7 @@ namespace RenroNor
                         // The lookup still runs, so any exception it raises propagates. Every ID
                         // it returns resolves to the speaker output itself.
                         var genericID_369SO = E2RCommon.GetObjectFromEPA(69M, bn, pn, true);
-                        switch (genericID_369SO.EPAObjectID)
+                        switch (genericID_369SO.Item2)
                         {
                             default:
                                 subObjectLocationId = new CLocationID(((CDialog360SpeakerOutput)obj).LocationID);

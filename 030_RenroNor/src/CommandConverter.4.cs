@@ -36,7 +36,7 @@ namespace RenroNor
             // type and Item3 the channel index used below.
             Tuple<byte, ushort, ushort> epd = EPPT2RoomRCommon.GetEPDataFromSystemNumbering(eobj.EP.EP_EPT, eobj.EP.EP_EPN);
 
-            RoomRProtocol.ERoutableType routableType = E2RCommon.GetRoomrChannelTypeFromEPA(MyConvert.ToDecimal(epd.Item2));
+            RoomRProtocol.Constants.EDataType routableType = E2RCommon.GetRoomrChannelTypeFromEPA(MyConvert.ToDecimal(epd.Item2));
             // The routable type has to be set before the logical channel lookup, because that
             // lookup reads it back from robj.
             robj.OutputRefCpt.InputRoutableType = (short)E2RCommon.ConvertEObjectToRoutableType(routableType, false);

@@ -459,7 +459,7 @@ namespace RenroNor
                                      eobj.STACK.STACK_BN, eobj.STACK.STACK_PN, out checkStuff);
             // The property type is derived before the support check, so it is computed even for
             // STACK commands that are rejected.
-            robj.PropertyTypeID = (ushort)E2RCommon.GetPropertyTypeIdFromPropertyId(robj.PropertyID);
+            robj.PropertyTypeID = (byte)E2RCommon.GetPropertyTypeIdFromPropertyId(robj.PropertyID);
             if (checkStuff == false)
             {
                 commandNotSupported = true;

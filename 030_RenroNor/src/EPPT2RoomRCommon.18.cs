@@ -289,7 +289,7 @@ namespace RenroNor
       /// name or a null kernel returns 0 and leaves the ref values untouched.
       /// </summary>
       internal ushort ConvertGroupNameToSystemNumbering(RmrProtocol_V10.CKernel kernel, RmrProtocol_V10.CVTable vtable, string groupname,
-         ref decimal epn, out bool isAGroup, ref bool gotLocId, ref RmrProtocol_V10.CLocationID locId, decimal blockNumber)
+         ref decimal epn, out bool isAGroup, ref bool gotLocId, ref RmrProtocol_V10.CLocationID locId, decimal blockNumber = 0)
       {
          ushort epType = 0;
          isAGroup = false;

@@ -33,7 +33,7 @@ namespace RenroNor
                     // location indexes before the array start and throws.
                     uint modifier = locId.IDNode[lastIdNodeIndex - 1].ObjectID + 1;
 
-                    switch (locId.IDNode[lastIdNodeIndex].Type)
+                    switch ((RmrProtocol_V10.Constants.EDataType)locId.IDNode[lastIdNodeIndex].Type)
                     {
                         case RmrProtocol_V10.Constants.EDataType.eTLP:
                         case RmrProtocol_V10.Constants.EDataType.eVF:
@@ -365,7 +365,7 @@ namespace RenroNor
         /// object type, property id and id. Returns null when no mapping exists.
         /// </summary>
         internal Tuple<ushort, ushort, ushort> GetEPAParameterNumberFromRoomr(
-            uint objectType, uint propertyId, uint parentObjectType, uint id, bool throwError = true)
+            uint objectType, uint propertyId, uint parentObjectType, uint id = 0, bool throwError = true)
         {
             Tuple<ushort, ushort, ushort> result = null;
             Tuple<RmrProtocol_V10.Constants.EDataType, RmrProtocol_V10.Constants.EDataType, uint, uint> combination = new

@@ -657,7 +657,7 @@ namespace RenroNor
         /// <summary>
         /// Determines what roomr object a timp ept and bn map to.
         /// </summary>
-        internal Tuple<Constants.EDataType, Constants.EDataType> GetObjectFromEPA(decimal ept, decimal bn, ushort pn, bool isHuddle)
+        internal Tuple<Constants.EDataType, Constants.EDataType> GetObjectFromEPA(decimal ept, decimal bn, ushort pn = 0, bool isHuddle = false)
         {
             // Returned as is when the key is missing and the reporting call below returns, so
             // callers may see UINT8, UINT8 for an unmapped pair.

@@ -46,7 +46,7 @@ namespace RenroNor {
         ///<param name="pn" -> Port Number defaulted if not passed in></param>
         ///<param name="endPtNo>
         ///<return></returns>
-        internal CLocationID GetRoomrLocationIdFromEPA( CVTable vtable, CKernel kernel, bool isAGroup, object boxId, UInt16 ept, UInt16 epn, decimal bn, UInt16 pn = 0, uint endPtNo = 0 ) {
+        internal CLocationID GetRoomrLocationIdFromEPA( CVTable vtable, CKernel kernel, bool isAGroup, object boxId, UInt16 ept, UInt16 epn, decimal bn = 0, UInt16 pn = 0, uint endPtNo = 0 ) {
             //The EPTableLookup method can return incorrect values for certain base objects, most notably with the TelcoConfig,
             //the DanteCardInfo, the Serial Port, and the Individual ethernet values.  This issue needs to be handled on a
             //case by case basis

@@ -1190,12 +1190,12 @@ namespace RenroNor
 									// The `| isAGroup` makes a group match every expander
 									// transmit. The device must still be matched through the
 									// expander props and the parameter link.
-									if (((CUsbTransmit)utx).LocationID.IDNode[0].ObjectID == ObjectID | isAGroup)
+									if (((CUsbTransmitExp)utx).LocationID.IDNode[0].ObjectID == ObjectID | isAGroup)
 									{
 										foreach (CCP2USBExpanderDeviceProps cpexp in kernel.CP2USBExpanderDevicePropsArray)
 										{
-											if ((cpexp.LocationID.IDNode[0].Equals(((CUsbTransmit)utx).LocationID.IDNode[0])) &&
-												(cpexp.LocationID.IDNode[1].Equals(((CUsbTransmit)utx).LocationID.IDNode[1])))
+											if ((cpexp.LocationID.IDNode[0].Equals(((CUsbTransmitExp)utx).LocationID.IDNode[0])) &&
+												(cpexp.LocationID.IDNode[1].Equals(((CUsbTransmitExp)utx).LocationID.IDNode[1])))
 											{
 												foreach (CVTablePlink pl in GetPLinkDevicesMatchingSerialNumber(vtable, cpexp.SerialNumber))
 												{
@@ -1205,7 +1205,7 @@ namespace RenroNor
 													ushort uid = MyConvert.ToUInt16(GetSystemNumbering(DID, epn));
 													if ((pl.Type == (ushort)obj.Item1) && (pl.ID == uid))
 													{
-														uint temp3 = ((CUsbTransmit)utx).LocationID.IDNode[((CUsbTransmit)utx).LocationID.IDNode.Length - 1].ObjectID;
+														uint temp3 = ((CUsbTransmitExp)utx).LocationID.IDNode[((CUsbTransmitExp)utx).LocationID.IDNode.Length - 1].ObjectID;
 
 														// Expander channels alternate by parity: an odd epn
 														// selects the node with ObjectID 1, and an even epn
@@ -1213,7 +1213,7 @@ namespace RenroNor
 														// gives 0.
 														if ((uint)((epn % 2) == 1 ? 1 : 0) == temp3)
 														{
-																locationId = new CLocationID(((CUsbTransmit)utx).LocationID);
+																locationId = new CLocationID(((CUsbTransmitExp)utx).LocationID);
 															found = true;
 															break;
 														}
@@ -1228,26 +1228,26 @@ namespace RenroNor
 							case EDataType.USB_RECEIVE_EXP:
 								foreach (CUsbReceiveExp urx in subroom.AudioConfigurations[0].UsbReceiveExps)
 								{
-									if (((CUsbReceive)urx).LocationID.IDNode[0].ObjectID == ObjectID | isAGroup)
+									if (((CUsbReceiveExp)urx).LocationID.IDNode[0].ObjectID == ObjectID | isAGroup)
 									{
 										foreach (CCP2USBExpanderDeviceProps cpexp in kernel.CP2USBExpanderDevicePropsArray)
 										{
-											if ((cpexp.LocationID.IDNode[0].Equals(((CUsbReceive)urx).LocationID.IDNode[0])) &&
-												(cpexp.LocationID.IDNode[1].Equals(((CUsbReceive)urx).LocationID.IDNode[1])))
+											if ((cpexp.LocationID.IDNode[0].Equals(((CUsbReceiveExp)urx).LocationID.IDNode[0])) &&
+												(cpexp.LocationID.IDNode[1].Equals(((CUsbReceiveExp)urx).LocationID.IDNode[1])))
 											{
 												foreach (CVTablePlink pl in GetPLinkDevicesMatchingSerialNumber(vtable, cpexp.SerialNumber))
 												{
 													ushort uid = MyConvert.ToUInt16(GetSystemNumbering(DID, epn));
 													if ((pl.Type == (ushort)obj.Item1) && (pl.ID == uid))
 													{
-														uint temp3 = ((CUsbReceive)urx).LocationID.IDNode[((CUsbReceive)urx).LocationID.IDNode.Length - 1].ObjectID;
+														uint temp3 = ((CUsbReceiveExp)urx).LocationID.IDNode[((CUsbReceiveExp)urx).LocationID.IDNode.Length - 1].ObjectID;
 														
 														// This uses the same parity rule as the transmit
 														// side: odd epn maps to channel 1, even epn to
 														// channel 0.
 														if ((uint)((epn % 2) == 1 ? 1 : 0) == temp3)
 														{
-															locationId = new CLocationID(((CUsbReceive)urx).LocationID);
+															locationId = new CLocationID(((CUsbReceiveExp)urx).LocationID);
 															found = true;
 															break;
 														}

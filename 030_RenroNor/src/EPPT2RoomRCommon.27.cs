@@ -69,7 +69,7 @@ namespace RenroNor
         /// set, the last count nodes are removed to reach an ancestor. A count larger than the node
         /// count gives a negative size, and Array.Resize throws.
         /// </summary>
-        internal object GetRoomRObjectFromLocationId(CLocationID locationId, CKernel kernel, bool getParent, int count = 1)
+        internal object GetRoomRObjectFromLocationId(CLocationID locationId, CKernel kernel, bool getParent = false, int count = 1)
         {
             CLocationID locationIdParent = new CLocationID(locationId);
             if (getParent)
@@ -797,7 +797,7 @@ namespace RenroNor
         /// Despite its name, this method only logs at the given level and never throws. Every
         /// caller carries on and returns its default: 0, null or an empty value.
         /// </summary>
-        internal void ThrowNotImplementedException(string method, string message, LogLevel level)
+        internal void ThrowNotImplementedException(string method, string message, LogLevel level = LogLevel.Debug)
         {
             ILogger logger = LoggerService.GetLogger();
             var logItem = new LogItem
@@ -823,9 +823,9 @@ namespace RenroNor
         /// Inverse of QToBandwidth: 1 octave gives sinh(0.3466) = 0.3536, so Q = 1/(2*0.3536) =
         /// 1.414.
         /// </summary>
-        public double BandwidthToQ(double bandwidth)
+        public double BandwidthToQ(decimal bandwidth)
         {
-            return 1 / (2 * Math.Sinh(Ln(2) / 2 * bandwidth));
+            return 1 / (2 * Math.Sinh(Ln(2) / 2 * (double)bandwidth));
         }
         private double Ln(double x)
         {

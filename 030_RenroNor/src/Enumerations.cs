@@ -265,4 +265,13 @@ namespace RenroNor
     {
         public const uint STATUS_DIRTY = (uint)DaldaVan.Constants.EEndPointStatus.Success;
     }
+
+    /// <summary>
+    /// The transitions an audio-triggered GPIO output takes: off on a low event, on on a high one.
+    /// </summary>
+    public enum EGpioOutputControlStates : byte
+    {
+        AtU_IsOff = 0,
+        AtU_IsOn = 1,
+    }
 }

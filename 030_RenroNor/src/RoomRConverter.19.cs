@@ -295,7 +295,7 @@ namespace RenroNor
                     // The GLink key uses the system-wide numbering of the down link, so each
                     // distinct down link gets exactly one GLink index, shared by every device that
                     // maps to it.
-                    var glinkPlinkDown = new Tuple<ushort, uint>((ushort)EContentType.GPIO_PLinkDown, EPPT2RoomRCommon.GetSystemNumbering(fwID, _PLinkDownMapping[pLinkDownKey]).ToUInt32());
+                    var glinkPlinkDown = new Tuple<ushort, uint>((ushort)EContentType.GPIO_PLinkDown, MyConvert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(fwID, _PLinkDownMapping[pLinkDownKey])));
                     if (!_GLinkAssignmentMapping.ContainsKey(glinkPlinkDown))
                     {
                         E2RCommon.ThrowNotImplementedException("ParseBeamFormingMicrophones",
@@ -534,7 +534,7 @@ namespace RenroNor
                     bt_expsForConfig.Add(epatimp);
 
 
-                    var glinkPlinkDown = new Tuple<ushort, uint>((ushort)EContentType.GPIO_PLinkDown, EPPT2RoomRCommon.GetSystemNumbering(fwID, _PLinkDownMapping[pLinkDownKey]).ToUInt32());
+                    var glinkPlinkDown = new Tuple<ushort, uint>((ushort)EContentType.GPIO_PLinkDown, MyConvert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(fwID, _PLinkDownMapping[pLinkDownKey])));
                     if (!_GLinkAssignmentMapping.ContainsKey(glinkPlinkDown))
                     {
                         E2RCommon.ThrowNotImplementedException("ParseBluetoothReceives",
@@ -616,7 +616,7 @@ namespace RenroNor
                     bt_expsForConfig.Add(epatimp);
 
 
-                    var glinkPlinkDown = new Tuple<ushort, uint>((ushort)EContentType.GPIO_PLinkDown, EPPT2RoomRCommon.GetSystemNumbering(fwID, _PLinkDownMapping[pLinkDownKey]).ToUInt32());
+                    var glinkPlinkDown = new Tuple<ushort, uint>((ushort)EContentType.GPIO_PLinkDown, MyConvert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(fwID, _PLinkDownMapping[pLinkDownKey])));
                     if (!_GLinkAssignmentMapping.ContainsKey(glinkPlinkDown))
                     {
                         E2RCommon.ThrowNotImplementedException("ParseBluetoothTransmits",

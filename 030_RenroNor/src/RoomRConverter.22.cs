@@ -171,7 +171,7 @@ namespace RenroNor
 
                 IXDEZO.CHUD002Dialog360_Bma hud2 = new IXDEZO.CHUD002Dialog360_Bma()
                 {
-                    ID = EPPT2RoomRCommon.GetIxdezoId(dialog360MicDevicePropse.LocationID, true, Kernel),
+                    ID = EPPT2RoomRCommon.GetEpaId(dialog360MicDevicePropse.LocationID, true, Kernel),
                     RmrLabel = dialog360MicDevicePropse.Name
                 };
                 hud2.HUD002Dialog360_BmaLEVEL.HUD002Dialog360_BmaLEVEL_LEVEL_LABEL = dialog360MicDevicePropse.Name;

@@ -98,7 +98,7 @@ namespace RenroNor
             {
                 // This call sits outside the try block, so an exception here is not recorded as a
                 // partial failure and ends the whole loop.
-                itm.SignalGenerator.SetLocationNodes(itm.LocationID.IDNode, signalFound: true);
+                itm.SignalGenerator.SetLocationNodes(itm.LocationID.IDNode, addNode: true);
 
                 try
                 {

@@ -664,7 +664,7 @@ namespace RenroNor
 			tuples.Sort();
 			// Header, table start and table header are passed to CreateFile, so the data rows
 			// written below follow them directly.
-			FileStream streamWriter = this.CreateFile(this._GlobalAllocationFileName, ".txt", this._GlobalAllocationHeader, this._GlobalAllocationTableStart, this._GlobalAllocationTableHeader);
+			FileStream streamWriter = this.CreateFile(_GlobalAllocationFileName, ".txt", _GlobalAllocationHeader, _GlobalAllocationTableStart, _GlobalAllocationTableHeader);
 			if (streamWriter != null)
 			{
 				foreach (Tuple<ushort, uint, string, string, uint, string> tuple2 in tuples)
@@ -676,7 +676,7 @@ namespace RenroNor
 				}
 				// The table end marker is written only by FinishFile. Its result becomes the
 				// return value, and it may set error.
-				flag = this.FinishFile(streamWriter, this._GlovalAllocationTableEnd, ref error);
+				flag = this.FinishFile(streamWriter, _GlovalAllocationTableEnd, ref error);
 			}
 			else
 			{

@@ -437,10 +437,10 @@ namespace RenroNor
                     case RmrProtocol_V10.Constants.EDataType.UsbReceiverExp:
                         foreach (var obj in ((RmrProtocol_V10.CConfig)subRoom.AudioConfigurations[0]).UsbReceiveExps)
                         {
-                            if (((RmrProtocol_V10.CUsbReceive)obj).ModelID == modelId)
+                            if (((RmrProtocol_V10.CUsbReceiveExp)obj).ModelID == modelId)
                             {
-                                var sn = E2RCommon.GetSerialNumberFromParent(((RmrProtocol_V10.CUsbReceive)obj).LocationID, Kernel);
-                                var sepn = E2RCommon.GetSepnFromVTable(((RmrProtocol_V10.CUsbReceive)obj).LocationID, sn, Kernel, VTable);
+                                var sn = E2RCommon.GetSerialNumberFromParent(((RmrProtocol_V10.CUsbReceiveExp)obj).LocationID, Kernel);
+                                var sepn = E2RCommon.GetSepnFromVTable(((RmrProtocol_V10.CUsbReceiveExp)obj).LocationID, sn, Kernel, VTable);
                                 var timp13UsbRx = new DaldaVan.CTIMP013USB_Exp_Rx() { ID = sepn };
                                 CopyRoomRToEPA(obj, ref timp13UsbRx, false, sn);
                                 result = timp13UsbRx;
@@ -451,10 +451,10 @@ namespace RenroNor
                     case RmrProtocol_V10.Constants.EDataType.UsbTransmitterExp:
                         foreach (var obj in ((RmrProtocol_V10.CConfig)subRoom.AudioConfigurations[0]).UsbTransmitExps)
                         {
-                            if (((RmrProtocol_V10.CUsbTransmit)obj).ModelID == modelId)
+                            if (((RmrProtocol_V10.CUsbTransmitExp)obj).ModelID == modelId)
                             {
-                                var sn = E2RCommon.GetSerialNumberFromParent(((RmrProtocol_V10.CUsbTransmit)obj).LocationID, Kernel);
-                                var sepn = E2RCommon.GetSepnFromVTable(((RmrProtocol_V10.CUsbTransmit)obj).LocationID, sn, Kernel, VTable);
+                                var sn = E2RCommon.GetSerialNumberFromParent(((RmrProtocol_V10.CUsbTransmitExp)obj).LocationID, Kernel);
+                                var sepn = E2RCommon.GetSepnFromVTable(((RmrProtocol_V10.CUsbTransmitExp)obj).LocationID, sn, Kernel, VTable);
                                 var timp13UsbTx = new DaldaVan.CTIMP013USB_Exp_Tx() { ID = sepn };
                                 CopyRoomRToEPA(obj, ref timp13UsbTx, false, sn);
                                 result = timp13UsbTx;

@@ -736,7 +736,7 @@ namespace RenroNor
                         Name = string.Format("{0}_Rx_{1}", cpusb.Name, inputIndexTracker),
                         Type = ToUInt16(EDataType.USB_RCVR_EXP),
                         ID = ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(did, inputIndexTracker++)),
-                        LocationID = new Rmr.CLocationID(((Rmr.CUsbReceive)cpusb.UsbReceiveExp[portCntr]).LocationID)
+                        LocationID = new Rmr.CLocationID(((Rmr.CUsbReceiveExp)cpusb.UsbReceiveExp[portCntr]).LocationID)
                     };
 
                     retList.Add(cpUsbField);
@@ -746,7 +746,7 @@ namespace RenroNor
                         Name = string.Format("{0}_Tx_{1}", cpusb.Name, outputIndexTracker),
                         Type = ToUInt16(EDataType.USB_TX_EXP),
                         ID = ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(did, outputIndexTracker++)),
-                        LocationID = new Rmr.CLocationID(((Rmr.CUsbTransmit)cpusb.UsbTransmitExp[portCntr]).LocationID)
+                        LocationID = new Rmr.CLocationID(((Rmr.CUsbTransmitExp)cpusb.UsbTransmitExp[portCntr]).LocationID)
                     };
 
                     retList.Add(cpUsbField);

@@ -165,35 +165,35 @@ namespace RenroNor
       eobj.HUD002Dialog360_SpeakerFILTER_1.HUD002Dialog360_SpeakerFILTER_1_FILTER_1_TYPE = robj.Filter[0].FilterType;
       // Speaker filter numbers are turned into text with MyConvert.ToString, while the microphone
       // uses MyFormat("{0}", ...). Type and enable are assigned directly in both methods.
-      eobj.HUD002Dialog360_SpeakerFILTER_1.HUD002Dialog360_SpeakerFILTER_1_FILTER_1_FCY = EPPT2RoomRCommon.MyConvert.ToString(robj.Filter[0].Frequency);
-      eobj.HUD002Dialog360_SpeakerFILTER_1.HUD002Dialog360_SpeakerFILTER_1_FILTER_1_GAIN = EPPT2RoomRCommon.MyConvert.ToString(robj.Filter[0].FilterGain);
-      eobj.HUD002Dialog360_SpeakerFILTER_1.HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SLOPE = EPPT2RoomRCommon.MyConvert.ToString(robj.Filter[0].FilterSlope);
-      eobj.HUD002Dialog360_SpeakerFILTER_1.HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SFT = EPPT2RoomRCommon.MyConvert.ToString(robj.Filter[0].FilterSubType);
-      eobj.HUD002Dialog360_SpeakerFILTER_1.HUD002Dialog360_SpeakerFILTER_1_FILTER_1_BW = EPPT2RoomRCommon.MyConvert.ToString(robj.Filter[0].Bandwidth);
+      eobj.HUD002Dialog360_SpeakerFILTER_1.HUD002Dialog360_SpeakerFILTER_1_FILTER_1_FCY = MyConvert.ToString(robj.Filter[0].Frequency);
+      eobj.HUD002Dialog360_SpeakerFILTER_1.HUD002Dialog360_SpeakerFILTER_1_FILTER_1_GAIN = MyConvert.ToString(robj.Filter[0].FilterGain);
+      eobj.HUD002Dialog360_SpeakerFILTER_1.HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SLOPE = MyConvert.ToString(robj.Filter[0].FilterSlope);
+      eobj.HUD002Dialog360_SpeakerFILTER_1.HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SFT = MyConvert.ToString(robj.Filter[0].FilterSubType);
+      eobj.HUD002Dialog360_SpeakerFILTER_1.HUD002Dialog360_SpeakerFILTER_1_FILTER_1_BW = MyConvert.ToString(robj.Filter[0].Bandwidth);
       eobj.HUD002Dialog360_SpeakerFILTER_1.HUD002Dialog360_SpeakerFILTER_1_FILTER_1_ENABLE = robj.Filter[0].Enable;
 
       eobj.HUD002Dialog360_SpeakerFILTER_2.HUD002Dialog360_SpeakerFILTER_2_FILTER_2_TYPE = robj.Filter[1].FilterType;
-      eobj.HUD002Dialog360_SpeakerFILTER_2.HUD002Dialog360_SpeakerFILTER_2_FILTER_2_FCY = EPPT2RoomRCommon.MyConvert.ToString(robj.Filter[1].Frequency);
-      eobj.HUD002Dialog360_SpeakerFILTER_2.HUD002Dialog360_SpeakerFILTER_2_FILTER_2_GAIN = EPPT2RoomRCommon.MyConvert.ToString(robj.Filter[1].FilterGain);
-      eobj.HUD002Dialog360_SpeakerFILTER_2.HUD002Dialog360_SpeakerFILTER_2_FILTER_2_SLOPE = EPPT2RoomRCommon.MyConvert.ToString(robj.Filter[1].FilterSlope);
-      eobj.HUD002Dialog360_SpeakerFILTER_2.HUD002Dialog360_SpeakerFILTER_2_FILTER_2_SFT = EPPT2RoomRCommon.MyConvert.ToString(robj.Filter[1].FilterSubType);
-      eobj.HUD002Dialog360_SpeakerFILTER_2.HUD002Dialog360_SpeakerFILTER_2_FILTER_2_BW = EPPT2RoomRCommon.MyConvert.ToString(robj.Filter[1].Bandwidth);
+      eobj.HUD002Dialog360_SpeakerFILTER_2.HUD002Dialog360_SpeakerFILTER_2_FILTER_2_FCY = MyConvert.ToString(robj.Filter[1].Frequency);
+      eobj.HUD002Dialog360_SpeakerFILTER_2.HUD002Dialog360_SpeakerFILTER_2_FILTER_2_GAIN = MyConvert.ToString(robj.Filter[1].FilterGain);
+      eobj.HUD002Dialog360_SpeakerFILTER_2.HUD002Dialog360_SpeakerFILTER_2_FILTER_2_SLOPE = MyConvert.ToString(robj.Filter[1].FilterSlope);
+      eobj.HUD002Dialog360_SpeakerFILTER_2.HUD002Dialog360_SpeakerFILTER_2_FILTER_2_SFT = MyConvert.ToString(robj.Filter[1].FilterSubType);
+      eobj.HUD002Dialog360_SpeakerFILTER_2.HUD002Dialog360_SpeakerFILTER_2_FILTER_2_BW = MyConvert.ToString(robj.Filter[1].Bandwidth);
       eobj.HUD002Dialog360_SpeakerFILTER_2.HUD002Dialog360_SpeakerFILTER_2_FILTER_2_ENABLE = robj.Filter[1].Enable;
 
       eobj.HUD002Dialog360_SpeakerFILTER_3.HUD002Dialog360_SpeakerFILTER_3_FILTER_3_TYPE = robj.Filter[2].FilterType;
-      eobj.HUD002Dialog360_SpeakerFILTER_3.HUD002Dialog360_SpeakerFILTER_3_FILTER_3_FCY = EPPT2RoomRCommon.MyConvert.ToString(robj.Filter[2].Frequency);
-      eobj.HUD002Dialog360_SpeakerFILTER_3.HUD002Dialog360_SpeakerFILTER_3_FILTER_3_GAIN = EPPT2RoomRCommon.MyConvert.ToString(robj.Filter[2].FilterGain);
-      eobj.HUD002Dialog360_SpeakerFILTER_3.HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SLOPE = EPPT2RoomRCommon.MyConvert.ToString(robj.Filter[2].FilterSlope);
-      eobj.HUD002Dialog360_SpeakerFILTER_3.HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SFT = EPPT2RoomRCommon.MyConvert.ToString(robj.Filter[2].FilterSubType);
-      eobj.HUD002Dialog360_SpeakerFILTER_3.HUD002Dialog360_SpeakerFILTER_3_FILTER_3_BW = EPPT2RoomRCommon.MyConvert.ToString(robj.Filter[2].Bandwidth);
+      eobj.HUD002Dialog360_SpeakerFILTER_3.HUD002Dialog360_SpeakerFILTER_3_FILTER_3_FCY = MyConvert.ToString(robj.Filter[2].Frequency);
+      eobj.HUD002Dialog360_SpeakerFILTER_3.HUD002Dialog360_SpeakerFILTER_3_FILTER_3_GAIN = MyConvert.ToString(robj.Filter[2].FilterGain);
+      eobj.HUD002Dialog360_SpeakerFILTER_3.HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SLOPE = MyConvert.ToString(robj.Filter[2].FilterSlope);
+      eobj.HUD002Dialog360_SpeakerFILTER_3.HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SFT = MyConvert.ToString(robj.Filter[2].FilterSubType);
+      eobj.HUD002Dialog360_SpeakerFILTER_3.HUD002Dialog360_SpeakerFILTER_3_FILTER_3_BW = MyConvert.ToString(robj.Filter[2].Bandwidth);
       eobj.HUD002Dialog360_SpeakerFILTER_3.HUD002Dialog360_SpeakerFILTER_3_FILTER_3_ENABLE = robj.Filter[2].Enable;
 
       eobj.HUD002Dialog360_SpeakerFILTER_4.HUD002Dialog360_SpeakerFILTER_4_FILTER_4_TYPE = robj.Filter[3].FilterType;
-      eobj.HUD002Dialog360_SpeakerFILTER_4.HUD002Dialog360_SpeakerFILTER_4_FILTER_4_FCY = EPPT2RoomRCommon.MyConvert.ToString(robj.Filter[3].Frequency);
-      eobj.HUD002Dialog360_SpeakerFILTER_4.HUD002Dialog360_SpeakerFILTER_4_FILTER_4_GAIN = EPPT2RoomRCommon.MyConvert.ToString(robj.Filter[3].FilterGain);
-      eobj.HUD002Dialog360_SpeakerFILTER_4.HUD002Dialog360_SpeakerFILTER_4_FILTER_4_SLOPE = EPPT2RoomRCommon.MyConvert.ToString(robj.Filter[3].FilterSlope);
-      eobj.HUD002Dialog360_SpeakerFILTER_4.HUD002Dialog360_SpeakerFILTER_4_FILTER_4_SFT = EPPT2RoomRCommon.MyConvert.ToString(robj.Filter[3].FilterSubType);
-      eobj.HUD002Dialog360_SpeakerFILTER_4.HUD002Dialog360_SpeakerFILTER_4_FILTER_4_BW = EPPT2RoomRCommon.MyConvert.ToString(robj.Filter[3].Bandwidth);
+      eobj.HUD002Dialog360_SpeakerFILTER_4.HUD002Dialog360_SpeakerFILTER_4_FILTER_4_FCY = MyConvert.ToString(robj.Filter[3].Frequency);
+      eobj.HUD002Dialog360_SpeakerFILTER_4.HUD002Dialog360_SpeakerFILTER_4_FILTER_4_GAIN = MyConvert.ToString(robj.Filter[3].FilterGain);
+      eobj.HUD002Dialog360_SpeakerFILTER_4.HUD002Dialog360_SpeakerFILTER_4_FILTER_4_SLOPE = MyConvert.ToString(robj.Filter[3].FilterSlope);
+      eobj.HUD002Dialog360_SpeakerFILTER_4.HUD002Dialog360_SpeakerFILTER_4_FILTER_4_SFT = MyConvert.ToString(robj.Filter[3].FilterSubType);
+      eobj.HUD002Dialog360_SpeakerFILTER_4.HUD002Dialog360_SpeakerFILTER_4_FILTER_4_BW = MyConvert.ToString(robj.Filter[3].Bandwidth);
       eobj.HUD002Dialog360_SpeakerFILTER_4.HUD002Dialog360_SpeakerFILTER_4_FILTER_4_ENABLE = robj.Filter[3].Enable;
 
       eobj.HUD002Dialog360_SpeakerEXP.HUD002Dialog360_SpeakerEXP_EXP_SN = serialNumber;

@@ -24,10 +24,9 @@ namespace RenroNor
             eobj.HUD001HMicrophoneLEVEL.HUD001HMicrophoneLEVEL_LEVEL_GAIN_FINE = robj.Gain;
             eobj.HUD001HMicrophoneLEVEL.HUD001HMicrophoneLEVEL_LEVEL_MUTE = robj.Mute;
             eobj.HUD001HMicrophoneLEVEL.HUD001HMicrophoneLEVEL_LEVEL_PHAN_PWR = robj.PhantomPowerEnable;
-            // The coarse gain is mapped through the shared helper rather than copied, with
-            // isHuddleDevice false selecting the non-huddle mapping even though this is the huddle
-            // microphone; changing the flag changes the device value for every design.
-            eobj.HUD001HMicrophoneLEVEL.HUD001HMicrophoneLEVEL_LEVEL_GAIN_COARSE = EPPT2RoomRCommon.GetCoarseGainFromRoomR(robj.CoarseGain, isHuddleDevice: false);
+            // The coarse gain is mapped through the shared helper rather than copied, as a value
+            // that does not come from a macro.
+            eobj.HUD001HMicrophoneLEVEL.HUD001HMicrophoneLEVEL_LEVEL_GAIN_COARSE = EPPT2RoomRCommon.GetCoarseGainFromRoomR(robj.CoarseGain, fromMacro: false);
             eobj.HUD001HMicrophoneLEVEL.HUD001HMicrophoneLEVEL_LEVEL_MAX_GAIN = robj.GainMax;
             eobj.HUD001HMicrophoneLEVEL.HUD001HMicrophoneLEVEL_LEVEL_MIN_GAIN = robj.GainMin;
             eobj.HUD001HMicrophoneLEVEL.HUD001HMicrophoneLEVEL_LEVEL_LABEL = robj.ChannelName;

@@ -173,7 +173,7 @@ namespace RenroNor
         /// Values outside 0..255 throw OverflowException. The other integer converters below follow
         /// the same rule.
         /// </summary>
-        public static byte ToByte(object val)
+        public static byte ToByte(this object val)
         {
             //Pass along a string with a decimal as a decimal for UI fields
             if (val is string)

@@ -2217,6 +2217,13 @@ namespace Common
             MixerBlock,
             CT2SoundReinforcement
         };
+
+        // 030_RenroNor: the pin mode its converter checks a GPIO pin against, numbered as
+        // EGPIOPinType.Powered_Logic_Output.
+        public enum EPinMode
+        {
+            Logic_Powered = (int)EGPIOPinType.Powered_Logic_Output,
+        }
     }
 
 }

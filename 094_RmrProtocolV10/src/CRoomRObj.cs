@@ -735,5 +735,18 @@ namespace RmrProtocol_V10
         }
 
         #endregion
+
+        /// <summary>
+        /// The property IDs this object declares with the data type of each, for the library's
+        /// property type table.
+        /// </summary>
+        internal IEnumerable<KeyValuePair<UInt32, Constants.EDataType>> DeclaredPropertyTypes()
+        {
+            foreach (SProperty property in _Properties)
+            {
+                Type t = property.ValueType.IsEnum ? Enum.GetUnderlyingType(property.ValueType) : property.ValueType;
+                yield return new KeyValuePair<UInt32, Constants.EDataType>(property.PropertyID, DataTypeOf(t));
+            }
+        }
     }
 }

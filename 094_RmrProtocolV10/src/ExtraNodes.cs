@@ -589,11 +589,13 @@ namespace RmrProtocol_V10
         private CLocationID _LocationID = new CLocationID();
 
         /// <summary>
-        /// The PLink's place under its VTable device; SetLocationNodes sets it, it is not saved.
+        /// The PLink's place under its VTable device; SetLocationNodes sets it, or a converter that
+        /// builds the PLink; it is not saved.
         /// </summary>
         public CLocationID LocationID
         {
             get { return _LocationID; }
+            set { _LocationID = value; }
         }
 
         public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)

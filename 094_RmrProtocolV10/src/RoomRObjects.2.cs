@@ -113,7 +113,7 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Child<CAutomaticGainControl>("AGC");
-            Property<Decimal>("CoarseGain", 0x000000E7, 0m);
+            Property<Byte>("CoarseGain", 0x000000E7, 0);
             ChildArray<CFilter>("Filter");
             Property<Decimal>("Gain", 0x00030001, 0m);
             Property<Decimal>("GainMax", 0x00030002, 0m);
@@ -130,9 +130,9 @@ namespace RmrProtocol_V10
             set { SetChild("AGC", value); }
         }
 
-        public Decimal CoarseGain
+        public Byte CoarseGain
         {
-            get { return Get<Decimal>("CoarseGain"); }
+            get { return Get<Byte>("CoarseGain"); }
             set { Set("CoarseGain", value); }
         }
 
@@ -361,7 +361,7 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             ChildArray<CBeamReport>("BeamReport");
-            Property<Byte>("Count", 0x00030010, 0);
+            Property<UInt16>("Count", 0x00030010, 0);
         }
 
         public CBeamReport[] BeamReport
@@ -370,9 +370,9 @@ namespace RmrProtocol_V10
             set { SetArray("BeamReport", value); }
         }
 
-        public Byte Count
+        public UInt16 Count
         {
-            get { return Get<Byte>("Count"); }
+            get { return Get<UInt16>("Count"); }
             set { Set("Count", value); }
         }
     }
@@ -559,9 +559,9 @@ namespace RmrProtocol_V10
     public partial class CCP2USBExpanderDeviceProps
     {
 
-        public CUsbReceive[] UsbReceiveExp { get; set; } = new CUsbReceive[0];
+        public CUsbReceiveExp[] UsbReceiveExp { get; set; } = new CUsbReceiveExp[0];
 
-        public CUsbTransmit[] UsbTransmitExp { get; set; } = new CUsbTransmit[0];
+        public CUsbTransmitExp[] UsbTransmitExp { get; set; } = new CUsbTransmitExp[0];
     }
 
     public partial class CCT2BeamFormingMicrophone
@@ -1470,7 +1470,7 @@ namespace RmrProtocol_V10
             Property<String>("IPAddress", 0x00030035, "");
             Property<bool>("IsEnabled", 0x0003002E, false);
             Property<Byte>("Port", 0x00030036, 0);
-            Property<UInt32>("ViscaID", 0x00030037, 0);
+            Property<Byte>("ViscaID", 0x00030037, 0);
             Property<Byte>("ViscaMode", 0x00030038, 0);
         }
 
@@ -1516,9 +1516,9 @@ namespace RmrProtocol_V10
             set { Set("Port", value); }
         }
 
-        public UInt32 ViscaID
+        public Byte ViscaID
         {
-            get { return Get<UInt32>("ViscaID"); }
+            get { return Get<Byte>("ViscaID"); }
             set { Set("ViscaID", value); }
         }
 
@@ -1715,9 +1715,9 @@ namespace RmrProtocol_V10
             Property<Byte>("MaxSeconds", 0x0003003D, 0);
             Property<String>("Message", 0x00030031, "");
             Property<Byte>("NetworkPort", 0x0003003E, 0);
-            Property<Byte>("Port", 0x00030036, 0);
+            Property<UInt16>("Port", 0x00030036, 0);
             Property<bool>("SuccessStatus", 0x00030011, false);
-            Property<Byte>("Type", 0x0003003F, 0);
+            Property<UInt32>("Type", 0x0003003F, 0);
         }
 
         public String FQDN
@@ -1750,9 +1750,9 @@ namespace RmrProtocol_V10
             set { Set("NetworkPort", value); }
         }
 
-        public Byte Port
+        public UInt16 Port
         {
-            get { return Get<Byte>("Port"); }
+            get { return Get<UInt16>("Port"); }
             set { Set("Port", value); }
         }
 
@@ -1762,9 +1762,9 @@ namespace RmrProtocol_V10
             set { Set("SuccessStatus", value); }
         }
 
-        public Byte Type
+        public UInt32 Type
         {
-            get { return Get<Byte>("Type"); }
+            get { return Get<UInt32>("Type"); }
             set { Set("Type", value); }
         }
     }
@@ -1875,7 +1875,7 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Property<Decimal>("Attenuation", 0x00030042, 0m);
-            Property<Byte>("CrosspointType", 0x00030043, 0);
+            Property<UInt16>("CrosspointType", 0x00030043, 0);
             Property<Byte>("Mute", 0x00030004, 0);
         }
 
@@ -1885,9 +1885,9 @@ namespace RmrProtocol_V10
             set { Set("Attenuation", value); }
         }
 
-        public Byte CrosspointType
+        public UInt16 CrosspointType
         {
-            get { return Get<Byte>("CrosspointType"); }
+            get { return Get<UInt16>("CrosspointType"); }
             set { Set("CrosspointType", value); }
         }
 
@@ -1922,6 +1922,9 @@ namespace RmrProtocol_V10
 
     public partial class CDeleteFiles
     {
+        public CDeleteFiles(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
 
         protected override void DeclareProperties()
         {
@@ -2248,7 +2251,7 @@ namespace RmrProtocol_V10
             ChildArray<CEthernetValues>("EthernetValues");
             Property<UInt32>("LocateTimeout", 0x00030006, 0);
             Property<String>("SerialNumber", 0x00030008, "");
-            Property<UInt32>("VirtualDID", 0x0003006A, 0);
+            Property<String>("VirtualDID", 0x0003006A, "");
         }
 
         public UInt32 DID
@@ -2281,9 +2284,9 @@ namespace RmrProtocol_V10
             set { Set("SerialNumber", value); }
         }
 
-        public UInt32 VirtualDID
+        public String VirtualDID
         {
-            get { return Get<UInt32>("VirtualDID"); }
+            get { return Get<String>("VirtualDID"); }
             set { Set("VirtualDID", value); }
         }
     }
@@ -2553,13 +2556,16 @@ namespace RmrProtocol_V10
 
     public partial class CDiscovery
     {
+        public CDiscovery(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
 
         protected override void DeclareProperties()
         {
             Property<Decimal>("DiscoveryLevel", 0x0003006C, 0m);
             Property<String>("StatusMessage", 0x0003006D, "");
             Child<CVTable>("VTable");
-            Property<UInt32>("VirtualDID", 0x0003006A, 0);
+            Property<String>("VirtualDID", 0x0003006A, "");
         }
 
         public Decimal DiscoveryLevel
@@ -2580,9 +2586,9 @@ namespace RmrProtocol_V10
             set { SetChild("VTable", value); }
         }
 
-        public UInt32 VirtualDID
+        public String VirtualDID
         {
-            get { return Get<UInt32>("VirtualDID"); }
+            get { return Get<String>("VirtualDID"); }
             set { Set("VirtualDID", value); }
         }
     }
@@ -2629,6 +2635,9 @@ namespace RmrProtocol_V10
 
     public partial class CDividerStateChange
     {
+        public CDividerStateChange(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
 
         protected override void DeclareProperties()
         {
@@ -2847,7 +2856,7 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Property<String>("DomainName", 0x00030077, "");
-            Property<Byte>("LinkStatus", 0x00030078, 0);
+            Property<UInt16>("LinkStatus", 0x00030078, 0);
             Property<String>("MacAddress", 0x00030079, "");
         }
 
@@ -2857,9 +2866,9 @@ namespace RmrProtocol_V10
             set { Set("DomainName", value); }
         }
 
-        public Byte LinkStatus
+        public UInt16 LinkStatus
         {
-            get { return Get<Byte>("LinkStatus"); }
+            get { return Get<UInt16>("LinkStatus"); }
             set { Set("LinkStatus", value); }
         }
 
@@ -3303,6 +3312,9 @@ namespace RmrProtocol_V10
 
     public partial class CGatingGroupMembership
     {
+        public CGatingGroupMembership(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
 
         protected override void DeclareProperties()
         {
@@ -3334,7 +3346,7 @@ namespace RmrProtocol_V10
             Property<UInt32>("GatingGroupID", 0x00030034, 0);
             Property<Byte>("LastMic", 0x0003008E, 0);
             Property<Byte>("MaxMics", 0x0003008F, 0);
-            Property<Byte>("MicIDs", 0x00030090, 0);
+            ChildArray<COutputRefCpt>("MicIDs");
             Property<Byte>("NOM", 0x00030091, 0);
         }
 
@@ -3374,10 +3386,10 @@ namespace RmrProtocol_V10
             set { Set("MaxMics", value); }
         }
 
-        public Byte MicIDs
+        public COutputRefCpt[] MicIDs
         {
-            get { return Get<Byte>("MicIDs"); }
-            set { Set("MicIDs", value); }
+            get { return GetArray<COutputRefCpt>("MicIDs"); }
+            set { SetArray("MicIDs", value); }
         }
 
         public Byte NOM
@@ -3429,6 +3441,9 @@ namespace RmrProtocol_V10
 
     public partial class CHornFilterCmd
     {
+        public CHornFilterCmd(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
 
         protected override void DeclareProperties()
         {
@@ -3539,7 +3554,7 @@ namespace RmrProtocol_V10
             ChildArray<CEthernetValues>("EthernetValues");
             Property<UInt32>("LocateTimeout", 0x00030006, 0);
             Property<String>("SerialNumber", 0x00030008, "");
-            Property<UInt32>("VirtualDID", 0x0003006A, 0);
+            Property<String>("VirtualDID", 0x0003006A, "");
         }
 
         public UInt32 DID
@@ -3578,9 +3593,9 @@ namespace RmrProtocol_V10
             set { Set("SerialNumber", value); }
         }
 
-        public UInt32 VirtualDID
+        public String VirtualDID
         {
-            get { return Get<UInt32>("VirtualDID"); }
+            get { return Get<String>("VirtualDID"); }
             set { Set("VirtualDID", value); }
         }
     }
@@ -3635,7 +3650,7 @@ namespace RmrProtocol_V10
         {
             Child<CAutomaticGainControl>("AGC");
             Property<Byte>("AgcAlcMode", 0x00030012, 0);
-            Property<Decimal>("CoarseGain", 0x000000E7, 0m);
+            Property<Byte>("CoarseGain", 0x000000E7, 0);
             Property<Byte>("EchoCancelEnable", 0x00030095, 0);
             ChildArray<CFilter>("Filter");
             Property<Decimal>("Gain", 0x00030001, 0m);
@@ -3665,9 +3680,9 @@ namespace RmrProtocol_V10
             set { Set("AgcAlcMode", value); }
         }
 
-        public Decimal CoarseGain
+        public Byte CoarseGain
         {
-            get { return Get<Decimal>("CoarseGain"); }
+            get { return Get<Byte>("CoarseGain"); }
             set { Set("CoarseGain", value); }
         }
 
@@ -3935,6 +3950,9 @@ namespace RmrProtocol_V10
 
     public partial class CIdentify
     {
+        public CIdentify(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
 
         protected override void DeclareProperties()
         {
@@ -4000,6 +4018,9 @@ namespace RmrProtocol_V10
 
     public partial class CMacroDelay
     {
+        public CMacroDelay(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
 
         protected override void DeclareProperties()
         {
@@ -4015,29 +4036,38 @@ namespace RmrProtocol_V10
 
     public partial class CMacroDelaySec
     {
+        public CMacroDelaySec(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
 
         protected override void DeclareProperties()
         {
-            Child<CDelay>("Delay");
+            Property<UInt16>("Delay", 0x0003011D, 0);
         }
 
-        public CDelay Delay
+        public UInt16 Delay
         {
-            get { return GetChild<CDelay>("Delay"); }
-            set { SetChild("Delay", value); }
+            get { return Get<UInt16>("Delay"); }
+            set { Set("Delay", value); }
         }
     }
 
     public partial class CManualCameraCmd
     {
+        public CManualCameraCmd(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
 
         public Byte CameraControlEnum { get; set; }
 
-        public String Number { get; set; }
+        public Byte Number { get; set; }
     }
 
     public partial class CMatrixCmd
     {
+        public CMatrixCmd(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
 
         public enum ECptType : byte
         {
@@ -4046,7 +4076,7 @@ namespace RmrProtocol_V10
 
         public enum ESwcType : byte
         {
-            SWC = 1,
+            SWC = 2,
         }
 
         public enum EMatrixCmdType : byte
@@ -4056,7 +4086,7 @@ namespace RmrProtocol_V10
 
         public enum EMatrixCmd : byte
         {
-            ReferenceChange = 1,
+            ReferenceChange = 2,
         }
 
         protected override void DeclareProperties()
@@ -4151,7 +4181,7 @@ namespace RmrProtocol_V10
             Child<CAutomaticGainControl>("AGC");
             Property<Byte>("AgcAlcMode", 0x00030012, 0);
             Property<UInt32>("ChannelSourceID", 0x000300A3, 0);
-            Property<Decimal>("CoarseGain", 0x000000E7, 0m);
+            Property<Byte>("CoarseGain", 0x000000E7, 0);
             Property<Byte>("EchoCancelEnable", 0x00030095, 0);
             ChildArray<CFilter>("Filter");
             Property<Decimal>("Gain", 0x00030001, 0m);
@@ -4187,9 +4217,9 @@ namespace RmrProtocol_V10
             set { Set("ChannelSourceID", value); }
         }
 
-        public Decimal CoarseGain
+        public Byte CoarseGain
         {
-            get { return Get<Decimal>("CoarseGain"); }
+            get { return Get<Byte>("CoarseGain"); }
             set { Set("CoarseGain", value); }
         }
 
@@ -4547,8 +4577,8 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Property<UInt32>("InputChannelID", 0x000300A8, 0);
-            Property<Byte>("InputRoutableType", 0x000300A9, 0);
-            Property<Byte>("OutputRefCrosspointType", 0x000300AA, 0);
+            Property<Int16>("InputRoutableType", 0x000300A9, 0);
+            Property<UInt16>("OutputRefCrosspointType", 0x000300AA, 0);
             Property<bool>("Route", 0x000300AB, false);
         }
 
@@ -4558,15 +4588,15 @@ namespace RmrProtocol_V10
             set { Set("InputChannelID", value); }
         }
 
-        public Byte InputRoutableType
+        public Int16 InputRoutableType
         {
-            get { return Get<Byte>("InputRoutableType"); }
+            get { return Get<Int16>("InputRoutableType"); }
             set { Set("InputRoutableType", value); }
         }
 
-        public Byte OutputRefCrosspointType
+        public UInt16 OutputRefCrosspointType
         {
-            get { return Get<Byte>("OutputRefCrosspointType"); }
+            get { return Get<UInt16>("OutputRefCrosspointType"); }
             set { Set("OutputRefCrosspointType", value); }
         }
 
@@ -4584,13 +4614,13 @@ namespace RmrProtocol_V10
 
         protected override void DeclareProperties()
         {
-            Property<Byte>("MicRefOutputRefCpts", 0x000300AC, 0);
+            ChildArray<COutputRefCpt>("MicRefOutputRefCpts");
         }
 
-        public Byte MicRefOutputRefCpts
+        public COutputRefCpt[] MicRefOutputRefCpts
         {
-            get { return Get<Byte>("MicRefOutputRefCpts"); }
-            set { Set("MicRefOutputRefCpts", value); }
+            get { return GetArray<COutputRefCpt>("MicRefOutputRefCpts"); }
+            set { SetArray("MicRefOutputRefCpts", value); }
         }
 
         public CLocationID OutputChannelLocationID { get; set; } = new CLocationID();
@@ -4598,17 +4628,20 @@ namespace RmrProtocol_V10
 
     public partial class CPartitionPresetChange
     {
+        public CPartitionPresetChange(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
 
         protected override void DeclareProperties()
         {
-            Property<bool>("PartitionActive", 0x000300AD, false);
+            Property<Byte>("PartitionActive", 0x000300AD, 0);
             Property<String>("PartitionName", 0x000300AE, "");
             Property<UInt32>("RoomID", 0x00030076, 0);
         }
 
-        public bool PartitionActive
+        public Byte PartitionActive
         {
-            get { return Get<bool>("PartitionActive"); }
+            get { return Get<Byte>("PartitionActive"); }
             set { Set("PartitionActive", value); }
         }
 
@@ -4631,7 +4664,7 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Property<UInt32>("CardID", 0x000300AF, 0);
-            Property<Byte>("DeviceConnectorIndex", 0x000300B0, 0);
+            Property<UInt32>("DeviceConnectorIndex", 0x000300B0, 0);
             Property<Byte>("DeviceType", 0x00030094, 0);
             Property<UInt32>("IDofDevice", 0x00030081, 0);
             Property<Byte>("PhysicalComponentType", 0x000300B1, 0);
@@ -4644,9 +4677,9 @@ namespace RmrProtocol_V10
             set { Set("CardID", value); }
         }
 
-        public Byte DeviceConnectorIndex
+        public UInt32 DeviceConnectorIndex
         {
-            get { return Get<Byte>("DeviceConnectorIndex"); }
+            get { return Get<UInt32>("DeviceConnectorIndex"); }
             set { Set("DeviceConnectorIndex", value); }
         }
 
@@ -4741,6 +4774,9 @@ namespace RmrProtocol_V10
 
     public partial class CRFScanCmd
     {
+        public CRFScanCmd(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
 
         protected override void DeclareProperties()
         {
@@ -4859,12 +4895,14 @@ namespace RmrProtocol_V10
 
     public partial class CSetRelativeValue
     {
+        public CSetRelativeValue(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
 
         protected override void DeclareProperties()
         {
             Property<String>("GroupName", 0x00030093, "");
-            Property<UInt32>("PropertyTypeID", 0x000300B7, 0);
-            Property<Byte>("ValueArray", 0x000300B8, 0);
+            Property<UInt16>("PropertyTypeID", 0x000300B7, 0);
         }
 
         public String GroupName
@@ -4873,17 +4911,13 @@ namespace RmrProtocol_V10
             set { Set("GroupName", value); }
         }
 
-        public UInt32 PropertyTypeID
+        public UInt16 PropertyTypeID
         {
-            get { return Get<UInt32>("PropertyTypeID"); }
+            get { return Get<UInt16>("PropertyTypeID"); }
             set { Set("PropertyTypeID", value); }
         }
 
-        public Byte ValueArray
-        {
-            get { return Get<Byte>("ValueArray"); }
-            set { Set("ValueArray", value); }
-        }
+        public Byte[] ValueArray { get; set; } = new Byte[0];
     }
 
     public partial class CSetSystemFileCmd
@@ -5008,16 +5042,19 @@ namespace RmrProtocol_V10
 
     public partial class CStackChanged
     {
+        public CStackChanged(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
 
         protected override void DeclareProperties()
         {
-            Property<Byte>("DeviceType", 0x00030094, 0);
+            Property<UInt16>("DeviceType", 0x00030094, 0);
             Property<Byte>("StackChangedEvent", 0x000300B9, 0);
         }
 
-        public Byte DeviceType
+        public UInt16 DeviceType
         {
-            get { return Get<Byte>("DeviceType"); }
+            get { return Get<UInt16>("DeviceType"); }
             set { Set("DeviceType", value); }
         }
 
@@ -5030,6 +5067,9 @@ namespace RmrProtocol_V10
 
     public partial class CStackDateTimeCmd
     {
+        public CStackDateTimeCmd(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
 
         protected override void DeclareProperties()
         {
@@ -5059,12 +5099,12 @@ namespace RmrProtocol_V10
             Property<Byte>("HighChannelCLinkCount", 0x000300BC, 0);
             Property<String>("NTP_Server1", 0x000300BD, "");
             Property<String>("NTP_Server2", 0x000300BE, "");
-            Property<Byte>("NtpClockMaster", 0x000300BF, 0);
+            Property<String>("NtpClockMaster", 0x000300BF, "");
             Property<String>("Password", 0x00030040, "");
             Child<CSMTP>("SMTP");
             Child<CSNMPSettings>("SNMPSettings");
             Property<String>("StackName", 0x000300C0, "");
-            Property<Byte>("TimeZone", 0x000300C1, 0);
+            Property<String>("TimeZone", 0x000300C1, "");
             Property<Byte>("UseDaylightSavings", 0x000300C2, 0);
             Property<String>("UserName", 0x000300C3, "");
         }
@@ -5093,9 +5133,9 @@ namespace RmrProtocol_V10
             set { Set("NTP_Server2", value); }
         }
 
-        public Byte NtpClockMaster
+        public String NtpClockMaster
         {
-            get { return Get<Byte>("NtpClockMaster"); }
+            get { return Get<String>("NtpClockMaster"); }
             set { Set("NtpClockMaster", value); }
         }
 
@@ -5123,9 +5163,9 @@ namespace RmrProtocol_V10
             set { Set("StackName", value); }
         }
 
-        public Byte TimeZone
+        public String TimeZone
         {
-            get { return Get<Byte>("TimeZone"); }
+            get { return Get<String>("TimeZone"); }
             set { Set("TimeZone", value); }
         }
 
@@ -5150,7 +5190,7 @@ namespace RmrProtocol_V10
             Child<CAutomaticGainControl>("AGC");
             Property<Byte>("AgcAlcMode", 0x00030012, 0);
             Property<UInt32>("ChannelSourceID", 0x000300A3, 0);
-            Property<Decimal>("CoarseGain", 0x000000E7, 0m);
+            Property<Byte>("CoarseGain", 0x000000E7, 0);
             ChildArray<CFilter>("Filter");
             Property<Decimal>("Gain", 0x00030001, 0m);
             Property<Decimal>("GainMax", 0x00030002, 0m);
@@ -5181,9 +5221,9 @@ namespace RmrProtocol_V10
             set { Set("ChannelSourceID", value); }
         }
 
-        public Decimal CoarseGain
+        public Byte CoarseGain
         {
-            get { return Get<Decimal>("CoarseGain"); }
+            get { return Get<Byte>("CoarseGain"); }
             set { Set("CoarseGain", value); }
         }
 
@@ -5488,24 +5528,24 @@ namespace RmrProtocol_V10
 
         protected override void DeclareProperties()
         {
-            Property<Byte>("EndDate", 0x000300D7, 0);
-            Property<Decimal>("EndTime", 0x000300D8, 0m);
+            Property<String>("EndDate", 0x000300D7, "");
+            Property<UInt16>("EndTime", 0x000300D8, 0);
             Property<Byte>("EventType", 0x0003007C, 0);
             Property<Byte>("MonthlyRecurrenceType", 0x000300D9, 0);
-            Property<Byte>("StartDate", 0x000300DA, 0);
-            Property<Decimal>("StartTime", 0x000300DB, 0m);
+            Property<String>("StartDate", 0x000300DA, "");
+            Property<UInt16>("StartTime", 0x000300DB, 0);
             Property<Byte>("WeekdayRecurrence", 0x000300DC, 0);
         }
 
-        public Byte EndDate
+        public String EndDate
         {
-            get { return Get<Byte>("EndDate"); }
+            get { return Get<String>("EndDate"); }
             set { Set("EndDate", value); }
         }
 
-        public Decimal EndTime
+        public UInt16 EndTime
         {
-            get { return Get<Decimal>("EndTime"); }
+            get { return Get<UInt16>("EndTime"); }
             set { Set("EndTime", value); }
         }
 
@@ -5521,15 +5561,15 @@ namespace RmrProtocol_V10
             set { Set("MonthlyRecurrenceType", value); }
         }
 
-        public Byte StartDate
+        public String StartDate
         {
-            get { return Get<Byte>("StartDate"); }
+            get { return Get<String>("StartDate"); }
             set { Set("StartDate", value); }
         }
 
-        public Decimal StartTime
+        public UInt16 StartTime
         {
-            get { return Get<Decimal>("StartTime"); }
+            get { return Get<UInt16>("StartTime"); }
             set { Set("StartTime", value); }
         }
 
@@ -5714,23 +5754,26 @@ namespace RmrProtocol_V10
     public partial class CVTable
     {
 
-        public Byte Offline { get; set; }
+        public bool Offline { get; set; }
     }
 
     public partial class CVTablePlink
     {
 
-        public Byte D20Type { get; set; }
+        public UInt32 D20Type { get; set; }
     }
 
     public partial class CVersionCmd
     {
+        public CVersionCmd(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
 
         protected override void DeclareProperties()
         {
             Property<UInt32>("DeviceID", 0x000300DE, 0);
-            Property<Byte>("DeviceType", 0x00030094, 0);
-            Property<String>("DeviceTypeNumber", 0x000300DF, "");
+            Property<UInt16>("DeviceType", 0x00030094, 0);
+            Property<Byte>("DeviceTypeNumber", 0x000300DF, 0);
             Property<String>("VersionString", 0x000300E0, "");
         }
 
@@ -5740,15 +5783,15 @@ namespace RmrProtocol_V10
             set { Set("DeviceID", value); }
         }
 
-        public Byte DeviceType
+        public UInt16 DeviceType
         {
-            get { return Get<Byte>("DeviceType"); }
+            get { return Get<UInt16>("DeviceType"); }
             set { Set("DeviceType", value); }
         }
 
-        public String DeviceTypeNumber
+        public Byte DeviceTypeNumber
         {
-            get { return Get<String>("DeviceTypeNumber"); }
+            get { return Get<Byte>("DeviceTypeNumber"); }
             set { Set("DeviceTypeNumber", value); }
         }
 
@@ -6186,6 +6229,69 @@ namespace RmrProtocol_V10
         {
             get { return Get<String>("Name"); }
             set { Set("Name", value); }
+        }
+    }
+
+    public partial class CDanteGlobalPortCmd
+    {
+        public CDanteGlobalPortCmd(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
+    }
+
+    public partial class CDisconnect
+    {
+        public CDisconnect(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
+    }
+
+    public partial class CFileContainer
+    {
+        public CFileContainer(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
+    }
+
+    public partial class CGpioOutputPinUpdate
+    {
+        public CGpioOutputPinUpdate(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
+    }
+
+    public partial class CHeartBeat
+    {
+        public CHeartBeat(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
+    }
+
+    public partial class CSignalGeneratorCmd
+    {
+        public CSignalGeneratorCmd(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
+    }
+
+    public partial class CSystemDefault
+    {
+        public CSystemDefault(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
+    }
+
+    public partial class CSystemReset
+    {
+        public CSystemReset(C1Packet.SPacket packet) : this(packet.Payload)
+        {
+        }
+    }
+
+    public partial class CSystemShutdown
+    {
+        public CSystemShutdown(C1Packet.SPacket packet) : this(packet.Payload)
+        {
         }
     }
 }

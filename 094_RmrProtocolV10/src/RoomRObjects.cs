@@ -1865,7 +1865,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command DanteGlobalPortCmd of the protocol.
     /// </summary>
-    public class CDanteGlobalPortCmd : CRoomRObj, IRCommand
+    public partial class CDanteGlobalPortCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.DanteGlobalPortCmd; } }
 
@@ -2659,7 +2659,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command that ends the connection to a device.
     /// </summary>
-    public class CDisconnect : CRoomRObj, IRCommand
+    public partial class CDisconnect : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.Disconnect; } }
 
@@ -3600,7 +3600,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Reply that carries a file.
     /// </summary>
-    public class CFileContainer : CRoomRObj, IRCommand
+    public partial class CFileContainer : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.FileContainer; } }
 
@@ -4222,7 +4222,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command GpioOutputPinUpdate of the protocol.
     /// </summary>
-    public class CGpioOutputPinUpdate : CRoomRObj, IRCommand
+    public partial class CGpioOutputPinUpdate : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.GpioOutputPinUpdate; } }
 
@@ -4343,7 +4343,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command HeartBeat of the protocol.
     /// </summary>
-    public class CHeartBeat : CRoomRObj, IRCommand
+    public partial class CHeartBeat : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.HeartBeat; } }
 
@@ -6823,7 +6823,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command SignalGeneratorCmd of the protocol.
     /// </summary>
-    public class CSignalGeneratorCmd : CRoomRObj, IRCommand
+    public partial class CSignalGeneratorCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.SignalGeneratorCmd; } }
 
@@ -7419,7 +7419,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command SystemDefault of the protocol.
     /// </summary>
-    public class CSystemDefault : CRoomRObj, IRCommand
+    public partial class CSystemDefault : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.SystemDefault; } }
 
@@ -7540,7 +7540,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command that resets the system; SuccessStatus false reports that the reset was not allowed.
     /// </summary>
-    public class CSystemReset : CRoomRObj, IRCommand
+    public partial class CSystemReset : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.SystemReset; } }
 
@@ -7615,7 +7615,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command SystemShutdown of the protocol.
     /// </summary>
-    public class CSystemShutdown : CRoomRObj, IRCommand
+    public partial class CSystemShutdown : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.SystemShutdown; } }
 

@@ -65,6 +65,8 @@ namespace Slf
         void Debug(string message);
 
         void Debug(string format, params object[] args);
+
+        void Warn(string message);
     }
 
     /// <summary>
@@ -104,6 +106,11 @@ namespace Slf
             public void Debug(string format, params object[] args)
             {
                 Write(LogLevel.Debug, string.Format(format, args));
+            }
+
+            public void Warn(string message)
+            {
+                Write(LogLevel.Warn, message);
             }
 
             private static void Write(LogLevel level, string message)

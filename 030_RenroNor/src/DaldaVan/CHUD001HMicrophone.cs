@@ -110,7 +110,7 @@ namespace DaldaVan
             Parameter<decimal>("HUD001HMicrophoneLEVEL_LEVEL_GAIN_FINE", 1, 0, 0m);
             Parameter<decimal>("HUD001HMicrophoneLEVEL_LEVEL_MUTE", 2, 0, 0m);
             Parameter<decimal>("HUD001HMicrophoneLEVEL_LEVEL_PHAN_PWR", 3, 0, 0m);
-            Parameter<decimal>("HUD001HMicrophoneLEVEL_LEVEL_GAIN_COARSE", 4, 0, 0m);
+            Parameter<byte>("HUD001HMicrophoneLEVEL_LEVEL_GAIN_COARSE", 4, 0, 0);
             Parameter<string>("HUD001HMicrophoneLEVEL_LEVEL_LABEL", 5, 0, "");
             Parameter<decimal>("HUD001HMicrophoneLEVEL_LEVEL_MAX_GAIN", 7, 0, 0m);
             Parameter<decimal>("HUD001HMicrophoneLEVEL_LEVEL_MIN_GAIN", 8, 0, 0m);
@@ -134,9 +134,9 @@ namespace DaldaVan
             set { Set("HUD001HMicrophoneLEVEL_LEVEL_PHAN_PWR", value); }
         }
 
-        public decimal HUD001HMicrophoneLEVEL_LEVEL_GAIN_COARSE
+        public byte HUD001HMicrophoneLEVEL_LEVEL_GAIN_COARSE
         {
-            get { return Get<decimal>("HUD001HMicrophoneLEVEL_LEVEL_GAIN_COARSE"); }
+            get { return Get<byte>("HUD001HMicrophoneLEVEL_LEVEL_GAIN_COARSE"); }
             set { Set("HUD001HMicrophoneLEVEL_LEVEL_GAIN_COARSE", value); }
         }
 

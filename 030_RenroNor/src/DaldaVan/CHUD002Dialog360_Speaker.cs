@@ -164,18 +164,18 @@ namespace DaldaVan
 
         public CHUD002Dialog360_SpeakerFILTER_1()
         {
-            Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_BW", 1, 0, 0m);
+            Parameter<string>("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_BW", 1, 0, "");
             Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_ENABLE", 2, 0, 0m);
-            Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_FCY", 3, 0, 0m);
-            Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_GAIN", 4, 0, 0m);
-            Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SFT", 5, 0, 0m);
-            Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SLOPE", 6, 0, 0m);
+            Parameter<string>("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_FCY", 3, 0, "");
+            Parameter<string>("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_GAIN", 4, 0, "");
+            Parameter<string>("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SFT", 5, 0, "");
+            Parameter<string>("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SLOPE", 6, 0, "");
             Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_TYPE", 7, 0, 0m);
         }
 
-        public decimal HUD002Dialog360_SpeakerFILTER_1_FILTER_1_BW
+        public string HUD002Dialog360_SpeakerFILTER_1_FILTER_1_BW
         {
-            get { return Get<decimal>("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_BW"); }
+            get { return Get<string>("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_BW"); }
             set { Set("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_BW", value); }
         }
 
@@ -185,27 +185,27 @@ namespace DaldaVan
             set { Set("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_ENABLE", value); }
         }
 
-        public decimal HUD002Dialog360_SpeakerFILTER_1_FILTER_1_FCY
+        public string HUD002Dialog360_SpeakerFILTER_1_FILTER_1_FCY
         {
-            get { return Get<decimal>("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_FCY"); }
+            get { return Get<string>("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_FCY"); }
             set { Set("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_FCY", value); }
         }
 
-        public decimal HUD002Dialog360_SpeakerFILTER_1_FILTER_1_GAIN
+        public string HUD002Dialog360_SpeakerFILTER_1_FILTER_1_GAIN
         {
-            get { return Get<decimal>("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_GAIN"); }
+            get { return Get<string>("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_GAIN"); }
             set { Set("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_GAIN", value); }
         }
 
-        public decimal HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SFT
+        public string HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SFT
         {
-            get { return Get<decimal>("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SFT"); }
+            get { return Get<string>("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SFT"); }
             set { Set("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SFT", value); }
         }
 
-        public decimal HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SLOPE
+        public string HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SLOPE
         {
-            get { return Get<decimal>("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SLOPE"); }
+            get { return Get<string>("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SLOPE"); }
             set { Set("HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SLOPE", value); }
         }
 
@@ -225,18 +225,18 @@ namespace DaldaVan
 
         public CHUD002Dialog360_SpeakerFILTER_2()
         {
-            Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_BW", 1, 0, 0m);
+            Parameter<string>("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_BW", 1, 0, "");
             Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_ENABLE", 2, 0, 0m);
-            Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_FCY", 3, 0, 0m);
-            Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_GAIN", 4, 0, 0m);
-            Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_SFT", 5, 0, 0m);
-            Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_SLOPE", 6, 0, 0m);
+            Parameter<string>("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_FCY", 3, 0, "");
+            Parameter<string>("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_GAIN", 4, 0, "");
+            Parameter<string>("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_SFT", 5, 0, "");
+            Parameter<string>("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_SLOPE", 6, 0, "");
             Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_TYPE", 7, 0, 0m);
         }
 
-        public decimal HUD002Dialog360_SpeakerFILTER_2_FILTER_2_BW
+        public string HUD002Dialog360_SpeakerFILTER_2_FILTER_2_BW
         {
-            get { return Get<decimal>("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_BW"); }
+            get { return Get<string>("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_BW"); }
             set { Set("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_BW", value); }
         }
 
@@ -246,27 +246,27 @@ namespace DaldaVan
             set { Set("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_ENABLE", value); }
         }
 
-        public decimal HUD002Dialog360_SpeakerFILTER_2_FILTER_2_FCY
+        public string HUD002Dialog360_SpeakerFILTER_2_FILTER_2_FCY
         {
-            get { return Get<decimal>("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_FCY"); }
+            get { return Get<string>("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_FCY"); }
             set { Set("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_FCY", value); }
         }
 
-        public decimal HUD002Dialog360_SpeakerFILTER_2_FILTER_2_GAIN
+        public string HUD002Dialog360_SpeakerFILTER_2_FILTER_2_GAIN
         {
-            get { return Get<decimal>("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_GAIN"); }
+            get { return Get<string>("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_GAIN"); }
             set { Set("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_GAIN", value); }
         }
 
-        public decimal HUD002Dialog360_SpeakerFILTER_2_FILTER_2_SFT
+        public string HUD002Dialog360_SpeakerFILTER_2_FILTER_2_SFT
         {
-            get { return Get<decimal>("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_SFT"); }
+            get { return Get<string>("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_SFT"); }
             set { Set("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_SFT", value); }
         }
 
-        public decimal HUD002Dialog360_SpeakerFILTER_2_FILTER_2_SLOPE
+        public string HUD002Dialog360_SpeakerFILTER_2_FILTER_2_SLOPE
         {
-            get { return Get<decimal>("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_SLOPE"); }
+            get { return Get<string>("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_SLOPE"); }
             set { Set("HUD002Dialog360_SpeakerFILTER_2_FILTER_2_SLOPE", value); }
         }
 
@@ -286,18 +286,18 @@ namespace DaldaVan
 
         public CHUD002Dialog360_SpeakerFILTER_3()
         {
-            Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_BW", 1, 0, 0m);
+            Parameter<string>("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_BW", 1, 0, "");
             Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_ENABLE", 2, 0, 0m);
-            Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_FCY", 3, 0, 0m);
-            Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_GAIN", 4, 0, 0m);
-            Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SFT", 5, 0, 0m);
-            Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SLOPE", 6, 0, 0m);
+            Parameter<string>("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_FCY", 3, 0, "");
+            Parameter<string>("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_GAIN", 4, 0, "");
+            Parameter<string>("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SFT", 5, 0, "");
+            Parameter<string>("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SLOPE", 6, 0, "");
             Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_TYPE", 7, 0, 0m);
         }
 
-        public decimal HUD002Dialog360_SpeakerFILTER_3_FILTER_3_BW
+        public string HUD002Dialog360_SpeakerFILTER_3_FILTER_3_BW
         {
-            get { return Get<decimal>("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_BW"); }
+            get { return Get<string>("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_BW"); }
             set { Set("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_BW", value); }
         }
 
@@ -307,27 +307,27 @@ namespace DaldaVan
             set { Set("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_ENABLE", value); }
         }
 
-        public decimal HUD002Dialog360_SpeakerFILTER_3_FILTER_3_FCY
+        public string HUD002Dialog360_SpeakerFILTER_3_FILTER_3_FCY
         {
-            get { return Get<decimal>("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_FCY"); }
+            get { return Get<string>("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_FCY"); }
             set { Set("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_FCY", value); }
         }
 
-        public decimal HUD002Dialog360_SpeakerFILTER_3_FILTER_3_GAIN
+        public string HUD002Dialog360_SpeakerFILTER_3_FILTER_3_GAIN
         {
-            get { return Get<decimal>("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_GAIN"); }
+            get { return Get<string>("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_GAIN"); }
             set { Set("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_GAIN", value); }
         }
 
-        public decimal HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SFT
+        public string HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SFT
         {
-            get { return Get<decimal>("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SFT"); }
+            get { return Get<string>("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SFT"); }
             set { Set("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SFT", value); }
         }
 
-        public decimal HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SLOPE
+        public string HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SLOPE
         {
-            get { return Get<decimal>("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SLOPE"); }
+            get { return Get<string>("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SLOPE"); }
             set { Set("HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SLOPE", value); }
         }
 
@@ -347,18 +347,18 @@ namespace DaldaVan
 
         public CHUD002Dialog360_SpeakerFILTER_4()
         {
-            Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_BW", 1, 0, 0m);
+            Parameter<string>("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_BW", 1, 0, "");
             Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_ENABLE", 2, 0, 0m);
-            Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_FCY", 3, 0, 0m);
-            Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_GAIN", 4, 0, 0m);
-            Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_SFT", 5, 0, 0m);
-            Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_SLOPE", 6, 0, 0m);
+            Parameter<string>("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_FCY", 3, 0, "");
+            Parameter<string>("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_GAIN", 4, 0, "");
+            Parameter<string>("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_SFT", 5, 0, "");
+            Parameter<string>("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_SLOPE", 6, 0, "");
             Parameter<decimal>("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_TYPE", 7, 0, 0m);
         }
 
-        public decimal HUD002Dialog360_SpeakerFILTER_4_FILTER_4_BW
+        public string HUD002Dialog360_SpeakerFILTER_4_FILTER_4_BW
         {
-            get { return Get<decimal>("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_BW"); }
+            get { return Get<string>("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_BW"); }
             set { Set("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_BW", value); }
         }
 
@@ -368,27 +368,27 @@ namespace DaldaVan
             set { Set("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_ENABLE", value); }
         }
 
-        public decimal HUD002Dialog360_SpeakerFILTER_4_FILTER_4_FCY
+        public string HUD002Dialog360_SpeakerFILTER_4_FILTER_4_FCY
         {
-            get { return Get<decimal>("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_FCY"); }
+            get { return Get<string>("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_FCY"); }
             set { Set("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_FCY", value); }
         }
 
-        public decimal HUD002Dialog360_SpeakerFILTER_4_FILTER_4_GAIN
+        public string HUD002Dialog360_SpeakerFILTER_4_FILTER_4_GAIN
         {
-            get { return Get<decimal>("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_GAIN"); }
+            get { return Get<string>("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_GAIN"); }
             set { Set("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_GAIN", value); }
         }
 
-        public decimal HUD002Dialog360_SpeakerFILTER_4_FILTER_4_SFT
+        public string HUD002Dialog360_SpeakerFILTER_4_FILTER_4_SFT
         {
-            get { return Get<decimal>("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_SFT"); }
+            get { return Get<string>("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_SFT"); }
             set { Set("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_SFT", value); }
         }
 
-        public decimal HUD002Dialog360_SpeakerFILTER_4_FILTER_4_SLOPE
+        public string HUD002Dialog360_SpeakerFILTER_4_FILTER_4_SLOPE
         {
-            get { return Get<decimal>("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_SLOPE"); }
+            get { return Get<string>("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_SLOPE"); }
             set { Set("HUD002Dialog360_SpeakerFILTER_4_FILTER_4_SLOPE", value); }
         }
 

@@ -91,7 +91,7 @@ namespace DaldaVan
             Parameter<string>("CLOCK_NTP_IP1", 3, 0, "");
             Parameter<string>("CLOCK_NTP_IP2", 4, 0, "");
             Parameter<decimal>("CLOCK_TIME_ZONE", 5, 0, 0m);
-            Parameter<decimal>("CLOCK_TIME_ZONE_NAME", 6, 0, 0m);
+            Parameter<string>("CLOCK_TIME_ZONE_NAME", 6, 0, "");
         }
 
         public decimal CLOCK_DAYLIGHT_SAVING
@@ -124,9 +124,9 @@ namespace DaldaVan
             set { Set("CLOCK_TIME_ZONE", value); }
         }
 
-        public decimal CLOCK_TIME_ZONE_NAME
+        public string CLOCK_TIME_ZONE_NAME
         {
-            get { return Get<decimal>("CLOCK_TIME_ZONE_NAME"); }
+            get { return Get<string>("CLOCK_TIME_ZONE_NAME"); }
             set { Set("CLOCK_TIME_ZONE_NAME", value); }
         }
     }

@@ -50,6 +50,15 @@ namespace DaldaVan
     /// </summary>
     public class CAUTHCmd : CEPACommand<CAUTH>
     {
+        public CAUTHCmd()
+        {
+        }
+
+        public CAUTHCmd(CAUTHCmd other)
+        {
+            AUTH = new CAUTH(other.AUTH);
+        }
+
         public CAUTH AUTH
         {
             get { return Block; }
@@ -119,6 +128,15 @@ namespace DaldaVan
     /// </summary>
     public class CBEAMCmd : CEPACommand<CBEAM>
     {
+        public CBEAMCmd()
+        {
+        }
+
+        public CBEAMCmd(CBEAMCmd other)
+        {
+            BEAM = new CBEAM(other.BEAM);
+        }
+
         public CBEAM BEAM
         {
             get { return Block; }
@@ -202,6 +220,15 @@ namespace DaldaVan
     /// </summary>
     public class CBEAMREPORTCmd : CEPACommand<CBEAMREPORT>
     {
+        public CBEAMREPORTCmd()
+        {
+        }
+
+        public CBEAMREPORTCmd(CBEAMREPORTCmd other)
+        {
+            BEAMREPORT = new CBEAMREPORT(other.BEAMREPORT);
+        }
+
         public CBEAMREPORT BEAMREPORT
         {
             get { return Block; }
@@ -285,6 +312,15 @@ namespace DaldaVan
     /// </summary>
     public class CBOXCmd : CEPACommand<CBOX>
     {
+        public CBOXCmd()
+        {
+        }
+
+        public CBOXCmd(CBOXCmd other)
+        {
+            BOX = new CBOX(other.BOX);
+        }
+
         public CBOX BOX
         {
             get { return Block; }
@@ -368,6 +404,15 @@ namespace DaldaVan
     /// </summary>
     public class CBTCmd : CEPACommand<CBT>
     {
+        public CBTCmd()
+        {
+        }
+
+        public CBTCmd(CBTCmd other)
+        {
+            BT = new CBT(other.BT);
+        }
+
         public CBT BT
         {
             get { return Block; }
@@ -423,6 +468,15 @@ namespace DaldaVan
     /// </summary>
     public class CBXCFCmd : CEPACommand<CBXCF>
     {
+        public CBXCFCmd()
+        {
+        }
+
+        public CBXCFCmd(CBXCFCmd other)
+        {
+            BXCF = new CBXCF(other.BXCF);
+        }
+
         public CBXCF BXCF
         {
             get { return Block; }
@@ -548,6 +602,15 @@ namespace DaldaVan
     /// </summary>
     public class CCLOCKCmd : CEPACommand<CCLOCK>
     {
+        public CCLOCKCmd()
+        {
+        }
+
+        public CCLOCKCmd(CCLOCKCmd other)
+        {
+            CLOCK = new CCLOCK(other.CLOCK);
+        }
+
         public CCLOCK CLOCK
         {
             get { return Block; }
@@ -589,6 +652,15 @@ namespace DaldaVan
     /// </summary>
     public class CCLRMATRIXCmd : CEPACommand<CCLRMATRIX>
     {
+        public CCLRMATRIXCmd()
+        {
+        }
+
+        public CCLRMATRIXCmd(CCLRMATRIXCmd other)
+        {
+            CLRMATRIX = new CCLRMATRIX(other.CLRMATRIX);
+        }
+
         public CCLRMATRIX CLRMATRIX
         {
             get { return Block; }
@@ -728,6 +800,15 @@ namespace DaldaVan
     /// </summary>
     public class CCOMTESTCmd : CEPACommand<CCOMTEST>
     {
+        public CCOMTESTCmd()
+        {
+        }
+
+        public CCOMTESTCmd(CCOMTESTCmd other)
+        {
+            COMTEST = new CCOMTEST(other.COMTEST);
+        }
+
         public CCOMTEST COMTEST
         {
             get { return Block; }
@@ -804,6 +885,15 @@ namespace DaldaVan
     /// </summary>
     public class CDELFILECmd : CEPACommand<CDELFILE>
     {
+        public CDELFILECmd()
+        {
+        }
+
+        public CDELFILECmd(CDELFILECmd other)
+        {
+            DELFILE = new CDELFILE(other.DELFILE);
+        }
+
         public CDELFILE DELFILE
         {
             get { return Block; }
@@ -880,6 +970,15 @@ namespace DaldaVan
     /// </summary>
     public class CDISCCmd : CEPACommand<CDISC>
     {
+        public CDISCCmd()
+        {
+        }
+
+        public CDISCCmd(CDISCCmd other)
+        {
+            DISC = new CDISC(other.DISC);
+        }
+
         public CDISC DISC
         {
             get { return Block; }
@@ -956,6 +1055,15 @@ namespace DaldaVan
     /// </summary>
     public class CDNLOADCmd : CEPACommand<CDNLOAD>
     {
+        public CDNLOADCmd()
+        {
+        }
+
+        public CDNLOADCmd(CDNLOADCmd other)
+        {
+            DNLOAD = new CDNLOAD(other.DNLOAD);
+        }
+
         public CDNLOAD DNLOAD
         {
             get { return Block; }
@@ -997,6 +1105,15 @@ namespace DaldaVan
     /// </summary>
     public class CEBUSSATUCmd : CEPACommand<CEBUSSATU>
     {
+        public CEBUSSATUCmd()
+        {
+        }
+
+        public CEBUSSATUCmd(CEBUSSATUCmd other)
+        {
+            EBUSSATU = new CEBUSSATU(other.EBUSSATU);
+        }
+
         public CEBUSSATU EBUSSATU
         {
             get { return Block; }
@@ -1094,6 +1211,15 @@ namespace DaldaVan
     /// </summary>
     public class CEPCmd : CEPACommand<CEP>
     {
+        public CEPCmd()
+        {
+        }
+
+        public CEPCmd(CEPCmd other)
+        {
+            EP = new CEP(other.EP);
+        }
+
         public CEP EP
         {
             get { return Block; }
@@ -1149,6 +1275,15 @@ namespace DaldaVan
     /// </summary>
     public class CEPCFCmd : CEPACommand<CEPCF>
     {
+        public CEPCFCmd()
+        {
+        }
+
+        public CEPCFCmd(CEPCFCmd other)
+        {
+            EPCF = new CEPCF(other.EPCF);
+        }
+
         public CEPCF EPCF
         {
             get { return Block; }
@@ -1246,6 +1381,15 @@ namespace DaldaVan
     /// </summary>
     public class CEPRCmd : CEPACommand<CEPR>
     {
+        public CEPRCmd()
+        {
+        }
+
+        public CEPRCmd(CEPRCmd other)
+        {
+            EPR = new CEPR(other.EPR);
+        }
+
         public CEPR EPR
         {
             get { return Block; }
@@ -1301,6 +1445,15 @@ namespace DaldaVan
     /// </summary>
     public class CFACTORYDEFAULTCmd : CEPACommand<CFACTORYDEFAULT>
     {
+        public CFACTORYDEFAULTCmd()
+        {
+        }
+
+        public CFACTORYDEFAULTCmd(CFACTORYDEFAULTCmd other)
+        {
+            FACTORYDEFAULT = new CFACTORYDEFAULT(other.FACTORYDEFAULT);
+        }
+
         public CFACTORYDEFAULT FACTORYDEFAULT
         {
             get { return Block; }
@@ -1391,6 +1544,15 @@ namespace DaldaVan
     /// </summary>
     public class CFBECmd : CEPACommand<CFBE>
     {
+        public CFBECmd()
+        {
+        }
+
+        public CFBECmd(CFBECmd other)
+        {
+            FBE = new CFBE(other.FBE);
+        }
+
         public CFBE FBE
         {
             get { return Block; }
@@ -1516,6 +1678,15 @@ namespace DaldaVan
     /// </summary>
     public class CFILERXCmd : CEPACommand<CFILERX>
     {
+        public CFILERXCmd()
+        {
+        }
+
+        public CFILERXCmd(CFILERXCmd other)
+        {
+            FILERX = new CFILERX(other.FILERX);
+        }
+
         public CFILERX FILERX
         {
             get { return Block; }
@@ -1641,6 +1812,15 @@ namespace DaldaVan
     /// </summary>
     public class CFILETXCmd : CEPACommand<CFILETX>
     {
+        public CFILETXCmd()
+        {
+        }
+
+        public CFILETXCmd(CFILETXCmd other)
+        {
+            FILETX = new CFILETX(other.FILETX);
+        }
+
         public CFILETX FILETX
         {
             get { return Block; }
@@ -1857,6 +2037,15 @@ namespace DaldaVan
     /// </summary>
     public class CFILTERCmd : CEPACommand<CFILTER>
     {
+        public CFILTERCmd()
+        {
+        }
+
+        public CFILTERCmd(CFILTERCmd other)
+        {
+            FILTER = new CFILTER(other.FILTER);
+        }
+
         public CFILTER FILTER
         {
             get { return Block; }
@@ -1926,6 +2115,15 @@ namespace DaldaVan
     /// </summary>
     public class CGATECmd : CEPACommand<CGATE>
     {
+        public CGATECmd()
+        {
+        }
+
+        public CGATECmd(CGATECmd other)
+        {
+            GATE = new CGATE(other.GATE);
+        }
+
         public CGATE GATE
         {
             get { return Block; }
@@ -2009,6 +2207,15 @@ namespace DaldaVan
     /// </summary>
     public class CGATEREPORTCmd : CEPACommand<CGATEREPORT>
     {
+        public CGATEREPORTCmd()
+        {
+        }
+
+        public CGATEREPORTCmd(CGATEREPORTCmd other)
+        {
+            GATEREPORT = new CGATEREPORT(other.GATEREPORT);
+        }
+
         public CGATEREPORT GATEREPORT
         {
             get { return Block; }
@@ -2085,6 +2292,15 @@ namespace DaldaVan
     /// </summary>
     public class CGGMICCmd : CEPACommand<CGGMIC>
     {
+        public CGGMICCmd()
+        {
+        }
+
+        public CGGMICCmd(CGGMICCmd other)
+        {
+            GGMIC = new CGGMIC(other.GGMIC);
+        }
+
         public CGGMIC GGMIC
         {
             get { return Block; }
@@ -2154,6 +2370,15 @@ namespace DaldaVan
     /// </summary>
     public class CGPCmd : CEPACommand<CGP>
     {
+        public CGPCmd()
+        {
+        }
+
+        public CGPCmd(CGPCmd other)
+        {
+            GP = new CGP(other.GP);
+        }
+
         public CGP GP
         {
             get { return Block; }
@@ -2195,6 +2420,15 @@ namespace DaldaVan
     /// </summary>
     public class CGPIOATUCmd : CEPACommand<CGPIOATU>
     {
+        public CGPIOATUCmd()
+        {
+        }
+
+        public CGPIOATUCmd(CGPIOATUCmd other)
+        {
+            GPIOATU = new CGPIOATU(other.GPIOATU);
+        }
+
         public CGPIOATU GPIOATU
         {
             get { return Block; }
@@ -2236,6 +2470,15 @@ namespace DaldaVan
     /// </summary>
     public class CHEARTBEATCmd : CEPACommand<CHEARTBEAT>
     {
+        public CHEARTBEATCmd()
+        {
+        }
+
+        public CHEARTBEATCmd(CHEARTBEATCmd other)
+        {
+            HEARTBEAT = new CHEARTBEAT(other.HEARTBEAT);
+        }
+
         public CHEARTBEAT HEARTBEAT
         {
             get { return Block; }
@@ -2319,6 +2562,15 @@ namespace DaldaVan
     /// </summary>
     public class CLEVELCmd : CEPACommand<CLEVEL>
     {
+        public CLEVELCmd()
+        {
+        }
+
+        public CLEVELCmd(CLEVELCmd other)
+        {
+            LEVEL = new CLEVEL(other.LEVEL);
+        }
+
         public CLEVEL LEVEL
         {
             get { return Block; }
@@ -2402,6 +2654,15 @@ namespace DaldaVan
     /// </summary>
     public class CLEVELPRESENTCmd : CEPACommand<CLEVELPRESENT>
     {
+        public CLEVELPRESENTCmd()
+        {
+        }
+
+        public CLEVELPRESENTCmd(CLEVELPRESENTCmd other)
+        {
+            LEVELPRESENT = new CLEVELPRESENT(other.LEVELPRESENT);
+        }
+
         public CLEVELPRESENT LEVELPRESENT
         {
             get { return Block; }
@@ -2478,6 +2739,15 @@ namespace DaldaVan
     /// </summary>
     public class CLEVELTABLECmd : CEPACommand<CLEVELTABLE>
     {
+        public CLEVELTABLECmd()
+        {
+        }
+
+        public CLEVELTABLECmd(CLEVELTABLECmd other)
+        {
+            LEVELTABLE = new CLEVELTABLE(other.LEVELTABLE);
+        }
+
         public CLEVELTABLE LEVELTABLE
         {
             get { return Block; }
@@ -2554,6 +2824,15 @@ namespace DaldaVan
     /// </summary>
     public class CLOADSTATCmd : CEPACommand<CLOADSTAT>
     {
+        public CLOADSTATCmd()
+        {
+        }
+
+        public CLOADSTATCmd(CLOADSTATCmd other)
+        {
+            LOADSTAT = new CLOADSTAT(other.LOADSTAT);
+        }
+
         public CLOADSTAT LOADSTAT
         {
             get { return Block; }
@@ -2609,6 +2888,15 @@ namespace DaldaVan
     /// </summary>
     public class CMCCFCmd : CEPACommand<CMCCF>
     {
+        public CMCCFCmd()
+        {
+        }
+
+        public CMCCFCmd(CMCCFCmd other)
+        {
+            MCCF = new CMCCF(other.MCCF);
+        }
+
         public CMCCF MCCF
         {
             get { return Block; }
@@ -2692,6 +2980,15 @@ namespace DaldaVan
     /// </summary>
     public class CMETERCmd : CEPACommand<CMETER>
     {
+        public CMETERCmd()
+        {
+        }
+
+        public CMETERCmd(CMETERCmd other)
+        {
+            METER = new CMETER(other.METER);
+        }
+
         public CMETER METER
         {
             get { return Block; }
@@ -2761,6 +3058,15 @@ namespace DaldaVan
     /// </summary>
     public class CMETERPRESENTCmd : CEPACommand<CMETERPRESENT>
     {
+        public CMETERPRESENTCmd()
+        {
+        }
+
+        public CMETERPRESENTCmd(CMETERPRESENTCmd other)
+        {
+            METERPRESENT = new CMETERPRESENT(other.METERPRESENT);
+        }
+
         public CMETERPRESENT METERPRESENT
         {
             get { return Block; }
@@ -2837,6 +3143,15 @@ namespace DaldaVan
     /// </summary>
     public class CMETERTABLECmd : CEPACommand<CMETERTABLE>
     {
+        public CMETERTABLECmd()
+        {
+        }
+
+        public CMETERTABLECmd(CMETERTABLECmd other)
+        {
+            METERTABLE = new CMETERTABLE(other.METERTABLE);
+        }
+
         public CMETERTABLE METERTABLE
         {
             get { return Block; }
@@ -2892,6 +3207,15 @@ namespace DaldaVan
     /// </summary>
     public class CMTCFCmd : CEPACommand<CMTCF>
     {
+        public CMTCFCmd()
+        {
+        }
+
+        public CMTCFCmd(CMTCFCmd other)
+        {
+            MTCF = new CMTCF(other.MTCF);
+        }
+
         public CMTCF MTCF
         {
             get { return Block; }
@@ -3031,6 +3355,15 @@ namespace DaldaVan
     /// </summary>
     public class CMTXCmd : CEPACommand<CMTX>
     {
+        public CMTXCmd()
+        {
+        }
+
+        public CMTXCmd(CMTXCmd other)
+        {
+            MTX = new CMTX(other.MTX);
+        }
+
         public CMTX MTX
         {
             get { return Block; }
@@ -3086,6 +3419,15 @@ namespace DaldaVan
     /// </summary>
     public class CPLNCmd : CEPACommand<CPLN>
     {
+        public CPLNCmd()
+        {
+        }
+
+        public CPLNCmd(CPLNCmd other)
+        {
+            PLN = new CPLN(other.PLN);
+        }
+
         public CPLN PLN
         {
             get { return Block; }
@@ -3176,6 +3518,15 @@ namespace DaldaVan
     /// </summary>
     public class CRAMPCmd : CEPACommand<CRAMP>
     {
+        public CRAMPCmd()
+        {
+        }
+
+        public CRAMPCmd(CRAMPCmd other)
+        {
+            RAMP = new CRAMP(other.RAMP);
+        }
+
         public CRAMP RAMP
         {
             get { return Block; }
@@ -3231,6 +3582,15 @@ namespace DaldaVan
     /// </summary>
     public class CRESETCmd : CEPACommand<CRESET>
     {
+        public CRESETCmd()
+        {
+        }
+
+        public CRESETCmd(CRESETCmd other)
+        {
+            RESET = new CRESET(other.RESET);
+        }
+
         public CRESET RESET
         {
             get { return Block; }
@@ -3293,6 +3653,15 @@ namespace DaldaVan
     /// </summary>
     public class CRFSCANCmd : CEPACommand<CRFSCAN>
     {
+        public CRFSCANCmd()
+        {
+        }
+
+        public CRFSCANCmd(CRFSCANCmd other)
+        {
+            RFSCAN = new CRFSCAN(other.RFSCAN);
+        }
+
         public CRFSCAN RFSCAN
         {
             get { return Block; }
@@ -3369,6 +3738,15 @@ namespace DaldaVan
     /// </summary>
     public class CRFSCANLEVELCmd : CEPACommand<CRFSCANLEVEL>
     {
+        public CRFSCANLEVELCmd()
+        {
+        }
+
+        public CRFSCANLEVELCmd(CRFSCANLEVELCmd other)
+        {
+            RFSCANLEVEL = new CRFSCANLEVEL(other.RFSCANLEVEL);
+        }
+
         public CRFSCANLEVEL RFSCANLEVEL
         {
             get { return Block; }
@@ -3480,6 +3858,15 @@ namespace DaldaVan
     /// </summary>
     public class CROOMCmd : CEPACommand<CROOM>
     {
+        public CROOMCmd()
+        {
+        }
+
+        public CROOMCmd(CROOMCmd other)
+        {
+            ROOM = new CROOM(other.ROOM);
+        }
+
         public CROOM ROOM
         {
             get { return Block; }
@@ -3535,6 +3922,15 @@ namespace DaldaVan
     /// </summary>
     public class CSFBUPDATECmd : CEPACommand<CSFBUPDATE>
     {
+        public CSFBUPDATECmd()
+        {
+        }
+
+        public CSFBUPDATECmd(CSFBUPDATECmd other)
+        {
+            SFBUPDATE = new CSFBUPDATE(other.SFBUPDATE);
+        }
+
         public CSFBUPDATE SFBUPDATE
         {
             get { return Block; }
@@ -3590,6 +3986,15 @@ namespace DaldaVan
     /// </summary>
     public class CSHUTDOWNCmd : CEPACommand<CSHUTDOWN>
     {
+        public CSHUTDOWNCmd()
+        {
+        }
+
+        public CSHUTDOWNCmd(CSHUTDOWNCmd other)
+        {
+            SHUTDOWN = new CSHUTDOWN(other.SHUTDOWN);
+        }
+
         public CSHUTDOWN SHUTDOWN
         {
             get { return Block; }
@@ -3645,6 +4050,15 @@ namespace DaldaVan
     /// </summary>
     public class CSHUTDOWNPREPCmd : CEPACommand<CSHUTDOWNPREP>
     {
+        public CSHUTDOWNPREPCmd()
+        {
+        }
+
+        public CSHUTDOWNPREPCmd(CSHUTDOWNPREPCmd other)
+        {
+            SHUTDOWNPREP = new CSHUTDOWNPREP(other.SHUTDOWNPREP);
+        }
+
         public CSHUTDOWNPREP SHUTDOWNPREP
         {
             get { return Block; }
@@ -3714,6 +4128,15 @@ namespace DaldaVan
     /// </summary>
     public class CSTACKCmd : CEPACommand<CSTACK>
     {
+        public CSTACKCmd()
+        {
+        }
+
+        public CSTACKCmd(CSTACKCmd other)
+        {
+            STACK = new CSTACK(other.STACK);
+        }
+
         public CSTACK STACK
         {
             get { return Block; }
@@ -3783,6 +4206,15 @@ namespace DaldaVan
     /// </summary>
     public class CSYSTEMCHECKCmd : CEPACommand<CSYSTEMCHECK>
     {
+        public CSYSTEMCHECKCmd()
+        {
+        }
+
+        public CSYSTEMCHECKCmd(CSYSTEMCHECKCmd other)
+        {
+            SYSTEMCHECK = new CSYSTEMCHECK(other.SYSTEMCHECK);
+        }
+
         public CSYSTEMCHECK SYSTEMCHECK
         {
             get { return Block; }
@@ -3852,6 +4284,15 @@ namespace DaldaVan
     /// </summary>
     public class CSYSTEMCHECKSTATSCmd : CEPACommand<CSYSTEMCHECKSTATS>
     {
+        public CSYSTEMCHECKSTATSCmd()
+        {
+        }
+
+        public CSYSTEMCHECKSTATSCmd(CSYSTEMCHECKSTATSCmd other)
+        {
+            SYSTEMCHECKSTATS = new CSYSTEMCHECKSTATS(other.SYSTEMCHECKSTATS);
+        }
+
         public CSYSTEMCHECKSTATS SYSTEMCHECKSTATS
         {
             get { return Block; }
@@ -3928,6 +4369,15 @@ namespace DaldaVan
     /// </summary>
     public class CUPLOADCmd : CEPACommand<CUPLOAD>
     {
+        public CUPLOADCmd()
+        {
+        }
+
+        public CUPLOADCmd(CUPLOADCmd other)
+        {
+            UPLOAD = new CUPLOAD(other.UPLOAD);
+        }
+
         public CUPLOAD UPLOAD
         {
             get { return Block; }
@@ -4011,6 +4461,15 @@ namespace DaldaVan
     /// </summary>
     public class CVERSIONCmd : CEPACommand<CVERSION>
     {
+        public CVERSIONCmd()
+        {
+        }
+
+        public CVERSIONCmd(CVERSIONCmd other)
+        {
+            VERSION = new CVERSION(other.VERSION);
+        }
+
         public CVERSION VERSION
         {
             get { return Block; }
@@ -4094,6 +4553,15 @@ namespace DaldaVan
     /// </summary>
     public class CVOIPCFGCmd : CEPACommand<CVOIPCFG>
     {
+        public CVOIPCFGCmd()
+        {
+        }
+
+        public CVOIPCFGCmd(CVOIPCFGCmd other)
+        {
+            VOIPCFG = new CVOIPCFG(other.VOIPCFG);
+        }
+
         public CVOIPCFG VOIPCFG
         {
             get { return Block; }
@@ -4149,6 +4617,15 @@ namespace DaldaVan
     /// </summary>
     public class CVOIPUPDATECmd : CEPACommand<CVOIPUPDATE>
     {
+        public CVOIPUPDATECmd()
+        {
+        }
+
+        public CVOIPUPDATECmd(CVOIPUPDATECmd other)
+        {
+            VOIPUPDATE = new CVOIPUPDATE(other.VOIPUPDATE);
+        }
+
         public CVOIPUPDATE VOIPUPDATE
         {
             get { return Block; }
@@ -4197,6 +4674,15 @@ namespace DaldaVan
     /// </summary>
     public class CWAITCmd : CEPACommand<CWAIT>
     {
+        public CWAITCmd()
+        {
+        }
+
+        public CWAITCmd(CWAITCmd other)
+        {
+            WAIT = new CWAIT(other.WAIT);
+        }
+
         public CWAIT WAIT
         {
             get { return Block; }
