@@ -635,11 +635,11 @@ namespace RmrProtocol_V10
         private bool LeadsTo(CLocationID locationid)
         {
             CLocationID localid = LocationID;
-            if (localid.Count > locationid.Count)
+            if (localid.IDNode.Length > locationid.IDNode.Length)
             {
                 return false;
             }
-            for (ushort i = 0; i < localid.Count; i++)
+            for (int i = 0; i < localid.IDNode.Length; i++)
             {
                 if (!localid.IDNode[i].Equals(locationid.IDNode[i]))
                 {
@@ -658,7 +658,7 @@ namespace RmrProtocol_V10
             {
                 return null;
             }
-            if (locationid.Count == LocationID.Count)
+            if (locationid.IDNode.Length == LocationID.IDNode.Length)
             {
                 return this;
             }
@@ -682,7 +682,7 @@ namespace RmrProtocol_V10
             {
                 return false;
             }
-            if (locationid.Count > LocationID.Count)
+            if (locationid.IDNode.Length > LocationID.IDNode.Length)
             {
                 foreach (String name in _ArrayNames)
                 {

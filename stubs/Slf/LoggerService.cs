@@ -115,7 +115,9 @@ namespace Slf
 
             private static void Write(LogLevel level, string message)
             {
-                Console.Error.WriteLine("{0:u} {1} {2}", DateTime.Now, level, message);
+                // The levels have other names too; each is written under its first name.
+                string[] names = { "Debug", "Info", "Warn", "Error", "Fatal" };
+                Console.Error.WriteLine("{0:u} {1} {2}", DateTime.Now, names[(int)level], message);
             }
         }
     }
