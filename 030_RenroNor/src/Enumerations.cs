@@ -37,14 +37,15 @@ namespace RenroNor
         TriggerPreset,
         Preset_Set,
         Preset_Recall,
-        PanLeft,
-        PanRight,
-        TiltUp,
-        TiltDown,
         ADM_CameraClear,
         ADM_CameraPresetSave,
         ADM_CameraPresetRun,
         ADM_CameraPresetRestore,
+        // The camera command table holds the pan and tilt moves under these names.
+        PanLeft = PTZLeft,
+        PanRight = PTZRight,
+        TiltUp = PTZUp,
+        TiltDown = PTZDown,
     }
 
     /// <summary>
