@@ -116,6 +116,6 @@ namespace RmrProtocol_V10
     /// </summary>
     public enum MatrixCmdTypeValues : byte
     {
-        OutputRef = 2,
+        OutputRef = 1,
     }
 }

@@ -4079,14 +4079,16 @@ namespace RmrProtocol_V10
             SWC = 2,
         }
 
+        // A plain crosspoint command is type 0 and a reference command type 1, as the converters
+        // of version 8 write and read them.
         public enum EMatrixCmdType : byte
         {
-            MTX = 1,
+            MTX = 0,
         }
 
         public enum EMatrixCmd : byte
         {
-            ReferenceChange = 2,
+            ReferenceChange = 1,
         }
 
         protected override void DeclareProperties()
@@ -4094,7 +4096,7 @@ namespace RmrProtocol_V10
             Property<Byte>("MatrixCmdType", 0x0003009E, 0);
             Child<COutputRefCpt>("OutputRefCpt");
             Property<bool>("Query", 0x0003009A, false);
-            Property<bool>("UseAttenuation", 0x0003009F, false);
+            Property<bool>("UseAttenuation", 0x0003009F, true);
             Property<bool>("UseMute", 0x000300A0, false);
         }
 

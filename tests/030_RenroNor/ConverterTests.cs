@@ -1,0 +1,98 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using RenroNor;
+using RmrProtocol_V10;
+using Xunit;
+
+namespace Tests.RenroNorV8
+{
+    public class ConverterTests
+    {
+        private readonly CKernel _Kernel = new CKernel { StackName = "Stack1" };
+        private readonly CMicrophone _Microphone = new CMicrophone { Name = "Mic 1" };
+        private readonly CVTable _VTable = new CVTable { VTableDevice = new[] { new CVTableDevice { Name = "TIMP1", SerialNumber = "SN1" } } };
+
+        public ConverterTests()
+        {
+            _Kernel.TimpDevicePropObjs = new[] { new CTimpDeviceProps { Name = "TIMP1", DID = 1, SerialNumber = "SN1" } };
+            _Microphone.Filter = new[] { new CFilter(), new CFilter(), new CFilter(), new CFilter() };
+            var config = new CAudioConfiguration { Name = "Config 1", Microphones = new[] { _Microphone } };
+            var room = new CPhysicalRoom { Name = "Room 1", Subrooms = new[] { new CSubroom { Name = "Sub 1", AudioConfigurations = new[] { config } } } };
+            room.ComponentGroups = new[] { new CComponentGroup { Name = "Mics" }, new CComponentGroup { Name = "Speakers" } };
+            _Kernel.PhysicalRooms = new[] { room };
+            _Kernel.SetLocationNodes(new CIDNode[0]);
+        }
+
+        [Fact]
+        public void AFilterCommandGoesToAFilterPacketAndComesBack()
+        {
+            var converter = new EPAT2RoomR { Kernel = _Kernel };
+            var filter = new CPeqFilterCmd { LocationID = new CLocationID(_Microphone.Filter[1].LocationID), GroupName = "Mic 1", Frequency = 1000, FilterGain = -3, Bandwidth = 1, Enable = 1 };
+
+            Assert.True(converter.ConvertToEPA(filter, out List<byte[]> packets, _VTable));
+            Assert.Single(packets);
+            Assert.True(converter.ConvertFromEpa(_VTable, packets[0], out IRCommand back, out bool notSupported));
+
+            var peq = Assert.IsType<CPeqFilterCmd>(back);
+            Assert.True(peq.LocationID.Equals(_Microphone.Filter[1].LocationID));
+            Assert.Equal(1000m, peq.Frequency);
+            Assert.Equal(-3m, peq.FilterGain);
+            Assert.Equal(1m, peq.Bandwidth);
+            Assert.Equal(1, peq.Enable);
+        }
+
+        [Fact]
+        public void AMatrixCrosspointGoesToAnMtxPacketAndComesBack()
+        {
+            var converter = new EPAT2RoomR { Kernel = _Kernel };
+            var matrix = new CMatrixCmd { InputGroupName = "Mics", OutputGroupName = "Speakers", UseMute = true, UseAttenuation = true };
+            matrix.Crosspoint.Mute = 1;
+            matrix.Crosspoint.Attenuation = -6;
+
+            Assert.True(converter.ConvertToEPA(matrix, out List<byte[]> packets, _VTable));
+            Assert.Single(packets);
+            Assert.True(converter.ConvertFromEpa(_VTable, packets[0], out IRCommand back, out bool notSupported));
+
+            var crosspoint = Assert.IsType<CMatrixCmd>(back);
+            Assert.Equal(0, crosspoint.MatrixCmdType);
+            Assert.Equal("Mics", crosspoint.InputGroupName);
+            Assert.Equal("Speakers", crosspoint.OutputGroupName);
+            Assert.True(crosspoint.UseMute);
+            Assert.True(crosspoint.UseAttenuation);
+            Assert.Equal(1, crosspoint.Crosspoint.Mute);
+            Assert.Equal(-6m, crosspoint.Crosspoint.Attenuation);
+        }
+
+        [Fact]
+        public void AKernelGoesToACsvFileSetAndItsLiveValuesComeBackWithItsVTable()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            try
+            {
+                var converter = new EPAT2RoomR { Kernel = _Kernel };
+                var vtable = new CVTable();
+                uint error = 0;
+
+                Assert.True(converter.ConvertToCSV(ref vtable, folder, ref error, false));
+                Assert.Contains("MCCF,Stack1", File.ReadAllText(Path.Combine(folder, "Master_Init")));
+                Assert.Contains("1,101,1,5,Mic 1", File.ReadAllText(Path.Combine(folder, "Config 1_EPCF")));
+                Assert.True(File.Exists(Path.Combine(folder, "BMA360BeamDefinition.txt")));
+
+                var commands = new List<IRCommand>();
+                var vtableCmd = new CVTableCmd();
+                Assert.True(converter.ConvertLiveValues(folder, ref commands, ref error, ref vtableCmd));
+
+                Assert.Same(vtableCmd, commands[0]);
+                Assert.Equal("SN1", vtableCmd.VTable.VTableDevice.Single().SerialNumber);
+                Assert.Contains(commands.OfType<CSetValue>(), c => c.LocationID.Equals(_Microphone.LocationID));
+                Assert.Contains(commands.OfType<CSetValue>(), c => c.LocationID.Equals(_Microphone.Filter[1].LocationID));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+    }
+}
