@@ -1,10 +1,10 @@
 using EPATimpProtocol_V1;
-using EPPTimp2RoomR;
-using RmrCommandTranslators;
+using EPPT2Timp = EPATimpProtocol_V1;
+using CCrosspoint = EPATimpProtocol_V1.CCrosspoint;
 using Slf;
 using System;
 using System.Collections.Generic;
-using WelsaTro;
+using RmrProtocol_V10;
 using FloatType = System.Single;
 using State = System.Boolean;
 

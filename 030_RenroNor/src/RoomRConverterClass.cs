@@ -95,7 +95,7 @@ namespace RenroNor
 
 								// A Low event maps to the off state; High or any other event type
 								// maps to on.
-								byte transition = (byte)(cea.EventType == (int)Common.Utahsystem.EEventType.Low ? EGpioOutputControlStates.AtU_IsOff : EGpioOutputControlStates.AtU_IsOn); // High = On, Low = Off
+								byte transition = (byte)((int)cea.EventType == (int)Common.Utahsystem.EEventType.Low ? EGpioOutputControlStates.AtU_IsOff : EGpioOutputControlStates.AtU_IsOn); // High = On, Low = Off
 
 								ushort sepn;
 								ushort endpointType = GetSepnFromEventAction(cea, out sepn);
@@ -124,7 +124,7 @@ namespace RenroNor
 								retVal = GetMacroString(GetCommandFromByteArray(cea.EventCommand.Cmd), ref macroString, ref error, false);
 								macroString = macroString.Substring(macroString.IndexOf(',') + 1);
 
-								byte transition = (byte)(cea.EventType == (int)Common.Utahsystem.EEventType.Low ? EGpioOutputControlStates.AtU_IsOff : EGpioOutputControlStates.AtU_IsOn); // High = On, Low = Off
+								byte transition = (byte)((int)cea.EventType == (int)Common.Utahsystem.EEventType.Low ? EGpioOutputControlStates.AtU_IsOff : EGpioOutputControlStates.AtU_IsOn); // High = On, Low = Off
 
 								ushort sepn;
 								ushort endpointType = GetSepnFromEventAction(cea, out sepn);
@@ -166,7 +166,7 @@ namespace RenroNor
 								}
 								// Only High selects the high string; Low and any other type use
 								// the low string.
-								string macroEventString = cea.EventType == (int)Common.Utahsystem.EEventType.High ? _GpioHighString : _GpioLowString;
+								string macroEventString = (int)cea.EventType == (int)Common.Utahsystem.EEventType.High ? _GpioHighString : _GpioLowString;
 
 								ushort sepn;
 								ushort endpointType = GetSepnFromEventAction(cea, out sepn);

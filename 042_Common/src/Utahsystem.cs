@@ -267,6 +267,25 @@ namespace Common
             Function = 120,
             PowerAmp = 121,
             GPIO = 122,
+            // 026_EPATimp2RoomRV3: the routable types its version-3 converter maps to object types
+            INPUT = 2600,
+            AECREF = 2601,
+            MNRI = 2602,
+            AIC = 2603,
+            MIC = 2604,
+            SPEAKER = 2605,
+            AVC = 2606,
+            VREF = 2607,
+            CSC = 2608,
+            PLINKIN = 2609,
+            PLINKOUT = 2610,
+            SGEN = 2611,
+            TELCOTX = 2612,
+            TELCORX = 2613,
+            PROCESS = 2614,
+            BFM = 2615,
+            USBMEDIA = 2616,
+            USBTX = 2617,
         }
 
         // ******** Order of values is important. ********
@@ -315,6 +334,13 @@ namespace Common
             FilterMatrix = 1125,
             MeterMatrix = 1126,
             Generic1 = 1127,
+            // 026_EPATimp2RoomRV3: the crosspoint types its version-3 converter maps to the device's
+            Ethernet = 2600,
+            SiliconImage = 2601,
+            AscDsp = 2602,
+            ProcDsp = 2603,
+            Us = 2604,
+            UsAndThem = 2605,
             // 030_RenroNor: the crosspoint types its converter names, from 3000 up
             Camera = 3000,
             Control = 3001,
@@ -477,6 +503,25 @@ namespace Common
             CTHSpeaker = 0x0000000000000006,
             Dialog360Microphone = 0x0000000000000007,
             Dialog360SpeakerOutput = 0x0000000000000009,
+            // 026_EPATimp2RoomRV3: the logical component types its version-3 converter maps to
+            // object types, as the channel kinds above where there is one, else from 2600 up
+            INPUT = LineInput,
+            OUTPUT = Output,
+            AIC = Microphone,
+            SPEAKER = SpeakerOutput,
+            TELCOTX = TelcoTx,
+            TELCORX = TelcoRx,
+            BFM = BeamformingMic2,
+            USBRX = USBRx,
+            USBTX = USBTx,
+            AECREF = 2600,
+            MNRI = 2601,
+            AVC = 2602,
+            VREF = 2603,
+            GPIO = 2604,
+            SGEN = 2605,
+            PROCESS = 2606,
+            OTHER = 2607,
             // 030_RenroNor: the logical component types its converter names, from 3000 up
             ACT = 3000,
             AEC = 3001,
@@ -2217,6 +2262,25 @@ namespace Common
             MixerBlock,
             CT2SoundReinforcement
         };
+
+        // 100_RoomRWrappers: the names a new DIALOG 20 receiver and its two slots are given.
+        public const string DIALOG20_RECEIVER_DEFAULT_NAME = "DIALOG20";
+        public const string DIALOG20_SLOT1_DEFAULT_NAME = "Slot 1";
+        public const string DIALOG20_SLOT2_DEFAULT_NAME = "Slot 2";
+
+        // 100_RoomRWrappers: the two kinds of output reference settings and the two lists of
+        // crosspoints that an output reference keeps.
+        public enum OutputRefType
+        {
+            OutputRefType_ReferenceBased,
+            OutputRefType_Custom
+        }
+
+        public enum OutputRefCrosspointType
+        {
+            OutputRefCrosspoint_MicRef = 1,
+            OutputRefCrosspoint_ExclusionList = 2
+        }
 
         // 030_RenroNor: the pin mode its converter checks a GPIO pin against, numbered as
         // EGPIOPinType.Powered_Logic_Output.

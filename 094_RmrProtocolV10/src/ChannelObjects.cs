@@ -49,14 +49,34 @@ namespace RmrProtocol_V10
         public const int FilterCount = 4;
         public const int BFZoneCount = 8;
 
-        private readonly CGate _Gate = new CGate();
-        private readonly CNoiseCancellation _NoiseCancellation = new CNoiseCancellation();
         private readonly CFilter[] _Filters = Enumerable.Range(0, FilterCount).Select(i => new CFilter { ID = (UInt32)i }).ToArray();
         private readonly CBFZone[] _BFZones = Enumerable.Range(0, BFZoneCount).Select(i => new CBFZone { ID = (UInt32)i }).ToArray();
 
-        public CGate Gate { get { return _Gate; } }
+        /// <summary>
+        /// The gate and the noise cancellation travel in the microphone's payload, so a copy of it
+        /// (a channel template's) keeps their settings.
+        /// </summary>
+        protected override void DeclareProperties()
+        {
+            Child<CGate>("Gate");
+            Child<CNoiseCancellation>("NoiseCancellation");
+            // 030_RenroNor: the further properties and blocks its converter reads and writes
+            Property<Byte>("AutomaticLevelControlEnable", 0x00030009, 0);
+            Property<Byte>("BFMode", 0x0003000A, 0);
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Decimal>("GainMax", 0x00030002, 0m);
+            Property<Decimal>("GainMin", 0x00030003, 0m);
+            Property<Byte>("HDEchoCancelEnable", 0x0003000B, 0);
+            Property<Byte>("LedBlinkMode", 0x0003000C, 0);
+            Property<Byte>("Mute", 0x00030004, 0);
+            Property<String>("MuteOffCommand", 0x0003000D, "");
+            Property<String>("MuteOnCommand", 0x0003000E, "");
+            Property<Byte>("NonLinearProcessing", 0x0003000F, 0);
+        }
 
-        public CNoiseCancellation NoiseCancellation { get { return _NoiseCancellation; } }
+        public CGate Gate { get { return GetChild<CGate>("Gate"); } }
+
+        public CNoiseCancellation NoiseCancellation { get { return GetChild<CNoiseCancellation>("NoiseCancellation"); } }
 
         public CFilter GetFilter(UInt32 index)
         {
@@ -74,9 +94,18 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CDialogMicrophone
     {
-        private readonly CGate _Gate = new CGate();
+        /// <summary>
+        /// The gate travels in the microphone's payload, so a copy of it keeps the gate's settings.
+        /// </summary>
+        protected override void DeclareProperties()
+        {
+            Child<CGate>("Gate");
+            // 030_RenroNor: the further properties and blocks its converter reads and writes
+            Property<Decimal>("Gain", 0x00030001, 0m);
+            Property<Byte>("Mute", 0x00030004, 0);
+        }
 
-        public CGate Gate { get { return _Gate; } }
+        public CGate Gate { get { return GetChild<CGate>("Gate"); } }
     }
 
     /// <summary>

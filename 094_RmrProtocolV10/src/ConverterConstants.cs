@@ -1,57 +1,13 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
 
 namespace RmrProtocol_V10
 {
     /// <summary>
-    /// The constants of the library that the protocol converters name: the property type table,
-    /// the property ID enumerations and the endpoint types of GPIO pins. Numbers that no line of
-    /// the code gives are the library's own choice.
+    /// The constants of the library that the protocol converters name: the endpoint types of GPIO
+    /// pins. Numbers that no line of the code gives are the library's own choice.
     /// </summary>
     public partial class Constants
     {
-        /// <summary>
-        /// Fills PropertyTypeMapping, property ID to data type, from the properties that the
-        /// library's RoomR objects declare. A property ID that two objects declare keeps the type of
-        /// the first.
-        /// </summary>
-        public static void InitPropertyTypeMapping()
-        {
-            Dictionary<uint, byte> mapping = new Dictionary<uint, byte>();
-            IEnumerable<Type> types = typeof(CRoomRObj).Assembly.GetTypes()
-                .Where(t => t.IsSubclassOf(typeof(CRoomRObj)) && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null);
-            foreach (Type type in types)
-            {
-                CRoomRObj obj = (CRoomRObj)Activator.CreateInstance(type);
-                foreach (KeyValuePair<UInt32, EDataType> property in obj.DeclaredPropertyTypes())
-                {
-                    if (!mapping.ContainsKey(property.Key))
-                    {
-                        mapping.Add(property.Key, (byte)property.Value);
-                    }
-                }
-            }
-            PropertyTypeMapping = mapping;
-        }
-
-        /// <summary>
-        /// The property IDs of the RoomR objects, by name.
-        /// </summary>
-        public enum EProperties : uint
-        {
-            Name = 0x00000000,
-            ID = 0x0000009A,
-        }
-
-        /// <summary>
-        /// The property IDs that a device overrides, by name.
-        /// </summary>
-        public enum EOverriddenProperties : uint
-        {
-            CoarseGain = 231,
-        }
-
         /// <summary>
         /// The endpoint types of GPIO pins: a device's own pins, the pins of a P-Link GPIO expander
         /// and a GPIO expander device.

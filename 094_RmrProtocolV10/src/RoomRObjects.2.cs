@@ -4,82 +4,17 @@ namespace RmrProtocol_V10
 {
     // The members and classes of the RoomR objects that the version 8 converter (030_RenroNor) names;
     // values, XML and payloads follow the declarations as in RoomRObjects.cs. Property IDs that no line
-    // gives are numbered from 0x00030000.
-
-    public partial class CAudioPresence
-    {
-
-        protected override void DeclareProperties()
-        {
-            Property<Byte>("PresenceValue", 0x00030000, 0);
-        }
-
-        public Byte PresenceValue
-        {
-            get { return Get<Byte>("PresenceValue"); }
-            set { Set("PresenceValue", value); }
-        }
-    }
-
-    public partial class CAutomaticGainControl
-    {
-
-        protected override void DeclareProperties()
-        {
-            Property<Decimal>("Attack", 0x000300F1, 0m);
-            Property<Decimal>("Gain", 0x00030001, 0m);
-            Property<Decimal>("Target", 0x000300F2, 0m);
-            Property<Decimal>("Threshold", 0x000300F3, 0m);
-        }
-
-        public Decimal Attack
-        {
-            get { return Get<Decimal>("Attack"); }
-            set { Set("Attack", value); }
-        }
-
-        public Decimal Gain
-        {
-            get { return Get<Decimal>("Gain"); }
-            set { Set("Gain", value); }
-        }
-
-        public Decimal Target
-        {
-            get { return Get<Decimal>("Target"); }
-            set { Set("Target", value); }
-        }
-
-        public Decimal Threshold
-        {
-            get { return Get<Decimal>("Threshold"); }
-            set { Set("Threshold", value); }
-        }
-    }
+    // gives are numbered from 0x00030000. Where another piece of a class declares its properties
+    // (ChannelObjects.cs, RoomRObjects.Converters.cs, .Eppt.cs, .Wrapped.cs), the further properties
+    // of this piece are declared there, and the members that piece has stand there once.
 
     public partial class CBFZone
     {
-
-        protected override void DeclareProperties()
-        {
-            Property<Byte>("BeamWidth", 0x000300F4, 0);
-            Property<Byte>("Enable", 0x00030030, 0);
-            Property<Byte>("Mute", 0x00030004, 0);
-            Property<Byte>("TalkerHeight", 0x000300F5, 0);
-            Property<Byte>("X", 0x000300F6, 0);
-            Property<Byte>("Y", 0x000300F7, 0);
-        }
 
         public Byte BeamWidth
         {
             get { return Get<Byte>("BeamWidth"); }
             set { Set("BeamWidth", value); }
-        }
-
-        public Byte Enable
-        {
-            get { return Get<Byte>("Enable"); }
-            set { Set("Enable", value); }
         }
 
         public Byte Mute
@@ -110,36 +45,10 @@ namespace RmrProtocol_V10
     public partial class CBasicMicrophone
     {
 
-        protected override void DeclareProperties()
-        {
-            Child<CAutomaticGainControl>("AGC");
-            Property<Byte>("CoarseGain", 0x000000E7, 0);
-            ChildArray<CFilter>("Filter");
-            Property<Decimal>("Gain", 0x00030001, 0m);
-            Property<Decimal>("GainMax", 0x00030002, 0m);
-            Property<Decimal>("GainMin", 0x00030003, 0m);
-            Child<CGate>("Gate");
-            Property<Byte>("Mute", 0x00030004, 0);
-            Child<CNoiseCancellation>("NoiseCancellation");
-            Property<Byte>("PhantomPowerEnable", 0x00030005, 0);
-        }
-
-        public CAutomaticGainControl AGC
-        {
-            get { return GetChild<CAutomaticGainControl>("AGC"); }
-            set { SetChild("AGC", value); }
-        }
-
         public Byte CoarseGain
         {
             get { return Get<Byte>("CoarseGain"); }
             set { Set("CoarseGain", value); }
-        }
-
-        public CFilter[] Filter
-        {
-            get { return GetArray<CFilter>("Filter"); }
-            set { SetArray("Filter", value); }
         }
 
         public Decimal Gain
@@ -160,22 +69,10 @@ namespace RmrProtocol_V10
             set { Set("GainMin", value); }
         }
 
-        public CGate Gate
-        {
-            get { return GetChild<CGate>("Gate"); }
-            set { SetChild("Gate", value); }
-        }
-
         public Byte Mute
         {
             get { return Get<Byte>("Mute"); }
             set { Set("Mute", value); }
-        }
-
-        public CNoiseCancellation NoiseCancellation
-        {
-            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
-            set { SetChild("NoiseCancellation", value); }
         }
 
         public Byte PhantomPowerEnable
@@ -188,51 +85,15 @@ namespace RmrProtocol_V10
     public partial class CBeamForm2DeviceProps
     {
 
-        protected override void DeclareProperties()
-        {
-            Property<UInt32>("LocateTimeout", 0x00030006, 0);
-            Property<Byte>("PLinkOrder", 0x00030007, 0);
-            Property<String>("SerialNumber", 0x00030008, "");
-        }
-
         public UInt32 LocateTimeout
         {
             get { return Get<UInt32>("LocateTimeout"); }
             set { Set("LocateTimeout", value); }
         }
-
-        public Byte PLinkOrder
-        {
-            get { return Get<Byte>("PLinkOrder"); }
-            set { Set("PLinkOrder", value); }
-        }
-
-        public String SerialNumber
-        {
-            get { return Get<String>("SerialNumber"); }
-            set { Set("SerialNumber", value); }
-        }
     }
 
     public partial class CBeamFormingMicrophone
     {
-
-        protected override void DeclareProperties()
-        {
-            Property<Byte>("AutomaticLevelControlEnable", 0x00030009, 0);
-            Property<Byte>("BFMode", 0x0003000A, 0);
-            ChildArray<CBFZone>("BFZone");
-            ChildArray<CFilter>("Filter");
-            Property<Decimal>("Gain", 0x00030001, 0m);
-            Property<Decimal>("GainMax", 0x00030002, 0m);
-            Property<Decimal>("GainMin", 0x00030003, 0m);
-            Property<Byte>("HDEchoCancelEnable", 0x0003000B, 0);
-            Property<Byte>("LedBlinkMode", 0x0003000C, 0);
-            Property<Byte>("Mute", 0x00030004, 0);
-            Property<String>("MuteOffCommand", 0x0003000D, "");
-            Property<String>("MuteOnCommand", 0x0003000E, "");
-            Property<Byte>("NonLinearProcessing", 0x0003000F, 0);
-        }
 
         public Byte AutomaticLevelControlEnable
         {
@@ -244,18 +105,6 @@ namespace RmrProtocol_V10
         {
             get { return Get<Byte>("BFMode"); }
             set { Set("BFMode", value); }
-        }
-
-        public CBFZone[] BFZone
-        {
-            get { return GetArray<CBFZone>("BFZone"); }
-            set { SetArray("BFZone", value); }
-        }
-
-        public CFilter[] Filter
-        {
-            get { return GetArray<CFilter>("Filter"); }
-            set { SetArray("Filter", value); }
         }
 
         public Decimal Gain
@@ -523,36 +372,10 @@ namespace RmrProtocol_V10
     public partial class CCP2GPIOExpanderDeviceProps
     {
 
-        protected override void DeclareProperties()
-        {
-            ChildArray<CGPIOPin>("GPIOPin");
-            Property<Byte>("PLinkOrder", 0x00030007, 0);
-            Property<String>("SerialNumber", 0x00030008, "");
-            Child<CSerialPort>("SerialPort");
-        }
-
         public CGPIOPin[] GPIOPin
         {
             get { return GetArray<CGPIOPin>("GPIOPin"); }
             set { SetArray("GPIOPin", value); }
-        }
-
-        public Byte PLinkOrder
-        {
-            get { return Get<Byte>("PLinkOrder"); }
-            set { Set("PLinkOrder", value); }
-        }
-
-        public String SerialNumber
-        {
-            get { return Get<String>("SerialNumber"); }
-            set { Set("SerialNumber", value); }
-        }
-
-        public CSerialPort SerialPort
-        {
-            get { return GetChild<CSerialPort>("SerialPort"); }
-            set { SetChild("SerialPort", value); }
         }
     }
 
@@ -906,29 +729,10 @@ namespace RmrProtocol_V10
     public partial class CCTBeamForm2DeviceProps
     {
 
-        protected override void DeclareProperties()
-        {
-            Property<UInt32>("LocateTimeout", 0x00030006, 0);
-            Property<Byte>("PLinkOrder", 0x00030007, 0);
-            Property<String>("SerialNumber", 0x00030008, "");
-        }
-
         public UInt32 LocateTimeout
         {
             get { return Get<UInt32>("LocateTimeout"); }
             set { Set("LocateTimeout", value); }
-        }
-
-        public Byte PLinkOrder
-        {
-            get { return Get<Byte>("PLinkOrder"); }
-            set { Set("PLinkOrder", value); }
-        }
-
-        public String SerialNumber
-        {
-            get { return Get<String>("SerialNumber"); }
-            set { Set("SerialNumber", value); }
         }
     }
 
@@ -1604,10 +1408,6 @@ namespace RmrProtocol_V10
     public partial class CCertificate
     {
 
-        protected override void DeclareProperties()
-        {
-        }
-
         public Byte[] CertificateData { get; set; } = new Byte[0];
     }
 
@@ -1769,132 +1569,13 @@ namespace RmrProtocol_V10
         }
     }
 
-    public partial class CCompressor
-    {
-
-        protected override void DeclareProperties()
-        {
-            Property<Decimal>("Attack", 0x000300F1, 0m);
-            Property<Byte>("CompressorGroup", 0x000300F8, 0);
-            Property<Decimal>("CompressorRatio", 0x000300F9, 0m);
-            Property<Byte>("DelayEnable", 0x000300FA, 0);
-            Property<Decimal>("DelayTime", 0x0003009B, 0m);
-            Property<Byte>("Enable", 0x00030030, 0);
-            Property<Decimal>("Gain", 0x00030001, 0m);
-            Property<Decimal>("Release", 0x000300FB, 0m);
-            Property<Decimal>("Threshold", 0x000300F3, 0m);
-        }
-
-        public Decimal Attack
-        {
-            get { return Get<Decimal>("Attack"); }
-            set { Set("Attack", value); }
-        }
-
-        public Byte CompressorGroup
-        {
-            get { return Get<Byte>("CompressorGroup"); }
-            set { Set("CompressorGroup", value); }
-        }
-
-        public Decimal CompressorRatio
-        {
-            get { return Get<Decimal>("CompressorRatio"); }
-            set { Set("CompressorRatio", value); }
-        }
-
-        public Byte DelayEnable
-        {
-            get { return Get<Byte>("DelayEnable"); }
-            set { Set("DelayEnable", value); }
-        }
-
-        public Decimal DelayTime
-        {
-            get { return Get<Decimal>("DelayTime"); }
-            set { Set("DelayTime", value); }
-        }
-
-        public Byte Enable
-        {
-            get { return Get<Byte>("Enable"); }
-            set { Set("Enable", value); }
-        }
-
-        public Decimal Gain
-        {
-            get { return Get<Decimal>("Gain"); }
-            set { Set("Gain", value); }
-        }
-
-        public Decimal Release
-        {
-            get { return Get<Decimal>("Release"); }
-            set { Set("Release", value); }
-        }
-
-        public Decimal Threshold
-        {
-            get { return Get<Decimal>("Threshold"); }
-            set { Set("Threshold", value); }
-        }
-    }
-
     public partial class CConnection
     {
-
-        protected override void DeclareProperties()
-        {
-            Property<String>("Password", 0x00030040, "");
-            Property<bool>("SuccessStatus", 0x00030011, false);
-            Property<String>("UsrName", 0x00030041, "");
-        }
-
-        public String Password
-        {
-            get { return Get<String>("Password"); }
-            set { Set("Password", value); }
-        }
 
         public bool SuccessStatus
         {
             get { return Get<bool>("SuccessStatus"); }
             set { Set("SuccessStatus", value); }
-        }
-
-        public String UsrName
-        {
-            get { return Get<String>("UsrName"); }
-            set { Set("UsrName", value); }
-        }
-    }
-
-    public partial class CCrosspoint
-    {
-
-        protected override void DeclareProperties()
-        {
-            Property<Decimal>("Attenuation", 0x00030042, 0m);
-            Property<UInt16>("CrosspointType", 0x00030043, 0);
-            Property<Byte>("Mute", 0x00030004, 0);
-        }
-
-        public Decimal Attenuation
-        {
-            get { return Get<Decimal>("Attenuation"); }
-            set { Set("Attenuation", value); }
-        }
-
-        public UInt16 CrosspointType
-        {
-            get { return Get<UInt16>("CrosspointType"); }
-            set { Set("CrosspointType", value); }
-        }
-
-        public Byte Mute
-        {
-            get { return Get<Byte>("Mute"); }
-            set { Set("Mute", value); }
         }
     }
 
@@ -1922,70 +1603,14 @@ namespace RmrProtocol_V10
 
     public partial class CDeleteFiles
     {
+
         public CDeleteFiles(C1Packet.SPacket packet) : this(packet.Payload)
         {
-        }
-
-        protected override void DeclareProperties()
-        {
-            Property<Byte>("CommandType", 0x00030044, 0);
-            Property<String>("FileName", 0x00030045, "");
-        }
-
-        public Byte CommandType
-        {
-            get { return Get<Byte>("CommandType"); }
-            set { Set("CommandType", value); }
-        }
-
-        public String FileName
-        {
-            get { return Get<String>("FileName"); }
-            set { Set("FileName", value); }
         }
     }
 
     public partial class CDialog20DeviceProps
     {
-
-        protected override void DeclareProperties()
-        {
-            ChildArray<CDialog20Transmitter>("Dialog20Transmitter");
-            ChildArray<CDialogMicrophone>("DialogMicrophone");
-            Property<Byte>("GPIOInputPin1State", 0x00030046, 0);
-            Property<Byte>("GPIOInputPin2State", 0x00030047, 0);
-            Property<Byte>("GPIOOutputPin1State", 0x00030048, 0);
-            Property<Byte>("GPIOOutputPin2State", 0x00030049, 0);
-            Property<Byte>("LEDMode", 0x0003004A, 0);
-            Property<UInt32>("LocateTimeout", 0x00030006, 0);
-            Property<Decimal>("MixedOutputLevel", 0x0003004B, 0m);
-            Property<Byte>("MixedOutputMute", 0x0003004C, 0);
-            Property<Byte>("OLEDDisplayMode", 0x0003004D, 0);
-            Property<Byte>("OLEDTimeout", 0x0003004E, 0);
-            Property<Byte>("PLinkOrder", 0x00030007, 0);
-            Property<Byte>("RFBandMode", 0x0003004F, 0);
-            Property<String>("ReceiverName", 0x00030050, "");
-            Property<Byte>("RedundancyMode", 0x00030051, 0);
-            Property<String>("SerialNumber", 0x00030008, "");
-            Property<String>("Slot1ChannelNumber", 0x00030052, "");
-            Property<String>("Slot1Name", 0x00030053, "");
-            Property<Byte>("Slot1TourMode", 0x00030054, 0);
-            Property<String>("Slot1TourModeKey", 0x00030055, "");
-            Property<Decimal>("Slot1TransmitterOutputLevel", 0x00030056, 0m);
-            Property<Byte>("Slot1TransmitterOutputMute", 0x00030057, 0);
-            Property<String>("Slot2ChannelNumber", 0x00030058, "");
-            Property<String>("Slot2Name", 0x00030059, "");
-            Property<Byte>("Slot2TourMode", 0x0003005A, 0);
-            Property<String>("Slot2TourModeKey", 0x0003005B, "");
-            Property<Decimal>("Slot2TransmitterOutputLevel", 0x0003005C, 0m);
-            Property<Byte>("Slot2TransmitterOutputMute", 0x0003005D, 0);
-        }
-
-        public CDialog20Transmitter[] Dialog20Transmitter
-        {
-            get { return GetArray<CDialog20Transmitter>("Dialog20Transmitter"); }
-            set { SetArray("Dialog20Transmitter", value); }
-        }
 
         public CDialogMicrophone[] DialogMicrophone
         {
@@ -1993,166 +1618,10 @@ namespace RmrProtocol_V10
             set { SetArray("DialogMicrophone", value); }
         }
 
-        public Byte GPIOInputPin1State
-        {
-            get { return Get<Byte>("GPIOInputPin1State"); }
-            set { Set("GPIOInputPin1State", value); }
-        }
-
-        public Byte GPIOInputPin2State
-        {
-            get { return Get<Byte>("GPIOInputPin2State"); }
-            set { Set("GPIOInputPin2State", value); }
-        }
-
-        public Byte GPIOOutputPin1State
-        {
-            get { return Get<Byte>("GPIOOutputPin1State"); }
-            set { Set("GPIOOutputPin1State", value); }
-        }
-
-        public Byte GPIOOutputPin2State
-        {
-            get { return Get<Byte>("GPIOOutputPin2State"); }
-            set { Set("GPIOOutputPin2State", value); }
-        }
-
-        public Byte LEDMode
-        {
-            get { return Get<Byte>("LEDMode"); }
-            set { Set("LEDMode", value); }
-        }
-
         public UInt32 LocateTimeout
         {
             get { return Get<UInt32>("LocateTimeout"); }
             set { Set("LocateTimeout", value); }
-        }
-
-        public Decimal MixedOutputLevel
-        {
-            get { return Get<Decimal>("MixedOutputLevel"); }
-            set { Set("MixedOutputLevel", value); }
-        }
-
-        public Byte MixedOutputMute
-        {
-            get { return Get<Byte>("MixedOutputMute"); }
-            set { Set("MixedOutputMute", value); }
-        }
-
-        public Byte OLEDDisplayMode
-        {
-            get { return Get<Byte>("OLEDDisplayMode"); }
-            set { Set("OLEDDisplayMode", value); }
-        }
-
-        public Byte OLEDTimeout
-        {
-            get { return Get<Byte>("OLEDTimeout"); }
-            set { Set("OLEDTimeout", value); }
-        }
-
-        public Byte PLinkOrder
-        {
-            get { return Get<Byte>("PLinkOrder"); }
-            set { Set("PLinkOrder", value); }
-        }
-
-        public Byte RFBandMode
-        {
-            get { return Get<Byte>("RFBandMode"); }
-            set { Set("RFBandMode", value); }
-        }
-
-        public String ReceiverName
-        {
-            get { return Get<String>("ReceiverName"); }
-            set { Set("ReceiverName", value); }
-        }
-
-        public Byte RedundancyMode
-        {
-            get { return Get<Byte>("RedundancyMode"); }
-            set { Set("RedundancyMode", value); }
-        }
-
-        public String SerialNumber
-        {
-            get { return Get<String>("SerialNumber"); }
-            set { Set("SerialNumber", value); }
-        }
-
-        public String Slot1ChannelNumber
-        {
-            get { return Get<String>("Slot1ChannelNumber"); }
-            set { Set("Slot1ChannelNumber", value); }
-        }
-
-        public String Slot1Name
-        {
-            get { return Get<String>("Slot1Name"); }
-            set { Set("Slot1Name", value); }
-        }
-
-        public Byte Slot1TourMode
-        {
-            get { return Get<Byte>("Slot1TourMode"); }
-            set { Set("Slot1TourMode", value); }
-        }
-
-        public String Slot1TourModeKey
-        {
-            get { return Get<String>("Slot1TourModeKey"); }
-            set { Set("Slot1TourModeKey", value); }
-        }
-
-        public Decimal Slot1TransmitterOutputLevel
-        {
-            get { return Get<Decimal>("Slot1TransmitterOutputLevel"); }
-            set { Set("Slot1TransmitterOutputLevel", value); }
-        }
-
-        public Byte Slot1TransmitterOutputMute
-        {
-            get { return Get<Byte>("Slot1TransmitterOutputMute"); }
-            set { Set("Slot1TransmitterOutputMute", value); }
-        }
-
-        public String Slot2ChannelNumber
-        {
-            get { return Get<String>("Slot2ChannelNumber"); }
-            set { Set("Slot2ChannelNumber", value); }
-        }
-
-        public String Slot2Name
-        {
-            get { return Get<String>("Slot2Name"); }
-            set { Set("Slot2Name", value); }
-        }
-
-        public Byte Slot2TourMode
-        {
-            get { return Get<Byte>("Slot2TourMode"); }
-            set { Set("Slot2TourMode", value); }
-        }
-
-        public String Slot2TourModeKey
-        {
-            get { return Get<String>("Slot2TourModeKey"); }
-            set { Set("Slot2TourModeKey", value); }
-        }
-
-        public Decimal Slot2TransmitterOutputLevel
-        {
-            get { return Get<Decimal>("Slot2TransmitterOutputLevel"); }
-            set { Set("Slot2TransmitterOutputLevel", value); }
-        }
-
-        public Byte Slot2TransmitterOutputMute
-        {
-            get { return Get<Byte>("Slot2TransmitterOutputMute"); }
-            set { Set("Slot2TransmitterOutputMute", value); }
         }
     }
 
@@ -2535,12 +2004,6 @@ namespace RmrProtocol_V10
     public partial class CDialogMicrophone
     {
 
-        protected override void DeclareProperties()
-        {
-            Property<Decimal>("Gain", 0x00030001, 0m);
-            Property<Byte>("Mute", 0x00030004, 0);
-        }
-
         public Decimal Gain
         {
             get { return Get<Decimal>("Gain"); }
@@ -2556,40 +2019,9 @@ namespace RmrProtocol_V10
 
     public partial class CDiscovery
     {
+
         public CDiscovery(C1Packet.SPacket packet) : this(packet.Payload)
         {
-        }
-
-        protected override void DeclareProperties()
-        {
-            Property<Decimal>("DiscoveryLevel", 0x0003006C, 0m);
-            Property<String>("StatusMessage", 0x0003006D, "");
-            Child<CVTable>("VTable");
-            Property<String>("VirtualDID", 0x0003006A, "");
-        }
-
-        public Decimal DiscoveryLevel
-        {
-            get { return Get<Decimal>("DiscoveryLevel"); }
-            set { Set("DiscoveryLevel", value); }
-        }
-
-        public String StatusMessage
-        {
-            get { return Get<String>("StatusMessage"); }
-            set { Set("StatusMessage", value); }
-        }
-
-        public CVTable VTable
-        {
-            get { return GetChild<CVTable>("VTable"); }
-            set { SetChild("VTable", value); }
-        }
-
-        public String VirtualDID
-        {
-            get { return Get<String>("VirtualDID"); }
-            set { Set("VirtualDID", value); }
         }
     }
 
@@ -2635,33 +2067,9 @@ namespace RmrProtocol_V10
 
     public partial class CDividerStateChange
     {
+
         public CDividerStateChange(C1Packet.SPacket packet) : this(packet.Payload)
         {
-        }
-
-        protected override void DeclareProperties()
-        {
-            Property<bool>("DividerGpioOverride", 0x00030074, false);
-            Property<String>("DividerState", 0x00030075, "");
-            Property<UInt32>("RoomID", 0x00030076, 0);
-        }
-
-        public bool DividerGpioOverride
-        {
-            get { return Get<bool>("DividerGpioOverride"); }
-            set { Set("DividerGpioOverride", value); }
-        }
-
-        public String DividerState
-        {
-            get { return Get<String>("DividerState"); }
-            set { Set("DividerState", value); }
-        }
-
-        public UInt32 RoomID
-        {
-            get { return Get<UInt32>("RoomID"); }
-            set { Set("RoomID", value); }
         }
     }
 
@@ -2697,23 +2105,23 @@ namespace RmrProtocol_V10
 
         protected override void DeclareProperties()
         {
-            Property<Byte>("AnonymousIdentity", 0x000300FD, 0);
+            Property<String>("AnonymousIdentity", 0x000300FD, "");
             Child<CCertificate>("CaCert");
             Child<CCertificate>("ClientCert");
             Property<Byte>("DotOneXAuthType", 0x000300FE, 0);
             Property<Byte>("Enable", 0x00030030, 0);
-            Property<Byte>("Identity", 0x000300FF, 0);
+            Property<String>("Identity", 0x000300FF, "");
             Property<Byte>("InnerAuthentication", 0x00030100, 0);
             Property<Byte>("PEAPVersion", 0x00030101, 0);
             Property<String>("Password", 0x00030040, "");
             Child<CCertificate>("PrivateKey");
             Property<String>("PrivateKeyPassword", 0x00030102, "");
-            Property<Byte>("Username", 0x00030103, 0);
+            Property<String>("Username", 0x00030103, "");
         }
 
-        public Byte AnonymousIdentity
+        public String AnonymousIdentity
         {
-            get { return Get<Byte>("AnonymousIdentity"); }
+            get { return Get<String>("AnonymousIdentity"); }
             set { Set("AnonymousIdentity", value); }
         }
 
@@ -2741,9 +2149,9 @@ namespace RmrProtocol_V10
             set { Set("Enable", value); }
         }
 
-        public Byte Identity
+        public String Identity
         {
-            get { return Get<Byte>("Identity"); }
+            get { return Get<String>("Identity"); }
             set { Set("Identity", value); }
         }
 
@@ -2777,25 +2185,10 @@ namespace RmrProtocol_V10
             set { Set("PrivateKeyPassword", value); }
         }
 
-        public Byte Username
+        public String Username
         {
-            get { return Get<Byte>("Username"); }
+            get { return Get<String>("Username"); }
             set { Set("Username", value); }
-        }
-    }
-
-    public partial class CEQBand
-    {
-
-        protected override void DeclareProperties()
-        {
-            Property<Byte>("EqFilter", 0x0003011C, 0);
-        }
-
-        public Byte EqFilter
-        {
-            get { return Get<Byte>("EqFilter"); }
-            set { Set("EqFilter", value); }
         }
     }
 
@@ -2853,13 +2246,6 @@ namespace RmrProtocol_V10
     public partial class CEthernetValues
     {
 
-        protected override void DeclareProperties()
-        {
-            Property<String>("DomainName", 0x00030077, "");
-            Property<UInt16>("LinkStatus", 0x00030078, 0);
-            Property<String>("MacAddress", 0x00030079, "");
-        }
-
         public String DomainName
         {
             get { return Get<String>("DomainName"); }
@@ -2882,13 +2268,6 @@ namespace RmrProtocol_V10
     public partial class CEventAction
     {
 
-        protected override void DeclareProperties()
-        {
-            Child<CEventCommand>("EventCommand");
-            Property<UInt32>("EventID", 0x0003007B, 0);
-            Property<Byte>("EventType", 0x0003007C, 0);
-        }
-
         public CEventCommand EventCommand
         {
             get { return GetChild<CEventCommand>("EventCommand"); }
@@ -2899,12 +2278,6 @@ namespace RmrProtocol_V10
         {
             get { return Get<UInt32>("EventID"); }
             set { Set("EventID", value); }
-        }
-
-        public Byte EventType
-        {
-            get { return Get<Byte>("EventType"); }
-            set { Set("EventType", value); }
         }
     }
 
@@ -2985,156 +2358,6 @@ namespace RmrProtocol_V10
         {
             get { return Get<Byte>("Mute"); }
             set { Set("Mute", value); }
-        }
-    }
-
-    public partial class CFeedbackElimination
-    {
-
-        protected override void DeclareProperties()
-        {
-            Property<Decimal>("FeedbackBandwidth", 0x00030105, 0m);
-            Property<Decimal>("FeedbackDepth", 0x00030106, 0m);
-            Property<Byte>("FeedbackEnable", 0x00030107, 0);
-            Property<Decimal>("FeedbackGain", 0x00030108, 0m);
-            Property<Byte>("FeedbackMode", 0x00030109, 0);
-            ChildArray<CFeedbackNotch>("FeedbackNotch");
-            Property<Byte>("FeedbackRingEnable", 0x0003010A, 0);
-            Property<Byte>("FixedNodeCount", 0x0003010B, 0);
-        }
-
-        public Decimal FeedbackBandwidth
-        {
-            get { return Get<Decimal>("FeedbackBandwidth"); }
-            set { Set("FeedbackBandwidth", value); }
-        }
-
-        public Decimal FeedbackDepth
-        {
-            get { return Get<Decimal>("FeedbackDepth"); }
-            set { Set("FeedbackDepth", value); }
-        }
-
-        public Byte FeedbackEnable
-        {
-            get { return Get<Byte>("FeedbackEnable"); }
-            set { Set("FeedbackEnable", value); }
-        }
-
-        public Decimal FeedbackGain
-        {
-            get { return Get<Decimal>("FeedbackGain"); }
-            set { Set("FeedbackGain", value); }
-        }
-
-        public Byte FeedbackMode
-        {
-            get { return Get<Byte>("FeedbackMode"); }
-            set { Set("FeedbackMode", value); }
-        }
-
-        public CFeedbackNotch[] FeedbackNotch
-        {
-            get { return GetArray<CFeedbackNotch>("FeedbackNotch"); }
-            set { SetArray("FeedbackNotch", value); }
-        }
-
-        public Byte FeedbackRingEnable
-        {
-            get { return Get<Byte>("FeedbackRingEnable"); }
-            set { Set("FeedbackRingEnable", value); }
-        }
-
-        public Byte FixedNodeCount
-        {
-            get { return Get<Byte>("FixedNodeCount"); }
-            set { Set("FixedNodeCount", value); }
-        }
-    }
-
-    public partial class CFeedbackNotch
-    {
-
-        protected override void DeclareProperties()
-        {
-            Child<CFilter>("Filter");
-            Property<bool>("FixedNode", 0x0003007D, false);
-            Property<Byte>("Index", 0x0003007E, 0);
-        }
-
-        public CFilter Filter
-        {
-            get { return GetChild<CFilter>("Filter"); }
-            set { SetChild("Filter", value); }
-        }
-
-        public bool FixedNode
-        {
-            get { return Get<bool>("FixedNode"); }
-            set { Set("FixedNode", value); }
-        }
-
-        public Byte Index
-        {
-            get { return Get<Byte>("Index"); }
-            set { Set("Index", value); }
-        }
-    }
-
-    public partial class CFilter
-    {
-
-        protected override void DeclareProperties()
-        {
-            Property<Decimal>("Bandwidth", 0x0003010C, 0m);
-            Property<Byte>("Enable", 0x00030030, 0);
-            Property<Decimal>("FilterGain", 0x0003010D, 0m);
-            Property<Byte>("FilterSlope", 0x0003010E, 0);
-            Property<Byte>("FilterSubType", 0x0003010F, 0);
-            Property<Byte>("FilterType", 0x00030110, 0);
-            Property<Decimal>("Frequency", 0x00030092, 0m);
-        }
-
-        public Decimal Bandwidth
-        {
-            get { return Get<Decimal>("Bandwidth"); }
-            set { Set("Bandwidth", value); }
-        }
-
-        public Byte Enable
-        {
-            get { return Get<Byte>("Enable"); }
-            set { Set("Enable", value); }
-        }
-
-        public Decimal FilterGain
-        {
-            get { return Get<Decimal>("FilterGain"); }
-            set { Set("FilterGain", value); }
-        }
-
-        public Byte FilterSlope
-        {
-            get { return Get<Byte>("FilterSlope"); }
-            set { Set("FilterSlope", value); }
-        }
-
-        public Byte FilterSubType
-        {
-            get { return Get<Byte>("FilterSubType"); }
-            set { Set("FilterSubType", value); }
-        }
-
-        public Byte FilterType
-        {
-            get { return Get<Byte>("FilterType"); }
-            set { Set("FilterType", value); }
-        }
-
-        public Decimal Frequency
-        {
-            get { return Get<Decimal>("Frequency"); }
-            set { Set("Frequency", value); }
         }
     }
 
@@ -3231,87 +2454,9 @@ namespace RmrProtocol_V10
         }
     }
 
-    public partial class CGate
-    {
-
-        protected override void DeclareProperties()
-        {
-            Property<Byte>("AdaptiveAmbientEnable", 0x00030082, 0);
-            Property<Decimal>("AmbientLevel", 0x00030083, 0m);
-            Property<Byte>("ChairmanOverrideEnable", 0x00030084, 0);
-            Property<Decimal>("DecayRate", 0x00030085, 0m);
-            Property<Decimal>("GateHold", 0x00030086, 0m);
-            Property<Byte>("GateMode", 0x00030087, 0);
-            Property<Decimal>("GateRatio", 0x00030088, 0m);
-            Property<Decimal>("OffAttenuation", 0x00030020, 0m);
-        }
-
-        public Byte AdaptiveAmbientEnable
-        {
-            get { return Get<Byte>("AdaptiveAmbientEnable"); }
-            set { Set("AdaptiveAmbientEnable", value); }
-        }
-
-        public Decimal AmbientLevel
-        {
-            get { return Get<Decimal>("AmbientLevel"); }
-            set { Set("AmbientLevel", value); }
-        }
-
-        public Byte ChairmanOverrideEnable
-        {
-            get { return Get<Byte>("ChairmanOverrideEnable"); }
-            set { Set("ChairmanOverrideEnable", value); }
-        }
-
-        public Decimal DecayRate
-        {
-            get { return Get<Decimal>("DecayRate"); }
-            set { Set("DecayRate", value); }
-        }
-
-        public Decimal GateHold
-        {
-            get { return Get<Decimal>("GateHold"); }
-            set { Set("GateHold", value); }
-        }
-
-        public Byte GateMode
-        {
-            get { return Get<Byte>("GateMode"); }
-            set { Set("GateMode", value); }
-        }
-
-        public Decimal GateRatio
-        {
-            get { return Get<Decimal>("GateRatio"); }
-            set { Set("GateRatio", value); }
-        }
-
-        public Decimal OffAttenuation
-        {
-            get { return Get<Decimal>("OffAttenuation"); }
-            set { Set("OffAttenuation", value); }
-        }
-    }
-
-    public partial class CGatePresence
-    {
-
-        protected override void DeclareProperties()
-        {
-            Property<Byte>("PresenceValue", 0x00030000, 0);
-        }
-
-        public Byte PresenceValue
-        {
-            get { return Get<Byte>("PresenceValue"); }
-            set { Set("PresenceValue", value); }
-        }
-    }
-
     public partial class CGatingGroupMembership
     {
+
         public CGatingGroupMembership(C1Packet.SPacket packet) : this(packet.Payload)
         {
         }
@@ -3338,18 +2483,6 @@ namespace RmrProtocol_V10
     public partial class CGatingGroupProps
     {
 
-        protected override void DeclareProperties()
-        {
-            Property<Decimal>("DuckerAttenuation", 0x0003008B, 0m);
-            Property<Byte>("DuckerChairmanEnable", 0x0003008C, 0);
-            Property<Byte>("FirstMicPriorityEnable", 0x0003008D, 0);
-            Property<UInt32>("GatingGroupID", 0x00030034, 0);
-            Property<Byte>("LastMic", 0x0003008E, 0);
-            Property<Byte>("MaxMics", 0x0003008F, 0);
-            ChildArray<COutputRefCpt>("MicIDs");
-            Property<Byte>("NOM", 0x00030091, 0);
-        }
-
         public Decimal DuckerAttenuation
         {
             get { return Get<Decimal>("DuckerAttenuation"); }
@@ -3362,40 +2495,16 @@ namespace RmrProtocol_V10
             set { Set("DuckerChairmanEnable", value); }
         }
 
-        public Byte FirstMicPriorityEnable
-        {
-            get { return Get<Byte>("FirstMicPriorityEnable"); }
-            set { Set("FirstMicPriorityEnable", value); }
-        }
-
         public UInt32 GatingGroupID
         {
             get { return Get<UInt32>("GatingGroupID"); }
             set { Set("GatingGroupID", value); }
         }
 
-        public Byte LastMic
-        {
-            get { return Get<Byte>("LastMic"); }
-            set { Set("LastMic", value); }
-        }
-
-        public Byte MaxMics
-        {
-            get { return Get<Byte>("MaxMics"); }
-            set { Set("MaxMics", value); }
-        }
-
         public COutputRefCpt[] MicIDs
         {
             get { return GetArray<COutputRefCpt>("MicIDs"); }
             set { SetArray("MicIDs", value); }
-        }
-
-        public Byte NOM
-        {
-            get { return Get<Byte>("NOM"); }
-            set { Set("NOM", value); }
         }
     }
 
@@ -3417,57 +2526,11 @@ namespace RmrProtocol_V10
         public String Name { get; set; }
     }
 
-    public partial class CGraphicEqualizer
-    {
-
-        protected override void DeclareProperties()
-        {
-            ChildArray<CEQBand>("EQBand");
-            Property<Byte>("EqAction", 0x00030112, 0);
-        }
-
-        public CEQBand[] EQBand
-        {
-            get { return GetArray<CEQBand>("EQBand"); }
-            set { SetArray("EQBand", value); }
-        }
-
-        public Byte EqAction
-        {
-            get { return Get<Byte>("EqAction"); }
-            set { Set("EqAction", value); }
-        }
-    }
-
     public partial class CHornFilterCmd
     {
+
         public CHornFilterCmd(C1Packet.SPacket packet) : this(packet.Payload)
         {
-        }
-
-        protected override void DeclareProperties()
-        {
-            Property<Byte>("Enable", 0x00030030, 0);
-            Property<Decimal>("Frequency", 0x00030092, 0m);
-            Property<String>("GroupName", 0x00030093, "");
-        }
-
-        public Byte Enable
-        {
-            get { return Get<Byte>("Enable"); }
-            set { Set("Enable", value); }
-        }
-
-        public Decimal Frequency
-        {
-            get { return Get<Decimal>("Frequency"); }
-            set { Set("Frequency", value); }
-        }
-
-        public String GroupName
-        {
-            get { return Get<String>("GroupName"); }
-            set { Set("GroupName", value); }
         }
     }
 
@@ -3546,51 +2609,16 @@ namespace RmrProtocol_V10
     public partial class CHuddleDeviceProps
     {
 
-        protected override void DeclareProperties()
-        {
-            Property<UInt32>("DID", 0x00030068, 0);
-            Property<Byte>("DeviceType", 0x00030094, 0);
-            Property<Byte>("EnableFTP", 0x00030069, 0);
-            ChildArray<CEthernetValues>("EthernetValues");
-            Property<UInt32>("LocateTimeout", 0x00030006, 0);
-            Property<String>("SerialNumber", 0x00030008, "");
-            Property<String>("VirtualDID", 0x0003006A, "");
-        }
-
-        public UInt32 DID
-        {
-            get { return Get<UInt32>("DID"); }
-            set { Set("DID", value); }
-        }
-
-        public Byte DeviceType
-        {
-            get { return Get<Byte>("DeviceType"); }
-            set { Set("DeviceType", value); }
-        }
-
         public Byte EnableFTP
         {
             get { return Get<Byte>("EnableFTP"); }
             set { Set("EnableFTP", value); }
         }
 
-        public CEthernetValues[] EthernetValues
-        {
-            get { return GetArray<CEthernetValues>("EthernetValues"); }
-            set { SetArray("EthernetValues", value); }
-        }
-
         public UInt32 LocateTimeout
         {
             get { return Get<UInt32>("LocateTimeout"); }
             set { Set("LocateTimeout", value); }
-        }
-
-        public String SerialNumber
-        {
-            get { return Get<String>("SerialNumber"); }
-            set { Set("SerialNumber", value); }
         }
 
         public String VirtualDID
@@ -3950,29 +2978,9 @@ namespace RmrProtocol_V10
 
     public partial class CIdentify
     {
+
         public CIdentify(C1Packet.SPacket packet) : this(packet.Payload)
         {
-        }
-
-        protected override void DeclareProperties()
-        {
-            Property<String>("DeviceName", 0x00030099, "");
-            Property<Byte>("Enable", 0x00030030, 0);
-            Property<UInt32>("LocateTimeout", 0x00030006, 0);
-            Property<bool>("Query", 0x0003009A, false);
-            Property<String>("SerialNumber", 0x00030008, "");
-        }
-
-        public String DeviceName
-        {
-            get { return Get<String>("DeviceName"); }
-            set { Set("DeviceName", value); }
-        }
-
-        public Byte Enable
-        {
-            get { return Get<Byte>("Enable"); }
-            set { Set("Enable", value); }
         }
 
         public UInt32 LocateTimeout
@@ -3994,48 +3002,17 @@ namespace RmrProtocol_V10
         }
     }
 
-    public partial class CLimiter
-    {
-
-        protected override void DeclareProperties()
-        {
-            Property<Byte>("Enable", 0x00030030, 0);
-            Property<Decimal>("Threshold", 0x000300F3, 0m);
-        }
-
-        public Byte Enable
-        {
-            get { return Get<Byte>("Enable"); }
-            set { Set("Enable", value); }
-        }
-
-        public Decimal Threshold
-        {
-            get { return Get<Decimal>("Threshold"); }
-            set { Set("Threshold", value); }
-        }
-    }
-
     public partial class CMacroDelay
     {
+
         public CMacroDelay(C1Packet.SPacket packet) : this(packet.Payload)
         {
-        }
-
-        protected override void DeclareProperties()
-        {
-            Property<Decimal>("DelayTime", 0x0003009B, 0m);
-        }
-
-        public Decimal DelayTime
-        {
-            get { return Get<Decimal>("DelayTime"); }
-            set { Set("DelayTime", value); }
         }
     }
 
     public partial class CMacroDelaySec
     {
+
         public CMacroDelaySec(C1Packet.SPacket packet) : this(packet.Payload)
         {
         }
@@ -4054,6 +3031,7 @@ namespace RmrProtocol_V10
 
     public partial class CManualCameraCmd
     {
+
         public CManualCameraCmd(C1Packet.SPacket packet) : this(packet.Payload)
         {
         }
@@ -4065,6 +3043,7 @@ namespace RmrProtocol_V10
 
     public partial class CMatrixCmd
     {
+
         public CMatrixCmd(C1Packet.SPacket packet) : this(packet.Payload)
         {
         }
@@ -4091,121 +3070,15 @@ namespace RmrProtocol_V10
             ReferenceChange = 1,
         }
 
-        protected override void DeclareProperties()
-        {
-            Property<Byte>("MatrixCmdType", 0x0003009E, 0);
-            Child<COutputRefCpt>("OutputRefCpt");
-            Property<bool>("Query", 0x0003009A, false);
-            Property<bool>("UseAttenuation", 0x0003009F, true);
-            Property<bool>("UseMute", 0x000300A0, false);
-        }
-
-        public Byte MatrixCmdType
-        {
-            get { return Get<Byte>("MatrixCmdType"); }
-            set { Set("MatrixCmdType", value); }
-        }
-
-        public COutputRefCpt OutputRefCpt
-        {
-            get { return GetChild<COutputRefCpt>("OutputRefCpt"); }
-            set { SetChild("OutputRefCpt", value); }
-        }
-
         public bool Query
         {
             get { return Get<bool>("Query"); }
             set { Set("Query", value); }
         }
-
-        public bool UseAttenuation
-        {
-            get { return Get<bool>("UseAttenuation"); }
-            set { Set("UseAttenuation", value); }
-        }
-
-        public bool UseMute
-        {
-            get { return Get<bool>("UseMute"); }
-            set { Set("UseMute", value); }
-        }
-    }
-
-    public partial class CMeter
-    {
-
-        protected override void DeclareProperties()
-        {
-            Property<Decimal>("Level", 0x000300A1, 0m);
-            Property<Byte>("MeterType", 0x000300A2, 0);
-        }
-
-        public Decimal Level
-        {
-            get { return Get<Decimal>("Level"); }
-            set { Set("Level", value); }
-        }
-
-        public Byte MeterType
-        {
-            get { return Get<Byte>("MeterType"); }
-            set { Set("MeterType", value); }
-        }
-    }
-
-    public partial class CMicDelay
-    {
-
-        protected override void DeclareProperties()
-        {
-            Property<Byte>("DelayTiming", 0x000300FC, 0);
-            Property<Byte>("Enable", 0x00030030, 0);
-        }
-
-        public Byte DelayTiming
-        {
-            get { return Get<Byte>("DelayTiming"); }
-            set { Set("DelayTiming", value); }
-        }
-
-        public Byte Enable
-        {
-            get { return Get<Byte>("Enable"); }
-            set { Set("Enable", value); }
-        }
     }
 
     public partial class CMicrophone
     {
-
-        protected override void DeclareProperties()
-        {
-            Child<CAutomaticGainControl>("AGC");
-            Property<Byte>("AgcAlcMode", 0x00030012, 0);
-            Property<UInt32>("ChannelSourceID", 0x000300A3, 0);
-            Property<Byte>("CoarseGain", 0x000000E7, 0);
-            Property<Byte>("EchoCancelEnable", 0x00030095, 0);
-            ChildArray<CFilter>("Filter");
-            Property<Decimal>("Gain", 0x00030001, 0m);
-            Property<Decimal>("GainMax", 0x00030002, 0m);
-            Property<Decimal>("GainMin", 0x00030003, 0m);
-            Child<CGate>("Gate");
-            Child<CMicDelay>("MicDelay");
-            Property<Byte>("Mute", 0x00030004, 0);
-            Child<CNoiseCancellation>("NoiseCancellation");
-            Property<Byte>("NonLinearProcessing", 0x0003000F, 0);
-            Property<Byte>("PhantomPowerEnable", 0x00030005, 0);
-            Property<Byte>("PowerAmpAdaptiveModeEnable", 0x00030096, 0);
-            Property<Byte>("PushToTalkEnable", 0x00030097, 0);
-            Property<Decimal>("PushToTalkThreshold", 0x00030098, 0m);
-            Child<CSignalGenerator>("SignalGenerator");
-        }
-
-        public CAutomaticGainControl AGC
-        {
-            get { return GetChild<CAutomaticGainControl>("AGC"); }
-            set { SetChild("AGC", value); }
-        }
 
         public Byte AgcAlcMode
         {
@@ -4231,18 +3104,6 @@ namespace RmrProtocol_V10
             set { Set("EchoCancelEnable", value); }
         }
 
-        public CFilter[] Filter
-        {
-            get { return GetArray<CFilter>("Filter"); }
-            set { SetArray("Filter", value); }
-        }
-
-        public Decimal Gain
-        {
-            get { return Get<Decimal>("Gain"); }
-            set { Set("Gain", value); }
-        }
-
         public Decimal GainMax
         {
             get { return Get<Decimal>("GainMax"); }
@@ -4255,28 +3116,10 @@ namespace RmrProtocol_V10
             set { Set("GainMin", value); }
         }
 
-        public CGate Gate
-        {
-            get { return GetChild<CGate>("Gate"); }
-            set { SetChild("Gate", value); }
-        }
-
         public CMicDelay MicDelay
         {
             get { return GetChild<CMicDelay>("MicDelay"); }
             set { SetChild("MicDelay", value); }
-        }
-
-        public Byte Mute
-        {
-            get { return Get<Byte>("Mute"); }
-            set { Set("Mute", value); }
-        }
-
-        public CNoiseCancellation NoiseCancellation
-        {
-            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
-            set { SetChild("NoiseCancellation", value); }
         }
 
         public Byte NonLinearProcessing
@@ -4307,12 +3150,6 @@ namespace RmrProtocol_V10
         {
             get { return Get<Decimal>("PushToTalkThreshold"); }
             set { Set("PushToTalkThreshold", value); }
-        }
-
-        public CSignalGenerator SignalGenerator
-        {
-            get { return GetChild<CSignalGenerator>("SignalGenerator"); }
-            set { SetChild("SignalGenerator", value); }
         }
     }
 
@@ -4377,18 +3214,6 @@ namespace RmrProtocol_V10
     public partial class CNoiseCancellation
     {
 
-        protected override void DeclareProperties()
-        {
-            Property<Byte>("Enable", 0x00030030, 0);
-            Property<Decimal>("NoiseCancellationDepth", 0x000300A5, 0m);
-        }
-
-        public Byte Enable
-        {
-            get { return Get<Byte>("Enable"); }
-            set { Set("Enable", value); }
-        }
-
         public Decimal NoiseCancellationDepth
         {
             get { return Get<Decimal>("NoiseCancellationDepth"); }
@@ -4399,44 +3224,10 @@ namespace RmrProtocol_V10
     public partial class COutput
     {
 
-        protected override void DeclareProperties()
-        {
-            Property<UInt32>("ChannelDeliveryID", 0x000300A6, 0);
-            Child<CCompressor>("Compressor");
-            Child<CDelay>("Delay");
-            ChildArray<CFilter>("Filter");
-            Property<Decimal>("Gain", 0x00030001, 0m);
-            Property<Decimal>("GainMax", 0x00030002, 0m);
-            Property<Decimal>("GainMin", 0x00030003, 0m);
-            Child<CGraphicEqualizer>("GraphicEqualizer");
-            Child<CLimiter>("Limiter");
-            Property<Byte>("MicLineSwitch", 0x000300A7, 0);
-            Property<Byte>("Mute", 0x00030004, 0);
-            Property<Byte>("Polarity", 0x0003002B, 0);
-        }
-
         public UInt32 ChannelDeliveryID
         {
             get { return Get<UInt32>("ChannelDeliveryID"); }
             set { Set("ChannelDeliveryID", value); }
-        }
-
-        public CCompressor Compressor
-        {
-            get { return GetChild<CCompressor>("Compressor"); }
-            set { SetChild("Compressor", value); }
-        }
-
-        public CDelay Delay
-        {
-            get { return GetChild<CDelay>("Delay"); }
-            set { SetChild("Delay", value); }
-        }
-
-        public CFilter[] Filter
-        {
-            get { return GetArray<CFilter>("Filter"); }
-            set { SetArray("Filter", value); }
         }
 
         public Decimal Gain
@@ -4455,18 +3246,6 @@ namespace RmrProtocol_V10
         {
             get { return Get<Decimal>("GainMin"); }
             set { Set("GainMin", value); }
-        }
-
-        public CGraphicEqualizer GraphicEqualizer
-        {
-            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
-            set { SetChild("GraphicEqualizer", value); }
-        }
-
-        public CLimiter Limiter
-        {
-            get { return GetChild<CLimiter>("Limiter"); }
-            set { SetChild("Limiter", value); }
         }
 
         public Byte MicLineSwitch
@@ -4491,39 +3270,6 @@ namespace RmrProtocol_V10
     public partial class COutputGR
     {
 
-        protected override void DeclareProperties()
-        {
-            Child<CCompressor>("Compressor");
-            Child<CDelay>("Delay");
-            ChildArray<CFilter>("Filter");
-            Property<Decimal>("Gain", 0x00030001, 0m);
-            Property<Decimal>("GainMax", 0x00030002, 0m);
-            Property<Decimal>("GainMin", 0x00030003, 0m);
-            Child<CGraphicEqualizer>("GraphicEqualizer");
-            Child<CLimiter>("Limiter");
-            Property<Byte>("MicLineSwitch", 0x000300A7, 0);
-            Property<Byte>("Mute", 0x00030004, 0);
-            Property<Byte>("Polarity", 0x0003002B, 0);
-        }
-
-        public CCompressor Compressor
-        {
-            get { return GetChild<CCompressor>("Compressor"); }
-            set { SetChild("Compressor", value); }
-        }
-
-        public CDelay Delay
-        {
-            get { return GetChild<CDelay>("Delay"); }
-            set { SetChild("Delay", value); }
-        }
-
-        public CFilter[] Filter
-        {
-            get { return GetArray<CFilter>("Filter"); }
-            set { SetArray("Filter", value); }
-        }
-
         public Decimal Gain
         {
             get { return Get<Decimal>("Gain"); }
@@ -4540,18 +3286,6 @@ namespace RmrProtocol_V10
         {
             get { return Get<Decimal>("GainMin"); }
             set { Set("GainMin", value); }
-        }
-
-        public CGraphicEqualizer GraphicEqualizer
-        {
-            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
-            set { SetChild("GraphicEqualizer", value); }
-        }
-
-        public CLimiter Limiter
-        {
-            get { return GetChild<CLimiter>("Limiter"); }
-            set { SetChild("Limiter", value); }
         }
 
         public Byte MicLineSwitch
@@ -4573,63 +3307,9 @@ namespace RmrProtocol_V10
         }
     }
 
-    public partial class COutputRefCpt
-    {
-
-        protected override void DeclareProperties()
-        {
-            Property<UInt32>("InputChannelID", 0x000300A8, 0);
-            Property<Int16>("InputRoutableType", 0x000300A9, 0);
-            Property<UInt16>("OutputRefCrosspointType", 0x000300AA, 0);
-            Property<bool>("Route", 0x000300AB, false);
-        }
-
-        public UInt32 InputChannelID
-        {
-            get { return Get<UInt32>("InputChannelID"); }
-            set { Set("InputChannelID", value); }
-        }
-
-        public Int16 InputRoutableType
-        {
-            get { return Get<Int16>("InputRoutableType"); }
-            set { Set("InputRoutableType", value); }
-        }
-
-        public UInt16 OutputRefCrosspointType
-        {
-            get { return Get<UInt16>("OutputRefCrosspointType"); }
-            set { Set("OutputRefCrosspointType", value); }
-        }
-
-        public CLocationID OutputRefPropsLocID { get; set; } = new CLocationID();
-
-        public bool Route
-        {
-            get { return Get<bool>("Route"); }
-            set { Set("Route", value); }
-        }
-    }
-
-    public partial class COutputRefProps
-    {
-
-        protected override void DeclareProperties()
-        {
-            ChildArray<COutputRefCpt>("MicRefOutputRefCpts");
-        }
-
-        public COutputRefCpt[] MicRefOutputRefCpts
-        {
-            get { return GetArray<COutputRefCpt>("MicRefOutputRefCpts"); }
-            set { SetArray("MicRefOutputRefCpts", value); }
-        }
-
-        public CLocationID OutputChannelLocationID { get; set; } = new CLocationID();
-    }
-
     public partial class CPartitionPresetChange
     {
+
         public CPartitionPresetChange(C1Packet.SPacket packet) : this(packet.Payload)
         {
         }
@@ -4663,28 +3343,6 @@ namespace RmrProtocol_V10
     public partial class CPhysicalComponent
     {
 
-        protected override void DeclareProperties()
-        {
-            Property<UInt32>("CardID", 0x000300AF, 0);
-            Property<UInt32>("DeviceConnectorIndex", 0x000300B0, 0);
-            Property<Byte>("DeviceType", 0x00030094, 0);
-            Property<UInt32>("IDofDevice", 0x00030081, 0);
-            Property<Byte>("PhysicalComponentType", 0x000300B1, 0);
-            Property<String>("SecondaryName", 0x000300B2, "");
-        }
-
-        public UInt32 CardID
-        {
-            get { return Get<UInt32>("CardID"); }
-            set { Set("CardID", value); }
-        }
-
-        public UInt32 DeviceConnectorIndex
-        {
-            get { return Get<UInt32>("DeviceConnectorIndex"); }
-            set { Set("DeviceConnectorIndex", value); }
-        }
-
         public Byte DeviceType
         {
             get { return Get<Byte>("DeviceType"); }
@@ -4697,12 +3355,6 @@ namespace RmrProtocol_V10
             set { Set("IDofDevice", value); }
         }
 
-        public Byte PhysicalComponentType
-        {
-            get { return Get<Byte>("PhysicalComponentType"); }
-            set { Set("PhysicalComponentType", value); }
-        }
-
         public String SecondaryName
         {
             get { return Get<String>("SecondaryName"); }
@@ -4712,42 +3364,6 @@ namespace RmrProtocol_V10
 
     public partial class CProcBlock
     {
-
-        protected override void DeclareProperties()
-        {
-            Child<CCompressor>("CompressorObject");
-            Child<CDelay>("DelayObject");
-            Child<CFeedbackElimination>("FeedbackElimination");
-            ChildArray<CFilter>("Filter");
-            Property<Decimal>("Gain", 0x00030001, 0m);
-            Property<Decimal>("GainMax", 0x00030002, 0m);
-            Property<Decimal>("GainMin", 0x00030003, 0m);
-            Property<Byte>("Mute", 0x00030004, 0);
-        }
-
-        public CCompressor CompressorObject
-        {
-            get { return GetChild<CCompressor>("CompressorObject"); }
-            set { SetChild("CompressorObject", value); }
-        }
-
-        public CDelay DelayObject
-        {
-            get { return GetChild<CDelay>("DelayObject"); }
-            set { SetChild("DelayObject", value); }
-        }
-
-        public CFeedbackElimination FeedbackElimination
-        {
-            get { return GetChild<CFeedbackElimination>("FeedbackElimination"); }
-            set { SetChild("FeedbackElimination", value); }
-        }
-
-        public CFilter[] Filter
-        {
-            get { return GetArray<CFilter>("Filter"); }
-            set { SetArray("Filter", value); }
-        }
 
         public Decimal Gain
         {
@@ -4776,6 +3392,7 @@ namespace RmrProtocol_V10
 
     public partial class CRFScanCmd
     {
+
         public CRFScanCmd(C1Packet.SPacket packet) : this(packet.Payload)
         {
         }
@@ -4799,26 +3416,26 @@ namespace RmrProtocol_V10
 
         protected override void DeclareProperties()
         {
-            Property<Byte>("EmailGroup", 0x00030113, 0);
-            Property<Byte>("EmailRoute", 0x00030114, 0);
-            Property<Byte>("UseSMTP", 0x00030115, 0);
+            Property<String>("EmailGroup", 0x00030113, "");
+            Property<String>("EmailRoute", 0x00030114, "");
+            Property<Boolean>("UseSMTP", 0x00030115, false);
         }
 
-        public Byte EmailGroup
+        public String EmailGroup
         {
-            get { return Get<Byte>("EmailGroup"); }
+            get { return Get<String>("EmailGroup"); }
             set { Set("EmailGroup", value); }
         }
 
-        public Byte EmailRoute
+        public String EmailRoute
         {
-            get { return Get<Byte>("EmailRoute"); }
+            get { return Get<String>("EmailRoute"); }
             set { Set("EmailRoute", value); }
         }
 
-        public Byte UseSMTP
+        public Boolean UseSMTP
         {
-            get { return Get<Byte>("UseSMTP"); }
+            get { return Get<Boolean>("UseSMTP"); }
             set { Set("UseSMTP", value); }
         }
     }
@@ -4829,9 +3446,9 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Property<String>("ManagerIP", 0x00030116, "");
-            Property<Byte>("ManagerPort", 0x00030117, 0);
-            Property<Byte>("PrivateCommunity", 0x00030118, 0);
-            Property<Byte>("PublicCommunity", 0x00030119, 0);
+            Property<Int32>("ManagerPort", 0x00030117, 0);
+            Property<String>("PrivateCommunity", 0x00030118, "");
+            Property<String>("PublicCommunity", 0x00030119, "");
         }
 
         public String ManagerIP
@@ -4840,21 +3457,21 @@ namespace RmrProtocol_V10
             set { Set("ManagerIP", value); }
         }
 
-        public Byte ManagerPort
+        public Int32 ManagerPort
         {
-            get { return Get<Byte>("ManagerPort"); }
+            get { return Get<Int32>("ManagerPort"); }
             set { Set("ManagerPort", value); }
         }
 
-        public Byte PrivateCommunity
+        public String PrivateCommunity
         {
-            get { return Get<Byte>("PrivateCommunity"); }
+            get { return Get<String>("PrivateCommunity"); }
             set { Set("PrivateCommunity", value); }
         }
 
-        public Byte PublicCommunity
+        public String PublicCommunity
         {
-            get { return Get<Byte>("PublicCommunity"); }
+            get { return Get<String>("PublicCommunity"); }
             set { Set("PublicCommunity", value); }
         }
     }
@@ -4862,24 +3479,10 @@ namespace RmrProtocol_V10
     public partial class CSerialPort
     {
 
-        protected override void DeclareProperties()
-        {
-            Property<Byte>("DataBits", 0x000300B4, 0);
-            Property<Byte>("Enable", 0x00030030, 0);
-            Property<Byte>("Parity", 0x000300B5, 0);
-            Property<Byte>("StopBits", 0x000300B6, 0);
-        }
-
         public Byte DataBits
         {
             get { return Get<Byte>("DataBits"); }
             set { Set("DataBits", value); }
-        }
-
-        public Byte Enable
-        {
-            get { return Get<Byte>("Enable"); }
-            set { Set("Enable", value); }
         }
 
         public Byte Parity
@@ -4897,29 +3500,10 @@ namespace RmrProtocol_V10
 
     public partial class CSetRelativeValue
     {
+
         public CSetRelativeValue(C1Packet.SPacket packet) : this(packet.Payload)
         {
         }
-
-        protected override void DeclareProperties()
-        {
-            Property<String>("GroupName", 0x00030093, "");
-            Property<UInt16>("PropertyTypeID", 0x000300B7, 0);
-        }
-
-        public String GroupName
-        {
-            get { return Get<String>("GroupName"); }
-            set { Set("GroupName", value); }
-        }
-
-        public UInt16 PropertyTypeID
-        {
-            get { return Get<UInt16>("PropertyTypeID"); }
-            set { Set("PropertyTypeID", value); }
-        }
-
-        public Byte[] ValueArray { get; set; } = new Byte[0];
     }
 
     public partial class CSetSystemFileCmd
@@ -4967,38 +3551,6 @@ namespace RmrProtocol_V10
     public partial class CSpeakerOutput
     {
 
-        protected override void DeclareProperties()
-        {
-            Child<CCompressor>("Compressor");
-            Child<CDelay>("Delay");
-            ChildArray<CFilter>("Filter");
-            Property<Decimal>("Gain", 0x00030001, 0m);
-            Property<Decimal>("GainMax", 0x00030002, 0m);
-            Property<Decimal>("GainMin", 0x00030003, 0m);
-            Child<CGraphicEqualizer>("GraphicEqualizer");
-            Child<CLimiter>("Limiter");
-            Property<Byte>("Mute", 0x00030004, 0);
-            Property<Byte>("Polarity", 0x0003002B, 0);
-        }
-
-        public CCompressor Compressor
-        {
-            get { return GetChild<CCompressor>("Compressor"); }
-            set { SetChild("Compressor", value); }
-        }
-
-        public CDelay Delay
-        {
-            get { return GetChild<CDelay>("Delay"); }
-            set { SetChild("Delay", value); }
-        }
-
-        public CFilter[] Filter
-        {
-            get { return GetArray<CFilter>("Filter"); }
-            set { SetArray("Filter", value); }
-        }
-
         public Decimal Gain
         {
             get { return Get<Decimal>("Gain"); }
@@ -5017,18 +3569,6 @@ namespace RmrProtocol_V10
             set { Set("GainMin", value); }
         }
 
-        public CGraphicEqualizer GraphicEqualizer
-        {
-            get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); }
-            set { SetChild("GraphicEqualizer", value); }
-        }
-
-        public CLimiter Limiter
-        {
-            get { return GetChild<CLimiter>("Limiter"); }
-            set { SetChild("Limiter", value); }
-        }
-
         public Byte Mute
         {
             get { return Get<Byte>("Mute"); }
@@ -5044,6 +3584,7 @@ namespace RmrProtocol_V10
 
     public partial class CStackChanged
     {
+
         public CStackChanged(C1Packet.SPacket packet) : this(packet.Payload)
         {
         }
@@ -5069,26 +3610,9 @@ namespace RmrProtocol_V10
 
     public partial class CStackDateTimeCmd
     {
+
         public CStackDateTimeCmd(C1Packet.SPacket packet) : this(packet.Payload)
         {
-        }
-
-        protected override void DeclareProperties()
-        {
-            Property<Decimal>("Time", 0x000300BA, 0m);
-            Property<bool>("ToDevice", 0x000300BB, false);
-        }
-
-        public Decimal Time
-        {
-            get { return Get<Decimal>("Time"); }
-            set { Set("Time", value); }
-        }
-
-        public bool ToDevice
-        {
-            get { return Get<bool>("ToDevice"); }
-            set { Set("ToDevice", value); }
         }
     }
 
@@ -5107,7 +3631,7 @@ namespace RmrProtocol_V10
             Child<CSNMPSettings>("SNMPSettings");
             Property<String>("StackName", 0x000300C0, "");
             Property<String>("TimeZone", 0x000300C1, "");
-            Property<Byte>("UseDaylightSavings", 0x000300C2, 0);
+            Property<Boolean>("UseDaylightSavings", 0x000300C2, false);
             Property<String>("UserName", 0x000300C3, "");
         }
 
@@ -5171,9 +3695,9 @@ namespace RmrProtocol_V10
             set { Set("TimeZone", value); }
         }
 
-        public Byte UseDaylightSavings
+        public Boolean UseDaylightSavings
         {
-            get { return Get<Byte>("UseDaylightSavings"); }
+            get { return Get<Boolean>("UseDaylightSavings"); }
             set { Set("UseDaylightSavings", value); }
         }
 
@@ -5186,30 +3710,6 @@ namespace RmrProtocol_V10
 
     public partial class CStandardMicrophone
     {
-
-        protected override void DeclareProperties()
-        {
-            Child<CAutomaticGainControl>("AGC");
-            Property<Byte>("AgcAlcMode", 0x00030012, 0);
-            Property<UInt32>("ChannelSourceID", 0x000300A3, 0);
-            Property<Byte>("CoarseGain", 0x000000E7, 0);
-            ChildArray<CFilter>("Filter");
-            Property<Decimal>("Gain", 0x00030001, 0m);
-            Property<Decimal>("GainMax", 0x00030002, 0m);
-            Property<Decimal>("GainMin", 0x00030003, 0m);
-            Child<CGate>("Gate");
-            Child<CMicDelay>("MicDelay");
-            Property<Byte>("Mute", 0x00030004, 0);
-            Property<Byte>("PhantomPowerEnable", 0x00030005, 0);
-            Property<Byte>("PowerAmpAdaptiveModeEnable", 0x00030096, 0);
-            Child<CSignalGenerator>("SignalGenerator");
-        }
-
-        public CAutomaticGainControl AGC
-        {
-            get { return GetChild<CAutomaticGainControl>("AGC"); }
-            set { SetChild("AGC", value); }
-        }
 
         public Byte AgcAlcMode
         {
@@ -5229,12 +3729,6 @@ namespace RmrProtocol_V10
             set { Set("CoarseGain", value); }
         }
 
-        public CFilter[] Filter
-        {
-            get { return GetArray<CFilter>("Filter"); }
-            set { SetArray("Filter", value); }
-        }
-
         public Decimal Gain
         {
             get { return Get<Decimal>("Gain"); }
@@ -5251,12 +3745,6 @@ namespace RmrProtocol_V10
         {
             get { return Get<Decimal>("GainMin"); }
             set { Set("GainMin", value); }
-        }
-
-        public CGate Gate
-        {
-            get { return GetChild<CGate>("Gate"); }
-            set { SetChild("Gate", value); }
         }
 
         public CMicDelay MicDelay
@@ -5281,12 +3769,6 @@ namespace RmrProtocol_V10
         {
             get { return Get<Byte>("PowerAmpAdaptiveModeEnable"); }
             set { Set("PowerAmpAdaptiveModeEnable", value); }
-        }
-
-        public CSignalGenerator SignalGenerator
-        {
-            get { return GetChild<CSignalGenerator>("SignalGenerator"); }
-            set { SetChild("SignalGenerator", value); }
         }
     }
 
@@ -5428,18 +3910,6 @@ namespace RmrProtocol_V10
     public partial class CTelcoReceive
     {
 
-        protected override void DeclareProperties()
-        {
-            Property<Byte>("AutomaticLevelControlEnable", 0x00030009, 0);
-            Property<Byte>("ClearEffectEnable", 0x000300D5, 0);
-            Property<Decimal>("Gain", 0x00030001, 0m);
-            Property<Decimal>("GainMax", 0x00030002, 0m);
-            Property<Decimal>("GainMin", 0x00030003, 0m);
-            Property<Byte>("Mute", 0x00030004, 0);
-            Child<CNoiseCancellation>("NoiseCancellation");
-            Property<Decimal>("ReceiveBoostLevel", 0x000300D6, 0m);
-        }
-
         public Byte AutomaticLevelControlEnable
         {
             get { return Get<Byte>("AutomaticLevelControlEnable"); }
@@ -5474,12 +3944,6 @@ namespace RmrProtocol_V10
         {
             get { return Get<Byte>("Mute"); }
             set { Set("Mute", value); }
-        }
-
-        public CNoiseCancellation NoiseCancellation
-        {
-            get { return GetChild<CNoiseCancellation>("NoiseCancellation"); }
-            set { SetChild("NoiseCancellation", value); }
         }
 
         public Decimal ReceiveBoostLevel
@@ -5767,40 +4231,9 @@ namespace RmrProtocol_V10
 
     public partial class CVersionCmd
     {
+
         public CVersionCmd(C1Packet.SPacket packet) : this(packet.Payload)
         {
-        }
-
-        protected override void DeclareProperties()
-        {
-            Property<UInt32>("DeviceID", 0x000300DE, 0);
-            Property<UInt16>("DeviceType", 0x00030094, 0);
-            Property<Byte>("DeviceTypeNumber", 0x000300DF, 0);
-            Property<String>("VersionString", 0x000300E0, "");
-        }
-
-        public UInt32 DeviceID
-        {
-            get { return Get<UInt32>("DeviceID"); }
-            set { Set("DeviceID", value); }
-        }
-
-        public UInt16 DeviceType
-        {
-            get { return Get<UInt16>("DeviceType"); }
-            set { Set("DeviceType", value); }
-        }
-
-        public Byte DeviceTypeNumber
-        {
-            get { return Get<Byte>("DeviceTypeNumber"); }
-            set { Set("DeviceTypeNumber", value); }
-        }
-
-        public String VersionString
-        {
-            get { return Get<String>("VersionString"); }
-            set { Set("VersionString", value); }
         }
     }
 
@@ -5863,19 +4296,6 @@ namespace RmrProtocol_V10
 
     public partial class CVoipBase
     {
-
-        protected override void DeclareProperties()
-        {
-            Property<String>("DNSServer1", 0x000300E2, "");
-            Property<String>("DNSServer2", 0x000300E3, "");
-            Property<String>("DNSServer3", 0x000300E4, "");
-            Property<String>("DNSServer4", 0x000300E5, "");
-            Property<String>("FQDN", 0x0003003B, "");
-            Property<Byte>("VoipAutoConfigEnable", 0x000300E6, 0);
-            Property<Byte>("VoipAutoConfigOnBoot", 0x000300E7, 0);
-            Property<String>("VoipAutoConfigPassword", 0x000300E8, "");
-            Property<String>("VoipAutoConfigUserName", 0x000300E9, "");
-        }
 
         public String DNSServer1
         {
@@ -6236,6 +4656,7 @@ namespace RmrProtocol_V10
 
     public partial class CDanteGlobalPortCmd
     {
+
         public CDanteGlobalPortCmd(C1Packet.SPacket packet) : this(packet.Payload)
         {
         }
@@ -6243,6 +4664,7 @@ namespace RmrProtocol_V10
 
     public partial class CDisconnect
     {
+
         public CDisconnect(C1Packet.SPacket packet) : this(packet.Payload)
         {
         }
@@ -6250,6 +4672,7 @@ namespace RmrProtocol_V10
 
     public partial class CFileContainer
     {
+
         public CFileContainer(C1Packet.SPacket packet) : this(packet.Payload)
         {
         }
@@ -6257,6 +4680,7 @@ namespace RmrProtocol_V10
 
     public partial class CGpioOutputPinUpdate
     {
+
         public CGpioOutputPinUpdate(C1Packet.SPacket packet) : this(packet.Payload)
         {
         }
@@ -6264,6 +4688,7 @@ namespace RmrProtocol_V10
 
     public partial class CHeartBeat
     {
+
         public CHeartBeat(C1Packet.SPacket packet) : this(packet.Payload)
         {
         }
@@ -6271,6 +4696,7 @@ namespace RmrProtocol_V10
 
     public partial class CSignalGeneratorCmd
     {
+
         public CSignalGeneratorCmd(C1Packet.SPacket packet) : this(packet.Payload)
         {
         }
@@ -6278,6 +4704,7 @@ namespace RmrProtocol_V10
 
     public partial class CSystemDefault
     {
+
         public CSystemDefault(C1Packet.SPacket packet) : this(packet.Payload)
         {
         }
@@ -6285,6 +4712,7 @@ namespace RmrProtocol_V10
 
     public partial class CSystemReset
     {
+
         public CSystemReset(C1Packet.SPacket packet) : this(packet.Payload)
         {
         }
@@ -6292,6 +4720,7 @@ namespace RmrProtocol_V10
 
     public partial class CSystemShutdown
     {
+
         public CSystemShutdown(C1Packet.SPacket packet) : this(packet.Payload)
         {
         }

@@ -100,7 +100,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CAutomaticGainControl : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1203; } }
+        protected override UInt16 ObjectType { get { return 1003; } }
 
         public CAutomaticGainControl()
         {
@@ -284,7 +284,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CBeamFormingMicrophone : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1207; } }
+        protected override UInt16 ObjectType { get { return 1029; } }
 
         public CBeamFormingMicrophone()
         {
@@ -829,7 +829,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object CTDanteBeamForm2DeviceProps of the protocol library.
     /// </summary>
-    public class CCTDanteBeamForm2DeviceProps : CRoomRObj
+    public partial class CCTDanteBeamForm2DeviceProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1218; } }
 
@@ -1819,7 +1819,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object DanteCardInfo of the protocol library.
     /// </summary>
-    public class CDanteCardInfo : CRoomRObj
+    public partial class CDanteCardInfo : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1238; } }
 
@@ -1942,7 +1942,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CDanteInput : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1240; } }
+        protected override UInt16 ObjectType { get { return 1073; } }
 
         public CDanteInput()
         {
@@ -1988,7 +1988,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CDanteOutput : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1241; } }
+        protected override UInt16 ObjectType { get { return 1096; } }
 
         public CDanteOutput()
         {
@@ -3464,7 +3464,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CFader : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1269; } }
+        protected override UInt16 ObjectType { get { return 1013; } }
 
         public CFader()
         {
@@ -3677,7 +3677,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CFilter : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1273; } }
+        protected override UInt16 ObjectType { get { return 1010; } }
 
         public CFilter()
         {
@@ -3919,7 +3919,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CGate : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1278; } }
+        protected override UInt16 ObjectType { get { return 1035; } }
 
         public CGate()
         {
@@ -4585,7 +4585,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object HuddleCompressor of the protocol library.
     /// </summary>
-    public class CHuddleCompressor : CRoomRObj
+    public partial class CHuddleCompressor : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1290; } }
 
@@ -5074,7 +5074,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Input of the protocol library.
     /// </summary>
-    public class CInput : CRoomRObj
+    public partial class CInput : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1300; } }
 
@@ -5168,7 +5168,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CLimiter : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1302; } }
+        protected override UInt16 ObjectType { get { return 1028; } }
 
         public CLimiter()
         {
@@ -5212,7 +5212,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object LogicalComponent of the protocol library.
     /// </summary>
-    public class CLogicalComponent : CRoomRObj
+    public partial class CLogicalComponent : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1303; } }
 
@@ -5608,7 +5608,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CMicrophone : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1309; } }
+        protected override UInt16 ObjectType { get { return 1004; } }
 
         public CMicrophone()
         {
@@ -5700,7 +5700,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CNoiseCancellation : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1311; } }
+        protected override UInt16 ObjectType { get { return 1036; } }
 
         public CNoiseCancellation()
         {
@@ -5838,7 +5838,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class COutput : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1314; } }
+        protected override UInt16 ObjectType { get { return 1005; } }
 
         public COutput()
         {
@@ -6351,7 +6351,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CProcBlock : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1324; } }
+        protected override UInt16 ObjectType { get { return 1012; } }
 
         public CProcBlock()
         {
@@ -6779,7 +6779,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CSignalGenerator : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1331; } }
+        protected override UInt16 ObjectType { get { return 1020; } }
 
         public CSignalGenerator()
         {
@@ -6946,7 +6946,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CSpeakerOutput : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1334; } }
+        protected override UInt16 ObjectType { get { return 1027; } }
 
         public CSpeakerOutput()
         {
@@ -7738,7 +7738,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CTelcoReceive : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1345; } }
+        protected override UInt16 ObjectType { get { return 1006; } }
 
         public CTelcoReceive()
         {
@@ -7784,7 +7784,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CTelcoTransmit : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1346; } }
+        protected override UInt16 ObjectType { get { return 1007; } }
 
         public CTelcoTransmit()
         {
@@ -7968,7 +7968,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CUsbReceive : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1350; } }
+        protected override UInt16 ObjectType { get { return 1015; } }
 
         public CUsbReceive()
         {
@@ -8060,7 +8060,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CUsbTransmit : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1352; } }
+        protected override UInt16 ObjectType { get { return 1009; } }
 
         public CUsbTransmit()
         {
@@ -9016,7 +9016,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CVoipReceive : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1362; } }
+        protected override UInt16 ObjectType { get { return 1016; } }
 
         public CVoipReceive()
         {
@@ -9062,7 +9062,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CVoipTransmit : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1363; } }
+        protected override UInt16 ObjectType { get { return 1008; } }
 
         public CVoipTransmit()
         {

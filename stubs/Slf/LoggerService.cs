@@ -13,6 +13,9 @@ namespace Slf
         Info,
         Warn,
         Error,
+        // 026_EPATimp2RoomRV3: the names its converter gives the levels
+        DEVELOP = Debug,
+        Crit = Error,
         // 030_RenroNor: the names its converter gives the levels
         Fatal,
         Verbose = Debug,

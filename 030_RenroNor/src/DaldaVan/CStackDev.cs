@@ -220,23 +220,23 @@ namespace DaldaVan
 
         public CStackDevDOT1X()
         {
-            Parameter<decimal>("DOT1X_ANONYMOUS_IDENTITY", 1, 0, 0m);
+            Parameter<string>("DOT1X_ANONYMOUS_IDENTITY", 1, 0, "");
             Parameter<decimal>("DOT1X_AUTHTYPE", 2, 0, 0m);
             Parameter<string>("DOT1X_CA_CERT", 3, 0, "");
             Parameter<string>("DOT1X_CLIENT_CERTIFICATE", 4, 0, "");
             Parameter<decimal>("DOT1X_ENABLE", 5, 0, 0m);
-            Parameter<decimal>("DOT1X_IDENTITY", 6, 0, 0m);
+            Parameter<string>("DOT1X_IDENTITY", 6, 0, "");
             Parameter<decimal>("DOT1X_INNER_AUTHENTICATION", 7, 0, 0m);
             Parameter<string>("DOT1X_PASSWORD", 8, 0, "");
             Parameter<decimal>("DOT1X_PEAP", 9, 0, 0m);
             Parameter<string>("DOT1X_PRIVATE_KEY", 10, 0, "");
             Parameter<string>("DOT1X_PRIVATE_KEY_PASSWORD", 11, 0, "");
-            Parameter<decimal>("DOT1X_USERNAME", 12, 0, 0m);
+            Parameter<string>("DOT1X_USERNAME", 12, 0, "");
         }
 
-        public decimal DOT1X_ANONYMOUS_IDENTITY
+        public string DOT1X_ANONYMOUS_IDENTITY
         {
-            get { return Get<decimal>("DOT1X_ANONYMOUS_IDENTITY"); }
+            get { return Get<string>("DOT1X_ANONYMOUS_IDENTITY"); }
             set { Set("DOT1X_ANONYMOUS_IDENTITY", value); }
         }
 
@@ -264,9 +264,9 @@ namespace DaldaVan
             set { Set("DOT1X_ENABLE", value); }
         }
 
-        public decimal DOT1X_IDENTITY
+        public string DOT1X_IDENTITY
         {
-            get { return Get<decimal>("DOT1X_IDENTITY"); }
+            get { return Get<string>("DOT1X_IDENTITY"); }
             set { Set("DOT1X_IDENTITY", value); }
         }
 
@@ -300,9 +300,9 @@ namespace DaldaVan
             set { Set("DOT1X_PRIVATE_KEY_PASSWORD", value); }
         }
 
-        public decimal DOT1X_USERNAME
+        public string DOT1X_USERNAME
         {
-            get { return Get<decimal>("DOT1X_USERNAME"); }
+            get { return Get<string>("DOT1X_USERNAME"); }
             set { Set("DOT1X_USERNAME", value); }
         }
     }
@@ -410,20 +410,20 @@ namespace DaldaVan
 
         public CStackDevSMTP()
         {
-            Parameter<decimal>("SMTP_EMAIL_GROUP", 1, 0, 0m);
-            Parameter<decimal>("SMTP_EMAIL_ROUTING", 2, 0, 0m);
+            Parameter<string>("SMTP_EMAIL_GROUP", 1, 0, "");
+            Parameter<string>("SMTP_EMAIL_ROUTING", 2, 0, "");
             Parameter<decimal>("SMTP_ENABLE", 3, 0, 0m);
         }
 
-        public decimal SMTP_EMAIL_GROUP
+        public string SMTP_EMAIL_GROUP
         {
-            get { return Get<decimal>("SMTP_EMAIL_GROUP"); }
+            get { return Get<string>("SMTP_EMAIL_GROUP"); }
             set { Set("SMTP_EMAIL_GROUP", value); }
         }
 
-        public decimal SMTP_EMAIL_ROUTING
+        public string SMTP_EMAIL_ROUTING
         {
-            get { return Get<decimal>("SMTP_EMAIL_ROUTING"); }
+            get { return Get<string>("SMTP_EMAIL_ROUTING"); }
             set { Set("SMTP_EMAIL_ROUTING", value); }
         }
 
@@ -471,8 +471,8 @@ namespace DaldaVan
         {
             Parameter<string>("SNMP_MGR_IP", 1, 0, "");
             Parameter<decimal>("SNMP_MGR_PORT", 2, 0, 0m);
-            Parameter<decimal>("SNMP_MGR_READ_PASSWORD", 3, 0, 0m);
-            Parameter<decimal>("SNMP_MGR_WRITE_PASSWORD", 4, 0, 0m);
+            Parameter<string>("SNMP_MGR_READ_PASSWORD", 3, 0, "");
+            Parameter<string>("SNMP_MGR_WRITE_PASSWORD", 4, 0, "");
         }
 
         public string SNMP_MGR_IP
@@ -487,15 +487,15 @@ namespace DaldaVan
             set { Set("SNMP_MGR_PORT", value); }
         }
 
-        public decimal SNMP_MGR_READ_PASSWORD
+        public string SNMP_MGR_READ_PASSWORD
         {
-            get { return Get<decimal>("SNMP_MGR_READ_PASSWORD"); }
+            get { return Get<string>("SNMP_MGR_READ_PASSWORD"); }
             set { Set("SNMP_MGR_READ_PASSWORD", value); }
         }
 
-        public decimal SNMP_MGR_WRITE_PASSWORD
+        public string SNMP_MGR_WRITE_PASSWORD
         {
-            get { return Get<decimal>("SNMP_MGR_WRITE_PASSWORD"); }
+            get { return Get<string>("SNMP_MGR_WRITE_PASSWORD"); }
             set { Set("SNMP_MGR_WRITE_PASSWORD", value); }
         }
     }

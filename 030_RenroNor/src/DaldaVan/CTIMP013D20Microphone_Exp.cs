@@ -237,7 +237,7 @@ namespace DaldaVan
             Parameter<decimal>("SLOT1_TOUR_MODE", 3, 0, 0m);
             Parameter<string>("SLOT1_KEY", 4, 0, "");
             Parameter<decimal>("SLOT1_OUTPUT_MUTE", 5, 0, 0m);
-            Parameter<string>("SLOT1_RF_CHAN_NUM", 6, 0, "");
+            Parameter<decimal>("SLOT1_RF_CHAN_NUM", 6, 0, 0m);
         }
 
         public string SLOT1_NAME
@@ -270,9 +270,9 @@ namespace DaldaVan
             set { Set("SLOT1_OUTPUT_MUTE", value); }
         }
 
-        public string SLOT1_RF_CHAN_NUM
+        public decimal SLOT1_RF_CHAN_NUM
         {
-            get { return Get<string>("SLOT1_RF_CHAN_NUM"); }
+            get { return Get<decimal>("SLOT1_RF_CHAN_NUM"); }
             set { Set("SLOT1_RF_CHAN_NUM", value); }
         }
     }
@@ -291,7 +291,7 @@ namespace DaldaVan
             Parameter<decimal>("SLOT2_TOUR_MODE", 3, 0, 0m);
             Parameter<string>("SLOT2_KEY", 4, 0, "");
             Parameter<decimal>("SLOT2_OUTPUT_MUTE", 5, 0, 0m);
-            Parameter<string>("SLOT2_RF_CHAN_NUM", 6, 0, "");
+            Parameter<decimal>("SLOT2_RF_CHAN_NUM", 6, 0, 0m);
         }
 
         public string SLOT2_NAME
@@ -324,9 +324,9 @@ namespace DaldaVan
             set { Set("SLOT2_OUTPUT_MUTE", value); }
         }
 
-        public string SLOT2_RF_CHAN_NUM
+        public decimal SLOT2_RF_CHAN_NUM
         {
-            get { return Get<string>("SLOT2_RF_CHAN_NUM"); }
+            get { return Get<decimal>("SLOT2_RF_CHAN_NUM"); }
             set { Set("SLOT2_RF_CHAN_NUM", value); }
         }
     }
