@@ -578,7 +578,7 @@ namespace RenroNor
 				string SN = E2RCommon.GetSerialNumberFromParent(pin.LocationID, Kernel);
 				sepn = E2RCommon.GetSepnFromVTable(pin.LocationID, SN, Kernel, VTable);
 				E2RCommon.ThrowNotImplementedException("GetSepnFromGpioPin", string.Format("{0}, {1}, {2}", SN, sepn, pin.Name), LogLevel.Warning);
-				ept = pin.GPIOPinType == (int)Common.Utahsystem.EGPIOPinType.Horn_Usage ? (ushort)Constants.EEndpoints.Plink_GPIO_Pin : (ushort)Constants.EEndpoints.GPU_Device;
+				ept = (int)pin.GPIOPinType == (int)Common.Utahsystem.EGPIOPinType.Horn_Usage ? (ushort)Constants.EEndpoints.Plink_GPIO_Pin : (ushort)Constants.EEndpoints.GPU_Device;
 			}
 			// The decimal number must fit a ushort (0 to 65535) for this conversion.
 			return MyConvert.ToUInt16(sepn);

@@ -12,7 +12,7 @@ namespace RmrProtocol_V10
     /// and an XML element. Setters validate and raise PropertyChanged, and a rejected value is
     /// dropped without error, keeping the previous one.
     /// </summary>
-    public partial class CFirmwareUpdate : IRCommand, INotifyPropertyChanged
+    public class CFirmwareUpdate : IRCommand, INotifyPropertyChanged
     {
         public CFirmwareUpdate()
         {
@@ -659,5 +659,10 @@ namespace RmrProtocol_V10
             return(this._TimedEvent.Equals(other));
         }
         
+
+        /// <summary>
+        /// The file the command names, as the converters and the device handler pass it.
+        /// </summary>
+        public String BinaryFilename { get; set; } = String.Empty;
     }
 }

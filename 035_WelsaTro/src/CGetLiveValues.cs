@@ -8,7 +8,7 @@ using System.Text;
 
 namespace RmrProtocol_V10
 {
-    public partial class CGetLiveValues : IRCommand, INotifyPropertyChanged
+    public class CGetLiveValues : IRCommand, INotifyPropertyChanged
     {
         #region Structure
         [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]
@@ -481,5 +481,10 @@ namespace RmrProtocol_V10
             return;
         }
         #endregion
+
+        /// <summary>
+        /// The file the command names, as the converters and the device handler pass it.
+        /// </summary>
+        public String BinaryFilename { get; set; } = String.Empty;
     }
 }

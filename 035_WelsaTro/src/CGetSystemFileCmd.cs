@@ -12,7 +12,7 @@ namespace RmrProtocol_V10
     /// Request/reply for a stored system file. It converts to a binary packet, from a packet or raw
     /// bytes, and to and from XML, keeping any unrecognised XML attributes and child elements.
     /// </summary>
-    public partial class CGetSystemFileCmd : IRCommand, INotifyPropertyChanged
+    public class CGetSystemFileCmd : IRCommand, INotifyPropertyChanged
     {
         protected List<XElement> _UnknownNodes = new List<XElement>();
         protected List<XAttribute> _UnknownAttributes = new List<XAttribute>();
@@ -507,5 +507,10 @@ namespace RmrProtocol_V10
                 PropertyChanged(this, new PropertyChangedEventArgs(name));
             }
         }
+
+        /// <summary>
+        /// The name the converters give the command.
+        /// </summary>
+        public String Name { get; set; } = String.Empty;
     }
 }

@@ -13,7 +13,7 @@ namespace RmrProtocol_V10
 	/// live in one private struct and are written through the property setters, so each write is
 	/// checked and bound views are notified.
 	/// </summary>
-	public partial class CTransferFile : IRCommand, INotifyPropertyChanged
+	public class CTransferFile : IRCommand, INotifyPropertyChanged
 	{
 		#region Default Constructors
 
@@ -571,5 +571,15 @@ namespace RmrProtocol_V10
 		private bool _SendNotification = true;
 	#endregion
 
+
+		/// <summary>
+		/// The file the command names, as the converters and the device handler pass it.
+		/// </summary>
+		public String BinaryFilename { get; set; } = String.Empty;
+
+		/// <summary>
+		/// Whether the file goes over FTP rather than in packets.
+		/// </summary>
+		public bool UseFTP { get; set; }
 	}
 }

@@ -395,6 +395,12 @@ namespace Common
             CUSTOM = Logical,
             INPUT = 3000,
             OUTPUT = 3001,
+            // 029_EvveTor: the names its converter gives the event types
+            Contact = GPIOHigh,
+            ControlCommand = GPIOLow,
+            Trigger = Timer,
+            TriggerConditional = Logical,
+            ProgrammerDefined = None,
         }
 
         public enum EFileTypes
@@ -435,6 +441,10 @@ namespace Common
             OpenCollector = Open_Collector_Output,
             PoweredLogicOutput = Powered_Logic_Output,
             Horn_Usage = 3000,
+            // 029_EvveTor: the names its converter gives the pin types
+            PIN_INPUT = Logic_Input,
+            PIN_OUTPUT_OPENCOLLECTOR = Open_Collector_Output,
+            PIN_OUTPUT_POWERED_LOGIC = Powered_Logic_Output,
         }
 
         public enum EKernelType
@@ -868,6 +878,11 @@ namespace Common
             WEEKLY = Weekly,
             MONTHLY = Monthly,
             YEARLY = 3000,
+            // 029_EvveTor: the names its converter gives the schedules (by the crontab line each writes)
+            EspOneTime = OneTime,
+            AnnualOneTime = Daily,
+            DailyOneTime = Weekly,
+            MonthlyOneTime = Monthly,
         }
 
         // ******** Order of values is important. ********

@@ -60,18 +60,6 @@ namespace RmrProtocol_V10
         {
             Child<CGate>("Gate");
             Child<CNoiseCancellation>("NoiseCancellation");
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
-            Property<Byte>("AutomaticLevelControlEnable", 0x00030009, 0);
-            Property<Byte>("BFMode", 0x0003000A, 0);
-            Property<Decimal>("Gain", 0x00030001, 0m);
-            Property<Decimal>("GainMax", 0x00030002, 0m);
-            Property<Decimal>("GainMin", 0x00030003, 0m);
-            Property<Byte>("HDEchoCancelEnable", 0x0003000B, 0);
-            Property<Byte>("LedBlinkMode", 0x0003000C, 0);
-            Property<Byte>("Mute", 0x00030004, 0);
-            Property<String>("MuteOffCommand", 0x0003000D, "");
-            Property<String>("MuteOnCommand", 0x0003000E, "");
-            Property<Byte>("NonLinearProcessing", 0x0003000F, 0);
         }
 
         public CGate Gate { get { return GetChild<CGate>("Gate"); } }
@@ -100,9 +88,6 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Child<CGate>("Gate");
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
-            Property<Decimal>("Gain", 0x00030001, 0m);
-            Property<Byte>("Mute", 0x00030004, 0);
         }
 
         public CGate Gate { get { return GetChild<CGate>("Gate"); } }

@@ -24,6 +24,8 @@ namespace RmrProtocol_V10
             // 030_RenroNor: a RoomR object's name and ID properties
             Name = 0x00000000,
             ID = 0x0000009A,
+            // 029_EvveTor: the feedback eliminator's lowest frequency, which its FBE command sets
+            FEEDBACK_FRQ_MIN = 0x00290002,
         }
 
         /// <summary>
@@ -39,6 +41,11 @@ namespace RmrProtocol_V10
             FILTER_DETECTED_COUNT = 2615,
             // 030_RenroNor: a microphone's coarse gain
             CoarseGain = 231,
+            // 029_EvveTor: the notch settings its FBE command sets
+            FREQUENCY = 0x00290003,
+            GAIN = 0x00290004,
+            WIDTH = 0x00290005,
+            ROLLOFF = 0x00290006,
         }
 
         /// <summary>

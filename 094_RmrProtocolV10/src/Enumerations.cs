@@ -150,6 +150,12 @@ namespace RmrProtocol_V10
         idTypeInputCentertalk = 3048,
         idTypeInputHuddleAec = 3049,
         idTypeSoftRouterMicIn = 3050,
+        // 029_EvveTor: the names its converter gives the routable types
+        BFMicrophone = Beamforming2Mic,
+        CT_BFMicArray = CTBeamFormingMicrophone,
+        CTH_BFMicArray = CTHBeamFormingMicrophone,
+        HD_Microphone = HuddleMicrophone,
+        SRMicrophone = 2900,
     }
 
     /// <summary>

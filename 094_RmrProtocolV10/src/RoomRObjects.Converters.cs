@@ -19,19 +19,6 @@ namespace RmrProtocol_V10
             Child<CGate>("Gate");
             Child<CNoiseCancellation>("NoiseCancellation");
             Child<CSignalGenerator>("SignalGenerator");
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
-            Property<Byte>("AgcAlcMode", 0x00030012, 0);
-            Property<UInt32>("ChannelSourceID", 0x000300A3, 0);
-            Property<Byte>("CoarseGain", 0x000000E7, 0);
-            Property<Byte>("EchoCancelEnable", 0x00030095, 0);
-            Property<Decimal>("GainMax", 0x00030002, 0m);
-            Property<Decimal>("GainMin", 0x00030003, 0m);
-            Child<CMicDelay>("MicDelay");
-            Property<Byte>("NonLinearProcessing", 0x0003000F, 0);
-            Property<Byte>("PhantomPowerEnable", 0x00030005, 0);
-            Property<Byte>("PowerAmpAdaptiveModeEnable", 0x00030096, 0);
-            Property<Byte>("PushToTalkEnable", 0x00030097, 0);
-            Property<Decimal>("PushToTalkThreshold", 0x00030098, 0m);
         }
 
         public Decimal Gain
@@ -98,17 +85,6 @@ namespace RmrProtocol_V10
             ChildArray<CFilter>("Filter");
             Child<CGate>("Gate");
             Child<CSignalGenerator>("SignalGenerator");
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
-            Property<Byte>("AgcAlcMode", 0x00030012, 0);
-            Property<UInt32>("ChannelSourceID", 0x000300A3, 0);
-            Property<Byte>("CoarseGain", 0x000000E7, 0);
-            Property<Decimal>("Gain", 0x00030001, 0m);
-            Property<Decimal>("GainMax", 0x00030002, 0m);
-            Property<Decimal>("GainMin", 0x00030003, 0m);
-            Child<CMicDelay>("MicDelay");
-            Property<Byte>("Mute", 0x00030004, 0);
-            Property<Byte>("PhantomPowerEnable", 0x00030005, 0);
-            Property<Byte>("PowerAmpAdaptiveModeEnable", 0x00030096, 0);
         }
 
         public CAutomaticGainControl AGC
@@ -144,14 +120,6 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Child<CNoiseCancellation>("NoiseCancellation");
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
-            Property<Byte>("AutomaticLevelControlEnable", 0x00030009, 0);
-            Property<Byte>("ClearEffectEnable", 0x000300D5, 0);
-            Property<Decimal>("Gain", 0x00030001, 0m);
-            Property<Decimal>("GainMax", 0x00030002, 0m);
-            Property<Decimal>("GainMin", 0x00030003, 0m);
-            Property<Byte>("Mute", 0x00030004, 0);
-            Property<Decimal>("ReceiveBoostLevel", 0x000300D6, 0m);
         }
 
         public CNoiseCancellation NoiseCancellation
@@ -173,14 +141,6 @@ namespace RmrProtocol_V10
             ChildArray<CFilter>("Filter");
             Child<CDelay>("Delay");
             Child<CCompressor>("Compressor");
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
-            Property<UInt32>("ChannelDeliveryID", 0x000300A6, 0);
-            Property<Decimal>("Gain", 0x00030001, 0m);
-            Property<Decimal>("GainMax", 0x00030002, 0m);
-            Property<Decimal>("GainMin", 0x00030003, 0m);
-            Property<Byte>("MicLineSwitch", 0x000300A7, 0);
-            Property<Byte>("Mute", 0x00030004, 0);
-            Property<Byte>("Polarity", 0x0003002B, 0);
         }
 
         public CGraphicEqualizer GraphicEqualizer
@@ -226,12 +186,6 @@ namespace RmrProtocol_V10
             ChildArray<CFilter>("Filter");
             Child<CDelay>("Delay");
             Child<CCompressor>("Compressor");
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
-            Property<Decimal>("Gain", 0x00030001, 0m);
-            Property<Decimal>("GainMax", 0x00030002, 0m);
-            Property<Decimal>("GainMin", 0x00030003, 0m);
-            Property<Byte>("Mute", 0x00030004, 0);
-            Property<Byte>("Polarity", 0x0003002B, 0);
         }
 
         public CGraphicEqualizer GraphicEqualizer
@@ -276,11 +230,6 @@ namespace RmrProtocol_V10
             Child<CFeedbackElimination>("FeedbackElimination");
             Child<CDelay>("DelayObject");
             Child<CCompressor>("CompressorObject");
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
-            Property<Decimal>("Gain", 0x00030001, 0m);
-            Property<Decimal>("GainMax", 0x00030002, 0m);
-            Property<Decimal>("GainMin", 0x00030003, 0m);
-            Property<Byte>("Mute", 0x00030004, 0);
         }
 
         public CFilter[] Filter
@@ -414,8 +363,6 @@ namespace RmrProtocol_V10
             Property<Byte>("Enable", 0x0002600A, (Byte)0);
             // 030_RenroNor: the further properties and blocks its converter reads and writes
             Property<UInt32>("LocateTimeout", 0x00030006, 0);
-            Property<bool>("Query", 0x0003009A, false);
-            Property<String>("SerialNumber", 0x00030008, "");
         }
 
         public String DeviceName
@@ -445,9 +392,6 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Property<EEventType>("EventType", 0x0002600B, EEventType.Input);
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
-            Child<CEventCommand>("EventCommand");
-            Property<UInt32>("EventID", 0x0003007B, 0);
         }
 
         public EEventType EventType

@@ -23,13 +23,6 @@ namespace RmrProtocol_V10
             Child<CAutomaticGainControl>("AGC");
             Child<CGate>("Gate");
             Child<CNoiseCancellation>("NoiseCancellation");
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
-            Property<Byte>("CoarseGain", 0x000000E7, 0);
-            Property<Decimal>("Gain", 0x00030001, 0m);
-            Property<Decimal>("GainMax", 0x00030002, 0m);
-            Property<Decimal>("GainMin", 0x00030003, 0m);
-            Property<Byte>("Mute", 0x00030004, 0);
-            Property<Byte>("PhantomPowerEnable", 0x00030005, 0);
         }
 
         public CAutomaticGainControl AGC { get { return GetChild<CAutomaticGainControl>("AGC"); } }
@@ -69,13 +62,6 @@ namespace RmrProtocol_V10
             Child<CDelay>("Delay");
             Child<CGraphicEqualizer>("GraphicEqualizer");
             Child<CLimiter>("Limiter");
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
-            Property<Decimal>("Gain", 0x00030001, 0m);
-            Property<Decimal>("GainMax", 0x00030002, 0m);
-            Property<Decimal>("GainMin", 0x00030003, 0m);
-            Property<Byte>("MicLineSwitch", 0x000300A7, 0);
-            Property<Byte>("Mute", 0x00030004, 0);
-            Property<Byte>("Polarity", 0x0003002B, 0);
         }
 
         public CCompressor Compressor { get { return GetChild<CCompressor>("Compressor"); } }
@@ -118,10 +104,6 @@ namespace RmrProtocol_V10
             Property<UInt32>("CardID", 0x00013103, 0u);
             Property<UInt32>("DanteConnectorNumber", 0x00013104, 0u);
             Property<UInt32>("DanteIndex", 0x00013105, 0u);
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
-            Property<Byte>("DeviceType", 0x00030094, 0);
-            Property<UInt32>("IDofDevice", 0x00030081, 0);
-            Property<String>("SecondaryName", 0x000300B2, "");
         }
 
         public UInt16 PhysicalComponentType
@@ -209,8 +191,6 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {            Property<String>("UsrName", 0x00013107, "");
             Property<String>("Password", 0x00013108, "");
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
-            Property<bool>("SuccessStatus", 0x00030011, false);
         }
 
         public String UsrName

@@ -947,8 +947,6 @@ namespace RmrProtocol_V10
             // 030_RenroNor: the further properties and blocks its converter reads and writes
             Property<Decimal>("DuckerAttenuation", 0x0003008B, 0m);
             Property<Byte>("DuckerChairmanEnable", 0x0003008C, 0);
-            Property<UInt32>("GatingGroupID", 0x00030034, 0);
-            ChildArray<COutputRefCpt>("MicIDs");
         }
 
         public UInt32 LastMic
@@ -1199,8 +1197,6 @@ namespace RmrProtocol_V10
             // attenuation does unless told otherwise, as 030's converter reads an MTX packet
             Property<Boolean>("UseMute", 0x00026030, false);
             Property<Boolean>("UseAttenuation", 0x00026031, true);
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
-            Property<bool>("Query", 0x0003009A, false);
         }
 
         public Byte MatrixCmdType
@@ -1309,10 +1305,6 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Property<Byte>("Enable", 0x00012254, (Byte)0);
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
-            Property<Byte>("DataBits", 0x000300B4, 0);
-            Property<Byte>("Parity", 0x000300B5, 0);
-            Property<Byte>("StopBits", 0x000300B6, 0);
         }
 
         public Byte Enable
@@ -1335,10 +1327,6 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Property<bool>("DNSEnable", 0x00012255, false);
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
-            Property<String>("DomainName", 0x00030077, "");
-            Property<UInt16>("LinkStatus", 0x00030078, 0);
-            Property<String>("MacAddress", 0x00030079, "");
         }
 
         public bool DNSEnable
@@ -1520,10 +1508,6 @@ namespace RmrProtocol_V10
             Property<bool>("HasBluetoothExpander", 0x00012265, false);
             ChildArray<CEthernetValues>("EthernetValues");
             SetArray("EthernetValues", new CEthernetValues[] { new CEthernetValues { ID = 0 } });
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
-            Property<Byte>("EnableFTP", 0x00030069, 0);
-            Property<UInt32>("LocateTimeout", 0x00030006, 0);
-            Property<String>("VirtualDID", 0x0003006A, "");
         }
 
         public UInt16 ProductID
@@ -1633,8 +1617,6 @@ namespace RmrProtocol_V10
             Property<Byte>("FWPLinkOrder", 0x00012268, (Byte)0);
             Property<UInt16>("VirtualConnectorIndex", 0x00012269, (UInt16)0);
             Property<Int16>("BeamConfiguration", 0x0001226A, (Int16)0);
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
-            Property<UInt32>("LocateTimeout", 0x00030006, 0);
         }
 
         public String SerialNumber
@@ -1705,8 +1687,6 @@ namespace RmrProtocol_V10
             Property<Byte>("FWPLinkOrder", 0x0001226D, (Byte)0);
             Property<UInt16>("VirtualConnectorIndex", 0x0001226E, (UInt16)0);
             Child<CSerialPort>("SerialPort");
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
-            ChildArray<CGPIOPin>("GPIOPin");
         }
 
         public String SerialNumber
@@ -1771,8 +1751,6 @@ namespace RmrProtocol_V10
             Property<Byte>("PLinkOrder", 0x00012270, (Byte)0);
             Property<Byte>("FWPLinkOrder", 0x00012271, (Byte)0);
             Property<UInt16>("VirtualConnectorIndex", 0x00012272, (UInt16)0);
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
-            Property<UInt32>("LocateTimeout", 0x00030006, 0);
         }
 
         public String SerialNumber
@@ -1888,10 +1866,6 @@ namespace RmrProtocol_V10
             Property<String>("SipPrivateCert", 0x00012277, "");
             Property<String>("SipPublicCert", 0x00012278, "");
             // 030_RenroNor: the further properties and blocks its converter reads and writes
-            Property<String>("DNSServer1", 0x000300E2, "");
-            Property<String>("DNSServer2", 0x000300E3, "");
-            Property<String>("DNSServer3", 0x000300E4, "");
-            Property<String>("DNSServer4", 0x000300E5, "");
             Property<String>("FQDN", 0x0003003B, "");
             Property<Byte>("VoipAutoConfigEnable", 0x000300E6, 0);
             Property<Byte>("VoipAutoConfigOnBoot", 0x000300E7, 0);
@@ -1968,7 +1942,6 @@ namespace RmrProtocol_V10
             SetArray("Dialog20Transmitter", new CDialog20Transmitter[] { new CDialog20Transmitter { ID = 0 }, new CDialog20Transmitter { ID = 1 } });
             // 030_RenroNor: the further properties and blocks its converter reads and writes
             ChildArray<CDialogMicrophone>("DialogMicrophone");
-            Property<UInt32>("LocateTimeout", 0x00030006, 0);
         }
 
         public String SerialNumber
