@@ -2303,6 +2303,14 @@ namespace Common
         {
             Logic_Powered = (int)EGPIOPinType.Powered_Logic_Output,
         }
+
+        // 003_VelreNex: the console program a locator or a client connection works for; a
+        // locator that serves no particular program, and a new connection, start with UNKNOWN.
+        public enum UtahConsoleApp
+        {
+            UNKNOWN = 0,
+            Unknown = UNKNOWN
+        }
     }
 
 }

@@ -24,6 +24,8 @@ namespace RmrProtocol_V10
             // 030_RenroNor: a RoomR object's name and ID properties
             Name = 0x00000000,
             ID = 0x0000009A,
+            // 027_SellaTia (firmware 4): the mute a command names by number.
+            AC_MUTE = 0x00018001,
             // 029_EvveTor: the feedback eliminator's lowest frequency, which its FBE command sets
             FEEDBACK_FRQ_MIN = 0x00290002,
         }
@@ -41,6 +43,12 @@ namespace RmrProtocol_V10
             FILTER_DETECTED_COUNT = 2615,
             // 030_RenroNor: a microphone's coarse gain
             CoarseGain = 231,
+            // 027_SellaTia (firmware 4): the properties a feedback command sets in place of the
+            // object's own ones.
+            AUTOMIX_ON = 0x00018002,
+            INPUT_GAIN = 0x00018003,
+            OUTPUT_GAIN = 0x00018004,
+            OUTPUT_MUTE = 0x00018005,
             // 029_EvveTor: the notch settings its FBE command sets
             FREQUENCY = 0x00290003,
             GAIN = 0x00290004,

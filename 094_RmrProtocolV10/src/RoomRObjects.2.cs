@@ -1346,15 +1346,6 @@ namespace RmrProtocol_V10
         }
     }
 
-    public partial class CNoiseCancellation
-    {
-        public Decimal NoiseCancellationDepth
-        {
-            get { return Get<Decimal>("NoiseCancellationDepth"); }
-            set { Set("NoiseCancellationDepth", value); }
-        }
-    }
-
     public partial class CStackSettings
     {
         protected override void DeclareProperties()

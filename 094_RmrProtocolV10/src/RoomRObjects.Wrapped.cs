@@ -665,8 +665,6 @@ namespace RmrProtocol_V10
         {
             Property<Byte>("NoiseCancellationLevel", 0x0001222F, (Byte)0);
             Property<Byte>("Enable", 0x00012230, (Byte)0);
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
-            Property<Decimal>("NoiseCancellationDepth", 0x000300A5, 0m);
         }
 
         public Byte NoiseCancellationLevel

@@ -7947,6 +7947,8 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
+            // 027_SellaTia (firmware 4) converter
+            Property<byte>("NoiseCancellationDepth", 0x00018163, 0);
         }
 
         public CNoiseCancellation(CNoiseCancellation other) : this()
@@ -7979,6 +7981,17 @@ namespace RmrProtocol_V10
         public static UInt32 Name_PropertyID
         {
             get { return 0x00000000; }
+        }
+
+        public byte NoiseCancellationDepth
+        {
+            get { return Get<byte>("NoiseCancellationDepth"); }
+            set { Set("NoiseCancellationDepth", value); }
+        }
+
+        public static UInt32 NoiseCancellationDepth_PropertyID
+        {
+            get { return 0x00018163; }
         }
     }
 

@@ -14,6 +14,15 @@ namespace Slf
         Warn,
         Error,
         Fatal,
+
+        // The names the firmware-4 converter (027_SellaTia) logs at.
+        EXTRADEBUG = Debug,
+        DEVINFO = Debug,
+        INFO = Info,
+        NOTICE = Info,
+        WARN = Warn,
+        CRIT = Fatal,
+        Always = Fatal,
         // 029_EvveTor: the names its converter gives the levels
         DEBUG = Debug,
         Trace = Debug,
@@ -41,12 +50,10 @@ namespace Slf
         Lvl1 = Debug,
         Low = Debug,
         DVR = Debug,
-        INFO = Info,
         INFORMATIONAL = Info,
         eInfo = Info,
         Medium = Info,
         Subscribed = Info,
-        WARN = Warn,
         WARNING = Warn,
         Warning = Warn,
         L2_WARN = Warn,
