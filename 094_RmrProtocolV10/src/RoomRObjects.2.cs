@@ -6,7 +6,8 @@ namespace RmrProtocol_V10
     // values, XML and payloads follow the declarations as in RoomRObjects.cs. Property IDs that no line
     // gives are numbered from 0x00030000. Where another piece of a class declares its properties
     // (ChannelObjects.cs, RoomRObjects.Converters.cs, .Eppt.cs, .Wrapped.cs), the further properties
-    // of this piece are declared there, and the members that piece has stand there once.
+    // of this piece are declared there, and the members that piece has stand there once; so do the
+    // members RoomRObjects.cs and the 029_EvveTor pieces already declare.
 
     public partial class CBFZone
     {
