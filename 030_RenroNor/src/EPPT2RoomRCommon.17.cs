@@ -1,9 +1,9 @@
 using DaldaVan;
 using RmrProtocol_V10;
-using SLF;
 using System;
 using System.Globalization;
 using System.Linq;
+using Constants = RmrProtocol_V10.Constants;
 
 namespace RenroNor
 {

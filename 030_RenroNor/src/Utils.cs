@@ -63,6 +63,35 @@ namespace RenroNor
             CT2_Speaker = 49,
             Box = 100,
             Stack = 101,
+            // The names the text mappings give the endpoint types (each Init...TextMapping names its endpoint).
+            EPI_MIC_IN = Microphone,
+            TelcoRx = Telco_Rx,
+            TELCO_TX = Telco_Tx,
+            VOIP_RX = VoIP_Rx,
+            VOIP_TX = VoIP_Tx,
+            LEVEL = Output_Line,
+            SPEAKER = Speaker,
+            ETTParameter = Processing,
+            EPI_FADER = Fader,
+            BFM = Beamforming_Mic,
+            USB_RX = USB_Rx,
+            USB_TX = USB_Tx,
+            VIRT_REFERENCE_MIXER = Virtual_Reference,
+            P_LINK_IN = PLink_In,
+            USER_AGENT = User_Agent,
+            SR_MICROPHONE = SR_Microphone,
+            EPI_DANTE_RX = Dante_Rx,
+            EPI_DANTE_TX = Dante_Tx,
+            D20_MICROPHONE = D20_Microphone,
+            USBExpDSPRx = USB_Expander_Rx,
+            USBExpDSPTx = USB_Expander_Tx,
+            GPIOExIn = GPIO_Expander_Input,
+            GPIOExOut = GPIO_Expander_Output,
+            MicrophoneExp = D20_Microphone_Expander,
+            USBExp = USB_Expander,
+            EXP_GPIO = GPIO_Expander,
+            BOX = Box,
+            StackCommon = Stack,
         }
 
         /// <summary>
@@ -144,7 +173,7 @@ namespace RenroNor
         /// Values outside 0..255 throw OverflowException. The other integer converters below follow
         /// the same rule.
         /// </summary>
-        public static byte ToByte(object val)
+        public static byte ToByte(this object val)
         {
             //Pass along a string with a decimal as a decimal for UI fields
             if (val is string)

@@ -44,6 +44,25 @@ namespace Slf
         // 026_EPATimp2RoomRV3: the names its converter gives the levels
         DEVELOP = Debug,
         Crit = Error,
+        // 030_RenroNor: the names its converter gives the levels
+        DEBUG1 = Debug,
+        L1_DEBUG = Debug,
+        Lvl1 = Debug,
+        Low = Debug,
+        DVR = Debug,
+        INFORMATIONAL = Info,
+        eInfo = Info,
+        Medium = Info,
+        Subscribed = Info,
+        WARNING = Warn,
+        Warning = Warn,
+        L2_WARN = Warn,
+        eWarning = Warn,
+        LOG_ERROR = Error,
+        L5_ERROR = Error,
+        eError = Error,
+        Lvl4 = Error,
+        CRITICAL = Fatal,
     }
 
     /// <summary>
@@ -70,6 +89,8 @@ namespace Slf
         void Debug(string message);
 
         void Debug(string format, params object[] args);
+
+        void Warn(string message);
     }
 
     /// <summary>
@@ -111,9 +132,16 @@ namespace Slf
                 Write(LogLevel.Debug, string.Format(format, args));
             }
 
+            public void Warn(string message)
+            {
+                Write(LogLevel.Warn, message);
+            }
+
             private static void Write(LogLevel level, string message)
             {
-                Console.Error.WriteLine("{0:u} {1} {2}", DateTime.Now, level, message);
+                // The levels have other names too; each is written under its first name.
+                string[] names = { "Debug", "Info", "Warn", "Error", "Fatal" };
+                Console.Error.WriteLine("{0:u} {1} {2}", DateTime.Now, names[(int)level], message);
             }
         }
     }

@@ -1,9 +1,9 @@
 namespace DaldaVan
 {
-using Solmetix.Receptor;
 using System;
 using System.ComponentModel;
 using System.Net.Sockets;
+using RmrProtocol_V10;
 public partial class CTIMP013Bma360_MicBF : INotifyPropertyChanged
 {
 #region Methods
