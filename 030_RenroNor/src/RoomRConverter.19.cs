@@ -2,20 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using EPPT2RoomR;
 using Slf;
 using DaldaVan;
 using System.Reflection;
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
 using ICSharpCode.SharpZipLib.Core;
-using EPAT2RoomR;
+using static RenroNor.EPAT2RoomR;
 // common and deprecated : 2015Sep16
-using ERoomRAudioMatrixType = RmrProtocol_V10.Constants.EAudioMatrixType;
-using ERoomRLevelMode = RmrProtocol_V10.Constants.ELevelMode;
-using EPPT2RoomR_Common;
 using System.Xml.Linq;
-using RmrProtocol_V10.Extensions;
 
 namespace RenroNor
 {
@@ -300,7 +295,7 @@ namespace RenroNor
                     // The GLink key uses the system-wide numbering of the down link, so each
                     // distinct down link gets exactly one GLink index, shared by every device that
                     // maps to it.
-                    var glinkPlinkDown = new Tuple<ushort, uint>((ushort)EContentType.GPIO_PLinkDown, EPPT2RoomRCommon.GetSystemNumbering(fwID, _PLinkDownMapping[pLinkDownKey]).ToUInt32());
+                    var glinkPlinkDown = new Tuple<ushort, uint>((ushort)EContentType.GPIO_PLinkDown, MyConvert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(fwID, _PLinkDownMapping[pLinkDownKey])));
                     if (!_GLinkAssignmentMapping.ContainsKey(glinkPlinkDown))
                     {
                         E2RCommon.ThrowNotImplementedException("ParseBeamFormingMicrophones",
@@ -539,7 +534,7 @@ namespace RenroNor
                     bt_expsForConfig.Add(epatimp);
 
 
-                    var glinkPlinkDown = new Tuple<ushort, uint>((ushort)EContentType.GPIO_PLinkDown, EPPT2RoomRCommon.GetSystemNumbering(fwID, _PLinkDownMapping[pLinkDownKey]).ToUInt32());
+                    var glinkPlinkDown = new Tuple<ushort, uint>((ushort)EContentType.GPIO_PLinkDown, MyConvert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(fwID, _PLinkDownMapping[pLinkDownKey])));
                     if (!_GLinkAssignmentMapping.ContainsKey(glinkPlinkDown))
                     {
                         E2RCommon.ThrowNotImplementedException("ParseBluetoothReceives",
@@ -621,7 +616,7 @@ namespace RenroNor
                     bt_expsForConfig.Add(epatimp);
 
 
-                    var glinkPlinkDown = new Tuple<ushort, uint>((ushort)EContentType.GPIO_PLinkDown, EPPT2RoomRCommon.GetSystemNumbering(fwID, _PLinkDownMapping[pLinkDownKey]).ToUInt32());
+                    var glinkPlinkDown = new Tuple<ushort, uint>((ushort)EContentType.GPIO_PLinkDown, MyConvert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(fwID, _PLinkDownMapping[pLinkDownKey])));
                     if (!_GLinkAssignmentMapping.ContainsKey(glinkPlinkDown))
                     {
                         E2RCommon.ThrowNotImplementedException("ParseBluetoothTransmits",

@@ -21,6 +21,9 @@ namespace RmrProtocol_V10
             audioOutputName = 2602,
             signalPresent = 2603,
             AEC_COARSE_GAIN = 2604,
+            // 030_RenroNor: a RoomR object's name and ID properties
+            Name = 0x00000000,
+            ID = 0x0000009A,
             // 027_SellaTia (firmware 4): the mute a command names by number.
             AC_MUTE = 0x00018001,
             // 029_EvveTor: the feedback eliminator's lowest frequency, which its FBE command sets
@@ -38,6 +41,8 @@ namespace RmrProtocol_V10
             FILTER_MAXIMUM_Q = 2613,
             FILTER_MAXIMUM_GAIN_REDUCTION = 2614,
             FILTER_DETECTED_COUNT = 2615,
+            // 030_RenroNor: a microphone's coarse gain
+            CoarseGain = 231,
             // 027_SellaTia (firmware 4): the properties a feedback command sets in place of the
             // object's own ones.
             AUTOMIX_ON = 0x00018002,

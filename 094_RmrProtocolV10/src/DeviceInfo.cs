@@ -83,6 +83,10 @@ namespace RmrProtocol_V10
             DanteExpansion128 = 2201,
             DanteExpansion256 = 2202,
             BetaBoard = 2203,
+            // 030_RenroNor: the products its converter names, from 3000 up
+            Hud0351 = 3000,
+            Hud0361 = 3001,
+            VUC162 = 3002,
             // 029_EvveTor: the EPA box products its converter names, numbered as in Constants.EDataType
             AEC_201 = 2900,
             DRM_20 = 2901,

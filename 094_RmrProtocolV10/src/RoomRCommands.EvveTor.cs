@@ -80,7 +80,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command CommitProjectFile: make the project file sent last the one the device runs.
     /// </summary>
-    public class CCommitProjectFile : CRoomRObj, IRCommand
+    public partial class CCommitProjectFile : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.CommitProjectFile; } }
 
@@ -167,7 +167,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command CommunicationTestCmd: a ping or trace route run by a device.
     /// </summary>
-    public class CCommunicationTestCmd : CRoomRObj, IRCommand
+    public partial class CCommunicationTestCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.CommunicationTestCmd; } }
 
@@ -242,7 +242,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command EthernetUpdateCmd: new Ethernet settings for a device.
     /// </summary>
-    public class CEthernetUpdateCmd : CRoomRObj, IRCommand
+    public partial class CEthernetUpdateCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.EthernetUpdateCmd; } }
 
@@ -317,7 +317,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command FullEraseCmd: erase a device back to its factory state.
     /// </summary>
-    public class CFullEraseCmd : CRoomRObj, IRCommand
+    public partial class CFullEraseCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.FullEraseCmd; } }
 
@@ -403,7 +403,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command NetworkUpdate: new network settings for the stack.
     /// </summary>
-    public class CNetworkUpdate : CRoomRObj, IRCommand
+    public partial class CNetworkUpdate : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.NetworkUpdate; } }
 

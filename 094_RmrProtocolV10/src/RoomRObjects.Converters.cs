@@ -361,6 +361,8 @@ namespace RmrProtocol_V10
         {
             Property<String>("DeviceName", 0x00026009, "");
             Property<Byte>("Enable", 0x0002600A, (Byte)0);
+            // 030_RenroNor: the further properties and blocks its converter reads and writes
+            Property<UInt32>("LocateTimeout", 0x00030006, 0);
         }
 
         public String DeviceName

@@ -698,6 +698,12 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Property<Byte>("Enable", 0x00012231, (Byte)0);
+            // 030_RenroNor: the further properties and blocks its converter reads and writes
+            Property<Byte>("BeamWidth", 0x000300F4, 0);
+            Property<Byte>("Mute", 0x00030004, 0);
+            Property<Byte>("TalkerHeight", 0x000300F5, 0);
+            Property<Byte>("X", 0x000300F6, 0);
+            Property<Byte>("Y", 0x000300F7, 0);
         }
 
         public Byte Enable
@@ -936,6 +942,9 @@ namespace RmrProtocol_V10
             Property<Byte>("GatingGroupMode", 0x00012242, (Byte)0);
             Property<Byte>("FirstMicPriorityEnable", 0x00012243, (Byte)0);
             Property<bool>("NOM", 0x00012244, false);
+            // 030_RenroNor: the further properties and blocks its converter reads and writes
+            Property<Decimal>("DuckerAttenuation", 0x0003008B, 0m);
+            Property<Byte>("DuckerChairmanEnable", 0x0003008C, 0);
         }
 
         public UInt32 LastMic
@@ -1182,9 +1191,10 @@ namespace RmrProtocol_V10
         {
             Property<Byte>("MatrixCmdType", 0x0001224E, (Byte)0);
             Child<COutputRefCpt>("OutputRefCpt");
-            // 026_EPATimp2RoomRV3: whether the crosspoint's mute and attenuation go with it
+            // 026_EPATimp2RoomRV3: whether the crosspoint's mute and attenuation go with it; the
+            // attenuation does unless told otherwise, as 030's converter reads an MTX packet
             Property<Boolean>("UseMute", 0x00026030, false);
-            Property<Boolean>("UseAttenuation", 0x00026031, false);
+            Property<Boolean>("UseAttenuation", 0x00026031, true);
         }
 
         public Byte MatrixCmdType
@@ -1853,6 +1863,12 @@ namespace RmrProtocol_V10
         {
             Property<String>("SipPrivateCert", 0x00012277, "");
             Property<String>("SipPublicCert", 0x00012278, "");
+            // 030_RenroNor: the further properties and blocks its converter reads and writes
+            Property<String>("FQDN", 0x0003003B, "");
+            Property<Byte>("VoipAutoConfigEnable", 0x000300E6, 0);
+            Property<Byte>("VoipAutoConfigOnBoot", 0x000300E7, 0);
+            Property<String>("VoipAutoConfigPassword", 0x000300E8, "");
+            Property<String>("VoipAutoConfigUserName", 0x000300E9, "");
         }
 
         public String SipPrivateCert
@@ -1922,6 +1938,8 @@ namespace RmrProtocol_V10
             Property<bool>("RedundancyMode", 0x00012294, false);
             ChildArray<CDialog20Transmitter>("Dialog20Transmitter");
             SetArray("Dialog20Transmitter", new CDialog20Transmitter[] { new CDialog20Transmitter { ID = 0 }, new CDialog20Transmitter { ID = 1 } });
+            // 030_RenroNor: the further properties and blocks its converter reads and writes
+            ChildArray<CDialogMicrophone>("DialogMicrophone");
         }
 
         public String SerialNumber

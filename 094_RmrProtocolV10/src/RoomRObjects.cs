@@ -100,7 +100,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CAutomaticGainControl : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1203; } }
+        protected override UInt16 ObjectType { get { return 1003; } }
 
         public CAutomaticGainControl()
         {
@@ -146,7 +146,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CBFZone : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1204; } }
+        protected override UInt16 ObjectType { get { return 1131; } }
 
         public CBFZone()
         {
@@ -366,7 +366,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CBeamFormingMicrophone : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1207; } }
+        protected override UInt16 ObjectType { get { return 1029; } }
 
         public CBeamFormingMicrophone()
         {
@@ -541,7 +541,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Command that turns a beam-forming device's beam reports on (Enable 1) or off (Enable 0).
     /// </summary>
-    public class CBeamReportCmd : CRoomRObj, IRCommand
+    public partial class CBeamReportCmd : CRoomRObj, IRCommand
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.BeamReportCmd; } }
 
@@ -630,7 +630,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CBluetoothReceive : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1209; } }
+        protected override UInt16 ObjectType { get { return 1155; } }
 
         public CBluetoothReceive()
         {
@@ -723,7 +723,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CBluetoothTransmit : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1210; } }
+        protected override UInt16 ObjectType { get { return 1156; } }
 
         public CBluetoothTransmit()
         {
@@ -869,7 +869,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CCT2BeamFormingMicrophone : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1212; } }
+        protected override UInt16 ObjectType { get { return 1176; } }
 
         public CCT2BeamFormingMicrophone()
         {
@@ -961,7 +961,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CCT2SpeakerOutput : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1214; } }
+        protected override UInt16 ObjectType { get { return 1185; } }
 
         public CCT2SpeakerOutput()
         {
@@ -1064,7 +1064,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CCTBeamFormingMicrophone : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1216; } }
+        protected override UInt16 ObjectType { get { return 1161; } }
 
         public CCTBeamFormingMicrophone()
         {
@@ -1517,7 +1517,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CCTHBeamFormingMicrophone : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1220; } }
+        protected override UInt16 ObjectType { get { return 1179; } }
 
         public CCTHBeamFormingMicrophone()
         {
@@ -1770,7 +1770,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CCTHSpeakerOutput : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1221; } }
+        protected override UInt16 ObjectType { get { return 1181; } }
 
         public CCTHSpeakerOutput()
         {
@@ -1882,7 +1882,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CCTSpeakerOutput : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1222; } }
+        protected override UInt16 ObjectType { get { return 1163; } }
 
         public CCTSpeakerOutput()
         {
@@ -1992,7 +1992,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object CameraPreset of the protocol library.
     /// </summary>
-    public class CCameraPreset : CRoomRObj
+    public partial class CCameraPreset : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1223; } }
 
@@ -2038,7 +2038,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object CameraProps of the protocol library.
     /// </summary>
-    public class CCameraProps : CRoomRObj
+    public partial class CCameraProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1224; } }
 
@@ -2084,7 +2084,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Certificate of the protocol library.
     /// </summary>
-    public class CCertificate : CRoomRObj
+    public partial class CCertificate : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1225; } }
 
@@ -2524,7 +2524,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CCompressor : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1232; } }
+        protected override UInt16 ObjectType { get { return 1011; } }
 
         public CCompressor()
         {
@@ -2981,7 +2981,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CDanteInput : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1240; } }
+        protected override UInt16 ObjectType { get { return 1073; } }
 
         public CDanteInput()
         {
@@ -3027,7 +3027,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CDanteOutput : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1241; } }
+        protected override UInt16 ObjectType { get { return 1096; } }
 
         public CDanteOutput()
         {
@@ -3071,9 +3071,9 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Delay of the protocol library.
     /// </summary>
-    public class CDelay : CRoomRObj
+    public partial class CDelay : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1242; } }
+        protected override UInt16 ObjectType { get { return 1025; } }
 
         public CDelay()
         {
@@ -3457,7 +3457,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Dialog20Transmitter of the protocol library.
     /// </summary>
-    public class CDialog20Transmitter : CRoomRObj
+    public partial class CDialog20Transmitter : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1249; } }
 
@@ -3820,7 +3820,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CDialogMicrophone : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1254; } }
+        protected override UInt16 ObjectType { get { return 1137; } }
 
         public CDialogMicrophone()
         {
@@ -4037,7 +4037,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Divider of the protocol library.
     /// </summary>
-    public class CDivider : CRoomRObj
+    public partial class CDivider : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1257; } }
 
@@ -4816,7 +4816,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CFader : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1269; } }
+        protected override UInt16 ObjectType { get { return 1013; } }
 
         public CFader()
         {
@@ -4909,7 +4909,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CFeedbackElimination : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1270; } }
+        protected override UInt16 ObjectType { get { return 1022; } }
 
         public CFeedbackElimination()
         {
@@ -5076,7 +5076,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CFilter : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1273; } }
+        protected override UInt16 ObjectType { get { return 1010; } }
 
         public CFilter()
         {
@@ -5166,7 +5166,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object GPIOPin of the protocol library.
     /// </summary>
-    public class CGPIOPin : CRoomRObj
+    public partial class CGPIOPin : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1275; } }
 
@@ -5349,7 +5349,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CGate : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1278; } }
+        protected override UInt16 ObjectType { get { return 1035; } }
 
         public CGate()
         {
@@ -5585,7 +5585,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CGatingGroupProps : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1282; } }
+        protected override UInt16 ObjectType { get { return 1041; } }
 
         public CGatingGroupProps()
         {
@@ -5771,7 +5771,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CGraphicEqualizer : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1285; } }
+        protected override UInt16 ObjectType { get { return 1026; } }
 
         public CGraphicEqualizer()
         {
@@ -5967,7 +5967,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CHuddleAuxReceive : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1288; } }
+        protected override UInt16 ObjectType { get { return 1149; } }
 
         public CHuddleAuxReceive()
         {
@@ -6060,7 +6060,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CHuddleAuxTransmit : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1289; } }
+        protected override UInt16 ObjectType { get { return 1150; } }
 
         public CHuddleAuxTransmit()
         {
@@ -6281,7 +6281,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CHuddleLineInput : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1292; } }
+        protected override UInt16 ObjectType { get { return 1153; } }
 
         public CHuddleLineInput()
         {
@@ -6381,7 +6381,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CHuddleMicrophone : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1293; } }
+        protected override UInt16 ObjectType { get { return 1151; } }
 
         public CHuddleMicrophone()
         {
@@ -6605,7 +6605,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CHuddleOutput : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1294; } }
+        protected override UInt16 ObjectType { get { return 1152; } }
 
         public CHuddleOutput()
         {
@@ -6724,7 +6724,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CHuddleProcBlock : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1295; } }
+        protected override UInt16 ObjectType { get { return 1157; } }
 
         public CHuddleProcBlock()
         {
@@ -6838,7 +6838,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CHuddleSpeakerOutput : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1296; } }
+        protected override UInt16 ObjectType { get { return 1154; } }
 
         public CHuddleSpeakerOutput()
         {
@@ -7240,7 +7240,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CLimiter : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1302; } }
+        protected override UInt16 ObjectType { get { return 1028; } }
 
         public CLimiter()
         {
@@ -7665,7 +7665,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CMicDelay : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1308; } }
+        protected override UInt16 ObjectType { get { return 1165; } }
 
         public CMicDelay()
         {
@@ -7711,7 +7711,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CMicrophone : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1309; } }
+        protected override UInt16 ObjectType { get { return 1004; } }
 
         public CMicrophone()
         {
@@ -7941,7 +7941,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CNoiseCancellation : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1311; } }
+        protected override UInt16 ObjectType { get { return 1036; } }
 
         public CNoiseCancellation()
         {
@@ -8092,7 +8092,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class COutput : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1314; } }
+        protected override UInt16 ObjectType { get { return 1005; } }
 
         public COutput()
         {
@@ -8830,7 +8830,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CProcBlock : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1324; } }
+        protected override UInt16 ObjectType { get { return 1012; } }
 
         public CProcBlock()
         {
@@ -9065,7 +9065,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object SMTP of the protocol library.
     /// </summary>
-    public class CSMTP : CRoomRObj
+    public partial class CSMTP : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1327; } }
 
@@ -9146,7 +9146,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object SNMPSettings of the protocol library.
     /// </summary>
-    public class CSNMPSettings : CRoomRObj
+    public partial class CSNMPSettings : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1328; } }
 
@@ -9443,9 +9443,9 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object SignalGenerator of the protocol library.
     /// </summary>
-    public class CSignalGenerator : CRoomRObj
+    public partial class CSignalGenerator : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1331; } }
+        protected override UInt16 ObjectType { get { return 1020; } }
 
         public CSignalGenerator()
         {
@@ -9659,7 +9659,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CSpeakerOutput : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1334; } }
+        protected override UInt16 ObjectType { get { return 1027; } }
 
         public CSpeakerOutput()
         {
@@ -9935,7 +9935,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object StackSettings of the protocol library.
     /// </summary>
-    public class CStackSettings : CRoomRObj
+    public partial class CStackSettings : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1337; } }
 
@@ -10104,7 +10104,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CStandardMicrophone : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1338; } }
+        protected override UInt16 ObjectType { get { return 1124; } }
 
         public CStandardMicrophone()
         {
@@ -10262,7 +10262,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Subroom of the protocol library.
     /// </summary>
-    public class CSubroom : CRoomRObj
+    public partial class CSubroom : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1339; } }
 
@@ -10731,7 +10731,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object TelcoConfig of the protocol library.
     /// </summary>
-    public class CTelcoConfig : CRoomRObj
+    public partial class CTelcoConfig : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1344; } }
 
@@ -10970,7 +10970,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CTelcoReceive : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1345; } }
+        protected override UInt16 ObjectType { get { return 1006; } }
 
         public CTelcoReceive()
         {
@@ -11099,7 +11099,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CTelcoTransmit : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1346; } }
+        protected override UInt16 ObjectType { get { return 1007; } }
 
         public CTelcoTransmit()
         {
@@ -11190,7 +11190,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object TimedEvent of the protocol library.
     /// </summary>
-    public class CTimedEvent : CRoomRObj
+    public partial class CTimedEvent : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1347; } }
 
@@ -11365,7 +11365,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object TruthConfig of the protocol library.
     /// </summary>
-    public class CTruthConfig : CRoomRObj
+    public partial class CTruthConfig : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1349; } }
 
@@ -11413,7 +11413,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CUsbReceive : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1350; } }
+        protected override UInt16 ObjectType { get { return 1015; } }
 
         public CUsbReceive()
         {
@@ -11504,9 +11504,9 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object UsbReceiveExp of the protocol library.
     /// </summary>
-    public class CUsbReceiveExp : CRoomRObj
+    public partial class CUsbReceiveExp : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1351; } }
+        protected override UInt16 ObjectType { get { return 1144; } }
 
         public CUsbReceiveExp()
         {
@@ -11599,7 +11599,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CUsbTransmit : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1352; } }
+        protected override UInt16 ObjectType { get { return 1009; } }
 
         public CUsbTransmit()
         {
@@ -11690,9 +11690,9 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object UsbTransmitExp of the protocol library.
     /// </summary>
-    public class CUsbTransmitExp : CRoomRObj
+    public partial class CUsbTransmitExp : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1353; } }
+        protected override UInt16 ObjectType { get { return 1145; } }
 
         public CUsbTransmitExp()
         {
@@ -11998,7 +11998,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CVoiceLift : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1358; } }
+        protected override UInt16 ObjectType { get { return 1187; } }
 
         public CVoiceLift()
         {
@@ -12044,7 +12044,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CVoipBase : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1359; } }
+        protected override UInt16 ObjectType { get { return 1113; } }
 
         public CVoipBase()
         {
@@ -12744,9 +12744,9 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object VoipPhone of the protocol library.
     /// </summary>
-    public class CVoipPhone : CRoomRObj
+    public partial class CVoipPhone : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1361; } }
+        protected override UInt16 ObjectType { get { return 1111; } }
 
         public CVoipPhone()
         {
@@ -12887,7 +12887,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CVoipReceive : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1362; } }
+        protected override UInt16 ObjectType { get { return 1016; } }
 
         public CVoipReceive()
         {
@@ -12980,7 +12980,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CVoipTransmit : CRoomRObj
     {
-        protected override UInt16 ObjectType { get { return 1363; } }
+        protected override UInt16 ObjectType { get { return 1008; } }
 
         public CVoipTransmit()
         {

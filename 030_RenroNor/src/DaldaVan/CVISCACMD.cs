@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
+using RmrProtocol_V10;
 
-using RoomR_V10;
 
 namespace DaldaVan
 {
