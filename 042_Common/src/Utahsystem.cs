@@ -352,6 +352,13 @@ namespace Common
             ProcDsp = 2603,
             Us = 2604,
             UsAndThem = 2605,
+            // 030_RenroNor: the crosspoint types its converter names, from 3000 up
+            Camera = 3000,
+            Control = 3001,
+            Mic = 3002,
+            NoRouting = 3003,
+            UsbAudio = 3004,
+            VideoAudio = 3005,
         }
 
         // ******** Order of values is important. ********
@@ -398,6 +405,14 @@ namespace Common
             GPIOLow,     //2	
             Timer,			//3
             Logical,         //4
+            // 030_RenroNor: the names its converter gives the event types
+            NONE = None,
+            High = GPIOHigh,
+            Low = GPIOLow,
+            TIMER = Timer,
+            CUSTOM = Logical,
+            INPUT = 3000,
+            OUTPUT = 3001,
             // 029_EvveTor: the names its converter gives the event types
             Contact = GPIOHigh,
             ControlCommand = GPIOLow,
@@ -407,7 +422,6 @@ namespace Common
             // 047_Model: the names the model gives the event types
             eGPORising = GPIOHigh,
             eGPOFalling = GPIOLow,
-            TIMER = Timer,
             TimerInput = Timer,
             GPIInput = 4701,
             GPOInput = 4702,
@@ -446,12 +460,16 @@ namespace Common
             Powered_Logic_Output = 0x03,
             [System.ComponentModel.Description(GPIOLogicInputTypeName)] // Display string referenced in config file; do not change.
             Logic_Input = 0x04,
+            // 030_RenroNor: the names its converter gives the pin types
+            LogicInput = Logic_Input,
+            OpenCollector = Open_Collector_Output,
+            PoweredLogicOutput = Powered_Logic_Output,
+            Horn_Usage = 3000,
             // 029_EvveTor: the names its converter gives the pin types
             PIN_INPUT = Logic_Input,
             PIN_OUTPUT_OPENCOLLECTOR = Open_Collector_Output,
             PIN_OUTPUT_POWERED_LOGIC = Powered_Logic_Output,
             // 047_Model: the names the model gives the pin types, and the pin kinds of its device descriptors
-            LogicInput = Logic_Input,
             OpenCollector_Output = Open_Collector_Output,
             PwrLimited_Output = Powered_Logic_Output,
             ePinType_Control = Control,
@@ -544,6 +562,42 @@ namespace Common
             SGEN = 2605,
             PROCESS = 2606,
             OTHER = 2607,
+            // 030_RenroNor: the logical component types its converter names, from 3000 up
+            ACT = 3000,
+            AEC = 3001,
+            ALC = 3002,
+            AUDIO_GENERATOR = 3003,
+            AUDIO_IN_CONN_GROUP = 3004,
+            AUDIO_IN_CONN_GROUP_EXP = 3005,
+            AUDIO_OUT_CONN_GROUP_EXP = 3006,
+            AUDIO_PLAY_VOLTAGE = 3007,
+            BFM_BLOCKS = 3008,
+            BFM_V2_BLOCKS = 3009,
+            BI_QUAD = 3010,
+            COMPRESSOR = 3011,
+            CROSS_POINT = 3012,
+            DELAY = 3013,
+            DRC = 3014,
+            ENERGY_CHANGE_DETECT = 3015,
+            FADER = 3016,
+            GEQ = 3017,
+            IIR3_PROC = 3018,
+            INVERT = 3019,
+            LIMITER = 3020,
+            LINE_OUT = 3021,
+            LINE_OUT_CONN_GROUP = 3022,
+            LOG_IN = 3023,
+            LOG_OUT = 3024,
+            MIC = 3025,
+            MIXER = 3026,
+            NR = 3027,
+            OBA_CROSS_POINT = 3028,
+            PEQ = 3029,
+            PROC_COEFF = 3030,
+            SIDE_TONE = 3031,
+            SPKR = 3032,
+            TALVITRA_OBA_PROC = 3033,
+            WARNING = 3034,
             // 047_Model: every logical component type, the model's lookups' default filter
             All = None,
             // 047_Model: the names the model gives the logical component types; Invalid is the unset type
@@ -603,7 +657,6 @@ namespace Common
             Line = 4747,
             LineInputAuto = 4748,
             LineOutput = 4749,
-            MIC = 4750,
             MatrixAudioConnector = 4751,
             MatrixVideoConnector = 4752,
             Mic = 4753,
@@ -957,7 +1010,14 @@ namespace Common
             Third,		//2
             Fourth,		//3
             Last,		//4
-            Specific, //5
+            Specific,    //5
+            // 030_RenroNor: the names its converter gives the recurrences
+            FIRST = First,
+            SECOND = Second,
+            THIRD = Third,
+            FOURTH = Fourth,
+            LAST = Last,
+            DAY = Specific,
             // 047_Model: no monthly recurrence, and a recurrence on a day of the month
             None = 4700,
             MonthlyDayOfMonth = 4701,
@@ -1007,6 +1067,12 @@ namespace Common
             Daily,      //1
             Weekly,     //2
             Monthly,     //3
+            // 030_RenroNor: the names its converter gives the schedules
+            ONCE = OneTime,
+            DAILY = Daily,
+            WEEKLY = Weekly,
+            MONTHLY = Monthly,
+            YEARLY = 3000,
             // 029_EvveTor: the names its converter gives the schedules (by the crontab line each writes)
             EspOneTime = OneTime,
             AnnualOneTime = Daily,
@@ -2426,6 +2492,13 @@ namespace Common
         {
             OutputRefCrosspoint_MicRef = 1,
             OutputRefCrosspoint_ExclusionList = 2
+        }
+
+        // 030_RenroNor: the pin mode its converter checks a GPIO pin against, numbered as
+        // EGPIOPinType.Powered_Logic_Output.
+        public enum EPinMode
+        {
+            Logic_Powered = (int)EGPIOPinType.Powered_Logic_Output,
         }
 
         // 003_VelreNex: the console program a locator or a client connection works for; a

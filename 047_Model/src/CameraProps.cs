@@ -28,7 +28,7 @@ namespace Model
             IsEnabled = cameraProps.IsEnabled;
             IPAddress = cameraProps.IPAddress;
             ModelID = cameraProps.ModelID;
-            Delay = cameraProps.Delay;
+            Delay = (ushort)cameraProps.Delay.DelayTiming;
             Port = cameraProps.Port;
             ViscaMode = cameraProps.ViscaMode;
             IsClearoneCamera = cameraProps.IsClearoneCamera;
@@ -223,8 +223,8 @@ namespace Model
             {
                 IsEnabled = IsEnabled,
                 IsClearoneCamera = IsClearoneCamera,
-                Delay = Delay,
-                Port = Port,
+                Delay = new CDelay { DelayTiming = Delay },
+                Port = (byte)Port,
                 ModelID = (uint)(byte)ModelID,
                 GatingGroupID = GatingGroupID,
                 DeviceID = DeviceID,

@@ -80,7 +80,7 @@ namespace Model
             // references, not cloned.
             return new CTruthConfig
             {
-                TruthConfigState = TruthConfigState,
+                TruthConfigState = (byte)TruthConfigState,
                 CameraPresetLocationID = CameraPresetLocationID,
                 ControllerLocationID = ControllerLocationID
             };

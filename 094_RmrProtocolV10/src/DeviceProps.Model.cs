@@ -136,20 +136,33 @@ namespace RmrProtocol_V10
 
         public DeviceInfo.ProductID ProductID { get; set; }
         public int DanteChannelCount { get; set; }
-        public int LocateTimeout { get; set; }
         public string FanSpeed { get; set; }
         public string CpuTemp { get; set; }
         public string PowerSupplyTemp { get; set; }
-        public int DID { get; set; }
-        public string SerialNumber { get; set; }
         public string MacAddress { get; set; }
         public int OrderIndex { get; set; }
         public string DeviceTypeName { get; set; }
-        public bool EnableFTP { get; set; }
         public bool CiscoMuteSync { get; set; }
         public bool UsbAudioMuteSync { get; set; }
         public bool LongDistancePlink { get; set; }
-        public string VirtualDID { get; set; }
+
+        int IDeviceProps.DID
+        {
+            get { return (int)DID; }
+            set { DID = (UInt32)value; }
+        }
+
+        int IDeviceProps.LocateTimeout
+        {
+            get { return (int)LocateTimeout; }
+            set { LocateTimeout = (UInt32)value; }
+        }
+
+        bool IDeviceProps.EnableFTP
+        {
+            get { return EnableFTP != 0; }
+            set { EnableFTP = (Byte)(value ? 1 : 0); }
+        }
 
         public object GetRmrObject()
         {

@@ -8,7 +8,7 @@ namespace RmrProtocol_V10
     public enum PayloadType : ushort
     {
         CBluetoothDeviceProps = 1143,
-        Macro = 1144,
+        Macro = 1085,
     }
 
     public static class PayloadTypes
@@ -21,12 +21,12 @@ namespace RmrProtocol_V10
 
     public enum RmrPropertyTypesV9 : ushort
     {
-        PT_OutputRefCustomProps_CS = 1145,
+        PT_OutputRefCustomProps_CS = 1125,
     }
 
     public enum CDataTypes_Base_Enum : ushort
     {
-        VoipSkypePhone = 1146,
+        VoipSkypePhone = 1139,
     }
 
     /// <summary>

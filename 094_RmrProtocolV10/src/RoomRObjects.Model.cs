@@ -8,95 +8,6 @@ namespace RmrProtocol_V10
     // the properties of the existing ones that the model writes and reads. Their object types and
     // property IDs are this library's own numbering, from 4701 and 0x00047001 up.
 
-    /// <summary>
-    /// A camera placed in a room: its index, the device pool resource it uses, and its position.
-    /// </summary>
-    public partial class CCamera : CRoomRObj
-    {
-        protected override UInt16 ObjectType { get { return 4701; } }
-
-        public CCamera()
-        {
-            Property<UInt32>("ID", 0x0000009A, 0);
-            Property<String>("Name", 0x00000000, "");
-        }
-
-        public CCamera(CCamera other) : this()
-        {
-            SetValues(other);
-        }
-
-        public CCamera(C1Packet.SPayload payload) : this()
-        {
-            SetPayloadData(payload, false, true);
-        }
-
-        public UInt32 ID
-        {
-            get { return Get<UInt32>("ID"); }
-            set { Set("ID", value); }
-        }
-
-        public String Name
-        {
-            get { return Get<String>("Name"); }
-            set { Set("Name", value); }
-        }
-
-        protected override void DeclareProperties()
-        {
-            Property<UInt32>("ModelID", 0x00047001, 0u);
-            Property<Byte>("Index", 0x00047002, (Byte)0);
-            Property<UInt32>("DevResPoolID", 0x00047003, 0u);
-            Property<Decimal>("X", 0x00047004, 0m);
-            Property<Decimal>("Y", 0x00047005, 0m);
-        }
-
-        public Byte Index
-        {
-            get { return Get<Byte>("Index"); }
-            set { Set("Index", value); }
-        }
-
-        public static UInt32 Index_PropertyID
-        {
-            get { return 0x00047002; }
-        }
-
-        public UInt32 DevResPoolID
-        {
-            get { return Get<UInt32>("DevResPoolID"); }
-            set { Set("DevResPoolID", value); }
-        }
-
-        public static UInt32 DevResPoolID_PropertyID
-        {
-            get { return 0x00047003; }
-        }
-
-        public Decimal X
-        {
-            get { return Get<Decimal>("X"); }
-            set { Set("X", value); }
-        }
-
-        public static UInt32 X_PropertyID
-        {
-            get { return 0x00047004; }
-        }
-
-        public Decimal Y
-        {
-            get { return Get<Decimal>("Y"); }
-            set { Set("Y", value); }
-        }
-
-        public static UInt32 Y_PropertyID
-        {
-            get { return 0x00047005; }
-        }
-
-    }
 
     /// <summary>
     /// A colored box drawn around components in a room's flow view: its color, opacity, label position and subroom.
@@ -255,198 +166,7 @@ namespace RmrProtocol_V10
     }
 
 
-    /// <summary>
-    /// The camera preset's command and whether it is enabled.
-    /// </summary>
-    public partial class CCameraPreset
-    {
-        protected override void DeclareProperties()
-        {
-            Property<String>("HexString", 0x0004700B, "");
-            Property<Boolean>("IsEnabled", 0x0004700C, false);
-        }
 
-        public String HexString
-        {
-            get { return Get<String>("HexString"); }
-            set { Set("HexString", value); }
-        }
-
-        public static UInt32 HexString_PropertyID
-        {
-            get { return 0x0004700B; }
-        }
-
-        public Boolean IsEnabled
-        {
-            get { return Get<Boolean>("IsEnabled"); }
-            set { Set("IsEnabled", value); }
-        }
-
-        public static UInt32 IsEnabled_PropertyID
-        {
-            get { return 0x0004700C; }
-        }
-
-    }
-
-    /// <summary>
-    /// A camera's connection and control settings, the camera and its presets.
-    /// </summary>
-    public partial class CCameraProps
-    {
-        protected override void DeclareProperties()
-        {
-            Property<Boolean>("IsEnabled", 0x0004700D, false);
-            Property<String>("IPAddress", 0x0004700E, "");
-            Property<UInt32>("ModelID", 0x0004700F, 0u);
-            Property<UInt16>("Delay", 0x00047010, (UInt16)0);
-            Property<UInt16>("Port", 0x00047011, (UInt16)0);
-            Property<Byte>("ViscaMode", 0x00047012, (Byte)0);
-            Property<Boolean>("IsClearoneCamera", 0x00047013, false);
-            Property<UInt32>("GatingGroupID", 0x00047014, 0u);
-            Property<UInt32>("DeviceID", 0x00047015, 0u);
-            Property<String>("ClipboardFormatString", 0x00047016, "");
-            Property<Byte>("ViscaID", 0x00047017, (Byte)0);
-            Property<UInt32>("LastRanPresetID", 0x00047018, 0u);
-            Child<CCamera>("Camera");
-            ChildArray<CCameraPreset>("CameraPreset");
-        }
-
-        public Boolean IsEnabled
-        {
-            get { return Get<Boolean>("IsEnabled"); }
-            set { Set("IsEnabled", value); }
-        }
-
-        public static UInt32 IsEnabled_PropertyID
-        {
-            get { return 0x0004700D; }
-        }
-
-        public String IPAddress
-        {
-            get { return Get<String>("IPAddress"); }
-            set { Set("IPAddress", value); }
-        }
-
-        public static UInt32 IPAddress_PropertyID
-        {
-            get { return 0x0004700E; }
-        }
-
-        public UInt16 Delay
-        {
-            get { return Get<UInt16>("Delay"); }
-            set { Set("Delay", value); }
-        }
-
-        public static UInt32 Delay_PropertyID
-        {
-            get { return 0x00047010; }
-        }
-
-        public UInt16 Port
-        {
-            get { return Get<UInt16>("Port"); }
-            set { Set("Port", value); }
-        }
-
-        public static UInt32 Port_PropertyID
-        {
-            get { return 0x00047011; }
-        }
-
-        public Byte ViscaMode
-        {
-            get { return Get<Byte>("ViscaMode"); }
-            set { Set("ViscaMode", value); }
-        }
-
-        public static UInt32 ViscaMode_PropertyID
-        {
-            get { return 0x00047012; }
-        }
-
-        public Boolean IsClearoneCamera
-        {
-            get { return Get<Boolean>("IsClearoneCamera"); }
-            set { Set("IsClearoneCamera", value); }
-        }
-
-        public static UInt32 IsClearoneCamera_PropertyID
-        {
-            get { return 0x00047013; }
-        }
-
-        public UInt32 GatingGroupID
-        {
-            get { return Get<UInt32>("GatingGroupID"); }
-            set { Set("GatingGroupID", value); }
-        }
-
-        public static UInt32 GatingGroupID_PropertyID
-        {
-            get { return 0x00047014; }
-        }
-
-        public UInt32 DeviceID
-        {
-            get { return Get<UInt32>("DeviceID"); }
-            set { Set("DeviceID", value); }
-        }
-
-        public static UInt32 DeviceID_PropertyID
-        {
-            get { return 0x00047015; }
-        }
-
-        public String ClipboardFormatString
-        {
-            get { return Get<String>("ClipboardFormatString"); }
-            set { Set("ClipboardFormatString", value); }
-        }
-
-        public static UInt32 ClipboardFormatString_PropertyID
-        {
-            get { return 0x00047016; }
-        }
-
-        public Byte ViscaID
-        {
-            get { return Get<Byte>("ViscaID"); }
-            set { Set("ViscaID", value); }
-        }
-
-        public static UInt32 ViscaID_PropertyID
-        {
-            get { return 0x00047017; }
-        }
-
-        public UInt32 LastRanPresetID
-        {
-            get { return Get<UInt32>("LastRanPresetID"); }
-            set { Set("LastRanPresetID", value); }
-        }
-
-        public static UInt32 LastRanPresetID_PropertyID
-        {
-            get { return 0x00047018; }
-        }
-
-        public CCamera Camera
-        {
-            get { return GetChild<CCamera>("Camera"); }
-            set { SetChild("Camera", value); }
-        }
-
-        public CCameraPreset[] CameraPreset
-        {
-            get { return GetArray<CCameraPreset>("CameraPreset"); }
-            set { SetArray("CameraPreset", value); }
-        }
-
-    }
 
     /// <summary>
     /// The version of a project's check list and its items.
@@ -1197,42 +917,6 @@ namespace RmrProtocol_V10
 
     }
 
-    /// <summary>
-    /// A truth table entry: its state and the camera preset and controller it joins.
-    /// </summary>
-    public partial class CTruthConfig
-    {
-        protected override void DeclareProperties()
-        {
-            Property<Int16>("TruthConfigState", 0x0004704A, (Int16)0);
-            Child<CLocationID>("CameraPresetLocationID");
-            Child<CLocationID>("ControllerLocationID");
-        }
-
-        public Int16 TruthConfigState
-        {
-            get { return Get<Int16>("TruthConfigState"); }
-            set { Set("TruthConfigState", value); }
-        }
-
-        public static UInt32 TruthConfigState_PropertyID
-        {
-            get { return 0x0004704A; }
-        }
-
-        public CLocationID CameraPresetLocationID
-        {
-            get { return GetChild<CLocationID>("CameraPresetLocationID"); }
-            set { SetChild("CameraPresetLocationID", value); }
-        }
-
-        public CLocationID ControllerLocationID
-        {
-            get { return GetChild<CLocationID>("ControllerLocationID"); }
-            set { SetChild("ControllerLocationID", value); }
-        }
-
-    }
 
     /// <summary>
     /// Whether the phone is set not to be disturbed.
@@ -1257,205 +941,7 @@ namespace RmrProtocol_V10
 
     }
 
-    /// <summary>
-    /// A stack's 802.1X settings and certificates.
-    /// </summary>
-    public partial class CDotOneX : CRoomRObj
-    {
-        protected override UInt16 ObjectType { get { return 4704; } }
 
-        public CDotOneX()
-        {
-            Property<UInt32>("ID", 0x0000009A, 0);
-            Property<String>("Name", 0x00000000, "");
-        }
-
-        public CDotOneX(CDotOneX other) : this()
-        {
-            SetValues(other);
-        }
-
-        public CDotOneX(C1Packet.SPayload payload) : this()
-        {
-            SetPayloadData(payload, false, true);
-        }
-
-        public UInt32 ID
-        {
-            get { return Get<UInt32>("ID"); }
-            set { Set("ID", value); }
-        }
-
-        public String Name
-        {
-            get { return Get<String>("Name"); }
-            set { Set("Name", value); }
-        }
-
-        protected override void DeclareProperties()
-        {
-            Property<Byte>("Enable", 0x0004704C, (Byte)0);
-            Property<Byte>("DotOneXAuthType", 0x0004704D, (Byte)0);
-            Property<String>("Identity", 0x0004704E, "");
-            Property<String>("AnonymousIdentity", 0x0004704F, "");
-            Property<String>("Username", 0x00047050, "");
-            Property<String>("Password", 0x00047051, "");
-            Property<String>("PrivateKeyPassword", 0x00047052, "");
-            Property<Byte>("PEAPVersion", 0x00047053, (Byte)0);
-            Property<Byte>("InnerAuthentication", 0x00047054, (Byte)0);
-            Child<CCertificate>("CaCert");
-            Child<CCertificate>("ClientCert");
-            Child<CCertificate>("PrivateKey");
-        }
-
-        public Byte Enable
-        {
-            get { return Get<Byte>("Enable"); }
-            set { Set("Enable", value); }
-        }
-
-        public static UInt32 Enable_PropertyID
-        {
-            get { return 0x0004704C; }
-        }
-
-        public Byte DotOneXAuthType
-        {
-            get { return Get<Byte>("DotOneXAuthType"); }
-            set { Set("DotOneXAuthType", value); }
-        }
-
-        public static UInt32 DotOneXAuthType_PropertyID
-        {
-            get { return 0x0004704D; }
-        }
-
-        public String Identity
-        {
-            get { return Get<String>("Identity"); }
-            set { Set("Identity", value); }
-        }
-
-        public static UInt32 Identity_PropertyID
-        {
-            get { return 0x0004704E; }
-        }
-
-        public String AnonymousIdentity
-        {
-            get { return Get<String>("AnonymousIdentity"); }
-            set { Set("AnonymousIdentity", value); }
-        }
-
-        public static UInt32 AnonymousIdentity_PropertyID
-        {
-            get { return 0x0004704F; }
-        }
-
-        public String Username
-        {
-            get { return Get<String>("Username"); }
-            set { Set("Username", value); }
-        }
-
-        public static UInt32 Username_PropertyID
-        {
-            get { return 0x00047050; }
-        }
-
-        public String Password
-        {
-            get { return Get<String>("Password"); }
-            set { Set("Password", value); }
-        }
-
-        public static UInt32 Password_PropertyID
-        {
-            get { return 0x00047051; }
-        }
-
-        public String PrivateKeyPassword
-        {
-            get { return Get<String>("PrivateKeyPassword"); }
-            set { Set("PrivateKeyPassword", value); }
-        }
-
-        public static UInt32 PrivateKeyPassword_PropertyID
-        {
-            get { return 0x00047052; }
-        }
-
-        public Byte PEAPVersion
-        {
-            get { return Get<Byte>("PEAPVersion"); }
-            set { Set("PEAPVersion", value); }
-        }
-
-        public static UInt32 PEAPVersion_PropertyID
-        {
-            get { return 0x00047053; }
-        }
-
-        public Byte InnerAuthentication
-        {
-            get { return Get<Byte>("InnerAuthentication"); }
-            set { Set("InnerAuthentication", value); }
-        }
-
-        public static UInt32 InnerAuthentication_PropertyID
-        {
-            get { return 0x00047054; }
-        }
-
-        public CCertificate CaCert
-        {
-            get { return GetChild<CCertificate>("CaCert"); }
-            set { SetChild("CaCert", value); }
-        }
-
-        public CCertificate ClientCert
-        {
-            get { return GetChild<CCertificate>("ClientCert"); }
-            set { SetChild("ClientCert", value); }
-        }
-
-        public CCertificate PrivateKey
-        {
-            get { return GetChild<CCertificate>("PrivateKey"); }
-            set { SetChild("PrivateKey", value); }
-        }
-
-    }
-
-    /// <summary>
-    /// A stack's safety mute and 802.1X settings.
-    /// </summary>
-    public partial class CStackSettings
-    {
-        protected override void DeclareProperties()
-        {
-            Property<Byte>("SafetyMute", 0x00047055, (Byte)0);
-            Child<CDotOneX>("DotOneX");
-        }
-
-        public Byte SafetyMute
-        {
-            get { return Get<Byte>("SafetyMute"); }
-            set { Set("SafetyMute", value); }
-        }
-
-        public static UInt32 SafetyMute_PropertyID
-        {
-            get { return 0x00047055; }
-        }
-
-        public CDotOneX DotOneX
-        {
-            get { return GetChild<CDotOneX>("DotOneX"); }
-            set { SetChild("DotOneX", value); }
-        }
-
-    }
 
 
     /// <summary>
@@ -1820,22 +1306,6 @@ namespace RmrProtocol_V10
         }
     }
 
-    /// <summary>
-    /// The IP address a DIALOG 360 is reached at.
-    /// </summary>
-    public partial class CDialog360DeviceProps
-    {
-        protected override void DeclareProperties()
-        {
-            Property<String>("CurrentIPAddress", 0x00047073, "");
-        }
-
-        public String CurrentIPAddress
-        {
-            get { return Get<String>("CurrentIPAddress"); }
-            set { Set("CurrentIPAddress", value); }
-        }
-    }
 
     /// <summary>
     /// The colored boxes of a room and the ID its next box gets; the room's payload does not carry
@@ -2332,6 +1802,142 @@ namespace RmrProtocol_V10
     public static class CUnit
     {
         public const DeviceInfo.ProductID PRODUCT_ID_ROOMR = DeviceInfo.ProductID.GreenRiverLocationIDDevice;
+    }
+
+    /// <summary>
+    /// A camera placed in a room: its index, the device pool resource it uses, and its position.
+    /// </summary>
+    public partial class CCamera
+    {
+        protected override void DeclareProperties()
+        {
+            Property<UInt32>("ModelID", 0x0004708F, 0u);
+            Property<Byte>("Index", 0x00047090, (Byte)0);
+            Property<UInt32>("DevResPoolID", 0x00047091, 0u);
+            Property<Decimal>("X", 0x00047092, 0m);
+            Property<Decimal>("Y", 0x00047093, 0m);
+        }
+
+        public Byte Index
+        {
+            get { return Get<Byte>("Index"); }
+            set { Set("Index", value); }
+        }
+
+        public static UInt32 Index_PropertyID
+        {
+            get { return 0x00047090; }
+        }
+
+        public UInt32 DevResPoolID
+        {
+            get { return Get<UInt32>("DevResPoolID"); }
+            set { Set("DevResPoolID", value); }
+        }
+
+        public static UInt32 DevResPoolID_PropertyID
+        {
+            get { return 0x00047091; }
+        }
+
+        public Decimal X
+        {
+            get { return Get<Decimal>("X"); }
+            set { Set("X", value); }
+        }
+
+        public static UInt32 X_PropertyID
+        {
+            get { return 0x00047092; }
+        }
+
+        public Decimal Y
+        {
+            get { return Get<Decimal>("Y"); }
+            set { Set("Y", value); }
+        }
+
+        public static UInt32 Y_PropertyID
+        {
+            get { return 0x00047093; }
+        }
+
+    }
+
+
+    public partial class CDialog360DeviceProps
+    {
+        public String CurrentIPAddress
+        {
+            get { return Get<String>("CurrentIPAddress"); }
+            set { Set("CurrentIPAddress", value); }
+        }
+
+        public static UInt32 CurrentIPAddress_PropertyID
+        {
+            get { return 0x00047094; }
+        }
+    }
+
+    public partial class CStackSettings
+    {
+        public Byte SafetyMute
+        {
+            get { return Get<Byte>("SafetyMute"); }
+            set { Set("SafetyMute", value); }
+        }
+
+        public static UInt32 SafetyMute_PropertyID
+        {
+            get { return 0x00047095; }
+        }
+    }
+
+    public partial class CCameraProps
+    {
+        public Boolean IsClearoneCamera
+        {
+            get { return Get<Boolean>("IsClearoneCamera"); }
+            set { Set("IsClearoneCamera", value); }
+        }
+
+        public static UInt32 IsClearoneCamera_PropertyID
+        {
+            get { return 0x00047097; }
+        }
+
+        public UInt32 DeviceID
+        {
+            get { return Get<UInt32>("DeviceID"); }
+            set { Set("DeviceID", value); }
+        }
+
+        public static UInt32 DeviceID_PropertyID
+        {
+            get { return 0x00047098; }
+        }
+
+        public String ClipboardFormatString
+        {
+            get { return Get<String>("ClipboardFormatString"); }
+            set { Set("ClipboardFormatString", value); }
+        }
+
+        public static UInt32 ClipboardFormatString_PropertyID
+        {
+            get { return 0x00047099; }
+        }
+
+        public UInt32 LastRanPresetID
+        {
+            get { return Get<UInt32>("LastRanPresetID"); }
+            set { Set("LastRanPresetID", value); }
+        }
+
+        public static UInt32 LastRanPresetID_PropertyID
+        {
+            get { return 0x0004709A; }
+        }
     }
 
     /// <summary>
