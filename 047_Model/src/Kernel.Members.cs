@@ -224,6 +224,7 @@ namespace Model
             {
                 return null;
             }
+            device.ID = deviceID;
             device.OrderIndex = orderIndex;
             _devices.Add(deviceID, device);
             DeviceAddDeleteEvt?.Invoke(true, deviceID);
@@ -605,13 +606,10 @@ namespace Model
         /// </summary>
         private static CLocationID LocationIDOf(IPLinkDeviceProps props)
         {
-            if (props is WBeamForm2DeviceProps) return ((WBeamForm2DeviceProps)props).GetRoomRObject().LocationID;
-            if (props is WCTBeamForm2DeviceProps) return ((WCTBeamForm2DeviceProps)props).GetRoomRObject().LocationID;
-            if (props is WCTDanteBeamForm2DeviceProps) return ((WCTDanteBeamForm2DeviceProps)props).GetRoomRObject().LocationID;
-            if (props is WBluetoothDeviceProps) return ((WBluetoothDeviceProps)props).GetRoomRObject().LocationID;
-            if (props is WCP2GPIOExpanderDeviceProps) return ((WCP2GPIOExpanderDeviceProps)props).GetRoomRObject().LocationID;
-            if (props is WCP2USBExpanderDeviceProps) return ((WCP2USBExpanderDeviceProps)props).GetRoomRObject().LocationID;
-            if (props is WDialog20DeviceProps) return ((WDialog20DeviceProps)props).GetRoomRObject().LocationID;
+            object rmrProps = PLinkRmrObject(props);
+            if (rmrProps is CRoomRObj) return ((CRoomRObj)rmrProps).LocationID;
+            if (rmrProps is CBluetoothDeviceProps) return ((CBluetoothDeviceProps)rmrProps).LocationID;
+            if (rmrProps is CCP2USBExpanderDeviceProps) return ((CCP2USBExpanderDeviceProps)rmrProps).LocationID;
             return new CLocationID();
         }
 

@@ -73,13 +73,21 @@ namespace Model
         public ELogicalComponentType LogicalComponentType { get; set; }
 
         /// <summary>
-        /// The matrix kind of the channel: the routable type of the same name as its logical type,
-        /// else Unknown.
+        /// The matrix kind of the channel: a device's internal microphone input is a microphone and
+        /// its audio output an output; any other type is the routable type of its own name, else
+        /// Unknown.
         /// </summary>
         public ERoutableType RoutableType
         {
             get
             {
+                switch (LogicalComponentType)
+                {
+                    case ELogicalComponentType.AUDIO_INTERNAL_IN:
+                        return ERoutableType.Microphone;
+                    case ELogicalComponentType.AUDIO_OUT:
+                        return ERoutableType.Output;
+                }
                 ERoutableType routableType;
                 return Enum.TryParse(LogicalComponentType.ToString(), out routableType) ? routableType : ERoutableType.Unknown;
             }

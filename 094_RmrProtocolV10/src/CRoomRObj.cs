@@ -456,7 +456,7 @@ namespace RmrProtocol_V10
                         v = C1Packet.BytesToObject(DataTypeOf(t), bytes);
                         if (property.ValueType.IsEnum) { v = Enum.ToObject(property.ValueType, v); }
                     }
-                    if (!(isCopy && (property.Name == "ID" || property.Name == "Name")))
+                    if (!(isCopy && (property.Name == "ID" || property.Name == "Name" || property.Name == "ModelID")))
                     {
                         _Values[property.Name] = v;
                     }
@@ -583,7 +583,7 @@ namespace RmrProtocol_V10
                     SProperty property = _Properties.FirstOrDefault(p => p.Name == attrName);
                     if (property != null)
                     {
-                        if (!(isCopy && (property.Name == "ID" || property.Name == "Name")))
+                        if (!(isCopy && (property.Name == "ID" || property.Name == "Name" || property.Name == "ModelID")))
                         {
                             _Values[property.Name] = property.ValueType.IsEnum
                                 ? Enum.Parse(property.ValueType, attr.Value)

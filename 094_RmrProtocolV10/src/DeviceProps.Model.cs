@@ -21,15 +21,13 @@ namespace RmrProtocol_V10
                 this.ID = ID;
                 ObjectID = ID;
             }
-            ModelProductID = productID;
+            ModelProductID = (UInt16)productID;
         }
-
-        private DeviceInfo.ProductID ModelProductID { get; set; }
 
         DeviceInfo.ProductID IDeviceProps.ProductID
         {
-            get { return ModelProductID; }
-            set { ModelProductID = value; }
+            get { return (DeviceInfo.ProductID)ModelProductID; }
+            set { ModelProductID = (UInt16)value; }
         }
 
         int IDeviceProps.DanteChannelCount

@@ -1940,6 +1940,80 @@ namespace RmrProtocol_V10
         }
     }
 
+    public partial class CGRDevice
+    {
+        public UInt16 ModelProductID
+        {
+            get { return Get<UInt16>("ModelProductID"); }
+            set { Set("ModelProductID", value); }
+        }
+
+        public static UInt32 ModelProductID_PropertyID
+        {
+            get { return 0x0004709B; }
+        }
+    }
+
+    /// <summary>
+    /// An expansion card in a device's slot: the device, the slot, the card's type and its Dante channels.
+    /// </summary>
+    public partial class CDevCard
+    {
+        protected override void DeclareProperties()
+        {
+            Property<UInt32>("IDofDevice", 0x0004709C, 0u);
+            Property<UInt16>("DeviceSlot", 0x0004709D, (UInt16)0);
+            Property<Byte>("DevCardType", 0x0004709E, (Byte)0);
+            Property<UInt16>("DanteChannelCount", 0x0004709F, (UInt16)0);
+        }
+
+        public UInt32 IDofDevice
+        {
+            get { return Get<UInt32>("IDofDevice"); }
+            set { Set("IDofDevice", value); }
+        }
+
+        public static UInt32 IDofDevice_PropertyID
+        {
+            get { return 0x0004709C; }
+        }
+
+        public UInt16 DeviceSlot
+        {
+            get { return Get<UInt16>("DeviceSlot"); }
+            set { Set("DeviceSlot", value); }
+        }
+
+        public static UInt32 DeviceSlot_PropertyID
+        {
+            get { return 0x0004709D; }
+        }
+
+        public Byte DevCardType
+        {
+            get { return Get<Byte>("DevCardType"); }
+            set { Set("DevCardType", value); }
+        }
+
+        public static UInt32 DevCardType_PropertyID
+        {
+            get { return 0x0004709E; }
+        }
+
+        public UInt16 DanteChannelCount
+        {
+            get { return Get<UInt16>("DanteChannelCount"); }
+            set { Set("DanteChannelCount", value); }
+        }
+
+        public static UInt32 DanteChannelCount_PropertyID
+        {
+            get { return 0x0004709F; }
+        }
+
+    }
+
+
     /// <summary>
     /// What the model and its workspaces send commands to and ask about the connected system; the
     /// communication managers of the products implement it.

@@ -1362,6 +1362,8 @@ namespace RmrProtocol_V10
             ChildArray<CDanteCardInfo>("DanteCardInfo");
             // 031_EPPT2RoomRV3: the redundant port's network values, which its block 14 names.
             Child<CRedundantDevInfo>("RedundantDevInfo");
+            // 047_Model: the product the model made the device as
+            Property<UInt16>("ModelProductID", 0x0004709B, (UInt16)0);
         }
 
         public String SerialNumber

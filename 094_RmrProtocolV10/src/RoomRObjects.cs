@@ -3215,7 +3215,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object DevCard of the protocol library.
     /// </summary>
-    public class CDevCard : CRoomRObj
+    public partial class CDevCard : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1244; } }
 

@@ -1,0 +1,167 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using Model;
+using Model.Data;
+using Model.Utilities;
+using RmrProtocol_V10;
+using RoomRWrappers;
+using Xunit;
+using static Common.Utahsystem;
+
+namespace Tests.Model
+{
+    public class RoomTests
+    {
+        private static AudioConfiguration FirstAudioConfiguration(PhysicalRoom room)
+        {
+            return room.GetAllSubrooms()[0].AudioConfigs.Values.First();
+        }
+
+        [Fact]
+        public void AChannelGivenToARoomGetsItsLogicalComponentsAndTakingItBackRemovesThemAndTheirCrosspoints()
+        {
+            var kernel = new Kernel();
+            Device device = kernel.AddDevice(DeviceInfo.ProductID.TIC8F2A4P, "Main");
+            PhysicalRoom room = kernel.AddPhysicalRoom("Room");
+            AudioConfiguration config = FirstAudioConfiguration(room);
+
+            uint physCompID = kernel.AllocateChannel(EPhysicalComponentType.AUDIO_ANALOG_STEREO, DeviceInfo.ConnectorType.LINE_OUT, room.ID, device.ID, 0, "In", 10, 10);
+            List<LogicalComponent> logicals = room.GetAllLogicalComponentsByPhysCompID(physCompID);
+            Assert.Equal(new[] { "In_Rx", "In_Tx" }, logicals.Select(l => l.Name).OrderBy(n => n));
+            config.AddCrosspoint(logicals[0].ID, logicals[0].RoutableType, logicals[1].ID, logicals[1].RoutableType, "-6", false, CrosspointType.Crosspoint, true);
+            Assert.Single(config.GetAllCrosspoints());
+
+            kernel.DeallocateChannel(room.ID, physCompID);
+
+            Assert.Null(room.GetPhysicalComponent(physCompID));
+            Assert.Empty(room.GetLogicalComponents());
+            Assert.Empty(config.GetAllCrosspoints());
+            Assert.Empty(kernel.AllocatedConnectors);
+        }
+
+        [Fact]
+        public void ADividerSplitsARoomIntoSubroomsAndRemovingItJoinsThem()
+        {
+            var room = new PhysicalRoom(1, 400, 600, "Room", 0, new List<uint>(), true, 0);
+            Assert.Single(room.GetAllSubrooms());
+
+            room.AddDivider(EDividerType.GPIODivider, 0, 0, new Point(0, 0), new Point(0, 0), 0, false, false);
+
+            Assert.Equal(2, room.GetAtomicSubroomList().Count);
+            Assert.Equal(3, room.GetAllSubrooms().Count);
+            Subroom combined = room.GetBaseSubroom();
+            Assert.True(room.GetAtomicSubroomList().All(atomic => room.IsSubroomContainedWithinSubroom(combined.ID, atomic.ID)));
+
+            room.RemoveDivider(room.GetAllDividersLeftToRight().Single().ID);
+
+            Assert.Single(room.GetAllSubrooms());
+            Assert.Empty(room.GetAllDividersLeftToRight());
+        }
+
+        [Fact]
+        public void APresetIsAddedClonedRenamedAndDeleted()
+        {
+            var room = new PhysicalRoom(1, 400, 600, "Room", 0, new List<uint>(), true, 0);
+            Subroom subroom = room.GetAllSubrooms()[0];
+
+            room.AddPreset(subroom.ID, "Morning");
+            subroom.ClonePreset("Morning", "Evening");
+            subroom.RenamePreset("Morning", "Noon");
+            Assert.Equal(new[] { "Evening", "Noon" }, subroom.Presets.Values.Select(p => p.Name).OrderBy(n => n));
+
+            subroom.DeletePreset("Evening");
+            Assert.Equal(new[] { "Noon" }, subroom.Presets.Values.Select(p => p.Name));
+        }
+
+        [Fact]
+        public void SynchronizeComponentsCopiesOneMicrophonesSettingsToAnother()
+        {
+            var room = new PhysicalRoom(1, 400, 600, "Room", 0, new List<uint>(), true, 0);
+            AudioConfiguration config = FirstAudioConfiguration(room);
+            uint source = room.AddPhysicalComponent(EPhysicalComponentType.AUDIO_MIC, "MicA", null, 10m, 10m, DeviceInfo.ProductID.GreenRiverLocationIDDevice, 1, 0, true);
+            uint destination = room.AddPhysicalComponent(EPhysicalComponentType.AUDIO_MIC, "MicB", null, 20m, 10m, DeviceInfo.ProductID.GreenRiverLocationIDDevice, 1, 1, true);
+            LogicalComponent destinationMic = room.GetAllLogicalComponentsByPhysCompID(destination).Single();
+            var sourceProps = (WMicrophone)config.GetPropertyObject(room.GetAllLogicalComponentsByPhysCompID(source).Single().ID);
+            var destinationProps = (WMicrophone)config.GetPropertyObject(destinationMic.ID);
+            sourceProps.Microphone().PhantomPowerEnable = 1;
+
+            Assert.True(room.SynchronizeComponents(source, destination));
+
+            Assert.Equal(1, destinationProps.Microphone().PhantomPowerEnable);
+            Assert.Equal(destinationMic.ID, destinationProps.ID);
+        }
+    }
+
+    public class ConfigTests
+    {
+        [Fact]
+        public void AddCrosspointStoresARouteWithItsAttenuationAndDeleteCrosspointRemovesIt()
+        {
+            var config = new AudioConfiguration("Config", 1, null, null, null, null, null, null, null);
+            var changes = new List<Config.CrosspointChangeType>();
+            config.CrosspointChanged += (type, cp) => changes.Add(type);
+
+            config.AddCrosspoint(3, ERoutableType.Microphone, 7, ERoutableType.Output, -12.5m, true, CrosspointType.Crosspoint, true);
+
+            Crosspoint crosspoint = config.GetCrosspoint(3, ERoutableType.Microphone, 7, ERoutableType.Output);
+            Assert.Equal(-12.5m, decimal.Parse(crosspoint.Attenuation, System.Globalization.CultureInfo.CurrentCulture));
+            Assert.True(crosspoint.Mute);
+            Assert.Same(crosspoint, config.GetInputCrosspointDictionary(7)[3]);
+
+            Assert.True(config.DeleteCrosspoint(3, ERoutableType.Microphone, 7, ERoutableType.Output, true));
+            Assert.Null(config.GetCrosspoint(3, ERoutableType.Microphone, 7, ERoutableType.Output));
+            Assert.False(config.DeleteCrosspoint(3, ERoutableType.Microphone, 7, ERoutableType.Output, true));
+            Assert.Equal(new[] { Config.CrosspointChangeType.Add, Config.CrosspointChangeType.Delete }, changes.ToArray());
+        }
+
+        [Fact]
+        public void AnUnsetAttenuationTakesTheSavedOneForThatRoute()
+        {
+            var config = new AudioConfiguration("Config", 1, null, null, null, null, null, null, null);
+            config.AddSavedAttenuation(3, 7, "-20", true);
+
+            config.AddCrosspoint(3, ERoutableType.Microphone, 7, ERoutableType.Output, 100000.0m, false, CrosspointType.Crosspoint, false);
+
+            Crosspoint crosspoint = config.GetCrosspoint(3, ERoutableType.Microphone, 7, ERoutableType.Output);
+            Assert.Equal("-20", crosspoint.Attenuation);
+            Assert.True(crosspoint.Mute);
+        }
+    }
+
+    public class ModelUtilsTests
+    {
+        [Fact]
+        public void ValidateNameRefusesAnEmptyAnInvalidOrADuplicateName()
+        {
+            var existing = new List<string> { "Lobby", "Stage" };
+
+            Assert.Equal(ModelUtils.EValidateNameResults.Blank, ModelUtils.ValidateName(existing, "Lobby", ""));
+            Assert.Equal(ModelUtils.EValidateNameResults.InvalidCharacters, ModelUtils.ValidateName(existing, "Lobby", "Lobby$"));
+            Assert.Equal(ModelUtils.EValidateNameResults.NotUnique, ModelUtils.ValidateName(existing, "Lobby", "Stage"));
+            Assert.Equal(ModelUtils.EValidateNameResults.Success, ModelUtils.ValidateName(existing, "Lobby", "Foyer"));
+        }
+    }
+
+    public class DeviceFactoryTests
+    {
+        [Fact]
+        public void CreateDeviceMakesEachProductsDeviceWithItsProps()
+        {
+            Device timp = DeviceFactory.CreateDevice(DeviceInfo.ProductID.TIC8F2D8P, "Timp", null, 4, 2);
+            Device huddle = DeviceFactory.CreateDevice(DeviceInfo.ProductID.HUDDLE_TC, "Huddle", null, 5);
+            Device dialog = DeviceFactory.CreateDevice(DeviceInfo.ProductID.DIALOG_660, "Dialog", null, 6);
+
+            Assert.IsType<CTimpDeviceProps>(timp.DeviceProps);
+            Assert.Equal(DeviceInfo.ProductID.TIC8F2D8P, timp.ProductID);
+            Assert.Equal(2, timp.DID);
+            Assert.Equal("Timp", timp.Name);
+            Assert.Single(timp.GetGPIOPinDescriptors());
+            Assert.IsType<CHuddleDeviceProps>(huddle.DeviceProps);
+            Assert.Equal(5u, huddle.ID);
+            Assert.IsType<CDialog360DeviceProps>(dialog.DeviceProps);
+            Assert.Equal("Dialog", dialog.Name);
+            Assert.Null(DeviceFactory.CreateDevice(DeviceInfo.ProductID.Unknown, "None", null));
+        }
+    }
+}
