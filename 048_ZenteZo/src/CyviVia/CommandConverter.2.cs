@@ -1,5 +1,4 @@
 using ZenteZo;
-using RmrProtocol.Imports;
 using System;
 using Slf;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using RmrProtocol_V10;
-using RASBCommon;
 using System.Globalization;
 using Slf;
 

@@ -5,8 +5,8 @@ using System.Linq;
 using ER = RmrProtocol_V10;
 using EP = ZenteZo;
 
-using E2RCommon = EPPT2RoomRCommon.EPPT2RoomRCommon;
-using MyConvert = EPPT2RoomRCommon.MyTypeConverter;
+using E2RCommon = CyviVia.EPPT2RoomRCommon;
+using MyConvert = CyviVia.MyConvert;
 
 namespace CyviVia
 {

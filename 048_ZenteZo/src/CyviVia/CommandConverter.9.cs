@@ -4,11 +4,11 @@ namespace CyviVia {
     using System.Linq;
 
     using RmrProtocol_V10;
-    using RmrProtocol_V10.Constants;
+    using static RmrProtocol_V10.Constants;
+    using EDataType = RmrProtocol_V10.Constants.EDataType;
     using Slf;
 
-    internal class CommandConverter {
-        public CKernel Kernel { get; set; }
+    internal partial class CommandConverter {
 
         /// <summary>Switches the RoomR Box Product enum based on the EPA Hex Stack Name
         ///INFO: D1 - A30: Converge Hardware, D2 - A25: TesiraFORT Hardware Product list

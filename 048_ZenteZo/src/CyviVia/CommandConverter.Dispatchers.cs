@@ -3,14 +3,13 @@ using System;
 using Slf;
 
 using RmrProtocol_V10;
+using Constants = RmrProtocol_V10.Constants;
 using ZenteZo;
 
 namespace CyviVia
 {
     internal partial class CommandConverter
     {
-        public CKernel Kernel { get; set; }
-
         private bool CopyEPACmdToRoomRCmd(CEPCmd eobj, ref CMatrixCmd robj, CVTable vtable, out bool commandNotSupported)
         {
             string infoPVstring = string.Empty, infoPTstring = string.Empty;

@@ -10,11 +10,12 @@ namespace CyviVia
     using Slf;
     using RmrProtocol_V10;
     using ZenteZo;
-    using RmrProtocol_V10.Constants;
-    using ZenteZo.Constants;
+    using static RmrProtocol_V10.Constants;
+    using static ZenteZo.Constants;
 
     using EPayloadType = RmrProtocol_V10.Constants.EPayloadType;
     using EpaPayloadType = ZenteZo.Constants.EPayloadType;
+    using EDataType = RmrProtocol_V10.Constants.EDataType;
 
     internal partial class CommandConverter
     {

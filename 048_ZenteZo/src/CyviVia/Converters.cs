@@ -1,6 +1,5 @@
 using RmrProtocol_V10;
 using ZenteZo;
-using EPP_Timp_2_RoomR;
 
 namespace CyviVia
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using EPP_Timp_2_RoomR;
 using RmrProtocol_V10;
 using Common.Interfaces;
 
@@ -127,7 +126,7 @@ namespace CyviVia
             return ret;
         }
 
-        public bool ConvertToCSV(ref CVTable vtable, string csvDestinationPath, ref uint error)
+        public bool ConvertToCSV(ref CVTable vtable, string csvDestinationPath, ref uint error, bool push)
         {
             // Null checks run before delegation and overwrite any incoming error value with the
             // matching code.

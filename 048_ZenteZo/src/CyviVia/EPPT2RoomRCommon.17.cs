@@ -9,14 +9,15 @@ using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using RmrProtocol_V10;
+using Constants = RmrProtocol_V10.Constants;
+using C1Packet = RmrProtocol_V10.C1Packet;
 using ZenteZo;
 using System.IO;
-using ICSharpCode.SharpZipLib.Checksums;
 using System.Xml.XPath;
 using Common;
 using System.Globalization;
 
-using MyConvert = Common.Conversion;
+using MyConvert = CyviVia.MyConvert;
 #endregion header
 
 namespace CyviVia

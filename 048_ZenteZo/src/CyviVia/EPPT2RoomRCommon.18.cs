@@ -2,9 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using Slf;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 namespace CyviVia
 {
@@ -12,10 +13,6 @@ namespace CyviVia
   {
     #region Mapping Data
 
-    internal Dictionary<Tuple<EDataType, EDataType, uint, uint>, Tuple<ushort, ushort, ushort>> _PropertyMappingR2E = new Dictionary<Tuple<EDataType, EDataType, uint, uint>, Tuple<ushort, ushort, ushort>>();
-    internal Dictionary<ERoutableType, EDataType> _RoutableToObjectMapping = new Dictionary<ERoutableType, EDataType>();
-    internal Dictionary<EDataType, ERoutableType> _ObjectToRoutableMapping = new Dictionary<EDataType, ERoutableType>();
-    internal Dictionary<Tuple<EDataType, EDataType>, ushort> _ObjectToBlockNumberMapping = new Dictionary<Tuple<EDataType, EDataType>, ushort>();
 
     #endregion
 

@@ -2,10 +2,8 @@ using System;
 using ICSharpCode.SharpZipLib.Zip;
 using System.IO.Compression;
 
-using EPApi;
 
 using RmrProtocol_V10;
-using TesiraModels;
 using System.Net.NetworkInformation;
 using System.Security.AccessControl;
 

@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 
 namespace CyviVia
 {
@@ -9,14 +10,8 @@ namespace CyviVia
   /// Holds the table that maps an element type, together with the type of its containing element,
   /// to the block number used when the element is written to the target protocol format.
   /// </summary>
-  public class EPPT2RoomRCommon
+  public partial class EPPT2RoomRCommon
   {
-    /// <summary>
-    /// The key is (element type, containing type) and the value is the block number. Block numbers
-    /// repeat across keys, for example 21 for both siNodeListReturnVar and siNodeListArea, so the
-    /// table cannot be inverted to recover a pair from a block.
-    /// </summary>
-    internal Dictionary<Tuple<EDataType, EDataType>, UInt16> _ObjectToBlockNumberMapping;
 
     /// <summary>
     /// Rebuilds the whole table from scratch. The order of the entries has no effect on lookups,

@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 
 using RmrProtocol_V10;
+
+using Constants = RmrProtocol_V10.Constants;
 using ZenteZo;
 using Slf;
 

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 
 using Slf;
-using MyConvert = RmrConfigConvert.CConvert;
+using MyConvert = CyviVia.MyConvert;
 
 namespace CyviVia
 {

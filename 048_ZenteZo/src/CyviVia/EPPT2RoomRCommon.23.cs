@@ -1,8 +1,6 @@
-using ICSharp;
 using ICSharpCode.SharpZipLib.Zip;
 using Microsoft.CSharp.RuntimeBinder;
 using RmrProtocol_V10;
-using MiscUtilities;
 using System;
 
 

@@ -2,12 +2,6 @@ using System;
 using System.Collections.Generic;
 using ICSharpCode.SharpZipLib.Zip;
 using RmrProtocol_V10;
-using EObject = RmrProtocol_V10.ReghDefs.EObject;
-using EPropertyTag = RmrProtocol_V10.ReghDefs.EPropertyTag;
-using EInfoType = RmrProtocol_V10.ReghDefs.EInfoType;
-using SlfDebugLib_V1;
-using Common_V1;
-using SlfExceptionLib_V1;
 
 namespace CyviVia
 {
@@ -129,30 +123,30 @@ namespace CyviVia
             // Reference3DProcessing, both yield index 0, the same as the first filter of any list.
             switch (MyConvert.ToUInt16(ept))
             {
-                case (ushort)EPropertyTag.Microphone:
+                case (ushort)EEPT.Microphone:
                     index = GetMicrophoneFilterIndex(bn);
                     break;
-                case (ushort)EPropertyTag.Output:
+                case (ushort)EEPT.Output_Line:
                     index = GetOutputFilterIndex(bn);
                     break;
-                case (ushort)EPropertyTag.Loudspeaker:
+                case (ushort)EEPT.Speaker:
                     index = GetSpeakerFilterIndex(bn);
                     break;
-                case (ushort)EPropertyTag.Processing:
+                case (ushort)EEPT.Processing:
                     index = GetProcFilterIndex(bn);
                     break;
-                case (ushort)EPropertyTag.StaticProcessing:
+                case (ushort)EEPT.Beamforming_Mic:
                     index = GetBFFilterIndex(bn);
                     break;
-                case (ushort)EPropertyTag.ReferenceStaticProcessing:
+                case (ushort)EEPT.HProcessing:
                     index = GetHProcFilterIndex(bn);
                     break;
-                case (ushort)EPropertyTag.ReferenceMicrophone:
+                case (ushort)EEPT.HMicrophone:
                     index = GetHMicFilterIndex(bn);
                     break;
-                case (ushort)EPropertyTag.Reference3DProcessing:
+                case (ushort)EEPT.HSpeaker:
                     break;
-                case (ushort)EPropertyTag.FilteredMicrophone:
+                case (ushort)EEPT.SR_Microphone:
                     index = GetSRMicrophoneFilterIndex(bn);
                     break;
                 default:

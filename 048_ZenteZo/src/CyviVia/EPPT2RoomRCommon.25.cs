@@ -2,7 +2,8 @@ using System;
 using System.Linq;
 using Common;
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using Slf;
 
 namespace CyviVia

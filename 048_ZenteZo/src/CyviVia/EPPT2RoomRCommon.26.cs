@@ -2,7 +2,6 @@ namespace CyviVia
 {
     using ICSharpCode.SharpZipLib.Zip;
     using RmrProtocol_V10;
-    using RmrProtocol_V10.DSPProperties;
     using Slf;
     using System;
     using System.Collections;
@@ -291,7 +290,7 @@ namespace CyviVia
             Moble_Tx = 37,
             HMicrophone = 38,
             HProcessing = 39,
-            HOutput = 10,
+            HOutput = 40,
             HSpeaker = 41,
             Box = 100,
             Stack = 101

@@ -1,11 +1,8 @@
 using System;
 using System.IO.Compression;
 
-using AV.Common.SLF;
 
 using RmrProtocol_V10;
-using RmrCommon_V10;
-using RoomRHardware_V3;
 
 namespace CyviVia
 {

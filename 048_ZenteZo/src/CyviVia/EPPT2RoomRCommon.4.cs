@@ -1,9 +1,10 @@
 using System;
 using ICSharpCode.SharpZipLib.Zip;
 using Common;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 
 namespace CyviVia
 {
@@ -21,47 +22,47 @@ namespace CyviVia
 
             // Keys are the numeric value of EEPT cast to ushort, so lookups must use the same
             // cast.
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_MIC, "MIC");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_INPUT, "INPUT");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_TELCO_RX, "TELCO_RX");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_TELCO_TX, "TELCO_TX");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_VOIP_RX, "VOIP_RX");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_VOIP_TX, "VOIP_TX");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_OUTPUT, "OUTPUT");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_SPEAKER, "SPEAKER");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_PROC, "PROC");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_FADER, "FADER");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_BFM, "BFM");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_USB_RX, "USB_RX");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_USB_TX, "USB_TX");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_VIRTUAL_REF, "VIRTUAL_REF");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_AEC_REF, "AEC_REF");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_PLINKIN, "PLINKIN");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_PLINKOUT, "PLINKOUT");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_UA, "UA");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_GPIO, "GPIO");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_PLINK_REF, "PLINK_REF");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_SRMIC, "SRMIC");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_DANTE_RX, "DANTE_RX");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_DANTE_TX, "DANTE_TX");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_SFBUA, "SFBUA");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_D20MIC, "D20MIC");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_USBE_RX, "USBE_RX");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_USBE_TX, "USBE_TX");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_GPIOE_IN, "GPIOE_IN");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_GPIOE_OUT, "GPIOE_OUT");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_EXP_D20MIC, "EXP_D20MIC");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_EXP_USB, "EXP_USB");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_EXP_GPIO, "EXP_GPIO");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_AUX_RX, "AUX_RX");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_AUX_TX, "AUX_TX");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.Microphone, "MIC");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.Input_Line, "INPUT");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.Telco_Rx, "TELCO_RX");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.Telco_Tx, "TELCO_TX");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.VoIP_Rx, "VOIP_RX");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.VoIP_Tx, "VOIP_TX");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.Output_Line, "OUTPUT");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.Speaker, "SPEAKER");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.Processing, "PROC");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.Fader, "FADER");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.Beamforming_Mic, "BFM");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.USB_Rx, "USB_RX");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.USB_Tx, "USB_TX");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.Virtual_Reference, "VIRTUAL_REF");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.AEC_Reference, "AEC_REF");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.PLink_In, "PLINKIN");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.PLink_Out, "PLINKOUT");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.User_Agent, "UA");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.GPIO, "GPIO");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.PLink_Reference, "PLINK_REF");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.SR_Microphone, "SRMIC");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.Dante_Rx, "DANTE_RX");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.Dante_Tx, "DANTE_TX");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.SFB_User_Agent, "SFBUA");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.D20_Microphone, "D20MIC");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.USB_Expander_Rx, "USBE_RX");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.USB_Expander_Tx, "USBE_TX");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.GPIO_Expander_Input, "GPIOE_IN");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.GPIO_Expander_Output, "GPIOE_OUT");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.D20_Microphone_Expander, "EXP_D20MIC");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.USB_Expander, "EXP_USB");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.GPIO_Expander, "EXP_GPIO");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.Moble_Rx, "AUX_RX");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.Moble_Tx, "AUX_TX");
             // The H variants reuse the text of MIC, PROC, OUTPUT and SPEAKER, so a name does not
             // identify one type. Going from type to text works, but a search from "MIC" back to a
             // type can match both EPT_MIC and EPT_HMIC.
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_HMIC, "MIC");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_HPROC, "PROC");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_HOUTPUT, "OUTPUT");
-            _EPTTextToEPTMapping.Add((ushort)EEPT.EPT_HSPEAKER, "SPEAKER");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.HMicrophone, "MIC");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.HProcessing, "PROC");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.HOutput, "OUTPUT");
+            _EPTTextToEPTMapping.Add((ushort)EEPT.HSpeaker, "SPEAKER");
         }
 
         /// <summary>
@@ -326,47 +327,47 @@ namespace CyviVia
         private void InitGPIOExpTextMapping()
         {
             // Block numbers for this type run from 1 to 6 in the order added below.
-            _BlockNumberToText.Add(new Tuple<EEPT, ushort>(EEPT.EPT_EXP_GPIO, (ushort)1), "LEVEL");
+            _BlockNumberToText.Add(new Tuple<EEPT, ushort>(EEPT.GPIO_Expander, (ushort)1), "LEVEL");
 
             // Parameter keys carry the block's name rather than its number, so the string must
             // match the text added for that block exactly. Renaming a block means changing every
             // parameter key beneath it, or its parameters stop resolving.
-            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.EPT_EXP_GPIO, "LEVEL", (ushort)1), "LED");
-            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.EPT_EXP_GPIO, "LEVEL", (ushort)2), "LABEL");
+            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.GPIO_Expander, "LEVEL", (ushort)1), "LED");
+            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.GPIO_Expander, "LEVEL", (ushort)2), "LABEL");
 
-            _BlockNumberToText.Add(new Tuple<EEPT, ushort>(EEPT.EPT_EXP_GPIO, (ushort)2), "SERIAL_PORT");
+            _BlockNumberToText.Add(new Tuple<EEPT, ushort>(EEPT.GPIO_Expander, (ushort)2), "SERIAL_PORT");
 
             // Parameter numbers start again at 1 in each block. For example, block 2 gives
             // "SERIAL_PORT", and (EPT_EXP_GPIO, "SERIAL_PORT", 3) gives "STOP_BITS".
-            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.EPT_EXP_GPIO, "SERIAL_PORT", (ushort)1), "BAUD_RATE");
-            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.EPT_EXP_GPIO, "SERIAL_PORT", (ushort)2), "DATA_BITS");
-            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.EPT_EXP_GPIO, "SERIAL_PORT", (ushort)3), "STOP_BITS");
-            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.EPT_EXP_GPIO, "SERIAL_PORT", (ushort)4), "PARITY");
-            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.EPT_EXP_GPIO, "SERIAL_PORT", (ushort)5), "FLOW_CONTROL");
-            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.EPT_EXP_GPIO, "SERIAL_PORT", (ushort)6), "ECHO");
+            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.GPIO_Expander, "SERIAL_PORT", (ushort)1), "BAUD_RATE");
+            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.GPIO_Expander, "SERIAL_PORT", (ushort)2), "DATA_BITS");
+            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.GPIO_Expander, "SERIAL_PORT", (ushort)3), "STOP_BITS");
+            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.GPIO_Expander, "SERIAL_PORT", (ushort)4), "PARITY");
+            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.GPIO_Expander, "SERIAL_PORT", (ushort)5), "FLOW_CONTROL");
+            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.GPIO_Expander, "SERIAL_PORT", (ushort)6), "ECHO");
 
-            _BlockNumberToText.Add(new Tuple<EEPT, ushort>(EEPT.EPT_EXP_GPIO, (ushort)3), "UNIT");
+            _BlockNumberToText.Add(new Tuple<EEPT, ushort>(EEPT.GPIO_Expander, (ushort)3), "UNIT");
 
-            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.EPT_EXP_GPIO, "UNIT", (ushort)1), "MODEL");
-            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.EPT_EXP_GPIO, "UNIT", (ushort)2), "SN");
-            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.EPT_EXP_GPIO, "UNIT", (ushort)3), "PCB_NUMBER");
+            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.GPIO_Expander, "UNIT", (ushort)1), "MODEL");
+            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.GPIO_Expander, "UNIT", (ushort)2), "SN");
+            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.GPIO_Expander, "UNIT", (ushort)3), "PCB_NUMBER");
 
-            _BlockNumberToText.Add(new Tuple<EEPT, ushort>(EEPT.EPT_EXP_GPIO, (ushort)4), "LOCATE");
+            _BlockNumberToText.Add(new Tuple<EEPT, ushort>(EEPT.GPIO_Expander, (ushort)4), "LOCATE");
 
-            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.EPT_EXP_GPIO, "LOCATE", (ushort)1), "MODE");
-            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.EPT_EXP_GPIO, "LOCATE", (ushort)2), "TIMEOUT");
+            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.GPIO_Expander, "LOCATE", (ushort)1), "MODE");
+            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.GPIO_Expander, "LOCATE", (ushort)2), "TIMEOUT");
 
-            _BlockNumberToText.Add(new Tuple<EEPT, ushort>(EEPT.EPT_EXP_GPIO, (ushort)5), "VERSION");
+            _BlockNumberToText.Add(new Tuple<EEPT, ushort>(EEPT.GPIO_Expander, (ushort)5), "VERSION");
 
-            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.EPT_EXP_GPIO, "VERSION", (ushort)1), "MDO");
-            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.EPT_EXP_GPIO, "VERSION", (ushort)2), "APP");
-            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.EPT_EXP_GPIO, "VERSION", (ushort)3), "FPGA");
+            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.GPIO_Expander, "VERSION", (ushort)1), "MDO");
+            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.GPIO_Expander, "VERSION", (ushort)2), "APP");
+            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.GPIO_Expander, "VERSION", (ushort)3), "FPGA");
 
-            _BlockNumberToText.Add(new Tuple<EEPT, ushort>(EEPT.EPT_EXP_GPIO, (ushort)6), "EXP");
+            _BlockNumberToText.Add(new Tuple<EEPT, ushort>(EEPT.GPIO_Expander, (ushort)6), "EXP");
 
             // "SN" is also a parameter of the UNIT block. Because the block name is part of the
             // key, the two entries stay separate.
-            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.EPT_EXP_GPIO, "EXP", (ushort)1), "SN");
+            _ParameterNumberToText.Add(new Tuple<EEPT, string, ushort>(EEPT.GPIO_Expander, "EXP", (ushort)1), "SN");
         }
         
     }

@@ -3,10 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 
 using RmrProtocol_V10;
+
+using Constants = RmrProtocol_V10.Constants;
 using ZenteZo;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using System.Timers;
-using RoomR_V10;
 
 namespace CyviVia {
     /// <summary>

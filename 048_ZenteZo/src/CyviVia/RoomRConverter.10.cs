@@ -2,10 +2,10 @@ using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.Linq;
-using EPAT2RoomR;
+using static CyviVia.EPAT2RoomR;
 using ZenteZo;
-using ZenteZo.Properties;
 using RmrProtocol_V10;
+using Constants = ZenteZo.Constants;
 
 namespace CyviVia
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RmrProtocol_V10;
+using Constants = RmrProtocol_V10.Constants;
 using ZenteZo;
 using Slf;
 

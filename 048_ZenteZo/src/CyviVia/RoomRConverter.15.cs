@@ -1,8 +1,8 @@
 namespace CyviVia {
-    using Common.Utahsystem;
+    using static Common.Utahsystem;
     using System;
     using System.Collections.Generic;
-    using EPAT2RoomR;
+    using static CyviVia.EPAT2RoomR;
 
     internal partial class RoomRConverter {
         /// <summary>

@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using EPPT2RoomR.Enums_V5;
-using EPPT2RoomR.Interfaces_V5;
-using EPPT2RoomR.Utils_V5;
 using ICSharpCode.SharpZipLib.Zip;
 using ZenteZo;
-using EPAT2RoomR;
+using static CyviVia.EPAT2RoomR;
 using Slf;
-using EPPT2RoomR;
 using RmrProtocol_V10;
 
 namespace CyviVia

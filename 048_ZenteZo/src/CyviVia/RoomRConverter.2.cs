@@ -1,5 +1,4 @@
 using System.Security.AccessControl;
-using System.Windows.Forms;
 using System.Globalization;
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZenteZo;
-using RoomR_V10;
 
 namespace CyviVia
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
 using Common;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using ZenteZo;
 using RmrProtocol_V10;
 using Slf;

@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using ZenteZo;
 using RmrProtocol_V10;
-using Common.Utahsystem;
+using Constants = RmrProtocol_V10.Constants;
+using C1Packet = RmrProtocol_V10.C1Packet;
+using static Common.Utahsystem;
 using System.IO;
 
 namespace CyviVia

@@ -1,9 +1,8 @@
 using Common;
-using EPAT2RoomR;
+using static CyviVia.EPAT2RoomR;
 using ZenteZo;
 using ICSharpCode.SharpZipLib.Zip;
 using RmrProtocol_V10;
-using RoomR_V10;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,7 +1,6 @@
 using System;
-using RmrProtocol_V10.Common;
-using RmrProtocol_V10.Constants;
-using RmrProtocol_V10.Components;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using RmrProtocol_V10;
 
 

@@ -2,7 +2,8 @@ using Common;
 using ZenteZo;
 using ICSharpCode.SharpZipLib.Zip;
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using Slf;
 using System;
 using System.Collections.Generic;
@@ -11,7 +12,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 namespace CyviVia
 {

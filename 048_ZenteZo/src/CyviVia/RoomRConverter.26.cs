@@ -5,7 +5,8 @@ using System.Text;
 using ZenteZo;
 using Slf;
 using RmrProtocol_V10;
-using EPAT2RoomR;
+using Constants = RmrProtocol_V10.Constants;
+using static CyviVia.EPAT2RoomR;
 using System.IO;
 
 namespace CyviVia

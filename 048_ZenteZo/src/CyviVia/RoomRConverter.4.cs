@@ -1,6 +1,5 @@
 using ZenteZo;
 using RmrProtocol_V10;
-using UI.Hosted.Common;
 
 namespace CyviVia
 {

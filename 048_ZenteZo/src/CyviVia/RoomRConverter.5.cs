@@ -1,5 +1,3 @@
-using EPPT2RoomRCommon_V5;
-using MiscFunc_EPA_V7;
 using RmrProtocol_V10;
 
 namespace CyviVia

@@ -3,11 +3,9 @@ using System.Xml.Serialization;
 using ICSharpCode.SharpZipLib.Zip;
 
 using ZenteZo;
-using EPPT2RoomRCommon;
 using RmrProtocol_V10;
-using SLF;
 
-using MyConvert = EPPT2RoomRCommon.EPPT2RoomRCommon.MyConvert;
+using MyConvert = CyviVia.MyConvert;
 
 namespace CyviVia
 {
@@ -25,7 +23,7 @@ namespace CyviVia
         {
             // The device ID is derived from LocationID through GetEpaId on every call and replaces
             // whatever eobj.ID held before.
-            eobj.ID = EPPT2RoomRCommon.EPPT2RoomRCommon.GetEpaId(robj.LocationID, false, this.Kernel); // Fixed 
+            eobj.ID = EPPT2RoomRCommon.GetEpaId(robj.LocationID, false, this.Kernel); // Fixed 
             // The channel name is written twice, here and as the level label below. Both must stay
             // in step if the source of the label changes.
             eobj.RmrLabel = robj.ChannelName; // Var
@@ -60,113 +58,113 @@ namespace CyviVia
             // never read. Bandwidth, frequency, gain, subtype and slope are sent as text through
             // MyFormat with the "{0}" pattern, while Enable and FilterType are assigned as they
             // are. Changing MyFormat therefore changes the text of every filter field at once.
-            eobj.TIMP013ProcessingFILTER_1.TIMP013ProcessingFILTER_1_FILTER_1_BW = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[0].Bandwidth); // Var
+            eobj.TIMP013ProcessingFILTER_1.TIMP013ProcessingFILTER_1_FILTER_1_BW = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[0].Bandwidth); // Var
             eobj.TIMP013ProcessingFILTER_1.TIMP013ProcessingFILTER_1_FILTER_1_ENABLE = robj.Filter[0].Enable; // Var
-            eobj.TIMP013ProcessingFILTER_1.TIMP013ProcessingFILTER_1_FILTER_1_FCY = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[0].Frequency); // Var
-            eobj.TIMP013ProcessingFILTER_1.TIMP013ProcessingFILTER_1_FILTER_1_GAIN = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[0].FilterGain); // Var
-            eobj.TIMP013ProcessingFILTER_1.TIMP013ProcessingFILTER_1_FILTER_1_SFT = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[0].FilterSubType); // Var
-            eobj.TIMP013ProcessingFILTER_1.TIMP013ProcessingFILTER_1_FILTER_1_SLOPE = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[0].FilterSlope); // Var
+            eobj.TIMP013ProcessingFILTER_1.TIMP013ProcessingFILTER_1_FILTER_1_FCY = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[0].Frequency); // Var
+            eobj.TIMP013ProcessingFILTER_1.TIMP013ProcessingFILTER_1_FILTER_1_GAIN = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[0].FilterGain); // Var
+            eobj.TIMP013ProcessingFILTER_1.TIMP013ProcessingFILTER_1_FILTER_1_SFT = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[0].FilterSubType); // Var
+            eobj.TIMP013ProcessingFILTER_1.TIMP013ProcessingFILTER_1_FILTER_1_SLOPE = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[0].FilterSlope); // Var
             eobj.TIMP013ProcessingFILTER_1.TIMP013ProcessingFILTER_1_FILTER_1_TYPE = robj.Filter[0].FilterType; // Var
-            eobj.TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_BW = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[1].Bandwidth); // Var
+            eobj.TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_BW = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[1].Bandwidth); // Var
             eobj.TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_ENABLE = robj.Filter[1].Enable; // Var
-            eobj.TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_FCY = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[1].Frequency); // Var
-            eobj.TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_GAIN = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[1].FilterGain); // Var
-            eobj.TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_SFT = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[1].FilterSubType); // Var
-            eobj.TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_SLOPE = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[1].FilterSlope); // Var
+            eobj.TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_FCY = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[1].Frequency); // Var
+            eobj.TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_GAIN = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[1].FilterGain); // Var
+            eobj.TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_SFT = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[1].FilterSubType); // Var
+            eobj.TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_SLOPE = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[1].FilterSlope); // Var
             eobj.TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_TYPE = robj.Filter[1].FilterType; // Var
-            eobj.TIMP013ProcessingFILTER_3.TIMP013ProcessingFILTER_3_FILTER_3_BW = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[2].Bandwidth); // Var
+            eobj.TIMP013ProcessingFILTER_3.TIMP013ProcessingFILTER_3_FILTER_3_BW = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[2].Bandwidth); // Var
             eobj.TIMP013ProcessingFILTER_3.TIMP013ProcessingFILTER_3_FILTER_3_ENABLE = robj.Filter[2].Enable; // Var
-            eobj.TIMP013ProcessingFILTER_3.TIMP013ProcessingFILTER_3_FILTER_3_FCY = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[2].Frequency); // Var
-            eobj.TIMP013ProcessingFILTER_3.TIMP013ProcessingFILTER_3_FILTER_3_GAIN = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[2].FilterGain); // Var
-            eobj.TIMP013ProcessingFILTER_3.TIMP013ProcessingFILTER_3_FILTER_3_SFT = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[2].FilterSubType); // Var
-            eobj.TIMP013ProcessingFILTER_3.TIMP013ProcessingFILTER_3_FILTER_3_SLOPE = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[2].FilterSlope); // Var
+            eobj.TIMP013ProcessingFILTER_3.TIMP013ProcessingFILTER_3_FILTER_3_FCY = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[2].Frequency); // Var
+            eobj.TIMP013ProcessingFILTER_3.TIMP013ProcessingFILTER_3_FILTER_3_GAIN = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[2].FilterGain); // Var
+            eobj.TIMP013ProcessingFILTER_3.TIMP013ProcessingFILTER_3_FILTER_3_SFT = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[2].FilterSubType); // Var
+            eobj.TIMP013ProcessingFILTER_3.TIMP013ProcessingFILTER_3_FILTER_3_SLOPE = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[2].FilterSlope); // Var
             eobj.TIMP013ProcessingFILTER_3.TIMP013ProcessingFILTER_3_FILTER_3_TYPE = robj.Filter[2].FilterType; // Var
-            eobj.TIMP013ProcessingFILTER_4.TIMP013ProcessingFILTER_4_FILTER_4_BW = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[3].Bandwidth); // Var
+            eobj.TIMP013ProcessingFILTER_4.TIMP013ProcessingFILTER_4_FILTER_4_BW = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[3].Bandwidth); // Var
             eobj.TIMP013ProcessingFILTER_4.TIMP013ProcessingFILTER_4_FILTER_4_ENABLE = robj.Filter[3].Enable; // Var
-            eobj.TIMP013ProcessingFILTER_4.TIMP013ProcessingFILTER_4_FILTER_4_FCY = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[3].Frequency); // Var
-            eobj.TIMP013ProcessingFILTER_4.TIMP013ProcessingFILTER_4_FILTER_4_GAIN = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[3].FilterGain); // Var
-            eobj.TIMP013ProcessingFILTER_4.TIMP013ProcessingFILTER_4_FILTER_4_SFT = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[3].FilterSubType); // Var
-            eobj.TIMP013ProcessingFILTER_4.TIMP013ProcessingFILTER_4_FILTER_4_SLOPE = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[3].FilterSlope); // Var
+            eobj.TIMP013ProcessingFILTER_4.TIMP013ProcessingFILTER_4_FILTER_4_FCY = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[3].Frequency); // Var
+            eobj.TIMP013ProcessingFILTER_4.TIMP013ProcessingFILTER_4_FILTER_4_GAIN = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[3].FilterGain); // Var
+            eobj.TIMP013ProcessingFILTER_4.TIMP013ProcessingFILTER_4_FILTER_4_SFT = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[3].FilterSubType); // Var
+            eobj.TIMP013ProcessingFILTER_4.TIMP013ProcessingFILTER_4_FILTER_4_SLOPE = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[3].FilterSlope); // Var
             eobj.TIMP013ProcessingFILTER_4.TIMP013ProcessingFILTER_4_FILTER_4_TYPE = robj.Filter[3].FilterType; // Var
             // From filter 5 on, the target members are named FILTER_n_X rather than
             // TIMP013ProcessingFILTER_n_FILTER_n_X. The mapping from robj.Filter is the same, so a
             // search or edit on the long form alone misses filters 5 to 15.
-            eobj.TIMP013ProcessingFILTER_5.FILTER_5_BW = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[4].Bandwidth); // Var
+            eobj.TIMP013ProcessingFILTER_5.FILTER_5_BW = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[4].Bandwidth); // Var
             eobj.TIMP013ProcessingFILTER_5.FILTER_5_ENABLE = robj.Filter[4].Enable; // Var
-            eobj.TIMP013ProcessingFILTER_5.FILTER_5_FCY = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[4].Frequency); // Var
-            eobj.TIMP013ProcessingFILTER_5.FILTER_5_GAIN = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[4].FilterGain); // Var
-            eobj.TIMP013ProcessingFILTER_5.FILTER_5_SFT = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[4].FilterSubType); // Var
-            eobj.TIMP013ProcessingFILTER_5.FILTER_5_SLOPE = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[4].FilterSlope); // Var
+            eobj.TIMP013ProcessingFILTER_5.FILTER_5_FCY = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[4].Frequency); // Var
+            eobj.TIMP013ProcessingFILTER_5.FILTER_5_GAIN = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[4].FilterGain); // Var
+            eobj.TIMP013ProcessingFILTER_5.FILTER_5_SFT = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[4].FilterSubType); // Var
+            eobj.TIMP013ProcessingFILTER_5.FILTER_5_SLOPE = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[4].FilterSlope); // Var
             eobj.TIMP013ProcessingFILTER_5.FILTER_5_TYPE = robj.Filter[4].FilterType; // Var
-            eobj.TIMP013ProcessingFILTER_6.FILTER_6_BW = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[5].Bandwidth); // Var
+            eobj.TIMP013ProcessingFILTER_6.FILTER_6_BW = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[5].Bandwidth); // Var
             eobj.TIMP013ProcessingFILTER_6.FILTER_6_ENABLE = robj.Filter[5].Enable; // Var
-            eobj.TIMP013ProcessingFILTER_6.FILTER_6_FCY = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[5].Frequency); // Var
-            eobj.TIMP013ProcessingFILTER_6.FILTER_6_GAIN = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[5].FilterGain); // Var
-            eobj.TIMP013ProcessingFILTER_6.FILTER_6_SFT = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[5].FilterSubType); // Var
-            eobj.TIMP013ProcessingFILTER_6.FILTER_6_SLOPE = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[5].FilterSlope); // Var
+            eobj.TIMP013ProcessingFILTER_6.FILTER_6_FCY = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[5].Frequency); // Var
+            eobj.TIMP013ProcessingFILTER_6.FILTER_6_GAIN = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[5].FilterGain); // Var
+            eobj.TIMP013ProcessingFILTER_6.FILTER_6_SFT = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[5].FilterSubType); // Var
+            eobj.TIMP013ProcessingFILTER_6.FILTER_6_SLOPE = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[5].FilterSlope); // Var
             eobj.TIMP013ProcessingFILTER_6.FILTER_6_TYPE = robj.Filter[5].FilterType; // Var
-            eobj.TIMP013ProcessingFILTER_7.FILTER_7_BW = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[6].Bandwidth); // Var
+            eobj.TIMP013ProcessingFILTER_7.FILTER_7_BW = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[6].Bandwidth); // Var
             eobj.TIMP013ProcessingFILTER_7.FILTER_7_ENABLE = robj.Filter[6].Enable; // Var
-            eobj.TIMP013ProcessingFILTER_7.FILTER_7_FCY = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[6].Frequency); // Var
-            eobj.TIMP013ProcessingFILTER_7.FILTER_7_GAIN = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[6].FilterGain); // Var
-            eobj.TIMP013ProcessingFILTER_7.FILTER_7_SFT = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[6].FilterSubType); // Var
-            eobj.TIMP013ProcessingFILTER_7.FILTER_7_SLOPE = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[6].FilterSlope); // Var
+            eobj.TIMP013ProcessingFILTER_7.FILTER_7_FCY = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[6].Frequency); // Var
+            eobj.TIMP013ProcessingFILTER_7.FILTER_7_GAIN = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[6].FilterGain); // Var
+            eobj.TIMP013ProcessingFILTER_7.FILTER_7_SFT = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[6].FilterSubType); // Var
+            eobj.TIMP013ProcessingFILTER_7.FILTER_7_SLOPE = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[6].FilterSlope); // Var
             eobj.TIMP013ProcessingFILTER_7.FILTER_7_TYPE = robj.Filter[6].FilterType; // Var
-            eobj.TIMP013ProcessingFILTER_8.FILTER_8_BW = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[7].Bandwidth); // Var
+            eobj.TIMP013ProcessingFILTER_8.FILTER_8_BW = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[7].Bandwidth); // Var
             eobj.TIMP013ProcessingFILTER_8.FILTER_8_ENABLE = robj.Filter[7].Enable; // Var
-            eobj.TIMP013ProcessingFILTER_8.FILTER_8_FCY = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[7].Frequency); // Var
-            eobj.TIMP013ProcessingFILTER_8.FILTER_8_GAIN = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[7].FilterGain); // Var
-            eobj.TIMP013ProcessingFILTER_8.FILTER_8_SFT = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[7].FilterSubType); // Var
-            eobj.TIMP013ProcessingFILTER_8.FILTER_8_SLOPE = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[7].FilterSlope); // Var
+            eobj.TIMP013ProcessingFILTER_8.FILTER_8_FCY = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[7].Frequency); // Var
+            eobj.TIMP013ProcessingFILTER_8.FILTER_8_GAIN = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[7].FilterGain); // Var
+            eobj.TIMP013ProcessingFILTER_8.FILTER_8_SFT = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[7].FilterSubType); // Var
+            eobj.TIMP013ProcessingFILTER_8.FILTER_8_SLOPE = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[7].FilterSlope); // Var
             eobj.TIMP013ProcessingFILTER_8.FILTER_8_TYPE = robj.Filter[7].FilterType; // Var
-            eobj.TIMP013ProcessingFILTER_9.FILTER_9_BW = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[8].Bandwidth); // Var
+            eobj.TIMP013ProcessingFILTER_9.FILTER_9_BW = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[8].Bandwidth); // Var
             eobj.TIMP013ProcessingFILTER_9.FILTER_9_ENABLE = robj.Filter[8].Enable; // Var
-            eobj.TIMP013ProcessingFILTER_9.FILTER_9_FCY = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[8].Frequency); // Var
-            eobj.TIMP013ProcessingFILTER_9.FILTER_9_GAIN = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[8].FilterGain); // Var
-            eobj.TIMP013ProcessingFILTER_9.FILTER_9_SFT = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[8].FilterSubType); // Var
-            eobj.TIMP013ProcessingFILTER_9.FILTER_9_SLOPE = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[8].FilterSlope); // Var
+            eobj.TIMP013ProcessingFILTER_9.FILTER_9_FCY = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[8].Frequency); // Var
+            eobj.TIMP013ProcessingFILTER_9.FILTER_9_GAIN = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[8].FilterGain); // Var
+            eobj.TIMP013ProcessingFILTER_9.FILTER_9_SFT = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[8].FilterSubType); // Var
+            eobj.TIMP013ProcessingFILTER_9.FILTER_9_SLOPE = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[8].FilterSlope); // Var
             eobj.TIMP013ProcessingFILTER_9.FILTER_9_TYPE = robj.Filter[8].FilterType; // Var
-            eobj.TIMP013ProcessingFILTER_10.FILTER_10_BW = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[9].Bandwidth); // Var
+            eobj.TIMP013ProcessingFILTER_10.FILTER_10_BW = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[9].Bandwidth); // Var
             eobj.TIMP013ProcessingFILTER_10.FILTER_10_ENABLE = robj.Filter[9].Enable; // Var
-            eobj.TIMP013ProcessingFILTER_10.FILTER_10_FCY = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[9].Frequency); // Var
-            eobj.TIMP013ProcessingFILTER_10.FILTER_10_GAIN = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[9].FilterGain); // Var
-            eobj.TIMP013ProcessingFILTER_10.FILTER_10_SFT = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[9].FilterSubType); // Var
-            eobj.TIMP013ProcessingFILTER_10.FILTER_10_SLOPE = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[9].FilterSlope); // Var
+            eobj.TIMP013ProcessingFILTER_10.FILTER_10_FCY = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[9].Frequency); // Var
+            eobj.TIMP013ProcessingFILTER_10.FILTER_10_GAIN = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[9].FilterGain); // Var
+            eobj.TIMP013ProcessingFILTER_10.FILTER_10_SFT = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[9].FilterSubType); // Var
+            eobj.TIMP013ProcessingFILTER_10.FILTER_10_SLOPE = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[9].FilterSlope); // Var
             eobj.TIMP013ProcessingFILTER_10.FILTER_10_TYPE = robj.Filter[9].FilterType; // Var
-            eobj.TIMP013ProcessingFILTER_11.FILTER_11_BW = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[10].Bandwidth); // Var
+            eobj.TIMP013ProcessingFILTER_11.FILTER_11_BW = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[10].Bandwidth); // Var
             eobj.TIMP013ProcessingFILTER_11.FILTER_11_ENABLE = robj.Filter[10].Enable; // Var
-            eobj.TIMP013ProcessingFILTER_11.FILTER_11_FCY = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[10].Frequency); // Var
-            eobj.TIMP013ProcessingFILTER_11.FILTER_11_GAIN = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[10].FilterGain); // Var
-            eobj.TIMP013ProcessingFILTER_11.FILTER_11_SFT = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[10].FilterSubType); // Var
-            eobj.TIMP013ProcessingFILTER_11.FILTER_11_SLOPE = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[10].FilterSlope); // Var
+            eobj.TIMP013ProcessingFILTER_11.FILTER_11_FCY = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[10].Frequency); // Var
+            eobj.TIMP013ProcessingFILTER_11.FILTER_11_GAIN = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[10].FilterGain); // Var
+            eobj.TIMP013ProcessingFILTER_11.FILTER_11_SFT = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[10].FilterSubType); // Var
+            eobj.TIMP013ProcessingFILTER_11.FILTER_11_SLOPE = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[10].FilterSlope); // Var
             eobj.TIMP013ProcessingFILTER_11.FILTER_11_TYPE = robj.Filter[10].FilterType; // Var
-            eobj.TIMP013ProcessingFILTER_12.FILTER_12_BW = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[11].Bandwidth); // Var
+            eobj.TIMP013ProcessingFILTER_12.FILTER_12_BW = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[11].Bandwidth); // Var
             eobj.TIMP013ProcessingFILTER_12.FILTER_12_ENABLE = robj.Filter[11].Enable; // Var
-            eobj.TIMP013ProcessingFILTER_12.FILTER_12_FCY = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[11].Frequency); // Var
-            eobj.TIMP013ProcessingFILTER_12.FILTER_12_GAIN = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[11].FilterGain); // Var
-            eobj.TIMP013ProcessingFILTER_12.FILTER_12_SFT = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[11].FilterSubType); // Var
-            eobj.TIMP013ProcessingFILTER_12.FILTER_12_SLOPE = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[11].FilterSlope); // Var
+            eobj.TIMP013ProcessingFILTER_12.FILTER_12_FCY = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[11].Frequency); // Var
+            eobj.TIMP013ProcessingFILTER_12.FILTER_12_GAIN = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[11].FilterGain); // Var
+            eobj.TIMP013ProcessingFILTER_12.FILTER_12_SFT = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[11].FilterSubType); // Var
+            eobj.TIMP013ProcessingFILTER_12.FILTER_12_SLOPE = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[11].FilterSlope); // Var
             eobj.TIMP013ProcessingFILTER_12.FILTER_12_TYPE = robj.Filter[11].FilterType; // Var
-            eobj.TIMP013ProcessingFILTER_13.FILTER_13_BW = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[12].Bandwidth); // Var
+            eobj.TIMP013ProcessingFILTER_13.FILTER_13_BW = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[12].Bandwidth); // Var
             eobj.TIMP013ProcessingFILTER_13.FILTER_13_ENABLE = robj.Filter[12].Enable; // Var
-            eobj.TIMP013ProcessingFILTER_13.FILTER_13_FCY = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[12].Frequency); // Var
-            eobj.TIMP013ProcessingFILTER_13.FILTER_13_GAIN = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[12].FilterGain); // Var
-            eobj.TIMP013ProcessingFILTER_13.FILTER_13_SFT = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[12].FilterSubType); // Var
-            eobj.TIMP013ProcessingFILTER_13.FILTER_13_SLOPE = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[12].FilterSlope); // Var
+            eobj.TIMP013ProcessingFILTER_13.FILTER_13_FCY = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[12].Frequency); // Var
+            eobj.TIMP013ProcessingFILTER_13.FILTER_13_GAIN = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[12].FilterGain); // Var
+            eobj.TIMP013ProcessingFILTER_13.FILTER_13_SFT = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[12].FilterSubType); // Var
+            eobj.TIMP013ProcessingFILTER_13.FILTER_13_SLOPE = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[12].FilterSlope); // Var
             eobj.TIMP013ProcessingFILTER_13.FILTER_13_TYPE = robj.Filter[12].FilterType; // Var
-            eobj.TIMP013ProcessingFILTER_14.FILTER_14_BW = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[13].Bandwidth); // Var
+            eobj.TIMP013ProcessingFILTER_14.FILTER_14_BW = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[13].Bandwidth); // Var
             eobj.TIMP013ProcessingFILTER_14.FILTER_14_ENABLE = robj.Filter[13].Enable; // Var
-            eobj.TIMP013ProcessingFILTER_14.FILTER_14_FCY = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[13].Frequency); // Var
-            eobj.TIMP013ProcessingFILTER_14.FILTER_14_GAIN = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[13].FilterGain); // Var
-            eobj.TIMP013ProcessingFILTER_14.FILTER_14_SFT = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[13].FilterSubType); // Var
-            eobj.TIMP013ProcessingFILTER_14.FILTER_14_SLOPE = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[13].FilterSlope); // Var
+            eobj.TIMP013ProcessingFILTER_14.FILTER_14_FCY = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[13].Frequency); // Var
+            eobj.TIMP013ProcessingFILTER_14.FILTER_14_GAIN = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[13].FilterGain); // Var
+            eobj.TIMP013ProcessingFILTER_14.FILTER_14_SFT = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[13].FilterSubType); // Var
+            eobj.TIMP013ProcessingFILTER_14.FILTER_14_SLOPE = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[13].FilterSlope); // Var
             eobj.TIMP013ProcessingFILTER_14.FILTER_14_TYPE = robj.Filter[13].FilterType; // Var
-            eobj.TIMP013ProcessingFILTER_15.FILTER_15_BW = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[14].Bandwidth); // Var
+            eobj.TIMP013ProcessingFILTER_15.FILTER_15_BW = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[14].Bandwidth); // Var
             eobj.TIMP013ProcessingFILTER_15.FILTER_15_ENABLE = robj.Filter[14].Enable; // Var
-            eobj.TIMP013ProcessingFILTER_15.FILTER_15_FCY = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[14].Frequency); // Var
-            eobj.TIMP013ProcessingFILTER_15.FILTER_15_GAIN = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[14].FilterGain); // Var
-            eobj.TIMP013ProcessingFILTER_15.FILTER_15_SFT = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[14].FilterSubType); // Var
-            eobj.TIMP013ProcessingFILTER_15.FILTER_15_SLOPE = EPPT2RoomRCommon.EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[14].FilterSlope); // Var
+            eobj.TIMP013ProcessingFILTER_15.FILTER_15_FCY = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[14].Frequency); // Var
+            eobj.TIMP013ProcessingFILTER_15.FILTER_15_GAIN = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[14].FilterGain); // Var
+            eobj.TIMP013ProcessingFILTER_15.FILTER_15_SFT = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[14].FilterSubType); // Var
+            eobj.TIMP013ProcessingFILTER_15.FILTER_15_SLOPE = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[14].FilterSlope); // Var
             eobj.TIMP013ProcessingFILTER_15.FILTER_15_TYPE = robj.Filter[14].FilterType; // Var
             // FixedNodeCount goes to a byte both here and in FBE_MAX_REQ_FIXED_NODES below. If it
             // is an integer type, the cast keeps only the low eight bits in the default unchecked

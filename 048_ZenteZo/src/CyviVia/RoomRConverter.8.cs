@@ -4,12 +4,8 @@ using System.IO;
 using System.IO.Compression;
 using ZenteZo;
 using ICSharpCode.SharpZipLib.Zip;
-using MiscUtils;
-using AFLibrary.Core;
 using Slf;
-using XmlStringHandler;
 using RmrProtocol_V10;
-using RoomRUtils_V10;
 
 namespace CyviVia
 {

@@ -1,7 +1,8 @@
 using System;
-using EPAT2RoomR;
+using static CyviVia.EPAT2RoomR;
 using ZenteZo;
 using RmrProtocol_V10;
+using Constants = RmrProtocol_V10.Constants;
 using Slf;
 
 namespace CyviVia
@@ -26,58 +27,58 @@ namespace CyviVia
                 case Constants.EPayloadType.ClearMatrix:
                     retv = GetClearMatrixMacroString(irobj as CClearMatrix, ref macrostring);
                     break;
-                case Constants.EPayloadType.CrossoverFilter:
+                case Constants.EPayloadType.CrossoverFilterCmd:
                     retv = GetCrossoverMacroString(irobj as CCrossoverFilterCmd, ref macrostring);
                     break;
                 case Constants.EPayloadType.GetValue:
                     retv = GetGetValueMacroString(irobj as CGetValue, ref macrostring, ref error);
                     break;
-                case Constants.EPayloadType.HornFilter:
+                case Constants.EPayloadType.HornFilterCmd:
                     retv = GetHornMacroString(irobj as CHornFilterCmd, ref macrostring);
                     break;
-                case Constants.EPayloadType.Delay:
+                case Constants.EPayloadType.MacroDelay:
                     retv = GetDelayMacroString(irobj as CMacroDelay, ref macrostring);
                     break;
-                case Constants.EPayloadType.DelaySec:
+                case Constants.EPayloadType.MacroDelaySec:
                     retv = GetDelaySecMacroString(irobj as CMacroDelaySec, ref macrostring);
                     break;
-                case Constants.EPayloadType.Matrix:
+                case Constants.EPayloadType.MatrixCmd:
                     retv = GetMatrixMacroString(irobj as CMatrixCmd, ref macrostring, ref error);
                     break;
-                case Constants.EPayloadType.NotchFilter:
+                case Constants.EPayloadType.NotchFilterCmd:
                     retv = GetNotchMacroString(irobj as CNotchFilterCmd, ref macrostring);
                     break;
-                case Constants.EPayloadType.PassFilter:
+                case Constants.EPayloadType.PassFilterCmd:
                     retv = GetPassMacroString(irobj as CPassFilterCmd, ref macrostring);
                     break;
-                case Constants.EPayloadType.ParametricFilter:
+                case Constants.EPayloadType.PeqFilterCmd:
                     retv = GetPeqMacroString(irobj as CPeqFilterCmd, ref macrostring);
                     break;
                 case Constants.EPayloadType.Ramp:
                     retv = GetRampMacroString(irobj as CRamp, ref macrostring);
                     break;
-                case Constants.EPayloadType.Run:
+                case Constants.EPayloadType.RunCommand:
                     retv = GetRunMacroString(irobj as CRunCommand, ref macrostring, ref error);
                     break;
-                case Constants.EPayloadType.SetRel:
+                case Constants.EPayloadType.SetRelativeValue:
                     retv = GetSetRelMacroString(irobj as CSetRelativeValue, ref macrostring, stripPrefix);
                     break;
                 case Constants.EPayloadType.SetValue:
                     retv = GetSetValueMacroString(irobj as CSetValue, ref macrostring, stripPrefix, ref error);
                     break;
-                case Constants.EPayloadType.ShelvingFilter:
+                case Constants.EPayloadType.ShelvingFilterCmd:
                     retv = GetShelvingMacroString(irobj as CShelvingFilterCmd, ref macrostring);
                     break;
-                case Constants.EPayloadType.Default:
+                case Constants.EPayloadType.SystemDefault:
                     retv = GetDefaultMacroString(irobj as CSystemDefault, ref macrostring);
                     break;
-                case Constants.EPayloadType.Reset:
+                case Constants.EPayloadType.SystemReset:
                     retv = GetResetMacroString(irobj as CSystemReset, ref macrostring);
                     break;
-                case Constants.EPayloadType.Shutdown:
+                case Constants.EPayloadType.SystemShutdown:
                     retv = GetShutdownMacroString(irobj as CSystemShutdown, ref macrostring);
                     break;
-                case Constants.EPayloadType.Version:
+                case Constants.EPayloadType.VersionCmd:
                     retv = GetVersionMacroString(irobj as CVersionCmd, ref macrostring);
                     break;
                 default:

@@ -4,9 +4,10 @@ namespace CyviVia
     using System.IO;
     using System.Collections.Generic;
     using System.Text.RegularExpressions;
-    using EPAT2RoomR;
+    using static CyviVia.EPAT2RoomR;
     using ZenteZo;
     using RmrProtocol_V10;
+    using Constants = RmrProtocol_V10.Constants;
 
     internal partial class RoomRConverter
     {

@@ -1,5 +1,7 @@
 using ZenteZo;
 using RmrProtocol_V10;
+using Constants = RmrProtocol_V10.Constants;
+using C1Packet = RmrProtocol_V10.C1Packet;
 using Slf;
 using System;
 using System.Collections.Generic;

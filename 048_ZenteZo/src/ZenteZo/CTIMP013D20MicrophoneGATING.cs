@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
-using RoomR_V10;
 using System.Xml.Linq;
 
 namespace ZenteZo

@@ -6,10 +6,7 @@ using System.ComponentModel;
 
 using ICSharpCode.SharpZipLib;
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
 
-using ProtocolBuilder;
-using C1PacketManager;
 using System.Runtime.InteropServices;
 
 namespace ZenteZo

@@ -1,7 +1,5 @@
 namespace ZenteZo
 {
-  using RoomR_Common;
-  using RoomR_SLF;
   using System;
   using System.Collections.Generic;
   using System.ComponentModel;

@@ -4,7 +4,6 @@ using System.Xml.Linq;
 using System.Collections.Generic;
 using System;
 using System.Threading;
-using RoomRProtocolLibrary;
 
 namespace ZenteZo 
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using IXDEZOTipProtocol;
-using EPADSProtocolCommon;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 

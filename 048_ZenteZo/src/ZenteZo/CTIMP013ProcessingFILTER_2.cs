@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
-using RoomR_V10_DLL;
 
 namespace ZenteZo
 {

@@ -4,8 +4,6 @@ using System.Xml.Linq;
 using System.Xml.XPath;
 using System.ComponentModel;
 using Common;
-using SLF;
-using RoomR;
 
 namespace ZenteZo
 {

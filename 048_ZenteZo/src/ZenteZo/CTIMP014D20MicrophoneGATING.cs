@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
-using PTC;
 using System.Runtime.InteropServices;
-using EPAProtocolDef_V1;
 using System.ComponentModel;
 
 namespace ZenteZo

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using RoomR_3_26_0_V10;
 
 namespace ZenteZo
 {

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
 
-using SLF;
-using TTP_Rmr_V10;
 namespace ZenteZo
 {
     /// <summary>

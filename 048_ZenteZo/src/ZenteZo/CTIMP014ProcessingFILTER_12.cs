@@ -4,7 +4,6 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 
-using Roomr.Util;
 
 
 namespace ZenteZo

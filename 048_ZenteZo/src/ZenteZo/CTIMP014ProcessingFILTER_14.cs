@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
-using C1PillarProtocol;
-using SLFCommon;
-using C1PillarDataObjects;
 namespace ZenteZo {
 	/// <summary>
 	/// Settings of one filter stage. Every setter checks its value first: an invalid value is

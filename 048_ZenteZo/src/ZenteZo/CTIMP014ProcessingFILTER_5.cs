@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using BrimetoLinkProtocol;
 using System.Runtime.InteropServices;
 using Common;
 using System.Xml.Linq;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using IXDEZORaw;
 using System.ComponentModel;
 using System.Xml.Linq;
 namespace ZenteZo

@@ -2,11 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
-using IxdezoDeviceNameSpace;
-using IXDEZODeviceGatewayCS;
-using IXDEZOTimpGatewayCS;
-using IXDEZOTimpUtilities;
-using IXDEZOGatewayToolsNameSpace;
 using System.ComponentModel;
 
 namespace ZenteZo

@@ -1,4 +1,3 @@
-using MDS;
 using System;
 using System.ComponentModel;
 using System.Xml.Linq;

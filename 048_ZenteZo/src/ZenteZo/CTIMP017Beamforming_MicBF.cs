@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
 using Common;
-using C1Protocol;
 
 namespace ZenteZo
 {

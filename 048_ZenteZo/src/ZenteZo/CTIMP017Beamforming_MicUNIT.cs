@@ -4,9 +4,6 @@ using System.Xml.Linq;
 using System.Xml.XPath;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using OmniaEpaDeviceControl;
-using EPA3ProtocolGenericMessage;
-using ConfigFileManipulator;
 
 namespace ZenteZo
 {	

@@ -1,6 +1,5 @@
 namespace ZenteZo
 {
-    using RmrInterface;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -1,6 +1,5 @@
 namespace ZenteZo
 {
-    using GalaxyRoom;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

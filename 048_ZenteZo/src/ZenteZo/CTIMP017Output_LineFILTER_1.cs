@@ -1,5 +1,3 @@
-using RoomR_V10;
-using SLF;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

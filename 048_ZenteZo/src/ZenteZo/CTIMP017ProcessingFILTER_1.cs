@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
-using RoomR_V10;
 
 
 namespace ZenteZo

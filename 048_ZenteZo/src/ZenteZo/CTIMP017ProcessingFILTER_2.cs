@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using Common;
 using ICSharpCode.SharpZipLib.Zip;
-using SLF;
 
 namespace ZenteZo
 {

@@ -1,12 +1,10 @@
 using System.Runtime.InteropServices;
 
-using RoomR_V10;
 using Common;
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
-using SLF;
 using ICSharpCode.SharpZipLib.Zip;
 
 namespace ZenteZo

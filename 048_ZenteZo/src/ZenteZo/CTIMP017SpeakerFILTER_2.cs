@@ -1,4 +1,3 @@
-using MiroLinRoomR_V10;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -6,7 +6,6 @@ using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using ICSharpCode.SharpZipLib.Zip;
-using IXDEZO;
 
 namespace ZenteZo
 {

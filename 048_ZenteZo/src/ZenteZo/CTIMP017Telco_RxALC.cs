@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using System.Xml.Linq;
-using C1;
 namespace ZenteZo {
 /// <summary>
 /// Settings object for the ALC feature. The enable value, ID and label live in one packed struct

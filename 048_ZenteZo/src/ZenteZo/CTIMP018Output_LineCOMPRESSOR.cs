@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
 
-using SLF;
-using RmrLanguage;
 
 namespace ZenteZo
 {

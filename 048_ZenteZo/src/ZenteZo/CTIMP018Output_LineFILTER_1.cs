@@ -5,7 +5,6 @@ using System.Xml.Linq;
 using Microsoft.Win32;
 using System.Security.AccessControl;
 
-using CCnCPackets;
 
 
 namespace ZenteZo 

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
-using SLF;
-using SLF.Constants;
-using SLF.SLFControls;
 
 using System.ComponentModel;
 

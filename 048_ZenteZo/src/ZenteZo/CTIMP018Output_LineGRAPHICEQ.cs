@@ -4,9 +4,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using ZenteZo;
-using RR_CommonObjects;
-using CommonObjects;
-using SharedLibraryFs;
 
 namespace ZenteZo
 {

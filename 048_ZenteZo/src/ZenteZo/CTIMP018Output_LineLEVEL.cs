@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
-using C1_V10;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Runtime.InteropServices;
 

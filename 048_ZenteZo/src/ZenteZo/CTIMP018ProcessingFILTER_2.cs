@@ -9,13 +9,6 @@ using Microsoft.Win32;
 using Microsoft.Win32.SafeHandles;
 using System.Runtime.InteropServices;
 
-using RoomRGlobalTypes;
-using RoomREntityParameterStuff;
-using RoomRTypeSystem;
-using RoomRRulesManager;
-using RoomRModelTypes;
-using RoomRProjectManager;
-using RoomREntityAttributes;
 
 
 namespace ZenteZo

@@ -14,15 +14,10 @@ namespace ZenteZo
         /// </summary>
         SVoipSettingsSYSTEM _VoipSettingsSYSTEM;
 
-        public String SYSTEM_SECONDARY_REGISTRAR_ADDRESS { get; set; }
 
-        public String SYSTEM_SECONDARY_OUTBOUND_PROXY_ADDRESS { get; set; }
 
-        public String SYSTEM_PRIVATE_KEY { get; set; }
 
-        public String SYSTEM_CACERT_LIST { get; set; }
 
-        public String SYSTEM_LOCAL_CERT { get; set; }
 
         public String RmrLabel { get; set; }
 
@@ -82,6 +77,15 @@ namespace ZenteZo
         #endregion
 
         #region Events
+        public virtual event PropertyChangedEventHandler PropertyChanged;
+
+        protected virtual void OnPropertyChanged(string name)
+        {
+            if (PropertyChanged != null && _SendNotification)
+            {
+                PropertyChanged(this, new PropertyChangedEventArgs(name));
+            }
+        }
         #endregion
 
         #region Properties

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Threading;
 using System.Timers;
-using RoomR_V10;
 using ZenteZo;
 
 namespace ZenteZo

@@ -8,7 +8,7 @@ namespace ZenteZo
     /// <summary>
     /// Declares no members, so its instances carry no state.
     /// </summary>
-    public class Constants
+    public partial class Constants
     {
         /// <summary>
         /// Matches the implicit default constructor and does no work.

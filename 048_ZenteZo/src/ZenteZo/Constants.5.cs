@@ -1,6 +1,6 @@
 namespace ZenteZo
 {
-    public class Constants
+    public partial class Constants
     {
         /// <summary>
         /// No member has the value 0, so default(EObjects) and an uninitialised field of this type

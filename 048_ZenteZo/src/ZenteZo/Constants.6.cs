@@ -8,7 +8,7 @@ namespace ZenteZo
     /// Holds the shared enumerations for the label, version-number and count codes. Code outside
     /// this class names the enum as Constants.EOverriddenProperties because it is nested.
     /// </summary>
-    public class Constants
+    public partial class Constants
     {
         #region Enumerations
         /// <summary>

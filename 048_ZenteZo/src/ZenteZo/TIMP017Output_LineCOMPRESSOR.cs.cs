@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using EplRoomR;
-using Epal;
-using Config.Interfaces;
 
 using ZenteZo;
 
