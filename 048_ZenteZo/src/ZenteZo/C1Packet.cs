@@ -1584,8 +1584,8 @@ namespace ZenteZo
                 case "CSFBTAS": return new CSFBTAS();
                 case "CVOIPCERT": return new CVOIPCERT();
                 case "CLOG": return new CLOG();
-                case "CIDNode": return new CIDNode();
-                case "CLocationID": return new CLocationID();
+                case "CIDNode": return new RmrProtocol_V10.CIDNode();
+                case "CLocationID": return new RmrProtocol_V10.CLocationID();
                 case "CDevice": return new CDevice();
 
                 case "CEPCmd": return new CEPCmd();

@@ -252,7 +252,7 @@ namespace ZenteZo
         public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix ends with a comma so that the fields appended after it follow directly.
-            string configBeginning = string.Format("{0},{1},", SubBlockLibrary.TIMP013Beamforming_MicVERSION.SubBlockNumber, ID);
+            string configBeginning = string.Format("{0},{1},", 17, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
@@ -267,7 +267,7 @@ namespace ZenteZo
         {
 		    // This overwrites configString and has no trailing comma. With ID 7 it reads
 		    // "<number>,7".
-		    configString = string.Format("{0},{1}", SubBlockLibrary.TIMP013Beamforming_MicVERSION.SubBlockNumber, ID);
+		    configString = string.Format("{0},{1}", 17, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
@@ -276,13 +276,13 @@ namespace ZenteZo
             // unbraced if governs the whole switch.
             macrostring = String.Empty;
             string macroBegin = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if(subBlockNumber == SubBlockLibrary.TIMP013Beamforming_MicVERSION.SubBlockNumber)
+            if(subBlockNumber == 17)
             switch(parameterNumber) {
-                case SubBlockLibrary.TIMP013Beamforming_MicVERSION.VERSION_MDO_ParameterNumber:
+                case 1:
                     break;
-                case SubBlockLibrary.TIMP013Beamforming_MicVERSION.VERSION_APP_ParameterNumber:
+                case 2:
                     break;
-                case SubBlockLibrary.TIMP013Beamforming_MicVERSION.VERSION_FPGA_ParameterNumber:
+                case 3:
                     break;
             }
         }
@@ -313,12 +313,12 @@ namespace ZenteZo
             // 256, so payload needs at least 384 characters or Substring throws
             // ArgumentOutOfRangeException. Trim strips only NUL padding at both ends; spaces are
             // kept.
-            VERSION_MDO = payload.Substring(pos, (int)SubBlockLibrary.TIMP013Beamforming_MicVERSION.VERSION_MDO_MaxParameterSize).Trim(new char[]{'\0'});
-		    pos += (int)SubBlockLibrary.TIMP013Beamforming_MicVERSION.VERSION_MDO_MaxParameterSize;
-            VERSION_APP = payload.Substring(pos, (int)SubBlockLibrary.TIMP013Beamforming_MicVERSION.VERSION_APP_MaxParameterSize).Trim(new char[]{'\0'});
-		    pos += (int)SubBlockLibrary.TIMP013Beamforming_MicVERSION.VERSION_APP_MaxParameterSize;
-            VERSION_FPGA = payload.Substring(pos, (int)SubBlockLibrary.TIMP013Beamforming_MicVERSION.VERSION_FPGA_MaxParameterSize).Trim(new char[]{'\0'});
-		    pos += (int)SubBlockLibrary.TIMP013Beamforming_MicVERSION.VERSION_FPGA_MaxParameterSize;
+            VERSION_MDO = payload.Substring(pos, (int)VERSION_MDO_MaxParameterSize).Trim(new char[]{'\0'});
+		    pos += (int)VERSION_MDO_MaxParameterSize;
+            VERSION_APP = payload.Substring(pos, (int)VERSION_APP_MaxParameterSize).Trim(new char[]{'\0'});
+		    pos += (int)VERSION_APP_MaxParameterSize;
+            VERSION_FPGA = payload.Substring(pos, (int)VERSION_FPGA_MaxParameterSize).Trim(new char[]{'\0'});
+		    pos += (int)VERSION_FPGA_MaxParameterSize;
         }
 
     protected bool IsValidVERSION_MDO(string version_mdo)
@@ -626,7 +626,7 @@ IsValidRmrLabel(_TIMP013D20Microphone.RmrLabel);
             // Every sub-block receives the same prefix, built from the microphone's own sub-block
             // number and ID. With ID 5 it reads "<number>,5,". configString is passed by ref
             // through the sub-blocks in this fixed order, so the order decides the text.
-            string configBeginning = string.Format("{0},{1},", SubBlockLibrary.TIMP013D20Microphone.SubBlockNumber, ID);
+            string configBeginning = string.Format("{0},{1},", 28, ID);
             GetEPAConfigString(configBeginning, ref configString);
 TIMP013D20MicrophoneLEVEL.GetEPAConfigString(configBeginning, ref configString);
 TIMP013D20MicrophoneINPUT_CHANNEL.GetEPAConfigString(configBeginning, ref configString);
@@ -646,7 +646,7 @@ TIMP013D20MicrophoneEXP.GetEPAConfigString(configBeginning, ref configString);
         {
 		    // This overwrites configString rather than appending to it, and has no trailing comma.
 		    // With ID 5 it reads "<number>,5".
-		    configString = string.Format("{0},{1}", SubBlockLibrary.TIMP013D20Microphone.SubBlockNumber, ID);
+		    configString = string.Format("{0},{1}", 28, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
@@ -656,44 +656,44 @@ TIMP013D20MicrophoneEXP.GetEPAConfigString(configBeginning, ref configString);
             // Only sub-block numbers different from the microphone's own are dispatched. The
             // microphone's own number, or any unmatched number, leaves macrostring empty. The
             // formatted macroBegin ("prefix,sub,param,") is passed on as the sub-block's prefix.
-            if(subBlockNumber != SubBlockLibrary.TIMP013D20Microphone.SubBlockNumber)
+            if(subBlockNumber != 28)
             switch(subBlockNumber)
             {
                 // Case labels must be compile-time constants, so these SubBlockLibrary members
                 // have to stay const.
-                case SubBlockLibrary.TIMP013D20MicrophoneLEVEL.SubBlockNumber:
+                case 1:
 TIMP013D20MicrophoneLEVEL.GetEPAMacroString(macroBegin, subBlockNumber, parameterNumber, ref macrostring);
 		    break;
 
-                case SubBlockLibrary.TIMP013D20MicrophoneINPUT_CHANNEL.SubBlockNumber:
+                case 2:
 TIMP013D20MicrophoneINPUT_CHANNEL.GetEPAMacroString(macroBegin, subBlockNumber, parameterNumber, ref macrostring);
 		    break;
 
-                case SubBlockLibrary.TIMP013D20MicrophoneOUTPUT_CHANNEL.SubBlockNumber:
+                case 3:
 TIMP013D20MicrophoneOUTPUT_CHANNEL.GetEPAMacroString(macroBegin, subBlockNumber, parameterNumber, ref macrostring);
 		    break;
 
-                case SubBlockLibrary.TIMP013D20MicrophoneGATING.SubBlockNumber:
+                case 4:
 TIMP013D20MicrophoneGATING.GetEPAMacroString(macroBegin, subBlockNumber, parameterNumber, ref macrostring);
 		    break;
 
-                case SubBlockLibrary.TIMP013D20MicrophoneVERSION.SubBlockNumber:
+                case 5:
 TIMP013D20MicrophoneVERSION.GetEPAMacroString(macroBegin, subBlockNumber, parameterNumber, ref macrostring);
 		    break;
 
-                case SubBlockLibrary.TIMP013D20MicrophoneUNIT.SubBlockNumber:
+                case 6:
 TIMP013D20MicrophoneUNIT.GetEPAMacroString(macroBegin, subBlockNumber, parameterNumber, ref macrostring);
 		    break;
 
-                case SubBlockLibrary.TIMP013D20MicrophoneNOTIFICATION.SubBlockNumber:
+                case 7:
 TIMP013D20MicrophoneNOTIFICATION.GetEPAMacroString(macroBegin, subBlockNumber, parameterNumber, ref macrostring);
 		    break;
 
-                case SubBlockLibrary.TIMP013D20MicrophoneTRANSMITTER.SubBlockNumber:
+                case 8:
 TIMP013D20MicrophoneTRANSMITTER.GetEPAMacroString(macroBegin, subBlockNumber, parameterNumber, ref macrostring);
 		    break;
 
-                case SubBlockLibrary.TIMP013D20MicrophoneEXP.SubBlockNumber:
+                case 9:
 TIMP013D20MicrophoneEXP.GetEPAMacroString(macroBegin, subBlockNumber, parameterNumber, ref macrostring);
 		    break;
 

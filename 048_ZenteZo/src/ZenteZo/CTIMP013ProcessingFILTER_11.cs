@@ -408,7 +408,7 @@ namespace ZenteZo
             // The prefix is "<command number>,<ID>," and every line built by the overload below
             // starts with it.
             string configBeginning = String.Format("{0},{1},",
-                (UInt16)EPAProtocol.EPAProtocolV5.EPAMacroMessage.DCS_CONFIG_BID,
+                (UInt16)14,
                 this.ID);
 
             GetEPAConfigString(configBeginning, ref configString);
@@ -425,13 +425,13 @@ namespace ZenteZo
             // CRLF. For example, TYPE 3 gives "...,<subblock>,<TYPE number>,3" on one line. The
             // text is appended, so the caller must pass an empty string to get only this object's
             // lines. Seven lines are produced, and ID and RmrLabel are never included.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(EPAProtocol.EPAProtocolV5.CDCSSubBlocks.TIMProcessingFILTER_11), (int)FILTER_11_ParameterNumbers.FILTER_11_TYPE, FILTER_11_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(EPAProtocol.EPAProtocolV5.CDCSSubBlocks.TIMProcessingFILTER_11), (int)FILTER_11_ParameterNumbers.FILTER_11_FCY, FILTER_11_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(EPAProtocol.EPAProtocolV5.CDCSSubBlocks.TIMProcessingFILTER_11), (int)FILTER_11_ParameterNumbers.FILTER_11_GAIN, FILTER_11_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(EPAProtocol.EPAProtocolV5.CDCSSubBlocks.TIMProcessingFILTER_11), (int)FILTER_11_ParameterNumbers.FILTER_11_SLOPE, FILTER_11_SLOPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(EPAProtocol.EPAProtocolV5.CDCSSubBlocks.TIMProcessingFILTER_11), (int)FILTER_11_ParameterNumbers.FILTER_11_SFT, FILTER_11_SFT);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(EPAProtocol.EPAProtocolV5.CDCSSubBlocks.TIMProcessingFILTER_11), (int)FILTER_11_ParameterNumbers.FILTER_11_BW, FILTER_11_BW);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(EPAProtocol.EPAProtocolV5.CDCSSubBlocks.TIMProcessingFILTER_11), (int)FILTER_11_ParameterNumbers.FILTER_11_ENABLE, FILTER_11_ENABLE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(14), (int)1, FILTER_11_TYPE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(14), (int)2, FILTER_11_FCY);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(14), (int)3, FILTER_11_GAIN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(14), (int)4, FILTER_11_SLOPE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(14), (int)5, FILTER_11_SFT);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(14), (int)6, FILTER_11_BW);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(14), (int)7, FILTER_11_ENABLE);
         }
 
         /// <summary>
@@ -442,7 +442,7 @@ namespace ZenteZo
         {
             // This overwrites configString instead of appending, unlike GetEPAConfigString.
             configString = String.Format("{0},{1}",
-                (UInt16)EPAProtocol.EPAProtocolV5.CDCSSubBlocks.TIMProcessingFILTER_11,
+                (UInt16)14,
                 this.ID);
         }
  
@@ -464,32 +464,32 @@ namespace ZenteZo
             
             // The subblock is compared after casting to UInt16. A subBlockNumber above 65535 can
             // therefore never match.
-            if (subBlockNumber != (UInt16)EPAProtocol.EPAProtocolV5.CDCSSubBlocks.TIMProcessingFILTER_11)
+            if (subBlockNumber != (UInt16)14)
                 return;
 
             // Only the seven device parameters are handled. The numbers for ID and RmrLabel fall
             // through to the default case and give an empty string.
             switch (parameterNumber)
             {
-                case (UInt16)FILTER_11_ParameterNumbers.FILTER_11_TYPE:
+                case (UInt16)1:
                     macrostring = string.Format("{0},{1}", prefix, FILTER_11_TYPE);
                     break;
-                case (UInt16)FILTER_11_ParameterNumbers.FILTER_11_FCY:
+                case (UInt16)2:
                     macrostring = string.Format("{0},{1}", prefix, FILTER_11_FCY);
                     break;
-                case (UInt16)FILTER_11_ParameterNumbers.FILTER_11_GAIN:
+                case (UInt16)3:
                     macrostring = string.Format("{0},{1}", prefix, FILTER_11_GAIN);
                     break;
-                case (UInt16)FILTER_11_ParameterNumbers.FILTER_11_SLOPE:
+                case (UInt16)4:
                     macrostring = string.Format("{0},{1}", prefix, FILTER_11_SLOPE);
                     break;
-                case (UInt16)FILTER_11_ParameterNumbers.FILTER_11_SFT:
+                case (UInt16)5:
                     macrostring = string.Format("{0},{1}", prefix, FILTER_11_SFT);
                     break;
-                case (UInt16)FILTER_11_ParameterNumbers.FILTER_11_BW:
+                case (UInt16)6:
                     macrostring = string.Format("{0},{1}", prefix, FILTER_11_BW);
                     break;
-                case (UInt16)FILTER_11_ParameterNumbers.FILTER_11_ENABLE:
+                case (UInt16)7:
                     macrostring = string.Format("{0},{1}", prefix, FILTER_11_ENABLE);
                     break;
                 default:

@@ -533,7 +533,7 @@ namespace ZenteZo
         /// </summary>
         public virtual void GetIXDEZOConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)7, ID);
             GetIXDEZOConfigString(configBeginning, ref configString);
         }
         /// <summary>
@@ -544,18 +544,18 @@ namespace ZenteZo
         /// </summary>
         public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_BF_LED,TIMP014Beamforming_MicBF_BF_BF_LED);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_DIR,TIMP014Beamforming_MicBF_BF_DIR);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_DIR_ENABLE,TIMP014Beamforming_MicBF_BF_DIR_ENABLE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_BF_MODE,TIMP014Beamforming_MicBF_BF_BF_MODE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_1,TIMP014Beamforming_MicBF_BF_ZONE_1);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_2,TIMP014Beamforming_MicBF_BF_ZONE_2);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_3,TIMP014Beamforming_MicBF_BF_ZONE_3);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_4,TIMP014Beamforming_MicBF_BF_ZONE_4);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_5,TIMP014Beamforming_MicBF_BF_ZONE_5);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_6,TIMP014Beamforming_MicBF_BF_ZONE_6);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_MUTE_ON,TIMP014Beamforming_MicBF_BF_MUTE_ON);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_MUTE_OFF,TIMP014Beamforming_MicBF_BF_MUTE_OFF);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)1,TIMP014Beamforming_MicBF_BF_BF_LED);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)2,TIMP014Beamforming_MicBF_BF_DIR);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)3,TIMP014Beamforming_MicBF_BF_DIR_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)4,TIMP014Beamforming_MicBF_BF_BF_MODE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)5,TIMP014Beamforming_MicBF_BF_ZONE_1);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)6,TIMP014Beamforming_MicBF_BF_ZONE_2);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)7,TIMP014Beamforming_MicBF_BF_ZONE_3);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)8,TIMP014Beamforming_MicBF_BF_ZONE_4);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)9,TIMP014Beamforming_MicBF_BF_ZONE_5);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)10,TIMP014Beamforming_MicBF_BF_ZONE_6);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)11,TIMP014Beamforming_MicBF_BF_MUTE_ON);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)12,TIMP014Beamforming_MicBF_BF_MUTE_OFF);
 		}
         /// <summary>
         /// Replaces configString instead of appending to it. It has no trailing comma, unlike the
@@ -563,7 +563,7 @@ namespace ZenteZo
         /// </summary>
         public virtual void GetIXDEZOGroupConfigString(ref string configString)
 		{
-            configString = string.Format("{0},{1}", (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, ID);
+            configString = string.Format("{0},{1}", (ushort)7, ID);
 		}
         /// <summary>
         /// Clears macrostring first. A block other than TIMPBeamforming_MicBF, or a parameter with
@@ -575,46 +575,46 @@ namespace ZenteZo
 		{
 			macrostring = string.Empty;
 			string prefixMacroBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF)
+            if (subBlockNumber == (ushort)7)
                 {
             // parameterNumber is matched against TimpProt.EParam values, not against the
             // ParameterNumber properties of this class.
-            switch ((TimpProt.EParam)parameterNumber)
+            switch (parameterNumber)
 			    {
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_BF_LED:
+				    case 1:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_BF_LED);
 					    break;
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_DIR:
+				    case 2:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_DIR);
 					    break;
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_DIR_ENABLE:
+				    case 3:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_DIR_ENABLE);
 					    break;
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_BF_MODE:
+				    case 4:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_BF_MODE);
 					    break;
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_1:
+				    case 5:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_ZONE_1);
 					    break;
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_2:
+				    case 6:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_ZONE_2);
 					    break;
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_3:
+				    case 7:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_ZONE_3);
 					    break;
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_4:
+				    case 8:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_ZONE_4);
 					    break;
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_5:
+				    case 9:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_ZONE_5);
 					    break;
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_6:
+				    case 10:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_ZONE_6);
 					    break;
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_MUTE_ON:
+				    case 11:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_MUTE_ON);
 					    break;
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_MUTE_OFF:
+				    case 12:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_MUTE_OFF);
 					    break;
             }

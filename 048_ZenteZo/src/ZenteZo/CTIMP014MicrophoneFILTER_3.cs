@@ -625,7 +625,7 @@ namespace ZenteZo
         {
             // The prefix is "<blocktype>,<ID>,", so the ID is carried only in this prefix. The
             // output is appended to whatever configString already holds.
-            string configBeginning = String.Format("{0},{1},", (UInt16)EPA.BlockType.MICROPHONEFILTER, ID);
+            string configBeginning = String.Format("{0},{1},", (UInt16)9, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -640,13 +640,13 @@ namespace ZenteZo
             // the other overload, the block type appears twice on each line. For example, with ID
             // 3 and type 5 the line is "<blocktype>,3,<blocktype>,1,5\r\n". ID and RmrLabel
             // produce no line of their own.
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPA.BlockType.MICROPHONEFILTER, TIMP014MicrophoneFILTER_3_FILTER_3_TYPE_ParameterNumber, TIMP014MicrophoneFILTER_3_FILTER_3_TYPE);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPA.BlockType.MICROPHONEFILTER, TIMP014MicrophoneFILTER_3_FILTER_3_FCY_ParameterNumber, TIMP014MicrophoneFILTER_3_FILTER_3_FCY);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPA.BlockType.MICROPHONEFILTER, TIMP014MicrophoneFILTER_3_FILTER_3_GAIN_ParameterNumber, TIMP014MicrophoneFILTER_3_FILTER_3_GAIN);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPA.BlockType.MICROPHONEFILTER, TIMP014MicrophoneFILTER_3_FILTER_3_SLOPE_ParameterNumber, TIMP014MicrophoneFILTER_3_FILTER_3_SLOPE);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPA.BlockType.MICROPHONEFILTER, TIMP014MicrophoneFILTER_3_FILTER_3_SFT_ParameterNumber, TIMP014MicrophoneFILTER_3_FILTER_3_SFT);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPA.BlockType.MICROPHONEFILTER, TIMP014MicrophoneFILTER_3_FILTER_3_BW_ParameterNumber, TIMP014MicrophoneFILTER_3_FILTER_3_BW);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPA.BlockType.MICROPHONEFILTER, TIMP014MicrophoneFILTER_3_FILTER_3_ENABLE_ParameterNumber, TIMP014MicrophoneFILTER_3_FILTER_3_ENABLE);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, TIMP014MicrophoneFILTER_3_FILTER_3_TYPE_ParameterNumber, TIMP014MicrophoneFILTER_3_FILTER_3_TYPE);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, TIMP014MicrophoneFILTER_3_FILTER_3_FCY_ParameterNumber, TIMP014MicrophoneFILTER_3_FILTER_3_FCY);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, TIMP014MicrophoneFILTER_3_FILTER_3_GAIN_ParameterNumber, TIMP014MicrophoneFILTER_3_FILTER_3_GAIN);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, TIMP014MicrophoneFILTER_3_FILTER_3_SLOPE_ParameterNumber, TIMP014MicrophoneFILTER_3_FILTER_3_SLOPE);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, TIMP014MicrophoneFILTER_3_FILTER_3_SFT_ParameterNumber, TIMP014MicrophoneFILTER_3_FILTER_3_SFT);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, TIMP014MicrophoneFILTER_3_FILTER_3_BW_ParameterNumber, TIMP014MicrophoneFILTER_3_FILTER_3_BW);
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, TIMP014MicrophoneFILTER_3_FILTER_3_ENABLE_ParameterNumber, TIMP014MicrophoneFILTER_3_FILTER_3_ENABLE);
         }
 
 
@@ -657,7 +657,7 @@ namespace ZenteZo
         {
             // Unlike GetEPAConfigString, this overwrites configString instead of appending, and it
             // has no trailing comma or line break.
-            configString = String.Format("{0},{1}",(UInt16)EPA.BlockType.MICROPHONEFILTER,ID);
+            configString = String.Format("{0},{1}",(UInt16)9,ID);
         }
 
 
@@ -670,7 +670,7 @@ namespace ZenteZo
             // parameter number outside 1 to 7, returns an empty string.
             macrostring = String.Empty;
             string macroBeginning = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if ((EPA.BlockType)subBlockNumber == EPA.BlockType.MICROPHONEFILTER)
+            if (subBlockNumber == 9)
             {
                 // The case numbers are the ParameterNumber constants. The result holds only the
                 // prefix and the value, for example "P,5" for prefix P and type 5.

@@ -469,7 +469,7 @@ namespace ZenteZo
       /// </summary>
       public virtual void GetEPAConfigString(ref string configString)
       {
-         string configBeginning = string.Format( "{0},{1},", C1Packet.PROPERTY_TIMP014Output_Line, ID );
+         string configBeginning = string.Format( "{0},{1},", 3, ID );
 
          GetEPAConfigString( configBeginning, ref configString );
       }
@@ -481,13 +481,13 @@ namespace ZenteZo
       /// </summary>
       public virtual void GetEPAConfigString(string configBeginning, ref string configString)
       {
-			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (ushort) CTIMP014Output_Line.PIECES_FILTER_2, (ushort) CTIMP014Output_Line.FILTER_2_PieceProperty.TIMP014Output_LineFILTER_2_FILTER_2_TYPE, TIMP014Output_LineFILTER_2_FILTER_2_TYPE );
-			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (ushort) CTIMP014Output_Line.PIECES_FILTER_2, (ushort) CTIMP014Output_Line.FILTER_2_PieceProperty.TIMP014Output_LineFILTER_2_FILTER_2_FCY, TIMP014Output_LineFILTER_2_FILTER_2_FCY );
-			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (ushort) CTIMP014Output_Line.PIECES_FILTER_2, (ushort) CTIMP014Output_Line.FILTER_2_PieceProperty.TIMP014Output_LineFILTER_2_FILTER_2_GAIN, TIMP014Output_LineFILTER_2_FILTER_2_GAIN );
-			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (ushort) CTIMP014Output_Line.PIECES_FILTER_2, (ushort) CTIMP014Output_Line.FILTER_2_PieceProperty.TIMP014Output_LineFILTER_2_FILTER_2_SLOPE, TIMP014Output_LineFILTER_2_FILTER_2_SLOPE );
-			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (ushort) CTIMP014Output_Line.PIECES_FILTER_2, (ushort) CTIMP014Output_Line.FILTER_2_PieceProperty.TIMP014Output_LineFILTER_2_FILTER_2_SFT, TIMP014Output_LineFILTER_2_FILTER_2_SFT );
-			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (ushort) CTIMP014Output_Line.PIECES_FILTER_2, (ushort) CTIMP014Output_Line.FILTER_2_PieceProperty.TIMP014Output_LineFILTER_2_FILTER_2_BW, TIMP014Output_LineFILTER_2_FILTER_2_BW );
-			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (ushort) CTIMP014Output_Line.PIECES_FILTER_2, (ushort) CTIMP014Output_Line.FILTER_2_PieceProperty.TIMP014Output_LineFILTER_2_FILTER_2_ENABLE, TIMP014Output_LineFILTER_2_FILTER_2_ENABLE );
+			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (ushort) 3, (ushort) 1, TIMP014Output_LineFILTER_2_FILTER_2_TYPE );
+			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (ushort) 3, (ushort) 2, TIMP014Output_LineFILTER_2_FILTER_2_FCY );
+			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (ushort) 3, (ushort) 3, TIMP014Output_LineFILTER_2_FILTER_2_GAIN );
+			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (ushort) 3, (ushort) 4, TIMP014Output_LineFILTER_2_FILTER_2_SLOPE );
+			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (ushort) 3, (ushort) 5, TIMP014Output_LineFILTER_2_FILTER_2_SFT );
+			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (ushort) 3, (ushort) 6, TIMP014Output_LineFILTER_2_FILTER_2_BW );
+			configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (ushort) 3, (ushort) 7, TIMP014Output_LineFILTER_2_FILTER_2_ENABLE );
       }
 
       /// <summary>
@@ -496,7 +496,7 @@ namespace ZenteZo
       /// </summary>
       public virtual void GetEPAGroupConfigString(ref string configString)
       {
-         configString = string.Format( "{0},{1}", C1Packet.PROPERTY_TIMP014Output_Line, ID );
+         configString = string.Format( "{0},{1}", 3, ID );
       }
 
       /// <summary>
@@ -507,29 +507,29 @@ namespace ZenteZo
       {
          macrostring = string.Empty;
 
-			if( subBlockNumber == (uint) CTIMP014Output_Line.PIECES_FILTER_2 )
+			if( subBlockNumber == (uint) 3 )
 			{
 				switch( parameterNumber )
 				{
-					case (uint) CTIMP014Output_Line.FILTER_2_PieceProperty.TIMP014Output_LineFILTER_2_FILTER_2_TYPE :
+					case (uint) 1 :
 						macrostring = string.Format( "{0},{1}", prefix, TIMP014Output_LineFILTER_2_FILTER_2_TYPE );
 						break;
-					case (uint) CTIMP014Output_Line.FILTER_2_PieceProperty.TIMP014Output_LineFILTER_2_FILTER_2_FCY :
+					case (uint) 2 :
 						macrostring = string.Format( "{0},{1}", prefix, TIMP014Output_LineFILTER_2_FILTER_2_FCY );
 						break;
-					case (uint) CTIMP014Output_Line.FILTER_2_PieceProperty.TIMP014Output_LineFILTER_2_FILTER_2_GAIN :
+					case (uint) 3 :
 						macrostring = string.Format( "{0},{1}", prefix, TIMP014Output_LineFILTER_2_FILTER_2_GAIN );
 						break;
-					case (uint) CTIMP014Output_Line.FILTER_2_PieceProperty.TIMP014Output_LineFILTER_2_FILTER_2_SLOPE :
+					case (uint) 4 :
 						macrostring = string.Format( "{0},{1}", prefix, TIMP014Output_LineFILTER_2_FILTER_2_SLOPE );
 						break;
-					case (uint) CTIMP014Output_Line.FILTER_2_PieceProperty.TIMP014Output_LineFILTER_2_FILTER_2_SFT :
+					case (uint) 5 :
 						macrostring = string.Format( "{0},{1}", prefix, TIMP014Output_LineFILTER_2_FILTER_2_SFT );
 						break;
-					case (uint) CTIMP014Output_Line.FILTER_2_PieceProperty.TIMP014Output_LineFILTER_2_FILTER_2_BW :
+					case (uint) 6 :
 						macrostring = string.Format( "{0},{1}", prefix, TIMP014Output_LineFILTER_2_FILTER_2_BW );
 						break;
-					case (uint) CTIMP014Output_Line.FILTER_2_PieceProperty.TIMP014Output_LineFILTER_2_FILTER_2_ENABLE :
+					case (uint) 7 :
 						macrostring = string.Format( "{0},{1}", prefix, TIMP014Output_LineFILTER_2_FILTER_2_ENABLE );
 						break;
 				}

@@ -1251,7 +1251,7 @@ namespace ZenteZo
 
 			// Convert.ToByte throws OverflowException for a number above 255. The setter clamps
 			// numbers from 12 to 255 to 11 rather than rejecting them.
-			TIMP014ProcessingFILTER_2_FILTER_2_TYPE = Convert.ToByte((C1Packet.ConvertStringToNumber(payload, ref index, (int)TIMP014ProcessingFILTER_2_FILTER_2_TYPE_MaxParameterSize)));
+			TIMP014ProcessingFILTER_2_FILTER_2_TYPE = Convert.ToByte((C1Packet.ConvertStringToNumber(payload, ref index, (uint)TIMP014ProcessingFILTER_2_FILTER_2_TYPE_MaxParameterSize)));
 			// Text fields are taken at fixed widths of 10, 7, 7, 3 and 7, and trailing NUL padding
 			// is trimmed. Substring throws ArgumentOutOfRangeException if the payload ends before
 			// index plus the width. Each trimmed piece is no longer than its width, so the
@@ -1270,7 +1270,7 @@ namespace ZenteZo
 			TIMP014ProcessingFILTER_2_FILTER_2_BW = payload.Substring(index, 7).Trim('\0');
 			index = index + 7;
 			// Uses the same conversion as TYPE, so numbers from 3 to 255 are stored as 2.
-			TIMP014ProcessingFILTER_2_FILTER_2_ENABLE = Convert.ToByte((C1Packet.ConvertStringToNumber(payload, ref index, (int)TIMP014ProcessingFILTER_2_FILTER_2_ENABLE_MaxParameterSize)));
+			TIMP014ProcessingFILTER_2_FILTER_2_ENABLE = Convert.ToByte((C1Packet.ConvertStringToNumber(payload, ref index, (uint)TIMP014ProcessingFILTER_2_FILTER_2_ENABLE_MaxParameterSize)));
 		}
 		#endregion
 	} // end class

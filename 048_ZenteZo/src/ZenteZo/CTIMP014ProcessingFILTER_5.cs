@@ -596,7 +596,7 @@ namespace ZenteZo
         virtual public void GetEPAConfigString (ref string configString)
           {
                   string configBeginning;
-            configBeginning = String.Format ("{0},{1},", (ushort)CEpaConstants.EPAParameterBlockIdentifier.TIMP014ProcessingFILTER_5, ID);
+            configBeginning = String.Format ("{0},{1},", (ushort)8, ID);
                   GetEPAConfigString (configBeginning, ref configString);
           }
       #endregion
@@ -613,13 +613,13 @@ namespace ZenteZo
                                     // "<block>,5,<block>,1,3\r\n". Seven lines are written,
                                     // parameters 1 to 7 in order. ID and RmrLabel get no lines of
                                     // their own.
-                                    configString = configString + String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CEpaConstants.EPAParameterBlockIdentifier.TIMP014ProcessingFILTER_5, (ushort)TIMP014ProcessingFILTER_5_FILTER_5_TYPE_ParameterNumber, TIMP014ProcessingFILTER_5_FILTER_5_TYPE);
-                                    configString = configString + String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CEpaConstants.EPAParameterBlockIdentifier.TIMP014ProcessingFILTER_5, (ushort)TIMP014ProcessingFILTER_5_FILTER_5_FCY_ParameterNumber, TIMP014ProcessingFILTER_5_FILTER_5_FCY);
-                                    configString = configString + String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CEpaConstants.EPAParameterBlockIdentifier.TIMP014ProcessingFILTER_5, (ushort)TIMP014ProcessingFILTER_5_FILTER_5_GAIN_ParameterNumber, TIMP014ProcessingFILTER_5_FILTER_5_GAIN);
-                                    configString = configString + String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CEpaConstants.EPAParameterBlockIdentifier.TIMP014ProcessingFILTER_5, (ushort)TIMP014ProcessingFILTER_5_FILTER_5_SLOPE_ParameterNumber, TIMP014ProcessingFILTER_5_FILTER_5_SLOPE);
-                                    configString = configString + String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CEpaConstants.EPAParameterBlockIdentifier.TIMP014ProcessingFILTER_5, (ushort)TIMP014ProcessingFILTER_5_FILTER_5_SFT_ParameterNumber, TIMP014ProcessingFILTER_5_FILTER_5_SFT);
-                                    configString = configString + String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CEpaConstants.EPAParameterBlockIdentifier.TIMP014ProcessingFILTER_5, (ushort)TIMP014ProcessingFILTER_5_FILTER_5_BW_ParameterNumber, TIMP014ProcessingFILTER_5_FILTER_5_BW);
-                                    configString = configString + String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CEpaConstants.EPAParameterBlockIdentifier.TIMP014ProcessingFILTER_5, (ushort)TIMP014ProcessingFILTER_5_FILTER_5_ENABLE_ParameterNumber, TIMP014ProcessingFILTER_5_FILTER_5_ENABLE);
+                                    configString = configString + String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)TIMP014ProcessingFILTER_5_FILTER_5_TYPE_ParameterNumber, TIMP014ProcessingFILTER_5_FILTER_5_TYPE);
+                                    configString = configString + String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)TIMP014ProcessingFILTER_5_FILTER_5_FCY_ParameterNumber, TIMP014ProcessingFILTER_5_FILTER_5_FCY);
+                                    configString = configString + String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)TIMP014ProcessingFILTER_5_FILTER_5_GAIN_ParameterNumber, TIMP014ProcessingFILTER_5_FILTER_5_GAIN);
+                                    configString = configString + String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)TIMP014ProcessingFILTER_5_FILTER_5_SLOPE_ParameterNumber, TIMP014ProcessingFILTER_5_FILTER_5_SLOPE);
+                                    configString = configString + String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)TIMP014ProcessingFILTER_5_FILTER_5_SFT_ParameterNumber, TIMP014ProcessingFILTER_5_FILTER_5_SFT);
+                                    configString = configString + String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)TIMP014ProcessingFILTER_5_FILTER_5_BW_ParameterNumber, TIMP014ProcessingFILTER_5_FILTER_5_BW);
+                                    configString = configString + String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)TIMP014ProcessingFILTER_5_FILTER_5_ENABLE_ParameterNumber, TIMP014ProcessingFILTER_5_FILTER_5_ENABLE);
                   }
               #endregion
 
@@ -630,7 +630,7 @@ namespace ZenteZo
         /// </summary>
         virtual public void GetEPAGroupConfigString (ref string configString)
           {
-            configString = String.Format ("{0},{1}", (ushort)CEpaConstants.EPAParameterBlockIdentifier.TIMP014ProcessingFILTER_5, ID);
+            configString = String.Format ("{0},{1}", (ushort)8, ID);
           }
       #endregion
 
@@ -640,7 +640,7 @@ namespace ZenteZo
             // Cleared first so that an unknown block or parameter number returns an empty string.
             // Any earlier text in macrostring is lost.
             macrostring = string.Empty;
-            if ((uint)CEpaConstants.EPAParameterBlockIdentifier.TIMP014ProcessingFILTER_5 ==  subBlockNumber)
+            if ((uint)8 ==  subBlockNumber)
             {
               // The case numbers must match the *_ParameterNumber properties. The default case
               // being placed first does not change which case matches.

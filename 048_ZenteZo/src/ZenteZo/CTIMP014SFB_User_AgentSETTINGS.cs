@@ -275,7 +275,7 @@ namespace ZenteZo
             // "<index>,7,<index>,1,<email>".
             string configBeginning =
                 string.Format("{0},{1},",
-                (ushort)IXDEZORaw.INIConfigIndex.TIMP014SFB_User_AgentSETTINGS,
+                (ushort)5,
                 ID);
             this.GetIXDEZOConfigString(configBeginning, ref configString);
         }
@@ -288,11 +288,11 @@ namespace ZenteZo
         {
             // Lines are appended with CRLF endings, one for each parameter from 1 to 5. Values are
             // written as they are, so a comma inside a value goes into the line unchanged.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZORaw.INIConfigIndex.TIMP014SFB_User_AgentSETTINGS, 1, SETTINGS_EMAIL);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZORaw.INIConfigIndex.TIMP014SFB_User_AgentSETTINGS, 2, TIMP014SFB_User_AgentSETTINGS_SETTINGS_PASSWORD);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZORaw.INIConfigIndex.TIMP014SFB_User_AgentSETTINGS, 3, TIMP014SFB_User_AgentSETTINGS_SETTINGS_USERNAME);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZORaw.INIConfigIndex.TIMP014SFB_User_AgentSETTINGS, 4, SETTINGS_DOMAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZORaw.INIConfigIndex.TIMP014SFB_User_AgentSETTINGS, 5, TIMP014SFB_User_AgentSETTINGS_SETTINGS_LABEL);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, 1, SETTINGS_EMAIL);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, 2, TIMP014SFB_User_AgentSETTINGS_SETTINGS_PASSWORD);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, 3, TIMP014SFB_User_AgentSETTINGS_SETTINGS_USERNAME);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, 4, SETTINGS_DOMAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, 5, TIMP014SFB_User_AgentSETTINGS_SETTINGS_LABEL);
         }
 
         public virtual void GetIXDEZOGroupConfigString(ref string configString)
@@ -300,7 +300,7 @@ namespace ZenteZo
             // The group string replaces the caller's string instead of appending to it, and it has
             // no trailing comma or line ending.
             configString = string.Format("{0},{1}",
-                (ushort)IXDEZORaw.INIConfigIndex.TIMP014SFB_User_AgentSETTINGS,
+                (ushort)5,
                 ID);
         }
         public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
@@ -310,7 +310,7 @@ namespace ZenteZo
             macrostring = string.Empty;
             // The block index is cast to ushort before the comparison, so subBlockNumber must hold
             // that same value.
-            if (subBlockNumber == (ushort)IXDEZORaw.INIConfigIndex.TIMP014SFB_User_AgentSETTINGS)
+            if (subBlockNumber == (ushort)5)
             {
                 switch (parameterNumber)
                 {

@@ -296,7 +296,7 @@ namespace ZenteZo
 		{
 
 			//Build the config beginning segment (ie."3,0").
-			string configBeginning = string.Format("{0},{1},", (ushort)otaBlockType.TIMP014VHOCC_BLOCK, ID);
+			string configBeginning = string.Format("{0},{1},", (ushort)5, ID);
 			// This class's overload adds nothing, so every line comes from the sub-block. Derived
 			// classes may override it to add their own.
 			GetEPAConfigString(configBeginning, ref configString);
@@ -314,7 +314,7 @@ namespace ZenteZo
         {
 			// Overwrites configString, and has no trailing comma, unlike the prefix built in
 			// GetEPAConfigString.
-			configString = string.Format("{0},{1}", (ushort)otaBlockType.TIMP014VHOCC_BLOCK, ID);
+			configString = string.Format("{0},{1}", (ushort)5, ID);
 
 		}
 
@@ -333,7 +333,7 @@ namespace ZenteZo
 			// Get the sub-object EPA macro strings:
             switch (subBlockNumber)
             {
-                case (uint)otaSubBlockTypes.TIMP014VHOCC_RxLEVEL:
+                case (uint)1:
 
 					TIMP014VoIP_RxLEVEL.GetEPAMacroString(prefixBeginning, subBlockNumber, parameterNumber, ref macrostring);
 

@@ -542,7 +542,7 @@ namespace ZenteZo
 		{
 
 			//Build the config beginning segment (ie."3,0").
-			string configBeginning = string.Format("{0},{1},", (ushort)otaSubBlockTypes.TIMP014VHOCC_RxLEVEL, ID);
+			string configBeginning = string.Format("{0},{1},", (ushort)1, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 
 		}
@@ -558,23 +558,23 @@ namespace ZenteZo
 			//add individual parameter info to the config string
 			configString += string.Format("{0}{1},{2},{3}\r\n", 
 				configBeginning, 
-				(ushort)otaSubBlockTypes.TIMP014VHOCC_RxLEVEL,
-				(ushort)InnerBlockParameterOffsets.TIMP014VHOCC_RxLEVEL_RxLEVEL_Gain,
+				(ushort)1,
+				(ushort)1,
 					TIMP014VoIP_RxLEVEL_LEVEL_GAIN);
 			configString += string.Format("{0}{1},{2},{3}\r\n", 
 				configBeginning, 
-				(ushort)otaSubBlockTypes.TIMP014VHOCC_RxLEVEL,
-				(ushort)InnerBlockParameterOffsets.TIMP014VHOCC_RxLEVEL_RxLEVEL_Mute,
+				(ushort)1,
+				(ushort)2,
 					TIMP014VoIP_RxLEVEL_LEVEL_MUTE);
 			configString += string.Format("{0}{1},{2},{3}\r\n", 
 				configBeginning, 
-				(ushort)otaSubBlockTypes.TIMP014VHOCC_RxLEVEL,
-				(ushort)InnerBlockParameterOffsets.TIMP014VHOCC_RxLEVEL_GainMax,
+				(ushort)1,
+				(ushort)5,
 					TIMP014VoIP_RxLEVEL_LEVEL_MAX_GAIN);
 			configString += string.Format("{0}{1},{2},{3}\r\n", 
 				configBeginning, 
-				(ushort)otaSubBlockTypes.TIMP014VHOCC_RxLEVEL,
-				(ushort)InnerBlockParameterOffsets.TIMP014VHOCC_RxLEVEL_GainMin,
+				(ushort)1,
+				(ushort)6,
 					TIMP014VoIP_RxLEVEL_LEVEL_MIN_GAIN);
 
 
@@ -587,7 +587,7 @@ namespace ZenteZo
         {
 
 			//add individual parameter info to the config string
-			configString = string.Format("{0},{1}", (ushort)otaSubBlockTypes.TIMP014VHOCC_RxLEVEL, ID);
+			configString = string.Format("{0},{1}", (ushort)1, ID);
 
 		}
 
@@ -607,27 +607,27 @@ namespace ZenteZo
 			//If this is the correct instance
             switch (subBlockNumber)
             {
-                case (uint)otaSubBlockTypes.TIMP014VHOCC_RxLEVEL:
+                case (uint)1:
 
 					//fill the macrostring with the appropriate value.  This switch is used to make the code more readable and more stable if the parameter increments change sometime in the future.
-					switch ((InnerBlockParameterOffsets)parameterNumber)
+					switch (parameterNumber)
 					{
-						case InnerBlockParameterOffsets.TIMP014VHOCC_RxLEVEL_RxLEVEL_Gain:
+						case 1:
 					
 							macrostring = string.Format("{0},{1}", prefix, TIMP014VoIP_RxLEVEL_LEVEL_GAIN);
 
 							break;
-						case InnerBlockParameterOffsets.TIMP014VHOCC_RxLEVEL_RxLEVEL_Mute:
+						case 2:
 					
 							macrostring = string.Format("{0},{1}", prefix, TIMP014VoIP_RxLEVEL_LEVEL_MUTE);
 
 							break;
-						case InnerBlockParameterOffsets.TIMP014VHOCC_RxLEVEL_GainMax:
+						case 5:
 					
 							macrostring = string.Format("{0},{1}", prefix, TIMP014VoIP_RxLEVEL_LEVEL_MAX_GAIN);
 
 							break;
-						case InnerBlockParameterOffsets.TIMP014VHOCC_RxLEVEL_GainMin:
+						case 6:
 					
 							macrostring = string.Format("{0},{1}", prefix, TIMP014VoIP_RxLEVEL_LEVEL_MIN_GAIN);
 

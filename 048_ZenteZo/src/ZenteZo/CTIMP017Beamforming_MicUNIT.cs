@@ -380,7 +380,7 @@ namespace ZenteZo
 		public virtual  void GetEPAConfigString( ref String configString )
 		{
         	string configBeginning = string.Format("{0},{1},",
-    												(UInt16)EPATIMPCommandId.TIMP017Beamforming_MicUNIT,
+    												(UInt16)16,
     												ID
     												);
 			GetEPAConfigString( configBeginning, ref configString );
@@ -398,7 +398,7 @@ namespace ZenteZo
 		public virtual  void GetEPAGroupConfigString( ref String configString )
 		{
    			configString = string.Format("{0},{1}",
-   										(UInt16)EPATIMPCommandId.TIMP017Beamforming_MicUNIT,
+   										(UInt16)16,
    										ID	
    										);
 		}

@@ -379,7 +379,7 @@ namespace ZenteZo
 		public virtual  void GetEPAConfigString( ref String configString )
 		{
         	string configBeginning = string.Format("{0},{1},",
-    												(UInt16)EPATIMPCommandId.TIMP017Beamforming_MicVERSION,
+    												(UInt16)17,
     												ID
     												);
 			GetEPAConfigString( configBeginning, ref configString );
@@ -396,7 +396,7 @@ namespace ZenteZo
 		public virtual  void GetEPAGroupConfigString( ref String configString )
 		{
    			configString = string.Format("{0},{1}",
-   										(UInt16)EPATIMPCommandId.TIMP017Beamforming_MicVERSION,
+   										(UInt16)17,
    										ID	
    										);
 		}

@@ -624,13 +624,13 @@ namespace ZenteZo
         {
             // The last argument is the digit count of the value, for example 1 for type 7 and 2
             // for type 11.
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017ProcessingFILTER_1_FILTER_1_TYPE, (int)TIMP017ProcessingFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_1_FILTER_1_TYPE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString((decimal)TIMP017ProcessingFILTER_1_FILTER_1_TYPE, (uint)TIMP017ProcessingFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_1_FILTER_1_TYPE.ToString().Length);
             payload += TIMP017ProcessingFILTER_1_FILTER_1_FCY;
             payload += TIMP017ProcessingFILTER_1_FILTER_1_GAIN;
             payload += TIMP017ProcessingFILTER_1_FILTER_1_SLOPE;
             payload += TIMP017ProcessingFILTER_1_FILTER_1_SFT;
             payload += TIMP017ProcessingFILTER_1_FILTER_1_BW;
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017ProcessingFILTER_1_FILTER_1_ENABLE, (int)TIMP017ProcessingFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP017ProcessingFILTER_1_FILTER_1_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString((decimal)TIMP017ProcessingFILTER_1_FILTER_1_ENABLE, (uint)TIMP017ProcessingFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP017ProcessingFILTER_1_FILTER_1_ENABLE.ToString().Length);
         }
         /// <summary>
         /// Reads the fixed-width layout that GetEPACommandPayload writes, in the same field order.
@@ -646,7 +646,7 @@ namespace ZenteZo
             // nIndex is passed by ref, and the Substring reads below start from wherever this call
             // leaves it. Convert.ToByte throws OverflowException above 255. Values from 12 to 255
             // reach the setter and are stored as 11.
-            TIMP017ProcessingFILTER_1_FILTER_1_TYPE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref nIndex, (int)TIMP017ProcessingFILTER_1_FILTER_1_TYPE_MaxParameterSize));
+            TIMP017ProcessingFILTER_1_FILTER_1_TYPE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref nIndex, (uint)TIMP017ProcessingFILTER_1_FILTER_1_TYPE_MaxParameterSize));
             // The text fields are read at full width and trailing or leading '\0' padding is
             // removed. A field padded with spaces keeps those spaces and then fails the length
             // check only if it is longer than the maximum, which it cannot be here.
@@ -662,7 +662,7 @@ namespace ZenteZo
             nIndex += (int)TIMP017ProcessingFILTER_1_FILTER_1_BW_MaxParameterSize;
             // Reads ENABLE through the same ref index. Values from 3 to 255 are stored as 2 by the
             // setter.
-            TIMP017ProcessingFILTER_1_FILTER_1_ENABLE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref nIndex, (int)TIMP017ProcessingFILTER_1_FILTER_1_ENABLE_MaxParameterSize));
+            TIMP017ProcessingFILTER_1_FILTER_1_ENABLE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref nIndex, (uint)TIMP017ProcessingFILTER_1_FILTER_1_ENABLE_MaxParameterSize));
         }
 
         #endregion

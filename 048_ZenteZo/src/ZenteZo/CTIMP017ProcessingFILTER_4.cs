@@ -459,7 +459,7 @@ namespace ZenteZo
 		/// </summary>
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string configBeginning = string.Format("{0},{1},", CTIMP017Processing.TIMP017PROCESSINGFILTER_4_BlockNumber, ID);
+			string configBeginning = string.Format("{0},{1},", 7, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 		
@@ -471,13 +471,13 @@ namespace ZenteZo
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 		
-			configString += (string.Format("{0}{1},{2},{3}\r\n", configBeginning, CTIMP017Processing.TIMP017PROCESSINGFILTER_4_BlockNumber, TIMP017ProcessingFILTER_4_FILTER_4_TYPE_ParameterNumber, TIMP017ProcessingFILTER_4_FILTER_4_TYPE));
-			configString += (string.Format("{0}{1},{2},{3}\r\n", configBeginning, CTIMP017Processing.TIMP017PROCESSINGFILTER_4_BlockNumber, TIMP017ProcessingFILTER_4_FILTER_4_FCY_ParameterNumber, TIMP017ProcessingFILTER_4_FILTER_4_FCY));
-			configString += (string.Format("{0}{1},{2},{3}\r\n", configBeginning, CTIMP017Processing.TIMP017PROCESSINGFILTER_4_BlockNumber, TIMP017ProcessingFILTER_4_FILTER_4_GAIN_ParameterNumber, TIMP017ProcessingFILTER_4_FILTER_4_GAIN));
-			configString += (string.Format("{0}{1},{2},{3}\r\n", configBeginning, CTIMP017Processing.TIMP017PROCESSINGFILTER_4_BlockNumber, TIMP017ProcessingFILTER_4_FILTER_4_SLOPE_ParameterNumber, TIMP017ProcessingFILTER_4_FILTER_4_SLOPE));
-			configString += (string.Format("{0}{1},{2},{3}\r\n", configBeginning, CTIMP017Processing.TIMP017PROCESSINGFILTER_4_BlockNumber, TIMP017ProcessingFILTER_4_FILTER_4_SFT_ParameterNumber, TIMP017ProcessingFILTER_4_FILTER_4_SFT));
-			configString += (string.Format("{0}{1},{2},{3}\r\n", configBeginning, CTIMP017Processing.TIMP017PROCESSINGFILTER_4_BlockNumber, TIMP017ProcessingFILTER_4_FILTER_4_BW_ParameterNumber, TIMP017ProcessingFILTER_4_FILTER_4_BW));
-			configString += (string.Format("{0}{1},{2},{3}\r\n", configBeginning, CTIMP017Processing.TIMP017PROCESSINGFILTER_4_BlockNumber, TIMP017ProcessingFILTER_4_FILTER_4_ENABLE_ParameterNumber, TIMP017ProcessingFILTER_4_FILTER_4_ENABLE));
+			configString += (string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, TIMP017ProcessingFILTER_4_FILTER_4_TYPE_ParameterNumber, TIMP017ProcessingFILTER_4_FILTER_4_TYPE));
+			configString += (string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, TIMP017ProcessingFILTER_4_FILTER_4_FCY_ParameterNumber, TIMP017ProcessingFILTER_4_FILTER_4_FCY));
+			configString += (string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, TIMP017ProcessingFILTER_4_FILTER_4_GAIN_ParameterNumber, TIMP017ProcessingFILTER_4_FILTER_4_GAIN));
+			configString += (string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, TIMP017ProcessingFILTER_4_FILTER_4_SLOPE_ParameterNumber, TIMP017ProcessingFILTER_4_FILTER_4_SLOPE));
+			configString += (string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, TIMP017ProcessingFILTER_4_FILTER_4_SFT_ParameterNumber, TIMP017ProcessingFILTER_4_FILTER_4_SFT));
+			configString += (string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, TIMP017ProcessingFILTER_4_FILTER_4_BW_ParameterNumber, TIMP017ProcessingFILTER_4_FILTER_4_BW));
+			configString += (string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, TIMP017ProcessingFILTER_4_FILTER_4_ENABLE_ParameterNumber, TIMP017ProcessingFILTER_4_FILTER_4_ENABLE));
 			
 		}
 		
@@ -487,7 +487,7 @@ namespace ZenteZo
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 		
-			configString = string.Format("{0},{1}", CTIMP017Processing.TIMP017PROCESSINGFILTER_4_BlockNumber, ID);
+			configString = string.Format("{0},{1}", 7, ID);
 		}
 		
 		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -497,7 +497,7 @@ namespace ZenteZo
 			macrostring = string.Empty;
 
 		
-			if(subBlockNumber == CTIMP017Processing.TIMP017PROCESSINGFILTER_4_BlockNumber)
+			if(subBlockNumber == 7)
 			{
 				// Case labels must match the ParameterNumber values; prefix "P" with parameter 7
 				// and ENABLE 1 gives "P,1".

@@ -627,7 +627,7 @@ namespace ZenteZo
         {
             // Each line starts with the block ID and this instance's ID. With a block ID of 40, ID
             // 3 and type 2, the first line is "40,3,40,1,2" followed by CRLF.
-            string configBeginning = string.Format ("{0},{1},", CTIMP017SpeakerFILTER_2Protocol.BlockID, ID);
+            string configBeginning = string.Format ("{0},{1},", 3, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -640,13 +640,13 @@ namespace ZenteZo
         {
             // Appends seven lines in parameter order, each ending in CRLF. An empty text value
             // leaves the line ending in a comma.
-            configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, CTIMP017SpeakerFILTER_2Protocol.BlockID, 1, TIMP017SpeakerFILTER_2_FILTER_2_TYPE); 
-            configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, CTIMP017SpeakerFILTER_2Protocol.BlockID, 2, TIMP017SpeakerFILTER_2_FILTER_2_FCY); 
-            configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, CTIMP017SpeakerFILTER_2Protocol.BlockID, 3, TIMP017SpeakerFILTER_2_FILTER_2_GAIN); 
-            configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, CTIMP017SpeakerFILTER_2Protocol.BlockID, 4, TIMP017SpeakerFILTER_2_FILTER_2_SLOPE); 
-            configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, CTIMP017SpeakerFILTER_2Protocol.BlockID, 5, TIMP017SpeakerFILTER_2_FILTER_2_SFT); 
-            configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, CTIMP017SpeakerFILTER_2Protocol.BlockID, 6, TIMP017SpeakerFILTER_2_FILTER_2_BW); 
-            configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, CTIMP017SpeakerFILTER_2Protocol.BlockID, 7, TIMP017SpeakerFILTER_2_FILTER_2_ENABLE);
+            configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, 3, 1, TIMP017SpeakerFILTER_2_FILTER_2_TYPE); 
+            configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, 3, 2, TIMP017SpeakerFILTER_2_FILTER_2_FCY); 
+            configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, 3, 3, TIMP017SpeakerFILTER_2_FILTER_2_GAIN); 
+            configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, 3, 4, TIMP017SpeakerFILTER_2_FILTER_2_SLOPE); 
+            configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, 3, 5, TIMP017SpeakerFILTER_2_FILTER_2_SFT); 
+            configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, 3, 6, TIMP017SpeakerFILTER_2_FILTER_2_BW); 
+            configString += string.Format ("{0}{1},{2},{3}\r\n", configBeginning, 3, 7, TIMP017SpeakerFILTER_2_FILTER_2_ENABLE);
         }
 
         /// <summary>
@@ -656,7 +656,7 @@ namespace ZenteZo
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString instead of appending to it, unlike GetEPAConfigString.
-            configString = string.Format("{0},{1}", CTIMP017SpeakerFILTER_2Protocol.BlockID, ID);
+            configString = string.Format("{0},{1}", 3, ID);
         }
 
         /// <summary>
@@ -672,7 +672,7 @@ namespace ZenteZo
             // empty string.
             macrostring = string.Empty;
 
-            if (subBlockNumber == CTIMP017SpeakerFILTER_2Protocol.BlockID)
+            if (subBlockNumber == 3)
             {
                 switch (parameterNumber)
                 {

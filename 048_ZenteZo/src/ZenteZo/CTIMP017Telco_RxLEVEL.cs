@@ -640,7 +640,7 @@ namespace ZenteZo
         {
             // SetParameter is written as its numeric value, followed by the ID and a comma. This
             // forms the prefix every line of the overload below starts with.
-            string configBeginning = string.Format("{0},{1},", (UInt16)EPATimpMessagePropId.SetParameter, this.ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)1, this.ID);
             this.GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -667,7 +667,7 @@ namespace ZenteZo
         {
             // Unlike the config lines, this replaces configString instead of appending to it, and
             // it ends with no comma and no CR LF.
-            configString = string.Format("{0},{1}", (UInt16)EPATimpMessagePropId.SetParameter, this.ID);
+            configString = string.Format("{0},{1}", (UInt16)1, this.ID);
         }
 
         public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)

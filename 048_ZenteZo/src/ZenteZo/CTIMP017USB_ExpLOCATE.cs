@@ -243,7 +243,7 @@ namespace ZenteZo
         {
             // need to complete the config start, which is the subblock number and id
             string configBeginning = string.Format("{0},{1},"
-                , (ushort)EEPACommands.CECPDP_SB_ECS_USB_LOCATE_EXP //CECPDP_SUB_BLOCK_NUMBER
+                , (ushort)4 //CECPDP_SUB_BLOCK_NUMBER
                 , ID
                 );
             // The result ends with a comma, e.g. "<sub-block>,5," for ID 5. Each parameter line
@@ -256,14 +256,14 @@ namespace ZenteZo
             // add each parameter to the file.
             configString += string.Format("{0}{1},{2},{3}\r\n"
                 , configBeginning
-                , (ushort)EEPACommands.CECPDP_SB_ECS_USB_LOCATE_EXP //CECPDP_SUB_BLOCK_NUMBER
-                , (ushort)EEPAParameters.CECPDP_P_ECS_USB_LOCATE_EXP_LOCATE_MODE//CECPDP_PARAMETER_NUMBER
+                , (ushort)4 //CECPDP_SUB_BLOCK_NUMBER
+                , (ushort)1//CECPDP_PARAMETER_NUMBER
                 , TIMP017USB_ExpLOCATE_LOCATE_MODE
                 );
             configString += string.Format("{0}{1},{2},{3}\r\n"
                 , configBeginning
-                , (ushort)EEPACommands.CECPDP_SB_ECS_USB_LOCATE_EXP //CECPDP_SUB_BLOCK_NUMBER
-                , (ushort)EEPAParameters.CECPDP_P_ECS_USB_LOCATE_EXP_LOCATE_TIMEOUT//CECPDP_PARAMETER_NUMBER
+                , (ushort)4 //CECPDP_SUB_BLOCK_NUMBER
+                , (ushort)2//CECPDP_PARAMETER_NUMBER
                 , TIMP017USB_ExpLOCATE_LOCATE_TIMEOUT
                 );
         }
@@ -271,7 +271,7 @@ namespace ZenteZo
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString rather than appending, e.g. "<sub-block>,5" for ID 5.
-            configString = string.Format("{0},{1}", (ushort)EEPACommands.CECPDP_SB_ECS_USB_LOCATE_EXP, ID);
+            configString = string.Format("{0},{1}", (ushort)4, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -284,15 +284,15 @@ namespace ZenteZo
 
             switch (subBlockNumber)
             {
-                case (int)EEPACommands.CECPDP_SB_ECS_USB_LOCATE_EXP://CECPDP_SUB_BLOCK_NUMBER
+                case (int)4://CECPDP_SUB_BLOCK_NUMBER
                     switch (parameterNumber)
                     {
-                        case (int)EEPAParameters.CECPDP_P_ECS_USB_LOCATE_EXP_LOCATE_MODE: //CECPDP_PARAMETER_NUMBER
+                        case (int)1: //CECPDP_PARAMETER_NUMBER
                             // The result is "prefix,value", e.g. prefix "M" with mode 1 gives
                             // "M,1".
                             macrostring = string.Format("{0},{1}", prefix, TIMP017USB_ExpLOCATE_LOCATE_MODE);
                             break;
-                        case (int)EEPAParameters.CECPDP_P_ECS_USB_LOCATE_EXP_LOCATE_TIMEOUT: //CECPDP_PARAMETER_NUMBER
+                        case (int)2: //CECPDP_PARAMETER_NUMBER
                             macrostring = string.Format("{0},{1}", prefix, TIMP017USB_ExpLOCATE_LOCATE_TIMEOUT);
                             break;
                     }

@@ -846,7 +846,7 @@ namespace ZenteZo
 		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// the guidStr used to match the tag/attribute/value is made up of INTERFACE_TYPE,COMMUNICATION_ADDR,SUBSCRIPTION_TYPE,RECORD_NBR, SUB_BLOCK_NBR, PARM_NBR (with commas between them)
-			string configBeginning = string.Format("{0},{1},", (UInt16)C1Device.TIMP018D20MicrophoneTRANSMITTER, ID);
+			string configBeginning = string.Format("{0},{1},", (UInt16)8, ID);
 			// The prefix is "<device>,<ID>,". The first overload builds it from this object's ID;
 			// the second overload takes it ready-made from the caller. Both append to configString
 			// and keep whatever it already held.
@@ -860,21 +860,21 @@ namespace ZenteZo
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// the guidStr used to match the tag/attribute/value is made up of INTERFACE_TYPE,COMMUNICATION_ADDR,SUBSCRIPTION_TYPE,RECORD_NBR, SUB_BLOCK_NBR, PARM_NBR (with commas between them)
-			configString += (string)String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt32)C1Device.TIMP018D20MicrophoneTRANSMITTER, (UInt32)2, (UInt32)TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_CTRL_LOCK_BODYPACK);
+			configString += (string)String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt32)8, (UInt32)2, (UInt32)TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_CTRL_LOCK_BODYPACK);
 			// Each line is the prefix, then the device value, the parameter number and the current
 			// value, ending in CRLF. With ID 5 and a body-pack lock of 2, the line for parameter 2
 			// reads "<device>,5,<device>,2,2". Parameter 1 (TYPE) never gets a line, so only
 			// parameters 2 to 12 are written: eleven lines.
-			configString += (string)String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt32)C1Device.TIMP018D20MicrophoneTRANSMITTER, (UInt32)3, (UInt32)TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_CTRL_LOCK_HANDHELD);
-			configString += (string)String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt32)C1Device.TIMP018D20MicrophoneTRANSMITTER, (UInt32)4, (UInt32)TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_BUTTON_MODE_PODIUM);
-			configString += (string)String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt32)C1Device.TIMP018D20MicrophoneTRANSMITTER, (UInt32)5, (UInt32)TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_BUTTON_MODE_BOUNDARY);
-			configString += (string)String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt32)C1Device.TIMP018D20MicrophoneTRANSMITTER, (UInt32)6, (UInt32)TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_POWER_SWITCH_MODE);
-			configString += (string)String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt32)C1Device.TIMP018D20MicrophoneTRANSMITTER, (UInt32)7, (UInt32)TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_POWER);
-			configString += (string)String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt32)C1Device.TIMP018D20MicrophoneTRANSMITTER, (UInt32)8, (UInt32)TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_RF_STANDBY_MODE);
-			configString += (string)String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt32)C1Device.TIMP018D20MicrophoneTRANSMITTER, (UInt32)9, (UInt32)TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_MUTE_MODE);
-			configString += (string)String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt32)C1Device.TIMP018D20MicrophoneTRANSMITTER, (UInt32)10, (UInt32)TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_LED_MODE);
-			configString += (string)String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt32)C1Device.TIMP018D20MicrophoneTRANSMITTER, (UInt32)11, (UInt32)TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_AUTO_SCAN);
-			configString += (string)String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt32)C1Device.TIMP018D20MicrophoneTRANSMITTER, (UInt32)12, (UInt32)TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_LOW_CUT);
+			configString += (string)String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt32)8, (UInt32)3, (UInt32)TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_CTRL_LOCK_HANDHELD);
+			configString += (string)String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt32)8, (UInt32)4, (UInt32)TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_BUTTON_MODE_PODIUM);
+			configString += (string)String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt32)8, (UInt32)5, (UInt32)TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_BUTTON_MODE_BOUNDARY);
+			configString += (string)String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt32)8, (UInt32)6, (UInt32)TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_POWER_SWITCH_MODE);
+			configString += (string)String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt32)8, (UInt32)7, (UInt32)TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_POWER);
+			configString += (string)String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt32)8, (UInt32)8, (UInt32)TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_RF_STANDBY_MODE);
+			configString += (string)String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt32)8, (UInt32)9, (UInt32)TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_MUTE_MODE);
+			configString += (string)String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt32)8, (UInt32)10, (UInt32)TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_LED_MODE);
+			configString += (string)String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt32)8, (UInt32)11, (UInt32)TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_AUTO_SCAN);
+			configString += (string)String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt32)8, (UInt32)12, (UInt32)TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_LOW_CUT);
 		}
 		///<summary> Gets a group configuration string for the EPA configuration file
 		///</summary>
@@ -884,7 +884,7 @@ namespace ZenteZo
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// the guidStr used to match the tag/attribute/value is made up of INTERFACE_TYPE,COMMUNICATION_ADDR,SUBSCRIPTION_TYPE,RECORD_NBR
-			configString = String.Format("{0},{1}", (UInt16)C1Device.TIMP018D20MicrophoneTRANSMITTER, ID);
+			configString = String.Format("{0},{1}", (UInt16)8, ID);
 		}
 		///<summary> Gets a Macro Text string for the EPA button macros
 		///</summary>
@@ -898,7 +898,7 @@ namespace ZenteZo
 			macrostring = string.Empty;
 			// Only a request for this device's sub-block produces text. Any other sub-block number
 			// leaves macrostring empty.
-			if (subBlockNumber == (UInt32)C1Device.TIMP018D20MicrophoneTRANSMITTER)
+			if (subBlockNumber == (UInt32)8)
 			{
 				switch (parameterNumber)
 				{

@@ -460,7 +460,7 @@ namespace ZenteZo
 				//====================================
 				//  The parameters for block type: UNIT, are listed below:
 				//====================================
-				case (uint)STRUCT_ID.UNIT:
+				case (uint)6:
 					// Cases follow the _ParameterNumber values 1, 2 and 3.
 					switch(parameterNumber)
 					{

@@ -332,7 +332,7 @@ namespace ZenteZo
 				//====================================
 				//  The parameters for block type: VERSION, are listed below:
 				//====================================
-				case (uint)STRUCT_ID.VERSION:
+				case (uint)5:
 					switch(parameterNumber)
 					{
 					}

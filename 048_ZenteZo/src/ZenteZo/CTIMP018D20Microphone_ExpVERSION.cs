@@ -326,7 +326,7 @@ namespace ZenteZo
 		{
 			// Builds a "block,ID," prefix and hands it to the overload below. That overload is
 			// empty here, so configString is left as it was unless a derived class overrides it.
-			string configBeginning = string.Format("{0},{1},", (ushort)EPABlock.TIMP018D20Microphone_ExpVERSION, ID);
+			string configBeginning = string.Format("{0},{1},", (ushort)3, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 
@@ -336,7 +336,7 @@ namespace ZenteZo
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Overwrites configString with "block,ID", which has no trailing comma.
-			configString = string.Format("{0},{1}", (ushort)EPABlock.TIMP018D20Microphone_ExpVERSION, ID);
+			configString = string.Format("{0},{1}", (ushort)3, ID);
 		}
 
 		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -345,17 +345,17 @@ namespace ZenteZo
 			macrostring = string.Empty;
 
 			string intropms = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if(subBlockNumber == (uint)EPABlock.TIMP018D20Microphone_ExpVERSION)
+			if(subBlockNumber == (uint)3)
 			{
 				switch (parameterNumber)
 				{
-					case (uint)TIMP018D20Microphone_ExpVERSION_Param.TIMP018D20Microphone_ExpVERSION_VERSION_MDO:
+					case (uint)1:
 						break;
-					case (uint)TIMP018D20Microphone_ExpVERSION_Param.TIMP018D20Microphone_ExpVERSION_VERSION_FPGA:
+					case (uint)2:
 						break;
-					case (uint)TIMP018D20Microphone_ExpVERSION_Param.TIMP018D20Microphone_ExpVERSION_VERSION_APP_RX_MASTER:
+					case (uint)3:
 						break;
-					case (uint)TIMP018D20Microphone_ExpVERSION_Param.TIMP018D20Microphone_ExpVERSION_VERSION_APP_RX_SLAVE:
+					case (uint)4:
 						break;
 				}
 			}

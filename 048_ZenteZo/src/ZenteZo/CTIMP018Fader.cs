@@ -189,7 +189,7 @@ namespace ZenteZo
 		// EPA related methods
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string configBeginning = string.Format("{0},{1},", (ushort)EPABlock.TIMP018Fader, ID);
+			string configBeginning = string.Format("{0},{1},", (ushort)10, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 			// The level gets the fader's own "block,ID," prefix and appends to the same
 			// configString, after the fader's part.
@@ -202,7 +202,7 @@ namespace ZenteZo
 
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}", (ushort)EPABlock.TIMP018Fader, ID);
+			configString = string.Format("{0},{1}", (ushort)10, ID);
 		}
 
 		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -216,9 +216,9 @@ namespace ZenteZo
 			{
 				default:
 					break;
-				case (uint)EPABlock.TIMP018Fader:
+				case (uint)10:
 					break;
-				case (uint)EPABlock.TIMP018FaderLEVEL:
+				case (uint)1:
 					_TIMP018FaderLEVEL.GetEPAMacroString(intropms, subBlockNumber, parameterNumber, ref macrostring);
 					break;
 			}

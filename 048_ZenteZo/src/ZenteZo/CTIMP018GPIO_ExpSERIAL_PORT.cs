@@ -335,7 +335,7 @@ namespace ZenteZo
         public virtual void GetEPAConfigString(ref string configString)
         {
             // Common prefix "command,ID," shared by every line the overload below writes.
-            String configCommonString = String.Format("{0},{1},", (ushort)TIMPCommands.SetConfigurationAll, ID);
+            String configCommonString = String.Format("{0},{1},", (ushort)2, ID);
             GetEPAConfigString(configCommonString, ref configString);
         }
 
@@ -355,7 +355,7 @@ namespace ZenteZo
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = String.Format("{0},{1}", (ushort)TIMPCommands.SetConfigurationAll, ID);
+            configString = String.Format("{0},{1}", (ushort)2, ID);
         }
 
         /// <summary>

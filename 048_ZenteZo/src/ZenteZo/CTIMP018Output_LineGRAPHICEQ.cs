@@ -522,7 +522,7 @@ namespace ZenteZo
         {
             // The prefix is the TIMP018 object number, a comma, the ID and a trailing comma, so
             // the overload below can put the sub-block number straight after it.
-            string configBeginning = string.Format("{0},{1},", (UInt16)TIMP_Object.TIMP018, ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)6, ID);
 
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -538,17 +538,17 @@ namespace ZenteZo
             // object number, ",7,", the sub-block number and ",2,-3". The string is appended to,
             // not replaced, and a null starting string is treated as empty by concatenation. ID
             // and RmrLabel get no lines of their own.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)LineGRAPHICEQSubBlocks.TIMP018Output_LineGRAPHICEQ, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)LineGRAPHICEQSubBlocks.TIMP018Output_LineGRAPHICEQ, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)LineGRAPHICEQSubBlocks.TIMP018Output_LineGRAPHICEQ, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)LineGRAPHICEQSubBlocks.TIMP018Output_LineGRAPHICEQ, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)LineGRAPHICEQSubBlocks.TIMP018Output_LineGRAPHICEQ, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)LineGRAPHICEQSubBlocks.TIMP018Output_LineGRAPHICEQ, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)LineGRAPHICEQSubBlocks.TIMP018Output_LineGRAPHICEQ, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)LineGRAPHICEQSubBlocks.TIMP018Output_LineGRAPHICEQ, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)LineGRAPHICEQSubBlocks.TIMP018Output_LineGRAPHICEQ, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)LineGRAPHICEQSubBlocks.TIMP018Output_LineGRAPHICEQ, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)LineGRAPHICEQSubBlocks.TIMP018Output_LineGRAPHICEQ, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10);
         }
         /// <summary>
         /// Gets the group configuration string that configures the group container of the Line GRAPHICEQ EPA Output
@@ -559,7 +559,7 @@ namespace ZenteZo
             // Unlike GetEPAConfigString, this replaces the caller's string and adds no trailing
             // comma or line break. It holds only the object number and the ID, so ID 7 gives the
             // object number followed by ",7".
-            configString = string.Format("{0},{1}", (UInt16)TIMP_Object.TIMP018, ID);
+            configString = string.Format("{0},{1}", (UInt16)6, ID);
         }
         /// <summary>
         /// Gets the timp macro string that represents a timp parameter block containing the specified parameter
@@ -570,7 +570,7 @@ namespace ZenteZo
             // instead of the caller's previous text.
             macrostring = string.Empty;
 
-            if (subBlockNumber == (UInt32)LineGRAPHICEQSubBlocks.TIMP018Output_LineGRAPHICEQ)
+            if (subBlockNumber == (UInt32)6)
             {
                 // The case numbers must match the ParameterNumber properties: 1 is the enable flag
                 // and n + 1 is gain n. Parameter 2 with prefix "P" and gain 1 at -3.5 gives

@@ -977,7 +977,7 @@ namespace ZenteZo
             string configBeginning;
 
             // Create the configuration beginning.
-            configBeginning = string.Format("{0},{1},", C1Packet.TIMP018SRMicrophoneGATINGSubBlockNumber, ID);
+            configBeginning = string.Format("{0},{1},", 6, ID);
 
             // Call the overloaded version of this method.
             GetEPAConfigString(configBeginning, ref configString);
@@ -992,31 +992,31 @@ namespace ZenteZo
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += 	
-                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, C1Packet.TIMP018SRMicrophoneGATINGSubBlockNumber, C1Packet.TIMP018SRMicrophoneGATING_GATING_GROUPParameterNumber, TIMP018SRMicrophoneGATING_GATING_GROUP);
+                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP018SRMicrophoneGATING_GATING_GROUP_ParameterNumber, TIMP018SRMicrophoneGATING_GATING_GROUP);
             configString += 	
-                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, C1Packet.TIMP018SRMicrophoneGATINGSubBlockNumber, C1Packet.TIMP018SRMicrophoneGATING_GATING_NONEParameterNumber, TIMP018SRMicrophoneGATING_GATING_NONE);
+                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP018SRMicrophoneGATING_GATING_NONE_ParameterNumber, TIMP018SRMicrophoneGATING_GATING_NONE);
             configString += 	
-                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, C1Packet.TIMP018SRMicrophoneGATINGSubBlockNumber, C1Packet.TIMP018SRMicrophoneGATING_GATING_MODEParameterNumber, TIMP018SRMicrophoneGATING_GATING_MODE);
+                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP018SRMicrophoneGATING_GATING_MODE_ParameterNumber, TIMP018SRMicrophoneGATING_GATING_MODE);
             configString += 	
-                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, C1Packet.TIMP018SRMicrophoneGATINGSubBlockNumber, C1Packet.TIMP018SRMicrophoneGATING_GATING_CHAIRMANParameterNumber, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN);
+                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN_ParameterNumber, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN);
             configString += 	
-                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, C1Packet.TIMP018SRMicrophoneGATINGSubBlockNumber, C1Packet.TIMP018SRMicrophoneGATING_GATING_PA_ADAPTParameterNumber, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT);
+                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT_ParameterNumber, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT);
             configString += 	
-                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, C1Packet.TIMP018SRMicrophoneGATINGSubBlockNumber, C1Packet.TIMP018SRMicrophoneGATING_GATING_ADAPT_AMBParameterNumber, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB);
+                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB_ParameterNumber, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB);
             configString += 	
-                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, C1Packet.TIMP018SRMicrophoneGATINGSubBlockNumber, C1Packet.TIMP018SRMicrophoneGATING_GATING_AMB_LEVELParameterNumber, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL);
+                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL_ParameterNumber, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL);
             configString += 	
-                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, C1Packet.TIMP018SRMicrophoneGATINGSubBlockNumber, C1Packet.TIMP018SRMicrophoneGATING_GATING_OFF_ATTENParameterNumber, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN);
+                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN_ParameterNumber, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN);
             configString += 	
-                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, C1Packet.TIMP018SRMicrophoneGATINGSubBlockNumber, C1Packet.TIMP018SRMicrophoneGATING_GATING_GATE_RATIOParameterNumber, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO);
+                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO_ParameterNumber, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO);
             configString += 	
-                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, C1Packet.TIMP018SRMicrophoneGATINGSubBlockNumber, C1Packet.TIMP018SRMicrophoneGATING_GATING_HOLD_TIMEParameterNumber, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME);
+                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME_ParameterNumber, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME);
             configString += 	
-                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, C1Packet.TIMP018SRMicrophoneGATINGSubBlockNumber, C1Packet.TIMP018SRMicrophoneGATING_GATING_DECAY_RATEParameterNumber, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE);
+                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE_ParameterNumber, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE);
             // The status can only hold the empty string, so its line ends in a bare comma before
             // CRLF.
             configString += 	
-                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, C1Packet.TIMP018SRMicrophoneGATINGSubBlockNumber, C1Packet.TIMP018SRMicrophoneGATING_GATING_STATUSParameterNumber, TIMP018SRMicrophoneGATING_GATING_STATUS);
+                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP018SRMicrophoneGATING_GATING_STATUS_ParameterNumber, TIMP018SRMicrophoneGATING_GATING_STATUS);
             }
 
         /// <summary>
@@ -1026,7 +1026,7 @@ namespace ZenteZo
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Set the configuration string.
-            configString = string.Format("{0},{1}", C1Packet.TIMP018SRMicrophoneGATINGSubBlockNumber, ID);
+            configString = string.Format("{0},{1}", 6, ID);
         }
 
         /// <summary>
@@ -1045,45 +1045,45 @@ namespace ZenteZo
             string macroHeader = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
             // Check the subblock number.
-            if (subBlockNumber == C1Packet.TIMP018SRMicrophoneGATINGSubBlockNumber)
+            if (subBlockNumber == 6)
             {
                 // Set the macro based on the parameter number.
                   switch (parameterNumber)
                   {
-                        case C1Packet.TIMP018SRMicrophoneGATING_GATING_GROUPParameterNumber:
+                        case 1:
                               macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_GROUP);
                               break;
-                        case C1Packet.TIMP018SRMicrophoneGATING_GATING_NONEParameterNumber:
+                        case 2:
                               macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_NONE);
                               break;
-                        case C1Packet.TIMP018SRMicrophoneGATING_GATING_MODEParameterNumber:
+                        case 3:
                               macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_MODE);
                               break;
-                        case C1Packet.TIMP018SRMicrophoneGATING_GATING_CHAIRMANParameterNumber:
+                        case 4:
                               macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN);
                               break;
-                        case C1Packet.TIMP018SRMicrophoneGATING_GATING_PA_ADAPTParameterNumber:
+                        case 5:
                               macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT);
                               break;
-                        case C1Packet.TIMP018SRMicrophoneGATING_GATING_ADAPT_AMBParameterNumber:
+                        case 6:
                               macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB);
                               break;
-                        case C1Packet.TIMP018SRMicrophoneGATING_GATING_AMB_LEVELParameterNumber:
+                        case 7:
                               macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL);
                               break;
-                        case C1Packet.TIMP018SRMicrophoneGATING_GATING_OFF_ATTENParameterNumber:
+                        case 8:
                               macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN);
                               break;
-                        case C1Packet.TIMP018SRMicrophoneGATING_GATING_GATE_RATIOParameterNumber:
+                        case 9:
                               macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO);
                               break;
-                        case C1Packet.TIMP018SRMicrophoneGATING_GATING_HOLD_TIMEParameterNumber:
+                        case 10:
                               macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME);
                               break;
-                        case C1Packet.TIMP018SRMicrophoneGATING_GATING_DECAY_RATEParameterNumber:
+                        case 11:
                               macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE);
                               break;
-                        case C1Packet.TIMP018SRMicrophoneGATING_GATING_STATUSParameterNumber:
+                        case 12:
                               macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_STATUS);
                               break;
                   }

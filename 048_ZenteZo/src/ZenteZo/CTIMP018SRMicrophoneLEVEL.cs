@@ -525,7 +525,7 @@ namespace ZenteZo
 		{
 			// Every line starts with the microphone block number and this ID. With ID 5 the start
 			// is "<block>,5,", followed by the level sub-block, parameter and value.
-			string configBeginning = String.Format("{0},{1},",(ushort)EPATimpBlock.TIMP018SRMicrophone, this.ID);
+			string configBeginning = String.Format("{0},{1},",(ushort)24, this.ID);
 			this.GetEPAConfigString(configBeginning, ref configString);
 		}
 
@@ -533,20 +533,20 @@ namespace ZenteZo
 		{
 			// Appends one CRLF-terminated line per level parameter, in parameter order. The
 			// caller's string is extended, not replaced. ID and RmrLabel are not emitted.
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)EPATimpBlock.TIMP018SRMicrophoneLEVEL,(ushort)TIMP018SRMicrophoneLEVELParameter.LEVEL_GAIN_FINE, this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)EPATimpBlock.TIMP018SRMicrophoneLEVEL,(ushort)TIMP018SRMicrophoneLEVELParameter.LEVEL_MUTE, this.TIMP018SRMicrophoneLEVEL_LEVEL_MUTE);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)EPATimpBlock.TIMP018SRMicrophoneLEVEL,(ushort)TIMP018SRMicrophoneLEVELParameter.LEVEL_PHAN_PWR, this.TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)EPATimpBlock.TIMP018SRMicrophoneLEVEL,(ushort)TIMP018SRMicrophoneLEVELParameter.LEVEL_GAIN_COARSE, this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)EPATimpBlock.TIMP018SRMicrophoneLEVEL,(ushort)TIMP018SRMicrophoneLEVELParameter.LEVEL_MAX_GAIN, this.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)EPATimpBlock.TIMP018SRMicrophoneLEVEL,(ushort)TIMP018SRMicrophoneLEVELParameter.LEVEL_MIN_GAIN, this.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)EPATimpBlock.TIMP018SRMicrophoneLEVEL,(ushort)TIMP018SRMicrophoneLEVELParameter.LEVEL_DIG_SRC, this.TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)1,(ushort)1, this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)1,(ushort)2, this.TIMP018SRMicrophoneLEVEL_LEVEL_MUTE);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)1,(ushort)3, this.TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)1,(ushort)4, this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)1,(ushort)7, this.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)1,(ushort)8, this.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)1,(ushort)9, this.TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC);
 		}
 
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
             // Unlike GetEPAConfigString, this replaces configString and adds no trailing comma or
             // line break.
-            configString = String.Format("{0},{1}", (ushort)EPATimpBlock.TIMP018SRMicrophone, this.ID);
+            configString = String.Format("{0},{1}", (ushort)24, this.ID);
 		}
         
 		public virtual void GetEPAMacroString(String prefix, System.UInt32 subBlockNumber, System.UInt32 parameterNumber, ref string macrostring)

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
+using System.Globalization;
+using System.Linq;
 
 namespace ZenteZo
 {
@@ -74,6 +76,703 @@ namespace ZenteZo
         #endregion
 
         #region Methods
+        /// <summary>
+        /// The unit gives each setting a parameter number: its place in SetValues, as the numbers this
+        /// class holds (79 to 103, for the last settings there) show. The settings are block 1 of the
+        /// VoIP settings.
+        /// </summary>
+        private object[] GetParameterValues()
+        {
+            return new object[]
+            {
+                SYSTEM_STACK_TCP_PORT,
+                SYSTEM_STACK_UDP_PORT,
+                SYSTEM_STACK_TLS_PORT,
+                SYSTEM_USER_DOMAIN,
+                SYSTEM_SECONDARY_STACK_TCP_PORT,
+                SYSTEM_SECONDARY_STACK_UDP_PORT,
+                SYSTEM_SECONDARY_STACK_TLS_PORT,
+                SYSTEM_SECONDARY_USER_DOMAIN,
+                SYSTEM_REGISTRAR_ADDRESS,
+                SYSTEM_REGISTRAR_PORT,
+                SYSTEM_OUTBOUND_PROXY_ADDRESS,
+                SYSTEM_OUTBOUND_PROXY_PORT,
+                SYSTEM_TRANSPORT_TYPE,
+                SYSTEM_SECONDARY_TRANSPORT_TYPE,
+                SYSTEM_REGISTRATION_EXPIRE_INSEC,
+                SYSTEM_REFER_TIMEOUT_INMSEC,
+                SYSTEM_DIALTONE_DURATION_INMSEC,
+                SYSTEM_DTMF_RELAY,
+                SYSTEM_SESSION_TIMER_REFRESH_BYUPDATE,
+                SYSTEM_SESSION_TIMER_MINIMUM_ALLOWED,
+                SYSTEM_SESSION_TIMER_SESSION_EXPIRES,
+                SYSTEM_SEND_OLD_HOLD_FORMAT,
+                SYSTEM_ADD_UPDATE_SUPPORT,
+                SYSTEM_SDP_FILENAME,
+                SYSTEM_DIGIT_MAP_FILENAME,
+                SYSTEM_DEBUG_LEVEL,
+                SYSTEM_LOG_SOCKET,
+                SYSTEM_LOG_THREAD,
+                SYSTEM_LOG_MUTEX,
+                SYSTEM_LOG_SEMA4,
+                SYSTEM_LOG_LOCK,
+                SYSTEM_LOG_MEMORY,
+                SYSTEM_LOG_TIMER,
+                SYSTEM_LOG_QUEUE,
+                SYSTEM_LOG_SELECT,
+                SYSTEM_LOG_CLOCK,
+                SYSTEM_LOG_TIMESTAMP,
+                SYSTEM_LOG_IPP_UTIL,
+                SYSTEM_LOG_IPP_USERAPP,
+                SYSTEM_LOG_IPP_CALLCON,
+                SYSTEM_LOG_IPP_MDM,
+                SYSTEM_LOG_IPP_MDMCONT,
+                SYSTEM_LOG_IPP_SIPCONT,
+                SYSTEM_LOG_RPOOL,
+                SYSTEM_LOG_RA,
+                SYSTEM_LOG_RVSIP_CALL,
+                SYSTEM_LOG_RVSIP_TRANSACTION,
+                SYSTEM_LOG_RVSIP_MESSAGE,
+                SYSTEM_LOG_RVSIP_TRANSPORT,
+                SYSTEM_LOG_RVSIP_PARSER,
+                SYSTEM_LOG_RVSIP_STACK,
+                SYSTEM_LOG_RVSIP_MSGBUILDER,
+                SYSTEM_LOG_RVSIP_AUTHENTICATOR,
+                SYSTEM_LOG_RVSIP_REGCLIENT,
+                SYSTEM_LOG_RVSIP_SUBSCRIPTION,
+                SYSTEM_LOG_RVSIP_COMPARTMENT,
+                SYSTEM_LOG_RVSIP_TRANSMITTER,
+                SYSTEM_LOG_RVSIP_ADS_RLIST,
+                SYSTEM_LOG_RVSIP_ADS_RA,
+                SYSTEM_LOG_RVSIP_ADS_RPOOL,
+                SYSTEM_LOG_RVSIP_ADS_HASH,
+                SYSTEM_LOG_RVSIP_ADS_PQUEUE,
+                SYSTEM_LOG_RVSIP_CORE_SEMAPHONE,
+                SYSTEM_LOG_RVSIP_CORE_MUTEX,
+                SYSTEM_LOG_RVSIP_CORE_LOCK,
+                SYSTEM_LOG_RVSIP_CORE_MEMORY,
+                SYSTEM_LOG_RVSIP_CORE_THREAD,
+                SYSTEM_LOG_RVSIP_CORE_QUEUE,
+                SYSTEM_LOG_RVSIP_CORE_TIMER,
+                SYSTEM_LOG_RVSIP_CORE_TIMESTAMP,
+                SYSTEM_LOG_RVSIP_CORE_CLOCK,
+                SYSTEM_LOG_RVSIP_CORE_TM,
+                SYSTEM_LOG_RVSIP_CORE_SOCKET,
+                SYSTEM_LOG_RVSIP_CORE_PORTRANGE,
+                SYSTEM_LOG_RVSIP_CORE_SELECT,
+                SYSTEM_LOG_RVSIP_CORE_HOST,
+                SYSTEM_LOG_RVSIP_CORE_TLS,
+                SYSTEM_LOG_RVSIP_CORE_ARES,
+                SYSTEM_LOG_RVSIP_CORE,
+                SYSTEM_LOG_RVSIP_ADS,
+                SYSTEM_SECONDARY_REGISTRAR_ADDRESS,
+                SYSTEM_SECONDARY_REGISTRAR_PORT,
+                SYSTEM_SECONDARY_OUTBOUND_PROXY_ADDRESS,
+                SYSTEM_SECONDARY_OUTBOUND_PROXY_PORT,
+                SYSTEM_DIGIT_MAP_SHORT_TIMER,
+                SYSTEM_DIGIT_MAP_LONGTIMER,
+                SYSTEM_DIGIT_MAP_START_TIMEOUT,
+                SYSTEM_SECONDARY_ENABLE,
+                SYSTEM_SIP_DSCP_PACKET_TAGGING,
+                SYSTEM_RTP_DSCP_PACKET_TAGGING,
+                SYSTEM_RTP_START_PORT,
+                SYSTEM_RTP_RANGE,
+                SYSTEM_OBP_ENABLE,
+                SYSTEM_SECONDARY_OBPENABLE,
+                SYSTEM_PRIVATE_KEY,
+                SYSTEM_CACERT_LIST,
+                SYSTEM_LOCAL_CERT,
+                SYSTEM_ENABLE_SRTP,
+                SYSTEM_ENABLE_SRTCP,
+                SYSTEM_SRTP_CIPHER,
+                SYSTEM_SRTP_MAC,
+                SYSTEM_SRTP_KDR_OFFER,
+                SYSTEM_PRINT_SIP_MESSAGES
+            };
+        }
+
+        public UInt32 ID
+        {
+            get { return _VoipSettingsSYSTEM.ID; }
+            set
+            {
+                _VoipSettingsSYSTEM.ID = value;
+                this.OnPropertyChanged("ID");
+            }
+        }
+
+        public Byte SYSTEM_PRINT_SIP_MESSAGES
+        {
+            get { return _VoipSettingsSYSTEM.SYSTEM_PRINT_SIP_MESSAGES; }
+            set
+            {
+                _VoipSettingsSYSTEM.SYSTEM_PRINT_SIP_MESSAGES = value;
+                this.OnPropertyChanged("SYSTEM_PRINT_SIP_MESSAGES");
+            }
+        }
+
+        public override bool Equals(object other)
+        {
+            CVoipSettingsSYSTEM settings = other as CVoipSettingsSYSTEM;
+            return settings != null && settings.ID == ID && settings.RmrLabel == RmrLabel
+                && GetParameterValues().SequenceEqual(settings.GetParameterValues());
+        }
+
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
+        }
+
+        public virtual bool IsValid()
+        {
+            return GetParameterValues().All(v => v != null);
+        }
+
+        public virtual void GetEPAConfigString(ref string configString)
+        {
+            GetEPAConfigString(String.Format("{0},{1},", 1, ID), ref configString);
+        }
+
+        /// <summary>
+        /// Appends "beginning 1,parameter,value" for each setting in parameter-number order.
+        /// </summary>
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
+        {
+            object[] values = GetParameterValues();
+            for (int i = 0; i < values.Length; i++)
+            {
+                configString += String.Format(new CultureInfo("en-US"), "{0}{1},{2},{3}\r\n", configBeginning, 1, i + 1, values[i]);
+            }
+        }
+
+        public virtual void GetEPAGroupConfigString(ref string configString)
+        {
+            configString = String.Format("{0},{1}", 1, ID);
+        }
+
+        /// <summary>
+        /// "prefix,value" for the setting with that parameter number in block 1; an empty string
+        /// otherwise.
+        /// </summary>
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        {
+            macrostring = String.Empty;
+            object[] values = GetParameterValues();
+            if (subBlockNumber == 1 && parameterNumber >= 1 && parameterNumber <= values.Length)
+            {
+                macrostring = String.Format(new CultureInfo("en-US"), "{0},{1}", prefix, values[parameterNumber - 1]);
+            }
+        }
+
+        protected bool IsValidSYSTEM_ADD_UPDATE_SUPPORT(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_CACERT_LIST(String value)
+        {
+            return value != null && value.Length <= SYSTEM_CACERT_LIST_MaxParameterSize;
+        }
+
+        protected bool IsValidSYSTEM_DEBUG_LEVEL(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_DIALTONE_DURATION_INMSEC(UInt32 value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_DIGIT_MAP_FILENAME(String value)
+        {
+            return value != null && value.Length <= 256;
+        }
+
+        protected bool IsValidSYSTEM_DIGIT_MAP_LONGTIMER(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_DIGIT_MAP_SHORT_TIMER(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_DIGIT_MAP_START_TIMEOUT(UInt16 value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_DTMF_RELAY(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_ENABLE_SRTCP(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_ENABLE_SRTP(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOCAL_CERT(String value)
+        {
+            return value != null && value.Length <= SYSTEM_LOCAL_CERT_MaxParameterSize;
+        }
+
+        protected bool IsValidSYSTEM_LOG_CLOCK(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_IPP_CALLCON(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_IPP_MDM(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_IPP_MDMCONT(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_IPP_SIPCONT(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_IPP_USERAPP(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_IPP_UTIL(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_LOCK(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_MEMORY(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_MUTEX(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_QUEUE(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RA(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RPOOL(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_ADS(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_ADS_HASH(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_ADS_PQUEUE(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_ADS_RA(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_ADS_RLIST(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_ADS_RPOOL(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_AUTHENTICATOR(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_CALL(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_COMPARTMENT(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_CORE(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_CORE_ARES(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_CORE_CLOCK(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_CORE_HOST(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_CORE_LOCK(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_CORE_MEMORY(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_CORE_MUTEX(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_CORE_PORTRANGE(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_CORE_QUEUE(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_CORE_SELECT(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_CORE_SEMAPHONE(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_CORE_SOCKET(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_CORE_THREAD(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_CORE_TIMER(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_CORE_TIMESTAMP(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_CORE_TLS(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_CORE_TM(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_MESSAGE(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_MSGBUILDER(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_PARSER(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_REGCLIENT(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_STACK(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_SUBSCRIPTION(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_TRANSACTION(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_TRANSMITTER(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_RVSIP_TRANSPORT(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_SELECT(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_SEMA4(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_SOCKET(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_THREAD(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_TIMER(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_LOG_TIMESTAMP(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_OBP_ENABLE(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_OUTBOUND_PROXY_ADDRESS(String value)
+        {
+            return value != null && value.Length <= 256;
+        }
+
+        protected bool IsValidSYSTEM_OUTBOUND_PROXY_PORT(UInt16 value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_PRIVATE_KEY(String value)
+        {
+            return value != null && value.Length <= SYSTEM_PRIVATE_KEY_MaxParameterSize;
+        }
+
+        protected bool IsValidSYSTEM_REFER_TIMEOUT_INMSEC(UInt16 value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_REGISTRAR_ADDRESS(String value)
+        {
+            return value != null && value.Length <= 256;
+        }
+
+        protected bool IsValidSYSTEM_REGISTRAR_PORT(UInt16 value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_REGISTRATION_EXPIRE_INSEC(UInt16 value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_RTP_DSCP_PACKET_TAGGING(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_RTP_RANGE(UInt16 value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_RTP_START_PORT(UInt16 value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_SDP_FILENAME(String value)
+        {
+            return value != null && value.Length <= 256;
+        }
+
+        protected bool IsValidSYSTEM_SECONDARY_ENABLE(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_SECONDARY_OBPENABLE(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_SECONDARY_OUTBOUND_PROXY_ADDRESS(String value)
+        {
+            return value != null && value.Length <= SYSTEM_SECONDARY_OUTBOUND_PROXY_ADDRESS_MaxParameterSize;
+        }
+
+        protected bool IsValidSYSTEM_SECONDARY_OUTBOUND_PROXY_PORT(UInt16 value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_SECONDARY_REGISTRAR_ADDRESS(String value)
+        {
+            return value != null && value.Length <= SYSTEM_SECONDARY_REGISTRAR_ADDRESS_MaxParameterSize;
+        }
+
+        protected bool IsValidSYSTEM_SECONDARY_REGISTRAR_PORT(UInt16 value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_SECONDARY_STACK_TCP_PORT(UInt16 value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_SECONDARY_STACK_TLS_PORT(UInt16 value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_SECONDARY_STACK_UDP_PORT(UInt16 value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_SECONDARY_TRANSPORT_TYPE(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_SECONDARY_USER_DOMAIN(String value)
+        {
+            return value != null && value.Length <= 256;
+        }
+
+        protected bool IsValidSYSTEM_SEND_OLD_HOLD_FORMAT(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_SESSION_TIMER_MINIMUM_ALLOWED(UInt32 value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_SESSION_TIMER_REFRESH_BYUPDATE(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_SESSION_TIMER_SESSION_EXPIRES(UInt32 value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_SIP_DSCP_PACKET_TAGGING(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_SRTP_CIPHER(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_SRTP_KDR_OFFER(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_SRTP_MAC(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_STACK_TCP_PORT(UInt16 value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_STACK_TLS_PORT(UInt16 value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_STACK_UDP_PORT(UInt16 value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_TRANSPORT_TYPE(Byte value)
+        {
+            return true;
+        }
+
+        protected bool IsValidSYSTEM_USER_DOMAIN(String value)
+        {
+            return value != null && value.Length <= 256;
+        }
         #endregion
 
         #region Events
@@ -1397,5 +2096,117 @@ namespace ZenteZo
             }
         }
         #endregion
+    }
+
+    /// <summary>
+    /// The values behind CVoipSettingsSYSTEM's settings.
+    /// </summary>
+    internal struct SVoipSettingsSYSTEM
+    {
+        public UInt16 SYSTEM_STACK_TCP_PORT;
+        public UInt16 SYSTEM_STACK_UDP_PORT;
+        public UInt16 SYSTEM_STACK_TLS_PORT;
+        public String SYSTEM_USER_DOMAIN;
+        public UInt16 SYSTEM_SECONDARY_STACK_TCP_PORT;
+        public UInt16 SYSTEM_SECONDARY_STACK_UDP_PORT;
+        public UInt16 SYSTEM_SECONDARY_STACK_TLS_PORT;
+        public String SYSTEM_SECONDARY_USER_DOMAIN;
+        public String SYSTEM_REGISTRAR_ADDRESS;
+        public UInt16 SYSTEM_REGISTRAR_PORT;
+        public String SYSTEM_OUTBOUND_PROXY_ADDRESS;
+        public UInt16 SYSTEM_OUTBOUND_PROXY_PORT;
+        public Byte SYSTEM_TRANSPORT_TYPE;
+        public Byte SYSTEM_SECONDARY_TRANSPORT_TYPE;
+        public UInt16 SYSTEM_REGISTRATION_EXPIRE_INSEC;
+        public UInt16 SYSTEM_REFER_TIMEOUT_INMSEC;
+        public UInt32 SYSTEM_DIALTONE_DURATION_INMSEC;
+        public Byte SYSTEM_DTMF_RELAY;
+        public Byte SYSTEM_SESSION_TIMER_REFRESH_BYUPDATE;
+        public UInt32 SYSTEM_SESSION_TIMER_MINIMUM_ALLOWED;
+        public UInt32 SYSTEM_SESSION_TIMER_SESSION_EXPIRES;
+        public Byte SYSTEM_SEND_OLD_HOLD_FORMAT;
+        public Byte SYSTEM_ADD_UPDATE_SUPPORT;
+        public string SYSTEM_SDP_FILENAME;
+        public string SYSTEM_DIGIT_MAP_FILENAME;
+        public Byte SYSTEM_DEBUG_LEVEL;
+        public Byte SYSTEM_LOG_SOCKET;
+        public Byte SYSTEM_LOG_THREAD;
+        public Byte SYSTEM_LOG_MUTEX;
+        public Byte SYSTEM_LOG_SEMA4;
+        public Byte SYSTEM_LOG_LOCK;
+        public Byte SYSTEM_LOG_MEMORY;
+        public Byte SYSTEM_LOG_TIMER;
+        public Byte SYSTEM_LOG_QUEUE;
+        public Byte SYSTEM_LOG_SELECT;
+        public Byte SYSTEM_LOG_CLOCK;
+        public Byte SYSTEM_LOG_TIMESTAMP;
+        public Byte SYSTEM_LOG_IPP_UTIL;
+        public Byte SYSTEM_LOG_IPP_USERAPP;
+        public Byte SYSTEM_LOG_IPP_CALLCON;
+        public Byte SYSTEM_LOG_IPP_MDM;
+        public Byte SYSTEM_LOG_IPP_MDMCONT;
+        public Byte SYSTEM_LOG_IPP_SIPCONT;
+        public Byte SYSTEM_LOG_RPOOL;
+        public Byte SYSTEM_LOG_RA;
+        public Byte SYSTEM_LOG_RVSIP_CALL;
+        public Byte SYSTEM_LOG_RVSIP_TRANSACTION;
+        public Byte SYSTEM_LOG_RVSIP_MESSAGE;
+        public Byte SYSTEM_LOG_RVSIP_TRANSPORT;
+        public Byte SYSTEM_LOG_RVSIP_PARSER;
+        public Byte SYSTEM_LOG_RVSIP_STACK;
+        public Byte SYSTEM_LOG_RVSIP_MSGBUILDER;
+        public Byte SYSTEM_LOG_RVSIP_AUTHENTICATOR;
+        public Byte SYSTEM_LOG_RVSIP_REGCLIENT;
+        public Byte SYSTEM_LOG_RVSIP_SUBSCRIPTION;
+        public Byte SYSTEM_LOG_RVSIP_COMPARTMENT;
+        public Byte SYSTEM_LOG_RVSIP_TRANSMITTER;
+        public Byte SYSTEM_LOG_RVSIP_ADS_RLIST;
+        public Byte SYSTEM_LOG_RVSIP_ADS_RA;
+        public Byte SYSTEM_LOG_RVSIP_ADS_RPOOL;
+        public Byte SYSTEM_LOG_RVSIP_ADS_HASH;
+        public Byte SYSTEM_LOG_RVSIP_ADS_PQUEUE;
+        public Byte SYSTEM_LOG_RVSIP_CORE_SEMAPHONE;
+        public Byte SYSTEM_LOG_RVSIP_CORE_MUTEX;
+        public Byte SYSTEM_LOG_RVSIP_CORE_LOCK;
+        public Byte SYSTEM_LOG_RVSIP_CORE_MEMORY;
+        public Byte SYSTEM_LOG_RVSIP_CORE_THREAD;
+        public Byte SYSTEM_LOG_RVSIP_CORE_QUEUE;
+        public Byte SYSTEM_LOG_RVSIP_CORE_TIMER;
+        public Byte SYSTEM_LOG_RVSIP_CORE_TIMESTAMP;
+        public Byte SYSTEM_LOG_RVSIP_CORE_CLOCK;
+        public Byte SYSTEM_LOG_RVSIP_CORE_TM;
+        public Byte SYSTEM_LOG_RVSIP_CORE_SOCKET;
+        public Byte SYSTEM_LOG_RVSIP_CORE_PORTRANGE;
+        public Byte SYSTEM_LOG_RVSIP_CORE_SELECT;
+        public Byte SYSTEM_LOG_RVSIP_CORE_HOST;
+        public Byte SYSTEM_LOG_RVSIP_CORE_TLS;
+        public Byte SYSTEM_LOG_RVSIP_CORE_ARES;
+        public Byte SYSTEM_LOG_RVSIP_CORE;
+        public Byte SYSTEM_LOG_RVSIP_ADS;
+        public String SYSTEM_SECONDARY_REGISTRAR_ADDRESS;
+        public UInt16 SYSTEM_SECONDARY_REGISTRAR_PORT;
+        public String SYSTEM_SECONDARY_OUTBOUND_PROXY_ADDRESS;
+        public UInt16 SYSTEM_SECONDARY_OUTBOUND_PROXY_PORT;
+        public Byte SYSTEM_DIGIT_MAP_SHORT_TIMER;
+        public Byte SYSTEM_DIGIT_MAP_LONGTIMER;
+        public UInt16 SYSTEM_DIGIT_MAP_START_TIMEOUT;
+        public Byte SYSTEM_SECONDARY_ENABLE;
+        public Byte SYSTEM_SIP_DSCP_PACKET_TAGGING;
+        public Byte SYSTEM_RTP_DSCP_PACKET_TAGGING;
+        public UInt16 SYSTEM_RTP_START_PORT;
+        public UInt16 SYSTEM_RTP_RANGE;
+        public Byte SYSTEM_OBP_ENABLE;
+        public Byte SYSTEM_SECONDARY_OBPENABLE;
+        public String SYSTEM_PRIVATE_KEY;
+        public String SYSTEM_CACERT_LIST;
+        public String SYSTEM_LOCAL_CERT;
+        public Byte SYSTEM_ENABLE_SRTP;
+        public Byte SYSTEM_ENABLE_SRTCP;
+        public Byte SYSTEM_SRTP_CIPHER;
+        public Byte SYSTEM_SRTP_MAC;
+        public Byte SYSTEM_SRTP_KDR_OFFER;
+        public Byte SYSTEM_PRINT_SIP_MESSAGES;
+        public UInt32 ID;
+        public String RmrLabel;
     }
 }

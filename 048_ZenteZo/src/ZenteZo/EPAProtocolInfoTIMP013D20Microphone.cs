@@ -382,7 +382,7 @@ public  string RmrLabel;
             string configBeginning;
             // The prefix is "<sub-block type number>,<ID>,", with a trailing comma so parameter
             // values can follow it. The overload below receives it.
-            configBeginning = string.Format("{0},{1},", (UInt16)SubBlockType.eTIMP013D20MicrophoneUNIT, ID);
+            configBeginning = string.Format("{0},{1},", (UInt16)6, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
@@ -398,7 +398,7 @@ public  string RmrLabel;
         {
             // Overwrites configString with no trailing comma; for example, ID 7 gives "<sub-block
             // type number>,7".
-            configString = string.Format("{0},{1}", (UInt16)SubBlockType.eTIMP013D20MicrophoneUNIT, ID);
+            configString = string.Format("{0},{1}", (UInt16)6, ID);
         }
     
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
@@ -409,7 +409,7 @@ public  string RmrLabel;
             string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // Only requests aimed at this sub-block type are considered. Cases 1 to 3 match the
             // ParameterNumber values of model, serial number and PCB number.
-            if (subBlockNumber == (UInt16)SubBlockType.eTIMP013D20MicrophoneUNIT)
+            if (subBlockNumber == (UInt16)6)
             {
                 switch(parameterNumber)
                 {
@@ -763,7 +763,7 @@ public  string RmrLabel;
         public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning;
-            configBeginning = string.Format("{0},{1},", (UInt16)SubBlockType.eTIMP013D20MicrophoneVERSION, ID);
+            configBeginning = string.Format("{0},{1},", (UInt16)5, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
@@ -773,14 +773,14 @@ public  string RmrLabel;
     
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (UInt16)SubBlockType.eTIMP013D20MicrophoneVERSION, ID);
+            configString = string.Format("{0},{1}", (UInt16)5, ID);
         }
     
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (UInt16)SubBlockType.eTIMP013D20MicrophoneVERSION)
+            if (subBlockNumber == (UInt16)5)
             {
                 switch(parameterNumber)
                 {

@@ -648,18 +648,18 @@ namespace ZenteZo
 			// Each line is prefix, then 0, then the parameter number, then the value, ending in
 			// CRLF. Text is appended, so the caller clears configString for a fresh string.
 			// Decimals are formatted with the current culture.
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_Parameters.LOG_BXNL, LOG_BXNL);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_Parameters.LOG_BXN, LOG_BXN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_Parameters.LOG_HDLRL, LOG_HDLRL);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_Parameters.LOG_HDLR, LOG_HDLR);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_Parameters.LOG_LLNL, LOG_LLNL);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_Parameters.LOG_LLN, LOG_LLN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_Parameters.LOG_DNL, LOG_DNL);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_Parameters.LOG_DN, LOG_DN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_Parameters.LOG_ENL, LOG_ENL);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_Parameters.LOG_EN, LOG_EN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_Parameters.LOG_MSGL, LOG_MSGL);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_Parameters.LOG_MSG, LOG_MSG);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_BXNL_ParameterNumber, LOG_BXNL);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_BXN_ParameterNumber, LOG_BXN);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_HDLRL_ParameterNumber, LOG_HDLRL);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_HDLR_ParameterNumber, LOG_HDLR);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_LLNL_ParameterNumber, LOG_LLNL);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_LLN_ParameterNumber, LOG_LLN);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_DNL_ParameterNumber, LOG_DNL);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_DN_ParameterNumber, LOG_DN);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_ENL_ParameterNumber, LOG_ENL);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_EN_ParameterNumber, LOG_EN);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_MSGL_ParameterNumber, LOG_MSGL);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_MSG_ParameterNumber, LOG_MSG);
 		}
 
 		/// <summary>
@@ -689,42 +689,42 @@ namespace ZenteZo
 				{
 					// Case labels must be compile-time constants, so the LOG_Parameters members
 					// used here have to stay constants.
-					case LOG_Parameters.LOG_BXNL:
+					case LOG_BXNL_ParameterNumber:
 						// Only the prefix and the value are written. The sub-block and parameter
 						// numbers are not part of this string.
 						macrostring = String.Format("{0},{1}", prefix, LOG_BXNL);
 						break;
-					case LOG_Parameters.LOG_BXN:
+					case LOG_BXN_ParameterNumber:
 						macrostring = String.Format("{0},{1}", prefix, LOG_BXN);
 						break;
-					case LOG_Parameters.LOG_HDLRL:
+					case LOG_HDLRL_ParameterNumber:
 						macrostring = String.Format("{0},{1}", prefix, LOG_HDLRL);
 						break;
-					case LOG_Parameters.LOG_HDLR:
+					case LOG_HDLR_ParameterNumber:
 						macrostring = String.Format("{0},{1}", prefix, LOG_HDLR);
 						break;
-					case LOG_Parameters.LOG_LLNL:
+					case LOG_LLNL_ParameterNumber:
 						macrostring = String.Format("{0},{1}", prefix, LOG_LLNL);
 						break;
-					case LOG_Parameters.LOG_LLN:
+					case LOG_LLN_ParameterNumber:
 						macrostring = String.Format("{0},{1}", prefix, LOG_LLN);
 						break;
-					case LOG_Parameters.LOG_DNL:
+					case LOG_DNL_ParameterNumber:
 						macrostring = String.Format("{0},{1}", prefix, LOG_DNL);
 						break;
-					case LOG_Parameters.LOG_DN:
+					case LOG_DN_ParameterNumber:
 						macrostring = String.Format("{0},{1}", prefix, LOG_DN);
 						break;
-					case LOG_Parameters.LOG_ENL:
+					case LOG_ENL_ParameterNumber:
 						macrostring = String.Format("{0},{1}", prefix, LOG_ENL);
 						break;
-					case LOG_Parameters.LOG_EN:
+					case LOG_EN_ParameterNumber:
 						macrostring = String.Format("{0},{1}", prefix, LOG_EN);
 						break;
-					case LOG_Parameters.LOG_MSGL:
+					case LOG_MSGL_ParameterNumber:
 						macrostring = String.Format("{0},{1}", prefix, LOG_MSGL);
 						break;
-					case LOG_Parameters.LOG_MSG:
+					case LOG_MSG_ParameterNumber:
 						macrostring = String.Format("{0},{1}", prefix, LOG_MSG);
 						break;
 				}

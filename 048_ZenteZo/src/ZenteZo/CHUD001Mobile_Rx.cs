@@ -1,0 +1,65 @@
+using System;
+
+namespace ZenteZo
+{
+    /// <summary>
+    /// Block LEVEL of the HUD001Mobile_Rx endpoint (block 1), its values numbered as the text mappings give them.
+    /// </summary>
+    public class CHUD001Mobile_RxLEVEL : CParameterBlock
+    {
+        public CHUD001Mobile_RxLEVEL() : base(1)
+        {
+            Parameter("HUD001Mobile_RxLEVEL_LEVEL_GAIN", 1, 8, 0m);
+            Parameter("HUD001Mobile_RxLEVEL_LEVEL_MUTE", 2, 8, (byte)0);
+            Parameter("HUD001Mobile_RxLEVEL_LEVEL_MAX_GAIN", 5, 8, 0m);
+            Parameter("HUD001Mobile_RxLEVEL_LEVEL_MIN_GAIN", 6, 8, 0m);
+        }
+
+        public CHUD001Mobile_RxLEVEL(CHUD001Mobile_RxLEVEL other) : this()
+        {
+            SetValues(other);
+        }
+
+        public decimal HUD001Mobile_RxLEVEL_LEVEL_GAIN
+        {
+            get { return Get<decimal>("HUD001Mobile_RxLEVEL_LEVEL_GAIN"); }
+            set { Set("HUD001Mobile_RxLEVEL_LEVEL_GAIN", value); }
+        }
+
+        public byte HUD001Mobile_RxLEVEL_LEVEL_MUTE
+        {
+            get { return Get<byte>("HUD001Mobile_RxLEVEL_LEVEL_MUTE"); }
+            set { Set("HUD001Mobile_RxLEVEL_LEVEL_MUTE", value); }
+        }
+
+        public decimal HUD001Mobile_RxLEVEL_LEVEL_MAX_GAIN
+        {
+            get { return Get<decimal>("HUD001Mobile_RxLEVEL_LEVEL_MAX_GAIN"); }
+            set { Set("HUD001Mobile_RxLEVEL_LEVEL_MAX_GAIN", value); }
+        }
+
+        public decimal HUD001Mobile_RxLEVEL_LEVEL_MIN_GAIN
+        {
+            get { return Get<decimal>("HUD001Mobile_RxLEVEL_LEVEL_MIN_GAIN"); }
+            set { Set("HUD001Mobile_RxLEVEL_LEVEL_MIN_GAIN", value); }
+        }
+    }
+
+    /// <summary>
+    /// The HUD001Mobile_Rx endpoint (endpoint type 36) and its blocks.
+    /// </summary>
+    public class CHUD001Mobile_Rx : CEndPoint
+    {
+        public CHUD001Mobile_Rx() : base(36)
+        {
+            HUD001Mobile_RxLEVEL = Block(new CHUD001Mobile_RxLEVEL());
+        }
+
+        public CHUD001Mobile_Rx(CHUD001Mobile_Rx other) : this()
+        {
+            SetValues(other);
+        }
+
+        public CHUD001Mobile_RxLEVEL HUD001Mobile_RxLEVEL { get; private set; }
+    }
+}
