@@ -604,13 +604,13 @@ namespace CyviVia
                 {
                     // The move happens only when the object found at locId is a CTimpDeviceProps.
                     // For any other object, locId is kept.
-                    if (this.E2RCommon.GetRoomRObjectFromLocationId(locId, this.Kernel, true, (uint)1) is CTimpDeviceProps roomRobjectFromLocationId1 && roomRobjectFromLocationId1 != null)
+                    if (this.E2RCommon.GetRoomRObjectFromLocationId(locId, this.Kernel, true, 1) is CTimpDeviceProps roomRobjectFromLocationId1 && roomRobjectFromLocationId1 != null)
                         locId = roomRobjectFromLocationId1.TelcoConfig.LocationID;
                 }
-                else if (bn == 1M && (epn == 5M || epn == 6M) && this.E2RCommon.GetRoomRObjectFromLocationId(locId, this.Kernel, true, (uint)1) is CTimpDeviceProps roomRobjectFromLocationId2 && roomRobjectFromLocationId2 != null)
+                else if (bn == 1M && (epn == 5M || epn == 6M) && this.E2RCommon.GetRoomRObjectFromLocationId(locId, this.Kernel, true, 1) is CTimpDeviceProps roomRobjectFromLocationId2 && roomRobjectFromLocationId2 != null)
                     locId = roomRobjectFromLocationId2.TelcoConfig.LocationID;
             }
-            else if (ept == 28M && bn == 8M && locId.IDNode[locId.IDNode.Length - 1].Type == 1137U && this.E2RCommon.GetRoomRObjectFromLocationId(locId, this.Kernel, true, (uint)1) is CDialog20DeviceProps roomRobjectFromLocationId && roomRobjectFromLocationId != null)
+            else if (ept == 28M && bn == 8M && locId.IDNode[locId.IDNode.Length - 1].Type == 1137U && this.E2RCommon.GetRoomRObjectFromLocationId(locId, this.Kernel, true, 1) is CDialog20DeviceProps roomRobjectFromLocationId && roomRobjectFromLocationId != null)
             {
                 // The transmitter is chosen by the last decimal digit of epn as printed. A final
                 // digit of 1, 3 or 5 selects transmitter 0, and any other digit selects

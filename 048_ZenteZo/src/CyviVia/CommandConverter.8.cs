@@ -136,7 +136,7 @@ namespace CyviVia
                         ZenteZo.CEPCmd retmsg = new ZenteZo.CEPCmd();
                         E2RCommon.CopyRoomRCmdToEPACmd(robj, ref retmsg, Kernel);
                         retmsg.GetEPACommandPayload(ref retData);
-                        commandType = (byte)commandTypes.U_TPGETVALUECMD;
+                        commandType = (byte)ZenteZo.Constants.EPayloadType.EPCmd;
                         break;
                     }
 				// Box and power types are addressed to a device. The device is found by matching
@@ -153,7 +153,7 @@ namespace CyviVia
                     {
                         E2RCommon.CopyRoomRCmdToEPACmd(robj, ref boxProtocolObj, device.Name);
                         boxProtocolObj.GetEPACommandPayload(ref retData);
-                        commandType = (byte)commandTypes.U_COMMONCMD;
+                        commandType = (byte)ZenteZo.Constants.EPayloadType.BOXCmd;
                     }
                     else
                     {
@@ -167,7 +167,7 @@ namespace CyviVia
                     ZenteZo.CSTACKCmd stackObj = new ZenteZo.CSTACKCmd();
                     E2RCommon.CopyRoomRCmdToEPACmd(robj, ref stackObj);
                     stackObj.GetEPACommandPayload(ref retData);
-                    commandType = (byte)commandTypes.A_STACKCMD;
+                    commandType = (byte)ZenteZo.Constants.EPayloadType.STACKCmd;
                     break;
                 // Types outside the lists are not translated. If reporting returns, the result is
                 // an empty string.
@@ -325,7 +325,7 @@ namespace CyviVia
                         ZenteZo.CEPCmd retmsg = new ZenteZo.CEPCmd();
                         E2RCommon.CopyRoomRCmdToEPACmd(robj, ref retmsg, Kernel,fromMacro);
                         retmsg.GetEPACommandPayload(ref retData[0]);
-                        commandType = (byte)commandTypes.U_TPSETVALUECMD;
+                        commandType = (byte)ZenteZo.Constants.EPayloadType.EPCmd;
                         break;
                     }
 				case EDataType.BOX:
@@ -347,7 +347,7 @@ namespace CyviVia
                     {
                         boxProtocolObjArr[index].GetEPACommandPayload(ref retData[index]);
                     }
-                    commandType = (byte)commandTypes.U_COMMONCMD;
+                    commandType = (byte)ZenteZo.Constants.EPayloadType.BOXCmd;
                     break;
                 case EDataType.VOIPGET:
                 case EDataType.TSW_AUDIOLEVELS_GET:
@@ -360,7 +360,7 @@ namespace CyviVia
                     {
                         stackObjArr[index].GetEPACommandPayload(ref retData[index]);
                     }
-                    commandType = (byte)commandTypes.A_STACKCMD;
+                    commandType = (byte)ZenteZo.Constants.EPayloadType.STACKCmd;
                     break;
                 // VoIP set writes go out as an issue command. VoIP set reads use the plain
                 // endpoint command.
@@ -368,7 +368,7 @@ namespace CyviVia
                     ZenteZo.CGGMICCmd issueCmd = new ZenteZo.CGGMICCmd();
                     E2RCommon.CopyRoomRCmdToEPACmd(robj, ref issueCmd,Kernel);
                     issueCmd.GetEPACommandPayload(ref retData[0]);
-                    commandType = (byte)commandTypes.A_ISSUECMD;
+                    commandType = (byte)ZenteZo.Constants.EPayloadType.GGMICCmd;
                     break;
                 default:
                     String exceptionMsg = EPPT2RoomRCommon.MyFormat("EObject type {0} not implemented for translation.", ((EDataType)dataType).ToString());
@@ -436,7 +436,7 @@ namespace CyviVia
             // different results under different endpoint types.
             switch (Convert.ToUInt16(eobj.EP.EP_EPT))
             {
-				case (ushort)EndPointType.BuiltInSystemVariableObject:
+				case (ushort)EPPT2RoomRCommon.EEPT.Microphone:
                     switch (Convert.ToUInt16(eobj.EP.EP_BN))
 					{
 						// Block 6 on this type counts as group membership only for parameter 1 or
@@ -452,7 +452,7 @@ namespace CyviVia
 							break;
 					}
 					break;
-				case (ushort)EndPointType.Template:
+				case (ushort)EPPT2RoomRCommon.EEPT.Beamforming_Mic:
 					switch (Convert.ToUInt16(eobj.EP.EP_BN))
 					{
 						case 15:
@@ -466,7 +466,7 @@ namespace CyviVia
 							break;
 					}
 					break;
-				case (ushort)EndPointType.IPSystemObject:
+				case (ushort)EPPT2RoomRCommon.EEPT.SR_Microphone:
 					switch (Convert.ToUInt16(eobj.EP.EP_BN))
 					{
 						case 6:
@@ -477,25 +477,25 @@ namespace CyviVia
 							break;
 					}
 					break;
-				case (ushort)EndPointType.Interface:
+				case (ushort)EPPT2RoomRCommon.EEPT.D20_Microphone_Expander:
 					if (Convert.ToUInt16(eobj.EP.EP_BN) == 2)
 					{
 						type = ECommandType.Locate;
 					}
 					break;
-				case (ushort)EndPointType.SystemVariableValueObject:
+				case (ushort)EPPT2RoomRCommon.EEPT.D20_Microphone:
 					if (Convert.ToUInt16(eobj.EP.EP_BN) == 4)
 					{
 						type = ECommandType.GatingGroupMembership;
 					}
 					break;
-				case (ushort)EndPointType.OSDWindow:
+				case (ushort)EPPT2RoomRCommon.EEPT.USB_Expander:
 					if (Convert.ToUInt16(eobj.EP.EP_BN) == 4)
 					{
 						type = ECommandType.Locate;
 					}
 					break;
-                case (ushort)EndPointType.TimpRS232PortObject:
+                case (ushort)EPPT2RoomRCommon.EEPT.GPIO_Expander:
 					if (Convert.ToUInt16(eobj.EP.EP_BN) == 4)
 					{
 						type = ECommandType.Locate;
@@ -503,7 +503,7 @@ namespace CyviVia
 					break;
 				// Both the block and the parameter must match here. Block 6 with parameter 3 stays
 				// SetValue.
-				case (ushort)EndPointType.TimpO2Setpoint:
+				case (ushort)EPPT2RoomRCommon.EEPT.HMicrophone:
 					if (Convert.ToUInt16(eobj.EP.EP_BN) == 6)
 					{
 						if ((eobj.EP.EP_PN == 1) || (eobj.EP.EP_PN == 2))
@@ -512,7 +512,7 @@ namespace CyviVia
 						}
 					}
 					break;
-				case (ushort)EndPointType.BuiltInTouchpanelControl:
+				case (ushort)EPPT2RoomRCommon.EEPT.User_Agent:
 					if (Convert.ToUInt16(eobj.EP.EP_BN) == 3)
 					{
 						// This assignment matches the default, so block 3 and any other block

@@ -68,7 +68,7 @@ namespace CyviVia
                         {
                             // The firmware layer and the element ID together form the system
                             // number. It is split into the parts that the location lookup expects.
-                            const byte layer = (byte)EPPT2EPA.DEVS.TIMP013_FW;
+                            const byte layer = (byte)EPPT2RoomRCommon.EEPT.Output_Line;
                             var eopinfo = EPPT2RoomRCommon.GetEPDataFromSystemNumbering(layer, element.ID);
                             // The block, parameter and trailing arguments are zero, so the lookup
                             // gives the channel's own location rather than a parameter inside it.
@@ -112,7 +112,7 @@ namespace CyviVia
                         ushort elementValue = element.TIMP017SpeakerEBUSS.TIMP017SpeakerEBUSS_EBUSS_REF_CHAN;
                         if (elementValue.ToString() == eobj.EP.EP_PV)
                         {
-                            const byte layer = (byte)EPPT2EPA.DEVS.TIMP017_FW;
+                            const byte layer = (byte)EPPT2RoomRCommon.EEPT.Speaker;
                             var eopinfo = EPPT2RoomRCommon.GetEPDataFromSystemNumbering(layer, element.ID);
                             var locID = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, false, eopinfo.Item1, eopinfo.Item2, eopinfo.Item3,
                                                                             0m, 0,
@@ -147,7 +147,7 @@ namespace CyviVia
                         ushort elementValue = element.HUD001HOutput_LineEBUSS.HUD001HOutput_LineEBUSS_EBUSS_REF_CHAN;
                         if (elementValue.ToString() == eobj.EP.EP_PV)
                         {
-                            const byte layer = (byte)EPPT2EPA.DEVS.HUD001H_FW;
+                            const byte layer = (byte)EPPT2RoomRCommon.EEPT.HOutput;
                             var eopinfo = EPPT2RoomRCommon.GetEPDataFromSystemNumbering(layer, element.ID);
                             var locID = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, false, eopinfo.Item1, eopinfo.Item2, eopinfo.Item3,
                                                                            0m, 0,

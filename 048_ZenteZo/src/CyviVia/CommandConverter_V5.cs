@@ -30,7 +30,7 @@ namespace CyviVia
 				// SuccessStatus comes from the device's processing status, separately from retval.
 				// A packet that translated can therefore carry a failed command, and a command
 				// that failed to translate is still stamped but never handed out.
-				cSetValue.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cSetValue.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cSetValue;
@@ -55,7 +55,7 @@ namespace CyviVia
 				epaobj.SetEPACommandPayload(packet.PayloadData);
 				CDanteGlobalPortCmd cl = new CDanteGlobalPortCmd();
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cl, out commandNotSupported);
-				cl.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cl.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cl;
@@ -81,7 +81,7 @@ namespace CyviVia
 				epaobj.SetEPACommandPayload(packet.PayloadData);
 				CRunCommand cLWC = new CRunCommand();
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cLWC, out commandNotSupported);
-				cLWC.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cLWC.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cLWC;
@@ -106,7 +106,7 @@ namespace CyviVia
 				epaobj.SetEPACommandPayload(packet.PayloadData);
 				CHeartBeat cc = new CHeartBeat();
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cc, out commandNotSupported);
-				cc.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cc.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cc;
@@ -133,7 +133,7 @@ namespace CyviVia
 				epaobj.SetEPACommandPayload(packet.PayloadData);
 				CIdentify ci = new CIdentify();
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref ci, vtable, out commandNotSupported);
-				ci.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				ci.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = ci;
@@ -160,7 +160,7 @@ namespace CyviVia
 				epaobj.SetEPACommandPayload(packet.PayloadData);
 				CMeterCmd cb = new CMeterCmd();
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cb, vtable, out commandNotSupported);
-				cb.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cb.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cb;
@@ -187,7 +187,7 @@ namespace CyviVia
 				epaobj.SetEPACommandPayload(packet.PayloadData);
 				CAudioPresenceCmd cFM = new CAudioPresenceCmd();
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cFM, vtable, out commandNotSupported);
-				cFM.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cFM.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cFM;
@@ -212,7 +212,7 @@ namespace CyviVia
 				epaobj.SetEPACommandPayload(packet.PayloadData);
 				CMeterCmd cb = new CMeterCmd();
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cb, vtable, out commandNotSupported);
-				cb.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cb.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cb;
@@ -237,7 +237,7 @@ namespace CyviVia
 				epaobj.SetEPACommandPayload(packet.PayloadData);
 				CFirmwareUpgradeStatus cS = new CFirmwareUpgradeStatus();
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cS, out commandNotSupported);
-				cS.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cS.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cS;
@@ -265,7 +265,7 @@ namespace CyviVia
 				// Each macro translation result is logged at Debug level with the command name
 				// before the success status is set.
 				E2RCommon.ThrowNotImplementedException("GetSPacketForMCCFCmd", string.Format("translating macro packet {0} returned {1}", cLWC.CommandName, retval), LogLevel.Debug);
-				cLWC.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cLWC.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cLWC;
@@ -290,7 +290,7 @@ namespace CyviVia
 				epaobj.SetEPACommandPayload(packet.PayloadData);
 				CMeterCmd cb = new CMeterCmd();
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cb, vtable, out commandNotSupported);
-				cb.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cb.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cb;
@@ -315,7 +315,7 @@ namespace CyviVia
 				epaobj.SetEPACommandPayload(packet.PayloadData);
 				CAudioPresenceCmd cFM = new CAudioPresenceCmd();
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cFM, out commandNotSupported);
-				cFM.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cFM.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cFM;
@@ -340,7 +340,7 @@ namespace CyviVia
 				epaobj.SetEPACommandPayload(packet.PayloadData);
 				CMeterCmd cb = new CMeterCmd();
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cb, out commandNotSupported);
-				cb.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cb.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cb;
@@ -379,7 +379,7 @@ namespace CyviVia
 				epaobj.SetEPACommandPayload(packet.PayloadData);
 				CRunCommand cLWC = new CRunCommand();
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cLWC, out commandNotSupported);
-				cLWC.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cLWC.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cLWC;
@@ -406,7 +406,7 @@ namespace CyviVia
 				epaobj.SetEPACommandPayload(packet.PayloadData);
 				CStackChanged cCTestStart = new CStackChanged();
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cCTestStart, vtable, out commandNotSupported);
-				cCTestStart.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cCTestStart.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cCTestStart;
@@ -431,7 +431,7 @@ namespace CyviVia
 				epaobj.SetEPACommandPayload(packet.PayloadData);
 				CMatrixCmd ch = new CMatrixCmd();
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref ch, vtable, out commandNotSupported);
-				ch.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				ch.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = ch;
@@ -459,7 +459,7 @@ namespace CyviVia
 				// type.
 				cMatrixCmd.MatrixCmdType = (byte)EMatrixCmdType.Ref;
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cMatrixCmd, vtable, out commandNotSupported);
-				cMatrixCmd.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cMatrixCmd.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cMatrixCmd;
@@ -484,7 +484,7 @@ namespace CyviVia
 				epaobj.SetEPACommandPayload(packet.PayloadData);
 				CRamp cR = new CRamp();
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cR, vtable, out commandNotSupported);
-				cR.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cR.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cR;
@@ -509,7 +509,7 @@ namespace CyviVia
 				epaobj.SetEPACommandPayload(packet.PayloadData);
 				CSystemReset cb = new CSystemReset();
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cb, out commandNotSupported);
-				cb.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cb.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cb;
@@ -534,7 +534,7 @@ namespace CyviVia
 				epaobj.SetEPACommandPayload(packet.PayloadData);
 				CRFScanCmd cRFScanCmd = new CRFScanCmd();
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cRFScanCmd, vtable, out commandNotSupported);
-				cRFScanCmd.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cRFScanCmd.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cRFScanCmd;
@@ -561,7 +561,7 @@ namespace CyviVia
 				epaobj.SetEPACommandPayload(packet.PayloadData);
 				CRFScanCmd cRFScanCmd = new CRFScanCmd();
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cRFScanCmd, vtable, out commandNotSupported);
-				cRFScanCmd.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cRFScanCmd.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cRFScanCmd;
@@ -591,7 +591,7 @@ namespace CyviVia
 				{
 					CDividerStateChange cFirmwareUpdate = new CDividerStateChange();
 					retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cFirmwareUpdate, out commandNotSupported);
-					cFirmwareUpdate.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+					cFirmwareUpdate.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 					if (retval)
 					{
 						irobj = cFirmwareUpdate;
@@ -601,7 +601,7 @@ namespace CyviVia
 				{
 					CPartitionPresetChange cGetLog = new CPartitionPresetChange();
 					retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cGetLog, out commandNotSupported);
-					cGetLog.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+					cGetLog.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 					if (retval)
 					{
 						irobj = cGetLog;
@@ -629,7 +629,7 @@ namespace CyviVia
 				// This copy overload takes no commandNotSupported argument, so that flag stays
 				// false for this packet kind.
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cCommitChangesCmd);
-				cCommitChangesCmd.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cCommitChangesCmd.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cCommitChangesCmd;
@@ -654,7 +654,7 @@ namespace CyviVia
 				epaobj.SetEPACommandPayload(packet.PayloadData);
 				CSystemShutdown cT = new CSystemShutdown();
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cT, out commandNotSupported);
-				cT.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cT.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cT;
@@ -679,7 +679,7 @@ namespace CyviVia
 				epaobj.SetEPACommandPayload(packet.PayloadData);
 				CSystemChecks cSV = new CSystemChecks();
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cSV, out commandNotSupported);
-				cSV.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cSV.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cSV;
@@ -706,7 +706,7 @@ namespace CyviVia
 				epaobj.SetEPACommandPayload(packet.PayloadData);
 				CSystemChecks cSV = new CSystemChecks();
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cSV, vtable, out commandNotSupported);
-				cSV.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cSV.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cSV;
@@ -738,7 +738,7 @@ namespace CyviVia
 					CStackChanged cCStackChanged = new CStackChanged();
 					cCStackChanged.StackChangedEvent = (byte)EStackChange.Unit;
 					cCStackChanged.Message = epaobj.STACK.STACK_MSG;
-					cCStackChanged.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+					cCStackChanged.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 					// retval is still true at this point on this path, so the stack change is
 					// always handed out once it is built.
 					if (retval)
@@ -752,7 +752,7 @@ namespace CyviVia
 					// routine, which may clear retval or set commandNotSupported.
 					CSetValue cSetValue = new CSetValue();
 					retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cSetValue, out commandNotSupported);
-					cSetValue.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+					cSetValue.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 					if (retval)
 					{
 						irobj = cSetValue;
@@ -795,7 +795,7 @@ namespace CyviVia
 							// share one firmware update command.
 							CFirmwareUpdate cFirmwareUpdate = new CFirmwareUpdate();
 							retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cFirmwareUpdate, out commandNotSupported);
-							cFirmwareUpdate.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+							cFirmwareUpdate.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 							if (retval)
 							{
 								irobj = cFirmwareUpdate;
@@ -812,7 +812,7 @@ namespace CyviVia
 						{
 							CGetLog cGetLog = new CGetLog();
 							retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cGetLog, out commandNotSupported);
-							cGetLog.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+							cGetLog.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 							if (retval)
 							{
 								irobj = cGetLog;
@@ -823,7 +823,7 @@ namespace CyviVia
 						{
 							CGetLiveValues cFW = new CGetLiveValues();
 							retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cFW, out commandNotSupported);
-							cFW.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+							cFW.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 							if (retval)
 							{
 								irobj = cFW;
@@ -834,7 +834,7 @@ namespace CyviVia
 						{
 							CGetSystemFileCmd cGetSystemFileCmd = new CGetSystemFileCmd();
 							retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cGetSystemFileCmd, out commandNotSupported);
-							cGetSystemFileCmd.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+							cGetSystemFileCmd.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 							if (retval)
 							{
 								irobj = cGetSystemFileCmd;
@@ -847,7 +847,7 @@ namespace CyviVia
 						{
 							CTransferFile cR2RFileTransferStatus = new CTransferFile();
 							retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cR2RFileTransferStatus, out commandNotSupported);
-							cR2RFileTransferStatus.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+							cR2RFileTransferStatus.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 							if (retval)
 							{
 								irobj = cR2RFileTransferStatus;
@@ -889,7 +889,7 @@ namespace CyviVia
 				epaobj.SetEPACommandPayload(packet.PayloadData);
 				CVersionCmd cVersionCmd = new CVersionCmd();
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cVersionCmd, vtable, out commandNotSupported);
-				cVersionCmd.SuccessStatus = packet.Status == (int)ECommandProcessingStatus.OK;
+				cVersionCmd.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)
 				{
 					irobj = cVersionCmd;

@@ -114,7 +114,7 @@ namespace CyviVia
                 }
                 // The output side of a reference crosspoint is always addressed as a custom
                 // property endpoint.
-                eobj.MTX.MTX_EPTO = (decimal)EndPointType.CustomProperty;
+                eobj.MTX.MTX_EPTO = (decimal)EEPT.Virtual_Reference;
 
                 //Lookup VirtualRef
                 object outputObj = GetRoomRObjectFromLocationId(robj.OutputRefCpt.OutputRefPropsLocID, kernel, false);
@@ -406,7 +406,7 @@ namespace CyviVia
             eobj.FILTER.FILTER_GNL = AdjustStringLength(eobj.FILTER.FILTER_GN.Length);
             eobj.FILTER.FILTER_MSG = robj.Message;
             eobj.FILTER.FILTER_MSGL = AdjustStringLength(eobj.FILTER.FILTER_MSG.Length);
-            eobj.FILTER.FILTER_FT = MyFormat("{0}", (byte)FilterType.Notch);
+            eobj.FILTER.FILTER_FT = MyFormat("{0}", (byte)EFilterTypes.Notch);
             eobj.FILTER.FILTER_FTL = AdjustStringLength(eobj.FILTER.FILTER_FT.Length);
             eobj.FILTER.FILTER_FCY = MyFormat("{0}", robj.Frequency);
             eobj.FILTER.FILTER_FCYL = AdjustStringLength(eobj.FILTER.FILTER_FCY.Length);
@@ -479,7 +479,7 @@ namespace CyviVia
             eobj.FILTER.FILTER_GNL = AdjustStringLength(eobj.FILTER.FILTER_GN.Length);
             eobj.FILTER.FILTER_MSG = robj.Message;
             eobj.FILTER.FILTER_MSGL = AdjustStringLength(eobj.FILTER.FILTER_MSG.Length);
-            eobj.FILTER.FILTER_FT = MyFormat("{0}", (byte)FilterType.Peq);
+            eobj.FILTER.FILTER_FT = MyFormat("{0}", (byte)EFilterTypes.PEQ);
             eobj.FILTER.FILTER_FTL = AdjustStringLength(eobj.FILTER.FILTER_FT.Length);
             eobj.FILTER.FILTER_FCY = MyFormat("{0}", robj.Frequency);
             eobj.FILTER.FILTER_FCYL = AdjustStringLength(eobj.FILTER.FILTER_FCY.Length);
@@ -552,7 +552,7 @@ namespace CyviVia
         internal void CopyRoomRCmdToEPACmd(CRFScanCmd robj, ref CRFSCANCmd eobj, CKernel kernel)
         {
             CIDNode id = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 1];
-            eobj.RFSCAN.RFSCAN_EPT = (decimal)EndPointType.RFScanner;
+            eobj.RFSCAN.RFSCAN_EPT = (decimal)EEPT.D20_Microphone_Expander;
             eobj.RFSCAN.RFSCAN_EPN = GetSystemNumbering(GetFwDidFromModelID(robj.LocationID.IDNode[0].ObjectID, kernel), id.ObjectID + 1);
             // As with the meter table, the scan is on (75) only when Enable is exactly 1.
             eobj.RFSCAN.RFSCAN_TOV = robj.Enable == 1 ? (decimal)75 : (decimal)0;

@@ -508,7 +508,7 @@ namespace CyviVia
                 // both the device lookup and the one-based channel, so ObjectID 4 yields channel 5
                 // on that device.
                 CIDNode id = mic.LocationID.IDNode[mic.LocationID.IDNode.Length - 1];
-                EndpointMapping em = GetEPAParameterNumberFromRoomr(id.Type, 197, id.Type, 0);
+                Tuple<ushort, ushort, ushort> em = GetEPAParameterNumberFromRoomr(id.Type, 197, id.Type, 0);
                 // The system number must fit in a UInt16 for the conversion below.
                 UInt16 channel = MyConvert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(id.ObjectID, kernel), id.ObjectID + 1));
                 // Each channel is written with a trailing comma. Three microphones on channels 2,
@@ -533,7 +533,7 @@ namespace CyviVia
                 // Same rules as the CBasicMicrophone overload: the last IDNode supplies both the
                 // device and the one-based channel.
                 CIDNode id = mic.LocationID.IDNode[mic.LocationID.IDNode.Length - 1];
-                EndpointMapping em = GetEPAParameterNumberFromRoomr(id.Type, 197, id.Type, 0);
+                Tuple<ushort, ushort, ushort> em = GetEPAParameterNumberFromRoomr(id.Type, 197, id.Type, 0);
                 UInt16 channel = MyConvert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(id.ObjectID, kernel), id.ObjectID + 1));
                 // Same trailing comma as the other overloads, removed by the trim below.
                 ml += MyFormat("{0},", channel);
@@ -555,7 +555,7 @@ namespace CyviVia
                 // Same rules as the other overloads: the last IDNode supplies both the device and
                 // the one-based channel.
                 CIDNode id = mic.LocationID.IDNode[mic.LocationID.IDNode.Length - 1];
-                EndpointMapping em = GetEPAParameterNumberFromRoomr(id.Type, 197, id.Type, 0);
+                Tuple<ushort, ushort, ushort> em = GetEPAParameterNumberFromRoomr(id.Type, 197, id.Type, 0);
                 UInt16 channel = MyConvert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(id.ObjectID, kernel), id.ObjectID + 1));
                 ml += MyFormat("{0},", channel);
             }

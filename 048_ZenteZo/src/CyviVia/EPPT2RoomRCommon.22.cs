@@ -13,7 +13,7 @@ namespace CyviVia
         /// device objects are tried first, then the generic resolver, then the list lookup for
         /// non-room objects; null is returned when nothing maps.
         /// </summary>
-        internal RmrProtocol_V10.CLocationID GetRoomrLocationIdFromEPA( RmrProtocol_V10.CVTable vtable, RmrProtocol_V10.CKernel kernel, bool isAGroup, object boxId, ushort ept, ushort epn, decimal bn, ushort pn = 0, uint endPtNo = 0)
+        internal RmrProtocol_V10.CLocationID GetRoomrLocationIdFromEPA( RmrProtocol_V10.CVTable vtable, RmrProtocol_V10.CKernel kernel, bool isAGroup, object boxId, ushort ept, ushort epn, decimal bn = 0, ushort pn = 0, uint endPtNo = 0)
         {
             bool handled = false;
             bool ignoredFlag;
@@ -280,7 +280,7 @@ namespace CyviVia
                             plinkItem.Type == (uint)RmrProtocol_V10.Constants.EDataType.OBJ_GPIO_CONFIG)
                         {
                             //Retrieve sepn from VTABLE (don't need special treatment for even/odd since they are already mapped to EPA)
-                            sepn = MyConvert.ToUInt16(this.GetSystemNumbering(roomi, systemNumbering.Item3));
+                            sepn = MyConvert.ToUInt16(GetSystemNumbering(roomi, systemNumbering.Item3));
                             // These types map one-to-one onto EPA already, so the first plink with
                             // matching type and serial number wins.
                             break;
@@ -292,7 +292,7 @@ namespace CyviVia
                             // = 2, which matches a plink numbered 2, 14 or 26.
                             if((locationID.IDNode[gpioNodeIndex].ObjectID + 1) % 12 == systemNumbering.Item3 % 12)
                             {
-                                 sepn = MyConvert.ToUInt16(this.GetSystemNumbering(roomi, systemNumbering.Item3));
+                                 sepn = MyConvert.ToUInt16(GetSystemNumbering(roomi, systemNumbering.Item3));
                              break;
                             }
                             // A GPIO pin plink that fails the modulo check skips to the next plink
@@ -304,7 +304,7 @@ namespace CyviVia
                             //Even/odd special treatment: get timp value
                             if ((locationID.IDNode[gpioNodeIndex].ObjectID + 1) % 2 == systemNumbering.Item3 % 2)
                             {
-                                sepn = MyConvert.ToUInt16(this.GetSystemNumbering(roomi, systemNumbering.Item3));
+                                sepn = MyConvert.ToUInt16(GetSystemNumbering(roomi, systemNumbering.Item3));
                                 break;
                             }
                         }
@@ -322,7 +322,7 @@ namespace CyviVia
             {
                 if (huddleDev != null)
                 {
-                    sepn = MyConvert.ToUInt16(this.GetSystemNumbering(roomi, locationID.IDNode[gpioNodeIndex].ObjectID));
+                    sepn = MyConvert.ToUInt16(GetSystemNumbering(roomi, locationID.IDNode[gpioNodeIndex].ObjectID));
                 }
                 else
                 {
@@ -448,21 +448,21 @@ namespace CyviVia
                             {
                                 case 1:
                                 case 2:
-                                    depn = MyConvert.ToUInt16(this.GetSystemNumbering(roomi, 1)); // rf antenna 1
+                                    depn = MyConvert.ToUInt16(GetSystemNumbering(roomi, 1)); // rf antenna 1
                                     break;
                                 case 3:
                                 case 4:
-                                    depn = MyConvert.ToUInt16(this.GetSystemNumbering(roomi, 2)); // rf antenna 2
+                                    depn = MyConvert.ToUInt16(GetSystemNumbering(roomi, 2)); // rf antenna 2
                                     break;
                                 case 5:
                                 case 6:
-                                    depn = MyConvert.ToUInt16(this.GetSystemNumbering(roomi, 3)); // rf antenna 3
+                                    depn = MyConvert.ToUInt16(GetSystemNumbering(roomi, 3)); // rf antenna 3
                                     break;
                             }
                         }
                         else
                         {
-                            depn = MyConvert.ToUInt16(this.GetSystemNumbering(roomi, epn)); // dialog 20
+                            depn = MyConvert.ToUInt16(GetSystemNumbering(roomi, epn)); // dialog 20
                         }
 
                         RmrProtocol_V10.CVTablePlink dialog20Plink = null;
@@ -515,7 +515,7 @@ namespace CyviVia
                         break;
                     }
                 case RmrProtocol_V10.Constants.EDataType.OBJ_CP2USB_EXPANDER:
-                    System.UInt16 usbepn = MyConvert.ToUInt16(this.GetSystemNumbering(roomi, epn));
+                    System.UInt16 usbepn = MyConvert.ToUInt16(GetSystemNumbering(roomi, epn));
 
                     RmrProtocol_V10.CVTablePlink usbExpanderPlink = null;
                     foreach (RmrProtocol_V10.CVTableDevice vTableDevice in vtable.VTableDevice)
@@ -550,7 +550,7 @@ namespace CyviVia
                     }
                     break;
                 case RmrProtocol_V10.Constants.EDataType.OBJ_CP2GPIO_EXPANDER:
-                    System.UInt16 gpioepn = MyConvert.ToUInt16(this.GetSystemNumbering(roomi, epn));
+                    System.UInt16 gpioepn = MyConvert.ToUInt16(GetSystemNumbering(roomi, epn));
                     
                     RmrProtocol_V10.CVTablePlink gpioExpanderPlink = null;
                     foreach(RmrProtocol_V10.CVTableDevice vTableDevice in vtable.VTableDevice)
@@ -583,7 +583,7 @@ namespace CyviVia
                     }
                     break;
                 case RmrProtocol_V10.Constants.EDataType.OBJ_BLUETOOTH_EXPANDER:
-                    System.UInt16 bepn = MyConvert.ToUInt16(this.GetSystemNumbering(roomi, epn));
+                    System.UInt16 bepn = MyConvert.ToUInt16(GetSystemNumbering(roomi, epn));
 
                     RmrProtocol_V10.CVTablePlink btPlink = null;
                     foreach (RmrProtocol_V10.CVTableDevice vTableDevice in vtable.VTableDevice)
@@ -624,7 +624,7 @@ namespace CyviVia
                 default:
                     // Unknown object types are only logged and marked handled, so the caller gets
                     // null without trying further.
-                    this.ThrowNotImplementedException("GetRoomrLocationIdFromEPANonRoom", this.MyFormat("EObject {0} not implemented", obj.Item1.ToString()), LogLevel.INFO);
+                    this.ThrowNotImplementedException("GetRoomrLocationIdFromEPANonRoom", MyFormat("EObject {0} not implemented", obj.Item1.ToString()), LogLevel.INFO);
                     handled = true;
                     break;
             }

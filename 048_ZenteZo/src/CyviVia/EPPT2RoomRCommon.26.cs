@@ -656,7 +656,7 @@ namespace CyviVia
         /// Logs the message at the given level, tagged with the namespace and method name. Despite
         /// the name, it never throws, so callers carry on with their default result.
         /// </summary>
-        internal void ThrowNotImplementedException(string method, string message, LogLevel level)
+        internal void ThrowNotImplementedException(string method, string message, LogLevel level = LogLevel.Error)
         {
             ILogger logger = LoggerService.GetLogger();
             LogItem log = new LogItem

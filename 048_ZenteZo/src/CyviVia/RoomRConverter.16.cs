@@ -65,7 +65,7 @@ namespace CyviVia
                 // speaker below as its reference channel, and into every microphone listed in
                 // MicRefOutputRefCpts as its channel. Both ends then carry the same link number.
                 uint destGlink = GetGLinkForReference(eptDest, destSepn, outputRefProp.Name);
-                if (eptDest == (ushort)ESVX_EPTCode.ept_07_OUTPUT_CHANNEL)
+                if (eptDest == (ushort)EPPT2RoomRCommon.EEPT.Output_Line)
                 {
                     // The lookup only finds something if the outputs for this preset were stored
                     // before this call. If not, the link number is still assigned but no output is
@@ -84,7 +84,7 @@ namespace CyviVia
                         }
                     }
                 }
-                else if (eptDest == (ushort)ESVX_EPTCode.ept_08_SPEAKER_OUTPUT)
+                else if (eptDest == (ushort)EPPT2RoomRCommon.EEPT.Speaker)
                 {
                     if (E2RCommon._Speakers.ContainsKey(configName))
                     {
@@ -98,7 +98,7 @@ namespace CyviVia
                         }
                     }
                 }
-                else if (eptDest == (ushort)ESVX_EPTCode.ept_40_HUD_OUTPUT)
+                else if (eptDest == (ushort)EPPT2RoomRCommon.EEPT.HOutput)
                 {
                     if (E2RCommon._HuddleOuts.ContainsKey(configName))
                     {
@@ -112,7 +112,7 @@ namespace CyviVia
                         }
                     }
                 }
-                else if (eptDest == (ushort)ESVX_EPTCode.ept_41_HUD_SPEAKER)
+                else if (eptDest == (ushort)EPPT2RoomRCommon.EEPT.HSpeaker)
                 {
                     if (E2RCommon._HuddleSpeakers.ContainsKey(configName))
                     {
@@ -133,7 +133,7 @@ namespace CyviVia
                 var seps = E2RCommon.GetSepnsFromList(subroomName, configName, outputRefProp.MicRefOutputRefCpts, Kernel);
                 foreach (var sep in seps)
                 {
-                    if (sep.Item1 == (ushort)ESVX_EPTCode.ept_01_MICROPHONE)
+                    if (sep.Item1 == (ushort)EPPT2RoomRCommon.EEPT.Microphone)
                     {
                         foreach (var micRef in E2RCommon._Microphones[configName])
                         {
@@ -145,7 +145,7 @@ namespace CyviVia
                         }
 
                     }
-                    else if (sep.Item1 == (ushort)ESVX_EPTCode.ept_24_SRMIC)
+                    else if (sep.Item1 == (ushort)EPPT2RoomRCommon.EEPT.SR_Microphone)
                     {
                         foreach (var micRef in E2RCommon._SRMicrophones[configName])
                         {
@@ -157,7 +157,7 @@ namespace CyviVia
                         }
 
                     }
-                    else if (sep.Item1 == (ushort)ESVX_EPTCode.ept_13_BEAMMIX_MIC)
+                    else if (sep.Item1 == (ushort)EPPT2RoomRCommon.EEPT.Beamforming_Mic)
                     {
                         foreach (var micRef in E2RCommon._BeamFormingMicrophones[configName])
                         {
@@ -168,7 +168,7 @@ namespace CyviVia
                             }
                         }
                     }
-                    else if (sep.Item1 == (ushort)ESVX_EPTCode.ept_38_HUD_MICROPHONE)
+                    else if (sep.Item1 == (ushort)EPPT2RoomRCommon.EEPT.HMicrophone)
                     {
                         foreach (var micRef in E2RCommon._HuddleMics[configName])
                         {
@@ -231,7 +231,7 @@ namespace CyviVia
                 // keyed by type 16 and its system number. The same pair also gets a separate entry
                 // in _GLinkAssignmentMapping further down. Both draw from the shared _GLinkIndex
                 // counter, so one new virtual reference can advance the counter twice.
-                uint GLinkIndex = GetGLinkForReference((ushort)ESVX_EPTCode.ept_16_VIRTUAL_REFERENCE, sepn, outputRefProp.Name);
+                uint GLinkIndex = GetGLinkForReference((ushort)EPPT2RoomRCommon.EEPT.Virtual_Reference, sepn, outputRefProp.Name);
                 customRef.ID = MyConvert.ToUInt32(sepn);
                 customRef.RmrLabel = outputRefProp.Name;
                 customRef.TIMP013Virtual_ReferenceEBUSS.TIMP013Virtual_ReferenceEBUSS_EBUSS_REF_CHAN = MyConvert.ToUInt16(GLinkIndex);
@@ -255,7 +255,7 @@ namespace CyviVia
                     _Groups.Add(customRef.RmrLabel, tmpGroup);
                 }
 
-                var tuple = new Tuple<ushort, uint>((ushort)ESVX_EPTCode.ept_16_VIRTUAL_REFERENCE, customRef.ID);
+                var tuple = new Tuple<ushort, uint>((ushort)EPPT2RoomRCommon.EEPT.Virtual_Reference, customRef.ID);
 
                 if (!_GLinkAssignmentMapping.ContainsKey(tuple))
                 {
@@ -281,7 +281,7 @@ namespace CyviVia
                             MTX_EPTI = tmpTuple.Item1,
                             MTX_EPNI = tmpTuple.Item2,
                             MTX_IG = matRow,
-                            MTX_EPTO = (decimal)ESVX_EPTCode.ept_16_VIRTUAL_REFERENCE,
+                            MTX_EPTO = (decimal)EPPT2RoomRCommon.EEPT.Virtual_Reference,
                             MTX_EPNO = customRef.ID,
                             MTX_OG = customRef.RmrLabel,
                             MTX_CPE = "1",
@@ -311,7 +311,7 @@ namespace CyviVia
                 var seps = E2RCommon.GetSepnsFromList(subroomName, configName, outputRefProp.MicRefOutputRefCpts, Kernel);
                 foreach (var sep in seps)
                 {
-                    if (sep.Item1 == (ushort)ESVX_EPTCode.ept_01_MICROPHONE)
+                    if (sep.Item1 == (ushort)EPPT2RoomRCommon.EEPT.Microphone)
                     {
                         foreach (var micRef in E2RCommon._Microphones[configName])
                         {
@@ -323,7 +323,7 @@ namespace CyviVia
                         }
 
                     }
-                    else if (sep.Item1 == (ushort)ESVX_EPTCode.ept_24_SRMIC)
+                    else if (sep.Item1 == (ushort)EPPT2RoomRCommon.EEPT.SR_Microphone)
                     {
                         foreach (var micRef in E2RCommon._SRMicrophones[configName])
                         {
@@ -335,7 +335,7 @@ namespace CyviVia
                         }
 
                     }
-                    else if (sep.Item1 == (ushort)ESVX_EPTCode.ept_13_BEAMMIX_MIC)
+                    else if (sep.Item1 == (ushort)EPPT2RoomRCommon.EEPT.Beamforming_Mic)
                     {
                         foreach (var micRef in E2RCommon._BeamFormingMicrophones[configName])
                         {
@@ -346,7 +346,7 @@ namespace CyviVia
                             }
                         }
                     }
-                    else if (sep.Item1 == (ushort)ESVX_EPTCode.ept_38_HUD_MICROPHONE)
+                    else if (sep.Item1 == (ushort)EPPT2RoomRCommon.EEPT.HMicrophone)
                     {
                         foreach (var micRef in E2RCommon._HuddleMics[configName])
                         {
@@ -432,7 +432,7 @@ namespace CyviVia
                     CopyRoomRToEPA(output, ref tempOutput);
                     temp.Add(tempOutput);
 
-                    var destTuple = new Tuple<ushort, uint>((ushort)ESVX_EPTCode.ept_07_OUTPUT_CHANNEL, tempOutput.ID);
+                    var destTuple = new Tuple<ushort, uint>((ushort)EPPT2RoomRCommon.EEPT.Output_Line, tempOutput.ID);
 
                     // A link number is assigned once per (type, ID). An output repeated across
                     // presets keeps its first number.
@@ -620,7 +620,7 @@ namespace CyviVia
                     CopyRoomRToEPA(procBlock, ref tempProcBlock);
                     temp.Add(tempProcBlock);
 
-                    var destTuple = new Tuple<ushort, uint>((ushort)ESVX_EPTCode.ept_09_PROCESSING, tempProcBlock.ID);
+                    var destTuple = new Tuple<ushort, uint>((ushort)EPPT2RoomRCommon.EEPT.Processing, tempProcBlock.ID);
 
                     if (!_GLinkAssignmentMapping.ContainsKey(destTuple))
                     {
@@ -747,7 +747,7 @@ namespace CyviVia
                     CopyRoomRToEPA(speaker, ref tempSpeaker);
                     temp.Add(tempSpeaker);
 
-                    var destTuple = new Tuple<ushort, uint>((ushort)ESVX_EPTCode.ept_08_SPEAKER_OUTPUT, tempSpeaker.ID);
+                    var destTuple = new Tuple<ushort, uint>((ushort)EPPT2RoomRCommon.EEPT.Speaker, tempSpeaker.ID);
 
                     if (!_GLinkAssignmentMapping.ContainsKey(destTuple))
                     {

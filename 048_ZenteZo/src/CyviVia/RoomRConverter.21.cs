@@ -414,7 +414,7 @@ namespace CyviVia
             // The record type is cast to ushort so the number, not the enum name, is written. A
             // block with ID 3 gets a prefix like "<type>,3,".
             var prefix = MyFormat("{0},{1},",
-                                     (ushort)EndPointConfigRecordTypes.Processing,
+                                     (ushort)EPPT2RoomRCommon.EEPT.Processing,
                                      obj.ID);
             GetEPAConfigString(prefix, ref configString);
             // Level
@@ -577,7 +577,7 @@ namespace CyviVia
         private void WriteUserAgentProperties(ref string configstring, CTIMP014User_Agent eobj)
         {
             var prefix = MyFormat("{0},{1},",
-                                     (ushort)EndPointConfigRecordTypes.UserAgent,
+                                     (ushort)EPPT2RoomRCommon.EEPT.User_Agent,
                                      eobj.ID);
             var tmpConfigString = string.Empty;
             eobj.TIMP014User_AgentSETTINGS.GetEPAConfigString(prefix, ref tmpConfigString);
@@ -591,7 +591,7 @@ namespace CyviVia
         private void WriteSkypeUserAgentProperties(ref string configstring, CTIMP014SFB_User_Agent eobj)
         {
             var prefix = MyFormat("{0},{1},",
-                                     (ushort)EndPointConfigRecordTypes.SkypeUserAgent,
+                                     (ushort)EPPT2RoomRCommon.EEPT.SFB_User_Agent,
                                      eobj.ID);
             var tmpConfigString = string.Empty;
             eobj.TIMP014SFB_User_AgentSETTINGS.GetEPAConfigString(prefix, ref tmpConfigString);
@@ -605,7 +605,7 @@ namespace CyviVia
         private void WriteTelcoProperties(ref string configstring, CTIMP013Telco_Rx eobj)
         {
             var prefix = MyFormat("{0},{1},",
-                                     (ushort)EndPointConfigRecordTypes.EpaTelcoRx,
+                                     (ushort)EPPT2RoomRCommon.EEPT.Telco_Rx,
                                      eobj.ID);
             var tmpConfigString = string.Empty;
             eobj.TIMP013Telco_RxLEVEL.GetEPAConfigString(prefix, ref tmpConfigString);

@@ -420,7 +420,7 @@ namespace ZenteZo
     {
         public CBoxDevVOIP_CONNECT() : base(16)
         {
-            Parameter("VOIP_CONNECT_PORT", 1, 129, String.Empty);
+            Parameter("VOIP_CONNECT_PORT", 1, 8, (byte)0);
             Parameter("VOIP_CONNECT_VLAN", 2, 8, 0m);
             Parameter("VOIP_CONNECT_UPDATE", 3, 8, (byte)0);
             Parameter("BoxDevVOIP_CONNECT_VOIP_CONNECT_IP", 4, 129, String.Empty);
@@ -432,9 +432,9 @@ namespace ZenteZo
             SetValues(other);
         }
 
-        public string VOIP_CONNECT_PORT
+        public byte VOIP_CONNECT_PORT
         {
-            get { return Get<string>("VOIP_CONNECT_PORT"); }
+            get { return Get<byte>("VOIP_CONNECT_PORT"); }
             set { Set("VOIP_CONNECT_PORT", value); }
         }
 

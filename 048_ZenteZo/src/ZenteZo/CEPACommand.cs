@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace ZenteZo
 {
@@ -78,6 +79,14 @@ namespace ZenteZo
         public virtual void SetEPACommandPayload(string payload)
         {
             _Block.SetEPACommandPayload(payload);
+        }
+
+        /// <summary>
+        /// The payload's values by name, in payload order.
+        /// </summary>
+        public IEnumerable<Tuple<String, Object>> GetParameters()
+        {
+            return _Block.GetParameters();
         }
     }
 }

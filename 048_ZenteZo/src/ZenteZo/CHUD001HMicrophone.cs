@@ -145,7 +145,7 @@ namespace ZenteZo
     {
         public CHUD001HMicrophoneAGC() : base(4)
         {
-            Parameter("HUD001HMicrophoneAGC_AGC_GAIN", 1, 129, String.Empty);
+            Parameter("HUD001HMicrophoneAGC_AGC_GAIN", 1, 8, 0m);
             Parameter("HUD001HMicrophoneAGC_AGC_TARGET_LEVEL", 2, 8, 0m);
             Parameter("HUD001HMicrophoneAGC_AGC_RESPONSE_TIME", 3, 8, 0m);
             Parameter("HUD001HMicrophoneAGC_AGC_THRESHOLD", 4, 8, 0m);
@@ -156,9 +156,9 @@ namespace ZenteZo
             SetValues(other);
         }
 
-        public string HUD001HMicrophoneAGC_AGC_GAIN
+        public decimal HUD001HMicrophoneAGC_AGC_GAIN
         {
-            get { return Get<string>("HUD001HMicrophoneAGC_AGC_GAIN"); }
+            get { return Get<decimal>("HUD001HMicrophoneAGC_AGC_GAIN"); }
             set { Set("HUD001HMicrophoneAGC_AGC_GAIN", value); }
         }
 
@@ -402,7 +402,7 @@ namespace ZenteZo
     {
         public CHUD001HMicrophoneEBUSS() : base(11)
         {
-            Parameter("HUD001HMicrophoneEBUSS_EBUSS_CHAN", 1, 8, 0m);
+            Parameter("HUD001HMicrophoneEBUSS_EBUSS_CHAN", 1, 8, (ushort)0);
         }
 
         public CHUD001HMicrophoneEBUSS(CHUD001HMicrophoneEBUSS other) : this()
@@ -410,9 +410,9 @@ namespace ZenteZo
             SetValues(other);
         }
 
-        public decimal HUD001HMicrophoneEBUSS_EBUSS_CHAN
+        public ushort HUD001HMicrophoneEBUSS_EBUSS_CHAN
         {
-            get { return Get<decimal>("HUD001HMicrophoneEBUSS_EBUSS_CHAN"); }
+            get { return Get<ushort>("HUD001HMicrophoneEBUSS_EBUSS_CHAN"); }
             set { Set("HUD001HMicrophoneEBUSS_EBUSS_CHAN", value); }
         }
     }
@@ -425,9 +425,9 @@ namespace ZenteZo
         public CHUD001HMicrophoneSIG_GEN() : base(12)
         {
             Parameter("HUD001HMicrophoneSIG_GEN_SIG_GEN_TYPE", 1, 8, (byte)0);
-            Parameter("HUD001HMicrophoneSIG_GEN_SIG_GEN_FCY", 2, 129, String.Empty);
+            Parameter("HUD001HMicrophoneSIG_GEN_SIG_GEN_FCY", 2, 8, (ushort)0);
             Parameter("HUD001HMicrophoneSIG_GEN_SIG_GEN_ENABLE", 3, 8, (byte)0);
-            Parameter("HUD001HMicrophoneSIG_GEN_SIG_GEN_GAIN", 4, 129, String.Empty);
+            Parameter("HUD001HMicrophoneSIG_GEN_SIG_GEN_GAIN", 4, 8, (byte)0);
         }
 
         public CHUD001HMicrophoneSIG_GEN(CHUD001HMicrophoneSIG_GEN other) : this()
@@ -441,9 +441,9 @@ namespace ZenteZo
             set { Set("HUD001HMicrophoneSIG_GEN_SIG_GEN_TYPE", value); }
         }
 
-        public string HUD001HMicrophoneSIG_GEN_SIG_GEN_FCY
+        public ushort HUD001HMicrophoneSIG_GEN_SIG_GEN_FCY
         {
-            get { return Get<string>("HUD001HMicrophoneSIG_GEN_SIG_GEN_FCY"); }
+            get { return Get<ushort>("HUD001HMicrophoneSIG_GEN_SIG_GEN_FCY"); }
             set { Set("HUD001HMicrophoneSIG_GEN_SIG_GEN_FCY", value); }
         }
 
@@ -453,9 +453,9 @@ namespace ZenteZo
             set { Set("HUD001HMicrophoneSIG_GEN_SIG_GEN_ENABLE", value); }
         }
 
-        public string HUD001HMicrophoneSIG_GEN_SIG_GEN_GAIN
+        public byte HUD001HMicrophoneSIG_GEN_SIG_GEN_GAIN
         {
-            get { return Get<string>("HUD001HMicrophoneSIG_GEN_SIG_GEN_GAIN"); }
+            get { return Get<byte>("HUD001HMicrophoneSIG_GEN_SIG_GEN_GAIN"); }
             set { Set("HUD001HMicrophoneSIG_GEN_SIG_GEN_GAIN", value); }
         }
     }

@@ -53,8 +53,8 @@ namespace ZenteZo
         public CHUD001Input_LineSIG_GEN() : base(2)
         {
             Parameter("HUD001Input_LineSIG_GEN_SIG_GEN_ENABLE", 1, 8, (byte)0);
-            Parameter("HUD001Input_LineSIG_GEN_SIG_GEN_FCY", 2, 129, String.Empty);
-            Parameter("HUD001Input_LineSIG_GEN_SIG_GEN_GAIN", 3, 129, String.Empty);
+            Parameter("HUD001Input_LineSIG_GEN_SIG_GEN_FCY", 2, 8, (ushort)0);
+            Parameter("HUD001Input_LineSIG_GEN_SIG_GEN_GAIN", 3, 8, (byte)0);
             Parameter("HUD001Input_LineSIG_GEN_SIG_GEN_TYPE", 4, 8, (byte)0);
         }
 
@@ -69,15 +69,15 @@ namespace ZenteZo
             set { Set("HUD001Input_LineSIG_GEN_SIG_GEN_ENABLE", value); }
         }
 
-        public string HUD001Input_LineSIG_GEN_SIG_GEN_FCY
+        public ushort HUD001Input_LineSIG_GEN_SIG_GEN_FCY
         {
-            get { return Get<string>("HUD001Input_LineSIG_GEN_SIG_GEN_FCY"); }
+            get { return Get<ushort>("HUD001Input_LineSIG_GEN_SIG_GEN_FCY"); }
             set { Set("HUD001Input_LineSIG_GEN_SIG_GEN_FCY", value); }
         }
 
-        public string HUD001Input_LineSIG_GEN_SIG_GEN_GAIN
+        public byte HUD001Input_LineSIG_GEN_SIG_GEN_GAIN
         {
-            get { return Get<string>("HUD001Input_LineSIG_GEN_SIG_GEN_GAIN"); }
+            get { return Get<byte>("HUD001Input_LineSIG_GEN_SIG_GEN_GAIN"); }
             set { Set("HUD001Input_LineSIG_GEN_SIG_GEN_GAIN", value); }
         }
 

@@ -234,6 +234,14 @@ namespace ZenteZo
             }
         }
 
+        /// <summary>
+        /// The values by name, in declaration order.
+        /// </summary>
+        public IEnumerable<Tuple<String, Object>> GetParameters()
+        {
+            return _Parameters.Select(p => Tuple.Create(p.Name, _Values[p.Name]));
+        }
+
         #endregion
 
         #region Event(s) and Notification method(s)

@@ -10,9 +10,9 @@ namespace ZenteZo
         public CStackDevSYSTEM() : base(1)
         {
             Parameter("SYSTEM_SFTYMUTE", 1, 8, 0m);
-            Parameter("SYSTEM_MASTER", 2, 8, 0m);
-            Parameter("SYSTEM_SW_RESYNC", 3, 8, 0m);
-            Parameter("SYSTEM_HW_RESYNC", 4, 8, 0m);
+            Parameter("SYSTEM_MASTER", 2, 129, String.Empty);
+            Parameter("SYSTEM_SW_RESYNC", 3, 129, String.Empty);
+            Parameter("SYSTEM_HW_RESYNC", 4, 129, String.Empty);
             Parameter("SYSTEM_ASYNC_FMT", 5, 8, 0m);
             Parameter("SYSTEM_CHAN_NUMBER_EXTEND", 6, 8, 0m);
         }
@@ -28,21 +28,21 @@ namespace ZenteZo
             set { Set("SYSTEM_SFTYMUTE", value); }
         }
 
-        public decimal SYSTEM_MASTER
+        public string SYSTEM_MASTER
         {
-            get { return Get<decimal>("SYSTEM_MASTER"); }
+            get { return Get<string>("SYSTEM_MASTER"); }
             set { Set("SYSTEM_MASTER", value); }
         }
 
-        public decimal SYSTEM_SW_RESYNC
+        public string SYSTEM_SW_RESYNC
         {
-            get { return Get<decimal>("SYSTEM_SW_RESYNC"); }
+            get { return Get<string>("SYSTEM_SW_RESYNC"); }
             set { Set("SYSTEM_SW_RESYNC", value); }
         }
 
-        public decimal SYSTEM_HW_RESYNC
+        public string SYSTEM_HW_RESYNC
         {
-            get { return Get<decimal>("SYSTEM_HW_RESYNC"); }
+            get { return Get<string>("SYSTEM_HW_RESYNC"); }
             set { Set("SYSTEM_HW_RESYNC", value); }
         }
 
@@ -125,7 +125,7 @@ namespace ZenteZo
     {
         public CStackDevCLOCK() : base(0)
         {
-            Parameter("CLOCK_TIME_ZONE", 1, 129, String.Empty);
+            Parameter("CLOCK_TIME_ZONE", 1, 8, (short)0);
             Parameter("CLOCK_DAYLIGHT_SAVING", 2, 8, 0m);
             Parameter("CLOCK_NTP_IP1", 3, 129, String.Empty);
             Parameter("CLOCK_NTP_IP2", 4, 129, String.Empty);
@@ -138,9 +138,9 @@ namespace ZenteZo
             SetValues(other);
         }
 
-        public string CLOCK_TIME_ZONE
+        public short CLOCK_TIME_ZONE
         {
-            get { return Get<string>("CLOCK_TIME_ZONE"); }
+            get { return Get<short>("CLOCK_TIME_ZONE"); }
             set { Set("CLOCK_TIME_ZONE", value); }
         }
 
@@ -182,13 +182,13 @@ namespace ZenteZo
     {
         public CStackDevLOCATION() : base(6)
         {
-            Parameter("LOCATION_COUNTRY", 1, 8, 0m);
-            Parameter("LOCATION_STATE", 2, 8, (byte)0);
-            Parameter("LOCATION_CITY", 3, 8, 0m);
-            Parameter("LOCATION_COMPANY", 4, 8, 0m);
-            Parameter("LOCATION_BUILDING", 5, 8, 0m);
-            Parameter("LOCATION_ROOM", 6, 8, 0m);
-            Parameter("LOCATION_REGION", 7, 8, 0m);
+            Parameter("LOCATION_COUNTRY", 1, 129, String.Empty);
+            Parameter("LOCATION_STATE", 2, 129, String.Empty);
+            Parameter("LOCATION_CITY", 3, 129, String.Empty);
+            Parameter("LOCATION_COMPANY", 4, 129, String.Empty);
+            Parameter("LOCATION_BUILDING", 5, 129, String.Empty);
+            Parameter("LOCATION_ROOM", 6, 129, String.Empty);
+            Parameter("LOCATION_REGION", 7, 129, String.Empty);
             Parameter("LOCATION_SITE_NAME", 8, 129, String.Empty);
         }
 
@@ -197,45 +197,45 @@ namespace ZenteZo
             SetValues(other);
         }
 
-        public decimal LOCATION_COUNTRY
+        public string LOCATION_COUNTRY
         {
-            get { return Get<decimal>("LOCATION_COUNTRY"); }
+            get { return Get<string>("LOCATION_COUNTRY"); }
             set { Set("LOCATION_COUNTRY", value); }
         }
 
-        public byte LOCATION_STATE
+        public string LOCATION_STATE
         {
-            get { return Get<byte>("LOCATION_STATE"); }
+            get { return Get<string>("LOCATION_STATE"); }
             set { Set("LOCATION_STATE", value); }
         }
 
-        public decimal LOCATION_CITY
+        public string LOCATION_CITY
         {
-            get { return Get<decimal>("LOCATION_CITY"); }
+            get { return Get<string>("LOCATION_CITY"); }
             set { Set("LOCATION_CITY", value); }
         }
 
-        public decimal LOCATION_COMPANY
+        public string LOCATION_COMPANY
         {
-            get { return Get<decimal>("LOCATION_COMPANY"); }
+            get { return Get<string>("LOCATION_COMPANY"); }
             set { Set("LOCATION_COMPANY", value); }
         }
 
-        public decimal LOCATION_BUILDING
+        public string LOCATION_BUILDING
         {
-            get { return Get<decimal>("LOCATION_BUILDING"); }
+            get { return Get<string>("LOCATION_BUILDING"); }
             set { Set("LOCATION_BUILDING", value); }
         }
 
-        public decimal LOCATION_ROOM
+        public string LOCATION_ROOM
         {
-            get { return Get<decimal>("LOCATION_ROOM"); }
+            get { return Get<string>("LOCATION_ROOM"); }
             set { Set("LOCATION_ROOM", value); }
         }
 
-        public decimal LOCATION_REGION
+        public string LOCATION_REGION
         {
-            get { return Get<decimal>("LOCATION_REGION"); }
+            get { return Get<string>("LOCATION_REGION"); }
             set { Set("LOCATION_REGION", value); }
         }
 
@@ -253,8 +253,8 @@ namespace ZenteZo
     {
         public CStackDevDISCOVERY() : base(7)
         {
-            Parameter("DISCOVERY_ID", 1, 8, (ushort)0);
-            Parameter("DISCOVERY_VIRTUAL_ID", 2, 8, 0m);
+            Parameter("DISCOVERY_ID", 1, 129, String.Empty);
+            Parameter("DISCOVERY_VIRTUAL_ID", 2, 129, String.Empty);
         }
 
         public CStackDevDISCOVERY(CStackDevDISCOVERY other) : this()
@@ -262,15 +262,15 @@ namespace ZenteZo
             SetValues(other);
         }
 
-        public ushort DISCOVERY_ID
+        public string DISCOVERY_ID
         {
-            get { return Get<ushort>("DISCOVERY_ID"); }
+            get { return Get<string>("DISCOVERY_ID"); }
             set { Set("DISCOVERY_ID", value); }
         }
 
-        public decimal DISCOVERY_VIRTUAL_ID
+        public string DISCOVERY_VIRTUAL_ID
         {
-            get { return Get<decimal>("DISCOVERY_VIRTUAL_ID"); }
+            get { return Get<string>("DISCOVERY_VIRTUAL_ID"); }
             set { Set("DISCOVERY_VIRTUAL_ID", value); }
         }
     }

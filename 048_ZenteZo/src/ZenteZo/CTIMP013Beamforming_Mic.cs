@@ -483,7 +483,7 @@ namespace ZenteZo
             Parameter("TIMP013Beamforming_MicGATING_GATING_OFF_ATTEN", 8, 8, 0m);
             Parameter("TIMP013Beamforming_MicGATING_GATING_GATE_RATIO", 9, 8, 0m);
             Parameter("TIMP013Beamforming_MicGATING_GATING_HOLD_TIME", 10, 8, 0m);
-            Parameter("TIMP013Beamforming_MicGATING_GATING_DECAY_RATE", 11, 8, (byte)0);
+            Parameter("TIMP013Beamforming_MicGATING_GATING_DECAY_RATE", 11, 8, 0m);
         }
 
         public CTIMP013Beamforming_MicGATING(CTIMP013Beamforming_MicGATING other) : this()
@@ -551,9 +551,9 @@ namespace ZenteZo
             set { Set("TIMP013Beamforming_MicGATING_GATING_HOLD_TIME", value); }
         }
 
-        public byte TIMP013Beamforming_MicGATING_GATING_DECAY_RATE
+        public decimal TIMP013Beamforming_MicGATING_GATING_DECAY_RATE
         {
-            get { return Get<byte>("TIMP013Beamforming_MicGATING_GATING_DECAY_RATE"); }
+            get { return Get<decimal>("TIMP013Beamforming_MicGATING_GATING_DECAY_RATE"); }
             set { Set("TIMP013Beamforming_MicGATING_GATING_DECAY_RATE", value); }
         }
     }
@@ -565,7 +565,7 @@ namespace ZenteZo
     {
         public CTIMP013Beamforming_MicEBUSS() : base(15)
         {
-            Parameter("TIMP013Beamforming_MicEBUSS_EBUSS_CHAN", 1, 8, 0m);
+            Parameter("TIMP013Beamforming_MicEBUSS_EBUSS_CHAN", 1, 8, (ushort)0);
         }
 
         public CTIMP013Beamforming_MicEBUSS(CTIMP013Beamforming_MicEBUSS other) : this()
@@ -573,9 +573,9 @@ namespace ZenteZo
             SetValues(other);
         }
 
-        public decimal TIMP013Beamforming_MicEBUSS_EBUSS_CHAN
+        public ushort TIMP013Beamforming_MicEBUSS_EBUSS_CHAN
         {
-            get { return Get<decimal>("TIMP013Beamforming_MicEBUSS_EBUSS_CHAN"); }
+            get { return Get<ushort>("TIMP013Beamforming_MicEBUSS_EBUSS_CHAN"); }
             set { Set("TIMP013Beamforming_MicEBUSS_EBUSS_CHAN", value); }
         }
     }

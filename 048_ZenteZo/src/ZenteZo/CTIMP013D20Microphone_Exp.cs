@@ -71,9 +71,9 @@ namespace ZenteZo
             Parameter("TIMP013D20Microphone_ExpSLOT1_SLOT1_CHAN_NUM", 2, 8, 0m);
             Parameter("SLOT1_TOUR_MODE", 3, 8, (byte)0);
             Parameter("SLOT1_KEY", 4, 129, String.Empty);
-            Parameter("SLOT1_OUTPUT_LEVEL", 5, 8, (short)0);
+            Parameter("SLOT1_OUTPUT_LEVEL", 5, 8, 0m);
             Parameter("SLOT1_OUTPUT_MUTE", 6, 8, (byte)0);
-            Parameter("SLOT1_RF_CHAN_NUM", 7, 8, (byte)0);
+            Parameter("SLOT1_RF_CHAN_NUM", 7, 129, String.Empty);
         }
 
         public CTIMP013D20Microphone_ExpSLOT1(CTIMP013D20Microphone_ExpSLOT1 other) : this()
@@ -105,9 +105,9 @@ namespace ZenteZo
             set { Set("SLOT1_KEY", value); }
         }
 
-        public short SLOT1_OUTPUT_LEVEL
+        public decimal SLOT1_OUTPUT_LEVEL
         {
-            get { return Get<short>("SLOT1_OUTPUT_LEVEL"); }
+            get { return Get<decimal>("SLOT1_OUTPUT_LEVEL"); }
             set { Set("SLOT1_OUTPUT_LEVEL", value); }
         }
 
@@ -117,9 +117,9 @@ namespace ZenteZo
             set { Set("SLOT1_OUTPUT_MUTE", value); }
         }
 
-        public byte SLOT1_RF_CHAN_NUM
+        public string SLOT1_RF_CHAN_NUM
         {
-            get { return Get<byte>("SLOT1_RF_CHAN_NUM"); }
+            get { return Get<string>("SLOT1_RF_CHAN_NUM"); }
             set { Set("SLOT1_RF_CHAN_NUM", value); }
         }
     }
@@ -135,9 +135,9 @@ namespace ZenteZo
             Parameter("TIMP013D20Microphone_ExpSLOT2_SLOT2_CHAN_NUM", 2, 8, 0m);
             Parameter("SLOT2_TOUR_MODE", 3, 8, (byte)0);
             Parameter("SLOT2_KEY", 4, 129, String.Empty);
-            Parameter("SLOT2_OUTPUT_LEVEL", 5, 8, (short)0);
+            Parameter("SLOT2_OUTPUT_LEVEL", 5, 8, 0m);
             Parameter("SLOT2_OUTPUT_MUTE", 6, 8, (byte)0);
-            Parameter("SLOT2_RF_CHAN_NUM", 7, 8, (byte)0);
+            Parameter("SLOT2_RF_CHAN_NUM", 7, 129, String.Empty);
         }
 
         public CTIMP013D20Microphone_ExpSLOT2(CTIMP013D20Microphone_ExpSLOT2 other) : this()
@@ -169,9 +169,9 @@ namespace ZenteZo
             set { Set("SLOT2_KEY", value); }
         }
 
-        public short SLOT2_OUTPUT_LEVEL
+        public decimal SLOT2_OUTPUT_LEVEL
         {
-            get { return Get<short>("SLOT2_OUTPUT_LEVEL"); }
+            get { return Get<decimal>("SLOT2_OUTPUT_LEVEL"); }
             set { Set("SLOT2_OUTPUT_LEVEL", value); }
         }
 
@@ -181,9 +181,9 @@ namespace ZenteZo
             set { Set("SLOT2_OUTPUT_MUTE", value); }
         }
 
-        public byte SLOT2_RF_CHAN_NUM
+        public string SLOT2_RF_CHAN_NUM
         {
-            get { return Get<byte>("SLOT2_RF_CHAN_NUM"); }
+            get { return Get<string>("SLOT2_RF_CHAN_NUM"); }
             set { Set("SLOT2_RF_CHAN_NUM", value); }
         }
     }

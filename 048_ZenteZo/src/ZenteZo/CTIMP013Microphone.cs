@@ -116,7 +116,7 @@ namespace ZenteZo
     {
         public CTIMP013MicrophoneAGC() : base(4)
         {
-            Parameter("AGC_GAIN", 1, 129, String.Empty);
+            Parameter("AGC_GAIN", 1, 8, 0m);
             Parameter("AGC_TARGET_LEVEL", 2, 8, 0m);
             Parameter("AGC_RESPONSE_TIME", 3, 8, 0m);
             Parameter("AGC_THRESHOLD", 4, 8, 0m);
@@ -127,9 +127,9 @@ namespace ZenteZo
             SetValues(other);
         }
 
-        public string AGC_GAIN
+        public decimal AGC_GAIN
         {
-            get { return Get<string>("AGC_GAIN"); }
+            get { return Get<decimal>("AGC_GAIN"); }
             set { Set("AGC_GAIN", value); }
         }
 
@@ -191,7 +191,7 @@ namespace ZenteZo
             Parameter("GATING_OFF_ATTEN", 8, 8, 0m);
             Parameter("GATING_GATE_RATIO", 9, 8, 0m);
             Parameter("GATING_HOLD_TIME", 10, 8, 0m);
-            Parameter("GATING_DECAY_RATE", 11, 8, (byte)0);
+            Parameter("GATING_DECAY_RATE", 11, 8, 0m);
         }
 
         public CTIMP013MicrophoneGATING(CTIMP013MicrophoneGATING other) : this()
@@ -259,9 +259,9 @@ namespace ZenteZo
             set { Set("GATING_HOLD_TIME", value); }
         }
 
-        public byte GATING_DECAY_RATE
+        public decimal GATING_DECAY_RATE
         {
-            get { return Get<byte>("GATING_DECAY_RATE"); }
+            get { return Get<decimal>("GATING_DECAY_RATE"); }
             set { Set("GATING_DECAY_RATE", value); }
         }
     }

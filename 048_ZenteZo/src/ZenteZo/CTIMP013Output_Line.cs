@@ -229,7 +229,7 @@ namespace ZenteZo
             Parameter("COMPRESSOR_THRESHOLD", 4, 8, 0m);
             Parameter("COMPRESSOR_ATTACK", 5, 8, 0m);
             Parameter("COMPRESSOR_RATIO", 6, 8, 0m);
-            Parameter("COMPRESSOR_RELEASE", 7, 8, (ushort)0);
+            Parameter("COMPRESSOR_RELEASE", 7, 8, 0m);
             Parameter("COMPRESSOR_DELAY_ENABLE", 8, 8, (byte)0);
             Parameter("COMPRESSOR_DELAY", 9, 8, 0m);
         }
@@ -275,9 +275,9 @@ namespace ZenteZo
             set { Set("COMPRESSOR_RATIO", value); }
         }
 
-        public ushort COMPRESSOR_RELEASE
+        public decimal COMPRESSOR_RELEASE
         {
-            get { return Get<ushort>("COMPRESSOR_RELEASE"); }
+            get { return Get<decimal>("COMPRESSOR_RELEASE"); }
             set { Set("COMPRESSOR_RELEASE", value); }
         }
 

@@ -1392,10 +1392,10 @@ namespace ZenteZo
         {
             Parameter("FBE_TARGET_GAIN_BF", 1, 8, (byte)0);
             Parameter("FBE_MAX_REQ_FIXED_NODES", 2, 8, (byte)0);
-            Parameter("FBE_DEPTH_MODE", 3, 8, (byte)0);
+            Parameter("FBE_DEPTH_MODE", 3, 8, 0m);
             Parameter("FBE_MODE", 4, 8, (byte)0);
             Parameter("FBE_RING_ELIMINATION", 5, 8, (byte)0);
-            Parameter("FBE_Q", 6, 8, (byte)0);
+            Parameter("FBE_Q", 6, 8, 0m);
             Parameter("FBE_ENABLE", 7, 8, (byte)0);
         }
 
@@ -1416,9 +1416,9 @@ namespace ZenteZo
             set { Set("FBE_MAX_REQ_FIXED_NODES", value); }
         }
 
-        public byte FBE_DEPTH_MODE
+        public decimal FBE_DEPTH_MODE
         {
-            get { return Get<byte>("FBE_DEPTH_MODE"); }
+            get { return Get<decimal>("FBE_DEPTH_MODE"); }
             set { Set("FBE_DEPTH_MODE", value); }
         }
 
@@ -1434,9 +1434,9 @@ namespace ZenteZo
             set { Set("FBE_RING_ELIMINATION", value); }
         }
 
-        public byte FBE_Q
+        public decimal FBE_Q
         {
-            get { return Get<byte>("FBE_Q"); }
+            get { return Get<decimal>("FBE_Q"); }
             set { Set("FBE_Q", value); }
         }
 

@@ -518,7 +518,7 @@ namespace ZenteZo
     {
         public CTIMP014Beamforming_MicEBUSS() : base(15)
         {
-            Parameter("TIMP014Beamforming_MicEBUSS_EBUSS_CHAN", 1, 8, 0m);
+            Parameter("TIMP014Beamforming_MicEBUSS_EBUSS_CHAN", 1, 8, (ushort)0);
         }
 
         public CTIMP014Beamforming_MicEBUSS(CTIMP014Beamforming_MicEBUSS other) : this()
@@ -526,9 +526,9 @@ namespace ZenteZo
             SetValues(other);
         }
 
-        public decimal TIMP014Beamforming_MicEBUSS_EBUSS_CHAN
+        public ushort TIMP014Beamforming_MicEBUSS_EBUSS_CHAN
         {
-            get { return Get<decimal>("TIMP014Beamforming_MicEBUSS_EBUSS_CHAN"); }
+            get { return Get<ushort>("TIMP014Beamforming_MicEBUSS_EBUSS_CHAN"); }
             set { Set("TIMP014Beamforming_MicEBUSS_EBUSS_CHAN", value); }
         }
     }

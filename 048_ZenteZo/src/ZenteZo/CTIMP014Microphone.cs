@@ -103,7 +103,7 @@ namespace ZenteZo
     {
         public CTIMP014MicrophoneEBUSS() : base(11)
         {
-            Parameter("TIMP014MicrophoneEBUSS_EBUSS_CHAN", 1, 8, 0m);
+            Parameter("TIMP014MicrophoneEBUSS_EBUSS_CHAN", 1, 8, (ushort)0);
         }
 
         public CTIMP014MicrophoneEBUSS(CTIMP014MicrophoneEBUSS other) : this()
@@ -111,9 +111,9 @@ namespace ZenteZo
             SetValues(other);
         }
 
-        public decimal TIMP014MicrophoneEBUSS_EBUSS_CHAN
+        public ushort TIMP014MicrophoneEBUSS_EBUSS_CHAN
         {
-            get { return Get<decimal>("TIMP014MicrophoneEBUSS_EBUSS_CHAN"); }
+            get { return Get<ushort>("TIMP014MicrophoneEBUSS_EBUSS_CHAN"); }
             set { Set("TIMP014MicrophoneEBUSS_EBUSS_CHAN", value); }
         }
     }

@@ -328,7 +328,7 @@ namespace ZenteZo
             Parameter("SETTINGS_SEC_USERNAME", 4, 129, String.Empty);
             Parameter("SETTINGS_SEC_PASSWORD", 5, 129, String.Empty);
             Parameter("SETTINGS_DISPLAY_NAME", 6, 129, String.Empty);
-            Parameter("SETTINGS_ACTIVE_RINGTONE", 7, 129, String.Empty);
+            Parameter("SETTINGS_ACTIVE_RINGTONE", 7, 8, (byte)0);
             Parameter("SETTINGS_LABEL", 8, 129, String.Empty);
             Parameter("SETTINGS_AUTO_ANSWER", 9, 8, 0m);
         }
@@ -374,9 +374,9 @@ namespace ZenteZo
             set { Set("SETTINGS_DISPLAY_NAME", value); }
         }
 
-        public string SETTINGS_ACTIVE_RINGTONE
+        public byte SETTINGS_ACTIVE_RINGTONE
         {
-            get { return Get<string>("SETTINGS_ACTIVE_RINGTONE"); }
+            get { return Get<byte>("SETTINGS_ACTIVE_RINGTONE"); }
             set { Set("SETTINGS_ACTIVE_RINGTONE", value); }
         }
 

@@ -568,7 +568,7 @@ namespace ZenteZo
     {
         public CTIMP017Beamforming_MicEBUSS() : base(15)
         {
-            Parameter("TIMP017Beamforming_MicEBUSS_EBUSS_CHAN", 1, 8, 0m);
+            Parameter("TIMP017Beamforming_MicEBUSS_EBUSS_CHAN", 1, 8, (ushort)0);
         }
 
         public CTIMP017Beamforming_MicEBUSS(CTIMP017Beamforming_MicEBUSS other) : this()
@@ -576,9 +576,9 @@ namespace ZenteZo
             SetValues(other);
         }
 
-        public decimal TIMP017Beamforming_MicEBUSS_EBUSS_CHAN
+        public ushort TIMP017Beamforming_MicEBUSS_EBUSS_CHAN
         {
-            get { return Get<decimal>("TIMP017Beamforming_MicEBUSS_EBUSS_CHAN"); }
+            get { return Get<ushort>("TIMP017Beamforming_MicEBUSS_EBUSS_CHAN"); }
             set { Set("TIMP017Beamforming_MicEBUSS_EBUSS_CHAN", value); }
         }
     }

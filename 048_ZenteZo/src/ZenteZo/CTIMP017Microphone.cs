@@ -74,7 +74,7 @@ namespace ZenteZo
     {
         public CTIMP017MicrophoneEBUSS() : base(11)
         {
-            Parameter("TIMP017MicrophoneEBUSS_EBUSS_CHAN", 1, 8, 0m);
+            Parameter("TIMP017MicrophoneEBUSS_EBUSS_CHAN", 1, 8, (ushort)0);
         }
 
         public CTIMP017MicrophoneEBUSS(CTIMP017MicrophoneEBUSS other) : this()
@@ -82,9 +82,9 @@ namespace ZenteZo
             SetValues(other);
         }
 
-        public decimal TIMP017MicrophoneEBUSS_EBUSS_CHAN
+        public ushort TIMP017MicrophoneEBUSS_EBUSS_CHAN
         {
-            get { return Get<decimal>("TIMP017MicrophoneEBUSS_EBUSS_CHAN"); }
+            get { return Get<ushort>("TIMP017MicrophoneEBUSS_EBUSS_CHAN"); }
             set { Set("TIMP017MicrophoneEBUSS_EBUSS_CHAN", value); }
         }
     }

@@ -9,7 +9,7 @@ namespace ZenteZo
     {
         public CTIMP018SRMicrophoneAGC() : base(4)
         {
-            Parameter("TIMP018SRMicrophoneAGC_AGC_GAIN", 1, 129, String.Empty);
+            Parameter("TIMP018SRMicrophoneAGC_AGC_GAIN", 1, 8, 0m);
             Parameter("TIMP018SRMicrophoneAGC_AGC_TARGET_LEVEL", 2, 8, 0m);
             Parameter("TIMP018SRMicrophoneAGC_AGC_RESPONSE_TIME", 3, 8, 0m);
             Parameter("TIMP018SRMicrophoneAGC_AGC_THRESHOLD", 4, 8, 0m);
@@ -20,9 +20,9 @@ namespace ZenteZo
             SetValues(other);
         }
 
-        public string TIMP018SRMicrophoneAGC_AGC_GAIN
+        public decimal TIMP018SRMicrophoneAGC_AGC_GAIN
         {
-            get { return Get<string>("TIMP018SRMicrophoneAGC_AGC_GAIN"); }
+            get { return Get<decimal>("TIMP018SRMicrophoneAGC_AGC_GAIN"); }
             set { Set("TIMP018SRMicrophoneAGC_AGC_GAIN", value); }
         }
 
@@ -266,7 +266,7 @@ namespace ZenteZo
     {
         public CTIMP018SRMicrophoneEBUSS() : base(11)
         {
-            Parameter("TIMP018SRMicrophoneEBUSS_EBUSS_CHAN", 1, 8, 0m);
+            Parameter("TIMP018SRMicrophoneEBUSS_EBUSS_CHAN", 1, 8, (ushort)0);
         }
 
         public CTIMP018SRMicrophoneEBUSS(CTIMP018SRMicrophoneEBUSS other) : this()
@@ -274,9 +274,9 @@ namespace ZenteZo
             SetValues(other);
         }
 
-        public decimal TIMP018SRMicrophoneEBUSS_EBUSS_CHAN
+        public ushort TIMP018SRMicrophoneEBUSS_EBUSS_CHAN
         {
-            get { return Get<decimal>("TIMP018SRMicrophoneEBUSS_EBUSS_CHAN"); }
+            get { return Get<ushort>("TIMP018SRMicrophoneEBUSS_EBUSS_CHAN"); }
             set { Set("TIMP018SRMicrophoneEBUSS_EBUSS_CHAN", value); }
         }
     }
@@ -289,9 +289,9 @@ namespace ZenteZo
         public CTIMP018SRMicrophoneSIG_GEN() : base(12)
         {
             Parameter("TIMP018SRMicrophoneSIG_GEN_SIG_GEN_TYPE", 1, 8, (byte)0);
-            Parameter("TIMP018SRMicrophoneSIG_GEN_SIG_GEN_FCY", 2, 129, String.Empty);
+            Parameter("TIMP018SRMicrophoneSIG_GEN_SIG_GEN_FCY", 2, 8, (ushort)0);
             Parameter("TIMP018SRMicrophoneSIG_GEN_SIG_GEN_ENABLE", 3, 8, (byte)0);
-            Parameter("TIMP018SRMicrophoneSIG_GEN_SIG_GEN_GAIN", 4, 129, String.Empty);
+            Parameter("TIMP018SRMicrophoneSIG_GEN_SIG_GEN_GAIN", 4, 8, (byte)0);
         }
 
         public CTIMP018SRMicrophoneSIG_GEN(CTIMP018SRMicrophoneSIG_GEN other) : this()
@@ -305,9 +305,9 @@ namespace ZenteZo
             set { Set("TIMP018SRMicrophoneSIG_GEN_SIG_GEN_TYPE", value); }
         }
 
-        public string TIMP018SRMicrophoneSIG_GEN_SIG_GEN_FCY
+        public ushort TIMP018SRMicrophoneSIG_GEN_SIG_GEN_FCY
         {
-            get { return Get<string>("TIMP018SRMicrophoneSIG_GEN_SIG_GEN_FCY"); }
+            get { return Get<ushort>("TIMP018SRMicrophoneSIG_GEN_SIG_GEN_FCY"); }
             set { Set("TIMP018SRMicrophoneSIG_GEN_SIG_GEN_FCY", value); }
         }
 
@@ -317,9 +317,9 @@ namespace ZenteZo
             set { Set("TIMP018SRMicrophoneSIG_GEN_SIG_GEN_ENABLE", value); }
         }
 
-        public string TIMP018SRMicrophoneSIG_GEN_SIG_GEN_GAIN
+        public byte TIMP018SRMicrophoneSIG_GEN_SIG_GEN_GAIN
         {
-            get { return Get<string>("TIMP018SRMicrophoneSIG_GEN_SIG_GEN_GAIN"); }
+            get { return Get<byte>("TIMP018SRMicrophoneSIG_GEN_SIG_GEN_GAIN"); }
             set { Set("TIMP018SRMicrophoneSIG_GEN_SIG_GEN_GAIN", value); }
         }
     }

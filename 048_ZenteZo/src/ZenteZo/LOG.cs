@@ -689,42 +689,42 @@ namespace ZenteZo
 				{
 					// Case labels must be compile-time constants, so the LOG_Parameters members
 					// used here have to stay constants.
-					case LOG_BXNL_ParameterNumber:
+					case 0:
 						// Only the prefix and the value are written. The sub-block and parameter
 						// numbers are not part of this string.
 						macrostring = String.Format("{0},{1}", prefix, LOG_BXNL);
 						break;
-					case LOG_BXN_ParameterNumber:
+					case 1:
 						macrostring = String.Format("{0},{1}", prefix, LOG_BXN);
 						break;
-					case LOG_HDLRL_ParameterNumber:
+					case 2:
 						macrostring = String.Format("{0},{1}", prefix, LOG_HDLRL);
 						break;
-					case LOG_HDLR_ParameterNumber:
+					case 3:
 						macrostring = String.Format("{0},{1}", prefix, LOG_HDLR);
 						break;
-					case LOG_LLNL_ParameterNumber:
+					case 4:
 						macrostring = String.Format("{0},{1}", prefix, LOG_LLNL);
 						break;
-					case LOG_LLN_ParameterNumber:
+					case 5:
 						macrostring = String.Format("{0},{1}", prefix, LOG_LLN);
 						break;
-					case LOG_DNL_ParameterNumber:
+					case 6:
 						macrostring = String.Format("{0},{1}", prefix, LOG_DNL);
 						break;
-					case LOG_DN_ParameterNumber:
+					case 7:
 						macrostring = String.Format("{0},{1}", prefix, LOG_DN);
 						break;
-					case LOG_ENL_ParameterNumber:
+					case 8:
 						macrostring = String.Format("{0},{1}", prefix, LOG_ENL);
 						break;
-					case LOG_EN_ParameterNumber:
+					case 9:
 						macrostring = String.Format("{0},{1}", prefix, LOG_EN);
 						break;
-					case LOG_MSGL_ParameterNumber:
+					case 10:
 						macrostring = String.Format("{0},{1}", prefix, LOG_MSGL);
 						break;
-					case LOG_MSG_ParameterNumber:
+					case 11:
 						macrostring = String.Format("{0},{1}", prefix, LOG_MSG);
 						break;
 				}
@@ -1141,7 +1141,7 @@ namespace ZenteZo
 		{
 			LOG.SetDefaultValues();
 			// This comes after LOG.SetDefaultValues because that call resets ID to 0.
-			LOG.ID = (UInt32)EnumBlockInstanceID.LOG_BLK_INSTANCE_01;
+			LOG.ID = (UInt32)1;
 		}
 
 		/// <summary>
