@@ -572,7 +572,7 @@ namespace CyviVia
         /// <param name="ept"></param>
         /// <param name="bn"></param>
         /// <returns>refrences an instance of RmrProtocol_V10.Constants.EDataType,RmrProtocol_V10.Constants.EDataType</returns>
-        internal Tuple<Constants.EDataType, Constants.EDataType> GetObjectFromEPA(decimal ept, decimal bn, UInt16 pn, bool isHuddle)
+        internal Tuple<Constants.EDataType, Constants.EDataType> GetObjectFromEPA(decimal ept, decimal bn = 0, UInt16 pn = 0, bool isHuddle = false)
         {
             // Starts as the (0,0) pair, which is what the caller gets if the not-implemented call
             // below returns instead of throwing.

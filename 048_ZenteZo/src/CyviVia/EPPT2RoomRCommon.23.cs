@@ -27,7 +27,7 @@ namespace CyviVia
 			{
 				deviceLid = dev.LocationID;
 				devObjID = dev.ObjectID;
-				devId = dev.DID;
+				devId = (uint)dev.DID;
 			}
 			else if (hdev != null)
 			{

@@ -3,6 +3,7 @@ namespace CyviVia {
     using System;
     using System.Collections.Generic;
     using static CyviVia.EPAT2RoomR;
+    using ZenteZo;
 
     internal partial class RoomRConverter {
         /// <summary>

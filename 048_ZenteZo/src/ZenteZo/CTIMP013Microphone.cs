@@ -529,7 +529,7 @@ namespace ZenteZo
     {
         public CTIMP013MicrophoneEBUSS() : base(11)
         {
-            Parameter("EBUSS_CHAN", 1, 8, 0m);
+            Parameter("EBUSS_CHAN", 1, 8, (ushort)0);
         }
 
         public CTIMP013MicrophoneEBUSS(CTIMP013MicrophoneEBUSS other) : this()
@@ -537,9 +537,9 @@ namespace ZenteZo
             SetValues(other);
         }
 
-        public decimal EBUSS_CHAN
+        public ushort EBUSS_CHAN
         {
-            get { return Get<decimal>("EBUSS_CHAN"); }
+            get { return Get<ushort>("EBUSS_CHAN"); }
             set { Set("EBUSS_CHAN", value); }
         }
     }

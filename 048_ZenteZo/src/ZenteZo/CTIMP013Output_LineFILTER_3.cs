@@ -272,7 +272,7 @@ namespace ZenteZo
             get
             {
                 // Parameter numbers 1–7 are the second number on each config line and the
-                // parameterNumber that GetIXDEZOMacroString switches on.
+                // parameterNumber that GetEPAMacroString switches on.
                 return 1;
             }
         }
@@ -326,7 +326,7 @@ namespace ZenteZo
             get
             {
                 // This width of 10 matches the FCY length check and the 10-character slice in
-                // SetIXDEZOCommandPayload.
+                // SetEPACommandPayload.
                 return 10;
             }
         }
@@ -546,7 +546,7 @@ namespace ZenteZo
         {
             get
             {
-                // Contributes 0 to GetIXDEZOPayloadLength.
+                // Contributes 0 to GetEPAPayloadLength.
                 return 0;
             }
         }
@@ -674,20 +674,20 @@ namespace ZenteZo
         /// Builds the prefix "4,&lt;ID&gt;," and writes one line per parameter after it. For
         /// example, ID 12 and type 3 give a first line of "4,12,4,1,3\r\n".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", ((ushort)(4)), this.ID);
-            this.GetIXDEZOConfigString(configBeginning, ref configString);
+            this.GetEPAConfigString(configBeginning, ref configString);
         }
         
         /// <summary>
         /// Appends seven lines and never clears configString, so calls can be chained to collect
         /// several blocks. Each line is configBeginning, then sub-block 4, then the parameter
         /// number 1–7, then the value. These numbers match the *_ParameterNumber values and the
-        /// arguments GetIXDEZOMacroString accepts. A null configString is treated as empty by
+        /// arguments GetEPAMacroString accepts. A null configString is treated as empty by
         /// string concatenation.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString = (configString 
                         + string.Format("{0}{1},{2},{3}\r\n", new object[] {
@@ -737,7 +737,7 @@ namespace ZenteZo
         /// Replaces configString instead of appending to it. The result is the same "4,&lt;ID&gt;"
         /// pair that the per-parameter config lines start with.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", ((ushort)(4)), this.ID);
         }
@@ -747,7 +747,7 @@ namespace ZenteZo
         /// parameter number outside 1–7. For example, prefix "P", parameter 3 and gain "-3" give
         /// "P,-3".
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             if ((subBlockNumber == 4))
@@ -806,7 +806,7 @@ namespace ZenteZo
         /// 3+10+7+7+3+7+6+0 = 43, returned as the text "43". ID adds 0 because it is not part of
         /// the command payload.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint completePayloadLength = (TIMP013Output_LineFILTER_3_FILTER_3_TYPE_MaxParameterSize 
                         + (TIMP013Output_LineFILTER_3_FILTER_3_FCY_MaxParameterSize 
@@ -820,11 +820,11 @@ namespace ZenteZo
         
         /// <summary>
         /// Appends to the existing payload instead of replacing it. The field order here must stay
-        /// in step with SetIXDEZOCommandPayload, which reads by position. Numbers go through
+        /// in step with SetEPACommandPayload, which reads by position. Numbers go through
         /// C1Packet.ConvertNumberToString with their MaxParameterSize and their digit count; for
         /// type 7 the count is "7".Length = 1. String fields are appended as they are stored.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload = (payload + C1Packet.ConvertNumberToString(this.TIMP013Output_LineFILTER_3_FILTER_3_TYPE, TIMP013Output_LineFILTER_3_FILTER_3_TYPE_MaxParameterSize, this.TIMP013Output_LineFILTER_3_FILTER_3_TYPE.ToString().Length));
             payload = (payload + this.TIMP013Output_LineFILTER_3_FILTER_3_FCY);
@@ -836,7 +836,7 @@ namespace ZenteZo
         }
         
         /// <summary>
-        /// Reads the fields back in the same order GetIXDEZOCommandPayload writes them. FCY,
+        /// Reads the fields back in the same order GetEPACommandPayload writes them. FCY,
         /// GAIN, SLOPE, SFT and BW are fixed-width slices of 10, 7, 7, 3 and 7 characters, matching
         /// their MaxParameterSize values. Each slice has NUL padding trimmed from both ends. For
         /// example, if the type field leaves index at 3, FCY covers 3–12, GAIN 13–19, SLOPE 20–26,
@@ -844,7 +844,7 @@ namespace ZenteZo
         /// slice, Substring throws ArgumentOutOfRangeException, and the fields assigned before it
         /// keep their new values.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;
             // index is passed by reference, so every slice below starts wherever this call leaves

@@ -409,18 +409,18 @@ namespace ZenteZo
 		/// Starts every line with "5,ID,". With ID 12 and TYPE 3, the first line appended is
 		/// "5,12,5,1,3\r\n".
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
         {
 			string configBeginning = String.Format("{0},{1},", (ushort)5, ID);
-			this.GetIXDEZOConfigString(configBeginning, ref configString);
+			this.GetEPAConfigString(configBeginning, ref configString);
 		}
 		
 		/// <summary>
 		/// Appends one CRLF-terminated line per parameter. The parameter numbers 1 to 7 match the
-		/// *_ParameterNumber values and the numbers GetIXDEZOMacroString accepts. The text fields
+		/// *_ParameterNumber values and the numbers GetEPAMacroString accepts. The text fields
 		/// are written as stored, including an empty string.
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += String.Format("{0}{1},{2},{3}\r\n",
 			                              configBeginning,
@@ -463,7 +463,7 @@ namespace ZenteZo
         /// Unlike the other config methods, this overwrites configString instead of appending to
         /// it.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = String.Format("{0},{1}", (UInt16)5, ID);
         }
@@ -473,7 +473,7 @@ namespace ZenteZo
 		/// Produces "prefix,value" for one parameter. Any sub-block other than 5, or any parameter
 		/// number outside 1 to 7, leaves macrostring empty.
 		/// </summary>
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
 			macrostring = string.Empty;
 			if (subBlockNumber == 5)
@@ -520,7 +520,7 @@ namespace ZenteZo
 		/// Sums the maximum field widths: 3+10+7+7+3+7+6+0 = 43. ID contributes 0, and RmrLabel is
 		/// not part of the payload at all.
 		/// </summary>
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             UInt32 len = (uint)(
 		                   	TIMP013Output_LineFILTER_4_FILTER_4_TYPE_MaxParameterSize+
@@ -537,9 +537,9 @@ namespace ZenteZo
 		
 		/// <summary>
 		/// Appends to the caller's string instead of replacing it, so several blocks can build one
-		/// payload. The field order must stay in step with SetIXDEZOCommandPayload.
+		/// payload. The field order must stay in step with SetEPACommandPayload.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
         {
             // The last argument is the digit count of the current value. For example, TYPE 7 gives
             // "7".Length = 1 against a maximum width of 3.
@@ -555,11 +555,11 @@ namespace ZenteZo
 		
 		/// <summary>
 		/// Parses a fixed-width payload in the order TYPE, FCY, GAIN, SLOPE, SFT, BW, ENABLE, the
-		/// same order GetIXDEZOCommandPayload writes and GetIXDEZOPayloadLength sums. Each
+		/// same order GetEPACommandPayload writes and GetEPAPayloadLength sums. Each
 		/// field is assigned through its setter, so a value that fails validation leaves the
 		/// previous one in place.
 		/// </summary>
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
         {
 			int mOffset = 0;
             // mOffset is passed by ref so the call can move it past the number it reads. The text

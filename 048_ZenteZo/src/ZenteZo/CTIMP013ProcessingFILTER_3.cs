@@ -514,17 +514,17 @@ namespace ZenteZo
         /// Produces seven lines, one per filter parameter, each starting with "6,ID,". For example,
         /// ID 12 and TYPE 3 give the first line "6,12,6,1,3" followed by CRLF.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = String.Format("{0},{1},", (ushort)6, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
         /// Appends to configString and does not replace it. The caller's prefix comes first, then
         /// 6, the parameter number 1 to 7 and the value. ID and RmrLabel are never written as lines
         /// of their own.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += String.Format("{0}{1},{2},{3}{4}", configBeginning, (ushort)6, TIMP013ProcessingFILTER_3_FILTER_3_TYPE_ParameterNumber, this.TIMP013ProcessingFILTER_3_FILTER_3_TYPE, "\r\n");
             configString += String.Format("{0}{1},{2},{3}{4}", configBeginning, (ushort)6, TIMP013ProcessingFILTER_3_FILTER_3_FCY_ParameterNumber, this.TIMP013ProcessingFILTER_3_FILTER_3_FCY, "\r\n");
@@ -538,7 +538,7 @@ namespace ZenteZo
         /// Replaces configString instead of appending to it, and gives only "6,ID". For example, ID
         /// 12 gives "6,12".
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = String.Format("{0},{1}", (ushort)6, ID);
         }
@@ -546,7 +546,7 @@ namespace ZenteZo
         /// The result is cleared first, so a sub-block other than 6 or a parameter number outside 1
         /// to 7 leaves an empty string.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             string macroString = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -586,7 +586,7 @@ namespace ZenteZo
         /// Sums the field widths: 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43. ID adds 0 and RmrLabel is
         /// not counted, so neither takes space in the payload.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint length = 0;
             length += TIMP013ProcessingFILTER_3_FILTER_3_TYPE_MaxParameterSize;
@@ -601,10 +601,10 @@ namespace ZenteZo
         }
         /// <summary>
         /// Appends to the existing payload and does not replace it. The order and widths must stay
-        /// in step with SetIXDEZOCommandPayload, which expects FCY, GAIN, SLOPE, SFT and BW as
+        /// in step with SetEPACommandPayload, which expects FCY, GAIN, SLOPE, SFT and BW as
         /// slices of 10, 7, 7, 3 and 7 characters.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // The third argument is the digit count of the current value. For example, TYPE 11
             // passes 2 and TYPE 3 passes 1, inside a field of width 3.
@@ -618,11 +618,11 @@ namespace ZenteZo
             payload += C1Packet.ConvertNumberToString((decimal)this.TIMP013ProcessingFILTER_3_FILTER_3_ENABLE, TIMP013ProcessingFILTER_3_FILTER_3_ENABLE_MaxParameterSize, this.TIMP013ProcessingFILTER_3_FILTER_3_ENABLE.ToString().Length);
         }
         /// <summary>
-        /// Reads the fields in the same order GetIXDEZOCommandPayload writes them: TYPE, FCY,
+        /// Reads the fields in the same order GetEPACommandPayload writes them: TYPE, FCY,
         /// GAIN, SLOPE, SFT, BW, ENABLE. Every value goes through its setter, so clamping and
         /// validation apply and PropertyChanged fires for each field, even an unchanged one.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             // The number reader gets Current_Position by ref and moves it itself. The string
             // fields below move it by hand by their MaxParameterSize. If TYPE takes 3 characters,

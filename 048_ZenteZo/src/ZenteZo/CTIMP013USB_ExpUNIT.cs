@@ -139,7 +139,7 @@ namespace ZenteZo
         /// <summary>
         /// MaxParameterSize is the fixed field width in the command payload and also the length
         /// limit in the validators. Change it together with the Substring widths in
-        /// SetIXDEZOCommandPayload.
+        /// SetEPACommandPayload.
         /// </summary>
         public static uint TIMP013USB_ExpUNIT_UNIT_MODEL_ParameterNumber { get { return 1; } }
         public static uint TIMP013USB_ExpUNIT_UNIT_MODEL_MaxParameterSize { get { return 32; } }
@@ -215,20 +215,20 @@ namespace ZenteZo
                  || (IsValidRmrLabel(_TIMP013USB_ExpUNIT.RmrLabel));
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             ushort blockNumber = 3;
             // Block number 3 followed by the ID, e.g. ID 7 gives "3,7,". It is then passed to the
             // two-argument overload.
             string configBeginning = String.Format("{0},{1},", blockNumber, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             ushort blockNumber = 3;
             // Replaces configString instead of appending to it. ID 7 gives "3,7", with no trailing
@@ -236,7 +236,7 @@ namespace ZenteZo
             configString = String.Format("{0},{1}", blockNumber, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             string macroString = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -259,7 +259,7 @@ namespace ZenteZo
         /// <summary>
         /// Sum of the fixed widths: 32 + 32 + 32 + 0 = 96, returned as the decimal string "96".
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint len = 0;
             len += TIMP013USB_ExpUNIT_UNIT_MODEL_MaxParameterSize;
@@ -272,9 +272,9 @@ namespace ZenteZo
 
         /// <summary>
         /// Appends to the caller's string in model, serial, board order, the same order
-        /// SetIXDEZOCommandPayload reads.
+        /// SetEPACommandPayload reads.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += TIMP013USB_ExpUNIT_UNIT_MODEL;
             payload += TIMP013USB_ExpUNIT_UNIT_SN;
@@ -284,7 +284,7 @@ namespace ZenteZo
         /// Reads three fixed 32-character fields at offsets 0, 32 and 64. A payload shorter than 96
         /// characters throws ArgumentOutOfRangeException, and characters past 96 are ignored.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int startIndex = 0;
 

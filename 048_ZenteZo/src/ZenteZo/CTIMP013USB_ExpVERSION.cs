@@ -137,7 +137,7 @@ namespace ZenteZo
 
         /// <summary>
         /// MaxParameterSize is both the payload field width and the validator's length limit. The
-        /// Substring widths in SetIXDEZOCommandPayload must match it.
+        /// Substring widths in SetEPACommandPayload must match it.
         /// </summary>
         public static uint TIMP013USB_ExpVERSION_VERSION_MDO_ParameterNumber { get { return 1; } }
         public static uint TIMP013USB_ExpVERSION_VERSION_MDO_MaxParameterSize { get { return 128; } }
@@ -213,27 +213,27 @@ namespace ZenteZo
                  || (IsValidRmrLabel(_TIMP013USB_ExpVERSION.RmrLabel));
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             ushort blockNumber = 5;
             // Block number 5 followed by the ID, e.g. ID 12 gives "5,12,", which is passed to the
             // two-argument overload.
             string configBeginning = String.Format("{0},{1},", blockNumber, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             ushort blockNumber = 5;
             // Overwrites configString. ID 12 gives "5,12", without a trailing comma.
             configString = String.Format("{0},{1}", blockNumber, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             string macroString = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -256,7 +256,7 @@ namespace ZenteZo
         /// <summary>
         /// Sum of the fixed widths: 128 + 128 + 128 + 0 = 384, returned as the string "384".
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint len = 0;
             len += TIMP013USB_ExpVERSION_VERSION_MDO_MaxParameterSize;
@@ -269,9 +269,9 @@ namespace ZenteZo
 
         /// <summary>
         /// Appends to the caller's string in MDO, APP, FPGA order, matching the read order in
-        /// SetIXDEZOCommandPayload.
+        /// SetEPACommandPayload.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += TIMP013USB_ExpVERSION_VERSION_MDO;
             payload += TIMP013USB_ExpVERSION_VERSION_APP;
@@ -281,7 +281,7 @@ namespace ZenteZo
         /// Reads three fixed 128-character fields at offsets 0, 128 and 256. A payload under 384
         /// characters throws ArgumentOutOfRangeException, and anything past 384 is ignored.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int startIndex = 0;
 

@@ -531,10 +531,10 @@ namespace ZenteZo
         /// Builds the prefix "block,ID," once, so every line reads "block,ID,block,parameter,value"
         /// followed by CR LF.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", (ushort)7, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
         /// Appends to configString, and string concatenation treats a null configString as empty.
@@ -542,7 +542,7 @@ namespace ZenteZo
         /// never appear. Numeric values print in decimal. The mute strings are written as they are,
         /// without quoting.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)1,TIMP014Beamforming_MicBF_BF_BF_LED);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)2,TIMP014Beamforming_MicBF_BF_DIR);
@@ -561,7 +561,7 @@ namespace ZenteZo
         /// Replaces configString instead of appending to it. It has no trailing comma, unlike the
         /// prefix built by the other overload.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
 		{
             configString = string.Format("{0},{1}", (ushort)7, ID);
 		}
@@ -571,7 +571,7 @@ namespace ZenteZo
         /// result is "prefix,value". subBlockNumber and parameterNumber only select the field and
         /// are not written out.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			macrostring = string.Empty;
 			string prefixMacroBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -626,7 +626,7 @@ namespace ZenteZo
         /// strings add 200 + 200 + 13 + 13, and ID adds 0, giving "456". RmrLabel has no width and
         /// is not counted.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			uint length = 0;
 			length += TIMP014Beamforming_MicBF_BF_BF_LED_MaxParameterSize;
@@ -649,9 +649,9 @@ namespace ZenteZo
 
 		/// <summary>
 		/// Appends to payload instead of replacing it, so the caller supplies the starting text.
-		/// The field order must match SetIXDEZOCommandPayload and the ParameterNumber values.
+		/// The field order must match SetEPACommandPayload and the ParameterNumber values.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// The third argument is the number of decimal digits in the value, so 7 passes 1.
 			// MaxParameterSize (3) is the field width.
@@ -675,10 +675,10 @@ namespace ZenteZo
         /// Reads the fixed-width layout back in ParameterNumber order: ten numeric fields, then
         /// MUTE_ON (200), MUTE_OFF (200), SER_NUMBER (13) and PCB_NUMBER (13). If each numeric
         /// field takes its 3 characters, the strings start at offsets 30, 230, 430 and 443, and the
-        /// record ends at 456, the figure GetIXDEZOPayloadLength reports. ID and RmrLabel are not
+        /// record ends at 456, the figure GetEPAPayloadLength reports. ID and RmrLabel are not
         /// part of the payload and keep their current values.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
 		{
 			int stringIterator=0;
 			// C1Packet.ConvertStringToNumber moves stringIterator forward through the ref

@@ -55,7 +55,7 @@ namespace ZenteZo
 
         /// <summary>
         /// The size 32 must agree with the validators and with the slice width in
-        /// SetIXDEZOCommandPayload.
+        /// SetEPACommandPayload.
         /// </summary>
         public static uint TIMP014Beamforming_MicUNIT_UNIT_MODEL_ParameterNumber { get { return 1; } }
         public static uint TIMP014Beamforming_MicUNIT_UNIT_MODEL_MaxParameterSize { get { return 32; } }
@@ -125,33 +125,33 @@ namespace ZenteZo
             return IsValidTIMP014Beamforming_MicUNIT_UNIT_MODEL(_TIMP014Beamforming_MicUNIT.TIMP014Beamforming_MicUNIT_UNIT_MODEL) || IsValidTIMP014Beamforming_MicUNIT_UNIT_SN(_TIMP014Beamforming_MicUNIT.TIMP014Beamforming_MicUNIT_UNIT_SN) || IsValidTIMP014Beamforming_MicUNIT_UNIT_PCB_NUMBER(_TIMP014Beamforming_MicUNIT.TIMP014Beamforming_MicUNIT_UNIT_PCB_NUMBER) || IsValidID(_TIMP014Beamforming_MicUNIT.ID) || IsValidRmrLabel(_TIMP014Beamforming_MicUNIT.RmrLabel);
         }
         #endregion
-        #region GetIXDEZOConfigString
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        #region GetEPAConfigString
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is sub-block number 16, then ID, then a trailing comma; ID 5 gives
             // "16,5,". The virtual overload receives it and decides what goes into configString.
             var configBeginning = string.Format("{0},{1},", 16, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }
         #endregion
-        #region GetIXDEZOGroupConfigString
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        #region GetEPAGroupConfigString
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString rather than appending, and has no trailing comma: ID 5 gives
             // "16,5".
             configString = string.Format("{0},{1}", 16, ID);
         }
         #endregion
-        #region GetIXDEZOMacroString
+        #region GetEPAMacroString
         /// <summary>
         /// Sub-block 16 and parameter numbers 1 to 3 match the constants of this class. The output
         /// is cleared first, so any other combination leaves an empty string.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             var macrostringBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -183,8 +183,8 @@ namespace ZenteZo
             }
         }
         #endregion
-        #region GetIXDEZOPayloadLength
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        #region GetEPAPayloadLength
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Only the three string fields count: 32 + 32 + 32 + 0 for ID gives "96". RmrLabel is
             // not part of the payload.
@@ -192,35 +192,35 @@ namespace ZenteZo
             payloadLength = string.Format("{0}", payloadLengthSum);
         }
         #endregion
-        #region GetIXDEZOCommandPayload
+        #region GetEPACommandPayload
         /// <summary>
         /// Appends to whatever payload already holds, in the order model, serial, board number.
-        /// SetIXDEZOCommandPayload reads them back in that order, so the two must change
+        /// SetEPACommandPayload reads them back in that order, so the two must change
         /// together. String concatenation treats a null payload as empty.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += TIMP014Beamforming_MicUNIT_UNIT_MODEL;
             payload += TIMP014Beamforming_MicUNIT_UNIT_SN;
             payload += TIMP014Beamforming_MicUNIT_UNIT_PCB_NUMBER;
         }
         #endregion
-        #region SetIXDEZOCommandPayload
+        #region SetEPACommandPayload
         /// <summary>
         /// Unpacks MDO, APP and FPGA versions from a command payload. Each value is assigned
         /// through its setter, so each one raises PropertyChanged.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             var start = 0;
             // Fields are read as fixed 32-character slices at offsets 0, 32 and 64, in the order
-            // GetIXDEZOCommandPayload writes them. A payload shorter than 96 characters makes
+            // GetEPACommandPayload writes them. A payload shorter than 96 characters makes
             // Substring throw. Trim('\0') strips NUL padding from both ends, and a 32-character
             // slice always passes the setter's length check.
             TIMP014Beamforming_MicUNIT_UNIT_MODEL          = payload.Substring(start, (int)TIMP014Beamforming_MicUNIT_UNIT_MODEL_MaxParameterSize).Trim('\0');                start += (int)TIMP014Beamforming_MicUNIT_UNIT_MODEL_MaxParameterSize;
             TIMP014Beamforming_MicUNIT_UNIT_SN             = payload.Substring(start, (int)TIMP014Beamforming_MicUNIT_UNIT_SN_MaxParameterSize).Trim('\0');                     start += (int)TIMP014Beamforming_MicUNIT_UNIT_SN_MaxParameterSize;
             // After the last field, start equals 96, the total reported by
-            // GetIXDEZOPayloadLength.
+            // GetEPAPayloadLength.
             TIMP014Beamforming_MicUNIT_UNIT_PCB_NUMBER     = payload.Substring(start, (int)TIMP014Beamforming_MicUNIT_UNIT_PCB_NUMBER_MaxParameterSize).Trim('\0');             start += (int)TIMP014Beamforming_MicUNIT_UNIT_PCB_NUMBER_MaxParameterSize;
         }
         #endregion

@@ -55,7 +55,7 @@ namespace ZenteZo
         public static uint TIMP014Beamforming_MicVERSION_VERSION_MDO_ParameterNumber { get { return 1; } }
         /// <summary>
         /// The 128 size is shared by all three version fields and must stay in step with the
-        /// validators and the slice width in SetIXDEZOCommandPayload.
+        /// validators and the slice width in SetEPACommandPayload.
         /// </summary>
         public static uint TIMP014Beamforming_MicVERSION_VERSION_MDO_MaxParameterSize { get { return 128; } }
         public static uint TIMP014Beamforming_MicVERSION_VERSION_MDO_PropertyID { get { return 1477; } }
@@ -124,32 +124,32 @@ namespace ZenteZo
             return IsValidTIMP014Beamforming_MicVERSION_VERSION_MDO(_TIMP014Beamforming_MicVERSION.TIMP014Beamforming_MicVERSION_VERSION_MDO) || IsValidTIMP014Beamforming_MicVERSION_VERSION_APP(_TIMP014Beamforming_MicVERSION.TIMP014Beamforming_MicVERSION_VERSION_APP) || IsValidTIMP014Beamforming_MicVERSION_VERSION_FPGA(_TIMP014Beamforming_MicVERSION.TIMP014Beamforming_MicVERSION_VERSION_FPGA) || IsValidID(_TIMP014Beamforming_MicVERSION.ID) || IsValidRmrLabel(_TIMP014Beamforming_MicVERSION.RmrLabel);
         }
         #endregion
-        #region GetIXDEZOConfigString
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        #region GetEPAConfigString
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // Sub-block 17, then ID, then a trailing comma; ID 5 gives "17,5,". The overload is
             // virtual and decides what, if anything, goes into configString.
             var configBeginning = string.Format("{0},{1},", 17, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }
         #endregion
-        #region GetIXDEZOGroupConfigString
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        #region GetEPAGroupConfigString
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString, with no trailing comma: ID 5 gives "17,5".
             configString = string.Format("{0},{1}", 17, ID);
         }
         #endregion
-        #region GetIXDEZOMacroString
+        #region GetEPAMacroString
         /// <summary>
         /// Sub-block 17 and parameter numbers 1 to 3 correspond to the constants below. The output
         /// is reset to empty first, so other combinations return an empty string.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             var macrostringBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -181,8 +181,8 @@ namespace ZenteZo
             }
         }
         #endregion
-        #region GetIXDEZOPayloadLength
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        #region GetEPAPayloadLength
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Sums only the three version fields: 128 + 128 + 128 + 0 for ID gives "384". RmrLabel
             // does not contribute.
@@ -190,34 +190,34 @@ namespace ZenteZo
             payloadLength = string.Format("{0}", payloadLengthSum);
         }
         #endregion
-        #region GetIXDEZOCommandPayload
+        #region GetEPACommandPayload
         /// <summary>
         /// Appends to the existing payload in the order MDO, APP, FPGA. The reader relies on that
         /// order, so changing one side means changing the other. A null payload behaves as empty
         /// under string concatenation.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += TIMP014Beamforming_MicVERSION_VERSION_MDO;
             payload += TIMP014Beamforming_MicVERSION_VERSION_APP;
             payload += TIMP014Beamforming_MicVERSION_VERSION_FPGA;
         }
         #endregion
-        #region SetIXDEZOCommandPayload
+        #region SetEPACommandPayload
         /// <summary>
         /// Unpacks model-specific version strings in the order MDO, APP, FPGA. Each assignment goes
         /// through its setter and raises PropertyChanged.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             var start = 0;
             // Each field is a fixed 128-character slice at offsets 0, 128 and 256, matching the
-            // write order in GetIXDEZOCommandPayload. The payload must hold at least 384
+            // write order in GetEPACommandPayload. The payload must hold at least 384
             // characters or Substring throws. Trim('\0') removes NUL padding from both ends, and a
             // 128-character slice always satisfies the setter's length limit.
             TIMP014Beamforming_MicVERSION_VERSION_MDO   = payload.Substring(start, (int)TIMP014Beamforming_MicVERSION_VERSION_MDO_MaxParameterSize).Trim('\0');                start += (int)TIMP014Beamforming_MicVERSION_VERSION_MDO_MaxParameterSize;
             TIMP014Beamforming_MicVERSION_VERSION_APP   = payload.Substring(start, (int)TIMP014Beamforming_MicVERSION_VERSION_APP_MaxParameterSize).Trim('\0');                start += (int)TIMP014Beamforming_MicVERSION_VERSION_APP_MaxParameterSize;
-            // After this line, start equals 384, the same total GetIXDEZOPayloadLength reports.
+            // After this line, start equals 384, the same total GetEPAPayloadLength reports.
             TIMP014Beamforming_MicVERSION_VERSION_FPGA  = payload.Substring(start, (int)TIMP014Beamforming_MicVERSION_VERSION_FPGA_MaxParameterSize).Trim('\0');              start += (int)TIMP014Beamforming_MicVERSION_VERSION_FPGA_MaxParameterSize;
         }
         #endregion

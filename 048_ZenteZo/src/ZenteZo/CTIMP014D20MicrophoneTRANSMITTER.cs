@@ -389,7 +389,7 @@ namespace ZenteZo
         public static UInt32 DRAVETRO014D20MicrophoneTRANSMITTER_TRANSMITTER_TYPE_ParameterNumber
         {
             // Parameter numbers 1 to 12 follow the struct field order. They appear in each config
-            // line and select the case in GetIXDEZOMacroString.
+            // line and select the case in GetEPAMacroString.
             get { return 1; }
         }
 
@@ -399,7 +399,7 @@ namespace ZenteZo
         public static UInt32 DRAVETRO014D20MicrophoneTRANSMITTER_TRANSMITTER_TYPE_MaxParameterSize
         {
             // Three characters hold any Byte value up to 255. The payload writer and reader use
-            // this as the field width, and GetIXDEZOPayloadLength adds it to the total.
+            // this as the field width, and GetEPAPayloadLength adds it to the total.
             get { return 3; }
         }
 
@@ -867,20 +867,20 @@ RmrLabel = dravetro014d20microphonetransmitter.RmrLabel;
         #region configstring methods
 
         /// <summary>
-        /// Returns the IXDEZO config string for this object
+        /// Returns the EPA config string for this object
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
         	// The prefix holds the sub-block number and the ID, so ID 5 gives "8,5,". Its trailing
         	// comma separates it from the rest of each line built by the overload below.
         	string ConfigStringStart = String.Format("{0},{1},", (UInt16)8, ID);
-            GetIXDEZOConfigString(ConfigStringStart, ref configString);
+            GetEPAConfigString(ConfigStringStart, ref configString);
         }
 
         /// <summary>
-        /// Returns the IXDEZO config string for this object
+        /// Returns the EPA config string for this object
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         	// Each line is the caller's prefix, the sub-block 8, the parameter number and the
         	// value, ended by CR LF. With the prefix built from ID 5 and a bodypack lock of 2,
@@ -901,9 +901,9 @@ RmrLabel = dravetro014d20microphonetransmitter.RmrLabel;
         }
 
         /// <summary>
-        /// Returns the IXDEZO config string for this object
+        /// Returns the EPA config string for this object
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This overwrites configString instead of appending to it, and adds no trailing comma
             // or line break, so ID 5 gives "8,5".
@@ -914,9 +914,9 @@ RmrLabel = dravetro014d20microphonetransmitter.RmrLabel;
         #region macrostring methods
 
         /// <summary>
-        /// Returns the IXDEZO config macro string for this object
+        /// Returns the EPA config macro string for this object
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             // The string is cleared first, so a sub-block other than 8, or a parameter number
             // outside 2 to 12, returns an empty string rather than the caller's previous text.
@@ -970,12 +970,12 @@ RmrLabel = dravetro014d20microphonetransmitter.RmrLabel;
         }
         #endregion
         
-        #region IXDEZO API
+        #region EPA API
 
         /// <summary>
         /// Returns the payload length for this object
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // This is the sum of the per-field widths. Twelve fields at 3 characters plus 0 for ID
             // gives 36, returned as the text "36". Parameter 1 is counted as well, so the sum
@@ -986,9 +986,9 @@ RmrLabel = dravetro014d20microphonetransmitter.RmrLabel;
         }
 
         /// <summary>
-        /// Returns the IXDEZO command payload for this object
+        /// Returns the EPA command payload for this object
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
 
             // Load the DRAVETRO014D20MicrophoneTRANSMITTER_TRANSMITTER_TYPE into the payload
@@ -1030,9 +1030,9 @@ RmrLabel = dravetro014d20microphonetransmitter.RmrLabel;
         }
 
         /// <summary>
-        /// Updated the IXDEZO properties with the provided payload data
+        /// Updated the EPA properties with the provided payload data
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
 
             // Reading starts at the first character of the payload. Index is passed by reference,
@@ -1043,7 +1043,7 @@ RmrLabel = dravetro014d20microphonetransmitter.RmrLabel;
             int Index = 0;
 
             // Fields are read back in the same order and at the same widths that
-            // GetIXDEZOCommandPayload writes them, parameter 1 through parameter 12. The shared
+            // GetEPACommandPayload writes them, parameter 1 through parameter 12. The shared
             // Index moves past each field in turn, so reordering or resizing one line here without
             // the matching change in the writer shifts every later value. Each result goes through
             // Convert.ToByte, which throws OverflowException for a number above 255. It then goes

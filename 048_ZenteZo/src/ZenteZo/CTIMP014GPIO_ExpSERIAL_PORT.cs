@@ -9,7 +9,7 @@ namespace ZenteZo
 	/// <summary>
 	/// Settings of one serial port. Every setter clamps its value into range and then validates it.
 	/// A value that still fails is dropped without an exception: the old value stays and no
-	/// PropertyChanged is raised. SetValues, the copy constructor and SetIXDEZOCommandPayload all
+	/// PropertyChanged is raised. SetValues, the copy constructor and SetEPACommandPayload all
 	/// go through these setters, so they obey the same rules.
 	/// </summary>
 	public class CTIMP014GPIO_ExpSERIAL_PORT : INotifyPropertyChanged
@@ -428,15 +428,15 @@ namespace ZenteZo
 				;
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// Line prefix is "2,<ID>,". With ID 5 and the defaults this produces
 			// "2,5,2,1,57600\r\n" and "2,5,2,7,0\r\n".
 			string ConfigBeginning = String.Format("{0},{1},", 2, ID);
-			GetIXDEZOConfigString(ConfigBeginning, ref configString);
+			GetEPAConfigString(ConfigBeginning, ref configString);
 		}
 		
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Appends, so clearing the string is up to the caller. Only baud rate (parameter 1)
 			// and enable (parameter 7) are written. The other settings travel only in the command
@@ -445,13 +445,13 @@ namespace ZenteZo
 			configString += string.Format("{0}{1},{2},{3}{4}", configBeginning, 2, 7, TIMP014GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE, "\r\n");
 		}
 		
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Unlike the config string this overwrites the argument, e.g. ID 5 gives "2,5".
 			configString = string.Format("{0},{1}", 2, ID);
 		}
 		
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			macrostring = string.Empty;
 			string macroBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -482,10 +482,10 @@ namespace ZenteZo
 			}
 		}
 		
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// Sum of the fixed widths: 8+3+4+3+3+3+3+0 = 27. It must stay equal to what
-			// GetIXDEZOCommandPayload writes, which omits ID and RmrLabel.
+			// GetEPACommandPayload writes, which omits ID and RmrLabel.
 			uint length = TIMP014GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_MaxParameterSize
 			+ TIMP014GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS_MaxParameterSize
 			+ TIMP014GPIO_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS_MaxParameterSize
@@ -498,10 +498,10 @@ namespace ZenteZo
 			payloadLength = string.Format("{0}", length);
 		}
 		
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Fields are appended in parameter-number order, each at its fixed width.
-			// SetIXDEZOCommandPayload reads them back in the same order and widths, so both
+			// SetEPACommandPayload reads them back in the same order and widths, so both
 			// methods must change together.
 			payload += C1Packet.ConvertNumberToString(TIMP014GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE, TIMP014GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_MaxParameterSize, TIMP014GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP014GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS, TIMP014GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS_MaxParameterSize, TIMP014GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS.ToString().Length);
@@ -512,10 +512,10 @@ namespace ZenteZo
 			payload += C1Packet.ConvertNumberToString(TIMP014GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE, TIMP014GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE_MaxParameterSize, TIMP014GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE.ToString().Length);
 		}
 		
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			// One position counter is passed by ref through all seven reads, in the order
-			// GetIXDEZOCommandPayload writes them. ID and RmrLabel are not in the payload and
+			// GetEPACommandPayload writes them. ID and RmrLabel are not in the payload and
 			// keep their values.
 			int numberOfCharProcessed = 0;
 			// The Convert calls throw OverflowException for a number outside the target type,

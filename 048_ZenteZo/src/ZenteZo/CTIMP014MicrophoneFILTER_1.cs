@@ -559,18 +559,18 @@ namespace ZenteZo
 
         /// <summary>Gets the configuration string for this device.</summary>
         /// <param name="configString">The returned configuration string.</param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix "7,<ID>," is the block number and instance, and every parameter line
             // below starts with it.
             string ConfigBeginning = string.Format("{0},{1},", 7, ID);
-            GetIXDEZOConfigString(ConfigBeginning, ref configString);
+            GetEPAConfigString(ConfigBeginning, ref configString);
         }
 
         /// <summary>Gets the configuration string asssociated with this device using the configBeginning as the start of each parameter line.</summary>
         /// <param name="configBeginning">The device and instance number for the strings.</param>
         /// <param name="configString">The returned configuration string.</param>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, 1, TIMP014MicrophoneFILTER_1_FILTER_1_TYPE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, 2, TIMP014MicrophoneFILTER_1_FILTER_1_FCY);
@@ -583,7 +583,7 @@ namespace ZenteZo
 
         /// <summary>Gets the Group configuration string for this device.</summary>
         /// <param name="configString">The returned configuration string.</param>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the config string, this overwrites the caller's string instead of appending.
             // For example, ID 5 gives "7,5".
@@ -595,7 +595,7 @@ namespace ZenteZo
         /// <param name="subBlockNumber">The subblock number to pull the data from.</param>
         /// <param name="parameterNumber">The parameter number to pull the data from.</param>
         /// <param name="macrostring">The macro string of the device specified in the input.</param>
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             // Cleared first, so an unknown sub-block or parameter number returns an empty string
             // and never a stale value.
@@ -640,7 +640,7 @@ namespace ZenteZo
 
         /// <summary>Returns the payload length based on the sum of the parameter's max length.</summary>
         /// <param name="payloadLength">The the string returned.</param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The sum is 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43, giving "43". ID adds 0 and RmrLabel
             // is not counted, because neither is part of the command payload.
@@ -651,7 +651,7 @@ namespace ZenteZo
 
         /// <summary>Gets the class record packet payload. Used to assemble messages.</summary>
         /// <param name="payload">The string holding the payload.</param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // The two byte fields go through the packet helper with their max sizes, 3 and 6, and
             // their decimal digit count. For example, TYPE 5 is passed as (5, 3, 1).
@@ -669,7 +669,7 @@ namespace ZenteZo
 
         /// <summary>Parses and sets the class record packet payload. Used to assemble messages.</summary>
         /// <param name="payload">The string holding the payload.</param>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             // Fields are read at fixed offsets from the start of the payload: TYPE through the
             // packet helper, then FCY 10, GAIN 7, SLOPE 7, SFT 3 and BW 7 characters, then ENABLE.

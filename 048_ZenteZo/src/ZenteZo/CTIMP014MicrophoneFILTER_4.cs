@@ -314,7 +314,7 @@ namespace ZenteZo
         }
         /// <summary>
         /// This size must match the 10-character slice taken for the frequency in
-        /// SetIXDEZOCommandPayload. The gain, slope, shift and bandwidth sizes (7, 7, 3, 7)
+        /// SetEPACommandPayload. The gain, slope, shift and bandwidth sizes (7, 7, 3, 7)
         /// likewise match their slices.
         /// </summary>
         public static UInt32 TIMP014MicrophoneFILTER_4_FILTER_4_FCY_MaxParameterSize
@@ -555,18 +555,18 @@ namespace ZenteZo
         /// The default prefix is "10,&lt;ID&gt;,". For example, with ID 5 and type 3, the first
         /// line becomes "10,5,10,1,3\r\n".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
 
             string prefix = String.Format("{0},{1},", 10, ID);
-            GetIXDEZOConfigString(prefix, ref configString);
+            GetEPAConfigString(prefix, ref configString);
         }
         /// <summary>
         /// This appends exactly seven CRLF-terminated lines, one per parameter 1 to 7, in the form
         /// prefix + "10,&lt;param&gt;,&lt;value&gt;". A null configString is treated as empty by
         /// string concatenation.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 10, 1, TIMP014MicrophoneFILTER_4_FILTER_4_TYPE);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 10, 2, TIMP014MicrophoneFILTER_4_FILTER_4_FCY);
@@ -580,7 +580,7 @@ namespace ZenteZo
         /// Unlike the config string methods, this one overwrites configString instead of appending.
         /// For ID 5 the result is "10,5".
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = String.Format("{0},{1}", 10, ID);
             
@@ -589,7 +589,7 @@ namespace ZenteZo
         /// The result is cleared first, so any combination other than sub-block 10 with parameter 1
         /// to 7 leaves it empty.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
 
             macrostring = string.Empty;
@@ -629,7 +629,7 @@ namespace ZenteZo
         /// <summary>
         /// The sizes are 3+10+7+7+3+7+6+0 = 43, so the result is "43". The ID contributes 0.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             UInt32 totalMaxByteSize = TIMP014MicrophoneFILTER_4_FILTER_4_TYPE_MaxParameterSize + TIMP014MicrophoneFILTER_4_FILTER_4_FCY_MaxParameterSize + TIMP014MicrophoneFILTER_4_FILTER_4_GAIN_MaxParameterSize + TIMP014MicrophoneFILTER_4_FILTER_4_SLOPE_MaxParameterSize + TIMP014MicrophoneFILTER_4_FILTER_4_SFT_MaxParameterSize + TIMP014MicrophoneFILTER_4_FILTER_4_BW_MaxParameterSize + TIMP014MicrophoneFILTER_4_FILTER_4_ENABLE_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = String.Format("{0}", totalMaxByteSize);
@@ -638,7 +638,7 @@ namespace ZenteZo
         /// Fields are appended in parameter order 1 to 7 to whatever payload already holds. The
         /// numeric fields go through C1Packet with their maximum sizes.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(TIMP014MicrophoneFILTER_4_FILTER_4_TYPE, TIMP014MicrophoneFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP014MicrophoneFILTER_4_FILTER_4_TYPE.ToString().Length);
             // Strings go in as stored, with no padding added here. The reader takes fixed slices
@@ -657,7 +657,7 @@ namespace ZenteZo
         /// slice makes Substring throw ArgumentOutOfRangeException, and fields read before that
         /// point keep their new values.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int byteCount = 0;
             // Convert.ToByte throws OverflowException if the decoded number is outside 0 to 255.

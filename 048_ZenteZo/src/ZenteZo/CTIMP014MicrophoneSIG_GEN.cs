@@ -433,20 +433,20 @@ namespace ZenteZo
         IsValidRmrLabel(_TIMP014MicrophoneSIG_GEN.RmrLabel);
     }
 
-    public virtual void GetIXDEZOConfigString(ref System.String configString)
+    public virtual void GetEPAConfigString(ref System.String configString)
     {
       // The prefix is sub-block 12 followed by the ID. With ID 7, the type line reads
       // "12,7,12,1,<type>\r\n".
       System.String configBeginning = String.Format("{0},{1},", (System.UInt16)12, ID);
 
-      GetIXDEZOConfigString(configBeginning, ref configString);
+      GetEPAConfigString(configBeginning, ref configString);
     }
 
     /// <summary>
     /// This appends to configString and never clears it. Each of the four lines carries the
     /// sub-block and the parameter number from 1 to 4.
     /// </summary>
-    public virtual void GetIXDEZOConfigString(System.String configBeginning, ref System.String configString)
+    public virtual void GetEPAConfigString(System.String configBeginning, ref System.String configString)
     {
 
       configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (System.UInt16)12, (System.UInt16)1, TIMP014MicrophoneSIG_GEN_SIG_GEN_TYPE);
@@ -458,7 +458,7 @@ namespace ZenteZo
     /// <summary>
     /// Unlike the config builder, this overwrites configString instead of appending to it.
     /// </summary>
-    public virtual void GetIXDEZOGroupConfigString(ref System.String configString)
+    public virtual void GetEPAGroupConfigString(ref System.String configString)
     {
         configString = String.Format("{0},{1}", (System.UInt16)12, ID);
     }
@@ -466,7 +466,7 @@ namespace ZenteZo
     /// <summary>
     /// Any sub-block other than 12, or any parameter outside 1 to 4, leaves macrostring empty.
     /// </summary>
-    public virtual void GetIXDEZOMacroString(System.String prefix, System.UInt32 subBlockNumber, System.UInt32 parameterNumber, ref System.String macrostring)
+    public virtual void GetEPAMacroString(System.String prefix, System.UInt32 subBlockNumber, System.UInt32 parameterNumber, ref System.String macrostring)
     {
       macrostring = String.Empty;
 
@@ -490,7 +490,7 @@ namespace ZenteZo
       }
     }
 
-    public virtual void GetIXDEZOPayloadLength(ref System.String payloadLength)
+    public virtual void GetEPAPayloadLength(ref System.String payloadLength)
     {
       // The sum of the field widths is 3 + 10 + 3 + 7 + 0 = 23.
       System.UInt32 expectedLength = TIMP014MicrophoneSIG_GEN_SIG_GEN_TYPE_MaxParameterSize +
@@ -502,9 +502,9 @@ namespace ZenteZo
       payloadLength = String.Format("{0}", expectedLength);
     }
 
-    public virtual void GetIXDEZOCommandPayload(ref System.String payload)
+    public virtual void GetEPACommandPayload(ref System.String payload)
     {
-        // Fields are written in the order type, frequency, enable, gain. SetIXDEZOCommandPayload
+        // Fields are written in the order type, frequency, enable, gain. SetEPACommandPayload
         // reads them back in this same order, so changing one order requires changing the other.
         payload += C1Packet.ConvertNumberToString(TIMP014MicrophoneSIG_GEN_SIG_GEN_TYPE, TIMP014MicrophoneSIG_GEN_SIG_GEN_TYPE_MaxParameterSize, TIMP014MicrophoneSIG_GEN_SIG_GEN_TYPE.ToString().Length);
         payload += C1Packet.ConvertNumberToString(TIMP014MicrophoneSIG_GEN_SIG_GEN_FCY, TIMP014MicrophoneSIG_GEN_SIG_GEN_FCY_MaxParameterSize, TIMP014MicrophoneSIG_GEN_SIG_GEN_FCY.ToString().Length);
@@ -517,7 +517,7 @@ namespace ZenteZo
     /// one before it. Decoded values pass through the setters and are clamped. A value outside the
     /// byte or ushort range makes Convert throw before any clamping happens.
     /// </summary>
-    public virtual void SetIXDEZOCommandPayload(System.String payload)
+    public virtual void SetEPACommandPayload(System.String payload)
     {
       System.Int32 offset = 0;
 

@@ -254,8 +254,8 @@ namespace ZenteZo
 	
         #region Static Variables
         /// <summary>
-        /// Parameter numbers 1..9 match the numbers written by GetIXDEZOConfigString and the
-        /// cases in GetIXDEZOMacroString. They also give the field order in the command payload.
+        /// Parameter numbers 1..9 match the numbers written by GetEPAConfigString and the
+        /// cases in GetEPAMacroString. They also give the field order in the command payload.
         /// </summary>
         public static uint TIMP014Output_LineCOMPRESSOR_COMPRESSOR_ENABLE_ParameterNumber { get { return 1; } }
         /// <summary>
@@ -387,18 +387,18 @@ namespace ZenteZo
                 IsValidRmrLabel(_TIMP014Output_LineCOMPRESSOR.RmrLabel);
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is sub-block 9 and the ID. With ID 7 the prefix is "9,7,".
             string configBeginning = String.Format("{0},{1},", (UInt16)9, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
         /// Appends to configString rather than replacing it, one CRLF-terminated line per parameter
         /// 1..9. With prefix "9,7," and enable 1, the first line is "9,7,9,1,1".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Decimals are written with the current culture and keep their scale, so a clamped
             // gain appears as "20.000" and the default as "0.0".
@@ -416,16 +416,16 @@ namespace ZenteZo
         }
 
         /// <summary>
-        /// Unlike GetIXDEZOConfigString, this overwrites configString. With ID 7 the result is
+        /// Unlike GetEPAConfigString, this overwrites configString. With ID 7 the result is
         /// "9,7".
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = String.Format("{0},{1}", (UInt16)9, ID);
             return;
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // Cleared first, so the caller gets an empty string for any sub-block other than 9 and
             // any parameter number outside 1..9.
@@ -472,7 +472,7 @@ namespace ZenteZo
         /// The result depends only on the width constants, so it is always "53": 3+5+6+7+7+6+8+3+8,
         /// plus 0 for ID.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint len = 0; // Start with 0
             len += TIMP014Output_LineCOMPRESSOR_COMPRESSOR_ENABLE_MaxParameterSize; // Add the length to get the command
@@ -491,10 +491,10 @@ namespace ZenteZo
 
         /// <summary>
         /// Appends the nine fields in parameter order with the same widths that
-        /// SetIXDEZOCommandPayload reads. Changing the order or a width here breaks the round
+        /// SetEPACommandPayload reads. Changing the order or a width here breaks the round
         /// trip. ID and RmrLabel are not included.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // The third argument is the length of the value's text form, which depends on decimal
             // scale. "0.0" gives 3, while "20.000" gives 6.
@@ -511,10 +511,10 @@ namespace ZenteZo
         }
 
         /// <summary>
-        /// Reads the fields in the same order and widths as GetIXDEZOCommandPayload, with index
+        /// Reads the fields in the same order and widths as GetEPACommandPayload, with index
         /// carried from one field to the next by ref.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
 			int index = 0; // Start at the beginning
             // Each value goes through its setter, so out-of-range numbers are clamped and off-step

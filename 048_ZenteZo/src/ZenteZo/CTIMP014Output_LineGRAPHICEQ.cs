@@ -532,32 +532,32 @@ namespace ZenteZo
         }
 
         /// <summary>
-        /// Get the IXDEZO Config string.
+        /// Get the EPA Config string.
         /// </summary>
-        /// <param name="configString">IXDEZO Config String.</param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        /// <param name="configString">EPA Config String.</param>
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The preamble is "6,{ItemId},", for example "6,5," for ItemId 5. Each line written by
             // the overload below then starts with it.
             string configBeginning = string.Format("{0},{1},",
                 6, ItemId);
 
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
-        /// Get the IXDEZO Config string.
+        /// Get the EPA Config string.
         /// </summary>
         /// <param name="configBeginning">Config String Preamble.</param>
-        /// <param name="configString">IXDEZO Config String.</param>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        /// <param name="configString">EPA Config String.</param>
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
 			// Each line is the preamble, then sub-block 6, the parameter number and the value,
 			// ending in CR LF. With ItemId 5 and the switch at 1, the first line is
 			// "6,5,6,1,1\r\n". Gains print with their own decimal scale, so a default 0.0M gives
 			// "6,5,6,2,0.0" and a clamped gain gives "12.000". Lines are appended to configString.
 			// The parameter numbers 1 to 11 used here must match the *_ParameterNumber properties
-			// and the cases in GetIXDEZOMacroString.
+			// and the cases in GetEPAMacroString.
 			configString = string.Concat(configString, string.Format(
 				"{0}{1},{2},{3}\r\n", configBeginning, 
 				6, 1, 
@@ -616,10 +616,10 @@ namespace ZenteZo
         }
 
         /// <summary>
-        /// Get the IXDEZO Config string.
+        /// Get the EPA Config string.
         /// </summary>
-        /// <param name="configString">IXDEZO Config String.</param>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        /// <param name="configString">EPA Config String.</param>
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the config string builders, this replaces configString instead of appending
             // to it. It yields only the sub-block and id, for example "6,5".
@@ -627,7 +627,7 @@ namespace ZenteZo
                 6, ItemId);
         }
 
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			// The output is cleared first, so any sub-block other than 6, or any parameter number
 			// outside 1 to 11, leaves an empty string. Otherwise the result is "{prefix},{value}";
@@ -681,7 +681,7 @@ namespace ZenteZo
         /// Get the Payload Length string.
         /// </summary>
         /// <param name="payloadLength">Payload Length String.</param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint length = 0;
 
@@ -708,10 +708,10 @@ namespace ZenteZo
         }
 
         /// <summary>
-        /// Get the IXDEZO Command payload.
+        /// Get the EPA Command payload.
         /// </summary>
         /// <param name="payload">Payload string.</param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fields are appended in parameter order, switch first, each at its fixed
             // MaxParameterSize width. The text is added to whatever payload already holds, so a
@@ -732,13 +732,13 @@ namespace ZenteZo
         }
 
         /// <summary>
-        /// Set the IXDEZO Command payload.
+        /// Set the EPA Command payload.
         /// </summary>
         /// <param name="payload">Payload string.</param>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
 			// The same length variable is passed by ref to every read, so fields must be read in
-			// exactly the order GetIXDEZOCommandPayload writes them: the switch, then gains 1 to
+			// exactly the order GetEPACommandPayload writes them: the switch, then gains 1 to
 			// 10. The id and the label are not part of the payload and keep their current values.
 			int length = 0;
             // Convert.ToByte rounds the decimal to the nearest whole number and throws

@@ -599,19 +599,19 @@ namespace ZenteZo
         /// Function to retrieve the sub-block ASCII config representation of this instance.
         /// </summary>
         /// <param name="configString"><see cref="System.String"/> to append ASCII config strings to.</param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is the sub-block number followed by the instance ID, for example "14,5,"
             // for ID 5. The overload then adds sub-block, parameter number and value to each line.
             string beginningString = System.String.Format("{0},{1},", (ushort)14, this.ID);
-            GetIXDEZOConfigString(beginningString, ref configString);
-        } // GetIXDEZOConfigString
+            GetEPAConfigString(beginningString, ref configString);
+        } // GetEPAConfigString
 
         /// <summary>
         /// Function to retrieve the sub-block ASCII config representation of this instance.
         /// </summary>
         /// <param name="configString"><see cref="System.String"/> to append ASCII config strings to.</param>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Appends seven lines, one for each parameter number 1–7, each ending in CR LF. With
             // prefix "14,5," and TYPE 3 the first line reads "14,5,14,1,3". ID and RmrLabel get no
@@ -623,20 +623,20 @@ namespace ZenteZo
             configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)5, TIMP014ProcessingFILTER_11_FILTER_11_SFT);
             configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)6, TIMP014ProcessingFILTER_11_FILTER_11_BW);
             configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)7, TIMP014ProcessingFILTER_11_FILTER_11_ENABLE);
-        } // GetIXDEZOConfigString
+        } // GetEPAConfigString
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString rather than appending to it, unlike the other config and
             // payload methods. ID 5 yields "14,5".
             configString = System.String.Format("{0},{1}", (ushort)14, this.ID);
-        } // GetIXDEZOGroupConfigString
+        } // GetEPAGroupConfigString
 
         /// <summary>
         /// Function to retrieve the sub-block C macro ASCII representation of this instance.
         /// </summary>
         /// <param name="macrostring"><see cref="System.String"/> to append ASCII macro strings to.</param>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // Cleared first, so a sub-block number other than 14, or a parameter number outside
             // 1–7, returns an empty string. The case numbers match the _ParameterNumber
@@ -671,7 +671,7 @@ namespace ZenteZo
                         break;
                 } // switch(parameterNumber)
             } // if (subBlockNumber == 14)
-        } // GetIXDEZOMacroString
+        } // GetEPAMacroString
 
         /// <summary>
         /// Function to retrieve the payload length of this sub-block in ASCII format.
@@ -680,12 +680,12 @@ namespace ZenteZo
         /// A <see cref="System.String"/> reference whose value will be updated with the payload length of the
         /// sub-block in ASCII format.
         /// </param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
 
             // Sums the per-field widths: 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 for ID = 43, returned as
             // the text "43". RmrLabel is not counted. The result only describes the payload while
-            // these widths stay in step with the offsets used in SetIXDEZOCommandPayload.
+            // these widths stay in step with the offsets used in SetEPACommandPayload.
             UInt32 cumulativeParameterSizes = 0;
             cumulativeParameterSizes += TIMP014ProcessingFILTER_11_FILTER_11_TYPE_MaxParameterSize;
             cumulativeParameterSizes += TIMP014ProcessingFILTER_11_FILTER_11_FCY_MaxParameterSize;
@@ -696,7 +696,7 @@ namespace ZenteZo
             cumulativeParameterSizes += TIMP014ProcessingFILTER_11_FILTER_11_ENABLE_MaxParameterSize;
             cumulativeParameterSizes += ID_MaxParameterSize;
             payloadLength = String.Format("{0}", cumulativeParameterSizes);
-        } // GetIXDEZOPayloadLength
+        } // GetEPAPayloadLength
 
         /// <summary>
         /// Function to retrieve the formatted command packet of this sub-block in ASCII format.
@@ -705,9 +705,9 @@ namespace ZenteZo
         /// A <see cref="System.String"/> reference whose value will be updated with the command packet of the
         /// sub-block in ASCII format.
         /// </param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Field order here must match the read order in SetIXDEZOCommandPayload. The payload
+            // Field order here must match the read order in SetEPACommandPayload. The payload
             // is appended to, not replaced; a null payload acts as empty under string
             // concatenation. Numeric fields pass the field width and the value's digit count to
             // the helper. For example, TYPE 11 passes width 3 and length 2, and ENABLE 1 passes
@@ -719,7 +719,7 @@ namespace ZenteZo
             payload += TIMP014ProcessingFILTER_11_FILTER_11_SFT;
             payload += TIMP014ProcessingFILTER_11_FILTER_11_BW;
             payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_11_FILTER_11_ENABLE, ZenteZo.CTIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_11_FILTER_11_ENABLE.ToString().Length);
-        } // GetIXDEZOCommandPayload
+        } // GetEPACommandPayload
 
         /// <summary>
         /// Function to set-up the sub-block with the provided ASCII formatted command packet string.
@@ -727,7 +727,7 @@ namespace ZenteZo
         /// <param name="payload">
         /// A <see cref="System.String"/> containing ASCII formatted command packet string to setup the sub-block.
         /// </param>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             // index is passed by ref to the number reader, and the substring reads below start
             // wherever it leaves index. The reader must therefore move index past the type field
@@ -759,7 +759,7 @@ namespace ZenteZo
             // stored as 2. Convert.ToByte throws OverflowException for a decoded number outside
             // 0–255, before any clamp is reached.
             TIMP014ProcessingFILTER_11_FILTER_11_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, ZenteZo.CTIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_ENABLE_MaxParameterSize));
-        } // SetIXDEZOCommandPayload
+        } // SetEPACommandPayload
         #endregion
 
         #region Validators

@@ -7,7 +7,7 @@ namespace ZenteZo
 {
 	/// <summary>
 	/// One filter stage. Values live in a private struct, setters validate or clamp them, and the
-	/// IXDEZO methods turn them into config lines, macro strings and fixed-width payloads.
+	/// EPA methods turn them into config lines, macro strings and fixed-width payloads.
 	/// </summary>
 	public class CTIMP014ProcessingFILTER_3 : System.ComponentModel.INotifyPropertyChanged
 	{
@@ -291,7 +291,7 @@ namespace ZenteZo
 		
 		/// <summary>
 		/// Field width in the command payload. The Get and Set payload methods and
-		/// GetIXDEZOPayloadLength all rely on these widths.
+		/// GetEPAPayloadLength all rely on these widths.
 		/// </summary>
 		public static uint TIMP014ProcessingFILTER_3_FILTER_3_TYPE_MaxParameterSize
 		{
@@ -595,15 +595,15 @@ namespace ZenteZo
 			
 		} // end of IsValid
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
-			// The 6 here is the same sub-block number that GetIXDEZOMacroString accepts and that
+			// The 6 here is the same sub-block number that GetEPAMacroString accepts and that
 			// each config line repeats.
 			String configBeginning = String.Format("{0},{1},", (ushort) 6, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(String configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(String configBeginning, ref string configString)
 		{
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 6, (ushort) 1, TIMP014ProcessingFILTER_3_FILTER_3_TYPE);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 6, (ushort) 2, TIMP014ProcessingFILTER_3_FILTER_3_FCY);
@@ -617,7 +617,7 @@ namespace ZenteZo
 		/// <summary>
 		/// Replaces configString rather than appending. For ID 5, the result is "6,5".
 		/// </summary>
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			configString = String.Format("{0},{1}", (ushort) 6, ID);
 		}
@@ -626,7 +626,7 @@ namespace ZenteZo
 		/// macrostring is empty unless subBlockNumber is 6 and parameterNumber is 1 to 7. Those
 		/// numbers match the *_ParameterNumber constants.
 		/// </summary>
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			macrostring = string.Empty;
 
@@ -664,13 +664,13 @@ namespace ZenteZo
 					
 				}
 			}
-		} // end of GetIXDEZOMacroString
+		} // end of GetEPAMacroString
 
 		/// <summary>
 		/// Sum of the fixed field widths: 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43. ID has width 0, so
 		/// it adds nothing and is not carried in the payload.
 		/// </summary>
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			uint length = TIMP014ProcessingFILTER_3_FILTER_3_TYPE_MaxParameterSize + 
 			TIMP014ProcessingFILTER_3_FILTER_3_FCY_MaxParameterSize + 
@@ -681,13 +681,13 @@ namespace ZenteZo
 			TIMP014ProcessingFILTER_3_FILTER_3_ENABLE_MaxParameterSize + 
 			ID_MaxParameterSize;
 			payloadLength = String.Format("{0}", length);
-		} // end of GetIXDEZOPayloadLength
+		} // end of GetEPAPayloadLength
 
 		/// <summary>
 		/// Appends to payload without clearing it, so the caller supplies the starting text. Fields
-		/// follow the same order SetIXDEZOCommandPayload reads them.
+		/// follow the same order SetEPACommandPayload reads them.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// The last argument is the digit count of the value. For example, TYPE 11 gives 2 and
 			// the field width is 3.
@@ -698,7 +698,7 @@ namespace ZenteZo
 			payload += TIMP014ProcessingFILTER_3_FILTER_3_SFT;
 			payload += TIMP014ProcessingFILTER_3_FILTER_3_BW;
 			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_3_FILTER_3_ENABLE, TIMP014ProcessingFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_3_FILTER_3_ENABLE.ToString().Length);
-		} // end of GetIXDEZOCommandPayload
+		} // end of GetEPACommandPayload
 
 		/// <summary>
 		/// Reads a fixed-width payload in the order TYPE 3, FCY 10, GAIN 7, SLOPE 7, SFT 3, BW 7,
@@ -706,7 +706,7 @@ namespace ZenteZo
 		/// makes Substring throw ArgumentOutOfRangeException. Fields already assigned before that
 		/// point keep their new values.
 		/// </summary>
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int location = 0;
 
@@ -729,7 +729,7 @@ namespace ZenteZo
 			// Convert.ToByte throws for results outside 0..255. Results from 12 to 255 pass that
 			// step and are then clamped to 11 by the setter.
 			TIMP014ProcessingFILTER_3_FILTER_3_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref location, TIMP014ProcessingFILTER_3_FILTER_3_ENABLE_MaxParameterSize));
-		} // end of SetIXDEZOCommandPayload
+		} // end of SetEPACommandPayload
 #endregion
 #region private methods to check data
 		/// <summary>

@@ -161,7 +161,7 @@ namespace ZenteZo
         #endregion
         #region Static Attributes
         /// <summary>
-        /// ParameterNumber matches the case labels in GetIXDEZOMacroString and the numbers on the
+        /// ParameterNumber matches the case labels in GetEPAMacroString and the numbers on the
         /// config lines. MaxParameterSize is both the payload slot width and the validator's length
         /// limit. Changing one without the others breaks the round trip.
         /// </summary>
@@ -265,10 +265,10 @@ namespace ZenteZo
                 IsValidRmrLabel(_TIMP014SFB_User_AgentSETTINGS.RmrLabel);
         }
         /// <summary>
-        /// Loads the contents of this instance into the IXDEZO configuration string provided.
+        /// Loads the contents of this instance into the EPA configuration string provided.
         /// </summary>
         /// <param name="configString"></param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is "<index>,<ID>,", so each line reads
             // "<index>,<ID>,<index>,<n>,<value>". For example, with ID 7 the email line is
@@ -277,14 +277,14 @@ namespace ZenteZo
                 string.Format("{0},{1},",
                 (ushort)5,
                 ID);
-            this.GetIXDEZOConfigString(configBeginning, ref configString);
+            this.GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
-        /// Loads the contents of this instance into the IXDEZO configuration string provided.
+        /// Loads the contents of this instance into the EPA configuration string provided.
         /// </summary>
         /// <param name="configString"></param>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Lines are appended with CRLF endings, one for each parameter from 1 to 5. Values are
             // written as they are, so a comma inside a value goes into the line unchanged.
@@ -295,7 +295,7 @@ namespace ZenteZo
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, 5, TIMP014SFB_User_AgentSETTINGS_SETTINGS_LABEL);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // The group string replaces the caller's string instead of appending to it, and it has
             // no trailing comma or line ending.
@@ -303,7 +303,7 @@ namespace ZenteZo
                 (ushort)5,
                 ID);
         }
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             // The result is empty when the sub-block is not this block's index or the parameter is
             // outside 1 to 5.
@@ -327,9 +327,9 @@ namespace ZenteZo
         /// Loads the length of the command pay load into the length container specified.
         /// </summary>
         /// <param name="payloadLength"></param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
-            // The total is 256 * 4 + 129 + 0 = 1153, the same width that SetIXDEZOCommandPayload
+            // The total is 256 * 4 + 129 + 0 = 1153, the same width that SetEPACommandPayload
             // reads. RmrLabel has no slot, and ID adds 0.
             UInt32 length =
             SETTINGS_EMAIL_MaxParameterSize +
@@ -342,10 +342,10 @@ namespace ZenteZo
             payloadLength = string.Format("{0}", length);
         }
         /// <summary>
-        /// Loads the contents of this instance into the IXDEZO command payload provided.
+        /// Loads the contents of this instance into the EPA command payload provided.
         /// </summary>
         /// <param name="payload"></param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // The fields are joined in slot order with no padding added. The text is appended to
             // whatever the caller passed in.
@@ -356,7 +356,7 @@ namespace ZenteZo
             payload += TIMP014SFB_User_AgentSETTINGS_SETTINGS_LABEL;
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int offset = 0;
 

@@ -521,14 +521,14 @@ namespace ZenteZo
 				IsValidRmrLabel(_TIMP014USB_ExpSERIAL_PORT.RmrLabel);
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
         {
 			// The prefix is "2,<ID>," and is placed before every config line.
 			string configBeginning = string.Format("{0},{1},", 2, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
 			// Only the baud rate (parameter 1) and enable (parameter 7) of sub-block 2 are
 			// emitted. With default values and ID 0, this appends "2,0,2,1,57600\r\n" and
@@ -538,13 +538,13 @@ namespace ZenteZo
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, 7, TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE);
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
         {
 			// Unlike the config string, this overwrites configString instead of appending to it.
 			configString = string.Format ("{0},{1}", 2, ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
 			// The output is cleared first, so any sub-block other than 2 or any parameter other
 			// than 1 or 7 yields an empty string. For example, prefix "P", sub-block 2, parameter
@@ -564,7 +564,7 @@ namespace ZenteZo
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
 			// This sums the field widths used by the command payload: 8+3+4+3+3+3+3+0 = 27.
 			// RmrLabel is not counted, and ID contributes 0.
@@ -580,7 +580,7 @@ namespace ZenteZo
 			payloadLength = string.Format("{0}", payloadLength2);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
         {		
 			// The order of these appends defines the payload layout, and each field is sized by
 			// its MaxParameterSize. The third argument is the length of the value's decimal text,
@@ -594,10 +594,10 @@ namespace ZenteZo
 			payload += C1Packet.ConvertNumberToString (TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE, TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE_MaxParameterSize, TIMP014USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE.ToString().Length);
 		}
 
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
         {
 			int startIndex = 0;
-			// Fields are read back in the same order and widths that GetIXDEZOCommandPayload
+			// Fields are read back in the same order and widths that GetEPACommandPayload
 			// writes them, with startIndex advanced by each read. Reordering either method breaks
 			// the round trip. Each value goes through its property setter, so it is clamped and
 			// validated and raises PropertyChanged. For example, a decoded baud rate of 200000 is

@@ -12,7 +12,7 @@ namespace ZenteZo
         /// <summary>
         /// Pack = 1 leaves no padding between fields when the struct is marshalled, and
         /// CharSet.Auto sets how its string fields are marshalled. Field order here does not set
-        /// the payload order; GetIXDEZOCommandPayload fixes that.
+        /// the payload order; GetEPACommandPayload fixes that.
         /// </summary>
         [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]
         private struct STIMP017D20MicrophoneLEVEL
@@ -325,8 +325,8 @@ namespace ZenteZo
 
 
         /// <summary>
-        /// Parameter numbers 1, 2, 5, 6, 7 and 8 are also hard-coded in GetIXDEZOConfigString and
-        /// GetIXDEZOMacroString, so a change here must be made there too.
+        /// Parameter numbers 1, 2, 5, 6, 7 and 8 are also hard-coded in GetEPAConfigString and
+        /// GetEPAMacroString, so a change here must be made there too.
         /// </summary>
         public static uint TIMP017D20MicrophoneLEVEL_LEVEL_GAIN_ParameterNumber
         {
@@ -597,14 +597,14 @@ namespace ZenteZo
                   || IsValidID(_TIMP017D20MicrophoneLEVEL.ID) || IsValidRmrLabel(_TIMP017D20MicrophoneLEVEL.RmrLabel);
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", (ushort)1, ID);
 
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Each line is configBeginning, then sub-block 1, the parameter number and the value.
             // With the default prefix and ID 7, a gain of -5 gives "1,7,1,1,-5\r\n". Lines are
@@ -617,13 +617,13 @@ namespace ZenteZo
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)8, this.TIMP017D20MicrophoneLEVEL_LEVEL_LABEL);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the config string methods, this assigns rather than appends, so whatever
             // configString held is replaced. ID 7 gives "1,7".
             configString = String.Format("{0},{1}", (ushort)1, ID);
         }
-        public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             // The string is cleared first, so anything other than sub-block 1 with parameter 1, 2,
             // 5, 6, 7 or 8 returns an empty string. The result is "<prefix>,<value>".
@@ -659,7 +659,7 @@ namespace ZenteZo
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The total is the sum of the field widths: 8 + 3 + 6 + 6 + 3 + 129 + 0 = 155,
             // returned as the text "155". ID adds 0, and RmrLabel has no payload field and is not
@@ -675,28 +675,28 @@ namespace ZenteZo
 	        payloadLength = string.Format("{0}", payloadsize);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Each number is passed with its field width and the length of its decimal text. For
             // example, a gain of -20 goes in with width 8 and length 3. The order of these appends
-            // is the order SetIXDEZOCommandPayload reads back.
+            // is the order SetEPACommandPayload reads back.
             payload += C1Packet.ConvertNumberToString(this.TIMP017D20MicrophoneLEVEL_LEVEL_GAIN, TIMP017D20MicrophoneLEVEL_LEVEL_GAIN_MaxParameterSize, this.TIMP017D20MicrophoneLEVEL_LEVEL_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.TIMP017D20MicrophoneLEVEL_LEVEL_MUTE, TIMP017D20MicrophoneLEVEL_LEVEL_MUTE_MaxParameterSize, this.TIMP017D20MicrophoneLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.TIMP017D20MicrophoneLEVEL_LEVEL_MAX_GAIN, TIMP017D20MicrophoneLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.TIMP017D20MicrophoneLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.TIMP017D20MicrophoneLEVEL_LEVEL_MIN_GAIN, TIMP017D20MicrophoneLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.TIMP017D20MicrophoneLEVEL_LEVEL_MIN_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.TIMP017D20MicrophoneLEVEL_LEVEL_MODE, TIMP017D20MicrophoneLEVEL_LEVEL_MODE_MaxParameterSize, this.TIMP017D20MicrophoneLEVEL_LEVEL_MODE.ToString().Length);
-            // The label is appended as it stands, with no width applied. SetIXDEZOCommandPayload
+            // The label is appended as it stands, with no width applied. SetEPACommandPayload
             // reads a fixed 129 characters, so a payload built here reads back only if its label
             // part reaches 129 characters.
             payload += this.TIMP017D20MicrophoneLEVEL_LEVEL_LABEL;
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int startPos = 0;
 
             // One startPos is passed by ref to every read, so the fields must be read in the order
-            // GetIXDEZOCommandPayload writes them: gain, mute, max gain, min gain, mode, then
+            // GetEPACommandPayload writes them: gain, mute, max gain, min gain, mode, then
             // label. If each number fills its MaxParameterSize, the label starts at position 26 (8
             // + 3 + 6 + 6 + 3). Convert.ToInt16 throws OverflowException for a number outside
             // Int16. A number inside Int16 but outside -20..30 is then clamped by the setter.

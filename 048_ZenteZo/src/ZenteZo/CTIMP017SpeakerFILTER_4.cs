@@ -378,14 +378,14 @@ public class CTIMP017SpeakerFILTER_4: INotifyPropertyChanged
 	/// Prefixes each line with "5,&lt;ID&gt;,", giving lines such as "5,12,5,1,3\r\n" for ID 12 and
 	/// type 3.
 	/// </summary>
-	public virtual void GetIXDEZOConfigString( ref string configString)
+	public virtual void GetEPAConfigString( ref string configString)
 	{
 		string configBeginning = string.Format("{0},{1},", (UInt16)5, ID);
 
-		GetIXDEZOConfigString(configBeginning, ref configString);
+		GetEPAConfigString(configBeginning, ref configString);
 	}
 
-	public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+	public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 	{
 		configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)TIMP017SpeakerFILTER_4_FILTER_4_TYPE_ParameterNumber, TIMP017SpeakerFILTER_4_FILTER_4_TYPE);
 		configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)TIMP017SpeakerFILTER_4_FILTER_4_FCY_ParameterNumber, TIMP017SpeakerFILTER_4_FILTER_4_FCY);
@@ -399,7 +399,7 @@ public class CTIMP017SpeakerFILTER_4: INotifyPropertyChanged
 	/// <summary>
 	/// Overwrites configString rather than appending, giving "5,&lt;ID&gt;".
 	/// </summary>
-	public virtual void GetIXDEZOGroupConfigString( ref string configString)
+	public virtual void GetEPAGroupConfigString( ref string configString)
 	{
 		configString = string.Format("{0},{1}", (UInt16)5, ID);
 	}
@@ -409,7 +409,7 @@ public class CTIMP017SpeakerFILTER_4: INotifyPropertyChanged
 	/// 1..7 leaves it empty. A match gives "&lt;prefix&gt;,&lt;value&gt;"; the numbers follow the
 	/// *_ParameterNumber values.
 	/// </summary>
-	public virtual void GetIXDEZOMacroString( string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+	public virtual void GetEPAMacroString( string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 	{
 		macrostring = string.Empty;
 		string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -449,7 +449,7 @@ public class CTIMP017SpeakerFILTER_4: INotifyPropertyChanged
 	/// Sums the fixed widths: 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43, so the result is "43". ID adds 0
 	/// and RmrLabel is not counted.
 	/// </summary>
-	public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+	public virtual void GetEPAPayloadLength(ref string payloadLength)
 	{
 		uint tmpPayloadLength = 0;
 
@@ -469,7 +469,7 @@ public class CTIMP017SpeakerFILTER_4: INotifyPropertyChanged
 	/// fields are appended as stored, with no padding added here, while the reader slices them at
 	/// fixed widths.
 	/// </summary>
-	public virtual void GetIXDEZOCommandPayload(ref string payload)
+	public virtual void GetEPACommandPayload(ref string payload)
 	{
 		payload += C1Packet.ConvertNumberToString(TIMP017SpeakerFILTER_4_FILTER_4_TYPE, TIMP017SpeakerFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP017SpeakerFILTER_4_FILTER_4_TYPE.ToString().Length);
 		payload += TIMP017SpeakerFILTER_4_FILTER_4_FCY;
@@ -481,13 +481,13 @@ public class CTIMP017SpeakerFILTER_4: INotifyPropertyChanged
 	}
 
 	/// <summary>
-	/// Reads the layout written by GetIXDEZOCommandPayload in the same field order: TYPE through
+	/// Reads the layout written by GetEPACommandPayload in the same field order: TYPE through
 	/// the number reader, then fixed-width text fields of 10, 7, 7, 3 and 7 characters, then
 	/// ENABLE. The reader advances index by ref; the text fields advance it by their
 	/// MaxParameterSize here, so changing a width or the order moves every later field. A payload
 	/// shorter than a field's end makes Substring throw ArgumentOutOfRangeException.
 	/// </summary>
-	public virtual void SetIXDEZOCommandPayload(string payload)
+	public virtual void SetEPACommandPayload(string payload)
 	{
 		int index = 0;
 

@@ -167,29 +167,29 @@ namespace ZenteZo
 			IsValidRmrLabel(_TIMP018GPIO_Exp_OutputLEVEL.RmrLabel);
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// For ID 5 and label "Hi" the full line is "1,5,1,1,Hi\r\n", where the first 1 selects
 			// this object type.
 			string configBeginning = String.Format("{0},{1},", (UInt16)1, ID);
 			// add strings to the beginning
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Appends to configString, so callers can build several CRLF-terminated lines in one
 			// string. The label is written verbatim.
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, TIMP018GPIO_Exp_OutputLEVEL_LEVEL_LABEL);
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			// Overwrites configString instead of appending, unlike GetIXDEZOConfigString.
+			// Overwrites configString instead of appending, unlike GetEPAConfigString.
 			configString = String.Format("{0},{1}", (UInt16)1, ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			macrostring = string.Empty;
 			string letterNumber = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -201,7 +201,7 @@ namespace ZenteZo
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// Gives "129", since 129 + 0; the ID adds no characters to the payload.
 			UInt32 plength = TIMP018GPIO_Exp_OutputLEVEL_LEVEL_LABEL_MaxParameterSize +
@@ -209,15 +209,15 @@ namespace ZenteZo
 			payloadLength = String.Format("{0}", plength);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Appends the label exactly as stored, with no padding to the 129 characters that
-			// SetIXDEZOCommandPayload reads.
+			// SetEPACommandPayload reads.
 			payload += TIMP018GPIO_Exp_OutputLEVEL_LEVEL_LABEL;
 		}
 
 		// Set Values from Data Buffer
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int position = 0;
 			// Reads a fixed 129-character field from the start of the payload and trims NUL

@@ -166,29 +166,29 @@ namespace ZenteZo
 			IsValidRmrLabel(_TIMP018GPIO_Exp_OutputPIN.RmrLabel);
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// For ID 5 and state 1 the full line is "2,5,2,1,1\r\n", where the first 2 selects
 			// this object type.
 			string configBeginning = String.Format("{0},{1},", (UInt16)2, ID);
 			// add strings to the beginning
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Appends to configString, so several CRLF-terminated lines can accumulate in one
 			// string.
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)1, TIMP018GPIO_Exp_OutputPIN_PIN_STATE);
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Overwrites configString instead of appending.
 			configString = String.Format("{0},{1}", (UInt16)2, ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			macrostring = string.Empty;
 			string letterNumber = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -200,7 +200,7 @@ namespace ZenteZo
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// Gives "3", since 3 + 0; the ID adds no characters to the payload.
 			UInt32 plength = TIMP018GPIO_Exp_OutputPIN_PIN_STATE_MaxParameterSize +
@@ -208,7 +208,7 @@ namespace ZenteZo
 			payloadLength = String.Format("{0}", plength);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Passes the value's digit count as the last argument, which is 1 for any state from 0
 			// to 2, with a field size of 3.
@@ -216,7 +216,7 @@ namespace ZenteZo
 		}
 
 		// Set Values from Data Buffer
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int position = 0;
 			// Reads a 3-character numeric field from the start of the payload. A number above 255

@@ -9,7 +9,7 @@ using System.Security.AccessControl;
 
 namespace ZenteZo 
 {
-    public class CTIMP018Output_LineFILTER_1 : System.ComponentModel.INotifyPropertyChanged // Generic IXDEZO class declaration
+    public class CTIMP018Output_LineFILTER_1 : System.ComponentModel.INotifyPropertyChanged // Generic EPA class declaration
     {
         // Class data structure used to store the parameters
         [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Pack=1, CharSet=System.Runtime.InteropServices.CharSet.Auto)]
@@ -266,7 +266,7 @@ namespace ZenteZo
 #region Easy use property names and subscript values for the Parameters
         /// <summary>
         /// ParameterNumber is the third number in each config line and the case label in
-        /// GetIXDEZOMacroString. MaxParameterSize is the field's width in the command payload.
+        /// GetEPAMacroString. MaxParameterSize is the field's width in the command payload.
         /// All three must stay consistent across these methods.
         /// </summary>
         public static UInt32 TIMP018Output_LineFILTER_1_FILTER_1_TYPE_ParameterNumber { get { return (1); } }
@@ -403,15 +403,15 @@ namespace ZenteZo
         } // End IsValid
         #endregion
 
-#region IXDEZO configuration file methods 
+#region EPA configuration file methods 
         /// <summary>
         /// The default prefix is "2,&lt;ID&gt;,". With ID 5 and TYPE 3, the first line becomes
         /// "2,5,2,1,3\r\n".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref String configString)
+        public virtual void GetEPAConfigString(ref String configString)
         {
             String BlockPrefix = String.Format ("{0},{1},", 2, this.ID);
-            this.GetIXDEZOConfigString(BlockPrefix, ref configString) ;
+            this.GetEPAConfigString(BlockPrefix, ref configString) ;
         }  
     
         /// <summary>
@@ -419,7 +419,7 @@ namespace ZenteZo
         /// parameter number, value. The caller must clear configString if it should not keep
         /// earlier text. ID and RmrLabel are not written.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(String configBeginning, ref String configString) 
+        public virtual void GetEPAConfigString(String configBeginning, ref String configString) 
         {    
             configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 2, 1, TIMP018Output_LineFILTER_1_FILTER_1_TYPE);
             configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 2, 2, TIMP018Output_LineFILTER_1_FILTER_1_FCY);
@@ -428,12 +428,12 @@ namespace ZenteZo
             configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 2, 5, TIMP018Output_LineFILTER_1_FILTER_1_SFT);
             configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 2, 6, TIMP018Output_LineFILTER_1_FILTER_1_BW);
             configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, 2, 7, TIMP018Output_LineFILTER_1_FILTER_1_ENABLE);
-        } // end GetIXDEZOConfigString                  
+        } // end GetEPAConfigString                  
 
         /// <summary>
         /// Unlike the config methods, this replaces configString instead of appending to it.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref String configString)
+        public virtual void GetEPAGroupConfigString(ref String configString)
         {
             configString = String.Format ("{0},{1}", 2, this.ID);
         }
@@ -443,7 +443,7 @@ namespace ZenteZo
         /// leaves macrostring empty. For example, prefix "M" with parameter 2 and FCY "1000" gives
         /// "M,1000".
         /// </summary>
-        public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring) 
+        public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring) 
         {
             macrostring = String.Empty;                
             String ParameterPrefix = String.Format ("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -475,18 +475,18 @@ namespace ZenteZo
                         break;                
                 }
             }
-        } // end of GetIXDEZOMacroString
+        } // end of GetEPAMacroString
 
           
         #endregion 
 
-#region IXDEZO RS232 config command methods
+#region EPA RS232 config command methods
         /// <summary>
         /// The length is the sum of the fixed field widths: 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43. ID
         /// adds 0 because it is not part of the payload. It must stay equal to the total that
-        /// SetIXDEZOCommandPayload reads.
+        /// SetEPACommandPayload reads.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+        public virtual void GetEPAPayloadLength(ref String payloadLength)
         {
             UInt32 PayloadLength;
 
@@ -503,12 +503,12 @@ namespace ZenteZo
         } // end of GetRS232PayloadLength  
 
         /// <summary>
-        /// The order here must match SetIXDEZOCommandPayload, which reads each field at its full
+        /// The order here must match SetEPACommandPayload, which reads each field at its full
         /// MaxParameterSize. The two Byte fields are formatted to a width of 3 and 6 characters.
         /// The strings are appended exactly as stored. This method appends to payload, so the
         /// caller decides what comes before it.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref String payload)
+        public virtual void GetEPACommandPayload(ref String payload)
         {
             payload += C1Packet.ConvertNumberToString (TIMP018Output_LineFILTER_1_FILTER_1_TYPE, TIMP018Output_LineFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP018Output_LineFILTER_1_FILTER_1_TYPE.ToString().Length);
             payload += TIMP018Output_LineFILTER_1_FILTER_1_FCY;
@@ -520,12 +520,12 @@ namespace ZenteZo
         } // end of GetRS232ConfigString      
 
         /// <summary>
-        /// Reads the layout written by GetIXDEZOCommandPayload back from fixed offsets: TYPE 3
+        /// Reads the layout written by GetEPACommandPayload back from fixed offsets: TYPE 3
         /// chars, FCY 10, GAIN 7, SLOPE 7, SFT 3, BW 7, ENABLE 6, 43 in all. A payload shorter than
         /// 43 makes Substring throw ArgumentOutOfRangeException, after the fields before it have
         /// already been set.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(String payload) 
+        public virtual void SetEPACommandPayload(String payload) 
         {
             int StartPos = 0;
 

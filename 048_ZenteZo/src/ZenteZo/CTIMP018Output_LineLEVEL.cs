@@ -556,12 +556,12 @@ namespace ZenteZo
 			return this.IsValidTIMP018Output_LineLEVEL_LEVEL_GAIN(this._TIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_GAIN) || this.IsValidTIMP018Output_LineLEVEL_LEVEL_MUTE(this._TIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_MUTE) || this.IsValidTIMP018Output_LineLEVEL_LEVEL_POLARITY(this._TIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_POLARITY) || this.IsValidTIMP018Output_LineLEVEL_LEVEL_MICLINE(this._TIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_MICLINE) || this.IsValidTIMP018Output_LineLEVEL_LEVEL_MAX_GAIN(this._TIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_MAX_GAIN) || this.IsValidTIMP018Output_LineLEVEL_LEVEL_MIN_GAIN(this._TIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_MIN_GAIN) || this.IsValidTIMP018Output_LineLEVEL_LEVEL_DIG_CPY(this._TIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_DIG_CPY) || this.IsValidID(this._TIMP018Output_LineLEVEL.ID) || this.IsValidRmrLabel(this._TIMP018Output_LineLEVEL.RmrLabel);
 		}
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // Prefix is sub-block 1 and the ID. For example, ID 5 gives "1,5,".
             string prefix = String.Format("{0},{1},", 1, this.ID);
 
-            this.GetIXDEZOConfigString(prefix, ref configString);
+            this.GetEPAConfigString(prefix, ref configString);
         }
 
         /// <summary>
@@ -569,7 +569,7 @@ namespace ZenteZo
         /// the parameter number and the value, ended by CRLF. With ID 5 and gain -3.5 the first
         /// line is "1,5,1,1,-3.5\r\n".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, this.TIMP018Output_LineLEVEL_LEVEL_GAIN);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, this.TIMP018Output_LineLEVEL_LEVEL_MUTE);
@@ -580,13 +580,13 @@ namespace ZenteZo
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 9, this.TIMP018Output_LineLEVEL_LEVEL_DIG_CPY);
         }
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Unlike the config string, this replaces the whole string with "1,{ID}".
 			configString = String.Format("{0},{1}", 1, this.ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			// Cleared first, so an unknown sub-block or parameter number returns an empty string.
 			// The result is the prefix, a comma and the value. The sub-block and parameter numbers
@@ -622,7 +622,7 @@ namespace ZenteZo
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// Sum of the field widths: 7+3+3+3+6+6+129+0 = 157.
 			uint num = 0u;
@@ -639,10 +639,10 @@ namespace ZenteZo
 
 		/// <summary>
 		/// Fields are appended in the order gain, mute, polarity, micline, max, min, text.
-		/// SetIXDEZOCommandPayload reads them back in this same order, so both methods must
+		/// SetEPACommandPayload reads them back in this same order, so both methods must
 		/// change together. The last argument is the current text length of each value.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(this.TIMP018Output_LineLEVEL_LEVEL_GAIN, CTIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_GAIN_MaxParameterSize, this.TIMP018Output_LineLEVEL_LEVEL_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP018Output_LineLEVEL_LEVEL_MUTE, CTIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_MUTE_MaxParameterSize, this.TIMP018Output_LineLEVEL_LEVEL_MUTE.ToString().Length);
@@ -654,12 +654,12 @@ namespace ZenteZo
 		}
 
 		/// <summary>
-		/// Reads fields in the order written by GetIXDEZOCommandPayload. ConvertStringToNumber
+		/// Reads fields in the order written by GetEPACommandPayload. ConvertStringToNumber
 		/// advances offset through its ref parameter, so each read starts where the last one ended.
 		/// Values go through the setters: out-of-range numbers are clamped, off-step gains are
 		/// rejected and the old value is kept, and each accepted field raises its own event.
 		/// </summary>
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int offset = 0;
 			this.TIMP018Output_LineLEVEL_LEVEL_GAIN = C1Packet.ConvertStringToNumber(payload, ref offset, CTIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_GAIN_MaxParameterSize);

@@ -281,7 +281,7 @@ namespace ZenteZo
         #endregion
         #endregion
 
-        #region IXDEZO Specific Parameters
+        #region EPA Specific Parameters
         /// <summary>
         /// Get for parameter numbers and maximum parameter lengths
         /// </summary>
@@ -289,7 +289,7 @@ namespace ZenteZo
         public static uint TIMP018ProcessingFILTER_14_FILTER_14_TYPE_ParameterNumber
         {
             // Parameter numbers 1 to 7 set the line order in the config string and select the
-            // value in GetIXDEZOMacroString. They must stay unique within block 17.
+            // value in GetEPAMacroString. They must stay unique within block 17.
             get { return (uint)1; }
         }
         #endregion
@@ -581,13 +581,13 @@ namespace ZenteZo
         /// Get this object as part of the whole CFG file
         /// </summary>
         /// <param name="configString"></param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The line prefix is the block type 17 and the ID, so for ID 5 the prefix is "17,5,".
             // Each line then repeats 17 before the parameter number, giving "17,5,17,1,0" for TYPE
             // 0.
             string configBeginning = string.Format("{0},{1},", (ushort)17, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -596,7 +596,7 @@ namespace ZenteZo
         /// </summary>
         /// <param name="configBeginning"></param>
         /// <param name="configString"></param>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Lines are appended to configString with CRLF endings, so the caller can collect
             // several blocks into one file. A custom configBeginning replaces only the "17,ID,"
@@ -615,7 +615,7 @@ namespace ZenteZo
         /// Get this object as part of a group CFG file
         /// </summary>
         /// <param name="configString"></param>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the other config methods this assigns rather than appends, so it gives a
             // single "17,ID" entry, for example "17,5", with no line ending.
@@ -632,7 +632,7 @@ namespace ZenteZo
         /// <param name="subBlockNumber">the block number for the current property</param>
         /// <param name="parameterNumber">the parameter number for the current property</param>
         /// <param name="macrostring">the macro</param>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // The result starts empty and stays empty unless subBlockNumber is 17 and
             // parameterNumber matches one of the seven parameters.
@@ -679,7 +679,7 @@ namespace ZenteZo
         ///
         /// Calculate the Payload Length
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The total is 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43. That matches the end offset
             // reached when reading a payload back. ID adds 0, and RmrLabel is not counted, because
@@ -704,10 +704,10 @@ namespace ZenteZo
         /// will be used by classes that extend this class to serialize subblocks.
         /// </summary>
         /// <param name="payload">the command to send to the processor</param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fields are appended in parameter-number order, TYPE first and ENABLE last.
-            // SetIXDEZOCommandPayload reads them back in that same order, so reordering either
+            // SetEPACommandPayload reads them back in that same order, so reordering either
             // method alone shifts every later field. The numeric fields are written with their
             // MaxParameterSize width (3 for TYPE, 6 for ENABLE) and their current digit count.
             payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_14_FILTER_14_TYPE, TIMP018ProcessingFILTER_14_FILTER_14_TYPE_MaxParameterSize, TIMP018ProcessingFILTER_14_FILTER_14_TYPE.ToString().Length);
@@ -728,7 +728,7 @@ namespace ZenteZo
         /// This method will be overriden by classes that extend this class.
         /// </summary>
         /// <param name="payload">the command sent by the processor</param>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int payloadOffset = 0;
 

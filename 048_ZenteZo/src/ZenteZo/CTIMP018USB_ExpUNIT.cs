@@ -353,23 +353,23 @@ namespace ZenteZo {
 		/// <summary>
 		/// The beginning is sub-block 3 and the ID with a trailing comma, e.g. ID 7 gives "3,7,".
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(ref string configString) {
+		public virtual void GetEPAConfigString(ref string configString) {
 			string configBeginning = string.Format("{0},{1},", (UInt16)3, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString) {
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString) {
 
 		}
 
 		/// <summary>
 		/// Same pair without the trailing comma, e.g. ID 7 gives "3,7".
 		/// </summary>
-		public virtual void GetIXDEZOGroupConfigString(ref string configString) {
+		public virtual void GetEPAGroupConfigString(ref string configString) {
 
 			configString = string.Format("{0},{1}", (UInt16)3, ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring) {
+		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring) {
 			// Cleared first, so the ref string never keeps the caller's earlier content.
 			macrostring = string.Empty;
 			string PrefixStr = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -392,7 +392,7 @@ namespace ZenteZo {
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength) {
+		public virtual void GetEPAPayloadLength(ref string payloadLength) {
 
 			// 32 + 32 + 32 + 0 = 96 characters.
 			UInt32 payloadLengthNumber = 
@@ -416,7 +416,7 @@ namespace ZenteZo {
 		/// Appends to whatever the caller passed, in parameter order: model, serial number, board
 		/// number. Values are added as they stand.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref string payload) {
+		public virtual void GetEPACommandPayload(ref string payload) {
 
 			payload += TIMP018USB_ExpUNIT_UNIT_MODEL;
 			payload += TIMP018USB_ExpUNIT_UNIT_SN;
@@ -428,7 +428,7 @@ namespace ZenteZo {
 		/// shorter string throws ArgumentOutOfRangeException from Substring. NUL padding is trimmed
 		/// from both ends of each field, and characters past 96 are ignored.
 		/// </summary>
-		public virtual void SetIXDEZOCommandPayload(string payload) {
+		public virtual void SetEPACommandPayload(string payload) {
 			int startIndex = 0;
 			TIMP018USB_ExpUNIT_UNIT_MODEL = payload.Substring(startIndex,
 									 (int)TIMP018USB_ExpUNIT_UNIT_MODEL_MaxParameterSize).Trim((char)0x00);

@@ -351,23 +351,23 @@ namespace ZenteZo {
 		/// <summary>
 		/// Sub-block 5 followed by the ID and a comma, e.g. ID 12 gives "5,12,".
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(ref string configString) {
+		public virtual void GetEPAConfigString(ref string configString) {
 			string configBeginning = string.Format("{0},{1},", (UInt16)5, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString) {
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString) {
 
 		}
 
 		/// <summary>
 		/// Same pair with no trailing comma, e.g. "5,12".
 		/// </summary>
-		public virtual void GetIXDEZOGroupConfigString(ref string configString) {
+		public virtual void GetEPAGroupConfigString(ref string configString) {
 
 			configString = string.Format("{0},{1}", (UInt16)5, ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring) {
+		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring) {
 			// Cleared first, so the caller's earlier content is never returned.
 			macrostring = string.Empty;
 			string PrefixStr = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -390,7 +390,7 @@ namespace ZenteZo {
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength) {
+		public virtual void GetEPAPayloadLength(ref string payloadLength) {
 
 			// 128 + 128 + 128 + 0 = 384 characters.
 			UInt32 payloadLengthNumber = 
@@ -414,7 +414,7 @@ namespace ZenteZo {
 		/// Appends to the caller's string in parameter order MDO, APP, FPGA, each value as it
 		/// stands.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref string payload) {
+		public virtual void GetEPACommandPayload(ref string payload) {
 
 			payload += TIMP018USB_ExpVERSION_VERSION_MDO;
 			payload += TIMP018USB_ExpVERSION_VERSION_APP;
@@ -426,7 +426,7 @@ namespace ZenteZo {
 		/// Anything shorter makes Substring throw ArgumentOutOfRangeException. NUL padding is
 		/// trimmed from both ends of each field, and characters beyond 384 are ignored.
 		/// </summary>
-		public virtual void SetIXDEZOCommandPayload(string payload) {
+		public virtual void SetEPACommandPayload(string payload) {
 			int startIndex = 0;
 			TIMP018USB_ExpVERSION_VERSION_MDO = payload.Substring(startIndex,
 									 (int)TIMP018USB_ExpVERSION_VERSION_MDO_MaxParameterSize).Trim((char)0x00);
