@@ -386,13 +386,13 @@ namespace CyviVia
         {
             switch (crosspointType)
             {
-                case (ushort)ECrosspointType.VIDEO:
-                case (ushort)ECrosspointType.AUDIO:
-                case (ushort)ECrosspointType.LAMP:
-                case (ushort)ECrosspointType.DECODER:
+                case (ushort)Common.Utahsystem.CrosspointType.Crosspoint:
+                case (ushort)Common.Utahsystem.CrosspointType.Gated:
+                case (ushort)Common.Utahsystem.CrosspointType.NonGated:
+                case (ushort)Common.Utahsystem.CrosspointType.PreAEC:
                     return crosspointType;
                 default:
-                    return (ushort)ECrosspointType.UNDEFINED;
+                    return (ushort)Common.Utahsystem.CrosspointType.None;
             }
         }
 

@@ -430,7 +430,7 @@ namespace CyviVia {
             // TotalSize is filled from the serialized payload length, so it is only valid after
             // IDNode is complete; a null result means the key was not in the property map.
             if(locID != null) {
-                CLocationID.SPayload idPayload;
+                C1Packet.SPayload idPayload;
                 locID.GetPayloadData(out idPayload);
                 locID.TotalSize = idPayload.Header.PayloadLength;
             }

@@ -43,7 +43,7 @@ namespace CyviVia
                 return false;
             }
             robj.OutputRefCpt.InputChannelID = roomrChannel;
-            robj.OutputRefCpt.OutputRefCrosspointType= (ushort)Constants.ECrosspointType.CROSSPOINT_TYPE_DEFAULT;
+            robj.OutputRefCpt.OutputRefCrosspointType= (ushort)Common.Utahsystem.CrosspointType.Crosspoint;
 
             // A value of "0" means unroute. Any other value is taken as a reference channel number
             // and compared as text with each candidate's reference channel, so it has to match the

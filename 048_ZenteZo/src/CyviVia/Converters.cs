@@ -70,7 +70,7 @@ namespace CyviVia
             // model value is not.
             o.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_GATE_RATIO = (decimal)robj.Gate.GateRatio;
             o.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_HOLD_TIME = robj.Gate.GateHold;
-            o.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_DECAY_RATE = robj.Gate.DecayRate;
+            o.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_DECAY_RATE = (byte)robj.Gate.DecayRate;
 
             //Convert to CONF_AMH_AMH_ORG_AMH_INIT_PEQ1
             o.HUD001HMicrophoneFILTER_1.HUD001HMicrophoneFILTER_1_FILTER_1_BW =

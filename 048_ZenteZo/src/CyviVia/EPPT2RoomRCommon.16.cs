@@ -16,7 +16,7 @@ namespace CyviVia
         {
             String inputGroup = String.Empty;
             CCrosspoint xp;
-            if (robj.MatrixCmdType == MtxCmdType.Crosspoint)
+            if (robj.MatrixCmdType == 0)
             {
                 xp = new CCrosspoint(robj.Crosspoint);
 
@@ -282,24 +282,24 @@ namespace CyviVia
 
                 // The bus number depends on the input routable type. Types not listed here leave
                 // EP_BN unchanged.
-                if (tempXP.InputRoutableType == (uint)RoutableType.RoutablePortAudioInput)
+                if (tempXP.InputRoutableType == (uint)EEPT.Microphone)
                 {
                     eobj.EP.EP_BN = 11; 
                 }
-                else if (tempXP.InputRoutableType == (uint)RoutableType.RoutableUSBInput)
+                else if (tempXP.InputRoutableType == (uint)EEPT.Beamforming_Mic)
                 {
                     eobj.EP.EP_BN = 15;
                 }
-                else if (tempXP.InputRoutableType == (uint)RoutableType.RoutableXAPInput)
+                else if (tempXP.InputRoutableType == (uint)EEPT.SR_Microphone)
                 {
                     eobj.EP.EP_BN = 11;
                 }
-                else if (tempXP.InputRoutableType == (uint)RoutableType.RoutableEBUSSInput)
+                else if (tempXP.InputRoutableType == (uint)EEPT.HMicrophone)
                 {
                     eobj.EP.EP_BN = 11;
                 }
 
-                eobj.EP.EP_PN = (decimal)PropertyType.BusInputSource;
+                eobj.EP.EP_PN = 1;
                 // When the route is off, "0" is sent as the bus source, whatever reference channel
                 // was found.
                 if(robj.OutputRefCpt.Route == true)

@@ -41,30 +41,30 @@ namespace CyviVia
         {
             CIDNode ID = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 1];
             CIDNode WhichBlkID = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 1];
-            if ((robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CInputMeter) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CUSBInput) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.COutputMeter) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CUSBOutput) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CRedirectRouter) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CAudioMeter) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CSpeakerStats) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CStereoSeparator) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CIP) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CDanteTxDeviceConfig))
+            if ((robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CInputMeter) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CUSBInput) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.COutputMeter) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CUSBOutput) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CRedirectRouter) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CAudioMeter) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CSpeakerStats) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CStereoSeparator) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CIP) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CDanteTxDeviceConfig))
             {
                 WhichBlkID = robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 2)];
             }
             // Same depth rule as in the SET VALUE overload. The second test reads
             // IDNode[Length-2], which assumes the path has at least two nodes.
-            if ((robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CDupContainer) ||
-                ((robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 2)].Type == (uint)Mappings.RmrObjectType.COutputMeter) &&
-                 (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CUSBOutput)))
+            if ((robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CDupContainer) ||
+                ((robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 2)].Type == (uint)Constants.EDataType.COutputMeter) &&
+                 (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CUSBOutput)))
             {
                 WhichBlkID = robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 3)];
             }
 
             System.UInt32 ObjectID = 0;
-            if ((ID.Type == (uint)Mappings.RmrObjectType.CInputMeter) || (ID.Type == (uint)Mappings.RmrObjectType.CDupContainer) || (ID.Type == (uint)Mappings.RmrObjectType.CIP))
+            if ((ID.Type == (uint)Constants.EDataType.CInputMeter) || (ID.Type == (uint)Constants.EDataType.CDupContainer) || (ID.Type == (uint)Constants.EDataType.CIP))
                 ObjectID = ID.ObjectID;
 
             Tuple<ushort, ushort, ushort> RCP = GetEPAParameterNumberFromRoomr(ID.Type, robj.PropertyID, WhichBlkID.Type, ObjectID);
@@ -122,12 +122,12 @@ namespace CyviVia
             CIDNode WhichBlkID = robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)];
             // pos > 0 requires at least three nodes before the parent node is inspected.
             int pos = (robj.LocationID.IDNode.Length - 2);
-            if ((ID.Type == (uint)Mappings.RmrObjectType.CAdvAEC2) &&
+            if ((ID.Type == (uint)Constants.EDataType.CAdvAEC2) &&
                 (pos > 0))
             {
-                if ((robj.LocationID.IDNode[pos].Type == (uint)Mappings.RmrObjectType.CAudioInput) ||
-                    (robj.LocationID.IDNode[pos].Type == (uint)Mappings.RmrObjectType.CAudioOutput) ||
-                    (robj.LocationID.IDNode[pos].Type == (uint)Mappings.RmrObjectType.CConfig))
+                if ((robj.LocationID.IDNode[pos].Type == (uint)Constants.EDataType.CAudioInput) ||
+                    (robj.LocationID.IDNode[pos].Type == (uint)Constants.EDataType.CAudioOutput) ||
+                    (robj.LocationID.IDNode[pos].Type == (uint)Constants.EDataType.CConfig))
                 {
                     WhichBlkID = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 2];
                 }
@@ -142,7 +142,7 @@ namespace CyviVia
             // The AEC input threshold sends the first raw byte, then a second record on the same
             // block: parameter 8 with the value "1". The array grows to two entries, so callers
             // must handle both.
-            if (robj.PropertyID == (uint)Mappings.RmrObjectProperty.AdvAecInputThreshold)
+            if (robj.PropertyID == (uint)Constants.EProperties.AdvAecInputThreshold)
             {
                 eobj[0].BOX.BOX_PV = robj.ValueArray[0].ToString();
                 Array.Resize(ref eobj, 2);
@@ -183,42 +183,42 @@ namespace CyviVia
             CIDNode WhichBlkID = robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)];
             // Meters, USB, virtual, Dante and similar leaf types take their block from the parent
             // node, because they are not blocks themselves.
-            if ((robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CInputMeter) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CUSBInput) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.COutputMeter) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CUSBOutput) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CVirtualInput) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CRedirectRouter) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CAudioMeter) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CSpeakerStats) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CStereoSeparator) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CIP) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CDanteTxDeviceConfig) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CVirtualOutput) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CDanteRxDeviceConfig) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CDanteInputMeter) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CDanteOutputMeter))
+            if ((robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CInputMeter) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CUSBInput) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.COutputMeter) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CUSBOutput) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CVirtualInput) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CRedirectRouter) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CAudioMeter) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CSpeakerStats) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CStereoSeparator) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CIP) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CDanteTxDeviceConfig) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CVirtualOutput) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CDanteRxDeviceConfig) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CDanteInputMeter) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CDanteOutputMeter))
             {
                 WhichBlkID = robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 2)];
             }
             // The duplicate container, and a USB output under an output meter, sit two levels
             // below their block. For them the block is the third node from the end. This check
             // runs after the one above so it overrides it.
-            if ((robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CDupContainer) ||
-                ((robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 2)].Type == (uint)Mappings.RmrObjectType.COutputMeter) &&
-                 (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CUSBOutput)))
+            if ((robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CDupContainer) ||
+                ((robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 2)].Type == (uint)Constants.EDataType.COutputMeter) &&
+                 (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CUSBOutput)))
             {
                 WhichBlkID = robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 3)];
             }
             // Only input meters, duplicate containers and IP nodes pass their own ObjectID into
             // the mapping; every other type passes 0.
             System.UInt32 ObjectID = 0;
-            if (ID.Type == (uint)Mappings.RmrObjectType.CInputMeter || ID.Type == (uint)Mappings.RmrObjectType.CDupContainer || ID.Type == (uint)Mappings.RmrObjectType.CIP)
+            if (ID.Type == (uint)Constants.EDataType.CInputMeter || ID.Type == (uint)Constants.EDataType.CDupContainer || ID.Type == (uint)Constants.EDataType.CIP)
                 ObjectID = ID.ObjectID;
             bool specialLp = false;
             // A GPIO pin on a three-node path takes its block from its parent node. specialLp lets
             // the GPIO numbering below apply only on that path shape.
-            if ((ID.Type == (int)Mappings.RmrObjectType.CGPIOPin) && (robj.LocationID.IDNode.Length == 3))
+            if ((ID.Type == (int)Constants.EDataType.CGPIOPin) && (robj.LocationID.IDNode.Length == 3))
             {
                 WhichBlkID = robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 2)];
                 specialLp = true;
@@ -310,16 +310,16 @@ namespace CyviVia
             eobj.EP.EP_BN = RCP.Item2;
             eobj.EP.EP_PN = RCP.Item3;
             // Coarse gain goes through its own conversion, and the result depends on fromMacro.
-            if (robj.PropertyID == (uint)Mappings.RmrObjectProperty.CoarseGain)
+            if (robj.PropertyID == (uint)Constants.EOverriddenProperties.CoarseGain)
             {
                 eobj.EP.EP_PV = GetCoarseGainFromRoomR(robj.ValueArray[0], fromMacro).ToString(new CultureInfo("en-US"));
             }
-            else if (robj.PropertyID == (uint)Mappings.RmrObjectProperty.IPDevVirtPointList ||
-                     robj.PropertyID == (uint)Mappings.RmrObjectProperty.DeviceRouteVIPAudioSocket)
+            else if (robj.PropertyID == (uint)Constants.EProperties.IPDevVirtPointList ||
+                     robj.PropertyID == (uint)Constants.EProperties.DeviceRouteVIPAudioSocket)
             {
                 eobj.EP.EP_PV = GetLabelFromLogicalID(MyConvert.ToUInt32(C1Packet.BytesToObject((Constants.EDataType)robj.PropertyTypeID, robj.ValueArray)), kernel);
             }
-            else if (robj.PropertyTypeID == (uint)Mappings.EDataType.BYTE_DATA)
+            else if (robj.PropertyTypeID == (uint)Constants.EDataType.BYTE_DATA)
             {
                 eobj.EP.EP_PV = MyConvert.ToString(C1Packet.BytesToObject((Constants.EDataType)robj.PropertyTypeID, robj.ValueArray));
             }
@@ -469,10 +469,10 @@ namespace CyviVia
                 WhichBlkID = robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 2)];
             }
             int pos = (robj.LocationID.IDNode.Length - 2);
-            if ((ID.Type == (uint)Mappings.RmrObjectType.CAdvAEC2) &&
+            if ((ID.Type == (uint)Constants.EDataType.CAdvAEC2) &&
                 (pos > 0))
             {
-                if (robj.LocationID.IDNode[pos].Type == (uint)Mappings.RmrObjectType.CAudioInput)
+                if (robj.LocationID.IDNode[pos].Type == (uint)Constants.EDataType.CAudioInput)
                 {
                     // An AEC under an audio input uses itself as the block.
                     WhichBlkID = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 1];
@@ -483,12 +483,12 @@ namespace CyviVia
 
             eobj[0].STACK.STACK_BN = RCP.Item2;
             eobj[0].STACK.STACK_PN = RCP.Item3;
-            if (robj.PropertyID == (uint)Mappings.RmrObjectProperty.ESignalFaderDuration ||
-                robj.PropertyID == (uint)Mappings.RmrObjectProperty.ESignalFaderType)
+            if (robj.PropertyID == (uint)Constants.EProperties.ESignalFaderDuration ||
+                robj.PropertyID == (uint)Constants.EProperties.ESignalFaderType)
             {
                 eobj[0].STACK.STACK_PV = robj.ValueArray[0].ToString();
             }
-            else if (robj.PropertyID == (uint)Mappings.RmrObjectProperty.SystemDateTimeOptions)
+            else if (robj.PropertyID == (uint)Constants.EProperties.SystemDateTimeOptions)
             {
                 eobj[0].STACK.STACK_PV = GetValueFromValueArray(robj.ValueArray, robj.PropertyTypeID);
                 Array.Resize(ref eobj, 2);
@@ -500,7 +500,7 @@ namespace CyviVia
                 eobj[1].STACK.STACK_MSG = robj.Message;
                 eobj[1].STACK.STACK_MSGL = AdjustStringLength(eobj[1].STACK.STACK_MSG.Length);
             }
-            else if (robj.PropertyID == (uint)Mappings.RmrObjectProperty.FrontPanelSetting)
+            else if (robj.PropertyID == (uint)Constants.EProperties.FrontPanelSetting)
             {
                 // Only the first byte is sent.
                 eobj[0].STACK.STACK_PV = MyConvert.ToByte(robj.ValueArray[0]).ToString();
@@ -545,8 +545,8 @@ namespace CyviVia
             CIDNode ID = robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)];
             CIDNode WhichBlkID = robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)];
             // Input meter and USB input filters use the parent node as their block.
-            if ((robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CInputMeter) ||
-                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Mappings.RmrObjectType.CUSBInput))
+            if ((robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CInputMeter) ||
+                (robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 1)].Type == (uint)Constants.EDataType.CUSBInput))
             {
                 WhichBlkID = robj.LocationID.IDNode[(robj.LocationID.IDNode.Length - 2)];
             }
@@ -608,7 +608,7 @@ namespace CyviVia
             {
                 whichBlkID = robj.SpeakerOutput.LocationID.IDNode[(robj.SpeakerOutput.LocationID.IDNode.Length - 1)];
             }
-            Tuple<ushort, ushort, ushort> RCP = GetEPAParameterNumberFromRoomr(whichBlkID.Type, (uint)Mappings.RmrObjectProperty.SystemCheck, whichBlkID.Type, 0);
+            Tuple<ushort, ushort, ushort> RCP = GetEPAParameterNumberFromRoomr(whichBlkID.Type, (uint)Constants.EProperties.SystemCheck, whichBlkID.Type, 0);
             eobj.SYSTEMCHECK.SYSTEMCHECK_EPT = RCP.Item1;
             // The device ID is looked up from the output node's ObjectID, not from IDNode[0] as
             // elsewhere.
@@ -655,7 +655,7 @@ namespace CyviVia
             eobj.DNLOAD.DNLOAD_BXNL = AdjustStringLength(eobj.DNLOAD.DNLOAD_BXN.Length);
             // Both download overloads fix the file type; the transfer overload takes it from the
             // command.
-            eobj.DNLOAD.DNLOAD_FT = (uint)Mappings.EFileType.xct_file;
+            eobj.DNLOAD.DNLOAD_FT = (uint)EPAT2RoomR.EUploadDownloadFileTypes.Software;
             eobj.DNLOAD.DNLOAD_MSG = robj.Message;
             eobj.DNLOAD.DNLOAD_MSGL = AdjustStringLength(eobj.DNLOAD.DNLOAD_MSG.Length);
             eobj.DNLOAD.DNLOAD_PV = robj.BinaryFilename;
@@ -666,7 +666,7 @@ namespace CyviVia
         {
             eobj.DNLOAD.DNLOAD_BXN = robj.Name;
             eobj.DNLOAD.DNLOAD_BXNL = AdjustStringLength(eobj.DNLOAD.DNLOAD_BXN.Length);
-            eobj.DNLOAD.DNLOAD_FT = (uint)Mappings.EFileType.xct_file;
+            eobj.DNLOAD.DNLOAD_FT = (uint)EPAT2RoomR.EUploadDownloadFileTypes.Software;
             eobj.DNLOAD.DNLOAD_MSG = robj.Message;
             eobj.DNLOAD.DNLOAD_MSGL = AdjustStringLength(eobj.DNLOAD.DNLOAD_MSG.Length);
             eobj.DNLOAD.DNLOAD_PV = robj.BinaryFilename;

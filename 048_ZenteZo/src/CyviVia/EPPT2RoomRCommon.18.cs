@@ -54,22 +54,22 @@ namespace CyviVia
 
       switch (inCpType)
       {
-        case CrosspointType.Crosspoint_Analog_Both:
-        // Digital_Both_0dB has no distinct EPA value and is sent as Analog_Both.
+        case CrosspointType.None:
+        // Digital_Both_0dB has no distinct EPA value and is sent as None.
         case CrosspointType.Crosspoint_Digital_Both_0dB:
-          o = (byte)CrosspointType.Crosspoint_Analog_Both;
+          o = (byte)CrosspointType.None;
           break;
-        case CrosspointType.Crosspoint_Analog_Input:
-          o = (byte)CrosspointType.Crosspoint_Analog_Input;
+        case CrosspointType.Crosspoint:
+          o = (byte)CrosspointType.Crosspoint;
           break;
-        case CrosspointType.Crosspoint_Audiotool:
-          o = (byte)CrosspointType.Crosspoint_Audiotool;
+        case CrosspointType.Gated:
+          o = (byte)CrosspointType.Gated;
           break;
-        case CrosspointType.Crosspoint_Disabled:
-          o = (byte)CrosspointType.Crosspoint_Disabled;
+        case CrosspointType.NonGated:
+          o = (byte)CrosspointType.NonGated;
           break;
-        case CrosspointType.Crosspoint_Disabled_Audiotool:
-          o = (byte)CrosspointType.Crosspoint_Disabled_Audiotool;
+        case CrosspointType.PreAEC:
+          o = (byte)CrosspointType.PreAEC;
           break;
         default:
           ThrowNotImplementedException("ConvertCrosspointTypeToEPACrosspointType", MyFormat("Crosspoint type {0} not implemented", ((CrosspointType)cpType).ToString()), Slf.LogLevel.DEBUG);

@@ -177,7 +177,7 @@ namespace CyviVia
                             {
                                 Rmr.CMatrixCmd epaCmd = new Rmr.CMatrixCmd();
 
-                                epaCmd.MatrixCmdType = (byte)Rmr.MatrixCmdType.REFERENCE_BLOCK;
+                                epaCmd.MatrixCmdType = (byte)Rmr.MatrixCmdTypeValues.OutputRef;
 
                                 epaCmd.OutputRefCpt = cpt;
 
@@ -245,7 +245,7 @@ namespace CyviVia
                             {
                                 Rmr.CMatrixCmd epaCmd = new Rmr.CMatrixCmd();
 
-                                epaCmd.MatrixCmdType = (byte)Rmr.MatrixCmdType.REFERENCE_BLOCK;
+                                epaCmd.MatrixCmdType = (byte)Rmr.MatrixCmdTypeValues.OutputRef;
 
                                 epaCmd.OutputRefCpt = cpt;
 
@@ -307,7 +307,7 @@ namespace CyviVia
                             {
                                 Rmr.CMatrixCmd epaCmd = new Rmr.CMatrixCmd();
 
-                                epaCmd.MatrixCmdType = (byte)Rmr.MatrixCmdType.REFERENCE_BLOCK;
+                                epaCmd.MatrixCmdType = (byte)Rmr.MatrixCmdTypeValues.OutputRef;
 
                                 epaCmd.OutputRefCpt = cpt;
 
@@ -367,7 +367,7 @@ namespace CyviVia
                             {
                                 Rmr.CMatrixCmd epaCmd = new Rmr.CMatrixCmd();
 
-                                epaCmd.MatrixCmdType = (byte)Rmr.MatrixCmdType.REFERENCE_BLOCK;
+                                epaCmd.MatrixCmdType = (byte)Rmr.MatrixCmdTypeValues.OutputRef;
 
                                 epaCmd.OutputRefCpt = cpt;
 
@@ -931,7 +931,7 @@ namespace CyviVia
                 // The command ID is the object ID of the deepest node in the location path.
                 epaCmd.ID = epaCmd.LocationID.IDNode[epaCmd.LocationID.IDNode.Length - 1].ObjectID;
                 epaCmd.PropertyID = 196; //DANTE_USER_ASSIGNED_NAME
-                epaCmd.PropertyTypeID = (byte)Rmr.EPropertyType.STRING;
+                epaCmd.PropertyTypeID = (byte)Rmr.Constants.EDataType.STRING_ID;
                 try
                 {
                     byte[] valArray = this.E2RCommon.GetValueArrayFromString(cols[1], epaCmd.PropertyTypeID);

@@ -209,7 +209,7 @@ namespace CyviVia {
                 foreach (RmrProtocol_V10.CHuddleDeviceProps huddleDeviceProps in Kernel.HuddleDeviceProps) {
                     try {
                         // type is read but not used further in this method.
-                        Common.Utahsystem.EDeviceType type = (Common.Utahsystem.EDeviceType)huddleDeviceProps.LocationID.IDNode[0].Type;
+                        RmrProtocol_V10.Constants.EDataType type = (RmrProtocol_V10.Constants.EDataType)huddleDeviceProps.LocationID.IDNode[0].Type;
                         UInt32 objectID = huddleDeviceProps.LocationID.IDNode[0].ObjectID;
 
                         // Box and virtual box records are read, changed and written back by

@@ -1937,26 +1937,26 @@ namespace CyviVia
             {
                 case 1:
                 {
-                    return (ushort)Constants.ECrosspointType.VALUE;
+                    return (ushort)Common.Utahsystem.CrosspointType.Crosspoint;
                 }
 
                 case 3:
                 {
-                    return (ushort)Constants.ECrosspointType.GAIN;
+                    return (ushort)Common.Utahsystem.CrosspointType.Gated;
                 }
 
                 case 4:
                 {
-                    return (ushort)Constants.ECrosspointType.DAC;
+                    return (ushort)Common.Utahsystem.CrosspointType.NonGated;
                 }
 
                 case 5:
                 {
-                    return (ushort)Constants.ECrosspointType.BINAURAL;
+                    return (ushort)Common.Utahsystem.CrosspointType.PreAEC;
                 }
 
                 default:
-                    return (ushort)Constants.ECrosspointType.NONE;
+                    return (ushort)Common.Utahsystem.CrosspointType.None;
             }
         }
 
@@ -2626,7 +2626,7 @@ namespace CyviVia
                         {
                             Route = true,
                             InputRoutableType = (short)Constants.ERoutableType.MICROPHONE,
-                            OutputRefCrosspointType = (ushort)Constants.ECrosspointType.VALUE
+                            OutputRefCrosspointType = (ushort)Common.Utahsystem.CrosspointType.Crosspoint
                         };
 
                         //get input object information
@@ -2655,7 +2655,7 @@ namespace CyviVia
                         if (outputRefObjectFound)
                         {
                             var refCmd = new CMatrixCmd();
-                            refCmd.MatrixCmdType = (byte)MatrixCommandTypes.OUTPUT_REF;
+                            refCmd.MatrixCmdType = (byte)MatrixCmdTypeValues.OutputRef;
                             refCmd.OutputRefCpt = refCpt;
                         }
                     }
@@ -2675,7 +2675,7 @@ namespace CyviVia
                         {
                             Route = true,
                             InputRoutableType = (short)Constants.ERoutableType.BEAM_FORMING_MIC,
-                            OutputRefCrosspointType = (ushort)Constants.ECrosspointType.VALUE
+                            OutputRefCrosspointType = (ushort)Common.Utahsystem.CrosspointType.Crosspoint
                         };
 
                         //get input object information
@@ -2702,7 +2702,7 @@ namespace CyviVia
                         if (outputRefObjectFound)
                         {
                             var refCmd = new CMatrixCmd();
-                            refCmd.MatrixCmdType = (byte)MatrixCommandTypes.OUTPUT_REF;
+                            refCmd.MatrixCmdType = (byte)MatrixCmdTypeValues.OutputRef;
                             refCmd.OutputRefCpt = refCpt;
                         }
                     }
@@ -2720,7 +2720,7 @@ namespace CyviVia
                         {
                             Route = true,
                             InputRoutableType = (short)Constants.ERoutableType.SR_MICROPHONE,
-                            OutputRefCrosspointType = (ushort)Constants.ECrosspointType.VALUE
+                            OutputRefCrosspointType = (ushort)Common.Utahsystem.CrosspointType.Crosspoint
                         };
 
                         //get input object information
@@ -2747,7 +2747,7 @@ namespace CyviVia
                         if (outputRefObjectFound)
                         {
                             var refCmd = new CMatrixCmd();
-                            refCmd.MatrixCmdType = (byte)MatrixCommandTypes.OUTPUT_REF;
+                            refCmd.MatrixCmdType = (byte)MatrixCmdTypeValues.OutputRef;
                             refCmd.OutputRefCpt = refCpt;
                         }
                     }
