@@ -44,7 +44,7 @@ namespace CyviVia
 
                     var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                     {
-                        CommandType = (byte) Constants.EPayloadType.ptUPLOAD,
+                        CommandType = (byte) Constants.EPayloadType.UPLOADCmd,
                         PacketType = (byte) Constants.EPacketType.ptCommand,
                         PayloadData = payload,
                         Status = (uint) Constants.EStatus.sOK
@@ -59,7 +59,7 @@ namespace CyviVia
 
                     var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                     {
-                        CommandType = (byte) Constants.EPayloadType.ptUPLOAD,
+                        CommandType = (byte) Constants.EPayloadType.UPLOADCmd,
                         PacketType = (byte) Constants.EPacketType.ptCommand,
                         PayloadData = payload,
                         Status = (uint) Constants.EStatus.sOK
@@ -123,7 +123,7 @@ namespace CyviVia
 
                 var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                 {
-                    CommandType = (byte) Constants.EPayloadType.ptHEARTBEAT,
+                    CommandType = (byte) Constants.EPayloadType.HEARTBEATCmd,
                     PacketType = (byte) Constants.EPacketType.ptData,
                     PayloadData = heartbeatPayload,
                     Status = (uint) Constants.EStatus.sOK
@@ -153,7 +153,7 @@ namespace CyviVia
 
                 var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                 {
-                    CommandType = (byte) Constants.EPayloadType.ptFILTER,
+                    CommandType = (byte) Constants.EPayloadType.FILTERCmd,
                     PacketType = (byte) Constants.EPacketType.ptData,
                     PayloadData = cmdPayload,
                     Status = (uint) Constants.EStatus.sOK
@@ -183,7 +183,7 @@ namespace CyviVia
                     var eParam = new CBOXCmd();
                     E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref eParam, Kernel);
                     eParam.GetEPACommandPayload(ref cmdPayload);
-                    inCmdStruct.CommandType = (byte)Constants.EPayloadType.ptBOX;
+                    inCmdStruct.CommandType = (byte)Constants.EPayloadType.BOXCmd;
 
                 }
                 else
@@ -191,7 +191,7 @@ namespace CyviVia
                     var eParam = new CEPCmd();
                     E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref eParam, vtable);
                     eParam.GetEPACommandPayload(ref cmdPayload);
-                    inCmdStruct.CommandType = (byte) Constants.EPayloadType.ptEP;
+                    inCmdStruct.CommandType = (byte) Constants.EPayloadType.EPCmd;
                 }
                 // Query true sends a command packet and false sends data. The matrix converter
                 // picks the packet type by the same rule.
@@ -263,7 +263,7 @@ namespace CyviVia
                     eParam.GetEPACommandPayload(ref eParamsPayLoad);
 
                     var cmdStruct = new CommPacketStructure(E2RCommon, Kernel);
-                    cmdStruct.CommandType = (byte)Constants.EPayloadType.ptBOX;
+                    cmdStruct.CommandType = (byte)Constants.EPayloadType.BOXCmd;
                     cmdStruct.PacketType = (byte)Constants.EPacketType.ptData;
                     cmdStruct.PayloadData = eParamsPayLoad;
                     cmdStruct.Status = (uint)Constants.EStatus.sOK;
@@ -293,7 +293,7 @@ namespace CyviVia
 
                 var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                 {
-                    CommandType = (byte) Constants.EPayloadType.ptWAIT,
+                    CommandType = (byte) Constants.EPayloadType.WAITCmd,
                     PacketType = (byte) Constants.EPacketType.ptCommand,
                     PayloadData = payload,
                     Status = (uint) Constants.EStatus.sOK
@@ -326,7 +326,7 @@ namespace CyviVia
                     eParam.GetEPACommandPayload(ref cmdPayload);
                     var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                     {
-                        CommandType = (byte) Constants.EPayloadType.ptMTX,
+                        CommandType = (byte) Constants.EPayloadType.MTXCmd,
                         PayloadData = cmdPayload,
                         Status = (uint) Constants.EStatus.sOK
                     };
@@ -343,7 +343,7 @@ namespace CyviVia
                     eParam.GetEPACommandPayload(ref cmdPayload);
                     var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                     {
-                        CommandType = (byte) Constants.EPayloadType.ptMTX
+                        CommandType = (byte) Constants.EPayloadType.MTXCmd
                     };
                     cmdStruct.PacketType = (byte) (cmd.Query
                         ? Constants.EPacketType.ptCommand
@@ -360,7 +360,7 @@ namespace CyviVia
                     eParam.GetEPACommandPayload(ref cmdPayload);
                     var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                     {
-                        CommandType = (byte) Constants.EPayloadType.ptEP
+                        CommandType = (byte) Constants.EPayloadType.EPCmd
                     };
                     cmdStruct.PacketType = (byte) (cmd.Query
                         ? Constants.EPacketType.ptCommand
@@ -398,7 +398,7 @@ namespace CyviVia
                 eParam.GetEPACommandPayload(ref cmdPayload);
                 var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                 {
-                    CommandType = (byte) Constants.EPayloadType.ptMETERTABLE,
+                    CommandType = (byte) Constants.EPayloadType.METERTABLECmd,
                     PacketType = (byte) Constants.EPacketType.ptData,
                     PayloadData = cmdPayload,
                     Status = (uint) Constants.EStatus.sOK
@@ -425,7 +425,7 @@ namespace CyviVia
                 eParam.GetEPACommandPayload(ref cmdPayload);
                 var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                 {
-                    CommandType = (byte) Constants.EPayloadType.ptFILTER,
+                    CommandType = (byte) Constants.EPayloadType.FILTERCmd,
                     PacketType = (byte) Constants.EPacketType.ptData,
                     PayloadData = cmdPayload,
                     Status = (uint) Constants.EStatus.sOK
@@ -449,7 +449,7 @@ namespace CyviVia
                 eParam.GetEPACommandPayload(ref cmdPayload);
                 var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                 {
-                    CommandType = (byte) Constants.EPayloadType.ptROOM,
+                    CommandType = (byte) Constants.EPayloadType.ROOMCmd,
                     PacketType = (byte) Constants.EPacketType.ptApp,
                     PayloadData = cmdPayload,
                     Status = (uint) Constants.EStatus.sOK
@@ -479,7 +479,7 @@ namespace CyviVia
                 eParam.GetEPACommandPayload(ref cmdPayload);
                 var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                 {
-                    CommandType = (byte) Constants.EPayloadType.ptFILTER,
+                    CommandType = (byte) Constants.EPayloadType.FILTERCmd,
                     PacketType = (byte) Constants.EPacketType.ptData,
                     PayloadData = cmdPayload,
                     Status = (uint) Constants.EStatus.sOK
@@ -506,7 +506,7 @@ namespace CyviVia
                 eParam.GetEPACommandPayload(ref cmdPayload);
                 var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                 {
-                    CommandType = (byte) Constants.EPayloadType.ptFILTER,
+                    CommandType = (byte) Constants.EPayloadType.FILTERCmd,
                     PacketType = (byte) Constants.EPacketType.ptData,
                     PayloadData = cmdPayload,
                     Status = (uint) Constants.EStatus.sOK
@@ -533,7 +533,7 @@ namespace CyviVia
                 eParam.GetEPACommandPayload(ref cmdPayload);
                 var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                 {
-                    CommandType = (byte) Constants.EPayloadType.ptRAMP,
+                    CommandType = (byte) Constants.EPayloadType.RAMPCmd,
                     PacketType = (byte) Constants.EPacketType.ptData,
                     PayloadData = cmdPayload,
                     Status = (uint) Constants.EStatus.sOK
@@ -560,7 +560,7 @@ namespace CyviVia
                 eParam.GetEPACommandPayload(ref cmdPayload);
                 var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                 {
-                    CommandType = (byte) Constants.EPayloadType.ptRFSCAN,
+                    CommandType = (byte) Constants.EPayloadType.RFSCANCmd,
                     PacketType = (byte) Constants.EPacketType.ptData,
                     PayloadData = cmdPayload,
                     Status = (uint) Constants.EStatus.sOK
@@ -591,7 +591,7 @@ namespace CyviVia
                         var eParam = new CMCCFCmd();
                         E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref eParam);
                         eParam.GetEPACommandPayload(ref cmdPayload);
-                        inCmdStruct.CommandType = (byte) Constants.EPayloadType.ptMCCF;
+                        inCmdStruct.CommandType = (byte) Constants.EPayloadType.MCCFCmd;
                         inCmdStruct.PacketType = (byte) Constants.EPacketType.ptCommand;
                         inCmdStruct.PayloadData = cmdPayload;
                         inCmdStruct.Status = (uint) Constants.EStatus.sOK;
@@ -604,7 +604,7 @@ namespace CyviVia
                         var eParam = new CROOMCmd();
                         E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref eParam);
                         eParam.GetEPACommandPayload(ref cmdPayload);
-                        inCmdStruct.CommandType = (byte)Constants.EPayloadType.ptROOM;
+                        inCmdStruct.CommandType = (byte)Constants.EPayloadType.ROOMCmd;
                         // The ROOM, EBUSSATU and MCCFTest cases do not set PacketType, so it keeps
                         // whatever value CommPacketStructure starts with. Only the MCCF case sets
                         // ptCommand explicitly.
@@ -619,7 +619,7 @@ namespace CyviVia
                         var eParam = new CEBUSSATUCmd();
                         E2RCommon.CopyRoomRCmdToEPACmd(cmd, ref eParam);
                         eParam.GetEPACommandPayload(ref cmdPayload);
-                        inCmdStruct.CommandType = (byte) Constants.EPayloadType.ptEBUSSATU;
+                        inCmdStruct.CommandType = (byte) Constants.EPayloadType.EBUSSATUCmd;
                         inCmdStruct.PayloadData = cmdPayload;
                         inCmdStruct.Status = (uint) Constants.EStatus.sOK;
                         epaPacket.Add(inCmdStruct.GetDataStream());
@@ -634,7 +634,7 @@ namespace CyviVia
                         // before GetEPACommandPayload so that the payload is built with it.
                         eParam.MCCF.MCCF_MSGL = E2RCommon.AdjustStringLength(eParam.MCCF.MCCF_MSG.Length);
                         eParam.GetEPACommandPayload(ref cmdPayload);
-                        inCmdStruct.CommandType = (byte) Constants.EPayloadType.ptMCCF;
+                        inCmdStruct.CommandType = (byte) Constants.EPayloadType.MCCFCmd;
                         inCmdStruct.PayloadData = cmdPayload;
                         inCmdStruct.Status = (uint) Constants.EStatus.sOK;
                         epaPacket.Add(inCmdStruct.GetDataStream());
@@ -670,7 +670,7 @@ namespace CyviVia
                 eParam.GetEPACommandPayload(ref cmdPayload);
                 var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                 {
-                    CommandType = (byte) Constants.EPayloadType.ptEPR,
+                    CommandType = (byte) Constants.EPayloadType.EPRCmd,
                     PacketType = (byte) Constants.EPacketType.ptData,
                     PayloadData = cmdPayload,
                     Status = (uint) Constants.EStatus.sOK
@@ -708,7 +708,7 @@ namespace CyviVia
                 eParam.GetEPACommandPayload(ref cmdPayload);
                 var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                 {
-                    CommandType = (byte) Constants.EPayloadType.ptDNLOAD,
+                    CommandType = (byte) Constants.EPayloadType.DNLOADCmd,
                     PacketType = (byte) Constants.EPacketType.ptData,
                     PayloadData = cmdPayload,
                     Status = (uint) Constants.EStatus.sOK
@@ -735,7 +735,7 @@ namespace CyviVia
                 eParam.GetEPACommandPayload(ref cmdPayload);
                 var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                 {
-                    CommandType = (byte)Constants.EPayloadType.ptDNLOAD,
+                    CommandType = (byte)Constants.EPayloadType.DNLOADCmd,
                     PacketType = (byte)Constants.EPacketType.ptData,
                     PayloadData = cmdPayload,
                     Status = (uint)Constants.EStatus.sOK
@@ -806,7 +806,7 @@ namespace CyviVia
                 eParam.GetEPACommandPayload(ref cmdPayload);
                 var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                 {
-                    CommandType = (byte) Constants.EPayloadType.ptFILTER,
+                    CommandType = (byte) Constants.EPayloadType.FILTERCmd,
                     PacketType = (byte) Constants.EPacketType.ptData,
                     PayloadData = cmdPayload,
                     Status = (uint) Constants.EStatus.sOK
@@ -835,7 +835,7 @@ namespace CyviVia
                 // clock as a data packet, and false sends it as a command.
                 var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                 {
-                    CommandType = (byte) Constants.EPayloadType.ptCLOCK,
+                    CommandType = (byte) Constants.EPayloadType.CLOCKCmd,
                     PacketType =
                         (byte) (cmd.ToDevice ? Constants.EPacketType.ptData : Constants.EPacketType.ptCommand),
                     PayloadData = cmdPayload,
@@ -866,7 +866,7 @@ namespace CyviVia
 
                 var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                 {
-                    CommandType = (byte) Constants.EPayloadType.ptSYSTEMCHECK,
+                    CommandType = (byte) Constants.EPayloadType.SYSTEMCHECKCmd,
                     PacketType = (byte) Constants.EPacketType.ptCommand,
                     PayloadData = cmdPayload,
                     Status = (uint) Constants.EStatus.sOK
@@ -901,7 +901,7 @@ namespace CyviVia
                         eParam.GetEPACommandPayload(ref cmdPayload);
                         var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                         {
-                            CommandType = (byte) Constants.EPayloadType.ptFACTORYDEFAULT,
+                            CommandType = (byte) Constants.EPayloadType.FACTORYDEFAULTCmd,
                             PacketType = (byte) Constants.EPacketType.ptCommand,
                             PayloadData = cmdPayload,
                             Status = (uint) Constants.EStatus.sOK
@@ -916,7 +916,7 @@ namespace CyviVia
                         eParam.GetEPACommandPayload(ref cmdPayload);
                         var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                         {
-                            CommandType = (byte) Constants.EPayloadType.ptFACTORYDEFAULT,
+                            CommandType = (byte) Constants.EPayloadType.FACTORYDEFAULTCmd,
                             PacketType = (byte) Constants.EPacketType.ptCommand,
                             PayloadData = cmdPayload,
                             Status = (uint) Constants.EStatus.sOK
@@ -933,7 +933,7 @@ namespace CyviVia
                     eParam.GetEPACommandPayload(ref cmdPayload);
                     var cmdStruct = new CommPacketStructure(E2RCommon, Kernel)
                     {
-                        CommandType = (byte) Constants.EPayloadType.ptFACTORYDEFAULT,
+                        CommandType = (byte) Constants.EPayloadType.FACTORYDEFAULTCmd,
                         PacketType = (byte) Constants.EPacketType.ptCommand,
                         PayloadData = cmdPayload,
                         Status = (uint) Constants.EStatus.sOK

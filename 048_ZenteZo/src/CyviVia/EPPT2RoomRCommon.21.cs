@@ -151,9 +151,9 @@ namespace CyviVia
                         }
                         break;
                     case Constants.EDataType.SXI_USB2:
-                        foreach (CUsbReceive inputObject in (subroom.AudioConfigurations[0] as CConfig).UsbReceiveExps)
+                        foreach (CUsbReceiveExp inputObject in (subroom.AudioConfigurations[0] as CConfig).UsbReceiveExps)
                         {
-                            if (((CUsbReceive) inputObject).ModelID == cp.InputChannelID)
+                            if (((CUsbReceiveExp) inputObject).ModelID == cp.InputChannelID)
                             {
                                 // For this type and the other vtable-backed types, the serial
                                 // number found at or above the channel's location feeds
@@ -554,12 +554,12 @@ namespace CyviVia
                         }
                         break;
                     case Constants.EDataType.PTX:
-                        foreach (CUsbTransmit outputObject in (subroom.AudioConfigurations[0] as CConfig).UsbTransmitExps)
+                        foreach (CUsbTransmitExp outputObject in (subroom.AudioConfigurations[0] as CConfig).UsbTransmitExps)
                         {
-                            if (((CUsbTransmit)outputObject).ModelID == cp.OutputChannelID)
+                            if (((CUsbTransmitExp)outputObject).ModelID == cp.OutputChannelID)
                             {
-                                var mixed3ParentDeviceSerial = GetSerialNumberFromParent(((CUsbTransmit)outputObject).LocationID, kernel);
-                                sepn = GetSepnFromVTable(((CUsbTransmit)outputObject).LocationID, mixed3ParentDeviceSerial, kernel, vtable);
+                                var mixed3ParentDeviceSerial = GetSerialNumberFromParent(((CUsbTransmitExp)outputObject).LocationID, kernel);
+                                sepn = GetSepnFromVTable(((CUsbTransmitExp)outputObject).LocationID, mixed3ParentDeviceSerial, kernel, vtable);
                                 instanceTag = ((CUsbTransmit)outputObject).LocationID.IDNode[(((CUsbTransmit)outputObject).LocationID.IDNode.Length - 1)].ObjectID + 1;
                                 fwDid = GetFwDidFromModelID(((CUsbTransmit)outputObject).LocationID.IDNode[0].ObjectID, kernel);
                                 name = ((CUsbTransmit)outputObject).ChannelName;

@@ -359,7 +359,7 @@ namespace CyviVia
                             break;
                         }
                     }
-                    if (divider.FixedState)
+                    if (divider.DefaultClosed)
                     {
                         // Bit (index - 1) marks a fixed divider, so index 1 sets bit 0 and index 3
                         // sets bit 2. The fixed flag is applied even when no GPIO pin matched,

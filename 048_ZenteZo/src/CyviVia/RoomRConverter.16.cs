@@ -34,16 +34,16 @@ namespace CyviVia
                 var destObjType = outputRefProp.OutputChannelLocationID.IDNode[outputRefProp.OutputChannelLocationID.IDNode.Length - 1].Type;
                 switch (destObjType)
                 {
-                    case (uint)RmrProtocol_V10.CIDBase.OBJ_TYPE.OBJ_TYPE_LSP:
+                    case (uint)RmrProtocol_V10.Constants.EDataType.OBJ_TYPE_LSP:
                         eptDest = 7;
                         break;
-                    case (uint)RmrProtocol_V10.CIDBase.OBJ_TYPE.OBJ_TYPE_SPKR:
+                    case (uint)RmrProtocol_V10.Constants.EDataType.OBJ_TYPE_SPKR:
                         eptDest = 8;
                         break;
-                    case (uint)RmrProtocol_V10.CIDBase.OBJ_TYPE.OBJ_TYPE_HUDL:
+                    case (uint)RmrProtocol_V10.Constants.EDataType.OBJ_TYPE_HUDL:
                         eptDest = 40;
                         break;
-                    case (uint)RmrProtocol_V10.CIDBase.OBJ_TYPE.OBJ_TYPE_HUDSPK:
+                    case (uint)RmrProtocol_V10.Constants.EDataType.OBJ_TYPE_HUDSPK:
                         eptDest = 41;
                         break;
                 }
@@ -204,16 +204,16 @@ namespace CyviVia
                 var destObjType = outputRefProp.OutputChannelLocationID.IDNode[1].Type;
                 switch (destObjType)
                 {
-                    case (uint)RmrProtocol_V10.CIDBase.OBJ_TYPE.OBJ_TYPE_LSP:
+                    case (uint)RmrProtocol_V10.Constants.EDataType.OBJ_TYPE_LSP:
                         eptDest = 7;
                         break;
-                    case (uint)RmrProtocol_V10.CIDBase.OBJ_TYPE.OBJ_TYPE_SPKR:
+                    case (uint)RmrProtocol_V10.Constants.EDataType.OBJ_TYPE_SPKR:
                         eptDest = 8;
                         break;
-                    case (uint)RmrProtocol_V10.CIDBase.OBJ_TYPE.OBJ_TYPE_HUDL:
+                    case (uint)RmrProtocol_V10.Constants.EDataType.OBJ_TYPE_HUDL:
                         eptDest = 40;
                         break;
-                    case (uint)RmrProtocol_V10.CIDBase.OBJ_TYPE.OBJ_TYPE_HUDSPK:
+                    case (uint)RmrProtocol_V10.Constants.EDataType.OBJ_TYPE_HUDSPK:
                         eptDest = 41;
                         break;
                 }

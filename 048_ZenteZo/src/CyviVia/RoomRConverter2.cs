@@ -1726,7 +1726,7 @@ namespace CyviVia
 
                     foreach (CUsbTransmitExp transmit in ((CConfig) config).UsbTransmitExps)
                     {
-                        if (((CUsbTransmit)transmit).ModelID == cp.OutputChannelID)
+                        if (((CUsbTransmitExp)transmit).ModelID == cp.OutputChannelID)
                         {
                             outObj = transmit;
                             break;
@@ -1870,7 +1870,7 @@ namespace CyviVia
 
                     foreach (CUsbReceiveExp input in ((CConfig)config).UsbReceiveExps)
                     {
-                        if (((CUsbReceive)input).ModelID == cp.InputChannelID)
+                        if (((CUsbReceiveExp)input).ModelID == cp.InputChannelID)
                         {
                             inObj = input;
                             break;
@@ -2625,7 +2625,7 @@ namespace CyviVia
                         COutputRefCpt refCpt = new COutputRefCpt()
                         {
                             Route = true,
-                            InputRoutableType = (short)Constants.ERoutableType.MICROPHONE,
+                            InputRoutableType = (short)ERoutableType.Microphone,
                             OutputRefCrosspointType = (ushort)Common.Utahsystem.CrosspointType.Crosspoint
                         };
 
@@ -2674,7 +2674,7 @@ namespace CyviVia
                         COutputRefCpt refCpt = new COutputRefCpt()
                         {
                             Route = true,
-                            InputRoutableType = (short)Constants.ERoutableType.BEAM_FORMING_MIC,
+                            InputRoutableType = (short)ERoutableType.Beamformer,
                             OutputRefCrosspointType = (ushort)Common.Utahsystem.CrosspointType.Crosspoint
                         };
 
@@ -2719,7 +2719,7 @@ namespace CyviVia
                         COutputRefCpt refCpt = new COutputRefCpt()
                         {
                             Route = true,
-                            InputRoutableType = (short)Constants.ERoutableType.SR_MICROPHONE,
+                            InputRoutableType = (short)ERoutableType.SRMicrophone,
                             OutputRefCrosspointType = (ushort)Common.Utahsystem.CrosspointType.Crosspoint
                         };
 
