@@ -588,7 +588,11 @@ out bool commandNotSupported)
                 robj.UseMute = (eobj.MTX.MTX_CPE == "." ? (byte)0 : (byte)1) != 0;
                 robj.Crosspoint.Mute =
                     (MyConvert.ToByte(eobj.MTX.MTX_CPE) == 0 ? (byte)1 : (byte)0);
-                robj.Crosspoint.CrosspointType = GetCrosspointType(MyConvert.ToUInt16(eobj.MTX.MTX_CPAT));
+                // "." means no type was given, as the matrix tables write it; the type stays.
+                if (eobj.MTX.MTX_CPAT != ".")
+                {
+                    robj.Crosspoint.CrosspointType = GetCrosspointType(MyConvert.ToUInt16(eobj.MTX.MTX_CPAT));
+                }
                 // "." means no attenuation. Otherwise UseAttenuation keeps the value robj already
                 // had.
                 if (eobj.MTX.MTX_CPAV == ".")

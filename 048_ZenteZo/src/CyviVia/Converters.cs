@@ -42,7 +42,7 @@ namespace CyviVia
             o.HUD001HMicrophoneAEC.HUD001HMicrophoneAEC_AEC_PTT_THR = robj.PushToTalkThreshold;
 
             //Convert to CONF_AMH_AMH_ORG_AMH_INIT_NC
-            o.HUD001HMicrophoneNC.HUD001HMicrophoneNC_NC_DEPTH = robj.NoiseCancellation.NoiseCancellationDepth;
+            o.HUD001HMicrophoneNC.HUD001HMicrophoneNC_NC_DEPTH = (byte)robj.NoiseCancellation.NoiseCancellationDepth;
             o.HUD001HMicrophoneNC.HUD001HMicrophoneNC_NC_ENABLE = robj.NoiseCancellation.Enable;
 
             //Convert to CONF_AMH_AMH_ORG_AMH_INIT_AGC

@@ -163,9 +163,9 @@ namespace CyviVia
                                 // If no serial number was found, GetSepnFromVTable receives an
                                 // empty string here.
                                 sepn = GetSepnFromVTable(inputObject.LocationID, serialNoParent, kernel, vtable);
-                                instanceTag = ((CUsbReceive) inputObject).LocationID.IDNode[(((CUsbReceive) inputObject).LocationID.IDNode.Length - 1)].ObjectID + 1;
-                                fwDid = GetFwDidFromModelID(((CUsbReceive) inputObject).LocationID.IDNode[0].ObjectID, kernel);
-                                name = ((CUsbReceive) inputObject).ChannelName;
+                                instanceTag = ((CUsbReceiveExp) inputObject).LocationID.IDNode[(((CUsbReceiveExp) inputObject).LocationID.IDNode.Length - 1)].ObjectID + 1;
+                                fwDid = GetFwDidFromModelID(((CUsbReceiveExp) inputObject).LocationID.IDNode[0].ObjectID, kernel);
+                                name = ((CUsbReceiveExp) inputObject).ChannelName;
                                 foundName = true;
                                 break;
                             }
@@ -560,9 +560,9 @@ namespace CyviVia
                             {
                                 var mixed3ParentDeviceSerial = GetSerialNumberFromParent(((CUsbTransmitExp)outputObject).LocationID, kernel);
                                 sepn = GetSepnFromVTable(((CUsbTransmitExp)outputObject).LocationID, mixed3ParentDeviceSerial, kernel, vtable);
-                                instanceTag = ((CUsbTransmit)outputObject).LocationID.IDNode[(((CUsbTransmit)outputObject).LocationID.IDNode.Length - 1)].ObjectID + 1;
-                                fwDid = GetFwDidFromModelID(((CUsbTransmit)outputObject).LocationID.IDNode[0].ObjectID, kernel);
-                                name = ((CUsbTransmit)outputObject).ChannelName;
+                                instanceTag = ((CUsbTransmitExp)outputObject).LocationID.IDNode[(((CUsbTransmitExp)outputObject).LocationID.IDNode.Length - 1)].ObjectID + 1;
+                                fwDid = GetFwDidFromModelID(((CUsbTransmitExp)outputObject).LocationID.IDNode[0].ObjectID, kernel);
+                                name = ((CUsbTransmitExp)outputObject).ChannelName;
                                 foundName = true;
                                 break;
                             }

@@ -36,5 +36,24 @@ namespace CyviVia
             OBJECT_DANTE_IN = (byte)EEPT.Dante_Rx,
             OBJECT_DANTE_OUT = (byte)EEPT.Dante_Tx
         }
+
+        /// <summary>
+        /// The RoomR properties the CSV reader sets by name: the serial port's baud rate, a Dante
+        /// channel's name and an Ethernet port's settings, numbered as the converter's other
+        /// copies write them (the baud rate as CopyEPACmdToRoomRCmd tests it, the Dante name as
+        /// the Dante table writes it, the port settings as the version 4 converter writes them).
+        /// </summary>
+        internal enum EPropertyID : uint
+        {
+            serial_baud_rates = 109,
+            dante_name = 196,
+            link_status = 186,
+            mac_referance = 118,
+            ip_address = 36,
+            subnet_mask = 65581,
+            default_gateway = 65580,
+            dns_server_1 = 65578,
+            dns_server_2 = 65579
+        }
     }
 }

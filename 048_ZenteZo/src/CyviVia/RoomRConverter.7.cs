@@ -308,7 +308,7 @@ namespace CyviVia
 
             //Noise Cancel
             eobj.TIMP013Telco_RxNC.TIMP013Telco_RxNC_NC_ENABLE = robj.NoiseCancellation.Enable;
-            eobj.TIMP013Telco_RxNC.TIMP013Telco_RxNC_NC_DEPTH = robj.NoiseCancellation.NoiseCancellationDepth;
+            eobj.TIMP013Telco_RxNC.TIMP013Telco_RxNC_NC_DEPTH = (byte)robj.NoiseCancellation.NoiseCancellationDepth;
 
             //EC
             eobj.TIMP013Telco_RxEC.EC_ENABLE = 0; //no equivalent in RoomR/This parameter needs to be set to 0;

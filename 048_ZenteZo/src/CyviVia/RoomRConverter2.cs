@@ -1522,10 +1522,17 @@ namespace CyviVia
                 cpt.Mute = MyConvert.ToByte(cMtxItem.MTX.MTX_CPE) == 0 ? (byte)1 : (byte)0;
 
                 //get crosspoint type
-                cpt.CrosspointType = GetCrosspointType(MyConvert.ToUInt16(cMtxItem.MTX.MTX_CPAT));
+                // "." leaves a field unset, as the baseline matrix table writes it.
+                if (cMtxItem.MTX.MTX_CPAT != ".")
+                {
+                    cpt.CrosspointType = GetCrosspointType(MyConvert.ToUInt16(cMtxItem.MTX.MTX_CPAT));
+                }
 
                 //attenuation
-                cpt.Attenuation = MyConvert.ToDecimal(cMtxItem.MTX.MTX_CPAV);
+                if (cMtxItem.MTX.MTX_CPAV != ".")
+                {
+                    cpt.Attenuation = MyConvert.ToDecimal(cMtxItem.MTX.MTX_CPAV);
+                }
 
                 //cleanup for cross point to be added in gui. can remove if decided values need to stay in format they were received in.
                 bool isIllegalCrosspoint;

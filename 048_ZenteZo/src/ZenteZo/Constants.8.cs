@@ -3,12 +3,14 @@ namespace ZenteZo
     public partial class Constants
     {
         /// <summary>
-        /// What a packet carries: data that sets a value, or a command that asks for one.
+        /// What a packet carries: data that sets a value, a command that asks for one, or an
+        /// application message such as a partition preset change.
         /// </summary>
         public enum EPacketType
         {
             ptData = 1,
-            ptCommand = 2
+            ptCommand = 2,
+            ptApp = 3
         }
 
         /// <summary>
