@@ -12,7 +12,29 @@ namespace Slf
         Debug,
         Info,
         Warn,
-        Error
+        Error,
+        Fatal,
+        // 029_EvveTor: the names its converter gives the levels
+        DEBUG = Debug,
+        Trace = Debug,
+        Verbose = Debug,
+        V = Debug,
+        MINIMAL = Debug,
+        I = Info,
+        Information = Info,
+        NORMAL = Info,
+        G = Info,
+        IMPORTANT = Warn,
+        ERROR = Error,
+        ErrorLev1 = Error,
+        ErrorLev2 = Error,
+        DevError = Error,
+        Heavy = Error,
+        C = Error,
+        FATAL = Fatal,
+        // 026_EPATimp2RoomRV3: the names its converter gives the levels
+        DEVELOP = Debug,
+        Crit = Error,
     }
 
     /// <summary>

@@ -1,7 +1,8 @@
 using System;
 
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 
 namespace ObroNia
 {
@@ -465,7 +466,8 @@ namespace ObroNia
             SetValue = 0,
             Reference = 1,
             Locate = 2,
-            GatingGroupMembership = 3
+            GatingGroupMembership = 3,
+            InternalSatuCommand = 4
         }
     }
 }
