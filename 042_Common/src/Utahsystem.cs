@@ -341,6 +341,8 @@ namespace Common
             ProcDsp = 2603,
             Us = 2604,
             UsAndThem = 2605,
+            // 048_ZenteZo: a crosspoint type its converter sends as None, with no number of its own here
+            Crosspoint_Digital_Both_0dB = 4800,
         }
 
         // ******** Order of values is important. ********
@@ -386,6 +388,13 @@ namespace Common
             Trigger = Timer,
             TriggerConditional = Logical,
             ProgrammerDefined = None,
+            // 048_ZenteZo: the names its converter gives the event types
+            Asserted = GPIOHigh,
+            Deasserted = GPIOLow,
+            GpioFallingEdge = GPIOLow,
+            GpioRisingEdge = GPIOHigh,
+            Module = Logical,
+            Unknown = None,
         }
 
         public enum EFileTypes
@@ -425,6 +434,10 @@ namespace Common
             PIN_INPUT = Logic_Input,
             PIN_OUTPUT_OPENCOLLECTOR = Open_Collector_Output,
             PIN_OUTPUT_POWERED_LOGIC = Powered_Logic_Output,
+            // 048_ZenteZo: the names its converter gives the pin types
+            LogicInput = Logic_Input,
+            OpenCollectorOutput = Open_Collector_Output,
+            PoweredLogicOutput = Powered_Logic_Output,
         }
 
         public enum EKernelType
@@ -512,6 +525,39 @@ namespace Common
             SGEN = 2605,
             PROCESS = 2606,
             OTHER = 2607,
+            // 048_ZenteZo: the logical component types its converter names, from 4800 up
+            eLC_AEC_REF = 4800,
+            eLC_AUX_RX = 4801,
+            eLC_AUX_TX = 4802,
+            eLC_BFM = 4803,
+            eLC_BLUETOOTH_RX = 4804,
+            eLC_BLUETOOTH_TX = 4805,
+            eLC_D20MIC = 4806,
+            eLC_DANTE_RX = 4807,
+            eLC_DANTE_TX = 4808,
+            eLC_EXP_D20MIC = 4809,
+            eLC_EXP_GPIO = 4810,
+            eLC_EXP_USB = 4811,
+            eLC_FADER = 4812,
+            eLC_GPIO = 4813,
+            eLC_GPIOE_IN = 4814,
+            eLC_GPIOE_OUT = 4815,
+            eLC_HOUTPUT = 4816,
+            eLC_HSPEAKER = 4817,
+            eLC_IN = 4818,
+            eLC_MIC = 4819,
+            eLC_OUT = 4820,
+            eLC_PLINK_REF = 4821,
+            eLC_SFBUA = 4822,
+            eLC_SPEAKER = 4823,
+            eLC_SRMIC = 4824,
+            eLC_UA = 4825,
+            eLC_USBE_RX = 4826,
+            eLC_USBE_TX = 4827,
+            eLC_USB_RX = 4828,
+            eLC_USB_TX = 4829,
+            eLC_VOIP_RX = 4830,
+            eLC_VOIP_TX = 4831,
         }
 
         /// <summary>
@@ -775,7 +821,9 @@ namespace Common
             Third,		//2
             Fourth,		//3
             Last,		//4
-            Specific    //5
+            Specific,    //5
+            // 048_ZenteZo: the name its converter gives a recurrence on a day of the month
+            SCHEDULED_EVENT_MONTHLY_DAY = Specific,
         }
 
         // ******** Order of values is important. ********
@@ -814,6 +862,11 @@ namespace Common
             AnnualOneTime = Daily,
             DailyOneTime = Weekly,
             MonthlyOneTime = Monthly,
+            // 048_ZenteZo: the names its converter gives the schedules
+            SCHEDULED_EVENT_DAILY = Daily,
+            SCHEDULED_EVENT_MONTHLY = Monthly,
+            SCHEDULED_EVENT_ONCE = OneTime,
+            SCHEDULED_EVENT_WEEKLY = Weekly,
         }
 
         // ******** Order of values is important. ********

@@ -23,6 +23,16 @@ namespace RmrProtocol_V10
             AEC_COARSE_GAIN = 2604,
             // 029_EvveTor: the feedback eliminator's lowest frequency, which its FBE command sets
             FEEDBACK_FRQ_MIN = 0x00290002,
+            // 048_ZenteZo: the properties its converter tests by name, numbered as the other converters test them
+            AdvAecInputThreshold = 4800,
+            DeviceRouteVIPAudioSocket = 66136,
+            ESignalFaderDuration = 65801,
+            ESignalFaderType = 303,
+            FrontPanelSetting = 65887,
+            IPDevVirtPointList = 233,
+            PROP_FEEDBACK_MAXLEVELREF = 225,
+            SystemCheck = 197,
+            SystemDateTimeOptions = 65804,
         }
 
         /// <summary>
@@ -41,6 +51,12 @@ namespace RmrProtocol_V10
             GAIN = 0x00290004,
             WIDTH = 0x00290005,
             ROLLOFF = 0x00290006,
+            // 048_ZenteZo: the coarse gain and the feedback properties its feedback commands set, numbered as its own and the version 8 converter's copies test them
+            CoarseGain = 231,
+            PROP_FEEDBACK_MAXDEP = 65950,
+            PROP_FEEDBACK_NOTCHOFFSET = 65949,
+            PROP_FEEDBACK_RESET = 65951,
+            PROP_FEEDBACK_TIMETICK = 65952,
         }
 
         /// <summary>

@@ -97,6 +97,10 @@ namespace RmrProtocol_V10
             VXI_121 = 2923,
             VXO_120 = 2924,
             VoIPIF_111 = 2925,
+            // 048_ZenteZo: the products its converter gives a card stride (4800 up)
+            TI1000_SHOWUS_AVC_16 = 4800,
+            TI1001_AVC_32_IO = 4801,
+            TI1002_CHORUS_C1 = 4802,
         }
 
         /// <summary>

@@ -35,6 +35,21 @@ namespace Slf
         // 026_EPATimp2RoomRV3: the names its converter gives the levels
         DEVELOP = Debug,
         Crit = Error,
+        // 048_ZenteZo: the names its converter gives the levels
+        DBG = Debug,
+        DbgErr = Error,
+        Exception = Error,
+        FULLDEBUG = Debug,
+        INFO = Info,
+        INFORMATION = Info,
+        LOG_ERROR = Error,
+        LOG_WARNING = Warn,
+        Minor = Warn,
+        Spam = Debug,
+        WARN = Warn,
+        WARNING = Warn,
+        debug = Debug,
+        warn = Warn,
     }
 
     /// <summary>
@@ -61,6 +76,9 @@ namespace Slf
         void Debug(string message);
 
         void Debug(string format, params object[] args);
+
+        // 048_ZenteZo: the warning its converter writes
+        void Warn(string message);
     }
 
     /// <summary>
@@ -100,6 +118,11 @@ namespace Slf
             public void Debug(string format, params object[] args)
             {
                 Write(LogLevel.Debug, string.Format(format, args));
+            }
+
+            public void Warn(string message)
+            {
+                Write(LogLevel.Warn, message);
             }
 
             private static void Write(LogLevel level, string message)

@@ -15,9 +15,6 @@ namespace Tests.CyviViaV5
 {
     public class ConverterTests
     {
-        // The gain of a microphone, as the property mapping carries it.
-        private const uint GainPropertyID = 0x00030001;
-
         /// <summary>
         /// A stack named "Stack 1" of one TIMP-013 box (model ID 0, DID 1) whose room's audio
         /// configuration holds one microphone, with its four filters, placed under the box.
@@ -73,13 +70,13 @@ namespace Tests.CyviViaV5
             return new CVTable { Count = 1, VTableDevice = new[] { device } };
         }
 
-        private static CSetValue GainValue(CLocationID location, decimal gain)
+        private static CSetValue GainValue(CLocationID location, uint gainPropertyID, decimal gain)
         {
             byte[] value = C1Packet.ObjectToBytes(Constants.EDataType.Decimal, gain);
             return new CSetValue
             {
                 LocationID = location,
-                PropertyID = GainPropertyID,
+                PropertyID = gainPropertyID,
                 PropertyTypeID = (byte)Constants.EDataType.Decimal,
                 ValueArrayLength = (uint)value.Length,
                 ValueArray = value
@@ -116,7 +113,7 @@ namespace Tests.CyviViaV5
         {
             CKernel kernel = MakeKernel();
             CMicrophone mic = kernel.PhysicalRooms[0].Subrooms[0].AudioConfigurations[0].Microphones[0];
-            CSetValue set = GainValue(mic.LocationID, -10.5m);
+            CSetValue set = GainValue(mic.LocationID, CMicrophone.Gain_PropertyID, -10.5m);
 
             CSetValue back = RoundTrip(kernel, MakeVTable("Box 1", "SN1", 1), set, out CEPCmd ep);
 
@@ -136,7 +133,7 @@ namespace Tests.CyviViaV5
             CKernel kernel = MakeHuddleKernel();
             CVTable vtable = MakeVTable("Huddle 1", "SN2", 2);
             CHuddleMicrophone mic = kernel.PhysicalRooms[0].Subrooms[0].AudioConfigurations[0].HuddleMicrophones[0];
-            CSetValue set = GainValue(mic.LocationID, -6m);
+            CSetValue set = GainValue(mic.LocationID, CHuddleMicrophone.Gain_PropertyID, -6m);
 
             CSetValue back = RoundTrip(kernel, vtable, set, out CEPCmd ep);
 
@@ -167,7 +164,7 @@ namespace Tests.CyviViaV5
             Assert.True(converter.ConvertFromEpa(vtable, frame, out IRCommand answer, out bool notSupported));
             CSetValue answered = Assert.IsType<CSetValue>(answer);
             Assert.Equal(mic.LocationID, answered.LocationID);
-            Assert.Equal(GainPropertyID, answered.PropertyID);
+            Assert.Equal(CHuddleMicrophone.Gain_PropertyID, answered.PropertyID);
             Assert.Equal(-3m, ValueOf(answered));
         }
 
@@ -215,7 +212,7 @@ namespace Tests.CyviViaV5
                 CVTableDevice box = Assert.Single(vtableCmd.VTable.VTableDevice);
                 Assert.Equal("SN1", box.SerialNumber);
                 Assert.Equal((uint)Constants.EDataType.eDtTIMP013, box.IDNode.Type);
-                Assert.Contains(commands.OfType<CSetValue>(), c => c.LocationID.Equals(mic.LocationID) && c.PropertyID == GainPropertyID && ValueOf(c) == -10.5m);
+                Assert.Contains(commands.OfType<CSetValue>(), c => c.LocationID.Equals(mic.LocationID) && c.PropertyID == CMicrophone.Gain_PropertyID && ValueOf(c) == -10.5m);
 
                 // RoomRConverter2 reads the same folder into a kernel of the stack: the box table
                 // into its VTable, the endpoint values into its objects. The baseline tables hold

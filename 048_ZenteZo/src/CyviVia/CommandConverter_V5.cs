@@ -457,7 +457,7 @@ namespace CyviVia
 				// MatrixCmdType is set to Ref before the copy, so a reference packet is decoded
 				// with the same payload class as Identify but produces a matrix command of the Ref
 				// type.
-				cMatrixCmd.MatrixCmdType = (byte)MatrixCmdTypeValues.OutputRef;
+				cMatrixCmd.MatrixCmdType = (byte)CMatrixCmd.CommandTypeEnum.SetCrosspointRef;
 				retval = this.CopyEPACmdToRoomRCmd(epaobj, ref cMatrixCmd, vtable, out commandNotSupported);
 				cMatrixCmd.SuccessStatus = packet.Status == (int)ZenteZo.Constants.EStatus.sOK;
 				if (retval)

@@ -42,7 +42,7 @@ namespace CyviVia
             o.HUD001HMicrophoneAEC.HUD001HMicrophoneAEC_AEC_PTT_THR = robj.PushToTalkThreshold;
 
             //Convert to CONF_AMH_AMH_ORG_AMH_INIT_NC
-            o.HUD001HMicrophoneNC.HUD001HMicrophoneNC_NC_DEPTH = (byte)robj.NoiseCancellation.NoiseCancellationDepth;
+            o.HUD001HMicrophoneNC.HUD001HMicrophoneNC_NC_DEPTH = robj.NoiseCancellation.NoiseCancellationLevel;
             o.HUD001HMicrophoneNC.HUD001HMicrophoneNC_NC_ENABLE = robj.NoiseCancellation.Enable;
 
             //Convert to CONF_AMH_AMH_ORG_AMH_INIT_AGC
@@ -70,7 +70,7 @@ namespace CyviVia
             // model value is not.
             o.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_GATE_RATIO = (decimal)robj.Gate.GateRatio;
             o.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_HOLD_TIME = robj.Gate.GateHold;
-            o.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_DECAY_RATE = (byte)robj.Gate.DecayRate;
+            o.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_DECAY_RATE = robj.Gate.DecayRate;
 
             //Convert to CONF_AMH_AMH_ORG_AMH_INIT_PEQ1
             o.HUD001HMicrophoneFILTER_1.HUD001HMicrophoneFILTER_1_FILTER_1_BW =
@@ -136,7 +136,7 @@ namespace CyviVia
             // Frequency is narrowed to a 16-bit unsigned value, so the device field cannot hold
             // anything outside 0 to 65535.
             o.HUD001HMicrophoneSIG_GEN.HUD001HMicrophoneSIG_GEN_SIG_GEN_FCY = MyConvert.ToUInt16(robj.SignalGenerator.Frequency);
-            o.HUD001HMicrophoneSIG_GEN.HUD001HMicrophoneSIG_GEN_SIG_GEN_GAIN = robj.SignalGenerator.Amplitude;
+            o.HUD001HMicrophoneSIG_GEN.HUD001HMicrophoneSIG_GEN_SIG_GEN_GAIN = (byte)robj.SignalGenerator.Amplitude;
             o.HUD001HMicrophoneSIG_GEN.HUD001HMicrophoneSIG_GEN_SIG_GEN_TYPE = robj.SignalGenerator.SignalGeneratorType;
             return o;
         }

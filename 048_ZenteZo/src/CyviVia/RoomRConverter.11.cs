@@ -177,7 +177,7 @@ namespace CyviVia
                             {
                                 Rmr.CMatrixCmd epaCmd = new Rmr.CMatrixCmd();
 
-                                epaCmd.MatrixCmdType = (byte)Rmr.MatrixCmdTypeValues.OutputRef;
+                                epaCmd.MatrixCmdType = (byte)Rmr.CMatrixCmd.CommandTypeEnum.SetCrosspointRef;
 
                                 epaCmd.OutputRefCpt = cpt;
 
@@ -245,7 +245,7 @@ namespace CyviVia
                             {
                                 Rmr.CMatrixCmd epaCmd = new Rmr.CMatrixCmd();
 
-                                epaCmd.MatrixCmdType = (byte)Rmr.MatrixCmdTypeValues.OutputRef;
+                                epaCmd.MatrixCmdType = (byte)Rmr.CMatrixCmd.CommandTypeEnum.SetCrosspointRef;
 
                                 epaCmd.OutputRefCpt = cpt;
 
@@ -271,7 +271,7 @@ namespace CyviVia
                         Rmr.COutputRefCpt cpt = new Rmr.COutputRefCpt();
                         cpt.Route = true;
 
-                        cpt.InputRoutableType = (short)(byte)Rmr.ERoutableType.SRMicrophone;
+                        cpt.InputRoutableType = (short)Rmr.ERoutableType.SRMicrophone;
                         cpt.OutputRefCrosspointType = 1;
 
                         Tuple<byte, ushort, ushort> input = EPPT2RoomRCommon.GetEPDataFromSystemNumbering(24, mic.ID);
@@ -307,7 +307,7 @@ namespace CyviVia
                             {
                                 Rmr.CMatrixCmd epaCmd = new Rmr.CMatrixCmd();
 
-                                epaCmd.MatrixCmdType = (byte)Rmr.MatrixCmdTypeValues.OutputRef;
+                                epaCmd.MatrixCmdType = (byte)Rmr.CMatrixCmd.CommandTypeEnum.SetCrosspointRef;
 
                                 epaCmd.OutputRefCpt = cpt;
 
@@ -367,7 +367,7 @@ namespace CyviVia
                             {
                                 Rmr.CMatrixCmd epaCmd = new Rmr.CMatrixCmd();
 
-                                epaCmd.MatrixCmdType = (byte)Rmr.MatrixCmdTypeValues.OutputRef;
+                                epaCmd.MatrixCmdType = (byte)Rmr.CMatrixCmd.CommandTypeEnum.SetCrosspointRef;
 
                                 epaCmd.OutputRefCpt = cpt;
 

@@ -479,8 +479,8 @@ namespace CyviVia
             {
                 try
                 {
-                    if (physicalComponent.PhysicalComponentType == (uint)RmrProtocol_V10.ComponentType_IDs.Component_ID_Box_TX ||
-                        physicalComponent.PhysicalComponentType == (uint)RmrProtocol_V10.ComponentType_IDs.Component_ID_RX)
+                    if (physicalComponent.PhysicalComponentType == 6u ||
+                        physicalComponent.PhysicalComponentType == 7u)
                     {
                         // Network audio components without a secondary name get no group entry.
                         if (physicalComponent.SecondaryName != string.Empty)
@@ -521,7 +521,7 @@ namespace CyviVia
                         }
                     }
 
-                    else if (physicalComponent.PhysicalComponentType == (uint)RmrProtocol_V10.ComponentType_IDs.Component_ID_User_Agent)
+                    else if (physicalComponent.PhysicalComponentType == 10u)
                     {
                         CTIMP014User_Agent userAgent = new CTIMP014User_Agent
                         {

@@ -92,9 +92,9 @@ namespace CyviVia
                                         Telco.TIMP013Telco_RxSETTINGS.SETTINGS_HOOK_FLASH_DURATION = (decimal)robj.TelcoConfig.HookFlashDuration;
                                         Telco.TIMP013Telco_RxSETTINGS.SETTINGS_RING_ENABLE = robj.TelcoConfig.RingerEnable;
                                         Telco.TIMP013Telco_RxSETTINGS.SETTINGS_RING_LEVEL = robj.TelcoConfig.RingerLevel;
-                                        Telco.TIMP013Telco_RxSETTINGS.SETTINGS_RING_CAD_CUST = MyConvert.ToByte(robj.TelcoConfig.RingCadence);
-                                        Telco.TIMP013Telco_RxSETTINGS.SETTINGS_RING_ON_TIME = (byte)robj.TelcoConfig.RingOnTime;
-                                        Telco.TIMP013Telco_RxSETTINGS.SETTINGS_RING_OFF_TIME = (byte)robj.TelcoConfig.RingOffTime;
+                                        Telco.TIMP013Telco_RxSETTINGS.SETTINGS_RING_CAD_CUST = robj.TelcoConfig.RingCadence;
+                                        Telco.TIMP013Telco_RxSETTINGS.SETTINGS_RING_ON_TIME = robj.TelcoConfig.RingOnTime;
+                                        Telco.TIMP013Telco_RxSETTINGS.SETTINGS_RING_OFF_TIME = robj.TelcoConfig.RingOffTime;
                                         Telco.TIMP013Telco_RxSETTINGS.SETTINGS_COUNTRY_CODE = robj.TelcoConfig.CountryCode;
                                         Telco.TIMP013Telco_RxSETTINGS.SETTINGS_LOCAL_NUMBER = robj.TelcoConfig.LocalNumber;
                                     }

@@ -33,7 +33,7 @@ namespace CyviVia
             eobj.TIMP013MicrophoneAEC.AEC_PTT = 0;
             eobj.TIMP013MicrophoneAEC.AEC_PTT_THR = -50.0M;
 
-            eobj.TIMP013MicrophoneNC.NC_DEPTH = (byte)robj.NoiseCancellation.NoiseCancellationDepth;
+            eobj.TIMP013MicrophoneNC.NC_DEPTH = robj.NoiseCancellation.NoiseCancellationLevel;
             eobj.TIMP013MicrophoneNC.NC_ENABLE = robj.NoiseCancellation.Enable;
 
             eobj.TIMP013MicrophoneAGC.AGC_GAIN = robj.AGC.Gain;
@@ -119,7 +119,7 @@ namespace CyviVia
             eobj.TIMP013Beamforming_MicLEVEL.TIMP013Beamforming_MicLEVEL_LEVEL_LABEL = robj.ChannelName;
 
             eobj.TIMP013Beamforming_MicNC.TIMP013Beamforming_MicNC_NC_ENABLE = robj.NoiseCancellation.Enable;
-            eobj.TIMP013Beamforming_MicNC.TIMP013Beamforming_MicNC_NC_DEPTH = (byte)robj.NoiseCancellation.NoiseCancellationDepth;
+            eobj.TIMP013Beamforming_MicNC.TIMP013Beamforming_MicNC_NC_DEPTH = robj.NoiseCancellation.NoiseCancellationLevel;
 
             eobj.TIMP013Beamforming_MicALC.TIMP013Beamforming_MicALC_ALC_ENABLE = robj.AutomaticLevelControlEnable;
 

@@ -804,7 +804,7 @@ namespace CyviVia
 
                             // Only Deasserted maps to 0. Every other event type, including ones
                             // added later, is written as 1.
-                            var eventType = (byte) (obj.EventType == (uint) EEventType.Deasserted ? 0 : 1);
+                            var eventType = (byte) ((uint)obj.EventType == (uint) EEventType.Deasserted ? 0 : 1);
                             ushort sepn;
                             // GetSepnFromEventAction returns the device part and passes the sepn
                             // number out separately. Both are written as their own columns.
@@ -835,7 +835,7 @@ namespace CyviVia
 
                             // Deasserted gives 0 and any other event type gives 1, the same
                             // mapping as the open-controller rows.
-                            var eventType = (byte) (obj.EventType == (uint) EEventType.Deasserted ? 0 : 1);
+                            var eventType = (byte) ((uint)obj.EventType == (uint) EEventType.Deasserted ? 0 : 1);
                             ushort sepn;
                             var sepnDevice = GetSepnFromEventAction(obj, out sepn);
                             var writeString = MyFormat("GPIOATU_OUT,{0},{1},{2},{3}", macroString, sepn, sepnDevice, eventType);
@@ -888,7 +888,7 @@ namespace CyviVia
                             // This test runs the other way from the output rows: only Asserted
                             // gives the high string and every other event type gives the low
                             // string.
-                            var gpioData = obj.EventType == (uint)EEventType.Asserted ?
+                            var gpioData = (uint)obj.EventType == (uint)EEventType.Asserted ?
                                 _GpioHighString : _GpioLowString;
                             ushort sepn;
                             var sepnDevice = GetSepnFromEventAction(obj, out sepn);

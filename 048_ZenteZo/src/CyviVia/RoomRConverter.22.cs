@@ -406,7 +406,7 @@ namespace CyviVia
                 E2RCommon.ThrowNotImplementedException(nameof(GetSepnFromGpioPin), string.Format("{0}, {1}, {2}", serNum, sepn, pin.Name), Slf.LogLevel.Spam);
                 // Plink pins of type 4 get ept 31 and all other Plink pins get 32. Pins that are
                 // not Plink keep 21.
-                if (pin.GPIOPinType == 4)
+                if ((int)pin.GPIOPinType == 4)
                 {
                     ept = 31;
                 }

@@ -27,16 +27,16 @@ namespace CyviVia
             // RedundancyMode is narrowed to a byte to fit the receiver field.
             eobj.TIMP013D20Microphone_ExpRECEIVER.RECEIVER_REDUNDANT = MyConvert.ToByte(robj.RedundancyMode);
             eobj.TIMP013D20Microphone_ExpRECEIVER.RECEIVER_MIXED_OUTPUT_MUTE = robj.MixedOutputMute;
-            eobj.TIMP013D20Microphone_ExpRECEIVER.RECEIVER_MIXED_OUTPUT_LEVEL = (short)robj.MixedOutputLevel;
+            eobj.TIMP013D20Microphone_ExpRECEIVER.RECEIVER_MIXED_OUTPUT_LEVEL = robj.MixedOutputLevel;
             eobj.TIMP013D20Microphone_ExpRECEIVER.RECEIVER_CHANNEL_MODE = robj.RFBandMode;
             eobj.TIMP013D20Microphone_ExpSLOT1.SLOT1_NAME = robj.Slot1Name;
-            eobj.TIMP013D20Microphone_ExpSLOT1.SLOT1_RF_CHAN_NUM = robj.Slot1ChannelNumber;
+            eobj.TIMP013D20Microphone_ExpSLOT1.SLOT1_RF_CHAN_NUM = robj.Slot1ChannelNumber.ToString();
             eobj.TIMP013D20Microphone_ExpSLOT1.SLOT1_TOUR_MODE = robj.Slot1TourMode;
             eobj.TIMP013D20Microphone_ExpSLOT1.SLOT1_KEY = robj.Slot1TourModeKey;
             eobj.TIMP013D20Microphone_ExpSLOT1.SLOT1_OUTPUT_MUTE = robj.Slot1TransmitterOutputMute;
             eobj.TIMP013D20Microphone_ExpSLOT1.SLOT1_OUTPUT_LEVEL = robj.Slot1TransmitterOutputLevel;
             eobj.TIMP013D20Microphone_ExpSLOT2.SLOT2_NAME = robj.Slot2Name;
-            eobj.TIMP013D20Microphone_ExpSLOT2.SLOT2_RF_CHAN_NUM = robj.Slot2ChannelNumber;
+            eobj.TIMP013D20Microphone_ExpSLOT2.SLOT2_RF_CHAN_NUM = robj.Slot2ChannelNumber.ToString();
             eobj.TIMP013D20Microphone_ExpSLOT2.SLOT2_TOUR_MODE = robj.Slot2TourMode;
             eobj.TIMP013D20Microphone_ExpSLOT2.SLOT2_KEY = robj.Slot2TourModeKey;
             eobj.TIMP013D20Microphone_ExpSLOT2.SLOT2_OUTPUT_MUTE = robj.Slot2TransmitterOutputMute;
@@ -87,7 +87,7 @@ namespace CyviVia
             // The explicit cast is needed because the target field is decimal.
             eobj.TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_GATE_RATIO = (decimal)robj.Gate.GateRatio;
             eobj.TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_HOLD_TIME = robj.Gate.GateHold;
-            eobj.TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_DECAY_RATE = (byte)robj.Gate.DecayRate;
+            eobj.TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_DECAY_RATE = robj.Gate.DecayRate;
             eobj.TIMP013D20MicrophoneUNIT.TIMP013D20MicrophoneUNIT_UNIT_SN = serialNumber;
         }
 
@@ -147,7 +147,7 @@ namespace CyviVia
             // The target field is 16-bit unsigned, so Frequency is expected to fall within 0 to
             // 65535.
             eobj.HUD001Input_LineSIG_GEN.HUD001Input_LineSIG_GEN_SIG_GEN_FCY = MyConvert.ToUInt16(robj.SignalGenerator.Frequency);
-            eobj.HUD001Input_LineSIG_GEN.HUD001Input_LineSIG_GEN_SIG_GEN_GAIN = robj.SignalGenerator.Amplitude;
+            eobj.HUD001Input_LineSIG_GEN.HUD001Input_LineSIG_GEN_SIG_GEN_GAIN = (byte)robj.SignalGenerator.Amplitude;
             eobj.HUD001Input_LineSIG_GEN.HUD001Input_LineSIG_GEN_SIG_GEN_TYPE = robj.SignalGenerator.SignalGeneratorType;
         }
 
@@ -169,7 +169,7 @@ namespace CyviVia
             eobj.HUD001HMicrophoneAEC.HUD001HMicrophoneAEC_AEC_ENABLE = robj.EchoCancelEnable;
             eobj.HUD001HMicrophoneAEC.HUD001HMicrophoneAEC_AEC_NLP = robj.NonLinearProcessing;
             eobj.HUD001HMicrophoneAEC.HUD001HMicrophoneAEC_AEC_PTT = robj.PushToTalkEnable; eobj.HUD001HMicrophoneAEC.HUD001HMicrophoneAEC_AEC_PTT_THR = robj.PushToTalkThreshold;
-            eobj.HUD001HMicrophoneNC.HUD001HMicrophoneNC_NC_DEPTH = (byte)robj.NoiseCancellation.NoiseCancellationDepth;
+            eobj.HUD001HMicrophoneNC.HUD001HMicrophoneNC_NC_DEPTH = robj.NoiseCancellation.NoiseCancellationLevel;
             eobj.HUD001HMicrophoneNC.HUD001HMicrophoneNC_NC_ENABLE = robj.NoiseCancellation.Enable; eobj.HUD001HMicrophoneAGC.HUD001HMicrophoneAGC_AGC_GAIN = robj.AGC.Gain; eobj.HUD001HMicrophoneAGC.HUD001HMicrophoneAGC_AGC_TARGET_LEVEL = robj.AGC.Target;
             eobj.HUD001HMicrophoneAGC.HUD001HMicrophoneAGC_AGC_RESPONSE_TIME = robj.AGC.Attack;
             eobj.HUD001HMicrophoneAGC.HUD001HMicrophoneAGC_AGC_THRESHOLD = robj.AGC.Threshold;
@@ -187,7 +187,7 @@ namespace CyviVia
             eobj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_OFF_ATTEN = robj.Gate.OffAttenuation;
             eobj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_GATE_RATIO = (decimal)robj.Gate.GateRatio;
             eobj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_HOLD_TIME = robj.Gate.GateHold;
-            eobj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_DECAY_RATE = (byte)robj.Gate.DecayRate;
+            eobj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_DECAY_RATE = robj.Gate.DecayRate;
             // Filter must hold at least four entries, read at indexes 0 to 3, one per FILTER_n
             // block. Bandwidth, frequency, gain, subtype and slope are stored as text through
             // MyFormat with "{0}". Enable and FilterType are copied unchanged.
@@ -225,7 +225,7 @@ namespace CyviVia
             eobj.HUD001HMicrophoneSIG_GEN.HUD001HMicrophoneSIG_GEN_SIG_GEN_ENABLE = robj.SignalGenerator.Enable;
             // The signal generator frequency is narrowed to UInt16, the same as for line inputs.
             eobj.HUD001HMicrophoneSIG_GEN.HUD001HMicrophoneSIG_GEN_SIG_GEN_FCY = MyConvert.ToUInt16(robj.SignalGenerator.Frequency);
-            eobj.HUD001HMicrophoneSIG_GEN.HUD001HMicrophoneSIG_GEN_SIG_GEN_GAIN = robj.SignalGenerator.Amplitude;
+            eobj.HUD001HMicrophoneSIG_GEN.HUD001HMicrophoneSIG_GEN_SIG_GEN_GAIN = (byte)robj.SignalGenerator.Amplitude;
             eobj.HUD001HMicrophoneSIG_GEN.HUD001HMicrophoneSIG_GEN_SIG_GEN_TYPE = robj.SignalGenerator.SignalGeneratorType;
         }
 

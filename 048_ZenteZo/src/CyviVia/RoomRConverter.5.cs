@@ -45,7 +45,7 @@ namespace CyviVia
             eobj.TIMP013MicrophoneAEC.AEC_PTT_THR = robj.PushToTalkThreshold;
 
             // copy microphone noise cancellation
-            eobj.TIMP013MicrophoneNC.NC_DEPTH = (byte)robj.NoiseCancellation.NoiseCancellationDepth;
+            eobj.TIMP013MicrophoneNC.NC_DEPTH = robj.NoiseCancellation.NoiseCancellationLevel;
             eobj.TIMP013MicrophoneNC.NC_ENABLE = robj.NoiseCancellation.Enable;
 
             // copy microphone AGC

@@ -47,8 +47,8 @@ namespace CyviVia
             // is float or double, that conversion throws OverflowException for NaN, infinity or a
             // magnitude outside the decimal range, and the rest of the copy is not done.
             eobj.TIMP013ProcessingCOMPRESSOR.TIMP013ProcessingCOMPRESSOR_COMPRESSOR_ATTACK = (decimal)robj.CompressorObject.Attack; // Var
-            eobj.TIMP013ProcessingCOMPRESSOR.TIMP013ProcessingCOMPRESSOR_COMPRESSOR_RATIO = (byte)robj.CompressorObject.CompressorRatio; // Var
-            eobj.TIMP013ProcessingCOMPRESSOR.TIMP013ProcessingCOMPRESSOR_COMPRESSOR_RELEASE = (ushort)robj.CompressorObject.Release; // Var
+            eobj.TIMP013ProcessingCOMPRESSOR.TIMP013ProcessingCOMPRESSOR_COMPRESSOR_RATIO = robj.CompressorObject.CompressorRatio; // Var
+            eobj.TIMP013ProcessingCOMPRESSOR.TIMP013ProcessingCOMPRESSOR_COMPRESSOR_RELEASE = robj.CompressorObject.Release; // Var
             eobj.TIMP013ProcessingCOMPRESSOR.TIMP013ProcessingCOMPRESSOR_COMPRESSOR_DELAY_ENABLE = robj.CompressorObject.DelayEnable; // Var
             eobj.TIMP013ProcessingCOMPRESSOR.TIMP013ProcessingCOMPRESSOR_COMPRESSOR_DELAY = robj.CompressorObject.DelayTime; // Var
             // Filter slots are copied by position: device FILTER_n takes robj.Filter[n-1], so

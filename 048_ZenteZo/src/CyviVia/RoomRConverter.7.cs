@@ -99,7 +99,7 @@ namespace CyviVia
             // values copied beside them.
             eobj.TIMP017SpeakerCOMPRESSOR.TIMP017SpeakerCOMPRESSOR_COMPRESSOR_ATTACK = (decimal)robj.Compressor.Attack;
             eobj.TIMP017SpeakerCOMPRESSOR.TIMP017SpeakerCOMPRESSOR_COMPRESSOR_RATIO = (decimal)robj.Compressor.CompressorRatio;
-            eobj.TIMP017SpeakerCOMPRESSOR.TIMP017SpeakerCOMPRESSOR_COMPRESSOR_RELEASE = (ushort)robj.Compressor.Release;
+            eobj.TIMP017SpeakerCOMPRESSOR.TIMP017SpeakerCOMPRESSOR_COMPRESSOR_RELEASE = robj.Compressor.Release;
             eobj.TIMP017SpeakerCOMPRESSOR.TIMP017SpeakerCOMPRESSOR_COMPRESSOR_DELAY_ENABLE = robj.Compressor.DelayEnable;
             eobj.TIMP017SpeakerCOMPRESSOR.TIMP017SpeakerCOMPRESSOR_COMPRESSOR_DELAY = robj.Compressor.DelayTime;
 
@@ -169,8 +169,8 @@ namespace CyviVia
             eobj.StackDevSNMP_MGR.SNMP_MGR_PORT = robj.SNMPSettings.ManagerPort.ToString();
             // The public community maps to the read password and the private community to the
             // write password.
-            eobj.StackDevSNMP_MGR.SNMP_MGR_READ_PASSWORD = robj.SNMPSettings.PublicCommunity.ToString();
-            eobj.StackDevSNMP_MGR.SNMP_MGR_WRITE_PASSWORD = robj.SNMPSettings.PrivateCommunity.ToString();
+            eobj.StackDevSNMP_MGR.SNMP_MGR_READ_PASSWORD = robj.SNMPSettings.PublicCommunity;
+            eobj.StackDevSNMP_MGR.SNMP_MGR_WRITE_PASSWORD = robj.SNMPSettings.PrivateCommunity;
         }
 
         /// <summary>
@@ -237,7 +237,7 @@ namespace CyviVia
             // Gate ratio is converted to decimal explicitly, unlike the other gate fields.
             eobj.TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_GATE_RATIO = Convert.ToDecimal(robj.Gate.GateRatio);
             eobj.TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_HOLD_TIME = robj.Gate.GateHold;
-            eobj.TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_DECAY_RATE = (byte)robj.Gate.DecayRate;
+            eobj.TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_DECAY_RATE = robj.Gate.DecayRate;
 
             //Filter 1
             eobj.TIMP018SRMicrophoneFILTER_1.TIMP018SRMicrophoneFILTER_1_FILTER_1_BW = EPPT2RoomRCommon.MyFormat("{0}", robj.Filter[0].Bandwidth);
@@ -282,7 +282,7 @@ namespace CyviVia
             eobj.TIMP018SRMicrophoneSIG_GEN.TIMP018SRMicrophoneSIG_GEN_SIG_GEN_ENABLE = robj.SignalGenerator.Enable;
             // The target holds the generator frequency as a 16-bit unsigned value.
             eobj.TIMP018SRMicrophoneSIG_GEN.TIMP018SRMicrophoneSIG_GEN_SIG_GEN_FCY = MyConvert.ToUInt16(robj.SignalGenerator.Frequency);
-            eobj.TIMP018SRMicrophoneSIG_GEN.TIMP018SRMicrophoneSIG_GEN_SIG_GEN_GAIN = robj.SignalGenerator.Amplitude;
+            eobj.TIMP018SRMicrophoneSIG_GEN.TIMP018SRMicrophoneSIG_GEN_SIG_GEN_GAIN = (byte)robj.SignalGenerator.Amplitude;
             eobj.TIMP018SRMicrophoneSIG_GEN.TIMP018SRMicrophoneSIG_GEN_SIG_GEN_TYPE = robj.SignalGenerator.SignalGeneratorType;
         }
         #endregion RoomR to EPA Standard Mics
@@ -308,7 +308,7 @@ namespace CyviVia
 
             //Noise Cancel
             eobj.TIMP013Telco_RxNC.TIMP013Telco_RxNC_NC_ENABLE = robj.NoiseCancellation.Enable;
-            eobj.TIMP013Telco_RxNC.TIMP013Telco_RxNC_NC_DEPTH = (byte)robj.NoiseCancellation.NoiseCancellationDepth;
+            eobj.TIMP013Telco_RxNC.TIMP013Telco_RxNC_NC_DEPTH = robj.NoiseCancellation.NoiseCancellationLevel;
 
             //EC
             eobj.TIMP013Telco_RxEC.EC_ENABLE = 0; //no equivalent in RoomR/This parameter needs to be set to 0;

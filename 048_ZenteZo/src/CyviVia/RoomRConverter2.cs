@@ -2662,7 +2662,7 @@ namespace CyviVia
                         if (outputRefObjectFound)
                         {
                             var refCmd = new CMatrixCmd();
-                            refCmd.MatrixCmdType = (byte)MatrixCmdTypeValues.OutputRef;
+                            refCmd.MatrixCmdType = (byte)CMatrixCmd.CommandTypeEnum.SetCrosspointRef;
                             refCmd.OutputRefCpt = refCpt;
                         }
                     }
@@ -2709,7 +2709,7 @@ namespace CyviVia
                         if (outputRefObjectFound)
                         {
                             var refCmd = new CMatrixCmd();
-                            refCmd.MatrixCmdType = (byte)MatrixCmdTypeValues.OutputRef;
+                            refCmd.MatrixCmdType = (byte)CMatrixCmd.CommandTypeEnum.SetCrosspointRef;
                             refCmd.OutputRefCpt = refCpt;
                         }
                     }
@@ -2754,7 +2754,7 @@ namespace CyviVia
                         if (outputRefObjectFound)
                         {
                             var refCmd = new CMatrixCmd();
-                            refCmd.MatrixCmdType = (byte)MatrixCmdTypeValues.OutputRef;
+                            refCmd.MatrixCmdType = (byte)CMatrixCmd.CommandTypeEnum.SetCrosspointRef;
                             refCmd.OutputRefCpt = refCpt;
                         }
                     }

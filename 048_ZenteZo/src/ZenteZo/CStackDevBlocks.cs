@@ -282,8 +282,8 @@ namespace ZenteZo
     {
         public CStackDevSMTP() : base(8)
         {
-            Parameter("SMTP_EMAIL_GROUP", 1, 8, 0m);
-            Parameter("SMTP_EMAIL_ROUTING", 2, 8, 0m);
+            Parameter("SMTP_EMAIL_GROUP", 1, 129, String.Empty);
+            Parameter("SMTP_EMAIL_ROUTING", 2, 129, String.Empty);
             Parameter("SMTP_ENABLE", 3, 8, (byte)0);
         }
 
@@ -292,15 +292,15 @@ namespace ZenteZo
             SetValues(other);
         }
 
-        public decimal SMTP_EMAIL_GROUP
+        public string SMTP_EMAIL_GROUP
         {
-            get { return Get<decimal>("SMTP_EMAIL_GROUP"); }
+            get { return Get<string>("SMTP_EMAIL_GROUP"); }
             set { Set("SMTP_EMAIL_GROUP", value); }
         }
 
-        public decimal SMTP_EMAIL_ROUTING
+        public string SMTP_EMAIL_ROUTING
         {
-            get { return Get<decimal>("SMTP_EMAIL_ROUTING"); }
+            get { return Get<string>("SMTP_EMAIL_ROUTING"); }
             set { Set("SMTP_EMAIL_ROUTING", value); }
         }
 
