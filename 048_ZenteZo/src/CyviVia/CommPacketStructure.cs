@@ -63,11 +63,12 @@ namespace CyviVia
         }
 
         /// <summary>
-        /// A packet that carries a command to its receiver.
+        /// A packet that carries a command to its receiver, as the version's command packets are
+        /// typed.
         /// </summary>
         public enum PacketTypes : uint
         {
-            CMD = 3
+            CMD = (uint)ZenteZo.Constants.EPacketType.ptCommand
         }
 
         /// <summary>

@@ -97,6 +97,22 @@ namespace CyviVia
             CTHBFMFirmwareBundle = 19,
         }
 
+        /// <summary>
+        /// The EPA commands the device handler sends on its own, by their payload numbers.
+        /// </summary>
+        public enum EPATCommand : uint
+        {
+            CMD_DELFILE = (uint)ZenteZo.Constants.EPayloadType.DELFILECmd
+        }
+
+        /// <summary>
+        /// The packet types the device handler sends, as the version's command packets are typed.
+        /// </summary>
+        public enum EPacketType : uint
+        {
+            CMD = (uint)ZenteZo.Constants.EPacketType.ptCommand
+        }
+
         #region IRoomrConverter Members
 
         public bool ConvertFromEpa(CVTable vtable, byte[] epaPacket, out IRCommand irobj, out bool commandNotSupported)
