@@ -2,7 +2,6 @@ using System;
 using System.Collections.Concurrent;
 using Slf;
 using Common;
-using MyConvert = EPPT2RoomRCommon.ConvertEx;
 using RoomRProtocol = RmrProtocol_V10;
 
 namespace RenroNor
@@ -37,7 +36,7 @@ namespace RenroNor
             // type and Item3 the channel index used below.
             Tuple<byte, ushort, ushort> epd = EPPT2RoomRCommon.GetEPDataFromSystemNumbering(eobj.EP.EP_EPT, eobj.EP.EP_EPN);
 
-            RoomRProtocol.ERoutableType routableType = E2RCommon.GetRoomrChannelTypeFromEPA(MyConvert.ToDecimal(epd.Item2));
+            RoomRProtocol.Constants.EDataType routableType = E2RCommon.GetRoomrChannelTypeFromEPA(MyConvert.ToDecimal(epd.Item2));
             // The routable type has to be set before the logical channel lookup, because that
             // lookup reads it back from robj.
             robj.OutputRefCpt.InputRoutableType = (short)E2RCommon.ConvertEObjectToRoutableType(routableType, false);
@@ -598,7 +597,7 @@ namespace RenroNor
             // Meter, phase, mute, level and level query need nothing more. Status also converts
             // the value into feedback notches for the location. Every other option returns false,
             // but commandNotSupported stays false.
-            switch (eobj.FBE.FBE_FBEO)
+            switch ((DaldaVan.CEPMPX_FBEAbstractContainer.FBE_FBEO_enum)eobj.FBE.FBE_FBEO)
             {
                 case DaldaVan.CEPMPX_FBEAbstractContainer.FBE_FBEO_enum.METER:
                 case DaldaVan.CEPMPX_FBEAbstractContainer.FBE_FBEO_enum.PHASE:

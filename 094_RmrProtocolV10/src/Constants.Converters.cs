@@ -21,6 +21,11 @@ namespace RmrProtocol_V10
             audioOutputName = 2602,
             signalPresent = 2603,
             AEC_COARSE_GAIN = 2604,
+            // 030_RenroNor: a RoomR object's name and ID properties
+            Name = 0x00000000,
+            ID = 0x0000009A,
+            // 027_SellaTia (firmware 4): the mute a command names by number.
+            AC_MUTE = 0x00018001,
             // 029_EvveTor: the feedback eliminator's lowest frequency, which its FBE command sets
             FEEDBACK_FRQ_MIN = 0x00290002,
             // 048_ZenteZo: the properties its converter tests by name, numbered as the other converters test them
@@ -46,13 +51,20 @@ namespace RmrProtocol_V10
             FILTER_MAXIMUM_Q = 2613,
             FILTER_MAXIMUM_GAIN_REDUCTION = 2614,
             FILTER_DETECTED_COUNT = 2615,
+            // 030_RenroNor: a microphone's coarse gain
+            CoarseGain = 231,
+            // 027_SellaTia (firmware 4): the properties a feedback command sets in place of the
+            // object's own ones.
+            AUTOMIX_ON = 0x00018002,
+            INPUT_GAIN = 0x00018003,
+            OUTPUT_GAIN = 0x00018004,
+            OUTPUT_MUTE = 0x00018005,
             // 029_EvveTor: the notch settings its FBE command sets
             FREQUENCY = 0x00290003,
             GAIN = 0x00290004,
             WIDTH = 0x00290005,
             ROLLOFF = 0x00290006,
             // 048_ZenteZo: the coarse gain and the feedback properties its feedback commands set, numbered as its own and the version 8 converter's copies test them
-            CoarseGain = 231,
             PROP_FEEDBACK_MAXDEP = 65950,
             PROP_FEEDBACK_NOTCHOFFSET = 65949,
             PROP_FEEDBACK_RESET = 65951,

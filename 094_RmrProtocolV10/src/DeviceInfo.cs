@@ -73,12 +73,20 @@ namespace RmrProtocol_V10
             Timp48AVE = 141,
             Timp48SV = 142,
 
+            // 027_SellaTia (firmware 4): the Dante products whose card channel stride it sets.
+            DES44Dante = 1808,
+            DES44P = 1809,
+            PDS512Dante = 1810,
             // 100_RoomRWrappers: the expansion card models of a GreenRiver device, and the Huddle
             // development board.
             DanteExpansion64 = 2200,
             DanteExpansion128 = 2201,
             DanteExpansion256 = 2202,
             BetaBoard = 2203,
+            // 030_RenroNor: the products its converter names, from 3000 up
+            Hud0351 = 3000,
+            Hud0361 = 3001,
+            VUC162 = 3002,
             // 029_EvveTor: the EPA box products its converter names, numbered as in Constants.EDataType
             AEC_201 = 2900,
             DRM_20 = 2901,
@@ -97,10 +105,10 @@ namespace RmrProtocol_V10
             VXI_121 = 2923,
             VXO_120 = 2924,
             VoIPIF_111 = 2925,
-            // 048_ZenteZo: the products its converter gives a card stride (4800 up)
-            TI1000_SHOWUS_AVC_16 = 4800,
-            TI1001_AVC_32_IO = 4801,
-            TI1002_CHORUS_C1 = 4802,
+            // 048_ZenteZo: the products its converter gives a card stride, as the version 8 converter names them
+            TI1000_SHOWUS_AVC_16 = Hud0351,
+            TI1001_AVC_32_IO = Hud0361,
+            TI1002_CHORUS_C1 = VUC162,
         }
 
         /// <summary>

@@ -14,6 +14,15 @@ namespace Slf
         Warn,
         Error,
         Fatal,
+
+        // The names the firmware-4 converter (027_SellaTia) logs at.
+        EXTRADEBUG = Debug,
+        DEVINFO = Debug,
+        INFO = Info,
+        NOTICE = Info,
+        WARN = Warn,
+        CRIT = Fatal,
+        Always = Fatal,
         // 029_EvveTor: the names its converter gives the levels
         DEBUG = Debug,
         Trace = Debug,
@@ -35,19 +44,34 @@ namespace Slf
         // 026_EPATimp2RoomRV3: the names its converter gives the levels
         DEVELOP = Debug,
         Crit = Error,
+        // 030_RenroNor: the names its converter gives the levels
+        DEBUG1 = Debug,
+        L1_DEBUG = Debug,
+        Lvl1 = Debug,
+        Low = Debug,
+        DVR = Debug,
+        INFORMATIONAL = Info,
+        eInfo = Info,
+        Medium = Info,
+        Subscribed = Info,
+        WARNING = Warn,
+        Warning = Warn,
+        L2_WARN = Warn,
+        eWarning = Warn,
+        LOG_ERROR = Error,
+        L5_ERROR = Error,
+        eError = Error,
+        Lvl4 = Error,
+        CRITICAL = Fatal,
         // 048_ZenteZo: the names its converter gives the levels
         DBG = Debug,
         DbgErr = Error,
         Exception = Error,
         FULLDEBUG = Debug,
-        INFO = Info,
         INFORMATION = Info,
-        LOG_ERROR = Error,
         LOG_WARNING = Warn,
         Minor = Warn,
         Spam = Debug,
-        WARN = Warn,
-        WARNING = Warn,
         debug = Debug,
         warn = Warn,
     }
@@ -77,7 +101,6 @@ namespace Slf
 
         void Debug(string format, params object[] args);
 
-        // 048_ZenteZo: the warning its converter writes
         void Warn(string message);
     }
 
@@ -127,7 +150,9 @@ namespace Slf
 
             private static void Write(LogLevel level, string message)
             {
-                Console.Error.WriteLine("{0:u} {1} {2}", DateTime.Now, level, message);
+                // The levels have other names too; each is written under its first name.
+                string[] names = { "Debug", "Info", "Warn", "Error", "Fatal" };
+                Console.Error.WriteLine("{0:u} {1} {2}", DateTime.Now, names[(int)level], message);
             }
         }
     }

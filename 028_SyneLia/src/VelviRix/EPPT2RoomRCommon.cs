@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 using Slf;
 
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
 
 using ICSharpCode.SharpZipLib.Core;
 using ICSharpCode.SharpZipLib.Zip;
@@ -13,6 +13,7 @@ using LocationIDType = System.UInt16;
 using DataValueType = System.Decimal;
 
 using static RmrProtocol_V10.Constants.EDataType;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 
 namespace VelviRix {
   public partial class EPPT2RoomRCommon {
