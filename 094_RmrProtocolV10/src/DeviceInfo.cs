@@ -105,6 +105,10 @@ namespace RmrProtocol_V10
             VXI_121 = 2923,
             VXO_120 = 2924,
             VoIPIF_111 = 2925,
+            // 048_ZenteZo: the products its converter gives a card stride, as the version 8 converter names them
+            TI1000_SHOWUS_AVC_16 = Hud0351,
+            TI1001_AVC_32_IO = Hud0361,
+            TI1002_CHORUS_C1 = VUC162,
         }
 
         /// <summary>

@@ -63,6 +63,17 @@ namespace Slf
         eError = Error,
         Lvl4 = Error,
         CRITICAL = Fatal,
+        // 048_ZenteZo: the names its converter gives the levels
+        DBG = Debug,
+        DbgErr = Error,
+        Exception = Error,
+        FULLDEBUG = Debug,
+        INFORMATION = Info,
+        LOG_WARNING = Warn,
+        Minor = Warn,
+        Spam = Debug,
+        debug = Debug,
+        warn = Warn,
     }
 
     /// <summary>

@@ -2,9 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using Slf;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 namespace CyviVia
 {
@@ -12,10 +13,6 @@ namespace CyviVia
   {
     #region Mapping Data
 
-    internal Dictionary<Tuple<EDataType, EDataType, uint, uint>, Tuple<ushort, ushort, ushort>> _PropertyMappingR2E = new Dictionary<Tuple<EDataType, EDataType, uint, uint>, Tuple<ushort, ushort, ushort>>();
-    internal Dictionary<ERoutableType, EDataType> _RoutableToObjectMapping = new Dictionary<ERoutableType, EDataType>();
-    internal Dictionary<EDataType, ERoutableType> _ObjectToRoutableMapping = new Dictionary<EDataType, ERoutableType>();
-    internal Dictionary<Tuple<EDataType, EDataType>, ushort> _ObjectToBlockNumberMapping = new Dictionary<Tuple<EDataType, EDataType>, ushort>();
 
     #endregion
 
@@ -57,22 +54,22 @@ namespace CyviVia
 
       switch (inCpType)
       {
-        case CrosspointType.Crosspoint_Analog_Both:
-        // Digital_Both_0dB has no distinct EPA value and is sent as Analog_Both.
+        case CrosspointType.None:
+        // Digital_Both_0dB has no distinct EPA value and is sent as None.
         case CrosspointType.Crosspoint_Digital_Both_0dB:
-          o = (byte)CrosspointType.Crosspoint_Analog_Both;
+          o = (byte)CrosspointType.None;
           break;
-        case CrosspointType.Crosspoint_Analog_Input:
-          o = (byte)CrosspointType.Crosspoint_Analog_Input;
+        case CrosspointType.Crosspoint:
+          o = (byte)CrosspointType.Crosspoint;
           break;
-        case CrosspointType.Crosspoint_Audiotool:
-          o = (byte)CrosspointType.Crosspoint_Audiotool;
+        case CrosspointType.Gated:
+          o = (byte)CrosspointType.Gated;
           break;
-        case CrosspointType.Crosspoint_Disabled:
-          o = (byte)CrosspointType.Crosspoint_Disabled;
+        case CrosspointType.NonGated:
+          o = (byte)CrosspointType.NonGated;
           break;
-        case CrosspointType.Crosspoint_Disabled_Audiotool:
-          o = (byte)CrosspointType.Crosspoint_Disabled_Audiotool;
+        case CrosspointType.PreAEC:
+          o = (byte)CrosspointType.PreAEC;
           break;
         default:
           ThrowNotImplementedException("ConvertCrosspointTypeToEPACrosspointType", MyFormat("Crosspoint type {0} not implemented", ((CrosspointType)cpType).ToString()), Slf.LogLevel.DEBUG);

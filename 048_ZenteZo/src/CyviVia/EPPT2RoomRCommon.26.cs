@@ -2,7 +2,6 @@ namespace CyviVia
 {
     using ICSharpCode.SharpZipLib.Zip;
     using RmrProtocol_V10;
-    using RmrProtocol_V10.DSPProperties;
     using Slf;
     using System;
     using System.Collections;
@@ -291,7 +290,7 @@ namespace CyviVia
             Moble_Tx = 37,
             HMicrophone = 38,
             HProcessing = 39,
-            HOutput = 10,
+            HOutput = 40,
             HSpeaker = 41,
             Box = 100,
             Stack = 101
@@ -657,7 +656,7 @@ namespace CyviVia
         /// Logs the message at the given level, tagged with the namespace and method name. Despite
         /// the name, it never throws, so callers carry on with their default result.
         /// </summary>
-        internal void ThrowNotImplementedException(string method, string message, LogLevel level)
+        internal void ThrowNotImplementedException(string method, string message, LogLevel level = LogLevel.Error)
         {
             ILogger logger = LoggerService.GetLogger();
             LogItem log = new LogItem

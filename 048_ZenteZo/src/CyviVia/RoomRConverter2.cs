@@ -1,5 +1,7 @@
 using ZenteZo;
 using RmrProtocol_V10;
+using Constants = RmrProtocol_V10.Constants;
+using C1Packet = RmrProtocol_V10.C1Packet;
 using Slf;
 using System;
 using System.Collections.Generic;
@@ -1520,10 +1522,17 @@ namespace CyviVia
                 cpt.Mute = MyConvert.ToByte(cMtxItem.MTX.MTX_CPE) == 0 ? (byte)1 : (byte)0;
 
                 //get crosspoint type
-                cpt.CrosspointType = GetCrosspointType(MyConvert.ToUInt16(cMtxItem.MTX.MTX_CPAT));
+                // "." leaves a field unset, as the baseline matrix table writes it.
+                if (cMtxItem.MTX.MTX_CPAT != ".")
+                {
+                    cpt.CrosspointType = GetCrosspointType(MyConvert.ToUInt16(cMtxItem.MTX.MTX_CPAT));
+                }
 
                 //attenuation
-                cpt.Attenuation = MyConvert.ToDecimal(cMtxItem.MTX.MTX_CPAV);
+                if (cMtxItem.MTX.MTX_CPAV != ".")
+                {
+                    cpt.Attenuation = MyConvert.ToDecimal(cMtxItem.MTX.MTX_CPAV);
+                }
 
                 //cleanup for cross point to be added in gui. can remove if decided values need to stay in format they were received in.
                 bool isIllegalCrosspoint;
@@ -1724,7 +1733,7 @@ namespace CyviVia
 
                     foreach (CUsbTransmitExp transmit in ((CConfig) config).UsbTransmitExps)
                     {
-                        if (((CUsbTransmit)transmit).ModelID == cp.OutputChannelID)
+                        if (((CUsbTransmitExp)transmit).ModelID == cp.OutputChannelID)
                         {
                             outObj = transmit;
                             break;
@@ -1868,7 +1877,7 @@ namespace CyviVia
 
                     foreach (CUsbReceiveExp input in ((CConfig)config).UsbReceiveExps)
                     {
-                        if (((CUsbReceive)input).ModelID == cp.InputChannelID)
+                        if (((CUsbReceiveExp)input).ModelID == cp.InputChannelID)
                         {
                             inObj = input;
                             break;
@@ -1935,26 +1944,26 @@ namespace CyviVia
             {
                 case 1:
                 {
-                    return (ushort)Constants.ECrosspointType.VALUE;
+                    return (ushort)Common.Utahsystem.CrosspointType.Crosspoint;
                 }
 
                 case 3:
                 {
-                    return (ushort)Constants.ECrosspointType.GAIN;
+                    return (ushort)Common.Utahsystem.CrosspointType.Gated;
                 }
 
                 case 4:
                 {
-                    return (ushort)Constants.ECrosspointType.DAC;
+                    return (ushort)Common.Utahsystem.CrosspointType.NonGated;
                 }
 
                 case 5:
                 {
-                    return (ushort)Constants.ECrosspointType.BINAURAL;
+                    return (ushort)Common.Utahsystem.CrosspointType.PreAEC;
                 }
 
                 default:
-                    return (ushort)Constants.ECrosspointType.NONE;
+                    return (ushort)Common.Utahsystem.CrosspointType.None;
             }
         }
 
@@ -2623,8 +2632,8 @@ namespace CyviVia
                         COutputRefCpt refCpt = new COutputRefCpt()
                         {
                             Route = true,
-                            InputRoutableType = (short)Constants.ERoutableType.MICROPHONE,
-                            OutputRefCrosspointType = (ushort)Constants.ECrosspointType.VALUE
+                            InputRoutableType = (short)ERoutableType.Microphone,
+                            OutputRefCrosspointType = (ushort)Common.Utahsystem.CrosspointType.Crosspoint
                         };
 
                         //get input object information
@@ -2653,7 +2662,7 @@ namespace CyviVia
                         if (outputRefObjectFound)
                         {
                             var refCmd = new CMatrixCmd();
-                            refCmd.MatrixCmdType = (byte)MatrixCommandTypes.OUTPUT_REF;
+                            refCmd.MatrixCmdType = (byte)CMatrixCmd.CommandTypeEnum.SetCrosspointRef;
                             refCmd.OutputRefCpt = refCpt;
                         }
                     }
@@ -2672,8 +2681,8 @@ namespace CyviVia
                         COutputRefCpt refCpt = new COutputRefCpt()
                         {
                             Route = true,
-                            InputRoutableType = (short)Constants.ERoutableType.BEAM_FORMING_MIC,
-                            OutputRefCrosspointType = (ushort)Constants.ECrosspointType.VALUE
+                            InputRoutableType = (short)ERoutableType.Beamformer,
+                            OutputRefCrosspointType = (ushort)Common.Utahsystem.CrosspointType.Crosspoint
                         };
 
                         //get input object information
@@ -2700,7 +2709,7 @@ namespace CyviVia
                         if (outputRefObjectFound)
                         {
                             var refCmd = new CMatrixCmd();
-                            refCmd.MatrixCmdType = (byte)MatrixCommandTypes.OUTPUT_REF;
+                            refCmd.MatrixCmdType = (byte)CMatrixCmd.CommandTypeEnum.SetCrosspointRef;
                             refCmd.OutputRefCpt = refCpt;
                         }
                     }
@@ -2717,8 +2726,8 @@ namespace CyviVia
                         COutputRefCpt refCpt = new COutputRefCpt()
                         {
                             Route = true,
-                            InputRoutableType = (short)Constants.ERoutableType.SR_MICROPHONE,
-                            OutputRefCrosspointType = (ushort)Constants.ECrosspointType.VALUE
+                            InputRoutableType = (short)ERoutableType.SRMicrophone,
+                            OutputRefCrosspointType = (ushort)Common.Utahsystem.CrosspointType.Crosspoint
                         };
 
                         //get input object information
@@ -2745,7 +2754,7 @@ namespace CyviVia
                         if (outputRefObjectFound)
                         {
                             var refCmd = new CMatrixCmd();
-                            refCmd.MatrixCmdType = (byte)MatrixCommandTypes.OUTPUT_REF;
+                            refCmd.MatrixCmdType = (byte)CMatrixCmd.CommandTypeEnum.SetCrosspointRef;
                             refCmd.OutputRefCpt = refCpt;
                         }
                     }

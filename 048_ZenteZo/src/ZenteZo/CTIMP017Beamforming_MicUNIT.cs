@@ -4,9 +4,6 @@ using System.Xml.Linq;
 using System.Xml.XPath;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using OmniaEpaDeviceControl;
-using EPA3ProtocolGenericMessage;
-using ConfigFileManipulator;
 
 namespace ZenteZo
 {	
@@ -383,7 +380,7 @@ namespace ZenteZo
 		public virtual  void GetEPAConfigString( ref String configString )
 		{
         	string configBeginning = string.Format("{0},{1},",
-    												(UInt16)EPATIMPCommandId.TIMP017Beamforming_MicUNIT,
+    												(UInt16)16,
     												ID
     												);
 			GetEPAConfigString( configBeginning, ref configString );
@@ -401,7 +398,7 @@ namespace ZenteZo
 		public virtual  void GetEPAGroupConfigString( ref String configString )
 		{
    			configString = string.Format("{0},{1}",
-   										(UInt16)EPATIMPCommandId.TIMP017Beamforming_MicUNIT,
+   										(UInt16)16,
    										ID	
    										);
 		}
