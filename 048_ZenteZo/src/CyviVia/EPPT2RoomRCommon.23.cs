@@ -1,8 +1,6 @@
-using ICSharp;
 using ICSharpCode.SharpZipLib.Zip;
 using Microsoft.CSharp.RuntimeBinder;
 using RmrProtocol_V10;
-using MiscUtilities;
 using System;
 
 
@@ -29,7 +27,7 @@ namespace CyviVia
 			{
 				deviceLid = dev.LocationID;
 				devObjID = dev.ObjectID;
-				devId = dev.DID;
+				devId = (uint)dev.DID;
 			}
 			else if (hdev != null)
 			{

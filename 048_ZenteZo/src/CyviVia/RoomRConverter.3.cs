@@ -30,13 +30,13 @@ namespace CyviVia
             eobj.TIMP013D20Microphone_ExpRECEIVER.RECEIVER_MIXED_OUTPUT_LEVEL = robj.MixedOutputLevel;
             eobj.TIMP013D20Microphone_ExpRECEIVER.RECEIVER_CHANNEL_MODE = robj.RFBandMode;
             eobj.TIMP013D20Microphone_ExpSLOT1.SLOT1_NAME = robj.Slot1Name;
-            eobj.TIMP013D20Microphone_ExpSLOT1.SLOT1_RF_CHAN_NUM = robj.Slot1ChannelNumber;
+            eobj.TIMP013D20Microphone_ExpSLOT1.SLOT1_RF_CHAN_NUM = robj.Slot1ChannelNumber.ToString();
             eobj.TIMP013D20Microphone_ExpSLOT1.SLOT1_TOUR_MODE = robj.Slot1TourMode;
             eobj.TIMP013D20Microphone_ExpSLOT1.SLOT1_KEY = robj.Slot1TourModeKey;
             eobj.TIMP013D20Microphone_ExpSLOT1.SLOT1_OUTPUT_MUTE = robj.Slot1TransmitterOutputMute;
             eobj.TIMP013D20Microphone_ExpSLOT1.SLOT1_OUTPUT_LEVEL = robj.Slot1TransmitterOutputLevel;
             eobj.TIMP013D20Microphone_ExpSLOT2.SLOT2_NAME = robj.Slot2Name;
-            eobj.TIMP013D20Microphone_ExpSLOT2.SLOT2_RF_CHAN_NUM = robj.Slot2ChannelNumber;
+            eobj.TIMP013D20Microphone_ExpSLOT2.SLOT2_RF_CHAN_NUM = robj.Slot2ChannelNumber.ToString();
             eobj.TIMP013D20Microphone_ExpSLOT2.SLOT2_TOUR_MODE = robj.Slot2TourMode;
             eobj.TIMP013D20Microphone_ExpSLOT2.SLOT2_KEY = robj.Slot2TourModeKey;
             eobj.TIMP013D20Microphone_ExpSLOT2.SLOT2_OUTPUT_MUTE = robj.Slot2TransmitterOutputMute;
@@ -147,7 +147,7 @@ namespace CyviVia
             // The target field is 16-bit unsigned, so Frequency is expected to fall within 0 to
             // 65535.
             eobj.HUD001Input_LineSIG_GEN.HUD001Input_LineSIG_GEN_SIG_GEN_FCY = MyConvert.ToUInt16(robj.SignalGenerator.Frequency);
-            eobj.HUD001Input_LineSIG_GEN.HUD001Input_LineSIG_GEN_SIG_GEN_GAIN = robj.SignalGenerator.Amplitude;
+            eobj.HUD001Input_LineSIG_GEN.HUD001Input_LineSIG_GEN_SIG_GEN_GAIN = (byte)robj.SignalGenerator.Amplitude;
             eobj.HUD001Input_LineSIG_GEN.HUD001Input_LineSIG_GEN_SIG_GEN_TYPE = robj.SignalGenerator.SignalGeneratorType;
         }
 
@@ -225,7 +225,7 @@ namespace CyviVia
             eobj.HUD001HMicrophoneSIG_GEN.HUD001HMicrophoneSIG_GEN_SIG_GEN_ENABLE = robj.SignalGenerator.Enable;
             // The signal generator frequency is narrowed to UInt16, the same as for line inputs.
             eobj.HUD001HMicrophoneSIG_GEN.HUD001HMicrophoneSIG_GEN_SIG_GEN_FCY = MyConvert.ToUInt16(robj.SignalGenerator.Frequency);
-            eobj.HUD001HMicrophoneSIG_GEN.HUD001HMicrophoneSIG_GEN_SIG_GEN_GAIN = robj.SignalGenerator.Amplitude;
+            eobj.HUD001HMicrophoneSIG_GEN.HUD001HMicrophoneSIG_GEN_SIG_GEN_GAIN = (byte)robj.SignalGenerator.Amplitude;
             eobj.HUD001HMicrophoneSIG_GEN.HUD001HMicrophoneSIG_GEN_SIG_GEN_TYPE = robj.SignalGenerator.SignalGeneratorType;
         }
 
