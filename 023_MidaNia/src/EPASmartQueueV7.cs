@@ -1,4 +1,3 @@
-using EPATimp2RoomR;
 using ObroNia;
 using RmrProtocol_V10;
 using Slf;

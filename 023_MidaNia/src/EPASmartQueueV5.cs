@@ -1,4 +1,4 @@
-using SellaTia;
+using CyviVia;
 using RmrProtocol_V10;
 using System;
 using System.Collections.Generic;
@@ -10,7 +10,7 @@ namespace MidaNia
     /// object. Items are handed out from the highest non-empty priority first, and oldest first
     /// within one priority.
     /// </summary>
-    public class GaltaFenV4 : IDisposable, IGaltaFen
+    public class EPASmartQueueV5 : IDisposable, IEPASmartQueue
     {
         /// <summary>
         /// All is only a selector for clearing or counting every queue at once. AddToQueue turns it
@@ -31,35 +31,34 @@ namespace MidaNia
         /// ClearQueue sets it back to zero.
         /// </summary>
         private ulong _RemoveCount;
-        private readonly List<GaltaFenItemV4> _HighestQueue = new List<GaltaFenItemV4>();
+        private readonly List<GaltaFenItemV5> _HighestQueue = new List<GaltaFenItemV5>();
         private readonly Object _HighestQueueSync = new object();
-        private readonly List<GaltaFenItemV4> _HighQueue = new List<GaltaFenItemV4>();
+        private readonly List<GaltaFenItemV5> _HighQueue = new List<GaltaFenItemV5>();
         private readonly Object _HighQueueSync = new object();
-        private readonly List<GaltaFenItemV4> _MediumQueue = new List<GaltaFenItemV4>();
+        private readonly List<GaltaFenItemV5> _MediumQueue = new List<GaltaFenItemV5>();
         private readonly Object _MediumQueueSync = new object();
-        private readonly List<GaltaFenItemV4> _LowQueue = new List<GaltaFenItemV4>();
+        private readonly List<GaltaFenItemV5> _LowQueue = new List<GaltaFenItemV5>();
         private readonly Object _LowQueueSync = new object();
-        private readonly List<GaltaFenItemV4> _LowestQueue = new List<GaltaFenItemV4>();
+        private readonly List<GaltaFenItemV5> _LowestQueue = new List<GaltaFenItemV5>();
         private readonly Object _LowestQueueSync = new object();
 
         public static EPPT2RoomRCommon _Common = new EPPT2RoomRCommon();
 
-        public GaltaFenV4()
+        public EPASmartQueueV5()
         {
             // Duplicate filtering is on by default. With it off, every command is appended, even
             // equal ones.
             FilterCommands = true;
         }
 
-        ~GaltaFenV4()
+        ~EPASmartQueueV5()
         {
             ((IDisposable)this).Dispose();
         }
 
         void IDisposable.Dispose()
         {
-            // Empties every queue and resets RemoveCount. The finalizer also runs this.
-            ClearQueue(GaltaFen.EPriority.All);
+            ClearQueue(EPASmartQueue.EPriority.All);
         }
 
         public ulong RemoveCount
@@ -72,8 +71,7 @@ namespace MidaNia
         /// <summary>
         /// Returns false when the priority is All or when building or queuing the item throws. The
         /// exception is logged, not rethrown. For example, a 0x22 command whose PayloadData is
-        /// shorter than 8 characters throws in Equals while the queue is scanned, so this returns
-        /// false.
+        /// shorter than 8 characters throws in Equals while the queue is scanned.
         /// </summary>
         public bool AddItem(CommPacketStructure obj, EPriority priority = EPriority.Medium)
         {
@@ -83,7 +81,7 @@ namespace MidaNia
             {
                 // The packet's CommandType becomes the item's CommandID, so only commands of the
                 // same type can ever match each other.
-                GaltaFenItemV4 item = new GaltaFenItemV4(obj.CommandType, obj);
+                GaltaFenItemV5 item = new GaltaFenItemV5(obj.CommandType, obj);
                 retVal = AddToQueue(item, priority);
             }
             catch (Exception ex)
@@ -95,7 +93,7 @@ namespace MidaNia
 
             return retVal;
         }
-        public bool AddItem(byte[] packet, GaltaFen.EPriority priority = GaltaFen.EPriority.Medium)
+        public bool AddItem(byte[] packet, EPASmartQueue.EPriority priority = EPASmartQueue.EPriority.Medium)
         {
             // The packet is parsed with the shared static _Common instance.
             CommPacketStructure CommPacket = new CommPacketStructure(_Common, null);
@@ -103,11 +101,11 @@ namespace MidaNia
 
             return AddItem(CommPacket);
         }
-        public void ClearQueue(GaltaFen.EPriority priority = GaltaFen.EPriority.All)
+        public void ClearQueue(EPASmartQueue.EPriority priority = EPASmartQueue.EPriority.All)
         {
             switch (priority)
             {
-                case GaltaFen.EPriority.All:
+                case EPASmartQueue.EPriority.All:
                     {
                         ClearHighQueue();
                         ClearHighestQueue();
@@ -118,35 +116,35 @@ namespace MidaNia
                         break;
                     }
 
-                case GaltaFen.EPriority.High:
+                case EPASmartQueue.EPriority.High:
                     {
                         ClearHighQueue();
 
                         break;
                     }
 
-                case GaltaFen.EPriority.Highest:
+                case EPASmartQueue.EPriority.Highest:
                     {
                         ClearHighestQueue();
 
                         break;
                     }
 
-                case GaltaFen.EPriority.Low:
+                case EPASmartQueue.EPriority.Low:
                     {
                         ClearLowQueue();
 
                         break;
                     }
 
-                case GaltaFen.EPriority.Lowest:
+                case EPASmartQueue.EPriority.Lowest:
                     {
                         ClearLowestQueue();
 
                         break;
                     }
 
-                case GaltaFen.EPriority.Medium:
+                case EPASmartQueue.EPriority.Medium:
                     {
                         ClearMediumQueue();
 
@@ -161,48 +159,48 @@ namespace MidaNia
         /// <summary>
         /// Reads the list counts without taking the queue locks.
         /// </summary>
-        public int GetCount(GaltaFen.EPriority priority = GaltaFen.EPriority.Medium)
+        public int GetCount(EPASmartQueue.EPriority priority = EPASmartQueue.EPriority.Medium)
         {
             int retVal = 0;
 
             switch (priority)
             {
-                case GaltaFen.EPriority.All:
+                case EPASmartQueue.EPriority.All:
                     {
                         retVal = (_HighestQueue.Count + _HighQueue.Count + _LowestQueue.Count + _LowQueue.Count + _MediumQueue.Count);
 
                         break;
                     }
 
-                case GaltaFen.EPriority.High:
+                case EPASmartQueue.EPriority.High:
                     {
                         retVal = _HighQueue.Count;
 
                         break;
                     }
 
-                case GaltaFen.EPriority.Highest:
+                case EPASmartQueue.EPriority.Highest:
                     {
                         retVal = _HighestQueue.Count;
 
                         break;
                     }
 
-                case GaltaFen.EPriority.Low:
+                case EPASmartQueue.EPriority.Low:
                     {
                         retVal = _LowQueue.Count;
 
                         break;
                     }
 
-                case GaltaFen.EPriority.Lowest:
+                case EPASmartQueue.EPriority.Lowest:
                     {
                         retVal = _LowestQueue.Count;
 
                         break;
                     }
 
-                case GaltaFen.EPriority.Medium:
+                case EPASmartQueue.EPriority.Medium:
                     {
                         retVal = _MediumQueue.Count;
 
@@ -226,24 +224,22 @@ namespace MidaNia
         }
 
         /// <summary>
-        /// Uses the same matching rule the queue uses to replace commands, so callers can check
-        /// ahead of time whether one command would overwrite another.
+        /// Uses the same matching rule the queue uses to replace commands.
         /// </summary>
         public static bool AreCommandsEqual(CommPacketStructure cmd1, CommPacketStructure cmd2)
         {
-            GaltaFenItemV4 item1 = new GaltaFenItemV4(cmd1.CommandType, cmd1);
-            GaltaFenItemV4 item2 = new GaltaFenItemV4(cmd2.CommandType, cmd2);
+            GaltaFenItemV5 item1 = new GaltaFenItemV5(cmd1.CommandType, cmd1);
+            GaltaFenItemV5 item2 = new GaltaFenItemV5(cmd2.CommandType, cmd2);
 
             return item1.Equals(item2);
         }
 
-        private bool AddToQueue(GaltaFenItemV4 item, EPriority priority)
+        private bool AddToQueue(GaltaFenItemV5 item, EPriority priority)
         {
             bool retVal = true;
 
             switch (priority)
             {
-                // All names no single queue, so the item is refused.
                 case EPriority.All:
                     {
                         retVal = false;
@@ -307,11 +303,10 @@ namespace MidaNia
         }
         /// <summary>
         /// The caller must hold the lock for this list. If filtering is on, the first equal item is
-        /// replaced where it stands, so the new command keeps the old one's place in line. Later
-        /// equal items are dropped. Example: queue [A1, B, A2, A3] plus new A4 gives [A4, B], and
-        /// RemoveCount rises by 3.
+        /// replaced in place and keeps its position. Later equal items are dropped. Example: queue
+        /// [A1, B, A2, A3] plus new A4 gives [A4, B], and RemoveCount rises by 3.
         /// </summary>
-        private bool AddToQueue(GaltaFenItemV4 item, List<GaltaFenItemV4> queue)
+        private bool AddToQueue(GaltaFenItemV5 item, List<GaltaFenItemV5> queue)
         {
             bool retVal = true;
 
@@ -335,7 +330,6 @@ namespace MidaNia
                             queue.Insert(i, item);
                             added = true;
 
-                            // Replacing an item counts as one removal.
                             _RemoveCount++;
                         }
                         else
@@ -358,7 +352,7 @@ namespace MidaNia
             for (int i = toRemove.Count; i > 0; i--)
             {
                 // Indices are removed from last to first, so each removal leaves the smaller
-                // indices still pointing at the right items.
+                // indices still valid.
                 queue.RemoveAt(toRemove[i - 1]);
 
                 _RemoveCount++;
@@ -405,19 +399,18 @@ namespace MidaNia
 
         /// <summary>
         /// Takes one lock at a time, from Highest down to Lowest, and stops at the first queue that
-        /// has an item. Locks are never nested, so adders working on different priorities are not
-        /// blocked.
+        /// has an item. Locks are never nested.
         /// </summary>
         private CommPacketStructure GetNextDictionaryItem()
         {
-            GaltaFenItemV4 item = null;
+            GaltaFenItemV5 item = null;
 
             lock (_HighestQueueSync)
             {
                 if (_HighestQueue.Count > 0)
                 {
                     // The wrapper is copied, but the copy still refers to the same packet object.
-                    item = new GaltaFenItemV4(_HighestQueue[0]);
+                    item = new GaltaFenItemV5(_HighestQueue[0]);
                     _HighestQueue.RemoveAt(0);
                 }
             }
@@ -428,7 +421,7 @@ namespace MidaNia
                 {
                     if (_HighQueue.Count > 0)
                     {
-                        item = new GaltaFenItemV4(_HighQueue[0]);
+                        item = new GaltaFenItemV5(_HighQueue[0]);
                         _HighQueue.RemoveAt(0);
                     }
                 }
@@ -440,7 +433,7 @@ namespace MidaNia
                 {
                     if (_MediumQueue.Count > 0)
                     {
-                        item = new GaltaFenItemV4(_MediumQueue[0]);
+                        item = new GaltaFenItemV5(_MediumQueue[0]);
                         _MediumQueue.RemoveAt(0);
                     }
                 }
@@ -452,7 +445,7 @@ namespace MidaNia
                 {
                     if (_LowQueue.Count > 0)
                     {
-                        item = new GaltaFenItemV4(_LowQueue[0]);
+                        item = new GaltaFenItemV5(_LowQueue[0]);
                         _LowQueue.RemoveAt(0);
                     }
                 }
@@ -464,7 +457,7 @@ namespace MidaNia
                 {
                     if (_LowestQueue.Count > 0)
                     {
-                        item = new GaltaFenItemV4(_LowestQueue[0]);
+                        item = new GaltaFenItemV5(_LowestQueue[0]);
                         _LowestQueue.RemoveAt(0);
                     }
                 }
@@ -478,31 +471,29 @@ namespace MidaNia
     /// Wraps a queued packet together with the ID used for matching. Equal items always share a
     /// CommandID, so GetHashCode stays consistent with Equals.
     /// </summary>
-    internal class GaltaFenItemV4
+    internal class GaltaFenItemV5
     {
         public uint CommandID { get; set; }
         public CommPacketStructure Command { get; set; }
 
-        public GaltaFenItemV4()
+        public GaltaFenItemV5()
         {
             CommandID = 0;
-            // The default packet is replaced right away by the constructors that chain to this
-            // one.
-            Command = new CommPacketStructure(GaltaFenV4._Common, null);
+            Command = new CommPacketStructure(EPASmartQueueV5._Common, null);
         }
 
-        public GaltaFenItemV4(uint id, CommPacketStructure command) : this()
+        public GaltaFenItemV5(uint id, CommPacketStructure command) : this()
         {
             CommandID = id;
             Command = command;
         }
 
-        public GaltaFenItemV4(GaltaFenItemV4 other) : this()
+        public GaltaFenItemV5(GaltaFenItemV5 other) : this()
         {
             SetValues(other);
         }
 
-        public void SetValues(GaltaFenItemV4 other)
+        public void SetValues(GaltaFenItemV5 other)
         {
             CommandID = other.CommandID;
             Command = other.Command;
@@ -512,14 +503,13 @@ namespace MidaNia
         /// <summary>
         /// Two items match only when their CommandIDs are equal and the command type is 0x22. In
         /// that case the characters at positions 4 to 7 of PayloadData must also be equal. Every
-        /// other type never matches, so those commands are never replaced. Both payloads need at
-        /// least 8 characters, or Substring throws.
+        /// other type never matches. Both payloads need at least 8 characters, or Substring throws.
         /// </summary>
         public override bool Equals(object obj)
         {
             bool equal = false;
 
-            GaltaFenItemV4 item = obj as GaltaFenItemV4;
+            GaltaFenItemV5 item = obj as GaltaFenItemV5;
             if (item != null)
             {
                 if (CommandID == item.CommandID)

@@ -1,4 +1,4 @@
-using CyviVia;
+using SellaTia;
 using RmrProtocol_V10;
 using System;
 using System.Collections.Generic;
@@ -10,7 +10,7 @@ namespace MidaNia
     /// object. Items are handed out from the highest non-empty priority first, and oldest first
     /// within one priority.
     /// </summary>
-    public class GaltaFenV5 : IDisposable, IGaltaFen
+    public class EPASmartQueueV4 : IDisposable, IEPASmartQueue
     {
         /// <summary>
         /// All is only a selector for clearing or counting every queue at once. AddToQueue turns it
@@ -31,34 +31,35 @@ namespace MidaNia
         /// ClearQueue sets it back to zero.
         /// </summary>
         private ulong _RemoveCount;
-        private readonly List<GaltaFenItemV5> _HighestQueue = new List<GaltaFenItemV5>();
+        private readonly List<GaltaFenItemV4> _HighestQueue = new List<GaltaFenItemV4>();
         private readonly Object _HighestQueueSync = new object();
-        private readonly List<GaltaFenItemV5> _HighQueue = new List<GaltaFenItemV5>();
+        private readonly List<GaltaFenItemV4> _HighQueue = new List<GaltaFenItemV4>();
         private readonly Object _HighQueueSync = new object();
-        private readonly List<GaltaFenItemV5> _MediumQueue = new List<GaltaFenItemV5>();
+        private readonly List<GaltaFenItemV4> _MediumQueue = new List<GaltaFenItemV4>();
         private readonly Object _MediumQueueSync = new object();
-        private readonly List<GaltaFenItemV5> _LowQueue = new List<GaltaFenItemV5>();
+        private readonly List<GaltaFenItemV4> _LowQueue = new List<GaltaFenItemV4>();
         private readonly Object _LowQueueSync = new object();
-        private readonly List<GaltaFenItemV5> _LowestQueue = new List<GaltaFenItemV5>();
+        private readonly List<GaltaFenItemV4> _LowestQueue = new List<GaltaFenItemV4>();
         private readonly Object _LowestQueueSync = new object();
 
         public static EPPT2RoomRCommon _Common = new EPPT2RoomRCommon();
 
-        public GaltaFenV5()
+        public EPASmartQueueV4()
         {
             // Duplicate filtering is on by default. With it off, every command is appended, even
             // equal ones.
             FilterCommands = true;
         }
 
-        ~GaltaFenV5()
+        ~EPASmartQueueV4()
         {
             ((IDisposable)this).Dispose();
         }
 
         void IDisposable.Dispose()
         {
-            ClearQueue(GaltaFen.EPriority.All);
+            // Empties every queue and resets RemoveCount. The finalizer also runs this.
+            ClearQueue(EPASmartQueue.EPriority.All);
         }
 
         public ulong RemoveCount
@@ -71,7 +72,8 @@ namespace MidaNia
         /// <summary>
         /// Returns false when the priority is All or when building or queuing the item throws. The
         /// exception is logged, not rethrown. For example, a 0x22 command whose PayloadData is
-        /// shorter than 8 characters throws in Equals while the queue is scanned.
+        /// shorter than 8 characters throws in Equals while the queue is scanned, so this returns
+        /// false.
         /// </summary>
         public bool AddItem(CommPacketStructure obj, EPriority priority = EPriority.Medium)
         {
@@ -81,7 +83,7 @@ namespace MidaNia
             {
                 // The packet's CommandType becomes the item's CommandID, so only commands of the
                 // same type can ever match each other.
-                GaltaFenItemV5 item = new GaltaFenItemV5(obj.CommandType, obj);
+                GaltaFenItemV4 item = new GaltaFenItemV4(obj.CommandType, obj);
                 retVal = AddToQueue(item, priority);
             }
             catch (Exception ex)
@@ -93,7 +95,7 @@ namespace MidaNia
 
             return retVal;
         }
-        public bool AddItem(byte[] packet, GaltaFen.EPriority priority = GaltaFen.EPriority.Medium)
+        public bool AddItem(byte[] packet, EPASmartQueue.EPriority priority = EPASmartQueue.EPriority.Medium)
         {
             // The packet is parsed with the shared static _Common instance.
             CommPacketStructure CommPacket = new CommPacketStructure(_Common, null);
@@ -101,11 +103,11 @@ namespace MidaNia
 
             return AddItem(CommPacket);
         }
-        public void ClearQueue(GaltaFen.EPriority priority = GaltaFen.EPriority.All)
+        public void ClearQueue(EPASmartQueue.EPriority priority = EPASmartQueue.EPriority.All)
         {
             switch (priority)
             {
-                case GaltaFen.EPriority.All:
+                case EPASmartQueue.EPriority.All:
                     {
                         ClearHighQueue();
                         ClearHighestQueue();
@@ -116,35 +118,35 @@ namespace MidaNia
                         break;
                     }
 
-                case GaltaFen.EPriority.High:
+                case EPASmartQueue.EPriority.High:
                     {
                         ClearHighQueue();
 
                         break;
                     }
 
-                case GaltaFen.EPriority.Highest:
+                case EPASmartQueue.EPriority.Highest:
                     {
                         ClearHighestQueue();
 
                         break;
                     }
 
-                case GaltaFen.EPriority.Low:
+                case EPASmartQueue.EPriority.Low:
                     {
                         ClearLowQueue();
 
                         break;
                     }
 
-                case GaltaFen.EPriority.Lowest:
+                case EPASmartQueue.EPriority.Lowest:
                     {
                         ClearLowestQueue();
 
                         break;
                     }
 
-                case GaltaFen.EPriority.Medium:
+                case EPASmartQueue.EPriority.Medium:
                     {
                         ClearMediumQueue();
 
@@ -159,48 +161,48 @@ namespace MidaNia
         /// <summary>
         /// Reads the list counts without taking the queue locks.
         /// </summary>
-        public int GetCount(GaltaFen.EPriority priority = GaltaFen.EPriority.Medium)
+        public int GetCount(EPASmartQueue.EPriority priority = EPASmartQueue.EPriority.Medium)
         {
             int retVal = 0;
 
             switch (priority)
             {
-                case GaltaFen.EPriority.All:
+                case EPASmartQueue.EPriority.All:
                     {
                         retVal = (_HighestQueue.Count + _HighQueue.Count + _LowestQueue.Count + _LowQueue.Count + _MediumQueue.Count);
 
                         break;
                     }
 
-                case GaltaFen.EPriority.High:
+                case EPASmartQueue.EPriority.High:
                     {
                         retVal = _HighQueue.Count;
 
                         break;
                     }
 
-                case GaltaFen.EPriority.Highest:
+                case EPASmartQueue.EPriority.Highest:
                     {
                         retVal = _HighestQueue.Count;
 
                         break;
                     }
 
-                case GaltaFen.EPriority.Low:
+                case EPASmartQueue.EPriority.Low:
                     {
                         retVal = _LowQueue.Count;
 
                         break;
                     }
 
-                case GaltaFen.EPriority.Lowest:
+                case EPASmartQueue.EPriority.Lowest:
                     {
                         retVal = _LowestQueue.Count;
 
                         break;
                     }
 
-                case GaltaFen.EPriority.Medium:
+                case EPASmartQueue.EPriority.Medium:
                     {
                         retVal = _MediumQueue.Count;
 
@@ -224,22 +226,24 @@ namespace MidaNia
         }
 
         /// <summary>
-        /// Uses the same matching rule the queue uses to replace commands.
+        /// Uses the same matching rule the queue uses to replace commands, so callers can check
+        /// ahead of time whether one command would overwrite another.
         /// </summary>
         public static bool AreCommandsEqual(CommPacketStructure cmd1, CommPacketStructure cmd2)
         {
-            GaltaFenItemV5 item1 = new GaltaFenItemV5(cmd1.CommandType, cmd1);
-            GaltaFenItemV5 item2 = new GaltaFenItemV5(cmd2.CommandType, cmd2);
+            GaltaFenItemV4 item1 = new GaltaFenItemV4(cmd1.CommandType, cmd1);
+            GaltaFenItemV4 item2 = new GaltaFenItemV4(cmd2.CommandType, cmd2);
 
             return item1.Equals(item2);
         }
 
-        private bool AddToQueue(GaltaFenItemV5 item, EPriority priority)
+        private bool AddToQueue(GaltaFenItemV4 item, EPriority priority)
         {
             bool retVal = true;
 
             switch (priority)
             {
+                // All names no single queue, so the item is refused.
                 case EPriority.All:
                     {
                         retVal = false;
@@ -303,10 +307,11 @@ namespace MidaNia
         }
         /// <summary>
         /// The caller must hold the lock for this list. If filtering is on, the first equal item is
-        /// replaced in place and keeps its position. Later equal items are dropped. Example: queue
-        /// [A1, B, A2, A3] plus new A4 gives [A4, B], and RemoveCount rises by 3.
+        /// replaced where it stands, so the new command keeps the old one's place in line. Later
+        /// equal items are dropped. Example: queue [A1, B, A2, A3] plus new A4 gives [A4, B], and
+        /// RemoveCount rises by 3.
         /// </summary>
-        private bool AddToQueue(GaltaFenItemV5 item, List<GaltaFenItemV5> queue)
+        private bool AddToQueue(GaltaFenItemV4 item, List<GaltaFenItemV4> queue)
         {
             bool retVal = true;
 
@@ -330,6 +335,7 @@ namespace MidaNia
                             queue.Insert(i, item);
                             added = true;
 
+                            // Replacing an item counts as one removal.
                             _RemoveCount++;
                         }
                         else
@@ -352,7 +358,7 @@ namespace MidaNia
             for (int i = toRemove.Count; i > 0; i--)
             {
                 // Indices are removed from last to first, so each removal leaves the smaller
-                // indices still valid.
+                // indices still pointing at the right items.
                 queue.RemoveAt(toRemove[i - 1]);
 
                 _RemoveCount++;
@@ -399,18 +405,19 @@ namespace MidaNia
 
         /// <summary>
         /// Takes one lock at a time, from Highest down to Lowest, and stops at the first queue that
-        /// has an item. Locks are never nested.
+        /// has an item. Locks are never nested, so adders working on different priorities are not
+        /// blocked.
         /// </summary>
         private CommPacketStructure GetNextDictionaryItem()
         {
-            GaltaFenItemV5 item = null;
+            GaltaFenItemV4 item = null;
 
             lock (_HighestQueueSync)
             {
                 if (_HighestQueue.Count > 0)
                 {
                     // The wrapper is copied, but the copy still refers to the same packet object.
-                    item = new GaltaFenItemV5(_HighestQueue[0]);
+                    item = new GaltaFenItemV4(_HighestQueue[0]);
                     _HighestQueue.RemoveAt(0);
                 }
             }
@@ -421,7 +428,7 @@ namespace MidaNia
                 {
                     if (_HighQueue.Count > 0)
                     {
-                        item = new GaltaFenItemV5(_HighQueue[0]);
+                        item = new GaltaFenItemV4(_HighQueue[0]);
                         _HighQueue.RemoveAt(0);
                     }
                 }
@@ -433,7 +440,7 @@ namespace MidaNia
                 {
                     if (_MediumQueue.Count > 0)
                     {
-                        item = new GaltaFenItemV5(_MediumQueue[0]);
+                        item = new GaltaFenItemV4(_MediumQueue[0]);
                         _MediumQueue.RemoveAt(0);
                     }
                 }
@@ -445,7 +452,7 @@ namespace MidaNia
                 {
                     if (_LowQueue.Count > 0)
                     {
-                        item = new GaltaFenItemV5(_LowQueue[0]);
+                        item = new GaltaFenItemV4(_LowQueue[0]);
                         _LowQueue.RemoveAt(0);
                     }
                 }
@@ -457,7 +464,7 @@ namespace MidaNia
                 {
                     if (_LowestQueue.Count > 0)
                     {
-                        item = new GaltaFenItemV5(_LowestQueue[0]);
+                        item = new GaltaFenItemV4(_LowestQueue[0]);
                         _LowestQueue.RemoveAt(0);
                     }
                 }
@@ -471,29 +478,31 @@ namespace MidaNia
     /// Wraps a queued packet together with the ID used for matching. Equal items always share a
     /// CommandID, so GetHashCode stays consistent with Equals.
     /// </summary>
-    internal class GaltaFenItemV5
+    internal class GaltaFenItemV4
     {
         public uint CommandID { get; set; }
         public CommPacketStructure Command { get; set; }
 
-        public GaltaFenItemV5()
+        public GaltaFenItemV4()
         {
             CommandID = 0;
-            Command = new CommPacketStructure(GaltaFenV5._Common, null);
+            // The default packet is replaced right away by the constructors that chain to this
+            // one.
+            Command = new CommPacketStructure(EPASmartQueueV4._Common, null);
         }
 
-        public GaltaFenItemV5(uint id, CommPacketStructure command) : this()
+        public GaltaFenItemV4(uint id, CommPacketStructure command) : this()
         {
             CommandID = id;
             Command = command;
         }
 
-        public GaltaFenItemV5(GaltaFenItemV5 other) : this()
+        public GaltaFenItemV4(GaltaFenItemV4 other) : this()
         {
             SetValues(other);
         }
 
-        public void SetValues(GaltaFenItemV5 other)
+        public void SetValues(GaltaFenItemV4 other)
         {
             CommandID = other.CommandID;
             Command = other.Command;
@@ -503,13 +512,14 @@ namespace MidaNia
         /// <summary>
         /// Two items match only when their CommandIDs are equal and the command type is 0x22. In
         /// that case the characters at positions 4 to 7 of PayloadData must also be equal. Every
-        /// other type never matches. Both payloads need at least 8 characters, or Substring throws.
+        /// other type never matches, so those commands are never replaced. Both payloads need at
+        /// least 8 characters, or Substring throws.
         /// </summary>
         public override bool Equals(object obj)
         {
             bool equal = false;
 
-            GaltaFenItemV5 item = obj as GaltaFenItemV5;
+            GaltaFenItemV4 item = obj as GaltaFenItemV4;
             if (item != null)
             {
                 if (CommandID == item.CommandID)
