@@ -29,31 +29,46 @@ namespace Model
         /// </summary>
         public delegate void GetRoomChannelNamesDelegate(uint kernelRoomChannelID, out string roomName, out string remoteName);
 
-        public delegate void ObjectAddDeleteDelegate(bool isAdd, uint ID);
+        public delegate void DeviceAddDeleteDelegate(bool isAdd, uint ID);
+
+        public delegate void PlinkDeviceAddDeleteDelegate(bool isAdd, uint ID);
+
+        public delegate void PhysicalRoomAddDeleteDelegate(bool isAdd, uint ID);
+
+        public delegate void DevPoolResourceAddDeleteDelegate(bool isAdd, uint ID);
+
+        public delegate void SystemPoolResourceAddDeleteDelegate(bool isAdd, uint ID);
 
         public delegate void ChannelAddDeleteDelegate(bool isAdd, uint physRoomID, uint physCompID);
 
         public delegate void DeviceReplaceDelegate();
 
-        public delegate void NameChangedDelegate(uint ID, string newName);
+        public delegate void DeviceNameChangedDelegate(uint ID, string newName);
 
-        public event ObjectAddDeleteDelegate DeviceAddDeleteEvt;
+        public delegate void DeviceSkypeVoipStatusDelegate(uint IDofDevice, EVoipSetupType deviceVoipSetupType);
 
-        public event ObjectAddDeleteDelegate PlinkDeviceAddDeleteEvt;
+        public event DeviceAddDeleteDelegate DeviceAddDeleteEvt;
 
-        public event ObjectAddDeleteDelegate PhysRoomAddDeleteEvt;
+        public event PlinkDeviceAddDeleteDelegate PlinkDeviceAddDeleteEvt;
 
-        public event ObjectAddDeleteDelegate DevPoolResourceAddDeleteEvt;
+        public event PhysicalRoomAddDeleteDelegate PhysRoomAddDeleteEvt;
 
-        public event ObjectAddDeleteDelegate SystemPoolResourceAddDeleteEvt;
+        public event DevPoolResourceAddDeleteDelegate DevPoolResourceAddDeleteEvt;
+
+        public event SystemPoolResourceAddDeleteDelegate SystemPoolResourceAddDeleteEvt;
 
         public event ChannelAddDeleteDelegate ChannelAddDeleteEvt;
 
         public event DeviceReplaceDelegate DeviceReplaceEvt;
 
-        public event NameChangedDelegate DeviceNameChangedEvent;
+        public event DeviceNameChangedDelegate DeviceNameChangedEvent;
 
-        public event NameChangedDelegate PLinkDeviceNameChangedEvent;
+        public event DeviceNameChangedDelegate PLinkDeviceNameChangedEvent;
+
+        /// <summary>
+        /// Raised when a device's Skype or VoIP setup changes.
+        /// </summary>
+        public event DeviceSkypeVoipStatusDelegate DeviceSkypeVoipStatusEvent;
         #endregion
 
         #region Constants
@@ -297,6 +312,22 @@ namespace Model
         public int GetDeviceCount()
         {
             return _devices.Count;
+        }
+
+        /// <summary>
+        /// How many devices of a product the kernel holds.
+        /// </summary>
+        public int GetDeviceCountByTypeID(DeviceInfo.ProductID productID)
+        {
+            return _devices.Values.Count(device => device.ProductID == productID);
+        }
+
+        /// <summary>
+        /// The DIDs of the devices of a product, in ID order.
+        /// </summary>
+        public List<int> GetDeviceDIDs(DeviceInfo.ProductID productID)
+        {
+            return _devices.Values.Where(device => device.ProductID == productID).OrderBy(device => device.ID).Select(device => device.DID).ToList();
         }
 
         /// <summary>
@@ -791,6 +822,22 @@ namespace Model
         {
             GPIOPin pin = GetGPIOPin(pinID);
             return pin == null ? string.Empty : GetDeviceName(pin.IDofDevice) + " :: " + pin.Port + pin.PinNumber;
+        }
+
+        public void RenameGPIOPin(GPIOPin pin, string newName)
+        {
+            if (pin != null)
+            {
+                pin.Name = newName;
+            }
+        }
+
+        public void UpdateGpioPinType(GPIOPin pin, EGPIOPinType pinType)
+        {
+            if (pin != null)
+            {
+                pin.PinType = pinType;
+            }
         }
         #endregion
 
