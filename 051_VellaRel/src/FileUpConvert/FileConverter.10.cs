@@ -1,20 +1,11 @@
 using System;
 using Slf;
-using Common.Network;
 using RmrProtocol_V4;
 using IxteLix;
-using IxteLix.FileAccess;
-using RmrProtocol_V4.FileAccess;
-using SellaLin.FileAccess;
-using NorvaVex.FileAccess;
-using RmrProtocol_V7.Constants;
-using RmrProtocol_V7.FileAccess;
-using BradeTia.FileAccess;
-using RmrProtocol_V10.FileAccess;
+using static RmrProtocol_V7.Constants;
 using RmrProtocol_V10;
-using BradeTia.Constants;
-using IxteLix.Constants;
-using Version = IxteLix.Version;
+using static BradeTia.Constants;
+using static IxteLix.Constants;
 
 namespace FileUpConvert
 {

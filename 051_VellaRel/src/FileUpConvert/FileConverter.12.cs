@@ -1,10 +1,6 @@
 using System;
 
-using Common.Exceptions;
 
-using FwCore;
-using FwCore.RmrSystemFiles;
-using FwCore.UCL;
 
 using IxteLix;
 

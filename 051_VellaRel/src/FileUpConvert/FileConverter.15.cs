@@ -1,42 +1,8 @@
 using RmrProtocol_V4;
-using RmrProtocol_V4.Constants;
-using RmrProtocol_V4.FileHandler;
-using SellaLin.FileHandler;
-using NorvaVex.FileHandler;
-using RmrProtocol_V7.FileHandler;
-using BradeTia.FileHandler;
-using WelsaTro.FileHandler;
-using RoomR_V10.FileHandler;
-using RoomR_V3.FileHandler;
-using RoomR_V4e.FileHandler;
-using RoomR_V5.FileHandler;
-using RoomR_V6.FileHandler;
-using RoomR_V7.FileHandler;
-using RoomR_V8.FileHandler;
-using RoomR_V9.FileHandler;
+using static RmrProtocol_V4.Constants;
 using Slf;
 using System.Text;
 using ZalviVio;
-using PriveVel.Resources.FileReaderWriter;
-using PriveVel.Resources.PhoneBook;
-using static SellaLin.Constants.Enums;
-using static SellaLin.Properties.ProjectConfig;
-using static RoomR_V3.Constants.Enums;
-using static RoomR_V4e.Properties.ProjectConfig;
-using static RoomR_V5.Constants.Enums;
-using static RoomR_V5.Properties.ProjectConfig;
-using static RoomR_V6.Applications.FileReaderWriter.Conversion.Room;
-using static RoomR_V6.Machines.AudioProcessors.Codecs.Encoding.ECodecs;
-using static RoomR_V6.Machines.AudioProcessors.Codecs.Encoding.ECoder;
-using static RoomR_V6.Machines.Kernels.CommunicationGateways.AudioOverIP.CobraNet;
-using static RoomR_V6.Machines.Kernels.CommunicationGateways.AudioOverIP.Dante;
-using static RoomR_V6.Messaging.Commands.Commands.InstructionSeries.WriteAndFunctionCommands.Attributes;
-using static RoomR_V7.Applications.FileReaderWriter.Conversion.Room;
-using static RoomR_V7.Constants.Enums;
-using static RoomR_V7.Machines.AudioProcessors.Codecs.Encoding.ECodecs;
-using static RoomR_V9.Constants.Enums;
-using static RoomR_V9.Properties.ProjectConfig;
-using static ZalviVio.Resources.PhoneBook.PhoneBookManager;
 
 namespace FileUpConvert
 {

@@ -8,7 +8,6 @@ using SellaLin;
 using NorvaVex;
 using RmrProtocol_V7;
 using BradeTia;
-using WelsaTro;
 using RmrProtocol_V10;
 using Constants = RmrProtocol_V10.Constants;
 

@@ -1,7 +1,4 @@
-using Common.Logs;
 using NorvaVex;
-using RoomR.Extensions;
-using RoomR.Helpers;
 using System;
 
 namespace FileUpConvert

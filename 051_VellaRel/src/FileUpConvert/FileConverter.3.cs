@@ -4,7 +4,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using Constants = RmrProtocol_V10.Constants;
-using Slf.net;
 using VellaRel;
 using Common.Helpers;
 

@@ -6,7 +6,6 @@ using SellaLin;
 using NorvaVex;
 using RmrProtocol_V7;
 using BradeTia;
-using WelsaTro;
 using Slf;
 using System;
 using System.Linq;

@@ -39,6 +39,21 @@ namespace FileUpConvert
         private readonly Dictionary<string, Tuple<object, WelsaTro.Constants.EDataType>> _V9DataInformation = new Dictionary<string, Tuple<object, WelsaTro.Constants.EDataType>>();
         private readonly Dictionary<string, Tuple<object, RmrProtocol_V10.Constants.EDataType>> _V10DataInformation = new Dictionary<string, Tuple<object, RmrProtocol_V10.Constants.EDataType>>();
         #endregion
+
+        /// <summary>
+        /// The form a command or kernel comes in, as AnalyzeIncomingRoomRObject finds it.
+        /// </summary>
+        private enum EObjectType
+        {
+            None,
+            ByteArray,
+            PacketStructure,
+            PayloadStructure,
+            Class,
+            Xml,
+            FilePath,
+        }
+
         public bool FixApplied { get; private set; }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using Rmr;
 using RmrProtocol_V7;
 
 namespace VellaRel

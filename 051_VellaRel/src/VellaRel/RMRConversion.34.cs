@@ -3,7 +3,6 @@ using SellaLin;
 using NorvaVex;
 using RmrProtocol_V7;
 using BradeTia;
-using WelsaTro;
 using System;
 
 namespace VellaRel
@@ -283,6 +282,7 @@ namespace VellaRel
 
             return newObj;
         }
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CHuddleDeviceProps ConvertDown(this RmrProtocol_V10.CHuddleDeviceProps obj)
         {
             var newObj = new WelsaTro.CHuddleDeviceProps();
@@ -293,6 +293,7 @@ namespace VellaRel
 
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// Converts in place: the same V9 instance is changed and returned, not a copy. It turns
@@ -562,6 +563,7 @@ namespace VellaRel
 
             return newObj;
         }
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CIDList ConvertDown(this RmrProtocol_V10.CIDList obj)
         {
             var newObj = new WelsaTro.CIDList();
@@ -572,6 +574,7 @@ namespace VellaRel
 
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// Converts in place: the same V9 instance is returned after LocationID is converted down,

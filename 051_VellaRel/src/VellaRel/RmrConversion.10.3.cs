@@ -1,7 +1,6 @@
 using System.Xml.Linq;
 
 using BradeTia;
-using WelsaTro;
 using RmrProtocol_V10;
 
 namespace VellaRel;
@@ -22,6 +21,7 @@ public static partial class RmrConversion
 
 		return newObj;
 	}
+	#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 	/// <summary>
 	/// Converts V10 to V9 through XML. Elements that V9 does not recognize are expected to be
 	/// ignored by FromXml.
@@ -36,4 +36,5 @@ public static partial class RmrConversion
 
 		return newObj;
 	}
+	#endif
 }

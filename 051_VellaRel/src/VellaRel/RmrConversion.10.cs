@@ -1,5 +1,4 @@
 using String = System.String;
-using static ZalviVio.PriveVel_v1;
 
 namespace VellaRel
 {

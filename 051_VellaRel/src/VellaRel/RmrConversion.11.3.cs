@@ -1,5 +1,4 @@
 using BradeTia;
-using WelsaTro;
 using RmrProtocol_V10;
 
 namespace VellaRel;

@@ -1,7 +1,6 @@
 namespace VellaRel
 {
     using RmrProtocol_V10;
-    using WelsaTro;
     using BradeTia;
     using RmrProtocol_V7;
     using NorvaVex;
@@ -227,6 +226,7 @@ namespace VellaRel
 
         #region V9 to V8
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// Steps a V10 configuration down to V9 by the same XML round trip as the V9 to V10 step.
         /// Only the source and target types are swapped.
@@ -239,6 +239,7 @@ namespace VellaRel
             ((WelsaTro.CConfig)output).FromXml(mainXmlElement.FirstNode as System.Xml.Linq.XElement, string.Empty, false, true);
             return output;
         }
+        #endif
 
         /// <summary>
         /// Converts in place: the same instance is changed and returned, so a caller holding the

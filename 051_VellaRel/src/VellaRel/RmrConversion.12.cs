@@ -8,7 +8,7 @@ namespace VellaRel
     /// argument, or a null array or nested object that gets dereferenced, throws
     /// NullReferenceException. Nothing here checks for null.
     /// </summary>
-    public static class RmrConversion
+    public static partial class RmrConversion
 	{
 		/// <summary>
 		/// Copies item by item so every element goes through its own version converter. An empty
@@ -383,6 +383,7 @@ namespace VellaRel
 			returnObj.FromXml(xml.FirstNode as System.Xml.Linq.XElement, "", false, true);
 			return returnObj;
 		}
+		#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 		public static WelsaTro.CAutomaticGainControl ConvertDown(this RmrProtocol_V10.CAutomaticGainControl obj)
 		{
 			var returnObj = new WelsaTro.CAutomaticGainControl();
@@ -391,6 +392,7 @@ namespace VellaRel
 			returnObj.FromXml(xml.FirstNode as System.Xml.Linq.XElement, "", false, true);
 			return returnObj;
 		}
+		#endif
 		/// <summary>
 		/// Unlike the other converters, this one changes its argument in place and returns that
 		/// same instance. Only LocationID is converted. The caller's object is altered, and it is

@@ -25,6 +25,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CLimiter ConvertDown(this RmrProtocol_V10.CLimiter obj)
         {
             WelsaTro.CLimiter newObj = new WelsaTro.CLimiter();
@@ -35,6 +36,7 @@ namespace VellaRel
             newObj.FromXml(eXml.FirstNode as XElement, string.Empty, false, true);
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// Fixes the location count in place on a V9 limiter that came from V10, and returns the

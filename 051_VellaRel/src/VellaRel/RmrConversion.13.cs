@@ -208,6 +208,7 @@ namespace VellaRel
 
 			return converted;
 		}
+		#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 		public static WelsaTro.CBasicMicrophone ConvertDown(this RmrProtocol_V10.CBasicMicrophone obj)
 		{
 			// The XML round trip in reverse. What survives depends only on what the V9 FromXml
@@ -220,6 +221,7 @@ namespace VellaRel
 
 			return converted;
 		}
+		#endif
 
 		/// <summary>
 		/// The source and result are the same V9 type, and the object is changed in place and then
@@ -415,6 +417,7 @@ namespace VellaRel
 
 			return converted;
 		}
+		#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 		public static WelsaTro.CBeamForm2DeviceProps ConvertDown(this RmrProtocol_V10.CBeamForm2DeviceProps obj)
 		{
 			// This is the reverse XML round trip. Fields that the V9 type does not read from the
@@ -427,6 +430,7 @@ namespace VellaRel
 
 			return converted;
 		}
+		#endif
 
 		/// <summary>
 		/// This mutates and returns the same V9 instance. The nested microphone and the location

@@ -77,6 +77,7 @@ namespace VellaRel
         }
 
         // down a version
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CBeamFormingMicrophone ConvertDown(this RmrProtocol_V10.CBeamFormingMicrophone obj)
         {
             // Same XML round trip as the up direction, read back by the v9 type, so any v10
@@ -91,6 +92,7 @@ namespace VellaRel
             return newObj;
 
         }
+        #endif
 
         // v9 only - convert the nonconverted routines
         public static WelsaTro.CBeamFormingMicrophone ConvertDown(this WelsaTro.CBeamFormingMicrophone newObj)
@@ -228,6 +230,7 @@ namespace VellaRel
         }
 
         //down a version
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CBFZone ConvertDown(this RmrProtocol_V10.CBFZone obj)
         {
             WelsaTro.CBFZone newObj = new WelsaTro.CBFZone();
@@ -239,6 +242,7 @@ namespace VellaRel
 
             return newObj;
         }
+        #endif
         // into a version
         public static WelsaTro.CBFZone ConvertDown(this WelsaTro.CBFZone newObj)
         {
@@ -466,6 +470,7 @@ namespace VellaRel
         }
 
         // down
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CChannelConnector ConvertDown(this RmrProtocol_V10.CChannelConnector obj)
         {
             // After this step the nested LocationID is still in its v9 form; the v9-only overload
@@ -479,6 +484,7 @@ namespace VellaRel
 
             return newObj;
         }
+        #endif
 
         // v9 only
         public static WelsaTro.CChannelConnector ConvertDown(this WelsaTro.CChannelConnector obj)

@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Linq;
-using LOG = RalrorelRoomR.CConsoleLog;
 using FUC = FileUpConvert;
-using RalrorelRoomR;
 
 namespace VellaRel
 {
@@ -594,6 +592,7 @@ namespace VellaRel
 
             return ret;
         }
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// Going down, the command bytes travel only through the XML round trip. They are not
         /// passed through ConvertRoomRCommand here.
@@ -607,6 +606,7 @@ namespace VellaRel
             ret.FromXml(el.FirstNode as XElement, "", false, true);
             return ret;
         }
+        #endif
         #endregion
     }
 }

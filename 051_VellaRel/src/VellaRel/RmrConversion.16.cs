@@ -8,7 +8,6 @@ using SellaLin;
 using NorvaVex;
 using RmrProtocol_V7;
 using BradeTia;
-using WelsaTro;
 using RmrProtocol_V10;
 
 using ERoutableType2 = RmrProtocol_V10.ERoutableType;
@@ -343,6 +342,7 @@ namespace VellaRel
 			return rawObj;
 		}
 
+		#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 		public static WelsaTro.CCommandString ConvertDown(this RmrProtocol_V10.CCommandString obj)
 		{
 			var rawObj = new WelsaTro.CCommandString();
@@ -351,6 +351,7 @@ namespace VellaRel
 			rawObj.FromXml(xml.FirstNode as XElement);
 			return rawObj;
 		}
+		#endif
 
         /// <summary>
         /// This is the in-place V9 step. It only converts LocationID and returns the same instance
@@ -552,6 +553,7 @@ namespace VellaRel
 			return rawObj;
 		}
 
+		#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 		public static WelsaTro.CComponentGroup ConvertDown(this RmrProtocol_V10.CComponentGroup obj)
 		{
 			var rawObj = new WelsaTro.CComponentGroup();
@@ -560,6 +562,7 @@ namespace VellaRel
 			rawObj.FromXml(xml.FirstNode as XElement);
 			return rawObj;
 		}
+		#endif
 
 		/// <summary>
 		/// This converts a V9 group in place. LocationID and every member ID are replaced with

@@ -349,6 +349,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// This is the reverse of the V9-to-V10 path, and uses the same XML round trip with the
         /// same arguments. Fields that V9 does not read from the XML are not carried over.
@@ -363,6 +364,7 @@ namespace VellaRel
             newObj.FromXml(xobj.FirstNode as XElement, "", false, true);
             return newObj;
         }
+        #endif
         /// <summary>
         /// Unlike the other converters, this one does not build a new object. It rewrites
         /// LocationID on the instance passed in and returns that same instance, so the caller's

@@ -1,7 +1,6 @@
 using System.Xml.Linq;
 
 using BradeTia;
-using WelsaTro;
 using RmrProtocol_V10;
 
 namespace VellaRel;
@@ -23,6 +22,7 @@ public static partial class RmrConversion
 		return newObj;
 	}
 
+	#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 	/// <summary>
 	/// Converts a V10 transmit channel to V9 through the same XML round trip.
 	/// </summary>
@@ -36,6 +36,7 @@ public static partial class RmrConversion
 
 		return newObj;
 	}
+	#endif
 
 	/// <summary>
 	/// Downgrades the LocationID of a V9 transmit channel in place and returns the same instance.

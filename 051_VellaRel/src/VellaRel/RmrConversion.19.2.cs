@@ -50,6 +50,7 @@ namespace VellaRel
             return destNodes;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CLocationID ConvertDown(this RmrProtocol_V10.CLocationID obj)
         {
             WelsaTro.CLocationID newObj = new WelsaTro.CLocationID();
@@ -61,6 +62,7 @@ namespace VellaRel
             newObj.FromXml(eXml.FirstNode as XElement, string.Empty, false, true);
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// Resets Count to the array length, which includes any null entries, and changes the

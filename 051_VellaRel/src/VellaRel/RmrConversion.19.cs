@@ -623,6 +623,7 @@ namespace VellaRel
           
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CConfig ConvertDown(this RmrProtocol_V10.CConfig obj)
         {
             WelsaTro.CConfig retObj = new WelsaTro.CConfig();
@@ -637,6 +638,7 @@ namespace VellaRel
             return retObj;
             
         }
+        #endif
 
         
 

@@ -1,5 +1,4 @@
-using WelsaTro;
-using RoomR_V9;
+using RmrProtocol_V10;
 namespace VellaRel
 {
 	public static partial class RmrConversion
@@ -626,6 +625,7 @@ namespace VellaRel
 			return newObj;
 		}
 
+		#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 		public static WelsaTro.CConnectorsInUse ConvertDown(this RmrProtocol_V10.CConnectorsInUse obj)
 		{
 			WelsaTro.CConnectorsInUse newObj = new();
@@ -635,6 +635,7 @@ namespace VellaRel
 			newObj.FromXml(element!, "", false, true);
 			return newObj;
 		}
+		#endif
 
 		/// <summary>
 		/// Same-version step used by the V9 CConfig downgrade. It changes only LocationID and
@@ -797,6 +798,7 @@ namespace VellaRel
 			return newObj;
 		}
 
+		#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 		public static WelsaTro.CControllerAllocationObj ConvertDown(this RmrProtocol_V10.CControllerAllocationObj obj)
 		{
 			WelsaTro.CControllerAllocationObj newObj = new();
@@ -806,6 +808,7 @@ namespace VellaRel
 			newObj.FromXml(element!, "", false, true);
 			return newObj;
 		}
+		#endif
 
 		/// <summary>
 		/// Same-version step used by the V9 CConfig downgrade. It rewrites only LocationID, in
@@ -971,6 +974,7 @@ namespace VellaRel
 			return newObj;
 		}
 
+		#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 		public static WelsaTro.CController ConvertDown(this RmrProtocol_V10.CController obj)
 		{
 			WelsaTro.CController newObj = new();
@@ -980,6 +984,7 @@ namespace VellaRel
 			newObj.FromXml(element!, "", false, true);
 			return newObj;
 		}
+		#endif
 
 		/// <summary>
 		/// Same-version step used by the V9 CConfig downgrade. Like the other same-version steps,

@@ -805,6 +805,7 @@ namespace VellaRel
 			return newObj;
 		}
 
+		#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 		public static WelsaTro.CConvergeMatrixEvent ConvertDown(this RmrProtocol_V10.CConvergeMatrixEvent obj)
 		{
 			WelsaTro.CConvergeMatrixEvent newObj = new WelsaTro.CConvergeMatrixEvent();
@@ -815,6 +816,7 @@ namespace VellaRel
 
 			return newObj;
 		}
+		#endif
 
 		public static RmrProtocol_V10.CConvMatrixEvtCommand ConvertUp(this WelsaTro.CConvMatrixEvtCommand obj)
 		{
@@ -829,6 +831,7 @@ namespace VellaRel
 			return newObj;
 		}
 
+		#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 		public static WelsaTro.CConvMatrixEvtCommand ConvertDown(this RmrProtocol_V10.CConvMatrixEvtCommand obj)
 		{
 			WelsaTro.CConvMatrixEvtCommand newObj = new WelsaTro.CConvMatrixEvtCommand();
@@ -839,6 +842,7 @@ namespace VellaRel
 
 			return newObj;
 		}
+		#endif
 
 
 		public static RmrProtocol_V10.CCP2USBExpanderDeviceProps ConvertUp(this WelsaTro.CCP2USBExpanderDeviceProps obj)
@@ -854,6 +858,7 @@ namespace VellaRel
 			return newObj;
 		}
 
+		#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 		public static WelsaTro.CCP2USBExpanderDeviceProps ConvertDown(this RmrProtocol_V10.CCP2USBExpanderDeviceProps obj)
 		{
 			WelsaTro.CCP2USBExpanderDeviceProps newObj = new WelsaTro.CCP2USBExpanderDeviceProps();
@@ -864,6 +869,7 @@ namespace VellaRel
 
 			return newObj;
 		}
+		#endif
 
 		public static RmrProtocol_V10.CCP2GPIOExpanderDeviceProps ConvertUp(this WelsaTro.CCP2GPIOExpanderDeviceProps obj)
 		{
@@ -878,6 +884,7 @@ namespace VellaRel
 			return newObj;
 		}
 
+		#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 		public static WelsaTro.CCP2GPIOExpanderDeviceProps ConvertDown(this RmrProtocol_V10.CCP2GPIOExpanderDeviceProps obj)
 		{
 			WelsaTro.CCP2GPIOExpanderDeviceProps newObj = new WelsaTro.CCP2GPIOExpanderDeviceProps();
@@ -889,6 +896,7 @@ namespace VellaRel
 
 			return newObj;
 		}
+		#endif
 
 
 	}

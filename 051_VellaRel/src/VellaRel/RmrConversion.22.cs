@@ -10,7 +10,6 @@ namespace VellaRel
     using NorvaVex;
     using RmrProtocol_V7;
     using BradeTia;
-    using WelsaTro;
 
     /// <summary>
     /// The RMR conversion routines.
@@ -410,6 +409,7 @@ namespace VellaRel
             return obj2;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// The convert down.
         /// </summary>
@@ -431,6 +431,7 @@ namespace VellaRel
             obj2.FromXml(rootelement.FirstNode as XElement);
             return obj2;
         }
+        #endif
 
         /// <summary>
         /// The convert down.
@@ -729,6 +730,7 @@ namespace VellaRel
             return obj2;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// The convert down.
         /// </summary>
@@ -748,6 +750,7 @@ namespace VellaRel
             obj2.FromXml(rootelement.FirstNode as XElement);
             return obj2;
         }
+        #endif
 
         /// <summary>
         /// The convert down.
@@ -1243,6 +1246,7 @@ namespace VellaRel
             return obj2;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// The convert down.
         /// </summary>
@@ -1262,6 +1266,7 @@ namespace VellaRel
             obj2.FromXml(rootelement.FirstNode as XElement);
             return obj2;
         }
+        #endif
 
         /// <summary>
         /// The convert down.

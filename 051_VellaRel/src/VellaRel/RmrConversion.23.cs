@@ -1,12 +1,3 @@
-using RmrProtocol_V7 = RoomrProtocol_V7_17_0.RmrProtocol;
-using NorvaVex = RoomrProtocol_V6.RmrProtocol;
-using SellaLin = RoomR_V5RmrConversion.RmrProtocol;
-using RmrProtocol_V4 = RoomrProtocol_V4.RmrProtocol;
-using IxteLix = RRUtah_V3.RmrProtocol;
-using BradeTia = RoomR_V8.RmrProtocol;
-using WelsaTro = RoomR_V9.RmrProtocol;
-using RmrProtocol_V10 = RoomR_V10.RmrProtocol;
-
 namespace VellaRel
 {
     public static partial class RmrConversion
@@ -32,6 +23,7 @@ namespace VellaRel
             return cCD;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// This is the reverse of the V9 to V10 round trip. Fields that exist only in V10 have no
         /// V9 counterpart to read them, so they do not survive.
@@ -44,6 +36,7 @@ namespace VellaRel
             cCD.FromXml(serializeElements.FirstNode as System.Xml.Linq.XElement, "", false, true);
             return cCD;
         }
+        #endif
         /// <summary>
         /// A same-version downgrade changes the object passed in and returns that same instance,
         /// not a copy. Calling it twice on one object converts LocationID twice, so each object
@@ -210,6 +203,7 @@ namespace VellaRel
             return cCD;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// V10-only fields are dropped when the V9 object reads the XML.
         /// </summary>
@@ -221,6 +215,7 @@ namespace VellaRel
             cCD.FromXml(serializeElements.FirstNode as System.Xml.Linq.XElement, "", false, true);
             return cCD;
         }
+        #endif
         /// <summary>
         /// This changes the caller's delay in place, so it must be applied once per object, before
         /// serialization. A second call would downgrade the location a second time.
@@ -527,6 +522,7 @@ namespace VellaRel
             return cCD;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CDevCard ConvertDown(this RmrProtocol_V10.CDevCard obj)
         {
             var cCD = new WelsaTro.CDevCard();
@@ -535,6 +531,7 @@ namespace VellaRel
             cCD.FromXml(serializeElements.FirstNode as System.Xml.Linq.XElement, "", false, true);
             return cCD;
         }
+        #endif
         /// <summary>
         /// No location is stored on this type, so the same-version downgrade returns the same
         /// instance untouched. It exists only so callers can treat every type alike.
@@ -649,6 +646,7 @@ namespace VellaRel
             return cCD;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CDeviceCardPair ConvertDown(this RmrProtocol_V10.CDeviceCardPair obj)
         {
             var cCD = new WelsaTro.CDeviceCardPair();
@@ -657,6 +655,7 @@ namespace VellaRel
             cCD.FromXml(serializeElements.FirstNode as System.Xml.Linq.XElement, "", false, true);
             return cCD;
         }
+        #endif
         /// <summary>
         /// This returns the instance unchanged, because the type holds no location.
         /// </summary>
@@ -883,6 +882,7 @@ namespace VellaRel
             return cCD;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CDevicePoolResource ConvertDown(this RmrProtocol_V10.CDevicePoolResource obj)
         {
             var cCD = new WelsaTro.CDevicePoolResource();
@@ -891,6 +891,7 @@ namespace VellaRel
             cCD.FromXml(serializeElements.FirstNode as System.Xml.Linq.XElement, "", false, true);
             return cCD;
         }
+        #endif
         /// <summary>
         /// This downgrades LocationID in place on the caller's object. It must run once per object
         /// and before serialization.

@@ -6,7 +6,6 @@ using SellaLin;
 using NorvaVex;
 using RmrProtocol_V7;
 using BradeTia;
-using WelsaTro;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -99,6 +98,7 @@ namespace VellaRel
             newObj.FromXml(xObj.FirstNode as XElement);
             return newObj;
         }
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CDeviceResource ConvertDown(this RmrProtocol_V10.CDeviceResource obj)
         {
             var newObj = new WelsaTro.CDeviceResource();
@@ -107,6 +107,7 @@ namespace VellaRel
             newObj.FromXml(xObj.FirstNode as XElement);
             return newObj;
         }
+        #endif
         /// <summary>
         /// This overload takes and returns the same V9 type, so it converts no version. It runs
         /// ConvertDown on nested members in place and hands back the same instance, so the caller's
@@ -241,6 +242,7 @@ namespace VellaRel
             newObj.FromXml(xObj.FirstNode as XElement);
             return newObj;
         }
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CDialog20DeviceProps ConvertDown(this RmrProtocol_V10.CDialog20DeviceProps obj)
         {
             var newObj = new WelsaTro.CDialog20DeviceProps();
@@ -249,6 +251,7 @@ namespace VellaRel
             newObj.FromXml(xObj.FirstNode as XElement);
             return newObj;
         }
+        #endif
         /// <summary>
         /// Works in place on the V9 object: each transmitter, each microphone and LocationID are
         /// replaced with the result of their own same-version ConvertDown, and the same instance is
@@ -402,6 +405,7 @@ namespace VellaRel
             newObj.FromXml(xObj.FirstNode as XElement);
             return newObj;
         }
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CDialog20Transmitter ConvertDown(this RmrProtocol_V10.CDialog20Transmitter obj)
         {
             var newObj = new WelsaTro.CDialog20Transmitter();
@@ -410,6 +414,7 @@ namespace VellaRel
             newObj.FromXml(xObj.FirstNode as XElement);
             return newObj;
         }
+        #endif
         /// <summary>
         /// In place: only LocationID is rewritten, and the same transmitter instance is returned.
         /// </summary>
@@ -463,6 +468,7 @@ namespace VellaRel
             newObj.FromXml(xObj.FirstNode as XElement);
             return newObj;
         }
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CDialogMicrophone ConvertDown(this RmrProtocol_V10.CDialogMicrophone obj)
         {
             var newObj = new WelsaTro.CDialogMicrophone();
@@ -471,6 +477,7 @@ namespace VellaRel
             newObj.FromXml(xObj.FirstNode as XElement);
             return newObj;
         }
+        #endif
         /// <summary>
         /// In place on the caller's object: both Gate and LocationID are passed through their own
         /// ConvertDown and the same instance is returned.

@@ -1,10 +1,6 @@
 using System.Xml.Linq;
-using SimplSharpHelperInterface;
 
-using UCE = crestron.PriveVelExceptions;
-using UCL = crestron.PriveVel;
 using Common;
-using Crestron.UtahDocumentNavigation;
 
 namespace VellaRel {
 public static partial class RmrConversion {
@@ -142,6 +138,7 @@ public static partial class RmrConversion {
 		objNew.FromXml(rootXml.FirstNode as XElement, "", false, true);
 		return objNew;
 	}
+	#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 	/// <summary>
 	/// Same XML round-trip as the up direction, with V10 as the writer and V9 as the reader, so the
 	/// two versions must agree on element names for every field that is to survive.
@@ -153,6 +150,7 @@ public static partial class RmrConversion {
 		objNew.FromXml(rootXml.FirstNode as XElement, "", false, true);
 		return objNew;
 	}
+	#endif
 	/// <summary>
 	/// Works in place: it rewrites LocationID on the object passed in and returns that same
 	/// instance, so the caller's object is changed too. Callers that need the original LocationID
@@ -414,6 +412,7 @@ public static partial class RmrConversion {
 		objNew.FromXml(rootXml.FirstNode as XElement, "", false, true);
 		return objNew;
 	}
+	#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 	public static WelsaTro.CEQBand ConvertDown (this RmrProtocol_V10.CEQBand obj){
 		var objNew = new WelsaTro.CEQBand();
 		var rootXml = new XElement("CEQBand");
@@ -421,6 +420,7 @@ public static partial class RmrConversion {
 		objNew.FromXml(rootXml.FirstNode as XElement, "", false, true);
 		return objNew;
 	}
+	#endif
 	public static WelsaTro.CEQBand ConvertDown (this WelsaTro.CEQBand newObj){
 		newObj.LocationID = ConvertDown(newObj.LocationID);
 		return newObj;
@@ -602,6 +602,7 @@ public static partial class RmrConversion {
 		objNew.FromXml(rootXml.FirstNode as XElement, "", false, true);
 		return objNew;
 	}
+	#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 	public static WelsaTro.CEthernetValues ConvertDown (this RmrProtocol_V10.CEthernetValues obj){
 		var objNew = new WelsaTro.CEthernetValues();
 		var rootXml = new XElement("CEthernetValues");
@@ -609,6 +610,7 @@ public static partial class RmrConversion {
 		objNew.FromXml(rootXml.FirstNode as XElement, "", false, true);
 		return objNew;
 	}
+	#endif
 	public static WelsaTro.CEthernetValues ConvertDown (this WelsaTro.CEthernetValues newObj){
 		newObj.LocationID = ConvertDown(newObj.LocationID);
 		return newObj;
@@ -736,6 +738,7 @@ public static partial class RmrConversion {
 		objNew.FromXml(rootXml.FirstNode as XElement, "", false, true);
 		return objNew;
 	}
+	#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 	public static WelsaTro.CEventAction ConvertDown (this RmrProtocol_V10.CEventAction obj){
 		var objNew = new WelsaTro.CEventAction();
 		var rootXml = new XElement("CEventAction");
@@ -743,6 +746,7 @@ public static partial class RmrConversion {
 		objNew.FromXml(rootXml.FirstNode as XElement, "", false, true);
 		return objNew;
 	}
+	#endif
 	/// <summary>
 	/// In-place like the other V9-to-V9 overloads, and it converts both nested members,
 	/// EventCommand and LocationID. A new nested member that carries version-dependent data needs

@@ -527,6 +527,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// Converts V10 object into a V9 object
         /// </summary>
@@ -541,6 +542,7 @@ namespace VellaRel
 
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// Down-converts the nested data of a V9 object in place
@@ -1036,6 +1038,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// Converts V10 object into a V9 object
         /// </summary>
@@ -1050,6 +1053,7 @@ namespace VellaRel
 
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// Down-converts the nested data of a V9 object in place
@@ -1158,6 +1162,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// Converts V10 object into a V9 object
         /// </summary>
@@ -1172,6 +1177,7 @@ namespace VellaRel
 
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// Down-converts the nested data of a V9 object in place

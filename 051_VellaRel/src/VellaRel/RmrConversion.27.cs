@@ -8,7 +8,6 @@ using SellaLin;
 using NorvaVex;
 using RmrProtocol_V7;
 using BradeTia;
-using WelsaTro;
 using RmrProtocol_V10;
 
 namespace VellaRel
@@ -564,6 +563,7 @@ namespace VellaRel
             result.FromXml(file.FirstNode as XElement, "", false, true);
             return result;
         }
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// Convert down from Version 10 to 9
         /// </summary>
@@ -579,6 +579,7 @@ namespace VellaRel
             result.FromXml(file.FirstNode as XElement, "", false, true);
             return result;
         }
+        #endif
         /// <summary>
         /// Description: F470893
         /// Version 10 added the flagVersion (TypeCode), that was not yet existing in V9

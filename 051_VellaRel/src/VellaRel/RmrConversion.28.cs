@@ -76,6 +76,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CFVAnnotation ConvertDown(this RmrProtocol_V10.CFVAnnotation obj)
         {
             WelsaTro.CFVAnnotation newObj = new WelsaTro.CFVAnnotation();
@@ -89,6 +90,7 @@ namespace VellaRel
 
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// This returns the very same instance, not a copy. Changes made to the result also change

@@ -240,6 +240,7 @@ namespace VellaRel
         }
 
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// Reverse XML round trip, from V10 down to V9. It works on the same principle: serialize
         /// the newer object under a wrapper, then parse its first child element into the older
@@ -256,6 +257,7 @@ namespace VellaRel
 
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// Same-version overload. It does not create a new object: it rewrites each array slot of
@@ -374,6 +376,7 @@ namespace VellaRel
         }
 
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// Reverse XML round trip for locks, from V10 to V9.
         /// </summary>
@@ -387,6 +390,7 @@ namespace VellaRel
 
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// Identity conversion. It returns the argument itself, which lets the in-place V9 CFVData
@@ -454,6 +458,7 @@ namespace VellaRel
         }
 
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// Reverse XML round trip for positions, from V10 to V9. FromXml reads the first child
         /// element that ToXml wrote.
@@ -468,6 +473,7 @@ namespace VellaRel
 
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// Identity conversion. It returns the same instance, so the V9 CFVData in-place loops

@@ -202,6 +202,7 @@ namespace VellaRel
 
 			return newObj;
 		}
+		#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 		static public WelsaTro.CStackSettings ConvertDown(this RmrProtocol_V10.CStackSettings obj)
 		{
 			var newObj = new WelsaTro.CStackSettings();
@@ -212,6 +213,7 @@ namespace VellaRel
 
 			return newObj;
 		}
+		#endif
 	}
 
 	public static partial class RmrConversion

@@ -2,7 +2,6 @@ using System.Xml.Linq;
 
 using RmrProtocol_V7;
 using BradeTia;
-using WelsaTro;
 using RmrProtocol_V10;
 
 namespace VellaRel;

@@ -9,7 +9,6 @@ using SellaLin;
 using NorvaVex;
 using RmrProtocol_V7;
 using BradeTia;
-using WelsaTro;
 using RmrProtocol_V10;
 
 using System.Xml.Linq;
@@ -79,6 +78,7 @@ namespace VellaRel
         #endregion
 
         #region Method to convert class CGate from V10 object to V9 object
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CGate
             ConvertDown(this RmrProtocol_V10.CGate obj)
         {
@@ -90,6 +90,7 @@ namespace VellaRel
 
             return newObj;
         }
+        #endif
         #endregion
 
 
@@ -700,6 +701,7 @@ namespace VellaRel
         #endregion
 
         #region Method to convert class CGatingGroup from V10 object to V9 object
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CGatingGroup
             ConvertDown(this RmrProtocol_V10.CGatingGroup obj)
         {
@@ -711,6 +713,7 @@ namespace VellaRel
 
             return newObj;
         }
+        #endif
         #endregion
 
 
@@ -1023,6 +1026,7 @@ namespace VellaRel
         #endregion
 
         #region Method to convert class CGatingGroupProps from V10 object to V9 object
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// Unlike the V9 in-place overload, this does not apply ConvertDown to LocationID or
         /// MicIDs. It only carries what the XML forms transfer.
@@ -1038,6 +1042,7 @@ namespace VellaRel
 
             return newObj;
         }
+        #endif
         #endregion
 
 

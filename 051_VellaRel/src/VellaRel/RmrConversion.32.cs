@@ -626,6 +626,7 @@ namespace VellaRel
             newObj.FromXml(root.FirstNode as System.Xml.Linq.XElement, "", false, true);
             return newObj;
         }
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// This is the reverse XML bridge for pins. It is separate from the same-type V9 overload
         /// further down.
@@ -638,6 +639,7 @@ namespace VellaRel
             newObj.FromXml(root.FirstNode as System.Xml.Linq.XElement, "", false, true);
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// This overload takes and returns the same V9 instance. It replaces LocationID on the

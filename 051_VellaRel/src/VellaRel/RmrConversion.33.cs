@@ -68,6 +68,7 @@ namespace VellaRel
             objV10.FromXml(ele.FirstNode as System.Xml.Linq.XElement, "", false, true);
             return objV10;
         }
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CGraphicEqualizer ConvertDown(this RmrProtocol_V10.CGraphicEqualizer obj)
         {
             WelsaTro.CGraphicEqualizer objV9 = new WelsaTro.CGraphicEqualizer();
@@ -80,6 +81,7 @@ namespace VellaRel
             objV9.FromXml(ele.FirstNode as System.Xml.Linq.XElement, "", false, true);
             return objV9;
         }
+        #endif
 
 
         /// <summary>
@@ -577,6 +579,7 @@ namespace VellaRel
             objV10.FromXml(ele.FirstNode as System.Xml.Linq.XElement, "", false, true);
             return objV10;
         }
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CGRDevice ConvertDown(this RmrProtocol_V10.CGRDevice obj)
         {
             WelsaTro.CGRDevice objV9 = new WelsaTro.CGRDevice();
@@ -587,6 +590,7 @@ namespace VellaRel
             objV9.FromXml(ele.FirstNode as System.Xml.Linq.XElement, "", false, true);
             return objV9;
         }
+        #endif
 
         /// <summary>
         /// This overload takes and returns the same V9 type, and it rewrites the nested parts of

@@ -829,6 +829,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// This mirrors ConvertUp for V9: it serializes the V10 pair and reads it into a fresh V9
         /// object, with the same reliance on the first child node.
@@ -842,6 +843,7 @@ namespace VellaRel
 
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// Identity overload. It returns the same instance, not a copy, so changes to the result

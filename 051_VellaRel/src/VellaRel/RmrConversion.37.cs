@@ -214,6 +214,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// This is the reverse XML round trip. V10 writes and V9 reads, so V10 data without a V9
         /// XML form is not carried over.
@@ -228,6 +229,7 @@ namespace VellaRel
 
             return newObj;
         }
+        #endif
 
 
 

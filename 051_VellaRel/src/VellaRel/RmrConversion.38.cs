@@ -569,6 +569,7 @@ namespace VellaRel
             return output;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// Mirror of the V9-to-V10 path. V10 is written to XML and read back as V9, so how fields
         /// that V9 lacks are handled is decided by the V9 FromXml.
@@ -587,6 +588,7 @@ namespace VellaRel
 
             return output;
         }
+        #endif
 
         /// <summary>
         /// Unlike the other conversions, this overload works on the object in place and returns

@@ -284,6 +284,7 @@ namespace VellaRel
 
 			return newObj;
 		}
+		#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 		static public WelsaTro.CStandardMicrophone ConvertDown(this RmrProtocol_V10.CStandardMicrophone obj)
 		{
 			var newObj = new WelsaTro.CStandardMicrophone();
@@ -294,6 +295,7 @@ namespace VellaRel
 
 			return newObj;
 		}
+		#endif
 	}
 
 	public static partial class RmrConversion

@@ -1,13 +1,13 @@
 using System.Xml.Linq;
 
 using BradeTia;
-using WelsaTro;
 using RmrProtocol_V10;
 
 namespace VellaRel;
 
 public static partial class RmrConversion
 {
+	#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 	/// <summary>
 	/// Converts a V10 telco config to V9 through the same XML round trip. Fields unknown to V9 are
 	/// dropped by FromXml.
@@ -22,6 +22,7 @@ public static partial class RmrConversion
 
 		return newObj;
 	}
+	#endif
 
 	/// <summary>
 	/// Downgrades the nested LocationID of a V9 config in place and returns the same instance, not

@@ -456,6 +456,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// This is the same XML round trip, run in the downgrade direction. Elements that version 9
         /// does not read are ignored or lost, depending on FromXml.
@@ -468,6 +469,7 @@ namespace VellaRel
             newObj.FromXml(node.FirstNode as XElement);
             return newObj;
         }
+        #endif
         /// <summary>
         /// This overload takes and returns a version 9 object. It changes the object in place,
         /// converting its nested parts down and storing them back, and returns the same instance
@@ -710,6 +712,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CNoiseCancellation ConvertDown(this RmrProtocol_V10.CNoiseCancellation obj)
         {
             WelsaTro.CNoiseCancellation newObj = new WelsaTro.CNoiseCancellation();
@@ -718,6 +721,7 @@ namespace VellaRel
             newObj.FromXml(node.FirstNode as XElement);
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// This works in place like the microphone overload: only LocationID is converted, and the

@@ -682,6 +682,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.COutput ConvertDown(this RmrProtocol_V10.COutput obj)
         {
             WelsaTro.COutput newObj = new WelsaTro.COutput();
@@ -692,6 +693,7 @@ namespace VellaRel
 
             return newObj;
         }
+        #endif
 
 
 

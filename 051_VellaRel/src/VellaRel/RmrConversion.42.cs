@@ -5,16 +5,8 @@ using SellaLin;
 using NorvaVex;
 using RmrProtocol_V7;
 using BradeTia;
-using WelsaTro;
 using RmrProtocol_V10;
 
-using V4GF = RmrProtocol_V4.GlobalFunctions;
-using V5GF = SellaLin.GlobalFunctions;
-using V6GF = NorvaVex.GlobalFunctions;
-using V7GF = RmrProtocol_V7.GlobalFunctions;
-using V8GF = BradeTia.GlobalFunctions;
-using V9GF = WelsaTro.GlobalFunctions;
-using V10GF = RmrProtocol_V10.GlobalFunctions;
 using ZalviVio;
 
 namespace VellaRel
@@ -136,6 +128,7 @@ namespace VellaRel
 			newObj.FromXml(element.FirstNode as XElement);
 			return newObj;
 		}
+		#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 		/// <summary>
 		/// Downgrades V10 to V9 with the same XML round trip as the upgrade. The V9 object it
 		/// returns is a new instance.
@@ -151,6 +144,7 @@ namespace VellaRel
 			newObj.FromXml(element.FirstNode as XElement);
 			return newObj;
 		}
+		#endif
 		/// <summary>
 		/// Unlike the other converters, this V9-to-V9 overload changes the object passed in and
 		/// returns that same instance. Callers holding the original see its nested parts replaced
@@ -289,6 +283,7 @@ namespace VellaRel
 			newObj.FromXml(element.FirstNode as XElement);
 			return newObj;
 		}
+		#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 		public static WelsaTro.COutputRefCpt ConvertDown(this RmrProtocol_V10.COutputRefCpt obj)
 		{
 			WelsaTro.COutputRefCpt newObj = new WelsaTro.COutputRefCpt();
@@ -297,6 +292,7 @@ namespace VellaRel
 			newObj.FromXml(element.FirstNode as XElement);
 			return newObj;
 		}
+		#endif
 		/// <summary>
 		/// This V9-to-V9 overload also changes its argument in place. Only OutputRefPropsLocID is
 		/// replaced.
@@ -485,6 +481,7 @@ namespace VellaRel
 			newObj.FromXml(element.FirstNode as XElement);
 			return newObj;
 		}
+		#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 		public static WelsaTro.COutputRefCustomProps ConvertDown(this RmrProtocol_V10.COutputRefCustomProps obj)
 		{
 			WelsaTro.COutputRefCustomProps newObj = new WelsaTro.COutputRefCustomProps();
@@ -493,6 +490,7 @@ namespace VellaRel
 			newObj.FromXml(element.FirstNode as XElement);
 			return newObj;
 		}
+		#endif
 		/// <summary>
 		/// This V9-to-V9 overload converts the location IDs and both crosspoint arrays in place on
 		/// the object passed in. Array lengths stay the same.
@@ -628,6 +626,7 @@ namespace VellaRel
 			newObj.FromXml(element.FirstNode as XElement);
 			return newObj;
 		}
+		#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 		public static WelsaTro.COutputRefCustomTracker ConvertDown(this RmrProtocol_V10.COutputRefCustomTracker obj)
 		{
 			WelsaTro.COutputRefCustomTracker newObj = new WelsaTro.COutputRefCustomTracker();
@@ -636,6 +635,7 @@ namespace VellaRel
 			newObj.FromXml(element.FirstNode as XElement);
 			return newObj;
 		}
+		#endif
 		/// <summary>
 		/// This V9-to-V9 overload returns its argument unchanged, and no new tracker is created.
 		/// The result is the same instance the caller passed in.

@@ -5,7 +5,6 @@ using SellaLin;
 using NorvaVex;
 using RmrProtocol_V7;
 using BradeTia;
-using WelsaTro;
 using System;
 using System.Linq;
 
@@ -37,6 +36,7 @@ namespace VellaRel
 			return newObj;
 		}
 
+		#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 		/// <summary>
 		/// Converts RmrProtocol_V10.COutputRef object to old WelsaTro.COutputRef object.
 		/// </summary>
@@ -56,6 +56,7 @@ namespace VellaRel
 
 			return newObj;
 		}
+		#endif
 
 		/// <summary>
 		/// Converts the location of a COutputRefV9 down in place.
@@ -331,6 +332,7 @@ namespace VellaRel
 			return newObj;
 		}
 
+		#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 		/// <summary>
 		/// Converts RmrProtocol_V10.COutputRefProps' object to old WelsaTro.COutputRefProps' object.
 		/// </summary>
@@ -346,6 +348,7 @@ namespace VellaRel
 
 			return newObj;
 		}
+		#endif
 
 		/// <summary>
 		/// Converts the locations and components of a COutputRefPropsV9 down in place.

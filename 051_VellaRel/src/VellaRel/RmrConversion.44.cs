@@ -22,7 +22,7 @@ using CPhysicalComponent_V5 = SellaLin.CPhysicalComponent;
 using CPhysicalComponent_V6 = NorvaVex.CPhysicalComponent;
 using CPhysicalComponent_V7 = RmrProtocol_V7.CPhysicalComponent;
 using CPhysicalComponent_V8 = BradeTia.CPhysicalComponent;
-using CPhysicalComponent_V9 = WelsaTro.CPhysicalComponent;
+using CPhysicalComponent_V9 = RmrProtocol_V10.CPhysicalComponent;
 using CPhysicalComponent_V10 = RmrProtocol_V10.CPhysicalComponent;
 
 namespace VellaRel
@@ -682,6 +682,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// This is the reverse of the V9 to V10 round trip. Anything the V9 parser does not
         /// recognise in the V10 XML is lost, so converting down and then up again need not restore
@@ -695,6 +696,7 @@ namespace VellaRel
             newObj.FromXml((el.FirstNode as System.Xml.Linq.XElement), "", false, true);
             return newObj;
         }
+        #endif
 
         //Converts only the LocationID of the component, in place
         public static CPhysicalComponent_V9 ConvertDown(this CPhysicalComponent_V9 newObj)

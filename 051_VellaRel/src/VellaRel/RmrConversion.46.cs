@@ -6,7 +6,6 @@ using SellaLin;
 using NorvaVex;
 using RmrProtocol_V7;
 using BradeTia;
-using WelsaTro;
 using RmrProtocol_V10;
 
 namespace VellaRel
@@ -397,6 +396,7 @@ namespace VellaRel
             newPR.FromXml(x.FirstNode as System.Xml.Linq.XElement);
             return newPR;
         }
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CPhysicalRoom ConvertDown(this RmrProtocol_V10.CPhysicalRoom obj)
         {
             var newPR = new WelsaTro.CPhysicalRoom();
@@ -407,6 +407,7 @@ namespace VellaRel
             newPR.FromXml(x.FirstNode as System.Xml.Linq.XElement);
             return newPR;
         }
+        #endif
         /// <summary>
         /// Unlike the other converters, this one builds no new object. It rewrites the given V9
         /// room's nested items in place and returns the same instance, so the caller's object is
@@ -713,6 +714,7 @@ namespace VellaRel
             newPR.FromXml(x.FirstNode as System.Xml.Linq.XElement);
             return newPR;
         }
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CPLinkDeviceAllocation ConvertDown(this RmrProtocol_V10.CPLinkDeviceAllocation obj)
         {
             var newPR = new WelsaTro.CPLinkDeviceAllocation();
@@ -721,6 +723,7 @@ namespace VellaRel
             newPR.FromXml(x.FirstNode as System.Xml.Linq.XElement);
             return newPR;
         }
+        #endif
         /// <summary>
         /// Only LocationID is rewritten, in place, and the same allocation object is returned.
         /// </summary>

@@ -228,6 +228,7 @@ namespace VellaRel
 			return newObj;
 		}
 
+		#if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
 		public static WelsaTro.CPreset
 		ConvertDown(this RmrProtocol_V10.CPreset obj)
 		{
@@ -241,6 +242,7 @@ namespace VellaRel
 
 			return newObj;
 		}
+		#endif
 
 
 

@@ -8,7 +8,6 @@ using SellaLin;
 using NorvaVex;
 using RmrProtocol_V7;
 using BradeTia;
-using WelsaTro;
 using RmrProtocol_V10;
 
 namespace VellaRel
@@ -398,6 +397,7 @@ namespace VellaRel
             return retObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// Take the latest version of the CProcBlock and convert it to an older version of the object
         /// </summary>
@@ -420,6 +420,7 @@ namespace VellaRel
 
             return retObj;
         }
+        #endif
 
         /// <summary>
         /// Take the latest version of the CProcBlock and convert it to an older version of the object
@@ -605,6 +606,7 @@ namespace VellaRel
             return retObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// Take the latest version of the CProjectNote and convert it to an older version of the object
         /// </summary>
@@ -625,6 +627,7 @@ namespace VellaRel
 
             return retObj;
         }
+        #endif
 
         /// <summary>
         /// Take the latest version of the CProjectNote and convert it to an older version of the object
@@ -917,6 +920,7 @@ namespace VellaRel
             return retObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// Take the latest version of the CRedundantDevInfo and convert it to an older version of the object
         /// </summary>
@@ -935,6 +939,7 @@ namespace VellaRel
 
             return retObj;
         }
+        #endif
 
         /// <summary>
         /// Take the latest version of the CRedundantDevInfo and convert it to an older version of the object
@@ -1243,6 +1248,7 @@ namespace VellaRel
             return retObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// Take the latest version of the CRoomChannel and convert it to an older version of the object
         /// </summary>
@@ -1261,6 +1267,7 @@ namespace VellaRel
 
             return retObj;
         }
+        #endif
 
         /// <summary>
         /// Take the latest version of the CRoomChannel and convert it to an older version of the object

@@ -6,7 +6,6 @@ using SellaLin;
 using NorvaVex;
 using RmrProtocol_V7;
 using BradeTia;
-using WelsaTro;
 using RmrProtocol_V10;
 using System.Xml.Linq;
 
@@ -686,6 +685,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CSerialPort ConvertDown(this RmrProtocol_V10.CSerialPort obj)
         {
             WelsaTro.CSerialPort newObj = new WelsaTro.CSerialPort();
@@ -695,6 +695,7 @@ namespace VellaRel
             newObj.FromXml(element.FirstNode as XElement, string.Empty, false, true);
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// Unlike the other overloads, this one takes and returns the same V9 type: it rewrites

@@ -94,6 +94,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// Going down from V10 to V9 uses the same XML route as going up, so both directions depend
         /// on the two versions agreeing on element names.
@@ -106,6 +107,7 @@ namespace VellaRel
             newObj.FromXml(doc.FirstNode as XElement, "", false, true);
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// This overload takes and returns the same V9 type. It returns its argument unchanged, so
@@ -356,6 +358,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CSNMPSettings ConvertDown(this RmrProtocol_V10.CSNMPSettings obj)
         {
             var newObj = new WelsaTro.CSNMPSettings();
@@ -364,6 +367,7 @@ namespace VellaRel
             newObj.FromXml(doc.FirstNode as XElement, "", false, true);
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// This overload takes and returns the same V9 type. It changes LocationID on the object
@@ -851,6 +855,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CSpeakerOutput ConvertDown(this RmrProtocol_V10.CSpeakerOutput obj)
         {
             var newObj = new WelsaTro.CSpeakerOutput();
@@ -859,6 +864,7 @@ namespace VellaRel
             newObj.FromXml(doc.FirstNode as XElement, "", false, true);
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// This overload takes and returns the same V9 type. It rewrites the nested parts of the

@@ -311,6 +311,7 @@ namespace VellaRel
             return rtnObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// From V10 to V9 the same XML round trip is used in the opposite direction. Fields that V9
         /// does not read from the XML are left at their V9 constructor values.
@@ -325,6 +326,7 @@ namespace VellaRel
 
             return rtnObj;
         }
+        #endif
 
         /// <summary>
         /// Unlike the other overloads, this one changes the given V9 object in place and returns

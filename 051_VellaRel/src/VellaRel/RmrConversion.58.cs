@@ -4,7 +4,6 @@ using SellaLin;
 using NorvaVex;
 using RmrProtocol_V7;
 using BradeTia;
-using WelsaTro;
 using RmrProtocol_V10;
 using System;
 using System.Xml.Linq;
@@ -14,7 +13,7 @@ namespace VellaRel
     /// <summary>
     /// Provides conversion methods between different versions of RmrProtocol.
     /// </summary>
-    public static class RmrConversion
+    public static partial class RmrConversion
     {
         #region CSystemChecks Conversions
 
@@ -670,6 +669,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// Converts a V10 CSystemPoolResource object to a V9 CSystemPoolResource object.
         /// </summary>
@@ -684,6 +684,7 @@ namespace VellaRel
             newObj.FromXml(xml.FirstNode as XElement, "", false, true);
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// Returns the given V9 CSystemPoolResource object unchanged.

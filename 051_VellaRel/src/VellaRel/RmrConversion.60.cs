@@ -332,6 +332,7 @@ namespace VellaRel
             return newObject;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// Converts the RoomR v10 Protocol to v9.
         /// </summary>
@@ -348,6 +349,7 @@ namespace VellaRel
 
             return newObject;
         }
+        #endif
 
         /// <summary>
         /// Converts the LocationID of a RoomR v9 CTimedEvent down, in place.

@@ -178,6 +178,7 @@ namespace VellaRel
             newObj.FromXml(xml.FirstNode as System.Xml.Linq.XElement, "", false, true);
             return newObj;
         }
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// This reverses the XML round trip, writing V10 and reading V9. Elements that only V10
         /// knows are dropped, and V9 members missing from the XML keep their defaults.
@@ -190,6 +191,7 @@ namespace VellaRel
             newObj.FromXml(xml.FirstNode as System.Xml.Linq.XElement, "", false, true);
             return newObj;
         }
+        #endif
         /// <summary>
         /// Unlike the other converters, this overload changes the object passed in and returns that
         /// same instance. The caller's reference therefore ends up holding the converted nested
@@ -449,6 +451,7 @@ namespace VellaRel
             ((RmrProtocol_V10.CUsbReceive)newObj).FromXml(xml.FirstNode as System.Xml.Linq.XElement, "", false, true);
             return newObj;
         }
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// This is the reverse of the cast round trip above. The V10 data is written as a
         /// CUsbReceive and read into the V9 object through its CUsbReceive view.
@@ -461,6 +464,7 @@ namespace VellaRel
             ((WelsaTro.CUsbReceive)newObj).FromXml(xml.FirstNode as System.Xml.Linq.XElement, "", false, true);
             return newObj;
         }
+        #endif
         /// <summary>
         /// This changes the argument in place and returns the same instance. Only LocationID is
         /// converted, and every other member keeps its value.
@@ -690,6 +694,7 @@ namespace VellaRel
             newObj.FromXml(xml.FirstNode as System.Xml.Linq.XElement, "", false, true);
             return newObj;
         }
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CUsbReceive ConvertDown(this RmrProtocol_V10.CUsbReceive obj)
         {
             WelsaTro.CUsbReceive newObj = new WelsaTro.CUsbReceive();
@@ -698,6 +703,7 @@ namespace VellaRel
             newObj.FromXml(xml.FirstNode as System.Xml.Linq.XElement, "", false, true);
             return newObj;
         }
+        #endif
         /// <summary>
         /// This converts LocationID in place on the instance passed in and returns that instance,
         /// not a copy.
@@ -765,6 +771,7 @@ namespace VellaRel
             ((RmrProtocol_V10.CUsbTransmit)newObj).FromXml(xml.FirstNode as System.Xml.Linq.XElement, "", false, true);
             return newObj;
         }
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CUsbTransmitExp ConvertDown(this RmrProtocol_V10.CUsbTransmitExp obj)
         {
             WelsaTro.CUsbTransmitExp newObj = new WelsaTro.CUsbTransmitExp();
@@ -773,6 +780,7 @@ namespace VellaRel
             ((WelsaTro.CUsbTransmit)newObj).FromXml(xml.FirstNode as System.Xml.Linq.XElement, "", false, true);
             return newObj;
         }
+        #endif
         /// <summary>
         /// This changes the argument in place. Only LocationID is replaced, and the same instance
         /// is returned.

@@ -6,7 +6,6 @@ using SellaLin;
 using NorvaVex;
 using RmrProtocol_V7;
 using BradeTia;
-using WelsaTro;
 using RmrProtocol_V10;
 
 namespace VellaRel
@@ -37,6 +36,7 @@ namespace VellaRel
       return result;
     }
 
+    #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
     /// <summary>
     /// converts a v10 message to a V9
     /// </summary>
@@ -55,6 +55,7 @@ namespace VellaRel
       result.FromXml(newObj.FirstNode as System.Xml.Linq.XElement, "", false, true);
       return result;
     }    
+    #endif
     
     /// <summary>
     /// converts the location of a V9 message down, keeping the V9 message
@@ -225,6 +226,7 @@ namespace VellaRel
       return result;
     }    
     
+    #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
     /// <summary>
     /// converts a v10 message to a V9
     /// </summary>
@@ -239,6 +241,7 @@ namespace VellaRel
       result.FromXml(newObj.FirstNode as System.Xml.Linq.XElement, "", false, true);
       return result;
     }    
+    #endif
     
     /// <summary>
     /// returns the V9 message unchanged
@@ -672,6 +675,7 @@ namespace VellaRel
       return result;
     }    
     
+    #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
     /// <summary>
     /// converts a V10 message to a V9
     /// </summary>
@@ -687,6 +691,7 @@ namespace VellaRel
       result.FromXml(newObj.FirstNode as System.Xml.Linq.XElement, "", false, true);
       return result;
     }    
+    #endif
     
     /// <summary>
     /// converts the location of a V9 level Version message down, keeping the V9 message
@@ -882,6 +887,7 @@ namespace VellaRel
       return result;
     }    
     
+    #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
     /// <summary>
     /// converts a V10 message to a V9
     /// </summary>
@@ -896,6 +902,7 @@ namespace VellaRel
       result.FromXml(newObj.FirstNode as System.Xml.Linq.XElement, "", false, true);
       return result;
     }    
+    #endif
     
     /// <summary>
     /// converts the location of a V9 level VirtualReference message down, keeping the V9 message

@@ -254,6 +254,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// Same XML round trip as the upward conversion, with the V9 reader applying its own schema
         /// to the V10 output.
@@ -266,6 +267,7 @@ namespace VellaRel
             newObj.FromXml(root.FirstNode as XElement, "", false, true);
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// This overload takes and returns the same V9 type. It converts the location and every
@@ -620,6 +622,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CVoipConnection ConvertDown(this RmrProtocol_V10.CVoipConnection obj)
         {
             WelsaTro.CVoipConnection newObj = new WelsaTro.CVoipConnection();
@@ -628,6 +631,7 @@ namespace VellaRel
             newObj.FromXml(root.FirstNode as XElement, "", false, true);
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// This is the in-place V9 overload used by the base-level same-version ConvertDown; it

@@ -174,6 +174,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// Same XML round trip in the opposite direction. LocationID is not converted here. It is
         /// handled by the same-version ConvertDown below.
@@ -186,6 +187,7 @@ namespace VellaRel
             newObj.FromXml(node.FirstNode as XElement, "", false, true);
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// Takes and returns V9, so it changes the passed instance in place instead of building a
@@ -607,6 +609,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CVoipReceive ConvertDown(this RmrProtocol_V10.CVoipReceive obj)
         {
             var newObj = new WelsaTro.CVoipReceive();
@@ -615,6 +618,7 @@ namespace VellaRel
             newObj.FromXml(node.FirstNode as XElement, "", false, true);
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// Changes and returns the instance that was passed in. Only LocationID is converted.
@@ -700,6 +704,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CVoipSkypeBase ConvertDown(this RmrProtocol_V10.CVoipSkypeBase obj)
         {
             var newObj = new WelsaTro.CVoipSkypeBase();
@@ -708,6 +713,7 @@ namespace VellaRel
             newObj.FromXml(node.FirstNode as XElement, "", false, true);
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// Changes the passed instance in place. LocationID and every phone element are converted,
@@ -776,6 +782,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CVoipSkypePhone ConvertDown(this RmrProtocol_V10.CVoipSkypePhone obj)
         {
             var newObj = new WelsaTro.CVoipSkypePhone();
@@ -784,6 +791,7 @@ namespace VellaRel
             newObj.FromXml(node.FirstNode as XElement, "", false, true);
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// Changes and returns the passed instance. Only LocationID is converted.

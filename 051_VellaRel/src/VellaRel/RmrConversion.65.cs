@@ -92,6 +92,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CVoipTransmit ConvertDown(this RmrProtocol_V10.CVoipTransmit obj)
         {
             // Same XML round trip in the other direction: the V10 object serializes and the V9
@@ -102,6 +103,7 @@ namespace VellaRel
             newObj.FromXml(element.FirstNode as System.Xml.Linq.XElement);
             return newObj;
         }
+        #endif
 
         //This conversion format for down Rev Only works if the object does not have anything in a different namespace
 
@@ -843,6 +845,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// The V10 VLAN object is serialized and read back as V9. Data with no V9 counterpart does
         /// not survive.
@@ -855,6 +858,7 @@ namespace VellaRel
             newObj.FromXml(element.FirstNode as System.Xml.Linq.XElement);
             return newObj;
         }
+        #endif
 
         //This conversion format for down Rev Only works if the object does not have anything in a different namespace
         public static WelsaTro.CVoipVlan ConvertDown(this WelsaTro.CVoipVlan newObj)

@@ -1,11 +1,9 @@
 using FileUpConvert;
-using Rmr;
 using RmrProtocol_V4;
 using SellaLin;
 using NorvaVex;
 using RmrProtocol_V7;
 using BradeTia;
-using WelsaTro;
 using RmrProtocol_V10;
 using System;
 using System.Linq;
@@ -18,7 +16,6 @@ namespace VellaRel
 {
     public static partial class RmrConversion
     {
-        private static readonly FileConverter conv = new FileConverter();
 
         /// <summary>
         /// The V7 to V8 step copies the table fields one by one and converts each device entry

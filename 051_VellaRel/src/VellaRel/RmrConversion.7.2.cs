@@ -25,6 +25,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CKernelRoomChannel ConvertDown(this RmrProtocol_V10.CKernelRoomChannel obj)
         {
             WelsaTro.CKernelRoomChannel newObj = new WelsaTro.CKernelRoomChannel();
@@ -35,6 +36,7 @@ namespace VellaRel
             newObj.FromXml(eXml.FirstNode as XElement, string.Empty, false, true);
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// Used on a V9 object after it is read from V10. It fixes the location count in place and

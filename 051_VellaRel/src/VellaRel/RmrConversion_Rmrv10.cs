@@ -944,6 +944,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         public static WelsaTro.CSignalGenerator ConvertDown(this RmrProtocol_V10.CSignalGenerator obj)
         {
             var newObj = new WelsaTro.CSignalGenerator();
@@ -952,6 +953,7 @@ namespace VellaRel
             newObj.FromXml(el.FirstNode as XElement, "", false, true);
             return newObj;
         }
+        #endif
         /// <summary>
         /// Unlike the other converters, this one modifies the passed object in place and returns
         /// the same instance, with only LocationID converted down.

@@ -8,7 +8,6 @@ namespace VellaRel
     using NorvaVex;
     using RmrProtocol_V7;
     using BradeTia;
-    using WelsaTro;
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -144,6 +143,7 @@ namespace VellaRel
         }
 
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// Uses XML serialization to convert the old object to the new object. This is prefered for converstion of much much larger types otherwise
         /// we would be converting each member individually.
@@ -165,6 +165,7 @@ namespace VellaRel
             // The result is a new V9 instance built from the XML.
             return newType;
         }
+        #endif
 
         #endregion
         #region CLocationID Conversions
@@ -1062,6 +1063,7 @@ namespace VellaRel
             return newType;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// 
         /// </summary>
@@ -1080,6 +1082,7 @@ namespace VellaRel
 
             return newType;
         }
+        #endif
 
         /// <summary>
         /// This method takes in a V9.CMacro and converts the commands to V9.
