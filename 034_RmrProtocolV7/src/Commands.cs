@@ -54,7 +54,7 @@ namespace RmrProtocol_V7
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<UInt32>("GroupID", 0x0007000D, 0);
             Property<String>("GroupName", 0x0007000E, "");
-            Property<UInt16>("GroupType", 0x0007000F, 0);
+            Property<UInt32>("GroupType", 0x0007000F, 0);
             Property<String>("Message", 0x00070010, "");
             Property<Boolean>("SuccessStatus", 0x00070011, false);
             Location();
@@ -78,9 +78,9 @@ namespace RmrProtocol_V7
             set { Set("GroupName", value); }
         }
 
-        public UInt16 GroupType
+        public UInt32 GroupType
         {
-            get { return Get<UInt16>("GroupType"); }
+            get { return Get<UInt32>("GroupType"); }
             set { Set("GroupType", value); }
         }
 
@@ -213,7 +213,7 @@ namespace RmrProtocol_V7
             Property<Decimal>("Frequency", 0x0000001D, 0);
             Property<UInt32>("GroupID", 0x00070027, 0);
             Property<String>("GroupName", 0x00070028, "");
-            Property<UInt16>("GroupType", 0x00070029, 0);
+            Property<UInt32>("GroupType", 0x00070029, 0);
             Property<String>("Message", 0x0007002A, "");
             Property<Decimal>("Slope", 0x0007002B, 0);
             Property<Boolean>("SuccessStatus", 0x0007002C, false);
@@ -257,9 +257,9 @@ namespace RmrProtocol_V7
             set { Set("GroupName", value); }
         }
 
-        public UInt16 GroupType
+        public UInt32 GroupType
         {
-            get { return Get<UInt16>("GroupType"); }
+            get { return Get<UInt32>("GroupType"); }
             set { Set("GroupType", value); }
         }
 
@@ -364,7 +364,7 @@ namespace RmrProtocol_V7
             Property<String>("StatusMessage", 0x0007006C, "");
             Property<Boolean>("SuccessStatus", 0x0007006D, false);
             Property<String>("VirtualDID", 0x00010161, "");
-            Property<Constants.EDiscoveryStrategy>("DiscoveryStrategies", 0x0007006E, default(Constants.EDiscoveryStrategy));
+            Property<byte>("DiscoveryStrategies", 0x0007006E, 0);
             Child<CRoomStateTable>("RoomStateTable");
             Child<CVTable>("VTable");
         }
@@ -417,9 +417,9 @@ namespace RmrProtocol_V7
             set { Set("VirtualDID", value); }
         }
 
-        public Constants.EDiscoveryStrategy DiscoveryStrategies
+        public byte DiscoveryStrategies
         {
-            get { return Get<Constants.EDiscoveryStrategy>("DiscoveryStrategies"); }
+            get { return Get<byte>("DiscoveryStrategies"); }
             set { Set("DiscoveryStrategies", value); }
         }
 
@@ -445,16 +445,16 @@ namespace RmrProtocol_V7
 
         public CDividerStateChange()
         {
-            Property<Boolean>("DividerGpioOverride", 0x00070072, false);
+            Property<Byte>("DividerGpioOverride", 0x00070072, 0);
             Property<Byte>("DividerState", 0x00070073, 0);
             Property<String>("Message", 0x00070074, "");
             Property<UInt32>("RoomID", 0x00070075, 0);
             Property<Boolean>("SuccessStatus", 0x00070076, false);
         }
 
-        public Boolean DividerGpioOverride
+        public Byte DividerGpioOverride
         {
-            get { return Get<Boolean>("DividerGpioOverride"); }
+            get { return Get<Byte>("DividerGpioOverride"); }
             set { Set("DividerGpioOverride", value); }
         }
 
@@ -891,7 +891,7 @@ namespace RmrProtocol_V7
             Property<UInt32>("ID", 0x0000009A, 0);
             Values<Byte>("ValueArray", 0x000700B9);
             Property<UInt32>("GroupID", 0x000700BA, 0);
-            Property<UInt16>("GroupType", 0x000700BB, 0);
+            Property<UInt32>("GroupType", 0x000700BB, 0);
             Property<String>("Message", 0x000700BC, "");
             Property<UInt32>("PropertyID", 0x0000009E, 0);
             Property<UInt16>("PropertyIndex", 0x000700BD, 0);
@@ -919,9 +919,9 @@ namespace RmrProtocol_V7
             set { Set("GroupID", value); }
         }
 
-        public UInt16 GroupType
+        public UInt32 GroupType
         {
-            get { return Get<UInt16>("GroupType"); }
+            get { return Get<UInt32>("GroupType"); }
             set { Set("GroupType", value); }
         }
 
@@ -974,7 +974,7 @@ namespace RmrProtocol_V7
             Property<String>("Message", 0x000700C7, "");
             Property<Byte>("OutputConnector", 0x000700C8, 0);
             Property<Byte>("OutputPinNumber", 0x000700C9, 0);
-            Property<Boolean>("OutputPinState", 0x000700CA, false);
+            Property<Byte>("OutputPinState", 0x000700CA, 0);
             Property<Boolean>("SuccessStatus", 0x000700CB, false);
         }
 
@@ -996,9 +996,9 @@ namespace RmrProtocol_V7
             set { Set("OutputPinNumber", value); }
         }
 
-        public Boolean OutputPinState
+        public Byte OutputPinState
         {
-            get { return Get<Boolean>("OutputPinState"); }
+            get { return Get<Byte>("OutputPinState"); }
             set { Set("OutputPinState", value); }
         }
 
@@ -1056,7 +1056,7 @@ namespace RmrProtocol_V7
             Property<Decimal>("Frequency", 0x0000001D, 0);
             Property<UInt32>("GroupID", 0x000700CF, 0);
             Property<String>("GroupName", 0x000700D0, "");
-            Property<UInt16>("GroupType", 0x000700D1, 0);
+            Property<UInt32>("GroupType", 0x000700D1, 0);
             Property<String>("Message", 0x000700D2, "");
             Property<Boolean>("SuccessStatus", 0x000700D3, false);
             Location();
@@ -1092,9 +1092,9 @@ namespace RmrProtocol_V7
             set { Set("GroupName", value); }
         }
 
-        public UInt16 GroupType
+        public UInt32 GroupType
         {
-            get { return Get<UInt16>("GroupType"); }
+            get { return Get<UInt32>("GroupType"); }
             set { Set("GroupType", value); }
         }
 
@@ -1316,13 +1316,13 @@ namespace RmrProtocol_V7
 
         public CMatrixCmd()
         {
-            Property<Int32>("ID", 0x0000009A, 0);
-            Property<Int32>("InputGroupID", 0x000700E4, 0);
+            Property<UInt32>("ID", 0x0000009A, 0);
+            Property<UInt32>("InputGroupID", 0x000700E4, 0);
             Property<String>("InputGroupName", 0x000700E5, "");
             Property<UInt32>("InputGroupType", 0x000700E6, 0);
             Property<Byte>("MatrixCmdType", 0x000700E7, 0);
             Property<String>("Message", 0x000700E8, "");
-            Property<Int32>("OutputGroupID", 0x000700E9, 0);
+            Property<UInt32>("OutputGroupID", 0x000700E9, 0);
             Property<String>("OutputGroupName", 0x000700EA, "");
             Property<UInt32>("OutputGroupType", 0x000700EB, 0);
             Property<Boolean>("Query", 0x000700EC, false);
@@ -1334,15 +1334,15 @@ namespace RmrProtocol_V7
             Child<COutputRefCpt>("OutputRefCpt");
         }
 
-        public Int32 ID
+        public UInt32 ID
         {
-            get { return Get<Int32>("ID"); }
+            get { return Get<UInt32>("ID"); }
             set { Set("ID", value); }
         }
 
-        public Int32 InputGroupID
+        public UInt32 InputGroupID
         {
-            get { return Get<Int32>("InputGroupID"); }
+            get { return Get<UInt32>("InputGroupID"); }
             set { Set("InputGroupID", value); }
         }
 
@@ -1370,9 +1370,9 @@ namespace RmrProtocol_V7
             set { Set("Message", value); }
         }
 
-        public Int32 OutputGroupID
+        public UInt32 OutputGroupID
         {
-            get { return Get<Int32>("OutputGroupID"); }
+            get { return Get<UInt32>("OutputGroupID"); }
             set { Set("OutputGroupID", value); }
         }
 
@@ -1434,17 +1434,17 @@ namespace RmrProtocol_V7
 
         public CMeterCmd()
         {
-            Property<UInt16>("ReportNumber", 0x000700F3, 0);
+            Property<Byte>("ReportNumber", 0x000700F3, 0);
             Property<Boolean>("SuccessStatus", 0x000700F4, false);
             Property<UInt16>("Count", 0x000100B2, 0);
-            Property<Boolean>("Enable", 0x00010254, false);
+            Property<Byte>("Enable", 0x00010254, 0);
             Property<String>("Message", 0x000700F5, "");
             ChildArray<CMeter>("Meter");
         }
 
-        public UInt16 ReportNumber
+        public Byte ReportNumber
         {
-            get { return Get<UInt16>("ReportNumber"); }
+            get { return Get<Byte>("ReportNumber"); }
             set { Set("ReportNumber", value); }
         }
 
@@ -1460,9 +1460,9 @@ namespace RmrProtocol_V7
             set { Set("Count", value); }
         }
 
-        public Boolean Enable
+        public Byte Enable
         {
-            get { return Get<Boolean>("Enable"); }
+            get { return Get<Byte>("Enable"); }
             set { Set("Enable", value); }
         }
 
@@ -1494,7 +1494,7 @@ namespace RmrProtocol_V7
             Property<Decimal>("Frequency", 0x0000001D, 0);
             Property<UInt32>("GroupID", 0x000700F9, 0);
             Property<String>("GroupName", 0x000700FA, "");
-            Property<UInt16>("GroupType", 0x000700FB, 0);
+            Property<UInt32>("GroupType", 0x000700FB, 0);
             Property<String>("Message", 0x000700FC, "");
             Property<Boolean>("SuccessStatus", 0x000700FD, false);
             Location();
@@ -1536,9 +1536,9 @@ namespace RmrProtocol_V7
             set { Set("GroupName", value); }
         }
 
-        public UInt16 GroupType
+        public UInt32 GroupType
         {
-            get { return Get<UInt16>("GroupType"); }
+            get { return Get<UInt32>("GroupType"); }
             set { Set("GroupType", value); }
         }
 
@@ -1565,7 +1565,7 @@ namespace RmrProtocol_V7
         public CPartitionPresetChange()
         {
             Property<String>("Message", 0x0007010D, "");
-            Property<Boolean>("PartitionActive", 0x0007010E, false);
+            Property<Byte>("PartitionActive", 0x0007010E, 0);
             Property<UInt32>("PartitionID", 0x0007010F, 0);
             Property<String>("PartitionName", 0x00070110, "");
             Property<UInt32>("PresetID", 0x00070111, 0);
@@ -1581,9 +1581,9 @@ namespace RmrProtocol_V7
             set { Set("Message", value); }
         }
 
-        public Boolean PartitionActive
+        public Byte PartitionActive
         {
-            get { return Get<Boolean>("PartitionActive"); }
+            get { return Get<Byte>("PartitionActive"); }
             set { Set("PartitionActive", value); }
         }
 
@@ -1644,7 +1644,7 @@ namespace RmrProtocol_V7
             Property<Decimal>("Frequency", 0x0000001D, 0);
             Property<UInt32>("GroupID", 0x00070119, 0);
             Property<String>("GroupName", 0x0007011A, "");
-            Property<UInt16>("GroupType", 0x0007011B, 0);
+            Property<UInt32>("GroupType", 0x0007011B, 0);
             Property<String>("Message", 0x0007011C, "");
             Property<Boolean>("SuccessStatus", 0x0007011D, false);
             Property<UInt16>("Type", 0x00000092, 0);
@@ -1681,9 +1681,9 @@ namespace RmrProtocol_V7
             set { Set("GroupName", value); }
         }
 
-        public UInt16 GroupType
+        public UInt32 GroupType
         {
-            get { return Get<UInt16>("GroupType"); }
+            get { return Get<UInt32>("GroupType"); }
             set { Set("GroupType", value); }
         }
 
@@ -1722,7 +1722,7 @@ namespace RmrProtocol_V7
             Property<Decimal>("Frequency", 0x0000001D, 0);
             Property<UInt32>("GroupID", 0x00070120, 0);
             Property<String>("GroupName", 0x00070121, "");
-            Property<UInt16>("GroupType", 0x00070122, 0);
+            Property<UInt32>("GroupType", 0x00070122, 0);
             Property<String>("Message", 0x00070123, "");
             Property<Boolean>("SuccessStatus", 0x00070124, false);
             Location();
@@ -1770,9 +1770,9 @@ namespace RmrProtocol_V7
             set { Set("GroupName", value); }
         }
 
-        public UInt16 GroupType
+        public UInt32 GroupType
         {
-            get { return Get<UInt16>("GroupType"); }
+            get { return Get<UInt32>("GroupType"); }
             set { Set("GroupType", value); }
         }
 
@@ -1960,7 +1960,7 @@ namespace RmrProtocol_V7
             Property<UInt32>("ValueArrayLength", 0x00070153, 0);
             Property<UInt32>("GroupID", 0x00070154, 0);
             Property<String>("GroupName", 0x00070155, "");
-            Property<UInt16>("GroupType", 0x00070156, 0);
+            Property<UInt32>("GroupType", 0x00070156, 0);
             Property<String>("Message", 0x00070157, "");
             Property<UInt32>("PropertyID", 0x0000009E, 0);
             Property<UInt16>("PropertyIndex", 0x00070158, 0);
@@ -1999,9 +1999,9 @@ namespace RmrProtocol_V7
             set { Set("GroupName", value); }
         }
 
-        public UInt16 GroupType
+        public UInt32 GroupType
         {
-            get { return Get<UInt16>("GroupType"); }
+            get { return Get<UInt32>("GroupType"); }
             set { Set("GroupType", value); }
         }
 
@@ -2097,7 +2097,7 @@ namespace RmrProtocol_V7
             Property<UInt32>("ValueArrayLength", 0x00070161, 0);
             Property<UInt32>("GroupID", 0x00070162, 0);
             Property<String>("GroupName", 0x00070163, "");
-            Property<UInt16>("GroupType", 0x00070164, 0);
+            Property<UInt32>("GroupType", 0x00070164, 0);
             Property<String>("Message", 0x00070165, "");
             Property<UInt32>("PropertyID", 0x0000009E, 0);
             Property<UInt16>("PropertyIndex", 0x00070166, 0);
@@ -2137,9 +2137,9 @@ namespace RmrProtocol_V7
             set { Set("GroupName", value); }
         }
 
-        public UInt16 GroupType
+        public UInt32 GroupType
         {
-            get { return Get<UInt16>("GroupType"); }
+            get { return Get<UInt32>("GroupType"); }
             set { Set("GroupType", value); }
         }
 
@@ -2195,7 +2195,7 @@ namespace RmrProtocol_V7
             Property<Decimal>("Frequency", 0x0000001D, 0);
             Property<UInt32>("GroupID", 0x0007016A, 0);
             Property<String>("GroupName", 0x0007016B, "");
-            Property<UInt16>("GroupType", 0x0007016C, 0);
+            Property<UInt32>("GroupType", 0x0007016C, 0);
             Property<String>("Message", 0x0007016D, "");
             Property<Boolean>("SuccessStatus", 0x0007016E, false);
             Property<UInt16>("Type", 0x00000092, 0);
@@ -2238,9 +2238,9 @@ namespace RmrProtocol_V7
             set { Set("GroupName", value); }
         }
 
-        public UInt16 GroupType
+        public UInt32 GroupType
         {
-            get { return Get<UInt16>("GroupType"); }
+            get { return Get<UInt32>("GroupType"); }
             set { Set("GroupType", value); }
         }
 

@@ -333,7 +333,7 @@ namespace RmrProtocol_V7
         public CBasicMicrophone()
         {
             Property<UInt32>("ID", 0x0000009A, 0);
-            Property<Boolean>("AGCEnable", 0x00070005, false);
+            Property<Byte>("AGCEnable", 0x00070005, 0);
             Property<String>("ChannelName", 0x000000C3, "");
             Property<String>("ChannelSecondaryName", 0x000000C4, "");
             Property<Byte>("CoarseGain", 0x000100A5, 0);
@@ -356,9 +356,9 @@ namespace RmrProtocol_V7
             set { Set("ID", value); }
         }
 
-        public Boolean AGCEnable
+        public Byte AGCEnable
         {
-            get { return Get<Boolean>("AGCEnable"); }
+            get { return Get<Byte>("AGCEnable"); }
             set { Set("AGCEnable", value); }
         }
 
@@ -1461,20 +1461,20 @@ namespace RmrProtocol_V7
 
         public CConnection()
         {
-            Property<UInt32>("CommandPort", 0x0007001B, 0);
+            Property<UInt16>("CommandPort", 0x0007001B, 0);
             Property<UInt32>("DeviceID", 0x00010134, 0);
             Property<UInt16>("DeviceType", 0x000100B5, 0);
-            Property<UInt32>("FirmwarePort", 0x0007001C, 0);
-            Property<UInt32>("MeterPort", 0x0007001D, 0);
+            Property<UInt16>("FirmwarePort", 0x0007001C, 0);
+            Property<UInt16>("MeterPort", 0x0007001D, 0);
             Property<String>("Password", 0x00010107, "");
             Property<Boolean>("SuccessStatus", 0x0007001E, false);
             Property<String>("UsrName", 0x0007001F, "");
             Location();
         }
 
-        public UInt32 CommandPort
+        public UInt16 CommandPort
         {
-            get { return Get<UInt32>("CommandPort"); }
+            get { return Get<UInt16>("CommandPort"); }
             set { Set("CommandPort", value); }
         }
 
@@ -1490,15 +1490,15 @@ namespace RmrProtocol_V7
             set { Set("DeviceType", value); }
         }
 
-        public UInt32 FirmwarePort
+        public UInt16 FirmwarePort
         {
-            get { return Get<UInt32>("FirmwarePort"); }
+            get { return Get<UInt16>("FirmwarePort"); }
             set { Set("FirmwarePort", value); }
         }
 
-        public UInt32 MeterPort
+        public UInt16 MeterPort
         {
-            get { return Get<UInt32>("MeterPort"); }
+            get { return Get<UInt16>("MeterPort"); }
             set { Set("MeterPort", value); }
         }
 
@@ -1573,7 +1573,7 @@ namespace RmrProtocol_V7
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<UInt32>("DeviceID", 0x00010134, 0);
-            Property<UInt32>("DevicePortIndex", 0x00070022, 0);
+            Property<Byte>("DevicePortIndex", 0x00070022, 0);
             Property<Decimal>("X", 0x00070023, 0);
             Property<Decimal>("Y", 0x00070024, 0);
             Location();
@@ -1591,9 +1591,9 @@ namespace RmrProtocol_V7
             set { Set("DeviceID", value); }
         }
 
-        public UInt32 DevicePortIndex
+        public Byte DevicePortIndex
         {
-            get { return Get<UInt32>("DevicePortIndex"); }
+            get { return Get<Byte>("DevicePortIndex"); }
             set { Set("DevicePortIndex", value); }
         }
 
@@ -1622,7 +1622,7 @@ namespace RmrProtocol_V7
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<UInt32>("IDofDevice", 0x00010176, 0);
             Property<UInt32>("PhysRoomID", 0x00010103, 0);
-            Property<UInt32>("PortIndex", 0x00070025, 0);
+            Property<Byte>("PortIndex", 0x00070025, 0);
             Location();
         }
 
@@ -1644,9 +1644,9 @@ namespace RmrProtocol_V7
             set { Set("PhysRoomID", value); }
         }
 
-        public UInt32 PortIndex
+        public Byte PortIndex
         {
-            get { return Get<UInt32>("PortIndex"); }
+            get { return Get<Byte>("PortIndex"); }
             set { Set("PortIndex", value); }
         }
     }
@@ -2211,9 +2211,9 @@ namespace RmrProtocol_V7
             Property<Byte>("GPIOOutputPin2State", 0x00070033, 0);
             Property<Byte>("LEDMode", 0x00070034, 0);
             Property<Decimal>("MixedOutputLevel", 0x00070035, 0);
-            Property<Constants.ED20Receiver_MixedOutputMute>("MixedOutputMute", 0x00070036, default(Constants.ED20Receiver_MixedOutputMute));
+            Property<byte>("MixedOutputMute", 0x00070036, 0);
             Property<UInt32>("ModelID", 0x000000E8, 0);
-            Property<Constants.ED20Receiver_OLED_DisplayMode>("OLEDDisplayMode", 0x00070037, default(Constants.ED20Receiver_OLED_DisplayMode));
+            Property<byte>("OLEDDisplayMode", 0x00070037, 0);
             Property<Byte>("OLEDTimeout", 0x00070038, 0);
             Property<String>("PLinkDeviceTypeName", 0x00010262, "");
             Property<Byte>("PLinkOrder", 0x000000EE, 0);
@@ -2223,16 +2223,16 @@ namespace RmrProtocol_V7
             Property<String>("SerialNumber", 0x0000006C, "");
             Property<Byte>("Slot1ChannelNumber", 0x0007003C, 0);
             Property<String>("Slot1Name", 0x0007003D, "");
-            Property<Constants.ED20Trans_TourMode>("Slot1TourMode", 0x0007003E, default(Constants.ED20Trans_TourMode));
+            Property<byte>("Slot1TourMode", 0x0007003E, 0);
             Property<UInt16>("Slot1TourModeKey", 0x0007003F, 0);
             Property<Decimal>("Slot1TransmitterOutputLevel", 0x00070040, 0);
-            Property<Constants.ED20Trans_TransmitterOutputMute>("Slot1TransmitterOutputMute", 0x00070041, default(Constants.ED20Trans_TransmitterOutputMute));
+            Property<byte>("Slot1TransmitterOutputMute", 0x00070041, 0);
             Property<Byte>("Slot2ChannelNumber", 0x00070042, 0);
             Property<String>("Slot2Name", 0x00070043, "");
-            Property<Constants.ED20Trans_TourMode>("Slot2TourMode", 0x00070044, default(Constants.ED20Trans_TourMode));
+            Property<byte>("Slot2TourMode", 0x00070044, 0);
             Property<UInt16>("Slot2TourModeKey", 0x00070045, 0);
             Property<Decimal>("Slot2TransmitterOutputLevel", 0x00070046, 0);
-            Property<Constants.ED20Trans_TransmitterOutputMute>("Slot2TransmitterOutputMute", 0x00070047, default(Constants.ED20Trans_TransmitterOutputMute));
+            Property<byte>("Slot2TransmitterOutputMute", 0x00070047, 0);
             Property<UInt16>("VirtualConnectorIndex", 0x00010267, 0);
             Location();
             ChildArray<CDialog20Transmitter>("Dialog20Transmitter");
@@ -2293,9 +2293,9 @@ namespace RmrProtocol_V7
             set { Set("MixedOutputLevel", value); }
         }
 
-        public Constants.ED20Receiver_MixedOutputMute MixedOutputMute
+        public byte MixedOutputMute
         {
-            get { return Get<Constants.ED20Receiver_MixedOutputMute>("MixedOutputMute"); }
+            get { return Get<byte>("MixedOutputMute"); }
             set { Set("MixedOutputMute", value); }
         }
 
@@ -2305,9 +2305,9 @@ namespace RmrProtocol_V7
             set { Set("ModelID", value); }
         }
 
-        public Constants.ED20Receiver_OLED_DisplayMode OLEDDisplayMode
+        public byte OLEDDisplayMode
         {
-            get { return Get<Constants.ED20Receiver_OLED_DisplayMode>("OLEDDisplayMode"); }
+            get { return Get<byte>("OLEDDisplayMode"); }
             set { Set("OLEDDisplayMode", value); }
         }
 
@@ -2365,9 +2365,9 @@ namespace RmrProtocol_V7
             set { Set("Slot1Name", value); }
         }
 
-        public Constants.ED20Trans_TourMode Slot1TourMode
+        public byte Slot1TourMode
         {
-            get { return Get<Constants.ED20Trans_TourMode>("Slot1TourMode"); }
+            get { return Get<byte>("Slot1TourMode"); }
             set { Set("Slot1TourMode", value); }
         }
 
@@ -2383,9 +2383,9 @@ namespace RmrProtocol_V7
             set { Set("Slot1TransmitterOutputLevel", value); }
         }
 
-        public Constants.ED20Trans_TransmitterOutputMute Slot1TransmitterOutputMute
+        public byte Slot1TransmitterOutputMute
         {
-            get { return Get<Constants.ED20Trans_TransmitterOutputMute>("Slot1TransmitterOutputMute"); }
+            get { return Get<byte>("Slot1TransmitterOutputMute"); }
             set { Set("Slot1TransmitterOutputMute", value); }
         }
 
@@ -2401,9 +2401,9 @@ namespace RmrProtocol_V7
             set { Set("Slot2Name", value); }
         }
 
-        public Constants.ED20Trans_TourMode Slot2TourMode
+        public byte Slot2TourMode
         {
-            get { return Get<Constants.ED20Trans_TourMode>("Slot2TourMode"); }
+            get { return Get<byte>("Slot2TourMode"); }
             set { Set("Slot2TourMode", value); }
         }
 
@@ -2419,9 +2419,9 @@ namespace RmrProtocol_V7
             set { Set("Slot2TransmitterOutputLevel", value); }
         }
 
-        public Constants.ED20Trans_TransmitterOutputMute Slot2TransmitterOutputMute
+        public byte Slot2TransmitterOutputMute
         {
-            get { return Get<Constants.ED20Trans_TransmitterOutputMute>("Slot2TransmitterOutputMute"); }
+            get { return Get<byte>("Slot2TransmitterOutputMute"); }
             set { Set("Slot2TransmitterOutputMute", value); }
         }
 
@@ -2455,7 +2455,7 @@ namespace RmrProtocol_V7
         {
             Property<String>("MasterFWVersion", 0x00070048, "");
             Property<String>("MUXVersion", 0x00070049, "");
-            Property<Byte>("PCB", 0x0007004A, 0);
+            Property<String>("PCB", 0x0007004A, "");
             Property<Byte>("ReceiverAlert", 0x0007004B, 0);
             Property<Byte>("ReceiverStatus", 0x0007004C, 0);
             Property<String>("SerialNumber", 0x0000006C, "");
@@ -2472,7 +2472,7 @@ namespace RmrProtocol_V7
             Property<String>("Slot2PCBVersion", 0x00070057, "");
             Property<String>("Slot2SerialNumber", 0x00070058, "");
             Property<Byte>("Slot2SyncStatus", 0x00070059, 0);
-            Property<Decimal>("Temperature", 0x0007005A, 0);
+            Property<Int16>("Temperature", 0x0007005A, 0);
             Location();
         }
 
@@ -2488,9 +2488,9 @@ namespace RmrProtocol_V7
             set { Set("MUXVersion", value); }
         }
 
-        public Byte PCB
+        public String PCB
         {
-            get { return Get<Byte>("PCB"); }
+            get { return Get<String>("PCB"); }
             set { Set("PCB", value); }
         }
 
@@ -2590,9 +2590,9 @@ namespace RmrProtocol_V7
             set { Set("Slot2SyncStatus", value); }
         }
 
-        public Decimal Temperature
+        public Int16 Temperature
         {
-            get { return Get<Decimal>("Temperature"); }
+            get { return Get<Int16>("Temperature"); }
             set { Set("Temperature", value); }
         }
     }
@@ -2607,17 +2607,17 @@ namespace RmrProtocol_V7
         public CDialog20Transmitter()
         {
             Property<UInt32>("ID", 0x0000009A, 0);
-            Property<Boolean>("BodyPackTXControlsLock", 0x0007005B, false);
-            Property<Constants.ED20Trans_ButtonMode>("BoundaryButtonMode", 0x0007005C, default(Constants.ED20Trans_ButtonMode));
-            Property<Boolean>("HandheldTXControlsLock", 0x0007005D, false);
+            Property<Byte>("BodyPackTXControlsLock", 0x0007005B, 0);
+            Property<byte>("BoundaryButtonMode", 0x0007005C, 0);
+            Property<Byte>("HandheldTXControlsLock", 0x0007005D, 0);
             Property<Byte>("LEDMode", 0x0007005E, 0);
-            Property<Constants.ED20Trans_LowCut>("LowCut", 0x0007005F, default(Constants.ED20Trans_LowCut));
-            Property<Constants.ED20Trans_MuteMode>("MuteMode", 0x00070060, default(Constants.ED20Trans_MuteMode));
-            Property<Constants.ED20Trans_ButtonMode>("PodiumButtonMode", 0x00070061, default(Constants.ED20Trans_ButtonMode));
-            Property<Constants.ED20Trans_PowerSwitchMode>("PowerSwitchMode", 0x00070062, default(Constants.ED20Trans_PowerSwitchMode));
-            Property<Constants.ED20Trans_RFStandbyMode>("RFStandbyMode", 0x00070063, default(Constants.ED20Trans_RFStandbyMode));
-            Property<Constants.ED20Trans_TransmitRFPower>("TransmitRFPower", 0x00070064, default(Constants.ED20Trans_TransmitRFPower));
-            Property<Constants.ED20Trans_TransmitterType>("TransmitterType", 0x00070065, default(Constants.ED20Trans_TransmitterType));
+            Property<byte>("LowCut", 0x0007005F, 0);
+            Property<byte>("MuteMode", 0x00070060, 0);
+            Property<byte>("PodiumButtonMode", 0x00070061, 0);
+            Property<byte>("PowerSwitchMode", 0x00070062, 0);
+            Property<byte>("RFStandbyMode", 0x00070063, 0);
+            Property<byte>("TransmitRFPower", 0x00070064, 0);
+            Property<byte>("TransmitterType", 0x00070065, 0);
             Location();
         }
 
@@ -2627,21 +2627,21 @@ namespace RmrProtocol_V7
             set { Set("ID", value); }
         }
 
-        public Boolean BodyPackTXControlsLock
+        public Byte BodyPackTXControlsLock
         {
-            get { return Get<Boolean>("BodyPackTXControlsLock"); }
+            get { return Get<Byte>("BodyPackTXControlsLock"); }
             set { Set("BodyPackTXControlsLock", value); }
         }
 
-        public Constants.ED20Trans_ButtonMode BoundaryButtonMode
+        public byte BoundaryButtonMode
         {
-            get { return Get<Constants.ED20Trans_ButtonMode>("BoundaryButtonMode"); }
+            get { return Get<byte>("BoundaryButtonMode"); }
             set { Set("BoundaryButtonMode", value); }
         }
 
-        public Boolean HandheldTXControlsLock
+        public Byte HandheldTXControlsLock
         {
-            get { return Get<Boolean>("HandheldTXControlsLock"); }
+            get { return Get<Byte>("HandheldTXControlsLock"); }
             set { Set("HandheldTXControlsLock", value); }
         }
 
@@ -2651,45 +2651,45 @@ namespace RmrProtocol_V7
             set { Set("LEDMode", value); }
         }
 
-        public Constants.ED20Trans_LowCut LowCut
+        public byte LowCut
         {
-            get { return Get<Constants.ED20Trans_LowCut>("LowCut"); }
+            get { return Get<byte>("LowCut"); }
             set { Set("LowCut", value); }
         }
 
-        public Constants.ED20Trans_MuteMode MuteMode
+        public byte MuteMode
         {
-            get { return Get<Constants.ED20Trans_MuteMode>("MuteMode"); }
+            get { return Get<byte>("MuteMode"); }
             set { Set("MuteMode", value); }
         }
 
-        public Constants.ED20Trans_ButtonMode PodiumButtonMode
+        public byte PodiumButtonMode
         {
-            get { return Get<Constants.ED20Trans_ButtonMode>("PodiumButtonMode"); }
+            get { return Get<byte>("PodiumButtonMode"); }
             set { Set("PodiumButtonMode", value); }
         }
 
-        public Constants.ED20Trans_PowerSwitchMode PowerSwitchMode
+        public byte PowerSwitchMode
         {
-            get { return Get<Constants.ED20Trans_PowerSwitchMode>("PowerSwitchMode"); }
+            get { return Get<byte>("PowerSwitchMode"); }
             set { Set("PowerSwitchMode", value); }
         }
 
-        public Constants.ED20Trans_RFStandbyMode RFStandbyMode
+        public byte RFStandbyMode
         {
-            get { return Get<Constants.ED20Trans_RFStandbyMode>("RFStandbyMode"); }
+            get { return Get<byte>("RFStandbyMode"); }
             set { Set("RFStandbyMode", value); }
         }
 
-        public Constants.ED20Trans_TransmitRFPower TransmitRFPower
+        public byte TransmitRFPower
         {
-            get { return Get<Constants.ED20Trans_TransmitRFPower>("TransmitRFPower"); }
+            get { return Get<byte>("TransmitRFPower"); }
             set { Set("TransmitRFPower", value); }
         }
 
-        public Constants.ED20Trans_TransmitterType TransmitterType
+        public byte TransmitterType
         {
-            get { return Get<Constants.ED20Trans_TransmitterType>("TransmitterType"); }
+            get { return Get<byte>("TransmitterType"); }
             set { Set("TransmitterType", value); }
         }
     }
@@ -2707,7 +2707,7 @@ namespace RmrProtocol_V7
             Property<String>("ChannelName", 0x000000C3, "");
             Property<String>("ChannelSecondaryName", 0x000000C4, "");
             Property<Decimal>("Gain", 0x00000002, 0);
-            Property<Boolean>("HardwareMuteStatus", 0x00070066, false);
+            Property<Byte>("HardwareMuteStatus", 0x00070066, 0);
             Property<UInt32>("ModelID", 0x000000E8, 0);
             Property<Byte>("Mute", 0x000000C5, 0);
             Location();
@@ -2738,9 +2738,9 @@ namespace RmrProtocol_V7
             set { Set("Gain", value); }
         }
 
-        public Boolean HardwareMuteStatus
+        public Byte HardwareMuteStatus
         {
-            get { return Get<Boolean>("HardwareMuteStatus"); }
+            get { return Get<Byte>("HardwareMuteStatus"); }
             set { Set("HardwareMuteStatus", value); }
         }
 
@@ -2779,8 +2779,8 @@ namespace RmrProtocol_V7
             Property<UInt32>("GPIOPinID", 0x000100D7, 0);
             Property<Decimal>("Left", 0x000100D3, 0);
             Property<Decimal>("Right", 0x000100D4, 0);
-            Property<UInt32>("SubroomsToLeft", 0x00070070, 0);
-            Property<UInt32>("SubroomsToRight", 0x00070071, 0);
+            Values<UInt32>("SubroomsToLeft", 0x00070070);
+            Values<UInt32>("SubroomsToRight", 0x00070071);
             Property<Decimal>("Top", 0x000100D5, 0);
             Location();
         }
@@ -2827,15 +2827,15 @@ namespace RmrProtocol_V7
             set { Set("Right", value); }
         }
 
-        public UInt32 SubroomsToLeft
+        public UInt32[] SubroomsToLeft
         {
-            get { return Get<UInt32>("SubroomsToLeft"); }
+            get { return Get<UInt32[]>("SubroomsToLeft"); }
             set { Set("SubroomsToLeft", value); }
         }
 
-        public UInt32 SubroomsToRight
+        public UInt32[] SubroomsToRight
         {
-            get { return Get<UInt32>("SubroomsToRight"); }
+            get { return Get<UInt32[]>("SubroomsToRight"); }
             set { Set("SubroomsToRight", value); }
         }
 
@@ -2866,9 +2866,9 @@ namespace RmrProtocol_V7
             set { Set("ID", value); }
         }
 
-        public CFilter EqFilter
+        public decimal EqFilter
         {
-            get { return Get<CFilter>("EqFilter"); }
+            get { return Get<decimal>("EqFilter"); }
             set { Set("EqFilter", value); }
         }
     }
@@ -3436,7 +3436,7 @@ namespace RmrProtocol_V7
             Property<Decimal>("FeedbackGain", 0x00010051, 0);
             Property<Byte>("FeedbackMode", 0x00000055, 0);
             Property<Byte>("FeedbackRingEnable", 0x00010050, 0);
-            Property<Boolean>("FeedbackSetupComplete", 0x00070091, false);
+            Property<Byte>("FeedbackSetupComplete", 0x00070091, 0);
             Property<Int16>("FixedNodeCount", 0x0001019F, 0);
             Property<Byte>("NumberFixedFeedbackNodes", 0x00000056, 0);
             Location();
@@ -3503,9 +3503,9 @@ namespace RmrProtocol_V7
             set { Set("FeedbackRingEnable", value); }
         }
 
-        public Boolean FeedbackSetupComplete
+        public Byte FeedbackSetupComplete
         {
-            get { return Get<Boolean>("FeedbackSetupComplete"); }
+            get { return Get<Byte>("FeedbackSetupComplete"); }
             set { Set("FeedbackSetupComplete", value); }
         }
 
@@ -3537,15 +3537,15 @@ namespace RmrProtocol_V7
 
         public CFeedbackNotch()
         {
-            Property<Boolean>("FixedNode", 0x00070092, false);
+            Property<Byte>("FixedNode", 0x00070092, 0);
             Property<Byte>("Index", 0x0001018F, 0);
             Location();
             Child<CFilter>("Filter");
         }
 
-        public Boolean FixedNode
+        public Byte FixedNode
         {
-            get { return Get<Boolean>("FixedNode"); }
+            get { return Get<Byte>("FixedNode"); }
             set { Set("FixedNode", value); }
         }
 
@@ -3576,7 +3576,7 @@ namespace RmrProtocol_V7
             Property<Byte>("Enable", 0x00010254, 0);
             Property<Decimal>("FilterGain", 0x00070095, 0);
             Property<Byte>("FilterSlope", 0x00070096, 0);
-            Property<UInt16>("FilterSubType", 0x00070097, 0);
+            Property<Byte>("FilterSubType", 0x00070097, 0);
             Property<Byte>("FilterType", 0x00070098, 0);
             Property<Decimal>("Frequency", 0x0000001D, 0);
             Location();
@@ -3612,9 +3612,9 @@ namespace RmrProtocol_V7
             set { Set("FilterSlope", value); }
         }
 
-        public UInt16 FilterSubType
+        public Byte FilterSubType
         {
-            get { return Get<UInt16>("FilterSubType"); }
+            get { return Get<Byte>("FilterSubType"); }
             set { Set("FilterSubType", value); }
         }
 
@@ -3669,7 +3669,7 @@ namespace RmrProtocol_V7
             Property<UInt32>("ModelID", 0x000000E8, 0);
             Property<UInt32>("IDofDevice", 0x00010176, 0);
             Property<UInt32>("PhysRoomID", 0x00010103, 0);
-            Property<Boolean>("PinState", 0x000700A1, false);
+            Property<Byte>("PinState", 0x000700A1, 0);
             Property<UInt32>("SubroomID", 0x00000108, 0);
             Property<UInt32>("HostPlinkDeviceID", 0x000700A2, 0);
             Location();
@@ -3729,9 +3729,9 @@ namespace RmrProtocol_V7
             set { Set("PhysRoomID", value); }
         }
 
-        public Boolean PinState
+        public Byte PinState
         {
-            get { return Get<Boolean>("PinState"); }
+            get { return Get<Byte>("PinState"); }
             set { Set("PinState", value); }
         }
 
@@ -3821,12 +3821,12 @@ namespace RmrProtocol_V7
             Values<String>("IPMask", 0x00010180);
             Property<String>("MacAddress", 0x00000076, "");
             Property<UInt32>("ObjectID", 0x00010213, 0);
-            Property<Boolean>("Redundant", 0x000700A5, false);
-            Property<Boolean>("SafetyMute", 0x000700A6, false);
+            Property<Byte>("Redundant", 0x000700A5, 0);
+            Property<Byte>("SafetyMute", 0x000700A6, 0);
             Property<String>("SatDSPVersion", 0x00010125, "");
             Property<String>("SerialNumber", 0x0000006C, "");
             Property<String>("TelcoDSPVersion", 0x00010187, "");
-            Property<Boolean>("TelnetEnable", 0x00000146, false);
+            Property<Byte>("TelnetEnable", 0x00000146, 0);
             Property<UInt16>("TelnetPort", 0x000000F9, 0);
             Property<String>("VirtualDID", 0x00010161, "");
             Property<String>("AmpDSPVersion", 0x00010183, "");
@@ -3935,15 +3935,15 @@ namespace RmrProtocol_V7
             set { Set("ObjectID", value); }
         }
 
-        public Boolean Redundant
+        public Byte Redundant
         {
-            get { return Get<Boolean>("Redundant"); }
+            get { return Get<Byte>("Redundant"); }
             set { Set("Redundant", value); }
         }
 
-        public Boolean SafetyMute
+        public Byte SafetyMute
         {
-            get { return Get<Boolean>("SafetyMute"); }
+            get { return Get<Byte>("SafetyMute"); }
             set { Set("SafetyMute", value); }
         }
 
@@ -3965,9 +3965,9 @@ namespace RmrProtocol_V7
             set { Set("TelcoDSPVersion", value); }
         }
 
-        public Boolean TelnetEnable
+        public Byte TelnetEnable
         {
-            get { return Get<Boolean>("TelnetEnable"); }
+            get { return Get<Byte>("TelnetEnable"); }
             set { Set("TelnetEnable", value); }
         }
 
@@ -4001,9 +4001,9 @@ namespace RmrProtocol_V7
             set { Set("EthernetValuesObject", value); }
         }
 
-        public CVersion FpgaVersion
+        public string FpgaVersion
         {
-            get { return Get<CVersion>("FpgaVersion"); }
+            get { return Get<string>("FpgaVersion"); }
             set { Set("FpgaVersion", value); }
         }
 
@@ -4510,9 +4510,9 @@ namespace RmrProtocol_V7
             set { Set("VirtualDID", value); }
         }
 
-        public CVersion FpgaVersion
+        public string FpgaVersion
         {
-            get { return Get<CVersion>("FpgaVersion"); }
+            get { return Get<string>("FpgaVersion"); }
             set { Set("FpgaVersion", value); }
         }
 
@@ -5619,7 +5619,7 @@ namespace RmrProtocol_V7
             Property<UInt32>("InputChannelID", 0x000100A0, 0);
             Property<UInt32>("InputRoutableType", 0x0001009E, 0);
             Property<Byte>("OutputRefCrosspointType", 0x00070107, 0);
-            Property<Boolean>("Route", 0x00070108, false);
+            Property<Byte>("Route", 0x00070108, 0);
             Location();
             Child<CLocationID>("OutputRefPropsLocID");
         }
@@ -5642,9 +5642,9 @@ namespace RmrProtocol_V7
             set { Set("OutputRefCrosspointType", value); }
         }
 
-        public Boolean Route
+        public Byte Route
         {
-            get { return Get<Boolean>("Route"); }
+            get { return Get<Byte>("Route"); }
             set { Set("Route", value); }
         }
 
@@ -6739,16 +6739,16 @@ namespace RmrProtocol_V7
         public CSNMPSettings()
         {
             Property<UInt32>("ID", 0x0000009A, 0);
-            Property<Boolean>("AuthenticationEnable", 0x00070142, false);
+            Property<Byte>("AuthenticationEnable", 0x00070142, 0);
             Property<String>("Context", 0x00070143, "");
             Property<String>("ManagerIP", 0x00070144, "");
-            Property<UInt32>("ManagerPort", 0x00070145, 0);
-            Property<Boolean>("PrivacyEnable", 0x00070146, false);
+            Property<Int32>("ManagerPort", 0x00070145, 0);
+            Property<Byte>("PrivacyEnable", 0x00070146, 0);
             Property<String>("PrivateCommunity", 0x00070147, "");
             Property<String>("PublicCommunity", 0x00070148, "");
-            Property<String>("SNMPPrivacyKey", 0x00070149, "");
-            Property<String>("SNMPUserAuthorizationKey", 0x0007014A, "");
-            Property<String>("SNMPUserId", 0x0007014B, "");
+            Values<Byte>("SNMPPrivacyKey", 0x00070149);
+            Values<Byte>("SNMPUserAuthorizationKey", 0x0007014A);
+            Values<Byte>("SNMPUserId", 0x0007014B);
             Property<String>("UserName", 0x00010141, "");
             Location();
         }
@@ -6759,9 +6759,9 @@ namespace RmrProtocol_V7
             set { Set("ID", value); }
         }
 
-        public Boolean AuthenticationEnable
+        public Byte AuthenticationEnable
         {
-            get { return Get<Boolean>("AuthenticationEnable"); }
+            get { return Get<Byte>("AuthenticationEnable"); }
             set { Set("AuthenticationEnable", value); }
         }
 
@@ -6777,15 +6777,15 @@ namespace RmrProtocol_V7
             set { Set("ManagerIP", value); }
         }
 
-        public UInt32 ManagerPort
+        public Int32 ManagerPort
         {
-            get { return Get<UInt32>("ManagerPort"); }
+            get { return Get<Int32>("ManagerPort"); }
             set { Set("ManagerPort", value); }
         }
 
-        public Boolean PrivacyEnable
+        public Byte PrivacyEnable
         {
-            get { return Get<Boolean>("PrivacyEnable"); }
+            get { return Get<Byte>("PrivacyEnable"); }
             set { Set("PrivacyEnable", value); }
         }
 
@@ -6801,21 +6801,21 @@ namespace RmrProtocol_V7
             set { Set("PublicCommunity", value); }
         }
 
-        public String SNMPPrivacyKey
+        public Byte[] SNMPPrivacyKey
         {
-            get { return Get<String>("SNMPPrivacyKey"); }
+            get { return Get<Byte[]>("SNMPPrivacyKey"); }
             set { Set("SNMPPrivacyKey", value); }
         }
 
-        public String SNMPUserAuthorizationKey
+        public Byte[] SNMPUserAuthorizationKey
         {
-            get { return Get<String>("SNMPUserAuthorizationKey"); }
+            get { return Get<Byte[]>("SNMPUserAuthorizationKey"); }
             set { Set("SNMPUserAuthorizationKey", value); }
         }
 
-        public String SNMPUserId
+        public Byte[] SNMPUserId
         {
-            get { return Get<String>("SNMPUserId"); }
+            get { return Get<Byte[]>("SNMPUserId"); }
             set { Set("SNMPUserId", value); }
         }
 
@@ -6838,7 +6838,7 @@ namespace RmrProtocol_V7
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<Byte>("BaudRate", 0x0007014C, 0);
             Property<Byte>("DataBits", 0x0007014D, 0);
-            Property<Boolean>("Echo", 0x0007014E, false);
+            Property<Byte>("Echo", 0x0007014E, 0);
             Property<Byte>("FlowControl", 0x0007014F, 0);
             Property<Byte>("Parity", 0x00070150, 0);
             Property<Byte>("StopBits", 0x00070151, 0);
@@ -6863,9 +6863,9 @@ namespace RmrProtocol_V7
             set { Set("DataBits", value); }
         }
 
-        public Boolean Echo
+        public Byte Echo
         {
-            get { return Get<Boolean>("Echo"); }
+            get { return Get<Byte>("Echo"); }
             set { Set("Echo", value); }
         }
 
@@ -7108,7 +7108,7 @@ namespace RmrProtocol_V7
             Property<String>("NTP_Server1", 0x0001010A, "");
             Property<String>("NTP_Server2", 0x0001010B, "");
             Property<String>("Password", 0x00010107, "");
-            Property<Boolean>("SafetyMute", 0x00070179, false);
+            Property<Byte>("SafetyMute", 0x00070179, 0);
             Property<String>("StackName", 0x00010130, "");
             Property<String>("TimeZone", 0x0001010C, "");
             Property<Boolean>("UseDaylightSavings", 0x00010109, false);
@@ -7143,9 +7143,9 @@ namespace RmrProtocol_V7
             set { Set("Password", value); }
         }
 
-        public Boolean SafetyMute
+        public Byte SafetyMute
         {
-            get { return Get<Boolean>("SafetyMute"); }
+            get { return Get<Byte>("SafetyMute"); }
             set { Set("SafetyMute", value); }
         }
 
@@ -7898,15 +7898,15 @@ namespace RmrProtocol_V7
             Property<String>("Name", 0x00000000, "");
             Property<String>("Description", 0x000100E7, "");
             Property<String>("EndDate", 0x0007018C, "");
-            Property<String>("EndTime", 0x0007018D, "");
+            Property<UInt16>("EndTime", 0x0007018D, 0);
             Property<UInt16>("EventType", 0x00010113, 0);
             Property<Boolean>("HasExpirationTime", 0x0007018E, false);
             Property<Boolean>("HasValidData", 0x0007018F, false);
-            Property<Byte>("MonthlyRecurrenceType", 0x00070190, 0);
-            Property<UInt32>("NumberOccurrences", 0x00070191, 0);
-            Property<UInt32>("RepeatCount", 0x00070192, 0);
+            Property<UInt16>("MonthlyRecurrenceType", 0x00070190, 0);
+            Property<Byte>("NumberOccurrences", 0x00070191, 0);
+            Property<Byte>("RepeatCount", 0x00070192, 0);
             Property<String>("StartDate", 0x00070193, "");
-            Property<String>("StartTime", 0x00070194, "");
+            Property<UInt16>("StartTime", 0x00070194, 0);
             Property<Byte>("WeekdayRecurrence", 0x00070195, 0);
             Property<Byte>("WeeklyRecurrence", 0x00070196, 0);
             Location();
@@ -7936,9 +7936,9 @@ namespace RmrProtocol_V7
             set { Set("EndDate", value); }
         }
 
-        public String EndTime
+        public UInt16 EndTime
         {
-            get { return Get<String>("EndTime"); }
+            get { return Get<UInt16>("EndTime"); }
             set { Set("EndTime", value); }
         }
 
@@ -7960,21 +7960,21 @@ namespace RmrProtocol_V7
             set { Set("HasValidData", value); }
         }
 
-        public Byte MonthlyRecurrenceType
+        public UInt16 MonthlyRecurrenceType
         {
-            get { return Get<Byte>("MonthlyRecurrenceType"); }
+            get { return Get<UInt16>("MonthlyRecurrenceType"); }
             set { Set("MonthlyRecurrenceType", value); }
         }
 
-        public UInt32 NumberOccurrences
+        public Byte NumberOccurrences
         {
-            get { return Get<UInt32>("NumberOccurrences"); }
+            get { return Get<Byte>("NumberOccurrences"); }
             set { Set("NumberOccurrences", value); }
         }
 
-        public UInt32 RepeatCount
+        public Byte RepeatCount
         {
-            get { return Get<UInt32>("RepeatCount"); }
+            get { return Get<Byte>("RepeatCount"); }
             set { Set("RepeatCount", value); }
         }
 
@@ -7984,9 +7984,9 @@ namespace RmrProtocol_V7
             set { Set("StartDate", value); }
         }
 
-        public String StartTime
+        public UInt16 StartTime
         {
-            get { return Get<String>("StartTime"); }
+            get { return Get<UInt16>("StartTime"); }
             set { Set("StartTime", value); }
         }
 
@@ -8513,7 +8513,7 @@ namespace RmrProtocol_V7
         {
             Property<String>("Name", 0x00000000, "");
             Property<UInt16>("AuthenticationPort", 0x000100B3, 0);
-            Property<Byte>("Count", 0x000100B2, 0);
+            Property<UInt16>("Count", 0x000100B2, 0);
             Property<UInt32>("Status", 0x00000090, 0);
             Location();
             ChildArray<CVTableDevice>("VTableDevice");
@@ -8531,9 +8531,9 @@ namespace RmrProtocol_V7
             set { Set("AuthenticationPort", value); }
         }
 
-        public Byte Count
+        public UInt16 Count
         {
-            get { return Get<Byte>("Count"); }
+            get { return Get<UInt16>("Count"); }
             set { Set("Count", value); }
         }
 
@@ -8817,7 +8817,7 @@ namespace RmrProtocol_V7
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            Property<UInt32>("VirtualReferenceOutput", 0x000701A3, 0);
+            Property<Byte>("VirtualReferenceOutput", 0x000701A3, 0);
             Location();
         }
 
@@ -8833,9 +8833,9 @@ namespace RmrProtocol_V7
             set { Set("Name", value); }
         }
 
-        public UInt32 VirtualReferenceOutput
+        public Byte VirtualReferenceOutput
         {
-            get { return Get<UInt32>("VirtualReferenceOutput"); }
+            get { return Get<Byte>("VirtualReferenceOutput"); }
             set { Set("VirtualReferenceOutput", value); }
         }
     }
@@ -8850,21 +8850,21 @@ namespace RmrProtocol_V7
         public CVoipBase()
         {
             Property<UInt32>("ID", 0x0000009A, 0);
-            Property<Int32>("Codec722Priority", 0x000701A4, 0);
-            Property<Int32>("CodecALawPriority", 0x000701A5, 0);
+            Property<Byte>("Codec722Priority", 0x000701A4, 0);
+            Property<Byte>("CodecALawPriority", 0x000701A5, 0);
             Values<Byte>("CodecPriority", 0x00000030);
-            Property<Int32>("CodecULawPriority", 0x000701A6, 0);
+            Property<Byte>("CodecULawPriority", 0x000701A6, 0);
             Property<String>("CurrentVLanIPAddress", 0x000701A7, "");
-            Property<Int32>("DebugLevel", 0x000701A8, 0);
+            Property<Byte>("DebugLevel", 0x000701A8, 0);
             Property<String>("DialPlan", 0x000701A9, "");
             Property<UInt32>("DialToneDuration_inMSec", 0x000701AA, 0);
             Property<UInt32>("DigitMapLongTimer", 0x000701AB, 0);
             Property<UInt32>("DigitMapShortTimer", 0x000701AC, 0);
             Property<UInt32>("DigitMapStartTimeout", 0x000701AD, 0);
-            Property<Int32>("DtmfRelay", 0x000701AE, 0);
-            Property<Int32>("DtmfRelayDynamicPayload", 0x000701AF, 0);
+            Property<Byte>("DtmfRelay", 0x000701AE, 0);
+            Property<UInt16>("DtmfRelayDynamicPayload", 0x000701AF, 0);
             Property<UInt32>("RegistrationExpire_inSec", 0x000701B0, 0);
-            Property<Int32>("RtpDscpPacketTagging", 0x000701B1, 0);
+            Property<Byte>("RtpDscpPacketTagging", 0x000701B1, 0);
             Property<UInt32>("RtpRange", 0x000701B2, 0);
             Property<UInt32>("RtpStartPort", 0x000701B3, 0);
             Property<UInt32>("RtpVLanPriority", 0x000701B4, 0);
@@ -8872,7 +8872,7 @@ namespace RmrProtocol_V7
             Property<UInt32>("SessionTimerMinimumAllowed", 0x000701B6, 0);
             Property<Boolean>("SessionTimerRefreshByUpdate", 0x000701B7, false);
             Property<UInt32>("SessionTimerSessionExpires", 0x000701B8, 0);
-            Property<Int32>("SipDscpPacketTagging", 0x000701B9, 0);
+            Property<Byte>("SipDscpPacketTagging", 0x000701B9, 0);
             Property<UInt32>("UnRegistrationExpire_inSec", 0x000701BA, 0);
             Location();
             ChildArray<CVoipConnection>("VoipConnections");
@@ -8885,15 +8885,15 @@ namespace RmrProtocol_V7
             set { Set("ID", value); }
         }
 
-        public Int32 Codec722Priority
+        public Byte Codec722Priority
         {
-            get { return Get<Int32>("Codec722Priority"); }
+            get { return Get<Byte>("Codec722Priority"); }
             set { Set("Codec722Priority", value); }
         }
 
-        public Int32 CodecALawPriority
+        public Byte CodecALawPriority
         {
-            get { return Get<Int32>("CodecALawPriority"); }
+            get { return Get<Byte>("CodecALawPriority"); }
             set { Set("CodecALawPriority", value); }
         }
 
@@ -8903,9 +8903,9 @@ namespace RmrProtocol_V7
             set { Set("CodecPriority", value); }
         }
 
-        public Int32 CodecULawPriority
+        public Byte CodecULawPriority
         {
-            get { return Get<Int32>("CodecULawPriority"); }
+            get { return Get<Byte>("CodecULawPriority"); }
             set { Set("CodecULawPriority", value); }
         }
 
@@ -8915,9 +8915,9 @@ namespace RmrProtocol_V7
             set { Set("CurrentVLanIPAddress", value); }
         }
 
-        public Int32 DebugLevel
+        public Byte DebugLevel
         {
-            get { return Get<Int32>("DebugLevel"); }
+            get { return Get<Byte>("DebugLevel"); }
             set { Set("DebugLevel", value); }
         }
 
@@ -8951,15 +8951,15 @@ namespace RmrProtocol_V7
             set { Set("DigitMapStartTimeout", value); }
         }
 
-        public Int32 DtmfRelay
+        public Byte DtmfRelay
         {
-            get { return Get<Int32>("DtmfRelay"); }
+            get { return Get<Byte>("DtmfRelay"); }
             set { Set("DtmfRelay", value); }
         }
 
-        public Int32 DtmfRelayDynamicPayload
+        public UInt16 DtmfRelayDynamicPayload
         {
-            get { return Get<Int32>("DtmfRelayDynamicPayload"); }
+            get { return Get<UInt16>("DtmfRelayDynamicPayload"); }
             set { Set("DtmfRelayDynamicPayload", value); }
         }
 
@@ -8969,9 +8969,9 @@ namespace RmrProtocol_V7
             set { Set("RegistrationExpire_inSec", value); }
         }
 
-        public Int32 RtpDscpPacketTagging
+        public Byte RtpDscpPacketTagging
         {
-            get { return Get<Int32>("RtpDscpPacketTagging"); }
+            get { return Get<Byte>("RtpDscpPacketTagging"); }
             set { Set("RtpDscpPacketTagging", value); }
         }
 
@@ -9017,9 +9017,9 @@ namespace RmrProtocol_V7
             set { Set("SessionTimerSessionExpires", value); }
         }
 
-        public Int32 SipDscpPacketTagging
+        public Byte SipDscpPacketTagging
         {
-            get { return Get<Int32>("SipDscpPacketTagging"); }
+            get { return Get<Byte>("SipDscpPacketTagging"); }
             set { Set("SipDscpPacketTagging", value); }
         }
 
@@ -9144,7 +9144,7 @@ namespace RmrProtocol_V7
             Property<String>("SecondaryPassword", 0x000701C9, "");
             Property<Byte>("SecondaryTransportType", 0x000701CA, 0);
             Property<String>("SecondaryUserName", 0x000701CB, "");
-            Property<Boolean>("DoNotDistrub", 0x000701CC, false);
+            Property<Byte>("DoNotDistrub", 0x000701CC, 0);
             Property<Byte>("ActiveRingtone", 0x000701CD, 0);
             Property<Byte>("AutoAnswerEnable", 0x00010000, 0);
             Location();
@@ -9210,9 +9210,9 @@ namespace RmrProtocol_V7
             set { Set("SecondaryUserName", value); }
         }
 
-        public Boolean DoNotDistrub
+        public Byte DoNotDistrub
         {
-            get { return Get<Boolean>("DoNotDistrub"); }
+            get { return Get<Byte>("DoNotDistrub"); }
             set { Set("DoNotDistrub", value); }
         }
 
@@ -9516,9 +9516,9 @@ namespace RmrProtocol_V7
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<Boolean>("LLDP_MED", 0x000701CF, false);
-            Property<Int32>("SipVlanPriority", 0x000701D0, 0);
+            Property<Byte>("SipVlanPriority", 0x000701D0, 0);
             Property<Boolean>("UseVoIPVLAN", 0x000701D1, false);
-            Property<UInt16>("VoipVlanId", 0x000701D2, 0);
+            Property<UInt32>("VoipVlanId", 0x000701D2, 0);
             Location();
             ChildArray<CEthernetValues>("EthernetValues");
         }
@@ -9535,9 +9535,9 @@ namespace RmrProtocol_V7
             set { Set("LLDP_MED", value); }
         }
 
-        public Int32 SipVlanPriority
+        public Byte SipVlanPriority
         {
-            get { return Get<Int32>("SipVlanPriority"); }
+            get { return Get<Byte>("SipVlanPriority"); }
             set { Set("SipVlanPriority", value); }
         }
 
@@ -9547,9 +9547,9 @@ namespace RmrProtocol_V7
             set { Set("UseVoIPVLAN", value); }
         }
 
-        public UInt16 VoipVlanId
+        public UInt32 VoipVlanId
         {
-            get { return Get<UInt16>("VoipVlanId"); }
+            get { return Get<UInt32>("VoipVlanId"); }
             set { Set("VoipVlanId", value); }
         }
 

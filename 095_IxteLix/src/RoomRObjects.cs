@@ -2162,7 +2162,7 @@ namespace IxteLix
         {
             Property<String>("Message", 0x00021301, "");
             Property<Boolean>("SuccessStatus", 0x00021302, true);
-            Property<UInt32>("OutputConnector", 0x00021303, 0);
+            Property<Byte>("OutputConnector", 0x00021303, 0);
             Property<Byte>("OutputPinNumber", 0x00021304, 0);
             Property<Byte>("OutputPinState", 0x00021305, 0);
         }
@@ -2184,9 +2184,9 @@ namespace IxteLix
             set { Set("SuccessStatus", value); }
         }
 
-        public UInt32 OutputConnector
+        public Byte OutputConnector
         {
-            get { return Get<UInt32>("OutputConnector"); }
+            get { return Get<Byte>("OutputConnector"); }
             set { Set("OutputConnector", value); }
         }
 
@@ -2421,7 +2421,7 @@ namespace IxteLix
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<Boolean>("SuccessStatus", 0x00021101, true);
-            Property<UInt16>("DelayTime", 0x00021102, 0);
+            Property<Decimal>("DelayTime", 0x00021102, 0);
         }
 
         public CMacroDelay(CMacroDelay macrodelay) : this()
@@ -2441,9 +2441,9 @@ namespace IxteLix
             set { Set("SuccessStatus", value); }
         }
 
-        public UInt16 DelayTime
+        public Decimal DelayTime
         {
-            get { return Get<UInt16>("DelayTime"); }
+            get { return Get<Decimal>("DelayTime"); }
             set { Set("DelayTime", value); }
         }
 
@@ -2522,7 +2522,7 @@ namespace IxteLix
         public CMeterCmd()
         {
             Property<Boolean>("SuccessStatus", 0x00020601, true);
-            Property<Boolean>("Enable", 0x00020602, false);
+            Property<Byte>("Enable", 0x00020602, 0);
             Property<String>("Message", 0x00020603, "");
             Property<Byte>("Count", 0x00020604, 0);
             ChildArray<CMeter>("Meter");
@@ -2539,9 +2539,9 @@ namespace IxteLix
             set { Set("SuccessStatus", value); }
         }
 
-        public Boolean Enable
+        public Byte Enable
         {
-            get { return Get<Boolean>("Enable"); }
+            get { return Get<Byte>("Enable"); }
             set { Set("Enable", value); }
         }
 
@@ -2586,7 +2586,7 @@ namespace IxteLix
             Property<String>("Message", 0x00022005, "");
             Property<String>("GroupName", 0x00022006, "");
             Property<UInt32>("GroupID", 0x00022007, 0);
-            Property<UInt32>("GroupType", 0x00022008, 0);
+            Property<UInt16>("GroupType", 0x00022008, 0);
         }
 
         public CNotchFilterCmd(CNotchFilterCmd notchfiltercmd) : this()
@@ -2642,9 +2642,9 @@ namespace IxteLix
             set { Set("GroupID", value); }
         }
 
-        public UInt32 GroupType
+        public UInt16 GroupType
         {
-            get { return Get<UInt32>("GroupType"); }
+            get { return Get<UInt16>("GroupType"); }
             set { Set("GroupType", value); }
         }
 
@@ -3454,7 +3454,7 @@ namespace IxteLix
         {
             Property<String>("Message", 0x00022201, "");
             Property<Boolean>("SuccessStatus", 0x00022202, true);
-            Property<UInt64>("Time", 0x00022203, 0);
+            Property<String>("Time", 0x00022203, "");
             Property<Boolean>("ToDevice", 0x00022204, false);
         }
 
@@ -3475,9 +3475,9 @@ namespace IxteLix
             set { Set("SuccessStatus", value); }
         }
 
-        public UInt64 Time
+        public String Time
         {
-            get { return Get<UInt64>("Time"); }
+            get { return Get<String>("Time"); }
             set { Set("Time", value); }
         }
 

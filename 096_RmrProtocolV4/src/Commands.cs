@@ -213,15 +213,15 @@ namespace RmrProtocol_V4
         {
             Property<String>("Message", "");
             Property<bool>("SuccessStatus", false);
-            Property<bool>("DividerGpioOverride", false);
-            Property<String>("DividerState", "");
+            Property<byte>("DividerGpioOverride", 0);
+            Property<Byte>("DividerState", 0);
             Property<UInt32>("RoomID", 0);
         }
 
         public String Message { get { return Get<String>("Message"); } set { Set("Message", value); } }
         public bool SuccessStatus { get { return Get<bool>("SuccessStatus"); } set { Set("SuccessStatus", value); } }
-        public bool DividerGpioOverride { get { return Get<bool>("DividerGpioOverride"); } set { Set("DividerGpioOverride", value); } }
-        public String DividerState { get { return Get<String>("DividerState"); } set { Set("DividerState", value); } }
+        public byte DividerGpioOverride { get { return Get<byte>("DividerGpioOverride"); } set { Set("DividerGpioOverride", value); } }
+        public Byte DividerState { get { return Get<Byte>("DividerState"); } set { Set("DividerState", value); } }
         public UInt32 RoomID { get { return Get<UInt32>("RoomID"); } set { Set("RoomID", value); } }
     }
 
@@ -905,13 +905,13 @@ namespace RmrProtocol_V4
         {
             Property<String>("Message", "");
             Property<bool>("SuccessStatus", false);
-            Property<UInt32>("Time", 0);
+            Property<String>("Time", "");
             Property<bool>("ToDevice", false);
         }
 
         public String Message { get { return Get<String>("Message"); } set { Set("Message", value); } }
         public bool SuccessStatus { get { return Get<bool>("SuccessStatus"); } set { Set("SuccessStatus", value); } }
-        public UInt32 Time { get { return Get<UInt32>("Time"); } set { Set("Time", value); } }
+        public String Time { get { return Get<String>("Time"); } set { Set("Time", value); } }
         public bool ToDevice { get { return Get<bool>("ToDevice"); } set { Set("ToDevice", value); } }
     }
 

@@ -1088,14 +1088,14 @@ namespace RmrProtocol_V4
         public CFVAnnotation()
         {
             Property<UInt32>("ID", 0);
-            Property<UInt16>("AnnotationType", 0);
+            Property<Byte>("AnnotationType", 0);
             Property<String>("Content", "");
             Property<UInt32>("RelatedObjectID", 0);
             Property<String>("Title", "");
         }
 
         public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }
-        public UInt16 AnnotationType { get { return Get<UInt16>("AnnotationType"); } set { Set("AnnotationType", value); } }
+        public Byte AnnotationType { get { return Get<Byte>("AnnotationType"); } set { Set("AnnotationType", value); } }
         public String Content { get { return Get<String>("Content"); } set { Set("Content", value); } }
         public UInt32 RelatedObjectID { get { return Get<UInt32>("RelatedObjectID"); } set { Set("RelatedObjectID", value); } }
         public String Title { get { return Get<String>("Title"); } set { Set("Title", value); } }
@@ -1355,7 +1355,7 @@ namespace RmrProtocol_V4
         public CGRDevice()
         {
             Property<UInt32>("ObjectID", 0);
-            Property<UInt32>("DeviceType", 0);
+            Property<UInt16>("DeviceType", 0);
             Property<UInt32>("DeviceID", 0);
             Property<UInt32>("ID", 0);
             Property<String>("Name", "");
@@ -1389,7 +1389,7 @@ namespace RmrProtocol_V4
         }
 
         public UInt32 ObjectID { get { return Get<UInt32>("ObjectID"); } set { Set("ObjectID", value); } }
-        public UInt32 DeviceType { get { return Get<UInt32>("DeviceType"); } set { Set("DeviceType", value); } }
+        public UInt16 DeviceType { get { return Get<UInt16>("DeviceType"); } set { Set("DeviceType", value); } }
         public UInt32 DeviceID { get { return Get<UInt32>("DeviceID"); } set { Set("DeviceID", value); } }
         public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }
         public String Name { get { return Get<String>("Name"); } set { Set("Name", value); } }
@@ -1935,7 +1935,7 @@ namespace RmrProtocol_V4
             Property<UInt32>("OutputLogicalCompID", 0);
             Property<UInt32>("OutputPhysCompID", 0);
             Property<UInt32>("OutputRefCustomTrackerID", 0);
-            Property<UInt16>("OutputRefType", 0);
+            Property<Byte>("OutputRefType", 0);
             Property<UInt16>("ProductID", 0);
             Child<CRoomLocationID>("RoomLocationID");
         }
@@ -1947,7 +1947,7 @@ namespace RmrProtocol_V4
         public UInt32 OutputLogicalCompID { get { return Get<UInt32>("OutputLogicalCompID"); } set { Set("OutputLogicalCompID", value); } }
         public UInt32 OutputPhysCompID { get { return Get<UInt32>("OutputPhysCompID"); } set { Set("OutputPhysCompID", value); } }
         public UInt32 OutputRefCustomTrackerID { get { return Get<UInt32>("OutputRefCustomTrackerID"); } set { Set("OutputRefCustomTrackerID", value); } }
-        public UInt16 OutputRefType { get { return Get<UInt16>("OutputRefType"); } set { Set("OutputRefType", value); } }
+        public Byte OutputRefType { get { return Get<Byte>("OutputRefType"); } set { Set("OutputRefType", value); } }
         public UInt16 ProductID { get { return Get<UInt16>("ProductID"); } set { Set("ProductID", value); } }
         public CRoomLocationID RoomLocationID { get { return Get<CRoomLocationID>("RoomLocationID"); } set { Set("RoomLocationID", value); } }
     }
@@ -1963,15 +1963,15 @@ namespace RmrProtocol_V4
         {
             Property<UInt32>("InputChannelID", 0);
             Property<UInt32>("InputRoutableType", 0);
-            Property<UInt16>("OutputRefCrosspointType", 0);
-            Property<bool>("Route", false);
+            Property<Byte>("OutputRefCrosspointType", 0);
+            Property<byte>("Route", 0);
             Child<CLocationID>("OutputRefPropsLocID");
         }
 
         public UInt32 InputChannelID { get { return Get<UInt32>("InputChannelID"); } set { Set("InputChannelID", value); } }
         public UInt32 InputRoutableType { get { return Get<UInt32>("InputRoutableType"); } set { Set("InputRoutableType", value); } }
-        public UInt16 OutputRefCrosspointType { get { return Get<UInt16>("OutputRefCrosspointType"); } set { Set("OutputRefCrosspointType", value); } }
-        public bool Route { get { return Get<bool>("Route"); } set { Set("Route", value); } }
+        public Byte OutputRefCrosspointType { get { return Get<Byte>("OutputRefCrosspointType"); } set { Set("OutputRefCrosspointType", value); } }
+        public byte Route { get { return Get<byte>("Route"); } set { Set("Route", value); } }
         public CLocationID OutputRefPropsLocID { get { return Get<CLocationID>("OutputRefPropsLocID"); } set { Set("OutputRefPropsLocID", value); } }
     }
 
@@ -2841,13 +2841,13 @@ namespace RmrProtocol_V4
             Property<UInt32>("ID", 0);
             Property<Byte>("Index", 0);
             Property<UInt32>("PhysRoomID", 0);
-            Property<UInt32>("SystemPoolResourceType", 0);
+            Property<Byte>("SystemPoolResourceType", 0);
         }
 
         public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }
         public Byte Index { get { return Get<Byte>("Index"); } set { Set("Index", value); } }
         public UInt32 PhysRoomID { get { return Get<UInt32>("PhysRoomID"); } set { Set("PhysRoomID", value); } }
-        public UInt32 SystemPoolResourceType { get { return Get<UInt32>("SystemPoolResourceType"); } set { Set("SystemPoolResourceType", value); } }
+        public Byte SystemPoolResourceType { get { return Get<Byte>("SystemPoolResourceType"); } set { Set("SystemPoolResourceType", value); } }
     }
 
     /// <summary>
@@ -2914,8 +2914,8 @@ namespace RmrProtocol_V4
             Property<Byte>("AutoDisconnect", 0);
             Property<UInt16>("HookFlashDuration", 0);
             Property<Byte>("RingCadence", 0);
-            Property<UInt16>("RingOnTime", 0);
-            Property<UInt16>("RingOffTime", 0);
+            Property<Byte>("RingOnTime", 0);
+            Property<Byte>("RingOffTime", 0);
             Property<Byte>("AudibleConnectEnable", 0);
             Property<Byte>("AutoAnswerEnable", 0);
             Property<Byte>("ClearEffectEnable", 0);
@@ -2941,8 +2941,8 @@ namespace RmrProtocol_V4
         public Byte AutoDisconnect { get { return Get<Byte>("AutoDisconnect"); } set { Set("AutoDisconnect", value); } }
         public UInt16 HookFlashDuration { get { return Get<UInt16>("HookFlashDuration"); } set { Set("HookFlashDuration", value); } }
         public Byte RingCadence { get { return Get<Byte>("RingCadence"); } set { Set("RingCadence", value); } }
-        public UInt16 RingOnTime { get { return Get<UInt16>("RingOnTime"); } set { Set("RingOnTime", value); } }
-        public UInt16 RingOffTime { get { return Get<UInt16>("RingOffTime"); } set { Set("RingOffTime", value); } }
+        public Byte RingOnTime { get { return Get<Byte>("RingOnTime"); } set { Set("RingOnTime", value); } }
+        public Byte RingOffTime { get { return Get<Byte>("RingOffTime"); } set { Set("RingOffTime", value); } }
         public Byte AudibleConnectEnable { get { return Get<Byte>("AudibleConnectEnable"); } set { Set("AudibleConnectEnable", value); } }
         public Byte AutoAnswerEnable { get { return Get<Byte>("AutoAnswerEnable"); } set { Set("AutoAnswerEnable", value); } }
         public Byte ClearEffectEnable { get { return Get<Byte>("ClearEffectEnable"); } set { Set("ClearEffectEnable", value); } }

@@ -239,7 +239,7 @@ namespace SellaLin
         {
             Property<String>("Message", 1, "");
             Property<Boolean>("SuccessStatus", 2, false);
-            Property<UInt32>("DeviceType", 65717, 0);
+            Property<UInt16>("DeviceType", 65717, 0);
             Property<Byte>("DiscoveryLevel", 0, 0);
             Property<Byte>("Enable", 66132, 0);
             Property<String>("StatusMessage", 0, "");
@@ -265,9 +265,9 @@ namespace SellaLin
             set { Set("SuccessStatus", value); }
         }
 
-        public UInt32 DeviceType
+        public UInt16 DeviceType
         {
-            get { return Get<UInt32>("DeviceType"); }
+            get { return Get<UInt16>("DeviceType"); }
             set { Set("DeviceType", value); }
         }
 
@@ -894,7 +894,7 @@ namespace SellaLin
             Property<UInt32>("ID", 154, 0);
             Property<String>("Message", 1, "");
             Property<Boolean>("SuccessStatus", 2, false);
-            Property<UInt32>("DelayTime", 70915, 0);
+            Property<Decimal>("DelayTime", 70915, 0);
         }
 
         public CMacroDelay(CMacroDelay other) : this()
@@ -920,9 +920,9 @@ namespace SellaLin
             set { Set("SuccessStatus", value); }
         }
 
-        public UInt32 DelayTime
+        public Decimal DelayTime
         {
-            get { return Get<UInt32>("DelayTime"); }
+            get { return Get<Decimal>("DelayTime"); }
             set { Set("DelayTime", value); }
         }
     }
@@ -1370,8 +1370,8 @@ namespace SellaLin
             Property<UInt32>("ID", 154, 0);
             Property<String>("Message", 1, "");
             Property<Boolean>("SuccessStatus", 2, false);
-            Property<UInt32>("DeviceType", 65717, 0);
-            Property<UInt32>("StackChangedEvent", 0, 0);
+            Property<UInt16>("DeviceType", 65717, 0);
+            Property<Byte>("StackChangedEvent", 0, 0);
             Child<CLocationID>("LocationID");
         }
 
@@ -1398,15 +1398,15 @@ namespace SellaLin
             set { Set("SuccessStatus", value); }
         }
 
-        public UInt32 DeviceType
+        public UInt16 DeviceType
         {
-            get { return Get<UInt32>("DeviceType"); }
+            get { return Get<UInt16>("DeviceType"); }
             set { Set("DeviceType", value); }
         }
 
-        public UInt32 StackChangedEvent
+        public Byte StackChangedEvent
         {
-            get { return Get<UInt32>("StackChangedEvent"); }
+            get { return Get<Byte>("StackChangedEvent"); }
             set { Set("StackChangedEvent", value); }
         }
 

@@ -403,11 +403,11 @@ namespace SellaLin
         {
             Property<UInt32>("ID", 154, 0);
             Property<String>("Name", 0, "");
-            Property<Byte>("BeamConfiguration", 0, 0);
+            Property<Int16>("BeamConfiguration", 0, 0);
             Property<String>("PLinkDeviceTypeName", 66146, "");
             Property<Byte>("PLinkOrder", 238, 0);
             Property<String>("SerialNumber", 108, "");
-            Property<UInt32>("VirtualConnectorIndex", 66151, 0);
+            Property<UInt16>("VirtualConnectorIndex", 66151, 0);
             Child<CLocationID>("LocationID");
         }
 
@@ -428,9 +428,9 @@ namespace SellaLin
             set { Set("Name", value); }
         }
 
-        public Byte BeamConfiguration
+        public Int16 BeamConfiguration
         {
-            get { return Get<Byte>("BeamConfiguration"); }
+            get { return Get<Int16>("BeamConfiguration"); }
             set { Set("BeamConfiguration", value); }
         }
 
@@ -452,9 +452,9 @@ namespace SellaLin
             set { Set("SerialNumber", value); }
         }
 
-        public UInt32 VirtualConnectorIndex
+        public UInt16 VirtualConnectorIndex
         {
-            get { return Get<UInt32>("VirtualConnectorIndex"); }
+            get { return Get<UInt16>("VirtualConnectorIndex"); }
             set { Set("VirtualConnectorIndex", value); }
         }
 
@@ -676,7 +676,7 @@ namespace SellaLin
         public CCONNECTCobraNet()
         {
             Property<UInt32>("ID", 154, 0);
-            Property<UInt32>("BaudRate", 91905, 0);
+            Property<Byte>("BaudRate", 91905, 0);
             Property<String>("BlackfinVersion", 80917, "");
             Property<Byte>("BundleBitDepth", 80903, 0);
             Property<Byte>("BundleLatency", 80904, 0);
@@ -696,14 +696,14 @@ namespace SellaLin
             Property<String>("MacAddress", 118, "");
             Property<Byte>("Mute", 65583, 0);
             Property<Byte>("Persistence", 80901, 0);
-            Property<UInt16>("RxBundleNumber", 80908, 0);
-            Property<Byte>("RxBundleType", 80909, 0);
-            Property<String>("RxMacAddress", 80912, "");
+            Property<UInt16[]>("RxBundleNumber", 80908, new UInt16[0]);
+            Property<Byte[]>("RxBundleType", 80909, new Byte[0]);
+            Property<UInt64>("RxMacAddress", 80912, 0);
             Property<Byte>("SerialEnable", 80914, 0);
             Property<String>("SerialNumber", 108, "");
-            Property<UInt16>("TxBundleNumber", 80910, 0);
-            Property<Byte>("TxBundleType", 80911, 0);
-            Property<String>("TxMacAddress", 80913, "");
+            Property<UInt16[]>("TxBundleNumber", 80910, new UInt16[0]);
+            Property<Byte[]>("TxBundleType", 80911, new Byte[0]);
+            Property<UInt64>("TxMacAddress", 80913, 0);
             Child<CLocationID>("LocationID");
             Child<CRoomLocationID>("RoomLocationID");
         }
@@ -719,9 +719,9 @@ namespace SellaLin
             set { Set("ID", value); }
         }
 
-        public UInt32 BaudRate
+        public Byte BaudRate
         {
-            get { return Get<UInt32>("BaudRate"); }
+            get { return Get<Byte>("BaudRate"); }
             set { Set("BaudRate", value); }
         }
 
@@ -839,21 +839,21 @@ namespace SellaLin
             set { Set("Persistence", value); }
         }
 
-        public UInt16 RxBundleNumber
+        public UInt16[] RxBundleNumber
         {
-            get { return Get<UInt16>("RxBundleNumber"); }
+            get { return Get<UInt16[]>("RxBundleNumber"); }
             set { Set("RxBundleNumber", value); }
         }
 
-        public Byte RxBundleType
+        public Byte[] RxBundleType
         {
-            get { return Get<Byte>("RxBundleType"); }
+            get { return Get<Byte[]>("RxBundleType"); }
             set { Set("RxBundleType", value); }
         }
 
-        public String RxMacAddress
+        public UInt64 RxMacAddress
         {
-            get { return Get<String>("RxMacAddress"); }
+            get { return Get<UInt64>("RxMacAddress"); }
             set { Set("RxMacAddress", value); }
         }
 
@@ -869,21 +869,21 @@ namespace SellaLin
             set { Set("SerialNumber", value); }
         }
 
-        public UInt16 TxBundleNumber
+        public UInt16[] TxBundleNumber
         {
-            get { return Get<UInt16>("TxBundleNumber"); }
+            get { return Get<UInt16[]>("TxBundleNumber"); }
             set { Set("TxBundleNumber", value); }
         }
 
-        public Byte TxBundleType
+        public Byte[] TxBundleType
         {
-            get { return Get<Byte>("TxBundleType"); }
+            get { return Get<Byte[]>("TxBundleType"); }
             set { Set("TxBundleType", value); }
         }
 
-        public String TxMacAddress
+        public UInt64 TxMacAddress
         {
-            get { return Get<String>("TxMacAddress"); }
+            get { return Get<UInt64>("TxMacAddress"); }
             set { Set("TxMacAddress", value); }
         }
 
@@ -3186,7 +3186,7 @@ namespace SellaLin
         public CFVAnnotation()
         {
             Property<UInt32>("ID", 154, 0);
-            Property<UInt32>("AnnotationType", 0, 0);
+            Property<Byte>("AnnotationType", 0, 0);
             Property<String>("Content", 0, "");
             Property<UInt32>("RelatedObjectID", 0, 0);
             Property<String>("Title", 0, "");
@@ -3203,9 +3203,9 @@ namespace SellaLin
             set { Set("ID", value); }
         }
 
-        public UInt32 AnnotationType
+        public Byte AnnotationType
         {
-            get { return Get<UInt32>("AnnotationType"); }
+            get { return Get<Byte>("AnnotationType"); }
             set { Set("AnnotationType", value); }
         }
 
@@ -3733,7 +3733,7 @@ namespace SellaLin
         {
             Property<UInt32>("ID", 154, 0);
             Property<String>("Name", 0, "");
-            Property<UInt32>("DID", 66128, 0);
+            Property<Int32>("DID", 66128, 0);
             Property<UInt16>("GPIOPinType", 65796, 0);
             Property<String>("GPIOPort", 65793, "");
             Property<UInt32>("IDofDevice", 0, 0);
@@ -3762,9 +3762,9 @@ namespace SellaLin
             set { Set("Name", value); }
         }
 
-        public UInt32 DID
+        public Int32 DID
         {
-            get { return Get<UInt32>("DID"); }
+            get { return Get<Int32>("DID"); }
             set { Set("DID", value); }
         }
 
@@ -3917,7 +3917,7 @@ namespace SellaLin
             Property<UInt32>("ID", 154, 0);
             Property<String>("Name", 65536, "");
             Property<UInt32>("ObjectID", 76293, 0);
-            Property<UInt32>("DeviceType", 76302, 0);
+            Property<UInt16>("DeviceType", 76302, 0);
             Property<UInt32>("DeviceID", 76301, 0);
             Property<String>("AmpDSPVersion", 76303, "");
             Property<Byte>("CountryCode", 76290, 0);
@@ -3972,9 +3972,9 @@ namespace SellaLin
             set { Set("ObjectID", value); }
         }
 
-        public UInt32 DeviceType
+        public UInt16 DeviceType
         {
-            get { return Get<UInt32>("DeviceType"); }
+            get { return Get<UInt16>("DeviceType"); }
             set { Set("DeviceType", value); }
         }
 
@@ -4174,7 +4174,7 @@ namespace SellaLin
             Property<Byte>("AdaptiveAmbientEnable", 65542, 0);
             Property<Decimal>("AmbientLevel", 14, 0);
             Property<Byte>("ChairmanOverrideEnable", 65543, 0);
-            Property<Decimal>("DecayRate", 12, 0);
+            Property<Byte>("DecayRate", 12, 0);
             Property<Decimal>("GateHold", 0, 0);
             Property<Byte>("GateMode", 0, 0);
             Property<Byte>("GateRatio", 70920, 0);
@@ -4213,9 +4213,9 @@ namespace SellaLin
             set { Set("ChairmanOverrideEnable", value); }
         }
 
-        public Decimal DecayRate
+        public Byte DecayRate
         {
-            get { return Get<Decimal>("DecayRate"); }
+            get { return Get<Byte>("DecayRate"); }
             set { Set("DecayRate", value); }
         }
 
@@ -6136,8 +6136,8 @@ namespace SellaLin
             Property<UInt32>("OutputLogicalCompID", 0, 0);
             Property<UInt32>("OutputPhysCompID", 0, 0);
             Property<UInt32>("OutputRefCustomTrackerID", 0, 0);
-            Property<UInt32>("OutputRefType", 0, 0);
-            Property<UInt32>("ProductID", 65943, 0);
+            Property<Byte>("OutputRefType", 0, 0);
+            Property<UInt16>("ProductID", 65943, 0);
             Child<CLocationID>("LocationID");
             Child<CRoomLocationID>("RoomLocationID");
         }
@@ -6189,15 +6189,15 @@ namespace SellaLin
             set { Set("OutputRefCustomTrackerID", value); }
         }
 
-        public UInt32 OutputRefType
+        public Byte OutputRefType
         {
-            get { return Get<UInt32>("OutputRefType"); }
+            get { return Get<Byte>("OutputRefType"); }
             set { Set("OutputRefType", value); }
         }
 
-        public UInt32 ProductID
+        public UInt16 ProductID
         {
-            get { return Get<UInt32>("ProductID"); }
+            get { return Get<UInt16>("ProductID"); }
             set { Set("ProductID", value); }
         }
 
@@ -6233,7 +6233,7 @@ namespace SellaLin
         {
             Property<UInt32>("InputChannelID", 79364, 0);
             Property<UInt32>("InputRoutableType", 79362, 0);
-            Property<UInt32>("OutputRefCrosspointType", 0, 0);
+            Property<Byte>("OutputRefCrosspointType", 0, 0);
             Property<Byte>("Route", 0, 0);
             Child<CLocationID>("OutputRefPropsLocID");
         }
@@ -6255,9 +6255,9 @@ namespace SellaLin
             set { Set("InputRoutableType", value); }
         }
 
-        public UInt32 OutputRefCrosspointType
+        public Byte OutputRefCrosspointType
         {
-            get { return Get<UInt32>("OutputRefCrosspointType"); }
+            get { return Get<Byte>("OutputRefCrosspointType"); }
             set { Set("OutputRefCrosspointType", value); }
         }
 
@@ -6568,7 +6568,7 @@ namespace SellaLin
         {
             Property<UInt32>("ID", 154, 0);
             Property<String>("Name", 0, "");
-            Property<Byte>("CurrentState", 0, 0);
+            Property<UInt32>("CurrentState", 0, 0);
             Property<UInt32>("LastAudioConfigID", 0, 0);
             Property<String>("LastAudioConfigName", 0, "");
         }
@@ -6590,9 +6590,9 @@ namespace SellaLin
             set { Set("Name", value); }
         }
 
-        public Byte CurrentState
+        public UInt32 CurrentState
         {
-            get { return Get<Byte>("CurrentState"); }
+            get { return Get<UInt32>("CurrentState"); }
             set { Set("CurrentState", value); }
         }
 
@@ -8395,8 +8395,8 @@ namespace SellaLin
             Property<Byte>("Mute", 65583, 0);
             Property<Byte>("PhantomPowerEnable", 65699, 0);
             Property<Byte>("PowerAmpAdaptiveModeEnable", 65545, 0);
-            Property<UInt32>("ReferenceSelectionChannel", 15, 0);
-            Property<UInt32>("ReferenceSelectionObject", 16, 0);
+            Property<Byte>("ReferenceSelectionChannel", 15, 0);
+            Property<Byte>("ReferenceSelectionObject", 16, 0);
             Child<CLocationID>("LocationID");
             Child<CRoomLocationID>("RoomLocationID");
             Child<CAutomaticGainControl>("AGC");
@@ -8487,15 +8487,15 @@ namespace SellaLin
             set { Set("PowerAmpAdaptiveModeEnable", value); }
         }
 
-        public UInt32 ReferenceSelectionChannel
+        public Byte ReferenceSelectionChannel
         {
-            get { return Get<UInt32>("ReferenceSelectionChannel"); }
+            get { return Get<Byte>("ReferenceSelectionChannel"); }
             set { Set("ReferenceSelectionChannel", value); }
         }
 
-        public UInt32 ReferenceSelectionObject
+        public Byte ReferenceSelectionObject
         {
-            get { return Get<UInt32>("ReferenceSelectionObject"); }
+            get { return Get<Byte>("ReferenceSelectionObject"); }
             set { Set("ReferenceSelectionObject", value); }
         }
 
@@ -8780,9 +8780,9 @@ namespace SellaLin
         public CSystemPoolResource()
         {
             Property<UInt32>("ID", 154, 0);
-            Property<UInt32>("Index", 87809, 0);
+            Property<Byte>("Index", 87809, 0);
             Property<UInt32>("PhysRoomID", 87810, 0);
-            Property<UInt32>("SystemPoolResourceType", 0, 0);
+            Property<Byte>("SystemPoolResourceType", 0, 0);
         }
 
         public CSystemPoolResource(CSystemPoolResource other) : this()
@@ -8796,9 +8796,9 @@ namespace SellaLin
             set { Set("ID", value); }
         }
 
-        public UInt32 Index
+        public Byte Index
         {
-            get { return Get<UInt32>("Index"); }
+            get { return Get<Byte>("Index"); }
             set { Set("Index", value); }
         }
 
@@ -8808,9 +8808,9 @@ namespace SellaLin
             set { Set("PhysRoomID", value); }
         }
 
-        public UInt32 SystemPoolResourceType
+        public Byte SystemPoolResourceType
         {
-            get { return Get<UInt32>("SystemPoolResourceType"); }
+            get { return Get<Byte>("SystemPoolResourceType"); }
             set { Set("SystemPoolResourceType", value); }
         }
     }
@@ -10013,7 +10013,7 @@ namespace SellaLin
         public CUserDefinedProjectProperty()
         {
             Property<UInt32>("ID", 154, 0);
-            Property<UInt32>("Index", 87809, 0);
+            Property<Byte>("Index", 87809, 0);
             Property<String>("PropertyName", 0, "");
             Property<String>("PropertyValue", 0, "");
         }
@@ -10029,9 +10029,9 @@ namespace SellaLin
             set { Set("ID", value); }
         }
 
-        public UInt32 Index
+        public Byte Index
         {
-            get { return Get<UInt32>("Index"); }
+            get { return Get<Byte>("Index"); }
             set { Set("Index", value); }
         }
 
@@ -10486,7 +10486,7 @@ namespace SellaLin
             Property<Byte>("CodecALawPriority", 69655, 0);
             Property<Byte>("Codec722Priority", 69656, 0);
             Property<String>("DialPlan", 69657, "");
-            Property<Byte>("CodecPriority", 48, 0);
+            Property<Byte[]>("CodecPriority", 48, new Byte[0]);
             Property<Byte>("LLDP_MED", 69671, 0);
             Property<Byte>("SipVlanPriority", 69672, 0);
             Property<Byte>("UseVoIPVLAN", 69668, 0);
@@ -10640,9 +10640,9 @@ namespace SellaLin
             set { Set("DialPlan", value); }
         }
 
-        public Byte CodecPriority
+        public Byte[] CodecPriority
         {
-            get { return Get<Byte>("CodecPriority"); }
+            get { return Get<Byte[]>("CodecPriority"); }
             set { Set("CodecPriority", value); }
         }
 
@@ -11670,7 +11670,7 @@ namespace SellaLin
         {
             Property<UInt32>("ID", 154, 0);
             Property<String>("Password", 65799, "");
-            Property<UInt32>("TransportType", 69666, 0);
+            Property<Byte>("TransportType", 69666, 0);
             Property<String>("UserName", 65857, "");
             Child<CLocationID>("LocationID");
         }
@@ -11692,9 +11692,9 @@ namespace SellaLin
             set { Set("Password", value); }
         }
 
-        public UInt32 TransportType
+        public Byte TransportType
         {
-            get { return Get<UInt32>("TransportType"); }
+            get { return Get<Byte>("TransportType"); }
             set { Set("TransportType", value); }
         }
 

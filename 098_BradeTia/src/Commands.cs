@@ -4710,7 +4710,7 @@ namespace BradeTia
             Property<uint>("ID", 0);
             Property<string>("Message", "");
             Property<bool>("SuccessStatus", true);
-            Property<DateTime>("Time", default(DateTime));
+            Property<string>("Time", "");
             Property<bool>("ToDevice", false);
         }
 
@@ -4755,11 +4755,11 @@ namespace BradeTia
             }
         }
 
-        public DateTime Time
+        public string Time
         {
             get
             {
-                return Get<DateTime>("Time");
+                return Get<string>("Time");
             }
             set
             {

@@ -6290,7 +6290,7 @@ namespace BradeTia
             Property<byte>("Enable", 0);
             Property<decimal>("FilterGain", 0m);
             Property<byte>("FilterSlope", 0);
-            Property<ushort>("FilterSubType", 0);
+            Property<byte>("FilterSubType", 0);
             Property<byte>("FilterType", 0);
             Property<decimal>("Frequency", 0m);
         }
@@ -6355,11 +6355,11 @@ namespace BradeTia
             }
         }
 
-        public ushort FilterSubType
+        public byte FilterSubType
         {
             get
             {
-                return Get<ushort>("FilterSubType");
+                return Get<byte>("FilterSubType");
             }
             set
             {
@@ -6704,7 +6704,7 @@ namespace BradeTia
             Property<ushort>("DanteCustEvtListenPort", 0);
             Property<string>("DanteCustEvtMulticastIPAddress", "");
             Property<uint>("DeviceID", 0);
-            Property<uint>("DeviceType", 0);
+            Property<ushort>("DeviceType", 0);
             Property<string>("DeviceVersion", "");
             Property<uint>("ErrorLogMask", 0);
             Property<byte>("ExpansionCardType", 0);
@@ -6719,7 +6719,7 @@ namespace BradeTia
             Property<string>("SatDSPVersion", "");
             Property<string>("SerialNumber", "");
             Property<string>("TelcoDSPVersion", "");
-            Property<bool>("TelnetEnable", false);
+            Property<byte>("TelnetEnable", 0);
             Property<ushort>("TelnetPort", 0);
             Property<string>("VirtualDID", "");
             Child<CEthernetValues>("EthernetValuesObject");
@@ -6836,11 +6836,11 @@ namespace BradeTia
             }
         }
 
-        public uint DeviceType
+        public ushort DeviceType
         {
             get
             {
-                return Get<uint>("DeviceType");
+                return Get<ushort>("DeviceType");
             }
             set
             {
@@ -7016,11 +7016,11 @@ namespace BradeTia
             }
         }
 
-        public bool TelnetEnable
+        public byte TelnetEnable
         {
             get
             {
-                return Get<bool>("TelnetEnable");
+                return Get<byte>("TelnetEnable");
             }
             set
             {
@@ -7394,7 +7394,7 @@ namespace BradeTia
             Property<uint>("ID", 0);
             Property<byte>("FirstMicPriorityEnable", 0);
             Property<uint>("GatingGroupID", 0);
-            Property<byte>("GatingGroupIndex", 0);
+            Property<uint>("GatingGroupIndex", 0);
             Property<byte>("GatingGroupMode", 0);
             Property<uint>("LastMic", 0);
             Property<byte>("MaxMics", 0);
@@ -7438,11 +7438,11 @@ namespace BradeTia
             }
         }
 
-        public byte GatingGroupIndex
+        public uint GatingGroupIndex
         {
             get
             {
-                return Get<byte>("GatingGroupIndex");
+                return Get<uint>("GatingGroupIndex");
             }
             set
             {
@@ -8420,14 +8420,14 @@ namespace BradeTia
             Property<short>("DanteConnectorNumber", 0);
             Property<ushort>("DanteIndex", 0);
             Property<ushort>("DeviceConnectorIndex", 0);
-            Property<ushort>("DeviceType", 0);
+            Property<uint>("DeviceType", 0);
             Property<uint>("IDofDevice", 0);
             Property<bool>("IsEnabled", false);
             Property<ushort>("LogicalComponentType", 0);
             Property<uint>("PhysicalComponentID", 0);
             Property<uint>("PlinkDeviceID", 0);
-            Property<ushort>("PlinkProductID", 0);
-            Property<ushort>("PlinkVirtualConnectorIndex", 0);
+            Property<uint>("PlinkProductID", 0);
+            Property<uint>("PlinkVirtualConnectorIndex", 0);
             Property<string>("SecondaryName", "");
         }
 
@@ -8515,11 +8515,11 @@ namespace BradeTia
             }
         }
 
-        public ushort DeviceType
+        public uint DeviceType
         {
             get
             {
-                return Get<ushort>("DeviceType");
+                return Get<uint>("DeviceType");
             }
             set
             {
@@ -8587,11 +8587,11 @@ namespace BradeTia
             }
         }
 
-        public ushort PlinkProductID
+        public uint PlinkProductID
         {
             get
             {
-                return Get<ushort>("PlinkProductID");
+                return Get<uint>("PlinkProductID");
             }
             set
             {
@@ -8599,11 +8599,11 @@ namespace BradeTia
             }
         }
 
-        public ushort PlinkVirtualConnectorIndex
+        public uint PlinkVirtualConnectorIndex
         {
             get
             {
-                return Get<ushort>("PlinkVirtualConnectorIndex");
+                return Get<uint>("PlinkVirtualConnectorIndex");
             }
             set
             {
@@ -10522,13 +10522,13 @@ namespace BradeTia
             Property<short>("DanteConnectorNumber", 0);
             Property<ushort>("DanteIndex", 0);
             Property<ushort>("DeviceConnectorIndex", 0);
-            Property<ushort>("DeviceType", 0);
+            Property<uint>("DeviceType", 0);
             Property<uint>("IDofDevice", 0);
             Property<bool>("IsEnabled", false);
             Property<uint>("PLinkDeviceID", 0);
             Property<ushort>("PhysicalComponentType", 0);
-            Property<ushort>("PlinkProductID", 0);
-            Property<ushort>("PlinkVirtualConnectorIndex", 0);
+            Property<uint>("PlinkProductID", 0);
+            Property<uint>("PlinkVirtualConnectorIndex", 0);
             Property<uint>("PropertyID", 0);
             Property<string>("SecondaryName", "");
             Property<decimal>("X", 0m);
@@ -10631,11 +10631,11 @@ namespace BradeTia
             }
         }
 
-        public ushort DeviceType
+        public uint DeviceType
         {
             get
             {
-                return Get<ushort>("DeviceType");
+                return Get<uint>("DeviceType");
             }
             set
             {
@@ -10691,11 +10691,11 @@ namespace BradeTia
             }
         }
 
-        public ushort PlinkProductID
+        public uint PlinkProductID
         {
             get
             {
-                return Get<ushort>("PlinkProductID");
+                return Get<uint>("PlinkProductID");
             }
             set
             {
@@ -10703,11 +10703,11 @@ namespace BradeTia
             }
         }
 
-        public ushort PlinkVirtualConnectorIndex
+        public uint PlinkVirtualConnectorIndex
         {
             get
             {
-                return Get<ushort>("PlinkVirtualConnectorIndex");
+                return Get<uint>("PlinkVirtualConnectorIndex");
             }
             set
             {

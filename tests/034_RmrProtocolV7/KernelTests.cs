@@ -14,7 +14,7 @@ namespace Tests.RmrProtocolV7
         internal static CKernel MakeKernel()
         {
             var kernel = new CKernel { Name = "Stack", ID = 1, Author = "Tech", NextPhysRoomID = 3 };
-            var device = new CGRDevice { ID = 3, Name = "Amp", ObjectID = 3, SafetyMute = true };
+            var device = new CGRDevice { ID = 3, Name = "Amp", ObjectID = 3, SafetyMute = 1 };
             device.EthernetValuesObject = new CEthernetValues { IPAddress = "10.0.0.5", DHCPEnable = true };
             device.IPMask = new[] { "255.255.255.0" };
             kernel.Devices = new[] { device };

@@ -606,7 +606,7 @@ namespace VellaRel
             if (obj != null)
             {
                 newObj.ObjectID = obj.ObjectID;
-                newObj.Type = obj.Type;
+                newObj.Type = (ushort)obj.Type;
             }
             return newObj;
         }
@@ -667,7 +667,7 @@ namespace VellaRel
                 newObj.ObjectID = obj.ObjectID;
                 // Type codes are not copied one to one between V6 and V7. They go through the
                 // mapping helper, and the reverse helper is used going down.
-                newObj.Type = ConvertV6ToV7DataType(obj.Type, index);
+                newObj.Type = ConvertV6ToV7DataType((ushort)obj.Type, index);
             }
             return newObj;
         }
