@@ -497,7 +497,7 @@ namespace NorvaVex
         public UInt32 ID { get; set; }
         public UInt32 GroupID { get; set; }
         public String GroupName { get; set; }
-        public UInt16 GroupType { get; set; }
+        public UInt32 GroupType { get; set; }
         public String Message { get; set; }
         public UInt32 PropertyID { get; set; }
         public UInt16 PropertyIndex { get; set; }

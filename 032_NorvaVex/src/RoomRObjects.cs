@@ -88,7 +88,7 @@ namespace NorvaVex
         public String Name { get; set; }
         public Int16 BeamConfiguration { get; set; }
         public String PLinkDeviceTypeName { get; set; }
-        public Byte PLinkOrder { get; set; }
+        public Int16 PLinkOrder { get; set; }
         public String SerialNumber { get; set; }
         public UInt16 VirtualConnectorIndex { get; set; }
     }
@@ -568,7 +568,7 @@ namespace NorvaVex
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EDataType.sdtCFeedbackNotch; } }
         protected override UInt32 NodeType { get { return (UInt32)CIDNode.IDType.FeedbackNotch; } }
 
-        public CFilter[] Filter { get; set; }
+        public CFilter Filter { get; set; }
         public Byte FixedNode { get; set; }
         public Byte Index { get; set; }
     }
@@ -928,9 +928,9 @@ namespace NorvaVex
         protected override UInt32 NodeType { get { return (UInt32)CIDNode.IDType.Meter; } }
 
         public UInt32 ID { get; set; }
-        public UInt16 ChannelPresence { get; set; }
-        public ushort Level { get; set; }
-        public Int16 MeterGranularity { get; set; }
+        public Byte ChannelPresence { get; set; }
+        public decimal Level { get; set; }
+        public Byte MeterGranularity { get; set; }
         public Byte MeterType { get; set; }
     }
 
@@ -1635,7 +1635,7 @@ namespace NorvaVex
         public String TelcoDSPVersion { get; set; }
         public Byte TelcoEnable { get; set; }
         public UInt16 TelcoPort { get; set; }
-        public UInt16 TelnetPort { get; set; }
+        public Int32 TelnetPort { get; set; }
         public String VirtualDID { get; set; }
         public CVoipBase VoipBase { get; set; }
     }
@@ -1743,7 +1743,7 @@ namespace NorvaVex
         public UInt32 ID { get; set; }
         public String Name { get; set; }
         public String FamilyID { get; set; }
-        public Byte PLinkOrder { get; set; }
+        public UInt32 PLinkOrder { get; set; }
         public String SerialNumber { get; set; }
         public UInt32 Type { get; set; }
         public String Version { get; set; }
@@ -1799,7 +1799,7 @@ namespace NorvaVex
         public UInt32 DigitMapStartTimeout { get; set; }
         public Byte DtmfRelay { get; set; }
         public UInt16 DtmfRelayDynamicPayload { get; set; }
-        public byte LLDP_MED { get; set; }
+        public bool LLDP_MED { get; set; }
         public UInt32 RegistrationExpire_inSec { get; set; }
         public Byte RtpDscpPacketTagging { get; set; }
         public UInt32 RtpRange { get; set; }
@@ -1812,7 +1812,7 @@ namespace NorvaVex
         public Byte SipDscpPacketTagging { get; set; }
         public Byte SipVlanPriority { get; set; }
         public UInt32 UnRegistrationExpire_inSec { get; set; }
-        public byte UseVoIPVLAN { get; set; }
+        public bool UseVoIPVLAN { get; set; }
         public CEthernetValues VoIPVLANEthernetValues { get; set; }
         public CVoipConnection[] VoipConnections { get; set; }
         public CVoipPhone[] VoipPhone { get; set; }

@@ -1279,7 +1279,7 @@ namespace RmrProtocol_V7
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Message", 0x000700E2, "");
             Property<Boolean>("SuccessStatus", 0x000700E3, false);
-            Child<CDelay>("Delay");
+            Property<Decimal>("Delay", 0x000700E4, 0m);
         }
 
         public UInt32 ID
@@ -1300,9 +1300,9 @@ namespace RmrProtocol_V7
             set { Set("SuccessStatus", value); }
         }
 
-        public CDelay Delay
+        public Decimal Delay
         {
-            get { return Get<CDelay>("Delay"); }
+            get { return Get<Decimal>("Delay"); }
             set { Set("Delay", value); }
         }
     }

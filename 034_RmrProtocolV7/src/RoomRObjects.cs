@@ -4772,7 +4772,7 @@ namespace RmrProtocol_V7
             Property<UInt16>("DeviceType", 0x0001013D, 0);
             Property<UInt32>("IDofDevice", 0x00010176, 0);
             Property<Boolean>("IsEnabled", 0x000000B8, false);
-            Property<UInt16>("LogicalComponentType", 0x000100DB, 0);
+            Property<UInt32>("LogicalComponentType", 0x000100DB, 0);
             Property<String>("SecondaryName", 0x0001016C, "");
             Location();
         }
@@ -4861,9 +4861,9 @@ namespace RmrProtocol_V7
             set { Set("IsEnabled", value); }
         }
 
-        public UInt16 LogicalComponentType
+        public UInt32 LogicalComponentType
         {
-            get { return Get<UInt16>("LogicalComponentType"); }
+            get { return Get<UInt32>("LogicalComponentType"); }
             set { Set("LogicalComponentType", value); }
         }
 
@@ -4932,9 +4932,9 @@ namespace RmrProtocol_V7
         public CMeter()
         {
             Property<UInt32>("ID", 0x0000009A, 0);
-            Property<UInt16>("ChannelPresence", 0x000700F0, 0);
-            Property<UInt16>("Level", 0x00010055, 0);
-            Property<Int16>("MeterGranularity", 0x000700F1, 0);
+            Property<Byte>("ChannelPresence", 0x000700F0, 0);
+            Property<Decimal>("Level", 0x00010055, 0);
+            Property<Byte>("MeterGranularity", 0x000700F1, 0);
             Property<Byte>("MeterType", 0x000700F2, 0);
             Location();
         }
@@ -4945,21 +4945,21 @@ namespace RmrProtocol_V7
             set { Set("ID", value); }
         }
 
-        public UInt16 ChannelPresence
+        public Byte ChannelPresence
         {
-            get { return Get<UInt16>("ChannelPresence"); }
+            get { return Get<Byte>("ChannelPresence"); }
             set { Set("ChannelPresence", value); }
         }
 
-        public UInt16 Level
+        public Decimal Level
         {
-            get { return Get<UInt16>("Level"); }
+            get { return Get<Decimal>("Level"); }
             set { Set("Level", value); }
         }
 
-        public Int16 MeterGranularity
+        public Byte MeterGranularity
         {
-            get { return Get<Int16>("MeterGranularity"); }
+            get { return Get<Byte>("MeterGranularity"); }
             set { Set("MeterGranularity", value); }
         }
 

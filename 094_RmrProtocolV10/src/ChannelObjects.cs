@@ -62,9 +62,9 @@ namespace RmrProtocol_V10
             Child<CNoiseCancellation>("NoiseCancellation");
         }
 
-        public CGate Gate { get { return GetChild<CGate>("Gate"); } }
+        public CGate Gate { get { return GetChild<CGate>("Gate"); } set { SetChild("Gate", value); } }
 
-        public CNoiseCancellation NoiseCancellation { get { return GetChild<CNoiseCancellation>("NoiseCancellation"); } }
+        public CNoiseCancellation NoiseCancellation { get { return GetChild<CNoiseCancellation>("NoiseCancellation"); } set { SetChild("NoiseCancellation", value); } }
 
         public CFilter GetFilter(UInt32 index)
         {
@@ -90,7 +90,7 @@ namespace RmrProtocol_V10
             Child<CGate>("Gate");
         }
 
-        public CGate Gate { get { return GetChild<CGate>("Gate"); } }
+        public CGate Gate { get { return GetChild<CGate>("Gate"); } set { SetChild("Gate", value); } }
     }
 
     /// <summary>

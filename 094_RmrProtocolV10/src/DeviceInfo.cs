@@ -79,6 +79,14 @@ namespace RmrProtocol_V10
             DanteExpansion128 = 2201,
             DanteExpansion256 = 2202,
             BetaBoard = 2203,
+
+            // 051_VellaRel: the products the file up-converter renumbers: the VoIP units version 7
+            // numbers 16 and 17, and the GreenRiver models (the project's own numbers).
+            VOIPio = 16,
+            VOIP = 17,
+            GreenRiver64 = 1650,
+            GreenRiver128 = 1651,
+            GreenRiver256 = 1652,
         }
 
         /// <summary>

@@ -19,6 +19,8 @@ namespace RmrProtocol_V10
             Child<CGate>("Gate");
             Child<CNoiseCancellation>("NoiseCancellation");
             Child<CSignalGenerator>("SignalGenerator");
+            // 051_VellaRel: what the file up-converter reads and converts.
+            Child<CCompressor>("Compressor");
         }
 
         public Decimal Gain
@@ -390,6 +392,8 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Property<EEventType>("EventType", 0x0002600B, EEventType.Input);
+            // 051_VellaRel: what the file up-converter reads and converts.
+            Child<CCommand>("EventCommand");
         }
 
         public EEventType EventType

@@ -27,9 +27,9 @@ namespace RmrProtocol_V10
 
         public CAutomaticGainControl AGC { get { return GetChild<CAutomaticGainControl>("AGC"); } }
 
-        public CGate Gate { get { return GetChild<CGate>("Gate"); } }
+        public CGate Gate { get { return GetChild<CGate>("Gate"); } set { SetChild("Gate", value); } }
 
-        public CNoiseCancellation NoiseCancellation { get { return GetChild<CNoiseCancellation>("NoiseCancellation"); } }
+        public CNoiseCancellation NoiseCancellation { get { return GetChild<CNoiseCancellation>("NoiseCancellation"); } set { SetChild("NoiseCancellation", value); } }
 
         public CFilter[] Filter { get { return _Filter; } }
 
@@ -64,13 +64,13 @@ namespace RmrProtocol_V10
             Child<CLimiter>("Limiter");
         }
 
-        public CCompressor Compressor { get { return GetChild<CCompressor>("Compressor"); } }
+        public CCompressor Compressor { get { return GetChild<CCompressor>("Compressor"); } set { SetChild("Compressor", value); } }
 
-        public CDelay Delay { get { return GetChild<CDelay>("Delay"); } }
+        public CDelay Delay { get { return GetChild<CDelay>("Delay"); } set { SetChild("Delay", value); } }
 
-        public CGraphicEqualizer GraphicEqualizer { get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); } }
+        public CGraphicEqualizer GraphicEqualizer { get { return GetChild<CGraphicEqualizer>("GraphicEqualizer"); } set { SetChild("GraphicEqualizer", value); } }
 
-        public CLimiter Limiter { get { return GetChild<CLimiter>("Limiter"); } }
+        public CLimiter Limiter { get { return GetChild<CLimiter>("Limiter"); } set { SetChild("Limiter", value); } }
 
         public CFilter[] Filter { get { return _Filter; } }
 
@@ -90,7 +90,7 @@ namespace RmrProtocol_V10
 
     public partial class CGRDevice
     {
-        public CRedundantDevInfo RedundantDevInfo { get { return GetChild<CRedundantDevInfo>("RedundantDevInfo"); } }
+        public CRedundantDevInfo RedundantDevInfo { get { return GetChild<CRedundantDevInfo>("RedundantDevInfo"); } set { SetChild("RedundantDevInfo", value); } }
     }
 
     /// <summary>
@@ -498,6 +498,8 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Child<CKernel>("Kernel");
+            // 051_VellaRel: what the file up-converter reads and converts.
+            Child<CVersion>("Version");
         }
 
         public CKernel Kernel

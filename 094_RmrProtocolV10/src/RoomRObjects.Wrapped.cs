@@ -19,6 +19,8 @@ namespace RmrProtocol_V10
             Property<Decimal>("GainMax", 0x00012203, 0m);
             Property<Decimal>("GainMin", 0x00012204, 0m);
             Child<CAutomaticGainControl>("AGC");
+            // 051_VellaRel: what the file up-converter reads and converts.
+            ChildArray<CFilter>("Filter");
         }
 
         public Decimal Gain
@@ -936,6 +938,8 @@ namespace RmrProtocol_V10
             Property<Byte>("GatingGroupMode", 0x00012242, (Byte)0);
             Property<Byte>("FirstMicPriorityEnable", 0x00012243, (Byte)0);
             Property<bool>("NOM", 0x00012244, false);
+            // 051_VellaRel: what the file up-converter reads and converts.
+            ChildArray<CIDList>("MicIDs");
         }
 
         public UInt32 LastMic
@@ -1185,6 +1189,9 @@ namespace RmrProtocol_V10
             // 026_EPATimp2RoomRV3: whether the crosspoint's mute and attenuation go with it
             Property<Boolean>("UseMute", 0x00026030, false);
             Property<Boolean>("UseAttenuation", 0x00026031, false);
+            // 051_VellaRel: what the file up-converter reads and converts.
+            Property<UInt32>("InputGroupID", 0x0005101E, (UInt32)0);
+            Property<UInt32>("OutputGroupID", 0x0005101F, (UInt32)0);
         }
 
         public Byte MatrixCmdType
@@ -1496,6 +1503,8 @@ namespace RmrProtocol_V10
             Property<bool>("HasBluetoothExpander", 0x00012265, false);
             ChildArray<CEthernetValues>("EthernetValues");
             SetArray("EthernetValues", new CEthernetValues[] { new CEthernetValues { ID = 0 } });
+            // 051_VellaRel: what the file up-converter reads and converts.
+            Child<CCommunicationTestProps>("CommunicationTestProps");
         }
 
         public UInt16 ProductID
@@ -1605,6 +1614,8 @@ namespace RmrProtocol_V10
             Property<Byte>("FWPLinkOrder", 0x00012268, (Byte)0);
             Property<UInt16>("VirtualConnectorIndex", 0x00012269, (UInt16)0);
             Property<Int16>("BeamConfiguration", 0x0001226A, (Int16)0);
+            // 051_VellaRel: what the file up-converter reads and converts.
+            Child<CBeamFormingMicrophone>("BeamFormingMicrophone");
         }
 
         public String SerialNumber
@@ -1675,6 +1686,8 @@ namespace RmrProtocol_V10
             Property<Byte>("FWPLinkOrder", 0x0001226D, (Byte)0);
             Property<UInt16>("VirtualConnectorIndex", 0x0001226E, (UInt16)0);
             Child<CSerialPort>("SerialPort");
+            // 051_VellaRel: what the file up-converter reads and converts.
+            ChildArray<CGPIOPin>("GPIOPin");
         }
 
         public String SerialNumber
@@ -1853,6 +1866,28 @@ namespace RmrProtocol_V10
         {
             Property<String>("SipPrivateCert", 0x00012277, "");
             Property<String>("SipPublicCert", 0x00012278, "");
+            // 051_VellaRel: the DNS, TLS and auto-configuration settings the file up-converter merges.
+            Property<String>("FQDN", 0x00051001, "");
+            Property<Byte>("NumCACerts", 0x00051002, (Byte)0);
+            Property<UInt16>("DNSServerPort", 0x00051003, (UInt16)0);
+            Property<Byte>("MaxDNSServers", 0x00051004, (Byte)0);
+            Property<Byte>("MaxDNSDomains", 0x00051005, (Byte)0);
+            Property<Byte>("DnsTransportType", 0x00051006, (Byte)0);
+            Property<Boolean>("VoipAutoConfigEnable", 0x00051007, false);
+            Property<String>("VoipAutoConfigUserName", 0x00051008, "");
+            Property<String>("VoipAutoConfigPassword", 0x00051009, "");
+            Property<Boolean>("VoipAutoConfigOnBoot", 0x0005100A, false);
+            Property<Byte>("AutoConfigOption", 0x0005100B, (Byte)0);
+            Property<String>("DNSServer1", 0x0005100C, "");
+            Property<String>("DNSServer2", 0x0005100D, "");
+            Property<String>("DNSServer3", 0x0005100E, "");
+            Property<String>("DNSServer4", 0x0005100F, "");
+            Property<String>("DNSServer5", 0x00051010, "");
+            Property<String>("DNSDomain1", 0x00051011, "");
+            Property<String>("DNSDomain2", 0x00051012, "");
+            Property<String>("DNSDomain3", 0x00051013, "");
+            Property<String>("DNSDomain4", 0x00051014, "");
+            Property<String>("DNSDomain5", 0x00051015, "");
         }
 
         public String SipPrivateCert
@@ -1922,6 +1957,8 @@ namespace RmrProtocol_V10
             Property<bool>("RedundancyMode", 0x00012294, false);
             ChildArray<CDialog20Transmitter>("Dialog20Transmitter");
             SetArray("Dialog20Transmitter", new CDialog20Transmitter[] { new CDialog20Transmitter { ID = 0 }, new CDialog20Transmitter { ID = 1 } });
+            // 051_VellaRel: what the file up-converter reads and converts.
+            ChildArray<CDialogMicrophone>("DialogMicrophone");
         }
 
         public String SerialNumber

@@ -1105,7 +1105,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object CameraProps of the protocol library.
     /// </summary>
-    public class CCameraProps : CRoomRObj
+    public partial class CCameraProps : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1224; } }
 
@@ -1403,7 +1403,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object CommandString of the protocol library.
     /// </summary>
-    public class CCommandString : CRoomRObj
+    public partial class CCommandString : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1230; } }
 
@@ -7140,7 +7140,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object StackSettings of the protocol library.
     /// </summary>
-    public class CStackSettings : CRoomRObj
+    public partial class CStackSettings : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1337; } }
 
@@ -7920,7 +7920,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object TruthConfig of the protocol library.
     /// </summary>
-    public class CTruthConfig : CRoomRObj
+    public partial class CTruthConfig : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1349; } }
 
@@ -8010,16 +8010,15 @@ namespace RmrProtocol_V10
     }
 
     /// <summary>
-    /// RoomR object UsbReceiveExp of the protocol library.
+    /// RoomR object UsbReceiveExp of the protocol library: a UsbReceive channel of an expansion card,
+    /// carried under its own payload type.
     /// </summary>
-    public class CUsbReceiveExp : CRoomRObj
+    public class CUsbReceiveExp : CUsbReceive
     {
         protected override UInt16 ObjectType { get { return 1351; } }
 
         public CUsbReceiveExp()
         {
-            Property<UInt32>("ID", 0x0000009A, 0);
-            Property<String>("Name", 0x00000000, "");
         }
 
         public CUsbReceiveExp(CUsbReceiveExp other) : this()
@@ -8030,28 +8029,6 @@ namespace RmrProtocol_V10
         public CUsbReceiveExp(C1Packet.SPayload payload) : this()
         {
             SetPayloadData(payload, false, true);
-        }
-
-        public UInt32 ID
-        {
-            get { return Get<UInt32>("ID"); }
-            set { Set("ID", value); }
-        }
-
-        public static UInt32 ID_PropertyID
-        {
-            get { return 0x0000009A; }
-        }
-
-        public String Name
-        {
-            get { return Get<String>("Name"); }
-            set { Set("Name", value); }
-        }
-
-        public static UInt32 Name_PropertyID
-        {
-            get { return 0x00000000; }
         }
     }
 
@@ -8102,16 +8079,15 @@ namespace RmrProtocol_V10
     }
 
     /// <summary>
-    /// RoomR object UsbTransmitExp of the protocol library.
+    /// RoomR object UsbTransmitExp of the protocol library: a UsbTransmit channel of an expansion card,
+    /// carried under its own payload type.
     /// </summary>
-    public class CUsbTransmitExp : CRoomRObj
+    public class CUsbTransmitExp : CUsbTransmit
     {
         protected override UInt16 ObjectType { get { return 1353; } }
 
         public CUsbTransmitExp()
         {
-            Property<UInt32>("ID", 0x0000009A, 0);
-            Property<String>("Name", 0x00000000, "");
         }
 
         public CUsbTransmitExp(CUsbTransmitExp other) : this()
@@ -8122,28 +8098,6 @@ namespace RmrProtocol_V10
         public CUsbTransmitExp(C1Packet.SPayload payload) : this()
         {
             SetPayloadData(payload, false, true);
-        }
-
-        public UInt32 ID
-        {
-            get { return Get<UInt32>("ID"); }
-            set { Set("ID", value); }
-        }
-
-        public static UInt32 ID_PropertyID
-        {
-            get { return 0x0000009A; }
-        }
-
-        public String Name
-        {
-            get { return Get<String>("Name"); }
-            set { Set("Name", value); }
-        }
-
-        public static UInt32 Name_PropertyID
-        {
-            get { return 0x00000000; }
         }
     }
 
@@ -8196,7 +8150,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Version of the protocol library.
     /// </summary>
-    public class CVersion : CRoomRObj
+    public partial class CVersion : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1355; } }
 

@@ -152,6 +152,21 @@ namespace RmrProtocol_V4
     public class CDeleteFiles : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.DeleteFiles; } }
+
+        public CDeleteFiles()
+        {
+            Property<UInt32>("ID", (UInt32)0);
+            Property<Byte>("CommandType", (Byte)0);
+            Property<String>("FileName", "");
+            Property<String>("Message", "");
+            Property<Boolean>("SuccessStatus", false);
+        }
+
+        public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }
+        public Byte CommandType { get { return Get<Byte>("CommandType"); } set { Set("CommandType", value); } }
+        public String FileName { get { return Get<String>("FileName"); } set { Set("FileName", value); } }
+        public String Message { get { return Get<String>("Message"); } set { Set("Message", value); } }
+        public Boolean SuccessStatus { get { return Get<Boolean>("SuccessStatus"); } set { Set("SuccessStatus", value); } }
     }
 
     /// <summary>

@@ -259,7 +259,7 @@ namespace RmrProtocol_V4
             Property<String>("Name", "");
             Property<Int16>("BeamConfiguration", 0);
             Property<String>("PLinkDeviceTypeName", "");
-            Property<Byte>("PLinkOrder", 0);
+            Property<Int16>("PLinkOrder", 0);
             Property<String>("SerialNumber", "");
             Property<UInt16>("VirtualConnectorIndex", 0);
         }
@@ -268,7 +268,7 @@ namespace RmrProtocol_V4
         public String Name { get { return Get<String>("Name"); } set { Set("Name", value); } }
         public Int16 BeamConfiguration { get { return Get<Int16>("BeamConfiguration"); } set { Set("BeamConfiguration", value); } }
         public String PLinkDeviceTypeName { get { return Get<String>("PLinkDeviceTypeName"); } set { Set("PLinkDeviceTypeName", value); } }
-        public Byte PLinkOrder { get { return Get<Byte>("PLinkOrder"); } set { Set("PLinkOrder", value); } }
+        public Int16 PLinkOrder { get { return Get<Int16>("PLinkOrder"); } set { Set("PLinkOrder", value); } }
         public String SerialNumber { get { return Get<String>("SerialNumber"); } set { Set("SerialNumber", value); } }
         public UInt16 VirtualConnectorIndex { get { return Get<UInt16>("VirtualConnectorIndex"); } set { Set("VirtualConnectorIndex", value); } }
     }
@@ -882,6 +882,19 @@ namespace RmrProtocol_V4
     public class CDelay : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EDataType.Obj_CDelay; } }
+
+        public CDelay()
+        {
+            Property<UInt32>("ID", (UInt32)0);
+            Property<Decimal>("DelayTiming", 0m);
+            Property<Byte>("Enable", (Byte)0);
+            Child<CRoomLocationID>("RoomLocationID");
+        }
+
+        public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }
+        public Decimal DelayTiming { get { return Get<Decimal>("DelayTiming"); } set { Set("DelayTiming", value); } }
+        public Byte Enable { get { return Get<Byte>("Enable"); } set { Set("Enable", value); } }
+        public CRoomLocationID RoomLocationID { get { return Get<CRoomLocationID>("RoomLocationID"); } set { Set("RoomLocationID", value); } }
     }
 
     /// <summary>
@@ -890,6 +903,21 @@ namespace RmrProtocol_V4
     public class CDevCard : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EDataType.Obj_CDevCard; } }
+
+        public CDevCard()
+        {
+            Property<UInt32>("ID", (UInt32)0);
+            Property<UInt16>("DanteChannelCount", (UInt16)0);
+            Property<UInt16>("DevCardType", (UInt16)0);
+            Property<UInt16>("DeviceSlot", (UInt16)0);
+            Property<UInt32>("IDofDevice", (UInt32)0);
+        }
+
+        public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }
+        public UInt16 DanteChannelCount { get { return Get<UInt16>("DanteChannelCount"); } set { Set("DanteChannelCount", value); } }
+        public UInt16 DevCardType { get { return Get<UInt16>("DevCardType"); } set { Set("DevCardType", value); } }
+        public UInt16 DeviceSlot { get { return Get<UInt16>("DeviceSlot"); } set { Set("DeviceSlot", value); } }
+        public UInt32 IDofDevice { get { return Get<UInt32>("IDofDevice"); } set { Set("IDofDevice", value); } }
     }
 
     /// <summary>
@@ -898,6 +926,15 @@ namespace RmrProtocol_V4
     public class CDeviceCardPair : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EDataType.Obj_CDeviceCardPair; } }
+
+        public CDeviceCardPair()
+        {
+            Property<UInt16>("CardTypeID", (UInt16)0);
+            Property<UInt32>("DeviceID", (UInt32)0);
+        }
+
+        public UInt16 CardTypeID { get { return Get<UInt16>("CardTypeID"); } set { Set("CardTypeID", value); } }
+        public UInt32 DeviceID { get { return Get<UInt32>("DeviceID"); } set { Set("DeviceID", value); } }
     }
 
     /// <summary>
@@ -906,6 +943,23 @@ namespace RmrProtocol_V4
     public class CDevicePoolResource : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EDataType.Obj_CDevicePoolResource; } }
+
+        public CDevicePoolResource()
+        {
+            Property<UInt32>("ID", (UInt32)0);
+            Property<UInt16>("DevicePoolResourceType", (UInt16)0);
+            Property<UInt32>("IDofDevice", (UInt32)0);
+            Property<Byte>("Index", (Byte)0);
+            Property<UInt32>("PhysRoomID", (UInt32)0);
+            Child<CRoomLocationID>("RoomLocationID");
+        }
+
+        public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }
+        public UInt16 DevicePoolResourceType { get { return Get<UInt16>("DevicePoolResourceType"); } set { Set("DevicePoolResourceType", value); } }
+        public UInt32 IDofDevice { get { return Get<UInt32>("IDofDevice"); } set { Set("IDofDevice", value); } }
+        public Byte Index { get { return Get<Byte>("Index"); } set { Set("Index", value); } }
+        public UInt32 PhysRoomID { get { return Get<UInt32>("PhysRoomID"); } set { Set("PhysRoomID", value); } }
+        public CRoomLocationID RoomLocationID { get { return Get<CRoomLocationID>("RoomLocationID"); } set { Set("RoomLocationID", value); } }
     }
 
     /// <summary>
@@ -914,6 +968,33 @@ namespace RmrProtocol_V4
     public class CDeviceResource : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EDataType.Obj_CDeviceResource; } }
+
+        public CDeviceResource()
+        {
+            Property<UInt32>("ID", (UInt32)0);
+            Property<UInt32>("DevicePoolResourceID", (UInt32)0);
+            Property<UInt32>("DeviceProductID", (UInt32)0);
+            Property<UInt16>("DeviceResourceType", (UInt16)0);
+            Property<UInt16>("IDofDevice", (UInt16)0);
+            Property<UInt32>("Index", (UInt32)0);
+            Property<Boolean>("IsEnabled", false);
+            Property<String>("Name", "");
+            Property<UInt32>("PropertyID", (UInt32)0);
+            Property<UInt32>("SubroomID", (UInt32)0);
+            Child<CRoomLocationID>("RoomLocationID");
+        }
+
+        public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }
+        public UInt32 DevicePoolResourceID { get { return Get<UInt32>("DevicePoolResourceID"); } set { Set("DevicePoolResourceID", value); } }
+        public UInt32 DeviceProductID { get { return Get<UInt32>("DeviceProductID"); } set { Set("DeviceProductID", value); } }
+        public UInt16 DeviceResourceType { get { return Get<UInt16>("DeviceResourceType"); } set { Set("DeviceResourceType", value); } }
+        public UInt16 IDofDevice { get { return Get<UInt16>("IDofDevice"); } set { Set("IDofDevice", value); } }
+        public UInt32 Index { get { return Get<UInt32>("Index"); } set { Set("Index", value); } }
+        public Boolean IsEnabled { get { return Get<Boolean>("IsEnabled"); } set { Set("IsEnabled", value); } }
+        public String Name { get { return Get<String>("Name"); } set { Set("Name", value); } }
+        public UInt32 PropertyID { get { return Get<UInt32>("PropertyID"); } set { Set("PropertyID", value); } }
+        public UInt32 SubroomID { get { return Get<UInt32>("SubroomID"); } set { Set("SubroomID", value); } }
+        public CRoomLocationID RoomLocationID { get { return Get<CRoomLocationID>("RoomLocationID"); } set { Set("RoomLocationID", value); } }
     }
 
     /// <summary>
@@ -3052,7 +3133,7 @@ namespace RmrProtocol_V4
             Property<Byte>("Index", 0);
             Property<UInt32>("ID", 0);
             Property<Byte>("ExpansionCardType", 0);
-            Property<UInt16>("TelnetPort", 0);
+            Property<Int32>("TelnetPort", 0);
             Property<Byte>("TelcoEnable", 0);
             Property<UInt16>("TelcoPort", 0);
             Property<String[]>("IPMask", new String[0]);
@@ -3087,7 +3168,7 @@ namespace RmrProtocol_V4
         public Byte Index { get { return Get<Byte>("Index"); } set { Set("Index", value); } }
         public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }
         public Byte ExpansionCardType { get { return Get<Byte>("ExpansionCardType"); } set { Set("ExpansionCardType", value); } }
-        public UInt16 TelnetPort { get { return Get<UInt16>("TelnetPort"); } set { Set("TelnetPort", value); } }
+        public Int32 TelnetPort { get { return Get<Int32>("TelnetPort"); } set { Set("TelnetPort", value); } }
         public Byte TelcoEnable { get { return Get<Byte>("TelcoEnable"); } set { Set("TelcoEnable", value); } }
         public UInt16 TelcoPort { get { return Get<UInt16>("TelcoPort"); } set { Set("TelcoPort", value); } }
         public String[] IPMask { get { return Get<String[]>("IPMask"); } set { Set("IPMask", value); } }
@@ -3235,7 +3316,7 @@ namespace RmrProtocol_V4
             Property<UInt32>("ID", 0);
             Property<String>("Version", "");
             Property<String>("FamilyID", "");
-            Property<Byte>("PLinkOrder", 0);
+            Property<UInt32>("PLinkOrder", 0);
         }
 
         public String Name { get { return Get<String>("Name"); } set { Set("Name", value); } }
@@ -3244,7 +3325,7 @@ namespace RmrProtocol_V4
         public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }
         public String Version { get { return Get<String>("Version"); } set { Set("Version", value); } }
         public String FamilyID { get { return Get<String>("FamilyID"); } set { Set("FamilyID", value); } }
-        public Byte PLinkOrder { get { return Get<Byte>("PLinkOrder"); } set { Set("PLinkOrder", value); } }
+        public UInt32 PLinkOrder { get { return Get<UInt32>("PLinkOrder"); } set { Set("PLinkOrder", value); } }
     }
 
     /// <summary>

@@ -405,7 +405,7 @@ namespace SellaLin
             Property<String>("Name", 0, "");
             Property<Int16>("BeamConfiguration", 0, 0);
             Property<String>("PLinkDeviceTypeName", 66146, "");
-            Property<Byte>("PLinkOrder", 238, 0);
+            Property<Int16>("PLinkOrder", 238, 0);
             Property<String>("SerialNumber", 108, "");
             Property<UInt16>("VirtualConnectorIndex", 66151, 0);
             Child<CLocationID>("LocationID");
@@ -440,9 +440,9 @@ namespace SellaLin
             set { Set("PLinkDeviceTypeName", value); }
         }
 
-        public Byte PLinkOrder
+        public Int16 PLinkOrder
         {
-            get { return Get<Byte>("PLinkOrder"); }
+            get { return Get<Int16>("PLinkOrder"); }
             set { Set("PLinkOrder", value); }
         }
 
@@ -9554,7 +9554,7 @@ namespace SellaLin
             Property<UInt32>("ObjectID", 143, 0);
             Property<Byte>("Index", 153, 0);
             Property<Byte>("ExpansionCardType", 185, 0);
-            Property<UInt16>("TelnetPort", 249, 0);
+            Property<Int32>("TelnetPort", 249, 0);
             Property<Byte>("TelcoEnable", 65918, 0);
             Property<UInt16>("TelcoPort", 65919, 0);
             Property<String[]>("IPMask", 65920, Enumerable.Repeat(String.Empty, 8).ToArray());
@@ -9640,9 +9640,9 @@ namespace SellaLin
             set { Set("ExpansionCardType", value); }
         }
 
-        public UInt16 TelnetPort
+        public Int32 TelnetPort
         {
-            get { return Get<UInt16>("TelnetPort"); }
+            get { return Get<Int32>("TelnetPort"); }
             set { Set("TelnetPort", value); }
         }
 
@@ -10261,7 +10261,7 @@ namespace SellaLin
             Property<UInt32>("Type", 146, 0);
             Property<String>("Version", 166, "");
             Property<String>("FamilyID", 202, "");
-            Property<Byte>("PLinkOrder", 238, 0);
+            Property<UInt32>("PLinkOrder", 238, 0);
         }
 
         public CVTablePlink(CVTablePlink other) : this()
@@ -10305,9 +10305,9 @@ namespace SellaLin
             set { Set("FamilyID", value); }
         }
 
-        public Byte PLinkOrder
+        public UInt32 PLinkOrder
         {
-            get { return Get<Byte>("PLinkOrder"); }
+            get { return Get<UInt32>("PLinkOrder"); }
             set { Set("PLinkOrder", value); }
         }
     }
@@ -10487,9 +10487,9 @@ namespace SellaLin
             Property<Byte>("Codec722Priority", 69656, 0);
             Property<String>("DialPlan", 69657, "");
             Property<Byte[]>("CodecPriority", 48, new Byte[0]);
-            Property<Byte>("LLDP_MED", 69671, 0);
+            Property<Boolean>("LLDP_MED", 69671, false);
             Property<Byte>("SipVlanPriority", 69672, 0);
-            Property<Byte>("UseVoIPVLAN", 69668, 0);
+            Property<Boolean>("UseVoIPVLAN", 69668, false);
             Property<UInt32>("VoipVlanId", 69670, 0);
             Child<CLocationID>("LocationID");
             Child<CEthernetValues>("VoIPVLANEthernetValues");
@@ -10646,9 +10646,9 @@ namespace SellaLin
             set { Set("CodecPriority", value); }
         }
 
-        public Byte LLDP_MED
+        public Boolean LLDP_MED
         {
-            get { return Get<Byte>("LLDP_MED"); }
+            get { return Get<Boolean>("LLDP_MED"); }
             set { Set("LLDP_MED", value); }
         }
 
@@ -10658,9 +10658,9 @@ namespace SellaLin
             set { Set("SipVlanPriority", value); }
         }
 
-        public Byte UseVoIPVLAN
+        public Boolean UseVoIPVLAN
         {
-            get { return Get<Byte>("UseVoIPVLAN"); }
+            get { return Get<Boolean>("UseVoIPVLAN"); }
             set { Set("UseVoIPVLAN", value); }
         }
 

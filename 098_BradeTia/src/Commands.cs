@@ -647,6 +647,10 @@ namespace BradeTia
         public CDeleteFiles()
         {
             Property<uint>("ID", 0);
+            Property<byte>("CommandType", (byte)0);
+            Property<string>("FileName", "");
+            Property<string>("Message", "");
+            Property<bool>("SuccessStatus", false);
         }
 
         public CDeleteFiles(C1Packet.SPacket packet) : this()
@@ -663,6 +667,54 @@ namespace BradeTia
             set
             {
                 Set("ID", value);
+            }
+        }
+
+        public byte CommandType
+        {
+            get
+            {
+                return Get<byte>("CommandType");
+            }
+            set
+            {
+                Set("CommandType", value);
+            }
+        }
+
+        public string FileName
+        {
+            get
+            {
+                return Get<string>("FileName");
+            }
+            set
+            {
+                Set("FileName", value);
+            }
+        }
+
+        public string Message
+        {
+            get
+            {
+                return Get<string>("Message");
+            }
+            set
+            {
+                Set("Message", value);
+            }
+        }
+
+        public bool SuccessStatus
+        {
+            get
+            {
+                return Get<bool>("SuccessStatus");
+            }
+            set
+            {
+                Set("SuccessStatus", value);
             }
         }
     }
@@ -2626,7 +2678,7 @@ namespace BradeTia
             Property<uint>("ID", 0);
             Property<string>("Message", "");
             Property<bool>("SuccessStatus", true);
-            Child<CDelay>("Delay");
+            Property<decimal>("Delay", 0m);
         }
 
         public CMacroDelaySec(C1Packet.SPacket packet) : this()
@@ -2670,15 +2722,15 @@ namespace BradeTia
             }
         }
 
-        public CDelay Delay
+        public decimal Delay
         {
             get
             {
-                return GetChild<CDelay>("Delay");
+                return Get<decimal>("Delay");
             }
             set
             {
-                SetChild("Delay", value);
+                Set("Delay", value);
             }
         }
     }

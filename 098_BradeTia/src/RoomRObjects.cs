@@ -809,7 +809,7 @@ namespace BradeTia
             Property<byte>("PLinkOrder", 0);
             Property<string>("SerialNumber", "");
             Property<ushort>("VirtualConnectorIndex", 0);
-            ChildArray<CBeamFormingMicrophone>("BeamFormingMicrophone");
+            Child<CBeamFormingMicrophone>("BeamFormingMicrophone");
         }
 
         public uint ID
@@ -920,15 +920,15 @@ namespace BradeTia
             }
         }
 
-        public CBeamFormingMicrophone[] BeamFormingMicrophone
+        public CBeamFormingMicrophone BeamFormingMicrophone
         {
             get
             {
-                return GetArray<CBeamFormingMicrophone>("BeamFormingMicrophone");
+                return GetChild<CBeamFormingMicrophone>("BeamFormingMicrophone");
             }
             set
             {
-                SetArray("BeamFormingMicrophone", value);
+                SetChild("BeamFormingMicrophone", value);
             }
         }
     }
@@ -3598,6 +3598,8 @@ namespace BradeTia
         public CDelay()
         {
             Property<uint>("ID", 0);
+            Property<decimal>("DelayTiming", 0m);
+            Property<byte>("Enable", (byte)0);
         }
 
         public uint ID
@@ -3609,6 +3611,30 @@ namespace BradeTia
             set
             {
                 Set("ID", value);
+            }
+        }
+
+        public decimal DelayTiming
+        {
+            get
+            {
+                return Get<decimal>("DelayTiming");
+            }
+            set
+            {
+                Set("DelayTiming", value);
+            }
+        }
+
+        public byte Enable
+        {
+            get
+            {
+                return Get<byte>("Enable");
+            }
+            set
+            {
+                Set("Enable", value);
             }
         }
     }
@@ -3629,6 +3655,10 @@ namespace BradeTia
         public CDevCard()
         {
             Property<uint>("ID", 0);
+            Property<ushort>("DanteChannelCount", (ushort)0);
+            Property<ushort>("DevCardType", (ushort)0);
+            Property<ushort>("DeviceSlot", (ushort)0);
+            Property<uint>("IDofDevice", (uint)0);
         }
 
         public uint ID
@@ -3640,6 +3670,54 @@ namespace BradeTia
             set
             {
                 Set("ID", value);
+            }
+        }
+
+        public ushort DanteChannelCount
+        {
+            get
+            {
+                return Get<ushort>("DanteChannelCount");
+            }
+            set
+            {
+                Set("DanteChannelCount", value);
+            }
+        }
+
+        public ushort DevCardType
+        {
+            get
+            {
+                return Get<ushort>("DevCardType");
+            }
+            set
+            {
+                Set("DevCardType", value);
+            }
+        }
+
+        public ushort DeviceSlot
+        {
+            get
+            {
+                return Get<ushort>("DeviceSlot");
+            }
+            set
+            {
+                Set("DeviceSlot", value);
+            }
+        }
+
+        public uint IDofDevice
+        {
+            get
+            {
+                return Get<uint>("IDofDevice");
+            }
+            set
+            {
+                Set("IDofDevice", value);
             }
         }
     }
@@ -3660,6 +3738,8 @@ namespace BradeTia
         public CDeviceCardPair()
         {
             Property<uint>("ID", 0);
+            Property<ushort>("CardTypeID", (ushort)0);
+            Property<uint>("DeviceID", (uint)0);
         }
 
         public uint ID
@@ -3671,6 +3751,30 @@ namespace BradeTia
             set
             {
                 Set("ID", value);
+            }
+        }
+
+        public ushort CardTypeID
+        {
+            get
+            {
+                return Get<ushort>("CardTypeID");
+            }
+            set
+            {
+                Set("CardTypeID", value);
+            }
+        }
+
+        public uint DeviceID
+        {
+            get
+            {
+                return Get<uint>("DeviceID");
+            }
+            set
+            {
+                Set("DeviceID", value);
             }
         }
     }
@@ -3691,6 +3795,8 @@ namespace BradeTia
         public CDeviceNetworkInfo()
         {
             Property<uint>("ID", 0);
+            ChildArray<CEthernetValues>("EthernetValues");
+            Property<string>("SerialNumber", "");
         }
 
         public uint ID
@@ -3702,6 +3808,30 @@ namespace BradeTia
             set
             {
                 Set("ID", value);
+            }
+        }
+
+        public CEthernetValues[] EthernetValues
+        {
+            get
+            {
+                return GetArray<CEthernetValues>("EthernetValues");
+            }
+            set
+            {
+                SetArray("EthernetValues", value);
+            }
+        }
+
+        public string SerialNumber
+        {
+            get
+            {
+                return Get<string>("SerialNumber");
+            }
+            set
+            {
+                Set("SerialNumber", value);
             }
         }
     }
@@ -3722,6 +3852,10 @@ namespace BradeTia
         public CDevicePoolResource()
         {
             Property<uint>("ID", 0);
+            Property<ushort>("DevicePoolResourceType", (ushort)0);
+            Property<uint>("IDofDevice", (uint)0);
+            Property<byte>("Index", (byte)0);
+            Property<uint>("PhysRoomID", (uint)0);
         }
 
         public uint ID
@@ -3733,6 +3867,54 @@ namespace BradeTia
             set
             {
                 Set("ID", value);
+            }
+        }
+
+        public ushort DevicePoolResourceType
+        {
+            get
+            {
+                return Get<ushort>("DevicePoolResourceType");
+            }
+            set
+            {
+                Set("DevicePoolResourceType", value);
+            }
+        }
+
+        public uint IDofDevice
+        {
+            get
+            {
+                return Get<uint>("IDofDevice");
+            }
+            set
+            {
+                Set("IDofDevice", value);
+            }
+        }
+
+        public byte Index
+        {
+            get
+            {
+                return Get<byte>("Index");
+            }
+            set
+            {
+                Set("Index", value);
+            }
+        }
+
+        public uint PhysRoomID
+        {
+            get
+            {
+                return Get<uint>("PhysRoomID");
+            }
+            set
+            {
+                Set("PhysRoomID", value);
             }
         }
     }
@@ -6218,7 +6400,7 @@ namespace BradeTia
             Property<uint>("ID", 0);
             Property<byte>("FixedNode", 0);
             Property<byte>("Index", 0);
-            ChildArray<CFilter>("Filter");
+            Child<CFilter>("Filter");
         }
 
         public uint ID
@@ -6257,15 +6439,15 @@ namespace BradeTia
             }
         }
 
-        public CFilter[] Filter
+        public CFilter Filter
         {
             get
             {
-                return GetArray<CFilter>("Filter");
+                return GetChild<CFilter>("Filter");
             }
             set
             {
-                SetArray("Filter", value);
+                SetChild("Filter", value);
             }
         }
     }
@@ -8423,7 +8605,7 @@ namespace BradeTia
             Property<uint>("DeviceType", 0);
             Property<uint>("IDofDevice", 0);
             Property<bool>("IsEnabled", false);
-            Property<ushort>("LogicalComponentType", 0);
+            Property<uint>("LogicalComponentType", 0);
             Property<uint>("PhysicalComponentID", 0);
             Property<uint>("PlinkDeviceID", 0);
             Property<uint>("PlinkProductID", 0);
@@ -8551,11 +8733,11 @@ namespace BradeTia
             }
         }
 
-        public ushort LogicalComponentType
+        public uint LogicalComponentType
         {
             get
             {
-                return Get<ushort>("LogicalComponentType");
+                return Get<uint>("LogicalComponentType");
             }
             set
             {
@@ -8723,9 +8905,9 @@ namespace BradeTia
         public CMeter()
         {
             Property<uint>("ID", 0);
-            Property<ushort>("ChannelPresence", 0);
-            Property<ushort>("Level", 0);
-            Property<short>("MeterGranularity", 0);
+            Property<byte>("ChannelPresence", 0);
+            Property<decimal>("Level", 0);
+            Property<byte>("MeterGranularity", 0);
             Property<byte>("MeterType", 0);
         }
 
@@ -8741,11 +8923,11 @@ namespace BradeTia
             }
         }
 
-        public ushort ChannelPresence
+        public byte ChannelPresence
         {
             get
             {
-                return Get<ushort>("ChannelPresence");
+                return Get<byte>("ChannelPresence");
             }
             set
             {
@@ -8753,11 +8935,11 @@ namespace BradeTia
             }
         }
 
-        public ushort Level
+        public decimal Level
         {
             get
             {
-                return Get<ushort>("Level");
+                return Get<decimal>("Level");
             }
             set
             {
@@ -8765,11 +8947,11 @@ namespace BradeTia
             }
         }
 
-        public short MeterGranularity
+        public byte MeterGranularity
         {
             get
             {
-                return Get<short>("MeterGranularity");
+                return Get<byte>("MeterGranularity");
             }
             set
             {

@@ -15,6 +15,8 @@ namespace ZalviVio
         GPIOStatusEditor,
         MacroRecorder,
         TimedEventsEditor,
-        ConvergeMatrixEventEditor
+        ConvergeMatrixEventEditor,
+        // 051_VellaRel: the editor its file up-converter repairs a file's macros for
+        RCWorks
     };
 }

@@ -10,6 +10,8 @@ namespace ZalviVio
         Telvevan,
         Sundance,
         Ideal,
-        TimpLite
+        TimpLite,
+        // 051_VellaRel: the platform its file up-converter repairs a file's macros for
+        UC300
     }
 }

@@ -134,6 +134,99 @@ namespace FileUpConvert
             // up by name.
             _V5CommandInformation.Add(nameof(CStackChanged), new Tuple<object, SellaLin.Constants.EPayloadType>(new SellaLin.CStackChanged(), SellaLin.Constants.EPayloadType.StackChanged)); //42
         }
+        /// <summary>
+        /// Fills the V4 table in the same shape and order as the V5 table: the same simple names as
+        /// keys, with RmrProtocol_V4 templates and payload types.
+        /// </summary>
+        private void InitV4CommandInformation()
+        {
+            _V4CommandInformation.Add(nameof(CDiscovery), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CDiscovery(), RmrProtocol_V4.Constants.EPayloadType.Discovery)); //0
+            _V4CommandInformation.Add(nameof(CDisconnect), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CDisconnect(), RmrProtocol_V4.Constants.EPayloadType.Disconnect)); //1
+            _V4CommandInformation.Add(nameof(CConnect), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CConnect(), RmrProtocol_V4.Constants.EPayloadType.Connect)); //2
+            _V4CommandInformation.Add(nameof(CFirmwareUpdate), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CFirmwareUpdate(), RmrProtocol_V4.Constants.EPayloadType.FirmwareUpload)); //3
+            _V4CommandInformation.Add(nameof(CFirmwareUpgradeStatus), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CFirmwareUpgradeStatus(), RmrProtocol_V4.Constants.EPayloadType.FirmwareStatus)); //4
+            _V4CommandInformation.Add(nameof(CSystemReset), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CSystemReset(), RmrProtocol_V4.Constants.EPayloadType.SystemReset)); //5
+            _V4CommandInformation.Add(nameof(CMeterCmd), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CMeterCmd(), RmrProtocol_V4.Constants.EPayloadType.Meter)); //6
+            _V4CommandInformation.Add(nameof(CGetValue), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CGetValue(), RmrProtocol_V4.Constants.EPayloadType.GetValue)); //7
+            _V4CommandInformation.Add(nameof(CSetValue), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CSetValue(), RmrProtocol_V4.Constants.EPayloadType.SetValue)); //8
+            _V4CommandInformation.Add(nameof(CGetLog), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CGetLog(), RmrProtocol_V4.Constants.EPayloadType.GetLog)); //9
+            _V4CommandInformation.Add(nameof(CGetSystemFileCmd), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CGetSystemFileCmd(), RmrProtocol_V4.Constants.EPayloadType.GetSystemFile)); //10
+            _V4CommandInformation.Add(nameof(CSetSystemFileCmd), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CSetSystemFileCmd(), RmrProtocol_V4.Constants.EPayloadType.SetSystemFile)); //11
+            _V4CommandInformation.Add(nameof(CVTableCmd), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CVTableCmd(), RmrProtocol_V4.Constants.EPayloadType.VTableCmd)); //12
+            _V4CommandInformation.Add(nameof(CSystemShutdown), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CSystemShutdown(), RmrProtocol_V4.Constants.EPayloadType.SystemShutdown)); //13
+            _V4CommandInformation.Add(nameof(CSystemDefault), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CSystemDefault(), RmrProtocol_V4.Constants.EPayloadType.SystemDefault)); //14
+            _V4CommandInformation.Add(nameof(CMatrixCmd), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CMatrixCmd(), RmrProtocol_V4.Constants.EPayloadType.MatrixCmd)); //15
+            _V4CommandInformation.Add(nameof(CVersionCmd), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CVersionCmd(), RmrProtocol_V4.Constants.EPayloadType.VersionCmd)); //16
+            _V4CommandInformation.Add(nameof(CMacroDelay), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CMacroDelay(), RmrProtocol_V4.Constants.EPayloadType.MacroDelay)); //17
+            _V4CommandInformation.Add(nameof(CGetLiveValues), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CGetLiveValues(), RmrProtocol_V4.Constants.EPayloadType.GetLiveValues)); //18
+            _V4CommandInformation.Add(nameof(CGpioOutputPinUpdate), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CGpioOutputPinUpdate(), RmrProtocol_V4.Constants.EPayloadType.GpioOutputPinUpdate)); //19
+            _V4CommandInformation.Add(nameof(CRunCommand), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CRunCommand(), RmrProtocol_V4.Constants.EPayloadType.RunCommand)); //20
+            _V4CommandInformation.Add(nameof(CDanteGlobalPortCmd), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CDanteGlobalPortCmd(), RmrProtocol_V4.Constants.EPayloadType.DanteGlobalPortCmd)); //21
+            _V4CommandInformation.Add(nameof(CDeleteFiles), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CDeleteFiles(), RmrProtocol_V4.Constants.EPayloadType.DeleteFiles)); //22
+            _V4CommandInformation.Add(nameof(CClearMatrix), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CClearMatrix(), RmrProtocol_V4.Constants.EPayloadType.ClearMatrix)); //23
+            _V4CommandInformation.Add(nameof(CTransferFile), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CTransferFile(), RmrProtocol_V4.Constants.EPayloadType.TransferFile)); //24
+            _V4CommandInformation.Add(nameof(CHeartBeat), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CHeartBeat(), RmrProtocol_V4.Constants.EPayloadType.HeartBeat)); //25
+            _V4CommandInformation.Add(nameof(CFileContainer), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CFileContainer(), RmrProtocol_V4.Constants.EPayloadType.FileContainer)); //26
+            _V4CommandInformation.Add(nameof(CPassFilterCmd), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CPassFilterCmd(), RmrProtocol_V4.Constants.EPayloadType.PassFilterCmd)); //27
+            _V4CommandInformation.Add(nameof(CShelvingFilterCmd), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CShelvingFilterCmd(), RmrProtocol_V4.Constants.EPayloadType.ShelvingFilterCmd)); //28
+            _V4CommandInformation.Add(nameof(CPeqFilterCmd), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CPeqFilterCmd(), RmrProtocol_V4.Constants.EPayloadType.PeqFilterCmd)); //29
+            _V4CommandInformation.Add(nameof(CHornFilterCmd), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CHornFilterCmd(), RmrProtocol_V4.Constants.EPayloadType.HornFilterCmd)); //30
+            _V4CommandInformation.Add(nameof(CCrossoverFilterCmd), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CCrossoverFilterCmd(), RmrProtocol_V4.Constants.EPayloadType.CrossoverFilterCmd)); //31
+            _V4CommandInformation.Add(nameof(CNotchFilterCmd), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CNotchFilterCmd(), RmrProtocol_V4.Constants.EPayloadType.NotchFilterCmd)); //32
+            _V4CommandInformation.Add(nameof(CClearFilter), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CClearFilter(), RmrProtocol_V4.Constants.EPayloadType.ClearFilter)); //33
+            _V4CommandInformation.Add(nameof(CStackDateTimeCmd), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CStackDateTimeCmd(), RmrProtocol_V4.Constants.EPayloadType.StackDateTimeCmd)); //34
+            _V4CommandInformation.Add(nameof(CAudioPresenceCmd), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CAudioPresenceCmd(), RmrProtocol_V4.Constants.EPayloadType.AudioPresence)); //35
+            _V4CommandInformation.Add(nameof(CGatePresenceCmd), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CGatePresenceCmd(), RmrProtocol_V4.Constants.EPayloadType.GatePresence)); //36
+            _V4CommandInformation.Add(nameof(CIdentify), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CIdentify(), RmrProtocol_V4.Constants.EPayloadType.Identify)); //37
+            _V4CommandInformation.Add(nameof(CSystemChecks), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CSystemChecks(), RmrProtocol_V4.Constants.EPayloadType.SystemChecks)); //38
+            _V4CommandInformation.Add(nameof(CSignalGeneratorCmd), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CSignalGeneratorCmd(), RmrProtocol_V4.Constants.EPayloadType.SignalGeneratorCmd)); //39
+            _V4CommandInformation.Add(nameof(CDividerStateChange), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CDividerStateChange(), RmrProtocol_V4.Constants.EPayloadType.DividerStateChange)); //40
+            _V4CommandInformation.Add(nameof(CPartitionPresetChange), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CPartitionPresetChange(), RmrProtocol_V4.Constants.EPayloadType.PartitionPresetChange)); //41
+            _V4CommandInformation.Add(nameof(CStackChanged), new Tuple<object, RmrProtocol_V4.Constants.EPayloadType>(new RmrProtocol_V4.CStackChanged(), RmrProtocol_V4.Constants.EPayloadType.StackChanged)); //42
+        }
+        /// <summary>
+        /// Fills the V3 table with the commands version 3 has: the first 36 entries of the V4 table,
+        /// with IxteLix templates and payload types.
+        /// </summary>
+        private void InitV3CommandInformation()
+        {
+            _V3CommandInformation.Add(nameof(CDiscovery), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CDiscovery(), IxteLix.Constants.EPayloadType.CDiscovery)); //0
+            _V3CommandInformation.Add(nameof(CDisconnect), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CDisconnect(), IxteLix.Constants.EPayloadType.CDisconnect)); //1
+            _V3CommandInformation.Add(nameof(CConnect), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CConnect(), IxteLix.Constants.EPayloadType.CConnect)); //2
+            _V3CommandInformation.Add(nameof(CFirmwareUpdate), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CFirmwareUpdate(), IxteLix.Constants.EPayloadType.CFirmwareUpdate)); //3
+            _V3CommandInformation.Add(nameof(CFirmwareUpgradeStatus), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CFirmwareUpgradeStatus(), IxteLix.Constants.EPayloadType.CFirmwareUpgradeStatus)); //4
+            _V3CommandInformation.Add(nameof(CSystemReset), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CSystemReset(), IxteLix.Constants.EPayloadType.CSystemReset)); //5
+            _V3CommandInformation.Add(nameof(CMeterCmd), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CMeterCmd(), IxteLix.Constants.EPayloadType.CMeterCmd)); //6
+            _V3CommandInformation.Add(nameof(CGetValue), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CGetValue(), IxteLix.Constants.EPayloadType.CGetValue)); //7
+            _V3CommandInformation.Add(nameof(CSetValue), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CSetValue(), IxteLix.Constants.EPayloadType.CSetValue)); //8
+            _V3CommandInformation.Add(nameof(CGetLog), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CGetLog(), IxteLix.Constants.EPayloadType.CGetLog)); //9
+            _V3CommandInformation.Add(nameof(CGetSystemFileCmd), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CGetSystemFileCmd(), IxteLix.Constants.EPayloadType.CGetSystemFileCmd)); //10
+            _V3CommandInformation.Add(nameof(CSetSystemFileCmd), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CSetSystemFileCmd(), IxteLix.Constants.EPayloadType.CSetSystemFileCmd)); //11
+            _V3CommandInformation.Add(nameof(CVTableCmd), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CVTableCmd(), IxteLix.Constants.EPayloadType.CVTableCmd)); //12
+            _V3CommandInformation.Add(nameof(CSystemShutdown), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CSystemShutdown(), IxteLix.Constants.EPayloadType.CSystemShutdown)); //13
+            _V3CommandInformation.Add(nameof(CSystemDefault), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CSystemDefault(), IxteLix.Constants.EPayloadType.CSystemDefault)); //14
+            _V3CommandInformation.Add(nameof(CMatrixCmd), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CMatrixCmd(), IxteLix.Constants.EPayloadType.CMatrixCmd)); //15
+            _V3CommandInformation.Add(nameof(CVersionCmd), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CVersionCmd(), IxteLix.Constants.EPayloadType.CVersionCmd)); //16
+            _V3CommandInformation.Add(nameof(CMacroDelay), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CMacroDelay(), IxteLix.Constants.EPayloadType.CMacroDelay)); //17
+            _V3CommandInformation.Add(nameof(CGetLiveValues), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CGetLiveValues(), IxteLix.Constants.EPayloadType.CGetLiveValues)); //18
+            _V3CommandInformation.Add(nameof(CGpioOutputPinUpdate), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CGpioOutputPinUpdate(), IxteLix.Constants.EPayloadType.CGpioOutputPinUpdate)); //19
+            _V3CommandInformation.Add(nameof(CRunCommand), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CRunCommand(), IxteLix.Constants.EPayloadType.CRunCommand)); //20
+            _V3CommandInformation.Add(nameof(CDanteGlobalPortCmd), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CDanteGlobalPortCmd(), IxteLix.Constants.EPayloadType.CDanteGlobalPortCmd)); //21
+            _V3CommandInformation.Add(nameof(CDeleteFiles), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CDeleteFiles(), IxteLix.Constants.EPayloadType.CDeleteFiles)); //22
+            _V3CommandInformation.Add(nameof(CClearMatrix), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CClearMatrix(), IxteLix.Constants.EPayloadType.CClearMatrix)); //23
+            _V3CommandInformation.Add(nameof(CTransferFile), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CTransferFile(), IxteLix.Constants.EPayloadType.CTransferFile)); //24
+            _V3CommandInformation.Add(nameof(CHeartBeat), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CHeartBeat(), IxteLix.Constants.EPayloadType.CHeartBeat)); //25
+            _V3CommandInformation.Add(nameof(CFileContainer), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CFileContainer(), IxteLix.Constants.EPayloadType.CFileContainer)); //26
+            _V3CommandInformation.Add(nameof(CPassFilterCmd), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CPassFilterCmd(), IxteLix.Constants.EPayloadType.CPassFilterCmd)); //27
+            _V3CommandInformation.Add(nameof(CShelvingFilterCmd), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CShelvingFilterCmd(), IxteLix.Constants.EPayloadType.CShelvingFilterCmd)); //28
+            _V3CommandInformation.Add(nameof(CPeqFilterCmd), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CPeqFilterCmd(), IxteLix.Constants.EPayloadType.CPeqFilterCmd)); //29
+            _V3CommandInformation.Add(nameof(CHornFilterCmd), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CHornFilterCmd(), IxteLix.Constants.EPayloadType.CHornFilterCmd)); //30
+            _V3CommandInformation.Add(nameof(CCrossoverFilterCmd), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CCrossoverFilterCmd(), IxteLix.Constants.EPayloadType.CCrossoverFilterCmd)); //31
+            _V3CommandInformation.Add(nameof(CNotchFilterCmd), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CNotchFilterCmd(), IxteLix.Constants.EPayloadType.CNotchFilterCmd)); //32
+            _V3CommandInformation.Add(nameof(CClearFilter), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CClearFilter(), IxteLix.Constants.EPayloadType.CClearFilter)); //33
+            _V3CommandInformation.Add(nameof(CStackDateTimeCmd), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CStackDateTimeCmd(), IxteLix.Constants.EPayloadType.CStackDateTimeCmd)); //34
+            _V3CommandInformation.Add(nameof(CAudioPresenceCmd), new Tuple<object, IxteLix.Constants.EPayloadType>(new IxteLix.CAudioPresenceCmd(), IxteLix.Constants.EPayloadType.CAudioPresenceCmd)); //35
+        }
         #endregion
     }
 }

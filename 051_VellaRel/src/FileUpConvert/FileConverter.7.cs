@@ -257,11 +257,11 @@ namespace FileUpConvert {
                         // The command table below uses the same shape with a V10 payload type
                         // instead.
                         newCommand = _V3DataInformation[commandType.Name].Item1;
-                        dataType = _V3DataInformation[commandType.Name].Item2;
+                        dataType = (V10Comms.EDataType)_V3DataInformation[commandType.Name].Item2;
                     }
                     else if (_V3CommandInformation.ContainsKey(commandType.Name)) {
                         newCommand = _V3CommandInformation[commandType.Name].Item1;
-                        payloadType = _V3CommandInformation[commandType.Name].Item2;
+                        payloadType = (V10Comms.EPayloadType)_V3CommandInformation[commandType.Name].Item2;
                     }
                     break;
                 case 4:
@@ -276,11 +276,11 @@ namespace FileUpConvert {
                     // untouched when the name is absent.
                     if (_V4DataInformation.ContainsKey(commandType.Name)) {
                         newCommand = _V4DataInformation[commandType.Name].Item1;
-                        dataType = _V4DataInformation[commandType.Name].Item2;
+                        dataType = (V10Comms.EDataType)_V4DataInformation[commandType.Name].Item2;
                     }
                     else if (_V4CommandInformation.ContainsKey(commandType.Name)) {
                         newCommand = _V4CommandInformation[commandType.Name].Item1;
-                        payloadType = _V4CommandInformation[commandType.Name].Item2;
+                        payloadType = (V10Comms.EPayloadType)_V4CommandInformation[commandType.Name].Item2;
                     }
                     break;
                 case 5:
@@ -291,11 +291,11 @@ namespace FileUpConvert {
                     }
                     if (_V5DataInformation.ContainsKey(commandType.Name)) {
                         newCommand = _V5DataInformation[commandType.Name].Item1;
-                        dataType = _V5DataInformation[commandType.Name].Item2;
+                        dataType = (V10Comms.EDataType)_V5DataInformation[commandType.Name].Item2;
                     }
                     else if (_V5CommandInformation.ContainsKey(commandType.Name)) {
                         newCommand = _V5CommandInformation[commandType.Name].Item1;
-                        payloadType = _V5CommandInformation[commandType.Name].Item2;
+                        payloadType = (V10Comms.EPayloadType)_V5CommandInformation[commandType.Name].Item2;
                     }
                     break;
                 case 6:
@@ -306,11 +306,11 @@ namespace FileUpConvert {
                     }
                     if (_V6DataInformation.ContainsKey(commandType.Name)) {
                         newCommand = _V6DataInformation[commandType.Name].Item1;
-                        dataType = _V6DataInformation[commandType.Name].Item2;
+                        dataType = (V10Comms.EDataType)_V6DataInformation[commandType.Name].Item2;
                     }
                     else if (_V6CommandInformation.ContainsKey(commandType.Name)) {
                         newCommand = _V6CommandInformation[commandType.Name].Item1;
-                        payloadType = _V6CommandInformation[commandType.Name].Item2;
+                        payloadType = (V10Comms.EPayloadType)_V6CommandInformation[commandType.Name].Item2;
                     }
                     break;
                 case 7:
@@ -321,11 +321,11 @@ namespace FileUpConvert {
                     }
                     if (_V7DataInformation.ContainsKey(commandType.Name)) {
                         newCommand = _V7DataInformation[commandType.Name].Item1;
-                        dataType = _V7DataInformation[commandType.Name].Item2;
+                        dataType = (V10Comms.EDataType)_V7DataInformation[commandType.Name].Item2;
                     }
                     else if (_V7CommandInformation.ContainsKey(commandType.Name)) {
                         newCommand = _V7CommandInformation[commandType.Name].Item1;
-                        payloadType = _V7CommandInformation[commandType.Name].Item2;
+                        payloadType = (V10Comms.EPayloadType)_V7CommandInformation[commandType.Name].Item2;
                     }
                     break;
                 case 8:
@@ -336,11 +336,11 @@ namespace FileUpConvert {
                     }
                     if (_V8DataInformation.ContainsKey(commandType.Name)) {
                         newCommand = _V8DataInformation[commandType.Name].Item1;
-                        dataType = _V8DataInformation[commandType.Name].Item2;
+                        dataType = (V10Comms.EDataType)_V8DataInformation[commandType.Name].Item2;
                     }
                     else if (_V8CommandInformation.ContainsKey(commandType.Name)) {
                         newCommand = _V8CommandInformation[commandType.Name].Item1;
-                        payloadType = _V8CommandInformation[commandType.Name].Item2;
+                        payloadType = (V10Comms.EPayloadType)_V8CommandInformation[commandType.Name].Item2;
                     }
                     break;
                 case 9:

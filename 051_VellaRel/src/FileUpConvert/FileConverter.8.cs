@@ -197,6 +197,43 @@ namespace FileUpConvert
             return payload;
         }
 
+        /// <summary>
+        /// Reads which version and type a byte array holds. Every version frames its packets with
+        /// the same signature and header layout, so a packet is told by its signature and a bare
+        /// payload by its absence; the payload's version field gives the version. A packet sets
+        /// payloadType and a payload sets dataType. A version outside 3 to 10 gives 0, the
+        /// caller's sign that the bytes are no binary packet.
+        /// </summary>
+        private int GetRoomRVersionFromByteArray(byte[] ary, ref RmrProtocol_V10.Constants.EPayloadType payloadType, ref RmrProtocol_V10.Constants.EDataType dataType)
+        {
+            uint index = 0;
+            RmrProtocol_V10.C1Packet.SPayloadHeader header;
+            bool isPacket = ary.Length >= sizeof(UInt64) && BitConverter.ToUInt64(ary, 0) == RmrProtocol_V10.C1Packet.PacketSignature;
+            if (isPacket)
+            {
+                header = RmrProtocol_V10.C1Packet.ByteArrayToPacket(ary, ref index).Payload.Header;
+            }
+            else
+            {
+                header = RmrProtocol_V10.C1Packet.ByteArrayToPayload(ary, ref index).Header;
+            }
+
+            int version = header.PayloadVersion;
+            if (version < 3 || version > 10)
+            {
+                return 0;
+            }
+            if (isPacket)
+            {
+                payloadType = (RmrProtocol_V10.Constants.EPayloadType)header.PayloadType;
+            }
+            else
+            {
+                dataType = (RmrProtocol_V10.Constants.EDataType)header.PayloadType;
+            }
+            return version;
+        }
+
         //RR packet 轉換 RoomR class
         private object GetRoomRV3ClassFromV3Packet(object packet, RmrProtocol_V10.Constants.EPayloadType payloadType, ref bool success)
         {
@@ -229,6 +266,466 @@ namespace FileUpConvert
             return ret;
         }
 
+        //RR packet 轉換 RoomR class
+        private object GetRoomRV4ClassFromV4Packet(object packet, RmrProtocol_V10.Constants.EPayloadType payloadType, ref bool success)
+        {
+            object ret = null;
+
+            if (!_Inited_V4Command)
+            {
+                InitV4CommandInformation();
+                InitV4DataInformation();
+                _Inited_V4Command = true;
+            }
+
+            // A command is found by its payload type; a packet that carries an object, such as a
+            // kernel file, by its data type. A new instance of the table's class takes the data,
+            // so the table's template is left as it is.
+            object template = _V4CommandInformation.Where(q => (int)q.Value.Item2 == (int)payloadType).Select(q => q.Value.Item1)
+                .Concat(_V4DataInformation.Where(q => (int)q.Value.Item2 == (int)payloadType).Select(q => q.Value.Item1)).FirstOrDefault();
+            if (template != null)
+            {
+                object rAndCommand = Activator.CreateInstance(template.GetType());
+                ((dynamic)rAndCommand).SetPacketData((RmrProtocol_V4.C1Packet.SPacket)packet);
+                ret = rAndCommand;
+            }
+            else
+            {
+                success = false;
+            }
+
+            return ret;
+        }
+
+        //RR packet 轉換 RoomR class
+        private object GetRoomRV5ClassFromV5Packet(object packet, RmrProtocol_V10.Constants.EPayloadType payloadType, ref bool success)
+        {
+            object ret = null;
+
+            if (!_Inited_V5Command)
+            {
+                InitV5CommandInformation();
+                InitV5DataInformation();
+                _Inited_V5Command = true;
+            }
+
+            // A command is found by its payload type; a packet that carries an object, such as a
+            // kernel file, by its data type. A new instance of the table's class takes the data,
+            // so the table's template is left as it is.
+            object template = _V5CommandInformation.Where(q => (int)q.Value.Item2 == (int)payloadType).Select(q => q.Value.Item1)
+                .Concat(_V5DataInformation.Where(q => (int)q.Value.Item2 == (int)payloadType).Select(q => q.Value.Item1)).FirstOrDefault();
+            if (template != null)
+            {
+                object rAndCommand = Activator.CreateInstance(template.GetType());
+                ((dynamic)rAndCommand).SetPacketData((SellaLin.C1Packet.SPacket)packet);
+                ret = rAndCommand;
+            }
+            else
+            {
+                success = false;
+            }
+
+            return ret;
+        }
+
+        //RR packet 轉換 RoomR class
+        private object GetRoomRV6ClassFromV6Packet(object packet, RmrProtocol_V10.Constants.EPayloadType payloadType, ref bool success)
+        {
+            object ret = null;
+
+            if (!_Inited_V6Command)
+            {
+                InitV6CommandInformation();
+                InitV6DataInformation();
+                _Inited_V6Command = true;
+            }
+
+            // A command is found by its payload type; a packet that carries an object, such as a
+            // kernel file, by its data type. A new instance of the table's class takes the data,
+            // so the table's template is left as it is.
+            object template = _V6CommandInformation.Where(q => (int)q.Value.Item2 == (int)payloadType).Select(q => q.Value.Item1)
+                .Concat(_V6DataInformation.Where(q => (int)q.Value.Item2 == (int)payloadType).Select(q => q.Value.Item1)).FirstOrDefault();
+            if (template != null)
+            {
+                object rAndCommand = Activator.CreateInstance(template.GetType());
+                ((dynamic)rAndCommand).SetPacketData((NorvaVex.C1Packet.SPacket)packet);
+                ret = rAndCommand;
+            }
+            else
+            {
+                success = false;
+            }
+
+            return ret;
+        }
+
+        //RR packet 轉換 RoomR class
+        private object GetRoomRV7ClassFromV7Packet(object packet, RmrProtocol_V10.Constants.EPayloadType payloadType, ref bool success)
+        {
+            object ret = null;
+
+            if (!_Inited_V7Command)
+            {
+                InitV7CommandInformation();
+                InitV7DataInformation();
+                _Inited_V7Command = true;
+            }
+
+            // A command is found by its payload type; a packet that carries an object, such as a
+            // kernel file, by its data type. A new instance of the table's class takes the data,
+            // so the table's template is left as it is.
+            object template = _V7CommandInformation.Where(q => (int)q.Value.Item2 == (int)payloadType).Select(q => q.Value.Item1)
+                .Concat(_V7DataInformation.Where(q => (int)q.Value.Item2 == (int)payloadType).Select(q => q.Value.Item1)).FirstOrDefault();
+            if (template != null)
+            {
+                object rAndCommand = Activator.CreateInstance(template.GetType());
+                ((dynamic)rAndCommand).SetPacketData((RmrProtocol_V7.C1Packet.SPacket)packet);
+                ret = rAndCommand;
+            }
+            else
+            {
+                success = false;
+            }
+
+            return ret;
+        }
+
+        //RR packet 轉換 RoomR class
+        private object GetRoomRV8ClassFromV8Packet(object packet, RmrProtocol_V10.Constants.EPayloadType payloadType, ref bool success)
+        {
+            object ret = null;
+
+            if (!_Inited_V8Command)
+            {
+                InitV8CommandInformation();
+                InitV8DataInformation();
+                _Inited_V8Command = true;
+            }
+
+            // A command is found by its payload type; a packet that carries an object, such as a
+            // kernel file, by its data type. A new instance of the table's class takes the data,
+            // so the table's template is left as it is.
+            object template = _V8CommandInformation.Where(q => (int)q.Value.Item2 == (int)payloadType).Select(q => q.Value.Item1)
+                .Concat(_V8DataInformation.Where(q => (int)q.Value.Item2 == (int)payloadType).Select(q => q.Value.Item1)).FirstOrDefault();
+            if (template != null)
+            {
+                object rAndCommand = Activator.CreateInstance(template.GetType());
+                ((dynamic)rAndCommand).SetPacketData((BradeTia.C1Packet.SPacket)packet);
+                ret = rAndCommand;
+            }
+            else
+            {
+                success = false;
+            }
+
+            return ret;
+        }
+
+        //RR packet 轉換 RoomR class
+        private object GetRoomRV9ClassFromV9Packet(object packet, RmrProtocol_V10.Constants.EPayloadType payloadType, ref bool success)
+        {
+            object ret = null;
+
+            if (!_Inited_V9Command)
+            {
+                InitV9CommandInformation();
+                InitV9DataInformation();
+                _Inited_V9Command = true;
+            }
+
+            // A command is found by its payload type; a packet that carries an object, such as a
+            // kernel file, by its data type. A new instance of the table's class takes the data,
+            // so the table's template is left as it is.
+            object template = _V9CommandInformation.Where(q => (int)q.Value.Item2 == (int)payloadType).Select(q => q.Value.Item1)
+                .Concat(_V9DataInformation.Where(q => (int)q.Value.Item2 == (int)payloadType).Select(q => q.Value.Item1)).FirstOrDefault();
+            if (template != null)
+            {
+                object rAndCommand = Activator.CreateInstance(template.GetType());
+                ((dynamic)rAndCommand).SetPacketData((WelsaTro.C1Packet.SPacket)packet);
+                ret = rAndCommand;
+            }
+            else
+            {
+                success = false;
+            }
+
+            return ret;
+        }
+
+        //RR packet 轉換 RoomR class
+        /// <summary>
+        /// Version 10 writes its packets in the version 9 layout (payload version 9), so its
+        /// reader carries the version 9 name; it reads into the version 10 tables.
+        /// </summary>
+        private object GetRoomRV10ClassFromV9Packet(object packet, RmrProtocol_V10.Constants.EPayloadType payloadType, ref bool success)
+        {
+            object ret = null;
+
+            if (!_Inited_V10Command)
+            {
+                InitV10CommandInformation();
+                InitV10DataInformation();
+                _Inited_V10Command = true;
+            }
+
+            // A command is found by its payload type; a packet that carries an object, such as a
+            // kernel file, by its data type. A new instance of the table's class takes the data,
+            // so the table's template is left as it is.
+            object template = _V10CommandInformation.Where(q => (int)q.Value.Item2 == (int)payloadType).Select(q => q.Value.Item1)
+                .Concat(_V10DataInformation.Where(q => (int)q.Value.Item2 == (int)payloadType).Select(q => q.Value.Item1)).FirstOrDefault();
+            if (template != null)
+            {
+                object rAndCommand = Activator.CreateInstance(template.GetType());
+                ((dynamic)rAndCommand).SetPacketData((RmrProtocol_V10.C1Packet.SPacket)packet);
+                ret = rAndCommand;
+            }
+            else
+            {
+                success = false;
+            }
+
+            return ret;
+        }
+
+        //RR payload 轉換 RoomR class
+        private object GetRoomRV3ClassFromV3Payload(object payload, RmrProtocol_V10.Constants.EDataType objectType, ref bool success)
+        {
+            object ret = null;
+
+            if (!_Inited_V3Command)
+            {
+                InitV3CommandInformation();
+                InitV3DataInformation();
+                _Inited_V3Command = true;
+            }
+
+            // An object is found by its data type, and a payload that carries a command by its
+            // payload type; a new instance of the table's class takes the data.
+            object template = _V3DataInformation.Where(q => (int)q.Value.Item2 == (int)objectType).Select(q => q.Value.Item1)
+                .Concat(_V3CommandInformation.Where(q => (int)q.Value.Item2 == (int)objectType).Select(q => q.Value.Item1)).FirstOrDefault();
+            if (template != null)
+            {
+                object rAndObject = Activator.CreateInstance(template.GetType());
+                ((dynamic)rAndObject).SetPayloadData((IxteLix.C1Packet.SPayload)payload);
+                ret = rAndObject;
+            }
+            else
+            {
+                success = false;
+            }
+
+            return ret;
+        }
+
+        //RR payload 轉換 RoomR class
+        private object GetRoomRV4ClassFromV4Payload(object payload, RmrProtocol_V10.Constants.EDataType objectType, ref bool success)
+        {
+            object ret = null;
+
+            if (!_Inited_V4Command)
+            {
+                InitV4CommandInformation();
+                InitV4DataInformation();
+                _Inited_V4Command = true;
+            }
+
+            // An object is found by its data type, and a payload that carries a command by its
+            // payload type; a new instance of the table's class takes the data.
+            object template = _V4DataInformation.Where(q => (int)q.Value.Item2 == (int)objectType).Select(q => q.Value.Item1)
+                .Concat(_V4CommandInformation.Where(q => (int)q.Value.Item2 == (int)objectType).Select(q => q.Value.Item1)).FirstOrDefault();
+            if (template != null)
+            {
+                object rAndObject = Activator.CreateInstance(template.GetType());
+                ((dynamic)rAndObject).SetPayloadData((RmrProtocol_V4.C1Packet.SPayload)payload);
+                ret = rAndObject;
+            }
+            else
+            {
+                success = false;
+            }
+
+            return ret;
+        }
+
+        //RR payload 轉換 RoomR class
+        private object GetRoomRV5ClassFromV5Payload(object payload, RmrProtocol_V10.Constants.EDataType objectType, ref bool success)
+        {
+            object ret = null;
+
+            if (!_Inited_V5Command)
+            {
+                InitV5CommandInformation();
+                InitV5DataInformation();
+                _Inited_V5Command = true;
+            }
+
+            // An object is found by its data type, and a payload that carries a command by its
+            // payload type; a new instance of the table's class takes the data.
+            object template = _V5DataInformation.Where(q => (int)q.Value.Item2 == (int)objectType).Select(q => q.Value.Item1)
+                .Concat(_V5CommandInformation.Where(q => (int)q.Value.Item2 == (int)objectType).Select(q => q.Value.Item1)).FirstOrDefault();
+            if (template != null)
+            {
+                object rAndObject = Activator.CreateInstance(template.GetType());
+                ((dynamic)rAndObject).SetPayloadData((SellaLin.C1Packet.SPayload)payload);
+                ret = rAndObject;
+            }
+            else
+            {
+                success = false;
+            }
+
+            return ret;
+        }
+
+        //RR payload 轉換 RoomR class
+        private object GetRoomRV6ClassFromV6Payload(object payload, RmrProtocol_V10.Constants.EDataType objectType, ref bool success)
+        {
+            object ret = null;
+
+            if (!_Inited_V6Command)
+            {
+                InitV6CommandInformation();
+                InitV6DataInformation();
+                _Inited_V6Command = true;
+            }
+
+            // An object is found by its data type, and a payload that carries a command by its
+            // payload type; a new instance of the table's class takes the data.
+            object template = _V6DataInformation.Where(q => (int)q.Value.Item2 == (int)objectType).Select(q => q.Value.Item1)
+                .Concat(_V6CommandInformation.Where(q => (int)q.Value.Item2 == (int)objectType).Select(q => q.Value.Item1)).FirstOrDefault();
+            if (template != null)
+            {
+                object rAndObject = Activator.CreateInstance(template.GetType());
+                ((dynamic)rAndObject).SetPayloadData((NorvaVex.C1Packet.SPayload)payload);
+                ret = rAndObject;
+            }
+            else
+            {
+                success = false;
+            }
+
+            return ret;
+        }
+
+        //RR payload 轉換 RoomR class
+        private object GetRoomRV7ClassFromV7Payload(object payload, RmrProtocol_V10.Constants.EDataType objectType, ref bool success)
+        {
+            object ret = null;
+
+            if (!_Inited_V7Command)
+            {
+                InitV7CommandInformation();
+                InitV7DataInformation();
+                _Inited_V7Command = true;
+            }
+
+            // An object is found by its data type, and a payload that carries a command by its
+            // payload type; a new instance of the table's class takes the data.
+            object template = _V7DataInformation.Where(q => (int)q.Value.Item2 == (int)objectType).Select(q => q.Value.Item1)
+                .Concat(_V7CommandInformation.Where(q => (int)q.Value.Item2 == (int)objectType).Select(q => q.Value.Item1)).FirstOrDefault();
+            if (template != null)
+            {
+                object rAndObject = Activator.CreateInstance(template.GetType());
+                ((dynamic)rAndObject).SetPayloadData((RmrProtocol_V7.C1Packet.SPayload)payload);
+                ret = rAndObject;
+            }
+            else
+            {
+                success = false;
+            }
+
+            return ret;
+        }
+
+        //RR payload 轉換 RoomR class
+        private object GetRoomRV8ClassFromV8Payload(object payload, RmrProtocol_V10.Constants.EDataType objectType, ref bool success)
+        {
+            object ret = null;
+
+            if (!_Inited_V8Command)
+            {
+                InitV8CommandInformation();
+                InitV8DataInformation();
+                _Inited_V8Command = true;
+            }
+
+            // An object is found by its data type, and a payload that carries a command by its
+            // payload type; a new instance of the table's class takes the data.
+            object template = _V8DataInformation.Where(q => (int)q.Value.Item2 == (int)objectType).Select(q => q.Value.Item1)
+                .Concat(_V8CommandInformation.Where(q => (int)q.Value.Item2 == (int)objectType).Select(q => q.Value.Item1)).FirstOrDefault();
+            if (template != null)
+            {
+                object rAndObject = Activator.CreateInstance(template.GetType());
+                ((dynamic)rAndObject).SetPayloadData((BradeTia.C1Packet.SPayload)payload);
+                ret = rAndObject;
+            }
+            else
+            {
+                success = false;
+            }
+
+            return ret;
+        }
+
+        //RR payload 轉換 RoomR class
+        private object GetRoomRV9ClassFromV9Payload(object payload, RmrProtocol_V10.Constants.EDataType objectType, ref bool success)
+        {
+            object ret = null;
+
+            if (!_Inited_V9Command)
+            {
+                InitV9CommandInformation();
+                InitV9DataInformation();
+                _Inited_V9Command = true;
+            }
+
+            // An object is found by its data type, and a payload that carries a command by its
+            // payload type; a new instance of the table's class takes the data.
+            object template = _V9DataInformation.Where(q => (int)q.Value.Item2 == (int)objectType).Select(q => q.Value.Item1)
+                .Concat(_V9CommandInformation.Where(q => (int)q.Value.Item2 == (int)objectType).Select(q => q.Value.Item1)).FirstOrDefault();
+            if (template != null)
+            {
+                object rAndObject = Activator.CreateInstance(template.GetType());
+                ((dynamic)rAndObject).SetPayloadData((WelsaTro.C1Packet.SPayload)payload);
+                ret = rAndObject;
+            }
+            else
+            {
+                success = false;
+            }
+
+            return ret;
+        }
+
+        //RR payload 轉換 RoomR class
+        private object GetRoomRV10ClassFromV10Payload(object payload, RmrProtocol_V10.Constants.EDataType objectType, ref bool success)
+        {
+            object ret = null;
+
+            if (!_Inited_V10Command)
+            {
+                InitV10CommandInformation();
+                InitV10DataInformation();
+                _Inited_V10Command = true;
+            }
+
+            // An object is found by its data type, and a payload that carries a command by its
+            // payload type; a new instance of the table's class takes the data.
+            object template = _V10DataInformation.Where(q => (int)q.Value.Item2 == (int)objectType).Select(q => q.Value.Item1)
+                .Concat(_V10CommandInformation.Where(q => (int)q.Value.Item2 == (int)objectType).Select(q => q.Value.Item1)).FirstOrDefault();
+            if (template != null)
+            {
+                object rAndObject = Activator.CreateInstance(template.GetType());
+                ((dynamic)rAndObject).SetPayloadData((RmrProtocol_V10.C1Packet.SPayload)payload);
+                ret = rAndObject;
+            }
+            else
+            {
+                success = false;
+            }
+
+            return ret;
+        }
 
         #endregion
 

@@ -64,6 +64,22 @@ namespace FileUpConvert
             InitLists();
         }
 
+        /// <summary>
+        /// Maps each protocol namespace to its version, so a class tells its version by its
+        /// namespace. Versions 9 and 10 share RmrProtocol_V10's classes, which count as version 10.
+        /// The command and data tables of each version are filled on their first use.
+        /// </summary>
+        private void InitLists()
+        {
+            _PacketVersions.Add(typeof(IxteLix.CKernel).Namespace, 3);
+            _PacketVersions.Add(typeof(RmrProtocol_V4.CKernel).Namespace, 4);
+            _PacketVersions.Add(typeof(SellaLin.CKernel).Namespace, 5);
+            _PacketVersions.Add(typeof(NorvaVex.CKernel).Namespace, 6);
+            _PacketVersions.Add(typeof(RmrProtocol_V7.CKernel).Namespace, 7);
+            _PacketVersions.Add(typeof(BradeTia.CKernel).Namespace, 8);
+            _PacketVersions.Add(typeof(RmrProtocol_V10.CKernel).Namespace, 10);
+        }
+
         #region Converting Files from an old <filever> to new file (Can also take a newly created file and bring it up to date)
 
         /// <summary>
@@ -77,11 +93,11 @@ namespace FileUpConvert
             newCommand = null;
             int originalVersion = -1;
             EObjectType originalEType = EObjectType.None;
-            RmrProtocol_V10.Constants.EDataType originalEData = (RmrProtocol_V10.Constants.EDataType)(-1);
-            RmrProtocol_V10.Constants.EPayloadType originalPayloadType = (RmrProtocol_V10.Constants.EPayloadType)(-1);
+            RmrProtocol_V10.Constants.EDataType originalEData = unchecked((RmrProtocol_V10.Constants.EDataType)(-1));
+            RmrProtocol_V10.Constants.EPayloadType originalPayloadType = unchecked((RmrProtocol_V10.Constants.EPayloadType)(-1));
 
             // This takes an object, analyzes it, and places it into an appropriate holder (like Packet or Payload).
-            AnalyzeIncomingRoomRObject(originalCommand, ref newCommand, out originalEType, out originalVersion, out originalPayloadType, out originalEData);
+            AnalyzeIncomingRoomRObject(originalCommand, ref newCommand, ref originalEType, ref originalVersion, ref originalPayloadType, ref originalEData);
             // A version of -1 means AnalyzeIncomingRoomRObject could not identify the object, so
             // nothing can be converted and newCommand stays null.
             if (originalVersion == -1)
@@ -106,19 +122,19 @@ namespace FileUpConvert
                     {
                         object intermediateObject;
                         // now we need to turn this kernel into a class
-                        if (originalPayloadType != (RmrProtocol_V10.Constants.EPayloadType) (-1))
+                        if (originalPayloadType != unchecked((RmrProtocol_V10.Constants.EPayloadType)(-1)))
                         {
                             intermediateObject = GetRoomRPacketFromByteArray(originalVersion, (byte[])
-                                originalCommand, out executedCorrectly);
+                                originalCommand, ref executedCorrectly);
                             if (executedCorrectly)
                             {
                                 storageObject = GetRoomRClassFromPacket(originalVersion, intermediateObject,
-                                    originalPayloadType, out executedCorrectly);
+                                    originalPayloadType, ref executedCorrectly);
                             }
                             if (executedCorrectly)
                             {
                                 objectToConvert = CopyRoomROldClassToNewClass(originalVersion, targetVersion,
-                                    storageObject, out executedCorrectly);
+                                    storageObject, ref executedCorrectly);
                             }
                             if (executedCorrectly)
                             {
@@ -126,27 +142,27 @@ namespace FileUpConvert
                                 // payload path below, so the rebuilt bytes keep the same shape as
                                 // the input.
                                 newCommand = GetRoomRByteArrayFromNewClass(objectToConvert, targetVersion,
-                                    out executedCorrectly, true);
+                                    ref executedCorrectly, true);
                             }
                         }
-                        else if (originalEData != (RmrProtocol_V10.Constants.EDataType) (-1))
+                        else if (originalEData != unchecked((RmrProtocol_V10.Constants.EDataType)(-1)))
                         {
                             intermediateObject = GetRoomRPayloadFromByteArray(originalVersion, (byte[])
-                                originalCommand, out executedCorrectly);
+                                originalCommand, ref executedCorrectly);
                             if (executedCorrectly)
                             {
                                 storageObject = GetRoomRClassFromPayload(originalVersion, intermediateObject, originalEData,
-                                    out executedCorrectly);
+                                    ref executedCorrectly);
                             }
                             if (executedCorrectly)
                             {
                                 objectToConvert = CopyRoomROldClassToNewClass(originalVersion, targetVersion,
-                                    storageObject, out executedCorrectly);
+                                    storageObject, ref executedCorrectly);
                             }
                             if (executedCorrectly)
                             {
                                 newCommand = GetRoomRByteArrayFromNewClass(objectToConvert, targetVersion,
-                                    out executedCorrectly, false);
+                                    ref executedCorrectly, false);
                             }
                         }
                         else
@@ -159,15 +175,15 @@ namespace FileUpConvert
                     {
                         // we need to convert the class, then make a new kernel
                         storageObject = GetRoomRClassFromPacket(originalVersion, originalCommand,
-                            originalPayloadType, out executedCorrectly);
+                            originalPayloadType, ref executedCorrectly);
                         if (executedCorrectly)
                         {
                             objectToConvert = CopyRoomROldClassToNewClass(originalVersion, targetVersion,
-                                storageObject, out executedCorrectly);
+                                storageObject, ref executedCorrectly);
                         }
                         if (executedCorrectly)
                         {
-                            newCommand = GetRoomRPacketStructureFromNewClass(objectToConvert, out executedCorrectly);
+                            newCommand = GetRoomRPacketStructureFromNewClass(objectToConvert, ref executedCorrectly);
                         }
                         break;
                     }
@@ -175,15 +191,15 @@ namespace FileUpConvert
                     {
                         // same as the Kernel version.
                         storageObject = GetRoomRClassFromPayload(originalVersion, originalCommand,
-                            originalEData, out executedCorrectly);
+                            originalEData, ref executedCorrectly);
                         if (executedCorrectly)
                         {
                             objectToConvert = CopyRoomROldClassToNewClass(originalVersion, targetVersion,
-                                storageObject, out executedCorrectly);
+                                storageObject, ref executedCorrectly);
                         }
                         if (executedCorrectly)
                         {
-                            newCommand = GetRoomRPayloadStructureFromNewClass(objectToConvert, out executedCorrectly);
+                            newCommand = GetRoomRPayloadStructureFromNewClass(objectToConvert, ref executedCorrectly);
                         }
                         break;
                     }
@@ -191,12 +207,12 @@ namespace FileUpConvert
                     {
                         // A class can only be copied forward when the analyzer recognised it as
                         // either a packet type or a data type.
-                        if (originalPayloadType != (RmrProtocol_V10.Constants.EPayloadType) (-1) ||
-                            originalEData != (RmrProtocol_V10.Constants.EDataType) (-1))
+                        if (originalPayloadType != unchecked((RmrProtocol_V10.Constants.EPayloadType)(-1)) ||
+                            originalEData != unchecked((RmrProtocol_V10.Constants.EDataType)(-1)))
                         {
                             // In this invocation, we already have a class, so we convert and put it in newClass
                             newCommand = CopyRoomROldClassToNewClass(originalVersion, targetVersion, originalCommand,
-                                out executedCorrectly);
+                                ref executedCorrectly);
                         }
                         else
                         {
@@ -228,10 +244,10 @@ namespace FileUpConvert
             // This takes an object, analyzes it, and places it into an appropriate holder (like Packet or Payload).
             object storageObject = null;
             EObjectType orginialEType = EObjectType.None;
-            RmrProtocol_V10.Constants.EDataType originalEData = (RmrProtocol_V10.Constants.EDataType)(-1);
-            RmrProtocol_V10.Constants.EPayloadType originalPayloadType = (RmrProtocol_V10.Constants.EPayloadType)(-1);
+            RmrProtocol_V10.Constants.EDataType originalEData = unchecked((RmrProtocol_V10.Constants.EDataType)(-1));
+            RmrProtocol_V10.Constants.EPayloadType originalPayloadType = unchecked((RmrProtocol_V10.Constants.EPayloadType)(-1));
 
-            AnalyzeIncomingRoomRObject(originalKernel, ref newKernel, out orginialEType, out originalVersion, out originalPayloadType, out originalEData);
+            AnalyzeIncomingRoomRObject(originalKernel, ref newKernel, ref orginialEType, ref originalVersion, ref originalPayloadType, ref originalEData);
             // The cast is unchecked, so an unidentified object (-1) is reported as 65535.
             currentVersionNumber = (ushort) originalVersion;
 
@@ -243,30 +259,30 @@ namespace FileUpConvert
                         object intermediateObject;
 
                         // now we need to turn this kernel into a class
-                        if (originalPayloadType != (RmrProtocol_V10.Constants.EPayloadType) (-1))
+                        if (originalPayloadType != unchecked((RmrProtocol_V10.Constants.EPayloadType)(-1)))
                         {
                             intermediateObject = GetRoomRPacketFromByteArray(originalVersion, (byte[]) originalKernel,
-                                out executedCorrectly);
+                                ref executedCorrectly);
                             if (executedCorrectly)
                             {
                                 storageObject = GetRoomRClassFromPacket(originalVersion, intermediateObject,
-                                    originalPayloadType, out executedCorrectly);
+                                    originalPayloadType, ref executedCorrectly);
                             }
                         }
-                        else if (originalEData != (RmrProtocol_V10.Constants.EDataType) (-1))
+                        else if (originalEData != unchecked((RmrProtocol_V10.Constants.EDataType)(-1)))
                         {
                             intermediateObject = GetRoomRPayloadFromByteArray(originalVersion, (byte[]) originalKernel,
-                                out executedCorrectly);
+                                ref executedCorrectly);
                             if (executedCorrectly)
                             {
                                 storageObject = GetRoomRClassFromPayload(originalVersion, intermediateObject, originalEData,
-                                    out executedCorrectly);
+                                    ref executedCorrectly);
                             }
                         }
                         if (executedCorrectly)
                         {
                             newKernel = CopyRoomROldClassToNewClass(originalVersion, targetVersion, storageObject,
-                                out executedCorrectly);
+                                ref executedCorrectly);
                         }
                         break;
                     }
@@ -274,7 +290,7 @@ namespace FileUpConvert
                     {
                         // In this invocation, we already have a class, so we convert and put it in newClass
                         newKernel = CopyRoomROldClassToNewClass(originalVersion, targetVersion, originalKernel,
-                            out executedCorrectly);
+                            ref executedCorrectly);
                         break;
                     }
                 case EObjectType.PacketStructure:
@@ -284,12 +300,12 @@ namespace FileUpConvert
                         if (executedCorrectly)
                         {
                             storageObject = GetRoomRClassFromPacket(originalVersion, originalKernel, originalPayloadType,
-                            out executedCorrectly);
+                            ref executedCorrectly);
                         }
                         if (executedCorrectly)
                         {
                             newKernel = CopyRoomROldClassToNewClass(originalVersion, targetVersion, storageObject,
-                                out executedCorrectly);
+                                ref executedCorrectly);
                         }
                         break;
                     }
@@ -299,19 +315,19 @@ namespace FileUpConvert
                         {
                             // same as above.
                             storageObject = GetRoomRClassFromPayload(originalVersion, originalKernel, originalEData,
-                                out executedCorrectly);
+                                ref executedCorrectly);
                         }
                         if (executedCorrectly)
                         {
                             newKernel = CopyRoomROldClassToNewClass(originalVersion, targetVersion, storageObject,
-                                out executedCorrectly);
+                                ref executedCorrectly);
                         }
                         break;
                     }
                 case EObjectType.Xml:
                 {
                     // from here down uses fileContainer instead of kernel
-                    newKernel = CopyRoomROldClassToNewClass(originalVersion, targetVersion, newKernel, out executedCorrectly);
+                    newKernel = CopyRoomROldClassToNewClass(originalVersion, targetVersion, newKernel, ref executedCorrectly);
                     break;
                 }
                 default:
@@ -369,11 +385,11 @@ namespace FileUpConvert
             int originalVersion = 0;
             object newKernel = null;
             EObjectType orginialEType = EObjectType.None;
-            RmrProtocol_V10.Constants.EDataType originalEData = (RmrProtocol_V10.Constants.EDataType)(-1);
-            RmrProtocol_V10.Constants.EPayloadType originalPayloadType = (RmrProtocol_V10.Constants.EPayloadType)(-1);
+            RmrProtocol_V10.Constants.EDataType originalEData = unchecked((RmrProtocol_V10.Constants.EDataType)(-1));
+            RmrProtocol_V10.Constants.EPayloadType originalPayloadType = unchecked((RmrProtocol_V10.Constants.EPayloadType)(-1));
 
             // This takes an object, analyzes it, and places it into an appropriate holder (like Packet or Payload).
-            AnalyzeIncomingRoomRObject(originalKernel, ref newKernel, out orginialEType, out originalVersion, out originalPayloadType, out originalEData);
+            AnalyzeIncomingRoomRObject(originalKernel, ref newKernel, ref orginialEType, ref originalVersion, ref originalPayloadType, ref originalEData);
             currentVersionNumber = (ushort) originalVersion;
             
             // This is true for any mismatch, whether the file is older or newer than the target.
@@ -503,7 +519,7 @@ namespace FileUpConvert
                 if (timp.CameraProps.LocationID.Equals(new CLocationID()))
                 {
                     // cameras are index 0
-                    timp.CameraProps.SetLocationNodes(timp.LocationID.IDNode, breaks: true);
+                    timp.CameraProps.SetLocationNodes(timp.LocationID.IDNode, addNode: true);
                 }
             }
 

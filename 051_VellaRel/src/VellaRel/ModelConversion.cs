@@ -7,7 +7,7 @@ namespace VellaRel
         /// <summary>
         /// Only 8 and 9 are renumbered, to 16 and 17. Every other id passes through unchanged.
         /// </summary>
-        public static ushort ConvertProductIDV6ToV7(ushort id)
+        public static ushort ConvertProductIDV6ToV7(this ushort id)
         {
             switch (id)
             {
@@ -21,7 +21,7 @@ namespace VellaRel
         /// This reverses the V6 to V7 renumbering by name through the V10 product enum. VOIPio maps
         /// to 8 and VOIP maps to 9. All other ids are returned as they are.
         /// </summary>
-        public static ushort ConvertProductIDV7ToV6(ushort id)
+        public static ushort ConvertProductIDV7ToV6(this ushort id)
         {
             switch ((RmrProtocol_V10.DeviceInfo.ProductID)id)
             {

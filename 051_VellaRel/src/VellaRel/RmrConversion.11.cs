@@ -423,7 +423,7 @@ namespace VellaRel
         /// <summary>
         /// Same count taken over V7 event actions. With Cmds "X", "", "Y" it returns 2.
         /// </summary>
-        private static int ValidActionCount(RmrProtocol_V7.CEventAction[] eventActions)
+        private static int ValidActionCount(this RmrProtocol_V7.CEventAction[] eventActions)
         {
             int count = 0;
             for (int ii = 0; ii < eventActions.Length; ii++)

@@ -826,7 +826,7 @@ namespace VellaRel
                 packet.FromXml((XElement)obj.XFirmware.FirstNode);
                 // The packet data is flattened into its binary form here, which is the input the
                 // command converter below takes.
-                object bin = BradeTia.C1Packet.PacketToByteArray(typeof(BradeTia.C1Packet), packet.GetPacketData());
+                object bin = BradeTia.C1Packet.PacketToByteArray(packet.GetPacketData());
                 object oldresult;
                 // conversion of CLexanCommand from V8 to V3 MUST be done without Seiral - F595176
                 conv.ConvertRoomRCommand(bin, out oldresult, 7);

@@ -8,7 +8,7 @@ namespace VellaRel {
         /// code. Any value with no case is returned unchanged, so unknown or future codes pass
         /// through as raw numbers.
         /// </summary>
-        private static ushort ConvertV6ToV7DataType(ushort type, int index) {
+        private static ushort ConvertV6ToV7DataType(this ushort type, int index) {
             // Only index 0 means a device code. Every other index, including negative ones, goes
             // to the object table below.
             if (index == 0) {
@@ -443,7 +443,7 @@ namespace VellaRel {
         /// EDevices, so a caller that needs to know which enum applies must work it out from the
         /// input. Values with no case are returned unchanged.
         /// </summary>
-        private static ushort ConvertV7ToV6DataType(ushort type) {
+        private static ushort ConvertV7ToV6DataType(this ushort type) {
             // Several V7 codes share one V6 target. Both the V6-suffixed codes and their plain
             // counterparts, and both the Legacy and current ECenASC/ECenCOM codes, convert to the
             // same V6 code. As a result, converting V6 to V7 and back gives the original code, but

@@ -403,8 +403,6 @@ namespace VellaRel
                     return (uint)BradeTia.Constants.EDataType.User;
                 case RmrProtocol_V7.Constants.EDataType.UserDefinedButton:
                     return (uint)BradeTia.Constants.EDataType.UserDefinedButton;
-                case RmrProtocol_V7.Constants.EDataType.SerialPort:
-                    return (uint)BradeTia.Constants.EDataType.SerialPort;
                 case RmrProtocol_V7.Constants.EDataType.EthernetServerPort:
                     return (uint)BradeTia.Constants.EDataType.EthernetServerPort;
                 case RmrProtocol_V7.Constants.EDataType.EthernetClientPort:

@@ -1,3 +1,4 @@
+using System;
 using RmrProtocol_V4;
 
 
@@ -230,5 +231,15 @@ namespace VellaRel
 
         #endregion
 
+        /// <summary>
+        /// Creates the object that an XML element names, from the version whose C1Packet is
+        /// packetType: that C1Packet's own GetObjectFromElementName makes it. Null when the version
+        /// has no class of that name.
+        /// </summary>
+        public static object GetObjectFromElementName(Type packetType, string name)
+        {
+            System.Reflection.MethodInfo create = packetType.GetMethod("GetObjectFromElementName", new[] { typeof(string) });
+            return create == null ? null : create.Invoke(null, new object[] { name });
+        }
     }
 }

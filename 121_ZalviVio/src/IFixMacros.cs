@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using RmrProtocol_V10;
+
+namespace ZalviVio
+{
+    /// <summary>
+    /// Repairs the macros of a room for a platform and editor; true when any macro was changed.
+    /// The file up-converter (051) resolves it from the DI container, and the macro compiler
+    /// (083) provides it.
+    /// </summary>
+    public interface IFixMacros
+    {
+        bool FixMacros(IEnumerable<CMacro> macroDataModels, CPhysicalRoom physicalRoomDataModel, UtahPlatforms platform, CmdEditorSupported editor, CKernel kernelDataModel = null);
+    }
+}
