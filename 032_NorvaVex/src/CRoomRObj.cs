@@ -119,11 +119,32 @@ namespace NorvaVex
                 Type t = p.PropertyType;
                 object v;
                 if (t == typeof(String)) { v = String.Empty; }
-                else if (t.IsArray) { v = Array.CreateInstance(t.GetElementType(), 0); }
+                else if (t.IsArray) { v = NewArray(t.GetElementType(), p.Name); }
                 else { v = Activator.CreateInstance(t); }
                 p.SetValue(this, v, null);
             }
             LocationID = new CLocationID();
+        }
+
+        /// <summary>
+        /// A channel's filters and a beamforming microphone's zones start as four and eight new
+        /// children, numbered by their ID, as in the other versions; any other array starts empty.
+        /// </summary>
+        private static Array NewArray(Type elementType, String name)
+        {
+            int count = name == "Filter" ? 4 : name == "BFZone" ? 8 : 0;
+            Array array = Array.CreateInstance(elementType, count);
+            PropertyInfo id = elementType.GetProperty("ID");
+            for (int i = 0; i < count; i++)
+            {
+                object child = Activator.CreateInstance(elementType);
+                if (id != null && id.PropertyType == typeof(UInt32))
+                {
+                    id.SetValue(child, (UInt32)i, null);
+                }
+                array.SetValue(child, i);
+            }
+            return array;
         }
 
         /// <summary>

@@ -85,12 +85,23 @@ namespace RmrProtocol_V7
         }
 
         /// <summary>
-        /// Declares an array of child objects; it starts empty.
+        /// Declares an array of child objects. It starts with count new children, numbered by their
+        /// ID from 0, or empty.
         /// </summary>
-        protected void ChildArray<T>(String name) where T : IRRoomRObj, new()
+        protected void ChildArray<T>(String name, int count = 0) where T : IRRoomRObj, new()
         {
             _Members.Add(new SMember { Kind = EKind.ChildArray, Name = name, ValueType = typeof(T) });
-            _Values[name] = new T[0];
+            T[] children = new T[count];
+            System.Reflection.PropertyInfo id = typeof(T).GetProperty("ID");
+            for (int i = 0; i < count; i++)
+            {
+                children[i] = new T();
+                if (id != null && id.PropertyType == typeof(UInt32))
+                {
+                    id.SetValue(children[i], (UInt32)i, null);
+                }
+            }
+            _Values[name] = children;
         }
 
         protected T Get<T>(String name)

@@ -347,7 +347,7 @@ namespace RmrProtocol_V7
             Child<CAutomaticGainControl>("AGC");
             Child<CGate>("Gate");
             Child<CNoiseCancellation>("NoiseCancellation");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public UInt32 ID
@@ -554,8 +554,8 @@ namespace RmrProtocol_V7
             Location();
             Child<CGate>("Gate");
             Child<CNoiseCancellation>("NoiseCancellation");
-            ChildArray<CBFZone>("BFZone");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CBFZone>("BFZone", 8);
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public UInt32 ID
@@ -4591,7 +4591,7 @@ namespace RmrProtocol_V7
             Property<Byte>("Polarity", 0x0000005F, 0);
             Location();
             Child<CAutomaticGainControl>("AGC");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public UInt32 ID
@@ -5004,7 +5004,7 @@ namespace RmrProtocol_V7
             Child<CGate>("Gate");
             Child<CNoiseCancellation>("NoiseCancellation");
             Child<CSignalGenerator>("SignalGenerator");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public UInt32 ID
@@ -5306,7 +5306,7 @@ namespace RmrProtocol_V7
             Child<CLimiter>("Limiter");
             Child<CCompressor>("Compressor");
             Child<CDelay>("Delay");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public UInt32 ID
@@ -5431,7 +5431,7 @@ namespace RmrProtocol_V7
             Child<CDelay>("Delay");
             Child<CGraphicEqualizer>("GraphicEqualizer");
             Child<CLimiter>("Limiter");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public UInt32 ID
@@ -6421,7 +6421,7 @@ namespace RmrProtocol_V7
             Child<CCompressor>("CompressorObject");
             Child<CDelay>("DelayObject");
             Child<CFeedbackElimination>("FeedbackElimination");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public UInt32 ID
@@ -7007,7 +7007,7 @@ namespace RmrProtocol_V7
             Child<CLimiter>("Limiter");
             Child<CCompressor>("Compressor");
             Child<CDelay>("Delay");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public UInt32 ID
@@ -7221,7 +7221,7 @@ namespace RmrProtocol_V7
             Child<CGate>("Gate");
             Child<CSignalGenerator>("SignalGenerator");
             Child<CAutomaticGainControl>("AGC");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public UInt32 ID

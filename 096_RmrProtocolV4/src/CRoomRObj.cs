@@ -46,10 +46,24 @@ namespace RmrProtocol_V4
             _Values[name] = new T();
         }
 
-        protected void ChildArray<T>(String name)
+        /// <summary>
+        /// Declares an array of child objects. It starts with count new children, numbered by their
+        /// ID from 0, or empty.
+        /// </summary>
+        protected void ChildArray<T>(String name, int count = 0) where T : new()
         {
             _Fields.Add(new SField { Name = name, Kind = EKind.ChildArray, ValueType = typeof(T) });
-            _Values[name] = new T[0];
+            T[] children = new T[count];
+            System.Reflection.PropertyInfo id = typeof(T).GetProperty("ID");
+            for (int i = 0; i < count; i++)
+            {
+                children[i] = new T();
+                if (id != null && id.PropertyType == typeof(UInt32))
+                {
+                    id.SetValue(children[i], (UInt32)i, null);
+                }
+            }
+            _Values[name] = children;
         }
 
         /// <summary>

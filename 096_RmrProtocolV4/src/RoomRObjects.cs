@@ -236,7 +236,7 @@ namespace RmrProtocol_V4
             Property<Byte>("CoarseGain", 0);
             Child<CGate>("Gate");
             Child<CNoiseCancellation>("NoiseCancellation");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public Byte PhantomPowerEnable { get { return Get<Byte>("PhantomPowerEnable"); } set { Set("PhantomPowerEnable", value); } }
@@ -294,8 +294,8 @@ namespace RmrProtocol_V4
             Property<Byte>("LedBlinkMode", 0);
             Child<CGate>("Gate");
             Child<CNoiseCancellation>("NoiseCancellation");
-            ChildArray<CBFZone>("BFZone");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CBFZone>("BFZone", 8);
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public Byte MixerSelection { get { return Get<Byte>("MixerSelection"); } set { Set("MixerSelection", value); } }
@@ -1876,7 +1876,7 @@ namespace RmrProtocol_V4
             Child<CGate>("Gate");
             Child<CNoiseCancellation>("NoiseCancellation");
             Child<CAutomaticGainControl>("AGC");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public Byte PhantomPowerEnable { get { return Get<Byte>("PhantomPowerEnable"); } set { Set("PhantomPowerEnable", value); } }
@@ -1959,7 +1959,7 @@ namespace RmrProtocol_V4
             Child<CDelay>("Delay");
             Child<CGraphicEqualizer>("GraphicEqualizer");
             Child<CLimiter>("Limiter");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public Byte MicLineSwitch { get { return Get<Byte>("MicLineSwitch"); } set { Set("MicLineSwitch", value); } }
@@ -1987,7 +1987,7 @@ namespace RmrProtocol_V4
             Child<CDelay>("Delay");
             Child<CGraphicEqualizer>("GraphicEqualizer");
             Child<CLimiter>("Limiter");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public Byte Polarity { get { return Get<Byte>("Polarity"); } set { Set("Polarity", value); } }
@@ -2459,7 +2459,7 @@ namespace RmrProtocol_V4
             Child<CCompressor>("CompressorObject");
             Child<CDelay>("DelayObject");
             Child<CFeedbackElimination>("FeedbackElimination");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public CCompressor CompressorObject { get { return Get<CCompressor>("CompressorObject"); } set { Set("CompressorObject", value); } }
@@ -2755,7 +2755,7 @@ namespace RmrProtocol_V4
             Child<CDelay>("Delay");
             Child<CLimiter>("Limiter");
             Child<CGraphicEqualizer>("GraphicEqualizer");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public Byte Polarity { get { return Get<Byte>("Polarity"); } set { Set("Polarity", value); } }
@@ -2821,7 +2821,7 @@ namespace RmrProtocol_V4
             Property<Byte>("ReferenceSelectionObject", 0);
             Child<CAutomaticGainControl>("AGC");
             Child<CGate>("Gate");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public Byte AgcAlcMode { get { return Get<Byte>("AgcAlcMode"); } set { Set("AgcAlcMode", value); } }

@@ -586,7 +586,7 @@ namespace BradeTia
             Child<CAutomaticGainControl>("AGC");
             Child<CGate>("Gate");
             Child<CNoiseCancellation>("NoiseCancellation");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public uint ID
@@ -8277,7 +8277,7 @@ namespace BradeTia
             Property<byte>("Mute", 0);
             Property<byte>("Polarity", 0);
             Child<CAutomaticGainControl>("AGC");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public uint ID
@@ -9011,7 +9011,7 @@ namespace BradeTia
             Child<CGate>("Gate");
             Child<CNoiseCancellation>("NoiseCancellation");
             Child<CSignalGenerator>("SignalGenerator");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public uint ID
@@ -9570,7 +9570,7 @@ namespace BradeTia
             Child<CDelay>("Delay");
             Child<CGraphicEqualizer>("GraphicEqualizer");
             Child<CLimiter>("Limiter");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public uint ID
@@ -9811,7 +9811,7 @@ namespace BradeTia
             Child<CDelay>("Delay");
             Child<CGraphicEqualizer>("GraphicEqualizer");
             Child<CLimiter>("Limiter");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public uint ID
@@ -11476,7 +11476,7 @@ namespace BradeTia
             Child<CCompressor>("CompressorObject");
             Child<CDelay>("DelayObject");
             Child<CFeedbackElimination>("FeedbackElimination");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public uint ID
@@ -12549,7 +12549,7 @@ namespace BradeTia
             Child<CDelay>("Delay");
             Child<CGraphicEqualizer>("GraphicEqualizer");
             Child<CLimiter>("Limiter");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public uint ID
@@ -12944,7 +12944,7 @@ namespace BradeTia
             Child<CAutomaticGainControl>("AGC");
             Child<CGate>("Gate");
             Child<CSignalGenerator>("SignalGenerator");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public uint ID

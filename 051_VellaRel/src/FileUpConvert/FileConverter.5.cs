@@ -114,10 +114,9 @@ namespace FileUpConvert
             {
                 if (k.StackSettingsObj.UseNetworkTime)
                 {
-                    // Picks the first Timp device as master, so this requires TimpDevicePropObjs
-                    // to hold at least one entry whenever UseNetworkTime is set, or indexing
-                    // throws.
-                    k.StackSettingsObj.NtpClockMaster = k.TimpDevicePropObjs[0].Name;
+                    // Picks the first Timp device as master; a stack without Timp devices (a
+                    // version 3 GreenRiver stack) has no master to name.
+                    k.StackSettingsObj.NtpClockMaster = k.TimpDevicePropObjs.Select(x => x.Name).FirstOrDefault() ?? string.Empty;
                 }
                 else
                 {

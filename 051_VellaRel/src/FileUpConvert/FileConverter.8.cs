@@ -201,8 +201,8 @@ namespace FileUpConvert
         /// Reads which version and type a byte array holds. Every version frames its packets with
         /// the same signature and header layout, so a packet is told by its signature and a bare
         /// payload by its absence; the payload's version field gives the version. A packet sets
-        /// payloadType and a payload sets dataType. A version outside 3 to 10 gives 0, the
-        /// caller's sign that the bytes are no binary packet.
+        /// payloadType and a payload sets dataType. Bytes that are neither throw, which the caller
+        /// takes as no binary packet.
         /// </summary>
         private int GetRoomRVersionFromByteArray(byte[] ary, ref RmrProtocol_V10.Constants.EPayloadType payloadType, ref RmrProtocol_V10.Constants.EDataType dataType)
         {
@@ -218,11 +218,6 @@ namespace FileUpConvert
                 header = RmrProtocol_V10.C1Packet.ByteArrayToPayload(ary, ref index).Header;
             }
 
-            int version = header.PayloadVersion;
-            if (version < 3 || version > 10)
-            {
-                return 0;
-            }
             if (isPacket)
             {
                 payloadType = (RmrProtocol_V10.Constants.EPayloadType)header.PayloadType;
@@ -231,7 +226,7 @@ namespace FileUpConvert
             {
                 dataType = (RmrProtocol_V10.Constants.EDataType)header.PayloadType;
             }
-            return version;
+            return header.PayloadVersion;
         }
 
         //RR packet 轉換 RoomR class

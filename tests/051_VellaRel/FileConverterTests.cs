@@ -1,0 +1,100 @@
+using System.Linq;
+using FileUpConvert;
+using Xunit;
+using V10 = RmrProtocol_V10;
+using V3 = IxteLix;
+using V8 = BradeTia;
+
+namespace Tests.VellaRel
+{
+    public class FileConverterTests
+    {
+        private static byte[] Version8KernelBytes()
+        {
+            return V8.C1Packet.PacketToByteArray(Tests.BradeTia.KernelTests.MakeKernel().GetPacketData());
+        }
+
+        [Fact]
+        public void AVersion8KernelInPacketBytesIsSteppedUpTo10()
+        {
+            object converted;
+            ushort currentVersion;
+            bool ok = new FileConverter().ConvertFile(Version8KernelBytes(), out converted, 10, out currentVersion);
+
+            Assert.True(ok);
+            Assert.Equal(8, currentVersion);
+            var kernel = Assert.IsType<V10.CKernel>(converted);
+            Assert.Equal("Stack", kernel.Name);
+            Assert.Equal("Amp", kernel.Devices[0].Name);
+            Assert.Equal("Room", kernel.PhysicalRooms[0].Name);
+            Assert.Equal("Mic 1", kernel.PhysicalRooms[0].Subrooms[0].AudioConfigurations[0].Microphones[0].ChannelName);
+        }
+
+        [Fact]
+        public void AVersion3KernelIsSteppedThroughEveryVersionTo10()
+        {
+            V3.C1Packet.SPayload payload;
+            Assert.True(Tests.IxteLixV3.KernelTests.MakeKernel().GetPayloadData(out payload));
+
+            object converted;
+            ushort currentVersion;
+            bool ok = new FileConverter().ConvertFile(V3.C1Packet.PayloadToByteArray(payload), out converted, 10, out currentVersion);
+
+            Assert.True(ok);
+            Assert.Equal(3, currentVersion);
+            var kernel = Assert.IsType<V10.CKernel>(converted);
+            Assert.Equal("Amp", kernel.Devices[0].Name);
+            Assert.Equal("Room", kernel.PhysicalRooms[0].Name);
+            Assert.Equal("Sub", kernel.PhysicalRooms[0].Subrooms[0].Name);
+            Assert.Equal("Mic 1", kernel.PhysicalRooms[0].Subrooms[0].AudioConfigurations[0].Microphones[0].ChannelName);
+        }
+
+        [Fact]
+        public void FileNeedsConvertingReadsTheVersionAndConvertsNothing()
+        {
+            byte[] bytes = Version8KernelBytes();
+            byte[] copy = bytes.ToArray();
+            var converter = new FileConverter();
+            ushort currentVersion;
+
+            Assert.True(converter.FileNeedsConverting(bytes, 10, out currentVersion));
+            Assert.Equal(8, currentVersion);
+            Assert.False(converter.FileNeedsConverting(bytes, 8, out currentVersion));
+            Assert.Equal(copy, bytes);
+        }
+
+        [Fact]
+        public void AVersion9CommandBecomesVersion10InTheFormItCameIn()
+        {
+            var setValue = new V10.CSetValue { ID = 4 };
+            V10.C1Packet.SPacket packet = setValue.GetPacketData();
+            var converter = new FileConverter();
+
+            object fromBytes;
+            Assert.True(converter.ConvertRoomRCommand(V10.C1Packet.PacketToByteArray(packet), out fromBytes, 10));
+            uint index = 0;
+            var bytesBack = new V10.CSetValue(V10.C1Packet.ByteArrayToPacket(Assert.IsType<byte[]>(fromBytes), ref index));
+            Assert.Equal(4u, bytesBack.ID);
+
+            object fromPacket;
+            Assert.True(converter.ConvertRoomRCommand(packet, out fromPacket, 10));
+            var packetBack = new V10.CSetValue(Assert.IsType<V10.C1Packet.SPacket>(fromPacket));
+            Assert.Equal(4u, packetBack.ID);
+        }
+
+        [Fact]
+        public void BytesOfAnUnknownVersionAreRefused()
+        {
+            V8.C1Packet.SPacket packet = Tests.BradeTia.KernelTests.MakeKernel().GetPacketData();
+            packet.Payload.Header.PayloadVersion = 2;
+            byte[] bytes = V8.C1Packet.PacketToByteArray(packet);
+            var converter = new FileConverter();
+
+            object command;
+            Assert.False(converter.ConvertRoomRCommand(bytes, out command, 10));
+            object kernel;
+            ushort currentVersion;
+            Assert.False(converter.ConvertFile(bytes, out kernel, 10, out currentVersion));
+        }
+    }
+}
