@@ -127,17 +127,19 @@ namespace NorvaVex
         }
 
         /// <summary>
-        /// A channel's filters and a beamforming microphone's zones start as four and eight new
-        /// children, numbered by their ID, as in the other versions; any other array starts empty.
+        /// A channel's filters, a beamforming microphone's zones, a device's IP masks, the VoIP
+        /// settings' two phones and a VoIP phone's primary and secondary transports start as four,
+        /// eight, eight, two and two entries, as in the other versions: new children numbered by
+        /// their ID, or empty strings. Any other array starts empty.
         /// </summary>
         private static Array NewArray(Type elementType, String name)
         {
-            int count = name == "Filter" ? 4 : name == "BFZone" ? 8 : 0;
+            int count = name == "Filter" ? 4 : name == "BFZone" || name == "IPMask" ? 8 : name == "VoipTransport" || name == "VoipPhone" ? 2 : 0;
             Array array = Array.CreateInstance(elementType, count);
             PropertyInfo id = elementType.GetProperty("ID");
             for (int i = 0; i < count; i++)
             {
-                object child = Activator.CreateInstance(elementType);
+                object child = elementType == typeof(String) ? String.Empty : Activator.CreateInstance(elementType);
                 if (id != null && id.PropertyType == typeof(UInt32))
                 {
                     id.SetValue(child, (UInt32)i, null);

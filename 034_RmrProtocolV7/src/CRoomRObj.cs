@@ -58,12 +58,20 @@ namespace RmrProtocol_V7
 
         /// <summary>
         /// Declares an array of values (a byte array travels as one binary payload); it starts
-        /// empty.
+        /// with count default values, strings empty, or empty.
         /// </summary>
-        protected void Values<T>(String name, UInt32 propertyID)
+        protected void Values<T>(String name, UInt32 propertyID, int count = 0)
         {
             _Members.Add(new SMember { Kind = EKind.Values, Name = name, PropertyID = propertyID, ValueType = typeof(T) });
-            _Values[name] = new T[0];
+            T[] values = new T[count];
+            if (typeof(T) == typeof(String))
+            {
+                for (int i = 0; i < count; i++)
+                {
+                    values[i] = (T)(Object)String.Empty;
+                }
+            }
+            _Values[name] = values;
         }
 
         /// <summary>

@@ -8056,7 +8056,7 @@ namespace RmrProtocol_V7
             Property<String>("FpgaVersion", 0x00010184, "");
             Property<String>("HostDSPVersion", 0x00010185, "");
             Property<Byte>("Index", 0x00000099, 0);
-            Values<String>("IPMask", 0x00010180);
+            Values<String>("IPMask", 0x00010180, 8);
             Property<String>("MacAddress", 0x00000076, "");
             Property<UInt16>("ProductID", 0x00010197, 0);
             Property<String>("SatDSPVersion", 0x00010186, "");
@@ -8076,7 +8076,7 @@ namespace RmrProtocol_V7
             Child<CVoipBase>("VoipBase");
             Child<CVoipSkypeBase>("VoipSkypeBase");
             Child<CVoipVlan>("VoipVlan");
-            ChildArray<CEthernetValues>("EthernetValues");
+            ChildArray<CEthernetValues>("EthernetValues", 6);
             ChildArray<CGPIOPin>("GPIOPin");
         }
 
@@ -9520,7 +9520,7 @@ namespace RmrProtocol_V7
             Property<Boolean>("UseVoIPVLAN", 0x000701D1, false);
             Property<UInt32>("VoipVlanId", 0x000701D2, 0);
             Location();
-            ChildArray<CEthernetValues>("EthernetValues");
+            ChildArray<CEthernetValues>("EthernetValues", 1);
         }
 
         public UInt32 ID

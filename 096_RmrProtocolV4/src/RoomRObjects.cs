@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace RmrProtocol_V4
 {
@@ -3136,7 +3137,7 @@ namespace RmrProtocol_V4
             Property<Int32>("TelnetPort", 0);
             Property<Byte>("TelcoEnable", 0);
             Property<UInt16>("TelcoPort", 0);
-            Property<String[]>("IPMask", new String[0]);
+            Property<String[]>("IPMask", Enumerable.Repeat(String.Empty, 8).ToArray());
             Property<UInt16>("DeviceType", 0);
             Property<String>("AmpDSPVersion", "");
             Property<String>("FpgaVersion", "");
@@ -3410,7 +3411,7 @@ namespace RmrProtocol_V4
             Property<Byte>("SipVlanPriority", 0);
             Property<UInt32>("VoipVlanId", 0);
             ChildArray<CVoipConnection>("VoipConnections");
-            ChildArray<CVoipPhone>("VoipPhone");
+            ChildArray<CVoipPhone>("VoipPhone", 2);
         }
 
         public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }
@@ -3610,7 +3611,7 @@ namespace RmrProtocol_V4
             Property<bool>("UAEnable", false);
             Property<String>("DisplayName", "");
             Property<Byte>("DoNotDistrub", 0);
-            ChildArray<CVoipTransport>("VoipTransport");
+            ChildArray<CVoipTransport>("VoipTransport", 2);
         }
 
         public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }

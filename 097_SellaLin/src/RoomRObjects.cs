@@ -10494,7 +10494,7 @@ namespace SellaLin
             Child<CLocationID>("LocationID");
             Child<CEthernetValues>("VoIPVLANEthernetValues");
             ChildArray<CVoipConnection>("VoipConnections");
-            ChildArray<CVoipPhone>("VoipPhone");
+            ChildArray<CVoipPhone>("VoipPhone", 2);
         }
 
         public CVoipBase(CVoipBase other) : this()
@@ -11114,7 +11114,7 @@ namespace SellaLin
             Property<String>("DisplayName", 0, "");
             Property<Byte>("DoNotDistrub", 0, 0);
             Child<CLocationID>("LocationID");
-            ChildArray<CVoipTransport>("VoipTransport");
+            ChildArray<CVoipTransport>("VoipTransport", 2);
         }
 
         public CVoipPhone(CVoipPhone other) : this()

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace BradeTia
 {
@@ -14486,7 +14487,7 @@ namespace BradeTia
             Property<byte>("ExpansionCardType", 0);
             Property<string>("FpgaVersion", "");
             Property<string>("HostDSPVersion", "");
-            Property<string[]>("IPMask", new string[0]);
+            Property<string[]>("IPMask", Enumerable.Repeat(string.Empty, 8).ToArray());
             Property<byte>("Index", 0);
             Property<string>("MacAddress", "");
             Property<uint>("ObjectID", 0);
@@ -14507,7 +14508,7 @@ namespace BradeTia
             Child<CVoipBase>("VoipBase");
             Child<CVoipSkypeBase>("VoipSkypeBase");
             Child<CVoipVlan>("VoipVlan");
-            ChildArray<CEthernetValues>("EthernetValues");
+            ChildArray<CEthernetValues>("EthernetValues", 6);
             ChildArray<CGPIOPin>("GPIOPin");
         }
 
@@ -17463,7 +17464,7 @@ namespace BradeTia
             Property<byte>("SipVlanPriority", 0);
             Property<bool>("UseVoIPVLAN", false);
             Property<uint>("VoipVlanId", 0);
-            ChildArray<CEthernetValues>("EthernetValues");
+            ChildArray<CEthernetValues>("EthernetValues", 1);
         }
 
         public uint ID

@@ -3,6 +3,7 @@ using FileUpConvert;
 using Xunit;
 using V10 = RmrProtocol_V10;
 using V3 = IxteLix;
+using V4 = RmrProtocol_V4;
 using V8 = BradeTia;
 
 namespace Tests.VellaRel
@@ -47,6 +48,34 @@ namespace Tests.VellaRel
             Assert.Equal("Room", kernel.PhysicalRooms[0].Name);
             Assert.Equal("Sub", kernel.PhysicalRooms[0].Subrooms[0].Name);
             Assert.Equal("Mic 1", kernel.PhysicalRooms[0].Subrooms[0].AudioConfigurations[0].Microphones[0].ChannelName);
+        }
+
+        /// <summary>
+        /// A stack with a Timp device: its device props, VoIP settings and phones are rebuilt at
+        /// version 7 from those version 6 holds.
+        /// </summary>
+        [Fact]
+        public void AVersion4StackWithATimpDeviceKeepsItAt10()
+        {
+            var kernel = new V4.CKernel { Name = "Stack", ID = 1 };
+            kernel.TimpDevicePropObjs = new[] { new V4.CTimpDeviceProps { ID = 5, Name = "Timp", ProductID = 7 } };
+            var config = new V4.CAudioConfiguration { ID = 1, Name = "Talk" };
+            config.Microphones = new[] { new V4.CMicrophone { ID = 0, ChannelName = "Lectern" } };
+            var subroom = new V4.CSubroom { ID = 1, Name = "Front" };
+            subroom.AudioConfigurations = new[] { config };
+            var room = new V4.CPhysicalRoom { ID = 2, Name = "Hall" };
+            room.Subrooms = new[] { subroom };
+            kernel.PhysicalRooms = new[] { room };
+            kernel.SetLocationNodes(new V4.CIDNode[0]);
+
+            object converted;
+            ushort currentVersion;
+            Assert.True(new FileConverter().ConvertFile(kernel, out converted, 10, out currentVersion));
+
+            Assert.Equal(4, currentVersion);
+            var v10 = Assert.IsType<V10.CKernel>(converted);
+            Assert.Equal("Timp", v10.TimpDevicePropObjs[0].Name);
+            Assert.Equal("Lectern", v10.PhysicalRooms[0].Subrooms[0].AudioConfigurations[0].Microphones[0].ChannelName);
         }
 
         [Fact]
