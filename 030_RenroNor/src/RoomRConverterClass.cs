@@ -1,7 +1,5 @@
-using EPAT2RoomR;
-using EPPT2RoomR;
+using static RenroNor.EPAT2RoomR;
 using ICSharpCode.SharpZipLib.Zip;
-using ProtocolConverters;
 using RmrProtocol_V10;
 using Slf;
 using System;
@@ -97,7 +95,7 @@ namespace RenroNor
 
 								// A Low event maps to the off state; High or any other event type
 								// maps to on.
-								byte transition = (byte)(cea.EventType == (int)Common.Utahsystem.EEventType.Low ? EGpioOutputControlStates.AtU_IsOff : EGpioOutputControlStates.AtU_IsOn); // High = On, Low = Off
+								byte transition = (byte)((int)cea.EventType == (int)Common.Utahsystem.EEventType.Low ? EGpioOutputControlStates.AtU_IsOff : EGpioOutputControlStates.AtU_IsOn); // High = On, Low = Off
 
 								ushort sepn;
 								ushort endpointType = GetSepnFromEventAction(cea, out sepn);
@@ -126,7 +124,7 @@ namespace RenroNor
 								retVal = GetMacroString(GetCommandFromByteArray(cea.EventCommand.Cmd), ref macroString, ref error, false);
 								macroString = macroString.Substring(macroString.IndexOf(',') + 1);
 
-								byte transition = (byte)(cea.EventType == (int)Common.Utahsystem.EEventType.Low ? EGpioOutputControlStates.AtU_IsOff : EGpioOutputControlStates.AtU_IsOn); // High = On, Low = Off
+								byte transition = (byte)((int)cea.EventType == (int)Common.Utahsystem.EEventType.Low ? EGpioOutputControlStates.AtU_IsOff : EGpioOutputControlStates.AtU_IsOn); // High = On, Low = Off
 
 								ushort sepn;
 								ushort endpointType = GetSepnFromEventAction(cea, out sepn);
@@ -168,7 +166,7 @@ namespace RenroNor
 								}
 								// Only High selects the high string; Low and any other type use
 								// the low string.
-								string macroEventString = cea.EventType == (int)Common.Utahsystem.EEventType.High ? _GpioHighString : _GpioLowString;
+								string macroEventString = (int)cea.EventType == (int)Common.Utahsystem.EEventType.High ? _GpioHighString : _GpioLowString;
 
 								ushort sepn;
 								ushort endpointType = GetSepnFromEventAction(cea, out sepn);
@@ -580,7 +578,7 @@ namespace RenroNor
 				string SN = E2RCommon.GetSerialNumberFromParent(pin.LocationID, Kernel);
 				sepn = E2RCommon.GetSepnFromVTable(pin.LocationID, SN, Kernel, VTable);
 				E2RCommon.ThrowNotImplementedException("GetSepnFromGpioPin", string.Format("{0}, {1}, {2}", SN, sepn, pin.Name), LogLevel.Warning);
-				ept = pin.GPIOPinType == (int)Common.Utahsystem.EGPIOPinType.Horn_Usage ? (ushort)Constants.EEndpoints.Plink_GPIO_Pin : (ushort)Constants.EEndpoints.GPU_Device;
+				ept = (int)pin.GPIOPinType == (int)Common.Utahsystem.EGPIOPinType.Horn_Usage ? (ushort)Constants.EEndpoints.Plink_GPIO_Pin : (ushort)Constants.EEndpoints.GPU_Device;
 			}
 			// The decimal number must fit a ushort (0 to 65535) for this conversion.
 			return MyConvert.ToUInt16(sepn);

@@ -341,6 +341,15 @@ namespace Common
             ProcDsp = 2603,
             Us = 2604,
             UsAndThem = 2605,
+            // 030_RenroNor: the crosspoint types its converter names, from 3000 up
+            Camera = 3000,
+            Control = 3001,
+            Mic = 3002,
+            NoRouting = 3003,
+            UsbAudio = 3004,
+            VideoAudio = 3005,
+            // 048_ZenteZo: a crosspoint type its converter sends as None, with no number of its own here
+            Crosspoint_Digital_Both_0dB = 4800,
         }
 
         // ******** Order of values is important. ********
@@ -379,7 +388,28 @@ namespace Common
             GPIOHigh,    //1
             GPIOLow,     //2	
             Timer,			//3
-            Logical         //4
+            Logical,         //4
+            // 030_RenroNor: the names its converter gives the event types
+            NONE = None,
+            High = GPIOHigh,
+            Low = GPIOLow,
+            TIMER = Timer,
+            CUSTOM = Logical,
+            INPUT = 3000,
+            OUTPUT = 3001,
+            // 029_EvveTor: the names its converter gives the event types
+            Contact = GPIOHigh,
+            ControlCommand = GPIOLow,
+            Trigger = Timer,
+            TriggerConditional = Logical,
+            ProgrammerDefined = None,
+            // 048_ZenteZo: the names its converter gives the event types
+            Asserted = GPIOHigh,
+            Deasserted = GPIOLow,
+            GpioFallingEdge = GPIOLow,
+            GpioRisingEdge = GPIOHigh,
+            Module = Logical,
+            Unknown = None,
         }
 
         public enum EFileTypes
@@ -415,6 +445,17 @@ namespace Common
             Powered_Logic_Output = 0x03,
             [System.ComponentModel.Description(GPIOLogicInputTypeName)] // Display string referenced in config file; do not change.
             Logic_Input = 0x04,
+            // 030_RenroNor: the names its converter gives the pin types
+            LogicInput = Logic_Input,
+            OpenCollector = Open_Collector_Output,
+            PoweredLogicOutput = Powered_Logic_Output,
+            Horn_Usage = 3000,
+            // 029_EvveTor: the names its converter gives the pin types
+            PIN_INPUT = Logic_Input,
+            PIN_OUTPUT_OPENCOLLECTOR = Open_Collector_Output,
+            PIN_OUTPUT_POWERED_LOGIC = Powered_Logic_Output,
+            // 048_ZenteZo: the names its converter gives the pin types
+            OpenCollectorOutput = Open_Collector_Output,
         }
 
         public enum EKernelType
@@ -502,6 +543,75 @@ namespace Common
             SGEN = 2605,
             PROCESS = 2606,
             OTHER = 2607,
+            // 030_RenroNor: the logical component types its converter names, from 3000 up
+            ACT = 3000,
+            AEC = 3001,
+            ALC = 3002,
+            AUDIO_GENERATOR = 3003,
+            AUDIO_IN_CONN_GROUP = 3004,
+            AUDIO_IN_CONN_GROUP_EXP = 3005,
+            AUDIO_OUT_CONN_GROUP_EXP = 3006,
+            AUDIO_PLAY_VOLTAGE = 3007,
+            BFM_BLOCKS = 3008,
+            BFM_V2_BLOCKS = 3009,
+            BI_QUAD = 3010,
+            COMPRESSOR = 3011,
+            CROSS_POINT = 3012,
+            DELAY = 3013,
+            DRC = 3014,
+            ENERGY_CHANGE_DETECT = 3015,
+            FADER = 3016,
+            GEQ = 3017,
+            IIR3_PROC = 3018,
+            INVERT = 3019,
+            LIMITER = 3020,
+            LINE_OUT = 3021,
+            LINE_OUT_CONN_GROUP = 3022,
+            LOG_IN = 3023,
+            LOG_OUT = 3024,
+            MIC = 3025,
+            MIXER = 3026,
+            NR = 3027,
+            OBA_CROSS_POINT = 3028,
+            PEQ = 3029,
+            PROC_COEFF = 3030,
+            SIDE_TONE = 3031,
+            SPKR = 3032,
+            TALVITRA_OBA_PROC = 3033,
+            WARNING = 3034,
+            // 048_ZenteZo: the logical component types its converter names, from 4800 up
+            eLC_AEC_REF = 4800,
+            eLC_AUX_RX = 4801,
+            eLC_AUX_TX = 4802,
+            eLC_BFM = 4803,
+            eLC_BLUETOOTH_RX = 4804,
+            eLC_BLUETOOTH_TX = 4805,
+            eLC_D20MIC = 4806,
+            eLC_DANTE_RX = 4807,
+            eLC_DANTE_TX = 4808,
+            eLC_EXP_D20MIC = 4809,
+            eLC_EXP_GPIO = 4810,
+            eLC_EXP_USB = 4811,
+            eLC_FADER = 4812,
+            eLC_GPIO = 4813,
+            eLC_GPIOE_IN = 4814,
+            eLC_GPIOE_OUT = 4815,
+            eLC_HOUTPUT = 4816,
+            eLC_HSPEAKER = 4817,
+            eLC_IN = 4818,
+            eLC_MIC = 4819,
+            eLC_OUT = 4820,
+            eLC_PLINK_REF = 4821,
+            eLC_SFBUA = 4822,
+            eLC_SPEAKER = 4823,
+            eLC_SRMIC = 4824,
+            eLC_UA = 4825,
+            eLC_USBE_RX = 4826,
+            eLC_USBE_TX = 4827,
+            eLC_USB_RX = 4828,
+            eLC_USB_TX = 4829,
+            eLC_VOIP_RX = 4830,
+            eLC_VOIP_TX = 4831,
             // 051_VellaRel: the block kinds its file up-converter maps routable types to and from, from
             // 1600 up (the project's own numbers), and the GreenRiver names of the channel kinds above
             AC = 1600,
@@ -818,7 +928,16 @@ namespace Common
             Third,		//2
             Fourth,		//3
             Last,		//4
-            Specific    //5
+            Specific,    //5
+            // 030_RenroNor: the names its converter gives the recurrences
+            FIRST = First,
+            SECOND = Second,
+            THIRD = Third,
+            FOURTH = Fourth,
+            LAST = Last,
+            DAY = Specific,
+            // 048_ZenteZo: the name its converter gives a recurrence on a day of the month
+            SCHEDULED_EVENT_MONTHLY_DAY = Specific,
         }
 
         // ******** Order of values is important. ********
@@ -851,7 +970,23 @@ namespace Common
             OneTime,    //0
             Daily,      //1
             Weekly,     //2
-            Monthly     //3
+            Monthly,     //3
+            // 030_RenroNor: the names its converter gives the schedules
+            ONCE = OneTime,
+            DAILY = Daily,
+            WEEKLY = Weekly,
+            MONTHLY = Monthly,
+            YEARLY = 3000,
+            // 029_EvveTor: the names its converter gives the schedules (by the crontab line each writes)
+            EspOneTime = OneTime,
+            AnnualOneTime = Daily,
+            DailyOneTime = Weekly,
+            MonthlyOneTime = Monthly,
+            // 048_ZenteZo: the names its converter gives the schedules
+            SCHEDULED_EVENT_DAILY = Daily,
+            SCHEDULED_EVENT_MONTHLY = Monthly,
+            SCHEDULED_EVENT_ONCE = OneTime,
+            SCHEDULED_EVENT_WEEKLY = Weekly,
         }
 
         // ******** Order of values is important. ********
@@ -2264,6 +2399,21 @@ namespace Common
         {
             OutputRefCrosspoint_MicRef = 1,
             OutputRefCrosspoint_ExclusionList = 2
+        }
+
+        // 030_RenroNor: the pin mode its converter checks a GPIO pin against, numbered as
+        // EGPIOPinType.Powered_Logic_Output.
+        public enum EPinMode
+        {
+            Logic_Powered = (int)EGPIOPinType.Powered_Logic_Output,
+        }
+
+        // 003_VelreNex: the console program a locator or a client connection works for; a
+        // locator that serves no particular program, and a new connection, start with UNKNOWN.
+        public enum UtahConsoleApp
+        {
+            UNKNOWN = 0,
+            Unknown = UNKNOWN
         }
     }
 

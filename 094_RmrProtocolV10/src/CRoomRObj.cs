@@ -53,6 +53,12 @@ namespace RmrProtocol_V10
         /// </summary>
         protected CRoomRObj()
         {
+            // A channel keeps the ID of the model object it stands for in its payload and XML, as
+            // property 0xE8, so that copies of a kernel still find their channels by it.
+            if (this is IRChannel)
+            {
+                Property<UInt32>("ModelID", 0x000000E8, 0u);
+            }
             DeclareProperties();
         }
 
@@ -159,9 +165,19 @@ namespace RmrProtocol_V10
         }
 
         /// <summary>
-        /// The ID of the model object a channel stands for, which IRChannel reports.
+        /// The ID of the model object a channel stands for, which IRChannel reports; a channel
+        /// holds it as a property.
         /// </summary>
-        public UInt32 ModelID { get; set; }
+        public UInt32 ModelID
+        {
+            get { return _Values.ContainsKey("ModelID") ? (UInt32)_Values["ModelID"] : _ModelID; }
+            set
+            {
+                if (_Values.ContainsKey("ModelID")) { Set("ModelID", value); } else { _ModelID = value; }
+            }
+        }
+
+        private UInt32 _ModelID;
 
         /// <summary>
         /// A channel's name is its Name property.
@@ -220,7 +236,10 @@ namespace RmrProtocol_V10
             }
             foreach (SProperty property in _Properties)
             {
-                if (!Object.Equals(_Values[property.Name], o._Values[property.Name]))
+                Object v = _Values[property.Name];
+                Object w = o._Values[property.Name];
+                // A list of numbers is equal when its items are.
+                if (!Object.Equals(v, w) && !(v is Array && w is Array && ((Array)v).Cast<Object>().SequenceEqual(((Array)w).Cast<Object>())))
                 {
                     return false;
                 }
@@ -347,6 +366,17 @@ namespace RmrProtocol_V10
                     {
                         data.AddRange(C1Packet.PayloadToByteArray(C1Packet.CreateStringPayload((String)v ?? "", 0)));
                     }
+                    else if (property.ValueType.IsArray)
+                    {
+                        // A list of numbers: its count, then each number's bytes.
+                        Array items = (Array)v;
+                        Type e = property.ValueType.GetElementType();
+                        data.AddRange(BitConverter.GetBytes((UInt32)items.Length));
+                        foreach (Object item in items)
+                        {
+                            data.AddRange(C1Packet.ObjectToBytes(DataTypeOf(e), item));
+                        }
+                    }
                     else
                     {
                         Type t = property.ValueType.IsEnum ? Enum.GetUnderlyingType(property.ValueType) : property.ValueType;
@@ -399,6 +429,22 @@ namespace RmrProtocol_V10
                     if (property.ValueType == typeof(String))
                     {
                         v = System.Text.Encoding.UTF8.GetString(C1Packet.ByteArrayToPayload(data, ref index).Payload);
+                    }
+                    else if (property.ValueType.IsArray)
+                    {
+                        Type e = property.ValueType.GetElementType();
+                        int size = e == typeof(decimal) ? 4 : e == typeof(bool) ? 1 : System.Runtime.InteropServices.Marshal.SizeOf(e);
+                        UInt32 count = BitConverter.ToUInt32(data, (int)index);
+                        index += 4;
+                        Array items = Array.CreateInstance(e, count);
+                        for (int i = 0; i < count; i++)
+                        {
+                            byte[] bytes = new byte[size];
+                            Array.Copy(data, index, bytes, 0, size);
+                            index += (uint)size;
+                            items.SetValue(C1Packet.BytesToObject(DataTypeOf(e), bytes), i);
+                        }
+                        v = items;
                     }
                     else
                     {
@@ -484,7 +530,9 @@ namespace RmrProtocol_V10
                 foreach (SProperty property in _Properties)
                 {
                     Object v = _Values[property.Name];
-                    node.SetAttributeValue(property.Name, v is decimal ? ((decimal)v).ToString(System.Globalization.CultureInfo.InvariantCulture) : Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture));
+                    node.SetAttributeValue(property.Name, v is decimal ? ((decimal)v).ToString(System.Globalization.CultureInfo.InvariantCulture)
+                        : v is Array ? String.Join(",", ((Array)v).Cast<Object>().Select(o => Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture)))
+                        : Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture));
                 }
                 foreach (XAttribute attr in _UnknownAttributes)
                 {
@@ -539,6 +587,7 @@ namespace RmrProtocol_V10
                         {
                             _Values[property.Name] = property.ValueType.IsEnum
                                 ? Enum.Parse(property.ValueType, attr.Value)
+                                : property.ValueType.IsArray ? TextToArray(attr.Value, property.ValueType.GetElementType())
                                 : Convert.ChangeType(attr.Value, property.ValueType, System.Globalization.CultureInfo.InvariantCulture);
                         }
                     }
@@ -639,11 +688,11 @@ namespace RmrProtocol_V10
         private bool LeadsTo(CLocationID locationid)
         {
             CLocationID localid = LocationID;
-            if (localid.Count > locationid.Count)
+            if (localid.IDNode.Length > locationid.IDNode.Length)
             {
                 return false;
             }
-            for (ushort i = 0; i < localid.Count; i++)
+            for (int i = 0; i < localid.IDNode.Length; i++)
             {
                 if (!localid.IDNode[i].Equals(locationid.IDNode[i]))
                 {
@@ -662,7 +711,7 @@ namespace RmrProtocol_V10
             {
                 return null;
             }
-            if (locationid.Count == LocationID.Count)
+            if (locationid.IDNode.Length == LocationID.IDNode.Length)
             {
                 return this;
             }
@@ -686,7 +735,7 @@ namespace RmrProtocol_V10
             {
                 return false;
             }
-            if (locationid.Count > LocationID.Count)
+            if (locationid.IDNode.Length > LocationID.IDNode.Length)
             {
                 foreach (String name in _ArrayNames)
                 {
@@ -748,5 +797,19 @@ namespace RmrProtocol_V10
         }
 
         #endregion
+
+        /// <summary>
+        /// A list property's XML text: its numbers separated by commas.
+        /// </summary>
+        private static Array TextToArray(String text, Type elementType)
+        {
+            String[] parts = text.Length == 0 ? new String[0] : text.Split(',');
+            Array items = Array.CreateInstance(elementType, parts.Length);
+            for (int i = 0; i < parts.Length; i++)
+            {
+                items.SetValue(Convert.ChangeType(parts[i], elementType, System.Globalization.CultureInfo.InvariantCulture), i);
+            }
+            return items;
+        }
     }
 }

@@ -363,6 +363,8 @@ namespace RmrProtocol_V10
         {
             Property<String>("DeviceName", 0x00026009, "");
             Property<Byte>("Enable", 0x0002600A, (Byte)0);
+            // 030_RenroNor: the further properties and blocks its converter reads and writes
+            Property<UInt32>("LocateTimeout", 0x00030006, 0);
         }
 
         public String DeviceName
@@ -392,8 +394,6 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Property<EEventType>("EventType", 0x0002600B, EEventType.Input);
-            // 051_VellaRel: what the file up-converter reads and converts.
-            Child<CCommand>("EventCommand");
         }
 
         public EEventType EventType

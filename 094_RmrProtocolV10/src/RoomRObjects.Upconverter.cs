@@ -42,47 +42,14 @@ namespace RmrProtocol_V10
             get { return (Byte)0; }
         }
 
-        public UInt16 DNSServerPort
-        {
-            get { return Get<UInt16>("DNSServerPort"); }
-            set { Set("DNSServerPort", value); }
-        }
-
-        public static UInt32 DNSServerPort_PropertyID
-        {
-            get { return 0x00051003; }
-        }
-
         public static UInt16 DNSServerPort_Default
         {
             get { return (UInt16)0; }
         }
 
-        public Byte MaxDNSServers
-        {
-            get { return Get<Byte>("MaxDNSServers"); }
-            set { Set("MaxDNSServers", value); }
-        }
-
-        public static UInt32 MaxDNSServers_PropertyID
-        {
-            get { return 0x00051004; }
-        }
-
         public static Byte MaxDNSServers_Default
         {
             get { return (Byte)0; }
-        }
-
-        public Byte MaxDNSDomains
-        {
-            get { return Get<Byte>("MaxDNSDomains"); }
-            set { Set("MaxDNSDomains", value); }
-        }
-
-        public static UInt32 MaxDNSDomains_PropertyID
-        {
-            get { return 0x00051005; }
         }
 
         public static Byte MaxDNSDomains_Default
@@ -186,31 +153,9 @@ namespace RmrProtocol_V10
             get { return (Byte)0; }
         }
 
-        public String DNSServer1
-        {
-            get { return Get<String>("DNSServer1"); }
-            set { Set("DNSServer1", value); }
-        }
-
-        public static UInt32 DNSServer1_PropertyID
-        {
-            get { return 0x0005100C; }
-        }
-
         public static String DNSServer1_Default
         {
             get { return ""; }
-        }
-
-        public String DNSServer2
-        {
-            get { return Get<String>("DNSServer2"); }
-            set { Set("DNSServer2", value); }
-        }
-
-        public static UInt32 DNSServer2_PropertyID
-        {
-            get { return 0x0005100D; }
         }
 
         public static String DNSServer2_Default
@@ -218,31 +163,9 @@ namespace RmrProtocol_V10
             get { return ""; }
         }
 
-        public String DNSServer3
-        {
-            get { return Get<String>("DNSServer3"); }
-            set { Set("DNSServer3", value); }
-        }
-
-        public static UInt32 DNSServer3_PropertyID
-        {
-            get { return 0x0005100E; }
-        }
-
         public static String DNSServer3_Default
         {
             get { return ""; }
-        }
-
-        public String DNSServer4
-        {
-            get { return Get<String>("DNSServer4"); }
-            set { Set("DNSServer4", value); }
-        }
-
-        public static UInt32 DNSServer4_PropertyID
-        {
-            get { return 0x0005100F; }
         }
 
         public static String DNSServer4_Default
@@ -250,31 +173,9 @@ namespace RmrProtocol_V10
             get { return ""; }
         }
 
-        public String DNSServer5
-        {
-            get { return Get<String>("DNSServer5"); }
-            set { Set("DNSServer5", value); }
-        }
-
-        public static UInt32 DNSServer5_PropertyID
-        {
-            get { return 0x00051010; }
-        }
-
         public static String DNSServer5_Default
         {
             get { return ""; }
-        }
-
-        public String DNSDomain1
-        {
-            get { return Get<String>("DNSDomain1"); }
-            set { Set("DNSDomain1", value); }
-        }
-
-        public static UInt32 DNSDomain1_PropertyID
-        {
-            get { return 0x00051011; }
         }
 
         public static String DNSDomain1_Default
@@ -282,31 +183,9 @@ namespace RmrProtocol_V10
             get { return ""; }
         }
 
-        public String DNSDomain2
-        {
-            get { return Get<String>("DNSDomain2"); }
-            set { Set("DNSDomain2", value); }
-        }
-
-        public static UInt32 DNSDomain2_PropertyID
-        {
-            get { return 0x00051012; }
-        }
-
         public static String DNSDomain2_Default
         {
             get { return ""; }
-        }
-
-        public String DNSDomain3
-        {
-            get { return Get<String>("DNSDomain3"); }
-            set { Set("DNSDomain3", value); }
-        }
-
-        public static UInt32 DNSDomain3_PropertyID
-        {
-            get { return 0x00051013; }
         }
 
         public static String DNSDomain3_Default
@@ -314,31 +193,9 @@ namespace RmrProtocol_V10
             get { return ""; }
         }
 
-        public String DNSDomain4
-        {
-            get { return Get<String>("DNSDomain4"); }
-            set { Set("DNSDomain4", value); }
-        }
-
-        public static UInt32 DNSDomain4_PropertyID
-        {
-            get { return 0x00051014; }
-        }
-
         public static String DNSDomain4_Default
         {
             get { return ""; }
-        }
-
-        public String DNSDomain5
-        {
-            get { return Get<String>("DNSDomain5"); }
-            set { Set("DNSDomain5", value); }
-        }
-
-        public static UInt32 DNSDomain5_PropertyID
-        {
-            get { return 0x00051015; }
         }
 
         public static String DNSDomain5_Default
@@ -490,41 +347,10 @@ namespace RmrProtocol_V10
     }
 
     /// <summary>
-    /// The stack's clock, link-count and mail and SNMP settings.
+    /// Whether the stack takes its clock from the network.
     /// </summary>
     public partial class CStackSettings
     {
-        protected override void DeclareProperties()
-        {
-            Property<UInt32>("HighChannelCLinkCount", 0x00051016, (UInt32)0);
-            Property<String>("NtpClockMaster", 0x00051017, "");
-            Property<Boolean>("UseNetworkTime", 0x00051018, false);
-            Child<CSMTP>("SMTP");
-            Child<CSNMPSettings>("SNMPSettings");
-        }
-
-        public UInt32 HighChannelCLinkCount
-        {
-            get { return Get<UInt32>("HighChannelCLinkCount"); }
-            set { Set("HighChannelCLinkCount", value); }
-        }
-
-        public static UInt32 HighChannelCLinkCount_PropertyID
-        {
-            get { return 0x00051016; }
-        }
-
-        public String NtpClockMaster
-        {
-            get { return Get<String>("NtpClockMaster"); }
-            set { Set("NtpClockMaster", value); }
-        }
-
-        public static UInt32 NtpClockMaster_PropertyID
-        {
-            get { return 0x00051017; }
-        }
-
         public Boolean UseNetworkTime
         {
             get { return Get<Boolean>("UseNetworkTime"); }
@@ -534,18 +360,6 @@ namespace RmrProtocol_V10
         public static UInt32 UseNetworkTime_PropertyID
         {
             get { return 0x00051018; }
-        }
-
-        public CSMTP SMTP
-        {
-            get { return GetChild<CSMTP>("SMTP"); }
-            set { SetChild("SMTP", value); }
-        }
-
-        public CSNMPSettings SNMPSettings
-        {
-            get { return GetChild<CSNMPSettings>("SNMPSettings"); }
-            set { SetChild("SNMPSettings", value); }
         }
     }
 
@@ -634,12 +448,6 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CTruthConfig
     {
-        protected override void DeclareProperties()
-        {
-            Child<CLocationID>("ControllerLocationID");
-            Child<CLocationID>("CameraPresetLocationID");
-        }
-
         public CLocationID ControllerLocationID
         {
             get { return GetChild<CLocationID>("ControllerLocationID"); }
@@ -650,23 +458,6 @@ namespace RmrProtocol_V10
         {
             get { return GetChild<CLocationID>("CameraPresetLocationID"); }
             set { SetChild("CameraPresetLocationID", value); }
-        }
-    }
-
-    /// <summary>
-    /// A camera's presets.
-    /// </summary>
-    public partial class CCameraProps
-    {
-        protected override void DeclareProperties()
-        {
-            ChildArray<CCameraPreset>("CameraPreset");
-        }
-
-        public CCameraPreset[] CameraPreset
-        {
-            get { return GetArray<CCameraPreset>("CameraPreset"); }
-            set { SetArray("CameraPreset", value); }
         }
     }
 
@@ -700,19 +491,6 @@ namespace RmrProtocol_V10
     }
 
     /// <summary>
-    /// The command an event action runs.
-    /// </summary>
-    public partial class CEventAction
-    {
-
-        public CCommand EventCommand
-        {
-            get { return GetChild<CCommand>("EventCommand"); }
-            set { SetChild("EventCommand", value); }
-        }
-    }
-
-    /// <summary>
     /// A microphone's compressor.
     /// </summary>
     public partial class CMicrophone
@@ -735,32 +513,6 @@ namespace RmrProtocol_V10
         {
             get { return GetChild<CCommunicationTestProps>("CommunicationTestProps"); }
             set { SetChild("CommunicationTestProps", value); }
-        }
-    }
-
-    /// <summary>
-    /// A GPIO expander's pins.
-    /// </summary>
-    public partial class CCP2GPIOExpanderDeviceProps
-    {
-
-        public CGPIOPin[] GPIOPin
-        {
-            get { return GetArray<CGPIOPin>("GPIOPin"); }
-            set { SetArray("GPIOPin", value); }
-        }
-    }
-
-    /// <summary>
-    /// The microphones of a gating group.
-    /// </summary>
-    public partial class CGatingGroupProps
-    {
-
-        public CIDList[] MicIDs
-        {
-            get { return GetArray<CIDList>("MicIDs"); }
-            set { SetArray("MicIDs", value); }
         }
     }
 
@@ -800,19 +552,6 @@ namespace RmrProtocol_V10
         {
             get { return GetChild<CVersion>("Version"); }
             set { SetChild("Version", value); }
-        }
-    }
-
-    /// <summary>
-    /// A Dialog 20 receiver's microphones.
-    /// </summary>
-    public partial class CDialog20DeviceProps
-    {
-
-        public CDialogMicrophone[] DialogMicrophone
-        {
-            get { return GetArray<CDialogMicrophone>("DialogMicrophone"); }
-            set { SetArray("DialogMicrophone", value); }
         }
     }
 

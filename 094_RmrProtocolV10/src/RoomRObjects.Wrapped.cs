@@ -700,6 +700,12 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Property<Byte>("Enable", 0x00012231, (Byte)0);
+            // 030_RenroNor: the further properties and blocks its converter reads and writes
+            Property<Byte>("BeamWidth", 0x000300F4, 0);
+            Property<Byte>("Mute", 0x00030004, 0);
+            Property<Byte>("TalkerHeight", 0x000300F5, 0);
+            Property<Byte>("X", 0x000300F6, 0);
+            Property<Byte>("Y", 0x000300F7, 0);
         }
 
         public Byte Enable
@@ -938,8 +944,9 @@ namespace RmrProtocol_V10
             Property<Byte>("GatingGroupMode", 0x00012242, (Byte)0);
             Property<Byte>("FirstMicPriorityEnable", 0x00012243, (Byte)0);
             Property<bool>("NOM", 0x00012244, false);
-            // 051_VellaRel: what the file up-converter reads and converts.
-            ChildArray<CIDList>("MicIDs");
+            // 030_RenroNor: the further properties and blocks its converter reads and writes
+            Property<Decimal>("DuckerAttenuation", 0x0003008B, 0m);
+            Property<Byte>("DuckerChairmanEnable", 0x0003008C, 0);
         }
 
         public UInt32 LastMic
@@ -1186,9 +1193,10 @@ namespace RmrProtocol_V10
         {
             Property<Byte>("MatrixCmdType", 0x0001224E, (Byte)0);
             Child<COutputRefCpt>("OutputRefCpt");
-            // 026_EPATimp2RoomRV3: whether the crosspoint's mute and attenuation go with it
+            // 026_EPATimp2RoomRV3: whether the crosspoint's mute and attenuation go with it; the
+            // attenuation does unless told otherwise, as 030's converter reads an MTX packet
             Property<Boolean>("UseMute", 0x00026030, false);
-            Property<Boolean>("UseAttenuation", 0x00026031, false);
+            Property<Boolean>("UseAttenuation", 0x00026031, true);
             // 051_VellaRel: what the file up-converter reads and converts.
             Property<UInt32>("InputGroupID", 0x0005101E, (UInt32)0);
             Property<UInt32>("OutputGroupID", 0x0005101F, (UInt32)0);
@@ -1686,8 +1694,6 @@ namespace RmrProtocol_V10
             Property<Byte>("FWPLinkOrder", 0x0001226D, (Byte)0);
             Property<UInt16>("VirtualConnectorIndex", 0x0001226E, (UInt16)0);
             Child<CSerialPort>("SerialPort");
-            // 051_VellaRel: what the file up-converter reads and converts.
-            ChildArray<CGPIOPin>("GPIOPin");
         }
 
         public String SerialNumber
@@ -1869,25 +1875,12 @@ namespace RmrProtocol_V10
             // 051_VellaRel: the DNS, TLS and auto-configuration settings the file up-converter merges.
             Property<String>("FQDN", 0x00051001, "");
             Property<Byte>("NumCACerts", 0x00051002, (Byte)0);
-            Property<UInt16>("DNSServerPort", 0x00051003, (UInt16)0);
-            Property<Byte>("MaxDNSServers", 0x00051004, (Byte)0);
-            Property<Byte>("MaxDNSDomains", 0x00051005, (Byte)0);
             Property<Byte>("DnsTransportType", 0x00051006, (Byte)0);
             Property<Boolean>("VoipAutoConfigEnable", 0x00051007, false);
             Property<String>("VoipAutoConfigUserName", 0x00051008, "");
             Property<String>("VoipAutoConfigPassword", 0x00051009, "");
             Property<Boolean>("VoipAutoConfigOnBoot", 0x0005100A, false);
             Property<Byte>("AutoConfigOption", 0x0005100B, (Byte)0);
-            Property<String>("DNSServer1", 0x0005100C, "");
-            Property<String>("DNSServer2", 0x0005100D, "");
-            Property<String>("DNSServer3", 0x0005100E, "");
-            Property<String>("DNSServer4", 0x0005100F, "");
-            Property<String>("DNSServer5", 0x00051010, "");
-            Property<String>("DNSDomain1", 0x00051011, "");
-            Property<String>("DNSDomain2", 0x00051012, "");
-            Property<String>("DNSDomain3", 0x00051013, "");
-            Property<String>("DNSDomain4", 0x00051014, "");
-            Property<String>("DNSDomain5", 0x00051015, "");
         }
 
         public String SipPrivateCert
@@ -1957,7 +1950,7 @@ namespace RmrProtocol_V10
             Property<bool>("RedundancyMode", 0x00012294, false);
             ChildArray<CDialog20Transmitter>("Dialog20Transmitter");
             SetArray("Dialog20Transmitter", new CDialog20Transmitter[] { new CDialog20Transmitter { ID = 0 }, new CDialog20Transmitter { ID = 1 } });
-            // 051_VellaRel: what the file up-converter reads and converts.
+            // 030_RenroNor: the further properties and blocks its converter reads and writes
             ChildArray<CDialogMicrophone>("DialogMicrophone");
         }
 

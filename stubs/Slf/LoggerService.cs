@@ -13,9 +13,67 @@ namespace Slf
         Info,
         Warn,
         Error,
+        Fatal,
+
+        // The names the firmware-4 converter (027_SellaTia) logs at.
+        EXTRADEBUG = Debug,
+        DEVINFO = Debug,
+        INFO = Info,
+        NOTICE = Info,
+        WARN = Warn,
+        CRIT = Fatal,
+        Always = Fatal,
+        // 029_EvveTor: the names its converter gives the levels
+        DEBUG = Debug,
+        Trace = Debug,
+        Verbose = Debug,
+        V = Debug,
+        MINIMAL = Debug,
+        I = Info,
+        Information = Info,
+        NORMAL = Info,
+        G = Info,
+        IMPORTANT = Warn,
+        ERROR = Error,
+        ErrorLev1 = Error,
+        ErrorLev2 = Error,
+        DevError = Error,
+        Heavy = Error,
+        C = Error,
+        FATAL = Fatal,
         // 026_EPATimp2RoomRV3: the names its converter gives the levels
         DEVELOP = Debug,
         Crit = Error,
+        // 030_RenroNor: the names its converter gives the levels
+        DEBUG1 = Debug,
+        L1_DEBUG = Debug,
+        Lvl1 = Debug,
+        Low = Debug,
+        DVR = Debug,
+        INFORMATIONAL = Info,
+        eInfo = Info,
+        Medium = Info,
+        Subscribed = Info,
+        WARNING = Warn,
+        Warning = Warn,
+        L2_WARN = Warn,
+        eWarning = Warn,
+        LOG_ERROR = Error,
+        L5_ERROR = Error,
+        eError = Error,
+        Lvl4 = Error,
+        CRITICAL = Fatal,
+        // 048_ZenteZo: the names its converter gives the levels
+        DBG = Debug,
+        DbgErr = Error,
+        Exception = Error,
+        FULLDEBUG = Debug,
+        INFORMATION = Info,
+        LOG_WARNING = Warn,
+        Minor = Warn,
+        Spam = Debug,
+        debug = Debug,
+        warn = Warn,
     }
 
     /// <summary>
@@ -42,6 +100,8 @@ namespace Slf
         void Debug(string message);
 
         void Debug(string format, params object[] args);
+
+        void Warn(string message);
     }
 
     /// <summary>
@@ -83,9 +143,16 @@ namespace Slf
                 Write(LogLevel.Debug, string.Format(format, args));
             }
 
+            public void Warn(string message)
+            {
+                Write(LogLevel.Warn, message);
+            }
+
             private static void Write(LogLevel level, string message)
             {
-                Console.Error.WriteLine("{0:u} {1} {2}", DateTime.Now, level, message);
+                // The levels have other names too; each is written under its first name.
+                string[] names = { "Debug", "Info", "Warn", "Error", "Fatal" };
+                Console.Error.WriteLine("{0:u} {1} {2}", DateTime.Now, names[(int)level], message);
             }
         }
     }

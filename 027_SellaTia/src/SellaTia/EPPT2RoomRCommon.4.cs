@@ -606,9 +606,7 @@ namespace SellaTia
                             handled = true;
                             foreach (CUsbTransmitExp origTransExp in subRoom.AudioConfigurations[0].UsbTransmitExps)
                             {
-                                // The expander entry is handled through its CUsbTransmit view, so
-                                // the same LocationID members apply.
-                                CUsbTransmit transExp = origTransExp;
+                                var transExp = origTransExp;
 
                                 if (transExp.LocationID.IDNode[0].ObjectID == dev.ObjectID)
                                 {
@@ -648,8 +646,7 @@ namespace SellaTia
                             handled = true;
                             foreach (CUsbReceiveExp origReceiveExp in subRoom.AudioConfigurations[0].UsbReceiveExps)
                             {
-                                // The expander entry is handled through its CUsbReceive view.
-                                CUsbReceive recExp = origReceiveExp;
+                                var recExp = origReceiveExp;
 
                                 if (recExp.LocationID.IDNode[0].ObjectID == dev.ObjectID)
                                 {

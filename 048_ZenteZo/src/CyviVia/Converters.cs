@@ -1,6 +1,5 @@
 using RmrProtocol_V10;
 using ZenteZo;
-using EPP_Timp_2_RoomR;
 
 namespace CyviVia
 {
@@ -137,7 +136,7 @@ namespace CyviVia
             // Frequency is narrowed to a 16-bit unsigned value, so the device field cannot hold
             // anything outside 0 to 65535.
             o.HUD001HMicrophoneSIG_GEN.HUD001HMicrophoneSIG_GEN_SIG_GEN_FCY = MyConvert.ToUInt16(robj.SignalGenerator.Frequency);
-            o.HUD001HMicrophoneSIG_GEN.HUD001HMicrophoneSIG_GEN_SIG_GEN_GAIN = robj.SignalGenerator.Amplitude;
+            o.HUD001HMicrophoneSIG_GEN.HUD001HMicrophoneSIG_GEN_SIG_GEN_GAIN = (byte)robj.SignalGenerator.Amplitude;
             o.HUD001HMicrophoneSIG_GEN.HUD001HMicrophoneSIG_GEN_SIG_GEN_TYPE = robj.SignalGenerator.SignalGeneratorType;
             return o;
         }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using EPP_Timp_2_RoomR;
 using RmrProtocol_V10;
 using Common.Interfaces;
 
@@ -98,6 +97,22 @@ namespace CyviVia
             CTHBFMFirmwareBundle = 19,
         }
 
+        /// <summary>
+        /// The EPA commands the device handler sends on its own, by their payload numbers.
+        /// </summary>
+        public enum EPATCommand : uint
+        {
+            CMD_DELFILE = (uint)ZenteZo.Constants.EPayloadType.DELFILECmd
+        }
+
+        /// <summary>
+        /// The packet types the device handler sends, as the version's command packets are typed.
+        /// </summary>
+        public enum EPacketType : uint
+        {
+            CMD = (uint)ZenteZo.Constants.EPacketType.ptCommand
+        }
+
         #region IRoomrConverter Members
 
         public bool ConvertFromEpa(CVTable vtable, byte[] epaPacket, out IRCommand irobj, out bool commandNotSupported)
@@ -127,7 +142,7 @@ namespace CyviVia
             return ret;
         }
 
-        public bool ConvertToCSV(ref CVTable vtable, string csvDestinationPath, ref uint error)
+        public bool ConvertToCSV(ref CVTable vtable, string csvDestinationPath, ref uint error, bool push)
         {
             // Null checks run before delegation and overwrite any incoming error value with the
             // matching code.

@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 
 using RmrProtocol_V10;
+
+using Constants = RmrProtocol_V10.Constants;
 using ZenteZo;
 using Slf;
 
@@ -506,7 +508,7 @@ namespace CyviVia
                 // both the device lookup and the one-based channel, so ObjectID 4 yields channel 5
                 // on that device.
                 CIDNode id = mic.LocationID.IDNode[mic.LocationID.IDNode.Length - 1];
-                EndpointMapping em = GetEPAParameterNumberFromRoomr(id.Type, 197, id.Type, 0);
+                Tuple<ushort, ushort, ushort> em = GetEPAParameterNumberFromRoomr(id.Type, 197, id.Type, 0);
                 // The system number must fit in a UInt16 for the conversion below.
                 UInt16 channel = MyConvert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(id.ObjectID, kernel), id.ObjectID + 1));
                 // Each channel is written with a trailing comma. Three microphones on channels 2,
@@ -531,7 +533,7 @@ namespace CyviVia
                 // Same rules as the CBasicMicrophone overload: the last IDNode supplies both the
                 // device and the one-based channel.
                 CIDNode id = mic.LocationID.IDNode[mic.LocationID.IDNode.Length - 1];
-                EndpointMapping em = GetEPAParameterNumberFromRoomr(id.Type, 197, id.Type, 0);
+                Tuple<ushort, ushort, ushort> em = GetEPAParameterNumberFromRoomr(id.Type, 197, id.Type, 0);
                 UInt16 channel = MyConvert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(id.ObjectID, kernel), id.ObjectID + 1));
                 // Same trailing comma as the other overloads, removed by the trim below.
                 ml += MyFormat("{0},", channel);
@@ -553,7 +555,7 @@ namespace CyviVia
                 // Same rules as the other overloads: the last IDNode supplies both the device and
                 // the one-based channel.
                 CIDNode id = mic.LocationID.IDNode[mic.LocationID.IDNode.Length - 1];
-                EndpointMapping em = GetEPAParameterNumberFromRoomr(id.Type, 197, id.Type, 0);
+                Tuple<ushort, ushort, ushort> em = GetEPAParameterNumberFromRoomr(id.Type, 197, id.Type, 0);
                 UInt16 channel = MyConvert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(id.ObjectID, kernel), id.ObjectID + 1));
                 ml += MyFormat("{0},", channel);
             }
@@ -570,7 +572,7 @@ namespace CyviVia
         /// <param name="ept"></param>
         /// <param name="bn"></param>
         /// <returns>refrences an instance of RmrProtocol_V10.Constants.EDataType,RmrProtocol_V10.Constants.EDataType</returns>
-        internal Tuple<Constants.EDataType, Constants.EDataType> GetObjectFromEPA(decimal ept, decimal bn, UInt16 pn, bool isHuddle)
+        internal Tuple<Constants.EDataType, Constants.EDataType> GetObjectFromEPA(decimal ept, decimal bn = 0, UInt16 pn = 0, bool isHuddle = false)
         {
             // Starts as the (0,0) pair, which is what the caller gets if the not-implemented call
             // below returns instead of throwing.

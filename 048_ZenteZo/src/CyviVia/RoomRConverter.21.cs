@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
 using Common;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using ZenteZo;
 using RmrProtocol_V10;
 using Slf;
@@ -414,7 +414,7 @@ namespace CyviVia
             // The record type is cast to ushort so the number, not the enum name, is written. A
             // block with ID 3 gets a prefix like "<type>,3,".
             var prefix = MyFormat("{0},{1},",
-                                     (ushort)EndPointConfigRecordTypes.Processing,
+                                     (ushort)EPPT2RoomRCommon.EEPT.Processing,
                                      obj.ID);
             GetEPAConfigString(prefix, ref configString);
             // Level
@@ -577,7 +577,7 @@ namespace CyviVia
         private void WriteUserAgentProperties(ref string configstring, CTIMP014User_Agent eobj)
         {
             var prefix = MyFormat("{0},{1},",
-                                     (ushort)EndPointConfigRecordTypes.UserAgent,
+                                     (ushort)EPPT2RoomRCommon.EEPT.User_Agent,
                                      eobj.ID);
             var tmpConfigString = string.Empty;
             eobj.TIMP014User_AgentSETTINGS.GetEPAConfigString(prefix, ref tmpConfigString);
@@ -591,7 +591,7 @@ namespace CyviVia
         private void WriteSkypeUserAgentProperties(ref string configstring, CTIMP014SFB_User_Agent eobj)
         {
             var prefix = MyFormat("{0},{1},",
-                                     (ushort)EndPointConfigRecordTypes.SkypeUserAgent,
+                                     (ushort)EPPT2RoomRCommon.EEPT.SFB_User_Agent,
                                      eobj.ID);
             var tmpConfigString = string.Empty;
             eobj.TIMP014SFB_User_AgentSETTINGS.GetEPAConfigString(prefix, ref tmpConfigString);
@@ -605,7 +605,7 @@ namespace CyviVia
         private void WriteTelcoProperties(ref string configstring, CTIMP013Telco_Rx eobj)
         {
             var prefix = MyFormat("{0},{1},",
-                                     (ushort)EndPointConfigRecordTypes.EpaTelcoRx,
+                                     (ushort)EPPT2RoomRCommon.EEPT.Telco_Rx,
                                      eobj.ID);
             var tmpConfigString = string.Empty;
             eobj.TIMP013Telco_RxLEVEL.GetEPAConfigString(prefix, ref tmpConfigString);
@@ -804,7 +804,7 @@ namespace CyviVia
 
                             // Only Deasserted maps to 0. Every other event type, including ones
                             // added later, is written as 1.
-                            var eventType = (byte) (obj.EventType == (uint) EEventType.Deasserted ? 0 : 1);
+                            var eventType = (byte) ((uint)obj.EventType == (uint) EEventType.Deasserted ? 0 : 1);
                             ushort sepn;
                             // GetSepnFromEventAction returns the device part and passes the sepn
                             // number out separately. Both are written as their own columns.
@@ -835,7 +835,7 @@ namespace CyviVia
 
                             // Deasserted gives 0 and any other event type gives 1, the same
                             // mapping as the open-controller rows.
-                            var eventType = (byte) (obj.EventType == (uint) EEventType.Deasserted ? 0 : 1);
+                            var eventType = (byte) ((uint)obj.EventType == (uint) EEventType.Deasserted ? 0 : 1);
                             ushort sepn;
                             var sepnDevice = GetSepnFromEventAction(obj, out sepn);
                             var writeString = MyFormat("GPIOATU_OUT,{0},{1},{2},{3}", macroString, sepn, sepnDevice, eventType);
@@ -888,7 +888,7 @@ namespace CyviVia
                             // This test runs the other way from the output rows: only Asserted
                             // gives the high string and every other event type gives the low
                             // string.
-                            var gpioData = obj.EventType == (uint)EEventType.Asserted ?
+                            var gpioData = (uint)obj.EventType == (uint)EEventType.Asserted ?
                                 _GpioHighString : _GpioLowString;
                             ushort sepn;
                             var sepnDevice = GetSepnFromEventAction(obj, out sepn);

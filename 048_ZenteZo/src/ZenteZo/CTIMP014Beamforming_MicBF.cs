@@ -531,10 +531,10 @@ namespace ZenteZo
         /// Builds the prefix "block,ID," once, so every line reads "block,ID,block,parameter,value"
         /// followed by CR LF.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            string configBeginning = string.Format("{0},{1},", (ushort)7, ID);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
         /// Appends to configString, and string concatenation treats a null configString as empty.
@@ -542,28 +542,28 @@ namespace ZenteZo
         /// never appear. Numeric values print in decimal. The mute strings are written as they are,
         /// without quoting.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_BF_LED,TIMP014Beamforming_MicBF_BF_BF_LED);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_DIR,TIMP014Beamforming_MicBF_BF_DIR);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_DIR_ENABLE,TIMP014Beamforming_MicBF_BF_DIR_ENABLE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_BF_MODE,TIMP014Beamforming_MicBF_BF_BF_MODE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_1,TIMP014Beamforming_MicBF_BF_ZONE_1);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_2,TIMP014Beamforming_MicBF_BF_ZONE_2);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_3,TIMP014Beamforming_MicBF_BF_ZONE_3);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_4,TIMP014Beamforming_MicBF_BF_ZONE_4);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_5,TIMP014Beamforming_MicBF_BF_ZONE_5);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_6,TIMP014Beamforming_MicBF_BF_ZONE_6);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_MUTE_ON,TIMP014Beamforming_MicBF_BF_MUTE_ON);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, (ushort)TimpProt.EParam.TIMPBeamforming_MicBF_BF_MUTE_OFF,TIMP014Beamforming_MicBF_BF_MUTE_OFF);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)1,TIMP014Beamforming_MicBF_BF_BF_LED);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)2,TIMP014Beamforming_MicBF_BF_DIR);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)3,TIMP014Beamforming_MicBF_BF_DIR_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)4,TIMP014Beamforming_MicBF_BF_BF_MODE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)5,TIMP014Beamforming_MicBF_BF_ZONE_1);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)6,TIMP014Beamforming_MicBF_BF_ZONE_2);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)7,TIMP014Beamforming_MicBF_BF_ZONE_3);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)8,TIMP014Beamforming_MicBF_BF_ZONE_4);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)9,TIMP014Beamforming_MicBF_BF_ZONE_5);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)10,TIMP014Beamforming_MicBF_BF_ZONE_6);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)11,TIMP014Beamforming_MicBF_BF_MUTE_ON);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)12,TIMP014Beamforming_MicBF_BF_MUTE_OFF);
 		}
         /// <summary>
         /// Replaces configString instead of appending to it. It has no trailing comma, unlike the
         /// prefix built by the other overload.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-            configString = string.Format("{0},{1}", (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF, ID);
+            configString = string.Format("{0},{1}", (ushort)7, ID);
 		}
         /// <summary>
         /// Clears macrostring first. A block other than TIMPBeamforming_MicBF, or a parameter with
@@ -571,50 +571,50 @@ namespace ZenteZo
         /// result is "prefix,value". subBlockNumber and parameterNumber only select the field and
         /// are not written out.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			macrostring = string.Empty;
 			string prefixMacroBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (ushort)TimpProt.EBlock.TIMPBeamforming_MicBF)
+            if (subBlockNumber == (ushort)7)
                 {
             // parameterNumber is matched against TimpProt.EParam values, not against the
             // ParameterNumber properties of this class.
-            switch ((TimpProt.EParam)parameterNumber)
+            switch (parameterNumber)
 			    {
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_BF_LED:
+				    case 1:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_BF_LED);
 					    break;
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_DIR:
+				    case 2:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_DIR);
 					    break;
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_DIR_ENABLE:
+				    case 3:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_DIR_ENABLE);
 					    break;
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_BF_MODE:
+				    case 4:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_BF_MODE);
 					    break;
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_1:
+				    case 5:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_ZONE_1);
 					    break;
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_2:
+				    case 6:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_ZONE_2);
 					    break;
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_3:
+				    case 7:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_ZONE_3);
 					    break;
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_4:
+				    case 8:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_ZONE_4);
 					    break;
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_5:
+				    case 9:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_ZONE_5);
 					    break;
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_ZONE_6:
+				    case 10:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_ZONE_6);
 					    break;
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_MUTE_ON:
+				    case 11:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_MUTE_ON);
 					    break;
-				    case TimpProt.EParam.TIMPBeamforming_MicBF_BF_MUTE_OFF:
+				    case 12:
 					    macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicBF_BF_MUTE_OFF);
 					    break;
             }
@@ -626,7 +626,7 @@ namespace ZenteZo
         /// strings add 200 + 200 + 13 + 13, and ID adds 0, giving "456". RmrLabel has no width and
         /// is not counted.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			uint length = 0;
 			length += TIMP014Beamforming_MicBF_BF_BF_LED_MaxParameterSize;
@@ -649,9 +649,9 @@ namespace ZenteZo
 
 		/// <summary>
 		/// Appends to payload instead of replacing it, so the caller supplies the starting text.
-		/// The field order must match SetIXDEZOCommandPayload and the ParameterNumber values.
+		/// The field order must match SetEPACommandPayload and the ParameterNumber values.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// The third argument is the number of decimal digits in the value, so 7 passes 1.
 			// MaxParameterSize (3) is the field width.
@@ -675,10 +675,10 @@ namespace ZenteZo
         /// Reads the fixed-width layout back in ParameterNumber order: ten numeric fields, then
         /// MUTE_ON (200), MUTE_OFF (200), SER_NUMBER (13) and PCB_NUMBER (13). If each numeric
         /// field takes its 3 characters, the strings start at offsets 30, 230, 430 and 443, and the
-        /// record ends at 456, the figure GetIXDEZOPayloadLength reports. ID and RmrLabel are not
+        /// record ends at 456, the figure GetEPAPayloadLength reports. ID and RmrLabel are not
         /// part of the payload and keep their current values.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
 		{
 			int stringIterator=0;
 			// C1Packet.ConvertStringToNumber moves stringIterator forward through the ref
