@@ -58,12 +58,20 @@ namespace RmrProtocol_V7
 
         /// <summary>
         /// Declares an array of values (a byte array travels as one binary payload); it starts
-        /// empty.
+        /// with count default values, strings empty, or empty.
         /// </summary>
-        protected void Values<T>(String name, UInt32 propertyID)
+        protected void Values<T>(String name, UInt32 propertyID, int count = 0)
         {
             _Members.Add(new SMember { Kind = EKind.Values, Name = name, PropertyID = propertyID, ValueType = typeof(T) });
-            _Values[name] = new T[0];
+            T[] values = new T[count];
+            if (typeof(T) == typeof(String))
+            {
+                for (int i = 0; i < count; i++)
+                {
+                    values[i] = (T)(Object)String.Empty;
+                }
+            }
+            _Values[name] = values;
         }
 
         /// <summary>
@@ -85,12 +93,23 @@ namespace RmrProtocol_V7
         }
 
         /// <summary>
-        /// Declares an array of child objects; it starts empty.
+        /// Declares an array of child objects. It starts with count new children, numbered by their
+        /// ID from 0, or empty.
         /// </summary>
-        protected void ChildArray<T>(String name) where T : IRRoomRObj, new()
+        protected void ChildArray<T>(String name, int count = 0) where T : IRRoomRObj, new()
         {
             _Members.Add(new SMember { Kind = EKind.ChildArray, Name = name, ValueType = typeof(T) });
-            _Values[name] = new T[0];
+            T[] children = new T[count];
+            System.Reflection.PropertyInfo id = typeof(T).GetProperty("ID");
+            for (int i = 0; i < count; i++)
+            {
+                children[i] = new T();
+                if (id != null && id.PropertyType == typeof(UInt32))
+                {
+                    id.SetValue(children[i], (UInt32)i, null);
+                }
+            }
+            _Values[name] = children;
         }
 
         protected T Get<T>(String name)

@@ -1352,6 +1352,8 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Child<CDotOneX>("DotOneX");
+            // 051_VellaRel: whether the stack takes its clock from the network
+            Property<Boolean>("UseNetworkTime", 0x00051018, false);
         }
 
         public CDotOneX DotOneX
@@ -1366,11 +1368,10 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Property<Byte>("TruthConfigState", 0x000300DD, 0);
+            // 051_VellaRel: the file up-converter carries both locations in the payload
+            Child<CLocationID>("ControllerLocationID");
+            Child<CLocationID>("CameraPresetLocationID");
         }
-
-        public CLocationID CameraPresetLocationID { get; set; } = new CLocationID();
-
-        public CLocationID ControllerLocationID { get; set; } = new CLocationID();
 
         public Byte TruthConfigState
         {
@@ -1442,39 +1443,6 @@ namespace RmrProtocol_V10
         {
             get { return GetArray<CZone>("Zone"); }
             set { SetArray("Zone", value); }
-        }
-    }
-
-    public partial class CVoipBase
-    {
-        public String FQDN
-        {
-            get { return Get<String>("FQDN"); }
-            set { Set("FQDN", value); }
-        }
-
-        public Byte VoipAutoConfigEnable
-        {
-            get { return Get<Byte>("VoipAutoConfigEnable"); }
-            set { Set("VoipAutoConfigEnable", value); }
-        }
-
-        public Byte VoipAutoConfigOnBoot
-        {
-            get { return Get<Byte>("VoipAutoConfigOnBoot"); }
-            set { Set("VoipAutoConfigOnBoot", value); }
-        }
-
-        public String VoipAutoConfigPassword
-        {
-            get { return Get<String>("VoipAutoConfigPassword"); }
-            set { Set("VoipAutoConfigPassword", value); }
-        }
-
-        public String VoipAutoConfigUserName
-        {
-            get { return Get<String>("VoipAutoConfigUserName"); }
-            set { Set("VoipAutoConfigUserName", value); }
         }
     }
 

@@ -1,37 +1,27 @@
 using System;
 using System.Linq;
-using SLF;
-using PriveVel.Constants;
 using V3Comms = IxteLix.Constants;
-using V3Data = IxteLix.CDataElements;
 using V3 = IxteLix.C1Packet;
 using V3Payload = IxteLix.C1Packet.SPayload;
 using V4Comms = RmrProtocol_V4.Constants;
-using V4Data = RmrProtocol_V4.CDataElements;
 using V4 = RmrProtocol_V4.C1Packet;
 using V4Payload = RmrProtocol_V4.C1Packet.SPayload;
 using V5Comms = SellaLin.Constants;
-using V5Data = SellaLin.CDataElements;
 using V5 = SellaLin.C1Packet;
 using V5Payload = SellaLin.C1Packet.SPayload;
 using V6Comms = NorvaVex.Constants;
-using V6Data = NorvaVex.CDataElements;
 using V6 = NorvaVex.C1Packet;
 using V6Payload = NorvaVex.C1Packet.SPayload;
 using V7Comms = RmrProtocol_V7.Constants;
-using V7Data = RmrProtocol_V7.CDataElements;
 using V7 = RmrProtocol_V7.C1Packet;
 using V7Payload = RmrProtocol_V7.C1Packet.SPayload;
 using V8Comms = BradeTia.Constants;
-using V8Data = BradeTia.CDataElements;
 using V8 = BradeTia.C1Packet;
 using V8Payload = BradeTia.C1Packet.SPayload;
-using V9Comms = WelsaTro.Constants;
-using V9Data = WelsaTro.CDataElements;
-using V9 = WelsaTro.C1Packet;
-using V9Payload = WelsaTro.C1Packet.SPayload;
+using V9Comms = RmrProtocol_V10.Constants;
+using V9 = RmrProtocol_V10.C1Packet;
+using V9Payload = RmrProtocol_V10.C1Packet.SPayload;
 using V10Comms = RmrProtocol_V10.Constants;
-using V10Data = RmrProtocol_V10.CDataElements;
 using V10 = RmrProtocol_V10.C1Packet;
 using V10Payload = RmrProtocol_V10.C1Packet.SPayload;
 
@@ -267,11 +257,11 @@ namespace FileUpConvert {
                         // The command table below uses the same shape with a V10 payload type
                         // instead.
                         newCommand = _V3DataInformation[commandType.Name].Item1;
-                        dataType = _V3DataInformation[commandType.Name].Item2;
+                        dataType = (V10Comms.EDataType)_V3DataInformation[commandType.Name].Item2;
                     }
                     else if (_V3CommandInformation.ContainsKey(commandType.Name)) {
                         newCommand = _V3CommandInformation[commandType.Name].Item1;
-                        payloadType = _V3CommandInformation[commandType.Name].Item2;
+                        payloadType = (V10Comms.EPayloadType)_V3CommandInformation[commandType.Name].Item2;
                     }
                     break;
                 case 4:
@@ -286,11 +276,11 @@ namespace FileUpConvert {
                     // untouched when the name is absent.
                     if (_V4DataInformation.ContainsKey(commandType.Name)) {
                         newCommand = _V4DataInformation[commandType.Name].Item1;
-                        dataType = _V4DataInformation[commandType.Name].Item2;
+                        dataType = (V10Comms.EDataType)_V4DataInformation[commandType.Name].Item2;
                     }
                     else if (_V4CommandInformation.ContainsKey(commandType.Name)) {
                         newCommand = _V4CommandInformation[commandType.Name].Item1;
-                        payloadType = _V4CommandInformation[commandType.Name].Item2;
+                        payloadType = (V10Comms.EPayloadType)_V4CommandInformation[commandType.Name].Item2;
                     }
                     break;
                 case 5:
@@ -301,11 +291,11 @@ namespace FileUpConvert {
                     }
                     if (_V5DataInformation.ContainsKey(commandType.Name)) {
                         newCommand = _V5DataInformation[commandType.Name].Item1;
-                        dataType = _V5DataInformation[commandType.Name].Item2;
+                        dataType = (V10Comms.EDataType)_V5DataInformation[commandType.Name].Item2;
                     }
                     else if (_V5CommandInformation.ContainsKey(commandType.Name)) {
                         newCommand = _V5CommandInformation[commandType.Name].Item1;
-                        payloadType = _V5CommandInformation[commandType.Name].Item2;
+                        payloadType = (V10Comms.EPayloadType)_V5CommandInformation[commandType.Name].Item2;
                     }
                     break;
                 case 6:
@@ -316,11 +306,11 @@ namespace FileUpConvert {
                     }
                     if (_V6DataInformation.ContainsKey(commandType.Name)) {
                         newCommand = _V6DataInformation[commandType.Name].Item1;
-                        dataType = _V6DataInformation[commandType.Name].Item2;
+                        dataType = (V10Comms.EDataType)_V6DataInformation[commandType.Name].Item2;
                     }
                     else if (_V6CommandInformation.ContainsKey(commandType.Name)) {
                         newCommand = _V6CommandInformation[commandType.Name].Item1;
-                        payloadType = _V6CommandInformation[commandType.Name].Item2;
+                        payloadType = (V10Comms.EPayloadType)_V6CommandInformation[commandType.Name].Item2;
                     }
                     break;
                 case 7:
@@ -331,11 +321,11 @@ namespace FileUpConvert {
                     }
                     if (_V7DataInformation.ContainsKey(commandType.Name)) {
                         newCommand = _V7DataInformation[commandType.Name].Item1;
-                        dataType = _V7DataInformation[commandType.Name].Item2;
+                        dataType = (V10Comms.EDataType)_V7DataInformation[commandType.Name].Item2;
                     }
                     else if (_V7CommandInformation.ContainsKey(commandType.Name)) {
                         newCommand = _V7CommandInformation[commandType.Name].Item1;
-                        payloadType = _V7CommandInformation[commandType.Name].Item2;
+                        payloadType = (V10Comms.EPayloadType)_V7CommandInformation[commandType.Name].Item2;
                     }
                     break;
                 case 8:
@@ -346,11 +336,11 @@ namespace FileUpConvert {
                     }
                     if (_V8DataInformation.ContainsKey(commandType.Name)) {
                         newCommand = _V8DataInformation[commandType.Name].Item1;
-                        dataType = _V8DataInformation[commandType.Name].Item2;
+                        dataType = (V10Comms.EDataType)_V8DataInformation[commandType.Name].Item2;
                     }
                     else if (_V8CommandInformation.ContainsKey(commandType.Name)) {
                         newCommand = _V8CommandInformation[commandType.Name].Item1;
-                        payloadType = _V8CommandInformation[commandType.Name].Item2;
+                        payloadType = (V10Comms.EPayloadType)_V8CommandInformation[commandType.Name].Item2;
                     }
                     break;
                 case 9:
