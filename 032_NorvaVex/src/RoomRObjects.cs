@@ -367,12 +367,12 @@ namespace NorvaVex
         public UInt32 ID { get; set; }
         public String Name { get; set; }
         public decimal Bottom { get; set; }
-        public Byte DividerOpenOnHigh { get; set; }
+        public Boolean DividerOpenOnHigh { get; set; }
         public UInt32 GPIOPinID { get; set; }
         public decimal Left { get; set; }
         public decimal Right { get; set; }
-        public String SubroomsToLeft { get; set; }
-        public String SubroomsToRight { get; set; }
+        public UInt32[] SubroomsToLeft { get; set; }
+        public UInt32[] SubroomsToRight { get; set; }
         public decimal Top { get; set; }
     }
 
@@ -568,7 +568,7 @@ namespace NorvaVex
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EDataType.sdtCFeedbackNotch; } }
         protected override UInt32 NodeType { get { return (UInt32)CIDNode.IDType.FeedbackNotch; } }
 
-        public CFilter[] Filter { get; set; }
+        public CFilter Filter { get; set; }
         public Byte FixedNode { get; set; }
         public Byte Index { get; set; }
     }
@@ -1500,7 +1500,7 @@ namespace NorvaVex
         public decimal Bottom { get; set; }
         public UInt32 DefaultAudioConfigID { get; set; }
         public CFVData[] FlowViewDataObjs { get; set; }
-        public Byte IsAtomicSubroom { get; set; }
+        public Boolean IsAtomicSubroom { get; set; }
         public bool IsBaseSubroom { get; set; }
         public decimal Left { get; set; }
         public UInt32 NextAudioConfigID { get; set; }

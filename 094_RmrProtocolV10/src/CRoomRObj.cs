@@ -588,6 +588,8 @@ namespace RmrProtocol_V10
                             _Values[property.Name] = property.ValueType.IsEnum
                                 ? Enum.Parse(property.ValueType, attr.Value)
                                 : property.ValueType.IsArray ? TextToArray(attr.Value, property.ValueType.GetElementType())
+                                // a flag an older version wrote as a byte (0 or 1), as version 8's XML gives it on the way up
+                                : property.ValueType == typeof(Boolean) && Byte.TryParse(attr.Value, out Byte flag) ? (object)(flag != 0)
                                 : Convert.ChangeType(attr.Value, property.ValueType, System.Globalization.CultureInfo.InvariantCulture);
                         }
                     }

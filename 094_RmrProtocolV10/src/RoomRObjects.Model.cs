@@ -1189,31 +1189,6 @@ namespace RmrProtocol_V10
 
     }
 
-    public partial class CMatrixCmd
-    {
-        public UInt32 InputGroupID
-        {
-            get { return Get<UInt32>("InputGroupID"); }
-            set { Set("InputGroupID", value); }
-        }
-
-        public static UInt32 InputGroupID_PropertyID
-        {
-            get { return 0x0004706B; }
-        }
-
-        public UInt32 OutputGroupID
-        {
-            get { return Get<UInt32>("OutputGroupID"); }
-            set { Set("OutputGroupID", value); }
-        }
-
-        public static UInt32 OutputGroupID_PropertyID
-        {
-            get { return 0x0004706C; }
-        }
-    }
-
     public partial class CSetRelativeValue
     {
         public UInt32 GroupID

@@ -2347,7 +2347,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object CommandString of the protocol library.
     /// </summary>
-    public class CCommandString : CRoomRObj
+    public partial class CCommandString : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1230; } }
 
@@ -11502,20 +11502,15 @@ namespace RmrProtocol_V10
     }
 
     /// <summary>
-    /// RoomR object UsbReceiveExp of the protocol library.
+    /// RoomR object UsbReceiveExp of the protocol library: a UsbReceive channel of an expansion card,
+    /// carried under its own payload type.
     /// </summary>
-    public partial class CUsbReceiveExp : CRoomRObj
+    public partial class CUsbReceiveExp : CUsbReceive
     {
         protected override UInt16 ObjectType { get { return 1144; } }
 
         public CUsbReceiveExp()
         {
-            Property<UInt32>("ID", 0x0000009A, 0);
-            Property<String>("Name", 0x00000000, "");
-            Property<decimal>("Gain", 0x29000102, 0m);
-            Property<decimal>("GainMax", 0x29000103, 0m);
-            Property<decimal>("GainMin", 0x29000104, 0m);
-            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CUsbReceiveExp(CUsbReceiveExp other) : this()
@@ -11526,71 +11521,6 @@ namespace RmrProtocol_V10
         public CUsbReceiveExp(C1Packet.SPayload payload) : this()
         {
             SetPayloadData(payload, false, true);
-        }
-
-        public UInt32 ID
-        {
-            get { return Get<UInt32>("ID"); }
-            set { Set("ID", value); }
-        }
-
-        public static UInt32 ID_PropertyID
-        {
-            get { return 0x0000009A; }
-        }
-
-        public String Name
-        {
-            get { return Get<String>("Name"); }
-            set { Set("Name", value); }
-        }
-
-        public static UInt32 Name_PropertyID
-        {
-            get { return 0x00000000; }
-        }
-        public decimal Gain
-        {
-            get { return Get<decimal>("Gain"); }
-            set { Set("Gain", value); }
-        }
-
-        public static UInt32 Gain_PropertyID
-        {
-            get { return 0x29000102; }
-        }
-
-        public decimal GainMax
-        {
-            get { return Get<decimal>("GainMax"); }
-            set { Set("GainMax", value); }
-        }
-
-        public static UInt32 GainMax_PropertyID
-        {
-            get { return 0x29000103; }
-        }
-
-        public decimal GainMin
-        {
-            get { return Get<decimal>("GainMin"); }
-            set { Set("GainMin", value); }
-        }
-
-        public static UInt32 GainMin_PropertyID
-        {
-            get { return 0x29000104; }
-        }
-
-        public Byte Mute
-        {
-            get { return Get<Byte>("Mute"); }
-            set { Set("Mute", value); }
-        }
-
-        public static UInt32 Mute_PropertyID
-        {
-            get { return 0x29000105; }
         }
     }
 
@@ -11688,20 +11618,15 @@ namespace RmrProtocol_V10
     }
 
     /// <summary>
-    /// RoomR object UsbTransmitExp of the protocol library.
+    /// RoomR object UsbTransmitExp of the protocol library: a UsbTransmit channel of an expansion card,
+    /// carried under its own payload type.
     /// </summary>
-    public partial class CUsbTransmitExp : CRoomRObj
+    public partial class CUsbTransmitExp : CUsbTransmit
     {
         protected override UInt16 ObjectType { get { return 1145; } }
 
         public CUsbTransmitExp()
         {
-            Property<UInt32>("ID", 0x0000009A, 0);
-            Property<String>("Name", 0x00000000, "");
-            Property<decimal>("Gain", 0x29000102, 0m);
-            Property<decimal>("GainMax", 0x29000103, 0m);
-            Property<decimal>("GainMin", 0x29000104, 0m);
-            Property<Byte>("Mute", 0x29000105, 0);
         }
 
         public CUsbTransmitExp(CUsbTransmitExp other) : this()
@@ -11712,71 +11637,6 @@ namespace RmrProtocol_V10
         public CUsbTransmitExp(C1Packet.SPayload payload) : this()
         {
             SetPayloadData(payload, false, true);
-        }
-
-        public UInt32 ID
-        {
-            get { return Get<UInt32>("ID"); }
-            set { Set("ID", value); }
-        }
-
-        public static UInt32 ID_PropertyID
-        {
-            get { return 0x0000009A; }
-        }
-
-        public String Name
-        {
-            get { return Get<String>("Name"); }
-            set { Set("Name", value); }
-        }
-
-        public static UInt32 Name_PropertyID
-        {
-            get { return 0x00000000; }
-        }
-        public decimal Gain
-        {
-            get { return Get<decimal>("Gain"); }
-            set { Set("Gain", value); }
-        }
-
-        public static UInt32 Gain_PropertyID
-        {
-            get { return 0x29000102; }
-        }
-
-        public decimal GainMax
-        {
-            get { return Get<decimal>("GainMax"); }
-            set { Set("GainMax", value); }
-        }
-
-        public static UInt32 GainMax_PropertyID
-        {
-            get { return 0x29000103; }
-        }
-
-        public decimal GainMin
-        {
-            get { return Get<decimal>("GainMin"); }
-            set { Set("GainMin", value); }
-        }
-
-        public static UInt32 GainMin_PropertyID
-        {
-            get { return 0x29000104; }
-        }
-
-        public Byte Mute
-        {
-            get { return Get<Byte>("Mute"); }
-            set { Set("Mute", value); }
-        }
-
-        public static UInt32 Mute_PropertyID
-        {
-            get { return 0x29000105; }
         }
     }
 
@@ -11829,7 +11689,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object Version of the protocol library.
     /// </summary>
-    public class CVersion : CRoomRObj
+    public partial class CVersion : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1355; } }
 

@@ -152,6 +152,21 @@ namespace RmrProtocol_V4
     public class CDeleteFiles : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EPayloadType.DeleteFiles; } }
+
+        public CDeleteFiles()
+        {
+            Property<UInt32>("ID", (UInt32)0);
+            Property<Byte>("CommandType", (Byte)0);
+            Property<String>("FileName", "");
+            Property<String>("Message", "");
+            Property<Boolean>("SuccessStatus", false);
+        }
+
+        public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }
+        public Byte CommandType { get { return Get<Byte>("CommandType"); } set { Set("CommandType", value); } }
+        public String FileName { get { return Get<String>("FileName"); } set { Set("FileName", value); } }
+        public String Message { get { return Get<String>("Message"); } set { Set("Message", value); } }
+        public Boolean SuccessStatus { get { return Get<Boolean>("SuccessStatus"); } set { Set("SuccessStatus", value); } }
     }
 
     /// <summary>
@@ -213,15 +228,15 @@ namespace RmrProtocol_V4
         {
             Property<String>("Message", "");
             Property<bool>("SuccessStatus", false);
-            Property<bool>("DividerGpioOverride", false);
-            Property<String>("DividerState", "");
+            Property<byte>("DividerGpioOverride", 0);
+            Property<Byte>("DividerState", 0);
             Property<UInt32>("RoomID", 0);
         }
 
         public String Message { get { return Get<String>("Message"); } set { Set("Message", value); } }
         public bool SuccessStatus { get { return Get<bool>("SuccessStatus"); } set { Set("SuccessStatus", value); } }
-        public bool DividerGpioOverride { get { return Get<bool>("DividerGpioOverride"); } set { Set("DividerGpioOverride", value); } }
-        public String DividerState { get { return Get<String>("DividerState"); } set { Set("DividerState", value); } }
+        public byte DividerGpioOverride { get { return Get<byte>("DividerGpioOverride"); } set { Set("DividerGpioOverride", value); } }
+        public Byte DividerState { get { return Get<Byte>("DividerState"); } set { Set("DividerState", value); } }
         public UInt32 RoomID { get { return Get<UInt32>("RoomID"); } set { Set("RoomID", value); } }
     }
 
@@ -905,13 +920,13 @@ namespace RmrProtocol_V4
         {
             Property<String>("Message", "");
             Property<bool>("SuccessStatus", false);
-            Property<UInt32>("Time", 0);
+            Property<String>("Time", "");
             Property<bool>("ToDevice", false);
         }
 
         public String Message { get { return Get<String>("Message"); } set { Set("Message", value); } }
         public bool SuccessStatus { get { return Get<bool>("SuccessStatus"); } set { Set("SuccessStatus", value); } }
-        public UInt32 Time { get { return Get<UInt32>("Time"); } set { Set("Time", value); } }
+        public String Time { get { return Get<String>("Time"); } set { Set("Time", value); } }
         public bool ToDevice { get { return Get<bool>("ToDevice"); } set { Set("ToDevice", value); } }
     }
 

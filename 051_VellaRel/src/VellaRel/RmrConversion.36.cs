@@ -403,8 +403,6 @@ namespace VellaRel
                     return (uint)BradeTia.Constants.EDataType.User;
                 case RmrProtocol_V7.Constants.EDataType.UserDefinedButton:
                     return (uint)BradeTia.Constants.EDataType.UserDefinedButton;
-                case RmrProtocol_V7.Constants.EDataType.SerialPort:
-                    return (uint)BradeTia.Constants.EDataType.SerialPort;
                 case RmrProtocol_V7.Constants.EDataType.EthernetServerPort:
                     return (uint)BradeTia.Constants.EDataType.EthernetServerPort;
                 case RmrProtocol_V7.Constants.EDataType.EthernetClientPort:
@@ -829,6 +827,7 @@ namespace VellaRel
             return newObj;
         }
 
+        #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
         /// This mirrors ConvertUp for V9: it serializes the V10 pair and reads it into a fresh V9
         /// object, with the same reliance on the first child node.
@@ -842,6 +841,7 @@ namespace VellaRel
 
             return newObj;
         }
+        #endif
 
         /// <summary>
         /// Identity overload. It returns the same instance, not a copy, so changes to the result
