@@ -7,6 +7,8 @@ using DebugUtils;
 
 using RmrProtocol_V10;
 
+using Model.Interfaces;
+
 namespace Model
 {
     /// <summary>
@@ -25,7 +27,7 @@ namespace Model
     /// Notifies the VM and View when the plink state changes.
     /// </event>
     ///
-    public class Device : ModelNotifyChanged
+    public class Device : ModelNotifyChanged, IDevice
     {
         /// <summary>
         /// Raised by the LongDistancePlink setter with the device ID and the new value, before the

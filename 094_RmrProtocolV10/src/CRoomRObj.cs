@@ -625,6 +625,15 @@ namespace RmrProtocol_V10
                         }
                         _Arrays[elName] = array;
                     }
+                    else if (_ChildNames.Any(c => elName.StartsWith(c + "_")))
+                    {
+                        // a child written straight under this element, not in one of its name, as
+                        // version 8's XML gives it on the way up
+                        String childName = _ChildNames.First(c => elName.StartsWith(c + "_"));
+                        dynamic child = Activator.CreateInstance(_Children[childName].GetType());
+                        ret &= child.FromXml(el, "", isCopy, sendNotifications);
+                        _Children[childName] = child;
+                    }
                     else
                     {
                         _UnknownNodes.Add(el);

@@ -553,12 +553,20 @@ namespace RmrProtocol_V10
             Child<CKernel>("Kernel");
             // 051_VellaRel: what the file up-converter reads and converts.
             Child<CVersion>("Version");
+            // 047_Model: the console application that wrote the file
+            Property<UInt32>("ApplicationID", 0x000470A0, 0u);
         }
 
         public CKernel Kernel
         {
             get { return GetChild<CKernel>("Kernel"); }
             set { SetChild("Kernel", value); }
+        }
+
+        public UInt32 ApplicationID
+        {
+            get { return Get<UInt32>("ApplicationID"); }
+            set { Set("ApplicationID", value); }
         }
     }
 }

@@ -63,10 +63,13 @@ namespace Tests.CommonTests
             Environment.CurrentDirectory = Path.GetDirectoryName(dll);
             try
             {
-                var first = DIResolver.Instance.Get<IServiceProvider>();
+                // a resolver of its own, as Instance builds it: the process-wide one may already
+                // have loaded its modules from another directory, as a file conversion does
+                var resolver = (DIResolver)Activator.CreateInstance(typeof(DIResolver), true);
+                var first = resolver.Get<IServiceProvider>();
                 Assert.Equal("Plugin.Provider", first.GetType().FullName);
-                Assert.NotSame(first, DIResolver.Instance.Get<IServiceProvider>());
-                Assert.Null(DIResolver.Instance.Get<IFormatProvider>());
+                Assert.NotSame(first, resolver.Get<IServiceProvider>());
+                Assert.Null(resolver.Get<IFormatProvider>());
             }
             finally
             {

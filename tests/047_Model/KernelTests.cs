@@ -9,7 +9,7 @@ namespace Tests.Model
     public class KernelTests
     {
         [Fact]
-        public void AKernelWrittenToItsProtocolObjectAndReadBackKeepsItsDevicesRoomsCrosspointsAndGroups()
+        public void AKernelSavedToFileBytesAndReadBackKeepsItsDevicesRoomsCrosspointsAndGroups()
         {
             var kernel = new Kernel();
             kernel.ProjectName = "Project";
@@ -25,15 +25,10 @@ namespace Tests.Model
             room.AddComponentGroup("Group", subroom.ID, input.RoutableType);
             Assert.True(room.AddMemberToRoutingGroup("Group", input.ID));
 
-            CKernel written = kernel.GetRmrObject();
-            written.TimpDevicePropObjs = kernel.GetAllDevicesByStackOrder().Select(d => (CTimpDeviceProps)d.DeviceProps).ToArray();
-            written.SystemRoom = kernel.GetSystemRoom().GetRmrObject();
-            written.PhysicalRooms = kernel.GetPhysicalRoomList().Select(r => r.GetRmrObject()).ToArray();
-            written.GetPayloadData(out C1Packet.SPayload payload);
-            var read = new Kernel(true);
+            byte[] file = Serializer.GenerateSDFForFileSerialization(kernel, EUtahConsoleApp.TelvevanNR, 10, 1);
+            Kernel read = new Serializer().DeserializeDSSDF(file);
 
-            Assert.True(read.PopulateKernelFromRmrObject(new CKernel(payload)));
-
+            Assert.NotNull(read);
             Assert.Equal(new[] { "1 Main TIC8F2A4P", "2 Second TIC8F2D8P" }, read.GetDeviceAll().Select(d => d.ID + " " + d.Name + " " + d.ProductID).OrderBy(s => s));
             PhysicalRoom readRoom = read.GetPhysicalRoomList().Single();
             Assert.Equal("Room", readRoom.Name);

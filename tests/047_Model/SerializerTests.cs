@@ -1,0 +1,50 @@
+using System;
+using System.Linq;
+using Model;
+using Model.Interfaces;
+using Xunit;
+using static Common.Utahsystem;
+using V8 = BradeTia;
+
+namespace Tests.Model
+{
+    public class SerializerTests
+    {
+        private static byte[] Version8File(EUtahConsoleApp app)
+        {
+            V8.CKernel kernel = Tests.BradeTia.KernelTests.MakeKernel();
+            // the up-converter reads a macro's binary commands beside its command strings, one for one
+            kernel.PhysicalRooms[0].Macros = new V8.CMacro[0];
+            kernel.TimpDevicePropObjs[0].ProductID = (ushort)RmrProtocol_V10.DeviceInfo.ProductID.TIC8F2D8P;
+            var container = new V8.CFileContainer { Kernel = kernel, ApplicationID = (uint)app };
+            container.Version.Major = 3;
+            container.Version.Minor = 2;
+            return V8.C1Packet.PacketToByteArray(container.GetPacketData());
+        }
+
+        [Fact]
+        public void AVersion8FileIsUpConvertedOnLoad()
+        {
+            Kernel kernel = new Serializer().DeserializeDSSDF(Version8File(EUtahConsoleApp.TelvevanNR));
+
+            Assert.NotNull(kernel);
+            PhysicalRoom room = kernel.GetPhysicalRoomList().Single();
+            Assert.Equal("Room", room.Name);
+            Assert.Equal("Wall", room.GetAllDividersLeftToRight().Single().Name);
+            Assert.Equal(new[] { "Timp" }, kernel.GetDeviceAll().Select(d => d.Name));
+        }
+
+        [Fact]
+        public void TheFileHeaderGivesTheVersionAndProductOfAFileOfItsApplicationOnly()
+        {
+            var serializer = new Serializer();
+            byte[] file = Version8File(EUtahConsoleApp.TelvevanNR);
+            Assert.Equal(RmrProtocol_V10.DeviceInfo.ProductID.TIC8F2D8P, serializer.GetPCCMFileVersionAndCardTypeInfo(EUtahConsoleApp.TelvevanNR, 3, file, 5).Item3);
+
+            Assert.Equal(Tuple.Create(3, 2, FailedToImportSDFReasons.Success), serializer.ReadUtahConsoleFileHeader(EUtahConsoleApp.TelvevanNR, 3, file));
+            Assert.Equal(Tuple.Create(3, 2, FailedToImportSDFReasons.Success), serializer.ReadUtahConsoleFileHeader(EUtahConsoleApp.TelvevanNR, 3, Version8File((EUtahConsoleApp)UtahDeviceChangeOverApp.DSS2RoomConnect)));
+            Assert.Equal(Tuple.Create(0, 0, FailedToImportSDFReasons.IncompatibleDeviceType), serializer.ReadUtahConsoleFileHeader(EUtahConsoleApp.TelvevanNR, 3, Version8File(EUtahConsoleApp.GreenRiver)));
+            Assert.Equal(Tuple.Create(0, 0, FailedToImportSDFReasons.IncompatibleFirmwareVersion), serializer.ReadUtahConsoleFileHeader(EUtahConsoleApp.TelvevanNR, 3, new byte[] { 1, 2, 3 }));
+        }
+    }
+}
