@@ -286,6 +286,17 @@ namespace Common
             BFM = 2615,
             USBMEDIA = 2616,
             USBTX = 2617,
+            // 047_Model: the kinds of the channel wrappers the model's configurations hold
+            BasicMicrophone = ERoutableType.BasicMicrophone,
+            OutputGR = ERoutableType.OutputGR,
+            CT2BeamFormingMicrophone = ERoutableType.CT2BeamFormingMicrophone,
+            CTHBeamFormingMicrophone = ERoutableType.CTHBeamFormingMicrophone,
+            CTHSpeaker = ERoutableType.CTHSpeaker,
+            CT2Speaker = ERoutableType.CT2Speaker,
+            Dialog360Microphone = ERoutableType.Dialog360Microphone,
+            Dialog360SpeakerOutput = ERoutableType.Dialog360SpeakerOutput,
+            MixerBlock = ERoutableType.MixerBlock,
+            CT2VoiceLift = ERoutableType.CT2VoiceLift,
         }
 
         // ******** Order of values is important. ********
@@ -358,7 +369,11 @@ namespace Common
             Add,
             Delete,
             Update,
-            None
+            None,
+            // 047_Model: the names the model gives the actions, and a reorder
+            eAdd = Add,
+            eDelete = Delete,
+            ReOder = 4701,
         }
 
         // ******** Order of values is important. ********
@@ -378,7 +393,10 @@ namespace Common
         public enum EDividerType
         {
             GPIODivider,
-            NonGPIODivider
+            NonGPIODivider,
+            // 047_Model: the names the model gives the divider kinds
+            EDT_GPIO = GPIODivider,
+            EDT_Manual = NonGPIODivider,
         }
 
         // ******** Order of values is important. ********
@@ -410,6 +428,12 @@ namespace Common
             GpioRisingEdge = GPIOHigh,
             Module = Logical,
             Unknown = None,
+            // 047_Model: the names the model gives the event types
+            eGPORising = GPIOHigh,
+            eGPOFalling = GPIOLow,
+            TimerInput = Timer,
+            GPIInput = 4701,
+            GPOInput = 4702,
         }
 
         public enum EFileTypes
@@ -456,6 +480,12 @@ namespace Common
             PIN_OUTPUT_POWERED_LOGIC = Powered_Logic_Output,
             // 048_ZenteZo: the names its converter gives the pin types
             OpenCollectorOutput = Open_Collector_Output,
+            // 047_Model: the names the model gives the pin types, and the pin kinds of its device descriptors
+            OpenCollector_Output = Open_Collector_Output,
+            PwrLimited_Output = Powered_Logic_Output,
+            ePinType_Control = Control,
+            ePinType_Audio = 4701,
+            ePinType_Both = 4702,
         }
 
         public enum EKernelType
@@ -612,6 +642,139 @@ namespace Common
             eLC_USB_TX = 4829,
             eLC_VOIP_RX = 4830,
             eLC_VOIP_TX = 4831,
+            // 047_Model: every logical component type, the model's lookups' default filter
+            All = None,
+            // 047_Model: the names the model gives the logical component types; Invalid is the unset type; past 4799 they go on from 47000
+            Invalid = 0,
+            INVALID = Invalid,
+            ALL = All,
+            eALL = All,
+            CBasicMicrophone = BasicMicrophone,
+            COutputGR = OutputGR,
+            DanteInput = DanteLineInput,
+            AMPLIFIER = 4701,
+            AMPLIFI_3_VIRTUAL_IN = 4702,
+            AMP_IN = 4703,
+            AMP_OUT = 4704,
+            ANALOG_RX = 4705,
+            ANALOG_TX = 4706,
+            ANALOG_TX_32CH = 4707,
+            AUDIOOUT_AEC = 4708,
+            AUDIO_AES_STEREO_IN = 4709,
+            AUDIO_AES_STEREO_OUT = 4710,
+            AUDIO_DANTE_IN = 4711,
+            AUDIO_DANTE_OUT = 4712,
+            AUDIO_DANTE_STEREO_IN = 4713,
+            AUDIO_DANTE_STEREO_OUT = 4714,
+            AUDIO_DI16 = 4715,
+            AUDIO_IN = 4716,
+            AUDIO_INTERNAL_IN = 4717,
+            AUDIO_IN_ADC = 4718,
+            AUDIO_MDII_STEREO_IN = 4719,
+            AUDIO_MDII_STEREO_OUT = 4720,
+            AUDIO_OUT = 4721,
+            AUDIO_PLINK_INPUT = 4722,
+            AUDIO_PLINK_OUTPUT = 4723,
+            AudioConnector = 4724,
+            AudioConnectorTx = 4725,
+            BLUETOOTH_IN = 4726,
+            BMA360Speaker1 = 4727,
+            CARD_IN = 4728,
+            CARD_OUT = 4729,
+            CTSpeaker1 = 4730,
+            CTSpeaker2 = 4731,
+            CustomGpio = 4732,
+            CustomGpioOutput = 4733,
+            DAD_AMP_OUT = 4734,
+            DAD_TLP_OUT = 4735,
+            DELIVERY = 4736,
+            DEVICE = 4737,
+            DIALOG360Speaker1 = 4738,
+            DiscreteMic = 4739,
+            DiscreteMicOutput = 4740,
+            ELCType_MixerBlock = 4741,
+            FarEndInput = 4742,
+            Gpio = 4743,
+            GpioOutput = 4744,
+            HEADSET_IN = 4745,
+            IO_GROUP = 4746,
+            Line = 4747,
+            LineInputAuto = 4748,
+            LineOutput = 4749,
+            MatrixAudioConnector = 4751,
+            MatrixVideoConnector = 4752,
+            Mic = 4753,
+            MicLineIn = 4754,
+            MicLineInAEC = 4755,
+            MicLineInput = 4756,
+            MicLineInputAuto = 4757,
+            MicLineOut = 4758,
+            NoWireLineOutAT = 4759,
+            NoWireMicAT = 4760,
+            NoWireMicATNA = 4761,
+            NoWireMicBT = 4762,
+            NoWireMicPC = 4763,
+            NoWireSpeakerAT = 4764,
+            NoWireSpeakerBT = 4765,
+            PLINK_AUDIOOUT_AEC = 4766,
+            PLINK_AUDIO_IN = 4767,
+            PLINK_ICON_TOUCHPANEL = 4768,
+            PLINK_REL_ACT1_AUTO = 4769,
+            PLINK_REL_ACT2_OPTION = 4770,
+            PLINK_SOUND_MASK4 = 4771,
+            PLINK_SP500_VIRTUAL = 4772,
+            PLINK_TG1_IN = 4773,
+            PLINK_TG1_OUT = 4774,
+            Programmer = 4775,
+            RECORDER = 4776,
+            RSIG_140_IN = 4777,
+            SOURCE = 4778,
+            SP500_INPUT = 4779,
+            Skype = 4780,
+            SkypeInput = 4781,
+            SkypeNA = 4782,
+            SkypeOutput = 4783,
+            Speaker = 4784,
+            SpeakerInput = 4785,
+            Telco = 4786,
+            TelcoNA = 4787,
+            USB = 4788,
+            USBNA = 4789,
+            VCROVPConnector = 4790,
+            VIRTUAL_DELIVERY = 4791,
+            VIRTUAL_DEVICE = 4792,
+            VIRTUAL_IN_L = 4793,
+            VIRTUAL_OUT_L = 4794,
+            VIRTUAL_RECORDER = 4795,
+            VIRTUAL_SOURCE = 4796,
+            VOIP = 4797,
+            VOIPNA = 4798,
+            VOLUME = 4799,
+            VideoConnector = 47000,
+            VideoInput = 47001,
+            VideoOutput = 47002,
+            VoiceLift = 47003,
+            e360BMAMic = 47004,
+            e360BMASpeaker = 47005,
+            e360BMAVL = 47006,
+            e360DialogMicrophone = 47007,
+            e360DialogSpeakerOutput = 47008,
+            eBMASound = 47009,
+            eBeamformingArray = 47010,
+            eBeamformingSpeaker = 47011,
+            eBeamformingTracker = 47012,
+            eCTBeamFormingMicrophone = 47013,
+            eCTHSpeaker = 47014,
+            eCTSpeaker = 47015,
+            eExpansionRack = 47016,
+            eHubRack = 47017,
+            eLineCodec = 47018,
+            eMicrophone = 47019,
+            eSpeaker = 47020,
+            eTelco = 47021,
+            eVoip = 47022,
+            xUSBNA = 47023,
+            xUSBPC = 47024,
             // 051_VellaRel: the block kinds its file up-converter maps routable types to and from, from
             // 1600 up (the project's own numbers), and the GreenRiver names of the channel kinds above
             AC = 1600,
@@ -886,6 +1049,22 @@ namespace Common
             /// this enum with ==.
             /// </summary>
             Camera = 0x00000016,
+            // 047_Model: the resource kinds the model names; Invalid is no resource
+            Invalid = 0,
+            Undefined = Invalid,
+            FaderBlock = Fader,
+            AuxProcBlock = 0x20,
+            EmrDevDantePatch = 0x40,
+            EmrDevMicGain = 0x80,
+            Gen2200_av_in = 0x100,
+            Gen2200_av_out = 0x200,
+            INPUTDEVICE = 0x400,
+            IRBlasterDevice = 0x800,
+            InputCrosspoint = 0x1000,
+            NetAvDevice = 0x2000,
+            OUTPUTDEVICE = 0x4000,
+            OutputCrosspoint = 0x8000,
+            OutputGang = 0x10000,
         }
 
         /// <summary>
@@ -938,6 +1117,9 @@ namespace Common
             DAY = Specific,
             // 048_ZenteZo: the name its converter gives a recurrence on a day of the month
             SCHEDULED_EVENT_MONTHLY_DAY = Specific,
+            // 047_Model: no monthly recurrence, and a recurrence on a day of the month
+            None = 4700,
+            MonthlyDayOfMonth = 4701,
         }
 
         // ******** Order of values is important. ********
@@ -955,13 +1137,26 @@ namespace Common
             ComponentGroup = 8,
             ColoredBox = 9,
             Camera = 10,
-            CameraConfig = 11
+            CameraConfig = 11,
+            // 047_Model: the names the model gives the nameable kinds above, and its other kinds
+            OutputRef = OutputReference,
+            ComponentBox = ColoredBox,
+            CameraPreset = CameraConfig,
+            ModelDeviceResource = DeviceResource,
+            ModelGatingGroup = GatingGroup,
+            RmrGroupType_ComponentGroup = ComponentGroup,
+            AICPhysicalComponent = 4701,
+            LogicalGroup = 4702,
+            PhysicalGroup = 4703,
+            SelfContainedMaxObject = 4704,
         }
 
         public enum ERoomChannelType
         {
             RoomInputChannel,
-            RoomOutputChannel
+            RoomOutputChannel,
+            // 047_Model: the name the model gives a room input channel
+            Input = RoomInputChannel,
         }
 
         // ******** Order of values is important. ********
@@ -987,6 +1182,8 @@ namespace Common
             SCHEDULED_EVENT_MONTHLY = Monthly,
             SCHEDULED_EVENT_ONCE = OneTime,
             SCHEDULED_EVENT_WEEKLY = Weekly,
+            // 047_Model: an event every weekday
+            EveryWeekday = 4701,
         }
 
         // ******** Order of values is important. ********

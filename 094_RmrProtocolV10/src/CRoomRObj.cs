@@ -456,7 +456,7 @@ namespace RmrProtocol_V10
                         v = C1Packet.BytesToObject(DataTypeOf(t), bytes);
                         if (property.ValueType.IsEnum) { v = Enum.ToObject(property.ValueType, v); }
                     }
-                    if (!(isCopy && (property.Name == "ID" || property.Name == "Name")))
+                    if (!(isCopy && (property.Name == "ID" || property.Name == "Name" || property.Name == "ModelID")))
                     {
                         _Values[property.Name] = v;
                     }
@@ -583,11 +583,13 @@ namespace RmrProtocol_V10
                     SProperty property = _Properties.FirstOrDefault(p => p.Name == attrName);
                     if (property != null)
                     {
-                        if (!(isCopy && (property.Name == "ID" || property.Name == "Name")))
+                        if (!(isCopy && (property.Name == "ID" || property.Name == "Name" || property.Name == "ModelID")))
                         {
                             _Values[property.Name] = property.ValueType.IsEnum
                                 ? Enum.Parse(property.ValueType, attr.Value)
                                 : property.ValueType.IsArray ? TextToArray(attr.Value, property.ValueType.GetElementType())
+                                // a flag an older version wrote as a byte (0 or 1), as version 8's XML gives it on the way up
+                                : property.ValueType == typeof(Boolean) && Byte.TryParse(attr.Value, out Byte flag) ? (object)(flag != 0)
                                 : Convert.ChangeType(attr.Value, property.ValueType, System.Globalization.CultureInfo.InvariantCulture);
                         }
                     }
@@ -622,6 +624,15 @@ namespace RmrProtocol_V10
                             array.SetValue(child, i);
                         }
                         _Arrays[elName] = array;
+                    }
+                    else if (_ChildNames.Any(c => elName.StartsWith(c + "_")))
+                    {
+                        // a child written straight under this element, not in one of its name, as
+                        // version 8's XML gives it on the way up
+                        String childName = _ChildNames.First(c => elName.StartsWith(c + "_"));
+                        dynamic child = Activator.CreateInstance(_Children[childName].GetType());
+                        ret &= child.FromXml(el, "", isCopy, sendNotifications);
+                        _Children[childName] = child;
                     }
                     else
                     {

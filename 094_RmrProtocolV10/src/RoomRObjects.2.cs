@@ -582,6 +582,12 @@ namespace RmrProtocol_V10
             Property<Byte>("Port", 0x00030036, 0);
             Property<Byte>("ViscaID", 0x00030037, 0);
             Property<Byte>("ViscaMode", 0x00030038, 0);
+            // 047_Model: what the project model keeps of a camera besides its settings
+            Property<UInt32>("ModelID", 0x00047096, 0u);
+            Property<Boolean>("IsClearoneCamera", 0x00047097, false);
+            Property<UInt32>("DeviceID", 0x00047098, 0u);
+            Property<String>("ClipboardFormatString", 0x00047099, "");
+            Property<UInt32>("LastRanPresetID", 0x0004709A, 0u);
         }
 
         public CCamera Camera
@@ -796,6 +802,8 @@ namespace RmrProtocol_V10
             Property<UInt32>("LocateTimeout", 0x00030006, 0);
             Property<String>("SerialNumber", 0x00030008, "");
             Property<String>("VirtualDID", 0x0003006A, "");
+            // 047_Model: the IP address a DIALOG 360 is reached at
+            Property<String>("CurrentIPAddress", 0x00047094, "");
         }
 
         public UInt32 DID
@@ -1352,6 +1360,8 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Child<CDotOneX>("DotOneX");
+            // 047_Model: a stack's safety mute
+            Property<Byte>("SafetyMute", 0x00047095, (Byte)0);
             // 051_VellaRel: whether the stack takes its clock from the network
             Property<Boolean>("UseNetworkTime", 0x00051018, false);
         }

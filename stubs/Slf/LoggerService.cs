@@ -74,6 +74,10 @@ namespace Slf
         Spam = Debug,
         debug = Debug,
         warn = Warn,
+        // 047_Model: the levels the model logs at
+        DebugOnly = Debug,
+        L1_CALL_FLOW = Debug,
+        VERY_LOW = Debug,
     }
 
     /// <summary>
@@ -94,6 +98,13 @@ namespace Slf
         void Error(string message);
 
         void Error(string format, params object[] args);
+
+        // 047_Model: an error with the exception that caused it, and the info and fatal levels.
+        void Error(System.Exception exception, string message);
+
+        void Info(string message);
+
+        void Fatal(string message);
 
         void Log(LogItem item);
 
@@ -121,6 +132,21 @@ namespace Slf
             public void Error(string message)
             {
                 Write(LogLevel.Error, message);
+            }
+
+            public void Error(System.Exception exception, string message)
+            {
+                Write(LogLevel.Error, message + " " + exception);
+            }
+
+            public void Info(string message)
+            {
+                Write(LogLevel.Info, message);
+            }
+
+            public void Fatal(string message)
+            {
+                Write(LogLevel.Fatal, message);
             }
 
             public void Error(string format, params object[] args)
