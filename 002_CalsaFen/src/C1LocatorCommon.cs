@@ -7,7 +7,8 @@ using EPATimp2RoomR_V3;
 using SellaTia;
 using CyviVia;
 using VelviRix;
-using WelsaTro;
+using RmrProtocol_V10;
+using Constants = RmrProtocol_V10.Constants;
 
 namespace CalsaFen
 {
@@ -77,7 +78,28 @@ namespace CalsaFen
             GreenRiver = (1 << 4),
             RoomrBased = (1 << 5),
             Huddle = (1 << 6),
-            All = 0xFFFF
+            All = 0xFFFF,
+
+            // The families the device tunnels name: AGDM3 units speak the TIMP EPA frames and
+            // EPP500 units the GreenRiver ones that IsDataEPA tells, HD units are the Huddle ones,
+            // EAGLE, ROOMR and 500 units speak RoomR, and Jordanelle and Ontario units share the
+            // Telvevan tunnel.
+            eAGDM3 = Telvevan,
+            eEPP500 = GreenRiver,
+            eHD = Huddle,
+            eROOMR = RoomrBased,
+            eEAGLE = (1 << 7),
+            e500 = (1 << 8),
+            Jordanelle = (1 << 9),
+            Ontario = (1 << 10),
+
+            // The families the locator service's client files the devices it announces under.
+            DEVICE_TYPE_NONE = None,
+            DEVICE_TYPE_SOUNDWEB_LONDON = (1 << 11),
+            DEVICE_TYPE_ACCESS = (1 << 12),
+            DEVICE_TYPE_MANAGEHD = (1 << 13),
+            DEVICE_TYPE_VSM2 = (1 << 14),
+            DEVICE_TYPE_MAESTRO = (1 << 15)
         }
 
         public enum EDeviceLanguage : byte
@@ -89,7 +111,7 @@ namespace CalsaFen
 
 
         public static string PrintEpaPacket(bool incoming,
-            byte[] data, EDeviceType deviceFamily, ushort csvRevision, CKernel kernel, WelsaTro.CVTable vtable)
+            byte[] data, EDeviceType deviceFamily, ushort csvRevision, CKernel kernel, RmrProtocol_V10.CVTable vtable)
         {
             string indata = string.Empty;
 

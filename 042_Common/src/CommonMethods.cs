@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using Common.Enumerations;
 
 namespace Common
@@ -44,6 +47,23 @@ namespace Common
         public static int GetHasAssociatedFileCount(EActiveProduct products)
         {
             return GetSetBitCount((long)ActiveAppsHasFiles(products));
+        }
+
+        /// <summary>
+        /// The named values of a flags enum whose bits are all set in value, in the enum's order;
+        /// a name for no bits is never among them.
+        /// </summary>
+        public static IEnumerable<T> GetFlagValues<T>(T value) where T : struct
+        {
+            ulong bits = Convert.ToUInt64(value);
+            foreach (T flag in Enum.GetValues(typeof(T)).Cast<T>().Distinct())
+            {
+                ulong flagBits = Convert.ToUInt64(flag);
+                if (flagBits != 0 && (bits & flagBits) == flagBits)
+                {
+                    yield return flag;
+                }
+            }
         }
     }
 }

@@ -2252,7 +2252,20 @@ namespace Common
             /// &amp; x == x holds for every member, but All is not the OR of the members, which
             /// would be 0x1F.
             /// </summary>
-            All = 0x000000FF
+            All = 0x000000FF,
+            // 081_LocatorUtils: the programs the locator service's client asks the service for,
+            // and the families DeviceFamilyMap files device models under; all lie above All
+            NoApp = None,
+            undefined = None,
+            Console = 0x00000100,
+            SLF = 0x00000200,
+            Access = 0x00000400,
+            ManageHD = 0x00000800,
+            VSM2 = 0x00001000,
+            ceiling_mic = 0x00002000,
+            audio_dsp = 0x00004000,
+            video_locator = 0x00008000,
+            touchpanel = 0x00010000
         }
 
         public enum EMatrixCommandType
@@ -2361,6 +2374,13 @@ namespace Common
         {
             UNKNOWN = 0,
             Unknown = UNKNOWN
+        }
+
+        // 081_LocatorUtils: the device models the locator service's client tells apart, by their
+        // protocol type
+        public enum EUtahDeviceType : ushort
+        {
+            EDT_VSM_2 = RmrProtocol_V10.Constants.EDataType.EDT_VSM_2
         }
     }
 

@@ -16,12 +16,13 @@ using Common;
 using Common.Enumerations;
 using Common.Interfaces;
 using Common.Collections;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Common.Helper;
 using CalsaFen;
 using LocatorUtils.ConfigSections;
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 
 namespace LocatorUtils
 {
@@ -48,15 +49,15 @@ namespace LocatorUtils
         /// <summary>
         /// Keys are single apps; SLF and NoApp both map to DEVICE_TYPE_NONE.
         /// </summary>
-        readonly Dictionary<EUtahConsoleApp, RmrProtocol_V10.EDeviceType> _appToDeviceTypeMap =
-            new Dictionary<EUtahConsoleApp, RmrProtocol_V10.EDeviceType>()
+        readonly Dictionary<EUtahConsoleApp, C1LocatorCommon.EDeviceType> _appToDeviceTypeMap =
+            new Dictionary<EUtahConsoleApp, C1LocatorCommon.EDeviceType>()
             {  
-                {EUtahConsoleApp.NoApp, RmrProtocol_V10.EDeviceType.DEVICE_TYPE_NONE},
-                { EUtahConsoleApp.Console, RmrProtocol_V10.EDeviceType.DEVICE_TYPE_SOUNDWEB_LONDON}, 
-                { EUtahConsoleApp.SLF, RmrProtocol_V10.EDeviceType.DEVICE_TYPE_NONE},
-                { EUtahConsoleApp.Access, RmrProtocol_V10.EDeviceType.DEVICE_TYPE_ACCESS},
-                { EUtahConsoleApp.ManageHD, RmrProtocol_V10.EDeviceType.DEVICE_TYPE_MANAGEHD},
-                { EUtahConsoleApp.VSM2, RmrProtocol_V10.EDeviceType.DEVICE_TYPE_VSM2},
+                {EUtahConsoleApp.NoApp, C1LocatorCommon.EDeviceType.DEVICE_TYPE_NONE},
+                { EUtahConsoleApp.Console, C1LocatorCommon.EDeviceType.DEVICE_TYPE_SOUNDWEB_LONDON}, 
+                { EUtahConsoleApp.SLF, C1LocatorCommon.EDeviceType.DEVICE_TYPE_NONE},
+                { EUtahConsoleApp.Access, C1LocatorCommon.EDeviceType.DEVICE_TYPE_ACCESS},
+                { EUtahConsoleApp.ManageHD, C1LocatorCommon.EDeviceType.DEVICE_TYPE_MANAGEHD},
+                { EUtahConsoleApp.VSM2, C1LocatorCommon.EDeviceType.DEVICE_TYPE_VSM2},
             };
         /// <summary>
         /// Used both as the Windows service name and as the process name.
@@ -509,7 +510,7 @@ namespace LocatorUtils
             if (data == null) return;
             IMessageFramer msgFramer =
                 new RmrMessageFramingBuffer(data, (uint) data.Length, "",
-                    RmrProtocol_V10.EDeviceType.DEVICE_TYPE_NONE);
+                    C1LocatorCommon.EDeviceType.DEVICE_TYPE_NONE);
             foreach (var msgIn in msgFramer.ExtractMsgs())
             {
                 uint outOfBoundsIndex = 0;
@@ -585,7 +586,7 @@ namespace LocatorUtils
             // A VSM_2 device is always filed under the ManageHD family, whatever family the packet
             // names.
             if (discovery.VTable.VTableDevice[0].DeviceType == (ushort)EUtahDeviceType.EDT_VSM_2)
-                discPack = new DiscoveryPackage(RmrProtocol_V10.EDeviceType.DEVICE_TYPE_MANAGEHD, discovery, arrivalTickCount);
+                discPack = new DiscoveryPackage(C1LocatorCommon.EDeviceType.DEVICE_TYPE_MANAGEHD, discovery, arrivalTickCount);
             else
             {
                 // DeviceType is cast straight to an EUtahConsoleApp key. A value the map lacks,
@@ -607,7 +608,7 @@ namespace LocatorUtils
                     // The match rule follows the incoming device's family. Soundweb London
                     // replaces any entry at the same IP whatever its serial number; other families
                     // replace only an entry with the same serial number and IP.
-                    if (identifier.DeviceFamily == (ushort)RmrProtocol_V10.EDeviceType.DEVICE_TYPE_SOUNDWEB_LONDON)
+                    if (identifier.DeviceFamily == (ushort)C1LocatorCommon.EDeviceType.DEVICE_TYPE_SOUNDWEB_LONDON)
                     {
             if (entry.Key.IPAddress.Equals(identifier.IPAddress))
                         {
@@ -719,18 +720,18 @@ namespace LocatorUtils
             }
         }
 
-        RmrProtocol_V10.EDeviceType MapRoomrDeviceTypeToDeviceFamily(EDataType deviceType)
+        C1LocatorCommon.EDeviceType MapRoomrDeviceTypeToDeviceFamily(EDataType deviceType)
         {
-            RmrProtocol_V10.EDeviceType fMap = RmrProtocol_V10.EDeviceType.DEVICE_TYPE_NONE;
+            C1LocatorCommon.EDeviceType fMap = C1LocatorCommon.EDeviceType.DEVICE_TYPE_NONE;
             switch (deviceType)
             {
                 // Maestro
                 case EDataType.EDT_Maestro:
-                    fMap = RmrProtocol_V10.EDeviceType.DEVICE_TYPE_MAESTRO;
+                    fMap = C1LocatorCommon.EDeviceType.DEVICE_TYPE_MAESTRO;
                     break;
                 // Soundweb London
                 case EDataType.EDT_8801:
-                    fMap = RmrProtocol_V10.EDeviceType.DEVICE_TYPE_SOUNDWEB_LONDON;
+                    fMap = C1LocatorCommon.EDeviceType.DEVICE_TYPE_SOUNDWEB_LONDON;
                     break;
                 // AP2
                 case EDataType.EDT_1350:
@@ -743,16 +744,16 @@ namespace LocatorUtils
                 case EDataType.EDT_1711:
                 case EDataType.EDT_1800:
                 case EDataType.EDT_1801:
-                    fMap = RmrProtocol_V10.EDeviceType.DEVICE_TYPE_ACCESS;
+                    fMap = C1LocatorCommon.EDeviceType.DEVICE_TYPE_ACCESS;
                     break;
                 // VSM2
                 case EDataType.EDT_VSM_2:
-                    fMap = RmrProtocol_V10.EDeviceType.DEVICE_TYPE_MANAGEHD;
+                    fMap = C1LocatorCommon.EDeviceType.DEVICE_TYPE_MANAGEHD;
                     break;
                 // Unknown
                 case EDataType.EDT_NONE:
                 default:
-                    fMap = RmrProtocol_V10.EDeviceType.DEVICE_TYPE_NONE;
+                    fMap = C1LocatorCommon.EDeviceType.DEVICE_TYPE_NONE;
                     break;
             }
             return fMap;

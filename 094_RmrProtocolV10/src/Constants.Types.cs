@@ -2003,6 +2003,43 @@ namespace RmrProtocol_V10
             siUnknown = 5194,
             siVarExpInit = 5195,
             siVarIdent = 5196,
+            // 081_LocatorUtils: the device models the locator service's client files under a
+            // family (8100 up)
+            EDT_NONE = eDT_Null,
+            EDT_Maestro = 8100,
+            EDT_8801 = 8101,
+            EDT_1350 = 8102,
+            EDT_1510 = 8103,
+            EDT_1600 = 8104,
+            EDT_1610 = 8105,
+            EDT_1611 = 8106,
+            EDT_1700 = 8107,
+            EDT_1710 = 8108,
+            EDT_1711 = 8109,
+            EDT_1800 = 8110,
+            EDT_1801 = 8111,
+            EDT_VSM_2 = 8112,
+            eMX300 = 8113,
+            eTesiraForte = 8114,
+            eSDVC_700 = 8115,
+            eCC_910 = 8116,
+            eBlade_Confidence = 8117,
+            eCC_930E = 8118,
+            eCOBRA = 8119,
+            eSDVC_500 = 8120,
+            eVB_40 = 8121,
+            eVB_41 = 8122,
+            eSpecCam_1080P = 8123,
+            eSpecCam_SE_1080P = 8124,
+            eFireLight_SQUAR = 8125,
+            eFireLight_Stick = 8126,
+            eEcoDimLight_SQUAR = 8127,
+            eEcoDimLight_Stick = 8128,
+            eCntrlLight_SQUAR = 8129,
+            eCntrlLight_Stick = 8130,
+            eCC_1070 = 8131,
+            eSDVC_H20_UHD = 8132,
+            eTTP_207 = 8133,
         }
 
         /// <summary>
@@ -2489,6 +2526,16 @@ namespace RmrProtocol_V10
             SetSystemFileCmd = SetSystemFile,
             StackDateTime = StackDateTimeCmd,
             ToggleValue = 4808,
+            // 002_CalsaFen: the frames that carry meter and status values, which the locator
+            // tells apart from commands (2000 up)
+            RoomrDiscovery = 2000,
+            RoomrStatus = 2001,
+            RoomrMasterDevCmd = 2002,
+            DeviceStatus = 2003,
+            GreenRiverLevels = 2004,
+            RoomrMeter = 2005,
+            RoomrHotDogMeter = 2006,
+            TimpaUsbMeterStatus = 2007,
         }
 
         public enum EMessageDirection : ushort

@@ -459,6 +459,8 @@ namespace RmrProtocol_V10
             Property<UInt32>("DiscoveryStrategies", 0x00003002, (UInt32)0);
             Property<UInt16>("DeviceType", 0x00003003, (UInt16)0);
             Property<bool>("DirectedIP", 0x00003004, false);
+            // 081_LocatorUtils: the discoveries for single programs that a discovery carries along
+            ChildArray<CDiscovery>("RoutingInfo");
         }
 
         public String StatusMessage
@@ -517,6 +519,19 @@ namespace RmrProtocol_V10
         {
             get { return Get<bool>("DirectedIP"); }
             set { Set("DirectedIP", value); }
+        }
+
+        /// <summary>
+        /// Adds the discovery that packet holds to the ones this discovery carries along.
+        /// </summary>
+        public void AddRoutingInfo(C1Packet.SPacket packet)
+        {
+            CDiscovery routing = new CDiscovery();
+            routing.SetPacketData(packet);
+            CDiscovery[] routingInfo = GetArray<CDiscovery>("RoutingInfo");
+            Array.Resize(ref routingInfo, routingInfo.Length + 1);
+            routingInfo[routingInfo.Length - 1] = routing;
+            SetArray("RoutingInfo", routingInfo);
         }
     }
 

@@ -102,6 +102,10 @@ namespace Slf
         void Debug(string format, params object[] args);
 
         void Warn(string message);
+
+        void Info(string message);
+
+        void Info(string format, params object[] args);
     }
 
     /// <summary>
@@ -112,6 +116,14 @@ namespace Slf
         private static readonly ILogger DefaultLogger = new ConsoleLogger();
 
         public static ILogger GetLogger()
+        {
+            return DefaultLogger;
+        }
+
+        /// <summary>
+        /// A named logger; the stand-in writes every name's entries to the one place.
+        /// </summary>
+        public static ILogger GetLogger(string name)
         {
             return DefaultLogger;
         }
@@ -146,6 +158,16 @@ namespace Slf
             public void Warn(string message)
             {
                 Write(LogLevel.Warn, message);
+            }
+
+            public void Info(string message)
+            {
+                Write(LogLevel.Info, message);
+            }
+
+            public void Info(string format, params object[] args)
+            {
+                Write(LogLevel.Info, string.Format(format, args));
             }
 
             private static void Write(LogLevel level, string message)

@@ -14,6 +14,12 @@ namespace Common.Enumerations
         ConvergeMatrix = 0x01,
         TimpNR = 0x02,
         Huddle = 0x04,
-        Dialog360 = 0x08
+        Dialog360 = 0x08,
+        // 081_LocatorUtils: the product sets the locator service's client finds devices for
+        Apps = 0x10,
+        AP2_Apps = 0x20,
+        ManageHD = 0x40,
+        VSM2 = 0x80,
+        All = 0xFF
     }
 }

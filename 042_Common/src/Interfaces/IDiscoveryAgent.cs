@@ -15,7 +15,10 @@ namespace Common.Interfaces
 		IsNotRunning = 1,
 		HasError = 2,
 		IsAvailable = 3,
-		IsBeingSearched = 4
+		IsBeingSearched = 4,
+		// 081_LocatorUtils: connected to the locator service, or not
+		Running = 5,
+		Offline = 6
 	}
 	//------------------------------------------------------------
 	public interface IDiscoveryAgent : INotifyPropertyChanged
