@@ -42,6 +42,17 @@ namespace CalsaFen
 
         #endregion
 
+        #region Properties
+
+        /// <summary>
+        /// A setting that points the locator at one unit on this machine (its address, such as
+        /// 127.0.0.1, and its port): the queries then go to that unit alone, from its address,
+        /// instead of being broadcast from every network card to the units' listen port.
+        /// </summary>
+        internal IPEndPoint LocalUnit { get; set; }
+
+        #endregion
+
         #region Fields
 
         /// <summary>
@@ -124,19 +135,24 @@ namespace CalsaFen
         {
             while (!_Done)
             {
+                var localUnit = LocalUnit;
                 lock (_SocketWatchers)
                 {
-                    foreach (var address in LocatorBase.GetNetworkCards())
+                    foreach (var address in localUnit == null ? LocatorBase.GetNetworkCards() : new[] { localUnit.Address })
                     {
                         if (!_SocketWatchers.ContainsKey(address))
                         {
                             var socketWatcher = new SocketWatcher
                             {
-                                ListenPort = _ListenPort,
+                                ListenPort = localUnit == null ? _ListenPort : localUnit.Port,
                                 LocalPort = _LocalPort,
                                 NetworkCardAddress = address,
-                                DiscoveryStrategy = EDiscoveryStrategy.Broadcast
+                                DiscoveryStrategy = localUnit == null ? EDiscoveryStrategy.Broadcast : EDiscoveryStrategy.Unicast
                             };
+                            if (localUnit != null)
+                            {
+                                socketWatcher.UpdateDirectedQueries(localUnit.Address.ToString());
+                            }
                             socketWatcher.GotData += (from, data, length, isUSB) => SocketWatcher_GotData(from, data, length);
                             lock (_DiscoveryQueries)
                             {
