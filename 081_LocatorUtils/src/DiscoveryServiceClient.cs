@@ -408,6 +408,7 @@ namespace LocatorUtils
                 _client.ClientConnectException += new EventHandler<ExceptionEventArgs>(_client_ClientConnectException);
                 _client.ClientReadException += new EventHandler<ExceptionEventArgs>(_client_ClientReadException);
                 _client.Connect();
+                mut.ReleaseMutex();
             }
         }
 
@@ -497,14 +498,15 @@ namespace LocatorUtils
 
         /// <summary>
         /// Each work item takes at most one buffer; an item that finds the queue empty returns at
-        /// once.
+        /// once. A buffer passed as state (a message's start with the bytes that follow it) is
+        /// framed instead of one from the queue.
         /// </summary>
         private void ProcessReceiveQueue(object state)
         {
-            byte[] data = null;
+            byte[] data = state as byte[];
             lock (_receiveQLocker)
             {
-                if (_receiveQ.Count > 0)
+                if (data == null && _receiveQ.Count > 0)
                     data = _receiveQ.Dequeue() as byte[];
             }
             if (data == null) return;
@@ -569,7 +571,10 @@ namespace LocatorUtils
                         data = _receiveQ.Dequeue() as byte[];
                 }
                 if (data != null)
+                {
                     msgFramer.AppendBuffer(data, (uint) data.Length);
+                    ProcessReceiveQueue(msgFramer.Data);
+                }
             }
             else if (msgFramer.StillHasData() && _receiveQ.Count < 1)
             {

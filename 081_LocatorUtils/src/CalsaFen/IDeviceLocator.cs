@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Common;
 using Common.Enumerations;
@@ -17,9 +18,9 @@ namespace CalsaFen
 
     /// <summary>
     /// A locator that finds the devices of the given products and reports each one's arrival and
-    /// removal; it can be paused and resumed.
+    /// removal; it can be paused and resumed, and is released with Dispose.
     /// </summary>
-    public interface IDeviceLocator
+    public interface IDeviceLocator : IDisposable
     {
         event DeviceArrivalDelegate DeviceArrival;
 
