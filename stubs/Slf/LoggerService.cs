@@ -99,10 +99,8 @@ namespace Slf
 
         void Error(string format, params object[] args);
 
-        // 047_Model: an error with the exception that caused it, and the info and fatal levels.
+        // 047_Model: an error with the exception that caused it, and the fatal level.
         void Error(System.Exception exception, string message);
-
-        void Info(string message);
 
         void Fatal(string message);
 
@@ -113,6 +111,10 @@ namespace Slf
         void Debug(string format, params object[] args);
 
         void Warn(string message);
+
+        void Info(string message);
+
+        void Info(string format, params object[] args);
     }
 
     /// <summary>
@@ -127,6 +129,14 @@ namespace Slf
             return DefaultLogger;
         }
 
+        /// <summary>
+        /// A named logger; the stand-in writes every name's entries to the one place.
+        /// </summary>
+        public static ILogger GetLogger(string name)
+        {
+            return DefaultLogger;
+        }
+
         private class ConsoleLogger : ILogger
         {
             public void Error(string message)
@@ -137,11 +147,6 @@ namespace Slf
             public void Error(System.Exception exception, string message)
             {
                 Write(LogLevel.Error, message + " " + exception);
-            }
-
-            public void Info(string message)
-            {
-                Write(LogLevel.Info, message);
             }
 
             public void Fatal(string message)
@@ -172,6 +177,16 @@ namespace Slf
             public void Warn(string message)
             {
                 Write(LogLevel.Warn, message);
+            }
+
+            public void Info(string message)
+            {
+                Write(LogLevel.Info, message);
+            }
+
+            public void Info(string format, params object[] args)
+            {
+                Write(LogLevel.Info, string.Format(format, args));
             }
 
             private static void Write(LogLevel level, string message)
