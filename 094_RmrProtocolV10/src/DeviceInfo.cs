@@ -109,6 +109,13 @@ namespace RmrProtocol_V10
             TI1000_SHOWUS_AVC_16 = Hud0351,
             TI1001_AVC_32_IO = Hud0361,
             TI1002_CHORUS_C1 = VUC162,
+            // 051_VellaRel: the products the file up-converter renumbers: the VoIP units version 7
+            // numbers 16 and 17, and the GreenRiver models (the project's own numbers).
+            VOIPio = 16,
+            VOIP = 17,
+            GreenRiver64 = 1650,
+            GreenRiver128 = 1651,
+            GreenRiver256 = 1652,
         }
 
         /// <summary>

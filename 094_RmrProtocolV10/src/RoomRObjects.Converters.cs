@@ -19,6 +19,8 @@ namespace RmrProtocol_V10
             Child<CGate>("Gate");
             Child<CNoiseCancellation>("NoiseCancellation");
             Child<CSignalGenerator>("SignalGenerator");
+            // 051_VellaRel: what the file up-converter reads and converts.
+            Child<CCompressor>("Compressor");
         }
 
         public Decimal Gain

@@ -19,6 +19,8 @@ namespace RmrProtocol_V10
             Property<Decimal>("GainMax", 0x00012203, 0m);
             Property<Decimal>("GainMin", 0x00012204, 0m);
             Child<CAutomaticGainControl>("AGC");
+            // 051_VellaRel: what the file up-converter reads and converts.
+            ChildArray<CFilter>("Filter");
         }
 
         public Decimal Gain
@@ -1195,6 +1197,9 @@ namespace RmrProtocol_V10
             // attenuation does unless told otherwise, as 030's converter reads an MTX packet
             Property<Boolean>("UseMute", 0x00026030, false);
             Property<Boolean>("UseAttenuation", 0x00026031, true);
+            // 051_VellaRel: what the file up-converter reads and converts.
+            Property<UInt32>("InputGroupID", 0x0005101E, (UInt32)0);
+            Property<UInt32>("OutputGroupID", 0x0005101F, (UInt32)0);
         }
 
         public Byte MatrixCmdType
@@ -1506,6 +1511,8 @@ namespace RmrProtocol_V10
             Property<bool>("HasBluetoothExpander", 0x00012265, false);
             ChildArray<CEthernetValues>("EthernetValues");
             SetArray("EthernetValues", new CEthernetValues[] { new CEthernetValues { ID = 0 } });
+            // 051_VellaRel: what the file up-converter reads and converts.
+            Child<CCommunicationTestProps>("CommunicationTestProps");
         }
 
         public UInt16 ProductID
@@ -1615,6 +1622,8 @@ namespace RmrProtocol_V10
             Property<Byte>("FWPLinkOrder", 0x00012268, (Byte)0);
             Property<UInt16>("VirtualConnectorIndex", 0x00012269, (UInt16)0);
             Property<Int16>("BeamConfiguration", 0x0001226A, (Int16)0);
+            // 051_VellaRel: what the file up-converter reads and converts.
+            Child<CBeamFormingMicrophone>("BeamFormingMicrophone");
         }
 
         public String SerialNumber
@@ -1863,12 +1872,15 @@ namespace RmrProtocol_V10
         {
             Property<String>("SipPrivateCert", 0x00012277, "");
             Property<String>("SipPublicCert", 0x00012278, "");
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
-            Property<String>("FQDN", 0x0003003B, "");
-            Property<Byte>("VoipAutoConfigEnable", 0x000300E6, 0);
-            Property<Byte>("VoipAutoConfigOnBoot", 0x000300E7, 0);
-            Property<String>("VoipAutoConfigPassword", 0x000300E8, "");
-            Property<String>("VoipAutoConfigUserName", 0x000300E9, "");
+            // 051_VellaRel: the DNS, TLS and auto-configuration settings the file up-converter merges.
+            Property<String>("FQDN", 0x00051001, "");
+            Property<Byte>("NumCACerts", 0x00051002, (Byte)0);
+            Property<Byte>("DnsTransportType", 0x00051006, (Byte)0);
+            Property<Boolean>("VoipAutoConfigEnable", 0x00051007, false);
+            Property<String>("VoipAutoConfigUserName", 0x00051008, "");
+            Property<String>("VoipAutoConfigPassword", 0x00051009, "");
+            Property<Boolean>("VoipAutoConfigOnBoot", 0x0005100A, false);
+            Property<Byte>("AutoConfigOption", 0x0005100B, (Byte)0);
         }
 
         public String SipPrivateCert

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace RmrProtocol_V4
 {
@@ -236,7 +237,7 @@ namespace RmrProtocol_V4
             Property<Byte>("CoarseGain", 0);
             Child<CGate>("Gate");
             Child<CNoiseCancellation>("NoiseCancellation");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public Byte PhantomPowerEnable { get { return Get<Byte>("PhantomPowerEnable"); } set { Set("PhantomPowerEnable", value); } }
@@ -259,7 +260,7 @@ namespace RmrProtocol_V4
             Property<String>("Name", "");
             Property<Int16>("BeamConfiguration", 0);
             Property<String>("PLinkDeviceTypeName", "");
-            Property<Byte>("PLinkOrder", 0);
+            Property<Int16>("PLinkOrder", 0);
             Property<String>("SerialNumber", "");
             Property<UInt16>("VirtualConnectorIndex", 0);
         }
@@ -268,7 +269,7 @@ namespace RmrProtocol_V4
         public String Name { get { return Get<String>("Name"); } set { Set("Name", value); } }
         public Int16 BeamConfiguration { get { return Get<Int16>("BeamConfiguration"); } set { Set("BeamConfiguration", value); } }
         public String PLinkDeviceTypeName { get { return Get<String>("PLinkDeviceTypeName"); } set { Set("PLinkDeviceTypeName", value); } }
-        public Byte PLinkOrder { get { return Get<Byte>("PLinkOrder"); } set { Set("PLinkOrder", value); } }
+        public Int16 PLinkOrder { get { return Get<Int16>("PLinkOrder"); } set { Set("PLinkOrder", value); } }
         public String SerialNumber { get { return Get<String>("SerialNumber"); } set { Set("SerialNumber", value); } }
         public UInt16 VirtualConnectorIndex { get { return Get<UInt16>("VirtualConnectorIndex"); } set { Set("VirtualConnectorIndex", value); } }
     }
@@ -294,8 +295,8 @@ namespace RmrProtocol_V4
             Property<Byte>("LedBlinkMode", 0);
             Child<CGate>("Gate");
             Child<CNoiseCancellation>("NoiseCancellation");
-            ChildArray<CBFZone>("BFZone");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CBFZone>("BFZone", 8);
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public Byte MixerSelection { get { return Get<Byte>("MixerSelection"); } set { Set("MixerSelection", value); } }
@@ -882,6 +883,19 @@ namespace RmrProtocol_V4
     public class CDelay : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EDataType.Obj_CDelay; } }
+
+        public CDelay()
+        {
+            Property<UInt32>("ID", (UInt32)0);
+            Property<Decimal>("DelayTiming", 0m);
+            Property<Byte>("Enable", (Byte)0);
+            Child<CRoomLocationID>("RoomLocationID");
+        }
+
+        public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }
+        public Decimal DelayTiming { get { return Get<Decimal>("DelayTiming"); } set { Set("DelayTiming", value); } }
+        public Byte Enable { get { return Get<Byte>("Enable"); } set { Set("Enable", value); } }
+        public CRoomLocationID RoomLocationID { get { return Get<CRoomLocationID>("RoomLocationID"); } set { Set("RoomLocationID", value); } }
     }
 
     /// <summary>
@@ -890,6 +904,21 @@ namespace RmrProtocol_V4
     public class CDevCard : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EDataType.Obj_CDevCard; } }
+
+        public CDevCard()
+        {
+            Property<UInt32>("ID", (UInt32)0);
+            Property<UInt16>("DanteChannelCount", (UInt16)0);
+            Property<UInt16>("DevCardType", (UInt16)0);
+            Property<UInt16>("DeviceSlot", (UInt16)0);
+            Property<UInt32>("IDofDevice", (UInt32)0);
+        }
+
+        public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }
+        public UInt16 DanteChannelCount { get { return Get<UInt16>("DanteChannelCount"); } set { Set("DanteChannelCount", value); } }
+        public UInt16 DevCardType { get { return Get<UInt16>("DevCardType"); } set { Set("DevCardType", value); } }
+        public UInt16 DeviceSlot { get { return Get<UInt16>("DeviceSlot"); } set { Set("DeviceSlot", value); } }
+        public UInt32 IDofDevice { get { return Get<UInt32>("IDofDevice"); } set { Set("IDofDevice", value); } }
     }
 
     /// <summary>
@@ -898,6 +927,15 @@ namespace RmrProtocol_V4
     public class CDeviceCardPair : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EDataType.Obj_CDeviceCardPair; } }
+
+        public CDeviceCardPair()
+        {
+            Property<UInt16>("CardTypeID", (UInt16)0);
+            Property<UInt32>("DeviceID", (UInt32)0);
+        }
+
+        public UInt16 CardTypeID { get { return Get<UInt16>("CardTypeID"); } set { Set("CardTypeID", value); } }
+        public UInt32 DeviceID { get { return Get<UInt32>("DeviceID"); } set { Set("DeviceID", value); } }
     }
 
     /// <summary>
@@ -906,6 +944,23 @@ namespace RmrProtocol_V4
     public class CDevicePoolResource : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EDataType.Obj_CDevicePoolResource; } }
+
+        public CDevicePoolResource()
+        {
+            Property<UInt32>("ID", (UInt32)0);
+            Property<UInt16>("DevicePoolResourceType", (UInt16)0);
+            Property<UInt32>("IDofDevice", (UInt32)0);
+            Property<Byte>("Index", (Byte)0);
+            Property<UInt32>("PhysRoomID", (UInt32)0);
+            Child<CRoomLocationID>("RoomLocationID");
+        }
+
+        public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }
+        public UInt16 DevicePoolResourceType { get { return Get<UInt16>("DevicePoolResourceType"); } set { Set("DevicePoolResourceType", value); } }
+        public UInt32 IDofDevice { get { return Get<UInt32>("IDofDevice"); } set { Set("IDofDevice", value); } }
+        public Byte Index { get { return Get<Byte>("Index"); } set { Set("Index", value); } }
+        public UInt32 PhysRoomID { get { return Get<UInt32>("PhysRoomID"); } set { Set("PhysRoomID", value); } }
+        public CRoomLocationID RoomLocationID { get { return Get<CRoomLocationID>("RoomLocationID"); } set { Set("RoomLocationID", value); } }
     }
 
     /// <summary>
@@ -914,6 +969,33 @@ namespace RmrProtocol_V4
     public class CDeviceResource : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return (UInt16)Constants.EDataType.Obj_CDeviceResource; } }
+
+        public CDeviceResource()
+        {
+            Property<UInt32>("ID", (UInt32)0);
+            Property<UInt32>("DevicePoolResourceID", (UInt32)0);
+            Property<UInt32>("DeviceProductID", (UInt32)0);
+            Property<UInt16>("DeviceResourceType", (UInt16)0);
+            Property<UInt16>("IDofDevice", (UInt16)0);
+            Property<UInt32>("Index", (UInt32)0);
+            Property<Boolean>("IsEnabled", false);
+            Property<String>("Name", "");
+            Property<UInt32>("PropertyID", (UInt32)0);
+            Property<UInt32>("SubroomID", (UInt32)0);
+            Child<CRoomLocationID>("RoomLocationID");
+        }
+
+        public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }
+        public UInt32 DevicePoolResourceID { get { return Get<UInt32>("DevicePoolResourceID"); } set { Set("DevicePoolResourceID", value); } }
+        public UInt32 DeviceProductID { get { return Get<UInt32>("DeviceProductID"); } set { Set("DeviceProductID", value); } }
+        public UInt16 DeviceResourceType { get { return Get<UInt16>("DeviceResourceType"); } set { Set("DeviceResourceType", value); } }
+        public UInt16 IDofDevice { get { return Get<UInt16>("IDofDevice"); } set { Set("IDofDevice", value); } }
+        public UInt32 Index { get { return Get<UInt32>("Index"); } set { Set("Index", value); } }
+        public Boolean IsEnabled { get { return Get<Boolean>("IsEnabled"); } set { Set("IsEnabled", value); } }
+        public String Name { get { return Get<String>("Name"); } set { Set("Name", value); } }
+        public UInt32 PropertyID { get { return Get<UInt32>("PropertyID"); } set { Set("PropertyID", value); } }
+        public UInt32 SubroomID { get { return Get<UInt32>("SubroomID"); } set { Set("SubroomID", value); } }
+        public CRoomLocationID RoomLocationID { get { return Get<CRoomLocationID>("RoomLocationID"); } set { Set("RoomLocationID", value); } }
     }
 
     /// <summary>
@@ -1088,14 +1170,14 @@ namespace RmrProtocol_V4
         public CFVAnnotation()
         {
             Property<UInt32>("ID", 0);
-            Property<UInt16>("AnnotationType", 0);
+            Property<Byte>("AnnotationType", 0);
             Property<String>("Content", "");
             Property<UInt32>("RelatedObjectID", 0);
             Property<String>("Title", "");
         }
 
         public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }
-        public UInt16 AnnotationType { get { return Get<UInt16>("AnnotationType"); } set { Set("AnnotationType", value); } }
+        public Byte AnnotationType { get { return Get<Byte>("AnnotationType"); } set { Set("AnnotationType", value); } }
         public String Content { get { return Get<String>("Content"); } set { Set("Content", value); } }
         public UInt32 RelatedObjectID { get { return Get<UInt32>("RelatedObjectID"); } set { Set("RelatedObjectID", value); } }
         public String Title { get { return Get<String>("Title"); } set { Set("Title", value); } }
@@ -1355,7 +1437,7 @@ namespace RmrProtocol_V4
         public CGRDevice()
         {
             Property<UInt32>("ObjectID", 0);
-            Property<UInt32>("DeviceType", 0);
+            Property<UInt16>("DeviceType", 0);
             Property<UInt32>("DeviceID", 0);
             Property<UInt32>("ID", 0);
             Property<String>("Name", "");
@@ -1389,7 +1471,7 @@ namespace RmrProtocol_V4
         }
 
         public UInt32 ObjectID { get { return Get<UInt32>("ObjectID"); } set { Set("ObjectID", value); } }
-        public UInt32 DeviceType { get { return Get<UInt32>("DeviceType"); } set { Set("DeviceType", value); } }
+        public UInt16 DeviceType { get { return Get<UInt16>("DeviceType"); } set { Set("DeviceType", value); } }
         public UInt32 DeviceID { get { return Get<UInt32>("DeviceID"); } set { Set("DeviceID", value); } }
         public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }
         public String Name { get { return Get<String>("Name"); } set { Set("Name", value); } }
@@ -1795,7 +1877,7 @@ namespace RmrProtocol_V4
             Child<CGate>("Gate");
             Child<CNoiseCancellation>("NoiseCancellation");
             Child<CAutomaticGainControl>("AGC");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public Byte PhantomPowerEnable { get { return Get<Byte>("PhantomPowerEnable"); } set { Set("PhantomPowerEnable", value); } }
@@ -1878,7 +1960,7 @@ namespace RmrProtocol_V4
             Child<CDelay>("Delay");
             Child<CGraphicEqualizer>("GraphicEqualizer");
             Child<CLimiter>("Limiter");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public Byte MicLineSwitch { get { return Get<Byte>("MicLineSwitch"); } set { Set("MicLineSwitch", value); } }
@@ -1906,7 +1988,7 @@ namespace RmrProtocol_V4
             Child<CDelay>("Delay");
             Child<CGraphicEqualizer>("GraphicEqualizer");
             Child<CLimiter>("Limiter");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public Byte Polarity { get { return Get<Byte>("Polarity"); } set { Set("Polarity", value); } }
@@ -1935,7 +2017,7 @@ namespace RmrProtocol_V4
             Property<UInt32>("OutputLogicalCompID", 0);
             Property<UInt32>("OutputPhysCompID", 0);
             Property<UInt32>("OutputRefCustomTrackerID", 0);
-            Property<UInt16>("OutputRefType", 0);
+            Property<Byte>("OutputRefType", 0);
             Property<UInt16>("ProductID", 0);
             Child<CRoomLocationID>("RoomLocationID");
         }
@@ -1947,7 +2029,7 @@ namespace RmrProtocol_V4
         public UInt32 OutputLogicalCompID { get { return Get<UInt32>("OutputLogicalCompID"); } set { Set("OutputLogicalCompID", value); } }
         public UInt32 OutputPhysCompID { get { return Get<UInt32>("OutputPhysCompID"); } set { Set("OutputPhysCompID", value); } }
         public UInt32 OutputRefCustomTrackerID { get { return Get<UInt32>("OutputRefCustomTrackerID"); } set { Set("OutputRefCustomTrackerID", value); } }
-        public UInt16 OutputRefType { get { return Get<UInt16>("OutputRefType"); } set { Set("OutputRefType", value); } }
+        public Byte OutputRefType { get { return Get<Byte>("OutputRefType"); } set { Set("OutputRefType", value); } }
         public UInt16 ProductID { get { return Get<UInt16>("ProductID"); } set { Set("ProductID", value); } }
         public CRoomLocationID RoomLocationID { get { return Get<CRoomLocationID>("RoomLocationID"); } set { Set("RoomLocationID", value); } }
     }
@@ -1963,15 +2045,15 @@ namespace RmrProtocol_V4
         {
             Property<UInt32>("InputChannelID", 0);
             Property<UInt32>("InputRoutableType", 0);
-            Property<UInt16>("OutputRefCrosspointType", 0);
-            Property<bool>("Route", false);
+            Property<Byte>("OutputRefCrosspointType", 0);
+            Property<byte>("Route", 0);
             Child<CLocationID>("OutputRefPropsLocID");
         }
 
         public UInt32 InputChannelID { get { return Get<UInt32>("InputChannelID"); } set { Set("InputChannelID", value); } }
         public UInt32 InputRoutableType { get { return Get<UInt32>("InputRoutableType"); } set { Set("InputRoutableType", value); } }
-        public UInt16 OutputRefCrosspointType { get { return Get<UInt16>("OutputRefCrosspointType"); } set { Set("OutputRefCrosspointType", value); } }
-        public bool Route { get { return Get<bool>("Route"); } set { Set("Route", value); } }
+        public Byte OutputRefCrosspointType { get { return Get<Byte>("OutputRefCrosspointType"); } set { Set("OutputRefCrosspointType", value); } }
+        public byte Route { get { return Get<byte>("Route"); } set { Set("Route", value); } }
         public CLocationID OutputRefPropsLocID { get { return Get<CLocationID>("OutputRefPropsLocID"); } set { Set("OutputRefPropsLocID", value); } }
     }
 
@@ -2378,7 +2460,7 @@ namespace RmrProtocol_V4
             Child<CCompressor>("CompressorObject");
             Child<CDelay>("DelayObject");
             Child<CFeedbackElimination>("FeedbackElimination");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public CCompressor CompressorObject { get { return Get<CCompressor>("CompressorObject"); } set { Set("CompressorObject", value); } }
@@ -2674,7 +2756,7 @@ namespace RmrProtocol_V4
             Child<CDelay>("Delay");
             Child<CLimiter>("Limiter");
             Child<CGraphicEqualizer>("GraphicEqualizer");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public Byte Polarity { get { return Get<Byte>("Polarity"); } set { Set("Polarity", value); } }
@@ -2740,7 +2822,7 @@ namespace RmrProtocol_V4
             Property<Byte>("ReferenceSelectionObject", 0);
             Child<CAutomaticGainControl>("AGC");
             Child<CGate>("Gate");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public Byte AgcAlcMode { get { return Get<Byte>("AgcAlcMode"); } set { Set("AgcAlcMode", value); } }
@@ -2841,13 +2923,13 @@ namespace RmrProtocol_V4
             Property<UInt32>("ID", 0);
             Property<Byte>("Index", 0);
             Property<UInt32>("PhysRoomID", 0);
-            Property<UInt32>("SystemPoolResourceType", 0);
+            Property<Byte>("SystemPoolResourceType", 0);
         }
 
         public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }
         public Byte Index { get { return Get<Byte>("Index"); } set { Set("Index", value); } }
         public UInt32 PhysRoomID { get { return Get<UInt32>("PhysRoomID"); } set { Set("PhysRoomID", value); } }
-        public UInt32 SystemPoolResourceType { get { return Get<UInt32>("SystemPoolResourceType"); } set { Set("SystemPoolResourceType", value); } }
+        public Byte SystemPoolResourceType { get { return Get<Byte>("SystemPoolResourceType"); } set { Set("SystemPoolResourceType", value); } }
     }
 
     /// <summary>
@@ -2914,8 +2996,8 @@ namespace RmrProtocol_V4
             Property<Byte>("AutoDisconnect", 0);
             Property<UInt16>("HookFlashDuration", 0);
             Property<Byte>("RingCadence", 0);
-            Property<UInt16>("RingOnTime", 0);
-            Property<UInt16>("RingOffTime", 0);
+            Property<Byte>("RingOnTime", 0);
+            Property<Byte>("RingOffTime", 0);
             Property<Byte>("AudibleConnectEnable", 0);
             Property<Byte>("AutoAnswerEnable", 0);
             Property<Byte>("ClearEffectEnable", 0);
@@ -2941,8 +3023,8 @@ namespace RmrProtocol_V4
         public Byte AutoDisconnect { get { return Get<Byte>("AutoDisconnect"); } set { Set("AutoDisconnect", value); } }
         public UInt16 HookFlashDuration { get { return Get<UInt16>("HookFlashDuration"); } set { Set("HookFlashDuration", value); } }
         public Byte RingCadence { get { return Get<Byte>("RingCadence"); } set { Set("RingCadence", value); } }
-        public UInt16 RingOnTime { get { return Get<UInt16>("RingOnTime"); } set { Set("RingOnTime", value); } }
-        public UInt16 RingOffTime { get { return Get<UInt16>("RingOffTime"); } set { Set("RingOffTime", value); } }
+        public Byte RingOnTime { get { return Get<Byte>("RingOnTime"); } set { Set("RingOnTime", value); } }
+        public Byte RingOffTime { get { return Get<Byte>("RingOffTime"); } set { Set("RingOffTime", value); } }
         public Byte AudibleConnectEnable { get { return Get<Byte>("AudibleConnectEnable"); } set { Set("AudibleConnectEnable", value); } }
         public Byte AutoAnswerEnable { get { return Get<Byte>("AutoAnswerEnable"); } set { Set("AutoAnswerEnable", value); } }
         public Byte ClearEffectEnable { get { return Get<Byte>("ClearEffectEnable"); } set { Set("ClearEffectEnable", value); } }
@@ -3052,10 +3134,10 @@ namespace RmrProtocol_V4
             Property<Byte>("Index", 0);
             Property<UInt32>("ID", 0);
             Property<Byte>("ExpansionCardType", 0);
-            Property<UInt16>("TelnetPort", 0);
+            Property<Int32>("TelnetPort", 0);
             Property<Byte>("TelcoEnable", 0);
             Property<UInt16>("TelcoPort", 0);
-            Property<String[]>("IPMask", new String[0]);
+            Property<String[]>("IPMask", Enumerable.Repeat(String.Empty, 8).ToArray());
             Property<UInt16>("DeviceType", 0);
             Property<String>("AmpDSPVersion", "");
             Property<String>("FpgaVersion", "");
@@ -3087,7 +3169,7 @@ namespace RmrProtocol_V4
         public Byte Index { get { return Get<Byte>("Index"); } set { Set("Index", value); } }
         public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }
         public Byte ExpansionCardType { get { return Get<Byte>("ExpansionCardType"); } set { Set("ExpansionCardType", value); } }
-        public UInt16 TelnetPort { get { return Get<UInt16>("TelnetPort"); } set { Set("TelnetPort", value); } }
+        public Int32 TelnetPort { get { return Get<Int32>("TelnetPort"); } set { Set("TelnetPort", value); } }
         public Byte TelcoEnable { get { return Get<Byte>("TelcoEnable"); } set { Set("TelcoEnable", value); } }
         public UInt16 TelcoPort { get { return Get<UInt16>("TelcoPort"); } set { Set("TelcoPort", value); } }
         public String[] IPMask { get { return Get<String[]>("IPMask"); } set { Set("IPMask", value); } }
@@ -3235,7 +3317,7 @@ namespace RmrProtocol_V4
             Property<UInt32>("ID", 0);
             Property<String>("Version", "");
             Property<String>("FamilyID", "");
-            Property<Byte>("PLinkOrder", 0);
+            Property<UInt32>("PLinkOrder", 0);
         }
 
         public String Name { get { return Get<String>("Name"); } set { Set("Name", value); } }
@@ -3244,7 +3326,7 @@ namespace RmrProtocol_V4
         public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }
         public String Version { get { return Get<String>("Version"); } set { Set("Version", value); } }
         public String FamilyID { get { return Get<String>("FamilyID"); } set { Set("FamilyID", value); } }
-        public Byte PLinkOrder { get { return Get<Byte>("PLinkOrder"); } set { Set("PLinkOrder", value); } }
+        public UInt32 PLinkOrder { get { return Get<UInt32>("PLinkOrder"); } set { Set("PLinkOrder", value); } }
     }
 
     /// <summary>
@@ -3329,7 +3411,7 @@ namespace RmrProtocol_V4
             Property<Byte>("SipVlanPriority", 0);
             Property<UInt32>("VoipVlanId", 0);
             ChildArray<CVoipConnection>("VoipConnections");
-            ChildArray<CVoipPhone>("VoipPhone");
+            ChildArray<CVoipPhone>("VoipPhone", 2);
         }
 
         public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }
@@ -3529,7 +3611,7 @@ namespace RmrProtocol_V4
             Property<bool>("UAEnable", false);
             Property<String>("DisplayName", "");
             Property<Byte>("DoNotDistrub", 0);
-            ChildArray<CVoipTransport>("VoipTransport");
+            ChildArray<CVoipTransport>("VoipTransport", 2);
         }
 
         public UInt32 ID { get { return Get<UInt32>("ID"); } set { Set("ID", value); } }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace BradeTia
 {
@@ -586,7 +587,7 @@ namespace BradeTia
             Child<CAutomaticGainControl>("AGC");
             Child<CGate>("Gate");
             Child<CNoiseCancellation>("NoiseCancellation");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public uint ID
@@ -809,7 +810,7 @@ namespace BradeTia
             Property<byte>("PLinkOrder", 0);
             Property<string>("SerialNumber", "");
             Property<ushort>("VirtualConnectorIndex", 0);
-            ChildArray<CBeamFormingMicrophone>("BeamFormingMicrophone");
+            Child<CBeamFormingMicrophone>("BeamFormingMicrophone");
         }
 
         public uint ID
@@ -920,15 +921,15 @@ namespace BradeTia
             }
         }
 
-        public CBeamFormingMicrophone[] BeamFormingMicrophone
+        public CBeamFormingMicrophone BeamFormingMicrophone
         {
             get
             {
-                return GetArray<CBeamFormingMicrophone>("BeamFormingMicrophone");
+                return GetChild<CBeamFormingMicrophone>("BeamFormingMicrophone");
             }
             set
             {
-                SetArray("BeamFormingMicrophone", value);
+                SetChild("BeamFormingMicrophone", value);
             }
         }
     }
@@ -3598,6 +3599,8 @@ namespace BradeTia
         public CDelay()
         {
             Property<uint>("ID", 0);
+            Property<decimal>("DelayTiming", 0m);
+            Property<byte>("Enable", (byte)0);
         }
 
         public uint ID
@@ -3609,6 +3612,30 @@ namespace BradeTia
             set
             {
                 Set("ID", value);
+            }
+        }
+
+        public decimal DelayTiming
+        {
+            get
+            {
+                return Get<decimal>("DelayTiming");
+            }
+            set
+            {
+                Set("DelayTiming", value);
+            }
+        }
+
+        public byte Enable
+        {
+            get
+            {
+                return Get<byte>("Enable");
+            }
+            set
+            {
+                Set("Enable", value);
             }
         }
     }
@@ -3629,6 +3656,10 @@ namespace BradeTia
         public CDevCard()
         {
             Property<uint>("ID", 0);
+            Property<ushort>("DanteChannelCount", (ushort)0);
+            Property<ushort>("DevCardType", (ushort)0);
+            Property<ushort>("DeviceSlot", (ushort)0);
+            Property<uint>("IDofDevice", (uint)0);
         }
 
         public uint ID
@@ -3640,6 +3671,54 @@ namespace BradeTia
             set
             {
                 Set("ID", value);
+            }
+        }
+
+        public ushort DanteChannelCount
+        {
+            get
+            {
+                return Get<ushort>("DanteChannelCount");
+            }
+            set
+            {
+                Set("DanteChannelCount", value);
+            }
+        }
+
+        public ushort DevCardType
+        {
+            get
+            {
+                return Get<ushort>("DevCardType");
+            }
+            set
+            {
+                Set("DevCardType", value);
+            }
+        }
+
+        public ushort DeviceSlot
+        {
+            get
+            {
+                return Get<ushort>("DeviceSlot");
+            }
+            set
+            {
+                Set("DeviceSlot", value);
+            }
+        }
+
+        public uint IDofDevice
+        {
+            get
+            {
+                return Get<uint>("IDofDevice");
+            }
+            set
+            {
+                Set("IDofDevice", value);
             }
         }
     }
@@ -3660,6 +3739,8 @@ namespace BradeTia
         public CDeviceCardPair()
         {
             Property<uint>("ID", 0);
+            Property<ushort>("CardTypeID", (ushort)0);
+            Property<uint>("DeviceID", (uint)0);
         }
 
         public uint ID
@@ -3671,6 +3752,30 @@ namespace BradeTia
             set
             {
                 Set("ID", value);
+            }
+        }
+
+        public ushort CardTypeID
+        {
+            get
+            {
+                return Get<ushort>("CardTypeID");
+            }
+            set
+            {
+                Set("CardTypeID", value);
+            }
+        }
+
+        public uint DeviceID
+        {
+            get
+            {
+                return Get<uint>("DeviceID");
+            }
+            set
+            {
+                Set("DeviceID", value);
             }
         }
     }
@@ -3691,6 +3796,8 @@ namespace BradeTia
         public CDeviceNetworkInfo()
         {
             Property<uint>("ID", 0);
+            ChildArray<CEthernetValues>("EthernetValues");
+            Property<string>("SerialNumber", "");
         }
 
         public uint ID
@@ -3702,6 +3809,30 @@ namespace BradeTia
             set
             {
                 Set("ID", value);
+            }
+        }
+
+        public CEthernetValues[] EthernetValues
+        {
+            get
+            {
+                return GetArray<CEthernetValues>("EthernetValues");
+            }
+            set
+            {
+                SetArray("EthernetValues", value);
+            }
+        }
+
+        public string SerialNumber
+        {
+            get
+            {
+                return Get<string>("SerialNumber");
+            }
+            set
+            {
+                Set("SerialNumber", value);
             }
         }
     }
@@ -3722,6 +3853,10 @@ namespace BradeTia
         public CDevicePoolResource()
         {
             Property<uint>("ID", 0);
+            Property<ushort>("DevicePoolResourceType", (ushort)0);
+            Property<uint>("IDofDevice", (uint)0);
+            Property<byte>("Index", (byte)0);
+            Property<uint>("PhysRoomID", (uint)0);
         }
 
         public uint ID
@@ -3733,6 +3868,54 @@ namespace BradeTia
             set
             {
                 Set("ID", value);
+            }
+        }
+
+        public ushort DevicePoolResourceType
+        {
+            get
+            {
+                return Get<ushort>("DevicePoolResourceType");
+            }
+            set
+            {
+                Set("DevicePoolResourceType", value);
+            }
+        }
+
+        public uint IDofDevice
+        {
+            get
+            {
+                return Get<uint>("IDofDevice");
+            }
+            set
+            {
+                Set("IDofDevice", value);
+            }
+        }
+
+        public byte Index
+        {
+            get
+            {
+                return Get<byte>("Index");
+            }
+            set
+            {
+                Set("Index", value);
+            }
+        }
+
+        public uint PhysRoomID
+        {
+            get
+            {
+                return Get<uint>("PhysRoomID");
+            }
+            set
+            {
+                Set("PhysRoomID", value);
             }
         }
     }
@@ -6218,7 +6401,7 @@ namespace BradeTia
             Property<uint>("ID", 0);
             Property<byte>("FixedNode", 0);
             Property<byte>("Index", 0);
-            ChildArray<CFilter>("Filter");
+            Child<CFilter>("Filter");
         }
 
         public uint ID
@@ -6257,15 +6440,15 @@ namespace BradeTia
             }
         }
 
-        public CFilter[] Filter
+        public CFilter Filter
         {
             get
             {
-                return GetArray<CFilter>("Filter");
+                return GetChild<CFilter>("Filter");
             }
             set
             {
-                SetArray("Filter", value);
+                SetChild("Filter", value);
             }
         }
     }
@@ -6290,7 +6473,7 @@ namespace BradeTia
             Property<byte>("Enable", 0);
             Property<decimal>("FilterGain", 0m);
             Property<byte>("FilterSlope", 0);
-            Property<ushort>("FilterSubType", 0);
+            Property<byte>("FilterSubType", 0);
             Property<byte>("FilterType", 0);
             Property<decimal>("Frequency", 0m);
         }
@@ -6355,11 +6538,11 @@ namespace BradeTia
             }
         }
 
-        public ushort FilterSubType
+        public byte FilterSubType
         {
             get
             {
-                return Get<ushort>("FilterSubType");
+                return Get<byte>("FilterSubType");
             }
             set
             {
@@ -6704,7 +6887,7 @@ namespace BradeTia
             Property<ushort>("DanteCustEvtListenPort", 0);
             Property<string>("DanteCustEvtMulticastIPAddress", "");
             Property<uint>("DeviceID", 0);
-            Property<uint>("DeviceType", 0);
+            Property<ushort>("DeviceType", 0);
             Property<string>("DeviceVersion", "");
             Property<uint>("ErrorLogMask", 0);
             Property<byte>("ExpansionCardType", 0);
@@ -6719,7 +6902,7 @@ namespace BradeTia
             Property<string>("SatDSPVersion", "");
             Property<string>("SerialNumber", "");
             Property<string>("TelcoDSPVersion", "");
-            Property<bool>("TelnetEnable", false);
+            Property<byte>("TelnetEnable", 0);
             Property<ushort>("TelnetPort", 0);
             Property<string>("VirtualDID", "");
             Child<CEthernetValues>("EthernetValuesObject");
@@ -6836,11 +7019,11 @@ namespace BradeTia
             }
         }
 
-        public uint DeviceType
+        public ushort DeviceType
         {
             get
             {
-                return Get<uint>("DeviceType");
+                return Get<ushort>("DeviceType");
             }
             set
             {
@@ -7016,11 +7199,11 @@ namespace BradeTia
             }
         }
 
-        public bool TelnetEnable
+        public byte TelnetEnable
         {
             get
             {
-                return Get<bool>("TelnetEnable");
+                return Get<byte>("TelnetEnable");
             }
             set
             {
@@ -7394,7 +7577,7 @@ namespace BradeTia
             Property<uint>("ID", 0);
             Property<byte>("FirstMicPriorityEnable", 0);
             Property<uint>("GatingGroupID", 0);
-            Property<byte>("GatingGroupIndex", 0);
+            Property<uint>("GatingGroupIndex", 0);
             Property<byte>("GatingGroupMode", 0);
             Property<uint>("LastMic", 0);
             Property<byte>("MaxMics", 0);
@@ -7438,11 +7621,11 @@ namespace BradeTia
             }
         }
 
-        public byte GatingGroupIndex
+        public uint GatingGroupIndex
         {
             get
             {
-                return Get<byte>("GatingGroupIndex");
+                return Get<uint>("GatingGroupIndex");
             }
             set
             {
@@ -8095,7 +8278,7 @@ namespace BradeTia
             Property<byte>("Mute", 0);
             Property<byte>("Polarity", 0);
             Child<CAutomaticGainControl>("AGC");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public uint ID
@@ -8420,14 +8603,14 @@ namespace BradeTia
             Property<short>("DanteConnectorNumber", 0);
             Property<ushort>("DanteIndex", 0);
             Property<ushort>("DeviceConnectorIndex", 0);
-            Property<ushort>("DeviceType", 0);
+            Property<uint>("DeviceType", 0);
             Property<uint>("IDofDevice", 0);
             Property<bool>("IsEnabled", false);
-            Property<ushort>("LogicalComponentType", 0);
+            Property<uint>("LogicalComponentType", 0);
             Property<uint>("PhysicalComponentID", 0);
             Property<uint>("PlinkDeviceID", 0);
-            Property<ushort>("PlinkProductID", 0);
-            Property<ushort>("PlinkVirtualConnectorIndex", 0);
+            Property<uint>("PlinkProductID", 0);
+            Property<uint>("PlinkVirtualConnectorIndex", 0);
             Property<string>("SecondaryName", "");
         }
 
@@ -8515,11 +8698,11 @@ namespace BradeTia
             }
         }
 
-        public ushort DeviceType
+        public uint DeviceType
         {
             get
             {
-                return Get<ushort>("DeviceType");
+                return Get<uint>("DeviceType");
             }
             set
             {
@@ -8551,11 +8734,11 @@ namespace BradeTia
             }
         }
 
-        public ushort LogicalComponentType
+        public uint LogicalComponentType
         {
             get
             {
-                return Get<ushort>("LogicalComponentType");
+                return Get<uint>("LogicalComponentType");
             }
             set
             {
@@ -8587,11 +8770,11 @@ namespace BradeTia
             }
         }
 
-        public ushort PlinkProductID
+        public uint PlinkProductID
         {
             get
             {
-                return Get<ushort>("PlinkProductID");
+                return Get<uint>("PlinkProductID");
             }
             set
             {
@@ -8599,11 +8782,11 @@ namespace BradeTia
             }
         }
 
-        public ushort PlinkVirtualConnectorIndex
+        public uint PlinkVirtualConnectorIndex
         {
             get
             {
-                return Get<ushort>("PlinkVirtualConnectorIndex");
+                return Get<uint>("PlinkVirtualConnectorIndex");
             }
             set
             {
@@ -8723,9 +8906,9 @@ namespace BradeTia
         public CMeter()
         {
             Property<uint>("ID", 0);
-            Property<ushort>("ChannelPresence", 0);
-            Property<ushort>("Level", 0);
-            Property<short>("MeterGranularity", 0);
+            Property<byte>("ChannelPresence", 0);
+            Property<decimal>("Level", 0);
+            Property<byte>("MeterGranularity", 0);
             Property<byte>("MeterType", 0);
         }
 
@@ -8741,11 +8924,11 @@ namespace BradeTia
             }
         }
 
-        public ushort ChannelPresence
+        public byte ChannelPresence
         {
             get
             {
-                return Get<ushort>("ChannelPresence");
+                return Get<byte>("ChannelPresence");
             }
             set
             {
@@ -8753,11 +8936,11 @@ namespace BradeTia
             }
         }
 
-        public ushort Level
+        public decimal Level
         {
             get
             {
-                return Get<ushort>("Level");
+                return Get<decimal>("Level");
             }
             set
             {
@@ -8765,11 +8948,11 @@ namespace BradeTia
             }
         }
 
-        public short MeterGranularity
+        public byte MeterGranularity
         {
             get
             {
-                return Get<short>("MeterGranularity");
+                return Get<byte>("MeterGranularity");
             }
             set
             {
@@ -8829,7 +9012,7 @@ namespace BradeTia
             Child<CGate>("Gate");
             Child<CNoiseCancellation>("NoiseCancellation");
             Child<CSignalGenerator>("SignalGenerator");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public uint ID
@@ -9388,7 +9571,7 @@ namespace BradeTia
             Child<CDelay>("Delay");
             Child<CGraphicEqualizer>("GraphicEqualizer");
             Child<CLimiter>("Limiter");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public uint ID
@@ -9629,7 +9812,7 @@ namespace BradeTia
             Child<CDelay>("Delay");
             Child<CGraphicEqualizer>("GraphicEqualizer");
             Child<CLimiter>("Limiter");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public uint ID
@@ -10522,13 +10705,13 @@ namespace BradeTia
             Property<short>("DanteConnectorNumber", 0);
             Property<ushort>("DanteIndex", 0);
             Property<ushort>("DeviceConnectorIndex", 0);
-            Property<ushort>("DeviceType", 0);
+            Property<uint>("DeviceType", 0);
             Property<uint>("IDofDevice", 0);
             Property<bool>("IsEnabled", false);
             Property<uint>("PLinkDeviceID", 0);
             Property<ushort>("PhysicalComponentType", 0);
-            Property<ushort>("PlinkProductID", 0);
-            Property<ushort>("PlinkVirtualConnectorIndex", 0);
+            Property<uint>("PlinkProductID", 0);
+            Property<uint>("PlinkVirtualConnectorIndex", 0);
             Property<uint>("PropertyID", 0);
             Property<string>("SecondaryName", "");
             Property<decimal>("X", 0m);
@@ -10631,11 +10814,11 @@ namespace BradeTia
             }
         }
 
-        public ushort DeviceType
+        public uint DeviceType
         {
             get
             {
-                return Get<ushort>("DeviceType");
+                return Get<uint>("DeviceType");
             }
             set
             {
@@ -10691,11 +10874,11 @@ namespace BradeTia
             }
         }
 
-        public ushort PlinkProductID
+        public uint PlinkProductID
         {
             get
             {
-                return Get<ushort>("PlinkProductID");
+                return Get<uint>("PlinkProductID");
             }
             set
             {
@@ -10703,11 +10886,11 @@ namespace BradeTia
             }
         }
 
-        public ushort PlinkVirtualConnectorIndex
+        public uint PlinkVirtualConnectorIndex
         {
             get
             {
-                return Get<ushort>("PlinkVirtualConnectorIndex");
+                return Get<uint>("PlinkVirtualConnectorIndex");
             }
             set
             {
@@ -11294,7 +11477,7 @@ namespace BradeTia
             Child<CCompressor>("CompressorObject");
             Child<CDelay>("DelayObject");
             Child<CFeedbackElimination>("FeedbackElimination");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public uint ID
@@ -12367,7 +12550,7 @@ namespace BradeTia
             Child<CDelay>("Delay");
             Child<CGraphicEqualizer>("GraphicEqualizer");
             Child<CLimiter>("Limiter");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public uint ID
@@ -12762,7 +12945,7 @@ namespace BradeTia
             Child<CAutomaticGainControl>("AGC");
             Child<CGate>("Gate");
             Child<CSignalGenerator>("SignalGenerator");
-            ChildArray<CFilter>("Filter");
+            ChildArray<CFilter>("Filter", 4);
         }
 
         public uint ID
@@ -14304,7 +14487,7 @@ namespace BradeTia
             Property<byte>("ExpansionCardType", 0);
             Property<string>("FpgaVersion", "");
             Property<string>("HostDSPVersion", "");
-            Property<string[]>("IPMask", new string[0]);
+            Property<string[]>("IPMask", Enumerable.Repeat(string.Empty, 8).ToArray());
             Property<byte>("Index", 0);
             Property<string>("MacAddress", "");
             Property<uint>("ObjectID", 0);
@@ -14325,7 +14508,7 @@ namespace BradeTia
             Child<CVoipBase>("VoipBase");
             Child<CVoipSkypeBase>("VoipSkypeBase");
             Child<CVoipVlan>("VoipVlan");
-            ChildArray<CEthernetValues>("EthernetValues");
+            ChildArray<CEthernetValues>("EthernetValues", 6);
             ChildArray<CGPIOPin>("GPIOPin");
         }
 
@@ -17281,7 +17464,7 @@ namespace BradeTia
             Property<byte>("SipVlanPriority", 0);
             Property<bool>("UseVoIPVLAN", false);
             Property<uint>("VoipVlanId", 0);
-            ChildArray<CEthernetValues>("EthernetValues");
+            ChildArray<CEthernetValues>("EthernetValues", 1);
         }
 
         public uint ID
