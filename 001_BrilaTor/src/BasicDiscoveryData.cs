@@ -1,6 +1,6 @@
 using System;
 using System.Net;
-using WelsaTro;
+using RmrProtocol_V10;
 
 namespace BrilaTor
 {

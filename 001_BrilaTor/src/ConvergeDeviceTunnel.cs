@@ -7,7 +7,7 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Collections;
 using CalsaFen;
-using WelsaTro;
+using RmrProtocol_V10;
 using Slf;
 
 namespace BrilaTor

@@ -1,19 +1,22 @@
 using CalsaFen;
 using Common.Interfaces;
-using DataTunnelCommon;
+using static BrilaTor.DataTunnelCommon;
 using EPPT2RoomR_V3;
 using LocatorUtils;
 using LocatorUtils.ConfigSections;
-using WelsaTro;
+using RmrProtocol_V10;
 using Slf;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Linq;
 using System.Threading;
 using System.Timers;
 using EDeviceType = CalsaFen.C1LocatorCommon.EDeviceType;
-using SPacket = WelsaTro.C1Packet.SPacket;
+using SPacket = RmrProtocol_V10.C1Packet.SPacket;
+using EDataType = BrilaTor.DataTunnelCommon.EDataType;
+using Constants = RmrProtocol_V10.Constants;
 
 namespace BrilaTor
 {
@@ -117,6 +120,7 @@ namespace BrilaTor
             if (versionData.Major >= 5)
             {
                 _epaSmartQ = new MidaNia.EPASmartQueueV5();
+                return;
             }
 
             if (versionData.Major >= 4)
@@ -474,8 +478,9 @@ namespace BrilaTor
         {
             bool cmdSuccess = false;
             SPacket roomrPacket;
+            IRCommand roomrCommand = null;
 
-            C1Packet.InitPacket(out roomrPacket, (ushort)DataTunnelCommon.EDataType.Command, (ushort)ERoomrPayload.eCommand);
+            C1Packet.InitPacket(out roomrPacket, (ushort)DataTunnelCommon.EDataType.Command, (ushort)Constants.EPacketType.Command);
 
             Tuple<CalsaFen.C1LocatorCommon.EDeviceType, ushort> eDevCsvVers = CalsaFen.C1LocatorCommon.IsDataEPA(newMsg);
 
@@ -493,7 +498,7 @@ namespace BrilaTor
 
                         // The EPP500 converter takes fixed arguments and the device id truncated
                         // to one byte; a DeviceID above 255 loses its high bytes.
-                        cmdSuccess = CommandConverter.ConvertFromEpa(60001, (byte)DeviceID, newMsg, out roomrPacket);
+                        cmdSuccess = CommandConverter.ConvertFromEpa(60001, (byte)DeviceID, newMsg, out roomrCommand);
                         break;
 
                     case EDeviceType.eHD:
@@ -503,7 +508,7 @@ namespace BrilaTor
                             try
                             {
                                 bool unknownCmd = false;
-                                cmdSuccess = _Converter.ConvertFromEpa(_vtable, newMsg, out roomrPacket, out unknownCmd);
+                                cmdSuccess = _Converter.ConvertFromEpa(_vtable, newMsg, out roomrCommand, out unknownCmd);
                                 if (!cmdSuccess || unknownCmd)
                                 {
                                     _sendLogger.Debug("[CDT][ConvertAndSend] failed converted epa to roomr {0}", LocatorUtils.Fast.ToHexString(newMsg));
@@ -541,6 +546,7 @@ namespace BrilaTor
             if (cmdSuccess)
             {
                 _recvLogger.Debug("[CDT][ConvertAndSend] successfully converted EPA to Roomr sending to Handler");
+                roomrPacket = roomrCommand.GetPacketData();
 
                 // Forwards using the connection string stored when the heartbeat started, not the
                 // one the buffer arrived on. That field is only set once heartbeats are enabled,
@@ -628,7 +634,20 @@ namespace BrilaTor
         private bool ConvertDataFromRoomRToTimp(SPacket packet, out byte[] newData)
         {
             newData = null;
-            return _Converter.ConvertToEPA(packet, out newData, VTable);
+            return ConvertToEPA(packet, out newData);
+        }
+
+        /// <summary>
+        /// The converter takes the command the packet holds and may give several EPA frames; they
+        /// go down the stream one after the other.
+        /// </summary>
+        private bool ConvertToEPA(SPacket packet, out byte[] newData)
+        {
+            List<byte[]> frames;
+            Tuple<Constants.EPayloadType, object> command = Common.Helpers.Decoder.CommandDecoder(packet);
+            bool success = _Converter.ConvertToEPA(command == null ? null : command.Item2 as IRCommand, out frames, VTable);
+            newData = success && frames != null ? frames.SelectMany(frame => frame).ToArray() : null;
+            return success;
         }
 
         /// <summary>
@@ -646,10 +665,10 @@ namespace BrilaTor
 
             if (this.Kernel != null)
             {
-                ushort devId = this.Kernel.Devices[0].DeviceID;
+                uint devId = this.Kernel.Devices[0].DeviceID;
             }
 
-            return _Converter.ConvertToEPA(packet, out newData, VTable);
+            return ConvertToEPA(packet, out newData);
         }
 
         /// <summary>
@@ -879,11 +898,11 @@ namespace BrilaTor
         /// </summary>
         private void RouteMessage2(byte[] msg)
         {
-            _epaSmartQ.AddItem(msg, MidaNia.EPASmartQueue.EPriority.eNORMAL);
+            _epaSmartQ.AddItem(msg, MidaNia.EPASmartQueue.EPriority.Medium);
 
             if (_cdtSettings.LogQueueOperations)
             {
-                _recvLogger.Debug("[CDT][RouteMessage] _epaSmartQ count is {0}", _epaSmartQ.GetCount(MidaNia.EPASmartQueue.EPriority.eNORMAL));
+                _recvLogger.Debug("[CDT][RouteMessage] _epaSmartQ count is {0}", _epaSmartQ.GetCount(MidaNia.EPASmartQueue.EPriority.Medium));
             }
 
             ThreadPool.QueueUserWorkItem(ProcessReceiveQueue);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Slf;
 using LocatorUtils;
 using CalsaFen;
-using EpaMessages = EPASmartQueue.Messages;
 
 namespace BrilaTor
 {

@@ -4,7 +4,7 @@ using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using CalsaFen;
-using WelsaTro;
+using RmrProtocol_V10;
 using Slf;
 
 namespace BrilaTor
@@ -39,7 +39,8 @@ namespace BrilaTor
       Connection,
       Firmware,
       Meter,
-      Status
+      Status,
+      Rceproto
     };
     public const UInt32 MaxZeroDataCount = 100;
     #endregion

@@ -1,5 +1,4 @@
 using CalsaFen;
-using EpaMessages = EPASmartQueue.Messages;
 using Slf;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 using System;
-using WelsaTro.Constants;
+using static RmrProtocol_V10.Constants;
 
 namespace BrilaTor
 {

@@ -1,12 +1,12 @@
 using System.Collections.Generic;
 
-using DataTunnelCommon;
+using static BrilaTor.DataTunnelCommon;
 
-using CalsaFen.C1LocatorCommon;
+using static CalsaFen.C1LocatorCommon;
 
-using WelsaTro;
-using WelsaTro.C1Packet;
-using WelsaTro.Constants;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.C1Packet;
+using static RmrProtocol_V10.Constants;
 
 namespace BrilaTor
 {
@@ -16,7 +16,7 @@ namespace BrilaTor
 
         CVTable VTable { get; set; }
 
-        Dictionary<string, WelsaTro.Constants.EDataType> GroupTypes { get; set; }
+        Dictionary<string, RmrProtocol_V10.Constants.EDataType> GroupTypes { get; set; }
 
         /// <summary>
         /// Same as the base SendCommandToDevice_S, but also takes the device type.

@@ -1,8 +1,8 @@
-using DataTunnelCommon;
+using static BrilaTor.DataTunnelCommon;
 
-using CalsaFen.C1LocatorCommon;
+using static CalsaFen.C1LocatorCommon;
 
-using WelsaTro.C1Packet;
+using static RmrProtocol_V10.C1Packet;
 
 namespace BrilaTor
 {

@@ -1,4 +1,4 @@
-using DataTunnelCommon;
+using static BrilaTor.DataTunnelCommon;
 namespace BrilaTor
 {
     public interface IDevTunnel

@@ -1,8 +1,8 @@
-using CalsaFen.C1LocatorCommon;
-using DataTunnelCommon;
-using WelsaTro;
-using WelsaTro.C1Packet;
-using WelsaTro.Constants;
+using static CalsaFen.C1LocatorCommon;
+using static BrilaTor.DataTunnelCommon;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.C1Packet;
+using static RmrProtocol_V10.Constants;
 
 namespace BrilaTor
 {

@@ -1,6 +1,6 @@
 using CalsaFen;
 
-using WelsaTro;
+using RmrProtocol_V10;
 
 namespace BrilaTor
 {

@@ -3,9 +3,9 @@ using System.Net.Sockets;
 using System.Text;
 using System.Net;
 
-using DataTunnelCommon;
+using static BrilaTor.DataTunnelCommon;
 
-using CalsaFen.C1LocatorCommon;
+using static CalsaFen.C1LocatorCommon;
 
 namespace BrilaTor
 {

@@ -2,8 +2,8 @@ using System;
 using System.Text;
 using System.Net.Sockets;
 
-using CalsaFen.C1LocatorCommon;
-using DataTunnelCommon;
+using static CalsaFen.C1LocatorCommon;
+using static BrilaTor.DataTunnelCommon;
 
 
 namespace BrilaTor

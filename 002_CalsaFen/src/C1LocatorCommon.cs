@@ -99,7 +99,14 @@ namespace CalsaFen
             DEVICE_TYPE_ACCESS = (1 << 12),
             DEVICE_TYPE_MANAGEHD = (1 << 13),
             DEVICE_TYPE_VSM2 = (1 << 14),
-            DEVICE_TYPE_MAESTRO = (1 << 15)
+            DEVICE_TYPE_MAESTRO = (1 << 15),
+
+            // 001_BrilaTor: the tags the TIMP channel handlers give what they pass up (PA for the
+            // command and firmware channels, TimpMeter for the meter and status ones), and the
+            // family whose EPA frames carry their own length; values past the single-bit families
+            PA = 0x8001,
+            TimpMeter = 0x8002,
+            Minnetonka = 0x8003
         }
 
         public enum EDeviceLanguage : byte

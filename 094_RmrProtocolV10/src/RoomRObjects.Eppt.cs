@@ -184,13 +184,15 @@ namespace RmrProtocol_V10
     }
 
     /// <summary>
-    /// The user name and password a connection signs in with.
+    /// The user name and password a connection signs in with, and the device it reaches.
     /// </summary>
     public partial class CConnection
     {
         protected override void DeclareProperties()
         {            Property<String>("UsrName", 0x00013107, "");
             Property<String>("Password", 0x00013108, "");
+            Property<UInt32>("DeviceID", 0x00013112, 0u);
+            Property<UInt16>("DeviceType", 0x00013113, (UInt16)0);
         }
 
         public String UsrName
@@ -213,6 +215,18 @@ namespace RmrProtocol_V10
         public static UInt32 Password_PropertyID
         {
             get { return 0x00013108; }
+        }
+
+        public UInt32 DeviceID
+        {
+            get { return Get<UInt32>("DeviceID"); }
+            set { Set("DeviceID", value); }
+        }
+
+        public UInt16 DeviceType
+        {
+            get { return Get<UInt16>("DeviceType"); }
+            set { Set("DeviceType", value); }
         }
     }
 

@@ -106,6 +106,8 @@ namespace Slf
         void Info(string message);
 
         void Info(string format, params object[] args);
+
+        void Warn(string format, params object[] args);
     }
 
     /// <summary>
@@ -168,6 +170,11 @@ namespace Slf
             public void Info(string format, params object[] args)
             {
                 Write(LogLevel.Info, string.Format(format, args));
+            }
+
+            public void Warn(string format, params object[] args)
+            {
+                Write(LogLevel.Warn, string.Format(format, args));
             }
 
             private static void Write(LogLevel level, string message)

@@ -39,5 +39,9 @@ namespace Slf
         public void Info(string format, params object[] args)
         {
         }
+
+        public void Warn(string format, params object[] args)
+        {
+        }
     }
 }
