@@ -161,6 +161,7 @@ namespace BrilaTor
                     byte[] dataMessage = new byte[remaining];
                     System.Buffer.BlockCopy(_data, startIndex, dataMessage, 0, remaining);
                     _data = dataMessage;
+                    _dataLength = (uint)remaining;
                     if (debugMsgFraming)
                         _logger.Debug("[EPAMsgBuffer][ExtractMsgsSendImmediate] front partial message changing buffer to {0}", LocatorUtils.Fast.ToHexString(_data));
                 }
@@ -172,6 +173,7 @@ namespace BrilaTor
                     byte[] dataMessage = new byte[len];
                     System.Buffer.BlockCopy(_data, 0, dataMessage, 0, len);
                     _data = dataMessage;
+                    _dataLength = (uint)len;
                     if (debugMsgFraming)
                         _logger.Warn("[EPAMsgBuffer][ExtractMsgsSendImmediate] tail partial message changing buffer to {0}", LocatorUtils.Fast.ToHexString(_data));
                 }

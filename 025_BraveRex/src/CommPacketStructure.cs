@@ -14,7 +14,7 @@ namespace BraveRex
     public class CommPacketStructure
     {
         private const byte _StartOfFrame = 0x01;
-        private const byte _EndOfFrame = 0x04;
+        private const byte _EndOfFrame = 0x02;
 
         /// <summary>
         /// The product code of the EPA devices; version 2 frames carry revision 2.

@@ -14,8 +14,8 @@ namespace EPATimp2RoomR_V3
     /// </summary>
     public class CommPacketStructure
     {
-        private const byte _StartOfFrame = 0x02;
-        private const byte _EndOfFrame = 0x03;
+        private const byte _StartOfFrame = 0x01;
+        private const byte _EndOfFrame = 0x02;
         private const uint _TimpProductID = 100;
         private const int _AddressWidth = 16;
         private static readonly CultureInfo _Culture = new CultureInfo("en-US");

@@ -14,7 +14,7 @@ namespace EPPT2RoomR_V3
     public class CommPacketStructure
     {
         private const byte _StartOfFrame = 0x01;
-        private const byte _EndOfFrame = 0x04;
+        private const byte _EndOfFrame = 0x02;
 
         /// <summary>
         /// The product code of a GreenRiver; its revision is 0.

@@ -13,8 +13,8 @@ namespace SellaTia
     public class CommPacketStructure : IDisposable
     {
         readonly uint _TimpProductID      = 100;
-        readonly uint _StartByte          = 0x02;
-        readonly uint _EndByte            = 0x03;
+        readonly uint _StartByte          = 0x01;
+        readonly uint _EndByte            = 0x02;
         readonly string _NL               = Environment.NewLine;
         readonly ILogger _Logger          = LoggerService.GetLogger();
 

@@ -17,7 +17,7 @@ namespace VelviRix
     {
         private const uint _TimpProductID = 100;
         private const byte _StartOfFrame = 0x01;
-        private const byte _EndOfFrame = 0x04;
+        private const byte _EndOfFrame = 0x02;
         private const uint _AddressWidth = 16;
         private static readonly uint[] _HeaderWidths = { 4, 4, 4, 4, 4, 2, 2, 1, 4, 4, 4 };
 

@@ -21,7 +21,7 @@ namespace ObroNia
         /// characters from offset 9, right after the product ID and the revision.
         /// </summary>
         const uint _StartByte = 1;
-        const uint _EndByte = 4;
+        const uint _EndByte = 2;
 
         uint _StartOfFrame;
         uint _ProductID;

@@ -162,7 +162,7 @@ namespace DaldaVan
         public enum EPacketFormat
         {
             StartByte = 0x01,
-            EndByte = 0x04,
+            EndByte = 0x02,
         }
 
         /// <summary>

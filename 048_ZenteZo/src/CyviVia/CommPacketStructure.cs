@@ -19,7 +19,7 @@ namespace CyviVia
     {
         private const uint _TimpProductID = 100;
         private const uint _StartByte = 0x01;
-        private const uint _EndByte = 0x04;
+        private const uint _EndByte = 0x02;
         private const uint _SingleCommand = 1;
 
         private readonly string _NL = Environment.NewLine;
