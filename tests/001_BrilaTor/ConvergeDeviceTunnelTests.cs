@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Concurrent;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using BrilaTor;
+using CalsaFen;
+using Xunit;
+
+namespace Tests.BrilaTor
+{
+    public class ConvergeDeviceTunnelTests
+    {
+        private static readonly System.Collections.Generic.List<object> Open = new System.Collections.Generic.List<object>();
+
+        internal static byte[] Read(NetworkStream stream, int count)
+        {
+            var data = new byte[count];
+            int read = 0;
+            stream.ReadTimeout = 5000;
+            while (read < count)
+            {
+                int n = stream.Read(data, read, count - read);
+                Assert.True(n > 0, "the connection closed");
+                read += n;
+            }
+            return data;
+        }
+
+        private static string ReadText(NetworkStream stream, string expected)
+        {
+            return Encoding.ASCII.GetString(Read(stream, expected.Length));
+        }
+
+        private static void Say(NetworkStream stream, string text)
+        {
+            byte[] data = Encoding.ASCII.GetBytes(text);
+            stream.Write(data, 0, data.Length);
+        }
+
+        [Fact]
+        public void LogsInToTheUnitThenCarriesBinaryFrames()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            var received = new BlockingCollection<byte[]>();
+            var tunnel = new ConvergeDeviceTunnel("127.0.0.1", port, "admin", "secret");
+            tunnel.DataReceived += (connection, family, status, type, data) =>
+            {
+                Assert.Equal(C1LocatorCommon.EDeviceType.Converge, family);
+                received.Add(data);
+            };
+
+            Assert.Equal(DataTunnelCommon.EStatusValue.ConnectionPending, tunnel.Connect());
+            TcpClient unit = listener.AcceptTcpClient();
+            GC.SuppressFinalize(tunnel);
+            Open.Add(tunnel);
+            Open.Add(unit);
+            {
+                NetworkStream stream = unit.GetStream();
+                Say(stream, "user:");
+                Assert.Equal("admin\r\n", ReadText(stream, "admin\r\n"));
+                Say(stream, "pass:");
+                Assert.Equal("secret\r\n", ReadText(stream, "secret\r\n"));
+                Say(stream, "Level: Administrator");
+                Assert.Equal("\r\nBinaryMode\r\n", ReadText(stream, "\r\nBinaryMode\r\n"));
+                Say(stream, "Binary Mode Engaged");
+
+                byte[] frame = { 0xF0, 0x01, 0x00, 0x02, 0xFF };
+                Assert.Equal(DataTunnelCommon.EStatusValue.MessagePending, tunnel.SendMessage(DataTunnelCommon.EDataType.Command, frame));
+                Assert.Equal(frame, Read(stream, frame.Length));
+
+                byte[] reply = { 0xF1, 0x7F, 0x80 };
+                stream.Write(reply, 0, reply.Length);
+                byte[] last = null;
+                while (last == null || last[0] != 0xF1)
+                {
+                    Assert.True(received.TryTake(out last, 5000), "no frame came up");
+                }
+                Assert.Equal(reply, last);
+
+            }
+            listener.Stop();
+        }
+    }
+}
