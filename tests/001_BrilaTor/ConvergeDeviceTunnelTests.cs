@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -11,7 +12,12 @@ namespace Tests.BrilaTor
 {
     public class ConvergeDeviceTunnelTests
     {
-        private static readonly System.Collections.Generic.List<object> Open = new System.Collections.Generic.List<object>();
+        /// <summary>
+        /// The tunnel throws on its socket thread when its connection ends, which under Mono ends
+        /// the test process (an explicit Disconnect there wakes the pending receive too), so the
+        /// test's connection stays open and its tunnel is not finalized.
+        /// </summary>
+        private static readonly List<object> Open = new List<object>();
 
         internal static byte[] Read(NetworkStream stream, int count)
         {
@@ -57,30 +63,27 @@ namespace Tests.BrilaTor
             GC.SuppressFinalize(tunnel);
             Open.Add(tunnel);
             Open.Add(unit);
+            NetworkStream stream = unit.GetStream();
+            Say(stream, "user:");
+            Assert.Equal("admin\r\n", ReadText(stream, "admin\r\n"));
+            Say(stream, "pass:");
+            Assert.Equal("secret\r\n", ReadText(stream, "secret\r\n"));
+            Say(stream, "Level: Administrator");
+            Assert.Equal("\r\nBinaryMode\r\n", ReadText(stream, "\r\nBinaryMode\r\n"));
+            Say(stream, "Binary Mode Engaged");
+
+            byte[] frame = { 0xF0, 0x01, 0x00, 0x02, 0xFF };
+            Assert.Equal(DataTunnelCommon.EStatusValue.MessagePending, tunnel.SendMessage(DataTunnelCommon.EDataType.Command, frame));
+            Assert.Equal(frame, Read(stream, frame.Length));
+
+            byte[] reply = { 0xF1, 0x7F, 0x80 };
+            stream.Write(reply, 0, reply.Length);
+            byte[] last = null;
+            while (last == null || last[0] != 0xF1)
             {
-                NetworkStream stream = unit.GetStream();
-                Say(stream, "user:");
-                Assert.Equal("admin\r\n", ReadText(stream, "admin\r\n"));
-                Say(stream, "pass:");
-                Assert.Equal("secret\r\n", ReadText(stream, "secret\r\n"));
-                Say(stream, "Level: Administrator");
-                Assert.Equal("\r\nBinaryMode\r\n", ReadText(stream, "\r\nBinaryMode\r\n"));
-                Say(stream, "Binary Mode Engaged");
-
-                byte[] frame = { 0xF0, 0x01, 0x00, 0x02, 0xFF };
-                Assert.Equal(DataTunnelCommon.EStatusValue.MessagePending, tunnel.SendMessage(DataTunnelCommon.EDataType.Command, frame));
-                Assert.Equal(frame, Read(stream, frame.Length));
-
-                byte[] reply = { 0xF1, 0x7F, 0x80 };
-                stream.Write(reply, 0, reply.Length);
-                byte[] last = null;
-                while (last == null || last[0] != 0xF1)
-                {
-                    Assert.True(received.TryTake(out last, 5000), "no frame came up");
-                }
-                Assert.Equal(reply, last);
-
+                Assert.True(received.TryTake(out last, 5000), "no frame came up");
             }
+            Assert.Equal(reply, last);
             listener.Stop();
         }
     }
