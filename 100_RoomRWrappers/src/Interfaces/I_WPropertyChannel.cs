@@ -12,7 +12,9 @@ namespace RoomRWrappers.Interfaces
     /// </summary>
     public enum EEditMode
     {
-        Normal, Runtime, MacroRecord
+        Normal, Runtime, MacroRecord,
+        // 110_TNGatingGroups: the gating-group panel while mics can be added to its selected group
+        MULTI_MIC_SELECT
     }
     /// <summary>
     /// This required for channel level code to work with microphones

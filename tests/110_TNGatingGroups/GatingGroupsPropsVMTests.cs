@@ -1,0 +1,70 @@
+using System.Collections.Generic;
+using System.Linq;
+using Model;
+using RmrProtocol_V10;
+using TNGatingGroups.ViewModel;
+using Device = Tests.RoomRWrappers.Device;
+using Xunit;
+using static Common.Utahsystem;
+using EEditMode = RoomRWrappers.Interfaces.EEditMode;
+
+namespace Tests.TNGatingGroups
+{
+    public class GatingGroupsPropsVMTests
+    {
+        private readonly PhysicalRoom _room = new PhysicalRoom(1, 400, 600, "Room", 0, new List<uint>(), true, 0);
+        private readonly Subroom _subroom;
+        private readonly AudioConfiguration _config;
+        private readonly Device _device = new Device();
+        private readonly uint _micA;
+        private readonly uint _micB;
+
+        public GatingGroupsPropsVMTests()
+        {
+            _subroom = _room.GetAllSubrooms()[0];
+            _config = _subroom.AudioConfigs.Values.First();
+            _micA = AddMic("MicA", 0);
+            _micB = AddMic("MicB", 1);
+            AddGatingGroup(7, "Table");
+            AddGatingGroup(8, "Stage");
+        }
+
+        private uint AddMic(string name, int connectorIndex)
+        {
+            uint physCompID = _room.AddPhysicalComponent(EPhysicalComponentType.AUDIO_MIC, name, null, 10m + connectorIndex * 10, 10m, DeviceInfo.ProductID.GreenRiverLocationIDDevice, 1, connectorIndex, true);
+            uint micID = _room.GetAllLogicalComponentsByPhysCompID(physCompID).Single().ID;
+            // The location the device gives the mic's channel.
+            _config.GetPropertyObject(micID).LocationID = Device.Location(1, (uint)connectorIndex);
+            return micID;
+        }
+
+        private void AddGatingGroup(uint id, string name)
+        {
+            _room.AllocateResource(DeviceInfo.ProductID.GreenRiverLocationIDDevice, id, id, EModelResourceType.GatingGroup, _subroom.ID, 0, name);
+        }
+
+        private List<CGatingGroupMembership> MembershipCommands()
+        {
+            return _device.Commands<CGatingGroupMembership>((c, p) => c.SetPacketData(p));
+        }
+
+        [Fact]
+        public void AddingMicsPutsThemInTheSelectedGatingGroupAndSendsOneMembershipCommandEach()
+        {
+            var vm = new GatingGroupsPropsVM(new Kernel(), _device, _room, _subroom.ID, _config, false);
+            Assert.Equal(new[] { "Stage", "Table" }, vm.GatingGroups.Select(g => g.Name));
+            Assert.Equal(EEditMode.MULTI_MIC_SELECT, vm.EditMode);
+            vm.SelectedGatingGroup = vm.GatingGroups[1];
+            Assert.Equal(new[] { "MicA", "MicB" }, vm.AvailableMics.Select(m => m.Name));
+
+            vm.AddMics(new List<string> { "MicA", "MicB" });
+
+            Assert.Equal(new[] { "MicA", "MicB" }, vm.MemberMics.Select(m => m.Name));
+            Assert.Equal(new[] { _micA, _micB }, _config.GetGatingGroupPropObj(7).MemberMicIDs);
+            List<CGatingGroupMembership> commands = MembershipCommands();
+            Assert.Equal(2, commands.Count);
+            Assert.All(commands, c => { Assert.Equal(7u, c.GroupID); Assert.True(c.AddToList); });
+            Assert.Equal(new[] { Device.Location(1, 0), Device.Location(1, 1) }, commands.Select(c => c.LocationID));
+        }
+    }
+}
