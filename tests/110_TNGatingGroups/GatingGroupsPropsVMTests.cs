@@ -66,5 +66,49 @@ namespace Tests.TNGatingGroups
             Assert.All(commands, c => { Assert.Equal(7u, c.GroupID); Assert.True(c.AddToList); });
             Assert.Equal(new[] { Device.Location(1, 0), Device.Location(1, 1) }, commands.Select(c => c.LocationID));
         }
+
+        [Fact]
+        public void AMicInAnyGatingGroupIsNotOfferedAndIsNotAddedAgain()
+        {
+            _config.GetGatingGroupPropObj(8).AddMicrophone(_micB);
+            var vm = new GatingGroupsPropsVM(new Kernel(), _device, _room, _subroom.ID, _config, false);
+            vm.SelectedGatingGroup = vm.GatingGroups.Single(g => g.Name == "Table");
+
+            Assert.Equal(new[] { "MicA" }, vm.AvailableMics.Select(m => m.Name));
+            vm.AddMics(new List<string> { "MicB" });
+
+            Assert.Empty(_config.GetGatingGroupPropObj(7).MemberMicIDs);
+            Assert.Empty(MembershipCommands());
+        }
+
+        [Fact]
+        public void WithNoGatingGroupMicsCannotBeAdded()
+        {
+            var room = new PhysicalRoom(2, 400, 600, "Empty", 0, new List<uint>(), true, 0);
+            Subroom subroom = room.GetAllSubrooms()[0];
+            var vm = new GatingGroupsPropsVM(new Kernel(), _device, room, subroom.ID, subroom.AudioConfigs.Values.First(), false);
+
+            Assert.Null(vm.SelectedGatingGroup);
+            Assert.Equal(EEditMode.Normal, vm.EditMode);
+            vm.AddMics(new List<string> { "MicA" });
+            Assert.Empty(vm.MemberMics);
+            Assert.Empty(MembershipCommands());
+        }
+
+        [Fact]
+        public void APresetListsOnlyTheGatingGroupsItIncludesAndRetargetingKeepsTheSelectedGroup()
+        {
+            _room.AddPreset(_subroom.ID, "Morning");
+            Preset preset = _subroom.Presets.Values.Single();
+            preset.AddItemToPreset(Preset.PresetIncludeType.GatingGroup, 7);
+
+            var vm = new GatingGroupsPropsVM(new Kernel(), _device, _room, _subroom.ID, preset, true);
+            Assert.Equal(new[] { "Table" }, vm.GatingGroups.Select(g => g.Name));
+            Assert.Equal("Table", vm.SelectedGatingGroup.Name);
+
+            vm.UpdateTargetNow(_subroom, _config);
+            Assert.Equal(new[] { "Stage", "Table" }, vm.GatingGroups.Select(g => g.Name));
+            Assert.Equal("Table", vm.SelectedGatingGroup.Name);
+        }
     }
 }
