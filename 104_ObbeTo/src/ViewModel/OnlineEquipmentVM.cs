@@ -611,7 +611,7 @@ namespace ObbeTo.ViewModel
             Hardware hw = param as Hardware;
             if (hw != null)
             {
-                PLinkDevice plinkDevice = this._kernelMgr.RunningValuesWrapper.TheKernel.GetPLinkDeviceBySerialNumber(hw.SerialNumber);
+                IPLinkDeviceProps plinkDevice = this._kernelMgr.RunningValuesWrapper.TheKernel.GetPLinkDeviceBySerialNumber(hw.SerialNumber);
                 if (plinkDevice == null)
                 {
                     return;
