@@ -286,6 +286,7 @@ namespace RenroNor
             AddPropertyMapping(6, 1, 5, 1008, 1008, 0x00030002, 0);
             AddPropertyMapping(6, 1, 6, 1008, 1008, 0x00030003, 0);
             // CTIMP013Microphone
+            AddPropertyMapping(1, 1, 1, 1004, 1004, 0x00012201, 0);
             AddPropertyMapping(1, 1, 1, 1205, 1205, 0x00030001, 0);
             AddPropertyMapping(1, 1, 2, 1205, 1205, 0x00030004, 0);
             AddPropertyMapping(1, 1, 3, 1205, 1205, 0x00030005, 0);

@@ -882,7 +882,7 @@ namespace RmrProtocol_V10
             ePortV3G = 3339,
             ePortWarp = 3340,
             ePortWarp2 = 3341,
-            eRXCard = 3342,
+            eRXCard = MICROPHONE,
             eSCIRX = 3343,
             eSCIRX2 = 3344,
             eSCITX = 3345,

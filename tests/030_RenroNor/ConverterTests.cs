@@ -25,6 +25,25 @@ namespace Tests.RenroNorV8
         }
 
         [Fact]
+        public void AnInputsGainSetValueGoesToAnEpPacketAndComesBack()
+        {
+            var converter = new EPAT2RoomR { Kernel = _Kernel };
+            byte[] value = C1Packet.ObjectToBytes(Constants.EDataType.Decimal, -10.5m);
+            var set = new CSetValue { LocationID = new CLocationID(_Microphone.LocationID), PropertyID = CMicrophone.Gain_PropertyID, PropertyTypeID = (byte)Constants.EDataType.Decimal, ValueArrayLength = (uint)value.Length, ValueArray = value };
+
+            Assert.True(converter.ConvertToEPA(set, out List<byte[]> packets, _VTable));
+            Assert.Contains("Mic 1", System.Text.Encoding.ASCII.GetString(Assert.Single(packets)));
+            Assert.True(converter.ConvertFromEpa(_VTable, packets[0], out IRCommand back, out bool notSupported));
+
+            var gain = Assert.IsType<CSetValue>(back);
+            Assert.False(notSupported);
+            Assert.True(gain.LocationID.Equals(_Microphone.LocationID));
+            Assert.Equal(CMicrophone.Gain_PropertyID, gain.PropertyID);
+            Assert.Equal(set.PropertyTypeID, gain.PropertyTypeID);
+            Assert.Equal(value, gain.ValueArray);
+        }
+
+        [Fact]
         public void AFilterCommandGoesToAFilterPacketAndComesBack()
         {
             var converter = new EPAT2RoomR { Kernel = _Kernel };
