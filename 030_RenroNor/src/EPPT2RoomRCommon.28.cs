@@ -16,10 +16,10 @@ namespace RenroNor
             _PropertyMappingE2R.Clear();
             _PropertyMappingR2E.Clear();
             // CTIMP013Processing
-            AddPropertyMapping(9, 1, 1, 1012, 1012, 0x00030001, 0);
-            AddPropertyMapping(9, 1, 2, 1012, 1012, 0x00030004, 0);
-            AddPropertyMapping(9, 1, 6, 1012, 1012, 0x00030002, 0);
-            AddPropertyMapping(9, 1, 7, 1012, 1012, 0x00030003, 0);
+            AddPropertyMapping(9, 1, 1, 1012, 1012, 0x29000102, 0);
+            AddPropertyMapping(9, 1, 2, 1012, 1012, 0x29000105, 0);
+            AddPropertyMapping(9, 1, 6, 1012, 1012, 0x29000103, 0);
+            AddPropertyMapping(9, 1, 7, 1012, 1012, 0x29000104, 0);
             AddPropertyMapping(9, 2, 1, 1012, 1242, 0x00030030, 0);
             AddPropertyMapping(9, 2, 2, 1012, 1242, 0x000300FC, 0);
             AddPropertyMapping(9, 3, 1, 1012, 1232, 0x0001220F, 0);
@@ -145,11 +145,11 @@ namespace RenroNor
             AddPropertyMapping(9, 0, 5, 1012, 1270, 0x0001223A, 0);
             AddPropertyMapping(9, 0, 1, 1012, 1270, 0x00012235, 0);
             // CTIMP017Speaker
-            AddPropertyMapping(8, 1, 1, 1027, 1027, 0x00030001, 0);
-            AddPropertyMapping(8, 1, 5, 1027, 1027, 0x00030004, 0);
-            AddPropertyMapping(8, 1, 6, 1027, 1027, 0x0003002B, 0);
-            AddPropertyMapping(8, 1, 3, 1027, 1027, 0x00030002, 0);
-            AddPropertyMapping(8, 1, 4, 1027, 1027, 0x00030003, 0);
+            AddPropertyMapping(8, 1, 1, 1027, 1027, 0x29000102, 0);
+            AddPropertyMapping(8, 1, 5, 1027, 1027, 0x29000105, 0);
+            AddPropertyMapping(8, 1, 6, 1027, 1027, 0x29000119, 0);
+            AddPropertyMapping(8, 1, 3, 1027, 1027, 0x29000103, 0);
+            AddPropertyMapping(8, 1, 4, 1027, 1027, 0x29000104, 0);
             AddPropertyMapping(8, 2, 1, 1027, 1010, 0x0001221E, 0);
             AddPropertyMapping(8, 2, 2, 1027, 1010, 0x0001221B, 0);
             AddPropertyMapping(8, 2, 3, 1027, 1010, 0x0001221C, 0);
@@ -231,24 +231,24 @@ namespace RenroNor
             AddPropertyMapping(52, 2, 15, 1358, 3102, 0x00030030, 10);
             AddPropertyMapping(52, 2, 16, 1358, 3102, 0x00030030, 11);
             // CStackDev
-            AddPropertyMapping(101, 1, 2, 1337, 1337, 0x000300BC, 0);
-            AddPropertyMapping(101, 0, 5, 1337, 1337, 0x000300C1, 0);
-            AddPropertyMapping(101, 0, 1, 1337, 1337, 0x000300C2, 0);
-            AddPropertyMapping(101, 0, 3, 1337, 1337, 0x000300BD, 0);
-            AddPropertyMapping(101, 0, 4, 1337, 1337, 0x000300BE, 0);
-            AddPropertyMapping(101, 0, 2, 1337, 1337, 0x000300BF, 0);
-            AddPropertyMapping(101, 0, 6, 1337, 1337, 0x000300C1, 0);
-            AddPropertyMapping(101, 6, 7, 1337, 1337, 0x000300C0, 0);
-            AddPropertyMapping(101, 7, 1, 1337, 1337, 0x000300C0, 0);
-            AddPropertyMapping(101, 8, 1, 1337, 1327, 0x00030113, 0);
-            AddPropertyMapping(101, 8, 2, 1337, 1327, 0x00030114, 0);
-            AddPropertyMapping(101, 8, 3, 1337, 1327, 0x00030115, 0);
-            AddPropertyMapping(101, 9, 2, 1337, 1337, 0x000300C3, 0);
-            AddPropertyMapping(101, 9, 1, 1337, 1337, 0x00030040, 0);
-            AddPropertyMapping(101, 10, 1, 1337, 1328, 0x00030116, 0);
-            AddPropertyMapping(101, 10, 2, 1337, 1328, 0x00030117, 0);
-            AddPropertyMapping(101, 10, 3, 1337, 1328, 0x00030119, 0);
-            AddPropertyMapping(101, 10, 4, 1337, 1328, 0x00030118, 0);
+            AddPropertyMapping(101, 1, 2, 1337, 1337, 0x2900019B, 0);
+            AddPropertyMapping(101, 0, 5, 1337, 1337, 0x290001A0, 0);
+            AddPropertyMapping(101, 0, 1, 1337, 1337, 0x290001A1, 0);
+            AddPropertyMapping(101, 0, 3, 1337, 1337, 0x2900019C, 0);
+            AddPropertyMapping(101, 0, 4, 1337, 1337, 0x2900019D, 0);
+            AddPropertyMapping(101, 0, 2, 1337, 1337, 0x2900019E, 0);
+            AddPropertyMapping(101, 0, 6, 1337, 1337, 0x290001A0, 0);
+            AddPropertyMapping(101, 6, 7, 1337, 1337, 0x2900019F, 0);
+            AddPropertyMapping(101, 7, 1, 1337, 1337, 0x2900019F, 0);
+            AddPropertyMapping(101, 8, 1, 1337, 1327, 0x290001E9, 0);
+            AddPropertyMapping(101, 8, 2, 1337, 1327, 0x290001EA, 0);
+            AddPropertyMapping(101, 8, 3, 1337, 1327, 0x290001EB, 0);
+            AddPropertyMapping(101, 9, 2, 1337, 1337, 0x290001A2, 0);
+            AddPropertyMapping(101, 9, 1, 1337, 1337, 0x29000122, 0);
+            AddPropertyMapping(101, 10, 1, 1337, 1328, 0x290001EC, 0);
+            AddPropertyMapping(101, 10, 2, 1337, 1328, 0x290001ED, 0);
+            AddPropertyMapping(101, 10, 3, 1337, 1328, 0x290001EF, 0);
+            AddPropertyMapping(101, 10, 4, 1337, 1328, 0x290001EE, 0);
             AddPropertyMapping(101, 3, 1, 1337, 3100, 0x000300FD, 0);
             AddPropertyMapping(101, 3, 2, 1337, 3100, 0x000300FE, 0);
             AddPropertyMapping(101, 3, 5, 1337, 3100, 0x00030030, 0);
@@ -259,10 +259,10 @@ namespace RenroNor
             AddPropertyMapping(101, 3, 11, 1337, 3100, 0x00030102, 0);
             AddPropertyMapping(101, 3, 12, 1337, 3100, 0x00030103, 0);
             // CTIMP013USB_Tx
-            AddPropertyMapping(15, 1, 1, 1009, 1009, 0x00030001, 0);
-            AddPropertyMapping(15, 1, 2, 1009, 1009, 0x00030004, 0);
-            AddPropertyMapping(15, 1, 5, 1009, 1009, 0x00030002, 0);
-            AddPropertyMapping(15, 1, 6, 1009, 1009, 0x00030003, 0);
+            AddPropertyMapping(15, 1, 1, 1009, 1009, 0x29000102, 0);
+            AddPropertyMapping(15, 1, 2, 1009, 1009, 0x29000105, 0);
+            AddPropertyMapping(15, 1, 5, 1009, 1009, 0x29000103, 0);
+            AddPropertyMapping(15, 1, 6, 1009, 1009, 0x29000104, 0);
             // CTIMP013Virtual_Reference
             AddPropertyMapping(16, 1, 1, 1357, 1357, 0x00000000, 0);
             // CTIMP014User_Agent
@@ -276,24 +276,24 @@ namespace RenroNor
             AddPropertyMapping(20, 6, 8, 1361, 1361, 0x00000000, 0);
             AddPropertyMapping(20, 6, 9, 1361, 1361, 0x000300EB, 0);
             // CTIMP014VoIP_Rx
-            AddPropertyMapping(5, 1, 1, 1016, 1016, 0x00030001, 0);
-            AddPropertyMapping(5, 1, 2, 1016, 1016, 0x00030004, 0);
-            AddPropertyMapping(5, 1, 5, 1016, 1016, 0x00030002, 0);
-            AddPropertyMapping(5, 1, 6, 1016, 1016, 0x00030003, 0);
+            AddPropertyMapping(5, 1, 1, 1016, 1016, 0x29000102, 0);
+            AddPropertyMapping(5, 1, 2, 1016, 1016, 0x29000105, 0);
+            AddPropertyMapping(5, 1, 5, 1016, 1016, 0x29000103, 0);
+            AddPropertyMapping(5, 1, 6, 1016, 1016, 0x29000104, 0);
             // CTIMP014VoIP_Tx
-            AddPropertyMapping(6, 1, 1, 1008, 1008, 0x00030001, 0);
-            AddPropertyMapping(6, 1, 2, 1008, 1008, 0x00030004, 0);
-            AddPropertyMapping(6, 1, 5, 1008, 1008, 0x00030002, 0);
-            AddPropertyMapping(6, 1, 6, 1008, 1008, 0x00030003, 0);
+            AddPropertyMapping(6, 1, 1, 1008, 1008, 0x29000102, 0);
+            AddPropertyMapping(6, 1, 2, 1008, 1008, 0x29000105, 0);
+            AddPropertyMapping(6, 1, 5, 1008, 1008, 0x29000103, 0);
+            AddPropertyMapping(6, 1, 6, 1008, 1008, 0x29000104, 0);
             // CTIMP013Microphone
             AddPropertyMapping(1, 1, 1, 1004, 1004, 0x00012201, 0);
-            AddPropertyMapping(1, 1, 1, 1205, 1205, 0x00030001, 0);
-            AddPropertyMapping(1, 1, 2, 1205, 1205, 0x00030004, 0);
-            AddPropertyMapping(1, 1, 3, 1205, 1205, 0x00030005, 0);
+            AddPropertyMapping(1, 1, 1, 1205, 1205, 0x29000102, 0);
+            AddPropertyMapping(1, 1, 2, 1205, 1205, 0x29000105, 0);
+            AddPropertyMapping(1, 1, 3, 1205, 1205, 0x29000106, 0);
             AddPropertyMapping(1, 1, 4, 1205, 1205, 0x000000E7, 0);
-            AddPropertyMapping(1, 1, 7, 1205, 1205, 0x00030002, 0);
-            AddPropertyMapping(1, 1, 8, 1205, 1205, 0x00030003, 0);
-            AddPropertyMapping(1, 3, 2, 1205, 1036, 0x000300A5, 0);
+            AddPropertyMapping(1, 1, 7, 1205, 1205, 0x29000103, 0);
+            AddPropertyMapping(1, 1, 8, 1205, 1205, 0x29000104, 0);
+            AddPropertyMapping(1, 3, 2, 1205, 1036, 0x00018163, 0);
             AddPropertyMapping(1, 3, 1, 1205, 1036, 0x00012230, 0);
             AddPropertyMapping(1, 4, 1, 1205, 1003, 0x00012205, 0);
             AddPropertyMapping(1, 4, 3, 1205, 1003, 0x00012208, 0);
@@ -335,10 +335,10 @@ namespace RenroNor
             AddPropertyMapping(1, 10, 4, 1205, 1010, 0x0001221F, 3);
             AddPropertyMapping(1, 10, 1, 1205, 1010, 0x0001221A, 3);
             // CTIMP013Fader
-            AddPropertyMapping(10, 1, 1, 1013, 1013, 0x00030001, 0);
-            AddPropertyMapping(10, 1, 2, 1013, 1013, 0x00030004, 0);
-            AddPropertyMapping(10, 1, 6, 1013, 1013, 0x00030002, 0);
-            AddPropertyMapping(10, 1, 7, 1013, 1013, 0x00030003, 0);
+            AddPropertyMapping(10, 1, 1, 1013, 1013, 0x29000102, 0);
+            AddPropertyMapping(10, 1, 2, 1013, 1013, 0x29000105, 0);
+            AddPropertyMapping(10, 1, 6, 1013, 1013, 0x29000103, 0);
+            AddPropertyMapping(10, 1, 7, 1013, 1013, 0x29000104, 0);
             // CHUD001Mobile_Rx
             AddPropertyMapping(36, 1, 1, 1288, 1288, 0x00030001, 0);
             AddPropertyMapping(36, 1, 2, 1288, 1288, 0x00030004, 0);
@@ -354,10 +354,10 @@ namespace RenroNor
             AddPropertyMapping(2, 1, 2, 1292, 1292, 0x00030004, 0);
             AddPropertyMapping(2, 1, 7, 1292, 1292, 0x00030002, 0);
             AddPropertyMapping(2, 1, 8, 1292, 1292, 0x00030003, 0);
-            AddPropertyMapping(2, 12, 3, 1292, 1020, 0x00030030, 0);
-            AddPropertyMapping(2, 12, 2, 1292, 1020, 0x00030092, 0);
-            AddPropertyMapping(2, 12, 4, 1292, 1020, 0x0003011A, 0);
-            AddPropertyMapping(2, 12, 1, 1292, 1020, 0x0003011B, 0);
+            AddPropertyMapping(2, 12, 3, 1292, 1020, 0x2900016F, 0);
+            AddPropertyMapping(2, 12, 2, 1292, 1020, 0x29000170, 0);
+            AddPropertyMapping(2, 12, 4, 1292, 1020, 0x290001F0, 0);
+            AddPropertyMapping(2, 12, 1, 1292, 1020, 0x290001F1, 0);
             // CHUD001HMicrophone
             AddPropertyMapping(38, 1, 1, 1293, 1293, 0x00030001, 0);
             AddPropertyMapping(38, 1, 2, 1293, 1293, 0x00030004, 0);
@@ -370,7 +370,7 @@ namespace RenroNor
             AddPropertyMapping(38, 2, 3, 1293, 1293, 0x00030097, 0);
             AddPropertyMapping(38, 2, 4, 1293, 1293, 0x00030098, 0);
             AddPropertyMapping(38, 2, 5, 1293, 1293, 0x00030022, 0);
-            AddPropertyMapping(38, 3, 2, 1293, 1036, 0x000300A5, 0);
+            AddPropertyMapping(38, 3, 2, 1293, 1036, 0x00018163, 0);
             AddPropertyMapping(38, 3, 1, 1293, 1036, 0x00012230, 0);
             AddPropertyMapping(38, 4, 1, 1293, 1003, 0x00012205, 0);
             AddPropertyMapping(38, 4, 2, 1293, 1003, 0x00012207, 0);
@@ -414,10 +414,10 @@ namespace RenroNor
             AddPropertyMapping(38, 10, 5, 1293, 1010, 0x00012220, 3);
             AddPropertyMapping(38, 10, 4, 1293, 1010, 0x0001221F, 3);
             AddPropertyMapping(38, 10, 1, 1293, 1010, 0x0001221A, 3);
-            AddPropertyMapping(38, 12, 3, 1293, 1020, 0x00030030, 0);
-            AddPropertyMapping(38, 12, 2, 1293, 1020, 0x00030092, 0);
-            AddPropertyMapping(38, 12, 4, 1293, 1020, 0x0003011A, 0);
-            AddPropertyMapping(38, 12, 1, 1293, 1020, 0x0003011B, 0);
+            AddPropertyMapping(38, 12, 3, 1293, 1020, 0x2900016F, 0);
+            AddPropertyMapping(38, 12, 2, 1293, 1020, 0x29000170, 0);
+            AddPropertyMapping(38, 12, 4, 1293, 1020, 0x290001F0, 0);
+            AddPropertyMapping(38, 12, 1, 1293, 1020, 0x290001F1, 0);
             // CHUD001HOutput_Line
             AddPropertyMapping(40, 1, 1, 1294, 1294, 0x00030001, 0);
             AddPropertyMapping(40, 1, 2, 1294, 1294, 0x00030004, 0);
@@ -549,28 +549,28 @@ namespace RenroNor
             AddPropertyMapping(41, 3, 1, 1296, 1028, 0x0001222A, 0);
             AddPropertyMapping(41, 3, 2, 1296, 1028, 0x0001222C, 0);
             // CTIMP013Microphone
-            AddPropertyMapping(1, 1, 9, 1004, 1004, 0x000300A3, 0);
-            AddPropertyMapping(1, 2, 1, 1004, 1004, 0x00030095, 0);
-            AddPropertyMapping(1, 2, 2, 1004, 1004, 0x0003000F, 0);
-            AddPropertyMapping(1, 2, 3, 1004, 1004, 0x00030097, 0);
-            AddPropertyMapping(1, 2, 4, 1004, 1004, 0x00030098, 0);
-            AddPropertyMapping(1, 5, 1, 1004, 1004, 0x00030012, 0);
-            AddPropertyMapping(1, 6, 5, 1004, 1004, 0x00030096, 0);
+            AddPropertyMapping(1, 1, 9, 1004, 1004, 0x000000E9, 0);
+            AddPropertyMapping(1, 2, 1, 1004, 1004, 0x29000176, 0);
+            AddPropertyMapping(1, 2, 2, 1004, 1004, 0x2900010F, 0);
+            AddPropertyMapping(1, 2, 3, 1004, 1004, 0x29000178, 0);
+            AddPropertyMapping(1, 2, 4, 1004, 1004, 0x29000179, 0);
+            AddPropertyMapping(1, 5, 1, 1004, 1004, 0x29000175, 0);
+            AddPropertyMapping(1, 6, 5, 1004, 1004, 0x29000177, 0);
             AddPropertyMapping(1, 6, 7, 1004, 1035, 0x00012227, 0);
-            AddPropertyMapping(1, 12, 3, 1004, 1020, 0x00030030, 0);
-            AddPropertyMapping(1, 12, 2, 1004, 1020, 0x00030092, 0);
-            AddPropertyMapping(1, 12, 4, 1004, 1020, 0x0003011A, 0);
-            AddPropertyMapping(1, 12, 1, 1004, 1020, 0x0003011B, 0);
+            AddPropertyMapping(1, 12, 3, 1004, 1020, 0x2900016F, 0);
+            AddPropertyMapping(1, 12, 2, 1004, 1020, 0x29000170, 0);
+            AddPropertyMapping(1, 12, 4, 1004, 1020, 0x290001F0, 0);
+            AddPropertyMapping(1, 12, 1, 1004, 1020, 0x290001F1, 0);
             AddPropertyMapping(1, 13, 1, 1004, 1308, 0x0001222E, 0);
             AddPropertyMapping(1, 13, 2, 1004, 1308, 0x0001222D, 0);
             // CTIMP013Output_Line
-            AddPropertyMapping(7, 1, 1, 1005, 1005, 0x00030001, 0);
-            AddPropertyMapping(7, 1, 2, 1005, 1005, 0x00030004, 0);
-            AddPropertyMapping(7, 1, 3, 1005, 1005, 0x0003002B, 0);
-            AddPropertyMapping(7, 1, 4, 1005, 1005, 0x000300A7, 0);
-            AddPropertyMapping(7, 1, 7, 1005, 1005, 0x00030002, 0);
-            AddPropertyMapping(7, 1, 8, 1005, 1005, 0x00030003, 0);
-            AddPropertyMapping(7, 1, 9, 1005, 1005, 0x000300A6, 0);
+            AddPropertyMapping(7, 1, 1, 1005, 1005, 0x29000102, 0);
+            AddPropertyMapping(7, 1, 2, 1005, 1005, 0x29000105, 0);
+            AddPropertyMapping(7, 1, 3, 1005, 1005, 0x29000119, 0);
+            AddPropertyMapping(7, 1, 4, 1005, 1005, 0x29000187, 0);
+            AddPropertyMapping(7, 1, 7, 1005, 1005, 0x29000103, 0);
+            AddPropertyMapping(7, 1, 8, 1005, 1005, 0x29000104, 0);
+            AddPropertyMapping(7, 1, 9, 1005, 1005, 0x00010258, 0);
             AddPropertyMapping(7, 2, 6, 1005, 1010, 0x0001221E, 0);
             AddPropertyMapping(7, 2, 7, 1005, 1010, 0x0001221B, 0);
             AddPropertyMapping(7, 2, 2, 1005, 1010, 0x0001221C, 0);
@@ -663,25 +663,25 @@ namespace RenroNor
             AddPropertyMapping(24, 9, 5, 1338, 1010, 0x00012220, 3);
             AddPropertyMapping(24, 9, 6, 1338, 1010, 0x0001221F, 3);
             AddPropertyMapping(24, 9, 7, 1338, 1010, 0x0001221A, 3);
-            AddPropertyMapping(24, 10, 1, 1338, 1020, 0x00030030, 0);
-            AddPropertyMapping(24, 10, 2, 1338, 1020, 0x00030092, 0);
-            AddPropertyMapping(24, 10, 3, 1338, 1020, 0x0003011A, 0);
-            AddPropertyMapping(24, 10, 4, 1338, 1020, 0x0003011B, 0);
+            AddPropertyMapping(24, 10, 1, 1338, 1020, 0x2900016F, 0);
+            AddPropertyMapping(24, 10, 2, 1338, 1020, 0x29000170, 0);
+            AddPropertyMapping(24, 10, 3, 1338, 1020, 0x290001F0, 0);
+            AddPropertyMapping(24, 10, 4, 1338, 1020, 0x290001F1, 0);
             // CTIMP013Telco_Rx
-            AddPropertyMapping(3, 1, 5, 1006, 1006, 0x00030001, 0);
-            AddPropertyMapping(3, 1, 9, 1006, 1006, 0x00030004, 0);
-            AddPropertyMapping(3, 1, 2, 1006, 1006, 0x000300D6, 0);
-            AddPropertyMapping(3, 1, 7, 1006, 1006, 0x00030002, 0);
-            AddPropertyMapping(3, 1, 8, 1006, 1006, 0x00030003, 0);
+            AddPropertyMapping(3, 1, 5, 1006, 1006, 0x29000102, 0);
+            AddPropertyMapping(3, 1, 9, 1006, 1006, 0x29000105, 0);
+            AddPropertyMapping(3, 1, 2, 1006, 1006, 0x290001B5, 0);
+            AddPropertyMapping(3, 1, 7, 1006, 1006, 0x29000103, 0);
+            AddPropertyMapping(3, 1, 8, 1006, 1006, 0x29000104, 0);
             AddPropertyMapping(3, 5, 2, 1006, 1036, 0x00012230, 0);
-            AddPropertyMapping(3, 5, 1, 1006, 1036, 0x000300A5, 0);
-            AddPropertyMapping(3, 7, 1, 1006, 1006, 0x000300D5, 0);
-            AddPropertyMapping(3, 8, 1, 1006, 1006, 0x00030009, 0);
+            AddPropertyMapping(3, 5, 1, 1006, 1036, 0x00018163, 0);
+            AddPropertyMapping(3, 7, 1, 1006, 1006, 0x290001B4, 0);
+            AddPropertyMapping(3, 8, 1, 1006, 1006, 0x29000109, 0);
             // CTIMP013Telco_Tx
-            AddPropertyMapping(4, 1, 1, 1007, 1007, 0x00030001, 0);
-            AddPropertyMapping(4, 1, 2, 1007, 1007, 0x00030004, 0);
-            AddPropertyMapping(4, 1, 5, 1007, 1007, 0x00030002, 0);
-            AddPropertyMapping(4, 1, 6, 1007, 1007, 0x00030003, 0);
+            AddPropertyMapping(4, 1, 1, 1007, 1007, 0x29000102, 0);
+            AddPropertyMapping(4, 1, 2, 1007, 1007, 0x29000105, 0);
+            AddPropertyMapping(4, 1, 5, 1007, 1007, 0x29000103, 0);
+            AddPropertyMapping(4, 1, 6, 1007, 1007, 0x29000104, 0);
             // CBoxDev
             AddPropertyMapping(100, 1, 2, 1250, 1250, 0x00030068, 0);
             AddPropertyMapping(100, 1, 3, 1250, 1250, 0x00030069, 0);
@@ -691,20 +691,20 @@ namespace RenroNor
             AddPropertyMapping(100, 6, 5, 1250, 1260, 0x0001102C, 0);
             AddPropertyMapping(100, 6, 3, 1250, 1260, 0x0001102D, 0);
             AddPropertyMapping(100, 6, 2, 1250, 1260, 0x0001102E, 0);
-            AddPropertyMapping(100, 6, 4, 1250, 1260, 0x00030077, 0);
+            AddPropertyMapping(100, 6, 4, 1250, 1260, 0x29000157, 0);
             AddPropertyMapping(100, 15, 1, 1250, 1260, 0x00011029, 1);
             AddPropertyMapping(100, 15, 7, 1250, 1260, 0x0001102A, 1);
             AddPropertyMapping(100, 15, 8, 1250, 1260, 0x0001102B, 1);
             AddPropertyMapping(100, 15, 6, 1250, 1260, 0x0001102C, 1);
             AddPropertyMapping(100, 15, 5, 1250, 1260, 0x0001102D, 1);
             AddPropertyMapping(100, 15, 4, 1250, 1260, 0x0001102E, 1);
-            AddPropertyMapping(100, 15, 2, 1250, 1260, 0x00030077, 1);
+            AddPropertyMapping(100, 15, 2, 1250, 1260, 0x29000157, 1);
             AddPropertyMapping(100, 18, 2, 1250, 1250, 0x00030006, 0);
             // CTIMP013USB_Rx
-            AddPropertyMapping(14, 1, 1, 1015, 1015, 0x00030001, 0);
-            AddPropertyMapping(14, 1, 2, 1015, 1015, 0x00030004, 0);
-            AddPropertyMapping(14, 1, 5, 1015, 1015, 0x00030002, 0);
-            AddPropertyMapping(14, 1, 6, 1015, 1015, 0x00030003, 0);
+            AddPropertyMapping(14, 1, 1, 1015, 1015, 0x29000102, 0);
+            AddPropertyMapping(14, 1, 2, 1015, 1015, 0x29000105, 0);
+            AddPropertyMapping(14, 1, 5, 1015, 1015, 0x29000103, 0);
+            AddPropertyMapping(14, 1, 6, 1015, 1015, 0x29000104, 0);
         }
 
         private void AddPropertyMapping(ushort ept, ushort bn, ushort pn, ushort parentObjectType, ushort objectType, uint propertyId, uint id)

@@ -11,13 +11,14 @@ namespace Tests.RenroNorV8
     {
         private readonly CKernel _Kernel = new CKernel { StackName = "Stack1" };
         private readonly CMicrophone _Microphone = new CMicrophone { Name = "Mic 1" };
+        private readonly COutput _Output = new COutput { Name = "Out 1" };
         private readonly CVTable _VTable = new CVTable { VTableDevice = new[] { new CVTableDevice { Name = "TIMP1", SerialNumber = "SN1" } } };
 
         public ConverterTests()
         {
             _Kernel.TimpDevicePropObjs = new[] { new CTimpDeviceProps { Name = "TIMP1", DID = 1, SerialNumber = "SN1" } };
             _Microphone.Filter = new[] { new CFilter(), new CFilter(), new CFilter(), new CFilter() };
-            var config = new CAudioConfiguration { Name = "Config 1", Microphones = new[] { _Microphone } };
+            var config = new CAudioConfiguration { Name = "Config 1", Microphones = new[] { _Microphone }, Outputs = new[] { _Output } };
             var room = new CPhysicalRoom { Name = "Room 1", Subrooms = new[] { new CSubroom { Name = "Sub 1", AudioConfigurations = new[] { config } } } };
             room.ComponentGroups = new[] { new CComponentGroup { Name = "Mics" }, new CComponentGroup { Name = "Speakers" } };
             _Kernel.PhysicalRooms = new[] { room };
@@ -41,6 +42,24 @@ namespace Tests.RenroNorV8
             Assert.Equal(CMicrophone.Gain_PropertyID, gain.PropertyID);
             Assert.Equal(set.PropertyTypeID, gain.PropertyTypeID);
             Assert.Equal(value, gain.ValueArray);
+        }
+
+        [Fact]
+        public void AnOutputsMuteSetValueGoesToAnEpPacketAndComesBack()
+        {
+            var converter = new EPAT2RoomR { Kernel = _Kernel };
+            byte[] value = C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, (byte)1);
+            var set = new CSetValue { LocationID = new CLocationID(_Output.LocationID), PropertyID = COutput.Mute_PropertyID, PropertyTypeID = (byte)Constants.EDataType.UInt_8, ValueArrayLength = (uint)value.Length, ValueArray = value };
+
+            Assert.True(converter.ConvertToEPA(set, out List<byte[]> packets, _VTable));
+            Assert.Contains("Out 1", System.Text.Encoding.ASCII.GetString(Assert.Single(packets)));
+            Assert.True(converter.ConvertFromEpa(_VTable, packets[0], out IRCommand back, out bool notSupported));
+
+            var mute = Assert.IsType<CSetValue>(back);
+            Assert.True(mute.LocationID.Equals(_Output.LocationID));
+            Assert.Equal(COutput.Mute_PropertyID, mute.PropertyID);
+            Assert.Equal(set.PropertyTypeID, mute.PropertyTypeID);
+            Assert.Equal((byte)1, C1Packet.BytesToObject(Constants.EDataType.UInt_8, mute.ValueArray));
         }
 
         [Fact]
