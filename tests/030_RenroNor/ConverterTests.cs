@@ -63,6 +63,22 @@ namespace Tests.RenroNorV8
         }
 
         [Fact]
+        public void AnInputsMuteSetValueGoesToAnEpPacketAndComesBackAsTheMicrophonesMute()
+        {
+            var converter = new EPAT2RoomR { Kernel = _Kernel };
+            byte[] value = C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, (byte)1);
+            var set = new CSetValue { LocationID = new CLocationID(_Microphone.LocationID), PropertyID = CMicrophone.Mute_PropertyID, PropertyTypeID = (byte)Constants.EDataType.UInt_8, ValueArrayLength = (uint)value.Length, ValueArray = value };
+
+            Assert.True(converter.ConvertToEPA(set, out List<byte[]> packets, _VTable));
+            Assert.True(converter.ConvertFromEpa(_VTable, Assert.Single(packets), out IRCommand back, out bool notSupported));
+
+            var mute = Assert.IsType<CSetValue>(back);
+            Assert.True(mute.LocationID.Equals(_Microphone.LocationID));
+            Assert.Equal(CMicrophone.Mute_PropertyID, mute.PropertyID);
+            Assert.Equal((byte)1, C1Packet.BytesToObject(Constants.EDataType.UInt_8, mute.ValueArray));
+        }
+
+        [Fact]
         public void AFilterCommandGoesToAFilterPacketAndComesBack()
         {
             var converter = new EPAT2RoomR { Kernel = _Kernel };
