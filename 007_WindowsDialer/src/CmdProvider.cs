@@ -1083,10 +1083,9 @@ namespace WindowsDialer
                     }
                     else
                     {
-                        // The call party comes from the unmodified text, split at its first ':'
-                        // only. For "ACTIVE:sip:100:35:0" it is "sip:100:35:0", the full remainder
-                        // after the state.
-                        sCallParty = ParseCallParty(tmpStatus);
+                        // The call party is the second field. For "ACTIVE:sip:100:35:0" it is
+                        // "100".
+                        sCallParty = sTokens[1];
                     }
                 }
 

@@ -311,12 +311,12 @@ namespace RenroNor
                     }
 
                     // Check for gpio presets:
-                    if (File.Exists(_DestinationDirectory + "\\" + key + _GpioFileNameSuffix))
+                    if (File.Exists(Path.Combine(_DestinationDirectory, key + _GpioFileNameSuffix)))
                     {
                         WriteToFile(fw, EPPT2RoomRCommon.MyFormat("{0},{1}{2}", _MacroFilePrefix, key, _GpioFileNameSuffix), true);
                     }
                     // Check for gpgroup/gating group presets:
-                    if (File.Exists(_DestinationDirectory + "\\" + key + "_GGCF.txt"))
+                    if (File.Exists(Path.Combine(_DestinationDirectory, key + "_GGCF.txt")))
                     {
                         WriteToFile(fw, EPPT2RoomRCommon.MyFormat("GGCF,{0}_GGCF{1}", key, ".txt"), true);
                     }
@@ -343,7 +343,7 @@ namespace RenroNor
                     {
                         string vFileName = key + "_" + tpl.Item2 + "_VPCF.txt";
 
-                        if (File.Exists(_DestinationDirectory + "\\" + vFileName))
+                        if (File.Exists(Path.Combine(_DestinationDirectory, vFileName)))
                         {
 
                             WriteToFile(fw, "VPCF," + tpl.Item1 + "," + vFileName, true);
@@ -373,14 +373,14 @@ namespace RenroNor
                         // table, Item2 is empty, so the fallback name is key + "__CTCF.txt".
                         string vFileName = key + "_" + tpl.Item1 + "_CTCF.txt";
 
-                        if (File.Exists(_DestinationDirectory + "\\" + vFileName))
+                        if (File.Exists(Path.Combine(_DestinationDirectory, vFileName)))
                         {
                             WriteToFile(fw, "CTCF," + tpl.Item1 + "," + vFileName, true);
                         }
                         else // Try the old name. Some of these preset files got renamed.
                         {
                             vFileName = key + "_" + tpl.Item2 + "_CTCF.txt";
-                            if (File.Exists(_DestinationDirectory + "\\" + vFileName))
+                            if (File.Exists(Path.Combine(_DestinationDirectory, vFileName)))
                             {
                                 WriteToFile(fw, "CTCF," + tpl.Item1 + "," + vFileName, true);
                             }

@@ -119,7 +119,7 @@ namespace RenroNor
                 {
                     // A divider-state row is kept only when its mix file already exists, so the
                     // mix files have to be written before this table.
-                    if (File.Exists(_DestinationDirectory + "\\" + pair.Value.MixName))
+                    if (File.Exists(Path.Combine(_DestinationDirectory, pair.Value.MixName)))
                     {
                         string line = MyFormat("{0},{1},{2},{3}{4}", pair.Value.RoomNumber, pair.Value.SubRoomName, pair.Value.MixName, pair.Value.DividerStates, Environment.NewLine);
                         WriteToFile(fs, line, false);
@@ -161,7 +161,7 @@ namespace RenroNor
                         }
                         else if (cmd.ROOM.ROOM_RN == 1 && cmd.ROOM.ROOM_OPT == 7)
                         {
-                            if (File.Exists(_DestinationDirectory + "\\" + cmd.ROOM.ROOM_V2))
+                            if (File.Exists(Path.Combine(_DestinationDirectory, cmd.ROOM.ROOM_V2)))
                             {
                                 GetEPAMacroString(cmd, ref LastString, ref error);
                                 WriteToFile(fs, LastString, true);

@@ -15,9 +15,9 @@ namespace RenroNor
         /// </summary>
         private FileStream CreateFile(string name, string suffix, string header, string tableStart, string tableHeader)
         {
-            // The path is built as directory, backslash, name and suffix, with no separator
+            // The file is name and suffix in the destination directory, with no separator
             // between name and suffix. The suffix must therefore include its own dot.
-            var path = EPPT2RoomRCommon.MyFormat(@"{0}\{1}{2}", _DestinationDirectory, name, suffix);
+            var path = Path.Combine(_DestinationDirectory, name + suffix);
             FileStream fileStream;
             try
             {

@@ -593,8 +593,8 @@ namespace RmrProtocol_V10
 
             // The temporary XML file sits next to the zip, which is named fileName with no
             // extension. A file already at either path is overwritten.
-            String path = String.Format("{0}\\{1}.xml", directoryPath, fileName);
-            String zipPath = String.Format("{0}\\{1}", directoryPath, fileName);
+            String path = Path.Combine(directoryPath, fileName + ".xml");
+            String zipPath = Path.Combine(directoryPath, fileName);
 
             var xml = new XDocument(new XDeclaration("1.0", "UTF-8", "yes"));
             var root = new XElement("Root");
@@ -650,7 +650,7 @@ namespace RmrProtocol_V10
             bool success = true;
             obj = null;
 
-            String path = String.Format("{0}\\Temp.xml", System.IO.Path.GetTempPath());
+            String path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Temp.xml");
             ZipFile zipFile = new ZipFile(File.OpenRead(pathToZippedFile));
             foreach (ZipEntry entry in zipFile)
             {
@@ -697,7 +697,7 @@ namespace RmrProtocol_V10
             version = 0;
             obj = null;
 
-            String path = String.Format("{0}\\Temp.xml", System.IO.Path.GetTempPath());
+            String path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Temp.xml");
             ZipFile zipFile = new ZipFile(new MemoryStream(array));
             foreach (ZipEntry entry in zipFile)
             {

@@ -29,6 +29,20 @@ namespace RmrProtocol_V10
         {
             get { return _TimpDeviceProps; }
         }
+
+        /// <summary>
+        /// Each object the device hands out is located below the device's own node, so that its
+        /// location names the device it belongs to.
+        /// </summary>
+        protected override void Locate(object item)
+        {
+            _TimpDeviceProps.SetLocationNodes(new CIDNode[0]);
+            CRoomRObj obj = item as CRoomRObj;
+            if (obj != null)
+            {
+                obj.SetLocationNodes(_TimpDeviceProps.LocationID.IDNode);
+            }
+        }
     }
 
     public class CTimp012 : CTimpModel

@@ -464,7 +464,7 @@ namespace RmrProtocol_V10
             AVC = 2602,
             CSC = 2603,
             PLINK = 2604,
-            INT1 = 2605,
+            INT1 = UInt_8,
             BEAM_FORMING_MICROPHONE_ARRAY = 2606,
             BeamFormingMic2 = 2607,
             FormingMicrophone = 2608,

@@ -57,7 +57,7 @@ namespace Tests.Dialer
 
             Assert.True(Parse("EP UA 1 NOTIFICATION STATE_CHANGE  1;RINGING:sip:200", lines));
             Assert.Equal(LinePartyState.enRINGING, first.EnLinePartyState);
-            Assert.Equal("sip:200", first.CallParty);
+            Assert.Equal("200", first.CallParty);
 
             Assert.True(Parse("EP UA 1 INQUIRE_RESULT ACTIVE_PARTIES ACTIVE:sip:200:35:0;HOLD:sip:300:60:20;IDLE;IDLE;IDLE", lines));
             Assert.Equal(LinePartyState.enACTIVE, first.EnLinePartyState);
@@ -70,6 +70,15 @@ namespace Tests.Dialer
             Assert.True(Parse("EP UA 1 NOTIFICATION STATE_CHANGE  1;IDLE", lines));
             Assert.Equal(LinePartyState.enIDLE, first.EnLinePartyState);
             Assert.Equal(LinePartyState.enACTIVE, first.EnLinePartyStatePreviouse);
+        }
+
+        [Fact]
+        public void TakesTheCallPartyFromThePartysSecondField()
+        {
+            var lines = Lines();
+
+            Assert.True(Parse("EP UA 1 INQUIRE_RESULT ACTIVE_PARTIES ACTIVE:5551234:35:0;IDLE;IDLE;IDLE;IDLE", lines));
+            Assert.Equal("5551234", lines[0].LstLineParties[0].CallParty);
         }
 
         [Fact]

@@ -88,6 +88,24 @@ namespace Tests.EPATimp2RoomRV3
         }
 
         [Fact]
+        public void SetValueOfAnInputsMuteGoesToEpaAndBack()
+        {
+            CKernel kernel = MakeKernel();
+            CVTable vtable = MakeVTable();
+            var converter = new EPAT2RoomR { Kernel = kernel };
+            byte[] value = C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, (byte)1);
+            var set = new CSetValue { LocationID = Mic(kernel).LocationID, PropertyID = CMicrophone.Mute_PropertyID, PropertyTypeID = (byte)Constants.EDataType.UInt_8, ValueArrayLength = (uint)value.Length, ValueArray = value };
+
+            Assert.True(converter.ConvertToEPA(set, out List<byte[]> packets, vtable));
+            Assert.True(converter.ConvertFromEpa(vtable, Assert.Single(packets), out IRCommand back, out bool notSupported));
+
+            var mute = Assert.IsType<CSetValue>(back);
+            Assert.Equal(set.LocationID, mute.LocationID);
+            Assert.Equal(CMicrophone.Mute_PropertyID, mute.PropertyID);
+            Assert.Equal((byte)1, C1Packet.BytesToObject(Constants.EDataType.UInt_8, mute.ValueArray));
+        }
+
+        [Fact]
         public void GetValueReplyGoesToEpaAndBack()
         {
             CKernel kernel = MakeKernel();

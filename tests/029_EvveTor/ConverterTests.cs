@@ -132,7 +132,10 @@ namespace Tests.EvveTor
             {
                 uint error = 0;
                 Assert.True(new EPAT2RoomR { Kernel = kernel }.ConvertToCSV(ref vtable, folder, ref error, false));
-                Assert.NotEmpty(Directory.GetFiles(folder));
+                string[] files = Directory.GetFiles(folder).Select(Path.GetFileName).ToArray();
+                Assert.Contains("vboxtable.txt", files);
+                Assert.Contains("Master_Init", files);
+                Assert.Contains("Config_EPCF", files);
 
                 var commands = new List<IRCommand>();
                 var vtableCmd = new CVTableCmd();

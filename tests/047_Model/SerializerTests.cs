@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using Model;
 using Model.Interfaces;
@@ -8,6 +9,8 @@ using V8 = BradeTia;
 
 namespace Tests.Model
 {
+    // The zipped-XML reader extracts every file to one Temp.xml in the temp folder.
+    [Collection("Temp.xml")]
     public class SerializerTests
     {
         private static byte[] Version8File(EUtahConsoleApp app)
@@ -32,6 +35,26 @@ namespace Tests.Model
             Assert.Equal("Room", room.Name);
             Assert.Equal("Wall", room.GetAllDividersLeftToRight().Single().Name);
             Assert.Equal(new[] { "Timp" }, kernel.GetDeviceAll().Select(d => d.Name));
+        }
+
+        [Fact]
+        public void AZippedProjectFileIsSavedInItsFolderAndLoadedBack()
+        {
+            var kernel = new Kernel();
+            kernel.AddDevice(RmrProtocol_V10.DeviceInfo.ProductID.TIC8F2A4P, "Main");
+            kernel.AddPhysicalRoom("Room");
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            string file = Path.Combine(folder, "Project.sdf");
+
+            RmrProtocol_V10.CKernel written;
+            byte[] bytes = Serializer.GenerateSDFForFileSerializationII(kernel, EUtahConsoleApp.TelvevanNR, 10, 1, file, out written);
+
+            Assert.NotNull(bytes);
+            Assert.Equal(new[] { file }, Directory.GetFiles(folder));
+            Kernel read = new Serializer().DeserializeDSSDF(bytes);
+            Assert.Equal(new[] { "Main" }, read.GetDeviceAll().Select(d => d.Name));
+            Assert.Equal("Room", read.GetPhysicalRoomList().Single().Name);
         }
 
         [Fact]

@@ -125,5 +125,16 @@ namespace Tests.VellaRel
             ushort currentVersion;
             Assert.False(converter.ConvertFile(bytes, out kernel, 10, out currentVersion));
         }
+
+        [Fact]
+        public void BytesThatAreNeitherAPacketNorAZippedFileAreRefused()
+        {
+            byte[] junk = Enumerable.Range(1, 13).Select(i => (byte)i).ToArray();
+
+            object kernel;
+            ushort currentVersion;
+            Assert.False(new FileConverter().ConvertFile(junk, out kernel, 10, out currentVersion));
+            Assert.Null(kernel);
+        }
     }
 }

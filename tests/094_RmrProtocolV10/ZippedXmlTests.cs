@@ -17,12 +17,9 @@ namespace Tests.RmrProtocolV10
 
             Assert.True(C1Packet.ObjectToZippedXml(kernel, "stack", directory));
 
-            // The library joins folder and file with a backslash, as Windows writes them.
-            string zipped = string.Format("{0}\\{1}", directory, "stack");
-            if (!File.Exists(zipped))
-            {
-                zipped = Path.Combine(directory, "stack");
-            }
+            // The zip is the folder's only file; its plain XML is gone.
+            string zipped = Path.Combine(directory, "stack");
+            Assert.Equal(new[] { zipped }, Directory.GetFiles(directory));
             object back;
             Assert.True(C1Packet.ZippedXmlToObject(zipped, out back));
             Assert.Equal(kernel, back);

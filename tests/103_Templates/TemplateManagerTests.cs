@@ -64,6 +64,7 @@ namespace Tests.Templates
             manager.DeleteTemplate(ERoutableType.DialogMicrophone, "Music");
             Assert.Null(manager.GetChannelTemplate(ERoutableType.DialogMicrophone, "Music"));
             Assert.True(manager.Save());
+            Assert.Equal(new[] { path }, Directory.GetFiles(Path.GetDirectoryName(path)));
 
             TemplateManager reread = NewManager(path);
             WChannelTemplate speech = Assert.Single(reread.GetAllTemplates());

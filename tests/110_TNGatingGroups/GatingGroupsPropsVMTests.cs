@@ -48,6 +48,18 @@ namespace Tests.TNGatingGroups
             return _device.Commands<CGatingGroupMembership>((c, p) => c.SetPacketData(p));
         }
 
+        /// <summary>
+        /// The location a stack gives a TIMP device's microphone: the device's node, then the mic's.
+        /// </summary>
+        private static CLocationID TimpMicLocation(uint deviceID, uint micID)
+        {
+            var device = new CTimpDeviceProps { ID = deviceID };
+            device.SetLocationNodes(new CIDNode[0]);
+            var mic = new CMicrophone { ID = micID };
+            mic.SetLocationNodes(device.LocationID.IDNode);
+            return mic.LocationID;
+        }
+
         [Fact]
         public void AddingMicsPutsThemInTheSelectedGatingGroupAndSendsOneMembershipCommandEach()
         {
@@ -65,6 +77,19 @@ namespace Tests.TNGatingGroups
             Assert.Equal(2, commands.Count);
             Assert.All(commands, c => { Assert.Equal(7u, c.GroupID); Assert.True(c.AddToList); });
             Assert.Equal(new[] { Device.Location(1, 0), Device.Location(1, 1) }, commands.Select(c => c.LocationID));
+        }
+
+        [Fact]
+        public void TheMembershipOfATimpMicNamesThatMicBelowItsDevice()
+        {
+            _room.AddPhysicalComponent(EPhysicalComponentType.AUDIO_MIC, "TimpA", null, 50m, 10m, DeviceInfo.ProductID.TS128, 3, 0, true);
+            _room.AddPhysicalComponent(EPhysicalComponentType.AUDIO_MIC, "TimpB", null, 60m, 10m, DeviceInfo.ProductID.TS128, 3, 1, true);
+            var vm = new GatingGroupsPropsVM(new Kernel(), _device, _room, _subroom.ID, _config, false);
+            vm.SelectedGatingGroup = vm.GatingGroups.Single(g => g.Name == "Table");
+
+            vm.AddMics(new List<string> { "TimpA", "TimpB" });
+
+            Assert.Equal(new[] { TimpMicLocation(3, 0), TimpMicLocation(3, 1) }, MembershipCommands().Select(c => c.LocationID));
         }
 
         [Fact]

@@ -103,7 +103,7 @@ namespace ObroNia
                     // A divider-state row is written only when its mix file already exists in the
                     // destination directory. This means the mix files have to be written before
                     // this table.
-                    if (File.Exists(_DestinationDirectory + "\\" + mix.Value.MixName))
+                    if (File.Exists(Path.Combine(_DestinationDirectory, mix.Value.MixName)))
                     {
                         string line = EPPT2RoomRCommon.MyFormat("{0},{1},{2},{3}{4}", mix.Value.RoomNumber, mix.Value.SubRoomName, mix.Value.MixName, mix.Value.DividerStates, Environment.NewLine);
                         WriteToFile(fs, line, false);
@@ -140,7 +140,7 @@ namespace ObroNia
                             // Entries with ROOM_RN 1 and ROOM_OPT 7 name a file in ROOM_V2. They
                             // are emitted only when that file already exists in the destination
                             // directory.
-                            if (File.Exists(_DestinationDirectory + "\\" + propObj.ROOM.ROOM_V2))
+                            if (File.Exists(Path.Combine(_DestinationDirectory, propObj.ROOM.ROOM_V2)))
                             {
                                 GetEPAMacroString(propObj, ref line, ref error);
                                 WriteToFile(fs, line, true);

@@ -22,7 +22,7 @@ namespace ObroNia
         /// </summary>
         private FileStream CreateFile(string name, string suffix, string header, string tableStart, string tableHeader)
         {
-            var fileName = $"{_DestinationDirectory}\\{name}{suffix}";
+            var fileName = Path.Combine(_DestinationDirectory, name + suffix);
             FileStream fs = null;
 
             try

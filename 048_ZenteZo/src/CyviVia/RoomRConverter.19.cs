@@ -34,11 +34,11 @@ namespace CyviVia
                     {
                         WriteToFile(fs, EPPT2RoomRCommon.MyFormat("{0},{1}_{2}", "MTCF", preset, "MTCF"), true);
                     }
-                    if (File.Exists(_DestinationDirectory + "\\" + preset + _GpioFileNameSuffix))
+                    if (File.Exists(Path.Combine(_DestinationDirectory, preset + _GpioFileNameSuffix)))
                     {
                         WriteToFile(fs, EPPT2RoomRCommon.MyFormat("{0},{1}{2}", _MacroFilePrefix, preset, _GpioFileNameSuffix), true);
                     }
-                    if (File.Exists(_DestinationDirectory + "\\" + preset + "_GGCF.txt"))
+                    if (File.Exists(Path.Combine(_DestinationDirectory, preset + "_GGCF.txt")))
                     {
                         WriteToFile(fs, EPPT2RoomRCommon.MyFormat("GGCF,{0}_GGCF{1}", preset, ".txt"), true);
                     }

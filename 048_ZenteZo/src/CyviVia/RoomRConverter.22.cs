@@ -692,9 +692,7 @@ namespace CyviVia
             {
                 foreach (KeyValuePair<string, SRoomDivStateTable> rds in _RoomDividerState)
                 {
-                    // The path is built with a literal backslash, which ties it to Windows path
-                    // rules.
-                    if (File.Exists(_DestinationDirectory + "\\" + rds.Value.MixName))
+                    if (File.Exists(Path.Combine(_DestinationDirectory, rds.Value.MixName)))
                     {
                         string line = EPPT2RoomRCommon.MyFormat("{0},{1},{2},{3}{4}", rds.Value.RoomNumber, rds.Value.SubRoomName, rds.Value.MixName, rds.Value.DividerStates, Environment.NewLine);
                         WriteToFile(fs, line, false);

@@ -20,14 +20,8 @@ namespace CyviVia
     {
         private FileStream CreateFile(string name, string suffix, string header, string tableStart, string tableHeader)
         {
-            // The output path is the destination directory joined by a backslash with name and
-            // suffix.
-            string path = EPPT2RoomRCommon.MyFormat("{0}\\{1}{2}", new object[]
-            {
-                _DestinationDirectory,
-                name,
-                suffix
-            });
+            // The output file is name and suffix in the destination directory.
+            string path = Path.Combine(_DestinationDirectory, name + suffix);
             FileStream fileStream;
             try
             {

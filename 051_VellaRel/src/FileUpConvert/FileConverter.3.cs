@@ -532,12 +532,13 @@ namespace FileUpConvert
                     {
                         // If the version 10 reader threw but had already reported version 9, the
                         // version 9 reader is tried here. For any other version errObj stays null
-                        // and GetRoomRInformationFromClass gets a null object.
+                        // and the bytes are left unconverted.
                         if (version == 9)
                             WelsaTro.C1Packet.ZippedXmlToObject((byte[])oldCommand, out errObj, out version);
                         newCommand = errObj;
                         object newKernel = new object();
-                        GetRoomRInformationFromClass(newCommand, ref version, ref newKernel, ref payloadType, ref dataType, false);
+                        if (errObj != null)
+                            GetRoomRInformationFromClass(newCommand, ref version, ref newKernel, ref payloadType, ref dataType, false);
                     }
                 }
             }
