@@ -40,7 +40,10 @@ namespace BrilaTor
       Firmware,
       Meter,
       Status,
-      Rceproto
+      Rceproto,
+      // 068_HandlerUtils: the kinds its meter managers send meter commands as.
+      TCPClient,
+      Response
     };
     public const UInt32 MaxZeroDataCount = 100;
     #endregion

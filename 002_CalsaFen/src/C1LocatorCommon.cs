@@ -106,7 +106,10 @@ namespace CalsaFen
             // family whose EPA frames carry their own length; values past the single-bit families
             PA = 0x8001,
             TimpMeter = 0x8002,
-            Minnetonka = 0x8003
+            Minnetonka = 0x8003,
+
+            // 068_HandlerUtils: the family the TN meter manager addresses its meter commands to.
+            ClearOneDeviceNetTAP = 0x8004
         }
 
         public enum EDeviceLanguage : byte

@@ -50,6 +50,24 @@ namespace Common
         }
 
         /// <summary>
+        /// Whether the set holds at least one of the products.
+        /// </summary>
+        public static bool HasAnyProductFlag(this EActiveProduct products, params EActiveProduct[] flags)
+        {
+            return flags.Any(flag => products.HasFlag(flag));
+        }
+
+        /// <summary>
+        /// The descriptions of the enum's members (their names where they have none), in
+        /// declaration order.
+        /// </summary>
+        public static List<string> GetEnumDescriptions(this Type enumType)
+        {
+            return enumType.GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
+                .Select(field => Converters.EnumDescription.GetDescription((Enum)field.GetValue(null))).ToList();
+        }
+
+        /// <summary>
         /// The named values of a flags enum whose bits are all set in value, in the enum's order;
         /// a name for no bits is never among them.
         /// </summary>

@@ -54,6 +54,15 @@ namespace RmrProtocol_V10
     }
 
     /// <summary>
+    /// The units a BMA 360's heights and distances are shown in (the preferences keep the choice).
+    /// </summary>
+    public enum EMeasurementUnits
+    {
+        English = 0,
+        Meters = 1,
+    }
+
+    /// <summary>
     /// Where a device's VoIP is set up: on the stack or on the device itself.
     /// </summary>
     public enum EVoipSetupType : uint

@@ -617,6 +617,22 @@ namespace RmrProtocol_V10
             VIP1616_V450 = 1666,
             VIP1616_S100 = 1667,
             CONLESSCORE_EMBED = 1668,
+            // 068_HandlerUtils: the stack devices its device-type conversion names.
+            EDT_CLEARONE_AV_DANTE = 1669,
+            EDT_DIG_DANTE_CARD = 1670,
+            EDT_DSP128_QUILTER_LT = 1671,
+            EDT_DSP128_MAX_QUILTER = 1672,
+            EDT_DSP128_MASTERCLASS_MODULAR_OAW = 1673,
+            EDT_DSP24_QUILTER_X = 1674,
+            EDT_FLEX_8_4_4_DANTE = 1675,
+            EDT_FLEXICORE_64_2_2 = 1676,
+            EDT_FLEXICORE_64_DANTE_2_2 = 1677,
+            EDT_CM300_2_2 = 1678,
+            EDT_DX_FAR_FIELD_DANTE = 1679,
+            EDT_DX_HIGH_FIDELITY_DANTE = 1680,
+            EDT_DANTE_EXPANDER_8x8 = 1681,
+            EDT_DGN300 = 1682,
+            EDT_CLEARONE_AV_FICO_DANTE = 1683,
         }
     }
 }

@@ -1330,6 +1330,7 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Property<bool>("DNSEnable", 0x00012255, false);
+            Property<String>("CurrentIP", 0x000102C1, "");
         }
 
         public bool DNSEnable
@@ -1341,6 +1342,17 @@ namespace RmrProtocol_V10
         public static UInt32 DNSEnable_PropertyID
         {
             get { return 0x00012255; }
+        }
+
+        public String CurrentIP
+        {
+            get { return Get<String>("CurrentIP"); }
+            set { Set("CurrentIP", value); }
+        }
+
+        public static UInt32 CurrentIP_PropertyID
+        {
+            get { return 0x000102C1; }
         }
     }
 

@@ -102,6 +102,9 @@ namespace Slf
         // 047_Model: an error with the exception that caused it, and the fatal level.
         void Error(System.Exception exception, string message);
 
+        // 068_HandlerUtils: an error that is only the exception.
+        void Error(System.Exception exception);
+
         void Fatal(string message);
 
         void Log(LogItem item);
@@ -149,6 +152,11 @@ namespace Slf
             public void Error(System.Exception exception, string message)
             {
                 Write(LogLevel.Error, message + " " + exception);
+            }
+
+            public void Error(System.Exception exception)
+            {
+                Write(LogLevel.Error, exception.ToString());
             }
 
             public void Fatal(string message)

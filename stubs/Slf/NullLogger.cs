@@ -20,6 +20,10 @@ namespace Slf
         {
         }
 
+        public void Error(System.Exception exception)
+        {
+        }
+
         public void Fatal(string message)
         {
         }

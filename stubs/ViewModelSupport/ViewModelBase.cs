@@ -1,11 +1,12 @@
 // Stand-in for the ViewModelSupport MVVM helper library, which no package registry serves.
-// It holds only the members this suite calls: change notification by name or by property
-// expression, property values kept by name through Get and Set, and Dispose(bool) for derived view
-// models to override.
+// It holds only the members this suite calls: change notification by name (the caller's by
+// default) or by property expression, property values kept by name through Get and Set, and
+// Dispose(bool) for derived view models to override.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq.Expressions;
+using System.Runtime.CompilerServices;
 
 namespace ViewModelSupport
 {
@@ -19,9 +20,10 @@ namespace ViewModelSupport
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
-        /// Raises PropertyChanged for the named property; an empty name means every property.
+        /// Raises PropertyChanged for the named property, by default the calling property; an empty
+        /// name means every property.
         /// </summary>
-        protected void RaisePropertyChanged(string propertyName)
+        protected void RaisePropertyChanged([CallerMemberName] string propertyName = null)
         {
             PropertyChangedEventHandler handler = PropertyChanged;
             if (handler != null)

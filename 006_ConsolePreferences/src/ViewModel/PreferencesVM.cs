@@ -12,7 +12,7 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Xml;
 using ViewModelSupport;
-using HandlerUtilities.ConfigSections;
+using HandlerUtils.ConfigSections;
 using Slf;
 using Themes;
 using Themes.Enumerations;
@@ -44,7 +44,7 @@ namespace ConsolePreferences.ViewModel
             }
         }
         public EActiveProduct AllowedApps { get; }
-        public bool IsTimNRAllowed => AllowedApps.HasFlag(EActiveProduct.TiMNR);
+        public bool IsTimNRAllowed => AllowedApps.HasFlag(EActiveProduct.TimpNR);
         public bool IsConvergeMatrixAllowed => AllowedApps.HasFlag(EActiveProduct.ConvergeMatrix);
         public bool IsHuddleAllowed => AllowedApps.HasFlag(EActiveProduct.Huddle);
         public bool IsDialog360Allowed => AllowedApps.HasFlag(EActiveProduct.Dialog360);
@@ -62,12 +62,12 @@ namespace ConsolePreferences.ViewModel
         /// </summary>
         public bool IsTimpNRAvailable
         {
-            get => Properties.Settings.Default.ActiveApps.HasFlag(EActiveProduct.TiMNR);
+            get => Properties.Settings.Default.ActiveApps.HasFlag(EActiveProduct.TimpNR);
             set
             {
                 if (value)
                 {
-                    Properties.Settings.Default.ActiveApps |= EActiveProduct.TiMNR;
+                    Properties.Settings.Default.ActiveApps |= EActiveProduct.TimpNR;
                 }
                 else
                 {
@@ -79,7 +79,7 @@ namespace ConsolePreferences.ViewModel
                         C1MessageBox.Show(Properties.Resources.Message_AtLeastOneProductMustBeActive, Properties.Resources.Title_Info, MessageBoxButton.OK, MessageBoxImage.Information);
                         return;
                     }
-                    Properties.Settings.Default.ActiveApps &= ~EActiveProduct.TiMNR;
+                    Properties.Settings.Default.ActiveApps &= ~EActiveProduct.TimpNR;
                 }
                 Properties.Settings.Default.Save();
             }
@@ -292,9 +292,9 @@ namespace ConsolePreferences.ViewModel
         /// These tabs and options apply only when TiMNR or Huddle is active; Dialog360 or
         /// ConvergeMatrix alone hides them.
         /// </summary>
-        public bool IsWarningTabVisible => ActiveApps.HasAnyProductFlag(EActiveProduct.TiMNR, EActiveProduct.Huddle);
-        public bool IsNetworkTabVisible => ActiveApps.HasAnyProductFlag(EActiveProduct.TiMNR, EActiveProduct.Huddle);
-        public bool IsDeviceCommunicationTabVisible => ActiveApps.HasAnyProductFlag(EActiveProduct.TiMNR, EActiveProduct.Huddle);
+        public bool IsWarningTabVisible => ActiveApps.HasAnyProductFlag(EActiveProduct.TimpNR, EActiveProduct.Huddle);
+        public bool IsNetworkTabVisible => ActiveApps.HasAnyProductFlag(EActiveProduct.TimpNR, EActiveProduct.Huddle);
+        public bool IsDeviceCommunicationTabVisible => ActiveApps.HasAnyProductFlag(EActiveProduct.TimpNR, EActiveProduct.Huddle);
         public bool IsDiagnosticsTabVisible => true;
         public EChannelSortBy DefaultChannelSortOrder
         {
@@ -314,7 +314,7 @@ namespace ConsolePreferences.ViewModel
         public System.Collections.Generic.List<string> SelectedDefaultChannelSortOrderList =>
             typeof(EChannelSortBy).GetEnumDescriptions();
 
-        public bool IsDefaultChannelSortOrderVisible => ActiveApps.HasAnyProductFlag(EActiveProduct.TiMNR, EActiveProduct.Huddle);
+        public bool IsDefaultChannelSortOrderVisible => ActiveApps.HasAnyProductFlag(EActiveProduct.TimpNR, EActiveProduct.Huddle);
         public EOperationMode OperationModeDefault
         {
             get => Properties.Settings.Default.OperationModeDefault;
@@ -347,7 +347,7 @@ namespace ConsolePreferences.ViewModel
             set => ListFilter = value.GetValueFromDescription<EListFilterType>();
         }
         public System.Collections.Generic.List<string> ListFilterList => typeof(EListFilterType).GetEnumDescriptions();
-        public bool IsListFilterVisible => ActiveApps.HasAnyProductFlag(EActiveProduct.TiMNR, EActiveProduct.Huddle);
+        public bool IsListFilterVisible => ActiveApps.HasAnyProductFlag(EActiveProduct.TimpNR, EActiveProduct.Huddle);
         public ELanguage ActiveLanguage
         {
             get => Properties.Settings.Default.Localization;
@@ -664,8 +664,8 @@ namespace ConsolePreferences.ViewModel
             {
                 // A fresh configuration is opened on every read, so the value reflects the last
                 // save by any setter and nothing is cached on this instance.
-                HandlerUtilities.ConfigSections.HandlerSettings communicationSettings =
-                    GetSectionSettings<HandlerUtilities.ConfigSections.HandlerSettings>("HandlerSettings");
+                HandlerUtils.ConfigSections.HandlerSettings communicationSettings =
+                    GetSectionSettings<HandlerUtils.ConfigSections.HandlerSettings>("HandlerSettings");
 
                 return communicationSettings.ConnectionTimeout;
             }
@@ -675,9 +675,9 @@ namespace ConsolePreferences.ViewModel
                 // and added only when missing, so the first save also writes the section
                 // declaration.
                 Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
-                if (!(config.GetSection("HandlerSettings") is HandlerUtilities.ConfigSections.HandlerSettings communicationSettings))
+                if (!(config.GetSection("HandlerSettings") is HandlerUtils.ConfigSections.HandlerSettings communicationSettings))
                 {
-                    communicationSettings = new HandlerUtilities.ConfigSections.HandlerSettings();
+                    communicationSettings = new HandlerUtils.ConfigSections.HandlerSettings();
                     config.Sections.Add("HandlerSettings", communicationSettings);
                 }
 
@@ -693,17 +693,17 @@ namespace ConsolePreferences.ViewModel
         {
             get
             {
-                HandlerUtilities.ConfigSections.HandlerSettings communicationSettings =
-                    GetSectionSettings<HandlerUtilities.ConfigSections.HandlerSettings>("HandlerSettings");
+                HandlerUtils.ConfigSections.HandlerSettings communicationSettings =
+                    GetSectionSettings<HandlerUtils.ConfigSections.HandlerSettings>("HandlerSettings");
 
                 return communicationSettings.FileTransferNotificationTimeout;
             }
             set
             {
                 Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
-                if (!(config.GetSection("HandlerSettings") is HandlerUtilities.ConfigSections.HandlerSettings communicationSettings))
+                if (!(config.GetSection("HandlerSettings") is HandlerUtils.ConfigSections.HandlerSettings communicationSettings))
                 {
-                    communicationSettings = new HandlerUtilities.ConfigSections.HandlerSettings();
+                    communicationSettings = new HandlerUtils.ConfigSections.HandlerSettings();
                     config.Sections.Add("HandlerSettings", communicationSettings);
                 }
 
@@ -717,17 +717,17 @@ namespace ConsolePreferences.ViewModel
         {
             get
             {
-                HandlerUtilities.ConfigSections.HandlerSettings communicationSettings =
-                    GetSectionSettings<HandlerUtilities.ConfigSections.HandlerSettings>("HandlerSettings");
+                HandlerUtils.ConfigSections.HandlerSettings communicationSettings =
+                    GetSectionSettings<HandlerUtils.ConfigSections.HandlerSettings>("HandlerSettings");
 
                 return communicationSettings.ActivationTimeout;
             }
             set
             {
                 Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
-                if (!(config.GetSection("HandlerSettings") is HandlerUtilities.ConfigSections.HandlerSettings communicationSettings))
+                if (!(config.GetSection("HandlerSettings") is HandlerUtils.ConfigSections.HandlerSettings communicationSettings))
                 {
-                    communicationSettings = new HandlerUtilities.ConfigSections.HandlerSettings();
+                    communicationSettings = new HandlerUtils.ConfigSections.HandlerSettings();
                     config.Sections.Add("HandlerSettings", communicationSettings);
                 }
 
@@ -741,17 +741,17 @@ namespace ConsolePreferences.ViewModel
         {
             get
             {
-                HandlerUtilities.ConfigSections.HandlerSettings communicationSettings =
-                    GetSectionSettings<HandlerUtilities.ConfigSections.HandlerSettings>("HandlerSettings");
+                HandlerUtils.ConfigSections.HandlerSettings communicationSettings =
+                    GetSectionSettings<HandlerUtils.ConfigSections.HandlerSettings>("HandlerSettings");
 
                 return communicationSettings.LiveValuesTimeout;
             }
             set
             {
                 Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
-                if (!(config.GetSection("HandlerSettings") is HandlerUtilities.ConfigSections.HandlerSettings communicationSettings))
+                if (!(config.GetSection("HandlerSettings") is HandlerUtils.ConfigSections.HandlerSettings communicationSettings))
                 {
-                    communicationSettings = new HandlerUtilities.ConfigSections.HandlerSettings();
+                    communicationSettings = new HandlerUtils.ConfigSections.HandlerSettings();
                     config.Sections.Add("HandlerSettings", communicationSettings);
                 }
 
@@ -765,17 +765,17 @@ namespace ConsolePreferences.ViewModel
         {
             get
             {
-                HandlerUtilities.ConfigSections.HandlerSettings communicationSettings =
-                    GetSectionSettings<HandlerUtilities.ConfigSections.HandlerSettings>("HandlerSettings");
+                HandlerUtils.ConfigSections.HandlerSettings communicationSettings =
+                    GetSectionSettings<HandlerUtils.ConfigSections.HandlerSettings>("HandlerSettings");
 
                 return communicationSettings.GetProjectTimeout;
             }
             set
             {
                 Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
-                if (!(config.GetSection("HandlerSettings") is HandlerUtilities.ConfigSections.HandlerSettings communicationSettings))
+                if (!(config.GetSection("HandlerSettings") is HandlerUtils.ConfigSections.HandlerSettings communicationSettings))
                 {
-                    communicationSettings = new HandlerUtilities.ConfigSections.HandlerSettings();
+                    communicationSettings = new HandlerUtils.ConfigSections.HandlerSettings();
                     config.Sections.Add("HandlerSettings", communicationSettings);
                 }
 
@@ -789,17 +789,17 @@ namespace ConsolePreferences.ViewModel
         {
             get
             {
-                HandlerUtilities.ConfigSections.HandlerSettings communicationSettings =
-                    GetSectionSettings<HandlerUtilities.ConfigSections.HandlerSettings>("HandlerSettings");
+                HandlerUtils.ConfigSections.HandlerSettings communicationSettings =
+                    GetSectionSettings<HandlerUtils.ConfigSections.HandlerSettings>("HandlerSettings");
 
                 return communicationSettings.DeleteFilesTimeout;
             }
             set
             {
                 Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
-                if (!(config.GetSection("HandlerSettings") is HandlerUtilities.ConfigSections.HandlerSettings communicationSettings))
+                if (!(config.GetSection("HandlerSettings") is HandlerUtils.ConfigSections.HandlerSettings communicationSettings))
                 {
-                    communicationSettings = new HandlerUtilities.ConfigSections.HandlerSettings();
+                    communicationSettings = new HandlerUtils.ConfigSections.HandlerSettings();
                     config.Sections.Add("HandlerSettings", communicationSettings);
                 }
 
@@ -859,8 +859,8 @@ namespace ConsolePreferences.ViewModel
 
         /// <summary>
         /// Writes each timeout through its property setter, so every value triggers its own
-        /// configuration open, save and change notification; six saves in total. Connection uses 30
-        /// while the other five use 300.
+        /// configuration open, save and change notification; six saves in total. Connection uses 30,
+        /// configuration 690 (the section's minimum) and the other four 300.
         /// </summary>
         private void CommTimeoutsRestoreDefaults()
         {
@@ -868,7 +868,7 @@ namespace ConsolePreferences.ViewModel
             DeleteFilesTO = 300;
             GetProjectTO = 300;
             LiveValuesTO = 300;
-            ConfigurationTO = 300;
+            ConfigurationTO = 690;
             FileTransferTO = 300;
             ConnectionTO = 30;
         }
@@ -890,7 +890,7 @@ namespace ConsolePreferences.ViewModel
             // location, so they depend on the working directory the tool was started in.
             ProcessStartInfo info = new ProcessStartInfo
             {
-                FileName = Path.Combine(Directory.GetCurrentDirectory(), "changelogging.exe") ?? "",
+                FileName = Path.Combine(Directory.GetCurrentDirectory(), "ChangeLogging.exe") ?? "",
                 Arguments = "-l " + value + " -p \"" + Path.Combine(Directory.GetCurrentDirectory(), "ConsoleAI.exe.config") + "\"",
                 Verb = "runas"
             };
@@ -940,7 +940,7 @@ namespace ConsolePreferences.ViewModel
             //use xmlreader to read in the nlog xml entry and get the minlevel
             try
             {
-                reader = XmlReader.Create(Path.Combine(currentDirectory, "consoleai.exe.config"),
+                reader = XmlReader.Create(Path.Combine(currentDirectory, "ConsoleAI.exe.config"),
                     new XmlReaderSettings {IgnoreComments = true, IgnoreWhitespace = true});
 
                 reader.MoveToContent();

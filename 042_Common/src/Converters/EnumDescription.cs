@@ -24,5 +24,23 @@ namespace Common.Converters
             }
             throw new ArgumentException(string.Format("No {0} has the description '{1}'.", typeof(T).Name, description), "description");
         }
+
+        /// <summary>
+        /// ValueOf as an extension of the description text.
+        /// </summary>
+        public static T GetValueFromDescription<T>(this string description)
+        {
+            return ValueOf<T>(description);
+        }
+
+        /// <summary>
+        /// The text of the member's Description attribute, or its name when it has none.
+        /// </summary>
+        public static string GetDescription(this Enum value)
+        {
+            var field = value.GetType().GetField(value.ToString());
+            var attribute = field == null ? null : Attribute.GetCustomAttribute(field, typeof(DescriptionAttribute)) as DescriptionAttribute;
+            return attribute != null ? attribute.Description : value.ToString();
+        }
     }
 }

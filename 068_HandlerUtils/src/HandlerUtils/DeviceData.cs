@@ -1,4 +1,4 @@
-using WelsaTro.Constants;
+using static RmrProtocol_V10.Constants;
 
 namespace HandlerUtils
 {

@@ -20,5 +20,9 @@ namespace HandlerUtils
         /// Not able to connect (device disconnect)
         /// </summary>
         DeviceDisconnect = 2,
+        /// <summary>
+        /// A new connection replaces the current one; the device is told to stop
+        /// </summary>
+        NewConnection = 4,
     }
 }

@@ -5,8 +5,9 @@ using System.IO;
 using System.Threading;
 using Slf;
 using System.Reflection;
-using WelsaTro;
-using WelsaTro.Constants;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 
 namespace HandlerUtils
 {

@@ -1,8 +1,9 @@
 using BrilaTor;
 using HandlerUtils.ConfigSections;
-using WelsaTro;
-using WelsaTro.C1Packet;
-using WelsaTro.Constants;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.C1Packet;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using Slf;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,7 @@ using Common;
 using Common.Converters;
 using System.Configuration;
 using HandlerUtils.ConfigSections;
-using WelsaTro;
+using RmrProtocol_V10;
 using System.Linq;
 using ICSharpCode.SharpZipLib.Tar;
 using ICSharpCode.SharpZipLib.GZip;
@@ -56,7 +56,7 @@ namespace HandlerUtils
          HandlerSettings sec;
          // A missing section, or one of another type, gives null through 'as', so a default
          // HandlerSettings is returned in both cases.
-         if ((sec = ConfigurationManager.GetSection("HandlerSettings") as HandlerSettings) == null)
+         if ((sec = configFile.GetSection("HandlerSettings") as HandlerSettings) == null)
          {
             sec = new HandlerSettings();
             configFile.Sections.Add("HandlerSettings", sec);

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using WelsaTro;
+using RmrProtocol_V10;
 using BrilaTor;
 
 namespace HandlerUtils

@@ -1,5 +1,5 @@
 using System;
-using WelsaTro;
+using RmrProtocol_V10;
 using BrilaTor;
 
 namespace HandlerUtils

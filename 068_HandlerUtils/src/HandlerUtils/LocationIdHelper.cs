@@ -1,12 +1,12 @@
 using HandlerUtils.ConfigSections;
 using Slf;
-using WelsaTro;
+using RmrProtocol_V10;
 using System;
 using System.Linq;
 using System.Net.Sockets;
 using System.Text;
 using BrilaTor;
-using BrilaTor.DataTunnelCommon;
+using static BrilaTor.DataTunnelCommon;
 
 namespace HandlerUtils
 {

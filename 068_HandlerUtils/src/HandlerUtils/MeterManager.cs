@@ -1,6 +1,7 @@
 using BrilaTor;
-using BrilaTor.DataTunnelCommon;
-using WelsaTro;
+using static BrilaTor.DataTunnelCommon;
+using EDataType = BrilaTor.DataTunnelCommon.EDataType;
+using RmrProtocol_V10;
 using Slf;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,8 @@
 using Slf;
 using System.Net.Sockets;
-using WelsaTro;
-using WelsaTro.Constants;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 
 
 namespace HandlerUtils

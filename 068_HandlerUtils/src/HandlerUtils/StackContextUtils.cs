@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using WelsaTro;
+using RmrProtocol_V10;
 
 namespace HandlerUtils
 {
