@@ -297,6 +297,36 @@ namespace Common
             Dialog360SpeakerOutput = ERoutableType.Dialog360SpeakerOutput,
             MixerBlock = ERoutableType.MixerBlock,
             CT2VoiceLift = ERoutableType.CT2VoiceLift,
+            // 106_TNAudioConfigProperties: Invalid is the unset type; the kinds its channel sort orders, from 10600 up
+            Invalid = ERoutableType.Unknown,
+            eProcBlock = ERoutableType.eProcBlock,
+            eFader = ERoutableType.eFader,
+            eMic = ERoutableType.eMic,
+            eOutputGR = ERoutableType.eOutputGR,
+            ePhysicalTalkbackInput = 10600,
+            ePhysicalTalkbackOutput = 10601,
+            eDARComponent = 10602,
+            eBasicMicrophoneComponent = 10603,
+            eDialogMicrophoneComponent = 10604,
+            eBeamformingMicrophoneComponent = 10605,
+            eCommBlock = 10606,
+            eAnalogIn = 10607,
+            eAES3In = 10608,
+            eEmbedderIn = 10609,
+            eDialNormInput = 10610,
+            eCommBlockIn = 10611,
+            ePhysicalTalkbackIn = 10612,
+            eAnalogOut = 10613,
+            ePhysicalTalkbackOut = 10614,
+            eDARComponentOut = 10615,
+            eSpeaker = 10616,
+            eAES3Out = 10617,
+            eEmbedderOut = 10618,
+            eCommBlockOut = 10619,
+            eDialNorm = 10620,
+            eDialNormDetector = 10621,
+            eDialNormExporter = 10622,
+            ePhysicalConsole = 10623,
         }
 
         // ******** Order of values is important. ********
@@ -1737,6 +1767,15 @@ namespace Common
             }
 
             return "";
+        }
+
+        /// <summary>
+        /// The name of a kind for a row of the resource lists; a group's row adds " Group".
+        /// </summary>
+        public static string RoutableTypeToGroupTypeName(ERoutableType routableType, bool isGroup, bool isTemplate)
+        {
+            string name = RoutableTypeToGroupTypeName(routableType, isTemplate);
+            return isGroup ? name + " Group" : name;
         }
 
         /// <summary>

@@ -327,6 +327,14 @@ namespace Model
             return GetObjectHardwareAddressStringByRoom(physRoomID, objectID, EPhysicalComponentType.Invalid, ELogicalComponentType.Invalid, modelResourceType);
         }
 
+        /// <summary>
+        /// The room-based lookup for a logical component: its device, PLink unit and index.
+        /// </summary>
+        public string GetObjectHardwareAddressStringByRoom(uint physRoomID, uint objectID, ELogicalComponentType logicalCompType)
+        {
+            return GetObjectHardwareAddressStringByRoom(physRoomID, objectID, EPhysicalComponentType.Invalid, logicalCompType, EModelResourceType.Invalid);
+        }
+
         public class OutputRefCustomTracker
         {
             public OutputRefCustomTracker(UInt32 id, UInt32 idofDevice, UInt32 pLinkDevID, int customRefIndex, UInt32 physRoomID, UInt32 physicalComponentID)

@@ -1,6 +1,9 @@
 using Model;
 using ViewModelSupport;
 using static Common.Utahsystem;
+using ERoutableType = RmrProtocol_V10.ERoutableType;
+using LogicalComponentType = Common.Utahsystem.ELogicalComponentType;
+using ModelResourceType = Common.Utahsystem.EModelResourceType;
 
 namespace TNAudioConfigProperties.ViewModel
 {
@@ -68,7 +71,7 @@ namespace TNAudioConfigProperties.ViewModel
         /// </remarks>
         public string GroupTypeName
         {
-            get { return RoutableTypeToGroupTypeName(RoutableType, IsGroup, false); }
+            get { return RoutableTypeToGroupTypeName((ERoutableType)RoutableType, IsGroup, false); }
         }
 
         /// <summary>
@@ -139,13 +142,13 @@ namespace TNAudioConfigProperties.ViewModel
          {
              // Logical component types are tried first, and the model resource type is used only
              // when no logical mapping exists. The kernel is asked again on every read.
-             LogicalComponentType lctype = RoutableTypeToLogicalComponentType(_routableType);
-            if (lctype != LogicalComponentType.Invalid)
+             LogicalComponentType lctype = RoutableTypeToLogicalComponentType((ERoutableType)_routableType);
+            if (lctype != LogicalComponentType.None)
                 return Kernel.GetObjectHardwareAddressStringByRoom(_roomID, _id, lctype);
     
             // must be a physical resource, use model resource type version
-            ModelResourceType mrtype = RoutableTypeToModelResourceType(_routableType);
-            if (mrtype != ModelResourceType.Undefined)
+            ModelResourceType mrtype = RoutableTypeToModelResourceType((ERoutableType)_routableType);
+            if (mrtype != ModelResourceType.None)
                 return Kernel.GetObjectHardwareAddressStringByRoom(_roomID, _id, mrtype);
             
            // Types that map to neither kind get an empty tooltip.

@@ -28,8 +28,8 @@ namespace TNAudioConfigProperties.ViewModel
         /// <remarks>
         /// Groups by resource type first, puts groups before regular resources, then sorts depending on the sort type:
         /// <list type="bullet">
-        /// <item><term>EChannelSortBy.byName</term><description>Sorts by Name.</description></item>
-        /// <item><term>EChannelSortBy.byDevice</term><description>Groups by device, then sorts by connector index.</description></item>
+        /// <item><term>EChannelSortBy.Alphanumeric</term><description>Sorts by Name.</description></item>
+        /// <item><term>EChannelSortBy.Device_ConnectorIndex</term><description>Groups by device, then sorts by connector index.</description></item>
         /// <item><term>default</term><description>Sorts by name.</description></item>
         /// </list>
         /// </remarks>
@@ -54,12 +54,12 @@ namespace TNAudioConfigProperties.ViewModel
             //Finally compare the other stuff.
             switch (_SortType)
             {
-                case EChannelSortBy.byName:
+                case EChannelSortBy.Alphanumeric:
                     // String.Compare here is culture-sensitive and case-sensitive, and a null Name
                     // sorts before any other name.
                     return String.Compare(x.Name, y.Name);
                 
-                case EChannelSortBy.byDevice:
+                case EChannelSortBy.Device_ConnectorIndex:
                     return DeviceCompare(x, y);
                 default:
                     // Unknown sort types fall back to the same order as byName.
