@@ -327,6 +327,18 @@ namespace Common
             eDialNormDetector = 10621,
             eDialNormExporter = 10622,
             ePhysicalConsole = 10623,
+            // 108_TNComponentGroupMgr: the group kinds its add-group dialog offers, each the routable type of the channels its label names
+            AecMicrophone = ERoutableType.Microphone,
+            BeamformingMicrophone = ERoutableType.Beamforming2Mic,
+            CTBeamformerOutput = ERoutableType.CTBeamFormingMicrophone,
+            CT2FBeamformerOutput = ERoutableType.CT2BeamFormingMicrophone,
+            Dante = ERoutableType.DanteLineInput,
+            AudioOutput = ERoutableType.Output,
+            Speaker = ERoutableType.SpeakerOutput,
+            DanteOutput = ERoutableType.DanteOutput,
+            CTSpeaker = ERoutableType.CTSpeaker,
+            Fixed = ERoutableType.ProcBlock,
+            Adjustable = ERoutableType.Fader,
         }
 
         // ******** Order of values is important. ********

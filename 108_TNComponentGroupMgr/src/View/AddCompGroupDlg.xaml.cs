@@ -8,7 +8,7 @@ using System.Windows.Documents;
 using Common.ValidationRules;
 using TNComponentGroupMgr.Properties;
 using Common.Dialogs;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 namespace TNComponentGroupMgr.View
 {

@@ -1,7 +1,6 @@
 using Common;
 using Common.Interfaces;
-using Common.Utahsystem;
-using Common.ViewModel;
+using static Common.Utahsystem;
 
 namespace TNComponentGroupMgr.ViewModel
 {
@@ -21,7 +20,7 @@ namespace TNComponentGroupMgr.ViewModel
             // CombinedName always starts equal to Name and has only a private setter.
             this.CombinedName = this.Name;
 
-            this.RoutableType = routable.RoutableType;
+            this.RoutableType = (RoutableType)routable.RoutableType;
             this.Routable = routable;
         }
 
@@ -31,7 +30,7 @@ namespace TNComponentGroupMgr.ViewModel
             this.Name = routable.Name;
             this.CombinedName = this.Name;
 
-            this.RoutableType = routable.RoutableType;
+            this.RoutableType = (RoutableType)routable.RoutableType;
             this.Routable = routable;
         }
 

@@ -1,7 +1,6 @@
 using System.Windows.Input;
 using Common;
-using Common.ICP;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Model;
 using ViewModelSupport;
 

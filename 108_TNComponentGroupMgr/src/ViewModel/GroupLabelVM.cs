@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Input;
 using Common;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Model;
 
 namespace TNComponentGroupMgr.ViewModel
@@ -87,7 +87,7 @@ namespace TNComponentGroupMgr.ViewModel
 
         public ComponentGroup ComponentGroup => _componentGroup;
 
-        public RoutableType ComponentGroupType => _componentGroup.GetRoutableGroupType();
+        public RoutableType ComponentGroupType => (RoutableType)_componentGroup.GetRoutableGroupType();
 
         /// <summary>
         /// Set by the owner. It is the only way a request identifies its group.
