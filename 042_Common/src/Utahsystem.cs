@@ -297,6 +297,48 @@ namespace Common
             Dialog360SpeakerOutput = ERoutableType.Dialog360SpeakerOutput,
             MixerBlock = ERoutableType.MixerBlock,
             CT2VoiceLift = ERoutableType.CT2VoiceLift,
+            // 106_TNAudioConfigProperties: Invalid is the unset type; the kinds its channel sort orders, from 10600 up
+            Invalid = ERoutableType.Unknown,
+            eProcBlock = ERoutableType.eProcBlock,
+            eFader = ERoutableType.eFader,
+            eMic = ERoutableType.eMic,
+            eOutputGR = ERoutableType.eOutputGR,
+            ePhysicalTalkbackInput = 10600,
+            ePhysicalTalkbackOutput = 10601,
+            eDARComponent = 10602,
+            eBasicMicrophoneComponent = 10603,
+            eDialogMicrophoneComponent = 10604,
+            eBeamformingMicrophoneComponent = 10605,
+            eCommBlock = 10606,
+            eAnalogIn = 10607,
+            eAES3In = 10608,
+            eEmbedderIn = 10609,
+            eDialNormInput = 10610,
+            eCommBlockIn = 10611,
+            ePhysicalTalkbackIn = 10612,
+            eAnalogOut = 10613,
+            ePhysicalTalkbackOut = 10614,
+            eDARComponentOut = 10615,
+            eSpeaker = 10616,
+            eAES3Out = 10617,
+            eEmbedderOut = 10618,
+            eCommBlockOut = 10619,
+            eDialNorm = 10620,
+            eDialNormDetector = 10621,
+            eDialNormExporter = 10622,
+            ePhysicalConsole = 10623,
+            // 108_TNComponentGroupMgr: the group kinds its add-group dialog offers, each the routable type of the channels its label names
+            AecMicrophone = ERoutableType.Microphone,
+            BeamformingMicrophone = ERoutableType.Beamforming2Mic,
+            CTBeamformerOutput = ERoutableType.CTBeamFormingMicrophone,
+            CT2FBeamformerOutput = ERoutableType.CT2BeamFormingMicrophone,
+            Dante = ERoutableType.DanteLineInput,
+            AudioOutput = ERoutableType.Output,
+            Speaker = ERoutableType.SpeakerOutput,
+            DanteOutput = ERoutableType.DanteOutput,
+            CTSpeaker = ERoutableType.CTSpeaker,
+            Fixed = ERoutableType.ProcBlock,
+            Adjustable = ERoutableType.Fader,
         }
 
         // ******** Order of values is important. ********
@@ -1737,6 +1779,15 @@ namespace Common
             }
 
             return "";
+        }
+
+        /// <summary>
+        /// The name of a kind for a row of the resource lists; a group's row adds " Group".
+        /// </summary>
+        public static string RoutableTypeToGroupTypeName(ERoutableType routableType, bool isGroup, bool isTemplate)
+        {
+            string name = RoutableTypeToGroupTypeName(routableType, isTemplate);
+            return isGroup ? name + " Group" : name;
         }
 
         /// <summary>
