@@ -726,7 +726,8 @@ namespace Model
         }
 
         /// <summary>
-        /// The connectors of one kind on a device and the room each is given to (0 when free).
+        /// The connectors of one kind on a device, each with the physical component and the room it
+        /// is given to (both 0 when free).
         /// </summary>
         public List<ConnectorInfoObj> GetConnectorInfoObjects(uint deviceID, DeviceInfo.ConnectorType connectorType)
         {
@@ -740,7 +741,7 @@ namespace Model
             for (int index = 0; index < names.Count; index++)
             {
                 ChannelConnector used = AllocatedConnectors.FirstOrDefault(c => c.IDofDevice == deviceID && c.DeviceConnType == connectorType && c.ConnectorIndex == index && c.HostPlinkDeviceID == 0);
-                connectors.Add(new ConnectorInfoObj((uint)index, names[index], used == null ? 0 : used.PhysicalRoomID));
+                connectors.Add(new ConnectorInfoObj(used == null ? 0 : used.PhysicalComponentID, names[index], used == null ? 0 : used.PhysicalRoomID));
             }
             return connectors;
         }

@@ -109,6 +109,12 @@ namespace Model
       // The identifier is reserved before the subrooms are built because
       // AddSubroomsForVerticalDivider receives it, and the divider name is derived from it.
       uint newDividerID = this.NextDividerID++;
+      // After a freed ID is handed out again, the next ID may still be taken by a divider further
+      // right, so the next ID skips the ones in use.
+      while (this._dividers.ContainsKey(this.NextDividerID))
+      {
+        this.NextDividerID++;
+      }
       this.AddSubroomsForVerticalDivider(oldDividerX, null, null, topLeft, bottomRight, newDividerID, subroomName);
       string dividerName = this.GetUniqueDividerName(newDividerID);
       // The divider is stored only after its subrooms exist, so listeners of the following events

@@ -31,6 +31,16 @@ namespace RmrProtocol_V10
             LOOP,
             LOOP_LAG,
             ETHERNET,
+            // 115_TNReport: the connector kinds its wiring report lists; the products here have no
+            // video, Skype or RJ45 connectors, and their VoIP connector is the VoIP/aux port
+            HDMI,
+            DVI,
+            RGBHV,
+            VGA,
+            HDMIHDBT,
+            Skype,
+            RJ45,
+            VOIP = VOIP_AUX,
         }
 
         /// <summary>

@@ -251,7 +251,9 @@ namespace RmrProtocol_V10
         /// How many objects of a kind a product holds. A Timp_ product's name tells its options: a
         /// D after the size means a Dante card, a V a VoIP interface and a T a telephone
         /// interface (Timp_128TVD holds all three; Timp_128 none). The product's other names count as
-        /// its Timp_ name, and the other objects come from the catalogue.
+        /// its Timp_ name, and the other objects come from the catalogue. A TIMP NR product (the
+        /// TimpNRDeviceTypes the model's device factory makes) holds one VoIP interface, whose
+        /// VoIP/aux or Ethernet port its props' VoIP setup picks.
         /// </summary>
         public int GetDeviceObjectCount(ProductID product, DeviceObject deviceObject)
         {
@@ -263,7 +265,7 @@ namespace RmrProtocol_V10
                 case DeviceObject.Dante:
                     return options.Contains("D") ? 1 : 0;
                 case DeviceObject.VOIP:
-                    return options.Contains("V") ? 1 : 0;
+                    return options.Contains("V") || Array.IndexOf(TimpNRDeviceTypes, product) >= 0 ? 1 : 0;
                 case DeviceObject.Telco:
                     return options.Contains("T") ? 1 : 0;
             }

@@ -44,6 +44,9 @@ namespace Common.Devices
             Bluetooth = Bluetooth_Expander,
             CP2GPIO_EXPANDER = CP2_GPIO_Expander,
             CP2USB_EXPANDER = CP2_USB_Expander,
+            // 116_TNResourceAllocation: the names its channel selector gives the products above.
+            None = none,
+            BeamformingMic = BeamformingMic2,
             // 047_Model: the bound of the products, which the model's lookups take for every product
             PlinkProductIDMAX = 4700,
             // 047_Model: the products the model's kernel and rooms name

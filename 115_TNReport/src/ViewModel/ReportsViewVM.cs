@@ -6,7 +6,6 @@ using ViewModelSupport;
 using Common;
 using Common.Helpers;
 using Model;
-using Model.UndoRedo;
 using RmrProtocol_V10;
 
 namespace TNReport.ViewModel

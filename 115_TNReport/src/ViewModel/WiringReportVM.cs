@@ -8,7 +8,6 @@ using System.IO;
 
 using ViewModelSupport;
 using Model;
-using Model.Helpers;
 using RmrProtocol_V10;
 using Microsoft.Win32;
 using Common.Helpers;

@@ -4,13 +4,12 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Input;
 using Common;
-using Common.Utahsystem;
 using TNResourceAllocation.View;
 using Properties = TNResourceAllocation.Properties;
 using Model;
 using ViewModelSupport;
-using DevicePoolResourceType = Common.Utahsystem.DevicePoolResourceType;
-using SystemPoolResourceType = Common.Utahsystem.SystemPoolResourceType;
+using DevicePoolResourceType = RmrProtocol_V10.EDevicePoolResourceType;
+using SystemPoolResourceType = Common.Utahsystem.ESystemPoolResourceType;
 
 namespace TNResourceAllocation.ViewModel
 {
@@ -204,7 +203,7 @@ namespace TNResourceAllocation.ViewModel
             {
                 if (null == _proBlockFaderSelectorUC)
                 {
-                    _numProcBlocksAvailable = _kernel.GetAvailableDevicePoolResourceCount(Common.Utahsystem.DevicePoolResourceType.DSP);
+                    _numProcBlocksAvailable = _kernel.GetAvailableDevicePoolResourceCount(DevicePoolResourceType.DSP);
                     _numFadersAvailable = _kernel.GetAvailableDevicePoolResourceCount(DevicePoolResourceType.NWFader);
                     // The available counts are read once here and handed to the control; later
                     // changes arrive through OnAvailableCountChanged.

@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using Common.Utahsystem;
+using ModelResourceType = Common.Utahsystem.EModelResourceType;
 using Model;
 
 namespace TNResourceAllocation.ViewModel

@@ -13,6 +13,7 @@ namespace TNResourceAllocation.ViewModel
     using System.Windows;
     using System.Windows.Input;
     using ViewModelSupport;
+    using PhysicalComponentType = RmrProtocol_V10.EPhysicalComponentType;
 
     public class SingleChannelSelectorVM : ViewModelBase
     {
@@ -21,7 +22,7 @@ namespace TNResourceAllocation.ViewModel
         private PhysicalRoom _physRoom;
         private string _baseChannelName;
         private int _numItemsSelected;
-        private readonly Utahsystem.PhysicalComponentType _selectedChannelType;
+        private readonly PhysicalComponentType _selectedChannelType;
         private ObservableCollection<ChannelObj> _availableChannels;
         private ObservableCollection<BeamformingMicObj> _availableBeamformers;
         private readonly ChannelType _channelType;
@@ -53,19 +54,19 @@ namespace TNResourceAllocation.ViewModel
                 switch (_channelType)
                 {
                     case ChannelType.microphones:
-                        _selectedChannelType = Utahsystem.PhysicalComponentType.Microphone;
+                        _selectedChannelType = PhysicalComponentType.Microphone;
                         break;
                     case ChannelType.inputs:
-                        _selectedChannelType = Utahsystem.PhysicalComponentType.LineInput;
+                        _selectedChannelType = PhysicalComponentType.LineInput;
                         break;
                     case ChannelType.outputs:
-                        _selectedChannelType = Utahsystem.PhysicalComponentType.Output;
+                        _selectedChannelType = PhysicalComponentType.Output;
                         break;
                     case ChannelType.telcos:
-                        _selectedChannelType = Utahsystem.PhysicalComponentType.Telco;
+                        _selectedChannelType = PhysicalComponentType.Telco;
                         break;
                     case ChannelType.voip:
-                        _selectedChannelType = Utahsystem.PhysicalComponentType.Voip;
+                        _selectedChannelType = PhysicalComponentType.VOIP;
                         break;
                 }
                 // The default base name table is indexed by the component type's integer value.
