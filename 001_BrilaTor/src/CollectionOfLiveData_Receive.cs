@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using static CalsaFen.C1LocatorCommon;
+using EDeviceType = CalsaFen.C1LocatorCommon.EDeviceType;
 using static BrilaTor.DataTunnelCommon;
 using RmrProtocol_V10;
 using static RmrProtocol_V10.C1Packet;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using static BrilaTor.DataTunnelCommon;
 
 using static CalsaFen.C1LocatorCommon;
+using EDeviceType = CalsaFen.C1LocatorCommon.EDeviceType;
 
 using RmrProtocol_V10;
 using static RmrProtocol_V10.C1Packet;

@@ -2515,7 +2515,14 @@ namespace Common
             ceiling_mic = 0x00002000,
             audio_dsp = 0x00004000,
             video_locator = 0x00008000,
-            touchpanel = 0x00010000
+            touchpanel = 0x00010000,
+            // 044_SolvaNex: the families its locators serve (Converge Pro 2 units speak TIMP EPA,
+            // Converge 880 units GreenRiver's EPPT), a new client connection's empty family and the
+            // clients that take identify packets
+            CONVERGE_PRO2 = TelvevanNR,
+            EUtahConsoleApp_Converge880 = GreenRiver,
+            EUtahConsoleApp_NullDevice = None,
+            eConsoleApp_CableNet = 0x00020000
         }
 
         public enum EMatrixCommandType

@@ -10,16 +10,14 @@ using System.Collections.Generic;
 using System.Collections.Concurrent;
 
 using Common.Collections;
-using Common.Callbacks;
 using Common.Interfaces;
 using System.Diagnostics;
 
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
 
 using LocatorUtils;
-
-using C1UdpSocket = Zeroconf.UdpSocket;
+using VelreNex;
 
 using EPPT2RoomR_V3;
 
@@ -757,7 +755,7 @@ namespace SolvaNex
                                     if (_UnicastIPDict.ContainsKey(queueData.Address.ToString()))
                                     {
                                         discovery.DirectedIP = true;
-                                        discovery.DiscoveryStrategies = (int)_DiscoveryStrategy;
+                                        discovery.DiscoveryStrategies = (uint)_DiscoveryStrategy;
                                     }
 
                                     // Set the IP address since EPA packets don't send it

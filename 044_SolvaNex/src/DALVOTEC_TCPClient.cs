@@ -3,6 +3,7 @@ using System.Net.Sockets;
 using System.Timers;
 using Common.Collections;
 using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
 
 namespace SolvaNex
 {

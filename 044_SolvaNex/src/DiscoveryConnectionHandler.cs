@@ -7,14 +7,14 @@ using System.Timers;
 using System.Diagnostics;
 using Common.Collections;
 
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
 using FileUpConvert; //used to convert roomr between versions
 using LocatorUtils;
 
 using System.Net.NetworkInformation;
 using System.Xml.Serialization;
-using RoomR_V10;
 
 namespace SolvaNex
 

@@ -4,8 +4,9 @@ namespace SolvaNex
     using Common.Collections;
     using Common.Helpers;
     using Common.Helper;
-    using Common.Utahsystem;
+    using static Common.Utahsystem;
     using RmrProtocol_V10;
+    using static RmrProtocol_V10.Constants;
     using Slf;
     using System;
     using System.Collections.Generic;
@@ -15,6 +16,7 @@ namespace SolvaNex
     using System.Net.NetworkInformation;
     using System.Net.Sockets;
     using System.Timers;
+    using VelreNex;
 
 
     internal abstract class LocatorBase:ILocatorBase, IDisposable
@@ -345,7 +347,7 @@ namespace SolvaNex
                         LocalPort = _LocalPort,
                         NetworkCardAddress = pair.Key,
                         IsUSB = pair.Value.Item2,
-                        DiscoveryStrategy = _DiscoveryStrategy,
+                        DiscoveryStrategy = (RmrProtocol_V7.Constants.EDiscoveryStrategy)_DiscoveryStrategy,
                     };
 
                     watcher.GotData += new SocketWatcher.GotDataDelegate(this.SocketWatcher_GotData);

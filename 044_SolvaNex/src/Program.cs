@@ -2,7 +2,6 @@ using Common;
 using Common.Collections;
 using Common.Helper;
 using Common.Helpers;
-using Common.NetworkSocket;
 using RmrProtocol_V10;
 using System;
 using System.Diagnostics;
@@ -26,6 +25,8 @@ namespace SolvaNex
             Application.SetCompatibleTextRenderingDefault(false);
             frm = new Form1();
             Application.Run(frm);
+            // The window is gone: later log lines are not shown.
+            frm = null;
         }
 
         /// <summary>

@@ -27,6 +27,16 @@ namespace LocatorUtils
             _deviceType = dt;
         }
 
+        /// <summary>
+        /// The payload version in the header of the RoomR packet msg: the protocol version its
+        /// sender speaks.
+        /// </summary>
+        public static ushort PacketVersionOfByteArray(byte[] msg)
+        {
+            uint index = 0;
+            return C1Packet.ByteArrayToPacket(msg, ref index).Payload.Header.PayloadVersion;
+        }
+
         public byte[] Data
         {
             get { return _data; }

@@ -47,6 +47,16 @@ namespace RmrProtocol_V10
         {
         }
 
+        /// <summary>
+        /// The payload types the locator service reads from its clients' packets (044_SolvaNex).
+        /// </summary>
+        public enum ePayloadType : ushort
+        {
+            ePayloadType_LOSDisconnect = Constants.EPayloadType.Disconnect,
+            ePayloadType_Discovery = Constants.EPayloadType.Discovery,
+            ePayloadType_Identify = Constants.EPayloadType.Identify
+        }
+
         public static void InitPayload(out SPayload payload, uint payloadType, uint payloadVersion)
         {
             InitPayload(out payload, (UInt16)payloadType, (ushort)payloadVersion);

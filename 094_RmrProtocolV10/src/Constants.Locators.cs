@@ -19,7 +19,16 @@ namespace RmrProtocol_V10
         public enum EDiscoveryStrategy : uint
         {
             DS_DENON_SERVICEBROADCAST = 0x01,
-            DS_DENON_CVTABLE = 0x02
+            DS_DENON_CVTABLE = 0x02,
+            // 044_SolvaNex: the names the service's locators and client connections give the same
+            // bits; DIRECTED_IP_BROADCAST (the directed addresses' networks) is the project's own
+            NONE = 0x00,
+            EDiscoveryStrategy_Null = NONE,
+            BROADCAST = DS_DENON_SERVICEBROADCAST,
+            Broadcast = DS_DENON_SERVICEBROADCAST,
+            DIRECTED_IP = DS_DENON_CVTABLE,
+            Unicast = DS_DENON_CVTABLE,
+            DIRECTED_IP_BROADCAST = 0x04
         }
 
         /// <summary>
@@ -29,5 +38,27 @@ namespace RmrProtocol_V10
         {
             DL_SINGLE_NETWORK = 0
         }
+    }
+
+    /// <summary>
+    /// The family of a discovered device, one bit each, as the start screen's selection
+    /// (101_Selection) files and maps them to products; HOST is the computer that asks, as the
+    /// locator service's identify discovery names it (044_SolvaNex). The values are the project's
+    /// own choice.
+    /// </summary>
+    [System.Flags]
+    public enum EDeviceType : ushort
+    {
+        Unknown = 0,
+        VCN = 0x0001,
+        DSP = 0x0002,
+        Ceiling = 0x0004,
+        Zeus = 0x0008,
+        Nitro = 0x0010,
+        UCA100 = 0x0020,
+        UCH300 = 0x0040,
+        UCD360 = 0x0080,
+        TIMP = 0x0100,
+        HOST = 0x0200
     }
 }

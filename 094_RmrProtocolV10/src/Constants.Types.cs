@@ -2855,6 +2855,9 @@ namespace RmrProtocol_V10
             RoomrMeter = 2005,
             RoomrHotDogMeter = 2006,
             TimpaUsbMeterStatus = 2007,
+            // 044_SolvaNex: the names the locator service gives the packets it relays
+            ePayloadType_Discovery = Discovery,
+            ePayloadType_Identify = Identify,
         }
 
         public enum EMessageDirection : ushort

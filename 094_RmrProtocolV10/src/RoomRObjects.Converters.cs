@@ -367,6 +367,14 @@ namespace RmrProtocol_V10
             Property<Byte>("Enable", 0x0002600A, (Byte)0);
             // 030_RenroNor: the further properties and blocks its converter reads and writes
             Property<UInt32>("LocateTimeout", 0x00030006, 0);
+            // 044_SolvaNex: the address of the unit a client asks the locator service to identify
+            Property<String>("IPAddress", 0x00044001, "");
+        }
+
+        public String IPAddress
+        {
+            get { return Get<String>("IPAddress"); }
+            set { Set("IPAddress", value); }
         }
 
         public String DeviceName

@@ -24,6 +24,17 @@ namespace Common.Collections
             }
         }
 
+        public int Count
+        {
+            get
+            {
+                lock (_items)
+                {
+                    return _items.Count;
+                }
+            }
+        }
+
         public void Add(T item)
         {
             lock (_items)
