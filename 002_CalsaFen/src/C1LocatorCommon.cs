@@ -109,7 +109,14 @@ namespace CalsaFen
             Minnetonka = 0x8003,
 
             // 068_HandlerUtils: the family the TN meter manager addresses its meter commands to.
-            ClearOneDeviceNetTAP = 0x8004
+            ClearOneDeviceNetTAP = 0x8004,
+
+            // 101_Selection: the RoomR device families its discovery agent names; RoomR devices
+            // are the RoomR-based ones, the others take values of the project's own choice.
+            DTRoomR = RoomrBased,
+            DTRoomReady = 0x8005,
+            DTLectern = 0x8006,
+            DTCommunicator = 0x8007
         }
 
         public enum EDeviceLanguage : byte

@@ -2522,7 +2522,11 @@ namespace Common
             CONVERGE_PRO2 = TelvevanNR,
             EUtahConsoleApp_Converge880 = GreenRiver,
             EUtahConsoleApp_NullDevice = None,
-            eConsoleApp_CableNet = 0x00020000
+            eConsoleApp_CableNet = 0x00020000,
+            // 101_Selection: the programs of the RoomR products
+            RoomR = 0x00040000,
+            Roomready = 0x00080000,
+            Lectern = 0x00100000
         }
 
         public enum EMatrixCommandType

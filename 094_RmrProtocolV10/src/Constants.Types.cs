@@ -2295,6 +2295,30 @@ namespace RmrProtocol_V10
             eCC_1070 = 8131,
             eSDVC_H20_UHD = 8132,
             eTTP_207 = 8133,
+            // 101_Selection: the virtual device family and the device models the start screen names
+            // (8200 up)
+            eFamilyVirtualDevice = 8200,
+            eDTRM4831 = 8201,
+            LUX_DEVICE = 8202,
+            AI6p = 8203,
+            AI4p = 8204,
+            AI4s = 8205,
+            AI8s = 8206,
+            AIO2 = 8207,
+            AZM8 = 8208,
+            CI1p = 8209,
+            CI2p = 8210,
+            CI4p = 8211,
+            IntelliVox_Switch = 8212,
+            ExpansionUnit = 8213,
+            Tesira_Server = 8214,
+            Tesira_Expander = 8215,
+            IO_Expander = 8216,
+            CI_Expander = 8217,
+            N128 = 8218,
+            N64 = 8219,
+            OTHER = 8220,
+            N128S = 8221,
         }
 
         /// <summary>

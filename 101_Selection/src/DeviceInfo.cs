@@ -5,7 +5,7 @@ using Selection.Properties;
 using Selection.ViewModel;
 
 using ViewModelSupport;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
 
 namespace Selection
 {

@@ -6,9 +6,10 @@ using System.Net;
 using Common;
 using Common.Enumerations;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 using CalsaFen;
+using EDeviceType = CalsaFen.C1LocatorCommon.EDeviceType;
 using RmrProtocol_V10;
 
 using System.Windows;

@@ -91,6 +91,20 @@ namespace Common.Dialogs
             return Show(null, message, caption, button, image, defaultResult);
         }
 
+        /// <summary>
+        /// Shows the message with a check box, "Show this message again", that starts as showAgain
+        /// and gives its state back in it.
+        /// </summary>
+        public static MessageBoxResult Show(string message, string caption, MessageBoxButton button, MessageBoxImage image, ref bool showAgain)
+        {
+            var box = new C1MessageBox(Application.Current != null ? Application.Current.MainWindow : null, message, caption, button, image, MessageBoxResult.None);
+            var check = new CheckBox { Content = "Show this message again", IsChecked = showAgain, Margin = new Thickness(0, 0, 0, 12) };
+            ((StackPanel)box.Content).Children.Insert(1, check);
+            box.ShowDialog();
+            showAgain = check.IsChecked == true;
+            return box._result;
+        }
+
         public static MessageBoxResult Show(Window owner, string message)
         {
             return Show(owner, message, string.Empty, MessageBoxButton.OK, MessageBoxImage.None, MessageBoxResult.None);

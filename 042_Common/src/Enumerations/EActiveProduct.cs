@@ -15,11 +15,21 @@ namespace Common.Enumerations
         TimpNR = 0x02,
         Huddle = 0x04,
         Dialog360 = 0x08,
+        // 101_Selection: the names the start screen gives the products its files and devices
+        // belong to (.PCCMX, .PCCP2X, .PCHDLX, .PCD360), as CommonMethods pairs files and products
+        Converge = ConvergeMatrix,
+        Matrix = TimpNR,
+        Hdl = Huddle,
+        Ceiling = Dialog360,
         // 081_LocatorUtils: the product sets the locator service's client finds devices for
         Apps = 0x10,
         AP2_Apps = 0x20,
         ManageHD = 0x40,
         VSM2 = 0x80,
-        All = 0xFF
+        All = 0xFF,
+        // 101_Selection: the RoomR products whose devices the discovery agent asks for
+        RoomR = 0x100,
+        RoomReady = 0x200,
+        LecternReady = 0x400
     }
 }

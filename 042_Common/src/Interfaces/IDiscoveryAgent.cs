@@ -18,7 +18,14 @@ namespace Common.Interfaces
 		IsBeingSearched = 4,
 		// 081_LocatorUtils: connected to the locator service, or not
 		Running = 5,
-		Offline = 6
+		Offline = 6,
+		// 101_Selection: the names the start screen gives the states; ServiceStarting is the
+		// project's own
+		Uninitialized = IsNotInstalled,
+		Sleeping = IsNotRunning,
+		Unavailabe = Offline,
+		LocatorServicesStarted = Running,
+		ServiceStarting = 7
 	}
 	//------------------------------------------------------------
 	public interface IDiscoveryAgent : INotifyPropertyChanged

@@ -16,7 +16,7 @@ namespace Selection.Helpers
         /// <returns>The desired style for the DevcieInfo item.</returns>
         public override Style SelectStyle(object item, DependencyObject container)
         {
-            ViewModel.DeviceInfo deviceInfo = item as ViewModel.DeviceInfo;
+            Selection.DeviceInfo deviceInfo = item as Selection.DeviceInfo;
 
             if (deviceInfo != null)
             {

@@ -8,6 +8,8 @@ using RmrProtocol_V10;
 
 namespace Selection.Helpers
 {
+    using DeviceInfo = RmrProtocol_V10.DeviceInfo;
+
     /// <summary>
     /// Defines a set of miscellanious helper functions for the selection UI.
     /// </summary>

@@ -6,7 +6,7 @@ using System.Windows.Controls;
 using System.Linq;
 
 using Common;
-using Common.FileMRU;
+using static Common.FileMRU;
 
 using Selection.ViewModel;
 

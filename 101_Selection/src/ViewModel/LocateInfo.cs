@@ -1,5 +1,3 @@
-using LocatorProtocol;
-
 namespace Selection.ViewModel
 {
     /// <summary>

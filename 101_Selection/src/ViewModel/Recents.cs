@@ -4,7 +4,7 @@ using RmrProtocol_V10;
 
 using ViewModelSupport;
 
-using LocatorProtocol;
+using Common.Interfaces;
 
 namespace Selection.ViewModel
 {

@@ -21,12 +21,9 @@ using System.Windows.Input;
 using System.Xml.Serialization;
 using System.Windows.Threading;
 using System.Timers;
-using Selection.Print;
 using Common.Converters;
 using ViewModelSupport;
-using Common.Validation;
 using System.Xml.Xsl;
-using Common.System;
 using RenroNor;
 
 namespace Selection.ViewModel
