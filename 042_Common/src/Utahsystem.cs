@@ -2566,7 +2566,18 @@ namespace Common
             ceiling_mic = 0x00002000,
             audio_dsp = 0x00004000,
             video_locator = 0x00008000,
-            touchpanel = 0x00010000
+            touchpanel = 0x00010000,
+            // 044_SolvaNex: the families its locators serve (Converge Pro 2 units speak TIMP EPA,
+            // Converge 880 units GreenRiver's EPPT), a new client connection's empty family and the
+            // clients that take identify packets
+            CONVERGE_PRO2 = TelvevanNR,
+            EUtahConsoleApp_Converge880 = GreenRiver,
+            EUtahConsoleApp_NullDevice = None,
+            eConsoleApp_CableNet = 0x00020000,
+            // 101_Selection: the programs of the RoomR products
+            RoomR = 0x00040000,
+            Roomready = 0x00080000,
+            Lectern = 0x00100000
         }
 
         public enum EMatrixCommandType
