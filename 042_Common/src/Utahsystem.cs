@@ -297,6 +297,17 @@ namespace Common
             Dialog360SpeakerOutput = ERoutableType.Dialog360SpeakerOutput,
             MixerBlock = ERoutableType.MixerBlock,
             CT2VoiceLift = ERoutableType.CT2VoiceLift,
+            // 083_MacroCommandCompiler: the names its macro walker gives the routable types
+            Microphone = ERoutableType.Microphone,
+            USBReceive = UsbReceive,
+            USBReceiveExp = UsbReceiveExp,
+            VoIPReceive = VoipReceive,
+            DanteInput = ERoutableType.DanteInput,
+            DanteOutput = ERoutableType.DanteOutput,
+            Output = ERoutableType.Output,
+            USBTransmit = ERoutableType.UsbTransmit,
+            VoIPTransmit = ERoutableType.VoipTransmit,
+            USBTransmitExp = 8300,
         }
 
         // ******** Order of values is important. ********
@@ -361,6 +372,11 @@ namespace Common
             VideoAudio = 3005,
             // 048_ZenteZo: a crosspoint type its converter sends as None, with no number of its own here
             Crosspoint_Digital_Both_0dB = 4800,
+            // 083_MacroCommandCompiler: the crosspoint states its matrix text names: a crosspoint on or
+            // off, and the GreenRiver matrices' one crosspoint per type
+            Connect = Crosspoint,
+            Disconnect = None,
+            OnePerType = 8300,
         }
 
         // ******** Order of values is important. ********
@@ -828,6 +844,94 @@ namespace Common
             LineLevel = OutputGR,
             LOGICAL_COMPONENT_TYPE_TELCO_RECEIVE = TelcoRx,
             LOGICAL_COMPONENT_TYPE_TELCO_TRANSMIT = TelcoTx,
+            // 083_MacroCommandCompiler: the names its compiler and macro walker give the logical
+            // component types; the sets of types are every type (the model's lookups take one type
+            // or all), the kinds above are theirs, the others go on from 8300
+            Any = All,
+            All_Routable_Component_Types = All,
+            All_Logical_Input_Components = All,
+            All_Logical_Output_Components = All,
+            All_Logical_Input_Components_no_Dante = All,
+            All_Logical_Output_Components_no_Dante = All,
+            All_Logical_Input_Components_ignore_alldevices = All,
+            AllOriginalComponentTypesMask = All,
+            RoomRoutableIns = All,
+            RoomRoutableOuts = All,
+            AudioInput = LineInput,
+            AudioOutput = Output,
+            AudioInputDante = DanteLineInput,
+            AudioOutputDante = DanteOutput,
+            DanteReceive = DanteLineInput,
+            DanteTransmit = DanteOutput,
+            BluetoothIn = BluetoothRx,
+            BluetoothOut = BluetoothTx,
+            AecRefInput = 8300,
+            AudioInputFeedback = 8301,
+            AudioInputFeedbackVoiceLift = 8302,
+            AudioInputLiveAudio = 8303,
+            AudioInputQNet = 8304,
+            AudioOutputDisabled = 8305,
+            AudioOutputMonitorOut = 8306,
+            AudioOutputQnet = 8307,
+            AudioOutputSCU = 8308,
+            AudioOutputVoiceLift = 8309,
+            CameraInput = 8310,
+            CameraOutput = 8311,
+            ConferenceEchoSuppressor = 8312,
+            GatingGroup = 8313,
+            Group = 8314,
+            InputAddon = 8315,
+            OutputAddon = 8316,
+            VideoOutputHDCP = 8317,
+            VideoOutputHDMI = 8318,
+            VoiceLiftAudioOut = 8319,
+            SummatingAmplifier = 8320,
+            LogicalInput = 8321,
+            LogicalOutput = 8322,
+            LogicalSource = 8323,
+            LogicalMasterOnlyInput = 8324,
+            LogicalMasterOnlyOutput = 8325,
+            LogicalSourceEvent = 8326,
+            LogicalSourceEventSpeaker = 8327,
+            LogicalSourceEventCTBooth = 8328,
+            AUDIO_INPUT = 8329,
+            AUDIO_IO = 8330,
+            AUDIO_OUTPUT = 8331,
+            AUDIO_SWITCHER_INPUT = 8332,
+            AUDIO_SWITCHER_OUTPUT = 8333,
+            CAMERA_PRESET_CONTROLLER = 8334,
+            CAMERA_SWITCHER = 8335,
+            DANTE_AUDIO_INPUT_16_I = 8336,
+            DANTE_AUDIO_INPUT_4_I = 8337,
+            DANTE_AUDIO_INPUT_8_I = 8338,
+            DANTE_INPUT_I = 8339,
+            DANTE_INPUT_O = 8340,
+            DANTE_ROUTE = 8341,
+            DANTE_VIDEO_IN = 8342,
+            DANTE_VIDEO_OUT = 8343,
+            DISPLAY = 8344,
+            EMG_ALARM = 8345,
+            ROOM_COMBINE = 8346,
+            SCALER = 8347,
+            SWITCHER = 8348,
+            USER_DEFINED = 8349,
+            VID_INPUT_8X1 = 8350,
+            VID_MIXER = 8351,
+            VID_OUTPUT_1X8 = 8352,
+            VID_SWITCHER = 8353,
+            VIRT_SWITCHER = 8354,
+            eControlInProps = 8355,
+            eControlOutProps = 8356,
+            eGPIETLProps = 8357,
+            eIRProps = 8358,
+            eLogicLogicProps = 8359,
+            eLogicTimerProps = 8360,
+            eRelayProps = 8361,
+            eSAPDirProps = 8362,
+            eTilIORS232Props = 8363,
+            eTilIORS485Props = 8364,
+            eUSBStreamProps = 8365,
+            eVOIPLineProps = 8366,
         }
 
         /// <summary>
@@ -1065,6 +1169,17 @@ namespace Common
             OUTPUTDEVICE = 0x4000,
             OutputCrosspoint = 0x8000,
             OutputGang = 0x10000,
+            // 083_MacroCommandCompiler: the resource kinds its compiler names; Processor is the
+            // processing block, the others have bits of their own
+            Processor = ProcBlock,
+            Device = 0x20000,
+            BiAmpBase = 0x40000,
+            DANTE_Phycon = 0x80000,
+            LOGICAL_COMPONENT = 0x100000,
+            eRoutableOut = 0x200000,
+            eAnalogDevRes = 0x400000,
+            eAvioDevRes = 0x800000,
+            eGPDDevRes = 0x1000000,
         }
 
         /// <summary>
@@ -1085,6 +1200,11 @@ namespace Common
             /// 3 is 0x02 | 0x01, so Camera.HasFlag(GatingGroup) is true. Test these values with ==.
             /// </summary>
             Camera = 0x00000003,
+            // 083_MacroCommandCompiler: the pool kinds its compiler names; eNoType is no pool
+            GatingGroupBase = GatingGroup,
+            ANY_POOL_SYSTEM_RESOURCE_TYPE = None,
+            eNoType = 0,
+            Event = 0x00000004,
         }
 
         public enum EModifierKeyType
@@ -1204,6 +1324,14 @@ namespace Common
             Script,
             GLink,
             CameraPreset,
+            // 083_MacroCommandCompiler: the names its compiler gives what a run command runs; a
+            // partition's macro is a run kind of its own
+            RUN_ROOM_MACRO = Macro,
+            RUN_PRESET = Preset,
+            AudioConfig = Configuration,
+            RUN_AUDIO_CONFIG = Configuration,
+            SetPresetManualCamera = CameraPreset,
+            RUN_PARTITION_MACRO,
         }
 
         // ******** Order of values is important. ********

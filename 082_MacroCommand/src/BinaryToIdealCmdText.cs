@@ -9,19 +9,19 @@ using Antlr4.Runtime.Tree;
 using Common.Converters;
 using System.Runtime.CompilerServices;
 using Common.Helpers;
-using MacroCommand.Properties;
-using MacroCommand.Utils;
+using MacroCommandCompiler.Properties;
+using MacroCommandCompiler.Utils;
 using Model;
 using Model.Interfaces;
-using WelsaTro;
+using RmrProtocol_V10;
 using RoomRWrappers.Helper;
 using ZalviVio;
 using Common.Interfaces;
-using Common.Utahsystem;
-using MacroCommand.Utils.Wrapper;
+using static Common.Utahsystem;
+using MacroCommandCompiler.Utils.Wrapper;
 using RoomRWrappers.Enumerations;
 using Slf;
-namespace MacroCommand
+namespace MacroCommandCompiler
 {
 	/// <summary>
 	/// Converts between binary macro command packets and the text form of the command language, in

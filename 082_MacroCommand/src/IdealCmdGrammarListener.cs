@@ -1,10 +1,10 @@
 using Common.Converters;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Antlr4.Runtime.Misc;
 using Antlr4.Runtime.Tree;
-using MacroCommand.Properties;
-using MacroCommand.Utils;
+using MacroCommandCompiler.Properties;
+using MacroCommandCompiler.Utils;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -13,15 +13,18 @@ using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using ZalviVio;
-using WelsaTro;
+using RmrProtocol_V10;
 using Model;
 using Model.Interfaces;
 using RoomRWrappers;
 using Antlr4.Runtime;
 using RoomRWrappers.Helper;
 using RoomRWrappers.Enumerations;
+using LogicalComponentType = Common.Utahsystem.ELogicalComponentType;
+using ModelResourceType = Common.Utahsystem.EModelResourceType;
+using SystemPoolResourceType = Common.Utahsystem.ESystemPoolResourceType;
 
-namespace MacroCommand
+namespace MacroCommandCompiler
 {
 	/// <summary>
 	/// Walks a parse tree of the command language and builds at most one protocol command, left in

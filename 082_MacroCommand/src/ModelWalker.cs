@@ -1,13 +1,14 @@
 using Common.Attributes;
 using Common.Devices;
-using Common.Devices.PlinkDeviceInfo;
+using static Common.Devices.PlinkDeviceInfo;
 using Common.Interfaces;
-using Common.Utahsystem;
-using MacroCommand.Utils;
+using static Common.Utahsystem;
+using MacroCommandCompiler.Utils;
 using Model;
 using Model.Interfaces;
-using WelsaTro;
-using static WelsaTro.Constants;
+using Model.Utilities;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
 using RoomRWrappers;
 using RoomRWrappers.Helper;
 using RoomRWrappers.Interfaces;
@@ -23,61 +24,65 @@ using ZalviVio;
 using IDeviceProp = Common.Devices.PlinkDeviceInfo.PlinkDeviceObject;
 using PDO = Common.Devices.PlinkDeviceInfo.PlinkDeviceObject;
 using Utahsystem = Common.Utahsystem;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
+using LogicalComponentType = Common.Utahsystem.ELogicalComponentType;
+using ModelResourceType = Common.Utahsystem.EModelResourceType;
+using SystemPoolResourceType = Common.Utahsystem.ESystemPoolResourceType;
 
-namespace MacroCommand
+namespace MacroCommandCompiler
 {
     public static class ModelWalker
     {
         private static Regex _propertyIdRegex = new Regex(@"(?<PropertyName>\w+)_PropertyID");
 
-        public  const LogicalComponentType  ALL_COMPONENT_TYPES                 = (LogicalComponentType) ( Common.Utahsystem.LogicalComponentType.LogicalInput 
-                                                                                                            | Common.Utahsystem.LogicalComponentType.LogicalOutput
-                                                                                                            | Common.Utahsystem.LogicalComponentType.LogicalSource
-                                                                                                            | Common.Utahsystem.LogicalComponentType.LogicalMasterOnlyInput
-                                                                                                            | Common.Utahsystem.LogicalComponentType.LogicalMasterOnlyOutput
-                                                                                                            | Common.Utahsystem.LogicalComponentType.LogicalSourceEvent
-                                                                                                            | Common.Utahsystem.LogicalComponentType.DanteReceive
-                                                                                                            | Common.Utahsystem.LogicalComponentType.DanteTransmit
+        public  const LogicalComponentType  ALL_COMPONENT_TYPES                 = (LogicalComponentType) ( Common.Utahsystem.ELogicalComponentType.LogicalInput 
+                                                                                                            | Common.Utahsystem.ELogicalComponentType.LogicalOutput
+                                                                                                            | Common.Utahsystem.ELogicalComponentType.LogicalSource
+                                                                                                            | Common.Utahsystem.ELogicalComponentType.LogicalMasterOnlyInput
+                                                                                                            | Common.Utahsystem.ELogicalComponentType.LogicalMasterOnlyOutput
+                                                                                                            | Common.Utahsystem.ELogicalComponentType.LogicalSourceEvent
+                                                                                                            | Common.Utahsystem.ELogicalComponentType.DanteReceive
+                                                                                                            | Common.Utahsystem.ELogicalComponentType.DanteTransmit
 
-                                                                                                            | Common.Utahsystem.LogicalComponentType.LogicalSourceEventSpeaker
-                                                                                                            | Common.Utahsystem.LogicalComponentType.LogicalSourceEventCTBooth);
+                                                                                                            | Common.Utahsystem.ELogicalComponentType.LogicalSourceEventSpeaker
+                                                                                                            | Common.Utahsystem.ELogicalComponentType.LogicalSourceEventCTBooth);
 
-        public const LogicalComponentType       ALL_COMPONENT_TYPES_NO_DANTE    = (LogicalComponentType) ( Common.Utahsystem.LogicalComponentType.LogicalInput 
-                                                                                                            | Common.Utahsystem.LogicalComponentType.LogicalOutput
-                                                                                                            | Common.Utahsystem.LogicalComponentType.LogicalSource
-                                                                                                            | Common.Utahsystem.LogicalComponentType.LogicalMasterOnlyInput
-                                                                                                            | Common.Utahsystem.LogicalComponentType.LogicalMasterOnlyOutput
-                                                                                                            | Common.Utahsystem.LogicalComponentType.LogicalSourceEvent
+        public const LogicalComponentType       ALL_COMPONENT_TYPES_NO_DANTE    = (LogicalComponentType) ( Common.Utahsystem.ELogicalComponentType.LogicalInput 
+                                                                                                            | Common.Utahsystem.ELogicalComponentType.LogicalOutput
+                                                                                                            | Common.Utahsystem.ELogicalComponentType.LogicalSource
+                                                                                                            | Common.Utahsystem.ELogicalComponentType.LogicalMasterOnlyInput
+                                                                                                            | Common.Utahsystem.ELogicalComponentType.LogicalMasterOnlyOutput
+                                                                                                            | Common.Utahsystem.ELogicalComponentType.LogicalSourceEvent
 
-                                                                                                            | Common.Utahsystem.LogicalComponentType.LogicalSourceEventSpeaker
-                                                                                                            | Common.Utahsystem.LogicalComponentType.LogicalSourceEventCTBooth);
+                                                                                                            | Common.Utahsystem.ELogicalComponentType.LogicalSourceEventSpeaker
+                                                                                                            | Common.Utahsystem.ELogicalComponentType.LogicalSourceEventCTBooth);
 
-        public const LogicalComponentType ALL_LOGICAL_INPUTS = (LogicalComponentType) (  Common.Utahsystem.LogicalComponentType.LogicalInput
-                                                                                        | Common.Utahsystem.LogicalComponentType.LogicalSource
-                                                                                        | Common.Utahsystem.LogicalComponentType.LogicalMasterOnlyInput
-                                                                                        | Common.Utahsystem.LogicalComponentType.LogicalSourceEventSpeaker
-                                                                                        | Common.Utahsystem.LogicalComponentType.LogicalSourceEventCTBooth
-                                                                                        | Common.Utahsystem.LogicalComponentType.DanteReceive);
+        public const LogicalComponentType ALL_LOGICAL_INPUTS = (LogicalComponentType) (  Common.Utahsystem.ELogicalComponentType.LogicalInput
+                                                                                        | Common.Utahsystem.ELogicalComponentType.LogicalSource
+                                                                                        | Common.Utahsystem.ELogicalComponentType.LogicalMasterOnlyInput
+                                                                                        | Common.Utahsystem.ELogicalComponentType.LogicalSourceEventSpeaker
+                                                                                        | Common.Utahsystem.ELogicalComponentType.LogicalSourceEventCTBooth
+                                                                                        | Common.Utahsystem.ELogicalComponentType.DanteReceive);
 
-        public const LogicalComponentType ALL_LOGICAL_OUTPUTS = (LogicalComponentType) (  Common.Utahsystem.LogicalComponentType.DanteTransmit 
-                                                                                        | Common.Utahsystem.LogicalComponentType.LogicalMasterOnlyOutput
-                                                                                        | Common.Utahsystem.LogicalComponentType.LogicalSourceEvent
-                                                                                        | Common.Utahsystem.LogicalComponentType.LogicalOutput);
+        public const LogicalComponentType ALL_LOGICAL_OUTPUTS = (LogicalComponentType) (  Common.Utahsystem.ELogicalComponentType.DanteTransmit 
+                                                                                        | Common.Utahsystem.ELogicalComponentType.LogicalMasterOnlyOutput
+                                                                                        | Common.Utahsystem.ELogicalComponentType.LogicalSourceEvent
+                                                                                        | Common.Utahsystem.ELogicalComponentType.LogicalOutput);
 
-        public const LogicalComponentType ALL_LOGICAL_INPUT_NO_DANTE = Common.Utahsystem.LogicalComponentType.LogicalInput
-                                                                       | Common.Utahsystem.LogicalComponentType.LogicalSource
-                                                                       | Common.Utahsystem.LogicalComponentType.LogicalMasterOnlyInput
-                                                                       | Common.Utahsystem.LogicalComponentType.LogicalSourceEventSpeaker
-                                                                       | Common.Utahsystem.LogicalComponentType.LogicalSourceEventCTBooth;
+        public const LogicalComponentType ALL_LOGICAL_INPUT_NO_DANTE = Common.Utahsystem.ELogicalComponentType.LogicalInput
+                                                                       | Common.Utahsystem.ELogicalComponentType.LogicalSource
+                                                                       | Common.Utahsystem.ELogicalComponentType.LogicalMasterOnlyInput
+                                                                       | Common.Utahsystem.ELogicalComponentType.LogicalSourceEventSpeaker
+                                                                       | Common.Utahsystem.ELogicalComponentType.LogicalSourceEventCTBooth;
 
-        public const LogicalComponentType ALL_LOGICAL_OUTPUT_NO_DANTE = Common.Utahsystem.LogicalComponentType.LogicalOutput
-                                                                        | Common.Utahsystem.LogicalComponentType.LogicalMasterOnlyOutput
-                                                                        | Common.Utahsystem.LogicalComponentType.LogicalSourceEvent;
+        public const LogicalComponentType ALL_LOGICAL_OUTPUT_NO_DANTE = Common.Utahsystem.ELogicalComponentType.LogicalOutput
+                                                                        | Common.Utahsystem.ELogicalComponentType.LogicalMasterOnlyOutput
+                                                                        | Common.Utahsystem.ELogicalComponentType.LogicalSourceEvent;
 
-        public const ModelResourceType ALLDEVICERESOURCES = (ModelResourceType) (Common.Utahsystem.ModelResourceType.Fader | 
-                                                                                 Common.Utahsystem.ModelResourceType.Processor);
+        public const ModelResourceType ALLDEVICERESOURCES = (ModelResourceType) (Common.Utahsystem.EModelResourceType.Fader | 
+                                                                                 Common.Utahsystem.EModelResourceType.Processor);
 
-        public const SystemPoolResourceType _systemPoolTypes = (SystemPoolResourceType) (Common.Utahsystem.SystemPoolResourceType.Event);
+        public const SystemPoolResourceType _systemPoolTypes = (SystemPoolResourceType) (Common.Utahsystem.ESystemPoolResourceType.Event);
 
         public static readonly List<string> PropertiesToExclude = new List<string>()
         {
@@ -98,7 +103,7 @@ namespace MacroCommand
 
         #region worker methods
 
-        public static bool FindSymbol(IRoomResources roomModel, string locationId)
+        public static bool FindSymbol(IRoomResources roomModel, string locationId, Kernel kernel = null)
         {
             var result = GetPropertyTypeAndInstanceOfLocation(roomModel, locationId);
 
@@ -111,7 +116,7 @@ namespace MacroCommand
             return false;
         }
 
-        public static LocationData GetLocationData(IRoomResources roomModel, string locationStr)
+        public static LocationData GetLocationData(IRoomResources roomModel, string locationStr, Kernel kernel = null)
         {
             CLocationID outLocationId = null;
             LocationData result = NullLocationData.GetInstance();
@@ -125,20 +130,20 @@ namespace MacroCommand
 
             if (group != null)
             {
-                groupResult = new GroupData(group.ID, group.RoutableType, group.Name);
+                groupResult = new GroupData(group.ID, (RoutableType)group.RoutableType, group.Name);
 
                 if (group.HasMembers())
                 {
                     // Only the first member of the group is resolved, so the group's data is taken
                     // to be representative of all its members.
                     uint id = group.MemberIDs.First();
-                    objectPropertyInstance = GetModelPropertyInstanceByIdRoutableType(roomModel, id, group.RoutableType);
+                    objectPropertyInstance = GetModelPropertyInstanceByIdRoutableType(roomModel, id, (RoutableType)group.RoutableType);
 
                     IWPropertyChannel iWProp = objectPropertyInstance as IWPropertyChannel;
                     IRoutable routableProp = objectPropertyInstance as IRoutable;
                     if (routableProp != null)
                     {
-                        routableType = routableProp.RoutableType;
+                        routableType = (RoutableType)routableProp.RoutableType;
                     }
                     else if (iWProp != null)
                     {
@@ -193,9 +198,9 @@ namespace MacroCommand
             return result;
         }
 
-        public static bool ValidatePropertyName(IRoomResources roomModel, string srcLoc, string propertyName)
+        public static bool ValidatePropertyName(IRoomResources roomModel, string srcLoc, string propertyName, Kernel kernel = null)
         {
-            return GetPropertyInfoAtLocation(roomModel, srcLoc, propertyName) != null;
+            return GetPropertyInfoAtLocation(roomModel, srcLoc, propertyName, kernel) != null;
         }
 
         public static WelsaTro.CLocationID StringToLocationID(IRoomResources roomModel, string locationStr, UtahPlatforms platform)
@@ -222,7 +227,7 @@ namespace MacroCommand
             return locationTransform.StringToLocationID(roomModel, locationStr);
         }
 
-        public static string LocationIDToString(IRoomResources roomModel, CLocationID locationId, UtahPlatforms platform)
+        public static string LocationIDToString(IRoomResources roomModel, CLocationID locationId, UtahPlatforms platform, Kernel kernel = null)
         {
             LocationIDTransformStrategy locationTransform = null;
 
@@ -248,7 +253,7 @@ namespace MacroCommand
 
             // locationTransform stays null when a non-GreenRiver platform gets a locationId whose
             // VersionNumber is not 1, so this call throws NullReferenceException in that case.
-            return locationTransform.LocationIDToString(roomModel, locationId);
+            return locationTransform.LocationIDToString(roomModel, locationId, kernel);
         }
 
         /// <summary>
@@ -258,7 +263,7 @@ namespace MacroCommand
         /// <param name="roomModel">model</param>
         /// <param name="locationList">array of objects</param>
         /// <returns>Type and Instance of last object in the searchPath if it exists:otherwise returns nulls</returns>
-        public static Tuple<Type, object> GetPropertyTypeAndInstanceOfLocation(IRoomResources roomModel, string locationList)
+        public static Tuple<Type, object> GetPropertyTypeAndInstanceOfLocation(IRoomResources roomModel, string locationList, Kernel kernel = null)
         {
             Type propertyType = null;
             object propertyInstance = null;
@@ -352,7 +357,7 @@ namespace MacroCommand
             return new Tuple<Type, object>((propertyType), propertyInstance);
         }
 
-        public static Tuple<PropertyInfo, object> GetInstanceOfPropertyAtLocation(IRoomResources roomModel, string locationList, string propName)
+        public static Tuple<PropertyInfo, object> GetInstanceOfPropertyAtLocation(IRoomResources roomModel, string locationList, string propName, Kernel kernel = null)
         {
             Type propertyType = null;
             object propertyInstance = null;
@@ -389,7 +394,7 @@ namespace MacroCommand
             return null;
         }
 
-        public static PropertyInfo GetPropertyInfoAtLocation(IRoomResources roomModel, string locationList, string PropertyName)
+        public static PropertyInfo GetPropertyInfoAtLocation(IRoomResources roomModel, string locationList, string PropertyName, Kernel kernel = null)
         {
             Type propertyType = null;
             PropertyInfo outProperty = null;
@@ -425,7 +430,7 @@ namespace MacroCommand
             return result;
         }
 
-        internal static Utahsystem.RoutableType GetLocationRoutableType(IRoomResources roomModel, MacroCommand.Utils.LocationData objLocation)
+        internal static Utahsystem.RoutableType GetLocationRoutableType(IRoomResources roomModel, MacroCommandCompiler.Utils.LocationData objLocation)
         {
             if (objLocation.HasLocation)
             {
@@ -629,31 +634,31 @@ namespace MacroCommand
                 {
                     // need to select the first item grab a LogicalComponent
                     uint first = comCollection.MemberIDs.First();
-                    resObj = roomModel.GetModelPropertyInstanceByIdRoutableType(first, comCollection.RoutableType);
+                    resObj = roomModel.GetModelPropertyInstanceByIdRoutableType(first, (RoutableType)comCollection.RoutableType);
                 }
                 else
                 {
                     // see if the group type maps to a basic wrapper
-                    switch (comCollection.RoutableGroupType)
+                    switch ((RoutableType)comCollection.RoutableGroupType)
                     {
                         // Group types not listed here leave resObj as the ComponentGroup itself.
                         case RoutableType.BasicMicrophone:
-                            resObj = new WBasicMicrophone();
+                            resObj = new WBasicMicrophone(new CBasicMicrophone());
                             break;
                         case RoutableType.BeamFormingMicrophone:
-                            resObj = new WBeamFormingMicrophone();
+                            resObj = new WBeamFormingMicrophone(new CBeamFormingMicrophone());
                             break;
                         case Utahsystem.RoutableType.BluetoothReceive:
                             resObj = new CBluetoothReceive();
                             break;
                         case Utahsystem.RoutableType.BluetoothTransmit:
-                            resObj = new WBluetoothTransmit();
+                            resObj = new WBluetoothTransmit(new CBluetoothTransmit());
                             break;
                         case Utahsystem.RoutableType.CTBeamFormingMicrophone:
-                            resObj = new WCTBeamFormingMicrophone();
+                            resObj = new WCTBeamFormingMicrophone(new CCTBeamFormingMicrophone());
                             break;
                         case Utahsystem.RoutableType.CTSpeakerOutput:
-                            resObj = new WCTSpeakerOutput();
+                            resObj = new WCTSpeakerOutput(new CCTSpeakerOutput());
                             break;
                         case Utahsystem.RoutableType.DanteInput:
                             resObj = new WDanteInput();
@@ -662,76 +667,76 @@ namespace MacroCommand
                             resObj = new WDanteOutput();
                             break;
                         case Utahsystem.RoutableType.DialogMicrophone:
-                            resObj = new WDialogMicrophone();
+                            resObj = new WDialogMicrophone(new CDialogMicrophone());
                             break;
                         case Utahsystem.RoutableType.Fader:
-                            resObj = new WFader();
+                            resObj = new WFader(new CFader());
                             break;
                         case Utahsystem.RoutableType.HuddleAuxReceive:
-                            resObj = new WHuddleAuxReceive();
+                            resObj = new WHuddleAuxReceive(new CHuddleAuxReceive());
                             break;
                         case Utahsystem.RoutableType.HuddleAuxTransmit:
-                            resObj = new WHuddleAuxTransmit();
+                            resObj = new WHuddleAuxTransmit(new CHuddleAuxTransmit());
                             break;
                         case Utahsystem.RoutableType.HuddleLineInput:
-                            resObj = new WHuddleLineInput();
+                            resObj = new WHuddleLineInput(new CHuddleLineInput());
                             break;
                         case Utahsystem.RoutableType.HuddleMicrophone:
-                            resObj = new WHuddleMicrophone();
+                            resObj = new WHuddleMicrophone(new CHuddleMicrophone());
                             break;
                         case Utahsystem.RoutableType.HuddleOutput:
-                            resObj = new WHuddleOutput();
+                            resObj = new WHuddleOutput(new CHuddleOutput());
                             break;
                         case Utahsystem.RoutableType.HuddleProcBlock:
-                            resObj = new WHuddleProcBlock();
+                            resObj = new WHuddleProcBlock(new CHuddleProcBlock());
                             break;
                         case Utahsystem.RoutableType.HuddleSpeakerOutput:
-                            resObj = new WHuddleSpeakerOutput();
+                            resObj = new WHuddleSpeakerOutput(new CHuddleSpeakerOutput());
                             break;
                         case Utahsystem.RoutableType.Microphone:
-                            resObj = new WMicrophone();
+                            resObj = new WMicrophone(new CMicrophone());
                             break;
                         case Utahsystem.RoutableType.Output:
-                            resObj = new WOutput();
+                            resObj = new WOutput(new COutput());
                             break;
                         case Utahsystem.RoutableType.ProcBlock:
-                            resObj = new WProcBlock();
+                            resObj = new WProcBlock(new CProcBlock());
                             break;
                         case Utahsystem.RoutableType.SkypeReceive:
-                            resObj = new WSkypeReceive();
+                            resObj = new WSkypeReceive(new CVoipReceive());
                             break;
                         case Utahsystem.RoutableType.SkypeTransmit:
-                            resObj = new WSkypeTransmit();
+                            resObj = new WSkypeTransmit(new CVoipTransmit());
                             break;
                         case Utahsystem.RoutableType.SpeakerOutput:
-                            resObj = new WSpeakerOutput();
+                            resObj = new WSpeakerOutput(new CSpeakerOutput());
                             break;
                         case Utahsystem.RoutableType.StandardMicrophone:
-                            resObj = new WStandardMicrophone();
+                            resObj = new WStandardMicrophone(new CStandardMicrophone());
                             break;
                         case Utahsystem.RoutableType.TelcoReceive:
-                            resObj = new WTelcoReceive();
+                            resObj = new WTelcoReceive(new CTelcoReceive());
                             break;
                         case Utahsystem.RoutableType.TelcoTransmit:
-                            resObj = new WTelcoTransmit();
+                            resObj = new WTelcoTransmit(new CTelcoTransmit());
                             break;
                         case Utahsystem.RoutableType.USBReceive:
-                            resObj = new WUSBReceive();
+                            resObj = new WUSBReceive(new CUsbReceive());
                             break;
                         case Utahsystem.RoutableType.USBTransmit:
-                            resObj = new WUSBTransmit();
+                            resObj = new WUSBTransmit(new CUsbTransmit());
                             break;
                         case Utahsystem.RoutableType.VoIPReceive:
-                            resObj = new WVoIPReceive();
+                            resObj = new WVoIPReceive(new CVoipReceive());
                             break;
                         case Utahsystem.RoutableType.VoIPTransmit:
-                            resObj = new WVoIPTransmit();
+                            resObj = new WVoIPTransmit(new CVoipTransmit());
                             break;
                         case Utahsystem.RoutableType.USBReceiveExp:
-                            resObj = new WUSBReceiveExp();
+                            resObj = new WUSBReceiveExp(new CUsbReceiveExp());
                             break;
                         case Utahsystem.RoutableType.USBTransmitExp:
-                            resObj = new WUSBTransmitExp();
+                            resObj = new WUSBTransmitExp(new CUsbTransmitExp());
                             break;
                     }
                 }
@@ -855,7 +860,7 @@ namespace MacroCommand
                             // wrapped. The other checks choose a specific wrapper property object
                             // based on the exact LogicalComponentType value, and an equality test
                             // means combined flags go to the final default branch.
-                            if ((locObj.RoutableType == Utahsystem.RoutableType.DanteInput) || (locObj.RoutableType == Utahsystem.RoutableType.DanteOutput))
+                            if (((RoutableType)locObj.RoutableType == Utahsystem.RoutableType.DanteInput) || ((RoutableType)locObj.RoutableType == Utahsystem.RoutableType.DanteOutput))
                                 retObj = locObj;
                             else if (((long)locObj.LogicalComponentType == 0x00010000))
                                 retObj = RoutableToWChannel.GetPropertyObject(locObj, locObj.DeviceProductID, locObj.IDofDevice,
@@ -996,7 +1001,7 @@ namespace MacroCommand
                 foreach (uint memberID in member_ComponentGroup.MemberIDs)
                 {
                     // get the source and see if its a member of any component groups that we need to exclude
-                    IWRoutableChannel member_ComponentObj = roomModel.GetIRoutableByIdRoutableType(memberID, member_ComponentGroup.RoutableGroupType);
+                    IWRoutableChannel member_ComponentObj = roomModel.GetIRoutableByIdRoutableType(memberID, (RoutableType)member_ComponentGroup.RoutableGroupType);
                     if (member_ComponentObj != null)
                     {
                         retVal.Add(member_ComponentObj.Name);
@@ -1006,7 +1011,7 @@ namespace MacroCommand
             else if (routableObj != null)
             {
                 // need to see if this object is matched in any other filters
-                switch (routableObj.RoutableType)
+                switch ((RoutableType)routableObj.RoutableType)
                 {
                     case RoutableType.Microphone:
                     case RoutableType.BasicMicrophone:
@@ -1072,7 +1077,7 @@ namespace MacroCommand
                 return retVal;
             }
 
-            switch (routableObj.RoutableType)
+            switch ((RoutableType)routableObj.RoutableType)
             {
                 case RoutableType.Microphone:
                 case RoutableType.BasicMicrophone:
@@ -1250,9 +1255,9 @@ namespace MacroCommand
         /// <param name="roomModel"><see cref="IRoomResources"/></param>
         /// <param name="propertyName"><see cref="string"/></param>
         public static RoomrPropertyConst<T> GetPropertyConstantsFromParent<T>(
-                                            IRoomResources roomModel, string parentLocation, string propertyName)
+                                            IRoomResources roomModel, string parentLocation, string propertyName, Kernel kernel = null)
         {
-            var result = GetPropertyTypeAndInstanceOfLocation(roomModel, parentLocation);
+            var result = GetPropertyTypeAndInstanceOfLocation(roomModel, parentLocation, kernel);
             // result is dereferenced without a null check, so a null roomModel throws here. An
             // unresolved path instead yields a null Item1, which the overload below turns into a
             // null return.
@@ -1441,7 +1446,7 @@ namespace MacroCommand
             return value;
         }
 
-        public static uint GetObjectPropertyID(IRoomResources roomModel, string parentLocation, string propertyName, string displayAlias = "")
+        public static uint GetObjectPropertyID(IRoomResources roomModel, string parentLocation, string propertyName, string displayAlias = "", Kernel kernel = null)
         {
             var result = GetPropertyTypeAndInstanceOfLocation(roomModel, parentLocation);
             if (result == null)
@@ -1521,7 +1526,7 @@ namespace MacroCommand
                                     parentName, cleanedPropertyName, propertyId);
         }
 
-        public static NameMap GetPropertyNameFromIdType(IRoomResources roomModel, string parentLocation, uint propertyId, uint propertyType)
+        public static NameMap GetPropertyNameFromIdType(IRoomResources roomModel, string parentLocation, uint propertyId, uint propertyType, Kernel kernel = null)
         {
             var wrapperParent = GetPropertyTypeAndInstanceOfLocation(roomModel, parentLocation);
             if (wrapperParent == null || wrapperParent.Item1 == null || wrapperParent.Item2 == null)
@@ -1623,7 +1628,7 @@ namespace MacroCommand
         /// <returns>
         /// <seealso cref="LogicalComponent"/>, <seealso cref="DeviceResource"/>, <seealso cref="ComponentGroup"/>, or <seealso cref="GatingGroup"/>
         /// </returns>
-        private static object GetModelResourceByName(this IRoomResources roomModel, string symbol)
+        internal static object GetModelResourceByName(this IRoomResources roomModel, string symbol)
         {
             object resObj = null;
             // The lookup precedence is logical component, then device resource, then component
@@ -1663,7 +1668,7 @@ namespace MacroCommand
             return resObj;
         }
 
-        internal static Utahsystem.RoutableType GetRoutableTypeForLocation(this IRoomResources roomModel, MacroCommand.Utils.LocationData srcLocation)
+        internal static Utahsystem.RoutableType GetRoutableTypeForLocation(this IRoomResources roomModel, MacroCommandCompiler.Utils.LocationData srcLocation)
         {
             // A location that came from a group reports the group's routable type rather than the
             // type of any member.
@@ -1675,13 +1680,13 @@ namespace MacroCommand
             LogicalComponent resCL = roomModel.GetLogicalComponent(srcLocation.GetLocationRoot());
             if (resCL != null)
             {
-                return resCL.RoutableType;
+                return (RoutableType)resCL.RoutableType;
             }
 
             DeviceResource resDR = roomModel.GetDeviceResourceByName(srcLocation.GetLocationRoot());
             if (resDR != null)
             {
-                return resDR.RoutableType;
+                return (RoutableType)resDR.RoutableType;
             }
             // Int32.MaxValue means the root matched neither a logical component nor a device.
             return (Utahsystem.RoutableType)Int32.MaxValue;

@@ -1,11 +1,11 @@
 using Common.Attributes;
-using WelsaTro;
+using RmrProtocol_V10;
 using System;
 using System.Reflection;
 using ZalviVio;
 using RoomRWrappers.Helper;
 
-namespace MacroCommand
+namespace MacroCommandCompiler
 {
 public class SuggestionGenerator
     {

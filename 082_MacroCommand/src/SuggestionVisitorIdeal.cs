@@ -3,11 +3,11 @@ using Antlr4.Runtime.Misc;
 using Antlr4.Runtime.Tree;
 using Common.Converters;
 using Common.Helpers;
-using Common.Utahsystem;
-using MacroCommand.CommandComposite;
-using MacroCommand.ViewModel;
+using static Common.Utahsystem;
+using MacroCommandCompiler.CommandComponents;
+using MacroCommandCompiler.ViewModel;
 using Model;
-using WelsaTro;
+using RmrProtocol_V10;
 using RoomRWrappers;
 using RoomRWrappers.Enumerations;
 using RoomRWrappers.Helper;
@@ -20,8 +20,11 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using ZalviVio;
+using LogicalComponentType = Common.Utahsystem.ELogicalComponentType;
+using ModelResourceType = Common.Utahsystem.EModelResourceType;
+using SystemPoolResourceType = Common.Utahsystem.ESystemPoolResourceType;
 
-namespace MacroCommand
+namespace MacroCommandCompiler
 {
     /// <summary>
     /// VISTOR: VisitorSuggestions

@@ -4,7 +4,7 @@ using Common;
 using Common.Converters;
 using Common.Helper;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using MacroCommandCompiler;
 using MacroCommandCompiler.CommandComponents;
 using MacroCommandCompiler.Editors;
@@ -12,7 +12,6 @@ using MacroCommandCompiler.Processors;
 using MacroCommandCompiler.Properties;
 using MacroCommandCompiler.Tokens;
 using MacroCommandCompiler.Utils;
-using MacroCommandCompiler.Visitors;
 using Model;
 using Model.Interfaces;
 using RmrProtocol_V10;
@@ -25,6 +24,8 @@ using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using ZalviVio;
+using RoomRWrappers.Enumerations;
+using ELastPriorityMicValue = RoomRWrappers.Enumerations.LastPriorityMicValue;
 
 #endregion using
 

@@ -1,7 +1,7 @@
 namespace MacroCommandCompiler
 {
     // Used internally in a comand to conversion between corresponding Macro and Wrapper names
-    class NameMap
+    public class NameMap
     {
         string _rmrName;
         

@@ -1313,6 +1313,15 @@ namespace RmrProtocol_V10
         public Byte Number { get; set; }
     }
 
+    /// <summary>
+    /// What a manual camera command's CameraControlEnum asks the camera to do (083_MacroCommandCompiler:
+    /// recalling a stored location, the project's own number).
+    /// </summary>
+    public enum ECameraControl : byte
+    {
+        CAMERACONTROL_LOCATIONRECALL = 1
+    }
+
     public partial class CMatrixCmd
     {
         public enum ECptType : byte

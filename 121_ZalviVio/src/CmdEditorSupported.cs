@@ -17,6 +17,32 @@ namespace ZalviVio
         TimedEventsEditor,
         ConvergeMatrixEventEditor,
         // 051_VellaRel: the editor its file up-converter repairs a file's macros for
-        RCWorks
+        RCWorks,
+        // 083_MacroCommandCompiler: the editors its compiler and platform editors name; each has a
+        // value of its own, NotSupported is no editor
+        NotSupported = None,
+        Timp = 8300,
+        TimpMultiRoute,
+        TimpLite,
+        TimpGPIOControl,
+        TimpGPIOControl2,
+        TimpGPIOStatus,
+        TimpUI,
+        Sundance,
+        Ideal,
+        Basic,
+        Standard,
+        StandardAssist,
+        Advanced,
+        Cstandard,
+        Cno,
+        Cdalvero,
+        Help,
+        CmdHelp,
+        Navigation,
+        NavigationAssist,
+        KeypadSetDevice,
+        MatrixCommand,
+        ROOMR_DESIGNER
     };
 }

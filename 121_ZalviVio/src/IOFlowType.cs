@@ -10,6 +10,12 @@ namespace ZalviVio
         /// </summary>
         None = 0,
         In = 1, 
-        Out = 2
+        Out = 2,
+        // 083_MacroCommandCompiler: the names its compiler and platform editors give the flows
+        Input = In,
+        Output = Out,
+        INPUT_FLOW = In,
+        OUTPUT_FLOW = Out,
+        BiDirectional = In | Out
     }
 }

@@ -60,6 +60,13 @@ namespace ZalviVio {
         private static readonly RoutableType[] TimpCrosspointTypes = { RoutableType.Converge, RoutableType.Mux, RoutableType.Filter, RoutableType.Well };
 
         /// <summary>
+        /// The microphones of a Telvevan (TIMP) unit, and with them every input its matrix routes.
+        /// </summary>
+        private static readonly RoutableType[] TelvevanMics = { RoutableType.Microphone, RoutableType.BasicMicrophone, RoutableType.StandardMicrophone, RoutableType.DialogMicrophone, RoutableType.CTBeamFormingMicrophone };
+        private static readonly RoutableType[] TelvevanInputs = { RoutableType.Microphone, RoutableType.BasicMicrophone, RoutableType.StandardMicrophone, RoutableType.DialogMicrophone, RoutableType.CTBeamFormingMicrophone,
+                                                                  RoutableType.LineInput, RoutableType.TelcoReceive, RoutableType.VoipReceive, RoutableType.UsbReceive, RoutableType.DanteInput };
+
+        /// <summary>
         /// Access to the valid commands / subcommands for each editor type based on the platform being used.
         /// </summary>
         Dictionary<RalrorelPlatforms, Dictionary<CmdEditorSupported, Dictionary<TimpCommandId, Dictionary<TimpCmdNouns, ICommandCapability>>>> _cmdCaps;
@@ -114,7 +121,15 @@ namespace ZalviVio {
                 { RalrorelPlatforms.Ideal, new CrosspointTypeUsableOn[] {new CrosspointTypeUsableOn(CrosspointType.Generic1, 
                                                                                                 TimpCrosspointTypes)} },
                 { RalrorelPlatforms.TimpLite, new CrosspointTypeUsableOn[] {new CrosspointTypeUsableOn(CrosspointType.Generic1, 
-                                                                                                TimpCrosspointTypes)} }
+                                                                                                TimpCrosspointTypes)} },
+                // 083_MacroCommandCompiler: a Telvevan (TIMP) matrix crosspoint takes any input;
+                // a mic's may also be gated, non-gated or before the echo canceller
+                { RalrorelPlatforms.Telvevan, new CrosspointTypeUsableOn[] {
+                    new CrosspointTypeUsableOn(CrosspointType.Crosspoint, TelvevanInputs),
+                    new CrosspointTypeUsableOn(CrosspointType.Gated, TelvevanMics),
+                    new CrosspointTypeUsableOn(CrosspointType.NonGated, TelvevanMics),
+                    new CrosspointTypeUsableOn(CrosspointType.PreAEC, TelvevanMics)
+                }}
         };
 
         /// <summary>

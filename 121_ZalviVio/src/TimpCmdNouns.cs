@@ -11,6 +11,30 @@ namespace ZalviVio
         filterlocation,
         Macro,
         Preset,
-        Configuration
+        Configuration,
+        // 083_MacroCommandCompiler: the names its compiler and platform editors give the nouns; a
+        // single location, a route (several locations) and a filter location are the nouns above,
+        // the others have values of their own
+        NONE = None,
+        LOCATION = location,
+        Locations = location,
+        TIMP_CMD_NOUN_LOCATION1 = location,
+        MULTILOCATION = route,
+        ROUTE = route,
+        Route = route,
+        FILTER = filterlocation,
+        Filter = filterlocation,
+        TIMP_CMD_NOUN_LOCATION2 = 8300,
+        Properties,
+        OBJECT,
+        Volume,
+        CrosspointComponent,
+        Audio,
+        Video,
+        StartState,
+        StopState,
+        EnableState,
+        Version,
+        Status
     }
 }

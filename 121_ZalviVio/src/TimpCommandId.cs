@@ -139,6 +139,106 @@ namespace ZalviVio
         RAMP,
 
         [Description("waitsec")]
-        WAITSEC
+        WAITSEC,
+        // 083_MacroCommandCompiler: the names its compiler, tokens and platform editors give the
+        // commands; those of the commands above are theirs (a query reads a value as GET does, a
+        // route command is the set route command), the others have values and command words of
+        // their own
+        cmd_NONE = NONE,
+        cmd_SET = SET,
+        Set = SET,
+        Query = GET,
+        TIMP_CMD_QUERY = GET,
+        Route = SETROUTE,
+        TIMP_CMD_ROUTE = SETROUTE,
+        Restart = RESTART,
+        TIMP_CMD_RESTART = RESTART,
+        FactoryReset = FACTORYRESET,
+        FACTORY_RESET = FACTORYRESET,
+        TIMP_CMD_FACTORY_RESET = FACTORYRESET,
+        Wait = WAIT,
+        RunCmd = RUN,
+        RunCommand = RUN,
+        TIMP_CMD_DELETE = DELETE,
+        TIMP_CMD_ENABLE = ENABLE,
+        TIMP_CMD_DISABLE = DISABLE,
+        TIMP_CMD_RESET = RESET,
+        SetRelative = SETRELATIVE,
+        cmd_RAMP = RAMP,
+        TIMP_CMD_RAMP = RAMP,
+
+        [Description("shutdownprep")]
+        SHUTDOWN_PREP = 8300,
+        TIMP_CMD_SHUTDOWN_PREP = SHUTDOWN_PREP,
+
+        [Description("unknown")]
+        TIMP_CMD_UNKNOWN,
+
+        [Description("route")]
+        SETROUTE,
+        cmd_SETROUTE = SETROUTE,
+
+        [Description("preset")]
+        TIMP_CMD_RUN_OBJECT_COMMAND,
+
+        [Description("zonepres")]
+        TIMP_CMD_ZONEPRES,
+
+        [Description("volumecontrol")]
+        cmd_VOLUMECONTROL,
+
+        [Description("mute")]
+        cmd_ANGMUTE,
+
+        [Description("unmute")]
+        cmd_ANGUNMUTE,
+
+        [Description("macroreset")]
+        MACRORESET,
+
+        [Description("quit")]
+        QUIT,
+
+        [Description("exit")]
+        EXIT,
+
+        [Description("camera")]
+        CAMERA,
+
+        [Description("clear")]
+        CLEAR,
+
+        [Description("echo")]
+        ECHO_ON,
+
+        [Description("test")]
+        TEST,
+
+        [Description("delta")]
+        DELTA,
+
+        [Description("to")]
+        TO,
+
+        [Description("on")]
+        ON,
+
+        [Description("off")]
+        OFF,
+
+        [Description("si")]
+        SI,
+
+        [Description("assign")]
+        assign,
+
+        [Description("increment")]
+        increment,
+
+        [Description("invert")]
+        invert,
+
+        [Description("show")]
+        show
     }
 }

@@ -18,5 +18,35 @@ namespace Common.Extensions
             ObsoleteAttribute[] attributes = (ObsoleteAttribute[]) fi.GetCustomAttributes(typeof (ObsoleteAttribute), false);
             return attributes != null && attributes.Length > 0;
         }
+
+        /// <summary>
+        /// A new object of the type, made with its constructor that takes the argument.
+        /// </summary>
+        public static object GetInstance<T>(this Type type, T argument)
+        {
+            return Activator.CreateInstance(type, argument);
+        }
+
+        /// <summary>
+        /// A new object of the type: with its parameterless constructor, else with its
+        /// one-argument constructor given a new object of that argument's type (a wrapper around
+        /// a new channel).
+        /// </summary>
+        public static object GetInstance(this Type type)
+        {
+            if (type.GetConstructor(Type.EmptyTypes) != null)
+            {
+                return Activator.CreateInstance(type);
+            }
+            foreach (ConstructorInfo constructor in type.GetConstructors())
+            {
+                ParameterInfo[] parameters = constructor.GetParameters();
+                if (parameters.Length == 1 && parameters[0].ParameterType.GetConstructor(Type.EmptyTypes) != null)
+                {
+                    return constructor.Invoke(new[] { Activator.CreateInstance(parameters[0].ParameterType) });
+                }
+            }
+            return Activator.CreateInstance(type);
+        }
     }
 }

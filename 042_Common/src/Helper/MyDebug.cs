@@ -9,6 +9,14 @@ namespace Common.Helper
     {
         private static readonly ILogger logger = LoggerService.GetLogger();
 
+        /// <summary>
+        /// The same line at the debug level.
+        /// </summary>
+        public static void WriteLine(string className, string methodName, string message)
+        {
+            WriteLine(className, methodName, message, LogLevel.Debug);
+        }
+
         public static void WriteLine(string className, string methodName, string message, LogLevel level)
         {
             logger.Log(new LogItem { LogLevel = level, Message = $"[{className}] {methodName}: {message}" });

@@ -8,7 +8,7 @@ namespace Model.Properties {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class Resources {
+    public class Resources {
 
         private static global::System.Resources.ResourceManager resourceMan;
 
@@ -79,6 +79,15 @@ namespace Model.Properties {
         internal static string DividerNameString {
             get {
                 return ResourceManager.GetString("DividerNameString", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Macro.
+        /// </summary>
+        public static string MacroNameStr {
+            get {
+                return ResourceManager.GetString("MacroNameStr", resourceCulture);
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 
+#if MACROCOMMAND_OWN_COPIES // built from 083's CommandComponents: CommandTokenType and ICmdViewModel
 namespace MacroCommand.CommandComposite
 {
     /// <summary>
@@ -57,8 +58,9 @@ namespace MacroCommand.CommandComposite
         bool HasSelection();
     }
 }
+#endif
 
-namespace MacroCommand
+namespace MacroCommandCompiler
 {
     public interface IUtahCommandVM
     {
@@ -69,6 +71,10 @@ namespace MacroCommand
         /// The text shown for the current editing state, such as whether the command can be edited.
         /// </summary>
         string CommandStatus { get; }  // per can edit status
+        /// <summary>
+        /// True while the command's text box has the keyboard focus.
+        /// </summary>
+        bool IsBeingEdited { get; set; }
         System.Collections.Generic.IEnumerable<string> HintText { get; }
         bool ShowCommandTextHint { get; }
         void ChangeEventId(UInt32 newEventId);
@@ -76,6 +82,7 @@ namespace MacroCommand
     }
 }
 
+#if MACROCOMMAND_OWN_COPIES // built from 083's CommandComponents: ICmdViewModelII and ISetPropertyValue
 namespace MacroCommand.CommandComposite
 {
     public interface ICmdViewModelII : ICmdViewModel
@@ -101,17 +108,22 @@ namespace MacroCommand.CommandComposite
         Type ValueType { get; }
     }
 }
+#endif
 
-namespace MacroCommand
+namespace MacroCommandCompiler
 {
     /// <summary>
     /// The trailing comments give the status text shown for each state.
     /// </summary>
     public enum CmdEditorStatus
     {
+        [Description("Enter Command")]
         Empty,      // {"Enter Command"};
+        [Description("Invalid Command")]
         Invalid,    // {"Invalid Command"};
+        [Description("Valid Command")]
         Valid,      // {"Valid Command"};
+        [Description("Edit Mode")]
         EditMode    // {"Edit Mode"};
     }
 }

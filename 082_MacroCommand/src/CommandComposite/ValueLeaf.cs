@@ -1,9 +1,7 @@
 using System.Xml.Linq;
 
-using static ModelConstants;
-using static MacroCommand.Utils.XmlUtils;
 
-namespace MacroCommand.CommandComposite
+namespace MacroCommandCompiler.CommandComponents
 {
     /// <summary>
     /// Called for Intrinsic value types (nonobjects)

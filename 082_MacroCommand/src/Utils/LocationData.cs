@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
 using System.Text;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
-namespace MacroCommand.Utils
+namespace MacroCommandCompiler.Utils
 {
 	/// <summary>
 	/// contains the information necessary to be able to use a Location ID.

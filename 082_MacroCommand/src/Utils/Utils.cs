@@ -5,20 +5,19 @@ using System.Windows;
 using Common.Converters;
 using Model;
 using Model.Interfaces;
-using WelsaTro;
+using RmrProtocol_V10;
 using RoomRWrappers;
-using RoomRWrappers.Commands;
 using RoomRWrappers.Enumerations;
-using RoomRWrappers.Models;
 using ZalviVio;
 using Common;
 using System.Windows.Controls;
 using System.Linq.Expressions;
-using Common.Units;
 using Common.Devices;
+using MacroCommandCompiler.CommandComponents;
 
-namespace MacroCommand.Utils
+namespace MacroCommandCompiler.Utils
 {
+#if MACROCOMMAND_OWN_COPIES // built from 083's Utils: DanteDeviceInfo and RoomrPropertyConst
     static class DanteDeviceInfo
     {
         internal static DeviceCardInfo.DeviceCardType GetDanteCardType(DeviceInfo.ProductID deviceProductID)
@@ -126,6 +125,7 @@ namespace MacroCommand.Utils
 
     }
 
+#endif
     /// <summary>
     /// Because this is a struct, SetInstance changes only the copy it is called on; other copies
     /// keep their old instance.
@@ -181,6 +181,7 @@ namespace MacroCommand.Utils
     }
 
 
+#if MACROCOMMAND_OWN_COPIES // built from 083's Utils
     public class RoomrPropertyConverter
     {
         public static byte[] ConvertToBytes<T>(string input, IErrorReporter errorReporter, IRoomResources roomModel, string parentLocation, string propertyName)
@@ -287,6 +288,7 @@ namespace MacroCommand.Utils
         }
     }
 
+#endif
     public class StringConverters<T> : IStringConverter<T>
     {
         private readonly Func<string, T, T> _conversion;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 
 namespace MacroCommandCompiler.Editors

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using ZalviVio;
 
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 namespace MacroCommandCompiler.Editors
 {

@@ -11,15 +11,18 @@ using System.Reflection;
 using System.Text;
 using Common.Converters;
 using Common.Helper;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using MacroCommandCompiler.Tokens;
 using MacroCommandCompiler.Utils;
 using Slf;
 using ZalviVio;
+using RoomRWrappers.Enumerations;
+using ELastPriorityMicValue = RoomRWrappers.Enumerations.LastPriorityMicValue;
 
 using static MacroCommandCompiler.Utils.RoutableToWChannel;
 using static RmrProtocol_V10.Constants;
 using Decoder = Common.Helpers.Decoder;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 
 namespace MacroCommandCompiler.Processors
 {

@@ -1,12 +1,10 @@
 using Common.Attributes;
 using Common.Helper;
 using MacroCommandCompiler.CommandComponents;
-using MacroCommandCompiler.Controls;
 using MacroCommandCompiler.Editors;
 using MacroCommandCompiler.Properties;
 using MacroCommandCompiler.Tokens;
 using Model;
-using Model.Exceptions;
 using Model.Interfaces;
 using Model.Properties;
 using ZalviVio;

@@ -16,11 +16,14 @@ using Model.Interfaces;
 using Model;
 using RmrProtocol_V10;
 using ZalviVio;
+using Common.Attributes;
+using RoomRWrappers.Enumerations;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using CommonResources;
 using System.Reflection;
 using Slf;
+using NaturalStringComparer = Common.Helpers.NaturalComparer;
 
 namespace MacroCommandCompiler.Tokens
 {
@@ -840,7 +843,7 @@ namespace MacroCommandCompiler.Tokens
 
 		private IEnumerable<ComponentGroup> GetActiveRoomGroups()
 		{
-			return this.RoomResource.GetAllComponentGroupsToList<ComponentGroup>();
+			return this.RoomResource.GetAllComponentGroupsToList();
 		}
 
 		internal Tuple<string, string, int> GetDeviceSpecificData<T>(Kernel kernel, IRoomResources roomModel, T component)

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using MacroCommandCompiler.CommandComponents;
 using MacroCommandCompiler.Processors;
 using ZalviVio;
@@ -15,6 +16,22 @@ namespace MacroCommandCompiler.Tokens
             TokenMode = CommandTokenType.NONE;
 
             CommandId = TimpCommandId.TIMP_CMD_UNKNOWN;
+        }
+
+        /// <summary>
+        /// An unknown command has nothing to suggest.
+        /// </summary>
+        internal override IEnumerable<ICmdViewModel> GetSuggestions()
+        {
+            return new List<ICmdViewModel>();
+        }
+
+        /// <summary>
+        /// No word can follow an unknown command.
+        /// </summary>
+        internal override bool ParseToken(string cmd)
+        {
+            return false;
         }
     }
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Common.Converters;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using MacroCommandCompiler.CommandComponents;
 using MacroCommandCompiler.ViewModel;
 using RmrProtocol_V10;

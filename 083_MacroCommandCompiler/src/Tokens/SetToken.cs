@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using MacroCommandCompiler.CommandComponents;
 using MacroCommandCompiler.Processors;
 using MacroCommandCompiler.ViewModel;

@@ -6,21 +6,12 @@ using System.Reflection;
 using System.Text;
 using Common;
 using Common.Devices;
-using Common.Utahsystem;
-using MacroCommandCompiler.Loads;
+using static Common.Utahsystem;
 using Model;
-using Model.Extensions.Device;
-using Model.File.V7.ExtensionMethods;
 using Model.Interfaces;
 using RmrProtocol_V10;
-using RmrProtocol_V10.DeviceInfo;
-using RmrProtocol_V10.Constants;
-using Model.File.V11;
-using Model.File.V11.TaggedModel.Audio;
-using Model.File.V11.TaggedModel.Devices.TWP;
-using Model.File.V11.TaggedModel.Enums;
-using Model.File.V11.TaggedModel.Generated;
-using Model.File.V11.TaggedModel.Video;
+using static RmrProtocol_V10.DeviceInfo;
+using static RmrProtocol_V10.Constants;
 using Common.Interfaces;
 
 namespace MacroCommandCompiler.Utils

@@ -1,14 +1,15 @@
 using System.Collections.Generic;
 using Common;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Model;
 using Model.Interfaces;
 using RmrProtocol_V10;
-using RmrProtocol_V10.Constants;
-using RmrProtocol_V10.DeviceInfo;
-using RmrProtocol_V10.PlinkDeviceInfo;
+using static RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.DeviceInfo;
+using static Common.Devices.PlinkDeviceInfo;
 using Common.Devices;
 using Common.Interfaces;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 
 namespace MacroCommandCompiler.Utils
 {

@@ -10,18 +10,18 @@ namespace MacroCommandCompiler.Utils
     /// </summary>
     internal class NaturalIdLeafComparer : IComparer<IdLeaf>
     {
-        NaturalComparer2 naturalComparer;
+        NaturalComparer naturalComparer;
 
         public NaturalIdLeafComparer()
         {
-            this.naturalComparer = new NaturalComparer2();
+            this.naturalComparer = new NaturalComparer();
         }
 
         public int Compare(IdLeaf x, IdLeaf y)
         {
             // Only the names are compared, so two leaves with the same name compare as equal; a
             // null leaf throws here.
-            return this.naturalComparer.DoCompare(x.Name, y.Name);
+            return this.naturalComparer.Compare(x.Name, y.Name);
         }
     }
 }

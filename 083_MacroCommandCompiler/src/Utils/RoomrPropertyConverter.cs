@@ -6,6 +6,7 @@ using RmrProtocol_V10;
 using Model.Interfaces;
 using Model;
 using ZalviVio;
+using RoomRWrappers.Enumerations;
 using MacroCommandCompiler.Properties;
 using Common.Converters;
 

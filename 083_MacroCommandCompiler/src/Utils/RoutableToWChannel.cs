@@ -1,9 +1,11 @@
 using Common.Devices;
 using Common.Extensions;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Model.Interfaces;
 using RmrProtocol_V10;
+using Model;
+using RoomRWrappers.Interfaces;
 using System;
 using System.Collections.Generic;
 
@@ -116,7 +118,7 @@ namespace MacroCommandCompiler.Utils
             if (wChannel != null)
             {
                 // The wrapper takes the routable's name so the display matches the room model.
-                wChannel.ChannelName = iRoutable.Name;
+                wChannel.Name = iRoutable.Name;
             }
 
             return wChannel;

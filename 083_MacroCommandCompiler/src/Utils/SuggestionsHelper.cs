@@ -1,9 +1,11 @@
 using RmrProtocol_V10;
+using Model;
 using System;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using ZalviVio;
+using Common.Attributes;
 using CommonResources;
 
 namespace MacroCommandCompiler.Utils

@@ -4,11 +4,11 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using Model;
-using Common.Devices.DeviceInfos;
 using RmrProtocol_V10;
+using RoomRWrappers.Interfaces;
 using Common.Interfaces;
 using Model.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Common.Devices;
 #region Conversion Utils
 
@@ -120,7 +120,7 @@ namespace MacroCommandCompiler.Utils
 
                             if (finalChannel != null)
                             {
-                                locationString.Append(finalChannel.ChannelName);
+                                locationString.Append(finalChannel.Name);
                             }
                             else
                             {
@@ -142,7 +142,7 @@ namespace MacroCommandCompiler.Utils
                    if (finalChannel.RoutableType == ERoutableType.eGPIO)
 
                    {
-                        return finalChannel.ChannelName;
+                        return finalChannel.Name;
                     }
                     /* List for local names*/
                     List<string> locnames = new List<string>();

@@ -25,7 +25,7 @@ namespace MacroCommandCompiler.View
         private void CommandTB_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
         {
             if (sender is FrameworkElement tb && tb.DataContext is IUtahCommandVM vm)
-                vm.IsBeingEdited = true;
+                vm.IsBeingEdited = false;
         }
     }
 }

@@ -5,7 +5,7 @@ using Common.Enumerations;
 using Common.Helpers;
 using Common.Interfaces;
 
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 using MacroCommandCompiler.Properties;
 
@@ -604,14 +604,14 @@ namespace MacroCommandCompiler.ViewModel
 	/// </summary>
 	public class MacroSortComparer : IComparer<Macro>
     {
-		NaturalComparer2 naturalComparer;
+		NaturalComparer naturalComparer;
 		public MacroSortComparer()
 		{
-			this.naturalComparer = new NaturalComparer2();
+			this.naturalComparer = new NaturalComparer();
 		}
         public int Compare(Macro x, Macro y)
         {
-			return naturalComparer.DoCompare(x.Name, y.Name);
+			return naturalComparer.Compare(x.Name, y.Name);
         }
     }
 

@@ -604,6 +604,8 @@ namespace RoomRWrappers.Enumerations
     public enum LastPriorityMicValue : uint
     {
         None = 0xFFFFFFFE,
-        LastOn = 0xFFFFFFFF
+        LastOn = 0xFFFFFFFF,
+        // 083_MacroCommandCompiler: the macro language's name for no last-on mic
+        Off = None
     }
 }
