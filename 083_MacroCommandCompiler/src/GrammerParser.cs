@@ -1022,7 +1022,7 @@ namespace MacroCommandCompiler
             {
                 var crosspointValue = EnumDescription.ValueOf<CrosspointType>(crossPointType);
 
-                if(PlatformEditorCmdCapability.GetAllowCrosspointTypes(this.Platform, srcRoutableType).Contains(crosspointValue))
+                if(PlatformEditorCmdCapability.GetAllowCrosspointTypes(this.Platform, (RoutableType)srcRoutableType).Contains(crosspointValue))
                 {
                     crossPoint.CrosspointType = (ushort)crosspointValue;
                     return true;
@@ -2053,14 +2053,14 @@ namespace MacroCommandCompiler
 
                 if (componentGroup != null)
                 {
-                    var groupdata = new GroupData(componentGroup.ID, componentGroup.RoutableGroupType, componentGroup.Name);
+                    var groupdata = new GroupData(componentGroup.ID, (RoutableType)componentGroup.RoutableGroupType, componentGroup.Name);
 
                     // An empty group keeps its own name, which may fail to resolve as a location
                     // below.
                     if (componentGroup.HasMembers())
                     {
                         uint idToFind = componentGroup.MemberIDs.First();
-                        locationInstance = ModelWalker.GetModelPropertyInstanceByIdRoutableType(RoomModel, idToFind, componentGroup.RoutableType);
+                        locationInstance = ModelWalker.GetModelPropertyInstanceByIdRoutableType(RoomModel, idToFind, (RoutableType)componentGroup.RoutableType);
 
                         if (locationInstance is IRoutable)
                         {
@@ -3008,15 +3008,15 @@ namespace MacroCommandCompiler
             {
                 if (capability.FilterFlowTypes.ContainsKey(ft))
                 {
-                    if (locationData.RoutableType == ERoutableType.ROUTING_GROUP_INPUT)
+                    if ((ERoutableType)locationData.RoutableType == ERoutableType.ROUTING_GROUP_INPUT)
                     {
                         isGood = (capability.FilterFlowTypes[ft].HasFlag(IOFlowType.INPUT_FLOW) || capability.FilterFlowTypes[ft].HasFlag(IOFlowType.OUTPUT_FLOW));
                     }
-                    else if (RoutableToWChannel.IsInput(locationData.RoutableType)) 
+                    else if (RoutableToWChannel.IsInput((ERoutableType)locationData.RoutableType)) 
                     {
                         isGood = capability.FilterFlowTypes[ft].HasFlag(IOFlowType.INPUT_FLOW);
                     }
-                    else if (RoutableToWChannel.IsOutput(locationData.RoutableType))
+                    else if (RoutableToWChannel.IsOutput((ERoutableType)locationData.RoutableType))
                     {
                         isGood = capability.FilterFlowTypes[ft].HasFlag(IOFlowType.OUTPUT_FLOW);
                     }

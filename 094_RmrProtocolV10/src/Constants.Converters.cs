@@ -38,6 +38,8 @@ namespace RmrProtocol_V10
             PROP_FEEDBACK_MAXLEVELREF = 225,
             SystemCheck = 197,
             SystemDateTimeOptions = 65804,
+            // 083_MacroCommandCompiler: the property its macro walker names
+            TYPE_SignalLevelOrGain = 8300,
         }
 
         /// <summary>
@@ -69,6 +71,8 @@ namespace RmrProtocol_V10
             PROP_FEEDBACK_NOTCHOFFSET = 65949,
             PROP_FEEDBACK_RESET = 65951,
             PROP_FEEDBACK_TIMETICK = 65952,
+            // 083_MacroCommandCompiler: the property its macro walker names
+            PRI_SourceDeviceStatus = 8300,
         }
 
         /// <summary>

@@ -10,6 +10,15 @@ namespace RmrProtocol_V10
     public static class ExtPacketHelpers
     {
         /// <summary>
+        /// A command envelope holding a packet's bytes, its ID the packet's payload type.
+        /// </summary>
+        public static CCommand SPacketToCComand(C1Packet.SPacket packet)
+        {
+            byte[] data = C1Packet.PacketToByteArray(packet);
+            return new CCommand { CmdID = packet.Payload.Header.PayloadType, CmdLength = (UInt32)data.Length, Cmd = data };
+        }
+
+        /// <summary>
         /// A CSetValue for the object at locationID that sets property propertyID to value,
         /// converted by dataType.
         /// </summary>

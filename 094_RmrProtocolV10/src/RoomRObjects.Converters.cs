@@ -302,6 +302,14 @@ namespace RmrProtocol_V10
             Property<UInt32>("ValueArrayLength", 0x00026005, (UInt32)0);
             // 047_Model: the group a relative value stands for
             Property<UInt32>("GroupID", 0x0004706D, 0u);
+            // 083_MacroCommandCompiler: that group's routable type
+            Property<UInt32>("GroupType", 0x00083004, 0u);
+        }
+
+        public UInt32 GroupType
+        {
+            get { return Get<UInt32>("GroupType"); }
+            set { Set("GroupType", value); }
         }
 
         public String GroupName

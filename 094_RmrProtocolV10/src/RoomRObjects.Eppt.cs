@@ -261,8 +261,9 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {            Property<UInt16>("CrosspointType", 0x00013109, (UInt16)0);
             Property<Decimal>("Attenuation", 0x0001310A, 0m);
-            // 026_EPATimp2RoomRV3: the crosspoint's mute, which its matrix command sends
-            Property<Byte>("Mute", 0x00026020, (Byte)0);
+            // 026_EPATimp2RoomRV3: the crosspoint's mute, which its matrix command sends, under the
+            // property ID 083's route compiler reads it by
+            Property<Byte>("Mute", 0x000000C5, (Byte)0);
         }
 
         public UInt16 CrosspointType
@@ -291,6 +292,11 @@ namespace RmrProtocol_V10
         {
             get { return Get<Byte>("Mute"); }
             set { Set("Mute", value); }
+        }
+
+        public static UInt32 Mute_PropertyID
+        {
+            get { return 0x000000C5; }
         }
     }
 

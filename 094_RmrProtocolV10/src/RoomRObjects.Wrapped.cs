@@ -1200,6 +1200,21 @@ namespace RmrProtocol_V10
             // 051_VellaRel: what the file up-converter reads and converts.
             Property<UInt32>("InputGroupID", 0x0005101E, (UInt32)0);
             Property<UInt32>("OutputGroupID", 0x0005101F, (UInt32)0);
+            // 083_MacroCommandCompiler: the routable types of the groups a route joins
+            Property<UInt32>("InputGroupType", 0x00083001, (UInt32)0);
+            Property<UInt32>("OutputGroupType", 0x00083002, (UInt32)0);
+        }
+
+        public UInt32 InputGroupType
+        {
+            get { return Get<UInt32>("InputGroupType"); }
+            set { Set("InputGroupType", value); }
+        }
+
+        public UInt32 OutputGroupType
+        {
+            get { return Get<UInt32>("OutputGroupType"); }
+            set { Set("OutputGroupType", value); }
         }
 
         public Byte MatrixCmdType
@@ -1223,7 +1238,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// A constant-directivity horn filter command.
     /// </summary>
-    public partial class CHornFilterCmd
+    public partial class CHornFilterCmd : ISingleOperandGroupCommand
     {
         protected override void DeclareProperties()
         {
@@ -1231,6 +1246,15 @@ namespace RmrProtocol_V10
             Property<Decimal>("Frequency", 0x00012250, 0m);
             Property<UInt32>("GroupID", 0x00012251, (UInt32)0);
             Property<String>("GroupName", 0x00012252, "");
+            // 083_MacroCommandCompiler: the routable type of the group the filter is set on, as
+            // on the other filter commands
+            Property<UInt32>("GroupType", 0x00083003, (UInt32)0);
+        }
+
+        public UInt32 GroupType
+        {
+            get { return Get<UInt32>("GroupType"); }
+            set { Set("GroupType", value); }
         }
 
         public Byte Enable

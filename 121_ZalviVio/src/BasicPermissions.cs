@@ -14,6 +14,9 @@ namespace ZalviVio
       None = 0,
       Read = 1,
       Write = 2,
-      Execute = 4
+      Execute = 4,
+      // 083_MacroCommandCompiler: the permissions its compiler checks a property for
+      ReadOnly = Read,
+      ReadWrite = Read | Write
       }
 }

@@ -38,6 +38,12 @@ namespace Common.Attributes
         RankedChoice = 256,
         Decimal = 512,
         ScptRun = 1024,
-        AllMethods = 2048
+        AllMethods = 2048,
+
+        // 083_MacroCommandCompiler: the controls its compiler and macro walker name; Exclude keeps
+        // a property out of the macro language
+        Hide = Hidden,
+        CmdLangControlToggle = Toggleable,
+        Exclude = 4096
     }
 }

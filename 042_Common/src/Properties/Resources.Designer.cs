@@ -214,6 +214,18 @@ namespace Common.Properties {
             }
         }
         
+        public static string ConfigurationNameValInvalidChars {
+            get {
+                return ResourceManager.GetString("ConfigurationNameValInvalidChars", resourceCulture);
+            }
+        }
+        
+        public static string ConfigurationNameValTooLong {
+            get {
+                return ResourceManager.GetString("ConfigurationNameValTooLong", resourceCulture);
+            }
+        }
+        
         public static string ConfirmSecureErase {
             get {
                 return ResourceManager.GetString("ConfirmSecureErase", resourceCulture);

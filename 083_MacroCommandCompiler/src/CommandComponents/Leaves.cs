@@ -1,5 +1,5 @@
 using System.Reflection;
-using RmrProtocol_V10;
+using Model;
 
 namespace MacroCommandCompiler.CommandComponents
 {

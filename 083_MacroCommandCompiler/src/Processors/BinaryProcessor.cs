@@ -23,6 +23,7 @@ using static MacroCommandCompiler.Utils.RoutableToWChannel;
 using static RmrProtocol_V10.Constants;
 using Decoder = Common.Helpers.Decoder;
 using EDataType = RmrProtocol_V10.Constants.EDataType;
+using EFilterType = RoomRWrappers.Enumerations.EFilterType;
 
 namespace MacroCommandCompiler.Processors
 {
@@ -1213,7 +1214,7 @@ namespace MacroCommandCompiler.Processors
         /// <returns></returns>
         private static string GetChannelName(IRoomResources roomModel, uint id, uint routableType)
         {
-            if (ModelWalker.GetRoutableTypeByIdRoutableType(roomModel,id,(ERoutableType)routableType) is IRoutable channel)
+            if (ModelWalker.GetRoutableTypeByIdRoutableType(roomModel,id,(RoutableType)routableType) is IRoutable channel)
             {
                 return channel.Name;
             }
@@ -1249,11 +1250,11 @@ namespace MacroCommandCompiler.Processors
                     var routable = component as IRoutable;
                     // A component that is neither an input nor an output adds no text, so the
                     // value is left out.
-                    if (IsInputObj(routable))
+                    if (RoutableToWChannel.IsInputObj(routable))
                     {
                         sb.AppendFormat(" {0}", component.Name);
                     }
-                    else if (IsOutputObj(routable))
+                    else if (RoutableToWChannel.IsOutputObj(routable))
                     {
                         sb.AppendFormat(" {0}", component.Name);
                     }

@@ -1201,7 +1201,7 @@ namespace MacroCommandCompiler.Tokens
 			// output.
 			if (SourceLocationData.HasLocation)
 			{
-				generatePlatformCrossPointTypes = GeneratePlatformCrossPointTypes(ModelWalker.GetLocationRoutableType(this.RoomResource, SourceLocationData));
+				generatePlatformCrossPointTypes = GeneratePlatformCrossPointTypes((ERoutableType)ModelWalker.GetLocationRoutableType(this.RoomResource, SourceLocationData));
 			}
 			else
 			{
@@ -2102,7 +2102,7 @@ namespace MacroCommandCompiler.Tokens
                 Video Output Device    - Out
             */
 
-			ERoutableType routeableType = ModelWalker.GetLocationRoutableType(roomModel, srcLocation);
+			ERoutableType routeableType = (ERoutableType)ModelWalker.GetLocationRoutableType(roomModel, srcLocation);
 			// No suggestions are produced when the platform has no filter capability for cmd_SET.
 			IFilterCapability filterCapInterf = platCap.GetCommandNounCapabilty(TimpCommandId.cmd_SET, TimpCmdNouns.Filter) as IFilterCapability;
 			if (filterCapInterf != null)

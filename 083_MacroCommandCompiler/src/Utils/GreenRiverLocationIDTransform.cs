@@ -13,6 +13,8 @@ using RmrProtocol_V10;
 using static RmrProtocol_V10.DeviceInfo;
 using static RmrProtocol_V10.Constants;
 using Common.Interfaces;
+using RoomRWrappers.Interfaces;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 
 namespace MacroCommandCompiler.Utils
 {

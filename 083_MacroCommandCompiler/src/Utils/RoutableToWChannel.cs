@@ -5,6 +5,7 @@ using static Common.Utahsystem;
 using Model.Interfaces;
 using RmrProtocol_V10;
 using Model;
+using RoomRWrappers;
 using RoomRWrappers.Interfaces;
 using System;
 using System.Collections.Generic;

@@ -139,7 +139,7 @@ namespace MacroCommandCompiler.Utils
                 {
                    // GPIO channels are named by the channel name alone, without the sub-object
                    // suffixes, and the prefix already appended is replaced rather than extended.
-                   if (finalChannel.RoutableType == ERoutableType.eGPIO)
+                   if ((ERoutableType)finalChannel.RoutableType == ERoutableType.eGPIO)
 
                    {
                         return finalChannel.Name;

@@ -342,6 +342,17 @@ namespace RoomRWrappers.Enumerations
         [Description("ManualOff")]
         ManualOff = 3
     }
+    /// <summary>
+    /// Whether a channel's automatic gain block controls gain (AGC) or level (ALC); 083's macro
+    /// compiler reads a property AgcAlcMode by it (the numbers are the project's own).
+    /// </summary>
+    public enum EAGC_ALCMode
+    {
+        [Description("AGC")]
+        AGC = 0,
+        [Description("ALC")]
+        ALC = 1
+    }
     public enum EGatingGroupMode
     {
         [Description("Traditional")]
@@ -365,7 +376,10 @@ namespace RoomRWrappers.Enumerations
         [Description("LowPass")]
         LowPass = (int)EFilterType.LowPass,
         [Description("HighPass")]
-        HighPass = (int)EFilterType.HighPass
+        HighPass = (int)EFilterType.HighPass,
+        // 083_MacroCommandCompiler: a single-pole pass filter, the default its command editor offers
+        [Description("SinglePole")]
+        SinglePole = 8300
     }
     /// <summary>
     /// EMeterType
@@ -441,7 +455,9 @@ namespace RoomRWrappers.Enumerations
         [Description("18dB")]
         dB18 = 18,
         [Description("24dB")]
-        dB24 = 24
+        dB24 = 24,
+        // 083_MacroCommandCompiler: the 12 dB slope under the name its command editor gives it
+        SLOPE_12dB_Per_Octave = dB12
     }
     /// <summary>
     /// ENonLinearProcessing - Circuits Processing for EC
