@@ -9,19 +9,19 @@ using Antlr4.Runtime.Tree;
 using Common.Converters;
 using System.Runtime.CompilerServices;
 using Common.Helpers;
-using MacroCommandCompiler.Properties;
-using MacroCommandCompiler.Utils;
+using MacroCommand.Properties;
+using MacroCommand.Utils;
 using Model;
 using Model.Interfaces;
-using RmrProtocol_V10;
+using WelsaTro;
 using RoomRWrappers.Helper;
 using ZalviVio;
 using Common.Interfaces;
-using static Common.Utahsystem;
-using MacroCommandCompiler.Utils.Wrapper;
+using Common.Utahsystem;
+using MacroCommand.Utils.Wrapper;
 using RoomRWrappers.Enumerations;
 using Slf;
-namespace MacroCommandCompiler
+namespace MacroCommand
 {
 	/// <summary>
 	/// Converts between binary macro command packets and the text form of the command language, in

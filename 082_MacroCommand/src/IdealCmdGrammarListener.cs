@@ -1,10 +1,10 @@
 using Common.Converters;
 using Common.Interfaces;
-using static Common.Utahsystem;
+using Common.Utahsystem;
 using Antlr4.Runtime.Misc;
 using Antlr4.Runtime.Tree;
-using MacroCommandCompiler.Properties;
-using MacroCommandCompiler.Utils;
+using MacroCommand.Properties;
+using MacroCommand.Utils;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -13,18 +13,15 @@ using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using ZalviVio;
-using RmrProtocol_V10;
+using WelsaTro;
 using Model;
 using Model.Interfaces;
 using RoomRWrappers;
 using Antlr4.Runtime;
 using RoomRWrappers.Helper;
 using RoomRWrappers.Enumerations;
-using LogicalComponentType = Common.Utahsystem.ELogicalComponentType;
-using ModelResourceType = Common.Utahsystem.EModelResourceType;
-using SystemPoolResourceType = Common.Utahsystem.ESystemPoolResourceType;
 
-namespace MacroCommandCompiler
+namespace MacroCommand
 {
 	/// <summary>
 	/// Walks a parse tree of the command language and builds at most one protocol command, left in

@@ -1,11 +1,11 @@
 using Common.Attributes;
-using RmrProtocol_V10;
+using WelsaTro;
 using System;
 using System.Reflection;
 using ZalviVio;
 using RoomRWrappers.Helper;
 
-namespace MacroCommandCompiler
+namespace MacroCommand
 {
 public class SuggestionGenerator
     {

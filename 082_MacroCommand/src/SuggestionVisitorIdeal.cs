@@ -3,11 +3,11 @@ using Antlr4.Runtime.Misc;
 using Antlr4.Runtime.Tree;
 using Common.Converters;
 using Common.Helpers;
-using static Common.Utahsystem;
-using MacroCommandCompiler.CommandComponents;
-using MacroCommandCompiler.ViewModel;
+using Common.Utahsystem;
+using MacroCommand.CommandComposite;
+using MacroCommand.ViewModel;
 using Model;
-using RmrProtocol_V10;
+using WelsaTro;
 using RoomRWrappers;
 using RoomRWrappers.Enumerations;
 using RoomRWrappers.Helper;
@@ -20,11 +20,8 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using ZalviVio;
-using LogicalComponentType = Common.Utahsystem.ELogicalComponentType;
-using ModelResourceType = Common.Utahsystem.EModelResourceType;
-using SystemPoolResourceType = Common.Utahsystem.ESystemPoolResourceType;
 
-namespace MacroCommandCompiler
+namespace MacroCommand
 {
     /// <summary>
     /// VISTOR: VisitorSuggestions
