@@ -1324,14 +1324,14 @@ namespace Common
             Script,
             GLink,
             CameraPreset,
-            // 083_MacroCommandCompiler: the names its compiler gives what a run command runs; a
-            // partition's macro is a run kind of its own
-            RUN_ROOM_MACRO = Macro,
-            RUN_PRESET = Preset,
-            AudioConfig = Configuration,
-            RUN_AUDIO_CONFIG = Configuration,
-            SetPresetManualCamera = CameraPreset,
+            // 083_MacroCommandCompiler: the names its compiler and its command text decoder give
+            // what a run command runs (each a value of its own, as the decoder writes the names)
+            RUN_ROOM_MACRO,
+            RUN_PRESET,
+            RUN_AUDIO_CONFIG,
             RUN_PARTITION_MACRO,
+            AudioConfig,
+            SetPresetManualCamera,
         }
 
         // ******** Order of values is important. ********

@@ -34,7 +34,7 @@ namespace Model
             CCommand[] binaries = cMacro.BinaryCommands ?? new CCommand[0];
             for (int i = 0; i < System.Math.Max(strings.Length, binaries.Length); i++)
             {
-                AddCommand(i < strings.Length ? strings[i].CmdString : string.Empty, i < binaries.Length ? new CCommand(binaries[i]) { Cmd = binaries[i].Cmd } : null);
+                AddCommand(i < strings.Length ? strings[i].CmdString : string.Empty, i < binaries.Length ? new CCommand(binaries[i]) : null);
             }
         }
 

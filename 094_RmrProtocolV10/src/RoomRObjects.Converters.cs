@@ -34,6 +34,14 @@ namespace RmrProtocol_V10
             get { return 0x00012201; }
         }
 
+        // 083_MacroCommandCompiler: the range, step and precision its macro compiler reads for
+        // the gain (dB)
+        public static Decimal Gain_Min { get { return -100m; } }
+        public static Decimal Gain_Max { get { return 12m; } }
+        public static Decimal Gain_Default { get { return 0m; } }
+        public static Decimal Gain_Increment { get { return 0.5m; } }
+        public static Byte Gain_Precision { get { return 1; } }
+
         public Byte Mute
         {
             get { return Get<Byte>("Mute"); }

@@ -2314,6 +2314,9 @@ namespace RmrProtocol_V10
         public CCommand(CCommand other) : this()
         {
             SetValues(other);
+            // the bytes and the XML stand beside the properties, so a copy takes them too
+            Cmd = other.Cmd;
+            XCmd = other.XCmd;
         }
 
         public CCommand(C1Packet.SPayload payload) : this()

@@ -20,6 +20,15 @@ namespace RoomRWrappers
 
         public override EDataType DataType { get { return EDataType.TMicrophone; } }
 
+        /// <summary>
+        /// The microphone's gain, which 083_MacroCommandCompiler's macros set by name.
+        /// </summary>
+        public decimal Gain
+        {
+            get { return DsChannel.Gain; }
+            set { DsChannel.Gain = value; }
+        }
+
         public CMicrophone Microphone()
         {
             return DsChannel;

@@ -217,7 +217,8 @@ namespace ZalviVio
         [Description("delta")]
         DELTA,
 
-        [Description("to")]
+        // the word a route's text is written with after "set", as the set command reads it
+        [Description("route")]
         TO,
 
         [Description("on")]

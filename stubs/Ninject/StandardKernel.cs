@@ -40,10 +40,26 @@ namespace Ninject
         /// </summary>
         public void Load(Assembly assembly)
         {
-            foreach (Type type in assembly.GetExportedTypes().Where(t => typeof(NinjectModule).IsAssignableFrom(t)
+            foreach (Type type in ExportedTypes(assembly).Where(t => typeof(NinjectModule).IsAssignableFrom(t)
                 && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null))
             {
                 Load((NinjectModule)Activator.CreateInstance(type));
+            }
+        }
+
+        /// <summary>
+        /// The assembly's public types that load: under Mono the types of an assembly's WPF screens
+        /// don't, and its modules still do.
+        /// </summary>
+        private static IEnumerable<Type> ExportedTypes(Assembly assembly)
+        {
+            try
+            {
+                return assembly.GetExportedTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                return e.Types.Where(t => t != null && t.IsVisible);
             }
         }
 

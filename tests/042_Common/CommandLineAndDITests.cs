@@ -57,7 +57,10 @@ namespace Tests.CommonTests
                     {
                         public object GetService(System.Type serviceType) { return null; }
                     }
-                }", "MacroCommandCompiler.dll", typeof(ModuleBase).Assembly.Location, typeof(Ninject.StandardKernel).Assembly.Location);
+                }", "Plugin.dll", typeof(ModuleBase).Assembly.Location, typeof(Ninject.StandardKernel).Assembly.Location);
+            // the plug-in under the file name the resolver loads, with a name of its own: the
+            // macro compiler's own assembly may already be loaded in this process
+            File.Move(dll, dll = Path.Combine(Path.GetDirectoryName(dll), "MacroCommandCompiler.dll"));
 
             var oldDirectory = Environment.CurrentDirectory;
             Environment.CurrentDirectory = Path.GetDirectoryName(dll);

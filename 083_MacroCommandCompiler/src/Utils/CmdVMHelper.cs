@@ -439,9 +439,9 @@ namespace MacroCommandCompiler.Utils
 
                             if (!delete)
                             {
-                                // The whole action text is replaced by the new group name, not
-                                // only the matching part.
-                                config.Value.EventActions.Add(action.Key, newGroupName);
+                                // The group's name is replaced within the action's text, as in
+                                // the macros' texts above.
+                                config.Value.EventActions.Add(action.Key, Regex.Replace(action.Value, group.Name, newGroupName));
                             }
                         }
                     }
@@ -1017,10 +1017,17 @@ namespace MacroCommandCompiler.Utils
             // Both flags are plain bools, so the non-short-circuit & gives the same result as &&.
             if (!isSilent & anyCorruptionFixed)
             {
-                C1MessageBox.Show(Common.Properties.Resources.FileMacroFixed, Common.Properties.Resources.NonmatchingDeviceTypeDlgTitle, MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                ShowMacrosFixed();
             }
 
             return anyCorruptionFixed;
+        }
+
+        // The message box has a method of its own, so that the silent repair of a file being
+        // converted runs where WPF's assemblies can't be loaded.
+        private static void ShowMacrosFixed()
+        {
+            C1MessageBox.Show(Common.Properties.Resources.FileMacroFixed, Common.Properties.Resources.NonmatchingDeviceTypeDlgTitle, MessageBoxButton.OK, MessageBoxImage.Asterisk);
         }
 
         public bool FixMacros(IEnumerable<CMacro> macroDataModels, CPhysicalRoom physicalRoomDataModel, UtahPlatforms platform, CmdEditorSupported editor, CKernel kernelDataModel = null)

@@ -642,7 +642,7 @@ namespace MacroCommandCompiler.ViewModel
 			foreach (CCommand c in macro.BinaryCommands)
 			{
 				lmcvm.Add(new MacroCmdVM(new MacroSubroomPair(macroEditorVM.Subroom, this.macro),
-					count++, macroEditorVM.Kernel, macroEditorVM.PhysRoom, macroEditorVM.Platform, CmdEditorSupported.Basic));
+					count++, macroEditorVM.Kernel, macroEditorVM.PhysRoom, macroEditorVM.Platform, macroEditorVM.Editor));
 			}
 
 			commands.Reset(lmcvm);
@@ -819,7 +819,7 @@ namespace MacroCommandCompiler.ViewModel
 			{
 				macro.AddCommand();
 				MacroCmdVM cmd = new MacroCmdVM(new MacroSubroomPair(macroEditorVM.Subroom, this.macro),
-					macro.BinaryCommands.Count - 1, macroEditorVM.Kernel, macroEditorVM.PhysRoom, macroEditorVM.Platform, CmdEditorSupported.Basic);
+					macro.BinaryCommands.Count - 1, macroEditorVM.Kernel, macroEditorVM.PhysRoom, macroEditorVM.Platform, macroEditorVM.Editor);
 				Commands.Add(cmd);
 			}
 			catch (Exception ex)

@@ -1,0 +1,103 @@
+using System.Linq;
+using MacroCommandCompiler;
+using MacroCommandCompiler.Processors;
+using MacroCommandCompiler.Utils;
+using RmrProtocol_V10;
+using Xunit;
+
+namespace Tests.MacroCommandCompiler
+{
+    public class CompileTests
+    {
+        /// <summary>
+        /// A set on a group, a route and a run command compile to their binary commands, and each
+        /// binary command reads back as a text that compiles to the same bytes.
+        /// </summary>
+        [Theory]
+        [InlineData("set Mics Gain -10.5", "set Mics Gain -10.5")]
+        [InlineData("set route Mic1 Out1 Gated", "set route Mic1 Out1 Gated")]
+        [InlineData("run Macro M1", "run Macro M1")]
+        public void ACommandCompilesAndItsBinaryReadsBackAsItsText(string text, string expected)
+        {
+            var room = new MacroRoom();
+
+            CCommand command = room.Compile(text);
+            string back = room.Text(command);
+
+            Assert.Equal(expected, string.Join(" ", MacroRoom.Words(back)));
+            Assert.Equal(command.Cmd, room.Compile(back).Cmd);
+        }
+
+        /// <summary>
+        /// A set on a group names the group in its binary command, which a group rename reads.
+        /// </summary>
+        [Fact]
+        public void ASetOnAGroupNamesTheGroup()
+        {
+            var room = new MacroRoom();
+
+            var set = Common.Helpers.Decoder.FromCCommand(room.Compile("set Mics Gain -10.5")) as CSetValue;
+
+            Assert.NotNull(set);
+            Assert.Equal("Mics", set.GroupName);
+            Assert.Equal(room.Group.ID, set.GroupID);
+        }
+
+        /// <summary>
+        /// A misspelt property, an unknown object and an unknown verb are refused, with the reason
+        /// in the error trace; a good command passes.
+        /// </summary>
+        [Theory]
+        [InlineData("set Mics Gian -3")]
+        [InlineData("set Nobody Gain -3")]
+        [InlineData("frobnicate Mics")]
+        public void ValidateStringCommandRefusesABadCommand(string text)
+        {
+            var room = new MacroRoom();
+            var errors = new ErrorTrace();
+
+            Assert.False(BinaryProcessor.ValidateStringCommand(text, room.Room, errors, MacroRoom.Platform, MacroRoom.Editor, null, null, room.Kernel));
+            Assert.Null(BinaryProcessor.ToCCommand(text, room.Room, new ErrorTrace(), MacroRoom.Platform, MacroRoom.Editor, null, null, room.Kernel));
+            Assert.True(BinaryProcessor.ValidateStringCommand("set Mics Gain -3", room.Room, null, MacroRoom.Platform, MacroRoom.Editor, null, null, room.Kernel));
+        }
+
+        /// <summary>
+        /// A macro may run another macro, but not itself nor one that runs it back.
+        /// </summary>
+        [Fact]
+        public void ARunCommandThatWouldMakeALoopIsRefused()
+        {
+            var room = new MacroRoom();
+            var other = new global::Model.Macro();
+            other.SetMacroId(2, "M2");
+            room.Room.AddMacro(other);
+            var inM1 = new MacroSubroomPair(room.Room.GetAllSubrooms()[0], room.Macro);
+            System.Func<string, bool> validInM1 = text => BinaryProcessor.ValidateStringCommand(text, room.Room, null, MacroRoom.Platform, MacroRoom.Editor, inM1, null, room.Kernel);
+
+            Assert.True(validInM1("run Macro M2"));
+            Assert.False(validInM1("run Macro M1"));
+
+            other.AddCommand("run Macro M1", room.Compile("run Macro M1"));
+            Assert.False(validInM1("run Macro M2"));
+        }
+
+        /// <summary>
+        /// The next words offered: the verbs a prefix starts, the kinds of thing a run command
+        /// runs, the room's macros and an object's properties.
+        /// </summary>
+        [Theory]
+        [InlineData("se", "set")]
+        [InlineData("run ", "Macro")]
+        [InlineData("run Macro ", "M1")]
+        [InlineData("set Mics G", "Gain")]
+        public void SuggestionsGeneratorOffersTheNextWords(string typed, string offered)
+        {
+            var room = new MacroRoom();
+
+            var suggestions = SuggestionsGenerator.Parse(typed, room.Kernel, room.Room, null, MacroRoom.Platform, MacroRoom.Editor);
+
+            Assert.NotNull(suggestions);
+            Assert.Contains(offered, suggestions.Item1);
+        }
+    }
+}
