@@ -34,6 +34,14 @@ namespace RmrProtocol_V10
             get { return 0x00012201; }
         }
 
+        // 083_MacroCommandCompiler: the range, step and precision its macro compiler reads for
+        // the gain (dB)
+        public static Decimal Gain_Min { get { return -100m; } }
+        public static Decimal Gain_Max { get { return 12m; } }
+        public static Decimal Gain_Default { get { return 0m; } }
+        public static Decimal Gain_Increment { get { return 0.5m; } }
+        public static Byte Gain_Precision { get { return 1; } }
+
         public Byte Mute
         {
             get { return Get<Byte>("Mute"); }
@@ -302,6 +310,14 @@ namespace RmrProtocol_V10
             Property<UInt32>("ValueArrayLength", 0x00026005, (UInt32)0);
             // 047_Model: the group a relative value stands for
             Property<UInt32>("GroupID", 0x0004706D, 0u);
+            // 083_MacroCommandCompiler: that group's routable type
+            Property<UInt32>("GroupType", 0x00083004, 0u);
+        }
+
+        public UInt32 GroupType
+        {
+            get { return Get<UInt32>("GroupType"); }
+            set { Set("GroupType", value); }
         }
 
         public String GroupName

@@ -16,11 +16,14 @@ using Model.Interfaces;
 using Model;
 using RmrProtocol_V10;
 using ZalviVio;
+using Common.Attributes;
+using RoomRWrappers.Enumerations;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using CommonResources;
 using System.Reflection;
 using Slf;
+using NaturalStringComparer = Common.Helpers.NaturalComparer;
 
 namespace MacroCommandCompiler.Tokens
 {
@@ -840,7 +843,7 @@ namespace MacroCommandCompiler.Tokens
 
 		private IEnumerable<ComponentGroup> GetActiveRoomGroups()
 		{
-			return this.RoomResource.GetAllComponentGroupsToList<ComponentGroup>();
+			return this.RoomResource.GetAllComponentGroupsToList();
 		}
 
 		internal Tuple<string, string, int> GetDeviceSpecificData<T>(Kernel kernel, IRoomResources roomModel, T component)
@@ -1198,7 +1201,7 @@ namespace MacroCommandCompiler.Tokens
 			// output.
 			if (SourceLocationData.HasLocation)
 			{
-				generatePlatformCrossPointTypes = GeneratePlatformCrossPointTypes(ModelWalker.GetLocationRoutableType(this.RoomResource, SourceLocationData));
+				generatePlatformCrossPointTypes = GeneratePlatformCrossPointTypes((ERoutableType)ModelWalker.GetLocationRoutableType(this.RoomResource, SourceLocationData));
 			}
 			else
 			{
@@ -2099,7 +2102,7 @@ namespace MacroCommandCompiler.Tokens
                 Video Output Device    - Out
             */
 
-			ERoutableType routeableType = ModelWalker.GetLocationRoutableType(roomModel, srcLocation);
+			ERoutableType routeableType = (ERoutableType)ModelWalker.GetLocationRoutableType(roomModel, srcLocation);
 			// No suggestions are produced when the platform has no filter capability for cmd_SET.
 			IFilterCapability filterCapInterf = platCap.GetCommandNounCapabilty(TimpCommandId.cmd_SET, TimpCmdNouns.Filter) as IFilterCapability;
 			if (filterCapInterf != null)

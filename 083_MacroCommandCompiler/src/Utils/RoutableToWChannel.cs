@@ -1,9 +1,12 @@
 using Common.Devices;
 using Common.Extensions;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Model.Interfaces;
 using RmrProtocol_V10;
+using Model;
+using RoomRWrappers;
+using RoomRWrappers.Interfaces;
 using System;
 using System.Collections.Generic;
 
@@ -116,7 +119,7 @@ namespace MacroCommandCompiler.Utils
             if (wChannel != null)
             {
                 // The wrapper takes the routable's name so the display matches the room model.
-                wChannel.ChannelName = iRoutable.Name;
+                wChannel.Name = iRoutable.Name;
             }
 
             return wChannel;
@@ -263,40 +266,40 @@ namespace MacroCommandCompiler.Utils
         private static Dictionary<ERoutableType, Type> routableTypeToWrapperMap = new Dictionary<ERoutableType, Type>
             {
                 { ERoutableType.UnspecifiedRoutable, null },
-                { ERoutableType.BeamFormingMic, typeof(CBeamFormingMicrophone) },
-                { ERoutableType.CCTBeamFormingMic, typeof(CCTBeamFormingMicrophone) },
-                { ERoutableType.CCT2BeamFormingMic, typeof(CCT2BeamFormingMicrophone) },
-                { ERoutableType.CCTHBeamFormingMic, typeof(CCTHBeamFormingMicrophone) },
-                { ERoutableType.Microphone, typeof(CMicrophone) },
-                { ERoutableType.Input, typeof(CInput) },
-                { ERoutableType.Output, typeof(COutput) },
-                { ERoutableType.OutputGR, typeof(COutputGR) },
-                { ERoutableType.Fader, typeof(CFader) },
-                { ERoutableType.TelcoTransmit, typeof(CTelcoTransmit) },
-                { ERoutableType.TelcoReceive, typeof(CTelcoReceive) },
-                { ERoutableType.DANTEInput, typeof(CDanteInput) },
-                { ERoutableType.DANTEOutput, typeof(CDanteOutput) },
+                { ERoutableType.BeamFormingMic, typeof(WBeamFormingMicrophone) },
+                { ERoutableType.CCTBeamFormingMic, typeof(WCTBeamFormingMicrophone) },
+                { ERoutableType.CCT2BeamFormingMic, typeof(WCT2BeamFormingMicrophone) },
+                { ERoutableType.CCTHBeamFormingMic, typeof(WCTHBeamFormingMicrophone) },
+                { ERoutableType.Microphone, typeof(WMicrophone) },
+                { ERoutableType.Input, typeof(WInput) },
+                { ERoutableType.Output, typeof(WOutput) },
+                { ERoutableType.OutputGR, typeof(WOutputGR) },
+                { ERoutableType.Fader, typeof(WFader) },
+                { ERoutableType.TelcoTransmit, typeof(WTelcoTransmit) },
+                { ERoutableType.TelcoReceive, typeof(WTelcoReceive) },
+                { ERoutableType.DANTEInput, typeof(WDanteInput) },
+                { ERoutableType.DANTEOutput, typeof(WDanteOutput) },
                 { ERoutableType.UsbReceive, typeof(CUsbReceive) },
                 { ERoutableType.UsbTransmit, typeof(CUsbTransmit) },
                 { ERoutableType.UsbReceive1, typeof(CUsbReceiveExp) },
                 { ERoutableType.UsbTransmit1, typeof(CUsbTransmitExp) },
-                { ERoutableType.StandardMic, typeof(CStandardMicrophone) },
+                { ERoutableType.StandardMic, typeof(WStandardMicrophone) },
                 { ERoutableType.VoipReceive, typeof(CVoipReceive) },
                 { ERoutableType.VoipTransmit, typeof(CVoipTransmit) },
                 { ERoutableType.SkypeReceive, typeof(WSkypeReceive) },
                 { ERoutableType.SkypeTransmit, typeof(WSkypeTransmit) },
-                { ERoutableType.SpeakerOutput, typeof(CSpeakerOutput) },
-                { ERoutableType.CCTSpeakerOutput, typeof(CCTSpeakerOutput) },
-                { ERoutableType.CCT2SpeakerOutput, typeof(CCT2SpeakerOutput) },
-                { ERoutableType.CCTHSpeakerOutput, typeof(CCTHSpeakerOutput) },
-                { ERoutableType.ProcBlock, typeof(CProcBlock) },
-                { ERoutableType.BasicMic, typeof(CBasicMicrophone) },
+                { ERoutableType.SpeakerOutput, typeof(WSpeakerOutput) },
+                { ERoutableType.CCTSpeakerOutput, typeof(WCTSpeakerOutput) },
+                { ERoutableType.CCT2SpeakerOutput, typeof(WCT2SpeakerOutput) },
+                { ERoutableType.CCTHSpeakerOutput, typeof(WCTHSpeakerOutput) },
+                { ERoutableType.ProcBlock, typeof(WProcBlock) },
+                { ERoutableType.BasicMic, typeof(WBasicMicrophone) },
                 { ERoutableType.Filter, null },
                 { ERoutableType.Gate, null },
-                { ERoutableType.DialogMic, typeof(CDialogMicrophone) },
-                { ERoutableType.BluetoothReceive, typeof(CBluetoothReceive) },
-                { ERoutableType.BluetoothTransmit, typeof(CBluetoothTransmit) },
-                { ERoutableType.VoiceLift, typeof(CVoiceLift) }
+                { ERoutableType.DialogMic, typeof(WDialogMicrophone) },
+                { ERoutableType.BluetoothReceive, typeof(WBluetoothReceive) },
+                { ERoutableType.BluetoothTransmit, typeof(WBluetoothTransmit) },
+                { ERoutableType.VoiceLift, typeof(WVoiceLift) }
             };
 
         /// <summary>

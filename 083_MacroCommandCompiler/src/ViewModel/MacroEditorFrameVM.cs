@@ -5,7 +5,7 @@ using Common.Enumerations;
 using Common.Helpers;
 using Common.Interfaces;
 
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 using MacroCommandCompiler.Properties;
 
@@ -604,14 +604,14 @@ namespace MacroCommandCompiler.ViewModel
 	/// </summary>
 	public class MacroSortComparer : IComparer<Macro>
     {
-		NaturalComparer2 naturalComparer;
+		NaturalComparer naturalComparer;
 		public MacroSortComparer()
 		{
-			this.naturalComparer = new NaturalComparer2();
+			this.naturalComparer = new NaturalComparer();
 		}
         public int Compare(Macro x, Macro y)
         {
-			return naturalComparer.DoCompare(x.Name, y.Name);
+			return naturalComparer.Compare(x.Name, y.Name);
         }
     }
 
@@ -642,7 +642,7 @@ namespace MacroCommandCompiler.ViewModel
 			foreach (CCommand c in macro.BinaryCommands)
 			{
 				lmcvm.Add(new MacroCmdVM(new MacroSubroomPair(macroEditorVM.Subroom, this.macro),
-					count++, macroEditorVM.Kernel, macroEditorVM.PhysRoom, macroEditorVM.Platform, CmdEditorSupported.Basic));
+					count++, macroEditorVM.Kernel, macroEditorVM.PhysRoom, macroEditorVM.Platform, macroEditorVM.Editor));
 			}
 
 			commands.Reset(lmcvm);
@@ -819,7 +819,7 @@ namespace MacroCommandCompiler.ViewModel
 			{
 				macro.AddCommand();
 				MacroCmdVM cmd = new MacroCmdVM(new MacroSubroomPair(macroEditorVM.Subroom, this.macro),
-					macro.BinaryCommands.Count - 1, macroEditorVM.Kernel, macroEditorVM.PhysRoom, macroEditorVM.Platform, CmdEditorSupported.Basic);
+					macro.BinaryCommands.Count - 1, macroEditorVM.Kernel, macroEditorVM.PhysRoom, macroEditorVM.Platform, macroEditorVM.Editor);
 				Commands.Add(cmd);
 			}
 			catch (Exception ex)
