@@ -17,14 +17,20 @@ namespace Tests.Helpers
             {
                 var oldOut = Console.Out;
                 var oldError = Console.Error;
+                // Other tests' threads may log to the console meanwhile: all writes go through one
+                // synchronized writer, and the text is read under its lock.
                 var writer = new StringWriter();
-                Console.SetOut(writer);
-                Console.SetError(writer);
+                var synchronizedWriter = TextWriter.Synchronized(writer);
+                Console.SetOut(synchronizedWriter);
+                Console.SetError(synchronizedWriter);
                 try
                 {
                     var result = program.EntryPoint.Invoke(null, new object[] { args });
                     Console.Out.Flush();
-                    output = writer.ToString();
+                    lock (synchronizedWriter)
+                    {
+                        output = writer.ToString();
+                    }
                     return result is int ? (int)result : 0;
                 }
                 finally
