@@ -42,6 +42,15 @@ namespace Common
         }
 
         /// <summary>
+        /// The open-file dialog filter for the file types: SolutionFile gives the CP2 solution
+        /// files (*.PCCP2X); no other type has one.
+        /// </summary>
+        public static string FileFilter(Utahsystem.EFileTypes fileTypes)
+        {
+            return (fileTypes & Utahsystem.EFileTypes.SolutionFile) != 0 ? "Solution Files (*.PCCP2X)|*.PCCP2X" : string.Empty;
+        }
+
+        /// <summary>
         /// How many products of the set own a document file.
         /// </summary>
         public static int GetHasAssociatedFileCount(EActiveProduct products)

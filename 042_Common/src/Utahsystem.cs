@@ -448,7 +448,9 @@ namespace Common
             TimpNR = 0x02,
             Huddle = 0x04,
             Chat = 0x08,
-            Dialog360 = 0x10
+            Dialog360 = 0x10,
+            // 092_ProductUpdateViewer: the CP2 solution file (.PCCP2X)
+            SolutionFile = 0x20
         }
 
         // Display strings are referenced in config file; do not change.

@@ -555,7 +555,7 @@ namespace HDLCommMgr
             {
                 downloadLocation = downloadLocation.Substring(1);
             }
-            downloadLocation = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), downloadLocation, Utahsystem.WEBSITEDOWNLOADFILE);
+            downloadLocation = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), downloadLocation, ExtConstants.WEBSITEDOWNLOADFILE);
             // Local update files are used first, with only expired entries filtered out. The
             // website is queried only when no unexpired local file remains. Its list is also
             // limited to firmware entries that name at least one product and is ordered newest
@@ -564,7 +564,7 @@ namespace HDLCommMgr
 
             if (fileInfo == null || fileInfo.Count() <= 0)
             {
-                fileInfo = ProductUpdate.Access.GetFileList(Utahsystem.WEBSITEURL, Utahsystem.WEBSITELOGIN, Utahsystem.WEBSITEPASSWORD, string.Empty, Utahsystem.WEBSITEPRODUCTFAMILY, Utahsystem.WEBSITEDOWNLOADFILE).Where(r => r.FileType.ToLowerInvariant() == "firmware" && r.UsedWith != null && r.UsedWith.Count() > 0 && r.ExpirationDateAsDateTime >= DateTime.Today).OrderByDescending(r => r.ReleaseDateAsDateTime);
+                fileInfo = ProductUpdate.Access.GetFileList(ExtConstants.WEBSITEURL, ExtConstants.WEBSITELOGIN, ExtConstants.WEBSITEPASSWORD, string.Empty, ExtConstants.WEBSITEPRODUCTFAMILY, ExtConstants.WEBSITEDOWNLOADFILE).Where(r => r.FileType.ToLowerInvariant() == "firmware" && r.UsedWith != null && r.UsedWith.Count() > 0 && r.ExpirationDateAsDateTime >= DateTime.Today).OrderByDescending(r => r.ReleaseDateAsDateTime);
             }
             if (fileInfo != null && fileInfo.Count() > 0)
             {

@@ -4,6 +4,7 @@ using Microsoft.Win32;
 using ProductUpdateViewer.Properties;
 using System;
 using System.IO;
+using Resources = ProductUpdateViewer.Properties.Resources;
 
 namespace ProductUpdateViewer
 {

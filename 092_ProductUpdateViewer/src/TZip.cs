@@ -92,7 +92,7 @@ namespace ProductUpdateViewer
                 Directory.SetCurrentDirectory(source);
 
                 // Lists every file under source, including subfolders.
-                string[] filenames = GetAllFiles(@".\");
+                string[] filenames = GetAllFiles(".");
 
                 if (filenames.Length > 0)
                 {
@@ -190,13 +190,13 @@ namespace ProductUpdateViewer
         /// </summary>
         public bool GetFileVersions(string archivePathName, ref string appVersion, ref string csvVersion)
         {
-            string tmpPath = Path.Combine(Path.GetTempPath(), @"GR\temp");
+            string tmpPath = Path.Combine(Path.GetTempPath(), "GR", "temp");
             if (!Directory.Exists(tmpPath))
                 Directory.CreateDirectory(tmpPath);
 
             // The UnZip result is ignored; a failed unpack just leaves both versions empty.
             UnZip(archivePathName, tmpPath);
-            csvVersion = ReadFileLineString(0, Path.Combine(tmpPath, @"csv\Box.txt"));
+            csvVersion = ReadFileLineString(0, Path.Combine(tmpPath, "csv", "Box.txt"));
             appVersion = ReadFileLineString(0, Path.Combine(tmpPath, "VERSION_APP.TXT"));
             // Strips surrounding double quotes, so "1.2.3" becomes 1.2.3.
             appVersion = appVersion.Trim(new char[] { '\"' });

@@ -1727,13 +1727,25 @@ namespace RmrProtocol_V10
     /// <summary>
     /// Names and defaults the project model gives the objects it creates: the seed of a new
     /// partition's name, the suffixes of output reference names, the symbols of the atomic subrooms
-    /// and the camera presets a ClearOne camera starts with (VISCA preset recalls 0 to 12).
+    /// and the camera presets a ClearOne camera starts with (VISCA preset recalls 0 to 12); and
+    /// the update site.
     /// </summary>
     public static class ExtConstants
     {
         public const string PARTITION_BASE_NAME_SEED = "Partition";
         public const string OUTPUTREF_DEFAULT_NAME = "Ref";
         public const string OUTPUTREF_CUSTOM_NAME = "CustomRef";
+
+        /// <summary>
+        /// The update site (an FTP server) that ProductUpdate reads the file list and the files
+        /// from, its login and the list's name and product family (the project's own choice). The
+        /// address is a setting: a start or a test may point it at another server.
+        /// </summary>
+        public static string WEBSITEURL { get; set; } = "ftp://update.lornedex.com";
+        public const string WEBSITELOGIN = "anonymous";
+        public const string WEBSITEPASSWORD = "guest";
+        public const string WEBSITEPRODUCTFAMILY = "ConsoleAI";
+        public const string WEBSITEDOWNLOADFILE = "ConsoleAIUpdates.json";
 
         public static readonly string[] SubroomSymbols =
         {

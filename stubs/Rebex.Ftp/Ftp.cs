@@ -2,7 +2,8 @@
 // without a licence. It holds only the members the suite calls and does the real work over the
 // framework's sockets: the control connection on port 21, USER and PASS, binary transfers through
 // a passive data connection (TYPE I, PASV, then STOR or RETR) and QUIT when disposed. A negative
-// reply (4xx, 5xx) throws FtpException with the server's response.
+// reply (4xx, 5xx) throws FtpException with the server's response. Transfers report their progress
+// and Abort closes the running transfer's data connection.
 using System;
 using System.IO;
 using System.Linq;
@@ -67,6 +68,19 @@ namespace Rebex.Net
     }
 
     /// <summary>
+    /// The bytes a running transfer has moved so far.
+    /// </summary>
+    public class FtpTransferProgressChangedEventArgs : EventArgs
+    {
+        public FtpTransferProgressChangedEventArgs(long bytesTransferred)
+        {
+            BytesTransferred = bytesTransferred;
+        }
+
+        public long BytesTransferred { get; private set; }
+    }
+
+    /// <summary>
     /// An FTP client: Connect, Login, then PutFile and GetFile in binary mode.
     /// </summary>
     public class Ftp : IDisposable
@@ -76,13 +90,25 @@ namespace Rebex.Net
         private TcpClient _control;
         private StreamReader _reader;
         private Stream _stream;
+        private TcpClient _data;
+        private bool _aborted;
+
+        /// <summary>
+        /// Raised after each block a transfer moves.
+        /// </summary>
+        public event EventHandler<FtpTransferProgressChangedEventArgs> TransferProgressChanged;
 
         public void Connect(string serverName)
+        {
+            Connect(serverName, DefaultPort);
+        }
+
+        public void Connect(string serverName, int serverPort)
         {
             _control = new TcpClient();
             _control.ReceiveTimeout = Timeout;
             _control.SendTimeout = Timeout;
-            _control.Connect(serverName, DefaultPort);
+            _control.Connect(serverName, serverPort);
             _stream = _control.GetStream();
             _reader = new StreamReader(_stream, Encoding.ASCII);
             Expect(ReadResponse(), 2);
@@ -118,6 +144,16 @@ namespace Rebex.Net
             {
                 return Transfer("RETR " + remotePath, data => Copy(data, file));
             }
+        }
+
+        /// <summary>
+        /// Stops the running transfer (and any this client starts later): its data connection is
+        /// closed and the transfer throws FtpException.
+        /// </summary>
+        public void Abort()
+        {
+            _aborted = true;
+            _data?.Close();
         }
 
         public void Dispose()
@@ -158,28 +194,41 @@ namespace Rebex.Net
             long count;
             using (var data = new TcpClient())
             {
+                _data = data;
                 data.ReceiveTimeout = Timeout;
                 data.SendTimeout = Timeout;
                 data.Connect(new IPAddress(new[] { (byte)n[0], (byte)n[1], (byte)n[2], (byte)n[3] }), n[4] * 256 + n[5]);
                 Expect(Command(command), 1);
-                using (NetworkStream stream = data.GetStream())
+                try
                 {
-                    count = copy(stream);
+                    using (NetworkStream stream = data.GetStream())
+                    {
+                        count = copy(stream);
+                    }
+                }
+                catch (Exception e) when (_aborted && (e is IOException || e is ObjectDisposedException || e is InvalidOperationException))
+                {
+                    throw new FtpException("The transfer was aborted.", FtpExceptionStatus.ConnectionClosed, null);
                 }
             }
             Expect(ReadResponse(), 2);
             return count;
         }
 
-        private static long Copy(Stream from, Stream to)
+        private long Copy(Stream from, Stream to)
         {
             var buffer = new byte[8192];
             long count = 0;
             int read;
-            while ((read = from.Read(buffer, 0, buffer.Length)) > 0)
+            while (!_aborted && (read = from.Read(buffer, 0, buffer.Length)) > 0)
             {
                 to.Write(buffer, 0, read);
                 count += read;
+                TransferProgressChanged?.Invoke(this, new FtpTransferProgressChangedEventArgs(count));
+            }
+            if (_aborted)
+            {
+                throw new FtpException("The transfer was aborted.", FtpExceptionStatus.ConnectionClosed, null);
             }
             return count;
         }

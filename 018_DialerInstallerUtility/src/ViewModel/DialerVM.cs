@@ -36,12 +36,12 @@ namespace DialerInstallerUtility.ViewModel
         /// Read by the log timer, which keeps refreshing the log only while this is true.
         /// </summary>
         private bool _installingPackage;
-        private const string LOG_FILE_SAVE_PATH = "LorneDex\\Equipment\\TouchPanel\\Logs";
+        private static readonly string LOG_FILE_SAVE_PATH = Path.Combine("LorneDex", "Equipment", "TouchPanel", "Logs");
         /// <summary>
         /// Relative to the user's Documents folder; GetDefaultPath strips a leading backslash so
         /// Path.Combine keeps that folder.
         /// </summary>
-        private const string FIRMWARE_FILES_PATH = "LorneDex\\Equipment\\TouchPanel\\Firmware";
+        private static readonly string FIRMWARE_FILES_PATH = Path.Combine("LorneDex", "Equipment", "TouchPanel", "Firmware");
         /// <summary>
         /// Mirrors the package path properties, keyed per app; CanExecInstallCommand only checks
         /// whether any value is non-empty.

@@ -38,7 +38,7 @@ namespace Dialog20Updater.Service
 
         private string _updatePort;
 
-        private const string TRANSMITTER_FW_PATH = "LorneDex\\Equipment\\Transmitter\\Firmware";
+        private static readonly string TRANSMITTER_FW_PATH = Path.Combine("LorneDex", "Equipment", "Transmitter", "Firmware");
 
         /// <summary>
         /// WaitResponse compares only the first and last bytes of this pattern, both 192 (0xC0).

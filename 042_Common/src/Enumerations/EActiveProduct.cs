@@ -20,6 +20,13 @@ namespace Common.Enumerations
         AP2_Apps = 0x20,
         ManageHD = 0x40,
         VSM2 = 0x80,
-        All = 0xFF
+        All = 0xFF,
+        // 092_ProductUpdateViewer: the names its file list gives Huddle and TimpNR (ConsoleName
+        // names them so), and the products whose update files the touch-panel installer (018)
+        // and the transmitter updater (020) list
+        ConvergeHuddle = Huddle,
+        ConvergePro2 = TimpNR,
+        touchpanel = 0x100,
+        Transmitter = 0x200
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 
 namespace Common.Extensions
@@ -17,6 +18,21 @@ namespace Common.Extensions
         {
             ObsoleteAttribute[] attributes = (ObsoleteAttribute[]) fi.GetCustomAttributes(typeof (ObsoleteAttribute), false);
             return attributes != null && attributes.Length > 0;
+        }
+
+        /// <summary>
+        /// The items in their order, without those whose key an earlier item already had.
+        /// </summary>
+        public static IEnumerable<TSource> DistinctBy<TSource, TKey>(this IEnumerable<TSource> source, Func<TSource, TKey> keySelector)
+        {
+            var keys = new HashSet<TKey>();
+            foreach (TSource item in source)
+            {
+                if (keys.Add(keySelector(item)))
+                {
+                    yield return item;
+                }
+            }
         }
     }
 }

@@ -48,7 +48,7 @@ namespace ProductUpdateViewer.ViewModel
 
         internal static string GetDefaultDirectoryPath()
         {
-            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.Combine("LorneDex", "Equipment", "ConvergePro2") + "\\");
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.Combine("LorneDex", "Equipment", "ConvergePro2") + Path.DirectorySeparatorChar);
         }
 
         /// <summary>
@@ -329,14 +329,14 @@ namespace ProductUpdateViewer.ViewModel
         /// <returns>The help file path</returns>
         public static string GetDefaultHelpFilePath()
         {
-            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.Combine("LorneDex", "CP2_Console", "Help") + "\\");
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.Combine("LorneDex", "CP2_Console", "Help") + Path.DirectorySeparatorChar);
         }
 
 
 
         public static string GetDefaultTechnicalReferencePath()
         {
-            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.Combine("LorneDex", "Equipment", "ConvergePro2", "Manuals") + "\\");
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.Combine("LorneDex", "Equipment", "ConvergePro2", "Manuals") + Path.DirectorySeparatorChar);
         }
 
         /// <summary>
@@ -351,25 +351,25 @@ namespace ProductUpdateViewer.ViewModel
                 pathValue = KnownFolders.GetPath(KnownFolder.Downloads);
                 if (!Directory.Exists(pathValue))
                 {
-                    return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.Combine("LorneDex", "ConsoleAI", "Updates") + "\\");
+                    return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.Combine("LorneDex", "ConsoleAI", "Updates") + Path.DirectorySeparatorChar);
                 }
             }
             catch (Exception)
             {
 
-                return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.Combine("LorneDex", "ConsoleAI", "Updates") + "\\");
+                return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.Combine("LorneDex", "ConsoleAI", "Updates") + Path.DirectorySeparatorChar);
             }
             return pathValue;
         }
 
         public static string GetDefaultFirmwarePath()
         {
-            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.Combine("LorneDex", "Equipment", "ConvergePro2", "Firmware") + "\\");
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.Combine("LorneDex", "Equipment", "ConvergePro2", "Firmware") + Path.DirectorySeparatorChar);
         }
 
         public static string GetDefaultHuddleFilePath()
         {
-            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.Combine("LorneDex", "Equipment", "ConvergeHuddle", "Firmware") + "\\");
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.Combine("LorneDex", "Equipment", "ConvergeHuddle", "Firmware") + Path.DirectorySeparatorChar);
         }
 
         public static string GetDefaultTouchPanelFilePath()
@@ -380,7 +380,7 @@ namespace ProductUpdateViewer.ViewModel
 
         public static string GetDefaultTransmitterFilePath()
         {
-            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.Combine("LorneDex", "Equipment", "Transmitter", "Firmware") + "\\");
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.Combine("LorneDex", "Equipment", "Transmitter", "Firmware") + Path.DirectorySeparatorChar);
         }
 
         /// <summary>

@@ -271,7 +271,7 @@ namespace ProductUpdateViewer.ViewModel
         }
         private void ShowBetaFilesHandler()
         {
-            View.ShowBetaFilesDLG betaFilesDlg = new View.ShowBetaFilesDLG((int)EProducts.ALL) { Owner = Application.Current.MainWindow, Title = Properties.Resources.CheckForUpdates };
+            View.ShowBetaFilesDLG betaFilesDlg = new View.ShowBetaFilesDLG((int)EActiveProduct.All) { Owner = Application.Current.MainWindow, Title = Properties.Resources.CheckForUpdates };
             betaFilesDlg.ShowBetaFilesDlgReq += ShowBetaFilesEvent;
             betaFilesDlg.ShowDialog();
         }
