@@ -630,7 +630,7 @@ namespace DialerInstallerUtility.ViewModel
             // Paths and mode are copied to the handler on the UI thread before the task starts.
             handler.CP2DialerFilePath = CP2DialerFilePath;
             handler.SFB2DialerFilePath = SFB2DialerFilePath;
-            handler.ZalviroDialerFilePath = ZalviroDialerFilePath;
+            handler.HeberDialerFilePath = ZalviroDialerFilePath;
             handler.GhostLauncherFilePath = GhostLauncherFilePath;
             handler.LornedexAppLoaderFilePath = LornedexAppLoaderFilePath;
             handler.CollaborateLiveFilePath = CollaborateLiveFilePath;
@@ -682,7 +682,7 @@ namespace DialerInstallerUtility.ViewModel
             //clear all the file's path
             handler.CP2DialerFilePath = "";
             handler.SFB2DialerFilePath = "";
-            handler.ZalviroDialerFilePath = "";
+            handler.HeberDialerFilePath = "";
             handler.GhostLauncherFilePath = "";
             handler.LornedexAppLoaderFilePath = "";
             handler.CollaborateLiveFilePath = "";
