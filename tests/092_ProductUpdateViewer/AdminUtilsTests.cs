@@ -6,8 +6,8 @@ using Xunit;
 namespace Tests.ProductUpdateViewerTests
 {
     /// <summary>
-    /// Tests that write under the user's documents folder (LorneDex), which they remove again
-    /// when it wasn't there before.
+    /// Tests that write under the user's documents folder (LorneDex\Equipment), which they remove
+    /// again when it wasn't there before.
     /// </summary>
     [CollectionDefinition("Documents folder", DisableParallelization = true)]
     public class DocumentsFolderCollection
@@ -16,19 +16,19 @@ namespace Tests.ProductUpdateViewerTests
 
     internal sealed class DocumentsFolder : IDisposable
     {
-        private readonly string _lorneDex = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "LorneDex");
+        private readonly string _equipment = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "LorneDex", "Equipment");
         private readonly bool _existed;
 
         public DocumentsFolder()
         {
-            _existed = Directory.Exists(_lorneDex);
+            _existed = Directory.Exists(_equipment);
         }
 
         public void Dispose()
         {
-            if (!_existed && Directory.Exists(_lorneDex))
+            if (!_existed && Directory.Exists(_equipment))
             {
-                Directory.Delete(_lorneDex, true);
+                Directory.Delete(_equipment, true);
             }
         }
     }
