@@ -30,6 +30,13 @@ namespace Common.Enumerations
         // 101_Selection: the RoomR products whose devices the discovery agent asks for
         RoomR = 0x100,
         RoomReady = 0x200,
-        LecternReady = 0x400
+        LecternReady = 0x400,
+        // 092_ProductUpdateViewer: the names its file list gives Huddle and TimpNR (ConsoleName
+        // names them so), and the products whose update files the touch-panel installer (018)
+        // and the transmitter updater (020) list
+        ConvergeHuddle = Huddle,
+        ConvergePro2 = TimpNR,
+        touchpanel = 0x800,
+        Transmitter = 0x1000
     }
 }
