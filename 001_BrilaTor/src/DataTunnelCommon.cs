@@ -31,7 +31,26 @@ namespace BrilaTor
       DeviceDisconnected,
       DataSendFailed,
       UnsolicitedMessage,
-      InvalidUserPass
+      InvalidUserPass,
+      // 022_EPADeviceHandler and 059_GRHandler: their names for these statuses (a message handed
+      // on to be sent is pending), and the statuses of their own
+      Ok = Success,
+      SUCCESS = Success,
+      Successful = Success,
+      Pending = MessagePending,
+      Processing = MessagePending,
+      NOT_INITIALIZED = MessagePending,
+      QUEUED_MSG = MessagePending,
+      Failure = 11,
+      Failed = Failure,
+      NotOk = Failure,
+      ERROR = Failure,
+      UNKNOWNERROR = 12,
+      TIMEOUT = 13,
+      Timeout = TIMEOUT,
+      NoDataTunnelAvailable = 14,
+      NoConnection = 15,
+      Double = 16
     };
     public enum EDataType : byte
     {
@@ -43,7 +62,16 @@ namespace BrilaTor
       Rceproto,
       // 068_HandlerUtils: the kinds its meter managers send meter commands as.
       TCPClient,
-      Response
+      Response,
+      // 022_EPADeviceHandler and 059_GRHandler: their names for these kinds, and the kinds of
+      // their own, which go to a unit on its command channel
+      COMMAND = Command,
+      Reply = Response,
+      CDT = 8,
+      NoDictionary = 9,
+      UNDEFINED = 10,
+      All = 11,
+      TesiraText = 12
     };
     public const UInt32 MaxZeroDataCount = 100;
     #endregion

@@ -11,5 +11,16 @@ namespace BrilaTor
         VTableValues = 3,
         DeviceValues = 4,
         DanteNameLabels = 5,
+        // 022_EPADeviceHandler and 059_GRHandler: the batches a live-values request and a
+        // connection bring, and their names for the kinds above
+        Requested = 6,
+        Connection = 7,
+        RoomR = Requested,
+        Unknown = None,
+        Endpoint = ChannelPropertiesValues,
+        Matrix = MatrixValues,
+        Vboxtable = VTableValues,
+        Boxlv = DeviceValues,
+        DanteLabels = DanteNameLabels,
     }
 }

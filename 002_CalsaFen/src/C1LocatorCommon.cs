@@ -109,7 +109,21 @@ namespace CalsaFen
             Minnetonka = 0x8003,
 
             // 068_HandlerUtils: the family the TN meter manager addresses its meter commands to.
-            ClearOneDeviceNetTAP = 0x8004
+            ClearOneDeviceNetTAP = 0x8004,
+
+            // 022_EPADeviceHandler and 059_GRHandler: the families their handlers send to their
+            // units with (TIMP units are Telvevan ones, GR units GreenRiver ones), and the tags
+            // they give what they pass up
+            E_ePB = Telvevan,
+            TOUCHSCREEN = Telvevan,
+            Handler = Telvevan,
+            Generic = GreenRiver,
+            RoomR = RoomrBased,
+            Tp2Rmr = 0x8005,
+            HCU = 0x8006,
+            Tesira = 0x8007,
+            Core = 0x8008,
+            HC = 0x8009
         }
 
         public enum EDeviceLanguage : byte

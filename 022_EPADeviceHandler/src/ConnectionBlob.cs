@@ -1,5 +1,6 @@
 using System;
 using RmrProtocol_V10;
+using Common.Interfaces;
 
 namespace EPADeviceHandler
 {

@@ -5,17 +5,19 @@ using System.Text;
 using System.IO;
 using BrilaTor;
 using Common;
-using WelsaTro;
+using RmrProtocol_V10;
 using Slf;
-using EPATimp2RoomR;
 using System.Timers;
 using System.Diagnostics;
 using System.Threading;
 using Common.Converters;
 using Common.Extensions;
 using Common.Helpers;
+using Common.Helpers.Device;
 using CalsaFen;
 using DataTunnelCommon = BrilaTor.DataTunnelCommon;
+using Constants = RmrProtocol_V10.Constants;
+using ERemoteFileTypes = VelviRix.EPAT2RoomR.EUploadDownloadFileTypes;
 using HandlerUtils;
 using System.Text.RegularExpressions;
 using EPATimp2RoomR_V1;
@@ -24,19 +26,10 @@ using EPATimp2RoomR_V3;
 using SellaTia;
 using CyviVia;
 using VelviRix;
-using Common.Utahsystem;
-using Common.RmrProtocol;
+using static Common.Utahsystem;
 using RoomRSmartQ;
-using EPATimp2RoomR_V3.v3;
-using EPATimp2RoomR_V3.v3.SharedDataGroup_20;
-using VelviRix.v6.TypeDataGroup_20.Type_143;
 using FileUpConvert;
 using HandlerUtils.ConfigSections;
-using Common.Helpers.Device;
-using Common.Helpers.Hardware.Remote;
-using Common.Utahsystem.StateMachine;
-using Common.Utahsystem.StateMachine.Debugging;
-using Common.Utahsystem.StateMachine.Debugging.EPA2Packet.Commands;
 
 namespace EPADeviceHandler
 {
@@ -44,7 +37,7 @@ namespace EPADeviceHandler
     {
         #region Public interface methods
 
-        public string ConvertSolutionToCSV(WelsaTro.CVTable currVTable, string sdfPathFileName, ref VelviRix.EPAT2RoomR.EErrorCodes errorCodes)
+        public string ConvertSolutionToCSV(RmrProtocol_V10.CVTable currVTable, string sdfPathFileName, ref VelviRix.EPAT2RoomR.EErrorCodes errorCodes)
         {
             // CSV output goes into a CSVTranslation folder beside the source file, e.g.
             // C:\proj\a.sdf gives C:\proj\CSVTranslation.
@@ -116,24 +109,24 @@ namespace EPADeviceHandler
                     epatTimp.Kernel = _handlerContext.StackKernel;
                     // Each translator generation has its own error enum, so the caller's value is
                     // copied into a local of the matching type before the call.
-                    VelviRix.EPAT2RoomR.EErrorCodes localErrorCodes = errorCodes;
+                    uint localErrorCodes = (uint)errorCodes;
                     if (epatTimp != null)
-                        epatTimp.ConvertToCSV(ref currentVTable, savePathName, ref localErrorCodes);
+                        epatTimp.ConvertToCSV(ref currentVTable, savePathName, ref localErrorCodes, false);
                     
                 }
                 else if (stackVersion.Major >= 5)
                 {
                     var epatTimp = new CyviVia.EPAT2RoomR();
                     epatTimp.Kernel = _handlerContext.StackKernel;
-                    CyviVia.EPAT2RoomR.EErrorCodes localErrorCodes = errorCodes;
+                    uint localErrorCodes = (uint)errorCodes;
                     if (epatTimp != null)
-                        epatTimp.ConvertToCSV(ref currentVTable, savePathName, ref localErrorCodes);
+                        epatTimp.ConvertToCSV(ref currentVTable, savePathName, ref localErrorCodes, false);
                 }
                 else if (stackVersion.Major >= 4)
                 {
                     var epatTimp = new SellaTia.EPAT2RoomR();
                     epatTimp.Kernel = _handlerContext.StackKernel;
-                    SellaTia.EPAT2RoomR.EErrorCodes localErrorCodes = errorCodes;
+                    SellaTia.EPAT2RoomR.EErrorCodes localErrorCodes = (SellaTia.EPAT2RoomR.EErrorCodes)errorCodes;
                     if (epatTimp != null)
                         epatTimp.ConvertToCSV(ref currentVTable, savePathName, ref localErrorCodes);
                 }
@@ -141,7 +134,7 @@ namespace EPADeviceHandler
                 {
                     var epatTimp = new EPATimp2RoomR_V3.EPAT2RoomR();
                     epatTimp.Kernel = _handlerContext.StackKernel;
-                    EPATimp2RoomR_V3.EPAT2RoomR.EErrorCodes localErrorCodes = errorCodes;
+                    EPATimp2RoomR_V3.EPAT2RoomR.EErrorCodes localErrorCodes = (EPATimp2RoomR_V3.EPAT2RoomR.EErrorCodes)errorCodes;
                     if (epatTimp != null)
                         epatTimp.ConvertToCSV(ref currentVTable, savePathName, ref localErrorCodes);
                 }
@@ -149,22 +142,20 @@ namespace EPADeviceHandler
                 {
                     var epatTimp = new BraveRex.EPAT2RoomR();
                     epatTimp.Kernel = _handlerContext.StackKernel;
-                    BraveRex.EPAT2RoomR.EErrorCodes localErrorCodes = errorCodes;
+                    uint localErrorCodes = (uint)errorCodes;
                     if (epatTimp != null)
-                        epatTimp.ConvertToCSV(ref currentVTable, savePathName, ref localErrorCodes);
+                        epatTimp.ConvertToCSV(ref currentVTable, savePathName, ref localErrorCodes, false);
                 }
                 else if (stackVersion.Major == 1)
                 {
                     var epatTimp = new EPATimp2RoomR_V1.EPAT2RoomR();
                     epatTimp.Kernel = _handlerContext.StackKernel;
-                    EPATimp2RoomR_V1.EPAT2RoomR.EErrorCodes localErrorCodes = errorCodes;
-                    // The V1 translator takes the table by value, unlike the later generations,
-                    // which take it by ref.
+                    uint localErrorCodes = (uint)errorCodes;
                     if (epatTimp != null)
-                        epatTimp.ConvertToCSV(currentVTable, savePathName, ref localErrorCodes);
+                        epatTimp.ConvertToCSV(ref currentVTable, savePathName, ref localErrorCodes, false);
                     // Only the V1 branch copies the translator's result back into the caller's
                     // error code; the other branches leave the caller's value as it was passed in.
-                    errorCodes = localErrorCodes;
+                    errorCodes = (VelviRix.EPAT2RoomR.EErrorCodes)localErrorCodes;
                     
                 }
                 else
@@ -199,7 +190,7 @@ namespace EPADeviceHandler
 
         #region Private Methods
 
-        private void IReceiveIRCommands(string connectionString, C1LocatorCommon.EDeviceType devType, DataTunnelCommon.EStatusValue status, DataTunnelCommon.EDataType dataType, WelsaTro.IRCommand command)
+        private void IReceiveIRCommands(string connectionString, C1LocatorCommon.EDeviceType devType, DataTunnelCommon.EStatusValue status, DataTunnelCommon.EDataType dataType, RmrProtocol_V10.IRCommand command)
         {
             // A packet that cannot be decoded into a command is rejected here rather than queued.
             if (command == null)
@@ -468,7 +459,7 @@ namespace EPADeviceHandler
                     // device name; if none is found, nothing is forwarded.
                     if ((identifyCmd != null) && String.IsNullOrWhiteSpace(identifyCmd.SerialNumber))
                     {
-                        identifyCmd.SerialNumber = VTable.GetDeviceSerialNumberForName(identifyCmd.DeviceName);
+                        identifyCmd.SerialNumber = StackContextUtils.GetDeviceSerialNumberForName(VTable, identifyCmd.DeviceName);
                         if (String.IsNullOrWhiteSpace(identifyCmd.SerialNumber))
                             break;
                         assembledPacket = identifyCmd;
@@ -564,7 +555,7 @@ namespace EPADeviceHandler
             return null;
         }
 
-        private void ConnectionSuccess(IEnumerable<WelsaTro.C1Packet.SPacket> liveValues)
+        private void ConnectionSuccess(IEnumerable<RmrProtocol_V10.C1Packet.SPacket> liveValues)
         {
             // Runs only during a connection attempt, so a late hardware map does not re-run
             // connection success.
@@ -590,7 +581,7 @@ namespace EPADeviceHandler
                 {
                     UsrName = _handlerContext.Credentials.UserName,
                     Password = _handlerContext.Credentials.Password,
-                    CommandPort = _handlerContext.StackAddress.GetCommandPort(),
+                    CommandPort = StackContextUtils.GetCommandPort(_handlerContext.StackAddress),
                     SuccessStatus = true,
                 },
             };
@@ -655,7 +646,7 @@ namespace EPADeviceHandler
                             _logger.Info("[EPADeviceHandler][HandleGetSystemFile] Requesting " + fileToRetrieve + " project from the stack.");
                             CGetSystemFileCmd getSysFileCmd1 = new CGetSystemFileCmd();
                             getSysFileCmd1.BinaryFilename = fileToRetrieve;
-                            SendEPAUpload(_handlerContext.StackAddress, VTable.GetProxyDeviceName(_handlerContext.DiscoveryData), VelviRix.EPAT2RoomR.EUploadDownloadFileTypes.SDFOfflineImmediateMode,
+                            SendEPAUpload(_handlerContext.StackAddress, StackContextUtils.GetProxyDeviceName(VTable, _handlerContext.DiscoveryData), VelviRix.EPAT2RoomR.EUploadDownloadFileTypes.SDFOfflineImmediateMode,
                                     fileToRetrieve);
                             // Nothing is forwarded yet; the project arrives later through the
                             // upload.

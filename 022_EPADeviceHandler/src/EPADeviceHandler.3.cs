@@ -5,31 +5,23 @@ using System.Linq;
 using System.Threading;
 using System.Timers;
 using BrilaTor;
-using BrilaTor.DataTunnelCommon;
+using static BrilaTor.DataTunnelCommon;
+using EDataType = BrilaTor.DataTunnelCommon.EDataType;
 using CalsaFen;
-using CalsaFen.C1LocatorCommon;
+using static CalsaFen.C1LocatorCommon;
 using Common.Converters;
-using Common.PingPong.Conversion;
-using Common.PingPong.Discovery;
-using Common.Utahsystem;
-using ConfigurationManager;
-using DataTunnelHandlerUtil;
+using static Common.Utahsystem;
 using VelviRix;
-using VelviRix.EPAT2RoomR;
-using FileUpConvert.Etx;
-using FileUpConvert.Ptx;
+using static VelviRix.EPAT2RoomR;
 using HandlerUtils;
 using LocatorUtils;
-using WelsaTro;
-using WelsaTro.Constants;
-using RoomR_V9;
-using RoomRSmartQ.Handler;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
 using String = System.String;
 using CyviVia;
 using SellaTia;
 using BraveRex;
 using EPATimp2RoomR_V3;
-using EPATimp2RoomR;
 
 
 namespace EPADeviceHandler

@@ -4,21 +4,18 @@ using System.IO;
 using System.Linq;
 using System.Timers;
 using Common.Converters;
-using Common.IconicConnections;
-using Common.Specialized;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using VelviRix;
 using FileUpConvert;
 using HandlerUtils;
 using Slf;
 using static BrilaTor.DataTunnelCommon;
+using EDataType = BrilaTor.DataTunnelCommon.EDataType;
 using static CalsaFen.C1LocatorCommon;
 using static VelviRix.EPAT2RoomR;
 using LumenWorks.Framework.IO.Csv;
-using WelsaTro;
+using RmrProtocol_V10;
 using BrilaTor;
-using Common.Utahsystem.Specialized;
-using Common.Values;
 
 
 namespace EPADeviceHandler
@@ -518,7 +515,7 @@ namespace EPADeviceHandler
                 return false;
             }
             var v9packets = from p in liveValues where (p.Payload.Header.PayloadType ==
-                                                        ((ushort) RoomR_V9.ERoomRv9TranslationTableCmdId.VTABLE_CMD)) select p;
+                                                        ((ushort) RmrProtocol_V10.Constants.EPayloadType.VTableCmd)) select p;
             if (v9packets.Any())
             {
                 var cmd = new CVTableCmd();

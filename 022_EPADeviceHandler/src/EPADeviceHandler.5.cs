@@ -8,17 +8,19 @@ using System.Threading;
 using System.Timers;
 using Common;
 using Common.Converters;
-using Common.Utahsystem;
-using VelviRix.EPAT2RoomR;
+using static Common.Utahsystem;
+using static VelviRix.EPAT2RoomR;
 using BrilaTor;
-using BrilaTor.DataTunnelCommon;
-using WelsaTro;
-using WelsaTro.Constants;
+using static BrilaTor.DataTunnelCommon;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
 using CalsaFen;
-using CalsaFen.C1LocatorCommon;
+using static CalsaFen.C1LocatorCommon;
 using HandlerUtils;
 using HandlerUtils.ConfigSections;
 using EDataType = BrilaTor.DataTunnelCommon.EDataType;
+using FileTransferTypes = VelviRix.EPAT2RoomR.EUploadDownloadFileTypes;
+using RunCmdType = Common.Utahsystem.ERunCmdType;
 
 #endregion
 
@@ -284,7 +286,7 @@ namespace EPADeviceHandler
                     {
                         var cmd = new CSetValue();
                         cmd.SetPacketData(currentPacket);
-                        _logger.Info("[EPADevicehandler][DecodeLiveValues] LiveValuesData[{0}] : {1}", counter, cmd.DecodeSetValueCmd());
+                        _logger.Info("[EPADevicehandler][DecodeLiveValues] LiveValuesData[{0}] : {1}", counter, HandlerUtils.HandlerUtils.DecodeSetValueCmd(cmd));
                     }
                     else
                     {
@@ -322,7 +324,7 @@ namespace EPADeviceHandler
                 {
                     var cmd = new CGetValue();
                     cmd.SetPacketData(getValuePacket);
-                    _logger.Info("[EPADevicehandler][GetValueCmd] : {0}", cmd.DecodeGetValueCmd());
+                    _logger.Info("[EPADevicehandler][GetValueCmd] : {0}", HandlerUtils.HandlerUtils.DecodeGetValueCmd(cmd));
                 }
                 else
                 {
@@ -557,7 +559,7 @@ namespace EPADeviceHandler
             if (_handlerContext.StackEPAVersion.Major >= 4)
                 return retVal;
             
-            int beamformerCount = StackContextUtils.GetPLinkDeviceTypeCount(VTable, WelsaTro.Constants.EDataType.Beamformer);
+            int beamformerCount = StackContextUtils.GetPLinkDeviceTypeCount(VTable, RmrProtocol_V10.Constants.EDataType.Beamformer);
 
             _handlerContext.FWVersionCounter.AddOperationRequest(DEVICE_FIRMWARE_VERSION, StackContextUtils.GetDeviceAvailableCount(VTable));
             // Beamformer replies are expected only when beamformers exist. A count of zero adds no

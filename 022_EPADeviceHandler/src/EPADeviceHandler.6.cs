@@ -4,18 +4,17 @@ using System.Collections.Concurrent;
 using System.Linq;
 using System.Threading;
 using HandlerUtils;
-using WelsaTro;
+using RmrProtocol_V10;
 using CalsaFen;
 using Common.Converters;
 using VelviRix;
-using BrilaTor.DataTunnelCommon;
+using static BrilaTor.DataTunnelCommon;
+using EDataType = BrilaTor.DataTunnelCommon.EDataType;
 using SLF = Slf;
 using System.Timers;
 using RoomRSmartQ;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using System.IO;
-using CalsaFen.LocatorDefinitions;
-using EPATimp2RoomR_V9;
 using EDeviceType = CalsaFen.C1LocatorCommon.EDeviceType;
 
 namespace EPADeviceHandler
@@ -249,7 +248,7 @@ namespace EPADeviceHandler
             }
                       
         }
-        private EStatusValue SendGetLogCommand(String connectionString, WelsaTro.C1Packet.SPacket data)
+        private EStatusValue SendGetLogCommand(String connectionString, RmrProtocol_V10.C1Packet.SPacket data)
         {
             EStatusValue retVal = EStatusValue.ERROR;
 
@@ -295,7 +294,7 @@ namespace EPADeviceHandler
             return retVal;
         }
 
-        private EStatusValue SendFirmwareUpdateCmd(String connectionString, WelsaTro.C1Packet.SPacket data)
+        private EStatusValue SendFirmwareUpdateCmd(String connectionString, RmrProtocol_V10.C1Packet.SPacket data)
         {
             string[] ipAndPort = connectionString.Split(":".ToCharArray());
             string ipAddress = ipAndPort[0];
@@ -364,13 +363,13 @@ namespace EPADeviceHandler
                         packetData.FirmwareType = (ushort)ETimp2UpdateFirmwareTypes.BF2_MIC_ARRAY;
 
                         // Issue # 5
-                        _handlerContext.FirmwareUpdateCounter.AddOperationRequest(PLINKDEVICE_FIRMWARE_UPDATE_SUCCESS, StackContextUtils.GetPLinkDeviceTypeCount(VTable, WelsaTro.Constants.EDataType.BF_MIC_ARRAY));
+                        _handlerContext.FirmwareUpdateCounter.AddOperationRequest(PLINKDEVICE_FIRMWARE_UPDATE_SUCCESS, StackContextUtils.GetPLinkDeviceTypeCount(VTable, RmrProtocol_V10.Constants.EDataType.BF_MIC_ARRAY));
                     }
                     else if (firmwareUpdateCmd.Name.ToLowerInvariant().IfContains("bma_ct-v"))
                     {
                         // Tell BFM Firmware update.
                         packetData.FirmwareType = (ushort)ETimp2UpdateFirmwareTypes.ATC_BIGBFM;
-                        _handlerContext.FirmwareUpdateCounter.AddOperationRequest(PLINKDEVICE_FIRMWARE_UPDATE_SUCCESS, StackContextUtils.GetPLinkDeviceTypeCount(VTable, WelsaTro.Constants.EDataType.ATC_MIC));
+                        _handlerContext.FirmwareUpdateCounter.AddOperationRequest(PLINKDEVICE_FIRMWARE_UPDATE_SUCCESS, StackContextUtils.GetPLinkDeviceTypeCount(VTable, RmrProtocol_V10.Constants.EDataType.ATC_MIC));
                     }
                     else
                     {
@@ -380,21 +379,21 @@ namespace EPADeviceHandler
                             packetData.FirmwareType = (ushort)ETimp2UpdateFirmwareTypes.CP2_GPIO;
 
                             // Issue # 5
-                            _handlerContext.FirmwareUpdateCounter.AddOperationRequest(PLINKDEVICE_FIRMWARE_UPDATE_SUCCESS, StackContextUtils.GetPLinkDeviceTypeCount(VTable, WelsaTro.Constants.EDataType.CP2_GPIO));
+                            _handlerContext.FirmwareUpdateCounter.AddOperationRequest(PLINKDEVICE_FIRMWARE_UPDATE_SUCCESS, StackContextUtils.GetPLinkDeviceTypeCount(VTable, RmrProtocol_V10.Constants.EDataType.CP2_GPIO));
                         }
                         else if(firmwareUpdateCmd.Name.IfContains("cp2_usb-v"))
                         {
                             // Select CP2 USB Firmware Update
                             packetData.FirmwareType = (ushort)ETimp2UpdateFirmwareTypes.CP2_USB;
                             // Issue # 5
-                            _handlerContext.FirmwareUpdateCounter.AddOperationRequest(PLINKDEVICE_FIRMWARE_UPDATE_SUCCESS, StackContextUtils.GetPLinkDeviceTypeCount(VTable, WelsaTro.Constants.EDataType.CP2_USBAUDIO));
+                            _handlerContext.FirmwareUpdateCounter.AddOperationRequest(PLINKDEVICE_FIRMWARE_UPDATE_SUCCESS, StackContextUtils.GetPLinkDeviceTypeCount(VTable, RmrProtocol_V10.Constants.EDataType.CP2_USBAUDIO));
                         }
                         else if (firmwareUpdateCmd.Name.IfContains("cp2_dialog-v"))
                         {
                             // Select CP2 DIALOG Firmware Update
                             packetData.FirmwareType = (ushort)ETimp2UpdateFirmwareTypes.CP2_DIALOG;
                             // Issue # 5
-                            _handlerContext.FirmwareUpdateCounter.AddOperationRequest(PLINKDEVICE_FIRMWARE_UPDATE_SUCCESS, StackContextUtils.GetPLinkDeviceTypeCount(VTable, WelsaTro.Constants.EDataType.CP2_DIALOG));
+                            _handlerContext.FirmwareUpdateCounter.AddOperationRequest(PLINKDEVICE_FIRMWARE_UPDATE_SUCCESS, StackContextUtils.GetPLinkDeviceTypeCount(VTable, RmrProtocol_V10.Constants.EDataType.CP2_DIALOG));
                         }
                         else
                         {

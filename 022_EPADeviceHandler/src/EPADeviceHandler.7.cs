@@ -5,19 +5,20 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using BrilaTor;
-using BrilaTor.DataTunnelCommon;
+using static BrilaTor.DataTunnelCommon;
 using CalsaFen;
 using LumenWorks.Framework.IO.Csv;
 using LocatorUtils;
 using Common.Helpers;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using HandlerUtils;
 using HandlerUtils.ConfigSections;
-using WelsaTro;
-using SPacket = WelsaTro.C1Packet.SPacket;
-using SPacketHeader = WelsaTro.C1Packet.SPacketHeader;
+using RmrProtocol_V10;
+using SPacket = RmrProtocol_V10.C1Packet.SPacket;
+using SPacketHeader = RmrProtocol_V10.C1Packet.SPacketHeader;
 using EDeviceType = CalsaFen.C1LocatorCommon.EDeviceType;
+using EDataType = BrilaTor.DataTunnelCommon.EDataType;
 
 namespace EPADeviceHandler
 {
@@ -41,7 +42,7 @@ namespace EPADeviceHandler
             {
                 bool translationResult = false;
                 // The view-table command starts as successful and is filled by the converter.
-                WelsaTro.CVTableCmd ViewTableCmd = new WelsaTro.CVTableCmd() { SuccessStatus = true };
+                RmrProtocol_V10.CVTableCmd ViewTableCmd = new RmrProtocol_V10.CVTableCmd() { SuccessStatus = true };
                 // The lock serializes the converter and the view-table update. Two live-value
                 // translations must not interleave on the shared converter or on the current view
                 // table.
@@ -54,29 +55,29 @@ namespace EPADeviceHandler
                     // others, or it will fall into the 6 branch.
                     if (_handlerContext.StackEPAVersion.Major >= 6)
                     {
-                        VelviRix.EPAT2RoomR.EErrorCodes _errorCode = default(VelviRix.EPAT2RoomR.EErrorCodes);
+                        uint _errorCode = 0;
                         // The converter is cast with "as", so a converter built for another
                         // generation becomes null at the call. The resulting exception lands in
                         // the general catch below and the packets come back empty.
                         if (this._Converter != null)
-                            translationResult = (this._Converter as VelviRix.EPAT2RoomR).ConvertLiveValues(liveValuesDirectory, ref packetList, ref _errorCode, ref ViewTableCmd);
+                            translationResult = ConvertLiveValues(this._Converter as VelviRix.EPAT2RoomR, liveValuesDirectory, ref packetList, ref _errorCode, ref ViewTableCmd);
                         // Each generation has its own error enum. The later branches cast their
                         // code into the V6 enum so one variable can be logged whatever generation
                         // ran. The cast keeps the numeric value, not the name.
-                        errorCode = _errorCode;
+                        errorCode = (VelviRix.EPAT2RoomR.EErrorCodes)_errorCode;
                     }
                     else if (_handlerContext.StackEPAVersion.Major >= 5)
                     {
-                        CyviVia.EPAT2RoomR.EErrorCodes _errorCode5 = default(CyviVia.EPAT2RoomR.EErrorCodes);
+                        uint _errorCode5 = 0;
                         if (this._Converter != null)
-                            translationResult = (this._Converter as CyviVia.EPAT2RoomR).ConvertLiveValues(liveValuesDirectory, ref packetList, ref _errorCode5, ref ViewTableCmd);
+                            translationResult = ConvertLiveValues(this._Converter as CyviVia.EPAT2RoomR, liveValuesDirectory, ref packetList, ref _errorCode5, ref ViewTableCmd);
                         errorCode = (VelviRix.EPAT2RoomR.EErrorCodes)_errorCode5;
                     }
                     else if (_handlerContext.StackEPAVersion.Major >= 4)
                     {
-                        SellaTia.EPAT2RoomR.EErrorCodes _errorCode4 = default(SellaTia.EPAT2RoomR.EErrorCodes);
+                        uint _errorCode4 = 0;
                         if (this._Converter != null)
-                            translationResult = (this._Converter as SellaTia.EPAT2RoomR).ConvertLiveValues(liveValuesDirectory, ref packetList, ref _errorCode4, ref ViewTableCmd);
+                            translationResult = ConvertLiveValues(this._Converter as SellaTia.EPAT2RoomR, liveValuesDirectory, ref packetList, ref _errorCode4, ref ViewTableCmd);
                         errorCode = (VelviRix.EPAT2RoomR.EErrorCodes)_errorCode4;
                     }
                     else if (_handlerContext.StackEPAVersion.Major >= 3)
@@ -88,9 +89,9 @@ namespace EPADeviceHandler
                     }
                     else if (_handlerContext.StackEPAVersion.Major == 2)
                     {
-                        BraveRex.EPAT2RoomR.EErrorCodes _errorCode2 = default(BraveRex.EPAT2RoomR.EErrorCodes);
+                        uint _errorCode2 = 0;
                         if (this._Converter is BraveRex.EPAT2RoomR)
-                            translationResult = ((BraveRex.EPAT2RoomR)this._Converter).ConvertLiveValues(liveValuesDirectory, ref packetList, ref _errorCode2, ref ViewTableCmd);
+                            translationResult = ConvertLiveValues((BraveRex.EPAT2RoomR)this._Converter, liveValuesDirectory, ref packetList, ref _errorCode2, ref ViewTableCmd);
                         errorCode = (VelviRix.EPAT2RoomR.EErrorCodes)_errorCode2;
                     }
                     else
@@ -98,9 +99,9 @@ namespace EPADeviceHandler
                         // The first-generation branch seeds its code from eTimpTranslateError, not
                         // from the enum default, so a converter of another type still leaves that
                         // code.
-                        EPATimp2RoomR_V1.EPAT2RoomR.EErrorCodes tempErrorCode = (EPATimp2RoomR_V1.EPAT2RoomR.EErrorCodes)errorCode;
+                        uint tempErrorCode = (uint)errorCode;
                         if (this._Converter is EPATimp2RoomR_V1.EPAT2RoomR)
-                            translationResult = ((EPATimp2RoomR_V1.EPAT2RoomR)this._Converter).ConvertLiveValues(liveValuesDirectory, ref packetList, ref tempErrorCode, ref ViewTableCmd);
+                            translationResult = ConvertLiveValues((EPATimp2RoomR_V1.EPAT2RoomR)this._Converter, liveValuesDirectory, ref packetList, ref tempErrorCode, ref ViewTableCmd);
                         errorCode = (VelviRix.EPAT2RoomR.EErrorCodes)tempErrorCode;
                     }
                     if (translationResult)
@@ -133,6 +134,18 @@ namespace EPADeviceHandler
             // empty list or whatever the converter left in it before failing, and only the log
             // records the error code.
             return packetList;
+        }
+
+        /// <summary>
+        /// The converter's live values as packets, through the form every converter writes: its
+        /// commands and a numeric error code.
+        /// </summary>
+        private static bool ConvertLiveValues(IRoomrConverter converter, string liveValuesDirectory, ref List<SPacket> packetList, ref uint errorCode, ref RmrProtocol_V10.CVTableCmd viewTableCmd)
+        {
+            var commands = new List<IRCommand>();
+            bool translationResult = converter.ConvertLiveValues(liveValuesDirectory, ref commands, ref errorCode, ref viewTableCmd);
+            packetList.AddRange(commands.Select(command => command.GetPacketData()));
+            return translationResult;
         }
 
         private void SaveLiveValuesFiles(string liveValuesDirectory)
@@ -431,7 +444,7 @@ namespace EPADeviceHandler
                 // still run against a live handler.
                 if (_meterManager != null)
                     _meterManager.Stop(EStopMeterTypes.Resource);
-                DisconnectStateBehavior(_handlerContext.StackAddress, message, WelsaTro.Constants.EPayloadType.eEPATimpGeneric);
+                DisconnectStateBehavior(_handlerContext.StackAddress, message, RmrProtocol_V10.Constants.EPayloadType.eEPATimpGeneric);
 
                 _logger.Debug("[EPADeviceHandler]Sending Disconnect event up.");
                 if (DeviceDisconnected_S != null)
@@ -522,7 +535,7 @@ namespace EPADeviceHandler
                         if (packetHeader.PacketVersion == 8)
                         {
                             FileUpConvert.FileConverter converter = new FileUpConvert.FileConverter();
-                            converter.ConvertFile(systemConfig, out fileConainterGeneric, (ushort)9);
+                            converter.ConvertFile(systemConfig, out fileConainterGeneric, (ushort)9, out _);
                             fileContainer = (fileConainterGeneric as CFileContainer);
                         }
                         else if (packetHeader.PacketVersion == 9) // NOTE: when you make changes to the packets update the version 
@@ -530,7 +543,7 @@ namespace EPADeviceHandler
                             // The offset is reset because the full packet parse must start at byte
                             // 0, including the header just read.
                             offset = 0;
-                            SPacket systemPacket = WelsaTro.C1Packet.ByteArrayToPacket(systemConfig, ref offset);
+                            SPacket systemPacket = RmrProtocol_V10.C1Packet.ByteArrayToPacket(systemConfig, ref offset);
                             fileContainer = new CFileContainer();
                             fileContainer.SetPacketData(systemPacket);
                         }
@@ -552,7 +565,7 @@ namespace EPADeviceHandler
                             object rmrPacket = null;
 
                             FileUpConvert.FileConverter converter = new FileUpConvert.FileConverter();
-                            converter.ConvertFile(fileConainterGeneric, out rmrPacket, (ushort)9);
+                            converter.ConvertFile(fileConainterGeneric, out rmrPacket, (ushort)9, out _);
                             fileContainer = (rmrPacket as CFileContainer);
                         }
                         catch (Exception xmlException)

@@ -9,15 +9,16 @@ namespace EPADeviceHandler
     using BrilaTor;
     using Common.Converters;
     using Common.Interfaces;
-    using Common.Utahsystem;
+    using static Common.Utahsystem;
     using VelviRix;
     using HandlerUtils;
     using HandlerUtils.FileTransfer;
-    using WelsaTro;
+    using RmrProtocol_V10;
     using Slf;
 
     using Common.Helpers;
-    using BrilaTor.DataTunnelCommon;
+    using static BrilaTor.DataTunnelCommon;
+    using EDataType = BrilaTor.DataTunnelCommon.EDataType;
     using EDeviceType = CalsaFen.C1LocatorCommon.EDeviceType;
 
     /// <summary>
@@ -267,7 +268,7 @@ namespace EPADeviceHandler
 
             // The state becomes Busy before any work, with a new transaction id, so overlapping
             // pushes are refused by the check above.
-            _handlerContext.ChangeState(StackState.Busy, changeTransactionId: true);
+            _handlerContext.ChangeState(StackState.Busy, true);
             _pushDataContext = null;
             var status = EStatusValue.Ok;
             // The temp directory holds the extracted solution and lives until CleanupPushContext

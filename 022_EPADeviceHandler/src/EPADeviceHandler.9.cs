@@ -6,7 +6,7 @@ using System.Threading;
 using BrilaTor;
 using CalsaFen;
 using HandlerUtils;
-using WelsaTro;
+using RmrProtocol_V10;
 using EPAT2RoomR = VelviRix.EPAT2RoomR;
 
 namespace EPADeviceHandler
@@ -78,7 +78,7 @@ namespace EPADeviceHandler
     /// only used when the first is empty, and the kernel is returned unchanged when it is null or
     /// both are empty.
     /// </summary>
-    private WelsaTro.CKernel EmbedVirtualDIDInKernel(WelsaTro.CKernel cKernel)
+    private RmrProtocol_V10.CKernel EmbedVirtualDIDInKernel(RmrProtocol_V10.CKernel cKernel)
     {
       if (cKernel != null && cKernel.TimpDevicePropObjs.Length != 0)
       {
@@ -422,12 +422,12 @@ namespace EPADeviceHandler
             _sendQueue.Enqueue(packet);
           }
 
-        _logger.Debug("[EPADeviceHandler][SendQueueThread] PauseSendQueueProcessing is true. Queued packet of type {0}.", (WelsaTro.Constants.EPayloadType)packet.Value.Payload.Header.PayloadType);
+        _logger.Debug("[EPADeviceHandler][SendQueueThread] PauseSendQueueProcessing is true. Queued packet of type {0}.", (RmrProtocol_V10.Constants.EPayloadType)packet.Value.Payload.Header.PayloadType);
         }
         else if (packet != null)
         {
           ProcessSendPacket(_handlerContext.StackAddress, DataTunnelCommon.EDataType.CDT, packet.Value);
-          _logger.Debug("[EPADeviceHandler][SendQueueThread] sending CDT packet of type {0}.", (WelsaTro.Constants.EPayloadType)packet.Value.Payload.Header.PayloadType);
+          _logger.Debug("[EPADeviceHandler][SendQueueThread] sending CDT packet of type {0}.", (RmrProtocol_V10.Constants.EPayloadType)packet.Value.Payload.Header.PayloadType);
         }
 
         // Once the backlog passes the threshold, each cycle sleeps to slow the sending rate. This

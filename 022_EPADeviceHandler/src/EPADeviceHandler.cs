@@ -10,32 +10,22 @@ using System.Threading;
 using System.Security.Cryptography;
 using System.Timers;
 using CalsaFen;
-using WelsaTro;
-using WelsaTro.CResCommandMsg.CFileXfer;
-using WelsaTro.CResCommandMsg.CFileXfer.CFirmwareUpdate;
-using WelsaTro.CResCommandMsg.CFileXfer.CFTPLogMsgs;
-using WelsaTro.CResCommandMsg.CFileXfer.CFTPSysFileMsgs;
-using WelsaTro.CResCommandMsg.CFileXfer.CFTPSysFileMsgs.CFTPpushSDF;
-using WelsaTro.CResCommandMsg.CFileXfer.CFTPSysFileMsgs.CFTPpushLive;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 using Common.Helpers;
-using Common.Locator;
-using Common.Utahsystem;
-using PackageUtils;
+using static Common.Utahsystem;
 using Slf;
 
 using BrilaTor;
-using BrilaTor.DataTunnelCommon;
+using static BrilaTor.DataTunnelCommon;
 using HandlerUtils;
 using Common.Interfaces;
-using Common.Constants;
 using HandlerUtils.ConfigSections;
-using BrilaTor.ADFamilyCommon;
 using Common;
-using rr_common.xformer_lib;
 using RoomRSmartQ;
-using rr_common.discovery;
 
-using SavedValueFile = System.Collections.Generic.Dictionary<WelsaTro.Constants.EPayloadType,
+using SavedValueFile = System.Collections.Generic.Dictionary<RmrProtocol_V10.Constants.EPayloadType,
                                                              System.Collections.Generic.List<string>>;
 
 using EPARoomR_V3Common = EPATimp2RoomR_V3.EPPT2RoomRCommon;
@@ -520,6 +510,22 @@ namespace EPADeviceHandler
             // converter for that stack's version.
             _Converter = null;
             ClearVTableData();
+        }
+
+        /// <summary>
+        /// Send command asynchronously to device, running the master initialization after a push
+        /// </summary>
+        public DataTunnelCommon.EStatusValue SendCommandToDevice_S(string connectionString, DataTunnelCommon.EDataType dataType, C1Packet.SPacket data)
+        {
+            return SendCommandToDevice_S(connectionString, dataType, data, true);
+        }
+
+        /// <summary>
+        /// Send command asynchronously to device; the handler picks the device type it forwards with
+        /// </summary>
+        public DataTunnelCommon.EStatusValue SendCommandToDevice_S(C1LocatorCommon.EDeviceType devtype, string connectionString, DataTunnelCommon.EDataType dataType, C1Packet.SPacket data)
+        {
+            return SendCommandToDevice_S(connectionString, dataType, data);
         }
 
         /// <summary>

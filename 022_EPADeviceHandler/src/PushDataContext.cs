@@ -3,7 +3,7 @@ using System.Linq;
 using VelviRix;
 using HandlerUtils;
 
-using WelsaTro;
+using RmrProtocol_V10;
 
 namespace EPADeviceHandler
 {

@@ -1,13 +1,11 @@
-using LorneDex.Diagnostics;
 using BrilaTor;
 using HandlerUtils;
-using WelsaTro;
-using WelsaTro.CDimensions;
+using RmrProtocol_V10;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
 using System.Timers;
 using System.Xml.Serialization;
-using MF_FileContainer = WelsaTro.CFileContainer;
+using MF_FileContainer = RmrProtocol_V10.CFileContainer;
 
 namespace EPADeviceHandler
 {

@@ -1204,6 +1204,11 @@ namespace Common
             Script,
             GLink,
             CameraPreset,
+            // 022_EPADeviceHandler and 059_GRHandler: their names for these types, and the live
+            // values a run command can ask for
+            Macros = Macro,
+            AudioConfiguration = Configuration,
+            LiveValues,
         }
 
         // ******** Order of values is important. ********
@@ -2623,7 +2628,11 @@ namespace Common
         public enum UtahConsoleApp
         {
             UNKNOWN = 0,
-            Unknown = UNKNOWN
+            Unknown = UNKNOWN,
+            // 022_EPADeviceHandler and 059_GRHandler: the programs their connections' temporary
+            // folders are kept for
+            ePB = 1,
+            GRHandler = 2
         }
 
         // 081_LocatorUtils: the device models the locator service's client tells apart, by their

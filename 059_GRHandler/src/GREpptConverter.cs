@@ -1,18 +1,14 @@
 using Common.Interfaces;
+using System;
 using System.Collections.Generic;
-using WelsaTro;
-using LorneDex_Solutions.Classes;
-using SLF.Collections;
-using SLF.Helpers;
+using System.Linq;
+using Common.Helpers;
+using RmrProtocol_V10;
 using HandlerUtils;
 using BrilaTor;
 using Common;
-using LorneDex_Common;
-using LorneDex_Common.Constants;
 
-using LorneDex.Common.Enums;
 
-using LorneDex.Solutions.Classes;
 using EPPT2RoomR_V3;
 
 namespace GRHandler
@@ -95,18 +91,15 @@ namespace GRHandler
         }
 
         /// <summary>
-        /// The source address is always zero; the destination is the first device's ID, or zero
-        /// when no kernel is set. The vtable is not used, and commandNotSupported is always false.
+        /// The packet of the command form below. The vtable is not used, and commandNotSupported is
+        /// always false.
         /// </summary>
         public bool ConvertFromEpa(CVTable vtable, byte[] epaPacket, out C1Packet.SPacket roomrPacket, out bool commandNotSupported)
         {
-            int sourceAddress = 0;
-            // With a kernel set, its device list must have at least one entry. The device ID is
-            // truncated to a byte, so an ID of 300 is sent as 44.
-            byte destinationAddress = _Kernel == null ? (byte)0 : (byte)_Kernel.Devices[0].DeviceID;
-            commandNotSupported = false;
-            return (CommandConverter.ConvertFromEpa((uint)sourceAddress, destinationAddress,
-                epaPacket, out roomrPacket));
+            IRCommand command;
+            bool converted = ConvertFromEpa(vtable, epaPacket, out command, out commandNotSupported);
+            roomrPacket = converted ? command.GetPacketData() : new C1Packet.SPacket();
+            return converted;
         }
 
         /// <summary>
@@ -114,13 +107,68 @@ namespace GRHandler
         /// </summary>
         public bool ConvertToEPA(C1Packet.SPacket roomrPacket, out byte[] epaPacket, CVTable vtable)
         {
+            List<byte[]> frames;
+            Tuple<RmrProtocol_V10.Constants.EPayloadType, object> command = Decoder.CommandDecoder(roomrPacket);
+            bool converted = ConvertToEPA(command == null ? null : command.Item2 as IRCommand, out frames, vtable);
+            epaPacket = converted ? frames.SelectMany(frame => frame).ToArray() : null;
+            return converted;
+        }
+
+        #region IRoomrConverter Members
+
+        /// <summary>
+        /// The RoomR command of a frame from the kernel's first device (zero when no kernel is
+        /// set), located in the GreenRiver model, as the data tunnel reads them.
+        /// </summary>
+        public bool ConvertFromEpa(CVTable vtable, byte[] epaPacket, out IRCommand roomrPacket, out bool commandNotSupported)
+        {
+            // With a kernel set, its device list must have at least one entry. The device ID is
+            // truncated to a byte, so an ID of 300 is sent as 44.
+            byte destinationAddress = _Kernel == null ? (byte)0 : (byte)_Kernel.Devices[0].DeviceID;
+            commandNotSupported = false;
+            return CommandConverter.ConvertFromEpa(CGreenRiver.GreenRiverType, destinationAddress, epaPacket, out roomrPacket);
+        }
+
+        /// <summary>
+        /// The frames that carry the command to the kernel's first device, zero when no kernel is
+        /// set.
+        /// </summary>
+        public bool ConvertToEPA(IRCommand roomrPacket, out List<byte[]> epaPacket, CVTable vtable)
+        {
             byte destinationAddress = _Kernel == null ? (byte)0 : (byte)_Kernel.Devices[0].DeviceID;
             return CommandConverter.ConvertToEPA(roomrPacket, out epaPacket, destinationAddress);
         }
 
+        /// <summary>
+        /// Live values are read from the device's files through RoomRConverter, which the handler
+        /// calls with the device's type and id; this form has neither.
+        /// </summary>
+        public bool ConvertLiveValues(string directoryToFileSet, ref List<IRCommand> commands, ref uint error, ref CVTableCmd vtable)
+        {
+            error = (uint)EErrorCodes.MethodNotImplemented;
+            return false;
+        }
+
+        /// <summary>
+        /// The CSV file set is written from a solution file through RoomRConverter, which the
+        /// handler calls; this form has no file.
+        /// </summary>
+        public bool ConvertToCSV(ref CVTable vtable, string csvDestinationPath, ref uint error, bool push)
+        {
+            error = (uint)EErrorCodes.MethodNotImplemented;
+            return false;
+        }
+
+        public int GetMaxSupportedFirmwareVersion()
+        {
+            return 3;
+        }
+
+        #endregion IRoomrConverter Members
+
         #region converter dictionaries
 
-        public Dictionary<string, WelsaTro.Constants.EDataType> GroupTypes
+        public Dictionary<string, RmrProtocol_V10.Constants.EDataType> GroupTypes
         {
             get { return CommandConverter.GroupTypes; }
             set { CommandConverter.GroupTypes = value; }

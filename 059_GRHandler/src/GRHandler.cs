@@ -6,7 +6,7 @@ using Common;
 using HandlerUtils;
 using HandlerUtils.ConfigSections;
 using HandlerUtils.FileTransfer;
-using WelsaTro;
+using RmrProtocol_V10;
 using Slf;
 using System;
 using System.Collections.Generic;
@@ -21,14 +21,14 @@ using Common.Converters;
 using Common.Helpers;
 using EPPT2RoomR_V3;
 using EpptProtocol_V3;
-using HandlerUtils.Utilities;
 using RoomRSmartQ;
 using Common.Interfaces;
 using static Common.Utahsystem;
-using static WelsaTro.C1Packet;
+using static RmrProtocol_V10.C1Packet;
 using static EPPT2RoomR_V3.RoomRConverter;
 using static EPPT2RoomR_V3.EPPT2RoomRCommon;
-using Constants = WelsaTro.Constants;
+using Constants = RmrProtocol_V10.Constants;
+using RunCmdType = Common.Utahsystem.ERunCmdType;
 using Timer = System.Timers.Timer;
 #endregion Using Directives
 
@@ -200,7 +200,7 @@ namespace GRHandler
 
         #region Properties
 
-        public WelsaTro.CKernel Kernel
+        public RmrProtocol_V10.CKernel Kernel
         {
             get
             {
@@ -216,7 +216,7 @@ namespace GRHandler
                     if (value != null)
                     {
                         CGRDevice device = _conversionDT.Kernel.Devices[0];
-                        SetDeviceIDAndType(true, (int)device.DeviceID, device.DeviceType);
+                        SetDeviceIDAndType(true, (int)device.DeviceID, (int)device.DeviceType);
                     }
                     else
                     {
@@ -270,12 +270,12 @@ namespace GRHandler
 
         }
 
-        public DataTunnelCommon.EStatusValue ConnectToDevice_S(C1LocatorCommon.EDeviceType devType, string connectionString, WelsaTro.C1Packet.SPacket data, string userName = "", string password = "")
+        public DataTunnelCommon.EStatusValue ConnectToDevice_S(C1LocatorCommon.EDeviceType devType, string connectionString, RmrProtocol_V10.C1Packet.SPacket data, string userName = "", string password = "")
         {
             return this.ConnectToDevice_S(devType, connectionString, data, userName, password, null);
         }
 
-        public DataTunnelCommon.EStatusValue ConnectToDevice_S(C1LocatorCommon.EDeviceType devType, string connectionString, WelsaTro.C1Packet.SPacket data, string userName = "", string password = "", IBasicDiscoveryData discoveryData = null)
+        public DataTunnelCommon.EStatusValue ConnectToDevice_S(C1LocatorCommon.EDeviceType devType, string connectionString, RmrProtocol_V10.C1Packet.SPacket data, string userName = "", string password = "", IBasicDiscoveryData discoveryData = null)
         {
             _conversionDT = new ConversionDataTunnel(devType);
             _conversionDT.DataReceived_S += DataTunnelDataReceivedHandler;
@@ -290,7 +290,7 @@ namespace GRHandler
             ReportProgress(ProgressEvents.EPPT_ConnectClicked);
             _logger.Debug("[GRHandler][ConnectToDevice_S] -- connecting to {0} of type {1}", connectionString, devType);
 
-            Version version = discoveryData.Version.GetEPAVersionNumber();
+            Version version = StackContextUtils.GetEPAVersionNumber(discoveryData.Version);
 
             //Since there is currently only one convertor it is used for every version.
             if (version.Major == 3)
@@ -425,12 +425,20 @@ namespace GRHandler
             
         }
 
-        public DataTunnelCommon.EStatusValue SendCommandToDevice_S(string connectionString, DataTunnelCommon.EDataType dataType, WelsaTro.C1Packet.SPacket data)
+        public DataTunnelCommon.EStatusValue SendCommandToDevice_S(string connectionString, DataTunnelCommon.EDataType dataType, RmrProtocol_V10.C1Packet.SPacket data)
         {
             DataTunnelCommon.EStatusValue ret = DataTunnelCommon.EStatusValue.Pending;
             _sendQueue.AddItem(data);
             ThreadPool.QueueUserWorkItem(ProcessSendQueue);
             return ret;
+        }
+
+        /// <summary>
+        /// Queued as the three-argument form; the handler picks the device type it forwards with.
+        /// </summary>
+        public DataTunnelCommon.EStatusValue SendCommandToDevice_S(C1LocatorCommon.EDeviceType devtype, string connectionString, DataTunnelCommon.EDataType dataType, RmrProtocol_V10.C1Packet.SPacket data)
+        {
+            return SendCommandToDevice_S(connectionString, dataType, data);
         }
 
 
@@ -445,7 +453,7 @@ namespace GRHandler
         }
 
 
-        private BrilaTor.DataTunnelCommon.EStatusValue ProcessSendPacket(string connectionString, BrilaTor.DataTunnelCommon.EDataType dataType, WelsaTro.C1Packet.SPacket data)
+        private BrilaTor.DataTunnelCommon.EStatusValue ProcessSendPacket(string connectionString, BrilaTor.DataTunnelCommon.EDataType dataType, RmrProtocol_V10.C1Packet.SPacket data)
         {
             DataTunnelCommon.EStatusValue retValue = DataTunnelCommon.EStatusValue.Failure;
             bool passThrough = false;
@@ -488,26 +496,26 @@ namespace GRHandler
                     passThrough = true;
                     break;
 
-                case WelsaTro.Constants.EPayloadType.Disconnect:
+                case RmrProtocol_V10.Constants.EPayloadType.Disconnect:
                     if (_meterManager != null)
                         _meterManager.Stop(EStopMeterTypes.ConversionMode);
 
                     _logger.Info("[GRHandler] Sending Disconnect Command message to data tunnel -- passing through");
                     break;
 
-                case WelsaTro.Constants.EPayloadType.RunCommand:
+                case RmrProtocol_V10.Constants.EPayloadType.RunCommand:
                     CRunCommand runCommand = new CRunCommand();
                     runCommand.SetPacketData(data);
                     _logger.Info("[GRHandler] Sending Run Command message to device to run {0} and type {1}", runCommand.CommandName, runCommand.CommandType);
                     break;
 
-                case WelsaTro.Constants.EPayloadType.MeterCmd:
+                case RmrProtocol_V10.Constants.EPayloadType.MeterCmd:
                     CMeterCmd meterCmd = new CMeterCmd();
                     meterCmd.SetPacketData(data);
                     _meterManager.MeterRequest(connectionString, meterCmd);
                     break;
 
-                case WelsaTro.Constants.EPayloadType.AudioPresenceCmd:
+                case RmrProtocol_V10.Constants.EPayloadType.AudioPresenceCmd:
                      CAudioPresenceCmd apCmd = new CAudioPresenceCmd();
                      apCmd.SetPacketData (data);
                     _meterManager.AudioPresenceRequest(connectionString, apCmd);
@@ -605,7 +613,7 @@ namespace GRHandler
 
         private void DataTunnelDataReceivedHandler(string connectionString, C1LocatorCommon.EDeviceType devType,
             DataTunnelCommon.EStatusValue status, DataTunnelCommon.EDataType dataType,
-            WelsaTro.C1Packet.SPacket packet)
+            RmrProtocol_V10.C1Packet.SPacket packet)
         {
             _inQueue.AddItem(packet);
             ThreadPool.QueueUserWorkItem(ProcessQueue);
@@ -628,7 +636,7 @@ namespace GRHandler
 
         private void ProcessPacket(string connectionString, C1LocatorCommon.EDeviceType devType,
             DataTunnelCommon.EStatusValue status, DataTunnelCommon.EDataType dataType,
-            WelsaTro.C1Packet.SPacket packet)
+            RmrProtocol_V10.C1Packet.SPacket packet)
         {
             SPacket? returnPacket = null;
 
@@ -861,7 +869,7 @@ namespace GRHandler
                     CTransferFile transferFile = translatedCommand.Item2 as CTransferFile;
                     if (transferFile.SuccessStatus)
                     {
-                        if (transferFile.FileType == (byte)Constants.EUploadDownloadTypes.FILE_TYPE_VBOXTABLE)
+                        if (transferFile.FileType == (byte)EUploadDownloadFileTypes.FILE_TYPE_VBOXTABLE)
                         {
                             // should have vbox table file
                             _logger.Debug("[GRHandler] Received a response to upload vboxtable.txt");
@@ -889,7 +897,7 @@ namespace GRHandler
 
                             }
                         }
-                        else if (transferFile.FileType == (byte)Constants.EUploadDownloadTypes.FILE_TYPE_CSV)
+                        else if (transferFile.FileType == (byte)EUploadDownloadFileTypes.FILE_TYPE_CSV)
                         {
                             _logger.Debug("[GRHandler] Successfully transferred file {0} of type {1} to the stack.", transferFile.Name, (EUploadDownloadFileTypes)transferFile.FileType);
                             if (_pushDataContext != null)
@@ -973,8 +981,8 @@ namespace GRHandler
                     }
                     break;
 
-                case WelsaTro.Constants.EPayloadType.Reset:
-                case WelsaTro.Constants.EPayloadType.SystemDefault:
+                case RmrProtocol_V10.Constants.EPayloadType.Reset:
+                case RmrProtocol_V10.Constants.EPayloadType.SystemDefault:
                         returnPacket = null;
                         forwardOn = false;
                         HandleSystemDefaultOrReset(connectionString, devType, dataType, translatedCommand.Item1);
@@ -1257,7 +1265,7 @@ namespace GRHandler
             DataTunnelCommon.EStatusValue ret = DataTunnelCommon.EStatusValue.Failure;
 
             //Request the  live_all.tgz file as it has all live values.
-            var getLiveValues = new WelsaTro.CGetLiveValues();
+            var getLiveValues = new RmrProtocol_V10.CGetLiveValues();
             getLiveValues.Name = LIVE_DIR_TGZ;
             var gLVOut = getLiveValues.GetPacketData();
 
@@ -1499,7 +1507,7 @@ namespace GRHandler
                 {
                     if (
                         RoomRConverter.ConvertLiveValues((byte)DeviceType, (byte)DeviceId, endpointLvsFile,
-                            matrixLvsFile, boxLVFile, vboxTableFile, DanteLabelFile, out packets, out errorCode))
+                            matrixLvsFile, boxLVFile, vboxTableFile, DanteLabelFile, out List<IRCommand> commands, out errorCode))
                     {
                         _logger.Info("[GRHandler] ConvertLiveValues completed Successfully.");
                     }
@@ -1508,6 +1516,7 @@ namespace GRHandler
                         _logger.Info(string.Format("[GRHandler] ConvertLiveValues completed FAILED. Error: {0}",
                             errorCode));
                     }
+                    packets = commands.Select(command => command.GetPacketData()).ToList();
                 }
                 else
                 {
@@ -1558,7 +1567,7 @@ namespace GRHandler
 
             var getPPTFile = new CTransferFile();
             getPPTFile.ToDevice = false;
-            getPPTFile.FileType = (byte)Constants.EUploadDownloadTypes.FILE_TYPE_VBOXTABLE;
+            getPPTFile.FileType = (byte)EUploadDownloadFileTypes.FILE_TYPE_VBOXTABLE;
             getPPTFile.Name = "vboxtable.txt";
             //Send the command msg to the device
             SendCommandToDevice_S(connectionString, DataTunnelCommon.EDataType.Command,
@@ -1594,7 +1603,7 @@ namespace GRHandler
         /// <param name="dataType"></param>
         /// <param name="data"></param>
         /// <returns></returns>
-        private DataTunnelCommon.EStatusValue SendToConversionDT(string connectionString, DataTunnelCommon.EDataType dataType, WelsaTro.C1Packet.SPacket data)
+        private DataTunnelCommon.EStatusValue SendToConversionDT(string connectionString, DataTunnelCommon.EDataType dataType, RmrProtocol_V10.C1Packet.SPacket data)
         {
             if (_conversionDT != null)
             {
@@ -2302,19 +2311,19 @@ namespace GRHandler
         {
             if (data != null && data.Length > 0) {
                 uint hmm = 0;
-                SPacket p = ByteArrayToPacket(data, out hmm);
+                SPacket p = ByteArrayToPacket(data, ref hmm);
                 CFileContainer f = new CFileContainer();
                 if (f.SetPacketData(p)) {
                     CKernel cKernelModified = EmbedVirtualDIDInKernel(f.Kernel);
                     f.Kernel = cKernelModified;
                     SPacket fPacket = f.GetPacketData();
-                    return WelsaTro.C1Packet.PacketToByteArray(fPacket);
+                    return RmrProtocol_V10.C1Packet.PacketToByteArray(fPacket);
                 }
             }
             return null;
         }
 
-        private CKernel EmbedVirtualDIDInKernel(WelsaTro.CKernel cKernel)
+        private CKernel EmbedVirtualDIDInKernel(RmrProtocol_V10.CKernel cKernel)
         {
             if (cKernel != null && cKernel.Devices.Length > 0) {
 
@@ -2332,7 +2341,7 @@ namespace GRHandler
         {
             if (sdfByteArray != null) {
                 uint hmm = 0;
-                SPacket p = WelsaTro.C1Packet.ByteArrayToPacket(sdfByteArray, out hmm);
+                SPacket p = RmrProtocol_V10.C1Packet.ByteArrayToPacket(sdfByteArray, ref hmm);
                 CFileContainer f = new CFileContainer();
                 if (!f.SetPacketData(p)) {
                     return null;
@@ -2639,7 +2648,7 @@ namespace GRHandler
                 connect.Connection = new CConnection();
                 connect.Connection.UsrName = _handlerContext.Credentials.UserName;
                 connect.Connection.Password = _handlerContext.Credentials.Password;
-                connect.Connection.CommandPort = _handlerContext.StackAddress.GetCommandPort();
+                connect.Connection.CommandPort = StackContextUtils.GetCommandPort(_handlerContext.StackAddress);
                 connect.Connection.SuccessStatus = true;
 
                 if (DataReceived_S != null)

@@ -3,7 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
-using WelsaTro;
+using RmrProtocol_V10;
 
 using BrilaTor;
 

@@ -1,5 +1,5 @@
 using HandlerUtils;
-using WelsaTro;
+using RmrProtocol_V10;
 using System.Collections.Generic;
 using System.Linq;
 using EPPT2RoomR_V3;

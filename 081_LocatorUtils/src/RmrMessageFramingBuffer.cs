@@ -32,6 +32,14 @@ namespace LocatorUtils
             get { return _data; }
         }
 
+        /// <summary>
+        /// The header of the packet that starts at index in byteArray; index moves past the packet.
+        /// </summary>
+        public static C1Packet.SPacketHeader ByteArrayToPacketHeader(byte[] byteArray, ref uint index)
+        {
+            return C1Packet.ByteArrayToPacket(byteArray, ref index).Header;
+        }
+
         public List<byte[]> ExtractMsgs()
         {
             var msgs = new List<byte[]>();

@@ -193,6 +193,24 @@ namespace RmrProtocol_V10
     {
         public UInt32 DeviceType { get; set; }
         public UInt32 DeviceID { get; set; }
+
+        // 059_GRHandler: the properties a GreenRiver reports its ID and type in, as a connection
+        // names them, and the virtual ID a push stamps on it
+        public static UInt32 DeviceType_PropertyID
+        {
+            get { return 0x00013113; }
+        }
+
+        public static UInt32 DeviceID_PropertyID
+        {
+            get { return 0x00013112; }
+        }
+
+        public String VirtualDID
+        {
+            get { return Get<String>("VirtualDID"); }
+            set { Set("VirtualDID", value); }
+        }
     }
 
     /// <summary>

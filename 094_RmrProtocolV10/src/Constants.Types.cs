@@ -73,6 +73,13 @@ namespace RmrProtocol_V10
             RMR_OBJECT_LINK_GPIOTRANSMIT = 76,
             RMR_OBJECT_LINK_USBRECEIVE = 77,
             RMR_OBJECT_LINK_USBTRANSMIT = 78,
+            // 022_EPADeviceHandler: its names for the linked devices whose firmware it updates
+            Beamformer = RMR_DEVICE_LINK_BEAMFORM,
+            BF_MIC_ARRAY = RMR_DEVICE_LINK_BEAMFORM,
+            ATC_MIC = RMR_DEVICE_LINK_CTBEAMFORM2,
+            CP2_GPIO = RMR_DEVICE_LINK_CP2GPIOEXPANDER,
+            CP2_USBAUDIO = RMR_DEVICE_LINK_CP2USBEXPANDER,
+            CP2_DIALOG = RMR_DEVICE_LINK_DIALOG20,
 
             // 027_SellaTia (firmware 4): the object kinds its endpoint tables bind to (eDT_ values as the
             // firmware-8 converter numbers them; ECP2_ and DT_ name the same kinds), the RoomR object
@@ -2610,6 +2617,34 @@ namespace RmrProtocol_V10
             System_Checks = SystemChecks,
             Version = VersionCmd,
             XferFileBuffer = TransferFile,
+
+            // 022_EPADeviceHandler and 059_GRHandler: the names their handlers give the payloads
+            // the application sends and the unit answers, and those no class here sends (0, 2200
+            // and 5900 up)
+            Set_ControlValues = SetValue,
+            Get_ControlValues = GetValue,
+            Get_LiveValuesRequest = GetLiveValues,
+            SendFileToSpecifiedProtocol = GetLog,
+            SendFilenameForRequestViaSpecifiedProtocol = GetSystemFile,
+            Get_SystemFileNamesRequest = SetSystemFile,
+            Set_PLinkDeviceFirmwareUpdateCommand = FirmwareUpload,
+            GetSetFw = FirmwareUpload,
+            Set_RunCommand = RunCommand,
+            Set_MeterManagement = Meter,
+            Set_AudioPresenceRecorderControl = AudioPresence,
+            Set_GatePresenceRecorderControl = GatePresence,
+            Set_RFScanControl = RFScanCmd,
+            Set_FeedbackControlValue = FeedbackControl,
+            SetSysFile = SetSystemFile,
+            GetSysFile = GetSystemFile,
+            AudioPresenceCmd = AudioPresence,
+            Reset = SystemReset,
+            InvalidPayloadNumber = 0,
+            eEPATimpGeneric = 2200,
+            Set_ConfigValues = 2201,
+            Get_ConfigValues = 2202,
+            ResetItems = 2203,
+            DanteMapping = 5900,
 
             // 027_SellaTia (firmware 4): the payload types it names that no class here sends.
             KeyValue = 1800,

@@ -216,6 +216,19 @@ namespace RmrProtocol_V10
             Property<String>("Password", 0x00013108, "");
             Property<UInt32>("DeviceID", 0x00013112, 0u);
             Property<UInt16>("DeviceType", 0x00013113, (UInt16)0);
+            // 022_EPADeviceHandler and 059_GRHandler: the port the unit takes commands on
+            Property<UInt16>("CommandPort", 0x00022001, (UInt16)0);
+        }
+
+        public UInt16 CommandPort
+        {
+            get { return Get<UInt16>("CommandPort"); }
+            set { Set("CommandPort", value); }
+        }
+
+        public static UInt32 CommandPort_PropertyID
+        {
+            get { return 0x00022001; }
         }
 
         public String UsrName

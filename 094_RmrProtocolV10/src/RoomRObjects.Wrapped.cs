@@ -1378,6 +1378,8 @@ namespace RmrProtocol_V10
             Child<CRedundantDevInfo>("RedundantDevInfo");
             // 047_Model: the product the model made the device as
             Property<UInt16>("ModelProductID", 0x0004709B, (UInt16)0);
+            // 059_GRHandler: the virtual ID a push stamps on the device
+            Property<String>("VirtualDID", 0x0003006A, "");
         }
 
         public String SerialNumber

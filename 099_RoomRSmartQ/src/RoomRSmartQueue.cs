@@ -52,7 +52,9 @@ namespace RoomRSmartQ
         /// The enum order matches the scan order in the GetNext methods. All is only valid for
         /// ClearQueue and GetCount; AddItem refuses it.
         /// </summary>
-        public enum EPriority : byte { Highest, High, Medium, Low, Lowest, All }
+        public enum EPriority : byte { Highest, High, Medium, Low, Lowest, All,
+            // 022_EPADeviceHandler: its names for the default priority and for all of them
+            standard = Medium, MEDIUM = Medium, Exit = All }
 
         /// <summary>
         /// Counts the items replaced or dropped as duplicates since construction or the last

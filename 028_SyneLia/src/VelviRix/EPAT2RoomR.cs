@@ -45,7 +45,21 @@ namespace VelviRix
             PartialConversionFailed = 16,
             VTableIsNull = 17,
             KernelIsNull = 18,
-            InvalidMacroLine = 19
+            InvalidMacroLine = 19,
+
+            // 022_EPADeviceHandler: its names for these codes, and the translation warnings and
+            // errors it tells apart (20 up)
+            ecEPAT2RoomR_NoError = None,
+            eTimpTranslateError = ConversionFailed,
+            ERROR_TRANSLATION = ConversionFailed,
+            ecEPAT2RoomR_MissingOptionalFile = 20,
+            ecEPAT2RoomR_VTableDevNotFoundInKernel = 21,
+            ecEPAT2RoomR_CantSupportRoutesContraints = 22,
+            ecEPAT2RoomR_IlVoltageConstraint = 23,
+            ecEPAT2RoomR_IlPowerConstraint = 24,
+            ecEPAT2RoomR_IlPowerConstraintPostVol = 25,
+            ecEPAT2RoomR_ElPowerConstraint = 26,
+            UNKNOWN_EPAT_VERSION = 27
         }
 
         /// <summary>
@@ -72,6 +86,55 @@ namespace VelviRix
             CTDBFMFirmwareBundle = 17,
             BTFirmwareBundle = 18,
             CTHBFMFirmwareBundle = 19,
+
+            // 022_EPADeviceHandler: its names for these file types (a connection's table files come
+            // as VBOX files and the PLink device lists as live values; a push's CSV archive is a
+            // configuration and its solution software), and types of its own (20 up)
+            CONFIG = Config,
+            SOFTWARE = Software,
+            SyslogFile = Syslog,
+            UDFT_SYSTEM_FILE = Config,
+            CsvTarball = Config,
+            SDFFile = Software,
+            UpgradeBinaryPackage = Software,
+            SwConfig = Software,
+            UDFT_LIVE_VALUES = Live,
+            CURRENT_CMD_DIR_FILE = Live,
+            PlinkDevices = Live,
+            Sdf_Offline = Live,
+            VBoxTable = VBOX,
+            UDFT_ROOMRV3_UPDATE = VBOX,
+            DEV_NET_INFO_FNAME_FILE_REQ = LABELS,
+            UDFT_FIRMWARE = FirmwareBundle,
+            SDFOfflineImmediateMode = 20,
+            UDFT_RMDLINKDEVICES = 21,
+            UDFT_ROOMRV2_UPDATE = 22,
+            UDFT_SYSTEM_FILE_RECALL = 23,
+        }
+
+        /// <summary>
+        /// The EPA commands the device handler sends on its own, by their payload numbers.
+        /// </summary>
+        public enum EPATCommand : uint
+        {
+            CMD_DELFILE = (uint)SyneLia.Constants.EPayloadType.DELFILECmd
+        }
+
+        /// <summary>
+        /// The packet types the device handler sends, as the version's requests are typed.
+        /// </summary>
+        public enum EPacketType : uint
+        {
+            CMD = (uint)RoomRCmdData.EPacketType.Request
+        }
+
+        /// <summary>
+        /// The device types the device handler tells apart among a stack's devices; the number of
+        /// a RoomR version 2 device is the project's own choice.
+        /// </summary>
+        public static class EDeviceTypes
+        {
+            public const RmrProtocol_V10.Constants.EDataType ROOMR_V2 = (RmrProtocol_V10.Constants.EDataType)60002;
         }
 
         /// <summary>

@@ -30,7 +30,23 @@ namespace HandlerUtils
         /// <summary>
         /// Last code, 9.
         /// </summary>
-        DecompressionError = 0x009
+        DecompressionError = 0x009,
+
+        // 022_EPADeviceHandler and 059_GRHandler: their names for these codes, and codes of their
+        // own
+        OK = NoError,
+        Success = NoError,
+        CmnTrue = NoError,
+        HANDLER_CLEANDEVICE_ERR_OK = NoError,
+        ERROR_NULL_FILE_NAME = NoSolutionName,
+        FileNameMissingError = NoSolutionName,
+        HANDLER_CLEANDEVICE_ERR_01 = RemoteDirectoryCleanupFailure,
+        DeleteFilesError = RemoteDirectoryCleanupFailure,
+        DecompressFailure = DecompressionError,
+        //The solution file could not be read from the command or written to disk
+        ERROR_FILE_NOT_FOUND = 0x00A,
+        //The solution file could not be prepared for the transfer
+        FileTransferError = 0x00B
 
     };
 }
