@@ -68,7 +68,8 @@ namespace BrilaTor
             // Set Device Type.
             _DeviceType = devType;
 
-            // Telvevan, Jordanelle and Ontario share one tunnel reached by ip:port. Any other
+            // Telvevan, Jordanelle, Ontario and GreenRiver (EPP500) units share one tunnel reached
+            // by ip:port. Any other
             // type logs a warning and still returns Success with no inner tunnel, so SendCommand
             // then reports DeviceNotFound.
             switch (devType)
@@ -82,6 +83,7 @@ namespace BrilaTor
                 case ( C1LocatorCommon.EDeviceType.Telvevan ):
                 case ( C1LocatorCommon.EDeviceType.Jordanelle):
                 case (C1LocatorCommon.EDeviceType.Ontario):
+                case (C1LocatorCommon.EDeviceType.GreenRiver):
                     status = ConnectTelvevan(connectionString, data);
                     break;
                 default:

@@ -469,6 +469,9 @@ namespace EPADeviceHandler
 
             if (_conversionDT != null)
             {
+                // The tunnel reports this disconnect back; in this state HandleDisconnectEvent
+                // leaves the tear-down to this method.
+                _handlerContext.ChangeState(StackState.Disposing, false);
                 // Disconnect the DataTunnel and proceed
                 retValue = _conversionDT.DisconnectFromDevice(connectionString);
             }

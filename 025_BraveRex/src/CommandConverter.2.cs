@@ -23,8 +23,9 @@ namespace BraveRex
         internal Dictionary<string, RmrProtocol_V10.Constants.EDataType> GroupTypes { get; set; }
 
         /// <summary>
-        /// The frame that carries a set or get value command to the device; false, with no frame,
-        /// for any other command or a value this version does not translate.
+        /// The frame that carries a set or get value command to the device; none for a connect,
+        /// which sends nothing; false, with no frame, for any other command or a value this version
+        /// does not translate.
         /// </summary>
         internal bool ConvertToEPA(IRCommand irobj, out List<byte[]> epaPacket)
         {
@@ -42,6 +43,11 @@ namespace BraveRex
                 {
                     payload = GetGetValuePayloadFomPacket((CGetValue)irobj, ref commandType);
                     packetType = EPAT2RoomR.EPacketType.QUERY;
+                }
+                else if (irobj is CConnect)
+                {
+                    // A version 2 unit takes no sign-in: connecting sends it nothing.
+                    return true;
                 }
                 else
                 {

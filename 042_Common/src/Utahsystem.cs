@@ -878,6 +878,23 @@ namespace Common
         {
             get
             {
+                // WPF's Application is asked only where WPF is loaded; elsewhere (under Mono) the
+                // generic folder serves.
+                if (Array.Exists(AppDomain.CurrentDomain.GetAssemblies(), a => a.GetName().Name == "PresentationFramework"))
+                {
+                    return DataPathOfMainWindow();
+                }
+                return "\\LorneDex\\ConsoleAI\\";
+            }
+        }
+
+        /// <summary>
+        /// DataPath as the main window's allowed applications name it; it names WPF's types, so it
+        /// is compiled only where WPF is loaded.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static string DataPathOfMainWindow()
+        {
                 if (System.Windows.Application.Current != null && System.Windows.Application.Current.MainWindow != null)
                 {
                     IMainWindow mwindow = (IMainWindow)System.Windows.Application.Current.MainWindow;
@@ -900,7 +917,6 @@ namespace Common
                 }
 
                 return "\\LorneDex\\ConsoleAI\\";
-            }
         }
 		
 		/// <summary>

@@ -191,11 +191,20 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CGRDevice
     {
-        public UInt32 DeviceType { get; set; }
-        public UInt32 DeviceID { get; set; }
+        // 059_GRHandler: the device's type and ID travel with it (a copy of the kernel keeps them),
+        // in the properties a connection names them by, and so does the virtual ID a push stamps
+        public UInt32 DeviceType
+        {
+            get { return Get<UInt32>("DeviceType"); }
+            set { Set("DeviceType", value); }
+        }
 
-        // 059_GRHandler: the properties a GreenRiver reports its ID and type in, as a connection
-        // names them, and the virtual ID a push stamps on it
+        public UInt32 DeviceID
+        {
+            get { return Get<UInt32>("DeviceID"); }
+            set { Set("DeviceID", value); }
+        }
+
         public static UInt32 DeviceType_PropertyID
         {
             get { return 0x00013113; }

@@ -1378,7 +1378,9 @@ namespace RmrProtocol_V10
             Child<CRedundantDevInfo>("RedundantDevInfo");
             // 047_Model: the product the model made the device as
             Property<UInt16>("ModelProductID", 0x0004709B, (UInt16)0);
-            // 059_GRHandler: the virtual ID a push stamps on the device
+            // 059_GRHandler: the device's type and ID, and the virtual ID a push stamps on it
+            Property<UInt32>("DeviceType", 0x00013113, 0u);
+            Property<UInt32>("DeviceID", 0x00013112, 0u);
             Property<String>("VirtualDID", 0x0003006A, "");
         }
 

@@ -28,17 +28,17 @@ namespace Tests.BrilaTor
         private string _connection;
         private readonly BlockingCollection<Tuple<string, C1Packet.SPacket>> _up = new BlockingCollection<Tuple<string, C1Packet.SPacket>>();
 
-        internal static ConversionTunnelUser Start(out AppDomain domain, out string config)
+        internal static T Start<T>(out AppDomain domain, out string config, string configText = ConfigText) where T : MarshalByRefObject
         {
             config = Path.Combine(Path.GetTempPath(), "BrilaTor." + Guid.NewGuid() + ".config");
-            File.WriteAllText(config, ConfigText);
+            File.WriteAllText(config, configText);
             var setup = new AppDomainSetup
             {
                 ApplicationBase = Path.GetDirectoryName(typeof(ConversionTunnelUser).Assembly.Location),
                 ConfigurationFile = config
             };
             domain = AppDomain.CreateDomain("ConversionDataTunnel", null, setup);
-            return (ConversionTunnelUser)domain.CreateInstanceAndUnwrap(typeof(ConversionTunnelUser).Assembly.FullName, typeof(ConversionTunnelUser).FullName);
+            return (T)domain.CreateInstanceAndUnwrap(typeof(T).Assembly.FullName, typeof(T).FullName);
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace Tests.BrilaTor
 
     public class ConversionDataTunnelTests
     {
-        private static byte[] ReadFrame(NetworkStream stream)
+        internal static byte[] ReadFrame(NetworkStream stream)
         {
             var frame = new MemoryStream();
             stream.ReadTimeout = 5000;
@@ -124,7 +124,7 @@ namespace Tests.BrilaTor
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             AppDomain domain;
             string config;
-            ConversionTunnelUser user = ConversionTunnelUser.Start(out domain, out config);
+            ConversionTunnelUser user = ConversionTunnelUser.Start<ConversionTunnelUser>(out domain, out config);
             try
             {
                 Assert.Equal(DataTunnelCommon.EStatusValue.Success, user.Connect(port));

@@ -12,7 +12,7 @@ namespace Tests.EPATimp2RoomRV1
 {
     public class ConverterTests
     {
-        private static CKernel KernelWithOneDevice()
+        internal static CKernel KernelWithOneDevice()
         {
             CTimpDeviceProps device = new CTimpDeviceProps { ID = 0, Name = "Box1", SerialNumber = "S-1", LocateTimeout = 45, EnableFTP = true };
             device.SetLocationNodes(new CIDNode[0]);
@@ -41,7 +41,7 @@ namespace Tests.EPATimp2RoomRV1
             return location;
         }
 
-        private static CSetValue SetGain(decimal gain)
+        internal static CSetValue SetGain(decimal gain)
         {
             byte[] value = C1Packet.ObjectToBytes(RmrProtocol_V10.Constants.EDataType.Decimal, gain);
             return new CSetValue { LocationID = InputGain(), PropertyID = CInput.Gain_PropertyID, PropertyTypeID = (byte)RmrProtocol_V10.Constants.EDataType.Decimal, ValueArrayLength = (uint)value.Length, ValueArray = value };

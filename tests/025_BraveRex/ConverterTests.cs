@@ -12,7 +12,7 @@ namespace Tests.BraveRexV2
 {
     public class ConverterTests
     {
-        private static CKernel KernelWithOneDevice()
+        internal static CKernel KernelWithOneDevice()
         {
             CTimpDeviceProps device = new CTimpDeviceProps { ID = 0, Name = "Box1", SerialNumber = "S-1", DeviceType = (ushort)V2.Timp128, LocateTimeout = 45 };
             return new CKernel { TimpDevicePropObjs = new[] { device } };
@@ -23,7 +23,7 @@ namespace Tests.BraveRexV2
             return new EPAT2RoomR { Kernel = KernelWithOneDevice() };
         }
 
-        private static CLocationID Endpoint(V2 type, uint index)
+        internal static CLocationID Endpoint(V2 type, uint index)
         {
             CLocationID location = new CLocationID();
             location.VersionNumber = 1;

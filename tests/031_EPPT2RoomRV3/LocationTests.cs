@@ -12,7 +12,7 @@ namespace Tests.EPPT2RoomRV3
     {
         private const byte DeviceId = 7;
 
-        private static CGreenRiver GreenRiver()
+        internal static CGreenRiver GreenRiver()
         {
             CGreenRiver greenRiver = new CGreenRiver();
             greenRiver.BasicMicrophoneCount = 6;
@@ -21,7 +21,7 @@ namespace Tests.EPPT2RoomRV3
             return greenRiver;
         }
 
-        private static CSetValue Set(CLocationID location, uint propertyId, float value)
+        internal static CSetValue Set(CLocationID location, uint propertyId, float value)
         {
             byte[] bytes = BitConverter.GetBytes(value);
             return new CSetValue { LocationID = location, PropertyID = propertyId, PropertyTypeID = (byte)RmrProtocol_V10.Constants.EDataType.Decimal, ValueArrayLength = (uint)bytes.Length, ValueArray = bytes };

@@ -177,7 +177,7 @@ namespace Tests.HandlerUtilsTests
         /// <summary>
         /// A unit's FTP server: USER and PASS, TYPE, PASV, STOR, RETR and QUIT, one session at a time.
         /// </summary>
-        private sealed class FtpUnit : IDisposable
+        internal sealed class FtpUnit : IDisposable
         {
             private readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 21);
             private readonly string _user;

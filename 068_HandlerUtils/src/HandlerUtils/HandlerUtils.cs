@@ -325,9 +325,8 @@ namespace HandlerUtils
                   continue;
                }
 
-               // This builds, for example, 'dir\[Room A]c_a_video.raw'. The separator is a
-               // hard-coded backslash.
-               string fileToCreate = string.Format(@"{0}\[{1}]{2}", fileDirectory, deviceName, Path.GetFileName(fname));
+               // This builds, for example, 'dir\[Room A]c_a_video.raw'.
+               string fileToCreate = Path.Combine(fileDirectory, string.Format("[{0}]{1}", deviceName, Path.GetFileName(fname)));
 
                try
                {
