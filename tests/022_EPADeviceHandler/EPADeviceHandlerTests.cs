@@ -105,7 +105,7 @@ namespace Tests.EPADeviceHandlerTests
 
         /// <summary>
         /// The next command of the type that comes up from the handler, as text: a set-value's
-        /// value, or a log's name and content; null when none comes.
+        /// value, a log's name and content, or a connect's success; null when none comes.
         /// </summary>
         public string NextUp(Constants.EPayloadType type)
         {
@@ -115,6 +115,7 @@ namespace Tests.EPADeviceHandlerTests
                 object command = Common.Helpers.Decoder.CommandDecoder(packet).Item2;
                 var set = command as CSetValue;
                 var log = command as CGetLog;
+                var connect = command as CConnect;
                 if (set != null && type == Constants.EPayloadType.SetValue)
                 {
                     return C1Packet.BytesToObject(Constants.EDataType.Decimal, set.ValueArray).ToString();
@@ -122,6 +123,10 @@ namespace Tests.EPADeviceHandlerTests
                 if (log != null && type == Constants.EPayloadType.GetLog)
                 {
                     return log.Name + ":" + Encoding.ASCII.GetString(log.SystemLog);
+                }
+                if (connect != null && type == Constants.EPayloadType.Connect)
+                {
+                    return connect.SuccessStatus.ToString();
                 }
             }
             return null;
@@ -200,6 +205,39 @@ namespace Tests.EPADeviceHandlerTests
                 // The unit reports the value back with the same frame.
                 unit.Write(frame, 0, frame.Length);
                 Assert.Equal("-7.5", user.NextUp(Constants.EPayloadType.SetValue));
+            });
+        }
+
+        /// <summary>
+        /// The unit answers the sign-in with its status: accepted, the handler asks it for the
+        /// table of its devices; refused, the failed connect comes up and the connection closes.
+        /// </summary>
+        [Theory]
+        [InlineData(1)]
+        [InlineData(2)]
+        public void TheUnitsAnswerToTheSignInLeadsToItsTableOrToAFailedConnect(uint status)
+        {
+            WithUnit(5, (user, unit) =>
+            {
+                var signIn = new CyviVia.CommPacketStructure(new CyviVia.EPPT2RoomRCommon(), null);
+                Assert.True(signIn.SetDataFromStream(ConversionDataTunnelTests.ReadFrame(unit)));
+                signIn.Status = status;
+                byte[] answer = signIn.GetDataStream();
+                unit.Write(answer, 0, answer.Length);
+                if (status == 1)
+                {
+                    var request = new CyviVia.CommPacketStructure(new CyviVia.EPPT2RoomRCommon(), null);
+                    Assert.True(request.SetDataFromStream(ConversionDataTunnelTests.ReadFrame(unit)));
+                    var upload = new ZenteZo.CUPLOADCmd();
+                    upload.SetEPACommandPayload(request.PayloadData);
+                    Assert.Equal(new[] { "Box1", "vboxtable.txt" }, new[] { upload.UPLOAD.UPLOAD_BXN, upload.UPLOAD.UPLOAD_PV });
+                }
+                else
+                {
+                    Assert.Equal("False", user.NextUp(Constants.EPayloadType.Connect));
+                    unit.ReadTimeout = 5000;
+                    Assert.Equal(-1, unit.ReadByte());
+                }
             });
         }
 
