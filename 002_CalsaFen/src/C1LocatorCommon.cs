@@ -116,7 +116,20 @@ namespace CalsaFen
             DTRoomR = RoomrBased,
             DTRoomReady = 0x8005,
             DTLectern = 0x8006,
-            DTCommunicator = 0x8007
+            DTCommunicator = 0x8007,
+            // 022_EPADeviceHandler and 059_GRHandler: the families their handlers send to their
+            // units with (TIMP units are Telvevan ones, GR units GreenRiver ones), and the tags
+            // they give what they pass up
+            E_ePB = Telvevan,
+            TOUCHSCREEN = Telvevan,
+            Handler = Telvevan,
+            Generic = GreenRiver,
+            RoomR = RoomrBased,
+            Tp2Rmr = 0x800A,
+            HCU = 0x800B,
+            Tesira = 0x800C,
+            Core = 0x800D,
+            HC = 0x800E
         }
 
         public enum EDeviceLanguage : byte

@@ -1025,6 +1025,23 @@ namespace Common
         {
             get
             {
+                // WPF's Application is asked only where WPF is loaded; elsewhere (under Mono) the
+                // generic folder serves.
+                if (Array.Exists(AppDomain.CurrentDomain.GetAssemblies(), a => a.GetName().Name == "PresentationFramework"))
+                {
+                    return DataPathOfMainWindow();
+                }
+                return "\\LorneDex\\ConsoleAI\\";
+            }
+        }
+
+        /// <summary>
+        /// DataPath as the main window's allowed applications name it; it names WPF's types, so it
+        /// is compiled only where WPF is loaded.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static string DataPathOfMainWindow()
+        {
                 if (System.Windows.Application.Current != null && System.Windows.Application.Current.MainWindow != null)
                 {
                     IMainWindow mwindow = (IMainWindow)System.Windows.Application.Current.MainWindow;
@@ -1047,7 +1064,6 @@ namespace Common
                 }
 
                 return "\\LorneDex\\ConsoleAI\\";
-            }
         }
 		
 		/// <summary>
@@ -1375,6 +1391,11 @@ namespace Common
             RUN_PARTITION_MACRO,
             AudioConfig,
             SetPresetManualCamera,
+            // 022_EPADeviceHandler and 059_GRHandler: their names for these types, and the live
+            // values a run command can ask for
+            Macros = Macro,
+            AudioConfiguration = Configuration,
+            LiveValues,
         }
 
         // ******** Order of values is important. ********
@@ -2814,7 +2835,11 @@ namespace Common
         public enum UtahConsoleApp
         {
             UNKNOWN = 0,
-            Unknown = UNKNOWN
+            Unknown = UNKNOWN,
+            // 022_EPADeviceHandler and 059_GRHandler: the programs their connections' temporary
+            // folders are kept for
+            ePB = 1,
+            GRHandler = 2
         }
 
         // 081_LocatorUtils: the device models the locator service's client tells apart, by their
