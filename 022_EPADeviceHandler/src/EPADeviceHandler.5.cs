@@ -389,7 +389,7 @@ namespace EPADeviceHandler
                     if (configName != null)
                     {
                         runCmd.CommandName = configName;
-                        runCmd.CommandType = (byte)RunCmdType.AudioConfiguration;
+                        runCmd.CommandType = (byte)RunCmdType.Configuration;
                     }
                 }
                 else
@@ -402,7 +402,7 @@ namespace EPADeviceHandler
                     if (macroName != null)
                     {
                         runCmd.CommandName = macroName;
-                        runCmd.CommandType = (Byte) RunCmdType.Macros;
+                        runCmd.CommandType = (Byte) RunCmdType.Macro;
                     }
                 }
             }

@@ -1391,10 +1391,7 @@ namespace Common
             RUN_PARTITION_MACRO,
             AudioConfig,
             SetPresetManualCamera,
-            // 022_EPADeviceHandler and 059_GRHandler: their names for these types, and the live
-            // values a run command can ask for
-            Macros = Macro,
-            AudioConfiguration = Configuration,
+            // 059_GRHandler: the live values a run command can ask for
             LiveValues,
         }
 
