@@ -425,13 +425,13 @@ namespace Model
                                         true);
 
                 //set channelid stuff
-                if (sourceProp is COutput)
+                if (sourceProp.GetRoomRObject() is COutput)
                 {
-                    ((COutput)destProp).ChannelDeliveryID = ((COutput)sourceProp).ChannelDeliveryID;
+                    ((COutput)destProp.GetRoomRObject()).ChannelDeliveryID = ((COutput)sourceProp.GetRoomRObject()).ChannelDeliveryID;
                 }
-                else if (sourceProp is CMicrophone)
+                else if (sourceProp.GetRoomRObject() is CMicrophone)
                 {
-                    ((CMicrophone)destProp).ChannelSourceID = ((CMicrophone)sourceProp).ChannelSourceID;
+                    ((CMicrophone)destProp.GetRoomRObject()).ChannelSourceID = ((CMicrophone)sourceProp.GetRoomRObject()).ChannelSourceID;
                 }
             }
         }
@@ -642,7 +642,7 @@ namespace Model
             // number (LocationID node 1).
             if (_basePropObjs.Count > 0)
             {
-                foreach (IWPropertyChannel prop in _propertyObjs.Values.ToList())
+                foreach (object prop in _propertyObjs.Values.Select(p => p.GetRoomRObject()).ToList())
                 {
                     if (prop is CMicrophone)
                     {

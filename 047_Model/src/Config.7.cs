@@ -285,14 +285,14 @@ namespace Model
             //Component from configuration doesnt hit this line of code,
             //a Device/Logical Component that is referenced by another Microphone can't be deleted
             //from any picker.
-            foreach (CMicrophone mic in _propertyObjs.Where(propObj => propObj.Value.DataType == Constants.EDataType.MICROPHONE_CHANNEL).Select(propObj => propObj.Value).ToList()) 
+            foreach (CMicrophone mic in _propertyObjs.Where(propObj => propObj.Value.DataType == Constants.EDataType.MICROPHONE_CHANNEL).Select(propObj => propObj.Value.GetRoomRObject()).ToList()) 
             {
                 if (componentIDs.Contains(mic.ChannelSourceID))
                 {
                     mic.ChannelSourceID = 0;
                 }
             }
-            foreach (CStandardMicrophone standardMic in _propertyObjs.Where(propObj => propObj.Value.DataType == Constants.EDataType.STANDARD_MICROPHONE_CHANNEL).Select(propObj => propObj.Value).ToList())
+            foreach (CStandardMicrophone standardMic in _propertyObjs.Where(propObj => propObj.Value.DataType == Constants.EDataType.STANDARD_MICROPHONE_CHANNEL).Select(propObj => propObj.Value.GetRoomRObject()).ToList())
             {
                 if (componentIDs.Contains(standardMic.ChannelSourceID))
                 {
@@ -301,7 +301,7 @@ namespace Model
             }
 
             //U-DES280 Clear references to deleted device/logical component
-            foreach (COutput output in _propertyObjs.Where(propObj => propObj.Value.DataType == Constants.EDataType.OUTPUT_CHANNEL).Select(propObj => propObj.Value).ToList())
+            foreach (COutput output in _propertyObjs.Where(propObj => propObj.Value.DataType == Constants.EDataType.OUTPUT_CHANNEL).Select(propObj => propObj.Value.GetRoomRObject()).ToList())
             {
                 if (componentIDs.Contains(output.ChannelDeliveryID))
                 {

@@ -43,112 +43,112 @@ namespace Model
                     // RoutableType leaves a null slot instead of throwing.
                     CMicrophone[] ms = new CMicrophone[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        ms[index++] = p as CMicrophone;
+                        ms[index++] = p?.GetRoomRObject() as CMicrophone;
                     return ms;
                 case ERoutableType.eBasicMic:
                     CBasicMicrophone[] bmics = new CBasicMicrophone[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        bmics[index++] = p as CBasicMicrophone;
+                        bmics[index++] = p?.GetRoomRObject() as CBasicMicrophone;
                     return bmics;
                 case ERoutableType.eStandardMic:
                     CStandardMicrophone[] smics = new CStandardMicrophone[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        smics[index++] = p as CStandardMicrophone;
+                        smics[index++] = p?.GetRoomRObject() as CStandardMicrophone;
                     return smics;
                 case ERoutableType.eBeamFormingMic:
                     CBeamFormingMicrophone[] bfmics = new CBeamFormingMicrophone[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        bfmics[index++] = p as CBeamFormingMicrophone;
+                        bfmics[index++] = p?.GetRoomRObject() as CBeamFormingMicrophone;
                     return bfmics;
                 case ERoutableType.eCTBeamFormingMic:
                     CCTBeamFormingMicrophone[] ctbfmics = new CCTBeamFormingMicrophone[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        ctbfmics[index++] = p as CCTBeamFormingMicrophone;
+                        ctbfmics[index++] = p?.GetRoomRObject() as CCTBeamFormingMicrophone;
                     return ctbfmics;
                 case ERoutableType.eCT2BeamFormingMic:
                     CCT2BeamFormingMicrophone[] ct2bfmics = new CCT2BeamFormingMicrophone[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        ct2bfmics[index++] = p as CCT2BeamFormingMicrophone;
+                        ct2bfmics[index++] = p?.GetRoomRObject() as CCT2BeamFormingMicrophone;
                     return ct2bfmics;
                 case ERoutableType.eVoiceLift:
                     CVoiceLift[] vllists = new CVoiceLift[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        vllists[index++] = p as CVoiceLift;
+                        vllists[index++] = p?.GetRoomRObject() as CVoiceLift;
                     return vllists;
                 case ERoutableType.eCTHBeamFormingMic:
                     CCTHBeamFormingMicrophone[] cthbfmics = new CCTHBeamFormingMicrophone[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        cthbfmics[index++] = p as CCTHBeamFormingMicrophone;
+                        cthbfmics[index++] = p?.GetRoomRObject() as CCTHBeamFormingMicrophone;
                     return cthbfmics;
                 case ERoutableType.eDialog360Mic:
                     CDialog360Microphone[] d360mics = new CDialog360Microphone[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        d360mics[index++] = p as CDialog360Microphone;
+                        d360mics[index++] = p?.GetRoomRObject() as CDialog360Microphone;
                     return d360mics;
                 case ERoutableType.eCTSpeakerOutput:
                     CCTSpeakerOutput[] ctspkrs = new CCTSpeakerOutput[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        ctspkrs[index++] = p as CCTSpeakerOutput;
+                        ctspkrs[index++] = p?.GetRoomRObject() as CCTSpeakerOutput;
                     return ctspkrs;
                 case ERoutableType.eCT2SpeakerOutput:
                     CCT2SpeakerOutput[] ct2spkrs = new CCT2SpeakerOutput[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        ct2spkrs[index++] = p as CCT2SpeakerOutput;
+                        ct2spkrs[index++] = p?.GetRoomRObject() as CCT2SpeakerOutput;
                     return ct2spkrs;
                 case ERoutableType.eCTHSpeakerOutput:
                     CCTHSpeakerOutput[] cthspkr = new CCTHSpeakerOutput[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        cthspkr[index++] = p as CCTHSpeakerOutput;
+                        cthspkr[index++] = p?.GetRoomRObject() as CCTHSpeakerOutput;
                     return cthspkr;
                 case ERoutableType.eDialog360Speaker:
                     CDialog360SpeakerOutput[] d360spkr = new CDialog360SpeakerOutput[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        d360spkr[index++] = p as CDialog360SpeakerOutput;
+                        d360spkr[index++] = p?.GetRoomRObject() as CDialog360SpeakerOutput;
                     return d360spkr;
                 case ERoutableType.eInput:
                     CInput[] ins = new CInput[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        ins[index++] = p as CInput;
+                        ins[index++] = p?.GetRoomRObject() as CInput;
                     return ins;
                 case ERoutableType.eOutput:
                     COutput[] outs = new COutput[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        outs[index++] = p as COutput;
+                        outs[index++] = p?.GetRoomRObject() as COutput;
                     return outs;
                 case ERoutableType.eOutputGated:
                     COutputGR[] outGs = new COutputGR[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        outGs[index++] = p as COutputGR;
+                        outGs[index++] = p?.GetRoomRObject() as COutputGR;
                     return outGs;
                 case ERoutableType.eTelcoReceive:
                     CTelcoReceive[] trs = new CTelcoReceive[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        trs[index++] = p as CTelcoReceive;
+                        trs[index++] = p?.GetRoomRObject() as CTelcoReceive;
                     return trs;
                 case ERoutableType.eTelcoTransmit:
                     CTelcoTransmit[] tts = new CTelcoTransmit[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        tts[index++] = p as CTelcoTransmit;
+                        tts[index++] = p?.GetRoomRObject() as CTelcoTransmit;
                     return tts;
                 case ERoutableType.eProcessorBlock:
                     CProcBlock[] pbs = new CProcBlock[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        pbs[index++] = p as CProcBlock;
+                        pbs[index++] = p?.GetRoomRObject() as CProcBlock;
                     return pbs;
                 case ERoutableType.eFader:
                     CFader[] fds = new CFader[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        fds[index++] = p as CFader;
+                        fds[index++] = p?.GetRoomRObject() as CFader;
                     return fds;
                 case ERoutableType.eVoipReceive:
                     CVoipReceive[] vprs = new CVoipReceive[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        vprs[index++] = p as CVoipReceive;
+                        vprs[index++] = p?.GetRoomRObject() as CVoipReceive;
                     return vprs;
                 case ERoutableType.eVoipTransmit:
                     CVoipTransmit[] vpts = new CVoipTransmit[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        vpts[index++] = p as CVoipTransmit;
+                        vpts[index++] = p?.GetRoomRObject() as CVoipTransmit;
                     return vpts;
                 // Skype channels are not cast directly: each wrapper is converted with
                 // SkypeReceive(), and the array is typed as the VoIP receive class, so Skype and
@@ -168,82 +168,82 @@ namespace Model
                 case ERoutableType.eUsbReceive:
                     CUsbReceive[] urs = new CUsbReceive[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        urs[index++] = p as CUsbReceive;
+                        urs[index++] = p?.GetRoomRObject() as CUsbReceive;
                     return urs;
                 case ERoutableType.eUsbReceiveExp:
                     CUsbReceiveExp[] erurs = new CUsbReceiveExp[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        erurs[index++] = p as CUsbReceiveExp;
+                        erurs[index++] = p?.GetRoomRObject() as CUsbReceiveExp;
                     return erurs;
                 case ERoutableType.eUsbTransmit:
                     CUsbTransmit[] uts = new CUsbTransmit[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        uts[index++] = p as CUsbTransmit;
+                        uts[index++] = p?.GetRoomRObject() as CUsbTransmit;
                     return uts;
                 case ERoutableType.eUsbTransmitExp:
                     CUsbTransmitExp[] eguts = new CUsbTransmitExp[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        eguts[index++] = p as CUsbTransmitExp;
+                        eguts[index++] = p?.GetRoomRObject() as CUsbTransmitExp;
                     return eguts;
                 case ERoutableType.eSpeakerOutput:
                     CSpeakerOutput[] sps = new CSpeakerOutput[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        sps[index++] = p as CSpeakerOutput;
+                        sps[index++] = p?.GetRoomRObject() as CSpeakerOutput;
                     return sps;
                 case ERoutableType.eDialogMic:
                     CDialogMicrophone[] dms = new CDialogMicrophone[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        dms[index++] = p as CDialogMicrophone;
+                        dms[index++] = p?.GetRoomRObject() as CDialogMicrophone;
                     return dms;
                 case ERoutableType.eHuddleMic:
                     CHuddleMicrophone[] hms = new CHuddleMicrophone[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        hms[index++] = p as CHuddleMicrophone;
+                        hms[index++] = p?.GetRoomRObject() as CHuddleMicrophone;
                     return hms;
                 case ERoutableType.eHuddleAuxRx:
                     CHuddleAuxReceive[] hars = new CHuddleAuxReceive[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        hars[index++] = p as CHuddleAuxReceive;
+                        hars[index++] = p?.GetRoomRObject() as CHuddleAuxReceive;
                     return hars;
                 case ERoutableType.eHuddleAuxTx:
                     CHuddleAuxTransmit[] hats = new CHuddleAuxTransmit[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        hats[index++] = p as CHuddleAuxTransmit;
+                        hats[index++] = p?.GetRoomRObject() as CHuddleAuxTransmit;
                     return hats;
                 case ERoutableType.eHuddleOut:
                     CHuddleOutput[] hos = new CHuddleOutput[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        hos[index++] = p as CHuddleOutput;
+                        hos[index++] = p?.GetRoomRObject() as CHuddleOutput;
                     return hos;
                 case ERoutableType.eHuddleSpk:
                     CHuddleSpeakerOutput[] hpsps = new CHuddleSpeakerOutput[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        hpsps[index++] = p as CHuddleSpeakerOutput;
+                        hpsps[index++] = p?.GetRoomRObject() as CHuddleSpeakerOutput;
                     return hpsps;
                 case ERoutableType.eHuddleLine:
                     CHuddleLineInput[] hs = new CHuddleLineInput[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        hs[index++] = p as CHuddleLineInput;
+                        hs[index++] = p?.GetRoomRObject() as CHuddleLineInput;
                     return hs;
                 case ERoutableType.eHuddleProcBlock:
                     CHuddleProcBlock[] hpgs = new CHuddleProcBlock[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        hpgs[index++] = p as CHuddleProcBlock;
+                        hpgs[index++] = p?.GetRoomRObject() as CHuddleProcBlock;
                     return hpgs;
                 case ERoutableType.eBluetoothReceive:
                     CBluetoothReceive[] brs = new CBluetoothReceive[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        brs[index++] = p as CBluetoothReceive;
+                        brs[index++] = p?.GetRoomRObject() as CBluetoothReceive;
                     return brs;
                 case ERoutableType.eBluetoothTransmit:
                     CBluetoothTransmit[] bts = new CBluetoothTransmit[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        bts[index++] = p as CBluetoothTransmit;
+                        bts[index++] = p?.GetRoomRObject() as CBluetoothTransmit;
                     return bts;
                 case ERoutableType.eMixerBlock:
                     CMixerBlock[] mxbs = new CMixerBlock[listProperies.Count];
                     foreach (IWPropertyChannel p in listProperies)
-                        mxbs[index++] = p as CMixerBlock;
+                        mxbs[index++] = p?.GetRoomRObject() as CMixerBlock;
                     return mxbs;
                 default:
                     break;

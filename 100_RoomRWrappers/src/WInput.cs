@@ -284,6 +284,11 @@ namespace RoomRWrappers
             return _dsChannel.GetLocalObject(locationid);
         }
 
+        public object GetRoomRObject()
+        {
+            return _dsChannel;
+        }
+
         public bool SetValue(CLocationID locationid, uint propertyid, object value)
         {
             return _dsChannel.SetValue(locationid, propertyid, value);

@@ -58,6 +58,27 @@ namespace Tests.Model
         }
 
         [Fact]
+        public void ARoomsChannelsAreSavedAndLoadedWithTheirSettings()
+        {
+            var kernel = new Kernel();
+            Device device = kernel.AddDevice(RmrProtocol_V10.DeviceInfo.ProductID.TIC8F2A4P, "Main");
+            PhysicalRoom room = kernel.AddPhysicalRoom("Room");
+            uint physCompID = room.AddPhysicalComponent(RmrProtocol_V10.EPhysicalComponentType.AUDIO_MIC, "Mic", null, 10m, 10m, RmrProtocol_V10.DeviceInfo.ProductID.TS128, device.ID, 0, true);
+            LogicalComponent mic = room.GetAllLogicalComponentsByPhysCompID(physCompID).Single();
+            ((global::RoomRWrappers.WMicrophone)room.GetAllSubrooms()[0].AudioConfigs.Values.First().GetPropertyObject(mic.ID)).Gain = -7.5m;
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+
+            RmrProtocol_V10.CKernel written;
+            byte[] bytes = Serializer.GenerateSDFForFileSerializationII(kernel, EUtahConsoleApp.TelvevanNR, 10, 1, file, out written);
+            Kernel read = new Serializer().DeserializeDSSDF(bytes);
+            File.Delete(file);
+
+            var loaded = read.GetPhysicalRoomList().Single().GetAllSubrooms()[0].AudioConfigs.Values.First().GetPropertyObject(mic.ID) as global::RoomRWrappers.WMicrophone;
+            Assert.NotNull(loaded);
+            Assert.Equal(-7.5m, loaded.Gain);
+        }
+
+        [Fact]
         public void TheFileHeaderGivesTheVersionAndProductOfAFileOfItsApplicationOnly()
         {
             var serializer = new Serializer();

@@ -77,6 +77,12 @@ namespace RoomRWrappers.Interfaces
         object GetLocalObject(CLocationID locationid);
 
         /// <summary>
+        /// The wrapped protocol channel itself (CMicrophone, CInput ...), for readers that name the
+        /// protocol's class.
+        /// </summary>
+        object GetRoomRObject();
+
+        /// <summary>
         /// Gets called when Channnel On/Off changes.
         /// Always check for this before laoding meter data
         /// </summary>
