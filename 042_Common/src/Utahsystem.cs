@@ -349,6 +349,9 @@ namespace Common
             USBTransmit = ERoutableType.UsbTransmit,
             VoIPTransmit = ERoutableType.VoipTransmit,
             USBTransmitExp = 8300,
+            // 050_FileAudit: the media library entry its audit leaves out of a configuration's
+            // channels, which no channel here is (the project's own number)
+            eLibrary = 5000,
         }
 
         // ******** Order of values is important. ********
@@ -545,6 +548,10 @@ namespace Common
             ePinType_Control = Control,
             ePinType_Audio = 4701,
             ePinType_Both = 4702,
+            // 050_FileAudit: the interlocked pin kinds whose commands its audit checks, which no
+            // device here has (from 5000, the project's own numbers)
+            Interlocked = 5000,
+            IrqInterlocked = 5001,
         }
 
         public enum EKernelType
@@ -975,6 +982,13 @@ namespace Common
             eTilIORS485Props = 8364,
             eUSBStreamProps = 8365,
             eVOIPLineProps = 8366,
+            // 050_FileAudit: the logical component types its audit rules name that no kind above
+            // holds, from 5000 (the project's own numbers)
+            eHuddleProcBlock = 5000,
+            eAudioCodecTieLine = 5001,
+            eInputCT2 = 5002,
+            IHCMMicOut = 5003,
+            CT2RmMicOut = 5004,
         }
 
         /// <summary>

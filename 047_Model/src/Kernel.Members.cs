@@ -104,6 +104,8 @@ namespace Model
         private readonly Dictionary<uint, ProjectNote> _projectNotes = new Dictionary<uint, ProjectNote>();
         private StackSettings _stackSettings = new StackSettings();
         private CheckList _checkList;
+        // The file's checklist, which GetProjectCheckList lays over the template when first asked.
+        private CCheckList _rmrCheckList = new CCheckList();
         private uint _nextSystemPoolResourceID = 1;
         private string _projectName = string.Empty;
 
@@ -219,7 +221,7 @@ namespace Model
 
         public CheckList GetProjectCheckList()
         {
-            return _checkList;
+            return _checkList ?? (_checkList = new CheckList(_rmrCheckList));
         }
         #endregion
 

@@ -94,6 +94,7 @@ namespace Model
                 .Select(property => new CUserDefinedProjectProperty { ID = property.ID, Index = property.Index, PropertyName = property.PropertyName ?? string.Empty, PropertyValue = property.PropertyValue ?? string.Empty })
                 .ToArray();
             cKernel.StackSettingsObj = new CStackSettings(_stackSettings.RmrStackSettings);
+            cKernel.CheckList = _checkList?.GetRmrObject() ?? _rmrCheckList;
             return cKernel;
         }
 
@@ -136,6 +137,8 @@ namespace Model
                     _stackSettings = new StackSettings(cKernel.StackSettingsObj);
                 }
                 StackName = cKernel.StackName;
+                _rmrCheckList = cKernel.CheckList;
+                _checkList = null;
 
                 _devices.Clear();
                 foreach (CGRDevice grDevice in NotNull(cKernel.Devices))

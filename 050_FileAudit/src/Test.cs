@@ -4,20 +4,11 @@ using FileAudit.Helper;
 using Model;
 
 using Model.Interfaces;
-using ViewModel.Interfaces;
 using FileAudit.ViewModel;
-using Model.Datastructures;
-using UCL;
-using UCL.Common;
-using UCL.Common.VariableStructures;
-using UCL.UCLVariables;
 using System.Data.SqlTypes;
-using UCL.Common.Exceptions;
 using FileAudit.Rules;
-using MacroCommandCompiler.MacroCommandCompiler;
 using Common.Enumerations;
 using FileAudit.Interfaces;
-using FileAudit.Dependencies.ViewModel;
 using FileAudit.Model;
 
 namespace FileAudit

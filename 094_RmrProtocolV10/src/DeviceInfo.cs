@@ -202,6 +202,27 @@ namespace RmrProtocol_V10
             eTS4AT = 8324,
             eTS8AT = 8325,
             eTT843 = 8326,
+            // 050_FileAudit: the products its VoIP rule audits (in-wall, tabletop and room units with
+            // phone settings) and those its Skype for Business rule audits (the touch panels), from
+            // 5000 up (the project's own numbers)
+            IMP_IN_WALL = 5000,
+            IMP_IN_TF1800_WALL = 5001,
+            IMP_IN_TF1800_ROOM = 5002,
+            VOIP_IN_WALL = 5003,
+            IMP_IN_TF1600_WALL = 5004,
+            IMP_IN_TF1600_ROOM = 5005,
+            VOIP_IN_TF_1800_WALL = 5006,
+            VOIP_IN_TF_1800_ROOM = 5007,
+            CTiMP_IN_ROOM = 5008,
+            TLP1070 = 5009,
+            TP820 = 5010,
+            TP824 = 5011,
+            TT200 = 5012,
+            TT207 = 5013,
+            TT209 = 5014,
+            TT210 = 5015,
+            TT215 = 5016,
+            TLP1215 = 5017,
         }
 
         /// <summary>

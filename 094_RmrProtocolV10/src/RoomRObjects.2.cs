@@ -1284,12 +1284,21 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Property<Decimal>("RefGain", 0x00030022, 0m);
+            Property<bool>("LineInput", 0x00050001, false);
         }
 
         public Decimal RefGain
         {
             get { return Get<Decimal>("RefGain"); }
             set { Set("RefGain", value); }
+        }
+
+        // 050_FileAudit: whether the microphone input takes a line-level source, which its audit
+        // compares across presets (the property ID is the project's own)
+        public bool LineInput
+        {
+            get { return Get<bool>("LineInput"); }
+            set { Set("LineInput", value); }
         }
     }
 

@@ -21,6 +21,15 @@ namespace RmrProtocol_V10
             Child<CSignalGenerator>("SignalGenerator");
             // 051_VellaRel: what the file up-converter reads and converts.
             Child<CCompressor>("Compressor");
+            Property<bool>("LineInput", 0x00050001, false);
+        }
+
+        // 050_FileAudit: whether the microphone input takes a line-level source, which its audit
+        // compares across presets (the property ID is the project's own)
+        public bool LineInput
+        {
+            get { return Get<bool>("LineInput"); }
+            set { Set("LineInput", value); }
         }
 
         public Decimal Gain
@@ -95,6 +104,15 @@ namespace RmrProtocol_V10
             ChildArray<CFilter>("Filter");
             Child<CGate>("Gate");
             Child<CSignalGenerator>("SignalGenerator");
+            Property<bool>("LineInput", 0x00050001, false);
+        }
+
+        // 050_FileAudit: whether the microphone input takes a line-level source, which its audit
+        // compares across presets (the property ID is the project's own)
+        public bool LineInput
+        {
+            get { return Get<bool>("LineInput"); }
+            set { Set("LineInput", value); }
         }
 
         public CAutomaticGainControl AGC

@@ -1,7 +1,7 @@
 // Stand-in for the ViewModelSupport MVVM helper library, which no package registry serves.
 // It holds only the members this suite calls: change notification by name (the caller's by
-// default) or by property expression, property values kept by name through Get and Set, and
-// Dispose(bool) for derived view models to override.
+// default) or by property expression, actions registered to run on a property's change, property
+// values kept by name through Get and Set, and Dispose(bool) for derived view models to override.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -35,6 +35,20 @@ namespace ViewModelSupport
         protected void RaisePropertyChanged<T>(Expression<Func<T>> property)
         {
             RaisePropertyChanged(GetPropertyName(property));
+        }
+
+        /// <summary>
+        /// Runs the action each time PropertyChanged is raised for the named property.
+        /// </summary>
+        public void Register(string propertyName, Action action)
+        {
+            PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == propertyName)
+                {
+                    action();
+                }
+            };
         }
 
         /// <summary>

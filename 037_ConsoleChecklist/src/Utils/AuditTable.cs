@@ -1,6 +1,5 @@
 using Common.Enumerations;
 using Common.Interfaces;
-using Model.CheckItemDefinition;
 using System;
 using System.Collections.Generic;
 using System.Linq;

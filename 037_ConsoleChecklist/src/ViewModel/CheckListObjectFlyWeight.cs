@@ -278,9 +278,9 @@ namespace ConsoleChecklist.ViewModel
             {
                 // Done maps to true, to do to false, and ignore to null, matching a three-state
                 // check box.
-                if (this.ItemState == ItemState.Enabled)
+                if (this.ItemState == ItemState.Done)
                     return true;
-                else if (this.ItemState == ItemState.Disabled)
+                else if (this.ItemState == ItemState.New)
                     return false;
 
                 return null;
@@ -292,9 +292,9 @@ namespace ConsoleChecklist.ViewModel
                 if (value == null)
                     this.ItemState = ItemState.Ignore;
                 else if (value == false)
-                    this.ItemState = ItemState.Disabled;
+                    this.ItemState = ItemState.New;
                 else
-                    this.ItemState = ItemState.Enabled;
+                    this.ItemState = ItemState.Done;
 
                 // Raised even when ItemState did not change.
                 this.RaisePropertyChanged("ItemStateThreeState");

@@ -20,7 +20,20 @@ namespace Common.Enumerations
 		DeviceSetting_VOIP,
 		DeviceSetting_VOIP_AutoConfiguration,
 		DeviceSetting_IPPHONE,
-		CameraAssignmentDialog
-
+		CameraAssignmentDialog,
+		// 050_FileAudit: the names its rules give the views (the project's own choice)
+		eRoutingPanel = Matrix,
+		Mixer = Matrix,
+		Audio = Matrix_Reference,
+		AudioGating = ChannelProperties,
+		AudioMicGating = GatingGroupDialog,
+		Configuration = GPIO_Pin,
+		Macro = Macros,
+		Device = FlowView_ResourceTab,
+		SourcesDestinationzEndpoints = FlowView_ResourceTab,
+		VoIP = DeviceSetting_VOIP,
+		Wizard = DeviceSetting_VOIP_AutoConfiguration,
+		ServerDeviceSFB = DeviceSetting_IPPHONE,
+		CameraView = CameraAssignmentDialog
 	}
 }

@@ -11,6 +11,14 @@ namespace Common.Enumerations
 		Rule_AECCheck								= 4,
 	    Rule_PartitionCheck							= 5,
 		Rule_PresetCheck							= 6,
-		Rule_CameraGatingCheck						= 7
+		Rule_CameraGatingCheck						= 7,
+		// 037_ConsoleChecklist: the rules its checklist stages run, which no audit rule here is
+		// (from 3700, the project's own numbers)
+		MANDATORY_DESIRABLE							= 3700,
+		SECTECT_CONSITENT							= 3701,
+		DATASET_NAME_CONSISTENT						= 3702,
+		UUID_CONSISTENT								= 3703,
+		CONTAINER_EDIT								= 3704,
+		ANALYSIS_RESULT								= 3705
 	}
 }

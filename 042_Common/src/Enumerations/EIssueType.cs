@@ -6,6 +6,13 @@ namespace Common.Enumerations
 	public enum EIssueType
 	{
 		Warning,
-		Error
+		Error,
+		// 050_FileAudit: the names its rules give the two kinds; a file error is an error, an
+		// audit finding or message a warning (the project's own choice)
+		eWarning = Warning,
+		eError = Error,
+		FileError = Error,
+		FileAudit = Warning,
+		FileAuditMessage = Warning
 	}
 }

@@ -22,6 +22,21 @@ namespace Common.Enumerations
         Matrix,
         FlowView_ResourcesTab,
         Gating_SpecifyGroup,
-		CameraAssignmentDialog
+		CameraAssignmentDialog,
+        // 050_FileAudit and 037_ConsoleChecklist: the names their audit issues and checklist items
+        // navigate by, each the view that shows what it names (the project's own choice)
+        Device = Devices,
+        Camera = CameraAssignmentDialog,
+        Mixer = Matrix,
+        eEditor = Matrix,
+        SourcesDestinationzEndpoints = FlowView_ResourcesTab,
+        CodeViewer = GPIO,
+        ProcessingTabAdvancedMic = Channel,
+        ProcessingTabGating = Channel,
+        ProcessingTabMicGating = Gating,
+        BPTeam = Devices,
+        ServerDeviceSFB = Devices,
+        Save = SaveProj,
+        SaveAndCommit = LiveCommit
     }
 }

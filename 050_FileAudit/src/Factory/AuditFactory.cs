@@ -1,8 +1,7 @@
-using FileAudit.Dependencies.ViewModel;
-using FileAudit.Implementation;
 using FileAudit.Interfaces;
 using FileAudit.Model;
 using FileAudit.Multithreading;
+using Common.Enumerations;
 
 using System;
 using System.Collections.Concurrent;

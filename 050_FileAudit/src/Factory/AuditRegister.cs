@@ -48,11 +48,26 @@ namespace FileAudit.Factory
         {
             // Only types declared exactly in the FileAudit.Rules namespace are considered; nested
             // namespaces are excluded by the ordinal comparison.
-            return typeof(BaseRule)
-                            .Assembly
-                            .GetTypes()
+            return LoadableTypes(typeof(BaseRule)
+                            .Assembly)
                             .Where(t => String.Equals(t.Namespace, "FileAudit.Rules", StringComparison.Ordinal))
                             .ToList();
+        }
+
+        /// <summary>
+        /// The assembly's types. Where WPF is missing (under Mono) the audit window's type does not
+        /// load; the others, the rules among them, are taken.
+        /// </summary>
+        private static IEnumerable<Type> LoadableTypes(Assembly assembly)
+        {
+            try
+            {
+                return assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                return e.Types.Where(t => t != null);
+            }
         }
 
 

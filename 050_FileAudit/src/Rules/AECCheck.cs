@@ -1,8 +1,8 @@
-using FileAudit.Helper.Algorithms;
+using static FileAudit.Helper.Algorithms;
 using FileAudit.Interfaces;
 using FileAudit.Model;
 using Common.Enumerations;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using CommonResources.Properties;
 using System;
 using System.Collections.Generic;
@@ -54,8 +54,8 @@ namespace FileAudit.Rules
         {
             // The payloads are positional: index 0 must be the kernel and index 1 an
             // IKernelWrapper or null; a different order fails the casts.
-            Model.Kernel wd = (Model.Kernel)payloads[0];
-            List<Model.Device> devices = wd.GetAllDevicesByStackOrder();
+            global::Model.Kernel wd = (global::Model.Kernel)payloads[0];
+            List<global::Model.Device> devices = wd.GetAllDevicesByStackOrder();
             IKernelWrapper iKernelWrapper = (IKernelWrapper)payloads[1];
 
             foreach (PhysicalRoom physicalRoom in wd.GetPhysicalRoomList())
@@ -128,7 +128,7 @@ namespace FileAudit.Rules
 
                                 if (aec.RoutableType == ERoutableType.Microphone)
                                 {
-                                    var micProps = propObj as CMicrophone;
+                                    var micProps = propObj?.GetRoomRObject() as CMicrophone;
 
                                     if (micProps != null)
                                     {
@@ -140,9 +140,9 @@ namespace FileAudit.Rules
                                         gateMode = micProps.Gate.GateMode;
                                     }
                                 }
-                                else if (aec.RoutableType == ERoutableType.BeamFormingMicrophone)
+                                else if (aec.RoutableType == ERoutableType.BeamFormingMic)
                                 {
-                                    CBeamFormingMicrophone micProps = propObj as CBeamFormingMicrophone;
+                                    CBeamFormingMicrophone micProps = propObj?.GetRoomRObject() as CBeamFormingMicrophone;
 
                                     if (micProps != null)
                                     {
@@ -153,7 +153,7 @@ namespace FileAudit.Rules
                                 }
                                 else if (aec.RoutableType == ERoutableType.CTBeamFormingMicrophone)
                                 {
-                                    CCTBeamFormingMicrophone micProps = propObj as CCTBeamFormingMicrophone;
+                                    CCTBeamFormingMicrophone micProps = propObj?.GetRoomRObject() as CCTBeamFormingMicrophone;
 
                                     if (micProps != null)
                                     {
@@ -162,9 +162,9 @@ namespace FileAudit.Rules
                                         gateMode = micProps.Gate.GateMode;
                                     }
                                 }
-                                else if (aec.RoutableType == ERoutableType.CTHDBeamFormingMicrophone)
+                                else if (aec.RoutableType == ERoutableType.CTHBeamFormingMicrophone)
                                 {
-                                    CCTHBeamFormingMicrophone micProps = propObj as CCTHBeamFormingMicrophone;
+                                    CCTHBeamFormingMicrophone micProps = propObj?.GetRoomRObject() as CCTHBeamFormingMicrophone;
 
                                     if (micProps != null)
                                     {
@@ -175,7 +175,7 @@ namespace FileAudit.Rules
                                 }
                                 else if (aec.RoutableType == ERoutableType.CT2BeamFormingMicrophone)
                                 {
-                                    var micProps = propObj as CCT2BeamFormingMicrophone;
+                                    var micProps = propObj?.GetRoomRObject() as CCT2BeamFormingMicrophone;
 
                                     if (micProps != null)
                                     {
@@ -190,7 +190,7 @@ namespace FileAudit.Rules
                                 // microphone as a mic reference.
                                 foreach (var reference in OutputRefList)
                                 {
-                                    Model.OutputReferenceProps outputRef;
+                                    global::Model.OutputReferenceProps outputRef;
                                     if (preset.GetCollectionOutputRefPropObjs().TryGetValue(reference.ID, out outputRef))
                                     {
                                         if (outputRef.ContainsMicRefID(aec.ID))
@@ -270,7 +270,7 @@ namespace FileAudit.Rules
 
                                     // Only mic-reference output references on the destination
                                     // output count; other reference types never raise EC1002.
-                                    var allrefs = OutputRefList.Where(oRef => oRef.OutputLogicalCompID == output && oRef.OutputRefType == EOutputRefType.MicRef).ToList();
+                                    var allrefs = OutputRefList.Where(oRef => oRef.OutputLogicalCompID == output && oRef.OutputRefType == EOutputRefType.DEFAULT).ToList();
                                     var component = physicalRoom.GetLogicalComponent(micOut);
 
                                     foreach (var channelID in path)
@@ -387,7 +387,7 @@ namespace FileAudit.Rules
         {
             // The component types listed here must match the microphone property classes handled
             // in Validate; any other type passes through with its defaults and is never reported.
-            return new List<LogicalComponent>(logicalComponents.Where(lg => (lg.LogicalComponentType == ELogicalComponentType.ByCCE || lg.LogicalComponentType == ELogicalComponentType.BeamFormingMic || lg.LogicalComponentType == ELogicalComponentType.CTBeamFormingMicrophone || lg.LogicalComponentType == ELogicalComponentType.CTHDBeamFormingMicrophone || lg.LogicalComponentType == ELogicalComponentType.CT2BeamFormingMicrophone)));
+            return new List<LogicalComponent>(logicalComponents.Where(lg => (lg.LogicalComponentType == ELogicalComponentType.Microphone || lg.LogicalComponentType == ELogicalComponentType.BeamformingMic2 || lg.LogicalComponentType == ELogicalComponentType.CTBeamFormingMicrophone || lg.LogicalComponentType == ELogicalComponentType.CTHBeamFormingMicrophone || lg.LogicalComponentType == ELogicalComponentType.CT2BeamFormingMicrophone)));
         }
 
 

@@ -2,7 +2,7 @@ using FileAudit.Interfaces;
 using FileAudit.Model;
 using FileAudit.Util;
 using Common.Enumerations;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using CommonResources.Properties;
 using System;
 using System.Collections.Generic;
@@ -52,10 +52,10 @@ namespace FileAudit.Rules
         /// <returns></returns>
         public override bool Validate(object[] payloads)
         {
-            Model.Kernel wd = (Model.Kernel)payloads[0];
+            global::Model.Kernel wd = (global::Model.Kernel)payloads[0];
             var iKernelWrapper = (IKernelWrapper)payloads[1];
 
-            List<Model.Device> devices = wd.GetAllDevicesByStackOrder();
+            List<global::Model.Device> devices = wd.GetAllDevicesByStackOrder();
 
             // Only these product IDs are audited; every other device is ignored by this rule.
             List<ProductID> SFBProductID = new List<ProductID>() {
@@ -70,7 +70,7 @@ namespace FileAudit.Rules
                 ProductID.TLP1215
             };
 
-            foreach (Model.Device device in devices)
+            foreach (global::Model.Device device in devices)
             {
                 if (SFBProductID.Contains(device.ProductID))
                 {

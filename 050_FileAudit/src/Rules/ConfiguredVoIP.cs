@@ -60,7 +60,7 @@ namespace FileAudit.Rules
                 // A connector counts only if it is an other-channel component on this device and
                 // its room passes the allocation check. An empty result means no phone channel is
                 // set up.
-                List<Kernel.ChannelConnector> connectors = kernel.AllocatedConnectors.Where(channel => channel.PhysicalCompType == EPhysicalComponentType.PC_OTHER_CHANNEL && channel.IDofDevice == device.ID && AuditUtils.IsChannelAllocated(channel.PhysicalRoomID)).ToList();
+                List<Kernel.ChannelConnector> connectors = kernel.AllocatedConnectors.Where(channel => channel.PhysicalCompType == EPhysicalComponentType.VOIP && channel.IDofDevice == device.ID && AuditUtils.IsChannelAllocated(channel.PhysicalRoomID)).ToList();
                 // Only a setup type of 0 is audited; devices with any other type are skipped
                 // entirely, including the auto-config address check.
                 if (dProps.VoipSetupType == 0)

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using Common.Enumerations;
-using Common.ResourceValidation;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using CommonResources.Properties;
 using FileAudit.Interfaces;
 using FileAudit.Model;
@@ -13,9 +12,10 @@ using MacroCommandCompiler.Utils;
 using Model;
 using Model.Interfaces;
 using RmrProtocol_V10;
+using RoomRWrappers;
+using RoomRWrappers.Interfaces;
 using ZalviVio;
 using static CommonResources.Properties.Resources;
-using static FileAudit.Controller.ControllerUtil;
 
 namespace FileAudit.Rules
 {
@@ -142,10 +142,10 @@ namespace FileAudit.Rules
                         Dictionary<KeyValuePair<EEventType, uint>, CCommand> eventActionsCommands = preset.EventActionsCommands;
                         foreach (GPIOPin gpio in gpioList)
                         {
-                            KeyValuePair<EEventType, uint> opened = new KeyValuePair<EEventType, uint>(EEventType.eOn, gpio.ID);
-                            KeyValuePair<EEventType, uint> closed = new KeyValuePair<EEventType, uint>(EEventType.eOff, gpio.ID);
+                            KeyValuePair<EEventType, uint> opened = new KeyValuePair<EEventType, uint>(EEventType.GPIOHigh, gpio.ID);
+                            KeyValuePair<EEventType, uint> closed = new KeyValuePair<EEventType, uint>(EEventType.GPIOLow, gpio.ID);
                             Device gpioDevice = devices.FirstOrDefault(d => d.ID == gpio.IDofDevice);
-                            // eOn is the pin-opened event and eOff the pin-closed event. A pin is
+                            // GPIOHigh is the pin-opened event and GPIOLow the pin-closed event. A pin is
                             // checked only when the preset holds both the text action and the
                             // binary command for that event.
                             if (eventActions.TryGetValue(opened, out string eventOpened))
@@ -155,8 +155,8 @@ namespace FileAudit.Rules
                                 {
                                     try
                                     {
-                                        string cmdOutStr = BinaryProcessor.BinaryCmdToString(cmdOut, physRoom, UtahPlatforms.Weasel);
-                                        string showStr = BinaryProcessor.GetSetValueString(physRoom, cmdOut, UtahPlatforms.Weasel);
+                                        string cmdOutStr = BinaryProcessor.BinaryCmdToString(cmdOut, physRoom, UtahPlatforms.Timp);
+                                        string showStr = BinaryProcessor.GetSetValueString(physRoom, cmdOut, UtahPlatforms.Timp);
                                         // When the display string contains an unknown-target or
                                         // unknown-property marker, the command points at a deleted
                                         // object. It is reported as a deleted argument, and the
@@ -207,8 +207,8 @@ namespace FileAudit.Rules
                                     {
                                         // The closed event is checked with exactly the same steps
                                         // as the opened event above.
-                                        string cmdOutClosedStr = BinaryProcessor.BinaryCmdToString(cmdClosed, physRoom, UtahPlatforms.Weasel);
-                                        string showStr = BinaryProcessor.GetSetValueString(physRoom, cmdClosed, UtahPlatforms.Weasel);
+                                        string cmdOutClosedStr = BinaryProcessor.BinaryCmdToString(cmdClosed, physRoom, UtahPlatforms.Timp);
+                                        string showStr = BinaryProcessor.GetSetValueString(physRoom, cmdClosed, UtahPlatforms.Timp);
                                         if (showStr.Contains(UNKNOWN_TARGET_ID) || showStr.Contains(UNKNOWN_PROPERTY_ID))
                                         {
                                             if (gpioDevice != null)
@@ -347,10 +347,10 @@ namespace FileAudit.Rules
             {
                 case EGPIOPinType.Interlocked:
                 case EGPIOPinType.IrqInterlocked:
-                    return CmdEditorSupported.Misc_GPIO_Ext;
+                    return CmdEditorSupported.TimpGPIOControl;
 
                 case EGPIOPinType.Control:
-                    return CmdEditorSupported.A11x4_Control;
+                    return CmdEditorSupported.TimpGPIOControl2;
             }
 
             return CmdEditorSupported.None;
@@ -358,9 +358,9 @@ namespace FileAudit.Rules
 
         private List<LogicalComponent> FilterMicWithLineInputChannels(List<LogicalComponent> logicalComponents)
         {
-            return logicalComponents.Where(lg => lg.LogicalComponentType == ELogicalComponentType.eMic ||
-                                                 lg.LogicalComponentType == ELogicalComponentType.eHuddleMic ||
-                                                 lg.LogicalComponentType == ELogicalComponentType.eStandardMic).ToList();
+            return logicalComponents.Where(lg => lg.LogicalComponentType == ELogicalComponentType.Microphone ||
+                                                 lg.LogicalComponentType == ELogicalComponentType.HuddleMic ||
+                                                 lg.LogicalComponentType == ELogicalComponentType.StandardMicrophone).ToList();
         }
 
         /// <summary>
@@ -369,41 +369,41 @@ namespace FileAudit.Rules
         /// </summary>
         private byte GetGateModeOfInstanceProps(LogicalComponent mic, IWPropertyChannel channelProp)
         {
-            switch (mic.RoutableType)
+            switch ((ERoutableType?)channelProp?.RoutableType)
             {
                 case ERoutableType.eMic:
-                    if (channelProp is CMicrophone mcP)
+                    if (channelProp?.GetRoomRObject() is CMicrophone mcP)
                         return mcP.Gate.GateMode;
 
                     break;
 
-                case ERoutableType.eStdMic:
-                    if (channelProp is CStandardMicrophone stdMicP)
+                case ERoutableType.eStandardMic:
+                    if (channelProp?.GetRoomRObject() is CStandardMicrophone stdMicP)
                         return stdMicP.Gate.GateMode;
                     break;
 
-                case ERoutableType.eDlgMic:
-                    if (channelProp is CDialogMicrophone dlgMicP)
+                case ERoutableType.eDialogMic:
+                    if (channelProp?.GetRoomRObject() is CDialogMicrophone dlgMicP)
                         return dlgMicP.Gate.GateMode;
                     break;
-                case ERoutableType.eBFMic:
-                    if (channelProp is CBeamFormingMicrophone bfMicP)
+                case ERoutableType.eBeamFormingMic:
+                    if (channelProp?.GetRoomRObject() is CBeamFormingMicrophone bfMicP)
                         return bfMicP.Gate.GateMode;
                     break;
-                case ERoutableType.eCTBFMic:
-                    if (channelProp is CCTBeamFormingMicrophone ctBfMicP)
+                case ERoutableType.eCTBeamFormingMic:
+                    if (channelProp?.GetRoomRObject() is CCTBeamFormingMicrophone ctBfMicP)
                         return ctBfMicP.Gate.GateMode;
                     break;
-                case ERoutableType.eCT2BFMic:
-                    if (channelProp is CCT2BeamFormingMicrophone ct2BfMicP)
+                case ERoutableType.eCT2BeamFormingMic:
+                    if (channelProp?.GetRoomRObject() is CCT2BeamFormingMicrophone ct2BfMicP)
                         return ct2BfMicP.Gate.GateMode;
                     break;
-                case ERoutableType.eCTHBFMic:
-                    if (channelProp is CCTBeamFormingMicrophone ctHBfMicP)
+                case ERoutableType.eCTHBeamFormingMic:
+                    if (channelProp?.GetRoomRObject() is CCTHBeamFormingMicrophone ctHBfMicP)
                         return ctHBfMicP.Gate.GateMode;
                     break;
                 case ERoutableType.eHuddleMic:
-                    if (channelProp is CHuddleMicrophone hdMicP)
+                    if (channelProp?.GetRoomRObject() is CHuddleMicrophone hdMicP)
                         return hdMicP.Gate.GateMode;
                     break;
 
@@ -419,20 +419,20 @@ namespace FileAudit.Rules
         /// </summary>
         private bool GetLineInputOfInstanceProps(LogicalComponent mic, IWPropertyChannel channelProp)
         {
-            switch (mic.RoutableType)
+            switch ((ERoutableType?)channelProp?.RoutableType)
             {
                 case ERoutableType.eMic:
-                    if (channelProp is CMicrophone micP)
+                    if (channelProp?.GetRoomRObject() is CMicrophone micP)
                         return micP.LineInput;
                     break;
 
-                case ERoutableType.eStdMic:
-                    if (channelProp is CStandardMicrophone stdMicP)
+                case ERoutableType.eStandardMic:
+                    if (channelProp?.GetRoomRObject() is CStandardMicrophone stdMicP)
                         return stdMicP.LineInput;
                     break;
 
                 case ERoutableType.eHuddleMic:
-                    if (channelProp is CHuddleMicrophone hdMicP)
+                    if (channelProp?.GetRoomRObject() is CHuddleMicrophone hdMicP)
                         return hdMicP.LineInput;
                     break;
             }
@@ -446,42 +446,42 @@ namespace FileAudit.Rules
         /// </summary>
         private IWPropertyChannel GetConsistInstance(LogicalComponent mic, IWPropertyChannel channelProp)
         {
-            switch (mic.RoutableType)
+            switch ((ERoutableType?)channelProp?.RoutableType)
             {
                 case ERoutableType.eMic:
-                    if (channelProp is CMicrophone mcP)
-                        return mcP;
+                    if (channelProp?.GetRoomRObject() is CMicrophone mcP)
+                        return channelProp;
 
                     break;
 
-                case ERoutableType.eStdMic:
-                    if (channelProp is CStandardMicrophone stdMicP)
-                        return stdMicP;
+                case ERoutableType.eStandardMic:
+                    if (channelProp?.GetRoomRObject() is CStandardMicrophone stdMicP)
+                        return channelProp;
                     break;
 
-                case ERoutableType.eDlgMic:
-                    if (channelProp is CDialogMicrophone dlgMicP)
-                        return dlgMicP;
+                case ERoutableType.eDialogMic:
+                    if (channelProp?.GetRoomRObject() is CDialogMicrophone dlgMicP)
+                        return channelProp;
                     break;
-                case ERoutableType.eBFMic:
-                    if (channelProp is CBeamFormingMicrophone bfMicP)
-                        return bfMicP;
+                case ERoutableType.eBeamFormingMic:
+                    if (channelProp?.GetRoomRObject() is CBeamFormingMicrophone bfMicP)
+                        return channelProp;
                     break;
-                case ERoutableType.eCTBFMic:
-                    if (channelProp is CCTBeamFormingMicrophone ctBfMicP)
-                        return ctBfMicP;
+                case ERoutableType.eCTBeamFormingMic:
+                    if (channelProp?.GetRoomRObject() is CCTBeamFormingMicrophone ctBfMicP)
+                        return channelProp;
                     break;
-                case ERoutableType.eCT2BFMic:
-                    if (channelProp is CCT2BeamFormingMicrophone ct2BfMicP)
-                        return ct2BfMicP;
+                case ERoutableType.eCT2BeamFormingMic:
+                    if (channelProp?.GetRoomRObject() is CCT2BeamFormingMicrophone ct2BfMicP)
+                        return channelProp;
                     break;
-                case ERoutableType.eCTHBFMic:
-                    if (channelProp is CCTHBeamFormingMicrophone ctHBfMicP)
-                        return ctHBfMicP;
+                case ERoutableType.eCTHBeamFormingMic:
+                    if (channelProp?.GetRoomRObject() is CCTHBeamFormingMicrophone ctHBfMicP)
+                        return channelProp;
                     break;
                 case ERoutableType.eHuddleMic:
-                    if (channelProp is CHuddleMicrophone hdMicP)
-                        return hdMicP;
+                    if (channelProp?.GetRoomRObject() is CHuddleMicrophone hdMicP)
+                        return channelProp;
                     break;
 
                 default: return null;
@@ -492,15 +492,15 @@ namespace FileAudit.Rules
 
         private List<LogicalComponent> FilterMicWithGateModeChannels(List<LogicalComponent> logicalComponents)
         {
-            return logicalComponents.Where(lg => lg.LogicalComponentType == ELogicalComponentType.eMic ||
-                                                 lg.LogicalComponentType == ELogicalComponentType.eDlgMic ||
-                                                 lg.LogicalComponentType == ELogicalComponentType.eCTBFMic ||
-                                                 lg.LogicalComponentType == ELogicalComponentType.eCTHBFMic ||
-                                                 lg.LogicalComponentType == ELogicalComponentType.eCT2BFMic ||
-                                                 lg.LogicalComponentType == ELogicalComponentType.eBFMic ||
+            return logicalComponents.Where(lg => lg.LogicalComponentType == ELogicalComponentType.Microphone ||
+                                                 lg.LogicalComponentType == ELogicalComponentType.DialogMicrophone ||
+                                                 lg.LogicalComponentType == ELogicalComponentType.CTBeamFormingMicrophone ||
+                                                 lg.LogicalComponentType == ELogicalComponentType.CTHBeamFormingMicrophone ||
+                                                 lg.LogicalComponentType == ELogicalComponentType.CT2BeamFormingMicrophone ||
+                                                 lg.LogicalComponentType == ELogicalComponentType.BeamformingMic2 ||
                                                  lg.LogicalComponentType == ELogicalComponentType.eHuddleProcBlock ||
-                                                 lg.LogicalComponentType == ELogicalComponentType.eHuddleMic ||
-                                                 lg.LogicalComponentType == ELogicalComponentType.eStandardMic
+                                                 lg.LogicalComponentType == ELogicalComponentType.HuddleMic ||
+                                                 lg.LogicalComponentType == ELogicalComponentType.StandardMicrophone
 
             ).ToList();
         }
@@ -512,156 +512,156 @@ namespace FileAudit.Rules
         /// </summary>
         private decimal GetGainValueOfInstanceProps(LogicalComponent lc, IWPropertyChannel channelProp)
         {
-            switch (lc.RoutableType)
+            switch ((ERoutableType?)channelProp?.RoutableType)
             {
                 case ERoutableType.eMic:
-                    if (channelProp is CMicrophone mcP)
+                    if (channelProp?.GetRoomRObject() is CMicrophone mcP)
                         return mcP.Gain;
 
                     break;
                 case ERoutableType.eBasicMic:
-                    if (channelProp is CBasicMicrophone bMcP)
+                    if (channelProp?.GetRoomRObject() is CBasicMicrophone bMcP)
                         return bMcP.Gain;
 
                     break;
-                case ERoutableType.eStdMic:
-                    if (channelProp is CStandardMicrophone stdMicP)
+                case ERoutableType.eStandardMic:
+                    if (channelProp?.GetRoomRObject() is CStandardMicrophone stdMicP)
                         return stdMicP.Gain;
                     break;
-                case ERoutableType.eDlgMic:
-                    if (channelProp is CDialogMicrophone dlgMicP)
+                case ERoutableType.eDialogMic:
+                    if (channelProp?.GetRoomRObject() is CDialogMicrophone dlgMicP)
                         return dlgMicP.Gain;
                     break;
-                case ERoutableType.eBFMic:
-                    if (channelProp is CBeamFormingMicrophone bfMicP)
+                case ERoutableType.eBeamFormingMic:
+                    if (channelProp?.GetRoomRObject() is CBeamFormingMicrophone bfMicP)
                         return bfMicP.Gain;
                     break;
-                case ERoutableType.eCTBFMic:
-                    if (channelProp is CCTBeamFormingMicrophone ctBfMicP)
+                case ERoutableType.eCTBeamFormingMic:
+                    if (channelProp?.GetRoomRObject() is CCTBeamFormingMicrophone ctBfMicP)
                         return ctBfMicP.Gain;
                     break;
-                case ERoutableType.eCT2BFMic:
-                    if (channelProp is CCT2BeamFormingMicrophone ct2BfMicP)
+                case ERoutableType.eCT2BeamFormingMic:
+                    if (channelProp?.GetRoomRObject() is CCT2BeamFormingMicrophone ct2BfMicP)
                         return ct2BfMicP.Gain;
                     break;
                 case ERoutableType.eVoiceLift:
-                    if (channelProp is CVoiceLift vlP)
+                    if (channelProp?.GetRoomRObject() is CVoiceLift vlP)
                         return vlP.Gain;
                     break;
-                case ERoutableType.eCTHBFMic:
-                    if (channelProp is CCTHBeamFormingMicrophone ctHBfMicP)
+                case ERoutableType.eCTHBeamFormingMic:
+                    if (channelProp?.GetRoomRObject() is CCTHBeamFormingMicrophone ctHBfMicP)
                         return ctHBfMicP.Gain;
                     break;
-                case ERoutableType.eCTSpkOut:
-                    if (channelProp is CCTSpeakerOutput ctSpkOutP)
+                case ERoutableType.eCTSpeakerOut:
+                    if (channelProp?.GetRoomRObject() is CCTSpeakerOutput ctSpkOutP)
                         return ctSpkOutP.Gain;
                     break;
-                case ERoutableType.eCT2SpkOut:
-                    if (channelProp is CCT2SpeakerOutput ct2SpkOutP)
+                case ERoutableType.eCT2SpeakerOut:
+                    if (channelProp?.GetRoomRObject() is CCT2SpeakerOutput ct2SpkOutP)
                         return ct2SpkOutP.Gain;
                     break;
-                case ERoutableType.eCTHSpkOut:
-                    if (channelProp is CCTHSpeakerOutput ctHSpkOutP)
+                case ERoutableType.eCTHSpeakerOut:
+                    if (channelProp?.GetRoomRObject() is CCTHSpeakerOutput ctHSpkOutP)
                         return ctHSpkOutP.Gain;
                     break;
                 case ERoutableType.eInput:
-                    if (channelProp is CInput inputP)
+                    if (channelProp?.GetRoomRObject() is CInput inputP)
                         return inputP.Gain;
                     break;
                 case ERoutableType.eOutput:
-                    if (channelProp is COutput outputP)
+                    if (channelProp?.GetRoomRObject() is COutput outputP)
                         return outputP.Gain;
                     break;
-                case ERoutableType.eOutputMulti:
-                    if (channelProp is COutputGR outputMulP)
+                case ERoutableType.eOutputGR:
+                    if (channelProp?.GetRoomRObject() is COutputGR outputMulP)
                         return outputMulP.Gain;
                     break;
                 case ERoutableType.eSpeakerOutput:
-                    if (channelProp is CSpeakerOutput spkP)
+                    if (channelProp?.GetRoomRObject() is CSpeakerOutput spkP)
                         return spkP.Gain;
                     break;
                 case ERoutableType.eTelcoRx:
-                    if (channelProp is CTelcoReceive telcoRxP)
+                    if (channelProp?.GetRoomRObject() is CTelcoReceive telcoRxP)
                         return telcoRxP.Gain;
                     break;
                 case ERoutableType.eTelcoTx:
-                    if (channelProp is CTelcoTransmit telcoTxP)
+                    if (channelProp?.GetRoomRObject() is CTelcoTransmit telcoTxP)
                         return telcoTxP.Gain;
                     break;
                 case ERoutableType.eUsbRx:
-                    if (channelProp is CUsbReceive usbRxP)
+                    if (channelProp?.GetRoomRObject() is CUsbReceive usbRxP)
                         return usbRxP.Gain;
                     break;
-                case ERoutableType.eUSB2Rx:
-                    if (channelProp is CUsbReceiveExp usb2RxP)
+                case ERoutableType.eUsbReceiveExp:
+                    if (channelProp?.GetRoomRObject() is CUsbReceiveExp usb2RxP)
                         return usb2RxP.Gain;
                     break;
                 case ERoutableType.eUsbTx:
-                    if (channelProp is CUsbTransmit usbTxP)
+                    if (channelProp?.GetRoomRObject() is CUsbTransmit usbTxP)
                         return usbTxP.Gain;
                     break;
-                case ERoutableType.eUSB2Tx:
-                    if (channelProp is CUsbTransmitExp usb2TxP)
+                case ERoutableType.eUsbTransmitExp:
+                    if (channelProp?.GetRoomRObject() is CUsbTransmitExp usb2TxP)
                         return usb2TxP.Gain;
                     break;
                 case ERoutableType.eVoipRx:
-                    if (channelProp is CVoipReceive voipRxP)
+                    if (channelProp?.GetRoomRObject() is CVoipReceive voipRxP)
                         return voipRxP.Gain;
                     break;
                 case ERoutableType.eVoipTx:
-                    if (channelProp is CVoipTransmit voipTxP)
+                    if (channelProp?.GetRoomRObject() is CVoipTransmit voipTxP)
                         return voipTxP.Gain;
                     break;
-                case ERoutableType.eWSkypeRx:
+                case ERoutableType.eSkypeReceive:
                     if (channelProp is WSkypeReceive wskypeRxP)
-                        return wskypeRxP.Gain;
+                        return wskypeRxP.SkypeReceive().Gain;
                     break;
-                case ERoutableType.eWSkypeTx:
+                case ERoutableType.eSkypeTransmit:
                     if (channelProp is WSkypeTransmit wSkypeTxP)
-                        return wSkypeTxP.Gain;
+                        return wSkypeTxP.SkypeTransmit().Gain;
                     break;
                 case ERoutableType.eProcBlock:
-                    if (channelProp is CProcBlock procBlockP)
+                    if (channelProp?.GetRoomRObject() is CProcBlock procBlockP)
                         return procBlockP.Gain;
                     break;
                 case ERoutableType.eFader:
-                    if (channelProp is CFader faderP)
+                    if (channelProp?.GetRoomRObject() is CFader faderP)
                         return faderP.Gain;
                     break;
                 case ERoutableType.eHuddleMic:
-                    if (channelProp is CHuddleMicrophone hdMicP)
+                    if (channelProp?.GetRoomRObject() is CHuddleMicrophone hdMicP)
                         return hdMicP.Gain;
                     break;
-                case ERoutableType.eHuddleLI:
-                    if (channelProp is CHuddleLineInput hdLineInP)
+                case ERoutableType.eHuddleLine:
+                    if (channelProp?.GetRoomRObject() is CHuddleLineInput hdLineInP)
                         return hdLineInP.Gain;
                     break;
                 case ERoutableType.eHuddleOut:
-                    if (channelProp is CHuddleOutput hdOutP)
+                    if (channelProp?.GetRoomRObject() is CHuddleOutput hdOutP)
                         return hdOutP.Gain;
                     break;
-                case ERoutableType.eHuddleSpeaker:
-                    if (channelProp is CHuddleSpeakerOutput hdSpkOutP)
+                case ERoutableType.eHuddleSpk:
+                    if (channelProp?.GetRoomRObject() is CHuddleSpeakerOutput hdSpkOutP)
                         return hdSpkOutP.Gain;
                     break;
                 case ERoutableType.eHuddleAuxRx:
-                    if (channelProp is CHuddleAuxReceive hdAxRxP)
+                    if (channelProp?.GetRoomRObject() is CHuddleAuxReceive hdAxRxP)
                         return hdAxRxP.Gain;
                     break;
                 case ERoutableType.eHuddleAuxTx:
-                    if (channelProp is CHuddleAuxTransmit hdAuxTxP)
+                    if (channelProp?.GetRoomRObject() is CHuddleAuxTransmit hdAuxTxP)
                         return hdAuxTxP.Gain;
                     break;
                 case ERoutableType.eHuddleProcBlock:
-                    if (channelProp is CHuddleProcBlock hdProcP)
+                    if (channelProp?.GetRoomRObject() is CHuddleProcBlock hdProcP)
                         return hdProcP.Gain;
                     break;
                 case ERoutableType.eBluetoothRx:
-                    if (channelProp is CBluetoothReceive btRxP)
+                    if (channelProp?.GetRoomRObject() is CBluetoothReceive btRxP)
                         return btRxP.Gain;
                     break;
-                case ERoutableType.eBlietoothTx:
-                    if (channelProp is CBluetoothTransmit btTxP)
+                case ERoutableType.eBluetoothTx:
+                    if (channelProp?.GetRoomRObject() is CBluetoothTransmit btTxP)
                         return btTxP.Gain;
                     break;
             }
@@ -678,15 +678,15 @@ namespace FileAudit.Rules
             switch (dr.RoutableType)
             {
                 case ERoutableType.eProcBlock:
-                    if (channelProp is CProcBlock procBlockP)
+                    if (channelProp?.GetRoomRObject() is CProcBlock procBlockP)
                         return procBlockP.Gain;
                     break;
                 case ERoutableType.eFader:
-                    if (channelProp is CFader faderP)
+                    if (channelProp?.GetRoomRObject() is CFader faderP)
                         return faderP.Gain;
                     break;
                 case ERoutableType.eHuddleProcBlock:
-                    if (channelProp is CHuddleProcBlock hdProcP)
+                    if (channelProp?.GetRoomRObject() is CHuddleProcBlock hdProcP)
                         return hdProcP.Gain;
                     break;
             }
@@ -697,7 +697,7 @@ namespace FileAudit.Rules
 
         private List<LogicalComponent> ExcludeDanteChannels(List<LogicalComponent> list)
         {
-            return list.Where(lc => lc.LogicalComponentType != ELogicalComponentType.eDanteRx && lc.LogicalComponentType != ELogicalComponentType.eDanteTx).ToList();
+            return list.Where(lc => lc.LogicalComponentType != ELogicalComponentType.DanteLineInput && lc.LogicalComponentType != ELogicalComponentType.DanteOutput).ToList();
         }
         /// <summary>
         /// Checks every macro in the room. The commands are first checked for empty groups and
@@ -743,7 +743,7 @@ namespace FileAudit.Rules
 
 
 
-                    string cmdOut = BinaryProcessor.BinaryCmdToString(macro.BinaryCommands[i], room, UtahPlatforms.Weasel);
+                    string cmdOut = BinaryProcessor.BinaryCmdToString(macro.BinaryCommands[i], room, UtahPlatforms.Timp);
 
                     XElement xCommand = new XElement("cmd");
                     macro.BinaryCommands[i].ToXml(ref xCommand);
@@ -919,7 +919,7 @@ namespace FileAudit.Rules
 
             // Both the validator's result and the reporter's error state must be clean for the
             // command to pass.
-            if (BinaryProcessor.ValidateStringCommand(cmd, room, _reporter, UtahPlatforms.Weasel, CmdEditorSupported.Base, macroSubroomPair) && !_reporter.HasErrors)
+            if (BinaryProcessor.ValidateStringCommand(cmd, room, _reporter, UtahPlatforms.Timp, CmdEditorSupported.Timp, macroSubroomPair) && !_reporter.HasErrors)
                 return true;
 
             return false;
@@ -933,7 +933,7 @@ namespace FileAudit.Rules
             if (string.IsNullOrWhiteSpace(cmd))
                 return true;
 
-            if (BinaryProcessor.ValidateStringCommand(cmd, room, _reporter, UtahPlatforms.Weasel, cmdEditorSupported, null, preset, null) && !_reporter.HasErrors)
+            if (BinaryProcessor.ValidateStringCommand(cmd, room, _reporter, UtahPlatforms.Timp, cmdEditorSupported, null, preset, null) && !_reporter.HasErrors)
                 return true;
 
             return false;

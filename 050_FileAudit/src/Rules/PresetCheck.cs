@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using Common.Enumerations;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using FileAudit;
 using FileAudit.Interfaces;
 using FileAudit.Model;
@@ -17,7 +17,7 @@ namespace FileAudit.Rules
     {
         public uint _nextPipeInOutID = 1;
 
-        public override int ID { get { return (int)ERuleIDs.PresetRules; } }
+        public override int ID { get { return (int)EFileAuditRule.Rule_PresetCheck; } }
 
         public override int Priority { get { return 1; } }
 
@@ -86,7 +86,7 @@ namespace FileAudit.Rules
                 if (outputNode == null)
                     continue;
 
-                if (referenceOutputs.Exists(or => or.OutputLogicalCompID == outputID && or.OutputRefType == EOutputRefType.eOutputCustom))
+                if (referenceOutputs.Exists(or => or.OutputLogicalCompID == outputID && or.OutputRefType == EOutputRefType.CUSTOM))
                 {//valid case
                     continue;
                 }
@@ -258,7 +258,7 @@ namespace FileAudit.Rules
             switch (routableType)
             {
                 case ERoutableType.eMicrophone:
-                case ERoutableType.eMixer:
+                case ERoutableType.eMixerBlock:
                 case ERoutableType.eOutput:
                     return true;
             }
@@ -283,17 +283,17 @@ namespace FileAudit.Rules
         private void ValidateChannelHaveNoRoute(PhysicalRoom physicalRoom, Subroom subroom, AudioConfiguration preset)
         {
             var crosspoints = preset.GetAllCrosspoints();
-            var channelList = preset.GetAllChannelPropertyObjects().Where(i => i.RoutableType != ERoutableType.eLibrary).ToList(); //exclude media library entry from check
-            var inDevices = physicalRoom.GetLogicalComponentsForSubroom(subroom.ID, ELogicalComponentType.eInputAudioSwitcher);
+            var channelList = preset.GetAllChannelPropertyObjects().Where(i => i.RoutableType != RoutableType.eLibrary).ToList(); //exclude media library entry from check
+            var inDevices = physicalRoom.GetLogicalComponentsForSubroom(subroom.ID, ELogicalComponentType.AUDIO_SWITCHER_INPUT);
             var tlDevices = physicalRoom.GetLogicalComponentsForSubroom(subroom.ID, ELogicalComponentType.eAudioCodecTieLine);
-            var outDevices = physicalRoom.GetLogicalComponentsForSubroom(subroom.ID, ELogicalComponentType.eOutputAudioSwitcher);
+            var outDevices = physicalRoom.GetLogicalComponentsForSubroom(subroom.ID, ELogicalComponentType.AUDIO_SWITCHER_OUTPUT);
             var mixerBlockList = preset.GetAllMixerBlockProps();
             var emptyMixerBlock = preset.GetAllEmptyMixerBlock();
 
             List<uint> outPipeList = new List<uint>();
             List<uint> inPipeList = new List<uint>();
 
-            foreach (var channel in channelList.ToList())
+            foreach (CRoomRObj channel in channelList.Select(p => p.GetRoomRObject()).ToList())
             {
                 //check for mixer block with no inputs or outputs
                 CMixerBlock mixerBlock = channel as CMixerBlock;

@@ -2,7 +2,6 @@ using Common;
 using Common.Dialogs;
 using Common.Enumerations;
 using Common.Interfaces;
-using Common.Utils;
 
 using FileAudit.Factory;
 using FileAudit.Helper;
@@ -22,11 +21,6 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using ViewModelSupport;
 using RES = CommonResources.Properties.Resources;
-using FileAudit.Dependencies.FileAuditRules;
-using Model.Datastructures;
-using FileAudit.Dependencies.ViewModel;
-using Common.Utils.Files;
-using Common.Utils.Excel;
 
 
 namespace FileAudit.ViewModel
