@@ -982,13 +982,6 @@ namespace Common
             eTilIORS485Props = 8364,
             eUSBStreamProps = 8365,
             eVOIPLineProps = 8366,
-            // 050_FileAudit: the logical component types its audit rules name that no kind above
-            // holds, from 5000 (the project's own numbers)
-            eHuddleProcBlock = 5000,
-            eAudioCodecTieLine = 5001,
-            eInputCT2 = 5002,
-            IHCMMicOut = 5003,
-            CT2RmMicOut = 5004,
         }
 
         /// <summary>

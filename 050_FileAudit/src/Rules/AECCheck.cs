@@ -387,7 +387,7 @@ namespace FileAudit.Rules
         {
             // The component types listed here must match the microphone property classes handled
             // in Validate; any other type passes through with its defaults and is never reported.
-            return new List<LogicalComponent>(logicalComponents.Where(lg => (lg.LogicalComponentType == ELogicalComponentType.Microphone || lg.LogicalComponentType == ELogicalComponentType.BeamformingMic2 || lg.LogicalComponentType == ELogicalComponentType.CTBeamFormingMicrophone || lg.LogicalComponentType == ELogicalComponentType.CTHBeamFormingMicrophone || lg.LogicalComponentType == ELogicalComponentType.CT2BeamFormingMicrophone)));
+            return new List<LogicalComponent>(logicalComponents.Where(lg => (lg.LogicalComponentType == ELogicalComponentType.AUDIO_INTERNAL_IN || lg.LogicalComponentType == ELogicalComponentType.BeamformingMic2 || lg.LogicalComponentType == ELogicalComponentType.CTBeamFormingMicrophone || lg.LogicalComponentType == ELogicalComponentType.CTHBeamFormingMicrophone || lg.LogicalComponentType == ELogicalComponentType.CT2BeamFormingMicrophone)));
         }
 
 
@@ -398,7 +398,7 @@ namespace FileAudit.Rules
         /// <returns></returns>
         private List<LogicalComponent> FilterMicOutputChannels(List<LogicalComponent> logicalComponents)
         {
-            return new List<LogicalComponent>(logicalComponents.Where(lg => (lg.LogicalComponentType == ELogicalComponentType.IHCMMicOut || lg.LogicalComponentType == ELogicalComponentType.CT2RmMicOut)));
+            return new List<LogicalComponent>(logicalComponents.Where(lg => (lg.LogicalComponentType == ELogicalComponentType.DiscreteMicOutput || lg.LogicalComponentType == ELogicalComponentType.DiscreteMicOutput)));
         }
 
 

@@ -358,7 +358,7 @@ namespace FileAudit.Rules
 
         private List<LogicalComponent> FilterMicWithLineInputChannels(List<LogicalComponent> logicalComponents)
         {
-            return logicalComponents.Where(lg => lg.LogicalComponentType == ELogicalComponentType.Microphone ||
+            return logicalComponents.Where(lg => lg.LogicalComponentType == ELogicalComponentType.AUDIO_INTERNAL_IN ||
                                                  lg.LogicalComponentType == ELogicalComponentType.HuddleMic ||
                                                  lg.LogicalComponentType == ELogicalComponentType.StandardMicrophone).ToList();
         }
@@ -492,13 +492,13 @@ namespace FileAudit.Rules
 
         private List<LogicalComponent> FilterMicWithGateModeChannels(List<LogicalComponent> logicalComponents)
         {
-            return logicalComponents.Where(lg => lg.LogicalComponentType == ELogicalComponentType.Microphone ||
+            return logicalComponents.Where(lg => lg.LogicalComponentType == ELogicalComponentType.AUDIO_INTERNAL_IN ||
                                                  lg.LogicalComponentType == ELogicalComponentType.DialogMicrophone ||
                                                  lg.LogicalComponentType == ELogicalComponentType.CTBeamFormingMicrophone ||
                                                  lg.LogicalComponentType == ELogicalComponentType.CTHBeamFormingMicrophone ||
                                                  lg.LogicalComponentType == ELogicalComponentType.CT2BeamFormingMicrophone ||
                                                  lg.LogicalComponentType == ELogicalComponentType.BeamformingMic2 ||
-                                                 lg.LogicalComponentType == ELogicalComponentType.eHuddleProcBlock ||
+                                                 lg.LogicalComponentType == ELogicalComponentType.PROCESS ||
                                                  lg.LogicalComponentType == ELogicalComponentType.HuddleMic ||
                                                  lg.LogicalComponentType == ELogicalComponentType.StandardMicrophone
 

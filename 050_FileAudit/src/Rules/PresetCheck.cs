@@ -73,7 +73,7 @@ namespace FileAudit.Rules
         private void ValidateCustomReferenceCT2SoundReinforcement(Kernel kernel, PhysicalRoom physRoom, Subroom subroom, AudioConfiguration preset)
         {
             var crosspoints = preset.GetAllCrosspoints();
-            var inputNodes = physRoom.GetLogicalComponentsForSubroom(subroom.ID, ELogicalComponentType.eInputCT2);
+            var inputNodes = physRoom.GetLogicalComponentsForSubroom(subroom.ID, ELogicalComponentType.CT2VoiceLift);
             var referenceOutputs = physRoom.GetOutputRefs();
             foreach (var inputNode in inputNodes)
             {
@@ -285,7 +285,7 @@ namespace FileAudit.Rules
             var crosspoints = preset.GetAllCrosspoints();
             var channelList = preset.GetAllChannelPropertyObjects().Where(i => i.RoutableType != RoutableType.eLibrary).ToList(); //exclude media library entry from check
             var inDevices = physicalRoom.GetLogicalComponentsForSubroom(subroom.ID, ELogicalComponentType.AUDIO_SWITCHER_INPUT);
-            var tlDevices = physicalRoom.GetLogicalComponentsForSubroom(subroom.ID, ELogicalComponentType.eAudioCodecTieLine);
+            var tlDevices = physicalRoom.GetLogicalComponentsForSubroom(subroom.ID, ELogicalComponentType.eLineCodec);
             var outDevices = physicalRoom.GetLogicalComponentsForSubroom(subroom.ID, ELogicalComponentType.AUDIO_SWITCHER_OUTPUT);
             var mixerBlockList = preset.GetAllMixerBlockProps();
             var emptyMixerBlock = preset.GetAllEmptyMixerBlock();
