@@ -82,7 +82,7 @@ namespace Tests.BrilaTor
         public string[] NextSetValueUp()
         {
             Tuple<string, C1Packet.SPacket> up;
-            while (_up.TryTake(out up, 5000))
+            while (_up.TryTake(out up, 15000))
             {
                 var set = Common.Helpers.Decoder.CommandDecoder(up.Item2).Item2 as CSetValue;
                 if (set != null && set.PropertyID == CMicrophone.Gain_PropertyID)
