@@ -105,7 +105,7 @@ namespace EPPT2RoomR_V3
                     string[][] rows = Rows(vboxTableFile);
                     vtable.Count = (ushort)rows.Length;
                     vtable.VTableDevice = rows.Select(r => new CVTableDevice { Name = r[1], SerialNumber = r[2] }).ToArray();
-                    commands.Add(new CVTableCmd { VTable = vtable });
+                    commands.Add(new CVTableCmd { SuccessStatus = true, VTable = vtable });
                 }
                 if (endpointLvsFile != null)
                 {

@@ -1303,13 +1303,20 @@ namespace RmrProtocol_V10
     }
 
     /// <summary>
-    /// A Dante card: its channel count.
+    /// A Dante card: its channel count, and its firmware and two network ports.
     /// </summary>
     public partial class CDanteCardInfo
     {
         protected override void DeclareProperties()
         {
             Property<UInt16>("ChannelCount", 0x00012253, (UInt16)0);
+            // 055_GRCommMgr: what a unit's table tells of its main board's and expansion card's
+            // Dante identity, under the property IDs 031's block of the card reads them by
+            Property<String>("Version", 0x000000A6, "");
+            Property<String>("PrimaryMacAddress", 0x00000076, "");
+            Property<String>("SecondaryMacAddress", 0x0001014E, "");
+            Property<String>("PrimaryIPAddress", 0x00000024, "");
+            Property<String>("SecondaryIPAddress", 0x0001014D, "");
         }
 
         public UInt16 ChannelCount
@@ -1321,6 +1328,61 @@ namespace RmrProtocol_V10
         public static UInt32 ChannelCount_PropertyID
         {
             get { return 0x00012253; }
+        }
+
+        public String Version
+        {
+            get { return Get<String>("Version"); }
+            set { Set("Version", value); }
+        }
+
+        public static UInt32 Version_PropertyID
+        {
+            get { return 0x000000A6; }
+        }
+
+        public String PrimaryMacAddress
+        {
+            get { return Get<String>("PrimaryMacAddress"); }
+            set { Set("PrimaryMacAddress", value); }
+        }
+
+        public static UInt32 PrimaryMacAddress_PropertyID
+        {
+            get { return 0x00000076; }
+        }
+
+        public String SecondaryMacAddress
+        {
+            get { return Get<String>("SecondaryMacAddress"); }
+            set { Set("SecondaryMacAddress", value); }
+        }
+
+        public static UInt32 SecondaryMacAddress_PropertyID
+        {
+            get { return 0x0001014E; }
+        }
+
+        public String PrimaryIPAddress
+        {
+            get { return Get<String>("PrimaryIPAddress"); }
+            set { Set("PrimaryIPAddress", value); }
+        }
+
+        public static UInt32 PrimaryIPAddress_PropertyID
+        {
+            get { return 0x00000024; }
+        }
+
+        public String SecondaryIPAddress
+        {
+            get { return Get<String>("SecondaryIPAddress"); }
+            set { Set("SecondaryIPAddress", value); }
+        }
+
+        public static UInt32 SecondaryIPAddress_PropertyID
+        {
+            get { return 0x0001014D; }
         }
     }
 
@@ -1406,6 +1468,8 @@ namespace RmrProtocol_V10
             Property<UInt32>("DeviceType", 0x00013113, 0u);
             Property<UInt32>("DeviceID", 0x00013112, 0u);
             Property<String>("VirtualDID", 0x0003006A, "");
+            // 055_GRCommMgr: whether the unit runs as one of a redundant pair (053 toggles it)
+            Property<bool>("Redundant", 0x00055001, false);
         }
 
         public String SerialNumber
@@ -1494,6 +1558,17 @@ namespace RmrProtocol_V10
         public static UInt32 DanteCustEvtDestinationPort_PropertyID
         {
             get { return 0x0001225D; }
+        }
+
+        public bool Redundant
+        {
+            get { return Get<bool>("Redundant"); }
+            set { Set("Redundant", value); }
+        }
+
+        public static UInt32 Redundant_PropertyID
+        {
+            get { return 0x00055001; }
         }
 
         public CSerialPort SerialPort
