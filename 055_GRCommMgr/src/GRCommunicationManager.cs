@@ -705,16 +705,17 @@ namespace GRCommMgr
         }
 
         /// <summary>
-        /// A failure status reports a failed connection. Set-values are queued and spread out by the
-        /// incoming thread; every other reply is processed at once on the dispatcher.
+        /// Any status other than success skips the reply; a failure reports a failed connection.
+        /// Set-values are queued and spread out by the incoming thread; every other reply is
+        /// processed at once on the dispatcher.
         /// </summary>
         private void DataTunnelDataReceivedHandler(string connectionString, CalsaFen.C1LocatorCommon.EDeviceType devType,
             DataTunnelCommon.EStatusValue status, DataTunnelCommon.EDataType dataType,
             C1Packet.SPacket sPacket)
         {
-            if (status == DataTunnelCommon.EStatusValue.Failure)
+            if (status != DataTunnelCommon.EStatusValue.Success)
             {
-                if (StackConnectEvt != null)
+                if (status == DataTunnelCommon.EStatusValue.Failure && StackConnectEvt != null)
                 {
                     string ipAddress = _deviceInfo != null ? _deviceInfo.IPAddress : string.Empty;
                     PostToDispatcher(() => StackConnectEvt(false, null, ipAddress, ConnectionErrorType.unableToConnectError));
