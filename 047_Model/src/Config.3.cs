@@ -34,118 +34,118 @@ namespace Model
                         // The (ushort) casts run unchecked by default, so an Index above 65535
                         // wraps round (65537 becomes 1) and addresses a different channel. The
                         // PLink cases pass Index without this cast.
-                        PropertyObj = new WMicrophone((CMicrophone)(DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.Microphone, (ushort)propObjectContainer.Index, 0)));
+                        PropertyObj = new WMicrophone(new CMicrophone((CMicrophone)(DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.Microphone, (ushort)propObjectContainer.Index, 0))));
                         break;
                     case ERoutableType.BasicMic:
-                        PropertyObj = new WBasicMicrophone((CBasicMicrophone)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.BasicMic, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WBasicMicrophone(new CBasicMicrophone((CBasicMicrophone)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.BasicMic, (ushort)propObjectContainer.Index, 0)));
                         break;
                     case ERoutableType.StandardMic:
-                        PropertyObj = new WStandardMicrophone((CStandardMicrophone)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.StandardMic, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WStandardMicrophone(new CStandardMicrophone((CStandardMicrophone)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.StandardMic, (ushort)propObjectContainer.Index, 0)));
                         break;
                     case ERoutableType.DialogMic:
                         // PLink channels are looked up by the PLink product and virtual connector
                         // as well as the host device, not by device and index alone.
-                        PropertyObj = new WDialogMicrophone((CDialogMicrophone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
-                            propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.Dialog_Microphone, propObjectContainer.Index));
+                        PropertyObj = new WDialogMicrophone(new CDialogMicrophone((CDialogMicrophone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                            propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.Dialog_Microphone, propObjectContainer.Index)));
                         break;
                     case ERoutableType.BeamFormingMic:
-                        PropertyObj = new WBeamFormingMicrophone((CBeamFormingMicrophone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
-                            propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.BeamForming_Microphone, propObjectContainer.Index));
+                        PropertyObj = new WBeamFormingMicrophone(new CBeamFormingMicrophone((CBeamFormingMicrophone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                            propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.BeamForming_Microphone, propObjectContainer.Index)));
                         break;
                     case ERoutableType.CTBeamFormingMic:
-                        PropertyObj = new WCTBeamFormingMicrophone((CCTBeamFormingMicrophone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
-                            propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.CT360Mic, propObjectContainer.Index));
+                        PropertyObj = new WCTBeamFormingMicrophone(new CCTBeamFormingMicrophone((CCTBeamFormingMicrophone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                            propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.CT360Mic, propObjectContainer.Index)));
                         break;
                     case ERoutableType.CT2BeamFormingMic:
-                        PropertyObj = new WCT2BeamFormingMicrophone((CCT2BeamFormingMicrophone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
-                            propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.CT2Mic, propObjectContainer.Index));
+                        PropertyObj = new WCT2BeamFormingMicrophone(new CCT2BeamFormingMicrophone((CCT2BeamFormingMicrophone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                            propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.CT2Mic, propObjectContainer.Index)));
 
                         break;
                     case ERoutableType.SoundReinforcement:
-                        PropertyObj = new WVoiceLift((CVoiceLift)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
-                               propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.VoiceLift, propObjectContainer.Index));
+                        PropertyObj = new WVoiceLift(new CVoiceLift((CVoiceLift)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                               propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.VoiceLift, propObjectContainer.Index)));
                         break;
                     case ERoutableType.CTHBeamFormingMic:
-                        PropertyObj = new WCTHBeamFormingMicrophone((CCTHBeamFormingMicrophone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
-                            propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.CTH_Microphone, propObjectContainer.Index));
+                        PropertyObj = new WCTHBeamFormingMicrophone(new CCTHBeamFormingMicrophone((CCTHBeamFormingMicrophone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                            propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.CTH_Microphone, propObjectContainer.Index)));
                         break;
                     case ERoutableType.Dialog360Mic:
-                        PropertyObj = new WDialog360Microphone((CDialog360Microphone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
-                            propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.Dialog360_Microphone, propObjectContainer.Index));
+                        PropertyObj = new WDialog360Microphone(new CDialog360Microphone((CDialog360Microphone)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                            propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.Dialog360_Microphone, propObjectContainer.Index)));
                         break;
                     case ERoutableType.CTSpeakerOutput:
-                        PropertyObj = new WCTSpeakerOutput((CCTSpeakerOutput)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
-                            propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.CT360Speaker_Output, propObjectContainer.Index));
+                        PropertyObj = new WCTSpeakerOutput(new CCTSpeakerOutput((CCTSpeakerOutput)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                            propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.CT360Speaker_Output, propObjectContainer.Index)));
                         break;
                     case ERoutableType.CT2SpeakerOutput:
-                        PropertyObj = new WCT2SpeakerOutput((CCT2SpeakerOutput)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
-                            propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.CT2Speaker_Output, propObjectContainer.Index));
+                        PropertyObj = new WCT2SpeakerOutput(new CCT2SpeakerOutput((CCT2SpeakerOutput)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                            propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.CT2Speaker_Output, propObjectContainer.Index)));
                         break;
                     case ERoutableType.CTHSpeakerOutput:
-                        PropertyObj = new WCTHSpeakerOutput((CCTHSpeakerOutput)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
-                            propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.CTH_Speaker_Output, propObjectContainer.Index));
+                        PropertyObj = new WCTHSpeakerOutput(new CCTHSpeakerOutput((CCTHSpeakerOutput)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                            propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.CTH_Speaker_Output, propObjectContainer.Index)));
                         break;
                     case ERoutableType.Dialog360SpeakerOutput:
-                        PropertyObj = new WDialog360SpeakerOutput((CDialog360SpeakerOutput)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
-                            propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.Dialog360_SpeakerPlate, propObjectContainer.Index));
+                        PropertyObj = new WDialog360SpeakerOutput(new CDialog360SpeakerOutput((CDialog360SpeakerOutput)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                            propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.Dialog360_SpeakerPlate, propObjectContainer.Index)));
                         break;
 
                     //Input
                     case ERoutableType.Input:
-                        PropertyObj = new WInput((CInput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.Input, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WInput(new CInput((CInput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.Input, (ushort)propObjectContainer.Index, 0)));
                         break;
                     //OutPut
                     case ERoutableType.Output:
-                        PropertyObj = new WOutput((COutput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.Output, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WOutput(new COutput((COutput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.Output, (ushort)propObjectContainer.Index, 0)));
                         break;
                     case ERoutableType.OutputGR:
-                        PropertyObj = new WOutputGR((COutputGR)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.OutputGR, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WOutputGR(new COutputGR((COutputGR)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.OutputGR, (ushort)propObjectContainer.Index, 0)));
                         break;
                     case ERoutableType.SpeakerOutput:
-                        PropertyObj = new WSpeakerOutput((CSpeakerOutput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.SpeakerOutput, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WSpeakerOutput(new CSpeakerOutput((CSpeakerOutput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.SpeakerOutput, (ushort)propObjectContainer.Index, 0)));
                         break;
                     //Audio Gateway
                     case ERoutableType.IMixBoxReceive: //Telco
-                        PropertyObj = new WTelcoReceive((CTelcoReceive)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.IMixBoxReceive, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WTelcoReceive(new CTelcoReceive((CTelcoReceive)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.IMixBoxReceive, (ushort)propObjectContainer.Index, 0)));
                         break;
                     case ERoutableType.IMixBoxTransmit://Telco
-                        PropertyObj = new WTelcoTransmit((CTelcoTransmit)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.IMixBoxTransmit, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WTelcoTransmit(new CTelcoTransmit((CTelcoTransmit)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.IMixBoxTransmit, (ushort)propObjectContainer.Index, 0)));
                         break;
                     case ERoutableType.USBReceive: //USB
-                        PropertyObj = new WUSBReceive((CUsbReceive)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.USBReceive, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WUSBReceive(new CUsbReceive((CUsbReceive)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.USBReceive, (ushort)propObjectContainer.Index, 0)));
                         break;
                     case ERoutableType.USBReceiveCTExpPort:
-                        PropertyObj = new WUSBReceiveExp((CUsbReceiveExp)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
-                                propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.USBI, propObjectContainer.Index));
+                        PropertyObj = new WUSBReceiveExp(new CUsbReceiveExp((CUsbReceiveExp)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                                propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.USBI, propObjectContainer.Index)));
                         break;
                     case ERoutableType.USBTransmit:
-                        PropertyObj = new WUSBTransmit((CUsbTransmit)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.USBTransmit, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WUSBTransmit(new CUsbTransmit((CUsbTransmit)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.USBTransmit, (ushort)propObjectContainer.Index, 0)));
                         break;
                     case ERoutableType.USBTransmitCTExpPort:
-                        PropertyObj = new WUSBTransmitExp((CUsbTransmitExp)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
-                                 propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.USBO, propObjectContainer.Index));
+                        PropertyObj = new WUSBTransmitExp(new CUsbTransmitExp((CUsbTransmitExp)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice,
+                                 propObjectContainer.PlinkProductID, propObjectContainer.PlinkVirtualConnectorIndex, PlinkDeviceInfo.PlinkDeviceObject.USBO, propObjectContainer.Index)));
                         break;
                     case ERoutableType.VoIPReceive:
-                        PropertyObj = new WVoIPReceive((CVoipReceive)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.VoIPReceive, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WVoIPReceive(new CVoipReceive((CVoipReceive)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.VoIPReceive, (ushort)propObjectContainer.Index, 0)));
                         break;
                     case ERoutableType.VoIPTransmit:
-                        PropertyObj = new WVoIPTransmit((CVoipTransmit)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.VoIPTransmit, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WVoIPTransmit(new CVoipTransmit((CVoipTransmit)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.VoIPTransmit, (ushort)propObjectContainer.Index, 0)));
                         break;
                    case ERoutableType.BluetoothReceive:
-                        PropertyObj = new WBluetoothReceive((CBluetoothReceive)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(
+                        PropertyObj = new WBluetoothReceive(new CBluetoothReceive((CBluetoothReceive)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(
                                    propObjectContainer.DeviceProductID,
                                    propObjectContainer.IDofDevice,
                                    propObjectContainer.PlinkProductID,
                                    propObjectContainer.PlinkVirtualConnectorIndex,
-                                   PlinkDeviceInfo.PlinkDeviceObject.BluetoothAudioPairingI, propObjectContainer.Index));
+                                   PlinkDeviceInfo.PlinkDeviceObject.BluetoothAudioPairingI, propObjectContainer.Index)));
                         break;
                     case ERoutableType.BluetoothTransmit:
-                        PropertyObj = new WBluetoothTransmit((CBluetoothTransmit)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(
+                        PropertyObj = new WBluetoothTransmit(new CBluetoothTransmit((CBluetoothTransmit)PLinkDeviceObjectFactory.GetPlinkDevicePropertyObject(
                             propObjectContainer.DeviceProductID,
                             propObjectContainer.IDofDevice,
                             propObjectContainer.PlinkProductID,
                             propObjectContainer.PlinkVirtualConnectorIndex,
-                            PlinkDeviceInfo.PlinkDeviceObject.BluetoothAudioPairingO, propObjectContainer.Index));
+                            PlinkDeviceInfo.PlinkDeviceObject.BluetoothAudioPairingO, propObjectContainer.Index)));
                         break;
 
                     // The Skype cases ask the factory for the Skype type but treat the result as a
@@ -168,10 +168,10 @@ namespace Model
                         }
                     //DSP
                     case ERoutableType.ProcessingBlock:
-                        PropertyObj = new WProcBlock((CProcBlock)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.ProcessingBlock, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WProcBlock(new CProcBlock((CProcBlock)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.ProcessingBlock, (ushort)propObjectContainer.Index, 0)));
                         break;
                     case ERoutableType.DSPFader:
-                        PropertyObj = new WFader((CFader)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.DSPFader, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WFader(new CFader((CFader)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.DSPFader, (ushort)propObjectContainer.Index, 0)));
                         break;
                     //Mixer
                     case ERoutableType.MixerBlock:
@@ -214,25 +214,25 @@ namespace Model
                         _basePropObjs.Add(danteOutput.ModelID, cDanteOutput);
                         break;
                     case ERoutableType.HuddleLocalMic:
-                        PropertyObj = new WHuddleMicrophone((CHuddleMicrophone)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleLocalMic, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WHuddleMicrophone(new CHuddleMicrophone((CHuddleMicrophone)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleLocalMic, (ushort)propObjectContainer.Index, 0)));
                         break;
                     case ERoutableType.HuddleAuxRxLine3:
-                        PropertyObj = new WHuddleLineInput((CHuddleLineInput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleAuxRxLine3, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WHuddleLineInput(new CHuddleLineInput((CHuddleLineInput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleAuxRxLine3, (ushort)propObjectContainer.Index, 0)));
                         break;
                     case ERoutableType.HuddleLocalOut:
-                        PropertyObj = new WHuddleOutput((CHuddleOutput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleLocalOut, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WHuddleOutput(new CHuddleOutput((CHuddleOutput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleLocalOut, (ushort)propObjectContainer.Index, 0)));
                         break;
                     case ERoutableType.HuddleSpeakerOut:
-                        PropertyObj = new WHuddleSpeakerOutput((CHuddleSpeakerOutput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleSpeakerOut, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WHuddleSpeakerOutput(new CHuddleSpeakerOutput((CHuddleSpeakerOutput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleSpeakerOut, (ushort)propObjectContainer.Index, 0)));
                         break;
                     case ERoutableType.HuddleLocalAuxRx:
-                        PropertyObj = new WHuddleAuxReceive((CHuddleAuxReceive)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleLocalAuxRx, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WHuddleAuxReceive(new CHuddleAuxReceive((CHuddleAuxReceive)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleLocalAuxRx, (ushort)propObjectContainer.Index, 0)));
                         break;
                     case ERoutableType.HuddleAuxTx:
-                        PropertyObj = new WHuddleAuxTransmit((CHuddleAuxTransmit)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleAuxTx, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WHuddleAuxTransmit(new CHuddleAuxTransmit((CHuddleAuxTransmit)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleAuxTx, (ushort)propObjectContainer.Index, 0)));
                         break;
                     case ERoutableType.HuddleFader:
-                        PropertyObj = new WHuddleProcBlock((CHuddleProcBlock)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleFader, (ushort)propObjectContainer.Index, 0));
+                        PropertyObj = new WHuddleProcBlock(new CHuddleProcBlock((CHuddleProcBlock)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleFader, (ushort)propObjectContainer.Index, 0)));
                         break;
                     default:
                         break;

@@ -258,12 +258,12 @@ namespace Model
                                 CUnit.PRODUCT_ID_ROOMR, logComp.IDofDevice, ERoutableType.Microphone);
                             // Keys are logical component IDs. A component ID that appears twice in
                             // the list throws ArgumentException.
-                            _propertyObjs.Add(logComp.ID, new WBasicMicrophone(basicMic));
+                            _propertyObjs.Add(logComp.ID, new WBasicMicrophone(new CBasicMicrophone(basicMic)));
                             break;
                         case ELogicalComponentType.COutputGR:
                             COutputGR outGR = (COutputGR)DeviceChannelPropertyObjectFactory.GetPropertyObject(
                                 CUnit.PRODUCT_ID_ROOMR, logComp.IDofDevice, ERoutableType.OutputGr);
-                            _propertyObjs.Add(logComp.ID, new WOutputGR(outGR));
+                            _propertyObjs.Add(logComp.ID, new WOutputGR(new COutputGR(outGR)));
                             break;
                     }
                             
