@@ -50,7 +50,22 @@ namespace BrilaTor
       Timeout = TIMEOUT,
       NoDataTunnelAvailable = 14,
       NoConnection = 15,
-      Double = 16
+      Double = 16,
+      // 072_HDLCommMgr and 107_TNCommMgr: their names for these statuses (a started connect is
+      // pending, as the handler returns it), and the statuses of their own
+      CONNECT_REQUESTED = MessagePending,
+      Connected = MessagePending,
+      SUCCESS_ASYNCH = MessagePending,
+      CONNECT_IN_PROGRESS = ConnectionPending,
+      CONNECT_SUCCESSFUL = Success,
+      CONNECT_UNSUCCESSFUL = ConnectionFailure,
+      UnReachable = ConnectionFailure,
+      FAILURE = Failure,
+      TIMEOUT_ERROR = TIMEOUT,
+      NONE = 17,
+      ParameterError = 18,
+      DEVICE_BUSY = 19,
+      Success_ResidueData = 20
     };
     public enum EDataType : byte
     {
@@ -71,7 +86,12 @@ namespace BrilaTor
       NoDictionary = 9,
       UNDEFINED = 10,
       All = 11,
-      TesiraText = 12
+      TesiraText = 12,
+      // 072_HDLCommMgr and 107_TNCommMgr: their names for the command channel, and for the
+      // channel the disconnect goes on
+      TCP = Command,
+      UDP = 13,
+      EmphaticStr = UDP
     };
     public const UInt32 MaxZeroDataCount = 100;
     #endregion

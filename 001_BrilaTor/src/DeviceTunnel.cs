@@ -68,7 +68,7 @@ namespace BrilaTor
             // Set Device Type.
             _DeviceType = devType;
 
-            // Telvevan, Jordanelle, Ontario and GreenRiver (EPP500) units share one tunnel reached
+            // Telvevan, Jordanelle, Ontario, GreenRiver (EPP500) and Huddle units share one tunnel reached
             // by ip:port. Any other
             // type logs a warning and still returns Success with no inner tunnel, so SendCommand
             // then reports DeviceNotFound.
@@ -84,6 +84,7 @@ namespace BrilaTor
                 case ( C1LocatorCommon.EDeviceType.Jordanelle):
                 case (C1LocatorCommon.EDeviceType.Ontario):
                 case (C1LocatorCommon.EDeviceType.GreenRiver):
+                case (C1LocatorCommon.EDeviceType.Huddle):
                     status = ConnectTelvevan(connectionString, data);
                     break;
                 default:

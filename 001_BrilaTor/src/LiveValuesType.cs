@@ -22,5 +22,7 @@ namespace BrilaTor
         Vboxtable = VTableValues,
         Boxlv = DeviceValues,
         DanteLabels = DanteNameLabels,
+        // 107_TNCommMgr: its name for the Dante name labels
+        DanteDiscovery = DanteNameLabels,
     }
 }

@@ -34,6 +34,12 @@ namespace Common
         public static readonly string CTHBMA_SERIALNUMBER = "0000-0000-04";
         public static readonly string BLUETOOTH_SERIALNUMBER = "0000-0000-03";
 
+        /// <summary>
+        /// 072_HDLCommMgr: the firmware versions a unit must not run, which a push refuses; none is
+        /// known here (the project's own choice).
+        /// </summary>
+        public static readonly string[] BadFirmwareVersion = { };
+
         public static readonly bool USE_WEB_HELP = true;
         public static readonly string WEB_HELP_URL = "https://www.audiovendor.example/console-ai-documents";
 

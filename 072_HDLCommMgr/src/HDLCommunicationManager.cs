@@ -16,14 +16,15 @@ using FileUpConvert;
 using HDLCommMgr.Interfaces;
 using HDLCommMgr.Properties;
 using MeterMgr.Interfaces;
-using WelsaTro;
+using RmrProtocol_V10;
 using RoomRSmartQ;
 using Slf;
-using static WelsaTro.Constants;
+using static RmrProtocol_V10.Constants;
+using HDLDeviceType = RmrProtocol_V10.Constants.EDataType;
 
 namespace HDLCommMgr
 {
-  public class HDLCommunicationManager : IProgress<uint>, ICommandConsumer, IMeterManager, IHDLRequestExternalDeviceNamespace, IRFScanDataProvider, IReceiveStackNetworkInfo
+  public class HDLCommunicationManager : IProgress<uint>, ICommunicationManager, IMeterManager, IHDLRequestExternalDeviceNamespace, IRFScanDataProvider, IReceiveStackNetworkInfo
   {
     #region internal classes
     internal class Subscription
@@ -95,7 +96,7 @@ namespace HDLCommMgr
 
     public delegate void LiveValuesFilesReceivedDelegate(bool stackHasLiveValuesFiles);
 
-    public event LiveValuesFilesReceivedDelegate LiveValuesFilesReceivedEvt;
+    public event RmrProtocol_V10.LiveValuesFilesReceivedDelegate LiveValuesFilesReceivedEvt;
 
     public delegate void DisconnectEventDelegate(bool userInitiated);
 
@@ -131,10 +132,10 @@ namespace HDLCommMgr
 
     public delegate void DividerChangedEventDelegate(CDividerStateChange stateChange);
 
-    public event DividerChangedEventDelegate DividerChangedEvent;
+    public event RmrProtocol_V10.DividerChangedEventDelegate DividerChangedEvent;
 
     public delegate void PresetChangedDelegate(CPartitionPresetChange partitionPresetChange);
-    public event PresetChangedDelegate PresetChangedEvent;
+    public event PartitionPresetChangedDelegate PartitionPresetChangedEvent;
     public delegate void SystemResetDelegate(CSystemReset systemResetCommand);
     public event SystemResetDelegate SystemResetEvent;
     public delegate void StackChangedDelegate(CStackChanged stackChangedCommand);
@@ -157,6 +158,8 @@ namespace HDLCommMgr
     #region properties
 
     public HDLSessionInfo SessionInfo => _sessionInfo;
+
+    public CVTable VTable => _sessionInfo?.VTable;
 
     public IDiscoveryDeviceInfo DiscoveryInfo => _deviceInfo;
 
@@ -317,7 +320,7 @@ namespace HDLCommMgr
       SendCommandToStack(cgetValue.GetPacketData());
     }
 
-    public void InitializeStackCommunication(CKernel stackKernel, Dictionary<string, EDataType> groupNameTypeDictionary)
+    public void InitializeStackCommunication(CKernel stackKernel, Dictionary<string, Constants.EDataType> groupNameTypeDictionary)
     {
       System.Windows.Application.Current.Dispatcher.Invoke(() =>
                 {
@@ -768,9 +771,11 @@ namespace HDLCommMgr
 
       if (_deviceInfo != null)
       {
+        // Copied, as the call runs later, after _rebooting is reset below.
+        bool rebooting = _rebooting;
         System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                   {
-                    StackDisconnectEvt(_rebooting);
+                    StackDisconnectEvt(rebooting);
                   }));
       }
       _pullToLoad = true;
@@ -1192,13 +1197,13 @@ namespace HDLCommMgr
 
           try
           {
-            if (PresetChangedEvent != null && commandData.Item2 is CPartitionPresetChange)
+            if (PartitionPresetChangedEvent != null && commandData.Item2 is CPartitionPresetChange)
             {
               CPartitionPresetChange cppc = (CPartitionPresetChange)commandData.Item2;
 
               System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                         {
-                          PresetChangedEvent(cppc);
+                          PartitionPresetChangedEvent(cppc);
                         }));
             }
           }
@@ -1430,14 +1435,14 @@ namespace HDLCommMgr
 
         System.Windows.Application.Current.Dispatcher.Invoke(() =>
                   {
-                    status = discoveryDT.ConnectToDevice_S(CalsaFen.C1LocatorCommon.EDeviceType.Maven, _deviceInfo.IPAddress + ":" + _deviceInfo.AuthenticationPort, packet, userName, password, discData);
+                    status = discoveryDT.ConnectToDevice_S(CalsaFen.C1LocatorCommon.EDeviceType.eHD, _deviceInfo.IPAddress + ":" + _deviceInfo.AuthenticationPort, packet, userName, password, discData);
                   });
       }
       else
       {
         System.Windows.Application.Current.Dispatcher.Invoke(() =>
                   {
-                    status = _dataTunnel.ConnectToDevice_S(CalsaFen.C1LocatorCommon.EDeviceType.Maven, _deviceInfo.IPAddress + ":" + _deviceInfo.AuthenticationPort, packet, userName, password);
+                    status = _dataTunnel.ConnectToDevice_S(CalsaFen.C1LocatorCommon.EDeviceType.eHD, _deviceInfo.IPAddress + ":" + _deviceInfo.AuthenticationPort, packet, userName, password);
                   });
       }
 
@@ -1475,6 +1480,40 @@ namespace HDLCommMgr
 
       return connectionInProgress;
     }
+
+    #region ICommunicationManager
+
+    /// <summary>
+    /// The model's subscribers take the command decoded (null for a packet without one, as the
+    /// empty packet an old unit's file subscribers get); every kind they name is a kind of this
+    /// manager's own, by number.
+    /// </summary>
+    bool ICommunicationManager.SubscribeToIncomingCommands(RmrProtocol_V10.CommandSubscriptionType commandType,
+        RmrProtocol_V10.IncomingCmdDelegate incomingCmdHandler,
+        out uint subscriptionID)
+    {
+      return SubscribeToIncomingCommands((CommandSubscriptionType)commandType, sPacket => incomingCmdHandler(Decoder.CommandDecoder(sPacket)?.Item2 as IRCommand), out subscriptionID);
+    }
+
+    void ICommunicationManager.UnsubscribeToIncomingCommands(RmrProtocol_V10.CommandSubscriptionType commandType,
+        uint subscriptionID)
+    {
+      UnsubscribeToIncomingCommands((CommandSubscriptionType)commandType, subscriptionID);
+    }
+
+    void ICommunicationManager.SubscribeIncomingFileEvent(RmrProtocol_V10.IncomingFileHandlerDelegate incomingFileHandlerDelegate,
+        out uint subscriptionID)
+    {
+      SubscribeIncomingFileEvent((sPacket, fileName, pullToLoad, firmwareCompatible) => incomingFileHandlerDelegate(Decoder.CommandDecoder(sPacket)?.Item2 as IRCommand, fileName, pullToLoad, firmwareCompatible), out subscriptionID);
+    }
+
+    event RmrProtocol_V10.RunCommandArrived ICommunicationManager.RunCommandArrivedEvent
+    {
+      add { RunCommandArrivedEvent += new RunCommandArrived(value); }
+      remove { RunCommandArrivedEvent -= new RunCommandArrived(value); }
+    }
+
+    #endregion
 
     private void _sessionInfo_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
     {

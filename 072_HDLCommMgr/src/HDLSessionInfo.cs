@@ -17,7 +17,7 @@ using HDLCommMgr.Interfaces;
 using HDLCommMgr.LocalModel;
 using HDLCommMgr.Properties;
 
-using WelsaTro;
+using RmrProtocol_V10;
 
 using Slf;
 
@@ -293,7 +293,7 @@ namespace HDLCommMgr
         /// Passes each packet of an arriving live values or name labels file to the command handler.
         /// </summary>
         /// <param name="liveValue">Packets of the file.</param>
-        private void Instance_LiveValuesFileEvent(IEnumerable<WelsaTro.C1Packet.SPacket> liveValue, BrilaTor.LiveValuesType liveValuesType)
+        private void Instance_LiveValuesFileEvent(IEnumerable<RmrProtocol_V10.C1Packet.SPacket> liveValue, BrilaTor.LiveValuesType liveValuesType)
         {
             // Packets are handled one at a time in file order. A later VTable packet in the same
             // file overrides an earlier one.
@@ -307,7 +307,7 @@ namespace HDLCommMgr
         /// This method deals with the VTable command.
         /// </summary>
         /// <param name="sPacket">Command received from the device.</param>
-        private void IncomingCmdHandler(WelsaTro.C1Packet.SPacket sPacket)
+        private void IncomingCmdHandler(RmrProtocol_V10.C1Packet.SPacket sPacket)
         {
             var cmdVal = Decoders.CommandDecoder(sPacket);
             // Packets that cannot be decoded are ignored. Only VTable payloads are acted on below,
@@ -479,10 +479,18 @@ namespace HDLCommMgr
 
         public bool CheckForBadFirmware()
         {
+            return CheckForBadFirmware(VTable);
+        }
+
+        /// <summary>
+        /// The check over a given device table; TN's session info runs it over its own.
+        /// </summary>
+        public static bool CheckForBadFirmware(CVTable vTable)
+        {
             var logger = LoggerService.GetLogger();
             bool result = false;
-            var badDevices = GetBadDeviceFirmware();
-            var needsFW = VTable.VTableDevice.Where(r => string.IsNullOrWhiteSpace(r.Version)).Count();
+            var badDevices = GetBadDeviceFirmware(vTable);
+            var needsFW = vTable.VTableDevice.Where(r => string.IsNullOrWhiteSpace(r.Version)).Count();
             logger.Info("[HDLSessionInfo][CheckForBadFirmware] Start Checking - Missing Firmware = " + needsFW.ToString() + " - Bad Device = " + badDevices.Count().ToString());
 
             // Bad firmware is reported only once every device has a version. While any version is
@@ -511,12 +519,12 @@ namespace HDLCommMgr
             return result;
         }
 
-        private List<CVTableDevice> GetBadDeviceFirmware()
+        private static List<CVTableDevice> GetBadDeviceFirmware(CVTable vTable)
         {
             List<CVTableDevice> result = new List<CVTableDevice>();
-            if (VTable != null && VTable.VTableDevice != null)
+            if (vTable != null && vTable.VTableDevice != null)
             {
-                foreach (var dev in VTable.VTableDevice)
+                foreach (var dev in vTable.VTableDevice)
                 {
                     // Both sides are trimmed, so surrounding whitespace in either the device
                     // version or the bad-version list does not prevent a match.
@@ -532,16 +540,25 @@ namespace HDLCommMgr
 
         public CheckFirmwareVersionsReturn CheckFirmwareVersions()
         {
+            return CheckFirmwareVersions(VTable, ref _lastFWCheckValue);
+        }
+
+        /// <summary>
+        /// The check over a given device table, against the text of the last report shown; TN's
+        /// session info runs it over its own.
+        /// </summary>
+        public static CheckFirmwareVersionsReturn CheckFirmwareVersions(CVTable vTable, ref string lastFWCheckValue)
+        {
             CheckFirmwareVersionsReturn result = new CheckFirmwareVersionsReturn();
             result.CheckResult = CheckFirmwareVersionsReturn.CheckResultEnum.NoUpgrade;
             result.DisplayString = string.Empty;
             result.RequiredUpgradeList = new List<ProductUpdate.LocalModel.File>();
 
-            if (VTable == null || VTable.VTableDevice == null)
+            if (vTable == null || vTable.VTableDevice == null)
             {
                 // Without a device table, the remembered text is cleared so the next check that
                 // finds devices is reported.
-                _lastFWCheckValue = string.Empty;
+                lastFWCheckValue = string.Empty;
                 result.CheckResult = CheckFirmwareVersionsReturn.CheckResultEnum.NoUpgrade;
                 return result;
             }
@@ -570,7 +587,7 @@ namespace HDLCommMgr
             {
                 ProductUpdate.LocalModel.File fwMain = null;
                 string deviceType = string.Empty;
-                foreach (var vTableDevice in VTable.VTableDevice.Where(r => string.IsNullOrWhiteSpace(r.Version) == false && r.GLinkOrder != 255))
+                foreach (var vTableDevice in vTable.VTableDevice.Where(r => string.IsNullOrWhiteSpace(r.Version) == false && r.GLinkOrder != 255))
                 {
 
                     deviceType = DeviceInfo.TranslateRoomrDeviceTypeToName((Constants.EDataType)vTableDevice.DeviceType);
@@ -654,14 +671,14 @@ namespace HDLCommMgr
             // is downgraded to NoUpgrade with an empty DisplayString and a null
             // RequiredUpgradeList. An optional-upgrade notice therefore appears once per distinct
             // text, while a required upgrade is reported every time.
-            if (sb.ToString() == _lastFWCheckValue && result.CheckResult != CheckFirmwareVersionsReturn.CheckResultEnum.RequiredUpgrade)
+            if (sb.ToString() == lastFWCheckValue && result.CheckResult != CheckFirmwareVersionsReturn.CheckResultEnum.RequiredUpgrade)
             {
                 result.CheckResult = CheckFirmwareVersionsReturn.CheckResultEnum.NoUpgrade;
                 result.DisplayString = string.Empty;
                 result.RequiredUpgradeList = null;
                 return result;
             }
-            _lastFWCheckValue = sb.ToString();
+            lastFWCheckValue = sb.ToString();
             result.DisplayString = sb.ToString();
             return result;
         }

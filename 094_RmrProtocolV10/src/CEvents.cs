@@ -24,6 +24,31 @@ namespace RmrProtocol_V10
 
     public delegate void StackChangedDelegate(CStackChanged stackChangedCommand);
 
+    /// <summary>
+    /// 072_HDLCommMgr and 107_TNCommMgr: an incoming command, decoded, and a divider's change.
+    /// </summary>
+    public delegate void IncomingCmdDelegate(IRCommand irobj);
+    public delegate void DividerChangedEventDelegate(CDividerStateChange stateChange);
+
+    /// <summary>
+    /// The kinds of incoming command a subscriber asks a communication manager for, numbered as the
+    /// managers' own kinds. The names the model's subscribers give the commands in general are the
+    /// set-value commands, the managers' SetValue_Matrix.
+    /// </summary>
+    public enum CommandSubscriptionType
+    {
+        SetValue_Matrix,
+        GetlogFile,
+        FirmwareUpdate,
+        GetStackDateTime,
+        Incoming = SetValue_Matrix,
+        eIncomingCommands = SetValue_Matrix,
+        eAllCommands = SetValue_Matrix,
+        HighPriority = SetValue_Matrix,
+        CMDSUB_ALL = SetValue_Matrix,
+        IN_COMMUNICATION_INCOMING = SetValue_Matrix,
+    }
+
 
     public delegate void PartitionPresetChangedDelegate(CPartitionPresetChange partitionPresetChange);
     /// <summary>

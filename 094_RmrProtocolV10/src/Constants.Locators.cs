@@ -59,6 +59,10 @@ namespace RmrProtocol_V10
         UCH300 = 0x0040,
         UCD360 = 0x0080,
         TIMP = 0x0100,
-        HOST = 0x0200
+        HOST = 0x0200,
+        // 107_TNCommMgr: the units its version requests ask for, as the unit's version command
+        // numbers them (the stack 1, a beamformer 9; HDL's manager writes the numbers)
+        TNStack = 1,
+        BeamFormer = 9
     }
 }

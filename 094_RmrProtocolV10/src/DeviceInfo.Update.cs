@@ -36,5 +36,25 @@ namespace RmrProtocol_V10
             string name;
             return _deviceTypeNames.TryGetValue(deviceType, out name) ? name : ((ushort)deviceType).ToString();
         }
+
+        /// <summary>
+        /// 072_HDLCommMgr: the product of a unit type, the one that its name (as
+        /// TranslateRoomrDeviceTypeToName gives it) names in any case (HUDDLE gives Huddle); Unknown
+        /// where no product has that name.
+        /// </summary>
+        public static ProductID TranslateRoomRDeviceToModel(Constants.EDataType deviceType)
+        {
+            ProductID product;
+            return System.Enum.TryParse(TranslateRoomrDeviceTypeToName(deviceType), true, out product) && System.Enum.IsDefined(typeof(ProductID), product) ? product : ProductID.Unknown;
+        }
+
+        /// <summary>
+        /// 072_HDLCommMgr: the name the file list gives a linked device's type; linked devices are
+        /// named as the stack's devices are.
+        /// </summary>
+        public static string TranslateRoomrPlinkTypeToName(Constants.EDataType plinkType)
+        {
+            return TranslateRoomrDeviceTypeToName(plinkType);
+        }
     }
 }

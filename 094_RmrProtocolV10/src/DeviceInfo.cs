@@ -271,6 +271,10 @@ namespace RmrProtocol_V10
             IDOBJECT_DANTE = Dante,
             IDOBJECT_VOIP = VOIP,
             SRTSupply = Telco,
+
+            // 072_HDLCommMgr: the networked-audio Ethernet port its network info counts; no product
+            // in the catalogue holds one.
+            OBJECT_1100_NETWORK_ETHERNET_AUDIO,
         }
 
         public enum EBaudRate : byte

@@ -2007,5 +2007,42 @@ namespace RmrProtocol_V10
     /// </summary>
     public interface ICommunicationManager : ICommandConsumer
     {
+        /// <summary>
+        /// The unit connected to, or null.
+        /// </summary>
+        Common.Interfaces.IDiscoveryDeviceInfo DiscoveryInfo { get; }
+
+        /// <summary>
+        /// The connected stack's device table, or null until it has come.
+        /// </summary>
+        CVTable VTable { get; }
+
+        bool IsConnected();
+
+        void Disconnect(bool userInitiated);
+
+        void InitializeStackCommunication(CKernel stackKernel, System.Collections.Generic.Dictionary<string, Constants.EDataType> groupNameTypeDictionary);
+
+        bool RequestLiveValuesFromStack();
+
+        /// <summary>
+        /// Hands each incoming command of the kind, decoded, to the handler; the ID unsubscribes it.
+        /// </summary>
+        bool SubscribeToIncomingCommands(CommandSubscriptionType commandType, IncomingCmdDelegate incomingCmdHandler, out uint subscriptionID);
+
+        void UnsubscribeToIncomingCommands(CommandSubscriptionType commandType, uint subscriptionID);
+
+        /// <summary>
+        /// Hands each system file the stack sends, decoded, to the handler.
+        /// </summary>
+        void SubscribeIncomingFileEvent(IncomingFileHandlerDelegate incomingFileHandlerDelegate, out uint subscriptionID);
+
+        event PartitionPresetChangedDelegate PartitionPresetChangedEvent;
+
+        event DividerChangedEventDelegate DividerChangedEvent;
+
+        event RunCommandArrived RunCommandArrivedEvent;
+
+        event LiveValuesFilesReceivedDelegate LiveValuesFilesReceivedEvt;
     }
 }

@@ -54,7 +54,9 @@ namespace RoomRSmartQ
         /// </summary>
         public enum EPriority : byte { Highest, High, Medium, Low, Lowest, All,
             // 022_EPADeviceHandler: its names for the default priority and for all of them
-            standard = Medium, MEDIUM = Medium, Exit = All }
+            standard = Medium, MEDIUM = Medium, Exit = All,
+            // 072_HDLCommMgr and 107_TNCommMgr: their names for the priorities they queue by
+            HIGH = High, ALL = All, Normal = Medium }
 
         /// <summary>
         /// Counts the items replaced or dropped as duplicates since construction or the last

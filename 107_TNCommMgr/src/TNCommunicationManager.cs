@@ -9,11 +9,11 @@ using Common.Helpers;
 using Common.Interfaces;
 using MeterMgr;
 using MeterMgr.Interfaces;
-using WelsaTro;
-using WelsaTro.Constants;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
 using RoomRSmartQ;
 using TNCommMgr.Interfaces;
-using static WelsaTro.C1Packet;
+using static RmrProtocol_V10.C1Packet;
 using EDataType = BrilaTor.DataTunnelCommon.EDataType;
 using EStatusValue = BrilaTor.DataTunnelCommon.EStatusValue;
 
@@ -25,10 +25,10 @@ namespace TNCommMgr
     /// thread. Most work is marshalled through Application.Current.Dispatcher, so a running WPF
     /// application is assumed everywhere except in the constructor's early return and in Report.
     /// </summary>
-    public class TNCommunicationManager : IProgress<uint>, ICommandConsumer, IMeterManager, ITNRequestExternalDeviceNamespace, IRFScanDataProvider, IReceiveStackNetworkInfo
+    public class TNCommunicationManager : IProgress<uint>, ICommunicationManager, IMeterManager, ITNRequestExternalDeviceNamespace, IRFScanDataProvider, IReceiveStackNetworkInfo
     {
         public event ConnectionEventDelegate StackConnectEvt;
-        public event LiveValuesFilesReceivedDelegate LiveValuesFilesReceivedEvt;
+        public event RmrProtocol_V10.LiveValuesFilesReceivedDelegate LiveValuesFilesReceivedEvt;
         public event DisconnectEventDelegate StackDisconnectEvt;
         public event FileUploadStatusEvt FileUploadStatus;
         public event ProgressEvent ReportProgress;
@@ -37,8 +37,8 @@ namespace TNCommMgr
         public event DanteNameLabelsFileArrival DanteNameLabelsEvent;
         public event RunCommandArrived RunCommandArrivedEvent;
         public event PropertyChangedEventHandler SessionInfoPropertyChanged;
-        public event DividerChangedEventDelegate DividerChangedEvent;
-        public event PresetChangedDelegate PresetChangedEvent;
+        public event RmrProtocol_V10.DividerChangedEventDelegate DividerChangedEvent;
+        public event PartitionPresetChangedDelegate PartitionPresetChangedEvent;
         public event SystemResetDelegate SystemResetEvent;
         public event StackChangedDelegate StackChangedEvent;
 
@@ -54,7 +54,7 @@ namespace TNCommMgr
 
         private const int OUTGOING_QUEUE_RATE = 200;
         private const int INCOMING_QUEUE_RATE = 200;
-        private IDataTunnelExtension _dataTunnel;
+        private EPADeviceHandler.EPADeviceHandler _dataTunnel;
         private bool _pullToLoad = true;
         private bool _connectionPending;
         //Using Lists for subscription tables instead of ordered dictionary.
@@ -163,6 +163,11 @@ namespace TNCommMgr
         public TNSessionInfo SessionInfo { get; private set; }
 
         /// <summary>
+        /// Property: the connected stack's device table
+        /// </summary>
+        public CVTable VTable => SessionInfo?.VTable;
+
+        /// <summary>
         /// Property: Discovery info
         /// </summary>
         public IDiscoveryDeviceInfo DiscoveryInfo { get; private set; }
@@ -245,7 +250,7 @@ namespace TNCommMgr
         /// <summary>
         /// Initializes communication with the device specified
         /// </summary>
-        public void InitializeStackCommunication(CKernel stackKernel, Dictionary<string, WelsaTro.Constants.EDataType> groupNameTypeDictionary)
+        public void InitializeStackCommunication(CKernel stackKernel, Dictionary<string, RmrProtocol_V10.Constants.EDataType> groupNameTypeDictionary)
         {
             System.Windows.Application.Current.Dispatcher.Invoke(() =>
             {
@@ -585,11 +590,12 @@ namespace TNCommMgr
             {
                 // Listeners receive _rebooting as the argument. This lets them tell a drop caused
                 // by a reboot or connect request from any other loss of the link. The flag is then
-                // cleared for the next disconnect.
+                // cleared for the next disconnect, so it is copied before the call runs.
+                bool rebooting = _rebooting;
                 System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                 {
                     //tell anyone who's listening that we are disconnecting
-                    StackDisconnectEvt(_rebooting);
+                    StackDisconnectEvt(rebooting);
                 }));
             }
             _pullToLoad = true;
@@ -1029,12 +1035,12 @@ namespace TNCommMgr
 
                     try
                     {
-                        if (PresetChangedEvent != null && decodedPacket.Item2 is CPartitionPresetChange)
+                        if (PartitionPresetChangedEvent != null && decodedPacket.Item2 is CPartitionPresetChange)
                         {
                             var cppc = (CPartitionPresetChange)decodedPacket.Item2;
                             System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                             {
-                                PresetChangedEvent(cppc);
+                                PartitionPresetChangedEvent(cppc);
                             }));
                         }
                     }
@@ -1249,14 +1255,14 @@ namespace TNCommMgr
                 IBasicDiscoveryData discData = new BasicDiscoveryData(deviceInfo.SerialNumber, deviceInfo.IPAddress, deviceInfo.DeviceName, deviceInfo.DeviceFamily, deviceInfo.DeviceType, deviceInfo.Version, (ushort)deviceInfo.AuthenticationPort);
                 System.Windows.Application.Current.Dispatcher.Invoke(() =>
                 {
-                    status = discoveryDT.ConnectToDevice_S(CalsaFen.C1LocatorCommon.EDeviceType.ROOMR, string.Format("{0}:{1}", deviceInfo.IPAddress, deviceInfo.AuthenticationPort), spacket, userName, password, discData);
+                    status = discoveryDT.ConnectToDevice_S(CalsaFen.C1LocatorCommon.EDeviceType.eAGDM3, string.Format("{0}:{1}", deviceInfo.IPAddress, deviceInfo.AuthenticationPort), spacket, userName, password, discData);
                 });
             }
             else
             {
                 System.Windows.Application.Current.Dispatcher.Invoke(() =>
                 {
-                    status = _dataTunnel.ConnectToDevice_S(CalsaFen.C1LocatorCommon.EDeviceType.ROOMR, string.Format("{0}:{1}", DiscoveryInfo.IPAddress, DiscoveryInfo.AuthenticationPort), spacket, userName, password);
+                    status = _dataTunnel.ConnectToDevice_S(CalsaFen.C1LocatorCommon.EDeviceType.eAGDM3, string.Format("{0}:{1}", DiscoveryInfo.IPAddress, DiscoveryInfo.AuthenticationPort), spacket, userName, password);
                 });
             }
 
@@ -1280,6 +1286,38 @@ namespace TNCommMgr
 
             return connectSucceeded;
         }
+
+        #region ICommunicationManager
+
+        /// <summary>
+        /// The model's subscribers take the command decoded (null for a packet without one, as the
+        /// empty packet an old unit's file subscribers get); every kind they name is a kind of this
+        /// manager's own, by number.
+        /// </summary>
+        bool ICommunicationManager.SubscribeToIncomingCommands(RmrProtocol_V10.CommandSubscriptionType commandType,
+            RmrProtocol_V10.IncomingCmdDelegate incomingCmdHandler, out uint subscriptionID)
+        {
+            return SubscribeToIncomingCommands((CommandSubscriptionType)commandType, sPacket => incomingCmdHandler(Decoder.CommandDecoder(sPacket)?.Item2 as IRCommand), out subscriptionID);
+        }
+
+        void ICommunicationManager.UnsubscribeToIncomingCommands(RmrProtocol_V10.CommandSubscriptionType commandType, uint subscriptionID)
+        {
+            UnsubscribeToIncomingCommands((CommandSubscriptionType)commandType, subscriptionID);
+        }
+
+        void ICommunicationManager.SubscribeIncomingFileEvent(RmrProtocol_V10.IncomingFileHandlerDelegate incomingFileHandlerDelegate,
+            out uint subscriptionID)
+        {
+            SubscribeIncomingFileEvent((sPacket, fileName, pullToLoad, firmwareCompatible) => incomingFileHandlerDelegate(Decoder.CommandDecoder(sPacket)?.Item2 as IRCommand, fileName, pullToLoad, firmwareCompatible), out subscriptionID);
+        }
+
+        event RmrProtocol_V10.RunCommandArrived ICommunicationManager.RunCommandArrivedEvent
+        {
+            add { RunCommandArrivedEvent += new RunCommandArrived(value); }
+            remove { RunCommandArrivedEvent -= new RunCommandArrived(value); }
+        }
+
+        #endregion
 
         void _sessionInfo_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {

@@ -49,5 +49,15 @@ namespace Common.Helpers
             CFileContainer fileContainer = GetCFileContainerFromByteArray(ReadBinaryFile(fileName));
             return fileContainer == null ? null : fileContainer.Kernel;
         }
+
+        /// <summary>
+        /// 107_TNCommMgr: the kernel of an SDF file's bytes, or null when they hold no file
+        /// container.
+        /// </summary>
+        public static CKernel GetKernelFromByteArray(byte[] data)
+        {
+            CFileContainer fileContainer = GetCFileContainerFromByteArray(data);
+            return fileContainer == null ? null : fileContainer.Kernel;
+        }
     }
 }

@@ -1,6 +1,6 @@
 using Common.Helpers;
-using WelsaTro;
-using WelsaTro.Constants;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
 
 namespace HDLCommMgr.Helpers
 {

@@ -1,7 +1,7 @@
 using System;
-using WelsaTro;
-using WelsaTro.Constants;
-using Common.Utahsystem;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
+using static Common.Utahsystem;
 
 namespace TNCommMgr.Helpers
 {
@@ -13,7 +13,7 @@ namespace TNCommMgr.Helpers
         /// <summary>
         /// Convert a property to an CSetValue packet (some types need to be converted for serialization)
         /// </summary>
-        public static C1Packet.SPacket PropertyToSPacket(CLocationID locationID, uint propertyID, EDataType dataType, object value)
+        public static C1Packet.SPacket PropertyToSPacket(CLocationID locationID, uint propertyID, Constants.EDataType dataType, object value)
         {
             CSetValue set = new CSetValue
             {
@@ -24,7 +24,7 @@ namespace TNCommMgr.Helpers
 
             // The data type decides how the value is turned into bytes, so it must match the
             // runtime type of the value; the length field is set from the resulting byte array.
-            byte[] v = WelsaTro.C1Packet.ObjectToBytes(dataType, value);
+            byte[] v = RmrProtocol_V10.C1Packet.ObjectToBytes(dataType, value);
 
             set.ValueArrayLength = (uint)v.Length;
             set.ValueArray = v;

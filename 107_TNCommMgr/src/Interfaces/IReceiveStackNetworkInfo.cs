@@ -1,4 +1,4 @@
-using WelsaTro;
+using RmrProtocol_V10;
 
 namespace TNCommMgr.Interfaces
 {
