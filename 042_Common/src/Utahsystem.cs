@@ -559,7 +559,9 @@ namespace Common
             None = 0x00000000,
             Planning = 0x00000001,
             RunningValues = 0x00000002,
-            MacroRecorder = 0x00000003
+            MacroRecorder = 0x00000003,
+            // 060_GRKernelManager: a component's kernel, which gets no wrapper (the project's own number)
+            KERNEL_TYPE_COMPONENT = 6000
         }
 
         /// <summary>

@@ -554,9 +554,10 @@ namespace Model
                 var idNodes = tempParentId.IDNode;
                 Array.Resize(ref idNodes, idNodes.Length - 1);
                 tempParentId.IDNode = idNodes;
+                tempParentId.Count = (UInt16)idNodes.Length;
                 C1Packet.SPayload payload;
                 tempParentId.GetPayloadData(out payload);
-                // TotalSize is recomputed from the shortened ID's payload so it matches the
+                // Count and TotalSize are recomputed for the shortened ID so that they match the
                 // reduced node count before comparing.
                 tempParentId.TotalSize = payload.Header.PayloadLength;
                 chan = (from propObj in _propertyObjs

@@ -183,6 +183,8 @@ namespace Model
             Delete = 1,
             Update = 2,
             DeleteAll = 3,
+            // 062_GRModelWrappers: a crosspoint unmuted, which the GR wrappers send as connected
+            RestoreFromMute = 6200,
         };
 
         #region Delegates

@@ -380,6 +380,19 @@ namespace Model
         }
 
         /// <summary>
+        /// Renames a physical component by its ID (its secondary name, as a unit's Dante label, when
+        /// isSecondaryName), as RenameNameableObject does; an unknown ID changes nothing.
+        /// </summary>
+        public void RenamePhysicalComponent(uint physCompID, string newName, bool isSecondaryName)
+        {
+            PhysicalComponent physComp;
+            if (_physicalComponents.TryGetValue(physCompID, out physComp))
+            {
+                RenameNameableObject(physComp, newName, isSecondaryName);
+            }
+        }
+
+        /// <summary>
         /// method to change the name of the object.
         /// </summary>
         /// <param name="nameableObject">Object to be renamed.</param>

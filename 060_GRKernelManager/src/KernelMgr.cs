@@ -2,14 +2,14 @@ using System.Collections.Generic;
 using System.Linq;
 using Common.Devices;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using GRCommMgr;
 using GRModelWrappers;
 using GRModelWrappers.Interfaces;
 using Model;
-using WelsaTro;
-using WelsaTro.Constants;
-using WelsaTro.DDL;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 
 
 namespace GRKernelManager
@@ -161,12 +161,12 @@ namespace GRKernelManager
             
         }
 
-        public IGRKernelWrapper AddKernelWrapper(Kernel kernel, KernelType kernelType, bool activateNewWrapper = false)
+        public IGRKernelWrapper AddKernelWrapper(Kernel kernel, EKernelType kernelType, bool activateNewWrapper = false)
         {
             // The counter moves on before the type check, so component kernels still use up an ID
             // while getting no wrapper.
             _nextKernelWrapperID++;
-            if(kernelType == KernelType.KERNEL_TYPE_COMPONENT)
+            if(kernelType == EKernelType.KERNEL_TYPE_COMPONENT)
                 return null;
 
             IGRKernelWrapper wrapper = new GRPlanKernelWrapper(kernel, _commMgr, _nextKernelWrapperID++, "");
@@ -197,9 +197,9 @@ namespace GRKernelManager
             return _kernelDictionary[wrapperID];
         }
 
-        public IGRKernelWrapper GetKernelWrapper(KernelType kernelType)
+        public IGRKernelWrapper GetKernelWrapper(EKernelType kernelType)
         {
-            if (KernelType.KERNEL_TYPE_COMPONENT == kernelType)
+            if (EKernelType.KERNEL_TYPE_COMPONENT == kernelType)
                 return null;
 
            // Dictionary enumeration order is not defined, so if several wrappers share a type,
@@ -220,7 +220,7 @@ namespace GRKernelManager
 
             // Any other payload type, a packet that fails to parse, or an unsuccessful status is
             // dropped without raising FailedSDFImportEvent.
-            if ((PayloadType)packetData.Payload.Header.PayloadType == PayloadType.p_SYSTEP_ACQ_S)
+            if ((EPayloadType)packetData.Payload.Header.PayloadType == EPayloadType.GetSystemFile)
             {
                 CGetSystemFileCmd sysCmd = new CGetSystemFileCmd();
                 if (sysCmd.SetPacketData(packetData))
@@ -229,7 +229,7 @@ namespace GRKernelManager
                     {
                         // The result is null when the version cannot be read. That failure is
                         // reported with version number 1.
-                        var result = new Serializer().GetPCCMFileVersionAndCardTypeInfo(UtahConsoleApp.SystemSocketServer, _applicationMajorVersion, sysCmd.SystemFile, 1);
+                        var result = new Serializer().GetPCCMFileVersionAndCardTypeInfo(EUtahConsoleApp.GreenRiver, _applicationMajorVersion, sysCmd.SystemFile, 1);
                         
                         if (result == null)
                         {
@@ -330,10 +330,10 @@ namespace GRKernelManager
             {
                 // BUTT-plus-mic groups get no entry in the DDL map. Every other group maps to the
                 // analog-output packet type unless it is an analog input.
-                if ((cmp.RoutableType != RoutableType.BUTTPlusMicPull) &&
-                    (cmp.RoutableType != RoutableType.BUTTPlusMicPush))
+                if ((cmp.RoutableType != ERoutableType.BUTTPlusMicPull) &&
+                    (cmp.RoutableType != ERoutableType.BUTTPlusMicPush))
                 {
-                    var groupType = (cmp.RoutableType == RoutableType.AnalogInput)
+                    var groupType = (cmp.RoutableType == ERoutableType.BasicMicrophone)
                                         ? EDataType.p_AnalogInputExtendedDataPacket_S
                                         : EDataType.p_AnalogOutputExtendedDataPacket_S;
                     // Dictionary.Add throws on a duplicate key, so two component groups with the

@@ -1,11 +1,10 @@
 using System;
 using System.Linq;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Common.Basesystem;
 using Model;
 using GRCommMgr.Helpers;
-using WelsaTro;
-using Common.LinqHelperEx;
+using RmrProtocol_V10;
 using RoomRWrappers.Interfaces;
 
 namespace GRModelWrappers
@@ -89,11 +88,11 @@ namespace GRModelWrappers
         /// Gets the type of the kernel.
         /// </summary>
         /// <returns>KernelType.</returns>
-        public virtual KernelType GetKernelType()
+        public virtual EKernelType GetKernelType()
         {
             // Derived handlers override this to report their own kernel type; the base reports
             // IKernel.
-            return KernelType.IKernel;
+            return EKernelType.None;
         }
         #region Commands Section
         /// <summary>
@@ -118,9 +117,9 @@ namespace GRModelWrappers
                 case Constants.EPayloadType.MeterCmd:
                 case Constants.EPayloadType.SetValue:
                 case Constants.EPayloadType.ClearFilter:
-                case Constants.EPayloadType.CPassFiltersCmd:
-                case Constants.EPayloadType.CPeqFiltersCmd:
-                case Constants.EPayloadType.CShelvingFiltersCmd:
+                case Constants.EPayloadType.CPassFilterCmd:
+                case Constants.EPayloadType.CPeqFilterCmd:
+                case Constants.EPayloadType.CShelvingFilterCmd:
                 case Constants.EPayloadType.CHornFilterCmd:
                 case Constants.EPayloadType.CCrossoverFilterCmd:
                 case Constants.EPayloadType.CNotchFilterCmd:
@@ -158,10 +157,10 @@ namespace GRModelWrappers
                                 // A single-channel Cut removes the crosspoint and then stores its
                                 // attenuation and mute state, so a later reconnect can restore
                                 // them.
-                                if (matrixCmd.Crosspoint.CrosspointType == (byte)CrosspointType.Cut)
+                                if (matrixCmd.Crosspoint.CrosspointType == (byte)CrosspointType.None)
                                 {
-                                    _audioConfig.DeleteCrosspoint(crosspoint.InputChannelID, (RoutableType)crosspoint.InputRoutableType,
-                                        crosspoint.OutputChannelID, (RoutableType)crosspoint.OutputRoutableType, true, true);
+                                    _audioConfig.DeleteCrosspoint(crosspoint.InputChannelID, (ERoutableType)crosspoint.InputRoutableType,
+                                        crosspoint.OutputChannelID, (ERoutableType)crosspoint.OutputRoutableType, true, true);
                                     // Mute is stored as true only for the exact value 1; any other
                                     // byte counts as unmuted.
                                     _audioConfig.AddSavedAttenuation(crosspoint.InputChannelID, crosspoint.OutputChannelID, crosspoint.Attenuation.ToString(), (crosspoint.Mute == 1) ? true : false);
@@ -171,15 +170,15 @@ namespace GRModelWrappers
                                     // Update when the crosspoint already exists, otherwise add.
                                     // The incoming crosspoint type is kept as it is, unlike the
                                     // group branches which always write StaticConnection.
-                                    if (_audioConfig.GetCrosspoint(crosspoint.InputChannelID, (RoutableType)crosspoint.InputRoutableType,
-                                                                       crosspoint.OutputChannelID, (RoutableType)crosspoint.OutputRoutableType) != null)
+                                    if (_audioConfig.GetCrosspoint(crosspoint.InputChannelID, (ERoutableType)crosspoint.InputRoutableType,
+                                                                       crosspoint.OutputChannelID, (ERoutableType)crosspoint.OutputRoutableType) != null)
                                         //update action
-                                        _audioConfig.UpdateCrosspoint(crosspoint.InputChannelID, (RoutableType)crosspoint.InputRoutableType,
-                                            crosspoint.OutputChannelID, (RoutableType)crosspoint.OutputRoutableType, attenuation, false, (CrosspointType)crosspoint.CrosspointType, true, true);
+                                        _audioConfig.UpdateCrosspoint(crosspoint.InputChannelID, (ERoutableType)crosspoint.InputRoutableType,
+                                            crosspoint.OutputChannelID, (ERoutableType)crosspoint.OutputRoutableType, attenuation, false, (CrosspointType)crosspoint.CrosspointType, true, true);
                                     else
                                         //add new action
-                                        _audioConfig.AddCrosspoint(crosspoint.InputChannelID, (RoutableType)crosspoint.InputRoutableType,
-                                            crosspoint.OutputChannelID, (RoutableType)crosspoint.OutputRoutableType, attenuation, false, (CrosspointType)crosspoint.CrosspointType, true, true);
+                                        _audioConfig.AddCrosspoint(crosspoint.InputChannelID, (ERoutableType)crosspoint.InputRoutableType,
+                                            crosspoint.OutputChannelID, (ERoutableType)crosspoint.OutputRoutableType, attenuation, false, (CrosspointType)crosspoint.CrosspointType, true, true);
                                 }
                             }
                             else //group command
@@ -216,17 +215,17 @@ namespace GRModelWrappers
                                             // Cut deletes this member's crosspoint and moves on;
                                             // nothing is saved for a later restore, unlike the
                                             // single-channel Cut.
-                                            if (matrixCmd.Crosspoint.CrosspointType == (byte)CrosspointType.Cut)
+                                            if (matrixCmd.Crosspoint.CrosspointType == (byte)CrosspointType.None)
                                             {
                                                 _audioConfig.DeleteCrosspoint(crosspoint.InputChannelID, inputRoutableType, channelOutId, outputRoutableType, false, true);
                                                 continue;
                                             }
                                             //update action
                                             if (_audioConfig.GetCrosspoint(crosspoint.InputChannelID, inputRoutableType, channelOutId, outputRoutableType) != null)
-                                                _audioConfig.UpdateCrosspoint(crosspoint.InputChannelID, inputRoutableType, channelOutId, outputRoutableType, attenuation, false, CrosspointType.StaticConnection, false, true);
+                                                _audioConfig.UpdateCrosspoint(crosspoint.InputChannelID, inputRoutableType, channelOutId, outputRoutableType, attenuation, false, CrosspointType.Crosspoint, false, true);
                                             else
                                                 //add new action
-                                                _audioConfig.AddCrosspoint(crosspoint.InputChannelID, inputRoutableType, channelOutId, outputRoutableType, attenuation, false, CrosspointType.StaticConnection, false, true);
+                                                _audioConfig.AddCrosspoint(crosspoint.InputChannelID, inputRoutableType, channelOutId, outputRoutableType, attenuation, false, CrosspointType.Crosspoint, false, true);
                                         }
                                     }
                                     else if (matrixCmd.OutputGroupName == "")
@@ -247,17 +246,17 @@ namespace GRModelWrappers
                                             //verify if the crosspoint exists already
                                             decimal attenuation = new decimal(1000000, 0, 0, false, 1);
                                             if (matrixCmd.UseAttenuation) attenuation = matrixCmd.Crosspoint.Attenuation;
-                                            if (matrixCmd.Crosspoint.CrosspointType == (byte)CrosspointType.Cut)
+                                            if (matrixCmd.Crosspoint.CrosspointType == (byte)CrosspointType.None)
                                             {
                                                 _audioConfig.DeleteCrosspoint(channelInId, inputRoutableType, crosspoint.OutputChannelID, outputRoutableType, false, true);
                                                 continue;
                                             }
                                             //update action
                                             if (_audioConfig.GetCrosspoint(channelInId, inputRoutableType, crosspoint.OutputChannelID, outputRoutableType) != null)
-                                                _audioConfig.UpdateCrosspoint(channelInId, inputRoutableType, crosspoint.OutputChannelID, outputRoutableType, attenuation, false, CrosspointType.StaticConnection, false, true);
+                                                _audioConfig.UpdateCrosspoint(channelInId, inputRoutableType, crosspoint.OutputChannelID, outputRoutableType, attenuation, false, CrosspointType.Crosspoint, false, true);
                                             else
                                                 //add new action
-                                                _audioConfig.AddCrosspoint(channelInId, inputRoutableType, crosspoint.OutputChannelID, outputRoutableType, attenuation, false, CrosspointType.StaticConnection, false, true);
+                                                _audioConfig.AddCrosspoint(channelInId, inputRoutableType, crosspoint.OutputChannelID, outputRoutableType, attenuation, false, CrosspointType.Crosspoint, false, true);
                                         }
                                     }
                                     else //this command has both input and output group IDs
@@ -286,7 +285,7 @@ namespace GRModelWrappers
                                                     // pair.
                                                     if (matrixCmd.UseAttenuation)
                                                         attenuation = matrixCmd.Crosspoint.Attenuation;
-                                                    if (matrixCmd.Crosspoint.CrosspointType == (byte)CrosspointType.Cut)
+                                                    if (matrixCmd.Crosspoint.CrosspointType == (byte)CrosspointType.None)
                                                     {
                                                         _audioConfig.DeleteCrosspoint(channelInId, inputRoutableType, channelOutId, outputRoutableType, false, true);
                                                         continue;
@@ -296,12 +295,12 @@ namespace GRModelWrappers
                                                                                    outputRoutableType) != null)
                                                         _audioConfig.UpdateCrosspoint(channelInId, inputRoutableType, channelOutId,
                                                                                       outputRoutableType, attenuation, false,
-                                                                                      CrosspointType.StaticConnection, false, true);
+                                                                                      CrosspointType.Crosspoint, false, true);
                                                     else
                                                         //add new action
                                                         _audioConfig.AddCrosspoint(channelInId, inputRoutableType, channelOutId,
                                                                                    outputRoutableType, attenuation, false,
-                                                                                   CrosspointType.StaticConnection, false, true);
+                                                                                   CrosspointType.Crosspoint, false, true);
                                                 }
                                             }
                                         }
@@ -441,7 +440,7 @@ namespace GRModelWrappers
                         }
                     }
                     break;
-                case (byte)Constants.EPayloadType.CPassFiltersCmd:
+                case (byte)Constants.EPayloadType.CPassFilterCmd:
                     var cmdPassFilter = commandObject as CPassFilterCmd;
                     // Skipped only when the command is missing, or when it failed and the caller
                     // did not ask to ignore the status.
@@ -481,7 +480,7 @@ namespace GRModelWrappers
                         }
                     }
                     break;
-                case (byte)Constants.EPayloadType.CPeqFiltersCmd:
+                case (byte)Constants.EPayloadType.CPeqFilterCmd:
                     var cmdPeqFilter = commandObject as CPeqFilterCmd;
                     if (cmdPeqFilter == null || (!cmdPeqFilter.SuccessStatus && !ignoreSuccessStatus))
                         break;
@@ -528,7 +527,7 @@ namespace GRModelWrappers
                         }
                     }
                     break;
-                case (byte)Constants.EPayloadType.CShelvingFiltersCmd:
+                case (byte)Constants.EPayloadType.CShelvingFilterCmd:
                     var cmdShelving = commandObject as CShelvingFilterCmd;
                     if (cmdShelving == null || (!cmdShelving.SuccessStatus && !ignoreSuccessStatus))
                         break;

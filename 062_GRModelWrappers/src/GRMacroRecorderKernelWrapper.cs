@@ -1,7 +1,7 @@
 using System;
 using GRCommMgr;
-using WelsaTro;
-using Common.Utahsystem;
+using RmrProtocol_V10;
+using static Common.Utahsystem;
 using Model;
 using GRModelWrappers.Interfaces;
 using Common.Helpers;
@@ -102,9 +102,9 @@ namespace GRModelWrappers
 			_activeCrosspointAudioConfig.MultipleCrosspointsChanged += ActiveCrosspointAudioConfig_MultipleCrosspointsChanged;
 		}
 
-		public override KernelType GetKernelType()
+		public override EKernelType GetKernelType()
 		{
-			return (KernelType.GRMacroRecorderKernel);
+			return (EKernelType.MacroRecorder);
 		}
 
 		/// <summary>
@@ -148,7 +148,7 @@ namespace GRModelWrappers
 			// packet is built after this, so setting it after assignment still takes effect.
 			if (crosspointChangeType == Config.CrosspointChangeType.RestoreFromMute)
 			{
-				cSetCrosspoint.CrosspointType = (ushort)CrosspointType.Live;
+				cSetCrosspoint.CrosspointType = (ushort)CrosspointType.Crosspoint;
 			}
 
 			if (NewCommandGenerated != null) NewCommandGenerated(cmdSawMxSenetcrspt.GetPacketData());
@@ -158,11 +158,11 @@ namespace GRModelWrappers
 		/// A group ID of 0 means a plain channel, so the channel ID is set; otherwise the group's
 		/// name and routable type are looked up and the channel ID is left unset.
 		/// </summary>
-		private void ActiveCrosspointAudioConfig_MultipleCrosspointsChanged(Config.CrosspointChangeType crosspointChangeType, uint inputGroupID, uint inputID, RoutableType inputRoutableType,
-		                                                                    uint outputGroupID, uint outputID, RoutableType outputRoutableType, decimal attenuation, CrosspointType crosspointType, bool isMute)
+		private void ActiveCrosspointAudioConfig_MultipleCrosspointsChanged(Config.CrosspointChangeType crosspointChangeType, uint inputGroupID, uint inputID, ERoutableType inputRoutableType,
+		                                                                    uint outputGroupID, uint outputID, ERoutableType outputRoutableType, decimal attenuation, CrosspointType crosspointType, bool isMute)
 		{
 			// Clear maps to a single clear-matrix command and ignores every other argument.
-			if (crosspointChangeType == Config.CrosspointChangeType.Clear)
+			if (crosspointChangeType == Config.CrosspointChangeType.DeleteAll)
 			{
 				CClearMatrix cmdclr = new CClearMatrix();
 				if (NewCommandGenerated != null) NewCommandGenerated(cmdclr.GetPacketData());
@@ -213,7 +213,7 @@ namespace GRModelWrappers
 
 			if (crosspointChangeType == Config.CrosspointChangeType.RestoreFromMute)
 			{
-				cSetCrosspoint.CrosspointType = (ushort)CrosspointType.Live;
+				cSetCrosspoint.CrosspointType = (ushort)CrosspointType.Crosspoint;
 			}
 			cmdgrp.Crosspoint = cSetCrosspoint;
 

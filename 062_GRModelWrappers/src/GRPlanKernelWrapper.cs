@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using GRCommMgr;
-using WelsaTro;
-using Common.Utahsystem;
+using RmrProtocol_V10;
+using static Common.Utahsystem;
 using Model;
 using GRModelWrappers.Interfaces;
 using Common.Helpers;
@@ -62,9 +62,9 @@ namespace GRModelWrappers
 		}
 
 
-		public KernelType GetKernelType()
+		public EKernelType GetKernelType()
 		{
-			return (KernelType.Plan);
+			return (EKernelType.Planning);
 		}
 
 		public void PrepareToShutdown()

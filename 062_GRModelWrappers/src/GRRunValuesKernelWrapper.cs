@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using GRCommMgr;
-using WelsaTro;
-using Common.Utahsystem;
+using RmrProtocol_V10;
+using static Common.Utahsystem;
 using Model;
 using GRModelWrappers.Interfaces;
 using Common.Helpers;
@@ -50,7 +50,7 @@ namespace GRModelWrappers
 			// Only the first device and its card in slot 0 are taken into account; an empty device
 			// list throws.
 			Device dev = _kernel.GetDevice(devIds[0]);
-			int danteMainBoardChannels = (new Common.Devices.DeviceInfo()).GetDanteChannelCount(dev.ProductID);
+			int danteMainBoardChannels = (new DeviceInfo()).GetDanteChannelCount(dev.ProductID);
 			int danteExpandCardChannels = 0;
 			if (_kernel.HasDeviceCardInSlot(dev.ID, 0))
 			{
@@ -104,9 +104,9 @@ namespace GRModelWrappers
 		}
 
 
-		public override KernelType GetKernelType()
+		public override EKernelType GetKernelType()
 		{
-			return (KernelType.Run);
+			return (EKernelType.RunningValues);
 		}
 
 		/// <summary>
@@ -169,15 +169,15 @@ namespace GRModelWrappers
 
 			if (crosspointChangeType == Config.CrosspointChangeType.RestoreFromMute)
 			{
-				cSetCrosspoint.CrosspointType = (ushort)CrosspointType.Live;
+				cSetCrosspoint.CrosspointType = (ushort)CrosspointType.Crosspoint;
 			}
 			_commMgr.SendCommandToStack(cmdSawMxSenetcrspt.GetPacketData());
 		}
 
-		private void ActiveCrosspointAudioConfig_MultipleCrosspointsChanged(Config.CrosspointChangeType crosspointChangeType, uint inputGroupID, uint inputID, RoutableType inputRoutableType,
-		                                                                    uint outputGroupID, uint outputID, RoutableType outputRoutableType, decimal attenuation, CrosspointType crosspointType, bool isMute)
+		private void ActiveCrosspointAudioConfig_MultipleCrosspointsChanged(Config.CrosspointChangeType crosspointChangeType, uint inputGroupID, uint inputID, ERoutableType inputRoutableType,
+		                                                                    uint outputGroupID, uint outputID, ERoutableType outputRoutableType, decimal attenuation, CrosspointType crosspointType, bool isMute)
 		{
-			if (crosspointChangeType == Config.CrosspointChangeType.Clear)
+			if (crosspointChangeType == Config.CrosspointChangeType.DeleteAll)
 			{
 				CClearMatrix cmdclr = new CClearMatrix();
 				_commMgr.SendCommandToStack(cmdclr.GetPacketData());
@@ -225,7 +225,7 @@ namespace GRModelWrappers
 
 			if (crosspointChangeType == Config.CrosspointChangeType.RestoreFromMute)
 			{
-				cSetCrosspoint.CrosspointType = (ushort)CrosspointType.Live;
+				cSetCrosspoint.CrosspointType = (ushort)CrosspointType.Crosspoint;
 			}
 			cmdgrp.Crosspoint = cSetCrosspoint;
 

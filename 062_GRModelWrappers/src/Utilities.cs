@@ -1,4 +1,4 @@
-using WelsaTro;
+using RmrProtocol_V10;
 using Model;
 using GRCommMgr.Helpers;
 
@@ -41,7 +41,7 @@ namespace GRModelWrappers
 						{
 							uint pcid = 0;
 							string pname = string.Empty;
-							Common.Utahsystem.PhysicalComponentType ptype = Common.Utahsystem.PhysicalComponentType.Undefined;
+							EPhysicalComponentType ptype = EPhysicalComponentType.Unknown;
 							int intValueForPhysComponentID = -1;
 
 							Constants.EDataType dataType = Constants.EDataType.DanteCardInputLabel;
@@ -57,16 +57,16 @@ namespace GRModelWrappers
 									case (ushort) Constants.EDataType.DanteInputLabel:
 									case (ushort) Constants.EDataType.DanteCardInputLabel:
 										dataType = (Constants.EDataType) node.Type;
-										pname = (string) WelsaTro.C1Packet.BytesToObject(cmdSev.PropertyTypeID, cmdSev.ValueArray);
-										ptype = Common.Utahsystem.PhysicalComponentType.DanteInput;
+										pname = (string) RmrProtocol_V10.C1Packet.BytesToObject(cmdSev.PropertyTypeID, cmdSev.ValueArray);
+										ptype = EPhysicalComponentType.DanteInput;
 										intValueForPhysComponentID = (int) node.ObjectID;
 										isDanteLabelSet = true;
 										break;
 									case (ushort) Constants.EDataType.DanteOutputLabel:
 									case (ushort) Constants.EDataType.DanteCardOutputLabel:
 										dataType = (Constants.EDataType) node.Type;
-										ptype = Common.Utahsystem.PhysicalComponentType.DanteOutput;
-										pname = (string) WelsaTro.C1Packet.BytesToObject(cmdSev.PropertyTypeID, cmdSev.ValueArray);
+										ptype = EPhysicalComponentType.DanteOutput;
+										pname = (string) RmrProtocol_V10.C1Packet.BytesToObject(cmdSev.PropertyTypeID, cmdSev.ValueArray);
 										intValueForPhysComponentID = (int) node.ObjectID;
 										isDanteLabelSet = true;
 										break;

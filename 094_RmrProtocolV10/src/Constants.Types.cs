@@ -2279,6 +2279,15 @@ namespace RmrProtocol_V10
             EDT_CONTROL_MODULE300 = 6829,
             EDT_WAKEUP_DEVICE = 6830,
             EDT_PCTOOL = 6831,
+            // 062_GRModelWrappers: the node types of the Dante channel labels a GR unit reports, the main
+            // board's and the expansion card's; 060_GRKernelManager: the types it files component groups
+            // under for the unit's tunnel (6200 up, the project's own choice)
+            DanteInputLabel = 6200,
+            DanteOutputLabel = 6201,
+            DanteCardInputLabel = 6202,
+            DanteCardOutputLabel = 6203,
+            p_AnalogInputExtendedDataPacket_S = 6204,
+            p_AnalogOutputExtendedDataPacket_S = 6205,
             // 081_LocatorUtils: the device models the locator service's client files under a
             // family (8100 up)
             EDT_NONE = eDT_Null,
@@ -2955,6 +2964,10 @@ namespace RmrProtocol_V10
             ToggleValue = 4808,
             // 047_Model: the name the model gives the PEQ filter command
             PEqFilterCmd = PeqFilterCmd,
+            // 062_GRModelWrappers: the mute and phase filter commands its wrappers take and apply to nothing
+            // (the project's own numbers)
+            CMuteFilterCmd = 162,
+            CPhaseFilterCmd = 163,
             // 051_VellaRel: the command names of the file up-converter's version-9 and version-10 tables,
             // and the types its macro fix reads a stored command's ID as.
             CDiscovery = Discovery,

@@ -406,6 +406,10 @@ namespace RmrProtocol_V10
         Submix = 1639,
         BeamformingMic = Beamforming2Mic,
         GroupOutput = OutputGR,
+        // 060_GRKernelManager: the GR group kinds its load leaves out of the unit's group types (the
+        // project's own numbers)
+        BUTTPlusMicPull = 6000,
+        BUTTPlusMicPush = 6001,
         // 083_MacroCommandCompiler: the names its compiler gives the routable types; those of the
         // kinds above are theirs, the others go on from 8300
         AudioInputDante = DanteInput,

@@ -33,6 +33,11 @@ namespace RmrProtocol_V10
 
         public CFilter[] Filter { get { return _Filter; } }
 
+        public override object GetLocalObject(CLocationID locationid)
+        {
+            return base.GetLocalObject(locationid) ?? _Filter.Select(filter => filter.GetLocalObject(locationid)).FirstOrDefault(found => found != null);
+        }
+
         public override void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             base.SetLocationNodes(nodes, addNode);
@@ -73,6 +78,11 @@ namespace RmrProtocol_V10
         public CLimiter Limiter { get { return GetChild<CLimiter>("Limiter"); } set { SetChild("Limiter", value); } }
 
         public CFilter[] Filter { get { return _Filter; } }
+
+        public override object GetLocalObject(CLocationID locationid)
+        {
+            return base.GetLocalObject(locationid) ?? _Filter.Select(filter => filter.GetLocalObject(locationid)).FirstOrDefault(found => found != null);
+        }
 
         public override void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {

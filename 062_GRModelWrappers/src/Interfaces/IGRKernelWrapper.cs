@@ -1,7 +1,7 @@
 using GRModelWrappers;
 using Model;
 using Common.Helpers;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 namespace GRModelWrappers.Interfaces
 {
@@ -22,7 +22,7 @@ namespace GRModelWrappers.Interfaces
         
         event DanteChannelNamesConsumedDelegate DanteChannelNamesConsumedEvt;
         
-        KernelType GetKernelType();
+        EKernelType GetKernelType();
         void PrepareToShutdown();
     }
 }
