@@ -6,8 +6,8 @@ namespace GRScheduledEvents.View
     public partial class ScheduledEventsUC
     {
         /// <summary>
-        /// Code-behind only loads the XAML; the grid's columns bind to the Name, Description,
-        /// EventType, StartTime and EndTime of each row item.
+        /// Code-behind only loads the XAML; the grid's columns bind to the EventName,
+        /// EventDescription, EventType, StartTime and EndTime of each row item.
         /// </summary>
         public ScheduledEventsUC()
         {

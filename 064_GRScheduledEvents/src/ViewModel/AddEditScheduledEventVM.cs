@@ -6,7 +6,7 @@ using System.Windows.Input;
 
 using Common;
 using Common.Dialogs;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Model;
 using ViewModelSupport;
 
@@ -56,7 +56,7 @@ namespace GRScheduledEvents.ViewModel
 
         #region Constructor
 
-        public AddEditScheduledEventVM(PhysicalRoom physRoom, uint editScheduledEventID = 0)
+        public AddEditScheduledEventVM(Kernel kernel, PhysicalRoom physRoom, uint editScheduledEventID, string newName)
         {
             this._physRoom = physRoom;
             this._dialogTitle = Properties.Resources.AddEditSchedEvtAddSchedEvtStr;
@@ -84,12 +84,13 @@ namespace GRScheduledEvents.ViewModel
             // one monthly radio button already chosen.
             this._monthlyByWeekdayChecked = true;
 
-            _compareNameList = new List<string>();
+            _compareNameList = kernel.GetAllObjectNames();
 
-            // With no ID the dialog opens as a new one-time event starting today at 12:00 with no
-            // expiration.
+            // With no ID the dialog opens as a new one-time event under the given name, starting
+            // today at 12:00 with no expiration.
             if (_editScheduleEventID == 0)
             {
+                this._eventName = newName;
                 this._oneTimeChecked = true;
                 this._expireChecked = false;
                 this._startTime = new DateTime(2010, 1, 1, 12, 0, 0, DateTimeKind.Unspecified);
@@ -110,13 +111,13 @@ namespace GRScheduledEvents.ViewModel
 
                     switch (schedEvent.EventType)
                     {
-                        case Common.Utahsystem.ScheduledEventType.OneTime:
+                        case EScheduledEventType.OneTime:
                             this._oneTimeChecked = true;
                             break;
-                        case Common.Utahsystem.ScheduledEventType.Daily:
+                        case EScheduledEventType.Daily:
                             this._dailyChecked = true;
                             break;
-                        case Common.Utahsystem.ScheduledEventType.Weekly:
+                        case EScheduledEventType.Weekly:
                             // WeeklyRecurrenceDays is indexed Sunday = 0 through Saturday = 6, the
                             // same order used when the list is rebuilt on save.
                             this._weeklySundayChecked = schedEvent.WeeklyRecurrenceDays[0];
@@ -128,8 +129,8 @@ namespace GRScheduledEvents.ViewModel
                             this._weeklySaturdayChecked = schedEvent.WeeklyRecurrenceDays[6];
                             this._weeklyChecked = true;
                             break;
-                        case Common.Utahsystem.ScheduledEventType.Monthly:
-                            if (schedEvent.MonthlyRecurrence == MonthlyRecurrenceType.Date)
+                        case EScheduledEventType.Monthly:
+                            if (schedEvent.MonthlyRecurrence == EMonthlyRecurrenceType.Specific)
                             {
                                 this._monthlyByDateChecked = true;
                                 // The stored start date carries the day of month; day 15 maps to
@@ -587,8 +588,8 @@ namespace GRScheduledEvents.ViewModel
                     MessageBox.Show(new UtahsystemRegex().GENERIC_NAME_REGEX_ERROR_MSG, Properties.Resources.Error, MessageBoxButton.OK, MessageBoxImage.Hand);
                     return;
                 }
-                // CompareNameList starts empty and only the getter is exposed, so this check
-                // rejects names only if something else fills the list.
+                // CompareNameList holds the kernel's object names (devices, rooms, components and
+                // groups), so a timer can't take one of them.
                 if (CompareNameList.Contains(this._eventName))
                 {
                     MessageBox.Show(Properties.Resources.NameAlreadyInUse, Properties.Resources.Error, MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -602,8 +603,8 @@ namespace GRScheduledEvents.ViewModel
                         // holds.
                         ScheduledEvent schedEvent = new ScheduledEvent(this._eventName, this._eventDescription,
                                                                        evtStartDateTime, evtEndDateTime, false,
-                                                                       ScheduledEventType.OneTime, 0, null,
-                                                                       default(MonthlyRecurrenceType));
+                                                                       EScheduledEventType.OneTime, 0, null,
+                                                                       default(EMonthlyRecurrenceType));
                         if (schedEvent != null)
                         {
                             this._physRoom.AddScheduledEvent(schedEvent);
@@ -614,8 +615,8 @@ namespace GRScheduledEvents.ViewModel
                         this._physRoom.UpdateScheduledEvent(this._editScheduleEventID, this._eventName,
                                                             this._eventDescription, evtStartDateTime, evtEndDateTime,
                                                             false,
-                                                            ScheduledEventType.OneTime, 0, null,
-                                                            default(MonthlyRecurrenceType));
+                                                            EScheduledEventType.OneTime, 0, null,
+                                                            default(EMonthlyRecurrenceType));
                     }
                 }
                 else if (this._dailyChecked == true)
@@ -624,9 +625,9 @@ namespace GRScheduledEvents.ViewModel
                     {
                         ScheduledEvent schedEvent = new ScheduledEvent(this._eventName, this._eventDescription,
                                                                        evtStartDateTime, evtEndDateTime,
-                                                                       this._expireChecked, ScheduledEventType.Daily, 0,
+                                                                       this._expireChecked, EScheduledEventType.Daily, 0,
                                                                        null,
-                                                                       default(MonthlyRecurrenceType));
+                                                                       default(EMonthlyRecurrenceType));
 
                         if (schedEvent != null)
                         {
@@ -638,8 +639,8 @@ namespace GRScheduledEvents.ViewModel
                         this._physRoom.UpdateScheduledEvent(this._editScheduleEventID, this._eventName,
                                                             this._eventDescription, evtStartDateTime, evtEndDateTime,
                                                             this._expireChecked,
-                                                            ScheduledEventType.Daily, 0, null,
-                                                            default(MonthlyRecurrenceType));
+                                                            EScheduledEventType.Daily, 0, null,
+                                                            default(EMonthlyRecurrenceType));
                     }
                 }
                 else if (this._weeklyChecked == true)
@@ -659,10 +660,10 @@ namespace GRScheduledEvents.ViewModel
                     {
                         ScheduledEvent schedEvent = new ScheduledEvent(this._eventName, this._eventDescription,
                                                                        evtStartDateTime, evtEndDateTime,
-                                                                       this._expireChecked, ScheduledEventType.Weekly,
+                                                                       this._expireChecked, EScheduledEventType.Weekly,
                                                                        this._weeklyRecurrenceIndex + 1,
                                                                        recurrenceDays,
-                                                                       default(MonthlyRecurrenceType));
+                                                                       default(EMonthlyRecurrenceType));
 
                         if (schedEvent != null)
                         {
@@ -674,9 +675,9 @@ namespace GRScheduledEvents.ViewModel
                         this._physRoom.UpdateScheduledEvent(this._editScheduleEventID, this._eventName,
                                                             this._eventDescription, evtStartDateTime, evtEndDateTime,
                                                             this._expireChecked,
-                                                            ScheduledEventType.Weekly, this._weeklyRecurrenceIndex + 1,
+                                                            EScheduledEventType.Weekly, this._weeklyRecurrenceIndex + 1,
                                                             recurrenceDays,
-                                                            default(MonthlyRecurrenceType));
+                                                            default(EMonthlyRecurrenceType));
                     }
                 }
                 else if (this._monthlyChecked == true)
@@ -695,7 +696,7 @@ namespace GRScheduledEvents.ViewModel
                     {
                         // For by-date events the frequency combo is ignored and Date is stored as
                         // the recurrence type.
-                        _selectedMonthlyFrequency = (int)MonthlyRecurrenceType.Date;
+                        _selectedMonthlyFrequency = (int)EMonthlyRecurrenceType.Specific;
 
                         // Only the day of the month matters here; January of the current
                         // year is used because it has 31 days, so every selectable day is valid.
@@ -707,9 +708,9 @@ namespace GRScheduledEvents.ViewModel
                     {
                         ScheduledEvent schedEvent = new ScheduledEvent(this._eventName, this._eventDescription,
                                                                        evtStartDateTime, evtEndDateTime,
-                                                                       this._expireChecked, ScheduledEventType.Monthly,
+                                                                       this._expireChecked, EScheduledEventType.Monthly,
                                                                        0, recurrenceDays,
-                               (MonthlyRecurrenceType) this._selectedMonthlyFrequency);
+                               (EMonthlyRecurrenceType) this._selectedMonthlyFrequency);
 
                         if (schedEvent != null)
                         {
@@ -721,9 +722,9 @@ namespace GRScheduledEvents.ViewModel
                         this._physRoom.UpdateScheduledEvent(this._editScheduleEventID, this._eventName,
                                                             this._eventDescription,
                                                             evtStartDateTime, evtEndDateTime,
-                                                            this._expireChecked, ScheduledEventType.Monthly, 0,
+                                                            this._expireChecked, EScheduledEventType.Monthly, 0,
                                                             recurrenceDays,
-                                                            (MonthlyRecurrenceType)
+                                                            (EMonthlyRecurrenceType)
                                                             this._selectedMonthlyFrequency);
                     }
                 }
