@@ -65,22 +65,22 @@ namespace GRComponentGroupMgr.View
                 {
                     if (RadioButton1.IsChecked.Value)
                     {
-                        return RmrProtocol_V10.ERoutableType.InputMicGroup;
+                        return RmrProtocol_V10.ERoutableType.BasicMicrophone;
                     }
                     else
                     {
-                        return RmrProtocol_V10.ERoutableType.InputLineGroup;
+                        return RmrProtocol_V10.ERoutableType.DanteLineInput;
                     }
                 }
                 else
                 {
                     if (RadioButton1.IsChecked.Value)
                     {
-                        return RmrProtocol_V10.ERoutableType.OutputSpeakerGroup;
+                        return RmrProtocol_V10.ERoutableType.OutputGR;
                     }
                     else
                     {
-                        return RmrProtocol_V10.ERoutableType.OutputLineGroup;
+                        return RmrProtocol_V10.ERoutableType.DanteOutput;
                     }
                 }
             }
@@ -93,7 +93,7 @@ namespace GRComponentGroupMgr.View
         /// </summary>
         private void OKBtn_Click(object sender, RoutedEventArgs e)
         {
-            if (this.IsValid())
+            if (DialogValidator.IsValid(this))
             {
                 // Only an exactly empty name is rejected. A name of spaces gets through.
                 if (NewGroupName.Text == string.Empty)

@@ -106,7 +106,7 @@ namespace GRComponentGroupMgr.View
         /// </summary>
         private void OKBtn_Click(object sender, RoutedEventArgs e)
         {
-            if (this.IsValid())
+            if (DialogValidator.IsValid(this))
             {
                 // Only a pair with both values is compared. A half-filled pair is kept out by the
                 // TextChanged handlers, which disable OK.

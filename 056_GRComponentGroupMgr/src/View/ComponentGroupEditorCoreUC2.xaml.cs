@@ -429,7 +429,7 @@ namespace GRComponentGroupMgr.View
         }
 
         // This is called in order to update the editor state and to draw the highlight rectangle around the selected cell.
-        public void MatrixVM_SelectedCrosspointChangeEvt(int yIndex, int xIndex)
+        public void matrixVM_SelectedCrosspointChangeEvt(int yIndex, int xIndex)
         {
             // If the selected cell hasn't changed don't bother.
             if ((_selectedX == xIndex) && (_selectedY == yIndex))
@@ -549,7 +549,7 @@ namespace GRComponentGroupMgr.View
             }
         }
 
-        public void MatrixVM_RefreshMatrixRequest()
+        public void matrixVM_RefreshMatrixRequest()
         {
             UIServices.SetBusyState();
             // Full redraw discards the current selection highlight lines while _selectedX and
