@@ -111,13 +111,13 @@ namespace GRScheduledEvents.ViewModel
 
                     switch (schedEvent.EventType)
                     {
-                        case EScheduledEventType.OneTime:
+                        case Common.Utahsystem.EScheduledEventType.OneTime:
                             this._oneTimeChecked = true;
                             break;
-                        case EScheduledEventType.Daily:
+                        case Common.Utahsystem.EScheduledEventType.Daily:
                             this._dailyChecked = true;
                             break;
-                        case EScheduledEventType.Weekly:
+                        case Common.Utahsystem.EScheduledEventType.Weekly:
                             // WeeklyRecurrenceDays is indexed Sunday = 0 through Saturday = 6, the
                             // same order used when the list is rebuilt on save.
                             this._weeklySundayChecked = schedEvent.WeeklyRecurrenceDays[0];
@@ -129,7 +129,7 @@ namespace GRScheduledEvents.ViewModel
                             this._weeklySaturdayChecked = schedEvent.WeeklyRecurrenceDays[6];
                             this._weeklyChecked = true;
                             break;
-                        case EScheduledEventType.Monthly:
+                        case Common.Utahsystem.EScheduledEventType.Monthly:
                             if (schedEvent.MonthlyRecurrence == EMonthlyRecurrenceType.Specific)
                             {
                                 this._monthlyByDateChecked = true;
