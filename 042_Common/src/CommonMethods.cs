@@ -42,12 +42,34 @@ namespace Common
         }
 
         /// <summary>
-        /// The open-file dialog filter for the file types: SolutionFile gives the CP2 solution
-        /// files (*.PCCP2X); no other type has one.
+        /// The open-file dialog filter for the file types' current files: SolutionFile gives the CP2
+        /// solution files (*.PCCP2X), ConvergeMatrix the Converge Matrix ones (*.PCCMX).
         /// </summary>
         public static string FileFilter(Utahsystem.EFileTypes fileTypes)
         {
-            return (fileTypes & Utahsystem.EFileTypes.SolutionFile) != 0 ? "Solution Files (*.PCCP2X)|*.PCCP2X" : string.Empty;
+            return FileFilter(fileTypes, true, false, false);
+        }
+
+        /// <summary>
+        /// The file dialog filter for the file types: with current, each type's files (SolutionFile
+        /// *.PCCP2X, ConvergeMatrix *.PCCMX); with obsolete, their older forms (*.PCCP2, *.PCCM);
+        /// with allFiles, every file.
+        /// </summary>
+        public static string FileFilter(Utahsystem.EFileTypes fileTypes, bool current, bool obsolete, bool allFiles)
+        {
+            var filters = new List<string>();
+            if ((fileTypes & Utahsystem.EFileTypes.ConvergeMatrix) != 0)
+            {
+                if (current) filters.Add("Solution Files (*.PCCMX)|*.PCCMX");
+                if (obsolete) filters.Add("Solution Files (*.PCCM)|*.PCCM");
+            }
+            if ((fileTypes & Utahsystem.EFileTypes.SolutionFile) != 0)
+            {
+                if (current) filters.Add("Solution Files (*.PCCP2X)|*.PCCP2X");
+                if (obsolete) filters.Add("Solution Files (*.PCCP2)|*.PCCP2");
+            }
+            if (allFiles) filters.Add("All Files (*.*)|*.*");
+            return string.Join("|", filters);
         }
 
         /// <summary>

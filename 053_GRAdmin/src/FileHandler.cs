@@ -9,7 +9,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.Tar;
 using ICSharpCode.SharpZipLib.GZip;
 using Common;
-using Common.Selterel;
+using static Common.Utahsystem;
 
 namespace GRAdmin
 {
@@ -96,7 +96,7 @@ namespace GRAdmin
             fileDialog.FileName = System.String.Empty;
             fileDialog.DefaultExt = ".PCCMX";
 
-            fileDialog.Filter = Common.CommonMethods.FileFilter(EFileTypes.SOLUTIONFILE);
+            fileDialog.Filter = Common.CommonMethods.FileFilter(EFileTypes.ConvergeMatrix);
             fileDialog.FilterIndex = 1;
 
             bool? ret = fileDialog.ShowDialog();
@@ -213,12 +213,12 @@ namespace GRAdmin
                 archive.SetUserInfo(userId, userName, groupId, groupName);
 
                 string currentDir = Directory.GetCurrentDirectory();
-                // Files are gathered from ".\\" after changing the current directory, so entry
+                // Files are gathered from "." after changing the current directory, so entry
                 // names are relative to source; the previous directory is restored on both return
                 // paths.
                 Directory.SetCurrentDirectory(source);
 
-                string[] allFiles = GetAllFiles(".\\");
+                string[] allFiles = GetAllFiles(".");
                 // An empty source tree returns false, leaving a created but unfinished archive
                 // file behind.
                 if (allFiles.Length > 0)
@@ -295,7 +295,7 @@ namespace GRAdmin
         {
             // A fixed temp folder is reused and then deleted recursively, so any earlier contents
             // are removed along with the extracted files.
-            string tempDIR = Path.Combine(Path.GetTempPath(), "GR\\temp");
+            string tempDIR = Path.Combine(Path.GetTempPath(), "GR", "temp");
             if (!Directory.Exists(tempDIR))
             {
                 Directory.CreateDirectory(tempDIR);
@@ -305,7 +305,7 @@ namespace GRAdmin
             // returns true.
             UnZip(archivePathName, tempDIR);         // Now all the relevant files have been unzipped into temp
 
-            string fileName = Path.Combine(tempDIR, "csv\\Box.txt");
+            string fileName = Path.Combine(tempDIR, "csv", "Box.txt");
             csvVersion = ReadFileLineString(0, fileName);
 
             string appVersionFile = Path.Combine(tempDIR, "VERSION_APP.TXT");
@@ -392,7 +392,7 @@ namespace GRAdmin
         /*********************************************/
         public void testZip()
         {
-            string tempDIR = Path.Combine(Path.GetTempPath(), "GR\\test");
+            string tempDIR = Path.Combine(Path.GetTempPath(), "GR", "test");
             if (!Directory.Exists(tempDIR))
             {
                 Directory.CreateDirectory(tempDIR);
@@ -403,7 +403,7 @@ namespace GRAdmin
             string liveName = (new FileHandler()).GetFirmwareFilePathName();
             UnZip(liveName, tempDIR);         // Now all the relevant files have been unzipped into temp
 
-            string fileName = Path.Combine(tempDIR, "csv\\Box.txt");
+            string fileName = Path.Combine(tempDIR, "csv", "Box.txt");
             string csvVersion = ReadFileLineString(0, fileName);
 
             string appVersionFile = Path.Combine(tempDIR, "VERSION_APP.TXT");

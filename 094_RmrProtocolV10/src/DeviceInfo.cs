@@ -151,6 +151,9 @@ namespace RmrProtocol_V10
             GreenRiver64 = 1650,
             GreenRiver128 = 1651,
             GreenRiver256 = 1652,
+            // 053_GRAdmin: the GR unit whose device ID its reboot, defaults and shutdown commands
+            // carry (the project's own number)
+            GR300 = 1653,
             // 101_Selection: the products of the device models the start screen names (10100 up,
             // the project's own numbers)
             NONE = Unknown,

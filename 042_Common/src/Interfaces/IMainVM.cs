@@ -18,6 +18,11 @@ namespace Common.Interfaces
 		void MainVM_LoadApp(EActiveProduct app);
 		bool SaveDeviceProject();
         /// <summary>
+        /// Told before the user's reboot, defaults, shutdown or firmware update takes the unit down,
+        /// so the disconnect that follows is expected.
+        /// </summary>
+        void NotifyUserInitiatedDisconnect();
+        /// <summary>
         /// A subroom is addressed by its room ID together with its own ID.
         /// </summary>
         void RenameSubroom(uint roomID, uint subroomID);

@@ -7,6 +7,7 @@ using System.Collections.ObjectModel;
 namespace GRInfo.ViewModel
 {
     using Common.Converters;
+    using Common.Devices;
     using Common.Helpers;
     using Common.Interfaces;
     using GRKernelManager;
@@ -162,14 +163,14 @@ namespace GRInfo.ViewModel
             {
                 // Reads the stack settings fetched by the last UpdateSolutionInfo call that found
                 // a running values kernel.
-                return _stackSettingsObj.UsesDaylightSavings;
+                return _stackSettingsObj.UseDaylightSavings;
             }
             set
             {
                 // Writes only on change and raises no property change.
-                if (value != _stackSettingsObj.UsesDaylightSavings)
+                if (value != _stackSettingsObj.UseDaylightSavings)
                 {
-                    _stackSettingsObj.UsesDaylightSavings = value;
+                    _stackSettingsObj.UseDaylightSavings = value;
                 }
             }
         }
@@ -372,7 +373,7 @@ namespace GRInfo.ViewModel
         public bool ShowDanteCardInfo
         {
             // True for every card type other than Absent.
-            get { return (ExpansionCardType != DeviceCardInfo.DeviceCardType.Absent); }
+            get { return (ExpansionCardType != DeviceCardInfo.DeviceCardType.NONE); }
         }
 
         public string DanteMainBoardDeviceName
@@ -588,7 +589,7 @@ namespace GRInfo.ViewModel
         /// </summary>
         public bool RShowDanteCardInfo
         {
-            get { return (RExpansionCardType != DeviceCardInfo.DeviceCardType.Absent); }
+            get { return (RExpansionCardType != DeviceCardInfo.DeviceCardType.NONE); }
         }
 
         /// <summary>

@@ -18,8 +18,8 @@ using GRModelWrappers;
 using ICSharpCode.SharpZipLib.Zip;
 using Microsoft.Win32;
 using Model;
-using WelsaTro;
-using WelsaTro.Constants;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
 using Serializer = Model.Serializer;
 using Slf;
 
@@ -341,7 +341,7 @@ namespace GRAdmin.ViewModel
 
                 // The returned tuple is read as (major version, unused, device type, expansion
                 // card type). A missing result is handled together with an older file version.
-                var fileVersion = new Serializer().GetPCCMFileVersionAndCardTypeInfo(Utahsystem.UtahConsoleApp.GR_Admin, _mainWindowInterface.MajorVersion, sdf, 1u);
+                var fileVersion = new Serializer().GetPCCMFileVersionAndCardTypeInfo(Utahsystem.EUtahConsoleApp.GreenRiver, _mainWindowInterface.MajorVersion, sdf, 1u);
                 if ((fileVersion == null) || (fileVersion.Item1 < _mainWindowInterface.MajorVersion))
                 {
                     C1MessageBox.Show(Properties.Resources.PushFileIsOldVersion, Properties.Resources.TitleBar_Error, MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -769,7 +769,7 @@ namespace GRAdmin.ViewModel
                 msg.LocationID = _dev.GRDevice.LocationID;
                 msg.PropertyID = CGRDevice.Redundant_PropertyID;
                 msg.ValueArrayLength = 1;
-                msg.PropertyTypeID = (byte)SetValueCmdHandler.ePropertyType.ePropType_Boolean;
+                msg.PropertyTypeID = (byte)Constants.EDataType.Boolean;
 
                 // Build ValueArray (Include the Length)
                 msg.ValueArray = new byte[1];
@@ -887,7 +887,7 @@ namespace GRAdmin.ViewModel
                 // Build Cmd Msg Header
                 getValMsg.LocationID = _dev.GRDevice.LocationID;
                 getValMsg.PropertyID = CGRDevice.Redundant_PropertyID;
-                getValMsg.PropertyTypeID = (byte)SetValueCmdHandler.ePropertyType.ePropType_Boolean;
+                getValMsg.PropertyTypeID = (byte)Constants.EDataType.Boolean;
 
                 _commMgr.SendCommandToStack(getValMsg.GetPacketData());
             }
@@ -1039,7 +1039,7 @@ namespace GRAdmin.ViewModel
                 SaveFileDialog dlg = new SaveFileDialog();
                 dlg.InitialDirectory = Settings.Default.LastProjectPath;
                 dlg.FileName = fileName;
-                dlg.Filter = CommonMethods.FileFilter(Utahsystem.EFileTypes.SDF, true, false, false);
+                dlg.Filter = CommonMethods.FileFilter(Utahsystem.EFileTypes.ConvergeMatrix, true, false, false);
                 dlg.FilterIndex = 1;
 
                 var result = dlg.ShowDialog();
