@@ -92,5 +92,22 @@ namespace Common
                 }
             }
         }
+
+        /// <summary>
+        /// The lowest ID from 1 up that the IDs don't hold (1, 2 and 4 give 3); null when every ID
+        /// is taken.
+        /// </summary>
+        public static uint? FirstMissing(this IEnumerable<uint> ids)
+        {
+            HashSet<uint> taken = new HashSet<uint>(ids);
+            for (uint id = 1; id != 0; id++)
+            {
+                if (!taken.Contains(id))
+                {
+                    return id;
+                }
+            }
+            return null;
+        }
     }
 }

@@ -100,7 +100,7 @@ namespace HDLCommMgr
 
     public delegate void DisconnectEventDelegate(bool userInitiated);
 
-    public event DisconnectEventDelegate StackDisconnectEvt;
+    public event RmrProtocol_V10.DisconnectEventDelegate StackDisconnectEvt;
 
     public delegate void DisconnectDelegate();
 

@@ -69,7 +69,7 @@ namespace HDLCommMgr
             commMgr.DanteNameLabelsEvent += new HDLCommunicationManager.DanteNameLabelsFileArrival(Instance_LiveValuesFileEvent);
 
             // Subscribe to disconnect event
-            commMgr.StackDisconnectEvt += new HDLCommunicationManager.DisconnectEventDelegate(Instance_DisconnectEvent);
+            commMgr.StackDisconnectEvt += new RmrProtocol_V10.DisconnectEventDelegate(Instance_DisconnectEvent);
 
             commMgr.GetStackNetworkInfoEvent += GetStackNetworkInfoEvent;
 
@@ -248,7 +248,7 @@ namespace HDLCommMgr
                 _commMgr.DanteNameLabelsEvent -= new HDLCommunicationManager.DanteNameLabelsFileArrival(Instance_LiveValuesFileEvent);
 
                 // UnSubscribe to disconnect event
-                _commMgr.StackDisconnectEvt -= new HDLCommunicationManager.DisconnectEventDelegate(Instance_DisconnectEvent);
+                _commMgr.StackDisconnectEvt -= new RmrProtocol_V10.DisconnectEventDelegate(Instance_DisconnectEvent);
                 _commMgr.GetStackNetworkInfoEvent -= GetStackNetworkInfoEvent;
             }
         }

@@ -12,6 +12,11 @@ namespace RmrProtocol_V10
     /// a handler that needs the files themselves must get them through LiveValuesFileArrival.
     /// </summary>
     public delegate void LiveValuesFilesReceivedDelegate(bool stackHasLiveValuesFiles);
+
+    /// <summary>
+    /// The connection to the stack ended; userInitiated tells whether the user ended it.
+    /// </summary>
+    public delegate void DisconnectEventDelegate(bool userInitiated);
     /// <summary>
     /// The firmware-compatibility result arrives with each file, so a handler can refuse to load an
     /// incompatible file before acting on pullToLoad.

@@ -343,6 +343,10 @@ namespace RmrProtocol_V10
             TBeamFormingMicrophone = 179,
             TCTBeamFormingMicrophone = 180,
             TCTDBeamFormingMicrophone = 181,
+            // 085_ModelDialogs: the telephone and mixer mics, whose beam zones the camera truth matrix
+            // does not list (numbers of the project's own choice)
+            stTelephoneMic = 8501,
+            stMixerMic = 8502,
             TSpeakerOutput = 182,
             TCTSpeakerOutput = 183,
             TUsbReceive = 184,

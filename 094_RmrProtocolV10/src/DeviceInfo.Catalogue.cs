@@ -23,6 +23,14 @@ namespace RmrProtocol_V10
         public const int BluetoothAdaptersPerDevice = 1;
 
         /// <summary>
+        /// 085_ModelDialogs: a TIMP's P-Link ports, and how many interactive components (boundary,
+        /// speaker and beamformer units) it serves; a TIMP takes P-Link microphones and a tracker
+        /// (the project's own choice).
+        /// </summary>
+        public const int PLinkPortsPerDevice = 3;
+        public const int InteractivePlinkComponentsPerDevice = 6;
+
+        /// <summary>
         /// The 48 models drive two speakers; every output has one output reference and one custom
         /// output reference.
         /// </summary>
@@ -240,6 +248,13 @@ namespace RmrProtocol_V10
                     return host ? AccessoriesPerKind : 0;
                 case DeviceObject.Bluetooth:
                     return host ? BluetoothAdaptersPerDevice : 0;
+                case DeviceObject.PLINK_PORT:
+                    return timp ? PLinkPortsPerDevice : 0;
+                case DeviceObject.MaximumNumberOfInteractivePlinkComponents:
+                    return timp ? InteractivePlinkComponentsPerDevice : 0;
+                case DeviceObject.MaximumNumberOfPlinkMicrophones:
+                case DeviceObject.MaximumNumberOfRasField:
+                    return timp ? 1 : 0;
                 case DeviceObject.Dialog360Device:
                 case DeviceObject.Dialog360Microphone:
                     return model == ProductID.Dialog360 ? Dialog360Microphones : 0;

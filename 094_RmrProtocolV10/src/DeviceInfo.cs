@@ -296,6 +296,13 @@ namespace RmrProtocol_V10
             // 072_HDLCommMgr: the networked-audio Ethernet port its network info counts; no product
             // in the catalogue holds one.
             OBJECT_1100_NETWORK_ETHERNET_AUDIO,
+
+            // 085_ModelDialogs: a product's P-Link ports and what its P-Link slots take: interactive
+            // components (boundary, speaker and beamformer units), P-Link microphones and trackers.
+            PLINK_PORT = 8501,
+            MaximumNumberOfInteractivePlinkComponents = 8502,
+            MaximumNumberOfPlinkMicrophones = 8503,
+            MaximumNumberOfRasField = 8504,
         }
 
         public enum EBaudRate : byte

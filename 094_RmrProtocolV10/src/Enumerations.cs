@@ -734,6 +734,9 @@ namespace RmrProtocol_V10
         PC_BMA360_Speaker = BMA360Speaker,
         PC_BMA360_Microphone = Dialog360Microphone,
         PC_VoiceLift = 8300,
+        // 085_ModelDialogs: a P-Link device given to a room, as its allocation list shows it (the
+        // project's own choice)
+        PLINK_DEVICE = 8501,
     }
 
     /// <summary>

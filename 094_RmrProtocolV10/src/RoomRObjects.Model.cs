@@ -2044,5 +2044,10 @@ namespace RmrProtocol_V10
         event RunCommandArrived RunCommandArrivedEvent;
 
         event LiveValuesFilesReceivedDelegate LiveValuesFilesReceivedEvt;
+
+        /// <summary>
+        /// Raised when the connection to the stack ends.
+        /// </summary>
+        event DisconnectEventDelegate StackDisconnectEvt;
     }
 }

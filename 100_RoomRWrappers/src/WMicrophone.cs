@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using RmrProtocol_V10;
 using RoomRWrappers.Helper;
+using RoomRWrappers.Interfaces;
 using EDataType = RmrProtocol_V10.Constants.EDataType;
 
 namespace RoomRWrappers
@@ -10,8 +11,10 @@ namespace RoomRWrappers
     /// </summary>
     [RmrTypeMap(typeof(CMicrophone))]
     [DisplayName("Microphone")]
-    public class WMicrophone : WRoutableChannel<CMicrophone>
+    public class WMicrophone : WRoutableChannel<CMicrophone>, IHaveWSignalGenerator
     {
+        private WSignalGenerator _wSignalGenerator;
+
         public WMicrophone(CMicrophone cMicrophone) : base(cMicrophone)
         {
         }
@@ -27,6 +30,14 @@ namespace RoomRWrappers
         {
             get { return DsChannel.Gain; }
             set { DsChannel.Gain = value; }
+        }
+
+        /// <summary>
+        /// The channel's signal generator, which 085_ModelDialogs' generator list turns off.
+        /// </summary>
+        public WSignalGenerator WSignalGenerator
+        {
+            get { return _wSignalGenerator ?? (_wSignalGenerator = new WSignalGenerator(DsChannel.SignalGenerator)); }
         }
 
         public CMicrophone Microphone()

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using RmrProtocol_V10;
 using RoomRWrappers.Helper;
+using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 
 namespace RoomRWrappers
 {
@@ -29,6 +30,17 @@ namespace RoomRWrappers
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(e.PropertyName));
         }
+
+        /// <summary>
+        /// 1 while the generator runs, 0 while it is off; set on the wrapped generator.
+        /// </summary>
+        public byte Enable
+        {
+            get { return _dsSignalGenerator.Enable; }
+            set { _dsSignalGenerator.Enable = value; }
+        }
+
+        public EEditMode EditMode { get; set; }
 
         public event PropertyChangedEventHandler PropertyChanged;
     }

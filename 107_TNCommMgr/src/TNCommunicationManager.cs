@@ -29,7 +29,7 @@ namespace TNCommMgr
     {
         public event ConnectionEventDelegate StackConnectEvt;
         public event RmrProtocol_V10.LiveValuesFilesReceivedDelegate LiveValuesFilesReceivedEvt;
-        public event DisconnectEventDelegate StackDisconnectEvt;
+        public event RmrProtocol_V10.DisconnectEventDelegate StackDisconnectEvt;
         public event FileUploadStatusEvt FileUploadStatus;
         public event ProgressEvent ReportProgress;
         public event ConnectionWithoutSDF ConnectionWithoutSDFEvent;

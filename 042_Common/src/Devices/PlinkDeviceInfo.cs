@@ -75,6 +75,11 @@ namespace Common.Devices
             eRole5TelcoMix = 4719,
             // 047_Model: the product of older files' logical components that holds only inputs and outputs
             VERSIPORT = 4724,
+            // 085_ModelDialogs: the P-Link products its slot counts and allocation list name that
+            // no product above is (numbers of the project's own choice)
+            Boundary = 8501,
+            Tracker = 8502,
+            ePLink_Plink3g = 8503,
         }
 
         public enum PlinkDeviceObject

@@ -9,7 +9,14 @@ namespace Common.Enumerations
 		RollMode	= 0x00000001,		// Mode in which hovering over a transformable object's name in
 		// the label texture will cause it to appear how it will look
 		// with a new setting (such as Delay)
-		CopyMode	= 0x00000002		// When copying cross-points (via drag & drop), the source
+		CopyMode	= 0x00000002,		// When copying cross-points (via drag & drop), the source
 		// group's parameters will be copied if in this mode
+		// 085_ModelDialogs: the camera truth matrix's modes: a click steps the cell (Rotate), a
+		// selection of cells is set through a dialog (Exclude) or handed to the matrix as made
+		// (OneToMany, ManyToMany)
+		Rotate		= 0x00000003,
+		Exclude		= 0x00000004,
+		OneToMany	= 0x00000005,
+		ManyToMany	= 0x00000006
 	}
 }

@@ -94,6 +94,12 @@ namespace Common.Properties {
             }
         }
         
+        public static string BeamHash {
+            get {
+                return ResourceManager.GetString("BeamHash", resourceCulture);
+            }
+        }
+        
         public static string Bluetooth_Rx {
             get {
                 return ResourceManager.GetString("Bluetooth_Rx", resourceCulture);
@@ -109,6 +115,18 @@ namespace Common.Properties {
         public static string Button_ExportAction {
             get {
                 return ResourceManager.GetString("Button_ExportAction", resourceCulture);
+            }
+        }
+        
+        public static string CameraPresetMatrix {
+            get {
+                return ResourceManager.GetString("CameraPresetMatrix", resourceCulture);
+            }
+        }
+        
+        public static string ClearTruthConfigWarning {
+            get {
+                return ResourceManager.GetString("ClearTruthConfigWarning", resourceCulture);
             }
         }
         
@@ -259,6 +277,18 @@ namespace Common.Properties {
         public static string DefaultGPIOOutputPL {
             get {
                 return ResourceManager.GetString("DefaultGPIOOutputPL", resourceCulture);
+            }
+        }
+        
+        public static string DeleteDeviceBeamformerDetail {
+            get {
+                return ResourceManager.GetString("DeleteDeviceBeamformerDetail", resourceCulture);
+            }
+        }
+        
+        public static string DeleteDeviceBeamformerHeader {
+            get {
+                return ResourceManager.GetString("DeleteDeviceBeamformerHeader", resourceCulture);
             }
         }
         

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
+using Common.Devices;
 using Common.Extensions;
 using Common.Properties;
 using Model;
@@ -30,10 +31,10 @@ namespace ModelDialogs.Helpers {
             if (plinkProductType == PlinkDeviceInfo.PlinkProductID.Boundary)
             {
                 
-                currentDevicePlinks += kernel.GetPLinkDeviceCount(PlinkDeviceInfo.PlinkProductID.RadiusSpeaker);
-                currentDevicePlinks += kernel.GetPLinkDeviceCount(PlinkDeviceInfo.PlinkProductID.Microphone);
-                currentDevicePlinks += kernel.GetPLinkDeviceCount(PlinkDeviceInfo.PlinkProductID.Speaker);
-                currentDevicePlinks += kernel.GetPLinkDeviceCount(PlinkDeviceInfo.PlinkProductID.Beamformer);
+                currentDevicePlinks += kernel.GetPLinkDeviceCount(PlinkDeviceInfo.PlinkProductID.CTHSPEAKERBOARD);
+                currentDevicePlinks += kernel.GetPLinkDeviceCount(PlinkDeviceInfo.PlinkProductID.PLink_MicInput);
+                currentDevicePlinks += kernel.GetPLinkDeviceCount(PlinkDeviceInfo.PlinkProductID.CTSPEAKERBOARD);
+                currentDevicePlinks += kernel.GetPLinkDeviceCount(PlinkDeviceInfo.PlinkProductID.BeamformingMic2);
             }
 
             // Free slots left in the system, e.g. two devices giving 3 each is 6, minus 5 in use
@@ -45,10 +46,10 @@ namespace ModelDialogs.Helpers {
             int currentDeviceCount = kernel.GetPLinkInfoObjects(calculateDeviceID).Where(r => r.PLinkDevProductID == plinkProductType).Count();
             if (plinkProductType == PlinkDeviceInfo.PlinkProductID.Boundary)
             {
-                currentDeviceCount += kernel.GetPLinkInfoObjects(calculateDeviceID).Where(r => r.PLinkDevProductID == PlinkDeviceInfo.PlinkProductID.RadiusSpeaker).Count();
-                currentDeviceCount += kernel.GetPLinkInfoObjects(calculateDeviceID).Where(r => r.PLinkDevProductID == PlinkDeviceInfo.PlinkProductID.Microphone).Count();
-                currentDeviceCount += kernel.GetPLinkInfoObjects(calculateDeviceID).Where(r => r.PLinkDevProductID == PlinkDeviceInfo.PlinkProductID.Speaker).Count();
-                currentDeviceCount += kernel.GetPLinkInfoObjects(calculateDeviceID).Where(r => r.PLinkDevProductID == PlinkDeviceInfo.PlinkProductID.Beamformer).Count();
+                currentDeviceCount += kernel.GetPLinkInfoObjects(calculateDeviceID).Where(r => r.PLinkDevProductID == PlinkDeviceInfo.PlinkProductID.CTHSPEAKERBOARD).Count();
+                currentDeviceCount += kernel.GetPLinkInfoObjects(calculateDeviceID).Where(r => r.PLinkDevProductID == PlinkDeviceInfo.PlinkProductID.PLink_MicInput).Count();
+                currentDeviceCount += kernel.GetPLinkInfoObjects(calculateDeviceID).Where(r => r.PLinkDevProductID == PlinkDeviceInfo.PlinkProductID.CTSPEAKERBOARD).Count();
+                currentDeviceCount += kernel.GetPLinkInfoObjects(calculateDeviceID).Where(r => r.PLinkDevProductID == PlinkDeviceInfo.PlinkProductID.BeamformingMic2).Count();
             }
 
             // Per-device limit; Microphone and any other type fall to the default and always get
@@ -57,9 +58,9 @@ namespace ModelDialogs.Helpers {
             switch (plinkProductType)
             {
                 case PlinkDeviceInfo.PlinkProductID.Boundary:
-                case PlinkDeviceInfo.PlinkProductID.RadiusSpeaker:
-                case PlinkDeviceInfo.PlinkProductID.Speaker:
-                case PlinkDeviceInfo.PlinkProductID.Beamformer:
+                case PlinkDeviceInfo.PlinkProductID.CTHSPEAKERBOARD:
+                case PlinkDeviceInfo.PlinkProductID.CTSPEAKERBOARD:
+                case PlinkDeviceInfo.PlinkProductID.BeamformingMic2:
                     maxInDevice = 6;
                     break;
                 case PlinkDeviceInfo.PlinkProductID.Tracker:
@@ -144,16 +145,16 @@ namespace ModelDialogs.Helpers {
                 // if device supports interactive Plinks, count 3
                 if (deviceInfo.GetDeviceObjectCount(kernel.GetDevice(device.ID).ProductID, DeviceInfo.DeviceObject.MaximumNumberOfInteractivePlinkComponents) > 0
                     && (plinkProductType == PlinkDeviceInfo.PlinkProductID.Boundary
-                    || plinkProductType == PlinkDeviceInfo.PlinkProductID.RadiusSpeaker
-                    || plinkProductType == PlinkDeviceInfo.PlinkProductID.Speaker
-                    || plinkProductType == PlinkDeviceInfo.PlinkProductID.Beamformer))
+                    || plinkProductType == PlinkDeviceInfo.PlinkProductID.CTHSPEAKERBOARD
+                    || plinkProductType == PlinkDeviceInfo.PlinkProductID.CTSPEAKERBOARD
+                    || plinkProductType == PlinkDeviceInfo.PlinkProductID.BeamformingMic2))
                 {
                     // Interactive-capable devices add 3 for any of the Boundary group except
                     // Microphone.
                     totalAvailable += 3;
                 }
                 // if device supports Plink microphones, count 1
-                else if (deviceInfo.GetDeviceObjectCount(kernel.GetDevice(device.ID).ProductID, DeviceInfo.DeviceObject.MaximumNumberOfPlinkMicrophones) > 0 && (plinkProductType == PlinkDeviceInfo.PlinkProductID.Microphone))
+                else if (deviceInfo.GetDeviceObjectCount(kernel.GetDevice(device.ID).ProductID, DeviceInfo.DeviceObject.MaximumNumberOfPlinkMicrophones) > 0 && (plinkProductType == PlinkDeviceInfo.PlinkProductID.PLink_MicInput))
                 {
                     totalAvailable++;
                 }
@@ -165,11 +166,11 @@ namespace ModelDialogs.Helpers {
                 // if device supports Plinks, allow 3 of any other type
                 else if (deviceInfo.GetDeviceObjectCount(kernel.GetDevice(device.ID).ProductID, DeviceInfo.DeviceObject.MaximumNumberOfRasField) > 0
                             && (plinkProductType != PlinkDeviceInfo.PlinkProductID.Boundary
-                            && plinkProductType != PlinkDeviceInfo.PlinkProductID.RadiusSpeaker
-                            && plinkProductType != PlinkDeviceInfo.PlinkProductID.Speaker
+                            && plinkProductType != PlinkDeviceInfo.PlinkProductID.CTHSPEAKERBOARD
+                            && plinkProductType != PlinkDeviceInfo.PlinkProductID.CTSPEAKERBOARD
                             && plinkProductType != PlinkDeviceInfo.PlinkProductID.Tracker
-                            && plinkProductType != PlinkDeviceInfo.PlinkProductID.Microphone
-                            && plinkProductType != PlinkDeviceInfo.PlinkProductID.Beamformer))
+                            && plinkProductType != PlinkDeviceInfo.PlinkProductID.PLink_MicInput
+                            && plinkProductType != PlinkDeviceInfo.PlinkProductID.BeamformingMic2))
                 {
                     totalAvailable += 3;
                 }

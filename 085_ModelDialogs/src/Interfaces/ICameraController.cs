@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Common.Spatial;
 using RmrProtocol_V10;
 
 namespace ModelDialogs.Interfaces {

@@ -1,4 +1,3 @@
-using Common.Spatial;
 
 namespace ModelDialogs.Interfaces {
     /// <summary>

@@ -1,7 +1,3 @@
-using Audio.Model;
-using Common.Model;
-using Common.ViewModel;
-
 namespace ModelDialogs.LocalModel
 {
     /// <summary>

@@ -1,6 +1,6 @@
 using RmrProtocol_V10;
 using System.Collections.Generic;
-using RmrProtocol_V10.Utils;
+using RoomRWrappers.Interfaces;
 using System.Linq;
 using System.Windows;
 using ViewModelSupport;

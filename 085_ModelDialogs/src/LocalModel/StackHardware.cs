@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Collections.ObjectModel;
 using RmrProtocol_V10;
 using System.Windows;
-using GongSolutions.Wpf.DragDrop;
 using ModelDialogs.Helpers;
 
 namespace ModelDialogs.LocalModel

@@ -5,10 +5,12 @@ using System.Windows.Input;
 using Common;
 using Common.Enumerations;
 using Common.Helpers;
+using Common.Interfaces;
 using Model;
 using Model.Interfaces;
 using RmrProtocol_V10;
 using ViewModelSupport;
+using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 
 namespace ModelDialogs.ViewModel
 {
@@ -62,7 +64,7 @@ namespace ModelDialogs.ViewModel
             // lists, _subroomID, Config, EditMode, KernelMgr and CommandConsumer, so all of them
             // must be set before this point. Online editing reads the running system's kernel;
             // offline editing reads the active one.
-            if (EditMode == EEditMode.OnlineEdit)
+            if (EditMode == EEditMode.Runtime)
                 Kernel = KernelMgr.RunningValuesWrapper.TheKernel;
             else
                 Kernel = KernelMgr.ActiveKernelWrapper.TheKernel;
@@ -71,7 +73,7 @@ namespace ModelDialogs.ViewModel
         #region IDisposable
         protected override void Dispose(bool disposing)
         {
-            if (EditMode == EEditMode.OnlineEdit)
+            if (EditMode == EEditMode.Runtime)
             {
                 KernelMgr.CommMgr.StackDisconnectEvt -= CommMgr_StackDisconnectEvt;
             }
@@ -152,8 +154,8 @@ namespace ModelDialogs.ViewModel
             {
                 // The room, partition and preset pickers show only in the Explorer product while
                 // editing offline.
-                return (_activeProduct == EActiveProduct.Valvalix_Explorer
-                    && EditMode == EEditMode.OfflineEdit);
+                return (_activeProduct == EActiveProduct.TimpNR
+                    && EditMode == EEditMode.Normal);
             }
         }
 
@@ -336,7 +338,7 @@ namespace ModelDialogs.ViewModel
         {
             get
             {
-                return (Kernel.OperationMode == EOperationMode.OperationMode_RoomAdvanced);
+                return (Kernel.OperationMode == (ulong)EOperationMode.AdvancedRoom);
             }
         }
 
@@ -381,7 +383,7 @@ namespace ModelDialogs.ViewModel
                 SubroomList.Clear();
 
                 List<Tuple<Subroom, AudioConfiguration>> activeInfo = null;
-                if (EditMode == EEditMode.OnlineEdit)
+                if (EditMode == EEditMode.Runtime)
                 {
                     // Get running combinations of selected physical room
                     activeInfo = KernelMgr.RunningValuesWrapper.GetActivePartitions();
@@ -403,14 +405,14 @@ namespace ModelDialogs.ViewModel
                         Tuple<Subroom, AudioConfiguration> subroomInActiveInfo = null;
 
                         // only show enabled subrooms
-                        if (EditMode == EEditMode.OnlineEdit && activeInfo != null && subroom.IsAvailable)
+                        if (EditMode == EEditMode.Runtime && activeInfo != null && subroom.IsAvailable)
                         {
                             subroomInActiveInfo = GetActiveSubroomFromActiveInfo(activeInfo, subroom.ID);
                         }
 
                         // Online, a partition is listed only if it is available and running.
                         // Offline, being available is enough.
-                        if (EditMode == EEditMode.OnlineEdit && subroomInActiveInfo == null)
+                        if (EditMode == EEditMode.Runtime && subroomInActiveInfo == null)
                         {
                             // only show runnning partitions!
                             continue;
@@ -532,7 +534,7 @@ namespace ModelDialogs.ViewModel
                 {
                     // Get running combinations of selected physical room
                     List<Tuple<Subroom, AudioConfiguration>> activeInfo = null;
-                    if (EditMode == EEditMode.OnlineEdit)
+                    if (EditMode == EEditMode.Runtime)
                     {
                         activeInfo = KernelMgr.RunningValuesWrapper.GetActivePartitions();
                         if (activeInfo == null || activeInfo.Count < 1)
@@ -547,7 +549,7 @@ namespace ModelDialogs.ViewModel
                     {
                         // in Online edit mode get the Config interesting for the camera dialog
                         Tuple<Subroom, AudioConfiguration> subroomInActiveInfo = null;
-                        if (EditMode == EEditMode.OnlineEdit && activeInfo != null)
+                        if (EditMode == EEditMode.Runtime && activeInfo != null)
                         {
                             subroomInActiveInfo = GetActiveSubroomFromActiveInfo(activeInfo, subroom.ID);
                         }
@@ -555,7 +557,7 @@ namespace ModelDialogs.ViewModel
                         // Stays 0 when the partition is not running or has no running
                         // configuration.
                         uint activeConfigID = 0;
-                        if (EditMode == EEditMode.OnlineEdit && subroomInActiveInfo != null)
+                        if (EditMode == EEditMode.Runtime && subroomInActiveInfo != null)
                         {
                             if (subroomInActiveInfo.Item2 != null)
                             {
@@ -565,7 +567,7 @@ namespace ModelDialogs.ViewModel
 
                         foreach (var config in subroom.GetAudioConfigurationList())
                         {
-                            if (EditMode == EEditMode.OnlineEdit)
+                            if (EditMode == EEditMode.Runtime)
                             {
                                 // show only the running config!
 
@@ -642,7 +644,7 @@ namespace ModelDialogs.ViewModel
                 SelectedCameraPropsVM = CameraCollection.First();
             }
 
-            if (EditMode == EEditMode.OnlineEdit)
+            if (EditMode == EEditMode.Runtime)
             {
                 // Online edits depend on the live connection, so a dropped stack closes the
                 // dialog. Dispose removes this handler in online mode.
@@ -650,7 +652,7 @@ namespace ModelDialogs.ViewModel
             }
         }
 
-        private void CommMgr_StackDisconnectEvt(EDisconnectReason reason)
+        private void CommMgr_StackDisconnectEvt(bool userInitiated)
         {
             // Marshalled to the UI dispatcher, since a WPF window may only be closed on the thread
             // that owns it. Any disconnect reason closes the dialog, and nothing happens when it

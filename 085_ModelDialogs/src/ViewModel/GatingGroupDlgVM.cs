@@ -1,4 +1,5 @@
 using Common.Enumerations;
+using Common.Interfaces;
 using Model;
 using Model.Interfaces;
 using RmrProtocol_V10;
@@ -7,6 +8,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using ViewModelSupport;
+using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 
 namespace ModelDialogs.ViewModel
 {
@@ -31,7 +33,7 @@ namespace ModelDialogs.ViewModel
 
             EditMode = editMode;
             _activeProduct = activeProduct;
-            if (EditMode == EEditMode.EditRunningValues)
+            if (EditMode == EEditMode.Runtime)
             {
                 // Setting Kernel runs PopulateRoomList, which in turn selects a room, a partition
                 // and a preset. So everything set before this line (lists, KernelMgr, _physRoom,
@@ -99,7 +101,7 @@ namespace ModelDialogs.ViewModel
         {
             // The room, partition and preset pickers are shown only for CampusManager while
             // editing the active config.
-            get { return _activeProduct == EActiveProduct.CampusManager && EditMode == EEditMode.EditActiveConfig; }
+            get { return _activeProduct == EActiveProduct.TimpNR && EditMode == EEditMode.Normal; }
         }
 
         public bool HasGatingGroups
@@ -255,7 +257,7 @@ namespace ModelDialogs.ViewModel
         {
             get
             {
-                return (Kernel.OperationMode == EOperationMode.Advanced);
+                return (Kernel.OperationMode == (ulong)EOperationMode.AdvancedRoom);
             }
         }
 
@@ -295,7 +297,7 @@ namespace ModelDialogs.ViewModel
                 SubroomList.Clear();
 
                 List<Tuple<Subroom, AudioConfiguration>> runningValuesActiveInfo = null;
-                if (EditMode == EEditMode.EditRunningValues)
+                if (EditMode == EEditMode.Runtime)
                 {
                     runningValuesActiveInfo = KernelMgr.RunningValuesWrapper.GetActivePartitions();
                     // In running-values mode with no active partitions, the list is left empty and
@@ -310,13 +312,13 @@ namespace ModelDialogs.ViewModel
                     foreach (var subroom in physicalroom.GetSubroomsLeftToRight())
                     {
                         Tuple<Subroom, AudioConfiguration> matchingActiveInfo = null;
-                        if (EditMode == EEditMode.EditRunningValues && runningValuesActiveInfo != null && subroom.IsAvailable)
+                        if (EditMode == EEditMode.Runtime && runningValuesActiveInfo != null && subroom.IsAvailable)
                         {
                             matchingActiveInfo = GetActiveSubroomFromActiveInfo(runningValuesActiveInfo, subroom.ID);
                         }
 
                         // for edit running values, add active rooms only.
-                        if (EditMode == EEditMode.EditRunningValues && matchingActiveInfo == null)
+                        if (EditMode == EEditMode.Runtime && matchingActiveInfo == null)
                         {
                             continue;
                         }
@@ -424,7 +426,7 @@ namespace ModelDialogs.ViewModel
                 if (physicalroom != null)
                 {
                     List<Tuple<Subroom, AudioConfiguration>> runningValuesActiveInfo = null;
-                    if (EditMode == EEditMode.EditRunningValues)
+                    if (EditMode == EEditMode.Runtime)
                     {
                         runningValuesActiveInfo = KernelMgr.RunningValuesWrapper.GetActivePartitions();
                         if (runningValuesActiveInfo == null || runningValuesActiveInfo.Count < 1)
@@ -435,7 +437,7 @@ namespace ModelDialogs.ViewModel
                     if (subroom != null)
                     {
                         Tuple<Subroom, AudioConfiguration> matchingActiveInfo = null;
-                        if (EditMode == EEditMode.EditRunningValues && runningValuesActiveInfo != null)
+                        if (EditMode == EEditMode.Runtime && runningValuesActiveInfo != null)
                         {
                             matchingActiveInfo = GetActiveSubroomFromActiveInfo(runningValuesActiveInfo, subroom.ID);
                         }
@@ -443,7 +445,7 @@ namespace ModelDialogs.ViewModel
                         // A value of 0 stands for "no active preset". In running-values mode with
                         // no match, no preset gets listed.
                         uint activeConfigID = 0;
-                        if (EditMode != EEditMode.EditRunningValues || matchingActiveInfo != null)
+                        if (EditMode != EEditMode.Runtime || matchingActiveInfo != null)
                         {
                             if (matchingActiveInfo != null && matchingActiveInfo.Item2 != null)
                             {
@@ -456,7 +458,7 @@ namespace ModelDialogs.ViewModel
                         {
                             // Running-values mode lists at most one preset, the one currently
                             // active for this partition.
-                            if (EditMode == EEditMode.EditRunningValues)
+                            if (EditMode == EEditMode.Runtime)
                             {
                                 if (config.ID == activeConfigID)
                                 {
@@ -496,7 +498,7 @@ namespace ModelDialogs.ViewModel
         /// </summary>
         public void NavigateTo(Common.Enumerations.ViewType viewType, params object[] payload)
         {
-            if (viewType == Common.Enumerations.ViewType.GatingEditorRoom && GatingGrpPropsVM != null)
+            if (viewType == Common.Enumerations.ViewType.Gating_SpecifyGroup && GatingGrpPropsVM != null)
             {
                 GatingGrpPropsVM.NavigateTo(viewType, payload);
             }

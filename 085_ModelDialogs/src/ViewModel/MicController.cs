@@ -2,6 +2,7 @@ using Common;
 using Common.Properties;
 using ModelDialogs.Interfaces;
 using RmrProtocol_V10;
+using RoomRWrappers.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -53,7 +54,7 @@ namespace ModelDialogs.ViewModel
         /// A beamforming mic counts itself plus one per zone, for example three zones give 4; any
         /// other mic counts 1.
         /// </summary>
-        public int ControllerCount => Controller is IHaveRBFZones ? SpecificControllers.Count() + 1 : 1;
+        public int ControllerCount => Controller is IHaveWBFZones ? SpecificControllers.Count() + 1 : 1;
 
         public bool IsLastItem { get => isLastItem;  set { isLastItem = value; RaisePropertyChanged(nameof(IsLastItem)); } }
 
@@ -74,7 +75,7 @@ namespace ModelDialogs.ViewModel
             }
         }
 
-        public string Name => Controller.ChannelName;
+        public string Name => Controller.Name;
 
         public bool IsDanteBoundOutput { get; }
 
@@ -96,8 +97,8 @@ namespace ModelDialogs.ViewModel
 
         private IEnumerable<CBFZone> GetZones()
         {
-            // Telephone and mixer mics expose no zone rows even when they implement IHaveRBFZones.
-            if(Controller is IHaveRBFZones mic && DataType != Constants.EDataType.stTelephoneMic && DataType != Constants.EDataType.stMixerMic)
+            // Telephone and mixer mics expose no zone rows even when they implement IHaveWBFZones.
+            if(Controller is IHaveWBFZones mic && DataType != Constants.EDataType.stTelephoneMic && DataType != Constants.EDataType.stMixerMic)
             {
                 foreach (CBFZone x in mic.BFZone)
                 {

@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using ModelDialogs.LocalModel;
+using Common.Devices;
 using RmrProtocol_V10;
 
 namespace ModelDialogs.ViewModel
@@ -27,7 +28,7 @@ namespace ModelDialogs.ViewModel
             get
             {
                 return Kernel.GetAllDevicesByStackOrder()
-                .Select(r => new DeviceAllocationModel(Kernel, r)).ToList();
+                .Select(r => new DeviceAllocationModel(Kernel, r, IsOnline)).ToList();
             }
         }
         public void CalculateCounters()
@@ -154,8 +155,8 @@ namespace ModelDialogs.ViewModel
                 else
                     da.ConnectorIndex = d.ID;
                 da.IsAllocated = false;
-                da.PhysicalType = EPhysicalComponentType.UNKNOWN;
-                da.ModelResourceType = Common.Selterel.EModelResourceType.UNKNOWN;
+                da.PhysicalType = EPhysicalComponentType.Unknown;
+                da.ModelResourceType = Common.Utahsystem.EModelResourceType.Undefined;
                 da.TypeName = "GPIO";
                 da.Details = d;
                 da.AllocationName = "";
@@ -166,22 +167,22 @@ namespace ModelDialogs.ViewModel
             {
                 DeviceAssets da = new DeviceAssets
                 {
-                    DeviceName = d.DeviceName,
+                    DeviceName = Kernel.GetDevice(d.IDofDevice)?.Name,
                 };
-                if (uint.TryParse(d.PinNumber, out pinIndex))
+                if (uint.TryParse(d.PinNumber.ToString(), out pinIndex))
                     da.ConnectorIndex = pinIndex;
                 else
                     da.ConnectorIndex = d.ID;
                 da.IsAllocated = true;
-                da.PhysicalType = EPhysicalComponentType.UNKNOWN;
-                da.ModelResourceType = Common.Selterel.EModelResourceType.UNKNOWN;
+                da.PhysicalType = EPhysicalComponentType.Unknown;
+                da.ModelResourceType = Common.Utahsystem.EModelResourceType.Undefined;
                 da.TypeName = "GPIO";
                 da.Details = d;
-                var dev = Kernel.GetDevice(d.DeviceName);
+                var dev = Kernel.GetDevice(d.IDofDevice);
 
                 // The allocation name needs both a known device and a numeric pin number, because
                 // the asset lookup matches on device ID and parsed pin number.
-                if (dev == null || !uint.TryParse(d.PinNumber, out pinIndex))
+                if (dev == null || !uint.TryParse(d.PinNumber.ToString(), out pinIndex))
                     da.AllocationName = "";
                 else
                 {
@@ -214,7 +215,7 @@ namespace ModelDialogs.ViewModel
                 DeviceAssets da = new DeviceAssets
                 {
                     DeviceName = d.Name,
-                    ConnectorIndex = d.ModelID,
+                    ConnectorIndex = d.ID,
                     TypeName = "Plink",
                     IsAllocated = false,
                     PhysicalType = EPhysicalComponentType.PLINK_DEVICE,
@@ -228,7 +229,7 @@ namespace ModelDialogs.ViewModel
                 DeviceAssets da = new DeviceAssets
                 {
                     DeviceName = d.Name,
-                    ConnectorIndex = d.ModelID,
+                    ConnectorIndex = d.ID,
                     IsAllocated = true,
                     PhysicalType = EPhysicalComponentType.PLINK_DEVICE,
                     TypeName = "Plink",

@@ -6,7 +6,9 @@ using System.Windows.Input;
 using Common;
 using Model.Interfaces;
 using RmrProtocol_V10;
+using RoomRWrappers.Interfaces;
 using ViewModelSupport;
+using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 
 namespace ModelDialogs.ViewModel
 {
@@ -91,7 +93,7 @@ namespace ModelDialogs.ViewModel
                 _commMgr.SubscribeToIncomingCommands(CommandSubscriptionType.eIncomingCommands, IncomingCmdHandler, out uint IncomingCommandsSubscriptionID);
                 this.IncomingCommandsSubscriptionID = IncomingCommandsSubscriptionID;
 
-                SigGenChannels = new ObservableCollection<IHaveRSignalGenerator>();
+                SigGenChannels = new ObservableCollection<IHaveWSignalGenerator>();
                 UpdateActiveSignalGenerators();
             }
 
@@ -112,7 +114,7 @@ namespace ModelDialogs.ViewModel
             void IncomingCmdHandler(IRCommand irobj)
             {
                 // Verify the incoming command is part of what we are wanting
-                if(irobj.PayloadType == Constants.EPayloadType.eSetValue)
+                if(irobj.PayloadType == Constants.EPayloadType.SetValue)
                 {
                     CSetValue setValue = irobj as CSetValue;
                     // A command counts only when it is a successful set-value on the
@@ -148,8 +150,8 @@ namespace ModelDialogs.ViewModel
 
         public uint IncomingCommandsSubscriptionID { get; set; }
 
-        // List of all channels (IWPropertyChannel and IHaveRSignalGenerator) that have a signal generator
-        public ObservableCollection<IHaveRSignalGenerator> SigGenChannels { get; private set; }
+        // List of all channels (IWPropertyChannel and IHaveWSignalGenerator) that have a signal generator
+        public ObservableCollection<IHaveWSignalGenerator> SigGenChannels { get; private set; }
 
         #endregion
 
@@ -168,14 +170,14 @@ namespace ModelDialogs.ViewModel
                 IRunValuesKernelWrapper kernelWrapper = _kernelMgr.RunningValuesWrapper as IRunValuesKernelWrapper;
 
                 // Retrieve all IWirtualInput channels that have a signal generator (are enabled)
-                foreach (var WInChannelObj in kernelWrapper.GetActivePropObjectsByType(Constants.EDataType.eWirtualIn))
+                foreach (var WInChannelObj in kernelWrapper.GetActivePropObjectsByType(Constants.EDataType.MICROPHONE))
                 {
                     // A hard cast: any object of these data types that does not implement
-                    // IHaveRSignalGenerator throws here.
-                    var hasSigGenObj = (IHaveRSignalGenerator)WInChannelObj;
-                    if (hasSigGenObj.SignalGenerator.Enable == 1)
+                    // IHaveWSignalGenerator throws here.
+                    var hasSigGenObj = (IHaveWSignalGenerator)WInChannelObj;
+                    if (hasSigGenObj.WSignalGenerator.Enable == 1)
                     {
-                        hasSigGenObj.SignalGenerator.EditMode = EEditMode.ePending;
+                        hasSigGenObj.WSignalGenerator.EditMode = EEditMode.Runtime;
                         if (!SigGenChannels.Contains(hasSigGenObj))
                         {
                             this.SigGenChannels.Add(hasSigGenObj);
@@ -184,12 +186,12 @@ namespace ModelDialogs.ViewModel
                 }
 
                 // Retrieve all IPlink channels that have a signal generator
-                foreach (var pLinkChannelObj in kernelWrapper.GetActivePropObjectsByType(Constants.EDataType.ePLinkElement))
+                foreach (var pLinkChannelObj in kernelWrapper.GetActivePropObjectsByType(Constants.EDataType.PLINK))
                 {
-                    var hasSigGenObj = (IHaveRSignalGenerator)pLinkChannelObj;
-                    if (hasSigGenObj.SignalGenerator.Enable == 1)
+                    var hasSigGenObj = (IHaveWSignalGenerator)pLinkChannelObj;
+                    if (hasSigGenObj.WSignalGenerator.Enable == 1)
                     {
-                        hasSigGenObj.SignalGenerator.EditMode = EEditMode.ePending;
+                        hasSigGenObj.WSignalGenerator.EditMode = EEditMode.Runtime;
                         if (!SigGenChannels.Contains(hasSigGenObj))
                         {
                             this.SigGenChannels.Add(hasSigGenObj);
@@ -198,12 +200,12 @@ namespace ModelDialogs.ViewModel
                 }
 
                 //// Retrieve all Voip channels that have a signal generator
-                foreach (var voipChannelObj in kernelWrapper.GetActivePropObjectsByType(Constants.EDataType.eVoIP_POTS))
+                foreach (var voipChannelObj in kernelWrapper.GetActivePropObjectsByType(Constants.EDataType.VOIPRECEIVE))
                 {
-                    var hasSigGenObj = (IHaveRSignalGenerator)voipChannelObj;
-                    if (hasSigGenObj.SignalGenerator.Enable == 1)
+                    var hasSigGenObj = (IHaveWSignalGenerator)voipChannelObj;
+                    if (hasSigGenObj.WSignalGenerator.Enable == 1)
                     {
-                        hasSigGenObj.SignalGenerator.EditMode = EEditMode.ePending;
+                        hasSigGenObj.WSignalGenerator.EditMode = EEditMode.Runtime;
                         if (!SigGenChannels.Contains(hasSigGenObj))
                         {
                             this.SigGenChannels.Add(hasSigGenObj);
@@ -213,12 +215,12 @@ namespace ModelDialogs.ViewModel
                 }
 
                 //// Retrieve all Telco channels that have a signal generator
-                foreach (var telcoChannelObj in kernelWrapper.GetActivePropObjectsByType(Constants.EDataType.eWirtualTelco))
+                foreach (var telcoChannelObj in kernelWrapper.GetActivePropObjectsByType(Constants.EDataType.TELCORECEIVE))
                 {
-                    var hasSigGenObj = (IHaveRSignalGenerator)telcoChannelObj;
-                    if (hasSigGenObj.SignalGenerator.Enable == 1)
+                    var hasSigGenObj = (IHaveWSignalGenerator)telcoChannelObj;
+                    if (hasSigGenObj.WSignalGenerator.Enable == 1)
                     {
-                        hasSigGenObj.SignalGenerator.EditMode = EEditMode.ePending;
+                        hasSigGenObj.WSignalGenerator.EditMode = EEditMode.Runtime;
                         if (!SigGenChannels.Contains(hasSigGenObj))
                         {
                             this.SigGenChannels.Add(hasSigGenObj);
@@ -235,7 +237,7 @@ namespace ModelDialogs.ViewModel
         private void DeactivateAll()
         {
             foreach (var signalGen in SigGenChannels)
-                signalGen.SignalGenerator.Enable = 0;
+                signalGen.WSignalGenerator.Enable = 0;
         }
 
         public ICommand DeactivateAllCommand
@@ -253,7 +255,7 @@ namespace ModelDialogs.ViewModel
         {
             foreach (var signalGen in SigGenChannels)
             {
-                if (signalGen.SignalGenerator.Enable == 1)
+                if (signalGen.WSignalGenerator.Enable == 1)
                     return true;
             }
             return false;

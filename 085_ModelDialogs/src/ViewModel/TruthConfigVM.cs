@@ -112,7 +112,7 @@ namespace ModelDialogs.ViewModel
                     foreach (var controller in this.CameraController.SpecificControllers)
                     {
                         var truthConfig = Config.GetTruthConfigObj(Header.LocationID, controller.LocationID);
-                        if (truthConfig != null && truthConfig.TruthConfigState != Model.TruthConfig.ETruthConfigState.eOFF)
+                        if (truthConfig != null && truthConfig.TruthConfigState != (short)Common.Enumerations.ETruthConfigState.Ignore)
                             return true;
                     }
                 }
@@ -138,14 +138,14 @@ namespace ModelDialogs.ViewModel
         {
             switch (TruthConfigState)
             {
-                case Common.Enumerations.ETruthConfigState.eOFF:
-                    return Common.Enumerations.ETruthConfigState.eBlocked;
-                case Common.Enumerations.ETruthConfigState.eBlocked:
-                    return Common.Enumerations.ETruthConfigState.eAdded;
-                case Common.Enumerations.ETruthConfigState.eAdded:
-                    return Common.Enumerations.ETruthConfigState.eOFF;
+                case Common.Enumerations.ETruthConfigState.Ignore:
+                    return Common.Enumerations.ETruthConfigState.Off;
+                case Common.Enumerations.ETruthConfigState.Off:
+                    return Common.Enumerations.ETruthConfigState.On;
+                case Common.Enumerations.ETruthConfigState.On:
+                    return Common.Enumerations.ETruthConfigState.Ignore;
                 default:
-                    return Common.Enumerations.ETruthConfigState.eOFF;
+                    return Common.Enumerations.ETruthConfigState.Ignore;
             }
         }
 

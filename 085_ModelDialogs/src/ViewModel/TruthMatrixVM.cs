@@ -16,6 +16,7 @@ namespace ModelDialogs.ViewModel
 	using RmrProtocol_V10;
 	using ViewModelSupport;
 	using Properties = Common.Properties.Resources;
+	using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 
 	#endregion
 
@@ -51,7 +52,7 @@ namespace ModelDialogs.ViewModel
 			ViewPortVM = new ViewPortVM( this );
 			// The subscription is conditional on the edit mode and Dispose checks the same mode,
 			// so the mode must not change over the object's life or the handler is left attached.
-			if( GatingGroupsPropsVM.EditMode == EEditMode.Custom )
+			if( GatingGroupsPropsVM.EditMode == EEditMode.Runtime )
 				Config.TruthConfigChanged += Config_TruthConfigChanged;
 		}
 		#endregion
@@ -474,7 +475,7 @@ namespace ModelDialogs.ViewModel
 			ProjectionList?.AsParallel().ForAll( x => x.Controller.ExpansionToggleEvent -= ExpansionToggleEvent );
 			ProjectionList?.AsParallel().ForAll( x => x.Header.ExpansionToggleEvent -= ExpansionToggleEvent );
 			// Mirrors the conditional subscription in the constructor.
-			if( GatingGroupsPropsVM.EditMode == EEditMode.Custom )
+			if( GatingGroupsPropsVM.EditMode == EEditMode.Runtime )
 				Config.TruthConfigChanged -= Config_TruthConfigChanged;
 			base.Dispose( disposing );
 		}

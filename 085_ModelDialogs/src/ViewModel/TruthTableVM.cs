@@ -5,9 +5,8 @@ using RmrProtocol_V10;
 using System.Linq;
 using System.Collections.Generic;
 using ModelDialogs.ViewModel;
-using RmrProtocol_V10.Utils;
+using RoomRWrappers.Interfaces;
 using Common;
-using CommonControls;
 using ViewModelSupport;
 
 namespace ModelDialogs.ViewModel
@@ -76,11 +75,11 @@ namespace ModelDialogs.ViewModel
 
                     IEnumerable<uint> micIds = gatingGroup.MemberMicIDs;
 
-                    IEnumerable<IWPropertyChannel> controllerChannels = Config.GetAllChannelPropertyObjects().Where(x => micIds.Contains(x.ModelID));
+                    IEnumerable<IWPropertyChannel> controllerChannels = Config.GetAllChannelPropertyObjects().Where(x => micIds.Contains(x.ID));
                     // Beamforming mics come first, and the ones with the most beam zones lead;
                     // other mics follow, sorted by channel name.
-                    IEnumerable<IWPropertyChannel> groupedControllers = controllerChannels.Where(x => x is IHaveRBFZones).OrderBy(x => x.ChannelName);
-                    IEnumerable<IWPropertyChannel> otherControllers = controllerChannels.Except(groupedControllers).OrderBy(x => x.ChannelName);
+                    IEnumerable<IWPropertyChannel> groupedControllers = controllerChannels.Where(x => x is IHaveWBFZones).OrderBy(x => x.Name);
+                    IEnumerable<IWPropertyChannel> otherControllers = controllerChannels.Except(groupedControllers).OrderBy(x => x.Name);
 
                     // Within equal zone counts, OrderByDescending is stable, so name order from
                     // line 78 is kept.

@@ -1,5 +1,6 @@
 using Common;
 using Common.Converters;
+using Enumerations = Common.Enumerations;
 using ModelDialogs.Interfaces;
 using System.Collections.Generic;
 using System.Linq;
