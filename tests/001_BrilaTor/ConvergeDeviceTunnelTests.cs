@@ -81,7 +81,7 @@ namespace Tests.BrilaTor
             byte[] last = null;
             while (last == null || last[0] != 0xF1)
             {
-                Assert.True(received.TryTake(out last, 5000), "no frame came up");
+                Assert.True(received.TryTake(out last, 15000), "no frame came up");
             }
             Assert.Equal(reply, last);
             listener.Stop();

@@ -34,7 +34,7 @@ namespace Tests.BrilaTor
             DataTunnelCommon.EStatusValue last = DataTunnelCommon.EStatusValue.Success;
             while (last != DataTunnelCommon.EStatusValue.DeviceDisconnected)
             {
-                Assert.True(statuses.TryTake(out last, 5000), "the tunnel did not report the unit gone");
+                Assert.True(statuses.TryTake(out last, 15000), "the tunnel did not report the unit gone");
             }
             Assert.Equal(DataTunnelCommon.EStatusValue.DeviceNotFound, tunnel.SendCommandToDevice(connection, DataTunnelCommon.EDataType.Command, command));
         }

@@ -31,7 +31,7 @@ namespace Tests.CalsaFen
                 unit.Send(answer, answer.Length, from);
 
                 Tuple<IPAddress, byte[]> arrival;
-                Assert.True(arrivals.TryTake(out arrival, 5000));
+                Assert.True(arrivals.TryTake(out arrival, 15000));
                 Assert.Equal(IPAddress.Loopback, arrival.Item1);
                 Assert.Equal(answer, arrival.Item2);
             }

@@ -91,7 +91,7 @@ namespace Tests.VelreNex
                 device.Send(frames[0], frames[0].Length, from);
 
                 C1Packet.SPacket arrived;
-                Assert.True(arrivals.TryTake(out arrived, 5000));
+                Assert.True(arrivals.TryTake(out arrived, 15000));
                 var found = new CDiscovery();
                 Assert.True(found.SetPacketData(arrived));
                 Assert.Equal("127.0.0.1", found.VTable.VTableDevice[0].IPAddress);

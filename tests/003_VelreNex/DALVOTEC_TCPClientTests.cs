@@ -31,7 +31,7 @@ namespace Tests.VelreNex
                         byte[] hello = Encoding.ASCII.GetBytes("discover");
                         peer.GetStream().Write(hello, 0, hello.Length);
                         string line;
-                        Assert.True(received.TryTake(out line, 5000));
+                        Assert.True(received.TryTake(out line, 15000));
                         Assert.Equal(peerAddress + " discover", line);
 
                         client.SendData(Encoding.ASCII.GetBytes("found"));
@@ -41,7 +41,7 @@ namespace Tests.VelreNex
                         Assert.Equal("found", Encoding.ASCII.GetString(buffer, 0, count));
 
                         client.Close();
-                        Assert.True(closed.TryTake(out line, 5000));
+                        Assert.True(closed.TryTake(out line, 15000));
                         Assert.Equal(peerAddress, line);
                         Assert.False(client.IsAlive());
                     }

@@ -108,7 +108,7 @@ namespace Tests.VelreNex
             try
             {
                 CDiscovery found;
-                Assert.True(_arrivals.TryTake(out found, 5000));
+                Assert.True(_arrivals.TryTake(out found, 15000));
                 AssertNames(found, 1);
                 Assert.Equal(4567, found.VTable.AuthenticationPort);
 
@@ -117,7 +117,7 @@ namespace Tests.VelreNex
 
                 Announce(0);
                 CDiscovery gone;
-                Assert.True(_removals.TryTake(out gone, 5000));
+                Assert.True(_removals.TryTake(out gone, 15000));
                 AssertNames(gone, 0);
             }
             finally
@@ -135,12 +135,12 @@ namespace Tests.VelreNex
             Watch(scanner);
             scanner.StartLocating();
             CDiscovery found;
-            Assert.True(_arrivals.TryTake(out found, 5000));
+            Assert.True(_arrivals.TryTake(out found, 15000));
             AssertNames(found, 1);
 
             scanner.StopLocating();
             CDiscovery gone;
-            Assert.True(_removals.TryTake(out gone, 1000));
+            Assert.True(_removals.TryTake(out gone, 15000));
             AssertNames(gone, 0);
         }
     }

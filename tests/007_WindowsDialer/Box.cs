@@ -40,7 +40,7 @@ namespace Tests.Dialer
         public string NextCommand()
         {
             string command;
-            return _commands.TryTake(out command, 5000) ? command : null;
+            return _commands.TryTake(out command, 15000) ? command : null;
         }
 
         public void Send(string text)

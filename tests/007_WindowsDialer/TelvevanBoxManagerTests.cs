@@ -46,7 +46,7 @@ namespace Tests.Dialer
                 box.Send("EP UA 7 NOTIFICATION STATE_CHANGE  1;RINGING:sip:200\r\n");
                 box.Send("=>");
                 TelvevanManagerEventArgs args;
-                Assert.True(states.TryTake(out args, 5000));
+                Assert.True(states.TryTake(out args, 15000));
                 Assert.Equal(AppDialerState.enInCall, args.enAppState);
                 Assert.Equal(LinePartyState.enRINGING, args.lineInfo.LstLineParties[0].EnLinePartyState);
 

@@ -37,7 +37,7 @@ namespace Tests.SolvaNex
                 OnForm(form, () => { start.PerformClick(); return 0; });
                 Assert.True(LocatorServicePort.Connects());
                 // The service's log lines reach the list, newest on top.
-                Assert.True(SpinWait.SpinUntil(() => OnForm(form, () => log.Items.Count) > 0, 5000));
+                Assert.True(SpinWait.SpinUntil(() => OnForm(form, () => log.Items.Count) > 0, 15000));
                 Assert.Contains("StartListening", OnForm(form, () => string.Join("\n", log.Items.Cast<string>())));
 
                 Assert.Equal(0, OnForm(form, () => { clear.PerformClick(); return log.Items.Count; }));

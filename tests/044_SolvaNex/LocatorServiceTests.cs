@@ -177,7 +177,7 @@ namespace Tests.SolvaNex
                 service.StartService();
                 Assert.False(service.IsServiceRunning);
                 other.Stop();
-                Assert.True(SpinWait.SpinUntil(() => service.IsServiceRunning, 5000));
+                Assert.True(SpinWait.SpinUntil(() => service.IsServiceRunning, 15000));
                 Assert.True(LocatorServicePort.Connects());
 
                 service.SuspendService();

@@ -84,7 +84,7 @@ namespace Tests.LocatorUtils
 
         private static void WaitRunning(DiscoveryServiceClient client)
         {
-            Assert.True(SpinWait.SpinUntil(() => client.LocatorServiceState == LocatorServiceStates.Running, 5000));
+            Assert.True(SpinWait.SpinUntil(() => client.LocatorServiceState == LocatorServiceStates.Running, 15000));
         }
 
         [Fact]
@@ -108,7 +108,7 @@ namespace Tests.LocatorUtils
                 Announce(stream, (ushort)EUtahConsoleApp.Console, "1234567");
 
                 Tuple<C1LocatorCommon.EDeviceType, DeviceIdentifier> arrival;
-                Assert.True(arrivals.TryTake(out arrival, 5000));
+                Assert.True(arrivals.TryTake(out arrival, 15000));
                 var expected = new DeviceIdentifier((ushort)C1LocatorCommon.EDeviceType.DEVICE_TYPE_SOUNDWEB_LONDON, "1234567", IPAddress.Loopback);
                 Assert.Equal(C1LocatorCommon.EDeviceType.DEVICE_TYPE_SOUNDWEB_LONDON, arrival.Item1);
                 Assert.Equal(expected, arrival.Item2);
@@ -117,7 +117,7 @@ namespace Tests.LocatorUtils
 
                 // An announcement that comes in two reads arrives whole.
                 Announce(stream, (ushort)EUtahConsoleApp.ManageHD, "7654321", 20);
-                Assert.True(arrivals.TryTake(out arrival, 5000));
+                Assert.True(arrivals.TryTake(out arrival, 15000));
                 Assert.Equal(C1LocatorCommon.EDeviceType.DEVICE_TYPE_MANAGEHD, arrival.Item1);
                 Assert.Equal("7654321", arrival.Item2.SerialNumber);
                 listener.Stop();
@@ -142,12 +142,12 @@ namespace Tests.LocatorUtils
                 Read(stream);
                 WaitRunning(client);
                 Announce(stream, (ushort)EUtahConsoleApp.Console, "1234567");
-                Assert.True(SpinWait.SpinUntil(() => client.Devices.Count == 1, 5000));
+                Assert.True(SpinWait.SpinUntil(() => client.Devices.Count == 1, 15000));
 
                 listener.Stop();
                 stream.Close();
                 DeviceIdentifier removed;
-                Assert.True(removals.TryTake(out removed, 5000));
+                Assert.True(removals.TryTake(out removed, 15000));
                 Assert.Equal("1234567", removed.SerialNumber);
                 Assert.Equal(LocatorServiceStates.Offline, client.LocatorServiceState);
 

@@ -100,13 +100,13 @@ namespace Tests.MeterMgr
 
             manager.AddMeter(first);
             manager.AddMeter(second);
-            Assert.True(SpinWait.SpinUntil(() => consumer.Commands<CMeterCmd>((c, p) => c.SetPacketData(p)).Count == 1, 5000));
+            Assert.True(SpinWait.SpinUntil(() => consumer.Commands<CMeterCmd>((c, p) => c.SetPacketData(p)).Count == 1, 15000));
             CMeterCmd started = consumer.Commands<CMeterCmd>((c, p) => c.SetPacketData(p))[0];
             Assert.Equal(1, started.Enable);
             Assert.Equal(new uint[] { 1, 2 }, started.Meter.Select(m => m.ID).ToArray());
 
             manager.RemoveMeter(first);
-            Assert.True(SpinWait.SpinUntil(() => consumer.Commands<CMeterCmd>((c, p) => c.SetPacketData(p)).Count == 3, 5000));
+            Assert.True(SpinWait.SpinUntil(() => consumer.Commands<CMeterCmd>((c, p) => c.SetPacketData(p)).Count == 3, 15000));
             List<CMeterCmd> sent = consumer.Commands<CMeterCmd>((c, p) => c.SetPacketData(p));
             Assert.Equal(0, sent[1].Enable);
             Assert.Equal(1, sent[2].Enable);

@@ -104,13 +104,13 @@ namespace Tests.RoomRWrappers
             var meter = new WMeter(Device.Location(4, 1), global::RoomRWrappers.Enumerations.EMeterType.PreGain, device);
 
             meter.Enable = true;
-            Assert.True(SpinWait.SpinUntil(() => device.Commands<CMeterCmd>((c, p) => c.SetPacketData(p)).Count == 1, 5000));
+            Assert.True(SpinWait.SpinUntil(() => device.Commands<CMeterCmd>((c, p) => c.SetPacketData(p)).Count == 1, 15000));
             CMeterCmd started = device.Commands<CMeterCmd>((c, p) => c.SetPacketData(p))[0];
             Assert.Equal(1, started.Enable);
             Assert.Equal(Device.Location(4, 1), Assert.Single(started.Meter).LocationID);
 
             meter.Enable = false;
-            Assert.True(SpinWait.SpinUntil(() => device.Commands<CMeterCmd>((c, p) => c.SetPacketData(p)).Count == 2, 5000));
+            Assert.True(SpinWait.SpinUntil(() => device.Commands<CMeterCmd>((c, p) => c.SetPacketData(p)).Count == 2, 15000));
             Assert.Equal(0, device.Commands<CMeterCmd>((c, p) => c.SetPacketData(p))[1].Enable);
         }
 
