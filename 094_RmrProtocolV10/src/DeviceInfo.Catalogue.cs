@@ -31,6 +31,15 @@ namespace RmrProtocol_V10
         public const int InteractivePlinkComponentsPerDevice = 6;
 
         /// <summary>
+        /// The TIMPs, by their Timp_ names or as the TIMP NR products the model's device factory
+        /// makes, have P-Link ports.
+        /// </summary>
+        private static bool IsPLinkHost(ProductID product)
+        {
+            return IsTimp(ModelOf(product)) || Array.IndexOf(TimpNRDeviceTypes, product) >= 0;
+        }
+
+        /// <summary>
         /// The 48 models drive two speakers; every output has one output reference and one custom
         /// output reference.
         /// </summary>
@@ -249,12 +258,12 @@ namespace RmrProtocol_V10
                 case DeviceObject.Bluetooth:
                     return host ? BluetoothAdaptersPerDevice : 0;
                 case DeviceObject.PLINK_PORT:
-                    return timp ? PLinkPortsPerDevice : 0;
+                    return IsPLinkHost(product) ? PLinkPortsPerDevice : 0;
                 case DeviceObject.MaximumNumberOfInteractivePlinkComponents:
-                    return timp ? InteractivePlinkComponentsPerDevice : 0;
+                    return IsPLinkHost(product) ? InteractivePlinkComponentsPerDevice : 0;
                 case DeviceObject.MaximumNumberOfPlinkMicrophones:
                 case DeviceObject.MaximumNumberOfRasField:
-                    return timp ? 1 : 0;
+                    return IsPLinkHost(product) ? 1 : 0;
                 case DeviceObject.Dialog360Device:
                 case DeviceObject.Dialog360Microphone:
                     return model == ProductID.Dialog360 ? Dialog360Microphones : 0;
