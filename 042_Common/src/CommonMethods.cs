@@ -77,6 +77,17 @@ namespace Common
         }
 
         /// <summary>
+        /// The descriptions of the enum's members (their names where they have none), in
+        /// declaration order, but those of the excluded values.
+        /// </summary>
+        public static IEnumerable<string> GetEnumFilteredDescriptions(Type enumType, params Enum[] excluded)
+        {
+            return enumType.GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
+                .Select(field => (Enum)field.GetValue(null)).Where(value => !excluded.Contains(value))
+                .Select(Converters.EnumDescription.GetDescription);
+        }
+
+        /// <summary>
         /// The named values of a flags enum whose bits are all set in value, in the enum's order;
         /// a name for no bits is never among them.
         /// </summary>

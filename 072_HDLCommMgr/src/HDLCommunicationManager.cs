@@ -128,6 +128,12 @@ namespace HDLCommMgr
 
     public event RunCommandArrived RunCommandArrivedEvent;
 
+    /// <summary>
+    /// A communication test's answer; HDL's units hold no communication test settings (only the
+    /// TIMP devices' props do), so none comes.
+    /// </summary>
+    public event CommunicationTestDelegate CommunicationTestEvent;
+
     public event System.ComponentModel.PropertyChangedEventHandler SessionInfoPropertyChanged;
 
     public delegate void DividerChangedEventDelegate(CDividerStateChange stateChange);

@@ -19,6 +19,10 @@ namespace RmrProtocol_V10
     public delegate void IncomingFileHandlerDelegate(IRCommand packetData, string fileName, bool pullToLoad, bool firmwareCompatible);
     public delegate void LiveValuesFileArrival(IEnumerable<IRCommand> liveValue, ELiveValuesType liveValuesType);
     public delegate void RunCommandArrived(CRunCommand cRunCommand);
+    /// <summary>
+    /// 017_DeviceProps: a device's answer to a communication test.
+    /// </summary>
+    public delegate void CommunicationTestDelegate(CCommunicationTestCmd communicationTestCmd);
     public delegate void ProgressEvent(ProgressArgs progressArgs);
     public delegate void SystemResetDelegate(CSystemReset systemResetCommand);
 

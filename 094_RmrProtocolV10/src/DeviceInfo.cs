@@ -223,6 +223,19 @@ namespace RmrProtocol_V10
             TT210 = 5015,
             TT215 = 5016,
             TLP1215 = 5017,
+            // 017_DeviceProps: the products its communication test names (those with VoIP, those
+            // with a VoIP port, the one without a serial port), from 4000 up (the project's own
+            // numbers)
+            FS_3_25IP = 4000,
+            FS_4_25IP = 4001,
+            FS_8_In = 4002,
+            FS_8_Out = 4003,
+            FS_9 = 4004,
+            FS_9_HydraBT = 4005,
+            FS_10_In = 4006,
+            FS_10_Out = 4007,
+            FS_7_22EL = 4008,
+            FS_3_9M4S = 4009,
         }
 
         /// <summary>
@@ -296,6 +309,10 @@ namespace RmrProtocol_V10
             // 072_HDLCommMgr: the networked-audio Ethernet port its network info counts; no product
             // in the catalogue holds one.
             OBJECT_1100_NETWORK_ETHERNET_AUDIO,
+
+            // 017_DeviceProps: the VoIP stack (phones and SIP connections) a new device's props
+            // start with, whose phones its add-device dialog names and whose SIP settings it copies.
+            TimpLibrary,
         }
 
         public enum EBaudRate : byte
@@ -344,6 +361,9 @@ namespace RmrProtocol_V10
                     return options.Contains("V") || Array.IndexOf(TimpNRDeviceTypes, product) >= 0 ? 1 : 0;
                 case DeviceObject.Telco:
                     return options.Contains("T") ? 1 : 0;
+                case DeviceObject.TimpLibrary:
+                    // Only a Timp_ model with a V gives its props the stack (CTimpModel).
+                    return options.Contains("V") ? 1 : 0;
             }
             return GetCatalogueCount(product, deviceObject);
         }

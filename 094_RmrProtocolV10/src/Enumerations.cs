@@ -489,6 +489,25 @@ namespace RmrProtocol_V10
         VoiceLiftAudioOut = 8360,
         ePowerOnOff = 8361,
         eSnake = 8362,
+        // 091_PCViewFilterProj: the routable kinds the PC matrix's view filter lists that no kind
+        // above is, from 9100 up (the project's own numbers)
+        DirectMicsCC = 9100,
+        DirectMicsFC = 9101,
+        MutedMic = 9102,
+        DirectMicsSC = 9103,
+        DirectMicsIC = 9104,
+        VoIPNetwork = 9105,
+        VoIPNetworkReceive = 9106,
+        SkypeCsis = 9107,
+        SkypeRefs = 9108,
+        USBDirectMicsNetworkFC = 9109,
+        USBDirectMicsSpkrCC = 9110,
+        USBDirectMicsNetworkCC = 9111,
+        USBDirectMicsSpkrFC = 9112,
+        USBAuxSpeaker = 9113,
+        AuxiliarySpeaker = 9114,
+        StudioReceiver = 9115,
+        StudioRecorderSubMix = 9116,
     }
 
     /// <summary>

@@ -2043,6 +2043,11 @@ namespace RmrProtocol_V10
 
         event RunCommandArrived RunCommandArrivedEvent;
 
+        /// <summary>
+        /// A device's answer to the communication test that CommunicationTestVM sends.
+        /// </summary>
+        event CommunicationTestDelegate CommunicationTestEvent;
+
         event LiveValuesFilesReceivedDelegate LiveValuesFilesReceivedEvt;
     }
 }

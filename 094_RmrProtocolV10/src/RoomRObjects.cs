@@ -2520,6 +2520,20 @@ namespace RmrProtocol_V10
         {
             get { return 0x29000121; }
         }
+
+        // 017_DeviceProps: the ranges and steps the communication test dialog offers (the
+        // project's own choice)
+        public static int Port_Min { get { return 1; } }
+        public static int Port_Max { get { return 65535; } }
+        public static int Port_Increment { get { return 1; } }
+        public static int Hops_Min { get { return 1; } }
+        public static int Hops_Max { get { return 30; } }
+        public static int Hops_Increment { get { return 1; } }
+        public static int Pings_Min { get { return 1; } }
+        public static int Pings_Max { get { return 10; } }
+        public static int Pings_Increment { get { return 1; } }
+        public static int MaxSeconds_Min { get { return 1; } }
+        public static int MaxSeconds_Increment { get { return 1; } }
     }
 
     /// <summary>

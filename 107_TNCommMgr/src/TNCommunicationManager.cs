@@ -36,6 +36,7 @@ namespace TNCommMgr
         public event LiveValuesFileArrival LiveValuesFileEvent;
         public event DanteNameLabelsFileArrival DanteNameLabelsEvent;
         public event RunCommandArrived RunCommandArrivedEvent;
+        public event CommunicationTestDelegate CommunicationTestEvent;
         public event PropertyChangedEventHandler SessionInfoPropertyChanged;
         public event RmrProtocol_V10.DividerChangedEventDelegate DividerChangedEvent;
         public event PartitionPresetChangedDelegate PartitionPresetChangedEvent;
@@ -1041,6 +1042,28 @@ namespace TNCommMgr
                             System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                             {
                                 PartitionPresetChangedEvent(cppc);
+                            }));
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        logger.Error("[TNCommMgr][DataTunnelDataReceivedHandlerProcessor][{0}] Error {1}", (EPayloadType)sPacket.Payload.Header.PayloadType, e.ToString());
+                    }
+
+                    logger.Debug("[TNCommMgr][DataTunnelDataReceivedHandlerProcessor][{0}] End Processing", (EPayloadType)sPacket.Payload.Header.PayloadType);
+                    break;
+
+                case EPayloadType.CommunicationTestCmd:
+                    logger.Debug("[TNCommMgr][DataTunnelDataReceivedHandlerProcessor][{0}] Start Processing", (EPayloadType)sPacket.Payload.Header.PayloadType);
+
+                    try
+                    {
+                        if (CommunicationTestEvent != null && decodedPacket.Item2 is CCommunicationTestCmd)
+                        {
+                            var communicationTestCmd = (CCommunicationTestCmd)decodedPacket.Item2;
+                            System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
+                            {
+                                CommunicationTestEvent(communicationTestCmd);
                             }));
                         }
                     }

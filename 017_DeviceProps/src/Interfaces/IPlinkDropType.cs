@@ -1,3 +1,4 @@
+using Common.Devices;
 using RmrProtocol_V10;
 
 namespace DeviceProps.Interfaces

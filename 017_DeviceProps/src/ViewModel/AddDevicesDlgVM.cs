@@ -89,31 +89,31 @@ namespace DeviceProps.ViewModel
                 {
                     // Phones 1 to 5 use indexes 0 to 4 under the new device's name; a null phone
                     // is skipped without shifting the index of the later ones.
-                    newTimpDeviceProps.Phone1.Name = _kernel.CreateDefaultObjectName(Utahsystem.PhysicalComponentDefaultBaseName[(int)EPhysicalComponentType.EPHONE], EPhysicalComponentType.EPHONE, newDevice.Name, true, 0, names, false); // V2.38 
+                    newTimpDeviceProps.Phone1.Name = _kernel.CreateDefaultObjectName(Utahsystem.PhysicalComponentDefaultBaseName[(int)EPhysicalComponentType.VOIP], EPhysicalComponentType.VOIP, newDevice.Name, true, 0, names, false); // V2.38 
                     names.Add(newTimpDeviceProps.Phone1.Name);
                 }
 
                 if (newTimpDeviceProps.Phone2 != null)
                 {
-                    newTimpDeviceProps.Phone2.Name = _kernel.CreateDefaultObjectName(Utahsystem.PhysicalComponentDefaultBaseName[(int)EPhysicalComponentType.EPHONE], EPhysicalComponentType.EPHONE, newDevice.Name, true, 1, names, false); // V2.38 
+                    newTimpDeviceProps.Phone2.Name = _kernel.CreateDefaultObjectName(Utahsystem.PhysicalComponentDefaultBaseName[(int)EPhysicalComponentType.VOIP], EPhysicalComponentType.VOIP, newDevice.Name, true, 1, names, false); // V2.38 
                     names.Add(newTimpDeviceProps.Phone2.Name);
                 }
 
                 if (newTimpDeviceProps.Phone3 != null)
                 {
-                    newTimpDeviceProps.Phone3.Name = _kernel.CreateDefaultObjectName(Utahsystem.PhysicalComponentDefaultBaseName[(int)EPhysicalComponentType.EPHONE], EPhysicalComponentType.EPHONE, newDevice.Name, true, 2, names, false); // V2.38 
+                    newTimpDeviceProps.Phone3.Name = _kernel.CreateDefaultObjectName(Utahsystem.PhysicalComponentDefaultBaseName[(int)EPhysicalComponentType.VOIP], EPhysicalComponentType.VOIP, newDevice.Name, true, 2, names, false); // V2.38 
                     names.Add(newTimpDeviceProps.Phone3.Name);
                 }
 
                 if (newTimpDeviceProps.Phone4 != null)
                 {
-                    newTimpDeviceProps.Phone4.Name = _kernel.CreateDefaultObjectName(Utahsystem.PhysicalComponentDefaultBaseName[(int)EPhysicalComponentType.EPHONE], EPhysicalComponentType.EPHONE, newDevice.Name, true, 3, names, false); // V2.38 
+                    newTimpDeviceProps.Phone4.Name = _kernel.CreateDefaultObjectName(Utahsystem.PhysicalComponentDefaultBaseName[(int)EPhysicalComponentType.VOIP], EPhysicalComponentType.VOIP, newDevice.Name, true, 3, names, false); // V2.38 
                     names.Add(newTimpDeviceProps.Phone4.Name);
                 }
 
                 if (newTimpDeviceProps.Phone5 != null)
                 {
-                    newTimpDeviceProps.Phone5.Name = _kernel.CreateDefaultObjectName(Utahsystem.PhysicalComponentDefaultBaseName[(int)EPhysicalComponentType.EPHONE], EPhysicalComponentType.EPHONE, newDevice.Name, true, 4, names, false); // V2.38 
+                    newTimpDeviceProps.Phone5.Name = _kernel.CreateDefaultObjectName(Utahsystem.PhysicalComponentDefaultBaseName[(int)EPhysicalComponentType.VOIP], EPhysicalComponentType.VOIP, newDevice.Name, true, 4, names, false); // V2.38 
                 }
 
                 // With no earlier TIMP device the new one keeps the defaults from AddDevice;

@@ -12,6 +12,7 @@ using Common.Enumerations;
 using System.ComponentModel;
 using Common.Dialogs;
 using Common.Helpers;
+using Common.Interfaces;
 using System.Threading;
 using DeviceProps.LocalModel;
 using ViewModelSupport;
@@ -227,7 +228,7 @@ namespace DeviceProps.ViewModel
             }
             set
             {
-                CommTestType = Common.Helpers.Common.GetValueFromDescription<ECommTestType>(value);
+                CommTestType = EnumDescription.GetValueFromDescription<ECommTestType>(value);
             }
         }
 
@@ -304,7 +305,7 @@ namespace DeviceProps.ViewModel
                 {
                     value = NetworkPortList.FirstOrDefault();
                 }
-                param.NetworkPort = Common.Helpers.Common.GetValueFromDescription<ECommTestNetworkPort>(value);
+                param.NetworkPort = EnumDescription.GetValueFromDescription<ECommTestNetworkPort>(value);
                 RaisePropertyChanged("SelectedNetworkPort");
             }
         }
@@ -489,7 +490,7 @@ namespace DeviceProps.ViewModel
             {
                 if (this._RunTestCommand == null)
                     this._RunTestCommand = new RelayCommand(param => this.RunTest(param),
-                                                            param => this.EditMode == EEditMode.OnlineEdit && this.CommTestType != ECommTestType.None && IsEnableRunTestButton );
+                                                            param => this.EditMode == EEditMode.Runtime && this.CommTestType != ECommTestType.None && IsEnableRunTestButton );
                 return this._RunTestCommand;
             }
         }

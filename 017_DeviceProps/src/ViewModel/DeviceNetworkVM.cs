@@ -1,5 +1,6 @@
 using Common.Attributes;
 using Common.Helpers;
+using Common.Interfaces;
 using Model;
 using RmrProtocol_V10;
 using ViewModelSupport;

@@ -2,10 +2,11 @@ using System.Collections.Generic;
 using System.Linq;
 using Common;
 using Common.Converters;
-using Common.Selterel;
+using Common.Interfaces;
+using static Common.Utahsystem;
 using Model;
 using RmrProtocol_V10;
-using RmrProtocol_V10.DeviceInfo;
+using static RmrProtocol_V10.DeviceInfo;
 using Slf;
 using ViewModelSupport;
 
@@ -197,14 +198,14 @@ namespace DeviceProps.ViewModel
 
             switch (pin.PinType)
             {
-                case EGPIOPinType.GPIO_OC_OUT:
-                    newName = Kernel.CreateDefaultObjectName("GPIO_OC_Out", EPhysicalComponentType.UNKNOWN_DEVICE, Kernel.GetDevice(pin.IDofDevice).Name, true, pin.PinNumber, namesList);
+                case EGPIOPinType.Open_Collector_Output:
+                    newName = Kernel.CreateDefaultObjectName("GPIO_OC_Out", EPhysicalComponentType.Invalid, Kernel.GetDevice(pin.IDofDevice).Name, true, pin.PinNumber, namesList);
                     break;
-                case EGPIOPinType.GPIO_PL_OUT:
-                    newName = Kernel.CreateDefaultObjectName("GPIO_PL_Out", EPhysicalComponentType.UNKNOWN_DEVICE, Kernel.GetDevice(pin.IDofDevice).Name, true, pin.PinNumber, namesList);
+                case EGPIOPinType.Powered_Logic_Output:
+                    newName = Kernel.CreateDefaultObjectName("GPIO_PL_Out", EPhysicalComponentType.Invalid, Kernel.GetDevice(pin.IDofDevice).Name, true, pin.PinNumber, namesList);
                     break;
-                case EGPIOPinType.INPUT:
-                    newName = Kernel.CreateDefaultObjectName("GPIO_LogicIn", EPhysicalComponentType.UNKNOWN_DEVICE, Kernel.GetDevice(pin.IDofDevice).Name, true, pin.PinNumber, namesList);
+                case EGPIOPinType.Logic_Input:
+                    newName = Kernel.CreateDefaultObjectName("GPIO_LogicIn", EPhysicalComponentType.Invalid, Kernel.GetDevice(pin.IDofDevice).Name, true, pin.PinNumber, namesList);
                     break;
                 // Types without a case leave newName empty, so the check below sets the pin's name
                 // to an empty string.

@@ -4,8 +4,10 @@ using System.Linq;
 using System.Windows.Input;
 using Common;
 using Common.Converters;
-using Common.Selterel;
+using Common.Interfaces;
+using static Common.Utahsystem;
 using RmrProtocol_V10;
+using RoomRWrappers.Enumerations;
 using Constants = RmrProtocol_V10.Constants;
 
 namespace DeviceProps.ViewModel
@@ -125,9 +127,9 @@ namespace DeviceProps.ViewModel
                         {
                             LocationID = TelcoConfig.LocationID,
                             PropertyID = 0x000000EA,
-                            PropertyTypeID = (byte)Constants.EDataType.UINT8
+                            PropertyTypeID = (byte)Constants.EDataType.UInt_8
                         };
-                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UINT8, TelcoConfig.AutoAnswerEnable);
+                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, TelcoConfig.AutoAnswerEnable);
                         _setVal.ValueArrayLength = (uint)_valueArray.Length;
                         _setVal.ValueArray = _valueArray;
                         _commMgr.SendCommand(_setVal);
@@ -154,9 +156,9 @@ namespace DeviceProps.ViewModel
                         {
                             LocationID = TelcoConfig.LocationID,
                             PropertyID = 0x00000014,
-                            PropertyTypeID = (byte)Constants.EDataType.UINT8
+                            PropertyTypeID = (byte)Constants.EDataType.UInt_8
                         };
-                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UINT8, TelcoConfig.AutoAnswerRings);
+                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, TelcoConfig.AutoAnswerRings);
                         _setVal.ValueArrayLength = (uint)_valueArray.Length;
                         _setVal.ValueArray = _valueArray;
                         _commMgr.SendCommand(_setVal);
@@ -181,9 +183,9 @@ namespace DeviceProps.ViewModel
                         {
                             LocationID = TelcoConfig.LocationID,
                             PropertyID = 0x00000016,
-                            PropertyTypeID = (byte)Constants.EDataType.UINT8
+                            PropertyTypeID = (byte)Constants.EDataType.UInt_8
                         };
-                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UINT8, TelcoConfig.AutoDisconnect);
+                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, TelcoConfig.AutoDisconnect);
                         _setVal.ValueArrayLength = (uint)_valueArray.Length;
                         _setVal.ValueArray = _valueArray;
                         _commMgr.SendCommand(_setVal);
@@ -207,9 +209,9 @@ namespace DeviceProps.ViewModel
                         {
                             LocationID = TelcoConfig.LocationID,
                             PropertyID = 0x00000015,
-                            PropertyTypeID = (byte)Constants.EDataType.UINT8
+                            PropertyTypeID = (byte)Constants.EDataType.UInt_8
                         };
-                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UINT8, TelcoConfig.RingerSelection);
+                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, TelcoConfig.RingerSelection);
                         _setVal.ValueArrayLength = (uint)_valueArray.Length;
                         _setVal.ValueArray = _valueArray;
                         _commMgr.SendCommand(_setVal);
@@ -234,9 +236,9 @@ namespace DeviceProps.ViewModel
                         {
                             LocationID = TelcoConfig.LocationID,
                             PropertyID = 0x00000013,
-                            PropertyTypeID = (byte)Constants.EDataType.UINT8
+                            PropertyTypeID = (byte)Constants.EDataType.UInt_8
                         };
-                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UINT8, TelcoConfig.TelcoAdaptMode);
+                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, TelcoConfig.TelcoAdaptMode);
                         _setVal.ValueArrayLength = (uint)_valueArray.Length;
                         _setVal.ValueArray = _valueArray;
                         _commMgr.SendCommand(_setVal);
@@ -259,11 +261,11 @@ namespace DeviceProps.ViewModel
                         {
                             LocationID = TelcoConfig.LocationID,
                             PropertyID = 0x00000017,
-                            PropertyTypeID = (byte)Constants.EDataType.UINT16
+                            PropertyTypeID = (byte)Constants.EDataType.UInt_16
                         };
                         // The duration is sent as a UINT16, so it must stay between 0 and 65535.
                         // The limits below, 50 to 2000, are the ones offered to the view.
-                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UINT16, TelcoConfig.HookFlashDuration);
+                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UInt_16, TelcoConfig.HookFlashDuration);
                         _setVal.ValueArrayLength = (uint)_valueArray.Length;
                         _setVal.ValueArray = _valueArray;
                         _commMgr.SendCommand(_setVal);
@@ -294,11 +296,11 @@ namespace DeviceProps.ViewModel
                         {
                             LocationID = TelcoConfig.LocationID,
                             PropertyID = 0x000101D8,
-                            PropertyTypeID = (byte)Constants.EDataType.Single
+                            PropertyTypeID = (byte)Constants.EDataType.Decimal
                         };
-                        // The decimal level is sent with the Single data type, so the device
+                        // The decimal level is sent with the Decimal data type, so the device
                         // receives a 32-bit float, not a decimal.
-                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.Single, TelcoConfig.DTMFLevel);
+                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.Decimal, TelcoConfig.DTMFLevel);
                         _setVal.ValueArrayLength = (uint)_valueArray.Length;
                         _setVal.ValueArray = _valueArray;
                         _commMgr.SendCommand(_setVal);
@@ -329,9 +331,9 @@ namespace DeviceProps.ViewModel
                         {
                             LocationID = TelcoConfig.LocationID,
                             PropertyID = 0x000101D9,
-                            PropertyTypeID = (byte)Constants.EDataType.UINT8
+                            PropertyTypeID = (byte)Constants.EDataType.UInt_8
                         };
-                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UINT8, TelcoConfig.RingerEnable);
+                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, TelcoConfig.RingerEnable);
                         _setVal.ValueArrayLength = (uint)_valueArray.Length;
                         _setVal.ValueArray = _valueArray;
                         _commMgr.SendCommand(_setVal);
@@ -354,11 +356,11 @@ namespace DeviceProps.ViewModel
                         {
                             LocationID = TelcoConfig.LocationID,
                             PropertyID = 0x000101DA,
-                            PropertyTypeID = (byte)Constants.EDataType.Single
+                            PropertyTypeID = (byte)Constants.EDataType.Decimal
                         };
                         // The level is serialized from value instead of the stored field. The two
                         // are equal right after the assignment above.
-                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.Single, value);
+                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.Decimal, value);
                         _setVal.ValueArrayLength = (uint)_valueArray.Length;
                         _setVal.ValueArray = _valueArray;
                         _commMgr.SendCommand(_setVal);
@@ -385,9 +387,9 @@ namespace DeviceProps.ViewModel
                         {
                             LocationID = TelcoConfig.LocationID,
                             PropertyID = 0x000101DB,
-                            PropertyTypeID = (byte)Constants.EDataType.UINT8
+                            PropertyTypeID = (byte)Constants.EDataType.UInt_8
                         };
-                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UINT8, TelcoConfig.AudibleHookIndicationEnable);
+                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, TelcoConfig.AudibleHookIndicationEnable);
                         _setVal.ValueArrayLength = (uint)_valueArray.Length;
                         _setVal.ValueArray = _valueArray;
                         _commMgr.SendCommand(_setVal);
@@ -410,9 +412,9 @@ namespace DeviceProps.ViewModel
                         {
                             LocationID = TelcoConfig.LocationID,
                             PropertyID = 0x000101DC,
-                            PropertyTypeID = (byte)Constants.EDataType.Single
+                            PropertyTypeID = (byte)Constants.EDataType.Decimal
                         };
-                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.Single, TelcoConfig.AudibleHookIndicationLevel);
+                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.Decimal, TelcoConfig.AudibleHookIndicationLevel);
                         _setVal.ValueArrayLength = (uint)_valueArray.Length;
                         _setVal.ValueArray = _valueArray;
                         _commMgr.SendCommand(_setVal);
@@ -439,9 +441,9 @@ namespace DeviceProps.ViewModel
                         {
                             LocationID = TelcoConfig.LocationID,
                             PropertyID = 0x0000001A,
-                            PropertyTypeID = (byte)Constants.EDataType.UINT8
+                            PropertyTypeID = (byte)Constants.EDataType.UInt_8
                         };
-                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UINT8, TelcoConfig.RingCadence);
+                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, TelcoConfig.RingCadence);
                         _setVal.ValueArrayLength = (uint)_valueArray.Length;
                         _setVal.ValueArray = _valueArray;
                         _commMgr.SendCommand(_setVal);
@@ -471,9 +473,9 @@ namespace DeviceProps.ViewModel
                             {
                                 LocationID = TelcoConfig.LocationID,
                                 PropertyID = 0x0000001B,
-                                PropertyTypeID = (byte)Constants.EDataType.UINT8
+                                PropertyTypeID = (byte)Constants.EDataType.UInt_8
                             };
-                            byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UINT8, TelcoConfig.RingOnTime);
+                            byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, TelcoConfig.RingOnTime);
                             _setVal.ValueArrayLength = (uint)_valueArray.Length;
                             _setVal.ValueArray = _valueArray;
                             _commMgr.SendCommand(_setVal);
@@ -487,7 +489,7 @@ namespace DeviceProps.ViewModel
         public bool RingOnTimeEnabled
         {
             // Ring times can be edited only with a CUSTOM cadence and only outside planning mode.
-            get { return RingCadence == TelcoRingCadence.CUSTOM && !IsPlanningMode ? true : false; }
+            get { return RingCadence == TelcoRingCadence.Custom && !IsPlanningMode ? true : false; }
         }
         public Dictionary<int, string> RingOnTimeList
         {
@@ -521,9 +523,9 @@ namespace DeviceProps.ViewModel
                             {
                                 LocationID = TelcoConfig.LocationID,
                                 PropertyID = 0x0000001C,
-                                PropertyTypeID = (byte)Constants.EDataType.UINT8
+                                PropertyTypeID = (byte)Constants.EDataType.UInt_8
                             };
-                            byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UINT8, TelcoConfig.RingOffTime);
+                            byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, TelcoConfig.RingOffTime);
                             _setVal.ValueArrayLength = (uint)_valueArray.Length;
                             _setVal.ValueArray = _valueArray;
                             _commMgr.SendCommand(_setVal);
@@ -535,7 +537,7 @@ namespace DeviceProps.ViewModel
         }
         public bool RingOffTimeEnabled
         {
-            get { return RingCadence == TelcoRingCadence.CUSTOM && !IsPlanningMode ? true : false; }
+            get { return RingCadence == TelcoRingCadence.Custom && !IsPlanningMode ? true : false; }
         }
         public Dictionary<int, string> RingOffTimeList
         {
@@ -573,9 +575,9 @@ namespace DeviceProps.ViewModel
                         {
                             LocationID = TelcoConfig.LocationID,
                             PropertyID = 0x000101E0,
-                            PropertyTypeID = (byte)Constants.EDataType.ASCII
+                            PropertyTypeID = (byte)Constants.EDataType.UTF8_String
                         };
-                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.ASCII, TelcoConfig.LocalNumber);
+                        byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UTF8_String, TelcoConfig.LocalNumber);
                         _setVal.ValueArrayLength = (uint)_valueArray.Length;
                         _setVal.ValueArray = _valueArray;
                         _commMgr.SendCommand(_setVal);
@@ -605,9 +607,9 @@ namespace DeviceProps.ViewModel
                             {
                                 LocationID = TelcoConfig.LocationID,
                                 PropertyID = 0x0000006F,
-                                PropertyTypeID = (byte)Constants.EDataType.UINT8
+                                PropertyTypeID = (byte)Constants.EDataType.UInt_8
                             };
-                            byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UINT8, TelcoConfig.CountryCode);
+                            byte[] _valueArray = RmrProtocol_V10.C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, TelcoConfig.CountryCode);
                             _setVal.ValueArrayLength = (uint)_valueArray.Length;
                             _setVal.ValueArray = _valueArray;
                             _commMgr.SendCommand(_setVal);
@@ -644,9 +646,9 @@ namespace DeviceProps.ViewModel
                         {
                             LocationID = TelcoConfig.LocationID,
                             PropertyID = 0x0001024C,
-                            PropertyTypeID = (byte)Constants.EDataType.Single
+                            PropertyTypeID = (byte)Constants.EDataType.Decimal
                         };
-                        byte[] _valueArray = C1Packet.ObjectToBytes(Constants.EDataType.Single, TelcoConfig.DialToneLevel);
+                        byte[] _valueArray = C1Packet.ObjectToBytes(Constants.EDataType.Decimal, TelcoConfig.DialToneLevel);
                         _setVal.ValueArrayLength = (uint)_valueArray.Length;
                         _setVal.ValueArray = _valueArray;
                         _commMgr.SendCommand(_setVal);
@@ -676,9 +678,9 @@ namespace DeviceProps.ViewModel
                         {
                             LocationID = TelcoConfig.LocationID,
                             PropertyID = 0x000101DB,
-                            PropertyTypeID = (byte)Constants.EDataType.Single
+                            PropertyTypeID = (byte)Constants.EDataType.Decimal
                         };
-                        byte[] _valueArray = C1Packet.ObjectToBytes(Constants.EDataType.Single, TelcoConfig.AudibleConnectLevel);
+                        byte[] _valueArray = C1Packet.ObjectToBytes(Constants.EDataType.Decimal, TelcoConfig.AudibleConnectLevel);
                         _setVal.ValueArrayLength = (uint)_valueArray.Length;
                         _setVal.ValueArray = _valueArray;
                         _commMgr.SendCommand(_setVal);

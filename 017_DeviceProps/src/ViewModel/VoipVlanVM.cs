@@ -6,6 +6,7 @@ using RmrProtocol_V10;
 using System.Windows;
 using Common.Converters;
 using Common.Enumerations;
+using Common.Interfaces;
 
 namespace DeviceProps.ViewModel
 {
@@ -147,12 +148,12 @@ namespace DeviceProps.ViewModel
 		public int RedirectUSBMac
 		{
 			// The boolean is shown as an enum value: true maps to STATION2X, false to DEVICE.
-			get { return _props.RedirectUSBMac ? (int)Common.Enumerations.VoipUSBMACAssignment.STATION2X : (int)Common.Enumerations.VoipUSBMACAssignment.DEVICE; }
+			get { return _props.RedirectUSBMac ? (int)Common.Enumerations.VoipUSBMACAssignment.Reassign : (int)Common.Enumerations.VoipUSBMACAssignment.FrontPanelUSB; }
 			set
 			{
 				// Any value other than STATION2X, including unknown ones, stores false, which
 				// reads back as DEVICE.
-				_props.RedirectUSBMac = value == (int)Common.Enumerations.VoipUSBMACAssignment.STATION2X;
+				_props.RedirectUSBMac = value == (int)Common.Enumerations.VoipUSBMACAssignment.Reassign;
 				RaisePropertyChanged("RedirectUSBMac");
 			}
 		}

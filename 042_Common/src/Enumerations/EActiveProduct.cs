@@ -37,6 +37,9 @@ namespace Common.Enumerations
         ConvergeHuddle = Huddle,
         ConvergePro2 = TimpNR,
         touchpanel = 0x800,
-        Transmitter = 0x1000
+        Transmitter = 0x1000,
+        // 017_DeviceProps: the non-modular products, whose devices have no SIP port for the
+        // communication test; no workspace here is one (the project's own bit)
+        NonModular = 0x2000
     }
 }

@@ -598,6 +598,16 @@ namespace Common.Helpers
 
                         return null;
                     }
+                case EPayloadType.CommunicationTestCmd:
+                    {
+                        CCommunicationTestCmd c = new CCommunicationTestCmd();
+                        if (c.SetPacketData(cmdPacket))
+                        {
+                            return new Tuple<EPayloadType, object>(pkt_type, c);
+                        }
+
+                        return null;
+                    }
                 default:
                     {
                         return null;

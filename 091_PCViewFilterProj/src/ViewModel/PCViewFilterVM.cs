@@ -7,7 +7,7 @@ using Common;
 using ViewModelSupport;
 using Common.Dialogs;
 using Common.Helpers;
-using static PCViewFilterProj.PCViewFilter;
+using static PCViewFilterProj.ViewModel.PCViewFilter;
 
 namespace PCViewFilterProj.ViewModel
 {

@@ -51,15 +51,15 @@ namespace PCViewFilterProj.ViewModel
                                                                                                                              ERoutableType.USBDirectMicsSpkrCC,       //25
                                                                                                                              ERoutableType.USBDirectMicsNetworkCC,    //18
                                                                                                                              ERoutableType.USBDirectMicsSpkrFC });    //26
-            ConcreteRoutable dantes = new ConcreteRoutable(ConcreteRoutableType.Dante, new List<ERoutableType> { ERoutableType.DanteTransmit,              //12
-                                                                                                                               ERoutableType.DanteReceive });           //13
+            ConcreteRoutable dantes = new ConcreteRoutable(ConcreteRoutableType.Dante, new List<ERoutableType> { ERoutableType.DanteOutput,                //12
+                                                                                                                               ERoutableType.DanteLineInput });         //13
             ConcreteRoutable outputs = new ConcreteRoutable(ConcreteRoutableType.Output, new List<ERoutableType> { ERoutableType.Output,                    //5
                                                                                                                               ERoutableType.USBAuxSpeaker,             //19
                                                                                                                               ERoutableType.AuxiliarySpeaker,          //38
                                                                                                                               ERoutableType.StudioReceiver });         //43
 
 
-            ConcreteRoutable procBlks = new ConcreteRoutable(ConcreteRoutableType.ProcBlk, new List<ERoutableType> { ERoutableType.ProBlks });              //8
+            ConcreteRoutable procBlks = new ConcreteRoutable(ConcreteRoutableType.ProcBlk, new List<ERoutableType> { ERoutableType.ProcBlock });              //8
 
             ConcreteRoutable faders = new ConcreteRoutable(ConcreteRoutableType.Fader, new List<ERoutableType> { ERoutableType.Fader });                   //9
 

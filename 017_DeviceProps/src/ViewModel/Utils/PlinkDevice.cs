@@ -1,3 +1,4 @@
+using Common.Devices;
 using DeviceProps.Interfaces;
 using RmrProtocol_V10;
 
