@@ -1,10 +1,8 @@
-using System.ComponentModel;
-
 namespace RmrProtocol_V10
 {
-    // 017_DeviceProps: the kinds of communication test a device runs, the network ports it runs
-    // them from and the VoIP codecs it offers; their numbers, which CCommunicationTestCmd carries
-    // as Type and NetworkPort, are the project's own choice.
+    // 017_DeviceProps: the kinds of communication test a device runs and the network ports it runs
+    // them from; their numbers, which CCommunicationTestCmd carries as Type and NetworkPort, are
+    // the project's own choice.
 
     /// <summary>
     /// The test a device runs; Max marks the end of the list and is never offered.
@@ -24,18 +22,5 @@ namespace RmrProtocol_V10
     {
         EKI = 0,
         SIP = 1
-    }
-
-    /// <summary>
-    /// The VoIP codecs, whose order of preference the device's three codec priorities give.
-    /// </summary>
-    public enum ECodec
-    {
-        [Description("G.711 u-law")]
-        ULaw = 0,
-        [Description("G.711 A-law")]
-        ALaw = 1,
-        [Description("G.722")]
-        G722 = 2
     }
 }

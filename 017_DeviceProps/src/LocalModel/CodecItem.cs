@@ -5,6 +5,7 @@ using System.Windows;
 
 using Common.Converters;
 using RmrProtocol_V10;
+using ECodec = RoomRWrappers.WTimpDeviceProps.CodecEnum;
 
 
 namespace DeviceProps.LocalModel
