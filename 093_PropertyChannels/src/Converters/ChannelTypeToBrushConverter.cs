@@ -2,8 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Media;
-using PropertyChannels.Resources;
-using PropertyChannels.Resources.Properties;
 
 namespace PropertyChannels.Converters
 {
