@@ -9,7 +9,9 @@ namespace PropertyChannels.ViewModel
     using PropertyChannels.Helpers;
     using PropertyChannels.Interfaces;
     using RmrProtocol_V10;
+    using RoomRWrappers.Enumerations;
     using ViewModelSupport;
+    using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 
     public class FilterGroupVM : ViewModelBase
     {
@@ -197,9 +199,9 @@ namespace PropertyChannels.ViewModel
 
             // Only these crossover types read columns 2 and 3. Every other type is a single
             // biquad, so a second stage written for it is ignored here.
-            if ((filterVM.FilterType == EFilterType.Bessel) ||
-                (filterVM.FilterType == EFilterType.Butterworth) ||
-                (filterVM.FilterType == EFilterType.Linkwitz))
+            if ((filterVM.FilterType == EFilterType.BesselCrossover) ||
+                (filterVM.FilterType == EFilterType.ButterworthCrossover) ||
+                (filterVM.FilterType == EFilterType.LinkwitzRileyCrossover))
             {
                 numStages = 1;
             }
@@ -379,7 +381,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private double Omega(CFilter filter)
         {
-            if (filter.FilterType == (int)EFilterType.CDRefHorn)
+            if (filter.FilterType == (int)EFilterType.CDHorn)
             {
                 return 3.0106929596902186;
             }
@@ -401,7 +403,7 @@ namespace PropertyChannels.ViewModel
         private double dBToL(CFilter filter)
         {
             double gain = (double)filter.FilterGain;
-            if (filter.FilterType == (int)EFilterType.CDRefHorn)
+            if (filter.FilterType == (int)EFilterType.CDHorn)
             {
                 gain = ((-19.827 * Math.Log10((double)filter.Frequency)) + 84.535);
             }
@@ -601,11 +603,11 @@ namespace PropertyChannels.ViewModel
             // √2/2.6131259298 ≈ 0.5412. This is the Q of the second 24 dB stage.
             double valueRoot = Math.Sqrt(2.0) / 2.6131259298;
             double alpha = 0, nc = 0;
-            if (filterVM.FilterSlope == ENode_Slope._12)
+            if (filterVM.FilterSlope == ENode_Slope.dB12)
             {
                 alpha = Alpha(Math.Sqrt(2.0) / 2.0, filterVM.Node);
                 nc = 1.0 / (1.0 + alpha);
-                if (filterVM.FilterSubType == EHighOrLowPassType.Low)
+                if (filterVM.FilterSubType == EHighOrLowPassType.LowPass)
                 {
                     Matrices[filterVM][0, 0] = ((1 - cosOmega) / 2.0) * nc;
                     Matrices[filterVM][1, 0] = (1 - cosOmega) * nc;
@@ -624,7 +626,7 @@ namespace PropertyChannels.ViewModel
                     Matrices[filterVM][2, 3] = 0;
 
                 }
-                else if (filterVM.FilterSubType == EHighOrLowPassType.High)
+                else if (filterVM.FilterSubType == EHighOrLowPassType.HighPass)
                 {
                     Matrices[filterVM][0, 0] = ((1 + cosOmega) / 2.0) * nc;
                     Matrices[filterVM][1, 0] = -(1 + cosOmega) * nc;
@@ -645,7 +647,7 @@ namespace PropertyChannels.ViewModel
                 }
 
             }
-            else if (filterVM.FilterSlope == ENode_Slope._18)
+            else if (filterVM.FilterSlope == ENode_Slope.dB18)
             {
                 alpha = Alpha(1.0, filterVM.Node);
                 nc = 1.0 / (1.0 + alpha);
@@ -653,7 +655,7 @@ namespace PropertyChannels.ViewModel
                 // The cotangent of half the cutoff angle, used by the first-order stage, is held
                 // in column 2 as b0,b1 and in column 3 as a1. Row 2 stays 0.
                 double tanPI = 1 / Math.Tan(Omega(filterVM.Node) / 2.0);
-                if (filterVM.FilterSubType == EHighOrLowPassType.Low)
+                if (filterVM.FilterSubType == EHighOrLowPassType.LowPass)
                 {
                     Matrices[filterVM][0, 0] = ((1 - cosOmega) / 2.0) * nc;
                     Matrices[filterVM][1, 0] = (1 - cosOmega) * nc;
@@ -671,7 +673,7 @@ namespace PropertyChannels.ViewModel
                     Matrices[filterVM][1, 3] = ((1 - tanPI) / (1 + tanPI));
                     Matrices[filterVM][2, 3] = 0;
                 }
-                else if (filterVM.FilterSubType == EHighOrLowPassType.High)
+                else if (filterVM.FilterSubType == EHighOrLowPassType.HighPass)
                 {
                     Matrices[filterVM][0, 0] = ((1 + cosOmega) / 2.0) * nc;
                     Matrices[filterVM][1, 0] = -(1 + cosOmega) * nc;
@@ -692,9 +694,9 @@ namespace PropertyChannels.ViewModel
                 }
 
             }
-            else if (filterVM.FilterSlope == ENode_Slope._24)
+            else if (filterVM.FilterSlope == ENode_Slope.dB24)
             {
-                if (filterVM.FilterSubType == EHighOrLowPassType.Low)
+                if (filterVM.FilterSubType == EHighOrLowPassType.LowPass)
                 {
                     alpha = Alpha(1.3065629649, filterVM.Node);
                     nc = 1.0 / (1.0 + alpha);
@@ -721,7 +723,7 @@ namespace PropertyChannels.ViewModel
 
 
                 }
-                else if (filterVM.FilterSubType == EHighOrLowPassType.High)
+                else if (filterVM.FilterSubType == EHighOrLowPassType.HighPass)
                 {
                     alpha = Alpha(1.3065629649, filterVM.Node);
                     nc = 1.0 / (1.0 + alpha);
@@ -758,9 +760,9 @@ namespace PropertyChannels.ViewModel
             double alpha = 0, nc = 0;
             double cosOmega = Math.Cos(Omega(filterVM.Node));
             double tanPI = 1 / Math.Tan(Omega(filterVM.Node) / 2.0);
-            if (filterVM.FilterSlope == ENode_Slope._12)
+            if (filterVM.FilterSlope == ENode_Slope.dB12)
             {
-                if (filterVM.FilterSubType == EHighOrLowPassType.Low)
+                if (filterVM.FilterSubType == EHighOrLowPassType.LowPass)
                 {
                     Matrices[filterVM][0, 0] = 1 / (1 + tanPI);
                     Matrices[filterVM][1, 0] = 1 / (1 + tanPI);
@@ -776,7 +778,7 @@ namespace PropertyChannels.ViewModel
                     Matrices[filterVM][1, 3] = ((1 - tanPI) / (1 + tanPI));
                     Matrices[filterVM][2, 3] = 0;
                 }
-                else if (filterVM.FilterSubType == EHighOrLowPassType.High)
+                else if (filterVM.FilterSubType == EHighOrLowPassType.HighPass)
                 {
                     Matrices[filterVM][0, 0] = tanPI /
                     (1 + tanPI);
@@ -795,12 +797,12 @@ namespace PropertyChannels.ViewModel
                     Matrices[filterVM][2, 3] = 0;
                 }
             }
-            else if (filterVM.FilterSlope == ENode_Slope._24)
+            else if (filterVM.FilterSlope == ENode_Slope.dB24)
             {
                 double valueRoot = Math.Sqrt(2.0) / 2.0;
                 alpha = Alpha(valueRoot, filterVM.Node);
                 nc = 1.0 / (1.0 + alpha);
-                if (filterVM.FilterSubType == EHighOrLowPassType.Low)
+                if (filterVM.FilterSubType == EHighOrLowPassType.LowPass)
                 {
                     Matrices[filterVM][0, 0] = ((1 - cosOmega) / 2.0) * nc;
                     Matrices[filterVM][1, 0] = (1 - cosOmega) * nc;
@@ -820,7 +822,7 @@ namespace PropertyChannels.ViewModel
 
 
                 }
-                else if (filterVM.FilterSubType == EHighOrLowPassType.High)
+                else if (filterVM.FilterSubType == EHighOrLowPassType.HighPass)
                 {
                     Matrices[filterVM][0, 0] = ((1 + cosOmega) / 2.0) * nc;
                     Matrices[filterVM][1, 0] = -(1 + cosOmega) * nc;
@@ -853,9 +855,9 @@ namespace PropertyChannels.ViewModel
             double recsin = 0;
             double n = 0;
 
-            if (filterVM.FilterSlope == ENode_Slope._12)
+            if (filterVM.FilterSlope == ENode_Slope.dB12)
             {
-                if (filterVM.FilterSubType == EHighOrLowPassType.Low)
+                if (filterVM.FilterSubType == EHighOrLowPassType.LowPass)
                 {
                     OMEGA = Omega(filterVM.Node) * 1.274;
                     // The scaled angle is capped at a fixed ceiling, because a multiplied low-pass
@@ -886,7 +888,7 @@ namespace PropertyChannels.ViewModel
                     Matrices[filterVM][2, 3] = 0;
 
                 }
-                else if (filterVM.FilterSubType == EHighOrLowPassType.High)
+                else if (filterVM.FilterSubType == EHighOrLowPassType.HighPass)
                 {
                     n = 1.0 / (1.0 + (Math.Sin(Omega(filterVM.Node) / 1.274) / 1.15473441108545035));
 
@@ -907,10 +909,10 @@ namespace PropertyChannels.ViewModel
                 }
 
             }
-            else if (filterVM.FilterSlope == ENode_Slope._18)
+            else if (filterVM.FilterSlope == ENode_Slope.dB18)
             {
                 double tanPI = 0;
-                if (filterVM.FilterSubType == EHighOrLowPassType.Low)
+                if (filterVM.FilterSubType == EHighOrLowPassType.LowPass)
                 {
                     OMEGA = Omega(filterVM.Node) * 1.454;
                     if (OMEGA > 3.11017672705389537)
@@ -945,7 +947,7 @@ namespace PropertyChannels.ViewModel
                     Matrices[filterVM][2, 3] = 0;
 
                 }
-                else if (filterVM.FilterSubType == EHighOrLowPassType.High)
+                else if (filterVM.FilterSubType == EHighOrLowPassType.HighPass)
                 {
                     recsin = Math.Sin(Omega(filterVM.Node) / 1.454);
                     n = 1.0 / (1.0 + recsin / 1.38217000691084991);
@@ -969,9 +971,9 @@ namespace PropertyChannels.ViewModel
                 }
 
             }
-            else if (filterVM.FilterSlope == ENode_Slope._24)
+            else if (filterVM.FilterSlope == ENode_Slope.dB24)
             {
-                if (filterVM.FilterSubType == EHighOrLowPassType.Low)
+                if (filterVM.FilterSubType == EHighOrLowPassType.LowPass)
                 {
 
                     OMEGA = Omega(filterVM.Node) * 1.436;
@@ -1008,7 +1010,7 @@ namespace PropertyChannels.ViewModel
                     Matrices[filterVM][2, 3] = (1 - recsin / 1.6116035455278) * n;
 
                 }
-                else if (filterVM.FilterSubType == EHighOrLowPassType.High)
+                else if (filterVM.FilterSubType == EHighOrLowPassType.HighPass)
                 {
                     n = 1.0 / (1.0 + (Math.Sin(Omega(filterVM.Node) / 1.436) / 1.0438413361169103));
 
@@ -1132,31 +1134,31 @@ namespace PropertyChannels.ViewModel
                 case EFilterType.AllPass:
                     UpdateAllPassMatrix(filterVM);
                     break;
-                case EFilterType.Bessel:
+                case EFilterType.BesselCrossover:
                     UpdateBesselMatrix(filterVM);
                     break;
-                case EFilterType.Butterworth:
+                case EFilterType.ButterworthCrossover:
                     UpdateButterworthMatrix(filterVM);
                     break;
-                case EFilterType.CDRefHorn:
+                case EFilterType.CDHorn:
                     UpdateCDHornMatrix(filterVM);
                     break;
-                case EFilterType.HighPassBiquad:
+                case EFilterType.HighPass:
                     UpdateHighPassMatrix(filterVM);
                     break;
-                case EFilterType.HighShelf:
+                case EFilterType.HighShelving:
                     UpdateHighShelvingMatrix(filterVM);
                     break;
-                case EFilterType.Linkwitz:
+                case EFilterType.LinkwitzRileyCrossover:
                     UpdateLinkwitzMatrix(filterVM);
                     break;
-                case EFilterType.LowPassBiquad:
+                case EFilterType.LowPass:
                     UpdateLowPassMatrix(filterVM);
                     break;
-                case EFilterType.LowShelf:
+                case EFilterType.LowShelving:
                     UpdateLowShelvingMatrix(filterVM);
                     break;
-                case EFilterType.NotchFilter:
+                case EFilterType.Notch:
                     UpdateNotchMatrix(filterVM);
                     break;
                 case EFilterType.PEQ:
@@ -1207,7 +1209,7 @@ namespace PropertyChannels.ViewModel
                             // complex gain, which is the same as summing their dB values. Filters
                             // that are disabled or of type NONE do not contribute.
                             for (int i = 0; i < Filters.Count; ++i)
-                                if (Filters[i].FilterType != EFilterType.NONE)
+                                if (Filters[i].FilterType != EFilterType.None)
                                 {
                                     clean = false;
                                     if (Filters[i].Enable)
@@ -1277,7 +1279,7 @@ namespace PropertyChannels.ViewModel
                         {
                             Complex c = null;
                             for (int i = 0; i < Filters.Count; ++i)
-                                if (Filters[i].FilterType != EFilterType.NONE && Filters[i].Enable)
+                                if (Filters[i].FilterType != EFilterType.None && Filters[i].Enable)
                                 {
                                     if (c == null)
                                     {

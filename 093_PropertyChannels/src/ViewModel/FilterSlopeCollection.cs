@@ -1,5 +1,6 @@
 using Common.Converters;
 using RmrProtocol_V10;
+using RoomRWrappers.Enumerations;
 using System;
 using System.Collections.ObjectModel;
 using ViewModelSupport;
@@ -33,12 +34,12 @@ namespace PropertyChannels.ViewModel
             {
                 switch (filterVM.FilterSlope)
                 {
-                    case ENode_Slope.dB_12:
-                        return EnumDescription.GetDescription(ENode_Slope.dB_12);
-                    case ENode_Slope.dB_18:
-                        return EnumDescription.GetDescription(ENode_Slope.dB_18);
-                    case ENode_Slope.dB_24:
-                        return EnumDescription.GetDescription(ENode_Slope.dB_24);
+                    case ENode_Slope.dB12:
+                        return EnumDescription.GetDescription(ENode_Slope.dB12);
+                    case ENode_Slope.dB18:
+                        return EnumDescription.GetDescription(ENode_Slope.dB18);
+                    case ENode_Slope.dB24:
+                        return EnumDescription.GetDescription(ENode_Slope.dB24);
                     default:
                         return String.Empty;
                 }
@@ -62,7 +63,7 @@ namespace PropertyChannels.ViewModel
                 _filterSlopes = new ObservableCollection<string>();
                 foreach (ENode_Slope filterType in Enum.GetValues(typeof(ENode_Slope)))
                 {
-                    if (filterType == ENode_Slope.dB_18 && filterVM.FilterType == EFilterType.LowPass)
+                    if (filterType == ENode_Slope.dB18 && filterVM.FilterType == EFilterType.LowPass)
                         continue; // Low Pass Slope 18 dB/Oct not supported
                     _filterSlopes.Add(EnumDescription.GetDescription(filterType));
                 }

@@ -1,5 +1,6 @@
 using Common.Converters;
 using RmrProtocol_V10;
+using RoomRWrappers.Enumerations;
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -41,10 +42,10 @@ namespace PropertyChannels.ViewModel
             {
                 switch (filterVM.FilterSubType)
                 {
-                    case EHighOrLowPassType.ButterworthFirstOrder:
-                        return EnumDescription.GetDescription(EHighOrLowPassType.ButterworthFirstOrder);
-                    case EHighOrLowPassType.ButterworthSecondOrder:
-                        return EnumDescription.GetDescription(EHighOrLowPassType.ButterworthSecondOrder);
+                    case EHighOrLowPassType.LowPass:
+                        return EnumDescription.GetDescription(EHighOrLowPassType.LowPass);
+                    case EHighOrLowPassType.HighPass:
+                        return EnumDescription.GetDescription(EHighOrLowPassType.HighPass);
                     default:
                         // Any subtype other than the two listed shows as an empty selection.
                         return String.Empty;

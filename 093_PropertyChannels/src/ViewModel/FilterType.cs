@@ -1,5 +1,6 @@
 using Common.Converters;
 using RmrProtocol_V10;
+using RoomRWrappers.Enumerations;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -45,30 +46,22 @@ namespace PropertyChannels.ViewModel
                 // empty string, so the view shows no selection rather than an error.
                 switch (filterVM.FilterType)
                 {
-                    case EFilterType.Bass:
-                        return EnumDescription.GetDescription(EFilterType.Bass);
-                    case EFilterType.Low:
-                        return EnumDescription.GetDescription(EFilterType.Low);
-                    case EFilterType.High:
-                        return EnumDescription.GetDescription(EFilterType.High);
-                    case EFilterType.Treble:
-                        return EnumDescription.GetDescription(EFilterType.Treble);
-                    case EFilterType.MidHigh:
-                        return EnumDescription.GetDescription(EFilterType.MidHigh);
-                    case EFilterType.MidLow:
-                        return EnumDescription.GetDescription(EFilterType.MidLow);
-                    case EFilterType.Notch:
-                        return EnumDescription.GetDescription(EFilterType.Notch);
-                    case EFilterType.Peak:
-                        return EnumDescription.GetDescription(EFilterType.Peak);
-                    case EFilterType.Unity:
-                        return EnumDescription.GetDescription(EFilterType.Unity);
-                    case EFilterType.Allpass:
-                        return EnumDescription.GetDescription(EFilterType.Allpass);
-                    case EFilterType.HighPass:
-                        return EnumDescription.GetDescription(EFilterType.HighPass);
+                    case EFilterType.LowShelving:
+                        return EnumDescription.GetDescription(EFilterType.LowShelving);
                     case EFilterType.LowPass:
                         return EnumDescription.GetDescription(EFilterType.LowPass);
+                    case EFilterType.HighPass:
+                        return EnumDescription.GetDescription(EFilterType.HighPass);
+                    case EFilterType.HighShelving:
+                        return EnumDescription.GetDescription(EFilterType.HighShelving);
+                    case EFilterType.Notch:
+                        return EnumDescription.GetDescription(EFilterType.Notch);
+                    case EFilterType.PEQ:
+                        return EnumDescription.GetDescription(EFilterType.PEQ);
+                    case EFilterType.None:
+                        return EnumDescription.GetDescription(EFilterType.None);
+                    case EFilterType.AllPass:
+                        return EnumDescription.GetDescription(EFilterType.AllPass);
                     default:
                         return String.Empty;
                 }

@@ -11,7 +11,7 @@ namespace PropertyChannels.ViewModel
         private Model.PhysicalRoom _PhysicalRoom;
         private Model.Subroom _Subroom;
         private Model.Config _Config;
-        private ObservableCollection<RmrProtocol_V10.IWPropertyChannel> _channels;
+        private ObservableCollection<IWPropertyChannel> _channels;
 
         public PropertyListGroupVM(Model.PhysicalRoom physicalRoom, Model.Subroom subroom, Model.Config config, Model.ComponentGroup group, RmrProtocol_V10.ERoutableType routableType)
         {
@@ -19,7 +19,7 @@ namespace PropertyChannels.ViewModel
             _Subroom = subroom;
             _Config = config;
             _Group = group;
-            _channels = new ObservableCollection<RmrProtocol_V10.IWPropertyChannel>();
+            _channels = new ObservableCollection<IWPropertyChannel>();
             RoutableType = routableType;
             RebuildChannels();
         }
