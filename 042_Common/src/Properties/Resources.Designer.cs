@@ -526,6 +526,30 @@ namespace Common.Properties {
             }
         }
         
+        public static string Message_DeleteTemplate {
+            get {
+                return ResourceManager.GetString("Message_DeleteTemplate", resourceCulture);
+            }
+        }
+        
+        public static string Message_DeleteTemplateLibrary {
+            get {
+                return ResourceManager.GetString("Message_DeleteTemplateLibrary", resourceCulture);
+            }
+        }
+        
+        public static string Message_DisregardChanges {
+            get {
+                return ResourceManager.GetString("Message_DisregardChanges", resourceCulture);
+            }
+        }
+        
+        public static string Message_TemplateNameInUse {
+            get {
+                return ResourceManager.GetString("Message_TemplateNameInUse", resourceCulture);
+            }
+        }
+        
         public static string Message_SecureErase_Failure {
             get {
                 return ResourceManager.GetString("Message_SecureErase_Failure", resourceCulture);
@@ -721,6 +745,18 @@ namespace Common.Properties {
         public static string Title_Delete {
             get {
                 return ResourceManager.GetString("Title_Delete", resourceCulture);
+            }
+        }
+        
+        public static string Title_DisregardChanges {
+            get {
+                return ResourceManager.GetString("Title_DisregardChanges", resourceCulture);
+            }
+        }
+        
+        public static string Title_Error {
+            get {
+                return ResourceManager.GetString("Title_Error", resourceCulture);
             }
         }
         

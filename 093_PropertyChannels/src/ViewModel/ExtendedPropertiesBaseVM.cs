@@ -76,7 +76,7 @@ namespace PropertyChannels.ViewModel
                 if (_propertyType == EPropertyType.Group)
                     return (_propertyBase as Interfaces.IPropertyGroup).GroupName;
                 else if (_channels.Count == 1)
-                    return _channels[0].ChannelName;
+                    return _channels[0].Name;
                 else
                     return String.Empty;
             }
@@ -124,7 +124,7 @@ namespace PropertyChannels.ViewModel
 
         public bool AreMetersAvailable
         {
-            get { return EditMode == EEditMode.Designer; }
+            get { return EditMode == EEditMode.Runtime; }
         }
 
         public bool IsSingleChannel

@@ -53,7 +53,7 @@ namespace PropertyChannels.ViewModel
         public FaderVM(IPropertyBase propertyBase,
                        IWPropertyChannel reference,
                        EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner,
-                       EEditMode editMode = EEditMode.Disabled,
+                       EEditMode editMode = EEditMode.Normal,
                        bool canEditRuntime = false) :
             base(propertyBase, reference, editMode, canEditRuntime)
         {
@@ -69,7 +69,7 @@ namespace PropertyChannels.ViewModel
                        IPropertyBase propertyBase,
                        IWPropertyChannel reference,
                        EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner,
-                       EEditMode editMode = EEditMode.Disabled,
+                       EEditMode editMode = EEditMode.Normal,
                        bool canEditRuntime = false,
                        bool allowExpandingGroups = false) :
             base(commMgr, kernelMgr, kernel, physRoom, subroom,

@@ -154,9 +154,7 @@ namespace PropertyChannels.ViewModel
 
         private void _physicalRoom_ObjectNameChanged(ObjectNameChangedEventArg e)
         {
-            if (e.Type == ENameableObjectType.Microphone ||
-                e.Type == ENameableObjectType.StandardMicrophone ||
-                e.Type == ENameableObjectType.HuddleMicrophone)
+            if (e.ObjectType == ENameableObjectType.LogicalComponent)
             {
                 // The new name is compared with the name shown now, which for a single channel
                 // already reads from the renamed model.
@@ -187,7 +185,7 @@ namespace PropertyChannels.ViewModel
             CleanupGroupChannels();
             foreach (IWPropertyChannel channel in _channels)
             {
-                PropertyListChannelVM vmChannel = new PropertyListChannelVM(_physicalRoom, _config, channel.ModelID, channel.RoutableType);
+                PropertyListChannelVM vmChannel = new PropertyListChannelVM(_physicalRoom, _config, channel.ID, (ERoutableType)channel.RoutableType);
                 // The concrete view-model type is picked at runtime from the routable type and
                 // must have a constructor matching this argument order; the last argument turns
                 // off group expansion for the child.
@@ -232,7 +230,7 @@ namespace PropertyChannels.ViewModel
                 }
                 else if (_channels.Count == 1)
                 {
-                    return _channels[0].ChannelName;
+                    return _channels[0].Name;
                 }
                 else
                 {
@@ -352,7 +350,7 @@ namespace PropertyChannels.ViewModel
                 {
                     foreach (IWPropertyChannel newItem in groupBase.Channels)
                     {
-                        if (newItem.ModelID == SelectedReference.ModelID)
+                        if (newItem.ID == SelectedReference.ID)
                         {
                             // The old object is replaced by the rebuilt instance with the same ID,
                             // so edits go to the current object.
@@ -395,11 +393,11 @@ namespace PropertyChannels.ViewModel
         public bool AreMetersAvailable
         {
             // Meters require an Ethernet connection and a chosen reference channel.
-            get { return (_editMode == EEditMode.Ethernet && Reference != null); }
+            get { return (_editMode == EEditMode.Runtime && Reference != null); }
         }
         public bool IsSyncAvailable
         {
-            get { return (EditMode != EEditMode.Serial); }
+            get { return (EditMode != EEditMode.MacroRecord); }
         }
         public EEditMode EditMode
         {
@@ -520,7 +518,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                if (channel.ChannelName == channelName)
+                if (channel.Name == channelName)
                 {
                     return channel;
                 }
@@ -536,7 +534,7 @@ namespace PropertyChannels.ViewModel
             var channel = reference;
             // The filter is applied to the config's output reference objects by the channel's
             // model ID; the result is true if any of them contains it.
-            IEnumerable<OutputReferenceProps> outputRefsContainingPropObj = Config.GetAllOutputRefPropObjs().Where(outputRef => outputRef.ContainsMicRefID(channel.ModelID)).ToList();
+            IEnumerable<OutputReferenceProps> outputRefsContainingPropObj = Config.GetAllOutputRefPropObjs().Where(outputRef => outputRef.ContainsMicRefID(channel.ID)).ToList();
             if (outputRefsContainingPropObj.Any())
             {
                 return true;
@@ -552,7 +550,7 @@ namespace PropertyChannels.ViewModel
                 return false;
             }
             var channel = reference;
-            IEnumerable<GatingGroupProps> gatingGroupsContainingPropObj = Config.GetAllGatingGroupPropObj().Where(gatingG => gatingG.MemberMicIDs.Contains(channel.ModelID)).ToList();
+            IEnumerable<GatingGroupProps> gatingGroupsContainingPropObj = Config.GetAllGatingGroupPropObj().Where(gatingG => gatingG.MemberMicIDs.Contains(channel.ID)).ToList();
             if (gatingGroupsContainingPropObj.Any())
             {
                 return true;
@@ -608,7 +606,7 @@ namespace PropertyChannels.ViewModel
                 if (_propertyType == EPropertyType.Group && EditMode != default(EEditMode))
                 {
                     //since group channels are temp, use ModleID of channel[0]
-                    if (_channels.Count > 0 && channel.ModelID == _channels[0].ModelID)
+                    if (_channels.Count > 0 && channel.ID == _channels[0].ID)
                     {
                         bool alreadyInGatingGroup = AlreadyAssignedToGatingGroup(channel);
                         bool groupItemLineInput = GetLineInputValue(channel);
@@ -649,8 +647,8 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (IWPropertyChannel prop in _channels)
                 {
-                    List<GatingGroupProps> gatingGroupsContainingPropObj = Config.GetAllGatingGroupPropObj().Where(gatingG => gatingG.MemberMicIDs.Contains(prop.ModelID)).ToList();
-                    Config.RemoveMemberFromGatingGroups(prop.ModelID, gatingGroupsContainingPropObj);
+                    List<GatingGroupProps> gatingGroupsContainingPropObj = Config.GetAllGatingGroupPropObj().Where(gatingG => gatingG.MemberMicIDs.Contains(prop.ID)).ToList();
+                    Config.RemoveMemberFromGatingGroups(prop.ID, gatingGroupsContainingPropObj);
                 }
 
             }
@@ -677,19 +675,19 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private IWPropertyChannel CreateTempMicChannelToValidate(IWPropertyChannel wPropertyChannel)
         {
-            CMicrophone microphone = wPropertyChannel as CMicrophone;
+            CMicrophone microphone = wPropertyChannel?.GetRoomRObject() as CMicrophone;
             if (microphone != null)
             {
-                return new CMicrophone(microphone);
+                return new RoomRWrappers.WMicrophone(new CMicrophone(microphone));
             }
-            CStandardMicrophone standardMicrophone = wPropertyChannel as CStandardMicrophone;
+            CStandardMicrophone standardMicrophone = wPropertyChannel?.GetRoomRObject() as CStandardMicrophone;
             if (standardMicrophone != null)
             {
-                return new CStandardMicrophone(standardMicrophone);
+                return new RoomRWrappers.WStandardMicrophone(new CStandardMicrophone(standardMicrophone));
             }
-            if (wPropertyChannel is CHuddleMicrophone)
+            if (wPropertyChannel?.GetRoomRObject() is CHuddleMicrophone)
             {
-                return new CHuddleMicrophone();
+                return new RoomRWrappers.WHuddleMicrophone(new CHuddleMicrophone());
             }
             return null;
         }
@@ -845,7 +843,7 @@ namespace PropertyChannels.ViewModel
                         // 0 and empty.
                         _channels[0].GroupID = GroupID;
                         _channels[0].GroupName = ChannelName;
-                        _channels[0].SetPayloadData(Reference.Payload, true, true);
+                        _channels[0].SetPayloadData(Reference.Payload, true);
                         _channels[0].GroupName = string.Empty;
                         _channels[0].GroupID = 0;
                     }
@@ -854,7 +852,7 @@ namespace PropertyChannels.ViewModel
                 {
                     foreach (IWPropertyChannel channel in _channels)
                     {
-                        channel.SetPayloadData(Reference.Payload, true, true);
+                        channel.SetPayloadData(Reference.Payload, true);
                     }
                 }
                 RaisePropertyChanged(string.Empty);

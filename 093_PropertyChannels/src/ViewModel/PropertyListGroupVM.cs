@@ -71,7 +71,7 @@ namespace PropertyChannels.ViewModel
         {
             // Ordinal-insensitive culture comparison by name; null names sort before others, and
             // equal names keep no set order.
-            return String.Compare(x.ChannelName, y.ChannelName);
+            return String.Compare(x.Name, y.Name);
         }
     }
 }

@@ -21,7 +21,7 @@ namespace PropertyChannels.ViewModel
 
             // The routable type is copied once here, so later changes on the channel are not
             // reflected.
-            RoutableType = _channel.RoutableType;
+            RoutableType = (ERoutableType)_channel.RoutableType;
         }
 
         public IWPropertyChannel Channel

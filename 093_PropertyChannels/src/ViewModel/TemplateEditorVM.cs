@@ -11,6 +11,7 @@ using Common;
 using Common.Enumerations;
 using Common.Properties;
 using RmrProtocol_V10;
+using RoomRWrappers;
 using Templates.View;
 
 namespace PropertyChannels.ViewModel
@@ -166,12 +167,12 @@ namespace PropertyChannels.ViewModel
             get { return SelectedItem != null; }
         }
 
-        public CChannelTemplate EditTemplate
+        public WChannelTemplate EditTemplate
         {
             get { return _editTemplate; }
             set { _editTemplate = value; }
         }
-        private CChannelTemplate _editTemplate = null;
+        private WChannelTemplate _editTemplate = null;
 
         public string TemplateName
         {
@@ -296,37 +297,37 @@ namespace PropertyChannels.ViewModel
             _RemovingTemplate = true;
             TemplateList.Clear();
             _RemovingTemplate = false;
-            TemplateList.Add(new TemplateResourceVM(ERoutableType.MicrophoneAEC));
-            TemplateList.Add(new TemplateResourceVM(ERoutableType.Microphone30));
-            TemplateList.Add(new TemplateResourceVM(ERoutableType.BeamFormingMicrophone));
+            TemplateList.Add(new TemplateResourceVM(ERoutableType.Microphone));
+            TemplateList.Add(new TemplateResourceVM(ERoutableType.StandardMicrophone));
+            TemplateList.Add(new TemplateResourceVM((ERoutableType)Utahsystem.RoutableType.BeamFormingMicrophone));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.CTBeamFormingMicrophone));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.CTHBeamFormingMicrophone));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.CT2BeamFormingMicrophone));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.VoiceLift));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.DialogMicrophone));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.USBReceive));
-            TemplateList.Add(new TemplateResourceVM(ERoutableType.USBReceiveExp));
+            TemplateList.Add(new TemplateResourceVM((ERoutableType)Utahsystem.RoutableType.UsbReceiveExp));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.TelcoReceive));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.VoIPReceive));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.ProcBlock));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.Fader));
-            TemplateList.Add(new TemplateResourceVM(ERoutableType.LineOutput));
+            TemplateList.Add(new TemplateResourceVM((ERoutableType)Utahsystem.RoutableType.LineOutput));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.SpeakerOutput));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.CTSpeakerOutput));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.CTHSpeakerOutput));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.CT2SpeakerOutput));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.USBTransmit));
-            TemplateList.Add(new TemplateResourceVM(ERoutableType.USBTransmitExp));
+            TemplateList.Add(new TemplateResourceVM((ERoutableType)Utahsystem.RoutableType.UsbTransmitExp));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.TelcoTransmit));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.VoIPTransmit));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.HuddleMicrophone));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.HuddleLineInput));
-            TemplateList.Add(new TemplateResourceVM(ERoutableType.HuddleAuxInput));
+            TemplateList.Add(new TemplateResourceVM(ERoutableType.HuddleAuxReceive));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.BluetoothReceive));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.HuddleProcBlock));
-            TemplateList.Add(new TemplateResourceVM(ERoutableType.HuddleLineOutput));
+            TemplateList.Add(new TemplateResourceVM(ERoutableType.HuddleOutput));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.HuddleSpeakerOutput));
-            TemplateList.Add(new TemplateResourceVM(ERoutableType.HuddleAuxOutput));
+            TemplateList.Add(new TemplateResourceVM(ERoutableType.HuddleAuxTransmit));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.BluetoothTransmit));
         }
         /// <summary>
@@ -337,78 +338,78 @@ namespace PropertyChannels.ViewModel
         {
             switch (routableType)
             {
-                case ERoutableType.MicrophoneAEC:
-                    return new CMicrophone();
-                case ERoutableType.Microphone30:
-                    return new CStandardMicrophone();
-                case ERoutableType.BeamFormingMicrophone:
-                    return new CBeamFormingMicrophone();
+                case ERoutableType.Microphone:
+                    return new WMicrophone(new CMicrophone());
+                case ERoutableType.StandardMicrophone:
+                    return new WStandardMicrophone(new CStandardMicrophone());
+                case (ERoutableType)Utahsystem.RoutableType.BeamFormingMicrophone:
+                    return new WBeamFormingMicrophone(new CBeamFormingMicrophone());
                 case ERoutableType.CTBeamFormingMicrophone:
-                    return new CCTBeamFormingMicrophone();
+                    return new WCTBeamFormingMicrophone(new CCTBeamFormingMicrophone());
                 case ERoutableType.CTHBeamFormingMicrophone:
-                    return new CCTHBeamFormingMicrophone();
+                    return new WCTHBeamFormingMicrophone(new CCTHBeamFormingMicrophone());
                 case ERoutableType.CT2BeamFormingMicrophone:
-                    return new CCT2BeamFormingMicrophone();
+                    return new WCT2BeamFormingMicrophone(new CCT2BeamFormingMicrophone());
                 case ERoutableType.Dialog360Microphone:
-                    return new CDialog360Microphone();
+                    return new WDialog360Microphone(new CDialog360Microphone());
                 case ERoutableType.VoiceLift:
-                    return new CVoiceLift();
+                    return new WVoiceLift(new CVoiceLift());
                 case ERoutableType.CTSpeakerOutput:
-                    return new CCTSpeakerOutput();
+                    return new WCTSpeakerOutput(new CCTSpeakerOutput());
                 case ERoutableType.CTHSpeakerOutput:
-                    return new CCTHSpeakerOutput();
+                    return new WCTHSpeakerOutput(new CCTHSpeakerOutput());
                 case ERoutableType.CT2SpeakerOutput:
-                    return new CCT2SpeakerOutput();
+                    return new WCT2SpeakerOutput(new CCT2SpeakerOutput());
                 case ERoutableType.Dialog360SpeakerOutput:
-                    return new CDialog360SpeakerOutput();
+                    return new WDialog360SpeakerOutput(new CDialog360SpeakerOutput());
                 case ERoutableType.DialogMicrophone:
-                    return new CDialogMicrophone();
+                    return new WDialogMicrophone(new CDialogMicrophone());
                 case ERoutableType.USBReceive:
-                    return new CUsbReceive();
-                case ERoutableType.USBReceiveExp:
-                    return new CUsbReceiveExp();
+                    return new WUSBReceive(new CUsbReceive());
+                case (ERoutableType)Utahsystem.RoutableType.UsbReceiveExp:
+                    return new WUSBReceiveExp(new CUsbReceiveExp());
                 case ERoutableType.TelcoReceive:
-                    return new CTelcoReceive();
+                    return new WTelcoReceive(new CTelcoReceive());
                 case ERoutableType.VoIPReceive:
-                    return new CVoipReceive();
-                case ERoutableType.AuxReceive:
+                    return new WVoIPReceive(new CVoipReceive());
+                case (ERoutableType)Utahsystem.RoutableType.SkypeReceive:
                     return new WSkypeReceive(new CVoipReceive());
                 case ERoutableType.ProcBlock:
-                    return new CProcBlock();
+                    return new WProcBlock(new CProcBlock());
                 case ERoutableType.Fader:
-                    return new CFader();
-                case ERoutableType.LineOutput:
-                    return new COutput();
+                    return new WFader(new CFader());
+                case (ERoutableType)Utahsystem.RoutableType.LineOutput:
+                    return new WOutput(new COutput());
                 case ERoutableType.SpeakerOutput:
-                    return new CSpeakerOutput();
+                    return new WSpeakerOutput(new CSpeakerOutput());
                 case ERoutableType.USBTransmit:
-                    return new CUsbTransmit();
-                case ERoutableType.USBTransmitExp:
-                    return new CUsbTransmitExp();
+                    return new WUSBTransmit(new CUsbTransmit());
+                case (ERoutableType)Utahsystem.RoutableType.UsbTransmitExp:
+                    return new WUSBTransmitExp(new CUsbTransmitExp());
                 case ERoutableType.TelcoTransmit:
-                    return new CTelcoTransmit();
+                    return new WTelcoTransmit(new CTelcoTransmit());
                 case ERoutableType.VoIPTransmit:
-                    return new CVoipTransmit();
-                case ERoutableType.AuxTransmit:
+                    return new WVoIPTransmit(new CVoipTransmit());
+                case (ERoutableType)Utahsystem.RoutableType.SkypeTransmit:
                     return new WSkypeTransmit(new CVoipTransmit());
                 case ERoutableType.HuddleMicrophone:
-                    return new CHuddleMicrophone();
+                    return new WHuddleMicrophone(new CHuddleMicrophone());
                 case ERoutableType.HuddleLineInput:
-                    return new CHuddleLineInput();
-                case ERoutableType.HuddleAuxInput:
-                    return new CHuddleAuxReceive();
+                    return new WHuddleLineInput(new CHuddleLineInput());
+                case ERoutableType.HuddleAuxReceive:
+                    return new WHuddleAuxReceive(new CHuddleAuxReceive());
                 case ERoutableType.BluetoothReceive:
-                    return new CBluetoothReceive();
+                    return new WBluetoothReceive(new CBluetoothReceive());
                 case ERoutableType.HuddleProcBlock:
-                    return new CHuddleProcBlock();
-                case ERoutableType.HuddleLineOutput:
-                    return new CHuddleOutput();
+                    return new WHuddleProcBlock(new CHuddleProcBlock());
+                case ERoutableType.HuddleOutput:
+                    return new WHuddleOutput(new CHuddleOutput());
                 case ERoutableType.HuddleSpeakerOutput:
-                    return new CHuddleSpeakerOutput();
-                case ERoutableType.HuddleAuxOutput:
-                    return new CHuddleAuxTransmit();
+                    return new WHuddleSpeakerOutput(new CHuddleSpeakerOutput());
+                case ERoutableType.HuddleAuxTransmit:
+                    return new WHuddleAuxTransmit(new CHuddleAuxTransmit());
                 case ERoutableType.BluetoothTransmit:
-                    return new CBluetoothTransmit();
+                    return new WBluetoothTransmit(new CBluetoothTransmit());
                 default:
                     return null;
             }
@@ -424,9 +425,9 @@ namespace PropertyChannels.ViewModel
             var baseName = "Unknown";
             switch (routableType)
             {
-                case ERoutableType.MicrophoneAEC:               baseName = "MicrophoneAEC";         break;
-                case ERoutableType.Microphone30:                baseName = "Microphone";            break;
-                case ERoutableType.BeamFormingMicrophone:       baseName = "BeamformingMic";        break;
+                case ERoutableType.Microphone:               baseName = "MicrophoneAEC";         break;
+                case ERoutableType.StandardMicrophone:                baseName = "Microphone";            break;
+                case (ERoutableType)Utahsystem.RoutableType.BeamFormingMicrophone:       baseName = "BeamformingMic";        break;
                 case ERoutableType.CTBeamFormingMicrophone:     baseName = "CTBeamformingMic";      break;
                 case ERoutableType.CTHBeamFormingMicrophone:    baseName = "CTHBeamformingMic";     break;
                 case ERoutableType.CT2BeamFormingMicrophone:    baseName = "BeamformingMic360";     break;
@@ -438,27 +439,27 @@ namespace PropertyChannels.ViewModel
                 case ERoutableType.Dialog360SpeakerOutput:      baseName = "Dialog360SpeakerOutput";break;
                 case ERoutableType.DialogMicrophone:            baseName = "DialogMicrophone";      break;
                 case ERoutableType.USBReceive:                  baseName = "USBRx";                 break;
-                case ERoutableType.USBReceiveExp:               baseName = "xUSBRx";                break;
+                case (ERoutableType)Utahsystem.RoutableType.UsbReceiveExp:               baseName = "xUSBRx";                break;
                 case ERoutableType.TelcoReceive:                baseName = "TelcoRx";               break;
                 case ERoutableType.VoIPReceive:                 baseName = "VoIPRx";                break;
-                case ERoutableType.AuxReceive:                  baseName = "SkypeRx";               break;
+                case (ERoutableType)Utahsystem.RoutableType.SkypeReceive:                  baseName = "SkypeRx";               break;
                 case ERoutableType.ProcBlock:                   baseName = "ProcBlock";             break;
                 case ERoutableType.Fader:                       baseName = "Fader";                 break;
-                case ERoutableType.LineOutput:                  baseName = "MicLineOutput";         break;
+                case (ERoutableType)Utahsystem.RoutableType.LineOutput:                  baseName = "MicLineOutput";         break;
                 case ERoutableType.SpeakerOutput:               baseName = "SpeakerOutput";         break;
                 case ERoutableType.USBTransmit:                 baseName = "USBTx";                 break;
-                case ERoutableType.USBTransmitExp:              baseName = "xUSBTx";                break;
+                case (ERoutableType)Utahsystem.RoutableType.UsbTransmitExp:              baseName = "xUSBTx";                break;
                 case ERoutableType.TelcoTransmit:               baseName = "TelcoTx";               break;
                 case ERoutableType.VoIPTransmit:                baseName = "VoIPTx";                break;
-                case ERoutableType.AuxTransmit:                 baseName = "SkypeTx";               break;
+                case (ERoutableType)Utahsystem.RoutableType.SkypeTransmit:                 baseName = "SkypeTx";               break;
                 case ERoutableType.HuddleMicrophone:            baseName = "HuddleMicrophone";      break;
                 case ERoutableType.HuddleLineInput:             baseName = "HuddleLineInput";       break;
-                case ERoutableType.HuddleAuxInput:              baseName = "HuddleMobileRx";        break;
+                case ERoutableType.HuddleAuxReceive:              baseName = "HuddleMobileRx";        break;
                 case ERoutableType.BluetoothReceive:            baseName = "BluetoothRx";           break;
                 case ERoutableType.HuddleProcBlock:             baseName = "HuddleProcBlock";       break;
-                case ERoutableType.HuddleLineOutput:            baseName = "HuddleMicLineOutput";   break;
+                case ERoutableType.HuddleOutput:            baseName = "HuddleMicLineOutput";   break;
                 case ERoutableType.HuddleSpeakerOutput:         baseName = "HuddleSpeakerOutput";   break;
-                case ERoutableType.HuddleAuxOutput:             baseName = "HuddleMobileTx";        break;
+                case ERoutableType.HuddleAuxTransmit:             baseName = "HuddleMobileTx";        break;
                 case ERoutableType.BluetoothTransmit:           baseName = "BluetoothTx";           break;
             }
             string uniqueStr = "";
@@ -493,7 +494,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void ExecuteImportCommand(object e)
         {
-            ImportDlg.ShowImportDialog(EActiveProduct.ConsoleAI, TemplateManager);
+            ImportDlg.ShowImportDialog(EActiveProduct.All, TemplateManager);
             RefreshTemplateList();
         }
         /// <summary>
@@ -518,7 +519,7 @@ namespace PropertyChannels.ViewModel
         private ICommand _exportCommand = null;
         private void ExecuteExportCommand(object e)
         {
-            ExportDlg.ShowExportDialog(EActiveProduct.ConsoleAI, TemplateManager);
+            ExportDlg.ShowExportDialog(EActiveProduct.All, TemplateManager);
         }
         public bool CanExportCommand(object e)
         {

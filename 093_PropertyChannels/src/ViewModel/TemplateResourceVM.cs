@@ -1,6 +1,7 @@
 using Common;
 using CommonResources.Properties;
 using RmrProtocol_V10;
+using RoomRWrappers;
 using ViewModelSupport;
 
 namespace PropertyChannels.ViewModel
@@ -21,7 +22,7 @@ namespace PropertyChannels.ViewModel
             New = 1
         }
 
-        public TemplateResourceVM(CChannelTemplate item)
+        public TemplateResourceVM(WChannelTemplate item)
         {
             ResourceType = EResourceType.Item;
             Item = item;
@@ -36,7 +37,7 @@ namespace PropertyChannels.ViewModel
         #endregion
         #region Publics
         public EResourceType ResourceType { get; }
-        public CChannelTemplate Item { get; }
+        public WChannelTemplate Item { get; }
         public ERoutableType RoutableType
         {
             get

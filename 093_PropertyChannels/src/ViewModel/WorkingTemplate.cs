@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using RmrProtocol_V10;
+using RoomRWrappers;
 using ViewModelSupport;
 
 namespace PropertyChannels.ViewModel
@@ -13,8 +14,8 @@ namespace PropertyChannels.ViewModel
     {
         #region Construction
 
-        private readonly CChannelTemplate _initialTemplate;
-        public WorkingTemplate(CChannelTemplate channelTemplate)
+        private readonly WChannelTemplate _initialTemplate;
+        public WorkingTemplate(WChannelTemplate channelTemplate)
         {
             // _editTemplate is always null at this point in the constructor, so this unsubscribe
             // has no effect.
@@ -22,7 +23,7 @@ namespace PropertyChannels.ViewModel
                 _editTemplate.PropertyChanged -= _editTemplate_PropertyChanged;
 
             _initialTemplate = channelTemplate;
-            _editTemplate = new CChannelTemplate(_initialTemplate);
+            _editTemplate = new WChannelTemplate(_initialTemplate);
             _editTemplate.PropertyChanged += _editTemplate_PropertyChanged;
         }
 
@@ -44,7 +45,7 @@ namespace PropertyChannels.ViewModel
         #region Publics
 
         /// <summary>
-        /// Dirty means the copy no longer equals the original under CChannelTemplate.Equals, so
+        /// Dirty means the copy no longer equals the original under WChannelTemplate.Equals, so
         /// undoing an edit by hand clears the dirty flag again.
         /// </summary>
         public bool IsDirty
@@ -52,7 +53,7 @@ namespace PropertyChannels.ViewModel
             get { return !_initialTemplate.Equals(_editTemplate); }
         }
 
-        private CChannelTemplate _editTemplate = null;
+        private WChannelTemplate _editTemplate = null;
 
         public string TemplateName
         {
@@ -123,7 +124,7 @@ namespace PropertyChannels.ViewModel
         {
             if (_editTemplate != null)
                 _editTemplate.PropertyChanged -= _editTemplate_PropertyChanged;
-            _editTemplate = new CChannelTemplate(_initialTemplate);
+            _editTemplate = new WChannelTemplate(_initialTemplate);
             _editTemplate.PropertyChanged += _editTemplate_PropertyChanged;
             ResetViewChannel();
         }
