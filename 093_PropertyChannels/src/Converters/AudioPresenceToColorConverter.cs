@@ -28,17 +28,17 @@ namespace PropertyChannels.Converters
 
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            if (!(value is RmrProtocol_V10.EAudioPresenceValue))
+            if (!(value is EAudioPresenceValue))
                 return null;
 
-           RmrProtocol_V10.EAudioPresenceValue state = (RmrProtocol_V10.EAudioPresenceValue)value;
+           EAudioPresenceValue state = (EAudioPresenceValue)value;
            switch (state)
            {
-               case RmrProtocol_V10.EAudioPresenceValue.NotPresent:
+               case EAudioPresenceValue.ENone:
                    return NotPresentBrush;
-               case RmrProtocol_V10.EAudioPresenceValue.Present:
+               case EAudioPresenceValue.Present:
                     return PresentBrush;
-               case RmrProtocol_V10.EAudioPresenceValue.Clipping:
+               case EAudioPresenceValue.Clipping:
                     return ClippingBrush;
                default:
                     return NotPresentBrush;

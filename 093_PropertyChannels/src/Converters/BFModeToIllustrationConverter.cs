@@ -14,14 +14,14 @@ namespace PropertyChannels.Converters
         {
             // The 'as' conversion gives null for a null input or any other type, so the HasValue
             // check below is enough.
-            var val = value as RmrProtocol_V10.EBFMode?;
+            var val = value as RoomRWrappers.Enumerations.EBFMode?;
             if (val != null && val.HasValue)
             {
                 switch (val.Value)
                 {
-                    case RmrProtocol_V10.EBFMode.MOD1:
+                    case RoomRWrappers.Enumerations.EBFMode.Mode1:
                         return new BitmapImage(new Uri(@"/Common;component/Icons/BFMode1Diagram.png", UriKind.Relative));
-                    case RmrProtocol_V10.EBFMode.MOD2:
+                    case RoomRWrappers.Enumerations.EBFMode.Mode2:
                         return new BitmapImage(new Uri(@"/Common;component/Icons/BFMode2Diagram.png", UriKind.Relative));
                 }
             }

@@ -20,98 +20,80 @@ namespace PropertyChannels.Converters
 
             switch (channelType)
             {
-                case RmrProtocol_V10.ERoutableType.ANALOGINPUT:
+                case RmrProtocol_V10.ERoutableType.BasicMicrophone:
                     return Application.Current.Resources["BasicMicrophoneColorBrush"];
-                case RmrProtocol_V10.ERoutableType.AUTOMIXER:
+                case RmrProtocol_V10.ERoutableType.Beamforming2Mic:
                     return Application.Current.Resources["BeamFormerColorBrush"];
-                case RmrProtocol_V10.ERoutableType.BEAMFORMER:
+                case RmrProtocol_V10.ERoutableType.CTBeamFormingMicrophone:
                     return Application.Current.Resources["BeamFormerColorBrush"];
-                case RmrProtocol_V10.ERoutableType.BEAMIND:
-                    return Application.Current.Resources["BeamFormerColorBrush"];
-                case RmrProtocol_V10.ERoutableType.DYNBLKRES:
-                    return Application.Current.Resources["BeamFormerColorBrush"];
-                case RmrProtocol_V10.ERoutableType.BEAMFORMERGR:
-                    return Application.Current.Resources["BeamFormerColorBrush"];
-                case RmrProtocol_V10.ERoutableType.BLUETOOTHRX:
+                case RmrProtocol_V10.ERoutableType.BluetoothRx:
                     return Application.Current.Resources["BluetoothRxColorBrush"];
-                case RmrProtocol_V10.ERoutableType.BLUETOOTHTX:
+                case RmrProtocol_V10.ERoutableType.BluetoothTx:
                     return Application.Current.Resources["BluetoothTxColorBrush"];
-                case RmrProtocol_V10.ERoutableType.DANTEINPUT:
+                case RmrProtocol_V10.ERoutableType.DanteInput:
                     return Application.Current.Resources["DanteInputColorBrush"];
-                case RmrProtocol_V10.ERoutableType.DANTEOUTPUT:
+                case RmrProtocol_V10.ERoutableType.DanteOutput:
                     return Application.Current.Resources["DanteOutputColorBrush"];
-                case RmrProtocol_V10.ERoutableType.DIALOGMIC:
+                case RmrProtocol_V10.ERoutableType.DialogMicrophone:
                     return Application.Current.Resources["DialogMicrophoneColorBrush"];
-                case RmrProtocol_V10.ERoutableType.FADER:
+                case RmrProtocol_V10.ERoutableType.Fader:
                     return Application.Current.Resources["FaderColorBrush"];
-                case RmrProtocol_V10.ERoutableType.FARENDRX:
+                case RmrProtocol_V10.ERoutableType.HuddleAuxRx:
                     return Application.Current.Resources["AuxRxColorBrush"];
-                case RmrProtocol_V10.ERoutableType.FARENDTX:
+                case RmrProtocol_V10.ERoutableType.HuddleAuxTx:
                     return Application.Current.Resources["AuxTxColorBrush"];
-                case RmrProtocol_V10.ERoutableType.LINEINPUT:
+                case RmrProtocol_V10.ERoutableType.LineInput:
                     return Application.Current.Resources["LineInputColorBrush"];
-                case RmrProtocol_V10.ERoutableType.MICPOD:
+                case RmrProtocol_V10.ERoutableType.Microphone:
                     return Application.Current.Resources["MicrophoneColorBrush"];
-                case RmrProtocol_V10.ERoutableType.OUTPUTCHANNEL:
+                case RmrProtocol_V10.ERoutableType.Output:
                     return Application.Current.Resources["OutputColorBrush"];
-                case RmrProtocol_V10.ERoutableType.PROCBLOCK:
+                case RmrProtocol_V10.ERoutableType.ProcBlock:
                     return Application.Current.Resources["ProcBlockColorBrush"];
-                case RmrProtocol_V10.ERoutableType.SPKROUTPUT:
+                case RmrProtocol_V10.ERoutableType.CTSpeaker:
                     return Application.Current.Resources["SpeakerOutputColorBrush"];
-                case RmrProtocol_V10.ERoutableType.TELCORX:
+                case RmrProtocol_V10.ERoutableType.TelcoRx:
                     return Application.Current.Resources["LineInputColorBrush"];
-                case RmrProtocol_V10.ERoutableType.TELCOTX:
+                case RmrProtocol_V10.ERoutableType.TelcoTx:
                     return Application.Current.Resources["MicrophoneColorBrush"];
-                case RmrProtocol_V10.ERoutableType.TELCOOUTPUT:
-                    return Application.Current.Resources["OutputColorBrush"];
-                case RmrProtocol_V10.ERoutableType.TELCOOUTPUTGR:
-                    return Application.Current.Resources["OutputGRColorBrush"];
-                case RmrProtocol_V10.ERoutableType.USBOUT:
+                case RmrProtocol_V10.ERoutableType.XUSBTx:
                     return Application.Current.Resources["ProcBlockColorBrush"];
-                case RmrProtocol_V10.ERoutableType.ROOMMICINPUT:
+                case RmrProtocol_V10.ERoutableType.RoomInputChannel:
                     return Application.Current.Resources["RoomInputColorBrush"];
-                case RmrProtocol_V10.ERoutableType.ROOMOUTPUT:
+                case RmrProtocol_V10.ERoutableType.RoomOutputChannel:
                     return Application.Current.Resources["RoomOutputColorBrush"];
-                case RmrProtocol_V10.ERoutableType.SKYPERX:
+                case RmrProtocol_V10.ERoutableType.SkypeRx:
                     return Application.Current.Resources["SkypeRxColorBrush"];
-                case RmrProtocol_V10.ERoutableType.SKYPETX:
+                case RmrProtocol_V10.ERoutableType.SkypeTx:
                     return Application.Current.Resources["SkypeTxColorBrush"];
-                case RmrProtocol_V10.ERoutableType.SPEAKEROUTPUT:
+                case RmrProtocol_V10.ERoutableType.SpeakerOutput:
                     return Application.Current.Resources["SpeakerOutputColorBrush"];
-                case RmrProtocol_V10.ERoutableType.SPKROUTPUTGR:
+                case RmrProtocol_V10.ERoutableType.OutputGR:
                     return Application.Current.Resources["SpeakerOutputColorBrush"];
-                case RmrProtocol_V10.ERoutableType.SPEAKEROUTPUTGR:
+                case RmrProtocol_V10.ERoutableType.CTHSpeaker:
                     return Application.Current.Resources["SpeakerOutputColorBrush"];
-                case RmrProtocol_V10.ERoutableType.SPKROUTPUTIND:
+                case RmrProtocol_V10.ERoutableType.CT2Speaker:
                     return Application.Current.Resources["SpeakerOutputColorBrush"];
-                case RmrProtocol_V10.ERoutableType.SPKROUTPUTDYN:
-                    return Application.Current.Resources["SpeakerOutputColorBrush"];
-                case RmrProtocol_V10.ERoutableType.STANDARDMIC:
+                case RmrProtocol_V10.ERoutableType.StandardMicrophone:
                     return Application.Current.Resources["StandardMicrophoneColorBrush"];
-                case RmrProtocol_V10.ERoutableType.TELCORECEIVE:
+                case RmrProtocol_V10.ERoutableType.TelcoReceive:
                     return Application.Current.Resources["TelcoRxColorBrush"];
-                case RmrProtocol_V10.ERoutableType.TELCOTRANSMIT:
+                case RmrProtocol_V10.ERoutableType.TelcoTransmit:
                     return Application.Current.Resources["TelcoTxColorBrush"];
-                case RmrProtocol_V10.ERoutableType.USBRECEIVE:
+                case RmrProtocol_V10.ERoutableType.UsbReceive:
                     return Application.Current.Resources["USBRxColorBrush"];
-                case RmrProtocol_V10.ERoutableType.USBTRANSMIT:
+                case RmrProtocol_V10.ERoutableType.UsbTransmit:
                     return Application.Current.Resources["USBTxColorBrush"];
-                case RmrProtocol_V10.ERoutableType.VOIPRECEIVE:
+                case RmrProtocol_V10.ERoutableType.VoipReceive:
                     return Application.Current.Resources["VoIPRxColorBrush"];
-                case RmrProtocol_V10.ERoutableType.VOIPTRANSMIT:
+                case RmrProtocol_V10.ERoutableType.VoipTransmit:
                     return Application.Current.Resources["VoIPTxColorBrush"];
-                case RmrProtocol_V10.ERoutableType.WPROP_RECEIVE:
+                case RmrProtocol_V10.ERoutableType.VoipRx:
                     return Application.Current.Resources["USBRxColorBrush"];
-                case RmrProtocol_V10.ERoutableType.WPROP_TRANSMIT:
+                case RmrProtocol_V10.ERoutableType.VoipTx:
                     return Application.Current.Resources["USBTxColorBrush"];
-                case RmrProtocol_V10.ERoutableType.MIXERBLOCK:
+                case RmrProtocol_V10.ERoutableType.MixerBlock:
                     return Application.Current.Resources["MixerBlockColorBrush"];
-                case RmrProtocol_V10.ERoutableType.FVGATINGGROUP:
-                    return Application.Current.Resources["FVGatingGroupColorBrush"];
-                case RmrProtocol_V10.ERoutableType.SOUNDREINFORCEMENT:
-                    return Application.Current.Resources["SoundReinforcementColorBrush"];
-                case RmrProtocol_V10.ERoutableType.CAMERA:
-                    return Application.Current.Resources["CameraColorBrush"];
                 default:
                     return Brushes.Transparent;
             }
@@ -135,12 +117,6 @@ namespace PropertyChannels.Converters
 
             switch (channelType)
             {
-                case RmrProtocol_V10.ERoutableType.MIXERBLOCK:
-                    return Application.Current.Resources["MixerBlockThumbnailColorBrush"];
-                case RmrProtocol_V10.ERoutableType.FVGATINGGROUP:
-                    return Application.Current.Resources["FVGatingGroupThumbnailColorBrush"];
-                case RmrProtocol_V10.ERoutableType.GROUP:
-                    return Application.Current.Resources["GroupThumbnailColorBrush"];
                 default:
                     return Convert(value, targetType, parameter, culture);
             }

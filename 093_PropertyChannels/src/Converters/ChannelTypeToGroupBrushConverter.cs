@@ -22,74 +22,52 @@ namespace PropertyChannels.Converters {
                 return null;
             var type = (ERoutableType) value;
             switch (type) {
-                case ERoutableType.Undefined:
+                case ERoutableType.Unknown:
                     return FindBrush("UndefinedGroupColorBrush");
                 case ERoutableType.BasicMicrophone:
                     return FindBrush("BasicMicrophoneGroupColorBrush");
-                case ERoutableType.BeamFormingMicrophone:
+                case ERoutableType.Beamforming2Mic:
                     return FindBrush("BeamFormerGroupColorBrush");
-                case ERoutableType.BluetoothReceive:
+                case ERoutableType.Bluetooth_Receive:
                     return FindBrush("BluetoothRxGroupColorBrush");
-                case ERoutableType.BluetoothTransmit:
+                case ERoutableType.Bluetooth_Transmit:
                     return FindBrush("BluetoothTxGroupColorBrush");
                 // These four types share the beam-former colour rather than having their own.
-                case ERoutableType.CameraMicrophone:
-                case ERoutableType.MixMinusMicrophone:
-                case ERoutableType.OutputMonitorMicrophone:
-                case ERoutableType.SkypeTransmit:
+                case ERoutableType.SkypeTx:
                     return FindBrush("BeamFormerGroupColorBrush");
                 // These four types share the speaker-output colour with Speaker and
                 // SpeakerChannel.
-                case ERoutableType.SpeakerPhone:
-                case ERoutableType.PublicAddress:
-                case ERoutableType.OutputMonitorSpeaker:
-                case ERoutableType.SkypeReceive:
+                case ERoutableType.SkypeRx:
                     return FindBrush("SpeakerOutputGroupColorBrush");
-                case ERoutableType.DanteDig:
+                case ERoutableType.DanteInput:
                     return FindBrush("DanteInputGroupColorBrush");
-                case ERoutableType.DanteDog:
+                case ERoutableType.DanteOutput:
                     return FindBrush("DanteOutputGroupColorBrush");
                 case ERoutableType.DialogMicrophone:
                     return FindBrush("DialogMicrophoneGroupColorBrush");
                 case ERoutableType.Fader:
                     return FindBrush("FaderGroupColorBrush");
-                case ERoutableType.MobileReceive:
-                    return FindBrush("AuxRxGroupColorBrush");
-                case ERoutableType.MobileTransmit:
-                    return FindBrush("AuxTxGroupColorBrush");
                 case ERoutableType.LineInput:
                     return FindBrush("LineInputGroupColorBrush");
                 case ERoutableType.Microphone:
                     return FindBrush("MicrophoneGroupColorBrush");
                 case ERoutableType.Output:
                     return FindBrush("OutputGroupColorBrush");
-                case ERoutableType.ProcessingBlock:
+                case ERoutableType.ProcBlock:
                     return FindBrush("ProcBlockGroupColorBrush");
-                case ERoutableType.Speaker:
+                case ERoutableType.SpeakerOutput:
                     return FindBrush("SpeakerOutputGroupColorBrush");
-                case ERoutableType.Input:
-                    return FindBrush("LineInputGroupColorBrush");
-                case ERoutableType.MicInput:
-                    return FindBrush("MicrophoneGroupColorBrush");
-                case ERoutableType.LineOutput:
-                    return FindBrush("OutputGroupColorBrush");
-                case ERoutableType.DynamicOutputGr:
+                case ERoutableType.OutputGR:
                     return FindBrush("OutputGRColorBrush");
                 // This uses the "ProcBlockColorBrush" key, not "ProcBlockGroupColorBrush", so the
                 // dictionary must hold both keys.
-                case ERoutableType.ProcessingBlockAEC:
+                case ERoutableType.HuddleProcBlock:
                     return FindBrush("ProcBlockColorBrush");
-                case ERoutableType.RoomLinkInput:
+                case ERoutableType.RoomInputChannel:
                     return FindBrush("RoomInputGroupColorBrush");
-                case ERoutableType.RoomLinkOutput:
+                case ERoutableType.RoomOutputChannel:
                     return FindBrush("RoomOutputGroupColorBrush");
                 // Radio types reuse the Skype receive and transmit brush keys.
-                case ERoutableType.RadioReceive:
-                    return FindBrush("SkypeRxGroupColorBrush");
-                case ERoutableType.RadioTransmit:
-                    return FindBrush("SkypeTxGroupColorBrush");
-                case ERoutableType.SpeakerChannel:
-                    return FindBrush("SpeakerOutputGroupColorBrush");
                 case ERoutableType.StandardMicrophone:
                     return FindBrush("StandardMicrophoneGroupColorBrush");
                 case ERoutableType.TelcoReceive:
@@ -105,12 +83,10 @@ namespace PropertyChannels.Converters {
                 case ERoutableType.VoipTransmit:
                     return FindBrush("VoIPTxGroupColorBrush");
                 // The second USB pair shares brushes with the first.
-                case ERoutableType.USBReceive2:
+                case ERoutableType.XUSBRx:
                     return FindBrush("USBRxGroupColorBrush");
-                case ERoutableType.USBTransmit2:
+                case ERoutableType.XUSBTx:
                     return FindBrush("USBTxGroupColorBrush");
-                case ERoutableType.SoundReinforcement:
-                    return FindBrush("SoundReinforcementGroupColorBrush");
             }
             // Enum values without a case, DigitalCaptureInput among them, fall back to the
             // undefined colour.

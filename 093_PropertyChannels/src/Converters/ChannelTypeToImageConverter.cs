@@ -42,72 +42,48 @@ namespace PropertyChannels.Converters
 			var type = (ERoutableType) value;
 			switch (type)
 			{
-				case ERoutableType.Undefined:
+				case ERoutableType.Unknown:
 					break;
 				case ERoutableType.BasicMicrophone:
 					return BitmapToImageSource(Resources.Input);
-				case ERoutableType.BeamFormingMicrophone:
+				case ERoutableType.Beamforming2Mic:
 					return BitmapToImageSource(Resources.BeamformingMic);
-				case ERoutableType.BluetoothReceive:
+				case ERoutableType.Bluetooth_Receive:
 					return BitmapToImageSource(Resources.BluetoothRx);
-				case ERoutableType.BluetoothTransmit:
+				case ERoutableType.Bluetooth_Transmit:
 					return BitmapToImageSource(Resources.BluetoothTx);
-				// These four types reuse the beam-forming mic icon.
-				case ERoutableType.CameraMicrophone:
-				case ERoutableType.MixMinusMicrophone:
-				case ERoutableType.OutputMonitorMicrophone:
-				case ERoutableType.SkypeTransmit:
+				// This type reuses the beam-forming mic icon.
+				case ERoutableType.SkypeTx:
 					return BitmapToImageSource(Resources.BeamformingMic);
-				case ERoutableType.SoundReinforcement:
-					return BitmapToImageSource(Resources.SoundReinforcement);
-				case ERoutableType.SpeakerPhone:
-				case ERoutableType.PublicAddress:
-				case ERoutableType.OutputMonitorSpeaker:
-				case ERoutableType.SkypeReceive:
+				case ERoutableType.SkypeRx:
 					return BitmapToImageSource(Resources.Speaker);
-				case ERoutableType.DanteDig:
+				case ERoutableType.DanteInput:
 					return BitmapToImageSource(Resources.DanteRx);
-				case ERoutableType.DanteDog:
+				case ERoutableType.DanteOutput:
 					return BitmapToImageSource(Resources.DanteTx);
 				case ERoutableType.DialogMicrophone:
 					return BitmapToImageSource(Resources.DialogMic);
 				case ERoutableType.Fader:
 					return BitmapToImageSource(Resources.Fader);
-				case ERoutableType.MobileReceive:
-					return BitmapToImageSource(Resources.MobileRx);
-				case ERoutableType.MobileTransmit:
-					return BitmapToImageSource(Resources.MobileTx);
 				case ERoutableType.LineInput:
 					return BitmapToImageSource(Resources.Input);
 				case ERoutableType.Microphone:
 					return BitmapToImageSource(Resources.Input);
 				case ERoutableType.Output:
 					return BitmapToImageSource(Resources.Output);
-				case ERoutableType.ProcessingBlock:
+				case ERoutableType.ProcBlock:
 					return BitmapToImageSource(Resources.ProcessingBlock);
-				case ERoutableType.Speaker:
+				case ERoutableType.SpeakerOutput:
 					return BitmapToImageSource(Resources.Speaker);
-				case ERoutableType.Input:
-					return BitmapToImageSource(Resources.Input);
-				case ERoutableType.MicInput:
-					return BitmapToImageSource(Resources.Input);
-				case ERoutableType.LineOutput:
+				case ERoutableType.OutputGR:
 					return BitmapToImageSource(Resources.Output);
-				case ERoutableType.DynamicOutputGr:
-					return BitmapToImageSource(Resources.Output);
-				case ERoutableType.ProcessingBlockAEC:
+				case ERoutableType.HuddleProcBlock:
 					return BitmapToImageSource(Resources.ProcessingBlock);
-				case ERoutableType.RoomLinkInput:
+				case ERoutableType.RoomInputChannel:
 					return BitmapToImageSource(Resources.RoomLinkIn);
-				case ERoutableType.RoomLinkOutput:
+				case ERoutableType.RoomOutputChannel:
 					return BitmapToImageSource(Resources.RoomLinkOut);
 				// Radio types reuse the Skype receive and transmit icons.
-				case ERoutableType.RadioReceive:
-					return BitmapToImageSource(Resources.SkypeRx);
-				case ERoutableType.RadioTransmit:
-					return BitmapToImageSource(Resources.SkypeTx);
-				case ERoutableType.SpeakerChannel:
-					return BitmapToImageSource(Resources.Speaker);
 				case ERoutableType.StandardMicrophone:
 					return BitmapToImageSource(Resources.Input);
 				case ERoutableType.TelcoReceive:
@@ -122,12 +98,10 @@ namespace PropertyChannels.Converters
 					return BitmapToImageSource(Resources.VoIPRx);
 				case ERoutableType.VoipTransmit:
 					return BitmapToImageSource(Resources.VoIPTx);
-				case ERoutableType.USBReceive2:
+				case ERoutableType.XUSBRx:
 					return BitmapToImageSource(Resources.USBRx);
-				case ERoutableType.USBTransmit2:
+				case ERoutableType.XUSBTx:
 					return BitmapToImageSource(Resources.USBTx);
-                case ERoutableType.DigitalCaptureInput:
-                    return BitmapToImageSource(Resources.CameraImage);
             }
 			// Types without a case get no icon. This differs from the brush converter, which falls
 			// back to a colour.

@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Data;
 using System.Windows.Media;
 using RmrProtocol_V10;
+using RoomRWrappers.Enumerations;
 
 namespace PropertyChannels.Converters {
     /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Data;
 using RmrProtocol_V10;
+using RoomRWrappers.Enumerations;
 
 namespace PropertyChannels.Converters {
     public class MicLineSwitchToSliderConverter : IValueConverter {

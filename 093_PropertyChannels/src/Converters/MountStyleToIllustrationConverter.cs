@@ -1,4 +1,5 @@
 using RmrProtocol_V10;
+using RoomRWrappers.Enumerations;
 using System;
 using System.Windows.Data;
 using System.Windows.Media.Imaging;
@@ -20,8 +21,8 @@ namespace PropertyChannels.Converters
             {
                 switch (mountStyleValue.Value)
                 {
-                    // Floor has no illustration, so the image stays empty.
-                    case EBFMMountStyle.Floor:
+                    // Auto (the factory preset) has no illustration, so the image stays empty.
+                    case EBFMMountStyle.Auto:
                         return null;
                     case EBFMMountStyle.Ceiling:
                         // A new BitmapImage is created on each call, and the relative pack URI is

@@ -15,6 +15,14 @@ namespace PropertyChannels.ViewModel
             this.im = im;
         }
 
+        /// <summary>
+        /// The magnitude.
+        /// </summary>
+        public double Abs()
+        {
+            return System.Math.Sqrt(re * re + im * im);
+        }
+
         public static Complex operator +(Complex a, Complex b)
         {
             return new Complex(a.re + b.re, a.im + b.im);

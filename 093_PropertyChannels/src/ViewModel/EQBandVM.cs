@@ -8,6 +8,7 @@ namespace PropertyChannels.ViewModel
     using System.Windows;
     using System.Windows.Input;
     using ViewModelSupport;
+    using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 
     /// <summary>
     /// Nested ViewModel providing a single EQ Band to the <see cref="GraphicEqualizerVM"/>
@@ -116,7 +117,7 @@ namespace PropertyChannels.ViewModel
                 {
                     // A group ID of 0 marks a non-group band; group writes go through the
                     // reference unless the edit mode is AccessAvoid.
-                    if (_groupID > 0 && EditMode != EEditMode.AccessAvoid)
+                    if (_groupID > 0 && EditMode != EEditMode.MacroRecord)
                     {
                         SetGroupEqFilter(value);
                     }

@@ -1418,7 +1418,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         public override string ToString()
         {
-            return _refChannel.ChannelName;
+            return (_refChannel as IRChannel)?.ChannelName;
         }
 
         public Visibility PhasePathVisibility

@@ -132,7 +132,7 @@ namespace PropertyChannels.ViewModel
         {
             // This equals the grid's own x positions only if Frequency_Min is equal to
             // HertzLines[0].
-            return (Math.Log10(x) - Math.Log10(RoomRWrappers.WFilter.Frequency_Min)) * _hScale;
+            return (Math.Log10(x) - Math.Log10((double)RoomRWrappers.WFilter.Frequency_Min)) * _hScale;
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace PropertyChannels.ViewModel
         internal float GetFrequency(double value)
         {
             // Inverse of GetX. It uses the _hScale set by the last SizeChanged call.
-            return (float)Math.Pow(10, Math.Log10(RoomRWrappers.WFilter.Frequency_Min) + (value / _hScale));
+            return (float)Math.Pow(10, Math.Log10((double)RoomRWrappers.WFilter.Frequency_Min) + (value / _hScale));
         }
 
         /// <summary>

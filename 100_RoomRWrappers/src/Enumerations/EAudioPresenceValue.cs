@@ -6,6 +6,9 @@ namespace RoomRWrappers.Enumerations
     /// </summary>
     public enum EAudioPresenceValue : byte
     {
-        ENone = 0
+        ENone = 0,
+        // 093's presence colours: audio present, and audio clipping
+        Present = 1,
+        Clipping = 2
     }
 }
