@@ -14,7 +14,7 @@ namespace RmrProtocol_V10
     /// files it lacks. Each such class declares its properties, their property IDs and child objects
     /// in its constructor; the values, XML and payload layouts follow from that declaration.
     /// </summary>
-    public abstract class CRoomRObj : IRRoomRObj, INotifyPropertyChanged
+    public abstract partial class CRoomRObj : IRRoomRObj, INotifyPropertyChanged
     {
         #region Declaration
 

@@ -7,6 +7,7 @@ using PropertyChannels.Interfaces;
 using PropertyChannels.View;
 using RmrProtocol_V10;
 using System.Collections.Specialized;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Input;
@@ -88,7 +89,7 @@ namespace PropertyChannels.ViewModel
             // Subscribe to channels added later, as well as to those already present, so changes
             // from the devices reach the view.
             this._channels.CollectionChanged += _channels_CollectionChanged;
-            foreach (RmrProtocol_V10.CFader channel in this._channels)
+            foreach (RmrProtocol_V10.CFader channel in this._channels.Select(p => p.GetRoomRObject()))
                 channel.PropertyChanged += channel_PropertyChanged;
 
             this._vChannel = new PropertyChannels.View.Fader();
@@ -109,8 +110,8 @@ namespace PropertyChannels.ViewModel
             // for the new one.
             if (AreMetersAvailable)
             {
-                (this.Reference as CFader).MetersEnable = true;
-                (this.Reference as CFader).AudioPresence.Enable = true;
+                (this.Reference?.GetRoomRObject() as CFader).MetersEnable = true;
+                (this.Reference?.GetRoomRObject() as CFader).AudioPresence.Enable = true;
             }
         }
 
@@ -122,11 +123,11 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (this.Reference as CFader).MetersEnable = false;
-                (this.Reference as CFader).AudioPresence.Enable = false;
+                (this.Reference?.GetRoomRObject() as CFader).MetersEnable = false;
+                (this.Reference?.GetRoomRObject() as CFader).AudioPresence.Enable = false;
             }
 
-            foreach (RmrProtocol_V10.CFader channel in this._channels)
+            foreach (RmrProtocol_V10.CFader channel in this._channels.Select(p => p.GetRoomRObject()))
                 channel.PropertyChanged -= channel_PropertyChanged;
             this._channels.CollectionChanged -= _channels_CollectionChanged;
 
@@ -143,8 +144,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (this.Reference as CFader).MetersEnable = false;
-                (this.Reference as CFader).AudioPresence.Enable = false;
+                (this.Reference?.GetRoomRObject() as CFader).MetersEnable = false;
+                (this.Reference?.GetRoomRObject() as CFader).AudioPresence.Enable = false;
             }
 
             return;
@@ -154,8 +155,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (this.Reference as CFader).MetersEnable = true;
-                (this.Reference as CFader).AudioPresence.Enable = true;
+                (this.Reference?.GetRoomRObject() as CFader).MetersEnable = true;
+                (this.Reference?.GetRoomRObject() as CFader).AudioPresence.Enable = true;
             }
 
             return;
@@ -181,11 +182,11 @@ namespace PropertyChannels.ViewModel
             // Add and remove are handled separately, because one event can carry both new and old
             // items, as a replace does.
             if (e.NewItems != null)
-                foreach (RmrProtocol_V10.CFader channel in e.NewItems)
+                foreach (RmrProtocol_V10.CFader channel in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                     channel.PropertyChanged += channel_PropertyChanged;
 
             if (e.OldItems != null)
-                foreach (RmrProtocol_V10.CFader channel in e.OldItems)
+                foreach (RmrProtocol_V10.CFader channel in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                     channel.PropertyChanged -= channel_PropertyChanged;
         }
 
@@ -245,7 +246,7 @@ namespace PropertyChannels.ViewModel
                     // A group in an editable mode writes through group addressing; otherwise
                     // auto-apply writes to every channel, and plain mode writes only to the
                     // reference.
-                    if ((this._propertyType == EPropertyType.Group) && (EditMode != EEditMode.Disabled))
+                    if ((this._propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
                         SetGroupMute(value);
                     else if (this.IsAutoApply)
                         SetCommonMute(value);
@@ -264,7 +265,7 @@ namespace PropertyChannels.ViewModel
                 bool isFirst = true;
                 byte lastMute = 0;
 
-                foreach (CFader channel in this._channels)
+                foreach (CFader channel in this._channels.Select(p => p.GetRoomRObject()))
                 {
                     if (isFirst)
                     {
@@ -280,19 +281,19 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceMute()
         {
-            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((this.Reference as CFader).Mute);
+            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((this.Reference?.GetRoomRObject() as CFader).Mute);
         }
 
         private void SetCommonMute(EActiveState value)
         {
             byte mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
-            foreach (CFader channel in this._channels)
+            foreach (CFader channel in this._channels.Select(p => p.GetRoomRObject()))
                 channel.Mute = mute;
         }
 
         private void SetReferenceMute(EActiveState value)
         {
-            (this.Reference as CFader).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (this.Reference?.GetRoomRObject() as CFader).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
         }
 
         private void SetGroupMute(EActiveState value)
@@ -302,7 +303,7 @@ namespace PropertyChannels.ViewModel
             // address the single channel again.
             this.Reference.GroupName = this.ChannelName;
             this.Reference.GroupID = this.GroupID;
-            (this.Reference as CFader).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (this.Reference?.GetRoomRObject() as CFader).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
             this.Reference.GroupName = string.Empty;
             this.Reference.GroupID = 0;
         }
@@ -319,7 +320,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if ((this._propertyType == EPropertyType.Group) && (EditMode != EEditMode.Disabled))
+                    if ((this._propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
                         SetGroupGain(value);
                     else if (this.IsAutoApply)
                         SetCommonGain(value);
@@ -364,7 +365,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if ((this._propertyType == EPropertyType.Group) && (EditMode != EEditMode.Disabled))
+                    if ((this._propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
                         SetGroupGainMin(value);
                     else if (this.IsAutoApply)
                         SetCommonGainMin(value);
@@ -384,7 +385,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if ((this._propertyType == EPropertyType.Group) && (EditMode != EEditMode.Disabled))
+                    if ((this._propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
                         SetGroupGainMax(value);
                     else if (this.IsAutoApply)
                         SetCommonGainMax(value);
@@ -396,18 +397,18 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGain()
         {
-            return (this.Reference as CFader).Gain;
+            return (this.Reference?.GetRoomRObject() as CFader).Gain;
         }
 
         private void SetCommonGain(decimal value)
         {
-            foreach (CFader channel in this._channels)
+            foreach (CFader channel in this._channels.Select(p => p.GetRoomRObject()))
                 channel.Gain = value;
         }
 
         private void SetReferenceGain(decimal value)
         {
-            (this.Reference as CFader).Gain = value;
+            (this.Reference?.GetRoomRObject() as CFader).Gain = value;
         }
 
         private void SetGroupGain(decimal value)
@@ -416,7 +417,7 @@ namespace PropertyChannels.ViewModel
             // GroupID/GroupName goes to the whole group. The clearing must stay after the write.
             this.Reference.GroupID = this.GroupID;
             this.Reference.GroupName = this.ChannelName;
-            (this.Reference as CFader).Gain = value;
+            (this.Reference?.GetRoomRObject() as CFader).Gain = value;
             this.Reference.GroupName = string.Empty;
             this.Reference.GroupID = 0;
         }
@@ -428,7 +429,7 @@ namespace PropertyChannels.ViewModel
 
             // Gain, minimum and maximum are compared together, so a difference in any one of them
             // makes the group indeterminate.
-            foreach (CFader channel in this._channels)
+            foreach (CFader channel in this._channels.Select(p => p.GetRoomRObject()))
             {
                 if (isFirst)
                 {
@@ -445,50 +446,50 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMin()
         {
-            return (this.Reference as CFader).GainMin;
+            return (this.Reference?.GetRoomRObject() as CFader).GainMin;
         }
 
         private void SetCommonGainMin(decimal value)
         {
-            foreach (CFader channel in this._channels)
+            foreach (CFader channel in this._channels.Select(p => p.GetRoomRObject()))
                 channel.GainMin = value;
         }
 
         private void SetReferenceGainMin(decimal value)
         {
-            (this.Reference as CFader).GainMin = value;
+            (this.Reference?.GetRoomRObject() as CFader).GainMin = value;
         }
 
         private void SetGroupGainMin(decimal value)
         {
             this.Reference.GroupID = this.GroupID;
             this.Reference.GroupName = this.ChannelName;
-            (this.Reference as CFader).GainMin = value;
+            (this.Reference?.GetRoomRObject() as CFader).GainMin = value;
             this.Reference.GroupName = string.Empty;
             this.Reference.GroupID = 0;
         }
 
         private decimal ReferenceGainMax()
         {
-            return (this.Reference as CFader).GainMax;
+            return (this.Reference?.GetRoomRObject() as CFader).GainMax;
         }
 
         private void SetCommonGainMax(decimal value)
         {
-            foreach (CFader channel in this._channels)
+            foreach (CFader channel in this._channels.Select(p => p.GetRoomRObject()))
                 channel.GainMax = value;
         }
 
         private void SetReferenceGainMax(decimal value)
         {
-            (this.Reference as CFader).GainMax = value;
+            (this.Reference?.GetRoomRObject() as CFader).GainMax = value;
         }
 
         private void SetGroupGainMax(decimal value)
         {
             this.Reference.GroupID = this.GroupID;
             this.Reference.GroupName = this.ChannelName;
-            (this.Reference as CFader).GainMax = value;
+            (this.Reference?.GetRoomRObject() as CFader).GainMax = value;
             this.Reference.GroupName = string.Empty;
             this.Reference.GroupID = 0;
         }
@@ -508,7 +509,7 @@ namespace PropertyChannels.ViewModel
         {
             get 
             {
-                return (Reference as CFader).OutputMeter.Level; 
+                return (Reference?.GetRoomRObject() as CFader).OutputMeter.Level; 
             }
         }
 
@@ -516,7 +517,7 @@ namespace PropertyChannels.ViewModel
         {
             get 
             {
-                return (EAudioPresenceValue) (Reference as CFader).AudioPresence.PresenceValue;
+                return (EAudioPresenceValue) (Reference?.GetRoomRObject() as CFader).AudioPresence.PresenceValue;
             }
         }
 
@@ -537,7 +538,7 @@ namespace PropertyChannels.ViewModel
             // Shows the busy cursor while the values are sent.
             UIServices.SetBusyState();
 
-            if ((this._propertyType == EPropertyType.Group) && (EditMode != EEditMode.Disabled))
+            if ((this._propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
             {
                 // With no channels there is nothing to apply, so the group command is skipped.
                 if (this._channels.Count > 0)
@@ -545,9 +546,9 @@ namespace PropertyChannels.ViewModel
                     Reference.GroupID = this.GroupID;
                     Reference.GroupName = this.ChannelName;
 
-                    (Reference as CFader).Gain = (Reference as CFader).Gain;
-                    (Reference as CFader).GainMax = (Reference as CFader).GainMax;
-                    (Reference as CFader).GainMin = (Reference as CFader).GainMin;
+                    (Reference?.GetRoomRObject() as CFader).Gain = (Reference?.GetRoomRObject() as CFader).Gain;
+                    (Reference?.GetRoomRObject() as CFader).GainMax = (Reference?.GetRoomRObject() as CFader).GainMax;
+                    (Reference?.GetRoomRObject() as CFader).GainMin = (Reference?.GetRoomRObject() as CFader).GainMin;
 
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -557,11 +558,11 @@ namespace PropertyChannels.ViewModel
             {
                 // Each channel reads the reference again, so the reference's own values are copied
                 // to the others; Gain is written before the limits.
-                foreach (CFader channel in this._channels)
+                foreach (CFader channel in this._channels.Select(p => p.GetRoomRObject()))
                 {
-                    channel.Gain = (Reference as CFader).Gain;
-                    channel.GainMax = (Reference as CFader).GainMax;
-                    channel.GainMin = (Reference as CFader).GainMin;
+                    channel.Gain = (Reference?.GetRoomRObject() as CFader).Gain;
+                    channel.GainMax = (Reference?.GetRoomRObject() as CFader).GainMax;
+                    channel.GainMin = (Reference?.GetRoomRObject() as CFader).GainMin;
                 }
             }
 
@@ -591,21 +592,21 @@ namespace PropertyChannels.ViewModel
         {
             UIServices.SetBusyState();
 
-            if ((this._propertyType == EPropertyType.Group) && (EditMode != EEditMode.Disabled))
+            if ((this._propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
             {
                 if (this._channels.Count > 0)
                 {
                     Reference.GroupID = this.GroupID;
                     Reference.GroupName = this.ChannelName;
-                    (Reference as CFader).Mute = ((Reference as CFader).Mute);
+                    (Reference?.GetRoomRObject() as CFader).Mute = ((Reference?.GetRoomRObject() as CFader).Mute);
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CFader channel in this._channels)
-                    channel.Mute = ((Reference as CFader).Mute);
+                foreach (CFader channel in this._channels.Select(p => p.GetRoomRObject()))
+                    channel.Mute = ((Reference?.GetRoomRObject() as CFader).Mute);
             }
 
             this.RaisePropertyChanged("MuteIndeterminate");

@@ -560,7 +560,7 @@ namespace PropertyChannels.ViewModel
 
         private bool IsHuddle(IWPropertyChannel channelProps)
         {
-            return (channelProps is CHuddleMicrophone);
+            return (channelProps?.GetRoomRObject() is CHuddleMicrophone);
         }
 
         /// <summary>
@@ -569,17 +569,17 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         protected bool GetLineInputValue(IWPropertyChannel channelProps)
         {
-            CMicrophone mic = channelProps as CMicrophone;
+            CMicrophone mic = channelProps?.GetRoomRObject() as CMicrophone;
             if (mic != null)
             {
                 return mic.LineInput;
             }
-            CStandardMicrophone standardMic = channelProps as CStandardMicrophone;
+            CStandardMicrophone standardMic = channelProps?.GetRoomRObject() as CStandardMicrophone;
             if (standardMic != null)
             {
                 return standardMic.LineInput;
             }
-            CHuddleMicrophone huddleMic = channelProps as CHuddleMicrophone;
+            CHuddleMicrophone huddleMic = channelProps?.GetRoomRObject() as CHuddleMicrophone;
             if (huddleMic != null)
             {
                 return huddleMic.LineInput;
@@ -597,7 +597,7 @@ namespace PropertyChannels.ViewModel
             needToPrompt = false;
             // If any channel is a huddle microphone, the removal goes ahead without asking the
             // user.
-            bool groupChannelsUpdateLineInputCheckBox = _channels.Any(c => c is CHuddleMicrophone);
+            bool groupChannelsUpdateLineInputCheckBox = _channels.Any(c => c.GetRoomRObject() is CHuddleMicrophone);
             bool lineInputIsOn = GetLineInputValue(targetProps);
             foreach (IWPropertyChannel channel in _channels)
             {
@@ -662,7 +662,7 @@ namespace PropertyChannels.ViewModel
                         IEnumerator<GatingGroup> gatingGroups = PhysicalRoom.GetGatingGroups().GetEnumerator();
                         gatingGroups.MoveNext();
                         GatingGroup gG = gatingGroups.Current;
-                        Config.GetGatingGroupPropObj(gG.ID).AddMicrophone((prop as CHuddleMicrophone).ModelID);
+                        Config.GetGatingGroupPropObj(gG.ID).AddMicrophone((prop?.GetRoomRObject() as CHuddleMicrophone).ModelID);
                     }
                 }
             }

@@ -1,0 +1,76 @@
+using System;
+
+namespace RmrProtocol_V10
+{
+    /// <summary>
+    /// A channel's meters and presence as the property panels read them: the panel showing a
+    /// channel sets MetersEnable and its presences' Enable while it shows the channel, and reads
+    /// each meter's Level and each presence's PresenceValue, which the meter service fills in. The
+    /// meters carry the channel's location and their meter type (100's EMeterType numbers).
+    /// </summary>
+    public abstract partial class CRoomRObj
+    {
+        private bool _MetersEnable;
+        private CAudioPresence _AudioPresence;
+        private CGatePresence _GatePresence;
+        private CMeter _PreGainMeter, _PostGainMeter, _PostProcessMeter, _PostGateMeter, _ERLMeter, _ERLEMeter, _OutputMeter, _InputMeter, _PTTPreGainMeter;
+
+        public bool MetersEnable
+        {
+            get { return _MetersEnable; }
+            set { _MetersEnable = value; OnPropertyChanged("MetersEnable"); }
+        }
+
+        public CAudioPresence AudioPresence { get { return _AudioPresence ?? (_AudioPresence = new CAudioPresence { LocationID = LocationID }); } }
+
+        public CGatePresence GatePresence { get { return _GatePresence ?? (_GatePresence = new CGatePresence { LocationID = LocationID }); } }
+
+        public CMeter PreGainMeter { get { return Meter(ref _PreGainMeter, 1); } }
+
+        public CMeter PostGainMeter { get { return Meter(ref _PostGainMeter, 2); } }
+
+        public CMeter PostProcessMeter { get { return Meter(ref _PostProcessMeter, 3); } }
+
+        public CMeter ERLMeter { get { return Meter(ref _ERLMeter, 6); } }
+
+        public CMeter ERLEMeter { get { return Meter(ref _ERLEMeter, 7); } }
+
+        public CMeter PostGateMeter { get { return Meter(ref _PostGateMeter, 8); } }
+
+        public CMeter InputMeter { get { return Meter(ref _InputMeter, 9); } }
+
+        public CMeter OutputMeter { get { return Meter(ref _OutputMeter, 10); } }
+
+        public CMeter PTTPreGainMeter { get { return Meter(ref _PTTPreGainMeter, 1); } }
+
+        private CMeter Meter(ref CMeter meter, Byte meterType)
+        {
+            return meter ?? (meter = new CMeter { LocationID = LocationID, MeterType = meterType });
+        }
+    }
+
+    /// <summary>
+    /// Whether the panel wants this presence reported.
+    /// </summary>
+    public partial class CAudioPresence
+    {
+        private bool _Enable;
+
+        public bool Enable
+        {
+            get { return _Enable; }
+            set { _Enable = value; OnPropertyChanged("Enable"); }
+        }
+    }
+
+    public partial class CGatePresence
+    {
+        private bool _Enable;
+
+        public bool Enable
+        {
+            get { return _Enable; }
+            set { _Enable = value; OnPropertyChanged("Enable"); }
+        }
+    }
+}
