@@ -1,0 +1,9 @@
+namespace C1_WPFControlsLibrary
+{
+    /// <summary>
+    /// The microphone's coarse (pre-amplifier) gain fader.
+    /// </summary>
+    public class CoarseGain : GainControl
+    {
+    }
+}
