@@ -1281,5 +1281,28 @@ namespace Common.Properties {
                 return ResourceManager.GetString("WouldYouLikeToInstallNowQuestionMark", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   093's channel-type icons, which the tree holds no images for: blank 16x16 placeholders.
+        /// </summary>
+        public static System.Drawing.Bitmap BeamformingMic => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap BluetoothRx => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap BluetoothTx => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap DanteRx => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap DanteTx => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap DialogMic => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap Fader => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap Input => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap Output => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap ProcessingBlock => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap RoomLinkIn => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap RoomLinkOut => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap Speaker => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap TelcoRx => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap TelcoTx => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap USBRx => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap USBTx => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap VoIPRx => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap VoIPTx => new System.Drawing.Bitmap(16, 16);
     }
 }
