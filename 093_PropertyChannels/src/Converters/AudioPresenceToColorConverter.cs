@@ -36,7 +36,7 @@ namespace PropertyChannels.Converters
            {
                case EAudioPresenceValue.ENone:
                    return NotPresentBrush;
-               case EAudioPresenceValue.Present:
+               case EAudioPresenceValue.EPresent:
                     return PresentBrush;
                case EAudioPresenceValue.Clipping:
                     return ClippingBrush;
