@@ -843,7 +843,7 @@ namespace PropertyChannels.ViewModel
                         // 0 and empty.
                         _channels[0].GroupID = GroupID;
                         _channels[0].GroupName = ChannelName;
-                        _channels[0].SetPayloadData(Reference.Payload, true);
+                        ((CRoomRObj)_channels[0].GetRoomRObject()).SetPayloadData(Reference.Payload, true, true);
                         _channels[0].GroupName = string.Empty;
                         _channels[0].GroupID = 0;
                     }
@@ -852,7 +852,7 @@ namespace PropertyChannels.ViewModel
                 {
                     foreach (IWPropertyChannel channel in _channels)
                     {
-                        channel.SetPayloadData(Reference.Payload, true);
+                        ((CRoomRObj)channel.GetRoomRObject()).SetPayloadData(Reference.Payload, true, true);
                     }
                 }
                 RaisePropertyChanged(string.Empty);
