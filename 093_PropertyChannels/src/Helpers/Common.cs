@@ -51,6 +51,7 @@ namespace PropertyChannels.Helpers
                 case RoutableType.TelcoReceive: return typeof(TelcoRxVM);
                 case RoutableType.VoipReceive: return typeof(VoipReceiveVM);
                 case RoutableType.SkypeReceive: return typeof(SkypeReceiveVM);
+                case RoutableType.ProcBlock: return typeof(ProcBlockVM);
                 case RoutableType.Fader: return typeof(FaderVM);
                 case RoutableType.OUTPUT: return typeof(OutputVM);
                 case RoutableType.OutputGR: return typeof(OutputGRVM);
