@@ -14,7 +14,8 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using TNScheduledEvents.Properties;
-using TNScheduledEvents.View;
+using GRScheduledEvents.View;
+using GRScheduledEvents.ViewModel;
 using ZalviVio;
 using ViewModelSupport;
 
@@ -54,11 +55,11 @@ namespace TNScheduledEvents.ViewModel
 
         public class ScheduledEventDescriptorSortComparer : System.Collections.Generic.IComparer<ScheduledEventDescriptor>
         {
-            NaturalComparer2 naturalComparer;
+            NaturalComparer naturalComparer;
 
             public ScheduledEventDescriptorSortComparer()
             {
-                naturalComparer = new NaturalComparer2();
+                naturalComparer = new NaturalComparer();
             }
 
             /// <summary>
@@ -67,7 +68,7 @@ namespace TNScheduledEvents.ViewModel
             /// </summary>
             public int Compare(ScheduledEventDescriptor? x, ScheduledEventDescriptor? y)
             {
-                return naturalComparer.DoCompare(x.EventName, y.EventName);
+                return naturalComparer.Compare(x.EventName, y.EventName);
             }
         }
 
@@ -220,7 +221,7 @@ namespace TNScheduledEvents.ViewModel
 
             } while (((from item in this.ScheduledEventItems where item.EventName == newName select item).Count()) > 0);
 
-            TNScheduledEvents.View.AddEditScheduledEventDlg addEvtDlg = new TNScheduledEvents.View.AddEditScheduledEventDlg();
+            GRScheduledEvents.View.AddEditScheduledEventDlg addEvtDlg = new GRScheduledEvents.View.AddEditScheduledEventDlg();
 
             addEvtDlg.Owner = System.Windows.Application.Current.MainWindow;
 
@@ -253,7 +254,7 @@ namespace TNScheduledEvents.ViewModel
         {
             if (null != _selectedScheduledEventValue)
             {
-                TNScheduledEvents.View.AddEditScheduledEventDlg addEvtDlg = new TNScheduledEvents.View.AddEditScheduledEventDlg();
+                GRScheduledEvents.View.AddEditScheduledEventDlg addEvtDlg = new GRScheduledEvents.View.AddEditScheduledEventDlg();
 
                 addEvtDlg.Owner = System.Windows.Application.Current.MainWindow;
 
@@ -326,23 +327,23 @@ namespace TNScheduledEvents.ViewModel
                 // blank.
                 switch (evt.EventType)
                 {
-                    case Common.Utahsystem.EScheduledEventType.OneTimeEvent:
+                    case Common.Utahsystem.EScheduledEventType.OneTime:
                         schedEvent.EventType = Resources.OneTime;
                         break;
-                    case Common.Utahsystem.EScheduledEventType.DailyEvent:
+                    case Common.Utahsystem.EScheduledEventType.Daily:
                         schedEvent.EventType = Resources.Daily;
                         break;
-                    case Common.Utahsystem.EScheduledEventType.WeeklyEvent:
+                    case Common.Utahsystem.EScheduledEventType.Weekly:
                         schedEvent.EventType = Resources.Weekly;
                         break;
-                    case Common.Utahsystem.EScheduledEventType.MonthlyEvent:
+                    case Common.Utahsystem.EScheduledEventType.Monthly:
                         schedEvent.EventType = Resources.Monthly;
                         break;
                 }
 
                 // Monthly events show no start date, because the date part only supplies the day
                 // of month (see Day below), not a real first occurrence.
-                if (Common.Utahsystem.EScheduledEventType.MonthlyEvent == evt.EventType)
+                if (Common.Utahsystem.EScheduledEventType.Monthly == evt.EventType)
                 {
                     schedEvent.StartDate = "-";
                 }
@@ -369,29 +370,29 @@ namespace TNScheduledEvents.ViewModel
                 // Recurrence text appears only for monthly events that recur by ordinal weekday,
                 // for example Resources.The followed by Resources.Second; weekly, daily, one-time
                 // and day-of-month monthly events show "-".
-                if (Common.Utahsystem.EScheduledEventType.WeeklyEvent == evt.EventType)
+                if (Common.Utahsystem.EScheduledEventType.Weekly == evt.EventType)
                 {
                     schedEvent.Recurrence = "-";
                 }
-                else if (Common.Utahsystem.EScheduledEventType.MonthlyEvent == evt.EventType && Common.Utahsystem.EMonthlyRecurrenceType.DaysRecurrence != evt.MonthlyRecurrence)
+                else if (Common.Utahsystem.EScheduledEventType.Monthly == evt.EventType && Common.Utahsystem.EMonthlyRecurrenceType.Specific != evt.MonthlyRecurrence)
                 {
                     string recurrenceText = "";
 
                     switch (evt.MonthlyRecurrence)
                     {
-                        case Common.Utahsystem.EMonthlyRecurrenceType.FirstRecurrence:
+                        case Common.Utahsystem.EMonthlyRecurrenceType.First:
                             recurrenceText = Resources.First;
                             break;
-                        case Common.Utahsystem.EMonthlyRecurrenceType.SecondRecurrence:
+                        case Common.Utahsystem.EMonthlyRecurrenceType.Second:
                             recurrenceText = Resources.Second;
                             break;
-                        case Common.Utahsystem.EMonthlyRecurrenceType.ThirdRecurrence:
+                        case Common.Utahsystem.EMonthlyRecurrenceType.Third:
                             recurrenceText = Resources.Third;
                             break;
-                        case Common.Utahsystem.EMonthlyRecurrenceType.FourthRecurrence:
+                        case Common.Utahsystem.EMonthlyRecurrenceType.Fourth:
                             recurrenceText = Resources.Fourth;
                             break;
-                        case Common.Utahsystem.EMonthlyRecurrenceType.LastRecurrence:
+                        case Common.Utahsystem.EMonthlyRecurrenceType.Last:
                             recurrenceText = Resources.Last;
                             break;
                     }
@@ -405,7 +406,7 @@ namespace TNScheduledEvents.ViewModel
 
                 // For day-of-month monthly events the day is taken from the start time, so a start
                 // of the 15th displays "15".
-                if (Common.Utahsystem.EScheduledEventType.MonthlyEvent == evt.EventType && Common.Utahsystem.EMonthlyRecurrenceType.DaysRecurrence == evt.MonthlyRecurrence)
+                if (Common.Utahsystem.EScheduledEventType.Monthly == evt.EventType && Common.Utahsystem.EMonthlyRecurrenceType.Specific == evt.MonthlyRecurrence)
                 {
                     schedEvent.Day = evt.StartTime.Day.ToString();
                 }
@@ -417,7 +418,7 @@ namespace TNScheduledEvents.ViewModel
                 // Weekday names are listed for weekly events and for ordinal-weekday monthly
                 // events. Index 0 is Sunday through index 6 Saturday, joined with ", ". With no
                 // day flagged the result is an empty string, not "-".
-                if (Common.Utahsystem.EScheduledEventType.WeeklyEvent == evt.EventType || (Common.Utahsystem.EScheduledEventType.MonthlyEvent == evt.EventType && Common.Utahsystem.EMonthlyRecurrenceType.DaysRecurrence != evt.MonthlyRecurrence))
+                if (Common.Utahsystem.EScheduledEventType.Weekly == evt.EventType || (Common.Utahsystem.EScheduledEventType.Monthly == evt.EventType && Common.Utahsystem.EMonthlyRecurrenceType.Specific != evt.MonthlyRecurrence))
                 {
                     schedEvent.Weekdays = "";
 
@@ -481,11 +482,11 @@ namespace TNScheduledEvents.ViewModel
 
                 // If the event has no action command, CommandLine stays null and the column is
                 // blank.
-                RmrProtocol_V10.CCommand? cmd = _physRoom.GetEventActionCmd(Common.Utahsystem.EEventType.ScheduledEvent, evt.ID);
+                RmrProtocol_V10.CCommand? cmd = _physRoom.GetEventActionCmd(Common.Utahsystem.EEventType.Timer, evt.ID);
 
                 if (null != cmd)
                 {
-                    schedEvent.CommandLine = BinaryProcessor.BinaryCmdToString(cmd, _physRoom, UtahPlatforms.TN_Engine, null);
+                    schedEvent.CommandLine = BinaryProcessor.BinaryCmdToString(cmd, _physRoom, UtahPlatforms.Timp, null);
                 }
 
                 schedEventDescrips.Add(schedEvent);
