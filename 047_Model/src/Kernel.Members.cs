@@ -147,7 +147,7 @@ namespace Model
             SolutionName = string.Empty;
             if (!snub)
             {
-                _systemRoom = new PhysicalRoom(SYSTEM_ROOM_ID, DEFAULT_ROOM_HEIGHT, DEFAULT_ROOM_WIDTH, "System", 0, new List<uint>(), true, 0, true);
+                _systemRoom = FollowRoom(new PhysicalRoom(SYSTEM_ROOM_ID, DEFAULT_ROOM_HEIGHT, DEFAULT_ROOM_WIDTH, "System", 0, new List<uint>(), true, 0, true));
                 AddCameraToSystemPool();
             }
         }
@@ -394,8 +394,27 @@ namespace Model
             string roomName = GetAllObjectNames().Contains(name) ? CreateDefaultObjectName(name, EPhysicalComponentType.Invalid, string.Empty, false, 1, GetAllObjectNames()) : name;
             List<uint> dividerPins = Enumerable.Repeat(0u, numDividers).ToList();
             PhysicalRoom room = new PhysicalRoom(roomID, height, width, roomName, numDividers, dividerPins, abcNaming, _physRooms.Count);
-            _physRooms.Add(roomID, room);
+            _physRooms.Add(roomID, FollowRoom(room));
             PhysRoomAddDeleteEvt?.Invoke(true, roomID);
+            return room;
+        }
+
+        /// <summary>
+        /// Hands a room's change of its scheduled events on as the kernel's own, which the timers
+        /// lists follow.
+        /// </summary>
+        private PhysicalRoom FollowRoom(PhysicalRoom room)
+        {
+            if (room != null)
+            {
+                room.PropertyChanged += (sender, e) =>
+                {
+                    if (e.PropertyName == "ScheduledEvents")
+                    {
+                        RaisePropertyChanged(e.PropertyName);
+                    }
+                };
+            }
             return room;
         }
 

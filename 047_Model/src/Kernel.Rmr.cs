@@ -181,11 +181,11 @@ namespace Model
                     _pLinkAllocations[allocation.ID] = new PLinkDeviceAllocation(allocation.DeviceID, allocation.PhysRoomID);
                 }
 
-                _systemRoom = cKernel.SystemRoom == null ? null : new PhysicalRoom(cKernel.SystemRoom, GetRoomChannelNames, commandConsumer);
+                _systemRoom = cKernel.SystemRoom == null ? null : FollowRoom(new PhysicalRoom(cKernel.SystemRoom, GetRoomChannelNames, commandConsumer));
                 _physRooms.Clear();
                 foreach (CPhysicalRoom cPhysRoom in NotNull(cKernel.PhysicalRooms))
                 {
-                    _physRooms.Add(cPhysRoom.ID, new PhysicalRoom(cPhysRoom, GetRoomChannelNames, commandConsumer));
+                    _physRooms.Add(cPhysRoom.ID, FollowRoom(new PhysicalRoom(cPhysRoom, GetRoomChannelNames, commandConsumer)));
                 }
 
                 _gpioPins.Clear();

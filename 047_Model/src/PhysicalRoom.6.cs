@@ -204,6 +204,7 @@ namespace Model {
                 // but never assigned here.
                 evt.WeeklyRecurrenceDays = weekDayRecurrence;
                 evt.MonthlyRecurrence = monthlyRecurrence;
+                RaisePropertyChanged("ScheduledEvents");
             }
         }
 
@@ -212,6 +213,7 @@ namespace Model {
             // IDs increase and are never reused after deletion.
             scheduledEvt.ID = NextScheduledEventID++;
             _scheduledEvents.Add(scheduledEvt.ID, scheduledEvt);
+            RaisePropertyChanged("ScheduledEvents");
             return scheduledEvt.ID;
         }
 
@@ -229,6 +231,7 @@ namespace Model {
                 // keep matching numeric values.
                 DeleteEventAction((EEventType)(EEventTriggerType.TIMER), ID);
                 _scheduledEvents.Remove(ID);
+                RaisePropertyChanged("ScheduledEvents");
             }
         }
         public void AddMacro(Macro m) {
