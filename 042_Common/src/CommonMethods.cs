@@ -92,5 +92,20 @@ namespace Common
                 }
             }
         }
+
+        /// <summary>
+        /// The lowest ID from 1 up that the list does not hold: 1, 2 and 4 give 3 (114_TNModelWrappers
+        /// numbers a new truth table entry so).
+        /// </summary>
+        public static uint? FirstMissing(IEnumerable<uint> ids)
+        {
+            HashSet<uint> used = new HashSet<uint>(ids);
+            uint id = 1;
+            while (used.Contains(id))
+            {
+                id++;
+            }
+            return id;
+        }
     }
 }

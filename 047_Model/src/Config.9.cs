@@ -183,6 +183,8 @@ namespace Model
             Delete = 1,
             Update = 2,
             DeleteAll = 3,
+            // 114_TNModelWrappers: the end of a batch of changes, which carries no crosspoint
+            MultipleCrosspointsChangesDone = 4,
         };
 
         #region Delegates

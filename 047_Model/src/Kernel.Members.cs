@@ -113,6 +113,12 @@ namespace Model
         /// The device connectors the rooms' physical components stand on.
         /// </summary>
         public List<ChannelConnector> AllocatedConnectors { get; } = new List<ChannelConnector>();
+
+        /// <summary>
+        /// The running-values wrapper over this kernel, whose live tools (the signal generator) the
+        /// channel screens use; null for the other kernels.
+        /// </summary>
+        public ILiveToolsKernelWrapper LiveToolsKernelWrapper { get; set; }
         #endregion
 
         #region Construction
@@ -970,6 +976,15 @@ namespace Model
         public Camera GetCamera(uint modelID)
         {
             return GetCameraPropObj(modelID)?.Camera;
+        }
+
+        /// <summary>
+        /// The camera whose index the location's third node, its camera properties node, holds;
+        /// null for a shorter location or no such camera.
+        /// </summary>
+        public Camera GetCameraByIndex(CLocationID locationID)
+        {
+            return locationID.IDNode.Length < 3 ? null : _cameraProps.Values.Select(cameraProps => cameraProps.Camera).FirstOrDefault(camera => camera != null && camera.Index == locationID.IDNode[2].ObjectID);
         }
 
         public void ReplaceCameraPropsObject(CameraProps cameraProps)

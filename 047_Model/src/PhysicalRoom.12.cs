@@ -26,6 +26,15 @@ namespace Model
             AudioConfigDeleted,
             AudioConfigRenamed,
             SubroomAvailabilityChanged,
+            // 112_TNKernelManager: the live values of a room's mixes, gains, blocks and meters
+            // changed, and a subroom refreshed from the running room
+            PreMixChanged,
+            PreGainChanged,
+            BlockValueChanged,
+            PostMixChanged,
+            PostGainChanged,
+            PostMeterChanged,
+            PartialSubroomRefresh,
         };
 
         /// <summary>

@@ -665,6 +665,7 @@ namespace Model
 		{
 			SyncAllMixerFromRunningRoom(physRoom, subroomID);
 			SyncAllBoundaryBoxFromRunningRoom(physRoom);
+			PhysRoomChangedEvent?.Invoke(ID, subroomID, 0, PhysRoomModifiedEventType.PartialSubroomRefresh);
 		}
 
 		/// <summary>

@@ -1513,6 +1513,40 @@ namespace HDLCommMgr
       remove { RunCommandArrivedEvent -= new RunCommandArrived(value); }
     }
 
+    /// <summary>
+    /// The model's live values and Dante names, decoded; LiveValuesFileHandler raises them.
+    /// </summary>
+    private event RmrProtocol_V10.LiveValuesFileArrival _decodedLiveValuesFileEvent;
+    private event RmrProtocol_V10.DanteNameLabelsFileArrival _decodedDanteNameLabelsEvent;
+
+    event RmrProtocol_V10.LiveValuesFileArrival ICommunicationManager.LiveValuesFileEvent
+    {
+      add { _decodedLiveValuesFileEvent += value; }
+      remove { _decodedLiveValuesFileEvent -= value; }
+    }
+
+    event RmrProtocol_V10.DanteNameLabelsFileArrival ICommunicationManager.DanteNameLabelsEvent
+    {
+      add { _decodedDanteNameLabelsEvent += value; }
+      remove { _decodedDanteNameLabelsEvent -= value; }
+    }
+
+    /// <summary>
+    /// An HDL stack has no TIMP devices: the SDF's bytes go as PushSDF sends them.
+    /// </summary>
+    bool ICommunicationManager.PushSDF(CKernel sdf, byte[] sdfData, string sdfFileName, bool pushReset, CTimpDeviceProps[] oldTimpDeviceProps, CTimpDeviceProps[] newTimpDeviceProps)
+    {
+      return PushSDF(sdfData, sdfFileName, pushReset, new CHuddleDeviceProps[0], new CHuddleDeviceProps[0]);
+    }
+
+    /// <summary>
+    /// A commit sends the SDF under the project file's name, with no reset of the stack.
+    /// </summary>
+    bool ICommunicationManager.CommitSDF(byte[] sdfData, string projectFileName, CTimpDeviceProps[] oldTimpDeviceProps, CTimpDeviceProps[] newTimpDeviceProps)
+    {
+      return PushSDF(sdfData, projectFileName, false, new CHuddleDeviceProps[0], new CHuddleDeviceProps[0]);
+    }
+
     #endregion
 
     private void _sessionInfo_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
@@ -1551,6 +1585,15 @@ namespace HDLCommMgr
     private void LiveValuesFileHandler(string connectionString, CalsaFen.C1LocatorCommon.EDeviceType devType,
             DataTunnelCommon.EStatusValue status, DataTunnelCommon.EDataType dataType, IEnumerable<C1Packet.SPacket> liveValue, LiveValuesType liveValuesType)
     {
+      // The model's subscribers take the commands decoded.
+      List<IRCommand> commands = liveValue.Select(sPacket => Decoder.CommandDecoder(sPacket)?.Item2 as IRCommand).Where(command => command != null).ToList();
+      System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
+              {
+                if (liveValuesType == LiveValuesType.DanteNameLabels)
+                  _decodedDanteNameLabelsEvent?.Invoke(commands, ELiveValuesType.Values);
+                else
+                  _decodedLiveValuesFileEvent?.Invoke(commands, ELiveValuesType.Values);
+              }));
       if (liveValuesType == LiveValuesType.DanteNameLabels)
       {
         if (DanteNameLabelsEvent != null)

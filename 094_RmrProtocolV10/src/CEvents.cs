@@ -18,6 +18,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public delegate void IncomingFileHandlerDelegate(IRCommand packetData, string fileName, bool pullToLoad, bool firmwareCompatible);
     public delegate void LiveValuesFileArrival(IEnumerable<IRCommand> liveValue, ELiveValuesType liveValuesType);
+    public delegate void DanteNameLabelsFileArrival(IEnumerable<IRCommand> liveValue, ELiveValuesType liveValuesType);
     public delegate void RunCommandArrived(CRunCommand cRunCommand);
     public delegate void ProgressEvent(ProgressArgs progressArgs);
     public delegate void SystemResetDelegate(CSystemReset systemResetCommand);

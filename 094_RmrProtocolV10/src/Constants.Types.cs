@@ -329,6 +329,10 @@ namespace RmrProtocol_V10
             MicDelay = 165,
             DanteInput = 1073,
             DanteOutput = 1096,
+            // 114_TNModelWrappers: the node types of the stack's Dante network and flow names (the
+            // project's own numbers)
+            DanteChannel = 11400,
+            DanteFlow = 11401,
             PGate = 168,
             PGraphicEqualizer = 169,
             DT_NoiseCancellation = 170,
@@ -2142,6 +2146,10 @@ namespace RmrProtocol_V10
             PhysicalComponent = 1323,
             Divider = 1257,
             ComponentGroup = 1065,
+            // 112_TNKernelManager: the data types of a project's noise gate and mic limit groups (the
+            // project's own numbers)
+            TNNoiseGateArray = 11402,
+            TNMicLimitArray = 11403,
             LogicalComponent = 1303,
             RoomChannel = 1326,
             DeviceResource = 1246,
@@ -2546,6 +2554,9 @@ namespace RmrProtocol_V10
             BeamReportCmd = 79,
             ManualCameraCmd = 80,
             MIXERBLOCKGROUP = 1140,
+            // 114_TNModelWrappers: the signal generator's switching on, which no class here sends
+            // (the project's own number)
+            SignalGeneratorOn = 11400,
 
             EDiscover = Discovery,
             EDisconnect = Disconnect,

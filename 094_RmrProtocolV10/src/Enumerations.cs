@@ -135,6 +135,11 @@ namespace RmrProtocol_V10
         MIXER = 3033,
         NODE = 3034,
         NOISE_GATE = 3035,
+        // 112_TNKernelManager: the kinds of the component groups a loaded project names (the
+        // project's own numbers)
+        GPIMeterArrayData = 11400,
+        SurfaceBargraphArray = 11401,
+        NoiseGateArray = 11402,
         OBA = 3036,
         OBA_PROC = 3037,
         PARAM_EQ = 3038,
@@ -595,6 +600,9 @@ namespace RmrProtocol_V10
         eC100Fusion4RU = 38,
         eC200Fusion4RU = 39,
         eFusion3RU = 40,
+        // 114_TNModelWrappers: the component a Dante network name from the stack renames (the
+        // project's own number)
+        DanteNetwork = 11400,
         // 047_Model: the names the model gives the physical component types; Invalid is the unset type
         Invalid = Unknown,
         BasicMic = BasicMicrophone,

@@ -27,6 +27,10 @@ namespace RmrProtocol_V10
         bool CiscoMuteSync { get; set; }
         bool UsbAudioMuteSync { get; set; }
         bool LongDistancePlink { get; set; }
+        // 114_TNModelWrappers: a value the stack reports is written with sending off, so that it
+        // is not sent back
+        bool AllowSendingCommands { get; set; }
+        bool SetValue(CLocationID locationid, UInt32 propertyid, object value);
     }
 
     /// <summary>

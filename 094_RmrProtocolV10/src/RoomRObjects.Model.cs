@@ -2026,6 +2026,22 @@ namespace RmrProtocol_V10
         bool RequestLiveValuesFromStack();
 
         /// <summary>
+        /// Sends a project's SDF (its kernel and its bytes) to the stack under the file's name; the
+        /// device props of the stack before and after go with it.
+        /// </summary>
+        bool PushSDF(CKernel sdf, byte[] sdfData, string sdfFileName, bool pushReset, CTimpDeviceProps[] oldTimpDeviceProps, CTimpDeviceProps[] newTimpDeviceProps);
+
+        /// <summary>
+        /// Sends the SDF to the stack without a reset, under the project file's name.
+        /// </summary>
+        bool CommitSDF(byte[] sdfData, string projectFileName, CTimpDeviceProps[] oldTimpDeviceProps, CTimpDeviceProps[] newTimpDeviceProps);
+
+        /// <summary>
+        /// The device handler that writes the translation of a saved file, or null.
+        /// </summary>
+        BrilaTor.ISerializeTranslation GetConversionDataTunnel();
+
+        /// <summary>
         /// Hands each incoming command of the kind, decoded, to the handler; the ID unsubscribes it.
         /// </summary>
         bool SubscribeToIncomingCommands(CommandSubscriptionType commandType, IncomingCmdDelegate incomingCmdHandler, out uint subscriptionID);
@@ -2044,5 +2060,34 @@ namespace RmrProtocol_V10
         event RunCommandArrived RunCommandArrivedEvent;
 
         event LiveValuesFilesReceivedDelegate LiveValuesFilesReceivedEvt;
+
+        /// <summary>
+        /// The stack's live values, decoded; the Dante names it reports go to DanteNameLabelsEvent.
+        /// </summary>
+        event LiveValuesFileArrival LiveValuesFileEvent;
+
+        event DanteNameLabelsFileArrival DanteNameLabelsEvent;
+    }
+
+    /// <summary>
+    /// Why the application ends a connection (046, 075, 085, 104, 105 and 112 name them).
+    /// </summary>
+    public enum EDisconnectReason
+    {
+        PreservePreferences,
+        FwVersionStoppedPush,
+        DISCONNECT_REASON_INCOMPATIBLE_JADE_HDL
+    }
+
+    public static class CommunicationManagerExtensions
+    {
+        /// <summary>
+        /// The application ends the connection for the reason: the managers' Disconnect as the user
+        /// asked for it.
+        /// </summary>
+        public static void Disconnect(this ICommunicationManager commMgr, EDisconnectReason reason)
+        {
+            commMgr.Disconnect(true);
+        }
     }
 }

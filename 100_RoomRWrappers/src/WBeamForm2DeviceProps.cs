@@ -206,6 +206,11 @@ namespace RoomRWrappers
 		{
 			return _rmrObj;
 		}
+
+		object IPLinkDeviceProps.GetRoomRObject()
+		{
+			return GetRoomRObject();
+		}
 		#endregion
 	}
 }

@@ -215,6 +215,11 @@ namespace RoomRWrappers
         {
             return _rmrObj;
         }
+
+        object IPLinkDeviceProps.GetRoomRObject()
+        {
+            return GetRoomRObject();
+        }
         #endregion
     }
 }

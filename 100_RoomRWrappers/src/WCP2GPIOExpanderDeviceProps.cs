@@ -159,5 +159,10 @@ namespace RoomRWrappers
         {
             return _rmrObj;
         }
+
+        object RoomRWrappers.Interfaces.IPLinkDeviceProps.GetRoomRObject()
+        {
+            return GetRoomRObject();
+        }
     }
 }

@@ -177,5 +177,10 @@ namespace RoomRWrappers
         {
             return _rmrObj;
         }
+
+        object RoomRWrappers.Interfaces.IPLinkDeviceProps.GetRoomRObject()
+        {
+            return GetRoomRObject();
+        }
     }
 }

@@ -150,5 +150,10 @@ namespace RoomRWrappers
         {
             return this._rmrObj;
         }
+
+        object IPLinkDeviceProps.GetRoomRObject()
+        {
+            return GetRoomRObject();
+        }
     }
 }

@@ -163,5 +163,10 @@ namespace RoomRWrappers
             // and the reverse.
             return _rmrObj;
         }
+
+        object IPLinkDeviceProps.GetRoomRObject()
+        {
+            return GetRoomRObject();
+        }
     }
 }

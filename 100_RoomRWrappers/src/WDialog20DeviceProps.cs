@@ -541,6 +541,11 @@ namespace RoomRWrappers
             return this._rmrObj;
         }
 
+        object IPLinkDeviceProps.GetRoomRObject()
+        {
+            return GetRoomRObject();
+        }
+
         /// <summary>
         /// Only indexes 0 and 1 exist. Any other index throws KeyNotFoundException.
         /// </summary>

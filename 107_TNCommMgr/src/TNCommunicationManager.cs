@@ -1317,6 +1317,40 @@ namespace TNCommMgr
             remove { RunCommandArrivedEvent -= new RunCommandArrived(value); }
         }
 
+        /// <summary>
+        /// The model's live values and Dante names, decoded; LiveValuesFileHandler raises them.
+        /// </summary>
+        private event RmrProtocol_V10.LiveValuesFileArrival _decodedLiveValuesFileEvent;
+        private event RmrProtocol_V10.DanteNameLabelsFileArrival _decodedDanteNameLabelsEvent;
+
+        event RmrProtocol_V10.LiveValuesFileArrival ICommunicationManager.LiveValuesFileEvent
+        {
+            add { _decodedLiveValuesFileEvent += value; }
+            remove { _decodedLiveValuesFileEvent -= value; }
+        }
+
+        event RmrProtocol_V10.DanteNameLabelsFileArrival ICommunicationManager.DanteNameLabelsEvent
+        {
+            add { _decodedDanteNameLabelsEvent += value; }
+            remove { _decodedDanteNameLabelsEvent -= value; }
+        }
+
+        /// <summary>
+        /// The model's push sends the SDF's bytes as PushSDF does, without the master init.
+        /// </summary>
+        bool ICommunicationManager.PushSDF(CKernel sdf, byte[] sdfData, string sdfFileName, bool pushReset, CTimpDeviceProps[] oldTimpDeviceProps, CTimpDeviceProps[] newTimpDeviceProps)
+        {
+            return PushSDF(sdfData, sdfFileName, pushReset, oldTimpDeviceProps, newTimpDeviceProps, false);
+        }
+
+        /// <summary>
+        /// A commit sends the SDF under the project file's name, with no reset of the stack.
+        /// </summary>
+        bool ICommunicationManager.CommitSDF(byte[] sdfData, string projectFileName, CTimpDeviceProps[] oldTimpDeviceProps, CTimpDeviceProps[] newTimpDeviceProps)
+        {
+            return PushSDF(sdfData, projectFileName, false, oldTimpDeviceProps, newTimpDeviceProps, false);
+        }
+
         #endregion
 
         void _sessionInfo_PropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -1345,6 +1379,15 @@ namespace TNCommMgr
 
         private void LiveValuesFileHandler(string connectionString, CalsaFen.C1LocatorCommon.EDeviceType devType, BrilaTor.DataTunnelCommon.EStatusValue status, BrilaTor.DataTunnelCommon.EDataType dataType, IEnumerable<SPacket> liveValue, BrilaTor.LiveValuesType liveValuesType)
         {
+            // The model's subscribers take the commands decoded.
+            List<IRCommand> commands = liveValue.Select(sPacket => Decoder.CommandDecoder(sPacket)?.Item2 as IRCommand).Where(command => command != null).ToList();
+            System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
+            {
+                if (liveValuesType == BrilaTor.LiveValuesType.DanteDiscovery)
+                    _decodedDanteNameLabelsEvent?.Invoke(commands, ELiveValuesType.Values);
+                else
+                    _decodedLiveValuesFileEvent?.Invoke(commands, ELiveValuesType.Values);
+            }));
 
             // Dante discovery results go only to DanteNameLabelsEvent and never to the live values
             // listeners.

@@ -1,6 +1,11 @@
 using Common.Dialogs;
 using Common.Helpers;
-using Common.Utahsystem;
+using static Common.Utahsystem;
+using Common.Devices;
+using Common.Interfaces;
+using BrilaTor;
+using RoomRWrappers;
+using RoomRWrappers.Interfaces;
 using Model;
 using Model.Interfaces;
 using RmrProtocol_V10;
@@ -92,7 +97,7 @@ namespace TNKernelManager
 				// Create an equavilence of the kernel contained in the running values wrapper 
 				// Create a deep copy of the kernel contained in the running values wrapper only with external configs merged in
 				CKernel tempKernelObject = new CKernel(Serializer.ProduceCKernel(ActiveKernelWrapper.TheKernel));
-				Kernel tempKernel = new Kernel(includeExternalConfigs: true);
+				Kernel tempKernel = new Kernel(true);
 				tempKernel.PopulateKernelFromRmrObject(tempKernelObject, commandConsumer);
 
 				PhysicalRoom physRoom = tempKernel.GetPhysicalRoom(physRoomID);
@@ -315,7 +320,7 @@ namespace TNKernelManager
 				// none of them with the live kernel.
 				runningValues = new CKernel(runningValues); // This rebuilds the Data objects CData, CChannel, etc.
 
-				Kernel copyWrapped = new Kernel(includeExternalConfigs: true);
+				Kernel copyWrapped = new Kernel(true);
 				// No command consumer is attached, so the copy cannot send anything to a device.
 				copyWrapped.PopulateKernelFromRmrObject(runningValues, null);
 				RunningValuesCopy = copyWrapped;
@@ -363,7 +368,7 @@ namespace TNKernelManager
 			List<Device> devList = ourKern.GetAllDevicesByStackOrder();
 			foreach (Device dev in devList)
 			{
-				if (dev.DeviceProps.HasVoIP == true)
+				if ((dev.DeviceProps as CTimpDeviceProps)?.HasVoIP == true)
 				{
 					CVoipBase voipCBase = ((CTimpDeviceProps)dev.DeviceProps).VoipBase;
 
@@ -447,7 +452,7 @@ namespace TNKernelManager
 			List<Device> devList = ourKern.GetAllDevicesByStackOrder();
 			foreach (Device dev in devList)
 			{
-				if (dev.DeviceProps.HasVoIP == true)
+				if ((dev.DeviceProps as CTimpDeviceProps)?.HasVoIP == true)
 				{
 					CVoipBase voipCBase = ((CTimpDeviceProps)dev.DeviceProps).VoipBase;
 
@@ -536,12 +541,12 @@ namespace TNKernelManager
 			}
 
 			// Iterate over each PLink device in the backup/shadow kernel and check for device settings we want to apply from the live connected device
-			foreach (IPLinkDeviceProps plinkdev in liveKern.GetAllPLinkDevices(PlinkDeviceInfo.PlinkProductID.eTnDialog20Product))
+			foreach (IPLinkDeviceProps plinkdev in liveKern.GetAllPLinkDevices(PlinkDeviceInfo.PlinkProductID.Dialog20))
 			{
-				if (plinkdev is CDialog20DeviceProps)
+				if (plinkdev.GetRoomRObject() is CDialog20DeviceProps)
 				{
 					// The props are saved for the split plink and then loaded over the corresponding joined 
-					ourKern.ReplacePlinkDevPropsObj(new CDialog20DeviceProps((CDialog20DeviceProps)plinkdev));
+					ourKern.ReplacePlinkDevPropsObj(new WDialog20DeviceProps(new CDialog20DeviceProps((CDialog20DeviceProps)plinkdev.GetRoomRObject()) { ModelID = plinkdev.ID }));
 				}
 			}
 		}
@@ -566,7 +571,7 @@ namespace TNKernelManager
 			byte[] data;
 			CKernel sdf;
 
-			data = Serializer.GenerateSDFForFileSerializationII(ActiveKernelWrapper.TheKernel, EUtahConsoleApp.Indigo, majorVersion, minorVersion, tempSdfFile, out sdf);
+			data = Serializer.GenerateSDFForFileSerializationII(ActiveKernelWrapper.TheKernel, EUtahConsoleApp.TelvevanNR, majorVersion, minorVersion, tempSdfFile, out sdf);
 			// The temp file is only needed while the SDF is generated and is deleted right after.
 			// Here a null result is still pushed, unlike in CommitDocument.
 			File.Delete(tempSdfFile);
@@ -596,7 +601,7 @@ namespace TNKernelManager
 			byte[] data;
 			CKernel sdf;
 			// Commit the file
-			data = Serializer.GenerateSDFForFileSerializationII(ActiveKernelWrapper.TheKernel, EUtahConsoleApp.Indigo, majorVersion, minorVersion, tempSdfFile, out sdf);
+			data = Serializer.GenerateSDFForFileSerializationII(ActiveKernelWrapper.TheKernel, EUtahConsoleApp.TelvevanNR, majorVersion, minorVersion, tempSdfFile, out sdf);
 
 			// On failure the temp file is left on disk because the return comes before the delete.
 			if (data == null) return false;
@@ -675,7 +680,7 @@ namespace TNKernelManager
 					{
 						// The file version is fixed at 10.1 here, independent of the versions
 						// passed to PushDocument and CommitDocument.
-						byte[] sdfData = Serializer.GenerateSDFForFileSerialization(RunningValuesWrapper.TheKernel, EUtahConsoleApp.Indigo, 10, 1);
+						byte[] sdfData = Serializer.GenerateSDFForFileSerialization(RunningValuesWrapper.TheKernel, EUtahConsoleApp.TelvevanNR, 10, 1);
 						fs.Write(sdfData, 0, sdfData.Length);
 					}
 					catch (IOException e)
@@ -778,7 +783,7 @@ namespace TNKernelManager
 			if (!firmwareCompatible)
 			{
 				// Raised without a null check, so an unsubscribed event throws here.
-				FailedSDFImportEvent(FailedToImportSDFReasons.LegacyFirmware, 1);
+				FailedSDFImportEvent(FailedToImportSDFReasons.IncompatibleFirmwareVersion, 1);
 				return;
 			}
 
@@ -798,9 +803,9 @@ namespace TNKernelManager
 					Application.Current.Dispatcher.BeginInvoke(busyAction, busyPriority);
 
                     // Also check for the major version program here, if PP is running anything older than 4.0 we cannot push file
-                    if(new Serializer().ReadUtahConsoleFileHeader(EUtahConsoleApp.Indigo, 0, sysFile.SystemFile).Item3 == FailedToImportSDFReasons.InvalidFirmware)
+                    if(new Serializer().ReadUtahConsoleFileHeader(EUtahConsoleApp.TelvevanNR, 0, sysFile.SystemFile).Item3 == FailedToImportSDFReasons.IncompatibleFirmwareVersion)
                     {
-                        FailedSDFImportEvent?.Invoke(FailedToImportSDFReasons.InvalidFirmware, 0);
+                        FailedSDFImportEvent?.Invoke(FailedToImportSDFReasons.IncompatibleFirmwareVersion, 0);
                         // A file from unsupported firmware disconnects the device instead of
                         // loading.
                         CommMgr.Disconnect(EDisconnectReason.FwVersionStoppedPush);
@@ -809,7 +814,7 @@ namespace TNKernelManager
 
 					if( !LoadWrappers(sysFile.SystemFile, sysFile.BinaryFilename, false) )
                     {
-						FailedSDFImportEvent?.Invoke( FailedToImportSDFReasons.LoadFileFailed, 0);
+						FailedSDFImportEvent?.Invoke( FailedToImportSDFReasons.UnknownError, 0);
                     }
 				}
 			}
@@ -887,7 +892,7 @@ namespace TNKernelManager
 				// Listeners are told the old running values are gone before the wrapper is shut
 				// down and replaced, so the interface stops reading from it first. This call has
 				// no null check, so a subscriber is required once a running values wrapper exists.
-				RunningValuesWrapperStatusEvt(RunningValuesWrapperStatus.RunningValuesDisconnected, true);				
+				RunningValuesWrapperStatusEvt(RunningValuesWrapperStatus.Inactive, true);				
 				DeactivateRunningValuesWrapper();
 				RunningValuesWrapper = null;
 			}
@@ -974,7 +979,7 @@ namespace TNKernelManager
 
 				if (RunningValuesWrapperStatusEvt != null)
 				{
-					RunningValuesWrapperStatusEvt(RunningValuesWrapperStatus.LiveValuesValid, success);
+					RunningValuesWrapperStatusEvt(RunningValuesWrapperStatus.LiveValuesConsumed, success);
 				}
 				if (ActiveKernelWrapperChanged != null)
 				{
@@ -993,7 +998,7 @@ namespace TNKernelManager
 		{
 			if (RunningValuesWrapperStatusEvt != null)
 			{
-				RunningValuesWrapperStatusEvt(RunningValuesWrapperStatus.UpdatedPartitionPresetLoad, true);
+				RunningValuesWrapperStatusEvt(RunningValuesWrapperStatus.UpdatePresetLoaded, true);
 			}
 
 			if (ActiveKernelWrapperChanged != null)

@@ -4,11 +4,13 @@ using System.Linq;
 using Model.Interfaces;
 using RmrProtocol_V10;
 using Model;
-using RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.Constants;
 using Common;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Slf;
+using Common.Devices;
+using RoomRWrappers.Interfaces;
 
 namespace TNModelWrappers
 {
@@ -86,7 +88,7 @@ namespace TNModelWrappers
 
         public virtual EKernelType GetKernelType()
         {
-            return EKernelType.NONE;
+            return EKernelType.None;
         }
 
         /// <summary>
@@ -99,7 +101,7 @@ namespace TNModelWrappers
             // Meter and presence commands are frequent status reports. They skip the device, group
             // and partition routing below and go straight to the channel lookup, which still drops
             // them when SuccessStatus is false.
-            if (irobj.PayloadType == EPayloadType.E_METERCMD || irobj.PayloadType == EPayloadType.E_AUDIOPRESENCECMD || irobj.PayloadType == EPayloadType.E_GATEPRESENCECMD)
+            if (irobj.PayloadType == EPayloadType.Meter || irobj.PayloadType == EPayloadType.AudioPresence || irobj.PayloadType == EPayloadType.GatePresence)
             {   //don't filter these commands
                 ApplyChannelFilterCmd(irobj.PayloadType, irobj, true,checkForCrosspartitionErrors);
                 return;
@@ -112,7 +114,7 @@ namespace TNModelWrappers
             {
                 switch (irobj.PayloadType)
                 {
-                    case EPayloadType.E_SETVALUE:
+                    case EPayloadType.SetValue:
 
                         CSetValue csv = irobj as CSetValue;
                         // A second node of dialog20 device-property type means the value belongs
@@ -228,7 +230,7 @@ namespace TNModelWrappers
                                         if (csv.LocationID.IDNode.Length == 3)
                                         {
                                             //don't update props if this location ID resolves to a channel from the audio config.
-                                            if (deviceProps.GetLocalObject(csv.LocationID) is IWPropertyChannel)
+                                            if (((dynamic)deviceProps.GetRoomRObject()).GetLocalObject(csv.LocationID) is IWPropertyChannel)
                                             {
                                                 // A three-node location that resolves to an
                                                 // audio-config channel must not be written into the
@@ -240,9 +242,9 @@ namespace TNModelWrappers
                                         }
                                         if (flag)
                                         {
-                                            deviceProps.AllowSendingCommands = false;  //temporarily stop to loop commands
-                                            deviceProps.SetValue(csv.LocationID, csv.PropertyID, C1Packet.BytesToObject(csv.PropertyTypeID, csv.ValueArray));
-                                            deviceProps.AllowSendingCommands = true;
+                                            ((dynamic)deviceProps.GetRoomRObject()).AllowSendingCommands = false;  //temporarily stop to loop commands
+                                            ((dynamic)deviceProps.GetRoomRObject()).SetValue(csv.LocationID, csv.PropertyID, C1Packet.BytesToObject(csv.PropertyTypeID, csv.ValueArray));
+                                            ((dynamic)deviceProps.GetRoomRObject()).AllowSendingCommands = true;
                                         }
                                     }
                                     // When no device props are found, flag stays true and the
@@ -263,14 +265,14 @@ namespace TNModelWrappers
                         
                         break;
 
-                    case EPayloadType.E_CROSSOVERFILTERCMD:
-                    case EPayloadType.E_HORNFILTERCMD:
-                    case EPayloadType.E_NOTCHFILTERCMD:
-                    case EPayloadType.E_PASSFILTERCMD:
-                    case EPayloadType.E_PEQFILTERCMD:
-                    case EPayloadType.E_SHELVINGFILTERCMD:
-                    case EPayloadType.E_CLEARFILTER:
-                    case EPayloadType.E_FEEDBACKCONTROL:
+                    case EPayloadType.CrossoverFilterCmd:
+                    case EPayloadType.HornFilterCmd:
+                    case EPayloadType.NotchFilterCmd:
+                    case EPayloadType.PassFilterCmd:
+                    case EPayloadType.PeqFilterCmd:
+                    case EPayloadType.ShelvingFilterCmd:
+                    case EPayloadType.ClearFilter:
+                    case EPayloadType.FeedbackControl:
                         // Filter commands are applied whatever their SuccessStatus. A group is
                         // sent as one command per block, and a failure flag on one must not stop
                         // the local model from updating.
@@ -278,7 +280,7 @@ namespace TNModelWrappers
 
                         ApplyChannelFilterCmd(irobj.PayloadType, irobj, ignoreSuccessStatus,checkForCrosspartitionErrors);
                         break;
-                    case EPayloadType.E_CLEARMATRIX:
+                    case EPayloadType.ClearMatrix:
                         CClearMatrix clearMatrixCmd = irobj as CClearMatrix;
                         if (clearMatrixCmd != null)
                         {
@@ -291,7 +293,7 @@ namespace TNModelWrappers
                             }
                         }
                         break;
-                    case EPayloadType.E_MATRIXCMD:
+                    case EPayloadType.MatrixCmd:
                         {
                             CMatrixCmd matrixCmd = irobj as CMatrixCmd;
 
@@ -317,8 +319,8 @@ namespace TNModelWrappers
                                             // are device resources, and their partition is decided
                                             // by device containment. Every other input type is
                                             // decided by logical-component containment.
-                                            if (!(matrixCmdRef.OutputRefCpt.InputRoutableType == (byte)ERoutableType.E_GATINGGROUP ||
-                                                matrixCmdRef.OutputRefCpt.InputRoutableType == (byte)ERoutableType.E_MICROPHONE_INPUT_FROM_DEVICE))
+                                            if (!(matrixCmdRef.OutputRefCpt.InputRoutableType == (short)ERoutableType.GatingGroup ||
+                                                matrixCmdRef.OutputRefCpt.InputRoutableType == (short)ERoutableType.eMicrophone))
                                             {
                                                 if (!_physRoom.IsLogicalComponentContainedInSubroom(partition.Item1.ID, matrixCmdRef.OutputRefCpt.InputChannelID))
                                                     continue;
@@ -478,19 +480,19 @@ namespace TNModelWrappers
                             }
                         }
                         break;
-                    case EPayloadType.E_GATINGGROUPMEMBERSHIP:
+                    case EPayloadType.GatingGroupMembership:
                         // The first argument is null. HandleGatingGroupMessage reads
                         // setValue.LocationID before any null check, so this call throws and the
                         // catch block logs it.
                         HandleGatingGroupMessage(null, irobj as CGatingGroupMembership);
                         break;
-                    case EPayloadType.E_CAMERAPRESETCMD:
+                    case EPayloadType.CameraPresetCmd:
                         HandleCameraPresetCmd((CCameraPresetCmd)irobj);
                         break;
-                    case EPayloadType.E_CAMERATRUTHTABLECMD:
+                    case EPayloadType.CameraTruthTableCmd:
                         HandleCameraTruthTableCmd((CCameraTruthTableCmd)irobj);
                         break;
-                    case EPayloadType.E_CAMERAMANUALCONTROL:
+                    case EPayloadType.ManualCameraCmd:
                         HandleCameraManualControlCommand((CManualCameraCmd)irobj);
                         break;
                 }
@@ -517,7 +519,7 @@ namespace TNModelWrappers
             {
                 // Both Clear and None remove the crosspoint. Every other type is an update if the
                 // crosspoint exists and an add if it does not.
-                if ((CrosspointType)crosspointType ==CrosspointType.AudioCrosspointToClear || crosspointType == CrosspointType.AudioCrosspointToNone)
+                if ((CrosspointType)crosspointType ==CrosspointType.Clear || crosspointType == CrosspointType.None)
                 {
                     _activeAudioConfig.DeleteCrosspoint(inputID, inputRoutableType, outputID, outputRoutableType, individualCrosspointCommand,true);
                 }
@@ -538,7 +540,7 @@ namespace TNModelWrappers
                 // Nothing was routed, so there is nothing to warn about or undo.
                 // AudioCrosspointToClear is not covered by this check and is still warned about
                 // and undone.
-                if (crosspointType == CrosspointType.AudioCrosspointToNone)
+                if (crosspointType == CrosspointType.None)
                     return; //don't warn about attempted route removals
                 if (!_userHasBeenWarnedOfBadCrosspoints)
                 {
@@ -559,7 +561,7 @@ namespace TNModelWrappers
                 // A new command with type None, carrying only the channel IDs and routable types,
                 // removes the crosspoint from the hardware so the display shows what the local
                 // model holds.
-                CCrosspoint cpt = new CCrosspoint { InputChannelID = inputID, InputRoutableType = (uint)inputRoutableType, OutputChannelID = outputID, OutputRoutableType = (uint)outputRoutableType, CrosspointType = (ushort)CrosspointType.AudioCrosspointToNone };
+                CCrosspoint cpt = new CCrosspoint { InputChannelID = inputID, InputRoutableType = (uint)inputRoutableType, OutputChannelID = outputID, OutputRoutableType = (uint)outputRoutableType, CrosspointType = (ushort)CrosspointType.None };
                 rmdmCmd.Crosspoint = cpt;
                 if (_commMgr != null)
                 {
@@ -580,7 +582,7 @@ namespace TNModelWrappers
         {
             var refProps = targetConfig.GetAllOutputRefPropObjs();
             //If we are an output reference crosspoint, update the outputRef obj to the AEC
-            if (matrixCmd.OutputRefCpt.OutputRefCrosspointType == (uint)OutputRefCrosspointType.CrosspointTypeGlobalInclude)
+            if (matrixCmd.OutputRefCpt.OutputRefCrosspointType == (uint)OutputRefCrosspointType.OutputRefCrosspoint_MicRef)
             {
                 // Global include goes through every reference. The matching one gains the
                 // microphone when Route is set, and every other reference has it deleted, so a
@@ -589,13 +591,13 @@ namespace TNModelWrappers
                 {
                     outputRef.AllowSendingCommands = false;
                     if (matrixCmd.OutputRefCpt.Route && matrixCmd.OutputRefCpt.OutputRefPropsLocID.Equals(outputRef.LocationID))
-                        outputRef.AddMicrophoneRef(matrixCmd.OutputRefCpt.InputChannelID, (ERoutableType)matrixCmd.OutputRefCpt.InputRoutableType);
+                        outputRef.AddMicrophoneRef(matrixCmd.OutputRefCpt.InputChannelID, (RoutableType)matrixCmd.OutputRefCpt.InputRoutableType);
                     else
                         outputRef.DeleteMicrophoneRef(matrixCmd.OutputRefCpt.InputChannelID, true);
                     outputRef.AllowSendingCommands = true;
                 }
             }
-            else   if (matrixCmd.OutputRefCpt.OutputRefCrosspointType == (uint)OutputRefCrosspointType.CrosspointTypeExclusiveExclude)
+            else   if (matrixCmd.OutputRefCpt.OutputRefCrosspointType == (uint)OutputRefCrosspointType.OutputRefCrosspoint_ExclusionList)
             {
                 // The return value is discarded.
                 targetConfig.GetOutputRefPropObjsByOutputLocationID(matrixCmd.OutputRefCpt.OutputRefPropsLocID);
@@ -606,7 +608,7 @@ namespace TNModelWrappers
                     {
                         outputRef.AllowSendingCommands = false;
                         if (matrixCmd.OutputRefCpt.Route)
-                            outputRef.AddExclusionListItem(matrixCmd.OutputRefCpt.InputChannelID, (ERoutableType)matrixCmd.OutputRefCpt.InputRoutableType);
+                            outputRef.AddExclusionListItem(matrixCmd.OutputRefCpt.InputChannelID, (RoutableType)matrixCmd.OutputRefCpt.InputRoutableType);
                         else
                             outputRef.DeleteExclusionListItem(matrixCmd.OutputRefCpt.InputChannelID);
                         outputRef.AllowSendingCommands = true;
@@ -646,15 +648,15 @@ namespace TNModelWrappers
                     // Gating groups and microphone inputs from a device are tested as device
                     // resources, other types as logical components. The same rule is applied to
                     // the output below.
-                    if (!(inputRoutableType == ERoutableType.E_GATINGGROUP ||
-                    inputRoutableType == ERoutableType.E_MICROPHONE_INPUT_FROM_DEVICE))
+                    if (!(inputRoutableType == ERoutableType.GatingGroup ||
+                    inputRoutableType == ERoutableType.eMicrophone))
                     {
                         if (!_physRoom.IsLogicalComponentContainedInSubroom(partition.Item1.ID, inputID))
                             continue;
                         else
                         {
-                            if (!(outputRoutableType == ERoutableType.E_GATINGGROUP ||
-                                    outputRoutableType == ERoutableType.E_MICROPHONE_INPUT_FROM_DEVICE))
+                            if (!(outputRoutableType == ERoutableType.GatingGroup ||
+                                    outputRoutableType == ERoutableType.eMicrophone))
                             {
                                 if (_physRoom.IsLogicalComponentContainedInSubroom(partition.Item1.ID, outputID))
                                 {
@@ -683,8 +685,8 @@ namespace TNModelWrappers
                     {
                         if (_physRoom.IsDeviceResourceContainedInSubroom(partition.Item1.ID,inputID))
                         {
-                            if (!(outputRoutableType == ERoutableType.E_GATINGGROUP ||
-                                    outputRoutableType == ERoutableType.E_MICROPHONE_INPUT_FROM_DEVICE))
+                            if (!(outputRoutableType == ERoutableType.GatingGroup ||
+                                    outputRoutableType == ERoutableType.eMicrophone))
                             {
                                 if (_physRoom.IsLogicalComponentContainedInSubroom(partition.Item1.ID, outputID))
                                 {
@@ -861,7 +863,7 @@ namespace TNModelWrappers
             // The room is found from the system gating-group pool by setValue's first node, so
             // setValue must not be null here. A room ID of 0 means the group is not assigned to
             // any room.
-            uint phyRoomId = _kernel.GetSystemResourceAssignedPhysicalRoomIDByIndex(ESystemPoolResourceType.E_SYSTEM_POOL_GATING_GROUP, (int)setValue.LocationID.IDNode[0].ObjectID);
+            uint phyRoomId = _kernel.GetSystemResourceAssignedPhysicalRoomIDByIndex(ESystemPoolResourceType.GatingGroup, (int)setValue.LocationID.IDNode[0].ObjectID);
             if (phyRoomId == 0) return ret;
             PhysicalRoom pR = _kernel.GetPhysicalRoom(phyRoomId);
             if (pR != null)
@@ -907,9 +909,9 @@ namespace TNModelWrappers
                             if (result != null)
                             {
                                 if (membershipCmd.AddToList)
-                                    result.AddMicrophone(activeAudioConfig.GetPropertyObject(membershipCmd.LocationID).ModelID);
+                                    result.AddMicrophone((activeAudioConfig.GetPropertyObject(membershipCmd.LocationID).GetRoomRObject() as IRChannel).ModelID);
                                 else
-                                    result.DeleteMicrophoneRef(activeAudioConfig.GetPropertyObject(membershipCmd.LocationID).ModelID);
+                                    result.DeleteMicrophoneRef((activeAudioConfig.GetPropertyObject(membershipCmd.LocationID).GetRoomRObject() as IRChannel).ModelID);
                             }
                         }
                     }
@@ -931,12 +933,12 @@ namespace TNModelWrappers
 
             {
                 IPLinkDeviceProps dialogDevice = plinkDevices.Where(plDev => (plDev.VirtualConnectorIndex == setVal.LocationID.IDNode[1].ObjectID) &&
-                                               (plDev.PLinkProductID == PlinkDeviceInfo.PlinkProductID.E_PLINK_DIALOG20)).FirstOrDefault();
+                                               (plDev.PLinkProductID == PlinkDeviceInfo.PlinkProductID.Dialog20)).FirstOrDefault();
                 if (dialogDevice == null)
                 {
                     return;
                 }
-                ((CDialog20DeviceProps)dialogDevice).SetValue(setVal.LocationID, setVal.PropertyID, C1Packet.BytesToObject(setVal.PropertyTypeID, setVal.ValueArray));
+                ((CDialog20DeviceProps)dialogDevice.GetRoomRObject()).SetValue(setVal.LocationID, setVal.PropertyID, C1Packet.BytesToObject(setVal.PropertyTypeID, setVal.ValueArray));
             }
 
 
@@ -957,7 +959,7 @@ namespace TNModelWrappers
             switch (payloadType)
             {
 
-                case EPayloadType.E_METERCMD:
+                case EPayloadType.Meter:
                     
                     CMeterCmd meterCmd = commandObject as CMeterCmd;
 
@@ -980,7 +982,7 @@ namespace TNModelWrappers
 
                     break;
 
-                case EPayloadType.E_AUDIOPRESENCECMD:
+                case EPayloadType.AudioPresence:
 
                     CAudioPresenceCmd audioPresenceCmd = commandObject as CAudioPresenceCmd;
 
@@ -1000,7 +1002,7 @@ namespace TNModelWrappers
                     }
                     break;
 
-                case EPayloadType.E_GATEPRESENCECMD:
+                case EPayloadType.GatePresence:
                     CGatePresenceCmd gatePresenceCmd = commandObject as CGatePresenceCmd;
                     if (gatePresenceCmd != null)
                     {
@@ -1018,7 +1020,7 @@ namespace TNModelWrappers
                     }
                     break;
 
-                case EPayloadType.E_SETVALUE:
+                case EPayloadType.SetValue:
 
                     CSetValue setVal = commandObject as CSetValue;
 
@@ -1097,7 +1099,7 @@ namespace TNModelWrappers
                     break;
 
 
-                case EPayloadType.E_CLEARFILTER:
+                case EPayloadType.ClearFilter:
 
                     CClearFilter clrFilterCmd = commandObject as CClearFilter;
 
@@ -1143,7 +1145,7 @@ namespace TNModelWrappers
                     }
                     break;
 
-                case EPayloadType.E_CROSSOVERFILTERCMD:
+                case EPayloadType.CrossoverFilterCmd:
 
 
                     CCrossoverFilterCmd xoFilterCmd = commandObject as CCrossoverFilterCmd;
@@ -1199,7 +1201,7 @@ namespace TNModelWrappers
                     break;
 
 
-                case EPayloadType.E_HORNFILTERCMD:
+                case EPayloadType.HornFilterCmd:
 
                     CHornFilterCmd hornFilterCmd = commandObject as CHornFilterCmd;
 
@@ -1213,7 +1215,7 @@ namespace TNModelWrappers
                                 hFilterChannel.AllowSendingCommands = false; //temporarily stop to loop commands
                                 // Horn, notch and parametric EQ commands carry no type, so the
                                 // type is set from the command kind.
-                                hFilterChannel.SetValue(hornFilterCmd.LocationID, ((uint)EProcessFilterPropStruct.FilterType_PP1Props), ((byte)EFilterType.E_FilterTypeHorn));
+                                hFilterChannel.SetValue(hornFilterCmd.LocationID, ((uint)EProcessFilterPropStruct.FilterType_PP1Props), ((byte)RoomRWrappers.Enumerations.EFilterType.CDHorn));
                                 hFilterChannel.SetValue(hornFilterCmd.LocationID, ((uint)EProcessFilterPropStruct.Frequency_PP1Props), hornFilterCmd.Frequency);
                                 hFilterChannel.SetValue(hornFilterCmd.LocationID, (uint)EProcessFilterPropStruct.Enable_PP1Props, hornFilterCmd.Enable);
 
@@ -1235,7 +1237,7 @@ namespace TNModelWrappers
                                 if (channel != null)
                                 {
                                     channel.AllowSendingCommands = false; //temporarily stop to loop commands
-                                    channel.SetValue(SetChannelId(hornFilterCmd.LocationID, channel.LocationID), ((uint)EProcessFilterPropStruct.FilterType_PP1Props), ((byte)EFilterType.E_FilterTypeHorn));
+                                    channel.SetValue(SetChannelId(hornFilterCmd.LocationID, channel.LocationID), ((uint)EProcessFilterPropStruct.FilterType_PP1Props), ((byte)RoomRWrappers.Enumerations.EFilterType.CDHorn));
                                     channel.SetValue(SetChannelId(hornFilterCmd.LocationID, channel.LocationID), ((uint)EProcessFilterPropStruct.Frequency_PP1Props), hornFilterCmd.Frequency);
                                     channel.SetValue(SetChannelId(hornFilterCmd.LocationID, channel.LocationID), (uint)EProcessFilterPropStruct.Enable_PP1Props, hornFilterCmd.Enable);
 
@@ -1248,7 +1250,7 @@ namespace TNModelWrappers
 
                     break;
 
-                case EPayloadType.E_NOTCHFILTERCMD:
+                case EPayloadType.NotchFilterCmd:
                     CNotchFilterCmd notchFilterCmd = commandObject as CNotchFilterCmd;
                     if (notchFilterCmd != null && (notchFilterCmd.SuccessStatus || ignoreSuccessStatus))
                     {
@@ -1258,7 +1260,7 @@ namespace TNModelWrappers
                             if (nFilterChannel != null)
                             {
                                 nFilterChannel.AllowSendingCommands = false; //temporarily stop to loop commands
-                                nFilterChannel.SetValue(notchFilterCmd.LocationID, ((uint)EProcessFilterPropStruct.FilterType_PP1Props), ((byte)EFilterType.E_FilterTypeNotch));
+                                nFilterChannel.SetValue(notchFilterCmd.LocationID, ((uint)EProcessFilterPropStruct.FilterType_PP1Props), ((byte)RoomRWrappers.Enumerations.EFilterType.Notch));
                                 nFilterChannel.SetValue(notchFilterCmd.LocationID, ((uint)EProcessFilterPropStruct.Frequency_PP1Props), notchFilterCmd.Frequency);
                                 nFilterChannel.SetValue(notchFilterCmd.LocationID, ((uint)EProcessFilterPropStruct.Bandwidth_PP1Props), notchFilterCmd.Bandwidth);
                                 nFilterChannel.SetValue(notchFilterCmd.LocationID, (uint)EProcessFilterPropStruct.Enable_PP1Props, notchFilterCmd.Enable);
@@ -1281,7 +1283,7 @@ namespace TNModelWrappers
                                 if (channel != null)
                                 {
                                     channel.AllowSendingCommands = false; //temporarily stop to loop commands
-                                    channel.SetValue(SetChannelId(notchFilterCmd.LocationID, channel.LocationID), ((uint)EProcessFilterPropStruct.FilterType_PP1Props), ((byte)EFilterType.E_FilterTypeNotch));
+                                    channel.SetValue(SetChannelId(notchFilterCmd.LocationID, channel.LocationID), ((uint)EProcessFilterPropStruct.FilterType_PP1Props), ((byte)RoomRWrappers.Enumerations.EFilterType.Notch));
                                     channel.SetValue(SetChannelId(notchFilterCmd.LocationID, channel.LocationID), ((uint)EProcessFilterPropStruct.Frequency_PP1Props), notchFilterCmd.Frequency);
                                     channel.SetValue(SetChannelId(notchFilterCmd.LocationID, channel.LocationID), ((uint)EProcessFilterPropStruct.Bandwidth_PP1Props), notchFilterCmd.Bandwidth);
                                     channel.SetValue(SetChannelId(notchFilterCmd.LocationID, channel.LocationID), (uint)EProcessFilterPropStruct.Enable_PP1Props, notchFilterCmd.Enable);
@@ -1294,7 +1296,7 @@ namespace TNModelWrappers
                     }
                     break;
 
-                case EPayloadType.E_PASSFILTERCMD:
+                case EPayloadType.PassFilterCmd:
 
                     CPassFilterCmd passFilterCmd = commandObject as CPassFilterCmd;
 
@@ -1340,7 +1342,7 @@ namespace TNModelWrappers
                     }
                     break;
 
-                case EPayloadType.E_PEQFILTERCMD:
+                case EPayloadType.PeqFilterCmd:
 
                     CPeqFilterCmd peqFilterCmd = commandObject as CPeqFilterCmd;
 
@@ -1352,7 +1354,7 @@ namespace TNModelWrappers
                             if (peqFilterChannel != null)
                             {
                                 peqFilterChannel.AllowSendingCommands = false; //temporarily stop to loop commands
-                                peqFilterChannel.SetValue(peqFilterCmd.LocationID, ((uint)EProcessFilterPropStruct.FilterType_PP1Props), (byte)EFilterType.E_FilterTypeParaEQ);
+                                peqFilterChannel.SetValue(peqFilterCmd.LocationID, ((uint)EProcessFilterPropStruct.FilterType_PP1Props), (byte)RoomRWrappers.Enumerations.EFilterType.PEQ);
                                 peqFilterChannel.SetValue(peqFilterCmd.LocationID, ((uint)EProcessFilterPropStruct.Frequency_PP1Props), peqFilterCmd.Frequency);
                                 peqFilterChannel.SetValue(peqFilterCmd.LocationID, ((uint)EProcessFilterPropStruct.FilterGain_PP1Props), peqFilterCmd.FilterGain);
                                 peqFilterChannel.SetValue(peqFilterCmd.LocationID, ((uint)EProcessFilterPropStruct.Bandwidth_PP1Props), peqFilterCmd.Bandwidth);
@@ -1376,7 +1378,7 @@ namespace TNModelWrappers
                                 if (channel != null)
                                 {
                                     channel.AllowSendingCommands = false; //temporarily stop to loop commands
-                                    channel.SetValue(SetChannelId(peqFilterCmd.LocationID, channel.LocationID), ((uint)EProcessFilterPropStruct.FilterType_PP1Props), (byte)EFilterType.E_FilterTypeParaEQ);
+                                    channel.SetValue(SetChannelId(peqFilterCmd.LocationID, channel.LocationID), ((uint)EProcessFilterPropStruct.FilterType_PP1Props), (byte)RoomRWrappers.Enumerations.EFilterType.PEQ);
                                     channel.SetValue(SetChannelId(peqFilterCmd.LocationID, channel.LocationID), ((uint)EProcessFilterPropStruct.Frequency_PP1Props), peqFilterCmd.Frequency);
                                     channel.SetValue(SetChannelId(peqFilterCmd.LocationID, channel.LocationID), ((uint)EProcessFilterPropStruct.FilterGain_PP1Props), peqFilterCmd.FilterGain);
                                     channel.SetValue(SetChannelId(peqFilterCmd.LocationID, channel.LocationID), ((uint)EProcessFilterPropStruct.Bandwidth_PP1Props), peqFilterCmd.Bandwidth);
@@ -1391,7 +1393,7 @@ namespace TNModelWrappers
 
                     break;
 
-                case EPayloadType.E_SHELVINGFILTERCMD:
+                case EPayloadType.ShelvingFilterCmd:
 
                     CShelvingFilterCmd shelvingFilterCmd = commandObject as CShelvingFilterCmd;
 
@@ -1441,30 +1443,30 @@ namespace TNModelWrappers
 
                     break;
 
-                case EPayloadType.E_FEEDBACKCONTROL:
+                case EPayloadType.FeedbackControl:
                     CFeedbackControl feedbackControl = commandObject as CFeedbackControl;
                     if (feedbackControl != null && (feedbackControl.SuccessStatus || ignoreSuccessStatus))
                     {
                         if (string.IsNullOrEmpty(feedbackControl.GroupName))
                         {
-                            IHaveRFeedbackElimination channel = FindChannel(feedbackControl.LocationID) as IHaveRFeedbackElimination;
+                            IHaveWFeedbackElimination channel = FindChannel(feedbackControl.LocationID) as IHaveWFeedbackElimination;
                             if (channel != null)
                             {
                                 // Only reset-all is handled. Every existing notch is marked
                                 // inactive, then the reported notches are written over it.
-                                if (feedbackControl.FeedbackCommand == (byte)EFeedbackFilters.E_RESET_ALL_FILTERS)
+                                if (feedbackControl.FeedbackCommand == (byte)RoomRWrappers.Enumerations.EFeedbackCommand.ResetAllNodesQuery)
                                 {
-                                    foreach (CFeedbackNotch foundation in channel.FeedbackElimination.FeedbackNotch)
+                                    foreach (CFeedbackNotch foundation in channel.WFeedbackElimination.FeedbackNotch)
                                     {
-                                        foundation.Filter.FilterType = (byte)EFeedbackFilterTypes.E_INACTIVE_FEEDBACK_FILTER;
+                                        foundation.Filter.FilterType = (byte)RoomRWrappers.Enumerations.EFilterType.None;
                                     }
                                     foreach (CFeedbackNotch fb in feedbackControl.FeedbackNotch)
                                     {
                                         // Notch Index is 1-based. For example, Index 1 fills slot
                                         // 0, and Index 0 would throw.
-                                        channel.FeedbackElimination.FeedbackNotch[fb.Index - 1] = fb;
+                                        channel.WFeedbackElimination.FeedbackNotch[fb.Index - 1] = fb;
                                     }
-                                    channel.FeedbackElimination.RaiseFeedbackNotchChanged();
+                                    channel.WFeedbackElimination.RaiseFeedbackNotchChanged();
                                 }
                             }
                         }
@@ -1478,18 +1480,18 @@ namespace TNModelWrappers
                             }
                             foreach (uint cID in cGroup.MemberIDs)
                             {
-                                IHaveRFeedbackElimination channel = GetChannelObject((uint)cID, physRoom) as IHaveRFeedbackElimination;
-                                if (channel != null && feedbackControl.FeedbackCommand == (byte)EFeedbackFilters.E_RESET_ALL_FILTERS)
+                                IHaveWFeedbackElimination channel = GetChannelObject((uint)cID, physRoom) as IHaveWFeedbackElimination;
+                                if (channel != null && feedbackControl.FeedbackCommand == (byte)RoomRWrappers.Enumerations.EFeedbackCommand.ResetAllNodesQuery)
                                 {
-                                    foreach (CFeedbackNotch foundation in channel.FeedbackElimination.FeedbackNotch)
+                                    foreach (CFeedbackNotch foundation in channel.WFeedbackElimination.FeedbackNotch)
                                     {
-                                        foundation.Filter.FilterType = (byte)EFeedbackFilterTypes.E_INACTIVE_FEEDBACK_FILTER;
+                                        foundation.Filter.FilterType = (byte)RoomRWrappers.Enumerations.EFilterType.None;
                                     }
                                     foreach (CFeedbackNotch fb in feedbackControl.FeedbackNotch)
                                     {
-                                        channel.FeedbackElimination.FeedbackNotch[fb.Index - 1] = fb;
+                                        channel.WFeedbackElimination.FeedbackNotch[fb.Index - 1] = fb;
                                     }
-                                    channel.FeedbackElimination.RaiseFeedbackNotchChanged();
+                                    channel.WFeedbackElimination.RaiseFeedbackNotchChanged();
                                 }
 
                             }
@@ -1664,11 +1666,11 @@ namespace TNModelWrappers
 
         private CBluetoothDeviceProps FindBluetoothDeviceProps(CLocationID locationID)
         {
-            return _kernel.GetAllPLinkDevices(PlinkDeviceInfo.PlinkProductID.E_PLINK_BLUETOOTH)
+            return _kernel.GetAllPLinkDevices(PlinkDeviceInfo.PlinkProductID.Bluetooth_Expander).Select(r => r.GetRoomRObject() as CBluetoothDeviceProps)
                 .Where(r => r.LocationID.IDNode[0].ObjectID == locationID.IDNode[0].ObjectID &&
                 r.LocationID.IDNode[0].Type == locationID.IDNode[0].Type &&
                 r.LocationID.IDNode[1].ObjectID == locationID.IDNode[1].ObjectID &&
-                r.LocationID.IDNode[1].Type == locationID.IDNode[1].Type).FirstOrDefault() as CBluetoothDeviceProps;
+                r.LocationID.IDNode[1].Type == locationID.IDNode[1].Type).FirstOrDefault();
 
         }
 

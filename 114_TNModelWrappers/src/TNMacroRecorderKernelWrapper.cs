@@ -2,15 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Common.Settings;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Common.Helpers;
 
 using Model;
 using Model.Interfaces;
-using SLF;
+using Slf;
 using RmrProtocol_V10;
-using Common.EventManagerProject;
+using static RmrProtocol_V10.Constants;
 
 namespace TNModelWrappers
 {
@@ -163,7 +162,7 @@ namespace TNModelWrappers
 
         public override EKernelType GetKernelType()
         {
-            return EKernelType.Recorder;
+            return EKernelType.MacroRecorder;
         }
 
         /// <summary>
@@ -211,7 +210,7 @@ namespace TNModelWrappers
 
             // As in the multiple-crosspoint handler, an On change replaces the CPType-derived
             // value. Attenuation is always sent here.
-            if (crosspointChangeType == Config.CrosspointChangeType.On)
+            if (crosspointChangeType == Config.CrosspointChangeType.Add)
                 cp1.CrosspointType = 6;
             NewCommandGenerated?.Invoke(cmd);
         }
@@ -225,7 +224,7 @@ namespace TNModelWrappers
 
             // ClearAll carries no crosspoint data, so it becomes a single clear-matrix command and
             // none of the other arguments are read.
-            if (crosspointChangeType == Config.CrosspointChangeType.ClearAll)
+            if (crosspointChangeType == Config.CrosspointChangeType.DeleteAll)
             {
                 RmrProtocol_V10.CClearMatrix clearMatrix= new RmrProtocol_V10.CClearMatrix();
                 NewCommandGenerated?.Invoke(clearMatrix);
@@ -276,7 +275,7 @@ namespace TNModelWrappers
 
             // An On change overrides the type set from crosspointType above, so this must stay
             // after that assignment.
-            if (crosspointChangeType == Config.CrosspointChangeType.On)
+            if (crosspointChangeType == Config.CrosspointChangeType.Add)
                 cp.CrosspointType = 6;
 
             cp.Mute = (byte)(isMuted ? 1 : 0);

@@ -48,7 +48,7 @@ namespace TNModelWrappers
             // Kernel, so TheKernel is a separate working copy; edits to TheKernel do not pass
             // through the kernel argument this way.
             CKernel cKernel = new CKernel(Serializer.ProduceCKernel(kernel));
-            TheKernel = new Kernel(isServer: true);
+            TheKernel = new Kernel(true);
             TheKernel.PopulateKernelFromRmrObject(cKernel, null);
 
             ID = id;
@@ -59,7 +59,7 @@ namespace TNModelWrappers
 
         }
 
-        public EKernelWrapperType KernelWrapperType => EKernelWrapperType.EThruNite;
+        public EKernelWrapperType KernelWrapperType => EKernelWrapperType.Plan;
 
         public Kernel TheKernel { get; }
         public uint ID { get; }
@@ -82,7 +82,7 @@ namespace TNModelWrappers
 
         public Common.Utahsystem.EKernelType GetKernelType()
         {
-            return Common.Utahsystem.EKernelType.TN;
+            return Common.Utahsystem.EKernelType.Planning;
         }
 
         public void PrepareToShutdown()
@@ -128,9 +128,8 @@ namespace TNModelWrappers
             PhysicalRoom phys = TheKernel.GetFirstPhysicalRoom();
             foreach (IRCommand irCmd in liveValue)
             {
-                // Each command is handled with isOnline set to false because this wrapper stands
-                // for a saved plan rather than a live connection.
-                utilities.IncomingDanteNameHandler(_kernel, irCmd, phys, isOnline: false);
+                // A name whose command failed is left out.
+                utilities.IncomingDanteNameHandler(_kernel, irCmd, phys, ignoreSuccessStatus: false);
             }
             // Raised once after all commands are processed, including when the sequence is empty,
             // so listeners always receive one signal per incoming batch.

@@ -3,10 +3,9 @@ using Common.Dialogs;
 using Common.Helpers;
 using Model;
 using Model.Interfaces;
-using Model.UtahClasses.Conversions;
 using RmrProtocol_V10;
-using RmrProtocol_V10.Structures;
 using Slf;
+using RoomRWrappers.Interfaces;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -31,6 +30,7 @@ namespace TNModelWrappers
         private readonly uint _subscriptionID;
         private CMatrixCmd _lastGroupCommand;
         private CSignalGenerator _signalGenerator;
+        private RoomRWrappers.WSignalGenerator _wSignalGenerator;
         public delegate void LiveValuesConsumed(bool success);
 
         public event IpAddressChangedDelegate IpAddressChangedEvt;
@@ -184,7 +184,7 @@ namespace TNModelWrappers
 
         #region Kernel Wrapper Methods
 
-        public EKernelWrapperType KernelWrapperType => EKernelWrapperType.RunningValues;
+        public EKernelWrapperType KernelWrapperType => EKernelWrapperType.Run;
 
         public ICommunicationManager CommManager => _commMgr;
 
@@ -204,6 +204,8 @@ namespace TNModelWrappers
                 return _signalGenerator;
             }
         }
+
+        RoomRWrappers.WSignalGenerator ILiveToolsKernelWrapper.SignalGenerator => _wSignalGenerator ?? (_wSignalGenerator = new RoomRWrappers.WSignalGenerator(SignalGenerator));
 
         public List<Tuple<Subroom, AudioConfiguration>> GetActivePartitions()
         {
@@ -327,7 +329,7 @@ namespace TNModelWrappers
 
         public override Utahsystem.EKernelType GetKernelType()
         {
-            return Utahsystem.EKernelType.eRunValues;
+            return Utahsystem.EKernelType.RunningValues;
         }
 
         public void SetRunningConfig(AudioConfiguration config)
@@ -513,7 +515,7 @@ namespace TNModelWrappers
         {
             if (null == _kernel) return;
 
-            if (runCommand.CommandType == RunCommandType.eMACRO_RUN && !runCommand.SuccessStatus)
+            if (runCommand.CommandType == (byte)Utahsystem.ERunCmdType.Macro && !runCommand.SuccessStatus)
             {
                 // Blocks until the message box is handled on the UI thread, because the event may
                 // arrive on a communication thread.
@@ -604,9 +606,9 @@ namespace TNModelWrappers
             cmd.UseAttenuation = true;
             // A deletion is sent as a crosspoint set to non-routable, not as a separate delete
             // command.
-            if (crosspointChangeType == Model.Config.CrosspointChangeType.eCrosspointDeleted)
+            if (crosspointChangeType == Model.Config.CrosspointChangeType.Delete)
             {
-                rmrCP.CrosspointType = (ushort)Common.Utahsystem.CrosspointType.eNonRoutable;
+                rmrCP.CrosspointType = (ushort)Common.Utahsystem.CrosspointType.None;
             }
             _commMgr.SendCommand(cmd);
         }
@@ -616,7 +618,7 @@ namespace TNModelWrappers
             var tempKernel = _kernel.GetFirstPhysicalRoom();
             // The completion marker for a batch of changes carries no crosspoint, so nothing is
             // sent for it.
-            if (crosspointChangeType == Model.Config.CrosspointChangeType.eMultipleCrosspointsChangesDone)
+            if (crosspointChangeType == Model.Config.CrosspointChangeType.MultipleCrosspointsChangesDone)
                 return;
 
             CMatrixCmd cmd = new CMatrixCmd();
@@ -663,9 +665,9 @@ namespace TNModelWrappers
             rmrCP.InputRoutableType = (uint)inputRoutableType;
             rmrCP.OutputRoutableType = (uint)outputRoutableType;
 
-            if (crosspointChangeType == Model.Config.CrosspointChangeType.eMultipleCrosspointsDeleteAllDone)
+            if (crosspointChangeType == Model.Config.CrosspointChangeType.DeleteAll)
             {
-                rmrCP.CrosspointType = (ushort)Common.Utahsystem.CrosspointType.eNonRoutable;
+                rmrCP.CrosspointType = (ushort)Common.Utahsystem.CrosspointType.None;
             }
 
             rmrCP.Mute = (byte)(isMuted ? 1 : 0);
@@ -767,13 +769,13 @@ namespace TNModelWrappers
         {
             switch (irobj.PayloadType)
             {
-                case Constants.EPayloadType.eSTA_DIVIDER_STATE_CHANGE:
+                case Constants.EPayloadType.DividerStateChange:
                 {
                     CDividerStateChange divChange = irobj as CDividerStateChange;
                     DividerChangedEvent(divChange);
                     break;
                 }
-                case Constants.EPayloadType.ePARTITION_PRESET_CHANGE:
+                case Constants.EPayloadType.PartitionPresetChange:
                 {
                     CPartitionPresetChange partPresetChangeCommand = irobj as CPartitionPresetChange;
 
@@ -807,37 +809,37 @@ namespace TNModelWrappers
                     }
                     break;
                 }
-                case Constants.EPayloadType.eGATING_GROUP_MEMBERSHIP:
+                case Constants.EPayloadType.GatingGroupMembership:
                 {
                     HandleGatingGroupMessage((CGatingGroupMembership)irobj);
                     break;
                 }
-                case Constants.EPayloadType.eCAMERA_PRESET_COMMAND:
+                case Constants.EPayloadType.CameraPresetCmd:
                 {
                     HandleCameraPresetCmd((CCameraPresetCmd)irobj);
                     break;
                 }
-                case Constants.EPayloadType.eCAMERA_TRUTH_TABLE_COMMAND:
+                case Constants.EPayloadType.CameraTruthTableCmd:
                 {
                     HandleCameraTruthTableCmd((CCameraTruthTableCmd)irobj);
                     break;
                 }
-                case Constants.EPayloadType.eMANUAL_CAMERA_COMMAND:
+                case Constants.EPayloadType.ManualCameraCmd:
                 {
                     HandleCameraManualControlCommand((CManualCameraCmd)irobj);
                     break;
                 }
-                case Constants.EPayloadType.eGENERATOR_CHANNEL:
+                case Constants.EPayloadType.SignalGeneratorCmd:
                 {
 
                     break;
                 }
-                case Constants.EPayloadType.eGENERATOR_ON:
+                case Constants.EPayloadType.SignalGeneratorOn:
                 {
 
                     break;
                 }
-                case Constants.EPayloadType.eSET_VAL_CMD:
+                case Constants.EPayloadType.SetValue:
                 {
                     CSetValue cmd = irobj as CSetValue;
                     CIDNode[] LocationIdsArray = cmd.LocationID.IDNode;
@@ -1082,7 +1084,7 @@ namespace TNModelWrappers
                                 var prop = audioConfig.GetPropertyObject(membershipCmd.LocationID);
                                 if (prop != null)
                                 {
-                                    gatingProps.DeleteMicrophoneRef(prop.ModelID);
+                                    gatingProps.DeleteMicrophoneRef((prop.GetRoomRObject() as IRChannel).ModelID);
                                     break;
                                 }
                             }
@@ -1102,7 +1104,7 @@ namespace TNModelWrappers
                         var prop = audioConfig.GetPropertyObject(membershipCmd.LocationID);
                         if (prop != null)
                         {
-                            gatingProps.AddMicrophone(prop.ModelID);
+                            gatingProps.AddMicrophone((prop.GetRoomRObject() as IRChannel).ModelID);
                             break;
                         }
                     }
@@ -1113,7 +1115,7 @@ namespace TNModelWrappers
                             var prop = audioConfig.GetPropertyObject(membershipCmd.LocationID);
                             if (prop != null)
                             {
-                                gatingProps.DeleteMicrophoneRef(prop.ModelID);
+                                gatingProps.DeleteMicrophoneRef((prop.GetRoomRObject() as IRChannel).ModelID);
                                 break;
                             }
                         }

@@ -10,7 +10,12 @@ namespace Model.Interfaces
         Delete,		// delete object
         Rename,		// rename (no connotation of added/removed but refers to a name change governing display)
         Reset,		// reset (removing changes of state returning to 'new')
-        Availability	// component group member availability has changed
+        Availability,	// component group member availability has changed
+        // 112_TNKernelManager: the changes of a room's live values and a subroom's partial refresh
+        NewChannelValues,
+        NewChannelGain,
+        NewNodeGain,
+        PartialRefreshSubroom
     }
 
     /// <summary>

@@ -62,5 +62,11 @@ namespace RoomRWrappers.Interfaces
         {
             get;
         }
+
+        /// <summary>
+        /// The wrapped protocol props (CBluetoothDeviceProps, CDialog20DeviceProps ...), for readers
+        /// that name the protocol's class.
+        /// </summary>
+        object GetRoomRObject();
     }
 }

@@ -20,7 +20,7 @@ namespace TNModelWrappers.Interfaces
 
         ViewStateManager ViewStateMgr { get; }
 
-        Common.Utahsystem.KernelType GetKernelType();
+        Common.Utahsystem.EKernelType GetKernelType();
 
         event DanteChannelNamesConsumedDelegate DanteChannelNamesConsumedEvt;
         event IpAddressChangedDelegate IpAddressChangedEvt;

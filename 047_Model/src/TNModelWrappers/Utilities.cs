@@ -5,13 +5,13 @@ using Common.Interfaces;
 
 namespace TNModelWrappers
 {
-	class Utilities
+	public class Utilities
 	{
 		public Utilities()
 		{
 		}
 
-		internal void IncomingDanteNameHandler(Kernel kernel, IRCommand irobj, PhysicalRoom systemRoom, bool ignoreSuccessStatus = false /* was added because we want to handle the notification even if the command was unsuccessful*/)
+		public void IncomingDanteNameHandler(Kernel kernel, IRCommand irobj, PhysicalRoom systemRoom, bool ignoreSuccessStatus = false /* was added because we want to handle the notification even if the command was unsuccessful*/)
 		{
 			// Handle notification if it is a Name type
 			if (irobj.PayloadType == Constants.EPayloadType.SetValue)
@@ -32,7 +32,7 @@ namespace TNModelWrappers
 						int channelId = -1;
 
 						// the command does not indicate whether the dante element is RX,TX or network, so I hack it here: just change the RX name and then the other two are automatically changed as well
-						Constants.EDataType danteType = Constants.EDataType.DanteOut;
+						Constants.EDataType danteType = Constants.EDataType.DanteOutput;
 
 						bool found = false;
 						// No break on a match: the last matching node wins, so its type, channel
@@ -40,15 +40,15 @@ namespace TNModelWrappers
 						foreach (CIDNode node in setValue.LocationID.IDNode)
 						{
 							// handle set name for both RC and TX
-							if (node.Type== (UInt16)Constants.EDataType.DanteIn || node.Type == (UInt16)Constants.EDataType.DanteOut)
+							if (node.Type== (UInt16)Constants.EDataType.DanteInput || node.Type == (UInt16)Constants.EDataType.DanteOutput)
 							{
 								danteType = (Constants.EDataType)node.Type;
 								newName = (string)C1Packet.BytesToObject((ushort)setValue.PropertyTypeID, setValue.ValueArray);
-								ePhysicalComponentType = EPhysicalComponentType.DanteRx;
+								ePhysicalComponentType = EPhysicalComponentType.DanteLineInput;
 								// The RX component stands in for RX, TX and network-name renames
 								// alike; the node's ObjectID is zero-based, so ObjectID 0 maps to
 								// channel 1.
-								channelId = node.ObjectID + 1;
+								channelId = (int)node.ObjectID + 1;
 								found = true;
 								continue;
 							}
@@ -59,7 +59,7 @@ namespace TNModelWrappers
 								danteType = (Constants.EDataType)node.Type;
 								newName = (string)C1Packet.BytesToObject((ushort)setValue.PropertyTypeID, setValue.ValueArray);
 								ePhysicalComponentType = EPhysicalComponentType.DanteNetwork;
-								channelId = node.ObjectID + 1;
+								channelId = (int)node.ObjectID + 1;
 								found = true;
 								continue;
 							}
@@ -71,7 +71,7 @@ namespace TNModelWrappers
 						}
 
 						// use the channel and new name to update the model object
-						PhysicalComponent pc = systemRoom.GetDanteChannelPhysicalComponent(danteType == Constants.EDataType.DanteIn || danteType== Constants.EDataType.DanteFlow, ePhysicalComponentType, channelId);
+						PhysicalComponent pc = systemRoom.GetDanteChannelPhysicalComponent(danteType == Constants.EDataType.DanteInput || danteType== Constants.EDataType.DanteFlow, ePhysicalComponentType, channelId);
 						kernel.RenameNameableObject(systemRoom, pc, newName, true);
 					}
 
