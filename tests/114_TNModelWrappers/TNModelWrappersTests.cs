@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using System.Linq;
+using Model;
+using RmrProtocol_V10;
+using TNModelWrappers;
+using Xunit;
+using static Common.Utahsystem;
+
+namespace Tests.TNModelWrappers
+{
+    public class TNModelWrappersTests
+    {
+        private readonly TNProject _project = new TNProject();
+        private readonly Stack _stack = new Stack();
+
+        [Fact]
+        public void ADanteChannelNameLabelRenamesItsComponentInThePlan()
+        {
+            var plan = new TNPlanKernelWrapper(_project.Kernel, _stack, 1);
+            bool consumed = false;
+            plan.DanteChannelNamesConsumedEvt += () => consumed = true;
+            var danteRx = new CLocationID(_project.MicLocation);
+            danteRx.IDNode[1] = new CIDNode { Type = (uint)Constants.EDataType.DanteInput, ObjectID = 0 };
+            var label = (CSetValue)ExtPacketHelpers.GenerateSetValueIRCommand(danteRx, 0, Constants.EDataType.UTF8_String, "Lectern");
+            label.SuccessStatus = true;
+
+            _stack.ReportDanteNames(label);
+
+            Assert.True(consumed);
+            Assert.Equal("Lectern", plan.TheKernel.GetFirstPhysicalRoom().GetAllPhysicalComponents(EPhysicalComponentType.DanteLineInput).Single().Name);
+        }
+
+        [Fact]
+        public void TheMacroRecorderReportsAnEditAsACommandAndRestoresItsConfiguration()
+        {
+            var recorder = new TNMacroRecorderKernelWrapper(_project.Kernel, _project.Room, _project.Subroom, _project.Config, 3);
+            var generated = new List<IRCommand>();
+            recorder.NewCommandGenerated += generated.Add;
+            recorder.SetRecorderContext(_project.Room.ID, _project.Subroom.ID, _project.Config.ID);
+            AudioConfiguration config = _project.Subroom.GetAudioConfigurationByID(_project.Config.ID);
+
+            config.AddCrosspoint(_project.Mic.ID, _project.Mic.RoutableType, _project.Output.ID, _project.Output.RoutableType, "-6", false, CrosspointType.Crosspoint, true);
+            CMatrixCmd recorded = Assert.IsType<CMatrixCmd>(generated.Single());
+            Assert.Equal(new[] { _project.Mic.ID, _project.Output.ID }, new[] { recorded.Crosspoint.InputChannelID, recorded.Crosspoint.OutputChannelID });
+
+            recorder.RestoreAudioConfiguration();
+
+            Assert.Empty(_project.Subroom.GetAudioConfigurationByID(_project.Config.ID).GetAllCrosspoints());
+        }
+    }
+}
