@@ -14,20 +14,24 @@ namespace Tests.TNModelWrappers
         private readonly Stack _stack = new Stack();
 
         [Fact]
-        public void ADanteChannelNameLabelRenamesItsComponentInThePlan()
+        public void ADanteChannelNameLabelRenamesItsComponentInThePlanUnlessItsCommandFailed()
         {
             var plan = new TNPlanKernelWrapper(_project.Kernel, _stack, 1);
             bool consumed = false;
             plan.DanteChannelNamesConsumedEvt += () => consumed = true;
             var danteRx = new CLocationID(_project.MicLocation);
             danteRx.IDNode[1] = new CIDNode { Type = (uint)Constants.EDataType.DanteInput, ObjectID = 0 };
+            var failed = (CSetValue)ExtPacketHelpers.GenerateSetValueIRCommand(danteRx, 0, Constants.EDataType.UTF8_String, "Stage");
             var label = (CSetValue)ExtPacketHelpers.GenerateSetValueIRCommand(danteRx, 0, Constants.EDataType.UTF8_String, "Lectern");
             label.SuccessStatus = true;
+            PhysicalComponent dante = plan.TheKernel.GetFirstPhysicalRoom().GetAllPhysicalComponents(EPhysicalComponentType.DanteLineInput).Single();
+
+            _stack.ReportDanteNames(failed);
+            Assert.True(consumed);
+            Assert.NotEqual("Stage", dante.SecondaryName);
 
             _stack.ReportDanteNames(label);
-
-            Assert.True(consumed);
-            Assert.Equal("Lectern", plan.TheKernel.GetFirstPhysicalRoom().GetAllPhysicalComponents(EPhysicalComponentType.DanteLineInput).Single().Name);
+            Assert.Equal("Lectern", dante.SecondaryName);
         }
 
         [Fact]
