@@ -2,7 +2,8 @@ using Common;
 using Common.Dialogs;
 using GRCommMgr;
 using Model;
-using WelsaTro;
+using RmrProtocol_V10;
+using RunCommandType = RmrProtocol_V10.poller.Constants.ERunCommands;
 using System.Windows.Input;
 
 namespace GRControl.ViewModel
@@ -55,7 +56,7 @@ namespace GRControl.ViewModel
             if (_commMgr != null)
             {
                 CRunCommand cmd = new CRunCommand();
-                cmd.CommandType = (byte)RunCommandType.RUN_MACRO;
+                cmd.CommandType = (byte)RunCommandType.RUN_COMMAND;
                 // The device finds the macro by name, so a renamed model macro is sent under its
                 // current name.
                 cmd.CommandName = TheMacro.Name;
@@ -79,8 +80,8 @@ namespace GRControl.ViewModel
         {
             // Only macro or preset run replies end the wait; other run-command types leave the
             // handler attached.
-            if (runCommand.CommandType == (byte)RunCommandType.RUN_MACRO ||
-                runCommand.CommandType == (byte)RunCommandType.RUN_PRESET)
+            if (runCommand.CommandType == (byte)RunCommandType.RUN_COMMAND ||
+                runCommand.CommandType == (byte)RunCommandType.RECALL_PRESET)
             {
                 // Detaches on the first matching reply, even if that reply belongs to another
                 // macro or a preset.

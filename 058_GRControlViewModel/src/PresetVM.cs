@@ -2,7 +2,8 @@ using Common;
 using Common.Dialogs;
 using GRCommMgr;
 using Model;
-using WelsaTro;
+using RmrProtocol_V10;
+using RunCommandType = RmrProtocol_V10.poller.Constants.ERunCommands;
 using System.Windows.Input;
 
 namespace GRControl.ViewModel
@@ -56,7 +57,7 @@ namespace GRControl.ViewModel
             if (_commMgr != null)
             {
                 CRunCommand cmd = new CRunCommand();
-                cmd.CommandType = (byte)RunCommandType.RUN_PRESET;
+                cmd.CommandType = (byte)RunCommandType.RECALL_PRESET;
                 // The preset is addressed by name, so the name must match the one the device
                 // holds.
                 cmd.CommandName = ThePreset.Name;
