@@ -340,6 +340,27 @@ namespace Model
             return _devices.Values.OrderBy(device => device.OrderIndex).ThenBy(device => device.ID).ToList();
         }
 
+        /// <summary>
+        /// Whether the stack holds a second GreenRiver unit, the first one's redundant partner.
+        /// Setting it adds a unit of the first one's product, or deletes every unit after the first.
+        /// </summary>
+        public bool HasRedundantGRDevice
+        {
+            get { return _devices.Values.Count(device => device.DeviceProps is CGRDevice) > 1; }
+            set
+            {
+                List<Device> grDevices = _devices.Values.Where(device => device.DeviceProps is CGRDevice).OrderBy(device => device.ID).ToList();
+                if (value && grDevices.Count == 1)
+                {
+                    AddDevice(grDevices[0].ProductID, null);
+                }
+                else if (!value)
+                {
+                    grDevices.Skip(1).ToList().ForEach(device => DeleteDevice(device.ID));
+                }
+            }
+        }
+
         public void RenameDevice(uint deviceID, string newName)
         {
             Device device = GetDevice(deviceID);

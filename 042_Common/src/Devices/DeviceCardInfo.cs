@@ -50,5 +50,13 @@ namespace Common.Devices
                     return 0;
             }
         }
+
+        /// <summary>
+        /// The card type's name as the views show it: its description, else its name.
+        /// </summary>
+        public static string GetDeviceTypeName(DeviceCardType cardType)
+        {
+            return Common.Converters.EnumDescription.GetDescription(cardType);
+        }
     }
 }

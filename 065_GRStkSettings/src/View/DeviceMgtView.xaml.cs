@@ -6,7 +6,6 @@ using GRStkSettings.Properties;
 using System.Windows.Controls.Primitives;
 using System.Net.NetworkInformation;
 using System.Windows.Threading;
-using GR.AVIODEVICE;
 
 namespace GRStkSettings.View
 {

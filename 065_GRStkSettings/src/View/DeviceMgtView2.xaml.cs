@@ -5,7 +5,6 @@ using GRStkSettings.Properties;
 
 using System.Windows.Controls.Primitives;
 using System.Net.NetworkInformation;
-using GR.AVIODEVICE;
 
 namespace GRStkSettings.View
 {

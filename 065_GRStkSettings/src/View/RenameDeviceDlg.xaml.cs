@@ -20,8 +20,8 @@ namespace GRStkSettings.View
             newDeviceNameTB.Text = currDeviceName;
             newDeviceNameTB.MaxLength = 40;
             newDeviceNameTB.UpdateLayout();
-            NewItemNameLbl.Content = Resources.RenameDeviceDlgName;
-            Title = Resources.RenameDeviceDlgTitle;
+            NewItemNameLbl.Content = Properties.Resources.RenameDeviceDlgName;
+            Title = Properties.Resources.RenameDeviceDlgTitle;
         }
 
         public string NewDeviceName { get; set; }
@@ -32,7 +32,7 @@ namespace GRStkSettings.View
             // case is accepted. The check runs before the other validation rules.
             if(_existingItemNames.Contains(newDeviceNameTB.Text))
             {
-                C1MessageBox.Show(Resources.ItemNameConflict, Resources.NameErrDlgTitle);
+                C1MessageBox.Show(Properties.Resources.ItemNameConflict, Properties.Resources.NameErrDlgTitle);
                 // The dialog stays open, so the user can edit the name and retry.
                 return;
             }

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Common.ValidationRules;
-using GR.AVIODEVICE;
 using System.Windows.Threading;
 using Common.Dialogs;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows;
-using GR.DateTimeUtils;
 
 namespace GRStkSettings.View
 {

@@ -1,9 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using GR.AVIODEVICE;
-using GR.ViewModel;
-using GR;
-using GR.Framework;
 using Common.ValidationRules;
 
 namespace GRStkSettings.View

@@ -12,9 +12,8 @@ using Common;
 using RmrProtocol_V10;
 using Common.Converters;
 using GRCommMgr;
+using Common.Devices;
 using Xceed.Wpf.Toolkit;
-using Xceed.Wpf.Toolkit.PropertyGrid;
-using Xceed.Wpf.Toolkit.PropertyGrid.Editors;
 
 using GRStkSettings.View;
 using Common.Attributes;
@@ -65,18 +64,19 @@ namespace GRStkSettings.ViewModel
 		{
 			_device = device;
 			// The device's properties are taken as CGRDevice; the reads below assume that cast
-			// succeeded, since a null here fails on the next property access.
+			// succeeded, since a null here fails on the next property access. Its network values
+			// stand in its EthernetValuesObject, its serial settings in its SerialPort.
 			_wGRDevice = _device.DeviceProps as CGRDevice;
 			_kernel = kernel;
 			_stackSettings = _kernel.GetStackSettings();
 			_commMgr = commMgr;
 			// The address fields keep their own copy of what the user typed, so an invalid entry
 			// can stay on screen while the device keeps its last valid value.
-			_ipAddress = _wGRDevice.IPAddress;
-			_subnetMask = _wGRDevice.SubnetMask;
-			_gateway = _wGRDevice.Gateway;
-			_DNSAddress1 = _wGRDevice.DNSAddress1;
-			_DNSAddress2 = _wGRDevice.DNSAddress2;
+			_ipAddress = _wGRDevice.EthernetValuesObject.IPAddress;
+			_subnetMask = _wGRDevice.EthernetValuesObject.SubnetMask;
+			_gateway = _wGRDevice.EthernetValuesObject.Gateway;
+			_DNSAddress1 = _wGRDevice.EthernetValuesObject.DNSAddress1;
+			_DNSAddress2 = _wGRDevice.EthernetValuesObject.DNSAddress2;
 
 			// One validator instance is shared by every address setter; the subnet needs its own
 			// rule.
@@ -224,15 +224,15 @@ namespace GRStkSettings.ViewModel
 				{
 					// DanteCard256 is the default; products 1000 and 1001 get the 64 and 128
 					// channel cards instead.
-					DeviceCardInfo.DeviceCardType devCardType = DeviceCardInfo.DeviceCardType.DanteCard256;	// It will always be the first card type if you add a card
+					DeviceCardInfo.DeviceCardType devCardType = DeviceCardInfo.DeviceCardType.DANTE_256;	// It will always be the first card type if you add a card
 
-					if ( _device.ProductID == 1000 )
+					if ( (int)_device.ProductID == 1000 )
 					{
-						devCardType = DeviceCardInfo.DeviceCardType.DanteCard64;
+						devCardType = DeviceCardInfo.DeviceCardType.DANTE_64;
 					}
-					else if ( _device.ProductID == 1001 )
+					else if ( (int)_device.ProductID == 1001 )
 					{
-						 devCardType = DeviceCardInfo.DeviceCardType.DanteCard128;
+						 devCardType = DeviceCardInfo.DeviceCardType.DANTE_128;
 					}
 
 					// The card is placed in the system room, in slot 0, to match the slot the
@@ -254,13 +254,13 @@ namespace GRStkSettings.ViewModel
 					DeviceCardInfo.DeviceCardType devCardType = _kernel.GetCardType( _device.ID, 0 );
 					switch ( devCardType )
 					{
-						case DeviceCardInfo.DeviceCardType.DanteCard256 :
+						case DeviceCardInfo.DeviceCardType.DANTE_256 :
 							// These names are fixed English text, not resources; an unknown card
 							// type falls through to "None".
 							return "Dante (256 Channels)";
-						case DeviceCardInfo.DeviceCardType.DanteCard128 :
+						case DeviceCardInfo.DeviceCardType.DANTE_128 :
 							return "Dante (128 Channels)";
-						case DeviceCardInfo.DeviceCardType.DanteCard64 :
+						case DeviceCardInfo.DeviceCardType.DANTE_64 :
 							return "Dante (64 Channels)";
 						default :
 							return "None";
@@ -268,7 +268,7 @@ namespace GRStkSettings.ViewModel
 				}
 				else
 				{
-					return DeviceCardInfo.GetDeviceTypeName( DeviceCardInfo.DeviceCardType.NoCard );
+					return DeviceCardInfo.GetDeviceTypeName( DeviceCardInfo.DeviceCardType.NONE );
 				}
 			}
 		}
@@ -295,11 +295,11 @@ namespace GRStkSettings.ViewModel
 		{
 			get
 			{
-				return _wGRDevice.DHCPEnable;
+				return _wGRDevice.EthernetValuesObject.DHCPEnable;
 			}
 			set
 			{
-				_wGRDevice.DHCPEnable = value;
+				_wGRDevice.EthernetValuesObject.DHCPEnable = value;
 
 				if ( !value )	// needed if not using DHCP so the values won't be of 0.0.0.0
 				{
@@ -312,12 +312,12 @@ namespace GRStkSettings.ViewModel
 		{
 			get
 			{
-				return !_wGRDevice.DHCPEnable;
+				return !_wGRDevice.EthernetValuesObject.DHCPEnable;
 			}
 			set
 			{
 				// set the actual Kernel device
-				_wGRDevice.DHCPEnable = !value;
+				_wGRDevice.EthernetValuesObject.DHCPEnable = !value;
 				// Need to check all IP settings to ensure none of the fields have 0.0.0.0
 
 				if ( value )
@@ -334,11 +334,11 @@ namespace GRStkSettings.ViewModel
 		{
 			get
 			{
-				return _wGRDevice.DNSEnable;
+				return _wGRDevice.EthernetValuesObject.DNSEnable;
 			}
 			set
 			{
-				_wGRDevice.DNSEnable = value;
+				_wGRDevice.EthernetValuesObject.DNSEnable = value;
 
 				if ( !value )	// needed if not using DNS so the values won't be of 0.0.0.0
 				{
@@ -392,7 +392,7 @@ namespace GRStkSettings.ViewModel
 				// example, "192.168.1" shows in the box while the device keeps its old address.
 				if ( _ipValidate.IsValid( value ) )
 				{
-					_wGRDevice.IPAddress = value;
+					_wGRDevice.EthernetValuesObject.IPAddress = value;
 				}
 			}
 		}
@@ -409,7 +409,7 @@ namespace GRStkSettings.ViewModel
 
 				if ( _subnetValidate.IsValid( value ) )
 				{
-					_wGRDevice.SubnetMask = value;
+					_wGRDevice.EthernetValuesObject.SubnetMask = value;
 				}
 			}
 		}
@@ -426,7 +426,7 @@ namespace GRStkSettings.ViewModel
 
 				if ( _ipValidate.IsValid( value ) )
 				{
-					_wGRDevice.Gateway = value;
+					_wGRDevice.EthernetValuesObject.Gateway = value;
 				}
 			}
 		}
@@ -443,7 +443,7 @@ namespace GRStkSettings.ViewModel
 
 				if ( _ipValidate.IsValid( value ) )
 				{
-					_wGRDevice.DNSAddress1 = value;
+					_wGRDevice.EthernetValuesObject.DNSAddress1 = value;
 				}
 			}
 		}
@@ -460,7 +460,7 @@ namespace GRStkSettings.ViewModel
 
 				if ( _ipValidate.IsValid( value ) )
 				{
-					_wGRDevice.DNSAddress2 = value;
+					_wGRDevice.EthernetValuesObject.DNSAddress2 = value;
 				}
 			}
 		}
@@ -471,11 +471,11 @@ namespace GRStkSettings.ViewModel
 			{
 				// The combo box index is cast straight to the enum, so the list order must match
 				// the enum's numeric values.
-				return (int)_wGRDevice.BaudRate;
+				return (int)_wGRDevice.SerialPort.BaudRate;
 			}
 			set
 			{
-				_wGRDevice.BaudRate = (DeviceInfo.EBaudRate)value;
+				_wGRDevice.SerialPort.BaudRate = (byte)value;
 			}
 		}
 
@@ -497,11 +497,11 @@ namespace GRStkSettings.ViewModel
 		{
 			get
 			{
-				return (int)_wGRDevice.SerialEchoEnable;
+				return (int)_wGRDevice.SerialPort.Echo;
 			}
 			set
 			{
-				_wGRDevice.SerialEchoEnable = (DeviceInfo.ESerialEchoEnable)value;
+				_wGRDevice.SerialPort.Echo = (byte)value;
 			}
 		}
 
@@ -523,11 +523,11 @@ namespace GRStkSettings.ViewModel
 		{
 			get
 			{
-				return (int)_wGRDevice.FlowControl;
+				return (int)_wGRDevice.SerialPort.FlowControl;
 			}
 			set
 			{
-				_wGRDevice.FlowControl = (DeviceInfo.EFlowControl)value;
+				_wGRDevice.SerialPort.FlowControl = (byte)value;
 			}
 		}
 
@@ -680,7 +680,7 @@ namespace GRStkSettings.ViewModel
 		{
 			// Launch the dialog
 			
-			RenameDeviceDlg dlg = new RenameDeviceDlg( _device.Name, GRCommon.Utilities.GetEPAFileNameConflictList( _kernel ) );
+			RenameDeviceDlg dlg = new RenameDeviceDlg( _device.Name, Model.Utilities.ModelUtils.GetEPAFileNameConflictList( _kernel ) );
 			dlg.Owner = Application.Current.MainWindow;
 			bool? result = dlg.ShowDialog();
 

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Common;
 using ViewModelSupport;
-using Model = GRStkSettings.Model;
 using View = GRStkSettings.View;
 using GRModelWrappers.Interfaces;
 using GRKernelManager;
@@ -154,7 +153,7 @@ namespace GRStkSettings.ViewModel
             {
                 // The mask is always eight bullets, whatever the real password length.
                 if (ShowPassword)
-                    return _stackSettingsObj.StackPassword;
+                    return _stackSettingsObj.Password;
                 else
                     return "••••••••";
             }
@@ -196,47 +195,47 @@ namespace GRStkSettings.ViewModel
         }
         public Boolean DateTime_UseDaylightSavings
         {
-            get { return _stackSettingsObj.UsesDaylightSavings; }
+            get { return _stackSettingsObj.UseDaylightSavings; }
             // These setters write to the model but raise no PropertyChanged, so other bindings to
             // the same value do not refresh.
             set
-            { if (value != _stackSettingsObj.UsesDaylightSavings)
+            { if (value != _stackSettingsObj.UseDaylightSavings)
                  {
-                    _stackSettingsObj.UsesDaylightSavings = value;
+                    _stackSettingsObj.UseDaylightSavings = value;
                  }
             }
         }
         public string UseNTPServers
         {
-            get { return _stackSettingsObj.UsesNetworkTime; }
+            get { return _stackSettingsObj.NtpClockMaster; }
             set
             {
                 // This value is a string, so the comparison is on string equality.
-                if (value != _stackSettingsObj.UsesNetworkTime)
+                if (value != _stackSettingsObj.NtpClockMaster)
                 {
-                    _stackSettingsObj.UsesNetworkTime = value;
+                    _stackSettingsObj.NtpClockMaster = value;
                 }
             }
         }
         public string NTPServer1
         {
-            get { return _stackSettingsObj.NTP_TimeServer1; }
+            get { return _stackSettingsObj.NTP_Server1; }
             set
             {
-                if (value != _stackSettingsObj.NTP_TimeServer1)
+                if (value != _stackSettingsObj.NTP_Server1)
                 {
-                    _stackSettingsObj.NTP_TimeServer1 = value;
+                    _stackSettingsObj.NTP_Server1 = value;
                 }
             }
         }
         public string NTPServer2
         {
-            get { return _stackSettingsObj.NTP_TimeServer2; }
+            get { return _stackSettingsObj.NTP_Server2; }
             set
             {
-                if (value != _stackSettingsObj.NTP_TimeServer2)
+                if (value != _stackSettingsObj.NTP_Server2)
                 {
-                    _stackSettingsObj.NTP_TimeServer2 = value;
+                    _stackSettingsObj.NTP_Server2 = value;
                 }
             }
         }
@@ -263,7 +262,7 @@ namespace GRStkSettings.ViewModel
        private void ChangeUserNamePasswordHandler()
         {
             // launch the change username and password dialog
-            View.UserNamePasswordDlg dlg = new View.UserNamePasswordDlg(_stackSettingsObj.UserName, _stackSettingsObj.StackPassword);
+            View.UserNamePasswordDlg dlg = new View.UserNamePasswordDlg(_stackSettingsObj.UserName, _stackSettingsObj.Password);
 
             // This requires Application.Current.MainWindow to be set when the command runs.
             dlg.Owner = Application.Current.MainWindow;
@@ -272,7 +271,7 @@ namespace GRStkSettings.ViewModel
             if(dlg.ShowDialog() == true)
             {
                 _stackSettingsObj.UserName = dlg.UserName;
-                _stackSettingsObj.StackPassword = dlg.Password;
+                _stackSettingsObj.Password = dlg.Password;
 
                 // Both getters read the model directly, so the view needs these notifications
                 // after the model is written.

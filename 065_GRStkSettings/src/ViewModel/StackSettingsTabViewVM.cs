@@ -5,7 +5,6 @@ using ViewModelSupport;
 using Common;
 using Common.Helpers;
 using View = GRStkSettings.View;
-using Model = GRStkSettings.Model;
 using GRModelWrappers.Interfaces;
 using GRKernelManager;
 using GRCommMgr;
