@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Net;
-using Common.ValidationRules;
+using System.Globalization;
 
 namespace Common.Attributes
 {
@@ -36,7 +36,32 @@ namespace Common.Attributes
             {
                 return true;
             }
-            return IPv4ValidationRule.IsIPv4Address(text) && (AllowUnsetAddress || ToUInt32(text) != 0);
+            return IsIPv4Address(text) && (AllowUnsetAddress || ToUInt32(text) != 0);
+        }
+
+        /// <summary>
+        /// Whether the text is a dotted IPv4 address of four decimal parts, each 0 to 255. It stands
+        /// here, not in the WPF rule that calls it too, so the view models' rules run without WPF.
+        /// </summary>
+        internal static bool IsIPv4Address(string text)
+        {
+            string[] parts = text.Split('.');
+            if (parts.Length != 4)
+            {
+                return false;
+            }
+
+            foreach (string part in parts)
+            {
+                byte number;
+                if (part.Length == 0 || part.Length > 3 || !byte.TryParse(part, NumberStyles.None, CultureInfo.InvariantCulture, out number))
+                {
+                    return false;
+                }
+            }
+
+            IPAddress address;
+            return IPAddress.TryParse(text, out address);
         }
 
         /// <summary>

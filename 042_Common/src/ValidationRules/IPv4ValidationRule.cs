@@ -1,5 +1,4 @@
 using System.Globalization;
-using System.Net;
 using System.Windows.Controls;
 
 namespace Common.ValidationRules
@@ -14,33 +13,12 @@ namespace Common.ValidationRules
         public override ValidationResult Validate(object value, CultureInfo cultureInfo)
         {
             string text = value as string;
-            if (string.IsNullOrEmpty(text) || IsIPv4Address(text))
+            if (string.IsNullOrEmpty(text) || Attributes.IPAddressValidationAttribute.IsIPv4Address(text))
             {
                 return ValidationResult.ValidResult;
             }
 
             return new ValidationResult(false, InvalidAddressMessage);
-        }
-
-        internal static bool IsIPv4Address(string text)
-        {
-            string[] parts = text.Split('.');
-            if (parts.Length != 4)
-            {
-                return false;
-            }
-
-            foreach (string part in parts)
-            {
-                byte number;
-                if (part.Length == 0 || part.Length > 3 || !byte.TryParse(part, NumberStyles.None, CultureInfo.InvariantCulture, out number))
-                {
-                    return false;
-                }
-            }
-
-            IPAddress address;
-            return IPAddress.TryParse(text, out address);
         }
     }
 
