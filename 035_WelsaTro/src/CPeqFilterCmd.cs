@@ -15,6 +15,17 @@ namespace RmrProtocol_V10
     /// </summary>
     public class CPeqFilterCmd : ISingleOperandGroupCommand, IRCommand, System.ComponentModel.INotifyPropertyChanged
     {
+        /// <summary>
+        /// 077_HDLModelWrappers: the filter types a channel's filter takes from a filter command,
+        /// numbered as 100's EFilterType (none, PEQ, notch).
+        /// </summary>
+        public enum EPEQFilterType : byte
+        {
+            esskb_PEQFilterTypeNone = 0,
+            esskb_PEQFilterTypePeak = 6,
+            esskb_PEQFilterTypeNotch = 11,
+        }
+
         #region Constructors and Destructors
         public CPeqFilterCmd()
         {

@@ -15,6 +15,15 @@ namespace RmrProtocol_V10
     /// </summary>
     public class CSetValue : ISingleOperandGroupCommand, IRCommand, INotifyPropertyChanged
     {
+        /// <summary>
+        /// 077_HDLModelWrappers: a value's bytes as the object of its data type, as C1Packet reads
+        /// them.
+        /// </summary>
+        public static object BytesToObject(Byte datatype, byte[] data)
+        {
+            return C1Packet.BytesToObject(datatype, data);
+        }
+
         //Constructors
 
         // Public Constructors

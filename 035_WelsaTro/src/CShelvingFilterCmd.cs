@@ -11,6 +11,15 @@ namespace RmrProtocol_V10
     public class CShelvingFilterCmd : ISingleOperandGroupCommand, System.ComponentModel.INotifyPropertyChanged
     {
         /// <summary>
+        /// 077_HDLModelWrappers: the type a horn (fixed-ear) filter command gives a channel's
+        /// filter, numbered as 100's EFilterType (CDHorn).
+        /// </summary>
+        public enum EShelvingFilterType : byte
+        {
+            esskb_PEQFilterTypeFixedEar = 7,
+        }
+
+        /// <summary>
         /// The packet bytes are written field by field in GetPacketData, not taken from this
         /// struct's memory layout, so the field order here does not set the wire order.
         /// </summary>

@@ -377,6 +377,9 @@ namespace Common
             DanteSubscribeSucccess = 0x00000008,
             DanteSubscribedError = 0x00000009,
             Unresolved = 0x0000000A,
+            // 077_HDLModelWrappers: the type the macro recorder gives a crosspoint's mute change (a
+            // number of the project's own)
+            eRoomValue = 7701,
             // 121_ZalviVio: the crosspoint types of the macro editor's platforms, from 1100 up
             AesEbuToPackets = 1100,
             AnalogToPackets = 1101,

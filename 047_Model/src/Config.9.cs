@@ -183,6 +183,8 @@ namespace Model
             Delete = 1,
             Update = 2,
             DeleteAll = 3,
+            // 077_HDLModelWrappers: a crosspoint's mute change, which the macro recorder records
+            eMute = 4,
         };
 
         #region Delegates

@@ -15,6 +15,20 @@ namespace Model
 
         public event MemberMicChangedDelegate OnMemberMicChangedEvt;
 
+        /// <summary>
+        /// 077_HDLModelWrappers: the last-mic priorities that stand for no mic and for the last mic
+        /// on (as the flow views read LastMic), and the priority mic indicator's states that the
+        /// stack reports in their place.
+        /// </summary>
+        public const uint LAST_PRI_MIC_OFF = 0xFFFFFFFE;
+        public const uint LAST_PRI_MIC_LAST_ON = 0xFFFFFFFF;
+
+        public enum EEnabledDisabled : uint
+        {
+            edb_PriorityMic1IndicatorOFF = 0,
+            edb_PriorityMic1IndicatorON = 1,
+        }
+
         private readonly CGatingGroupProps _cGatingGroupProps;
 
         public GatingGroupProps(uint gatingGroupID, uint gatingGroupIndex)

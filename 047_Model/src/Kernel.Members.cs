@@ -214,6 +214,12 @@ namespace Model
 
         public uint NextCameraID { get; set; }
 
+        /// <summary>
+        /// The running-values wrapper that mirrors this kernel's stack, which the channels' views
+        /// take the signal generator from; null for a project's kernel.
+        /// </summary>
+        public ILiveToolsKernelWrapper LiveToolsKernelWrapper { get; set; }
+
         public StackSettings GetStackSettings()
         {
             return _stackSettings;

@@ -26,6 +26,9 @@ namespace Model
             AudioConfigDeleted,
             AudioConfigRenamed,
             SubroomAvailabilityChanged,
+            // 075_BriteNia: the order of the subrooms, or of a subroom's configurations, changed
+            SYSTEM_FILE_REORDER,
+            SYSTEM_FILE_REORDER_CONFIG,
         };
 
         /// <summary>

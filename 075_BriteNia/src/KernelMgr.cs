@@ -9,8 +9,9 @@ using System.Windows.Threading;
 using System.Windows;
 using Common;
 using Common.Helpers;
+using Common.Interfaces;
 using BriteNia.Properties;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using RmrProtocol_V10;
 using Slf;
 
@@ -177,7 +178,7 @@ namespace BriteNia
             _nextKernelWrapperID++;
 
             // Running-values wrappers are built only by LoadWrappers, never through this method.
-            if (kernelType == EKernelType.KERNEL_TYPE_RUN_VALUES)
+            if (kernelType == EKernelType.RunningValues)
             {
                 return null;
             }
@@ -217,7 +218,7 @@ namespace BriteNia
 
         public IKernelWrapper GetKernelWrapper(EKernelType kernelType)
         {
-            if (EKernelType.KERNEL_TYPE_RUN_VALUES == kernelType)
+            if (EKernelType.RunningValues == kernelType)
             {
                 return null;
             }
@@ -245,7 +246,7 @@ namespace BriteNia
             {
                 // The failure events are raised without a null check here and at the major-version
                 // check, unlike the other cases.
-                FailedSDFImportEvent(FailedToImportSDFReasons.INCOMPATIBLE_FIRMWARE, 1);
+                FailedSDFImportEvent(FailedToImportSDFReasons.IncompatibleFirmwareVersion, 1);
                 return;
             }
 
@@ -266,24 +267,24 @@ namespace BriteNia
 
                     // the sdf file header needs to be checked for compatibility first.  When the file is created, the header
                     // will serialize using the SystemUtahConsoleHeader object.
-                    var header = (new Serializer()).ReadUtahConsoleFileHeader(EUtahConsoleApp.HDL, _applicationMajorVersion, pullSysFilecmd.SystemFile);
+                    var header = (new Serializer()).ReadUtahConsoleFileHeader(EUtahConsoleApp.Huddle, _applicationMajorVersion, pullSysFilecmd.SystemFile);
 
                     if (header == null)
                     {
-                        FailedSDFImportEvent?.Invoke(FailedToImportSDFReasons.INCOMPATIBLE_FORMAT, 1);
+                        FailedSDFImportEvent?.Invoke(FailedToImportSDFReasons.IncompatibleFileVersion, 1);
                         return;
                     }
 
                     // Incompatible firmware found in the header is reported as a format problem.
-                    if (header.Item3 == FailedToImportSDFReasons.INCOMPATIBLE_FIRMWARE)
+                    if (header.Item3 == FailedToImportSDFReasons.IncompatibleFirmwareVersion)
                     {
-                        FailedSDFImportEvent?.Invoke(FailedToImportSDFReasons.INCOMPATIBLE_FORMAT, 1);
+                        FailedSDFImportEvent?.Invoke(FailedToImportSDFReasons.IncompatibleFileVersion, 1);
                         return;
                     }
 
-                    if (header.Item3 == FailedToImportSDFReasons.INCOMPATIBLE_PRODUCT)
+                    if (header.Item3 == FailedToImportSDFReasons.IncompatibleDeviceType)
                     {
-                        FailedSDFImportEvent?.Invoke(FailedToImportSDFReasons.INCOMPATIBLE_PRODUCT, 0);
+                        FailedSDFImportEvent?.Invoke(FailedToImportSDFReasons.IncompatibleDeviceType, 0);
                         // A file from another product also drops the connection. The other
                         // failures keep it open.
                         CommMgr.Disconnect(EDisconnectReason.DISCONNECT_REASON_INCOMPATIBLE_JADE_HDL);
@@ -294,7 +295,7 @@ namespace BriteNia
                     // version as its number.
                     if (header.Item1 != _applicationMajorVersion)
                     {
-                        FailedSDFImportEvent(FailedToImportSDFReasons.INCOMPATIBLE_FORMAT, (uint)header.Item1);
+                        FailedSDFImportEvent(FailedToImportSDFReasons.IncompatibleFileVersion, (uint)header.Item1);
                         return;
                     }
 
@@ -303,7 +304,7 @@ namespace BriteNia
                     // resources it needs to;
                     if (!LoadWrappers(pullSysFilecmd.SystemFile, pullSysFilecmd.BinaryFilename, false))
                     {
-                        FailedSDFImportEvent?.Invoke(FailedToImportSDFReasons.UNABLE_TO_READ_FILE, 0);                      
+                        FailedSDFImportEvent?.Invoke(FailedToImportSDFReasons.UnknownError, 0);                      
                     }
                 }
             }
@@ -360,7 +361,7 @@ namespace BriteNia
                 // Listeners are told the live values are UNINITIALIZED before the old
                 // running-values wrapper shuts down. This event has no null check, so it needs a
                 // subscriber whenever a running-values wrapper already exists.
-                RunningValuesWrapperStatusEvt(RunningValuesWrapperStatus.UNINITIALIZED, true);
+                RunningValuesWrapperStatusEvt(RunningValuesWrapperStatus.Inactive, true);
                 DeactivateRunningValuesWrapper();
                 _runningValuesWrapper = null;
             }
@@ -380,10 +381,10 @@ namespace BriteNia
             var groups = planKernel.GetFirstPhysicalRoom().ComponentGroups;
             foreach (var group in groups.Values)
             {
-                if ((group.RoutableType != ERoutableType.ROUTABLE_TYPE_IP_AUDIO_RX) &&
-                    (group.RoutableType != ERoutableType.ROUTABLE_TYPE_IP_AUDIO_TX))
+                if ((group.RoutableType != ERoutableType.DanteInput) &&
+                    (group.RoutableType != ERoutableType.DanteOutput))
                 {
-                    Constants.EDataType dataType = group.RoutableType == ERoutableType.ROUTABLE_TYPE_AUDIO ? Constants.EDataType.DATA_TYPE_INPUT_VALUE : Constants.EDataType.DATA_TYPE_OUTPUT_VALUE;
+                    Constants.EDataType dataType = group.RoutableType == ERoutableType.Audio ? Constants.EDataType.DATA_TYPE_INPUT_VALUE : Constants.EDataType.DATA_TYPE_OUTPUT_VALUE;
                     controlInfo.Add(group.Name, dataType);
                 }
             }
@@ -431,7 +432,7 @@ namespace BriteNia
                     success = false;
                 }
 
-                RunningValuesWrapperStatusEvt?.Invoke(RunningValuesWrapperStatus.LIVE_VALUES_CONSUMED, success);
+                RunningValuesWrapperStatusEvt?.Invoke(RunningValuesWrapperStatus.LiveValuesConsumed, success);
 
                 //This will refresh the subroom list
                 ActiveKernelWrapperChanged?.Invoke(null, _activeKernelWrapper);
@@ -444,7 +445,7 @@ namespace BriteNia
 
         private void UpdatedPresetLoadedHandler()
         {           
-            RunningValuesWrapperStatusEvt?.Invoke(RunningValuesWrapperStatus.UPDATED_PRESET_LOADED, true);
+            RunningValuesWrapperStatusEvt?.Invoke(RunningValuesWrapperStatus.UpdatePresetLoaded, true);
 
             //This will refresh all components
             ActiveKernelWrapperChanged?.Invoke(null, _activeKernelWrapper);
@@ -480,25 +481,25 @@ namespace BriteNia
                 //Event Type: Change, add, or remove
                 switch(roomModEventType)
                 {
-                    case PhysicalRoom.PhysRoomModifiedEventType.SYSTEM_FILE_ADD:
-                        payload = new ModelChangedPayload(EChangeAction.ADD, physRoomID, subroomID, audioConfigID);
+                    case PhysicalRoom.PhysRoomModifiedEventType.SubroomAdded:
+                        payload = new ModelChangedPayload(EChangeAction.Add, physRoomID, subroomID, audioConfigID);
                         break;
 
-                    case PhysicalRoom.PhysRoomModifiedEventType.SYSTEM_FILE_DELETE:
-                        payload = new ModelChangedPayload(EChangeAction.DELETE, physRoomID, subroomID, audioConfigID);
+                    case PhysicalRoom.PhysRoomModifiedEventType.SubroomDeleted:
+                        payload = new ModelChangedPayload(EChangeAction.Delete, physRoomID, subroomID, audioConfigID);
                         break;
 
                     case PhysicalRoom.PhysRoomModifiedEventType.SYSTEM_FILE_REORDER:
                         payload = new ModelChangedPayload(EChangeAction.REORDER, physRoomID, subroomID, audioConfigID);
                         break;
 
-                    case PhysicalRoom.PhysRoomModifiedEventType.SYSTEM_FILE_ADD_CONFIG:
+                    case PhysicalRoom.PhysRoomModifiedEventType.AudioConfigAdded:
                         // Config-level changes carry no config ID.
-                        payload = new ModelChangedPayload(EChangeAction.ADD, physRoomID, subroomID);
+                        payload = new ModelChangedPayload(EChangeAction.Add, physRoomID, subroomID);
                         break;
 
-                    case PhysicalRoom.PhysRoomModifiedEventType.SYSTEM_FILE_DELETE_CONFIG:
-                        payload = new ModelChangedPayload(EChangeAction.DELETE, physRoomID, subroomID);
+                    case PhysicalRoom.PhysRoomModifiedEventType.AudioConfigDeleted:
+                        payload = new ModelChangedPayload(EChangeAction.Delete, physRoomID, subroomID);
                         break;
 
                     case PhysicalRoom.PhysRoomModifiedEventType.SYSTEM_FILE_REORDER_CONFIG:

@@ -6,6 +6,10 @@ using Model;
 using Model.Interfaces;
 using Common.Dialogs;
 using RmrProtocol_V10;
+using RoomRWrappers;
+using RoomRWrappers.Interfaces;
+using static RmrProtocol_V10.Constants;
+using Common.Devices;
 using Slf;
 using HDLModelWrappers.Properties;
 using Common.Extensions;
@@ -73,7 +77,7 @@ namespace HDLModelWrappers
         /// <returns>Kernel Type</returns>
         public virtual Common.Utahsystem.EKernelType GetKernelType()
         {
-            return Common.Utahsystem.EKernelType.RoomProcessing;
+            return Common.Utahsystem.EKernelType.None;
         }
 
         protected void IncomingCmdHandler(IRCommand irobj, bool checkForCrosspartitionErrors, bool ignoreSuccessStatus = false)
@@ -411,7 +415,7 @@ namespace HDLModelWrappers
             var targetConfig = IdentifyTargetConfiguration(activePartitions, inputID, inputRoutableType, outputID, outputRoutableType);
             if (targetConfig != null)
             {
-                if (crosspointType == Common.Utahsystem.CrosspointType.Reset)
+                if (crosspointType == Common.Utahsystem.CrosspointType.None)
                 {
                     targetConfig.DeleteCrosspoint(inputID, inputRoutableType, outputID, outputRoutableType, individualCrosspointCommand);
                 }
@@ -433,7 +437,7 @@ namespace HDLModelWrappers
                 //DEALING WITH BAD ROUTES
 
                 //If they are trying to delete a crosspoint outside of CrossPartition, just leave it be.
-                if (crosspointType == Common.Utahsystem.CrosspointType.Reset)
+                if (crosspointType == Common.Utahsystem.CrosspointType.None)
                 {
                     return;
                 }
@@ -459,7 +463,7 @@ namespace HDLModelWrappers
                     InputRoutableType = (uint)inputRoutableType,
                     OutputChannelID = outputID,
                     OutputRoutableType = (uint)outputRoutableType,
-                    CrosspointType = (ushort)Common.Utahsystem.CrosspointType.Reset
+                    CrosspointType = (ushort)Common.Utahsystem.CrosspointType.None
                 };
 
                 badRouteCommand.Crosspoint = badRouteCrosspoint;
@@ -490,7 +494,7 @@ namespace HDLModelWrappers
                     outputRef.AllowSendingCommands = false;
                     if (matrixCmd.OutputRefCpt.Route && matrixCmd.OutputRefCpt.OutputRefPropsLocID.Equals(outputRef.LocationID))
                     {
-                        outputRef.AddMicrophoneRef(matrixCmd.OutputRefCpt.InputChannelID, (ERoutableType)matrixCmd.OutputRefCpt.InputRoutableType);
+                        outputRef.AddMicrophoneRef(matrixCmd.OutputRefCpt.InputChannelID, (Common.Utahsystem.RoutableType)matrixCmd.OutputRefCpt.InputRoutableType);
                     }
                     else
                     {
@@ -516,7 +520,7 @@ namespace HDLModelWrappers
                             outputRef.AllowSendingCommands = false;
                             if (matrixCmd.OutputRefCpt.Route)
                             {
-                                outputRef.AddExclusionListItem(matrixCmd.OutputRefCpt.InputChannelID, (ERoutableType)matrixCmd.OutputRefCpt.InputRoutableType);
+                                outputRef.AddExclusionListItem(matrixCmd.OutputRefCpt.InputChannelID, (Common.Utahsystem.RoutableType)matrixCmd.OutputRefCpt.InputRoutableType);
                             }
                             else
                             {
@@ -557,14 +561,14 @@ namespace HDLModelWrappers
                     {
                         // Device and device-port types are checked as device resources, everything
                         // else as logical components. The same rule applies to the output below.
-                        if (inputRoutableType != ERoutableType.skb_RoutableTypeDevice &&
+                        if (inputRoutableType != ERoutableType.Device &&
                             inputRoutableType != ERoutableType.skb_RoutableTypeDevicePort)
                         {
                             if (!_physRoom.IsLogicalComponentContainedInSubroom(tuple.Item1.ID, inputID))
                             {
                                 continue;
                             }
-                            if (outputRoutableType != ERoutableType.skb_RoutableTypeDevice &&
+                            if (outputRoutableType != ERoutableType.Device &&
                             outputRoutableType != ERoutableType.skb_RoutableTypeDevicePort)
                             {
                                 if (!_physRoom.IsLogicalComponentContainedInSubroom(tuple.Item1.ID, outputID))
@@ -591,7 +595,7 @@ namespace HDLModelWrappers
                             {
                                 continue;
                             }
-                            if (outputRoutableType != ERoutableType.skb_RoutableTypeDevice &&
+                            if (outputRoutableType != ERoutableType.Device &&
                             outputRoutableType != ERoutableType.skb_RoutableTypeDevicePort)
                             {
                                 if (!_physRoom.IsLogicalComponentContainedInSubroom(tuple.Item1.ID, outputID))
@@ -698,11 +702,11 @@ namespace HDLModelWrappers
                         {
                             // GetPropertyObject is not null-checked, so an unknown microphone
                             // location throws here.
-                            gatingGroupProps.AddMicrophone(config.GetPropertyObject(membershipCmd.LocationID).ModelID);
+                            gatingGroupProps.AddMicrophone(config.GetPropertyObject(membershipCmd.LocationID).ID);
                         }
                         else
                         {
-                            gatingGroupProps.DeleteMicrophoneRef(config.GetPropertyObject(membershipCmd.LocationID).ModelID);
+                            gatingGroupProps.DeleteMicrophoneRef(config.GetPropertyObject(membershipCmd.LocationID).ID);
                         }
                     }
                     // Only the first configuration that has this gating group is updated.
@@ -722,12 +726,12 @@ namespace HDLModelWrappers
             {
                 return;
             }
-            IPLinkDeviceProps dialog20 = devices.Where(plDev => plDev.VirtualConnectorIndex == setVal.LocationID.IDNode[1].ObjectID && plDev.PLinkProductID == PlinkDeviceInfo.PlinkProductID.edb_PLinkProductDialog20).FirstOrDefault();
+            IPLinkDeviceProps dialog20 = devices.Where(plDev => plDev.VirtualConnectorIndex == setVal.LocationID.IDNode[1].ObjectID && plDev.PLinkProductID == PlinkDeviceInfo.PlinkProductID.Dialog20).FirstOrDefault();
             if (dialog20 == null)
             {
                 return;
             }
-            (dialog20 as CDialog20DeviceProps).SetValue(setVal.LocationID, setVal.PropertyID, C1Packet.BytesToObject(setVal.PropertyTypeID, setVal.ValueArray));
+            (dialog20 as WDialog20DeviceProps).GetRoomRObject().SetValue(setVal.LocationID, setVal.PropertyID, C1Packet.BytesToObject(setVal.PropertyTypeID, setVal.ValueArray));
         }
         #endregion
 
@@ -1166,12 +1170,12 @@ namespace HDLModelWrappers
                         if (feedbackControl == null || !(feedbackControl.SuccessStatus || ignoreSuccessStatus)) { break; }
                         if (String.IsNullOrEmpty(feedbackControl.GroupName))
                         {
-                            IHaveRFeedbackElimination channel = FindChannel(feedbackControl.LocationID) as IHaveRFeedbackElimination;
+                            IHaveWFeedbackElimination channel = FindChannel(feedbackControl.LocationID) as IHaveWFeedbackElimination;
                             if (channel != null)
                             {
                                 if (feedbackControl.FeedbackCommand == (byte)Constants.EFeedbackCommand.edb_FeedbackReinstateNotch)
                                 {
-                                    foreach (CFeedbackNotch fbNotch in channel.FeedbackElimination.FeedbackNotch)
+                                    foreach (CFeedbackNotch fbNotch in channel.WFeedbackElimination.FeedbackNotch)
                                     {
                                         // Every existing notch is set to no filter first, so
                                         // notches absent from the incoming list end up cleared
@@ -1187,9 +1191,9 @@ namespace HDLModelWrappers
                                         // slot 0 and Index 0 would throw an index-out-of-range
                                         // error that ends up caught and logged by
                                         // IncomingCmdHandler.
-                                        channel.FeedbackElimination.FeedbackNotch[fbNotch.Index - 1] = fbNotch;
+                                        channel.WFeedbackElimination.FeedbackNotch[fbNotch.Index - 1] = fbNotch;
                                     }
-                                    channel.FeedbackElimination.RaiseFeedbackNotchChanged();
+                                    channel.WFeedbackElimination.RaiseFeedbackNotchChanged();
                                 }
                             }
                         }
@@ -1205,12 +1209,12 @@ namespace HDLModelWrappers
                             }
                             foreach (uint Id in group.MemberIDs)
                             {
-                                IHaveRFeedbackElimination channel = GetChannelObject(Id, tempRoom) as IHaveRFeedbackElimination;
+                                IHaveWFeedbackElimination channel = GetChannelObject(Id, tempRoom) as IHaveWFeedbackElimination;
                                 if (channel != null)
                                 {
                                     if (feedbackControl.FeedbackCommand == (byte)Constants.EFeedbackCommand.edb_FeedbackReinstateNotch)
                                     {
-                                        foreach (CFeedbackNotch fbNotch in channel.FeedbackElimination.FeedbackNotch)
+                                        foreach (CFeedbackNotch fbNotch in channel.WFeedbackElimination.FeedbackNotch)
                                         {
                                             // Clearing every notch first means the incoming list
                                             // fully replaces the old set of notches.
@@ -1223,9 +1227,9 @@ namespace HDLModelWrappers
                                             // Index 1 goes to slot 0, as in the single-channel
                                             // path; an Index of 0 or one past the array length
                                             // throws.
-                                            channel.FeedbackElimination.FeedbackNotch[fbNotch.Index - 1] = fbNotch;
+                                            channel.WFeedbackElimination.FeedbackNotch[fbNotch.Index - 1] = fbNotch;
                                         }
-                                        channel.FeedbackElimination.RaiseFeedbackNotchChanged();
+                                        channel.WFeedbackElimination.RaiseFeedbackNotchChanged();
                                     }
                                 }
                             }
@@ -1407,7 +1411,7 @@ namespace HDLModelWrappers
         {
             // A device matches on the type and object ID of its first two location nodes only, and
             // the first match wins.
-            return _kernel.GetAllocatedPLinkDevices(PlinkDeviceInfo.PlinkProductID.edb_PLinkProductBluetooth).Where(r => r.LocationID.IDNode[0].ObjectID == locationID.IDNode[0].ObjectID && r.LocationID.IDNode[0].Type == locationID.IDNode[0].Type && r.LocationID.IDNode[1].ObjectID == locationID.IDNode[1].ObjectID && r.LocationID.IDNode[1].Type == locationID.IDNode[1].Type).FirstOrDefault() as CBluetoothDeviceProps;
+            return (_kernel.GetAllocatedPLinkDevices(PlinkDeviceInfo.PlinkProductID.Bluetooth_Expander).Where(r => r.LocationID.IDNode[0].ObjectID == locationID.IDNode[0].ObjectID && r.LocationID.IDNode[0].Type == locationID.IDNode[0].Type && r.LocationID.IDNode[1].ObjectID == locationID.IDNode[1].ObjectID && r.LocationID.IDNode[1].Type == locationID.IDNode[1].Type).FirstOrDefault() as WBluetoothDeviceProps)?.GetRoomRObject();
         }
 
         /// <summary>

@@ -6,7 +6,7 @@ using System.Windows;
 using Model;
 using Model.Interfaces;
 using Common.Helpers;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using RmrProtocol_V10;                  // interfaces
 
 namespace HDLModelWrappers
@@ -60,7 +60,7 @@ namespace HDLModelWrappers
         #endregion      // Delegates
         public EKernelWrapperType KernelWrapperType
         {
-            get { return EKernelWrapperType.eMacroRecorder; }
+            get { return EKernelWrapperType.MacroRecorder; }
         }
         public string FileName { get; set; }
 
@@ -135,7 +135,7 @@ namespace HDLModelWrappers
 
         public override EKernelType  GetKernelType()
         {
-            return EKernelType.eMacroRecorder;
+            return EKernelType.MacroRecorder;
 
         }
 
@@ -211,7 +211,7 @@ namespace HDLModelWrappers
         private void ActiveCrosspointAudioConfig_MultipleCrosspointsChanged(Config.CrosspointChangeType crosspointChangeType, uint inputGroupID, uint inputID, ERoutableType inputRoutableType, uint outputGroupID, uint outputID, ERoutableType outputRoutableType, decimal attenuation, CrosspointType crosspointType, bool isMuted)
         {
             // A clear is recorded as one clear-matrix command; the other arguments are ignored.
-            if (crosspointChangeType == Model.Config.CrosspointChangeType.eClear)
+            if (crosspointChangeType == Model.Config.CrosspointChangeType.DeleteAll)
             {
                 CClearMatrix cmd = new CClearMatrix();
 

@@ -6,7 +6,7 @@ using System.Windows;
 using Model.Interfaces;
 using Model;
 using Common.Helpers;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 using RmrProtocol_V10;
 
@@ -63,7 +63,7 @@ namespace HDLModelWrappers
 
         #region External Access
 
-        public EKernelWrapperType KernelWrapperType { get { return EKernelWrapperType.ePlanBuilder; } }
+        public EKernelWrapperType KernelWrapperType { get { return EKernelWrapperType.Plan; } }
         #endregion
 
 
@@ -100,7 +100,7 @@ namespace HDLModelWrappers
 
         public EKernelType GetKernelType()
         {
-            return EKernelType.ePlanBuilder;
+            return EKernelType.Planning;
         }
 
         public void PrepareToShutdown()

@@ -15,9 +15,11 @@ using Model.Interfaces;
 using Common.Dialogs;
 using Slf;
 using RmrProtocol_V10;
-using Common.Utahsystem;
+using RoomRWrappers;
+using RoomRWrappers.Interfaces;
+using static RmrProtocol_V10.Constants;
+using static Common.Utahsystem;
 using Common.Helpers;
-using HDLModelWrappers.Controls;
 using HDLModelWrappers.Properties;
 
 
@@ -39,7 +41,7 @@ namespace HDLModelWrappers
         /// <summary>
         /// Type of the wrapper
         /// </summary>
-        public EKernelWrapperType KernelWrapperType => EKernelWrapperType.RUN_VALUES_WRAPPER;
+        public EKernelWrapperType KernelWrapperType => EKernelWrapperType.Run;
 
         /// <summary>
         /// File path for file wrapper
@@ -78,6 +80,11 @@ namespace HDLModelWrappers
                 return _signalGenerator ?? (_signalGenerator = new CSignalGenerator(new CSignalGenerator()) { CommandConsumer = CommManager });
             }
         }
+
+        /// <summary>
+        /// The channel views bind the signal generator through 100's wrapper.
+        /// </summary>
+        WSignalGenerator ILiveToolsKernelWrapper.SignalGenerator => new WSignalGenerator(SignalGenerator);
 
         #endregion
 
@@ -203,7 +210,7 @@ namespace HDLModelWrappers
                     {
                         foreach (AudioConfiguration aConfig in sub.GetAudioConfigurationList())
                         {
-                            aConfig.DeleteAllCrosspoints();
+                            aConfig.DeleteAllCrosspoints(false);
                         }
                     }
                 }
@@ -250,7 +257,7 @@ namespace HDLModelWrappers
         /// <returns></returns>
         public override EKernelType GetKernelType()
         {
-            return EKernelType.RUN_VALUES_KERNEL;
+            return EKernelType.RunningValues;
         }
 
         /// <summary>
@@ -346,7 +353,7 @@ namespace HDLModelWrappers
                         // The replacement needs the old preset's command consumer, so newConfig is
                         // built before the old preset is deleted.
                         _kernel.GetPhysicalRoom(partPresetChange.RoomName).GetSubroom(partPresetChange.PartitionName).DeleteAudioConfiguration(partPresetChange.PresetName, false);
-                        _kernel.GetPhysicalRoom(partPresetChange.RoomName).GetSubroom(partPresetChange.PartitionName).AddAudioConfiguration(newConfig);
+                        _kernel.GetPhysicalRoom(partPresetChange.RoomName).GetSubroom(partPresetChange.PartitionName).AddAudioConfiguration(newConfig, null);
 
                         //Update ActiveChannelDictionary
                         UpdateActiveChannelDictionary(newConfig);
@@ -454,7 +461,7 @@ namespace HDLModelWrappers
             foreach (Tuple<Subroom, AudioConfiguration, bool> activeSubroom in _activeSubroomConfigs.Where(t => t.Item3).ToList())
             {
                 activeSubroom.Item2.ClearAllOutputRefReferences();
-                activeSubroom.Item2.DeleteAllCrosspoints();
+                activeSubroom.Item2.DeleteAllCrosspoints(false);
             }
             CommManager.RequestLiveValuesFromStack();
         }
@@ -528,7 +535,7 @@ namespace HDLModelWrappers
             // the same object, so the delete marker still goes out with it.
             if( type == AudioConfiguration.CrosspointChangeType.Delete)
             {
-                crosspoint.CrosspointType = (ushort)CPType.TYPE_NOT_SET;
+                crosspoint.CrosspointType = (ushort)CrosspointType.None;
             }
             CommManager.SendCommand(matrixCmd);
         }
@@ -551,7 +558,7 @@ namespace HDLModelWrappers
         {
             PhysicalRoom tempPhysicalRoom = _kernel.GetFirstPhysicalRoom();
             // Bulk deletions are never forwarded to the device.
-            if (type == AudioConfiguration.CrosspointChangeType.MultipleDeleted)
+            if (type == AudioConfiguration.CrosspointChangeType.DeleteAll)
             {
                 return;
             }
@@ -603,7 +610,7 @@ namespace HDLModelWrappers
             crosspoint.OutputRoutableType = (uint)outputRoutableType;
             if (type == AudioConfiguration.CrosspointChangeType.Delete)
             {
-                crosspoint.CrosspointType = (ushort)CPType.TYPE_NOT_SET;
+                crosspoint.CrosspointType = (ushort)CrosspointType.None;
             }
             crosspoint.Mute = (byte)(isMuted ? 1 : 0);
 
@@ -807,16 +814,16 @@ namespace HDLModelWrappers
                                     stackSettings.UserName = (string)CSetValue.BytesToObject(cSetValue.PropertyTypeID, cSetValue.ValueArray);
                                     break;
                                 case EProperties.SR_STACK_PASSWORD_OLD:
-                                    stackSettings.StackPassword = (string)CSetValue.BytesToObject(cSetValue.PropertyTypeID, cSetValue.ValueArray);
+                                    stackSettings.Password = (string)CSetValue.BytesToObject(cSetValue.PropertyTypeID, cSetValue.ValueArray);
                                     break;
                                 case EProperties.SR_DEVICE_USES_DAYLIGHT_SAVINGS:
-                                    stackSettings.UsesDaylightSavings = (Boolean)CSetValue.BytesToObject(cSetValue.PropertyTypeID, cSetValue.ValueArray);
+                                    stackSettings.UseDaylightSavings = (Boolean)CSetValue.BytesToObject(cSetValue.PropertyTypeID, cSetValue.ValueArray);
                                     break;
                                 case EProperties.SR_TIME_SERVER_1:
-                                    stackSettings.NTP_TimeServer1 = (string)CSetValue.BytesToObject(cSetValue.PropertyTypeID, cSetValue.ValueArray);
+                                    stackSettings.NTP_Server1 = (string)CSetValue.BytesToObject(cSetValue.PropertyTypeID, cSetValue.ValueArray);
                                     break;
                                 case EProperties.SR_TIME_SERVER_2:
-                                    stackSettings.NTP_TimeServer2 = (string)CSetValue.BytesToObject(cSetValue.PropertyTypeID, cSetValue.ValueArray);
+                                    stackSettings.NTP_Server2 = (string)CSetValue.BytesToObject(cSetValue.PropertyTypeID, cSetValue.ValueArray);
                                     break;
                                 case EProperties.SR_DEVICE_TIME_ZONE_ID:
                                     string val = (string)CSetValue.BytesToObject(cSetValue.PropertyTypeID, cSetValue.ValueArray);
@@ -844,20 +851,20 @@ namespace HDLModelWrappers
                                     stackSettings.UseSMTP = (Boolean)CSetValue.BytesToObject(cSetValue.PropertyTypeID, cSetValue.ValueArray);
                                     break;
                                 case EProperties.SR_SNMP_MGR_PORT:
-                                    stackSettings.SNMP_ManagerPort = (int)CSetValue.BytesToObject(cSetValue.PropertyTypeID, cSetValue.ValueArray);
+                                    stackSettings.ManagerPort = (int)CSetValue.BytesToObject(cSetValue.PropertyTypeID, cSetValue.ValueArray);
                                     break;
                                 case EProperties.SR_SNMP_MGR_ADDRESS:
-                                    stackSettings.SNMP_ManagerIPAddress = (string)CSetValue.BytesToObject(cSetValue.PropertyTypeID, cSetValue.ValueArray);
+                                    stackSettings.ManagerIP = (string)CSetValue.BytesToObject(cSetValue.PropertyTypeID, cSetValue.ValueArray);
                                     break;
                                 case EProperties.SR_SNMP_WRITE_COMMUNITY:
-                                    stackSettings.SNMP_WriteCommunity = (string)CSetValue.BytesToObject(cSetValue.PropertyTypeID, cSetValue.ValueArray);
+                                    stackSettings.PrivateCommunity = (string)CSetValue.BytesToObject(cSetValue.PropertyTypeID, cSetValue.ValueArray);
                                     break;
                                 case EProperties.SR_SNMP_READ_COMMUNITY:
-                                    stackSettings.SNMP_ReadCommunity = (string)CSetValue.BytesToObject(cSetValue.PropertyTypeID, cSetValue.ValueArray);
+                                    stackSettings.PublicCommunity = (string)CSetValue.BytesToObject(cSetValue.PropertyTypeID, cSetValue.ValueArray);
                                     break;
 
                                 case EProperties.DS_DEVICE_USES_NETWORK_TIME:
-                                    stackSettings.UsesNetworkTime = (string)CSetValue.BytesToObject(cSetValue.PropertyTypeID, cSetValue.ValueArray);
+                                    stackSettings.RmrStackSettings.UseNetworkTime = (Boolean)CSetValue.BytesToObject(cSetValue.PropertyTypeID, cSetValue.ValueArray);
                                     break;
                                 default:
                                     break;

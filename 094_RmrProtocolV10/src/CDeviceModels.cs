@@ -13,6 +13,20 @@ namespace RmrProtocol_V10
         {
             get { return _HuddleDeviceProps; }
         }
+
+        /// <summary>
+        /// 077_HDLModelWrappers: each object the device hands out is located below the device's
+        /// own node, as the TIMP models' are, so that the stack's values and memberships name it.
+        /// </summary>
+        protected override void Locate(object item)
+        {
+            _HuddleDeviceProps.SetLocationNodes(new CIDNode[0]);
+            CRoomRObj obj = item as CRoomRObj;
+            if (obj != null)
+            {
+                obj.SetLocationNodes(_HuddleDeviceProps.LocationID.IDNode);
+            }
+        }
     }
 
     /// <summary>

@@ -40,6 +40,26 @@ namespace RmrProtocol_V10
             SystemDateTimeOptions = 65804,
             // 083_MacroCommandCompiler: the property its macro walker names
             TYPE_SignalLevelOrGain = 8300,
+            // 077_HDLModelWrappers: the stack's settings as the running values name them, the
+            // property IDs of CStackSettings, its SMTP and SNMP settings and a network's DHCP; the
+            // passcode, which no object here holds, takes a number of its own
+            SR_DEVICE_USER_NAME = 0x290001A2,
+            SR_STACK_PASSWORD_OLD = 0x29000122,
+            SR_DEVICE_USES_DAYLIGHT_SAVINGS = 0x290001A1,
+            SR_TIME_SERVER_1 = 0x2900019C,
+            SR_TIME_SERVER_2 = 0x2900019D,
+            SR_DEVICE_TIME_ZONE_ID = 0x290001A0,
+            SR_DEVICE_NAME = 0x2900019F,
+            SR_EMAIL_GROUP = 0x290001E9,
+            SR_EMAIL_ROUTE = 0x290001EA,
+            SR_USE_SMTP = 0x290001EB,
+            SR_SNMP_MGR_ADDRESS = 0x290001EC,
+            SR_SNMP_MGR_PORT = 0x290001ED,
+            SR_SNMP_WRITE_COMMUNITY = 0x290001EE,
+            SR_SNMP_READ_COMMUNITY = 0x290001EF,
+            DS_DEVICE_USES_NETWORK_TIME = 0x00051018,
+            DS_DHCP_STATIC = 0x00011029,
+            SR_STACK_PASSCODE = 7701,
         }
 
         /// <summary>

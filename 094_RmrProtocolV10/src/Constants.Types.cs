@@ -2210,6 +2210,24 @@ namespace RmrProtocol_V10
             VoipVlan = 1364,
             HuddleDeviceProps = 1291,
             HuddleCompressor = 1290,
+            // 077_HDLModelWrappers: the names the HDL kernel wrappers give the stack's settings, a
+            // gating group's and a Huddle device's props and the unsigned 4-byte value, and the
+            // precedence and ultrasound network nodes, which no object here has (7701 up); and the
+            // Dante nodes whose names the kernel wrappers' Utilities take (114_TNModelWrappers's
+            // names, the channels and flows from 7703)
+            SYSTEM_ROOM = StackSettings,
+            GATINGGROUP = GatingGroupProps,
+            HUDDLE_DEVICE = HuddleDeviceProps,
+            mb_C1PacketDataTypeC4t = UInt_32,
+            PRECIDENCE = 7701,
+            ULTRASOUND_NETWORK = 7702,
+            DanteIn = DanteInput,
+            DanteOut = DanteOutput,
+            DanteChannel = 7703,
+            DanteFlow = 7704,
+            // 075_BriteNia: the types it gives the stack for its input and output groups
+            DATA_TYPE_INPUT_VALUE = Input,
+            DATA_TYPE_OUTPUT_VALUE = Output,
             ChannelTemplate = 1147,
             ChannelTemplateLibrary = (ushort)EPayloadType.ChannelTemplateLibrary,
             GreenRiver = 60200,
@@ -2914,6 +2932,27 @@ namespace RmrProtocol_V10
             TRANSFER_VOIP_CERTS = TransferVoipCerts,
             VERSION_CMD = VersionCmd,
             VTABLE_CMD = VTable,
+            // 077_HDLModelWrappers and 075_BriteNia: the names the HDL kernel wrappers and kernel
+            // manager give the payloads, and the attenuator toggle's, which no class here sends
+            // (7701 up)
+            mb_C1PacketDataTypeSetValue = SetValue,
+            mb_C1PacketDataTypeMeter = Meter,
+            mb_C1PacketDataTypeAudioPresence = AudioPresence,
+            mb_C1PacketDataTypeGatePresence = GatePresence,
+            mb_C1PacketDataTypePassFilter = PassFilterCmd,
+            mb_C1PacketDataTypeShelvingFilter = ShelvingFilterCmd,
+            mb_C1PacketDataTypePeqFilter = PeqFilterCmd,
+            mb_C1PacketDataTypeHornFilter = HornFilterCmd,
+            mb_C1PacketDataTypeCrossoverFilter = CrossoverFilterCmd,
+            mb_C1PacketDataTypeNotchFilter = NotchFilterCmd,
+            mb_C1PacketDataTypeClearFilter = ClearFilter,
+            mb_C1PacketDataTypeFeedbackControl = FeedbackControl,
+            mb_C1PacketDataTypeClearMatrix = ClearMatrix,
+            mb_C1PacketDataTypeMatrixCmd = MatrixCmd,
+            mb_C1PacketDataTypeGatingGroupMembership = GatingGroupMembership,
+            PAYLOAD_TYPE_GET_SYSTEM_FILE = GetSystemFile,
+            ATTENUATOR_DEVICE_TOGGLE_STATE_REQUEST_COMMAND = 7701,
+            ATTENUATOR_DEVICE_TOGGLE_STATE_NOTIFICATION_COMMAND = 7702,
             // 028_SyneLia: the names its converter gives the payloads (those with no number here from 2800 up)
             EPPR_DISC_CMD = Discovery,
             EPPR_TERM_CMD = Disconnect,

@@ -315,6 +315,9 @@ namespace RmrProtocol_V10
         DSPFader = 4709,
         DantePatch = 4710,
         Device = 4711,
+        // 077_HDLModelWrappers: a device's port, which the HDL handlers check as a device resource
+        // (a number of the project's own)
+        skb_RoutableTypeDevicePort = 7701,
         Divider = 4712,
         ExtRelay = 4713,
         FourBtnStation = 4714,
@@ -601,6 +604,9 @@ namespace RmrProtocol_V10
         StandardMic = StandardMicrophone,
         DanteInput = DanteLineInput,
         xUSB = XUSB,
+        // 077_HDLModelWrappers and 114_TNModelWrappers: the Dante network, whose name the kernel
+        // wrappers' Utilities takes from the stack (a number of the project's own)
+        DanteNetwork = 7701,
         EPhysicalComponentType_Max = 4799,
         ACBDFFInput = 4701,
         ACBDFFOutput = 4702,

@@ -27,6 +27,8 @@ namespace RmrProtocol_V10
         bool CiscoMuteSync { get; set; }
         bool UsbAudioMuteSync { get; set; }
         bool LongDistancePlink { get; set; }
+        // 077_HDLModelWrappers: a value the stack reports for the device or an object below it
+        bool SetValue(CLocationID locationid, uint propertyid, object value);
     }
 
     /// <summary>

@@ -2021,6 +2021,12 @@ namespace RmrProtocol_V10
 
         void Disconnect(bool userInitiated);
 
+        /// <summary>
+        /// Ends the connection for the reason the model or a screen gives; the managers tell the
+        /// unit, as for a disconnect the user asks for.
+        /// </summary>
+        void Disconnect(EDisconnectReason reason);
+
         void InitializeStackCommunication(CKernel stackKernel, System.Collections.Generic.Dictionary<string, Constants.EDataType> groupNameTypeDictionary);
 
         bool RequestLiveValuesFromStack();
@@ -2044,5 +2050,28 @@ namespace RmrProtocol_V10
         event RunCommandArrived RunCommandArrivedEvent;
 
         event LiveValuesFilesReceivedDelegate LiveValuesFilesReceivedEvt;
+
+        /// <summary>
+        /// Hands each live-values file the stack sends, its commands decoded, to the handlers.
+        /// </summary>
+        event LiveValuesFileArrival LiveValuesFileEvent;
+
+        /// <summary>
+        /// Hands each file of Dante channel names the stack sends, its commands decoded, to the
+        /// handlers.
+        /// </summary>
+        event LiveValuesFileArrival DanteNameLabelsEvent;
+    }
+
+    /// <summary>
+    /// Why the model or its screens end the connection: the unit keeps its preferences (after a
+    /// reset or a shutdown), the stack's system file is another product's, or the stack's firmware
+    /// stopped a push.
+    /// </summary>
+    public enum EDisconnectReason
+    {
+        PreservePreferences,
+        DISCONNECT_REASON_INCOMPATIBLE_JADE_HDL,
+        FwVersionStoppedPush,
     }
 }

@@ -150,5 +150,24 @@ namespace RoomRWrappers
         {
             return this._rmrObj;
         }
+
+        public CLocationID LocationID
+        {
+            get { return _rmrObj.LocationID; }
+        }
+
+        /// <summary>
+        /// 077_HDLModelWrappers: off while a value the stack reported is applied to the wrapped object.
+        /// </summary>
+        public bool AllowSendingCommands
+        {
+            get { return _rmrObj.AllowSendingCommands; }
+            set { _rmrObj.AllowSendingCommands = value; }
+        }
+
+        public bool SetValue(CLocationID locationid, uint propertyid, object value)
+        {
+            return _rmrObj.SetValue(locationid, propertyid, value);
+        }
     }
 }

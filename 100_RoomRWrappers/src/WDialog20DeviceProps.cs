@@ -542,6 +542,20 @@ namespace RoomRWrappers
         }
 
         /// <summary>
+        /// 077_HDLModelWrappers: off while a value the stack reported is applied to the wrapped object.
+        /// </summary>
+        public bool AllowSendingCommands
+        {
+            get { return _rmrObj.AllowSendingCommands; }
+            set { _rmrObj.AllowSendingCommands = value; }
+        }
+
+        public bool SetValue(CLocationID locationid, uint propertyid, object value)
+        {
+            return _rmrObj.SetValue(locationid, propertyid, value);
+        }
+
+        /// <summary>
         /// Only indexes 0 and 1 exist. Any other index throws KeyNotFoundException.
         /// </summary>
         public WDialog20Transmitter GetTransmitter(int transmitterIndex)

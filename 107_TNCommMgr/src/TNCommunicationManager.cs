@@ -1317,6 +1317,43 @@ namespace TNCommMgr
             remove { RunCommandArrivedEvent -= new RunCommandArrived(value); }
         }
 
+        /// <summary>
+        /// A disconnect the model or a screen asks for is told to the unit, as the user's is.
+        /// </summary>
+        void ICommunicationManager.Disconnect(EDisconnectReason reason)
+        {
+            Disconnect(true);
+        }
+
+        /// <summary>
+        /// The model's live-values and Dante-name subscribers take each file's commands decoded;
+        /// the file's kind is the tunnel's, which they don't read, so they are told All.
+        /// </summary>
+        private RmrProtocol_V10.LiveValuesFileArrival _modelLiveValuesFileEvent;
+        private RmrProtocol_V10.LiveValuesFileArrival _modelDanteNameLabelsEvent;
+
+        event RmrProtocol_V10.LiveValuesFileArrival ICommunicationManager.LiveValuesFileEvent
+        {
+            add { LiveValuesFileEvent -= ModelLiveValuesFileHandler; LiveValuesFileEvent += ModelLiveValuesFileHandler; _modelLiveValuesFileEvent += value; }
+            remove { _modelLiveValuesFileEvent -= value; }
+        }
+
+        event RmrProtocol_V10.LiveValuesFileArrival ICommunicationManager.DanteNameLabelsEvent
+        {
+            add { DanteNameLabelsEvent -= ModelDanteNameLabelsHandler; DanteNameLabelsEvent += ModelDanteNameLabelsHandler; _modelDanteNameLabelsEvent += value; }
+            remove { _modelDanteNameLabelsEvent -= value; }
+        }
+
+        private void ModelLiveValuesFileHandler(IEnumerable<SPacket> liveValue, BrilaTor.LiveValuesType liveValuesType)
+        {
+            _modelLiveValuesFileEvent?.Invoke(liveValue.Select(sPacket => Decoder.CommandDecoder(sPacket)?.Item2 as IRCommand).ToList(), ELiveValuesType.All);
+        }
+
+        private void ModelDanteNameLabelsHandler(IEnumerable<SPacket> liveValue, BrilaTor.LiveValuesType liveValuesType)
+        {
+            _modelDanteNameLabelsEvent?.Invoke(liveValue.Select(sPacket => Decoder.CommandDecoder(sPacket)?.Item2 as IRCommand).ToList(), ELiveValuesType.All);
+        }
+
         #endregion
 
         void _sessionInfo_PropertyChanged(object sender, PropertyChangedEventArgs e)

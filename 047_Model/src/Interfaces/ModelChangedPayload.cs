@@ -10,7 +10,8 @@ namespace Model.Interfaces
         Delete,		// delete object
         Rename,		// rename (no connotation of added/removed but refers to a name change governing display)
         Reset,		// reset (removing changes of state returning to 'new')
-        Availability	// component group member availability has changed
+        Availability,	// component group member availability has changed
+        REORDER		// 075_BriteNia: the order of the subrooms or configurations has changed
     }
 
     /// <summary>

@@ -1,7 +1,7 @@
 #region Using Directives
 
 using Common.Helpers;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Model;
 
 #endregion
@@ -27,7 +27,7 @@ namespace HDLModelWrappers.Interfaces
         event DanteChannelNamesConsumedDelegate DanteChannelNamesConsumedEvt;
         event IpAddressChangedDelegate IpAddressChangedEvt;
 
-        KernelType GetKernelType();
+        EKernelType GetKernelType();
 
         /// <summary>
         /// Called before shutdown.

@@ -62,5 +62,13 @@ namespace RoomRWrappers.Interfaces
         {
             get;
         }
+
+        // 077_HDLModelWrappers: the device's location, and the values the stack reports for it,
+        // which are applied with sending off
+        CLocationID LocationID { get; }
+
+        bool AllowSendingCommands { get; set; }
+
+        bool SetValue(CLocationID locationid, uint propertyid, object value);
     }
 }

@@ -3,15 +3,15 @@ using RmrProtocol_V10;
 using Model;
 using Common.Interfaces;
 
-namespace TNModelWrappers
+namespace Model.Interfaces
 {
-	class Utilities
+	public class Utilities
 	{
 		public Utilities()
 		{
 		}
 
-		internal void IncomingDanteNameHandler(Kernel kernel, IRCommand irobj, PhysicalRoom systemRoom, bool ignoreSuccessStatus = false /* was added because we want to handle the notification even if the command was unsuccessful*/)
+		public void IncomingDanteNameHandler(Kernel kernel, IRCommand irobj, PhysicalRoom systemRoom, bool ignoreSuccessStatus = false /* was added because we want to handle the notification even if the command was unsuccessful*/)
 		{
 			// Handle notification if it is a Name type
 			if (irobj.PayloadType == Constants.EPayloadType.SetValue)
@@ -44,11 +44,11 @@ namespace TNModelWrappers
 							{
 								danteType = (Constants.EDataType)node.Type;
 								newName = (string)C1Packet.BytesToObject((ushort)setValue.PropertyTypeID, setValue.ValueArray);
-								ePhysicalComponentType = EPhysicalComponentType.DanteRx;
+								ePhysicalComponentType = EPhysicalComponentType.DanteLineInput;
 								// The RX component stands in for RX, TX and network-name renames
 								// alike; the node's ObjectID is zero-based, so ObjectID 0 maps to
 								// channel 1.
-								channelId = node.ObjectID + 1;
+								channelId = (int)node.ObjectID + 1;
 								found = true;
 								continue;
 							}
@@ -59,7 +59,7 @@ namespace TNModelWrappers
 								danteType = (Constants.EDataType)node.Type;
 								newName = (string)C1Packet.BytesToObject((ushort)setValue.PropertyTypeID, setValue.ValueArray);
 								ePhysicalComponentType = EPhysicalComponentType.DanteNetwork;
-								channelId = node.ObjectID + 1;
+								channelId = (int)node.ObjectID + 1;
 								found = true;
 								continue;
 							}
