@@ -11,10 +11,6 @@ using static Common.Utahsystem;
 
 namespace Tests.BriteNia
 {
-    /// <summary>
-    /// 051's file converter readies its tables once on first use, so the tests that read system
-    /// files run one at a time.
-    /// </summary>
     [Collection("System file")]
     public class KernelMgrTests
     {

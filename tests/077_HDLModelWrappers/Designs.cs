@@ -3,6 +3,7 @@ using System.Linq;
 using Model;
 using RmrProtocol_V10;
 using static Common.Utahsystem;
+using Xunit;
 
 namespace Tests.HDLModelWrappers
 {
@@ -47,5 +48,14 @@ namespace Tests.HDLModelWrappers
             File.Delete(file);
             return bytes;
         }
+    }
+
+    /// <summary>
+    /// 051's file converter readies its tables on first use, from any thread at once, so the tests
+    /// that read system files run alone.
+    /// </summary>
+    [CollectionDefinition("System file", DisableParallelization = true)]
+    public class SystemFileCollection
+    {
     }
 }
