@@ -35,6 +35,9 @@ namespace Model
             PostGainChanged,
             PostMeterChanged,
             PartialSubroomRefresh,
+            // 075_BriteNia: the order of the subrooms, or of a subroom's configurations, changed
+            SYSTEM_FILE_REORDER,
+            SYSTEM_FILE_REORDER_CONFIG,
         };
 
         /// <summary>

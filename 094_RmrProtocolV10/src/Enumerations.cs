@@ -320,6 +320,9 @@ namespace RmrProtocol_V10
         DSPFader = 4709,
         DantePatch = 4710,
         Device = 4711,
+        // 077_HDLModelWrappers: a device's port, which the HDL handlers check as a device resource
+        // (a number of the project's own)
+        skb_RoutableTypeDevicePort = 7701,
         Divider = 4712,
         ExtRelay = 4713,
         FourBtnStation = 4714,

@@ -117,27 +117,11 @@ namespace RmrProtocol_V10
         }
     }
 
-    public partial class CPartitionPresetChange
-    {
-        /// <summary>
-        /// The room the partition is in, as the running-values wrapper names it.
-        /// </summary>
-        public String RoomName { get; set; } = String.Empty;
-    }
-
     public partial class CManualCameraCmd
     {
         /// <summary>
         /// The configuration whose truth tables a control clears.
         /// </summary>
         public String ConfigName { get; set; } = String.Empty;
-    }
-
-    public partial class CBluetoothDeviceProps
-    {
-        /// <summary>
-        /// The Bluetooth props send nothing themselves; the flag is kept for those who set it.
-        /// </summary>
-        public bool AllowSendingCommands { get; set; } = true;
     }
 }

@@ -15,7 +15,8 @@ namespace Model.Interfaces
         NewChannelValues,
         NewChannelGain,
         NewNodeGain,
-        PartialRefreshSubroom
+        PartialRefreshSubroom,
+        REORDER		// 075_BriteNia: the order of the subrooms or configurations has changed
     }
 
     /// <summary>

@@ -3,7 +3,7 @@ using RmrProtocol_V10;
 using Model;
 using Common.Interfaces;
 
-namespace TNModelWrappers
+namespace Model.Interfaces
 {
 	public class Utilities
 	{
