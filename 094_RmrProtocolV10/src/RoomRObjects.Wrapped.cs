@@ -939,11 +939,11 @@ namespace RmrProtocol_V10
     {
         protected override void DeclareProperties()
         {
-            Property<UInt32>("LastMic", 0x00012240, (UInt32)0);
-            Property<Byte>("MaxMics", 0x00012241, (Byte)0);
-            Property<Byte>("GatingGroupMode", 0x00012242, (Byte)0);
-            Property<Byte>("FirstMicPriorityEnable", 0x00012243, (Byte)0);
-            Property<bool>("NOM", 0x00012244, false);
+            Property<UInt32>("LastMic", 0x0000007C, (UInt32)0);
+            Property<Byte>("MaxMics", 0x0000007D, (Byte)0);
+            Property<Byte>("GatingGroupMode", 0x0000007E, (Byte)0);
+            Property<Byte>("FirstMicPriorityEnable", 0x0001009A, (Byte)0);
+            Property<bool>("NOM", 0x000101EA, false);
             // 030_RenroNor: the further properties and blocks its converter reads and writes
             Property<Decimal>("DuckerAttenuation", 0x0003008B, 0m);
             Property<Byte>("DuckerChairmanEnable", 0x0003008C, 0);
@@ -957,7 +957,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 LastMic_PropertyID
         {
-            get { return 0x00012240; }
+            get { return 0x0000007C; }
         }
 
         public Byte MaxMics
@@ -968,7 +968,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 MaxMics_PropertyID
         {
-            get { return 0x00012241; }
+            get { return 0x0000007D; }
         }
 
         public Byte GatingGroupMode
@@ -979,7 +979,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 GatingGroupMode_PropertyID
         {
-            get { return 0x00012242; }
+            get { return 0x0000007E; }
         }
 
         public Byte FirstMicPriorityEnable
@@ -990,7 +990,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 FirstMicPriorityEnable_PropertyID
         {
-            get { return 0x00012243; }
+            get { return 0x0001009A; }
         }
 
         public bool NOM
@@ -1001,7 +1001,7 @@ namespace RmrProtocol_V10
 
         public static UInt32 NOM_PropertyID
         {
-            get { return 0x00012244; }
+            get { return 0x000101EA; }
         }
     }
 

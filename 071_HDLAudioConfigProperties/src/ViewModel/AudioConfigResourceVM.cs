@@ -3,6 +3,9 @@ using HDLModelWrappers;
 using Model;
 using System;
 using ViewModelSupport;
+using ERoutableType = RmrProtocol_V10.ERoutableType;
+using LogicalComponentType = Common.Utahsystem.ELogicalComponentType;
+using ModelResourceType = Common.Utahsystem.EModelResourceType;
 
 namespace HDLAudioConfigProperties.ViewModel
 {
@@ -62,7 +65,7 @@ namespace HDLAudioConfigProperties.ViewModel
         {
             get
             {
-                return RoutableTypeToGroupTypeName(RoutableType, IsGroup, false);
+                return RoutableTypeToGroupTypeName((ERoutableType)RoutableType, IsGroup, false);
             }
         }
 
@@ -161,15 +164,15 @@ namespace HDLAudioConfigProperties.ViewModel
             get
             {
                 // Resolved again on every read, so each tooltip request calls the kernel.
-                LogicalComponentType logicalCmpType = RoutableTypeToLogicalComponentType(_routableType);
-                // Int32.MaxValue here means the routable type has no logical component type, so
+                LogicalComponentType logicalCmpType = RoutableTypeToLogicalComponentType((ERoutableType)_routableType);
+                // None here means the routable type has no logical component type, so
                 // the model resource type is tried next.
-                if (logicalCmpType != (LogicalComponentType)Int32.MaxValue)
+                if (logicalCmpType != LogicalComponentType.None)
                     return Kernel.GetObjectHardwareAddressStringByRoom(_roomID, _id, logicalCmpType);
 
-                ModelResourceType modelResourceType = RoutableTypeToModelResourceType(_routableType);
-                // UInt16.MaxValue means there is no model resource type either.
-                if (modelResourceType != (ModelResourceType)UInt16.MaxValue)
+                ModelResourceType modelResourceType = RoutableTypeToModelResourceType((ERoutableType)_routableType);
+                // None means there is no model resource type either.
+                if (modelResourceType != ModelResourceType.None)
                     return Kernel.GetObjectHardwareAddressStringByRoom(_roomID, _id, modelResourceType);
 
                 // Neither mapping applies, so there is no tooltip, as for the unset routable type.

@@ -47,11 +47,11 @@ namespace HDLAudioConfigProperties.ViewModel
 
             switch(_SortType)
             {
-                case EChannelSortBy.NameSort:
+                case EChannelSortBy.Alphanumeric:
                     // String.Compare uses the current culture, and a null name sorts before any
                     // other name.
                     return String.Compare(x.Name, y.Name);
-                case EChannelSortBy.DeviceSort:
+                case EChannelSortBy.Device_ConnectorIndex:
                     return DeviceCompare(x, y);
                 // Any other sort setting falls back to name order.
                 default:
@@ -103,9 +103,9 @@ namespace HDLAudioConfigProperties.ViewModel
                         return 151;
                     case RoutableType.USBReceive:
                         return 152;
-                    case RoutableType.HuddleBluetoothReceive:
+                    case RoutableType.BluetoothReceive:
                         return 153;
-                    case RoutableType.HuddleBluetoothTransmit:
+                    case RoutableType.BluetoothTransmit:
                         return 154;
                 }
             }
@@ -131,9 +131,9 @@ namespace HDLAudioConfigProperties.ViewModel
                     return 201;
                 case RoutableType.USBReceive:
                     return 202;
-                case RoutableType.HuddleBluetoothReceive:
+                case RoutableType.BluetoothReceive:
                     return 203;
-                case RoutableType.HuddleBluetoothTransmit:
+                case RoutableType.BluetoothTransmit:
                     return 204;
                 default:
                     // Unlisted types share 150 with output groups.

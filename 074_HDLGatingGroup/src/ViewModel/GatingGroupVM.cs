@@ -5,13 +5,14 @@ using System.ComponentModel;
 using System.Linq;
 using Common;
 using Common.Interfaces;
-using Common.Selterel;
+using static Common.Utahsystem;
 using HDLGatingGroup.Properties;
 using BriteNia;
 using Model;
 using ViewModelSupport;
-using WelsaTro;
+using RmrProtocol_V10;
 using RoomRWrappers.Interfaces;
+using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 
 namespace HDLGatingGroup.ViewModel
 {
@@ -44,7 +45,7 @@ namespace HDLGatingGroup.ViewModel
             _editMode = (EEditMode)editMode;
             // Offline editing works on the active kernel. Both live modes edit the running values,
             // and the setters also send each change to the device.
-            _kernel = _editMode == EEditMode.EditOffline ? _kernelMgr.ActiveKernelWrapper.TheKernel : _kernelMgr.RunningValuesWrapper.TheKernel;
+            _kernel = _editMode == EEditMode.Normal ? _kernelMgr.ActiveKernelWrapper.TheKernel : _kernelMgr.RunningValuesWrapper.TheKernel;
 
             LoadGatingGroupProperties();
         }
@@ -78,17 +79,17 @@ namespace HDLGatingGroup.ViewModel
                     // 65690. Off checked stores false and sends byte 0, while unchecked sends 1.
                     _activePropObject.FirstMicPriorityEnable = _firstPriMicOffChecked ? false : true;
                     UpdateGatingGroupProps();
-                    if (_editMode == EEditMode.EditActive || _editMode == EEditMode.EditRunMode)
+                    if (_editMode == EEditMode.Runtime || _editMode == EEditMode.MacroRecord)
                     {
                         var valueCmd = new CSetValue
                             {
                                 LocationID = _activePropObject.LocationID,
                                 PropertyID = 65690u,
                                 PropertyTypeID =
-                                    (byte)Constants.EDataType.DtBYTE
+                                    (byte)Constants.EDataType.UInt_8
                             };
 
-                        var valueArray = C1Packet.ObjectToBytes(Constants.EDataType.DtBYTE,
+                        var valueArray = C1Packet.ObjectToBytes(Constants.EDataType.UInt_8,
                             Convert.ToByte(!_firstPriMicOffChecked));
                         valueCmd.ValueArrayLength = (uint)valueArray.Length;
                         valueCmd.ValueArray = valueArray;
@@ -111,16 +112,16 @@ namespace HDLGatingGroup.ViewModel
                     _firstPriMicOnChecked = value;
                     _activePropObject.FirstMicPriorityEnable = (_firstPriMicOnChecked ? true : false);
                     UpdateGatingGroupProps();
-                    if ((_editMode == EEditMode.EditActive) || (_editMode == EEditMode.EditRunMode))
+                    if ((_editMode == EEditMode.Runtime) || (_editMode == EEditMode.MacroRecord))
                     {
                         var valueCmd = new CSetValue
                         {
                             LocationID = _activePropObject.LocationID,
                             PropertyID = 65690u,
-                            PropertyTypeID = (byte)Constants.EDataType.DtBYTE
+                            PropertyTypeID = (byte)Constants.EDataType.UInt_8
                         };
 
-                        var valueArray = C1Packet.ObjectToBytes(Constants.EDataType.DtBYTE, Convert.ToByte(_firstPriMicOnChecked));
+                        var valueArray = C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, Convert.ToByte(_firstPriMicOnChecked));
                         valueCmd.ValueArrayLength = (uint)valueArray.Length;
                         valueCmd.ValueArray = valueArray;
 
@@ -143,16 +144,16 @@ namespace HDLGatingGroup.ViewModel
                     _NOM = value;
                     _activePropObject.NOM = value;
                     UpdateGatingGroupProps();
-                    if ((_editMode == EEditMode.EditActive) || (_editMode == EEditMode.EditRunMode))
+                    if ((_editMode == EEditMode.Runtime) || (_editMode == EEditMode.MacroRecord))
                     {
                         var valueCmd = new CSetValue
                         {
                             LocationID = _activePropObject.LocationID,
                             PropertyID = 66026u,
-                            PropertyTypeID = (byte)Constants.EDataType.DtBool
+                            PropertyTypeID = (byte)Constants.EDataType.Boolean
                         };
 
-                        var valueArray = C1Packet.ObjectToBytes(Constants.EDataType.DtBool, _NOM);
+                        var valueArray = C1Packet.ObjectToBytes(Constants.EDataType.Boolean, _NOM);
                         valueCmd.ValueArrayLength = (uint)valueArray.Length;
                         valueCmd.ValueArray = valueArray;
 
@@ -202,16 +203,16 @@ namespace HDLGatingGroup.ViewModel
                             break;
                     }
                     UpdateGatingGroupProps();
-                    if ((_editMode == EEditMode.EditActive) || (_editMode == EEditMode.EditRunMode))
+                    if ((_editMode == EEditMode.Runtime) || (_editMode == EEditMode.MacroRecord))
                     {
                         var valueCmd = new CSetValue
                         {
                             LocationID = _activePropObject.LocationID,
                             PropertyID = 124u,
-                            PropertyTypeID = (byte)Constants.EDataType.DtDWORD
+                            PropertyTypeID = (byte)Constants.EDataType.UInt_32
                         };
 
-                        var valueArray = C1Packet.ObjectToBytes(Constants.EDataType.DtDWORD, _activePropObject.LastMicPriority);
+                        var valueArray = C1Packet.ObjectToBytes(Constants.EDataType.UInt_32, _activePropObject.LastMicPriority);
                         valueCmd.ValueArrayLength = (uint)valueArray.Length;
                         valueCmd.ValueArray = valueArray;
 
@@ -235,17 +236,17 @@ namespace HDLGatingGroup.ViewModel
                     // 1..3 mics. For example, index 1 sends 2.
                     _activePropObject.MaxMics = (byte)((_selectedMaxNumMicsIndex) + 1);
                     UpdateGatingGroupProps();
-                    if ((_editMode == EEditMode.EditActive) || (_editMode == EEditMode.EditRunMode))
+                    if ((_editMode == EEditMode.Runtime) || (_editMode == EEditMode.MacroRecord))
                     {
                         var valueCmd = new CSetValue
                         {
                             LocationID = _activePropObject.LocationID,
                             PropertyID = 125u,
-                            PropertyTypeID = (byte)Constants.EDataType.DtBYTE
+                            PropertyTypeID = (byte)Constants.EDataType.UInt_8
                         };
 
                         byte maxMics = _activePropObject.MaxMics;
-                        var valueArray = C1Packet.ObjectToBytes(Constants.EDataType.DtBYTE, maxMics);
+                        var valueArray = C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, maxMics);
                         valueCmd.ValueArrayLength = (uint)valueArray.Length;
                         valueCmd.ValueArray = valueArray;
 
@@ -265,7 +266,7 @@ namespace HDLGatingGroup.ViewModel
         /// <summary>
         /// Group membership can be edited only offline.
         /// </summary>
-        public bool AreMicsInGatingGroupEnabled { get { return _editMode == EEditMode.EditOffline; } }
+        public bool AreMicsInGatingGroupEnabled { get { return _editMode == EEditMode.Normal; } }
 
         private enum LastMicPriIndex
         {
@@ -332,7 +333,7 @@ namespace HDLGatingGroup.ViewModel
 
             // Mics that are not members are appended unselected, and any mic already listed as a
             // member is skipped. The combined list is sorted by name.
-            foreach (var mic in _physRoom.GetAllLogicalComponents(LogicalComponentType.Mic))
+            foreach (var mic in _physRoom.GetAllLogicalComponents(ELogicalComponentType.AUDIO_INTERNAL_IN))
             {
                 if (micObjList.Where(r => r.logicalComponentID == mic.ID).Count() <= 0)
                 {
@@ -392,7 +393,7 @@ namespace HDLGatingGroup.ViewModel
 
                 // SingleOrDefault throws InvalidOperationException if more than one component in
                 // the subroom has this ID. An unmatched ID gives null and falls back to Off below.
-                LogicalComponent comp = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, (LogicalComponentType)int.MaxValue).ToList()
+                LogicalComponent comp = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.All).ToList()
                     .Where(logicalComp => logicalComp.ID == _activePropObject.LastMicPriority).SingleOrDefault();
                 bool matchFound = false;
                 if (comp != null)

@@ -9,7 +9,7 @@ using Common.Dialogs;
 using BriteNia;
 using ViewModelSupport;
 using ObbeRen.View;
-using RENVETOCommMgr;
+using RmrProtocol_V10;
 
 namespace ObbeRen.ViewModel
 {
@@ -26,7 +26,7 @@ namespace ObbeRen.ViewModel
         private ObservableCollection<ProjectPropWrapper> _userDefProjProperties;
         private ObservableCollection<ProjectNoteObj> _projectNoteObjs;
 
-        private RENVETOCommunicationManager _commMgr;
+        private ICommunicationManager _commMgr;
 
         #endregion Private Fields
         #region Deconstructor
@@ -85,7 +85,7 @@ namespace ObbeRen.ViewModel
         #endregion Private Methods
         #region Public Constructors
 
-        public ProjectPropertiesVM(Common.Interfaces.IMainVM mainWindowInterface, BriteNia.KernelMgr kernelMgr, RENVETOCommMgr.RENVETOCommunicationManager commMgr)
+        public ProjectPropertiesVM(Common.Interfaces.IMainVM mainWindowInterface, BriteNia.KernelMgr kernelMgr, ICommunicationManager commMgr)
         {
             _kernel = kernelMgr.ActiveKernelWrapper.TheKernel;
             _commMgr = commMgr;
@@ -383,7 +383,7 @@ namespace ObbeRen.ViewModel
         public uint ID { get { return _projectProp.ID; } }
         public string PropertyName { get { return _projectProp.PropertyName; } set { _projectProp.PropertyName = value; } }
         public uint Index { get { return _projectProp.Index; } set { _projectProp.Index = value; } }
-        public string PropertyValue { get { return _projectProp.PropertyName; } set { _projectProp.PropertyName = value; } }
+        public string PropertyValue { get { return _projectProp.PropertyValue; } set { _projectProp.PropertyValue = value; } }
     }
 
     #endregion
