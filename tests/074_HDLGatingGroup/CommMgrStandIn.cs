@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using Common.Interfaces;
+using RmrProtocol_V10;
+using Device = Tests.RoomRWrappers.Device;
+
+namespace Tests.HDLGatingGroup
+{
+    /// <summary>
+    /// The HDL communication manager as the kernel manager and the screens ask it: a unit that is
+    /// connected or not and keeps what is sent to it.
+    /// </summary>
+    public class CommMgrStandIn : Device, ICommunicationManager
+    {
+        public bool Connected { get; set; }
+
+        public IDiscoveryDeviceInfo DiscoveryInfo => null;
+        public CVTable VTable => null;
+        public bool IsConnected() => Connected;
+        public void Disconnect(bool userInitiated) => Connected = false;
+        public void InitializeStackCommunication(CKernel stackKernel, Dictionary<string, Constants.EDataType> groupNameTypeDictionary) { }
+        public bool RequestLiveValuesFromStack() => false;
+
+        public bool SubscribeToIncomingCommands(CommandSubscriptionType commandType, IncomingCmdDelegate incomingCmdHandler, out uint subscriptionID)
+        {
+            subscriptionID = 1;
+            return true;
+        }
+
+        public void UnsubscribeToIncomingCommands(CommandSubscriptionType commandType, uint subscriptionID) { }
+
+        public void SubscribeIncomingFileEvent(IncomingFileHandlerDelegate incomingFileHandlerDelegate, out uint subscriptionID)
+        {
+            subscriptionID = 1;
+        }
+
+        public event PartitionPresetChangedDelegate PartitionPresetChangedEvent { add { } remove { } }
+        public event DividerChangedEventDelegate DividerChangedEvent { add { } remove { } }
+        public event RunCommandArrived RunCommandArrivedEvent { add { } remove { } }
+        public event LiveValuesFilesReceivedDelegate LiveValuesFilesReceivedEvt { add { } remove { } }
+    }
+}

@@ -1,0 +1,88 @@
+using System.Collections.Generic;
+using System.Linq;
+using BriteNia;
+using HDLGatingGroup.ViewModel;
+using Model;
+using RmrProtocol_V10;
+using Xunit;
+using static Common.Utahsystem;
+using Device = Tests.RoomRWrappers.Device;
+using EEditMode = RoomRWrappers.Interfaces.EEditMode;
+
+namespace Tests.HDLGatingGroup
+{
+    public class GatingGroupVMTests
+    {
+        private const uint GroupID = 7;
+        private readonly Kernel _kernel = new Kernel();
+        private readonly PhysicalRoom _room;
+        private readonly AudioConfiguration _config;
+        private readonly CommMgrStandIn _commMgr = new CommMgrStandIn();
+        private readonly Device _device = new Device();
+        private readonly KernelMgr _kernelMgr;
+        private readonly uint _micA;
+        private readonly uint _micB;
+
+        public GatingGroupVMTests()
+        {
+            _room = _kernel.AddPhysicalRoom("Room");
+            Subroom subroom = _room.GetAllSubrooms()[0];
+            _config = subroom.GetFirstAudioConfiguration();
+            _micA = AddMic("MicA", 0);
+            _micB = AddMic("MicB", 1);
+            _room.AllocateResource(DeviceInfo.ProductID.Huddle, GroupID, GroupID, EModelResourceType.GatingGroup, subroom.ID, 0, "Table");
+            _config.GetGatingGroupPropObj(GroupID).LocationID = Device.Location(2, GroupID);
+            _kernelMgr = new KernelMgr(1, _commMgr);
+        }
+
+        private uint AddMic(string name, int connectorIndex)
+        {
+            uint physCompID = _room.AddPhysicalComponent(EPhysicalComponentType.AUDIO_MIC, name, null, 10m + connectorIndex * 10, 10m, DeviceInfo.ProductID.Huddle, 1, connectorIndex, true);
+            uint micID = _room.GetAllLogicalComponentsByPhysCompID(physCompID).Single().ID;
+            _config.GetPropertyObject(micID).LocationID = Device.Location(1, (uint)connectorIndex);
+            return micID;
+        }
+
+        private GatingGroupVM OfflineVM()
+        {
+            _kernelMgr.AddKernelWrapper(_kernel, EKernelType.Planning, true);
+            return new GatingGroupVM(_kernelMgr, _device, (uint)EEditMode.Normal);
+        }
+
+        [Fact]
+        public void AddingAMicPutsItInTheGroupAndSendsItsMembership()
+        {
+            GatingGroupVM vm = OfflineVM();
+            Assert.True(vm.AreMicsInGatingGroupEnabled);
+            Assert.Equal(new[] { "MicA", "MicB" }, vm.MemberMicList.Select(m => m.Name));
+
+            vm.MemberMicList.Single(m => m.Name == "MicB").IsSelected = true;
+
+            Assert.Equal(new[] { _micB }, _config.GetGatingGroupPropObj(GroupID).MemberMicIDs);
+            CGatingGroupMembership membership = _device.Commands<CGatingGroupMembership>((c, p) => c.SetPacketData(p)).Single();
+            Assert.Equal(GroupID, membership.GroupID);
+            Assert.True(membership.AddToList);
+            Assert.Equal(Device.Location(1, 1), membership.LocationID);
+            Assert.Equal("MicB", vm.LastMicPriorityList.Last());
+        }
+
+        [Fact]
+        public void OfflineSettingsGoToTheConfigurationOnlyAndALastPriorityMicThatLeavesFallsBackToOff()
+        {
+            GatingGroupVM vm = OfflineVM();
+            GatingGroupProps props = _config.GetGatingGroupPropObj(GroupID);
+            vm.MemberMicList.Single(m => m.Name == "MicA").IsSelected = true;
+            vm.NOMCheckBoxChecked = true;
+            vm.SelectedLastMicPriorityIndex = vm.LastMicPriorityList.IndexOf("MicA");
+            Assert.True(props.NOM);
+            Assert.Equal(_micA, props.LastMicPriority);
+            Assert.Empty(_device.SetValues());
+
+            vm.MemberMicList.Single(m => m.Name == "MicA").IsSelected = false;
+
+            Assert.Empty(props.MemberMicIDs);
+            Assert.Equal(GatingGroupProps.LAST_PRI_MIC_OFF, props.LastMicPriority);
+            Assert.Equal(0, vm.SelectedLastMicPriorityIndex);
+        }
+    }
+}
