@@ -17,6 +17,7 @@ namespace Tests.HDLGatingGroup
         public CVTable VTable => null;
         public bool IsConnected() => Connected;
         public void Disconnect(bool userInitiated) => Connected = false;
+        public void Disconnect(EDisconnectReason reason) => Connected = false;
         public void InitializeStackCommunication(CKernel stackKernel, Dictionary<string, Constants.EDataType> groupNameTypeDictionary) { }
         public bool RequestLiveValuesFromStack() => false;
 
@@ -37,5 +38,7 @@ namespace Tests.HDLGatingGroup
         public event DividerChangedEventDelegate DividerChangedEvent { add { } remove { } }
         public event RunCommandArrived RunCommandArrivedEvent { add { } remove { } }
         public event LiveValuesFilesReceivedDelegate LiveValuesFilesReceivedEvt { add { } remove { } }
+        public event LiveValuesFileArrival LiveValuesFileEvent { add { } remove { } }
+        public event LiveValuesFileArrival DanteNameLabelsEvent { add { } remove { } }
     }
 }

@@ -20,24 +20,26 @@ namespace Tests.HDLGatingGroup
         private readonly CommMgrStandIn _commMgr = new CommMgrStandIn();
         private readonly Device _device = new Device();
         private readonly KernelMgr _kernelMgr;
+        private readonly global::Model.Device _main;
         private readonly uint _micA;
         private readonly uint _micB;
 
         public GatingGroupVMTests()
         {
+            _main = _kernel.AddDevice(DeviceInfo.ProductID.TIC8F2A4P, "Main");
             _room = _kernel.AddPhysicalRoom("Room");
             Subroom subroom = _room.GetAllSubrooms()[0];
             _config = subroom.GetFirstAudioConfiguration();
             _micA = AddMic("MicA", 0);
             _micB = AddMic("MicB", 1);
-            _room.AllocateResource(DeviceInfo.ProductID.Huddle, GroupID, GroupID, EModelResourceType.GatingGroup, subroom.ID, 0, "Table");
+            _room.AllocateResource(DeviceInfo.ProductID.TIC8F2A4P, 0, GroupID, EModelResourceType.GatingGroup, subroom.ID, _main.ID, "Table");
             _config.GetGatingGroupPropObj(GroupID).LocationID = Device.Location(2, GroupID);
             _kernelMgr = new KernelMgr(1, _commMgr);
         }
 
         private uint AddMic(string name, int connectorIndex)
         {
-            uint physCompID = _room.AddPhysicalComponent(EPhysicalComponentType.AUDIO_MIC, name, null, 10m + connectorIndex * 10, 10m, DeviceInfo.ProductID.Huddle, 1, connectorIndex, true);
+            uint physCompID = _room.AddPhysicalComponent(EPhysicalComponentType.AUDIO_MIC, name, null, 10m + connectorIndex * 10, 10m, DeviceInfo.ProductID.TS128, _main.ID, connectorIndex, true);
             uint micID = _room.GetAllLogicalComponentsByPhysCompID(physCompID).Single().ID;
             _config.GetPropertyObject(micID).LocationID = Device.Location(1, (uint)connectorIndex);
             return micID;
@@ -64,6 +66,33 @@ namespace Tests.HDLGatingGroup
             Assert.True(membership.AddToList);
             Assert.Equal(Device.Location(1, 1), membership.LocationID);
             Assert.Equal("MicB", vm.LastMicPriorityList.Last());
+        }
+
+        [Fact]
+        public void LiveEachSettingGoesToTheRunningValuesAndIsSentToTheDevice()
+        {
+            _kernelMgr.AddKernelWrapper(_kernel, EKernelType.Planning, true);
+            Assert.True(_kernelMgr.LoadWrappers(Serializer.GenerateSDFForFileSerialization(_kernel, EUtahConsoleApp.Huddle, 1, 0), "stack.sdf", false));
+            var vm = new GatingGroupVM(_kernelMgr, _device, (uint)EEditMode.Runtime);
+            GatingGroupProps live = _kernelMgr.RunningValuesWrapper.TheKernel.GetFirstPhysicalRoom().GetAllSubrooms()[0]
+                .GetFirstAudioConfiguration().GetGatingGroupPropObj(GroupID);
+            Assert.False(vm.AreMicsInGatingGroupEnabled);
+
+            vm.NOMCheckBoxChecked = true;
+            vm.SelectedMaxNumMicsIndex = 0;
+            vm.FirstPriorityMicOnChecked = true;
+            vm.SelectedLastMicPriorityIndex = 1;
+
+            Assert.True(live.NOM);
+            Assert.Equal(1, live.MaxMics);
+            Assert.True(live.FirstMicPriorityEnable);
+            Assert.Equal(GatingGroupProps.LAST_PRI_MIC_LAST_ON, live.LastMicPriority);
+            Assert.False(_config.GetGatingGroupPropObj(GroupID).NOM);
+            var sent = _device.SetValues().ToDictionary(v => v.PropertyID, v => C1Packet.BytesToObject(v.PropertyTypeID, v.ValueArray));
+            Assert.Equal(true, sent[CGatingGroupProps.NOM_PropertyID]);
+            Assert.Equal((byte)1, sent[CGatingGroupProps.MaxMics_PropertyID]);
+            Assert.Equal((byte)1, sent[CGatingGroupProps.FirstMicPriorityEnable_PropertyID]);
+            Assert.Equal(GatingGroupProps.LAST_PRI_MIC_LAST_ON, sent[CGatingGroupProps.LastMic_PropertyID]);
         }
 
         [Fact]

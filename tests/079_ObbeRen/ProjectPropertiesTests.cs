@@ -1,25 +1,58 @@
+using System;
 using System.Linq;
+using BriteNia;
 using Model;
 using ObbeRen.ViewModel;
+using Tests.HDLGatingGroup;
 using Xunit;
+using static Common.Utahsystem;
 
 namespace Tests.ObbeRen
 {
     public class ProjectPropertiesTests
     {
         [Fact]
-        public void TheManageDialogAddsPropertiesLastAndMovesAndDeletesTheSelectedOne()
+        public void NotesAndUserPropertiesChangeOnlyOfflineAndAPropertysValueIsItsOwn()
         {
             var kernel = new Kernel();
-            var vm = new ManageProjectPropertiesDlgVM(kernel);
-            Assert.False(vm.DeleteButtonEnabled);
+            kernel.AddUserDefinedProjectProperty(0, "Building", "North");
+            kernel.AddProjectNote(DateTime.Now, "me", "Check the mics");
+            var commMgr = new CommMgrStandIn { Connected = true };
+            var kernelMgr = new KernelMgr(1, commMgr);
+            kernelMgr.AddKernelWrapper(kernel, EKernelType.Planning, true);
+            var vm = new ProjectPropertiesVM(null, kernelMgr, commMgr);
 
+            Assert.False(vm.AddNewProjectNoteCommand.CanExecute(null));
+            Assert.False(vm.ManageProjectPropertiesCommand.CanExecute(null));
+            Assert.False(vm.ProjectNotes.Single().DeleteNoteCommand.CanExecute(null));
+            Assert.False(vm.UserDefinedProjectProperties.Single().IsOffline);
+
+            commMgr.Connected = false;
+            Assert.True(vm.AddNewProjectNoteCommand.CanExecute(null));
+            Assert.True(vm.ManageProjectPropertiesCommand.CanExecute(null));
+            Assert.True(vm.ProjectNotes.Single().DeleteNoteCommand.CanExecute(null));
+            ProjectPropWrapper property = vm.UserDefinedProjectProperties.Single();
+            Assert.True(property.IsOffline);
+            Assert.Equal("North", property.PropertyValue);
+            property.PropertyValue = "South";
+            Assert.Equal("Building", kernel.GetUserDefinedProjectProperties().Single().PropertyName);
+            Assert.Equal("South", kernel.GetUserDefinedProjectProperties().Single().PropertyValue);
+
+            vm.ProjectName = "";
+            Assert.Equal("MyProject", kernel.ProjectName);
+            Assert.Equal("MyProject", kernel.GetStackSettings().StackName);
+        }
+
+        [Fact]
+        public void TheManageDialogMovesAndDeletesTheSelectedProperty()
+        {
+            var kernel = new Kernel();
             foreach (string name in new[] { "Building", "Floor", "Owner" })
             {
-                vm.PropertyName = name;
-                vm.AddPropertyCommand.Execute(null);
+                kernel.AddUserDefinedProjectProperty((uint)kernel.GetUserDefinedProjectProperties().Count, name);
             }
-            Assert.Equal("", vm.PropertyName);
+            var vm = new ManageProjectPropertiesDlgVM(kernel);
+            Assert.False(vm.DeleteButtonEnabled);
             Assert.Equal(new[] { "Building", "Floor", "Owner" }, vm.PropertyNameList);
 
             vm.SelectedItemIndex = 2;
