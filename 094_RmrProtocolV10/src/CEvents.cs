@@ -23,6 +23,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public delegate void IncomingFileHandlerDelegate(IRCommand packetData, string fileName, bool pullToLoad, bool firmwareCompatible);
     public delegate void LiveValuesFileArrival(IEnumerable<IRCommand> liveValue, ELiveValuesType liveValuesType);
+    public delegate void DanteNameLabelsFileArrival(IEnumerable<IRCommand> liveValue, ELiveValuesType liveValuesType);
     public delegate void RunCommandArrived(CRunCommand cRunCommand);
     /// <summary>
     /// 017_DeviceProps: a device's answer to a communication test.

@@ -329,6 +329,10 @@ namespace RmrProtocol_V10
             MicDelay = 165,
             DanteInput = 1073,
             DanteOutput = 1096,
+            // 114_TNModelWrappers: the node types of the stack's Dante network and flow names (the
+            // project's own numbers)
+            DanteChannel = 11400,
+            DanteFlow = 11401,
             PGate = 168,
             PGraphicEqualizer = 169,
             DT_NoiseCancellation = 170,
@@ -2146,6 +2150,10 @@ namespace RmrProtocol_V10
             PhysicalComponent = 1323,
             Divider = 1257,
             ComponentGroup = 1065,
+            // 112_TNKernelManager: the data types of a project's noise gate and mic limit groups (the
+            // project's own numbers)
+            TNNoiseGateArray = 11402,
+            TNMicLimitArray = 11403,
             LogicalComponent = 1303,
             RoomChannel = 1326,
             DeviceResource = 1246,
@@ -2214,6 +2222,22 @@ namespace RmrProtocol_V10
             VoipVlan = 1364,
             HuddleDeviceProps = 1291,
             HuddleCompressor = 1290,
+            // 077_HDLModelWrappers: the names the HDL kernel wrappers give the stack's settings, a
+            // gating group's and a Huddle device's props and the unsigned 4-byte value, and the
+            // precedence and ultrasound network nodes, which no object here has (7701 up); and the
+            // Dante nodes whose names the kernel wrappers' Utilities take (114_TNModelWrappers's
+            // names, the channels and flows from 7703)
+            SYSTEM_ROOM = StackSettings,
+            GATINGGROUP = GatingGroupProps,
+            HUDDLE_DEVICE = HuddleDeviceProps,
+            mb_C1PacketDataTypeC4t = UInt_32,
+            PRECIDENCE = 7701,
+            ULTRASOUND_NETWORK = 7702,
+            DanteIn = DanteInput,
+            DanteOut = DanteOutput,
+            // 075_BriteNia: the types it gives the stack for its input and output groups
+            DATA_TYPE_INPUT_VALUE = Input,
+            DATA_TYPE_OUTPUT_VALUE = Output,
             ChannelTemplate = 1147,
             ChannelTemplateLibrary = (ushort)EPayloadType.ChannelTemplateLibrary,
             GreenRiver = 60200,
@@ -2559,6 +2583,9 @@ namespace RmrProtocol_V10
             BeamReportCmd = 79,
             ManualCameraCmd = 80,
             MIXERBLOCKGROUP = 1140,
+            // 114_TNModelWrappers: the signal generator's switching on, which no class here sends
+            // (the project's own number)
+            SignalGeneratorOn = 11400,
 
             EDiscover = Discovery,
             EDisconnect = Disconnect,
@@ -2927,6 +2954,27 @@ namespace RmrProtocol_V10
             TRANSFER_VOIP_CERTS = TransferVoipCerts,
             VERSION_CMD = VersionCmd,
             VTABLE_CMD = VTable,
+            // 077_HDLModelWrappers and 075_BriteNia: the names the HDL kernel wrappers and kernel
+            // manager give the payloads, and the attenuator toggle's, which no class here sends
+            // (7701 up)
+            mb_C1PacketDataTypeSetValue = SetValue,
+            mb_C1PacketDataTypeMeter = Meter,
+            mb_C1PacketDataTypeAudioPresence = AudioPresence,
+            mb_C1PacketDataTypeGatePresence = GatePresence,
+            mb_C1PacketDataTypePassFilter = PassFilterCmd,
+            mb_C1PacketDataTypeShelvingFilter = ShelvingFilterCmd,
+            mb_C1PacketDataTypePeqFilter = PeqFilterCmd,
+            mb_C1PacketDataTypeHornFilter = HornFilterCmd,
+            mb_C1PacketDataTypeCrossoverFilter = CrossoverFilterCmd,
+            mb_C1PacketDataTypeNotchFilter = NotchFilterCmd,
+            mb_C1PacketDataTypeClearFilter = ClearFilter,
+            mb_C1PacketDataTypeFeedbackControl = FeedbackControl,
+            mb_C1PacketDataTypeClearMatrix = ClearMatrix,
+            mb_C1PacketDataTypeMatrixCmd = MatrixCmd,
+            mb_C1PacketDataTypeGatingGroupMembership = GatingGroupMembership,
+            PAYLOAD_TYPE_GET_SYSTEM_FILE = GetSystemFile,
+            ATTENUATOR_DEVICE_TOGGLE_STATE_REQUEST_COMMAND = 7701,
+            ATTENUATOR_DEVICE_TOGGLE_STATE_NOTIFICATION_COMMAND = 7702,
             // 028_SyneLia: the names its converter gives the payloads (those with no number here from 2800 up)
             EPPR_DISC_CMD = Discovery,
             EPPR_TERM_CMD = Disconnect,
