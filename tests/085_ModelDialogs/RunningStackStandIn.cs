@@ -17,6 +17,12 @@ namespace Tests.ModelDialogs
     /// </summary>
     internal class RunningStackStandIn : IKernelManager, IKernelWrapper, IRunValuesKernelWrapper, ICommunicationManager
     {
+        public bool PushSDF(CKernel sdf, byte[] sdfData, string sdfFileName, bool pushReset, CTimpDeviceProps[] oldTimpDeviceProps, CTimpDeviceProps[] newTimpDeviceProps) { return false; }
+        public bool CommitSDF(byte[] sdfData, string projectFileName, CTimpDeviceProps[] oldTimpDeviceProps, CTimpDeviceProps[] newTimpDeviceProps) { return false; }
+        public global::BrilaTor.ISerializeTranslation GetConversionDataTunnel() { return null; }
+        public event LiveValuesFileArrival LiveValuesFileEvent { add { } remove { } }
+        public event DanteNameLabelsFileArrival DanteNameLabelsEvent { add { } remove { } }
+        public event CommunicationTestDelegate CommunicationTestEvent { add { } remove { } }
         private readonly Dictionary<Constants.EDataType, List<IWPropertyChannel>> _channels = new Dictionary<Constants.EDataType, List<IWPropertyChannel>>();
 
         public Dictionary<uint, IncomingCmdDelegate> Subscriptions { get; } = new Dictionary<uint, IncomingCmdDelegate>();
