@@ -297,13 +297,13 @@ namespace PropertyChannels.ViewModel
             _RemovingTemplate = true;
             TemplateList.Clear();
             _RemovingTemplate = false;
-            TemplateList.Add(new TemplateResourceVM(ERoutableType.Microphone));
+            TemplateList.Add(new TemplateResourceVM((ERoutableType)Utahsystem.RoutableType.MICROPHONE));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.StandardMicrophone));
             TemplateList.Add(new TemplateResourceVM((ERoutableType)Utahsystem.RoutableType.BeamFormingMicrophone));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.CTBeamFormingMicrophone));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.CTHBeamFormingMicrophone));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.CT2BeamFormingMicrophone));
-            TemplateList.Add(new TemplateResourceVM(ERoutableType.VoiceLift));
+            TemplateList.Add(new TemplateResourceVM(ERoutableType.CT2VoiceLift));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.DialogMicrophone));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.USBReceive));
             TemplateList.Add(new TemplateResourceVM((ERoutableType)Utahsystem.RoutableType.UsbReceiveExp));
@@ -311,9 +311,9 @@ namespace PropertyChannels.ViewModel
             TemplateList.Add(new TemplateResourceVM(ERoutableType.VoIPReceive));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.ProcBlock));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.Fader));
-            TemplateList.Add(new TemplateResourceVM((ERoutableType)Utahsystem.RoutableType.LineOutput));
+            TemplateList.Add(new TemplateResourceVM((ERoutableType)Utahsystem.RoutableType.OUTPUT));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.SpeakerOutput));
-            TemplateList.Add(new TemplateResourceVM(ERoutableType.CTSpeakerOutput));
+            TemplateList.Add(new TemplateResourceVM((ERoutableType)Utahsystem.RoutableType.CTSpeakerOutput));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.CTHSpeakerOutput));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.CT2SpeakerOutput));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.USBTransmit));
@@ -323,12 +323,12 @@ namespace PropertyChannels.ViewModel
             TemplateList.Add(new TemplateResourceVM(ERoutableType.HuddleMicrophone));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.HuddleLineInput));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.HuddleAuxReceive));
-            TemplateList.Add(new TemplateResourceVM(ERoutableType.BluetoothReceive));
+            TemplateList.Add(new TemplateResourceVM((ERoutableType)Utahsystem.RoutableType.BluetoothReceive));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.HuddleProcBlock));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.HuddleOutput));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.HuddleSpeakerOutput));
             TemplateList.Add(new TemplateResourceVM(ERoutableType.HuddleAuxTransmit));
-            TemplateList.Add(new TemplateResourceVM(ERoutableType.BluetoothTransmit));
+            TemplateList.Add(new TemplateResourceVM((ERoutableType)Utahsystem.RoutableType.BluetoothTransmit));
         }
         /// <summary>
         /// Builds a default channel object for a newly created template. Types that are not listed
@@ -338,7 +338,7 @@ namespace PropertyChannels.ViewModel
         {
             switch (routableType)
             {
-                case ERoutableType.Microphone:
+                case (ERoutableType)Utahsystem.RoutableType.MICROPHONE:
                     return new WMicrophone(new CMicrophone());
                 case ERoutableType.StandardMicrophone:
                     return new WStandardMicrophone(new CStandardMicrophone());
@@ -352,9 +352,9 @@ namespace PropertyChannels.ViewModel
                     return new WCT2BeamFormingMicrophone(new CCT2BeamFormingMicrophone());
                 case ERoutableType.Dialog360Microphone:
                     return new WDialog360Microphone(new CDialog360Microphone());
-                case ERoutableType.VoiceLift:
+                case ERoutableType.CT2VoiceLift:
                     return new WVoiceLift(new CVoiceLift());
-                case ERoutableType.CTSpeakerOutput:
+                case (ERoutableType)Utahsystem.RoutableType.CTSpeakerOutput:
                     return new WCTSpeakerOutput(new CCTSpeakerOutput());
                 case ERoutableType.CTHSpeakerOutput:
                     return new WCTHSpeakerOutput(new CCTHSpeakerOutput());
@@ -378,7 +378,7 @@ namespace PropertyChannels.ViewModel
                     return new WProcBlock(new CProcBlock());
                 case ERoutableType.Fader:
                     return new WFader(new CFader());
-                case (ERoutableType)Utahsystem.RoutableType.LineOutput:
+                case (ERoutableType)Utahsystem.RoutableType.OUTPUT:
                     return new WOutput(new COutput());
                 case ERoutableType.SpeakerOutput:
                     return new WSpeakerOutput(new CSpeakerOutput());
@@ -398,7 +398,7 @@ namespace PropertyChannels.ViewModel
                     return new WHuddleLineInput(new CHuddleLineInput());
                 case ERoutableType.HuddleAuxReceive:
                     return new WHuddleAuxReceive(new CHuddleAuxReceive());
-                case ERoutableType.BluetoothReceive:
+                case (ERoutableType)Utahsystem.RoutableType.BluetoothReceive:
                     return new WBluetoothReceive(new CBluetoothReceive());
                 case ERoutableType.HuddleProcBlock:
                     return new WHuddleProcBlock(new CHuddleProcBlock());
@@ -408,7 +408,7 @@ namespace PropertyChannels.ViewModel
                     return new WHuddleSpeakerOutput(new CHuddleSpeakerOutput());
                 case ERoutableType.HuddleAuxTransmit:
                     return new WHuddleAuxTransmit(new CHuddleAuxTransmit());
-                case ERoutableType.BluetoothTransmit:
+                case (ERoutableType)Utahsystem.RoutableType.BluetoothTransmit:
                     return new WBluetoothTransmit(new CBluetoothTransmit());
                 default:
                     return null;
@@ -425,15 +425,15 @@ namespace PropertyChannels.ViewModel
             var baseName = "Unknown";
             switch (routableType)
             {
-                case ERoutableType.Microphone:               baseName = "MicrophoneAEC";         break;
+                case (ERoutableType)Utahsystem.RoutableType.MICROPHONE:               baseName = "MicrophoneAEC";         break;
                 case ERoutableType.StandardMicrophone:                baseName = "Microphone";            break;
                 case (ERoutableType)Utahsystem.RoutableType.BeamFormingMicrophone:       baseName = "BeamformingMic";        break;
                 case ERoutableType.CTBeamFormingMicrophone:     baseName = "CTBeamformingMic";      break;
                 case ERoutableType.CTHBeamFormingMicrophone:    baseName = "CTHBeamformingMic";     break;
                 case ERoutableType.CT2BeamFormingMicrophone:    baseName = "BeamformingMic360";     break;
                 case ERoutableType.Dialog360Microphone:         baseName = "Dialog360Mic";          break;
-                case ERoutableType.VoiceLift:                   baseName = "BMA360VL";              break;
-                case ERoutableType.CTSpeakerOutput:             baseName = "CTSpeakerOutput";       break;
+                case ERoutableType.CT2VoiceLift:                   baseName = "BMA360VL";              break;
+                case (ERoutableType)Utahsystem.RoutableType.CTSpeakerOutput:             baseName = "CTSpeakerOutput";       break;
                 case ERoutableType.CTHSpeakerOutput:            baseName = "CTHSpeakerOutput";      break;
                 case ERoutableType.CT2SpeakerOutput:            baseName = "SpeakerOutput360";      break;
                 case ERoutableType.Dialog360SpeakerOutput:      baseName = "Dialog360SpeakerOutput";break;
@@ -445,7 +445,7 @@ namespace PropertyChannels.ViewModel
                 case (ERoutableType)Utahsystem.RoutableType.SkypeReceive:                  baseName = "SkypeRx";               break;
                 case ERoutableType.ProcBlock:                   baseName = "ProcBlock";             break;
                 case ERoutableType.Fader:                       baseName = "Fader";                 break;
-                case (ERoutableType)Utahsystem.RoutableType.LineOutput:                  baseName = "MicLineOutput";         break;
+                case (ERoutableType)Utahsystem.RoutableType.OUTPUT:                  baseName = "MicLineOutput";         break;
                 case ERoutableType.SpeakerOutput:               baseName = "SpeakerOutput";         break;
                 case ERoutableType.USBTransmit:                 baseName = "USBTx";                 break;
                 case (ERoutableType)Utahsystem.RoutableType.UsbTransmitExp:              baseName = "xUSBTx";                break;
@@ -455,12 +455,12 @@ namespace PropertyChannels.ViewModel
                 case ERoutableType.HuddleMicrophone:            baseName = "HuddleMicrophone";      break;
                 case ERoutableType.HuddleLineInput:             baseName = "HuddleLineInput";       break;
                 case ERoutableType.HuddleAuxReceive:              baseName = "HuddleMobileRx";        break;
-                case ERoutableType.BluetoothReceive:            baseName = "BluetoothRx";           break;
+                case (ERoutableType)Utahsystem.RoutableType.BluetoothReceive:            baseName = "BluetoothRx";           break;
                 case ERoutableType.HuddleProcBlock:             baseName = "HuddleProcBlock";       break;
                 case ERoutableType.HuddleOutput:            baseName = "HuddleMicLineOutput";   break;
                 case ERoutableType.HuddleSpeakerOutput:         baseName = "HuddleSpeakerOutput";   break;
                 case ERoutableType.HuddleAuxTransmit:             baseName = "HuddleMobileTx";        break;
-                case ERoutableType.BluetoothTransmit:           baseName = "BluetoothTx";           break;
+                case (ERoutableType)Utahsystem.RoutableType.BluetoothTransmit:           baseName = "BluetoothTx";           break;
             }
             string uniqueStr = "";
             if (names != null)
