@@ -100,8 +100,8 @@ namespace PropertyChannels.Converters
         }
 
         /// <summary>
-        /// Thumbnail conversion is the same as above, with the addition of converters for 
-        /// ERoutableType.FVGATINGGROUP and ERoutableType.GROUP and ERoutableType.MIXERBLOCK to support adding to docs.
+        /// Thumbnail conversion is the same as above, with the addition of a converter for 
+        /// ERoutableType.MixerBlock to support adding to docs.
         /// </summary>
         /// <param name="value"></param>
         /// <param name="targetType"></param>
@@ -117,6 +117,8 @@ namespace PropertyChannels.Converters
 
             switch (channelType)
             {
+                case RmrProtocol_V10.ERoutableType.MixerBlock:
+                    return Application.Current.Resources["MixerBlockThumbnailColorBrush"];
                 default:
                     return Convert(value, targetType, parameter, culture);
             }

@@ -32,11 +32,10 @@ namespace PropertyChannels.Converters {
                     return FindBrush("BluetoothRxGroupColorBrush");
                 case ERoutableType.Bluetooth_Transmit:
                     return FindBrush("BluetoothTxGroupColorBrush");
-                // These four types share the beam-former colour rather than having their own.
+                // This type shares the beam-former colour rather than having its own.
                 case ERoutableType.SkypeTx:
                     return FindBrush("BeamFormerGroupColorBrush");
-                // These four types share the speaker-output colour with Speaker and
-                // SpeakerChannel.
+                // This type shares the speaker-output colour.
                 case ERoutableType.SkypeRx:
                     return FindBrush("SpeakerOutputGroupColorBrush");
                 case ERoutableType.DanteInput:
@@ -67,7 +66,6 @@ namespace PropertyChannels.Converters {
                     return FindBrush("RoomInputGroupColorBrush");
                 case ERoutableType.RoomOutputChannel:
                     return FindBrush("RoomOutputGroupColorBrush");
-                // Radio types reuse the Skype receive and transmit brush keys.
                 case ERoutableType.StandardMicrophone:
                     return FindBrush("StandardMicrophoneGroupColorBrush");
                 case ERoutableType.TelcoReceive:
@@ -88,8 +86,7 @@ namespace PropertyChannels.Converters {
                 case ERoutableType.XUSBTx:
                     return FindBrush("USBTxGroupColorBrush");
             }
-            // Enum values without a case, DigitalCaptureInput among them, fall back to the
-            // undefined colour.
+            // Enum values without a case fall back to the undefined colour.
             return FindBrush("UndefinedGroupColorBrush");
         }
 

@@ -83,7 +83,6 @@ namespace PropertyChannels.Converters
 					return BitmapToImageSource(Resources.RoomLinkIn);
 				case ERoutableType.RoomOutputChannel:
 					return BitmapToImageSource(Resources.RoomLinkOut);
-				// Radio types reuse the Skype receive and transmit icons.
 				case ERoutableType.StandardMicrophone:
 					return BitmapToImageSource(Resources.Input);
 				case ERoutableType.TelcoReceive:
