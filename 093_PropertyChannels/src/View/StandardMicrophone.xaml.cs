@@ -4,17 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using Model;
-using SLF;
-using Renvelia.Common;
-using Renvelia.Common.Interop;
-using Renvelia.Common.Resources;
-using Renvelia.Common.Routing;
-using Renvelia.Common.ViewModel;
-using Renvelia.Utilities.WPF.Converters;
-using Renvelia.DXFBridge;
-using Renvelia.Utilities.WPF;
-using C1.WPF;
-using Renvelia.Common.RoomR;
 using PropertyChannels.ViewModel;
 
 namespace PropertyChannels.View

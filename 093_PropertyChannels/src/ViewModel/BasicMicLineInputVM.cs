@@ -1,5 +1,6 @@
 using System.Collections.Specialized;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -11,9 +12,6 @@ using PropertyChannels.Helpers;
 using RmrProtocol_V10;
 using Model;
 using Model.Interfaces;
-using ModelDialogs.Adorners;
-using PropertyChannels.Adorners;
-using PropertyChannels.ConfigurationSupport;
 using PropertyChannels.Enumerations;
 using PropertyChannels.Interfaces;
 using PropertyChannels.Properties;
@@ -60,14 +58,14 @@ namespace PropertyChannels.ViewModel
             _propertyBase.PropertyChanged += new PropertyChangedEventHandler(property_PropertyChanged);
             InitializeContructor();
         }
-        public   BasicMicLineInputVM   (IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.IndependentChannel, bool canEditRuntime = false)
+        public   BasicMicLineInputVM   (IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
                                       : base(propertyBase, reference, editMode, canEditRuntime)
         {
             Context = context;
             _propertyBase.PropertyChanged += new PropertyChangedEventHandler(property_PropertyChanged);
             InitializeContructor();
         }
-        public   BasicMicLineInputVM   (ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.IndependentChannel, bool canEditRuntime = false, bool allowExpandingGroups = false)
+        public   BasicMicLineInputVM   (ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
                                       : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             Context = context;
@@ -83,7 +81,7 @@ namespace PropertyChannels.ViewModel
         {
          // attach to ChannelProperties
             _channels.CollectionChanged                            += new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
-            foreach (CBasicMicrophone channel in _channels)
+            foreach (CBasicMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.PropertyChanged                            += new PropertyChangedEventHandler(channel_PropertyChanged);
                 channel.AGC.PropertyChanged                        += new PropertyChangedEventHandler(AutomaticGainControl_PropertyChanged);
@@ -107,8 +105,8 @@ namespace PropertyChannels.ViewModel
             // reference.
             if (AreMetersAvailable)
             {
-                (Reference as CBasicMicrophone).MetersEnable        = true;
-                (Reference as CBasicMicrophone).AudioPresence.Enable= true;
+                (Reference?.GetRoomRObject() as CBasicMicrophone).MetersEnable        = true;
+                (Reference?.GetRoomRObject() as CBasicMicrophone).AudioPresence.Enable= true;
             }
         }
         #endregion constructors
@@ -141,7 +139,7 @@ namespace PropertyChannels.ViewModel
          // if anything is added to the list, update
             if (e.NewItems != null)
             {
-                foreach (CBasicMicrophone item in e.NewItems)
+                foreach (CBasicMicrophone item in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     item.PropertyChanged                            += new PropertyChangedEventHandler(channel_PropertyChanged);
                     item.AGC.PropertyChanged                        += new PropertyChangedEventHandler(AutomaticGainControl_PropertyChanged);
@@ -150,7 +148,7 @@ namespace PropertyChannels.ViewModel
          // if anything is removed from the list, update
             if (e.OldItems != null)
             {
-                foreach (CBasicMicrophone item in e.OldItems)
+                foreach (CBasicMicrophone item in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     item.PropertyChanged                            -= channel_PropertyChanged;
                     item.AGC.PropertyChanged                        -= AutomaticGainControl_PropertyChanged;
@@ -311,13 +309,13 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CBasicMicrophone).MetersEnable        = false;
-                (Reference as CBasicMicrophone).AudioPresence.Enable= false;
+                (Reference?.GetRoomRObject() as CBasicMicrophone).MetersEnable        = false;
+                (Reference?.GetRoomRObject() as CBasicMicrophone).AudioPresence.Enable= false;
             }
          // detach from ChannelProperties
             _channels.CollectionChanged                            -= _channels_CollectionChanged;
             _propertyBase.PropertyChanged                          -= property_PropertyChanged;
-            foreach (CBasicMicrophone channel in _channels)
+            foreach (CBasicMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.PropertyChanged                            -= channel_PropertyChanged;
                 channel.AGC.PropertyChanged                        -= AutomaticGainControl_PropertyChanged;
@@ -337,16 +335,16 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CBasicMicrophone).MetersEnable        = false;
-                (Reference as CBasicMicrophone).AudioPresence.Enable= false;
+                (Reference?.GetRoomRObject() as CBasicMicrophone).MetersEnable        = false;
+                (Reference?.GetRoomRObject() as CBasicMicrophone).AudioPresence.Enable= false;
             }
         }
         protected override void ReferenceChanged()
         {
             if (AreMetersAvailable)
             {
-                (Reference as CBasicMicrophone).MetersEnable        = true;
-                (Reference as CBasicMicrophone).AudioPresence.Enable= true;
+                (Reference?.GetRoomRObject() as CBasicMicrophone).MetersEnable        = true;
+                (Reference?.GetRoomRObject() as CBasicMicrophone).AudioPresence.Enable= true;
             }
         }
         #endregion overrides
@@ -363,7 +361,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.IndependentChannel)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupMute(value);
                     }
@@ -388,7 +386,7 @@ namespace PropertyChannels.ViewModel
             {
                 bool isFirst = true;
                 byte value = 0;
-                foreach (CBasicMicrophone channelProperty in _channels)
+                foreach (CBasicMicrophone channelProperty in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (isFirst)
                     {
@@ -404,19 +402,19 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceMute()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CBasicMicrophone).Mute);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CBasicMicrophone).Mute);
         }
         private void SetCommonMute(EActiveState value)
         {
             byte newValue = Helpers.Common.ActiveStateToByte(value);
-            foreach (CBasicMicrophone channelProperty in this._channels)
+            foreach (CBasicMicrophone channelProperty in this._channels.Select(p => p.GetRoomRObject()))
             {
                 channelProperty.Mute = newValue;
             }
         }
         private void SetReferenceMute(EActiveState value)
         {
-            (Reference as CBasicMicrophone).Mute = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CBasicMicrophone).Mute = Helpers.Common.ActiveStateToByte(value);
         }
         /// <summary>
         /// The group ID and name are put on the reference only for the duration of the write, so
@@ -429,7 +427,7 @@ namespace PropertyChannels.ViewModel
             // The tag must be set before the write that uses it.
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CBasicMicrophone).Mute = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CBasicMicrophone).Mute = Helpers.Common.ActiveStateToByte(value);
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -442,7 +440,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.IndependentChannel)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGain(value);
                     }
@@ -479,24 +477,24 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGain()
         {
-            return (Reference as CBasicMicrophone).Gain;
+            return (Reference?.GetRoomRObject() as CBasicMicrophone).Gain;
         }
         private void SetCommonGain(decimal value)
         {
-            foreach (CBasicMicrophone channelProperty in this._channels)
+            foreach (CBasicMicrophone channelProperty in this._channels.Select(p => p.GetRoomRObject()))
             {
                 channelProperty.Gain = value;
             }
         }
         private void SetReferenceGain(decimal value)
         {
-            (Reference as CBasicMicrophone).Gain = value;
+            (Reference?.GetRoomRObject() as CBasicMicrophone).Gain = value;
         }
         private void SetGroupGain(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CBasicMicrophone).Gain = value;
+            (Reference?.GetRoomRObject() as CBasicMicrophone).Gain = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -509,7 +507,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.IndependentChannel)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMax(value);
                     }
@@ -526,24 +524,24 @@ namespace PropertyChannels.ViewModel
         }
         private decimal ReferenceGainMax()
         {
-            return (Reference as CBasicMicrophone).GainMax;
+            return (Reference?.GetRoomRObject() as CBasicMicrophone).GainMax;
         }
         private void SetCommonGainMax(decimal value)
         {
-            foreach (CBasicMicrophone channelProperty in this._channels)
+            foreach (CBasicMicrophone channelProperty in this._channels.Select(p => p.GetRoomRObject()))
             {
                 channelProperty.GainMax = value;
             }
         }
         private void SetReferenceGainMax(decimal value)
         {
-            (Reference as CBasicMicrophone).GainMax = value;
+            (Reference?.GetRoomRObject() as CBasicMicrophone).GainMax = value;
         }
         private void SetGroupGainMax(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CBasicMicrophone).GainMax = value;
+            (Reference?.GetRoomRObject() as CBasicMicrophone).GainMax = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -556,7 +554,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.IndependentChannel)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMin(value);
                     }
@@ -573,24 +571,24 @@ namespace PropertyChannels.ViewModel
         }
         private decimal ReferenceGainMin()
         {
-            return (Reference as CBasicMicrophone).GainMin;
+            return (Reference?.GetRoomRObject() as CBasicMicrophone).GainMin;
         }
         private void SetCommonGainMin(decimal value)
         {
-            foreach (CBasicMicrophone channelProperty in this._channels)
+            foreach (CBasicMicrophone channelProperty in this._channels.Select(p => p.GetRoomRObject()))
             {
                 channelProperty.GainMin = value;
             }
         }
         private void SetReferenceGainMin(decimal value)
         {
-            (Reference as CBasicMicrophone).GainMin = value;
+            (Reference?.GetRoomRObject() as CBasicMicrophone).GainMin = value;
         }
         private void SetGroupGainMin(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CBasicMicrophone).GainMin = value;
+            (Reference?.GetRoomRObject() as CBasicMicrophone).GainMin = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -612,7 +610,7 @@ namespace PropertyChannels.ViewModel
             decimal gain    = 0;
             decimal gainMin = 0;
             decimal gainMax = 0;
-            foreach (CBasicMicrophone channelProperty in _channels)
+            foreach (CBasicMicrophone channelProperty in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (isFirst)
                 {
@@ -640,7 +638,7 @@ namespace PropertyChannels.ViewModel
             bool    isFirst = true;
             decimal gainMin = 0;
             decimal gainMax = 0;
-            foreach (CBasicMicrophone channelProperty in _channels)
+            foreach (CBasicMicrophone channelProperty in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (isFirst)
                 {
@@ -664,7 +662,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.IndependentChannel)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupCoarseGain(value);
                     }
@@ -685,12 +683,12 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private byte ReferenceCoarseGain()
         {
-            SetPreGainMeterRange((Reference as CBasicMicrophone).CoarseGain);
-            return (Reference as CBasicMicrophone).CoarseGain;
+            SetPreGainMeterRange((Reference?.GetRoomRObject() as CBasicMicrophone).CoarseGain);
+            return (Reference?.GetRoomRObject() as CBasicMicrophone).CoarseGain;
         }
         private void SetCommonCoarseGain(byte value)
         {
-            foreach (CBasicMicrophone channelProperty in this._channels)
+            foreach (CBasicMicrophone channelProperty in this._channels.Select(p => p.GetRoomRObject()))
             {
                 channelProperty.CoarseGain = value;
                 // This reads CoarseGain through the property getter, which reflects the reference,
@@ -701,14 +699,14 @@ namespace PropertyChannels.ViewModel
         }
         private void SetReferenceCoarseGain(byte value)
         {
-            (Reference as IRBasicMicrophone).CoarseGain = value;
+            (Reference?.GetRoomRObject() as IRBasicMicrophone).CoarseGain = value;
             SetPreGainMeterRange(CoarseGain);
         }
         private void SetGroupCoarseGain(byte value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as IRBasicMicrophone).CoarseGain = value;
+            (Reference?.GetRoomRObject() as IRBasicMicrophone).CoarseGain = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
             SetPreGainMeterRange(CoarseGain);
@@ -726,7 +724,7 @@ namespace PropertyChannels.ViewModel
             // The byte is held in a float for the comparison. Every byte value converts to a float
             // exactly, so the result matches a byte comparison.
             float coarseGain = 0;
-            foreach (CBasicMicrophone channelProperty in _channels)
+            foreach (CBasicMicrophone channelProperty in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (isFirst)
                 {
@@ -749,7 +747,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.IndependentChannel)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupPhantomPowerEnable(value);
                     }
@@ -770,7 +768,7 @@ namespace PropertyChannels.ViewModel
             {
                 bool isFirst = true;
                 byte value = 0;
-                foreach (CBasicMicrophone channelProperty in _channels)
+                foreach (CBasicMicrophone channelProperty in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (isFirst)
                     {
@@ -786,25 +784,25 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferencePhantomPowerEnable()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CBasicMicrophone).PhantomPowerEnable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CBasicMicrophone).PhantomPowerEnable);
         }
         private void SetCommonPhantomPowerEnable(EActiveState value)
         {
             byte newValue = Helpers.Common.ActiveStateToByte(value);
-            foreach (CBasicMicrophone channelProperty in this._channels)
+            foreach (CBasicMicrophone channelProperty in this._channels.Select(p => p.GetRoomRObject()))
             {
                 channelProperty.PhantomPowerEnable = newValue;
             }
         }
         private void SetReferencePhantomPowerEnable(EActiveState value)
         {
-            (Reference as IRBasicMicrophone).PhantomPowerEnable = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as IRBasicMicrophone).PhantomPowerEnable = Helpers.Common.ActiveStateToByte(value);
         }
         private void SetGroupPhantomPowerEnable(EActiveState value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as IRBasicMicrophone).PhantomPowerEnable = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as IRBasicMicrophone).PhantomPowerEnable = Helpers.Common.ActiveStateToByte(value);
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -816,7 +814,7 @@ namespace PropertyChannels.ViewModel
             // enable byte is 1. Only the reference is examined, not the other channels.
             get
             {
-                foreach (CFilter filter in (Reference as IHaveRFilters).Filters)
+                foreach (CFilter filter in (Reference?.GetRoomRObject() as IHaveRFilters).Filters)
                 {
                     if (filter.FilterType != 0 && filter.Enable == 1)
                     {
@@ -835,11 +833,11 @@ namespace PropertyChannels.ViewModel
             // one channel the inner loop never runs and the result is false.
             get 
             {
-                for (int i = 0; i < (Reference as IHaveRFilters).Filters.Count; i++)
+                for (int i = 0; i < (Reference?.GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                 {
                     for (int j = 1; j < _channels.Count; j++)
                     {
-                        if (!(_channels[j] as IHaveRFilters).Filters[i].FilterEquals((_channels[0] as IHaveRFilters).Filters[i]))
+                        if (!(_channels[j].GetRoomRObject() as IHaveRFilters).Filters[i].FilterEquals((_channels[0].GetRoomRObject() as IHaveRFilters).Filters[i]))
                         {
                             return true;
                         }
@@ -857,7 +855,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.IndependentChannel)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupAGCEnable(value);
                     }
@@ -878,7 +876,7 @@ namespace PropertyChannels.ViewModel
             {
                 bool isFirst = true;
                 byte value = 0;
-                foreach (CBasicMicrophone channelProperty in _channels)
+                foreach (CBasicMicrophone channelProperty in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (isFirst)
                     {
@@ -894,24 +892,24 @@ namespace PropertyChannels.ViewModel
 
         private byte ReferenceAGCEnable()
         {
-            return (Reference as CBasicMicrophone).AGC.Enable;
+            return (Reference?.GetRoomRObject() as CBasicMicrophone).AGC.Enable;
         }
         private void SetCommonAGCEnable(byte value)
         {
-            foreach (CBasicMicrophone channelProperty in this._channels)
+            foreach (CBasicMicrophone channelProperty in this._channels.Select(p => p.GetRoomRObject()))
             {
                 channelProperty.AGC.Enable = value;
             }
         }
         private void SetReferenceAGCEnable(byte value)
         {
-            (Reference as CBasicMicrophone).AGC.Enable = value;
+            (Reference?.GetRoomRObject() as CBasicMicrophone).AGC.Enable = value;
         }
         private void SetGroupAGCEnable(byte value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CBasicMicrophone).AGC.Enable = value;
+            (Reference?.GetRoomRObject() as CBasicMicrophone).AGC.Enable = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -928,7 +926,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private EActiveState ReferenceAutomaticGainControlStatus()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CBasicMicrophone).AGCEnable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CBasicMicrophone).AGCEnable);
         }
      // automatic gain control indeterminate
         public  bool    AutomaticGainControlIndeterminate
@@ -943,7 +941,7 @@ namespace PropertyChannels.ViewModel
                 decimal target              = 0;
                 ushort  attack              = 0;
                 decimal threshold           = 0;
-                foreach (CBasicMicrophone channelProperty in _channels)
+                foreach (CBasicMicrophone channelProperty in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (isFirst)
                     {
@@ -989,19 +987,19 @@ namespace PropertyChannels.ViewModel
      // PostProcessMeter
         public decimal PostProcessMeterLevel
         {
-            get { return (Reference as CBasicMicrophone).PostProcessMeter.Level; }
+            get { return (Reference?.GetRoomRObject() as CBasicMicrophone).PostProcessMeter.Level; }
         }
 
      // PostGainMeter
         public decimal PostGainMeterLevel
         {
-            get { return (Reference as CBasicMicrophone).PostGainMeter.Level; }
+            get { return (Reference?.GetRoomRObject() as CBasicMicrophone).PostGainMeter.Level; }
         }
 
      // PreGainMeter
         public decimal PreGainMeterLevel
         {
-            get { return (Reference as CBasicMicrophone).PreGainMeter.Level; }
+            get { return (Reference?.GetRoomRObject() as CBasicMicrophone).PreGainMeter.Level; }
         }
 
      // AudioPresence
@@ -1009,7 +1007,7 @@ namespace PropertyChannels.ViewModel
         {
             // The raw presence value is cast straight to the enum, so the two must keep the same
             // numbering.
-            get { return (EAudioPresenceValue)(Reference as CBasicMicrophone).AudioPresence.PresenceValue; }
+            get { return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CBasicMicrophone).AudioPresence.PresenceValue; }
         }
 
      // meter min/max values
@@ -1081,26 +1079,26 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefGainCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.IndependentChannel)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CBasicMicrophone).Gain = (Reference as CBasicMicrophone).Gain;
-                    (Reference as CBasicMicrophone).GainMax = (Reference as CBasicMicrophone).GainMax;
-                    (Reference as CBasicMicrophone).GainMin = (Reference as CBasicMicrophone).GainMin;
+                    (Reference?.GetRoomRObject() as CBasicMicrophone).Gain = (Reference?.GetRoomRObject() as CBasicMicrophone).Gain;
+                    (Reference?.GetRoomRObject() as CBasicMicrophone).GainMax = (Reference?.GetRoomRObject() as CBasicMicrophone).GainMax;
+                    (Reference?.GetRoomRObject() as CBasicMicrophone).GainMin = (Reference?.GetRoomRObject() as CBasicMicrophone).GainMin;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CBasicMicrophone channelProperty in _channels)
+                foreach (CBasicMicrophone channelProperty in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channelProperty.Gain       = (Reference as CBasicMicrophone).Gain;
-                    channelProperty.GainMax    = (Reference as CBasicMicrophone).GainMax;
-                    channelProperty.GainMin    = (Reference as CBasicMicrophone).GainMin;
+                    channelProperty.Gain       = (Reference?.GetRoomRObject() as CBasicMicrophone).Gain;
+                    channelProperty.GainMax    = (Reference?.GetRoomRObject() as CBasicMicrophone).GainMax;
+                    channelProperty.GainMin    = (Reference?.GetRoomRObject() as CBasicMicrophone).GainMin;
                 }
             }
             // Only GainIndeterminate is raised explicitly. The gain values themselves refresh
@@ -1132,22 +1130,22 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefCoarseGainCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.IndependentChannel)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as IRBasicMicrophone).CoarseGain = (Reference as IRBasicMicrophone).CoarseGain;
+                    (Reference?.GetRoomRObject() as IRBasicMicrophone).CoarseGain = (Reference?.GetRoomRObject() as IRBasicMicrophone).CoarseGain;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CBasicMicrophone channelProperty in _channels)
+                foreach (CBasicMicrophone channelProperty in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    (channelProperty as IRBasicMicrophone).CoarseGain = (Reference as IRBasicMicrophone).CoarseGain;
+                    (channelProperty as IRBasicMicrophone).CoarseGain = (Reference?.GetRoomRObject() as IRBasicMicrophone).CoarseGain;
                 }
             }
             RaisePropertyChanged("CoarseGainIndeterminate");
@@ -1173,22 +1171,22 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefMuteCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.IndependentChannel)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CBasicMicrophone).Mute = (Reference as CBasicMicrophone).Mute;
+                    (Reference?.GetRoomRObject() as CBasicMicrophone).Mute = (Reference?.GetRoomRObject() as CBasicMicrophone).Mute;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CBasicMicrophone channelProperty in _channels)
+                foreach (CBasicMicrophone channelProperty in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channelProperty.Mute = (Reference as CBasicMicrophone).Mute;
+                    channelProperty.Mute = (Reference?.GetRoomRObject() as CBasicMicrophone).Mute;
                 }
             }
             RaisePropertyChanged("MuteIndeterminate");
@@ -1214,22 +1212,22 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefPhantomPowerCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.IndependentChannel)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as IRBasicMicrophone).PhantomPowerEnable = (Reference as IRBasicMicrophone).PhantomPowerEnable;
+                    (Reference?.GetRoomRObject() as IRBasicMicrophone).PhantomPowerEnable = (Reference?.GetRoomRObject() as IRBasicMicrophone).PhantomPowerEnable;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CBasicMicrophone channelProperty in _channels)
+                foreach (CBasicMicrophone channelProperty in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    (channelProperty as IRBasicMicrophone).PhantomPowerEnable = (Reference as IRBasicMicrophone).PhantomPowerEnable;
+                    (channelProperty as IRBasicMicrophone).PhantomPowerEnable = (Reference?.GetRoomRObject() as IRBasicMicrophone).PhantomPowerEnable;
                 }
             }
             RaisePropertyChanged("PhantomPowerEnableIndeterminate");
@@ -1255,7 +1253,7 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefFilterCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.IndependentChannel)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
@@ -1264,13 +1262,13 @@ namespace PropertyChannels.ViewModel
                     // The loop bound comes from the first channel's filter count while the
                     // reference's filters are indexed. This relies on every channel having the
                     // same number of filters as the reference.
-                    for (int i = 0; i < (_channels[0] as IHaveRFilters).Filters.Count; i++)
+                    for (int i = 0; i < (_channels[0].GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                     {
-                        (Reference as IHaveRFilters).Filters[i].GroupID = GroupID;
-                        (Reference as IHaveRFilters).Filters[i].GroupName = ChannelName;
-                        (Reference as IHaveRFilters).Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
-                        (Reference as IHaveRFilters).Filters[i].GroupName = string.Empty;
-                        (Reference as IHaveRFilters).Filters[i].GroupID = 0;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = GroupID;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = ChannelName;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = string.Empty;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = 0;
                     }
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -1278,11 +1276,11 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (CBasicMicrophone channelProperty in _channels)
+                foreach (CBasicMicrophone channelProperty in _channels.Select(p => p.GetRoomRObject()))
                 {
                     for (int i = 0; i < ((IHaveRFilters)channelProperty).Filters.Count; i++)
                     {
-                        ((IHaveRFilters)channelProperty).Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
+                        ((IHaveRFilters)channelProperty).Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
                     }
                 }
             }
@@ -1309,22 +1307,22 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefAGCCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.IndependentChannel)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
-                    (Reference as IHaveRAutomaticGainControl).AGC.GroupID = GroupID;
-                    (Reference as IHaveRAutomaticGainControl).AGC.GroupName = ChannelName;
-                    (Reference as IHaveRAutomaticGainControl).AGC.SetPayloadData((Reference as IHaveRAutomaticGainControl).AGC.Payload, true, true);
-                    (Reference as IHaveRAutomaticGainControl).AGC.GroupName = string.Empty;
-                    (Reference as IHaveRAutomaticGainControl).AGC.GroupID = 0;
+                    (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupID = GroupID;
+                    (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupName = ChannelName;
+                    (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.SetPayloadData((Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Payload, true, true);
+                    (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupName = string.Empty;
+                    (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CBasicMicrophone channelProperty in _channels)
+                foreach (CBasicMicrophone channelProperty in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    (channelProperty as IHaveRAutomaticGainControl).AGC.SetPayloadData((Reference as IHaveRAutomaticGainControl).AGC.Payload, true, true);
+                    (channelProperty as IHaveRAutomaticGainControl).AGC.SetPayloadData((Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Payload, true, true);
                 }
             }
             RaisePropertyChanged("AutomaticGainControlIndeterminate");
@@ -1350,22 +1348,22 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefAGCEnableCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.IndependentChannel)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CBasicMicrophone).AGC.Enable = (Reference as CBasicMicrophone).AGC.Enable;
+                    (Reference?.GetRoomRObject() as CBasicMicrophone).AGC.Enable = (Reference?.GetRoomRObject() as CBasicMicrophone).AGC.Enable;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CBasicMicrophone channelProperty in _channels)
+                foreach (CBasicMicrophone channelProperty in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channelProperty.AGC.Enable = (Reference as CBasicMicrophone).AGC.Enable;
+                    channelProperty.AGC.Enable = (Reference?.GetRoomRObject() as CBasicMicrophone).AGC.Enable;
                 }
             }
             RaisePropertyChanged("AGCEnableIndeterminate");
@@ -1390,7 +1388,7 @@ namespace PropertyChannels.ViewModel
             MaxValue                        = MaxMeterOffset - coarseGain;
             if (!AreMetersAvailable)
             {
-                (Reference as CBasicMicrophone).PreGainMeter.Level        = MinValue;
+                (Reference?.GetRoomRObject() as CBasicMicrophone).PreGainMeter.Level        = MinValue;
             }
         }
 

@@ -59,7 +59,7 @@ namespace PropertyChannels.ViewModel
             _propertyBase.PropertyChanged += new PropertyChangedEventHandler(Property_PropertyChanged);
             InitializeContructor();
         }
-        public DialogMicrophoneVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Execute, bool canEditRuntime = false)
+        public DialogMicrophoneVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
             : base(propertyBase, reference, editMode, canEditRuntime)
         {
             this.Context = context;
@@ -68,7 +68,7 @@ namespace PropertyChannels.ViewModel
         }
 
         public DialogMicrophoneVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner,
-            EEditMode editMode = EEditMode.Execute, bool canEditRuntime = false, bool allowExpandingGroups = false)
+            EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             this.Context = context;
@@ -86,7 +86,7 @@ namespace PropertyChannels.ViewModel
             // subscribe to collection change event
             _channels.CollectionChanged += new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
 
-            foreach (CDialogMicrophone channel in _channels)
+            foreach (CDialogMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 // subscribe to changes in the channel properties
                 channel.PropertyChanged += new PropertyChangedEventHandler(Channel_PropertyChanged);
@@ -109,9 +109,9 @@ namespace PropertyChannels.ViewModel
             // never stays enabled after it is released.
             if (this.AreMetersAvailable)
             {
-                ((this.Reference as CDialogMicrophone).MetersEnable) = true;
-                ((this.Reference as CDialogMicrophone).AudioPresence.Enable) = true;
-                ((this.Reference as CDialogMicrophone).GatePresence.Enable) = true;
+                ((this.Reference?.GetRoomRObject() as CDialogMicrophone).MetersEnable) = true;
+                ((this.Reference?.GetRoomRObject() as CDialogMicrophone).AudioPresence.Enable) = true;
+                ((this.Reference?.GetRoomRObject() as CDialogMicrophone).GatePresence.Enable) = true;
             }
         }
 
@@ -127,12 +127,12 @@ namespace PropertyChannels.ViewModel
         {
             if (this.AreMetersAvailable)
             {
-                ((this.Reference as CDialogMicrophone).MetersEnable) = false;
-                ((this.Reference as CDialogMicrophone).AudioPresence.Enable) = false;
-                ((this.Reference as CDialogMicrophone).GatePresence.Enable) = false;
+                ((this.Reference?.GetRoomRObject() as CDialogMicrophone).MetersEnable) = false;
+                ((this.Reference?.GetRoomRObject() as CDialogMicrophone).AudioPresence.Enable) = false;
+                ((this.Reference?.GetRoomRObject() as CDialogMicrophone).GatePresence.Enable) = false;
             }
 
-            foreach (CDialogMicrophone channel in _channels)
+            foreach (CDialogMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 // unsubscribe from changes in the channel properties
                 channel.PropertyChanged -= new PropertyChangedEventHandler(Channel_PropertyChanged);
@@ -159,9 +159,9 @@ namespace PropertyChannels.ViewModel
         {
             if (this.AreMetersAvailable)
             {
-                ((this.Reference as CDialogMicrophone).MetersEnable) = false;
-                ((this.Reference as CDialogMicrophone).AudioPresence.Enable) = false;
-                ((this.Reference as CDialogMicrophone).GatePresence.Enable) = false;
+                ((this.Reference?.GetRoomRObject() as CDialogMicrophone).MetersEnable) = false;
+                ((this.Reference?.GetRoomRObject() as CDialogMicrophone).AudioPresence.Enable) = false;
+                ((this.Reference?.GetRoomRObject() as CDialogMicrophone).GatePresence.Enable) = false;
             }
         }
 
@@ -172,9 +172,9 @@ namespace PropertyChannels.ViewModel
         {
             if (this.AreMetersAvailable)
             {
-                ((this.Reference as CDialogMicrophone).MetersEnable) = true;
-                ((this.Reference as CDialogMicrophone).AudioPresence.Enable) = true;
-                ((this.Reference as CDialogMicrophone).GatePresence.Enable) = true;
+                ((this.Reference?.GetRoomRObject() as CDialogMicrophone).MetersEnable) = true;
+                ((this.Reference?.GetRoomRObject() as CDialogMicrophone).AudioPresence.Enable) = true;
+                ((this.Reference?.GetRoomRObject() as CDialogMicrophone).GatePresence.Enable) = true;
             }
         }
 
@@ -199,7 +199,7 @@ namespace PropertyChannels.ViewModel
         {
             if (e.NewItems != null)
             {
-                foreach (CDialogMicrophone newItem in e.NewItems)
+                foreach (CDialogMicrophone newItem in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     // subscribe to changes in the channel properties
                     newItem.PropertyChanged += new PropertyChangedEventHandler(Channel_PropertyChanged);
@@ -210,7 +210,7 @@ namespace PropertyChannels.ViewModel
             // when an element is removed from the collection unsubscribe from it
             if (e.OldItems != null)
             {
-                foreach (CDialogMicrophone oldItem in e.OldItems)
+                foreach (CDialogMicrophone oldItem in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     // unsubscribe to changes in the channel properties
                     oldItem.PropertyChanged -= new PropertyChangedEventHandler(Channel_PropertyChanged);
@@ -307,7 +307,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (_remoteChange == false)
                 {
-                    if (_propertyType == EPropertyType.Group && (EditMode != EEditMode.Execute))
+                    if (_propertyType == EPropertyType.Group && (EditMode != EEditMode.Normal))
                         SetGroupMute(value);
                     else if (IsAutoApply == true)
                     {
@@ -331,7 +331,7 @@ namespace PropertyChannels.ViewModel
             {
                 bool firstIteration = true;
                 byte firstMute = 0;
-                foreach (CDialogMicrophone _channel in _channels)
+                foreach (CDialogMicrophone _channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (firstIteration)
                     {
@@ -348,19 +348,19 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceMute()
         {
-            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((this.Reference as CDialogMicrophone).Mute);
+            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((this.Reference?.GetRoomRObject() as CDialogMicrophone).Mute);
         }
 
         void SetCommonMute(EActiveState value)
         {
             byte _value = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
-            foreach (CDialogMicrophone channel in _channels)
+            foreach (CDialogMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 channel.Mute = _value;
         }
 
         void SetReferenceMute(EActiveState value)
         {
-            (this.Reference as CDialogMicrophone).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (this.Reference?.GetRoomRObject() as CDialogMicrophone).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
         }
 
         /// <summary>
@@ -373,7 +373,7 @@ namespace PropertyChannels.ViewModel
             this.Reference.GroupName = this.ChannelName;
             this.Reference.GroupID = this.GroupID;
 
-            (this.Reference as CDialogMicrophone).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (this.Reference?.GetRoomRObject() as CDialogMicrophone).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
 
             this.Reference.GroupName = string.Empty;
             this.Reference.GroupID = 0x00;
@@ -389,7 +389,7 @@ namespace PropertyChannels.ViewModel
 
         private bool? ReferenceHardwareMuteStatus()
         {
-            return PropertyChannels.Helpers.Common.ByteToBool((this.Reference as CDialogMicrophone).HardwareMuteStatus);
+            return PropertyChannels.Helpers.Common.ByteToBool((this.Reference?.GetRoomRObject() as CDialogMicrophone).HardwareMuteStatus);
         }
 
         /// <summary>
@@ -427,7 +427,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (_remoteChange == false)
                 {
-                    if (_propertyType == EPropertyType.Group && (EditMode != EEditMode.Execute))
+                    if (_propertyType == EPropertyType.Group && (EditMode != EEditMode.Normal))
                         SetGroupGain(value);
                     else if (IsAutoApply)
                     {
@@ -443,12 +443,12 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGain()
         {
-            return (Reference as CDialogMicrophone).Gain;
+            return (Reference?.GetRoomRObject() as CDialogMicrophone).Gain;
         }
 
         private void SetCommonGain(decimal value)
         {
-            foreach (CDialogMicrophone channel in _channels)
+            foreach (CDialogMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.Gain = value;
             }
@@ -456,7 +456,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGain(decimal value)
         {
-            (Reference as CDialogMicrophone).Gain = value;
+            (Reference?.GetRoomRObject() as CDialogMicrophone).Gain = value;
         }
 
         /// <summary>
@@ -468,7 +468,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = this.GroupID;
             this.Reference.GroupName = ChannelName;
 
-            ((Reference as CDialogMicrophone).Gain) = value;
+            ((Reference?.GetRoomRObject() as CDialogMicrophone).Gain) = value;
 
             this.Reference.GroupName = string.Empty;
             Reference.GroupID = 0x00;
@@ -523,7 +523,7 @@ namespace PropertyChannels.ViewModel
             decimal firstGain;
             firstGain = 0;
 
-            foreach (CDialogMicrophone channel in this._channels)
+            foreach (CDialogMicrophone channel in this._channels.Select(p => p.GetRoomRObject()))
             {
                 if (firstIteration == true)
                 {
@@ -562,7 +562,7 @@ namespace PropertyChannels.ViewModel
                 {
                     // Every element is accessed through IHaveRGate, so every handled channel is
                     // expected to expose a gate.
-                    var channel = _channel as IHaveRGate;
+                    var channel = _channel.GetRoomRObject() as IHaveRGate;
                     if (firstIteration)
                     {
                         _firstGateMode = (byte)channel.Gate.GateMode;
@@ -604,7 +604,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (this.Reference as CDialogMicrophone).PostGateMeter.Level;
+                return (this.Reference?.GetRoomRObject() as CDialogMicrophone).PostGateMeter.Level;
             }
         }
 
@@ -612,7 +612,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (EAudioPresenceValue)(this.Reference as CDialogMicrophone).AudioPresence.PresenceValue;
+                return (EAudioPresenceValue)(this.Reference?.GetRoomRObject() as CDialogMicrophone).AudioPresence.PresenceValue;
             }
         }
 
@@ -624,7 +624,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                switch ((EAudioPresenceValue)(this.Reference as CDialogMicrophone).GatePresence.PresenceValue)
+                switch ((EAudioPresenceValue)(this.Reference?.GetRoomRObject() as CDialogMicrophone).GatePresence.PresenceValue)
                 {
                     default:
                     case EAudioPresenceValue.NoAudio:
@@ -642,7 +642,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (EditMode != EEditMode.Setup) && (_propertyType != EPropertyType.Template);
+                return (EditMode != EEditMode.Normal) && (_propertyType != EPropertyType.Template);
             }
         }
 
@@ -666,7 +666,7 @@ namespace PropertyChannels.ViewModel
         {
             UIServices.SetBusyState();
 
-            if (_propertyType == EPropertyType.Group && (EditMode != EEditMode.Execute))
+            if (_propertyType == EPropertyType.Group && (EditMode != EEditMode.Normal))
             {
                 // With no channels, the group fields are never touched.
                 if (_channels.Count > 0)
@@ -674,7 +674,7 @@ namespace PropertyChannels.ViewModel
                     Reference.GroupID = this.GroupID;
                     Reference.GroupName = ChannelName;
                                         
-                    (Reference as CDialogMicrophone).Gain = (Reference as CDialogMicrophone).Gain;
+                    (Reference?.GetRoomRObject() as CDialogMicrophone).Gain = (Reference?.GetRoomRObject() as CDialogMicrophone).Gain;
 
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0x00;
@@ -682,9 +682,9 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (CDialogMicrophone channel in _channels)
+                foreach (CDialogMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    (channel).Gain = (Reference as CDialogMicrophone).Gain;
+                    (channel).Gain = (Reference?.GetRoomRObject() as CDialogMicrophone).Gain;
                 }
             }
 
@@ -720,22 +720,22 @@ namespace PropertyChannels.ViewModel
         {
             UIServices.SetBusyState();
 
-            if (_propertyType == EPropertyType.Group && (EditMode != EEditMode.Execute))
+            if (_propertyType == EPropertyType.Group && (EditMode != EEditMode.Normal))
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = this.GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CDialogMicrophone).Mute = (Reference as CDialogMicrophone).Mute;
+                    (Reference?.GetRoomRObject() as CDialogMicrophone).Mute = (Reference?.GetRoomRObject() as CDialogMicrophone).Mute;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0x00;
                 }
             }
             else
             {
-                foreach (CDialogMicrophone channel in _channels)
+                foreach (CDialogMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    (channel).Mute = (Reference as CDialogMicrophone).Mute;
+                    (channel).Mute = (Reference?.GetRoomRObject() as CDialogMicrophone).Mute;
                 }
             }
 
@@ -769,16 +769,16 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefGateCommand(object e)
         {
             // The reference is part of _channels as well, so it receives its own values too.
-            foreach (CDialogMicrophone channel in this._channels)
+            foreach (CDialogMicrophone channel in this._channels.Select(p => p.GetRoomRObject()))
             {
-                channel.Gate.GateMode = (this.Reference as CDialogMicrophone).Gate.GateMode;
-                channel.Gate.GateHold = (this.Reference as CDialogMicrophone).Gate.GateHold;
-                channel.Gate.GateRatio = (this.Reference as CDialogMicrophone).Gate.GateRatio;
-                channel.Gate.OffAttenuation = (this.Reference as CDialogMicrophone).Gate.OffAttenuation;
-                channel.Gate.DecayRate = (this.Reference as CDialogMicrophone).Gate.DecayRate;
-                channel.Gate.AdaptiveAmbientEnable = (this.Reference as CDialogMicrophone).Gate.AdaptiveAmbientEnable;
-                channel.Gate.AmbientLevel = (this.Reference as CDialogMicrophone).Gate.AmbientLevel;
-                channel.Gate.ChairmanOverrideEnable = (this.Reference as CDialogMicrophone).Gate.ChairmanOverrideEnable;
+                channel.Gate.GateMode = (this.Reference?.GetRoomRObject() as CDialogMicrophone).Gate.GateMode;
+                channel.Gate.GateHold = (this.Reference?.GetRoomRObject() as CDialogMicrophone).Gate.GateHold;
+                channel.Gate.GateRatio = (this.Reference?.GetRoomRObject() as CDialogMicrophone).Gate.GateRatio;
+                channel.Gate.OffAttenuation = (this.Reference?.GetRoomRObject() as CDialogMicrophone).Gate.OffAttenuation;
+                channel.Gate.DecayRate = (this.Reference?.GetRoomRObject() as CDialogMicrophone).Gate.DecayRate;
+                channel.Gate.AdaptiveAmbientEnable = (this.Reference?.GetRoomRObject() as CDialogMicrophone).Gate.AdaptiveAmbientEnable;
+                channel.Gate.AmbientLevel = (this.Reference?.GetRoomRObject() as CDialogMicrophone).Gate.AmbientLevel;
+                channel.Gate.ChairmanOverrideEnable = (this.Reference?.GetRoomRObject() as CDialogMicrophone).Gate.ChairmanOverrideEnable;
             }
         }
 
@@ -821,7 +821,7 @@ namespace PropertyChannels.ViewModel
             if (e == null)
                 return;
 
-            CDialogMicrophone microphone = this.Reference as CDialogMicrophone;
+            CDialogMicrophone microphone = this.Reference?.GetRoomRObject() as CDialogMicrophone;
 
             Model.LogicalComponent lc = this.Subroom.GetLogicalComponent(microphone.ModelID);
 

@@ -5,10 +5,10 @@ using Model.Interfaces;
 using PropertyChannels.Enumerations;
 using PropertyChannels.Helpers;
 using PropertyChannels.Interfaces;
-using PropertyChannels.Model;
 using RmrProtocol_V10;
 using System.Collections.Specialized;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
@@ -62,7 +62,7 @@ namespace PropertyChannels.ViewModel
 		/// <param name="editMode"></param>
 		/// <param name="canEditRuntime"></param>
 		public HuddleAuxReceiveVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner,
-		  EEditMode editMode = EEditMode.NONE, bool canEditRuntime = false)
+		  EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
 			: base(propertyBase, reference, editMode, canEditRuntime)
 		{
 			Context = context;
@@ -86,7 +86,7 @@ namespace PropertyChannels.ViewModel
 		/// <param name="allowExpandingGroups"></param>
 		public HuddleAuxReceiveVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference,
 		  EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner,
-		  EEditMode editMode = EEditMode.NONE, bool canEditRuntime = false, bool allowExpandingGroups = false)
+		  EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
 			: base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
 		{
 			Context = context;
@@ -128,8 +128,8 @@ namespace PropertyChannels.ViewModel
 			//Enable metering & presence detection
 			if (AreMetersAvailable)
 			{
-				(Reference as CHuddleAuxReceive).MetersEnable = true;
-				(Reference as CHuddleAuxReceive).AudioPresence.Enable = true;
+				(Reference?.GetRoomRObject() as CHuddleAuxReceive).MetersEnable = true;
+				(Reference?.GetRoomRObject() as CHuddleAuxReceive).AudioPresence.Enable = true;
 			}
 		}
 
@@ -142,8 +142,8 @@ namespace PropertyChannels.ViewModel
 			//Disable metering & presence detection
 			if (AreMetersAvailable)
 			{
-				(Reference as CHuddleAuxReceive).MetersEnable = false;
-				(Reference as CHuddleAuxReceive).AudioPresence.Enable = false;
+				(Reference?.GetRoomRObject() as CHuddleAuxReceive).MetersEnable = false;
+				(Reference?.GetRoomRObject() as CHuddleAuxReceive).AudioPresence.Enable = false;
 			}
 
 			//Unhook event-handlers
@@ -170,8 +170,8 @@ namespace PropertyChannels.ViewModel
 			//Disable metering & presence detection
 			if (AreMetersAvailable)
 			{
-				(Reference as CHuddleAuxReceive).MetersEnable = false;
-				(Reference as CHuddleAuxReceive).AudioPresence.Enable = false;
+				(Reference?.GetRoomRObject() as CHuddleAuxReceive).MetersEnable = false;
+				(Reference?.GetRoomRObject() as CHuddleAuxReceive).AudioPresence.Enable = false;
 			}
 		}
 
@@ -183,8 +183,8 @@ namespace PropertyChannels.ViewModel
 			//Enable metering & presence detection
 			if (AreMetersAvailable)
 			{
-				(Reference as CHuddleAuxReceive).MetersEnable = true;
-				(Reference as CHuddleAuxReceive).AudioPresence.Enable = true;
+				(Reference?.GetRoomRObject() as CHuddleAuxReceive).MetersEnable = true;
+				(Reference?.GetRoomRObject() as CHuddleAuxReceive).AudioPresence.Enable = true;
 			}
 		}
 
@@ -201,7 +201,7 @@ namespace PropertyChannels.ViewModel
 			{
 				// The cast to CHuddleAuxReceive assumes the cache holds only that channel type;
 				// any other item would throw here.
-				foreach (CHuddleAuxReceive item in e.NewItems)
+				foreach (CHuddleAuxReceive item in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
 				{
 					(item as INotifyPropertyChanged).PropertyChanged += channel_PropertyChanged;
 				}
@@ -209,7 +209,7 @@ namespace PropertyChannels.ViewModel
 
 			if (e.OldItems != null)
 			{
-				foreach (CHuddleAuxReceive item in e.OldItems)
+				foreach (CHuddleAuxReceive item in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
 				{
 					(item as INotifyPropertyChanged).PropertyChanged -= channel_PropertyChanged;
 				}
@@ -298,7 +298,7 @@ namespace PropertyChannels.ViewModel
 				if (!_remoteChange)
 				{
 					//Response to user interaction
-					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.NONE))
+					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
 						SetGroupMute(value);
 					else if (IsAutoApply)
 						SetCommonMute(value);
@@ -319,7 +319,7 @@ namespace PropertyChannels.ViewModel
 				bool switchFlag = true;
 				byte firstValue = 0;
 
-				foreach (CHuddleAuxReceive item in  _channels)
+				foreach (CHuddleAuxReceive item in _channels.Select(p => p.GetRoomRObject()))
 				{
 					if (switchFlag)
 					{
@@ -339,7 +339,7 @@ namespace PropertyChannels.ViewModel
 
 		EActiveState ReferenceMute()
 		{
-			return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference as CHuddleAuxReceive).Mute);
+			return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CHuddleAuxReceive).Mute);
 		}
 
 		void SetCommonMute(EActiveState value)
@@ -348,13 +348,13 @@ namespace PropertyChannels.ViewModel
 
 			foreach (IWPropertyChannel item in _channels)
 			{
-				(item as CHuddleAuxReceive).Mute = newValue;
+				(item.GetRoomRObject() as CHuddleAuxReceive).Mute = newValue;
 			}
 		}
 
 		void SetReferenceMute(EActiveState value)
 		{
-			(Reference as CHuddleAuxReceive).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+			(Reference?.GetRoomRObject() as CHuddleAuxReceive).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
 		}
 
 		void SetGroupMute(EActiveState value)
@@ -367,7 +367,7 @@ namespace PropertyChannels.ViewModel
 			Reference.GroupID = GroupID;
 
 			//Set property or channel...
-			(Reference as CHuddleAuxReceive).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+			(Reference?.GetRoomRObject() as CHuddleAuxReceive).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
 
 			//Restore object state
 			Reference.GroupName = string.Empty;
@@ -382,7 +382,7 @@ namespace PropertyChannels.ViewModel
 				if (!_remoteChange)
 				{
 					//Response to user interaction
-					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.NONE))
+					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
 						SetGroupGain(value);
 					else if (IsAutoApply)
 						SetCommonGain(value);
@@ -394,20 +394,20 @@ namespace PropertyChannels.ViewModel
 
 		decimal ReferenceGain()
 		{
-			return (Reference as CHuddleAuxReceive).Gain;
+			return (Reference?.GetRoomRObject() as CHuddleAuxReceive).Gain;
 		}
 
 		void SetCommonGain(decimal value)
 		{
 			foreach (IWPropertyChannel item in _channels)
 			{
-				(item as CHuddleAuxReceive).Gain = value;
+				(item.GetRoomRObject() as CHuddleAuxReceive).Gain = value;
 			}
 		}
 
 		void SetReferenceGain(decimal value)
 		{
-			(Reference as CHuddleAuxReceive).Gain = value;
+			(Reference?.GetRoomRObject() as CHuddleAuxReceive).Gain = value;
 		}
 
 		void SetGroupGain(decimal value)
@@ -417,7 +417,7 @@ namespace PropertyChannels.ViewModel
 			Reference.GroupName = ChannelName;
 
 			//Set property or channel...
-			(Reference as CHuddleAuxReceive).Gain = value;
+			(Reference?.GetRoomRObject() as CHuddleAuxReceive).Gain = value;
 
 			//Restore object state
 			Reference.GroupName = string.Empty;
@@ -457,7 +457,7 @@ namespace PropertyChannels.ViewModel
 			decimal originalMin = 0;
 			decimal originalMax = 0;
 
-			foreach (CHuddleAuxReceive item in _channels)
+			foreach (CHuddleAuxReceive item in _channels.Select(p => p.GetRoomRObject()))
 			{
 				if (switchFlag)
 				{
@@ -482,7 +482,7 @@ namespace PropertyChannels.ViewModel
 				if (!_remoteChange)
 				{
 					//Response to user interaction
-					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.NONE))
+					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
 						SetGroupGainMin(value);
 					else if (IsAutoApply)
 						SetCommonGainMin(value);
@@ -494,20 +494,20 @@ namespace PropertyChannels.ViewModel
 
 		decimal ReferenceGainMin()
 		{
-			return (Reference as CHuddleAuxReceive).GainMin;
+			return (Reference?.GetRoomRObject() as CHuddleAuxReceive).GainMin;
 		}
 
 		void SetCommonGainMin(decimal value)
 		{
 			foreach (IWPropertyChannel item in _channels)
 			{
-				(item as CHuddleAuxReceive).GainMin = value;
+				(item.GetRoomRObject() as CHuddleAuxReceive).GainMin = value;
 			}
 		}
 
 		void SetReferenceGainMin(decimal value)
 		{
-			(Reference as CHuddleAuxReceive).GainMin = value;
+			(Reference?.GetRoomRObject() as CHuddleAuxReceive).GainMin = value;
 		}
 
 		void SetGroupGainMin(decimal value)
@@ -517,7 +517,7 @@ namespace PropertyChannels.ViewModel
 			Reference.GroupName = ChannelName;
 
 			//Set property or channel...
-			(Reference as CHuddleAuxReceive).GainMin = value;
+			(Reference?.GetRoomRObject() as CHuddleAuxReceive).GainMin = value;
 
 			//Restore object state
 			Reference.GroupName = string.Empty;
@@ -532,7 +532,7 @@ namespace PropertyChannels.ViewModel
 				if (!_remoteChange)
 				{
 					//Response to user interaction
-					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.NONE))
+					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
 						SetGroupGainMax(value);
 					else if (IsAutoApply)
 						SetCommonGainMax(value);
@@ -544,20 +544,20 @@ namespace PropertyChannels.ViewModel
 
 		decimal ReferenceGainMax()
 		{
-			return (Reference as CHuddleAuxReceive).GainMax;
+			return (Reference?.GetRoomRObject() as CHuddleAuxReceive).GainMax;
 		}
 
 		void SetCommonGainMax(decimal value)
 		{
 			foreach (IWPropertyChannel item in _channels)
 			{
-				(item as CHuddleAuxReceive).GainMax = value;
+				(item.GetRoomRObject() as CHuddleAuxReceive).GainMax = value;
 			}
 		}
 
 		void SetReferenceGainMax(decimal value)
 		{
-			(Reference as CHuddleAuxReceive).GainMax = value;
+			(Reference?.GetRoomRObject() as CHuddleAuxReceive).GainMax = value;
 		}
 
 		void SetGroupGainMax(decimal value)
@@ -567,7 +567,7 @@ namespace PropertyChannels.ViewModel
 			Reference.GroupName = ChannelName;
 
 			//Set property or channel...
-			(Reference as CHuddleAuxReceive).GainMax = value;
+			(Reference?.GetRoomRObject() as CHuddleAuxReceive).GainMax = value;
 
 			//Restore object state
 			Reference.GroupName = string.Empty;
@@ -592,13 +592,13 @@ namespace PropertyChannels.ViewModel
 
 		public decimal InputMeterLevel
 		{
-			get { return (Reference as CHuddleAuxReceive).InputMeter.Level; }
+			get { return (Reference?.GetRoomRObject() as CHuddleAuxReceive).InputMeter.Level; }
 		}
 
 		public  EAudioPresenceValue  AudioPresenceValue
 		{
 			// Casts the raw presence value to the enum without checking its range.
-			get	{ return (EAudioPresenceValue)(Reference as CHuddleAuxReceive).AudioPresence.PresenceValue; }
+			get	{ return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CHuddleAuxReceive).AudioPresence.PresenceValue; }
 		}
 
 		#endregion
@@ -627,7 +627,7 @@ namespace PropertyChannels.ViewModel
 
 			//Content: Gain command...
 			//---------------------------------------
-			if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.NONE))
+			if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
 			{
 				// With no cached channels nothing is sent, so the group fields are never set for
 				// an empty group.
@@ -637,9 +637,9 @@ namespace PropertyChannels.ViewModel
 					Reference.GroupID = GroupID;
 					Reference.GroupName = ChannelName;
 
-					(Reference as CHuddleAuxReceive).Gain = (Reference as CHuddleAuxReceive).Gain;
-					(Reference as CHuddleAuxReceive).GainMax = (Reference as CHuddleAuxReceive).GainMax;
-					(Reference as CHuddleAuxReceive).GainMin = (Reference as CHuddleAuxReceive).GainMin;
+					(Reference?.GetRoomRObject() as CHuddleAuxReceive).Gain = (Reference?.GetRoomRObject() as CHuddleAuxReceive).Gain;
+					(Reference?.GetRoomRObject() as CHuddleAuxReceive).GainMax = (Reference?.GetRoomRObject() as CHuddleAuxReceive).GainMax;
+					(Reference?.GetRoomRObject() as CHuddleAuxReceive).GainMin = (Reference?.GetRoomRObject() as CHuddleAuxReceive).GainMin;
 
 					//Restore object state
 					Reference.GroupName = string.Empty;
@@ -650,11 +650,11 @@ namespace PropertyChannels.ViewModel
 			{
 				// Every cached channel takes the reference's gain, max and min; the reference is
 				// also in the loop if it is in the cache and just keeps its own values.
-				foreach (CHuddleAuxReceive item in _channels)
+				foreach (CHuddleAuxReceive item in _channels.Select(p => p.GetRoomRObject()))
 				{
-					(item as CHuddleAuxReceive).Gain = (Reference as CHuddleAuxReceive).Gain;
-					(item as CHuddleAuxReceive).GainMax = (Reference as CHuddleAuxReceive).GainMax;
-					(item as CHuddleAuxReceive).GainMin = (Reference as CHuddleAuxReceive).GainMin;
+					(item as CHuddleAuxReceive).Gain = (Reference?.GetRoomRObject() as CHuddleAuxReceive).Gain;
+					(item as CHuddleAuxReceive).GainMax = (Reference?.GetRoomRObject() as CHuddleAuxReceive).GainMax;
+					(item as CHuddleAuxReceive).GainMin = (Reference?.GetRoomRObject() as CHuddleAuxReceive).GainMin;
 				}
 			}
 
@@ -691,7 +691,7 @@ namespace PropertyChannels.ViewModel
 
 			//Content: Mute command...
 			//---------------------------------------
-			if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.NONE))
+			if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
 			{
 				if (_channels.Count > 0)
 				{
@@ -699,7 +699,7 @@ namespace PropertyChannels.ViewModel
 					Reference.GroupID = GroupID;
 					Reference.GroupName = ChannelName;
 
-					(Reference as CHuddleAuxReceive).Mute = (Reference as CHuddleAuxReceive).Mute;
+					(Reference?.GetRoomRObject() as CHuddleAuxReceive).Mute = (Reference?.GetRoomRObject() as CHuddleAuxReceive).Mute;
 
 					//Restore object state
 					Reference.GroupName = string.Empty;
@@ -708,9 +708,9 @@ namespace PropertyChannels.ViewModel
 			}
 			else
 			{
-				foreach (CHuddleAuxReceive item in _channels)
+				foreach (CHuddleAuxReceive item in _channels.Select(p => p.GetRoomRObject()))
 				{
-					(item as CHuddleAuxReceive).Mute = (Reference as CHuddleAuxReceive).Mute;
+					(item as CHuddleAuxReceive).Mute = (Reference?.GetRoomRObject() as CHuddleAuxReceive).Mute;
 				}
 			}
 

@@ -1,5 +1,6 @@
 using System.Collections.Specialized;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -42,7 +43,7 @@ namespace PropertyChannels.ViewModel
 			InitializeContructor();
 		}
 
-		public HuddleAuxTransmitVM(PropertyChannels.Interfaces.IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Installation, bool canEditRuntime = false)
+		public HuddleAuxTransmitVM(PropertyChannels.Interfaces.IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
 			: base(propertyBase, reference, editMode, canEditRuntime)
 		{
 			Context = context;
@@ -50,7 +51,7 @@ namespace PropertyChannels.ViewModel
 			InitializeContructor();
 		}
 
-		public HuddleAuxTransmitVM(ICommunicationManager commMgr, Model.Interfaces.IKernelManager kernelMgr, Model.Kernel kernel, Model.PhysicalRoom physRoom, Model.Subroom subroom, Model.Config config, PropertyChannels.Interfaces.IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Installation, bool canEditRuntime = false, bool allowExpandingGroups = false)
+		public HuddleAuxTransmitVM(ICommunicationManager commMgr, Model.Interfaces.IKernelManager kernelMgr, Model.Kernel kernel, Model.PhysicalRoom physRoom, Model.Subroom subroom, Model.Config config, PropertyChannels.Interfaces.IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
 			: base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
 		{
 			Context = context;
@@ -83,8 +84,8 @@ namespace PropertyChannels.ViewModel
 
 			if (AreMetersAvailable)
 			{
-				(Reference as CHuddleAuxTransmit).MetersEnable = true;
-				(Reference as CHuddleAuxTransmit).AudioPresence.Enable = true;
+				(Reference?.GetRoomRObject() as CHuddleAuxTransmit).MetersEnable = true;
+				(Reference?.GetRoomRObject() as CHuddleAuxTransmit).AudioPresence.Enable = true;
 			}
 		}
 
@@ -92,8 +93,8 @@ namespace PropertyChannels.ViewModel
 		{
 			if (AreMetersAvailable)
 			{
-				(Reference as CHuddleAuxTransmit).MetersEnable = false;
-				(Reference as CHuddleAuxTransmit).AudioPresence.Enable = false;
+				(Reference?.GetRoomRObject() as CHuddleAuxTransmit).MetersEnable = false;
+				(Reference?.GetRoomRObject() as CHuddleAuxTransmit).AudioPresence.Enable = false;
 			}
 			// The handlers are removed with new delegate instances; this works because delegate
 			// removal matches on target and method, not on instance.
@@ -112,8 +113,8 @@ namespace PropertyChannels.ViewModel
 		{
 			if (AreMetersAvailable)
 			{
-				(Reference as CHuddleAuxTransmit).MetersEnable = false;
-				(Reference as CHuddleAuxTransmit).AudioPresence.Enable = false;
+				(Reference?.GetRoomRObject() as CHuddleAuxTransmit).MetersEnable = false;
+				(Reference?.GetRoomRObject() as CHuddleAuxTransmit).AudioPresence.Enable = false;
 			}
 		}
 
@@ -121,8 +122,8 @@ namespace PropertyChannels.ViewModel
 		{
 			if (AreMetersAvailable)
 			{
-				(Reference as CHuddleAuxTransmit).MetersEnable = false;
-				(Reference as CHuddleAuxTransmit).AudioPresence.Enable = false;
+				(Reference?.GetRoomRObject() as CHuddleAuxTransmit).MetersEnable = false;
+				(Reference?.GetRoomRObject() as CHuddleAuxTransmit).AudioPresence.Enable = false;
 			}
 		}
 
@@ -216,7 +217,7 @@ namespace PropertyChannels.ViewModel
 					// Group edits outside installation mode go out as one write through the
 					// reference carrying the group identity; otherwise auto-apply writes every
 					// selected channel and, without it, only the reference is written.
-					if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Installation)
+					if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
 					{
 						SetGroupMute(value);
 					}
@@ -242,7 +243,7 @@ namespace PropertyChannels.ViewModel
 
 				// With no channels the loop never runs and the result is false; with one channel
 				// the first value is compared with itself, so the result is also false.
-				foreach (CHuddleAuxTransmit reference in _channels)
+				foreach (CHuddleAuxTransmit reference in _channels.Select(p => p.GetRoomRObject()))
 				{
 					if (bFirstPass)
 					{
@@ -262,13 +263,13 @@ namespace PropertyChannels.ViewModel
 
 		private EActiveState ReferenceMute()
 		{
-			return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference as CHuddleAuxTransmit).Mute);
+			return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CHuddleAuxTransmit).Mute);
 		}
 
 		private void SetCommonMute(EActiveState value)
 		{
 			byte newValue = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
-			foreach (CHuddleAuxTransmit reference in _channels)
+			foreach (CHuddleAuxTransmit reference in _channels.Select(p => p.GetRoomRObject()))
 			{
 				reference.Mute = newValue;
 			}
@@ -276,7 +277,7 @@ namespace PropertyChannels.ViewModel
 
 		private void SetReferenceMute(EActiveState value)
 		{
-			(Reference as CHuddleAuxTransmit).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+			(Reference?.GetRoomRObject() as CHuddleAuxTransmit).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
 		}
 
 		private void SetGroupMute(EActiveState value)
@@ -286,7 +287,7 @@ namespace PropertyChannels.ViewModel
 			// single-channel writes are not sent to the group.
 			Reference.GroupName = ChannelName;
 			Reference.GroupID = GroupID;
-			(Reference as CHuddleAuxTransmit).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+			(Reference?.GetRoomRObject() as CHuddleAuxTransmit).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
 			Reference.GroupName = string.Empty;
 			Reference.GroupID = 0;
 		}
@@ -305,7 +306,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (!_remoteChange)
 				{
-					if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Installation)
+					if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
 					{
 						SetGroupGain(value);
 					}
@@ -323,12 +324,12 @@ namespace PropertyChannels.ViewModel
 
 		private decimal ReferenceGain()
 		{
-			return (Reference as CHuddleAuxTransmit).Gain;
+			return (Reference?.GetRoomRObject() as CHuddleAuxTransmit).Gain;
 		}
 
 		private void SetCommonGain(decimal value)
 		{
-			foreach (CHuddleAuxTransmit reference in _channels)
+			foreach (CHuddleAuxTransmit reference in _channels.Select(p => p.GetRoomRObject()))
 			{
 				reference.Gain = value;
 			}
@@ -336,14 +337,14 @@ namespace PropertyChannels.ViewModel
 
 		private void SetReferenceGain(decimal value)
 		{
-			(Reference as CHuddleAuxTransmit).Gain = value;
+			(Reference?.GetRoomRObject() as CHuddleAuxTransmit).Gain = value;
 		}
 
 		private void SetGroupGain(decimal value)
 		{
 			Reference.GroupID = GroupID;
 			Reference.GroupName = ChannelName;
-			(Reference as CHuddleAuxTransmit).Gain = value;
+			(Reference?.GetRoomRObject() as CHuddleAuxTransmit).Gain = value;
 			Reference.GroupName = string.Empty;
 			Reference.GroupID = 0;
 		}
@@ -395,7 +396,7 @@ namespace PropertyChannels.ViewModel
 			decimal gainMin = 0;
 			decimal gainMax = 0;
 
-			foreach (CHuddleAuxTransmit reference in _channels)
+			foreach (CHuddleAuxTransmit reference in _channels.Select(p => p.GetRoomRObject()))
 			{
 				if (bFirstPass)
 				{
@@ -424,7 +425,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (!_remoteChange)
 				{
-					if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Installation)
+					if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
 					{
 						SetGroupGainMin(value);
 					}
@@ -442,12 +443,12 @@ namespace PropertyChannels.ViewModel
 
 		private decimal ReferenceGainMin()
 		{
-			return (Reference as CHuddleAuxTransmit).GainMin;
+			return (Reference?.GetRoomRObject() as CHuddleAuxTransmit).GainMin;
 		}
 
 		private void SetCommonGainMin(decimal value)
 		{
-			foreach (CHuddleAuxTransmit reference in _channels)
+			foreach (CHuddleAuxTransmit reference in _channels.Select(p => p.GetRoomRObject()))
 			{
 				reference.GainMin = value;
 			}
@@ -455,14 +456,14 @@ namespace PropertyChannels.ViewModel
 
 		private void SetReferenceGainMin(decimal value)
 		{
-			(Reference as CHuddleAuxTransmit).GainMin = value;
+			(Reference?.GetRoomRObject() as CHuddleAuxTransmit).GainMin = value;
 		}
 
 		private void SetGroupGainMin(decimal value)
 		{
 			Reference.GroupID = GroupID;
 			Reference.GroupName = ChannelName;
-			(Reference as CHuddleAuxTransmit).GainMin = value;
+			(Reference?.GetRoomRObject() as CHuddleAuxTransmit).GainMin = value;
 			Reference.GroupName = string.Empty;
 			Reference.GroupID = 0;
 		}
@@ -477,7 +478,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (!_remoteChange)
 				{
-					if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Installation)
+					if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
 					{
 						SetGroupGainMax(value);
 					}
@@ -495,12 +496,12 @@ namespace PropertyChannels.ViewModel
 
 		private decimal ReferenceGainMax()
 		{
-			return (Reference as CHuddleAuxTransmit).GainMax;
+			return (Reference?.GetRoomRObject() as CHuddleAuxTransmit).GainMax;
 		}
 
 		private void SetCommonGainMax(decimal value)
 		{
-			foreach (CHuddleAuxTransmit reference in _channels)
+			foreach (CHuddleAuxTransmit reference in _channels.Select(p => p.GetRoomRObject()))
 			{
 				reference.GainMax = value;
 			}
@@ -508,14 +509,14 @@ namespace PropertyChannels.ViewModel
 
 		private void SetReferenceGainMax(decimal value)
 		{
-			(Reference as CHuddleAuxTransmit).GainMax = value;
+			(Reference?.GetRoomRObject() as CHuddleAuxTransmit).GainMax = value;
 		}
 
 		private void SetGroupGainMax(decimal value)
 		{
 			Reference.GroupID = GroupID;
 			Reference.GroupName = ChannelName;
-			(Reference as CHuddleAuxTransmit).GainMax = value;
+			(Reference?.GetRoomRObject() as CHuddleAuxTransmit).GainMax = value;
 			Reference.GroupName = string.Empty;
 			Reference.GroupID = 0;
 		}
@@ -543,7 +544,7 @@ namespace PropertyChannels.ViewModel
 		{
 			get
 			{
-				return (Reference as CHuddleAuxTransmit).OutputMeter.Level;
+				return (Reference?.GetRoomRObject() as CHuddleAuxTransmit).OutputMeter.Level;
 			}
 		}
 
@@ -553,7 +554,7 @@ namespace PropertyChannels.ViewModel
 			{
 				// The raw presence value is cast straight to the enum, so any value outside its
 				// members passes through unchecked.
-				return (EAudioPresenceValue)(Reference as CHuddleAuxTransmit).AudioPresence.PresenceValue;
+				return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CHuddleAuxTransmit).AudioPresence.PresenceValue;
 			}
 		}
 
@@ -576,15 +577,15 @@ namespace PropertyChannels.ViewModel
 			// The busy state is set before the writes because each write can go out to the device,
 			// and large selections take a while.
 			UIServices.SetBusyState();
-			if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Installation)
+			if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
 					Reference.GroupID = GroupID;
 					Reference.GroupName = ChannelName;
-					(Reference as CHuddleAuxTransmit).Gain = (Reference as CHuddleAuxTransmit).Gain;
-					(Reference as CHuddleAuxTransmit).GainMax = (Reference as CHuddleAuxTransmit).GainMax;
-					(Reference as CHuddleAuxTransmit).GainMin = (Reference as CHuddleAuxTransmit).GainMin;
+					(Reference?.GetRoomRObject() as CHuddleAuxTransmit).Gain = (Reference?.GetRoomRObject() as CHuddleAuxTransmit).Gain;
+					(Reference?.GetRoomRObject() as CHuddleAuxTransmit).GainMax = (Reference?.GetRoomRObject() as CHuddleAuxTransmit).GainMax;
+					(Reference?.GetRoomRObject() as CHuddleAuxTransmit).GainMin = (Reference?.GetRoomRObject() as CHuddleAuxTransmit).GainMin;
 					Reference.GroupName = string.Empty;
 					Reference.GroupID = 0;
 				}
@@ -593,11 +594,11 @@ namespace PropertyChannels.ViewModel
 			{
 				// Gain is copied before the limits, as in the group branch; the reference is also
 				// in the channel list and just gets its own values again.
-				foreach (CHuddleAuxTransmit reference in _channels)
+				foreach (CHuddleAuxTransmit reference in _channels.Select(p => p.GetRoomRObject()))
 				{
-					reference.Gain = (Reference as CHuddleAuxTransmit).Gain;
-					reference.GainMax = (Reference as CHuddleAuxTransmit).GainMax;
-					reference.GainMin = (Reference as CHuddleAuxTransmit).GainMin;
+					reference.Gain = (Reference?.GetRoomRObject() as CHuddleAuxTransmit).Gain;
+					reference.GainMax = (Reference?.GetRoomRObject() as CHuddleAuxTransmit).GainMax;
+					reference.GainMin = (Reference?.GetRoomRObject() as CHuddleAuxTransmit).GainMin;
 				}
 			}
 			// Only GainIndeterminate is raised here; the other gain properties are refreshed by
@@ -629,22 +630,22 @@ namespace PropertyChannels.ViewModel
 		private void ExecuteApplyRefMuteCommand(object e)
 		{
 			UIServices.SetBusyState();
-			if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Installation)
+			if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
 					Reference.GroupID = GroupID;
 					Reference.GroupName = ChannelName;
-					(Reference as CHuddleAuxTransmit).Mute = (Reference as CHuddleAuxTransmit).Mute;
+					(Reference?.GetRoomRObject() as CHuddleAuxTransmit).Mute = (Reference?.GetRoomRObject() as CHuddleAuxTransmit).Mute;
 					Reference.GroupName = string.Empty;
 					Reference.GroupID = 0;
 				}
 			}
 			else
 			{
-				foreach (CHuddleAuxTransmit reference in _channels)
+				foreach (CHuddleAuxTransmit reference in _channels.Select(p => p.GetRoomRObject()))
 				{
-					reference.Mute = (Reference as CHuddleAuxTransmit).Mute;
+					reference.Mute = (Reference?.GetRoomRObject() as CHuddleAuxTransmit).Mute;
 				}
 			}
 			RaisePropertyChanged("MuteIndeterminate");

@@ -5,6 +5,7 @@ using PropertyChannels.Interfaces;
 using RmrProtocol_V10;
 using System.Collections.Specialized;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -60,7 +61,7 @@ namespace PropertyChannels.ViewModel
             InitializeContructor();
         }
 
-        public HuddleLineInputVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.None,
+        public HuddleLineInputVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal,
                                     bool canEditRuntime = false)
             : base(propertyBase, reference, editMode, canEditRuntime)
         {
@@ -72,7 +73,7 @@ namespace PropertyChannels.ViewModel
         }
 
         public HuddleLineInputVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference,
-                                    EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.None, bool canEditRuntime = false,
+                                    EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false,
                                     bool allowExpandingGroups = false) : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             Context = context;
@@ -84,7 +85,7 @@ namespace PropertyChannels.ViewModel
         {
             _channels.CollectionChanged += _channels_CollectionChanged;
 
-            foreach (CHuddleLineInput channel in _channels)
+            foreach (CHuddleLineInput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.PropertyChanged += channel_PropertyChanged;
                 channel.SignalGenerator.PropertyChanged += SignalGenerator_PropertyChanged;
@@ -107,8 +108,8 @@ namespace PropertyChannels.ViewModel
             // Load specific settings
             if (AreMetersAvailable)
             {
-                (Reference as CHuddleLineInput).MetersEnable = true;
-                (Reference as CHuddleLineInput).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CHuddleLineInput).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CHuddleLineInput).AudioPresence.Enable = true;
             }
         }
 
@@ -121,14 +122,14 @@ namespace PropertyChannels.ViewModel
             // Unload specific settings
             if (AreMetersAvailable)
             {
-                (Reference as CHuddleLineInput).MetersEnable = false;
-                (Reference as CHuddleLineInput).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CHuddleLineInput).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CHuddleLineInput).AudioPresence.Enable = false;
             }
 
             _channels.CollectionChanged -= _channels_CollectionChanged;
             _propertyBase.PropertyChanged -= property_PropertyChanged;
 
-            foreach (CHuddleLineInput channel in _channels)
+            foreach (CHuddleLineInput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.PropertyChanged -= channel_PropertyChanged;
                 channel.SignalGenerator.PropertyChanged -= SignalGenerator_PropertyChanged;
@@ -146,8 +147,8 @@ namespace PropertyChannels.ViewModel
             // Unload specific settings
             if (AreMetersAvailable)
             {
-                (Reference as CHuddleLineInput).MetersEnable = false;
-                (Reference as CHuddleLineInput).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CHuddleLineInput).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CHuddleLineInput).AudioPresence.Enable = false;
             }
         }
 
@@ -156,8 +157,8 @@ namespace PropertyChannels.ViewModel
             // Load specific settings
             if (AreMetersAvailable)
             {
-                (Reference as CHuddleLineInput).MetersEnable = true;
-                (Reference as CHuddleLineInput).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CHuddleLineInput).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CHuddleLineInput).AudioPresence.Enable = true;
             }
         }
 
@@ -169,14 +170,14 @@ namespace PropertyChannels.ViewModel
         {
             if (e.NewItems != null)
             {
-                foreach (CHuddleLineInput item in e.NewItems)
+                foreach (CHuddleLineInput item in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     item.PropertyChanged += channel_PropertyChanged;
                 }
             }
             if (e.OldItems != null)
             {
-                foreach (CHuddleLineInput item in e.OldItems)
+                foreach (CHuddleLineInput item in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     item.PropertyChanged -= channel_PropertyChanged;
                 }
@@ -282,7 +283,7 @@ namespace PropertyChannels.ViewModel
                 // Update the reference only when remote change is false
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupMute(value);
                     else if (IsAutoApply)
                         SetCommonMute(value);
@@ -304,7 +305,7 @@ namespace PropertyChannels.ViewModel
                 bool isFirst = true;
                 byte commonMute = 0;
 
-                foreach (CHuddleLineInput channel in _channels)
+                foreach (CHuddleLineInput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (isFirst)
                     {
@@ -322,7 +323,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceMute()
         {
-            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference as CHuddleLineInput).Mute);
+            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CHuddleLineInput).Mute);
         }
 
         private void SetCommonMute(EActiveState value)
@@ -330,13 +331,13 @@ namespace PropertyChannels.ViewModel
             byte mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
             foreach (IWPropertyChannel channel in _channels)
             {
-                (channel as CHuddleLineInput).Mute = mute;
+                (channel.GetRoomRObject() as CHuddleLineInput).Mute = mute;
             }
         }
 
         private void SetReferenceMute(EActiveState value)
         {
-            (Reference as CHuddleLineInput).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CHuddleLineInput).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
         }
 
         private void SetGroupMute(EActiveState value)
@@ -346,7 +347,7 @@ namespace PropertyChannels.ViewModel
             // single-channel writes on the reference are not treated as group writes.
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CHuddleLineInput).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CHuddleLineInput).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
             // Clear in reverse order of setting, name before ID, so the reference ends with no
             // group and GroupID 0.
             Reference.GroupName = string.Empty;
@@ -365,7 +366,7 @@ namespace PropertyChannels.ViewModel
                 // Update the reference only when remote change is false
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupGain(value);
                     else if (IsAutoApply)
                         SetCommonGain(value);
@@ -377,20 +378,20 @@ namespace PropertyChannels.ViewModel
         
         private decimal ReferenceGain()
         {
-            return (Reference as CHuddleLineInput).Gain;
+            return (Reference?.GetRoomRObject() as CHuddleLineInput).Gain;
         }
 
         private void SetCommonGain(decimal value)
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                (channel as CHuddleLineInput).Gain = value;
+                (channel.GetRoomRObject() as CHuddleLineInput).Gain = value;
             }
         }
 
         private void SetReferenceGain(decimal value)
         {
-            (Reference as CHuddleLineInput).Gain = value;
+            (Reference?.GetRoomRObject() as CHuddleLineInput).Gain = value;
         }
 
         private void SetGroupGain(decimal value)
@@ -400,7 +401,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
 
-            (Reference as CHuddleLineInput).Gain = value;
+            (Reference?.GetRoomRObject() as CHuddleLineInput).Gain = value;
             
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -442,7 +443,7 @@ namespace PropertyChannels.ViewModel
                 // Update the reference only when remote change is false
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupGainMax(value);
                     else if (IsAutoApply)
                         SetCommonGainMax(value);
@@ -454,20 +455,20 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMax()
         {
-            return (Reference as CHuddleLineInput).GainMax;
+            return (Reference?.GetRoomRObject() as CHuddleLineInput).GainMax;
         }
 
         private void SetCommonGainMax(decimal value)
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                (channel as CHuddleLineInput).GainMax = value;
+                (channel.GetRoomRObject() as CHuddleLineInput).GainMax = value;
             }
         }
 
         private void SetReferenceGainMax(decimal value)
         {
-            (Reference as CHuddleLineInput).GainMax = value;
+            (Reference?.GetRoomRObject() as CHuddleLineInput).GainMax = value;
         }
 
         private void SetGroupGainMax(decimal value)
@@ -475,7 +476,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
 
-            (Reference as CHuddleLineInput).GainMax = value;
+            (Reference?.GetRoomRObject() as CHuddleLineInput).GainMax = value;
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -489,7 +490,7 @@ namespace PropertyChannels.ViewModel
                 // Update the reference only when remote change is false
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupGainMin(value);
                     else if (IsAutoApply)
                         SetCommonGainMin(value);
@@ -501,20 +502,20 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMin()
         {
-            return (Reference as CHuddleLineInput).GainMin;
+            return (Reference?.GetRoomRObject() as CHuddleLineInput).GainMin;
         }
 
         private void SetCommonGainMin(decimal value)
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                (channel as CHuddleLineInput).GainMin = value;
+                (channel.GetRoomRObject() as CHuddleLineInput).GainMin = value;
             }
         }
 
         private void SetReferenceGainMin(decimal value)
         {
-            (Reference as CHuddleLineInput).GainMin = value;
+            (Reference?.GetRoomRObject() as CHuddleLineInput).GainMin = value;
         }
 
         private void SetGroupGainMin(decimal value)
@@ -522,7 +523,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
 
-            (Reference as CHuddleLineInput).GainMin = value;
+            (Reference?.GetRoomRObject() as CHuddleLineInput).GainMin = value;
             
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -541,7 +542,7 @@ namespace PropertyChannels.ViewModel
             decimal gainMin = 0;
             decimal gainMax = 0;
 
-            foreach (CHuddleLineInput channel in _channels)
+            foreach (CHuddleLineInput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (isFirst)
                 {
@@ -570,7 +571,7 @@ namespace PropertyChannels.ViewModel
             decimal gainMax = 0;
             decimal gainMin = 0;
 
-            foreach (CHuddleLineInput channel in _channels)
+            foreach (CHuddleLineInput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (isFirst)
                 {
@@ -604,12 +605,12 @@ namespace PropertyChannels.ViewModel
 
         public decimal PostGainMeterLevel
         {
-            get { return (Reference as CHuddleLineInput).PostGainMeter.Level; }
+            get { return (Reference?.GetRoomRObject() as CHuddleLineInput).PostGainMeter.Level; }
         }
 
         public EAudioPresenceValue AudioPresenceValue
         {
-            get { return (EAudioPresenceValue)(Reference as CHuddleLineInput).AudioPresence.PresenceValue; }
+            get { return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CHuddleLineInput).AudioPresence.PresenceValue; }
         }
 
         /// <summary>
@@ -676,7 +677,7 @@ namespace PropertyChannels.ViewModel
                 // Update the reference only when remote change is false
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupSigGenEnabled(value);
                     else if (IsAutoApply)
                         SetCommonSigGenEnabled(value);
@@ -700,7 +701,7 @@ namespace PropertyChannels.ViewModel
                     // Get the reference of the signal generator interface
                     // -> all line inputs must implement this interface, 
                     // so no need to check it again
-                    var sigGen = (channel as IHaveRSignalGenerator);
+                    var sigGen = (channel.GetRoomRObject() as IHaveRSignalGenerator);
 
                     // Get the first value to compare with
                     if (isFirst)
@@ -721,7 +722,7 @@ namespace PropertyChannels.ViewModel
         private bool ReferenceSigGenEnabled()
         {
             // Only a stored 1 counts as enabled; any other byte reads as disabled.
-            return (Reference as IHaveRSignalGenerator).SignalGenerator.Enable == 1;
+            return (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Enable == 1;
         }
 
         private void SetCommonSigGenEnabled(bool value)
@@ -729,13 +730,13 @@ namespace PropertyChannels.ViewModel
             byte sigGenEnabled = PropertyChannels.Helpers.Common.BoolToByte(value);
             foreach (IWPropertyChannel channel in _channels)
             {
-                (channel as IHaveRSignalGenerator).SignalGenerator.Enable = sigGenEnabled;
+                (channel.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Enable = sigGenEnabled;
             }
         }
 
         private void SetReferenceSigGenEnabled(bool value)
         {
-            (Reference as IHaveRSignalGenerator).SignalGenerator.Enable = PropertyChannels.Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Enable = PropertyChannels.Helpers.Common.BoolToByte(value);
         }
 
         private void SetGroupSigGenEnabled(bool value)
@@ -743,7 +744,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
 
-            (Reference as IHaveRSignalGenerator).SignalGenerator.Enable = PropertyChannels.Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Enable = PropertyChannels.Helpers.Common.BoolToByte(value);
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -765,7 +766,7 @@ namespace PropertyChannels.ViewModel
 
                 foreach (IWPropertyChannel channel in _channels)
                 {
-                    var sigGen = (channel as IHaveRSignalGenerator);
+                    var sigGen = (channel.GetRoomRObject() as IHaveRSignalGenerator);
 
                     if (isFirst)
                     {
@@ -815,7 +816,7 @@ namespace PropertyChannels.ViewModel
         {
             UIServices.SetBusyState();
 
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 // The group path writes only if there is at least one channel in the list.
                 if (_channels.Count > 0)
@@ -826,9 +827,9 @@ namespace PropertyChannels.ViewModel
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
 
-                    (Reference as CHuddleLineInput).Gain = (Reference as CHuddleLineInput).Gain;
-                    (Reference as CHuddleLineInput).GainMax = (Reference as CHuddleLineInput).GainMax;
-                    (Reference as CHuddleLineInput).GainMin = (Reference as CHuddleLineInput).GainMin;
+                    (Reference?.GetRoomRObject() as CHuddleLineInput).Gain = (Reference?.GetRoomRObject() as CHuddleLineInput).Gain;
+                    (Reference?.GetRoomRObject() as CHuddleLineInput).GainMax = (Reference?.GetRoomRObject() as CHuddleLineInput).GainMax;
+                    (Reference?.GetRoomRObject() as CHuddleLineInput).GainMin = (Reference?.GetRoomRObject() as CHuddleLineInput).GainMin;
 
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -837,13 +838,13 @@ namespace PropertyChannels.ViewModel
             else
             {
                 // The reference is in the list too and simply gets its own values again.
-                foreach (CHuddleLineInput channel in _channels)
+                foreach (CHuddleLineInput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     // Gain is set before its limits, so each channel may briefly hold the
                     // reference's gain with its own old limits.
-                    channel.Gain = (Reference as CHuddleLineInput).Gain;
-                    channel.GainMax = (Reference as CHuddleLineInput).GainMax;
-                    channel.GainMin = (Reference as CHuddleLineInput).GainMin;
+                    channel.Gain = (Reference?.GetRoomRObject() as CHuddleLineInput).Gain;
+                    channel.GainMax = (Reference?.GetRoomRObject() as CHuddleLineInput).GainMax;
+                    channel.GainMin = (Reference?.GetRoomRObject() as CHuddleLineInput).GainMin;
                 }
             }
             RaisePropertyChanged("GainIndeterminate");
@@ -871,7 +872,7 @@ namespace PropertyChannels.ViewModel
         {
             UIServices.SetBusyState();
 
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
@@ -880,7 +881,7 @@ namespace PropertyChannels.ViewModel
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
 
-                    (Reference as CHuddleLineInput).Mute = (Reference as CHuddleLineInput).Mute;
+                    (Reference?.GetRoomRObject() as CHuddleLineInput).Mute = (Reference?.GetRoomRObject() as CHuddleLineInput).Mute;
 
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -890,7 +891,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (IWPropertyChannel channel in _channels)
                 {
-                    (channel as CHuddleLineInput).Mute = (Reference as CHuddleLineInput).Mute;
+                    (channel.GetRoomRObject() as CHuddleLineInput).Mute = (Reference?.GetRoomRObject() as CHuddleLineInput).Mute;
                 }
             }
             RaisePropertyChanged("MuteIndeterminate");
@@ -920,12 +921,12 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                var lineInput = (channel as IHaveRSignalGenerator);
+                var lineInput = (channel.GetRoomRObject() as IHaveRSignalGenerator);
 
-                lineInput.SignalGenerator.SignalGeneratorType = (Reference as IHaveRSignalGenerator).SignalGenerator.SignalGeneratorType;
-                lineInput.SignalGenerator.Enable = (Reference as IHaveRSignalGenerator).SignalGenerator.Enable;
-                lineInput.SignalGenerator.Frequency = (Reference as IHaveRSignalGenerator).SignalGenerator.Frequency;
-                lineInput.SignalGenerator.Amplitude = (Reference as IHaveRSignalGenerator).SignalGenerator.Amplitude;
+                lineInput.SignalGenerator.SignalGeneratorType = (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.SignalGeneratorType;
+                lineInput.SignalGenerator.Enable = (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Enable;
+                lineInput.SignalGenerator.Frequency = (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Frequency;
+                lineInput.SignalGenerator.Amplitude = (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Amplitude;
             }
         }
 

@@ -1,15 +1,11 @@
 using C1_WPFControlsLibrary.ControlsCommon;
 using Common;
 using Common.Helpers;
-using Globals;
 using Model;
-using Model.CommandSupport.FluentCommands;
-using Model.Communications;
-using Model.Helpers;
 using Model.Interfaces;
-using Model.LiveTools;
 using PropertyChannels.Enumerations;
 using PropertyChannels.Helpers;
+using PropertyChannels.Interfaces;
 using RmrProtocol_V10;
 using System;
 using System.Collections.Generic;
@@ -138,7 +134,7 @@ namespace PropertyChannels.ViewModel
         /// <summary>
         /// Handles the initialization of a HuddleMicrophone
         /// </summary>
-        public HuddleMicrophoneVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.REGULAR, bool canEditRuntime = false)
+        public HuddleMicrophoneVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
             : base(propertyBase, reference, editMode, canEditRuntime)
         {
             Context = context;
@@ -150,7 +146,7 @@ namespace PropertyChannels.ViewModel
         /// <summary>
         /// Handles the initialization of a HuddleMicrophone
         /// </summary>
-        public HuddleMicrophoneVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Model.Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.REGULAR, bool canEditRuntime = false, bool allowExpandingGroups = false)
+        public HuddleMicrophoneVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Model.Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             Context = context;
@@ -168,7 +164,7 @@ namespace PropertyChannels.ViewModel
             // unhooked from each one.
             _channels.CollectionChanged += _channels_CollectionChanged;
 
-            foreach (CHuddleMicrophone channel in _channels) 
+            foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject())) 
             {
                 channel.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
                 channel.AGC.PropertyChanged += new PropertyChangedEventHandler(AutomaticGainControl_PropertyChanged);
@@ -198,9 +194,9 @@ namespace PropertyChannels.ViewModel
             // turned off again in Dispose and ReferenceChanging.
             if (AreMetersAvailable)
             {
-                (Reference as CHuddleMicrophone).MetersEnable = true;
-                (Reference as CHuddleMicrophone).AudioPresence.Enable = true;
-                (Reference as CHuddleMicrophone).GatePresence.Enable = true;
+                (Reference?.GetRoomRObject() as CHuddleMicrophone).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CHuddleMicrophone).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CHuddleMicrophone).GatePresence.Enable = true;
             }
         }
 
@@ -212,15 +208,15 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CHuddleMicrophone).MetersEnable = false;
-                (Reference as CHuddleMicrophone).AudioPresence.Enable = false;
-                (Reference as CHuddleMicrophone).GatePresence.Enable = false;
+                (Reference?.GetRoomRObject() as CHuddleMicrophone).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CHuddleMicrophone).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CHuddleMicrophone).GatePresence.Enable = false;
             }
 
             _channels.CollectionChanged -= _channels_CollectionChanged;
             _propertyBase.PropertyChanged -= property_PropertyChanged;
 
-            foreach (CHuddleMicrophone channel in _channels)
+            foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.PropertyChanged -= channel_PropertyChanged;
                 channel.AGC.PropertyChanged -= AutomaticGainControl_PropertyChanged;
@@ -244,9 +240,9 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CHuddleMicrophone).MetersEnable = false;
-                (Reference as CHuddleMicrophone).AudioPresence.Enable = false;
-                (Reference as CHuddleMicrophone).GatePresence.Enable = false;
+                (Reference?.GetRoomRObject() as CHuddleMicrophone).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CHuddleMicrophone).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CHuddleMicrophone).GatePresence.Enable = false;
             }            
         }
 
@@ -254,9 +250,9 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CHuddleMicrophone).MetersEnable = true;
-                (Reference as CHuddleMicrophone).AudioPresence.Enable = true;
-                (Reference as CHuddleMicrophone).GatePresence.Enable = true;
+                (Reference?.GetRoomRObject() as CHuddleMicrophone).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CHuddleMicrophone).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CHuddleMicrophone).GatePresence.Enable = true;
             }
         }
 
@@ -268,7 +264,7 @@ namespace PropertyChannels.ViewModel
         {
             if (e.NewItems != null)
             {
-                foreach (CHuddleMicrophone channel in e.NewItems)
+                foreach (CHuddleMicrophone channel in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     channel.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
                     channel.AGC.PropertyChanged += new PropertyChangedEventHandler(AutomaticGainControl_PropertyChanged);
@@ -283,7 +279,7 @@ namespace PropertyChannels.ViewModel
 
             if (e.OldItems != null)
             {
-                foreach (CHuddleMicrophone channel in e.OldItems)
+                foreach (CHuddleMicrophone channel in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     channel.PropertyChanged -= channel_PropertyChanged;
                     channel.AGC.PropertyChanged -= AutomaticGainControl_PropertyChanged;
@@ -586,7 +582,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if(_propertyType == EPropertyType.Group && EditMode != EEditMode.REGULAR)
+                    if(_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupMute(value);
                     }
@@ -613,7 +609,7 @@ namespace PropertyChannels.ViewModel
                 bool first = true;
                 byte testValue = 0;
 
-                foreach (CHuddleMicrophone channel in _channels)
+                foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -636,7 +632,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private EActiveState ReferenceMute()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CHuddleMicrophone).Mute);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CHuddleMicrophone).Mute);
         }
 
         /// <summary>
@@ -657,7 +653,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetReferenceMute(EActiveState value)
         {
-            (Reference as CHuddleMicrophone).Mute = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).Mute = Helpers.Common.ActiveStateToByte(value);
         }
 
         /// <summary>
@@ -670,7 +666,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = this.GroupID;
             Reference.GroupName = this.ChannelName;
 
-            (Reference as CHuddleMicrophone).Mute = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).Mute = Helpers.Common.ActiveStateToByte(value);
 
             // The clear comes after the write; swapping the order would send the write without
             // group tagging.
@@ -695,7 +691,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.REGULAR)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGain(value);
                     }
@@ -717,7 +713,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private decimal ReferenceGain()
         { 
-            return (Reference as CHuddleMicrophone).Gain;
+            return (Reference?.GetRoomRObject() as CHuddleMicrophone).Gain;
         }
 
         /// <summary>
@@ -725,7 +721,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetCommonGain(decimal value)
         {
-            foreach (CHuddleMicrophone channel in _channels)
+            foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.Gain = value;
             }
@@ -736,7 +732,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetReferenceGain(decimal value)
         {
-            (Reference as CHuddleMicrophone).Gain = value;
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).Gain = value;
         }
 
         //GROUP CONTROL METHODS
@@ -745,7 +741,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = this.GroupID;
             Reference.GroupName = this.ChannelName;
 
-            (Reference as CHuddleMicrophone).Gain = value;
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).Gain = value;
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -801,7 +797,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.REGULAR)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMax(value);
                     }
@@ -823,7 +819,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private decimal ReferenceGainMax()
         {
-            return (Reference as CHuddleMicrophone).GainMax;
+            return (Reference?.GetRoomRObject() as CHuddleMicrophone).GainMax;
         }
 
         /// <summary>
@@ -831,7 +827,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetCommonGainMax(decimal value)
         {
-            foreach (CHuddleMicrophone channel in _channels)
+            foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.GainMax = value;
             }
@@ -842,7 +838,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetReferenceGainMax(decimal value)
         {
-            (Reference as CHuddleMicrophone).GainMax = value;
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).GainMax = value;
         }
 
         private void SetGroupGainMax(decimal value)
@@ -850,7 +846,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = this.GroupID;
             Reference.GroupName = this.ChannelName;
 
-            (Reference as CHuddleMicrophone).GainMax = value;
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).GainMax = value;
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -873,7 +869,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.REGULAR)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMin(value);
                     }
@@ -895,7 +891,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private decimal ReferenceGainMin()
         {
-            return (Reference as CHuddleMicrophone).GainMin;
+            return (Reference?.GetRoomRObject() as CHuddleMicrophone).GainMin;
         }
 
         /// <summary>
@@ -903,7 +899,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetCommonGainMin(decimal value)
         {
-            foreach (CHuddleMicrophone channel in _channels)
+            foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.GainMin = value;
             }
@@ -914,7 +910,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetReferenceGainMin(decimal value)
         {
-            (Reference as CHuddleMicrophone).GainMin = value;
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).GainMin = value;
         }
 
         private void SetGroupGainMin(decimal value)
@@ -922,7 +918,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = this.GroupID;
             Reference.GroupName = this.ChannelName;
 
-            (Reference as CHuddleMicrophone).GainMin = value;
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).GainMin = value;
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -951,7 +947,7 @@ namespace PropertyChannels.ViewModel
             decimal testGainMin = new decimal(0);
             decimal testGainMax = new decimal(0);
 
-            foreach (CHuddleMicrophone channel in _channels)
+            foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -985,7 +981,7 @@ namespace PropertyChannels.ViewModel
             decimal testGainMax = new decimal(0);
             decimal testGainMin = new decimal(0);
 
-            foreach (CHuddleMicrophone channel in _channels)
+            foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -1018,7 +1014,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.REGULAR)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupCoarseGain(value);
                     }
@@ -1041,9 +1037,9 @@ namespace PropertyChannels.ViewModel
         {
             // Reading coarse gain also resets the meter range, so binding the view keeps MinValue
             // and MaxValue in step with the reference channel.
-            SetPreGainMeterRange((Reference as CHuddleMicrophone).CoarseGain);
+            SetPreGainMeterRange((Reference?.GetRoomRObject() as CHuddleMicrophone).CoarseGain);
 
-            return (Reference as CHuddleMicrophone).CoarseGain;
+            return (Reference?.GetRoomRObject() as CHuddleMicrophone).CoarseGain;
         }
 
         /// <summary>
@@ -1051,7 +1047,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetCommonCoarseGain(byte value)
         {
-            foreach (CHuddleMicrophone channel in _channels)
+            foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.CoarseGain = value;
             }
@@ -1064,7 +1060,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetReferenceCoarseGain(byte value)
         {
-            (Reference as IRMicrophone).CoarseGain = value;
+            (Reference?.GetRoomRObject() as IRMicrophone).CoarseGain = value;
 
             SetPreGainMeterRange(value);
         }
@@ -1074,7 +1070,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = this.GroupID;
             Reference.GroupName = this.ChannelName;
 
-            (Reference as IRMicrophone).CoarseGain = value;
+            (Reference?.GetRoomRObject() as IRMicrophone).CoarseGain = value;
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -1100,7 +1096,7 @@ namespace PropertyChannels.ViewModel
             // This is held as a float; byte coarse-gain values compare exactly after widening.
             float testValue = 0;
 
-            foreach (CHuddleMicrophone channel in _channels)
+            foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -1134,7 +1130,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.REGULAR)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupPhantomPowerEnable(value);
                     }
@@ -1157,7 +1153,7 @@ namespace PropertyChannels.ViewModel
                 bool first = true;
                 byte testValue = 0;
 
-                foreach (CHuddleMicrophone channel in _channels)
+                foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -1180,7 +1176,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private EActiveState ReferencePhantomPowerEnable()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CHuddleMicrophone).PhantomPowerEnable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CHuddleMicrophone).PhantomPowerEnable);
         }
 
         /// <summary>
@@ -1190,7 +1186,7 @@ namespace PropertyChannels.ViewModel
         {
             byte intValue = Helpers.Common.ActiveStateToByte(value);
 
-            foreach (CHuddleMicrophone channel in _channels)
+            foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.PhantomPowerEnable = intValue;
             }
@@ -1201,7 +1197,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetReferencePhantomPowerEnable(EActiveState value)
         {
-            (Reference as IRMicrophone).PhantomPowerEnable = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as IRMicrophone).PhantomPowerEnable = Helpers.Common.ActiveStateToByte(value);
         }
 
         private void SetGroupPhantomPowerEnable(EActiveState value)
@@ -1209,7 +1205,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = this.GroupID;
             Reference.GroupName = this.ChannelName;
 
-            (Reference as IRMicrophone).PhantomPowerEnable = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as IRMicrophone).PhantomPowerEnable = Helpers.Common.ActiveStateToByte(value);
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -1237,7 +1233,7 @@ namespace PropertyChannels.ViewModel
                 byte testNonLinearProcessingValue = 0;
                 short testRefGainValue = 0;
 
-                foreach (CHuddleMicrophone channel in _channels)
+                foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -1268,7 +1264,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private EActiveState ReferenceAcousticEchoCancellerStatus()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CHuddleMicrophone).EchoCancelEnable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CHuddleMicrophone).EchoCancelEnable);
         }
 
         #endregion
@@ -1290,7 +1286,7 @@ namespace PropertyChannels.ViewModel
                 byte testEnableValue = 0;
                 byte testNoiseCancellationLevelValue = 0;
 
-                foreach (CHuddleMicrophone channel in _channels)
+                foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -1315,7 +1311,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private EActiveState ReferenceNoiseCancellerStatus()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CHuddleMicrophone).NoiseCancellation.Enable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CHuddleMicrophone).NoiseCancellation.Enable);
         }
         #endregion
 
@@ -1328,7 +1324,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                foreach (CFilter filter in (Reference as IHaveRFilters).Filters)
+                foreach (CFilter filter in (Reference?.GetRoomRObject() as IHaveRFilters).Filters)
                 {
                     if (filter.FilterType != 0)
                     {
@@ -1353,12 +1349,12 @@ namespace PropertyChannels.ViewModel
             {
                 //loop through all filters
                 //already know there is more than one channel in the group, we don't need to check here
-                for (int i = 0; i < (Reference as IHaveRFilters).Filters.Count; i++)
+                for (int i = 0; i < (Reference?.GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                 {
                     //loop through all channels
                     for (int j = 1; j < _channels.Count; j++)
                     {
-                        if (!(_channels[j] as IHaveRFilters).Filters[i].FilterEquals((_channels[0] as IHaveRFilters).Filters[i]))
+                        if (!(_channels[j].GetRoomRObject() as IHaveRFilters).Filters[i].FilterEquals((_channels[0].GetRoomRObject() as IHaveRFilters).Filters[i]))
                         {
                             return true;
                         }
@@ -1389,7 +1385,7 @@ namespace PropertyChannels.ViewModel
                 ushort testAttackValue = 0;
                 decimal testThresholdValue = 0;
                 byte testAgcAlcModeValue = 0;
-                foreach (CHuddleMicrophone channel in _channels)
+                foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -1418,7 +1414,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private EActiveState ReferenceAutomaticGainControlStatus()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CHuddleMicrophone).AGC.Enable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CHuddleMicrophone).AGC.Enable);
         }
         #endregion
 
@@ -1433,7 +1429,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.REGULAR)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupAgcAlcMode(value);
                     }
@@ -1460,7 +1456,7 @@ namespace PropertyChannels.ViewModel
                 bool first = true;
                 byte testValue = 0;
 
-                foreach (CHuddleMicrophone channel in _channels)
+                foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -1484,7 +1480,7 @@ namespace PropertyChannels.ViewModel
         /// <returns></returns>
         private byte ReferenceAgcAlcMode()
         {
-            return (Reference as CHuddleMicrophone).AgcAlcMode;
+            return (Reference?.GetRoomRObject() as CHuddleMicrophone).AgcAlcMode;
         }
 
         /// <summary>
@@ -1492,7 +1488,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetCommonAgcAlcMode(byte value)
         {
-            foreach (CHuddleMicrophone child in _channels)
+            foreach (CHuddleMicrophone child in _channels.Select(p => p.GetRoomRObject()))
             {
                 child.AgcAlcMode = value;
             }
@@ -1504,7 +1500,7 @@ namespace PropertyChannels.ViewModel
         /// <param name="value"></param>
         private void SetReferenceAgcAlcMode(byte value)
         {
-            (Reference as CHuddleMicrophone).AgcAlcMode = value;
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).AgcAlcMode = value;
         }
 
         private void SetGroupAgcAlcMode(byte value)
@@ -1512,7 +1508,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = this.GroupID;
             Reference.GroupName = this.ChannelName;
 
-            (Reference as CHuddleMicrophone).AgcAlcMode = value;
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).AgcAlcMode = value;
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -1544,7 +1540,7 @@ namespace PropertyChannels.ViewModel
                 byte testPowerAmpAdaptiveModeEnable = 0;
                 foreach (IWPropertyChannel channel in _channels)
                 {
-                    IHaveRGate rGateTypeChannel = (IHaveRGate)channel;
+                    IHaveRGate rGateTypeChannel = (IHaveRGate)channel.GetRoomRObject();
                     if (first)
                     {
                         testGateMode = rGateTypeChannel.Gate.GateMode;
@@ -1600,7 +1596,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CHuddleMicrophone).PostProcessMeter.Level;
+                return (Reference?.GetRoomRObject() as CHuddleMicrophone).PostProcessMeter.Level;
             }
         }
 
@@ -1608,7 +1604,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CHuddleMicrophone).PostGainMeter.Level;
+                return (Reference?.GetRoomRObject() as CHuddleMicrophone).PostGainMeter.Level;
             }
         }
 
@@ -1616,7 +1612,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CHuddleMicrophone).PreGainMeter.Level;
+                return (Reference?.GetRoomRObject() as CHuddleMicrophone).PreGainMeter.Level;
             }
         }
 
@@ -1624,7 +1620,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CHuddleMicrophone).PostGateMeter.Level;
+                return (Reference?.GetRoomRObject() as CHuddleMicrophone).PostGateMeter.Level;
             }
         }
 
@@ -1634,8 +1630,8 @@ namespace PropertyChannels.ViewModel
             {
                 // The ERL level is shown only in advanced in-chamber edit mode. Any other mode
                 // gets -99, which keeps the meter at its floor.
-                if (this.EditMode == EEditMode.INCHAMBER_ADVANCED)
-                    return (Reference as CHuddleMicrophone).ERLMeter.Level;
+                if (this.EditMode == EEditMode.Runtime)
+                    return (Reference?.GetRoomRObject() as CHuddleMicrophone).ERLMeter.Level;
                 else return (decimal)-99;
             }
         }
@@ -1646,7 +1642,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (EAudioPresenceValue)((Reference as CHuddleMicrophone).AudioPresence.PresenceValue);
+                return (EAudioPresenceValue)((Reference?.GetRoomRObject() as CHuddleMicrophone).AudioPresence.PresenceValue);
             }
         }
 
@@ -1654,7 +1650,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                EAudioPresenceValue val = (EAudioPresenceValue)((Reference as CHuddleMicrophone).GatePresence.PresenceValue);
+                EAudioPresenceValue val = (EAudioPresenceValue)((Reference?.GetRoomRObject() as CHuddleMicrophone).GatePresence.PresenceValue);
 
                 // Both Invalid and unknown values are shown as an inactive gate. Only GateOpen
                 // lights it.
@@ -1682,7 +1678,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.REGULAR)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupSigGenEnabled(value);
                     }
@@ -1707,7 +1703,7 @@ namespace PropertyChannels.ViewModel
 
                 foreach (IWPropertyChannel channel in _channels)
                 {
-                    IHaveRSignalGenerator signalChannel = (IHaveRSignalGenerator)channel;
+                    IHaveRSignalGenerator signalChannel = (IHaveRSignalGenerator)channel.GetRoomRObject();
                     if (first)
                     {
                         testValue = signalChannel.SignalGenerator.Enable;
@@ -1725,7 +1721,7 @@ namespace PropertyChannels.ViewModel
         }
         private bool ReferenceSigGenEnabled()
         {
-            return (Reference as IHaveRSignalGenerator).SignalGenerator.Enable == 1;
+            return (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Enable == 1;
         }
 
         /// <summary>
@@ -1736,7 +1732,7 @@ namespace PropertyChannels.ViewModel
             byte byteValue = Helpers.Common.BoolToByte(value);
             foreach (IWPropertyChannel channel in _channels)
             {
-                ((IHaveRSignalGenerator)channel).SignalGenerator.Enable = byteValue;
+                ((IHaveRSignalGenerator)channel.GetRoomRObject()).SignalGenerator.Enable = byteValue;
             }
         }
 
@@ -1745,7 +1741,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetReferenceSigGenEnabled(bool value)
         {
-            (Reference as IHaveRSignalGenerator).SignalGenerator.Enable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Enable = Helpers.Common.BoolToByte(value);
         }
 
         private void SetGroupSigGenEnabled(bool value)
@@ -1753,7 +1749,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = this.GroupID;
             Reference.GroupName = this.ChannelName;
 
-            (Reference as IHaveRSignalGenerator).SignalGenerator.Enable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Enable = Helpers.Common.BoolToByte(value);
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -1771,7 +1767,7 @@ namespace PropertyChannels.ViewModel
 
                 foreach (IWPropertyChannel channel in _channels)
                 {
-                    IHaveRSignalGenerator signalChannel = (IHaveRSignalGenerator)channel;
+                    IHaveRSignalGenerator signalChannel = (IHaveRSignalGenerator)channel.GetRoomRObject();
                     if (first)
                     {
                         testEnableValue = signalChannel.SignalGenerator.Enable;
@@ -1834,7 +1830,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.REGULAR)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupEchoCancelEnable(value);
                     }
@@ -1856,7 +1852,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private bool? RefEchoCancelEnable()
         {
-            return (Reference as CHuddleMicrophone).EchoCancelEnable.ByteToBool();
+            return (Reference?.GetRoomRObject() as CHuddleMicrophone).EchoCancelEnable.ByteToBool();
         }
 
         /// <summary>
@@ -1864,7 +1860,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetReferenceEchoCancelEnable(bool? value)
         {
-            (Reference as CHuddleMicrophone).EchoCancelEnable = value.BoolToByte();
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).EchoCancelEnable = value.BoolToByte();
         }
 
         /// <summary>
@@ -1872,7 +1868,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetCommonEchoCancelEnable(bool? value)
         {
-            foreach (CHuddleMicrophone channel in _channels)
+            foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.EchoCancelEnable = value.BoolToByte();
             }
@@ -1884,13 +1880,13 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupEchoCancelEnable(bool? value)
         {
-            (Reference as CHuddleMicrophone).GroupID = this.GroupID;
-            (Reference as CHuddleMicrophone).GroupName = this.ChannelName;
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).GroupID = this.GroupID;
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).GroupName = this.ChannelName;
 
-            (Reference as CHuddleMicrophone).EchoCancelEnable = value.BoolToByte();
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).EchoCancelEnable = value.BoolToByte();
 
-            (Reference as CHuddleMicrophone).GroupName = string.Empty;
-            (Reference as CHuddleMicrophone).GroupID = 0;
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).GroupID = 0;
         }
 
         #endregion
@@ -1910,7 +1906,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.REGULAR)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupNonLinearProcessing(value);
                     }
@@ -1928,15 +1924,15 @@ namespace PropertyChannels.ViewModel
         }
         private byte RefNonLinearProcessing()
         {
-            return (Reference as CHuddleMicrophone).NonLinearProcessing;
+            return (Reference?.GetRoomRObject() as CHuddleMicrophone).NonLinearProcessing;
         }
         private void SetReferenceNonLinearProcessing(byte value)
         {
-            (Reference as CHuddleMicrophone).NonLinearProcessing = value;
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).NonLinearProcessing = value;
         }
         private void SetCommonNonLinearProcessing(byte value)
         {
-            foreach (CHuddleMicrophone channel in _channels)
+            foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.NonLinearProcessing = value;
             }
@@ -1944,13 +1940,13 @@ namespace PropertyChannels.ViewModel
 
         private void SetGroupNonLinearProcessing(byte value)
         {
-            (Reference as CHuddleMicrophone).GroupID = this.GroupID;
-            (Reference as CHuddleMicrophone).GroupName = this.ChannelName;
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).GroupID = this.GroupID;
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).GroupName = this.ChannelName;
 
-            (Reference as CHuddleMicrophone).NonLinearProcessing = value;
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).NonLinearProcessing = value;
 
-            (Reference as CHuddleMicrophone).GroupName = string.Empty;
-            (Reference as CHuddleMicrophone).GroupID = 0;
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).GroupID = 0;
         }
         #endregion
         #region PushToTalk
@@ -1968,7 +1964,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.REGULAR)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupPushToTalkEnable(value);
                     }
@@ -1987,16 +1983,16 @@ namespace PropertyChannels.ViewModel
 
         private bool? RefPushToTalkEnable()
         {
-            return (Reference as CHuddleMicrophone).PushToTalkEnable.ByteToBool();
+            return (Reference?.GetRoomRObject() as CHuddleMicrophone).PushToTalkEnable.ByteToBool();
         }
         private void SetReferencePushToTalkEnable(bool? value)
         {
-            (Reference as CHuddleMicrophone).PushToTalkEnable = value.BoolToByte();
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).PushToTalkEnable = value.BoolToByte();
         }
         private void SetCommonPushToTalkEnable(bool? value)
         {
             byte byteValue = value.BoolToByte();
-            foreach (CHuddleMicrophone channel in _channels)
+            foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.PushToTalkEnable = byteValue;
             }
@@ -2004,13 +2000,13 @@ namespace PropertyChannels.ViewModel
 
         private void SetGroupPushToTalkEnable(bool? value)
         {
-            (Reference as CHuddleMicrophone).GroupID = this.GroupID;
-            (Reference as CHuddleMicrophone).GroupName = this.ChannelName;
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).GroupID = this.GroupID;
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).GroupName = this.ChannelName;
 
-            (Reference as CHuddleMicrophone).PushToTalkEnable = value.BoolToByte();
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).PushToTalkEnable = value.BoolToByte();
 
-            (Reference as CHuddleMicrophone).GroupName = string.Empty;
-            (Reference as CHuddleMicrophone).GroupID = 0;
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).GroupID = 0;
         }
         #endregion
 
@@ -2025,7 +2021,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.REGULAR)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupNoiseCancellerEnable(value);
                     }
@@ -2044,11 +2040,11 @@ namespace PropertyChannels.ViewModel
 
         private bool? RefNoiseCancellerEnable()
         {
-            return (Reference as IHaveRNoiseCancellation).NoiseCancellation.Enable.ByteToBool();
+            return (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.Enable.ByteToBool();
         }
         private void SetReferenceNoiseCancellerEnable(bool? value)
         {
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.Enable = value.BoolToByte();
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.Enable = value.BoolToByte();
         }
         /// <summary>
         /// Noise cancellation carries its own group fields, so the tag goes on that sub-object, not
@@ -2056,18 +2052,18 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupNoiseCancellerEnable(bool? value)
         {
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.GroupID = this.GroupID;
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.GroupName = this.ChannelName;
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.GroupID = this.GroupID;
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.GroupName = this.ChannelName;
 
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.Enable = value.BoolToByte();
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.Enable = value.BoolToByte();
 
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.GroupName = string.Empty;
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.GroupID = 0;
         }
         private void SetCommonNoiseCancellerEnable(bool? value)
         {
             byte byteValue = value.BoolToByte();
-            foreach (CHuddleMicrophone channel in _channels)
+            foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.NoiseCancellation.Enable = byteValue;
             }
@@ -2088,7 +2084,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.REGULAR)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGateMode(value);
                     }
@@ -2114,17 +2110,17 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private byte RefGateMode()
         {
-            return (Reference as IHaveRGate).Gate.GateMode;
+            return (Reference?.GetRoomRObject() as IHaveRGate).Gate.GateMode;
         }
         private void SetReferenceGateMode(byte value)
         {
-            (Reference as IHaveRGate).Gate.GateMode = value;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GateMode = value;
         }
         private void SetCommonGateMode(byte value)
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                ((IHaveRGate)channel).Gate.GateMode = value;
+                ((IHaveRGate)channel.GetRoomRObject()).Gate.GateMode = value;
             }
         }
         /// <summary>
@@ -2133,13 +2129,13 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupGateMode(byte value)
         {
-            (Reference as IHaveRGate).Gate.GroupID = this.GroupID;
-            (Reference as IHaveRGate).Gate.GroupName = this.ChannelName;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupID = this.GroupID;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupName = this.ChannelName;
 
-            (Reference as IHaveRGate).Gate.GateMode = value;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GateMode = value;
 
-            (Reference as IHaveRGate).Gate.GroupName = string.Empty;
-            (Reference as IHaveRGate).Gate.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupID = 0;
         }
 
         #endregion Gate
@@ -2199,7 +2195,7 @@ namespace PropertyChannels.ViewModel
                 bool first = true;
                 bool testValue = false;
 
-                foreach (CHuddleMicrophone channel in _channels)
+                foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -2221,14 +2217,14 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private bool ReferenceLineInput()
         {
-            return (Reference as CHuddleMicrophone).LineInput;
+            return (Reference?.GetRoomRObject() as CHuddleMicrophone).LineInput;
         }
         /// <summary>
         /// Sets the LineInput of all children in the HuddleMicrophone CDevice
         /// </summary>
         private void SetCommonLineInput(bool value)
         {
-            foreach (CHuddleMicrophone channel in _channels)
+            foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.LineInput = value;
 
@@ -2263,26 +2259,26 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetReferenceLineInput(bool value)
         {
-            (Reference as CHuddleMicrophone).LineInput = value;
+            (Reference?.GetRoomRObject() as CHuddleMicrophone).LineInput = value;
 
             // Templates keep the flag only. They send no DSP message and change no gating groups.
             if (_propertyType == EPropertyType.Template)
                 return;
             //communicate with DSP
-            Config.SendConfigureAsLineInputChanged((Reference as CHuddleMicrophone).ModelID, value);
+            Config.SendConfigureAsLineInputChanged((Reference?.GetRoomRObject() as CHuddleMicrophone).ModelID, value);
 
             if (value == true)
             {
                 //the mic is set as line input, if any gating groups have this mic, remove it now
-                List<GatingGroupProps> gatingGroups = Config.GetAllGatingGroupPropObj().Where(gatingG => gatingG.MemberMicIDs.Contains((Reference as CHuddleMicrophone).ModelID)).ToList();
-                    Config.RemoveMemberFromGatingGroups((Reference as CHuddleMicrophone).ModelID, gatingGroups);
+                List<GatingGroupProps> gatingGroups = Config.GetAllGatingGroupPropObj().Where(gatingG => gatingG.MemberMicIDs.Contains((Reference?.GetRoomRObject() as CHuddleMicrophone).ModelID)).ToList();
+                    Config.RemoveMemberFromGatingGroups((Reference?.GetRoomRObject() as CHuddleMicrophone).ModelID, gatingGroups);
             }
             else
             {
                 //this mic is set to non-line input, add it to the first gating group
                 IEnumerator<GatingGroup> gatingGroupEnum = PhysicalRoom.GetGatingGroups().GetEnumerator();
                 gatingGroupEnum.MoveNext();
-                Config.GetGatingGroupPropObj(gatingGroupEnum.Current.ID).AddMicrophone((Reference as CHuddleMicrophone).ModelID);
+                Config.GetGatingGroupPropObj(gatingGroupEnum.Current.ID).AddMicrophone((Reference?.GetRoomRObject() as CHuddleMicrophone).ModelID);
             }
         }
         /// <summary>
@@ -2292,7 +2288,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return EditMode != EEditMode.INCHAMBER_ADVANCED;
+                return EditMode != EEditMode.Runtime;
             }
         }
         #endregion
@@ -2387,7 +2383,7 @@ namespace PropertyChannels.ViewModel
             Common.Helpers.UIServices.SetBusyState();
             // In group edit mode, the reference's current values are written back to itself under
             // the group tag. Reassigning them makes the model send them for the whole group.
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.REGULAR)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 // If the group has no channels, nothing is sent.
                 if (_channels.Count > 0)
@@ -2395,9 +2391,9 @@ namespace PropertyChannels.ViewModel
                     Reference.GroupID = this.GroupID;
                     Reference.GroupName = this.ChannelName;
                     
-                    (Reference as CHuddleMicrophone).Gain = (Reference as CHuddleMicrophone).Gain;
-                    (Reference as CHuddleMicrophone).GainMax = (Reference as CHuddleMicrophone).GainMax;
-                    (Reference as CHuddleMicrophone).GainMin = (Reference as CHuddleMicrophone).GainMin;
+                    (Reference?.GetRoomRObject() as CHuddleMicrophone).Gain = (Reference?.GetRoomRObject() as CHuddleMicrophone).Gain;
+                    (Reference?.GetRoomRObject() as CHuddleMicrophone).GainMax = (Reference?.GetRoomRObject() as CHuddleMicrophone).GainMax;
+                    (Reference?.GetRoomRObject() as CHuddleMicrophone).GainMin = (Reference?.GetRoomRObject() as CHuddleMicrophone).GainMin;
                     
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -2408,12 +2404,12 @@ namespace PropertyChannels.ViewModel
             {
                 // Otherwise the reference values are copied one by one into each channel. This
                 // includes the reference itself when it is in _channels.
-                foreach (CHuddleMicrophone channel in _channels)
+                foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
 
-                    channel.Gain = (Reference as CHuddleMicrophone).Gain;
-                    channel.GainMax = (Reference as CHuddleMicrophone).GainMax;
-                    channel.GainMin = (Reference as CHuddleMicrophone).GainMin;
+                    channel.Gain = (Reference?.GetRoomRObject() as CHuddleMicrophone).Gain;
+                    channel.GainMax = (Reference?.GetRoomRObject() as CHuddleMicrophone).GainMax;
+                    channel.GainMin = (Reference?.GetRoomRObject() as CHuddleMicrophone).GainMin;
 
                 }
             }
@@ -2446,14 +2442,14 @@ namespace PropertyChannels.ViewModel
         void ExecuteApplyRefCoarseGainCommand(object e)
         {
             Common.Helpers.UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.REGULAR)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = this.GroupID;
                     Reference.GroupName = this.ChannelName;
 
-                    (Reference as IRMicrophone).CoarseGain = (Reference as IRMicrophone).CoarseGain;
+                    (Reference?.GetRoomRObject() as IRMicrophone).CoarseGain = (Reference?.GetRoomRObject() as IRMicrophone).CoarseGain;
 
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -2461,9 +2457,9 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (CHuddleMicrophone channel in _channels)
+                foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    (channel as IRMicrophone).CoarseGain = (Reference as IRMicrophone).CoarseGain;
+                    (channel as IRMicrophone).CoarseGain = (Reference?.GetRoomRObject() as IRMicrophone).CoarseGain;
                 }
             }
             RaisePropertyChanged("CoarseGainIndeterminate");
@@ -2490,14 +2486,14 @@ namespace PropertyChannels.ViewModel
         void ExecuteApplyRefMuteCommand(object e)
         {
             Common.Helpers.UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.REGULAR)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = this.GroupID;
                     Reference.GroupName = this.ChannelName;
                     
-                    (Reference as CHuddleMicrophone).Mute = (Reference as CHuddleMicrophone).Mute;
+                    (Reference?.GetRoomRObject() as CHuddleMicrophone).Mute = (Reference?.GetRoomRObject() as CHuddleMicrophone).Mute;
                     
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -2505,9 +2501,9 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (CHuddleMicrophone channel in _channels)
+                foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    (channel as CHuddleMicrophone).Mute = (Reference as CHuddleMicrophone).Mute;
+                    (channel as CHuddleMicrophone).Mute = (Reference?.GetRoomRObject() as CHuddleMicrophone).Mute;
                 }
             }
             RaisePropertyChanged("MuteIndeterminate");
@@ -2534,14 +2530,14 @@ namespace PropertyChannels.ViewModel
         void ExecuteApplyRefPhantomPowerCommand(object e)
         {
             Common.Helpers.UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.REGULAR)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = this.GroupID;
                     Reference.GroupName = this.ChannelName;
 
-                    (Reference as IRMicrophone).PhantomPowerEnable = (Reference as IRMicrophone).PhantomPowerEnable;
+                    (Reference?.GetRoomRObject() as IRMicrophone).PhantomPowerEnable = (Reference?.GetRoomRObject() as IRMicrophone).PhantomPowerEnable;
 
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -2549,9 +2545,9 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (CHuddleMicrophone channel in _channels)
+                foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    (channel as IRMicrophone).PhantomPowerEnable = (Reference as IRMicrophone).PhantomPowerEnable;
+                    (channel as IRMicrophone).PhantomPowerEnable = (Reference?.GetRoomRObject() as IRMicrophone).PhantomPowerEnable;
                 }
             }
             RaisePropertyChanged("PhantomPowerEnableIndeterminate");
@@ -2578,7 +2574,7 @@ namespace PropertyChannels.ViewModel
         void ExecuteApplyRefFilterCommand(object e)
         {
             Common.Helpers.UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.REGULAR)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
@@ -2588,13 +2584,13 @@ namespace PropertyChannels.ViewModel
                     // The filter count is taken from the first channel and then used as an index
                     // into the reference's filters, so the two lists are expected to be the same
                     // length.
-                    for (int k = 0; k < (_channels[0] as IHaveRFilters).Filters.Count; k++)
+                    for (int k = 0; k < (_channels[0].GetRoomRObject() as IHaveRFilters).Filters.Count; k++)
                     {
-                        (Reference as IHaveRFilters).Filters[k].GroupID = this.GroupID;
-                        (Reference as IHaveRFilters).Filters[k].GroupName = this.ChannelName;
-                        (Reference as IHaveRFilters).Filters[k].SetPayloadData((Reference as IHaveRFilters).Filters[k].Payload, true, true);
-                        (Reference as IHaveRFilters).Filters[k].GroupName = string.Empty;
-                        (Reference as IHaveRFilters).Filters[k].GroupID = 0;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[k].GroupID = this.GroupID;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[k].GroupName = this.ChannelName;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[k].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[k].Payload, true, true);
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[k].GroupName = string.Empty;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[k].GroupID = 0;
                     }
 
                     Reference.GroupName = string.Empty;
@@ -2603,13 +2599,13 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (CHuddleMicrophone channel in _channels)
+                foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     // The reference filter at the same index is copied into each channel's filter,
                     // so filter lists have to line up by position.
                     for (int k = 0; k < (channel as IHaveRFilters).Filters.Count; k++)
                     {
-                        (channel as IHaveRFilters).Filters[k].SetPayloadData((Reference as IHaveRFilters).Filters[k].Payload, true, true);
+                        (channel as IHaveRFilters).Filters[k].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[k].Payload, true, true);
                     }
                 }
             }
@@ -2638,22 +2634,22 @@ namespace PropertyChannels.ViewModel
         void ExecuteApplyRefAGCCommand(object e)
         {
             Common.Helpers.UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.REGULAR)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
-                    (Reference as IHaveRAutomaticGainControl).AGC.GroupID = this.GroupID;
-                    (Reference as IHaveRAutomaticGainControl).AGC.GroupName = this.ChannelName;
-                    (Reference as IHaveRAutomaticGainControl).AGC.SetPayloadData((Reference as IHaveRAutomaticGainControl).AGC.Payload, true, true);
-                    (Reference as IHaveRAutomaticGainControl).AGC.GroupName = string.Empty;
-                    (Reference as IHaveRAutomaticGainControl).AGC.GroupID = 0;
+                    (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupID = this.GroupID;
+                    (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupName = this.ChannelName;
+                    (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.SetPayloadData((Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Payload, true, true);
+                    (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupName = string.Empty;
+                    (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CHuddleMicrophone channel in _channels)
+                foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    (channel as IHaveRAutomaticGainControl).AGC.SetPayloadData((Reference as IHaveRAutomaticGainControl).AGC.Payload, true, true);
+                    (channel as IHaveRAutomaticGainControl).AGC.SetPayloadData((Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Payload, true, true);
                 }
             }
             RaisePropertyChanged("AutomaticGainControlIndeterminate");
@@ -2684,12 +2680,12 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         void ExecuteApplyRefAECCommand(object e)
         {
-            foreach (CHuddleMicrophone channel in _channels)
+            foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                channel.EchoCancelEnable = (Reference as CHuddleMicrophone).EchoCancelEnable;
-                channel.PushToTalkEnable = (Reference as CHuddleMicrophone).PushToTalkEnable;
-                channel.PushToTalkThreshold = (Reference as CHuddleMicrophone).PushToTalkThreshold;
-                channel.NonLinearProcessing = (Reference as CHuddleMicrophone).NonLinearProcessing;
+                channel.EchoCancelEnable = (Reference?.GetRoomRObject() as CHuddleMicrophone).EchoCancelEnable;
+                channel.PushToTalkEnable = (Reference?.GetRoomRObject() as CHuddleMicrophone).PushToTalkEnable;
+                channel.PushToTalkThreshold = (Reference?.GetRoomRObject() as CHuddleMicrophone).PushToTalkThreshold;
+                channel.NonLinearProcessing = (Reference?.GetRoomRObject() as CHuddleMicrophone).NonLinearProcessing;
             }
         }
         public bool CanApplyRefAECCommand(object e)
@@ -2713,10 +2709,10 @@ namespace PropertyChannels.ViewModel
         }
         void ExecuteApplyRefNoiseCancellerCommand(object e)
         {
-            foreach (CHuddleMicrophone channel in _channels)
+            foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                (channel as IHaveRNoiseCancellation).NoiseCancellation.Enable = (Reference as IHaveRNoiseCancellation).NoiseCancellation.Enable;
-                (channel as IHaveRNoiseCancellation).NoiseCancellation.NoiseCancellationDepth = (Reference as IHaveRNoiseCancellation).NoiseCancellation.NoiseCancellationDepth;
+                (channel as IHaveRNoiseCancellation).NoiseCancellation.Enable = (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.Enable;
+                (channel as IHaveRNoiseCancellation).NoiseCancellation.NoiseCancellationDepth = (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.NoiseCancellationDepth;
             }
         }
         public bool CanApplyRefNoiseCancellerCommand(object e)
@@ -2745,16 +2741,16 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         void ExecuteApplyRefGateCommand(object e)
         {
-            foreach (CHuddleMicrophone channel in _channels)
+            foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                (channel as IHaveRGate).Gate.GateMode = (Reference as IHaveRGate).Gate.GateMode;
-                (channel as IHaveRGate).Gate.GateHold = (Reference as IHaveRGate).Gate.GateHold;
-                (channel as IHaveRGate).Gate.GateRatio = (Reference as IHaveRGate).Gate.GateRatio;
-                (channel as IHaveRGate).Gate.OffAttenuation = (Reference as IHaveRGate).Gate.OffAttenuation;
-                (channel as IHaveRGate).Gate.DecayRate = (Reference as IHaveRGate).Gate.DecayRate;
-                (channel as IHaveRGate).Gate.AdaptiveAmbientEnable = (Reference as IHaveRGate).Gate.AdaptiveAmbientEnable;
-                (channel as IHaveRGate).Gate.AmbientLevel = (Reference as IHaveRGate).Gate.AmbientLevel;
-                (channel as IHaveRGate).Gate.ChairmanOverrideEnable = (Reference as IHaveRGate).Gate.ChairmanOverrideEnable;
+                (channel as IHaveRGate).Gate.GateMode = (Reference?.GetRoomRObject() as IHaveRGate).Gate.GateMode;
+                (channel as IHaveRGate).Gate.GateHold = (Reference?.GetRoomRObject() as IHaveRGate).Gate.GateHold;
+                (channel as IHaveRGate).Gate.GateRatio = (Reference?.GetRoomRObject() as IHaveRGate).Gate.GateRatio;
+                (channel as IHaveRGate).Gate.OffAttenuation = (Reference?.GetRoomRObject() as IHaveRGate).Gate.OffAttenuation;
+                (channel as IHaveRGate).Gate.DecayRate = (Reference?.GetRoomRObject() as IHaveRGate).Gate.DecayRate;
+                (channel as IHaveRGate).Gate.AdaptiveAmbientEnable = (Reference?.GetRoomRObject() as IHaveRGate).Gate.AdaptiveAmbientEnable;
+                (channel as IHaveRGate).Gate.AmbientLevel = (Reference?.GetRoomRObject() as IHaveRGate).Gate.AmbientLevel;
+                (channel as IHaveRGate).Gate.ChairmanOverrideEnable = (Reference?.GetRoomRObject() as IHaveRGate).Gate.ChairmanOverrideEnable;
             }
         }
         public bool CanApplyRefGateCommand(object e)
@@ -2785,11 +2781,11 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                IHaveRSignalGenerator signalChannel = (IHaveRSignalGenerator)channel;
-                signalChannel.SignalGenerator.SignalGeneratorType = (Reference as IHaveRSignalGenerator).SignalGenerator.SignalGeneratorType;
-                signalChannel.SignalGenerator.Enable = (Reference as IHaveRSignalGenerator).SignalGenerator.Enable;
-                signalChannel.SignalGenerator.Frequency = (Reference as IHaveRSignalGenerator).SignalGenerator.Frequency;
-                signalChannel.SignalGenerator.Amplitude = (Reference as IHaveRSignalGenerator).SignalGenerator.Amplitude;
+                IHaveRSignalGenerator signalChannel = (IHaveRSignalGenerator)channel.GetRoomRObject();
+                signalChannel.SignalGenerator.SignalGeneratorType = (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.SignalGeneratorType;
+                signalChannel.SignalGenerator.Enable = (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Enable;
+                signalChannel.SignalGenerator.Frequency = (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Frequency;
+                signalChannel.SignalGenerator.Amplitude = (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Amplitude;
             }
         }
         public bool CanApplyRefSignalGeneratorCommand(object e)
@@ -2836,7 +2832,7 @@ namespace PropertyChannels.ViewModel
             // it does not show a stale level.
             if (!this.AreMetersAvailable)
             {
-                (Reference as CHuddleMicrophone).PreGainMeter.Level = this.MinValue;
+                (Reference?.GetRoomRObject() as CHuddleMicrophone).PreGainMeter.Level = this.MinValue;
             }
         }
 

@@ -1,6 +1,7 @@
 using ModelDialogs;
 using RmrProtocol_V10;
 using ViewModelSupport;
+using static Common.Utahsystem;
 
 namespace PropertyChannels.ViewModel
 {
@@ -18,26 +19,26 @@ namespace PropertyChannels.ViewModel
             // reading Gate throws.
             switch(Resource.RoutableType)
             {
-                case ERoutableType.CMicrophone:
-                        gate = (Resource as CMicrophone).Gate;
+                case RoutableType.MICROPHONE:
+                        gate = (Resource.GetRoomRObject() as CMicrophone).Gate;
                     break;
-                case ERoutableType.CBeamFormingMicrophone:
-                    gate = (Resource as CBeamFormingMicrophone).Gate;
+                case RoutableType.BeamFormingMicrophone:
+                    gate = (Resource.GetRoomRObject() as CBeamFormingMicrophone).Gate;
                     break;
-                case ERoutableType.CCTBeamFormingMicrophone:
-                    gate = (Resource as CCTBeamFormingMicrophone).Gate;
+                case RoutableType.CTBeamFormingMicrophone:
+                    gate = (Resource.GetRoomRObject() as CCTBeamFormingMicrophone).Gate;
                     break;
-                case ERoutableType.CCT2BeamFormingMicrophone:
-                    gate = (Resource as CCT2BeamFormingMicrophone).Gate;
+                case RoutableType.CT2BeamFormingMicrophone:
+                    gate = (Resource.GetRoomRObject() as CCT2BeamFormingMicrophone).Gate;
                     break;
-                case ERoutableType.CStandardMicrophone:
-                    gate = (Resource as CStandardMicrophone).Gate;
+                case RoutableType.StandardMicrophone:
+                    gate = (Resource.GetRoomRObject() as CStandardMicrophone).Gate;
                     break;
-                case ERoutableType.CVoiceLift:
-                    gate = (Resource as CVoiceLift).Gate;
+                case RoutableType.CT2VoiceLift:
+                    gate = (Resource.GetRoomRObject() as CVoiceLift).Gate;
                     break;
-                case ERoutableType.CDialogMicrophone:
-                    gate = (Resource as CDialogMicrophone).Gate;
+                case RoutableType.DialogMicrophone:
+                    gate = (Resource.GetRoomRObject() as CDialogMicrophone).Gate;
                     break;
             }
 

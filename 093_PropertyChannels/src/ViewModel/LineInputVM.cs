@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.ComponentModel;
+using System.Linq;
 using C1_WPFControlsLibrary.ControlsCommon;
 using Common;
 using RmrProtocol_V10;
@@ -11,10 +12,8 @@ using Model;
 using Model.Interfaces;
 using PropertyChannels.Interfaces;
 using PropertyChannels.Enumerations;
-using PropertyChannels.Typedefs;
 using PropertyChannels.Helpers;
 using System.Collections.Specialized;
-using PropertyChannels.ViewModel.DialogWindows;
 
 namespace PropertyChannels.ViewModel
 {
@@ -40,7 +39,7 @@ namespace PropertyChannels.ViewModel
             IPropertyBase propertyBase,
             IWPropertyChannel reference,
             EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner,
-            EEditMode editMode = EEditMode.Project,
+            EEditMode editMode = EEditMode.Normal,
             bool canEditRuntime = false,
             bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
@@ -59,7 +58,7 @@ namespace PropertyChannels.ViewModel
         private void InitializeContructor()
         {
             _channels.CollectionChanged += new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
-            foreach (CInput channel in _channels)
+            foreach (CInput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
                 channel.AGC.PropertyChanged += new PropertyChangedEventHandler(AutomaticGainControl_PropertyChanged);
@@ -92,7 +91,7 @@ namespace PropertyChannels.ViewModel
         {
             if (e.NewItems != null)
             {
-                foreach (CInput newChannel in e.NewItems)
+                foreach (CInput newChannel in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     newChannel.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
                     newChannel.AGC.PropertyChanged += new PropertyChangedEventHandler(AutomaticGainControl_PropertyChanged);
@@ -100,7 +99,7 @@ namespace PropertyChannels.ViewModel
             }
             if (e.OldItems != null)
             {
-                foreach (CInput oldChannel in e.OldItems)
+                foreach (CInput oldChannel in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     oldChannel.PropertyChanged -=
                         new PropertyChangedEventHandler(channel_PropertyChanged);
@@ -183,7 +182,7 @@ namespace PropertyChannels.ViewModel
         {
             bool firstChecked = true;
             byte endEqualsMinus_1or1 = 0;
-            foreach (CInput channel in _channels)
+            foreach (CInput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (firstChecked)
                 {
@@ -202,7 +201,7 @@ namespace PropertyChannels.ViewModel
             // One value is written to every channel, so a mixed (Indeterminate) group becomes
             // uniform once the user picks a state.
             byte endEqualsMinus_1or1 = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
-            foreach (CInput channel in _channels)
+            foreach (CInput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.Mute = endEqualsMinus_1or1;
             }
@@ -228,7 +227,7 @@ namespace PropertyChannels.ViewModel
         private decimal AverageGain()
         {
             decimal avgGain = 0;
-            foreach (CInput channel in _channels)
+            foreach (CInput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 avgGain += channel.Gain;
             }
@@ -240,7 +239,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetCommonGain(decimal value)
         {
-            foreach (CInput channel in _channels)
+            foreach (CInput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.Gain = value;
             }
@@ -286,7 +285,7 @@ namespace PropertyChannels.ViewModel
         {
             bool firstChecked = true;
             decimal endEqualsMinus_1or1 = 0;
-            foreach (CInput channel in _channels)
+            foreach (CInput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (firstChecked)
                 {
@@ -329,7 +328,7 @@ namespace PropertyChannels.ViewModel
         private decimal AverageGainMin()
         {
             decimal avgGainMin = 0;
-            foreach (CInput channel in _channels)
+            foreach (CInput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 avgGainMin += channel.GainMin;
             }
@@ -337,7 +336,7 @@ namespace PropertyChannels.ViewModel
         }
         private void SetCommonGainMin(decimal value)
         {
-            foreach (CInput channel in _channels)
+            foreach (CInput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.GainMin = value;
             }
@@ -361,7 +360,7 @@ namespace PropertyChannels.ViewModel
         private decimal AverageGainMax()
         {
             decimal avgGainMax = 0;
-            foreach (CInput channel in _channels)
+            foreach (CInput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 avgGainMax += channel.GainMax;
             }
@@ -369,7 +368,7 @@ namespace PropertyChannels.ViewModel
         }
         private void SetCommonGainMax(decimal value)
         {
-            foreach (CInput channel in _channels)
+            foreach (CInput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.GainMax = value;
             }
@@ -394,7 +393,7 @@ namespace PropertyChannels.ViewModel
             decimal endEqualsMinus_1or1_target = 0;
             ushort endEqualsMinus_1or1_attack = 0;
             decimal endEqualsMinus_1or1_threshold = 0;
-            foreach (CInput channel in _channels)
+            foreach (CInput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (firstChecked)
                 {

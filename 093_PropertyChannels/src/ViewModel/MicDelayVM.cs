@@ -8,6 +8,7 @@ namespace PropertyChannels.ViewModel
     using System.Collections.ObjectModel;
     using System.Collections.Specialized;
     using System.ComponentModel;
+    using System.Linq;
     using System.Threading;
     using System.Windows;
     using System.Windows.Controls;
@@ -215,7 +216,7 @@ namespace PropertyChannels.ViewModel
                 // A group outside insert mode writes only to the reference channel with the group
                 // tag; otherwise auto-apply sends the value to every collected delay, and a manual
                 // edit touches only the reference channel.
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Insert)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     SetGroupEnable(value);
                 }
@@ -240,7 +241,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private bool? RefEnable()
         {
-            return Common.ByteToBool((Reference as IHaveRMicDelay).MicDelay.Enable);
+            return Common.ByteToBool((Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.Enable);
         }
 
         private void SetCommonEnable(bool? value)
@@ -253,16 +254,16 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceEnable(bool? value)
         {
-            (Reference as IHaveRMicDelay).MicDelay.Enable = Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.Enable = Common.BoolToByte(value);
         }
 
         private void SetGroupEnable(bool? value)
         {
-            (Reference as IHaveRMicDelay).MicDelay.GroupID = GroupID;
-            (Reference as IHaveRMicDelay).MicDelay.GroupName = Name;
-            (Reference as IHaveRMicDelay).MicDelay.Enable = Common.BoolToByte(value);
-            (Reference as IHaveRMicDelay).MicDelay.GroupName = string.Empty;
-            (Reference as IHaveRMicDelay).MicDelay.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.Enable = Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.GroupID = 0;
         }
 
         public bool DelayEnableIndeterminate
@@ -281,7 +282,7 @@ namespace PropertyChannels.ViewModel
             byte refValue = 0;
             foreach (IWPropertyChannel iChannel in _channels)
             {
-                var delayChannel = (IHaveRMicDelay)iChannel;
+                var delayChannel = (IHaveRMicDelay)iChannel.GetRoomRObject();
                 if (firstItem)
                 {
                     // get the first value
@@ -308,7 +309,7 @@ namespace PropertyChannels.ViewModel
                     return;
                 }
 
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Insert)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     SetGroupDelayTiming(value);
                     return;
@@ -326,7 +327,7 @@ namespace PropertyChannels.ViewModel
 
         private decimal RefDelayTiming()
         {
-            return (Reference as IHaveRMicDelay).MicDelay.DelayTiming;
+            return (Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.DelayTiming;
         }
 
         private void SetCommonDelayTiming(decimal value)
@@ -339,7 +340,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceDelayTiming(decimal value)
         {
-            (Reference as IHaveRMicDelay).MicDelay.DelayTiming = value;
+            (Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.DelayTiming = value;
         }
 
         /// <summary>
@@ -348,11 +349,11 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupDelayTiming(decimal value)
         {
-            (Reference as IHaveRMicDelay).MicDelay.GroupID = GroupID;
-            (Reference as IHaveRMicDelay).MicDelay.GroupName = Name;
-            (Reference as IHaveRMicDelay).MicDelay.DelayTiming = value;
-            (Reference as IHaveRMicDelay).MicDelay.GroupName = string.Empty;
-            (Reference as IHaveRMicDelay).MicDelay.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.DelayTiming = value;
+            (Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.GroupID = 0;
         }
 
         /// <summary>
@@ -397,7 +398,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (IWPropertyChannel iChannel in _channels)
             {
-                var delayChannel = (IHaveRMicDelay)iChannel;
+                var delayChannel = (IHaveRMicDelay)iChannel.GetRoomRObject();
 
                 if (firstItem)
                 {
@@ -445,7 +446,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel iChannel in _channels)
             {
-                ((IHaveRMicDelay)iChannel).MicDelay.Enable = ((Reference as IHaveRMicDelay).MicDelay.Enable);
+                ((IHaveRMicDelay)iChannel.GetRoomRObject()).MicDelay.Enable = ((Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.Enable);
             }
         }
 
@@ -484,7 +485,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel iChannel in _channels)
             {
-                ((IHaveRMicDelay)iChannel).MicDelay.DelayTiming = ((Reference as IHaveRMicDelay).MicDelay.DelayTiming);
+                ((IHaveRMicDelay)iChannel.GetRoomRObject()).MicDelay.DelayTiming = ((Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.DelayTiming);
             }
         }
 

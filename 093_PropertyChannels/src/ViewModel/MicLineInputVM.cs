@@ -110,7 +110,7 @@ namespace PropertyChannels.ViewModel
             // is missed. Every handler attached here has to be detached in Dispose, or this view
             // model stays reachable from the channels.
             _channels.CollectionChanged += _channels_CollectionChanged;
-            foreach (CMicrophone microphone in _channels)
+            foreach (CMicrophone microphone in _channels.Select(p => p.GetRoomRObject()))
             {
                 microphone.PropertyChanged += Channel_PropertyChanged;
                 microphone.AGC.PropertyChanged += AutomaticGainControl_PropertyChanged;
@@ -138,9 +138,9 @@ namespace PropertyChannels.ViewModel
             // at a time streams meters from this view.
             if (AreMetersAvailable)
             {
-                ((Reference as CMicrophone)).MetersEnable = true;
-                ((Reference as CMicrophone)).AudioPresence.Enable = true;
-                ((Reference as CMicrophone)).GatePresence.Enable = true;
+                ((Reference?.GetRoomRObject() as CMicrophone)).MetersEnable = true;
+                ((Reference?.GetRoomRObject() as CMicrophone)).AudioPresence.Enable = true;
+                ((Reference?.GetRoomRObject() as CMicrophone)).GatePresence.Enable = true;
             }
         }
 
@@ -153,15 +153,15 @@ namespace PropertyChannels.ViewModel
             // Remove meters
             if (AreMetersAvailable)
             {
-                ((Reference as CMicrophone)).MetersEnable = false;
-                ((Reference as CMicrophone)).AudioPresence.Enable = false;
-                ((Reference as CMicrophone)).GatePresence.Enable = false;
+                ((Reference?.GetRoomRObject() as CMicrophone)).MetersEnable = false;
+                ((Reference?.GetRoomRObject() as CMicrophone)).AudioPresence.Enable = false;
+                ((Reference?.GetRoomRObject() as CMicrophone)).GatePresence.Enable = false;
             }
 
             // Remain silence for no being notified by any property change
             _channels.CollectionChanged -= _channels_CollectionChanged;
             _propertyBase.PropertyChanged -= Property_PropertyChanged;
-            foreach (CMicrophone microphone in _channels)
+            foreach (CMicrophone microphone in _channels.Select(p => p.GetRoomRObject()))
             {
                 microphone.PropertyChanged -= Channel_PropertyChanged;
                 microphone.AGC.PropertyChanged -= AutomaticGainControl_PropertyChanged;
@@ -184,9 +184,9 @@ namespace PropertyChannels.ViewModel
             // Remove meters
             if (AreMetersAvailable)
             {
-                ((Reference as CMicrophone)).MetersEnable = false;
-                ((Reference as CMicrophone)).AudioPresence.Enable = false;
-                ((Reference as CMicrophone)).GatePresence.Enable = false;
+                ((Reference?.GetRoomRObject() as CMicrophone)).MetersEnable = false;
+                ((Reference?.GetRoomRObject() as CMicrophone)).AudioPresence.Enable = false;
+                ((Reference?.GetRoomRObject() as CMicrophone)).GatePresence.Enable = false;
             }
         }
 
@@ -197,9 +197,9 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                ((Reference as CMicrophone)).MetersEnable = true;
-                ((Reference as CMicrophone)).AudioPresence.Enable = true;
-                ((Reference as CMicrophone)).GatePresence.Enable = true;
+                ((Reference?.GetRoomRObject() as CMicrophone)).MetersEnable = true;
+                ((Reference?.GetRoomRObject() as CMicrophone)).AudioPresence.Enable = true;
+                ((Reference?.GetRoomRObject() as CMicrophone)).GatePresence.Enable = true;
             }
         }
 
@@ -215,7 +215,7 @@ namespace PropertyChannels.ViewModel
             // raise this view's properties.
             if (e.NewItems != null)
             {
-                foreach (CMicrophone item in e.NewItems)
+                foreach (CMicrophone item in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     item.PropertyChanged += Channel_PropertyChanged;
                     item.AGC.PropertyChanged += AutomaticGainControl_PropertyChanged;
@@ -226,7 +226,7 @@ namespace PropertyChannels.ViewModel
             }
             if (e.OldItems != null)
             {
-                foreach (CMicrophone item in e.OldItems)
+                foreach (CMicrophone item in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     item.PropertyChanged -= Channel_PropertyChanged;
                     item.AGC.PropertyChanged -= AutomaticGainControl_PropertyChanged;
@@ -555,7 +555,7 @@ namespace PropertyChannels.ViewModel
                 bool first = true;
                 byte previous = 0;
 
-                foreach (CMicrophone channel in _channels)
+                foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -574,14 +574,14 @@ namespace PropertyChannels.ViewModel
 
         private C1_WPFControlsLibrary.ControlsCommon.EActiveState ReferenceMute()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CMicrophone).Mute);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CMicrophone).Mute);
         }
 
         private void SetCommonMute(C1_WPFControlsLibrary.ControlsCommon.EActiveState value)
         {
             byte newMute = Helpers.Common.ActiveStateToByte(value);
 
-            foreach (CMicrophone channel in _channels)
+            foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.Mute = newMute;
             }
@@ -589,7 +589,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceMute(C1_WPFControlsLibrary.ControlsCommon.EActiveState value)
         {
-            (Reference as CMicrophone).Mute = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CMicrophone).Mute = Helpers.Common.ActiveStateToByte(value);
         }
 
         /// <summary>
@@ -606,7 +606,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
 
-            (Reference as CMicrophone).Mute = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CMicrophone).Mute = Helpers.Common.ActiveStateToByte(value);
 
             // Restore default value.
             Reference.GroupName = String.Empty;
@@ -647,12 +647,12 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGain()
         {
-            return (Reference as CMicrophone).Gain;
+            return (Reference?.GetRoomRObject() as CMicrophone).Gain;
         }
 
         private void SetCommonGain(decimal value)
         {
-            foreach (CMicrophone channel in _channels)
+            foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.Gain = value;
             }
@@ -660,7 +660,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGain(decimal value)
         {
-            (Reference as CMicrophone).Gain = value;
+            (Reference?.GetRoomRObject() as CMicrophone).Gain = value;
         }
 
         private void SetGroupGain(decimal value)
@@ -671,7 +671,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
 
-            (Reference as CMicrophone).Gain = value;
+            (Reference?.GetRoomRObject() as CMicrophone).Gain = value;
 
             // Restore default value.
             Reference.GroupName = string.Empty;
@@ -726,12 +726,12 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMax()
         {
-            return (Reference as CMicrophone).GainMax;
+            return (Reference?.GetRoomRObject() as CMicrophone).GainMax;
         }
 
         private void SetCommonGainMax(decimal value)
         {
-            foreach (CMicrophone channel in _channels)
+            foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.GainMax = value;
             }
@@ -739,7 +739,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGainMax(decimal value)
         {
-            (Reference as CMicrophone).GainMax = value;
+            (Reference?.GetRoomRObject() as CMicrophone).GainMax = value;
         }
 
         private void SetGroupGainMax(decimal value)
@@ -750,7 +750,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
 
-            (Reference as CMicrophone).GainMax = value;
+            (Reference?.GetRoomRObject() as CMicrophone).GainMax = value;
 
             // Restore default value.
             Reference.GroupName = String.Empty;
@@ -786,12 +786,12 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMin()
         {
-            return (Reference as CMicrophone).GainMin;
+            return (Reference?.GetRoomRObject() as CMicrophone).GainMin;
         }
 
         private void SetCommonGainMin(decimal value)
         {
-            foreach (CMicrophone channel in _channels)
+            foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.GainMin = value;
             }
@@ -799,7 +799,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGainMin(decimal value)
         {
-            (Reference as CMicrophone).GainMin = value;
+            (Reference?.GetRoomRObject() as CMicrophone).GainMin = value;
         }
 
         private void SetGroupGainMin(decimal value)
@@ -810,7 +810,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
 
-            (Reference as CMicrophone).GainMin = value;
+            (Reference?.GetRoomRObject() as CMicrophone).GainMin = value;
 
             // Restore default value.
             Reference.GroupName = String.Empty;
@@ -832,7 +832,7 @@ namespace PropertyChannels.ViewModel
             decimal previousMin = default(decimal);
             decimal previousMax = default(decimal);
 
-            foreach (CMicrophone channel in _channels)
+            foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -866,7 +866,7 @@ namespace PropertyChannels.ViewModel
             decimal previousMax = default(decimal);
             decimal previousMin = default(decimal);
 
-            foreach (CMicrophone channel in _channels)
+            foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -919,13 +919,13 @@ namespace PropertyChannels.ViewModel
             // This getter has a side effect. Every binding read of CoarseGain sets the meter range
             // again from the reference's value, so MinValue and MaxValue follow remote coarse gain
             // changes with no separate handler.
-            SetPreGainMeterRange((decimal)(Reference as CMicrophone).CoarseGain);
-            return (Reference as CMicrophone).CoarseGain;
+            SetPreGainMeterRange((decimal)(Reference?.GetRoomRObject() as CMicrophone).CoarseGain);
+            return (Reference?.GetRoomRObject() as CMicrophone).CoarseGain;
         }
 
         private void SetCommonCoarseGain(byte value)
         {
-            foreach (CMicrophone channel in _channels)
+            foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.CoarseGain = value;
             }
@@ -936,7 +936,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceCoarseGain(byte value)
         {
-            (Reference as IRMicrophone).CoarseGain = value;
+            (Reference?.GetRoomRObject() as IRMicrophone).CoarseGain = value;
 
             // Update Pre Gain meter level preparing it for gain adjustments.
             SetPreGainMeterRange((decimal)value);
@@ -950,7 +950,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
 
-            (Reference as IRMicrophone).CoarseGain = value;
+            (Reference?.GetRoomRObject() as IRMicrophone).CoarseGain = value;
 
             // Restore default value.
             Reference.GroupName = String.Empty;
@@ -975,7 +975,7 @@ namespace PropertyChannels.ViewModel
             // the comparison is the same as comparing the bytes.
             float previous = 0;
 
-            foreach (CMicrophone channel in _channels)
+            foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -1027,7 +1027,7 @@ namespace PropertyChannels.ViewModel
                 bool first = true;
                 byte previous = 0;
 
-                foreach (CMicrophone channel in _channels)
+                foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -1046,14 +1046,14 @@ namespace PropertyChannels.ViewModel
 
         private C1_WPFControlsLibrary.ControlsCommon.EActiveState ReferencePhantomPowerEnable()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CMicrophone).PhantomPowerEnable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CMicrophone).PhantomPowerEnable);
         }
 
         private void SetCommonPhantomPowerEnable(C1_WPFControlsLibrary.ControlsCommon.EActiveState value)
         {
             byte newPhantomPowerEnable = Helpers.Common.ActiveStateToByte(value);
 
-            foreach (CMicrophone channel in _channels)
+            foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.PhantomPowerEnable = newPhantomPowerEnable;
             }
@@ -1061,7 +1061,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferencePhantomPowerEnable(C1_WPFControlsLibrary.ControlsCommon.EActiveState value)
         {
-            (Reference as IRMicrophone).PhantomPowerEnable = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as IRMicrophone).PhantomPowerEnable = Helpers.Common.ActiveStateToByte(value);
         }
 
         private void SetGroupPhantomPowerEnable(C1_WPFControlsLibrary.ControlsCommon.EActiveState value)
@@ -1072,7 +1072,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
 
-            (Reference as IRMicrophone).PhantomPowerEnable = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as IRMicrophone).PhantomPowerEnable = Helpers.Common.ActiveStateToByte(value);
 
             // Restore default value.
             Reference.GroupName = String.Empty;
@@ -1102,7 +1102,7 @@ namespace PropertyChannels.ViewModel
                 byte previousNonLinearProcessing = 0;
                 short previousRefGain = 0;
 
-                foreach (CMicrophone channel in _channels)
+                foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -1133,7 +1133,7 @@ namespace PropertyChannels.ViewModel
 
         private C1_WPFControlsLibrary.ControlsCommon.EActiveState ReferenceAcousticEchoCancellerStatus()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CMicrophone).EchoCancelEnable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CMicrophone).EchoCancelEnable);
         }
 
         #endregion AcousticEchoCancellerStatus Property
@@ -1156,7 +1156,7 @@ namespace PropertyChannels.ViewModel
                 byte previousEnable = 0;
                 byte previousLevel = 0;
 
-                foreach (CMicrophone channel in _channels)
+                foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -1181,7 +1181,7 @@ namespace PropertyChannels.ViewModel
 
         private C1_WPFControlsLibrary.ControlsCommon.EActiveState ReferenceNoiseCancellerStatus()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CMicrophone).NoiseCancellation.Enable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CMicrophone).NoiseCancellation.Enable);
         }
         #endregion NoiseCancellerStatus Property
 
@@ -1194,7 +1194,7 @@ namespace PropertyChannels.ViewModel
                 // On as soon as one filter has a type and is enabled. Off when there are no
                 // filters or when all of them are None or disabled. Only the reference channel is
                 // looked at.
-                foreach (CFilter filter in (Reference as IHaveRFilters).Filters)
+                foreach (CFilter filter in (Reference?.GetRoomRObject() as IHaveRFilters).Filters)
                 {
                     if (filter.FilterType != (int)EFilterType.None && filter.Enable == 1)
                     {
@@ -1213,11 +1213,11 @@ namespace PropertyChannels.ViewModel
                 // compared with channel 0 at the same index. All channels are assumed to have at
                 // least that many filters. With zero or one channel the inner loop never runs, so
                 // the result is false.
-                for (int i = 0; i < (Reference as IHaveRFilters).Filters.Count; i++)
+                for (int i = 0; i < (Reference?.GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                 {
                     for (int j = 1; j < _channels.Count; j++)
                     {
-                        if (!(_channels[j] as IHaveRFilters).Filters[i].FilterEquals((_channels[0] as IHaveRFilters).Filters[i]))
+                        if (!(_channels[j].GetRoomRObject() as IHaveRFilters).Filters[i].FilterEquals((_channels[0].GetRoomRObject() as IHaveRFilters).Filters[i]))
                         {
                             return true;
                         }
@@ -1250,7 +1250,7 @@ namespace PropertyChannels.ViewModel
                 ushort previousAttack = 0;
                 decimal previousThreshold = 0;
 
-                foreach (CMicrophone microphone in _channels)
+                foreach (CMicrophone microphone in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -1280,7 +1280,7 @@ namespace PropertyChannels.ViewModel
         {
             // Shown from the reference channel only. A mixed selection is signalled separately by
             // AutomaticGainControlIndeterminate.
-            return Helpers.Common.ByteToIsCheckedState((Reference as CMicrophone).AGC.Enable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CMicrophone).AGC.Enable);
         }
 
         public byte AgcAlcMode
@@ -1316,7 +1316,7 @@ namespace PropertyChannels.ViewModel
                 bool first = true;
                 byte previousAgcAlcMode = 0;
 
-                foreach (CMicrophone microphone in _channels)
+                foreach (CMicrophone microphone in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -1335,12 +1335,12 @@ namespace PropertyChannels.ViewModel
 
         private byte ReferenceAgcAlcMode()
         {
-            return (Reference as CMicrophone).AgcAlcMode;
+            return (Reference?.GetRoomRObject() as CMicrophone).AgcAlcMode;
         }
 
         private void SetCommonAgcAlcMode(byte value)
         {
-            foreach (CMicrophone channel in _channels)
+            foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.AgcAlcMode = value;
             }
@@ -1348,7 +1348,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceAgcAlcMode(byte value)
         {
-            (Reference as CMicrophone).AgcAlcMode = value;
+            (Reference?.GetRoomRObject() as CMicrophone).AgcAlcMode = value;
         }
 
         private void SetGroupAgcAlcMode(byte value)
@@ -1359,7 +1359,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
 
-            (Reference as CMicrophone).AgcAlcMode = value;
+            (Reference?.GetRoomRObject() as CMicrophone).AgcAlcMode = value;
 
             // Restore default value.
             Reference.GroupName = string.Empty;
@@ -1389,7 +1389,7 @@ namespace PropertyChannels.ViewModel
 
                 foreach (IWPropertyChannel factoryChannel in _channels)
                 {
-                    IHaveRGate channel = (IHaveRGate)factoryChannel;
+                    IHaveRGate channel = (IHaveRGate)factoryChannel.GetRoomRObject();
                     if (first)
                     {
                         previousGateMode = channel.Gate.GateMode;
@@ -1453,31 +1453,31 @@ namespace PropertyChannels.ViewModel
 
         public decimal PostProcessMeterLevel
         {
-            get { return (Reference as CMicrophone).PostProcessMeter.Level; }
+            get { return (Reference?.GetRoomRObject() as CMicrophone).PostProcessMeter.Level; }
         }
 
         public decimal PostGainMeterLevel
         {
-            get { return (Reference as CMicrophone).PostGainMeter.Level; }
+            get { return (Reference?.GetRoomRObject() as CMicrophone).PostGainMeter.Level; }
         }
 
         public decimal PreGainMeterLevel
         {
-            get { return (Reference as CMicrophone).PreGainMeter.Level; }
+            get { return (Reference?.GetRoomRObject() as CMicrophone).PreGainMeter.Level; }
         }
 
         public decimal PostGateMeterLevel
         {
-            get { return (Reference as CMicrophone).PostGateMeter.Level; }
+            get { return (Reference?.GetRoomRObject() as CMicrophone).PostGateMeter.Level; }
         }
 
         public decimal AecERLStatusLevel
         {
             get
             {
-                if (EditMode == EEditMode.Local)
+                if (EditMode == EEditMode.Runtime)
                 {
-                    return (Reference as CMicrophone).ERLMeter.Level;
+                    return (Reference?.GetRoomRObject() as CMicrophone).ERLMeter.Level;
                 }
                 else
                 {
@@ -1494,7 +1494,7 @@ namespace PropertyChannels.ViewModel
             {
                 // This is a direct cast of the raw presence value. A value the enum does not name
                 // still passes through as its number.
-                return (EAudioPresenceValue)(Reference as CMicrophone).AudioPresence.PresenceValue;
+                return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CMicrophone).AudioPresence.PresenceValue;
             }
         }
 
@@ -1503,7 +1503,7 @@ namespace PropertyChannels.ViewModel
             get
             {
                 // NOTE - Converting a custom enum to a common one because needed by the view.
-                EAudioPresenceValue value = (EAudioPresenceValue)(Reference as CMicrophone).GatePresence.PresenceValue;
+                EAudioPresenceValue value = (EAudioPresenceValue)(Reference?.GetRoomRObject() as CMicrophone).GatePresence.PresenceValue;
                 // The view needs an on/off state. None and Below are shown as Off, and every other
                 // presence value as On.
                 if (value == EAudioPresenceValue.None || value == EAudioPresenceValue.Below)
@@ -1610,7 +1610,7 @@ namespace PropertyChannels.ViewModel
                 byte prevEnable = 0;
                 foreach (IWPropertyChannel factoryChannel in _channels)
                 {
-                    IHaveRSignalGenerator channel = (IHaveRSignalGenerator)factoryChannel;
+                    IHaveRSignalGenerator channel = (IHaveRSignalGenerator)factoryChannel.GetRoomRObject();
                     if (first)
                     {
                         prevEnable = channel.SignalGenerator.Enable;
@@ -1627,7 +1627,7 @@ namespace PropertyChannels.ViewModel
 
         private bool ReferenceSigGenEnabled()
         {
-            return (Reference as IHaveRSignalGenerator).SignalGenerator.Enable == 1;
+            return (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Enable == 1;
         }
 
         private void SetCommonSigGenEnabled(bool value)
@@ -1635,14 +1635,14 @@ namespace PropertyChannels.ViewModel
             byte enable = Helpers.Common.BoolToByte(value);
             foreach (IWPropertyChannel factoryChannel in _channels)
             {
-                IHaveRSignalGenerator channel = (IHaveRSignalGenerator)factoryChannel;
+                IHaveRSignalGenerator channel = (IHaveRSignalGenerator)factoryChannel.GetRoomRObject();
                 channel.SignalGenerator.Enable = enable;
             }
         }
 
         private void SetReferenceSigGenEnabled(bool value)
         {
-            (Reference as IHaveRSignalGenerator).SignalGenerator.Enable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Enable = Helpers.Common.BoolToByte(value);
         }
 
         private void SetGroupSigGenEnabled(bool value)
@@ -1653,7 +1653,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
 
-            (Reference as IHaveRSignalGenerator).SignalGenerator.Enable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Enable = Helpers.Common.BoolToByte(value);
 
             // Restore default value.
             Reference.GroupName = String.Empty;
@@ -1671,7 +1671,7 @@ namespace PropertyChannels.ViewModel
                 ESignalGeneratorType prevType = default(ESignalGeneratorType);
                 foreach (IWPropertyChannel factoryChannel in _channels)
                 {
-                    IHaveRSignalGenerator channel = (IHaveRSignalGenerator)factoryChannel;
+                    IHaveRSignalGenerator channel = (IHaveRSignalGenerator)factoryChannel.GetRoomRObject();
                     if (first)
                     {
                         prevEnable = channel.SignalGenerator.Enable;
@@ -1731,17 +1731,17 @@ namespace PropertyChannels.ViewModel
         }
         private bool? RefEchoCancelEnable()
         {
-            return Helpers.Common.ByteToBool((Reference as CMicrophone).EchoCancelEnable);
+            return Helpers.Common.ByteToBool((Reference?.GetRoomRObject() as CMicrophone).EchoCancelEnable);
         }
 
         private void SetReferenceEchoCancelEnable(bool? value)
         {
-            (Reference as CMicrophone).EchoCancelEnable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as CMicrophone).EchoCancelEnable = Helpers.Common.BoolToByte(value);
         }
 
         private void SetCommonEchoCancelEnable(bool? value)
         {
-            foreach (CMicrophone channel in _channels)
+            foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.EchoCancelEnable = Helpers.Common.BoolToByte(value);
             }
@@ -1752,13 +1752,13 @@ namespace PropertyChannels.ViewModel
             // Always set the message to group editing mode and name.
             // The message has control to know whether is local editing (single member update) or
             // global editing (change properties of all members).
-            (Reference as CMicrophone).GroupID = GroupID;
-            (Reference as CMicrophone).GroupName = ChannelName;
-            (Reference as CMicrophone).EchoCancelEnable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as CMicrophone).GroupID = GroupID;
+            (Reference?.GetRoomRObject() as CMicrophone).GroupName = ChannelName;
+            (Reference?.GetRoomRObject() as CMicrophone).EchoCancelEnable = Helpers.Common.BoolToByte(value);
 
             // Restore default value.
-            (Reference as CMicrophone).GroupName = String.Empty;
-            (Reference as CMicrophone).GroupID = 0;
+            (Reference?.GetRoomRObject() as CMicrophone).GroupName = String.Empty;
+            (Reference?.GetRoomRObject() as CMicrophone).GroupID = 0;
         }
         #endregion EchoCancelEnable Property
         #region NonLinearProcessing Property 
@@ -1787,17 +1787,17 @@ namespace PropertyChannels.ViewModel
         }
         private byte RefNonLinearProcessing()
         {
-            return (Reference as CMicrophone).NonLinearProcessing;
+            return (Reference?.GetRoomRObject() as CMicrophone).NonLinearProcessing;
         }
 
         private void SetReferenceNonLinearProcessing(byte value)
         {
-            (Reference as CMicrophone).NonLinearProcessing = value;
+            (Reference?.GetRoomRObject() as CMicrophone).NonLinearProcessing = value;
         }
 
         private void SetCommonNonLinearProcessing(byte value)
         {
-            foreach (CMicrophone channel in _channels)
+            foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.NonLinearProcessing = value;
             }
@@ -1808,13 +1808,13 @@ namespace PropertyChannels.ViewModel
             // Always set the message to group editing mode and name.
             // The message has control to know whether is local editing (single member update) or
             // global editing (change properties of all members).
-            (Reference as CMicrophone).GroupID = GroupID;
-            (Reference as CMicrophone).GroupName = ChannelName;
-            (Reference as CMicrophone).NonLinearProcessing = value;
+            (Reference?.GetRoomRObject() as CMicrophone).GroupID = GroupID;
+            (Reference?.GetRoomRObject() as CMicrophone).GroupName = ChannelName;
+            (Reference?.GetRoomRObject() as CMicrophone).NonLinearProcessing = value;
 
             // Restore default value.
-            (Reference as CMicrophone).GroupName = String.Empty;
-            (Reference as CMicrophone).GroupID = 0;
+            (Reference?.GetRoomRObject() as CMicrophone).GroupName = String.Empty;
+            (Reference?.GetRoomRObject() as CMicrophone).GroupID = 0;
         }
         #endregion NonLinearProcessing Property
 
@@ -1844,19 +1844,19 @@ namespace PropertyChannels.ViewModel
         }
         private bool? RefPushToTalkEnable()
         {
-            return Helpers.Common.ByteToBool((Reference as CMicrophone).PushToTalkEnable);
+            return Helpers.Common.ByteToBool((Reference?.GetRoomRObject() as CMicrophone).PushToTalkEnable);
         }
 
         private void SetReferencePushToTalkEnable(bool? value)
         {
-            (Reference as CMicrophone).PushToTalkEnable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as CMicrophone).PushToTalkEnable = Helpers.Common.BoolToByte(value);
         }
 
         private void SetCommonPushToTalkEnable(bool? value)
         {
             byte newPushToTalkEnable = Helpers.Common.BoolToByte(value);
 
-            foreach (CMicrophone channel in _channels)
+            foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.PushToTalkEnable = newPushToTalkEnable;
             }
@@ -1867,13 +1867,13 @@ namespace PropertyChannels.ViewModel
             // Always set the message to group editing mode and name.
             // The message has control to know whether is local editing (single member update) or
             // global editing (change properties of all members).
-            (Reference as CMicrophone).GroupID = GroupID;
-            (Reference as CMicrophone).GroupName = ChannelName;
-            (Reference as CMicrophone).PushToTalkEnable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as CMicrophone).GroupID = GroupID;
+            (Reference?.GetRoomRObject() as CMicrophone).GroupName = ChannelName;
+            (Reference?.GetRoomRObject() as CMicrophone).PushToTalkEnable = Helpers.Common.BoolToByte(value);
 
             // Restore default value.
-            (Reference as CMicrophone).GroupName = String.Empty;
-            (Reference as CMicrophone).GroupID = 0;
+            (Reference?.GetRoomRObject() as CMicrophone).GroupName = String.Empty;
+            (Reference?.GetRoomRObject() as CMicrophone).GroupID = 0;
         }
         #endregion PushToTalkEnable Property
         #region NoiseCancellerEnable Property
@@ -1903,12 +1903,12 @@ namespace PropertyChannels.ViewModel
         }
         private bool? RefNoiseCancellerEnable()
         {
-            return Helpers.Common.ByteToBool((Reference as IHaveRNoiseCancellation).NoiseCancellation.Enable);
+            return Helpers.Common.ByteToBool((Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.Enable);
         }
 
         private void SetReferenceNoiseCancellerEnable(bool? value)
         {
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.Enable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.Enable = Helpers.Common.BoolToByte(value);
         }
 
         private void SetGroupNoiseCancellerEnable(bool? value)
@@ -1916,20 +1916,20 @@ namespace PropertyChannels.ViewModel
             // Always set the message to group editing mode and name.
             // The message has control to know whether is local editing (single member update) or
             // global editing (change properties of all members).
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.GroupID = GroupID;
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.GroupName = ChannelName;
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.Enable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.GroupName = ChannelName;
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.Enable = Helpers.Common.BoolToByte(value);
 
             // Restore default value.
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.GroupName = String.Empty;
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.GroupName = String.Empty;
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.GroupID = 0;
         }
 
         private void SetCommonNoiseCancellerEnable(bool? value)
         {
             byte newEnable = Helpers.Common.BoolToByte(value);
 
-            foreach (CMicrophone factoryChannel in _channels)
+            foreach (CMicrophone factoryChannel in _channels.Select(p => p.GetRoomRObject()))
             {
                 IHaveRNoiseCancellation channel = (IHaveRNoiseCancellation)factoryChannel;
                 channel.NoiseCancellation.Enable = newEnable;
@@ -1968,17 +1968,17 @@ namespace PropertyChannels.ViewModel
         }
         private byte RefGateMode()
         {
-            return (Reference as IHaveRGate).Gate.GateMode;
+            return (Reference?.GetRoomRObject() as IHaveRGate).Gate.GateMode;
         }
 
         private void SetReferenceGateMode(byte value)
         {
-            (Reference as IHaveRGate).Gate.GateMode = value;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GateMode = value;
         }
 
         private void SetCommonGateMode(byte value)
         {
-            foreach (IHaveRGate channel in _channels)
+            foreach (IHaveRGate channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.Gate.GateMode = value;
             }
@@ -1990,11 +1990,11 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupGateMode(byte value)
         {
-            (Reference as IHaveRGate).Gate.GroupID = GroupID;
-            (Reference as IHaveRGate).Gate.GroupName = ChannelName;
-            (Reference as IHaveRGate).Gate.GateMode = value;
-            (Reference as IHaveRGate).Gate.GroupName = string.Empty;
-            (Reference as IHaveRGate).Gate.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupName = ChannelName;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GateMode = value;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupID = 0;
         }
         #endregion GateMode Property
 
@@ -2032,13 +2032,13 @@ namespace PropertyChannels.ViewModel
             _channelSourceList.Add(new ChannelSource(0, "Connector"));
 
             // Now add connections that are not in use, the ones that are in use are already in the list so don't duplicate.
-            List<uint> channelIDs = PhysicalRoom.GetChannelsForSourceOrDeliveryRouting((Reference as CMicrophone).ModelID, (Subroom as Subroom).ID);
+            List<uint> channelIDs = PhysicalRoom.GetChannelsForSourceOrDeliveryRouting((Reference?.GetRoomRObject() as CMicrophone).ModelID, (Subroom as Subroom).ID);
             // With the HideUsed filter on, sources already taken elsewhere are removed. The
             // current channel's own source ID is passed in so that the lookup can take it into
             // account.
             if (Settings.Default.ListFilter == EListFilterType.HideUsed)
             {
-                List<uint> UsedChannels = (Config as Config).UsedChannelSourceIDs((Reference as CMicrophone).ChannelSourceID);
+                List<uint> UsedChannels = (Config as Config).UsedChannelSourceIDs((Reference?.GetRoomRObject() as CMicrophone).ChannelSourceID);
                 channelIDs.RemoveAll(x => UsedChannels.Contains(x));
             }
             // The null check comes after RemoveAll, so it only protects the loop when the HideUsed
@@ -2123,15 +2123,15 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CMicrophone).ChannelSourceID;
+                return (Reference?.GetRoomRObject() as CMicrophone).ChannelSourceID;
             }
 
             set
             {
                 if (!_remoteChange)
                 {
-                    (Config as Config).UnassignChannelSource(value, (Reference as CMicrophone).ModelID);
-                    (Reference as CMicrophone).ChannelSourceID = value;
+                    (Config as Config).UnassignChannelSource(value, (Reference?.GetRoomRObject() as CMicrophone).ModelID);
+                    (Reference?.GetRoomRObject() as CMicrophone).ChannelSourceID = value;
                     (Config as Config).RefreshChannelSourceLists();
                 }
 
@@ -2175,7 +2175,7 @@ namespace PropertyChannels.ViewModel
                 byte previousEnable = 0;
                 decimal previousDelayTiming = 0;
 
-                foreach (CMicrophone channel in _channels)
+                foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -2198,7 +2198,7 @@ namespace PropertyChannels.ViewModel
 
         private C1_WPFControlsLibrary.ControlsCommon.EActiveState ReferenceMicDelayStatus()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CMicrophone).MicDelay.Enable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CMicrophone).MicDelay.Enable);
         }
         #endregion MicDelay Property
 
@@ -2219,7 +2219,7 @@ namespace PropertyChannels.ViewModel
                 // we need to check if any instance item belongs to a Gating Group.
                 if ((_propertyType == Enumerations.EPropertyType.AdHoc && IsAutoApply) || _propertyType == Enumerations.EPropertyType.Group)
                 {
-                    foreach (CMicrophone channel in _channels)
+                    foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                     {
                         alreadyAssignedOnAMember = AlreadyAssignedToGatingGroup(channel);
 
@@ -2284,7 +2284,7 @@ namespace PropertyChannels.ViewModel
                 bool first = true;
                 bool previous = false;
 
-                foreach (CMicrophone channel in _channels)
+                foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -2303,12 +2303,12 @@ namespace PropertyChannels.ViewModel
 
         private bool ReferenceLineInput()
         {
-            return (Reference as CMicrophone).LineInput;
+            return (Reference?.GetRoomRObject() as CMicrophone).LineInput;
         }
 
         private void SetCommonLineInput(bool value)
         {
-            foreach (CMicrophone channel in _channels)
+            foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 // The line input flag, the saved configuration and the gating group membership are
                 // updated together for each channel. The membership is removed only when turning
@@ -2329,19 +2329,19 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceLineInput(bool value)
         {
-            (Reference as CMicrophone).LineInput = value;
+            (Reference?.GetRoomRObject() as CMicrophone).LineInput = value;
 
             // For a template, only the local flag is set. Nothing is sent to the configuration and
             // no gating group is touched.
             if (this._propertyType == Enumerations.EPropertyType.Template) return;
 
             //Save LineInput mode for the microphone, on poweroff
-            Config.SendConfigureAsLineInputChanged((Reference as CMicrophone).ModelID, value);
+            Config.SendConfigureAsLineInputChanged((Reference?.GetRoomRObject() as CMicrophone).ModelID, value);
 
             if (value == true)
             {
-                List<GatingGroupProps> microphonesAssignedToGatingGroup = Config.GetAllGatingGroupPropObj().Where(gatingG => gatingG.MemberMicIDs.Contains((Reference as CMicrophone).ModelID)).ToList();
-                Config.RemoveMemberFromGatingGroups((Reference as CMicrophone).ModelID, microphonesAssignedToGatingGroup);
+                List<GatingGroupProps> microphonesAssignedToGatingGroup = Config.GetAllGatingGroupPropObj().Where(gatingG => gatingG.MemberMicIDs.Contains((Reference?.GetRoomRObject() as CMicrophone).ModelID)).ToList();
+                Config.RemoveMemberFromGatingGroups((Reference?.GetRoomRObject() as CMicrophone).ModelID, microphonesAssignedToGatingGroup);
             }
         }
 
@@ -2353,7 +2353,7 @@ namespace PropertyChannels.ViewModel
             get
             {
                 // Line input can be changed in every edit mode except Local.
-                return EditMode != EEditMode.Local;
+                return EditMode != EEditMode.Runtime;
             }
         }
         #endregion LineInput Property
@@ -2474,9 +2474,9 @@ namespace PropertyChannels.ViewModel
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
 
-                    (Reference as CMicrophone).Gain = (Reference as CMicrophone).Gain;
-                    (Reference as CMicrophone).GainMax = (Reference as CMicrophone).GainMax;
-                    (Reference as CMicrophone).GainMin = (Reference as CMicrophone).GainMin;
+                    (Reference?.GetRoomRObject() as CMicrophone).Gain = (Reference?.GetRoomRObject() as CMicrophone).Gain;
+                    (Reference?.GetRoomRObject() as CMicrophone).GainMax = (Reference?.GetRoomRObject() as CMicrophone).GainMax;
+                    (Reference?.GetRoomRObject() as CMicrophone).GainMin = (Reference?.GetRoomRObject() as CMicrophone).GainMin;
 
                     // Restore default value.
                     Reference.GroupName = String.Empty;
@@ -2485,13 +2485,13 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (CMicrophone channel in _channels)
+                foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     // Each channel copies gain, max and min from the reference one after another.
                     // The reference is in _channels too, so it copies onto itself.
-                    channel.Gain = (Reference as CMicrophone).Gain;
-                    channel.GainMax = (Reference as CMicrophone).GainMax;
-                    channel.GainMin = (Reference as CMicrophone).GainMin;
+                    channel.Gain = (Reference?.GetRoomRObject() as CMicrophone).Gain;
+                    channel.GainMax = (Reference?.GetRoomRObject() as CMicrophone).GainMax;
+                    channel.GainMin = (Reference?.GetRoomRObject() as CMicrophone).GainMin;
                 }
             }
 
@@ -2537,7 +2537,7 @@ namespace PropertyChannels.ViewModel
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
 
-                    (Reference as IRMicrophone).CoarseGain = (Reference as IRMicrophone).CoarseGain;
+                    (Reference?.GetRoomRObject() as IRMicrophone).CoarseGain = (Reference?.GetRoomRObject() as IRMicrophone).CoarseGain;
 
                     // Restore default value.
                     Reference.GroupName = String.Empty;
@@ -2549,7 +2549,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (IWPropertyChannel channel in _channels)
                 {
-                    (channel as IRMicrophone).CoarseGain = (Reference as IRMicrophone).CoarseGain;
+                    (channel.GetRoomRObject() as IRMicrophone).CoarseGain = (Reference?.GetRoomRObject() as IRMicrophone).CoarseGain;
                 }
             }
             RaisePropertyChanged(nameof(CoarseGainIndeterminate));
@@ -2591,7 +2591,7 @@ namespace PropertyChannels.ViewModel
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
 
-                    (Reference as CMicrophone).Mute = (Reference as CMicrophone).Mute;
+                    (Reference?.GetRoomRObject() as CMicrophone).Mute = (Reference?.GetRoomRObject() as CMicrophone).Mute;
 
                     // Restore default value.
                     Reference.GroupName = String.Empty;
@@ -2600,9 +2600,9 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (CMicrophone channel in _channels)
+                foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channel.Mute = (Reference as CMicrophone).Mute;
+                    channel.Mute = (Reference?.GetRoomRObject() as CMicrophone).Mute;
                 }
             }
 
@@ -2646,7 +2646,7 @@ namespace PropertyChannels.ViewModel
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
 
-                    (Reference as IRMicrophone).PhantomPowerEnable = (Reference as IRMicrophone).PhantomPowerEnable;
+                    (Reference?.GetRoomRObject() as IRMicrophone).PhantomPowerEnable = (Reference?.GetRoomRObject() as IRMicrophone).PhantomPowerEnable;
 
                     // Restore default value.
                     Reference.GroupName = String.Empty;
@@ -2657,7 +2657,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (IWPropertyChannel channel in _channels)
                 {
-                    (channel as IRMicrophone).PhantomPowerEnable = (Reference as IRMicrophone).PhantomPowerEnable;
+                    (channel.GetRoomRObject() as IRMicrophone).PhantomPowerEnable = (Reference?.GetRoomRObject() as IRMicrophone).PhantomPowerEnable;
                 }
             }
 
@@ -2703,13 +2703,13 @@ namespace PropertyChannels.ViewModel
                     // reference's filters. Each filter is tagged with the group, its current
                     // payload is resent through SetPayloadData, and then it is untagged. This is
                     // needed because a filter sends its own message, separate from the channel's.
-                    for (int i = 0; i < (_channels[0] as IHaveRFilters).Filters.Count; i++)
+                    for (int i = 0; i < (_channels[0].GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                     {
-                        (Reference as IHaveRFilters).Filters[i].GroupID = GroupID;
-                        (Reference as IHaveRFilters).Filters[i].GroupName = ChannelName;
-                        (Reference as IHaveRFilters).Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
-                        (Reference as IHaveRFilters).Filters[i].GroupName = String.Empty;
-                        (Reference as IHaveRFilters).Filters[i].GroupID = 0;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = GroupID;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = ChannelName;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = String.Empty;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = 0;
                     }
 
                     // Restore default value.
@@ -2721,9 +2721,9 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (IWPropertyChannel channel in _channels)
                 {
-                    for (int i = 0; i < (channel as IHaveRFilters).Filters.Count; i++)
+                    for (int i = 0; i < (channel.GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                     {
-                        (channel as IHaveRFilters).Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
+                        (channel.GetRoomRObject() as IHaveRFilters).Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
                     }
                 }
             }
@@ -2764,20 +2764,20 @@ namespace PropertyChannels.ViewModel
                     // Always set the message to group editing mode and name.
                     // The message has control to know whether is local editing (single member update) or
                     // global editing (change properties of all members).
-                    (Reference as IHaveRAutomaticGainControl).AGC.GroupID = GroupID;
-                    (Reference as IHaveRAutomaticGainControl).AGC.GroupName = ChannelName;
-                    (Reference as IHaveRAutomaticGainControl).AGC.SetPayloadData((Reference as IHaveRAutomaticGainControl).AGC.Payload, true, true);
+                    (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupID = GroupID;
+                    (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupName = ChannelName;
+                    (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.SetPayloadData((Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Payload, true, true);
 
                     // Restore default value.
-                    (Reference as IHaveRAutomaticGainControl).AGC.GroupName = String.Empty;
-                    (Reference as IHaveRAutomaticGainControl).AGC.GroupID = 0;
+                    (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupName = String.Empty;
+                    (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupID = 0;
                 }
             }
             else
             {
                 foreach (IWPropertyChannel channel in _channels)
                 {
-                    (channel as IHaveRAutomaticGainControl).AGC.SetPayloadData((Reference as IHaveRAutomaticGainControl).AGC.Payload, true, true);
+                    (channel.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.SetPayloadData((Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Payload, true, true);
                 }
             }
 
@@ -2811,12 +2811,12 @@ namespace PropertyChannels.ViewModel
             // These apply-reference commands write field by field on every channel, whatever the
             // group mode. The matching Indeterminate values get refreshed through the per-channel
             // PropertyChanged handlers, not by a raise here.
-            foreach (CMicrophone channel in _channels)
+            foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                channel.EchoCancelEnable = (Reference as CMicrophone).EchoCancelEnable;
-                channel.PushToTalkEnable = (Reference as CMicrophone).PushToTalkEnable;
-                channel.PushToTalkThreshold = (Reference as CMicrophone).PushToTalkThreshold;
-                channel.NonLinearProcessing = (Reference as CMicrophone).NonLinearProcessing;
+                channel.EchoCancelEnable = (Reference?.GetRoomRObject() as CMicrophone).EchoCancelEnable;
+                channel.PushToTalkEnable = (Reference?.GetRoomRObject() as CMicrophone).PushToTalkEnable;
+                channel.PushToTalkThreshold = (Reference?.GetRoomRObject() as CMicrophone).PushToTalkThreshold;
+                channel.NonLinearProcessing = (Reference?.GetRoomRObject() as CMicrophone).NonLinearProcessing;
             }
         }
 
@@ -2844,10 +2844,10 @@ namespace PropertyChannels.ViewModel
 
         private void ExecuteApplyRefNoiseCancellerCommand(object e)
         {
-            foreach (CMicrophone channel in _channels)
+            foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                channel.NoiseCancellation.Enable = (Reference as CMicrophone).NoiseCancellation.Enable;
-                channel.NoiseCancellation.NoiseCancellationDepth = (Reference as CMicrophone).NoiseCancellation.NoiseCancellationDepth;
+                channel.NoiseCancellation.Enable = (Reference?.GetRoomRObject() as CMicrophone).NoiseCancellation.Enable;
+                channel.NoiseCancellation.NoiseCancellationDepth = (Reference?.GetRoomRObject() as CMicrophone).NoiseCancellation.NoiseCancellationDepth;
             }
         }
 
@@ -2875,16 +2875,16 @@ namespace PropertyChannels.ViewModel
 
         private void ExecuteApplyRefGateCommand(object e)
         {
-            foreach (CMicrophone channel in _channels)
+            foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                channel.Gate.GateMode = (Reference as CMicrophone).Gate.GateMode;
-                channel.Gate.GateHold = (Reference as CMicrophone).Gate.GateHold;
-                channel.Gate.GateRatio = (Reference as CMicrophone).Gate.GateRatio;
-                channel.Gate.OffAttenuation = (Reference as CMicrophone).Gate.OffAttenuation;
-                channel.Gate.DecayRate = (Reference as CMicrophone).Gate.DecayRate;
-                channel.Gate.AdaptiveAmbientEnable = (Reference as CMicrophone).Gate.AdaptiveAmbientEnable;
-                channel.Gate.AmbientLevel = (Reference as CMicrophone).Gate.AmbientLevel;
-                channel.Gate.ChairmanOverrideEnable = (Reference as CMicrophone).Gate.ChairmanOverrideEnable;
+                channel.Gate.GateMode = (Reference?.GetRoomRObject() as CMicrophone).Gate.GateMode;
+                channel.Gate.GateHold = (Reference?.GetRoomRObject() as CMicrophone).Gate.GateHold;
+                channel.Gate.GateRatio = (Reference?.GetRoomRObject() as CMicrophone).Gate.GateRatio;
+                channel.Gate.OffAttenuation = (Reference?.GetRoomRObject() as CMicrophone).Gate.OffAttenuation;
+                channel.Gate.DecayRate = (Reference?.GetRoomRObject() as CMicrophone).Gate.DecayRate;
+                channel.Gate.AdaptiveAmbientEnable = (Reference?.GetRoomRObject() as CMicrophone).Gate.AdaptiveAmbientEnable;
+                channel.Gate.AmbientLevel = (Reference?.GetRoomRObject() as CMicrophone).Gate.AmbientLevel;
+                channel.Gate.ChairmanOverrideEnable = (Reference?.GetRoomRObject() as CMicrophone).Gate.ChairmanOverrideEnable;
             }
         }
 
@@ -2914,13 +2914,13 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel factoryChannel in _channels)
             {
-                IHaveRSignalGenerator channel = (IHaveRSignalGenerator)factoryChannel;
+                IHaveRSignalGenerator channel = (IHaveRSignalGenerator)factoryChannel.GetRoomRObject();
                 // Only type, enable, frequency and amplitude are copied. Sweep settings stay per
                 // channel, and SignalGeneratorIndeterminate likewise compares only these four.
-                channel.SignalGenerator.SignalGeneratorType = (Reference as IHaveRSignalGenerator).SignalGenerator.SignalGeneratorType;
-                channel.SignalGenerator.Enable = (Reference as IHaveRSignalGenerator).SignalGenerator.Enable;
-                channel.SignalGenerator.Frequency = (Reference as IHaveRSignalGenerator).SignalGenerator.Frequency;
-                channel.SignalGenerator.Amplitude = (Reference as IHaveRSignalGenerator).SignalGenerator.Amplitude;
+                channel.SignalGenerator.SignalGeneratorType = (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.SignalGeneratorType;
+                channel.SignalGenerator.Enable = (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Enable;
+                channel.SignalGenerator.Frequency = (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Frequency;
+                channel.SignalGenerator.Amplitude = (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Amplitude;
             }
         }
 
@@ -2957,20 +2957,20 @@ namespace PropertyChannels.ViewModel
                     // Always set the message to group editing mode and name.
                     // The message has control to know whether is local editing (single member update) or
                     // global editing (change properties of all members).
-                    (Reference as IHaveRMicDelay).MicDelay.GroupID = GroupID;
-                    (Reference as IHaveRMicDelay).MicDelay.GroupName = ChannelName;
-                    (Reference as IHaveRMicDelay).MicDelay.SetPayloadData((Reference as IHaveRMicDelay).MicDelay.Payload, true, true);
+                    (Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.GroupID = GroupID;
+                    (Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.GroupName = ChannelName;
+                    (Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.SetPayloadData((Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.Payload, true, true);
 
                     // Restore default value.
-                    (Reference as IHaveRMicDelay).MicDelay.GroupName = String.Empty;
-                    (Reference as IHaveRMicDelay).MicDelay.GroupID = 0;
+                    (Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.GroupName = String.Empty;
+                    (Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.GroupID = 0;
                 }
             }
             else
             {
                 foreach (IWPropertyChannel channel in _channels)
                 {
-                    (channel as IHaveRMicDelay).MicDelay.SetPayloadData((Reference as IHaveRMicDelay).MicDelay.Payload, true, true);
+                    (channel.GetRoomRObject() as IHaveRMicDelay).MicDelay.SetPayloadData((Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.Payload, true, true);
                 }
             }
             RaisePropertyChanged(nameof(MicDelayIndeterminate));
@@ -3062,7 +3062,7 @@ namespace PropertyChannels.ViewModel
             // With Meters supplied by SSP the LTE just throws them away.
             if (!AreMetersAvailable)
             {
-                (Reference as CMicrophone).PreGainMeter.Level = MinValue;
+                (Reference?.GetRoomRObject() as CMicrophone).PreGainMeter.Level = MinValue;
             }
         }
 

@@ -4,6 +4,7 @@ using Common.Dialogs;
 using Common.Helpers;
 using Common.Enumerations;
 using Model;
+using Model.Interfaces;
 using PropertyChannels.Enumerations;
 using PropertyChannels.Helpers;
 using PropertyChannels.Interfaces;
@@ -18,7 +19,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
-using XceedPropertyGrid = Xceed.Wpf.Toolkit.PropertyGrid;
 
 namespace PropertyChannels.ViewModel
 {
@@ -74,7 +74,7 @@ namespace PropertyChannels.ViewModel
 			InitializeContructor();
 		}
 
-		public StandardMicrophoneVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.NotSet, bool canEditRuntime = false)
+		public StandardMicrophoneVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
 			: base(propertyBase, reference, editMode, canEditRuntime)
 		{
 			Context = context;
@@ -82,7 +82,7 @@ namespace PropertyChannels.ViewModel
 			InitializeContructor();
 		}
 
-		public StandardMicrophoneVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.NotSet, bool canEditRuntime = false, bool allowExpandingGroups = false)
+		public StandardMicrophoneVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
 			: base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
 		{
 			Context = context;
@@ -100,7 +100,7 @@ namespace PropertyChannels.ViewModel
 			_channels.CollectionChanged += _channels_CollectionChanged;
 			// The loop casts every item to CStandardMicrophone, so a channel of any other type
 			// throws InvalidCastException here.
-			foreach (CStandardMicrophone channel in _channels)
+			foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				channel.PropertyChanged += channel_PropertyChanged;
 				channel.AGC.PropertyChanged += AutomaticGainControl_PropertyChanged;
@@ -129,9 +129,9 @@ namespace PropertyChannels.ViewModel
 			// again for the same object.
 			if (AreMetersAvailable)
 			{
-				(Reference as CStandardMicrophone).MetersEnable = true;
-				(Reference as CStandardMicrophone).AudioPresence.Enable = true;
-				(Reference as CStandardMicrophone).GatePresence.Enable = true;
+				(Reference?.GetRoomRObject() as CStandardMicrophone).MetersEnable = true;
+				(Reference?.GetRoomRObject() as CStandardMicrophone).AudioPresence.Enable = true;
+				(Reference?.GetRoomRObject() as CStandardMicrophone).GatePresence.Enable = true;
 			}
 		}
 
@@ -143,15 +143,15 @@ namespace PropertyChannels.ViewModel
 		{
 			if (AreMetersAvailable)
 			{
-				(Reference as CStandardMicrophone).MetersEnable = false;
-				(Reference as CStandardMicrophone).AudioPresence.Enable = false;
-				(Reference as CStandardMicrophone).GatePresence.Enable = false;
+				(Reference?.GetRoomRObject() as CStandardMicrophone).MetersEnable = false;
+				(Reference?.GetRoomRObject() as CStandardMicrophone).AudioPresence.Enable = false;
+				(Reference?.GetRoomRObject() as CStandardMicrophone).GatePresence.Enable = false;
 			}
 
 			// Remove CollectionChanged hander, detach PropertyChanged events for each channel;
 			_channels.CollectionChanged -= _channels_CollectionChanged;
 			_propertyBase.PropertyChanged -= property_PropertyChanged;
-			foreach (CStandardMicrophone channel in _channels)
+			foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				channel.PropertyChanged -= channel_PropertyChanged;
 				channel.AGC.PropertyChanged -= AutomaticGainControl_PropertyChanged;
@@ -175,9 +175,9 @@ namespace PropertyChannels.ViewModel
 		{
 			if (AreMetersAvailable)
 			{
-				(Reference as CStandardMicrophone).MetersEnable = false;
-				(Reference as CStandardMicrophone).AudioPresence.Enable = false;
-				(Reference as CStandardMicrophone).GatePresence.Enable = false;
+				(Reference?.GetRoomRObject() as CStandardMicrophone).MetersEnable = false;
+				(Reference?.GetRoomRObject() as CStandardMicrophone).AudioPresence.Enable = false;
+				(Reference?.GetRoomRObject() as CStandardMicrophone).GatePresence.Enable = false;
 			}
 		}
 
@@ -185,9 +185,9 @@ namespace PropertyChannels.ViewModel
 		{
 			if (AreMetersAvailable)
 			{
-				(Reference as CStandardMicrophone).MetersEnable = true;
-				(Reference as CStandardMicrophone).AudioPresence.Enable = true;
-				(Reference as CStandardMicrophone).GatePresence.Enable = true;
+				(Reference?.GetRoomRObject() as CStandardMicrophone).MetersEnable = true;
+				(Reference?.GetRoomRObject() as CStandardMicrophone).AudioPresence.Enable = true;
+				(Reference?.GetRoomRObject() as CStandardMicrophone).GatePresence.Enable = true;
 			}
 		}
 
@@ -205,7 +205,7 @@ namespace PropertyChannels.ViewModel
 			// ADd PropertyChanged events for new channels.
 			if (e.NewItems != null)
 			{
-				foreach (CStandardMicrophone channel in e.NewItems)
+				foreach (CStandardMicrophone channel in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
 				{
 					channel.PropertyChanged += channel_PropertyChanged;
 					channel.AGC.PropertyChanged += AutomaticGainControl_PropertyChanged;
@@ -219,7 +219,7 @@ namespace PropertyChannels.ViewModel
 			// Detach PropertyChanged events from channels removed from the collection.
 			if (e.OldItems != null)
 			{
-				foreach (CStandardMicrophone channel in e.OldItems)
+				foreach (CStandardMicrophone channel in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
 				{
 					channel.PropertyChanged -= channel_PropertyChanged;
 					channel.AGC.PropertyChanged -= AutomaticGainControl_PropertyChanged;
@@ -483,7 +483,7 @@ namespace PropertyChannels.ViewModel
 					// A group that is being edited writes once to Reference, tagged with the group
 					// ID. With auto-apply, the value is written to every selected channel.
 					// Otherwise only Reference is written.
-					if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.NotSet)
+					if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
 						SetGroupMute(value);
 					else
 						if (this.IsAutoApply)
@@ -504,7 +504,7 @@ namespace PropertyChannels.ViewModel
 			{
 				bool first = true;
 				byte val = 0;
-				foreach (CStandardMicrophone channel in _channels)
+				foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
 				{
 					if (first)
 					{
@@ -521,20 +521,20 @@ namespace PropertyChannels.ViewModel
 
 		private EActiveState ReferenceMute()
 		{
-			return (Reference as CStandardMicrophone).Mute.ByteToIsCheckedState();
+			return (Reference?.GetRoomRObject() as CStandardMicrophone).Mute.ByteToIsCheckedState();
 		}
 
 		private void SetCommonMute(EActiveState value)
 		{
 			byte byteValue = value.ActiveStateToByte();
 
-			foreach (CStandardMicrophone channel in _channels)
+			foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
 				channel.Mute = byteValue;
 		}
 
 		private void SetReferenceMute(EActiveState value)
 		{
-			(Reference as CStandardMicrophone).Mute = value.ActiveStateToByte();
+			(Reference?.GetRoomRObject() as CStandardMicrophone).Mute = value.ActiveStateToByte();
 		}
 
 		/// <summary>
@@ -546,7 +546,7 @@ namespace PropertyChannels.ViewModel
 		{
 			Reference.GroupID = GroupID;
 			Reference.GroupName = ChannelName;
-			(Reference as CStandardMicrophone).Mute = value.ActiveStateToByte();
+			(Reference?.GetRoomRObject() as CStandardMicrophone).Mute = value.ActiveStateToByte();
 			Reference.GroupName = string.Empty;
 			Reference.GroupID = 0;
 		}
@@ -562,7 +562,7 @@ namespace PropertyChannels.ViewModel
 				//make sure we were not automaticly set
 				if (!_remoteChange)
 				{
-					if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.NotSet)
+					if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
 						SetGroupGain(value);
 					else
 						if (this.IsAutoApply)
@@ -575,25 +575,25 @@ namespace PropertyChannels.ViewModel
 
 		private decimal ReferenceGain()
 		{
-			return (Reference as CStandardMicrophone).Gain;
+			return (Reference?.GetRoomRObject() as CStandardMicrophone).Gain;
 		}
 
 		private void SetCommonGain(decimal value)
 		{
-			foreach (CStandardMicrophone channel in _channels)
+			foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
 				channel.Gain = value;
 		}
 
 		private void SetReferenceGain(decimal value)
 		{
-			(Reference as CStandardMicrophone).Gain = value;
+			(Reference?.GetRoomRObject() as CStandardMicrophone).Gain = value;
 		}
 
 		private void SetGroupGain(decimal value)
 		{
 			Reference.GroupID = GroupID;
 			Reference.GroupName = ChannelName;
-			(Reference as CStandardMicrophone).Gain = value;
+			(Reference?.GetRoomRObject() as CStandardMicrophone).Gain = value;
 			Reference.GroupName = string.Empty;
 			Reference.GroupID = 0;
 		}
@@ -635,7 +635,7 @@ namespace PropertyChannels.ViewModel
 				//make sure we were not automaticly set
 				if (!_remoteChange)
 				{
-					if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.NotSet)
+					if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
 						SetGroupGainMax(value);
 					else
 						if (this.IsAutoApply)
@@ -648,25 +648,25 @@ namespace PropertyChannels.ViewModel
 
 		private decimal ReferenceGainMax()
 		{
-			return (Reference as CStandardMicrophone).GainMax;
+			return (Reference?.GetRoomRObject() as CStandardMicrophone).GainMax;
 		}
 
 		private void SetCommonGainMax(decimal value)
 		{
-			foreach (CStandardMicrophone channel in _channels)
+			foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
 				channel.GainMax = value;
 		}
 
 		private void SetReferenceGainMax(decimal value)
 		{
-			(Reference as CStandardMicrophone).GainMax = value;
+			(Reference?.GetRoomRObject() as CStandardMicrophone).GainMax = value;
 		}
 
 		private void SetGroupGainMax(decimal value)
 		{
 			Reference.GroupID = GroupID;
 			Reference.GroupName = ChannelName;
-			(Reference as CStandardMicrophone).GainMax = value;
+			(Reference?.GetRoomRObject() as CStandardMicrophone).GainMax = value;
 			Reference.GroupName = string.Empty;
 			Reference.GroupID = 0;
 		}
@@ -682,7 +682,7 @@ namespace PropertyChannels.ViewModel
 				//make sure we were not automaticly set
 				if (!_remoteChange)
 				{
-					if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.NotSet)
+					if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
 						SetGroupGainMin(value);
 					else
 						if (this.IsAutoApply)
@@ -695,25 +695,25 @@ namespace PropertyChannels.ViewModel
 
 		private decimal ReferenceGainMin()
 		{
-			return (Reference as CStandardMicrophone).GainMin;
+			return (Reference?.GetRoomRObject() as CStandardMicrophone).GainMin;
 		}
 
 		private void SetCommonGainMin(decimal value)
 		{
-			foreach (CStandardMicrophone channel in _channels)
+			foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
 				channel.GainMin = value;
 		}
 
 		private void SetReferenceGainMin(decimal value)
 		{
-			(Reference as CStandardMicrophone).GainMin = value;
+			(Reference?.GetRoomRObject() as CStandardMicrophone).GainMin = value;
 		}
 
 		private void SetGroupGainMin(decimal value)
 		{
 			Reference.GroupID = GroupID;
 			Reference.GroupName = ChannelName;
-			(Reference as CStandardMicrophone).GainMin = value;
+			(Reference?.GetRoomRObject() as CStandardMicrophone).GainMin = value;
 			Reference.GroupName = string.Empty;
 			Reference.GroupID = 0;
 		}
@@ -738,7 +738,7 @@ namespace PropertyChannels.ViewModel
 			decimal max = 0;
 
 
-			foreach (CStandardMicrophone channel in _channels)
+			foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				if (first)
 				{
@@ -768,7 +768,7 @@ namespace PropertyChannels.ViewModel
 			decimal max = 0;
 			decimal min = 0;
 
-			foreach (CStandardMicrophone channel in _channels)
+			foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				if (first)
 				{
@@ -793,7 +793,7 @@ namespace PropertyChannels.ViewModel
 				//make sure we were not automaticly set
 				if (!_remoteChange)
 				{
-					if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.NotSet)
+					if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
 						SetGroupCoarseGain(value);
 					else
 						if (this.IsAutoApply)
@@ -810,13 +810,13 @@ namespace PropertyChannels.ViewModel
 		/// </summary>
 		private byte ReferenceCoarseGain()
 		{
-			SetPreGainMeterRange((decimal)(Reference as CStandardMicrophone).CoarseGain);
-			return (Reference as CStandardMicrophone).CoarseGain;
+			SetPreGainMeterRange((decimal)(Reference?.GetRoomRObject() as CStandardMicrophone).CoarseGain);
+			return (Reference?.GetRoomRObject() as CStandardMicrophone).CoarseGain;
 		}
 
 		private void SetCommonCoarseGain(byte value)
 		{
-			foreach (CStandardMicrophone channel in _channels)
+			foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				channel.CoarseGain = value;
 				// The value is the same on every pass, so recalculating the range once per channel
@@ -827,7 +827,7 @@ namespace PropertyChannels.ViewModel
 
 		private void SetReferenceCoarseGain(byte value)
 		{
-			(Reference as IRStandardMicrophone).CoarseGain = value;
+			(Reference?.GetRoomRObject() as IRStandardMicrophone).CoarseGain = value;
 			SetPreGainMeterRange((decimal)value);
 		}
 
@@ -835,7 +835,7 @@ namespace PropertyChannels.ViewModel
 		{
 			Reference.GroupID = GroupID;
 			Reference.GroupName = ChannelName;
-			(Reference as IRStandardMicrophone).CoarseGain = value;
+			(Reference?.GetRoomRObject() as IRStandardMicrophone).CoarseGain = value;
 			Reference.GroupName = string.Empty;
 			Reference.GroupID = 0;
 			SetPreGainMeterRange((decimal)value);
@@ -858,7 +858,7 @@ namespace PropertyChannels.ViewModel
 			bool first = true;
 			float val = 0;
 
-			foreach (CStandardMicrophone channel in _channels)
+			foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				if (first)
 				{
@@ -883,7 +883,7 @@ namespace PropertyChannels.ViewModel
 				//make sure we were not automaticly set
 				if (!_remoteChange)
 				{
-					if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.NotSet)
+					if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
 						SetGroupPhantomPowerEnable(value);
 					else
 						if (this.IsAutoApply)
@@ -903,7 +903,7 @@ namespace PropertyChannels.ViewModel
 			{
 				bool first = true;
 				byte val = 0;
-				foreach (CStandardMicrophone channel in _channels)
+				foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
 				{
 					if (first)
 					{
@@ -920,27 +920,27 @@ namespace PropertyChannels.ViewModel
 
 		private EActiveState ReferencePhantomPowerEnable()
 		{
-			return (Reference as CStandardMicrophone).PhantomPowerEnable.ByteToIsCheckedState();
+			return (Reference?.GetRoomRObject() as CStandardMicrophone).PhantomPowerEnable.ByteToIsCheckedState();
 		}
 
 		private void SetCommonPhantomPowerEnable(EActiveState value)
 		{
 			byte byteValue = value.ActiveStateToByte();
 
-			foreach (CStandardMicrophone channel in _channels)
+			foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
 				channel.PhantomPowerEnable = byteValue;
 		}
 
 		private void SetReferencePhantomPowerEnable(EActiveState value)
 		{
-			(Reference as IRStandardMicrophone).PhantomPowerEnable = value.ActiveStateToByte();
+			(Reference?.GetRoomRObject() as IRStandardMicrophone).PhantomPowerEnable = value.ActiveStateToByte();
 		}
 
 		private void SetGroupPhantomPowerEnable(EActiveState value)
 		{
 			Reference.GroupID = GroupID;
 			Reference.GroupName = ChannelName;
-			(Reference as IRStandardMicrophone).PhantomPowerEnable = value.ActiveStateToByte();
+			(Reference?.GetRoomRObject() as IRStandardMicrophone).PhantomPowerEnable = value.ActiveStateToByte();
 			Reference.GroupName = string.Empty;
 			Reference.GroupID = 0;
 		}
@@ -954,7 +954,7 @@ namespace PropertyChannels.ViewModel
 			// than NoFilter. Only Reference is checked.
 			get
 			{
-				foreach (CFilter filt in (Reference as IHaveRFilters).Filters)
+				foreach (CFilter filt in (Reference?.GetRoomRObject() as IHaveRFilters).Filters)
 					if (filt.FilterType != (byte)EFilterType.NoFilter && filt.Enable == 1)
 						return EActiveState.On;
 				return EActiveState.Off;
@@ -971,9 +971,9 @@ namespace PropertyChannels.ViewModel
 			// With one channel or none, the inner loop does not run.
 			get
 			{
-				for (int i = 0; i < (Reference as IHaveRFilters).Filters.Count; i++)
+				for (int i = 0; i < (Reference?.GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
 					for (int j = 1; j < _channels.Count; j++)
-						if (!(_channels[j] as IHaveRFilters).Filters[i].FilterEquals((_channels[0] as IHaveRFilters).Filters[i]))
+						if (!(_channels[j].GetRoomRObject() as IHaveRFilters).Filters[i].FilterEquals((_channels[0].GetRoomRObject() as IHaveRFilters).Filters[i]))
 							return true;
 				return false;
 			}
@@ -1004,7 +1004,7 @@ namespace PropertyChannels.ViewModel
                 decimal target = 0;
                 ushort attack = 0;
                 decimal threshold = 0;
-                foreach (CStandardMicrophone channel in _channels)
+                foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -1029,7 +1029,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceAutomaticGainControlStatus()
         {
-            return (Reference as CStandardMicrophone).AGC.Enable.ByteToIsCheckedState();
+            return (Reference?.GetRoomRObject() as CStandardMicrophone).AGC.Enable.ByteToIsCheckedState();
         }
 
 		//
@@ -1043,7 +1043,7 @@ namespace PropertyChannels.ViewModel
 				//make sure we were not automaticly set
 				if (!_remoteChange)
 				{
-					if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.NotSet)
+					if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
 						SetGroupAgcAlcMode(value);
 					else if (this.IsAutoApply)
 						SetCommonAgcAlcMode(value);
@@ -1067,7 +1067,7 @@ namespace PropertyChannels.ViewModel
 				bool first = true;
 				byte val = 0;
 
-				foreach (CStandardMicrophone channel in _channels)
+				foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
 				{
 					if (first)
 					{
@@ -1085,25 +1085,25 @@ namespace PropertyChannels.ViewModel
 
 		private byte ReferenceAgcAlcMode()
 		{
-			return (Reference as CStandardMicrophone).AgcAlcMode;
+			return (Reference?.GetRoomRObject() as CStandardMicrophone).AgcAlcMode;
 		}
 		
 		private void SetCommonAgcAlcMode(byte value)
 		{
-			foreach (CStandardMicrophone channel in _channels)
+			foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
 				channel.AgcAlcMode = value;
 		}
 
 		private void SetReferenceAgcAlcMode(byte value)
 		{
-			(Reference as CStandardMicrophone).AgcAlcMode = value;
+			(Reference?.GetRoomRObject() as CStandardMicrophone).AgcAlcMode = value;
 		}
 
 		private void SetGroupAgcAlcMode(byte value)
 		{
 			Reference.GroupID = GroupID;
 			Reference.GroupName = ChannelName;
-			(Reference as CStandardMicrophone).AgcAlcMode = value;
+			(Reference?.GetRoomRObject() as CStandardMicrophone).AgcAlcMode = value;
 			Reference.GroupName = string.Empty;
 			Reference.GroupID = 0;
 		}
@@ -1129,7 +1129,7 @@ namespace PropertyChannels.ViewModel
 
 				foreach (IWPropertyChannel channel in _channels)
 				{
-					IHaveRGate gateProps = (IHaveRGate)channel;
+					IHaveRGate gateProps = (IHaveRGate)channel.GetRoomRObject();
 
 					if (first)
 					{
@@ -1178,34 +1178,34 @@ namespace PropertyChannels.ViewModel
 
 		public decimal PostProcessMeterLevel
 		{
-			get { return (Reference as CStandardMicrophone).PostProcessMeter.Level; }
+			get { return (Reference?.GetRoomRObject() as CStandardMicrophone).PostProcessMeter.Level; }
 		}
 
 		public decimal PostGainMeterLevel
 		{
-			get { return (Reference as CStandardMicrophone).PostGainMeter.Level; }
+			get { return (Reference?.GetRoomRObject() as CStandardMicrophone).PostGainMeter.Level; }
 		}
 
 		public decimal PreGainMeterLevel
 		{
-			get { return (Reference as CStandardMicrophone).PreGainMeter.Level; }
+			get { return (Reference?.GetRoomRObject() as CStandardMicrophone).PreGainMeter.Level; }
 		}
 
 		public decimal PostGateMeterLevel
 		{
-			get { return (Reference as CStandardMicrophone).PostGateMeter.Level; }
+			get { return (Reference?.GetRoomRObject() as CStandardMicrophone).PostGateMeter.Level; }
 		}
 
 		public EAudioPresenceValue AudioPresenceValue
 		{
-			get { return (EAudioPresenceValue)(Reference as CStandardMicrophone).AudioPresence.PresenceValue; }
+			get { return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CStandardMicrophone).AudioPresence.PresenceValue; }
 		}
 
 		public EActiveState GatePresenceValue
 		{
 			get
 			{
-				switch ((EAudioPresenceValue)(Reference as CStandardMicrophone).GatePresence.PresenceValue)
+				switch ((EAudioPresenceValue)(Reference?.GetRoomRObject() as CStandardMicrophone).GatePresence.PresenceValue)
 				{
 					case EAudioPresenceValue.Active:
 						return EActiveState.On;
@@ -1246,7 +1246,7 @@ namespace PropertyChannels.ViewModel
 				//make sure we were not automaticly set
 				if (!_remoteChange)
 				{
-					if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.NotSet)
+					if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
 						SetGroupSigGenEnabled(value);
 					else
 						if (this.IsAutoApply)
@@ -1265,7 +1265,7 @@ namespace PropertyChannels.ViewModel
 				byte val = 0;
 				foreach (IWPropertyChannel channel in _channels)
 				{
-					IHaveRSignalGenerator gainProps = (IHaveRSignalGenerator)channel;
+					IHaveRSignalGenerator gainProps = (IHaveRSignalGenerator)channel.GetRoomRObject();
 
 					if (first)
 					{
@@ -1285,7 +1285,7 @@ namespace PropertyChannels.ViewModel
 		/// </summary>
 		private bool ReferenceSigGenEnabled()
 		{
-			return (Reference as IHaveRSignalGenerator).SignalGenerator.Enable == 1;
+			return (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Enable == 1;
 		}
 
 		private void SetCommonSigGenEnabled(bool value)
@@ -1294,21 +1294,21 @@ namespace PropertyChannels.ViewModel
 
 			foreach (IWPropertyChannel channel in _channels)
 			{
-				IHaveRSignalGenerator gainProps = (IHaveRSignalGenerator)channel;
+				IHaveRSignalGenerator gainProps = (IHaveRSignalGenerator)channel.GetRoomRObject();
 				gainProps.SignalGenerator.Enable = byteValue;
 			}
 		}
 
 		private void SetReferenceSigGenEnabled(bool value)
 		{
-			(Reference as IHaveRSignalGenerator).SignalGenerator.Enable = ((bool?)value).BoolToByte();
+			(Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Enable = ((bool?)value).BoolToByte();
 		}
 
 		private void SetGroupSigGenEnabled(bool value)
 		{
 			Reference.GroupID = GroupID;
 			Reference.GroupName = ChannelName;
-			(Reference as IHaveRSignalGenerator).SignalGenerator.Enable = ((bool?)value).BoolToByte();
+			(Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Enable = ((bool?)value).BoolToByte();
 			Reference.GroupName = string.Empty;
 			Reference.GroupID = 0;
 		}
@@ -1328,7 +1328,7 @@ namespace PropertyChannels.ViewModel
 				ESignalGeneratorType signalGeneratorType = 0;
 				foreach (IWPropertyChannel channel in _channels)
 				{
-					IHaveRSignalGenerator signalProps = (IHaveRSignalGenerator)channel;
+					IHaveRSignalGenerator signalProps = (IHaveRSignalGenerator)channel.GetRoomRObject();
 
 					if (first)
 					{
@@ -1369,7 +1369,7 @@ namespace PropertyChannels.ViewModel
 				// make sure we were not automaticly set
 				if (!_remoteChange)
 				{
-					if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.NotSet)
+					if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
 						SetGroupGateMode(value);
 					else
 						if (this.IsAutoApply)
@@ -1387,18 +1387,18 @@ namespace PropertyChannels.ViewModel
 
 		private byte RefGateMode()
 		{
-			return (Reference as IHaveRGate).Gate.GateMode;
+			return (Reference?.GetRoomRObject() as IHaveRGate).Gate.GateMode;
 		}
 
 		private void SetReferenceGateMode(byte value)
 		{
-			(Reference as IHaveRGate).Gate.GateMode = value;
+			(Reference?.GetRoomRObject() as IHaveRGate).Gate.GateMode = value;
 		}
 
 		private void SetCommonGateMode(byte value)
 		{
 			foreach (IWPropertyChannel channel in _channels)
-				(channel as IHaveRGate).Gate.GateMode = value;
+				(channel.GetRoomRObject() as IHaveRGate).Gate.GateMode = value;
 		}
 
 		/// <summary>
@@ -1407,11 +1407,11 @@ namespace PropertyChannels.ViewModel
 		/// </summary>
 		private void SetGroupGateMode(byte value)
 		{
-			(Reference as IHaveRGate).Gate.GroupID = GroupID;
-			(Reference as IHaveRGate).Gate.GroupName = ChannelName;
-			(Reference as IHaveRGate).Gate.GateMode = value;
-			(Reference as IHaveRGate).Gate.GroupName = string.Empty;
-			(Reference as IHaveRGate).Gate.GroupID = 0;
+			(Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupID = GroupID;
+			(Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupName = ChannelName;
+			(Reference?.GetRoomRObject() as IHaveRGate).Gate.GateMode = value;
+			(Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupName = string.Empty;
+			(Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupID = 0;
 		}
 
 		//
@@ -1523,15 +1523,15 @@ namespace PropertyChannels.ViewModel
 		// 
 		public uint ChannelSourceID
         {
-            get { return (Reference as CStandardMicrophone).ChannelSourceID; }
+            get { return (Reference?.GetRoomRObject() as CStandardMicrophone).ChannelSourceID; }
             set
             {
 				if (!_remoteChange)
 				{
 					// The new source is first released from whichever channel holds it. The change
 					// is then stored, and every editor is told to rebuild its list.
-					Config.UnassignChannelSource(value, (Reference as CStandardMicrophone).ModelID);
-					(Reference as CStandardMicrophone).ChannelSourceID = value;
+					Config.UnassignChannelSource(value, (Reference?.GetRoomRObject() as CStandardMicrophone).ModelID);
+					(Reference?.GetRoomRObject() as CStandardMicrophone).ChannelSourceID = value;
 					Config.RefreshChannelSourceLists();
 				}
 				// Raised even for remote changes, so the digital-mode display follows the model.
@@ -1569,7 +1569,7 @@ namespace PropertyChannels.ViewModel
 				bool first = true;
 				byte micDelayEnabled = 0;
 				decimal micDelay = 0;
-				foreach (CStandardMicrophone channel in _channels)
+				foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
 				{
 					if (first)
 					{
@@ -1588,7 +1588,7 @@ namespace PropertyChannels.ViewModel
 
 		private EActiveState ReferenceMicDelayStatus()
 		{
-			return (Reference as CStandardMicrophone).MicDelay.Enable.ByteToIsCheckedState();
+			return (Reference?.GetRoomRObject() as CStandardMicrophone).MicDelay.Enable.ByteToIsCheckedState();
 		}
 
 
@@ -1606,7 +1606,7 @@ namespace PropertyChannels.ViewModel
                 // group.
                 if (_propertyType == EPropertyType.AdHoc && IsAutoApply || _propertyType == EPropertyType.Group)
                 {
-                    foreach (CStandardMicrophone channel in _channels)
+                    foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                     {
                         isAssigned = AlreadyAssignedToGatingGroup(channel);
                         if (isAssigned)
@@ -1655,7 +1655,7 @@ namespace PropertyChannels.ViewModel
                 bool first = true;
                 bool val = false;
 
-                foreach (CStandardMicrophone channel in _channels)
+                foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -1673,12 +1673,12 @@ namespace PropertyChannels.ViewModel
 
         private bool ReferenceLineInput()
         {
-            return (Reference as CStandardMicrophone).LineInput;
+            return (Reference?.GetRoomRObject() as CStandardMicrophone).LineInput;
         }
 
         private void SetCommonLineInput(bool value)
         {
-            foreach (CStandardMicrophone channel in _channels)
+            foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.LineInput = value;
 
@@ -1703,21 +1703,21 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceLineInput(bool value)
         {
-            (Reference as CStandardMicrophone).LineInput = value;
+            (Reference?.GetRoomRObject() as CStandardMicrophone).LineInput = value;
 
             // Templates store the flag only. They do not send it to the device and do not change
             // gating groups.
             if (_propertyType == EPropertyType.Template)
                 return;
 
-            Config.SendConfigureAsLineInputChanged((Reference as CStandardMicrophone).ModelID, value);
+            Config.SendConfigureAsLineInputChanged((Reference?.GetRoomRObject() as CStandardMicrophone).ModelID, value);
 
             if (value)
             {
                 List<GatingGroupProps> gatingGroupsToRemoveFrom = Config.GetAllGatingGroupPropObj().Where((gatingG) =>
-                    gatingG.MemberMicIDs.Contains((Reference as CStandardMicrophone).ModelID)).ToList();
+                    gatingG.MemberMicIDs.Contains((Reference?.GetRoomRObject() as CStandardMicrophone).ModelID)).ToList();
 
-                Config.RemoveMemberFromGatingGroups((Reference as CStandardMicrophone).ModelID, gatingGroupsToRemoveFrom);
+                Config.RemoveMemberFromGatingGroups((Reference?.GetRoomRObject() as CStandardMicrophone).ModelID, gatingGroupsToRemoveFrom);
             }
         }
 
@@ -1726,7 +1726,7 @@ namespace PropertyChannels.ViewModel
             get
             {
                 // Disable line input check box in dialog view mode.
-                return !(EditMode == EEditMode.ViewOnly);
+                return !(EditMode == EEditMode.Runtime);
             }
         }
 		#endregion
@@ -1786,26 +1786,26 @@ namespace PropertyChannels.ViewModel
         {
             UIServices.SetBusyState();
 
-            if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.NotSet)
+            if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (this._channels.Count > 0)
                 {
 					Reference.GroupID = GroupID;
 					Reference.GroupName = ChannelName;
-					(Reference as CStandardMicrophone).Gain = (Reference as CStandardMicrophone).Gain;
-					(Reference as CStandardMicrophone).GainMax = (Reference as CStandardMicrophone).GainMax;
-					(Reference as CStandardMicrophone).GainMin = (Reference as CStandardMicrophone).GainMin;
+					(Reference?.GetRoomRObject() as CStandardMicrophone).Gain = (Reference?.GetRoomRObject() as CStandardMicrophone).Gain;
+					(Reference?.GetRoomRObject() as CStandardMicrophone).GainMax = (Reference?.GetRoomRObject() as CStandardMicrophone).GainMax;
+					(Reference?.GetRoomRObject() as CStandardMicrophone).GainMin = (Reference?.GetRoomRObject() as CStandardMicrophone).GainMin;
 					Reference.GroupName = string.Empty;
 					Reference.GroupID = 0;
 				}
             }
             else
             {
-                foreach (CStandardMicrophone channel in _channels)
+                foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channel.Gain = (Reference as CStandardMicrophone).Gain;
-                    channel.GainMax = (Reference as CStandardMicrophone).GainMax;
-                    channel.GainMin = (Reference as CStandardMicrophone).GainMin;
+                    channel.Gain = (Reference?.GetRoomRObject() as CStandardMicrophone).Gain;
+                    channel.GainMax = (Reference?.GetRoomRObject() as CStandardMicrophone).GainMax;
+                    channel.GainMin = (Reference?.GetRoomRObject() as CStandardMicrophone).GainMin;
                 }
             }
             RaisePropertyChanged("GainIndeterminate");
@@ -1833,22 +1833,22 @@ namespace PropertyChannels.ViewModel
 		{
 			UIServices.SetBusyState();
 
-			if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.NotSet)
+			if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
 			{
 				if (this._channels.Count > 0)
 				{
 					Reference.GroupID = GroupID;
 					Reference.GroupName = ChannelName;
-					(Reference as IRStandardMicrophone).CoarseGain = (Reference as IRStandardMicrophone).CoarseGain;
+					(Reference?.GetRoomRObject() as IRStandardMicrophone).CoarseGain = (Reference?.GetRoomRObject() as IRStandardMicrophone).CoarseGain;
 					Reference.GroupName = string.Empty;
 					Reference.GroupID = 0;
 				}
 			}
 			else
 			{
-				foreach (CStandardMicrophone channel in _channels)
+				foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
 				{
-					(channel as IRStandardMicrophone).CoarseGain = (Reference as IRStandardMicrophone).CoarseGain;
+					(channel as IRStandardMicrophone).CoarseGain = (Reference?.GetRoomRObject() as IRStandardMicrophone).CoarseGain;
 				}
 			}
 
@@ -1873,21 +1873,21 @@ namespace PropertyChannels.ViewModel
         {
             UIServices.SetBusyState();
 
-            if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.NotSet)
+            if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (this._channels.Count > 0)
                 {
 					Reference.GroupID = GroupID;
 					Reference.GroupName = ChannelName;
-					(Reference as CStandardMicrophone).Mute = (Reference as CStandardMicrophone).Mute;
+					(Reference?.GetRoomRObject() as CStandardMicrophone).Mute = (Reference?.GetRoomRObject() as CStandardMicrophone).Mute;
 					Reference.GroupName = string.Empty;
 					Reference.GroupID = 0;
 				}
             }
             else
             {
-                foreach (CStandardMicrophone channel in _channels)
-                    channel.Mute = (Reference as CStandardMicrophone).Mute;
+                foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
+                    channel.Mute = (Reference?.GetRoomRObject() as CStandardMicrophone).Mute;
             }
 
             RaisePropertyChanged("MuteIndeterminate");
@@ -1911,21 +1911,21 @@ namespace PropertyChannels.ViewModel
         {
             UIServices.SetBusyState();
 
-            if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.NotSet)
+            if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (this._channels.Count > 0)
                 {
 					Reference.GroupID = GroupID;
 					Reference.GroupName = ChannelName;
-					(Reference as IRStandardMicrophone).PhantomPowerEnable = (Reference as IRStandardMicrophone).PhantomPowerEnable;
+					(Reference?.GetRoomRObject() as IRStandardMicrophone).PhantomPowerEnable = (Reference?.GetRoomRObject() as IRStandardMicrophone).PhantomPowerEnable;
 					Reference.GroupName = string.Empty;
 					Reference.GroupID = 0;
 				}
             }
             else
             {
-                foreach (IRStandardMicrophone channel in _channels)
-                    channel.PhantomPowerEnable = (Reference as IRStandardMicrophone).PhantomPowerEnable;
+                foreach (IRStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
+                    channel.PhantomPowerEnable = (Reference?.GetRoomRObject() as IRStandardMicrophone).PhantomPowerEnable;
             }
 
             RaisePropertyChanged("PhantomPowerEnableIndeterminate");
@@ -1948,7 +1948,7 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefFilterCommand(object e)
         {
             UIServices.SetBusyState();
-            if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.NotSet)
+            if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (this._channels.Count > 0)
                 {
@@ -1956,13 +1956,13 @@ namespace PropertyChannels.ViewModel
 					Reference.GroupName = ChannelName;
 					// The loop count comes from channel 0's filters but indexes Reference's
 					// filters. The two are assumed to have the same number of filters.
-					for (int i = 0; i < (_channels[0] as IHaveRFilters).Filters.Count; i++)
+					for (int i = 0; i < (_channels[0].GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
 					{
-						(Reference as IHaveRFilters).Filters[i].GroupID = GroupID;
-						(Reference as IHaveRFilters).Filters[i].GroupName = ChannelName;
-						(Reference as IHaveRFilters).Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
-						(Reference as IHaveRFilters).Filters[i].GroupName = string.Empty;
-						(Reference as IHaveRFilters).Filters[i].GroupID = 0;
+						(Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = GroupID;
+						(Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = ChannelName;
+						(Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
+						(Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = string.Empty;
+						(Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = 0;
 					}
 					Reference.GroupName = string.Empty;
 					Reference.GroupID = 0;
@@ -1970,10 +1970,10 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (IHaveRFilters channel in _channels)
+                foreach (IHaveRFilters channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     for (int i = 0; i < channel.Filters.Count; i++)
-                        channel.Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
+                        channel.Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
                 }
             }
 
@@ -1999,22 +1999,22 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefAGCCommand(object e)
         {
             UIServices.SetBusyState();
-            if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.NotSet)
+            if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (this._channels.Count > 0)
                 {
-					(Reference as IHaveRAutomaticGainControl).AGC.GroupID = GroupID;
-					(Reference as IHaveRAutomaticGainControl).AGC.GroupName = ChannelName;
-					(Reference as IHaveRAutomaticGainControl).AGC.SetPayloadData((Reference as IHaveRAutomaticGainControl).AGC.Payload, true, true);
-					(Reference as IHaveRAutomaticGainControl).AGC.GroupName = string.Empty;
-					(Reference as IHaveRAutomaticGainControl).AGC.GroupID = 0;
+					(Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupID = GroupID;
+					(Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupName = ChannelName;
+					(Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.SetPayloadData((Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Payload, true, true);
+					(Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupName = string.Empty;
+					(Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupID = 0;
 				}
             }
             else
             {
-                foreach (IHaveRAutomaticGainControl channel in _channels)
+                foreach (IHaveRAutomaticGainControl channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channel.AGC.SetPayloadData((Reference as IHaveRAutomaticGainControl).AGC.Payload, true, true);
+                    channel.AGC.SetPayloadData((Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Payload, true, true);
                 }
             }
             RaisePropertyChanged("AutomaticGainControlIndeterminate");
@@ -2044,16 +2044,16 @@ namespace PropertyChannels.ViewModel
         {
             // Unlike the other apply commands, this one has no group branch and no busy state. It
             // writes gate fields to every channel one by one.
-            foreach (CStandardMicrophone channel in _channels)
+            foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                channel.Gate.GateMode = (Reference as CStandardMicrophone).Gate.GateMode;
-                channel.Gate.GateHold = (Reference as CStandardMicrophone).Gate.GateHold;
-                channel.Gate.GateRatio = (Reference as CStandardMicrophone).Gate.GateRatio;
-                channel.Gate.OffAttenuation = (Reference as CStandardMicrophone).Gate.OffAttenuation;
-                channel.Gate.DecayRate = (Reference as CStandardMicrophone).Gate.DecayRate;
-                channel.Gate.AdaptiveAmbientEnable = (Reference as CStandardMicrophone).Gate.AdaptiveAmbientEnable;
-                channel.Gate.AmbientLevel = (Reference as CStandardMicrophone).Gate.AmbientLevel;
-                channel.Gate.ChairmanOverrideEnable = (Reference as CStandardMicrophone).Gate.ChairmanOverrideEnable;
+                channel.Gate.GateMode = (Reference?.GetRoomRObject() as CStandardMicrophone).Gate.GateMode;
+                channel.Gate.GateHold = (Reference?.GetRoomRObject() as CStandardMicrophone).Gate.GateHold;
+                channel.Gate.GateRatio = (Reference?.GetRoomRObject() as CStandardMicrophone).Gate.GateRatio;
+                channel.Gate.OffAttenuation = (Reference?.GetRoomRObject() as CStandardMicrophone).Gate.OffAttenuation;
+                channel.Gate.DecayRate = (Reference?.GetRoomRObject() as CStandardMicrophone).Gate.DecayRate;
+                channel.Gate.AdaptiveAmbientEnable = (Reference?.GetRoomRObject() as CStandardMicrophone).Gate.AdaptiveAmbientEnable;
+                channel.Gate.AmbientLevel = (Reference?.GetRoomRObject() as CStandardMicrophone).Gate.AmbientLevel;
+                channel.Gate.ChairmanOverrideEnable = (Reference?.GetRoomRObject() as CStandardMicrophone).Gate.ChairmanOverrideEnable;
             }
         }
 
@@ -2081,10 +2081,10 @@ namespace PropertyChannels.ViewModel
             // channel.
             foreach (IWPropertyChannel channel in _channels)
             {
-                ((IHaveRSignalGenerator)channel).SignalGenerator.SignalGeneratorType = (Reference as IHaveRSignalGenerator).SignalGenerator.SignalGeneratorType;
-                ((IHaveRSignalGenerator)channel).SignalGenerator.Enable = (Reference as IHaveRSignalGenerator).SignalGenerator.Enable;
-                ((IHaveRSignalGenerator)channel).SignalGenerator.Frequency = (Reference as IHaveRSignalGenerator).SignalGenerator.Frequency;
-                ((IHaveRSignalGenerator)channel).SignalGenerator.Amplitude = (Reference as IHaveRSignalGenerator).SignalGenerator.Amplitude;
+                ((IHaveRSignalGenerator)channel.GetRoomRObject()).SignalGenerator.SignalGeneratorType = (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.SignalGeneratorType;
+                ((IHaveRSignalGenerator)channel.GetRoomRObject()).SignalGenerator.Enable = (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Enable;
+                ((IHaveRSignalGenerator)channel.GetRoomRObject()).SignalGenerator.Frequency = (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Frequency;
+                ((IHaveRSignalGenerator)channel.GetRoomRObject()).SignalGenerator.Amplitude = (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Amplitude;
             }
         }
 
@@ -2110,22 +2110,22 @@ namespace PropertyChannels.ViewModel
         {
             UIServices.SetBusyState();
 
-            if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.NotSet)
+            if (this._propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (this._channels.Count > 0)
                 {
-					(Reference as IHaveRMicDelay).MicDelay.GroupID = GroupID;
-					(Reference as IHaveRMicDelay).MicDelay.GroupName = ChannelName;
-					(Reference as IHaveRMicDelay).MicDelay.SetPayloadData((Reference as IHaveRMicDelay).MicDelay.Payload, true, true);
-					(Reference as IHaveRMicDelay).MicDelay.GroupName = string.Empty;
-					(Reference as IHaveRMicDelay).MicDelay.GroupID = 0;
+					(Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.GroupID = GroupID;
+					(Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.GroupName = ChannelName;
+					(Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.SetPayloadData((Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.Payload, true, true);
+					(Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.GroupName = string.Empty;
+					(Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.GroupID = 0;
 				}
             }
             else
             {
-                foreach (IHaveRMicDelay channel in _channels)
+                foreach (IHaveRMicDelay channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channel.MicDelay.SetPayloadData((Reference as IHaveRMicDelay).MicDelay.Payload, true, true);
+                    channel.MicDelay.SetPayloadData((Reference?.GetRoomRObject() as IHaveRMicDelay).MicDelay.Payload, true, true);
                 }
             }
 
@@ -2192,7 +2192,7 @@ namespace PropertyChannels.ViewModel
 
 			// when off line the min didn't change
             if (!AreMetersAvailable)
-                (Reference as CStandardMicrophone).PreGainMeter.Level = MinValue;
+                (Reference?.GetRoomRObject() as CStandardMicrophone).PreGainMeter.Level = MinValue;
         }
 
 		#region Dialog handling
