@@ -818,10 +818,10 @@ namespace PropertyChannels.ViewModel
                 {
                     if (filter.FilterType != 0 && filter.Enable == 1)
                     {
-                        return EActiveState.Enabled;
+                        return EActiveState.On;
                     }
                 }
-                return EActiveState.Disabled;
+                return EActiveState.Off;
             }
         }
 

@@ -627,10 +627,10 @@ namespace PropertyChannels.ViewModel
                 switch ((EAudioPresenceValue)(this.Reference?.GetRoomRObject() as CDialogMicrophone).GatePresence.PresenceValue)
                 {
                     default:
-                    case EAudioPresenceValue.NoAudio:
-                        return EActiveState.Inactive;
-                    case EAudioPresenceValue.AudioPresent:
-                        return EActiveState.Active;
+                    case EAudioPresenceValue.ENone:
+                        return EActiveState.Off;
+                    case EAudioPresenceValue.EPresent:
+                        return EActiveState.On;
                 }
             }
         }

@@ -1330,12 +1330,12 @@ namespace PropertyChannels.ViewModel
                     {
                         if (filter.Enable == 1)
                         {
-                            return EActiveState.Active;
+                            return EActiveState.On;
                         }
                     }
                 }
 
-                return EActiveState.Inactive;
+                return EActiveState.Off;
             }
         }
 
@@ -1652,17 +1652,15 @@ namespace PropertyChannels.ViewModel
             {
                 EAudioPresenceValue val = (EAudioPresenceValue)((Reference?.GetRoomRObject() as CHuddleMicrophone).GatePresence.PresenceValue);
 
-                // Both Invalid and unknown values are shown as an inactive gate. Only GateOpen
-                // lights it.
+                // Unknown values are shown as an inactive gate. Only EPresent (gate open) lights
+                // it.
                 switch (val)
                 {
-                    case EAudioPresenceValue.Invalid:
-                        return EActiveState.Inactive;
-                    case EAudioPresenceValue.GateOpen:
-                        return EActiveState.Active;
-                    case EAudioPresenceValue.GateClosed:
+                    case EAudioPresenceValue.EPresent:
+                        return EActiveState.On;
+                    case EAudioPresenceValue.ENone:
                     default:
-                        return EActiveState.Inactive;
+                        return EActiveState.Off;
                 }
             }
         }
@@ -2950,7 +2948,7 @@ namespace PropertyChannels.ViewModel
             if (isLineInput)
             {
                 //When linear input is ON we disable phantom power, coarse gain, gain, echo cancel and noise cancel.
-                this.PhantomPowerEnable = EActiveState.Inactive;
+                this.PhantomPowerEnable = EActiveState.Off;
                 this.CoarseGain = (byte)0;
                 this.Gain = decimal.Zero;
                 this.EchoCancelEnable = false;

@@ -75,7 +75,7 @@ namespace PropertyChannels.ViewModel
         /// <summary>
         /// Read through to the resource on every access, unlike the cached gate values.
         /// </summary>
-        public string Name { get { return Resource.ChannelName; } }
+        public string Name { get { return Resource.Name; } }
 
         public byte GateMode { get; private set; }
 

@@ -1,6 +1,7 @@
 namespace PropertyChannels.ViewModel
 {
     using global::RmrProtocol_V10;
+    using EEditMode = RoomRWrappers.Interfaces.EEditMode;
     using PropertyChannels.Enumerations;
     using PropertyChannels.Helpers;
     using PropertyChannels.Properties;
@@ -92,17 +93,17 @@ namespace PropertyChannels.ViewModel
                     // last matching check sets the title.
                     if (_propertyBase is Interfaces.IPropertyGroup)
                     {
-                        dlg.Title = string.Format("{0} {1} ({2})", Resources.DelayDlgTitle, (_propertyBase as Interfaces.IPropertyGroup).GroupName, Reference.ChannelName);
+                        dlg.Title = string.Format("{0} {1} ({2})", Resources.DelayDlgTitle, (_propertyBase as Interfaces.IPropertyGroup).GroupName, Reference.Name);
                     }
 
                     if (_propertyBase is Interfaces.IPropertyAdHocGroup)
                     {
-                        dlg.Title = string.Format("{0} {1} ({2})", Resources.DelayDlgTitle, global::Common.Properties.Resources.CombinedChannelLabel, Reference.ChannelName);
+                        dlg.Title = string.Format("{0} {1} ({2})", Resources.DelayDlgTitle, global::Common.Properties.Resources.CombinedChannelLabel, Reference.Name);
                     }
                     
                     if (_propertyBase is  Interfaces.IPropertyChannel)
                     {
-                        dlg.Title = string.Format("{0} {1}", Resources.DelayDlgTitle, Reference.ChannelName);
+                        dlg.Title = string.Format("{0} {1}", Resources.DelayDlgTitle, Reference.Name);
                     }
 
                     // ShowDialog blocks until the dialog closes, so the constructor returns only

@@ -287,13 +287,13 @@ namespace PropertyChannels.ViewModel
             {
                 case nameof(CSignalGenerator.Enable):
                 case nameof(CSignalGenerator.Frequency):
-                case nameof(CSignalGenerator.SweepRate):
+                case "SweepRate":
                 case nameof(CSignalGenerator.Amplitude):
                 case nameof(CSignalGenerator.SignalGeneratorType):
-                case nameof(CSignalGenerator.SweepStartFrequency):
-                case nameof(CSignalGenerator.SweepRepeat):
-                case nameof(CSignalGenerator.SweepEndFrequency):
-                case nameof(CSignalGenerator.SweepIncrementFrequency):
+                case "SweepStartFrequency":
+                case "SweepRepeat":
+                case "SweepEndFrequency":
+                case "SweepIncrementFrequency":
                     RaisePropertyChanged(nameof(SigGenEnabled));
                     RaisePropertyChanged(nameof(SignalGeneratorIndeterminate));
                     break;
@@ -354,11 +354,11 @@ namespace PropertyChannels.ViewModel
                     RaisePropertyChanged(nameof(AgcAlcMode));
                     break;
 
-                case nameof(CMicrophone.OffAttenuation):
-                case nameof(CMicrophone.ChairmanOverrideEnable):
-                case nameof(CMicrophone.DecayRate):
-                case nameof(CMicrophone.AmbientLevel):
-                case nameof(CMicrophone.AdaptiveAmbientEnable):
+                case "OffAttenuation":
+                case "ChairmanOverrideEnable":
+                case "DecayRate":
+                case "AmbientLevel":
+                case "AdaptiveAmbientEnable":
                     // This name is raised as a string, and only bindings to that exact name are
                     // refreshed.
                     RaisePropertyChanged("GateStatus");
@@ -374,35 +374,35 @@ namespace PropertyChannels.ViewModel
                     RaisePropertyChanged(String.Empty);
                     break;
 
-                case nameof(CMicrophone.PostProcessMeterLevel):
+                case "PostProcessMeterLevel":
                     RaisePropertyChanged(e.PropertyName);
                     break;
 
-                case nameof(CMicrophone.PostGainMeterLevel):
+                case "PostGainMeterLevel":
                     RaisePropertyChanged(e.PropertyName);
                     break;
 
-                case nameof(CMicrophone.PreGainMeterLevel):
+                case "PreGainMeterLevel":
                     RaisePropertyChanged(e.PropertyName);
                     break;
 
-                case nameof(CMicrophone.PostGateMeterLevel):
+                case "PostGateMeterLevel":
                     RaisePropertyChanged(e.PropertyName);
                     break;
 
-                case nameof(CMicrophone.ERLMeterLevel):
+                case "ERLMeterLevel":
                     RaisePropertyChanged(nameof(AecERLStatusLevel));
                     break;
 
-                case nameof(CMicrophone.AudioPresenceValue):
+                case "AudioPresenceValue":
                     RaisePropertyChanged(e.PropertyName);
                     break;
 
-                case nameof(CMicrophone.GatePresenceValue):
+                case "GatePresenceValue":
                     RaisePropertyChanged(e.PropertyName);
                     break;
 
-                case nameof(CMicrophone.Microphone):
+                case "Microphone":
                     // A change of the microphone as a whole refreshes every binding, for the same
                     // reason.
                     RaisePropertyChanged(String.Empty);
@@ -412,7 +412,7 @@ namespace PropertyChannels.ViewModel
                     RaisePropertyChanged(nameof(SelectedChannelSource));
                     break;
 
-                case nameof(CMicrophone.RefreshChannelSourceList):
+                case "RefreshChannelSourceList":
                     // The list is rebuilt at once because the other sources' assignments changed,
                     // and both the list and its visibility are raised.
                     RebuildChannelSourceList(); // Does not wait for view to open as done during construction.
@@ -437,14 +437,14 @@ namespace PropertyChannels.ViewModel
             _remoteChange = true;
             switch (e.PropertyName)
             {
-                case nameof(CAGC.AutomaticGainControlEnable):
+                case "AutomaticGainControlEnable":
                 // The AGC handler also reacts to the microphone's Gain and AutomaticGainControl
                 // names.
                 case nameof(CMicrophone.Gain):
-                case nameof(CAGC.Threshold):
-                case nameof(CAGC.Target):
-                case nameof(CAGC.Attack):
-                case nameof(CMicrophone.AutomaticGainControl):
+                case "Threshold":
+                case "Target":
+                case "Attack":
+                case "AutomaticGainControl":
                     RaisePropertyChanged(nameof(AutomaticGainControlStatus));
                     RaisePropertyChanged(nameof(AutomaticGainControlIndeterminate));
                     break;
@@ -482,7 +482,7 @@ namespace PropertyChannels.ViewModel
                 case nameof(CFilter.FilterSlope):
                 case nameof(CFilter.FilterSubType):
                 case nameof(CFilter.Enable):
-                case nameof(CFilter.Filter):
+                case "Filter":
                     RaisePropertyChanged(nameof(FilterStatus));
                     RaisePropertyChanged(nameof(FiltersIndeterminate));
                     break;
@@ -1504,9 +1504,9 @@ namespace PropertyChannels.ViewModel
             {
                 // NOTE - Converting a custom enum to a common one because needed by the view.
                 EAudioPresenceValue value = (EAudioPresenceValue)(Reference?.GetRoomRObject() as CMicrophone).GatePresence.PresenceValue;
-                // The view needs an on/off state. None and Below are shown as Off, and every other
+                // The view needs an on/off state. ENone is shown as Off, and every other
                 // presence value as On.
-                if (value == EAudioPresenceValue.None || value == EAudioPresenceValue.Below)
+                if (value == EAudioPresenceValue.ENone)
                 {
                     return C1_WPFControlsLibrary.ControlsCommon.EActiveState.Off;
                 }
@@ -2036,7 +2036,7 @@ namespace PropertyChannels.ViewModel
             // With the HideUsed filter on, sources already taken elsewhere are removed. The
             // current channel's own source ID is passed in so that the lookup can take it into
             // account.
-            if (Settings.Default.ListFilter == EListFilterType.HideUsed)
+            if (Settings.Default.ListFilter == EListFilterType.Available)
             {
                 List<uint> UsedChannels = (Config as Config).UsedChannelSourceIDs((Reference?.GetRoomRObject() as CMicrophone).ChannelSourceID);
                 channelIDs.RemoveAll(x => UsedChannels.Contains(x));
@@ -2219,7 +2219,7 @@ namespace PropertyChannels.ViewModel
                 // we need to check if any instance item belongs to a Gating Group.
                 if ((_propertyType == Enumerations.EPropertyType.AdHoc && IsAutoApply) || _propertyType == Enumerations.EPropertyType.Group)
                 {
-                    foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
+                    foreach (IWPropertyChannel channel in _channels)
                     {
                         alreadyAssignedOnAMember = AlreadyAssignedToGatingGroup(channel);
 
@@ -2263,6 +2263,11 @@ namespace PropertyChannels.ViewModel
                 RaisePropertyChanged(nameof(LineInput));
                 RaisePropertyChanged(nameof(LineInputIndeterminate));
             }
+        }
+
+        private List<GatingGroupProps> GetGatingGroupsWhereMicIsMemberOf(IWPropertyChannel channel)
+        {
+            return Config.GetAllGatingGroupPropObj().Where(gatingG => gatingG.MemberMicIDs.Contains(channel.ID)).ToList();
         }
 
         private bool AlreadyAssignedToGatingGroup(IWPropertyChannel channel)

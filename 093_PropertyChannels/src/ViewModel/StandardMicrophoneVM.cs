@@ -1207,9 +1207,9 @@ namespace PropertyChannels.ViewModel
 			{
 				switch ((EAudioPresenceValue)(Reference?.GetRoomRObject() as CStandardMicrophone).GatePresence.PresenceValue)
 				{
-					case EAudioPresenceValue.Active:
+					case EAudioPresenceValue.EPresent:
 						return EActiveState.On;
-					case EAudioPresenceValue.NotActive:
+					case EAudioPresenceValue.ENone:
 					default:
 						return EActiveState.Off;
 				}
@@ -1448,9 +1448,9 @@ namespace PropertyChannels.ViewModel
 			_channelSourceList.Add(new ChannelSource(0, "Connector"));
 
 			List<uint> ids = PhysicalRoom.GetChannelsForSourceOrDeliveryRouting(
-																Reference.ModelID, Subroom.ID);
+																Reference.ID, Subroom.ID);
 			// Filter already assigned
-			if (ConsolePreferences.Properties.Settings.Default.ListFilter == EListFilterType.UnUsedOnly)
+			if (ConsolePreferences.Properties.Settings.Default.ListFilter == EListFilterType.Available)
 			{
 				
 				// Sources used by other channels are removed, but this channel's current source is
@@ -1606,7 +1606,7 @@ namespace PropertyChannels.ViewModel
                 // group.
                 if (_propertyType == EPropertyType.AdHoc && IsAutoApply || _propertyType == EPropertyType.Group)
                 {
-                    foreach (CStandardMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
+                    foreach (IWPropertyChannel channel in _channels)
                     {
                         isAssigned = AlreadyAssignedToGatingGroup(channel);
                         if (isAssigned)

@@ -6,6 +6,8 @@ namespace RoomRWrappers.Enumerations
     /// </summary>
     public enum EAudioPresenceValue : byte
     {
-        ENone = 0
+        ENone = 0,
+        // 093's panels: audio heard on the channel, or its gate open
+        EPresent = 1
     }
 }
