@@ -66,7 +66,7 @@ namespace Model
             return _cGatingGroupProps.SetValue(setValue.LocationID, setValue.PropertyID, C1Packet.BytesToObject(setValue.PropertyTypeID, setValue.ValueArray));
         }
 
-        internal CGatingGroupProps GetRmrObject()
+        public CGatingGroupProps GetRmrObject()
         {
             CGatingGroupProps cGatingGroupProps = new CGatingGroupProps(_cGatingGroupProps);
             cGatingGroupProps.MicIDs = MemberMicIDs.Select(id => new CIDList { ID = id }).ToArray();

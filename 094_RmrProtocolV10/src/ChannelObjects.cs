@@ -88,9 +88,18 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Child<CGate>("Gate");
+            // 093's panels: whether the transmitter's own mute switch is on (the ID is the
+            // project's own)
+            Property<Byte>("HardwareMuteStatus", 0x00093001, (Byte)0);
         }
 
         public CGate Gate { get { return GetChild<CGate>("Gate"); } set { SetChild("Gate", value); } }
+
+        public Byte HardwareMuteStatus
+        {
+            get { return Get<Byte>("HardwareMuteStatus"); }
+            set { Set("HardwareMuteStatus", value); }
+        }
     }
 
     /// <summary>

@@ -22,6 +22,14 @@ namespace RmrProtocol_V10
             // 051_VellaRel: what the file up-converter reads and converts.
             Child<CCompressor>("Compressor");
             Property<bool>("LineInput", 0x00050001, false);
+            // 093's panels: the echo canceller's reference gain, as the huddle microphone's
+            Property<Decimal>("RefGain", 0x00030022, 0m);
+        }
+
+        public Decimal RefGain
+        {
+            get { return Get<Decimal>("RefGain"); }
+            set { Set("RefGain", value); }
         }
 
         // 050_FileAudit: whether the microphone input takes a line-level source, which its audit

@@ -926,7 +926,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private EActiveState ReferenceAutomaticGainControlStatus()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CBasicMicrophone).AGCEnable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CBasicMicrophone).AGC.Enable);
         }
      // automatic gain control indeterminate
         public  bool    AutomaticGainControlIndeterminate

@@ -825,7 +825,7 @@ namespace PropertyChannels.ViewModel
 
             Model.LogicalComponent lc = this.Subroom.GetLogicalComponent(microphone.ModelID);
 
-            Dialog20DeviceSettingsDlgVM deviceSettingsVM = new Dialog20DeviceSettingsDlgVM(Kernel, microphone.CommandConsumer, lc.PlinkDeviceID, EditMode, lc.Index);
+            Dialog20DeviceSettingsDlgVM deviceSettingsVM = new Dialog20DeviceSettingsDlgVM(Kernel, microphone.CommandConsumer, lc.PlinkDeviceID, (RmrProtocol_V10.EEditMode)EditMode, lc.Index);
 
             Dialog20SettingsDlg deviceSettingsDlg = new Dialog20SettingsDlg()
             {

@@ -3,6 +3,7 @@ using PropertyChannels.Enumerations;
 using PropertyChannels.Helpers;
 using PropertyChannels.Interfaces;
 using RmrProtocol_V10;
+using ESignalGeneratorType = RoomRWrappers.Enumerations.ESignalGeneratorType;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
@@ -26,7 +27,7 @@ namespace PropertyChannels.ViewModel
         private bool _remoteChange;
         private decimal _maxValue;
         private decimal _minValue;
-        private CSignalGenerator _sigGenWrapper;
+        private RoomRWrappers.WSignalGenerator _sigGenWrapper;
 
         #endregion
 
@@ -650,7 +651,7 @@ namespace PropertyChannels.ViewModel
         /// The wrapper is looked up once from the kernel's live tools wrapper and cached; with no
         /// kernel, or no live tools wrapper yet, it returns null and tries again on the next read.
         /// </summary>
-        public CSignalGenerator SigGenWrapper
+        public RoomRWrappers.WSignalGenerator SigGenWrapper
         {
             get
             {

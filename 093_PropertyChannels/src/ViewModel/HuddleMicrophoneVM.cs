@@ -7,6 +7,8 @@ using PropertyChannels.Enumerations;
 using PropertyChannels.Helpers;
 using PropertyChannels.Interfaces;
 using RmrProtocol_V10;
+using ILiveToolsKernelWrapper = RoomRWrappers.Interfaces.ILiveToolsKernelWrapper;
+using ESignalGeneratorType = RoomRWrappers.Enumerations.ESignalGeneratorType;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -72,13 +74,13 @@ namespace PropertyChannels.ViewModel
             }
         }
 
-        private CSignalGenerator _sigGenWrapper;
+        private RoomRWrappers.WSignalGenerator _sigGenWrapper;
         /// <summary>
         /// The wrapper is fetched lazily from the kernel's live tools and cached once found. While
         /// the kernel or live tools are missing, this returns null and tries again on the next
         /// read.
         /// </summary>
-        public CSignalGenerator SigGenWrapper
+        public RoomRWrappers.WSignalGenerator SigGenWrapper
         {
             get
             {
@@ -1231,7 +1233,7 @@ namespace PropertyChannels.ViewModel
                 byte testPushToTalkEnableValue = 0;
                 decimal testPushToTalkThresholdValue = 0;
                 byte testNonLinearProcessingValue = 0;
-                short testRefGainValue = 0;
+                decimal testRefGainValue = 0;
 
                 foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {

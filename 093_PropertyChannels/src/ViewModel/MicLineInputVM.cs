@@ -7,6 +7,9 @@ using Model.Interfaces;
 using ModelDialogs;
 using PropertyChannels.Interfaces;
 using RmrProtocol_V10;
+using ILiveToolsKernelWrapper = RoomRWrappers.Interfaces.ILiveToolsKernelWrapper;
+using EFilterType = RoomRWrappers.Enumerations.EFilterType;
+using ESignalGeneratorType = RoomRWrappers.Enumerations.ESignalGeneratorType;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -38,7 +41,7 @@ namespace PropertyChannels.ViewModel
         /// <summary>
         /// Backing store for SigGenWrapper property.
         /// </summary>
-        private CSignalGenerator _sigGenWrapper;
+        private RoomRWrappers.WSignalGenerator _sigGenWrapper;
 
         /// <summary>
         /// Backing field for ChannelSourceList property.
@@ -1100,7 +1103,7 @@ namespace PropertyChannels.ViewModel
                 byte previousPushToTalkEnable = 0;
                 decimal previousPushToTalkThreshold = default(decimal);
                 byte previousNonLinearProcessing = 0;
-                short previousRefGain = 0;
+                decimal previousRefGain = 0;
 
                 foreach (CMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
@@ -1555,7 +1558,7 @@ namespace PropertyChannels.ViewModel
 
 
         #region SigGen Properties
-        public CSignalGenerator SigGenWrapper
+        public RoomRWrappers.WSignalGenerator SigGenWrapper
         {
             get
             {

@@ -10,6 +10,9 @@ using PropertyChannels.Helpers;
 using PropertyChannels.Interfaces;
 using PropertyChannels.Properties;
 using RmrProtocol_V10;
+using EFilterType = RoomRWrappers.Enumerations.EFilterType;
+using EGateMode = RoomRWrappers.Enumerations.EGateMode;
+using ESignalGeneratorType = RoomRWrappers.Enumerations.ESignalGeneratorType;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.ComponentModel;
@@ -955,7 +958,7 @@ namespace PropertyChannels.ViewModel
 			get
 			{
 				foreach (CFilter filt in (Reference?.GetRoomRObject() as IHaveRFilters).Filters)
-					if (filt.FilterType != (byte)EFilterType.NoFilter && filt.Enable == 1)
+					if (filt.FilterType != (byte)EFilterType.None && filt.Enable == 1)
 						return EActiveState.On;
 				return EActiveState.Off;
 			}
@@ -2277,7 +2280,7 @@ namespace PropertyChannels.ViewModel
                 CoarseGain = 0;
                 Gain = 0.0m;
                 AgcAlcMode = 0;
-                GateMode = (byte)EGate.Off;
+                GateMode = (byte)EGateMode.ManualOff;
             }
             else
             {
