@@ -50,7 +50,7 @@ namespace PropertyChannels.ViewModel
             _delays = new ObservableCollection<CMicDelay>();
             foreach (var iChannel in _channels)
             {
-                if (iChannel is IHaveRMicDelay haveDelay)
+                if (iChannel.GetRoomRObject() is IHaveRMicDelay haveDelay)
                 {
                     _delays.Add(haveDelay.MicDelay);
                     haveDelay.MicDelay.PropertyChanged += new PropertyChangedEventHandler(CMicDelay_PropertyChanged);
