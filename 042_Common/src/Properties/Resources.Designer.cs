@@ -526,6 +526,30 @@ namespace Common.Properties {
             }
         }
         
+        public static string Message_DeleteTemplate {
+            get {
+                return ResourceManager.GetString("Message_DeleteTemplate", resourceCulture);
+            }
+        }
+        
+        public static string Message_DeleteTemplateLibrary {
+            get {
+                return ResourceManager.GetString("Message_DeleteTemplateLibrary", resourceCulture);
+            }
+        }
+        
+        public static string Message_DisregardChanges {
+            get {
+                return ResourceManager.GetString("Message_DisregardChanges", resourceCulture);
+            }
+        }
+        
+        public static string Message_TemplateNameInUse {
+            get {
+                return ResourceManager.GetString("Message_TemplateNameInUse", resourceCulture);
+            }
+        }
+        
         public static string Message_SecureErase_Failure {
             get {
                 return ResourceManager.GetString("Message_SecureErase_Failure", resourceCulture);
@@ -721,6 +745,18 @@ namespace Common.Properties {
         public static string Title_Delete {
             get {
                 return ResourceManager.GetString("Title_Delete", resourceCulture);
+            }
+        }
+        
+        public static string Title_DisregardChanges {
+            get {
+                return ResourceManager.GetString("Title_DisregardChanges", resourceCulture);
+            }
+        }
+        
+        public static string Title_Error {
+            get {
+                return ResourceManager.GetString("Title_Error", resourceCulture);
             }
         }
         
@@ -1245,5 +1281,28 @@ namespace Common.Properties {
                 return ResourceManager.GetString("WouldYouLikeToInstallNowQuestionMark", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   093's channel-type icons, which the tree holds no images for: blank 16x16 placeholders.
+        /// </summary>
+        public static System.Drawing.Bitmap BeamformingMic => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap BluetoothRx => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap BluetoothTx => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap DanteRx => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap DanteTx => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap DialogMic => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap Fader => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap Input => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap Output => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap ProcessingBlock => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap RoomLinkIn => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap RoomLinkOut => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap Speaker => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap TelcoRx => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap TelcoTx => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap USBRx => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap USBTx => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap VoIPRx => new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Bitmap VoIPTx => new System.Drawing.Bitmap(16, 16);
     }
 }

@@ -8,6 +8,8 @@ namespace RoomRWrappers.Enumerations
     {
         ENone = 0,
         // 093's panels: audio heard on the channel, or its gate open
-        EPresent = 1
+        EPresent = 1,
+        // 093's presence colours: the audio clipping
+        Clipping = 2
     }
 }
