@@ -129,7 +129,7 @@ namespace Model
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(e.PropertyName == "LastMic" ? "LastMicPriority" : e.PropertyName));
         }
 
-        internal CGatingGroupProps GetRmrObject()
+        public CGatingGroupProps GetRmrObject()
         {
             CGatingGroupProps cGatingGroupProps = new CGatingGroupProps(_cGatingGroupProps);
             cGatingGroupProps.MicIDs = MemberMicIDs.Select(id => new CIDList { ID = id }).ToArray();
