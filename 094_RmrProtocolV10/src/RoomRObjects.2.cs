@@ -29,15 +29,15 @@ namespace RmrProtocol_V10
             set { Set("TalkerHeight", value); }
         }
 
-        public Byte X
+        public Decimal X
         {
-            get { return Get<Byte>("X"); }
+            get { return Get<Decimal>("X"); }
             set { Set("X", value); }
         }
 
-        public Byte Y
+        public Decimal Y
         {
-            get { return Get<Byte>("Y"); }
+            get { return Get<Decimal>("Y"); }
             set { Set("Y", value); }
         }
     }

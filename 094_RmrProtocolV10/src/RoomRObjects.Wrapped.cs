@@ -704,8 +704,8 @@ namespace RmrProtocol_V10
             Property<Byte>("BeamWidth", 0x000300F4, 0);
             Property<Byte>("Mute", 0x00030004, 0);
             Property<Byte>("TalkerHeight", 0x000300F5, 0);
-            Property<Byte>("X", 0x000300F6, 0);
-            Property<Byte>("Y", 0x000300F7, 0);
+            Property<Decimal>("X", 0x000300F6, 0m);
+            Property<Decimal>("Y", 0x000300F7, 0m);
         }
 
         public Byte Enable

@@ -1315,7 +1315,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object CTDBeamFormingMicrophone of the protocol library.
     /// </summary>
-    public class CCTDBeamFormingMicrophone : CRoomRObj
+    public partial class CCTDBeamFormingMicrophone : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1217; } }
 

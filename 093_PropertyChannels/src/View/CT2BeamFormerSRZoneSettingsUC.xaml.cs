@@ -3,9 +3,7 @@ using System.Windows.Controls;
 using System.Windows.Media.Effects;
 using ViewModelSupport;
 using Model;
-using System.Net.Http.Headers;
 using System.Windows.Interop;
-using ControlSupport;
 namespace PropertyChannels.View
 {
 	/// <summary>

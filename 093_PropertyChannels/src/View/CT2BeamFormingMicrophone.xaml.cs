@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Effects;
-using System.Net.Http.Headers;
-using ControlSupport;
 namespace PropertyChannels.View
 {
 	/// <summary>

@@ -26,7 +26,7 @@ namespace PropertyChannels.ViewModel
                 if (_DevSettingsVM.CT2BFUnits == EMeasurementUnits.Meters)
                     return _InternalHeight;
 
-                return Common.ConvertFeetToMeters(_InternalHeight);
+                return Helpers.Common.ConvertFeetToMeters(_InternalHeight);
             }
             set
             {

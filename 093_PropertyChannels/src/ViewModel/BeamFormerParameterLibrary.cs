@@ -35,5 +35,5 @@ namespace PropertyChannels.ViewModel {
     /// Obsolete, but only a warning is given, not an error.
     /// </summary>
     [Obsolete ("Use RoutePropertiesUpdateHandler", false)]
-    public delegate void UpdateRoutePropertiesHandler(string newAttenuation, Common.Selterel.CrosspointType newCpt, bool? isMute);
+    public delegate void UpdateRoutePropertiesHandler(string newAttenuation, Common.Utahsystem.CrosspointType newCpt, bool? isMute);
 }

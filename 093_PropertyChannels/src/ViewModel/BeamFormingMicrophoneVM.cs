@@ -147,7 +147,7 @@ namespace PropertyChannels.ViewModel
             // added to or removed from the group later.
             _channels.CollectionChanged += new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
 
-            foreach (CBeamFormingMicrophone channel in _channels)
+            foreach (CBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 // The channel, its noise cancellation, its filters and its gate each raise their
                 // own PropertyChanged. All four need a handler, or edits to those parts never
@@ -181,9 +181,9 @@ namespace PropertyChannels.ViewModel
             // calls must stay paired with those.
             if (AreMetersAvailable)
             {
-                (Reference as CBeamFormingMicrophone).MetersEnable = true;
-                (Reference as CBeamFormingMicrophone).AudioPresence.Enable = true;
-                (Reference as CBeamFormingMicrophone).GatePresence.Enable = true;
+                (Reference?.GetRoomRObject() as CBeamFormingMicrophone).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CBeamFormingMicrophone).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CBeamFormingMicrophone).GatePresence.Enable = true;
             }
         }
 
@@ -198,9 +198,9 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CBeamFormingMicrophone).MetersEnable = false;
-                (Reference as CBeamFormingMicrophone).AudioPresence.Enable = false;
-                (Reference as CBeamFormingMicrophone).GatePresence.Enable = false;
+                (Reference?.GetRoomRObject() as CBeamFormingMicrophone).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CBeamFormingMicrophone).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CBeamFormingMicrophone).GatePresence.Enable = false;
             }
 
             // remove all event handlers
@@ -209,7 +209,7 @@ namespace PropertyChannels.ViewModel
             // the same target compare equal.
             _propertyBase.PropertyChanged -= new PropertyChangedEventHandler(property_PropertyChanged);
 
-            foreach (CBeamFormingMicrophone channel in _channels)
+            foreach (CBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
 
@@ -230,9 +230,9 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CBeamFormingMicrophone).MetersEnable = false;
-                (Reference as CBeamFormingMicrophone).AudioPresence.Enable = false;
-                (Reference as CBeamFormingMicrophone).GatePresence.Enable = false;
+                (Reference?.GetRoomRObject() as CBeamFormingMicrophone).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CBeamFormingMicrophone).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CBeamFormingMicrophone).GatePresence.Enable = false;
             }
         }
 
@@ -240,9 +240,9 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CBeamFormingMicrophone).MetersEnable = true;
-                (Reference as CBeamFormingMicrophone).AudioPresence.Enable = true;
-                (Reference as CBeamFormingMicrophone).GatePresence.Enable = true;
+                (Reference?.GetRoomRObject() as CBeamFormingMicrophone).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CBeamFormingMicrophone).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CBeamFormingMicrophone).GatePresence.Enable = true;
             }
         }
 
@@ -259,7 +259,7 @@ namespace PropertyChannels.ViewModel
             // A Reset action leaves both lists null, so neither branch runs then.
             if (e.NewItems != null)
             {
-                foreach (CBeamFormingMicrophone item in e.NewItems)
+                foreach (CBeamFormingMicrophone item in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     item.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
                     item.Gate.PropertyChanged += new PropertyChangedEventHandler(Gate_PropertyChanged);
@@ -272,7 +272,7 @@ namespace PropertyChannels.ViewModel
 
             if (e.OldItems != null)
             {
-                foreach (CBeamFormingMicrophone item in e.OldItems)
+                foreach (CBeamFormingMicrophone item in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     item.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
                     item.Gate.PropertyChanged -= new PropertyChangedEventHandler(Gate_PropertyChanged);
@@ -519,7 +519,7 @@ namespace PropertyChannels.ViewModel
                 bool first = true;
                 byte value = 0;
 
-                foreach (CBeamFormingMicrophone channel in _channels)
+                foreach (CBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -536,14 +536,14 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceMute()
         {
-            return Common.ByteToIsCheckedState((Reference as CBeamFormingMicrophone).Mute);
+            return Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CBeamFormingMicrophone).Mute);
         }
 
         private void SetCommonMute(EActiveState value)
         {
             byte uiValue = Common.ActiveStateToByte(value);
 
-            foreach (CBeamFormingMicrophone channel in _channels)
+            foreach (CBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.Mute = uiValue;
             }
@@ -551,7 +551,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceMute(EActiveState value)
         {
-            (Reference as CBeamFormingMicrophone).Mute = Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CBeamFormingMicrophone).Mute = Common.ActiveStateToByte(value);
         }
 
         /// <summary>
@@ -562,7 +562,7 @@ namespace PropertyChannels.ViewModel
         {
             Reference.GroupID = this.GroupID;
             Reference.GroupName = this.ChannelName;
-            (Reference as CBeamFormingMicrophone).Mute = Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CBeamFormingMicrophone).Mute = Common.ActiveStateToByte(value);
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -595,24 +595,24 @@ namespace PropertyChannels.ViewModel
         }
         private decimal ReferenceGain()
         {
-            return (Reference as CBeamFormingMicrophone).Gain;
+            return (Reference?.GetRoomRObject() as CBeamFormingMicrophone).Gain;
         }
         private void SetCommonGain(decimal value)
         {
-            foreach (CBeamFormingMicrophone channel in _channels)
+            foreach (CBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.Gain = value;
             }
         }
         private void SetReferenceGain(decimal value)
         {
-            (Reference as CBeamFormingMicrophone).Gain = value;
+            (Reference?.GetRoomRObject() as CBeamFormingMicrophone).Gain = value;
         }
         private void SetGroupGain(decimal value)
         {
             Reference.GroupID = this.GroupID;
             Reference.GroupName = this.ChannelName;
-            (Reference as CBeamFormingMicrophone).Gain = value;
+            (Reference?.GetRoomRObject() as CBeamFormingMicrophone).Gain = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -653,11 +653,11 @@ namespace PropertyChannels.ViewModel
         }
         private decimal ReferenceGainMax()
         {
-            return (Reference as CBeamFormingMicrophone).GainMax;
+            return (Reference?.GetRoomRObject() as CBeamFormingMicrophone).GainMax;
         }
         private void SetCommonGainMax(decimal value)
         {
-            foreach (CBeamFormingMicrophone channel in _channels)
+            foreach (CBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.GainMax = value;
             }
@@ -665,13 +665,13 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGainMax(decimal value)
         {
-            (Reference as CBeamFormingMicrophone).GainMax = value;
+            (Reference?.GetRoomRObject() as CBeamFormingMicrophone).GainMax = value;
         }
         private void SetGroupGainMax(decimal value)
         {
             Reference.GroupID = this.GroupID;
             Reference.GroupName = this.ChannelName;
-            (Reference as CBeamFormingMicrophone).GainMax = value;
+            (Reference?.GetRoomRObject() as CBeamFormingMicrophone).GainMax = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -704,24 +704,24 @@ namespace PropertyChannels.ViewModel
         }
         private decimal ReferenceGainMin()
         {
-            return (Reference as CBeamFormingMicrophone).GainMin;
+            return (Reference?.GetRoomRObject() as CBeamFormingMicrophone).GainMin;
         }
         private void SetCommonGainMin(decimal value)
         {
-            foreach (CBeamFormingMicrophone channel in _channels)
+            foreach (CBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.GainMin = value;
             }
         }
         private void SetReferenceGainMin(decimal value)
         {
-            (Reference as CBeamFormingMicrophone).GainMin = value;
+            (Reference?.GetRoomRObject() as CBeamFormingMicrophone).GainMin = value;
         }
         private void SetGroupGainMin(decimal value)
         {
             Reference.GroupID = this.GroupID;
             Reference.GroupName = this.ChannelName;
-            (Reference as CBeamFormingMicrophone).GainMin = value;
+            (Reference?.GetRoomRObject() as CBeamFormingMicrophone).GainMin = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -747,7 +747,7 @@ namespace PropertyChannels.ViewModel
             decimal gainMin = 0;
             decimal gainMax = 0;
 
-            foreach (CBeamFormingMicrophone channel in _channels)
+            foreach (CBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -781,7 +781,7 @@ namespace PropertyChannels.ViewModel
             decimal gainMax = 0;
             decimal gainMin = 0;
 
-            foreach (CBeamFormingMicrophone channel in _channels)
+            foreach (CBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -808,7 +808,7 @@ namespace PropertyChannels.ViewModel
         }
         private EActiveState ReferenceAcousticEchoCancellerStatus()
         {
-            return Common.ByteToIsCheckedState((Reference as CBeamFormingMicrophone).HDEchoCancelEnable);
+            return Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CBeamFormingMicrophone).HDEchoCancelEnable);
         }
 
         /// <summary>
@@ -825,7 +825,7 @@ namespace PropertyChannels.ViewModel
                 byte nonLinearProcessing = 0;
                 short refGain = 0;
 
-                foreach (CBeamFormingMicrophone channel in _channels)
+                foreach (CBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -866,7 +866,7 @@ namespace PropertyChannels.ViewModel
                 byte enable = 0;
                 byte noiseCancellationLevel = 0;
 
-                foreach (CBeamFormingMicrophone channel in _channels)
+                foreach (CBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -885,7 +885,7 @@ namespace PropertyChannels.ViewModel
         }
         private EActiveState ReferenceNoiseCancellerStatus()
         {
-            return Common.ByteToIsCheckedState((Reference as CBeamFormingMicrophone).NoiseCancellation.Enable);
+            return Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CBeamFormingMicrophone).NoiseCancellation.Enable);
         }
 
         /// <summary>
@@ -897,7 +897,7 @@ namespace PropertyChannels.ViewModel
             // the reference channel's filters are inspected.
             get
             {
-                foreach (CFilter filter in (Reference as IHaveRFilters).Filters)
+                foreach (CFilter filter in (Reference?.GetRoomRObject() as IHaveRFilters).Filters)
                 {
                     if (filter.FilterType != 0 && filter.Enable == 1) return EActiveState.Active;
                 }
@@ -912,12 +912,12 @@ namespace PropertyChannels.ViewModel
             {
                 // The reference channel's filter count bounds the index for every channel, so
                 // every channel is indexed up to that count.
-                for (int i = 0; i < (Reference as IHaveRFilters).Filters.Count; ++i)
+                for (int i = 0; i < (Reference?.GetRoomRObject() as IHaveRFilters).Filters.Count; ++i)
                 {
                     //Start on 1 as first channel is used to compare against the rest.
                     for (int j = 1; j < _channels.Count; ++j)
                     {
-                        if (!(_channels[j] as IHaveRFilters).Filters[i].FilterEquals((_channels[0] as IHaveRFilters).Filters[i])) return true;
+                        if (!(_channels[j].GetRoomRObject() as IHaveRFilters).Filters[i].FilterEquals((_channels[0].GetRoomRObject() as IHaveRFilters).Filters[i])) return true;
                     }
                 }
 
@@ -957,7 +957,7 @@ namespace PropertyChannels.ViewModel
         {
             // The reference's current setting is re-applied through the same routing as the
             // AutomaticLevelControl setter. In auto apply mode this copies it to all channels.
-            EActiveState refAecALC = Common.ByteToIsCheckedState((Reference as CBeamFormingMicrophone).AutomaticLevelControlEnable);
+            EActiveState refAecALC = Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CBeamFormingMicrophone).AutomaticLevelControlEnable);
 
             if (!_remoteChange)
             {
@@ -1010,7 +1010,7 @@ namespace PropertyChannels.ViewModel
                 bool first = true;
                 byte value = 0;
 
-                foreach (CBeamFormingMicrophone channel in _channels)
+                foreach (CBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -1027,20 +1027,20 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceAutomaticLevelControl()
         {
-            return Common.ByteToIsCheckedState((Reference as CBeamFormingMicrophone).AutomaticLevelControlEnable);
+            return Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CBeamFormingMicrophone).AutomaticLevelControlEnable);
         }
         private void SetCommonAutomaticLevelControl(EActiveState value)
         {
             byte uiValue = Common.ActiveStateToByte(value);
 
-            foreach (CBeamFormingMicrophone channel in _channels)
+            foreach (CBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.AutomaticLevelControlEnable = uiValue;
             }
         }
         private void SetReferenceAutomaticLevelControl(EActiveState value)
         {
-            (Reference as CBeamFormingMicrophone).AutomaticLevelControlEnable = Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CBeamFormingMicrophone).AutomaticLevelControlEnable = Common.ActiveStateToByte(value);
         }
         /// <summary>
         /// Same tag, write, untag sequence as the other group setters, with the name set before the
@@ -1050,7 +1050,7 @@ namespace PropertyChannels.ViewModel
         {
             Reference.GroupName = this.ChannelName;
             Reference.GroupID = this.GroupID;
-            (Reference as CBeamFormingMicrophone).AutomaticLevelControlEnable = Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CBeamFormingMicrophone).AutomaticLevelControlEnable = Common.ActiveStateToByte(value);
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -1075,7 +1075,7 @@ namespace PropertyChannels.ViewModel
                 byte adaptiveAmbientEnable = 0;
                 byte chairmanOverrideEnable = 0;
 
-                foreach (IHaveRGate channel in _channels)
+                foreach (IHaveRGate channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -1125,7 +1125,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CBeamFormingMicrophone).PostGateMeter.Level;
+                return (Reference?.GetRoomRObject() as CBeamFormingMicrophone).PostGateMeter.Level;
             }
         }
         /// <summary>
@@ -1135,7 +1135,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CBeamFormingMicrophone).PostGainMeter.Level;
+                return (Reference?.GetRoomRObject() as CBeamFormingMicrophone).PostGainMeter.Level;
             }
         }
         /// <summary>
@@ -1145,7 +1145,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CBeamFormingMicrophone).PreGainMeter.Level;
+                return (Reference?.GetRoomRObject() as CBeamFormingMicrophone).PreGainMeter.Level;
             }
         }
         /// <summary>
@@ -1159,7 +1159,7 @@ namespace PropertyChannels.ViewModel
                 // floor value for the meter.
                 if (EditMode == EEditMode.Runtime)
                 {
-                    return (Reference as CBeamFormingMicrophone).ERLMeter.Level;
+                    return (Reference?.GetRoomRObject() as CBeamFormingMicrophone).ERLMeter.Level;
                 }
                 else return -99;
             }
@@ -1172,7 +1172,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (EAudioPresenceValue)(Reference as CBeamFormingMicrophone).AudioPresence.PresenceValue;
+                return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CBeamFormingMicrophone).AudioPresence.PresenceValue;
             }
         }
         /// <summary>
@@ -1182,7 +1182,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                EAudioPresenceValue value = (EAudioPresenceValue)(Reference as CBeamFormingMicrophone).GatePresence.PresenceValue;
+                EAudioPresenceValue value = (EAudioPresenceValue)(Reference?.GetRoomRObject() as CBeamFormingMicrophone).GatePresence.PresenceValue;
 
                 // Both kinds of speech count as gate open. None and any other value count as
                 // closed.
@@ -1292,9 +1292,9 @@ namespace PropertyChannels.ViewModel
                 {
                     Reference.GroupID = this.GroupID;
                     Reference.GroupName = this.ChannelName;
-                    (Reference as CBeamFormingMicrophone).Gain = (Reference as CBeamFormingMicrophone).Gain;
-                    (Reference as CBeamFormingMicrophone).GainMax = (Reference as CBeamFormingMicrophone).GainMax;
-                    (Reference as CBeamFormingMicrophone).GainMin = (Reference as CBeamFormingMicrophone).GainMin;
+                    (Reference?.GetRoomRObject() as CBeamFormingMicrophone).Gain = (Reference?.GetRoomRObject() as CBeamFormingMicrophone).Gain;
+                    (Reference?.GetRoomRObject() as CBeamFormingMicrophone).GainMax = (Reference?.GetRoomRObject() as CBeamFormingMicrophone).GainMax;
+                    (Reference?.GetRoomRObject() as CBeamFormingMicrophone).GainMin = (Reference?.GetRoomRObject() as CBeamFormingMicrophone).GainMin;
 
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -1302,11 +1302,11 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (CBeamFormingMicrophone channel in _channels)
+                foreach (CBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channel.Gain = (Reference as CBeamFormingMicrophone).Gain;
-                    channel.GainMax = (Reference as CBeamFormingMicrophone).GainMax;
-                    channel.GainMin = (Reference as CBeamFormingMicrophone).GainMin;
+                    channel.Gain = (Reference?.GetRoomRObject() as CBeamFormingMicrophone).Gain;
+                    channel.GainMax = (Reference?.GetRoomRObject() as CBeamFormingMicrophone).GainMax;
+                    channel.GainMin = (Reference?.GetRoomRObject() as CBeamFormingMicrophone).GainMin;
                 }
             }
             // Raised explicitly because the mixed flag depends on all channels, not just on the
@@ -1345,16 +1345,16 @@ namespace PropertyChannels.ViewModel
                 {
                     Reference.GroupID = this.GroupID;
                     Reference.GroupName = this.ChannelName;
-                    ((Reference as CBeamFormingMicrophone).Mute) = ((Reference as CBeamFormingMicrophone).Mute);
+                    ((Reference?.GetRoomRObject() as CBeamFormingMicrophone).Mute) = ((Reference?.GetRoomRObject() as CBeamFormingMicrophone).Mute);
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CBeamFormingMicrophone channel in _channels)
+                foreach (CBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channel.Mute = ((Reference as CBeamFormingMicrophone).Mute);
+                    channel.Mute = ((Reference?.GetRoomRObject() as CBeamFormingMicrophone).Mute);
                 }
             }
             RaisePropertyChanged("MuteIndeterminate");
@@ -1396,15 +1396,15 @@ namespace PropertyChannels.ViewModel
                     // The loop is bounded by the first channel's filter count and writes each
                     // reference filter's payload back to itself. Each filter is tagged with the
                     // group for the write and untagged afterwards.
-                    for (int i = 0; i < (_channels[0] as IHaveRFilters).Filters.Count; i++)
+                    for (int i = 0; i < (_channels[0].GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                     {
-                        (Reference as IHaveRFilters).Filters[i].GroupID = this.GroupID;
-                        (Reference as IHaveRFilters).Filters[i].GroupName = this.ChannelName;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = this.GroupID;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = this.ChannelName;
 
-                        (Reference as IHaveRFilters).Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
 
-                        (Reference as IHaveRFilters).Filters[i].GroupName = string.Empty;
-                        (Reference as IHaveRFilters).Filters[i].GroupID = 0;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = string.Empty;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = 0;
                     }
 
                     Reference.GroupName = string.Empty;
@@ -1413,14 +1413,14 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (CBeamFormingMicrophone channel in _channels)
+                foreach (CBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     // Each channel receives a full payload copy of the reference filter at the
                     // same index. This needs the reference to have at least as many filters as the
                     // channel.
-                    for (int i = 0; i < (channel as IHaveRFilters).Filters.Count; i++)
+                    for (int i = 0; i < (channel.GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                     {
-                        (channel as IHaveRFilters).Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
+                        (channel.GetRoomRObject() as IHaveRFilters).Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
                     }
                 }
             }
@@ -1452,10 +1452,10 @@ namespace PropertyChannels.ViewModel
         {
             // Only enable and non-linear processing are copied. Echo cancel mode and reference
             // gain are left as they are on each channel.
-            foreach (CBeamFormingMicrophone channel in _channels)
+            foreach (CBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                channel.HDEchoCancelEnable = (Reference as CBeamFormingMicrophone).HDEchoCancelEnable;
-                channel.NonLinearProcessing = (Reference as CBeamFormingMicrophone).NonLinearProcessing;
+                channel.HDEchoCancelEnable = (Reference?.GetRoomRObject() as CBeamFormingMicrophone).HDEchoCancelEnable;
+                channel.NonLinearProcessing = (Reference?.GetRoomRObject() as CBeamFormingMicrophone).NonLinearProcessing;
             }
         }
         public bool CanApplyRefAECCommand(object e)
@@ -1484,10 +1484,10 @@ namespace PropertyChannels.ViewModel
         {
             // Copies enable and depth field by field. Each assignment raises its own change, which
             // refreshes the mixed flag through NoiseCancellation_PropertyChanged.
-            foreach (CBeamFormingMicrophone channel in _channels)
+            foreach (CBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                channel.NoiseCancellation.Enable = (Reference as CBeamFormingMicrophone).NoiseCancellation.Enable;
-                channel.NoiseCancellation.NoiseCancellationDepth = (Reference as CBeamFormingMicrophone).NoiseCancellation.NoiseCancellationDepth;
+                channel.NoiseCancellation.Enable = (Reference?.GetRoomRObject() as CBeamFormingMicrophone).NoiseCancellation.Enable;
+                channel.NoiseCancellation.NoiseCancellationDepth = (Reference?.GetRoomRObject() as CBeamFormingMicrophone).NoiseCancellation.NoiseCancellationDepth;
             }
         }
         public bool CanApplyRefNoiseCancellerCommand(object e)
@@ -1516,16 +1516,16 @@ namespace PropertyChannels.ViewModel
         {
             // Copies all eight gate fields that GateIndeterminate compares, so after the copy the
             // group no longer shows as mixed.
-            foreach (CBeamFormingMicrophone channel in _channels)
+            foreach (CBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                channel.Gate.GateMode = (Reference as CBeamFormingMicrophone).Gate.GateMode;
-                channel.Gate.GateHold = (Reference as CBeamFormingMicrophone).Gate.GateHold;
-                channel.Gate.GateRatio = (Reference as CBeamFormingMicrophone).Gate.GateRatio;
-                channel.Gate.OffAttenuation = (Reference as CBeamFormingMicrophone).Gate.OffAttenuation;
-                channel.Gate.DecayRate = (Reference as CBeamFormingMicrophone).Gate.DecayRate;
-                channel.Gate.AdaptiveAmbientEnable = (Reference as CBeamFormingMicrophone).Gate.AdaptiveAmbientEnable;
-                channel.Gate.AmbientLevel = (Reference as CBeamFormingMicrophone).Gate.AmbientLevel;
-                channel.Gate.ChairmanOverrideEnable = (Reference as CBeamFormingMicrophone).Gate.ChairmanOverrideEnable;
+                channel.Gate.GateMode = (Reference?.GetRoomRObject() as CBeamFormingMicrophone).Gate.GateMode;
+                channel.Gate.GateHold = (Reference?.GetRoomRObject() as CBeamFormingMicrophone).Gate.GateHold;
+                channel.Gate.GateRatio = (Reference?.GetRoomRObject() as CBeamFormingMicrophone).Gate.GateRatio;
+                channel.Gate.OffAttenuation = (Reference?.GetRoomRObject() as CBeamFormingMicrophone).Gate.OffAttenuation;
+                channel.Gate.DecayRate = (Reference?.GetRoomRObject() as CBeamFormingMicrophone).Gate.DecayRate;
+                channel.Gate.AdaptiveAmbientEnable = (Reference?.GetRoomRObject() as CBeamFormingMicrophone).Gate.AdaptiveAmbientEnable;
+                channel.Gate.AmbientLevel = (Reference?.GetRoomRObject() as CBeamFormingMicrophone).Gate.AmbientLevel;
+                channel.Gate.ChairmanOverrideEnable = (Reference?.GetRoomRObject() as CBeamFormingMicrophone).Gate.ChairmanOverrideEnable;
             }
         }
         public bool CanApplyRefGateCommand(object e)
@@ -1565,9 +1565,9 @@ namespace PropertyChannels.ViewModel
         {
             bool isIndeterminate = false;
 
-            IHaveRBFConfig reference = Reference as IHaveRBFConfig;
+            IHaveRBFConfig reference = Reference?.GetRoomRObject() as IHaveRBFConfig;
 
-            foreach (IHaveRBFConfig channel in _channels)
+            foreach (IHaveRBFConfig channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (channel.MuteOnCommand != reference.MuteOnCommand ||
                     channel.MuteOffCommand != reference.MuteOffCommand ||
@@ -1582,7 +1582,7 @@ namespace PropertyChannels.ViewModel
                     isIndeterminate = true;
                     break;
                 }
-                if (!isIndeterminate && (channel.BFMode == (byte)EBFMode.AwdOnly || (channel as CBeamFormingMicrophone).BFMode == (byte)EBFMode.LobeMode))
+                if (!isIndeterminate && (channel.BFMode == (byte)EBFMode.AwdOnly || (channel.GetRoomRObject() as CBeamFormingMicrophone).BFMode == (byte)EBFMode.LobeMode))
                     if (channel.BFZones[5].Enable != reference.BFZones[5].Enable)
                     {
                         isIndeterminate = true;
@@ -1618,18 +1618,18 @@ namespace PropertyChannels.ViewModel
         {
             // All six zones are copied whatever the mode, although the mixed check only looks at
             // zone 5 in two modes.
-            foreach (IHaveRBFConfig channel in _channels)
+            foreach (IHaveRBFConfig channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                channel.MuteOnCommand = (Reference as IHaveRBFConfig).MuteOnCommand;
-                channel.MuteOffCommand = (Reference as IHaveRBFConfig).MuteOffCommand;
-                channel.LedBlinkMode = (Reference as IHaveRBFConfig).LedBlinkMode;
-                channel.BFMode = (Reference as IHaveRBFConfig).BFMode;
-                channel.BFZones[0].Enable = (Reference as IHaveRBFZones).BFZones[0].Enable;
-                channel.BFZones[1].Enable = (Reference as IHaveRBFZones).BFZones[1].Enable;
-                channel.BFZones[2].Enable = (Reference as IHaveRBFZones).BFZones[2].Enable;
-                channel.BFZones[3].Enable = (Reference as IHaveRBFZones).BFZones[3].Enable;
-                channel.BFZones[4].Enable = (Reference as IHaveRBFZones).BFZones[4].Enable;
-                channel.BFZones[5].Enable = (Reference as IHaveRBFZones).BFZones[5].Enable;
+                channel.MuteOnCommand = (Reference?.GetRoomRObject() as IHaveRBFConfig).MuteOnCommand;
+                channel.MuteOffCommand = (Reference?.GetRoomRObject() as IHaveRBFConfig).MuteOffCommand;
+                channel.LedBlinkMode = (Reference?.GetRoomRObject() as IHaveRBFConfig).LedBlinkMode;
+                channel.BFMode = (Reference?.GetRoomRObject() as IHaveRBFConfig).BFMode;
+                channel.BFZones[0].Enable = (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[0].Enable;
+                channel.BFZones[1].Enable = (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[1].Enable;
+                channel.BFZones[2].Enable = (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[2].Enable;
+                channel.BFZones[3].Enable = (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[3].Enable;
+                channel.BFZones[4].Enable = (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[4].Enable;
+                channel.BFZones[5].Enable = (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[5].Enable;
             }
 
             RaisePropertyChanged("BeamFormingIndeterminate");

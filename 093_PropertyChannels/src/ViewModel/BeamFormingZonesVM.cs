@@ -1,12 +1,13 @@
 using Common;
 using Common.Converters;
-using ModelDialogs.Threading;
 using PropertyChannels.Enumerations;
 using PropertyChannels.Factories;
 using PropertyChannels.Helpers;
 using PropertyChannels.Interfaces;
 using PropertyChannels.View;
 using RmrProtocol_V10;
+using EBFMMountStyle = RoomRWrappers.Enumerations.EBFMMountStyle;
+using EBFMMuteLEDMode = RoomRWrappers.Enumerations.EBFMMuteLEDMode;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -101,7 +102,7 @@ namespace PropertyChannels.ViewModel
             {
                 // Each channel must implement IHaveRBFZones, or this cast throws. Every zone is
                 // hooked so that device-side enable changes refresh the checkboxes.
-                var beamFormingMicrophone = (IHaveRBFZones)channel;
+                var beamFormingMicrophone = (IHaveRBFZones)channel.GetRoomRObject();
                 ((INotifyPropertyChanged)beamFormingMicrophone).PropertyChanged += Channel_PropertyChanged;
 
                 foreach (var zone in beamFormingMicrophone.BFZones)
@@ -172,7 +173,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (var channel in _channels)
             {
-                var beamFormingMicrophone = (IHaveRBFConfig)channel;
+                var beamFormingMicrophone = (IHaveRBFConfig)channel.GetRoomRObject();
                 ((INotifyPropertyChanged)beamFormingMicrophone).PropertyChanged -= Channel_PropertyChanged;
 
                 foreach (var zone in beamFormingMicrophone.BFZones)
@@ -212,7 +213,7 @@ namespace PropertyChannels.ViewModel
             // throws here.
             if (e.NewItems != null)
             {
-                foreach (CBeamFormingMicrophone newItem in e.NewItems)
+                foreach (CBeamFormingMicrophone newItem in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     newItem.PropertyChanged += Channel_PropertyChanged;
                 }
@@ -220,7 +221,7 @@ namespace PropertyChannels.ViewModel
 
             if (e.OldItems != null)
             {
-                foreach (CBeamFormingMicrophone oldItem in e.OldItems)
+                foreach (CBeamFormingMicrophone oldItem in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     oldItem.PropertyChanged -= Channel_PropertyChanged;
                 }
@@ -304,7 +305,7 @@ namespace PropertyChannels.ViewModel
             // True only when the device is not offline, no device-originated change is being
             // relayed, and a communication manager exists. Only the locate timeout setters check
             // it before sending a command.
-            get { return EditMode != EEditMode.ConnectedOffline && !_remoteChange && _comManager != null; }
+            get { return EditMode != EEditMode.Normal && !_remoteChange && _comManager != null; }
         }
 
         /// <summary>
@@ -331,7 +332,7 @@ namespace PropertyChannels.ViewModel
                 {
                     // Group edits change only the reference channel, tagged with the group. The
                     // group path takes priority over IsAutoApply.
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.ConnectedOffline)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupZone1Enable(value);
                     }
@@ -357,20 +358,20 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private bool? RefZone1Enable()
         {
-            return Helpers.Common.ByteToBool((Reference as IHaveRBFZones).BFZones[0].Enable);
+            return Helpers.Common.ByteToBool((Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[0].Enable);
         }
 
         private void SetCommonZone1Enable(bool? value)
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFZones).BFZones[0].Enable = Helpers.Common.BoolToByte(value);
+                (channel.GetRoomRObject() as IHaveRBFZones).BFZones[0].Enable = Helpers.Common.BoolToByte(value);
             }
         }
 
         private void SetReferenceZone1Enable(bool? value)
         {
-            (Reference as IHaveRBFZones).BFZones[0].Enable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[0].Enable = Helpers.Common.BoolToByte(value);
         }
 
         /// <summary>
@@ -380,11 +381,11 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupZone1Enable(bool? value)
         {
-            (Reference as IHaveRBFZones).BFZones[0].GroupID = GroupID;
-            (Reference as IHaveRBFZones).BFZones[0].GroupName = Name;
-            (Reference as IHaveRBFZones).BFZones[0].Enable = Helpers.Common.BoolToByte(value);
-            (Reference as IHaveRBFZones).BFZones[0].GroupName = string.Empty;
-            (Reference as IHaveRBFZones).BFZones[0].GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[0].GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[0].GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[0].Enable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[0].GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[0].GroupID = 0;
         }
 
         public bool Zone1EnableIndeterminate
@@ -404,7 +405,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (var channel in _channels)
             {
-                var mic = channel as IHaveRBFZones;
+                var mic = channel.GetRoomRObject() as IHaveRBFZones;
 
                 if (first)
                 {
@@ -431,7 +432,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.ConnectedOffline)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupZone2Enable(value);
                     }
@@ -451,20 +452,20 @@ namespace PropertyChannels.ViewModel
 
         private bool? RefZone2Enable()
         {
-            return Helpers.Common.ByteToBool((Reference as IHaveRBFZones).BFZones[1].Enable);
+            return Helpers.Common.ByteToBool((Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[1].Enable);
         }
 
         private void SetCommonZone2Enable(bool? value)
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFZones).BFZones[1].Enable = Helpers.Common.BoolToByte(value);
+                (channel.GetRoomRObject() as IHaveRBFZones).BFZones[1].Enable = Helpers.Common.BoolToByte(value);
             }
         }
 
         private void SetReferenceZone2Enable(bool? value)
         {
-            (Reference as IHaveRBFZones).BFZones[1].Enable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[1].Enable = Helpers.Common.BoolToByte(value);
         }
 
         /// <summary>
@@ -472,11 +473,11 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupZone2Enable(bool? value)
         {
-            (Reference as IHaveRBFZones).BFZones[1].GroupID = GroupID;
-            (Reference as IHaveRBFZones).BFZones[1].GroupName = Name;
-            (Reference as IHaveRBFZones).BFZones[1].Enable = Helpers.Common.BoolToByte(value);
-            (Reference as IHaveRBFZones).BFZones[1].GroupName = string.Empty;
-            (Reference as IHaveRBFZones).BFZones[1].GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[1].GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[1].GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[1].Enable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[1].GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[1].GroupID = 0;
         }
 
         public bool Zone2EnableIndeterminate
@@ -495,7 +496,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (var channel in _channels)
             {
-                var mic = channel as IHaveRBFZones;
+                var mic = channel.GetRoomRObject() as IHaveRBFZones;
 
                 if (first)
                 {
@@ -522,7 +523,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.ConnectedOffline)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupZone3Enable(value);
                     }
@@ -542,20 +543,20 @@ namespace PropertyChannels.ViewModel
 
         private bool? RefZone3Enable()
         {
-            return Helpers.Common.ByteToBool((Reference as IHaveRBFZones).BFZones[2].Enable);
+            return Helpers.Common.ByteToBool((Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[2].Enable);
         }
 
         private void SetCommonZone3Enable(bool? value)
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFZones).BFZones[2].Enable = Helpers.Common.BoolToByte(value);
+                (channel.GetRoomRObject() as IHaveRBFZones).BFZones[2].Enable = Helpers.Common.BoolToByte(value);
             }
         }
 
         private void SetReferenceZone3Enable(bool? value)
         {
-            (Reference as IHaveRBFZones).BFZones[2].Enable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[2].Enable = Helpers.Common.BoolToByte(value);
         }
 
         /// <summary>
@@ -563,11 +564,11 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupZone3Enable(bool? value)
         {
-            (Reference as IHaveRBFZones).BFZones[2].GroupID = GroupID;
-            (Reference as IHaveRBFZones).BFZones[2].GroupName = Name;
-            (Reference as IHaveRBFZones).BFZones[2].Enable = Helpers.Common.BoolToByte(value);
-            (Reference as IHaveRBFZones).BFZones[2].GroupName = string.Empty;
-            (Reference as IHaveRBFZones).BFZones[2].GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[2].GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[2].GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[2].Enable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[2].GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[2].GroupID = 0;
         }
 
         public bool Zone3EnableIndeterminate
@@ -586,7 +587,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (var channel in _channels)
             {
-                var mic = channel as IHaveRBFZones;
+                var mic = channel.GetRoomRObject() as IHaveRBFZones;
 
                 if (first)
                 {
@@ -613,7 +614,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.ConnectedOffline)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupZone4Enable(value);
                     }
@@ -633,20 +634,20 @@ namespace PropertyChannels.ViewModel
 
         private bool? RefZone4Enable()
         {
-            return Helpers.Common.ByteToBool((Reference as IHaveRBFZones).BFZones[3].Enable);
+            return Helpers.Common.ByteToBool((Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[3].Enable);
         }
 
         private void SetCommonZone4Enable(bool? value)
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFZones).BFZones[3].Enable = Helpers.Common.BoolToByte(value);
+                (channel.GetRoomRObject() as IHaveRBFZones).BFZones[3].Enable = Helpers.Common.BoolToByte(value);
             }
         }
 
         private void SetReferenceZone4Enable(bool? value)
         {
-            (Reference as IHaveRBFZones).BFZones[3].Enable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[3].Enable = Helpers.Common.BoolToByte(value);
         }
 
         /// <summary>
@@ -654,11 +655,11 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupZone4Enable(bool? value)
         {
-            (Reference as IHaveRBFZones).BFZones[3].GroupID = GroupID;
-            (Reference as IHaveRBFZones).BFZones[3].GroupName = Name;
-            (Reference as IHaveRBFZones).BFZones[3].Enable = Helpers.Common.BoolToByte(value);
-            (Reference as IHaveRBFZones).BFZones[3].GroupName = string.Empty;
-            (Reference as IHaveRBFZones).BFZones[3].GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[3].GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[3].GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[3].Enable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[3].GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[3].GroupID = 0;
         }
 
         public bool Zone4EnableIndeterminate
@@ -677,7 +678,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (var channel in _channels)
             {
-                var mic = channel as IHaveRBFZones;
+                var mic = channel.GetRoomRObject() as IHaveRBFZones;
 
                 if (first)
                 {
@@ -704,7 +705,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.ConnectedOffline)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupZone5Enable(value);
                     }
@@ -724,20 +725,20 @@ namespace PropertyChannels.ViewModel
 
         private bool? RefZone5Enable()
         {
-            return Helpers.Common.ByteToBool((Reference as IHaveRBFZones).BFZones[4].Enable);
+            return Helpers.Common.ByteToBool((Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[4].Enable);
         }
 
         private void SetCommonZone5Enable(bool? value)
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFZones).BFZones[4].Enable = Helpers.Common.BoolToByte(value);
+                (channel.GetRoomRObject() as IHaveRBFZones).BFZones[4].Enable = Helpers.Common.BoolToByte(value);
             }
         }
 
         private void SetReferenceZone5Enable(bool? value)
         {
-            (Reference as IHaveRBFZones).BFZones[4].Enable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[4].Enable = Helpers.Common.BoolToByte(value);
         }
 
         /// <summary>
@@ -745,11 +746,11 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupZone5Enable(bool? value)
         {
-            (Reference as IHaveRBFZones).BFZones[4].GroupID = GroupID;
-            (Reference as IHaveRBFZones).BFZones[4].GroupName = Name;
-            (Reference as IHaveRBFZones).BFZones[4].Enable = Helpers.Common.BoolToByte(value);
-            (Reference as IHaveRBFZones).BFZones[4].GroupName = string.Empty;
-            (Reference as IHaveRBFZones).BFZones[4].GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[4].GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[4].GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[4].Enable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[4].GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[4].GroupID = 0;
         }
 
         public bool Zone5EnableIndeterminate
@@ -768,7 +769,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (var channel in _channels)
             {
-                var mic = channel as IHaveRBFZones;
+                var mic = channel.GetRoomRObject() as IHaveRBFZones;
 
                 if (first)
                 {
@@ -796,7 +797,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.ConnectedOffline)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupZone6Enable(value);
                     }
@@ -816,20 +817,20 @@ namespace PropertyChannels.ViewModel
 
         private bool? RefZone6Enable()
         {
-            return Helpers.Common.ByteToBool((Reference as IHaveRBFZones).BFZones[5].Enable);
+            return Helpers.Common.ByteToBool((Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[5].Enable);
         }
 
         private void SetCommonZone6Enable(bool? value)
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFZones).BFZones[5].Enable = Helpers.Common.BoolToByte(value);
+                (channel.GetRoomRObject() as IHaveRBFZones).BFZones[5].Enable = Helpers.Common.BoolToByte(value);
             }
         }
 
         private void SetReferenceZone6Enable(bool? value)
         {
-            (Reference as IHaveRBFZones).BFZones[5].Enable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[5].Enable = Helpers.Common.BoolToByte(value);
         }
 
         /// <summary>
@@ -837,11 +838,11 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupZone6Enable(bool? value)
         {
-            (Reference as IHaveRBFZones).BFZones[5].GroupID = GroupID;
-            (Reference as IHaveRBFZones).BFZones[5].GroupName = Name;
-            (Reference as IHaveRBFZones).BFZones[5].Enable = Helpers.Common.BoolToByte(value);
-            (Reference as IHaveRBFZones).BFZones[5].GroupName = string.Empty;
-            (Reference as IHaveRBFZones).BFZones[5].GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[5].GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[5].GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[5].Enable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[5].GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[5].GroupID = 0;
         }
 
         public bool Zone6EnableIndeterminate
@@ -860,7 +861,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (var channel in _channels)
             {
-                var mic = channel as IHaveRBFZones;
+                var mic = channel.GetRoomRObject() as IHaveRBFZones;
 
                 if (first)
                 {
@@ -885,8 +886,8 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return ((Reference as IHaveRBFConfig).BFMode == 1 ||
-                       (Reference as IHaveRBFConfig).BFMode == 2);
+                return ((Reference?.GetRoomRObject() as IHaveRBFConfig).BFMode == 1 ||
+                       (Reference?.GetRoomRObject() as IHaveRBFConfig).BFMode == 2);
             }
         }
 
@@ -905,7 +906,7 @@ namespace PropertyChannels.ViewModel
                 {
                     // Same three-way routing as the zone enables: group, then auto-apply to all,
                     // then reference only.
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.ConnectedOffline)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupMuteOffCommand(value);
                     }
@@ -925,12 +926,12 @@ namespace PropertyChannels.ViewModel
 
         private string RefMuteOffCommand()
         {
-            return (Reference as IHaveRBFConfig).MuteOffCommand;
+            return (Reference?.GetRoomRObject() as IHaveRBFConfig).MuteOffCommand;
         }
 
         private void SetReferenceMuteOffCommand(string value)
         {
-            (Reference as IHaveRBFConfig).MuteOffCommand = value;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).MuteOffCommand = value;
         }
 
         /// <summary>
@@ -939,18 +940,18 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupMuteOffCommand(string value)
         {
-            (Reference as IHaveRBFConfig).GroupID = GroupID;
-            (Reference as IHaveRBFConfig).GroupName = Name;
-            (Reference as IHaveRBFConfig).MuteOffCommand = value;
-            (Reference as IHaveRBFConfig).GroupName = string.Empty;
-            (Reference as IHaveRBFConfig).GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).MuteOffCommand = value;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).GroupID = 0;
         }
 
         private void SetCommonMuteOffCommand(string value)
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFConfig).MuteOffCommand = value;
+                (channel.GetRoomRObject() as IHaveRBFConfig).MuteOffCommand = value;
             }
         }
 
@@ -970,7 +971,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (var channel in _channels)
             {
-                var mic = channel as IHaveRBFConfig;
+                var mic = channel.GetRoomRObject() as IHaveRBFConfig;
 
                 if (first)
                 {
@@ -995,7 +996,7 @@ namespace PropertyChannels.ViewModel
                 if (!_remoteChange)
                 {
                     // Same three-way routing as MuteOffCommand.
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.ConnectedOffline)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupMuteOnCommand(value);
                     }
@@ -1015,12 +1016,12 @@ namespace PropertyChannels.ViewModel
 
         private string RefMuteOnCommand()
         {
-            return (Reference as IHaveRBFConfig).MuteOnCommand;
+            return (Reference?.GetRoomRObject() as IHaveRBFConfig).MuteOnCommand;
         }
 
         private void SetReferenceMuteOnCommand(string value)
         {
-            (Reference as IHaveRBFConfig).MuteOnCommand = value;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).MuteOnCommand = value;
         }
 
         /// <summary>
@@ -1029,18 +1030,18 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupMuteOnCommand(string value)
         {
-            (Reference as IHaveRBFConfig).GroupID = GroupID;
-            (Reference as IHaveRBFConfig).GroupName = Name;
-            (Reference as IHaveRBFConfig).MuteOnCommand = value;
-            (Reference as IHaveRBFConfig).GroupName = string.Empty;
-            (Reference as IHaveRBFConfig).GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).MuteOnCommand = value;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).GroupID = 0;
         }
 
         private void SetCommonMuteOnCommand(string value)
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFConfig).MuteOnCommand = value;
+                (channel.GetRoomRObject() as IHaveRBFConfig).MuteOnCommand = value;
             }
         }
 
@@ -1059,7 +1060,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (var channel in _channels)
             {
-                var mic = channel as IHaveRBFConfig;
+                var mic = channel.GetRoomRObject() as IHaveRBFConfig;
 
                 if (first)
                 {
@@ -1093,7 +1094,7 @@ namespace PropertyChannels.ViewModel
                 if (!_remoteChange)
                 {
                     // Same three-way routing as the zone enables.
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.ConnectedOffline)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupLedBlinkMode(value);
                     }
@@ -1113,12 +1114,12 @@ namespace PropertyChannels.ViewModel
 
         private EBFMMuteLEDMode RefLedBlinkMode()
         {
-            return (EBFMMuteLEDMode)(Reference as IHaveRBFConfig).LedBlinkMode;
+            return (EBFMMuteLEDMode)(Reference?.GetRoomRObject() as IHaveRBFConfig).LedBlinkMode;
         }
 
         private void SetReferenceLedBlinkMode(EBFMMuteLEDMode value)
         {
-            (Reference as IHaveRBFConfig).LedBlinkMode = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).LedBlinkMode = (byte)value;
         }
 
         /// <summary>
@@ -1126,18 +1127,18 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupLedBlinkMode(EBFMMuteLEDMode value)
         {
-            (Reference as IHaveRBFConfig).GroupID = GroupID;
-            (Reference as IHaveRBFConfig).GroupName = Name;
-            (Reference as IHaveRBFConfig).LedBlinkMode = (byte)value;
-            (Reference as IHaveRBFConfig).GroupName = string.Empty;
-            (Reference as IHaveRBFConfig).GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).LedBlinkMode = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).GroupID = 0;
         }
 
         private void SetCommonLedBlinkMode(EBFMMuteLEDMode value)
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFConfig).LedBlinkMode = (byte)value;
+                (channel.GetRoomRObject() as IHaveRBFConfig).LedBlinkMode = (byte)value;
             }
         }
 
@@ -1156,7 +1157,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (var channel in _channels)
             {
-                var mic = channel as IHaveRBFConfig;
+                var mic = channel.GetRoomRObject() as IHaveRBFConfig;
 
                 if (first)
                 {
@@ -1203,12 +1204,12 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         public EBFMMountStyle MountStyle
         {
-            get { return (EBFMMountStyle)(Reference as IHaveRBFConfig).BFMode; }
+            get { return (EBFMMountStyle)(Reference?.GetRoomRObject() as IHaveRBFConfig).BFMode; }
             set
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.ConnectedOffline)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupMountStyle(value);
                     }
@@ -1232,7 +1233,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceMountStyle(EBFMMountStyle value)
         {
-            (Reference as IHaveRBFConfig).BFMode = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).BFMode = (byte)value;
             // Templates have no kernel device props, so only the channel byte is changed.
             if (IsTemplate)
                 return;
@@ -1248,11 +1249,11 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupMountStyle(EBFMMountStyle value)
         {
-            (Reference as IHaveRBFConfig).GroupID = GroupID;
-            (Reference as IHaveRBFConfig).GroupName = Name;
-            (Reference as IHaveRBFConfig).BFMode = (byte)value;
-            (Reference as IHaveRBFConfig).GroupName = string.Empty;
-            (Reference as IHaveRBFConfig).GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).BFMode = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFConfig).GroupID = 0;
 
             // Must also update Beam Forming Mode in CBeamForm2DeviceProps not iBeamForm2Channels
             foreach (var channel in _channels)
@@ -1270,7 +1271,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (var channel in _channels)
             {
-                var beamFormSettings = channel as IHaveRBFConfig;
+                var beamFormSettings = channel.GetRoomRObject() as IHaveRBFConfig;
                 beamFormSettings.BFMode = (byte)value;
 
                 var deviceProps = (CBeamForm2DeviceProps)_kernel.GetPlinkDevicePropsByLocationID(((IWPropertyChannel)beamFormSettings).LocationID);
@@ -1307,11 +1308,11 @@ namespace PropertyChannels.ViewModel
         private bool GetMountStyleIndeterminate()
         {
             bool first = true;
-            var val = EBFMMountStyle.Ignore;
+            var val = default(EBFMMountStyle);
 
             foreach (var channel in _channels)
             {
-                var mic = channel as IHaveRBFConfig;
+                var mic = channel.GetRoomRObject() as IHaveRBFConfig;
 
                 if (first)
                 {
@@ -1344,7 +1345,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                if (EditMode == EEditMode.TemplateEdit)
+                if (EditMode == EEditMode.MacroRecord)
                     return Visibility.Collapsed;
 
                 return (IsTemplate) ? Visibility.Collapsed : Visibility.Visible;
@@ -1549,7 +1550,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         public bool AreNameSerialVisible
         {
-            get { return EditMode == EEditMode.ConnectedOffline && IsSingleChannel && !IsTemplate; }
+            get { return EditMode == EEditMode.Normal && IsSingleChannel && !IsTemplate; }
         }
 
         public bool IsNotGroupEnabled
@@ -1591,7 +1592,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFConfig).MuteOnCommand = (Reference as IHaveRBFConfig).MuteOnCommand;
+                (channel.GetRoomRObject() as IHaveRBFConfig).MuteOnCommand = (Reference?.GetRoomRObject() as IHaveRBFConfig).MuteOnCommand;
             }
             RaisePropertyChanged("MuteOnCommandIndeterminate");
         }
@@ -1627,7 +1628,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFConfig).MuteOffCommand = (Reference as IHaveRBFConfig).MuteOffCommand;
+                (channel.GetRoomRObject() as IHaveRBFConfig).MuteOffCommand = (Reference?.GetRoomRObject() as IHaveRBFConfig).MuteOffCommand;
             }
             RaisePropertyChanged("MuteOffCommandIndeterminate");
         }
@@ -1662,7 +1663,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFZones).BFZones[0].Enable = (Reference as IHaveRBFZones).BFZones[0].Enable;
+                (channel.GetRoomRObject() as IHaveRBFZones).BFZones[0].Enable = (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[0].Enable;
             }
             RaisePropertyChanged("Zone1EnableIndeterminate");
         }
@@ -1697,7 +1698,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFZones).BFZones[1].Enable = (Reference as IHaveRBFZones).BFZones[1].Enable;
+                (channel.GetRoomRObject() as IHaveRBFZones).BFZones[1].Enable = (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[1].Enable;
             }
             RaisePropertyChanged("Zone2EnableIndeterminate");
         }
@@ -1732,7 +1733,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFZones).BFZones[2].Enable = (Reference as IHaveRBFZones).BFZones[2].Enable;
+                (channel.GetRoomRObject() as IHaveRBFZones).BFZones[2].Enable = (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[2].Enable;
             }
             RaisePropertyChanged("Zone3EnableIndeterminate");
         }
@@ -1767,7 +1768,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFZones).BFZones[3].Enable = (Reference as IHaveRBFZones).BFZones[3].Enable;
+                (channel.GetRoomRObject() as IHaveRBFZones).BFZones[3].Enable = (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[3].Enable;
             }
             RaisePropertyChanged("Zone4EnableIndeterminate");
         }
@@ -1802,7 +1803,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFZones).BFZones[4].Enable = (Reference as IHaveRBFZones).BFZones[4].Enable;
+                (channel.GetRoomRObject() as IHaveRBFZones).BFZones[4].Enable = (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[4].Enable;
             }
             RaisePropertyChanged("Zone5EnableIndeterminate");
         }
@@ -1837,7 +1838,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFZones).BFZones[5].Enable = (Reference as IHaveRBFZones).BFZones[5].Enable;
+                (channel.GetRoomRObject() as IHaveRBFZones).BFZones[5].Enable = (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[5].Enable;
             }
             RaisePropertyChanged("Zone6EnableIndeterminate");
         }
@@ -1872,7 +1873,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFConfig).LedBlinkMode = (Reference as IHaveRBFConfig).LedBlinkMode;
+                (channel.GetRoomRObject() as IHaveRBFConfig).LedBlinkMode = (Reference?.GetRoomRObject() as IHaveRBFConfig).LedBlinkMode;
             }
             RaisePropertyChanged("LedBlinkModeIndeterminate");
         }

@@ -76,7 +76,7 @@ namespace PropertyChannels.ViewModel
 
         private IWPropertyChannel Reference => this.DevSettingsVM.Reference;
 
-        internal CCT2BeamFormingMicrophone CT2BeamFormingMicrophone => this.Reference as CCT2BeamFormingMicrophone;
+        internal CCT2BeamFormingMicrophone CT2BeamFormingMicrophone => this.Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone;
 
 
         #region Advanced Tab Properties

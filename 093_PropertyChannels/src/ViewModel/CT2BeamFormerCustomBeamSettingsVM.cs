@@ -32,7 +32,7 @@ namespace PropertyChannels.ViewModel
             _UpdateResetBMA360CopyTimer.Tick += _UpdateResetBMA360CopyTimer_Tick;
             // A snapshot of the device reference is taken here. AreMicChannelsEqual compares the
             // live reference against this copy.
-            BMA360MicCopy = DevSettingsVM.Reference as RmrProtocol_V10.CCT2BeamFormingMicrophone;
+            BMA360MicCopy = DevSettingsVM.Reference?.GetRoomRObject() as RmrProtocol_V10.CCT2BeamFormingMicrophone;
         }
 
         private void _UpdateResetBMA360CopyTimer_Tick(object sender, EventArgs e)
@@ -45,7 +45,7 @@ namespace PropertyChannels.ViewModel
                 if (_UpdateResetBMA360CopyTimer != null)
                 {
                     _UpdateResetBMA360CopyTimer.Stop();
-                    BMA360MicCopy = DevSettingsVM.Reference as RmrProtocol_V10.CCT2BeamFormingMicrophone;
+                    BMA360MicCopy = DevSettingsVM.Reference?.GetRoomRObject() as RmrProtocol_V10.CCT2BeamFormingMicrophone;
                     CommandManager.InvalidateRequerySuggested();
                 }
             }
@@ -391,7 +391,7 @@ namespace PropertyChannels.ViewModel
         private bool CanExecuteAddBeamPrint()
         {
             // Adding is allowed only while fewer beams exist than the device has zones.
-            return (this.BeamCollection.Count < (this.DevSettingsVM.Reference as RmrProtocol_V10.IHaveRBFZones).BFZones.Count);
+            return (this.BeamCollection.Count < (this.DevSettingsVM.Reference?.GetRoomRObject() as RmrProtocol_V10.IHaveRBFZones).BFZones.Count);
         }
 
         private void ExecuteDeleteBeamCommand(object param)
@@ -732,9 +732,9 @@ namespace PropertyChannels.ViewModel
             // Unlike RaiseNotificaton, this rebuilds the collection from scratch. Every beam is
             // disposed and recreated from the allocated and enabled bit masks of the device
             // reference.
-            var AllocatedCustomBeams = (this.DevSettingsVM.Reference as RmrProtocol_V10.CCT2BeamFormingMicrophone).AllocatedCustomBeams;
-            var EnabledCustomBeams = (this.DevSettingsVM.Reference as RmrProtocol_V10.CCT2BeamFormingMicrophone).EnabledCustomBeams;
-            var bfZones = (this.DevSettingsVM.Reference as RmrProtocol_V10.IHaveRBFZones).BFZones.ToList();
+            var AllocatedCustomBeams = (this.DevSettingsVM.Reference?.GetRoomRObject() as RmrProtocol_V10.CCT2BeamFormingMicrophone).AllocatedCustomBeams;
+            var EnabledCustomBeams = (this.DevSettingsVM.Reference?.GetRoomRObject() as RmrProtocol_V10.CCT2BeamFormingMicrophone).EnabledCustomBeams;
+            var bfZones = (this.DevSettingsVM.Reference?.GetRoomRObject() as RmrProtocol_V10.IHaveRBFZones).BFZones.ToList();
             System.Collections.BitArray bits = new System.Collections.BitArray(new int[] { (int)AllocatedCustomBeams });
             System.Collections.BitArray enabledbits = new System.Collections.BitArray(new int[] { (int)EnabledCustomBeams });
             for (int i = 0; (i < bits.Length) || (i < 12); i++)
@@ -787,7 +787,7 @@ namespace PropertyChannels.ViewModel
                         DevSettingsVM.SetBeamPrintBeamWidth(beamNumb - 1, (int)GetBeamWidthEnumFromDeg(paramBW));
                         Application.Current.Dispatcher.Invoke((Action)(() =>
                         {
-                            var beamPrint = new BeamPrintVM(this.DevSettingsVM, (this.DevSettingsVM.Reference as RmrProtocol_V10.IHaveRBFZones).BFZones[beamNumb - 1], beamNumb, true, paramAzimuth, paramElevation, this.IsDisplayAsContourLines);
+                            var beamPrint = new BeamPrintVM(this.DevSettingsVM, (this.DevSettingsVM.Reference?.GetRoomRObject() as RmrProtocol_V10.IHaveRBFZones).BFZones[beamNumb - 1], beamNumb, true, paramAzimuth, paramElevation, this.IsDisplayAsContourLines);
                             this.BeamCollection.Add(beamPrint);
                         }));
                         

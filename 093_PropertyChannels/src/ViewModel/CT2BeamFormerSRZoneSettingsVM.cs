@@ -134,7 +134,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return !(DevSettingsVM.EditMode == EEditMode.FactoryEdit);
+                return !(DevSettingsVM.EditMode == EEditMode.MacroRecord);
             }
         }
 

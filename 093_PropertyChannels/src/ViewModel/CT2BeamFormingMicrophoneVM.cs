@@ -11,13 +11,11 @@ using System.Linq;
 
 namespace PropertyChannels.ViewModel
 {
-    using Common.View;
     using Common;
     using RmrProtocol_V10;
     using PropertyChannels.Interfaces;
     using PropertyChannels.Enumerations;
     using PropertyChannels.Helpers;
-    using View.AdornedLocation;
   
     using Model.Interfaces;
 
@@ -46,7 +44,7 @@ namespace PropertyChannels.ViewModel
             InitializeContructor();
         }
 
-        public CT2BeamFormingMicrophoneVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.None, bool canEditRuntime = false)
+        public CT2BeamFormingMicrophoneVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
             : base(propertyBase, reference, editMode, canEditRuntime)
         {
             Context = context;
@@ -55,7 +53,7 @@ namespace PropertyChannels.ViewModel
         }
         
         public CT2BeamFormingMicrophoneVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Model.Kernel kernel, Model.PhysicalRoom physRoom, Model.Subroom subroom, Model.Config config, 
-            IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.None, bool canEditRuntime = false, bool allowExpandingGroups = false)
+            IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom,subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             Context = context;
@@ -73,7 +71,7 @@ namespace PropertyChannels.ViewModel
             // gate. Their changes then re-raise the view-model properties bound by the view. The
             // same set must be detached in Dispose and in the OldItems branch of
             // _channels_CollectionChanged.
-            foreach (CCT2BeamFormingMicrophone item in _channels)
+            foreach (CCT2BeamFormingMicrophone item in _channels.Select(p => p.GetRoomRObject()))
             {
                 item.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
                 item.NoiseCancellation.PropertyChanged += NoiseCancellation_PropertyChanged;
@@ -102,9 +100,9 @@ namespace PropertyChannels.ViewModel
             // and ReferenceChanged switches them on for the new reference.
             if( AreMetersAvailable )
             {
-                (Reference as CCT2BeamFormingMicrophone).MetersEnable = true;
-                (Reference as CCT2BeamFormingMicrophone).AudioPresence.Enable = true;
-                (Reference as CCT2BeamFormingMicrophone).GatePresence.Enable = true;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GatePresence.Enable = true;
             }
         }
 
@@ -114,9 +112,9 @@ namespace PropertyChannels.ViewModel
             // metering even though this view model is going away.
             if(AreMetersAvailable)
             {
-                (Reference as CCT2BeamFormingMicrophone).MetersEnable = false;
-                (Reference as CCT2BeamFormingMicrophone).AudioPresence.Enable = false;
-                (Reference as CCT2BeamFormingMicrophone).GatePresence.Enable = false;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GatePresence.Enable = false;
             }
 
             _channels.CollectionChanged -= _channels_CollectionChanged;
@@ -125,7 +123,7 @@ namespace PropertyChannels.ViewModel
 
             // Detaches exactly what InitializeContructor and _channels_CollectionChanged attached.
             // Any handler added there must also be removed here.
-            foreach (CCT2BeamFormingMicrophone item in _channels)
+            foreach (CCT2BeamFormingMicrophone item in _channels.Select(p => p.GetRoomRObject()))
             {
                 item.PropertyChanged -= channel_PropertyChanged;
 
@@ -149,9 +147,9 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CCT2BeamFormingMicrophone).MetersEnable = false;
-                (Reference as CCT2BeamFormingMicrophone).AudioPresence.Enable = false;
-                (Reference as CCT2BeamFormingMicrophone).GatePresence.Enable = false;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GatePresence.Enable = false;
             }
         }
 
@@ -162,9 +160,9 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CCT2BeamFormingMicrophone).MetersEnable = true;
-                (Reference as CCT2BeamFormingMicrophone).AudioPresence.Enable = true;
-                (Reference as CCT2BeamFormingMicrophone).GatePresence.Enable = true;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GatePresence.Enable = true;
             }
         }
 
@@ -176,7 +174,7 @@ namespace PropertyChannels.ViewModel
         {
             if (e.NewItems != null)
             {
-                foreach (CCT2BeamFormingMicrophone item in e.NewItems)
+                foreach (CCT2BeamFormingMicrophone item in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     item.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
                     item.Gate.PropertyChanged += Gate_PropertyChanged;
@@ -190,7 +188,7 @@ namespace PropertyChannels.ViewModel
             }
             if (e.OldItems != null)
             {
-                foreach (CCT2BeamFormingMicrophone item in e.OldItems)
+                foreach (CCT2BeamFormingMicrophone item in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     item.PropertyChanged -= channel_PropertyChanged;
                     item.Gate.PropertyChanged -= Gate_PropertyChanged;
@@ -438,7 +436,7 @@ namespace PropertyChannels.ViewModel
                 // re-raised.
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupMute(value);
                     }
@@ -468,7 +466,7 @@ namespace PropertyChannels.ViewModel
                 // The zero start value is never compared, because the first channel overwrites it
                 // before any comparison.
                 byte firstReference = 0;
-                foreach (CCT2BeamFormingMicrophone channel in _channels)
+                foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -487,7 +485,7 @@ namespace PropertyChannels.ViewModel
         private C1_WPFControlsLibrary.ControlsCommon.EActiveState ReferenceMute()
         {
             // Mute is stored as a byte and mapped to the check-box state by the shared helper.
-            return PropertyChannels.Helpers.Common.ByteToIsCheckedState( (Reference as CCT2BeamFormingMicrophone).Mute);
+            return PropertyChannels.Helpers.Common.ByteToIsCheckedState( (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).Mute);
         }
 
         private void SetCommonMute(C1_WPFControlsLibrary.ControlsCommon.EActiveState value)
@@ -496,13 +494,13 @@ namespace PropertyChannels.ViewModel
             byte data = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
             foreach (IWPropertyChannel item in _channels)
             {
-                ((CCT2BeamFormingMicrophone)item).Mute = data;
+                ((CCT2BeamFormingMicrophone)item.GetRoomRObject()).Mute = data;
             }
         }
 
         private void SetReferenceMute(C1_WPFControlsLibrary.ControlsCommon.EActiveState value)
         {
-            (Reference as CCT2BeamFormingMicrophone).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
         }
 
         private void SetGroupMute(C1_WPFControlsLibrary.ControlsCommon.EActiveState value)
@@ -512,7 +510,7 @@ namespace PropertyChannels.ViewModel
             // reference carry no group tag. Keep this set, write, clear order.
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CCT2BeamFormingMicrophone).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
             // GroupName is cleared before GroupID, the reverse of the setting order. The same
             // mirrored order is used in every group setter below.
             Reference.GroupName = string.Empty;
@@ -532,7 +530,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGain(value);
                     }
@@ -550,27 +548,27 @@ namespace PropertyChannels.ViewModel
 
         decimal ReferenceGain()
         {
-            return (Reference as CCT2BeamFormingMicrophone).Gain;
+            return (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).Gain;
         }
 
         void SetCommonGain(decimal value)
         {
             foreach (IWPropertyChannel item in _channels)
             {
-                ((CCT2BeamFormingMicrophone)item).Gain = value;
+                ((CCT2BeamFormingMicrophone)item.GetRoomRObject()).Gain = value;
             }
         }
 
         void SetReferenceGain(decimal value)
         {
-            (Reference as CCT2BeamFormingMicrophone).Gain = value;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).Gain = value;
         }
 
         void SetGroupGain(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CCT2BeamFormingMicrophone).Gain = value;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).Gain = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -612,7 +610,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMax(value);
                     }
@@ -630,27 +628,27 @@ namespace PropertyChannels.ViewModel
 
         decimal ReferenceGainMax()
         {
-            return (Reference as CCT2BeamFormingMicrophone).GainMax;
+            return (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GainMax;
         }
 
         void SetCommonGainMax(decimal value)
         {
             foreach (IWPropertyChannel item in _channels)
             {
-                ((CCT2BeamFormingMicrophone)item).GainMax = value;
+                ((CCT2BeamFormingMicrophone)item.GetRoomRObject()).GainMax = value;
             }
         }
 
         void SetReferenceGainMax(decimal value)
         {
-            (Reference as CCT2BeamFormingMicrophone).GainMax = value;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GainMax = value;
         }
 
         void SetGroupGainMax(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CCT2BeamFormingMicrophone).GainMax = value;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GainMax = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -665,7 +663,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMin(value);
                     }
@@ -683,27 +681,27 @@ namespace PropertyChannels.ViewModel
 
         decimal ReferenceGainMin()
         {
-            return (Reference as CCT2BeamFormingMicrophone).GainMin;
+            return (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GainMin;
         }
 
         void SetCommonGainMin(decimal value)
         {
             foreach (IWPropertyChannel item in _channels)
             {
-                ((CCT2BeamFormingMicrophone)item).GainMin = value;
+                ((CCT2BeamFormingMicrophone)item.GetRoomRObject()).GainMin = value;
             }
         }
 
         void SetReferenceGainMin(decimal value)
         {
-            (Reference as CCT2BeamFormingMicrophone).GainMin = value;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GainMin = value;
         }
 
         void SetGroupGainMin(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CCT2BeamFormingMicrophone).GainMin = value;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GainMin = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -729,7 +727,7 @@ namespace PropertyChannels.ViewModel
             decimal firstReferenceGainMin = 0;
             decimal firstReferenceGainMax = 0;
 
-            foreach (CCT2BeamFormingMicrophone channel in _channels)
+            foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -764,7 +762,7 @@ namespace PropertyChannels.ViewModel
 
             decimal firstReferenceGainMax = 0;
             decimal firstReferenceGainMin = 0;
-            foreach (CCT2BeamFormingMicrophone channel in _channels)
+            foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -795,7 +793,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private C1_WPFControlsLibrary.ControlsCommon.EActiveState ReferenceAcousticEchoCancellerStatus()
         { 
-            return PropertyChannels.Helpers.Common.ByteToIsCheckedState( (Reference as CCT2BeamFormingMicrophone).HDEchoCancelEnable);
+            return PropertyChannels.Helpers.Common.ByteToIsCheckedState( (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).HDEchoCancelEnable);
         }
 
         public bool HDAcousticEchoCancellerIndeterminate
@@ -810,7 +808,7 @@ namespace PropertyChannels.ViewModel
                 // RefGain is a short, while the other echo canceller fields are bytes.
                 short firstReferenceRefGain = 0;
 
-                foreach (CCT2BeamFormingMicrophone channel in _channels)
+                foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -853,7 +851,7 @@ namespace PropertyChannels.ViewModel
 
 
 
-                foreach (CCT2BeamFormingMicrophone channel in _channels)
+                foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -874,7 +872,7 @@ namespace PropertyChannels.ViewModel
 
         private C1_WPFControlsLibrary.ControlsCommon.EActiveState ReferenceNoiseCancellerStatus()
         {
-            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference as CCT2BeamFormingMicrophone).NoiseCancellation.Enable);
+            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).NoiseCancellation.Enable);
         }
 
         /// <summary>
@@ -885,7 +883,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                foreach (CFilter filter in (Reference as IHaveRFilters).Filters)
+                foreach (CFilter filter in (Reference?.GetRoomRObject() as IHaveRFilters).Filters)
                 {
                     // A filter set to off counts as inactive even when its enable byte is true.
                     if (filter.FilterType != (byte)EFilterType.FilterOff && filter.Enable == (byte)RmrProtocol_V10.EBoolean.True )
@@ -904,13 +902,13 @@ namespace PropertyChannels.ViewModel
                 // Filter i of each channel from the second one on is compared with filter i of the
                 // first channel, not of the reference. With a single channel, the inner loop never
                 // runs and the result is false.
-                for (int i = 0; i < (Reference as IHaveRFilters).Filters.Count; i++)
+                for (int i = 0; i < (Reference?.GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                 {
                     for (int j = 1; j < _channels.Count; j++)
                     {
                         // The outer bound is the reference's filter count. The first channel and
                         // every other channel must have at least that many filters.
-                        if (!(_channels[j] as IHaveRFilters).Filters[i].FilterEquals((_channels[0] as IHaveRFilters).Filters[i]))
+                        if (!(_channels[j].GetRoomRObject() as IHaveRFilters).Filters[i].FilterEquals((_channels[0].GetRoomRObject() as IHaveRFilters).Filters[i]))
                         {
                             return true;
                         }
@@ -941,7 +939,7 @@ namespace PropertyChannels.ViewModel
                 ushort firstReferenceAutomaticGainControlAttack = 0;
                 decimal firstReferenceAutomaticGainControlThreshold = 0;
 
-                foreach (CCT2BeamFormingMicrophone channel in _channels)
+                foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -971,7 +969,7 @@ namespace PropertyChannels.ViewModel
         C1_WPFControlsLibrary.ControlsCommon.EActiveState ReferenceAutomaticGainControlStatus()
         {
             // The status follows AGC.Enable, not AgcAlcMode.
-            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference as CCT2BeamFormingMicrophone).AGC.Enable); 
+            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AGC.Enable); 
         }
         
         public byte AgcAlcMode
@@ -984,7 +982,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != RmrProtocol_V10.EEditMode.None)
+                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != RmrProtocol_V10.EEditMode.Normal)
                     {
                         SetGroupAgcAlcMode(value);
                     }
@@ -1013,7 +1011,7 @@ namespace PropertyChannels.ViewModel
 
                 byte firstReferenceAgcAlcMode = 0;
 
-                foreach (CCT2BeamFormingMicrophone channel in _channels)
+                foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -1032,27 +1030,27 @@ namespace PropertyChannels.ViewModel
 
         byte ReferenceAgcAlcMode()
         {
-            return (Reference as CCT2BeamFormingMicrophone).AgcAlcMode;
+            return (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AgcAlcMode;
         }
 
         void SetCommonAgcAlcMode(byte value)
         {
             foreach (IWPropertyChannel item in _channels)
             {
-                ((CCT2BeamFormingMicrophone)item).AgcAlcMode = value;
+                ((CCT2BeamFormingMicrophone)item.GetRoomRObject()).AgcAlcMode = value;
             }
         }
 
         void SetReferenceAgcAlcMode(byte value)
         {
-            (Reference as CCT2BeamFormingMicrophone).AgcAlcMode = value;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AgcAlcMode = value;
         }
 
         void SetGroupAgcAlcMode(byte value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CCT2BeamFormingMicrophone).AgcAlcMode = value;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AgcAlcMode = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -1124,7 +1122,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CCT2BeamFormingMicrophone).PostGateMeter.Level;
+                return (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).PostGateMeter.Level;
             }
         }
 
@@ -1132,7 +1130,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CCT2BeamFormingMicrophone).PostGainMeter.Level;
+                return (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).PostGainMeter.Level;
             }
         }
 
@@ -1140,7 +1138,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CCT2BeamFormingMicrophone).PreGainMeter.Level;
+                return (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).PreGainMeter.Level;
             }
         }
 
@@ -1150,7 +1148,7 @@ namespace PropertyChannels.ViewModel
             {
                 // The ERL meter is only read at runtime. In any other mode, -99 is shown.
                 if (EditMode == EEditMode.Runtime)
-                    return (Reference as CCT2BeamFormingMicrophone).ERLMeter.Level;
+                    return (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).ERLMeter.Level;
                 else
                     return (decimal)-99;
             }
@@ -1160,7 +1158,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (EAudioPresenceValue)(Reference as CCT2BeamFormingMicrophone).AudioPresence.PresenceValue;
+                return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AudioPresence.PresenceValue;
             }
         }
 
@@ -1169,7 +1167,7 @@ namespace PropertyChannels.ViewModel
             get
             {
                 // Only Present shows as On. Lost and every other value show as Off.
-                EAudioPresenceValue gatePresenceValue = (EAudioPresenceValue)(Reference as CCT2BeamFormingMicrophone).GatePresence.PresenceValue;
+                EAudioPresenceValue gatePresenceValue = (EAudioPresenceValue)(Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GatePresence.PresenceValue;
 
                 if (gatePresenceValue == EAudioPresenceValue.Lost)
                     return C1_WPFControlsLibrary.ControlsCommon.EActiveState.Off;
@@ -1190,7 +1188,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != RmrProtocol_V10.EEditMode.None)
+                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != RmrProtocol_V10.EEditMode.Normal)
                     {
                         SetGroupCustomBeam(value);
                     }
@@ -1218,7 +1216,7 @@ namespace PropertyChannels.ViewModel
                 // The comparison rule is the same as for the other flags, applied to a bool.
                 bool firstReferenceCustom = false;
 
-                foreach (CCT2BeamFormingMicrophone channel in _channels)
+                foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -1237,27 +1235,27 @@ namespace PropertyChannels.ViewModel
 
         bool ReferenceCustomBeam()
         {
-            return (Reference as CCT2BeamFormingMicrophone).CustomBeam;
+            return (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).CustomBeam;
         }
 
         void SetCommonCustomBeam(bool value)
         {
             foreach (IWPropertyChannel item in _channels)
             {
-                ((CCT2BeamFormingMicrophone)item).CustomBeam = value;
+                ((CCT2BeamFormingMicrophone)item.GetRoomRObject()).CustomBeam = value;
             }
         }
 
         void SetReferenceCustomBeam(bool value)
         {
-            (Reference as CCT2BeamFormingMicrophone).CustomBeam = value;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).CustomBeam = value;
         }
 
         void SetGroupCustomBeam(bool value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CCT2BeamFormingMicrophone).CustomBeam = value;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).CustomBeam = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -1272,7 +1270,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != RmrProtocol_V10.EEditMode.None)
+                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != RmrProtocol_V10.EEditMode.Normal)
                     {
                         SetGroupAllocatedCustomBeams(value);
                     }
@@ -1297,7 +1295,7 @@ namespace PropertyChannels.ViewModel
 
                 uint firstReferenceAllocatedCustomBeams = 0;
 
-                foreach (CCT2BeamFormingMicrophone channel in _channels)
+                foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -1316,27 +1314,27 @@ namespace PropertyChannels.ViewModel
 
         uint ReferenceAllocatedCustomBeams()
         {
-            return (Reference as CCT2BeamFormingMicrophone).AllocatedCustomBeams;
+            return (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AllocatedCustomBeams;
         }
 
         void SetCommonAllocatedCustomBeams(uint value)
         {
             foreach (IWPropertyChannel item in _channels)
             {
-                ((CCT2BeamFormingMicrophone)item).AllocatedCustomBeams = value;
+                ((CCT2BeamFormingMicrophone)item.GetRoomRObject()).AllocatedCustomBeams = value;
             }
         }
 
         void SetReferenceAllocatedCustomBeams(uint value)
         {
-            (Reference as CCT2BeamFormingMicrophone).AllocatedCustomBeams = value;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AllocatedCustomBeams = value;
         }
 
         void SetGroupAllocatedCustomBeams(uint value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CCT2BeamFormingMicrophone).AllocatedCustomBeams = value;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AllocatedCustomBeams = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -1351,7 +1349,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != RmrProtocol_V10.EEditMode.None)
+                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != RmrProtocol_V10.EEditMode.Normal)
                     {
                         SetGroupEnabledCustomBeams(value);
                     }
@@ -1376,7 +1374,7 @@ namespace PropertyChannels.ViewModel
 
                 uint firstReferenceEnabledCustomBeams = 0;
 
-                foreach (CCT2BeamFormingMicrophone channel in _channels)
+                foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -1395,27 +1393,27 @@ namespace PropertyChannels.ViewModel
 
         uint ReferenceEnabledCustomBeams()
         {
-            return (Reference as CCT2BeamFormingMicrophone).EnabledCustomBeams;
+            return (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).EnabledCustomBeams;
         }
 
         void SetCommonEnabledCustomBeams(uint value)
         {
             foreach (IWPropertyChannel item in _channels)
             {
-                ((CCT2BeamFormingMicrophone)item).EnabledCustomBeams = value;
+                ((CCT2BeamFormingMicrophone)item.GetRoomRObject()).EnabledCustomBeams = value;
             }
         }
 
         void SetReferenceEnabledCustomBeams(uint value)
         {
-            (Reference as CCT2BeamFormingMicrophone).EnabledCustomBeams = value;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).EnabledCustomBeams = value;
         }
 
         void SetGroupEnabledCustomBeams(uint value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CCT2BeamFormingMicrophone).EnabledCustomBeams = value;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).EnabledCustomBeams = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -1516,7 +1514,7 @@ namespace PropertyChannels.ViewModel
         {
             // Sets the busy cursor while many channel writes may run.
             global::Common.Helpers.UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
@@ -1525,9 +1523,9 @@ namespace PropertyChannels.ViewModel
                     // by channel. The check on a non-empty list guards only this path.
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CCT2BeamFormingMicrophone).Gain = (Reference as CCT2BeamFormingMicrophone).Gain;
-                    (Reference as CCT2BeamFormingMicrophone).GainMax = (Reference as CCT2BeamFormingMicrophone).GainMax;
-                    (Reference as CCT2BeamFormingMicrophone).GainMin = (Reference as CCT2BeamFormingMicrophone).GainMin;
+                    (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).Gain = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).Gain;
+                    (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GainMax = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GainMax;
+                    (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GainMin = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GainMin;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
@@ -1535,11 +1533,11 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (CCT2BeamFormingMicrophone channel in _channels)
+                foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channel.Gain = (Reference as CCT2BeamFormingMicrophone).Gain;
-                    channel.GainMax = (Reference as CCT2BeamFormingMicrophone).GainMax;
-                    channel.GainMin = (Reference as CCT2BeamFormingMicrophone).GainMin;
+                    channel.Gain = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).Gain;
+                    channel.GainMax = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GainMax;
+                    channel.GainMin = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GainMin;
                 }
             }
 
@@ -1573,13 +1571,13 @@ namespace PropertyChannels.ViewModel
         void ExecuteApplyRefMuteCommand(object e)
         {
             global::Common.Helpers.UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CCT2BeamFormingMicrophone).Mute = (Reference as CCT2BeamFormingMicrophone).Mute;
+                    (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).Mute = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).Mute;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
@@ -1587,9 +1585,9 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (CCT2BeamFormingMicrophone channel in _channels)
+                foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channel.Mute = (Reference as CCT2BeamFormingMicrophone).Mute;
+                    channel.Mute = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).Mute;
                 }
             }
 
@@ -1617,7 +1615,7 @@ namespace PropertyChannels.ViewModel
         void ExecuteApplyRefFilterCommand(object e)
         {
             global::Common.Helpers.UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
@@ -1626,13 +1624,13 @@ namespace PropertyChannels.ViewModel
                     // The loop bound comes from the first channel's filter count, but the loop
                     // indexes the reference's filters. Both lists are expected to have the same
                     // length.
-                    for (int i = 0; i < (_channels[0] as IHaveRFilters).Filters.Count; i++)
+                    for (int i = 0; i < (_channels[0].GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                     {
-                        (Reference as IHaveRFilters).Filters[i].GroupID = GroupID;
-                        (Reference as IHaveRFilters).Filters[i].GroupName = ChannelName;
-                        (Reference as IHaveRFilters).Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
-                        (Reference as IHaveRFilters).Filters[i].GroupName = String.Empty;
-                        (Reference as IHaveRFilters).Filters[i].GroupID = 0;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = GroupID;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = ChannelName;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = String.Empty;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = 0;
                     }
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -1642,7 +1640,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (IWPropertyChannel item in _channels)
                 {
-                    IHaveRFilters channel = (IHaveRFilters)item;
+                    IHaveRFilters channel = (IHaveRFilters)item.GetRoomRObject();
                     // Index i runs over the target channel's filters and also reads the
                     // reference's filter i. A channel with more filters than the reference would
                     // go out of range.
@@ -1650,7 +1648,7 @@ namespace PropertyChannels.ViewModel
                     {
                         // The whole filter payload is copied from the reference. Type, gain,
                         // frequency, bandwidth, slope, subtype and enable all move together.
-                        channel.Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
+                        channel.Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
                     }
                 }
             }
@@ -1685,9 +1683,9 @@ namespace PropertyChannels.ViewModel
             // HDAcousticEchoCancellerIndeterminate can remain true afterwards.
             foreach (IWPropertyChannel item in _channels)
             {
-                CCT2BeamFormingMicrophone channel = (CCT2BeamFormingMicrophone)item;
-                channel.HDEchoCancelEnable = (Reference as CCT2BeamFormingMicrophone).HDEchoCancelEnable;
-                channel.NonLinearProcessing = (Reference as CCT2BeamFormingMicrophone).NonLinearProcessing;
+                CCT2BeamFormingMicrophone channel = (CCT2BeamFormingMicrophone)item.GetRoomRObject();
+                channel.HDEchoCancelEnable = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).HDEchoCancelEnable;
+                channel.NonLinearProcessing = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).NonLinearProcessing;
             }
         }
 
@@ -1714,10 +1712,10 @@ namespace PropertyChannels.ViewModel
         {
             // Only Enable and NoiseCancellationDepth are copied, matching the two fields compared
             // in NoiseCancellerIndeterminate. No group-mode branch is taken here.
-            foreach (CCT2BeamFormingMicrophone item in _channels)
+            foreach (CCT2BeamFormingMicrophone item in _channels.Select(p => p.GetRoomRObject()))
             {
-                item.NoiseCancellation.Enable = (Reference as CCT2BeamFormingMicrophone).NoiseCancellation.Enable;
-                item.NoiseCancellation.NoiseCancellationDepth = (Reference as CCT2BeamFormingMicrophone).NoiseCancellation.NoiseCancellationDepth;
+                item.NoiseCancellation.Enable = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).NoiseCancellation.Enable;
+                item.NoiseCancellation.NoiseCancellationDepth = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).NoiseCancellation.NoiseCancellationDepth;
             }
         }
 
@@ -1745,16 +1743,16 @@ namespace PropertyChannels.ViewModel
         {
             // All eight gate fields compared in GateIndeterminate are copied, so a successful run
             // leaves the gate determinate.
-            foreach (CCT2BeamFormingMicrophone item in _channels)
+            foreach (CCT2BeamFormingMicrophone item in _channels.Select(p => p.GetRoomRObject()))
             {
-                item.Gate.GateMode = (Reference as CCT2BeamFormingMicrophone).Gate.GateMode;
-                item.Gate.GateHold = (Reference as CCT2BeamFormingMicrophone).Gate.GateHold;
-                item.Gate.GateRatio = (Reference as CCT2BeamFormingMicrophone).Gate.GateRatio;
-                item.Gate.OffAttenuation = (Reference as CCT2BeamFormingMicrophone).Gate.OffAttenuation;
-                item.Gate.DecayRate = (Reference as CCT2BeamFormingMicrophone).Gate.DecayRate;
-                item.Gate.AdaptiveAmbientEnable = (Reference as CCT2BeamFormingMicrophone).Gate.AdaptiveAmbientEnable;
-                item.Gate.AmbientLevel = (Reference as CCT2BeamFormingMicrophone).Gate.AmbientLevel;
-                item.Gate.ChairmanOverrideEnable = (Reference as CCT2BeamFormingMicrophone).Gate.ChairmanOverrideEnable;
+                item.Gate.GateMode = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).Gate.GateMode;
+                item.Gate.GateHold = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).Gate.GateHold;
+                item.Gate.GateRatio = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).Gate.GateRatio;
+                item.Gate.OffAttenuation = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).Gate.OffAttenuation;
+                item.Gate.DecayRate = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).Gate.DecayRate;
+                item.Gate.AdaptiveAmbientEnable = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).Gate.AdaptiveAmbientEnable;
+                item.Gate.AmbientLevel = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).Gate.AmbientLevel;
+                item.Gate.ChairmanOverrideEnable = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).Gate.ChairmanOverrideEnable;
 
             }
         }
@@ -1781,22 +1779,22 @@ namespace PropertyChannels.ViewModel
         void ExecuteApplyRefAGCCommand(object e)
         {
             global::Common.Helpers.UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
-                    (Reference as IHaveRAutomaticGainControl).AGC.GroupID = GroupID;
-                    (Reference as IHaveRAutomaticGainControl).AGC.GroupName = ChannelName;
-                    (Reference as IHaveRAutomaticGainControl).AGC.SetPayloadData((Reference as IHaveRAutomaticGainControl).AGC.Payload, true, true);
-                    (Reference as IHaveRAutomaticGainControl).AGC.GroupName = string.Empty;
-                    (Reference as IHaveRAutomaticGainControl).AGC.GroupID = 0;
+                    (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupID = GroupID;
+                    (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupName = ChannelName;
+                    (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.SetPayloadData((Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Payload, true, true);
+                    (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupName = string.Empty;
+                    (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupID = 0;
                 }
             }
             else
             {
                 foreach (IWPropertyChannel channel in _channels)
                 {
-                    (channel as IHaveRAutomaticGainControl).AGC.SetPayloadData((Reference as IHaveRAutomaticGainControl).AGC.Payload, true, true);
+                    (channel.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.SetPayloadData((Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Payload, true, true);
                 }
             }
             RaisePropertyChanged("AutomaticGainControlIndeterminate");
@@ -1828,8 +1826,8 @@ namespace PropertyChannels.ViewModel
         bool IsBeamFormingIndeterminate()
         {
             bool diferent = false;
-            CCT2BeamFormingMicrophone reference = Reference as CCT2BeamFormingMicrophone;
-            foreach (CCT2BeamFormingMicrophone channel in _channels)
+            CCT2BeamFormingMicrophone reference = Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone;
+            foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 // A channel counts as different when any coverage, zone enable or mute, gate,
                 // filter-flag or LED setting differs from the reference. The first mismatch ends
@@ -1907,7 +1905,7 @@ namespace PropertyChannels.ViewModel
 
         void ExecuteApplyRefBeamFormingCommand(object param)
         {
-            CCT2BeamFormingMicrophone reference = Reference as CCT2BeamFormingMicrophone;
+            CCT2BeamFormingMicrophone reference = Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone;
             foreach (CCT2BeamFormingMicrophone channel in this._channels)
             {
                 // Copies coverage, size, height, rotation, units, the twelve zone enables and the
@@ -1986,7 +1984,7 @@ namespace PropertyChannels.ViewModel
             // ApplyRefAGCCommand.
             foreach (IWPropertyChannel item in _channels)
             {
-                ((CCT2BeamFormingMicrophone)item).AgcAlcMode = (Reference as CCT2BeamFormingMicrophone).AgcAlcMode;
+                ((CCT2BeamFormingMicrophone)item.GetRoomRObject()).AgcAlcMode = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AgcAlcMode;
             }
         }
 

@@ -3,7 +3,7 @@ using Common.Converters;
 using Common.Dialogs;
 using Common.Enumerations;
 using Common.Helpers;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using ConsolePreferences.Properties;
 using Model;
 using PropertyChannels.Enumerations;
@@ -12,6 +12,10 @@ using PropertyChannels.Interfaces;
 using PropertyChannels.Properties;
 using PropertyChannels.View;
 using RmrProtocol_V10;
+using EBFMBrightness = RoomRWrappers.Enumerations.EBFMBrightness;
+using ECTBFMMuteLEDMode = RoomRWrappers.Enumerations.ECTBFMMuteLEDMode;
+using EMuteColor = RoomRWrappers.Enumerations.EMuteColor;
+using EPoeSwitchPosition = RoomRWrappers.Enumerations.EPoeSwitchPosition;
 using Slf;
 using System;
 using System.Collections.Generic;
@@ -121,7 +125,7 @@ namespace PropertyChannels.ViewModel
             ComManager = comManager;
             Room = physicalRoom;
             Config = config;
-            CT2MicReference = (reference as CCT2BeamFormingMicrophone);
+            CT2MicReference = (reference?.GetRoomRObject() as CCT2BeamFormingMicrophone);
 
             CT2MicReference.PropertyChanged += CT2MicReference_PropertyChanged;
 
@@ -132,7 +136,7 @@ namespace PropertyChannels.ViewModel
 
             Task.Run(() =>
             {
-                if ((Reference as CCT2BeamFormingMicrophone).CustomBeam)
+                if ((Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).CustomBeam)
                 {
                     CustomBeamSettingsVM.GenerateBeamPrintFromAllocatedCustomBeams();
                     CustomBeamSettingsVM.IsDisplayAsContourLines = false;
@@ -154,7 +158,7 @@ namespace PropertyChannels.ViewModel
             var log = LoggerService.GetLogger();
             foreach (var channel in _channels)
             {
-                IHaveRBFZones channelRBFZones = (IHaveRBFZones)channel;
+                IHaveRBFZones channelRBFZones = (IHaveRBFZones)channel.GetRoomRObject();
                 foreach (var zone in channelRBFZones.BFZones)
                 {
                     log.Debug(string.Format("[CT2BeamformerDevSettingsVM] {0} BFZone({1}).Enable: {2}", channel.ChannelName, zone.ID + 1, zone.Enable));
@@ -173,7 +177,7 @@ namespace PropertyChannels.ViewModel
 
         internal void InitializeAndShowLayout(UIElement adornedElement, UIElement adornedLocationElement)
         {
-            if (EditMode == EEditMode.Online)
+            if (EditMode == EEditMode.Runtime)
             {
                 GetDevicesName();
             }
@@ -212,7 +216,7 @@ namespace PropertyChannels.ViewModel
             _channels.CollectionChanged += _channels_CollectionChanged;
             foreach (var channel in _channels)
             {
-                IHaveRBFZones channelRBFZones = (IHaveRBFZones)channel;
+                IHaveRBFZones channelRBFZones = (IHaveRBFZones)channel.GetRoomRObject();
                 foreach (var zone in channelRBFZones.BFZones)
                 {
                     zone.PropertyChanged += Zone_PropertyChanged;
@@ -220,7 +224,7 @@ namespace PropertyChannels.ViewModel
             }
             foreach (var channel in _channels)
             {
-                (channel as CCT2BeamFormingMicrophone).PropertyChanged += Channel_PropertyChanged;
+                (channel.GetRoomRObject() as CCT2BeamFormingMicrophone).PropertyChanged += Channel_PropertyChanged;
             }
 
             _adornedUIElement = adornedElement;
@@ -298,7 +302,7 @@ namespace PropertyChannels.ViewModel
 
                     foreach (var channel in _channels)
                     {
-                        IHaveRBFZones channelRBFZones = (IHaveRBFZones)channel;
+                        IHaveRBFZones channelRBFZones = (IHaveRBFZones)channel.GetRoomRObject();
                         foreach (var zone in channelRBFZones.BFZones)
                         {
                             zone.PropertyChanged -= Zone_PropertyChanged;
@@ -306,7 +310,7 @@ namespace PropertyChannels.ViewModel
                     }
                     foreach (var channel in _channels)
                     {
-                        (channel as CCT2BeamFormingMicrophone).PropertyChanged -= Channel_PropertyChanged;
+                        (channel.GetRoomRObject() as CCT2BeamFormingMicrophone).PropertyChanged -= Channel_PropertyChanged;
                     }
 
                     break;
@@ -316,7 +320,7 @@ namespace PropertyChannels.ViewModel
 
         private void GetDevicesName()
         {
-            LogicalComponent logicalComponent = Room.GetLogicalComponent((Reference as CCT2BeamFormingMicrophone).ModelID);
+            LogicalComponent logicalComponent = Room.GetLogicalComponent((Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).ModelID);
             if (logicalComponent != null)
             {
 
@@ -336,7 +340,7 @@ namespace PropertyChannels.ViewModel
 
         private CCT2SpeakerOutput[] GetDeviceChannels()
         {
-            LogicalComponent logicalComponent = Room.GetLogicalComponent((Reference as CCT2BeamFormingMicrophone).ModelID);
+            LogicalComponent logicalComponent = Room.GetLogicalComponent((Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).ModelID);
             if (logicalComponent != null)
             {
                 CCT2DeviceProps deviceProps = Kernel.GetPLinkDevice(logicalComponent.PlinkDeviceID) as CCT2DeviceProps;
@@ -366,7 +370,7 @@ namespace PropertyChannels.ViewModel
 
             // Live reports are stopped and the subscription removed before the VM goes away.
             // Otherwise the device keeps reporting and the handler keeps firing on a disposed VM.
-            if (EditMode == EEditMode.Online)
+            if (EditMode == EEditMode.Runtime)
             {
                 BeamReportCmdSendDown(false);
                 UnsubscribeIncomingCommands();
@@ -374,7 +378,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (var channel in _channels)
             {
-                IHaveRBFZones channelRBFZones = (IHaveRBFZones)channel;
+                IHaveRBFZones channelRBFZones = (IHaveRBFZones)channel.GetRoomRObject();
                 ((INotifyPropertyChanged)channelRBFZones).PropertyChanged -= Channel_PropertyChanged;
                 foreach (var zone in channelRBFZones.BFZones)
                 {
@@ -432,7 +436,7 @@ namespace PropertyChannels.ViewModel
         {
             if (e.NewItems != null)
             {
-                foreach (CCT2BeamFormingMicrophone channel in e.NewItems)
+                foreach (CCT2BeamFormingMicrophone channel in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     channel.PropertyChanged += Channel_PropertyChanged;
                     foreach (var zone in channel.BFZones)
@@ -444,7 +448,7 @@ namespace PropertyChannels.ViewModel
 
             if (e.OldItems != null)
             {
-                foreach (CCT2BeamFormingMicrophone channel in e.OldItems)
+                foreach (CCT2BeamFormingMicrophone channel in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     channel.PropertyChanged -= Channel_PropertyChanged;
                     foreach (var zone in channel.BFZones)
@@ -498,7 +502,7 @@ namespace PropertyChannels.ViewModel
                     // change came from the device, so the rotation is pushed through RotationValue
                     // to refresh the text and the notifications. The write itself is skipped
                     // because _remoteChange is set.
-                    if (!(Reference as CCT2BeamFormingMicrophone).AllowSendingCommands && EditMode != EEditMode.Offline)
+                    if (!(Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AllowSendingCommands && EditMode != EEditMode.Normal)
                     {
                         this.RotationValue = RefCT2BFRotation();
                     }
@@ -511,7 +515,7 @@ namespace PropertyChannels.ViewModel
                     }));
                     break;
                 case "CeilingHeight":
-                    if (!(Reference as CCT2BeamFormingMicrophone).AllowSendingCommands && EditMode != EEditMode.Offline)
+                    if (!(Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AllowSendingCommands && EditMode != EEditMode.Normal)
                     {
                         this.HeightValue = RefCT2BFCellingHeight();
                     }
@@ -538,7 +542,7 @@ namespace PropertyChannels.ViewModel
                 case "CoverageSize":
                     // Only a size change made on the device side recomputes the reference here. A
                     // local change has already done so in the CT2BFConverageSize setter.
-                    if (!(Reference as CCT2BeamFormingMicrophone).AllowSendingCommands && EditMode != EEditMode.Offline)
+                    if (!(Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AllowSendingCommands && EditMode != EEditMode.Normal)
                     {
                         RaisePropertyChanged("SelectedCT2BFConveragePattern");
                         RaisePropertyChanged("SelectedCT2BFConverageSize");
@@ -596,7 +600,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return EditMode != EEditMode.Offline && !_remoteChange && ComManager != null;
+                return EditMode != EEditMode.Normal && !_remoteChange && ComManager != null;
             }
         }
 
@@ -625,7 +629,7 @@ namespace PropertyChannels.ViewModel
             set
             {
                 _currentTabIndex = value;
-                if (EditMode == EEditMode.Online)
+                if (EditMode == EEditMode.Runtime)
                 {
                     if (value == 1 || value == 2 || value == 3)
                     {
@@ -645,7 +649,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return EditMode != EEditMode.Emulation;
+                return EditMode != EEditMode.MacroRecord;
             }
         }
 
@@ -678,7 +682,7 @@ namespace PropertyChannels.ViewModel
                 {
                     return;
                 }
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     SetGroupLedBlinkMode(value);
                 }
@@ -696,12 +700,12 @@ namespace PropertyChannels.ViewModel
 
         private ECTBFMMuteLEDMode RefLedBlinkMode()
         {
-            return (ECTBFMMuteLEDMode)(Reference as IHaveRBFCT2Config).MuteLedBlinkMode;
+            return (ECTBFMMuteLEDMode)(Reference?.GetRoomRObject() as IHaveRBFCT2Config).MuteLedBlinkMode;
         }
 
         private void SetReferenceLedBlinkMode(ECTBFMMuteLEDMode value)
         {
-            (Reference as IHaveRBFCT2Config).MuteLedBlinkMode = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).MuteLedBlinkMode = (byte)value;
         }
 
         /// <summary>
@@ -712,18 +716,18 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupLedBlinkMode(ECTBFMMuteLEDMode value)
         {
-            (Reference as IHaveRBFCT2Config).GroupID = GroupID;
-            (Reference as IHaveRBFCT2Config).GroupName = Name;
-            (Reference as IHaveRBFCT2Config).MuteLedBlinkMode = (byte)value;
-            (Reference as IHaveRBFCT2Config).GroupName = string.Empty;
-            (Reference as IHaveRBFCT2Config).GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).MuteLedBlinkMode = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupID = 0;
         }
 
         private void SetCommonLedBlinkMode(ECTBFMMuteLEDMode value)
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFCT2Config).MuteLedBlinkMode = (byte)value;
+                (channel.GetRoomRObject() as IHaveRBFCT2Config).MuteLedBlinkMode = (byte)value;
             }
         }
 
@@ -746,7 +750,7 @@ namespace PropertyChannels.ViewModel
             ECTBFMMuteLEDMode firstElement = default(ECTBFMMuteLEDMode);
             foreach (var channel in _channels)
             {
-                IHaveRBFCT2Config haveRBFCT2Config = (IHaveRBFCT2Config)channel;
+                IHaveRBFCT2Config haveRBFCT2Config = (IHaveRBFCT2Config)channel.GetRoomRObject();
                 if (firstCheck)
                 {
                     firstElement = (ECTBFMMuteLEDMode)haveRBFCT2Config.MuteLedBlinkMode;
@@ -792,7 +796,7 @@ namespace PropertyChannels.ViewModel
                 {
                     return;
                 }
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     SetGroupUnMuteLedBlinkMode(value);
                 }
@@ -810,28 +814,28 @@ namespace PropertyChannels.ViewModel
 
         private ECTBFMMuteLEDMode RefUnMuteLedBlinkMode()
         {
-            return (ECTBFMMuteLEDMode)(Reference as IHaveRBFCT2Config).UnMuteLedBlinkMode;
+            return (ECTBFMMuteLEDMode)(Reference?.GetRoomRObject() as IHaveRBFCT2Config).UnMuteLedBlinkMode;
         }
 
         private void SetReferenceUnMuteLedBlinkMode(ECTBFMMuteLEDMode value)
         {
-            (Reference as IHaveRBFCT2Config).UnMuteLedBlinkMode = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).UnMuteLedBlinkMode = (byte)value;
         }
 
         private void SetGroupUnMuteLedBlinkMode(ECTBFMMuteLEDMode value)
         {
-            (Reference as IHaveRBFCT2Config).GroupID = GroupID;
-            (Reference as IHaveRBFCT2Config).GroupName = Name;
-            (Reference as IHaveRBFCT2Config).UnMuteLedBlinkMode = (byte)value;
-            (Reference as IHaveRBFCT2Config).GroupName = string.Empty;
-            (Reference as IHaveRBFCT2Config).GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).UnMuteLedBlinkMode = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupID = 0;
         }
 
         private void SetCommonUnMuteLedBlinkMode(ECTBFMMuteLEDMode value)
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFCT2Config).UnMuteLedBlinkMode = (byte)value;
+                (channel.GetRoomRObject() as IHaveRBFCT2Config).UnMuteLedBlinkMode = (byte)value;
             }
         }
 
@@ -849,7 +853,7 @@ namespace PropertyChannels.ViewModel
             ECTBFMMuteLEDMode firstElement = default(ECTBFMMuteLEDMode);
             foreach (var channel in _channels)
             {
-                IHaveRBFCT2Config haveRBFCT2Config = (IHaveRBFCT2Config)channel;
+                IHaveRBFCT2Config haveRBFCT2Config = (IHaveRBFCT2Config)channel.GetRoomRObject();
                 if (firstCheck)
                 {
                     firstElement = (ECTBFMMuteLEDMode)haveRBFCT2Config.UnMuteLedBlinkMode;
@@ -902,7 +906,7 @@ namespace PropertyChannels.ViewModel
                 // that reference is what gets written. The getter maps it back to a pattern
                 // through GetPatternIDByReference.
                 DetectReferenceByPatternAndSize_NoDraw((int)value, 1);
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     SetGroupCT2BFCoveragePattern(int.Parse(CurrentBMA360Reference));
                 }
@@ -951,28 +955,28 @@ namespace PropertyChannels.ViewModel
 
         private ECT2BFCoveragePattern RefCT2BFCoveragePattern()
         {
-            return (ECT2BFCoveragePattern)GetPatternIDByReference((Reference as CCT2BeamFormingMicrophone).CoveragePattern);
+            return (ECT2BFCoveragePattern)GetPatternIDByReference((Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).CoveragePattern);
         }
 
         private void SetReferenceCT2BFCoveragePattern(int value)
         {
-            (Reference as CCT2BeamFormingMicrophone).CoveragePattern = (ushort)value;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).CoveragePattern = (ushort)value;
         }
 
         private void SetGroupCT2BFCoveragePattern(int value)
         {
-            (Reference as CCT2BeamFormingMicrophone).GroupID = GroupID;
-            (Reference as CCT2BeamFormingMicrophone).GroupName = Name;
-            (Reference as CCT2BeamFormingMicrophone).CoveragePattern = (ushort)value;
-            (Reference as CCT2BeamFormingMicrophone).GroupName = string.Empty;
-            (Reference as CCT2BeamFormingMicrophone).GroupID = 0;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = GroupID;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = Name;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).CoveragePattern = (ushort)value;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = 0;
         }
 
         private void SetCommonCT2BFCoveragePattern(int value)
         {
             foreach (var channel in _channels)
             {
-                (channel as CCT2BeamFormingMicrophone).CoveragePattern = (ushort)value;
+                (channel.GetRoomRObject() as CCT2BeamFormingMicrophone).CoveragePattern = (ushort)value;
             }
         }
 
@@ -987,8 +991,8 @@ namespace PropertyChannels.ViewModel
         private bool GetCoveragePatternIndeterminate()
         {
             bool firstCheck = true;
-            ECT2BFCoveragePattern firstElement = ECT2BFCoveragePattern.Front;
-            foreach (CCT2BeamFormingMicrophone channel in _channels)
+            ECT2BFCoveragePattern firstElement = ECT2BFCoveragePattern.SemiCircle;
+            foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (firstCheck)
                 {
@@ -1028,7 +1032,7 @@ namespace PropertyChannels.ViewModel
                 {
                     return;
                 }
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     SetGroupCT2BFSize(value);
                 }
@@ -1081,7 +1085,7 @@ namespace PropertyChannels.ViewModel
                 // Setting the size changes which table row applies, so the new reference resolved
                 // by that setter is written back into CoveragePattern.
                 CT2BFConverageSize = PropertyChannels.Helpers.Common.GetValueFromDescription<ECT2BFConverageSize>(value);
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     SetGroupCT2BFCoveragePattern(int.Parse(CurrentBMA360Reference));
                     return;
@@ -1097,34 +1101,34 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceCT2BFSize(ECT2BFConverageSize value)
         {
-            (Reference as CCT2BeamFormingMicrophone).CoverageSize = (byte)value;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).CoverageSize = (byte)value;
         }
 
         private void SetGroupCT2BFSize(ECT2BFConverageSize value)
         {
-            (Reference as CCT2BeamFormingMicrophone).GroupID = GroupID;
-            (Reference as CCT2BeamFormingMicrophone).GroupName = Name;
-            (Reference as CCT2BeamFormingMicrophone).CoverageSize = (byte)value;
-            (Reference as CCT2BeamFormingMicrophone).GroupName = string.Empty;
-            (Reference as CCT2BeamFormingMicrophone).GroupID = 0;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = GroupID;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = Name;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).CoverageSize = (byte)value;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = 0;
         }
 
         private void SetCommonCT2BFSize(ECT2BFConverageSize value)
         {
             foreach (var channel in _channels)
             {
-                (channel as CCT2BeamFormingMicrophone).CoverageSize = (byte)value;
+                (channel.GetRoomRObject() as CCT2BeamFormingMicrophone).CoverageSize = (byte)value;
             }
         }
 
         private ECT2BFConverageSize RefCT2BFCoverageSize()
         {
             // A stored size of 0 is reported as Null, the value the Custom pattern uses.
-            if ((Reference as CCT2BeamFormingMicrophone).CoverageSize == 0)
+            if ((Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).CoverageSize == 0)
             {
                 return ECT2BFConverageSize.Null;
             }
-            return (ECT2BFConverageSize)(Reference as CCT2BeamFormingMicrophone).CoverageSize;
+            return (ECT2BFConverageSize)(Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).CoverageSize;
         }
 
         public List<string> ConverageSizeList
@@ -1167,7 +1171,7 @@ namespace PropertyChannels.ViewModel
         {
             bool firstCheck = true;
             ECT2BFConverageSize firstElement = ECT2BFConverageSize.Normal;
-            foreach (CCT2BeamFormingMicrophone channel in _channels)
+            foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (firstCheck)
                 {
@@ -1257,7 +1261,7 @@ namespace PropertyChannels.ViewModel
         {
             bool firstCheck = true;
             double firstElement = 0;
-            foreach (CCT2BeamFormingMicrophone channel in _channels)
+            foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (firstCheck)
                 {
@@ -1288,7 +1292,7 @@ namespace PropertyChannels.ViewModel
 
         private double RefCT2BFCellingHeight()
         {
-            return (double)(Reference as CCT2BeamFormingMicrophone).CeilingHeight;
+            return (double)(Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).CeilingHeight;
         }
 
         public bool EnableBeamConfigTab
@@ -1333,7 +1337,7 @@ namespace PropertyChannels.ViewModel
                 {
                     return;
                 }
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     SetGroupCT2BFHeight(value);
                 }
@@ -1366,23 +1370,23 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceCT2BFHeight(double value)
         {
-            (Reference as CCT2BeamFormingMicrophone).CeilingHeight = (decimal)value;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).CeilingHeight = (decimal)value;
         }
 
         private void SetGroupCT2BFHeight(double value)
         {
-            (Reference as CCT2BeamFormingMicrophone).GroupID = GroupID;
-            (Reference as CCT2BeamFormingMicrophone).GroupName = Name;
-            (Reference as CCT2BeamFormingMicrophone).CeilingHeight = (decimal)value;
-            (Reference as CCT2BeamFormingMicrophone).GroupName = string.Empty;
-            (Reference as CCT2BeamFormingMicrophone).GroupID = 0;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = GroupID;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = Name;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).CeilingHeight = (decimal)value;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = 0;
         }
 
         private void SetCommonCT2BFHeight(double value)
         {
             foreach (var channel in _channels)
             {
-                (channel as CCT2BeamFormingMicrophone).CeilingHeight = (decimal)value;
+                (channel.GetRoomRObject() as CCT2BeamFormingMicrophone).CeilingHeight = (decimal)value;
             }
         }
         #endregion
@@ -1400,7 +1404,7 @@ namespace PropertyChannels.ViewModel
         {
             bool firstCheck = true;
             short firstElement = 0;
-            foreach (CCT2BeamFormingMicrophone channel in _channels)
+            foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (firstCheck)
                 {
@@ -1482,7 +1486,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupCT2BFRotation(value);
                     }
@@ -1537,28 +1541,28 @@ namespace PropertyChannels.ViewModel
 
         private int RefCT2BFRotation()
         {
-            return (Reference as CCT2BeamFormingMicrophone).BeamRotation;
+            return (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).BeamRotation;
         }
 
         private void SetReferenceCT2BFRotation(int value)
         {
-            (Reference as CCT2BeamFormingMicrophone).BeamRotation = (short)value;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).BeamRotation = (short)value;
         }
 
         private void SetGroupCT2BFRotation(int value)
         {
-            (Reference as CCT2BeamFormingMicrophone).GroupID = GroupID;
-            (Reference as CCT2BeamFormingMicrophone).GroupName = Name;
-            (Reference as CCT2BeamFormingMicrophone).BeamRotation = (short)value;
-            (Reference as CCT2BeamFormingMicrophone).GroupName = string.Empty;
-            (Reference as CCT2BeamFormingMicrophone).GroupID = 0;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = GroupID;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = Name;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).BeamRotation = (short)value;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = 0;
         }
 
         private void SetCommonCT2BFRotation(int value)
         {
             foreach (var channel in _channels)
             {
-                (channel as CCT2BeamFormingMicrophone).BeamRotation = (short)value;
+                (channel.GetRoomRObject() as CCT2BeamFormingMicrophone).BeamRotation = (short)value;
             }
         }
         #endregion
@@ -1576,7 +1580,7 @@ namespace PropertyChannels.ViewModel
         {
             bool firstCheck = true;
             EMeasurementUnits firstElement = EMeasurementUnits.English;
-            foreach (CCT2BeamFormingMicrophone channel in _channels)
+            foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (firstCheck)
                 {
@@ -1665,7 +1669,7 @@ namespace PropertyChannels.ViewModel
                 {
                     return;
                 }
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     SetGroupMuteBrightness(value);
                 }
@@ -1693,7 +1697,7 @@ namespace PropertyChannels.ViewModel
                 {
                     return;
                 }
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     SetGroupUnMuteBrightness(value);
                 }
@@ -1711,47 +1715,47 @@ namespace PropertyChannels.ViewModel
 
         private EBFMBrightness RefMuteBrightness()
         {
-            return (EBFMBrightness)(Reference as IHaveRBFCT2Config).MuteBrightness;
+            return (EBFMBrightness)(Reference?.GetRoomRObject() as IHaveRBFCT2Config).MuteBrightness;
         }
 
         private void SetReferenceMuteBrightness(EBFMBrightness value)
         {
-            (Reference as IHaveRBFCT2Config).MuteBrightness = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).MuteBrightness = (byte)value;
         }
 
         private EBFMBrightness RefUnMuteBrightness()
         {
-            return (EBFMBrightness)(Reference as IHaveRBFCT2Config).UnMuteBrightness;
+            return (EBFMBrightness)(Reference?.GetRoomRObject() as IHaveRBFCT2Config).UnMuteBrightness;
         }
 
         private void SetReferenceUnMuteBrightness(EBFMBrightness value)
         {
-            (Reference as IHaveRBFCT2Config).UnMuteBrightness = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).UnMuteBrightness = (byte)value;
         }
 
         private void SetGroupMuteBrightness(EBFMBrightness value)
         {
-            (Reference as IHaveRBFCT2Config).GroupID = GroupID;
-            (Reference as IHaveRBFCT2Config).GroupName = Name;
-            (Reference as IHaveRBFCT2Config).MuteBrightness = (byte)value;
-            (Reference as IHaveRBFCT2Config).GroupName = string.Empty;
-            (Reference as IHaveRBFCT2Config).GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).MuteBrightness = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupID = 0;
         }
 
         private void SetGroupUnMuteBrightness(EBFMBrightness value)
         {
-            (Reference as IHaveRBFCT2Config).GroupID = GroupID;
-            (Reference as IHaveRBFCT2Config).GroupName = Name;
-            (Reference as IHaveRBFCT2Config).UnMuteBrightness = (byte)value;
-            (Reference as IHaveRBFCT2Config).GroupName = string.Empty;
-            (Reference as IHaveRBFCT2Config).GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).UnMuteBrightness = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupID = 0;
         }
 
         private void SetCommonMuteBrightness(EBFMBrightness value)
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFCT2Config).MuteBrightness = (byte)value;
+                (channel.GetRoomRObject() as IHaveRBFCT2Config).MuteBrightness = (byte)value;
             }
         }
 
@@ -1759,7 +1763,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFCT2Config).UnMuteBrightness = (byte)value;
+                (channel.GetRoomRObject() as IHaveRBFCT2Config).UnMuteBrightness = (byte)value;
             }
         }
 
@@ -1785,7 +1789,7 @@ namespace PropertyChannels.ViewModel
             EBFMBrightness firstElement = default(EBFMBrightness);
             foreach (var channel in _channels)
             {
-                IHaveRBFCT2Config haveRBFCT2Config = (IHaveRBFCT2Config)channel;
+                IHaveRBFCT2Config haveRBFCT2Config = (IHaveRBFCT2Config)channel.GetRoomRObject();
                 if (firstCheck)
                 {
                     firstElement = (EBFMBrightness)haveRBFCT2Config.MuteBrightness;
@@ -1805,7 +1809,7 @@ namespace PropertyChannels.ViewModel
             EBFMBrightness firstElement = default(EBFMBrightness);
             foreach (var channel in _channels)
             {
-                IHaveRBFCT2Config haveRBFCT2Config = (IHaveRBFCT2Config)channel;
+                IHaveRBFCT2Config haveRBFCT2Config = (IHaveRBFCT2Config)channel.GetRoomRObject();
                 if (firstCheck)
                 {
                     firstElement = (EBFMBrightness)haveRBFCT2Config.UnMuteBrightness;
@@ -1871,7 +1875,7 @@ namespace PropertyChannels.ViewModel
                 {
                     return;
                 }
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     SetGroupMuteColor(value);
                 }
@@ -1889,28 +1893,28 @@ namespace PropertyChannels.ViewModel
 
         private EMuteColor RefMuteColor()
         {
-            return (EMuteColor)(Reference as IHaveRBFCT2Config).MuteColor;
+            return (EMuteColor)(Reference?.GetRoomRObject() as IHaveRBFCT2Config).MuteColor;
         }
 
         private void SetReferenceMuteColor(EMuteColor value)
         {
-            (Reference as IHaveRBFCT2Config).MuteColor = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).MuteColor = (byte)value;
         }
 
         private void SetGroupMuteColor(EMuteColor value)
         {
-            (Reference as IHaveRBFCT2Config).GroupID = GroupID;
-            (Reference as IHaveRBFCT2Config).GroupName = Name;
-            (Reference as IHaveRBFCT2Config).MuteColor = (byte)value;
-            (Reference as IHaveRBFCT2Config).GroupName = string.Empty;
-            (Reference as IHaveRBFCT2Config).GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).MuteColor = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupID = 0;
         }
 
         private void SetCommonMuteColor(EMuteColor value)
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFCT2Config).MuteColor = (byte)value;
+                (channel.GetRoomRObject() as IHaveRBFCT2Config).MuteColor = (byte)value;
             }
         }
 
@@ -1925,10 +1929,10 @@ namespace PropertyChannels.ViewModel
         private bool GetMuteColorIndeterminate()
         {
             bool firstCheck = true;
-            EMuteColor firstElement = EMuteColor.Red;
+            EMuteColor firstElement = EMuteColor.Color1;
             foreach (var channel in _channels)
             {
-                IHaveRBFCT2Config haveRBFCT2Config = (IHaveRBFCT2Config)channel;
+                IHaveRBFCT2Config haveRBFCT2Config = (IHaveRBFCT2Config)channel.GetRoomRObject();
                 if (firstCheck)
                 {
                     firstElement = (EMuteColor)haveRBFCT2Config.MuteColor;
@@ -1974,7 +1978,7 @@ namespace PropertyChannels.ViewModel
                 {
                     return;
                 }
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     SetGroupUnmuteColor(value);
                 }
@@ -1992,28 +1996,28 @@ namespace PropertyChannels.ViewModel
 
         private EMuteColor RefUnmuteColor()
         {
-            return (EMuteColor)(Reference as IHaveRBFCT2Config).UnmuteColor;
+            return (EMuteColor)(Reference?.GetRoomRObject() as IHaveRBFCT2Config).UnmuteColor;
         }
 
         private void SetReferenceUnmuteColor(EMuteColor value)
         {
-            (Reference as IHaveRBFCT2Config).UnmuteColor = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).UnmuteColor = (byte)value;
         }
 
         private void SetGroupUnmuteColor(EMuteColor value)
         {
-            (Reference as IHaveRBFCT2Config).GroupID = GroupID;
-            (Reference as IHaveRBFCT2Config).GroupName = Name;
-            (Reference as IHaveRBFCT2Config).UnmuteColor = (byte)value;
-            (Reference as IHaveRBFCT2Config).GroupName = string.Empty;
-            (Reference as IHaveRBFCT2Config).GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).UnmuteColor = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupID = 0;
         }
 
         private void SetCommonUnmuteColor(EMuteColor value)
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFCT2Config).UnmuteColor = (byte)value;
+                (channel.GetRoomRObject() as IHaveRBFCT2Config).UnmuteColor = (byte)value;
             }
         }
 
@@ -2028,10 +2032,10 @@ namespace PropertyChannels.ViewModel
         private bool GetUnmuteColorIndeterminate()
         {
             bool firstCheck = true;
-            EMuteColor firstElement = EMuteColor.Red;
+            EMuteColor firstElement = EMuteColor.Color1;
             foreach (var channel in _channels)
             {
-                IHaveRBFCT2Config haveRBFCT2Config = (IHaveRBFCT2Config)channel;
+                IHaveRBFCT2Config haveRBFCT2Config = (IHaveRBFCT2Config)channel.GetRoomRObject();
                 if (firstCheck)
                 {
                     firstElement = (EMuteColor)haveRBFCT2Config.UnmuteColor;
@@ -2077,7 +2081,7 @@ namespace PropertyChannels.ViewModel
 
         private EPoeSwitchPosition RefPoeSwitchPosition()
         {
-            return (EPoeSwitchPosition)(Reference as IHaveRBFCT2Config).PoeSwitchPosition;
+            return (EPoeSwitchPosition)(Reference?.GetRoomRObject() as IHaveRBFCT2Config).PoeSwitchPosition;
         }
 
         public bool PoeSwitchPositionIndeterminate
@@ -2091,10 +2095,10 @@ namespace PropertyChannels.ViewModel
         private bool GetPoeSwitchPositionIndeterminate()
         {
             bool firstCheck = true;
-            EPoeSwitchPosition firstElement = EPoeSwitchPosition.PLinkPort;
+            EPoeSwitchPosition firstElement = EPoeSwitchPosition.Plink;
             foreach (var channel in _channels)
             {
-                IHaveRBFCT2Config haveRBFCT2Config = (IHaveRBFCT2Config)channel;
+                IHaveRBFCT2Config haveRBFCT2Config = (IHaveRBFCT2Config)channel.GetRoomRObject();
                 if (firstCheck)
                 {
                     firstElement = (EPoeSwitchPosition)haveRBFCT2Config.PoeSwitchPosition;
@@ -2116,15 +2120,15 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                if (EditMode != EEditMode.Online)
+                if (EditMode != EEditMode.Runtime)
                 {
                     return Common.Properties.Resources.Label_PoEFromOffline;
                 }
                 switch (PoeSwitchPosition)
                 {
-                    case EPoeSwitchPosition.PoePort:
+                    case EPoeSwitchPosition.Poe:
                         return Common.Properties.Resources.Label_PoEFromPoEPort;
-                    case EPoeSwitchPosition.PLinkPort:
+                    case EPoeSwitchPosition.Plink:
                         return Common.Properties.Resources.Label_PoEFromPLinkPort;
                 }
                 return Common.Properties.Resources.Label_PoEFromOffline;
@@ -2145,7 +2149,7 @@ namespace PropertyChannels.ViewModel
                 {
                     return;
                 }
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     SetGroupLocateTimeout(value);
                 }
@@ -2265,7 +2269,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return EditMode != EEditMode.Emulation;
+                return EditMode != EEditMode.MacroRecord;
             }
         }
         #endregion
@@ -2327,7 +2331,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return EditMode == EEditMode.Offline && IsSingleChannel;
+                return EditMode == EEditMode.Normal && IsSingleChannel;
             }
         }
         #endregion
@@ -2349,7 +2353,7 @@ namespace PropertyChannels.ViewModel
                 {
                     return;
                 }
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     SetGroupBridge(value);
                 }
@@ -2435,7 +2439,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return EditMode != EEditMode.Emulation && !IsTemplate;
+                return EditMode != EEditMode.MacroRecord && !IsTemplate;
             }
         }
         #endregion
@@ -2460,7 +2464,7 @@ namespace PropertyChannels.ViewModel
                 return;
             }
 
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 SetGroupZoneEnable(!t.IsEnable, t.BeamNumber - 1);
                 return;
@@ -2482,29 +2486,29 @@ namespace PropertyChannels.ViewModel
 
         private bool? RefZoneEnable(int zoneNumber)
         {
-            return PropertyChannels.Helpers.Common.ByteToBool((Reference as IHaveRBFZones).BFZones[zoneNumber].Enable);
+            return PropertyChannels.Helpers.Common.ByteToBool((Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[zoneNumber].Enable);
         }
 
         private void SetCommonZoneEnable(bool? value, int zoneNumber)
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFZones).BFZones[zoneNumber].Enable = PropertyChannels.Helpers.Common.BoolToByte(value);
+                (channel.GetRoomRObject() as IHaveRBFZones).BFZones[zoneNumber].Enable = PropertyChannels.Helpers.Common.BoolToByte(value);
             }
         }
 
         private void SetReferenceZoneEnable(bool? value, int zoneNumber)
         {
-            (Reference as IHaveRBFZones).BFZones[zoneNumber].Enable = PropertyChannels.Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[zoneNumber].Enable = PropertyChannels.Helpers.Common.BoolToByte(value);
         }
 
         private void SetGroupZoneEnable(bool? value, int zoneNumber)
         {
-            (Reference as IHaveRBFZones).BFZones[zoneNumber].GroupID = GroupID;
-            (Reference as IHaveRBFZones).BFZones[zoneNumber].GroupName = Name;
-            (Reference as IHaveRBFZones).BFZones[zoneNumber].Enable = PropertyChannels.Helpers.Common.BoolToByte(value);
-            (Reference as IHaveRBFZones).BFZones[zoneNumber].GroupName = string.Empty;
-            (Reference as IHaveRBFZones).BFZones[zoneNumber].GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[zoneNumber].GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[zoneNumber].GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[zoneNumber].Enable = PropertyChannels.Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[zoneNumber].GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[zoneNumber].GroupID = 0;
         }
 
         public ICommand BeamZoneDoubleClickCommand
@@ -2572,9 +2576,9 @@ namespace PropertyChannels.ViewModel
         private ICommand _applyRefLedBlinkModeCommand;
         private void ExecuteApplyRefLedBlinkModeCommand(object e)
         {
-            foreach (CCT2BeamFormingMicrophone channel in _channels)
+            foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                channel.MuteLedBlinkMode = (Reference as CCT2BeamFormingMicrophone).MuteLedBlinkMode;
+                channel.MuteLedBlinkMode = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).MuteLedBlinkMode;
             }
 
             RaisePropertyChanged("LedBlinkModeIndeterminate");
@@ -2597,9 +2601,9 @@ namespace PropertyChannels.ViewModel
         private ICommand _ApplyRefUnmuteLedBlinkModeCommand;
         private void ExecuteApplyRefUnmuteLedBlinkModeCommand(object e)
         {
-            foreach (CCT2BeamFormingMicrophone channel in _channels)
+            foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                channel.UnMuteLedBlinkMode = (Reference as CCT2BeamFormingMicrophone).UnMuteLedBlinkMode;
+                channel.UnMuteLedBlinkMode = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).UnMuteLedBlinkMode;
             }
 
             RaisePropertyChanged("UnMuteLedBlinkModeIndeterminate");
@@ -2623,9 +2627,9 @@ namespace PropertyChannels.ViewModel
         private ICommand _ApplyRefBeamPatternCommand;
         private void ExecuteApplyRefBeamPatternCommand(object e)
         {
-            foreach (CCT2BeamFormingMicrophone channel in _channels)
+            foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                channel.CoveragePattern = (Reference as CCT2BeamFormingMicrophone).CoveragePattern;
+                channel.CoveragePattern = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).CoveragePattern;
             }
 
             RaisePropertyChanged("BFModeIndeterminate");
@@ -2664,9 +2668,9 @@ namespace PropertyChannels.ViewModel
 
         private void ExecuteApplyRefLEDMuteBrightnessCommand(object e)
         {
-            foreach (CCT2BeamFormingMicrophone channel in _channels)
+            foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                channel.MuteBrightness = (Reference as CCT2BeamFormingMicrophone).MuteBrightness;
+                channel.MuteBrightness = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).MuteBrightness;
             }
 
             RaisePropertyChanged("MuteBrightnessIndeterminate");
@@ -2674,9 +2678,9 @@ namespace PropertyChannels.ViewModel
 
         private void ExecuteApplyRefLEDUnMuteBrightnessCommand(object e)
         {
-            foreach (CCT2BeamFormingMicrophone channel in _channels)
+            foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                channel.UnMuteBrightness = (Reference as CCT2BeamFormingMicrophone).UnMuteBrightness;
+                channel.UnMuteBrightness = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).UnMuteBrightness;
             }
 
             RaisePropertyChanged("UnMuteBrightnessIndeterminate");
@@ -2704,9 +2708,9 @@ namespace PropertyChannels.ViewModel
         }
         private void ExecuteApplyRefLEDMuteColorCommand(object e)
         {
-            foreach (CCT2BeamFormingMicrophone channel in _channels)
+            foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                channel.MuteColor = (Reference as CCT2BeamFormingMicrophone).MuteColor;
+                channel.MuteColor = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).MuteColor;
             }
 
             RaisePropertyChanged("MuteColorIndeterminate");
@@ -2728,9 +2732,9 @@ namespace PropertyChannels.ViewModel
         }
         private void ExecuteApplyRefLEDUnmuteColorCommand(object e)
         {
-            foreach (CCT2BeamFormingMicrophone channel in _channels)
+            foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                channel.UnmuteColor = (Reference as CCT2BeamFormingMicrophone).UnmuteColor;
+                channel.UnmuteColor = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).UnmuteColor;
             }
 
             RaisePropertyChanged("UnmuteColorIndeterminate");
@@ -2750,11 +2754,11 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CCT2BeamFormingMicrophone).CustomBeam;
+                return (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).CustomBeam;
             }
             set
             {
-                var reference = Reference as CCT2BeamFormingMicrophone;
+                var reference = Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone;
                 if (reference != null)
                 {
                     if (value)
@@ -3056,7 +3060,7 @@ namespace PropertyChannels.ViewModel
 
         public void SetCustomBeamZoneEnable(bool? value, int beamNumber)
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 SetGroupCustomZoneEnable(value, beamNumber);
                 return;
@@ -3077,7 +3081,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         public bool? RefCustomZoneEnable(int zoneNumber)
         {
-            return ((Reference as CCT2BeamFormingMicrophone).EnabledCustomBeams & (1 << (zoneNumber - 1))) > 0;
+            return ((Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).EnabledCustomBeams & (1 << (zoneNumber - 1))) > 0;
         }
 
         /// <summary>
@@ -3090,7 +3094,7 @@ namespace PropertyChannels.ViewModel
             foreach (var channel in _channels)
             {
                 uint bitvalue = Convert.ToUInt32(true) << zoneNumber;
-                CCT2BeamFormingMicrophone cT2MicChannel = (channel as CCT2BeamFormingMicrophone);
+                CCT2BeamFormingMicrophone cT2MicChannel = (channel.GetRoomRObject() as CCT2BeamFormingMicrophone);
                 if (value.Value && ((cT2MicChannel.EnabledCustomBeams & bitvalue) == 0))
                 {
                     cT2MicChannel.EnabledCustomBeams = (Convert.ToUInt32(value) << zoneNumber) | cT2MicChannel.EnabledCustomBeams;
@@ -3108,7 +3112,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetReferenceCustomZoneEnable(bool? value, int zoneNumber)
         {
-            CCT2BeamFormingMicrophone cT2Mic = (Reference as CCT2BeamFormingMicrophone);
+            CCT2BeamFormingMicrophone cT2Mic = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone);
             if (cT2Mic != null)
             {
                 uint bitvalue = Convert.ToUInt32(true) << zoneNumber;
@@ -3129,7 +3133,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupCustomZoneEnable(bool? value, int zoneNumber)
         {
-            CCT2BeamFormingMicrophone cT2Channel = (Reference as CCT2BeamFormingMicrophone);
+            CCT2BeamFormingMicrophone cT2Channel = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone);
             if (cT2Channel != null)
             {
                 cT2Channel.GroupID = GroupID;
@@ -3150,7 +3154,7 @@ namespace PropertyChannels.ViewModel
 
         public void SetBeamZoneEnable(bool value, int beamNumber)
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 SetGroupZoneEnable(value, beamNumber);
                 return;
@@ -3288,7 +3292,7 @@ namespace PropertyChannels.ViewModel
             byte firstElement = 0;
             foreach (var channel in _channels)
             {
-                IHaveRBFZones channelRBFZones = (IHaveRBFZones)channel;
+                IHaveRBFZones channelRBFZones = (IHaveRBFZones)channel.GetRoomRObject();
                 if (firstCheck)
                 {
                     firstElement = channelRBFZones.BFZones[beamNumber - 1].Enable;
@@ -3368,7 +3372,7 @@ namespace PropertyChannels.ViewModel
                             beamZoneShape.HaveRect = true;
                         }
 
-                        if (CT2BFCoveragePattern == ECT2BFCoveragePattern.Center)
+                        if (CT2BFCoveragePattern == ECT2BFCoveragePattern.Circle)
                         {
                             if (CT2BFConverageSize == ECT2BFConverageSize.CLarge)
                             {
@@ -3760,9 +3764,9 @@ namespace PropertyChannels.ViewModel
         {
             try
             {
-                if (EditMode == EEditMode.Online)
+                if (EditMode == EEditMode.Runtime)
                 {
-                    LogicalComponent logicalComponent = Room.GetLogicalComponent((Reference as CCT2BeamFormingMicrophone).ModelID);
+                    LogicalComponent logicalComponent = Room.GetLogicalComponent((Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).ModelID);
                     if (logicalComponent != null)
                     {
                         IPLinkDeviceProps plink = Kernel.GetPLinkDevice(logicalComponent.PlinkDeviceID);
@@ -4116,7 +4120,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return _channels.Count >= 2 && _channels.Skip(1).Any(x => (_channels[0] as CCT2BeamFormingMicrophone).OffAttenuation != (x as CCT2BeamFormingMicrophone).OffAttenuation);
+                return _channels.Count >= 2 && _channels.Skip(1).Any(x => (_channels[0].GetRoomRObject() as CCT2BeamFormingMicrophone).OffAttenuation != (x.GetRoomRObject() as CCT2BeamFormingMicrophone).OffAttenuation);
             }
         }
 
@@ -4124,7 +4128,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return _channels.Count >= 2 && _channels.Skip(1).Any(x => (_channels[0] as CCT2BeamFormingMicrophone).Sensitivity != (x as CCT2BeamFormingMicrophone).Sensitivity);
+                return _channels.Count >= 2 && _channels.Skip(1).Any(x => (_channels[0].GetRoomRObject() as CCT2BeamFormingMicrophone).Sensitivity != (x.GetRoomRObject() as CCT2BeamFormingMicrophone).Sensitivity);
             }
         }
 
@@ -4132,7 +4136,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return _channels.Count >= 2 && _channels.Skip(1).Any(x => (_channels[0] as CCT2BeamFormingMicrophone).HoldTime != (x as CCT2BeamFormingMicrophone).HoldTime);
+                return _channels.Count >= 2 && _channels.Skip(1).Any(x => (_channels[0].GetRoomRObject() as CCT2BeamFormingMicrophone).HoldTime != (x.GetRoomRObject() as CCT2BeamFormingMicrophone).HoldTime);
             }
         }
 
@@ -4140,7 +4144,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return _channels.Count >= 2 && _channels.Skip(1).Any(x => (_channels[0] as CCT2BeamFormingMicrophone).SetHighPass != (x as CCT2BeamFormingMicrophone).SetHighPass);
+                return _channels.Count >= 2 && _channels.Skip(1).Any(x => (_channels[0].GetRoomRObject() as CCT2BeamFormingMicrophone).SetHighPass != (x.GetRoomRObject() as CCT2BeamFormingMicrophone).SetHighPass);
             }
         }
 
@@ -4148,7 +4152,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return _channels.Count >= 2 && _channels.Skip(1).Any(x => (_channels[0] as CCT2BeamFormingMicrophone).SetLowPass != (x as CCT2BeamFormingMicrophone).SetLowPass);
+                return _channels.Count >= 2 && _channels.Skip(1).Any(x => (_channels[0].GetRoomRObject() as CCT2BeamFormingMicrophone).SetLowPass != (x.GetRoomRObject() as CCT2BeamFormingMicrophone).SetLowPass);
             }
         }
 
@@ -4156,145 +4160,145 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return _channels.Count >= 2 && _channels.Skip(1).Any(x => (_channels[0] as CCT2BeamFormingMicrophone).SetHumFilter != (x as CCT2BeamFormingMicrophone).SetHumFilter);
+                return _channels.Count >= 2 && _channels.Skip(1).Any(x => (_channels[0].GetRoomRObject() as CCT2BeamFormingMicrophone).SetHumFilter != (x.GetRoomRObject() as CCT2BeamFormingMicrophone).SetHumFilter);
             }
         }
 
         internal void SetHighPass(byte highPass)
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
-                (Reference as CCT2BeamFormingMicrophone).GroupID = GroupID;
-                (Reference as CCT2BeamFormingMicrophone).GroupName = Name;
-                (Reference as CCT2BeamFormingMicrophone).SetHighPass = highPass;
-                (Reference as CCT2BeamFormingMicrophone).GroupName = string.Empty;
-                (Reference as CCT2BeamFormingMicrophone).GroupID = 0;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = GroupID;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = Name;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).SetHighPass = highPass;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = string.Empty;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = 0;
             }
             else if (IsAutoApply)
             {
                 foreach (var channel in _channels)
                 {
-                    (channel as CCT2BeamFormingMicrophone).SetHighPass = highPass;
+                    (channel.GetRoomRObject() as CCT2BeamFormingMicrophone).SetHighPass = highPass;
                 }
             }
             else
             {
-                (Reference as CCT2BeamFormingMicrophone).SetHighPass = highPass;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).SetHighPass = highPass;
             }
         }
 
         internal void SetLowPass(byte lowPass)
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
-                (Reference as CCT2BeamFormingMicrophone).GroupID = GroupID;
-                (Reference as CCT2BeamFormingMicrophone).GroupName = Name;
-                (Reference as CCT2BeamFormingMicrophone).SetLowPass = lowPass;
-                (Reference as CCT2BeamFormingMicrophone).GroupName = string.Empty;
-                (Reference as CCT2BeamFormingMicrophone).GroupID = 0;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = GroupID;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = Name;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).SetLowPass = lowPass;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = string.Empty;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = 0;
             }
             else if (IsAutoApply)
             {
                 foreach (var channel in _channels)
                 {
-                    (channel as CCT2BeamFormingMicrophone).SetLowPass = lowPass;
+                    (channel.GetRoomRObject() as CCT2BeamFormingMicrophone).SetLowPass = lowPass;
                 }
             }
             else
             {
-                (Reference as CCT2BeamFormingMicrophone).SetLowPass = lowPass;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).SetLowPass = lowPass;
             }
         }
 
         internal void SetHumFilter(byte humFilter)
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
-                (Reference as CCT2BeamFormingMicrophone).GroupID = GroupID;
-                (Reference as CCT2BeamFormingMicrophone).GroupName = Name;
-                (Reference as CCT2BeamFormingMicrophone).SetHumFilter = humFilter;
-                (Reference as CCT2BeamFormingMicrophone).GroupName = string.Empty;
-                (Reference as CCT2BeamFormingMicrophone).GroupID = 0;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = GroupID;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = Name;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).SetHumFilter = humFilter;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = string.Empty;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = 0;
             }
             else if (IsAutoApply)
             {
                 foreach (var channel in _channels)
                 {
-                    (channel as CCT2BeamFormingMicrophone).SetHumFilter = humFilter;
+                    (channel.GetRoomRObject() as CCT2BeamFormingMicrophone).SetHumFilter = humFilter;
                 }
             }
             else
             {
-                (Reference as CCT2BeamFormingMicrophone).SetHumFilter = humFilter;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).SetHumFilter = humFilter;
             }
         }
 
         internal void SetOffAttenuation(decimal attenuationValue)
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
-                (Reference as CCT2BeamFormingMicrophone).GroupID = GroupID;
-                (Reference as CCT2BeamFormingMicrophone).GroupName = Name;
-                (Reference as CCT2BeamFormingMicrophone).OffAttenuation = attenuationValue;
-                (Reference as CCT2BeamFormingMicrophone).GroupName = string.Empty;
-                (Reference as CCT2BeamFormingMicrophone).GroupID = 0;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = GroupID;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = Name;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).OffAttenuation = attenuationValue;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = string.Empty;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = 0;
             }
             else if (IsAutoApply)
             {
                 foreach (var channel in _channels)
                 {
-                    (channel as CCT2BeamFormingMicrophone).OffAttenuation = attenuationValue;
+                    (channel.GetRoomRObject() as CCT2BeamFormingMicrophone).OffAttenuation = attenuationValue;
                 }
             }
             else
             {
-                (Reference as CCT2BeamFormingMicrophone).OffAttenuation = attenuationValue;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).OffAttenuation = attenuationValue;
             }
         }
 
         internal void SetSensitivity(byte sensitivity)
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
-                (Reference as CCT2BeamFormingMicrophone).GroupID = GroupID;
-                (Reference as CCT2BeamFormingMicrophone).GroupName = Name;
-                (Reference as CCT2BeamFormingMicrophone).Sensitivity = sensitivity;
-                (Reference as CCT2BeamFormingMicrophone).GroupName = string.Empty;
-                (Reference as CCT2BeamFormingMicrophone).GroupID = 0;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = GroupID;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = Name;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).Sensitivity = sensitivity;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = string.Empty;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = 0;
             }
             else if (IsAutoApply)
             {
                 foreach (var channel in _channels)
                 {
-                    (channel as CCT2BeamFormingMicrophone).Sensitivity = sensitivity;
+                    (channel.GetRoomRObject() as CCT2BeamFormingMicrophone).Sensitivity = sensitivity;
                 }
             }
             else
             {
-                (Reference as CCT2BeamFormingMicrophone).Sensitivity = sensitivity;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).Sensitivity = sensitivity;
             }
         }
 
         internal void SetHoldTime(ushort holdTime)
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
-                (Reference as CCT2BeamFormingMicrophone).GroupID = GroupID;
-                (Reference as CCT2BeamFormingMicrophone).GroupName = Name;
-                (Reference as CCT2BeamFormingMicrophone).HoldTime = holdTime;
-                (Reference as CCT2BeamFormingMicrophone).GroupName = string.Empty;
-                (Reference as CCT2BeamFormingMicrophone).GroupID = 0;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = GroupID;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = Name;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).HoldTime = holdTime;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = string.Empty;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = 0;
             }
             else if (IsAutoApply)
             {
                 foreach (var channel in _channels)
                 {
-                    (channel as CCT2BeamFormingMicrophone).HoldTime = holdTime;
+                    (channel.GetRoomRObject() as CCT2BeamFormingMicrophone).HoldTime = holdTime;
                 }
             }
             else
             {
-                (Reference as CCT2BeamFormingMicrophone).HoldTime = holdTime;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).HoldTime = holdTime;
             }
         }
 
@@ -4336,7 +4340,7 @@ namespace PropertyChannels.ViewModel
                 {
                     return;
                 }
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     SetGroupLastBeamOn(value);
                 }
@@ -4354,28 +4358,28 @@ namespace PropertyChannels.ViewModel
 
         private bool RefLastBeamOn()
         {
-            return (Reference as IHaveRBFCT2Config).LastBeamOn;
+            return (Reference?.GetRoomRObject() as IHaveRBFCT2Config).LastBeamOn;
         }
 
         private void SetReferenceLastBeamOn(bool value)
         {
-            (Reference as IHaveRBFCT2Config).LastBeamOn = value;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).LastBeamOn = value;
         }
 
         private void SetGroupLastBeamOn(bool value)
         {
-            (Reference as IHaveRBFCT2Config).GroupID = GroupID;
-            (Reference as IHaveRBFCT2Config).GroupName = Name;
-            (Reference as IHaveRBFCT2Config).LastBeamOn = value;
-            (Reference as IHaveRBFCT2Config).GroupName = string.Empty;
-            (Reference as IHaveRBFCT2Config).GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).LastBeamOn = value;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupID = 0;
         }
 
         private void SetCommonLastBeamOn(bool value)
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFCT2Config).LastBeamOn = value;
+                (channel.GetRoomRObject() as IHaveRBFCT2Config).LastBeamOn = value;
             }
         }
 
@@ -4393,7 +4397,7 @@ namespace PropertyChannels.ViewModel
             bool firstElement = false;
             foreach (var channel in _channels)
             {
-                IHaveRBFCT2Config haveRBFCT2Config = (IHaveRBFCT2Config)channel;
+                IHaveRBFCT2Config haveRBFCT2Config = (IHaveRBFCT2Config)channel.GetRoomRObject();
                 if (firstCheck)
                 {
                     firstElement = haveRBFCT2Config.LastBeamOn;
@@ -4419,7 +4423,7 @@ namespace PropertyChannels.ViewModel
                 {
                     return;
                 }
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     SetGroupMaxActiveBeams(value);
                 }
@@ -4437,28 +4441,28 @@ namespace PropertyChannels.ViewModel
 
         private byte RefMaxActiveBeams()
         {
-            return (Reference as IHaveRBFCT2Config).MaxActiveBeams;
+            return (Reference?.GetRoomRObject() as IHaveRBFCT2Config).MaxActiveBeams;
         }
 
         private void SetReferenceMaxActiveBeams(byte value)
         {
-            (Reference as IHaveRBFCT2Config).MaxActiveBeams = value;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).MaxActiveBeams = value;
         }
 
         private void SetGroupMaxActiveBeams(byte value)
         {
-            (Reference as IHaveRBFCT2Config).GroupID = GroupID;
-            (Reference as IHaveRBFCT2Config).GroupName = Name;
-            (Reference as IHaveRBFCT2Config).MaxActiveBeams = value;
-            (Reference as IHaveRBFCT2Config).GroupName = string.Empty;
-            (Reference as IHaveRBFCT2Config).GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).MaxActiveBeams = value;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFCT2Config).GroupID = 0;
         }
 
         private void SetCommonMaxActiveBeams(byte value)
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFCT2Config).MaxActiveBeams = value;
+                (channel.GetRoomRObject() as IHaveRBFCT2Config).MaxActiveBeams = value;
             }
         }
 
@@ -4476,7 +4480,7 @@ namespace PropertyChannels.ViewModel
             byte firstElement = CCT2BeamFormingMicrophone.MaxActiveBeams_Min;
             foreach (var channel in _channels)
             {
-                IHaveRBFCT2Config haveRBFCT2Config = (IHaveRBFCT2Config)channel;
+                IHaveRBFCT2Config haveRBFCT2Config = (IHaveRBFCT2Config)channel.GetRoomRObject();
                 if (firstCheck)
                 {
                     firstElement = haveRBFCT2Config.MaxActiveBeams;
@@ -4534,7 +4538,7 @@ namespace PropertyChannels.ViewModel
         }
         public void SetBeamPrintX(int beamNumber, double value)
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 SetGroupBeamPrintX(value, beamNumber);
             }
@@ -4549,7 +4553,7 @@ namespace PropertyChannels.ViewModel
         }
         public void SetBeamPrintY(int beamNumber, double value)
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 SetGroupBeamPrintY(value, beamNumber);
             }
@@ -4564,7 +4568,7 @@ namespace PropertyChannels.ViewModel
         }
         public void SetBeamPrintTalkerHeight(int beamNumber, double value)
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 SetGroupBeamPrintTalkerHeight(value, beamNumber);
             }
@@ -4579,7 +4583,7 @@ namespace PropertyChannels.ViewModel
         }
         public void SetBeamPrintBeamWidth(int beamNumber, int value)
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 SetGroupBeamPrintBeamWidth(value, beamNumber);
             }
@@ -4592,9 +4596,9 @@ namespace PropertyChannels.ViewModel
                 SetReferenceBeamPrintBeamWidth(value, beamNumber);
             }
         }
-        public void SetBeamAsCustom(int beamNumber, bool value, bool suppressNotification)
+        public void SetBeamAsCustom(int beamNumber, bool value, bool suppressNotification = false)
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 SetGroupBeamAsCustom(value, beamNumber, suppressNotification);
             }
@@ -4613,40 +4617,40 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         internal uint GetAllocatedBeamsValue()
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
-                return (Reference as CCT2BeamFormingMicrophone).AllocatedCustomBeams;
+                return (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AllocatedCustomBeams;
             }
             if (IsAutoApply)
             {
                 foreach (var channel in _channels)
                 {
-                    return (channel as CCT2BeamFormingMicrophone).AllocatedCustomBeams;
+                    return (channel.GetRoomRObject() as CCT2BeamFormingMicrophone).AllocatedCustomBeams;
                 }
             }
             else
             {
-                return (Reference as CCT2BeamFormingMicrophone).AllocatedCustomBeams;
+                return (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AllocatedCustomBeams;
             }
             return 0;
         }
 
         internal void SetAllBeamAsCustom(uint allocatedBeams)
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
-                (Reference as CCT2BeamFormingMicrophone).AllocatedCustomBeams = allocatedBeams;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AllocatedCustomBeams = allocatedBeams;
             }
             else if (IsAutoApply)
             {
                 foreach (var channel in _channels)
                 {
-                    (channel as CCT2BeamFormingMicrophone).AllocatedCustomBeams = allocatedBeams;
+                    (channel.GetRoomRObject() as CCT2BeamFormingMicrophone).AllocatedCustomBeams = allocatedBeams;
                 }
             }
             else
             {
-                (Reference as CCT2BeamFormingMicrophone).AllocatedCustomBeams = allocatedBeams;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AllocatedCustomBeams = allocatedBeams;
             }
         }
 
@@ -4656,46 +4660,46 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         internal void NotifyCustomAllocatedBeams()
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
-                (Reference as CCT2BeamFormingMicrophone).AllocatedCustomBeams = (Reference as CCT2BeamFormingMicrophone).AllocatedCustomBeams;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AllocatedCustomBeams = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AllocatedCustomBeams;
             }
             else if (IsAutoApply)
             {
                 foreach (var channel in _channels)
                 {
-                    (channel as CCT2BeamFormingMicrophone).AllocatedCustomBeams = (channel as CCT2BeamFormingMicrophone).AllocatedCustomBeams;
+                    (channel.GetRoomRObject() as CCT2BeamFormingMicrophone).AllocatedCustomBeams = (channel.GetRoomRObject() as CCT2BeamFormingMicrophone).AllocatedCustomBeams;
                 }
             }
             else
             {
-                (Reference as CCT2BeamFormingMicrophone).AllocatedCustomBeams = (Reference as CCT2BeamFormingMicrophone).AllocatedCustomBeams;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AllocatedCustomBeams = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AllocatedCustomBeams;
             }
         }
 
         internal void NotifyCustomEnabledBeams()
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
-                (Reference as CCT2BeamFormingMicrophone).EnabledCustomBeams = (Reference as CCT2BeamFormingMicrophone).EnabledCustomBeams;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).EnabledCustomBeams = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).EnabledCustomBeams;
             }
             else if (IsAutoApply)
             {
                 foreach (var channel in _channels)
                 {
-                    (channel as CCT2BeamFormingMicrophone).EnabledCustomBeams = (channel as CCT2BeamFormingMicrophone).EnabledCustomBeams;
+                    (channel.GetRoomRObject() as CCT2BeamFormingMicrophone).EnabledCustomBeams = (channel.GetRoomRObject() as CCT2BeamFormingMicrophone).EnabledCustomBeams;
                 }
             }
             else
             {
-                (Reference as CCT2BeamFormingMicrophone).EnabledCustomBeams = (Reference as CCT2BeamFormingMicrophone).EnabledCustomBeams;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).EnabledCustomBeams = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).EnabledCustomBeams;
             }
         }
         #endregion CustomBeamMode
 
         public void SetBeamMute(bool mute, int beamNumer)
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 SetGroupZoneMute(mute, beamNumer);
                 return;
@@ -4716,7 +4720,7 @@ namespace PropertyChannels.ViewModel
             byte firstElement = 0;
             foreach (var channel in _channels)
             {
-                IHaveRBFZones channelRBFZones = (IHaveRBFZones)channel;
+                IHaveRBFZones channelRBFZones = (IHaveRBFZones)channel.GetRoomRObject();
                 if (firstCheck)
                 {
                     firstElement = channelRBFZones.BFZones[beamNumber - 1].Mute;
@@ -4732,7 +4736,7 @@ namespace PropertyChannels.ViewModel
 
         public bool? RefZoneMuted(int zoneNumber)
         {
-            return PropertyChannels.Helpers.Common.ByteToBool((Reference as IHaveRBFZones).BFZones[zoneNumber].Mute);
+            return PropertyChannels.Helpers.Common.ByteToBool((Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[zoneNumber].Mute);
         }
 
         /// <summary>
@@ -4743,7 +4747,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (BeamZoneShapeVM zone in BeamZoneShapeVMCollection)
             {
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     SetGroupZoneEnable(true, zone.BeamNumber - 1);
                 }
@@ -4756,7 +4760,7 @@ namespace PropertyChannels.ViewModel
                     SetReferenceZoneEnable(true, zone.BeamNumber - 1);
                 }
 
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Offline)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     SetGroupZoneMute(false, zone.BeamNumber - 1);
                 }
@@ -4793,90 +4797,90 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceBeamPrintX(double value, int beamNumber)
         {
-            (Reference as IHaveRBFZones).BFZones[beamNumber].X = (decimal)value;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].X = (decimal)value;
         }
 
         private void SetCommonBeamPrintX(double value, int beamNumber)
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFZones).BFZones[beamNumber].X = (decimal)value;
+                (channel.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].X = (decimal)value;
             }
         }
 
         private void SetGroupBeamPrintX(double value, int beamNumber)
         {
-            (Reference as IHaveRBFZones).BFZones[beamNumber].GroupID = GroupID;
-            (Reference as IHaveRBFZones).BFZones[beamNumber].GroupName = Name;
-            (Reference as IHaveRBFZones).BFZones[beamNumber].X = (decimal)value;
-            (Reference as IHaveRBFZones).BFZones[beamNumber].GroupName = string.Empty;
-            (Reference as IHaveRBFZones).BFZones[beamNumber].GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].X = (decimal)value;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].GroupID = 0;
         }
 
         private void SetReferenceBeamPrintY(double value, int beamNumber)
         {
-            (Reference as IHaveRBFZones).BFZones[beamNumber].Y = (decimal)value;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].Y = (decimal)value;
         }
 
         private void SetCommonBeamPrintY(double value, int beamNumber)
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFZones).BFZones[beamNumber].Y = (decimal)value;
+                (channel.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].Y = (decimal)value;
             }
         }
 
         private void SetGroupBeamPrintY(double value, int beamNumber)
         {
-            (Reference as IHaveRBFZones).BFZones[beamNumber].GroupID = GroupID;
-            (Reference as IHaveRBFZones).BFZones[beamNumber].GroupName = Name;
-            (Reference as IHaveRBFZones).BFZones[beamNumber].Y = (decimal)value;
-            (Reference as IHaveRBFZones).BFZones[beamNumber].GroupName = string.Empty;
-            (Reference as IHaveRBFZones).BFZones[beamNumber].GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].Y = (decimal)value;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].GroupID = 0;
         }
 
         private void SetReferenceBeamPrintTalkerHeight(double value, int beamNumber)
         {
-            (Reference as IHaveRBFZones).BFZones[beamNumber].TalkerHeight = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].TalkerHeight = (byte)value;
         }
 
         private void SetCommonBeamPrintTalkerHeight(double value, int beamNumber)
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFZones).BFZones[beamNumber].TalkerHeight = (byte)value;
+                (channel.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].TalkerHeight = (byte)value;
             }
         }
 
         private void SetGroupBeamPrintTalkerHeight(double value, int beamNumber)
         {
-            (Reference as IHaveRBFZones).BFZones[beamNumber].GroupID = GroupID;
-            (Reference as IHaveRBFZones).BFZones[beamNumber].GroupName = Name;
-            (Reference as IHaveRBFZones).BFZones[beamNumber].TalkerHeight = (byte)value;
-            (Reference as IHaveRBFZones).BFZones[beamNumber].GroupName = string.Empty;
-            (Reference as IHaveRBFZones).BFZones[beamNumber].GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].TalkerHeight = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].GroupID = 0;
         }
 
         private void SetReferenceBeamPrintBeamWidth(int value, int beamNumber)
         {
-            (Reference as IHaveRBFZones).BFZones[beamNumber].BeamWidth = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].BeamWidth = (byte)value;
         }
 
         private void SetCommonBeamPrintBeamWidth(int value, int beamNumber)
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFZones).BFZones[beamNumber].BeamWidth = (byte)value;
+                (channel.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].BeamWidth = (byte)value;
             }
         }
 
         private void SetGroupBeamPrintBeamWidth(int value, int beamNumber)
         {
-            (Reference as IHaveRBFZones).BFZones[beamNumber].GroupID = GroupID;
-            (Reference as IHaveRBFZones).BFZones[beamNumber].GroupName = Name;
-            (Reference as IHaveRBFZones).BFZones[beamNumber].BeamWidth = (byte)value;
-            (Reference as IHaveRBFZones).BFZones[beamNumber].GroupName = string.Empty;
-            (Reference as IHaveRBFZones).BFZones[beamNumber].GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].BeamWidth = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[beamNumber].GroupID = 0;
         }
 
         /// <summary>
@@ -4891,25 +4895,25 @@ namespace PropertyChannels.ViewModel
             {
                 if (suppressNotification)
                 {
-                    (Reference as CCT2BeamFormingMicrophone).SetSendNotification(false);
+                    (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).SetSendNotification(false);
                 }
-                (Reference as CCT2BeamFormingMicrophone).AllocatedCustomBeams = (Convert.ToUInt32(value) << beamNumber) | (Reference as CCT2BeamFormingMicrophone).AllocatedCustomBeams;
-                (Reference as CCT2BeamFormingMicrophone).SetSendNotification(true);
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AllocatedCustomBeams = (Convert.ToUInt32(value) << beamNumber) | (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AllocatedCustomBeams;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).SetSendNotification(true);
             }
             else
             {
                 if (suppressNotification)
                 {
-                    (Reference as CCT2BeamFormingMicrophone).SetSendNotification(false);
+                    (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).SetSendNotification(false);
                 }
-                (Reference as CCT2BeamFormingMicrophone).AllocatedCustomBeams = (Reference as CCT2BeamFormingMicrophone).AllocatedCustomBeams & ~(Convert.ToUInt32(true) << beamNumber);
-                (Reference as CCT2BeamFormingMicrophone).SetSendNotification(true);
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AllocatedCustomBeams = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AllocatedCustomBeams & ~(Convert.ToUInt32(true) << beamNumber);
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).SetSendNotification(true);
             }
         }
 
         private void SetCommonBeamAsCustom(bool value, int beamNumber, bool suppressNotification)
         {
-            foreach (CCT2BeamFormingMicrophone channel in _channels)
+            foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (value)
                 {
@@ -4938,27 +4942,27 @@ namespace PropertyChannels.ViewModel
             {
                 if (suppressNotification)
                 {
-                    (Reference as CCT2BeamFormingMicrophone).SetSendNotification(false);
+                    (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).SetSendNotification(false);
                 }
-                (Reference as CCT2BeamFormingMicrophone).GroupID = GroupID;
-                (Reference as CCT2BeamFormingMicrophone).GroupName = Name;
-                (Reference as CCT2BeamFormingMicrophone).AllocatedCustomBeams = (Convert.ToUInt32(value) << beamNumber) | (Reference as CCT2BeamFormingMicrophone).AllocatedCustomBeams;
-                (Reference as CCT2BeamFormingMicrophone).GroupName = string.Empty;
-                (Reference as CCT2BeamFormingMicrophone).GroupID = 0;
-                (Reference as CCT2BeamFormingMicrophone).SetSendNotification(true);
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = GroupID;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = Name;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AllocatedCustomBeams = (Convert.ToUInt32(value) << beamNumber) | (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AllocatedCustomBeams;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = string.Empty;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = 0;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).SetSendNotification(true);
             } 
             else
             {
                 if (suppressNotification)
                 {
-                    (Reference as CCT2BeamFormingMicrophone).SetSendNotification(false);
+                    (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).SetSendNotification(false);
                 }
-                (Reference as CCT2BeamFormingMicrophone).GroupID = GroupID;
-                (Reference as CCT2BeamFormingMicrophone).GroupName = Name;
-                (Reference as CCT2BeamFormingMicrophone).AllocatedCustomBeams = (Reference as CCT2BeamFormingMicrophone).AllocatedCustomBeams & ~(Convert.ToUInt32(true) << beamNumber);
-                (Reference as CCT2BeamFormingMicrophone).GroupName = string.Empty;
-                (Reference as CCT2BeamFormingMicrophone).GroupID = 0;
-                (Reference as CCT2BeamFormingMicrophone).SetSendNotification(true);
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = GroupID;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = Name;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AllocatedCustomBeams = (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).AllocatedCustomBeams & ~(Convert.ToUInt32(true) << beamNumber);
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupName = string.Empty;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GroupID = 0;
+                (Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).SetSendNotification(true);
             }
         }
 
@@ -4966,22 +4970,22 @@ namespace PropertyChannels.ViewModel
         {
             foreach (var channel in _channels)
             {
-                (channel as IHaveRBFZones).BFZones[zoneNumber].Mute = PropertyChannels.Helpers.Common.BoolToByte(value);
+                (channel.GetRoomRObject() as IHaveRBFZones).BFZones[zoneNumber].Mute = PropertyChannels.Helpers.Common.BoolToByte(value);
             }
         }
 
         private void SetReferenceZoneMute(bool? value, int zoneNumber)
         {
-            (Reference as IHaveRBFZones).BFZones[zoneNumber].Mute = PropertyChannels.Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[zoneNumber].Mute = PropertyChannels.Helpers.Common.BoolToByte(value);
         }
 
         private void SetGroupZoneMute(bool? value, int zoneNumber)
         {
-            (Reference as IHaveRBFZones).BFZones[zoneNumber].GroupID = GroupID;
-            (Reference as IHaveRBFZones).BFZones[zoneNumber].GroupName = Name;
-            (Reference as IHaveRBFZones).BFZones[zoneNumber].Mute = PropertyChannels.Helpers.Common.BoolToByte(value);
-            (Reference as IHaveRBFZones).BFZones[zoneNumber].GroupName = string.Empty;
-            (Reference as IHaveRBFZones).BFZones[zoneNumber].GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[zoneNumber].GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[zoneNumber].GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[zoneNumber].Mute = PropertyChannels.Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[zoneNumber].GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRBFZones).BFZones[zoneNumber].GroupID = 0;
         }
 
         /// <summary>

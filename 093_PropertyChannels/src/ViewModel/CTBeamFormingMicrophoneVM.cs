@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Windows;
@@ -81,7 +82,7 @@ namespace PropertyChannels.ViewModel
             InitializeContructor();
         }
 
-        public CTBeamFormingMicrophoneVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.None, bool canEditRuntime = false)
+        public CTBeamFormingMicrophoneVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
             : base(propertyBase, reference, editMode, canEditRuntime)
         {
             this.Context = context;
@@ -89,7 +90,7 @@ namespace PropertyChannels.ViewModel
             InitializeContructor();
         }
 
-        public CTBeamFormingMicrophoneVM(ICommunicationManager commMgr, Model.Interfaces.IKernelManager kernelMgr, Model.Kernel kernel, Model.PhysicalRoom physRoom, Model.Subroom subroom, Model.Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.None, bool canEditRuntime = false, bool allowExpandingGroups = false)
+        public CTBeamFormingMicrophoneVM(ICommunicationManager commMgr, Model.Interfaces.IKernelManager kernelMgr, Model.Kernel kernel, Model.PhysicalRoom physRoom, Model.Subroom subroom, Model.Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             this.Context = context;
@@ -108,7 +109,7 @@ namespace PropertyChannels.ViewModel
             // handlers below.
             _channels.CollectionChanged += _channels_CollectionChanged;
 
-            foreach (CCTBeamFormingMicrophone OCTBFM in _channels)
+            foreach (CCTBeamFormingMicrophone OCTBFM in _channels.Select(p => p.GetRoomRObject()))
             {
                 OCTBFM.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
                 OCTBFM.NoiseCancellation.PropertyChanged += new PropertyChangedEventHandler(NoiseCancellation_PropertyChanged);
@@ -143,9 +144,9 @@ namespace PropertyChannels.ViewModel
             // ReferenceChanged, so the on and off calls stay paired.
             if (AreMetersAvailable)
             {
-                (Reference as CCTBeamFormingMicrophone).MetersEnable = true;
-                (Reference as CCTBeamFormingMicrophone).AudioPresence.Enable = true;
-                (Reference as CCTBeamFormingMicrophone).GatePresence.Enable = true;
+                (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).GatePresence.Enable = true;
             }
         }
         /// <summary>
@@ -156,15 +157,15 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CCTBeamFormingMicrophone).MetersEnable = false;
-                (Reference as CCTBeamFormingMicrophone).AudioPresence.Enable = false;
-                (Reference as CCTBeamFormingMicrophone).GatePresence.Enable = false;
+                (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).GatePresence.Enable = false;
             }
 
             _channels.CollectionChanged -= _channels_CollectionChanged;
 
             _propertyBase.PropertyChanged -= this.property_PropertyChanged;
-            foreach (CCTBeamFormingMicrophone OCTBFM in _channels)
+            foreach (CCTBeamFormingMicrophone OCTBFM in _channels.Select(p => p.GetRoomRObject()))
             {
                 // A freshly created delegate still removes the handler, because delegates compare
                 // equal when their target and method match.
@@ -192,9 +193,9 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CCTBeamFormingMicrophone).MetersEnable = false;
-                (Reference as CCTBeamFormingMicrophone).AudioPresence.Enable = false;
-                (Reference as CCTBeamFormingMicrophone).GatePresence.Enable = false;
+                (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).GatePresence.Enable = false;
             }
         }
         /// <summary>
@@ -204,9 +205,9 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CCTBeamFormingMicrophone).MetersEnable = true;
-                (Reference as CCTBeamFormingMicrophone).AudioPresence.Enable = true;
-                (Reference as CCTBeamFormingMicrophone).GatePresence.Enable = true;
+                (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).GatePresence.Enable = true;
             }
         }
 
@@ -218,7 +219,7 @@ namespace PropertyChannels.ViewModel
         {
             if (e.NewItems != null)
             {
-                foreach (CCTBeamFormingMicrophone OCTBFM in e.NewItems)
+                foreach (CCTBeamFormingMicrophone OCTBFM in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     OCTBFM.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
                     OCTBFM.Gate.PropertyChanged += new PropertyChangedEventHandler(Gate_PropertyChanged);
@@ -231,7 +232,7 @@ namespace PropertyChannels.ViewModel
             }
             if (e.OldItems != null)
             {
-                foreach (CCTBeamFormingMicrophone OCTBFM in e.OldItems)
+                foreach (CCTBeamFormingMicrophone OCTBFM in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     OCTBFM.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
                     OCTBFM.Gate.PropertyChanged -= new PropertyChangedEventHandler(Gate_PropertyChanged);
@@ -407,7 +408,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.None))
+                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
                     {
                         SetGroupMute(value);
                     }
@@ -434,7 +435,7 @@ namespace PropertyChannels.ViewModel
                 bool first = true;
                 byte tmpData = 0;
 
-                foreach (CCTBeamFormingMicrophone OCTBFM in _channels)
+                foreach (CCTBeamFormingMicrophone OCTBFM in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -451,19 +452,19 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceMute()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CCTBeamFormingMicrophone).Mute);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).Mute);
         }
         private void SetCommonMute(EActiveState value)
         {
             byte newState = Helpers.Common.ActiveStateToByte(value);
-            foreach (CCTBeamFormingMicrophone OBFM in _channels)
+            foreach (CCTBeamFormingMicrophone OBFM in _channels.Select(p => p.GetRoomRObject()))
             {
                 OBFM.Mute = newState;
             }
         }
         private void SetReferenceMute(EActiveState value)
         {
-            (Reference as CCTBeamFormingMicrophone).Mute = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).Mute = Helpers.Common.ActiveStateToByte(value);
         }
         /// <summary>
         /// The group ID and name are set before the write, so the write is made under the group.
@@ -474,7 +475,7 @@ namespace PropertyChannels.ViewModel
         {
             Reference.GroupID = this.GroupID;
             Reference.GroupName = this.ChannelName;
-            (Reference as CCTBeamFormingMicrophone).Mute = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).Mute = Helpers.Common.ActiveStateToByte(value);
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -493,7 +494,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.None))
+                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
                     {
                         SetGroupGain(value);
                     }
@@ -510,24 +511,24 @@ namespace PropertyChannels.ViewModel
         }
         private decimal ReferenceGain()
         {
-            return (Reference as CCTBeamFormingMicrophone).Gain;
+            return (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).Gain;
         }
         private void SetCommonGain(decimal value)
         {
-            foreach (CCTBeamFormingMicrophone OBFM in _channels)
+            foreach (CCTBeamFormingMicrophone OBFM in _channels.Select(p => p.GetRoomRObject()))
             {
                 OBFM.Gain = value;
             }
         }
         private void SetReferenceGain(decimal value)
         {
-            (Reference as CCTBeamFormingMicrophone).Gain = value;
+            (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).Gain = value;
         }
         private void SetGroupGain(decimal value)
         {
             Reference.GroupID = this.GroupID;
             Reference.GroupName = this.ChannelName;
-            (Reference as CCTBeamFormingMicrophone).Gain = value;
+            (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).Gain = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -570,7 +571,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.None))
+                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
                     {
                         SetGroupGainMax(value);
                     }
@@ -587,24 +588,24 @@ namespace PropertyChannels.ViewModel
         }
         private decimal ReferenceGainMax()
         {
-            return (Reference as CCTBeamFormingMicrophone).GainMax;
+            return (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).GainMax;
         }
         private void SetCommonGainMax(decimal value)
         {
-            foreach (CCTBeamFormingMicrophone OBFM in _channels)
+            foreach (CCTBeamFormingMicrophone OBFM in _channels.Select(p => p.GetRoomRObject()))
             {
                 OBFM.GainMax = value;
             }
         }
         private void SetReferenceGainMax(decimal value)
         {
-            (Reference as CCTBeamFormingMicrophone).GainMax = value;
+            (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).GainMax = value;
         }
         private void SetGroupGainMax(decimal value)
         {
             Reference.GroupID = this.GroupID;
             Reference.GroupName = this.ChannelName;
-           (Reference as CCTBeamFormingMicrophone).GainMax = value;
+           (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).GainMax = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -623,7 +624,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.None))
+                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
                     {
                         SetGroupGainMin(value);
                     }
@@ -640,24 +641,24 @@ namespace PropertyChannels.ViewModel
         }
         private decimal ReferenceGainMin()
         {
-            return (Reference as CCTBeamFormingMicrophone).GainMin;
+            return (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).GainMin;
         }
         private void SetCommonGainMin(decimal value)
         {
-            foreach (CCTBeamFormingMicrophone OBFM in _channels)
+            foreach (CCTBeamFormingMicrophone OBFM in _channels.Select(p => p.GetRoomRObject()))
             {
                 OBFM.GainMin = value;
             }
         }
         private void SetReferenceGainMin(decimal value)
         {
-            (Reference as CCTBeamFormingMicrophone).GainMin = value;
+            (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).GainMin = value;
         }
         private void SetGroupGainMin(decimal value)
         {
             Reference.GroupID = this.GroupID;
             Reference.GroupName = this.ChannelName;
-            (Reference as CCTBeamFormingMicrophone).GainMin = value;
+            (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).GainMin = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -678,7 +679,7 @@ namespace PropertyChannels.ViewModel
             decimal tmpGainMin = 0;
             decimal tmpGainMax = 0;
 
-            foreach (CCTBeamFormingMicrophone OCTBFM in _channels)
+            foreach (CCTBeamFormingMicrophone OCTBFM in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -704,7 +705,7 @@ namespace PropertyChannels.ViewModel
             decimal tmpGainMin = 0;
             decimal tmpGainMax = 0;
 
-            foreach (CCTBeamFormingMicrophone OCTBFM in _channels)
+            foreach (CCTBeamFormingMicrophone OCTBFM in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -734,7 +735,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceAcousticEchoCancellerStatus()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CCTBeamFormingMicrophone).HDEchoCancelEnable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).HDEchoCancelEnable);
         }
 
         /// <summary>
@@ -751,7 +752,7 @@ namespace PropertyChannels.ViewModel
                 byte NonLinearProcessing = 0;
                 short RefGain = 0;
 
-                foreach (CCTBeamFormingMicrophone channel in _channels)
+                foreach (CCTBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (init)
                     {
@@ -794,7 +795,7 @@ namespace PropertyChannels.ViewModel
                 byte enable = 0;
                 byte depth = 0;
 
-                foreach (CCTBeamFormingMicrophone channel in _channels)
+                foreach (CCTBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -811,7 +812,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceNoiseCancellerStatus()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CCTBeamFormingMicrophone).NoiseCancellation.Enable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).NoiseCancellation.Enable);
         }
         #endregion
 
@@ -825,7 +826,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                foreach (CFilter filter in (Reference as IHaveRFilters).Filters)
+                foreach (CFilter filter in (Reference?.GetRoomRObject() as IHaveRFilters).Filters)
                 {
                     if (filter.FilterType != 0 && filter.Enable == 1)/* if exists any filter type and enabled , refelect as on */
                     {
@@ -844,11 +845,11 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                for (int FltIndex = 0; FltIndex < (Reference as IHaveRFilters).Filters.Count; FltIndex++)
+                for (int FltIndex = 0; FltIndex < (Reference?.GetRoomRObject() as IHaveRFilters).Filters.Count; FltIndex++)
                 {
                     for (int ChannelIndex = 1; ChannelIndex < _channels.Count; ChannelIndex++)
                     {
-                         if (!(_channels[ChannelIndex] as IHaveRFilters).Filters[FltIndex].FilterEquals((_channels[0] as IHaveRFilters).Filters[FltIndex]))
+                         if (!(_channels[ChannelIndex].GetRoomRObject() as IHaveRFilters).Filters[FltIndex].FilterEquals((_channels[0].GetRoomRObject() as IHaveRFilters).Filters[FltIndex]))
                             return true;
                     }
                 }
@@ -884,10 +885,10 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void ExecuteApplyRefALCCommand(object param)
         {
-            EActiveState value = Helpers.Common.ByteToIsCheckedState((Reference as CCTBeamFormingMicrophone).AutomaticLevelControlEnable);
+            EActiveState value = Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).AutomaticLevelControlEnable);
             if (!_remoteChange)
             {
-                if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.None))
+                if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
                 {
                     SetGroupAutomaticLevelControl(value);
                 }
@@ -914,7 +915,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.None))
+                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
                     {
                         SetGroupAutomaticLevelControl(value);
                     }
@@ -937,7 +938,7 @@ namespace PropertyChannels.ViewModel
                 bool first = true;
                 byte tmpALC = 0;
 
-                foreach (CCTBeamFormingMicrophone OCTBM in _channels)
+                foreach (CCTBeamFormingMicrophone OCTBM in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -954,19 +955,19 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceAutomaticLevelControl()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CCTBeamFormingMicrophone).AutomaticLevelControlEnable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).AutomaticLevelControlEnable);
         }
         private void SetCommonAutomaticLevelControl(EActiveState value)
         {
             byte newState = Helpers.Common.ActiveStateToByte(value);
-            foreach (CCTBeamFormingMicrophone OBFM in _channels)
+            foreach (CCTBeamFormingMicrophone OBFM in _channels.Select(p => p.GetRoomRObject()))
             {
                 OBFM.AutomaticLevelControlEnable = newState;
             }
         }
         private void SetReferenceAutomaticLevelControl(EActiveState value)
         {
-            (Reference as CCTBeamFormingMicrophone).AutomaticLevelControlEnable = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).AutomaticLevelControlEnable = Helpers.Common.ActiveStateToByte(value);
         }
         /// <summary>
         /// Group name and ID are set here in the reverse order to the other group setters. Both are
@@ -976,7 +977,7 @@ namespace PropertyChannels.ViewModel
         {
             Reference.GroupName = this.ChannelName;
             Reference.GroupID = this.GroupID;
-            (Reference as CCTBeamFormingMicrophone).AutomaticLevelControlEnable = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).AutomaticLevelControlEnable = Helpers.Common.ActiveStateToByte(value);
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -1006,7 +1007,7 @@ namespace PropertyChannels.ViewModel
              
                 foreach (IWPropertyChannel channel in _channels)
                 {
-                    IHaveRGate rChannel = (IHaveRGate)channel;
+                    IHaveRGate rChannel = (IHaveRGate)channel.GetRoomRObject();
                     if (isFirstIteration)
                     {
                        gateMode = rChannel.Gate.GateMode;
@@ -1064,7 +1065,7 @@ namespace PropertyChannels.ViewModel
             get
             {
      
-                return (Reference as CCTBeamFormingMicrophone).PostGateMeter.Level;
+                return (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).PostGateMeter.Level;
             }
         }
 
@@ -1073,7 +1074,7 @@ namespace PropertyChannels.ViewModel
             get
             {
               
-                return (Reference as CCTBeamFormingMicrophone).PostGainMeter.Level;
+                return (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).PostGainMeter.Level;
             }
         }
         
@@ -1081,7 +1082,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CCTBeamFormingMicrophone).PreGainMeter.Level;
+                return (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).PreGainMeter.Level;
             }
         }
 
@@ -1093,9 +1094,9 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                if (EditMode == EEditMode.Online)
+                if (EditMode == EEditMode.Runtime)
                 {
-                    return (Reference as CCTBeamFormingMicrophone).ERLMeter.Level;
+                    return (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).ERLMeter.Level;
                 }
                 else
                 {
@@ -1108,7 +1109,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (EAudioPresenceValue)(Reference as CCTBeamFormingMicrophone).AudioPresence.PresenceValue;
+                return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).AudioPresence.PresenceValue;
             }
         }
 
@@ -1119,7 +1120,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                switch ((EAudioPresenceValue)(Reference as CCTBeamFormingMicrophone).GatePresence.PresenceValue)
+                switch ((EAudioPresenceValue)(Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).GatePresence.PresenceValue)
                 {
                     case EAudioPresenceValue.EForceOff: // = 0,
                         return EActiveState.IsChecked_Off;
@@ -1216,27 +1217,27 @@ namespace PropertyChannels.ViewModel
         {
             UIServices.SetBusyState();
 
-            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.None))
+            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
             {
                 // Only runs if at least one channel is selected.
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = this.GroupID;
                     Reference.GroupName = this.ChannelName;
-                    (Reference as CCTBeamFormingMicrophone).Gain = (Reference as CCTBeamFormingMicrophone).Gain;
-                    (Reference as CCTBeamFormingMicrophone).GainMax = (Reference as CCTBeamFormingMicrophone).GainMax;
-                    (Reference as CCTBeamFormingMicrophone).GainMin = (Reference as CCTBeamFormingMicrophone).GainMin;
+                    (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).Gain = (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).Gain;
+                    (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).GainMax = (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).GainMax;
+                    (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).GainMin = (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).GainMin;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CCTBeamFormingMicrophone OBFM in _channels)
+                foreach (CCTBeamFormingMicrophone OBFM in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    OBFM.Gain = (Reference as CCTBeamFormingMicrophone).Gain;
-                    OBFM.GainMax = (Reference as CCTBeamFormingMicrophone).GainMax;
-                    OBFM.GainMin = (Reference as CCTBeamFormingMicrophone).GainMin;
+                    OBFM.Gain = (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).Gain;
+                    OBFM.GainMax = (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).GainMax;
+                    OBFM.GainMin = (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).GainMin;
                 }
             }
             // Only GainIndeterminate is raised here. Channel handlers raise the rest as the values
@@ -1269,22 +1270,22 @@ namespace PropertyChannels.ViewModel
         {
             UIServices.SetBusyState();
 
-            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.None))
+            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = this.GroupID;
                     Reference.GroupName = this.ChannelName;
-                    (Reference as CCTBeamFormingMicrophone).Mute = (Reference as CCTBeamFormingMicrophone).Mute;
+                    (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).Mute = (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).Mute;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CCTBeamFormingMicrophone OBFM in _channels)
+                foreach (CCTBeamFormingMicrophone OBFM in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    OBFM.Mute = (Reference as CCTBeamFormingMicrophone).Mute;
+                    OBFM.Mute = (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).Mute;
                 }
             }
             RaisePropertyChanged("MuteIndeterminate");
@@ -1314,20 +1315,20 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefFilterCommand(object e)
         {
             UIServices.SetBusyState();
-            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.None))
+            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = this.GroupID;
                     Reference.GroupName = this.ChannelName;
 
-                    for (int i = 0; i < (_channels[0] as IHaveRFilters).Filters.Count; i++)
+                    for (int i = 0; i < (_channels[0].GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                     {
-                        (Reference as IHaveRFilters).Filters[i].GroupID = this.GroupID;
-                        (Reference as IHaveRFilters).Filters[i].GroupName = this.ChannelName;
-                        (Reference as IHaveRFilters).Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
-                        (Reference as IHaveRFilters).Filters[i].GroupName = string.Empty;
-                        (Reference as IHaveRFilters).Filters[i].GroupID = 0;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = this.GroupID;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = this.ChannelName;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = string.Empty;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = 0;
                     }
 
                     Reference.GroupName = string.Empty;
@@ -1339,12 +1340,12 @@ namespace PropertyChannels.ViewModel
                 // Otherwise every filter payload on the reference is copied to the same slot on
                 // each channel. The reference is assumed to have at least as many filters as each
                 // channel.
-                foreach (CCTBeamFormingMicrophone OBFM in _channels)
+                foreach (CCTBeamFormingMicrophone OBFM in _channels.Select(p => p.GetRoomRObject()))
                 {
                     IHaveRFilters rChannel = (IHaveRFilters)OBFM;
                     for (int i = 0; i < rChannel.Filters.Count; i++)
                     {
-                        rChannel.Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
+                        rChannel.Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
                     }
                 }
             }
@@ -1378,10 +1379,10 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void ExecuteApplyRefAECCommand(object e)
         {
-            foreach (CCTBeamFormingMicrophone OBFM in _channels)
+            foreach (CCTBeamFormingMicrophone OBFM in _channels.Select(p => p.GetRoomRObject()))
             {      
-                OBFM.HDEchoCancelEnable  = (Reference as CCTBeamFormingMicrophone).HDEchoCancelEnable;
-                OBFM.NonLinearProcessing = (Reference as CCTBeamFormingMicrophone).NonLinearProcessing;
+                OBFM.HDEchoCancelEnable  = (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).HDEchoCancelEnable;
+                OBFM.NonLinearProcessing = (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).NonLinearProcessing;
              }
         }
 
@@ -1405,10 +1406,10 @@ namespace PropertyChannels.ViewModel
 
         private void ExecuteApplyRefNoiseCancellerCommand(object e)
         {
-            foreach (CCTBeamFormingMicrophone OBFM in _channels)
+            foreach (CCTBeamFormingMicrophone OBFM in _channels.Select(p => p.GetRoomRObject()))
             {
-                OBFM.NoiseCancellation.Enable = (Reference as CCTBeamFormingMicrophone).NoiseCancellation.Enable;
-                OBFM.NoiseCancellation.NoiseCancellationDepth = (Reference as CCTBeamFormingMicrophone).NoiseCancellation.NoiseCancellationDepth;
+                OBFM.NoiseCancellation.Enable = (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).NoiseCancellation.Enable;
+                OBFM.NoiseCancellation.NoiseCancellationDepth = (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).NoiseCancellation.NoiseCancellationDepth;
             }
         }
 
@@ -1436,16 +1437,16 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void ExecuteApplyRefGateCommand(object e)
         {
-            foreach (CCTBeamFormingMicrophone OBFM in _channels)
+            foreach (CCTBeamFormingMicrophone OBFM in _channels.Select(p => p.GetRoomRObject()))
             {
-                OBFM.Gate.GateMode    = (Reference as CCTBeamFormingMicrophone).Gate.GateMode;
-                OBFM.Gate.GateHold = (Reference as CCTBeamFormingMicrophone).Gate.GateHold;
-                OBFM.Gate.GateRatio = (Reference as CCTBeamFormingMicrophone).Gate.GateRatio;
-                OBFM.Gate.OffAttenuation = (Reference as CCTBeamFormingMicrophone).Gate.OffAttenuation;
-                OBFM.Gate.DecayRate = (Reference as CCTBeamFormingMicrophone).Gate.DecayRate;
-                OBFM.Gate.AdaptiveAmbientEnable = (Reference as CCTBeamFormingMicrophone).Gate.AdaptiveAmbientEnable;
-                OBFM.Gate.AmbientLevel = (Reference as CCTBeamFormingMicrophone).Gate.AmbientLevel;
-                OBFM.Gate.ChairmanOverrideEnable = (Reference as CCTBeamFormingMicrophone).Gate.ChairmanOverrideEnable;
+                OBFM.Gate.GateMode    = (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).Gate.GateMode;
+                OBFM.Gate.GateHold = (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).Gate.GateHold;
+                OBFM.Gate.GateRatio = (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).Gate.GateRatio;
+                OBFM.Gate.OffAttenuation = (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).Gate.OffAttenuation;
+                OBFM.Gate.DecayRate = (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).Gate.DecayRate;
+                OBFM.Gate.AdaptiveAmbientEnable = (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).Gate.AdaptiveAmbientEnable;
+                OBFM.Gate.AmbientLevel = (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).Gate.AmbientLevel;
+                OBFM.Gate.ChairmanOverrideEnable = (Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).Gate.ChairmanOverrideEnable;
             }
         }
 
@@ -1482,10 +1483,10 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private bool  IsBeamFormingIndeterminate()
         {
-                CCTBeamFormingMicrophone dm = Reference as CCTBeamFormingMicrophone;
+                CCTBeamFormingMicrophone dm = Reference?.GetRoomRObject() as CCTBeamFormingMicrophone;
                 bool returnValue = false;
 
-                foreach (CCTBeamFormingMicrophone item in _channels)
+                foreach (CCTBeamFormingMicrophone item in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if ((item.CTBFMode != dm.CTBFMode) ||
                         (item.BFZones[0].Enable!= dm.BFZones[0].Enable)||
@@ -1544,9 +1545,9 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void ExecuteApplyRefBeamFormingCommand(object param)
         {
-            CCTBeamFormingMicrophone dm = Reference as CCTBeamFormingMicrophone;
+            CCTBeamFormingMicrophone dm = Reference?.GetRoomRObject() as CCTBeamFormingMicrophone;
 
-            foreach (CCTBeamFormingMicrophone item in _channels)
+            foreach (CCTBeamFormingMicrophone item in _channels.Select(p => p.GetRoomRObject()))
             {
                     item.CTBFMode = dm.CTBFMode;
 

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using PropertyChannels.Interfaces;
@@ -78,7 +79,7 @@ namespace PropertyChannels.ViewModel
         {
             _channels.CollectionChanged += new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
 
-            foreach (CCTDBeamFormingMicrophone channel in _channels)
+            foreach (CCTDBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
                 channel.NoiseCancellation.PropertyChanged += new PropertyChangedEventHandler(NoiseCancellation_PropertyChanged);
@@ -109,9 +110,9 @@ namespace PropertyChannels.ViewModel
             // again, and ReferenceChanged switches them on for the new Reference.
             if ((AreMetersAvailable))
             {
-                (this.Reference as CCTDBeamFormingMicrophone).MetersEnable = true;
-                (this.Reference as CCTDBeamFormingMicrophone).AudioPresence.Enable = true;
-                (this.Reference as CCTDBeamFormingMicrophone).GatePresence.Enable = true;
+                (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).MetersEnable = true;
+                (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).AudioPresence.Enable = true;
+                (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).GatePresence.Enable = true;
             }
         }
 
@@ -123,9 +124,9 @@ namespace PropertyChannels.ViewModel
         {
             if ((AreMetersAvailable))
             {
-                (this.Reference as CCTDBeamFormingMicrophone).MetersEnable = false;
-                (this.Reference as CCTDBeamFormingMicrophone).AudioPresence.Enable = false;
-                (this.Reference as CCTDBeamFormingMicrophone).GatePresence.Enable = false;
+                (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).MetersEnable = false;
+                (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).AudioPresence.Enable = false;
+                (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).GatePresence.Enable = false;
             }
 
             // A new delegate instance still unsubscribes the old one, because delegates compare
@@ -133,7 +134,7 @@ namespace PropertyChannels.ViewModel
             _channels.CollectionChanged -= new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
             _propertyBase.PropertyChanged -= new PropertyChangedEventHandler(property_PropertyChanged);
 
-            foreach (CCTDBeamFormingMicrophone channel in _channels)
+            foreach (CCTDBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
                 foreach (CFilter f in channel.Filters)
@@ -155,9 +156,9 @@ namespace PropertyChannels.ViewModel
         {
             if ((AreMetersAvailable))
             {
-                (this.Reference as CCTDBeamFormingMicrophone).MetersEnable = false;
-                (this.Reference as CCTDBeamFormingMicrophone).AudioPresence.Enable = false;
-                (this.Reference as CCTDBeamFormingMicrophone).GatePresence.Enable = false;
+                (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).MetersEnable = false;
+                (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).AudioPresence.Enable = false;
+                (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).GatePresence.Enable = false;
             }
         }
         /// <summary>
@@ -168,9 +169,9 @@ namespace PropertyChannels.ViewModel
         {
             if ((AreMetersAvailable))
             {
-                (this.Reference as CCTDBeamFormingMicrophone).MetersEnable = true;
-                (this.Reference as CCTDBeamFormingMicrophone).AudioPresence.Enable = true;
-                (this.Reference as CCTDBeamFormingMicrophone).GatePresence.Enable = true;
+                (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).MetersEnable = true;
+                (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).AudioPresence.Enable = true;
+                (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).GatePresence.Enable = true;
             }
         }
 
@@ -183,7 +184,7 @@ namespace PropertyChannels.ViewModel
         {
             if (e.NewItems != null)
             {
-                foreach (CCTDBeamFormingMicrophone channel in e.NewItems)
+                foreach (CCTDBeamFormingMicrophone channel in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     channel.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
                     channel.Gate.PropertyChanged += new PropertyChangedEventHandler(Gate_PropertyChanged);
@@ -196,7 +197,7 @@ namespace PropertyChannels.ViewModel
             }
             if (e.OldItems != null)
             {
-                foreach (CCTDBeamFormingMicrophone channel in e.OldItems)
+                foreach (CCTDBeamFormingMicrophone channel in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     channel.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
                     channel.Gate.PropertyChanged -= new PropertyChangedEventHandler(Gate_PropertyChanged);
@@ -412,7 +413,7 @@ namespace PropertyChannels.ViewModel
                 bool skipFirst = true;
                 byte prevValue = 0;
 
-                foreach (CCTDBeamFormingMicrophone channel in _channels)
+                foreach (CCTDBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (skipFirst)
                     {
@@ -430,14 +431,14 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceMute()
         {
-            return ((this.Reference as CCTDBeamFormingMicrophone).Mute).ByteToIsCheckedState();
+            return ((this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).Mute).ByteToIsCheckedState();
         }
 
         private void SetCommonMute(EActiveState value)
         {
             byte _value = value.ActiveStateToByte();
 
-            foreach (CCTDBeamFormingMicrophone channel in _channels)
+            foreach (CCTDBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.Mute = _value;
             }
@@ -445,14 +446,14 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceMute(EActiveState value)
         {
-            (this.Reference as CCTDBeamFormingMicrophone).Mute = value.ActiveStateToByte();
+            (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).Mute = value.ActiveStateToByte();
         }
 
         private void SetGroupMute(EActiveState value)
         {
             Reference.GroupID = this.GroupID;
             Reference.GroupName = this.ChannelName;
-            (this.Reference as CCTDBeamFormingMicrophone).Mute = value.ActiveStateToByte();
+            (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).Mute = value.ActiveStateToByte();
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -493,12 +494,12 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGain()
         {
-            return (this.Reference as CCTDBeamFormingMicrophone).Gain;
+            return (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).Gain;
         }
 
         private void SetCommonGain(decimal value)
         {
-            foreach (CCTDBeamFormingMicrophone channel in _channels)
+            foreach (CCTDBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.Gain = value;
             }
@@ -506,14 +507,14 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGain(decimal value)
         {
-            (this.Reference as CCTDBeamFormingMicrophone).Gain = value;
+            (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).Gain = value;
         }
 
         private void SetGroupGain(decimal value)
         {
             Reference.GroupID = this.GroupID;
             Reference.GroupName = ChannelName;
-            (this.Reference as CCTDBeamFormingMicrophone).Gain = value;
+            (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).Gain = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -562,12 +563,12 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMax()
         {
-            return (this.Reference as CCTDBeamFormingMicrophone).GainMax;
+            return (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).GainMax;
         }
 
         private void SetCommonGainMax(decimal value)
         {
-            foreach (CCTDBeamFormingMicrophone channel in _channels)
+            foreach (CCTDBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.GainMax = value;
             }
@@ -575,14 +576,14 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGainMax(decimal value)
         {
-            (this.Reference as CCTDBeamFormingMicrophone).GainMax = value;
+            (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).GainMax = value;
         }
 
         private void SetGroupGainMax(decimal value)
         {
             Reference.GroupID = this.GroupID;
             Reference.GroupName = ChannelName;
-            (this.Reference as CCTDBeamFormingMicrophone).GainMax = value;
+            (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).GainMax = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -622,12 +623,12 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMin()
         {
-            return (this.Reference as CCTDBeamFormingMicrophone).GainMin;
+            return (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).GainMin;
         }
 
         private void SetCommonGainMin(decimal value)
         {
-            foreach (CCTDBeamFormingMicrophone channel in _channels)
+            foreach (CCTDBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.GainMin = value;
             }
@@ -635,14 +636,14 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGainMin(decimal value)
         {
-            (this.Reference as CCTDBeamFormingMicrophone).GainMin = value;
+            (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).GainMin = value;
         }
 
         private void SetGroupGainMin(decimal value)
         {
             Reference.GroupID = this.GroupID;
             Reference.GroupName = ChannelName;
-            (this.Reference as CCTDBeamFormingMicrophone).GainMin = value;
+            (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).GainMin = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -667,7 +668,7 @@ namespace PropertyChannels.ViewModel
             decimal temp_prevMinGain = 0.0M;
             decimal temp_prevMaxGain = 0.0M;
 
-            foreach (CCTDBeamFormingMicrophone channel in _channels)
+            foreach (CCTDBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (skipFirst)
                 {
@@ -704,7 +705,7 @@ namespace PropertyChannels.ViewModel
             decimal temp_prevMinGain = 0.0M;
             decimal temp_prevMaxGain = 0.0M;
 
-            foreach (CCTDBeamFormingMicrophone channel in _channels)
+            foreach (CCTDBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (skipFirst)
                 {
@@ -737,7 +738,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceAcousticEchoCancellerStatus()
         {
-            return ((this.Reference as CCTDBeamFormingMicrophone).HDEchoCancelEnable).ByteToIsCheckedState();
+            return ((this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).HDEchoCancelEnable).ByteToIsCheckedState();
         }
 
         /// <summary>
@@ -752,7 +753,7 @@ namespace PropertyChannels.ViewModel
                 byte temp_prevCancelMode = 0;
                 byte temp_prevNLP = 0;
 
-                foreach (CCTDBeamFormingMicrophone channel in _channels)
+                foreach (CCTDBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (skipFirst)
                     {
@@ -795,7 +796,7 @@ namespace PropertyChannels.ViewModel
                 byte temp_prevNCEnable = 0;
                 byte temp_prevNCValue = 0;
 
-                foreach (CCTDBeamFormingMicrophone channel in _channels)
+                foreach (CCTDBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (skipFirst)
                     {
@@ -814,7 +815,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceNoiseCancellerStatus()
         {
-            return ((this.Reference as CCTDBeamFormingMicrophone).NoiseCancellation.Enable).ByteToIsCheckedState();
+            return ((this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).NoiseCancellation.Enable).ByteToIsCheckedState();
         }
         #endregion
 
@@ -827,10 +828,10 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                for (int i = 0; i < (this.Reference as IHaveRFilters).Filters.Count; i++)
+                for (int i = 0; i < (this.Reference?.GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                 {
-                    if ((this.Reference as IHaveRFilters).Filters[i].FilterType != 0 &&
-                        (this.Reference as IHaveRFilters).Filters[i].Enable == 1)
+                    if ((this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].FilterType != 0 &&
+                        (this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Enable == 1)
                     {
                         return EActiveState.active;
                     }
@@ -850,11 +851,11 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                for (int i = 0; i < (this.Reference as IHaveRFilters).Filters.Count; i++)
+                for (int i = 0; i < (this.Reference?.GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                 {
                     for (int y = 1; y < _channels.Count; y++)
                     {
-                        if (!(_channels[y] as IHaveRFilters).Filters[i].FilterEquals((_channels[0] as IHaveRFilters).Filters[i])) return true;
+                        if (!(_channels[y].GetRoomRObject() as IHaveRFilters).Filters[i].FilterEquals((_channels[0].GetRoomRObject() as IHaveRFilters).Filters[i])) return true;
                     }
                 }
 
@@ -902,7 +903,7 @@ namespace PropertyChannels.ViewModel
                 bool skipFirst = true;
                 byte prevValue = 0;
 
-                foreach (CCTDBeamFormingMicrophone channel in _channels)
+                foreach (CCTDBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (skipFirst)
                     {
@@ -920,14 +921,14 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceAutomaticLevelControl()
         {
-            return ((this.Reference as CCTDBeamFormingMicrophone).AutomaticLevelControlEnable).ByteToIsCheckedState();
+            return ((this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).AutomaticLevelControlEnable).ByteToIsCheckedState();
         }
 
         private void SetCommonAutomaticLevelControl(EActiveState value)
         {
             byte _value = value.ActiveStateToByte();
 
-            foreach (CCTDBeamFormingMicrophone channel in _channels)
+            foreach (CCTDBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.AutomaticLevelControlEnable = _value;
             }
@@ -935,7 +936,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceAutomaticLevelControl(EActiveState value)
         {
-            (this.Reference as CCTDBeamFormingMicrophone).AutomaticLevelControlEnable = value.ActiveStateToByte();
+            (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).AutomaticLevelControlEnable = value.ActiveStateToByte();
         }
 
         /// <summary>
@@ -945,7 +946,7 @@ namespace PropertyChannels.ViewModel
         {
             Reference.GroupName = ChannelName;
             Reference.GroupID = GroupID;
-            (this.Reference as CCTDBeamFormingMicrophone).AutomaticLevelControlEnable = value.ActiveStateToByte();
+            (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).AutomaticLevelControlEnable = value.ActiveStateToByte();
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -971,7 +972,7 @@ namespace PropertyChannels.ViewModel
                 byte prevAdaptiveAmbientEnable = 0;
                 byte prevChairmanOverrideEnable = 0;
 
-                foreach (IHaveRGate channel in _channels)
+                foreach (IHaveRGate channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (skipFirst)
                     {
@@ -1025,17 +1026,17 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         public decimal PostGateMeterLevel
         {
-            get { return (this.Reference as CCTDBeamFormingMicrophone).PostGateMeter.Level; }
+            get { return (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).PostGateMeter.Level; }
         }
 
         public decimal PostGainMeterLevel
         {
-            get { return (this.Reference as CCTDBeamFormingMicrophone).PostGainMeter.Level; }
+            get { return (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).PostGainMeter.Level; }
         }
 
         public decimal PreGainMeterLevel
         {
-            get { return (this.Reference as CCTDBeamFormingMicrophone).PreGainMeter.Level; }
+            get { return (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).PreGainMeter.Level; }
         }
 
         /// <summary>
@@ -1044,7 +1045,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         public EAudioPresenceValue AudioPresenceValue
         {
-            get { return (EAudioPresenceValue)(this.Reference as CCTDBeamFormingMicrophone).AudioPresence.PresenceValue; }
+            get { return (EAudioPresenceValue)(this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).AudioPresence.PresenceValue; }
         }
 
         /// <summary>
@@ -1055,7 +1056,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                EAudioPresenceValue _presenceValue = (EAudioPresenceValue)(this.Reference as CCTDBeamFormingMicrophone).GatePresence.PresenceValue;
+                EAudioPresenceValue _presenceValue = (EAudioPresenceValue)(this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).GatePresence.PresenceValue;
                 switch (_presenceValue)
                 {
                     case EAudioPresenceValue.Gate:
@@ -1173,9 +1174,9 @@ namespace PropertyChannels.ViewModel
                 {
                     Reference.GroupID = this.GroupID;
                     Reference.GroupName = this.ChannelName;
-                    (Reference as CCTDBeamFormingMicrophone).Gain = (Reference as CCTDBeamFormingMicrophone).Gain;
-                    (Reference as CCTDBeamFormingMicrophone).GainMax = (Reference as CCTDBeamFormingMicrophone).GainMax;
-                    (Reference as CCTDBeamFormingMicrophone).GainMin = (Reference as CCTDBeamFormingMicrophone).GainMin;
+                    (Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).Gain = (Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).Gain;
+                    (Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).GainMax = (Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).GainMax;
+                    (Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).GainMin = (Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).GainMin;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
@@ -1184,11 +1185,11 @@ namespace PropertyChannels.ViewModel
             {
                 // Reference is among the channels, so assigning it its own values is harmless. Min
                 // and max follow gain in this order, the same as in the group branch.
-                foreach (CCTDBeamFormingMicrophone channel in _channels)
+                foreach (CCTDBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channel.Gain = (this.Reference as CCTDBeamFormingMicrophone).Gain;
-                    channel.GainMax = (this.Reference as CCTDBeamFormingMicrophone).GainMax;
-                    channel.GainMin = (this.Reference as CCTDBeamFormingMicrophone).GainMin;
+                    channel.Gain = (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).Gain;
+                    channel.GainMax = (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).GainMax;
+                    channel.GainMin = (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).GainMin;
                 }
             }
 
@@ -1235,16 +1236,16 @@ namespace PropertyChannels.ViewModel
                 {
                     Reference.GroupID = this.GroupID;
                     Reference.GroupName = this.ChannelName;
-                    (Reference as CCTDBeamFormingMicrophone).Mute = (Reference as CCTDBeamFormingMicrophone).Mute;
+                    (Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).Mute = (Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).Mute;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CCTDBeamFormingMicrophone channel in _channels)
+                foreach (CCTDBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channel.Mute = (this.Reference as CCTDBeamFormingMicrophone).Mute;
+                    channel.Mute = (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).Mute;
                 }
             }
 
@@ -1288,13 +1289,13 @@ namespace PropertyChannels.ViewModel
                     Reference.GroupName = this.ChannelName;
                     // The slot count comes from the first channel, while the filters are indexed
                     // on Reference.
-                    for (int i = 0; i < (_channels[0] as IHaveRFilters).Filters.Count; i++)
+                    for (int i = 0; i < (_channels[0].GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                     {
-                        (Reference as IHaveRFilters).Filters[i].GroupID = this.GroupID;
-                        (Reference as IHaveRFilters).Filters[i].GroupName = this.ChannelName;
-                        (Reference as IHaveRFilters).Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
-                        (Reference as IHaveRFilters).Filters[i].GroupName = string.Empty;
-                        (Reference as IHaveRFilters).Filters[i].GroupID = 0;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = this.GroupID;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = this.ChannelName;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = string.Empty;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = 0;
                     }
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -1302,13 +1303,13 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (CCTDBeamFormingMicrophone channel in _channels)
+                foreach (CCTDBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     // Each channel's own filter count bounds the loop, so Reference must have at
                     // least as many filters as every selected channel.
-                    for (int i = 0; i < (channel as IHaveRFilters).Filters.Count; i++)
+                    for (int i = 0; i < (channel.GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                     {
-                        (channel as IHaveRFilters).Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
+                        (channel.GetRoomRObject() as IHaveRFilters).Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
                     }
 
                 }
@@ -1343,10 +1344,10 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void ExecuteApplyRefAECCommand(object e)
         {
-            foreach (CCTDBeamFormingMicrophone channel in _channels)
+            foreach (CCTDBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                channel.HDEchoCancelEnable = (this.Reference as CCTDBeamFormingMicrophone).HDEchoCancelEnable;
-                channel.NonLinearProcessing = (this.Reference as CCTDBeamFormingMicrophone).NonLinearProcessing;
+                channel.HDEchoCancelEnable = (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).HDEchoCancelEnable;
+                channel.NonLinearProcessing = (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).NonLinearProcessing;
             }
         }
 
@@ -1377,10 +1378,10 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void ExecuteApplyRefNoiseCancellerCommand(object e)
         {
-            foreach (CCTDBeamFormingMicrophone channel in _channels)
+            foreach (CCTDBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                channel.NoiseCancellation.Enable = (this.Reference as CCTDBeamFormingMicrophone).NoiseCancellation.Enable;
-                channel.NoiseCancellation.NoiseCancellationLevel = (this.Reference as CCTDBeamFormingMicrophone).NoiseCancellation.NoiseCancellationLevel;
+                channel.NoiseCancellation.Enable = (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).NoiseCancellation.Enable;
+                channel.NoiseCancellation.NoiseCancellationLevel = (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).NoiseCancellation.NoiseCancellationLevel;
             }
         }
 
@@ -1411,16 +1412,16 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void ExecuteApplyRefGateCommand(object e)
         {
-            foreach (CCTDBeamFormingMicrophone channel in _channels)
+            foreach (CCTDBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                channel.Gate.GateMode = (this.Reference as CCTDBeamFormingMicrophone).Gate.GateMode;
-                channel.Gate.GateHold = (this.Reference as CCTDBeamFormingMicrophone).Gate.GateHold;
-                channel.Gate.GateRatio = (this.Reference as CCTDBeamFormingMicrophone).Gate.GateRatio;
-                channel.Gate.OffAttenuation = (this.Reference as CCTDBeamFormingMicrophone).Gate.OffAttenuation;
-                channel.Gate.DecayRate = (this.Reference as CCTDBeamFormingMicrophone).Gate.DecayRate;
-                channel.Gate.AdaptiveAmbientEnable = (this.Reference as CCTDBeamFormingMicrophone).Gate.AdaptiveAmbientEnable;
-                channel.Gate.AmbientLevel = (this.Reference as CCTDBeamFormingMicrophone).Gate.AmbientLevel;
-                channel.Gate.ChairmanOverrideEnable = (this.Reference as CCTDBeamFormingMicrophone).Gate.ChairmanOverrideEnable;
+                channel.Gate.GateMode = (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).Gate.GateMode;
+                channel.Gate.GateHold = (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).Gate.GateHold;
+                channel.Gate.GateRatio = (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).Gate.GateRatio;
+                channel.Gate.OffAttenuation = (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).Gate.OffAttenuation;
+                channel.Gate.DecayRate = (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).Gate.DecayRate;
+                channel.Gate.AdaptiveAmbientEnable = (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).Gate.AdaptiveAmbientEnable;
+                channel.Gate.AmbientLevel = (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).Gate.AmbientLevel;
+                channel.Gate.ChairmanOverrideEnable = (this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).Gate.ChairmanOverrideEnable;
             }
         }
 

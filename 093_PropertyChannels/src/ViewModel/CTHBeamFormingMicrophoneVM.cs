@@ -60,7 +60,7 @@ namespace PropertyChannels.ViewModel
             InitializeContructor();
         }
 
-        public CTHBeamFormingMicrophoneVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.OffLine, bool canEditRuntime = false)
+        public CTHBeamFormingMicrophoneVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
             : base(propertyBase, reference, editMode, canEditRuntime)
         {
             Context = context;
@@ -68,7 +68,7 @@ namespace PropertyChannels.ViewModel
             InitializeContructor();
         }
 
-        public CTHBeamFormingMicrophoneVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Model.Kernel kernel, Model.PhysicalRoom physRoom, Model.Subroom subroom, Model.Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.OffLine, bool canEditRuntime = false, bool allowExpandingGroups = false)
+        public CTHBeamFormingMicrophoneVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Model.Kernel kernel, Model.PhysicalRoom physRoom, Model.Subroom subroom, Model.Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             Context = context;
@@ -82,7 +82,7 @@ namespace PropertyChannels.ViewModel
         private void InitializeContructor()
         {
             _channels.CollectionChanged += new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
-            foreach (CCTHBeamFormingMicrophone bf in _channels)
+            foreach (CCTHBeamFormingMicrophone bf in _channels.Select(p => p.GetRoomRObject()))
             {
                 bf.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
                 bf.NoiseCancellation.PropertyChanged += new PropertyChangedEventHandler(NoiseCancellation_PropertyChanged);
@@ -105,9 +105,9 @@ namespace PropertyChannels.ViewModel
             AdornedLocationElement = (_vChannel as PropertyChannels.View.BeamFormerMicrophone).viewBox; // hack: real root element has a surrounding border
             if (AreMetersAvailable)
             {
-                (Reference as CCTHBeamFormingMicrophone).MetersEnable = true;
-                (Reference as CCTHBeamFormingMicrophone).AudioPresence.Enable = true;
-                (Reference as CCTHBeamFormingMicrophone).GatePresence.Enable = true;
+                (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).GatePresence.Enable = true;
             }
         }
 
@@ -119,13 +119,13 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CCTHBeamFormingMicrophone).MetersEnable = false;
-                (Reference as CCTHBeamFormingMicrophone).AudioPresence.Enable = false;
-                (Reference as CCTHBeamFormingMicrophone).GatePresence.Enable = false;
+                (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).GatePresence.Enable = false;
             }
             _channels.CollectionChanged -= new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
             _propertyBase.PropertyChanged -= new PropertyChangedEventHandler(property_PropertyChanged);
-            foreach (CCTHBeamFormingMicrophone bf in _channels)
+            foreach (CCTHBeamFormingMicrophone bf in _channels.Select(p => p.GetRoomRObject()))
             {
                 bf.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
                 foreach (CFilter filter in bf.Filters)
@@ -150,9 +150,9 @@ namespace PropertyChannels.ViewModel
             // them on for the new one, so only the reference on display streams meter data.
             if (AreMetersAvailable)
             {
-                (Reference as CCTHBeamFormingMicrophone).MetersEnable = false;
-                (Reference as CCTHBeamFormingMicrophone).AudioPresence.Enable = false;
-                (Reference as CCTHBeamFormingMicrophone).GatePresence.Enable = false;
+                (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).GatePresence.Enable = false;
             }
         }
 
@@ -164,9 +164,9 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CCTHBeamFormingMicrophone).MetersEnable = true;
-                (Reference as CCTHBeamFormingMicrophone).AudioPresence.Enable = true;
-                (Reference as CCTHBeamFormingMicrophone).GatePresence.Enable = true;
+                (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).GatePresence.Enable = true;
             }
         }
 
@@ -181,7 +181,7 @@ namespace PropertyChannels.ViewModel
             // lose theirs in the same call.
             if (e.NewItems != null)
             {
-                foreach (CCTHBeamFormingMicrophone bf in e.NewItems)
+                foreach (CCTHBeamFormingMicrophone bf in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     bf.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
                     bf.Gate.PropertyChanged += new PropertyChangedEventHandler(Gate_PropertyChanged);
@@ -195,7 +195,7 @@ namespace PropertyChannels.ViewModel
 
             if (e.OldItems != null)
             {
-                foreach (CCTHBeamFormingMicrophone bf in e.OldItems)
+                foreach (CCTHBeamFormingMicrophone bf in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     bf.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
                     bf.Gate.PropertyChanged -= new PropertyChangedEventHandler(Gate_PropertyChanged);
@@ -400,7 +400,7 @@ namespace PropertyChannels.ViewModel
                 {
                     // Group writes take effect only outside OffLine mode; otherwise auto-apply
                     // writes to every channel and the default writes to the reference only.
-                    if (PropertyType == EPropertyType.Group && EditMode != EEditMode.OffLine)
+                    if (PropertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         this.SetGroupMute(value);
                     }
@@ -426,7 +426,7 @@ namespace PropertyChannels.ViewModel
                 // returns false.
                 bool first = true;
                 byte compare = 0;
-                foreach (CCTHBeamFormingMicrophone bf in _channels)
+                foreach (CCTHBeamFormingMicrophone bf in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -444,13 +444,13 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceMute()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CCTHBeamFormingMicrophone).Mute);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).Mute);
         }
 
         private void SetCommonMute(EActiveState value)
         {
             byte compare = Helpers.Common.ActiveStateToByte(value);
-            foreach (CCTHBeamFormingMicrophone bf in _channels)
+            foreach (CCTHBeamFormingMicrophone bf in _channels.Select(p => p.GetRoomRObject()))
             {
                 bf.Mute = compare;
             }
@@ -458,7 +458,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceMute(EActiveState value)
         {
-            (Reference as CCTHBeamFormingMicrophone).Mute = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).Mute = Helpers.Common.ActiveStateToByte(value);
         }
 
         private void SetGroupMute(EActiveState value)
@@ -468,7 +468,7 @@ namespace PropertyChannels.ViewModel
             // as plain channel updates.
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CCTHBeamFormingMicrophone).Mute = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).Mute = Helpers.Common.ActiveStateToByte(value);
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -486,7 +486,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (PropertyType == EPropertyType.Group && EditMode != EEditMode.OffLine)
+                    if (PropertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         this.SetGroupGain(value);
                     }
@@ -503,12 +503,12 @@ namespace PropertyChannels.ViewModel
         }
         private decimal ReferenceGain()
         {
-            return (Reference as CCTHBeamFormingMicrophone).Gain;
+            return (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).Gain;
         }
 
         private void SetCommonGain(decimal value)
         {
-            foreach (CCTHBeamFormingMicrophone bf in _channels)
+            foreach (CCTHBeamFormingMicrophone bf in _channels.Select(p => p.GetRoomRObject()))
             {
                 bf.Gain = value;
             }
@@ -516,14 +516,14 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGain(decimal value)
         {
-            (Reference as CCTHBeamFormingMicrophone).Gain = value;
+            (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).Gain = value;
         }
 
         private void SetGroupGain(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CCTHBeamFormingMicrophone).Gain = value;
+            (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).Gain = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -556,7 +556,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (PropertyType == EPropertyType.Group && EditMode != EEditMode.OffLine)
+                    if (PropertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         this.SetGroupGainMax(value);
                     }
@@ -573,12 +573,12 @@ namespace PropertyChannels.ViewModel
         }
         private decimal ReferenceGainMax()
         {
-            return (Reference as CCTHBeamFormingMicrophone).GainMax;
+            return (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).GainMax;
         }
 
         private void SetCommonGainMax(decimal value)
         {
-            foreach (CCTHBeamFormingMicrophone bf in _channels)
+            foreach (CCTHBeamFormingMicrophone bf in _channels.Select(p => p.GetRoomRObject()))
             {
                 bf.GainMax = value;
             }
@@ -586,14 +586,14 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGainMax(decimal value)
         {
-            (Reference as CCTHBeamFormingMicrophone).GainMax = value;
+            (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).GainMax = value;
         }
 
         private void SetGroupGainMax(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CCTHBeamFormingMicrophone).GainMax = value;
+            (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).GainMax = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -611,7 +611,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (PropertyType == EPropertyType.Group && EditMode != EEditMode.OffLine)
+                    if (PropertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         this.SetGroupGainMin(value);
                     }
@@ -628,12 +628,12 @@ namespace PropertyChannels.ViewModel
         }
         private decimal ReferenceGainMin()
         {
-            return (Reference as CCTHBeamFormingMicrophone).GainMin;
+            return (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).GainMin;
         }
 
         private void SetCommonGainMin(decimal value)
         {
-            foreach (CCTHBeamFormingMicrophone bf in _channels)
+            foreach (CCTHBeamFormingMicrophone bf in _channels.Select(p => p.GetRoomRObject()))
             {
                 bf.GainMin = value;
             }
@@ -641,14 +641,14 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGainMin(decimal value)
         {
-            (Reference as CCTHBeamFormingMicrophone).GainMin = value;
+            (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).GainMin = value;
         }
 
         private void SetGroupGainMin(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CCTHBeamFormingMicrophone).GainMin = value;
+            (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).GainMin = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -672,7 +672,7 @@ namespace PropertyChannels.ViewModel
             gain = 0;
             gainMax = 0;
             gainMin = 0;
-            foreach (CCTHBeamFormingMicrophone bf in _channels)
+            foreach (CCTHBeamFormingMicrophone bf in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -707,7 +707,7 @@ namespace PropertyChannels.ViewModel
             decimal gainMax, gainMin = default(decimal);
             gainMax = 0;
             gainMin = 0;
-            foreach (CCTHBeamFormingMicrophone bf in _channels)
+            foreach (CCTHBeamFormingMicrophone bf in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -737,7 +737,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceAcousticEchoCancellerStatus()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CCTHBeamFormingMicrophone).HDEchoCancelEnable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).HDEchoCancelEnable);
         }
 
 
@@ -755,7 +755,7 @@ namespace PropertyChannels.ViewModel
                 byte hdEchoCancelMode = 0;
                 byte nonLinearProcessing = 0;
                 short refGain = 0;
-                foreach (CCTHBeamFormingMicrophone bf in _channels)
+                foreach (CCTHBeamFormingMicrophone bf in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -798,7 +798,7 @@ namespace PropertyChannels.ViewModel
                 bool first = true;
                 byte enable = 0;
                 byte noiseCancellerLevel = 0;
-                foreach (CCTHBeamFormingMicrophone bf in _channels)
+                foreach (CCTHBeamFormingMicrophone bf in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -820,7 +820,7 @@ namespace PropertyChannels.ViewModel
         
         private EActiveState ReferenceNoiseCancellerStatus()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CCTHBeamFormingMicrophone).NoiseCancellation.Enable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).NoiseCancellation.Enable);
         }
 
         /// <summary>
@@ -830,7 +830,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                foreach (CFilter f in (Reference as IHaveRFilters).Filters)
+                foreach (CFilter f in (Reference?.GetRoomRObject() as IHaveRFilters).Filters)
                 {
                     // A filter counts as active only when its type is nonzero and Enable is
                     // exactly 1.
@@ -854,11 +854,11 @@ namespace PropertyChannels.ViewModel
                 // Channel 0 is the baseline for each filter slot; the loop runs over the
                 // reference's filter count, so every channel needs at least that many filters.
                 // With one channel the inner loop never runs and the result is false.
-                for (int i = 0; i < (Reference as IHaveRFilters).Filters.Count; i++)
+                for (int i = 0; i < (Reference?.GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                 {
                     for(int j = 1; j < _channels.Count; j++)
                     {
-                        if (!(_channels[j] as IHaveRFilters).Filters[i].FilterEquals((_channels[0] as IHaveRFilters).Filters[i]))
+                        if (!(_channels[j].GetRoomRObject() as IHaveRFilters).Filters[i].FilterEquals((_channels[0].GetRoomRObject() as IHaveRFilters).Filters[i]))
                         {
                             return true;
                         }
@@ -894,10 +894,10 @@ namespace PropertyChannels.ViewModel
         {
             // Re-applies the reference's current ALC state, using the same group, auto-apply or
             // single-channel choice as the property setter.
-            EActiveState value = Helpers.Common.ByteToIsCheckedState((Reference as CCTHBeamFormingMicrophone).AutomaticLevelControlEnable);
+            EActiveState value = Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).AutomaticLevelControlEnable);
             if (!_remoteChange)
             {
-                if (PropertyType == EPropertyType.Group && EditMode != EEditMode.OffLine)
+                if (PropertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     this.SetGroupAutomaticLevelControl(value);
                 }
@@ -925,7 +925,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (PropertyType == EPropertyType.Group && EditMode != EEditMode.OffLine)
+                    if (PropertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         this.SetGroupAutomaticLevelControl(value);
                     }
@@ -950,7 +950,7 @@ namespace PropertyChannels.ViewModel
             {
                 bool first = true;
                 byte enable = 0;
-                foreach (CCTHBeamFormingMicrophone bf in _channels)
+                foreach (CCTHBeamFormingMicrophone bf in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -968,13 +968,13 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceAutomaticLevelControl()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CCTHBeamFormingMicrophone).AutomaticLevelControlEnable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).AutomaticLevelControlEnable);
         }
         
         private void SetCommonAutomaticLevelControl(EActiveState value)
         {
             byte compare = Helpers.Common.ActiveStateToByte(value);
-            foreach (CCTHBeamFormingMicrophone bf in _channels)
+            foreach (CCTHBeamFormingMicrophone bf in _channels.Select(p => p.GetRoomRObject()))
             {
                 bf.AutomaticLevelControlEnable = compare;
             }
@@ -982,7 +982,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceAutomaticLevelControl(EActiveState value)
         {
-            (Reference as CCTHBeamFormingMicrophone).AutomaticLevelControlEnable = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).AutomaticLevelControlEnable = Helpers.Common.ActiveStateToByte(value);
         }
 
         private void SetGroupAutomaticLevelControl(EActiveState value)
@@ -991,7 +991,7 @@ namespace PropertyChannels.ViewModel
             // order is irrelevant as long as both are cleared after the write.
             Reference.GroupName = ChannelName;
             Reference.GroupID = GroupID;
-            (Reference as CCTHBeamFormingMicrophone).AutomaticLevelControlEnable = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).AutomaticLevelControlEnable = Helpers.Common.ActiveStateToByte(value);
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -1071,7 +1071,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CCTHBeamFormingMicrophone).PostGateMeter.Level;
+                return (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).PostGateMeter.Level;
             }
         }
 
@@ -1082,7 +1082,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CCTHBeamFormingMicrophone).PostGainMeter.Level;
+                return (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).PostGainMeter.Level;
             }
         }
         
@@ -1093,7 +1093,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CCTHBeamFormingMicrophone).PreGainMeter.Level;
+                return (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).PreGainMeter.Level;
             }
         }
 
@@ -1106,8 +1106,8 @@ namespace PropertyChannels.ViewModel
             {
                 // A real ERL reading is shown only in OffLineDelayedApply mode; every other mode
                 // shows a fixed floor of -99.
-                if(EditMode == EEditMode.OffLineDelayedApply)
-                    return (Reference as CCTHBeamFormingMicrophone).ERLMeter.Level;
+                if(EditMode == EEditMode.Runtime)
+                    return (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).ERLMeter.Level;
                 return -99M;
             }
         }
@@ -1119,7 +1119,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (EAudioPresenceValue)(Reference as CCTHBeamFormingMicrophone).AudioPresence.PresenceValue;
+                return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).AudioPresence.PresenceValue;
             }
         }
 
@@ -1132,7 +1132,7 @@ namespace PropertyChannels.ViewModel
             {
                 // Any presence value other than None or Presence falls through to Off, so only
                 // Presence lights the gate indicator.
-                switch ((EAudioPresenceValue)(Reference as CCTHBeamFormingMicrophone).GatePresence.PresenceValue)
+                switch ((EAudioPresenceValue)(Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).GatePresence.PresenceValue)
                 {
                     case EAudioPresenceValue.None:
                         return EActiveState.Off;
@@ -1227,26 +1227,26 @@ namespace PropertyChannels.ViewModel
             // The busy cursor covers the loop below, because each channel assignment may send an
             // update.
             UIServices.SetBusyState();
-            if (PropertyType == EPropertyType.Group && EditMode != EEditMode.OffLine)
+            if (PropertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = this.GroupID;
                     Reference.GroupName = this.ChannelName;
-                    (Reference as CCTHBeamFormingMicrophone).Gain = (Reference as CCTHBeamFormingMicrophone).Gain;
-                    (Reference as CCTHBeamFormingMicrophone).GainMax = (Reference as CCTHBeamFormingMicrophone).GainMax;
-                    (Reference as CCTHBeamFormingMicrophone).GainMin = (Reference as CCTHBeamFormingMicrophone).GainMin;
+                    (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).Gain = (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).Gain;
+                    (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).GainMax = (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).GainMax;
+                    (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).GainMin = (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).GainMin;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CCTHBeamFormingMicrophone bf in _channels)
+                foreach (CCTHBeamFormingMicrophone bf in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    bf.Gain = (Reference as CCTHBeamFormingMicrophone).Gain;
-                    bf.GainMax = (Reference as CCTHBeamFormingMicrophone).GainMax;
-                    bf.GainMin = (Reference as CCTHBeamFormingMicrophone).GainMin;
+                    bf.Gain = (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).Gain;
+                    bf.GainMax = (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).GainMax;
+                    bf.GainMin = (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).GainMin;
                 }
             }
             // Raised directly because the per-channel events fire while _remoteChange is set, and
@@ -1276,22 +1276,22 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefMuteCommand(object e)
         {
             UIServices.SetBusyState();
-            if (PropertyType == EPropertyType.Group && EditMode != EEditMode.OffLine)
+            if (PropertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = this.GroupID;
                     Reference.GroupName = this.ChannelName;
-                    (Reference as CCTHBeamFormingMicrophone).Mute = (Reference as CCTHBeamFormingMicrophone).Mute;
+                    (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).Mute = (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).Mute;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CCTHBeamFormingMicrophone bf in _channels)
+                foreach (CCTHBeamFormingMicrophone bf in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    bf.Mute = (Reference as CCTHBeamFormingMicrophone).Mute;
+                    bf.Mute = (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).Mute;
                 }
             }
             this.RaisePropertyChanged("MuteIndeterminate");
@@ -1318,7 +1318,7 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefFilterCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.OffLine)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
@@ -1326,13 +1326,13 @@ namespace PropertyChannels.ViewModel
                     Reference.GroupName = this.ChannelName;
                     // The filter count comes from the first channel but is used to index the
                     // reference's filters, so both must hold the same number of filters.
-                    for (int i = 0; i < (_channels[0] as IHaveRFilters).Filters.Count; i++)
+                    for (int i = 0; i < (_channels[0].GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                     {
-                        (Reference as IHaveRFilters).Filters[i].GroupID = this.GroupID;
-                        (Reference as IHaveRFilters).Filters[i].GroupName = this.ChannelName;
-                        (Reference as IHaveRFilters).Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
-                        (Reference as IHaveRFilters).Filters[i].GroupName = string.Empty;
-                        (Reference as IHaveRFilters).Filters[i].GroupID = 0;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = this.GroupID;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = this.ChannelName;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = string.Empty;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = 0;
                     }
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -1342,12 +1342,12 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (IWPropertyChannel bf in _channels)
                 {
-                    IHaveRFilters ihrf = (IHaveRFilters)bf;
+                    IHaveRFilters ihrf = (IHaveRFilters)bf.GetRoomRObject();
                     for (int i = 0; i < ihrf.Filters.Count; i++)
                     {
                         // Indexes the reference's filters with each channel's filter count, so
                         // every channel needs at least as many filters as the reference.
-                        ihrf.Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
+                        ihrf.Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
                     }
                 }
             }
@@ -1376,10 +1376,10 @@ namespace PropertyChannels.ViewModel
         {
             // Only the enable and non-linear processing flags are copied; mode and RefGain are
             // left as they are, although HDAcousticEchoCancellerIndeterminate still compares them.
-            foreach (CCTHBeamFormingMicrophone bf in _channels)
+            foreach (CCTHBeamFormingMicrophone bf in _channels.Select(p => p.GetRoomRObject()))
             {
-                bf.HDEchoCancelEnable = (Reference as CCTHBeamFormingMicrophone).HDEchoCancelEnable;
-                bf.NonLinearProcessing = (Reference as CCTHBeamFormingMicrophone).NonLinearProcessing;
+                bf.HDEchoCancelEnable = (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).HDEchoCancelEnable;
+                bf.NonLinearProcessing = (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).NonLinearProcessing;
             }
         }
         public Boolean CanApplyRefAECCommand(object e)
@@ -1403,10 +1403,10 @@ namespace PropertyChannels.ViewModel
 
         private void ExecuteApplyRefNoiseCancellerCommand(object e)
         {
-            foreach (CCTHBeamFormingMicrophone bf in _channels)
+            foreach (CCTHBeamFormingMicrophone bf in _channels.Select(p => p.GetRoomRObject()))
             {
-                bf.NoiseCancellation.Enable = (Reference as CCTHBeamFormingMicrophone).NoiseCancellation.Enable;
-                bf.NoiseCancellation.NoiseCancellationDepth = (Reference as CCTHBeamFormingMicrophone).NoiseCancellation.NoiseCancellationDepth;
+                bf.NoiseCancellation.Enable = (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).NoiseCancellation.Enable;
+                bf.NoiseCancellation.NoiseCancellationDepth = (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).NoiseCancellation.NoiseCancellationDepth;
             }
         }
         public Boolean CanApplyRefNoiseCancellerCommand(object e)
@@ -1431,16 +1431,16 @@ namespace PropertyChannels.ViewModel
         {
             // Copies all eight gate values that GateIndeterminate compares, so after this the gate
             // shows as determinate.
-            foreach (CCTHBeamFormingMicrophone bf in _channels)
+            foreach (CCTHBeamFormingMicrophone bf in _channels.Select(p => p.GetRoomRObject()))
             {
-                bf.Gate.GateMode = (Reference as CCTHBeamFormingMicrophone).Gate.GateMode;
-                bf.Gate.GateHold = (Reference as CCTHBeamFormingMicrophone).Gate.GateHold;
-                bf.Gate.GateRatio = (Reference as CCTHBeamFormingMicrophone).Gate.GateRatio;
-                bf.Gate.OffAttenuation = (Reference as CCTHBeamFormingMicrophone).Gate.OffAttenuation;
-                bf.Gate.DecayRate = (Reference as CCTHBeamFormingMicrophone).Gate.DecayRate;
-                bf.Gate.AdaptiveAmbientEnable = (Reference as CCTHBeamFormingMicrophone).Gate.AdaptiveAmbientEnable;
-                bf.Gate.AmbientLevel = (Reference as CCTHBeamFormingMicrophone).Gate.AmbientLevel;
-                bf.Gate.ChairmanOverrideEnable = (Reference as CCTHBeamFormingMicrophone).Gate.ChairmanOverrideEnable;
+                bf.Gate.GateMode = (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).Gate.GateMode;
+                bf.Gate.GateHold = (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).Gate.GateHold;
+                bf.Gate.GateRatio = (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).Gate.GateRatio;
+                bf.Gate.OffAttenuation = (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).Gate.OffAttenuation;
+                bf.Gate.DecayRate = (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).Gate.DecayRate;
+                bf.Gate.AdaptiveAmbientEnable = (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).Gate.AdaptiveAmbientEnable;
+                bf.Gate.AmbientLevel = (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).Gate.AmbientLevel;
+                bf.Gate.ChairmanOverrideEnable = (Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).Gate.ChairmanOverrideEnable;
             }
         }
         public Boolean CanApplyRefGateCommand(object e)
@@ -1472,8 +1472,8 @@ namespace PropertyChannels.ViewModel
         {
             bool indeterminate = false;
 
-            var direfPropertyChannel = Reference as CCTHBeamFormingMicrophone;
-            foreach (CCTHBeamFormingMicrophone bf in _channels)
+            var direfPropertyChannel = Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone;
+            foreach (CCTHBeamFormingMicrophone bf in _channels.Select(p => p.GetRoomRObject()))
             {
                 // Each channel is checked against the reference, not the first channel; zones 0 to
                 // 4 and the mute and unmute LED settings are always compared.
@@ -1530,9 +1530,9 @@ namespace PropertyChannels.ViewModel
 
         private void ExecuteApplyRefBeamFormingCommand(object param)
         {
-            CCTHBeamFormingMicrophone refProperty = Reference as CCTHBeamFormingMicrophone;
+            CCTHBeamFormingMicrophone refProperty = Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone;
 
-            foreach (CCTHBeamFormingMicrophone channel in _channels)
+            foreach (CCTHBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.CTBFMode = refProperty.CTBFMode;
                 channel.BFZones[0].Enable = refProperty.BFZones[0].Enable;

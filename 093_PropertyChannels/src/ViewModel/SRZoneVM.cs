@@ -49,7 +49,7 @@ namespace PropertyChannels.ViewModel
 
         private bool CanNameEditCommand(object e)
         {
-            return DevSettingsVM.EditMode == EEditMode.Edit;
+            return DevSettingsVM.EditMode == EEditMode.Normal;
         }
 
         public System.Windows.Input.ICommand ExitNameEditCommand

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Linq;
 using System.Drawing;
 using System.Windows;
 using System.Windows.Controls;
@@ -79,7 +80,7 @@ namespace PropertyChannels.ViewModel
         {
             // Channels added later get channel_PropertyChanged here, and removed ones lose it.
             _channels.CollectionChanged += _channels_CollectionChanged; 
-            foreach (CVoiceLift item in _channels)
+            foreach (CVoiceLift item in _channels.Select(p => p.GetRoomRObject()))
             {
                 item.PropertyChanged += channel_PropertyChanged;
                 item.Gate.PropertyChanged += Gate_PropertyChanged;
@@ -100,9 +101,9 @@ namespace PropertyChannels.ViewModel
             // from here until ReferenceChanging or Dispose turns them off.
             if (AreMetersAvailable)
             {
-                (Reference as CVoiceLift).MetersEnable = true;
-                (Reference as CVoiceLift).AudioPresence.Enable = true;
-                (Reference as CVoiceLift).GatePresence.Enable = true;
+                (Reference?.GetRoomRObject() as CVoiceLift).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CVoiceLift).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CVoiceLift).GatePresence.Enable = true;
             }
         }
 
@@ -111,12 +112,12 @@ namespace PropertyChannels.ViewModel
             // Meters are switched off before base.Dispose, while Reference is still available.
             if (AreMetersAvailable)
             {
-                (Reference as CVoiceLift).MetersEnable = false;
-                (Reference as CVoiceLift).AudioPresence.Enable = false;
-                (Reference as CVoiceLift).GatePresence.Enable = false;
+                (Reference?.GetRoomRObject() as CVoiceLift).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CVoiceLift).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CVoiceLift).GatePresence.Enable = false;
             }
 
-            foreach (CVoiceLift item in _channels)
+            foreach (CVoiceLift item in _channels.Select(p => p.GetRoomRObject()))
             {
                 item.PropertyChanged -= channel_PropertyChanged;
                 item.Gate.PropertyChanged -= Gate_PropertyChanged;
@@ -133,9 +134,9 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CVoiceLift).MetersEnable = true;
-                (Reference as CVoiceLift).AudioPresence.Enable = true;
-                (Reference as CVoiceLift).GatePresence.Enable = true;
+                (Reference?.GetRoomRObject() as CVoiceLift).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CVoiceLift).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CVoiceLift).GatePresence.Enable = true;
             }
         }
 
@@ -143,9 +144,9 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CVoiceLift).MetersEnable = false;
-                (Reference as CVoiceLift).AudioPresence.Enable = false;
-                (Reference as CVoiceLift).GatePresence.Enable = false;
+                (Reference?.GetRoomRObject() as CVoiceLift).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CVoiceLift).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CVoiceLift).GatePresence.Enable = false;
             }
         }
 
@@ -153,14 +154,14 @@ namespace PropertyChannels.ViewModel
         {
             if (e.NewItems != null)
             {
-                foreach (CVoiceLift item in e.NewItems)
+                foreach (CVoiceLift item in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     item.PropertyChanged += channel_PropertyChanged;
                 }
             }
             if (e.OldItems != null)
             {
-                foreach (CVoiceLift item in e.OldItems)
+                foreach (CVoiceLift item in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     item.PropertyChanged -= channel_PropertyChanged;
                 }
@@ -271,7 +272,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Display)
+                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupMute(value);
                     }
@@ -300,7 +301,7 @@ namespace PropertyChannels.ViewModel
             {
                 bool first = true;
                 byte mute = 0;
-                foreach (CVoiceLift item in _channels)
+                foreach (CVoiceLift item in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -318,14 +319,14 @@ namespace PropertyChannels.ViewModel
 
         private ControlsCommon.EActiveState ReferenceMute()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CVoiceLift).Mute);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CVoiceLift).Mute);
         }
 
         private void SetCommonMute(ControlsCommon.EActiveState value)
         {
             byte mute = Helpers.Common.ActiveStateToByte(value);
 
-            foreach (CVoiceLift item in _channels)
+            foreach (CVoiceLift item in _channels.Select(p => p.GetRoomRObject()))
             {
                 item.Mute = mute;
             }
@@ -333,7 +334,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceMute(ControlsCommon.EActiveState value)
         {
-            (Reference as CVoiceLift).Mute = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CVoiceLift).Mute = Helpers.Common.ActiveStateToByte(value);
         }
 
         /// <summary>
@@ -346,7 +347,7 @@ namespace PropertyChannels.ViewModel
         {
             Reference.GroupName = ChannelName;
             Reference.GroupID = GroupID;
-            (Reference as CVoiceLift).Mute = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CVoiceLift).Mute = Helpers.Common.ActiveStateToByte(value);
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -361,7 +362,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Display)
+                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGain(value);
                     }
@@ -382,12 +383,12 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGain()
         {
-            return (Reference as CVoiceLift).Gain;
+            return (Reference?.GetRoomRObject() as CVoiceLift).Gain;
         }
 
         private void SetCommonGain(decimal value)
         {
-            foreach (CVoiceLift item in _channels)
+            foreach (CVoiceLift item in _channels.Select(p => p.GetRoomRObject()))
             {
                 item.Gain = value;
             }
@@ -395,14 +396,14 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGain(decimal value)
         {
-            (Reference as CVoiceLift).Gain = value;
+            (Reference?.GetRoomRObject() as CVoiceLift).Gain = value;
         }
 
         private void SetGroupGain(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CVoiceLift).Gain = value;
+            (Reference?.GetRoomRObject() as CVoiceLift).Gain = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -451,7 +452,7 @@ namespace PropertyChannels.ViewModel
         {
             bool first = true;
             decimal gain = 0, gainMin = 0, gainMax = 0;
-            foreach (CVoiceLift item in _channels)
+            foreach (CVoiceLift item in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -478,7 +479,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Display)
+                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMin(value);
                     }
@@ -499,12 +500,12 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMin()
         {
-            return (Reference as CVoiceLift).GainMin;
+            return (Reference?.GetRoomRObject() as CVoiceLift).GainMin;
         }
 
         private void SetCommonGainMin(decimal value)
         {
-            foreach (CVoiceLift item in _channels)
+            foreach (CVoiceLift item in _channels.Select(p => p.GetRoomRObject()))
             {
                 item.GainMin = value;
             }
@@ -512,14 +513,14 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGainMin(decimal value)
         {
-            (Reference as CVoiceLift).GainMin = value;
+            (Reference?.GetRoomRObject() as CVoiceLift).GainMin = value;
         }
 
         private void SetGroupGainMin(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CVoiceLift).GainMin = value;
+            (Reference?.GetRoomRObject() as CVoiceLift).GainMin = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -534,7 +535,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Display)
+                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMax(value);
                     }
@@ -555,12 +556,12 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMax()
         {
-            return (Reference as CVoiceLift).GainMax;
+            return (Reference?.GetRoomRObject() as CVoiceLift).GainMax;
         }
 
         private void SetCommonGainMax(decimal value)
         {
-            foreach (CVoiceLift item in _channels)
+            foreach (CVoiceLift item in _channels.Select(p => p.GetRoomRObject()))
             {
                 item.GainMax = value;
             }
@@ -568,14 +569,14 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGainMax(decimal value)
         {
-            (Reference as CVoiceLift).GainMax = value;
+            (Reference?.GetRoomRObject() as CVoiceLift).GainMax = value;
         }
 
         private void SetGroupGainMax(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CVoiceLift).GainMax = value;
+            (Reference?.GetRoomRObject() as CVoiceLift).GainMax = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -596,7 +597,7 @@ namespace PropertyChannels.ViewModel
         {
             bool first = true;
             decimal gainMin = 0, gainMax = 0;
-            foreach (CVoiceLift item in _channels)
+            foreach (CVoiceLift item in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -629,7 +630,7 @@ namespace PropertyChannels.ViewModel
                 decimal offAttenuation = 0;
                 byte adaptiveAmbientEnable = 0;
                 byte chairmanOverrideEnable = 0;
-                foreach (IHaveRGate item in _channels)
+                foreach (IHaveRGate item in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -665,7 +666,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Display)
+                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupRouteType(value);
                     }
@@ -694,7 +695,7 @@ namespace PropertyChannels.ViewModel
             {
                 bool first = true;
                 byte routeType = 0;
-                foreach (CVoiceLift item in _channels)
+                foreach (CVoiceLift item in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -712,14 +713,14 @@ namespace PropertyChannels.ViewModel
 
         private byte ReferenceRouteType()
         {
-            return (Reference as CVoiceLift).RouteType;
+            return (Reference?.GetRoomRObject() as CVoiceLift).RouteType;
         }
 
         private void SetCommonRouteType(byte value)
         {
             byte routeType = value;
 
-            foreach (CVoiceLift item in _channels)
+            foreach (CVoiceLift item in _channels.Select(p => p.GetRoomRObject()))
             {
                 item.RouteType = routeType;
             }
@@ -727,14 +728,14 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceRouteType(byte value)
         {
-            (Reference as CVoiceLift).RouteType = value;
+            (Reference?.GetRoomRObject() as CVoiceLift).RouteType = value;
         }
 
         private void SetGroupRouteType(byte value)
         {
             Reference.GroupName = ChannelName;
             Reference.GroupID = GroupID;
-            (Reference as CVoiceLift).RouteType = value;
+            (Reference?.GetRoomRObject() as CVoiceLift).RouteType = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -797,7 +798,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CVoiceLift).PostGateMeter.Level;
+                return (Reference?.GetRoomRObject() as CVoiceLift).PostGateMeter.Level;
             }
         }
 
@@ -805,7 +806,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (EAudioPresenceValue)(Reference as CVoiceLift).AudioPresence.PresenceValue;
+                return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CVoiceLift).AudioPresence.PresenceValue;
             }
         }
 
@@ -816,7 +817,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                EAudioPresenceValue presence = (EAudioPresenceValue)(Reference as CVoiceLift).GatePresence.PresenceValue;
+                EAudioPresenceValue presence = (EAudioPresenceValue)(Reference?.GetRoomRObject() as CVoiceLift).GatePresence.PresenceValue;
                 switch (presence)
                 {
                     case EAudioPresenceValue.AudioNotPresent:
@@ -851,15 +852,15 @@ namespace PropertyChannels.ViewModel
             // For a group, the reference's own values are assigned back to it while it carries the
             // group tag. This makes the unchanged values get written to the group, instead of
             // copying them item by item. With no channels nothing is written.
-            if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Display)
+            if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CVoiceLift).Gain = (Reference as CVoiceLift).Gain;
-                    (Reference as CVoiceLift).GainMax = (Reference as CVoiceLift).GainMax;
-                    (Reference as CVoiceLift).GainMin = (Reference as CVoiceLift).GainMin;
+                    (Reference?.GetRoomRObject() as CVoiceLift).Gain = (Reference?.GetRoomRObject() as CVoiceLift).Gain;
+                    (Reference?.GetRoomRObject() as CVoiceLift).GainMax = (Reference?.GetRoomRObject() as CVoiceLift).GainMax;
+                    (Reference?.GetRoomRObject() as CVoiceLift).GainMin = (Reference?.GetRoomRObject() as CVoiceLift).GainMin;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
@@ -868,11 +869,11 @@ namespace PropertyChannels.ViewModel
             {
                 // Reference is read on each pass, so it also receives its own values if it is in
                 // _channels.
-                foreach (CVoiceLift item in _channels)
+                foreach (CVoiceLift item in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    item.Gain = (Reference as CVoiceLift).Gain;
-                    item.GainMax = (Reference as CVoiceLift).GainMax;
-                    item.GainMin = (Reference as CVoiceLift).GainMin;
+                    item.Gain = (Reference?.GetRoomRObject() as CVoiceLift).Gain;
+                    item.GainMax = (Reference?.GetRoomRObject() as CVoiceLift).GainMax;
+                    item.GainMin = (Reference?.GetRoomRObject() as CVoiceLift).GainMin;
                 }
             }
             RaisePropertyChanged("GainIndeterminate");
@@ -906,22 +907,22 @@ namespace PropertyChannels.ViewModel
 
             // The group path re-assigns the reference's own mute under the group tag, the same way
             // as ExecuteApplyRefGainCommand.
-            if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Display)
+            if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CVoiceLift).Mute = (Reference as CVoiceLift).Mute;
+                    (Reference?.GetRoomRObject() as CVoiceLift).Mute = (Reference?.GetRoomRObject() as CVoiceLift).Mute;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CVoiceLift item in _channels)
+                foreach (CVoiceLift item in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    item.Mute = (Reference as CVoiceLift).Mute;
+                    item.Mute = (Reference?.GetRoomRObject() as CVoiceLift).Mute;
                 }
             }
             RaisePropertyChanged("MuteIndeterminate");
@@ -951,16 +952,16 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void ExecuteApplyRefGateCommand(object e)
         {
-            foreach (CVoiceLift item in _channels)
+            foreach (CVoiceLift item in _channels.Select(p => p.GetRoomRObject()))
             {
-                item.Gate.GateMode = (Reference as CVoiceLift).Gate.GateMode;
-                item.Gate.GateHold = (Reference as CVoiceLift).Gate.GateHold;
-                item.Gate.GateRatio = (Reference as CVoiceLift).Gate.GateRatio;
-                item.Gate.OffAttenuation = (Reference as CVoiceLift).Gate.OffAttenuation;
-                item.Gate.DecayRate = (Reference as CVoiceLift).Gate.DecayRate;
-                item.Gate.AdaptiveAmbientEnable = (Reference as CVoiceLift).Gate.AdaptiveAmbientEnable;
-                item.Gate.AmbientLevel = (Reference as CVoiceLift).Gate.AmbientLevel;
-                item.Gate.ChairmanOverrideEnable = (Reference as CVoiceLift).Gate.ChairmanOverrideEnable;
+                item.Gate.GateMode = (Reference?.GetRoomRObject() as CVoiceLift).Gate.GateMode;
+                item.Gate.GateHold = (Reference?.GetRoomRObject() as CVoiceLift).Gate.GateHold;
+                item.Gate.GateRatio = (Reference?.GetRoomRObject() as CVoiceLift).Gate.GateRatio;
+                item.Gate.OffAttenuation = (Reference?.GetRoomRObject() as CVoiceLift).Gate.OffAttenuation;
+                item.Gate.DecayRate = (Reference?.GetRoomRObject() as CVoiceLift).Gate.DecayRate;
+                item.Gate.AdaptiveAmbientEnable = (Reference?.GetRoomRObject() as CVoiceLift).Gate.AdaptiveAmbientEnable;
+                item.Gate.AmbientLevel = (Reference?.GetRoomRObject() as CVoiceLift).Gate.AmbientLevel;
+                item.Gate.ChairmanOverrideEnable = (Reference?.GetRoomRObject() as CVoiceLift).Gate.ChairmanOverrideEnable;
             }
         }
 
@@ -995,9 +996,9 @@ namespace PropertyChannels.ViewModel
 
         private void ExecuteApplyRefRouteTypeCommand(object e)
         {
-            foreach (CVoiceLift item in _channels)
+            foreach (CVoiceLift item in _channels.Select(p => p.GetRoomRObject()))
             {
-                item.RouteType = (Reference as CVoiceLift).RouteType;
+                item.RouteType = (Reference?.GetRoomRObject() as CVoiceLift).RouteType;
             }
         }
 

@@ -38,7 +38,7 @@ namespace PropertyChannels.ViewModel
                 Zone.Attenuation = (decimal)value;
                 // The model is always updated, but the packet goes to the live device only in
                 // DFUsage mode. A placeholder with a null SRZoneVM throws here.
-                if(SRZoneVM.DevSettingsVM.EditMode == EEditMode.DFUsage)
+                if(SRZoneVM.DevSettingsVM.EditMode == EEditMode.Runtime)
                 {
                     CSetValue setValue = new CSetValue
                     {
@@ -71,7 +71,7 @@ namespace PropertyChannels.ViewModel
             {
                 // Enable is stored as a byte, 1 for true and 0 for false.
                 Zone.Enable = Convert.ToByte(value);
-                if(SRZoneVM.DevSettingsVM.EditMode == EEditMode.DFUsage)
+                if(SRZoneVM.DevSettingsVM.EditMode == EEditMode.Runtime)
                 {
                     CSetValue setValue = new CSetValue
                     {
