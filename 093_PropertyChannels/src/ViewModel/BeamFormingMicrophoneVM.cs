@@ -899,10 +899,10 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (CFilter filter in (Reference?.GetRoomRObject() as IHaveRFilters).Filters)
                 {
-                    if (filter.FilterType != 0 && filter.Enable == 1) return EActiveState.Active;
+                    if (filter.FilterType != 0 && filter.Enable == 1) return EActiveState.On;
                 }
 
-                return EActiveState.Inactive;
+                return EActiveState.Off;
             }
         }
 
@@ -1189,12 +1189,12 @@ namespace PropertyChannels.ViewModel
                 switch (value)
                 {
                     case EAudioPresenceValue.None:
-                        return EActiveState.Inactive;
+                        return EActiveState.Off;
                     case EAudioPresenceValue.BadSpeech:
                     case EAudioPresenceValue.GoodSpeech:
-                        return EActiveState.Active;
+                        return EActiveState.On;
                     default:
-                        return EActiveState.Inactive;
+                        return EActiveState.Off;
                 }
             }
         }

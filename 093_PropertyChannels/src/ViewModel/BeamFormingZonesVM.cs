@@ -6,6 +6,7 @@ using PropertyChannels.Helpers;
 using PropertyChannels.Interfaces;
 using PropertyChannels.View;
 using RmrProtocol_V10;
+using WBeamForm2DeviceProps = RoomRWrappers.WBeamForm2DeviceProps;
 using EBFMMountStyle = RoomRWrappers.Enumerations.EBFMMountStyle;
 using EBFMMuteLEDMode = RoomRWrappers.Enumerations.EBFMMuteLEDMode;
 using System;
@@ -1239,7 +1240,7 @@ namespace PropertyChannels.ViewModel
                 return;
 
             // The cast assumes the device at this location is a CBeamForm2DeviceProps.
-            var deviceProps = (CBeamForm2DeviceProps)_kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID);
+            var deviceProps = ((WBeamForm2DeviceProps)_kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID)).GetRoomRObject();
             deviceProps.BeamConfiguration = (short)value;
         }
 
@@ -1258,7 +1259,7 @@ namespace PropertyChannels.ViewModel
             // Must also update Beam Forming Mode in CBeamForm2DeviceProps not iBeamForm2Channels
             foreach (var channel in _channels)
             {
-                var deviceProps = (CBeamForm2DeviceProps)_kernel.GetPlinkDevicePropsByLocationID(channel.LocationID);
+                var deviceProps = ((WBeamForm2DeviceProps)_kernel.GetPlinkDevicePropsByLocationID(channel.LocationID)).GetRoomRObject();
                 deviceProps.BeamConfiguration = (short)value;
             }
         }
@@ -1274,7 +1275,7 @@ namespace PropertyChannels.ViewModel
                 var beamFormSettings = channel.GetRoomRObject() as IHaveRBFConfig;
                 beamFormSettings.BFMode = (byte)value;
 
-                var deviceProps = (CBeamForm2DeviceProps)_kernel.GetPlinkDevicePropsByLocationID(((IWPropertyChannel)beamFormSettings).LocationID);
+                var deviceProps = ((WBeamForm2DeviceProps)_kernel.GetPlinkDevicePropsByLocationID(channel.LocationID)).GetRoomRObject();
                 deviceProps.BeamConfiguration = (short)value;
             }
         }

@@ -830,10 +830,10 @@ namespace PropertyChannels.ViewModel
                 {
                     if (filter.FilterType != 0 && filter.Enable == 1)/* if exists any filter type and enabled , refelect as on */
                     {
-                        return EActiveState.IsChecked_On;
+                        return EActiveState.On;
                     }
                 }
-                return EActiveState.IsChecked_Off;
+                return EActiveState.Off;
             }
         }
         /// <summary>
@@ -1123,11 +1123,11 @@ namespace PropertyChannels.ViewModel
                 switch ((EAudioPresenceValue)(Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).GatePresence.PresenceValue)
                 {
                     case EAudioPresenceValue.EForceOff: // = 0,
-                        return EActiveState.IsChecked_Off;
+                        return EActiveState.Off;
                     case EAudioPresenceValue.ENoSignal: // = 1,
-                        return EActiveState.IsChecked_On;
+                        return EActiveState.On;
                     default:
-                        return EActiveState.IsChecked_Off;
+                        return EActiveState.Off;
                 }
             }
         }

@@ -833,11 +833,11 @@ namespace PropertyChannels.ViewModel
                     if ((this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].FilterType != 0 &&
                         (this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Enable == 1)
                     {
-                        return EActiveState.active;
+                        return EActiveState.On;
                     }
                 }
 
-                return EActiveState.inactive;
+                return EActiveState.Off;
             }
         }
 
@@ -1061,11 +1061,11 @@ namespace PropertyChannels.ViewModel
                 {
                     case EAudioPresenceValue.Gate:
                         {
-                            return EActiveState.active;
+                            return EActiveState.On;
                         }
                     default:
                         {
-                            return EActiveState.inactive;
+                            return EActiveState.Off;
                         }
                 }
             }
