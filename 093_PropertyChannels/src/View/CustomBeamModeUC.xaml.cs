@@ -5,7 +5,6 @@ namespace PropertyChannels.View
     using System.Windows.Controls;
     using System.Windows.Input;
     using System.Windows.Media;
-    using DocumentApi;
     using PropertyChannels.ViewModel;
 
     /// <summary>

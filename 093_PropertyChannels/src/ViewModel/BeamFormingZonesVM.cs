@@ -1,7 +1,6 @@
 using Common;
 using Common.Converters;
 using PropertyChannels.Enumerations;
-using PropertyChannels.Factories;
 using PropertyChannels.Helpers;
 using PropertyChannels.Interfaces;
 using PropertyChannels.View;

@@ -15,7 +15,6 @@ using PropertyChannels.Enumerations;
 
 using Common;
 using C1_WPFControlsLibrary.ControlsCommon;
-using PropertyChannels.Resources.ViewModel;
 using PropertyChannels.Helpers;
 using PropertyChannels.View;
 

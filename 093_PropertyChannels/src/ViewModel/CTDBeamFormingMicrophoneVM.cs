@@ -14,9 +14,7 @@ using Common;
 
 using PropertyChannels.View;
 using System.Collections.Specialized;
-using PropertyChannels.LayoutElements.Dialog;
 using System.Windows.Input;
-using PropertyChannels.LayoutElements.Adorner;
 
 namespace PropertyChannels.ViewModel
 {
