@@ -8,7 +8,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public interface IHaveRBFCT2Config
     {
-        Byte LastBeamOn { get; set; }
+        UInt32 LastBeamOn { get; set; }
         Byte MaxActiveBeams { get; set; }
         Byte MuteBrightness { get; set; }
         Byte MuteColor { get; set; }

@@ -118,14 +118,14 @@ namespace RmrProtocol_V10
         {
             Child<CAutomaticGainControl>("AGC");
             Property<Byte>("AgcAlcMode", 0x00030012, 0);
-            Property<Byte>("AllocatedCustomBeams", 0x00030013, 0);
+            Property<UInt32>("AllocatedCustomBeams", 0x00030013, 0u);
             ChildArray<CBFZone>("BFZone");
-            Property<Byte>("BeamRotation", 0x00030014, 0);
-            Property<Byte>("CeilingHeight", 0x00030015, 0);
-            Property<Byte>("CoveragePattern", 0x00030016, 0);
+            Property<Int16>("BeamRotation", 0x00030014, (Int16)0);
+            Property<Decimal>("CeilingHeight", 0x00030015, 0m);
+            Property<UInt16>("CoveragePattern", 0x00030016, (UInt16)0);
             Property<Byte>("CoverageSize", 0x00030017, 0);
-            Property<Byte>("CustomBeam", 0x00030018, 0);
-            Property<Byte>("EnabledCustomBeams", 0x00030019, 0);
+            Property<Boolean>("CustomBeam", 0x00030018, false);
+            Property<UInt32>("EnabledCustomBeams", 0x00030019, 0u);
             ChildArray<CFilter>("Filter");
             Property<Decimal>("Gain", 0x00030001, 0m);
             Property<Decimal>("GainMax", 0x00030002, 0m);
@@ -133,8 +133,10 @@ namespace RmrProtocol_V10
             Child<CGate>("Gate");
             Property<Byte>("HDEchoCancelEnable", 0x0003000B, 0);
             Property<Decimal>("HoldTime", 0x0003001A, 0m);
-            Property<Byte>("LastBeamOn", 0x0003001B, 0);
+            Property<UInt32>("LastBeamOn", 0x0003001B, 0u);
             Property<Byte>("MaxActiveBeams", 0x0003001C, 0);
+            // 093_PropertyChannels: the units the beam panels show lengths in (EMeasurementUnits)
+            Property<Byte>("MeasurementUnits", 0x00093001, 0);
             Property<Byte>("Mute", 0x00030004, 0);
             Property<Byte>("MuteBrightness", 0x0003001D, 0);
             Property<Byte>("MuteColor", 0x0003001E, 0);
@@ -165,9 +167,9 @@ namespace RmrProtocol_V10
             set { Set("AgcAlcMode", value); }
         }
 
-        public Byte AllocatedCustomBeams
+        public UInt32 AllocatedCustomBeams
         {
-            get { return Get<Byte>("AllocatedCustomBeams"); }
+            get { return Get<UInt32>("AllocatedCustomBeams"); }
             set { Set("AllocatedCustomBeams", value); }
         }
 
@@ -177,21 +179,21 @@ namespace RmrProtocol_V10
             set { SetArray("BFZone", value); }
         }
 
-        public Byte BeamRotation
+        public Int16 BeamRotation
         {
-            get { return Get<Byte>("BeamRotation"); }
+            get { return Get<Int16>("BeamRotation"); }
             set { Set("BeamRotation", value); }
         }
 
-        public Byte CeilingHeight
+        public Decimal CeilingHeight
         {
-            get { return Get<Byte>("CeilingHeight"); }
+            get { return Get<Decimal>("CeilingHeight"); }
             set { Set("CeilingHeight", value); }
         }
 
-        public Byte CoveragePattern
+        public UInt16 CoveragePattern
         {
-            get { return Get<Byte>("CoveragePattern"); }
+            get { return Get<UInt16>("CoveragePattern"); }
             set { Set("CoveragePattern", value); }
         }
 
@@ -201,15 +203,15 @@ namespace RmrProtocol_V10
             set { Set("CoverageSize", value); }
         }
 
-        public Byte CustomBeam
+        public Boolean CustomBeam
         {
-            get { return Get<Byte>("CustomBeam"); }
+            get { return Get<Boolean>("CustomBeam"); }
             set { Set("CustomBeam", value); }
         }
 
-        public Byte EnabledCustomBeams
+        public UInt32 EnabledCustomBeams
         {
-            get { return Get<Byte>("EnabledCustomBeams"); }
+            get { return Get<UInt32>("EnabledCustomBeams"); }
             set { Set("EnabledCustomBeams", value); }
         }
 
@@ -255,9 +257,9 @@ namespace RmrProtocol_V10
             set { Set("HoldTime", value); }
         }
 
-        public Byte LastBeamOn
+        public UInt32 LastBeamOn
         {
-            get { return Get<Byte>("LastBeamOn"); }
+            get { return Get<UInt32>("LastBeamOn"); }
             set { Set("LastBeamOn", value); }
         }
 
@@ -265,6 +267,19 @@ namespace RmrProtocol_V10
         {
             get { return Get<Byte>("MaxActiveBeams"); }
             set { Set("MaxActiveBeams", value); }
+        }
+
+        /// <summary>
+        /// The range the beam panel offers for MaxActiveBeams; the project's own choice.
+        /// </summary>
+        public const Byte MaxActiveBeams_Min = 1;
+
+        public const Byte MaxActiveBeams_Max = 8;
+
+        public Byte MeasurementUnits
+        {
+            get { return Get<Byte>("MeasurementUnits"); }
+            set { Set("MeasurementUnits", value); }
         }
 
         public Byte Mute

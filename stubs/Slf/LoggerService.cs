@@ -35,6 +35,9 @@ namespace Slf
         G = Info,
         IMPORTANT = Warn,
         ERROR = Error,
+        // 093_PropertyChannels: the beam panels' names
+        ERR = Error,
+        NFO = Info,
         ErrorLev1 = Error,
         ErrorLev2 = Error,
         DevError = Error,

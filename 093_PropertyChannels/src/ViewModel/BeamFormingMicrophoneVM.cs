@@ -20,6 +20,7 @@ using ViewModelSupport;
 using Common.Interfaces;
 using PropertyChannels.Enumerations;
 using Kernel = Model.Kernel;
+using EBFMode = RoomRWrappers.Enumerations.EBFMode;
 
 namespace PropertyChannels.ViewModel
 {
@@ -1188,10 +1189,10 @@ namespace PropertyChannels.ViewModel
                 // closed.
                 switch (value)
                 {
-                    case EAudioPresenceValue.None:
+                    case EAudioPresenceValue.ENone:
                         return EActiveState.Off;
-                    case EAudioPresenceValue.BadSpeech:
-                    case EAudioPresenceValue.GoodSpeech:
+                    case EAudioPresenceValue.Clipping:
+                    case EAudioPresenceValue.EPresent:
                         return EActiveState.On;
                     default:
                         return EActiveState.Off;
@@ -1418,9 +1419,9 @@ namespace PropertyChannels.ViewModel
                     // Each channel receives a full payload copy of the reference filter at the
                     // same index. This needs the reference to have at least as many filters as the
                     // channel.
-                    for (int i = 0; i < (channel.GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
+                    for (int i = 0; i < (channel as IHaveRFilters).Filters.Count; i++)
                     {
-                        (channel.GetRoomRObject() as IHaveRFilters).Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
+                        (channel as IHaveRFilters).Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
                     }
                 }
             }
@@ -1582,7 +1583,7 @@ namespace PropertyChannels.ViewModel
                     isIndeterminate = true;
                     break;
                 }
-                if (!isIndeterminate && (channel.BFMode == (byte)EBFMode.AwdOnly || (channel.GetRoomRObject() as CBeamFormingMicrophone).BFMode == (byte)EBFMode.LobeMode))
+                if (!isIndeterminate && (channel.BFMode == (byte)EBFMode.Mode1 || (channel as CBeamFormingMicrophone).BFMode == (byte)EBFMode.Mode2))
                     if (channel.BFZones[5].Enable != reference.BFZones[5].Enable)
                     {
                         isIndeterminate = true;

@@ -6,6 +6,7 @@ using PropertyChannels.Interfaces;
 using PropertyChannels.View;
 using RmrProtocol_V10;
 using WBeamForm2DeviceProps = RoomRWrappers.WBeamForm2DeviceProps;
+using IPLinkDeviceProps = RoomRWrappers.Interfaces.IPLinkDeviceProps;
 using EBFMMountStyle = RoomRWrappers.Enumerations.EBFMMountStyle;
 using EBFMMuteLEDMode = RoomRWrappers.Enumerations.EBFMMuteLEDMode;
 using System;

@@ -236,6 +236,15 @@ namespace PropertyChannels.ViewModel
         }
 
         /// <summary>
+        /// The zone's mute changed on a channel: the mute and its mixed state are read again.
+        /// </summary>
+        public void RaiseMutePropertyChanges()
+        {
+            RaisePropertyChanged("Mute");
+            RaisePropertyChanged("IsMuteIndeterminate");
+        }
+
+        /// <summary>
         /// Redraws the print where it now stands; force redraws it even while redraws are held.
         /// </summary>
         public void RequestDrawBeamPrint(bool force)

@@ -179,5 +179,14 @@ namespace PropertyChannels.ViewModel
         {
             get { return _devSettingsVM.CheckBeamZoneMuteIndeterminate(BeamNumber); }
         }
+
+        /// <summary>
+        /// The zone's mute changed on a channel: the mute and its mixed state are read again.
+        /// </summary>
+        public void RaiseMutePropertyChanges()
+        {
+            RaisePropertyChanged("Mute");
+            RaisePropertyChanged("IsMuteIndeterminate");
+        }
     }
 }

@@ -13,6 +13,7 @@ namespace PropertyChannels.ViewModel
 {
     using Common;
     using RmrProtocol_V10;
+    using EEditMode = RoomRWrappers.Interfaces.EEditMode;
     using PropertyChannels.Interfaces;
     using PropertyChannels.Enumerations;
     using PropertyChannels.Helpers;
@@ -1169,9 +1170,9 @@ namespace PropertyChannels.ViewModel
                 // Only Present shows as On. Lost and every other value show as Off.
                 EAudioPresenceValue gatePresenceValue = (EAudioPresenceValue)(Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone).GatePresence.PresenceValue;
 
-                if (gatePresenceValue == EAudioPresenceValue.Lost)
+                if (gatePresenceValue == EAudioPresenceValue.ENone)
                     return C1_WPFControlsLibrary.ControlsCommon.EActiveState.Off;
-                else if (gatePresenceValue == EAudioPresenceValue.Present)
+                else if (gatePresenceValue == EAudioPresenceValue.EPresent)
                     return C1_WPFControlsLibrary.ControlsCommon.EActiveState.On;
 
                 return C1_WPFControlsLibrary.ControlsCommon.EActiveState.Off;

@@ -16,6 +16,7 @@ using EBFMBrightness = RoomRWrappers.Enumerations.EBFMBrightness;
 using ECTBFMMuteLEDMode = RoomRWrappers.Enumerations.ECTBFMMuteLEDMode;
 using EMuteColor = RoomRWrappers.Enumerations.EMuteColor;
 using EPoeSwitchPosition = RoomRWrappers.Enumerations.EPoeSwitchPosition;
+using IPLinkDeviceProps = RoomRWrappers.Interfaces.IPLinkDeviceProps;
 using Slf;
 using System;
 using System.Collections.Generic;

@@ -61,7 +61,7 @@ namespace PropertyChannels.ViewModel
         }
 
         public CTDBeamFormingMicrophoneVM(IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
-            : base(kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
+            : base(null, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             Context = context;
             _propertyBase.PropertyChanged += new PropertyChangedEventHandler(property_PropertyChanged);
@@ -1057,7 +1057,7 @@ namespace PropertyChannels.ViewModel
                 EAudioPresenceValue _presenceValue = (EAudioPresenceValue)(this.Reference?.GetRoomRObject() as CCTDBeamFormingMicrophone).GatePresence.PresenceValue;
                 switch (_presenceValue)
                 {
-                    case EAudioPresenceValue.Gate:
+                    case EAudioPresenceValue.EPresent:
                         {
                             return EActiveState.On;
                         }
@@ -1305,9 +1305,9 @@ namespace PropertyChannels.ViewModel
                 {
                     // Each channel's own filter count bounds the loop, so Reference must have at
                     // least as many filters as every selected channel.
-                    for (int i = 0; i < (channel.GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
+                    for (int i = 0; i < (channel as IHaveRFilters).Filters.Count; i++)
                     {
-                        (channel.GetRoomRObject() as IHaveRFilters).Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
+                        (channel as IHaveRFilters).Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
                     }
 
                 }

@@ -400,7 +400,7 @@ namespace PropertyChannels.ViewModel
                 {
                     // Group writes take effect only outside OffLine mode; otherwise auto-apply
                     // writes to every channel and the default writes to the reference only.
-                    if (PropertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         this.SetGroupMute(value);
                     }
@@ -486,7 +486,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (PropertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         this.SetGroupGain(value);
                     }
@@ -556,7 +556,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (PropertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         this.SetGroupGainMax(value);
                     }
@@ -611,7 +611,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (PropertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         this.SetGroupGainMin(value);
                     }
@@ -897,7 +897,7 @@ namespace PropertyChannels.ViewModel
             EActiveState value = Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).AutomaticLevelControlEnable);
             if (!_remoteChange)
             {
-                if (PropertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     this.SetGroupAutomaticLevelControl(value);
                 }
@@ -925,7 +925,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (PropertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         this.SetGroupAutomaticLevelControl(value);
                     }
@@ -1051,7 +1051,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                if (PropertyType == EPropertyType.Group)
+                if (_propertyType == EPropertyType.Group)
                 {
                     // Groups and single channels take different brushes, which must both exist in
                     // the application resources, or this returns null.
@@ -1227,7 +1227,7 @@ namespace PropertyChannels.ViewModel
             // The busy cursor covers the loop below, because each channel assignment may send an
             // update.
             UIServices.SetBusyState();
-            if (PropertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
@@ -1276,7 +1276,7 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefMuteCommand(object e)
         {
             UIServices.SetBusyState();
-            if (PropertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {

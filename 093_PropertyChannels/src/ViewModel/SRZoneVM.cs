@@ -26,7 +26,7 @@ namespace PropertyChannels.ViewModel
             DevSettingsVM = devSettingsVM;
             SoundReinforcement = soundReinforcement;
             // The model's edit mode is copied once at construction and is not updated afterwards.
-            SoundReinforcement.EditMode = devSettingsVM.EditMode;
+            SoundReinforcement.EditMode = (RmrProtocol_V10.EEditMode)devSettingsVM.EditMode;
             SoundReinforcement.PropertyChanged += SoundReinforcement_PropertyChanged;
         }
         public System.Windows.Input.ICommand NameEditCommand

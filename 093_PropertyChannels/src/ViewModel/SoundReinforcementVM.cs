@@ -53,7 +53,7 @@ namespace PropertyChannels.ViewModel
 
         public SoundReinforcementVM(IPropertyBase propertyBase, IWPropertyChannel reference,
             Enumerations.EExtendedPropertiesLayoutType context = Enumerations.EExtendedPropertiesLayoutType.Adorner, 
-            RmrProtocol_V10.EEditMode editMode = 0, bool canEditRuntime = false)
+            EEditMode editMode = 0, bool canEditRuntime = false)
             : base(propertyBase, reference, editMode, canEditRuntime)
         {
             Context = context;
@@ -64,7 +64,7 @@ namespace PropertyChannels.ViewModel
         public SoundReinforcementVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, 
             IPropertyBase propertyBase, IWPropertyChannel reference,
             Enumerations.EExtendedPropertiesLayoutType context = Enumerations.EExtendedPropertiesLayoutType.Adorner, 
-            RmrProtocol_V10.EEditMode editMode = 0, bool canEditRuntime = false, bool allowExpandingGroups = false)
+            EEditMode editMode = 0, bool canEditRuntime = false, bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             Context = context;
@@ -820,9 +820,9 @@ namespace PropertyChannels.ViewModel
                 EAudioPresenceValue presence = (EAudioPresenceValue)(Reference?.GetRoomRObject() as CVoiceLift).GatePresence.PresenceValue;
                 switch (presence)
                 {
-                    case EAudioPresenceValue.AudioNotPresent:
+                    case EAudioPresenceValue.ENone:
                         return ControlsCommon.EActiveState.Off;
-                    case EAudioPresenceValue.AudioPresent:
+                    case EAudioPresenceValue.EPresent:
                         return ControlsCommon.EActiveState.On;
                     default:
                         return ControlsCommon.EActiveState.Off;

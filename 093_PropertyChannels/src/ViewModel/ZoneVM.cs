@@ -44,11 +44,11 @@ namespace PropertyChannels.ViewModel
                     {
                         LocationID = Zone.LocationID,
                         PropertyID = CZone.Attenuation_PropertyID,
-                        PropertyTypeID = (byte)Constants.EDataType.EDOUBLE
+                        PropertyTypeID = (byte)Constants.EDataType.Decimal
                     };
                     // The value sent is the decimal held after the assignment above, so the device
                     // and the model hold the same number.
-                    byte[] value_array = C1Packet.ObjectToBytes(Constants.EDataType.EDOUBLE, Zone.Attenuation);
+                    byte[] value_array = C1Packet.ObjectToBytes(Constants.EDataType.Decimal, Zone.Attenuation);
                     setValue.ValueArrayLength = (uint)value_array.Length;
                     setValue.ValueArray = value_array;
 
@@ -77,9 +77,9 @@ namespace PropertyChannels.ViewModel
                     {
                         LocationID = Zone.LocationID,
                         PropertyID = CZone.Enable_PropertyID,
-                        PropertyTypeID = (byte)Constants.EDataType.EBOOL
+                        PropertyTypeID = (byte)Constants.EDataType.Boolean
                     };
-                    byte[] value_array = C1Packet.ObjectToBytes(Constants.EDataType.EBOOL, Zone.Enable);
+                    byte[] value_array = C1Packet.ObjectToBytes(Constants.EDataType.Boolean, Zone.Enable);
                     setValue.ValueArrayLength = (uint)value_array.Length;
                     setValue.ValueArray = value_array;
 
