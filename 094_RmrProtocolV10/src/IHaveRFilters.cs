@@ -15,6 +15,7 @@ namespace RmrProtocol_V10
     public partial class CCT2BeamFormingMicrophone : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
     public partial class CCT2SpeakerOutput : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
     public partial class CCTBeamFormingMicrophone : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
+    public partial class CCTDBeamFormingMicrophone : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
     public partial class CCTHBeamFormingMicrophone : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
     public partial class CCTHSpeakerOutput : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
     public partial class CCTSpeakerOutput : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }

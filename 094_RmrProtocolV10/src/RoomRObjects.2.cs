@@ -463,6 +463,66 @@ namespace RmrProtocol_V10
         }
     }
 
+    /// <summary>
+    /// The Dante ceiling-tile beamformer's channel settings, as its CT sibling declares them
+    /// (the same property IDs), which its panel reads and writes.
+    /// </summary>
+    public partial class CCTDBeamFormingMicrophone
+    {
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("AutomaticLevelControlEnable", 0x29000109, 0);
+            Property<Decimal>("Gain", 0x29000102, 0m);
+            Property<Decimal>("GainMax", 0x29000103, 0m);
+            Property<Decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("HDEchoCancelEnable", 0x2900010B, 0);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("NonLinearProcessing", 0x2900010F, 0);
+        }
+
+        public Byte AutomaticLevelControlEnable
+        {
+            get { return Get<Byte>("AutomaticLevelControlEnable"); }
+            set { Set("AutomaticLevelControlEnable", value); }
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public Byte HDEchoCancelEnable
+        {
+            get { return Get<Byte>("HDEchoCancelEnable"); }
+            set { Set("HDEchoCancelEnable", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public Byte NonLinearProcessing
+        {
+            get { return Get<Byte>("NonLinearProcessing"); }
+            set { Set("NonLinearProcessing", value); }
+        }
+    }
+
     public partial class CCTHBeamFormingMicrophone
     {
         protected override void DeclareProperties()
