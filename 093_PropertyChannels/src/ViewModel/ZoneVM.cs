@@ -38,17 +38,17 @@ namespace PropertyChannels.ViewModel
                 Zone.Attenuation = (decimal)value;
                 // The model is always updated, but the packet goes to the live device only in
                 // DFUsage mode. A placeholder with a null SRZoneVM throws here.
-                if(SRZoneVM.DevSettingsVM.EditMode == EEditMode.DFUsage)
+                if(SRZoneVM.DevSettingsVM.EditMode == EEditMode.Runtime)
                 {
                     CSetValue setValue = new CSetValue
                     {
                         LocationID = Zone.LocationID,
                         PropertyID = CZone.Attenuation_PropertyID,
-                        PropertyTypeID = (byte)Constants.EDataType.EDOUBLE
+                        PropertyTypeID = (byte)Constants.EDataType.Decimal
                     };
                     // The value sent is the decimal held after the assignment above, so the device
                     // and the model hold the same number.
-                    byte[] value_array = C1Packet.ObjectToBytes(Constants.EDataType.EDOUBLE, Zone.Attenuation);
+                    byte[] value_array = C1Packet.ObjectToBytes(Constants.EDataType.Decimal, Zone.Attenuation);
                     setValue.ValueArrayLength = (uint)value_array.Length;
                     setValue.ValueArray = value_array;
 
@@ -71,15 +71,15 @@ namespace PropertyChannels.ViewModel
             {
                 // Enable is stored as a byte, 1 for true and 0 for false.
                 Zone.Enable = Convert.ToByte(value);
-                if(SRZoneVM.DevSettingsVM.EditMode == EEditMode.DFUsage)
+                if(SRZoneVM.DevSettingsVM.EditMode == EEditMode.Runtime)
                 {
                     CSetValue setValue = new CSetValue
                     {
                         LocationID = Zone.LocationID,
                         PropertyID = CZone.Enable_PropertyID,
-                        PropertyTypeID = (byte)Constants.EDataType.EBOOL
+                        PropertyTypeID = (byte)Constants.EDataType.Boolean
                     };
-                    byte[] value_array = C1Packet.ObjectToBytes(Constants.EDataType.EBOOL, Zone.Enable);
+                    byte[] value_array = C1Packet.ObjectToBytes(Constants.EDataType.Boolean, Zone.Enable);
                     setValue.ValueArrayLength = (uint)value_array.Length;
                     setValue.ValueArray = value_array;
 
