@@ -4,7 +4,6 @@ using System.Windows.Media.Effects;
 using ViewModelSupport;
 using Model;
 using System.Net.Http.Headers;
-using ControlSupport;
 namespace PropertyChannels.View
 {
 	/// <summary>

@@ -2,8 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using ProTranslation;
-using Amp;
 using PropertyChannels;
 using PropertyChannels.ViewModel;
 

@@ -9,6 +9,7 @@ using PropertyChannels.Interfaces;
 using PropertyChannels.View;
 using RmrProtocol_V10;
 using System;
+using System.Linq;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Windows;
@@ -74,10 +75,10 @@ namespace PropertyChannels.ViewModel
     /// <param name="context">Set to <see cref="EExtendedPropertiesLayoutType.Dialog"/> if displaying Properties 
     /// within a Dialog or set to <see cref="EExtendedPropertiesLayoutType.Adorner"/> if displaying Properties 
     /// within the Workspace as Adorners.</param>
-    /// <param name="editMode">Identifies the Edit Mode ID in use, or <see cref="EEditMode.None"/> if not in an Edit Mode.</param>
+    /// <param name="editMode">Identifies the Edit Mode ID in use, or <see cref="EEditMode.Normal"/> if not in an Edit Mode.</param>
     /// <param name="canEditRuntime">Identifies if the Property can be edited during Run Time (non-Edit Mode).</param>
     public CT2SpeakerOutputVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, 
-      EEditMode editMode = EEditMode.None, bool canEditRuntime = false)
+      EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
       : base(propertyBase, reference, editMode, canEditRuntime)
     {
       Context = context;
@@ -98,13 +99,13 @@ namespace PropertyChannels.ViewModel
     /// <param name="context">Set to <see cref="EExtendedPropertiesLayoutType.Dialog"/> if displaying Properties 
     /// within a Dialog or set to <see cref="EExtendedPropertiesLayoutType.Adorner"/> if displaying Properties 
     /// within the Workspace as Adorners.</param>
-    /// <param name="editMode">Identifies the Edit Mode ID in use, or <see cref="EEditMode.None"/> if not in an Edit Mode.</param>
+    /// <param name="editMode">Identifies the Edit Mode ID in use, or <see cref="EEditMode.Normal"/> if not in an Edit Mode.</param>
     /// <param name="canEditRuntime">Identifies if the Property can be edited during Run Time (non-Edit Mode).</param>
     /// <param name="allowExpandingGroups">When <c>true</c> the user is able to expand Group Properties; otherwise the user is not 
     /// allowed to expand Group Properties.</param>
     public CT2SpeakerOutputVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom,
       Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference,
-      EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.None, bool canEditRuntime = false, bool allowExpandingGroups = false)
+      EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
       : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference,
       editMode, canEditRuntime, allowExpandingGroups)
     {
@@ -156,8 +157,8 @@ namespace PropertyChannels.ViewModel
       // ReferenceChanging and ReferenceChanged keep this pairing.
       if (this.AreMetersAvailable == true)
       {
-        (this.Reference as CCT2SpeakerOutput).MetersEnable = true;
-        (this.Reference as CCT2SpeakerOutput).AudioPresence.Enable = true;
+        (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).MetersEnable = true;
+        (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).AudioPresence.Enable = true;
       }
     }
     private void _channels_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
@@ -249,14 +250,14 @@ namespace PropertyChannels.ViewModel
       // is disposed.
       if (AreMetersAvailable == true)
       {
-        (this.Reference as CCT2SpeakerOutput).MetersEnable = false;
-        (this.Reference as CCT2SpeakerOutput).AudioPresence.Enable = false;
+        (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).MetersEnable = false;
+        (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).AudioPresence.Enable = false;
       }
       // Unsubscribing with new delegate instances works because delegate equality compares target
       // and method.
       _channels.CollectionChanged -= new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
       _propertyBase.PropertyChanged -= new PropertyChangedEventHandler(Property_PropertyChanged);
-      foreach (CCT2SpeakerOutput CT2SpeakerOutput in _channels)
+      foreach (CCT2SpeakerOutput CT2SpeakerOutput in _channels.Select(p => p.GetRoomRObject()))
       {
         CT2SpeakerOutput.PropertyChanged -= new PropertyChangedEventHandler(Channel_PropertyChanged);
         foreach (CFilter fltr in CT2SpeakerOutput.Filters)
@@ -275,8 +276,8 @@ namespace PropertyChannels.ViewModel
     {
       if (AreMetersAvailable == true)
       {
-        (this.Reference as CCT2SpeakerOutput).MetersEnable = false;
-        (this.Reference as CCT2SpeakerOutput).AudioPresence.Enable = false;
+        (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).MetersEnable = false;
+        (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).AudioPresence.Enable = false;
       }
     }
     /// <summary>
@@ -286,8 +287,8 @@ namespace PropertyChannels.ViewModel
     {
       if (AreMetersAvailable == true)
       {
-        (this.Reference as CCT2SpeakerOutput).MetersEnable = true;
-        (this.Reference as CCT2SpeakerOutput).AudioPresence.Enable = true;
+        (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).MetersEnable = true;
+        (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).AudioPresence.Enable = true;
       }
     }
 
@@ -305,7 +306,7 @@ namespace PropertyChannels.ViewModel
           // A group in an edit mode writes once through the reference tagged with the group;
           // auto-apply writes every channel; otherwise only the reference changes.
           if (_propertyType == EPropertyType.Group &&
-              EditMode != EEditMode.None)
+              EditMode != EEditMode.Normal)
           {
             SetGroupMute(value);
           }
@@ -330,7 +331,7 @@ namespace PropertyChannels.ViewModel
       {
         bool first = true;
         byte common = 0;
-        foreach (CCT2SpeakerOutput ch in _channels)
+        foreach (CCT2SpeakerOutput ch in _channels.Select(p => p.GetRoomRObject()))
         {
           if (first)
           {
@@ -347,7 +348,7 @@ namespace PropertyChannels.ViewModel
     }
     private EActiveState ReferenceMute()
     {
-      return (this.Reference as CCT2SpeakerOutput).Mute.ByteToIsCheckedState();
+      return (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).Mute.ByteToIsCheckedState();
     }
     private void SetCommonMute(EActiveState value)
     {
@@ -359,7 +360,7 @@ namespace PropertyChannels.ViewModel
     }
     private void SetReferenceMute(EActiveState value)
     {
-      (this.Reference as CCT2SpeakerOutput).Mute = value.ActiveStateToByte();
+      (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).Mute = value.ActiveStateToByte();
     }
     /// <summary>
     /// GroupName and GroupID are set only for the duration of the write so the channel sends it as
@@ -369,7 +370,7 @@ namespace PropertyChannels.ViewModel
     {
       Reference.GroupName = ChannelName;
       Reference.GroupID = GroupID;
-      (this.Reference as CCT2SpeakerOutput).Mute = value.ActiveStateToByte();
+      (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).Mute = value.ActiveStateToByte();
       // Must run after the write; leaving the group fields set would make later single-channel
       // writes go to the group.
       Reference.GroupName = string.Empty;
@@ -384,7 +385,7 @@ namespace PropertyChannels.ViewModel
         if (_remoteChange == false)
         {
           if (_propertyType == EPropertyType.Group &&
-              EditMode != EEditMode.None)
+              EditMode != EEditMode.Normal)
           {
             SetGroupGain(value);
           }
@@ -401,7 +402,7 @@ namespace PropertyChannels.ViewModel
     }
     private decimal ReferenceGain()
     {
-      return (this.Reference as CCT2SpeakerOutput).Gain;
+      return (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).Gain;
     }
     private void SetCommonGain(decimal value)
     {
@@ -412,13 +413,13 @@ namespace PropertyChannels.ViewModel
     }
     private void SetReferenceGain(decimal value)
     {
-      (this.Reference as CCT2SpeakerOutput).Gain = value;
+      (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).Gain = value;
     }
     private void SetGroupGain(decimal value)
     {
       Reference.GroupID = GroupID;
       Reference.GroupName = ChannelName;
-      (this.Reference as CCT2SpeakerOutput).Gain = value;
+      (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).Gain = value;
       Reference.GroupName = string.Empty;
       Reference.GroupID = 0;
     }
@@ -449,7 +450,7 @@ namespace PropertyChannels.ViewModel
       decimal commonGain = 0;
       decimal commonMin = 0;
       decimal commonMax = 0;
-      foreach (CCT2SpeakerOutput ch in _channels)
+      foreach (CCT2SpeakerOutput ch in _channels.Select(p => p.GetRoomRObject()))
       {
         if(first)
         {
@@ -476,7 +477,7 @@ namespace PropertyChannels.ViewModel
         if (_remoteChange == false)
         {
           if (_propertyType == EPropertyType.Group &&
-              EditMode != EEditMode.None)
+              EditMode != EEditMode.Normal)
           {
             SetGroupGainMin(value);
           }
@@ -493,7 +494,7 @@ namespace PropertyChannels.ViewModel
     }
     private decimal ReferenceGainMin()
     {
-      return (this.Reference as CCT2SpeakerOutput).GainMin;
+      return (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).GainMin;
     }
     private void SetCommonGainMin(decimal value)
     {
@@ -504,13 +505,13 @@ namespace PropertyChannels.ViewModel
     }
     private void SetReferenceGainMin(decimal value)
     {
-      (this.Reference as CCT2SpeakerOutput).GainMin = value;
+      (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).GainMin = value;
     }
     private void SetGroupGainMin(decimal value)
     {
       Reference.GroupID = GroupID;
       Reference.GroupName = ChannelName;
-      (this.Reference as CCT2SpeakerOutput).GainMin = value;
+      (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).GainMin = value;
       Reference.GroupName = string.Empty;
       Reference.GroupID = 0;
     }
@@ -523,7 +524,7 @@ namespace PropertyChannels.ViewModel
         if (_remoteChange == false)
         {
           if (_propertyType == EPropertyType.Group &&
-              EditMode != EEditMode.None)
+              EditMode != EEditMode.Normal)
           {
             SetGroupGainMax(value);
           }
@@ -540,7 +541,7 @@ namespace PropertyChannels.ViewModel
     }
     private decimal ReferenceGainMax()
     {
-      return (this.Reference as CCT2SpeakerOutput).GainMax;
+      return (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).GainMax;
     }
     private void SetCommonGainMax(decimal value)
     {
@@ -551,13 +552,13 @@ namespace PropertyChannels.ViewModel
     }
     private void SetReferenceGainMax(decimal value)
     {
-      (this.Reference as CCT2SpeakerOutput).GainMax = value;
+      (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).GainMax = value;
     }
     private void SetGroupGainMax(decimal value)
     {
       Reference.GroupID = GroupID;
       Reference.GroupName = ChannelName;
-      (this.Reference as CCT2SpeakerOutput).GainMax = value;
+      (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).GainMax = value;
       Reference.GroupName = string.Empty;
       Reference.GroupID = 0;
     }
@@ -573,7 +574,7 @@ namespace PropertyChannels.ViewModel
       bool first = true;
       decimal commonMin = 0;
       decimal commonMax = 0;
-      foreach (CCT2SpeakerOutput ch in _channels)
+      foreach (CCT2SpeakerOutput ch in _channels.Select(p => p.GetRoomRObject()))
       {
         if (first)
         {
@@ -612,7 +613,7 @@ namespace PropertyChannels.ViewModel
         if (_remoteChange == false)
         {
           if (_propertyType == EPropertyType.Group &&
-              EditMode != EEditMode.None)
+              EditMode != EEditMode.Normal)
           {
             SetGroupPolarity(value);
           }
@@ -633,7 +634,7 @@ namespace PropertyChannels.ViewModel
       {
         bool first = true;
         byte common = 0;
-        foreach (CCT2SpeakerOutput ch in _channels)
+        foreach (CCT2SpeakerOutput ch in _channels.Select(p => p.GetRoomRObject()))
         {
           if (first)
           {
@@ -650,7 +651,7 @@ namespace PropertyChannels.ViewModel
     }
     private EActiveState ReferencePolarity()
     {
-      return (this.Reference as CCT2SpeakerOutput).Polarity.ByteToIsCheckedState();
+      return (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).Polarity.ByteToIsCheckedState();
     }
     private void SetCommonPolarity(EActiveState value)
     {
@@ -662,13 +663,13 @@ namespace PropertyChannels.ViewModel
     }
     private void SetReferencePolarity(EActiveState value)
     {
-      (this.Reference as CCT2SpeakerOutput).Polarity = value.ActiveStateToByte();
+      (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).Polarity = value.ActiveStateToByte();
     }
     private void SetGroupPolarity(EActiveState value)
     {
       Reference.GroupID = GroupID;
       Reference.GroupName = ChannelName;
-      (this.Reference as CCT2SpeakerOutput).Polarity = value.ActiveStateToByte();
+      (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).Polarity = value.ActiveStateToByte();
       Reference.GroupName = string.Empty;
       Reference.GroupID = 0;
     }
@@ -681,7 +682,7 @@ namespace PropertyChannels.ViewModel
     {
       get
       {
-        foreach (CFilter fltr in (this.Reference as IHaveRFilters).Filters)
+        foreach (CFilter fltr in (this.Reference?.GetRoomRObject() as IHaveRFilters).Filters)
         {
           if (fltr.FilterType != 0 &&
               fltr.Enable == 1)
@@ -700,7 +701,7 @@ namespace PropertyChannels.ViewModel
     {
       get
       {
-        for(int i = 0; i < (this.Reference as IHaveRFilters).Filters.Count; i++)
+        for(int i = 0; i < (this.Reference?.GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
         {
           // Starts at 1 because channel 0 is the baseline; with fewer than two channels nothing is
           // compared and the result is false.
@@ -718,15 +719,15 @@ namespace PropertyChannels.ViewModel
 
     public decimal PostProcessMeterLevel
     {
-      get { return (Reference as CCT2SpeakerOutput).PostProcessMeter.Level; }
+      get { return (Reference?.GetRoomRObject() as CCT2SpeakerOutput).PostProcessMeter.Level; }
     }
     public decimal PreGainMeterLevel
     {
-      get { return (Reference as CCT2SpeakerOutput).PreGainMeter.Level; }
+      get { return (Reference?.GetRoomRObject() as CCT2SpeakerOutput).PreGainMeter.Level; }
     }
     public EAudioPresenceValue AudioPresenceValue
     {
-      get { return (EAudioPresenceValue)(Reference as CCT2SpeakerOutput).AudioPresence.PresenceValue; }
+      get { return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CCT2SpeakerOutput).AudioPresence.PresenceValue; }
     }
 
     /// <summary>
@@ -770,7 +771,7 @@ namespace PropertyChannels.ViewModel
     {
       Common.Helpers.UIServices.SetBusyState();
       if (_propertyType == EPropertyType.Group &&
-          EditMode != EEditMode.None)
+          EditMode != EEditMode.Normal)
       {
         if (_channels.Count > 0)
         {
@@ -780,11 +781,11 @@ namespace PropertyChannels.ViewModel
           // channel-level group fields.
           for(int i = 0; i < (_channels[0] as IHaveRFilters).Filters.Count; i++)
           {
-            (this.Reference as IHaveRFilters).Filters[i].GroupID = GroupID;
-            (this.Reference as IHaveRFilters).Filters[i].GroupName = ChannelName;
-            (this.Reference as IHaveRFilters).Filters[i].SetPayloadData((this.Reference as IHaveRFilters).Filters[i].Payload, true, true);
-            (this.Reference as IHaveRFilters).Filters[i].GroupName = string.Empty;
-            (this.Reference as IHaveRFilters).Filters[i].GroupID = 0;
+            (this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = GroupID;
+            (this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = ChannelName;
+            (this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
+            (this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = string.Empty;
+            (this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = 0;
           }
           Reference.GroupName = string.Empty;
           Reference.GroupID = 0;
@@ -799,7 +800,7 @@ namespace PropertyChannels.ViewModel
           {
             // Writes the reference's own payload back to the reference too, since it is one of the
             // channels.
-            ihrf.Filters[i].SetPayloadData((this.Reference as IHaveRFilters).Filters[i].Payload, true, true);
+            ihrf.Filters[i].SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
           }
         }
       }
@@ -833,28 +834,28 @@ namespace PropertyChannels.ViewModel
     {
       Common.Helpers.UIServices.SetBusyState();
       if (_propertyType == EPropertyType.Group &&
-          EditMode != EEditMode.None)
+          EditMode != EEditMode.Normal)
       {
         if (_channels.Count > 0)
         {
           Reference.GroupID = GroupID;
           Reference.GroupName = ChannelName;
-          (this.Reference as CCT2SpeakerOutput).Gain = (this.Reference as CCT2SpeakerOutput).Gain;
-          (this.Reference as CCT2SpeakerOutput).GainMax = (this.Reference as CCT2SpeakerOutput).GainMax;
-          (this.Reference as CCT2SpeakerOutput).GainMin = (this.Reference as CCT2SpeakerOutput).GainMin;
+          (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).Gain = (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).Gain;
+          (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).GainMax = (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).GainMax;
+          (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).GainMin = (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).GainMin;
           Reference.GroupName = string.Empty;
           Reference.GroupID = 0;
         }
       }
       else
       {
-        foreach (CCT2SpeakerOutput CT2SpeakerOutput in _channels)
+        foreach (CCT2SpeakerOutput CT2SpeakerOutput in _channels.Select(p => p.GetRoomRObject()))
         {
           // Gain is set before GainMax and GainMin, so the channel may check the new gain against
           // its old limits.
-          CT2SpeakerOutput.Gain = (this.Reference as CCT2SpeakerOutput).Gain;
-          CT2SpeakerOutput.GainMax = (this.Reference as CCT2SpeakerOutput).GainMax;
-          CT2SpeakerOutput.GainMin = (this.Reference as CCT2SpeakerOutput).GainMin;
+          CT2SpeakerOutput.Gain = (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).Gain;
+          CT2SpeakerOutput.GainMax = (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).GainMax;
+          CT2SpeakerOutput.GainMin = (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).GainMin;
         }
       }
       // Only GainIndeterminate is raised here; RangeIndeterminate and the gain values refresh
@@ -882,22 +883,22 @@ namespace PropertyChannels.ViewModel
     {
       Common.Helpers.UIServices.SetBusyState();
       if (_propertyType == EPropertyType.Group &&
-          EditMode != EEditMode.None)
+          EditMode != EEditMode.Normal)
       {
         if (_channels.Count > 0)
         {
           Reference.GroupID = GroupID;
           Reference.GroupName = ChannelName;
-          (this.Reference as CCT2SpeakerOutput).Mute = (this.Reference as CCT2SpeakerOutput).Mute;
+          (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).Mute = (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).Mute;
           Reference.GroupName = string.Empty;
           Reference.GroupID = 0;
         }
       }
       else
       {
-        foreach (CCT2SpeakerOutput CT2SpeakerOutput in _channels)
+        foreach (CCT2SpeakerOutput CT2SpeakerOutput in _channels.Select(p => p.GetRoomRObject()))
         {
-          CT2SpeakerOutput.Mute = (this.Reference as CCT2SpeakerOutput).Mute;
+          CT2SpeakerOutput.Mute = (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).Mute;
         }
       }
       RaisePropertyChanged("MuteIndeterminate");
@@ -923,22 +924,22 @@ namespace PropertyChannels.ViewModel
     {
       Common.Helpers.UIServices.SetBusyState();
       if (_propertyType == EPropertyType.Group &&
-          EditMode != EEditMode.None)
+          EditMode != EEditMode.Normal)
       {
         if (_channels.Count > 0)
         {
           Reference.GroupID = GroupID;
           Reference.GroupName = ChannelName;
-          (this.Reference as CCT2SpeakerOutput).Polarity = (this.Reference as CCT2SpeakerOutput).Polarity;
+          (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).Polarity = (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).Polarity;
           Reference.GroupName = string.Empty;
           Reference.GroupID = 0;
         }
       }
       else
       {
-        foreach (CCT2SpeakerOutput CT2SpeakerOutput in _channels)
+        foreach (CCT2SpeakerOutput CT2SpeakerOutput in _channels.Select(p => p.GetRoomRObject()))
         {
-          CT2SpeakerOutput.Polarity = (this.Reference as CCT2SpeakerOutput).Polarity;
+          CT2SpeakerOutput.Polarity = (this.Reference?.GetRoomRObject() as CCT2SpeakerOutput).Polarity;
         }
       }
       RaisePropertyChanged("PolarityIndeterminate");
@@ -955,7 +956,7 @@ namespace PropertyChannels.ViewModel
         if (_outputRefsCommand == null)
         {
           _outputRefsCommand = new RelayCommand(param => this.ShowOutputRefs(param),
-            param => this.EditMode == EEditMode.None);
+            param => this.EditMode == EEditMode.Normal);
         }
         return _outputRefsCommand;
       }
@@ -986,7 +987,7 @@ namespace PropertyChannels.ViewModel
       {
         // Looks up the logical component by the reference channel name and shows its output
         // references modally.
-        ModelDialogs.View.OutputReferencesDlg dlg = new OutputReferencesDlg(KernelMgr, Kernel, PhysicalRoom, PhysicalRoom.GetLogicalComponent(((IRBaseObj)Reference).ChannelName));
+        ModelDialogs.View.OutputReferencesDlg dlg = new OutputReferencesDlg(KernelMgr, Kernel, PhysicalRoom, PhysicalRoom.GetLogicalComponent(((IRChannel)Reference.GetRoomRObject()).ChannelName));
         dlg.ShowDialog();
       }
     }

@@ -8,7 +8,6 @@ using PropertyChannels.Enumerations;
 using PropertyChannels.Helpers;
 using PropertyChannels.Interfaces;
 using PropertyChannels.View;
-using PropertyChannels.ViewModel.Helpers;
 using RmrProtocol_V10;
 using System;
 using System.Collections.Specialized;
@@ -41,7 +40,7 @@ namespace PropertyChannels.ViewModel
             InitializeContructor();
         }
 
-        public CTHSpeakerOutputVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.NONE, bool canEditRuntime = false)
+        public CTHSpeakerOutputVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
             : base(propertyBase, reference, editMode, canEditRuntime)
         {
             Context = context;
@@ -50,7 +49,7 @@ namespace PropertyChannels.ViewModel
         }
 
         public CTHSpeakerOutputVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom,
-            Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.NONE, bool canEditRuntime = false, bool allowExpandingGroups = false)
+            Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             Context = context;
@@ -64,7 +63,7 @@ namespace PropertyChannels.ViewModel
             // dialog is anchored to.
             _vChannel = new CTSpeakerOutput() { DataContext = this };
             _channels.CollectionChanged += _channels_CollectionChanged;
-            foreach (CCTHSpeakerOutput output in _channels)
+            foreach (CCTHSpeakerOutput output in _channels.Select(p => p.GetRoomRObject()))
             {
                 output.PropertyChanged += Channel_PropertyChanged;
                 foreach (CFilter filter in output.Filters)
@@ -84,8 +83,8 @@ namespace PropertyChannels.ViewModel
             // and on again, so these calls must stay paired.
             if (AreMetersAvailable)
             {
-                (Reference as CCTHSpeakerOutput).MetersEnable = true;
-                (Reference as CCTHSpeakerOutput).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CCTHSpeakerOutput).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CCTHSpeakerOutput).AudioPresence.Enable = true;
             }
         }
 
@@ -208,12 +207,12 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CCTHSpeakerOutput).MetersEnable = false;
-                (Reference as CCTHSpeakerOutput).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CCTHSpeakerOutput).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CCTHSpeakerOutput).AudioPresence.Enable = false;
             }
             _channels.CollectionChanged -= _channels_CollectionChanged;
             _propertyBase.PropertyChanged -= Property_PropertyChanged;
-            foreach (CCTHSpeakerOutput output in _channels)
+            foreach (CCTHSpeakerOutput output in _channels.Select(p => p.GetRoomRObject()))
             {
                 output.PropertyChanged -= Channel_PropertyChanged;
                 foreach (CFilter filter in output.Filters)
@@ -228,8 +227,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CCTHSpeakerOutput).MetersEnable = false;
-                (Reference as CCTHSpeakerOutput).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CCTHSpeakerOutput).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CCTHSpeakerOutput).AudioPresence.Enable = false;
             }
         }
 
@@ -237,8 +236,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CCTHSpeakerOutput).MetersEnable = true;
-                (Reference as CCTHSpeakerOutput).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CCTHSpeakerOutput).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CCTHSpeakerOutput).AudioPresence.Enable = true;
             }
         }
 
@@ -256,7 +255,7 @@ namespace PropertyChannels.ViewModel
                 // the group tagging. Otherwise auto-apply writes to every channel. Otherwise only
                 // the reference changes. The gain, range and polarity setters follow the same
                 // order.
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.NONE)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     SetGroupMute(value);
                     return;
@@ -278,7 +277,7 @@ namespace PropertyChannels.ViewModel
                 // channel's. An empty channel list gives false.
                 bool first = true;
                 byte val = 0;
-                foreach (CCTHSpeakerOutput channel in _channels)
+                foreach (CCTHSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -296,7 +295,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceMute()
         {
-            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference as CCTHSpeakerOutput).Mute);
+            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CCTHSpeakerOutput).Mute);
         }
 
         private void SetCommonMute(EActiveState value)
@@ -310,7 +309,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceMute(EActiveState value)
         {
-            (Reference as CCTHSpeakerOutput).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CCTHSpeakerOutput).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
         }
 
         private void SetGroupMute(EActiveState value)
@@ -321,7 +320,7 @@ namespace PropertyChannels.ViewModel
             // every group setter and in the apply-reference commands.
             Reference.GroupName = ChannelName;
             Reference.GroupID = GroupID;
-            (Reference as CCTHSpeakerOutput).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CCTHSpeakerOutput).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
             Reference.GroupName = String.Empty;
             Reference.GroupID = 0;
         }
@@ -332,7 +331,7 @@ namespace PropertyChannels.ViewModel
             set
             {
                 if (_remoteChange) return;
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.NONE)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     SetGroupGain(value);
                     return;
@@ -348,7 +347,7 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGain()
         {
-            return (Reference as CCTHSpeakerOutput).Gain;
+            return (Reference?.GetRoomRObject() as CCTHSpeakerOutput).Gain;
         }
 
         private void SetCommonGain(decimal value)
@@ -361,14 +360,14 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGain(decimal value)
         {
-            (Reference as CCTHSpeakerOutput).Gain = value;
+            (Reference?.GetRoomRObject() as CCTHSpeakerOutput).Gain = value;
         }
 
         private void SetGroupGain(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CCTHSpeakerOutput).Gain = value;
+            (Reference?.GetRoomRObject() as CCTHSpeakerOutput).Gain = value;
             Reference.GroupName = String.Empty;
             Reference.GroupID = 0;
         }
@@ -406,7 +405,7 @@ namespace PropertyChannels.ViewModel
             decimal val1 = 0.0m;
             decimal val2 = 0.0m;
             decimal val3 = 0.0m;
-            foreach (CCTHSpeakerOutput channel in _channels)
+            foreach (CCTHSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -429,7 +428,7 @@ namespace PropertyChannels.ViewModel
             set
             {
                 if (_remoteChange) return;
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.NONE)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     SetGroupGainMin(value);
                     return;
@@ -445,7 +444,7 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMin()
         {
-            return (Reference as CCTHSpeakerOutput).GainMin;
+            return (Reference?.GetRoomRObject() as CCTHSpeakerOutput).GainMin;
         }
 
         private void SetCommonGainMin(decimal value)
@@ -458,14 +457,14 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGainMin(decimal value)
         {
-            (Reference as CCTHSpeakerOutput).GainMin = value;
+            (Reference?.GetRoomRObject() as CCTHSpeakerOutput).GainMin = value;
         }
 
         private void SetGroupGainMin(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CCTHSpeakerOutput).GainMin = value;
+            (Reference?.GetRoomRObject() as CCTHSpeakerOutput).GainMin = value;
             Reference.GroupName = String.Empty;
             Reference.GroupID = 0;
         }
@@ -476,7 +475,7 @@ namespace PropertyChannels.ViewModel
             set
             {
                 if (_remoteChange) return;
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.NONE)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     SetGroupGainMax(value);
                     return;
@@ -492,7 +491,7 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMax()
         {
-            return (Reference as CCTHSpeakerOutput).GainMax;
+            return (Reference?.GetRoomRObject() as CCTHSpeakerOutput).GainMax;
         }
 
         private void SetCommonGainMax(decimal value)
@@ -505,14 +504,14 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGainMax(decimal value)
         {
-            (Reference as CCTHSpeakerOutput).GainMax = value;
+            (Reference?.GetRoomRObject() as CCTHSpeakerOutput).GainMax = value;
         }
 
         private void SetGroupGainMax(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CCTHSpeakerOutput).GainMax = value;
+            (Reference?.GetRoomRObject() as CCTHSpeakerOutput).GainMax = value;
             Reference.GroupName = String.Empty;
             Reference.GroupID = 0;
         }
@@ -531,7 +530,7 @@ namespace PropertyChannels.ViewModel
             bool first = true;
             decimal val1 = 0.0m;
             decimal val2 = 0.0m;
-            foreach (CCTHSpeakerOutput channel in _channels)
+            foreach (CCTHSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -564,7 +563,7 @@ namespace PropertyChannels.ViewModel
             set
             {
                 if (_remoteChange) return;
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.NONE)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     SetGroupPolarity(value);
                     return;
@@ -584,7 +583,7 @@ namespace PropertyChannels.ViewModel
             {
                 bool first = true;
                 byte val = 0;
-                foreach (CCTHSpeakerOutput channel in _channels)
+                foreach (CCTHSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -602,7 +601,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferencePolarity()
         {
-            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference as CCTHSpeakerOutput).Polarity);
+            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CCTHSpeakerOutput).Polarity);
         }
 
         private void SetCommonPolarity(EActiveState value)
@@ -616,14 +615,14 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferencePolarity(EActiveState value)
         {
-            (Reference as CCTHSpeakerOutput).Polarity = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CCTHSpeakerOutput).Polarity = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
         }
 
         private void SetGroupPolarity(EActiveState value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CCTHSpeakerOutput).Polarity = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CCTHSpeakerOutput).Polarity = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
             Reference.GroupName = String.Empty;
             Reference.GroupID = 0;
         }
@@ -632,15 +631,15 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                foreach (CFilter filter in (Reference as IHaveRFilters).Filters)
+                foreach (CFilter filter in (Reference?.GetRoomRObject() as IHaveRFilters).Filters)
                 {
                     // A filter counts as active only when it has a type other than NONE and its
                     // Enable byte equals 1. Only the reference's filters are checked, not those of
                     // the other channels.
                     if (filter.FilterType != ERFilterType.NONE && filter.Enable == 1)
-                        return EActiveState.Active;
+                        return EActiveState.On;
                 }
-                return EActiveState.NotActive;
+                return EActiveState.Off;
             }
         }
 
@@ -651,7 +650,7 @@ namespace PropertyChannels.ViewModel
                 // Compares each filter slot of channels 1 to n against channel 0, not against the
                 // reference. With zero or one channel the inner loop never runs, so the result is
                 // false.
-                for (int i = 0; i < (Reference as IHaveRFilters).Filters.Count; i++)
+                for (int i = 0; i < (Reference?.GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                 {
                     for (int j = 1; j < _channels.Count; j++)
                     {
@@ -667,7 +666,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CCTHSpeakerOutput).PostProcessMeter.Level;
+                return (Reference?.GetRoomRObject() as CCTHSpeakerOutput).PostProcessMeter.Level;
             }
         }
 
@@ -675,7 +674,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CCTHSpeakerOutput).PreGainMeter.Level;
+                return (Reference?.GetRoomRObject() as CCTHSpeakerOutput).PreGainMeter.Level;
             }
         }
 
@@ -683,7 +682,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (EAudioPresenceValue)(Reference as CCTHSpeakerOutput).AudioPresence.PresenceValue;
+                return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CCTHSpeakerOutput).AudioPresence.PresenceValue;
             }
         }
 
@@ -730,7 +729,7 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefFilterCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.NONE)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
@@ -738,11 +737,11 @@ namespace PropertyChannels.ViewModel
                     Reference.GroupName = ChannelName;
                     for (int i = 0; i < (_channels[0] as IHaveRFilters).Filters.Count; i++)
                     {
-                        (Reference as IHaveRFilters).Filters[i].GroupID = GroupID;
-                        (Reference as IHaveRFilters).Filters[i].GroupName = ChannelName;
-                        (Reference as IHaveRFilters).Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
-                        (Reference as IHaveRFilters).Filters[i].GroupName = string.Empty;
-                        (Reference as IHaveRFilters).Filters[i].GroupID = 0;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = GroupID;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = ChannelName;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = string.Empty;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = 0;
                     }
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -758,7 +757,7 @@ namespace PropertyChannels.ViewModel
                         // Copies the reference filter payloads by index into every channel, the
                         // reference included. A channel with more filters than the reference would
                         // index past the end of the reference's list.
-                        filterTemplate.Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
+                        filterTemplate.Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
                     }
                 }
             }
@@ -794,26 +793,26 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefGainCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.NONE)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CCTHSpeakerOutput).Gain = (Reference as CCTHSpeakerOutput).Gain;
-                    (Reference as CCTHSpeakerOutput).GainMax = (Reference as CCTHSpeakerOutput).GainMax;
-                    (Reference as CCTHSpeakerOutput).GainMin = (Reference as CCTHSpeakerOutput).GainMin;
+                    (Reference?.GetRoomRObject() as CCTHSpeakerOutput).Gain = (Reference?.GetRoomRObject() as CCTHSpeakerOutput).Gain;
+                    (Reference?.GetRoomRObject() as CCTHSpeakerOutput).GainMax = (Reference?.GetRoomRObject() as CCTHSpeakerOutput).GainMax;
+                    (Reference?.GetRoomRObject() as CCTHSpeakerOutput).GainMin = (Reference?.GetRoomRObject() as CCTHSpeakerOutput).GainMin;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CCTHSpeakerOutput chan in _channels)
+                foreach (CCTHSpeakerOutput chan in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    chan.Gain = (Reference as CCTHSpeakerOutput).Gain;
-                    chan.GainMax = (Reference as CCTHSpeakerOutput).GainMax;
-                    chan.GainMin = (Reference as CCTHSpeakerOutput).GainMin;
+                    chan.Gain = (Reference?.GetRoomRObject() as CCTHSpeakerOutput).Gain;
+                    chan.GainMax = (Reference?.GetRoomRObject() as CCTHSpeakerOutput).GainMax;
+                    chan.GainMin = (Reference?.GetRoomRObject() as CCTHSpeakerOutput).GainMin;
                 }
             }
             RaisePropertyChanged("GainIndeterminate");
@@ -844,13 +843,13 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefMuteCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.NONE)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CCTHSpeakerOutput).Mute = (Reference as CCTHSpeakerOutput).Mute;
+                    (Reference?.GetRoomRObject() as CCTHSpeakerOutput).Mute = (Reference?.GetRoomRObject() as CCTHSpeakerOutput).Mute;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
@@ -859,7 +858,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (IWPropertyChannel chan in _channels)
                 {
-                    (chan as CCTHSpeakerOutput).Mute = (Reference as CCTHSpeakerOutput).Mute;
+                    (chan as CCTHSpeakerOutput).Mute = (Reference?.GetRoomRObject() as CCTHSpeakerOutput).Mute;
                 }
             }
             RaisePropertyChanged("MuteIndeterminate");
@@ -890,13 +889,13 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefPolarityCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.NONE)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CCTHSpeakerOutput).Polarity = (Reference as CCTHSpeakerOutput).Polarity;
+                    (Reference?.GetRoomRObject() as CCTHSpeakerOutput).Polarity = (Reference?.GetRoomRObject() as CCTHSpeakerOutput).Polarity;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
@@ -905,7 +904,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (IWPropertyChannel chan in _channels)
                 {
-                    (chan as CCTHSpeakerOutput).Polarity = (Reference as CCTHSpeakerOutput).Polarity;
+                    (chan as CCTHSpeakerOutput).Polarity = (Reference?.GetRoomRObject() as CCTHSpeakerOutput).Polarity;
                 }
             }
             RaisePropertyChanged("PolarityIndeterminate");
@@ -926,7 +925,7 @@ namespace PropertyChannels.ViewModel
                 {
                     _outputRefsCommand = new RelayCommand(
                         (param) => this.ShowOutputRefs(param),
-                        (param) => (EditMode == EEditMode.NONE)
+                        (param) => (EditMode == EEditMode.Normal)
                     );
                 }
                 return _outputRefsCommand;
@@ -951,7 +950,7 @@ namespace PropertyChannels.ViewModel
             // Output references open only for a single channel. For a group nothing is shown.
             if (_propertyType == EPropertyType.Single)
             {
-                vm = new OutputReferencePropertiesVM(PhysicalRoom, Subroom, Config, Reference, EditMode != EEditMode.NONE, false);
+                vm = new OutputReferencePropertiesVM(PhysicalRoom, Subroom, Config, Reference, EditMode != EEditMode.Normal, false);
             }
             if (vm != null)
                 vm.Dispose();

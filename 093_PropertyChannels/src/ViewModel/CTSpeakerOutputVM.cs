@@ -9,6 +9,7 @@ using PropertyChannels.Helpers;
 using PropertyChannels.Interfaces;
 using RmrProtocol_V10;
 using System;
+using System.Linq;
 using System.Collections.Specialized;
 using System.Windows;
 using System.Windows.Controls;
@@ -48,7 +49,7 @@ namespace PropertyChannels.ViewModel
         }
 
         public CTSpeakerOutputVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner,
-                                 EEditMode editMode = EEditMode.None, bool canEditRuntime = false) : base(propertyBase, reference, editMode, canEditRuntime)
+                                 EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false) : base(propertyBase, reference, editMode, canEditRuntime)
         {
             Context = context;
             _propertyBase.PropertyChanged += Property_PropertyChanged;
@@ -57,7 +58,7 @@ namespace PropertyChannels.ViewModel
 
         public CTSpeakerOutputVM(ICommunicationManager commMgr, ModelIF.Interfaces.IKernelManager kernelMgr, ModelIF.Kernel kernel, ModelIF.PhysicalRoom physRoom, ModelIF.Subroom subroom, ModelIF.Config config,
                                  IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner,
-                                 EEditMode editMode = EEditMode.None, bool canEditRuntime = false, bool allowExpandingGroups = false)
+                                 EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             Context = context;
@@ -76,7 +77,7 @@ namespace PropertyChannels.ViewModel
             _channels.CollectionChanged += _channels_CollectionChanged;
             // Handlers are attached to the channels already present; channels added later through
             // the collection only get the channel handler, not the filter handlers.
-            foreach (CCTSpeakerOutput channel in _channels)
+            foreach (CCTSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.PropertyChanged += Channel_PropertyChanged;
                 foreach (CFilter filter in channel.Filters)
@@ -96,8 +97,8 @@ namespace PropertyChannels.ViewModel
             //if metering is available in a_reference and its model, then turn it on
             if (AreMetersAvailable)
             {
-                (Reference as CCTSpeakerOutput).MetersEnable = true;
-                (Reference as CCTSpeakerOutput).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CCTSpeakerOutput).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CCTSpeakerOutput).AudioPresence.Enable = true;
             }
         }
         #endregion
@@ -210,8 +211,8 @@ namespace PropertyChannels.ViewModel
             //if metering is available in reference and its model, then turn it off
             if (AreMetersAvailable)
             {
-                (Reference as CCTSpeakerOutput).MetersEnable = false;
-                (Reference as CCTSpeakerOutput).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CCTSpeakerOutput).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CCTSpeakerOutput).AudioPresence.Enable = false;
             }
 
             // Every handler attached in InitializeContructor is removed here so the channels do
@@ -219,7 +220,7 @@ namespace PropertyChannels.ViewModel
             _channels.CollectionChanged -= _channels_CollectionChanged;
             _propertyBase.PropertyChanged -= Property_PropertyChanged;
 
-            foreach (CCTSpeakerOutput channel in _channels)
+            foreach (CCTSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.PropertyChanged -= Channel_PropertyChanged;
                 foreach (CFilter filter in channel.Filters)
@@ -237,8 +238,8 @@ namespace PropertyChannels.ViewModel
             //if metering is available in reference and its model, then turn it off
             if (AreMetersAvailable)
             {
-                (Reference as CCTSpeakerOutput).MetersEnable = false;
-                (Reference as CCTSpeakerOutput).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CCTSpeakerOutput).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CCTSpeakerOutput).AudioPresence.Enable = false;
             }
         }
 
@@ -250,8 +251,8 @@ namespace PropertyChannels.ViewModel
             //if metering is available in reference and its model, then turn it on
             if (AreMetersAvailable)
             {
-                (Reference as CCTSpeakerOutput).MetersEnable = true;
-                (Reference as CCTSpeakerOutput).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CCTSpeakerOutput).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CCTSpeakerOutput).AudioPresence.Enable = true;
             }
         }
         #endregion
@@ -267,7 +268,7 @@ namespace PropertyChannels.ViewModel
                     // In group edit mode a single reference write goes to the group; otherwise
                     // auto-apply writes to every channel in the list, and failing both only the
                     // reference changes.
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupMute(value);
                     else if (IsAutoApply)
                         SetCommonMute(value);
@@ -284,7 +285,7 @@ namespace PropertyChannels.ViewModel
             {
                 bool firstTime = true;
                 byte ET = 0;
-                foreach (CCTSpeakerOutput channel in _channels)
+                foreach (CCTSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (firstTime)
                     {
@@ -299,17 +300,17 @@ namespace PropertyChannels.ViewModel
         }
         EActiveState ReferenceMute()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CCTSpeakerOutput).Mute);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CCTSpeakerOutput).Mute);
         }
         void SetCommonMute(EActiveState value)
         {
             byte p = Helpers.Common.ActiveStateToByte(value);
-            foreach (CCTSpeakerOutput channel in _channels)
+            foreach (CCTSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 channel.Mute = p;
         }
         void SetReferenceMute(EActiveState value)
         {
-            (Reference as CCTSpeakerOutput).Mute = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CCTSpeakerOutput).Mute = Helpers.Common.ActiveStateToByte(value);
         }
         /// <summary>
         /// The group ID and name are set on the reference only for the length of the write, so that
@@ -323,7 +324,7 @@ namespace PropertyChannels.ViewModel
             // here.
             Reference.GroupName = ChannelName;
             Reference.GroupID = GroupID;
-            (Reference as CCTSpeakerOutput).Mute = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CCTSpeakerOutput).Mute = Helpers.Common.ActiveStateToByte(value);
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -335,7 +336,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupGain(value);
                     else if (IsAutoApply)
                         SetCommonGain(value);
@@ -346,22 +347,22 @@ namespace PropertyChannels.ViewModel
         }
         decimal ReferenceGain()
         {
-            return (Reference as CCTSpeakerOutput).Gain;
+            return (Reference?.GetRoomRObject() as CCTSpeakerOutput).Gain;
         }
         void SetCommonGain(decimal value)
         {
-            foreach (CCTSpeakerOutput channel in _channels)
+            foreach (CCTSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 channel.Gain = value;
         }
         void SetReferenceGain(decimal value)
         {
-            (Reference as CCTSpeakerOutput).Gain = value;
+            (Reference?.GetRoomRObject() as CCTSpeakerOutput).Gain = value;
         }
         void SetGroupGain(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CCTSpeakerOutput).Gain = value;
+            (Reference?.GetRoomRObject() as CCTSpeakerOutput).Gain = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -382,7 +383,7 @@ namespace PropertyChannels.ViewModel
             decimal Max = 0;
             // Gain is indeterminate when gain, min or max differ, so a range mismatch also marks
             // the gain as mixed.
-            foreach (CCTSpeakerOutput channel in _channels)
+            foreach (CCTSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (firstTime)
                 {
@@ -403,7 +404,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupGainMin(value);
                     else if (IsAutoApply)
                         SetCommonGainMin(value);
@@ -414,22 +415,22 @@ namespace PropertyChannels.ViewModel
         }
         decimal ReferenceGainMin()
         {
-            return (Reference as CCTSpeakerOutput).GainMin;
+            return (Reference?.GetRoomRObject() as CCTSpeakerOutput).GainMin;
         }
         void SetCommonGainMin(decimal value)
         {
-            foreach (CCTSpeakerOutput channel in _channels)
+            foreach (CCTSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 channel.GainMin = value;
         }
         void SetReferenceGainMin(decimal value)
         {
-            (Reference as CCTSpeakerOutput).GainMin = value;
+            (Reference?.GetRoomRObject() as CCTSpeakerOutput).GainMin = value;
         }
         void SetGroupGainMin(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CCTSpeakerOutput).GainMin = value;
+            (Reference?.GetRoomRObject() as CCTSpeakerOutput).GainMin = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -441,7 +442,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupGainMax(value);
                     else if (IsAutoApply)
                         SetCommonGainMax(value);
@@ -452,22 +453,22 @@ namespace PropertyChannels.ViewModel
         }
         decimal ReferenceGainMax()
         {
-            return (Reference as CCTSpeakerOutput).GainMax;
+            return (Reference?.GetRoomRObject() as CCTSpeakerOutput).GainMax;
         }
         void SetCommonGainMax(decimal value)
         {
-            foreach (CCTSpeakerOutput channel in _channels)
+            foreach (CCTSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 channel.GainMax = value;
         }
         void SetReferenceGainMax(decimal value)
         {
-            (Reference as CCTSpeakerOutput).GainMax = value;
+            (Reference?.GetRoomRObject() as CCTSpeakerOutput).GainMax = value;
         }
         void SetGroupGainMax(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CCTSpeakerOutput).GainMax = value;
+            (Reference?.GetRoomRObject() as CCTSpeakerOutput).GainMax = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -479,7 +480,7 @@ namespace PropertyChannels.ViewModel
             bool firstTime = true;
             decimal Min = 0;
             decimal Max = 0;
-            foreach (CCTSpeakerOutput channel in _channels)
+            foreach (CCTSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (firstTime)
                 {
@@ -510,7 +511,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupPolarity(value);
                     else if (IsAutoApply)
                         SetCommonPolarity(value);
@@ -525,7 +526,7 @@ namespace PropertyChannels.ViewModel
             {
                 bool firstTime = true;
                 byte ET = 0;
-                foreach (CCTSpeakerOutput channel in _channels)
+                foreach (CCTSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (firstTime)
                     {
@@ -540,23 +541,23 @@ namespace PropertyChannels.ViewModel
         }
         EActiveState ReferencePolarity()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CCTSpeakerOutput).Polarity);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CCTSpeakerOutput).Polarity);
         }
         void SetCommonPolarity(EActiveState value)
         {
             byte p = Helpers.Common.ActiveStateToByte(value);
-            foreach (CCTSpeakerOutput channel in _channels)
+            foreach (CCTSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 channel.Polarity = p;
         }
         void SetReferencePolarity(EActiveState value)
         {
-            (Reference as CCTSpeakerOutput).Polarity = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CCTSpeakerOutput).Polarity = Helpers.Common.ActiveStateToByte(value);
         }
         void SetGroupPolarity(EActiveState value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CCTSpeakerOutput).Polarity = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CCTSpeakerOutput).Polarity = Helpers.Common.ActiveStateToByte(value);
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -568,12 +569,12 @@ namespace PropertyChannels.ViewModel
             {
                 // Reports Checked if any reference filter has a non-zero type and is enabled; an
                 // empty filter list gives Unchecked.
-                foreach (CFilter filter in (Reference as IHaveRFilters).Filters)
+                foreach (CFilter filter in (Reference?.GetRoomRObject() as IHaveRFilters).Filters)
                 {
                     if (filter.FilterType != 0 && filter.Enable == 1)
-                        return EActiveState.Checked;
+                        return EActiveState.On;
                 }
-                return EActiveState.Unchecked;
+                return EActiveState.Off;
             }
         }
         public bool FiltersIndeterminate
@@ -582,7 +583,7 @@ namespace PropertyChannels.ViewModel
             {
                 // Each filter slot is compared against channel 0, not the reference; with one
                 // channel or none the inner loop never runs and the result is false.
-                for (int f = 0; f < (Reference as IHaveRFilters).Filters.Count; f++)
+                for (int f = 0; f < (Reference?.GetRoomRObject() as IHaveRFilters).Filters.Count; f++)
                 {
                     // Starting at 1 skips comparing channel 0 with itself.
                     for (int c = 1; c < _channels.Count; c++)
@@ -597,17 +598,17 @@ namespace PropertyChannels.ViewModel
 
         public decimal PostProcessMeterLevel
         {
-            get { return (Reference as CCTSpeakerOutput).PostProcessMeter.Level; }
+            get { return (Reference?.GetRoomRObject() as CCTSpeakerOutput).PostProcessMeter.Level; }
         }
 
         public decimal PreGainMeterLevel
         {
-            get { return (Reference as CCTSpeakerOutput).PreGainMeter.Level; }
+            get { return (Reference?.GetRoomRObject() as CCTSpeakerOutput).PreGainMeter.Level; }
         }
 
         public EAudioPresenceValue AudioPresenceValue
         {
-            get { return (EAudioPresenceValue)(Reference as CCTSpeakerOutput).AudioPresence.PresenceValue; }
+            get { return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CCTSpeakerOutput).AudioPresence.PresenceValue; }
         }
 
         public bool IsRefsVisible { get { return _propertyType == EPropertyType.Single; } }
@@ -646,7 +647,7 @@ namespace PropertyChannels.ViewModel
 
             // The Apply commands use the same choice as the setters: in group edit mode a single
             // write under the group address, otherwise a direct copy to each channel.
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
@@ -656,11 +657,11 @@ namespace PropertyChannels.ViewModel
                     // filters are indexed, so both are assumed to have the same number of filters.
                     for (int f = 0; f < (_channels[0] as IHaveRFilters).Filters.Count; f++)
                     {
-                        (Reference as IHaveRFilters).Filters[f].GroupID = GroupID;
-                        (Reference as IHaveRFilters).Filters[f].GroupName = ChannelName;
-                        (Reference as IHaveRFilters).Filters[f].SetPayloadData((Reference as IHaveRFilters).Filters[f].Payload, true, true);
-                        (Reference as IHaveRFilters).Filters[f].GroupName = string.Empty;
-                        (Reference as IHaveRFilters).Filters[f].GroupID = 0;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].GroupID = GroupID;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].GroupName = ChannelName;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].Payload, true, true);
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].GroupName = string.Empty;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].GroupID = 0;
                     }
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -668,11 +669,11 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (CCTSpeakerOutput channel in _channels)
+                foreach (CCTSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     var filters = channel as IHaveRFilters;
                     for (int f = 0; f < filters.Filters.Count; f++)
-                        filters.Filters[f].SetPayloadData((Reference as IHaveRFilters).Filters[f].Payload, true, true);
+                        filters.Filters[f].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].Payload, true, true);
                 }
             }
             // Raised explicitly because all channels now match, so the mixed-state indicator must
@@ -703,26 +704,26 @@ namespace PropertyChannels.ViewModel
             //Allow the app to move to a busy state
             UIServices.SetBusyState();
 
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CCTSpeakerOutput).Gain = (Reference as CCTSpeakerOutput).Gain;
-                    (Reference as CCTSpeakerOutput).GainMax = (Reference as CCTSpeakerOutput).GainMax;
-                    (Reference as CCTSpeakerOutput).GainMin = (Reference as CCTSpeakerOutput).GainMin;
+                    (Reference?.GetRoomRObject() as CCTSpeakerOutput).Gain = (Reference?.GetRoomRObject() as CCTSpeakerOutput).Gain;
+                    (Reference?.GetRoomRObject() as CCTSpeakerOutput).GainMax = (Reference?.GetRoomRObject() as CCTSpeakerOutput).GainMax;
+                    (Reference?.GetRoomRObject() as CCTSpeakerOutput).GainMin = (Reference?.GetRoomRObject() as CCTSpeakerOutput).GainMin;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CCTSpeakerOutput channel in _channels)
+                foreach (CCTSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channel.Gain = (Reference as CCTSpeakerOutput).Gain;
-                    channel.GainMax = (Reference as CCTSpeakerOutput).GainMax;
-                    channel.GainMin = (Reference as CCTSpeakerOutput).GainMin;
+                    channel.Gain = (Reference?.GetRoomRObject() as CCTSpeakerOutput).Gain;
+                    channel.GainMax = (Reference?.GetRoomRObject() as CCTSpeakerOutput).GainMax;
+                    channel.GainMin = (Reference?.GetRoomRObject() as CCTSpeakerOutput).GainMin;
                 }
             }
             RaisePropertyChanged("GainIndeterminate");
@@ -749,22 +750,22 @@ namespace PropertyChannels.ViewModel
             //Allow the app to move to a busy state
             UIServices.SetBusyState();
 
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CCTSpeakerOutput).Mute = (Reference as CCTSpeakerOutput).Mute;
+                    (Reference?.GetRoomRObject() as CCTSpeakerOutput).Mute = (Reference?.GetRoomRObject() as CCTSpeakerOutput).Mute;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CCTSpeakerOutput channel in _channels)
+                foreach (CCTSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channel.Mute = (Reference as CCTSpeakerOutput).Mute;
+                    channel.Mute = (Reference?.GetRoomRObject() as CCTSpeakerOutput).Mute;
                 }
             }
             RaisePropertyChanged("MuteIndeterminate");
@@ -790,22 +791,22 @@ namespace PropertyChannels.ViewModel
             //Allow the app to move to a busy state
             UIServices.SetBusyState();
 
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CCTSpeakerOutput).Polarity = (Reference as CCTSpeakerOutput).Polarity;
+                    (Reference?.GetRoomRObject() as CCTSpeakerOutput).Polarity = (Reference?.GetRoomRObject() as CCTSpeakerOutput).Polarity;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CCTSpeakerOutput channel in _channels)
+                foreach (CCTSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channel.Polarity = (Reference as CCTSpeakerOutput).Polarity;
+                    channel.Polarity = (Reference?.GetRoomRObject() as CCTSpeakerOutput).Polarity;
                 }
             }
             RaisePropertyChanged("PolarityIndeterminate");
@@ -821,7 +822,7 @@ namespace PropertyChannels.ViewModel
                 if (_outputRefsCommand == null)
                 {
                     // Output references can only be opened when no edit mode is active.
-                    _outputRefsCommand = new RelayCommand(param => ShowOutputRefs(param), param => EditMode == EEditMode.None);
+                    _outputRefsCommand = new RelayCommand(param => ShowOutputRefs(param), param => EditMode == EEditMode.Normal);
                 }
                 return _outputRefsCommand;
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Windows;
@@ -126,13 +127,13 @@ namespace PropertyChannels.ViewModel
                             // The three checks are independent ifs, so when the property base
                             // implements more than one interface the last match sets the title.
                             if (this._propertyBase is IPropertyGroup)
-                                PD.Title = String.Format("{0} {1} ({2})", Properties.Resources.CalculatedDelayDlgTitle, (this._propertyBase as IPropertyGroup).GroupName, (Reference as IRBaseObj).ChannelName);
+                                PD.Title = String.Format("{0} {1} ({2})", Properties.Resources.CalculatedDelayDlgTitle, (this._propertyBase as IPropertyGroup).GroupName, (Reference?.GetRoomRObject() as IRChannel).ChannelName);
 
                             if (_propertyBase is IPropertyAdHocGroup)
-                                PD.Title = String.Format("{0} {1} ({2})", Properties.Resources.CalculatedDelayDlgTitle, Common.Properties.Resources.CombinedChannelLabel, (Reference as IRBaseObj).ChannelName);
+                                PD.Title = String.Format("{0} {1} ({2})", Properties.Resources.CalculatedDelayDlgTitle, Common.Properties.Resources.CombinedChannelLabel, (Reference?.GetRoomRObject() as IRChannel).ChannelName);
 
                             if (_propertyBase is IPropertyChannel)
-                                PD.Title =String.Format("{0} {1}", Properties.Resources.CalculatedDelayDlgTitle, (Reference as IRBaseObj).ChannelName);
+                                PD.Title =String.Format("{0} {1}", Properties.Resources.CalculatedDelayDlgTitle, (Reference?.GetRoomRObject() as IRChannel).ChannelName);
 
                         }
                         // ShowDialog blocks until the user closes the dialog, so no statement
@@ -259,7 +260,7 @@ namespace PropertyChannels.ViewModel
                 {
                     // The Indeterminate flag is refreshed after every write because any of the
                     // three paths can make the channels agree or disagree.
-                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.OFFLINE)
+                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
                     {
                         this.SetGroupEnable(value);
                     }
@@ -278,7 +279,7 @@ namespace PropertyChannels.ViewModel
 
         private bool? RefEnable()
         {
-            IHaveRDelay vdc = this.Reference as IHaveRDelay;
+            IHaveRDelay vdc = this.Reference?.GetRoomRObject() as IHaveRDelay;
             return PropertyChannels.Helpers.Common.ByteToBool(vdc.Delay.Enable);
         }
 
@@ -292,7 +293,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceEnable(bool? value)
         {
-            IHaveRDelay vdc = this.Reference as IHaveRDelay;
+            IHaveRDelay vdc = this.Reference?.GetRoomRObject() as IHaveRDelay;
             vdc.Delay.Enable = PropertyChannels.Helpers.Common.BoolToByte(value);
         }
         /// <summary>
@@ -303,7 +304,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupEnable(bool? value)
         {
-            IHaveRDelay vdc = this.Reference as IHaveRDelay;
+            IHaveRDelay vdc = this.Reference?.GetRoomRObject() as IHaveRDelay;
             vdc.Delay.GroupID = this.GroupID;
             vdc.Delay.GroupName = this.Name;
             vdc.Delay.Enable = PropertyChannels.Helpers.Common.BoolToByte(value);
@@ -349,7 +350,7 @@ namespace PropertyChannels.ViewModel
                 // refreshed by CDelay_PropertyChanged when the delay reports the new DelayTiming.
                 if (!this._remoteChange)
                 {
-                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.OFFLINE)
+                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
                     {
                         this.SetGroupDelayTiming(value);
                     }
@@ -367,7 +368,7 @@ namespace PropertyChannels.ViewModel
 
         private decimal RefDelayTiming()
         {
-            IHaveRDelay vdc = this.Reference as IHaveRDelay;
+            IHaveRDelay vdc = this.Reference?.GetRoomRObject() as IHaveRDelay;
             return vdc.Delay.DelayTiming;
         }
 
@@ -381,7 +382,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceDelayTiming(decimal value)
         {
-            IHaveRDelay vdc = this.Reference as IHaveRDelay;
+            IHaveRDelay vdc = this.Reference?.GetRoomRObject() as IHaveRDelay;
             vdc.Delay.DelayTiming = value;
         }
 
@@ -391,7 +392,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupDelayTiming(decimal value)
         {
-            IHaveRDelay vdc = this.Reference as IHaveRDelay;
+            IHaveRDelay vdc = this.Reference?.GetRoomRObject() as IHaveRDelay;
             vdc.Delay.GroupID = this.GroupID;
             vdc.Delay.GroupName = this.Name;
             vdc.Delay.DelayTiming = value;
@@ -604,8 +605,8 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void ExecuteApplyRefDelayEnableCommand(Object e)
         {
-            IHaveRDelay vdc = this.Reference as IHaveRDelay;
-            foreach (IHaveRDelay c in this._channels)
+            IHaveRDelay vdc = this.Reference?.GetRoomRObject() as IHaveRDelay;
+            foreach (IHaveRDelay c in this._channels.Select(p => p.GetRoomRObject()))
             {
                 c.Delay.Enable = vdc.Delay.Enable;
             }
@@ -634,8 +635,8 @@ namespace PropertyChannels.ViewModel
 
         private void ExecuteApplyRefDelayTimingCommand(Object e)
         {
-            IHaveRDelay vdc = this.Reference as IHaveRDelay;
-            foreach (IHaveRDelay c in this._channels)
+            IHaveRDelay vdc = this.Reference?.GetRoomRObject() as IHaveRDelay;
+            foreach (IHaveRDelay c in this._channels.Select(p => p.GetRoomRObject()))
             {
                 c.Delay.DelayTiming = vdc.Delay.DelayTiming;
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Windows;
@@ -102,13 +103,13 @@ namespace PropertyChannels.ViewModel
                             ((IPropertyChannelView)_vChannel).IsAdorner = false;
 
                             if (this._propertyBase is IPropertyGroup)
-                                PD.Title = String.Format("{0} {1} ({2})", Properties.Resources.DelayDlgTitle, (this._propertyBase as IPropertyGroup).GroupName, (Reference as IRBaseObj).ChannelName);
+                                PD.Title = String.Format("{0} {1} ({2})", Properties.Resources.DelayDlgTitle, (this._propertyBase as IPropertyGroup).GroupName, (Reference?.GetRoomRObject() as IRBaseObj).ChannelName);
 
                             if (_propertyBase is IPropertyAdHocGroup)
-                                PD.Title = String.Format("{0} {1} ({2})", Properties.Resources.DelayDlgTitle, Common.Properties.Resources.CombinedChannelLabel, (Reference as IRBaseObj).ChannelName);
+                                PD.Title = String.Format("{0} {1} ({2})", Properties.Resources.DelayDlgTitle, Common.Properties.Resources.CombinedChannelLabel, (Reference?.GetRoomRObject() as IRBaseObj).ChannelName);
 
                             if (_propertyBase is IPropertyChannel)
-                                PD.Title =String.Format("{0} {1}", Properties.Resources.DelayDlgTitle, (Reference as IRBaseObj).ChannelName);
+                                PD.Title =String.Format("{0} {1}", Properties.Resources.DelayDlgTitle, (Reference?.GetRoomRObject() as IRBaseObj).ChannelName);
 
                         }
                         PD.ShowDialog();
@@ -222,7 +223,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!this._remoteChange)
                 {
-                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.OFFLINE)
+                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
                     {
                         this.SetGroupEnable(value);
                     }
@@ -241,7 +242,7 @@ namespace PropertyChannels.ViewModel
 
         private bool? RefEnable()
         {
-            IHaveRDelay vdc = this.Reference as IHaveRDelay;
+            IHaveRDelay vdc = this.Reference?.GetRoomRObject() as IHaveRDelay;
             return PropertyChannels.Helpers.Common.ByteToBool(vdc.Delay.Enable);
         }
 
@@ -255,7 +256,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceEnable(bool? value)
         {
-            IHaveRDelay vdc = this.Reference as IHaveRDelay;
+            IHaveRDelay vdc = this.Reference?.GetRoomRObject() as IHaveRDelay;
             vdc.Delay.Enable = PropertyChannels.Helpers.Common.BoolToByte(value);
         }
         /// <summary>
@@ -264,7 +265,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupEnable(bool? value)
         {
-            IHaveRDelay vdc = this.Reference as IHaveRDelay;
+            IHaveRDelay vdc = this.Reference?.GetRoomRObject() as IHaveRDelay;
             vdc.Delay.GroupID = this.GroupID;
             vdc.Delay.GroupName = this.Name;
             vdc.Delay.Enable = PropertyChannels.Helpers.Common.BoolToByte(value);
@@ -303,7 +304,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!this._remoteChange)
                 {
-                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.OFFLINE)
+                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
                     {
                         this.SetGroupDelayTiming(value);
                     }
@@ -321,7 +322,7 @@ namespace PropertyChannels.ViewModel
 
         private decimal RefDelayTiming()
         {
-            IHaveRDelay vdc = this.Reference as IHaveRDelay;
+            IHaveRDelay vdc = this.Reference?.GetRoomRObject() as IHaveRDelay;
             return vdc.Delay.DelayTiming;
         }
 
@@ -335,7 +336,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceDelayTiming(decimal value)
         {
-            IHaveRDelay vdc = this.Reference as IHaveRDelay;
+            IHaveRDelay vdc = this.Reference?.GetRoomRObject() as IHaveRDelay;
             vdc.Delay.DelayTiming = value;
         }
 
@@ -344,7 +345,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupDelayTiming(decimal value)
         {
-            IHaveRDelay vdc = this.Reference as IHaveRDelay;
+            IHaveRDelay vdc = this.Reference?.GetRoomRObject() as IHaveRDelay;
             vdc.Delay.GroupID = this.GroupID;
             vdc.Delay.GroupName = this.Name;
             vdc.Delay.DelayTiming = value;
@@ -426,8 +427,8 @@ namespace PropertyChannels.ViewModel
         }
         private void ExecuteApplyRefDelayEnableCommand(Object e)
         {
-            IHaveRDelay vdc = this.Reference as IHaveRDelay;
-            foreach (IHaveRDelay c in this._channels)
+            IHaveRDelay vdc = this.Reference?.GetRoomRObject() as IHaveRDelay;
+            foreach (IHaveRDelay c in this._channels.Select(p => p.GetRoomRObject()))
             {
                 c.Delay.Enable = vdc.Delay.Enable;
             }
@@ -457,8 +458,8 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void ExecuteApplyRefDelayTimingCommand(Object e)
         {
-            IHaveRDelay vdc = this.Reference as IHaveRDelay;
-            foreach (IHaveRDelay c in this._channels)
+            IHaveRDelay vdc = this.Reference?.GetRoomRObject() as IHaveRDelay;
+            foreach (IHaveRDelay c in this._channels.Select(p => p.GetRoomRObject()))
             {
                 c.Delay.DelayTiming = vdc.Delay.DelayTiming;
             }

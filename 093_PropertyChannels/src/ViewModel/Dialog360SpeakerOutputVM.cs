@@ -6,7 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using C1_WPFControlsLibrary;
+using ControlsCommon = C1_WPFControlsLibrary.ControlsCommon;
 using Common;
 using Common.Helpers;
 using ModelDialogs.View;
@@ -46,7 +46,7 @@ namespace PropertyChannels.ViewModel
 			InitializeContructor();
 		}
 
-		public Dialog360SpeakerOutputVM(PropertyChannels.Interfaces.IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.eNone, bool canEditRuntime = false) :
+		public Dialog360SpeakerOutputVM(PropertyChannels.Interfaces.IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false) :
 			base(propertyBase, reference, editMode, canEditRuntime)
 		{
 			Context = context;
@@ -57,7 +57,7 @@ namespace PropertyChannels.ViewModel
 		}
 
 		public Dialog360SpeakerOutputVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Model.Subroom subroom, Config config,
-			PropertyChannels.Interfaces.IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.eNone, bool canEditRuntime = false, bool allowExpandingGroups = false) :
+			PropertyChannels.Interfaces.IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false) :
 			base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
 		{
 			Context = context;
@@ -72,7 +72,7 @@ namespace PropertyChannels.ViewModel
 
             _channels.CollectionChanged += new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
 
-			foreach (CDialog360SpeakerOutput chan in _channels)
+			foreach (CDialog360SpeakerOutput chan in _channels.Select(p => p.GetRoomRObject()))
 			{
 				chan.PropertyChanged += new PropertyChangedEventHandler(Channel_PropertyChanged);
 
@@ -92,8 +92,8 @@ namespace PropertyChannels.ViewModel
 
 			if (AreMetersAvailable)
 			{
-				(Reference as CDialog360SpeakerOutput).MetersEnable = true;
-				(Reference as CDialog360SpeakerOutput).AudioPresence.Enable = true;
+				(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).MetersEnable = true;
+				(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).AudioPresence.Enable = true;
 			}
 
 		}
@@ -214,14 +214,14 @@ namespace PropertyChannels.ViewModel
 		{
 			if (AreMetersAvailable)
 			{
-				(Reference as CDialog360SpeakerOutput).MetersEnable = false;
-				(Reference as CDialog360SpeakerOutput).AudioPresence.Enable = false;
+				(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).MetersEnable = false;
+				(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).AudioPresence.Enable = false;
 			}
 
 			_channels.CollectionChanged -=new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
 
 			_propertyBase.PropertyChanged -= new PropertyChangedEventHandler(Property_PropertyChanged);
-			foreach (CDialog360SpeakerOutput chan in _channels)
+			foreach (CDialog360SpeakerOutput chan in _channels.Select(p => p.GetRoomRObject()))
 			{
 				chan.PropertyChanged -= new PropertyChangedEventHandler(Channel_PropertyChanged);
 				foreach (CFilter cf in chan.Filters)
@@ -237,8 +237,8 @@ namespace PropertyChannels.ViewModel
 		{
 			if (AreMetersAvailable)
 			{
-				(Reference as CDialog360SpeakerOutput).MetersEnable = false;
-				(Reference as CDialog360SpeakerOutput).AudioPresence.Enable = false;
+				(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).MetersEnable = false;
+				(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).AudioPresence.Enable = false;
 			}
 		}
 
@@ -246,8 +246,8 @@ namespace PropertyChannels.ViewModel
 		{
 			if (AreMetersAvailable)
 			{
-				(Reference as CDialog360SpeakerOutput).MetersEnable = true;
-				(Reference as CDialog360SpeakerOutput).AudioPresence.Enable = true;
+				(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).MetersEnable = true;
+				(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).AudioPresence.Enable = true;
 			}
 		}
 
@@ -273,7 +273,7 @@ namespace PropertyChannels.ViewModel
 				if (!_remoteChange)
 				{
 					if ((_propertyType == EPropertyType.Group) 
-						&& (EditMode != EEditMode.eNone))
+						&& (EditMode != EEditMode.Normal))
 					{
 						SetGroupMute(value);
 					}
@@ -290,7 +290,7 @@ namespace PropertyChannels.ViewModel
 				bool first = true;
 				byte val = new byte();
 
-				foreach (CDialog360SpeakerOutput chan in _channels)
+				foreach (CDialog360SpeakerOutput chan in _channels.Select(p => p.GetRoomRObject()))
 				{
 					if (first)
 					{
@@ -309,7 +309,7 @@ namespace PropertyChannels.ViewModel
 
 		private ControlsCommon.EActiveState ReferenceMute()
 		{
-			return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference as CDialog360SpeakerOutput).Mute);
+			return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CDialog360SpeakerOutput).Mute);
 		}
 
 		private void SetCommonMute(ControlsCommon.EActiveState value)
@@ -324,14 +324,14 @@ namespace PropertyChannels.ViewModel
 
 		private void SetReferenceMute(ControlsCommon.EActiveState value)
 		{
-			(Reference as CDialog360SpeakerOutput).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+			(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
 		}
 
 		private void SetGroupMute(ControlsCommon.EActiveState value)
 		{
 			Reference.GroupName = ChannelName;
 			Reference.GroupID = GroupID;
-			(Reference as CDialog360SpeakerOutput).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+			(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
 			Reference.GroupName = String.Empty;
 			Reference.GroupID = 0;
 		}
@@ -354,7 +354,7 @@ namespace PropertyChannels.ViewModel
 				if (!_remoteChange)
 				{
 					if ((_propertyType == EPropertyType.Group)
-						&& (EditMode != EEditMode.eNone))
+						&& (EditMode != EEditMode.Normal))
 					{
 						SetGroupGain(value);
 					}
@@ -366,7 +366,7 @@ namespace PropertyChannels.ViewModel
 		
 		private decimal ReferenceGain()
 		{
-			return (Reference as CDialog360SpeakerOutput).Gain;
+			return (Reference?.GetRoomRObject() as CDialog360SpeakerOutput).Gain;
 		}
 
 		private void SetCommonGain(decimal value)
@@ -379,14 +379,14 @@ namespace PropertyChannels.ViewModel
 
 		private void SetReferenceGain(decimal value)
 		{
-			(Reference as CDialog360SpeakerOutput).Gain = value;
+			(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).Gain = value;
 		}
 
 		private void SetGroupGain(decimal value)
 		{
 			Reference.GroupID = GroupID;
 			Reference.GroupName = ChannelName;
-			(Reference as CDialog360SpeakerOutput).Gain = value;
+			(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).Gain = value;
 			Reference.GroupName = String.Empty;
 			Reference.GroupID = 0;
 		}
@@ -430,7 +430,7 @@ namespace PropertyChannels.ViewModel
 			decimal val_min = new decimal();
 			decimal val_max = new decimal();
 
-			foreach (CDialog360SpeakerOutput chan in _channels)
+			foreach (CDialog360SpeakerOutput chan in _channels.Select(p => p.GetRoomRObject()))
 			{
 				if (first)
 				{
@@ -465,7 +465,7 @@ namespace PropertyChannels.ViewModel
 				if (!_remoteChange)
 				{
 					if ((_propertyType == EPropertyType.Group) 
-						&& (EditMode != EEditMode.eNone))
+						&& (EditMode != EEditMode.Normal))
 					{
 						SetGroupGainMin(value);
 					}
@@ -477,7 +477,7 @@ namespace PropertyChannels.ViewModel
 
 		private decimal ReferenceGainMin()
 		{
-			return (Reference as CDialog360SpeakerOutput).GainMin;
+			return (Reference?.GetRoomRObject() as CDialog360SpeakerOutput).GainMin;
 		}
 
 		private void SetCommonGainMin(decimal value)
@@ -490,14 +490,14 @@ namespace PropertyChannels.ViewModel
 
 		private void SetReferenceGainMin(decimal value)
 		{
-			(Reference as CDialog360SpeakerOutput).GainMin = value;
+			(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).GainMin = value;
 		}
 
 		private void SetGroupGainMin(decimal value)
 		{
 			Reference.GroupID = GroupID;
 			Reference.GroupName = ChannelName;
-			(Reference as CDialog360SpeakerOutput).GainMin = value;
+			(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).GainMin = value;
 			Reference.GroupName = String.Empty;
 			Reference.GroupID = 0;
 		}
@@ -520,7 +520,7 @@ namespace PropertyChannels.ViewModel
 				if (!_remoteChange)
 				{
 					if ((_propertyType == EPropertyType.Group)
-						&& (EditMode != EEditMode.eNone))
+						&& (EditMode != EEditMode.Normal))
 					{
 						SetGroupGainMax(value);
 					}
@@ -532,7 +532,7 @@ namespace PropertyChannels.ViewModel
 
 		private decimal ReferenceGainMax()
 		{
-			return (Reference as CDialog360SpeakerOutput).GainMax;
+			return (Reference?.GetRoomRObject() as CDialog360SpeakerOutput).GainMax;
 		}
 
 		private void SetCommonGainMax(decimal value)
@@ -545,14 +545,14 @@ namespace PropertyChannels.ViewModel
 
 		private void SetReferenceGainMax(decimal value)
 		{
-			(Reference as CDialog360SpeakerOutput).GainMax = value;
+			(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).GainMax = value;
 		}
 
 		private void SetGroupGainMax(decimal value)
 		{
 			Reference.GroupID = GroupID;
 			Reference.GroupName = ChannelName;
-			(Reference as CDialog360SpeakerOutput).GainMax = value;
+			(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).GainMax = value;
 			Reference.GroupName = String.Empty;
 			Reference.GroupID = 0;
 		}
@@ -578,7 +578,7 @@ namespace PropertyChannels.ViewModel
 			decimal val_min = new decimal();
 			decimal val_max = new decimal();
 
-			foreach (CDialog360SpeakerOutput chan in _channels)
+			foreach (CDialog360SpeakerOutput chan in _channels.Select(p => p.GetRoomRObject()))
 			{
 				if (first)
 				{
@@ -621,7 +621,7 @@ namespace PropertyChannels.ViewModel
 				if (!_remoteChange)
 				{
 					if ((_propertyType == EPropertyType.Group)
-						&& (EditMode != EEditMode.eNone))
+						&& (EditMode != EEditMode.Normal))
 					{
 						SetGroupPolarity(value);
 					}
@@ -638,7 +638,7 @@ namespace PropertyChannels.ViewModel
 				bool first = true;
 				byte val = new byte();
 
-				foreach (CDialog360SpeakerOutput chan in _channels)
+				foreach (CDialog360SpeakerOutput chan in _channels.Select(p => p.GetRoomRObject()))
 				{
 					if (first)
 					{
@@ -657,7 +657,7 @@ namespace PropertyChannels.ViewModel
 
 		private ControlsCommon.EActiveState ReferencePolarity()
 		{
-			return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference as CDialog360SpeakerOutput).Polarity);
+			return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CDialog360SpeakerOutput).Polarity);
 		}
 
 		private void SetCommonPolarity(ControlsCommon.EActiveState value)
@@ -672,14 +672,14 @@ namespace PropertyChannels.ViewModel
 
 		private void SetReferencePolarity(ControlsCommon.EActiveState value)
 		{
-			(Reference as CDialog360SpeakerOutput).Polarity = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+			(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).Polarity = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
 		}
 
 		private void SetGroupPolarity(ControlsCommon.EActiveState value)
 		{
 			Reference.GroupID = GroupID;
 			Reference.GroupName = ChannelName;
-			(Reference as CDialog360SpeakerOutput).Polarity = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+			(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).Polarity = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
 			Reference.GroupName = String.Empty;
 			Reference.GroupID = 0;
 		}
@@ -693,15 +693,15 @@ namespace PropertyChannels.ViewModel
 		{
 			get
 			{
-				foreach (CFilter f in (Reference as IHaveRFilters).Filters)
+				foreach (CFilter f in (Reference?.GetRoomRObject() as IHaveRFilters).Filters)
 				{
 					if ((f.FilterType != 0) &&
 						(f.Enable == 1))
 					{
-						return ControlsCommon.EActiveState.eOn;
+						return ControlsCommon.EActiveState.On;
 					}
 				}
-				return ControlsCommon.EActiveState.eOff;
+				return ControlsCommon.EActiveState.Off;
 			}
 		}
 
@@ -709,7 +709,7 @@ namespace PropertyChannels.ViewModel
 		{
 			get
 			{
-				for (int i = 0; i < (Reference as IHaveRFilters).Filters.Count; i++)
+				for (int i = 0; i < (Reference?.GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
 				{
 					for (int j = 1; j < _channels.Count; j++)
 					{
@@ -731,17 +731,17 @@ namespace PropertyChannels.ViewModel
 
  		public decimal PostProcessMeterLevel
 		{
-			get { return (Reference as CDialog360SpeakerOutput).PostProcessMeter.Level; }
+			get { return (Reference?.GetRoomRObject() as CDialog360SpeakerOutput).PostProcessMeter.Level; }
 		}
 
 		public decimal PreGainMeterLevel
 		{
-			get { return (Reference as CDialog360SpeakerOutput).PreGainMeter.Level; }
+			get { return (Reference?.GetRoomRObject() as CDialog360SpeakerOutput).PreGainMeter.Level; }
 		}
 
 		public EAudioPresenceValue AudioPresenceValue
         {
-            get { return (EAudioPresenceValue)(Reference as CDialog360SpeakerOutput).AudioPresence.PresenceValue; }
+            get { return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).AudioPresence.PresenceValue; }
         }
 		#endregion
 
@@ -807,7 +807,7 @@ namespace PropertyChannels.ViewModel
 			UIServices.SetBusyState();
 
 			if ((_propertyType == EPropertyType.Group)
-				&& (EditMode != EEditMode.eNone))
+				&& (EditMode != EEditMode.Normal))
 			{
 				if (_channels.Count > 0)
 				{
@@ -815,11 +815,11 @@ namespace PropertyChannels.ViewModel
 					Reference.GroupName = ChannelName;
 					for (int i = 0; i < (_channels[0] as IHaveRFilters).Filters.Count; i++)
 					{
-						(Reference as IHaveRFilters).Filters[i].GroupID = GroupID;
-						(Reference as IHaveRFilters).Filters[i].GroupName = ChannelName;
-						(Reference as IHaveRFilters).Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
-						(Reference as IHaveRFilters).Filters[i].GroupName = String.Empty;
-						(Reference as IHaveRFilters).Filters[i].GroupID = 0;
+						(Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = GroupID;
+						(Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = ChannelName;
+						(Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
+						(Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = String.Empty;
+						(Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = 0;
 					}
 					Reference.GroupName = String.Empty;
 					Reference.GroupID = 0;
@@ -832,7 +832,7 @@ namespace PropertyChannels.ViewModel
 					IHaveRFilters chan_f = (IHaveRFilters)chan;
 					for (int i = 0; i < chan_f.Filters.Count; i++)
 					{
-						chan_f.Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
+						chan_f.Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
 					}
 				}
 			}
@@ -867,26 +867,26 @@ namespace PropertyChannels.ViewModel
 			UIServices.SetBusyState();
 
 			if ((_propertyType == EPropertyType.Group)
-				&& (EditMode != EEditMode.eNone))
+				&& (EditMode != EEditMode.Normal))
 			{
 				if (_channels.Count > 0)
 				{
 					Reference.GroupID = GroupID;
 					Reference.GroupName = ChannelName;
-					(Reference as CDialog360SpeakerOutput).Gain = (Reference as CDialog360SpeakerOutput).Gain;
-					(Reference as CDialog360SpeakerOutput).GainMax = (Reference as CDialog360SpeakerOutput).GainMax;
-					(Reference as CDialog360SpeakerOutput).GainMin = (Reference as CDialog360SpeakerOutput).GainMin;
+					(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).Gain = (Reference?.GetRoomRObject() as CDialog360SpeakerOutput).Gain;
+					(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).GainMax = (Reference?.GetRoomRObject() as CDialog360SpeakerOutput).GainMax;
+					(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).GainMin = (Reference?.GetRoomRObject() as CDialog360SpeakerOutput).GainMin;
 					Reference.GroupName = String.Empty;
 					Reference.GroupID = 0;
 				}
 			}
 			else 
 			{
-				foreach (CDialog360SpeakerOutput chan in _channels)
+				foreach (CDialog360SpeakerOutput chan in _channels.Select(p => p.GetRoomRObject()))
 				{
-					chan.Gain = (Reference as CDialog360SpeakerOutput).Gain;
-					chan.GainMax = (Reference as CDialog360SpeakerOutput).GainMax;
-					chan.GainMin = (Reference as CDialog360SpeakerOutput).GainMin;
+					chan.Gain = (Reference?.GetRoomRObject() as CDialog360SpeakerOutput).Gain;
+					chan.GainMax = (Reference?.GetRoomRObject() as CDialog360SpeakerOutput).GainMax;
+					chan.GainMin = (Reference?.GetRoomRObject() as CDialog360SpeakerOutput).GainMin;
 				}
 			}
 			RaisePropertyChanged("GainIndeterminate");
@@ -919,13 +919,13 @@ namespace PropertyChannels.ViewModel
 			UIServices.SetBusyState();
 
 			if ((_propertyType == EPropertyType.Group)
-				&& (EditMode != EEditMode.eNone))
+				&& (EditMode != EEditMode.Normal))
 			{
 				if (_channels.Count > 0)
 				{
 					Reference.GroupID = GroupID;
 					Reference.GroupName = ChannelName;
-					(Reference as CDialog360SpeakerOutput).Mute = (Reference as CDialog360SpeakerOutput).Mute;
+					(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).Mute = (Reference?.GetRoomRObject() as CDialog360SpeakerOutput).Mute;
 					Reference.GroupName = String.Empty;
 					Reference.GroupID = 0;
 				}
@@ -934,7 +934,7 @@ namespace PropertyChannels.ViewModel
 			{
 				foreach (IWPropertyChannel chan in _channels)
 				{
-					(chan as CDialog360SpeakerOutput).Mute = (Reference as CDialog360SpeakerOutput).Mute;
+					(chan as CDialog360SpeakerOutput).Mute = (Reference?.GetRoomRObject() as CDialog360SpeakerOutput).Mute;
 				}
 			}
 			RaisePropertyChanged("MuteIndeterminate");
@@ -967,13 +967,13 @@ namespace PropertyChannels.ViewModel
 			UIServices.SetBusyState();
 
 			if ((_propertyType == EPropertyType.Group)
-				&& (EditMode != EEditMode.eNone))
+				&& (EditMode != EEditMode.Normal))
 			{
 				if (_channels.Count > 0)
 				{
 					Reference.GroupID = GroupID;
 					Reference.GroupName = ChannelName;
-					(Reference as CDialog360SpeakerOutput).Polarity = (Reference as CDialog360SpeakerOutput).Polarity;
+					(Reference?.GetRoomRObject() as CDialog360SpeakerOutput).Polarity = (Reference?.GetRoomRObject() as CDialog360SpeakerOutput).Polarity;
 					Reference.GroupName = String.Empty;
 					Reference.GroupID = 0;
 				}
@@ -982,7 +982,7 @@ namespace PropertyChannels.ViewModel
 			{
 				foreach (IWPropertyChannel chan in _channels)
 				{
-					(chan as CDialog360SpeakerOutput).Polarity = (Reference as CDialog360SpeakerOutput).Polarity;
+					(chan as CDialog360SpeakerOutput).Polarity = (Reference?.GetRoomRObject() as CDialog360SpeakerOutput).Polarity;
 				}
 			}
 			RaisePropertyChanged("PolarityIndeterminate");

@@ -2,11 +2,11 @@ using Common;
 using Common.Helpers;
 using Model.Interfaces;
 using Model;
-using PropertyChannels.Base;
 using PropertyChannels.Enumerations;
 using PropertyChannels.Interfaces;
 using RmrProtocol_V10;
 using System;
+using System.Linq;
 using System.ComponentModel;
 using System.Collections.Specialized;
 using System.Windows;
@@ -16,7 +16,6 @@ using C1_WPFControlsLibrary.ControlsCommon;
 using PropertyChannels.View;
 using System.Windows.Threading;
 using PropertyChannels.Helpers;
-using Common.Dialogs.Interfaces;
 
 namespace PropertyChannels.ViewModel
 {
@@ -61,7 +60,7 @@ namespace PropertyChannels.ViewModel
 
         public HuddleOutputVM(IPropertyBase propertyBase, IWPropertyChannel reference,
             EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner,
-            EEditMode editMode = EEditMode.SingleChannel, bool canEditRuntime = false)
+            EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
             : base(propertyBase, reference, editMode, canEditRuntime)
         {
             Context = context;
@@ -72,7 +71,7 @@ namespace PropertyChannels.ViewModel
         public HuddleOutputVM(ICommunicationManager commMgr, IKernelManager kernelMgr,
             Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase,
             IWPropertyChannel reference, EExtendedPropertiesLayoutType context =
-            EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.SingleChannel,
+            EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal,
             bool canEditRuntime = false, bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode,
             canEditRuntime, allowExpandingGroups)
@@ -93,7 +92,7 @@ namespace PropertyChannels.ViewModel
 
             _channels.CollectionChanged += new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
 
-            foreach (CHuddleOutput c in _channels)
+            foreach (CHuddleOutput c in _channels.Select(p => p.GetRoomRObject()))
             {
                 c.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
                 c.GraphicEqualizer.PropertyChanged += new PropertyChangedEventHandler(GraphicEqualizer_PropertyChanged);
@@ -113,9 +112,9 @@ namespace PropertyChannels.ViewModel
             // ReferenceChanging turn them off again.
             if (AreMetersAvailable)
             {
-                (Reference as CHuddleOutput).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CHuddleOutput).MetersEnable = true;
 
-                (Reference as CHuddleOutput).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CHuddleOutput).AudioPresence.Enable = true;
             }
         }
 
@@ -232,9 +231,9 @@ namespace PropertyChannels.ViewModel
             // reference channel does not keep metering after the view is gone.
             if (AreMetersAvailable)
             {
-                (Reference as CHuddleOutput).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CHuddleOutput).MetersEnable = false;
 
-                (Reference as CHuddleOutput).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CHuddleOutput).AudioPresence.Enable = false;
             }
 
             // Every handler attached in the constructor and in InitializeContructor is detached
@@ -242,7 +241,7 @@ namespace PropertyChannels.ViewModel
             _channels.CollectionChanged -= new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
             _propertyBase.PropertyChanged -= new PropertyChangedEventHandler(property_PropertyChanged);
 
-            foreach (CHuddleOutput c in _channels)
+            foreach (CHuddleOutput c in _channels.Select(p => p.GetRoomRObject()))
             {
                 c.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
                 c.GraphicEqualizer.PropertyChanged -= new PropertyChangedEventHandler(GraphicEqualizer_PropertyChanged);
@@ -260,9 +259,9 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CHuddleOutput).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CHuddleOutput).MetersEnable = false;
 
-                (Reference as CHuddleOutput).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CHuddleOutput).AudioPresence.Enable = false;
             }
         }
 
@@ -270,9 +269,9 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CHuddleOutput).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CHuddleOutput).MetersEnable = true;
 
-                (Reference as CHuddleOutput).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CHuddleOutput).AudioPresence.Enable = true;
             }
         }
 
@@ -290,7 +289,7 @@ namespace PropertyChannels.ViewModel
                     // A group in a group edit mode writes once through the reference, tagged with
                     // the group. Auto-apply writes the value to each selected channel. Otherwise
                     // only the reference changes.
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.SingleChannel)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupMute(value);
                     else if (IsAutoApply)
                         SetCommonMute(value);
@@ -310,7 +309,7 @@ namespace PropertyChannels.ViewModel
             {
                 bool first = true;
                 byte value = 0;
-                foreach (CHuddleOutput c in _channels)
+                foreach (CHuddleOutput c in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -326,7 +325,7 @@ namespace PropertyChannels.ViewModel
 
         EActiveState ReferenceMute()
         {
-            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference as CHuddleOutput).Mute);
+            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CHuddleOutput).Mute);
         }
 
         void SetCommonMute(EActiveState value)
@@ -339,7 +338,7 @@ namespace PropertyChannels.ViewModel
 
         void SetReferenceMute(EActiveState value)
         {
-            (Reference as CHuddleOutput).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CHuddleOutput).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
         }
 
         /// <summary>
@@ -353,7 +352,7 @@ namespace PropertyChannels.ViewModel
 
             Reference.GroupID = GroupID;
 
-            (Reference as CHuddleOutput).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CHuddleOutput).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
 
             Reference.GroupName = string.Empty;
 
@@ -367,7 +366,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.SingleChannel)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupGain(value);
                     else if (IsAutoApply)
                         SetCommonGain(value);
@@ -379,7 +378,7 @@ namespace PropertyChannels.ViewModel
 
         decimal ReferenceGain()
         {
-            return (Reference as CHuddleOutput).Gain;
+            return (Reference?.GetRoomRObject() as CHuddleOutput).Gain;
         }
 
         void SetCommonGain(decimal value)
@@ -390,7 +389,7 @@ namespace PropertyChannels.ViewModel
 
         void SetReferenceGain(decimal value)
         {
-            (Reference as CHuddleOutput).Gain = value;
+            (Reference?.GetRoomRObject() as CHuddleOutput).Gain = value;
         }
 
         /// <summary>
@@ -403,7 +402,7 @@ namespace PropertyChannels.ViewModel
 
             Reference.GroupName = ChannelName;
 
-            (Reference as CHuddleOutput).Gain = value;
+            (Reference?.GetRoomRObject() as CHuddleOutput).Gain = value;
 
             Reference.GroupName = string.Empty;
 
@@ -445,7 +444,7 @@ namespace PropertyChannels.ViewModel
             decimal gainMin = 0;
             decimal gainMax = 0;
 
-            foreach (CHuddleOutput c in _channels)
+            foreach (CHuddleOutput c in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -467,7 +466,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.SingleChannel)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupGainMin(value);
                     else if (IsAutoApply)
                         SetCommonGainMin(value);
@@ -479,7 +478,7 @@ namespace PropertyChannels.ViewModel
 
         decimal ReferenceGainMin()
         {
-            return (Reference as CHuddleOutput).GainMin;
+            return (Reference?.GetRoomRObject() as CHuddleOutput).GainMin;
         }
 
         void SetCommonGainMin(decimal value)
@@ -490,7 +489,7 @@ namespace PropertyChannels.ViewModel
 
         void SetReferenceGainMin(decimal value)
         {
-            (Reference as CHuddleOutput).GainMin = value;
+            (Reference?.GetRoomRObject() as CHuddleOutput).GainMin = value;
         }
 
         void SetGroupGainMin(decimal value)
@@ -499,7 +498,7 @@ namespace PropertyChannels.ViewModel
 
             Reference.GroupName = ChannelName;
 
-            (Reference as CHuddleOutput).GainMin = value;
+            (Reference?.GetRoomRObject() as CHuddleOutput).GainMin = value;
 
             Reference.GroupName = string.Empty;
 
@@ -513,7 +512,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.SingleChannel)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupGainMax(value);
                     else if (IsAutoApply)
                         SetCommonGainMax(value);
@@ -525,7 +524,7 @@ namespace PropertyChannels.ViewModel
 
         decimal ReferenceGainMax()
         {
-            return (Reference as CHuddleOutput).GainMax;
+            return (Reference?.GetRoomRObject() as CHuddleOutput).GainMax;
         }
 
         void SetCommonGainMax(decimal value)
@@ -536,7 +535,7 @@ namespace PropertyChannels.ViewModel
 
         void SetReferenceGainMax(decimal value)
         {
-            (Reference as CHuddleOutput).GainMax = value;
+            (Reference?.GetRoomRObject() as CHuddleOutput).GainMax = value;
         }
 
         void SetGroupGainMax(decimal value)
@@ -545,7 +544,7 @@ namespace PropertyChannels.ViewModel
 
             Reference.GroupName = ChannelName;
 
-            (Reference as CHuddleOutput).GainMax = value;
+            (Reference?.GetRoomRObject() as CHuddleOutput).GainMax = value;
 
             Reference.GroupName = string.Empty;
 
@@ -567,7 +566,7 @@ namespace PropertyChannels.ViewModel
             decimal gainMax = 0;
             decimal gainMin = 0;
 
-            foreach (CHuddleOutput c in _channels)
+            foreach (CHuddleOutput c in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -603,7 +602,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.SingleChannel)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupPolarity(value);
                     else if (IsAutoApply)
                         SetCommonPolarity(value);
@@ -619,7 +618,7 @@ namespace PropertyChannels.ViewModel
             {
                 bool first = true;
                 byte value = 0;
-                foreach (CHuddleOutput c in _channels)
+                foreach (CHuddleOutput c in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -635,7 +634,7 @@ namespace PropertyChannels.ViewModel
 
         EActiveState ReferencePolarity()
         {
-            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference as CHuddleOutput).Polarity);
+            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CHuddleOutput).Polarity);
         }
 
         void SetCommonPolarity(EActiveState value)
@@ -648,7 +647,7 @@ namespace PropertyChannels.ViewModel
 
         void SetReferencePolarity(EActiveState value)
         {
-            (Reference as CHuddleOutput).Polarity = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CHuddleOutput).Polarity = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
         }
 
         void SetGroupPolarity(EActiveState value)
@@ -657,7 +656,7 @@ namespace PropertyChannels.ViewModel
 
             Reference.GroupName = ChannelName;
 
-            (Reference as CHuddleOutput).Polarity = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CHuddleOutput).Polarity = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
 
             Reference.GroupName = string.Empty;
 
@@ -684,7 +683,7 @@ namespace PropertyChannels.ViewModel
             {
                 bool first = true;
                 byte value = 0;
-                foreach (CHuddleOutput c in _channels)
+                foreach (CHuddleOutput c in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -709,7 +708,7 @@ namespace PropertyChannels.ViewModel
             {
                 bool first = true;
                 decimal value = 0;
-                foreach (CEQBand eqBand in (Reference as CHuddleOutput).GraphicEqualizer.EQBands)
+                foreach (CEQBand eqBand in (Reference?.GetRoomRObject() as CHuddleOutput).GraphicEqualizer.EQBands)
                 {
                     // The baseline is reset for each band, so each band is compared only with the
                     // same band on other channels.
@@ -734,7 +733,7 @@ namespace PropertyChannels.ViewModel
 
         EActiveState ReferenceEqActionStatus()
         {
-            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference as CHuddleOutput).GraphicEqualizer.EqAction);
+            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CHuddleOutput).GraphicEqualizer.EqAction);
         }
 
         public EActiveState LimiterStatus
@@ -744,7 +743,7 @@ namespace PropertyChannels.ViewModel
 
         EActiveState ReferenceLimiterStatus()
         {
-            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference as CHuddleOutput).Limiter.Enable);
+            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CHuddleOutput).Limiter.Enable);
         }
 
         /// <summary>
@@ -758,7 +757,7 @@ namespace PropertyChannels.ViewModel
                 byte enable = 0;
                 byte enableSoftClip = 0;
                 decimal threshold = 0;
-                foreach (CHuddleOutput c in _channels)
+                foreach (CHuddleOutput c in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -774,13 +773,13 @@ namespace PropertyChannels.ViewModel
             }
         }
 
-        public decimal PostProcessMeterLevel { get { return (Reference as CHuddleOutput).PostProcessMeter.Level; } }
+        public decimal PostProcessMeterLevel { get { return (Reference?.GetRoomRObject() as CHuddleOutput).PostProcessMeter.Level; } }
 
-        public decimal PostGainMeterLevel { get { return (Reference as CHuddleOutput).PostGainMeter.Level; } }
+        public decimal PostGainMeterLevel { get { return (Reference?.GetRoomRObject() as CHuddleOutput).PostGainMeter.Level; } }
 
-        public decimal PreGainMeterLevel { get { return (Reference as CHuddleOutput).PreGainMeter.Level; } }
+        public decimal PreGainMeterLevel { get { return (Reference?.GetRoomRObject() as CHuddleOutput).PreGainMeter.Level; } }
 
-        public EAudioPresenceValue AudioPresenceValue { get { return (EAudioPresenceValue)(Reference as CHuddleOutput).AudioPresence.PresenceValue; } }
+        public EAudioPresenceValue AudioPresenceValue { get { return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CHuddleOutput).AudioPresence.PresenceValue; } }
 
         /// <summary>
         /// Reference-apply controls are shown only for single channels. Groups already apply
@@ -851,15 +850,15 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefGainCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.SingleChannel)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CHuddleOutput).Gain = (Reference as CHuddleOutput).Gain;
-                    (Reference as CHuddleOutput).GainMax = (Reference as CHuddleOutput).GainMax;
-                    (Reference as CHuddleOutput).GainMin = (Reference as CHuddleOutput).GainMin;
+                    (Reference?.GetRoomRObject() as CHuddleOutput).Gain = (Reference?.GetRoomRObject() as CHuddleOutput).Gain;
+                    (Reference?.GetRoomRObject() as CHuddleOutput).GainMax = (Reference?.GetRoomRObject() as CHuddleOutput).GainMax;
+                    (Reference?.GetRoomRObject() as CHuddleOutput).GainMin = (Reference?.GetRoomRObject() as CHuddleOutput).GainMin;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
@@ -869,11 +868,11 @@ namespace PropertyChannels.ViewModel
                 // Gain is written before the range. If a channel's setter clamps gain to its
                 // current range, a gain outside that range could be altered before the new limits
                 // arrive.
-                foreach (CHuddleOutput c in _channels)
+                foreach (CHuddleOutput c in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    c.Gain = (Reference as CHuddleOutput).Gain;
-                    c.GainMax = (Reference as CHuddleOutput).GainMax;
-                    c.GainMin = (Reference as CHuddleOutput).GainMin;
+                    c.Gain = (Reference?.GetRoomRObject() as CHuddleOutput).Gain;
+                    c.GainMax = (Reference?.GetRoomRObject() as CHuddleOutput).GainMax;
+                    c.GainMin = (Reference?.GetRoomRObject() as CHuddleOutput).GainMin;
                 }
             }
             RaisePropertyChanged("GainIndeterminate");
@@ -909,22 +908,22 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefMuteCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.SingleChannel)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CHuddleOutput).Mute = (Reference as CHuddleOutput).Mute;
+                    (Reference?.GetRoomRObject() as CHuddleOutput).Mute = (Reference?.GetRoomRObject() as CHuddleOutput).Mute;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CHuddleOutput c in _channels)
+                foreach (CHuddleOutput c in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    c.Mute = (Reference as CHuddleOutput).Mute;
+                    c.Mute = (Reference?.GetRoomRObject() as CHuddleOutput).Mute;
                 }
             }
             RaisePropertyChanged("MuteIndeterminate");
@@ -961,22 +960,22 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefGraphicEQCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.SingleChannel)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
-                    (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = GroupID;
-                    (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = ChannelName;
-                    (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData((Reference as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, EffectOnAllChannels: true, EffectWholeCubicle: true);
-                    (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = string.Empty;
-                    (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = 0;
+                    (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = GroupID;
+                    (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = ChannelName;
+                    (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData((Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, EffectOnAllChannels: true, EffectWholeCubicle: true);
+                    (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = string.Empty;
+                    (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CHuddleOutput c in _channels)
+                foreach (CHuddleOutput c in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    (c as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData((Reference as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, EffectOnAllChannels: true, EffectWholeCubicle: true);
+                    (c as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData((Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, EffectOnAllChannels: true, EffectWholeCubicle: true);
                 }
             }
             RaisePropertyChanged("EqFilterIndeterminate");
@@ -1008,22 +1007,22 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefPolarityCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.SingleChannel)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CHuddleOutput).Polarity = (Reference as CHuddleOutput).Polarity;
+                    (Reference?.GetRoomRObject() as CHuddleOutput).Polarity = (Reference?.GetRoomRObject() as CHuddleOutput).Polarity;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CHuddleOutput c in _channels)
+                foreach (CHuddleOutput c in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    c.Polarity = (Reference as CHuddleOutput).Polarity;
+                    c.Polarity = (Reference?.GetRoomRObject() as CHuddleOutput).Polarity;
                 }
             }
             RaisePropertyChanged("PolarityIndeterminate");
@@ -1059,22 +1058,22 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefLimiterCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.SingleChannel)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
-                    (Reference as IHaveRLimiter).Limiter.GroupID = GroupID;
-                    (Reference as IHaveRLimiter).Limiter.GroupName = ChannelName;
-                    (Reference as IHaveRLimiter).Limiter.SetPayloadData((Reference as IHaveRLimiter).Limiter.Payload, EffectOnAllChannels: true, EffectWholeCubicle: true);
-                    (Reference as IHaveRLimiter).Limiter.GroupName = string.Empty;
-                    (Reference as IHaveRLimiter).Limiter.GroupID = 0;
+                    (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupID = GroupID;
+                    (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupName = ChannelName;
+                    (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.SetPayloadData((Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Payload, EffectOnAllChannels: true, EffectWholeCubicle: true);
+                    (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupName = string.Empty;
+                    (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CHuddleOutput c in _channels)
+                foreach (CHuddleOutput c in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    (c as IHaveRLimiter).Limiter.SetPayloadData((Reference as IHaveRLimiter).Limiter.Payload, EffectOnAllChannels: true, EffectWholeCubicle: true);
+                    (c as IHaveRLimiter).Limiter.SetPayloadData((Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Payload, EffectOnAllChannels: true, EffectWholeCubicle: true);
                 }
             }
             RaisePropertyChanged("LimiterIndeterminate");

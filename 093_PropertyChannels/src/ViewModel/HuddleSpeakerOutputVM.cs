@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using Common;
@@ -62,7 +63,7 @@ namespace PropertyChannels.ViewModel
         }
 
         public HuddleSpeakerOutputVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner,
-            EEditMode editMode = EEditMode.OFF, Boolean canEditRuntime = false)
+            EEditMode editMode = EEditMode.Normal, Boolean canEditRuntime = false)
             : base(propertyBase, reference, editMode, canEditRuntime)
         {
             Context = context;
@@ -75,7 +76,7 @@ namespace PropertyChannels.ViewModel
         public HuddleSpeakerOutputVM(
             ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config,
             IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner,
-            EEditMode editMode = EEditMode.OFF, Boolean canEditRuntime = false, Boolean allowExpandingGroups = false)
+            EEditMode editMode = EEditMode.Normal, Boolean canEditRuntime = false, Boolean allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             Context = context;
@@ -97,7 +98,7 @@ namespace PropertyChannels.ViewModel
             };
 
             _channels.CollectionChanged += new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
-            foreach (CHuddleSpeakerOutput channel in _channels)
+            foreach (CHuddleSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
                 channel.GraphicEqualizer.PropertyChanged += new PropertyChangedEventHandler(GraphicEqualizer_PropertyChanged);
@@ -120,8 +121,8 @@ namespace PropertyChannels.ViewModel
             // exactly one channel metering while this view model is alive.
             if (AreMetersAvailable)
             {
-                (Reference as CHuddleSpeakerOutput).MetersEnable = true;
-                (Reference as CHuddleSpeakerOutput).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).AudioPresence.Enable = true;
             }
         }
 
@@ -270,13 +271,13 @@ namespace PropertyChannels.ViewModel
             // runs, while Reference is still set.
             if (AreMetersAvailable)
             {
-                (Reference as CHuddleSpeakerOutput).MetersEnable = false;
-                (Reference as CHuddleSpeakerOutput).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).AudioPresence.Enable = false;
             }
 
             _channels.CollectionChanged -= _channels_CollectionChanged;
             _propertyBase.PropertyChanged -= property_PropertyChanged;
-            foreach (CHuddleSpeakerOutput channel in _channels)
+            foreach (CHuddleSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.PropertyChanged -= channel_PropertyChanged;
                 channel.GraphicEqualizer.PropertyChanged -= GraphicEqualizer_PropertyChanged;
@@ -294,8 +295,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CHuddleSpeakerOutput).MetersEnable = false;
-                (Reference as CHuddleSpeakerOutput).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).AudioPresence.Enable = false;
             }
         }
 
@@ -303,8 +304,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CHuddleSpeakerOutput).MetersEnable = true;
-                (Reference as CHuddleSpeakerOutput).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).AudioPresence.Enable = true;
             }
         }
 
@@ -328,7 +329,7 @@ namespace PropertyChannels.ViewModel
                     // Group editing sends one write through Reference with group fields set. A
                     // single-channel or multi-channel edit instead writes either to every channel
                     // (auto-apply) or to the reference only.
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.OFF)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupMute(value);
                     }
@@ -358,7 +359,7 @@ namespace PropertyChannels.ViewModel
                 Boolean isFirst = true;
                 Byte matchVal = 0;
 
-                foreach (CHuddleSpeakerOutput channel in _channels)
+                foreach (CHuddleSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (isFirst)
                     {
@@ -377,7 +378,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceMute()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CHuddleSpeakerOutput).Mute);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Mute);
         }
 
         private void SetCommonMute(EActiveState value)
@@ -392,7 +393,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceMute(EActiveState value)
         {
-            (Reference as CHuddleSpeakerOutput).Mute = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Mute = Helpers.Common.ActiveStateToByte(value);
         }
 
         /// <summary>
@@ -403,7 +404,7 @@ namespace PropertyChannels.ViewModel
         {
             Reference.GroupName = ChannelName;
             Reference.GroupID = GroupID;
-            (Reference as CHuddleSpeakerOutput).Mute = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Mute = Helpers.Common.ActiveStateToByte(value);
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -424,7 +425,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.OFF)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGain(value);
                     }
@@ -445,7 +446,7 @@ namespace PropertyChannels.ViewModel
 
         private Decimal ReferenceGain()
         {
-            return (Reference as CHuddleSpeakerOutput).Gain;
+            return (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Gain;
         }
 
         private void SetCommonGain(Decimal value)
@@ -458,14 +459,14 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGain(Decimal value)
         {
-            (Reference as CHuddleSpeakerOutput).Gain = value;
+            (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Gain = value;
         }
 
         private void SetGroupGain(Decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CHuddleSpeakerOutput).Gain = value;
+            (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Gain = value;
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -524,7 +525,7 @@ namespace PropertyChannels.ViewModel
             Decimal gainMinVal = 0.0M;
             Decimal gainMaxVal = 0.0M;
 
-            foreach (CHuddleSpeakerOutput channel in _channels)
+            foreach (CHuddleSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (isFirst)
                 {
@@ -554,7 +555,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.OFF)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMin(value);
                     }
@@ -575,7 +576,7 @@ namespace PropertyChannels.ViewModel
 
         private Decimal ReferenceGainMin()
         {
-            return (Reference as CHuddleSpeakerOutput).GainMin;
+            return (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).GainMin;
         }
 
         private void SetCommonGainMin(Decimal value)
@@ -588,14 +589,14 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGainMin(Decimal value)
         {
-            (Reference as CHuddleSpeakerOutput).GainMin = value;
+            (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).GainMin = value;
         }
 
         private void SetGroupGainMin(Decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CHuddleSpeakerOutput).GainMin = value;
+            (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).GainMin = value;
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -611,7 +612,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.OFF)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMax(value);
                     }
@@ -632,7 +633,7 @@ namespace PropertyChannels.ViewModel
 
         private Decimal ReferenceGainMax()
         {
-            return (Reference as CHuddleSpeakerOutput).GainMax;
+            return (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).GainMax;
         }
 
         private void SetCommonGainMax(Decimal value)
@@ -645,14 +646,14 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGainMax(Decimal value)
         {
-            (Reference as CHuddleSpeakerOutput).GainMax = value;
+            (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).GainMax = value;
         }
 
         private void SetGroupGainMax(Decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CHuddleSpeakerOutput).GainMax = value;
+            (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).GainMax = value;
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -672,7 +673,7 @@ namespace PropertyChannels.ViewModel
             Decimal gainMinVal = 0.0M;
             Decimal gainMaxVal = 0.0M;
 
-            foreach (CHuddleSpeakerOutput channel in _channels)
+            foreach (CHuddleSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (isFirst)
                 {
@@ -719,7 +720,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.OFF)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupPolarity(value);
                     }
@@ -745,7 +746,7 @@ namespace PropertyChannels.ViewModel
                 Boolean isFirst = true;
                 Byte matchVal = 0;
 
-                foreach (CHuddleSpeakerOutput channel in _channels)
+                foreach (CHuddleSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (isFirst)
                     {
@@ -764,7 +765,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferencePolarity()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CHuddleSpeakerOutput).Polarity);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Polarity);
         }
 
         private void SetCommonPolarity(EActiveState value)
@@ -779,14 +780,14 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferencePolarity(EActiveState value)
         {
-            (Reference as CHuddleSpeakerOutput).Polarity = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Polarity = Helpers.Common.ActiveStateToByte(value);
         }
 
         private void SetGroupPolarity(EActiveState value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CHuddleSpeakerOutput).Polarity = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Polarity = Helpers.Common.ActiveStateToByte(value);
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -819,7 +820,7 @@ namespace PropertyChannels.ViewModel
                 Boolean isFirst = true;
                 Byte matchVal = 0;
 
-                foreach (CHuddleSpeakerOutput channel in _channels)
+                foreach (CHuddleSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (isFirst)
                     {
@@ -848,7 +849,7 @@ namespace PropertyChannels.ViewModel
                 Boolean isFirst = true;
                 decimal matchVal = 0;
 
-                foreach (CEQBand band in (Reference as CHuddleSpeakerOutput).GraphicEqualizer.EQBands)
+                foreach (CEQBand band in (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).GraphicEqualizer.EQBands)
                 {
                     isFirst = true;
 
@@ -877,7 +878,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceEqActionStatus()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CHuddleSpeakerOutput).GraphicEqualizer.EqAction);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CHuddleSpeakerOutput).GraphicEqualizer.EqAction);
         }
 
         #endregion // GRAPHICAL EQ Properties
@@ -894,7 +895,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceLimiterStatus()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CHuddleSpeakerOutput).Limiter.Enable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Limiter.Enable);
         }
 
         /// <summary>
@@ -909,7 +910,7 @@ namespace PropertyChannels.ViewModel
                 Byte enableSoftClipMatchVal = 0;
                 decimal thresholdMatchVal = 0;
 
-                foreach (CHuddleSpeakerOutput channel in _channels)
+                foreach (CHuddleSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (isFirst)
                     {
@@ -934,22 +935,22 @@ namespace PropertyChannels.ViewModel
 
         public Decimal PostProcessMeterLevel
         {
-            get { return (this.Reference as CHuddleSpeakerOutput).PostProcessMeter.Level; }
+            get { return (this.Reference?.GetRoomRObject() as CHuddleSpeakerOutput).PostProcessMeter.Level; }
         }
 
         public Decimal PostGainMeterLevel
         {
-            get { return (this.Reference as CHuddleSpeakerOutput).PostGainMeter.Level; }
+            get { return (this.Reference?.GetRoomRObject() as CHuddleSpeakerOutput).PostGainMeter.Level; }
         }
 
         public Decimal PreGainMeterLevel
         {
-            get { return (this.Reference as CHuddleSpeakerOutput).PreGainMeter.Level; }
+            get { return (this.Reference?.GetRoomRObject() as CHuddleSpeakerOutput).PreGainMeter.Level; }
         }
 
         public EAudioPresenceValue AudioPresenceValue
         {
-            get { return (EAudioPresenceValue)(this.Reference as CHuddleSpeakerOutput).AudioPresence.PresenceValue; }
+            get { return (EAudioPresenceValue)(this.Reference?.GetRoomRObject() as CHuddleSpeakerOutput).AudioPresence.PresenceValue; }
         }
 
         #endregion // Meters values in Upper case
@@ -1000,7 +1001,7 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefGainCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.OFF)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 // In group mode the reference values are written back to themselves with group
                 // fields set. This is what sends them to the whole group, since the write itself
@@ -1010,9 +1011,9 @@ namespace PropertyChannels.ViewModel
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
 
-                    (Reference as CHuddleSpeakerOutput).Gain = (Reference as CHuddleSpeakerOutput).Gain;
-                    (Reference as CHuddleSpeakerOutput).GainMax = (Reference as CHuddleSpeakerOutput).GainMax;
-                    (Reference as CHuddleSpeakerOutput).GainMin = (Reference as CHuddleSpeakerOutput).GainMin;
+                    (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Gain = (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Gain;
+                    (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).GainMax = (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).GainMax;
+                    (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).GainMin = (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).GainMin;
 
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -1022,11 +1023,11 @@ namespace PropertyChannels.ViewModel
             {
                 // Outside group mode each channel receives the reference's values one at a time.
                 // Each assignment can raise channel notifications along the way.
-                foreach (CHuddleSpeakerOutput channel in _channels)
+                foreach (CHuddleSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channel.Gain = (Reference as CHuddleSpeakerOutput).Gain;
-                    channel.GainMax = (Reference as CHuddleSpeakerOutput).GainMax;
-                    channel.GainMin = (Reference as CHuddleSpeakerOutput).GainMin;
+                    channel.Gain = (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Gain;
+                    channel.GainMax = (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).GainMax;
+                    channel.GainMin = (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).GainMin;
                 }
             }
 
@@ -1059,14 +1060,14 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefMuteCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.OFF)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
 
-                    (Reference as CHuddleSpeakerOutput).Mute = (Reference as CHuddleSpeakerOutput).Mute;
+                    (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Mute = (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Mute;
 
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -1074,9 +1075,9 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (CHuddleSpeakerOutput channel in _channels)
+                foreach (CHuddleSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    (channel as CHuddleSpeakerOutput).Mute = (Reference as CHuddleSpeakerOutput).Mute;
+                    (channel as CHuddleSpeakerOutput).Mute = (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Mute;
                 }
             }
 
@@ -1104,26 +1105,26 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefGraphicEQCommand(object e)
         {
             UIServices.SetBusyState();
-            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.OFF))
+            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
             {
                 if (_channels.Count > 0)
                 {
-                    ((Reference as CHuddleSpeakerOutput) as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = GroupID;
-                    ((Reference as CHuddleSpeakerOutput) as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = ChannelName;
+                    ((Reference?.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = GroupID;
+                    ((Reference?.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = ChannelName;
 
-                    ((Reference as CHuddleSpeakerOutput) as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData(((Reference as CHuddleSpeakerOutput) as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
+                    ((Reference?.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData(((Reference?.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
 
-                    ((Reference as CHuddleSpeakerOutput) as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = string.Empty;
-                    ((Reference as CHuddleSpeakerOutput) as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = 0;
+                    ((Reference?.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = string.Empty;
+                    ((Reference?.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = 0;
                 }
             }
             else
             {
                 // The reference's payload is pushed into every channel, including the reference
                 // itself.
-                foreach (CHuddleSpeakerOutput channel in _channels)
+                foreach (CHuddleSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    ((channel as CHuddleSpeakerOutput) as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData(((Reference as CHuddleSpeakerOutput) as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
+                    ((channel as CHuddleSpeakerOutput) as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData(((Reference?.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
                 }
             }
 
@@ -1151,14 +1152,14 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefPolarityCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.OFF)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
 
-                    (Reference as CHuddleSpeakerOutput).Polarity = (Reference as CHuddleSpeakerOutput).Polarity;
+                    (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Polarity = (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Polarity;
 
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -1166,9 +1167,9 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (CHuddleSpeakerOutput channel in _channels)
+                foreach (CHuddleSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    (channel as CHuddleSpeakerOutput).Polarity = (Reference as CHuddleSpeakerOutput).Polarity;
+                    (channel as CHuddleSpeakerOutput).Polarity = (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Polarity;
                 }
             }
 
@@ -1196,24 +1197,24 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefLimiterCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.OFF)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
-                    ((Reference as CHuddleSpeakerOutput) as IHaveRLimiter).Limiter.GroupID = GroupID;
-                    ((Reference as CHuddleSpeakerOutput) as IHaveRLimiter).Limiter.GroupName = ChannelName;
+                    ((Reference?.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRLimiter).Limiter.GroupID = GroupID;
+                    ((Reference?.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRLimiter).Limiter.GroupName = ChannelName;
 
-                    ((Reference as CHuddleSpeakerOutput) as IHaveRLimiter).Limiter.SetPayloadData(((Reference as CHuddleSpeakerOutput) as IHaveRLimiter).Limiter.Payload, true, true);
+                    ((Reference?.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRLimiter).Limiter.SetPayloadData(((Reference?.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRLimiter).Limiter.Payload, true, true);
 
-                    ((Reference as CHuddleSpeakerOutput) as IHaveRLimiter).Limiter.GroupName = string.Empty;
-                    ((Reference as CHuddleSpeakerOutput) as IHaveRLimiter).Limiter.GroupID = 0;
+                    ((Reference?.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRLimiter).Limiter.GroupName = string.Empty;
+                    ((Reference?.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRLimiter).Limiter.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CHuddleSpeakerOutput channel in _channels)
+                foreach (CHuddleSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    ((channel as CHuddleSpeakerOutput) as IHaveRLimiter).Limiter.SetPayloadData(((Reference as CHuddleSpeakerOutput) as IHaveRLimiter).Limiter.Payload, true, true);
+                    ((channel as CHuddleSpeakerOutput) as IHaveRLimiter).Limiter.SetPayloadData(((Reference?.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRLimiter).Limiter.Payload, true, true);
                 }
             }
 

@@ -10,6 +10,7 @@ namespace PropertyChannels.ViewModel
 	using PropertyChannels.View;
 	using RmrProtocol_V10;
 	using System;
+	using System.Linq;
 	using System.Collections.Specialized;
 	using System.ComponentModel;
 	using System.Windows;
@@ -149,7 +150,7 @@ namespace PropertyChannels.ViewModel
 		/// <param name="context">UI rendering context</param>
 		/// <param name="editMode">The edit mode.</param>
 		/// <param name="canEditRuntime">if set to <c>true</c> [can edit runtime].</param>
-		public OutputGRVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.NonRuntime, bool canEditRuntime = false)
+		public OutputGRVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
 			: base(propertyBase, reference, editMode, canEditRuntime)
 		{
 			this.Context = context;
@@ -174,7 +175,7 @@ namespace PropertyChannels.ViewModel
 		/// <param name="editMode">The edit mode.</param>
 		/// <param name="canEditRuntime">if set to <c>true</c> [can edit runtime].</param>
 		/// <param name="allowExpandingGroups">this tells the dialog if we should expose the grouping control buttons for this dialog</param>
-		public OutputGRVM(ICommunicationManager commMgr, Model.Interfaces.IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.NonRuntime, bool canEditRuntime = false, bool allowExpandingGroups = false)
+		public OutputGRVM(ICommunicationManager commMgr, Model.Interfaces.IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
 			: base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
 		{
 			this.Context = context;
@@ -233,8 +234,8 @@ namespace PropertyChannels.ViewModel
 			// matching disable.
 			if  (this.AreMetersAvailable)
 			{
-				(this.Reference as COutputGR).MetersEnable = true;
-				(this.Reference as COutputGR).AudioPresence.Enable = true;
+				(this.Reference?.GetRoomRObject() as COutputGR).MetersEnable = true;
+				(this.Reference?.GetRoomRObject() as COutputGR).AudioPresence.Enable = true;
 			}
 		}
 
@@ -528,8 +529,8 @@ namespace PropertyChannels.ViewModel
 			// runs, while Reference is still available.
 			if (this.AreMetersAvailable)
 			{
-				(this.Reference as COutputGR).MetersEnable = false;
-				(this.Reference as COutputGR).AudioPresence.Enable = false;
+				(this.Reference?.GetRoomRObject() as COutputGR).MetersEnable = false;
+				(this.Reference?.GetRoomRObject() as COutputGR).AudioPresence.Enable = false;
 			}
 
 			// stop listening to custom collection event
@@ -567,8 +568,8 @@ namespace PropertyChannels.ViewModel
 		{
 			if (this.AreMetersAvailable)
 			{
-				(this.Reference as COutputGR).MetersEnable = false;
-				(this.Reference as COutputGR).AudioPresence.Enable = false;
+				(this.Reference?.GetRoomRObject() as COutputGR).MetersEnable = false;
+				(this.Reference?.GetRoomRObject() as COutputGR).AudioPresence.Enable = false;
 			}
 		}
 
@@ -579,8 +580,8 @@ namespace PropertyChannels.ViewModel
 		{
 			if (this.AreMetersAvailable)
 			{
-				(this.Reference as COutputGR).MetersEnable = true;
-				(this.Reference as COutputGR).AudioPresence.Enable = true;
+				(this.Reference?.GetRoomRObject() as COutputGR).MetersEnable = true;
+				(this.Reference?.GetRoomRObject() as COutputGR).AudioPresence.Enable = true;
 			}
 		}
 		#region  properties
@@ -604,7 +605,7 @@ namespace PropertyChannels.ViewModel
 					// tagged reference. Otherwise auto-apply writes every selected channel.
 					// Otherwise only the reference changes and the others are left to the
 					// apply-reference commands.
-					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 					{
 						SetGroupMicLineSwitch(value);
 					}
@@ -626,7 +627,7 @@ namespace PropertyChannels.ViewModel
 		/// <returns></returns>
 		private Byte ReferenceMicLineSwitch()
 		{
-			return (Reference as COutputGR).MicLineSwitch;
+			return (Reference?.GetRoomRObject() as COutputGR).MicLineSwitch;
 		}
 
 		/// <summary>
@@ -679,7 +680,7 @@ namespace PropertyChannels.ViewModel
 		/// <param name="value"></param>
 		private void SetRefMicLineSwitch(Byte value)
 		{
-			(Reference as COutputGR).MicLineSwitch = value;
+			(Reference?.GetRoomRObject() as COutputGR).MicLineSwitch = value;
 		}
 
 		/// <summary>
@@ -695,7 +696,7 @@ namespace PropertyChannels.ViewModel
 			this.Reference.GroupID = this.GroupID;
 			this.Reference.GroupName = this.ChannelName;
 
-			(Reference as COutputGR).MicLineSwitch = value;
+			(Reference?.GetRoomRObject() as COutputGR).MicLineSwitch = value;
 
 			// Resetting to an empty name and id 0 means "not grouped". Skipping this would mark
 			// every later write on the reference as a group write.
@@ -720,7 +721,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (!_remoteChange)
 				{
-					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 					{
 						SetGroupMute(value);
 					}
@@ -777,7 +778,7 @@ namespace PropertyChannels.ViewModel
 		{
 			// The stored byte is mapped to an active state. Setters map it back with
 			// ActiveStateToByte, so both directions must agree.
-			EActiveState state = Common.ByteToIsCheckedState((Reference as COutputGR).Mute);
+			EActiveState state = Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as COutputGR).Mute);
 			return state;
 		}
 
@@ -803,7 +804,7 @@ namespace PropertyChannels.ViewModel
 		/// <param name="value"></param>
 		private void SetReferenceMute(EActiveState value)
 		{
-			(Reference as COutputGR).Mute = Common.ActiveStateToByte(value);
+			(Reference?.GetRoomRObject() as COutputGR).Mute = Common.ActiveStateToByte(value);
 		}
 
 		/// <summary>
@@ -815,7 +816,7 @@ namespace PropertyChannels.ViewModel
 			this.Reference.GroupName = this.ChannelName;
 			this.Reference.GroupID = this.GroupID;
 
-			(Reference as COutputGR).Mute = Common.ActiveStateToByte(value);
+			(Reference?.GetRoomRObject() as COutputGR).Mute = Common.ActiveStateToByte(value);
 
 			this.Reference.GroupName = String.Empty;
 			this.Reference.GroupID = 0;
@@ -837,7 +838,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (!_remoteChange)
 				{
-					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 					{
 						SetGroupGain(value);
 					}
@@ -859,7 +860,7 @@ namespace PropertyChannels.ViewModel
 		/// <returns></returns>
 		private Decimal ReferenceGain()
 		{
-			return (Reference as COutputGR).Gain;
+			return (Reference?.GetRoomRObject() as COutputGR).Gain;
 		}
 		/// <summary>
 		/// sets gain of all channels
@@ -879,7 +880,7 @@ namespace PropertyChannels.ViewModel
 		/// <param name="value"></param>
 		private void SetReferenceGain(Decimal value)
 		{
-			(Reference as COutputGR).Gain = value;
+			(Reference?.GetRoomRObject() as COutputGR).Gain = value;
 		}
 
 		/// <summary>
@@ -891,7 +892,7 @@ namespace PropertyChannels.ViewModel
 			this.Reference.GroupID = this.GroupID;
 			this.Reference.GroupName = this.ChannelName;
 
-			(Reference as COutputGR).Gain = value;
+			(Reference?.GetRoomRObject() as COutputGR).Gain = value;
 
 			this.Reference.GroupName = String.Empty;
 			this.Reference.GroupID = 0;
@@ -1010,7 +1011,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (!_remoteChange)
 				{
-					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 					{
 						SetGroupGainMin(value);
 					}
@@ -1032,7 +1033,7 @@ namespace PropertyChannels.ViewModel
 		/// <returns></returns>
 		private Decimal ReferenceGainMin()
 		{
-			return (Reference as COutputGR).GainMin;
+			return (Reference?.GetRoomRObject() as COutputGR).GainMin;
 		}
 
 		/// <summary>
@@ -1054,7 +1055,7 @@ namespace PropertyChannels.ViewModel
 		/// <param name="value"></param>
 		private void SetReferenceGainMin(Decimal value)
 		{
-			(Reference as COutputGR).GainMin = value;
+			(Reference?.GetRoomRObject() as COutputGR).GainMin = value;
 		}
 
 		/// <summary>
@@ -1066,7 +1067,7 @@ namespace PropertyChannels.ViewModel
 			this.Reference.GroupID = this.GroupID;
 			this.Reference.GroupName = this.ChannelName;
 
-			(Reference as COutputGR).GainMin = value;
+			(Reference?.GetRoomRObject() as COutputGR).GainMin = value;
 
 			this.Reference.GroupName = String.Empty;
 			this.Reference.GroupID = 0;
@@ -1088,7 +1089,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (!_remoteChange)
 				{
-					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 					{
 						SetGroupGainMax(value);
 					}
@@ -1110,7 +1111,7 @@ namespace PropertyChannels.ViewModel
 		/// <returns></returns>
 		private Decimal ReferenceGainMax()
 		{
-			return (Reference as COutputGR).GainMax;
+			return (Reference?.GetRoomRObject() as COutputGR).GainMax;
 		}
 
 		/// <summary>
@@ -1132,7 +1133,7 @@ namespace PropertyChannels.ViewModel
 		/// <param name="value"></param>
 		private void SetReferenceGainMax(Decimal value)
 		{
-			(Reference as COutputGR).GainMax = value;
+			(Reference?.GetRoomRObject() as COutputGR).GainMax = value;
 		}
 
 		/// <summary>
@@ -1144,7 +1145,7 @@ namespace PropertyChannels.ViewModel
 			this.Reference.GroupID = this.GroupID;
 			this.Reference.GroupName = this.ChannelName;
 
-			(Reference as COutputGR).GainMax = value;
+			(Reference?.GetRoomRObject() as COutputGR).GainMax = value;
 
 			this.Reference.GroupName = String.Empty;
 			this.Reference.GroupID = 0;
@@ -1284,7 +1285,7 @@ namespace PropertyChannels.ViewModel
 		/// <returns></returns>
 		private EActiveState ReferenceCompressorStatus()
 		{
-			return Common.ByteToIsCheckedState((Reference as COutputGR).Compressor.Enable);
+			return Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as COutputGR).Compressor.Enable);
 		}
 
 		public EActiveState DelayStatus
@@ -1332,7 +1333,7 @@ namespace PropertyChannels.ViewModel
 		/// <returns></returns>
 		private EActiveState ReferenceDelayStatus()
 		{
-			return Common.ByteToIsCheckedState((Reference as COutputGR).Delay.Enable);
+			return Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as COutputGR).Delay.Enable);
 		}
 
 		#region Polarity
@@ -1350,7 +1351,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (!_remoteChange)
 				{
-					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 					{
 						SetGroupPolarity(value);
 					}
@@ -1405,7 +1406,7 @@ namespace PropertyChannels.ViewModel
 		/// <returns></returns>
 		private EActiveState ReferencePolarity()
 		{
-			EActiveState state = Common.ByteToIsCheckedState((Reference as COutputGR).Polarity);
+			EActiveState state = Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as COutputGR).Polarity);
 			return state;
 		}
 
@@ -1430,7 +1431,7 @@ namespace PropertyChannels.ViewModel
 		/// <param name="value"></param>
 		private void SetReferencePolarity(EActiveState value)
 		{
-			(Reference as COutputGR).Polarity = Common.ActiveStateToByte(value);
+			(Reference?.GetRoomRObject() as COutputGR).Polarity = Common.ActiveStateToByte(value);
 		}
 
 		/// <summary>
@@ -1442,7 +1443,7 @@ namespace PropertyChannels.ViewModel
 			this.Reference.GroupID = this.GroupID;
 			this.Reference.GroupName = this.ChannelName;
 
-			(Reference as COutputGR).Polarity = Common.ActiveStateToByte(value);
+			(Reference?.GetRoomRObject() as COutputGR).Polarity = Common.ActiveStateToByte(value);
 
 			this.Reference.GroupName = String.Empty;
 			this.Reference.GroupID = 0;
@@ -1512,7 +1513,7 @@ namespace PropertyChannels.ViewModel
 
 				// Bands come from the reference, and each band's ID is used as an index into every
 				// channel's band list. A band ID beyond a channel's list would throw.
-				foreach (CEQBand band in (this.Reference as COutputGR).GraphicEqualizer.EQBands)
+				foreach (CEQBand band in (this.Reference?.GetRoomRObject() as COutputGR).GraphicEqualizer.EQBands)
 				{
 					// Reset for each band, so every band is compared only against its own value on
 					// the first channel, not across bands.
@@ -1544,7 +1545,7 @@ namespace PropertyChannels.ViewModel
 		/// <returns></returns>
 		private EActiveState ReferenceEqActionStatus()
 		{
-			return Common.ByteToIsCheckedState((Reference as COutputGR).GraphicEqualizer.EqAction);
+			return Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as COutputGR).GraphicEqualizer.EqAction);
 		}
 
 		/// <summary>
@@ -1554,18 +1555,18 @@ namespace PropertyChannels.ViewModel
 		{
 			get
 			{
-				foreach (CFilter filter in (this.Reference as IHaveRFilters).Filters)
+				foreach (CFilter filter in (this.Reference?.GetRoomRObject() as IHaveRFilters).Filters)
 				{
 					// A filter counts as active only if its type is nonzero and it is enabled. An
 					// enabled filter of type 0 does not light the status. With no filters the
 					// status is Inactive.
 					if (filter.FilterType != 0 && filter.Enable == 1)
 					{
-						return EActiveState.Active;
+						return EActiveState.On;
 					}
 				}
 
-				return EActiveState.Inactive;
+				return EActiveState.Off;
 			}
 		}
 
@@ -1580,7 +1581,7 @@ namespace PropertyChannels.ViewModel
 				// is checked against channel 0 at the same slot. With zero or one channel the
 				// inner loop never runs, so the result is false. The reference's filter count sets
 				// how many slots are checked, so every channel must have at least that many.
-				for (int index = 0; index < (this.Reference as IHaveRFilters).Filters.Count; index++)
+				for (int index = 0; index < (this.Reference?.GetRoomRObject() as IHaveRFilters).Filters.Count; index++)
 				{
 					for (Int32 groupIndex = 1; groupIndex < _channels.Count; groupIndex++)
 					{
@@ -1612,7 +1613,7 @@ namespace PropertyChannels.ViewModel
 		/// <returns></returns>
 		private EActiveState ReferenceLimiterStatus()
 		{
-			return Common.ByteToIsCheckedState((Reference as COutputGR).Limiter.Enable);
+			return Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as COutputGR).Limiter.Enable);
 		}
 
 		/// <summary>
@@ -1658,7 +1659,7 @@ namespace PropertyChannels.ViewModel
 		/// </value>
 		public Decimal PostProcessMeterLevel
 		{
-			get { return (Reference as COutputGR).PostProcessMeter.Level; }
+			get { return (Reference?.GetRoomRObject() as COutputGR).PostProcessMeter.Level; }
 		}
 
 		/// <summary>
@@ -1669,7 +1670,7 @@ namespace PropertyChannels.ViewModel
 		/// </value>
 		public Decimal PostGainMeterLevel
 		{
-			get { return (Reference as COutputGR).PostGainMeter.Level; }
+			get { return (Reference?.GetRoomRObject() as COutputGR).PostGainMeter.Level; }
 		}
 
 		/// <summary>
@@ -1680,7 +1681,7 @@ namespace PropertyChannels.ViewModel
 		/// </value>
 		public Decimal PreGainMeterLevel
 		{
-			get { return (Reference as COutputGR).PreGainMeter.Level; }
+			get { return (Reference?.GetRoomRObject() as COutputGR).PreGainMeter.Level; }
 		}
 
 		/// <summary>
@@ -1693,7 +1694,7 @@ namespace PropertyChannels.ViewModel
 		{
 			// The raw presence value is cast straight to the enum, so a value with no matching
 			// member passes through unnamed.
-			get { return (EAudioPresenceValue)(Reference as COutputGR).AudioPresence.PresenceValue; }
+			get { return (EAudioPresenceValue)(Reference?.GetRoomRObject() as COutputGR).AudioPresence.PresenceValue; }
 		}
 		#endregion
 
@@ -1810,7 +1811,7 @@ namespace PropertyChannels.ViewModel
 			// selections.
 			UIServices.SetBusyState();
 
-			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
@@ -1825,11 +1826,11 @@ namespace PropertyChannels.ViewModel
 					// length.
 					for (Int32 f = 0; f < (_channels[0] as IHaveRFilters).Filters.Count; f++)
 					{
-						(this.Reference as IHaveRFilters).Filters[f].GroupID = this.GroupID;
-						(this.Reference as IHaveRFilters).Filters[f].GroupName = this.ChannelName;
-						(this.Reference as IHaveRFilters).Filters[f].SetPayloadData((this.Reference as IHaveRFilters).Filters[f].Payload, true, true);
-						(this.Reference as IHaveRFilters).Filters[f].GroupName = String.Empty;
-						(this.Reference as IHaveRFilters).Filters[f].GroupID = 0;
+						(this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].GroupID = this.GroupID;
+						(this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].GroupName = this.ChannelName;
+						(this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].Payload, true, true);
+						(this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].GroupName = String.Empty;
+						(this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].GroupID = 0;
 					}
 
 					this.Reference.GroupName = String.Empty;
@@ -1846,7 +1847,7 @@ namespace PropertyChannels.ViewModel
 					{
 						// The filter at the same index on the reference is the source. Every
 						// channel is therefore assumed to have no more filters than the reference.
-						comp.Filters[f].SetPayloadData((this.Reference as IHaveRFilters).Filters[f].Payload, true, true);
+						comp.Filters[f].SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].Payload, true, true);
 					}
 				}
 			}
@@ -1882,16 +1883,16 @@ namespace PropertyChannels.ViewModel
 		{
 			UIServices.SetBusyState();
 
-			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
 					this.Reference.GroupID = this.GroupID;
 					this.Reference.GroupName = this.ChannelName;
 
-					(this.Reference as COutputGR).Gain = (this.Reference as COutputGR).Gain;
-					(this.Reference as COutputGR).GainMax = (this.Reference as COutputGR).GainMax;
-					(this.Reference as COutputGR).GainMin = (this.Reference as COutputGR).GainMin;
+					(this.Reference?.GetRoomRObject() as COutputGR).Gain = (this.Reference?.GetRoomRObject() as COutputGR).Gain;
+					(this.Reference?.GetRoomRObject() as COutputGR).GainMax = (this.Reference?.GetRoomRObject() as COutputGR).GainMax;
+					(this.Reference?.GetRoomRObject() as COutputGR).GainMin = (this.Reference?.GetRoomRObject() as COutputGR).GainMin;
 
 					this.Reference.GroupName = String.Empty;
 					this.Reference.GroupID = 0;
@@ -1906,9 +1907,9 @@ namespace PropertyChannels.ViewModel
 					// Every selected channel, the reference included, takes the reference's gain
 					// and its range. Gain is written before the range, in the same order as the
 					// group branch.
-					comp.Gain = (this.Reference as COutputGR).Gain;
-					comp.GainMax = (this.Reference as COutputGR).GainMax;
-					comp.GainMin = (this.Reference as COutputGR).GainMin;
+					comp.Gain = (this.Reference?.GetRoomRObject() as COutputGR).Gain;
+					comp.GainMax = (this.Reference?.GetRoomRObject() as COutputGR).GainMax;
+					comp.GainMin = (this.Reference?.GetRoomRObject() as COutputGR).GainMin;
 				}
 			}
 
@@ -1941,14 +1942,14 @@ namespace PropertyChannels.ViewModel
 		{
 			UIServices.SetBusyState();
 
-			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
 					this.Reference.GroupID = this.GroupID;
 					this.Reference.GroupName = this.ChannelName;
 
-					(this.Reference as COutputGR).Mute = (this.Reference as COutputGR).Mute;
+					(this.Reference?.GetRoomRObject() as COutputGR).Mute = (this.Reference?.GetRoomRObject() as COutputGR).Mute;
 
 					this.Reference.GroupName = String.Empty;
 					this.Reference.GroupID = 0;
@@ -1960,7 +1961,7 @@ namespace PropertyChannels.ViewModel
 				{
 					COutputGR comp = (COutputGR)wPChannel;
 
-					comp.Mute = (this.Reference as COutputGR).Mute;
+					comp.Mute = (this.Reference?.GetRoomRObject() as COutputGR).Mute;
 				}
 			}
 
@@ -1993,14 +1994,14 @@ namespace PropertyChannels.ViewModel
 		{
 			UIServices.SetBusyState();
 
-			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
 					this.Reference.GroupID = this.GroupID;
 					this.Reference.GroupName = this.ChannelName;
 
-					(this.Reference as COutputGR).MicLineSwitch = (this.Reference as COutputGR).MicLineSwitch;
+					(this.Reference?.GetRoomRObject() as COutputGR).MicLineSwitch = (this.Reference?.GetRoomRObject() as COutputGR).MicLineSwitch;
 
 					this.Reference.GroupName = String.Empty;
 					this.Reference.GroupID = 0;
@@ -2012,7 +2013,7 @@ namespace PropertyChannels.ViewModel
 				{
 					COutputGR comp = (COutputGR)wPChannel;
 
-					comp.MicLineSwitch = (this.Reference as COutputGR).MicLineSwitch;
+					comp.MicLineSwitch = (this.Reference?.GetRoomRObject() as COutputGR).MicLineSwitch;
 				}
 			}
 
@@ -2045,15 +2046,15 @@ namespace PropertyChannels.ViewModel
 		{
 			UIServices.SetBusyState();
 
-			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
-					(this.Reference as IHaveRCompressor).Compressor.GroupID = this.GroupID;
-					(this.Reference as IHaveRCompressor).Compressor.GroupName = this.ChannelName;
-					(this.Reference as IHaveRCompressor).Compressor.SetPayloadData((this.Reference as IHaveRCompressor).Compressor.Payload, true, true);
-					(this.Reference as IHaveRCompressor).Compressor.GroupName = String.Empty;
-					(this.Reference as IHaveRCompressor).Compressor.GroupID = 0;
+					(this.Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = this.GroupID;
+					(this.Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = this.ChannelName;
+					(this.Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Payload, true, true);
+					(this.Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = String.Empty;
+					(this.Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = 0;
 				}
 			}
 			else
@@ -2062,7 +2063,7 @@ namespace PropertyChannels.ViewModel
 				{
 					IHaveRCompressor comp = (IHaveRCompressor)wPChannel;
 
-					comp.Compressor.SetPayloadData((this.Reference as IHaveRCompressor).Compressor.Payload, true, true);
+					comp.Compressor.SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Payload, true, true);
 				}
 			}
 
@@ -2095,15 +2096,15 @@ namespace PropertyChannels.ViewModel
 		{
 			UIServices.SetBusyState();
 
-			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
-					(this.Reference as IHaveRDelay).Delay.GroupID = this.GroupID;
-					(this.Reference as IHaveRDelay).Delay.GroupName = this.ChannelName;
-					(this.Reference as IHaveRDelay).Delay.SetPayloadData((this.Reference as IHaveRDelay).Delay.Payload, true, true);
-					(this.Reference as IHaveRDelay).Delay.GroupName = String.Empty;
-					(this.Reference as IHaveRDelay).Delay.GroupID = 0;
+					(this.Reference?.GetRoomRObject() as IHaveRDelay).Delay.GroupID = this.GroupID;
+					(this.Reference?.GetRoomRObject() as IHaveRDelay).Delay.GroupName = this.ChannelName;
+					(this.Reference?.GetRoomRObject() as IHaveRDelay).Delay.SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRDelay).Delay.Payload, true, true);
+					(this.Reference?.GetRoomRObject() as IHaveRDelay).Delay.GroupName = String.Empty;
+					(this.Reference?.GetRoomRObject() as IHaveRDelay).Delay.GroupID = 0;
 				}
 			}
 			else
@@ -2112,7 +2113,7 @@ namespace PropertyChannels.ViewModel
 				{
 					IHaveRDelay comp = (IHaveRDelay)wPChannel;
 
-					comp.Delay.SetPayloadData((this.Reference as IHaveRDelay).Delay.Payload, true, true);
+					comp.Delay.SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRDelay).Delay.Payload, true, true);
 				}
 			}
 
@@ -2145,15 +2146,15 @@ namespace PropertyChannels.ViewModel
 		{
 			UIServices.SetBusyState();
 
-			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
-					(this.Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = this.GroupID;
-					(this.Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = this.ChannelName;
-					(this.Reference as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData((this.Reference as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
-					(this.Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = String.Empty;
-					(this.Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = 0;
+					(this.Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = this.GroupID;
+					(this.Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = this.ChannelName;
+					(this.Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
+					(this.Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = String.Empty;
+					(this.Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = 0;
 				}
 			}
 			else
@@ -2161,7 +2162,7 @@ namespace PropertyChannels.ViewModel
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
 					IHaveRGraphicEqualizer comp = (IHaveRGraphicEqualizer)wPChannel;
-					comp.GraphicEqualizer.SetPayloadData((this.Reference as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
+					comp.GraphicEqualizer.SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
 				}
 			}
 
@@ -2196,14 +2197,14 @@ namespace PropertyChannels.ViewModel
 		{
 			UIServices.SetBusyState();
 
-			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
 					this.Reference.GroupID = this.GroupID;
 					this.Reference.GroupName = this.ChannelName;
 
-					(this.Reference as COutputGR).Polarity = (this.Reference as COutputGR).Polarity;
+					(this.Reference?.GetRoomRObject() as COutputGR).Polarity = (this.Reference?.GetRoomRObject() as COutputGR).Polarity;
 
 					this.Reference.GroupName = String.Empty;
 					this.Reference.GroupID = 0;
@@ -2215,7 +2216,7 @@ namespace PropertyChannels.ViewModel
 				{
 					COutputGR comp = (COutputGR)wPChannel;
 
-					comp.Polarity = (this.Reference as COutputGR).Polarity;
+					comp.Polarity = (this.Reference?.GetRoomRObject() as COutputGR).Polarity;
 				}
 			}
 
@@ -2249,15 +2250,15 @@ namespace PropertyChannels.ViewModel
 		{
 			UIServices.SetBusyState();
 
-			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
-					(this.Reference as IHaveRLimiter).Limiter.GroupID = this.GroupID;
-					(this.Reference as IHaveRLimiter).Limiter.GroupName = this.ChannelName;
-					(this.Reference as IHaveRLimiter).Limiter.SetPayloadData((this.Reference as IHaveRLimiter).Limiter.Payload, true, true);
-					(this.Reference as IHaveRLimiter).Limiter.GroupName = String.Empty;
-					(this.Reference as IHaveRLimiter).Limiter.GroupID = 0;
+					(this.Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupID = this.GroupID;
+					(this.Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupName = this.ChannelName;
+					(this.Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Payload, true, true);
+					(this.Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupName = String.Empty;
+					(this.Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupID = 0;
 				}
 			}
 			else
@@ -2266,7 +2267,7 @@ namespace PropertyChannels.ViewModel
 				{
 					IHaveRLimiter comp = (IHaveRLimiter)wPChannel;
 
-					comp.Limiter.SetPayloadData((this.Reference as IHaveRLimiter).Limiter.Payload, true, true);
+					comp.Limiter.SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Payload, true, true);
 				}
 			}
 

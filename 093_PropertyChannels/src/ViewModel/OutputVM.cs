@@ -9,7 +9,7 @@ using System.Windows.Controls;
 using System.Collections.Specialized;
 using C1_WPFControlsLibrary.ControlsCommon;
 using Common;
-using Common.Constants;
+using EMicLineSwitchState = RoomRWrappers.Enumerations.EMicLineSwitchState;
 using Common.Enumerations;
 using Common.Helpers;
 using ConsolePreferences.Properties;
@@ -51,14 +51,14 @@ namespace PropertyChannels.ViewModel
             InitializeContructor();
         }
 
-        public OutputVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Online, bool canEditRuntime = false)
+        public OutputVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
             : base(propertyBase, reference, editMode,canEditRuntime)
         {
             Context = context;
             InitializeContructor();
         }
 
-        public OutputVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Online, bool canEditRuntime = false, bool allowExpandingGroups = false)
+        public OutputVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             Context = context;
@@ -73,7 +73,7 @@ namespace PropertyChannels.ViewModel
 
             //Subscribe to channel collection changes
             _channels.CollectionChanged += Channels_CollectionChanged;
-            foreach (COutput chan in _channels)
+            foreach (COutput chan in _channels.Select(p => p.GetRoomRObject()))
             {
                 chan.PropertyChanged += Channel_PropertyChanged;
                 chan.Compressor.PropertyChanged += Compressor_PropertyChanged;
@@ -99,8 +99,8 @@ namespace PropertyChannels.ViewModel
             // reference changes, and Dispose switches them off.
             if (AreMetersAvailable == true)
             {
-                (Reference as COutput).MetersEnable = true;
-                (Reference as COutput).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as COutput).MetersEnable = true;
+                (Reference?.GetRoomRObject() as COutput).AudioPresence.Enable = true;
             }
 
             // Sets the meter range from the current mic/line state so the initial view is scaled
@@ -306,12 +306,12 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable == true)
             {
-                (Reference as COutput).MetersEnable = false;
-                (Reference as COutput).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as COutput).MetersEnable = false;
+                (Reference?.GetRoomRObject() as COutput).AudioPresence.Enable = false;
             }
 
             _channels.CollectionChanged -= Channels_CollectionChanged;
-            foreach (COutput chan in _channels)
+            foreach (COutput chan in _channels.Select(p => p.GetRoomRObject()))
             {
                 chan.PropertyChanged -= Channel_PropertyChanged;
                 chan.Compressor.PropertyChanged -= Compressor_PropertyChanged;
@@ -330,8 +330,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable == true)
             {
-                (Reference as COutput).MetersEnable = false;
-                (Reference as COutput).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as COutput).MetersEnable = false;
+                (Reference?.GetRoomRObject() as COutput).AudioPresence.Enable = false;
             }
         }
 
@@ -339,8 +339,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable == true)
             {
-                (Reference as COutput).MetersEnable = true;
-                (Reference as COutput).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as COutput).MetersEnable = true;
+                (Reference?.GetRoomRObject() as COutput).AudioPresence.Enable = true;
             }
         }
         #endregion
@@ -361,7 +361,7 @@ namespace PropertyChannels.ViewModel
                     // Writes are routed three ways. Group panels outside Online mode write once
                     // through the reference with group tags. AutoApply writes to every selected
                     // channel. Otherwise only the reference channel is written.
-                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Online))
+                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
                     {
                         SetGroupMicLineSwitch(value);
                     }
@@ -382,7 +382,7 @@ namespace PropertyChannels.ViewModel
 
         private EMicLineSwitchState ReferenceMicLineSwitch()
         {
-            COutput reference = Reference as COutput;
+            COutput reference = Reference?.GetRoomRObject() as COutput;
             return (EMicLineSwitchState)reference.MicLineSwitch;
         }
 
@@ -395,7 +395,7 @@ namespace PropertyChannels.ViewModel
             {
                 var f = true;
                 var z = EMicLineSwitchState.Mic;
-                foreach (COutput chan in _channels)
+                foreach (COutput chan in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (f)
                     {
@@ -413,7 +413,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetCommonMicLineSwitch(EMicLineSwitchState value)
         {
-            foreach (COutput chan in _channels)
+            foreach (COutput chan in _channels.Select(p => p.GetRoomRObject()))
             {
                 chan.MicLineSwitch = (byte)value;
             }
@@ -421,7 +421,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetRefMicLineSwitch(EMicLineSwitchState value)
         {
-            COutput reference = Reference as COutput;
+            COutput reference = Reference?.GetRoomRObject() as COutput;
             reference.MicLineSwitch = (byte)value;
         }
 
@@ -432,7 +432,7 @@ namespace PropertyChannels.ViewModel
             // later single-channel writes are not tagged.
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            COutput reference = Reference as COutput;
+            COutput reference = Reference?.GetRoomRObject() as COutput;
             reference.MicLineSwitch = (byte)value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -450,7 +450,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (_remoteChange == false)
                 {
-                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Online))
+                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
                     {
                         SetGroupMute(value);
                     }
@@ -473,7 +473,7 @@ namespace PropertyChannels.ViewModel
                 var f = true;
                 byte z = 0;
 
-                foreach (COutput chan in _channels)
+                foreach (COutput chan in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (f)
                     {
@@ -491,14 +491,14 @@ namespace PropertyChannels.ViewModel
 
         private C1_WPFControlsLibrary.ControlsCommon.EActiveState ReferenceMute()
         {
-            COutput reference = Reference as COutput;
+            COutput reference = Reference?.GetRoomRObject() as COutput;
             return PropertyChannels.Helpers.Common.ByteToIsCheckedState(reference.Mute);
         }
 
         private void SetCommonMute(C1_WPFControlsLibrary.ControlsCommon.EActiveState value)
         {
             byte z = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
-            foreach (COutput chan in _channels)
+            foreach (COutput chan in _channels.Select(p => p.GetRoomRObject()))
             {
                 chan.Mute = z;
             }
@@ -506,7 +506,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceMute(C1_WPFControlsLibrary.ControlsCommon.EActiveState value)
         {
-            COutput reference = Reference as COutput;
+            COutput reference = Reference?.GetRoomRObject() as COutput;
             reference.Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
         }
 
@@ -514,7 +514,7 @@ namespace PropertyChannels.ViewModel
         {
             Reference.GroupName = ChannelName;
             Reference.GroupID = GroupID;
-            COutput reference = Reference as COutput;
+            COutput reference = Reference?.GetRoomRObject() as COutput;
             reference.Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -532,7 +532,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (_remoteChange == false)
                 {
-                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Online))
+                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
                     {
                         SetGroupGain(value);
                     }
@@ -550,13 +550,13 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGain()
         {
-            COutput reference = Reference as COutput;
+            COutput reference = Reference?.GetRoomRObject() as COutput;
             return reference.Gain;
         }
 
         private void SetCommonGain(decimal value)
         {
-            foreach (COutput chan in _channels)
+            foreach (COutput chan in _channels.Select(p => p.GetRoomRObject()))
             {
                 chan.Gain = value;
             }
@@ -564,7 +564,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGain(decimal value)
         {
-            COutput reference = Reference as COutput;
+            COutput reference = Reference?.GetRoomRObject() as COutput;
             reference.Gain = value;
         }
 
@@ -572,7 +572,7 @@ namespace PropertyChannels.ViewModel
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            COutput reference = Reference as COutput;
+            COutput reference = Reference?.GetRoomRObject() as COutput;
             reference.Gain = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -617,7 +617,7 @@ namespace PropertyChannels.ViewModel
             var gainMin = 0m;
             var gainMax = 0m;
 
-            foreach (COutput chan in _channels)
+            foreach (COutput chan in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (f)
                 {
@@ -648,7 +648,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (_remoteChange == false)
                 {
-                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Online))
+                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
                     {
                         SetGroupGainMin(value);
                     }
@@ -666,13 +666,13 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMin()
         {
-            COutput reference = Reference as COutput;
+            COutput reference = Reference?.GetRoomRObject() as COutput;
             return reference.GainMin;
         }
 
         private void SetCommonGainMin(decimal value)
         {
-            foreach (COutput chan in _channels)
+            foreach (COutput chan in _channels.Select(p => p.GetRoomRObject()))
             {
                 chan.GainMin = value;
             }
@@ -680,7 +680,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGainMin(decimal value)
         {
-            COutput reference = Reference as COutput;
+            COutput reference = Reference?.GetRoomRObject() as COutput;
             reference.GainMin = value;
         }
 
@@ -688,7 +688,7 @@ namespace PropertyChannels.ViewModel
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            COutput reference = Reference as COutput;
+            COutput reference = Reference?.GetRoomRObject() as COutput;
             reference.GainMin = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -706,7 +706,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (_remoteChange == false)
                 {
-                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Online))
+                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
                     {
                         SetGroupGainMax(value);
                     }
@@ -724,13 +724,13 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMax()
         {
-            COutput reference = Reference as COutput;
+            COutput reference = Reference?.GetRoomRObject() as COutput;
             return reference.GainMax;
         }
 
         private void SetCommonGainMax(decimal value)
         {
-            foreach (COutput chan in _channels)
+            foreach (COutput chan in _channels.Select(p => p.GetRoomRObject()))
             {
                 chan.GainMax = value;
             }
@@ -738,7 +738,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGainMax(decimal value)
         {
-            COutput reference = Reference as COutput;
+            COutput reference = Reference?.GetRoomRObject() as COutput;
             reference.GainMax = value;
         }
 
@@ -746,7 +746,7 @@ namespace PropertyChannels.ViewModel
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            COutput reference = Reference as COutput;
+            COutput reference = Reference?.GetRoomRObject() as COutput;
             reference.GainMax = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -767,7 +767,7 @@ namespace PropertyChannels.ViewModel
             var gainMin = 0m;
             var gainMax = 0m;
 
-            foreach (COutput chan in _channels)
+            foreach (COutput chan in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (f)
                 {
@@ -816,7 +816,7 @@ namespace PropertyChannels.ViewModel
                 ushort attack = 0, release = 0; ;
                 decimal gain = 0; decimal threshold = 0; decimal delayTime = 0;
 
-                foreach (COutput chan in _channels)
+                foreach (COutput chan in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (f)
                     {
@@ -851,7 +851,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceCompressorStatus()
         {
-            COutput reference = Reference as COutput;
+            COutput reference = Reference?.GetRoomRObject() as COutput;
             return PropertyChannels.Helpers.Common.ByteToIsCheckedState(reference.Compressor.Enable);
         }
         #endregion
@@ -873,7 +873,7 @@ namespace PropertyChannels.ViewModel
                 byte enable = 0;
                 decimal delayTiming = 0;
 
-                foreach (COutput chan in _channels)
+                foreach (COutput chan in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (f)
                     {
@@ -893,7 +893,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceDelayStatus()
         {
-            COutput reference = Reference as COutput;
+            COutput reference = Reference?.GetRoomRObject() as COutput;
             return PropertyChannels.Helpers.Common.ByteToIsCheckedState(reference.Delay.Enable);
         }
         #endregion
@@ -909,7 +909,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (_remoteChange == false)
                 {
-                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Online))
+                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
                     {
                         SetGroupPolarity(value);
                     }
@@ -932,7 +932,7 @@ namespace PropertyChannels.ViewModel
                 var f = true;
                 byte polarity = 0;
 
-                foreach (COutput chan in _channels)
+                foreach (COutput chan in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (f)
                     {
@@ -950,14 +950,14 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferencePolarity()
         {
-            COutput reference = Reference as COutput;
+            COutput reference = Reference?.GetRoomRObject() as COutput;
             return PropertyChannels.Helpers.Common.ByteToIsCheckedState(reference.Polarity);
         }
 
         private void SetCommonPolarity(EActiveState value)
         {
             byte z = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
-            foreach (COutput chan in _channels)
+            foreach (COutput chan in _channels.Select(p => p.GetRoomRObject()))
             {
                 chan.Polarity = z;
             }
@@ -965,7 +965,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferencePolarity(EActiveState value)
         {
-            COutput reference = Reference as COutput;
+            COutput reference = Reference?.GetRoomRObject() as COutput;
             reference.Polarity = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
         }
 
@@ -973,7 +973,7 @@ namespace PropertyChannels.ViewModel
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            COutput reference = Reference as COutput;
+            COutput reference = Reference?.GetRoomRObject() as COutput;
             reference.Polarity = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -1004,7 +1004,7 @@ namespace PropertyChannels.ViewModel
                 var f = true;
                 byte act = 0;
 
-                foreach (COutput chan in _channels)
+                foreach (COutput chan in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (f)
                     {
@@ -1026,7 +1026,7 @@ namespace PropertyChannels.ViewModel
             {
                 var first = true;
                 var filter = 0m;
-                COutput refEQ = Reference as COutput;
+                COutput refEQ = Reference?.GetRoomRObject() as COutput;
 
                 // Walks the reference channel's EQ bands and compares the same band ID across all
                 // channels. This assumes every channel has a band at each reference band ID used
@@ -1034,7 +1034,7 @@ namespace PropertyChannels.ViewModel
                 foreach (CEQBand band in refEQ.GraphicEqualizer.EQBands)
                 {
                     first = true;
-                    foreach (IHaveRGraphicEqualizer chan in _channels)
+                    foreach (IHaveRGraphicEqualizer chan in _channels.Select(p => p.GetRoomRObject()))
                     {
                         if (first)
                         {
@@ -1054,7 +1054,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceEqActionStatus()
         {
-            COutput reference = Reference as COutput;
+            COutput reference = Reference?.GetRoomRObject() as COutput;
             return PropertyChannels.Helpers.Common.ByteToIsCheckedState(reference.GraphicEqualizer.EqAction);
         }
         #endregion
@@ -1064,15 +1064,15 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                IHaveRFilters refFilters = Reference as IHaveRFilters;
+                IHaveRFilters refFilters = Reference?.GetRoomRObject() as IHaveRFilters;
                 foreach (CFilter filter in refFilters.Filters)
                 {
                     // A filter counts as active only when its type is non-zero and Enable equals
                     // 1. The first such filter gives Yes.
                     if ((filter.FilterType != 0) && (filter.Enable == 1))
-                    { return EActiveState.Yes; }
+                    { return EActiveState.On; }
                 }
-                return EActiveState.No;
+                return EActiveState.Off;
             }
         }
 
@@ -1080,7 +1080,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                IHaveRFilters refFilters = Reference as IHaveRFilters;
+                IHaveRFilters refFilters = Reference?.GetRoomRObject() as IHaveRFilters;
                 // Compares filter i of every channel with channel 0 and not with the reference.
                 // The filter count comes from the reference, so every channel needs at least that
                 // many filters.
@@ -1110,7 +1110,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceLimiterStatus()
         {
-            COutput reference = Reference as COutput;
+            COutput reference = Reference?.GetRoomRObject() as COutput;
             return PropertyChannels.Helpers.Common.ByteToIsCheckedState(reference.Limiter.Enable);
         }
 
@@ -1122,7 +1122,7 @@ namespace PropertyChannels.ViewModel
                 byte enable = 0, softClip = 0;
                 decimal threshold = 0;
 
-                foreach (COutput chan in _channels)
+                foreach (COutput chan in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (f)
                     {
@@ -1149,7 +1149,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                COutput reference = Reference as COutput;
+                COutput reference = Reference?.GetRoomRObject() as COutput;
                 return reference.PostProcessMeter.Level;
             }
         }
@@ -1160,7 +1160,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                COutput reference = Reference as COutput;
+                COutput reference = Reference?.GetRoomRObject() as COutput;
                 return reference.PostGainMeter.Level;
             }
         }
@@ -1171,7 +1171,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                COutput reference = Reference as COutput;
+                COutput reference = Reference?.GetRoomRObject() as COutput;
                 return reference.PreGainMeter.Level;
             }
         }
@@ -1182,7 +1182,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                COutput reference = Reference as COutput;
+                COutput reference = Reference?.GetRoomRObject() as COutput;
                 return (EAudioPresenceValue)reference.AudioPresence.PresenceValue;
             }
         }
@@ -1253,7 +1253,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                COutput reference = Reference as COutput;
+                COutput reference = Reference?.GetRoomRObject() as COutput;
                 return reference.ChannelDeliveryID;
             }
             set
@@ -1262,7 +1262,7 @@ namespace PropertyChannels.ViewModel
                 // SelectedChannelDelivery, and the binding echo is then ignored.
                 if (_remoteChange == false)
                 {
-                    COutput reference = Reference as COutput;
+                    COutput reference = Reference?.GetRoomRObject() as COutput;
                     reference.ChannelDeliveryID = value;
                 }
             }
@@ -1365,7 +1365,7 @@ namespace PropertyChannels.ViewModel
         {
 
             UIServices.SetBusyState();
-            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Online))
+            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
             {
                 if (_channels.Count > 0)
                 {
@@ -1373,11 +1373,11 @@ namespace PropertyChannels.ViewModel
                     Reference.GroupName = ChannelName;
                     for (int i = 0; i < (_channels[0] as IHaveRFilters).Filters.Count; i++)
                     {
-                        (Reference as IHaveRFilters).Filters[i].GroupID = GroupID;
-                        (Reference as IHaveRFilters).Filters[i].GroupName = ChannelName;
-                        (Reference as IHaveRFilters).Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
-                        (Reference as IHaveRFilters).Filters[i].GroupName = string.Empty;
-                        (Reference as IHaveRFilters).Filters[i].GroupID = 0;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = GroupID;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = ChannelName;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = string.Empty;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = 0;
                     }
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -1385,13 +1385,13 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (IHaveRFilters chan in _channels)
+                foreach (IHaveRFilters chan in _channels.Select(p => p.GetRoomRObject()))
                 {
                     for (int i = 0; i < chan.Filters.Count; i++)
                     {
                         // Copies the reference filter payloads index by index. This requires the
                         // reference to have at least as many filters as each channel.
-                        chan.Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
+                        chan.Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
                     }
                 }
             }
@@ -1421,26 +1421,26 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefGainCommand(object e)
         {
             UIServices.SetBusyState();
-            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Online))
+            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as COutput).Gain = (Reference as COutput).Gain;
-                    (Reference as COutput).GainMax = (Reference as COutput).GainMax;
-                    (Reference as COutput).GainMin = (Reference as COutput).GainMin;
+                    (Reference?.GetRoomRObject() as COutput).Gain = (Reference?.GetRoomRObject() as COutput).Gain;
+                    (Reference?.GetRoomRObject() as COutput).GainMax = (Reference?.GetRoomRObject() as COutput).GainMax;
+                    (Reference?.GetRoomRObject() as COutput).GainMin = (Reference?.GetRoomRObject() as COutput).GainMin;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (COutput chan in _channels)
+                foreach (COutput chan in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    chan.Gain = (Reference as COutput).Gain;
-                    chan.GainMax = (Reference as COutput).GainMax;
-                    chan.GainMin = (Reference as COutput).GainMin;
+                    chan.Gain = (Reference?.GetRoomRObject() as COutput).Gain;
+                    chan.GainMax = (Reference?.GetRoomRObject() as COutput).GainMax;
+                    chan.GainMin = (Reference?.GetRoomRObject() as COutput).GainMin;
                 }
             }
             RaisePropertyChanged("GainIndeterminate");
@@ -1468,22 +1468,22 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefMuteCommand(object e)
         {
             UIServices.SetBusyState();
-            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Online))
+            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as COutput).Mute = (Reference as COutput).Mute;
+                    (Reference?.GetRoomRObject() as COutput).Mute = (Reference?.GetRoomRObject() as COutput).Mute;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (COutput chan in _channels)
+                foreach (COutput chan in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    chan.Mute = (Reference as COutput).Mute;
+                    chan.Mute = (Reference?.GetRoomRObject() as COutput).Mute;
                 }
             }
             RaisePropertyChanged("MuteIndeterminate");
@@ -1511,22 +1511,22 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefMicLineSwitchCommand(object e)
         {
             UIServices.SetBusyState();
-            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Online))
+            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as COutput).MicLineSwitch = (Reference as COutput).MicLineSwitch;
+                    (Reference?.GetRoomRObject() as COutput).MicLineSwitch = (Reference?.GetRoomRObject() as COutput).MicLineSwitch;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (COutput chan in _channels)
+                foreach (COutput chan in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    chan.MicLineSwitch = (Reference as COutput).MicLineSwitch;
+                    chan.MicLineSwitch = (Reference?.GetRoomRObject() as COutput).MicLineSwitch;
                 }
             }
             RaisePropertyChanged("MicLineSwitchIndeterminate");
@@ -1554,23 +1554,23 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefCompressorCommand(object e)
         {
             UIServices.SetBusyState();
-            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Online))
+            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
             {
                 if (_channels.Count > 0)
                 {
-                    (Reference as IHaveRCompressor).Compressor.GroupID = GroupID;
-                    (Reference as IHaveRCompressor).Compressor.GroupName = ChannelName;
-                    (Reference as IHaveRCompressor).Compressor.SetPayloadData((Reference as IHaveRCompressor).Compressor.Payload, true, true);
-                    (Reference as IHaveRCompressor).Compressor.GroupName = string.Empty;
-                    (Reference as IHaveRCompressor).Compressor.GroupID = 0;
+                    (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = GroupID;
+                    (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = ChannelName;
+                    (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.SetPayloadData((Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Payload, true, true);
+                    (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = string.Empty;
+                    (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = 0;
 
                 }
             }
             else
             {
-                foreach (IHaveRCompressor chan in _channels)
+                foreach (IHaveRCompressor chan in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    chan.Compressor.SetPayloadData((Reference as IHaveRCompressor).Compressor.Payload, true, true);
+                    chan.Compressor.SetPayloadData((Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Payload, true, true);
                 }
             }
             RaisePropertyChanged("CompressorIndeterminate");
@@ -1598,22 +1598,22 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefDelayCommand(object e)
         {
             UIServices.SetBusyState();
-            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Online))
+            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
             {
                 if (_channels.Count > 0)
                 {
-                    (Reference as IHaveRDelay).Delay.GroupID = GroupID;
-                    (Reference as IHaveRDelay).Delay.GroupName = ChannelName;
-                    (Reference as IHaveRDelay).Delay.SetPayloadData((Reference as IHaveRDelay).Delay.Payload, true, true);
-                    (Reference as IHaveRDelay).Delay.GroupName = string.Empty;
-                    (Reference as IHaveRDelay).Delay.GroupID = 0;
+                    (Reference?.GetRoomRObject() as IHaveRDelay).Delay.GroupID = GroupID;
+                    (Reference?.GetRoomRObject() as IHaveRDelay).Delay.GroupName = ChannelName;
+                    (Reference?.GetRoomRObject() as IHaveRDelay).Delay.SetPayloadData((Reference?.GetRoomRObject() as IHaveRDelay).Delay.Payload, true, true);
+                    (Reference?.GetRoomRObject() as IHaveRDelay).Delay.GroupName = string.Empty;
+                    (Reference?.GetRoomRObject() as IHaveRDelay).Delay.GroupID = 0;
                 }
             }
             else
             {
-                foreach (IHaveRDelay chan in _channels)
+                foreach (IHaveRDelay chan in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    chan.Delay.SetPayloadData((Reference as IHaveRDelay).Delay.Payload, true, true);
+                    chan.Delay.SetPayloadData((Reference?.GetRoomRObject() as IHaveRDelay).Delay.Payload, true, true);
                 }
             }
             RaisePropertyChanged("DelayIndeterminate");
@@ -1641,22 +1641,22 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefGraphicEQCommand(object e)
         {
             UIServices.SetBusyState();
-            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Online))
+            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
             {
                 if (_channels.Count > 0)
                 {
-                    (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = GroupID;
-                    (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = ChannelName;
-                    (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData((Reference as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
-                    (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = string.Empty;
-                    (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = 0;
+                    (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = GroupID;
+                    (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = ChannelName;
+                    (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData((Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
+                    (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = string.Empty;
+                    (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = 0;
                 }
             }
             else
             {
-                foreach (IHaveRGraphicEqualizer chan in _channels)
+                foreach (IHaveRGraphicEqualizer chan in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    chan.GraphicEqualizer.SetPayloadData((Reference as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
+                    chan.GraphicEqualizer.SetPayloadData((Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
                 }
             }
             // Only EqFilterIndeterminate is raised here. Bindings on EqIndeterminate are refreshed
@@ -1686,22 +1686,22 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefPolarityCommand(object e)
         {
             UIServices.SetBusyState();
-            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Online))
+            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as COutput).Polarity = (Reference as COutput).Polarity;
+                    (Reference?.GetRoomRObject() as COutput).Polarity = (Reference?.GetRoomRObject() as COutput).Polarity;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (COutput chan in _channels)
+                foreach (COutput chan in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    chan.Polarity = (Reference as COutput).Polarity;
+                    chan.Polarity = (Reference?.GetRoomRObject() as COutput).Polarity;
                 }
             }
             RaisePropertyChanged("PolarityIndeterminate");
@@ -1729,22 +1729,22 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefLimiterCommand(object e)
         {
             UIServices.SetBusyState();
-            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Online))
+            if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
             {
                 if (_channels.Count > 0)
                 {
-                    (Reference as IHaveRLimiter).Limiter.GroupID = GroupID;
-                    (Reference as IHaveRLimiter).Limiter.GroupName = ChannelName;
-                    (Reference as IHaveRLimiter).Limiter.SetPayloadData((Reference as IHaveRLimiter).Limiter.Payload, true, true);
-                    (Reference as IHaveRLimiter).Limiter.GroupName = string.Empty;
-                    (Reference as IHaveRLimiter).Limiter.GroupID = 0;
+                    (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupID = GroupID;
+                    (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupName = ChannelName;
+                    (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.SetPayloadData((Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Payload, true, true);
+                    (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupName = string.Empty;
+                    (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupID = 0;
                 }
             }
             else
             {
-                foreach (IHaveRLimiter chan in _channels)
+                foreach (IHaveRLimiter chan in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    chan.Limiter.SetPayloadData((Reference as IHaveRLimiter).Limiter.Payload, true, true);
+                    chan.Limiter.SetPayloadData((Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Payload, true, true);
                 }
             }
             RaisePropertyChanged("LimiterIndeterminate");
@@ -1765,7 +1765,7 @@ namespace PropertyChannels.ViewModel
                 if (_outputRefsCommand == null)
                 {
                     // The references dialog can only be opened in Online edit mode.
-                    _outputRefsCommand = new RelayCommand(param => ShowOutputRefs(param), param => (EditMode == EEditMode.Online));
+                    _outputRefsCommand = new RelayCommand(param => ShowOutputRefs(param), param => (EditMode == EEditMode.Normal));
                 }
                 return _outputRefsCommand;
             }
@@ -1853,7 +1853,7 @@ namespace PropertyChannels.ViewModel
             // channel's name, so it only opens for a single channel.
             if (_propertyType == EPropertyType.Single)
             {
-                OutputReferencesDlg outputRefs = new OutputReferencesDlg(KernelMgr, Kernel, PhysicalRoom, PhysicalRoom.GetLogicalComponent((Reference as IRBaseObj).ChannelName));
+                OutputReferencesDlg outputRefs = new OutputReferencesDlg(KernelMgr, Kernel, PhysicalRoom, PhysicalRoom.GetLogicalComponent((Reference?.GetRoomRObject() as IRBaseObj).ChannelName));
                 outputRefs.ShowDialog();
             }
         }

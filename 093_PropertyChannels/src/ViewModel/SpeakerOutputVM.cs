@@ -7,6 +7,7 @@ using PropertyChannels.Helpers;
 using PropertyChannels.Interfaces;
 using RmrProtocol_V10;
 using System;
+using System.Linq;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Windows;
@@ -57,7 +58,7 @@ namespace PropertyChannels.ViewModel
             InitializeContructor();
         }
 
-        public SpeakerOutputVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Off, bool canEditRuntime = false)
+        public SpeakerOutputVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
             : base(propertyBase, reference, editMode, canEditRuntime)
         {
             Context = context;
@@ -65,7 +66,7 @@ namespace PropertyChannels.ViewModel
             InitializeContructor();
         }
 
-        public SpeakerOutputVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Off, bool canEditRuntime = false, bool allowExpandingGroups = false)
+        public SpeakerOutputVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             Context = context;
@@ -84,7 +85,7 @@ namespace PropertyChannels.ViewModel
             // delay, equalizer, limiter and filters get no handlers here, and those handlers are
             // not removed from channels that leave.
             _channels.CollectionChanged += new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
-            foreach (CSpeakerOutput chSpeaker in _channels)
+            foreach (CSpeakerOutput chSpeaker in _channels.Select(p => p.GetRoomRObject()))
             {
                 chSpeaker.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
                 chSpeaker.Compressor.PropertyChanged += Compressor_PropertyChanged;
@@ -107,8 +108,8 @@ namespace PropertyChannels.ViewModel
             AdornedLocationElement = (_vChannel as View.SpeakerOutput).viewBox as FrameworkElement;
             if (AreMetersAvailable)
             {
-                (Reference as CSpeakerOutput).MetersEnable = true;
-                (Reference as CSpeakerOutput).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CSpeakerOutput).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CSpeakerOutput).AudioPresence.Enable = true;
             }
         }
 
@@ -324,12 +325,12 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CSpeakerOutput).MetersEnable = false;
-                (Reference as CSpeakerOutput).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CSpeakerOutput).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CSpeakerOutput).AudioPresence.Enable = false;
             }
             _channels.CollectionChanged -= new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
             _propertyBase.PropertyChanged -= new PropertyChangedEventHandler(property_PropertyChanged);
-            foreach (CSpeakerOutput chSpeaker in _channels)
+            foreach (CSpeakerOutput chSpeaker in _channels.Select(p => p.GetRoomRObject()))
             {
                 chSpeaker.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
                 chSpeaker.Compressor.PropertyChanged -= Compressor_PropertyChanged;
@@ -348,8 +349,8 @@ namespace PropertyChannels.ViewModel
             // ReferenceChanged then switches them on for the new one.
             if (AreMetersAvailable)
             {
-                (Reference as CSpeakerOutput).MetersEnable = false;
-                (Reference as CSpeakerOutput).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CSpeakerOutput).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CSpeakerOutput).AudioPresence.Enable = false;
             }
         }
 
@@ -357,8 +358,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CSpeakerOutput).MetersEnable = true;
-                (Reference as CSpeakerOutput).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CSpeakerOutput).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CSpeakerOutput).AudioPresence.Enable = true;
             }
         }
 
@@ -379,7 +380,7 @@ namespace PropertyChannels.ViewModel
                 // Precedence: a group in edit mode writes once under the group stamp. Otherwise
                 // auto-apply writes to every selected channel, and otherwise only the reference
                 // channel is written.
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off) SetGroupMute(value);
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal) SetGroupMute(value);
                 else if (IsAutoApply) SetCommonMute(value);
                 else SetReferenceMute(value);
             }
@@ -393,7 +394,7 @@ namespace PropertyChannels.ViewModel
                 // (not mixed).
                 bool firstValueSelected = true;
                 byte tempValue = 0;
-                foreach (CSpeakerOutput channelRef in _channels)
+                foreach (CSpeakerOutput channelRef in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (firstValueSelected)
                     {
@@ -408,19 +409,19 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceMute()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CSpeakerOutput).Mute);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CSpeakerOutput).Mute);
         }
 
         private void SetCommonMute(EActiveState value)
         {
             byte commonValue = Helpers.Common.ActiveStateToByte(value);
-            foreach (CSpeakerOutput channelRef in _channels)
+            foreach (CSpeakerOutput channelRef in _channels.Select(p => p.GetRoomRObject()))
                 channelRef.Mute = commonValue;
         }
 
         private void SetReferenceMute(EActiveState value)
         {
-            (Reference as CSpeakerOutput).Mute = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CSpeakerOutput).Mute = Helpers.Common.ActiveStateToByte(value);
         }
 
         private void SetGroupMute(EActiveState value)
@@ -431,7 +432,7 @@ namespace PropertyChannels.ViewModel
             // or later single-channel edits would still carry the group.
             base.Reference.GroupName = ChannelName;
             base.Reference.GroupID = GroupID;
-            (Reference as CSpeakerOutput).Mute = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CSpeakerOutput).Mute = Helpers.Common.ActiveStateToByte(value);
             base.Reference.GroupName = string.Empty;
             base.Reference.GroupID = 0;
         }
@@ -445,7 +446,7 @@ namespace PropertyChannels.ViewModel
             set
             {
                 if (_remoteChange) return;
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off) SetGroupGain(value);
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal) SetGroupGain(value);
                 else if (IsAutoApply) SetCommonGain(value);
                 else SetReferenceGain(value);
             }
@@ -453,25 +454,25 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGain()
         {
-            return (Reference as CSpeakerOutput).Gain;
+            return (Reference?.GetRoomRObject() as CSpeakerOutput).Gain;
         }
 
         private void SetCommonGain(decimal value)
         {
-            foreach (CSpeakerOutput channelRef in _channels)
+            foreach (CSpeakerOutput channelRef in _channels.Select(p => p.GetRoomRObject()))
                 channelRef.Gain = value;
         }
 
         private void SetReferenceGain(decimal value)
         {
-            (Reference as CSpeakerOutput).Gain = value;
+            (Reference?.GetRoomRObject() as CSpeakerOutput).Gain = value;
         }
 
         private void SetGroupGain(decimal value)
         {
             base.Reference.GroupID = GroupID;
             base.Reference.GroupName = ChannelName;
-            (Reference as CSpeakerOutput).Gain = value;
+            (Reference?.GetRoomRObject() as CSpeakerOutput).Gain = value;
             base.Reference.GroupName = string.Empty;
             base.Reference.GroupID = 0;
         }
@@ -507,7 +508,7 @@ namespace PropertyChannels.ViewModel
         {
             bool firstValueSelected = true;
             decimal tempGain = 0, tempGainMin = 0, tempGainMax = 0;
-            foreach (CSpeakerOutput channelRef in _channels)
+            foreach (CSpeakerOutput channelRef in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (firstValueSelected)
                 {
@@ -529,7 +530,7 @@ namespace PropertyChannels.ViewModel
             set
             {
                 if (_remoteChange) return;
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off) SetGroupGainMin(value);
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal) SetGroupGainMin(value);
                 else if (IsAutoApply) SetCommonGainMin(value);
                 else SetReferenceGainMin(value);
             }
@@ -537,25 +538,25 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMin()
         {
-            return (Reference as CSpeakerOutput).GainMin;
+            return (Reference?.GetRoomRObject() as CSpeakerOutput).GainMin;
         }
 
         private void SetCommonGainMin(decimal value)
         {
-            foreach (CSpeakerOutput channelRef in _channels)
+            foreach (CSpeakerOutput channelRef in _channels.Select(p => p.GetRoomRObject()))
                 channelRef.GainMin = value;
         }
 
         private void SetReferenceGainMin(decimal value)
         {
-            (Reference as CSpeakerOutput).GainMin = value;
+            (Reference?.GetRoomRObject() as CSpeakerOutput).GainMin = value;
         }
 
         private void SetGroupGainMin(decimal value)
         {
             base.Reference.GroupID = GroupID;
             base.Reference.GroupName = ChannelName;
-            (Reference as CSpeakerOutput).GainMin = value;
+            (Reference?.GetRoomRObject() as CSpeakerOutput).GainMin = value;
             base.Reference.GroupName = string.Empty;
             base.Reference.GroupID = 0;
         }
@@ -566,7 +567,7 @@ namespace PropertyChannels.ViewModel
             set
             {
                 if (_remoteChange) return;
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off) SetGroupGainMax(value);
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal) SetGroupGainMax(value);
                 else if (IsAutoApply) SetCommonGainMax(value);
                 else SetReferenceGainMax(value);
             }
@@ -574,25 +575,25 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMax()
         {
-            return (Reference as CSpeakerOutput).GainMax;
+            return (Reference?.GetRoomRObject() as CSpeakerOutput).GainMax;
         }
 
         private void SetCommonGainMax(decimal value)
         {
-            foreach (CSpeakerOutput channelRef in _channels)
+            foreach (CSpeakerOutput channelRef in _channels.Select(p => p.GetRoomRObject()))
                 channelRef.GainMax = value;
         }
 
         private void SetReferenceGainMax(decimal value)
         {
-            (Reference as CSpeakerOutput).GainMax = value;
+            (Reference?.GetRoomRObject() as CSpeakerOutput).GainMax = value;
         }
 
         private void SetGroupGainMax(decimal value)
         {
             base.Reference.GroupID = GroupID;
             base.Reference.GroupName = ChannelName;
-            (Reference as CSpeakerOutput).GainMax = value;
+            (Reference?.GetRoomRObject() as CSpeakerOutput).GainMax = value;
             base.Reference.GroupName = string.Empty;
             base.Reference.GroupID = 0;
         }
@@ -603,7 +604,7 @@ namespace PropertyChannels.ViewModel
         {
             bool firstValueSelected = true;
             decimal tempGainMax = 0, tempGainMin = 0;
-            foreach (CSpeakerOutput channelRef in _channels)
+            foreach (CSpeakerOutput channelRef in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (firstValueSelected)
                 {
@@ -646,7 +647,7 @@ namespace PropertyChannels.ViewModel
                 byte tempCompEnable = 0, tempCompGroup = 0, tempCompRatio = 0, tempDelayEnable = 0;
                 decimal tempGain = 0, tempThreshold = 0, tempDelayTime = 0;
                 ushort tempAttack = 0, tempRelease = 0;
-                foreach (CSpeakerOutput channelRef in _channels)
+                foreach (CSpeakerOutput channelRef in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (firstValueSelected)
                     {
@@ -678,7 +679,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceCompressorStatus()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CSpeakerOutput).Compressor.Enable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CSpeakerOutput).Compressor.Enable);
         }
         #endregion
 
@@ -696,7 +697,7 @@ namespace PropertyChannels.ViewModel
                 bool firstValueSelected = true;
                 byte tempDelayEnable = 0;
                 decimal tempDelayTiming = 0;
-                foreach (CSpeakerOutput channelRef in _channels)
+                foreach (CSpeakerOutput channelRef in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (firstValueSelected)
                     {
@@ -715,7 +716,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceDelayStatus()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CSpeakerOutput).Delay.Enable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CSpeakerOutput).Delay.Enable);
         }
         #endregion
 
@@ -727,7 +728,7 @@ namespace PropertyChannels.ViewModel
             set
             {
                 if (_remoteChange) return;
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off) SetGroupPolarity(value);
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal) SetGroupPolarity(value);
                 else if (IsAutoApply) SetCommonPolarity(value);
                 else SetReferencePolarity(value);
             }
@@ -739,7 +740,7 @@ namespace PropertyChannels.ViewModel
             {
                 bool firstValueSelected = true;
                 byte tempValue = 0;
-                foreach (CSpeakerOutput channelRef in _channels)
+                foreach (CSpeakerOutput channelRef in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (firstValueSelected)
                     {
@@ -754,26 +755,26 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferencePolarity()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CSpeakerOutput).Polarity);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CSpeakerOutput).Polarity);
         }
 
         private void SetCommonPolarity(EActiveState value)
         {
             byte commonValue = Helpers.Common.ActiveStateToByte(value);
-            foreach (CSpeakerOutput channelRef in _channels)
+            foreach (CSpeakerOutput channelRef in _channels.Select(p => p.GetRoomRObject()))
                 channelRef.Polarity = commonValue;
         }
 
         private void SetReferencePolarity(EActiveState value)
         {
-            (Reference as CSpeakerOutput).Polarity = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CSpeakerOutput).Polarity = Helpers.Common.ActiveStateToByte(value);
         }
 
         private void SetGroupPolarity(EActiveState value)
         {
             base.Reference.GroupID = GroupID;
             base.Reference.GroupName = ChannelName;
-            (Reference as CSpeakerOutput).Polarity = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CSpeakerOutput).Polarity = Helpers.Common.ActiveStateToByte(value);
             base.Reference.GroupName = string.Empty;
             base.Reference.GroupID = 0;
         }
@@ -797,7 +798,7 @@ namespace PropertyChannels.ViewModel
             {
                 bool firstValueSelected = true;
                 byte tempValue = 0;
-                foreach (CSpeakerOutput channelRef in _channels)
+                foreach (CSpeakerOutput channelRef in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (firstValueSelected)
                     {
@@ -819,12 +820,12 @@ namespace PropertyChannels.ViewModel
             {
                 bool firstValueSelected = true;
                 decimal tempValue = 0;
-                foreach (CEQBand band in (Reference as CSpeakerOutput).GraphicEqualizer.EQBands)
+                foreach (CEQBand band in (Reference?.GetRoomRObject() as CSpeakerOutput).GraphicEqualizer.EQBands)
                 {
                     // The flag is reset for each band so that the first channel's value for this
                     // band becomes the baseline.
                     firstValueSelected = true;
-                    foreach (CSpeakerOutput channelRef in _channels)
+                    foreach (CSpeakerOutput channelRef in _channels.Select(p => p.GetRoomRObject()))
                     {
                         if (firstValueSelected)
                         {
@@ -840,7 +841,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceEqActionStatus()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CSpeakerOutput).GraphicEqualizer.EqAction);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CSpeakerOutput).GraphicEqualizer.EqAction);
         }
         #endregion
 
@@ -852,7 +853,7 @@ namespace PropertyChannels.ViewModel
             {
                 // Filters are On when at least one filter has a nonzero type and Enable == 1. A
                 // type of 0 counts as no filter even when it is enabled.
-                foreach (CFilter filter in (Reference as IHaveRFilters).Filters)
+                foreach (CFilter filter in (Reference?.GetRoomRObject() as IHaveRFilters).Filters)
                     if (filter.FilterType != 0 &&
                         filter.Enable == 1)
                         return EActiveState.On;
@@ -867,7 +868,7 @@ namespace PropertyChannels.ViewModel
                 // The loop bound comes from the reference's filter count, but channel 0 is the
                 // baseline and every channel is indexed by i. All channels must have at least that
                 // many filters.
-                for (int i = 0; i < (Reference as IHaveRFilters).Filters.Count; i++)
+                for (int i = 0; i < (Reference?.GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                     for (int n = 1; n < _channels.Count; n++)
                         if (!(_channels[n] as IHaveRFilters).Filters[i].FilterEquals((_channels[0] as IHaveRFilters).Filters[i])) return true;
                 return false;
@@ -884,7 +885,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceLimiterStatus()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CSpeakerOutput).Limiter.Enable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CSpeakerOutput).Limiter.Enable);
         }
 
         public bool LimiterIndeterminate
@@ -895,7 +896,7 @@ namespace PropertyChannels.ViewModel
                 byte tempLimiterEnable = 0, tempSoftClip = 0;
                 decimal tempThreshold = 0;
 
-                foreach (CSpeakerOutput channelRef in _channels)
+                foreach (CSpeakerOutput channelRef in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (firstValueSelected)
                     {
@@ -918,22 +919,22 @@ namespace PropertyChannels.ViewModel
         #region Metering
         public decimal PostProcessMeterLevel
         {
-            get { return (Reference as CSpeakerOutput).PostProcessMeter.Level; }
+            get { return (Reference?.GetRoomRObject() as CSpeakerOutput).PostProcessMeter.Level; }
         }
 
         public decimal PostGainMeterLevel
         {
-            get { return (Reference as CSpeakerOutput).PostGainMeter.Level; }
+            get { return (Reference?.GetRoomRObject() as CSpeakerOutput).PostGainMeter.Level; }
         }
 
         public decimal PreGainMeterLevel
         {
-            get { return (Reference as CSpeakerOutput).PreGainMeter.Level; }
+            get { return (Reference?.GetRoomRObject() as CSpeakerOutput).PreGainMeter.Level; }
         }
 
         public EAudioPresenceValue AudioPresenceValue
         {
-            get { return (EAudioPresenceValue)(Reference as CSpeakerOutput).AudioPresence.PresenceValue; }
+            get { return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CSpeakerOutput).AudioPresence.PresenceValue; }
         }
         #endregion
         public bool IsRefsVisible
@@ -1017,7 +1018,7 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefFilterCommand(object e)
         {
             Common.Helpers.UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
@@ -1025,11 +1026,11 @@ namespace PropertyChannels.ViewModel
                     base.Reference.GroupName = ChannelName;
                     for (int i = 0; i < (_channels[0] as IHaveRFilters).Filters.Count; i++)
                     {
-                        (Reference as IHaveRFilters).Filters[i].GroupID = GroupID;
-                        (Reference as IHaveRFilters).Filters[i].GroupName = ChannelName;
-                        (Reference as IHaveRFilters).Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
-                        (Reference as IHaveRFilters).Filters[i].GroupName = string.Empty;
-                        (Reference as IHaveRFilters).Filters[i].GroupID = 0;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = GroupID;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = ChannelName;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = string.Empty;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = 0;
                     }
                     base.Reference.GroupName = string.Empty;
                     base.Reference.GroupID = 0;
@@ -1037,9 +1038,9 @@ namespace PropertyChannels.ViewModel
 
             }
             else
-                foreach (CSpeakerOutput channelRef in _channels)
+                foreach (CSpeakerOutput channelRef in _channels.Select(p => p.GetRoomRObject()))
                     for (int i = 0; i < (channelRef as IHaveRFilters).Filters.Count; i++)
-                        (channelRef as IHaveRFilters).Filters[i].SetPayloadData((Reference as IHaveRFilters).Filters[i].Payload, true, true);
+                        (channelRef as IHaveRFilters).Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
             // Only the indeterminate flag is raised here. Per-channel filter changes raise
             // FilterStatus through filter_PropertyChanged.
             RaisePropertyChanged("FiltersIndeterminate");
@@ -1063,26 +1064,26 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefGainCommand(object e)
         {
             Common.Helpers.UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     base.Reference.GroupID = GroupID;
                     base.Reference.GroupName = ChannelName;
-                    (Reference as CSpeakerOutput).Gain = (Reference as CSpeakerOutput).Gain;
-                    (Reference as CSpeakerOutput).GainMax = (Reference as CSpeakerOutput).GainMax;
-                    (Reference as CSpeakerOutput).GainMin = (Reference as CSpeakerOutput).GainMin;
+                    (Reference?.GetRoomRObject() as CSpeakerOutput).Gain = (Reference?.GetRoomRObject() as CSpeakerOutput).Gain;
+                    (Reference?.GetRoomRObject() as CSpeakerOutput).GainMax = (Reference?.GetRoomRObject() as CSpeakerOutput).GainMax;
+                    (Reference?.GetRoomRObject() as CSpeakerOutput).GainMin = (Reference?.GetRoomRObject() as CSpeakerOutput).GainMin;
                     base.Reference.GroupName = string.Empty;
                     base.Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CSpeakerOutput channelRef in _channels)
+                foreach (CSpeakerOutput channelRef in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channelRef.Gain = (Reference as CSpeakerOutput).Gain;
-                    channelRef.GainMax = (Reference as CSpeakerOutput).GainMax;
-                    channelRef.GainMin = (Reference as CSpeakerOutput).GainMin;
+                    channelRef.Gain = (Reference?.GetRoomRObject() as CSpeakerOutput).Gain;
+                    channelRef.GainMax = (Reference?.GetRoomRObject() as CSpeakerOutput).GainMax;
+                    channelRef.GainMin = (Reference?.GetRoomRObject() as CSpeakerOutput).GainMin;
                 }
             }
             RaisePropertyChanged("GainIndeterminate");
@@ -1103,21 +1104,21 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefMuteCommand(object e)
         {
             Common.Helpers.UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     base.Reference.GroupID = GroupID;
                     base.Reference.GroupName = ChannelName;
-                    (Reference as CSpeakerOutput).Mute = (Reference as CSpeakerOutput).Mute;
+                    (Reference?.GetRoomRObject() as CSpeakerOutput).Mute = (Reference?.GetRoomRObject() as CSpeakerOutput).Mute;
                     base.Reference.GroupName = string.Empty;
                     base.Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CSpeakerOutput channelRef in _channels)
-                    channelRef.Mute = (Reference as CSpeakerOutput).Mute;
+                foreach (CSpeakerOutput channelRef in _channels.Select(p => p.GetRoomRObject()))
+                    channelRef.Mute = (Reference?.GetRoomRObject() as CSpeakerOutput).Mute;
             }
             RaisePropertyChanged("MuteIndeterminate");
         }
@@ -1137,20 +1138,20 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefCompressorCommand(object e)
         {
             Common.Helpers.UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
-                    (Reference as IHaveRCompressor).Compressor.GroupID = GroupID;
-                    (Reference as IHaveRCompressor).Compressor.GroupName = ChannelName;
-                    (Reference as IHaveRCompressor).Compressor.SetPayloadData((Reference as IHaveRCompressor).Compressor.Payload, true, true);
-                    (Reference as IHaveRCompressor).Compressor.GroupName = string.Empty;
-                    (Reference as IHaveRCompressor).Compressor.GroupID = 0;
+                    (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = GroupID;
+                    (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = ChannelName;
+                    (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.SetPayloadData((Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Payload, true, true);
+                    (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = string.Empty;
+                    (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = 0;
                 }
             }
             else
-                foreach (CSpeakerOutput channelRef in _channels)
-                    (channelRef as IHaveRCompressor).Compressor.SetPayloadData((Reference as IHaveRCompressor).Compressor.Payload, true, true);
+                foreach (CSpeakerOutput channelRef in _channels.Select(p => p.GetRoomRObject()))
+                    (channelRef as IHaveRCompressor).Compressor.SetPayloadData((Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Payload, true, true);
             RaisePropertyChanged("CompressorIndeterminate");
         }
         public bool CanApplyRefCompressorCommand(object e)
@@ -1169,20 +1170,20 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefDelayCommand(object e)
         {
             Common.Helpers.UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
-                    (Reference as IHaveRDelay).Delay.GroupID = GroupID;
-                    (Reference as IHaveRDelay).Delay.GroupName = ChannelName;
-                    (Reference as IHaveRDelay).Delay.SetPayloadData((Reference as IHaveRDelay).Delay.Payload, true, true);
-                    (Reference as IHaveRDelay).Delay.GroupName = string.Empty;
-                    (Reference as IHaveRDelay).Delay.GroupID = 0;
+                    (Reference?.GetRoomRObject() as IHaveRDelay).Delay.GroupID = GroupID;
+                    (Reference?.GetRoomRObject() as IHaveRDelay).Delay.GroupName = ChannelName;
+                    (Reference?.GetRoomRObject() as IHaveRDelay).Delay.SetPayloadData((Reference?.GetRoomRObject() as IHaveRDelay).Delay.Payload, true, true);
+                    (Reference?.GetRoomRObject() as IHaveRDelay).Delay.GroupName = string.Empty;
+                    (Reference?.GetRoomRObject() as IHaveRDelay).Delay.GroupID = 0;
                 }
             }
             else
-                foreach (CSpeakerOutput channelRef in _channels)
-                    (channelRef as IHaveRDelay).Delay.SetPayloadData((Reference as IHaveRDelay).Delay.Payload, true, true);
+                foreach (CSpeakerOutput channelRef in _channels.Select(p => p.GetRoomRObject()))
+                    (channelRef as IHaveRDelay).Delay.SetPayloadData((Reference?.GetRoomRObject() as IHaveRDelay).Delay.Payload, true, true);
             RaisePropertyChanged("DelayIndeterminate");
         }
         public bool CanApplyRefDelayCommand(object e)
@@ -1201,20 +1202,20 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefGraphicEQCommand(object e)
         {
             Common.Helpers.UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
-                    (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = GroupID;
-                    (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = ChannelName;
-                    (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData((Reference as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
-                    (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = string.Empty;
-                    (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = 0;
+                    (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = GroupID;
+                    (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = ChannelName;
+                    (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData((Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
+                    (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = string.Empty;
+                    (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = 0;
                 }
             }
             else
-                foreach (CSpeakerOutput channelRef in _channels)
-                    (channelRef as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData((Reference as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
+                foreach (CSpeakerOutput channelRef in _channels.Select(p => p.GetRoomRObject()))
+                    (channelRef as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData((Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
             // Only EqFilterIndeterminate is raised here. EqIndeterminate is raised by the
             // equalizer's own change handler.
             RaisePropertyChanged("EqFilterIndeterminate");
@@ -1235,21 +1236,21 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefPolarityCommand(object e)
         {
             Common.Helpers.UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     base.Reference.GroupID = GroupID;
                     base.Reference.GroupName = ChannelName;
-                    (Reference as CSpeakerOutput).Polarity = (Reference as CSpeakerOutput).Polarity;
+                    (Reference?.GetRoomRObject() as CSpeakerOutput).Polarity = (Reference?.GetRoomRObject() as CSpeakerOutput).Polarity;
                     base.Reference.GroupName = string.Empty;
                     base.Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CSpeakerOutput channelRef in _channels)
-                    channelRef.Polarity = (Reference as CSpeakerOutput).Polarity;
+                foreach (CSpeakerOutput channelRef in _channels.Select(p => p.GetRoomRObject()))
+                    channelRef.Polarity = (Reference?.GetRoomRObject() as CSpeakerOutput).Polarity;
             }
             RaisePropertyChanged("PolarityIndeterminate");
         }
@@ -1269,20 +1270,20 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefLimiterCommand(object e)
         {
             Common.Helpers.UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
-                    (Reference as IHaveRLimiter).Limiter.GroupID = GroupID;
-                    (Reference as IHaveRLimiter).Limiter.GroupName = ChannelName;
-                    (Reference as IHaveRLimiter).Limiter.SetPayloadData((Reference as IHaveRLimiter).Limiter.Payload, true, true);
-                    (Reference as IHaveRLimiter).Limiter.GroupName = string.Empty;
-                    (Reference as IHaveRLimiter).Limiter.GroupID = 0;
+                    (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupID = GroupID;
+                    (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupName = ChannelName;
+                    (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.SetPayloadData((Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Payload, true, true);
+                    (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupName = string.Empty;
+                    (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupID = 0;
                 }
             }
             else
-                foreach (CSpeakerOutput channelRef in _channels)
-                    (channelRef as IHaveRLimiter).Limiter.SetPayloadData((Reference as IHaveRLimiter).Limiter.Payload, true, true);
+                foreach (CSpeakerOutput channelRef in _channels.Select(p => p.GetRoomRObject()))
+                    (channelRef as IHaveRLimiter).Limiter.SetPayloadData((Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Payload, true, true);
             RaisePropertyChanged("LimiterIndeterminate");
         }
         public bool CanApplyRefLimiterCommand(object e)
@@ -1296,7 +1297,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (_outputRefsCommand == null) _outputRefsCommand = new RelayCommand(
                     param => ShowOutputRefs(param),
-                    param => EditMode == EEditMode.Off    // disable in edit mode
+                    param => EditMode == EEditMode.Normal    // disable in edit mode
                     );
                 return _outputRefsCommand;
             }
