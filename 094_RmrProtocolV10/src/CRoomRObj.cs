@@ -194,6 +194,27 @@ namespace RmrProtocol_V10
             set { _LocationID = value; OnPropertyChanged("LocationID"); }
         }
 
+        /// <summary>
+        /// The group a panel stamps on the object while it writes it once for the whole group;
+        /// empty and 0 otherwise.
+        /// </summary>
+        public String GroupName { get; set; } = String.Empty;
+
+        public UInt32 GroupID { get; set; }
+
+        /// <summary>
+        /// The object's payload as GetPayloadData gives it.
+        /// </summary>
+        public C1Packet.SPayload Payload
+        {
+            get
+            {
+                C1Packet.SPayload payload;
+                GetPayloadData(out payload);
+                return payload;
+            }
+        }
+
         #endregion
 
         #region Base Protocol

@@ -28,9 +28,9 @@ namespace PropertyChannels.Helpers
             return value != 0;
         }
 
-        public static byte BoolToByte(bool value)
+        public static byte BoolToByte(bool? value)
         {
-            return (byte)(value ? 1 : 0);
+            return (byte)(value == true ? 1 : 0);
         }
     }
 }

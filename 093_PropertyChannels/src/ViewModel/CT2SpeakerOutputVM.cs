@@ -165,14 +165,14 @@ namespace PropertyChannels.ViewModel
     {
       if (e.NewItems != null)
       {
-        foreach (CCT2SpeakerOutput item in e.NewItems)
+        foreach (CCT2SpeakerOutput item in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
         {
           item.PropertyChanged += new PropertyChangedEventHandler(Channel_PropertyChanged);
         }
       }
       if (e.OldItems != null)
       {
-        foreach (CCT2SpeakerOutput item in e.OldItems)
+        foreach (CCT2SpeakerOutput item in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
         {
           item.PropertyChanged -= new PropertyChangedEventHandler(Channel_PropertyChanged);
         }
@@ -355,7 +355,7 @@ namespace PropertyChannels.ViewModel
       byte mute = value.ActiveStateToByte();
       foreach (IWPropertyChannel ch in _channels)
       {
-        (ch as CCT2SpeakerOutput).Mute = mute;
+        (ch.GetRoomRObject() as CCT2SpeakerOutput).Mute = mute;
       }
     }
     private void SetReferenceMute(EActiveState value)
@@ -408,7 +408,7 @@ namespace PropertyChannels.ViewModel
     {
       foreach (IWPropertyChannel ch in _channels)
       {
-        (ch as CCT2SpeakerOutput).Gain = value;
+        (ch.GetRoomRObject() as CCT2SpeakerOutput).Gain = value;
       }
     }
     private void SetReferenceGain(decimal value)
@@ -500,7 +500,7 @@ namespace PropertyChannels.ViewModel
     {
       foreach (IWPropertyChannel ch in _channels)
       {
-        (ch as CCT2SpeakerOutput).GainMin = value;
+        (ch.GetRoomRObject() as CCT2SpeakerOutput).GainMin = value;
       }
     }
     private void SetReferenceGainMin(decimal value)
@@ -547,7 +547,7 @@ namespace PropertyChannels.ViewModel
     {
       foreach (IWPropertyChannel ch in _channels)
       {
-        (ch as CCT2SpeakerOutput).GainMax = value;
+        (ch.GetRoomRObject() as CCT2SpeakerOutput).GainMax = value;
       }
     }
     private void SetReferenceGainMax(decimal value)
@@ -658,7 +658,7 @@ namespace PropertyChannels.ViewModel
       byte polarity = value.ActiveStateToByte();
       foreach (IWPropertyChannel ch in _channels)
       {
-        (ch as CCT2SpeakerOutput).Polarity = polarity;
+        (ch.GetRoomRObject() as CCT2SpeakerOutput).Polarity = polarity;
       }
     }
     private void SetReferencePolarity(EActiveState value)
@@ -707,7 +707,7 @@ namespace PropertyChannels.ViewModel
           // compared and the result is false.
           for(int j = 1; j < _channels.Count; j++)
           {
-            if ((_channels[j] as IHaveRFilters).Filters[i].FilterEquals((_channels[0] as IHaveRFilters).Filters[i]) == false)
+            if ((_channels[j].GetRoomRObject() as IHaveRFilters).Filters[i].Equals((_channels[0].GetRoomRObject() as IHaveRFilters).Filters[i]) == false)
             {
               return true;
             }
@@ -779,7 +779,7 @@ namespace PropertyChannels.ViewModel
           Reference.GroupName = ChannelName;
           // Each filter is tagged with the group for its own write and reset afterwards, like the
           // channel-level group fields.
-          for(int i = 0; i < (_channels[0] as IHaveRFilters).Filters.Count; i++)
+          for(int i = 0; i < (_channels[0].GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
           {
             (this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = GroupID;
             (this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = ChannelName;
@@ -795,7 +795,7 @@ namespace PropertyChannels.ViewModel
       {
         foreach (IWPropertyChannel CT2SpeakerOutput in _channels)
         {
-          IHaveRFilters ihrf = CT2SpeakerOutput as IHaveRFilters;
+          IHaveRFilters ihrf = CT2SpeakerOutput.GetRoomRObject() as IHaveRFilters;
           for (int i = 0; i < ihrf.Filters.Count; i++)
           {
             // Writes the reference's own payload back to the reference too, since it is one of the

@@ -109,13 +109,13 @@ namespace PropertyChannels.ViewModel
         {
             if (e.NewItems != null)
             {
-                foreach (object item in e.NewItems)
+                foreach (object item in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                     ((CCTHSpeakerOutput)item).PropertyChanged += Channel_PropertyChanged;
 
             }
             if (e.OldItems != null)
             {
-                foreach (object item in e.OldItems)
+                foreach (object item in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                     ((CCTHSpeakerOutput)item).PropertyChanged -= Channel_PropertyChanged;
 
             }
@@ -303,7 +303,7 @@ namespace PropertyChannels.ViewModel
             byte val = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
             foreach (IWPropertyChannel channel in _channels)
             {
-                (channel as CCTHSpeakerOutput).Mute = val;
+                (channel.GetRoomRObject() as CCTHSpeakerOutput).Mute = val;
             }
         }
 
@@ -354,7 +354,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                (channel as CCTHSpeakerOutput).Gain = value;
+                (channel.GetRoomRObject() as CCTHSpeakerOutput).Gain = value;
             }
         }
 
@@ -451,7 +451,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                (channel as CCTHSpeakerOutput).GainMin = value;
+                (channel.GetRoomRObject() as CCTHSpeakerOutput).GainMin = value;
             }
         }
 
@@ -498,7 +498,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                (channel as CCTHSpeakerOutput).GainMax = value;
+                (channel.GetRoomRObject() as CCTHSpeakerOutput).GainMax = value;
             }
         }
 
@@ -609,7 +609,7 @@ namespace PropertyChannels.ViewModel
             byte val = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
             foreach (IWPropertyChannel channel in _channels)
             {
-                (channel as CCTHSpeakerOutput).Polarity = val;
+                (channel.GetRoomRObject() as CCTHSpeakerOutput).Polarity = val;
             }
         }
 
@@ -654,7 +654,7 @@ namespace PropertyChannels.ViewModel
                 {
                     for (int j = 1; j < _channels.Count; j++)
                     {
-                        if (!(_channels[j] as IHaveRFilters).Filters[i].FilterEquals((_channels[0] as IHaveRFilters).Filters[i]))
+                        if (!(_channels[j].GetRoomRObject() as IHaveRFilters).Filters[i].Equals((_channels[0].GetRoomRObject() as IHaveRFilters).Filters[i]))
                             return true;
                     }
                 }
@@ -735,7 +735,7 @@ namespace PropertyChannels.ViewModel
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    for (int i = 0; i < (_channels[0] as IHaveRFilters).Filters.Count; i++)
+                    for (int i = 0; i < (_channels[0].GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                     {
                         (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = GroupID;
                         (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = ChannelName;
@@ -751,7 +751,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (IWPropertyChannel chan in _channels)
                 {
-                    IHaveRFilters filterTemplate = (IHaveRFilters)chan;
+                    IHaveRFilters filterTemplate = (IHaveRFilters)chan.GetRoomRObject();
                     for (int i = 0; i < filterTemplate.Filters.Count; i++)
                     {
                         // Copies the reference filter payloads by index into every channel, the
@@ -858,7 +858,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (IWPropertyChannel chan in _channels)
                 {
-                    (chan as CCTHSpeakerOutput).Mute = (Reference?.GetRoomRObject() as CCTHSpeakerOutput).Mute;
+                    (chan.GetRoomRObject() as CCTHSpeakerOutput).Mute = (Reference?.GetRoomRObject() as CCTHSpeakerOutput).Mute;
                 }
             }
             RaisePropertyChanged("MuteIndeterminate");
@@ -904,7 +904,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (IWPropertyChannel chan in _channels)
                 {
-                    (chan as CCTHSpeakerOutput).Polarity = (Reference?.GetRoomRObject() as CCTHSpeakerOutput).Polarity;
+                    (chan.GetRoomRObject() as CCTHSpeakerOutput).Polarity = (Reference?.GetRoomRObject() as CCTHSpeakerOutput).Polarity;
                 }
             }
             RaisePropertyChanged("PolarityIndeterminate");

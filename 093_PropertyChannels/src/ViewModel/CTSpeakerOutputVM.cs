@@ -120,10 +120,10 @@ namespace PropertyChannels.ViewModel
         private void _channels_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             if (e.NewItems != null)
-                foreach (CCTSpeakerOutput channel in e.NewItems)
+                foreach (CCTSpeakerOutput channel in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                     channel.PropertyChanged += Channel_PropertyChanged;
             if (e.OldItems != null)
-                foreach (CCTSpeakerOutput channel in e.OldItems)
+                foreach (CCTSpeakerOutput channel in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                     channel.PropertyChanged -= Channel_PropertyChanged;
         }
 
@@ -588,7 +588,7 @@ namespace PropertyChannels.ViewModel
                     // Starting at 1 skips comparing channel 0 with itself.
                     for (int c = 1; c < _channels.Count; c++)
                     {
-                        if (!(_channels[c] as IHaveRFilters).Filters[f].FilterEquals((_channels[0] as IHaveRFilters).Filters[f]))
+                        if (!(_channels[c].GetRoomRObject() as IHaveRFilters).Filters[f].Equals((_channels[0].GetRoomRObject() as IHaveRFilters).Filters[f]))
                             return true;
                     }
                 }
@@ -655,7 +655,7 @@ namespace PropertyChannels.ViewModel
                     Reference.GroupName = ChannelName;
                     // The filter count is taken from the first channel while the reference's
                     // filters are indexed, so both are assumed to have the same number of filters.
-                    for (int f = 0; f < (_channels[0] as IHaveRFilters).Filters.Count; f++)
+                    for (int f = 0; f < (_channels[0].GetRoomRObject() as IHaveRFilters).Filters.Count; f++)
                     {
                         (Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].GroupID = GroupID;
                         (Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].GroupName = ChannelName;
@@ -848,7 +848,7 @@ namespace PropertyChannels.ViewModel
             // Output references are shown only for a single channel, matching IsRefsVisible.
             if (_propertyType == EPropertyType.Single)
             {
-                OutputReferencesDlg dlg = new OutputReferencesDlg(KernelMgr, Kernel, PhysicalRoom, PhysicalRoom.GetLogicalComponent(Reference.ChannelName as string));
+                OutputReferencesDlg dlg = new OutputReferencesDlg(KernelMgr, Kernel, PhysicalRoom, PhysicalRoom.GetLogicalComponent(Reference.Name));
                 dlg.ShowDialog();
             }
         }

@@ -74,7 +74,7 @@ namespace PropertyChannels.ViewModel
             _delays = new ObservableCollection<CDelay>();
             foreach (IWPropertyChannel c in this._channels)
             {
-                IHaveRDelay vdc = c as IHaveRDelay;
+                IHaveRDelay vdc = c.GetRoomRObject() as IHaveRDelay;
                 if (vdc != null)
                 {
                     _delays.Add(vdc.Delay);
@@ -328,7 +328,7 @@ namespace PropertyChannels.ViewModel
             byte previous = 0;
             foreach (IWPropertyChannel c in _channels)
             {
-                IHaveRDelay vdc = (IHaveRDelay)c;
+                IHaveRDelay vdc = (IHaveRDelay)c.GetRoomRObject();
                 if (first) {
                     previous = vdc.Delay.Enable;
                     first = false;
@@ -440,7 +440,7 @@ namespace PropertyChannels.ViewModel
             decimal previous = 0;
             foreach (IWPropertyChannel c in _channels)
             {
-                IHaveRDelay vdc = (IHaveRDelay)c;
+                IHaveRDelay vdc = (IHaveRDelay)c.GetRoomRObject();
                 if (first)
                 {
                     previous = vdc.Delay.DelayTiming;

@@ -60,7 +60,7 @@ namespace PropertyChannels.ViewModel
             _delays = new ObservableCollection<CDelay>();
             foreach (IWPropertyChannel c in this._channels)
             {
-                IHaveRDelay vdc = c as IHaveRDelay;
+                IHaveRDelay vdc = c.GetRoomRObject() as IHaveRDelay;
                 if (vdc != null)
                 {
                     _delays.Add(vdc.Delay);
@@ -103,13 +103,13 @@ namespace PropertyChannels.ViewModel
                             ((IPropertyChannelView)_vChannel).IsAdorner = false;
 
                             if (this._propertyBase is IPropertyGroup)
-                                PD.Title = String.Format("{0} {1} ({2})", Properties.Resources.DelayDlgTitle, (this._propertyBase as IPropertyGroup).GroupName, (Reference?.GetRoomRObject() as IRBaseObj).ChannelName);
+                                PD.Title = String.Format("{0} {1} ({2})", Properties.Resources.DelayDlgTitle, (this._propertyBase as IPropertyGroup).GroupName, (Reference?.GetRoomRObject() as IRChannel).ChannelName);
 
                             if (_propertyBase is IPropertyAdHocGroup)
-                                PD.Title = String.Format("{0} {1} ({2})", Properties.Resources.DelayDlgTitle, Common.Properties.Resources.CombinedChannelLabel, (Reference?.GetRoomRObject() as IRBaseObj).ChannelName);
+                                PD.Title = String.Format("{0} {1} ({2})", Properties.Resources.DelayDlgTitle, Common.Properties.Resources.CombinedChannelLabel, (Reference?.GetRoomRObject() as IRChannel).ChannelName);
 
                             if (_propertyBase is IPropertyChannel)
-                                PD.Title =String.Format("{0} {1}", Properties.Resources.DelayDlgTitle, (Reference?.GetRoomRObject() as IRBaseObj).ChannelName);
+                                PD.Title =String.Format("{0} {1}", Properties.Resources.DelayDlgTitle, (Reference?.GetRoomRObject() as IRChannel).ChannelName);
 
                         }
                         PD.ShowDialog();
@@ -284,7 +284,7 @@ namespace PropertyChannels.ViewModel
             byte previous = 0;
             foreach (IWPropertyChannel c in _channels)
             {
-                IHaveRDelay vdc = (IHaveRDelay)c;
+                IHaveRDelay vdc = (IHaveRDelay)c.GetRoomRObject();
                 if (first) {
                     previous = vdc.Delay.Enable;
                     first = false;
@@ -403,7 +403,7 @@ namespace PropertyChannels.ViewModel
             decimal previous = 0;
             foreach (IWPropertyChannel c in _channels)
             {
-                IHaveRDelay vdc = (IHaveRDelay)c;
+                IHaveRDelay vdc = (IHaveRDelay)c.GetRoomRObject();
                 if (first)
                 {
                     previous = vdc.Delay.DelayTiming;

@@ -125,7 +125,7 @@ namespace PropertyChannels.ViewModel
         {
             if (e.NewItems != null)
             {
-                foreach (object item in e.NewItems)
+                foreach (object item in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     (item as CDialog360SpeakerOutput).PropertyChanged +=new PropertyChangedEventHandler(Channel_PropertyChanged);
                 }
@@ -133,7 +133,7 @@ namespace PropertyChannels.ViewModel
 
             if (e.OldItems != null)
             {
-                foreach (object item in e.OldItems)
+                foreach (object item in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     (item as CDialog360SpeakerOutput).PropertyChanged -=new PropertyChangedEventHandler(Channel_PropertyChanged);
                 }
@@ -318,7 +318,7 @@ namespace PropertyChannels.ViewModel
 
 			foreach (IWPropertyChannel chan in _channels)
 			{
-				(chan as CDialog360SpeakerOutput).Mute = val;
+				(chan.GetRoomRObject() as CDialog360SpeakerOutput).Mute = val;
 			}
 		}
 
@@ -373,7 +373,7 @@ namespace PropertyChannels.ViewModel
 		{
 			foreach (IWPropertyChannel chan in _channels)
 			{
-				(chan as CDialog360SpeakerOutput).Gain = value;
+				(chan.GetRoomRObject() as CDialog360SpeakerOutput).Gain = value;
 			}
 		}
 
@@ -484,7 +484,7 @@ namespace PropertyChannels.ViewModel
 		{
 			foreach (IWPropertyChannel chan in _channels)
 			{
-				(chan as CDialog360SpeakerOutput).GainMin = value;
+				(chan.GetRoomRObject() as CDialog360SpeakerOutput).GainMin = value;
 			}
 		}
 
@@ -539,7 +539,7 @@ namespace PropertyChannels.ViewModel
 		{
 			foreach (IWPropertyChannel chan in _channels)
 			{
-				(chan as CDialog360SpeakerOutput).GainMax = value;
+				(chan.GetRoomRObject() as CDialog360SpeakerOutput).GainMax = value;
 			}
 		}
 
@@ -666,7 +666,7 @@ namespace PropertyChannels.ViewModel
 
 			foreach (IWPropertyChannel chan in _channels)
 			{
-				(chan as CDialog360SpeakerOutput).Polarity = val;
+				(chan.GetRoomRObject() as CDialog360SpeakerOutput).Polarity = val;
 			}
 		}
 
@@ -713,7 +713,7 @@ namespace PropertyChannels.ViewModel
 				{
 					for (int j = 1; j < _channels.Count; j++)
 					{
-						if (!(_channels[j] as IHaveRFilters).Filters[i].FilterEquals((_channels[0] as IHaveRFilters).Filters[i]))
+						if (!(_channels[j].GetRoomRObject() as IHaveRFilters).Filters[i].Equals((_channels[0].GetRoomRObject() as IHaveRFilters).Filters[i]))
 						{
 							return true;
 						}
@@ -813,7 +813,7 @@ namespace PropertyChannels.ViewModel
 				{
 					Reference.GroupID = GroupID;
 					Reference.GroupName = ChannelName;
-					for (int i = 0; i < (_channels[0] as IHaveRFilters).Filters.Count; i++)
+					for (int i = 0; i < (_channels[0].GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
 					{
 						(Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = GroupID;
 						(Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = ChannelName;
@@ -829,7 +829,7 @@ namespace PropertyChannels.ViewModel
 			{
 				foreach (IWPropertyChannel chan in _channels)
 				{
-					IHaveRFilters chan_f = (IHaveRFilters)chan;
+					IHaveRFilters chan_f = (IHaveRFilters)chan.GetRoomRObject();
 					for (int i = 0; i < chan_f.Filters.Count; i++)
 					{
 						chan_f.Filters[i].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].Payload, true, true);
@@ -934,7 +934,7 @@ namespace PropertyChannels.ViewModel
 			{
 				foreach (IWPropertyChannel chan in _channels)
 				{
-					(chan as CDialog360SpeakerOutput).Mute = (Reference?.GetRoomRObject() as CDialog360SpeakerOutput).Mute;
+					(chan.GetRoomRObject() as CDialog360SpeakerOutput).Mute = (Reference?.GetRoomRObject() as CDialog360SpeakerOutput).Mute;
 				}
 			}
 			RaisePropertyChanged("MuteIndeterminate");
@@ -982,7 +982,7 @@ namespace PropertyChannels.ViewModel
 			{
 				foreach (IWPropertyChannel chan in _channels)
 				{
-					(chan as CDialog360SpeakerOutput).Polarity = (Reference?.GetRoomRObject() as CDialog360SpeakerOutput).Polarity;
+					(chan.GetRoomRObject() as CDialog360SpeakerOutput).Polarity = (Reference?.GetRoomRObject() as CDialog360SpeakerOutput).Polarity;
 				}
 			}
 			RaisePropertyChanged("PolarityIndeterminate");
@@ -1003,7 +1003,7 @@ namespace PropertyChannels.ViewModel
 		{
 			if (_propertyType == EPropertyType.Single)
 			{
-				OutputReferencesDlg setWindow = new OutputReferencesDlg(KernelMgr, Kernel, PhysicalRoom, PhysicalRoom.GetLogicalComponent(Reference.ChannelName));
+				OutputReferencesDlg setWindow = new OutputReferencesDlg(KernelMgr, Kernel, PhysicalRoom, PhysicalRoom.GetLogicalComponent(Reference.Name));
 				setWindow.ShowDialog();
 			}
 		}

@@ -134,7 +134,7 @@ namespace PropertyChannels.ViewModel
             // raise no EQ or limiter refresh.
             if (e.NewItems != null)
             {
-                foreach (object item in e.NewItems)
+                foreach (object item in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     (item as CHuddleOutput).PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
                 }
@@ -142,7 +142,7 @@ namespace PropertyChannels.ViewModel
 
             if (e.OldItems != null)
             {
-                foreach (object item in e.OldItems)
+                foreach (object item in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     (item as CHuddleOutput).PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
                 }
@@ -333,7 +333,7 @@ namespace PropertyChannels.ViewModel
             byte _v = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
 
             foreach (IWPropertyChannel c in _channels)
-                (c as CHuddleOutput).Mute = _v;
+                (c.GetRoomRObject() as CHuddleOutput).Mute = _v;
         }
 
         void SetReferenceMute(EActiveState value)
@@ -384,7 +384,7 @@ namespace PropertyChannels.ViewModel
         void SetCommonGain(decimal value)
         {
             foreach (IWPropertyChannel c in _channels)
-                (c as CHuddleOutput).Gain = value;
+                (c.GetRoomRObject() as CHuddleOutput).Gain = value;
         }
 
         void SetReferenceGain(decimal value)
@@ -484,7 +484,7 @@ namespace PropertyChannels.ViewModel
         void SetCommonGainMin(decimal value)
         {
             foreach (IWPropertyChannel c in _channels)
-                (c as CHuddleOutput).GainMin = value;
+                (c.GetRoomRObject() as CHuddleOutput).GainMin = value;
         }
 
         void SetReferenceGainMin(decimal value)
@@ -530,7 +530,7 @@ namespace PropertyChannels.ViewModel
         void SetCommonGainMax(decimal value)
         {
             foreach (IWPropertyChannel c in _channels)
-                (c as CHuddleOutput).GainMax = value;
+                (c.GetRoomRObject() as CHuddleOutput).GainMax = value;
         }
 
         void SetReferenceGainMax(decimal value)
@@ -642,7 +642,7 @@ namespace PropertyChannels.ViewModel
             byte _v = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
 
             foreach (IWPropertyChannel c in _channels)
-                (c as CHuddleOutput).Polarity = _v;
+                (c.GetRoomRObject() as CHuddleOutput).Polarity = _v;
         }
 
         void SetReferencePolarity(EActiveState value)
@@ -708,7 +708,7 @@ namespace PropertyChannels.ViewModel
             {
                 bool first = true;
                 decimal value = 0;
-                foreach (CEQBand eqBand in (Reference?.GetRoomRObject() as CHuddleOutput).GraphicEqualizer.EQBands)
+                foreach (CEQBand eqBand in (Reference?.GetRoomRObject() as CHuddleOutput).GraphicEqualizer.EQBand)
                 {
                     // The baseline is reset for each band, so each band is compared only with the
                     // same band on other channels.
@@ -716,14 +716,14 @@ namespace PropertyChannels.ViewModel
 
                     foreach (IWPropertyChannel c in _channels)
                     {
-                        IHaveRGraphicEqualizer ci = (IHaveRGraphicEqualizer)c;
+                        IHaveRGraphicEqualizer ci = (IHaveRGraphicEqualizer)c.GetRoomRObject();
 
                         if (first)
                         {
-                            value = ci.GraphicEqualizer.EQBands[(int)eqBand.ID].EqFilter;
+                            value = ci.GraphicEqualizer.EQBand[(int)eqBand.ID].EqFilter;
                             first = false;
                         }
-                        if (ci.GraphicEqualizer.EQBands[(int)eqBand.ID].EqFilter != value)
+                        if (ci.GraphicEqualizer.EQBand[(int)eqBand.ID].EqFilter != value)
                             return true;
                     }
                 }
@@ -975,7 +975,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (CHuddleOutput c in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    (c as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData((Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, EffectOnAllChannels: true, EffectWholeCubicle: true);
+                    (c.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData((Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, EffectOnAllChannels: true, EffectWholeCubicle: true);
                 }
             }
             RaisePropertyChanged("EqFilterIndeterminate");
@@ -1073,7 +1073,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (CHuddleOutput c in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    (c as IHaveRLimiter).Limiter.SetPayloadData((Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Payload, EffectOnAllChannels: true, EffectWholeCubicle: true);
+                    (c.GetRoomRObject() as IHaveRLimiter).Limiter.SetPayloadData((Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Payload, EffectOnAllChannels: true, EffectWholeCubicle: true);
                 }
             }
             RaisePropertyChanged("LimiterIndeterminate");

@@ -153,13 +153,13 @@ namespace PropertyChannels.ViewModel
         {
             if (e.NewItems != null)
             {
-                foreach (CHuddleSpeakerOutput channel in e.NewItems)
+                foreach (CHuddleSpeakerOutput channel in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                     channel.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
             }
 
             if (e.OldItems != null)
             {
-                foreach (CHuddleSpeakerOutput channel in e.OldItems)
+                foreach (CHuddleSpeakerOutput channel in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                     channel.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
             }
         }
@@ -387,7 +387,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (IWPropertyChannel channel in _channels)
             {
-                (channel as CHuddleSpeakerOutput).Mute = tempVal;
+                (channel.GetRoomRObject() as CHuddleSpeakerOutput).Mute = tempVal;
             }
         }
 
@@ -453,7 +453,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                (channel as CHuddleSpeakerOutput).Gain = value;
+                (channel.GetRoomRObject() as CHuddleSpeakerOutput).Gain = value;
             }
         }
 
@@ -583,7 +583,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                (channel as CHuddleSpeakerOutput).GainMin = value;
+                (channel.GetRoomRObject() as CHuddleSpeakerOutput).GainMin = value;
             }
         }
 
@@ -640,7 +640,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                (channel as CHuddleSpeakerOutput).GainMax = value;
+                (channel.GetRoomRObject() as CHuddleSpeakerOutput).GainMax = value;
             }
         }
 
@@ -774,7 +774,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (IWPropertyChannel channel in _channels)
             {
-                (channel as CHuddleSpeakerOutput).Polarity = tempVal;
+                (channel.GetRoomRObject() as CHuddleSpeakerOutput).Polarity = tempVal;
             }
         }
 
@@ -849,7 +849,7 @@ namespace PropertyChannels.ViewModel
                 Boolean isFirst = true;
                 decimal matchVal = 0;
 
-                foreach (CEQBand band in (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).GraphicEqualizer.EQBands)
+                foreach (CEQBand band in (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).GraphicEqualizer.EQBand)
                 {
                     isFirst = true;
 
@@ -857,15 +857,15 @@ namespace PropertyChannels.ViewModel
                     {
                         // A direct cast rather than as, so a channel that lacks an equalizer
                         // throws here instead of yielding null.
-                        IHaveRGraphicEqualizer rGraphicEqualizer = (IHaveRGraphicEqualizer)channel;
+                        IHaveRGraphicEqualizer rGraphicEqualizer = (IHaveRGraphicEqualizer)channel.GetRoomRObject();
 
                         if (isFirst)
                         {
-                            matchVal = rGraphicEqualizer.GraphicEqualizer.EQBands[(int)band.ID].EqFilter;
+                            matchVal = rGraphicEqualizer.GraphicEqualizer.EQBand[(int)band.ID].EqFilter;
                             isFirst = false;
                         }
 
-                        if (rGraphicEqualizer.GraphicEqualizer.EQBands[(int)band.ID].EqFilter != matchVal)
+                        if (rGraphicEqualizer.GraphicEqualizer.EQBand[(int)band.ID].EqFilter != matchVal)
                         {
                             return true;
                         }
@@ -1077,7 +1077,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (CHuddleSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    (channel as CHuddleSpeakerOutput).Mute = (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Mute;
+                    (channel.GetRoomRObject() as CHuddleSpeakerOutput).Mute = (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Mute;
                 }
             }
 
@@ -1124,7 +1124,7 @@ namespace PropertyChannels.ViewModel
                 // itself.
                 foreach (CHuddleSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    ((channel as CHuddleSpeakerOutput) as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData(((Reference?.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
+                    ((channel.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData(((Reference?.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
                 }
             }
 
@@ -1169,7 +1169,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (CHuddleSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    (channel as CHuddleSpeakerOutput).Polarity = (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Polarity;
+                    (channel.GetRoomRObject() as CHuddleSpeakerOutput).Polarity = (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Polarity;
                 }
             }
 
@@ -1214,7 +1214,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (CHuddleSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    ((channel as CHuddleSpeakerOutput) as IHaveRLimiter).Limiter.SetPayloadData(((Reference?.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRLimiter).Limiter.Payload, true, true);
+                    ((channel.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRLimiter).Limiter.SetPayloadData(((Reference?.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRLimiter).Limiter.Payload, true, true);
                 }
             }
 

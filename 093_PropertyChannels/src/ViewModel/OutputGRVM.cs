@@ -197,7 +197,7 @@ namespace PropertyChannels.ViewModel
 			{
 				// Every channel here is cast to COutputGR. A channel of another type makes the
 				// cast throw.
-				COutputGR outputGR = (COutputGR)channel;
+				COutputGR outputGR = (COutputGR)channel.GetRoomRObject();
 
 				outputGR.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
 
@@ -277,7 +277,7 @@ namespace PropertyChannels.ViewModel
 			{
 				// Channels added later only get the channel-level handler, not the compressor,
 				// delay, EQ, limiter or filter handlers.
-				foreach (Object channel in e.NewItems)
+				foreach (Object channel in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
 				{
 					((COutputGR)channel).PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
 				}
@@ -285,7 +285,7 @@ namespace PropertyChannels.ViewModel
 			// when channels removed, unsubscribe to property changed event.
 			if (e.OldItems != null)
 			{
-				foreach (Object channel in e.OldItems)
+				foreach (Object channel in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
 				{
 					((COutputGR)channel).PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
 				}
@@ -541,7 +541,7 @@ namespace PropertyChannels.ViewModel
 			// stop listening to property changed of all channels
 			foreach (IWPropertyChannel channel in this._channels)
 			{
-				COutputGR outputGR = (COutputGR)channel;
+				COutputGR outputGR = (COutputGR)channel.GetRoomRObject();
 				// A new delegate with the same target and method removes the one added during
 				// initialization, because delegates compare equal by target and method.
 				outputGR.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
@@ -644,7 +644,7 @@ namespace PropertyChannels.ViewModel
 
 				foreach (IWPropertyChannel wPChannel in this._channels)
 				{
-					COutputGR comp = (COutputGR)wPChannel;
+					COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
 					if (firstValue)
 					{
@@ -669,7 +669,7 @@ namespace PropertyChannels.ViewModel
 		{
 			foreach (IWPropertyChannel wPChannel in _channels)
 			{
-				COutputGR temp = (COutputGR)wPChannel;
+				COutputGR temp = (COutputGR)wPChannel.GetRoomRObject();
 				temp.MicLineSwitch = value;
 			}
 		}
@@ -752,7 +752,7 @@ namespace PropertyChannels.ViewModel
 
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					COutputGR comp = (COutputGR)wPChannel;
+					COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
 					if (firstValue)
 					{
@@ -793,7 +793,7 @@ namespace PropertyChannels.ViewModel
 
 			foreach (IWPropertyChannel wPChannel in _channels)
 			{
-				COutputGR temp = (COutputGR)wPChannel;
+				COutputGR temp = (COutputGR)wPChannel.GetRoomRObject();
 				temp.Mute = muteByte;
 			}
 		}
@@ -870,7 +870,7 @@ namespace PropertyChannels.ViewModel
 		{
 			foreach (IWPropertyChannel wPChannel in _channels)
 			{
-				COutputGR temp = (COutputGR)wPChannel;
+				COutputGR temp = (COutputGR)wPChannel.GetRoomRObject();
 				temp.Gain = value;
 			}
 		}
@@ -974,7 +974,7 @@ namespace PropertyChannels.ViewModel
 
 			foreach (IWPropertyChannel wPChannel in _channels)
 			{
-				COutputGR comp = ((COutputGR)wPChannel);
+				COutputGR comp = ((COutputGR)wPChannel.GetRoomRObject());
 
 				if (firstValue)
 				{
@@ -1044,7 +1044,7 @@ namespace PropertyChannels.ViewModel
 		{
 			foreach (IWPropertyChannel wPChannel in _channels)
 			{
-				COutputGR temp = (COutputGR)wPChannel;
+				COutputGR temp = (COutputGR)wPChannel.GetRoomRObject();
 				temp.GainMin = value;
 			}
 		}
@@ -1122,7 +1122,7 @@ namespace PropertyChannels.ViewModel
 		{
 			foreach (IWPropertyChannel wPChannel in _channels)
 			{
-				COutputGR temp = (COutputGR)wPChannel;
+				COutputGR temp = (COutputGR)wPChannel.GetRoomRObject();
 				temp.GainMax = value;
 			}
 		}
@@ -1177,7 +1177,7 @@ namespace PropertyChannels.ViewModel
 
 			foreach (IWPropertyChannel wPChannel in _channels)
 			{
-				COutputGR comp = (COutputGR)wPChannel;
+				COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
 				if (firstValue)
 				{
@@ -1245,7 +1245,7 @@ namespace PropertyChannels.ViewModel
 
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					COutputGR comp = (COutputGR)wPChannel;
+					COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
 					if (firstValue)
 					{
@@ -1309,7 +1309,7 @@ namespace PropertyChannels.ViewModel
 
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					COutputGR comp = (COutputGR)wPChannel;
+					COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
 					if (firstValue)
 					{
@@ -1382,7 +1382,7 @@ namespace PropertyChannels.ViewModel
 
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					COutputGR comp = (COutputGR)wPChannel;
+					COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
 					if (firstValue)
 					{
@@ -1420,7 +1420,7 @@ namespace PropertyChannels.ViewModel
 
 			foreach (IWPropertyChannel wPChannel in _channels)
 			{
-				COutputGR temp = (COutputGR)wPChannel;
+				COutputGR temp = (COutputGR)wPChannel.GetRoomRObject();
 				temp.Polarity = polarityByte;
 			}
 		}
@@ -1484,7 +1484,7 @@ namespace PropertyChannels.ViewModel
 
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					COutputGR comp = (COutputGR)wPChannel;
+					COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
 					if (firstValue)
 					{
@@ -1513,7 +1513,7 @@ namespace PropertyChannels.ViewModel
 
 				// Bands come from the reference, and each band's ID is used as an index into every
 				// channel's band list. A band ID beyond a channel's list would throw.
-				foreach (CEQBand band in (this.Reference?.GetRoomRObject() as COutputGR).GraphicEqualizer.EQBands)
+				foreach (CEQBand band in (this.Reference?.GetRoomRObject() as COutputGR).GraphicEqualizer.EQBand)
 				{
 					// Reset for each band, so every band is compared only against its own value on
 					// the first channel, not across bands.
@@ -1521,15 +1521,15 @@ namespace PropertyChannels.ViewModel
 
 					foreach (IWPropertyChannel wPChannel in _channels)
 					{
-						IHaveRGraphicEqualizer comp = (IHaveRGraphicEqualizer)wPChannel;
+						IHaveRGraphicEqualizer comp = (IHaveRGraphicEqualizer)wPChannel.GetRoomRObject();
 
 						if (firstValue)
 						{
-							compareGain = comp.GraphicEqualizer.EQBands[(int)band.ID].EqFilter;
+							compareGain = comp.GraphicEqualizer.EQBand[(int)band.ID].EqFilter;
 							firstValue = false;
 						}
 
-						if ((comp.GraphicEqualizer.EQBands[(int)band.ID].EqFilter != compareGain))
+						if ((comp.GraphicEqualizer.EQBand[(int)band.ID].EqFilter != compareGain))
 						{
 							return true;
 						}
@@ -1585,7 +1585,7 @@ namespace PropertyChannels.ViewModel
 				{
 					for (Int32 groupIndex = 1; groupIndex < _channels.Count; groupIndex++)
 					{
-						if (!((this._channels[groupIndex] as IHaveRFilters).Filters[index]).FilterEquals((this._channels[0] as IHaveRFilters).Filters[index]))
+						if (!((this._channels[groupIndex].GetRoomRObject() as IHaveRFilters).Filters[index]).Equals((this._channels[0].GetRoomRObject() as IHaveRFilters).Filters[index]))
 						{
 							return true;
 						}
@@ -1630,7 +1630,7 @@ namespace PropertyChannels.ViewModel
 
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					COutputGR comp = (COutputGR)wPChannel;
+					COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
 					if (firstValue)
 					{
@@ -1824,7 +1824,7 @@ namespace PropertyChannels.ViewModel
 					// The loop bound comes from the first selected channel, but the index is used
 					// on the reference's filter list. This relies on both lists having the same
 					// length.
-					for (Int32 f = 0; f < (_channels[0] as IHaveRFilters).Filters.Count; f++)
+					for (Int32 f = 0; f < (_channels[0].GetRoomRObject() as IHaveRFilters).Filters.Count; f++)
 					{
 						(this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].GroupID = this.GroupID;
 						(this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].GroupName = this.ChannelName;
@@ -1841,7 +1841,7 @@ namespace PropertyChannels.ViewModel
 			{
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					IHaveRFilters comp = (IHaveRFilters)wPChannel;
+					IHaveRFilters comp = (IHaveRFilters)wPChannel.GetRoomRObject();
 
 					for (Int32 f = 0; f < comp.Filters.Count; f++)
 					{
@@ -1902,7 +1902,7 @@ namespace PropertyChannels.ViewModel
 			{
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					COutputGR comp = (COutputGR)wPChannel;
+					COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
 					// Every selected channel, the reference included, takes the reference's gain
 					// and its range. Gain is written before the range, in the same order as the
@@ -1959,7 +1959,7 @@ namespace PropertyChannels.ViewModel
 			{
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					COutputGR comp = (COutputGR)wPChannel;
+					COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
 					comp.Mute = (this.Reference?.GetRoomRObject() as COutputGR).Mute;
 				}
@@ -2011,7 +2011,7 @@ namespace PropertyChannels.ViewModel
 			{
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					COutputGR comp = (COutputGR)wPChannel;
+					COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
 					comp.MicLineSwitch = (this.Reference?.GetRoomRObject() as COutputGR).MicLineSwitch;
 				}
@@ -2061,7 +2061,7 @@ namespace PropertyChannels.ViewModel
 			{
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					IHaveRCompressor comp = (IHaveRCompressor)wPChannel;
+					IHaveRCompressor comp = (IHaveRCompressor)wPChannel.GetRoomRObject();
 
 					comp.Compressor.SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Payload, true, true);
 				}
@@ -2111,7 +2111,7 @@ namespace PropertyChannels.ViewModel
 			{
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					IHaveRDelay comp = (IHaveRDelay)wPChannel;
+					IHaveRDelay comp = (IHaveRDelay)wPChannel.GetRoomRObject();
 
 					comp.Delay.SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRDelay).Delay.Payload, true, true);
 				}
@@ -2161,7 +2161,7 @@ namespace PropertyChannels.ViewModel
 			{
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					IHaveRGraphicEqualizer comp = (IHaveRGraphicEqualizer)wPChannel;
+					IHaveRGraphicEqualizer comp = (IHaveRGraphicEqualizer)wPChannel.GetRoomRObject();
 					comp.GraphicEqualizer.SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
 				}
 			}
@@ -2214,7 +2214,7 @@ namespace PropertyChannels.ViewModel
 			{
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					COutputGR comp = (COutputGR)wPChannel;
+					COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
 					comp.Polarity = (this.Reference?.GetRoomRObject() as COutputGR).Polarity;
 				}
@@ -2265,7 +2265,7 @@ namespace PropertyChannels.ViewModel
 			{
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					IHaveRLimiter comp = (IHaveRLimiter)wPChannel;
+					IHaveRLimiter comp = (IHaveRLimiter)wPChannel.GetRoomRObject();
 
 					comp.Limiter.SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Payload, true, true);
 				}

@@ -111,7 +111,7 @@ namespace PropertyChannels.ViewModel
 
 			this.UserControl.DataContext = this;
 
-			dlg.Title = String.Format("{0} {1}", PropertyChannels.Properties.Resources.OutputRefsDlgTitle, reference.ChannelName);
+			dlg.Title = String.Format("{0} {1}", PropertyChannels.Properties.Resources.OutputRefsDlgTitle, reference.Name);
 
 			// ShowDialog blocks, so this constructor returns only after the user closes the
 			// dialog. Everything the bindings read has to be built before this call.

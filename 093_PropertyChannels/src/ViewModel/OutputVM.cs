@@ -117,7 +117,7 @@ namespace PropertyChannels.ViewModel
         {
             if (e.NewItems != null)
             {
-                foreach (COutput newitem in e.NewItems)
+                foreach (COutput newitem in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     newitem.PropertyChanged += Channel_PropertyChanged;
                 }
@@ -125,7 +125,7 @@ namespace PropertyChannels.ViewModel
 
             if (e.OldItems != null)
             {
-                foreach (COutput olditem in e.OldItems)
+                foreach (COutput olditem in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     olditem.PropertyChanged -= Channel_PropertyChanged;
                 }
@@ -1031,18 +1031,18 @@ namespace PropertyChannels.ViewModel
                 // Walks the reference channel's EQ bands and compares the same band ID across all
                 // channels. This assumes every channel has a band at each reference band ID used
                 // as an index. If one does not, the indexer throws.
-                foreach (CEQBand band in refEQ.GraphicEqualizer.EQBands)
+                foreach (CEQBand band in refEQ.GraphicEqualizer.EQBand)
                 {
                     first = true;
                     foreach (IHaveRGraphicEqualizer chan in _channels.Select(p => p.GetRoomRObject()))
                     {
                         if (first)
                         {
-                            filter = chan.GraphicEqualizer.EQBands[(int)band.ID].EqFilter;
+                            filter = chan.GraphicEqualizer.EQBand[(int)band.ID].EqFilter;
                             first = false;
                         }
 
-                        if (chan.GraphicEqualizer.EQBands[(int)band.ID].EqFilter != filter)
+                        if (chan.GraphicEqualizer.EQBand[(int)band.ID].EqFilter != filter)
                         {
                             return true;
                         }
@@ -1088,7 +1088,7 @@ namespace PropertyChannels.ViewModel
                 {
                     for (int j = 1; j < _channels.Count; j++)
                     {
-                        if (!(_channels[j] as IHaveRFilters).Filters[i].FilterEquals((_channels[0] as IHaveRFilters).Filters[i]))
+                        if (!(_channels[j].GetRoomRObject() as IHaveRFilters).Filters[i].Equals((_channels[0].GetRoomRObject() as IHaveRFilters).Filters[i]))
                         {
                             return true;
                         }
@@ -1371,7 +1371,7 @@ namespace PropertyChannels.ViewModel
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    for (int i = 0; i < (_channels[0] as IHaveRFilters).Filters.Count; i++)
+                    for (int i = 0; i < (_channels[0].GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                     {
                         (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = GroupID;
                         (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = ChannelName;
@@ -1853,7 +1853,7 @@ namespace PropertyChannels.ViewModel
             // channel's name, so it only opens for a single channel.
             if (_propertyType == EPropertyType.Single)
             {
-                OutputReferencesDlg outputRefs = new OutputReferencesDlg(KernelMgr, Kernel, PhysicalRoom, PhysicalRoom.GetLogicalComponent((Reference?.GetRoomRObject() as IRBaseObj).ChannelName));
+                OutputReferencesDlg outputRefs = new OutputReferencesDlg(KernelMgr, Kernel, PhysicalRoom, PhysicalRoom.GetLogicalComponent((Reference?.GetRoomRObject() as IRChannel).ChannelName));
                 outputRefs.ShowDialog();
             }
         }
@@ -1912,7 +1912,7 @@ namespace PropertyChannels.ViewModel
             // Delivery ID 0 is the Connector entry. SelectedChannelDelivery maps a null selection
             // back to 0.
             _channelDeliveryList.Add(new ChannelDelivery(0, "Connector"));
-            List<uint> uiComponentIDs = PhysicalRoom.GetChannelsForSourceOrDeliveryRouting(Reference.ModelID, Subroom.ID);
+            List<uint> uiComponentIDs = PhysicalRoom.GetChannelsForSourceOrDeliveryRouting(Reference.ID, Subroom.ID);
             if (Settings.Default.ListFilter == EListFilterType.Remove)
             {
                 // In Remove filter mode, channels already taken by other deliveries are dropped.

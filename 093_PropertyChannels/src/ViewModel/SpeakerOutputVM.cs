@@ -135,12 +135,12 @@ namespace PropertyChannels.ViewModel
         {
             if (e.NewItems != null)
             {
-                foreach (CSpeakerOutput chSpeaker in e.NewItems)
+                foreach (CSpeakerOutput chSpeaker in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                     chSpeaker.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
             }
             if (e.OldItems != null)
             {
-                foreach (CSpeakerOutput chSpeaker in e.OldItems)
+                foreach (CSpeakerOutput chSpeaker in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                     chSpeaker.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
             }
         }
@@ -820,7 +820,7 @@ namespace PropertyChannels.ViewModel
             {
                 bool firstValueSelected = true;
                 decimal tempValue = 0;
-                foreach (CEQBand band in (Reference?.GetRoomRObject() as CSpeakerOutput).GraphicEqualizer.EQBands)
+                foreach (CEQBand band in (Reference?.GetRoomRObject() as CSpeakerOutput).GraphicEqualizer.EQBand)
                 {
                     // The flag is reset for each band so that the first channel's value for this
                     // band becomes the baseline.
@@ -829,10 +829,10 @@ namespace PropertyChannels.ViewModel
                     {
                         if (firstValueSelected)
                         {
-                            tempValue = ((IHaveRGraphicEqualizer)channelRef).GraphicEqualizer.EQBands[(int)band.ID].EqFilter;
+                            tempValue = ((IHaveRGraphicEqualizer)channelRef).GraphicEqualizer.EQBand[(int)band.ID].EqFilter;
                             firstValueSelected = false;
                         }
-                        if (((IHaveRGraphicEqualizer)channelRef).GraphicEqualizer.EQBands[(int)band.ID].EqFilter != tempValue) return true;
+                        if (((IHaveRGraphicEqualizer)channelRef).GraphicEqualizer.EQBand[(int)band.ID].EqFilter != tempValue) return true;
                     }
                 }
                 return false;
@@ -870,7 +870,7 @@ namespace PropertyChannels.ViewModel
                 // many filters.
                 for (int i = 0; i < (Reference?.GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                     for (int n = 1; n < _channels.Count; n++)
-                        if (!(_channels[n] as IHaveRFilters).Filters[i].FilterEquals((_channels[0] as IHaveRFilters).Filters[i])) return true;
+                        if (!(_channels[n].GetRoomRObject() as IHaveRFilters).Filters[i].Equals((_channels[0].GetRoomRObject() as IHaveRFilters).Filters[i])) return true;
                 return false;
             }
         }
@@ -1024,7 +1024,7 @@ namespace PropertyChannels.ViewModel
                 {
                     base.Reference.GroupID = GroupID;
                     base.Reference.GroupName = ChannelName;
-                    for (int i = 0; i < (_channels[0] as IHaveRFilters).Filters.Count; i++)
+                    for (int i = 0; i < (_channels[0].GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                     {
                         (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupID = GroupID;
                         (Reference?.GetRoomRObject() as IHaveRFilters).Filters[i].GroupName = ChannelName;
@@ -1350,7 +1350,7 @@ namespace PropertyChannels.ViewModel
             if (_propertyType == EPropertyType.Single)
             {
                 // The logical component is looked up by the reference's channel name.
-                var dialog = new ModelDialogs.View.OutputReferencesDlg(KernelMgr, Kernel, PhysicalRoom, PhysicalRoom.GetLogicalComponent(((IRBaseObj)Reference).ChannelName));
+                var dialog = new ModelDialogs.View.OutputReferencesDlg(KernelMgr, Kernel, PhysicalRoom, PhysicalRoom.GetLogicalComponent(((IRChannel)Reference.GetRoomRObject()).ChannelName));
                 dialog.ShowDialog();
             }
         }
