@@ -636,7 +636,7 @@ namespace PropertyChannels.ViewModel
                     // A filter counts as active only when it has a type other than NONE and its
                     // Enable byte equals 1. Only the reference's filters are checked, not those of
                     // the other channels.
-                    if (filter.FilterType != ERFilterType.NONE && filter.Enable == 1)
+                    if (filter.FilterType != (byte)RoomRWrappers.Enumerations.EFilterType.None && filter.Enable == 1)
                         return EActiveState.On;
                 }
                 return EActiveState.Off;

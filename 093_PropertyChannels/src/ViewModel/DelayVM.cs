@@ -372,7 +372,7 @@ namespace PropertyChannels.ViewModel
         {
             get 
             {
-                if (this._propertyBase.RoutableType == ERoutableType.HuddleProcAudioBlock)
+                if (this._propertyBase.RoutableType == ERoutableType.HuddleProcBlock)
                     return new decimal(100000, 0, 0, false, ((byte)(3))); 
                 return new decimal(250000, 0, 0, false, ((byte)(3))); 
             }

@@ -966,7 +966,7 @@ namespace PropertyChannels.ViewModel
                 {
                     (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = GroupID;
                     (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = ChannelName;
-                    (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData((Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, EffectOnAllChannels: true, EffectWholeCubicle: true);
+                    (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData((Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
                     (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = string.Empty;
                     (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = 0;
                 }
@@ -975,7 +975,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (CHuddleOutput c in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    (c.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData((Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, EffectOnAllChannels: true, EffectWholeCubicle: true);
+                    (c as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData((Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
                 }
             }
             RaisePropertyChanged("EqFilterIndeterminate");
@@ -1064,7 +1064,7 @@ namespace PropertyChannels.ViewModel
                 {
                     (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupID = GroupID;
                     (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupName = ChannelName;
-                    (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.SetPayloadData((Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Payload, EffectOnAllChannels: true, EffectWholeCubicle: true);
+                    (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.SetPayloadData((Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Payload, true, true);
                     (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupName = string.Empty;
                     (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupID = 0;
                 }
@@ -1073,7 +1073,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (CHuddleOutput c in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    (c.GetRoomRObject() as IHaveRLimiter).Limiter.SetPayloadData((Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Payload, EffectOnAllChannels: true, EffectWholeCubicle: true);
+                    (c as IHaveRLimiter).Limiter.SetPayloadData((Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Payload, true, true);
                 }
             }
             RaisePropertyChanged("LimiterIndeterminate");

@@ -12,6 +12,7 @@ using System.ComponentModel;
 using Model;
 using PropertyChannels.View;
 using RmrProtocol_V10;
+using OutRefCrosspoint = RoomRWrappers.OutRefCrosspoint;
 
 #region Implementation Notes
 
@@ -137,7 +138,7 @@ namespace PropertyChannels.ViewModel
 			foreach (OutputReferenceProps item in wOutputRefs)
 			{
 				// Set the Default Reference
-				if (item.OutputRefType == EOutputRefType.Default)
+				if (item.OutputRefType == Utahsystem.OutputRefType.OutputRefType_ReferenceBased)
 				{
 					// If several Default references exist, the last one in the list wins. If there
 					// are none, the field stays null and the default section is hidden.
@@ -145,7 +146,7 @@ namespace PropertyChannels.ViewModel
 				}
 
 				// Set the Bulid List of Custom ReferenceProps to create VM
-				if (item.OutputRefType == EOutputRefType.Custom)
+				if (item.OutputRefType == Utahsystem.OutputRefType.OutputRefType_Custom)
 				{
 					// Every custom reference gets the same candidate list instance.
 					tempRefsVMs.Add(new OutputReferenceVM(item, exclusionListCandidates, this.IsReadOnly));
@@ -199,7 +200,7 @@ namespace PropertyChannels.ViewModel
 			get { return _resourceList; }
 		}
 
-        public EOutputRefType OutputRefType
+        public Utahsystem.OutputRefType OutputRefType
         {
             get { return WOutputRef.OutputRefType; }
         }
@@ -238,7 +239,7 @@ namespace PropertyChannels.ViewModel
 			_exclusonListCandidates = exclusonListCandidates;
             _resourceList = new ObservableCollection<ExcludeResourceVM>();
 			this._isReadOnly = isReadOnly;
-		    if (WOutputRef.OutputRefType == EOutputRefType.Custom)
+		    if (WOutputRef.OutputRefType == Utahsystem.OutputRefType.OutputRefType_Custom)
 		    {
 		        // IDs are copied out so the Contains check below compares plain uints against
 		        // candidate IDs.
@@ -271,7 +272,7 @@ namespace PropertyChannels.ViewModel
 
 		protected override void Dispose(bool disposing)
 		{
-			if (WOutputRef.OutputRefType == EOutputRefType.Custom) WOutputRef.ExclusionList.CollectionChanged -= new NotifyCollectionChangedEventHandler(ExclusionList_CollectionChanged);
+			if (WOutputRef.OutputRefType == Utahsystem.OutputRefType.OutputRefType_Custom) WOutputRef.ExclusionList.CollectionChanged -= new NotifyCollectionChangedEventHandler(ExclusionList_CollectionChanged);
 
 			foreach (ExcludeResourceVM item in _resourceList) 
 			{
@@ -353,7 +354,7 @@ namespace PropertyChannels.ViewModel
 						// is set to true again.
 						if (!ExclusionList.Contains(vm.RoutableResource.ID))
 						{
-							WOutputRef.AddExclusionListItem(vm.RoutableResource.ID, vm.RoutableResource.RoutableType);
+							WOutputRef.AddExclusionListItem(vm.RoutableResource.ID, (Utahsystem.RoutableType)vm.RoutableResource.RoutableType);
 						}
 					}
 					else
@@ -455,9 +456,9 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         public int Compare(OutputReferenceVM x, OutputReferenceVM y)
         {
-            if (x.OutputRefType == EOutputRefType.Default)
+            if (x.OutputRefType == Utahsystem.OutputRefType.OutputRefType_ReferenceBased)
                 return -1;
-            else if (y.OutputRefType == EOutputRefType.Default)
+            else if (y.OutputRefType == Utahsystem.OutputRefType.OutputRefType_ReferenceBased)
                 return 1;
             // String.Compare is culture-sensitive and places a null Name before any non-null Name.
             return String.Compare(x.Name, y.Name);

@@ -1913,7 +1913,7 @@ namespace PropertyChannels.ViewModel
             // back to 0.
             _channelDeliveryList.Add(new ChannelDelivery(0, "Connector"));
             List<uint> uiComponentIDs = PhysicalRoom.GetChannelsForSourceOrDeliveryRouting(Reference.ID, Subroom.ID);
-            if (Settings.Default.ListFilter == EListFilterType.Remove)
+            if (Settings.Default.ListFilter == EListFilterType.Available)
             {
                 // In Remove filter mode, channels already taken by other deliveries are dropped.
                 // The current ChannelDeliveryID is passed in, so the current selection stays in
