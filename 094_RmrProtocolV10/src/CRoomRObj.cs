@@ -180,6 +180,33 @@ namespace RmrProtocol_V10
         private UInt32 _ModelID;
 
         /// <summary>
+        /// The channel group an object's settings were last written for (093's group write tags
+        /// the reference's blocks with it); a class that declares GroupID or GroupName as a
+        /// property keeps it there, so it travels in the payload.
+        /// </summary>
+        public UInt32 GroupID
+        {
+            get { return _Values.ContainsKey("GroupID") ? (UInt32)_Values["GroupID"] : _GroupID; }
+            set
+            {
+                if (_Values.ContainsKey("GroupID")) { Set("GroupID", value); } else { _GroupID = value; }
+            }
+        }
+
+        private UInt32 _GroupID;
+
+        public String GroupName
+        {
+            get { return _Values.ContainsKey("GroupName") ? (String)_Values["GroupName"] : _GroupName; }
+            set
+            {
+                if (_Values.ContainsKey("GroupName")) { Set("GroupName", value); } else { _GroupName = value; }
+            }
+        }
+
+        private String _GroupName = String.Empty;
+
+        /// <summary>
         /// A channel's name is its Name property.
         /// </summary>
         public String ChannelName
@@ -194,16 +221,13 @@ namespace RmrProtocol_V10
             set { _LocationID = value; OnPropertyChanged("LocationID"); }
         }
 
-        /// <summary>
-        /// The group a panel stamps on the object while it writes it once for the whole group;
-        /// empty and 0 otherwise.
-        /// </summary>
-        public String GroupName { get; set; } = String.Empty;
+        #endregion
 
-        public UInt32 GroupID { get; set; }
+        #region Base Protocol
 
         /// <summary>
-        /// The object's payload as GetPayloadData gives it.
+        /// The object's payload as GetPayloadData makes it; SetPayloadData copies it onto another
+        /// object of the same kind.
         /// </summary>
         public C1Packet.SPayload Payload
         {
@@ -214,10 +238,6 @@ namespace RmrProtocol_V10
                 return payload;
             }
         }
-
-        #endregion
-
-        #region Base Protocol
 
         public virtual void SetDefaultValues()
         {
