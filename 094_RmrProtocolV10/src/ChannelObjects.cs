@@ -60,9 +60,26 @@ namespace RmrProtocol_V10
         {
             Child<CGate>("Gate");
             Child<CNoiseCancellation>("NoiseCancellation");
+            Property<Byte>("HDEchoCancelMode", 0x00093001, 0);
+            Property<Decimal>("RefGain", 0x00030022, 0m);
         }
 
         public CGate Gate { get { return GetChild<CGate>("Gate"); } set { SetChild("Gate", value); } }
+
+        // 093_PropertyChannels: the HD echo canceller's mono or stereo mode (the property ID is
+        // the project's own)
+        public Byte HDEchoCancelMode
+        {
+            get { return Get<Byte>("HDEchoCancelMode"); }
+            set { Set("HDEchoCancelMode", value); }
+        }
+
+        // 093_PropertyChannels: the HD echo canceller's reference gain, as the CT2 beamformer's
+        public Decimal RefGain
+        {
+            get { return Get<Decimal>("RefGain"); }
+            set { Set("RefGain", value); }
+        }
 
         public CNoiseCancellation NoiseCancellation { get { return GetChild<CNoiseCancellation>("NoiseCancellation"); } set { SetChild("NoiseCancellation", value); } }
 

@@ -132,6 +132,7 @@ namespace RmrProtocol_V10
             Property<Decimal>("GainMin", 0x00030003, 0m);
             Child<CGate>("Gate");
             Property<Byte>("HDEchoCancelEnable", 0x0003000B, 0);
+            Property<Byte>("HDEchoCancelMode", 0x00093001, 0);
             Property<Decimal>("HoldTime", 0x0003001A, 0m);
             Property<Byte>("LastBeamOn", 0x0003001B, 0);
             Property<Byte>("MaxActiveBeams", 0x0003001C, 0);
@@ -303,6 +304,14 @@ namespace RmrProtocol_V10
             set { Set("NonLinearProcessing", value); }
         }
 
+        // 093_PropertyChannels: the HD echo canceller's mono or stereo mode (the property ID is
+        // the project's own)
+        public Byte HDEchoCancelMode
+        {
+            get { return Get<Byte>("HDEchoCancelMode"); }
+            set { Set("HDEchoCancelMode", value); }
+        }
+
         public Decimal OffAttenuation
         {
             get { return Get<Decimal>("OffAttenuation"); }
@@ -453,6 +462,15 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Property<Decimal>("RefGain", 0x00030022, 0m);
+            Property<Byte>("HDEchoCancelMode", 0x00093001, 0);
+        }
+
+        // 093_PropertyChannels: the HD echo canceller's mono or stereo mode (the property ID is
+        // the project's own)
+        public Byte HDEchoCancelMode
+        {
+            get { return Get<Byte>("HDEchoCancelMode"); }
+            set { Set("HDEchoCancelMode", value); }
         }
 
         public Decimal RefGain

@@ -22,6 +22,7 @@ namespace RmrProtocol_V10
             // 051_VellaRel: what the file up-converter reads and converts.
             Child<CCompressor>("Compressor");
             Property<bool>("LineInput", 0x00050001, false);
+            Property<Decimal>("RefGain", 0x00030022, 0m);
         }
 
         // 050_FileAudit: whether the microphone input takes a line-level source, which its audit
@@ -30,6 +31,13 @@ namespace RmrProtocol_V10
         {
             get { return Get<bool>("LineInput"); }
             set { Set("LineInput", value); }
+        }
+
+        // 093_PropertyChannels: the echo canceller's reference gain, as the huddle microphone's
+        public Decimal RefGain
+        {
+            get { return Get<Decimal>("RefGain"); }
+            set { Set("RefGain", value); }
         }
 
         public Decimal Gain

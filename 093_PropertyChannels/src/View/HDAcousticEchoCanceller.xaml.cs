@@ -1,5 +1,4 @@
 using Model;
-using Model.Inventory;
 using PropertyChannels.Interfaces;
 using System;
 using System.Windows;

@@ -1,4 +1,5 @@
 using Common;
+using Common.Interfaces;
 using PropertyChannels.Enumerations;
 using PropertyChannels.Helpers;
 using PropertyChannels.Interfaces;
@@ -8,6 +9,7 @@ using RmrProtocol_V10;
 using System;
 using System.Collections.Specialized;
 using System.ComponentModel;
+using System.Linq;
 using System.Threading;
 using System.Windows;
 using System.Windows.Documents;
@@ -78,7 +80,7 @@ namespace PropertyChannels.ViewModel
 
             if (AreMetersAvailable)
             {
-                (Reference as IHaveREchoCanceller).AECMetersEnable = true;
+                (Reference as RoomRWrappers.Interfaces.IHaveWEchoCanceller).AECMetersEnable = true;
             }
 
 			// Must run after the meter enable above, because it reads AreMetersAvailable to decide
@@ -143,7 +145,7 @@ namespace PropertyChannels.ViewModel
 		{
             if (AreMetersAvailable)
             {
-                (Reference as IHaveREchoCanceller).AECMetersEnable = false;
+                (Reference as RoomRWrappers.Interfaces.IHaveWEchoCanceller).AECMetersEnable = false;
             }
 
 			_propertyBase.PropertyChanged -= new PropertyChangedEventHandler(_automaticGainControl_PropertyChanged);
@@ -277,7 +279,7 @@ namespace PropertyChannels.ViewModel
 		/// </summary>
 		private void SetPreGainMeterRange()
 		{
-            decimal coarseGain = (decimal)(Reference as IRMicrophone).CoarseGain;
+            decimal coarseGain = (decimal)(Reference?.GetRoomRObject() as IRMicrophone).CoarseGain;
             PreGainMeterMinValue = MinMeterOffset - ((decimal)coarseGain);
             PreGainMeterMaxValue = MaxMeterOffset - ((decimal)coarseGain);
 
@@ -285,7 +287,7 @@ namespace PropertyChannels.ViewModel
             // empty.
             if (!AreMetersAvailable)
             {
-                (Reference as IHaveREchoCanceller).PreGainMeter.Level = PreGainMeterMinValue;
+                (Reference as RoomRWrappers.Interfaces.IHaveWEchoCanceller).PreGainMeter.Level = PreGainMeterMinValue;
             }
 		}
 
@@ -306,7 +308,7 @@ namespace PropertyChannels.ViewModel
 				{
 					// Group edits go once through Reference, tagged with the group. Auto-apply
 					// writes to every channel. Otherwise only Reference changes.
-					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.eOff))
+					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
 					{
 						SetGroupEchoCancelEnable(value);
 					}
@@ -327,17 +329,17 @@ namespace PropertyChannels.ViewModel
 
 		private bool? RefEchoCancelEnable()
 		{
-			return Helpers.Common.ByteToBool((Reference as IHaveREchoCanceller).EchoCancelEnable);
+			return Helpers.Common.ByteToBool((Reference?.GetRoomRObject() as IHaveREchoCanceller).EchoCancelEnable);
 		}
 
 		private void SetReferenceEchoCancelEnable(bool? value)
 		{
-			(Reference as IHaveREchoCanceller).EchoCancelEnable = Helpers.Common.BoolToByte(value);
+			(Reference?.GetRoomRObject() as IHaveREchoCanceller).EchoCancelEnable = Helpers.Common.BoolToByte(value);
 		}
 
 		private void SetCommonEchoCancelEnable(bool? value)
 		{
-			foreach (IHaveREchoCanceller channel in _channels)
+			foreach (IHaveREchoCanceller channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				channel.EchoCancelEnable = Helpers.Common.BoolToByte(value);
 			}
@@ -352,7 +354,7 @@ namespace PropertyChannels.ViewModel
 		{
 			Reference.GroupID = GroupID;
 			Reference.GroupName = Name;
-			(Reference as IHaveREchoCanceller).EchoCancelEnable = Helpers.Common.BoolToByte(value);
+			(Reference?.GetRoomRObject() as IHaveREchoCanceller).EchoCancelEnable = Helpers.Common.BoolToByte(value);
 			Reference.GroupName = string.Empty;
 			Reference.GroupID = 0;
 		}
@@ -371,7 +373,7 @@ namespace PropertyChannels.ViewModel
 			bool isFirstChannel = true;
 			byte firstValue = 0;
 
-			foreach (IHaveREchoCanceller channel in _channels)
+			foreach (IHaveREchoCanceller channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				if (isFirstChannel == true)
 				{
@@ -397,7 +399,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (_remoteChange == false)
 				{
-					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.eOff))
+					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
 					{
 						SetGroupPushToTalkEnable(value);
 					}
@@ -416,18 +418,18 @@ namespace PropertyChannels.ViewModel
 
 		private bool? RefPushToTalkEnable()
 		{
-			return Helpers.Common.ByteToBool((Reference as IHaveREchoCanceller).PushToTalkEnable);
+			return Helpers.Common.ByteToBool((Reference?.GetRoomRObject() as IHaveREchoCanceller).PushToTalkEnable);
 		}
 
 		private void SetReferencePushToTalkEnable(bool? value)
 		{
-			(Reference as IHaveREchoCanceller).PushToTalkEnable = Helpers.Common.BoolToByte(value);
+			(Reference?.GetRoomRObject() as IHaveREchoCanceller).PushToTalkEnable = Helpers.Common.BoolToByte(value);
 		}
 
 		private void SetCommonPushToTalkEnable(bool? value)
 		{
 			byte pttEnable = Helpers.Common.BoolToByte(value);
-			foreach (IHaveREchoCanceller channel in _channels)
+			foreach (IHaveREchoCanceller channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				channel.PushToTalkEnable = pttEnable;
 			}
@@ -437,7 +439,7 @@ namespace PropertyChannels.ViewModel
 		{
 			Reference.GroupID = GroupID;
 			Reference.GroupName = Name;
-			(Reference as IHaveREchoCanceller).PushToTalkEnable = Helpers.Common.BoolToByte(value);
+			(Reference?.GetRoomRObject() as IHaveREchoCanceller).PushToTalkEnable = Helpers.Common.BoolToByte(value);
 			Reference.GroupName = string.Empty;
 			Reference.GroupID = 0;
 		}
@@ -452,7 +454,7 @@ namespace PropertyChannels.ViewModel
 			bool isFirstChannel = true;
 			byte firstValue = 0;
 
-			foreach (IHaveREchoCanceller channel in _channels)
+			foreach (IHaveREchoCanceller channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				if (isFirstChannel == true)
 				{
@@ -476,7 +478,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (_remoteChange == false)
 				{
-					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.eOff))
+					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
 					{
 						SetGroupPushToTalkThreshold(value);
 					}
@@ -495,17 +497,17 @@ namespace PropertyChannels.ViewModel
 
 		private decimal RefPushToTalkThreshold()
 		{
-			return (Reference as IHaveREchoCanceller).PushToTalkThreshold;
+			return (Reference?.GetRoomRObject() as IHaveREchoCanceller).PushToTalkThreshold;
 		}
 
 		private void SetReferencePushToTalkThreshold(decimal value)
 		{
-			(Reference as IHaveREchoCanceller).PushToTalkThreshold = value;
+			(Reference?.GetRoomRObject() as IHaveREchoCanceller).PushToTalkThreshold = value;
 		}
 
 		private void SetCommonPushToTalkThreshold(decimal value)
 		{
-			foreach (IHaveREchoCanceller channel in _channels)
+			foreach (IHaveREchoCanceller channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				channel.PushToTalkThreshold = value;
 			}
@@ -515,7 +517,7 @@ namespace PropertyChannels.ViewModel
 		{
 			Reference.GroupID = GroupID;
 			Reference.GroupName = Name;
-			(Reference as IHaveREchoCanceller).PushToTalkThreshold = value;
+			(Reference?.GetRoomRObject() as IHaveREchoCanceller).PushToTalkThreshold = value;
 			Reference.GroupName = string.Empty;
 			Reference.GroupID = 0;
 		}
@@ -547,7 +549,7 @@ namespace PropertyChannels.ViewModel
 			bool isFirstChannel = true;
 			decimal firstValue = 0;
 
-			foreach (IHaveREchoCanceller channel in _channels)
+			foreach (IHaveREchoCanceller channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				if (isFirstChannel == true)
 				{
@@ -573,7 +575,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (_remoteChange == false)
 				{
-					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.eOff))
+					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
 					{
 						SetGroupNonLinearProcessing(value);
 					}
@@ -592,17 +594,17 @@ namespace PropertyChannels.ViewModel
 
 		private byte RefNonLinearProcessing()
 		{
-			return (Reference as IHaveREchoCanceller).NonLinearProcessing;
+			return (Reference?.GetRoomRObject() as IHaveREchoCanceller).NonLinearProcessing;
 		}
 
 		private void SetReferenceNonLinearProcessing(byte value)
 		{
-			(Reference as IHaveREchoCanceller).NonLinearProcessing = value;
+			(Reference?.GetRoomRObject() as IHaveREchoCanceller).NonLinearProcessing = value;
 		}
 
 		private void SetCommonNonLinearProcessing(byte value)
 		{
-			foreach (IHaveREchoCanceller channel in _channels)
+			foreach (IHaveREchoCanceller channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				channel.NonLinearProcessing = value;
 			}
@@ -612,7 +614,7 @@ namespace PropertyChannels.ViewModel
 		{
 			Reference.GroupID = GroupID;
 			Reference.GroupName = Name;
-			(Reference as IHaveREchoCanceller).NonLinearProcessing = value;
+			(Reference?.GetRoomRObject() as IHaveREchoCanceller).NonLinearProcessing = value;
 			Reference.GroupName = string.Empty;
 			Reference.GroupID = 0;
 		}
@@ -669,7 +671,7 @@ namespace PropertyChannels.ViewModel
 			bool isFirstChannel = true;
 			byte firstValue = 0;
 
-			foreach (IHaveREchoCanceller channel in _channels)
+			foreach (IHaveREchoCanceller channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				if (isFirstChannel == true)
 				{
@@ -719,7 +721,7 @@ namespace PropertyChannels.ViewModel
 		{
 			get
 			{
-				return (Reference as IHaveREchoCanceller).PTTPreGainMeter.Level;
+				return (Reference as RoomRWrappers.Interfaces.IHaveWEchoCanceller).PTTPreGainMeter.Level;
 			}
 		}
 
@@ -769,7 +771,7 @@ namespace PropertyChannels.ViewModel
 		{
 			get
 			{
-				return (Reference as IHaveREchoCanceller).ERLEMeter.Level;
+				return (Reference as RoomRWrappers.Interfaces.IHaveWEchoCanceller).ERLEMeter.Level;
 			}
 		}
 
@@ -777,7 +779,7 @@ namespace PropertyChannels.ViewModel
 		{
 			get
 			{
-				return (Reference as IHaveREchoCanceller).ERLMeter.Level;
+				return (Reference as RoomRWrappers.Interfaces.IHaveWEchoCanceller).ERLMeter.Level;
 			}
 		}
 
@@ -786,7 +788,7 @@ namespace PropertyChannels.ViewModel
 			get
 			{
 				// Sum of the two meter levels. Example: ERL 10 and ERLE 15 give 25.
-				return (Reference as IHaveREchoCanceller).ERLMeter.Level + (Reference as IHaveREchoCanceller).ERLEMeter.Level;
+				return (Reference as RoomRWrappers.Interfaces.IHaveWEchoCanceller).ERLMeter.Level + (Reference as RoomRWrappers.Interfaces.IHaveWEchoCanceller).ERLEMeter.Level;
 			}
 		}
 		#endregion
@@ -808,7 +810,7 @@ namespace PropertyChannels.ViewModel
                     }
                     refGainLastSent = DateTime.Now;
 
-                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.eOff))
+                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
                     {
                         SetGroupRefGain(value);
                     }
@@ -827,7 +829,7 @@ namespace PropertyChannels.ViewModel
 
 		private short RefRefGain()
 		{
-            return (Reference as IHaveREchoCanceller).RefGain;
+            return (short)(Reference?.GetRoomRObject() as IHaveREchoCanceller).RefGain;
 		}
 
         TimeSpan refGainMinElapsed = new TimeSpan(0, 0, 0, 0, 400);
@@ -839,12 +841,12 @@ namespace PropertyChannels.ViewModel
 
 		private void SetReferenceRefGain(short value)
 		{
-			(Reference as IHaveREchoCanceller).RefGain = value;
+			(Reference?.GetRoomRObject() as IHaveREchoCanceller).RefGain = value;
 		}
 
 		private void SetCommonRefGain(short value)
 		{
-			foreach (IHaveREchoCanceller channel in _channels)
+			foreach (IHaveREchoCanceller channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				channel.RefGain = value;
 			}
@@ -854,7 +856,7 @@ namespace PropertyChannels.ViewModel
 		{
 			Reference.GroupID = GroupID;
 			Reference.GroupName = Name;
-			(Reference as IHaveREchoCanceller).RefGain = value;
+			(Reference?.GetRoomRObject() as IHaveREchoCanceller).RefGain = value;
 			Reference.GroupName = string.Empty;
 			Reference.GroupID = 0;
 		}
@@ -869,7 +871,7 @@ namespace PropertyChannels.ViewModel
 			bool isFirstChannel = true;
 			short firstValue = 0;
 
-			foreach (IHaveREchoCanceller channel in _channels)
+			foreach (IHaveREchoCanceller channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				if (isFirstChannel == true)
 				{
@@ -909,7 +911,7 @@ namespace PropertyChannels.ViewModel
 		/// </summary>
 		public bool IsReferenceGainAvailable
 		{
-			get { return EditMode != EEditMode.eMulti; }
+			get { return EditMode != EEditMode.MULTI_MIC_SELECT; }
 		}
 		#endregion
 
@@ -936,9 +938,9 @@ namespace PropertyChannels.ViewModel
 		/// </summary>
 		private void ExecuteApplyRefEchoCancelEnableCommand(object e)
 		{
-			foreach (IHaveREchoCanceller channel in _channels)
+			foreach (IHaveREchoCanceller channel in _channels.Select(p => p.GetRoomRObject()))
 			{
-				var aec = Reference as IHaveREchoCanceller;
+				var aec = Reference?.GetRoomRObject() as IHaveREchoCanceller;
 
 				channel.EchoCancelEnable = aec.EchoCancelEnable;
 			}
@@ -969,9 +971,9 @@ namespace PropertyChannels.ViewModel
 
 		private void ExecuteApplyRefNonLinearProcessingCommand(object e)
 		{
-			foreach (IHaveREchoCanceller channel in _channels)
+			foreach (IHaveREchoCanceller channel in _channels.Select(p => p.GetRoomRObject()))
 			{
-				var aec = Reference as IHaveREchoCanceller;
+				var aec = Reference?.GetRoomRObject() as IHaveREchoCanceller;
 
 				channel.NonLinearProcessing = aec.NonLinearProcessing;
 			}
@@ -1000,9 +1002,9 @@ namespace PropertyChannels.ViewModel
 
 		private void ExecuteApplyRefPushToTalkEnableCommand(object e)
 		{
-			foreach (IHaveREchoCanceller channel in _channels)
+			foreach (IHaveREchoCanceller channel in _channels.Select(p => p.GetRoomRObject()))
 			{
-				var aec = Reference as IHaveREchoCanceller;
+				var aec = Reference?.GetRoomRObject() as IHaveREchoCanceller;
 
 				channel.PushToTalkEnable = aec.PushToTalkEnable;
 			}
@@ -1031,9 +1033,9 @@ namespace PropertyChannels.ViewModel
 
 		private void ExecuteApplyRefPushToTalkThresholdCommand(object e)
 		{
-			foreach (IHaveREchoCanceller channel in _channels)
+			foreach (IHaveREchoCanceller channel in _channels.Select(p => p.GetRoomRObject()))
 			{
-				var aec = Reference as IHaveREchoCanceller;
+				var aec = Reference?.GetRoomRObject() as IHaveREchoCanceller;
 
 				channel.PushToTalkThreshold = aec.PushToTalkThreshold;
 			}
@@ -1062,9 +1064,9 @@ namespace PropertyChannels.ViewModel
 
 		private void ExecuteApplyRefReferenceGainCommand(object e)
 		{
-			foreach (IHaveREchoCanceller channel in _channels)
+			foreach (IHaveREchoCanceller channel in _channels.Select(p => p.GetRoomRObject()))
 			{
-				var aec = Reference as IHaveREchoCanceller;
+				var aec = Reference?.GetRoomRObject() as IHaveREchoCanceller;
 
 				channel.RefGain = aec.RefGain;
 			}

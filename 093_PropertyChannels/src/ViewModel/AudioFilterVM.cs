@@ -8,6 +8,7 @@ using RmrProtocol_V10;
 using System;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
+using System.Linq;
 using System.ComponentModel;
 using System.Threading;
 using System.Windows;
@@ -455,7 +456,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (IWPropertyChannel channel in _channels)
                 {
-                    (((IHaveRFilters)channel).Filters[nFilter]).SetPayloadData(((Reference as IHaveRFilters).Filters[nFilter]).Payload);
+                    (((IHaveRFilters)channel).Filters[nFilter]).SetPayloadData(((Reference?.GetRoomRObject() as IHaveRFilters).Filters[nFilter]).Payload);
                 }
             }
             SetIndeterminates();
@@ -469,7 +470,7 @@ namespace PropertyChannels.ViewModel
             {
                 // Assumes every channel has at least as many filters as the reference channel.
                 // Channels are compared with channel 0, not with the reference channel.
-                for (int i = 0; i < (Reference as IHaveRFilters).Filters.Count; i++)
+                for (int i = 0; i < (Reference?.GetRoomRObject() as IHaveRFilters).Filters.Count; i++)
                 {
                     bool isDifferent = false;
                     for (int j = 1; j < _channels.Count; j++)
@@ -527,7 +528,7 @@ namespace PropertyChannels.ViewModel
         {
             if (e.NewItems != null)
             {
-                foreach (IHaveRFilters haveRFilters in e.NewItems)
+                foreach (IHaveRFilters haveRFilters in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     FilterGroupVM grpVM = new FilterGroupVM(_propertyBase, haveRFilters, Graph, IsAutoApply, EditMode);
                     FilterGroups.Add(grpVM);
@@ -535,7 +536,7 @@ namespace PropertyChannels.ViewModel
             }
             if (e.OldItems != null)
             {
-                foreach (IHaveRFilters haveRFilters in e.OldItems)
+                foreach (IHaveRFilters haveRFilters in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     // Breaks right after Remove, because continuing to enumerate a collection that
                     // has just changed would throw.

@@ -52,7 +52,7 @@ namespace PropertyChannels.ViewModel
             // are skipped, so this collection can be shorter than _channels.
             foreach (IWPropertyChannel channel in _channels)
             {
-                IHaveRAutomaticGainControl haveRAutomaticGainControl = channel as IHaveRAutomaticGainControl;
+                IHaveRAutomaticGainControl haveRAutomaticGainControl = channel?.GetRoomRObject() as IHaveRAutomaticGainControl;
                 if (haveRAutomaticGainControl != null)
                 {
                     _automaticGainControls.Add(haveRAutomaticGainControl.AGC);
@@ -246,7 +246,7 @@ namespace PropertyChannels.ViewModel
                 {
                     // Group edits outside single mode go only through the reference channel,
                     // tagged with the group, and skip the auto-apply choice below.
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Single)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupMaximumGain(value);
                         return;
@@ -271,7 +271,7 @@ namespace PropertyChannels.ViewModel
         {
             // The reference channel must implement IHaveRAutomaticGainControl, otherwise this
             // throws a NullReferenceException.
-            return (Reference as IHaveRAutomaticGainControl).AGC.Gain;
+            return (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Gain;
         }
         /// <summary>
         /// Sets the maximum gain of all channels.  
@@ -288,18 +288,18 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetReferenceMaximumGain(decimal value)
         {
-            (Reference as IHaveRAutomaticGainControl).AGC.Gain = value;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Gain = value;
         }
         /// <summary>
         /// Sets the maximum gain for the group through the reference channel.  
         /// </summary>
         private void SetGroupMaximumGain(decimal value)
         {
-            (Reference as IHaveRAutomaticGainControl).AGC.GroupID = GroupID;
-            (Reference as IHaveRAutomaticGainControl).AGC.GroupName = Name;
-            (Reference as IHaveRAutomaticGainControl).AGC.Gain = value;
-            (Reference as IHaveRAutomaticGainControl).AGC.GroupName = string.Empty;
-            (Reference as IHaveRAutomaticGainControl).AGC.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Gain = value;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupID = 0;
         }
 
         /// <summary>
@@ -405,7 +405,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Single)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupTargetLevel(value);
                         return;
@@ -426,7 +426,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private decimal RefTargetLevel()
         {
-            return (Reference as IHaveRAutomaticGainControl).AGC.Target;
+            return (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Target;
         }
         /// <summary>
         /// Sets the target level of all channels.  
@@ -443,18 +443,18 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetRefrenceTargetLevel(decimal value)
         {
-            (Reference as IHaveRAutomaticGainControl).AGC.Target = value;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Target = value;
         }
         /// <summary>
         /// Sets the target level for the group through the reference channel.  
         /// </summary>
         private void SetGroupTargetLevel(decimal value)
         {
-            (Reference as IHaveRAutomaticGainControl).AGC.GroupID = GroupID;
-            (Reference as IHaveRAutomaticGainControl).AGC.GroupName = Name;
-            (Reference as IHaveRAutomaticGainControl).AGC.Target = value;
-            (Reference as IHaveRAutomaticGainControl).AGC.GroupName = string.Empty;
-            (Reference as IHaveRAutomaticGainControl).AGC.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Target = value;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupID = 0;
         }
 
         /// <summary>
@@ -547,7 +547,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Single)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupResponseTime(value);
                         return;
@@ -568,7 +568,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private ushort RefResponseTime()
         {
-            return (Reference as IHaveRAutomaticGainControl).AGC.Attack;
+            return (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Attack;
         }
         /// <summary>
         /// Sets the response time of all channels.  
@@ -585,18 +585,18 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetReferenceResponseTime(ushort value)
         {
-            (Reference as IHaveRAutomaticGainControl).AGC.Attack = value;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Attack = value;
         }
         /// <summary>
         /// Sets the response time for the group through the reference channel.  
         /// </summary>
         private void SetGroupResponseTime(ushort value)
         {
-            (Reference as IHaveRAutomaticGainControl).AGC.GroupID = GroupID;
-            (Reference as IHaveRAutomaticGainControl).AGC.GroupName = Name;
-            (Reference as IHaveRAutomaticGainControl).AGC.Attack = value;
-            (Reference as IHaveRAutomaticGainControl).AGC.GroupName = string.Empty;
-            (Reference as IHaveRAutomaticGainControl).AGC.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Attack = value;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupID = 0;
         }
 
         /// <summary>
@@ -686,7 +686,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Single)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupThreshold(value);
                         return;
@@ -721,7 +721,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private decimal RefThreshold()
         {
-            decimal value = (Reference as IHaveRAutomaticGainControl).AGC.Threshold;
+            decimal value = (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Threshold;
             return value;
         }
         /// <summary>
@@ -739,18 +739,18 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetReferenceThreshold(decimal value)
         {
-            (Reference as IHaveRAutomaticGainControl).AGC.Threshold = value;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Threshold = value;
         }
         /// <summary>
         /// Sets the threshold for the group through the reference channel.  
         /// </summary>
         private void SetGroupThreshold(decimal value)
         {
-            (Reference as IHaveRAutomaticGainControl).AGC.GroupID = GroupID;
-            (Reference as IHaveRAutomaticGainControl).AGC.GroupName = Name;
-            (Reference as IHaveRAutomaticGainControl).AGC.Threshold = value;
-            (Reference as IHaveRAutomaticGainControl).AGC.GroupName = string.Empty;
-            (Reference as IHaveRAutomaticGainControl).AGC.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Threshold = value;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.GroupID = 0;
         }
 
         /// <summary>
@@ -849,7 +849,7 @@ namespace PropertyChannels.ViewModel
             // channel without an automatic gain control throws InvalidCastException.
             foreach (IWPropertyChannel channel in _channels)
             {
-                ((IHaveRAutomaticGainControl)channel).AGC.Gain = (Reference as IHaveRAutomaticGainControl).AGC.Gain;
+                ((IHaveRAutomaticGainControl)channel).AGC.Gain = (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Gain;
             }
         }
         public bool CanApplyRefMaximumGainCommand(object e)
@@ -877,7 +877,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                ((IHaveRAutomaticGainControl)channel).AGC.Target = (Reference as IHaveRAutomaticGainControl).AGC.Target;
+                ((IHaveRAutomaticGainControl)channel).AGC.Target = (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Target;
             }
         }
         public bool CanApplyRefTargetLevelCommand(object e)
@@ -903,7 +903,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                ((IHaveRAutomaticGainControl)channel).AGC.Attack = (Reference as IHaveRAutomaticGainControl).AGC.Attack;
+                ((IHaveRAutomaticGainControl)channel).AGC.Attack = (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Attack;
             }
         }
         public bool CanApplyRefResponseTimeCommand(object e)
@@ -929,7 +929,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                ((IHaveRAutomaticGainControl)channel).AGC.Threshold = (Reference as IHaveRAutomaticGainControl).AGC.Threshold;
+                ((IHaveRAutomaticGainControl)channel).AGC.Threshold = (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Threshold;
             }
         }
         public bool CanApplyRefThresholdCommand(object e)

@@ -296,7 +296,7 @@ namespace PropertyChannels.ViewModel
                     // writes only through the reference, tagged with the group. Auto-apply writes
                     // to every compressor in the list. Otherwise only the reference channel
                     // changes.
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.InGroupEdit)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGain(value);
                     }
@@ -314,7 +314,7 @@ namespace PropertyChannels.ViewModel
 
         private decimal RefGain()
         {
-            return (Reference as IHaveRCompressor).Compressor.Gain;
+            return (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Gain;
         }
 
         private void SetCommonGain(decimal value)
@@ -327,16 +327,16 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGain(decimal value)
         {
-            (Reference as IHaveRCompressor).Compressor.Gain = value;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Gain = value;
         }
 
         private void SetGroupGain(decimal value)
         {
-            (Reference as IHaveRCompressor).Compressor.GroupName = Name;
-            (Reference as IHaveRCompressor).Compressor.GroupID = GroupID;
-            (Reference as IHaveRCompressor).Compressor.Gain = value;
-            (Reference as IHaveRCompressor).Compressor.GroupName = string.Empty;
-            (Reference as IHaveRCompressor).Compressor.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Gain = value;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = 0;
         }
 
         public decimal Gain_Min
@@ -421,7 +421,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.InGroupEdit)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupEnable(value);
                     }
@@ -442,7 +442,7 @@ namespace PropertyChannels.ViewModel
 
         private Nullable<bool> RefEnable()
         {
-            return PropertyChannels.Helpers.Common.ByteToBool((Reference as IHaveRCompressor).Compressor.Enable);
+            return PropertyChannels.Helpers.Common.ByteToBool((Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Enable);
         }
 
         private void SetCommonEnable(Nullable<bool> value)
@@ -455,16 +455,16 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceEnable(Nullable<bool> value)
         {
-            (Reference as IHaveRCompressor).Compressor.Enable = PropertyChannels.Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Enable = PropertyChannels.Helpers.Common.BoolToByte(value);
         }
 
         private void SetGroupEnable(Nullable<bool> value)
         {
-            (Reference as IHaveRCompressor).Compressor.GroupID = GroupID;
-            (Reference as IHaveRCompressor).Compressor.GroupName = Name;
-            (Reference as IHaveRCompressor).Compressor.Enable = PropertyChannels.Helpers.Common.BoolToByte(value);
-            (Reference as IHaveRCompressor).Compressor.GroupName = string.Empty;
-            (Reference as IHaveRCompressor).Compressor.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Enable = PropertyChannels.Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = 0;
         }
 
         public bool CompressorEnableIndeterminate
@@ -481,7 +481,7 @@ namespace PropertyChannels.ViewModel
             byte value = 0;
             // The foreach casts every channel to IHaveRCompressor. A channel without a compressor
             // throws here, whereas the list built in the initializer just skips such channels.
-            foreach (IHaveRCompressor CompressorChannel in _channels)
+            foreach (IHaveRCompressor CompressorChannel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (firstValue)
                 {
@@ -508,7 +508,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.InGroupEdit)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupCompressorRatio(value);
                     }
@@ -526,7 +526,7 @@ namespace PropertyChannels.ViewModel
 
         private byte RefCompressorRatio()
         {
-            return (Reference as IHaveRCompressor).Compressor.CompressorRatio;
+            return (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.CompressorRatio;
         }
 
         private void SetCommonCompressorRatio(byte value)
@@ -539,16 +539,16 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceCompressorRatio(byte value)
         {
-            (Reference as IHaveRCompressor).Compressor.CompressorRatio = value;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.CompressorRatio = value;
         }
 
         private void SetGroupCompressorRatio(byte value)
         {
-            (Reference as IHaveRCompressor).Compressor.GroupID = GroupID;
-            (Reference as IHaveRCompressor).Compressor.GroupName = Name;
-            (Reference as IHaveRCompressor).Compressor.CompressorRatio = value;
-            (Reference as IHaveRCompressor).Compressor.GroupName = string.Empty;
-            (Reference as IHaveRCompressor).Compressor.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.CompressorRatio = value;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = 0;
         }
 
         public ushort CompressorRatio_Min
@@ -632,7 +632,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.InGroupEdit)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupRelease(value);
                     }
@@ -650,7 +650,7 @@ namespace PropertyChannels.ViewModel
 
         private ushort RefRelease()
         {
-            return (Reference as IHaveRCompressor).Compressor.Release;
+            return (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Release;
         }
 
         private void SetCommonRelease(ushort value)
@@ -663,16 +663,16 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceRelease(ushort value)
         {
-            (Reference as IHaveRCompressor).Compressor.Release = value;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Release = value;
         }
 
         private void SetGroupRelease(ushort value)
         {
-            (Reference as IHaveRCompressor).Compressor.GroupID = GroupID;
-            (Reference as IHaveRCompressor).Compressor.GroupName = Name;
-            (Reference as IHaveRCompressor).Compressor.Release = value;
-            (Reference as IHaveRCompressor).Compressor.GroupName = string.Empty;
-            (Reference as IHaveRCompressor).Compressor.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Release = value;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = 0;
         }
 
         public ushort Release_Min
@@ -755,7 +755,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.InGroupEdit)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupThreshold(value);
                     }
@@ -773,7 +773,7 @@ namespace PropertyChannels.ViewModel
 
         private decimal RefThreshold()
         {
-            return (Reference as IHaveRCompressor).Compressor.Threshold;
+            return (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Threshold;
         }
 
         private void SetCommonThreshold(decimal value)
@@ -786,16 +786,16 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceThreshold(decimal value)
         {
-            (Reference as IHaveRCompressor).Compressor.Threshold = value;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Threshold = value;
         }
 
         private void SetGroupThreshold(decimal value)
         {
-            (Reference as IHaveRCompressor).Compressor.GroupID = GroupID;
-            (Reference as IHaveRCompressor).Compressor.GroupName = Name;
-            (Reference as IHaveRCompressor).Compressor.Threshold = value;
-            (Reference as IHaveRCompressor).Compressor.GroupName = string.Empty;
-            (Reference as IHaveRCompressor).Compressor.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Threshold = value;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = 0;
         }
 
         public decimal Threshold_Min
@@ -878,7 +878,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.InGroupEdit)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupAttack(value);
                     }
@@ -896,7 +896,7 @@ namespace PropertyChannels.ViewModel
 
         private ushort RefAttack()
         {
-            return (Reference as IHaveRCompressor).Compressor.Attack;
+            return (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Attack;
         }
 
         private void SetCommonAttack(ushort value)
@@ -909,16 +909,16 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceAttack(ushort value)
         {
-            (Reference as IHaveRCompressor).Compressor.Attack = value;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Attack = value;
         }
 
         private void SetGroupAttack(ushort value)
         {
-            (Reference as IHaveRCompressor).Compressor.GroupID = GroupID;
-            (Reference as IHaveRCompressor).Compressor.GroupName = Name;
-            (Reference as IHaveRCompressor).Compressor.Attack = value;
-            (Reference as IHaveRCompressor).Compressor.GroupName = string.Empty;
-            (Reference as IHaveRCompressor).Compressor.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Attack = value;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = 0;
         }
 
         public ushort Attack_Min
@@ -1010,7 +1010,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.InGroupEdit)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupDelayEnable(value);
                     }
@@ -1030,7 +1030,7 @@ namespace PropertyChannels.ViewModel
 
         private Nullable<bool> RefDelayEnable()
         {
-            return PropertyChannels.Helpers.Common.ByteToBool((Reference as IHaveRCompressor).Compressor.DelayEnable);
+            return PropertyChannels.Helpers.Common.ByteToBool((Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.DelayEnable);
         }
 
         private void SetCommonDelayEnable(Nullable<bool> value)
@@ -1043,16 +1043,16 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceDelayEnable(Nullable<bool> value)
         {
-            (Reference as IHaveRCompressor).Compressor.DelayEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.DelayEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
         }
 
         private void SetGroupDelayEnable(Nullable<bool> value)
         {
-            (Reference as IHaveRCompressor).Compressor.GroupID = GroupID;
-            (Reference as IHaveRCompressor).Compressor.GroupName = Name;
-            (Reference as IHaveRCompressor).Compressor.DelayEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
-            (Reference as IHaveRCompressor).Compressor.GroupName = string.Empty;
-            (Reference as IHaveRCompressor).Compressor.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.DelayEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = 0;
         }
 
         public bool DelayEnableIndeterminate
@@ -1093,7 +1093,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.InGroupEdit)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupDelayTime(value);
                     }
@@ -1111,7 +1111,7 @@ namespace PropertyChannels.ViewModel
 
         private decimal RefDelayTime()
         {
-            return (Reference as IHaveRCompressor).Compressor.DelayTime;
+            return (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.DelayTime;
         }
 
         private void SetCommonDelayTime(decimal value)
@@ -1124,16 +1124,16 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceDelayTime(decimal value)
         {
-            (Reference as IHaveRCompressor).Compressor.DelayTime = value;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.DelayTime = value;
         }
 
         private void SetGroupDelayTime(decimal value)
         {
-            (Reference as IHaveRCompressor).Compressor.GroupID = GroupID;
-            (Reference as IHaveRCompressor).Compressor.GroupName = Name;
-            (Reference as IHaveRCompressor).Compressor.DelayTime = value;
-            (Reference as IHaveRCompressor).Compressor.GroupName = string.Empty;
-            (Reference as IHaveRCompressor).Compressor.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.DelayTime = value;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = 0;
         }
 
         public decimal DelayTime_Min
@@ -1208,7 +1208,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.InGroupEdit)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupCompressorGroup(value);
                     }
@@ -1229,7 +1229,7 @@ namespace PropertyChannels.ViewModel
 
         private byte RefCompressorGroup()
         {
-            return (Reference as IHaveRCompressor).Compressor.CompressorGroup;
+            return (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.CompressorGroup;
         }
 
         private void SetCommonCompressorGroup(byte value)
@@ -1242,16 +1242,16 @@ namespace PropertyChannels.ViewModel
 
         private void SetGroupCompressorGroup(byte value)
         {
-            (Reference as IHaveRCompressor).Compressor.GroupID = GroupID;
-            (Reference as IHaveRCompressor).Compressor.GroupName = Name;
-            (Reference as IHaveRCompressor).Compressor.CompressorGroup = value;
-            (Reference as IHaveRCompressor).Compressor.GroupName = string.Empty;
-            (Reference as IHaveRCompressor).Compressor.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.CompressorGroup = value;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = 0;
         }
 
         private void SetReferenceCompressorGroup(byte value)
         {
-            (Reference as IHaveRCompressor).Compressor.CompressorGroup = value;
+            (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.CompressorGroup = value;
         }
 
         /// <summary>
@@ -1349,7 +1349,7 @@ namespace PropertyChannels.ViewModel
             byte value = 0;
             // Like the enable check, this walks every channel and requires each one to implement
             // IHaveRCompressor.
-            foreach (IHaveRCompressor CompressorChannel in _channels)
+            foreach (IHaveRCompressor CompressorChannel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (firstValue)
                 {
@@ -1404,7 +1404,7 @@ namespace PropertyChannels.ViewModel
             // check.
             foreach (IWPropertyChannel compressorChannel in _channels)
             {
-                (compressorChannel as IHaveRCompressor).Compressor.Gain = (Reference as IHaveRCompressor).Compressor.Gain;
+                (compressorChannel?.GetRoomRObject() as IHaveRCompressor).Compressor.Gain = (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Gain;
             }
         }
 
@@ -1451,7 +1451,7 @@ namespace PropertyChannels.ViewModel
             // takes place.
             foreach (IWPropertyChannel compressorChannel in _channels)
             {
-                (compressorChannel as IHaveRCompressor).Compressor.Enable = (Reference as IHaveRCompressor).Compressor.Enable;
+                (compressorChannel?.GetRoomRObject() as IHaveRCompressor).Compressor.Enable = (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Enable;
             }
         }
 
@@ -1494,7 +1494,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel compressorChannel in _channels)
             {
-                (compressorChannel as IHaveRCompressor).Compressor.Threshold = (Reference as IHaveRCompressor).Compressor.Threshold;
+                (compressorChannel?.GetRoomRObject() as IHaveRCompressor).Compressor.Threshold = (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Threshold;
             }
         }
 
@@ -1537,7 +1537,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel compressorChannel in _channels)
             {
-                (compressorChannel as IHaveRCompressor).Compressor.Attack = (Reference as IHaveRCompressor).Compressor.Attack;
+                (compressorChannel?.GetRoomRObject() as IHaveRCompressor).Compressor.Attack = (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Attack;
             }
         }
 
@@ -1580,7 +1580,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel compressorChannel in _channels)
             {
-                (compressorChannel as IHaveRCompressor).Compressor.CompressorRatio = (Reference as IHaveRCompressor).Compressor.CompressorRatio;
+                (compressorChannel?.GetRoomRObject() as IHaveRCompressor).Compressor.CompressorRatio = (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.CompressorRatio;
             }
         }
 
@@ -1623,7 +1623,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel compressorChannel in _channels)
             {
-                (compressorChannel as IHaveRCompressor).Compressor.Release = (Reference as IHaveRCompressor).Compressor.Release;
+                (compressorChannel?.GetRoomRObject() as IHaveRCompressor).Compressor.Release = (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Release;
             }
         }
 
@@ -1668,7 +1668,7 @@ namespace PropertyChannels.ViewModel
             // The delay enable byte is copied as is, as in the enable copy.
             foreach (IWPropertyChannel compressorChannel in _channels)
             {
-                (compressorChannel as IHaveRCompressor).Compressor.DelayEnable = (Reference as IHaveRCompressor).Compressor.DelayEnable;
+                (compressorChannel?.GetRoomRObject() as IHaveRCompressor).Compressor.DelayEnable = (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.DelayEnable;
             }
         }
 
@@ -1711,7 +1711,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel compressorChannel in _channels)
             {
-                (compressorChannel as IHaveRCompressor).Compressor.DelayTime = (Reference as IHaveRCompressor).Compressor.DelayTime;
+                (compressorChannel?.GetRoomRObject() as IHaveRCompressor).Compressor.DelayTime = (Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.DelayTime;
             }
         }
 

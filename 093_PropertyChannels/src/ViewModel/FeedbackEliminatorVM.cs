@@ -9,16 +9,15 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using System.Collections.ObjectModel;
 using RmrProtocol_V10;
+using EFeedbackSetupState = RoomRWrappers.Enumerations.EFeedbackSetupState;
 
 using Common;
 using Common.Dialogs;
-using Common.Utahsystem;
 using Model;
 using PropertyChannels.Interfaces;
 using PropertyChannels.Helpers;
 using PropertyChannels.Properties;
 using PropertyChannels.Enumerations;
-using ViewModel;
 using System.Timers;
 using System.Timers;
 
@@ -70,7 +69,7 @@ namespace PropertyChannels.ViewModel
             IPropertyBase propertyBase,
             UIElement adornedElement,
             UIElement adornedLocationElement,
-            RmrProtocol_V10.IWPropertyChannel reference,
+            IWPropertyChannel reference,
             bool isAutoApply,
             RmrProtocol_V10.EEditMode editMode,
             EExtendedPropertiesLayoutType layoutType = EExtendedPropertiesLayoutType.Adorner)
@@ -94,11 +93,11 @@ namespace PropertyChannels.ViewModel
             // Only channels that implement IHaveRFeedbackElimination are tracked and subscribed.
             // The Indeterminate properties are computed over this list alone.
             _feedbackElimination = new ObservableCollection<CFeedbackElimination>();
-            foreach (RmrProtocol_V10.IWPropertyChannel ch in _channels)
+            foreach (IWPropertyChannel ch in _channels)
             {
-                if (ch is RmrProtocol_V10.IHaveRFeedbackElimination)
+                if (ch?.GetRoomRObject() is RmrProtocol_V10.IHaveRFeedbackElimination)
                 {
-                    RmrProtocol_V10.IHaveRFeedbackElimination ifbe = ch as RmrProtocol_V10.IHaveRFeedbackElimination;
+                    RmrProtocol_V10.IHaveRFeedbackElimination ifbe = ch?.GetRoomRObject() as RmrProtocol_V10.IHaveRFeedbackElimination;
                     if (ifbe != null)
                     {
                         ifbe.FeedbackElimination.PropertyChanged += new PropertyChangedEventHandler(FeedbackElimination_PropertyChanged);
@@ -107,14 +106,14 @@ namespace PropertyChannels.ViewModel
                 }
             }
 
-            (Reference as RmrProtocol_V10.IHaveRFeedbackElimination).FeedbackElimination.FeedbackSetupComplete = 0;
+            (Reference?.GetRoomRObject() as RmrProtocol_V10.IHaveRFeedbackElimination).FeedbackElimination.FeedbackSetupComplete = 0;
 
             // Only a device connection requests the current notch status and dynamic node count at
             // once and starts polling. Offline editing sends nothing.
-            if (EditMode == EEditMode.EditMode_Device)
+            if (EditMode == EEditMode.Runtime)
             {
-                (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackGetNotchStatus);
-                (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.NumDynamicNodes);
+                (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackGetNotchStatus);
+                (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.NumDynamicNodes);
                
                 // Polls notch status every 60000 ms, that is once a minute. AutoReset stays at its
                 // default of true, so it repeats until Dispose disables it.
@@ -231,9 +230,9 @@ namespace PropertyChannels.ViewModel
             }
 
             // In device mode a cancel command is sent to the reference's eliminator on close.
-            if(EditMode == EEditMode.EditMode_Device)
+            if(EditMode == EEditMode.Runtime)
             {
-                (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackCancelCom);
+                (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackCancelCom);
             }
         }
         #endregion Constructor
@@ -246,9 +245,9 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void _commandTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
-            if (EditMode == EEditMode.EditMode_Device)
+            if (EditMode == EEditMode.Runtime)
             {
-                (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackGetNotchStatus);
+                (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackGetNotchStatus);
             }
         }
 
@@ -383,7 +382,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (EditMode == RmrProtocol_V10.EEditMode.EditMode_Device);
+                return (EditMode == EEditMode.Runtime);
             }
         }
 
@@ -402,7 +401,7 @@ namespace PropertyChannels.ViewModel
             {
                 // Never returns null, only true when the reference's byte is 1. A mixed state
                 // across channels is reported by FeedbackEnableIndeterminate, not by this value.
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable == 1;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable == 1;
             }
 
             set
@@ -413,7 +412,7 @@ namespace PropertyChannels.ViewModel
                     // the reference. Auto-apply writes to every channel. Otherwise only the
                     // reference is written. The same three-way rule is used by every setter and by
                     // both reset commands.
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupFeedbackEnable(value);
                     }
@@ -439,23 +438,23 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupFeedbackEnable(bool? value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
         }
 
         private void SetReferenceFeedbackEnable(bool? value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
         }
 
         private void SetCommonFeedbackEnable(bool? value)
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
             }
         }
 
@@ -475,14 +474,14 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain;
             }
 
             set
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupFeedbackGain(value);
                     }
@@ -502,23 +501,23 @@ namespace PropertyChannels.ViewModel
 
         private void SetGroupFeedbackGain(decimal value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain = value;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain = value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
         }
 
         private void SetReferenceFeedbackGain(decimal value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain = value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain = value;
         }
 
         private void SetCommonFeedbackGain(decimal value)
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain = value;
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain = value;
             }
         }
 
@@ -535,7 +534,7 @@ namespace PropertyChannels.ViewModel
         {
             get 
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackElimGainLevel;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackElimGainLevel;
             }
         }
 
@@ -552,7 +551,7 @@ namespace PropertyChannels.ViewModel
         {
             get 
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackElimNodes;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackElimNodes;
             }
         }
 
@@ -569,7 +568,7 @@ namespace PropertyChannels.ViewModel
         {
             get 
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FixedNodeCount;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FixedNodeCount;
             }
         }
 
@@ -586,7 +585,7 @@ namespace PropertyChannels.ViewModel
         {
             get 
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.DynamicNodeCount;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.DynamicNodeCount;
             }
         }
 
@@ -603,14 +602,14 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes;
             }
 
             set
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupNumberFixedFeedbackNodes(value);
                     }
@@ -630,23 +629,23 @@ namespace PropertyChannels.ViewModel
 
         private void SetGroupNumberFixedFeedbackNodes(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes = (byte)value;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
         }
 
         private void SetReferenceNumberFixedFeedbackNodes(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes = (byte)value;
         }
 
         private void SetCommonNumberFixedFeedbackNodes(int value)
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes = (byte)value;
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes = (byte)value;
             }
         }
 
@@ -663,14 +662,14 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth;
             }
 
             set
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupFeedbackBandWidth(value);
                     }
@@ -690,23 +689,23 @@ namespace PropertyChannels.ViewModel
 
         private void SetGroupFeedbackBandWidth(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth = (byte)value;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
         }
 
         private void SetReferenceFeedbackBandWidth(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth = (byte)value;
         }
 
         private void SetCommonFeedbackBandWidth(int value)
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth = (byte)value;
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth = (byte)value;
             }
         }
 
@@ -737,14 +736,14 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth;
             }
 
             set
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupFeedbackDepth(value);
                     }
@@ -764,23 +763,23 @@ namespace PropertyChannels.ViewModel
 
         private void SetGroupFeedbackDepth(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth = (byte)value;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
         }
 
         private void SetReferenceFeedbackDepth(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth = (byte)value;
         }
 
         private void SetCommonFeedbackDepth(int value)
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth = (byte)value;
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth = (byte)value;
             }
         }
 
@@ -810,14 +809,14 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode;
             }
 
             set
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupFeedbackMode(value);
                     }
@@ -837,23 +836,23 @@ namespace PropertyChannels.ViewModel
 
         private void SetGroupFeedbackMode(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode = (byte)value;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
         }
 
         private void SetReferenceFeedbackMode(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode = (byte)value;
         }
 
         private void SetCommonFeedbackMode(int value)
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode = (byte)value;
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode = (byte)value;
             }
         }
 
@@ -883,14 +882,14 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable == 1;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable == 1;
             }
 
             set
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupFeedbackRingEnable(value);
                     }
@@ -910,23 +909,23 @@ namespace PropertyChannels.ViewModel
 
         private void SetGroupFeedbackRingEnable(bool? value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
         }
 
         private void SetReferenceFeedbackRingEnable(bool? value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
         }
 
         private void SetCommonFeedbackRingEnable(bool? value)
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
             }
         }
 
@@ -975,11 +974,11 @@ namespace PropertyChannels.ViewModel
                     _feedbackNotchFilters.Clear();
                 }
 
-                foreach (RmrProtocol_V10.CFeedbackNotch fnotch in (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackNotch)
+                foreach (RmrProtocol_V10.CFeedbackNotch fnotch in (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackNotch)
                 {
                     if (fnotch != null)
                     {
-                        if (EditMode == EEditMode.EditMode_Device)
+                        if (EditMode == EEditMode.Runtime)
                         {
                             if(fnotch.Filter.FilterType != EFeedbackFilterType.FilterType_NONE)
                             {
@@ -1007,7 +1006,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return EditMode == EEditMode.EditMode_Device;
+                return EditMode == EEditMode.Runtime;
             }
         }
 
@@ -1018,7 +1017,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return !(FeedbackSetupState == EFeedbackSetupState.IsRunning);
+                return !(FeedbackSetupState == EFeedbackSetupState.Running);
             }
         }
 
@@ -1038,15 +1037,15 @@ namespace PropertyChannels.ViewModel
         private void UpdateFeedbackSetupState()
         {
             // The raw setup-complete value from the device is read as an EFeedbackSetupState.
-            EFeedbackSetupState setupState = (EFeedbackSetupState)(Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackSetupComplete;
+            EFeedbackSetupState setupState = (EFeedbackSetupState)(Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackSetupComplete;
 
             // _setupWasRunning makes the IsRunning transition fire once. Repeated IsRunning
             // notifications open no second progress dialog, and Complete or Cancelled restore
             // gates only if this view model saw the setup start.
-            if (setupState == EFeedbackSetupState.IsRunning && _setupWasRunning == false)
+            if (setupState == EFeedbackSetupState.Running && _setupWasRunning == false)
             {
                 _setupWasRunning = true;
-                FeedbackSetupState = EFeedbackSetupState.IsRunning;
+                FeedbackSetupState = EFeedbackSetupState.Running;
                 ProgressDialogSettings progSettings = new ProgressDialogSettings()
                 {
                     ShowCancelButton = false,
@@ -1081,7 +1080,7 @@ namespace PropertyChannels.ViewModel
 
         private void SendCommand(IRCommand irobj)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendCommand(irobj);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendCommand(irobj);
         }
 
         #endregion Feedback Setup Functions
@@ -1301,7 +1300,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private bool CanRunSetupCommand()
         {
-            if (EditMode == EEditMode.EditMode_Device && FeedbackSetupState != EFeedbackSetupState.IsRunning)
+            if (EditMode == EEditMode.Runtime && FeedbackSetupState != EFeedbackSetupState.Running)
             {
                 return FeedbackEnable == true ? true : false;
             }
@@ -1317,7 +1316,7 @@ namespace PropertyChannels.ViewModel
         private void ReferenceRunSetupCommand()
         {
             
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackRunSetupCom);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackRunSetupCom);
             SendIncludedMics();
             SendIncludedGatingGroups();
         }
@@ -1333,7 +1332,7 @@ namespace PropertyChannels.ViewModel
 
         private void ResetFeedbackEliminatorCommandHandler()
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 GroupResetFeedbackEliminatorCommand();
             }
@@ -1350,7 +1349,7 @@ namespace PropertyChannels.ViewModel
 
         private bool CanRunResetFeedbackEliminatorCommand()
         {
-            if (EditMode == EEditMode.EditMode_Device && FeedbackSetupState != EFeedbackSetupState.IsRunning)
+            if (EditMode == EEditMode.Runtime && FeedbackSetupState != EFeedbackSetupState.Running)
             {
                 return FeedbackEnable == true ? true : false;
             }
@@ -1360,21 +1359,21 @@ namespace PropertyChannels.ViewModel
 
         private void GroupResetFeedbackEliminatorCommand()
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetNotchesCom, Name, GroupID);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetNotchesCom, Name, GroupID);
         }
 
         private void CommonResetFeedbackEliminatorCommand()
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetNotchesCom, Name, GroupID);
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetNotchesCom, Name, GroupID);
             }
             return;
         }
 
         private void ReferenceResetFeedbackEliminatorCommand()
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetNotchesCom);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetNotchesCom);
             return;
         }
 
@@ -1389,7 +1388,7 @@ namespace PropertyChannels.ViewModel
 
         private void ResetDynamicNodesCommandHandler()
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 GroupResetDynamicNodesCommand();
             }
@@ -1406,7 +1405,7 @@ namespace PropertyChannels.ViewModel
 
         private bool CanRunResetDynamicNodesCommand()
         {
-            if (EditMode == EEditMode.EditMode_Device && FeedbackSetupState != EFeedbackSetupState.IsRunning)
+            if (EditMode == EEditMode.Runtime && FeedbackSetupState != EFeedbackSetupState.Running)
             {
                 return FeedbackEnable == true ? true : false;
             }
@@ -1416,21 +1415,21 @@ namespace PropertyChannels.ViewModel
 
         private void GroupResetDynamicNodesCommand()
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetDynamicNodesCom, Name, GroupID);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetDynamicNodesCom, Name, GroupID);
         }
 
         private void CommonResetDynamicNodesCommand()
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetDynamicNodesCom, Name, GroupID);
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetDynamicNodesCom, Name, GroupID);
             }
             return;
         }
 
         private void ReferenceResetDynamicNodesCommand()
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetDynamicNodesCom);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetDynamicNodesCom);
             return;
         }
         #endregion Commands

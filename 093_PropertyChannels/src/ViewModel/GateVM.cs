@@ -82,7 +82,7 @@ namespace PropertyChannels.ViewModel
 			{
 				// Channels that do not implement IHaveRGate are skipped, so _gates can hold fewer
 				// items than _channels.
-				IHaveRGate haveGate = item as IHaveRGate;
+				IHaveRGate haveGate = item?.GetRoomRObject() as IHaveRGate;
 
 				if (haveGate != null)
 				{
@@ -363,7 +363,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (!_remoteChange)
 				{
-                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Channel_Mode))
+                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
 					{
 						SetGroupGateRatio(value);
 					}
@@ -387,12 +387,12 @@ namespace PropertyChannels.ViewModel
 
         private Byte RefGateRatio()
 		{
-			return (Reference as IHaveRGate).Gate.GateRatio;
+			return (Reference?.GetRoomRObject() as IHaveRGate).Gate.GateRatio;
 		}
 
 		private void SetReferenceGateRatio(Byte value)
 		{
-			(Reference as IHaveRGate).Gate.GateRatio = value;
+			(Reference?.GetRoomRObject() as IHaveRGate).Gate.GateRatio = value;
 		}
 
 		private void SetCommonGateRatio(Byte value)
@@ -410,11 +410,11 @@ namespace PropertyChannels.ViewModel
 		/// </summary>
 		private void SetGroupGateRatio(Byte value)
 		{
-			(Reference as IHaveRGate).Gate.GroupID = GroupID;
-            (Reference as IHaveRGate).Gate.GroupName = this.Name;
-            (Reference as IHaveRGate).Gate.GateRatio = value;
-            (Reference as IHaveRGate).Gate.GroupName = String.Empty;
-            (Reference as IHaveRGate).Gate.GroupID = 0;
+			(Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupName = this.Name;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GateRatio = value;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupName = String.Empty;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupID = 0;
 		}
 
 		/// <summary>
@@ -478,7 +478,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (!_remoteChange)
 				{
-					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Channel_Mode))
+					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
 					{
 						SetGroupGateMode(value);
 					}
@@ -504,12 +504,12 @@ namespace PropertyChannels.ViewModel
 
         private Byte RefGateMode()
 		{
-			return (Reference as IHaveRGate).Gate.GateMode;
+			return (Reference?.GetRoomRObject() as IHaveRGate).Gate.GateMode;
 		}
 
 		private void SetReferenceGateMode(Byte value)
 		{
-			(Reference as IHaveRGate).Gate.GateMode = value;
+			(Reference?.GetRoomRObject() as IHaveRGate).Gate.GateMode = value;
 		}
 
 		private void SetCommonGateMode(Byte value)
@@ -522,11 +522,11 @@ namespace PropertyChannels.ViewModel
 
 		private void SetGroupGateMode(Byte value)
 		{
-			(Reference as IHaveRGate).Gate.GroupID = GroupID;
-            (Reference as IHaveRGate).Gate.GroupName = this.Name;
-            (Reference as IHaveRGate).Gate.GateMode = value;
-            (Reference as IHaveRGate).Gate.GroupName = String.Empty;
-            (Reference as IHaveRGate).Gate.GroupID = 0;
+			(Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupName = this.Name;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GateMode = value;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupName = String.Empty;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupID = 0;
 		}
 
 		public List<String> GateModeList
@@ -601,7 +601,7 @@ namespace PropertyChannels.ViewModel
 		/// </summary>
 		private bool GetIsGateModeAuto()
 		{
-			return (Reference as IHaveRGate).Gate.GateMode == (Byte)EGateMode.Auto ? true : false;
+			return (Reference?.GetRoomRObject() as IHaveRGate).Gate.GateMode == (Byte)EGateMode.Auto ? true : false;
 		}
 
 		#endregion
@@ -615,7 +615,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (!_remoteChange)
 				{
-					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Channel_Mode))
+					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
 					{
 						SetGroupGateHold(value);
 					}
@@ -637,21 +637,21 @@ namespace PropertyChannels.ViewModel
 
         private decimal RefGateHold()
 		{
-			return (Reference as IHaveRGate).Gate.GateHold;
+			return (Reference?.GetRoomRObject() as IHaveRGate).Gate.GateHold;
 		}
 
 		private void SetReferenceGateHold(decimal value)
 		{
-			(Reference as IHaveRGate).Gate.GateHold = value;
+			(Reference?.GetRoomRObject() as IHaveRGate).Gate.GateHold = value;
 		}
 
 		private void SetGroupGateHold(decimal value)
 		{
-			(Reference as IHaveRGate).Gate.GroupID = GroupID;
-            (Reference as IHaveRGate).Gate.GroupName = this.Name;
-            (Reference as IHaveRGate).Gate.GateHold = value;
-            (Reference as IHaveRGate).Gate.GroupName = String.Empty;
-            (Reference as IHaveRGate).Gate.GroupID = 0;
+			(Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupName = this.Name;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GateHold = value;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupName = String.Empty;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupID = 0;
 		}
 
 		private decimal AverageGateHold()
@@ -735,7 +735,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (!_remoteChange)
 				{
-					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Channel_Mode))
+					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
 					{
 						SetGroupOffAttenuation(value);
 					}
@@ -757,12 +757,12 @@ namespace PropertyChannels.ViewModel
 
         private decimal RefOffAttenuation()
 		{
-			return (Reference as IHaveRGate).Gate.OffAttenuation;
+			return (Reference?.GetRoomRObject() as IHaveRGate).Gate.OffAttenuation;
 		}
 
 		private void SetReferenceOffAttenuation(decimal value)
 		{
-			(Reference as IHaveRGate).Gate.OffAttenuation = value;
+			(Reference?.GetRoomRObject() as IHaveRGate).Gate.OffAttenuation = value;
 		}
 
 		/// <summary>
@@ -773,17 +773,17 @@ namespace PropertyChannels.ViewModel
 		{
 			foreach (IWPropertyChannel item in _channels)
 			{
-				(item as IHaveRGate).Gate.OffAttenuation = (decimal)ControlsCommon.RoundInc((double)value, (double)OffAttenuation_Increment);
+				(item?.GetRoomRObject() as IHaveRGate).Gate.OffAttenuation = (decimal)ControlsCommon.RoundInc((double)value, (double)OffAttenuation_Increment);
 			}
 		}
 
 		private void SetGroupOffAttenuation(decimal value)
 		{
-			(Reference as IHaveRGate).Gate.GroupID = GroupID;
-            (Reference as IHaveRGate).Gate.GroupName = this.Name;
-            (Reference as IHaveRGate).Gate.OffAttenuation = value;
-            (Reference as IHaveRGate).Gate.GroupName = String.Empty;
-            (Reference as IHaveRGate).Gate.GroupID = 0;
+			(Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupName = this.Name;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.OffAttenuation = value;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupName = String.Empty;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupID = 0;
 		}
 
 		/// <summary>
@@ -817,7 +817,7 @@ namespace PropertyChannels.ViewModel
 
 			foreach (IWPropertyChannel item in _channels)
 			{
-				IHaveRGate ic = item as IHaveRGate;
+				IHaveRGate ic = item?.GetRoomRObject() as IHaveRGate;
 				if (isFirst)
 				{
 					test = ic.Gate.OffAttenuation;
@@ -845,7 +845,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (!_remoteChange)
 				{
-					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Channel_Mode))
+					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
 					{
 						SetGroupDecayRate(value);
 					}
@@ -867,12 +867,12 @@ namespace PropertyChannels.ViewModel
 
 		private Byte RefDecayRate()
 		{
-			return (Reference as IHaveRGate).Gate.DecayRate;
+			return (Reference?.GetRoomRObject() as IHaveRGate).Gate.DecayRate;
 		}
 
 		private void SetReferenceDecayRate(Byte value)
 		{
-			(Reference as IHaveRGate).Gate.DecayRate = value;
+			(Reference?.GetRoomRObject() as IHaveRGate).Gate.DecayRate = value;
 		}
 
 		/// <summary>
@@ -882,17 +882,17 @@ namespace PropertyChannels.ViewModel
 		{
 			foreach (IWPropertyChannel item in _channels)
 			{
-				(item as IHaveRGate).Gate.DecayRate = value;
+				(item?.GetRoomRObject() as IHaveRGate).Gate.DecayRate = value;
 			}
 		}
 
 		private void SetGroupDecayRate(Byte value)
 		{
-			(Reference as IHaveRGate).Gate.GroupID = GroupID;
-            (Reference as IHaveRGate).Gate.GroupName = this.Name;
-            (Reference as IHaveRGate).Gate.DecayRate = value;
-            (Reference as IHaveRGate).Gate.GroupName = String.Empty;
-            (Reference as IHaveRGate).Gate.GroupID = 0;
+			(Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupName = this.Name;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.DecayRate = value;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupName = String.Empty;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupID = 0;
 		}
 
 		/// <summary>
@@ -958,7 +958,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (!_remoteChange)
 				{
-                    if ((this._propertyType == EPropertyType.Group) && (EditMode != EEditMode.Channel_Mode))
+                    if ((this._propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
 					{
 						SetGroupAmbientLevel(value);
 					}
@@ -980,12 +980,12 @@ namespace PropertyChannels.ViewModel
 
         private decimal RefAmbientLevel()
 		{
-			return (Reference as IHaveRGate).Gate.AmbientLevel;
+			return (Reference?.GetRoomRObject() as IHaveRGate).Gate.AmbientLevel;
 		}
 
 		private void SetReferenceAmbientLevel(decimal value)
 		{
-			(Reference as IHaveRGate).Gate.AmbientLevel = value;
+			(Reference?.GetRoomRObject() as IHaveRGate).Gate.AmbientLevel = value;
 		}
 
 		private void SetCommonAmbientLevel(decimal value)
@@ -994,17 +994,17 @@ namespace PropertyChannels.ViewModel
 			// same way as attenuation.
 			foreach (IWPropertyChannel item in _channels)
 			{
-				(item as IHaveRGate).Gate.AmbientLevel = (decimal)ControlsCommon.RoundInc((double)value, (double)AmbientLevel_Increment);
+				(item?.GetRoomRObject() as IHaveRGate).Gate.AmbientLevel = (decimal)ControlsCommon.RoundInc((double)value, (double)AmbientLevel_Increment);
 			}
 		}
 
 		private void SetGroupAmbientLevel(decimal value)
 		{
-			(Reference as IHaveRGate).Gate.GroupID = GroupID;
-            (Reference as IHaveRGate).Gate.GroupName = this.Name;
-            (Reference as IHaveRGate).Gate.AmbientLevel = value;
-            (Reference as IHaveRGate).Gate.GroupName = String.Empty;
-            (Reference as IHaveRGate).Gate.GroupID = 0;
+			(Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupName = this.Name;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.AmbientLevel = value;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupName = String.Empty;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupID = 0;
 		}
 		/// <summary>
 		/// 80000 at scale 3 with the sign flag set is -80.000.
@@ -1069,7 +1069,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (!_remoteChange)
 				{
-					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Channel_Mode))
+					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
 					{
 						SetGroupAdaptiveAmbientEnable(value);
 					}
@@ -1098,12 +1098,12 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private Boolean? RefAdaptiveAmbientEnable()
 		{
-			return (Reference as IHaveRGate).Gate.AdaptiveAmbientEnable.ByteToBool();
+			return (Reference?.GetRoomRObject() as IHaveRGate).Gate.AdaptiveAmbientEnable.ByteToBool();
 		}
 
 		private void SetReferenceAdaptiveAmbientEnable(Boolean? value)
 		{
-			(Reference as IHaveRGate).Gate.AdaptiveAmbientEnable = ((Boolean?)value).BoolToByte();
+			(Reference?.GetRoomRObject() as IHaveRGate).Gate.AdaptiveAmbientEnable = ((Boolean?)value).BoolToByte();
 		}
 
 		private void SetCommonAdaptiveAmbientEnable(Boolean? value)
@@ -1114,17 +1114,17 @@ namespace PropertyChannels.ViewModel
 
             foreach (IWPropertyChannel item in _channels)
 			{
-                (item as IHaveRGate).Gate.AdaptiveAmbientEnable = testValue;
+                (item?.GetRoomRObject() as IHaveRGate).Gate.AdaptiveAmbientEnable = testValue;
 			}
 		}
 
 		private void SetGroupAdaptiveAmbientEnable(Boolean? value)
 		{
-			(Reference as IHaveRGate).Gate.GroupID = GroupID;
-            (Reference as IHaveRGate).Gate.GroupName = this.Name;
-            (Reference as IHaveRGate).Gate.AdaptiveAmbientEnable = ((Boolean?)value).BoolToByte();
-            (Reference as IHaveRGate).Gate.GroupName = String.Empty;
-            (Reference as IHaveRGate).Gate.GroupID = 0;
+			(Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupName = this.Name;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.AdaptiveAmbientEnable = ((Boolean?)value).BoolToByte();
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupName = String.Empty;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupID = 0;
 		}
 
 		/// <summary>
@@ -1207,7 +1207,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (!_remoteChange)
 				{
-					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Channel_Mode))
+					if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
 					{
 						SetGroupChairmanOverrideEnable(value);
 					}
@@ -1229,12 +1229,12 @@ namespace PropertyChannels.ViewModel
 
         private Boolean? RefChairmanOverrideEnable()
 		{
-			return (Reference as IHaveRGate).Gate.ChairmanOverrideEnable.ByteToBool();
+			return (Reference?.GetRoomRObject() as IHaveRGate).Gate.ChairmanOverrideEnable.ByteToBool();
 		}
 
 		private void SetReferenceChairmanOverrideEnable(Boolean? value)
 		{
-			(Reference as IHaveRGate).Gate.ChairmanOverrideEnable = ((Boolean?)value).BoolToByte();
+			(Reference?.GetRoomRObject() as IHaveRGate).Gate.ChairmanOverrideEnable = ((Boolean?)value).BoolToByte();
 		}
 
 		private void SetCommonChairmanOverrideEnable(Boolean? value)
@@ -1243,17 +1243,17 @@ namespace PropertyChannels.ViewModel
 
             foreach (IWPropertyChannel item in _channels)
 			{
-				(item as IHaveRGate).Gate.ChairmanOverrideEnable = byteValue;
+				(item?.GetRoomRObject() as IHaveRGate).Gate.ChairmanOverrideEnable = byteValue;
 			}
 		}
 
 		private void SetGroupChairmanOverrideEnable(Boolean? value)
 		{
-			(Reference as IHaveRGate).Gate.GroupID = GroupID;
-            (Reference as IHaveRGate).Gate.GroupName = this.Name;
-            (Reference as IHaveRGate).Gate.ChairmanOverrideEnable = ((Boolean?)value).BoolToByte();
-            (Reference as IHaveRGate).Gate.GroupName = String.Empty;
-            (Reference as IHaveRGate).Gate.GroupID = 0;
+			(Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupName = this.Name;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.ChairmanOverrideEnable = ((Boolean?)value).BoolToByte();
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupName = String.Empty;
+            (Reference?.GetRoomRObject() as IHaveRGate).Gate.GroupID = 0;
 		}
 
 		public Boolean ChairmanOverrideEnableIndeterminate
@@ -1296,7 +1296,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Channel_Mode))
+                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
                     {
                         SetGroupPowerAmpAdaptiveModeEnable(value);
                     }
@@ -1324,7 +1324,7 @@ namespace PropertyChannels.ViewModel
         {
             if (Reference is IHaveRPowerAmpAdaptiveMode)
             {
-                return (Reference as IHaveRPowerAmpAdaptiveMode).PowerAmpAdaptiveModeEnable.ByteToBool();
+                return (Reference?.GetRoomRObject() as IHaveRPowerAmpAdaptiveMode).PowerAmpAdaptiveModeEnable.ByteToBool();
             }
             return false;
         }
@@ -1335,7 +1335,7 @@ namespace PropertyChannels.ViewModel
             {
                 return;
             }
-            (Reference as IHaveRPowerAmpAdaptiveMode).PowerAmpAdaptiveModeEnable = ((Boolean?)value).BoolToByte();
+            (Reference?.GetRoomRObject() as IHaveRPowerAmpAdaptiveMode).PowerAmpAdaptiveModeEnable = ((Boolean?)value).BoolToByte();
         }
 
         /// <summary>
@@ -1352,7 +1352,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (IWPropertyChannel item in _channels)
             {
-                (item as IHaveRPowerAmpAdaptiveMode).PowerAmpAdaptiveModeEnable = testValue;
+                (item?.GetRoomRObject() as IHaveRPowerAmpAdaptiveMode).PowerAmpAdaptiveModeEnable = testValue;
             }
         }
 
@@ -1366,7 +1366,7 @@ namespace PropertyChannels.ViewModel
             // its gate. It is cleared again after the write.
             Reference.GroupID = GroupID;
             Reference.GroupName = this.Name;
-            (Reference as IHaveRPowerAmpAdaptiveMode).PowerAmpAdaptiveModeEnable = ((Boolean?)value).BoolToByte();
+            (Reference?.GetRoomRObject() as IHaveRPowerAmpAdaptiveMode).PowerAmpAdaptiveModeEnable = ((Boolean?)value).BoolToByte();
             Reference.GroupName = String.Empty;
             Reference.GroupID = 0;
         }
@@ -1433,7 +1433,7 @@ namespace PropertyChannels.ViewModel
             // The loop also visits the reference and writes its own value back to it.
             foreach (IWPropertyChannel item in _channels)
             {
-                (item as IHaveRGate).Gate.GateRatio = (Reference as IHaveRGate).Gate.GateRatio;
+                (item?.GetRoomRObject() as IHaveRGate).Gate.GateRatio = (Reference?.GetRoomRObject() as IHaveRGate).Gate.GateRatio;
             }
         }
         /// <summary>
@@ -1464,7 +1464,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel item in _channels)
             {
-                (item as IHaveRGate).Gate.GateMode = (Reference as IHaveRGate).Gate.GateMode;
+                (item?.GetRoomRObject() as IHaveRGate).Gate.GateMode = (Reference?.GetRoomRObject() as IHaveRGate).Gate.GateMode;
             }
         }
         public Boolean CanApplyRefGateModeCommand(object e)
@@ -1491,7 +1491,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel item in _channels)
             {
-                (item as IHaveRGate).Gate.GateHold = (Reference as IHaveRGate).Gate.GateHold;
+                (item?.GetRoomRObject() as IHaveRGate).Gate.GateHold = (Reference?.GetRoomRObject() as IHaveRGate).Gate.GateHold;
             }
         }
         public Boolean CanApplyRefGateHoldCommand(object e)
@@ -1518,7 +1518,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel item in _channels)
             {
-                (item as IHaveRGate).Gate.OffAttenuation = (Reference as IHaveRGate).Gate.OffAttenuation;
+                (item?.GetRoomRObject() as IHaveRGate).Gate.OffAttenuation = (Reference?.GetRoomRObject() as IHaveRGate).Gate.OffAttenuation;
             }
         }
         public Boolean CanApplyRefOffAttenuationCommand(object e)
@@ -1545,7 +1545,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel item in _channels)
             {
-                (item as IHaveRGate).Gate.DecayRate = (Reference as IHaveRGate).Gate.DecayRate;
+                (item?.GetRoomRObject() as IHaveRGate).Gate.DecayRate = (Reference?.GetRoomRObject() as IHaveRGate).Gate.DecayRate;
             }
         }
         public Boolean CanApplyRefDecayRateCommand(object e)
@@ -1572,7 +1572,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel item in _channels)
             {
-                (item as IHaveRGate).Gate.AmbientLevel = (Reference as IHaveRGate).Gate.AmbientLevel;
+                (item?.GetRoomRObject() as IHaveRGate).Gate.AmbientLevel = (Reference?.GetRoomRObject() as IHaveRGate).Gate.AmbientLevel;
             }
         }
         public Boolean CanApplyRefAmbientLevelCommand(object e)
@@ -1599,7 +1599,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel item in _channels)
             {
-                (item as IHaveRGate).Gate.AdaptiveAmbientEnable = (Reference as IHaveRGate).Gate.AdaptiveAmbientEnable;
+                (item?.GetRoomRObject() as IHaveRGate).Gate.AdaptiveAmbientEnable = (Reference?.GetRoomRObject() as IHaveRGate).Gate.AdaptiveAmbientEnable;
             }
         }
         public Boolean CanApplyRefAdaptiveAmbientEnableCommand(object e)
@@ -1626,7 +1626,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel item in _channels)
             {
-                (item as IHaveRGate).Gate.ChairmanOverrideEnable = (Reference as IHaveRGate).Gate.ChairmanOverrideEnable;
+                (item?.GetRoomRObject() as IHaveRGate).Gate.ChairmanOverrideEnable = (Reference?.GetRoomRObject() as IHaveRGate).Gate.ChairmanOverrideEnable;
             }
         }
         public Boolean CanApplyRefChairmanOverrideEnableCommand(object e)
@@ -1650,7 +1650,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel item in _channels)
             {
-                (item as IHaveRPowerAmpAdaptiveMode).PowerAmpAdaptiveModeEnable = (Reference as IHaveRPowerAmpAdaptiveMode).PowerAmpAdaptiveModeEnable;
+                (item?.GetRoomRObject() as IHaveRPowerAmpAdaptiveMode).PowerAmpAdaptiveModeEnable = (Reference?.GetRoomRObject() as IHaveRPowerAmpAdaptiveMode).PowerAmpAdaptiveModeEnable;
             }
             // Only this command refreshes its mixed flag directly. For the others, the refresh
             // comes from the channel change notifications.

@@ -9,6 +9,7 @@ namespace PropertyChannels.ViewModel
     using System.Collections.ObjectModel;
     using System.Collections.Specialized;
     using System.ComponentModel;
+    using System.Linq;
     using System.Threading;
     using System.Windows;
     using System.Windows.Documents;
@@ -135,7 +136,7 @@ namespace PropertyChannels.ViewModel
             // One EQBandVM is built per band of the reference equalizer, and each other channel's
             // band is looked up by the reference band's ID, so every channel needs at least as
             // many bands as that ID reaches.
-            foreach (CEQBand eqBand in (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.EQBands)
+            foreach (CEQBand eqBand in (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.EQBands)
             {
                 ObservableCollection<CEQBand> eqBands = new ObservableCollection<CEQBand>();
 
@@ -281,7 +282,7 @@ namespace PropertyChannels.ViewModel
                 {
                     // Group writes go through the reference only, tagged with the group, unless
                     // the edit mode is AccessAvoid, which falls back to the per-channel paths.
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.AccessAvoid)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupEqAction(value);
                     }
@@ -303,7 +304,7 @@ namespace PropertyChannels.ViewModel
         }
         private bool? RefEqAction()
         {
-            return (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.EqAction.ByteToBool();
+            return (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.EqAction.ByteToBool();
         }
         void SetCommonEqAction(bool? value)
         {
@@ -314,7 +315,7 @@ namespace PropertyChannels.ViewModel
             if (value == true && _channels[0] is IHaveRGraphicEqualizer )
             {
                 // if set to true, clear all others first
-                foreach (IHaveRGraphicEqualizer channel in _channels)
+                foreach (IHaveRGraphicEqualizer channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     channel.GraphicEqualizer.EqAction = false.BoolToByte();
                 }
@@ -328,16 +329,16 @@ namespace PropertyChannels.ViewModel
         void SetReferenceEqAction(bool? value)
         {          
             // Update the local RfaChannel.RGraphicEqualizer
-            (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.EqAction = value.BoolToByte();
+            (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.EqAction = value.BoolToByte();
         }
         void SetGroupEqAction(bool? value)
         {
             // Update the local RfaChannel.RGraphicEqualizer
-            (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = GroupID;
-            (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = this.Name;
-            (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.EqAction = value.BoolToByte();
-            (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = string.Empty;
-            (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = this.Name;
+            (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.EqAction = value.BoolToByte();
+            (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = 0;
         }
         public bool EqActionIndeterminate
         {
@@ -393,11 +394,11 @@ namespace PropertyChannels.ViewModel
         /// <param name="e"></param>
         private void ExecuteApplyRefEqActionCommand(object e)
         {
-            foreach (IHaveRGraphicEqualizer hasRGraphicEqualizer in _channels)
+            foreach (IHaveRGraphicEqualizer hasRGraphicEqualizer in _channels.Select(p => p.GetRoomRObject()))
             {
                 // Copies the reference's raw byte value, so an indeterminate state is copied as it
                 // stands rather than converted.
-                hasRGraphicEqualizer.GraphicEqualizer.EqAction = (Reference as IHaveRGraphicEqualizer).GraphicEqualizer.EqAction;
+                hasRGraphicEqualizer.GraphicEqualizer.EqAction = (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.EqAction;
             }
         }
 

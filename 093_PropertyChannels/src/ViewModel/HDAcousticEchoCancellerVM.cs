@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Linq;
 using System.Windows.Input;
 using PropertyChannels.Enumerations;
 using PropertyChannels.Helpers;
@@ -8,6 +9,7 @@ using PropertyChannels.Interfaces;
 using PropertyChannels.View;
 using RmrProtocol_V10;
 using Common;
+using Common.Interfaces;
 using PC = PropertyChannels.Properties;
 using System.ComponentModel;
 using System.Windows.Documents;
@@ -76,7 +78,7 @@ namespace PropertyChannels.ViewModel
             // paired so metering does not stay enabled after the panel goes away.
             if (AreMetersAvailable)
             {
-                (Reference as IHaveRHDAcousticEchoCanceller).AECMetersEnable = true;
+                (Reference as RoomRWrappers.Interfaces.IHaveWHDAcousticEchoCanceller).AECMetersEnable = true;
             }
 
             _adornedUIElement = adornedElement;
@@ -138,7 +140,7 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as IHaveRHDAcousticEchoCanceller).AECMetersEnable = false;
+                (Reference as RoomRWrappers.Interfaces.IHaveWHDAcousticEchoCanceller).AECMetersEnable = false;
             }
             // Handlers are detached before base disposal so channels stop raising into a disposed
             // view model.
@@ -180,14 +182,14 @@ namespace PropertyChannels.ViewModel
         {
             if (e.NewItems != null)
             {
-                foreach (IHaveRHDAcousticEchoCanceller item in e.NewItems)
+                foreach (IHaveRHDAcousticEchoCanceller item in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     item.PropertyChanged += channel_PropertyChanged;
                 }
             }
             if (e.OldItems != null)
             {
-                foreach (IHaveRHDAcousticEchoCanceller item in e.OldItems)
+                foreach (IHaveRHDAcousticEchoCanceller item in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     item.PropertyChanged -= channel_PropertyChanged;
                 }
@@ -271,7 +273,7 @@ namespace PropertyChannels.ViewModel
                 {
                     // The same three-way branch is repeated in every editable property below. Keep
                     // them identical so all settings follow the same rule.
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Partial)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupHDEchoCancelEnable(value);
                     else if (IsAutoApply)
                         SetCommonHDEchoCancelEnable(value);
@@ -285,18 +287,18 @@ namespace PropertyChannels.ViewModel
 
         private bool? RefHDEchoCancelEnable()
         {
-            return Helpers.Common.ByteToBool((Reference as IHaveRHDAcousticEchoCanceller).HDEchoCancelEnable);
+            return Helpers.Common.ByteToBool((Reference?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).HDEchoCancelEnable);
         }
 
         private void SetReferenceHDEchoCancelEnable(bool? value)
         {
-            (Reference as IHaveRHDAcousticEchoCanceller).HDEchoCancelEnable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).HDEchoCancelEnable = Helpers.Common.BoolToByte(value);
         }
         private void SetCommonHDEchoCancelEnable(bool? value)
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                (channel as IHaveRHDAcousticEchoCanceller).HDEchoCancelEnable = Helpers.Common.BoolToByte(value);
+                (channel?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).HDEchoCancelEnable = Helpers.Common.BoolToByte(value);
             }
         }
         /// <summary>
@@ -306,11 +308,11 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupHDEchoCancelEnable(bool? value)
         {
-            (Reference as IHaveRHDAcousticEchoCanceller).GroupID = GroupID;
-            (Reference as IHaveRHDAcousticEchoCanceller).GroupName = Name;
-            (Reference as IHaveRHDAcousticEchoCanceller).HDEchoCancelEnable = Helpers.Common.BoolToByte(value);
-            (Reference as IHaveRHDAcousticEchoCanceller).GroupName = String.Empty;
-            (Reference as IHaveRHDAcousticEchoCanceller).GroupID = 0;
+            Reference.GroupID = GroupID;
+            Reference.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).HDEchoCancelEnable = Helpers.Common.BoolToByte(value);
+            Reference.GroupName = String.Empty;
+            Reference.GroupID = 0;
         }
         public bool HDEchoCancelEnableIndeterminate
         {
@@ -327,7 +329,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (IWPropertyChannel channel in _channels)
             {
-                IHaveRHDAcousticEchoCanceller chan = channel as IHaveRHDAcousticEchoCanceller;
+                IHaveRHDAcousticEchoCanceller chan = channel?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller;
                 if (first)
                 {
                     val = chan.HDEchoCancelEnable;
@@ -345,7 +347,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Partial)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupNonLinearProcessing(value);
                     else if (IsAutoApply)
                         SetCommonNonLinearProcessing(value);
@@ -359,27 +361,27 @@ namespace PropertyChannels.ViewModel
 
         private byte RefNonLinearProcessing()
         {
-            return (Reference as IHaveRHDAcousticEchoCanceller).NonLinearProcessing;
+            return (Reference?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).NonLinearProcessing;
         }
 
         private void SetReferenceNonLinearProcessing(byte value)
         {
-            (Reference as IHaveRHDAcousticEchoCanceller).NonLinearProcessing = value;
+            (Reference?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).NonLinearProcessing = value;
         }
         private void SetCommonNonLinearProcessing(byte value)
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                (channel as IHaveRHDAcousticEchoCanceller).NonLinearProcessing = value;
+                (channel?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).NonLinearProcessing = value;
             }
         }
         private void SetGroupNonLinearProcessing(byte value)
         {
-            (Reference as IHaveRHDAcousticEchoCanceller).GroupID = GroupID;
-            (Reference as IHaveRHDAcousticEchoCanceller).GroupName = Name;
-            (Reference as IHaveRHDAcousticEchoCanceller).NonLinearProcessing = value;
-            (Reference as IHaveRHDAcousticEchoCanceller).GroupName = String.Empty;
-            (Reference as IHaveRHDAcousticEchoCanceller).GroupID = 0;
+            Reference.GroupID = GroupID;
+            Reference.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).NonLinearProcessing = value;
+            Reference.GroupName = String.Empty;
+            Reference.GroupID = 0;
         }
         /// <summary>
         /// These numbers are the radio-button states. They run opposite to the stored byte: Off is
@@ -450,7 +452,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (IWPropertyChannel channel in _channels)
             {
-                IHaveRHDAcousticEchoCanceller chan = channel as IHaveRHDAcousticEchoCanceller;
+                IHaveRHDAcousticEchoCanceller chan = channel?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller;
                 if (first)
                 {
                     val = chan.NonLinearProcessing;
@@ -468,7 +470,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Partial)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupHDEchoCancelMode(value);
                     else if (IsAutoApply)
                         SetCommonHDEchoCancelMode(value);
@@ -482,27 +484,27 @@ namespace PropertyChannels.ViewModel
 
         private byte RefHDEchoCancelMode()
         {
-            return (Reference as IHaveRHDAcousticEchoCanceller).HDEchoCancelMode;
+            return (Reference?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).HDEchoCancelMode;
         }
 
         private void ReferenceHDEchoCancelMode(byte value)
         {
-            (Reference as IHaveRHDAcousticEchoCanceller).HDEchoCancelMode = value;
+            (Reference?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).HDEchoCancelMode = value;
         }
         private void SetCommonHDEchoCancelMode(byte value)
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                (channel as IHaveRHDAcousticEchoCanceller).HDEchoCancelMode = value;
+                (channel?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).HDEchoCancelMode = value;
             }
         }
         private void SetGroupHDEchoCancelMode(byte value)
         {
-            (Reference as IHaveRHDAcousticEchoCanceller).GroupID = GroupID;
-            (Reference as IHaveRHDAcousticEchoCanceller).GroupName = Name;
-            (Reference as IHaveRHDAcousticEchoCanceller).HDEchoCancelMode = value;
-            (Reference as IHaveRHDAcousticEchoCanceller).GroupName = String.Empty;
-            (Reference as IHaveRHDAcousticEchoCanceller).GroupID = 0;
+            Reference.GroupID = GroupID;
+            Reference.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).HDEchoCancelMode = value;
+            Reference.GroupName = String.Empty;
+            Reference.GroupID = 0;
         }
         /// <summary>
         /// The list shows the enum member names. SelectedHDEchoCancelMode must use the same names
@@ -546,7 +548,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (IWPropertyChannel channel in _channels)
             {
-                IHaveRHDAcousticEchoCanceller chan = channel as IHaveRHDAcousticEchoCanceller;
+                IHaveRHDAcousticEchoCanceller chan = channel?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller;
                 if (first)
                 {
                     val = chan.HDEchoCancelMode;
@@ -588,7 +590,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as IHaveRHDAcousticEchoCanceller).ERLEMeter.Level;
+                return (Reference as RoomRWrappers.Interfaces.IHaveWHDAcousticEchoCanceller).ERLEMeter.Level;
             }
         }
 
@@ -596,7 +598,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as IHaveRHDAcousticEchoCanceller).ERLMeter.Level;
+                return (Reference as RoomRWrappers.Interfaces.IHaveWHDAcousticEchoCanceller).ERLMeter.Level;
             }
         }
         /// <summary>
@@ -607,7 +609,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as IHaveRHDAcousticEchoCanceller).ERLMeter.Level + (Reference as IHaveRHDAcousticEchoCanceller).ERLEMeter.Level;
+                return (Reference as RoomRWrappers.Interfaces.IHaveWHDAcousticEchoCanceller).ERLMeter.Level + (Reference as RoomRWrappers.Interfaces.IHaveWHDAcousticEchoCanceller).ERLEMeter.Level;
             }
         }
         public short RefGain
@@ -617,7 +619,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Partial)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupRefGain(value);
                     else if (IsAutoApply)
                         SetCommonRefGain(value);
@@ -631,18 +633,18 @@ namespace PropertyChannels.ViewModel
 
         private short RefRefGain()
         {
-            return (Reference as IHaveRHDAcousticEchoCanceller).RefGain;
+            return (short)(Reference?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).RefGain;
         }
 
         private void SetReferenceRefGain(short value)
         {
-            (Reference as IHaveRHDAcousticEchoCanceller).RefGain = value;
+            (Reference?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).RefGain = value;
         }
         private void SetCommonRefGain(short value)
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                (channel as IHaveRHDAcousticEchoCanceller).RefGain = value;
+                (channel?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).RefGain = value;
             }
         }
         /// <summary>
@@ -653,7 +655,7 @@ namespace PropertyChannels.ViewModel
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = Name;
-            (Reference as IHaveRHDAcousticEchoCanceller).RefGain = value;
+            (Reference?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).RefGain = value;
             Reference.GroupName = String.Empty;
             Reference.GroupID = 0;
         }
@@ -668,7 +670,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (IWPropertyChannel channel in _channels)
             {
-                IHaveRHDAcousticEchoCanceller chan = channel as IHaveRHDAcousticEchoCanceller;
+                IHaveRHDAcousticEchoCanceller chan = channel?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller;
                 if (first)
                 {
                     val = chan.RefGain;
@@ -699,7 +701,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         public bool IsReferenceGainAvailable
         {
-            get { return (EditMode != EEditMode.Overwriteall); }
+            get { return (EditMode != EEditMode.MULTI_MIC_SELECT); }
         }
 
         public ICommand ApplyRefHDEchoCancelEnableCommand
@@ -723,7 +725,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                (channel as IHaveRHDAcousticEchoCanceller).HDEchoCancelEnable = (Reference as IHaveRHDAcousticEchoCanceller).HDEchoCancelEnable;
+                (channel?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).HDEchoCancelEnable = (Reference?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).HDEchoCancelEnable;
             }
         }
 
@@ -754,7 +756,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                (channel as IHaveRHDAcousticEchoCanceller).NonLinearProcessing = (Reference as IHaveRHDAcousticEchoCanceller).NonLinearProcessing;
+                (channel?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).NonLinearProcessing = (Reference?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).NonLinearProcessing;
             }
         }
 
@@ -781,7 +783,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                (channel as IHaveRHDAcousticEchoCanceller).HDEchoCancelMode = (Reference as IHaveRHDAcousticEchoCanceller).HDEchoCancelMode;
+                (channel?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).HDEchoCancelMode = (Reference?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).HDEchoCancelMode;
             }
         }
 
@@ -808,7 +810,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                (channel as IHaveRHDAcousticEchoCanceller).RefGain = (Reference as IHaveRHDAcousticEchoCanceller).RefGain;
+                (channel?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).RefGain = (Reference?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).RefGain;
             }
         }
 

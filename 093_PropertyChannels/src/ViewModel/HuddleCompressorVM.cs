@@ -68,7 +68,7 @@ namespace PropertyChannels.ViewModel
             // skipped here, but some code below still casts every channel.
             foreach (IWPropertyChannel channel in _channels)
             {
-                IHaveRHuddleCompressor haveComp = channel as IHaveRHuddleCompressor;
+                IHaveRHuddleCompressor haveComp = channel?.GetRoomRObject() as IHaveRHuddleCompressor;
                 if (haveComp != null)
                 {
                     _compressors.Add(haveComp.HuddleCompressor);
@@ -294,7 +294,7 @@ namespace PropertyChannels.ViewModel
                 {
                     if (_propertyType == EPropertyType.Group)
                     {
-                        if (EditMode != EEditMode.WriteToReference)
+                        if (EditMode != EEditMode.Normal)
                         {
                             SetGroupGain(value);
                         }
@@ -333,7 +333,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         decimal RefGain()
         {
-            var refComp = Reference as IHaveRHuddleCompressor;
+            var refComp = Reference?.GetRoomRObject() as IHaveRHuddleCompressor;
             return refComp.HuddleCompressor.Gain;
         }
 
@@ -347,7 +347,7 @@ namespace PropertyChannels.ViewModel
 
         void SetReferenceGain(decimal value)
         {
-            var refComp = Reference as IHaveRHuddleCompressor;
+            var refComp = Reference?.GetRoomRObject() as IHaveRHuddleCompressor;
             refComp.HuddleCompressor.Gain = value;
         }
 
@@ -359,11 +359,11 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         void SetGroupGain(decimal value)
         {
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupName = Name;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupID = GroupID;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.Gain = value;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupName = string.Empty;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.Gain = value;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupID = 0;
         }
 
         /// <summary>
@@ -413,7 +413,7 @@ namespace PropertyChannels.ViewModel
                 {
                     if (_propertyType == EPropertyType.Group)
                     {
-                        if (EditMode != EEditMode.WriteToReference)
+                        if (EditMode != EEditMode.Normal)
                         {
                             SetGroupEnable(value);
                         }
@@ -453,7 +453,7 @@ namespace PropertyChannels.ViewModel
         {
             // The compressor holds Enable as a byte, and the conversion to and from bool? is left
             // to the Common helpers.
-            return Helpers.Common.ByteToBool((Reference as IHaveRHuddleCompressor).HuddleCompressor.Enable);
+            return Helpers.Common.ByteToBool((Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.Enable);
         }
 
         void SetCommonEnable(bool? value)
@@ -466,7 +466,7 @@ namespace PropertyChannels.ViewModel
 
         void SetReferenceEnable(bool? value)
         {
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.Enable = value.BoolToByte();
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.Enable = value.BoolToByte();
         }
 
         /// <summary>
@@ -475,11 +475,11 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         void SetGroupEnable(bool? value)
         {
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupID = GroupID;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupName = Name;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.Enable = value.BoolToByte();
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupName = string.Empty;            
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.Enable = value.BoolToByte();
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupName = string.Empty;            
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupID = 0;
         }
 
         public bool CompressorEnableIndeterminate { get { return GetCompressorEnableIndeterminate(); } }
@@ -521,7 +521,7 @@ namespace PropertyChannels.ViewModel
                 {
                     if (_propertyType == EPropertyType.Group)
                     {
-                        if (EditMode != EEditMode.WriteToReference)
+                        if (EditMode != EEditMode.Normal)
                         {
                             SetGroupCompressorRatio(value);
                         }
@@ -555,7 +555,7 @@ namespace PropertyChannels.ViewModel
 
         byte RefCompressorRatio()
         {
-            return (Reference as IHaveRHuddleCompressor).HuddleCompressor.CompressorRatio;
+            return (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.CompressorRatio;
         }
 
         void SetCommonCompressorRatio(byte value)
@@ -568,16 +568,16 @@ namespace PropertyChannels.ViewModel
 
         void SetReferenceCompressorRatio(byte value)
         {
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.CompressorRatio = value;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.CompressorRatio = value;
         }
 
         void SetGroupCompressorRatio(byte value)
         {
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupID = GroupID;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupName = Name;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.CompressorRatio = value;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupName = string.Empty;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.CompressorRatio = value;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupID = 0;
         }
 
         /// <summary>
@@ -627,7 +627,7 @@ namespace PropertyChannels.ViewModel
                 {
                     if (_propertyType == EPropertyType.Group)
                     {
-                        if (EditMode != EEditMode.WriteToReference)
+                        if (EditMode != EEditMode.Normal)
                         {
                             SetGroupRelease(value);
                         }
@@ -661,7 +661,7 @@ namespace PropertyChannels.ViewModel
 
         ushort RefRelease()
         {
-            return (Reference as IHaveRHuddleCompressor).HuddleCompressor.Release;
+            return (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.Release;
         }
 
         void SetCommonRelease(ushort value)
@@ -674,16 +674,16 @@ namespace PropertyChannels.ViewModel
 
         void SetReferenceRelease(ushort value)
         {
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.Release = value;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.Release = value;
         }
 
         void SetGroupRelease(ushort value)
         {
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupID = GroupID;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupName = Name;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.Release = value;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupName = string.Empty;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.Release = value;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupID = 0;
         }
 
         /// <summary>
@@ -729,7 +729,7 @@ namespace PropertyChannels.ViewModel
                 {
                     if (_propertyType == EPropertyType.Group)
                     {
-                        if (EditMode != EEditMode.WriteToReference)
+                        if (EditMode != EEditMode.Normal)
                         {
                             SetGroupThreshold(value);
                         }
@@ -763,7 +763,7 @@ namespace PropertyChannels.ViewModel
 
         decimal RefThreshold()
         {
-            return (Reference as IHaveRHuddleCompressor).HuddleCompressor.Threshold;
+            return (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.Threshold;
         }
 
         void SetCommonThreshold(decimal value)
@@ -776,16 +776,16 @@ namespace PropertyChannels.ViewModel
 
         void SetReferenceThreshold(decimal value)
         {
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.Threshold = value;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.Threshold = value;
         }
 
         void SetGroupThreshold(decimal value)
         {
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupID = GroupID;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupName = Name;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.Threshold = value;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupName = string.Empty;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.Threshold = value;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupID = 0;
         }
 
         /// <summary>
@@ -831,7 +831,7 @@ namespace PropertyChannels.ViewModel
                 {
                     if (_propertyType == EPropertyType.Group)
                     {
-                        if (EditMode != EEditMode.WriteToReference)
+                        if (EditMode != EEditMode.Normal)
                         {
                             SetGroupAttack(value);
                         }
@@ -865,7 +865,7 @@ namespace PropertyChannels.ViewModel
 
         ushort RefAttack()
         {
-            return (Reference as IHaveRHuddleCompressor).HuddleCompressor.Attack;
+            return (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.Attack;
         }
 
         void SetCommonAttack(ushort value)
@@ -878,16 +878,16 @@ namespace PropertyChannels.ViewModel
 
         void SetReferenceAttack(ushort value)
         {
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.Attack = value;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.Attack = value;
         }
 
         void SetGroupAttack(ushort value)
         {
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupID = GroupID;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupName = Name;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.Attack = value;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupName = string.Empty;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.Attack = value;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupID = 0;
         }
 
         /// <summary>
@@ -932,7 +932,7 @@ namespace PropertyChannels.ViewModel
                 {
                     if (_propertyType == EPropertyType.Group)
                     {
-                        if (EditMode != EEditMode.WriteToReference)
+                        if (EditMode != EEditMode.Normal)
                         {
                             SetGroupCompressorGroup(value);
                         }
@@ -970,7 +970,7 @@ namespace PropertyChannels.ViewModel
 
         byte RefCompressorGroup()
         {
-            return (Reference as IHaveRHuddleCompressor).HuddleCompressor.CompressorGroup;
+            return (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.CompressorGroup;
         }
 
         void SetCommonCompressorGroup(byte value)
@@ -983,16 +983,16 @@ namespace PropertyChannels.ViewModel
 
         void SetGroupCompressorGroup(byte value)
         {
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupID = GroupID;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupName = Name;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.CompressorGroup = value;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupName = string.Empty;
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.CompressorGroup = value;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupID = 0;
         }
 
         void SetReferenceCompressorGroup(byte value)
         {
-            (Reference as IHaveRHuddleCompressor).HuddleCompressor.CompressorGroup = value;
+            (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.CompressorGroup = value;
         }
 
         /// <summary>

@@ -63,7 +63,7 @@ namespace PropertyChannels.ViewModel
 
         public HuddleProcBlockVM(IPropertyBase propertyBase, IWPropertyChannel reference,
             EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, 
-            EEditMode editMode = EEditMode.Off, bool canEditRuntime = false)
+            EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
             : base(propertyBase, reference, editMode, canEditRuntime)
         {
             Context = context;
@@ -78,7 +78,7 @@ namespace PropertyChannels.ViewModel
                                  PhysicalRoom physRoom, Subroom subroom, Config config,
                                  IPropertyBase propertyBase, IWPropertyChannel reference,
                                  EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, 
-                                 EEditMode editMode = EEditMode.Off, bool canEditRuntime = false, bool allowExpandingGroups = false)
+                                 EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference,
                    editMode, canEditRuntime, allowExpandingGroups)
         {
@@ -98,7 +98,7 @@ namespace PropertyChannels.ViewModel
         private void InitializeContructor()
         {
             _channels.CollectionChanged += new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
-            foreach (CHuddleProcBlock channel in _channels)
+            foreach (CHuddleProcBlock channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
                 foreach (CFilter filter in channel.Filters)
@@ -121,8 +121,8 @@ namespace PropertyChannels.ViewModel
             // keeps metering after the view is gone.
             if (AreMetersAvailable)
             {
-                (Reference as CHuddleProcBlock).MetersEnable = true;
-                (Reference as CHuddleProcBlock).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CHuddleProcBlock).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CHuddleProcBlock).AudioPresence.Enable = true;
             }
         }
 
@@ -154,7 +154,7 @@ namespace PropertyChannels.ViewModel
         {
             // add event handlers to new channels
             if (e.NewItems != null)
-                foreach (CHuddleProcBlock channel in e.NewItems)
+                foreach (CHuddleProcBlock channel in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     channel.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
                     channel.Delay.PropertyChanged += new PropertyChangedEventHandler(Delay_PropertyChanged);
@@ -165,7 +165,7 @@ namespace PropertyChannels.ViewModel
 
             // remove event handlers from old channels
             if (e.OldItems != null)
-                foreach (CHuddleProcBlock channel in e.OldItems)
+                foreach (CHuddleProcBlock channel in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     channel.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
                     channel.Delay.PropertyChanged -= new PropertyChangedEventHandler(Delay_PropertyChanged);
@@ -298,12 +298,12 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CHuddleProcBlock).MetersEnable = false;
-                (Reference as CHuddleProcBlock).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CHuddleProcBlock).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CHuddleProcBlock).AudioPresence.Enable = false;
             }
             _channels.CollectionChanged -= new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
             _propertyBase.PropertyChanged -= new PropertyChangedEventHandler(property_PropertyChanged);
-            foreach (CHuddleProcBlock channel in _channels)
+            foreach (CHuddleProcBlock channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
                 foreach (CFilter filter in channel.Filters)
@@ -324,8 +324,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CHuddleProcBlock).MetersEnable = false;
-                (Reference as CHuddleProcBlock).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CHuddleProcBlock).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CHuddleProcBlock).AudioPresence.Enable = false;
             }
         }
 
@@ -334,8 +334,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CHuddleProcBlock).MetersEnable = true;
-                (Reference as CHuddleProcBlock).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CHuddleProcBlock).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CHuddleProcBlock).AudioPresence.Enable = true;
             }
         }
 
@@ -355,7 +355,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Off))
+                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
                         SetGroupMute(value);
                     else if (IsAutoApply)
                         SetCommonMute(value);
@@ -377,7 +377,7 @@ namespace PropertyChannels.ViewModel
                 bool first = true;
                 byte value = 0;
 
-                foreach (CHuddleProcBlock channel in _channels)
+                foreach (CHuddleProcBlock channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -396,7 +396,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceMute()
         {
-            return Common.ByteToIsCheckedState((Reference as CHuddleProcBlock).Mute);
+            return Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CHuddleProcBlock).Mute);
         }
 
 
@@ -404,14 +404,14 @@ namespace PropertyChannels.ViewModel
         {
             byte newValue = Common.ActiveStateToByte(value);
 
-            foreach (CHuddleProcBlock channel in _channels)
+            foreach (CHuddleProcBlock channel in _channels.Select(p => p.GetRoomRObject()))
                 channel.Mute = newValue;
         }
 
 
         private void SetReferenceMute(EActiveState value)
         {
-            (Reference as CHuddleProcBlock).Mute = Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CHuddleProcBlock).Mute = Common.ActiveStateToByte(value);
         }
 
 
@@ -425,7 +425,7 @@ namespace PropertyChannels.ViewModel
         {
             Reference.GroupName = ChannelName;
             Reference.GroupID = GroupID;
-            (Reference as CHuddleProcBlock).Mute = Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CHuddleProcBlock).Mute = Common.ActiveStateToByte(value);
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -439,7 +439,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Off))
+                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
                         SetGroupGain(value);
                     else if (IsAutoApply)
                         SetCommonGain(value);
@@ -455,20 +455,20 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGain()
         {
-            return (Reference as CHuddleProcBlock).Gain;
+            return (Reference?.GetRoomRObject() as CHuddleProcBlock).Gain;
         }
 
 
         private void SetCommonGain(decimal value)
         {
-            foreach (CHuddleProcBlock channel in _channels)
+            foreach (CHuddleProcBlock channel in _channels.Select(p => p.GetRoomRObject()))
                 channel.Gain = value;
         }
 
 
         private void SetReferenceGain(decimal value)
         {
-            (Reference as CHuddleProcBlock).Gain = value;
+            (Reference?.GetRoomRObject() as CHuddleProcBlock).Gain = value;
         }
 
 
@@ -480,7 +480,7 @@ namespace PropertyChannels.ViewModel
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CHuddleProcBlock).Gain = value;
+            (Reference?.GetRoomRObject() as CHuddleProcBlock).Gain = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -525,7 +525,7 @@ namespace PropertyChannels.ViewModel
             decimal maxValue = 0;
             decimal value = 0;
 
-            foreach (CHuddleProcBlock channel in _channels)
+            foreach (CHuddleProcBlock channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -547,7 +547,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Off))
+                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
                         SetGroupGainMin(value);
                     else if (IsAutoApply)
                         SetCommonGainMin(value);
@@ -562,20 +562,20 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMin()
         {
-            return (Reference as CHuddleProcBlock).GainMin;
+            return (Reference?.GetRoomRObject() as CHuddleProcBlock).GainMin;
         }
 
 
         private void SetCommonGainMin(decimal value)
         {
-            foreach (CHuddleProcBlock channel in _channels)
+            foreach (CHuddleProcBlock channel in _channels.Select(p => p.GetRoomRObject()))
                 channel.GainMin = value;
         }
 
 
         private void SetReferenceGainMin(decimal value)
         {
-            (Reference as CHuddleProcBlock).GainMin = value;
+            (Reference?.GetRoomRObject() as CHuddleProcBlock).GainMin = value;
         }
 
 
@@ -586,7 +586,7 @@ namespace PropertyChannels.ViewModel
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CHuddleProcBlock).GainMin = value;
+            (Reference?.GetRoomRObject() as CHuddleProcBlock).GainMin = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -599,7 +599,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Off))
+                    if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
                         SetGroupGainMax(value);
                     else if (IsAutoApply)
                         SetCommonGainMax(value);
@@ -614,20 +614,20 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMax()
         {
-            return (Reference as CHuddleProcBlock).GainMax;
+            return (Reference?.GetRoomRObject() as CHuddleProcBlock).GainMax;
         }
 
 
         private void SetCommonGainMax(decimal value)
         {
-            foreach (CHuddleProcBlock channel in _channels)
+            foreach (CHuddleProcBlock channel in _channels.Select(p => p.GetRoomRObject()))
                 channel.GainMax = value;
         }
 
 
         private void SetReferenceGainMax(decimal value)
         {
-            (Reference as CHuddleProcBlock).GainMax = value;
+            (Reference?.GetRoomRObject() as CHuddleProcBlock).GainMax = value;
         }
 
 
@@ -638,7 +638,7 @@ namespace PropertyChannels.ViewModel
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CHuddleProcBlock).GainMax = value;
+            (Reference?.GetRoomRObject() as CHuddleProcBlock).GainMax = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -654,7 +654,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                foreach (CFilter filter in (Reference as IHaveRFilters).Filters)
+                foreach (CFilter filter in (Reference?.GetRoomRObject() as IHaveRFilters).Filters)
                     if ((filter.FilterType != EFilterType.ftUnused) && (filter.Enable == 1))
                         return EActiveState.On;
                 return EActiveState.Off;
@@ -671,7 +671,7 @@ namespace PropertyChannels.ViewModel
             get
             {
                 // Compare all filters in all channels and return true if one filter is not equal to the same index filter in another channel
-                for(int fidx = 0; fidx < (Reference as IHaveRFilters).Filters.Count; fidx++)
+                for(int fidx = 0; fidx < (Reference?.GetRoomRObject() as IHaveRFilters).Filters.Count; fidx++)
                 {
                     for (int i = 1; i < _channels.Count; i++)
                     {
@@ -700,7 +700,7 @@ namespace PropertyChannels.ViewModel
                 byte value = 0;
                 decimal delaytiming = 0;
 
-                foreach (IHaveRDelay channel in _channels)
+                foreach (IHaveRDelay channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -719,7 +719,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceDelayStatus()
         {
-            return Common.ByteToIsCheckedState((Reference as IHaveRDelay).Delay.Enable);
+            return Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as IHaveRDelay).Delay.Enable);
         }
 
 
@@ -745,7 +745,7 @@ namespace PropertyChannels.ViewModel
                 byte compressorRatio = 0;
                 ushort release = 0;
 
-                foreach (IHaveRHuddleCompressor channel in _channels)
+                foreach (IHaveRHuddleCompressor channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -769,7 +769,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceCompressorStatus()
         {
-            return Common.ByteToIsCheckedState((Reference as IHaveRHuddleCompressor).HuddleCompressor.Enable);
+            return Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.Enable);
         }
 
         public Brush ChannelColor
@@ -781,7 +781,7 @@ namespace PropertyChannels.ViewModel
 
         public decimal OutputMeterLevel
         {
-            get { return (Reference as CHuddleProcBlock).OutputMeter.Level; }
+            get { return (Reference?.GetRoomRObject() as CHuddleProcBlock).OutputMeter.Level; }
         }
 
         /// <summary>
@@ -790,7 +790,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         public EAudioPresenceValue AudioPresenceValue
         {
-            get { return (EAudioPresenceValue)(Reference as CHuddleProcBlock).AudioPresence.PresenceValue; }
+            get { return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CHuddleProcBlock).AudioPresence.PresenceValue; }
         }
         #endregion
 
@@ -915,7 +915,7 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefFilterCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
@@ -925,11 +925,11 @@ namespace PropertyChannels.ViewModel
                     // filters, so the two counts are expected to match.
                     for(int index = 0; index < (_channels[0] as IHaveRFilters).Filters.Count; index++)
                     {
-                        (Reference as IHaveRFilters).Filters[index].GroupID = GroupID;
-                        (Reference as IHaveRFilters).Filters[index].GroupName = ChannelName;
-                        (Reference as IHaveRFilters).Filters[index].SetPayloadData((Reference as IHaveRFilters).Filters[index].Payload, true, true);
-                        (Reference as IHaveRFilters).Filters[index].GroupName = string.Empty;
-                        (Reference as IHaveRFilters).Filters[index].GroupID = 0;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[index].GroupID = GroupID;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[index].GroupName = ChannelName;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[index].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[index].Payload, true, true);
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[index].GroupName = string.Empty;
+                        (Reference?.GetRoomRObject() as IHaveRFilters).Filters[index].GroupID = 0;
                     }
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -937,10 +937,10 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (CHuddleProcBlock channel in _channels)
+                foreach (CHuddleProcBlock channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     for(int index = 0; index < channel.Filters.Count; index++)
-                        channel.Filters[index].SetPayloadData((Reference as IHaveRFilters).Filters[index].Payload, true, true);
+                        channel.Filters[index].SetPayloadData((Reference?.GetRoomRObject() as IHaveRFilters).Filters[index].Payload, true, true);
                 }
             }
             RaisePropertyChanged("FiltersIndeterminate");
@@ -981,26 +981,26 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefGainCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CHuddleProcBlock).Gain = (Reference as CHuddleProcBlock).Gain;
-                    (Reference as CHuddleProcBlock).GainMax = (Reference as CHuddleProcBlock).GainMax;
-                    (Reference as CHuddleProcBlock).GainMin = (Reference as CHuddleProcBlock).GainMin;
+                    (Reference?.GetRoomRObject() as CHuddleProcBlock).Gain = (Reference?.GetRoomRObject() as CHuddleProcBlock).Gain;
+                    (Reference?.GetRoomRObject() as CHuddleProcBlock).GainMax = (Reference?.GetRoomRObject() as CHuddleProcBlock).GainMax;
+                    (Reference?.GetRoomRObject() as CHuddleProcBlock).GainMin = (Reference?.GetRoomRObject() as CHuddleProcBlock).GainMin;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CHuddleProcBlock channel in _channels)
+                foreach (CHuddleProcBlock channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channel.Gain = (Reference as CHuddleProcBlock).Gain;
-                    channel.GainMax = (Reference as CHuddleProcBlock).GainMax;
-                    channel.GainMin = (Reference as CHuddleProcBlock).GainMin;
+                    channel.Gain = (Reference?.GetRoomRObject() as CHuddleProcBlock).Gain;
+                    channel.GainMax = (Reference?.GetRoomRObject() as CHuddleProcBlock).GainMax;
+                    channel.GainMin = (Reference?.GetRoomRObject() as CHuddleProcBlock).GainMin;
                 }
             }
             RaisePropertyChanged("GainIndeterminate");
@@ -1038,21 +1038,21 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefMuteCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CHuddleProcBlock).Mute = (Reference as CHuddleProcBlock).Mute;
+                    (Reference?.GetRoomRObject() as CHuddleProcBlock).Mute = (Reference?.GetRoomRObject() as CHuddleProcBlock).Mute;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CHuddleProcBlock channel in _channels)
-                    channel.Mute = (Reference as CHuddleProcBlock).Mute;
+                foreach (CHuddleProcBlock channel in _channels.Select(p => p.GetRoomRObject()))
+                    channel.Mute = (Reference?.GetRoomRObject() as CHuddleProcBlock).Mute;
             }
             RaisePropertyChanged("MuteIndeterminate");
         }
@@ -1089,21 +1089,21 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefCompressorCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
-                    (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupID = GroupID;
-                    (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupName = ChannelName;
-                    (Reference as IHaveRHuddleCompressor).HuddleCompressor.SetPayloadData((Reference as IHaveRHuddleCompressor).HuddleCompressor.Payload, true, true);
-                    (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupName = string.Empty;
-                    (Reference as IHaveRHuddleCompressor).HuddleCompressor.GroupID = 0;
+                    (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupID = GroupID;
+                    (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupName = ChannelName;
+                    (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.SetPayloadData((Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.Payload, true, true);
+                    (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupName = string.Empty;
+                    (Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.GroupID = 0;
                 }
             }
             else
             {
-                foreach (IHaveRHuddleCompressor channel in _channels)
-                    channel.HuddleCompressor.SetPayloadData((Reference as IHaveRHuddleCompressor).HuddleCompressor.Payload, true, true);
+                foreach (IHaveRHuddleCompressor channel in _channels.Select(p => p.GetRoomRObject()))
+                    channel.HuddleCompressor.SetPayloadData((Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.Payload, true, true);
             }
             RaisePropertyChanged("CompressorIndeterminate");
         }
@@ -1140,21 +1140,21 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefDelayCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
-                    (Reference as IHaveRDelay).Delay.GroupID = GroupID;
-                    (Reference as IHaveRDelay).Delay.GroupName = ChannelName;
-                    (Reference as IHaveRDelay).Delay.SetPayloadData((Reference as IHaveRDelay).Delay.Payload, true, true);
-                    (Reference as IHaveRDelay).Delay.GroupName = string.Empty;
-                    (Reference as IHaveRDelay).Delay.GroupID = 0;
+                    (Reference?.GetRoomRObject() as IHaveRDelay).Delay.GroupID = GroupID;
+                    (Reference?.GetRoomRObject() as IHaveRDelay).Delay.GroupName = ChannelName;
+                    (Reference?.GetRoomRObject() as IHaveRDelay).Delay.SetPayloadData((Reference?.GetRoomRObject() as IHaveRDelay).Delay.Payload, true, true);
+                    (Reference?.GetRoomRObject() as IHaveRDelay).Delay.GroupName = string.Empty;
+                    (Reference?.GetRoomRObject() as IHaveRDelay).Delay.GroupID = 0;
                 }
             }
             else
             {
-                foreach (IHaveRDelay channel in _channels)
-                    channel.Delay.SetPayloadData((Reference as IHaveRDelay).Delay.Payload, true, true);
+                foreach (IHaveRDelay channel in _channels.Select(p => p.GetRoomRObject()))
+                    channel.Delay.SetPayloadData((Reference?.GetRoomRObject() as IHaveRDelay).Delay.Payload, true, true);
             }
             RaisePropertyChanged("DelayIndeterminate");
         }

@@ -4,9 +4,9 @@ using RmrProtocol_V10;
 using System.Collections.ObjectModel;
 using PropertyChannels.Helpers;
 using PropertyChannels.Properties;
-using ModelDialogSupport.ViewModel;
 using System.Windows.Input;
 using System.Collections.Specialized;
+using System.Linq;
 using System.ComponentModel;
 using PropertyChannels.View;
 using PropertyChannels.Enumerations;
@@ -54,7 +54,7 @@ namespace PropertyChannels.ViewModel
             // fewer entries than _channels.
             foreach (IWPropertyChannel fortress in _channels)
             {
-                IHaveRLimiter limiters = fortress as IHaveRLimiter;
+                IHaveRLimiter limiters = fortress?.GetRoomRObject() as IHaveRLimiter;
                 if (limiters != null)
                 {
                     _limiters.Add(limiters.Limiter);
@@ -266,7 +266,7 @@ namespace PropertyChannels.ViewModel
                     // A group in any edit mode except NoUpdate writes once through the reference
                     // channel, tagged with the group. Otherwise, auto-apply writes to every
                     // collected limiter, and without it only the reference changes.
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.NoUpdate)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupEnable(value);
                     }
@@ -290,7 +290,7 @@ namespace PropertyChannels.ViewModel
         {
             // A null bool? maps to and from a byte through the helpers, so the checkbox can show a
             // third state.
-            return Helpers.Common.ByteToBool((Reference as IHaveRLimiter).Limiter.Enable);
+            return Helpers.Common.ByteToBool((Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Enable);
         }
 
         private void SetCommonEnable(bool? value)
@@ -303,7 +303,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceEnable(bool? value)
         {
-            (Reference as IHaveRLimiter).Limiter.Enable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Enable = Helpers.Common.BoolToByte(value);
         }
 
         /// <summary>
@@ -313,11 +313,11 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupEnable(bool? value)
         {
-            (Reference as IHaveRLimiter).Limiter.GroupID = GroupID;
-            (Reference as IHaveRLimiter).Limiter.GroupName = Name;
-            (Reference as IHaveRLimiter).Limiter.Enable = Helpers.Common.BoolToByte(value);
-            (Reference as IHaveRLimiter).Limiter.GroupName = String.Empty;
-            (Reference as IHaveRLimiter).Limiter.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Enable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupName = String.Empty;
+            (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupID = 0;
         }
 
         public bool LimiterEnableIndeterminate
@@ -338,7 +338,7 @@ namespace PropertyChannels.ViewModel
             bool first = true;
             byte showEq = 0;
 
-            foreach (IHaveRLimiter temp in _channels)
+            foreach (IHaveRLimiter temp in _channels.Select(p => p.GetRoomRObject()))
             {
                 IHaveRLimiter fortressEq = temp;
 
@@ -367,7 +367,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.NoUpdate)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupEnableSoftClip(value);
                     }
@@ -387,7 +387,7 @@ namespace PropertyChannels.ViewModel
 
         private bool? RefEnableSoftClip()
         {
-            return Helpers.Common.ByteToBool((Reference as IHaveRLimiter).Limiter.EnableSoftClip);
+            return Helpers.Common.ByteToBool((Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.EnableSoftClip);
         }
 
         private void SetCommonEnableSoftClip(bool? value)
@@ -400,7 +400,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceEnableSoftClip(bool? value)
         {
-            (Reference as IHaveRLimiter).Limiter.EnableSoftClip = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.EnableSoftClip = Helpers.Common.BoolToByte(value);
         }
 
         /// <summary>
@@ -408,11 +408,11 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupEnableSoftClip(bool? value)
         {
-            (Reference as IHaveRLimiter).Limiter.GroupID = GroupID;
-            (Reference as IHaveRLimiter).Limiter.GroupName = Name;
-            (Reference as IHaveRLimiter).Limiter.EnableSoftClip = Helpers.Common.BoolToByte(value);
-            (Reference as IHaveRLimiter).Limiter.GroupName = String.Empty;
-            (Reference as IHaveRLimiter).Limiter.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.EnableSoftClip = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupName = String.Empty;
+            (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupID = 0;
         }
 
         public bool EnableSoftClipIndeterminate
@@ -428,7 +428,7 @@ namespace PropertyChannels.ViewModel
             bool first = true;
             byte showEq = 0;
 
-            foreach (IHaveRLimiter temp in _channels)
+            foreach (IHaveRLimiter temp in _channels.Select(p => p.GetRoomRObject()))
             {
                 IHaveRLimiter fortressEq = temp;
 
@@ -461,7 +461,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.NoUpdate)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupThreshold(value);
                     }
@@ -479,7 +479,7 @@ namespace PropertyChannels.ViewModel
 
         private decimal RefThreshold()
         {
-            return (Reference as IHaveRLimiter).Limiter.Threshold;
+            return (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Threshold;
         }
 
         private void SetCommonThreshold(decimal value)
@@ -492,7 +492,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceLimiterTiming(decimal value)
         {
-            (Reference as IHaveRLimiter).Limiter.Threshold = value;
+            (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Threshold = value;
         }
 
         /// <summary>
@@ -500,11 +500,11 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupThreshold(decimal value)
         {
-            (Reference as IHaveRLimiter).Limiter.GroupID = GroupID;
-            (Reference as IHaveRLimiter).Limiter.GroupName = Name;
-            (Reference as IHaveRLimiter).Limiter.Threshold = value;
-            (Reference as IHaveRLimiter).Limiter.GroupName = String.Empty;
-            (Reference as IHaveRLimiter).Limiter.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Threshold = value;
+            (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupName = String.Empty;
+            (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupID = 0;
         }
 
         /// <summary>
@@ -559,7 +559,7 @@ namespace PropertyChannels.ViewModel
             bool first = true;
             decimal showEq = 0;
 
-            foreach (IHaveRLimiter temp in _channels)
+            foreach (IHaveRLimiter temp in _channels.Select(p => p.GetRoomRObject()))
             {
                 IHaveRLimiter fortressEq = temp;
 
@@ -602,9 +602,9 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void ExecuteApplyRefLimiterEnableCommand(object e)
         {
-            foreach (IHaveRLimiter limiter in _channels)
+            foreach (IHaveRLimiter limiter in _channels.Select(p => p.GetRoomRObject()))
             {
-                limiter.Limiter.Enable = (Reference as IHaveRLimiter).Limiter.Enable;
+                limiter.Limiter.Enable = (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Enable;
             }
         }
 
@@ -632,9 +632,9 @@ namespace PropertyChannels.ViewModel
 
         private void ExecuteApplyRefEnableSoftClipCommand(object e)
         {
-            foreach (IHaveRLimiter limiter in _channels)
+            foreach (IHaveRLimiter limiter in _channels.Select(p => p.GetRoomRObject()))
             {
-                limiter.Limiter.EnableSoftClip = (Reference as IHaveRLimiter).Limiter.EnableSoftClip;
+                limiter.Limiter.EnableSoftClip = (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.EnableSoftClip;
             }
         }
 
@@ -659,9 +659,9 @@ namespace PropertyChannels.ViewModel
 
         private void ExecuteApplyRefThreshold(object e)
         {
-            foreach (IHaveRLimiter limiter in _channels)
+            foreach (IHaveRLimiter limiter in _channels.Select(p => p.GetRoomRObject()))
             {
-                limiter.Limiter.Threshold = (Reference as IHaveRLimiter).Limiter.Threshold;
+                limiter.Limiter.Threshold = (Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Threshold;
             }
         }
 

@@ -25,7 +25,7 @@ namespace PropertyChannels.ViewModel
         private NoiseCanceler _vChannel;
 
         public NoiseCancellerVM(IPropertyBase propertyBase, System.Windows.UIElement adornedElement,
-            System.Windows.UIElement adornedLocationElement, RmrProtocol_V10.IWPropertyChannel reference,
+            System.Windows.UIElement adornedLocationElement, IWPropertyChannel reference,
             bool isAutoApply, EEditMode editMode, EExtendedPropertiesLayoutType layoutType = EExtendedPropertiesLayoutType.Adorner)
             : base(propertyBase, reference, isAutoApply, editMode)
         {
@@ -47,7 +47,7 @@ namespace PropertyChannels.ViewModel
             // for every mixed-value check and every common write.
             foreach (IWPropertyChannel refChannel in _channels)
             {
-                RmrProtocol_V10.IHaveRNoiseCancellation haveNoiseCanceller = refChannel as RmrProtocol_V10.IHaveRNoiseCancellation;
+                RmrProtocol_V10.IHaveRNoiseCancellation haveNoiseCanceller = refChannel?.GetRoomRObject() as RmrProtocol_V10.IHaveRNoiseCancellation;
                 if (haveNoiseCanceller != null)
                 {
                     _noiseCancelers.Add(haveNoiseCanceller.NoiseCancellation);
@@ -243,7 +243,7 @@ namespace PropertyChannels.ViewModel
                 {
                     // Group edits go through the reference channel, tagged with the group, rather
                     // than through every member channel.
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupNoiseCancellationLevel(value);
                     }
@@ -263,7 +263,7 @@ namespace PropertyChannels.ViewModel
         {
             // Reads only the reference channel; with mixed values the slider shows the reference
             // value, and NoiseCancellationLevelIndeterminate reports the mix.
-            return (Reference as IHaveRNoiseCancellation).NoiseCancellation.NoiseCancellationDepth;
+            return (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.NoiseCancellationDepth;
         }
 
         /// <summary>
@@ -280,7 +280,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceNoiseCancellationLevel(byte value)
         {
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.NoiseCancellationDepth = value;
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.NoiseCancellationDepth = value;
         }
 
         /// <summary>
@@ -289,20 +289,20 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupNoiseCancellationLevel(byte value)
         {
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.GroupName = Name;
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.GroupID = GroupID;
 
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.NoiseCancellationDepth = value;
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.NoiseCancellationDepth = value;
 
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.GroupName = string.Empty;
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.GroupID = 0;
         }
 
         public byte NoiseCancellationLevel_Min
         {
             get
             {
-                return (Reference as IHaveRNoiseCancellation).NoiseCancellation.Level_Min;
+                return (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.Level_Min;
             }
         }
 
@@ -310,7 +310,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as IHaveRNoiseCancellation).NoiseCancellation.Level_Max;
+                return (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.Level_Max;
             }
         }
 
@@ -365,7 +365,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange) // Protect against remote changes 
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupNoiseCancellerEnable(value);
                     }
@@ -388,12 +388,12 @@ namespace PropertyChannels.ViewModel
         {
             // The protocol stores Enable as a byte; Helpers.Common converts it to a nullable bool
             // for the tri-state check box.
-            return Helpers.Common.ByteToBool((Reference as IHaveRNoiseCancellation).NoiseCancellation.Enable);
+            return Helpers.Common.ByteToBool((Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.Enable);
         }
 
         private void SetReferenceNoiseCancellerEnable(bool? value)
         {
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.Enable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.Enable = Helpers.Common.BoolToByte(value);
         }
 
         /// <summary>
@@ -402,13 +402,13 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupNoiseCancellerEnable(bool? value)
         {
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.GroupID = GroupID;
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.GroupName = Name;
 
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.Enable = Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.Enable = Helpers.Common.BoolToByte(value);
 
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.GroupName = string.Empty;
-            (Reference as IHaveRNoiseCancellation).NoiseCancellation.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRNoiseCancellation).NoiseCancellation.GroupID = 0;
         }
 
         private void SetCommonNoiseCancellerEnable(bool? value)

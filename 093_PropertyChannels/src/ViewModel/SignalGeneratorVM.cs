@@ -14,7 +14,7 @@ using PropertyChannels.Interfaces;
 using PropertyChannels.Properties;
 using PropertyChannels.View;
 using RmrProtocol_V10;
-using status = RmrProtocol_V10.EPropertyChannelStatus;
+using ESignalGeneratorType = RoomRWrappers.Enumerations.ESignalGeneratorType;
 
 namespace PropertyChannels.ViewModel
 {
@@ -70,7 +70,7 @@ namespace PropertyChannels.ViewModel
             // Indeterminate checks and apply commands use _channels directly, though.
             foreach (var item in _channels)
             {
-                var x = item as IHaveRSignalGenerator;
+                var x = item?.GetRoomRObject() as IHaveRSignalGenerator;
                 if (x != null)
                 {
                     _signalGenerators.Add(x.SignalGenerator);
@@ -176,7 +176,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (var item in _channels)
             {
-                (item as IHaveRSignalGenerator).SignalGenerator.Enable = (Reference as IHaveRSignalGenerator).SignalGenerator.Enable;
+                (item?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Enable = (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Enable;
             }
         }
 
@@ -207,7 +207,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (var item in _channels)
             {
-                (item as IHaveRSignalGenerator).SignalGenerator.Frequency = (Reference as IHaveRSignalGenerator).SignalGenerator.Frequency;
+                (item?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Frequency = (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Frequency;
             }
         }
 
@@ -234,7 +234,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (var item in _channels)
             {
-                (item as IHaveRSignalGenerator).SignalGenerator.SignalGeneratorType = (Reference as IHaveRSignalGenerator).SignalGenerator.SignalGeneratorType;
+                (item?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.SignalGeneratorType = (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.SignalGeneratorType;
             }
         }
 
@@ -261,7 +261,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (var item in _channels)
             {
-                (item as IHaveRSignalGenerator).SignalGenerator.Amplitude = (Reference as IHaveRSignalGenerator).SignalGenerator.Amplitude;
+                (item?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Amplitude = (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Amplitude;
             }
         }
 
@@ -287,7 +287,7 @@ namespace PropertyChannels.ViewModel
                     // A group being edited writes only through the reference as a group change.
                     // Otherwise, auto-apply writes every generator, and manual mode changes only
                     // the reference until an apply command copies it.
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupEnable(value);
                     }
@@ -315,7 +315,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private bool? RefEnable()
         {
-            return (Reference as IHaveRSignalGenerator).SignalGenerator.Enable.ByteToBool();
+            return (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Enable.ByteToBool();
         }
 
         /// <summary>
@@ -331,7 +331,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceEnable(bool? value)
         {
-            (Reference as IHaveRSignalGenerator).SignalGenerator.Enable = value.BoolToByte();
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Enable = value.BoolToByte();
         }
 
         /// <summary>
@@ -343,11 +343,11 @@ namespace PropertyChannels.ViewModel
         private void SetGroupEnable(bool? value)
 
         {
-            (Reference as IHaveRSignalGenerator).SignalGenerator.GroupID = this.GroupID;
-            (Reference as IHaveRSignalGenerator).SignalGenerator.GroupName = Name;
-            (Reference as IHaveRSignalGenerator).SignalGenerator.Enable = value.BoolToByte();
-            (Reference as IHaveRSignalGenerator).SignalGenerator.GroupName = string.Empty;
-            (Reference as IHaveRSignalGenerator).SignalGenerator.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.GroupID = this.GroupID;
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Enable = value.BoolToByte();
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.GroupID = 0;
         }
 
         public bool EnableIndeterminate
@@ -367,7 +367,7 @@ namespace PropertyChannels.ViewModel
             
             foreach (var x in _channels)
             {
-                var y = x as IHaveRSignalGenerator;
+                var y = x?.GetRoomRObject() as IHaveRSignalGenerator;
                 if (firstItem == true)
                 {
                     value = y.SignalGenerator.Enable;
@@ -389,7 +389,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (_remoteChange == false)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupFrequency(value);
                     }
@@ -413,7 +413,7 @@ namespace PropertyChannels.ViewModel
 
         private decimal RefFrequency()
         {
-            return (Reference as IHaveRSignalGenerator).SignalGenerator.Frequency;
+            return (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Frequency;
         }
 
         private void SetCommonFrequency(decimal value)
@@ -426,7 +426,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceFrequency(decimal value)
         {
-            (Reference as IHaveRSignalGenerator).SignalGenerator.Frequency = value;
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Frequency = value;
         }
 
         /// <summary>
@@ -435,11 +435,11 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupFrequency(decimal value)
         {
-            (Reference as IHaveRSignalGenerator).SignalGenerator.GroupID = this.GroupID;
-            (Reference as IHaveRSignalGenerator).SignalGenerator.GroupName = Name;
-            (Reference as IHaveRSignalGenerator).SignalGenerator.Frequency = value;
-            (Reference as IHaveRSignalGenerator).SignalGenerator.GroupName = string.Empty;
-            (Reference as IHaveRSignalGenerator).SignalGenerator.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.GroupID = this.GroupID;
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Frequency = value;
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.GroupID = 0;
         }
 
         public bool FrequencyIndeterminate
@@ -458,7 +458,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (var x in _channels)
             {
-                var y = x as IHaveRSignalGenerator;
+                var y = x?.GetRoomRObject() as IHaveRSignalGenerator;
                 if (firstItem == true)
                 {
                     value = y.SignalGenerator.Frequency;
@@ -489,7 +489,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (_remoteChange == false)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupSignalGeneratorType(value);
                     }
@@ -516,7 +516,7 @@ namespace PropertyChannels.ViewModel
         {
             // The type is stored as a byte and cast to the enum. An unknown byte yields an
             // undefined enum value, which SelectedSigGenTypeRadioButton shows as Null.
-            return (ESignalGeneratorType)(Reference as IHaveRSignalGenerator).SignalGenerator.SignalGeneratorType;
+            return (ESignalGeneratorType)(Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.SignalGeneratorType;
         }
 
         private void SetCommonSignalGeneratorType(ESignalGeneratorType value)
@@ -529,7 +529,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceSignalGeneratorType(ESignalGeneratorType value)
         {
-            (Reference as IHaveRSignalGenerator).SignalGenerator.SignalGeneratorType = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.SignalGeneratorType = (byte)value;
         }
 
         /// <summary>
@@ -538,11 +538,11 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupSignalGeneratorType(ESignalGeneratorType value)
         {
-            (Reference as IHaveRSignalGenerator).SignalGenerator.GroupID = this.GroupID;
-            (Reference as IHaveRSignalGenerator).SignalGenerator.GroupName = Name;
-            (Reference as IHaveRSignalGenerator).SignalGenerator.SignalGeneratorType = (byte)value;
-            (Reference as IHaveRSignalGenerator).SignalGenerator.GroupName = string.Empty;
-            (Reference as IHaveRSignalGenerator).SignalGenerator.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.GroupID = this.GroupID;
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.SignalGeneratorType = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.GroupID = 0;
         }
 
         public bool SignalGeneratorTypeIndeterminate
@@ -561,7 +561,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (var x in _channels)
             {
-                var y = x as IHaveRSignalGenerator;
+                var y = x?.GetRoomRObject() as IHaveRSignalGenerator;
                 if (firstItem == true)
                 {
                     value = (ESignalGeneratorType)y.SignalGenerator.SignalGeneratorType;
@@ -630,7 +630,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (_remoteChange == false)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupAmplitude(value);
                     }
@@ -654,7 +654,7 @@ namespace PropertyChannels.ViewModel
 
         private decimal RefAmplitude()
         {
-            return (Reference as IHaveRSignalGenerator).SignalGenerator.Amplitude;
+            return (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Amplitude;
         }
 
         private void SetCommonAmplitude(decimal value)
@@ -667,7 +667,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceAmplitude(decimal value)
         {
-            (Reference as IHaveRSignalGenerator).SignalGenerator.Amplitude = value;
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Amplitude = value;
         }
 
         /// <summary>
@@ -676,11 +676,11 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupAmplitude(decimal value)
         {
-            (Reference as IHaveRSignalGenerator).SignalGenerator.GroupID = this.GroupID;
-            (Reference as IHaveRSignalGenerator).SignalGenerator.GroupName = Name;
-            (Reference as IHaveRSignalGenerator).SignalGenerator.Amplitude = value;
-            (Reference as IHaveRSignalGenerator).SignalGenerator.GroupName = string.Empty;
-            (Reference as IHaveRSignalGenerator).SignalGenerator.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.GroupID = this.GroupID;
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.Amplitude = value;
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRSignalGenerator).SignalGenerator.GroupID = 0;
         }
 
         public bool AmplitudeIndeterminate
@@ -698,7 +698,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (var x in _channels)
             {
-                var y = x as IHaveRSignalGenerator;
+                var y = x?.GetRoomRObject() as IHaveRSignalGenerator;
                 if (firstItem == true)
                 {
                     value = y.SignalGenerator.Amplitude;

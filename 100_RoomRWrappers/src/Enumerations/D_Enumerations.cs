@@ -274,7 +274,9 @@ namespace RoomRWrappers.Enumerations
     {
         Off = 0,
         Running = 1,
-        Complete = 2
+        Complete = 2,
+        // 093's feedback panel: the setup ended without completing
+        Cancelled = 3
     }
     /// <summary>
     /// EFilterType - Filter Type to microphone filters

@@ -1,0 +1,14 @@
+namespace RmrProtocol_V10
+{
+    /// <summary>
+    /// A channel that carries its delay, as the property panels read it.
+    /// </summary>
+    public interface IHaveRDelay
+    {
+        CDelay Delay { get; }
+    }
+
+    public partial class COutput : IHaveRDelay { }
+    public partial class COutputGR : IHaveRDelay { }
+    public partial class CSpeakerOutput : IHaveRDelay { }
+}
