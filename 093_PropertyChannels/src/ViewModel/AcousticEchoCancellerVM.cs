@@ -121,15 +121,15 @@ namespace PropertyChannels.ViewModel
 					// the last matching title wins.
 					if (_propertyBase is IPropertyGroup)
 					{
-						dialog.Title = $"{PropertyChannels.Properties.Resources.AECDlgTitle} {(_propertyBase as IPropertyGroup).GroupName} ({Reference.ChannelName})";
+						dialog.Title = $"{PropertyChannels.Properties.Resources.AECDlgTitle} {(_propertyBase as IPropertyGroup).GroupName} ({Reference.Name})";
 					}
 					if (_propertyBase is IPropertyAdHocGroup)
 					{
-                        dialog.Title = $"{PropertyChannels.Properties.Resources.AECDlgTitle} { Common.Properties.Resources.CombinedChannelLabel} ({Reference.ChannelName})";
+                        dialog.Title = $"{PropertyChannels.Properties.Resources.AECDlgTitle} { Common.Properties.Resources.CombinedChannelLabel} ({Reference.Name})";
 					}
 					if (_propertyBase is IPropertyChannel)
 					{
-                        dialog.Title = $"{PropertyChannels.Properties.Resources.AECDlgTitle} {Reference.ChannelName}";
+                        dialog.Title = $"{PropertyChannels.Properties.Resources.AECDlgTitle} {Reference.Name}";
 					}
 					dialog.ShowDialog();
 					break;

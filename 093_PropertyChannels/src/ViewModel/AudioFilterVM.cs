@@ -125,15 +125,15 @@ namespace PropertyChannels.ViewModel
 
                     if (_propertyBase is IPropertyGroup)
                     {
-                        propertyDialog.Title = String.Format("{0} {1} ({2})", Resources.FiltersDlgTitle, (_propertyBase as IPropertyGroup).GroupName, Reference.ChannelName);
+                        propertyDialog.Title = String.Format("{0} {1} ({2})", Resources.FiltersDlgTitle, (_propertyBase as IPropertyGroup).GroupName, Reference.Name);
                     }
                     if (_propertyBase is IPropertyAdHocGroup)
                     {
-                        propertyDialog.Title = String.Format("{0} {1} ({2})", Resources.FiltersDlgTitle, global::Common.Properties.Resources.CombinedChannelLabel, Reference.ChannelName);
+                        propertyDialog.Title = String.Format("{0} {1} ({2})", Resources.FiltersDlgTitle, global::Common.Properties.Resources.CombinedChannelLabel, Reference.Name);
                     }
                     if (_propertyBase is IPropertyChannel)
                     {
-                        propertyDialog.Title = String.Format("{0} {1}", Resources.FiltersDlgTitle, Reference.ChannelName);
+                        propertyDialog.Title = String.Format("{0} {1}", Resources.FiltersDlgTitle, Reference.Name);
                     }
 
                     // ShowDialog blocks until the dialog closes, so the constructor returns only

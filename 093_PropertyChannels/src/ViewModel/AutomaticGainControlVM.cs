@@ -1,11 +1,13 @@
 namespace PropertyChannels.ViewModel
 {
     using C1_WPFControlsLibrary;
+    using C1_WPFControlsLibrary.ControlsCommon;
     using Common;
     using PropertyChannels.Enumerations;
     using PropertyChannels.Helpers;
     using PropertyChannels.Interfaces;
     using RmrProtocol_V10;
+    using EEditMode = RoomRWrappers.Interfaces.EEditMode;
     using System;
     using System.Collections.ObjectModel;
     using System.Collections.Specialized;
@@ -92,15 +94,15 @@ namespace PropertyChannels.ViewModel
 
                     if (_propertyBase is IPropertyGroup)
                     {
-                        dialog.Title = string.Format("{0} {1} ({2})", PropertyChannels.Properties.Resources.AGCDlgTitle, (_propertyBase as IPropertyGroup).GroupName, Reference.ChannelName);
+                        dialog.Title = string.Format("{0} {1} ({2})", PropertyChannels.Properties.Resources.AGCDlgTitle, (_propertyBase as IPropertyGroup).GroupName, Reference.Name);
                     }
                     if (_propertyBase is IPropertyAdHocGroup)
                     {
-                        dialog.Title = string.Format("{0} {1} ({2})", PropertyChannels.Properties.Resources.AGCDlgTitle, Common.Properties.Resources.CombinedChannelLabel, Reference.ChannelName);
+                        dialog.Title = string.Format("{0} {1} ({2})", PropertyChannels.Properties.Resources.AGCDlgTitle, Common.Properties.Resources.CombinedChannelLabel, Reference.Name);
                     }
                     if (_propertyBase is IPropertyChannel)
                     {
-                        dialog.Title = string.Format("{0} {1}", PropertyChannels.Properties.Resources.AGCDlgTitle, Reference.ChannelName);
+                        dialog.Title = string.Format("{0} {1}", PropertyChannels.Properties.Resources.AGCDlgTitle, Reference.Name);
                     }
 
                     // ShowDialog blocks until the dialog closes, so the constructor does not

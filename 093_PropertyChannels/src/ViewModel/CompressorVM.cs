@@ -120,15 +120,15 @@ namespace PropertyChannels.ViewModel
                         // the last match wins and a plain channel title takes precedence.
                         if (_propertyBase is IPropertyGroup)
                         {
-                            dialog.Title = string.Format("{0} {1} ({2})", Properties.Resources.CompressorDlgTitle, (_propertyBase as IPropertyGroup).GroupName, Reference.ChannelName);
+                            dialog.Title = string.Format("{0} {1} ({2})", Properties.Resources.CompressorDlgTitle, (_propertyBase as IPropertyGroup).GroupName, Reference.Name);
                         }
                         if (_propertyBase is IPropertyAdHocGroup)
                         {
-                            dialog.Title = string.Format("{0} {1} ({2})", Properties.Resources.CompressorDlgTitle, Common.Properties.Resources.CombinedChannelLabel, Reference.ChannelName);
+                            dialog.Title = string.Format("{0} {1} ({2})", Properties.Resources.CompressorDlgTitle, Common.Properties.Resources.CombinedChannelLabel, Reference.Name);
                         }
                         if (_propertyBase is IPropertyChannel)
                         {
-                            dialog.Title = string.Format("{0} {1}", Properties.Resources.CompressorDlgTitle, Reference.ChannelName);
+                            dialog.Title = string.Format("{0} {1}", Properties.Resources.CompressorDlgTitle, Reference.Name);
                         }
                         // ShowDialog blocks, so the constructor returns only after the dialog
                         // closes.

@@ -10,9 +10,11 @@ using System.Windows.Threading;
 using System.Collections.ObjectModel;
 using RmrProtocol_V10;
 using EFeedbackSetupState = RoomRWrappers.Enumerations.EFeedbackSetupState;
+using EGateMode = RoomRWrappers.Enumerations.EGateMode;
 
 using Common;
 using Common.Dialogs;
+using static Common.Utahsystem;
 using Model;
 using PropertyChannels.Interfaces;
 using PropertyChannels.Helpers;
@@ -71,7 +73,7 @@ namespace PropertyChannels.ViewModel
             UIElement adornedLocationElement,
             IWPropertyChannel reference,
             bool isAutoApply,
-            RmrProtocol_V10.EEditMode editMode,
+            EEditMode editMode,
             EExtendedPropertiesLayoutType layoutType = EExtendedPropertiesLayoutType.Adorner)
             : base(propertyBase, reference, isAutoApply, editMode)
         {
@@ -184,7 +186,7 @@ namespace PropertyChannels.ViewModel
                            dlg.Title = string.Format("{0} {1} ({2})",
                                                      Properties.Resources.FeedbackEliminatorDlgTitle,
                                                      (_propertyBase as IPropertyGroup).GroupName,
-                                                     Reference.ChannelName);
+                                                     Reference.Name);
                        }             
 
                        if(_propertyBase is IPropertyAdHocGroup)
@@ -192,14 +194,14 @@ namespace PropertyChannels.ViewModel
                            dlg.Title = string.Format("{0} {1} ({2})",
                                                      Properties.Resources.FeedbackEliminatorDlgTitle,
                                                      Common.Properties.Resources.CombinedChannelLabel,
-                                                     Reference.ChannelName);
+                                                     Reference.Name);
                        }
 
                        if (_propertyBase is IPropertyChannel)
                        {
                            dlg.Title = string.Format("{0} {1}",
                                                      Properties.Resources.FeedbackEliminatorDlgTitle,
-                                                     Reference.ChannelName);
+                                                     Reference.Name);
                        }
 
                        dlg.ShowDialog();
@@ -1175,7 +1177,7 @@ namespace PropertyChannels.ViewModel
                     irObj = ExtPacketHelpers.PropertyToIRCommand(0, string.Empty, (uint)mic.GateLocationID,
                                                                  CGate.GateMode_PropertyID,
                                                                  RmrProtocol_V10.Constants.EDataType.DataTypeUint8,
-                                                                 (byte)EGateMode.GateMode_ALWAYS_ON);
+                                                                 (byte)EGateMode.ManualOn);
                     SendCommand(irObj);
                 }
             }

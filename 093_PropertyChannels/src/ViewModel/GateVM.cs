@@ -5,6 +5,9 @@ using PropertyChannels.Interfaces;
 using PropertyChannels.Properties;
 using PropertyChannels.View;
 using RmrProtocol_V10;
+using EGateMode = RoomRWrappers.Enumerations.EGateMode;
+using EDecayRate = RoomRWrappers.Enumerations.EDecayRate;
+using C1_WPFControlsLibrary.ControlsCommon;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -141,15 +144,15 @@ namespace PropertyChannels.ViewModel
                     // one of these interfaces, the last match decides the title.
                     if (_propertyBase is IPropertyGroup)
                     {
-                        propertyDialog.Title = string.Format("{0} {1} ({2})", Resources.GateDlgTitle, (_propertyBase as IPropertyGroup).GroupName, Reference.ChannelName); 
+                        propertyDialog.Title = string.Format("{0} {1} ({2})", Resources.GateDlgTitle, (_propertyBase as IPropertyGroup).GroupName, Reference.Name); 
                     }
                     if (_propertyBase is IPropertyAdHocGroup)
                     {
-                        propertyDialog.Title = string.Format("{0} {1} ({2})", Resources.GateDlgTitle, Common.Properties.Resources.CombinedChannelLabel ,Reference.ChannelName); 
+                        propertyDialog.Title = string.Format("{0} {1} ({2})", Resources.GateDlgTitle, Common.Properties.Resources.CombinedChannelLabel ,Reference.Name); 
                     }
                     if (_propertyBase is IPropertyChannel)
                     {
-                        propertyDialog.Title = string.Format("{0} {1}", Resources.GateDlgTitle, Reference.ChannelName); 
+                        propertyDialog.Title = string.Format("{0} {1}", Resources.GateDlgTitle, Reference.Name); 
                     }
 
                     // ShowDialog is modal, so the constructor does not return until the dialog is
@@ -548,9 +551,9 @@ namespace PropertyChannels.ViewModel
 					case 1:
 						return EGateMode.Auto.ToString();
 					case 3:
-						return EGateMode.On.ToString();		
+						return EGateMode.ManualOn.ToString();		
 					case 2:
-						return EGateMode.Off.ToString();
+						return EGateMode.ManualOff.ToString();
 					default:
 						return "";
 				}

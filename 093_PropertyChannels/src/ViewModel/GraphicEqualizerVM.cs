@@ -6,6 +6,7 @@ namespace PropertyChannels.ViewModel
     using PropertyChannels.Interfaces;
     using PropertyChannels.Properties;
     using RmrProtocol_V10;
+    using EEditMode = RoomRWrappers.Interfaces.EEditMode;
     using System.Collections.ObjectModel;
     using System.Collections.Specialized;
     using System.ComponentModel;
@@ -107,15 +108,15 @@ namespace PropertyChannels.ViewModel
                     // of these interfaces, the last matching title wins.
                     if (_propertyBase is IPropertyGroup)
                     {
-                        propertyDialog.Title = string.Format("{0} {1} ({2})", Resources.GraphicEquilizerDlgTitle, (_propertyBase as IPropertyGroup).GroupName, Reference.ChannelName);
+                        propertyDialog.Title = string.Format("{0} {1} ({2})", Resources.GraphicEquilizerDlgTitle, (_propertyBase as IPropertyGroup).GroupName, Reference.Name);
                     }
                     if (_propertyBase is IPropertyAdHocGroup)
                     {
-                        propertyDialog.Title = string.Format("{0} {1} ({2})", Resources.GraphicEquilizerDlgTitle, global::Common.Properties.Resources.CombinedChannelLabel, Reference.ChannelName);
+                        propertyDialog.Title = string.Format("{0} {1} ({2})", Resources.GraphicEquilizerDlgTitle, global::Common.Properties.Resources.CombinedChannelLabel, Reference.Name);
                     }
                     if (_propertyBase is IPropertyChannel)
                     {
-                        propertyDialog.Title = string.Format("{0} {1}", Resources.GraphicEquilizerDlgTitle, Reference.ChannelName);
+                        propertyDialog.Title = string.Format("{0} {1}", Resources.GraphicEquilizerDlgTitle, Reference.Name);
                     }
                     // ShowDialog blocks here until the dialog closes, so the constructor does not
                     // return while the dialog is open.

@@ -8,6 +8,7 @@ using PropertyChannels.Helpers;
 using PropertyChannels.Interfaces;
 using PropertyChannels.View;
 using RmrProtocol_V10;
+using EHDEchoCancelMode = RoomRWrappers.Enumerations.EHDEchoCancelMode;
 using Common;
 using Common.Interfaces;
 using PC = PropertyChannels.Properties;
@@ -119,15 +120,15 @@ namespace PropertyChannels.ViewModel
                     // title wins over the group titles.
                     if (_propertyBase is IPropertyGroup)
                     {
-                        win.Title = $"{PC.Resources.HDAECDlgTitle} {(_propertyBase as IPropertyGroup).GroupName} ({Reference.ChannelName})";
+                        win.Title = $"{PC.Resources.HDAECDlgTitle} {(_propertyBase as IPropertyGroup).GroupName} ({Reference.Name})";
                     }
                     if (_propertyBase is IPropertyAdHocGroup)
                     {
-                        win.Title = $"{PC.Resources.HDAECDlgTitle} {Common.Properties.Resources.CombinedChannelLabel} ({Reference.ChannelName})";
+                        win.Title = $"{PC.Resources.HDAECDlgTitle} {Common.Properties.Resources.CombinedChannelLabel} ({Reference.Name})";
                     }
                     if (_propertyBase is IPropertyChannel)
                     {
-                        win.Title = $"{PC.Resources.HDAECDlgTitle} {Reference.ChannelName}";
+                        win.Title = $"{PC.Resources.HDAECDlgTitle} {Reference.Name}";
                     }
 
                     // Modal: this does not return until the user closes the dialog.
@@ -523,9 +524,9 @@ namespace PropertyChannels.ViewModel
                 switch (HDEchoCancelMode)
                 {
                     case 0:
-                        return EHDEchoCancelMode.AdvancedNonlinearMode.ToString();
+                        return EHDEchoCancelMode.Mono.ToString();
                     case 1:
-                        return EHDEchoCancelMode.HighFidelityMode.ToString();
+                        return EHDEchoCancelMode.Stereo.ToString();
                     default:
                         return String.Empty;
                 }

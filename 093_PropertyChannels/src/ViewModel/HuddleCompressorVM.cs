@@ -120,19 +120,19 @@ namespace PropertyChannels.ViewModel
                     {
                         // Only one of these title checks is expected to match. If _propertyBase
                         // implements several of the interfaces, the last match decides the title.
-                        dlg.Title = string.Format("{0} {1} ({2})", Resources.CompressorDlgTitle, group.GroupName, Reference.ChannelName);
+                        dlg.Title = string.Format("{0} {1} ({2})", Resources.CompressorDlgTitle, group.GroupName, Reference.Name);
                     }
 
                     IPropertyAdHocGroup adHocGroup = _propertyBase as IPropertyAdHocGroup;
                     if (adHocGroup != null)
                     {
-                        dlg.Title = string.Format("{0} {1} ({2})", Resources.CompressorDlgTitle, Common.Properties.Resources.CombinedChannelLabel, Reference.ChannelName);
+                        dlg.Title = string.Format("{0} {1} ({2})", Resources.CompressorDlgTitle, Common.Properties.Resources.CombinedChannelLabel, Reference.Name);
                     }
 
                     IPropertyChannel channelGroup = _propertyBase as IPropertyChannel;
                     if (channelGroup != null)
                     {
-                        dlg.Title = string.Format("{0} {1}", Resources.CompressorDlgTitle, Reference.ChannelName);
+                        dlg.Title = string.Format("{0} {1}", Resources.CompressorDlgTitle, Reference.Name);
                     }
 
                     // ShowDialog blocks until the dialog closes, so in Dialog layout the

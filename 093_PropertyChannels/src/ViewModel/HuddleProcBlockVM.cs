@@ -12,6 +12,7 @@ using Common.Helpers;
 using Model;
 using Model.Interfaces;
 using RmrProtocol_V10;
+using EFilterType = RoomRWrappers.Enumerations.EFilterType;
 using PropertyChannels.Enumerations;
 using PropertyChannels.Helpers;
 using PropertyChannels.Interfaces;
@@ -655,7 +656,7 @@ namespace PropertyChannels.ViewModel
             get
             {
                 foreach (CFilter filter in (Reference?.GetRoomRObject() as IHaveRFilters).Filters)
-                    if ((filter.FilterType != EFilterType.ftUnused) && (filter.Enable == 1))
+                    if ((filter.FilterType != (byte)EFilterType.None) && (filter.Enable == 1))
                         return EActiveState.On;
                 return EActiveState.Off;
             }

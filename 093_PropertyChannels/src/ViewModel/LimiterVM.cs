@@ -113,7 +113,7 @@ namespace PropertyChannels.ViewModel
                         Interfaces.IPropertyGroup group = _propertyBase as Interfaces.IPropertyGroup;
                         if (group != null)
                         {
-                            dialog.Title = string.Format("{0} {1} ({2})", Resources.LimiterDlgTitle, (_propertyBase as Interfaces.IPropertyGroup).GroupName, Reference.ChannelName);
+                            dialog.Title = string.Format("{0} {1} ({2})", Resources.LimiterDlgTitle, (_propertyBase as Interfaces.IPropertyGroup).GroupName, Reference.Name);
                         }
 
                         // combined channel
@@ -123,13 +123,13 @@ namespace PropertyChannels.ViewModel
                         // plain channel takes priority.
                         if (adHocGroup != null)
                         {
-                            dialog.Title = string.Format("{0} {1} ({2})", Resources.LimiterDlgTitle, Common.Properties.Resources.CombinedChannelLabel, Reference.ChannelName);
+                            dialog.Title = string.Format("{0} {1} ({2})", Resources.LimiterDlgTitle, Common.Properties.Resources.CombinedChannelLabel, Reference.Name);
                         }
 
                         Interfaces.IPropertyChannel channel = _propertyBase as Interfaces.IPropertyChannel;
                         if (channel != null)
                         {
-                            dialog.Title = string.Format("{0} {1}", Resources.LimiterDlgTitle, Reference.ChannelName);
+                            dialog.Title = string.Format("{0} {1}", Resources.LimiterDlgTitle, Reference.Name);
                         }
 
                         dialog.ShowDialog();

@@ -120,17 +120,17 @@ namespace PropertyChannels.ViewModel
                     if (_propertyBase is IPropertyGroup)
                     {
                         dialog.Title =
-                            $"{Resources.SignalGenerator_Title} {(_propertyBase as IPropertyGroup).GroupName} ({Reference.ChannelName})";
+                            $"{Resources.SignalGenerator_Title} {(_propertyBase as IPropertyGroup).GroupName} ({Reference.Name})";
                     }
 
                     if (_propertyBase is IPropertyAdHocGroup)
                     {
-                        dialog.Title = $"{Resources.SignalGenerator_Title} {common.Resources.CombinedChannelLabel} ({Reference.ChannelName})";
+                        dialog.Title = $"{Resources.SignalGenerator_Title} {common.Resources.CombinedChannelLabel} ({Reference.Name})";
                     }
 
                     if (_propertyBase is IPropertyChannel)
                     {
-                        dialog.Title = $"{Resources.SignalGenerator_Title} {Reference.ChannelName}";
+                        dialog.Title = $"{Resources.SignalGenerator_Title} {Reference.Name}";
                     }
 
                     // ShowDialog blocks, so the constructor does not return until the dialog is
@@ -758,7 +758,7 @@ namespace PropertyChannels.ViewModel
                     RaisePropertyChanged(e.PropertyName);
                     break;
 
-                case nameof(LiveStatus):
+                case "LiveStatus":
                     RaisePropertyChanged(e.PropertyName);
                     break;
             }
