@@ -113,6 +113,12 @@ namespace Model
         /// The device connectors the rooms' physical components stand on.
         /// </summary>
         public List<ChannelConnector> AllocatedConnectors { get; } = new List<ChannelConnector>();
+
+        /// <summary>
+        /// The running-values wrapper over this kernel, whose live tools (the signal generator) the
+        /// channel screens use; null for the other kernels.
+        /// </summary>
+        public ILiveToolsKernelWrapper LiveToolsKernelWrapper { get; set; }
         #endregion
 
         #region Construction
@@ -147,7 +153,7 @@ namespace Model
             SolutionName = string.Empty;
             if (!snub)
             {
-                _systemRoom = new PhysicalRoom(SYSTEM_ROOM_ID, DEFAULT_ROOM_HEIGHT, DEFAULT_ROOM_WIDTH, "System", 0, new List<uint>(), true, 0, true);
+                _systemRoom = FollowRoom(new PhysicalRoom(SYSTEM_ROOM_ID, DEFAULT_ROOM_HEIGHT, DEFAULT_ROOM_WIDTH, "System", 0, new List<uint>(), true, 0, true));
                 AddCameraToSystemPool();
             }
         }
@@ -340,6 +346,27 @@ namespace Model
             return _devices.Values.OrderBy(device => device.OrderIndex).ThenBy(device => device.ID).ToList();
         }
 
+        /// <summary>
+        /// Whether the stack holds a second GreenRiver unit, the first one's redundant partner.
+        /// Setting it adds a unit of the first one's product, or deletes every unit after the first.
+        /// </summary>
+        public bool HasRedundantGRDevice
+        {
+            get { return _devices.Values.Count(device => device.DeviceProps is CGRDevice) > 1; }
+            set
+            {
+                List<Device> grDevices = _devices.Values.Where(device => device.DeviceProps is CGRDevice).OrderBy(device => device.ID).ToList();
+                if (value && grDevices.Count == 1)
+                {
+                    AddDevice(grDevices[0].ProductID, null);
+                }
+                else if (!value)
+                {
+                    grDevices.Skip(1).ToList().ForEach(device => DeleteDevice(device.ID));
+                }
+            }
+        }
+
         public void RenameDevice(uint deviceID, string newName)
         {
             Device device = GetDevice(deviceID);
@@ -394,8 +421,27 @@ namespace Model
             string roomName = GetAllObjectNames().Contains(name) ? CreateDefaultObjectName(name, EPhysicalComponentType.Invalid, string.Empty, false, 1, GetAllObjectNames()) : name;
             List<uint> dividerPins = Enumerable.Repeat(0u, numDividers).ToList();
             PhysicalRoom room = new PhysicalRoom(roomID, height, width, roomName, numDividers, dividerPins, abcNaming, _physRooms.Count);
-            _physRooms.Add(roomID, room);
+            _physRooms.Add(roomID, FollowRoom(room));
             PhysRoomAddDeleteEvt?.Invoke(true, roomID);
+            return room;
+        }
+
+        /// <summary>
+        /// Hands a room's change of its scheduled events on as the kernel's own, which the timers
+        /// lists follow.
+        /// </summary>
+        private PhysicalRoom FollowRoom(PhysicalRoom room)
+        {
+            if (room != null)
+            {
+                room.PropertyChanged += (sender, e) =>
+                {
+                    if (e.PropertyName == "ScheduledEvents")
+                    {
+                        RaisePropertyChanged(e.PropertyName);
+                    }
+                };
+            }
             return room;
         }
 
@@ -970,6 +1016,15 @@ namespace Model
         public Camera GetCamera(uint modelID)
         {
             return GetCameraPropObj(modelID)?.Camera;
+        }
+
+        /// <summary>
+        /// The camera whose index the location's third node, its camera properties node, holds;
+        /// null for a shorter location or no such camera.
+        /// </summary>
+        public Camera GetCameraByIndex(CLocationID locationID)
+        {
+            return locationID.IDNode.Length < 3 ? null : _cameraProps.Values.Select(cameraProps => cameraProps.Camera).FirstOrDefault(camera => camera != null && camera.Index == locationID.IDNode[2].ObjectID);
         }
 
         public void ReplaceCameraPropsObject(CameraProps cameraProps)

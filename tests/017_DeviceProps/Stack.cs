@@ -11,6 +11,12 @@ namespace Tests.DeviceProps
     /// </summary>
     public class Stack : ICommunicationManager
     {
+        public bool PushSDF(CKernel sdf, byte[] sdfData, string sdfFileName, bool pushReset, CTimpDeviceProps[] oldTimpDeviceProps, CTimpDeviceProps[] newTimpDeviceProps) { return false; }
+        public bool CommitSDF(byte[] sdfData, string projectFileName, CTimpDeviceProps[] oldTimpDeviceProps, CTimpDeviceProps[] newTimpDeviceProps) { return false; }
+        public global::BrilaTor.ISerializeTranslation GetConversionDataTunnel() { return null; }
+        public event LiveValuesFileArrival LiveValuesFileEvent { add { } remove { } }
+        public event DanteNameLabelsFileArrival DanteNameLabelsEvent { add { } remove { } }
+        public event DisconnectEventDelegate StackDisconnectEvt { add { } remove { } }
         public readonly List<C1Packet.SPacket> Sent = new List<C1Packet.SPacket>();
 
         public bool SendCommand(C1Packet.SPacket commandByteArray)

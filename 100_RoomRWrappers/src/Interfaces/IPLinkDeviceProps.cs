@@ -62,5 +62,18 @@ namespace RoomRWrappers.Interfaces
         {
             get;
         }
+
+        /// <summary>
+        /// The wrapped protocol props (CBluetoothDeviceProps, CDialog20DeviceProps ...), for readers
+        /// that name the protocol's class.
+        /// </summary>
+        object GetRoomRObject();
+        // 077_HDLModelWrappers: the device's location, and the values the stack reports for it,
+        // which are applied with sending off
+        CLocationID LocationID { get; }
+
+        bool AllowSendingCommands { get; set; }
+
+        bool SetValue(CLocationID locationid, uint propertyid, object value);
     }
 }
