@@ -12,6 +12,13 @@ namespace RmrProtocol_V10
         decimal PushToTalkThreshold { get; set; }
         Byte NonLinearProcessing { get; set; }
         Decimal RefGain { get; set; }
+
+        // the channel's meters, which every protocol object carries (ChannelMeters.cs)
+        bool MetersEnable { get; set; }
+        CMeter PreGainMeter { get; }
+        CMeter PTTPreGainMeter { get; }
+        CMeter ERLEMeter { get; }
+        CMeter ERLMeter { get; }
     }
 
     public partial class CHuddleMicrophone : IHaveREchoCanceller { }

@@ -14,6 +14,11 @@ namespace RmrProtocol_V10
         Byte HDEchoCancelMode { get; set; }
         Decimal RefGain { get; set; }
 
+        // the channel's meters, which every protocol object carries (ChannelMeters.cs)
+        bool MetersEnable { get; set; }
+        CMeter ERLEMeter { get; }
+        CMeter ERLMeter { get; }
+
         event PropertyChangedEventHandler PropertyChanged;
     }
 

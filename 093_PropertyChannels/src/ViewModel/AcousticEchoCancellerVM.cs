@@ -80,7 +80,7 @@ namespace PropertyChannels.ViewModel
 
             if (AreMetersAvailable)
             {
-                (Reference as RoomRWrappers.Interfaces.IHaveWEchoCanceller).AECMetersEnable = true;
+                (Reference?.GetRoomRObject() as IHaveREchoCanceller).MetersEnable = true;
             }
 
 			// Must run after the meter enable above, because it reads AreMetersAvailable to decide
@@ -145,7 +145,7 @@ namespace PropertyChannels.ViewModel
 		{
             if (AreMetersAvailable)
             {
-                (Reference as RoomRWrappers.Interfaces.IHaveWEchoCanceller).AECMetersEnable = false;
+                (Reference?.GetRoomRObject() as IHaveREchoCanceller).MetersEnable = false;
             }
 
 			_propertyBase.PropertyChanged -= new PropertyChangedEventHandler(_automaticGainControl_PropertyChanged);
@@ -287,7 +287,7 @@ namespace PropertyChannels.ViewModel
             // empty.
             if (!AreMetersAvailable)
             {
-                (Reference as RoomRWrappers.Interfaces.IHaveWEchoCanceller).PreGainMeter.Level = PreGainMeterMinValue;
+                (Reference?.GetRoomRObject() as IHaveREchoCanceller).PreGainMeter.Level = PreGainMeterMinValue;
             }
 		}
 
@@ -721,7 +721,7 @@ namespace PropertyChannels.ViewModel
 		{
 			get
 			{
-				return (Reference as RoomRWrappers.Interfaces.IHaveWEchoCanceller).PTTPreGainMeter.Level;
+				return (Reference?.GetRoomRObject() as IHaveREchoCanceller).PTTPreGainMeter.Level;
 			}
 		}
 
@@ -771,7 +771,7 @@ namespace PropertyChannels.ViewModel
 		{
 			get
 			{
-				return (Reference as RoomRWrappers.Interfaces.IHaveWEchoCanceller).ERLEMeter.Level;
+				return (Reference?.GetRoomRObject() as IHaveREchoCanceller).ERLEMeter.Level;
 			}
 		}
 
@@ -779,7 +779,7 @@ namespace PropertyChannels.ViewModel
 		{
 			get
 			{
-				return (Reference as RoomRWrappers.Interfaces.IHaveWEchoCanceller).ERLMeter.Level;
+				return (Reference?.GetRoomRObject() as IHaveREchoCanceller).ERLMeter.Level;
 			}
 		}
 
@@ -788,7 +788,7 @@ namespace PropertyChannels.ViewModel
 			get
 			{
 				// Sum of the two meter levels. Example: ERL 10 and ERLE 15 give 25.
-				return (Reference as RoomRWrappers.Interfaces.IHaveWEchoCanceller).ERLMeter.Level + (Reference as RoomRWrappers.Interfaces.IHaveWEchoCanceller).ERLEMeter.Level;
+				return (Reference?.GetRoomRObject() as IHaveREchoCanceller).ERLMeter.Level + (Reference?.GetRoomRObject() as IHaveREchoCanceller).ERLEMeter.Level;
 			}
 		}
 		#endregion

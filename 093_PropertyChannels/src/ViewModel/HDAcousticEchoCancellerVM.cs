@@ -79,7 +79,7 @@ namespace PropertyChannels.ViewModel
             // paired so metering does not stay enabled after the panel goes away.
             if (AreMetersAvailable)
             {
-                (Reference as RoomRWrappers.Interfaces.IHaveWHDAcousticEchoCanceller).AECMetersEnable = true;
+                (Reference?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).MetersEnable = true;
             }
 
             _adornedUIElement = adornedElement;
@@ -141,7 +141,7 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as RoomRWrappers.Interfaces.IHaveWHDAcousticEchoCanceller).AECMetersEnable = false;
+                (Reference?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).MetersEnable = false;
             }
             // Handlers are detached before base disposal so channels stop raising into a disposed
             // view model.
@@ -591,7 +591,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as RoomRWrappers.Interfaces.IHaveWHDAcousticEchoCanceller).ERLEMeter.Level;
+                return (Reference?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).ERLEMeter.Level;
             }
         }
 
@@ -599,7 +599,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as RoomRWrappers.Interfaces.IHaveWHDAcousticEchoCanceller).ERLMeter.Level;
+                return (Reference?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).ERLMeter.Level;
             }
         }
         /// <summary>
@@ -610,7 +610,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as RoomRWrappers.Interfaces.IHaveWHDAcousticEchoCanceller).ERLMeter.Level + (Reference as RoomRWrappers.Interfaces.IHaveWHDAcousticEchoCanceller).ERLEMeter.Level;
+                return (Reference?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).ERLMeter.Level + (Reference?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller).ERLEMeter.Level;
             }
         }
         public short RefGain
