@@ -2,9 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using PropertyChannels;
-using PropertyChannels.Commands;
 using ViewModelSupport;
-using DialogServicesNS;
 using PropertyChannels.ViewModel;
 using DeviceProps.View;
 

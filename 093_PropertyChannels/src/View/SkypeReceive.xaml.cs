@@ -3,13 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using Model;
-using SLF;
-using Renvelia.Common;
-using Renvelia.Common.Resources;
-using Renvelia.Common.ViewModel;
-using Renvelia.Common.ViewModel.Helpers;
-using Renvelia.DXFBridge;
-using Renvelia.Utilities.WPF.Converters;
 namespace PropertyChannels.View
 {
     public partial class SkypeReceive : UserControl

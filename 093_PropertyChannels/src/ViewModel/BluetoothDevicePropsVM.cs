@@ -20,7 +20,7 @@ namespace PropertyChannels.ViewModel
 		private readonly CBluetoothDeviceProps _bluetoothDeviceProps;
 
 
-		public BluetoothDevicePropsVM(Model.Kernel kernel, Model.PhysicalRoom physicalRoom, Model.Subroom subroom, Model.Config config , Interfaces.IPropertyBase propertyBase, RmrProtocol_V10.IWPropertyChannel reference, bool isAutoApply, EEditMode editMode, PropertyChannels.Enumerations.EExtendedPropertiesLayoutType layoutType = PropertyChannels.Enumerations.EExtendedPropertiesLayoutType.Adorner) : base(propertyBase, reference, isAutoApply, editMode)
+		public BluetoothDevicePropsVM(Model.Kernel kernel, Model.PhysicalRoom physicalRoom, Model.Subroom subroom, Model.Config config , Interfaces.IPropertyBase propertyBase, IWPropertyChannel reference, bool isAutoApply, EEditMode editMode, PropertyChannels.Enumerations.EExtendedPropertiesLayoutType layoutType = PropertyChannels.Enumerations.EExtendedPropertiesLayoutType.Adorner) : base(propertyBase, reference, isAutoApply, editMode)
 		{
 			_layoutType = layoutType;
 

@@ -1,7 +1,6 @@
 using C1_WPFControlsLibrary.ControlsCommon;
 using Common;
 using Common.Helpers;
-using Model.UndoManager;
 using PropertyChannels.Enumerations;
 using PropertyChannels.Helpers;
 using RmrProtocol_V10;
@@ -44,7 +43,7 @@ namespace PropertyChannels.ViewModel
             InitializeContructor();
         }
 
-        public BluetoothReceiveVM(Interfaces.IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Off, bool canEditRuntime = false)
+        public BluetoothReceiveVM(Interfaces.IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
             : base(propertyBase, reference, editMode, canEditRuntime)
         {
             this.Context = context;
@@ -53,7 +52,7 @@ namespace PropertyChannels.ViewModel
             InitializeContructor();
         }
 
-        public BluetoothReceiveVM(ICommunicationManager commMgr, Model.Interfaces.IKernelManager kernelMgr, Model.Kernel kernel, Model.PhysicalRoom physRoom, Model.Subroom subroom, Model.Config config, Interfaces.IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Off, bool canEditRuntime = false, bool allowExpandingGroups = false)
+        public BluetoothReceiveVM(ICommunicationManager commMgr, Model.Interfaces.IKernelManager kernelMgr, Model.Kernel kernel, Model.PhysicalRoom physRoom, Model.Subroom subroom, Model.Config config, Interfaces.IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             this.Context = context;
@@ -72,7 +71,7 @@ namespace PropertyChannels.ViewModel
             // Channels added or removed later are hooked or unhooked in
             // _channels_CollectionChanged, so each one is subscribed exactly once.
             _channels.CollectionChanged += _channels_CollectionChanged;
-            foreach (CBluetoothReceive channel in _channels)
+            foreach (CBluetoothReceive channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.PropertyChanged += channel_PropertyChanged;
             }
@@ -94,8 +93,8 @@ namespace PropertyChannels.ViewModel
             //Start metering
             if (AreMetersAvailable)
             {
-                (Reference as CBluetoothReceive).MetersEnable = true;
-                (Reference as CBluetoothReceive).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CBluetoothReceive).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CBluetoothReceive).AudioPresence.Enable = true;
             }
         }
 
@@ -108,13 +107,13 @@ namespace PropertyChannels.ViewModel
             //Stop metering
             if (AreMetersAvailable)
             {
-                (Reference as CBluetoothReceive).MetersEnable = false;
-                (Reference as CBluetoothReceive).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CBluetoothReceive).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CBluetoothReceive).AudioPresence.Enable = false;
             }
 
             _channels.CollectionChanged -= _channels_CollectionChanged;
             _propertyBase.PropertyChanged -= property_PropertyChanged;
-            foreach (CBluetoothReceive channel in _channels)
+            foreach (CBluetoothReceive channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.PropertyChanged -= channel_PropertyChanged;
             }
@@ -134,8 +133,8 @@ namespace PropertyChannels.ViewModel
             //Stop metering - detach events from old channel reference
             if (AreMetersAvailable)
             {
-                (Reference as CBluetoothReceive).MetersEnable = false;
-                (Reference as CBluetoothReceive).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CBluetoothReceive).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CBluetoothReceive).AudioPresence.Enable = false;
             }
         }
 
@@ -147,8 +146,8 @@ namespace PropertyChannels.ViewModel
             //Start metering - attach events to new channel reference
             if (AreMetersAvailable)
             {
-                (Reference as CBluetoothReceive).MetersEnable = true;
-                (Reference as CBluetoothReceive).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CBluetoothReceive).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CBluetoothReceive).AudioPresence.Enable = true;
             }
         }
 
@@ -165,7 +164,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (var newItem in e.NewItems)
                 {
-                    ((CBluetoothReceive)newItem).PropertyChanged += channel_PropertyChanged;
+                    ((CBluetoothReceive)((IWPropertyChannel)newItem).GetRoomRObject()).PropertyChanged += channel_PropertyChanged;
                 }
             }
 
@@ -173,7 +172,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (var oldItem in e.OldItems)
                 {
-                    ((CBluetoothReceive)oldItem).PropertyChanged -= channel_PropertyChanged;
+                    ((CBluetoothReceive)((IWPropertyChannel)oldItem).GetRoomRObject()).PropertyChanged -= channel_PropertyChanged;
                 }
             }
         }
@@ -249,7 +248,7 @@ namespace PropertyChannels.ViewModel
             {
                 // Group live editing sends a single group message. Otherwise, auto apply writes
                 // every channel and the default writes only the reference.
-                if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != EEditMode.Off)
+                if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     // Values should only be sent when editing live
                     SetGroupMute(value);
@@ -278,7 +277,7 @@ namespace PropertyChannels.ViewModel
 
             bool debounce = true;
             byte mute = 0;
-            foreach (CBluetoothReceive channel in _channels)
+            foreach (CBluetoothReceive channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 // The first channel sets the value the others are compared with, so no sentinel is
                 // needed.
@@ -300,13 +299,13 @@ namespace PropertyChannels.ViewModel
     /// </summary>
     private C1_WPFControlsLibrary.ControlsCommon.EActiveState ReferenceMute()
     {
-        return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference as CBluetoothReceive).Mute);
+        return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CBluetoothReceive).Mute);
     }
 
     private void SetCommonMute(EActiveState value)
     {
         byte mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
-        foreach (CBluetoothReceive channel in _channels)
+        foreach (CBluetoothReceive channel in _channels.Select(p => p.GetRoomRObject()))
         {
             channel.Mute = mute;
         }
@@ -314,7 +313,7 @@ namespace PropertyChannels.ViewModel
 
     private void SetReferenceMute(EActiveState value)
     {
-        (Reference as CBluetoothReceive).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+        (Reference?.GetRoomRObject() as CBluetoothReceive).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
     }
 
     /// <summary>
@@ -327,7 +326,7 @@ namespace PropertyChannels.ViewModel
         Reference.GroupName = ChannelName;
         Reference.GroupID = GroupID;
 
-        (Reference as CBluetoothReceive).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+        (Reference?.GetRoomRObject() as CBluetoothReceive).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
 
         //2_12:  We MUST null the group members name before going back normal mode.
         Reference.GroupName = string.Empty;
@@ -346,7 +345,7 @@ namespace PropertyChannels.ViewModel
         {
             if (!_remoteChange)
             {
-                if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != EEditMode.Off)
+                if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     // Values should only be sent when editing live
                     SetGroupGain(value);
@@ -364,12 +363,12 @@ namespace PropertyChannels.ViewModel
     }
     private decimal ReferenceGain()
     {
-        return (Reference as CBluetoothReceive).Gain;
+        return (Reference?.GetRoomRObject() as CBluetoothReceive).Gain;
     }
 
     private void SetCommonGain(decimal value)
     {
-        foreach (CBluetoothReceive channel in _channels)
+        foreach (CBluetoothReceive channel in _channels.Select(p => p.GetRoomRObject()))
         {
             channel.Gain = value;
         }
@@ -377,7 +376,7 @@ namespace PropertyChannels.ViewModel
 
     private void SetReferenceGain(decimal value)
     {
-        (Reference as CBluetoothReceive).Gain = value;
+        (Reference?.GetRoomRObject() as CBluetoothReceive).Gain = value;
     }
 
     /// <summary>
@@ -390,7 +389,7 @@ namespace PropertyChannels.ViewModel
         Reference.GroupID = GroupID;
         Reference.GroupName = ChannelName;
 
-        (Reference as CBluetoothReceive).Gain = value;
+        (Reference?.GetRoomRObject() as CBluetoothReceive).Gain = value;
 
         //2_12:  We MUST null the group members name before going back normal mode.
         Reference.GroupName = string.Empty;
@@ -442,7 +441,7 @@ namespace PropertyChannels.ViewModel
         decimal gain = 0;
         decimal min = 0;
         decimal max = 0;
-        foreach (CBluetoothReceive channel in _channels)
+        foreach (CBluetoothReceive channel in _channels.Select(p => p.GetRoomRObject()))
         {
             if (debounce)
             {
@@ -480,7 +479,7 @@ namespace PropertyChannels.ViewModel
         bool debounce = true;
         decimal max = 0;
         decimal min = 0;
-        foreach (CBluetoothReceive channel in _channels)
+        foreach (CBluetoothReceive channel in _channels.Select(p => p.GetRoomRObject()))
         {
             if (debounce)
             {
@@ -503,7 +502,7 @@ namespace PropertyChannels.ViewModel
         {
             if (!_remoteChange)
             {
-                if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != EEditMode.Off)
+                if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     // Values should only be sent when editing live
                     SetGroupGainMin(value);
@@ -521,12 +520,12 @@ namespace PropertyChannels.ViewModel
     }
     private decimal ReferenceGainMin()
     {   
-        return (Reference as CBluetoothReceive).GainMin;
+        return (Reference?.GetRoomRObject() as CBluetoothReceive).GainMin;
     }
 
     private void SetCommonGainMin(decimal value)
     {
-        foreach (CBluetoothReceive channel in _channels)
+        foreach (CBluetoothReceive channel in _channels.Select(p => p.GetRoomRObject()))
         {
             channel.GainMin = value;
         }
@@ -534,7 +533,7 @@ namespace PropertyChannels.ViewModel
 
     private void SetReferenceGainMin(decimal value)
     {
-        (Reference as CBluetoothReceive).GainMin = value;
+        (Reference?.GetRoomRObject() as CBluetoothReceive).GainMin = value;
     }
 
     private void SetGroupGainMin(decimal value)
@@ -543,7 +542,7 @@ namespace PropertyChannels.ViewModel
         Reference.GroupID = GroupID;
         Reference.GroupName = ChannelName;
 
-        (Reference as CBluetoothReceive).GainMin = value;
+        (Reference?.GetRoomRObject() as CBluetoothReceive).GainMin = value;
 
         //2_12:  We MUST null the group members name before going back normal mode.
         Reference.GroupName = string.Empty;
@@ -557,7 +556,7 @@ namespace PropertyChannels.ViewModel
         {
             if (!_remoteChange)
             {
-                if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != EEditMode.Off)
+                if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                 {
                     // Values should only be sent when editing live
                     SetGroupGainMax(value);
@@ -576,12 +575,12 @@ namespace PropertyChannels.ViewModel
 
     private decimal ReferenceGainMax()
     {
-        return (Reference as CBluetoothReceive).GainMax;
+        return (Reference?.GetRoomRObject() as CBluetoothReceive).GainMax;
     }
 
     private void SetCommonGainMax(decimal value)
     {
-        foreach (CBluetoothReceive channel in _channels)
+        foreach (CBluetoothReceive channel in _channels.Select(p => p.GetRoomRObject()))
         {
             channel.GainMax = value;
         }
@@ -589,7 +588,7 @@ namespace PropertyChannels.ViewModel
 
     private void SetReferenceGainMax(decimal value)
     {
-        (Reference as CBluetoothReceive).GainMax = value;
+        (Reference?.GetRoomRObject() as CBluetoothReceive).GainMax = value;
     }
 
     private void SetGroupGainMax(decimal value)
@@ -598,7 +597,7 @@ namespace PropertyChannels.ViewModel
         Reference.GroupID = GroupID;
         Reference.GroupName = ChannelName;
 
-        (Reference as CBluetoothReceive).GainMax = value;
+        (Reference?.GetRoomRObject() as CBluetoothReceive).GainMax = value;
 
         //2_12:  We MUST null the group members name before going back normal mode.
         Reference.GroupName = string.Empty;
@@ -629,14 +628,14 @@ namespace PropertyChannels.ViewModel
     
     public decimal PostGainMeterLevel
     {
-        get { return (Reference as CBluetoothReceive).PostGainMeter.Level; }
+        get { return (Reference?.GetRoomRObject() as CBluetoothReceive).PostGainMeter.Level; }
     }
 
     public EAudioPresenceValue AudioPresenceValue
     {
         // Casts the device's raw presence value to the view's enum, so the numbering of the two
         // has to stay the same.
-        get { return (EAudioPresenceValue)(Reference as CBluetoothReceive).AudioPresence.PresenceValue; }
+        get { return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CBluetoothReceive).AudioPresence.PresenceValue; }
     }
 
     /// <summary>
@@ -644,7 +643,7 @@ namespace PropertyChannels.ViewModel
     /// </summary>
     public bool IsBluetoothSettingAvailable
     {
-        get { return EditMode != EEditMode.Design && _propertyType == PropertyChannels.Enumerations.EPropertyType.Single; }
+        get { return EditMode != EEditMode.MacroRecord && _propertyType == PropertyChannels.Enumerations.EPropertyType.Single; }
     }
 
     #endregion
@@ -681,7 +680,7 @@ namespace PropertyChannels.ViewModel
         // Group live editing resends the reference's own values under the group's ID and name, so
         // the device applies them to every member in one message; otherwise each channel is
         // written one by one.
-        if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != EEditMode.Off)
+        if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
         {
             // Values should only be sent when editing live
             if (_channels.Count > 0)
@@ -689,9 +688,9 @@ namespace PropertyChannels.ViewModel
                 Reference.GroupID = GroupID;
                 Reference.GroupName = ChannelName;
 
-                (Reference as CBluetoothReceive).Gain = (Reference as CBluetoothReceive).Gain;
-                (Reference as CBluetoothReceive).GainMax = (Reference as CBluetoothReceive).GainMax;
-                (Reference as CBluetoothReceive).GainMin = (Reference as CBluetoothReceive).GainMin;
+                (Reference?.GetRoomRObject() as CBluetoothReceive).Gain = (Reference?.GetRoomRObject() as CBluetoothReceive).Gain;
+                (Reference?.GetRoomRObject() as CBluetoothReceive).GainMax = (Reference?.GetRoomRObject() as CBluetoothReceive).GainMax;
+                (Reference?.GetRoomRObject() as CBluetoothReceive).GainMin = (Reference?.GetRoomRObject() as CBluetoothReceive).GainMin;
 
                 // Clear the group identity right after sending so later single-channel writes on
                 // the reference are not taken as group messages.
@@ -703,11 +702,11 @@ namespace PropertyChannels.ViewModel
         {
             // Non-group path: copies the reference's gain and limits onto every channel. The
             // reference itself is in the list and is simply set to its own values.
-            foreach (CBluetoothReceive channel in _channels)
+            foreach (CBluetoothReceive channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                channel.Gain = (Reference as CBluetoothReceive).Gain;
-                channel.GainMax = (Reference as CBluetoothReceive).GainMax;
-                channel.GainMin = (Reference as CBluetoothReceive).GainMin;
+                channel.Gain = (Reference?.GetRoomRObject() as CBluetoothReceive).Gain;
+                channel.GainMax = (Reference?.GetRoomRObject() as CBluetoothReceive).GainMax;
+                channel.GainMin = (Reference?.GetRoomRObject() as CBluetoothReceive).GainMin;
             }
         }
 
@@ -749,7 +748,7 @@ namespace PropertyChannels.ViewModel
         UIServices.SetBusyState();
 
         // Same flow as ExecuteApplyRefGainCommand, but for mute only.
-        if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != EEditMode.Off)
+        if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
         {
             // Values should only be sent when editing live
             if (_channels.Count > 0)
@@ -757,7 +756,7 @@ namespace PropertyChannels.ViewModel
                 Reference.GroupID = GroupID;
                 Reference.GroupName = ChannelName;
 
-                (Reference as CBluetoothReceive).Mute = (Reference as CBluetoothReceive).Mute;
+                (Reference?.GetRoomRObject() as CBluetoothReceive).Mute = (Reference?.GetRoomRObject() as CBluetoothReceive).Mute;
 
                 Reference.GroupName = string.Empty;
                 Reference.GroupID = 0;
@@ -765,9 +764,9 @@ namespace PropertyChannels.ViewModel
         }
         else
         {
-            foreach (CBluetoothReceive channel in _channels)
+            foreach (CBluetoothReceive channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                channel.Mute = (Reference as CBluetoothReceive).Mute;
+                channel.Mute = (Reference?.GetRoomRObject() as CBluetoothReceive).Mute;
             }
         }
 

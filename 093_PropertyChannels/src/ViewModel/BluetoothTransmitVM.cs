@@ -1,15 +1,14 @@
 using System;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 
 using Model;
-using PropertyChannels.Dialogs;
 using PropertyChannels.Interfaces;
 using PropertyChannels.View;
 using PropertyChannels.ViewModel;
-using Utilities = Common.Helpers.Utilities;
 using UIServices = Common.Helpers.UIServices;
 using Model.Interfaces;
 using PropertyChannels.Helpers;
@@ -86,8 +85,8 @@ namespace PropertyChannels.ViewModel
 
             if (AreMetersAvailable)
             {
-                (this.Reference as CBluetoothTransmit).MetersEnable = true;
-                (this.Reference as CBluetoothTransmit).AudioPresence.Enable = true;
+                (this.Reference?.GetRoomRObject() as CBluetoothTransmit).MetersEnable = true;
+                (this.Reference?.GetRoomRObject() as CBluetoothTransmit).AudioPresence.Enable = true;
             }
         }
 
@@ -95,8 +94,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (this.Reference as CBluetoothTransmit).MetersEnable = false;
-                (this.Reference as CBluetoothTransmit).AudioPresence.Enable = false;
+                (this.Reference?.GetRoomRObject() as CBluetoothTransmit).MetersEnable = false;
+                (this.Reference?.GetRoomRObject() as CBluetoothTransmit).AudioPresence.Enable = false;
             }
 
             _channels.CollectionChanged -= new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
@@ -112,8 +111,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (this.Reference as CBluetoothTransmit).MetersEnable = false;
-                (this.Reference as CBluetoothTransmit).AudioPresence.Enable = false;
+                (this.Reference?.GetRoomRObject() as CBluetoothTransmit).MetersEnable = false;
+                (this.Reference?.GetRoomRObject() as CBluetoothTransmit).AudioPresence.Enable = false;
             }
         }
 
@@ -121,8 +120,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (this.Reference as CBluetoothTransmit).MetersEnable = true;
-                (this.Reference as CBluetoothTransmit).AudioPresence.Enable = true;
+                (this.Reference?.GetRoomRObject() as CBluetoothTransmit).MetersEnable = true;
+                (this.Reference?.GetRoomRObject() as CBluetoothTransmit).AudioPresence.Enable = true;
             }
         }
 
@@ -130,13 +129,13 @@ namespace PropertyChannels.ViewModel
         {
             if (e.NewItems != null)
             {
-                foreach (CBluetoothTransmit channel in e.NewItems)
+                foreach (CBluetoothTransmit channel in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                     channel.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
             }
 
             if (e.OldItems != null)
             {
-                foreach (CBluetoothTransmit channel in e.OldItems)
+                foreach (CBluetoothTransmit channel in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                     channel.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
             }
         }
@@ -238,7 +237,7 @@ namespace PropertyChannels.ViewModel
                 bool first = true;
                 byte saveMute = 0;
 
-                foreach (CBluetoothTransmit model in this._channels)
+                foreach (CBluetoothTransmit model in this._channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -255,27 +254,27 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceMute()
         {
-            return Helpers.Common.ByteToIsCheckedState((this.Reference as CBluetoothTransmit).Mute);
+            return Helpers.Common.ByteToIsCheckedState((this.Reference?.GetRoomRObject() as CBluetoothTransmit).Mute);
         }
 
         private void SetCommonMute(EActiveState value)
         {
             byte mute = Helpers.Common.ActiveStateToByte(value);
 
-            foreach (CBluetoothTransmit model in this._channels)
+            foreach (CBluetoothTransmit model in this._channels.Select(p => p.GetRoomRObject()))
                 model.Mute = mute;
         }
 
         private void SetReferenceMute(EActiveState value)
         {
-            (this.Reference as CBluetoothTransmit).Mute = Helpers.Common.ActiveStateToByte(value);
+            (this.Reference?.GetRoomRObject() as CBluetoothTransmit).Mute = Helpers.Common.ActiveStateToByte(value);
         }
 
         private void SetGroupMute(EActiveState value)
         {
             this.Reference.GroupName = this.ChannelName;
             this.Reference.GroupID = this.GroupID;
-            (this.Reference as CBluetoothTransmit).Mute = Helpers.Common.ActiveStateToByte(value);
+            (this.Reference?.GetRoomRObject() as CBluetoothTransmit).Mute = Helpers.Common.ActiveStateToByte(value);
             this.Reference.GroupName = String.Empty;
             this.Reference.GroupID = 0;
         }
@@ -299,25 +298,25 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGain()
         {
-            return (this.Reference as CBluetoothTransmit).Gain;
+            return (this.Reference?.GetRoomRObject() as CBluetoothTransmit).Gain;
         }
 
         private void SetCommonGain(decimal value)
         {
-            foreach (CBluetoothTransmit model in this._channels)
+            foreach (CBluetoothTransmit model in this._channels.Select(p => p.GetRoomRObject()))
                 model.Gain = value;
         }
 
         private void SetReferenceGain(decimal value)
         {
-            (this.Reference as CBluetoothTransmit).Gain = value;
+            (this.Reference?.GetRoomRObject() as CBluetoothTransmit).Gain = value;
         }
 
         private void SetGroupGain(decimal value)
         {
             this.Reference.GroupID = this.GroupID;
             this.Reference.GroupName = this.ChannelName;
-            (this.Reference as CBluetoothTransmit).Gain = value;
+            (this.Reference?.GetRoomRObject() as CBluetoothTransmit).Gain = value;
             this.Reference.GroupName = String.Empty;
             this.Reference.GroupID = 0;
         }
@@ -349,7 +348,7 @@ namespace PropertyChannels.ViewModel
             decimal saveMin = 0;
             decimal saveMax = 0;
 
-            foreach (CBluetoothTransmit model in this._channels)
+            foreach (CBluetoothTransmit model in this._channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -379,7 +378,7 @@ namespace PropertyChannels.ViewModel
             decimal saveMin = 0;
             decimal saveMax = 0;
 
-            foreach (CBluetoothTransmit model in this._channels)
+            foreach (CBluetoothTransmit model in this._channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -416,25 +415,25 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMin()
         {
-            return (this.Reference as CBluetoothTransmit).GainMin;
+            return (this.Reference?.GetRoomRObject() as CBluetoothTransmit).GainMin;
         }
 
         private void SetCommonGainMin(decimal value)
         {
-            foreach (CBluetoothTransmit model in this._channels)
+            foreach (CBluetoothTransmit model in this._channels.Select(p => p.GetRoomRObject()))
                 model.GainMin = value;
         }
 
         private void SetReferenceGainMin(decimal value)
         {
-            (this.Reference as CBluetoothTransmit).GainMin = value;
+            (this.Reference?.GetRoomRObject() as CBluetoothTransmit).GainMin = value;
         }
 
         private void SetGroupGainMin(decimal value)
         {
             this.Reference.GroupID = this.GroupID;
             this.Reference.GroupName = this.ChannelName;
-            (this.Reference as CBluetoothTransmit).GainMin = value;
+            (this.Reference?.GetRoomRObject() as CBluetoothTransmit).GainMin = value;
             this.Reference.GroupName = String.Empty;
             this.Reference.GroupID = 0;
         }
@@ -458,25 +457,25 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMax()
         {
-            return (this.Reference as CBluetoothTransmit).GainMax;
+            return (this.Reference?.GetRoomRObject() as CBluetoothTransmit).GainMax;
         }
 
         private void SetCommonGainMax(decimal value)
         {
-            foreach (CBluetoothTransmit model in this._channels)
+            foreach (CBluetoothTransmit model in this._channels.Select(p => p.GetRoomRObject()))
                 model.GainMax = value;
         }
 
         private void SetReferenceGainMax(decimal value)
         {
-            (this.Reference as CBluetoothTransmit).GainMax = value;
+            (this.Reference?.GetRoomRObject() as CBluetoothTransmit).GainMax = value;
         }
 
         private void SetGroupGainMax(decimal value)
         {
             this.Reference.GroupID = this.GroupID;
             this.Reference.GroupName = this.ChannelName;
-            (this.Reference as CBluetoothTransmit).GainMax = value;
+            (this.Reference?.GetRoomRObject() as CBluetoothTransmit).GainMax = value;
             this.Reference.GroupName = String.Empty;
             this.Reference.GroupID = 0;
         }
@@ -494,17 +493,17 @@ namespace PropertyChannels.ViewModel
 
         public decimal PostGainMeterLevel
         {
-            get { return (this.Reference as CBluetoothTransmit).PostGainMeter.Level; }
+            get { return (this.Reference?.GetRoomRObject() as CBluetoothTransmit).PostGainMeter.Level; }
         }
 
         public EAudioPresenceValue AudioPresenceValue
         {
-            get { return (EAudioPresenceValue)(this.Reference as CBluetoothTransmit).AudioPresence.PresenceValue; }
+            get { return (EAudioPresenceValue)(this.Reference?.GetRoomRObject() as CBluetoothTransmit).AudioPresence.PresenceValue; }
         }
 
         public bool IsBluetoothSettingAvailable
         {
-            get { return EditMode != EEditMode.Design && _propertyType == EPropertyType.Single; }
+            get { return EditMode != EEditMode.MacroRecord && _propertyType == EPropertyType.Single; }
         }
 
         public ICommand ApplyRefGainCommand
@@ -526,19 +525,19 @@ namespace PropertyChannels.ViewModel
                 {
                     this.Reference.GroupID = this.GroupID;
                     this.Reference.GroupName = this.ChannelName;
-                    (this.Reference as CBluetoothTransmit).Gain = (this.Reference as CBluetoothTransmit).Gain;
-                    (this.Reference as CBluetoothTransmit).GainMax = (this.Reference as CBluetoothTransmit).GainMax;
-                    (this.Reference as CBluetoothTransmit).GainMin = (this.Reference as CBluetoothTransmit).GainMin;
+                    (this.Reference?.GetRoomRObject() as CBluetoothTransmit).Gain = (this.Reference?.GetRoomRObject() as CBluetoothTransmit).Gain;
+                    (this.Reference?.GetRoomRObject() as CBluetoothTransmit).GainMax = (this.Reference?.GetRoomRObject() as CBluetoothTransmit).GainMax;
+                    (this.Reference?.GetRoomRObject() as CBluetoothTransmit).GainMin = (this.Reference?.GetRoomRObject() as CBluetoothTransmit).GainMin;
                     this.Reference.GroupName = String.Empty;
                     this.Reference.GroupID = 0;
                 }
             }
             else
-                foreach (CBluetoothTransmit model in _channels)
+                foreach (CBluetoothTransmit model in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    model.Gain = (this.Reference as CBluetoothTransmit).Gain;
-                    model.GainMax = (this.Reference as CBluetoothTransmit).GainMax;
-                    model.GainMin = (this.Reference as CBluetoothTransmit).GainMin;
+                    model.Gain = (this.Reference?.GetRoomRObject() as CBluetoothTransmit).Gain;
+                    model.GainMax = (this.Reference?.GetRoomRObject() as CBluetoothTransmit).GainMax;
+                    model.GainMin = (this.Reference?.GetRoomRObject() as CBluetoothTransmit).GainMin;
                 }
             this.RaisePropertyChanged("GainIndeterminate");
         }
@@ -567,14 +566,14 @@ namespace PropertyChannels.ViewModel
                 {
                     this.Reference.GroupID = this.GroupID;
                     this.Reference.GroupName = this.ChannelName;
-                    (this.Reference as CBluetoothTransmit).Mute = (this.Reference as CBluetoothTransmit).Mute;
+                    (this.Reference?.GetRoomRObject() as CBluetoothTransmit).Mute = (this.Reference?.GetRoomRObject() as CBluetoothTransmit).Mute;
                     this.Reference.GroupName = String.Empty;
                     this.Reference.GroupID = 0;
                 }
             }
             else
-                foreach (CBluetoothTransmit model in _channels)
-                    model.Mute = (this.Reference as CBluetoothTransmit).Mute;
+                foreach (CBluetoothTransmit model in _channels.Select(p => p.GetRoomRObject()))
+                    model.Mute = (this.Reference?.GetRoomRObject() as CBluetoothTransmit).Mute;
 
             this.RaisePropertyChanged("MuteIndeterminate");
         }

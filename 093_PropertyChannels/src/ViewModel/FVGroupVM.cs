@@ -7,7 +7,6 @@ using PropertyChannels.View;
 using ModelDialogs;
 using Model.Interfaces;
 using Common;
-using Model.Commands;
 using Model;
 
 using Common.Interfaces;

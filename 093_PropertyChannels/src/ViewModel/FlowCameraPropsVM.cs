@@ -1,4 +1,5 @@
 using Common;
+using Common.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -6,7 +7,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using Common.Enumerations;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using ModelDialogs.View;
 using ModelDialogs.ViewModel;
 using PropertyChannels.View;
@@ -36,7 +37,7 @@ namespace PropertyChannels.ViewModel
 
             // Online mode works on the running values kernel; any other mode edits the active
             // kernel. Kernel is set only here, so it stays fixed for this view model's lifetime.
-            if (EditMode == EEditMode.Online)
+            if (EditMode == EEditMode.Runtime)
             {
                 Kernel = KernelMgr.RunningValuesWrapper.TheKernel;
             }

@@ -1,7 +1,8 @@
 using Common;
+using Common.Interfaces;
 using Common.Enumerations;
 using Common.Properties;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Model;
 using PropertyChannels.View;
 using RmrProtocol_V10;
@@ -166,7 +167,7 @@ namespace PropertyChannels.ViewModel
                     }
                     _activeConfig.AddGatingGroupPropObj(gatingGroupProps);
 
-                    if (EditMode == EEditMode.ONLINE || EditMode == EEditMode.RECORD)
+                    if (EditMode == EEditMode.Runtime || EditMode == EEditMode.MacroRecord)
                     {
                         // The device value is derived from the index, not from MaxMics. Index 0 is
                         // sent as 255 and any other index is sent unchanged.
@@ -228,7 +229,7 @@ namespace PropertyChannels.ViewModel
 
                     _activeConfig.AddGatingGroupPropObj(ActiveGatingGroupProps[0]);
 
-                    if (EditMode == EEditMode.ONLINE || EditMode == EEditMode.RECORD)
+                    if (EditMode == EEditMode.Runtime || EditMode == EEditMode.MacroRecord)
                     {
                         var postCommand = new CSetValue
                         {
@@ -275,7 +276,7 @@ namespace PropertyChannels.ViewModel
                     ActiveGatingGroupProps[0].NOM = _NOM ? true : false;
                     _activeConfig.AddGatingGroupPropObj(ActiveGatingGroupProps[0]);
 
-                    if (EditMode == EEditMode.ONLINE || EditMode == EEditMode.RECORD)
+                    if (EditMode == EEditMode.Runtime || EditMode == EEditMode.MacroRecord)
                     {
                         var valueData = C1Packet.ObjectToBytes(Constants.EDataType.AIBOOL, _NOM);
                         var setValueCommand2 = new CSetValue
@@ -373,7 +374,7 @@ namespace PropertyChannels.ViewModel
                     {
                         ggp.DuckerEnable = _DuckerEnable;
                         _activeConfig.AddGatingGroupPropObj(ggp);
-                        if (EditMode == EEditMode.ONLINE || EditMode == EEditMode.RECORD)
+                        if (EditMode == EEditMode.Runtime || EditMode == EEditMode.MacroRecord)
                         {
                             var setValueCommand = new CSetValue
                             {
@@ -410,7 +411,7 @@ namespace PropertyChannels.ViewModel
                     {
                         ggp.DuckerAttenuation = _DuckerAttenuation;
                         _activeConfig.AddGatingGroupPropObj(ggp);
-                        if (EditMode == EEditMode.ONLINE || EditMode == EEditMode.RECORD)
+                        if (EditMode == EEditMode.Runtime || EditMode == EEditMode.MacroRecord)
                         {
                             // Attenuation is encoded as AIDB, a decimal dB value, not as a byte
                             // like the other settings here.
@@ -474,7 +475,7 @@ namespace PropertyChannels.ViewModel
             {
                 ggp.FirstMicPriorityEnable = FirstPriorityMicChecked;
                 _activeConfig.AddGatingGroupPropObj(ggp);
-                if (EditMode == EEditMode.ONLINE || EditMode == EEditMode.RECORD)
+                if (EditMode == EEditMode.Runtime || EditMode == EEditMode.MacroRecord)
                 {
                     var setValueCommand = new CSetValue
                     {
@@ -497,7 +498,7 @@ namespace PropertyChannels.ViewModel
             {
                 ggp.MaxMics = _selectedMaxNumMicsIndex;
                 _activeConfig.AddGatingGroupPropObj(ggp);
-                if (EditMode == EEditMode.ONLINE || EditMode == EEditMode.RECORD)
+                if (EditMode == EEditMode.Runtime || EditMode == EEditMode.MacroRecord)
                 {
                     var cValue = _selectedMaxNumMicsIndex == 0 ? (byte)255 : _selectedMaxNumMicsIndex;
                     var valueData = C1Packet.ObjectToBytes(Constants.EDataType.AIBYTE, cValue);

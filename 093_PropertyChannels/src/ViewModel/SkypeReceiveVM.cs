@@ -1,5 +1,6 @@
 using C1_WPFControlsLibrary.ControlsCommon;
 using Common;
+using Common.Interfaces;
 using Common.Helpers;
 using DeviceProps.View;
 using DeviceProps.ViewModel;
@@ -66,7 +67,7 @@ namespace PropertyChannels.ViewModel
         /// <param name="canEditRuntime">Can edit channels in Runtime mode (operator/administrator can/cannot)</param>
         public SkypeReceiveVM(IPropertyBase propertyBase, IWPropertyChannel reference,
             EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner,
-            EEditMode editMode = EEditMode.Physical, bool canEditRuntime = false)
+            EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
             : base(propertyBase, reference, editMode, canEditRuntime)
         {
             this.Context = context;
@@ -93,7 +94,7 @@ namespace PropertyChannels.ViewModel
             PhysicalRoom physRoom, Model.Subroom subroom, Config config, IPropertyBase propertyBase,
             IWPropertyChannel reference, EExtendedPropertiesLayoutType context =
             EExtendedPropertiesLayoutType.Adorner,
-            EEditMode editMode = EEditMode.Physical, bool canEditRuntime = false,
+            EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false,
             bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode,
                  canEditRuntime, allowExpandingGroups)
@@ -304,7 +305,7 @@ namespace PropertyChannels.ViewModel
                     // Group edits outside Physical mode are written once through the reference
                     // with group addressing. With auto-apply each channel is written individually.
                     // Otherwise only the reference channel changes.
-                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Physical)
+                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
                     {
                         SetGroupMute(value);
                     }
@@ -412,7 +413,7 @@ namespace PropertyChannels.ViewModel
                 // ignore remote change value
                 if (!this._remoteChange)
                 {
-                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Physical)
+                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
                     {
                         SetGroupGain(value);
                     }
@@ -539,7 +540,7 @@ namespace PropertyChannels.ViewModel
                 // ignore remote change value
                 if (!this._remoteChange)
                 {
-                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Physical)
+                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMin(value);
                     }
@@ -609,7 +610,7 @@ namespace PropertyChannels.ViewModel
                 // ignore remote change value
                 if (!this._remoteChange)
                 {
-                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Physical)
+                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMax(value);
                     }
@@ -709,7 +710,7 @@ namespace PropertyChannels.ViewModel
             get
             {
                 // Device properties are hidden in Preview mode and for templates.
-                return this.EditMode != EEditMode.Preview && !this.IsTemplate;
+                return this.EditMode != EEditMode.MacroRecord && !this.IsTemplate;
             }
         }
 
@@ -744,7 +745,7 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefGainCommand(object e)
         {
             UIServices.SetBusyState();
-            if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Physical)
+            if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
             {
                 if (this._channels.Count > 0)
                 {
@@ -813,7 +814,7 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefMuteCommand(object e)
         {
             UIServices.SetBusyState();
-            if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Physical)
+            if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
             {
                 if (this._channels.Count > 0)
                 {
@@ -882,7 +883,7 @@ namespace PropertyChannels.ViewModel
 
             // The last argument is true only in Physical edit mode.
             DeviceProps.ViewModel.VoipPhoneSkypeOneVM skypeClient = new DeviceProps.ViewModel.VoipPhoneSkypeOneVM(
-                ezDeviceProps.GetSkypePhone((uint)room.DeviceConnectorIndex), this.Kernel, ezDeviceProps, this.CommandConsumer(), this.EditMode == EEditMode.Physical);
+                ezDeviceProps.GetSkypePhone((uint)room.DeviceConnectorIndex), this.Kernel, ezDeviceProps, this.CommandConsumer(), this.EditMode == EEditMode.Normal);
             DeviceProps.View.VoipPhoneSkpeOneUC skypeClientUC = new DeviceProps.View.VoipPhoneSkpeOneUC { DataContext = skypeClient };
 
             View.PropertyDialog dlg = new View.PropertyDialog

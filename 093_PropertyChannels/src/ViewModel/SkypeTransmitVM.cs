@@ -47,7 +47,7 @@ namespace PropertyChannels.ViewModel
             InitializeContructor();
         }
 
-        public SkypeTransmitVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Off, bool canEditRuntime = false)
+        public SkypeTransmitVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
             : base(propertyBase, reference, editMode, canEditRuntime)
         {
             Context = context;
@@ -55,7 +55,7 @@ namespace PropertyChannels.ViewModel
             InitializeContructor();
         }
 
-        public SkypeTransmitVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Off, bool canEditRuntime = false, bool allowExpandingGroups = false)
+        public SkypeTransmitVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             Context = context;
@@ -232,7 +232,7 @@ namespace PropertyChannels.ViewModel
                 {
                     // Group editing takes priority over auto-apply. With auto-apply each selected
                     // channel gets the value; otherwise only the reference channel is written.
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupMute(value);
                     }
@@ -319,7 +319,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGain(value);
                     }
@@ -439,7 +439,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMin(value);
                     }
@@ -495,7 +495,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMax(value);
                     }
@@ -599,7 +599,7 @@ namespace PropertyChannels.ViewModel
         {
 			UIServices.SetBusyState();
 
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
@@ -667,7 +667,7 @@ namespace PropertyChannels.ViewModel
         {
 			UIServices.SetBusyState();
 
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {

@@ -1,6 +1,7 @@
 #region Using Directives
 
 using System;
+using System.Linq;
 using System.Text;
 using System.Windows.Input;
 using System.ComponentModel;
@@ -11,6 +12,7 @@ using System.Windows.Media;
 using PropertyChannels.Enumerations;
 
 using Common;
+using Common.Interfaces;
 using RmrProtocol_V10;
 using C1_WPFControlsLibrary;
 using C1_WPFControlsLibrary.ControlsCommon;
@@ -31,7 +33,7 @@ namespace PropertyChannels.ViewModel
 
         #region Initialization
 
-        public TelcoRxVM(PropertyChannels.Interfaces.IPropertyBase propertyBase, RmrProtocol_V10.IWPropertyChannel reference)
+        public TelcoRxVM(PropertyChannels.Interfaces.IPropertyBase propertyBase, IWPropertyChannel reference)
             : base(propertyBase, reference)
         {
             Context = PropertyChannels.Enumerations.EExtendedPropertiesLayoutType.Dialog;
@@ -43,7 +45,7 @@ namespace PropertyChannels.ViewModel
             InitializeContructor();
         }
 
-        public TelcoRxVM(PropertyChannels.Interfaces.IPropertyBase propertyBase, RmrProtocol_V10.IWPropertyChannel reference, PropertyChannels.Enumerations.EExtendedPropertiesLayoutType context = Enumerations.EExtendedPropertiesLayoutType.Adorner)
+        public TelcoRxVM(PropertyChannels.Interfaces.IPropertyBase propertyBase, IWPropertyChannel reference, PropertyChannels.Enumerations.EExtendedPropertiesLayoutType context = Enumerations.EExtendedPropertiesLayoutType.Adorner)
             : base(propertyBase, reference)
         {
             Context = context;
@@ -53,7 +55,7 @@ namespace PropertyChannels.ViewModel
             InitializeContructor();
         }
 
-        public TelcoRxVM(PropertyChannels.Interfaces.IPropertyBase propertyBase, RmrProtocol_V10.IWPropertyChannel reference, PropertyChannels.Enumerations.EExtendedPropertiesLayoutType context = Enumerations.EExtendedPropertiesLayoutType.Adorner, RmrProtocol_V10.EEditMode editMode = EEditMode.eOff, bool canEditRuntime = false)
+        public TelcoRxVM(PropertyChannels.Interfaces.IPropertyBase propertyBase, IWPropertyChannel reference, PropertyChannels.Enumerations.EExtendedPropertiesLayoutType context = Enumerations.EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
             : base(propertyBase, reference, editMode, canEditRuntime)
         {
             Context = context;
@@ -63,7 +65,7 @@ namespace PropertyChannels.ViewModel
             InitializeContructor();
         }
 
-        public TelcoRxVM(RmrProtocol_V10.ICommunicationManager commMgr, Model.Interfaces.IKernelManager kernelMgr, Model.Kernel kernel, Model.PhysicalRoom physRoom, Model.Subroom subroom, Model.Config config, PropertyChannels.Interfaces.IPropertyBase propertyBase, RmrProtocol_V10.IWPropertyChannel reference, PropertyChannels.Enumerations.EExtendedPropertiesLayoutType context = Enumerations.EExtendedPropertiesLayoutType.Adorner, RmrProtocol_V10.EEditMode editMode = EEditMode.eOff, bool canEditRuntime = false, bool allowExpandingGroups = false)
+        public TelcoRxVM(RmrProtocol_V10.ICommunicationManager commMgr, Model.Interfaces.IKernelManager kernelMgr, Model.Kernel kernel, Model.PhysicalRoom physRoom, Model.Subroom subroom, Model.Config config, PropertyChannels.Interfaces.IPropertyBase propertyBase, IWPropertyChannel reference, PropertyChannels.Enumerations.EExtendedPropertiesLayoutType context = Enumerations.EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             Context = context;
@@ -82,7 +84,7 @@ namespace PropertyChannels.ViewModel
             _channels.CollectionChanged += new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
 
             // Attach PropertyChanged Event to each channel
-            foreach (CTelcoReceive channel in _channels)
+            foreach (CTelcoReceive channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
                 channel.NoiseCancellation.PropertyChanged += new PropertyChangedEventHandler(NoiseCancellation_PropertyChanged);
@@ -108,8 +110,8 @@ namespace PropertyChannels.ViewModel
             // ReferenceChanged move it when the reference is replaced.
             if (AreMetersAvailable == true)
             {
-                (Reference as CTelcoReceive).MetersEnable = true;
-                (Reference as CTelcoReceive).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CTelcoReceive).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CTelcoReceive).AudioPresence.Enable = true;
             }
         }
 
@@ -123,8 +125,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable == true)
             {
-                (Reference as CTelcoReceive).MetersEnable = false;
-                (Reference as CTelcoReceive).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CTelcoReceive).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CTelcoReceive).AudioPresence.Enable = false;
             }
 
 
@@ -134,7 +136,7 @@ namespace PropertyChannels.ViewModel
 
             _propertyBase.PropertyChanged -= new PropertyChangedEventHandler(property_PropertyChanged);
 
-            foreach (CTelcoReceive channel in _channels)
+            foreach (CTelcoReceive channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 channel.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
                 channel.NoiseCancellation.PropertyChanged -= new PropertyChangedEventHandler(NoiseCancellation_PropertyChanged);
@@ -151,8 +153,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable == true)
             {
-                (Reference as CTelcoReceive).MetersEnable = false;
-                (Reference as CTelcoReceive).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CTelcoReceive).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CTelcoReceive).AudioPresence.Enable = false;
             }
         }
 
@@ -164,8 +166,8 @@ namespace PropertyChannels.ViewModel
 
             if (AreMetersAvailable == true)
             {
-                (Reference as CTelcoReceive).MetersEnable = true;
-                (Reference as CTelcoReceive).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CTelcoReceive).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CTelcoReceive).AudioPresence.Enable = true;
             }
         }
 
@@ -223,13 +225,13 @@ namespace PropertyChannels.ViewModel
         {
             if (e.NewItems != null)
             {
-                foreach (CTelcoReceive x in e.NewItems)
+                foreach (CTelcoReceive x in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                     x.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
             }
 
             if (e.OldItems != null)
             {
-                foreach (CTelcoReceive x in e.OldItems)
+                foreach (CTelcoReceive x in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                     x.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
             }
         }
@@ -321,7 +323,7 @@ namespace PropertyChannels.ViewModel
                     // There are three write targets. In group edit mode the reference is written
                     // once with the group tag. With auto-apply every channel is written. Otherwise
                     // only the reference is written.
-                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.eOff)
+                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupMute(value);
                     }
@@ -348,7 +350,7 @@ namespace PropertyChannels.ViewModel
                 bool first = true;
                 byte firstMute = 0;
 
-                foreach (CTelcoReceive x in _channels)
+                foreach (CTelcoReceive x in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -366,20 +368,20 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceMute()
         {
-            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference as CTelcoReceive).Mute);
+            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CTelcoReceive).Mute);
         }
 
         private void SetCommonMute(EActiveState value)
         {
             byte newValue = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
 
-            foreach (CTelcoReceive x in _channels)
+            foreach (CTelcoReceive x in _channels.Select(p => p.GetRoomRObject()))
                 x.Mute = newValue;
         }
 
         private void SetReferenceMute(EActiveState value)
         {
-            (Reference as CTelcoReceive).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CTelcoReceive).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
         }
 
         /// <summary>
@@ -392,7 +394,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupName = this.ChannelName;
             Reference.GroupID = this.GroupID;
 
-            (Reference as CTelcoReceive).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CTelcoReceive).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
 
             // These must be reset after every group write. Otherwise, later writes through the
             // same reference would still be treated as group writes.
@@ -413,7 +415,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.eOff)
+                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGain(value);
                     }
@@ -431,18 +433,18 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGain()
         {
-            return (Reference as CTelcoReceive).Gain;
+            return (Reference?.GetRoomRObject() as CTelcoReceive).Gain;
         }
 
         private void SetCommonGain(decimal value)
         {
-            foreach (CTelcoReceive x in _channels)
+            foreach (CTelcoReceive x in _channels.Select(p => p.GetRoomRObject()))
                 x.Gain = value;
         }
 
         private void SetReferenceGain(decimal value)
         {
-            (Reference as CTelcoReceive).Gain = value;
+            (Reference?.GetRoomRObject() as CTelcoReceive).Gain = value;
         }
 
         /// <summary>
@@ -454,7 +456,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
 
-            (Reference as CTelcoReceive).Gain = value;
+            (Reference?.GetRoomRObject() as CTelcoReceive).Gain = value;
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -498,7 +500,7 @@ namespace PropertyChannels.ViewModel
             decimal min = default(decimal);
             decimal max = default(decimal);
 
-            foreach (CTelcoReceive x in _channels)
+            foreach (CTelcoReceive x in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -523,7 +525,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.eOff)
+                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMin(value);
                     }
@@ -541,18 +543,18 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMin()
         {
-            return (Reference as CTelcoReceive).GainMin;
+            return (Reference?.GetRoomRObject() as CTelcoReceive).GainMin;
         }
 
         private void SetCommonGainMin(decimal value)
         {
-            foreach (CTelcoReceive x in _channels)
+            foreach (CTelcoReceive x in _channels.Select(p => p.GetRoomRObject()))
                 x.GainMin = value;
         }
 
         private void SetReferenceGainMin(decimal value)
         {
-            (Reference as CTelcoReceive).GainMin = value;
+            (Reference?.GetRoomRObject() as CTelcoReceive).GainMin = value;
         }
 
         private void SetGroupGainMin(decimal value)
@@ -560,7 +562,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
 
-            (Reference as CTelcoReceive).GainMin = value;
+            (Reference?.GetRoomRObject() as CTelcoReceive).GainMin = value;
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -575,7 +577,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.eOff)
+                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMax(value);
                     }
@@ -593,18 +595,18 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMax()
         {
-            return (Reference as CTelcoReceive).GainMax;
+            return (Reference?.GetRoomRObject() as CTelcoReceive).GainMax;
         }
 
         private void SetCommonGainMax(decimal value)
         {
-            foreach (CTelcoReceive x in _channels)
+            foreach (CTelcoReceive x in _channels.Select(p => p.GetRoomRObject()))
                 x.GainMax = value;
         }
 
         private void SetReferenceGainMax(decimal value)
         {
-            (Reference as CTelcoReceive).GainMax = value;
+            (Reference?.GetRoomRObject() as CTelcoReceive).GainMax = value;
         }
 
         private void SetGroupGainMax(decimal value)
@@ -612,7 +614,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
 
-            (Reference as CTelcoReceive).GainMax = value;
+            (Reference?.GetRoomRObject() as CTelcoReceive).GainMax = value;
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -642,7 +644,7 @@ namespace PropertyChannels.ViewModel
                 byte status = 0;
                 byte level = 0;
 
-                foreach (CTelcoReceive x in _channels)
+                foreach (CTelcoReceive x in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -661,7 +663,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceNoiseCancellerStatus()
         {
-            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference as CTelcoReceive).NoiseCancellation.Enable);
+            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CTelcoReceive).NoiseCancellation.Enable);
         }
 
         #endregion
@@ -677,7 +679,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.eOff)
+                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupAutomaticLevelControl(value);
                     }
@@ -700,7 +702,7 @@ namespace PropertyChannels.ViewModel
                 bool first = true;
                 byte firstMute = 0;
 
-                foreach (CTelcoReceive x in _channels)
+                foreach (CTelcoReceive x in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -718,20 +720,20 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceAutomaticLevelControl()
         {
-            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference as CTelcoReceive).AutomaticLevelControlEnable);
+            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CTelcoReceive).AutomaticLevelControlEnable);
         }
 
         private void SetCommonAutomaticLevelControl(EActiveState value)
         {
             byte newValue = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
 
-            foreach (CTelcoReceive x in _channels)
+            foreach (CTelcoReceive x in _channels.Select(p => p.GetRoomRObject()))
                 x.AutomaticLevelControlEnable = newValue;
         }
 
         private void SetReferenceAutomaticLevelControl(EActiveState value)
         {
-            (Reference as CTelcoReceive).AutomaticLevelControlEnable = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CTelcoReceive).AutomaticLevelControlEnable = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
         }
 
         private void SetGroupAutomaticLevelControl(EActiveState value)
@@ -739,7 +741,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupName = this.ChannelName;
             Reference.GroupID = this.GroupID;
 
-            (Reference as CTelcoReceive).AutomaticLevelControlEnable = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CTelcoReceive).AutomaticLevelControlEnable = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -757,7 +759,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.eOff)
+                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupClearEffectEnable(value);
                     }
@@ -780,7 +782,7 @@ namespace PropertyChannels.ViewModel
                 bool first = true;
                 byte firstMute = 0;
 
-                foreach (CTelcoReceive x in _channels)
+                foreach (CTelcoReceive x in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -798,20 +800,20 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceClearEffectEnable()
         {
-            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference as CTelcoReceive).ClearEffectEnable);
+            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CTelcoReceive).ClearEffectEnable);
         }
 
         private void SetCommonClearEffectEnable(EActiveState value)
         {
             byte newValue = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
 
-            foreach (CTelcoReceive x in _channels)
+            foreach (CTelcoReceive x in _channels.Select(p => p.GetRoomRObject()))
                 x.ClearEffectEnable = newValue;
         }
 
         private void SetReferenceClearEffectEnable(EActiveState value)
         {
-            (Reference as CTelcoReceive).ClearEffectEnable = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CTelcoReceive).ClearEffectEnable = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
         }
 
         private void SetGroupClearEffectEnable(EActiveState value)
@@ -819,7 +821,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupName = this.ChannelName;
             Reference.GroupID = this.GroupID;
 
-            (Reference as CTelcoReceive).ClearEffectEnable = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CTelcoReceive).ClearEffectEnable = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -837,7 +839,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.eOff)
+                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupReceiveBoostEnable(value);
                     }
@@ -860,7 +862,7 @@ namespace PropertyChannels.ViewModel
                 bool first = true;
                 byte firstMute = 0;
 
-                foreach (CTelcoReceive x in _channels)
+                foreach (CTelcoReceive x in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -878,18 +880,18 @@ namespace PropertyChannels.ViewModel
 
         private byte ReferenceReceiveBoostEnable()
         {
-            return (Reference as CTelcoReceive).ReceiveBoostEnable;
+            return (Reference?.GetRoomRObject() as CTelcoReceive).ReceiveBoostEnable;
         }
 
         private void SetCommonReceiveBoostEnable(byte value)
         {
-            foreach (CTelcoReceive x in _channels)
+            foreach (CTelcoReceive x in _channels.Select(p => p.GetRoomRObject()))
                 x.ReceiveBoostEnable = value;
         }
 
         private void SetReferenceReceiveBoostEnable(byte value)
         {
-            (Reference as CTelcoReceive).ReceiveBoostEnable = value;
+            (Reference?.GetRoomRObject() as CTelcoReceive).ReceiveBoostEnable = value;
         }
 
         private void SetGroupReceiveBoostEnable(byte value)
@@ -897,7 +899,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupName = this.ChannelName;
             Reference.GroupID = this.GroupID;
 
-            (Reference as CTelcoReceive).ReceiveBoostEnable = value;
+            (Reference?.GetRoomRObject() as CTelcoReceive).ReceiveBoostEnable = value;
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -915,7 +917,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.eOff)
+                    if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupReceiveBoostLevel(value);
                     }
@@ -933,18 +935,18 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceReceiveBoostLevel()
         {
-            return (Reference as CTelcoReceive).ReceiveBoostLevel;
+            return (Reference?.GetRoomRObject() as CTelcoReceive).ReceiveBoostLevel;
         }
 
         private void SetCommonReceiveBoostLevel(decimal value)
         {
-            foreach (CTelcoReceive x in _channels)
+            foreach (CTelcoReceive x in _channels.Select(p => p.GetRoomRObject()))
                 x.ReceiveBoostLevel = value;
         }
 
         private void SetReferenceReceiveBoostLevel(decimal value)
         {
-            (Reference as CTelcoReceive).ReceiveBoostLevel = value;
+            (Reference?.GetRoomRObject() as CTelcoReceive).ReceiveBoostLevel = value;
         }
 
         private void SetGroupReceiveBoostLevel(decimal value)
@@ -952,7 +954,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
 
-            (Reference as CTelcoReceive).ReceiveBoostLevel = value;
+            (Reference?.GetRoomRObject() as CTelcoReceive).ReceiveBoostLevel = value;
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -965,7 +967,7 @@ namespace PropertyChannels.ViewModel
                 bool first = true;
                 decimal level = default(decimal);
 
-                foreach (CTelcoReceive x in _channels)
+                foreach (CTelcoReceive x in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -1006,7 +1008,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CTelcoReceive).PreGainMeter.Level;
+                return (Reference?.GetRoomRObject() as CTelcoReceive).PreGainMeter.Level;
             }
         }
 
@@ -1014,7 +1016,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CTelcoReceive).PostGainMeter.Level;
+                return (Reference?.GetRoomRObject() as CTelcoReceive).PostGainMeter.Level;
             }
         }
 
@@ -1025,7 +1027,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (EAudioPresenceValue)(Reference as CTelcoReceive).AudioPresence.PresenceValue;
+                return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CTelcoReceive).AudioPresence.PresenceValue;
             }
         }
         #endregion
@@ -1035,7 +1037,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         public bool IsDevicePropertiesVisible
         {
-            get { return EditMode != EEditMode.eDesign && _propertyType == Enumerations.EPropertyType.Single; }
+            get { return EditMode != EEditMode.MacroRecord && _propertyType == Enumerations.EPropertyType.Single; }
         }
 
         #endregion
@@ -1076,7 +1078,7 @@ namespace PropertyChannels.ViewModel
 
             // In group edit mode only the reference is written, and it is tagged with the group.
             // Outside that mode the reference values are copied to each channel one by one.
-            if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.eOff)
+            if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 // A group write needs at least one channel. With an empty collection nothing is
                 // sent.
@@ -1085,9 +1087,9 @@ namespace PropertyChannels.ViewModel
                     Reference.GroupID = this.GroupID;
                     Reference.GroupName = this.ChannelName;
 
-                    (Reference as CTelcoReceive).Gain = (Reference as CTelcoReceive).Gain;
-                    (Reference as CTelcoReceive).GainMax = (Reference as CTelcoReceive).GainMax;
-                    (Reference as CTelcoReceive).GainMin = (Reference as CTelcoReceive).GainMin;
+                    (Reference?.GetRoomRObject() as CTelcoReceive).Gain = (Reference?.GetRoomRObject() as CTelcoReceive).Gain;
+                    (Reference?.GetRoomRObject() as CTelcoReceive).GainMax = (Reference?.GetRoomRObject() as CTelcoReceive).GainMax;
+                    (Reference?.GetRoomRObject() as CTelcoReceive).GainMin = (Reference?.GetRoomRObject() as CTelcoReceive).GainMin;
 
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -1097,13 +1099,13 @@ namespace PropertyChannels.ViewModel
             {
                 // This also assigns to the reference itself when it is in _channels, which
                 // rewrites the same values.
-                foreach (CTelcoReceive x in _channels)
+                foreach (CTelcoReceive x in _channels.Select(p => p.GetRoomRObject()))
                 {
                     // Gain is copied before GainMax and GainMin, so each channel first receives
                     // the reference gain and then its limits.
-                    x.Gain = (Reference as CTelcoReceive).Gain;
-                    x.GainMax = (Reference as CTelcoReceive).GainMax;
-                    x.GainMin = (Reference as CTelcoReceive).GainMin;
+                    x.Gain = (Reference?.GetRoomRObject() as CTelcoReceive).Gain;
+                    x.GainMax = (Reference?.GetRoomRObject() as CTelcoReceive).GainMax;
+                    x.GainMin = (Reference?.GetRoomRObject() as CTelcoReceive).GainMin;
                 }
             }
 
@@ -1139,14 +1141,14 @@ namespace PropertyChannels.ViewModel
         {
             UIServices.SetBusyState();
 
-            if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.eOff)
+            if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = this.GroupID;
                     Reference.GroupName = this.ChannelName;
 
-                    (Reference as CTelcoReceive).Mute = (Reference as CTelcoReceive).Mute;
+                    (Reference?.GetRoomRObject() as CTelcoReceive).Mute = (Reference?.GetRoomRObject() as CTelcoReceive).Mute;
 
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -1154,8 +1156,8 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (CTelcoReceive x in _channels)
-                    x.Mute = (Reference as CTelcoReceive).Mute;
+                foreach (CTelcoReceive x in _channels.Select(p => p.GetRoomRObject()))
+                    x.Mute = (Reference?.GetRoomRObject() as CTelcoReceive).Mute;
             }
 
             RaisePropertyChanged("MuteIndeterminate");
@@ -1186,8 +1188,8 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void ExecuteApplyRefAutomaticLevelControlEnableCommand(object e)
         {
-            foreach (CTelcoReceive x in _channels)
-                x.AutomaticLevelControlEnable = (Reference as CTelcoReceive).AutomaticLevelControlEnable;
+            foreach (CTelcoReceive x in _channels.Select(p => p.GetRoomRObject()))
+                x.AutomaticLevelControlEnable = (Reference?.GetRoomRObject() as CTelcoReceive).AutomaticLevelControlEnable;
         }
 
         public bool CanApplyRefAutomaticLevelControlEnableCommand(object e)
@@ -1213,14 +1215,14 @@ namespace PropertyChannels.ViewModel
         {
             UIServices.SetBusyState();
 
-            if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.eOff)
+            if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = this.GroupID;
                     Reference.GroupName = this.ChannelName;
 
-                    (Reference as CTelcoReceive).ClearEffectEnable = (Reference as CTelcoReceive).ClearEffectEnable;
+                    (Reference?.GetRoomRObject() as CTelcoReceive).ClearEffectEnable = (Reference?.GetRoomRObject() as CTelcoReceive).ClearEffectEnable;
 
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -1228,8 +1230,8 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (CTelcoReceive x in _channels)
-                    x.ClearEffectEnable = (Reference as CTelcoReceive).ClearEffectEnable;
+                foreach (CTelcoReceive x in _channels.Select(p => p.GetRoomRObject()))
+                    x.ClearEffectEnable = (Reference?.GetRoomRObject() as CTelcoReceive).ClearEffectEnable;
             }
 
             RaisePropertyChanged("ClearEffectEnableIndeterminate");
@@ -1260,10 +1262,10 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void ExecuteApplyRefNoiseCancellerCommand(object e)
         {
-            foreach (CTelcoReceive x in _channels)
+            foreach (CTelcoReceive x in _channels.Select(p => p.GetRoomRObject()))
             {
-                x.NoiseCancellation.Enable = (Reference as CTelcoReceive).NoiseCancellation.Enable;
-                x.NoiseCancellation.NoiseCancellationDepth = (Reference as CTelcoReceive).NoiseCancellation.NoiseCancellationDepth;
+                x.NoiseCancellation.Enable = (Reference?.GetRoomRObject() as CTelcoReceive).NoiseCancellation.Enable;
+                x.NoiseCancellation.NoiseCancellationDepth = (Reference?.GetRoomRObject() as CTelcoReceive).NoiseCancellation.NoiseCancellationDepth;
             }
         }
 
@@ -1290,14 +1292,14 @@ namespace PropertyChannels.ViewModel
         {
             UIServices.SetBusyState();
 
-            if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.eOff)
+            if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = this.GroupID;
                     Reference.GroupName = this.ChannelName;
 
-                    (Reference as CTelcoReceive).ReceiveBoostEnable = (Reference as CTelcoReceive).ReceiveBoostEnable;
+                    (Reference?.GetRoomRObject() as CTelcoReceive).ReceiveBoostEnable = (Reference?.GetRoomRObject() as CTelcoReceive).ReceiveBoostEnable;
 
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -1305,8 +1307,8 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (CTelcoReceive x in _channels)
-                    x.ReceiveBoostEnable = (Reference as CTelcoReceive).ReceiveBoostEnable;
+                foreach (CTelcoReceive x in _channels.Select(p => p.GetRoomRObject()))
+                    x.ReceiveBoostEnable = (Reference?.GetRoomRObject() as CTelcoReceive).ReceiveBoostEnable;
             }
 
             RaisePropertyChanged("ReceiveBoostEnableIndeterminate");
@@ -1335,14 +1337,14 @@ namespace PropertyChannels.ViewModel
         {
             UIServices.SetBusyState();
 
-            if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.eOff)
+            if (_propertyType == Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = this.GroupID;
                     Reference.GroupName = this.ChannelName;
 
-                    (Reference as CTelcoReceive).ReceiveBoostLevel = (Reference as CTelcoReceive).ReceiveBoostLevel;
+                    (Reference?.GetRoomRObject() as CTelcoReceive).ReceiveBoostLevel = (Reference?.GetRoomRObject() as CTelcoReceive).ReceiveBoostLevel;
 
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -1350,8 +1352,8 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (CTelcoReceive x in _channels)
-                    x.ReceiveBoostLevel = (Reference as CTelcoReceive).ReceiveBoostLevel;
+                foreach (CTelcoReceive x in _channels.Select(p => p.GetRoomRObject()))
+                    x.ReceiveBoostLevel = (Reference?.GetRoomRObject() as CTelcoReceive).ReceiveBoostLevel;
             }
 
             RaisePropertyChanged("ReceiveBoostLevelIndeterminate");
@@ -1402,7 +1404,7 @@ namespace PropertyChannels.ViewModel
             if (KernelMgr.CommMgr.DiscoveryInfo != null)
                 ipAddr = KernelMgr.CommMgr.DiscoveryInfo.IPAddress;
 
-            string EPL = (Reference as CTelcoReceive).ChannelName;
+            string EPL = (Reference?.GetRoomRObject() as CTelcoReceive).ChannelName;
 
             // Every value passed on the command line goes through QuoteArgument, so a channel name
             // or credential with spaces or quotes cannot split into extra arguments.
@@ -1418,7 +1420,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         public bool DialerAvailable
         {
-            get { return EditMode == EEditMode.eRuntime; }
+            get { return EditMode == EEditMode.Runtime; }
         }
 
         #endregion
@@ -1493,7 +1495,7 @@ namespace PropertyChannels.ViewModel
                 return;
 
             // The device view is read-only when the edit mode is off.
-            DeviceProps.ViewModel.TelcoDeviceVM telcoDeviceVM = new DeviceProps.ViewModel.TelcoDeviceVM(deviceProps.TelcoConfig, CommandConsumer(), EditMode == RmrProtocol_V10.EEditMode.eOff);
+            DeviceProps.ViewModel.TelcoDeviceVM telcoDeviceVM = new DeviceProps.ViewModel.TelcoDeviceVM(deviceProps.TelcoConfig, CommandConsumer(), EditMode == EEditMode.Normal);
 
             DeviceProps.View.TelcoDeviceUC telcoDevUC = new DeviceProps.View.TelcoDeviceUC()
             {
@@ -1514,7 +1516,7 @@ namespace PropertyChannels.ViewModel
         private Model.Device GetDevice()
         {
             Model.Device device = null;
-            CLocationID id = (Reference as CTelcoReceive).LocationID;
+            CLocationID id = (Reference?.GetRoomRObject() as CTelcoReceive).LocationID;
 
             if (id.IDNode.Length >= 1)
             {
@@ -1531,7 +1533,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private ICommandConsumer CommandConsumer()
         {
-            CTelcoReceive telcoRx = Reference as CTelcoReceive;
+            CTelcoReceive telcoRx = Reference?.GetRoomRObject() as CTelcoReceive;
             if (telcoRx == null)
                 return null;
 

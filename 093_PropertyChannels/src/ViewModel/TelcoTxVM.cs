@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Windows;
@@ -7,7 +8,6 @@ using System.Windows.Media;
 using C1_WPFControlsLibrary.ControlsCommon;
 using Common;
 using Common.Helpers;
-using ModelDialogs.Manager;
 using PropertyChannels.Enumerations;
 using PropertyChannels.Helpers;
 using PropertyChannels.Interfaces;
@@ -70,7 +70,7 @@ namespace PropertyChannels.ViewModel
         /// <param name="context">EExtendedPropertiesLayoutType context = Adorner</param>
         /// <param name="editMode">EEditMode editMode = None</param>
         /// <param name="canEditRuntime">bool canEditRuntime = false</param>
-        public TelcoTxVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.None, bool canEditRuntime = false)
+        public TelcoTxVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
             : base(propertyBase, reference, editMode, canEditRuntime)
         {
             Context = context;
@@ -93,7 +93,7 @@ namespace PropertyChannels.ViewModel
         /// <param name="editMode">EEditMode editMode = None</param>
         /// <param name="canEditRuntime">bool canEditRuntime = false</param>
         /// <param name="allowExpandingGroups">bool allowExpandingGroups = false</param>
-        public TelcoTxVM(ICommunicationManager commMgr, Model.Interfaces.IKernelManager kernelMgr, Model.Kernel kernel, Model.PhysicalRoom physRoom, Model.Subroom subroom, Model.Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.None, bool canEditRuntime = false, bool allowExpandingGroups = false)
+        public TelcoTxVM(ICommunicationManager commMgr, Model.Interfaces.IKernelManager kernelMgr, Model.Kernel kernel, Model.PhysicalRoom physRoom, Model.Subroom subroom, Model.Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             Context = context;
@@ -111,7 +111,7 @@ namespace PropertyChannels.ViewModel
         private void InitializeContructor()
         {
             _channels.CollectionChanged += _channels_CollectionChanged;
-            foreach (CTelcoTransmit item in _channels)
+            foreach (CTelcoTransmit item in _channels.Select(p => p.GetRoomRObject()))
             {
                 ((INotifyPropertyChanged)item).PropertyChanged += channel_PropertyChanged;
             }
@@ -131,8 +131,8 @@ namespace PropertyChannels.ViewModel
             // turned off again in Dispose and ReferenceChanging.
             if (AreMetersAvailable)
             {
-                (Reference as CTelcoTransmit).MetersEnable = true;
-                (Reference as CTelcoTransmit).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CTelcoTransmit).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CTelcoTransmit).AudioPresence.Enable = true;
             }
 
         }
@@ -146,14 +146,14 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CTelcoTransmit).MetersEnable = false;
-                (Reference as CTelcoTransmit).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CTelcoTransmit).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CTelcoTransmit).AudioPresence.Enable = false;
             }
 
             _channels.CollectionChanged -= _channels_CollectionChanged;
             _propertyBase.PropertyChanged -= property_PropertyChanged;
 
-            foreach (CTelcoTransmit item in _channels)
+            foreach (CTelcoTransmit item in _channels.Select(p => p.GetRoomRObject()))
             {
                 ((INotifyPropertyChanged)item).PropertyChanged -= channel_PropertyChanged;
             }
@@ -170,8 +170,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CTelcoTransmit).MetersEnable = false;
-                (Reference as CTelcoTransmit).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CTelcoTransmit).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CTelcoTransmit).AudioPresence.Enable = false;
             }
         }
 
@@ -182,8 +182,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CTelcoTransmit).MetersEnable = true;
-                (Reference as CTelcoTransmit).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CTelcoTransmit).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CTelcoTransmit).AudioPresence.Enable = true;
             }
         }
 
@@ -200,14 +200,14 @@ namespace PropertyChannels.ViewModel
         {
             if (e.NewItems != null)
             {
-                foreach (CTelcoTransmit channel in e.NewItems)
+                foreach (CTelcoTransmit channel in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     channel.PropertyChanged += channel_PropertyChanged;
                 }
             }
             if (e.OldItems != null)
             {
-                foreach (CTelcoTransmit channel in e.OldItems)
+                foreach (CTelcoTransmit channel in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     channel.PropertyChanged -= channel_PropertyChanged;
                 }
@@ -296,7 +296,7 @@ namespace PropertyChannels.ViewModel
                     // Group edits go through the reference with the group id and name set.
                     // Auto-apply writes every selected channel. Otherwise only the reference
                     // channel is written.
-                    if (_propertyType == EPropertyType.Group &&  EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group &&  EditMode != EEditMode.Normal)
                     {
                         SetGroupMute(value);
                     }
@@ -322,7 +322,7 @@ namespace PropertyChannels.ViewModel
             {
                 bool first = true;
                 byte fistMute = 0;
-                foreach (CTelcoTransmit channel in _channels)
+                foreach (CTelcoTransmit channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -343,13 +343,13 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceMute()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CTelcoTransmit).Mute);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CTelcoTransmit).Mute);
         }
 
         private void SetCommonMute(EActiveState value)
         {
             byte mute = Helpers.Common.ActiveStateToByte(value);
-            foreach (CTelcoTransmit item in _channels)
+            foreach (CTelcoTransmit item in _channels.Select(p => p.GetRoomRObject()))
             {
                 item.Mute = mute;
             }
@@ -357,7 +357,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceMute(EActiveState value)
         {
-            (Reference as CTelcoTransmit).Mute = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CTelcoTransmit).Mute = Helpers.Common.ActiveStateToByte(value);
         }
 
         /// <summary>
@@ -368,7 +368,7 @@ namespace PropertyChannels.ViewModel
         {
             Reference.GroupName = ChannelName;
             Reference.GroupID = GroupID;
-            (Reference as CTelcoTransmit).Mute = Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CTelcoTransmit).Mute = Helpers.Common.ActiveStateToByte(value);
             Reference.GroupName = String.Empty;
             Reference.GroupID = 0;
         }
@@ -383,7 +383,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGain(value);
                     }
@@ -401,12 +401,12 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGain()
         {
-            return (Reference as CTelcoTransmit).Gain;
+            return (Reference?.GetRoomRObject() as CTelcoTransmit).Gain;
         }
 
         private void SetCommonGain(decimal value)
         {
-            foreach (CTelcoTransmit item in _channels)
+            foreach (CTelcoTransmit item in _channels.Select(p => p.GetRoomRObject()))
             {
                 item.Gain = value;
             }
@@ -414,7 +414,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGain(decimal value)
         {
-            (Reference as CTelcoTransmit).Gain = value;
+            (Reference?.GetRoomRObject() as CTelcoTransmit).Gain = value;
         }
 
         /// <summary>
@@ -425,7 +425,7 @@ namespace PropertyChannels.ViewModel
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CTelcoTransmit).Gain = value;
+            (Reference?.GetRoomRObject() as CTelcoTransmit).Gain = value;
             Reference.GroupName = String.Empty;
             Reference.GroupID = 0;
         }
@@ -453,7 +453,7 @@ namespace PropertyChannels.ViewModel
             decimal firstGainMin = 0;
             decimal firstGainMax = 0;
 
-            foreach (CTelcoTransmit channel in _channels)
+            foreach (CTelcoTransmit channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -487,7 +487,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMin(value);
                     }
@@ -505,12 +505,12 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMin()
         {
-            return (Reference as CTelcoTransmit).GainMin;
+            return (Reference?.GetRoomRObject() as CTelcoTransmit).GainMin;
         }
 
         private void SetCommonGainMin(decimal value)
         {
-            foreach (CTelcoTransmit item in _channels)
+            foreach (CTelcoTransmit item in _channels.Select(p => p.GetRoomRObject()))
             {
                 item.GainMin = value;
             }
@@ -518,7 +518,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGainMin(decimal value)
         {
-            (Reference as CTelcoTransmit).GainMin = value;
+            (Reference?.GetRoomRObject() as CTelcoTransmit).GainMin = value;
         }
 
         /// <summary>
@@ -529,7 +529,7 @@ namespace PropertyChannels.ViewModel
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CTelcoTransmit).GainMin = value;
+            (Reference?.GetRoomRObject() as CTelcoTransmit).GainMin = value;
             Reference.GroupName = String.Empty;
             Reference.GroupID = 0;
         }
@@ -544,7 +544,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMax(value);
                     }
@@ -562,12 +562,12 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMax()
         {
-            return (Reference as CTelcoTransmit).GainMax;
+            return (Reference?.GetRoomRObject() as CTelcoTransmit).GainMax;
         }
 
         private void SetCommonGainMax(decimal value)
         {
-            foreach (CTelcoTransmit item in _channels)
+            foreach (CTelcoTransmit item in _channels.Select(p => p.GetRoomRObject()))
             {
                 item.GainMax = value;
             }
@@ -575,7 +575,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGainMax(decimal value)
         {
-            (Reference as CTelcoTransmit).GainMax = value;
+            (Reference?.GetRoomRObject() as CTelcoTransmit).GainMax = value;
         }
 
         /// <summary>
@@ -586,7 +586,7 @@ namespace PropertyChannels.ViewModel
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CTelcoTransmit).GainMax = value;
+            (Reference?.GetRoomRObject() as CTelcoTransmit).GainMax = value;
             Reference.GroupName = String.Empty;
             Reference.GroupID = 0;
         }
@@ -610,12 +610,12 @@ namespace PropertyChannels.ViewModel
 
         public decimal PostGainMeterLevel
         {
-            get { return (Reference as CTelcoTransmit).PostGainMeter.Level; }
+            get { return (Reference?.GetRoomRObject() as CTelcoTransmit).PostGainMeter.Level; }
         }
 
         public decimal OutputMeterLevel
         {
-            get { return (Reference as CTelcoTransmit).OutputMeter.Level; }
+            get { return (Reference?.GetRoomRObject() as CTelcoTransmit).OutputMeter.Level; }
         }
 
         /// <summary>
@@ -624,7 +624,7 @@ namespace PropertyChannels.ViewModel
         public EAudioPresenceValue AudioPresenceValue
         {
             // The raw presence value is cast to the enumeration without a range check.
-            get { return (EAudioPresenceValue)(Reference as CTelcoTransmit).AudioPresence.PresenceValue; }
+            get { return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CTelcoTransmit).AudioPresence.PresenceValue; }
         }
 
         # region Client -> server match commands with Play
@@ -651,7 +651,7 @@ namespace PropertyChannels.ViewModel
             // group id and name are set, so the write reaches the group. Otherwise the values are
             // copied to each selected channel, the reference included.
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
@@ -659,20 +659,20 @@ namespace PropertyChannels.ViewModel
                     // is the same in the per-channel branch below.
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CTelcoTransmit).Gain = (Reference as CTelcoTransmit).Gain;
-                    (Reference as CTelcoTransmit).GainMax = (Reference as CTelcoTransmit).GainMax;
-                    (Reference as CTelcoTransmit).GainMin = (Reference as CTelcoTransmit).GainMin;
+                    (Reference?.GetRoomRObject() as CTelcoTransmit).Gain = (Reference?.GetRoomRObject() as CTelcoTransmit).Gain;
+                    (Reference?.GetRoomRObject() as CTelcoTransmit).GainMax = (Reference?.GetRoomRObject() as CTelcoTransmit).GainMax;
+                    (Reference?.GetRoomRObject() as CTelcoTransmit).GainMin = (Reference?.GetRoomRObject() as CTelcoTransmit).GainMin;
                     Reference.GroupName = String.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CTelcoTransmit item in _channels)
+                foreach (CTelcoTransmit item in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    item.Gain = (Reference as CTelcoTransmit).Gain;
-                    item.GainMax = (Reference as CTelcoTransmit).GainMax;
-                    item.GainMin = (Reference as CTelcoTransmit).GainMin;
+                    item.Gain = (Reference?.GetRoomRObject() as CTelcoTransmit).Gain;
+                    item.GainMax = (Reference?.GetRoomRObject() as CTelcoTransmit).GainMax;
+                    item.GainMin = (Reference?.GetRoomRObject() as CTelcoTransmit).GainMin;
                 }
             }
             // Raised by hand because the channel handler does not raise GainIndeterminate.
@@ -709,22 +709,22 @@ namespace PropertyChannels.ViewModel
             // Uses the same scheme as ExecuteApplyRefGainCommand: a group write through the
             // reference, or a copy of the reference mute to every channel.
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CTelcoTransmit).Mute = (Reference as CTelcoTransmit).Mute;
+                    (Reference?.GetRoomRObject() as CTelcoTransmit).Mute = (Reference?.GetRoomRObject() as CTelcoTransmit).Mute;
                     Reference.GroupName = String.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CTelcoTransmit item in _channels)
+                foreach (CTelcoTransmit item in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    item.Mute = (Reference as CTelcoTransmit).Mute;
+                    item.Mute = (Reference?.GetRoomRObject() as CTelcoTransmit).Mute;
                 }
             }
             // Raised by hand so the mixed-state display refreshes once after the copy.

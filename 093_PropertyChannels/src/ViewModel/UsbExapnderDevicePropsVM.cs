@@ -8,7 +8,6 @@ using System.Windows;
 
 using Common;
 using Model;
-using Model.ViewModelSupport;
 using PropertyChannels.Enumerations;
 using PropertyChannels.Interfaces;
 using PropertyChannels.View;

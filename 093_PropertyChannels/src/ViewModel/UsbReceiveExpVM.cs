@@ -38,14 +38,14 @@ namespace PropertyChannels.ViewModel
             _propertyBase.PropertyChanged += new PropertyChangedEventHandler(property_PropertyChanged);
             InitializeContructor();
         }
-        public UsbReceiveExpVM(Interfaces.IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Device, bool canEditRuntime = false)
+        public UsbReceiveExpVM(Interfaces.IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
             : base(propertyBase, reference, editMode, canEditRuntime)
         {
             Context = context;
             _propertyBase.PropertyChanged += new PropertyChangedEventHandler(property_PropertyChanged);
             InitializeContructor();
         }
-        public UsbReceiveExpVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Device, bool canEditRuntime = false, bool allowExpandingGroups = false)
+        public UsbReceiveExpVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             Context = context;
@@ -72,8 +72,8 @@ namespace PropertyChannels.ViewModel
 
             if (AreMetersAvailable)
             {
-                (Reference as CUsbReceiveExp).MetersEnable = true;
-                (Reference as CUsbReceiveExp).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CUsbReceiveExp).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CUsbReceiveExp).AudioPresence.Enable = true;
             }
         }
 
@@ -81,8 +81,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CUsbReceiveExp).MetersEnable = false;
-                (Reference as CUsbReceiveExp).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CUsbReceiveExp).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CUsbReceiveExp).AudioPresence.Enable = false;
             }
 
             _channels.CollectionChanged -= new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
@@ -98,8 +98,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CUsbReceiveExp).MetersEnable = false;
-                (Reference as CUsbReceiveExp).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CUsbReceiveExp).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CUsbReceiveExp).AudioPresence.Enable = false;
             }
         }
 
@@ -107,8 +107,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CUsbReceiveExp).MetersEnable = true;
-                (Reference as CUsbReceiveExp).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CUsbReceiveExp).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CUsbReceiveExp).AudioPresence.Enable = true;
             }
         }
 
@@ -116,14 +116,14 @@ namespace PropertyChannels.ViewModel
         {
             if (e.NewItems != null)
             {
-                foreach (CUsbReceiveExp channel in e.NewItems)
+                foreach (CUsbReceiveExp channel in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     channel.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
                 }
             }
             if (e.OldItems != null)
             {
-                foreach (CUsbReceiveExp channel in e.OldItems)
+                foreach (CUsbReceiveExp channel in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                    channel.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
                 }
@@ -196,7 +196,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Device)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupMute(value);
                     }
@@ -222,7 +222,7 @@ namespace PropertyChannels.ViewModel
             {
                 bool first = true;
                 byte prevValue = 0;
-                foreach (CUsbReceiveExp channel in _channels)
+                foreach (CUsbReceiveExp channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -240,13 +240,13 @@ namespace PropertyChannels.ViewModel
         
         private EActiveState ReferenceMute()
         {
-            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference as CUsbReceiveExp).Mute);
+            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CUsbReceiveExp).Mute);
         }
 
         private void SetCommonMute(EActiveState value)
         {
             byte byteValue = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
-            foreach (CUsbReceiveExp channel in _channels)
+            foreach (CUsbReceiveExp channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 (channel as CUsbReceiveExp).Mute = byteValue;
             }
@@ -254,14 +254,14 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceMute(EActiveState value)
         {
-            (Reference as CUsbReceiveExp).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CUsbReceiveExp).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
         }
         
         private void SetGroupMute(EActiveState value)
         {
             Reference.GroupName = ChannelName;
             Reference.GroupID = GroupID;
-            (Reference as CUsbReceiveExp).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CUsbReceiveExp).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -276,7 +276,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Device)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGain(value);
                     }
@@ -298,12 +298,12 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGain()
         {
-            return (Reference as CUsbReceiveExp).Gain;
+            return (Reference?.GetRoomRObject() as CUsbReceiveExp).Gain;
         }
 
         private void SetCommonGain(decimal value)
         {
-            foreach (CUsbReceiveExp channel in _channels)
+            foreach (CUsbReceiveExp channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 (channel as CUsbReceiveExp).Gain = value;
             }
@@ -311,14 +311,14 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGain(decimal value)
         {
-            (Reference as CUsbReceiveExp).Gain = value;
+            (Reference?.GetRoomRObject() as CUsbReceiveExp).Gain = value;
         }
 
         private void SetGroupGain(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CUsbReceiveExp).Gain = value;
+            (Reference?.GetRoomRObject() as CUsbReceiveExp).Gain = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -359,7 +359,7 @@ namespace PropertyChannels.ViewModel
         {
             bool first = true;
             decimal prevValue = 0, prevGainMin = 0, prevGainMax = 0;
-            foreach (CUsbReceiveExp channel in _channels)
+            foreach (CUsbReceiveExp channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -383,7 +383,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Device)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMin(value);
                     }
@@ -405,12 +405,12 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMin()
         {
-            return (Reference as CUsbReceiveExp).GainMin;
+            return (Reference?.GetRoomRObject() as CUsbReceiveExp).GainMin;
         }
 
         private void SetCommonGainMin(decimal value)
         {
-            foreach (CUsbReceiveExp channel in _channels)
+            foreach (CUsbReceiveExp channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 (channel as CUsbReceiveExp).GainMin = value;
             }
@@ -418,14 +418,14 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGainMin(decimal value)
         {
-            (Reference as CUsbReceiveExp).GainMin = value;
+            (Reference?.GetRoomRObject() as CUsbReceiveExp).GainMin = value;
         }
 
         private void SetGroupGainMin(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CUsbReceiveExp).GainMin = value;
+            (Reference?.GetRoomRObject() as CUsbReceiveExp).GainMin = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -436,7 +436,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Device)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMax(value);
                     }
@@ -458,12 +458,12 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMax()
         {
-            return (Reference as CUsbReceiveExp).GainMax;
+            return (Reference?.GetRoomRObject() as CUsbReceiveExp).GainMax;
         }
 
         private void SetCommonGainMax(decimal value)
         {
-            foreach (CUsbReceiveExp channel in _channels)
+            foreach (CUsbReceiveExp channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 (channel as CUsbReceiveExp).GainMax = value;
             }
@@ -471,14 +471,14 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceGainMax(decimal value)
         {
-            (Reference as CUsbReceiveExp).GainMax = value;
+            (Reference?.GetRoomRObject() as CUsbReceiveExp).GainMax = value;
         }
 
         private void SetGroupGainMax(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            (Reference as CUsbReceiveExp).GainMax = value;
+            (Reference?.GetRoomRObject() as CUsbReceiveExp).GainMax = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -504,7 +504,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CUsbReceiveExp).InputMeter.Level;
+                return (Reference?.GetRoomRObject() as CUsbReceiveExp).InputMeter.Level;
             }
         }
 
@@ -512,7 +512,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (EAudioPresenceValue)(Reference as CUsbReceiveExp).AudioPresence.PresenceValue;
+                return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CUsbReceiveExp).AudioPresence.PresenceValue;
             }
         }
 
@@ -520,7 +520,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return EditMode == EEditMode.Device && _propertyType == EPropertyType.Single;
+                return EditMode == EEditMode.Normal && _propertyType == EPropertyType.Single;
             }
         }
 
@@ -539,26 +539,26 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefGainCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Device)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CUsbReceiveExp).Gain = (Reference as CUsbReceiveExp).Gain;
-                    (Reference as CUsbReceiveExp).GainMax = (Reference as CUsbReceiveExp).GainMax;
-                    (Reference as CUsbReceiveExp).GainMin = (Reference as CUsbReceiveExp).GainMin;
+                    (Reference?.GetRoomRObject() as CUsbReceiveExp).Gain = (Reference?.GetRoomRObject() as CUsbReceiveExp).Gain;
+                    (Reference?.GetRoomRObject() as CUsbReceiveExp).GainMax = (Reference?.GetRoomRObject() as CUsbReceiveExp).GainMax;
+                    (Reference?.GetRoomRObject() as CUsbReceiveExp).GainMin = (Reference?.GetRoomRObject() as CUsbReceiveExp).GainMin;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CUsbReceiveExp channel in _channels)
+                foreach (CUsbReceiveExp channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channel.Gain = (Reference as CUsbReceiveExp).Gain;
-                    channel.GainMax = (Reference as CUsbReceiveExp).GainMax;
-                    channel.GainMin = (Reference as CUsbReceiveExp).GainMin;
+                    channel.Gain = (Reference?.GetRoomRObject() as CUsbReceiveExp).Gain;
+                    channel.GainMax = (Reference?.GetRoomRObject() as CUsbReceiveExp).GainMax;
+                    channel.GainMin = (Reference?.GetRoomRObject() as CUsbReceiveExp).GainMin;
                 }
             }
             RaisePropertyChanged("GainIndeterminate");
@@ -584,22 +584,22 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefMuteCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Device)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CUsbReceiveExp).Mute = (Reference as CUsbReceiveExp).Mute;
+                    (Reference?.GetRoomRObject() as CUsbReceiveExp).Mute = (Reference?.GetRoomRObject() as CUsbReceiveExp).Mute;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CUsbReceiveExp channel in _channels)
+                foreach (CUsbReceiveExp channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channel.Mute = (Reference as CUsbReceiveExp).Mute;
+                    channel.Mute = (Reference?.GetRoomRObject() as CUsbReceiveExp).Mute;
                 }
             }
             RaisePropertyChanged("MuteIndeterminate");

@@ -6,14 +6,13 @@ namespace PropertyChannels.ViewModel
     using System.Collections.Specialized;
     using System.Windows.Media;
     using System.ComponentModel;
+    using System.Linq;
 
     using RmrProtocol_V10;
 
     using Model;
     using Model.Interfaces;
     using Common;
-
-    using ZoomAndPan;
 
     using Enumerations;
     using Interfaces;
@@ -60,7 +59,7 @@ namespace PropertyChannels.ViewModel
         }
 
         public UsbReceiveVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner,
-            EEditMode editMode = EEditMode.None, bool canEditRuntime = false)
+            EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
             : base(propertyBase, reference, editMode, canEditRuntime)
         {
             Context = context;
@@ -72,7 +71,7 @@ namespace PropertyChannels.ViewModel
 
         public UsbReceiveVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config,
             IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner,
-            EEditMode editMode = EEditMode.None, bool canEditRuntime = false, bool allowExpandingGroups = false)
+            EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             Context = context;
@@ -110,8 +109,8 @@ namespace PropertyChannels.ViewModel
             // with ReferenceChanged.
             if (AreMetersAvailable)
             {
-                (Reference as CUsbReceive).MetersEnable = true;
-                (Reference as CUsbReceive).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CUsbReceive).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CUsbReceive).AudioPresence.Enable = true;
             }   
         }
 
@@ -123,8 +122,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CUsbReceive).MetersEnable = false;
-                (Reference as CUsbReceive).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CUsbReceive).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CUsbReceive).AudioPresence.Enable = false;
             }
             
             _channels.CollectionChanged -= _channels_CollectionChanged;
@@ -143,16 +142,16 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CUsbReceive).MetersEnable = false;
-                (Reference as CUsbReceive).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CUsbReceive).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CUsbReceive).AudioPresence.Enable = false;
             }
         }
         protected override void ReferenceChanged()
         {
             if (AreMetersAvailable)
             {
-                (Reference as CUsbReceive).MetersEnable = true;
-                (Reference as CUsbReceive).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CUsbReceive).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CUsbReceive).AudioPresence.Enable = true;
             }
         }
 
@@ -166,14 +165,14 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (object item in e.NewItems)
                 {
-                    ((CUsbReceive)item).PropertyChanged += channel_PropertyChanged;
+                    ((CUsbReceive)((IWPropertyChannel)item).GetRoomRObject()).PropertyChanged += channel_PropertyChanged;
                 }
             }
             if (e.OldItems != null)
             {
                 foreach (object item in e.OldItems)
                 {
-                    ((CUsbReceive)item).PropertyChanged -= channel_PropertyChanged;
+                    ((CUsbReceive)((IWPropertyChannel)item).GetRoomRObject()).PropertyChanged -= channel_PropertyChanged;
                 }
             }
         }
@@ -254,7 +253,7 @@ namespace PropertyChannels.ViewModel
                 // Set value in any case as default
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupMute(value);
                     }
@@ -282,7 +281,7 @@ namespace PropertyChannels.ViewModel
             {
                 bool first = true;
                 byte valueMute = 0;
-                foreach (CUsbReceive channel in _channels)
+                foreach (CUsbReceive channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -299,19 +298,19 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceMute()
         {
-            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference as CUsbReceive).Mute);
+            return PropertyChannels.Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CUsbReceive).Mute);
         }
         private void SetCommonMute(EActiveState value)
         {
             byte muteValue = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
             // Set common mute
-            foreach (CUsbReceive channel in _channels)
+            foreach (CUsbReceive channel in _channels.Select(p => p.GetRoomRObject()))
                 channel.Mute = muteValue;
         }
         private void SetReferenceMute(EActiveState value)
         {
             // Set reference mute
-            (Reference as CUsbReceive).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CUsbReceive).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
         }
         /// <summary>
         /// The write is made while the reference carries the group's ID and name, so the change
@@ -325,7 +324,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = GroupID;
 
             // Set reference mute
-            (Reference as CUsbReceive).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CUsbReceive).Mute = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
 
             // The values are reset to empty and 0 rather than restored, so any group identity the
             // reference had before is not kept.
@@ -349,7 +348,7 @@ namespace PropertyChannels.ViewModel
                 // Set value in any case as default
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGain(value);
                     }
@@ -369,18 +368,18 @@ namespace PropertyChannels.ViewModel
         }
         private decimal ReferenceGain()
         {
-            return (Reference as CUsbReceive).Gain;
+            return (Reference?.GetRoomRObject() as CUsbReceive).Gain;
         }
         private void SetCommonGain(decimal value)
         {
             // Set common Gain
-            foreach (CUsbReceive channel in _channels)
+            foreach (CUsbReceive channel in _channels.Select(p => p.GetRoomRObject()))
                 channel.Gain = value;
         }
         private void SetReferenceGain(decimal value)
         {
             // Set reference Gain
-            (Reference as CUsbReceive).Gain = value;
+            (Reference?.GetRoomRObject() as CUsbReceive).Gain = value;
         }
         /// <summary>
         /// Stamps the reference with the group identity, writes the value, then clears the
@@ -393,7 +392,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupName = ChannelName;
 
             // Set reference Gain
-            (Reference as CUsbReceive).Gain = value;
+            (Reference?.GetRoomRObject() as CUsbReceive).Gain = value;
 
             // Reset channel
             Reference.GroupName = String.Empty;
@@ -432,7 +431,7 @@ namespace PropertyChannels.ViewModel
             decimal valueGainMin = 0;
             decimal valueGainMax = 0;
 
-            foreach (CUsbReceive channel in _channels)
+            foreach (CUsbReceive channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -463,7 +462,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMin(value);
                     }
@@ -483,18 +482,18 @@ namespace PropertyChannels.ViewModel
         }
         private decimal ReferenceGainMin()
         {
-            return (Reference as CUsbReceive).GainMin;
+            return (Reference?.GetRoomRObject() as CUsbReceive).GainMin;
         }
         private void SetCommonGainMin(decimal value)
         {
             // Set common GainMin
-            foreach (CUsbReceive channel in _channels)
+            foreach (CUsbReceive channel in _channels.Select(p => p.GetRoomRObject()))
                 channel.GainMin = value;
         }
         private void SetReferenceGainMin(decimal value)
         {
             // Set reference GainMin
-            (Reference as CUsbReceive).GainMin = value;
+            (Reference?.GetRoomRObject() as CUsbReceive).GainMin = value;
         }
         /// <summary>
         /// Stamps the reference with the group identity, writes the value, then clears the
@@ -507,7 +506,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupName = ChannelName;
 
             // Set reference gainMin
-            (Reference as CUsbReceive).GainMin = value;
+            (Reference?.GetRoomRObject() as CUsbReceive).GainMin = value;
 
             // Reset channel
             Reference.GroupName = String.Empty;
@@ -529,7 +528,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMax(value);
                     }
@@ -549,18 +548,18 @@ namespace PropertyChannels.ViewModel
         }
         private decimal ReferenceGainMax()
         {
-            return (Reference as CUsbReceive).GainMax;
+            return (Reference?.GetRoomRObject() as CUsbReceive).GainMax;
         }
         private void SetCommonGainMax(decimal value)
         {
             // Set common Gain Max
-            foreach (CUsbReceive channel in _channels)
+            foreach (CUsbReceive channel in _channels.Select(p => p.GetRoomRObject()))
                 channel.GainMax = value;
         }
         private void SetReferenceGainMax(decimal value)
         {
             // Set reference  Gain Max
-            (Reference as CUsbReceive).GainMax = value;
+            (Reference?.GetRoomRObject() as CUsbReceive).GainMax = value;
         }
         /// <summary>
         /// Stamps the reference with the group identity, writes the value, then clears the
@@ -573,7 +572,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupName = ChannelName;
 
             // Set reference gainMax
-            (Reference as CUsbReceive).GainMax = value;
+            (Reference?.GetRoomRObject() as CUsbReceive).GainMax = value;
 
             // Reset channel
             Reference.GroupName = String.Empty;
@@ -606,7 +605,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CUsbReceive).InputMeter.Level;
+                return (Reference?.GetRoomRObject() as CUsbReceive).InputMeter.Level;
             }
         }
         #endregion
@@ -617,7 +616,7 @@ namespace PropertyChannels.ViewModel
             {
                 // The raw presence value is cast straight to the enum, so its numeric values must
                 // match EAudioPresenceValue.
-                return (EAudioPresenceValue)(Reference as CUsbReceive).AudioPresence.PresenceValue;
+                return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CUsbReceive).AudioPresence.PresenceValue;
             }
         }
 
@@ -653,15 +652,15 @@ namespace PropertyChannels.ViewModel
             Common.Helpers.UIServices.SetBusyState();
 
             // Set value in any case as default
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CUsbReceive).Gain = (Reference as CUsbReceive).Gain;
-                    (Reference as CUsbReceive).GainMax = (Reference as CUsbReceive).GainMax;
-                    (Reference as CUsbReceive).GainMin = (Reference as CUsbReceive).GainMin;
+                    (Reference?.GetRoomRObject() as CUsbReceive).Gain = (Reference?.GetRoomRObject() as CUsbReceive).Gain;
+                    (Reference?.GetRoomRObject() as CUsbReceive).GainMax = (Reference?.GetRoomRObject() as CUsbReceive).GainMax;
+                    (Reference?.GetRoomRObject() as CUsbReceive).GainMin = (Reference?.GetRoomRObject() as CUsbReceive).GainMin;
                     Reference.GroupName = String.Empty;
                     Reference.GroupID = 0;
                 }
@@ -669,11 +668,11 @@ namespace PropertyChannels.ViewModel
             else
             {
                 // Apply reference Gain and Gain Limits to channels
-                foreach (CUsbReceive channel in _channels)
+                foreach (CUsbReceive channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channel.Gain = (Reference as CUsbReceive).Gain;
-                    channel.GainMax = (Reference as CUsbReceive).GainMax;
-                    channel.GainMin = (Reference as CUsbReceive).GainMin;
+                    channel.Gain = (Reference?.GetRoomRObject() as CUsbReceive).Gain;
+                    channel.GainMax = (Reference?.GetRoomRObject() as CUsbReceive).GainMax;
+                    channel.GainMin = (Reference?.GetRoomRObject() as CUsbReceive).GainMin;
                 }
             }
 
@@ -712,13 +711,13 @@ namespace PropertyChannels.ViewModel
             Common.Helpers.UIServices.SetBusyState();
 
             // Set value in any case as default
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CUsbReceive).Mute = (Reference as CUsbReceive).Mute;
+                    (Reference?.GetRoomRObject() as CUsbReceive).Mute = (Reference?.GetRoomRObject() as CUsbReceive).Mute;
                     Reference.GroupName = String.Empty;
                     Reference.GroupID = 0;
                 }
@@ -726,9 +725,9 @@ namespace PropertyChannels.ViewModel
             else
             {
                 // Set New mute
-                foreach (CUsbReceive channel in _channels)
+                foreach (CUsbReceive channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channel.Mute = (Reference as CUsbReceive).Mute;
+                    channel.Mute = (Reference?.GetRoomRObject() as CUsbReceive).Mute;
                 }
             }
             RaisePropertyChanged("MuteIndeterminate");

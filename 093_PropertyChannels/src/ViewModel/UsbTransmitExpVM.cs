@@ -1,5 +1,6 @@
 using PropertyChannels.Interfaces;
 using System;
+using System.Linq;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using Common.Interfaces;
@@ -47,13 +48,13 @@ namespace PropertyChannels.ViewModel
             _propertyBase.PropertyChanged += property_PropertyChanged;
             InitializeContructor();
         }
-        public UsbTransmitExpVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.None, bool canEditRuntime = false) : base(propertyBase, reference, editMode, canEditRuntime)
+        public UsbTransmitExpVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false) : base(propertyBase, reference, editMode, canEditRuntime)
         {
             Context = context;
             _propertyBase.PropertyChanged += property_PropertyChanged;
             InitializeContructor();
         }
-        public UsbTransmitExpVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.None, bool canEditRuntime = false, bool allowExpandingGroups = false) : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
+        public UsbTransmitExpVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false) : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             Context = context;
             _propertyBase.PropertyChanged += property_PropertyChanged;
@@ -89,8 +90,8 @@ namespace PropertyChannels.ViewModel
             // ReferenceChanging turn them off again.
             if (AreMetersAvailable)
             {
-                ((CUsbTransmit)Reference as CUsbTransmitExp).MetersEnable = true;
-                ((CUsbTransmit)Reference as CUsbTransmitExp).AudioPresence.Enable = true;
+                ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).MetersEnable = true;
+                ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).AudioPresence.Enable = true;
             }
         }
 
@@ -102,8 +103,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                ((CUsbTransmit)Reference as CUsbTransmitExp).MetersEnable = false;
-                ((CUsbTransmit)Reference as CUsbTransmitExp).AudioPresence.Enable = false;
+                ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).MetersEnable = false;
+                ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).AudioPresence.Enable = false;
             }
 
             _channels.CollectionChanged -= _channels_CollectionChanged;
@@ -122,8 +123,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                ((CUsbTransmit)Reference as CUsbTransmitExp).MetersEnable = false;
-                ((CUsbTransmit)Reference as CUsbTransmitExp).AudioPresence.Enable = false;
+                ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).MetersEnable = false;
+                ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).AudioPresence.Enable = false;
             }
         }
 
@@ -131,8 +132,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                ((CUsbTransmit)Reference as CUsbTransmitExp).MetersEnable = true;
-                ((CUsbTransmit)Reference as CUsbTransmitExp).AudioPresence.Enable = true;
+                ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).MetersEnable = true;
+                ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).AudioPresence.Enable = true;
             }
         }
         /// <summary>
@@ -144,13 +145,13 @@ namespace PropertyChannels.ViewModel
             if (e.NewItems != null)
             {
                 foreach (var item in e.NewItems)
-                    ((CUsbTransmit)(CUsbTransmitExp)item).PropertyChanged += channel_PropertyChanged;
+                    ((CUsbTransmit)(CUsbTransmitExp)((IWPropertyChannel)item).GetRoomRObject()).PropertyChanged += channel_PropertyChanged;
             }
 
             if (e.OldItems != null)
             {
                 foreach (var item in e.OldItems)
-                    ((CUsbTransmit)(CUsbTransmitExp)item).PropertyChanged -= channel_PropertyChanged;
+                    ((CUsbTransmit)(CUsbTransmitExp)((IWPropertyChannel)item).GetRoomRObject()).PropertyChanged -= channel_PropertyChanged;
             }
         }
         private void property_PropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -225,7 +226,7 @@ namespace PropertyChannels.ViewModel
                     // In group edit mode the value is sent once through the reference with group
                     // identity attached. Otherwise auto apply writes to every channel, and manual
                     // mode writes only to the reference.
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupMute(value);
                     else
                     {
@@ -248,7 +249,7 @@ namespace PropertyChannels.ViewModel
             {
                 bool flagFirst = true;
                 byte currentValue = 0;
-                foreach (CUsbTransmitExp channel in _channels)
+                foreach (CUsbTransmitExp channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (flagFirst)
                     {
@@ -264,19 +265,19 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceMute()
         {
-            return Helpers.Common.ByteToIsCheckedState(((CUsbTransmit)Reference as CUsbTransmitExp).Mute);
+            return Helpers.Common.ByteToIsCheckedState(((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).Mute);
         }
 
         private void SetCommonMute(EActiveState value)
         {
             byte val = Helpers.Common.ActiveStateToByte(value);
-            foreach (CUsbTransmitExp channel in _channels)
+            foreach (CUsbTransmitExp channel in _channels.Select(p => p.GetRoomRObject()))
                 channel.Mute = val;
         }
 
         private void SetReferenceMute(EActiveState value)
         {
-            ((CUsbTransmit)Reference as CUsbTransmitExp).Mute = Helpers.Common.ActiveStateToByte(value);
+            ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).Mute = Helpers.Common.ActiveStateToByte(value);
         }
 
         /// <summary>
@@ -288,7 +289,7 @@ namespace PropertyChannels.ViewModel
         {
             Reference.GroupName = ChannelName;
             Reference.GroupID = GroupID;
-            ((CUsbTransmit)Reference as CUsbTransmitExp).Mute = Helpers.Common.ActiveStateToByte(value);
+            ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).Mute = Helpers.Common.ActiveStateToByte(value);
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -301,7 +302,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupGain(value);
                     else
                     {
@@ -315,25 +316,25 @@ namespace PropertyChannels.ViewModel
         }
         private decimal ReferenceGain()
         {
-            return ((CUsbTransmit)Reference as CUsbTransmitExp).Gain;
+            return ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).Gain;
         }
 
         private void SetCommonGain(decimal value)
         {
-            foreach (CUsbTransmitExp channel in _channels)
+            foreach (CUsbTransmitExp channel in _channels.Select(p => p.GetRoomRObject()))
                 channel.Gain = value;
         }
 
         private void SetReferenceGain(decimal value)
         {
-            ((CUsbTransmit)Reference as CUsbTransmitExp).Gain = value;
+            ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).Gain = value;
         }
 
         private void SetGroupGain(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            ((CUsbTransmit)Reference as CUsbTransmitExp).Gain = value;
+            ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).Gain = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -370,7 +371,7 @@ namespace PropertyChannels.ViewModel
             decimal currentValue = 0.0M;
             decimal minValue = 0.0M;
             decimal maxValue = 0.0M;
-            foreach (CUsbTransmitExp channel in _channels)
+            foreach (CUsbTransmitExp channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (flagFirst)
                 {
@@ -394,7 +395,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupGainMin(value);
                     else
                     {
@@ -408,25 +409,25 @@ namespace PropertyChannels.ViewModel
         }
         private decimal ReferenceGainMin()
         {
-            return ((CUsbTransmit)Reference as CUsbTransmitExp).GainMin;
+            return ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).GainMin;
         }
 
         private void SetCommonGainMin(decimal value)
         {
-            foreach (CUsbTransmitExp channel in _channels)
+            foreach (CUsbTransmitExp channel in _channels.Select(p => p.GetRoomRObject()))
                 channel.GainMin = value;
         }
 
         private void SetReferenceGainMin(decimal value)
         {
-            ((CUsbTransmit)Reference as CUsbTransmitExp).GainMin = value;
+            ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).GainMin = value;
         }
 
         private void SetGroupGainMin(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            ((CUsbTransmit)Reference as CUsbTransmitExp).GainMin = value;
+            ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).GainMin = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -439,7 +440,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupGainMax(value);
                     else
                     {
@@ -453,25 +454,25 @@ namespace PropertyChannels.ViewModel
         }
         private decimal ReferenceGainMax()
         {
-            return ((CUsbTransmit)Reference as CUsbTransmitExp).GainMax;
+            return ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).GainMax;
         }
         
         private void SetCommonGainMax(decimal value)
         {
-            foreach (CUsbTransmitExp channel in _channels)
+            foreach (CUsbTransmitExp channel in _channels.Select(p => p.GetRoomRObject()))
                 channel.GainMax = value;
         }
 
         private void SetReferenceGainMax(decimal value)
         {
-            ((CUsbTransmit)Reference as CUsbTransmitExp).GainMax = value;
+            ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).GainMax = value;
         }
 
         private void SetGroupGainMax(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
-            ((CUsbTransmit)Reference as CUsbTransmitExp).GainMax = value;
+            ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).GainMax = value;
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -489,18 +490,18 @@ namespace PropertyChannels.ViewModel
         }
         public decimal OutputMeterLevel
         {
-            get { return ((CUsbTransmit)Reference as CUsbTransmitExp).OutputMeter.Level; }
+            get { return ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).OutputMeter.Level; }
         }
         public EAudioPresenceValue AudioPresenceValue
         {
-            get { return (EAudioPresenceValue)((CUsbTransmit)Reference as CUsbTransmitExp).AudioPresence.PresenceValue; }
+            get { return (EAudioPresenceValue)((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).AudioPresence.PresenceValue; }
         }
         /// <summary>
         /// The device settings are only offered for a single channel when no edit mode is active.
         /// </summary>
         public bool IsSettingAvailable
         {
-            get { return EditMode == EEditMode.None && _propertyType == EPropertyType.Single; }
+            get { return EditMode == EEditMode.Normal && _propertyType == EPropertyType.Single; }
         }
         #endregion
         #region Public Commands
@@ -524,27 +525,27 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefGainCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 // Guards against an empty group, where there is nothing to apply.
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    ((CUsbTransmit)Reference as CUsbTransmitExp).Gain = ((CUsbTransmit)Reference as CUsbTransmitExp).Gain;
-                    ((CUsbTransmit)Reference as CUsbTransmitExp).GainMax = ((CUsbTransmit)Reference as CUsbTransmitExp).GainMax;
-                    ((CUsbTransmit)Reference as CUsbTransmitExp).GainMin = ((CUsbTransmit)Reference as CUsbTransmitExp).GainMin;
+                    ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).Gain = ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).Gain;
+                    ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).GainMax = ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).GainMax;
+                    ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).GainMin = ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).GainMin;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CUsbTransmitExp channel in _channels)
+                foreach (CUsbTransmitExp channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channel.Gain = ((CUsbTransmit)Reference as CUsbTransmitExp).Gain;
-                    channel.GainMax = ((CUsbTransmit)Reference as CUsbTransmitExp).GainMax;
-                    channel.GainMin = ((CUsbTransmit)Reference as CUsbTransmitExp).GainMin;
+                    channel.Gain = ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).Gain;
+                    channel.GainMax = ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).GainMax;
+                    channel.GainMin = ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).GainMin;
                 }
             }
             // Only GainIndeterminate is raised here. The gain values themselves refresh through
@@ -578,22 +579,22 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefMuteCommand(object e)
         {
             UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    ((CUsbTransmit)Reference as CUsbTransmitExp).Mute = ((CUsbTransmit)Reference as CUsbTransmitExp).Mute;
+                    ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).Mute = ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).Mute;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
             }
             else
             {
-                foreach (CUsbTransmitExp channel in _channels)
+                foreach (CUsbTransmitExp channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    channel.Mute = ((CUsbTransmit)Reference as CUsbTransmitExp).Mute;
+                    channel.Mute = ((CUsbTransmit)Reference?.GetRoomRObject() as CUsbTransmitExp).Mute;
                 }
             }
             RaisePropertyChanged("MuteIndeterminate");

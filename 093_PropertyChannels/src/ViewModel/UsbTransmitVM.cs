@@ -9,6 +9,7 @@ using PropertyChannels.Interfaces;
 using PropertyChannels.View;
 using RmrProtocol_V10;
 using System;
+using System.Linq;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Windows;
@@ -49,7 +50,7 @@ namespace PropertyChannels.ViewModel
             InitializeContructor();
         }
 
-        public UsbTransmitVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.None, bool canEditRuntime = false)
+        public UsbTransmitVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
             : base(propertyBase, reference, editMode, canEditRuntime)
         {
             Context = context;
@@ -59,7 +60,7 @@ namespace PropertyChannels.ViewModel
         }
 
         public UsbTransmitVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase,
-                            IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.None, bool canEditRuntime = false, bool allowExpandingGroups = false)
+                            IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             Context = context;
@@ -77,7 +78,7 @@ namespace PropertyChannels.ViewModel
         {
             // PATTERN OBSERVER
             _channels.CollectionChanged += new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
-            foreach (CUsbTransmit element in _channels)
+            foreach (CUsbTransmit element in _channels.Select(p => p.GetRoomRObject()))
                 element.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
             // END PATTERN OBSERVER
 
@@ -97,8 +98,8 @@ namespace PropertyChannels.ViewModel
             // pairing.
             if (AreMetersAvailable)
             {
-                (Reference as CUsbTransmit).MetersEnable = true;
-                (Reference as CUsbTransmit).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CUsbTransmit).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CUsbTransmit).AudioPresence.Enable = true;
             }
         }
 
@@ -106,8 +107,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CUsbTransmit).MetersEnable = false;
-                (Reference as CUsbTransmit).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CUsbTransmit).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CUsbTransmit).AudioPresence.Enable = false;
             }
 
             // PATTERN OBSERVER
@@ -115,7 +116,7 @@ namespace PropertyChannels.ViewModel
             // Matches the subscription made in each constructor. Without it, the property base
             // would keep this view model alive.
             _propertyBase.PropertyChanged -= new PropertyChangedEventHandler(property_PropertyChanged);
-            foreach (CUsbTransmit element in _channels)
+            foreach (CUsbTransmit element in _channels.Select(p => p.GetRoomRObject()))
                 element.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
             // END PATTERN OBSERVER
 
@@ -130,8 +131,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CUsbTransmit).MetersEnable = false;
-                (Reference as CUsbTransmit).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CUsbTransmit).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CUsbTransmit).AudioPresence.Enable = false;
             }
         }
 
@@ -139,8 +140,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CUsbTransmit).MetersEnable = true;
-                (Reference as CUsbTransmit).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CUsbTransmit).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CUsbTransmit).AudioPresence.Enable = true;
             }
         }
 
@@ -150,11 +151,11 @@ namespace PropertyChannels.ViewModel
             // A Reset notification carries no old items, so channels removed that way keep their
             // handler attached.
             if (e.NewItems != null)
-                foreach (CUsbTransmit element in e.NewItems)
+                foreach (CUsbTransmit element in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                     element.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
 
             if (e.OldItems != null)
-                foreach (CUsbTransmit element in e.OldItems)
+                foreach (CUsbTransmit element in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                     element.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
         }
 
@@ -238,8 +239,8 @@ namespace PropertyChannels.ViewModel
                 if (!_remoteChange)
                 {
                     // Group edits are routed to the group only in an edit mode. With
-                    // EEditMode.None a group panel behaves like a plain selection.
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    // EEditMode.Normal a group panel behaves like a plain selection.
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupMute(value);
                     else
                     {
@@ -263,7 +264,7 @@ namespace PropertyChannels.ViewModel
                 Boolean first = true;
                 Byte tmpMute = 0;
 
-                foreach (CUsbTransmit element in _channels)
+                foreach (CUsbTransmit element in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (first)
                     {
@@ -285,19 +286,19 @@ namespace PropertyChannels.ViewModel
         {
             // The reference stores mute as a byte. The helper maps it to the check-box state used
             // by the view.
-            return Common.ByteToIsCheckedState((Reference as CUsbTransmit).Mute);
+            return Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CUsbTransmit).Mute);
         }
 
         private void SetCommonMute(EActiveState value)
         {
             Byte muteValue = Common.ActiveStateToByte(value);
-            foreach (CUsbTransmit channel in _channels)
+            foreach (CUsbTransmit channel in _channels.Select(p => p.GetRoomRObject()))
                 channel.Mute = muteValue;
         }
 
         private void SetReferenceMute(EActiveState value)
         {
-            (Reference as CUsbTransmit).Mute = Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CUsbTransmit).Mute = Common.ActiveStateToByte(value);
         }
 
         /// <summary>
@@ -311,7 +312,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupName = ChannelName;
             Reference.GroupID = GroupID;
 
-            (Reference as CUsbTransmit).Mute = Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CUsbTransmit).Mute = Common.ActiveStateToByte(value);
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -333,7 +334,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupGain(value);
                     else
                     {
@@ -348,18 +349,18 @@ namespace PropertyChannels.ViewModel
 
         private Decimal ReferenceGain()
         {
-            return (Reference as CUsbTransmit).Gain;
+            return (Reference?.GetRoomRObject() as CUsbTransmit).Gain;
         }
 
         private void SetCommonGain(decimal value)
         {
-            foreach (CUsbTransmit channel in _channels)
+            foreach (CUsbTransmit channel in _channels.Select(p => p.GetRoomRObject()))
                 channel.Gain = value;
         }
 
         private void SetReferenceGain(decimal value)
         {
-            (Reference as CUsbTransmit).Gain = value;
+            (Reference?.GetRoomRObject() as CUsbTransmit).Gain = value;
         }
 
         private void SetGroupGain(decimal value)
@@ -367,7 +368,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
 
-            (Reference as CUsbTransmit).Gain = value;
+            (Reference?.GetRoomRObject() as CUsbTransmit).Gain = value;
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -420,7 +421,7 @@ namespace PropertyChannels.ViewModel
             Decimal tmpMin = 0.0M;
             Decimal tmpMax = 0.0M;
 
-            foreach (CUsbTransmit element in _channels)
+            foreach (CUsbTransmit element in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (first)
                 {
@@ -454,7 +455,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupGainMin(value);
                     else
                     {
@@ -469,17 +470,17 @@ namespace PropertyChannels.ViewModel
 
         private Decimal ReferenceGainMin()
         {
-            return (Reference as CUsbTransmit).GainMin;
+            return (Reference?.GetRoomRObject() as CUsbTransmit).GainMin;
         }
         private void SetCommonGainMin(decimal value)
         {
-            foreach (CUsbTransmit channel in _channels)
+            foreach (CUsbTransmit channel in _channels.Select(p => p.GetRoomRObject()))
                 channel.GainMin = value;
         }
 
         private void SetReferenceGainMin(decimal value)
         {
-            (Reference as CUsbTransmit).GainMin = value;
+            (Reference?.GetRoomRObject() as CUsbTransmit).GainMin = value;
         }
 
         private void SetGroupGainMin(decimal value)
@@ -487,7 +488,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
 
-            (Reference as CUsbTransmit).GainMin = value;
+            (Reference?.GetRoomRObject() as CUsbTransmit).GainMin = value;
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -507,7 +508,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                         SetGroupGainMax(value);
                     else
                     {
@@ -522,17 +523,17 @@ namespace PropertyChannels.ViewModel
 
         private Decimal ReferenceGainMax()
         {
-            return (Reference as CUsbTransmit).GainMax;
+            return (Reference?.GetRoomRObject() as CUsbTransmit).GainMax;
         }
         private void SetCommonGainMax(decimal value)
         {
-            foreach (CUsbTransmit channel in _channels)
+            foreach (CUsbTransmit channel in _channels.Select(p => p.GetRoomRObject()))
                 channel.GainMax = value;
         }
 
         private void SetReferenceGainMax(decimal value)
         {
-            (Reference as CUsbTransmit).GainMax = value;
+            (Reference?.GetRoomRObject() as CUsbTransmit).GainMax = value;
         }
 
         private void SetGroupGainMax(decimal value)
@@ -540,7 +541,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
 
-            (Reference as CUsbTransmit).GainMax = value;
+            (Reference?.GetRoomRObject() as CUsbTransmit).GainMax = value;
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -567,7 +568,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CUsbTransmit).OutputMeter.Level;
+                return (Reference?.GetRoomRObject() as CUsbTransmit).OutputMeter.Level;
             }
         }
 
@@ -575,7 +576,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (EAudioPresenceValue)(Reference as CUsbTransmit).AudioPresence.PresenceValue;
+                return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CUsbTransmit).AudioPresence.PresenceValue;
             }
         }
 
@@ -598,7 +599,7 @@ namespace PropertyChannels.ViewModel
             // device.
             UIServices.SetBusyState();
 
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 // With no channels, nothing is sent and the group fields are left untouched.
                 if (_channels.Count > 0)
@@ -606,9 +607,9 @@ namespace PropertyChannels.ViewModel
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
 
-                    (Reference as CUsbTransmit).Gain = (Reference as CUsbTransmit).Gain;
-                    (Reference as CUsbTransmit).GainMax = (Reference as CUsbTransmit).GainMax;
-                    (Reference as CUsbTransmit).GainMin = (Reference as CUsbTransmit).GainMin;
+                    (Reference?.GetRoomRObject() as CUsbTransmit).Gain = (Reference?.GetRoomRObject() as CUsbTransmit).Gain;
+                    (Reference?.GetRoomRObject() as CUsbTransmit).GainMax = (Reference?.GetRoomRObject() as CUsbTransmit).GainMax;
+                    (Reference?.GetRoomRObject() as CUsbTransmit).GainMin = (Reference?.GetRoomRObject() as CUsbTransmit).GainMin;
 
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -618,13 +619,13 @@ namespace PropertyChannels.ViewModel
             {
                 // The reference's values are read on each pass. If the reference is itself in
                 // _channels, it is just assigned its own values.
-                foreach (CUsbTransmit element in _channels)
+                foreach (CUsbTransmit element in _channels.Select(p => p.GetRoomRObject()))
                 {
                     // Gain is assigned before GainMax and GainMin. Any clamping done by the
                     // channel setters uses the limits already present at that moment.
-                    element.Gain = (Reference as CUsbTransmit).Gain;
-                    element.GainMax = (Reference as CUsbTransmit).GainMax;
-                    element.GainMin = (Reference as CUsbTransmit).GainMin;
+                    element.Gain = (Reference?.GetRoomRObject() as CUsbTransmit).Gain;
+                    element.GainMax = (Reference?.GetRoomRObject() as CUsbTransmit).GainMax;
+                    element.GainMin = (Reference?.GetRoomRObject() as CUsbTransmit).GainMin;
                 }
             }
             // The channel writes raise notifications as they happen, but the indeterminate flag is
@@ -655,14 +656,14 @@ namespace PropertyChannels.ViewModel
             // The mute copy follows the same group and selection paths as the gain copy.
             UIServices.SetBusyState();
 
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.None)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
 
-                    (Reference as CUsbTransmit).Mute = (Reference as CUsbTransmit).Mute;
+                    (Reference?.GetRoomRObject() as CUsbTransmit).Mute = (Reference?.GetRoomRObject() as CUsbTransmit).Mute;
 
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
@@ -670,9 +671,9 @@ namespace PropertyChannels.ViewModel
             }
             else
             {
-                foreach (CUsbTransmit element in _channels)
+                foreach (CUsbTransmit element in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    element.Mute = (Reference as CUsbTransmit).Mute;
+                    element.Mute = (Reference?.GetRoomRObject() as CUsbTransmit).Mute;
                 }
             }
             RaisePropertyChanged("MuteIndeterminate");

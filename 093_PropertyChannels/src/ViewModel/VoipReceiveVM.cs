@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Controls;
@@ -6,15 +7,15 @@ using System.ComponentModel;
 using System.Collections.Specialized;
 
 using C1_WPFControlsLibrary;
+using ControlsCommon = C1_WPFControlsLibrary.ControlsCommon;
 
 using Common;
+using Common.Interfaces;
 using Common.Helpers;
 
 using Model;
 using Model.Interfaces;
-using Model.CommandConsumers;
 
-using Templates.Managers;
 
 using RmrProtocol_V10;
 
@@ -65,7 +66,7 @@ namespace PropertyChannels.ViewModel
 			IPropertyBase propertyBase,
 			IWPropertyChannel reference,
 			EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner,
-			EEditMode editMode = EEditMode.None,
+			EEditMode editMode = EEditMode.Normal,
 			bool canEditRuntime = false
 			)
 			: base(propertyBase, reference, editMode, canEditRuntime)
@@ -82,7 +83,7 @@ namespace PropertyChannels.ViewModel
 			IPropertyBase propertyBase,
 			IWPropertyChannel reference,
 			EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner,
-			EEditMode editMode = EEditMode.None,
+			EEditMode editMode = EEditMode.Normal,
 			bool canEditRuntime = false,
 			bool allowExpandingGroups = false
 			)
@@ -181,7 +182,7 @@ namespace PropertyChannels.ViewModel
 		{
 			if (e.NewItems != null)
 			{
-				foreach (CVoipReceive channel in e.NewItems)
+				foreach (CVoipReceive channel in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
 				{
 					channel.PropertyChanged += channel_PropertyChanged;
 				}
@@ -189,7 +190,7 @@ namespace PropertyChannels.ViewModel
 
 			if (e.OldItems != null)
 			{
-				foreach (CVoipReceive channel in e.OldItems)
+				foreach (CVoipReceive channel in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
 				{
 					channel.PropertyChanged -= channel_PropertyChanged;
 				}
@@ -273,7 +274,7 @@ namespace PropertyChannels.ViewModel
 				if (!_remoteChange)
 				{
 					if (_propertyType == EPropertyType.Group
-						&& EditMode != EEditMode.None)
+						&& EditMode != EEditMode.Normal)
 					{
 						SetGroupMute(value);
 					}
@@ -300,7 +301,7 @@ namespace PropertyChannels.ViewModel
 				bool isFirst = true;
 				byte origMute = 0;
 
-				foreach (CVoipReceive channel in _channels)
+				foreach (CVoipReceive channel in _channels.Select(p => p.GetRoomRObject()))
 				{
 					if (isFirst)
 					{
@@ -327,7 +328,7 @@ namespace PropertyChannels.ViewModel
 		{
 			byte Mute = Helpers.Common.ActiveStateToByte(value);
 
-			foreach (CVoipReceive channel in _channels)
+			foreach (CVoipReceive channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				channel.Mute = Mute;
 			}
@@ -365,7 +366,7 @@ namespace PropertyChannels.ViewModel
 				if (!_remoteChange)
 				{
 					if (_propertyType == EPropertyType.Group
-						&& EditMode != EEditMode.None)
+						&& EditMode != EEditMode.Normal)
 					{
 						SetGroupGain(value);
 					}
@@ -388,7 +389,7 @@ namespace PropertyChannels.ViewModel
 
 		private void SetCommonGain(decimal value)
 		{
-			foreach (CVoipReceive channel in _channels)
+			foreach (CVoipReceive channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				channel.Gain = value;
 			}
@@ -446,7 +447,7 @@ namespace PropertyChannels.ViewModel
 			Decimal origGainMin = (Decimal)0.0;
 			Decimal origGainMax = (Decimal)0.0;
 
-			foreach (CVoipReceive channel in _channels)
+			foreach (CVoipReceive channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				if (isFirst)
 				{
@@ -476,7 +477,7 @@ namespace PropertyChannels.ViewModel
 				if (!_remoteChange)
 				{
 					if (_propertyType == EPropertyType.Group
-						&& EditMode != EEditMode.None)
+						&& EditMode != EEditMode.Normal)
 					{
 						SetGroupGainMin(value);
 					}
@@ -499,7 +500,7 @@ namespace PropertyChannels.ViewModel
 
 		private void SetCommonGainMin(decimal value)
 		{
-			foreach (CVoipReceive channel in _channels)
+			foreach (CVoipReceive channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				channel.GainMin = value;
 			}
@@ -530,7 +531,7 @@ namespace PropertyChannels.ViewModel
 				if (!_remoteChange)
 				{
 					if (_propertyType == EPropertyType.Group
-						&& EditMode != EEditMode.None)
+						&& EditMode != EEditMode.Normal)
 					{
 						SetGroupGainMax(value);
 					}
@@ -553,7 +554,7 @@ namespace PropertyChannels.ViewModel
 
 		private void SetCommonGainMax(decimal value)
 		{
-			foreach (CVoipReceive channel in _channels)
+			foreach (CVoipReceive channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				channel.GainMax = value;
 			}
@@ -611,7 +612,7 @@ namespace PropertyChannels.ViewModel
 		/// </summary>
 		public bool IsDevicePropertiesVisible
 		{
-			get { return EditMode != EEditMode.Config && _propertyType != EPropertyType.Template; }
+			get { return EditMode != EEditMode.MacroRecord && _propertyType != EPropertyType.Template; }
 		}
 
 		public System.Windows.Input.ICommand ApplyRefGainCommand
@@ -635,7 +636,7 @@ namespace PropertyChannels.ViewModel
 			UIServices.SetBusyState();
 
 			if (_propertyType == EPropertyType.Group
-				&& EditMode != EEditMode.None)
+				&& EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
@@ -650,7 +651,7 @@ namespace PropertyChannels.ViewModel
 			}
 			else
 			{
-				foreach (CVoipReceive channel in _channels)
+				foreach (CVoipReceive channel in _channels.Select(p => p.GetRoomRObject()))
 				{
 					channel.Gain = (Reference as RmrProtocol_V10.CVoipReceive).Gain;
 					channel.GainMax = (Reference as RmrProtocol_V10.CVoipReceive).GainMax;
@@ -692,7 +693,7 @@ namespace PropertyChannels.ViewModel
 			UIServices.SetBusyState();
 
 			if (_propertyType == EPropertyType.Group
-				&& EditMode != EEditMode.None)
+				&& EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
@@ -709,7 +710,7 @@ namespace PropertyChannels.ViewModel
 			}
 			else
 			{
-				foreach (CVoipReceive channel in _channels)
+				foreach (CVoipReceive channel in _channels.Select(p => p.GetRoomRObject()))
 				{
 					channel.Mute = (Reference as RmrProtocol_V10.CVoipReceive).Mute;
 				}
@@ -830,7 +831,7 @@ namespace PropertyChannels.ViewModel
 		{
 			get
 			{
-				return (EditMode == EEditMode.Event);
+				return (EditMode == EEditMode.Runtime);
 			}
 		}
 
@@ -846,7 +847,7 @@ namespace PropertyChannels.ViewModel
 			}
 
 			// Get Reference as a CVoipReceive for casting below
-			CVoipReceive vr = Reference as CVoipReceive;
+			CVoipReceive vr = Reference?.GetRoomRObject() as CVoipReceive;
 
 			// Search for the logical component who matches the voip receive channel
 
@@ -876,7 +877,7 @@ namespace PropertyChannels.ViewModel
 			// The phone is chosen by the logical component's connector index. The dialog is
 			// read-only when there is no edit mode.
 			DeviceProps.ViewModel.VoipPhoneOneVM vm = new DeviceProps.ViewModel.VoipPhoneOneVM(
-				devProps.GetPhone((uint)lComponent.DeviceConnectorIndex), Kernel, devProps, this.CommandConsumer(), EditMode == EEditMode.None);
+				devProps.GetPhone((uint)lComponent.DeviceConnectorIndex), Kernel, devProps, this.CommandConsumer(), EditMode == EEditMode.Normal);
 			DeviceProps.View.VoipPhoneOneUC dView = new DeviceProps.View.VoipPhoneOneUC() { DataContext = vm };
 			PropertyDialog winDiag = new PropertyDialog() { Title = Properties.Resources.VoIP_DeviceProperties };
 			winDiag.presenter.Content = dView;
@@ -890,7 +891,7 @@ namespace PropertyChannels.ViewModel
 		private Device GetDevice()
 		{
 			Device device = null;
-			CVoipReceive vr = Reference as CVoipReceive;
+			CVoipReceive vr = Reference?.GetRoomRObject() as CVoipReceive;
 			CLocationID lid = vr.LocationID;
 			if (lid.IDNode.Length >= 1)
 			{
@@ -903,7 +904,7 @@ namespace PropertyChannels.ViewModel
 
 		private ICommandConsumer CommandConsumer()
 		{
-			CVoipReceive vr = Reference as CVoipReceive;
+			CVoipReceive vr = Reference?.GetRoomRObject() as CVoipReceive;
 			if (vr == null)
 				return null;
 

@@ -1,4 +1,5 @@
 using System.Collections.Specialized;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Input;
@@ -9,7 +10,6 @@ using PropertyChannels.View;
 using PropertyChannels.Interfaces;
 using C1_WPFControlsLibrary.ControlsCommon;
 using Common;
-using PropertyChannels.Resources.Properties;
 
 namespace PropertyChannels.ViewModel
 {
@@ -69,7 +69,7 @@ namespace PropertyChannels.ViewModel
         /// <param name="context"></param>
         /// <param name="editMode"></param>
         /// <param name="canEditRuntime"></param>
-        public VoipTransmitVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Off, bool canEditRuntime = false)
+        public VoipTransmitVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
             : base(propertyBase, reference, editMode, canEditRuntime)
         {
             Context = context;
@@ -92,7 +92,7 @@ namespace PropertyChannels.ViewModel
         /// <param name="context"></param>
         /// <param name="editMode"></param>
         /// <param name="canEditRuntime"></param>
-        public VoipTransmitVM(ICommunicationManager commMgr, Model.Interfaces.IKernelManager kernelMgr, Model.Kernel kernel, Model.PhysicalRoom physRoom, Model.Subroom subroom, Model.Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Off, bool canEditRuntime = false, bool allowExpandingGroups = false)
+        public VoipTransmitVM(ICommunicationManager commMgr, Model.Interfaces.IKernelManager kernelMgr, Model.Kernel kernel, Model.PhysicalRoom physRoom, Model.Subroom subroom, Model.Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             Context = context; 
@@ -135,8 +135,8 @@ namespace PropertyChannels.ViewModel
             // not keep metering after the view has gone.
             if (AreMetersAvailable)
             {
-                (Reference as CVoipTransmit).MetersEnable = true;
-                (Reference as CVoipTransmit).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CVoipTransmit).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CVoipTransmit).AudioPresence.Enable = true;
             }
         }
 
@@ -153,8 +153,8 @@ namespace PropertyChannels.ViewModel
             //Dispose of viewmodel
             if (AreMetersAvailable)
             {
-                (Reference as CVoipTransmit).MetersEnable = false;
-                (Reference as CVoipTransmit).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CVoipTransmit).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CVoipTransmit).AudioPresence.Enable = false;
             }
 
             _channels.CollectionChanged -= new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
@@ -179,8 +179,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CVoipTransmit).MetersEnable = false;
-                (Reference as CVoipTransmit).AudioPresence.Enable = false;
+                (Reference?.GetRoomRObject() as CVoipTransmit).MetersEnable = false;
+                (Reference?.GetRoomRObject() as CVoipTransmit).AudioPresence.Enable = false;
             }
         }
 
@@ -188,8 +188,8 @@ namespace PropertyChannels.ViewModel
         {
             if (AreMetersAvailable)
             {
-                (Reference as CVoipTransmit).MetersEnable = true;
-                (Reference as CVoipTransmit).AudioPresence.Enable = true;
+                (Reference?.GetRoomRObject() as CVoipTransmit).MetersEnable = true;
+                (Reference?.GetRoomRObject() as CVoipTransmit).AudioPresence.Enable = true;
             }
         }
 
@@ -201,7 +201,7 @@ namespace PropertyChannels.ViewModel
         {
             if (e.NewItems != null)
             {
-                foreach (CVoipTransmit newItem in e.NewItems)
+                foreach (CVoipTransmit newItem in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     newItem.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
                 }
@@ -209,7 +209,7 @@ namespace PropertyChannels.ViewModel
 
             if (e.OldItems != null)
             {
-                foreach (CVoipTransmit oldItem in e.OldItems)
+                foreach (CVoipTransmit oldItem in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     oldItem.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
                 }
@@ -302,7 +302,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (_remoteChange) return;
 
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     SetGroupMute(value);
                 else if (IsAutoApply)
                     SetCommonMute(value);
@@ -321,7 +321,7 @@ namespace PropertyChannels.ViewModel
             {
                 bool init = true;
                 byte value = 0;
-                foreach (CVoipTransmit channel in _channels)
+                foreach (CVoipTransmit channel in _channels.Select(p => p.GetRoomRObject()))
                 {
                     if (init)
                     {
@@ -337,19 +337,19 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceMute()
         {
-            return Helpers.Common.ByteToIsCheckedState((Reference as CVoipTransmit).Mute);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CVoipTransmit).Mute);
         }
         private void SetCommonMute(EActiveState value)
         {
             var newValue = Helpers.Common.ActiveStateToByte((EActiveState)value);
             foreach (var channel in _channels)
             {
-                (channel as CVoipTransmit).Mute = newValue;
+                (channel.GetRoomRObject() as CVoipTransmit).Mute = newValue;
             }
         }
         private void SetReferenceMute(EActiveState value)
         {
-            (Reference as CVoipTransmit).Mute = Helpers.Common.ActiveStateToByte((EActiveState)value);
+            (Reference?.GetRoomRObject() as CVoipTransmit).Mute = Helpers.Common.ActiveStateToByte((EActiveState)value);
         }
         /// <summary>
         /// GroupName and GroupID are set only for the duration of the write, so the write is
@@ -361,7 +361,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupName = ChannelName;
             Reference.GroupID = GroupID;
 
-            (Reference as CVoipTransmit).Mute = Helpers.Common.ActiveStateToByte((EActiveState)value);
+            (Reference?.GetRoomRObject() as CVoipTransmit).Mute = Helpers.Common.ActiveStateToByte((EActiveState)value);
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -381,7 +381,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (_remoteChange) return;
 
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     SetGroupGain(value);
                 else if (IsAutoApply)
                     SetCommonGain(value);
@@ -392,25 +392,25 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGain()
         {
-            return (Reference as CVoipTransmit).Gain;
+            return (Reference?.GetRoomRObject() as CVoipTransmit).Gain;
         }
         private void SetCommonGain(decimal value)
         {
             foreach (var channel in _channels)
             {
-                (channel as CVoipTransmit).Gain = value;
+                (channel.GetRoomRObject() as CVoipTransmit).Gain = value;
             }
         }
         private void SetReferenceGain(decimal value)
         {
-            (Reference as CVoipTransmit).Gain = value;
+            (Reference?.GetRoomRObject() as CVoipTransmit).Gain = value;
         }
         private void SetGroupGain(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
 
-            (Reference as CVoipTransmit).Gain = value;
+            (Reference?.GetRoomRObject() as CVoipTransmit).Gain = value;
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -449,7 +449,7 @@ namespace PropertyChannels.ViewModel
         {
             bool init = true;
             decimal gain = 0, min = 0, max = 0;
-            foreach (CVoipTransmit channel in _channels)
+            foreach (CVoipTransmit channel in _channels.Select(p => p.GetRoomRObject()))
             {
                 if (init)
                 {
@@ -477,7 +477,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (_remoteChange) return;
 
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     SetGroupGainMin(value);
                 else if (IsAutoApply)
                     SetCommonGainMin(value);
@@ -488,25 +488,25 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMin()
         {
-            return (Reference as CVoipTransmit).GainMin;
+            return (Reference?.GetRoomRObject() as CVoipTransmit).GainMin;
         }
         private void SetCommonGainMin(decimal value)
         {
             foreach (var channel in _channels)
             {
-                (channel as CVoipTransmit).GainMin = value;
+                (channel.GetRoomRObject() as CVoipTransmit).GainMin = value;
             }
         }
         private void SetReferenceGainMin(decimal value)
         {
-            (Reference as CVoipTransmit).GainMin = value;
+            (Reference?.GetRoomRObject() as CVoipTransmit).GainMin = value;
         }
         private void SetGroupGainMin(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
 
-            (Reference as CVoipTransmit).GainMin = value;
+            (Reference?.GetRoomRObject() as CVoipTransmit).GainMin = value;
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -526,7 +526,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (_remoteChange) return;
 
-                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+                if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     SetGroupGainMax(value);
                 else if (IsAutoApply)
                     SetCommonGainMax(value);
@@ -537,25 +537,25 @@ namespace PropertyChannels.ViewModel
 
         private decimal ReferenceGainMax()
         {
-            return (Reference as CVoipTransmit).GainMax;
+            return (Reference?.GetRoomRObject() as CVoipTransmit).GainMax;
         }
         private void SetCommonGainMax(decimal value)
         {
             foreach (var channel in _channels)
             {
-                (channel as CVoipTransmit).GainMax = value;
+                (channel.GetRoomRObject() as CVoipTransmit).GainMax = value;
             }
         }
         private void SetReferenceGainMax(decimal value)
         {
-            (Reference as CVoipTransmit).GainMax = value;
+            (Reference?.GetRoomRObject() as CVoipTransmit).GainMax = value;
         }
         private void SetGroupGainMax(decimal value)
         {
             Reference.GroupID = GroupID;
             Reference.GroupName = ChannelName;
 
-            (Reference as CVoipTransmit).GainMax = value;
+            (Reference?.GetRoomRObject() as CVoipTransmit).GainMax = value;
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
@@ -583,7 +583,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as CVoipTransmit).OutputMeter.Level;
+                return (Reference?.GetRoomRObject() as CVoipTransmit).OutputMeter.Level;
             }
         }
 
@@ -591,7 +591,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (EAudioPresenceValue)(Reference as CVoipTransmit).AudioPresence.PresenceValue;
+                return (EAudioPresenceValue)(Reference?.GetRoomRObject() as CVoipTransmit).AudioPresence.PresenceValue;
             }
         }
 
@@ -623,15 +623,15 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefGainCommand(object e)
         {
             Common.Helpers.UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CVoipTransmit).Gain = (Reference as CVoipTransmit).Gain;
-                    (Reference as CVoipTransmit).GainMax = (Reference as CVoipTransmit).GainMax;
-                    (Reference as CVoipTransmit).GainMin = (Reference as CVoipTransmit).GainMin;
+                    (Reference?.GetRoomRObject() as CVoipTransmit).Gain = (Reference?.GetRoomRObject() as CVoipTransmit).Gain;
+                    (Reference?.GetRoomRObject() as CVoipTransmit).GainMax = (Reference?.GetRoomRObject() as CVoipTransmit).GainMax;
+                    (Reference?.GetRoomRObject() as CVoipTransmit).GainMin = (Reference?.GetRoomRObject() as CVoipTransmit).GainMin;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
@@ -640,9 +640,9 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (var channel in _channels)
                 {
-                    (channel as CVoipTransmit).Gain = (Reference as CVoipTransmit).Gain;
-                    (channel as CVoipTransmit).GainMax = (Reference as CVoipTransmit).GainMax;
-                    (channel as CVoipTransmit).GainMin = (Reference as CVoipTransmit).GainMin;
+                    (channel.GetRoomRObject() as CVoipTransmit).Gain = (Reference?.GetRoomRObject() as CVoipTransmit).Gain;
+                    (channel.GetRoomRObject() as CVoipTransmit).GainMax = (Reference?.GetRoomRObject() as CVoipTransmit).GainMax;
+                    (channel.GetRoomRObject() as CVoipTransmit).GainMin = (Reference?.GetRoomRObject() as CVoipTransmit).GainMin;
                 }
             }
             RaisePropertyChanged("GainIndeterminate");
@@ -675,13 +675,13 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefMuteCommand(object e)
         {
             Common.Helpers.UIServices.SetBusyState();
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
                     Reference.GroupID = GroupID;
                     Reference.GroupName = ChannelName;
-                    (Reference as CVoipTransmit).Mute = (Reference as CVoipTransmit).Mute;
+                    (Reference?.GetRoomRObject() as CVoipTransmit).Mute = (Reference?.GetRoomRObject() as CVoipTransmit).Mute;
                     Reference.GroupName = string.Empty;
                     Reference.GroupID = 0;
                 }
@@ -690,7 +690,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (var channel in _channels)
                 {
-                    (channel as CVoipTransmit).Mute = (Reference as CVoipTransmit).Mute;
+                    (channel.GetRoomRObject() as CVoipTransmit).Mute = (Reference?.GetRoomRObject() as CVoipTransmit).Mute;
                 }
             }
             RaisePropertyChanged("MuteIndeterminate");
