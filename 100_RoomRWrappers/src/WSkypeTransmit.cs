@@ -20,6 +20,14 @@ namespace RoomRWrappers
 
         public override EDataType DataType { get { return EDataType.TVoipTransmit; } }
 
+        public decimal Gain { get { return DsChannel.Gain; } set { DsChannel.Gain = value; } }
+
+        public decimal GainMax { get { return DsChannel.GainMax; } set { DsChannel.GainMax = value; } }
+
+        public decimal GainMin { get { return DsChannel.GainMin; } set { DsChannel.GainMin = value; } }
+
+        public byte Mute { get { return DsChannel.Mute; } set { DsChannel.Mute = value; } }
+
         public CVoipTransmit SkypeTransmit()
         {
             return DsChannel;

@@ -1,5 +1,6 @@
 using RmrProtocol_V10;
 using System;
+using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows;
@@ -32,7 +33,7 @@ namespace PropertyChannels.ViewModel
 			this._config = config;
 			// Only devices whose first two location ID nodes match the channel reference count as
 			// this channel's Bluetooth device. If several match, the first one is used.
-			var allBluetoothDevices = _kernel.GetAllPLinkDevices(PlinkDeviceInfo.PlinkProductID.BluetoothVoIPDriver).Where(r => ((r.LocationID.IDNode[0].Equals(((IRBaseObj)reference).LocationID.IDNode[0])) && r.LocationID.IDNode[1].Equals(((IRBaseObj)reference).LocationID.IDNode[1]))).ToList();
+			var allBluetoothDevices = _kernel.GetAllPLinkDevices(Common.Devices.PlinkDeviceInfo.PlinkProductID.Bluetooth_Expander).Where(r => ((r.LocationID.IDNode[0].Equals(reference.LocationID.IDNode[0])) && r.LocationID.IDNode[1].Equals(reference.LocationID.IDNode[1]))).ToList();
 
 			// This stays null when no device matches or the match is not a CBluetoothDeviceProps.
 			// InitializeAndShowLayout, Dispose and every property accessor dereference it without
@@ -74,17 +75,17 @@ namespace PropertyChannels.ViewModel
 			// channel title wins if the property base implements several interfaces.
 			if(_propertyBase is Interfaces.IPropertyGroup)
 			{
-				dialog.Title = String.Format("{0} {1} ({2})",PropertyChannels.Properties.Resources.BluetoothDeviceSettingsTitle, (_propertyBase as Interfaces.IPropertyGroup).GroupName, Reference.ChannelName);
+				dialog.Title = String.Format("{0} {1} ({2})",PropertyChannels.Properties.Resources.BluetoothDeviceSettingsTitle, (_propertyBase as Interfaces.IPropertyGroup).GroupName, Reference.Name);
 			}
 			if (_propertyBase is Interfaces.IPropertyAdHocGroup)
 			{
 
-				dialog.Title = String.Format("{0} {1} ({2})", PropertyChannels.Properties.Resources.BluetoothDeviceSettingsTitle, Common.Properties.Resources.CombinedChannelLabel, Reference.ChannelName);
+				dialog.Title = String.Format("{0} {1} ({2})", PropertyChannels.Properties.Resources.BluetoothDeviceSettingsTitle, Common.Properties.Resources.CombinedChannelLabel, Reference.Name);
 			}
 			if (_propertyBase is Interfaces.IPropertyChannel)
 			{
 
-				dialog.Title = String.Format("{0} {1}",PropertyChannels.Properties.Resources.BluetoothDeviceSettingsTitle, Reference.ChannelName);
+				dialog.Title = String.Format("{0} {1}",PropertyChannels.Properties.Resources.BluetoothDeviceSettingsTitle, Reference.Name);
 			}
 			// ShowDialog blocks until the modal dialog closes.
 			dialog.ShowDialog();
@@ -120,6 +121,24 @@ namespace PropertyChannels.ViewModel
 				default:
 					break;
 			}
+		}
+
+		/// <summary>
+		/// Channels that join the selection are followed through Channel_PropertyChanged; channels
+		/// that leave it are no longer followed.
+		/// </summary>
+		private void _channels_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+		{
+		    if (e.NewItems != null)
+		    {
+		        foreach (INotifyPropertyChanged channel in e.NewItems)
+		            channel.PropertyChanged += Channel_PropertyChanged;
+		    }
+		    if (e.OldItems != null)
+		    {
+		        foreach (INotifyPropertyChanged channel in e.OldItems)
+		            channel.PropertyChanged -= Channel_PropertyChanged;
+		    }
 		}
 
 		private void Channel_PropertyChanged(object sender, PropertyChangedEventArgs e)

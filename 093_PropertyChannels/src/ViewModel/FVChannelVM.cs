@@ -75,7 +75,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         public string ChannelName
         {
-            get { return _WPropertyChannel.ChannelName; }
+            get { return _WPropertyChannel.Name; }
             set
             {
                 // The rename goes through only when validation against every object name in the
@@ -105,7 +105,7 @@ namespace PropertyChannels.ViewModel
 
         public ERoutableType ChannelType
         {
-            get { return WPropertyChannel.RoutableType; }
+            get { return (ERoutableType)WPropertyChannel.RoutableType; }
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                switch (WPropertyChannel.RoutableType)
+                switch ((ERoutableType)WPropertyChannel.RoutableType)
                 {
                     case (ERoutableType)5:
                     case (ERoutableType)7:
@@ -151,7 +151,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                switch (WPropertyChannel.RoutableType)
+                switch ((ERoutableType)WPropertyChannel.RoutableType)
                 {
                     case (ERoutableType)1:
                     case (ERoutableType)2:
@@ -204,7 +204,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                switch (WPropertyChannel.RoutableType)
+                switch ((ERoutableType)WPropertyChannel.RoutableType)
                 {
                     case (ERoutableType)1:
                     case (ERoutableType)2:
@@ -222,7 +222,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                switch (WPropertyChannel.RoutableType)
+                switch ((ERoutableType)WPropertyChannel.RoutableType)
                 {
                     case (ERoutableType)1:
                     case (ERoutableType)2:
@@ -244,7 +244,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                switch (WPropertyChannel.RoutableType)
+                switch ((ERoutableType)WPropertyChannel.RoutableType)
                 {
                     case (ERoutableType)5:
                     case (ERoutableType)14:

@@ -90,7 +90,7 @@ namespace PropertyChannels.ViewModel
             // above, in the same order.
             foreach (IWPropertyChannel chan in PropertyChannels)
             {
-                PropertyListChannelVM PropertyBase = new PropertyListChannelVM(_PhysicalRoom, this._Config, chan.ModelID, chan.RoutableType);
+                PropertyListChannelVM PropertyBase = new PropertyListChannelVM(_PhysicalRoom, this._Config, chan.ID, (ERoutableType)chan.RoutableType);
                 // isInGroup:true hides the member icon, because the group row already shows one.
                 FVChannelVMs.Add(new FVChannelVM(_Kernel, _PhysicalRoom, _SubRoom, this._Config, PropertyBase, chan, isInGroup:true));
             }

@@ -11,6 +11,7 @@ using PropertyChannels.Helpers;
 using PropertyChannels.Interfaces;
 using PropertyChannels.View;
 using RmrProtocol_V10;
+using RoomRWrappers;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
@@ -870,7 +871,7 @@ namespace PropertyChannels.ViewModel
 
             WSkypeReceive skypeChannel = this.Reference as WSkypeReceive;
             // If the reference is not a WSkypeReceive, skypeChannel is null and this line throws.
-            LogicalComponent room = this.Subroom.GetLogicalComponent(skypeChannel.ModelID);
+            LogicalComponent room = this.Subroom.GetLogicalComponent(skypeChannel.ID);
             Device dev = GetDevice();
             // Returns without a dialog when no device is found or its DeviceProps is not a
             // CTimpDeviceProps.

@@ -8,6 +8,7 @@ using PropertyChannels.Enumerations;
 using PropertyChannels.Helpers;
 using PropertyChannels.Interfaces;
 using RmrProtocol_V10;
+using RoomRWrappers;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Windows;

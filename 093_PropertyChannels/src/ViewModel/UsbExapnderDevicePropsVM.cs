@@ -87,7 +87,7 @@ namespace PropertyChannels.ViewModel
                 // interface, the last matching block sets the title.
                 frame.Title = string.Format("{0} {1} ({2})", Common.Properties.Resources.UsbExpanderSettingsTitle, 
                                                              (_propertyBase as IPropertyGroup).GroupName, 
-                                                             Reference.ChannelName);
+                                                             Reference.Name);
             }
 
             if (_propertyBase is IPropertyAdHocGroup)
@@ -95,14 +95,14 @@ namespace PropertyChannels.ViewModel
                 //No associated group, but multiple channels
                 frame.Title = string.Format("{0} {1} ({2})", Common.Properties.Resources.UsbExpanderSettingsTitle, 
                                                              Common.Properties.Resources.CombinedChannelLabel, 
-                                                             Reference.ChannelName);
+                                                             Reference.Name);
             }
 
             if (_propertyBase is IPropertyChannel)
             {
                 //One channel in dialog
                 frame.Title = string.Format("{0} {1}", Common.Properties.Resources.UsbExpanderSettingsTitle, 
-                                                       Reference.ChannelName);
+                                                       Reference.Name);
             }
 
             // Blocks until the dialog is closed.
@@ -134,6 +134,24 @@ namespace PropertyChannels.ViewModel
                 case "LiveStatus":
                     RaisePropertyChanged("LiveStatus");
                     break;
+            }
+        }
+
+        /// <summary>
+        /// Channels that join the selection are followed through Channel_PropertyChanged; channels
+        /// that leave it are no longer followed.
+        /// </summary>
+        private void _channels_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (e.NewItems != null)
+            {
+                foreach (INotifyPropertyChanged channel in e.NewItems)
+                    channel.PropertyChanged += Channel_PropertyChanged;
+            }
+            if (e.OldItems != null)
+            {
+                foreach (INotifyPropertyChanged channel in e.OldItems)
+                    channel.PropertyChanged -= Channel_PropertyChanged;
             }
         }
 

@@ -9,6 +9,7 @@ namespace PropertyChannels.ViewModel
     using System.Linq;
 
     using RmrProtocol_V10;
+    using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 
     using Model;
     using Model.Interfaces;

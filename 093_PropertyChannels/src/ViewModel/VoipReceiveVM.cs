@@ -872,7 +872,7 @@ namespace PropertyChannels.ViewModel
 			}
 
 			// pass the edit mode on to the device
-			devProps.EditMode = EditMode;
+			devProps.EditMode = (RmrProtocol_V10.EEditMode)EditMode;
 
 			// The phone is chosen by the logical component's connector index. The dialog is
 			// read-only when there is no edit mode.
