@@ -127,6 +127,20 @@ namespace Common
         }
 
         /// <summary>
+        /// Starts a program with its command line; with waitForExit, returns once it has ended.
+        /// </summary>
+        public static void LaunchApplication(string fileName, string arguments, bool waitForExit)
+        {
+            using (System.Diagnostics.Process process = System.Diagnostics.Process.Start(fileName, arguments))
+            {
+                if (waitForExit && process != null)
+                {
+                    process.WaitForExit();
+                }
+            }
+        }
+
+        /// <summary>
         /// The lowest ID from 1 up that the IDs don't hold (1, 2 and 4 give 3); null when every ID
         /// is taken.
         /// </summary>

@@ -9,7 +9,7 @@ namespace Model
     /// member microphones. Membership changes are reported through OnMemberMicChangedEvt. It
     /// converts to and from CGatingGroupProps.
     /// </summary>
-    public class GatingGroupProps
+    public class GatingGroupProps : Common.ModelNotifyChanged
     {
         public delegate void MemberMicChangedDelegate(uint gatingGroupID, uint memberID, bool isAdd);
 
@@ -39,6 +39,49 @@ namespace Model
         {
             get { return _cGatingGroupProps.LocationID; }
             set { _cGatingGroupProps.LocationID = value; }
+        }
+
+        /// <summary>
+        /// The most mics the group keeps open at once (255: all).
+        /// </summary>
+        public byte MaxMics
+        {
+            get { return _cGatingGroupProps.MaxMics; }
+            set { _cGatingGroupProps.MaxMics = value; RaisePropertyChanged("MaxMics"); }
+        }
+
+        /// <summary>
+        /// The mic that stays on last: a member's ID, or uint.MaxValue - 1 (off) and uint.MaxValue
+        /// (the last one on).
+        /// </summary>
+        public uint LastMicPriority
+        {
+            get { return _cGatingGroupProps.LastMic; }
+            set { _cGatingGroupProps.LastMic = value; RaisePropertyChanged("LastMicPriority"); }
+        }
+
+        public bool FirstMicPriorityEnable
+        {
+            get { return _cGatingGroupProps.FirstMicPriorityEnable != 0; }
+            set { _cGatingGroupProps.FirstMicPriorityEnable = (byte)(value ? 1 : 0); RaisePropertyChanged("FirstMicPriorityEnable"); }
+        }
+
+        public bool NOM
+        {
+            get { return _cGatingGroupProps.NOM; }
+            set { _cGatingGroupProps.NOM = value; RaisePropertyChanged("NOM"); }
+        }
+
+        public bool DuckerEnable
+        {
+            get { return _cGatingGroupProps.DuckerChairmanEnable != 0; }
+            set { _cGatingGroupProps.DuckerChairmanEnable = (byte)(value ? 1 : 0); RaisePropertyChanged("DuckerEnable"); }
+        }
+
+        public decimal DuckerAttenuation
+        {
+            get { return _cGatingGroupProps.DuckerAttenuation; }
+            set { _cGatingGroupProps.DuckerAttenuation = value; RaisePropertyChanged("DuckerAttenuation"); }
         }
 
         public void AddMicrophone(uint micID)

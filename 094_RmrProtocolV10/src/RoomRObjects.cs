@@ -10999,6 +10999,7 @@ namespace RmrProtocol_V10
             Property<decimal>("GainMax", 0x29000103, 0m);
             Property<decimal>("GainMin", 0x29000104, 0m);
             Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("ReceiveBoostEnable", 0x290001BC, 0);
             Property<decimal>("ReceiveBoostLevel", 0x290001B5, 0m);
         }
 
@@ -11097,6 +11098,17 @@ namespace RmrProtocol_V10
         public static UInt32 Mute_PropertyID
         {
             get { return 0x29000105; }
+        }
+
+        public Byte ReceiveBoostEnable
+        {
+            get { return Get<Byte>("ReceiveBoostEnable"); }
+            set { Set("ReceiveBoostEnable", value); }
+        }
+
+        public static UInt32 ReceiveBoostEnable_PropertyID
+        {
+            get { return 0x290001BC; }
         }
 
         public decimal ReceiveBoostLevel

@@ -40,6 +40,16 @@ namespace Common.Enumerations
         Transmitter = 0x1000,
         // 017_DeviceProps: the non-modular products, whose devices have no SIP port for the
         // communication test; no workspace here is one (the project's own bit)
-        NonModular = 0x2000
+        NonModular = 0x2000,
+        // 093_PropertyChannels: the older room products whose gating-group limits the flow view's
+        // gating-group panel names; no workspace here is one (the project's own bits)
+        RoomR16 = 0x4000,
+        RoomR32 = 0x8000,
+        RoomR64Server = 0x10000,
+        RoomR64Remote = 0x20000,
+        VRS = 0x40000,
+        FreeSpeakII = 0x80000,
+        Amplifier = 0x100000,
+        VRPTtouch = 0x200000
     }
 }

@@ -472,6 +472,12 @@ namespace Common.Properties {
             }
         }
         
+        public static string LastOn {
+            get {
+                return ResourceManager.GetString("LastOn", resourceCulture);
+            }
+        }
+        
         public static string LineOutput {
             get {
                 return ResourceManager.GetString("LineOutput", resourceCulture);
@@ -595,6 +601,12 @@ namespace Common.Properties {
         public static string Notice {
             get {
                 return ResourceManager.GetString("Notice", resourceCulture);
+            }
+        }
+        
+        public static string Off {
+            get {
+                return ResourceManager.GetString("Off", resourceCulture);
             }
         }
         

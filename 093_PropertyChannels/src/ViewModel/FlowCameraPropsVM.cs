@@ -292,7 +292,7 @@ namespace PropertyChannels.ViewModel
         private void PhysicalRoomObjectNameChanged(Model.ObjectNameChangedEventArg e)
         {
             // Only camera renames change the title; other object types are ignored.
-            if (e.Type == ENameableObjectType.Camera)
+            if (e.ObjectType == ENameableObjectType.Camera)
             {
                 CameraTitle = e.NewName;
             }

@@ -172,12 +172,12 @@ namespace PropertyChannels.ViewModel
                         // The device value is derived from the index, not from MaxMics. Index 0 is
                         // sent as 255 and any other index is sent unchanged.
                         var cValue = _selectedMaxNumMicsIndex == 0 ? (byte)255 : _selectedMaxNumMicsIndex;
-                        var valueData = C1Packet.ObjectToBytes(Constants.EDataType.AIBYTE, cValue);
+                        var valueData = C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, cValue);
                         var setValueCommand1 = new CSetValue
                         {
                             LocationID = gatingGroupProps.LocationID,
                             PropertyID = 125u,
-                            PropertyTypeID = (byte)Constants.EDataType.AIBYTE,
+                            PropertyTypeID = (byte)Constants.EDataType.UInt_8,
                             ValueArrayLength = (uint)valueData.Length,
                             ValueArray = valueData
                         };
@@ -235,11 +235,11 @@ namespace PropertyChannels.ViewModel
                         {
                             LocationID = ActiveGatingGroupProps[0].LocationID,
                             PropertyID = 124u,
-                            PropertyTypeID = (byte) Constants.EDataType.AILONG,
+                            PropertyTypeID = (byte) Constants.EDataType.UInt_32,
                         };
                         // LastMicPriority is sent as AILONG so the full 32-bit sentinel values
                         // reach the device unchanged.
-                        var valueData = C1Packet.ObjectToBytes(Constants.EDataType.AILONG, ActiveGatingGroupProps[0].LastMicPriority);
+                        var valueData = C1Packet.ObjectToBytes(Constants.EDataType.UInt_32, ActiveGatingGroupProps[0].LastMicPriority);
                         postCommand.ValueArrayLength = (uint)valueData.Length;
                         postCommand.ValueArray = valueData;
 
@@ -278,12 +278,12 @@ namespace PropertyChannels.ViewModel
 
                     if (EditMode == EEditMode.Runtime || EditMode == EEditMode.MacroRecord)
                     {
-                        var valueData = C1Packet.ObjectToBytes(Constants.EDataType.AIBOOL, _NOM);
+                        var valueData = C1Packet.ObjectToBytes(Constants.EDataType.Boolean, _NOM);
                         var setValueCommand2 = new CSetValue
                         {
                             LocationID = ActiveGatingGroupProps[0].LocationID,
                             PropertyID = 66026u,
-                            PropertyTypeID = (byte) Constants.EDataType.AIBOOL,
+                            PropertyTypeID = (byte) Constants.EDataType.Boolean,
                             ValueArrayLength = (uint)valueData.Length,
                             ValueArray = valueData
                         };
@@ -380,9 +380,9 @@ namespace PropertyChannels.ViewModel
                             {
                                 LocationID = ggp.LocationID,
                                 PropertyID = 350u,
-                                PropertyTypeID = (byte) Constants.EDataType.AIBOOL
+                                PropertyTypeID = (byte) Constants.EDataType.Boolean
                             };
-                            var valueData = C1Packet.ObjectToBytes(Constants.EDataType.AIBOOL, _DuckerEnable);
+                            var valueData = C1Packet.ObjectToBytes(Constants.EDataType.Boolean, _DuckerEnable);
                             setValueCommand.ValueArrayLength = (uint)valueData.Length;
                             setValueCommand.ValueArray = valueData;
                             CommandConsumer.SendCommand(setValueCommand);
@@ -415,12 +415,12 @@ namespace PropertyChannels.ViewModel
                         {
                             // Attenuation is encoded as AIDB, a decimal dB value, not as a byte
                             // like the other settings here.
-                            var valueData = C1Packet.ObjectToBytes(Constants.EDataType.AIDB, _DuckerAttenuation);
+                            var valueData = C1Packet.ObjectToBytes(Constants.EDataType.Decimal, _DuckerAttenuation);
                             var setValueCommand = new CSetValue
                             {
                                 LocationID = ggp.LocationID,
                                 PropertyID = 351u,
-                                PropertyTypeID = (byte) Constants.EDataType.AIDB,
+                                PropertyTypeID = (byte) Constants.EDataType.Decimal,
                                 ValueArrayLength = (uint)valueData.Length,
                                 ValueArray = valueData
                             };
@@ -452,7 +452,7 @@ namespace PropertyChannels.ViewModel
         }
         private void PhysicalRoomObjectNameChanged(ObjectNameChangedEventArg e)
         {
-            if (e.Type == ENameableObjectType.GATINGGROUP)
+            if (e.ObjectType == ENameableObjectType.GatingGroup)
             {
                 GatingGroupPropertiesTitle = e.NewName;
             }
@@ -481,10 +481,10 @@ namespace PropertyChannels.ViewModel
                     {
                         LocationID = ggp.LocationID,
                         PropertyID = 65690u,
-                        PropertyTypeID = (byte) Constants.EDataType.AIBYTE
+                        PropertyTypeID = (byte) Constants.EDataType.UInt_8
                     };
                     // FirstPriorityMicChecked is sent as a byte: 1 when checked and 0 when not.
-                    var valueData = C1Packet.ObjectToBytes(Constants.EDataType.AIBYTE, Convert.ToByte(FirstPriorityMicChecked));
+                    var valueData = C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, Convert.ToByte(FirstPriorityMicChecked));
                     setValueCommand.ValueArrayLength = (uint)valueData.Length;
                     setValueCommand.ValueArray = valueData;
                     CommandConsumer.SendCommand(setValueCommand);
@@ -501,12 +501,12 @@ namespace PropertyChannels.ViewModel
                 if (EditMode == EEditMode.Runtime || EditMode == EEditMode.MacroRecord)
                 {
                     var cValue = _selectedMaxNumMicsIndex == 0 ? (byte)255 : _selectedMaxNumMicsIndex;
-                    var valueData = C1Packet.ObjectToBytes(Constants.EDataType.AIBYTE, cValue);
+                    var valueData = C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, cValue);
                     var setValueCommand1 = new CSetValue
                     {
                         LocationID = ggp.LocationID,
                         PropertyID = 125u,
-                        PropertyTypeID = (byte) Constants.EDataType.AIBYTE,
+                        PropertyTypeID = (byte) Constants.EDataType.UInt_8,
                         ValueArrayLength = (uint)valueData.Length,
                         ValueArray = valueData
                     };

@@ -126,8 +126,8 @@ namespace PropertyChannels.ViewModel
 			// meters are not left streaming.
 			if (AreMetersAvailable)
 			{
-				(Reference as RmrProtocol_V10.CVoipReceive).MetersEnable = true;
-				(Reference as RmrProtocol_V10.CVoipReceive).AudioPresence.Enable = true;
+				(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).MetersEnable = true;
+				(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).AudioPresence.Enable = true;
 			}
 		}
 
@@ -139,8 +139,8 @@ namespace PropertyChannels.ViewModel
 		{
 			if (AreMetersAvailable)
 			{
-				(Reference as RmrProtocol_V10.CVoipReceive).MetersEnable = false;
-				(Reference as RmrProtocol_V10.CVoipReceive).AudioPresence.Enable = false;
+				(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).MetersEnable = false;
+				(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).AudioPresence.Enable = false;
 			}
 
 			// Stop monitoring changes in the Group Control
@@ -160,8 +160,8 @@ namespace PropertyChannels.ViewModel
 		{
 			if (AreMetersAvailable)
 			{
-				(Reference as RmrProtocol_V10.CVoipReceive).MetersEnable = false;
-				(Reference as RmrProtocol_V10.CVoipReceive).AudioPresence.Enable = false;
+				(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).MetersEnable = false;
+				(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).AudioPresence.Enable = false;
 			}
 		}
 
@@ -169,8 +169,8 @@ namespace PropertyChannels.ViewModel
 		{
 			if (AreMetersAvailable)
 			{
-				(Reference as RmrProtocol_V10.CVoipReceive).MetersEnable = true;
-				(Reference as RmrProtocol_V10.CVoipReceive).AudioPresence.Enable = true;
+				(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).MetersEnable = true;
+				(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).AudioPresence.Enable = true;
 			}
 		}
 
@@ -321,7 +321,7 @@ namespace PropertyChannels.ViewModel
 
 		private ControlsCommon.EActiveState ReferenceMute()
 		{
-			return Helpers.Common.ByteToIsCheckedState((Reference as RmrProtocol_V10.CVoipReceive).Mute);
+			return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Mute);
 		}
 
 		private void SetCommonMute(ControlsCommon.EActiveState value)
@@ -336,7 +336,7 @@ namespace PropertyChannels.ViewModel
 
 		private void SetReferenceMute(ControlsCommon.EActiveState value)
 		{
-			(Reference as RmrProtocol_V10.CVoipReceive).Mute = Helpers.Common.ActiveStateToByte(value);
+			(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Mute = Helpers.Common.ActiveStateToByte(value);
 		}
 
 		/// <summary>
@@ -351,7 +351,7 @@ namespace PropertyChannels.ViewModel
 			Reference.GroupName = this.ChannelName;
 			Reference.GroupID = GroupID;
 
-			(Reference as RmrProtocol_V10.CVoipReceive).Mute = Helpers.Common.ActiveStateToByte(value);
+			(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Mute = Helpers.Common.ActiveStateToByte(value);
 
 			// Revert back to no group
 			Reference.GroupName = string.Empty;
@@ -384,7 +384,7 @@ namespace PropertyChannels.ViewModel
 
 		private decimal ReferenceGain()
 		{
-			return (Reference as RmrProtocol_V10.CVoipReceive).Gain;
+			return (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Gain;
 		}
 
 		private void SetCommonGain(decimal value)
@@ -397,7 +397,7 @@ namespace PropertyChannels.ViewModel
 
 		private void SetReferenceGain(decimal value)
 		{
-			(Reference as RmrProtocol_V10.CVoipReceive).Gain = value;
+			(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Gain = value;
 		}
 
 		private void SetGroupGain(decimal value)
@@ -405,7 +405,7 @@ namespace PropertyChannels.ViewModel
 			Reference.GroupID = GroupID;
 			Reference.GroupName = this.ChannelName;
 
-			(Reference as RmrProtocol_V10.CVoipReceive).Gain = value;
+			(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Gain = value;
 
 			// Revert back to no group
 			Reference.GroupName = string.Empty;
@@ -495,7 +495,7 @@ namespace PropertyChannels.ViewModel
 
 		private decimal ReferenceGainMin()
 		{
-			return (Reference as RmrProtocol_V10.CVoipReceive).GainMin;
+			return (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMin;
 		}
 
 		private void SetCommonGainMin(decimal value)
@@ -508,7 +508,7 @@ namespace PropertyChannels.ViewModel
 
 		private void SetReferenceGainMin(decimal value)
 		{
-			(Reference as RmrProtocol_V10.CVoipReceive).GainMin = value;
+			(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMin = value;
 		}
 
 		private void SetGroupGainMin(decimal value)
@@ -516,7 +516,7 @@ namespace PropertyChannels.ViewModel
 			Reference.GroupID = GroupID;
 			Reference.GroupName = this.ChannelName;
 
-			(Reference as RmrProtocol_V10.CVoipReceive).GainMin = value;
+			(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMin = value;
 
 			// Revert back to no group
 			Reference.GroupName = string.Empty;
@@ -549,7 +549,7 @@ namespace PropertyChannels.ViewModel
 
 		private decimal ReferenceGainMax()
 		{
-			return (Reference as RmrProtocol_V10.CVoipReceive).GainMax;
+			return (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMax;
 		}
 
 		private void SetCommonGainMax(decimal value)
@@ -562,7 +562,7 @@ namespace PropertyChannels.ViewModel
 
 		private void SetReferenceGainMax(decimal value)
 		{
-			(Reference as RmrProtocol_V10.CVoipReceive).GainMax = value;
+			(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMax = value;
 		}
 
 		private void SetGroupGainMax(decimal value)
@@ -570,7 +570,7 @@ namespace PropertyChannels.ViewModel
 			Reference.GroupID = GroupID;
 			Reference.GroupName = this.ChannelName;
 
-			(Reference as RmrProtocol_V10.CVoipReceive).GainMax = value;
+			(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMax = value;
 
 			// Revert back to no group
 			Reference.GroupName = string.Empty;
@@ -594,7 +594,7 @@ namespace PropertyChannels.ViewModel
 		{
 			get
 			{
-				return (Reference as RmrProtocol_V10.CVoipReceive).InputMeter.Level;
+				return (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).InputMeter.Level;
 			}
 		}
 
@@ -602,7 +602,7 @@ namespace PropertyChannels.ViewModel
 		{
 			get
 			{
-                return (EAudioPresenceValue)(Reference as RmrProtocol_V10.CVoipReceive).AudioPresence.PresenceValue;
+                return (EAudioPresenceValue)(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).AudioPresence.PresenceValue;
 			}
 		}
 
@@ -642,9 +642,9 @@ namespace PropertyChannels.ViewModel
 				{
 					Reference.GroupID = GroupID;
 					Reference.GroupName = ChannelName;
-					(Reference as RmrProtocol_V10.CVoipReceive).Gain = (Reference as RmrProtocol_V10.CVoipReceive).Gain;
-					(Reference as RmrProtocol_V10.CVoipReceive).GainMax = (Reference as RmrProtocol_V10.CVoipReceive).GainMax;
-					(Reference as RmrProtocol_V10.CVoipReceive).GainMin = (Reference as RmrProtocol_V10.CVoipReceive).GainMin;
+					(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Gain = (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Gain;
+					(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMax = (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMax;
+					(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMin = (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMin;
 					Reference.GroupName = string.Empty;
 					Reference.GroupID = 0;
 				}
@@ -653,9 +653,9 @@ namespace PropertyChannels.ViewModel
 			{
 				foreach (CVoipReceive channel in _channels.Select(p => p.GetRoomRObject()))
 				{
-					channel.Gain = (Reference as RmrProtocol_V10.CVoipReceive).Gain;
-					channel.GainMax = (Reference as RmrProtocol_V10.CVoipReceive).GainMax;
-					channel.GainMin = (Reference as RmrProtocol_V10.CVoipReceive).GainMin;
+					channel.Gain = (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Gain;
+					channel.GainMax = (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMax;
+					channel.GainMin = (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMin;
 				}
 			}
 
@@ -701,8 +701,8 @@ namespace PropertyChannels.ViewModel
 					Reference.GroupName = ChannelName;
 
 					// Set the left to the right - automatically propagates
-					(Reference as RmrProtocol_V10.CVoipReceive).Mute =
-						(Reference as RmrProtocol_V10.CVoipReceive).Mute;
+					(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Mute =
+						(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Mute;
 
 					Reference.GroupName = string.Empty;
 					Reference.GroupID = 0;
@@ -712,7 +712,7 @@ namespace PropertyChannels.ViewModel
 			{
 				foreach (CVoipReceive channel in _channels.Select(p => p.GetRoomRObject()))
 				{
-					channel.Mute = (Reference as RmrProtocol_V10.CVoipReceive).Mute;
+					channel.Mute = (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Mute;
 				}
 			}
 			
@@ -776,7 +776,7 @@ namespace PropertyChannels.ViewModel
 
 			// The last three characters of the channel name are dropped before it is passed as
 			// -EPL. This throws if the name is shorter than three characters.
-			string channelName = (Reference as RmrProtocol_V10.CVoipReceive).ChannelName.Substring(0, (Reference as RmrProtocol_V10.CVoipReceive).ChannelName.Length - 3); ;
+			string channelName = (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).ChannelName.Substring(0, (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).ChannelName.Length - 3); ;
 			string commandLine = string.Format("-PT VoIP -Telnet {0} -EPL {1} -Username {2} -Password {3}", QuoteArgument(IPAddress), QuoteArgument(channelName), QuoteArgument(stackSettings.UserName), QuoteArgument(stackSettings.Password));
 			CommonMethods.LaunchApplication("CP2_Dialer.exe", commandLine, false);
 		}
