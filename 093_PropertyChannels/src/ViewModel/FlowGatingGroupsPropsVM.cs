@@ -61,7 +61,7 @@ namespace PropertyChannels.ViewModel
             {
                 _physicalRoom.ObjectNameChanged -= PhysicalRoomObjectNameChanged;
                 if (ActiveGatingGroupProps != null && ActiveGatingGroupProps.Count > 0)
-                    ((ModelNotifyChanged) ActiveGatingGroupProps[0]).PropertyChanged -= GatingGroupPropsPropertyChanged;
+                    ((INotifyPropertyChanged) ActiveGatingGroupProps[0]).PropertyChanged -= GatingGroupPropsPropertyChanged;
                 ActiveGatingGroupProps = null;
                 _gatingGroupPropsUC = null;
             }
