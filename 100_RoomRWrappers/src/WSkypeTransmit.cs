@@ -28,6 +28,12 @@ namespace RoomRWrappers
 
         public byte Mute { get { return DsChannel.Mute; } set { DsChannel.Mute = value; } }
 
+        public bool MetersEnable { get { return DsChannel.MetersEnable; } set { DsChannel.MetersEnable = value; } }
+
+        public CAudioPresence AudioPresence { get { return DsChannel.AudioPresence; } }
+
+        public CMeter OutputMeter { get { return DsChannel.OutputMeter; } }
+
         public CVoipTransmit SkypeTransmit()
         {
             return DsChannel;
