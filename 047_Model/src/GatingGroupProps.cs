@@ -90,6 +90,18 @@ namespace Model
             set { _cGatingGroupProps.MaxMics = value; }
         }
 
+        public bool DuckerEnable
+        {
+            get { return _cGatingGroupProps.DuckerChairmanEnable != 0; }
+            set { _cGatingGroupProps.DuckerChairmanEnable = (byte)(value ? 1 : 0); }
+        }
+
+        public decimal DuckerAttenuation
+        {
+            get { return _cGatingGroupProps.DuckerAttenuation; }
+            set { _cGatingGroupProps.DuckerAttenuation = value; }
+        }
+
         public CLocationID LocationID
         {
             get { return _cGatingGroupProps.LocationID; }

@@ -10,6 +10,37 @@ namespace RmrProtocol_V10
         IList<CFilter> Filters { get; }
     }
 
+    public partial class CBasicMicrophone : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
+    public partial class CBeamFormingMicrophone : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
+    public partial class CCT2BeamFormingMicrophone : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
+    public partial class CCT2SpeakerOutput : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
+    public partial class CCTBeamFormingMicrophone : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
+    public partial class CCTDBeamFormingMicrophone : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
+    public partial class CCTHBeamFormingMicrophone : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
+    public partial class CCTHSpeakerOutput : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
+    public partial class CCTSpeakerOutput : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
+    public partial class CDialog360Microphone : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
+    public partial class CDialog360SpeakerOutput : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
+    public partial class CHuddleMicrophone : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
+    public partial class CHuddleProcBlock : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
+    public partial class CInput : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
+    public partial class CMicrophone : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
+    public partial class COutput : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
+    public partial class COutputGR : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
+    public partial class CProcBlock : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
+    public partial class CSpeakerOutput : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
+    public partial class CStandardMicrophone : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
+
+    public partial class CFilter
+    {
+        /// <summary>
+        /// Whether the other filter holds the same settings; where the two filters sit is not
+        /// compared, so filters of different channels can be equal.
+        /// </summary>
+        public bool FilterEquals(CFilter other)
+        {
+            return other != null && Equals(new CFilter(other) { LocationID = LocationID });
+        }
     public partial class CBasicMicrophone : IHaveRFilters
     {
         public IList<CFilter> Filters { get { return Filter; } }
@@ -28,17 +59,5 @@ namespace RmrProtocol_V10
     public partial class CStandardMicrophone : IHaveRFilters
     {
         public IList<CFilter> Filters { get { return Filter; } }
-    }
-
-    public partial class CFilter
-    {
-        /// <summary>
-        /// Whether the other filter holds the same settings; where the two filters sit is not
-        /// compared, so filters of different channels can be equal.
-        /// </summary>
-        public bool FilterEquals(CFilter other)
-        {
-            return other != null && Equals(new CFilter(other) { LocationID = LocationID });
-        }
     }
 }

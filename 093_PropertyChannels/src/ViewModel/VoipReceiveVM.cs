@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Controls;
@@ -6,15 +7,15 @@ using System.ComponentModel;
 using System.Collections.Specialized;
 
 using C1_WPFControlsLibrary;
+using ControlsCommon = C1_WPFControlsLibrary.ControlsCommon;
 
 using Common;
+using Common.Interfaces;
 using Common.Helpers;
 
 using Model;
 using Model.Interfaces;
-using Model.CommandConsumers;
 
-using Templates.Managers;
 
 using RmrProtocol_V10;
 
@@ -65,7 +66,7 @@ namespace PropertyChannels.ViewModel
 			IPropertyBase propertyBase,
 			IWPropertyChannel reference,
 			EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner,
-			EEditMode editMode = EEditMode.None,
+			EEditMode editMode = EEditMode.Normal,
 			bool canEditRuntime = false
 			)
 			: base(propertyBase, reference, editMode, canEditRuntime)
@@ -82,7 +83,7 @@ namespace PropertyChannels.ViewModel
 			IPropertyBase propertyBase,
 			IWPropertyChannel reference,
 			EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner,
-			EEditMode editMode = EEditMode.None,
+			EEditMode editMode = EEditMode.Normal,
 			bool canEditRuntime = false,
 			bool allowExpandingGroups = false
 			)
@@ -125,8 +126,8 @@ namespace PropertyChannels.ViewModel
 			// meters are not left streaming.
 			if (AreMetersAvailable)
 			{
-				(Reference as RmrProtocol_V10.CVoipReceive).MetersEnable = true;
-				(Reference as RmrProtocol_V10.CVoipReceive).AudioPresence.Enable = true;
+				(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).MetersEnable = true;
+				(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).AudioPresence.Enable = true;
 			}
 		}
 
@@ -138,8 +139,8 @@ namespace PropertyChannels.ViewModel
 		{
 			if (AreMetersAvailable)
 			{
-				(Reference as RmrProtocol_V10.CVoipReceive).MetersEnable = false;
-				(Reference as RmrProtocol_V10.CVoipReceive).AudioPresence.Enable = false;
+				(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).MetersEnable = false;
+				(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).AudioPresence.Enable = false;
 			}
 
 			// Stop monitoring changes in the Group Control
@@ -159,8 +160,8 @@ namespace PropertyChannels.ViewModel
 		{
 			if (AreMetersAvailable)
 			{
-				(Reference as RmrProtocol_V10.CVoipReceive).MetersEnable = false;
-				(Reference as RmrProtocol_V10.CVoipReceive).AudioPresence.Enable = false;
+				(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).MetersEnable = false;
+				(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).AudioPresence.Enable = false;
 			}
 		}
 
@@ -168,8 +169,8 @@ namespace PropertyChannels.ViewModel
 		{
 			if (AreMetersAvailable)
 			{
-				(Reference as RmrProtocol_V10.CVoipReceive).MetersEnable = true;
-				(Reference as RmrProtocol_V10.CVoipReceive).AudioPresence.Enable = true;
+				(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).MetersEnable = true;
+				(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).AudioPresence.Enable = true;
 			}
 		}
 
@@ -181,7 +182,7 @@ namespace PropertyChannels.ViewModel
 		{
 			if (e.NewItems != null)
 			{
-				foreach (CVoipReceive channel in e.NewItems)
+				foreach (CVoipReceive channel in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
 				{
 					channel.PropertyChanged += channel_PropertyChanged;
 				}
@@ -189,7 +190,7 @@ namespace PropertyChannels.ViewModel
 
 			if (e.OldItems != null)
 			{
-				foreach (CVoipReceive channel in e.OldItems)
+				foreach (CVoipReceive channel in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
 				{
 					channel.PropertyChanged -= channel_PropertyChanged;
 				}
@@ -273,7 +274,7 @@ namespace PropertyChannels.ViewModel
 				if (!_remoteChange)
 				{
 					if (_propertyType == EPropertyType.Group
-						&& EditMode != EEditMode.None)
+						&& EditMode != EEditMode.Normal)
 					{
 						SetGroupMute(value);
 					}
@@ -300,7 +301,7 @@ namespace PropertyChannels.ViewModel
 				bool isFirst = true;
 				byte origMute = 0;
 
-				foreach (CVoipReceive channel in _channels)
+				foreach (CVoipReceive channel in _channels.Select(p => p.GetRoomRObject()))
 				{
 					if (isFirst)
 					{
@@ -320,14 +321,14 @@ namespace PropertyChannels.ViewModel
 
 		private ControlsCommon.EActiveState ReferenceMute()
 		{
-			return Helpers.Common.ByteToIsCheckedState((Reference as RmrProtocol_V10.CVoipReceive).Mute);
+			return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Mute);
 		}
 
 		private void SetCommonMute(ControlsCommon.EActiveState value)
 		{
 			byte Mute = Helpers.Common.ActiveStateToByte(value);
 
-			foreach (CVoipReceive channel in _channels)
+			foreach (CVoipReceive channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				channel.Mute = Mute;
 			}
@@ -335,7 +336,7 @@ namespace PropertyChannels.ViewModel
 
 		private void SetReferenceMute(ControlsCommon.EActiveState value)
 		{
-			(Reference as RmrProtocol_V10.CVoipReceive).Mute = Helpers.Common.ActiveStateToByte(value);
+			(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Mute = Helpers.Common.ActiveStateToByte(value);
 		}
 
 		/// <summary>
@@ -350,7 +351,7 @@ namespace PropertyChannels.ViewModel
 			Reference.GroupName = this.ChannelName;
 			Reference.GroupID = GroupID;
 
-			(Reference as RmrProtocol_V10.CVoipReceive).Mute = Helpers.Common.ActiveStateToByte(value);
+			(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Mute = Helpers.Common.ActiveStateToByte(value);
 
 			// Revert back to no group
 			Reference.GroupName = string.Empty;
@@ -365,7 +366,7 @@ namespace PropertyChannels.ViewModel
 				if (!_remoteChange)
 				{
 					if (_propertyType == EPropertyType.Group
-						&& EditMode != EEditMode.None)
+						&& EditMode != EEditMode.Normal)
 					{
 						SetGroupGain(value);
 					}
@@ -383,12 +384,12 @@ namespace PropertyChannels.ViewModel
 
 		private decimal ReferenceGain()
 		{
-			return (Reference as RmrProtocol_V10.CVoipReceive).Gain;
+			return (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Gain;
 		}
 
 		private void SetCommonGain(decimal value)
 		{
-			foreach (CVoipReceive channel in _channels)
+			foreach (CVoipReceive channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				channel.Gain = value;
 			}
@@ -396,7 +397,7 @@ namespace PropertyChannels.ViewModel
 
 		private void SetReferenceGain(decimal value)
 		{
-			(Reference as RmrProtocol_V10.CVoipReceive).Gain = value;
+			(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Gain = value;
 		}
 
 		private void SetGroupGain(decimal value)
@@ -404,7 +405,7 @@ namespace PropertyChannels.ViewModel
 			Reference.GroupID = GroupID;
 			Reference.GroupName = this.ChannelName;
 
-			(Reference as RmrProtocol_V10.CVoipReceive).Gain = value;
+			(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Gain = value;
 
 			// Revert back to no group
 			Reference.GroupName = string.Empty;
@@ -446,7 +447,7 @@ namespace PropertyChannels.ViewModel
 			Decimal origGainMin = (Decimal)0.0;
 			Decimal origGainMax = (Decimal)0.0;
 
-			foreach (CVoipReceive channel in _channels)
+			foreach (CVoipReceive channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				if (isFirst)
 				{
@@ -476,7 +477,7 @@ namespace PropertyChannels.ViewModel
 				if (!_remoteChange)
 				{
 					if (_propertyType == EPropertyType.Group
-						&& EditMode != EEditMode.None)
+						&& EditMode != EEditMode.Normal)
 					{
 						SetGroupGainMin(value);
 					}
@@ -494,12 +495,12 @@ namespace PropertyChannels.ViewModel
 
 		private decimal ReferenceGainMin()
 		{
-			return (Reference as RmrProtocol_V10.CVoipReceive).GainMin;
+			return (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMin;
 		}
 
 		private void SetCommonGainMin(decimal value)
 		{
-			foreach (CVoipReceive channel in _channels)
+			foreach (CVoipReceive channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				channel.GainMin = value;
 			}
@@ -507,7 +508,7 @@ namespace PropertyChannels.ViewModel
 
 		private void SetReferenceGainMin(decimal value)
 		{
-			(Reference as RmrProtocol_V10.CVoipReceive).GainMin = value;
+			(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMin = value;
 		}
 
 		private void SetGroupGainMin(decimal value)
@@ -515,7 +516,7 @@ namespace PropertyChannels.ViewModel
 			Reference.GroupID = GroupID;
 			Reference.GroupName = this.ChannelName;
 
-			(Reference as RmrProtocol_V10.CVoipReceive).GainMin = value;
+			(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMin = value;
 
 			// Revert back to no group
 			Reference.GroupName = string.Empty;
@@ -530,7 +531,7 @@ namespace PropertyChannels.ViewModel
 				if (!_remoteChange)
 				{
 					if (_propertyType == EPropertyType.Group
-						&& EditMode != EEditMode.None)
+						&& EditMode != EEditMode.Normal)
 					{
 						SetGroupGainMax(value);
 					}
@@ -548,12 +549,12 @@ namespace PropertyChannels.ViewModel
 
 		private decimal ReferenceGainMax()
 		{
-			return (Reference as RmrProtocol_V10.CVoipReceive).GainMax;
+			return (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMax;
 		}
 
 		private void SetCommonGainMax(decimal value)
 		{
-			foreach (CVoipReceive channel in _channels)
+			foreach (CVoipReceive channel in _channels.Select(p => p.GetRoomRObject()))
 			{
 				channel.GainMax = value;
 			}
@@ -561,7 +562,7 @@ namespace PropertyChannels.ViewModel
 
 		private void SetReferenceGainMax(decimal value)
 		{
-			(Reference as RmrProtocol_V10.CVoipReceive).GainMax = value;
+			(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMax = value;
 		}
 
 		private void SetGroupGainMax(decimal value)
@@ -569,7 +570,7 @@ namespace PropertyChannels.ViewModel
 			Reference.GroupID = GroupID;
 			Reference.GroupName = this.ChannelName;
 
-			(Reference as RmrProtocol_V10.CVoipReceive).GainMax = value;
+			(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMax = value;
 
 			// Revert back to no group
 			Reference.GroupName = string.Empty;
@@ -593,7 +594,7 @@ namespace PropertyChannels.ViewModel
 		{
 			get
 			{
-				return (Reference as RmrProtocol_V10.CVoipReceive).InputMeter.Level;
+				return (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).InputMeter.Level;
 			}
 		}
 
@@ -601,7 +602,7 @@ namespace PropertyChannels.ViewModel
 		{
 			get
 			{
-                return (EAudioPresenceValue)(Reference as RmrProtocol_V10.CVoipReceive).AudioPresence.PresenceValue;
+                return (EAudioPresenceValue)(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).AudioPresence.PresenceValue;
 			}
 		}
 
@@ -611,7 +612,7 @@ namespace PropertyChannels.ViewModel
 		/// </summary>
 		public bool IsDevicePropertiesVisible
 		{
-			get { return EditMode != EEditMode.Config && _propertyType != EPropertyType.Template; }
+			get { return EditMode != EEditMode.MacroRecord && _propertyType != EPropertyType.Template; }
 		}
 
 		public System.Windows.Input.ICommand ApplyRefGainCommand
@@ -635,26 +636,26 @@ namespace PropertyChannels.ViewModel
 			UIServices.SetBusyState();
 
 			if (_propertyType == EPropertyType.Group
-				&& EditMode != EEditMode.None)
+				&& EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
 					Reference.GroupID = GroupID;
 					Reference.GroupName = ChannelName;
-					(Reference as RmrProtocol_V10.CVoipReceive).Gain = (Reference as RmrProtocol_V10.CVoipReceive).Gain;
-					(Reference as RmrProtocol_V10.CVoipReceive).GainMax = (Reference as RmrProtocol_V10.CVoipReceive).GainMax;
-					(Reference as RmrProtocol_V10.CVoipReceive).GainMin = (Reference as RmrProtocol_V10.CVoipReceive).GainMin;
+					(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Gain = (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Gain;
+					(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMax = (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMax;
+					(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMin = (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMin;
 					Reference.GroupName = string.Empty;
 					Reference.GroupID = 0;
 				}
 			}
 			else
 			{
-				foreach (CVoipReceive channel in _channels)
+				foreach (CVoipReceive channel in _channels.Select(p => p.GetRoomRObject()))
 				{
-					channel.Gain = (Reference as RmrProtocol_V10.CVoipReceive).Gain;
-					channel.GainMax = (Reference as RmrProtocol_V10.CVoipReceive).GainMax;
-					channel.GainMin = (Reference as RmrProtocol_V10.CVoipReceive).GainMin;
+					channel.Gain = (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Gain;
+					channel.GainMax = (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMax;
+					channel.GainMin = (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).GainMin;
 				}
 			}
 
@@ -692,7 +693,7 @@ namespace PropertyChannels.ViewModel
 			UIServices.SetBusyState();
 
 			if (_propertyType == EPropertyType.Group
-				&& EditMode != EEditMode.None)
+				&& EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
@@ -700,8 +701,8 @@ namespace PropertyChannels.ViewModel
 					Reference.GroupName = ChannelName;
 
 					// Set the left to the right - automatically propagates
-					(Reference as RmrProtocol_V10.CVoipReceive).Mute =
-						(Reference as RmrProtocol_V10.CVoipReceive).Mute;
+					(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Mute =
+						(Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Mute;
 
 					Reference.GroupName = string.Empty;
 					Reference.GroupID = 0;
@@ -709,9 +710,9 @@ namespace PropertyChannels.ViewModel
 			}
 			else
 			{
-				foreach (CVoipReceive channel in _channels)
+				foreach (CVoipReceive channel in _channels.Select(p => p.GetRoomRObject()))
 				{
-					channel.Mute = (Reference as RmrProtocol_V10.CVoipReceive).Mute;
+					channel.Mute = (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).Mute;
 				}
 			}
 			
@@ -775,7 +776,7 @@ namespace PropertyChannels.ViewModel
 
 			// The last three characters of the channel name are dropped before it is passed as
 			// -EPL. This throws if the name is shorter than three characters.
-			string channelName = (Reference as RmrProtocol_V10.CVoipReceive).ChannelName.Substring(0, (Reference as RmrProtocol_V10.CVoipReceive).ChannelName.Length - 3); ;
+			string channelName = (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).ChannelName.Substring(0, (Reference?.GetRoomRObject() as RmrProtocol_V10.CVoipReceive).ChannelName.Length - 3); ;
 			string commandLine = string.Format("-PT VoIP -Telnet {0} -EPL {1} -Username {2} -Password {3}", QuoteArgument(IPAddress), QuoteArgument(channelName), QuoteArgument(stackSettings.UserName), QuoteArgument(stackSettings.Password));
 			CommonMethods.LaunchApplication("CP2_Dialer.exe", commandLine, false);
 		}
@@ -830,7 +831,7 @@ namespace PropertyChannels.ViewModel
 		{
 			get
 			{
-				return (EditMode == EEditMode.Event);
+				return (EditMode == EEditMode.Runtime);
 			}
 		}
 
@@ -846,7 +847,7 @@ namespace PropertyChannels.ViewModel
 			}
 
 			// Get Reference as a CVoipReceive for casting below
-			CVoipReceive vr = Reference as CVoipReceive;
+			CVoipReceive vr = Reference?.GetRoomRObject() as CVoipReceive;
 
 			// Search for the logical component who matches the voip receive channel
 
@@ -871,12 +872,12 @@ namespace PropertyChannels.ViewModel
 			}
 
 			// pass the edit mode on to the device
-			devProps.EditMode = EditMode;
+			devProps.EditMode = (RmrProtocol_V10.EEditMode)EditMode;
 
 			// The phone is chosen by the logical component's connector index. The dialog is
 			// read-only when there is no edit mode.
 			DeviceProps.ViewModel.VoipPhoneOneVM vm = new DeviceProps.ViewModel.VoipPhoneOneVM(
-				devProps.GetPhone((uint)lComponent.DeviceConnectorIndex), Kernel, devProps, this.CommandConsumer(), EditMode == EEditMode.None);
+				devProps.GetPhone((uint)lComponent.DeviceConnectorIndex), Kernel, devProps, this.CommandConsumer(), EditMode == EEditMode.Normal);
 			DeviceProps.View.VoipPhoneOneUC dView = new DeviceProps.View.VoipPhoneOneUC() { DataContext = vm };
 			PropertyDialog winDiag = new PropertyDialog() { Title = Properties.Resources.VoIP_DeviceProperties };
 			winDiag.presenter.Content = dView;
@@ -890,7 +891,7 @@ namespace PropertyChannels.ViewModel
 		private Device GetDevice()
 		{
 			Device device = null;
-			CVoipReceive vr = Reference as CVoipReceive;
+			CVoipReceive vr = Reference?.GetRoomRObject() as CVoipReceive;
 			CLocationID lid = vr.LocationID;
 			if (lid.IDNode.Length >= 1)
 			{
@@ -903,7 +904,7 @@ namespace PropertyChannels.ViewModel
 
 		private ICommandConsumer CommandConsumer()
 		{
-			CVoipReceive vr = Reference as CVoipReceive;
+			CVoipReceive vr = Reference?.GetRoomRObject() as CVoipReceive;
 			if (vr == null)
 				return null;
 
