@@ -221,14 +221,6 @@ namespace RmrProtocol_V10
             set { _LocationID = value; OnPropertyChanged("LocationID"); }
         }
 
-        /// <summary>
-        /// The group a panel writes one value for: set on the reference before the write and
-        /// cleared after it, so the edit goes out tagged with the group. Not part of the payload.
-        /// </summary>
-        public UInt32 GroupID { get; set; }
-
-        public String GroupName { get; set; }
-
         #endregion
 
         #region Base Protocol

@@ -41,23 +41,5 @@ namespace RmrProtocol_V10
         {
             return other != null && Equals(new CFilter(other) { LocationID = LocationID });
         }
-    public partial class CBasicMicrophone : IHaveRFilters
-    {
-        public IList<CFilter> Filters { get { return Filter; } }
-    }
-
-    public partial class CHuddleMicrophone : IHaveRFilters
-    {
-        public IList<CFilter> Filters { get { return Filter; } }
-    }
-
-    public partial class CMicrophone : IHaveRFilters
-    {
-        public IList<CFilter> Filters { get { return Filter; } }
-    }
-
-    public partial class CStandardMicrophone : IHaveRFilters
-    {
-        public IList<CFilter> Filters { get { return Filter; } }
     }
 }
