@@ -34,7 +34,7 @@ namespace PropertyChannels.Helpers
         /// <summary>
         /// A protocol flag as a check box's state; the panels read it as bool?.
         /// </summary>
-        public static bool? ByteToBool(byte value)
+        public static bool? ByteToBool(this byte value)
         {
             return value != 0;
         }
@@ -42,7 +42,7 @@ namespace PropertyChannels.Helpers
         /// <summary>
         /// A check box's state as the protocol's flag: 1 when checked, else 0.
         /// </summary>
-        public static byte BoolToByte(bool? value)
+        public static byte BoolToByte(this bool? value)
         {
             return (byte)(value == true ? 1 : 0);
         }
