@@ -21,7 +21,7 @@ namespace PropertyChannels.Helpers
          vm = item as OutputReferenceVM;
          if (vm != null)
          {
-            if (vm.OutputRefType == RmrProtocol_V10.EOutputRefType.Custom)
+            if (vm.OutputRefType == global::Common.Utahsystem.OutputRefType.OutputRefType_Custom)
             {
                if(vm.IsReadOnly ==true)
                {
