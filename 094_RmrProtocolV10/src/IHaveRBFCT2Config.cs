@@ -8,7 +8,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public interface IHaveRBFCT2Config
     {
-        UInt32 LastBeamOn { get; set; }
+        Boolean LastBeamOn { get; set; }
         Byte MaxActiveBeams { get; set; }
         Byte MuteBrightness { get; set; }
         Byte MuteColor { get; set; }

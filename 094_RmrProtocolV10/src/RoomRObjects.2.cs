@@ -133,7 +133,7 @@ namespace RmrProtocol_V10
             Child<CGate>("Gate");
             Property<Byte>("HDEchoCancelEnable", 0x0003000B, 0);
             Property<Decimal>("HoldTime", 0x0003001A, 0m);
-            Property<UInt32>("LastBeamOn", 0x0003001B, 0u);
+            Property<Boolean>("LastBeamOn", 0x0003001B, false);
             Property<Byte>("MaxActiveBeams", 0x0003001C, 0);
             // 093_PropertyChannels: the units the beam panels show lengths in (EMeasurementUnits)
             Property<Byte>("MeasurementUnits", 0x00093001, 0);
@@ -257,9 +257,9 @@ namespace RmrProtocol_V10
             set { Set("HoldTime", value); }
         }
 
-        public UInt32 LastBeamOn
+        public Boolean LastBeamOn
         {
-            get { return Get<UInt32>("LastBeamOn"); }
+            get { return Get<Boolean>("LastBeamOn"); }
             set { Set("LastBeamOn", value); }
         }
 
@@ -275,6 +275,21 @@ namespace RmrProtocol_V10
         public const Byte MaxActiveBeams_Min = 1;
 
         public const Byte MaxActiveBeams_Max = 8;
+
+        public const Byte MaxActiveBeams_Default = 8;
+
+        public const Boolean LastBeamOn_Default = true;
+
+        /// <summary>
+        /// The hold time's range, step and default in seconds; the project's own choice.
+        /// </summary>
+        public const Double HoldTime_Min = 0.1;
+
+        public const Double HoldTime_Max = 3.0;
+
+        public const Double HoldTime_Increment = 0.1;
+
+        public const Double HoldTime_Default = 0.5;
 
         public Byte MeasurementUnits
         {
@@ -1596,6 +1611,25 @@ namespace RmrProtocol_V10
             get { return Get<Byte>("Enable"); }
             set { Set("Enable", value); }
         }
+
+        public static UInt32 Attenuation_PropertyID
+        {
+            get { return 0x00030042; }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x00030030; }
+        }
+
+        /// <summary>
+        /// The attenuation's range and step in dB; the project's own choice.
+        /// </summary>
+        public const Decimal Attenuation_Min = -100m;
+
+        public const Decimal Attenuation_Max = 0m;
+
+        public const Decimal Attenuation_Increment = 0.5m;
     }
 
     /// <summary>

@@ -147,15 +147,15 @@ namespace PropertyChannels.ViewModel
                     // interface, the last matching title wins.
                     if (_propertyBase is IPropertyGroup)
                     {
-                        propertyDialog.Title = String.Format("{0} {1} ({2})", PropertyChannels.Properties.Resources.BeamformerZonesDlgTitle, (_propertyBase as IPropertyGroup).GroupName, Reference.ChannelName);
+                        propertyDialog.Title = String.Format("{0} {1} ({2})", PropertyChannels.Properties.Resources.BeamformerZonesDlgTitle, (_propertyBase as IPropertyGroup).GroupName, Reference.Name);
                     }
                     if (_propertyBase is IPropertyAdHocGroup)
                     {
-                        propertyDialog.Title = String.Format("{0} {1} ({2})", PropertyChannels.Properties.Resources.BeamformerZonesDlgTitle, Common.Properties.Resources.CombinedChannelLabel, Reference.ChannelName);
+                        propertyDialog.Title = String.Format("{0} {1} ({2})", PropertyChannels.Properties.Resources.BeamformerZonesDlgTitle, Common.Properties.Resources.CombinedChannelLabel, Reference.Name);
                     }
                     if (_propertyBase is IPropertyChannel)
                     {
-                        propertyDialog.Title = String.Format("{0} {1}", PropertyChannels.Properties.Resources.BeamformerZonesDlgTitle, Reference.ChannelName);
+                        propertyDialog.Title = String.Format("{0} {1}", PropertyChannels.Properties.Resources.BeamformerZonesDlgTitle, Reference.Name);
                     }
 
 

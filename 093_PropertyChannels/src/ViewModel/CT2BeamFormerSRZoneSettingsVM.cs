@@ -86,10 +86,10 @@ namespace PropertyChannels.ViewModel
                     // Only the sound-reinforcement components whose PlinkDeviceID matches this
                     // microphone's device are kept, ordered by ID so that zone slot 1 to 4 stays
                     // stable.
-                    LogicalComponent l = DevSettingsVM.Room.GetLogicalComponent(DevSettingsVM.Reference.ModelID);
+                    LogicalComponent l = DevSettingsVM.Room.GetLogicalComponent(DevSettingsVM.Reference.ID);
                     CCT2DeviceProps devProps = (CCT2DeviceProps)DevSettingsVM.Kernel.GetPLinkDevice(l.PlinkDeviceID);
                     srZones = DevSettingsVM.Room.GetAllLogicalComponents(
-                             Common.Selterel.ELogicalComponentType.CT2SoundReinforcement)
+                             Common.Utahsystem.ELogicalComponentType.CT2SoundReinforcement)
                             .Where(x => x.PlinkDeviceID == devProps.ModelID)
                             .OrderBy(x => x.ID)
                             .Select(x => new SRZoneVM(DevSettingsVM, DevSettingsVM.Config.GetPropertyObject(x.ID) as CVoiceLift)).ToList();

@@ -983,7 +983,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != RmrProtocol_V10.EEditMode.Normal)
+                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupAgcAlcMode(value);
                     }
@@ -1189,7 +1189,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != RmrProtocol_V10.EEditMode.Normal)
+                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupCustomBeam(value);
                     }
@@ -1271,7 +1271,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != RmrProtocol_V10.EEditMode.Normal)
+                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupAllocatedCustomBeams(value);
                     }
@@ -1350,7 +1350,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != RmrProtocol_V10.EEditMode.Normal)
+                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupEnabledCustomBeams(value);
                     }

@@ -162,7 +162,7 @@ namespace PropertyChannels.ViewModel
                 IHaveRBFZones channelRBFZones = (IHaveRBFZones)channel.GetRoomRObject();
                 foreach (var zone in channelRBFZones.BFZones)
                 {
-                    log.Debug(string.Format("[CT2BeamformerDevSettingsVM] {0} BFZone({1}).Enable: {2}", channel.ChannelName, zone.ID + 1, zone.Enable));
+                    log.Debug(string.Format("[CT2BeamformerDevSettingsVM] {0} BFZone({1}).Enable: {2}", channel.Name, zone.ID + 1, zone.Enable));
                 }
             }
 
@@ -204,13 +204,13 @@ namespace PropertyChannels.ViewModel
                 IWPropertyChannel speaker2 = Config.GetPropertyObject(speaker2_LocationID);
                 if (speaker2 != null)
                 {
-                    Speaker2Name = speaker2.ChannelName;
+                    Speaker2Name = speaker2.Name;
                 }
 
                 IWPropertyChannel speaker4 = Config.GetPropertyObject(speaker4_LocationID);
                 if (speaker4 != null)
                 {
-                    Speaker4Name = speaker4.ChannelName;
+                    Speaker4Name = speaker4.Name;
                 }
             }
 
@@ -272,17 +272,17 @@ namespace PropertyChannels.ViewModel
 
                     if (_propertyBase is IPropertyGroup)
                     {
-                        propDialog.Title = string.Format("{0} {1} ({2})", PropertyChannels.Properties.Resources.BeamformerZonesDlgTitle, (_propertyBase as IPropertyGroup).GroupName, Reference.ChannelName);
+                        propDialog.Title = string.Format("{0} {1} ({2})", PropertyChannels.Properties.Resources.BeamformerZonesDlgTitle, (_propertyBase as IPropertyGroup).GroupName, Reference.Name);
                     }
 
                     if (_propertyBase is IPropertyAdHocGroup)
                     {
-                        propDialog.Title = string.Format("{0} {1} ({2})", PropertyChannels.Properties.Resources.BeamformerZonesDlgTitle, Common.Properties.Resources.CombinedChannelLabel, Reference.ChannelName);
+                        propDialog.Title = string.Format("{0} {1} ({2})", PropertyChannels.Properties.Resources.BeamformerZonesDlgTitle, Common.Properties.Resources.CombinedChannelLabel, Reference.Name);
                     }
 
                     if (_propertyBase is IPropertyChannel)
                     {
-                        propDialog.Title = $"{PropertyChannels.Properties.Resources.BeamformerZonesDlgTitle} {Reference.ChannelName}";
+                        propDialog.Title = $"{PropertyChannels.Properties.Resources.BeamformerZonesDlgTitle} {Reference.Name}";
                     }
 
                     // Opening from a submix goes straight to tab index 3, one of the beam tabs
@@ -329,7 +329,7 @@ namespace PropertyChannels.ViewModel
 
                 Device device = Kernel.GetDevice(logicalComponent.IDofDevice);
                 _CP2DeviceName = device.Name;
-                _BMA360DeviceName = Reference.ChannelName;
+                _BMA360DeviceName = Reference.Name;
             }
             else
             {
@@ -4997,7 +4997,7 @@ namespace PropertyChannels.ViewModel
         {
             if (_propertyType != EPropertyType.Template)
             {
-                LogicalComponent me = Room.GetLogicalComponent(Reference.ModelID);
+                LogicalComponent me = Room.GetLogicalComponent(Reference.ID);
                 var deviceProps = Kernel.GetPLinkDevice(me.PlinkDeviceID) as CCT2DeviceProps;
                 return Room.GetAllLogicalComponents(ELogicalComponentType.RoommixerVoiceLift)
                 .Where(x => x.PlinkDeviceID == deviceProps.ModelID).Any();

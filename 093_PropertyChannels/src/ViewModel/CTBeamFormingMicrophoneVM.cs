@@ -1121,9 +1121,9 @@ namespace PropertyChannels.ViewModel
             {
                 switch ((EAudioPresenceValue)(Reference?.GetRoomRObject() as CCTBeamFormingMicrophone).GatePresence.PresenceValue)
                 {
-                    case EAudioPresenceValue.EForceOff: // = 0,
+                    case EAudioPresenceValue.ENone: // = 0,
                         return EActiveState.Off;
-                    case EAudioPresenceValue.ENoSignal: // = 1,
+                    case EAudioPresenceValue.EPresent: // = 1,
                         return EActiveState.On;
                     default:
                         return EActiveState.Off;

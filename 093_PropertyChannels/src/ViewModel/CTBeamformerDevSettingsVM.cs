@@ -68,7 +68,7 @@ namespace PropertyChannels.ViewModel
                     var propertyDialog = new PropertyDialog();
                     propertyDialog.presenter.Content = _vChannel;
                     _vChannel.IsAdorner = false;
-                    propertyDialog.Title = Reference.ChannelName;
+                    propertyDialog.Title = Reference.Name;
                     propertyDialog.ShowDialog();
                     break;
             }

@@ -1134,10 +1134,10 @@ namespace PropertyChannels.ViewModel
                 // Presence lights the gate indicator.
                 switch ((EAudioPresenceValue)(Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).GatePresence.PresenceValue)
                 {
-                    case EAudioPresenceValue.None:
+                    case EAudioPresenceValue.ENone:
                         return EActiveState.Off;
 
-                    case EAudioPresenceValue.Presence:
+                    case EAudioPresenceValue.EPresent:
                         return EActiveState.On;
                 }
                 return EActiveState.Off;

@@ -119,7 +119,7 @@ namespace PropertyChannels.ViewModel
         {
             bool isValid = true;
             List<string> allNames = new List<string>();
-            Regex regex = new Regex(new SelterelRegex().GENERIC_NAME_REGEX);
+            Regex regex = new Regex(new UtahsystemRegex().GENERIC_NAME_REGEX);
             if(!regex.IsMatch(value))
             {
                 AddError(nameof(EditName), Common.Properties.Resources.NameValInvalidChars, false);

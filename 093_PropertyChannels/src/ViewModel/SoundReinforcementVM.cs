@@ -1058,11 +1058,11 @@ namespace PropertyChannels.ViewModel
             // Walks from the reference channel to its logical component, then to the device, then
             // to that device's beamforming microphone channel. It then edits that channel in the
             // current EditMode.
-            LogicalComponent lc = Subroom.GetLogicalComponent(Reference.ModelID);
+            LogicalComponent lc = Subroom.GetLogicalComponent(Reference.ID);
             CCT2DeviceProps Device = (CCT2DeviceProps)Kernel.GetPLinkDevice(lc.PlinkDeviceID);
             IWPropertyChannel BeamformingMicChannel = Config.GetPropertyObject(Device.CT2BeamFormingMicrophone.LocationID);
             BeamformingMicChannel.EditMode = EditMode;
-            ViewModel.PropertyListChannelVM BeamformingMicVM = new ViewModel.PropertyListChannelVM(PhysicalRoom, Config, BeamformingMicChannel.ModelID, ERoutableType.CT2DevBeamformingMicAudioChannel);
+            ViewModel.PropertyListChannelVM BeamformingMicVM = new ViewModel.PropertyListChannelVM(PhysicalRoom, Config, BeamformingMicChannel.ID, ERoutableType.CT2DevBeamformingMicAudioChannel);
             Control refElem = e as Control;
             // Create Beamformer Device dialog/adorner
             CT2BeamformerDevSettingsVM devVM = new ViewModel.CT2BeamformerDevSettingsVM(CommMgr, Kernel, PhysicalRoom, Subroom, Config, BeamformingMicVM, BeamformingMicChannel, IsAutoApply, 
