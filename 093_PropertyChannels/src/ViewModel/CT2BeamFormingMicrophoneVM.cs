@@ -887,7 +887,7 @@ namespace PropertyChannels.ViewModel
                 foreach (CFilter filter in (Reference?.GetRoomRObject() as IHaveRFilters).Filters)
                 {
                     // A filter set to off counts as inactive even when its enable byte is true.
-                    if (filter.FilterType != (byte)EFilterType.FilterOff && filter.Enable == (byte)RmrProtocol_V10.EBoolean.True )
+                    if (filter.FilterType != (byte)RoomRWrappers.Enumerations.EFilterType.None && filter.Enable == (byte)RoomRWrappers.Enumerations.EBoolean.True )
                     {
                         return C1_WPFControlsLibrary.ControlsCommon.EActiveState.On ;
                     }

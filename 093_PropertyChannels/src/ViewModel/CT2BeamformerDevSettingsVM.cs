@@ -4999,7 +4999,7 @@ namespace PropertyChannels.ViewModel
             {
                 LogicalComponent me = Room.GetLogicalComponent(Reference.ID);
                 var deviceProps = Kernel.GetPLinkDevice(me.PlinkDeviceID) as CCT2DeviceProps;
-                return Room.GetAllLogicalComponents(ELogicalComponentType.RoommixerVoiceLift)
+                return Room.GetAllLogicalComponents(ELogicalComponentType.VoiceLift)
                 .Where(x => x.PlinkDeviceID == deviceProps.ModelID).Any();
             }
             return false;

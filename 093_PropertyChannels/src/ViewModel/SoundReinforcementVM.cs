@@ -1062,7 +1062,7 @@ namespace PropertyChannels.ViewModel
             CCT2DeviceProps Device = (CCT2DeviceProps)Kernel.GetPLinkDevice(lc.PlinkDeviceID);
             IWPropertyChannel BeamformingMicChannel = Config.GetPropertyObject(Device.CT2BeamFormingMicrophone.LocationID);
             BeamformingMicChannel.EditMode = EditMode;
-            ViewModel.PropertyListChannelVM BeamformingMicVM = new ViewModel.PropertyListChannelVM(PhysicalRoom, Config, BeamformingMicChannel.ID, ERoutableType.CT2DevBeamformingMicAudioChannel);
+            ViewModel.PropertyListChannelVM BeamformingMicVM = new ViewModel.PropertyListChannelVM(PhysicalRoom, Config, BeamformingMicChannel.ID, ERoutableType.CT2BeamFormingMicrophone);
             Control refElem = e as Control;
             // Create Beamformer Device dialog/adorner
             CT2BeamformerDevSettingsVM devVM = new ViewModel.CT2BeamformerDevSettingsVM(CommMgr, Kernel, PhysicalRoom, Subroom, Config, BeamformingMicVM, BeamformingMicChannel, IsAutoApply, 
