@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace RmrProtocol_V10
 {
     /// <summary>
-    /// A channel that carries its filters, as the property panels read it.
+    /// A channel with a bank of filters; Filters is the channel's Filter array.
     /// </summary>
     public interface IHaveRFilters
     {
@@ -30,4 +30,16 @@ namespace RmrProtocol_V10
     public partial class CProcBlock : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
     public partial class CSpeakerOutput : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
     public partial class CStandardMicrophone : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
+
+    public partial class CFilter
+    {
+        /// <summary>
+        /// Whether the other filter holds the same settings; where the two filters sit is not
+        /// compared, so filters of different channels can be equal.
+        /// </summary>
+        public bool FilterEquals(CFilter other)
+        {
+            return other != null && Equals(new CFilter(other) { LocationID = LocationID });
+        }
+    }
 }

@@ -9,16 +9,17 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using System.Collections.ObjectModel;
 using RmrProtocol_V10;
+using EFeedbackSetupState = RoomRWrappers.Enumerations.EFeedbackSetupState;
+using EGateMode = RoomRWrappers.Enumerations.EGateMode;
 
 using Common;
 using Common.Dialogs;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Model;
 using PropertyChannels.Interfaces;
 using PropertyChannels.Helpers;
 using PropertyChannels.Properties;
 using PropertyChannels.Enumerations;
-using ViewModel;
 using System.Timers;
 using System.Timers;
 
@@ -70,9 +71,9 @@ namespace PropertyChannels.ViewModel
             IPropertyBase propertyBase,
             UIElement adornedElement,
             UIElement adornedLocationElement,
-            RmrProtocol_V10.IWPropertyChannel reference,
+            IWPropertyChannel reference,
             bool isAutoApply,
-            RmrProtocol_V10.EEditMode editMode,
+            EEditMode editMode,
             EExtendedPropertiesLayoutType layoutType = EExtendedPropertiesLayoutType.Adorner)
             : base(propertyBase, reference, isAutoApply, editMode)
         {
@@ -94,11 +95,11 @@ namespace PropertyChannels.ViewModel
             // Only channels that implement IHaveRFeedbackElimination are tracked and subscribed.
             // The Indeterminate properties are computed over this list alone.
             _feedbackElimination = new ObservableCollection<CFeedbackElimination>();
-            foreach (RmrProtocol_V10.IWPropertyChannel ch in _channels)
+            foreach (IWPropertyChannel ch in _channels)
             {
-                if (ch is RmrProtocol_V10.IHaveRFeedbackElimination)
+                if (ch?.GetRoomRObject() is RmrProtocol_V10.IHaveRFeedbackElimination)
                 {
-                    RmrProtocol_V10.IHaveRFeedbackElimination ifbe = ch as RmrProtocol_V10.IHaveRFeedbackElimination;
+                    RmrProtocol_V10.IHaveRFeedbackElimination ifbe = ch?.GetRoomRObject() as RmrProtocol_V10.IHaveRFeedbackElimination;
                     if (ifbe != null)
                     {
                         ifbe.FeedbackElimination.PropertyChanged += new PropertyChangedEventHandler(FeedbackElimination_PropertyChanged);
@@ -107,14 +108,14 @@ namespace PropertyChannels.ViewModel
                 }
             }
 
-            (Reference as RmrProtocol_V10.IHaveRFeedbackElimination).FeedbackElimination.FeedbackSetupComplete = 0;
+            (Reference?.GetRoomRObject() as RmrProtocol_V10.IHaveRFeedbackElimination).FeedbackElimination.FeedbackSetupComplete = 0;
 
             // Only a device connection requests the current notch status and dynamic node count at
             // once and starts polling. Offline editing sends nothing.
-            if (EditMode == EEditMode.EditMode_Device)
+            if (EditMode == EEditMode.Runtime)
             {
-                (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackGetNotchStatus);
-                (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.NumDynamicNodes);
+                (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackGetNotchStatus);
+                (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.NumDynamicNodes);
                
                 // Polls notch status every 60000 ms, that is once a minute. AutoReset stays at its
                 // default of true, so it repeats until Dispose disables it.
@@ -185,7 +186,7 @@ namespace PropertyChannels.ViewModel
                            dlg.Title = string.Format("{0} {1} ({2})",
                                                      Properties.Resources.FeedbackEliminatorDlgTitle,
                                                      (_propertyBase as IPropertyGroup).GroupName,
-                                                     Reference.ChannelName);
+                                                     Reference.Name);
                        }             
 
                        if(_propertyBase is IPropertyAdHocGroup)
@@ -193,14 +194,14 @@ namespace PropertyChannels.ViewModel
                            dlg.Title = string.Format("{0} {1} ({2})",
                                                      Properties.Resources.FeedbackEliminatorDlgTitle,
                                                      Common.Properties.Resources.CombinedChannelLabel,
-                                                     Reference.ChannelName);
+                                                     Reference.Name);
                        }
 
                        if (_propertyBase is IPropertyChannel)
                        {
                            dlg.Title = string.Format("{0} {1}",
                                                      Properties.Resources.FeedbackEliminatorDlgTitle,
-                                                     Reference.ChannelName);
+                                                     Reference.Name);
                        }
 
                        dlg.ShowDialog();
@@ -231,9 +232,9 @@ namespace PropertyChannels.ViewModel
             }
 
             // In device mode a cancel command is sent to the reference's eliminator on close.
-            if(EditMode == EEditMode.EditMode_Device)
+            if(EditMode == EEditMode.Runtime)
             {
-                (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackCancelCom);
+                (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackCancelCom);
             }
         }
         #endregion Constructor
@@ -246,9 +247,9 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void _commandTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
-            if (EditMode == EEditMode.EditMode_Device)
+            if (EditMode == EEditMode.Runtime)
             {
-                (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackGetNotchStatus);
+                (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackGetNotchStatus);
             }
         }
 
@@ -383,7 +384,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (EditMode == RmrProtocol_V10.EEditMode.EditMode_Device);
+                return (EditMode == EEditMode.Runtime);
             }
         }
 
@@ -402,7 +403,7 @@ namespace PropertyChannels.ViewModel
             {
                 // Never returns null, only true when the reference's byte is 1. A mixed state
                 // across channels is reported by FeedbackEnableIndeterminate, not by this value.
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable == 1;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable == 1;
             }
 
             set
@@ -413,7 +414,7 @@ namespace PropertyChannels.ViewModel
                     // the reference. Auto-apply writes to every channel. Otherwise only the
                     // reference is written. The same three-way rule is used by every setter and by
                     // both reset commands.
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupFeedbackEnable(value);
                     }
@@ -439,23 +440,23 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupFeedbackEnable(bool? value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
         }
 
         private void SetReferenceFeedbackEnable(bool? value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
         }
 
         private void SetCommonFeedbackEnable(bool? value)
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
             }
         }
 
@@ -475,14 +476,14 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain;
             }
 
             set
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupFeedbackGain(value);
                     }
@@ -502,23 +503,23 @@ namespace PropertyChannels.ViewModel
 
         private void SetGroupFeedbackGain(decimal value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain = value;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain = value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
         }
 
         private void SetReferenceFeedbackGain(decimal value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain = value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain = value;
         }
 
         private void SetCommonFeedbackGain(decimal value)
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain = value;
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain = value;
             }
         }
 
@@ -535,7 +536,7 @@ namespace PropertyChannels.ViewModel
         {
             get 
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackElimGainLevel;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackElimGainLevel;
             }
         }
 
@@ -552,7 +553,7 @@ namespace PropertyChannels.ViewModel
         {
             get 
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackElimNodes;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackElimNodes;
             }
         }
 
@@ -569,7 +570,7 @@ namespace PropertyChannels.ViewModel
         {
             get 
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FixedNodeCount;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FixedNodeCount;
             }
         }
 
@@ -586,7 +587,7 @@ namespace PropertyChannels.ViewModel
         {
             get 
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.DynamicNodeCount;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.DynamicNodeCount;
             }
         }
 
@@ -603,14 +604,14 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes;
             }
 
             set
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupNumberFixedFeedbackNodes(value);
                     }
@@ -630,23 +631,23 @@ namespace PropertyChannels.ViewModel
 
         private void SetGroupNumberFixedFeedbackNodes(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes = (byte)value;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
         }
 
         private void SetReferenceNumberFixedFeedbackNodes(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes = (byte)value;
         }
 
         private void SetCommonNumberFixedFeedbackNodes(int value)
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes = (byte)value;
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes = (byte)value;
             }
         }
 
@@ -663,14 +664,14 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth;
             }
 
             set
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupFeedbackBandWidth(value);
                     }
@@ -690,23 +691,23 @@ namespace PropertyChannels.ViewModel
 
         private void SetGroupFeedbackBandWidth(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth = (byte)value;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
         }
 
         private void SetReferenceFeedbackBandWidth(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth = (byte)value;
         }
 
         private void SetCommonFeedbackBandWidth(int value)
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth = (byte)value;
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth = (byte)value;
             }
         }
 
@@ -737,14 +738,14 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth;
             }
 
             set
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupFeedbackDepth(value);
                     }
@@ -764,23 +765,23 @@ namespace PropertyChannels.ViewModel
 
         private void SetGroupFeedbackDepth(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth = (byte)value;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
         }
 
         private void SetReferenceFeedbackDepth(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth = (byte)value;
         }
 
         private void SetCommonFeedbackDepth(int value)
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth = (byte)value;
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth = (byte)value;
             }
         }
 
@@ -810,14 +811,14 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode;
             }
 
             set
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupFeedbackMode(value);
                     }
@@ -837,23 +838,23 @@ namespace PropertyChannels.ViewModel
 
         private void SetGroupFeedbackMode(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode = (byte)value;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
         }
 
         private void SetReferenceFeedbackMode(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode = (byte)value;
         }
 
         private void SetCommonFeedbackMode(int value)
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode = (byte)value;
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode = (byte)value;
             }
         }
 
@@ -883,14 +884,14 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable == 1;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable == 1;
             }
 
             set
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupFeedbackRingEnable(value);
                     }
@@ -910,23 +911,23 @@ namespace PropertyChannels.ViewModel
 
         private void SetGroupFeedbackRingEnable(bool? value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
         }
 
         private void SetReferenceFeedbackRingEnable(bool? value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
         }
 
         private void SetCommonFeedbackRingEnable(bool? value)
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
             }
         }
 
@@ -975,11 +976,11 @@ namespace PropertyChannels.ViewModel
                     _feedbackNotchFilters.Clear();
                 }
 
-                foreach (RmrProtocol_V10.CFeedbackNotch fnotch in (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackNotch)
+                foreach (RmrProtocol_V10.CFeedbackNotch fnotch in (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackNotch)
                 {
                     if (fnotch != null)
                     {
-                        if (EditMode == EEditMode.EditMode_Device)
+                        if (EditMode == EEditMode.Runtime)
                         {
                             if(fnotch.Filter.FilterType != EFeedbackFilterType.FilterType_NONE)
                             {
@@ -1007,7 +1008,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return EditMode == EEditMode.EditMode_Device;
+                return EditMode == EEditMode.Runtime;
             }
         }
 
@@ -1018,7 +1019,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return !(FeedbackSetupState == EFeedbackSetupState.IsRunning);
+                return !(FeedbackSetupState == EFeedbackSetupState.Running);
             }
         }
 
@@ -1038,15 +1039,15 @@ namespace PropertyChannels.ViewModel
         private void UpdateFeedbackSetupState()
         {
             // The raw setup-complete value from the device is read as an EFeedbackSetupState.
-            EFeedbackSetupState setupState = (EFeedbackSetupState)(Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackSetupComplete;
+            EFeedbackSetupState setupState = (EFeedbackSetupState)(Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackSetupComplete;
 
             // _setupWasRunning makes the IsRunning transition fire once. Repeated IsRunning
             // notifications open no second progress dialog, and Complete or Cancelled restore
             // gates only if this view model saw the setup start.
-            if (setupState == EFeedbackSetupState.IsRunning && _setupWasRunning == false)
+            if (setupState == EFeedbackSetupState.Running && _setupWasRunning == false)
             {
                 _setupWasRunning = true;
-                FeedbackSetupState = EFeedbackSetupState.IsRunning;
+                FeedbackSetupState = EFeedbackSetupState.Running;
                 ProgressDialogSettings progSettings = new ProgressDialogSettings()
                 {
                     ShowCancelButton = false,
@@ -1081,7 +1082,7 @@ namespace PropertyChannels.ViewModel
 
         private void SendCommand(IRCommand irobj)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendCommand(irobj);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendCommand(irobj);
         }
 
         #endregion Feedback Setup Functions
@@ -1176,7 +1177,7 @@ namespace PropertyChannels.ViewModel
                     irObj = ExtPacketHelpers.PropertyToIRCommand(0, string.Empty, (uint)mic.GateLocationID,
                                                                  CGate.GateMode_PropertyID,
                                                                  RmrProtocol_V10.Constants.EDataType.DataTypeUint8,
-                                                                 (byte)EGateMode.GateMode_ALWAYS_ON);
+                                                                 (byte)EGateMode.ManualOn);
                     SendCommand(irObj);
                 }
             }
@@ -1301,7 +1302,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private bool CanRunSetupCommand()
         {
-            if (EditMode == EEditMode.EditMode_Device && FeedbackSetupState != EFeedbackSetupState.IsRunning)
+            if (EditMode == EEditMode.Runtime && FeedbackSetupState != EFeedbackSetupState.Running)
             {
                 return FeedbackEnable == true ? true : false;
             }
@@ -1317,7 +1318,7 @@ namespace PropertyChannels.ViewModel
         private void ReferenceRunSetupCommand()
         {
             
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackRunSetupCom);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackRunSetupCom);
             SendIncludedMics();
             SendIncludedGatingGroups();
         }
@@ -1333,7 +1334,7 @@ namespace PropertyChannels.ViewModel
 
         private void ResetFeedbackEliminatorCommandHandler()
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 GroupResetFeedbackEliminatorCommand();
             }
@@ -1350,7 +1351,7 @@ namespace PropertyChannels.ViewModel
 
         private bool CanRunResetFeedbackEliminatorCommand()
         {
-            if (EditMode == EEditMode.EditMode_Device && FeedbackSetupState != EFeedbackSetupState.IsRunning)
+            if (EditMode == EEditMode.Runtime && FeedbackSetupState != EFeedbackSetupState.Running)
             {
                 return FeedbackEnable == true ? true : false;
             }
@@ -1360,21 +1361,21 @@ namespace PropertyChannels.ViewModel
 
         private void GroupResetFeedbackEliminatorCommand()
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetNotchesCom, Name, GroupID);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetNotchesCom, Name, GroupID);
         }
 
         private void CommonResetFeedbackEliminatorCommand()
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetNotchesCom, Name, GroupID);
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetNotchesCom, Name, GroupID);
             }
             return;
         }
 
         private void ReferenceResetFeedbackEliminatorCommand()
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetNotchesCom);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetNotchesCom);
             return;
         }
 
@@ -1389,7 +1390,7 @@ namespace PropertyChannels.ViewModel
 
         private void ResetDynamicNodesCommandHandler()
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 GroupResetDynamicNodesCommand();
             }
@@ -1406,7 +1407,7 @@ namespace PropertyChannels.ViewModel
 
         private bool CanRunResetDynamicNodesCommand()
         {
-            if (EditMode == EEditMode.EditMode_Device && FeedbackSetupState != EFeedbackSetupState.IsRunning)
+            if (EditMode == EEditMode.Runtime && FeedbackSetupState != EFeedbackSetupState.Running)
             {
                 return FeedbackEnable == true ? true : false;
             }
@@ -1416,21 +1417,21 @@ namespace PropertyChannels.ViewModel
 
         private void GroupResetDynamicNodesCommand()
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetDynamicNodesCom, Name, GroupID);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetDynamicNodesCom, Name, GroupID);
         }
 
         private void CommonResetDynamicNodesCommand()
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetDynamicNodesCom, Name, GroupID);
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetDynamicNodesCom, Name, GroupID);
             }
             return;
         }
 
         private void ReferenceResetDynamicNodesCommand()
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetDynamicNodesCom);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetDynamicNodesCom);
             return;
         }
         #endregion Commands
