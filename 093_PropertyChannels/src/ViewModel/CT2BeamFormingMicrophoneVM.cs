@@ -887,7 +887,7 @@ namespace PropertyChannels.ViewModel
                 foreach (CFilter filter in (Reference?.GetRoomRObject() as IHaveRFilters).Filters)
                 {
                     // A filter set to off counts as inactive even when its enable byte is true.
-                    if (filter.FilterType != (byte)EFilterType.FilterOff && filter.Enable == (byte)RmrProtocol_V10.EBoolean.True )
+                    if (filter.FilterType != (byte)RoomRWrappers.Enumerations.EFilterType.None && filter.Enable == (byte)RoomRWrappers.Enumerations.EBoolean.True )
                     {
                         return C1_WPFControlsLibrary.ControlsCommon.EActiveState.On ;
                     }
@@ -983,7 +983,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != RmrProtocol_V10.EEditMode.Normal)
+                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupAgcAlcMode(value);
                     }
@@ -1189,7 +1189,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != RmrProtocol_V10.EEditMode.Normal)
+                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupCustomBeam(value);
                     }
@@ -1271,7 +1271,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != RmrProtocol_V10.EEditMode.Normal)
+                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupAllocatedCustomBeams(value);
                     }
@@ -1350,7 +1350,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != RmrProtocol_V10.EEditMode.Normal)
+                    if (_propertyType == PropertyChannels.Enumerations.EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupEnabledCustomBeams(value);
                     }
