@@ -11,4 +11,7 @@ namespace RmrProtocol_V10
     public partial class COutput : IHaveRDelay { }
     public partial class COutputGR : IHaveRDelay { }
     public partial class CSpeakerOutput : IHaveRDelay { }
+
+    // The huddle processing block holds its delay as DelayObject; the delay panel opens it too.
+    public partial class CHuddleProcBlock : IHaveRDelay { CDelay IHaveRDelay.Delay { get { return DelayObject; } } }
 }
