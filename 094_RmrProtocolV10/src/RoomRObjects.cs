@@ -9474,6 +9474,15 @@ namespace RmrProtocol_V10
             Property<Byte>("SignalGeneratorType", 0x290001F1, 0);
         }
 
+        // 093_PropertyChannels: the ranges and steps the signal generator panel offers, as the
+        // IxteLix protocol's signal generator gives them
+        public static Decimal Frequency_Min { get { return 20.00M; } }
+        public static Decimal Frequency_Max { get { return 20000.00M; } }
+        public static Decimal Frequency_Increment { get { return 0.01M; } }
+        public static Decimal Amplitude_Min { get { return -60.00M; } }
+        public static Decimal Amplitude_Max { get { return 20.00M; } }
+        public static Decimal Amplitude_Increment { get { return 1.00M; } }
+
         public CSignalGenerator(CSignalGenerator other) : this()
         {
             SetValues(other);

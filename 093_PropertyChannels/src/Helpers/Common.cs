@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using C1_WPFControlsLibrary.ControlsCommon;
 using PropertyChannels.ViewModel;
 using static Common.Utahsystem;
@@ -25,6 +26,39 @@ namespace PropertyChannels.Helpers
         public static byte ActiveStateToByte(this EActiveState state)
         {
             return (byte)(state == EActiveState.On ? 1 : 0);
+        }
+
+        /// <summary>
+        /// A protocol on/off byte as a check box's value: 0 is false, any other value true.
+        /// </summary>
+        public static bool? ByteToBool(this byte value)
+        {
+            return value != 0;
+        }
+
+        /// <summary>
+        /// A check box's value as a protocol on/off byte: true is 1; false and null are 0.
+        /// </summary>
+        public static byte BoolToByte(this bool? value)
+        {
+            return (byte)(value == true ? 1 : 0);
+        }
+
+        public static byte BoolToByte(this bool value)
+        {
+            return (byte)(value ? 1 : 0);
+        }
+
+        /// <summary>
+        /// The names of an enum's members, for a list box's items; null for a type that is no enum.
+        /// </summary>
+        public static List<string> EnumToStringList(Type enumType)
+        {
+            if (enumType != null && enumType.IsEnum)
+            {
+                return new List<string>(Enum.GetNames(enumType));
+            }
+            return null;
         }
 
         /// <summary>

@@ -875,7 +875,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (isFirstChannel == true)
 				{
-                    firstValue = channel.RefGain;
+                    firstValue = (short)channel.RefGain;
 					isFirstChannel = false;
 				}
 

@@ -98,7 +98,7 @@ namespace PropertyChannels.ViewModel
                     }
                     if (_propertyBase is IPropertyAdHocGroup)
                     {
-                        dialog.Title = string.Format("{0} {1} ({2})", PropertyChannels.Properties.Resources.AGCDlgTitle, Common.Properties.Resources.CombinedChannelLabel, Reference.Name);
+                        dialog.Title = string.Format("{0} {1} ({2})", PropertyChannels.Properties.Resources.AGCDlgTitle, global::Common.Properties.Resources.CombinedChannelLabel, Reference.Name);
                     }
                     if (_propertyBase is IPropertyChannel)
                     {

@@ -674,7 +674,7 @@ namespace PropertyChannels.ViewModel
                 IHaveRHDAcousticEchoCanceller chan = channel?.GetRoomRObject() as IHaveRHDAcousticEchoCanceller;
                 if (first)
                 {
-                    val = chan.RefGain;
+                    val = (short)chan.RefGain;
                     first = false;
                 }
                 if (chan.RefGain != val) return true;

@@ -12,6 +12,7 @@ using PropertyChannels.Enumerations;
 using PropertyChannels.Helpers;
 using PropertyChannels.Interfaces;
 using PropertyChannels.Properties;
+using PropertyChannels.View;
 using RmrProtocol_V10;
 
 namespace PropertyChannels.ViewModel

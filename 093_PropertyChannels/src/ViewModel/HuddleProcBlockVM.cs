@@ -397,13 +397,13 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceMute()
         {
-            return Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CHuddleProcBlock).Mute);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CHuddleProcBlock).Mute);
         }
 
 
         private void SetCommonMute(EActiveState value)
         {
-            byte newValue = Common.ActiveStateToByte(value);
+            byte newValue = Helpers.Common.ActiveStateToByte(value);
 
             foreach (CHuddleProcBlock channel in _channels.Select(p => p.GetRoomRObject()))
                 channel.Mute = newValue;
@@ -412,7 +412,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceMute(EActiveState value)
         {
-            (Reference?.GetRoomRObject() as CHuddleProcBlock).Mute = Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CHuddleProcBlock).Mute = Helpers.Common.ActiveStateToByte(value);
         }
 
 
@@ -426,7 +426,7 @@ namespace PropertyChannels.ViewModel
         {
             Reference.GroupName = ChannelName;
             Reference.GroupID = GroupID;
-            (Reference?.GetRoomRObject() as CHuddleProcBlock).Mute = Common.ActiveStateToByte(value);
+            (Reference?.GetRoomRObject() as CHuddleProcBlock).Mute = Helpers.Common.ActiveStateToByte(value);
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;
         }
@@ -720,7 +720,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceDelayStatus()
         {
-            return Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as IHaveRDelay).Delay.Enable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as IHaveRDelay).Delay.Enable);
         }
 
 
@@ -770,7 +770,7 @@ namespace PropertyChannels.ViewModel
 
         private EActiveState ReferenceCompressorStatus()
         {
-            return Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.Enable);
+            return Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as IHaveRHuddleCompressor).HuddleCompressor.Enable);
         }
 
         public Brush ChannelColor
