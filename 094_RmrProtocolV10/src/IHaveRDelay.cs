@@ -11,4 +11,10 @@ namespace RmrProtocol_V10
     public partial class COutput : IHaveRDelay { }
     public partial class COutputGR : IHaveRDelay { }
     public partial class CSpeakerOutput : IHaveRDelay { }
+
+    // 093's huddle processing block panel: the block's delay is its DelayObject
+    public partial class CHuddleProcBlock : IHaveRDelay
+    {
+        CDelay IHaveRDelay.Delay { get { return DelayObject; } }
+    }
 }

@@ -20,6 +20,11 @@ namespace RmrProtocol_V10
         public IList<CFilter> Filters { get { return Filter; } }
     }
 
+    public partial class CHuddleProcBlock : IHaveRFilters
+    {
+        public IList<CFilter> Filters { get { return Filter; } }
+    }
+
     public partial class CMicrophone : IHaveRFilters
     {
         public IList<CFilter> Filters { get { return Filter; } }

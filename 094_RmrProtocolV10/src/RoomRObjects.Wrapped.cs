@@ -444,6 +444,15 @@ namespace RmrProtocol_V10
             set { Set("FilterSubType", value); }
         }
 
+        // 093_PropertyChannels: whether another filter has the same settings, so a panel over
+        // several channels can show a mixed value
+        public bool FilterEquals(CFilter other)
+        {
+            return other != null && FilterType == other.FilterType && Enable == other.Enable
+                && Frequency == other.Frequency && FilterGain == other.FilterGain && Bandwidth == other.Bandwidth
+                && FilterSlope == other.FilterSlope && FilterSubType == other.FilterSubType;
+        }
+
         public static UInt32 FilterSubType_PropertyID
         {
             get { return 0x00012220; }

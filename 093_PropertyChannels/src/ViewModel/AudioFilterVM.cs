@@ -475,7 +475,7 @@ namespace PropertyChannels.ViewModel
                     bool isDifferent = false;
                     for (int j = 1; j < _channels.Count; j++)
                     {
-                        if (!(_channels[j] as IHaveRFilters).Filters[i].FilterEquals((_channels[0] as IHaveRFilters).Filters[i]))
+                        if (!(_channels[j]?.GetRoomRObject() as IHaveRFilters).Filters[i].FilterEquals((_channels[0]?.GetRoomRObject() as IHaveRFilters).Filters[i]))
                         {
                             isDifferent = true;
                         }

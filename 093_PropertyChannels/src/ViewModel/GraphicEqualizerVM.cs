@@ -137,14 +137,14 @@ namespace PropertyChannels.ViewModel
             // One EQBandVM is built per band of the reference equalizer, and each other channel's
             // band is looked up by the reference band's ID, so every channel needs at least as
             // many bands as that ID reaches.
-            foreach (CEQBand eqBand in (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.EQBands)
+            foreach (CEQBand eqBand in (Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.EQBand)
             {
                 ObservableCollection<CEQBand> eqBands = new ObservableCollection<CEQBand>();
 
                 foreach (IWPropertyChannel channel in _channels)
                 {
                     IHaveRGraphicEqualizer hasRGraphicEqualizer = (IHaveRGraphicEqualizer)channel;
-                    eqBands.Add(hasRGraphicEqualizer.GraphicEqualizer.EQBands[(int)eqBand.ID]);
+                    eqBands.Add(hasRGraphicEqualizer.GraphicEqualizer.EQBand[(int)eqBand.ID]);
                 }
 
 

@@ -104,7 +104,7 @@ namespace PropertyChannels.ViewModel
                 channel.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
                 foreach (CFilter filter in channel.Filters)
                     filter.PropertyChanged += new PropertyChangedEventHandler(filter_PropertyChanged);
-                channel.Delay.PropertyChanged += new PropertyChangedEventHandler(Delay_PropertyChanged);
+                channel.DelayObject.PropertyChanged += new PropertyChangedEventHandler(Delay_PropertyChanged);
                 channel.HuddleCompressor.PropertyChanged += new PropertyChangedEventHandler(Compressor_PropertyChanged);
             }
             _vChannel = new HuddleProcBlock() { DataContext = this };
@@ -158,7 +158,7 @@ namespace PropertyChannels.ViewModel
                 foreach (CHuddleProcBlock channel in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     channel.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
-                    channel.Delay.PropertyChanged += new PropertyChangedEventHandler(Delay_PropertyChanged);
+                    channel.DelayObject.PropertyChanged += new PropertyChangedEventHandler(Delay_PropertyChanged);
                     channel.HuddleCompressor.PropertyChanged += new PropertyChangedEventHandler(Compressor_PropertyChanged);
                     foreach (CFilter filter in channel.Filters)
                         filter.PropertyChanged += new PropertyChangedEventHandler(filter_PropertyChanged);
@@ -169,7 +169,7 @@ namespace PropertyChannels.ViewModel
                 foreach (CHuddleProcBlock channel in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
                 {
                     channel.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
-                    channel.Delay.PropertyChanged -= new PropertyChangedEventHandler(Delay_PropertyChanged);
+                    channel.DelayObject.PropertyChanged -= new PropertyChangedEventHandler(Delay_PropertyChanged);
                     channel.HuddleCompressor.PropertyChanged -= new PropertyChangedEventHandler(Compressor_PropertyChanged);
                     foreach (CFilter filter in channel.Filters)
                         filter.PropertyChanged -= new PropertyChangedEventHandler(filter_PropertyChanged);
@@ -309,7 +309,7 @@ namespace PropertyChannels.ViewModel
                 channel.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
                 foreach (CFilter filter in channel.Filters)
                     filter.PropertyChanged -= new PropertyChangedEventHandler(filter_PropertyChanged);
-                channel.Delay.PropertyChanged -= new PropertyChangedEventHandler(Delay_PropertyChanged);
+                channel.DelayObject.PropertyChanged -= new PropertyChangedEventHandler(Delay_PropertyChanged);
                 channel.HuddleCompressor.PropertyChanged -= new PropertyChangedEventHandler(Compressor_PropertyChanged);
             }
             base.Dispose(disposing);
@@ -676,7 +676,7 @@ namespace PropertyChannels.ViewModel
                 {
                     for (int i = 1; i < _channels.Count; i++)
                     {
-                        if(!(_channels[i] as IHaveRFilters).Filters[fidx].FilterEquals((_channels[0] as IHaveRFilters).Filters[fidx]))
+                        if(!(_channels[i]?.GetRoomRObject() as IHaveRFilters).Filters[fidx].FilterEquals((_channels[0]?.GetRoomRObject() as IHaveRFilters).Filters[fidx]))
                             return true;
                     }
                 }
@@ -924,7 +924,7 @@ namespace PropertyChannels.ViewModel
                     Reference.GroupName = ChannelName;
                     // The loop is bounded by channel 0's filter count but indexes the reference's
                     // filters, so the two counts are expected to match.
-                    for(int index = 0; index < (_channels[0] as IHaveRFilters).Filters.Count; index++)
+                    for(int index = 0; index < (_channels[0]?.GetRoomRObject() as IHaveRFilters).Filters.Count; index++)
                     {
                         (Reference?.GetRoomRObject() as IHaveRFilters).Filters[index].GroupID = GroupID;
                         (Reference?.GetRoomRObject() as IHaveRFilters).Filters[index].GroupName = ChannelName;
