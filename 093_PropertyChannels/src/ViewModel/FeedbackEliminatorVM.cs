@@ -1082,7 +1082,7 @@ namespace PropertyChannels.ViewModel
 
         private void SendCommand(IRCommand irobj)
         {
-            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendCommand(irobj);
+            Reference.CommandConsumer.SendCommand(irobj);
         }
 
         #endregion Feedback Setup Functions
