@@ -104,6 +104,23 @@ namespace PropertyChannels.Helpers
             return new SolidColorBrush(Color.FromArgb(color.A, color.R, color.G, color.B));
         }
 
+        public static byte BoolToByte(this bool value)
+        {
+            return (byte)(value ? 1 : 0);
+        }
+
+        /// <summary>
+        /// The names of an enum's members, for a list box's items; null for a type that is no enum.
+        /// </summary>
+        public static List<string> EnumToStringList(Type enumType)
+        {
+            if (enumType != null && enumType.IsEnum)
+            {
+                return new List<string>(Enum.GetNames(enumType));
+            }
+            return null;
+        }
+
         /// <summary>
         /// The panel view model of a channel kind; every one takes the same constructor arguments
         /// (communication and kernel managers, kernel, room, subroom, config, property base,
