@@ -390,20 +390,6 @@ namespace RmrProtocol_V10
         }
 
         /// <summary>
-        /// The object's payload as GetPayloadData writes it; the panels copy the reference block's
-        /// payload onto each channel's block with it.
-        /// </summary>
-        public C1Packet.SPayload Payload
-        {
-            get
-            {
-                C1Packet.SPayload payload;
-                GetPayloadData(out payload);
-                return payload;
-            }
-        }
-
-        /// <summary>
         /// Layout: each property in declaration order (strings as a string payload, numbers as their
         /// bytes), the LocationID payload, each child, then each array as a count and its payloads.
         /// </summary>

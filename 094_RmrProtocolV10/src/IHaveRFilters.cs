@@ -31,15 +31,4 @@ namespace RmrProtocol_V10
     public partial class CSpeakerOutput : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
     public partial class CStandardMicrophone : IHaveRFilters { public IList<CFilter> Filters { get { return Filter; } } }
 
-    public partial class CFilter
-    {
-        /// <summary>
-        /// Whether the other filter holds the same settings; where the two filters sit is not
-        /// compared, so filters of different channels can be equal.
-        /// </summary>
-        public bool FilterEquals(CFilter other)
-        {
-            return other != null && Equals(new CFilter(other) { LocationID = LocationID });
-        }
-    }
 }
