@@ -689,6 +689,17 @@ namespace RmrProtocol_V10
             get { return 0x0001222F; }
         }
 
+        // 093's noise-canceller panel: the level's range, as 095's CNoiseCancellation gives it
+        public Byte Level_Min
+        {
+            get { return 6; }
+        }
+
+        public Byte Level_Max
+        {
+            get { return 15; }
+        }
+
         public Byte Enable
         {
             get { return Get<Byte>("Enable"); }

@@ -117,20 +117,20 @@ namespace PropertyChannels.ViewModel
                         popup.Title = string.Format("{0} {1} ({2})",
                                                     Resources.NoiseCancellerDlgTitle,
                                                     (_propertyBase as IPropertyGroup).GroupName,
-                                                    Reference.ChannelName);
+                                                    Reference.Name);
                     }
                     if (_propertyBase is IPropertyAdHocGroup)
                     {
                         popup.Title = string.Format("{0} {1} ({2})",
                                                     Resources.NoiseCancellerDlgTitle,
                                                     Common.Properties.Resources.CombinedChannelLabel,
-                                                    Reference.ChannelName);
+                                                    Reference.Name);
                     }
                     if (_propertyBase is IPropertyChannel)
                     {
                         popup.Title = string.Format("{0} {1}",
                                                     Resources.NoiseCancellerDlgTitle,
-                                                    Reference.ChannelName);
+                                                    Reference.Name);
                     }
 
                     #endregion

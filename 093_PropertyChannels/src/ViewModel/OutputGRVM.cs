@@ -9,6 +9,7 @@ namespace PropertyChannels.ViewModel
 	using PropertyChannels.Interfaces;
 	using PropertyChannels.View;
 	using RmrProtocol_V10;
+	using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 	using System;
 	using System.Linq;
 	using System.Collections.Specialized;
