@@ -35,6 +35,17 @@ namespace RmrProtocol_V10
         }
 
         /// <summary>
+        /// The set-value command for one property change made on a channel or device, as a group
+        /// or a single channel makes it. CSetValue carries no group field: the group's ID and name
+        /// stand on the channel itself while a group writes, so the command names the object by
+        /// its location only.
+        /// </summary>
+        public static IRCommand PropertyToIRCommand(UInt32 groupID, string groupName, CLocationID locationID, UInt32 propertyID, Constants.EDataType dataType, object value)
+        {
+            return GenerateSetValueIRCommand(locationID, propertyID, dataType, value);
+        }
+
+        /// <summary>
         /// Sends a command through a consumer that takes packets.
         /// </summary>
         public static bool SendCommand(this ICommandConsumer consumer, IRCommand command)

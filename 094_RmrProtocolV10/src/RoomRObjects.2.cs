@@ -419,10 +419,20 @@ namespace RmrProtocol_V10
             set { Set("Bridge", value); }
         }
 
+        public static UInt32 Bridge_PropertyID
+        {
+            get { return 0x0003002A; }
+        }
+
         public UInt32 LocateTimeout
         {
             get { return Get<UInt32>("LocateTimeout"); }
             set { Set("LocateTimeout", value); }
+        }
+
+        public static UInt32 LocateTimeout_PropertyID
+        {
+            get { return 0x00030006; }
         }
 
         public Byte PLinkOrder
@@ -488,6 +498,31 @@ namespace RmrProtocol_V10
     }
 
     /// <summary>
+    /// 093_PropertyChannels: the ceiling-tile beamformer's HD echo canceller mode and reference
+    /// gain, as the CTH's (the same property IDs), which its panel reads and writes.
+    /// </summary>
+    public partial class CCTBeamFormingMicrophone
+    {
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("HDEchoCancelMode", 0x00093001, 0);
+            Property<Decimal>("RefGain", 0x00030022, 0m);
+        }
+
+        public Byte HDEchoCancelMode
+        {
+            get { return Get<Byte>("HDEchoCancelMode"); }
+            set { Set("HDEchoCancelMode", value); }
+        }
+
+        public Decimal RefGain
+        {
+            get { return Get<Decimal>("RefGain"); }
+            set { Set("RefGain", value); }
+        }
+    }
+
+    /// <summary>
     /// The Dante ceiling-tile beamformer's channel settings, as its CT sibling declares them
     /// (the same property IDs), which its panel reads and writes.
     /// </summary>
@@ -502,6 +537,14 @@ namespace RmrProtocol_V10
             Property<Byte>("HDEchoCancelEnable", 0x2900010B, 0);
             Property<Byte>("Mute", 0x29000105, 0);
             Property<Byte>("NonLinearProcessing", 0x2900010F, 0);
+            Property<Byte>("HDEchoCancelMode", 0x00093001, 0);
+        }
+
+        // 093_PropertyChannels: the HD echo canceller's mono or stereo mode, as the CTH's
+        public Byte HDEchoCancelMode
+        {
+            get { return Get<Byte>("HDEchoCancelMode"); }
+            set { Set("HDEchoCancelMode", value); }
         }
 
         public Byte AutomaticLevelControlEnable

@@ -824,7 +824,7 @@ namespace PropertyChannels.ViewModel
                 byte hdEchoCancelEnable = 0;
                 byte hdEchoCancelMode = 0;
                 byte nonLinearProcessing = 0;
-                short refGain = 0;
+                decimal refGain = 0;
 
                 foreach (CBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {

@@ -1386,7 +1386,7 @@ namespace PropertyChannels.ViewModel
                 return 0U;
 
             IPLinkDeviceProps props = _kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID);
-            return props.LocateTimeout;
+            return (props.GetRoomRObject() as CBeamForm2DeviceProps).LocateTimeout;
         }
 
         /// <summary>
@@ -1396,14 +1396,14 @@ namespace PropertyChannels.ViewModel
         private void SetReferenceLocateTimeout(uint value)
         {
             IPLinkDeviceProps props = _kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID);
-            props.LocateTimeout = value;
+            (props.GetRoomRObject() as CBeamForm2DeviceProps).LocateTimeout = (byte)value;
 
             if (SendCommands)
             {
                 // The command carries the props' own group ID, group name and location.
-                IRCommand cmd = ExtPacketHelpers.PropertyToIRCommand(props.GroupID, props.GroupName, props.LocationID,
+                IRCommand cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, Name, props.LocationID,
                                                                      CBeamForm2DeviceProps.LocateTimeout_PropertyID,
-                                                                     Constants.EDataType.UINT32, props.LocateTimeout);
+                                                                     Constants.EDataType.UINT32, value);
                 _comManager.SendCommand(cmd);
             }
         }
@@ -1417,13 +1417,13 @@ namespace PropertyChannels.ViewModel
             foreach (var channel in _channels)
             {
                 IPLinkDeviceProps props = _kernel.GetPlinkDevicePropsByLocationID(channel.LocationID);
-                props.LocateTimeout = value;
+                (props.GetRoomRObject() as CBeamForm2DeviceProps).LocateTimeout = (byte)value;
 
                 if (SendCommands)
                 {
-                    IRCommand cmd = ExtPacketHelpers.PropertyToIRCommand(props.GroupID, props.GroupName, props.LocationID,
+                    IRCommand cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, Name, props.LocationID,
                                                                          CBeamForm2DeviceProps.LocateTimeout_PropertyID,
-                                                                         Constants.EDataType.UINT32, props.LocateTimeout);
+                                                                         Constants.EDataType.UINT32, value);
                     _comManager.SendCommand(cmd);
                 }
             }
@@ -1447,11 +1447,11 @@ namespace PropertyChannels.ViewModel
                 IPLinkDeviceProps props = _kernel.GetPlinkDevicePropsByLocationID(channel.LocationID);
                 if (first)
                 {
-                    val = props.LocateTimeout;
+                    val = (props.GetRoomRObject() as CBeamForm2DeviceProps).LocateTimeout;
                     first = false;
                 }
 
-                if (props.LocateTimeout != val)
+                if ((props.GetRoomRObject() as CBeamForm2DeviceProps).LocateTimeout != val)
                 {
                     return true;
                 }

@@ -148,7 +148,7 @@ namespace PropertyChannels.ViewModel
 
         public double HoldTime
         {
-            get { return this.CT2BeamFormingMicrophone.HoldTime; }
+            get { return (double)this.CT2BeamFormingMicrophone.HoldTime; }
             set { this.DevSettingsVM.SetHoldTime((ushort)value); }
         }
 

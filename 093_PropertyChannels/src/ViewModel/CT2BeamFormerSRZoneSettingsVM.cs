@@ -89,7 +89,7 @@ namespace PropertyChannels.ViewModel
                     LogicalComponent l = DevSettingsVM.Room.GetLogicalComponent(DevSettingsVM.Reference.ID);
                     CCT2DeviceProps devProps = (CCT2DeviceProps)DevSettingsVM.Kernel.GetPLinkDevice(l.PlinkDeviceID);
                     srZones = DevSettingsVM.Room.GetAllLogicalComponents(
-                             Common.Utahsystem.ELogicalComponentType.CT2SoundReinforcement)
+                             Common.Utahsystem.ELogicalComponentType.CT2VoiceLift)
                             .Where(x => x.PlinkDeviceID == devProps.ModelID)
                             .OrderBy(x => x.ID)
                             .Select(x => new SRZoneVM(DevSettingsVM, DevSettingsVM.Config.GetPropertyObject(x.ID) as CVoiceLift)).ToList();

@@ -807,7 +807,7 @@ namespace PropertyChannels.ViewModel
                 byte firstReferenceHDEchoCancelMode = 0;
                 byte firstReferenceNonLinearProcessing = 0;
                 // RefGain is a short, while the other echo canceller fields are bytes.
-                short firstReferenceRefGain = 0;
+                decimal firstReferenceRefGain = 0;
 
                 foreach (CCT2BeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {

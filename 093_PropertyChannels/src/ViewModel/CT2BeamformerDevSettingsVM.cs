@@ -2175,16 +2175,16 @@ namespace PropertyChannels.ViewModel
             {
                 return 0;
             }
-            return Kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID).LocateTimeout;
+            return (Kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID).GetRoomRObject() as CCT2DeviceProps).LocateTimeout;
         }
 
         private void SetGroupLocateTimeout(uint value)
         {
             IPLinkDeviceProps deviceProps = Kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID);
-            deviceProps.LocateTimeout = value;
+            (deviceProps.GetRoomRObject() as CCT2DeviceProps).LocateTimeout = value;
             if (SendCommands)
             {
-                IRCommand command = ExtPacketHelpers.PropertyToIRCommand(GroupID, Name, deviceProps.LocationID, CCT2DeviceProps.LocateTimeout_PropertyID, Constants.EDataType.UInt32, deviceProps.LocateTimeout);
+                IRCommand command = ExtPacketHelpers.PropertyToIRCommand(GroupID, Name, deviceProps.LocationID, CCT2DeviceProps.LocateTimeout_PropertyID, Constants.EDataType.UInt32, (deviceProps.GetRoomRObject() as CCT2DeviceProps).LocateTimeout);
                 ComManager.SendCommand(command);
             }
         }
@@ -2192,10 +2192,10 @@ namespace PropertyChannels.ViewModel
         private void SetReferenceLocateTimeout(uint value)
         {
             IPLinkDeviceProps deviceProps = Kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID);
-            deviceProps.LocateTimeout = value;
+            (deviceProps.GetRoomRObject() as CCT2DeviceProps).LocateTimeout = value;
             if (SendCommands)
             {
-                IRCommand command = ExtPacketHelpers.PropertyToIRCommand(GroupID, Name, deviceProps.LocationID, CCT2DeviceProps.LocateTimeout_PropertyID, Constants.EDataType.UInt32, deviceProps.LocateTimeout);
+                IRCommand command = ExtPacketHelpers.PropertyToIRCommand(GroupID, Name, deviceProps.LocationID, CCT2DeviceProps.LocateTimeout_PropertyID, Constants.EDataType.UInt32, (deviceProps.GetRoomRObject() as CCT2DeviceProps).LocateTimeout);
                 ComManager.SendCommand(command);
             }
         }
@@ -2205,10 +2205,10 @@ namespace PropertyChannels.ViewModel
             foreach (var channel in _channels)
             {
                 IPLinkDeviceProps deviceProps = Kernel.GetPlinkDevicePropsByLocationID(channel.LocationID);
-                deviceProps.LocateTimeout = value;
+                (deviceProps.GetRoomRObject() as CCT2DeviceProps).LocateTimeout = value;
                 if (SendCommands)
                 {
-                    IRCommand command = ExtPacketHelpers.PropertyToIRCommand(GroupID, Name, deviceProps.LocationID, CCT2DeviceProps.LocateTimeout_PropertyID, Constants.EDataType.UInt32, deviceProps.LocateTimeout);
+                    IRCommand command = ExtPacketHelpers.PropertyToIRCommand(GroupID, Name, deviceProps.LocationID, CCT2DeviceProps.LocateTimeout_PropertyID, Constants.EDataType.UInt32, (deviceProps.GetRoomRObject() as CCT2DeviceProps).LocateTimeout);
                     ComManager.SendCommand(command);
                 }
             }
@@ -2231,10 +2231,10 @@ namespace PropertyChannels.ViewModel
                 IPLinkDeviceProps deviceProps = Kernel.GetPlinkDevicePropsByLocationID(channel.LocationID);
                 if (firstCheck)
                 {
-                    firstElement = deviceProps.LocateTimeout;
+                    firstElement = (deviceProps.GetRoomRObject() as CCT2DeviceProps).LocateTimeout;
                     firstCheck = false;
                 }
-                if (deviceProps.LocateTimeout != firstElement)
+                if ((deviceProps.GetRoomRObject() as CCT2DeviceProps).LocateTimeout != firstElement)
                 {
                     return true;
                 }
@@ -2346,7 +2346,7 @@ namespace PropertyChannels.ViewModel
                 {
                     return false;
                 }
-                return (Kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID) as CCT2DeviceProps).Bridge;
+                return (Kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID)?.GetRoomRObject() as CCT2DeviceProps).Bridge;
             }
             set
             {
@@ -2372,7 +2372,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferenceBridge(bool value)
         {
-            CCT2DeviceProps deviceProps = Kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID) as CCT2DeviceProps;
+            CCT2DeviceProps deviceProps = Kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID)?.GetRoomRObject() as CCT2DeviceProps;
             deviceProps.Bridge = value;
             if (SendCommands)
             {
@@ -2383,7 +2383,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetGroupBridge(bool value)
         {
-            CCT2DeviceProps deviceProps = Kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID) as CCT2DeviceProps;
+            CCT2DeviceProps deviceProps = Kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID)?.GetRoomRObject() as CCT2DeviceProps;
             deviceProps.Bridge = value;
             if (SendCommands)
             {
@@ -2396,7 +2396,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (var channel in _channels)
             {
-                CCT2DeviceProps deviceProps = Kernel.GetPlinkDevicePropsByLocationID(channel.LocationID) as CCT2DeviceProps;
+                CCT2DeviceProps deviceProps = Kernel.GetPlinkDevicePropsByLocationID(channel.LocationID)?.GetRoomRObject() as CCT2DeviceProps;
                 deviceProps.Bridge = value;
                 if (SendCommands)
                 {
@@ -2421,7 +2421,7 @@ namespace PropertyChannels.ViewModel
                 bool firstElement = false;
                 foreach (var channel in _channels)
                 {
-                    CCT2DeviceProps deviceProps = Kernel.GetPlinkDevicePropsByLocationID(channel.LocationID) as CCT2DeviceProps;
+                    CCT2DeviceProps deviceProps = Kernel.GetPlinkDevicePropsByLocationID(channel.LocationID)?.GetRoomRObject() as CCT2DeviceProps;
                     if (firstCheck)
                     {
                         firstElement = deviceProps.Bridge;
@@ -4791,7 +4791,7 @@ namespace PropertyChannels.ViewModel
             List<CCT2DeviceProps> list = new List<CCT2DeviceProps>();
             foreach (var channel in _channels)
             {
-                list.Add(Kernel.GetPlinkDevicePropsByLocationID(channel.LocationID) as CCT2DeviceProps);
+                list.Add(Kernel.GetPlinkDevicePropsByLocationID(channel.LocationID)?.GetRoomRObject() as CCT2DeviceProps);
             }
             return list;
         }

@@ -749,7 +749,7 @@ namespace PropertyChannels.ViewModel
                 byte HDEchoCancelEnable =0;
                 byte HDEchoCancelMode = 0;
                 byte NonLinearProcessing = 0;
-                short RefGain = 0;
+                decimal RefGain = 0;
 
                 foreach (CCTBeamFormingMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
