@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
 using Common.Enumerations;
@@ -13,7 +14,7 @@ namespace PropertyChannels.ViewModel
     /// draws ten pixels a unit. Edits go to the device settings model, which writes the reference,
     /// the group or every channel as it does for its own settings.
     /// </summary>
-    public class BeamPrintVM : ViewModelSupport.ViewModelBase, IBeamVM
+    public class BeamPrintVM : ViewModelSupport.ViewModelBase, IBeamVM, BeamDocument.Contracts.IBeam
     {
         private const double PixelsPerUnit = 10;
 
@@ -293,6 +294,51 @@ namespace PropertyChannels.ViewModel
                     break;
             }
         }
+
+        #region " The print as the DXF export draws it "
+        // The print is the beam's cone met at the talker height: a circle about X, Y whose radius
+        // is the drop from the ceiling times the tangent of half the beam's width (35, 45 or 55
+        // degrees), drawn as five rings from the full circle (layer 1) in to a fifth of it (layer 5).
+
+        private IList<System.Drawing.PointF> Ring(int layer)
+        {
+            double width = 35 + 10 * (int)BeamWidth;
+            double radius = Math.Max(_devSettingsVM.HeightValue - _talkerHeight, 0) * Math.Tan(width * Math.PI / 360) * (6 - layer) / 5;
+            var points = new List<System.Drawing.PointF>();
+            for (int i = 0; i < 36; i++)
+            {
+                double angle = i * Math.PI / 18;
+                points.Add(new System.Drawing.PointF((float)(_x + radius * Math.Cos(angle)), (float)(_y + radius * Math.Sin(angle))));
+            }
+            return points;
+        }
+
+        string BeamDocument.Contracts.IBeam.BeamNumber { get { return BeamNumber.ToString(); } }
+        System.Drawing.Color BeamDocument.Contracts.IBeam.BeamNumberTextColor { get { return System.Drawing.Color.Black; } }
+        System.Drawing.Color BeamDocument.Contracts.IBeam.BeamLayer1Fill { get { return System.Drawing.Color.LightSkyBlue; } }
+        System.Drawing.Color BeamDocument.Contracts.IBeam.BeamLayer2Fill { get { return System.Drawing.Color.DeepSkyBlue; } }
+        System.Drawing.Color BeamDocument.Contracts.IBeam.BeamLayer3Fill { get { return System.Drawing.Color.DodgerBlue; } }
+        System.Drawing.Color BeamDocument.Contracts.IBeam.BeamLayer4Fill { get { return System.Drawing.Color.RoyalBlue; } }
+        System.Drawing.Color BeamDocument.Contracts.IBeam.BeamLayer5Fill { get { return System.Drawing.Color.Blue; } }
+        System.Drawing.Color BeamDocument.Contracts.IBeam.BeamLayer1 { get { return System.Drawing.Color.LightSkyBlue; } }
+        System.Drawing.Color BeamDocument.Contracts.IBeam.BeamLayer2 { get { return System.Drawing.Color.DeepSkyBlue; } }
+        System.Drawing.Color BeamDocument.Contracts.IBeam.BeamLayer3 { get { return System.Drawing.Color.DodgerBlue; } }
+        System.Drawing.Color BeamDocument.Contracts.IBeam.BeamLayer4 { get { return System.Drawing.Color.RoyalBlue; } }
+        System.Drawing.Color BeamDocument.Contracts.IBeam.BeamLayer5 { get { return System.Drawing.Color.Blue; } }
+        double BeamDocument.Contracts.IBeam.BeamLayer5Opacity { get { return 1; } }
+        double BeamDocument.Contracts.IBeam.BeamLayer4Opacity { get { return 0.8; } }
+        double BeamDocument.Contracts.IBeam.BeamLayer3Opacity { get { return 0.6; } }
+        double BeamDocument.Contracts.IBeam.BeamLayer2Opacity { get { return 0.4; } }
+        double BeamDocument.Contracts.IBeam.BeamLayer1Opacity { get { return 0.2; } }
+        double BeamDocument.Contracts.IBeam.BeamLayerStrokeThickness { get { return 1; } }
+        IList<System.Drawing.PointF> BeamDocument.Contracts.IBeam.Layer5 { get { return Ring(5); } }
+        IList<System.Drawing.PointF> BeamDocument.Contracts.IBeam.Layer4 { get { return Ring(4); } }
+        IList<System.Drawing.PointF> BeamDocument.Contracts.IBeam.Layer3 { get { return Ring(3); } }
+        IList<System.Drawing.PointF> BeamDocument.Contracts.IBeam.Layer2 { get { return Ring(2); } }
+        IList<System.Drawing.PointF> BeamDocument.Contracts.IBeam.Layer1 { get { return Ring(1); } }
+        double BeamDocument.Contracts.IBeam.CenterX { get { return _x; } }
+        double BeamDocument.Contracts.IBeam.CenterY { get { return _y; } }
+        #endregion
 
         protected override void Dispose(bool disposing)
         {
