@@ -137,7 +137,7 @@ namespace RmrProtocol_V10
             Property<Boolean>("LastBeamOn", 0x0003001B, false);
             Property<Byte>("MaxActiveBeams", 0x0003001C, 0);
             // 093_PropertyChannels: the units the beam panels show lengths in (EMeasurementUnits)
-            Property<Byte>("MeasurementUnits", 0x00093001, 0);
+            Property<Byte>("MeasurementUnits", 0x00093002, 0);
             Property<Byte>("Mute", 0x00030004, 0);
             Property<Byte>("MuteBrightness", 0x0003001D, 0);
             Property<Byte>("MuteColor", 0x0003001E, 0);
