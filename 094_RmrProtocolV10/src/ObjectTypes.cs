@@ -96,6 +96,13 @@ namespace RmrProtocol_V10
         PLinkDeviceTypeName = 0x00010405,
         VirtualConnectorIndex = 0x00010406,
         BeamConfiguration = 0x00010407,
+        // 093's Bluetooth device dialog: the expander's settings (the project's own IDs)
+        BluetoothDisable = 0x00010408,
+        NoAudioEnable = 0x00010409,
+        NoAudioTimeout = 0x0001040A,
+        OutOfRangeEnable = 0x0001040B,
+        OutOfRangeTimeout = 0x0001040C,
+        PairName = 0x0001040D,
     }
 
     /// <summary>

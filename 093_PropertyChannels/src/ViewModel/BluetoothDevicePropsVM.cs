@@ -38,10 +38,10 @@ namespace PropertyChannels.ViewModel
 			// This stays null when no device matches or the match is not a CBluetoothDeviceProps.
 			// InitializeAndShowLayout, Dispose and every property accessor dereference it without
 			// a check, so callers must ensure a device exists.
-			_bluetoothDeviceProps = (allBluetoothDevices.FirstOrDefault()) as CBluetoothDeviceProps;
+			_bluetoothDeviceProps = (allBluetoothDevices.FirstOrDefault())?.GetRoomRObject() as CBluetoothDeviceProps;
 			if (_bluetoothDeviceProps != null)
 			{
-				_bluetoothDeviceProps.EditMode = editMode;
+				_bluetoothDeviceProps.EditMode = (RmrProtocol_V10.EEditMode)editMode;
 				// The device copies the reference's command gating and consumer, so edits made
 				// here reach the hardware through the same path as the channel itself.
 				_bluetoothDeviceProps.AllowSendingCommands = reference.AllowSendingCommands;

@@ -51,8 +51,8 @@ namespace PropertyChannels.ViewModel
             _config = config;
 
             // The cast throws if the device at this location is not a USB expander.
-            _DevProps = ((CCP2USBExpanderDeviceProps)(_kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID)));
-            _DevProps.EditMode = editMode;
+            _DevProps = ((CCP2USBExpanderDeviceProps)(_kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID).GetRoomRObject()));
+            _DevProps.EditMode = (RmrProtocol_V10.EEditMode)editMode;
             _DevProps.AllowSendingCommands = reference.AllowSendingCommands;
             _DevProps.CommandConsumer = reference.CommandConsumer;
 
@@ -256,19 +256,19 @@ namespace PropertyChannels.ViewModel
 
         private uint RefLocateTimeout()
         {
-            return (_kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID).LocateTimeout);
+            return (_DevProps.LocateTimeout);
         }
 
         private void SetReferenceLocateTimeout(uint value)
         {
-            _kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID).LocateTimeout = value;
+            _DevProps.LocateTimeout = value;
         }
 
         private void SetCommonLocateTimeout(uint value)
         {
             foreach (IWPropertyChannel item in _channels)
             {
-                _kernel.GetPlinkDevicePropsByLocationID(item.LocationID).LocateTimeout = value;
+                ((CCP2USBExpanderDeviceProps)_kernel.GetPlinkDevicePropsByLocationID(item.LocationID).GetRoomRObject()).LocateTimeout = value;
             }
         }
 
@@ -291,7 +291,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (IWPropertyChannel item in _channels)
             {
-                IPLinkDeviceProps device = _kernel.GetPlinkDevicePropsByLocationID(item.LocationID);
+                CCP2USBExpanderDeviceProps device = (CCP2USBExpanderDeviceProps)_kernel.GetPlinkDevicePropsByLocationID(item.LocationID).GetRoomRObject();
 
                 if (isFirst)
                 {
@@ -340,11 +340,11 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return ((_kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID) as CCP2USBExpanderDeviceProps)).EnableSerialPort;
+                return _kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID).EnableSerialPort;
             }
             set
             {
-                (_kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID) as CCP2USBExpanderDeviceProps).EnableSerialPort = value;
+                _kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID).EnableSerialPort = value;
             }
         }
 
