@@ -430,6 +430,18 @@ namespace Common
             Connect = Crosspoint,
             Disconnect = None,
             OnePerType = 8300,
+            // 014_DanteControllerMatrix: the crosspoint types the Dante matrix maps to its cells (the
+            // project's own numbers)
+            Analog = 1400,
+            AudioUDP = 1401,
+            DeviceManaged = 1402,
+            Muted = 1403,
+            DanteSubscribed = 1404,
+            DanteAirSubscribed = 1405,
+            DanteUnresolved = 1406,
+            DanteNotExist = 1407,
+            Undefined = 1408,
+            Unknown = 1409,
         }
 
         // ******** Order of values is important. ********
@@ -450,7 +462,9 @@ namespace Common
         {
             Components,
             Groups,
-            All
+            All,
+            // 014_DanteControllerMatrix: the mode that keeps a bundle's channels together
+            Bundle = 1400
         }
 
         public enum EDividerOrientationType
@@ -592,6 +606,10 @@ namespace Common
             TelcoTx                 = 0x0000000000000040,
             DanteLineInput          = 0x0000000000000080,
             DanteOutput             = 0x0000000000000100,
+            // 014_DanteControllerMatrix: a Dante device's receive and transmit channels in the Dante
+            // matrix (the project's own numbers)
+            DanteReceiver           = 1400,
+            DanteTransmitter        = 1401,
             OutputGR                = 0x0000000000000200,
             USBRx                   = 0x0000000000000400,
             USBTx                   = 0x0000000000000800,

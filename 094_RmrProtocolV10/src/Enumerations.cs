@@ -520,6 +520,15 @@ namespace RmrProtocol_V10
         AuxiliarySpeaker = 9114,
         StudioReceiver = 9115,
         StudioRecorderSubMix = 9116,
+        // 014_DanteControllerMatrix: the routable kinds the Dante matrix's labels and grid name (the
+        // project's own numbers)
+        FlexAmpMicrophone = 1400,
+        AudioRoute = 1401,
+        AudioTestRoute = 1402,
+        LogoMix = 1403,
+        LogoMixMute = 1404,
+        LogoMute = 1405,
+        MicMute = 1406,
     }
 
     /// <summary>

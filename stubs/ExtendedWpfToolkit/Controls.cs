@@ -39,5 +39,11 @@ namespace Xceed.Wpf.Toolkit
             get { return (double?)GetValue(ValueProperty); }
             set { SetValue(ValueProperty, value); }
         }
+
+        public double? Minimum { get; set; }
+
+        public double? Maximum { get; set; }
+
+        public double? Increment { get; set; }
     }
 }

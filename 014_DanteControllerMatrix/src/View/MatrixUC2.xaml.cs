@@ -1,5 +1,5 @@
 using Common.Helpers;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using DanteController.Common.Utilities;
 using DanteControllerMatrix.Model;
 using DanteControllerMatrix.ViewModel;
@@ -12,14 +12,15 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Shapes;
+using RoutableType = RmrProtocol_V10.ERoutableType;
 
 namespace DanteControllerMatrix.View
 {
     public partial class MatrixUC2 : UserControl, IDisposable
     {
         public delegate void InputLabelListClickDelegate();
-        public delegate void KeyDownDelegate(Key keyPressed, ModifierKeyType modKeyType);
-        public delegate void KeyUpDelegate(Key keyPressed, ModifierKeyType modKeyType);
+        public delegate void KeyDownDelegate(Key keyPressed, EModifierKeyType modKeyType);
+        public delegate void KeyUpDelegate(Key keyPressed, EModifierKeyType modKeyType);
         public delegate void MouseCellHoverDelegate(Boolean IsLeftButton, Int32 x, Int32 y);
         public delegate void MouseLeaveCanvasDelegate();
         public delegate void MouseLeaveCellDelegate(Int32 x, Int32 y);
@@ -840,20 +841,20 @@ namespace DanteControllerMatrix.View
         {
             if (this.KeyUpEvt != null)
             {
-                ModifierKeyType modKeyType = ModifierKeyType.None;
+                EModifierKeyType modKeyType = EModifierKeyType.None;
 
                 // Only one modifier is reported, checked in the order Shift, Control, Alt.
                 if (Keyboard.IsKeyDown(Key.LeftShift) || Keyboard.IsKeyDown(Key.RightShift))
                 {
-                    modKeyType = ModifierKeyType.Shift;
+                    modKeyType = EModifierKeyType.Shift;
                 }
                 else if (Keyboard.IsKeyDown(Key.LeftCtrl) || Keyboard.IsKeyDown(Key.RightCtrl))
                 {
-                    modKeyType = ModifierKeyType.Control;
+                    modKeyType = EModifierKeyType.Control;
                 }
                 else if (Keyboard.IsKeyDown(Key.LeftAlt) || Keyboard.IsKeyDown(Key.RightAlt))
                 {
-                    modKeyType = ModifierKeyType.Alt;
+                    modKeyType = EModifierKeyType.Alt;
                 }
 
                 // The key is marked handled only when the view model is subscribed.
@@ -878,7 +879,7 @@ namespace DanteControllerMatrix.View
                     // Auto-repeated arrow presses are forwarded as key-ups with no modifier, so
                     // holding an arrow keeps moving. The first press is reported by HandleKeyUp.
                     // Handled stays false so the scroll viewer still receives the key.
-                    this.KeyUpEvt(e.Key, ModifierKeyType.None);
+                    this.KeyUpEvt(e.Key, EModifierKeyType.None);
                     e.Handled = false;
                 }
             }

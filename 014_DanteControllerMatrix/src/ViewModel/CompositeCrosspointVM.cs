@@ -1,7 +1,7 @@
 using System;
 using Common;
-using Common.Selterel;
-
+using static Common.Utahsystem;
+using DanteControllerMatrix.Model;
 using ViewModelSupport;
 using Common.Properties;
 using System.Windows;

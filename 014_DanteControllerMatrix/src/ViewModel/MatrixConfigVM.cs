@@ -10,7 +10,7 @@ using Common.Dialogs;
 using Common.Enumerations;
 using Common.Helpers;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using ConsolePreferences.Properties;
 using DanteController.Business.Adapter.DanteProperties;
 using DanteController.Business.Wrapper;
@@ -21,18 +21,21 @@ using DanteController.Model;
 using DanteController.Model.DeviceModel;
 using DanteController.Model.Enumeration;
 using DanteController.Storage;
-using DanteControllerMatrix.Interfaces;
+using TNMatrix.Interfaces;
 using DanteControllerMatrix.Model;
 using DanteControllerMatrix.Properties;
 using Model;
 using Slf;
 using ViewModelSupport;
+using Resources = DanteControllerMatrix.Properties.Resources;
+using RoutableType = RmrProtocol_V10.ERoutableType;
 using Help = DanteController.Common.Utilities.Help;
-using ProductID = Common.Devices.DeviceInfo.ProductID;
-using CommonResources = Common.Properties.Resources;
+using ProductID = RmrProtocol_V10.DeviceInfo.ProductID;
 
 namespace DanteControllerMatrix.ViewModel
 {
+    using CommonResources = global::Common.Properties.Resources;
+
     /// <summary>
     /// View model behind the routing matrix. Columns are transmit channels (output labels, GridX)
     /// and rows are receive channels (input labels, GridY). Only cells inside the scrolled viewport
@@ -182,7 +185,7 @@ namespace DanteControllerMatrix.ViewModel
                         logicIn.DanteTreeModel.ChannelModel = e;
                         logicIn.DanteTreeModel.Name = string.Format("{0} [{1}]", e.DeviceName, channelLabel);
                         logicIn.DanteTreeModel.NameShowOnTree = channelLabel;
-                        var newLogicIn = new LogicalComponentDante(logicIn.DanteTreeModel, logicIn.ID, logicIn.DanteTreeModel.Name, string.Format("danteReceiver {0}", logicIn.ID), LogicalComponentType.DanteReceiver, logicIn.ID, ProductID.Undefined);
+                        var newLogicIn = new LogicalComponentDante(logicIn.DanteTreeModel, logicIn.ID, logicIn.DanteTreeModel.Name, string.Format("danteReceiver {0}", logicIn.ID), ELogicalComponentType.DanteReceiver, logicIn.ID, ProductID.Unknown);
                         inputLabel = new MatrixLabelVM(newLogicIn.DanteTreeModel.DeviceName, newLogicIn,
                                           BuildLabelHint(newLogicIn.DanteTreeModel), newLogicIn.DanteTreeModel.ChannelId,
                                           1); //dealing with Label
@@ -216,7 +219,7 @@ namespace DanteControllerMatrix.ViewModel
                         logicOut.DanteTreeModel.ChannelModel = e;
                         logicOut.DanteTreeModel.Name = string.Format("{0} [{1}]", e.DeviceName, channelLabel);
                         logicOut.DanteTreeModel.NameShowOnTree = channelLabel;
-                        var newLogicIn = new LogicalComponentDante(logicOut.DanteTreeModel, logicOut.ID, logicOut.DanteTreeModel.Name, string.Format("danteReceiver {0}", logicOut.ID), LogicalComponentType.DanteTransmitter, logicOut.ID, ProductID.Undefined);
+                        var newLogicIn = new LogicalComponentDante(logicOut.DanteTreeModel, logicOut.ID, logicOut.DanteTreeModel.Name, string.Format("danteReceiver {0}", logicOut.ID), ELogicalComponentType.DanteTransmitter, logicOut.ID, ProductID.Unknown);
                         outputLabel = new MatrixLabelVM(newLogicIn.DanteTreeModel.DeviceName, newLogicIn,
                                           BuildLabelHint(newLogicIn.DanteTreeModel), newLogicIn.DanteTreeModel.ChannelId,
                                           1); //dealing with Label
@@ -472,7 +475,7 @@ namespace DanteControllerMatrix.ViewModel
             }
         }
 
-        public void HandleKeyDown(Key keyPressed, ModifierKeyType modKey)
+        public void HandleKeyDown(Key keyPressed, EModifierKeyType modKey)
         {
         }
         /// <summary>
@@ -490,7 +493,7 @@ namespace DanteControllerMatrix.ViewModel
         /// Acts on key release. Arrows and Tab move the selection, Space toggles the route, and
         /// Ctrl+C and Ctrl+V copy and paste a cell's settings.
         /// </summary>
-        public void HandleKeyUp(Key keyPressed, ModifierKeyType modKey)
+        public void HandleKeyUp(Key keyPressed, EModifierKeyType modKey)
         {
             // If NO CELL IS SELECTED, SINK THE KEY PRESS
             if (_selectedGridX == NO_CELL_SELECTED || _selectedGridY == NO_CELL_SELECTED)
@@ -501,9 +504,9 @@ namespace DanteControllerMatrix.ViewModel
 
             // Shift+Return is swallowed. Shift+Tab is turned into Left so it moves back one
             // column.
-            if (modKey == ModifierKeyType.Shift && keyPressed == Key.Return)
+            if (modKey == EModifierKeyType.Shift && keyPressed == Key.Return)
                 return;
-            if (modKey == ModifierKeyType.Shift && keyPressed == Key.Tab)
+            if (modKey == EModifierKeyType.Shift && keyPressed == Key.Tab)
                 keyPressed = Key.Left;
 
             switch (keyPressed)
@@ -577,7 +580,7 @@ namespace DanteControllerMatrix.ViewModel
 
                 // CTRL + C
                 case Key.C:
-                    if (modKey == ModifierKeyType.Control && _selectedGridX != NO_CELL_SELECTED && _selectedGridY != NO_CELL_SELECTED)
+                    if (modKey == EModifierKeyType.Control && _selectedGridX != NO_CELL_SELECTED && _selectedGridY != NO_CELL_SELECTED)
                     {
                         CompositeCrosspointVM copyCP = GetCrosspointFromGrid(_selectedGridX, _selectedGridY, true);
                         // Any type outside the listed ones is copied as unused, so pasting it
@@ -627,7 +630,7 @@ namespace DanteControllerMatrix.ViewModel
                 // CTRL + V
                 case Key.V:
                     // Pasting does nothing until something has been copied in this session.
-                    if (modKey == ModifierKeyType.Control && _copiedCptSet)
+                    if (modKey == EModifierKeyType.Control && _copiedCptSet)
                     {
                         CompositeCrosspointVM cpVM = GetCrosspointFromGrid(_selectedGridX, _selectedGridY, true);
                         if (cpVM != null)
@@ -771,7 +774,7 @@ namespace DanteControllerMatrix.ViewModel
                                         if (danteTreeModel.NameShowOnTree.ToUpper().Contains(receiverFilter.ToUpper()))
                                         {
                                             _inputDanteTreeModel.Add(id, danteTreeModel);
-                                            var logical = new LogicalComponentDante(danteTreeModel, id++, danteTreeModel.Name, string.Format("danteReceiver {0}", id), LogicalComponentType.DanteReceiver, id, ProductID.Undefined);
+                                            var logical = new LogicalComponentDante(danteTreeModel, id++, danteTreeModel.Name, string.Format("danteReceiver {0}", id), ELogicalComponentType.DanteReceiver, id, ProductID.Unknown);
                                             var linputLable = new MatrixLabelVM(logical.DanteTreeModel.DeviceName, logical,
                                                                       BuildLabelHint(logical.DanteTreeModel), logical.DanteTreeModel.ChannelId,
                                                                       labelWidthForGroups: 1); //dealing with Label
@@ -783,7 +786,7 @@ namespace DanteControllerMatrix.ViewModel
                                     else
                                     {
                                         _inputDanteTreeModel.Add(id, danteTreeModel);
-                                        var logical = new LogicalComponentDante(danteTreeModel, id++, danteTreeModel.Name, string.Format("danteReceiver {0}", id), LogicalComponentType.DanteReceiver, id, ProductID.Undefined);
+                                        var logical = new LogicalComponentDante(danteTreeModel, id++, danteTreeModel.Name, string.Format("danteReceiver {0}", id), ELogicalComponentType.DanteReceiver, id, ProductID.Unknown);
                                         var linputLable = new MatrixLabelVM(logical.DanteTreeModel.DeviceName, logical,
                                                                   BuildLabelHint(logical.DanteTreeModel), logical.DanteTreeModel.ChannelId,
                                                                   labelWidthForGroups: 1); //dealing with Label
@@ -798,7 +801,7 @@ namespace DanteControllerMatrix.ViewModel
                                         if (danteTreeModel.NameShowOnTree.ToUpper().Contains(transmitterFilter.ToUpper()))
                                         {
                                             _outputDanteTreeModel.Add(id, danteTreeModel);
-                                            var logical = new LogicalComponentDante(danteTreeModel, id++, danteTreeModel.Name, string.Format("danteTransmitter {0}", id), LogicalComponentType.DanteTransmitter, id, ProductID.Undefined);
+                                            var logical = new LogicalComponentDante(danteTreeModel, id++, danteTreeModel.Name, string.Format("danteTransmitter {0}", id), ELogicalComponentType.DanteTransmitter, id, ProductID.Unknown);
                                             var loutputLabel = new MatrixLabelVM(logical.DanteTreeModel.DeviceName, logical,
                                                                       BuildLabelHint(logical.DanteTreeModel), logical.DanteTreeModel.ChannelId,
                                                                       labelWidthForGroups: 1); //dealing with Label
@@ -810,7 +813,7 @@ namespace DanteControllerMatrix.ViewModel
                                     else
                                     {
                                         _outputDanteTreeModel.Add(id, danteTreeModel);
-                                        var logical = new LogicalComponentDante(danteTreeModel, id++, danteTreeModel.Name, string.Format("danteTransmitter {0}", id), LogicalComponentType.DanteTransmitter, id, ProductID.Undefined);
+                                        var logical = new LogicalComponentDante(danteTreeModel, id++, danteTreeModel.Name, string.Format("danteTransmitter {0}", id), ELogicalComponentType.DanteTransmitter, id, ProductID.Unknown);
                                         var loutputLabel = new MatrixLabelVM(logical.DanteTreeModel.DeviceName, logical,
                                                                   BuildLabelHint(logical.DanteTreeModel), logical.DanteTreeModel.ChannelId,
                                                                   labelWidthForGroups: 1); //dealing with Label
@@ -1130,7 +1133,7 @@ namespace DanteControllerMatrix.ViewModel
                 {
                     cpVM.VCType = ViewableCrosspointType.crosspoint_unused;
                     var inChannel = _inputLabels[_selectedGridY].Routable as LogicalComponentDante;
-                    DanteHelper.Instance.AddRout(inChannel.DanteTreeModel.DeviceName, inChannel.DanteTreeModel.ChannelId);
+                    DanteHelper.Instance.AddRout(inChannel.DanteTreeModel.DeviceName, inChannel.DanteTreeModel.ChannelId, null, null);
                 }
                 else
                     cpVM.VCType = ViewableCrosspointType.crosspoint_danteSubscribed;
@@ -1186,7 +1189,7 @@ namespace DanteControllerMatrix.ViewModel
                 {
                     cpVM.VCType = ViewableCrosspointType.crosspoint_unused;
                     var inChannel = _inputLabels[_selectedGridY].Routable as LogicalComponentDante;
-                    DanteHelper.Instance.AddRout(inChannel.DanteTreeModel.DeviceName, inChannel.DanteTreeModel.ChannelId);
+                    DanteHelper.Instance.AddRout(inChannel.DanteTreeModel.DeviceName, inChannel.DanteTreeModel.ChannelId, null, null);
                 }
                 else
                     cpVM.VCType = ViewableCrosspointType.crosspoint_danteSubscribed;

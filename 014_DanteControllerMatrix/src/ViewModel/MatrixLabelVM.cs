@@ -1,10 +1,11 @@
 using Common;
 using Common.Interfaces;
-using Common.Selterel;
+using static Common.Utahsystem;
 using Model;
 using System;
 using System.Collections.Generic;
 using ViewModelSupport;
+using RoutableType = RmrProtocol_V10.ERoutableType;
 
 namespace DanteControllerMatrix.ViewModel
 {
@@ -40,7 +41,7 @@ namespace DanteControllerMatrix.ViewModel
         /// <summary>
         /// The tooltip starts as the hardware address.
         /// </summary>
-        public MatrixLabelVM(string deviceName, IRoutable routable, string hardwareAddress, int deviceOrderIndex, int connectorIndex, bool isDanteBound = false, bool isDialog20MicBound = false, bool unavailableDanteOutput = false, bool onCard = false)
+        public MatrixLabelVM(string deviceName, IRoutable routable, string hardwareAddress, int deviceOrderIndex, int connectorIndex = 0, bool isDanteBound = false, bool isDialog20MicBound = false, bool unavailableDanteOutput = false, bool onCard = false, int labelWidthForGroups = 1)
 		{
 			_routable = routable;
             _hardwareAddress = hardwareAddress;

@@ -1,21 +1,18 @@
 using Common;
 using Common.Helpers;
-using Common.Selterel;
+using static Common.Utahsystem;
 using ConsolePreferences;
 using DanteController.Business.Adapter.DanteProperties;
 using DanteController.Common.Controls.DanteTree;
-using DanteController.Common.Helpers.Localization;
-using DanteController.Common.Interfaces;
 using DanteController.Model;
 using DanteController.Model.DeviceModel;
 using DanteController.Model.Enumeration;
-using DanteController.Storage.Repository;
-using DanteControllerMatrix.Control;
+using static DanteController.Storage.Repository;
 using DanteControllerMatrix.Model;
-using DanteControllerMatrix.Utils;
+using BelveZa.Enumerations;
 using Model;
-using WelsaTro;
-using SLF;
+using RmrProtocol_V10;
+using Slf;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -25,6 +22,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
 using ViewModelSupport;
+using RoutableType = RmrProtocol_V10.ERoutableType;
 
 namespace DanteControllerMatrix.ViewModel
 {
@@ -97,7 +95,7 @@ namespace DanteControllerMatrix.ViewModel
         private List<string> _zoomCBItems;
         private int _zoomSelectedIndex;
 
-        private ConfigGroupingMode _configGroupingMode;
+        private EConfigGroupingMode _configGroupingMode;
 
         private Dictionary<string, Dictionary<DanteTreeItemType, Dictionary<int, DanteTreeModel>>> oldValue;
 
@@ -139,7 +137,7 @@ namespace DanteControllerMatrix.ViewModel
             _selectedInputIndex = -1;
             _selectedOutputIndex = -1;
 
-            _configGroupingMode = ConfigGroupingMode.Bundle;
+            _configGroupingMode = EConfigGroupingMode.Bundle;
 
             // The stored value is the zoom index plus one (see SelectedZoomIndex), so 0 means
             // nothing saved yet and falls back to Small. For example, a stored 3 is Large, index
@@ -305,7 +303,7 @@ namespace DanteControllerMatrix.ViewModel
             }
         }
 
-        public ConfigGroupingMode ConfigGroupingMode
+        public EConfigGroupingMode EConfigGroupingMode
         {
             set
             {
@@ -565,12 +563,12 @@ namespace DanteControllerMatrix.ViewModel
             _configVM.ScrollChangedHandler(leftX, topY, rightX, bottomY);
         }
 
-        public void KeyUpEvtHandler(Key keyPressed, ModifierKeyType modKey)
+        public void KeyUpEvtHandler(Key keyPressed, EModifierKeyType modKey)
         {
             _configVM.HandleKeyUp(keyPressed, modKey);
         }
 
-        public void KeyDownEvtHandler(Key keyPressed, ModifierKeyType modKeyType)
+        public void KeyDownEvtHandler(Key keyPressed, EModifierKeyType modKeyType)
         {
             _configVM.HandleKeyDown(keyPressed, modKeyType);
         }

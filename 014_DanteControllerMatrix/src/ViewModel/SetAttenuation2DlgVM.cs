@@ -1,7 +1,7 @@
 using System;
 using DanteControllerMatrix.Model;
 using ViewModelSupport;
-using DanteControllerMatrix.Interfaces;
+using TNMatrix.Interfaces;
 
 namespace DanteControllerMatrix.ViewModel
 {

@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DanteControllerMatrix.Utils;
+using BelveZa.Enumerations;
 using Common;
 using System.Windows.Input;
 using System.Windows;
-using DanteController.Common.Helpers.Localization;
 using Common.Helpers;
 using Common.Interfaces;
 using DanteController.Translation;

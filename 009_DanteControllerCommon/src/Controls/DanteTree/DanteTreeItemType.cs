@@ -6,6 +6,10 @@ namespace DanteController.Common.Controls.DanteTree
     public enum DanteTreeItemType
     {
         TRANSMITTER,
-        RECIEVER
+        RECIEVER,
+        // The names the matrix and the tree give the channel kinds, and the device node
+        Transmitter = TRANSMITTER,
+        Receiver = RECIEVER,
+        Device
     }
 }

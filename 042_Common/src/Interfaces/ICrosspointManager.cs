@@ -1,8 +1,6 @@
 using System.Windows;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Common;
-using Model;
-using TNModelWrappers;
 
 namespace TNMatrix.Interfaces
 {
