@@ -10,6 +10,7 @@ using System.Windows.Threading;
 using System.Collections.ObjectModel;
 using RmrProtocol_V10;
 using EFeedbackSetupState = RoomRWrappers.Enumerations.EFeedbackSetupState;
+using EFeedbackCommand = RoomRWrappers.Enumerations.EFeedbackCommand;
 using EGateMode = RoomRWrappers.Enumerations.EGateMode;
 
 using Common;
@@ -114,8 +115,8 @@ namespace PropertyChannels.ViewModel
             // once and starts polling. Offline editing sends nothing.
             if (EditMode == EEditMode.Runtime)
             {
-                (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackGetNotchStatus);
-                (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.NumDynamicNodes);
+                SendFeedbackCommand(Reference, EFeedbackCommand.NodeReport);
+                SendFeedbackCommand(Reference, EFeedbackCommand.DynamicNodeCountQuery);
                
                 // Polls notch status every 60000 ms, that is once a minute. AutoReset stays at its
                 // default of true, so it repeats until Dispose disables it.
@@ -234,7 +235,7 @@ namespace PropertyChannels.ViewModel
             // In device mode a cancel command is sent to the reference's eliminator on close.
             if(EditMode == EEditMode.Runtime)
             {
-                (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackCancelCom);
+                SendFeedbackCommand(Reference, EFeedbackCommand.StopUpdate);
             }
         }
         #endregion Constructor
@@ -249,7 +250,7 @@ namespace PropertyChannels.ViewModel
         {
             if (EditMode == EEditMode.Runtime)
             {
-                (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackGetNotchStatus);
+                SendFeedbackCommand(Reference, EFeedbackCommand.NodeReport);
             }
         }
 
@@ -982,7 +983,7 @@ namespace PropertyChannels.ViewModel
                     {
                         if (EditMode == EEditMode.Runtime)
                         {
-                            if(fnotch.Filter.FilterType != EFeedbackFilterType.FilterType_NONE)
+                            if(fnotch.Filter.FilterType != (byte)RoomRWrappers.Enumerations.EFilterType.None)
                             {
                                 _feedbackNotchFilters.Add(new FeedbackNotchFilter(fnotch));
                             }
@@ -991,7 +992,7 @@ namespace PropertyChannels.ViewModel
                         {
                             if(fnotch.FixedNode)
                             {
-                                if(fnotch.Filter.FilterType != EFeedbackFilterType.FilterType_NONE)
+                                if(fnotch.Filter.FilterType != (byte)RoomRWrappers.Enumerations.EFilterType.None)
                                 {
                                     _feedbackNotchFilters.Add(new FeedbackNotchFilter(fnotch));
                                 }
@@ -1091,8 +1092,8 @@ namespace PropertyChannels.ViewModel
 
         /// <summary>
         /// Cleared first so a repeat call does not add duplicates. The list is built in a fixed
-        /// order of component types: mic inputs, USB markers, mix inputs, USB A, B and C inputs,
-        /// then mixer channel inputs.
+        /// order of component types, the gated mic kinds IncludedMicVM reads: microphones,
+        /// beamformers, CT and CT2 beamformers, standard mics, CT2 voice lifts, then DIALOG mics.
         /// </summary>
         private void UpdateMicInclusionList()
         {
@@ -1100,38 +1101,38 @@ namespace PropertyChannels.ViewModel
             
             _micInclusionList.Clear();
 
-            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.MicInput).ToList<LogicalComponent>();
+            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.Microphone).ToList<LogicalComponent>();
             foreach (LogicalComponent lc in lcList)
             {
                 // Each entry wraps the property object found in the config for the component's ID.
                 _micInclusionList.Add(new IncludedMicVM(_config.GetPropertyObject(lc.ID)));
             }
-            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.USBMarker).ToList<LogicalComponent>();
+            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.BeamformingMic2).ToList<LogicalComponent>();
             foreach (LogicalComponent lc in lcList)
             {
                 _micInclusionList.Add(new IncludedMicVM(_config.GetPropertyObject(lc.ID)));
             }
-            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.MixInput).ToList<LogicalComponent>();
+            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.CTBeamFormingMicrophone).ToList<LogicalComponent>();
             foreach (LogicalComponent lc in lcList)
             {
                 _micInclusionList.Add(new IncludedMicVM(_config.GetPropertyObject(lc.ID)));
             }
-            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.UsbAInput).ToList<LogicalComponent>();
+            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.CT2BeamFormingMicrophone).ToList<LogicalComponent>();
             foreach (LogicalComponent lc in lcList)
             {
                 _micInclusionList.Add(new IncludedMicVM(_config.GetPropertyObject(lc.ID)));
             }
-            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.UsbBInput).ToList<LogicalComponent>();
+            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.StandardMicrophone).ToList<LogicalComponent>();
             foreach (LogicalComponent lc in lcList)
             {
                 _micInclusionList.Add(new IncludedMicVM(_config.GetPropertyObject(lc.ID)));
             }
-            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.UsbCInput).ToList<LogicalComponent>();
+            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.CT2VoiceLift).ToList<LogicalComponent>();
             foreach (LogicalComponent lc in lcList)
             {
                 _micInclusionList.Add(new IncludedMicVM(_config.GetPropertyObject(lc.ID)));
             }
-            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.MixerChannelInput).ToList<LogicalComponent>();
+            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.DialogMicrophone).ToList<LogicalComponent>();
             foreach (LogicalComponent lc in lcList)
             {
                 _micInclusionList.Add(new IncludedMicVM(_config.GetPropertyObject(lc.ID)));
@@ -1174,9 +1175,9 @@ namespace PropertyChannels.ViewModel
             {
                 if (mic.Included == true)
                 {
-                    irObj = ExtPacketHelpers.PropertyToIRCommand(0, string.Empty, (uint)mic.GateLocationID,
+                    irObj = ExtPacketHelpers.GenerateSetValueIRCommand(mic.GateLocationID,
                                                                  CGate.GateMode_PropertyID,
-                                                                 RmrProtocol_V10.Constants.EDataType.DataTypeUint8,
+                                                                 RmrProtocol_V10.Constants.EDataType.UInt_8,
                                                                  (byte)EGateMode.ManualOn);
                     SendCommand(irObj);
                 }
@@ -1197,9 +1198,9 @@ namespace PropertyChannels.ViewModel
             {
                 if (mic.Included == true)
                 {
-                    irObj = ExtPacketHelpers.PropertyToIRCommand(0, string.Empty, (uint)mic.GateLocationID,
+                    irObj = ExtPacketHelpers.GenerateSetValueIRCommand(mic.GateLocationID,
                                                                  CGate.GateMode_PropertyID,
-                                                                 RmrProtocol_V10.Constants.EDataType.DataTypeUint8,
+                                                                 RmrProtocol_V10.Constants.EDataType.UInt_8,
                                                                  mic.GateMode);
                     SendCommand(irObj);
                 }
@@ -1220,14 +1221,14 @@ namespace PropertyChannels.ViewModel
             {
                 if(gg.Included == true)
                 {
-                    irObj = ExtPacketHelpers.PropertyToIRCommand(0, string.Empty, gg.LocationID, 
+                    irObj = ExtPacketHelpers.GenerateSetValueIRCommand(gg.LocationID, 
                                                                  CGatingGroupProps.MaxMics_PropertyID,
-                                                                 RmrProtocol_V10.Constants.EDataType.DataTypeUint8, 
+                                                                 RmrProtocol_V10.Constants.EDataType.UInt_8, 
                                                                  (byte)255);
                     SendCommand(irObj);
-                    irObj = ExtPacketHelpers.PropertyToIRCommand(0, string.Empty, gg.LocationID,
+                    irObj = ExtPacketHelpers.GenerateSetValueIRCommand(gg.LocationID,
                                                                  CGatingGroupProps.NOM_PropertyID,
-                                                                 RmrProtocol_V10.Constants.EDataType.DataTypeUint8, 
+                                                                 RmrProtocol_V10.Constants.EDataType.UInt_8, 
                                                                  (byte)0);
                     SendCommand(irObj);
                 }
@@ -1244,14 +1245,14 @@ namespace PropertyChannels.ViewModel
             {
                 if (gg.Included == true)
                 {
-                    irObj = ExtPacketHelpers.PropertyToIRCommand(0, string.Empty, gg.LocationID,
+                    irObj = ExtPacketHelpers.GenerateSetValueIRCommand(gg.LocationID,
                                                                  CGatingGroupProps.MaxMics_PropertyID, 
-                                                                 RmrProtocol_V10.Constants.EDataType.DataTypeUint8,
+                                                                 RmrProtocol_V10.Constants.EDataType.UInt_8,
                                                                  gg.MaxMics);
                     SendCommand(irObj);
-                    irObj = ExtPacketHelpers.PropertyToIRCommand(0, string.Empty, gg.LocationID,
+                    irObj = ExtPacketHelpers.GenerateSetValueIRCommand(gg.LocationID,
                                                                  CGatingGroupProps.NOM_PropertyID, 
-                                                                 RmrProtocol_V10.Constants.EDataType.DataTypeUint8,
+                                                                 RmrProtocol_V10.Constants.EDataType.UInt_8,
                                                                  (byte)(gg.NOM == true ? 1 : 0));
                     SendCommand(irObj);
                 }
@@ -1282,6 +1283,22 @@ namespace PropertyChannels.ViewModel
             {
                 _autoEvent.Set();
                 _autoEvent = null;
+            }
+        }
+        /// <summary>
+        /// Sends a feedback command for a channel's eliminator through 100's WFeedbackElimination,
+        /// with the channel's command consumer (no group unless one is given).
+        /// </summary>
+        private static void SendFeedbackCommand(IWPropertyChannel channel, EFeedbackCommand feedbackCmd, string groupName = "", uint groupID = 0)
+        {
+            CFeedbackElimination feedbackElimination = (channel?.GetRoomRObject() as IHaveRFeedbackElimination)?.FeedbackElimination;
+            if (feedbackElimination != null)
+            {
+                using (RoomRWrappers.WFeedbackElimination wrapper = new RoomRWrappers.WFeedbackElimination(feedbackElimination))
+                {
+                    wrapper.CommandConsumer = channel.CommandConsumer;
+                    wrapper.SendFeedbackCommand(feedbackCmd, groupName, groupID);
+                }
             }
         }
         #endregion Private Functions
@@ -1318,7 +1335,7 @@ namespace PropertyChannels.ViewModel
         private void ReferenceRunSetupCommand()
         {
             
-            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackRunSetupCom);
+            SendFeedbackCommand(Reference, EFeedbackCommand.RunSetup);
             SendIncludedMics();
             SendIncludedGatingGroups();
         }
@@ -1361,21 +1378,21 @@ namespace PropertyChannels.ViewModel
 
         private void GroupResetFeedbackEliminatorCommand()
         {
-            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetNotchesCom, Name, GroupID);
+            SendFeedbackCommand(Reference, EFeedbackCommand.ResetAllNodesQuery, Name, GroupID);
         }
 
         private void CommonResetFeedbackEliminatorCommand()
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetNotchesCom, Name, GroupID);
+                SendFeedbackCommand(ch, EFeedbackCommand.ResetAllNodesQuery, Name, GroupID);
             }
             return;
         }
 
         private void ReferenceResetFeedbackEliminatorCommand()
         {
-            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetNotchesCom);
+            SendFeedbackCommand(Reference, EFeedbackCommand.ResetAllNodesQuery);
             return;
         }
 
@@ -1417,21 +1434,21 @@ namespace PropertyChannels.ViewModel
 
         private void GroupResetDynamicNodesCommand()
         {
-            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetDynamicNodesCom, Name, GroupID);
+            SendFeedbackCommand(Reference, EFeedbackCommand.ResetAllDynamicNodesQuery, Name, GroupID);
         }
 
         private void CommonResetDynamicNodesCommand()
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetDynamicNodesCom, Name, GroupID);
+                SendFeedbackCommand(ch, EFeedbackCommand.ResetAllDynamicNodesQuery, Name, GroupID);
             }
             return;
         }
 
         private void ReferenceResetDynamicNodesCommand()
         {
-            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetDynamicNodesCom);
+            SendFeedbackCommand(Reference, EFeedbackCommand.ResetAllDynamicNodesQuery);
             return;
         }
         #endregion Commands
