@@ -90,6 +90,18 @@ namespace Model
             set { _cGatingGroupProps.MaxMics = value; }
         }
 
+        public bool DuckerEnable
+        {
+            get { return _cGatingGroupProps.DuckerChairmanEnable != 0; }
+            set { _cGatingGroupProps.DuckerChairmanEnable = (byte)(value ? 1 : 0); }
+        }
+
+        public decimal DuckerAttenuation
+        {
+            get { return _cGatingGroupProps.DuckerAttenuation; }
+            set { _cGatingGroupProps.DuckerAttenuation = value; }
+        }
+
         public CLocationID LocationID
         {
             get { return _cGatingGroupProps.LocationID; }
@@ -129,7 +141,7 @@ namespace Model
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(e.PropertyName == "LastMic" ? "LastMicPriority" : e.PropertyName));
         }
 
-        internal CGatingGroupProps GetRmrObject()
+        public CGatingGroupProps GetRmrObject()
         {
             CGatingGroupProps cGatingGroupProps = new CGatingGroupProps(_cGatingGroupProps);
             cGatingGroupProps.MicIDs = MemberMicIDs.Select(id => new CIDList { ID = id }).ToArray();

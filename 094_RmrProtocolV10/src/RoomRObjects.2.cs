@@ -29,15 +29,15 @@ namespace RmrProtocol_V10
             set { Set("TalkerHeight", value); }
         }
 
-        public Byte X
+        public Decimal X
         {
-            get { return Get<Byte>("X"); }
+            get { return Get<Decimal>("X"); }
             set { Set("X", value); }
         }
 
-        public Byte Y
+        public Decimal Y
         {
-            get { return Get<Byte>("Y"); }
+            get { return Get<Decimal>("Y"); }
             set { Set("Y", value); }
         }
     }
@@ -118,23 +118,26 @@ namespace RmrProtocol_V10
         {
             Child<CAutomaticGainControl>("AGC");
             Property<Byte>("AgcAlcMode", 0x00030012, 0);
-            Property<Byte>("AllocatedCustomBeams", 0x00030013, 0);
+            Property<UInt32>("AllocatedCustomBeams", 0x00030013, 0u);
             ChildArray<CBFZone>("BFZone");
-            Property<Byte>("BeamRotation", 0x00030014, 0);
-            Property<Byte>("CeilingHeight", 0x00030015, 0);
-            Property<Byte>("CoveragePattern", 0x00030016, 0);
+            Property<Int16>("BeamRotation", 0x00030014, (Int16)0);
+            Property<Decimal>("CeilingHeight", 0x00030015, 0m);
+            Property<UInt16>("CoveragePattern", 0x00030016, (UInt16)0);
             Property<Byte>("CoverageSize", 0x00030017, 0);
-            Property<Byte>("CustomBeam", 0x00030018, 0);
-            Property<Byte>("EnabledCustomBeams", 0x00030019, 0);
+            Property<Boolean>("CustomBeam", 0x00030018, false);
+            Property<UInt32>("EnabledCustomBeams", 0x00030019, 0u);
             ChildArray<CFilter>("Filter");
             Property<Decimal>("Gain", 0x00030001, 0m);
             Property<Decimal>("GainMax", 0x00030002, 0m);
             Property<Decimal>("GainMin", 0x00030003, 0m);
             Child<CGate>("Gate");
             Property<Byte>("HDEchoCancelEnable", 0x0003000B, 0);
+            Property<Byte>("HDEchoCancelMode", 0x00093001, 0);
             Property<Decimal>("HoldTime", 0x0003001A, 0m);
-            Property<Byte>("LastBeamOn", 0x0003001B, 0);
+            Property<Boolean>("LastBeamOn", 0x0003001B, false);
             Property<Byte>("MaxActiveBeams", 0x0003001C, 0);
+            // 093_PropertyChannels: the units the beam panels show lengths in (EMeasurementUnits)
+            Property<Byte>("MeasurementUnits", 0x00093002, 0);
             Property<Byte>("Mute", 0x00030004, 0);
             Property<Byte>("MuteBrightness", 0x0003001D, 0);
             Property<Byte>("MuteColor", 0x0003001E, 0);
@@ -165,9 +168,9 @@ namespace RmrProtocol_V10
             set { Set("AgcAlcMode", value); }
         }
 
-        public Byte AllocatedCustomBeams
+        public UInt32 AllocatedCustomBeams
         {
-            get { return Get<Byte>("AllocatedCustomBeams"); }
+            get { return Get<UInt32>("AllocatedCustomBeams"); }
             set { Set("AllocatedCustomBeams", value); }
         }
 
@@ -177,21 +180,21 @@ namespace RmrProtocol_V10
             set { SetArray("BFZone", value); }
         }
 
-        public Byte BeamRotation
+        public Int16 BeamRotation
         {
-            get { return Get<Byte>("BeamRotation"); }
+            get { return Get<Int16>("BeamRotation"); }
             set { Set("BeamRotation", value); }
         }
 
-        public Byte CeilingHeight
+        public Decimal CeilingHeight
         {
-            get { return Get<Byte>("CeilingHeight"); }
+            get { return Get<Decimal>("CeilingHeight"); }
             set { Set("CeilingHeight", value); }
         }
 
-        public Byte CoveragePattern
+        public UInt16 CoveragePattern
         {
-            get { return Get<Byte>("CoveragePattern"); }
+            get { return Get<UInt16>("CoveragePattern"); }
             set { Set("CoveragePattern", value); }
         }
 
@@ -201,15 +204,15 @@ namespace RmrProtocol_V10
             set { Set("CoverageSize", value); }
         }
 
-        public Byte CustomBeam
+        public Boolean CustomBeam
         {
-            get { return Get<Byte>("CustomBeam"); }
+            get { return Get<Boolean>("CustomBeam"); }
             set { Set("CustomBeam", value); }
         }
 
-        public Byte EnabledCustomBeams
+        public UInt32 EnabledCustomBeams
         {
-            get { return Get<Byte>("EnabledCustomBeams"); }
+            get { return Get<UInt32>("EnabledCustomBeams"); }
             set { Set("EnabledCustomBeams", value); }
         }
 
@@ -255,9 +258,9 @@ namespace RmrProtocol_V10
             set { Set("HoldTime", value); }
         }
 
-        public Byte LastBeamOn
+        public Boolean LastBeamOn
         {
-            get { return Get<Byte>("LastBeamOn"); }
+            get { return Get<Boolean>("LastBeamOn"); }
             set { Set("LastBeamOn", value); }
         }
 
@@ -265,6 +268,34 @@ namespace RmrProtocol_V10
         {
             get { return Get<Byte>("MaxActiveBeams"); }
             set { Set("MaxActiveBeams", value); }
+        }
+
+        /// <summary>
+        /// The range the beam panel offers for MaxActiveBeams; the project's own choice.
+        /// </summary>
+        public const Byte MaxActiveBeams_Min = 1;
+
+        public const Byte MaxActiveBeams_Max = 8;
+
+        public const Byte MaxActiveBeams_Default = 8;
+
+        public const Boolean LastBeamOn_Default = true;
+
+        /// <summary>
+        /// The hold time's range, step and default in seconds; the project's own choice.
+        /// </summary>
+        public const Double HoldTime_Min = 0.1;
+
+        public const Double HoldTime_Max = 3.0;
+
+        public const Double HoldTime_Increment = 0.1;
+
+        public const Double HoldTime_Default = 0.5;
+
+        public Byte MeasurementUnits
+        {
+            get { return Get<Byte>("MeasurementUnits"); }
+            set { Set("MeasurementUnits", value); }
         }
 
         public Byte Mute
@@ -301,6 +332,14 @@ namespace RmrProtocol_V10
         {
             get { return Get<Byte>("NonLinearProcessing"); }
             set { Set("NonLinearProcessing", value); }
+        }
+
+        // 093_PropertyChannels: the HD echo canceller's mono or stereo mode (the property ID is
+        // the project's own)
+        public Byte HDEchoCancelMode
+        {
+            get { return Get<Byte>("HDEchoCancelMode"); }
+            set { Set("HDEchoCancelMode", value); }
         }
 
         public Decimal OffAttenuation
@@ -380,10 +419,20 @@ namespace RmrProtocol_V10
             set { Set("Bridge", value); }
         }
 
+        public static UInt32 Bridge_PropertyID
+        {
+            get { return 0x0003002A; }
+        }
+
         public UInt32 LocateTimeout
         {
             get { return Get<UInt32>("LocateTimeout"); }
             set { Set("LocateTimeout", value); }
+        }
+
+        public static UInt32 LocateTimeout_PropertyID
+        {
+            get { return 0x00030006; }
         }
 
         public Byte PLinkOrder
@@ -448,11 +497,113 @@ namespace RmrProtocol_V10
         }
     }
 
+    /// <summary>
+    /// 093_PropertyChannels: the ceiling-tile beamformer's HD echo canceller mode and reference
+    /// gain, as the CTH's (the same property IDs), which its panel reads and writes.
+    /// </summary>
+    public partial class CCTBeamFormingMicrophone
+    {
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("HDEchoCancelMode", 0x00093001, 0);
+            Property<Decimal>("RefGain", 0x00030022, 0m);
+        }
+
+        public Byte HDEchoCancelMode
+        {
+            get { return Get<Byte>("HDEchoCancelMode"); }
+            set { Set("HDEchoCancelMode", value); }
+        }
+
+        public Decimal RefGain
+        {
+            get { return Get<Decimal>("RefGain"); }
+            set { Set("RefGain", value); }
+        }
+    }
+
+    /// <summary>
+    /// The Dante ceiling-tile beamformer's channel settings, as its CT sibling declares them
+    /// (the same property IDs), which its panel reads and writes.
+    /// </summary>
+    public partial class CCTDBeamFormingMicrophone
+    {
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("AutomaticLevelControlEnable", 0x29000109, 0);
+            Property<Decimal>("Gain", 0x29000102, 0m);
+            Property<Decimal>("GainMax", 0x29000103, 0m);
+            Property<Decimal>("GainMin", 0x29000104, 0m);
+            Property<Byte>("HDEchoCancelEnable", 0x2900010B, 0);
+            Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("NonLinearProcessing", 0x2900010F, 0);
+            Property<Byte>("HDEchoCancelMode", 0x00093001, 0);
+        }
+
+        // 093_PropertyChannels: the HD echo canceller's mono or stereo mode, as the CTH's
+        public Byte HDEchoCancelMode
+        {
+            get { return Get<Byte>("HDEchoCancelMode"); }
+            set { Set("HDEchoCancelMode", value); }
+        }
+
+        public Byte AutomaticLevelControlEnable
+        {
+            get { return Get<Byte>("AutomaticLevelControlEnable"); }
+            set { Set("AutomaticLevelControlEnable", value); }
+        }
+
+        public Decimal Gain
+        {
+            get { return Get<Decimal>("Gain"); }
+            set { Set("Gain", value); }
+        }
+
+        public Decimal GainMax
+        {
+            get { return Get<Decimal>("GainMax"); }
+            set { Set("GainMax", value); }
+        }
+
+        public Decimal GainMin
+        {
+            get { return Get<Decimal>("GainMin"); }
+            set { Set("GainMin", value); }
+        }
+
+        public Byte HDEchoCancelEnable
+        {
+            get { return Get<Byte>("HDEchoCancelEnable"); }
+            set { Set("HDEchoCancelEnable", value); }
+        }
+
+        public Byte Mute
+        {
+            get { return Get<Byte>("Mute"); }
+            set { Set("Mute", value); }
+        }
+
+        public Byte NonLinearProcessing
+        {
+            get { return Get<Byte>("NonLinearProcessing"); }
+            set { Set("NonLinearProcessing", value); }
+        }
+    }
+
     public partial class CCTHBeamFormingMicrophone
     {
         protected override void DeclareProperties()
         {
             Property<Decimal>("RefGain", 0x00030022, 0m);
+            Property<Byte>("HDEchoCancelMode", 0x00093001, 0);
+        }
+
+        // 093_PropertyChannels: the HD echo canceller's mono or stereo mode (the property ID is
+        // the project's own)
+        public Byte HDEchoCancelMode
+        {
+            get { return Get<Byte>("HDEchoCancelMode"); }
+            set { Set("HDEchoCancelMode", value); }
         }
 
         public Decimal RefGain
@@ -1521,6 +1672,25 @@ namespace RmrProtocol_V10
             get { return Get<Byte>("Enable"); }
             set { Set("Enable", value); }
         }
+
+        public static UInt32 Attenuation_PropertyID
+        {
+            get { return 0x00030042; }
+        }
+
+        public static UInt32 Enable_PropertyID
+        {
+            get { return 0x00030030; }
+        }
+
+        /// <summary>
+        /// The attenuation's range and step in dB; the project's own choice.
+        /// </summary>
+        public const Decimal Attenuation_Min = -100m;
+
+        public const Decimal Attenuation_Max = 0m;
+
+        public const Decimal Attenuation_Increment = 0.5m;
     }
 
     /// <summary>

@@ -444,6 +444,15 @@ namespace RmrProtocol_V10
             set { Set("FilterSubType", value); }
         }
 
+        // 093_PropertyChannels: whether another filter has the same settings, so a panel over
+        // several channels can show a mixed value
+        public bool FilterEquals(CFilter other)
+        {
+            return other != null && FilterType == other.FilterType && Enable == other.Enable
+                && Frequency == other.Frequency && FilterGain == other.FilterGain && Bandwidth == other.Bandwidth
+                && FilterSlope == other.FilterSlope && FilterSubType == other.FilterSubType;
+        }
+
         public static UInt32 FilterSubType_PropertyID
         {
             get { return 0x00012220; }
@@ -680,6 +689,17 @@ namespace RmrProtocol_V10
             get { return 0x0001222F; }
         }
 
+        // 093's noise-canceller panel: the level's range, as 095's CNoiseCancellation gives it
+        public Byte Level_Min
+        {
+            get { return 6; }
+        }
+
+        public Byte Level_Max
+        {
+            get { return 15; }
+        }
+
         public Byte Enable
         {
             get { return Get<Byte>("Enable"); }
@@ -704,8 +724,8 @@ namespace RmrProtocol_V10
             Property<Byte>("BeamWidth", 0x000300F4, 0);
             Property<Byte>("Mute", 0x00030004, 0);
             Property<Byte>("TalkerHeight", 0x000300F5, 0);
-            Property<Byte>("X", 0x000300F6, 0);
-            Property<Byte>("Y", 0x000300F7, 0);
+            Property<Decimal>("X", 0x000300F6, 0m);
+            Property<Decimal>("Y", 0x000300F7, 0m);
         }
 
         public Byte Enable

@@ -1315,7 +1315,7 @@ namespace RmrProtocol_V10
     /// <summary>
     /// RoomR object CTDBeamFormingMicrophone of the protocol library.
     /// </summary>
-    public class CCTDBeamFormingMicrophone : CRoomRObj
+    public partial class CCTDBeamFormingMicrophone : CRoomRObj
     {
         protected override UInt16 ObjectType { get { return 1217; } }
 
@@ -9474,6 +9474,15 @@ namespace RmrProtocol_V10
             Property<Byte>("SignalGeneratorType", 0x290001F1, 0);
         }
 
+        // 093_PropertyChannels: the ranges and steps the signal generator panel offers, as the
+        // IxteLix protocol's signal generator gives them
+        public static Decimal Frequency_Min { get { return 20.00M; } }
+        public static Decimal Frequency_Max { get { return 20000.00M; } }
+        public static Decimal Frequency_Increment { get { return 0.01M; } }
+        public static Decimal Amplitude_Min { get { return -60.00M; } }
+        public static Decimal Amplitude_Max { get { return 20.00M; } }
+        public static Decimal Amplitude_Increment { get { return 1.00M; } }
+
         public CSignalGenerator(CSignalGenerator other) : this()
         {
             SetValues(other);
@@ -10999,6 +11008,7 @@ namespace RmrProtocol_V10
             Property<decimal>("GainMax", 0x29000103, 0m);
             Property<decimal>("GainMin", 0x29000104, 0m);
             Property<Byte>("Mute", 0x29000105, 0);
+            Property<Byte>("ReceiveBoostEnable", 0x290001BC, 0);
             Property<decimal>("ReceiveBoostLevel", 0x290001B5, 0m);
         }
 
@@ -11097,6 +11107,17 @@ namespace RmrProtocol_V10
         public static UInt32 Mute_PropertyID
         {
             get { return 0x29000105; }
+        }
+
+        public Byte ReceiveBoostEnable
+        {
+            get { return Get<Byte>("ReceiveBoostEnable"); }
+            set { Set("ReceiveBoostEnable", value); }
+        }
+
+        public static UInt32 ReceiveBoostEnable_PropertyID
+        {
+            get { return 0x290001BC; }
         }
 
         public decimal ReceiveBoostLevel

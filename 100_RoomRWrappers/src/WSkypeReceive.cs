@@ -20,6 +20,20 @@ namespace RoomRWrappers
 
         public override EDataType DataType { get { return EDataType.TVoipReceive; } }
 
+        public decimal Gain { get { return DsChannel.Gain; } set { DsChannel.Gain = value; } }
+
+        public decimal GainMax { get { return DsChannel.GainMax; } set { DsChannel.GainMax = value; } }
+
+        public decimal GainMin { get { return DsChannel.GainMin; } set { DsChannel.GainMin = value; } }
+
+        public byte Mute { get { return DsChannel.Mute; } set { DsChannel.Mute = value; } }
+
+        public bool MetersEnable { get { return DsChannel.MetersEnable; } set { DsChannel.MetersEnable = value; } }
+
+        public CAudioPresence AudioPresence { get { return DsChannel.AudioPresence; } }
+
+        public CMeter InputMeter { get { return DsChannel.InputMeter; } }
+
         public CVoipReceive SkypeReceive()
         {
             return DsChannel;

@@ -76,7 +76,7 @@ namespace PropertyChannels.ViewModel
 
         private IWPropertyChannel Reference => this.DevSettingsVM.Reference;
 
-        internal CCT2BeamFormingMicrophone CT2BeamFormingMicrophone => this.Reference as CCT2BeamFormingMicrophone;
+        internal CCT2BeamFormingMicrophone CT2BeamFormingMicrophone => this.Reference?.GetRoomRObject() as CCT2BeamFormingMicrophone;
 
 
         #region Advanced Tab Properties
@@ -148,7 +148,7 @@ namespace PropertyChannels.ViewModel
 
         public double HoldTime
         {
-            get { return this.CT2BeamFormingMicrophone.HoldTime; }
+            get { return (double)this.CT2BeamFormingMicrophone.HoldTime; }
             set { this.DevSettingsVM.SetHoldTime((ushort)value); }
         }
 

@@ -9,16 +9,18 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using System.Collections.ObjectModel;
 using RmrProtocol_V10;
+using EFeedbackSetupState = RoomRWrappers.Enumerations.EFeedbackSetupState;
+using EFeedbackCommand = RoomRWrappers.Enumerations.EFeedbackCommand;
+using EGateMode = RoomRWrappers.Enumerations.EGateMode;
 
 using Common;
 using Common.Dialogs;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Model;
 using PropertyChannels.Interfaces;
 using PropertyChannels.Helpers;
 using PropertyChannels.Properties;
 using PropertyChannels.Enumerations;
-using ViewModel;
 using System.Timers;
 using System.Timers;
 
@@ -70,9 +72,9 @@ namespace PropertyChannels.ViewModel
             IPropertyBase propertyBase,
             UIElement adornedElement,
             UIElement adornedLocationElement,
-            RmrProtocol_V10.IWPropertyChannel reference,
+            IWPropertyChannel reference,
             bool isAutoApply,
-            RmrProtocol_V10.EEditMode editMode,
+            EEditMode editMode,
             EExtendedPropertiesLayoutType layoutType = EExtendedPropertiesLayoutType.Adorner)
             : base(propertyBase, reference, isAutoApply, editMode)
         {
@@ -94,11 +96,11 @@ namespace PropertyChannels.ViewModel
             // Only channels that implement IHaveRFeedbackElimination are tracked and subscribed.
             // The Indeterminate properties are computed over this list alone.
             _feedbackElimination = new ObservableCollection<CFeedbackElimination>();
-            foreach (RmrProtocol_V10.IWPropertyChannel ch in _channels)
+            foreach (IWPropertyChannel ch in _channels)
             {
-                if (ch is RmrProtocol_V10.IHaveRFeedbackElimination)
+                if (ch?.GetRoomRObject() is RmrProtocol_V10.IHaveRFeedbackElimination)
                 {
-                    RmrProtocol_V10.IHaveRFeedbackElimination ifbe = ch as RmrProtocol_V10.IHaveRFeedbackElimination;
+                    RmrProtocol_V10.IHaveRFeedbackElimination ifbe = ch?.GetRoomRObject() as RmrProtocol_V10.IHaveRFeedbackElimination;
                     if (ifbe != null)
                     {
                         ifbe.FeedbackElimination.PropertyChanged += new PropertyChangedEventHandler(FeedbackElimination_PropertyChanged);
@@ -107,14 +109,14 @@ namespace PropertyChannels.ViewModel
                 }
             }
 
-            (Reference as RmrProtocol_V10.IHaveRFeedbackElimination).FeedbackElimination.FeedbackSetupComplete = 0;
+            (Reference?.GetRoomRObject() as RmrProtocol_V10.IHaveRFeedbackElimination).FeedbackElimination.FeedbackSetupComplete = 0;
 
             // Only a device connection requests the current notch status and dynamic node count at
             // once and starts polling. Offline editing sends nothing.
-            if (EditMode == EEditMode.EditMode_Device)
+            if (EditMode == EEditMode.Runtime)
             {
-                (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackGetNotchStatus);
-                (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.NumDynamicNodes);
+                SendFeedbackCommand(Reference, EFeedbackCommand.NodeReport);
+                SendFeedbackCommand(Reference, EFeedbackCommand.DynamicNodeCountQuery);
                
                 // Polls notch status every 60000 ms, that is once a minute. AutoReset stays at its
                 // default of true, so it repeats until Dispose disables it.
@@ -185,7 +187,7 @@ namespace PropertyChannels.ViewModel
                            dlg.Title = string.Format("{0} {1} ({2})",
                                                      Properties.Resources.FeedbackEliminatorDlgTitle,
                                                      (_propertyBase as IPropertyGroup).GroupName,
-                                                     Reference.ChannelName);
+                                                     Reference.Name);
                        }             
 
                        if(_propertyBase is IPropertyAdHocGroup)
@@ -193,14 +195,14 @@ namespace PropertyChannels.ViewModel
                            dlg.Title = string.Format("{0} {1} ({2})",
                                                      Properties.Resources.FeedbackEliminatorDlgTitle,
                                                      Common.Properties.Resources.CombinedChannelLabel,
-                                                     Reference.ChannelName);
+                                                     Reference.Name);
                        }
 
                        if (_propertyBase is IPropertyChannel)
                        {
                            dlg.Title = string.Format("{0} {1}",
                                                      Properties.Resources.FeedbackEliminatorDlgTitle,
-                                                     Reference.ChannelName);
+                                                     Reference.Name);
                        }
 
                        dlg.ShowDialog();
@@ -231,9 +233,9 @@ namespace PropertyChannels.ViewModel
             }
 
             // In device mode a cancel command is sent to the reference's eliminator on close.
-            if(EditMode == EEditMode.EditMode_Device)
+            if(EditMode == EEditMode.Runtime)
             {
-                (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackCancelCom);
+                SendFeedbackCommand(Reference, EFeedbackCommand.StopUpdate);
             }
         }
         #endregion Constructor
@@ -246,9 +248,9 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void _commandTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
-            if (EditMode == EEditMode.EditMode_Device)
+            if (EditMode == EEditMode.Runtime)
             {
-                (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackGetNotchStatus);
+                SendFeedbackCommand(Reference, EFeedbackCommand.NodeReport);
             }
         }
 
@@ -383,7 +385,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (EditMode == RmrProtocol_V10.EEditMode.EditMode_Device);
+                return (EditMode == EEditMode.Runtime);
             }
         }
 
@@ -402,7 +404,7 @@ namespace PropertyChannels.ViewModel
             {
                 // Never returns null, only true when the reference's byte is 1. A mixed state
                 // across channels is reported by FeedbackEnableIndeterminate, not by this value.
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable == 1;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable == 1;
             }
 
             set
@@ -413,7 +415,7 @@ namespace PropertyChannels.ViewModel
                     // the reference. Auto-apply writes to every channel. Otherwise only the
                     // reference is written. The same three-way rule is used by every setter and by
                     // both reset commands.
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupFeedbackEnable(value);
                     }
@@ -439,23 +441,23 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetGroupFeedbackEnable(bool? value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
         }
 
         private void SetReferenceFeedbackEnable(bool? value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
         }
 
         private void SetCommonFeedbackEnable(bool? value)
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
             }
         }
 
@@ -475,14 +477,14 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain;
             }
 
             set
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupFeedbackGain(value);
                     }
@@ -502,23 +504,23 @@ namespace PropertyChannels.ViewModel
 
         private void SetGroupFeedbackGain(decimal value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain = value;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain = value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
         }
 
         private void SetReferenceFeedbackGain(decimal value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain = value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain = value;
         }
 
         private void SetCommonFeedbackGain(decimal value)
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain = value;
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackGain = value;
             }
         }
 
@@ -535,7 +537,7 @@ namespace PropertyChannels.ViewModel
         {
             get 
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackElimGainLevel;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackElimGainLevel;
             }
         }
 
@@ -552,7 +554,7 @@ namespace PropertyChannels.ViewModel
         {
             get 
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackElimNodes;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackElimNodes;
             }
         }
 
@@ -569,7 +571,7 @@ namespace PropertyChannels.ViewModel
         {
             get 
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FixedNodeCount;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FixedNodeCount;
             }
         }
 
@@ -586,7 +588,7 @@ namespace PropertyChannels.ViewModel
         {
             get 
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.DynamicNodeCount;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.DynamicNodeCount;
             }
         }
 
@@ -603,14 +605,14 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes;
             }
 
             set
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupNumberFixedFeedbackNodes(value);
                     }
@@ -630,23 +632,23 @@ namespace PropertyChannels.ViewModel
 
         private void SetGroupNumberFixedFeedbackNodes(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes = (byte)value;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
         }
 
         private void SetReferenceNumberFixedFeedbackNodes(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes = (byte)value;
         }
 
         private void SetCommonNumberFixedFeedbackNodes(int value)
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes = (byte)value;
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.NumberFixedFeedbackNodes = (byte)value;
             }
         }
 
@@ -663,14 +665,14 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth;
             }
 
             set
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupFeedbackBandWidth(value);
                     }
@@ -690,23 +692,23 @@ namespace PropertyChannels.ViewModel
 
         private void SetGroupFeedbackBandWidth(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth = (byte)value;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
         }
 
         private void SetReferenceFeedbackBandWidth(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth = (byte)value;
         }
 
         private void SetCommonFeedbackBandWidth(int value)
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth = (byte)value;
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackBandwidth = (byte)value;
             }
         }
 
@@ -737,14 +739,14 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth;
             }
 
             set
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupFeedbackDepth(value);
                     }
@@ -764,23 +766,23 @@ namespace PropertyChannels.ViewModel
 
         private void SetGroupFeedbackDepth(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth = (byte)value;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
         }
 
         private void SetReferenceFeedbackDepth(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth = (byte)value;
         }
 
         private void SetCommonFeedbackDepth(int value)
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth = (byte)value;
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackDepth = (byte)value;
             }
         }
 
@@ -810,14 +812,14 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode;
             }
 
             set
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupFeedbackMode(value);
                     }
@@ -837,23 +839,23 @@ namespace PropertyChannels.ViewModel
 
         private void SetGroupFeedbackMode(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode = (byte)value;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
         }
 
         private void SetReferenceFeedbackMode(int value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode = (byte)value;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode = (byte)value;
         }
 
         private void SetCommonFeedbackMode(int value)
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode = (byte)value;
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackMode = (byte)value;
             }
         }
 
@@ -883,14 +885,14 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable == 1;
+                return (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable == 1;
             }
 
             set
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupFeedbackRingEnable(value);
                     }
@@ -910,23 +912,23 @@ namespace PropertyChannels.ViewModel
 
         private void SetGroupFeedbackRingEnable(bool? value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = GroupID;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = Name;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupName = string.Empty;
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.GroupID = 0;
         }
 
         private void SetReferenceFeedbackRingEnable(bool? value)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
+            (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
         }
 
         private void SetCommonFeedbackRingEnable(bool? value)
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
+                (ch?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackRingEnable = PropertyChannels.Helpers.Common.BoolToByte(value);
             }
         }
 
@@ -975,13 +977,13 @@ namespace PropertyChannels.ViewModel
                     _feedbackNotchFilters.Clear();
                 }
 
-                foreach (RmrProtocol_V10.CFeedbackNotch fnotch in (Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackNotch)
+                foreach (RmrProtocol_V10.CFeedbackNotch fnotch in (Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackNotch)
                 {
                     if (fnotch != null)
                     {
-                        if (EditMode == EEditMode.EditMode_Device)
+                        if (EditMode == EEditMode.Runtime)
                         {
-                            if(fnotch.Filter.FilterType != EFeedbackFilterType.FilterType_NONE)
+                            if(fnotch.Filter.FilterType != (byte)RoomRWrappers.Enumerations.EFilterType.None)
                             {
                                 _feedbackNotchFilters.Add(new FeedbackNotchFilter(fnotch));
                             }
@@ -990,7 +992,7 @@ namespace PropertyChannels.ViewModel
                         {
                             if(fnotch.FixedNode)
                             {
-                                if(fnotch.Filter.FilterType != EFeedbackFilterType.FilterType_NONE)
+                                if(fnotch.Filter.FilterType != (byte)RoomRWrappers.Enumerations.EFilterType.None)
                                 {
                                     _feedbackNotchFilters.Add(new FeedbackNotchFilter(fnotch));
                                 }
@@ -1007,7 +1009,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return EditMode == EEditMode.EditMode_Device;
+                return EditMode == EEditMode.Runtime;
             }
         }
 
@@ -1018,7 +1020,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return !(FeedbackSetupState == EFeedbackSetupState.IsRunning);
+                return !(FeedbackSetupState == EFeedbackSetupState.Running);
             }
         }
 
@@ -1038,15 +1040,15 @@ namespace PropertyChannels.ViewModel
         private void UpdateFeedbackSetupState()
         {
             // The raw setup-complete value from the device is read as an EFeedbackSetupState.
-            EFeedbackSetupState setupState = (EFeedbackSetupState)(Reference as IHaveRFeedbackElimination).FeedbackElimination.FeedbackSetupComplete;
+            EFeedbackSetupState setupState = (EFeedbackSetupState)(Reference?.GetRoomRObject() as IHaveRFeedbackElimination).FeedbackElimination.FeedbackSetupComplete;
 
             // _setupWasRunning makes the IsRunning transition fire once. Repeated IsRunning
             // notifications open no second progress dialog, and Complete or Cancelled restore
             // gates only if this view model saw the setup start.
-            if (setupState == EFeedbackSetupState.IsRunning && _setupWasRunning == false)
+            if (setupState == EFeedbackSetupState.Running && _setupWasRunning == false)
             {
                 _setupWasRunning = true;
-                FeedbackSetupState = EFeedbackSetupState.IsRunning;
+                FeedbackSetupState = EFeedbackSetupState.Running;
                 ProgressDialogSettings progSettings = new ProgressDialogSettings()
                 {
                     ShowCancelButton = false,
@@ -1081,7 +1083,7 @@ namespace PropertyChannels.ViewModel
 
         private void SendCommand(IRCommand irobj)
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendCommand(irobj);
+            Reference.CommandConsumer.SendCommand(irobj);
         }
 
         #endregion Feedback Setup Functions
@@ -1090,8 +1092,8 @@ namespace PropertyChannels.ViewModel
 
         /// <summary>
         /// Cleared first so a repeat call does not add duplicates. The list is built in a fixed
-        /// order of component types: mic inputs, USB markers, mix inputs, USB A, B and C inputs,
-        /// then mixer channel inputs.
+        /// order of component types, the gated mic kinds IncludedMicVM reads: microphones,
+        /// beamformers, CT and CT2 beamformers, standard mics, CT2 voice lifts, then DIALOG mics.
         /// </summary>
         private void UpdateMicInclusionList()
         {
@@ -1099,38 +1101,38 @@ namespace PropertyChannels.ViewModel
             
             _micInclusionList.Clear();
 
-            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.MicInput).ToList<LogicalComponent>();
+            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.Microphone).ToList<LogicalComponent>();
             foreach (LogicalComponent lc in lcList)
             {
                 // Each entry wraps the property object found in the config for the component's ID.
                 _micInclusionList.Add(new IncludedMicVM(_config.GetPropertyObject(lc.ID)));
             }
-            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.USBMarker).ToList<LogicalComponent>();
+            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.BeamformingMic2).ToList<LogicalComponent>();
             foreach (LogicalComponent lc in lcList)
             {
                 _micInclusionList.Add(new IncludedMicVM(_config.GetPropertyObject(lc.ID)));
             }
-            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.MixInput).ToList<LogicalComponent>();
+            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.CTBeamFormingMicrophone).ToList<LogicalComponent>();
             foreach (LogicalComponent lc in lcList)
             {
                 _micInclusionList.Add(new IncludedMicVM(_config.GetPropertyObject(lc.ID)));
             }
-            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.UsbAInput).ToList<LogicalComponent>();
+            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.CT2BeamFormingMicrophone).ToList<LogicalComponent>();
             foreach (LogicalComponent lc in lcList)
             {
                 _micInclusionList.Add(new IncludedMicVM(_config.GetPropertyObject(lc.ID)));
             }
-            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.UsbBInput).ToList<LogicalComponent>();
+            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.StandardMicrophone).ToList<LogicalComponent>();
             foreach (LogicalComponent lc in lcList)
             {
                 _micInclusionList.Add(new IncludedMicVM(_config.GetPropertyObject(lc.ID)));
             }
-            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.UsbCInput).ToList<LogicalComponent>();
+            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.CT2VoiceLift).ToList<LogicalComponent>();
             foreach (LogicalComponent lc in lcList)
             {
                 _micInclusionList.Add(new IncludedMicVM(_config.GetPropertyObject(lc.ID)));
             }
-            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.MixerChannelInput).ToList<LogicalComponent>();
+            lcList = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, ELogicalComponentType.DialogMicrophone).ToList<LogicalComponent>();
             foreach (LogicalComponent lc in lcList)
             {
                 _micInclusionList.Add(new IncludedMicVM(_config.GetPropertyObject(lc.ID)));
@@ -1173,10 +1175,10 @@ namespace PropertyChannels.ViewModel
             {
                 if (mic.Included == true)
                 {
-                    irObj = ExtPacketHelpers.PropertyToIRCommand(0, string.Empty, (uint)mic.GateLocationID,
+                    irObj = ExtPacketHelpers.GenerateSetValueIRCommand(mic.GateLocationID,
                                                                  CGate.GateMode_PropertyID,
-                                                                 RmrProtocol_V10.Constants.EDataType.DataTypeUint8,
-                                                                 (byte)EGateMode.GateMode_ALWAYS_ON);
+                                                                 RmrProtocol_V10.Constants.EDataType.UInt_8,
+                                                                 (byte)EGateMode.ManualOn);
                     SendCommand(irObj);
                 }
             }
@@ -1196,9 +1198,9 @@ namespace PropertyChannels.ViewModel
             {
                 if (mic.Included == true)
                 {
-                    irObj = ExtPacketHelpers.PropertyToIRCommand(0, string.Empty, (uint)mic.GateLocationID,
+                    irObj = ExtPacketHelpers.GenerateSetValueIRCommand(mic.GateLocationID,
                                                                  CGate.GateMode_PropertyID,
-                                                                 RmrProtocol_V10.Constants.EDataType.DataTypeUint8,
+                                                                 RmrProtocol_V10.Constants.EDataType.UInt_8,
                                                                  mic.GateMode);
                     SendCommand(irObj);
                 }
@@ -1219,14 +1221,14 @@ namespace PropertyChannels.ViewModel
             {
                 if(gg.Included == true)
                 {
-                    irObj = ExtPacketHelpers.PropertyToIRCommand(0, string.Empty, gg.LocationID, 
+                    irObj = ExtPacketHelpers.GenerateSetValueIRCommand(gg.LocationID, 
                                                                  CGatingGroupProps.MaxMics_PropertyID,
-                                                                 RmrProtocol_V10.Constants.EDataType.DataTypeUint8, 
+                                                                 RmrProtocol_V10.Constants.EDataType.UInt_8, 
                                                                  (byte)255);
                     SendCommand(irObj);
-                    irObj = ExtPacketHelpers.PropertyToIRCommand(0, string.Empty, gg.LocationID,
+                    irObj = ExtPacketHelpers.GenerateSetValueIRCommand(gg.LocationID,
                                                                  CGatingGroupProps.NOM_PropertyID,
-                                                                 RmrProtocol_V10.Constants.EDataType.DataTypeUint8, 
+                                                                 RmrProtocol_V10.Constants.EDataType.UInt_8, 
                                                                  (byte)0);
                     SendCommand(irObj);
                 }
@@ -1243,14 +1245,14 @@ namespace PropertyChannels.ViewModel
             {
                 if (gg.Included == true)
                 {
-                    irObj = ExtPacketHelpers.PropertyToIRCommand(0, string.Empty, gg.LocationID,
+                    irObj = ExtPacketHelpers.GenerateSetValueIRCommand(gg.LocationID,
                                                                  CGatingGroupProps.MaxMics_PropertyID, 
-                                                                 RmrProtocol_V10.Constants.EDataType.DataTypeUint8,
+                                                                 RmrProtocol_V10.Constants.EDataType.UInt_8,
                                                                  gg.MaxMics);
                     SendCommand(irObj);
-                    irObj = ExtPacketHelpers.PropertyToIRCommand(0, string.Empty, gg.LocationID,
+                    irObj = ExtPacketHelpers.GenerateSetValueIRCommand(gg.LocationID,
                                                                  CGatingGroupProps.NOM_PropertyID, 
-                                                                 RmrProtocol_V10.Constants.EDataType.DataTypeUint8,
+                                                                 RmrProtocol_V10.Constants.EDataType.UInt_8,
                                                                  (byte)(gg.NOM == true ? 1 : 0));
                     SendCommand(irObj);
                 }
@@ -1283,6 +1285,22 @@ namespace PropertyChannels.ViewModel
                 _autoEvent = null;
             }
         }
+        /// <summary>
+        /// Sends a feedback command for a channel's eliminator through 100's WFeedbackElimination,
+        /// with the channel's command consumer (no group unless one is given).
+        /// </summary>
+        private static void SendFeedbackCommand(IWPropertyChannel channel, EFeedbackCommand feedbackCmd, string groupName = "", uint groupID = 0)
+        {
+            CFeedbackElimination feedbackElimination = (channel?.GetRoomRObject() as IHaveRFeedbackElimination)?.FeedbackElimination;
+            if (feedbackElimination != null)
+            {
+                using (RoomRWrappers.WFeedbackElimination wrapper = new RoomRWrappers.WFeedbackElimination(feedbackElimination))
+                {
+                    wrapper.CommandConsumer = channel.CommandConsumer;
+                    wrapper.SendFeedbackCommand(feedbackCmd, groupName, groupID);
+                }
+            }
+        }
         #endregion Private Functions
 
         #region Commands
@@ -1301,7 +1319,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private bool CanRunSetupCommand()
         {
-            if (EditMode == EEditMode.EditMode_Device && FeedbackSetupState != EFeedbackSetupState.IsRunning)
+            if (EditMode == EEditMode.Runtime && FeedbackSetupState != EFeedbackSetupState.Running)
             {
                 return FeedbackEnable == true ? true : false;
             }
@@ -1317,7 +1335,7 @@ namespace PropertyChannels.ViewModel
         private void ReferenceRunSetupCommand()
         {
             
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackRunSetupCom);
+            SendFeedbackCommand(Reference, EFeedbackCommand.RunSetup);
             SendIncludedMics();
             SendIncludedGatingGroups();
         }
@@ -1333,7 +1351,7 @@ namespace PropertyChannels.ViewModel
 
         private void ResetFeedbackEliminatorCommandHandler()
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 GroupResetFeedbackEliminatorCommand();
             }
@@ -1350,7 +1368,7 @@ namespace PropertyChannels.ViewModel
 
         private bool CanRunResetFeedbackEliminatorCommand()
         {
-            if (EditMode == EEditMode.EditMode_Device && FeedbackSetupState != EFeedbackSetupState.IsRunning)
+            if (EditMode == EEditMode.Runtime && FeedbackSetupState != EFeedbackSetupState.Running)
             {
                 return FeedbackEnable == true ? true : false;
             }
@@ -1360,21 +1378,21 @@ namespace PropertyChannels.ViewModel
 
         private void GroupResetFeedbackEliminatorCommand()
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetNotchesCom, Name, GroupID);
+            SendFeedbackCommand(Reference, EFeedbackCommand.ResetAllNodesQuery, Name, GroupID);
         }
 
         private void CommonResetFeedbackEliminatorCommand()
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetNotchesCom, Name, GroupID);
+                SendFeedbackCommand(ch, EFeedbackCommand.ResetAllNodesQuery, Name, GroupID);
             }
             return;
         }
 
         private void ReferenceResetFeedbackEliminatorCommand()
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetNotchesCom);
+            SendFeedbackCommand(Reference, EFeedbackCommand.ResetAllNodesQuery);
             return;
         }
 
@@ -1389,7 +1407,7 @@ namespace PropertyChannels.ViewModel
 
         private void ResetDynamicNodesCommandHandler()
         {
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.EditMode_NotConnected)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 GroupResetDynamicNodesCommand();
             }
@@ -1406,7 +1424,7 @@ namespace PropertyChannels.ViewModel
 
         private bool CanRunResetDynamicNodesCommand()
         {
-            if (EditMode == EEditMode.EditMode_Device && FeedbackSetupState != EFeedbackSetupState.IsRunning)
+            if (EditMode == EEditMode.Runtime && FeedbackSetupState != EFeedbackSetupState.Running)
             {
                 return FeedbackEnable == true ? true : false;
             }
@@ -1416,21 +1434,21 @@ namespace PropertyChannels.ViewModel
 
         private void GroupResetDynamicNodesCommand()
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetDynamicNodesCom, Name, GroupID);
+            SendFeedbackCommand(Reference, EFeedbackCommand.ResetAllDynamicNodesQuery, Name, GroupID);
         }
 
         private void CommonResetDynamicNodesCommand()
         {
             foreach (IWPropertyChannel ch in _channels)
             {
-                (ch as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetDynamicNodesCom, Name, GroupID);
+                SendFeedbackCommand(ch, EFeedbackCommand.ResetAllDynamicNodesQuery, Name, GroupID);
             }
             return;
         }
 
         private void ReferenceResetDynamicNodesCommand()
         {
-            (Reference as IHaveRFeedbackElimination).FeedbackElimination.SendFeedbackCommand(EFeedbackCommand.FeedbackResetDynamicNodesCom);
+            SendFeedbackCommand(Reference, EFeedbackCommand.ResetAllDynamicNodesQuery);
             return;
         }
         #endregion Commands

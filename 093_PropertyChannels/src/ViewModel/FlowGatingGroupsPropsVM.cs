@@ -1,7 +1,8 @@
 using Common;
+using Common.Interfaces;
 using Common.Enumerations;
 using Common.Properties;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Model;
 using PropertyChannels.View;
 using RmrProtocol_V10;
@@ -60,7 +61,7 @@ namespace PropertyChannels.ViewModel
             {
                 _physicalRoom.ObjectNameChanged -= PhysicalRoomObjectNameChanged;
                 if (ActiveGatingGroupProps != null && ActiveGatingGroupProps.Count > 0)
-                    ((ModelNotifyChanged) ActiveGatingGroupProps[0]).PropertyChanged -= GatingGroupPropsPropertyChanged;
+                    ((INotifyPropertyChanged) ActiveGatingGroupProps[0]).PropertyChanged -= GatingGroupPropsPropertyChanged;
                 ActiveGatingGroupProps = null;
                 _gatingGroupPropsUC = null;
             }
@@ -166,17 +167,17 @@ namespace PropertyChannels.ViewModel
                     }
                     _activeConfig.AddGatingGroupPropObj(gatingGroupProps);
 
-                    if (EditMode == EEditMode.ONLINE || EditMode == EEditMode.RECORD)
+                    if (EditMode == EEditMode.Runtime || EditMode == EEditMode.MacroRecord)
                     {
                         // The device value is derived from the index, not from MaxMics. Index 0 is
                         // sent as 255 and any other index is sent unchanged.
                         var cValue = _selectedMaxNumMicsIndex == 0 ? (byte)255 : _selectedMaxNumMicsIndex;
-                        var valueData = C1Packet.ObjectToBytes(Constants.EDataType.AIBYTE, cValue);
+                        var valueData = C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, cValue);
                         var setValueCommand1 = new CSetValue
                         {
                             LocationID = gatingGroupProps.LocationID,
                             PropertyID = 125u,
-                            PropertyTypeID = (byte)Constants.EDataType.AIBYTE,
+                            PropertyTypeID = (byte)Constants.EDataType.UInt_8,
                             ValueArrayLength = (uint)valueData.Length,
                             ValueArray = valueData
                         };
@@ -228,17 +229,17 @@ namespace PropertyChannels.ViewModel
 
                     _activeConfig.AddGatingGroupPropObj(ActiveGatingGroupProps[0]);
 
-                    if (EditMode == EEditMode.ONLINE || EditMode == EEditMode.RECORD)
+                    if (EditMode == EEditMode.Runtime || EditMode == EEditMode.MacroRecord)
                     {
                         var postCommand = new CSetValue
                         {
                             LocationID = ActiveGatingGroupProps[0].LocationID,
                             PropertyID = 124u,
-                            PropertyTypeID = (byte) Constants.EDataType.AILONG,
+                            PropertyTypeID = (byte) Constants.EDataType.UInt_32,
                         };
                         // LastMicPriority is sent as AILONG so the full 32-bit sentinel values
                         // reach the device unchanged.
-                        var valueData = C1Packet.ObjectToBytes(Constants.EDataType.AILONG, ActiveGatingGroupProps[0].LastMicPriority);
+                        var valueData = C1Packet.ObjectToBytes(Constants.EDataType.UInt_32, ActiveGatingGroupProps[0].LastMicPriority);
                         postCommand.ValueArrayLength = (uint)valueData.Length;
                         postCommand.ValueArray = valueData;
 
@@ -275,14 +276,14 @@ namespace PropertyChannels.ViewModel
                     ActiveGatingGroupProps[0].NOM = _NOM ? true : false;
                     _activeConfig.AddGatingGroupPropObj(ActiveGatingGroupProps[0]);
 
-                    if (EditMode == EEditMode.ONLINE || EditMode == EEditMode.RECORD)
+                    if (EditMode == EEditMode.Runtime || EditMode == EEditMode.MacroRecord)
                     {
-                        var valueData = C1Packet.ObjectToBytes(Constants.EDataType.AIBOOL, _NOM);
+                        var valueData = C1Packet.ObjectToBytes(Constants.EDataType.Boolean, _NOM);
                         var setValueCommand2 = new CSetValue
                         {
                             LocationID = ActiveGatingGroupProps[0].LocationID,
                             PropertyID = 66026u,
-                            PropertyTypeID = (byte) Constants.EDataType.AIBOOL,
+                            PropertyTypeID = (byte) Constants.EDataType.Boolean,
                             ValueArrayLength = (uint)valueData.Length,
                             ValueArray = valueData
                         };
@@ -373,15 +374,15 @@ namespace PropertyChannels.ViewModel
                     {
                         ggp.DuckerEnable = _DuckerEnable;
                         _activeConfig.AddGatingGroupPropObj(ggp);
-                        if (EditMode == EEditMode.ONLINE || EditMode == EEditMode.RECORD)
+                        if (EditMode == EEditMode.Runtime || EditMode == EEditMode.MacroRecord)
                         {
                             var setValueCommand = new CSetValue
                             {
                                 LocationID = ggp.LocationID,
                                 PropertyID = 350u,
-                                PropertyTypeID = (byte) Constants.EDataType.AIBOOL
+                                PropertyTypeID = (byte) Constants.EDataType.Boolean
                             };
-                            var valueData = C1Packet.ObjectToBytes(Constants.EDataType.AIBOOL, _DuckerEnable);
+                            var valueData = C1Packet.ObjectToBytes(Constants.EDataType.Boolean, _DuckerEnable);
                             setValueCommand.ValueArrayLength = (uint)valueData.Length;
                             setValueCommand.ValueArray = valueData;
                             CommandConsumer.SendCommand(setValueCommand);
@@ -410,16 +411,16 @@ namespace PropertyChannels.ViewModel
                     {
                         ggp.DuckerAttenuation = _DuckerAttenuation;
                         _activeConfig.AddGatingGroupPropObj(ggp);
-                        if (EditMode == EEditMode.ONLINE || EditMode == EEditMode.RECORD)
+                        if (EditMode == EEditMode.Runtime || EditMode == EEditMode.MacroRecord)
                         {
                             // Attenuation is encoded as AIDB, a decimal dB value, not as a byte
                             // like the other settings here.
-                            var valueData = C1Packet.ObjectToBytes(Constants.EDataType.AIDB, _DuckerAttenuation);
+                            var valueData = C1Packet.ObjectToBytes(Constants.EDataType.Decimal, _DuckerAttenuation);
                             var setValueCommand = new CSetValue
                             {
                                 LocationID = ggp.LocationID,
                                 PropertyID = 351u,
-                                PropertyTypeID = (byte) Constants.EDataType.AIDB,
+                                PropertyTypeID = (byte) Constants.EDataType.Decimal,
                                 ValueArrayLength = (uint)valueData.Length,
                                 ValueArray = valueData
                             };
@@ -451,7 +452,7 @@ namespace PropertyChannels.ViewModel
         }
         private void PhysicalRoomObjectNameChanged(ObjectNameChangedEventArg e)
         {
-            if (e.Type == ENameableObjectType.GATINGGROUP)
+            if (e.ObjectType == ENameableObjectType.GatingGroup)
             {
                 GatingGroupPropertiesTitle = e.NewName;
             }
@@ -474,16 +475,16 @@ namespace PropertyChannels.ViewModel
             {
                 ggp.FirstMicPriorityEnable = FirstPriorityMicChecked;
                 _activeConfig.AddGatingGroupPropObj(ggp);
-                if (EditMode == EEditMode.ONLINE || EditMode == EEditMode.RECORD)
+                if (EditMode == EEditMode.Runtime || EditMode == EEditMode.MacroRecord)
                 {
                     var setValueCommand = new CSetValue
                     {
                         LocationID = ggp.LocationID,
                         PropertyID = 65690u,
-                        PropertyTypeID = (byte) Constants.EDataType.AIBYTE
+                        PropertyTypeID = (byte) Constants.EDataType.UInt_8
                     };
                     // FirstPriorityMicChecked is sent as a byte: 1 when checked and 0 when not.
-                    var valueData = C1Packet.ObjectToBytes(Constants.EDataType.AIBYTE, Convert.ToByte(FirstPriorityMicChecked));
+                    var valueData = C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, Convert.ToByte(FirstPriorityMicChecked));
                     setValueCommand.ValueArrayLength = (uint)valueData.Length;
                     setValueCommand.ValueArray = valueData;
                     CommandConsumer.SendCommand(setValueCommand);
@@ -497,15 +498,15 @@ namespace PropertyChannels.ViewModel
             {
                 ggp.MaxMics = _selectedMaxNumMicsIndex;
                 _activeConfig.AddGatingGroupPropObj(ggp);
-                if (EditMode == EEditMode.ONLINE || EditMode == EEditMode.RECORD)
+                if (EditMode == EEditMode.Runtime || EditMode == EEditMode.MacroRecord)
                 {
                     var cValue = _selectedMaxNumMicsIndex == 0 ? (byte)255 : _selectedMaxNumMicsIndex;
-                    var valueData = C1Packet.ObjectToBytes(Constants.EDataType.AIBYTE, cValue);
+                    var valueData = C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, cValue);
                     var setValueCommand1 = new CSetValue
                     {
                         LocationID = ggp.LocationID,
                         PropertyID = 125u,
-                        PropertyTypeID = (byte) Constants.EDataType.AIBYTE,
+                        PropertyTypeID = (byte) Constants.EDataType.UInt_8,
                         ValueArrayLength = (uint)valueData.Length,
                         ValueArray = valueData
                     };

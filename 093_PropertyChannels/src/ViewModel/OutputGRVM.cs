@@ -9,7 +9,9 @@ namespace PropertyChannels.ViewModel
 	using PropertyChannels.Interfaces;
 	using PropertyChannels.View;
 	using RmrProtocol_V10;
+	using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 	using System;
+	using System.Linq;
 	using System.Collections.Specialized;
 	using System.ComponentModel;
 	using System.Windows;
@@ -149,7 +151,7 @@ namespace PropertyChannels.ViewModel
 		/// <param name="context">UI rendering context</param>
 		/// <param name="editMode">The edit mode.</param>
 		/// <param name="canEditRuntime">if set to <c>true</c> [can edit runtime].</param>
-		public OutputGRVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.NonRuntime, bool canEditRuntime = false)
+		public OutputGRVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
 			: base(propertyBase, reference, editMode, canEditRuntime)
 		{
 			this.Context = context;
@@ -174,7 +176,7 @@ namespace PropertyChannels.ViewModel
 		/// <param name="editMode">The edit mode.</param>
 		/// <param name="canEditRuntime">if set to <c>true</c> [can edit runtime].</param>
 		/// <param name="allowExpandingGroups">this tells the dialog if we should expose the grouping control buttons for this dialog</param>
-		public OutputGRVM(ICommunicationManager commMgr, Model.Interfaces.IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.NonRuntime, bool canEditRuntime = false, bool allowExpandingGroups = false)
+		public OutputGRVM(ICommunicationManager commMgr, Model.Interfaces.IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
 			: base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
 		{
 			this.Context = context;
@@ -196,7 +198,7 @@ namespace PropertyChannels.ViewModel
 			{
 				// Every channel here is cast to COutputGR. A channel of another type makes the
 				// cast throw.
-				COutputGR outputGR = (COutputGR)channel;
+				COutputGR outputGR = (COutputGR)channel.GetRoomRObject();
 
 				outputGR.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
 
@@ -233,8 +235,8 @@ namespace PropertyChannels.ViewModel
 			// matching disable.
 			if  (this.AreMetersAvailable)
 			{
-				(this.Reference as COutputGR).MetersEnable = true;
-				(this.Reference as COutputGR).AudioPresence.Enable = true;
+				(this.Reference?.GetRoomRObject() as COutputGR).MetersEnable = true;
+				(this.Reference?.GetRoomRObject() as COutputGR).AudioPresence.Enable = true;
 			}
 		}
 
@@ -276,7 +278,7 @@ namespace PropertyChannels.ViewModel
 			{
 				// Channels added later only get the channel-level handler, not the compressor,
 				// delay, EQ, limiter or filter handlers.
-				foreach (Object channel in e.NewItems)
+				foreach (Object channel in e.NewItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
 				{
 					((COutputGR)channel).PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
 				}
@@ -284,7 +286,7 @@ namespace PropertyChannels.ViewModel
 			// when channels removed, unsubscribe to property changed event.
 			if (e.OldItems != null)
 			{
-				foreach (Object channel in e.OldItems)
+				foreach (Object channel in e.OldItems.Cast<IWPropertyChannel>().Select(p => p.GetRoomRObject()))
 				{
 					((COutputGR)channel).PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
 				}
@@ -528,8 +530,8 @@ namespace PropertyChannels.ViewModel
 			// runs, while Reference is still available.
 			if (this.AreMetersAvailable)
 			{
-				(this.Reference as COutputGR).MetersEnable = false;
-				(this.Reference as COutputGR).AudioPresence.Enable = false;
+				(this.Reference?.GetRoomRObject() as COutputGR).MetersEnable = false;
+				(this.Reference?.GetRoomRObject() as COutputGR).AudioPresence.Enable = false;
 			}
 
 			// stop listening to custom collection event
@@ -540,7 +542,7 @@ namespace PropertyChannels.ViewModel
 			// stop listening to property changed of all channels
 			foreach (IWPropertyChannel channel in this._channels)
 			{
-				COutputGR outputGR = (COutputGR)channel;
+				COutputGR outputGR = (COutputGR)channel.GetRoomRObject();
 				// A new delegate with the same target and method removes the one added during
 				// initialization, because delegates compare equal by target and method.
 				outputGR.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
@@ -567,8 +569,8 @@ namespace PropertyChannels.ViewModel
 		{
 			if (this.AreMetersAvailable)
 			{
-				(this.Reference as COutputGR).MetersEnable = false;
-				(this.Reference as COutputGR).AudioPresence.Enable = false;
+				(this.Reference?.GetRoomRObject() as COutputGR).MetersEnable = false;
+				(this.Reference?.GetRoomRObject() as COutputGR).AudioPresence.Enable = false;
 			}
 		}
 
@@ -579,8 +581,8 @@ namespace PropertyChannels.ViewModel
 		{
 			if (this.AreMetersAvailable)
 			{
-				(this.Reference as COutputGR).MetersEnable = true;
-				(this.Reference as COutputGR).AudioPresence.Enable = true;
+				(this.Reference?.GetRoomRObject() as COutputGR).MetersEnable = true;
+				(this.Reference?.GetRoomRObject() as COutputGR).AudioPresence.Enable = true;
 			}
 		}
 		#region  properties
@@ -604,7 +606,7 @@ namespace PropertyChannels.ViewModel
 					// tagged reference. Otherwise auto-apply writes every selected channel.
 					// Otherwise only the reference changes and the others are left to the
 					// apply-reference commands.
-					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 					{
 						SetGroupMicLineSwitch(value);
 					}
@@ -626,7 +628,7 @@ namespace PropertyChannels.ViewModel
 		/// <returns></returns>
 		private Byte ReferenceMicLineSwitch()
 		{
-			return (Reference as COutputGR).MicLineSwitch;
+			return (Reference?.GetRoomRObject() as COutputGR).MicLineSwitch;
 		}
 
 		/// <summary>
@@ -643,7 +645,7 @@ namespace PropertyChannels.ViewModel
 
 				foreach (IWPropertyChannel wPChannel in this._channels)
 				{
-					COutputGR comp = (COutputGR)wPChannel;
+					COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
 					if (firstValue)
 					{
@@ -668,7 +670,7 @@ namespace PropertyChannels.ViewModel
 		{
 			foreach (IWPropertyChannel wPChannel in _channels)
 			{
-				COutputGR temp = (COutputGR)wPChannel;
+				COutputGR temp = (COutputGR)wPChannel.GetRoomRObject();
 				temp.MicLineSwitch = value;
 			}
 		}
@@ -679,7 +681,7 @@ namespace PropertyChannels.ViewModel
 		/// <param name="value"></param>
 		private void SetRefMicLineSwitch(Byte value)
 		{
-			(Reference as COutputGR).MicLineSwitch = value;
+			(Reference?.GetRoomRObject() as COutputGR).MicLineSwitch = value;
 		}
 
 		/// <summary>
@@ -695,7 +697,7 @@ namespace PropertyChannels.ViewModel
 			this.Reference.GroupID = this.GroupID;
 			this.Reference.GroupName = this.ChannelName;
 
-			(Reference as COutputGR).MicLineSwitch = value;
+			(Reference?.GetRoomRObject() as COutputGR).MicLineSwitch = value;
 
 			// Resetting to an empty name and id 0 means "not grouped". Skipping this would mark
 			// every later write on the reference as a group write.
@@ -720,7 +722,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (!_remoteChange)
 				{
-					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 					{
 						SetGroupMute(value);
 					}
@@ -751,7 +753,7 @@ namespace PropertyChannels.ViewModel
 
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					COutputGR comp = (COutputGR)wPChannel;
+					COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
 					if (firstValue)
 					{
@@ -777,7 +779,7 @@ namespace PropertyChannels.ViewModel
 		{
 			// The stored byte is mapped to an active state. Setters map it back with
 			// ActiveStateToByte, so both directions must agree.
-			EActiveState state = Common.ByteToIsCheckedState((Reference as COutputGR).Mute);
+			EActiveState state = Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as COutputGR).Mute);
 			return state;
 		}
 
@@ -792,7 +794,7 @@ namespace PropertyChannels.ViewModel
 
 			foreach (IWPropertyChannel wPChannel in _channels)
 			{
-				COutputGR temp = (COutputGR)wPChannel;
+				COutputGR temp = (COutputGR)wPChannel.GetRoomRObject();
 				temp.Mute = muteByte;
 			}
 		}
@@ -803,7 +805,7 @@ namespace PropertyChannels.ViewModel
 		/// <param name="value"></param>
 		private void SetReferenceMute(EActiveState value)
 		{
-			(Reference as COutputGR).Mute = Common.ActiveStateToByte(value);
+			(Reference?.GetRoomRObject() as COutputGR).Mute = Common.ActiveStateToByte(value);
 		}
 
 		/// <summary>
@@ -815,7 +817,7 @@ namespace PropertyChannels.ViewModel
 			this.Reference.GroupName = this.ChannelName;
 			this.Reference.GroupID = this.GroupID;
 
-			(Reference as COutputGR).Mute = Common.ActiveStateToByte(value);
+			(Reference?.GetRoomRObject() as COutputGR).Mute = Common.ActiveStateToByte(value);
 
 			this.Reference.GroupName = String.Empty;
 			this.Reference.GroupID = 0;
@@ -837,7 +839,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (!_remoteChange)
 				{
-					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 					{
 						SetGroupGain(value);
 					}
@@ -859,7 +861,7 @@ namespace PropertyChannels.ViewModel
 		/// <returns></returns>
 		private Decimal ReferenceGain()
 		{
-			return (Reference as COutputGR).Gain;
+			return (Reference?.GetRoomRObject() as COutputGR).Gain;
 		}
 		/// <summary>
 		/// sets gain of all channels
@@ -869,7 +871,7 @@ namespace PropertyChannels.ViewModel
 		{
 			foreach (IWPropertyChannel wPChannel in _channels)
 			{
-				COutputGR temp = (COutputGR)wPChannel;
+				COutputGR temp = (COutputGR)wPChannel.GetRoomRObject();
 				temp.Gain = value;
 			}
 		}
@@ -879,7 +881,7 @@ namespace PropertyChannels.ViewModel
 		/// <param name="value"></param>
 		private void SetReferenceGain(Decimal value)
 		{
-			(Reference as COutputGR).Gain = value;
+			(Reference?.GetRoomRObject() as COutputGR).Gain = value;
 		}
 
 		/// <summary>
@@ -891,7 +893,7 @@ namespace PropertyChannels.ViewModel
 			this.Reference.GroupID = this.GroupID;
 			this.Reference.GroupName = this.ChannelName;
 
-			(Reference as COutputGR).Gain = value;
+			(Reference?.GetRoomRObject() as COutputGR).Gain = value;
 
 			this.Reference.GroupName = String.Empty;
 			this.Reference.GroupID = 0;
@@ -973,7 +975,7 @@ namespace PropertyChannels.ViewModel
 
 			foreach (IWPropertyChannel wPChannel in _channels)
 			{
-				COutputGR comp = ((COutputGR)wPChannel);
+				COutputGR comp = ((COutputGR)wPChannel.GetRoomRObject());
 
 				if (firstValue)
 				{
@@ -1010,7 +1012,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (!_remoteChange)
 				{
-					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 					{
 						SetGroupGainMin(value);
 					}
@@ -1032,7 +1034,7 @@ namespace PropertyChannels.ViewModel
 		/// <returns></returns>
 		private Decimal ReferenceGainMin()
 		{
-			return (Reference as COutputGR).GainMin;
+			return (Reference?.GetRoomRObject() as COutputGR).GainMin;
 		}
 
 		/// <summary>
@@ -1043,7 +1045,7 @@ namespace PropertyChannels.ViewModel
 		{
 			foreach (IWPropertyChannel wPChannel in _channels)
 			{
-				COutputGR temp = (COutputGR)wPChannel;
+				COutputGR temp = (COutputGR)wPChannel.GetRoomRObject();
 				temp.GainMin = value;
 			}
 		}
@@ -1054,7 +1056,7 @@ namespace PropertyChannels.ViewModel
 		/// <param name="value"></param>
 		private void SetReferenceGainMin(Decimal value)
 		{
-			(Reference as COutputGR).GainMin = value;
+			(Reference?.GetRoomRObject() as COutputGR).GainMin = value;
 		}
 
 		/// <summary>
@@ -1066,7 +1068,7 @@ namespace PropertyChannels.ViewModel
 			this.Reference.GroupID = this.GroupID;
 			this.Reference.GroupName = this.ChannelName;
 
-			(Reference as COutputGR).GainMin = value;
+			(Reference?.GetRoomRObject() as COutputGR).GainMin = value;
 
 			this.Reference.GroupName = String.Empty;
 			this.Reference.GroupID = 0;
@@ -1088,7 +1090,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (!_remoteChange)
 				{
-					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 					{
 						SetGroupGainMax(value);
 					}
@@ -1110,7 +1112,7 @@ namespace PropertyChannels.ViewModel
 		/// <returns></returns>
 		private Decimal ReferenceGainMax()
 		{
-			return (Reference as COutputGR).GainMax;
+			return (Reference?.GetRoomRObject() as COutputGR).GainMax;
 		}
 
 		/// <summary>
@@ -1121,7 +1123,7 @@ namespace PropertyChannels.ViewModel
 		{
 			foreach (IWPropertyChannel wPChannel in _channels)
 			{
-				COutputGR temp = (COutputGR)wPChannel;
+				COutputGR temp = (COutputGR)wPChannel.GetRoomRObject();
 				temp.GainMax = value;
 			}
 		}
@@ -1132,7 +1134,7 @@ namespace PropertyChannels.ViewModel
 		/// <param name="value"></param>
 		private void SetReferenceGainMax(Decimal value)
 		{
-			(Reference as COutputGR).GainMax = value;
+			(Reference?.GetRoomRObject() as COutputGR).GainMax = value;
 		}
 
 		/// <summary>
@@ -1144,7 +1146,7 @@ namespace PropertyChannels.ViewModel
 			this.Reference.GroupID = this.GroupID;
 			this.Reference.GroupName = this.ChannelName;
 
-			(Reference as COutputGR).GainMax = value;
+			(Reference?.GetRoomRObject() as COutputGR).GainMax = value;
 
 			this.Reference.GroupName = String.Empty;
 			this.Reference.GroupID = 0;
@@ -1176,7 +1178,7 @@ namespace PropertyChannels.ViewModel
 
 			foreach (IWPropertyChannel wPChannel in _channels)
 			{
-				COutputGR comp = (COutputGR)wPChannel;
+				COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
 				if (firstValue)
 				{
@@ -1244,7 +1246,7 @@ namespace PropertyChannels.ViewModel
 
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					COutputGR comp = (COutputGR)wPChannel;
+					COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
 					if (firstValue)
 					{
@@ -1284,7 +1286,7 @@ namespace PropertyChannels.ViewModel
 		/// <returns></returns>
 		private EActiveState ReferenceCompressorStatus()
 		{
-			return Common.ByteToIsCheckedState((Reference as COutputGR).Compressor.Enable);
+			return Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as COutputGR).Compressor.Enable);
 		}
 
 		public EActiveState DelayStatus
@@ -1308,7 +1310,7 @@ namespace PropertyChannels.ViewModel
 
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					COutputGR comp = (COutputGR)wPChannel;
+					COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
 					if (firstValue)
 					{
@@ -1332,7 +1334,7 @@ namespace PropertyChannels.ViewModel
 		/// <returns></returns>
 		private EActiveState ReferenceDelayStatus()
 		{
-			return Common.ByteToIsCheckedState((Reference as COutputGR).Delay.Enable);
+			return Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as COutputGR).Delay.Enable);
 		}
 
 		#region Polarity
@@ -1350,7 +1352,7 @@ namespace PropertyChannels.ViewModel
 			{
 				if (!_remoteChange)
 				{
-					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+					if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 					{
 						SetGroupPolarity(value);
 					}
@@ -1381,7 +1383,7 @@ namespace PropertyChannels.ViewModel
 
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					COutputGR comp = (COutputGR)wPChannel;
+					COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
 					if (firstValue)
 					{
@@ -1405,7 +1407,7 @@ namespace PropertyChannels.ViewModel
 		/// <returns></returns>
 		private EActiveState ReferencePolarity()
 		{
-			EActiveState state = Common.ByteToIsCheckedState((Reference as COutputGR).Polarity);
+			EActiveState state = Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as COutputGR).Polarity);
 			return state;
 		}
 
@@ -1419,7 +1421,7 @@ namespace PropertyChannels.ViewModel
 
 			foreach (IWPropertyChannel wPChannel in _channels)
 			{
-				COutputGR temp = (COutputGR)wPChannel;
+				COutputGR temp = (COutputGR)wPChannel.GetRoomRObject();
 				temp.Polarity = polarityByte;
 			}
 		}
@@ -1430,7 +1432,7 @@ namespace PropertyChannels.ViewModel
 		/// <param name="value"></param>
 		private void SetReferencePolarity(EActiveState value)
 		{
-			(Reference as COutputGR).Polarity = Common.ActiveStateToByte(value);
+			(Reference?.GetRoomRObject() as COutputGR).Polarity = Common.ActiveStateToByte(value);
 		}
 
 		/// <summary>
@@ -1442,7 +1444,7 @@ namespace PropertyChannels.ViewModel
 			this.Reference.GroupID = this.GroupID;
 			this.Reference.GroupName = this.ChannelName;
 
-			(Reference as COutputGR).Polarity = Common.ActiveStateToByte(value);
+			(Reference?.GetRoomRObject() as COutputGR).Polarity = Common.ActiveStateToByte(value);
 
 			this.Reference.GroupName = String.Empty;
 			this.Reference.GroupID = 0;
@@ -1483,7 +1485,7 @@ namespace PropertyChannels.ViewModel
 
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					COutputGR comp = (COutputGR)wPChannel;
+					COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
 					if (firstValue)
 					{
@@ -1512,7 +1514,7 @@ namespace PropertyChannels.ViewModel
 
 				// Bands come from the reference, and each band's ID is used as an index into every
 				// channel's band list. A band ID beyond a channel's list would throw.
-				foreach (CEQBand band in (this.Reference as COutputGR).GraphicEqualizer.EQBands)
+				foreach (CEQBand band in (this.Reference?.GetRoomRObject() as COutputGR).GraphicEqualizer.EQBand)
 				{
 					// Reset for each band, so every band is compared only against its own value on
 					// the first channel, not across bands.
@@ -1520,15 +1522,15 @@ namespace PropertyChannels.ViewModel
 
 					foreach (IWPropertyChannel wPChannel in _channels)
 					{
-						IHaveRGraphicEqualizer comp = (IHaveRGraphicEqualizer)wPChannel;
+						IHaveRGraphicEqualizer comp = (IHaveRGraphicEqualizer)wPChannel.GetRoomRObject();
 
 						if (firstValue)
 						{
-							compareGain = comp.GraphicEqualizer.EQBands[(int)band.ID].EqFilter;
+							compareGain = comp.GraphicEqualizer.EQBand[(int)band.ID].EqFilter;
 							firstValue = false;
 						}
 
-						if ((comp.GraphicEqualizer.EQBands[(int)band.ID].EqFilter != compareGain))
+						if ((comp.GraphicEqualizer.EQBand[(int)band.ID].EqFilter != compareGain))
 						{
 							return true;
 						}
@@ -1544,7 +1546,7 @@ namespace PropertyChannels.ViewModel
 		/// <returns></returns>
 		private EActiveState ReferenceEqActionStatus()
 		{
-			return Common.ByteToIsCheckedState((Reference as COutputGR).GraphicEqualizer.EqAction);
+			return Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as COutputGR).GraphicEqualizer.EqAction);
 		}
 
 		/// <summary>
@@ -1554,18 +1556,18 @@ namespace PropertyChannels.ViewModel
 		{
 			get
 			{
-				foreach (CFilter filter in (this.Reference as IHaveRFilters).Filters)
+				foreach (CFilter filter in (this.Reference?.GetRoomRObject() as IHaveRFilters).Filters)
 				{
 					// A filter counts as active only if its type is nonzero and it is enabled. An
 					// enabled filter of type 0 does not light the status. With no filters the
 					// status is Inactive.
 					if (filter.FilterType != 0 && filter.Enable == 1)
 					{
-						return EActiveState.Active;
+						return EActiveState.On;
 					}
 				}
 
-				return EActiveState.Inactive;
+				return EActiveState.Off;
 			}
 		}
 
@@ -1580,11 +1582,11 @@ namespace PropertyChannels.ViewModel
 				// is checked against channel 0 at the same slot. With zero or one channel the
 				// inner loop never runs, so the result is false. The reference's filter count sets
 				// how many slots are checked, so every channel must have at least that many.
-				for (int index = 0; index < (this.Reference as IHaveRFilters).Filters.Count; index++)
+				for (int index = 0; index < (this.Reference?.GetRoomRObject() as IHaveRFilters).Filters.Count; index++)
 				{
 					for (Int32 groupIndex = 1; groupIndex < _channels.Count; groupIndex++)
 					{
-						if (!((this._channels[groupIndex] as IHaveRFilters).Filters[index]).FilterEquals((this._channels[0] as IHaveRFilters).Filters[index]))
+						if (!((this._channels[groupIndex].GetRoomRObject() as IHaveRFilters).Filters[index]).Equals((this._channels[0].GetRoomRObject() as IHaveRFilters).Filters[index]))
 						{
 							return true;
 						}
@@ -1612,7 +1614,7 @@ namespace PropertyChannels.ViewModel
 		/// <returns></returns>
 		private EActiveState ReferenceLimiterStatus()
 		{
-			return Common.ByteToIsCheckedState((Reference as COutputGR).Limiter.Enable);
+			return Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as COutputGR).Limiter.Enable);
 		}
 
 		/// <summary>
@@ -1629,7 +1631,7 @@ namespace PropertyChannels.ViewModel
 
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					COutputGR comp = (COutputGR)wPChannel;
+					COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
 					if (firstValue)
 					{
@@ -1658,7 +1660,7 @@ namespace PropertyChannels.ViewModel
 		/// </value>
 		public Decimal PostProcessMeterLevel
 		{
-			get { return (Reference as COutputGR).PostProcessMeter.Level; }
+			get { return (Reference?.GetRoomRObject() as COutputGR).PostProcessMeter.Level; }
 		}
 
 		/// <summary>
@@ -1669,7 +1671,7 @@ namespace PropertyChannels.ViewModel
 		/// </value>
 		public Decimal PostGainMeterLevel
 		{
-			get { return (Reference as COutputGR).PostGainMeter.Level; }
+			get { return (Reference?.GetRoomRObject() as COutputGR).PostGainMeter.Level; }
 		}
 
 		/// <summary>
@@ -1680,7 +1682,7 @@ namespace PropertyChannels.ViewModel
 		/// </value>
 		public Decimal PreGainMeterLevel
 		{
-			get { return (Reference as COutputGR).PreGainMeter.Level; }
+			get { return (Reference?.GetRoomRObject() as COutputGR).PreGainMeter.Level; }
 		}
 
 		/// <summary>
@@ -1693,7 +1695,7 @@ namespace PropertyChannels.ViewModel
 		{
 			// The raw presence value is cast straight to the enum, so a value with no matching
 			// member passes through unnamed.
-			get { return (EAudioPresenceValue)(Reference as COutputGR).AudioPresence.PresenceValue; }
+			get { return (EAudioPresenceValue)(Reference?.GetRoomRObject() as COutputGR).AudioPresence.PresenceValue; }
 		}
 		#endregion
 
@@ -1810,7 +1812,7 @@ namespace PropertyChannels.ViewModel
 			// selections.
 			UIServices.SetBusyState();
 
-			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
@@ -1823,13 +1825,13 @@ namespace PropertyChannels.ViewModel
 					// The loop bound comes from the first selected channel, but the index is used
 					// on the reference's filter list. This relies on both lists having the same
 					// length.
-					for (Int32 f = 0; f < (_channels[0] as IHaveRFilters).Filters.Count; f++)
+					for (Int32 f = 0; f < (_channels[0].GetRoomRObject() as IHaveRFilters).Filters.Count; f++)
 					{
-						(this.Reference as IHaveRFilters).Filters[f].GroupID = this.GroupID;
-						(this.Reference as IHaveRFilters).Filters[f].GroupName = this.ChannelName;
-						(this.Reference as IHaveRFilters).Filters[f].SetPayloadData((this.Reference as IHaveRFilters).Filters[f].Payload, true, true);
-						(this.Reference as IHaveRFilters).Filters[f].GroupName = String.Empty;
-						(this.Reference as IHaveRFilters).Filters[f].GroupID = 0;
+						(this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].GroupID = this.GroupID;
+						(this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].GroupName = this.ChannelName;
+						(this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].Payload, true, true);
+						(this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].GroupName = String.Empty;
+						(this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].GroupID = 0;
 					}
 
 					this.Reference.GroupName = String.Empty;
@@ -1840,13 +1842,13 @@ namespace PropertyChannels.ViewModel
 			{
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					IHaveRFilters comp = (IHaveRFilters)wPChannel;
+					IHaveRFilters comp = (IHaveRFilters)wPChannel.GetRoomRObject();
 
 					for (Int32 f = 0; f < comp.Filters.Count; f++)
 					{
 						// The filter at the same index on the reference is the source. Every
 						// channel is therefore assumed to have no more filters than the reference.
-						comp.Filters[f].SetPayloadData((this.Reference as IHaveRFilters).Filters[f].Payload, true, true);
+						comp.Filters[f].SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRFilters).Filters[f].Payload, true, true);
 					}
 				}
 			}
@@ -1882,16 +1884,16 @@ namespace PropertyChannels.ViewModel
 		{
 			UIServices.SetBusyState();
 
-			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
 					this.Reference.GroupID = this.GroupID;
 					this.Reference.GroupName = this.ChannelName;
 
-					(this.Reference as COutputGR).Gain = (this.Reference as COutputGR).Gain;
-					(this.Reference as COutputGR).GainMax = (this.Reference as COutputGR).GainMax;
-					(this.Reference as COutputGR).GainMin = (this.Reference as COutputGR).GainMin;
+					(this.Reference?.GetRoomRObject() as COutputGR).Gain = (this.Reference?.GetRoomRObject() as COutputGR).Gain;
+					(this.Reference?.GetRoomRObject() as COutputGR).GainMax = (this.Reference?.GetRoomRObject() as COutputGR).GainMax;
+					(this.Reference?.GetRoomRObject() as COutputGR).GainMin = (this.Reference?.GetRoomRObject() as COutputGR).GainMin;
 
 					this.Reference.GroupName = String.Empty;
 					this.Reference.GroupID = 0;
@@ -1901,14 +1903,14 @@ namespace PropertyChannels.ViewModel
 			{
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					COutputGR comp = (COutputGR)wPChannel;
+					COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
 					// Every selected channel, the reference included, takes the reference's gain
 					// and its range. Gain is written before the range, in the same order as the
 					// group branch.
-					comp.Gain = (this.Reference as COutputGR).Gain;
-					comp.GainMax = (this.Reference as COutputGR).GainMax;
-					comp.GainMin = (this.Reference as COutputGR).GainMin;
+					comp.Gain = (this.Reference?.GetRoomRObject() as COutputGR).Gain;
+					comp.GainMax = (this.Reference?.GetRoomRObject() as COutputGR).GainMax;
+					comp.GainMin = (this.Reference?.GetRoomRObject() as COutputGR).GainMin;
 				}
 			}
 
@@ -1941,14 +1943,14 @@ namespace PropertyChannels.ViewModel
 		{
 			UIServices.SetBusyState();
 
-			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
 					this.Reference.GroupID = this.GroupID;
 					this.Reference.GroupName = this.ChannelName;
 
-					(this.Reference as COutputGR).Mute = (this.Reference as COutputGR).Mute;
+					(this.Reference?.GetRoomRObject() as COutputGR).Mute = (this.Reference?.GetRoomRObject() as COutputGR).Mute;
 
 					this.Reference.GroupName = String.Empty;
 					this.Reference.GroupID = 0;
@@ -1958,9 +1960,9 @@ namespace PropertyChannels.ViewModel
 			{
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					COutputGR comp = (COutputGR)wPChannel;
+					COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
-					comp.Mute = (this.Reference as COutputGR).Mute;
+					comp.Mute = (this.Reference?.GetRoomRObject() as COutputGR).Mute;
 				}
 			}
 
@@ -1993,14 +1995,14 @@ namespace PropertyChannels.ViewModel
 		{
 			UIServices.SetBusyState();
 
-			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
 					this.Reference.GroupID = this.GroupID;
 					this.Reference.GroupName = this.ChannelName;
 
-					(this.Reference as COutputGR).MicLineSwitch = (this.Reference as COutputGR).MicLineSwitch;
+					(this.Reference?.GetRoomRObject() as COutputGR).MicLineSwitch = (this.Reference?.GetRoomRObject() as COutputGR).MicLineSwitch;
 
 					this.Reference.GroupName = String.Empty;
 					this.Reference.GroupID = 0;
@@ -2010,9 +2012,9 @@ namespace PropertyChannels.ViewModel
 			{
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					COutputGR comp = (COutputGR)wPChannel;
+					COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
-					comp.MicLineSwitch = (this.Reference as COutputGR).MicLineSwitch;
+					comp.MicLineSwitch = (this.Reference?.GetRoomRObject() as COutputGR).MicLineSwitch;
 				}
 			}
 
@@ -2045,24 +2047,24 @@ namespace PropertyChannels.ViewModel
 		{
 			UIServices.SetBusyState();
 
-			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
-					(this.Reference as IHaveRCompressor).Compressor.GroupID = this.GroupID;
-					(this.Reference as IHaveRCompressor).Compressor.GroupName = this.ChannelName;
-					(this.Reference as IHaveRCompressor).Compressor.SetPayloadData((this.Reference as IHaveRCompressor).Compressor.Payload, true, true);
-					(this.Reference as IHaveRCompressor).Compressor.GroupName = String.Empty;
-					(this.Reference as IHaveRCompressor).Compressor.GroupID = 0;
+					(this.Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = this.GroupID;
+					(this.Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = this.ChannelName;
+					(this.Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Payload, true, true);
+					(this.Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupName = String.Empty;
+					(this.Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.GroupID = 0;
 				}
 			}
 			else
 			{
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					IHaveRCompressor comp = (IHaveRCompressor)wPChannel;
+					IHaveRCompressor comp = (IHaveRCompressor)wPChannel.GetRoomRObject();
 
-					comp.Compressor.SetPayloadData((this.Reference as IHaveRCompressor).Compressor.Payload, true, true);
+					comp.Compressor.SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRCompressor).Compressor.Payload, true, true);
 				}
 			}
 
@@ -2095,24 +2097,24 @@ namespace PropertyChannels.ViewModel
 		{
 			UIServices.SetBusyState();
 
-			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
-					(this.Reference as IHaveRDelay).Delay.GroupID = this.GroupID;
-					(this.Reference as IHaveRDelay).Delay.GroupName = this.ChannelName;
-					(this.Reference as IHaveRDelay).Delay.SetPayloadData((this.Reference as IHaveRDelay).Delay.Payload, true, true);
-					(this.Reference as IHaveRDelay).Delay.GroupName = String.Empty;
-					(this.Reference as IHaveRDelay).Delay.GroupID = 0;
+					(this.Reference?.GetRoomRObject() as IHaveRDelay).Delay.GroupID = this.GroupID;
+					(this.Reference?.GetRoomRObject() as IHaveRDelay).Delay.GroupName = this.ChannelName;
+					(this.Reference?.GetRoomRObject() as IHaveRDelay).Delay.SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRDelay).Delay.Payload, true, true);
+					(this.Reference?.GetRoomRObject() as IHaveRDelay).Delay.GroupName = String.Empty;
+					(this.Reference?.GetRoomRObject() as IHaveRDelay).Delay.GroupID = 0;
 				}
 			}
 			else
 			{
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					IHaveRDelay comp = (IHaveRDelay)wPChannel;
+					IHaveRDelay comp = (IHaveRDelay)wPChannel.GetRoomRObject();
 
-					comp.Delay.SetPayloadData((this.Reference as IHaveRDelay).Delay.Payload, true, true);
+					comp.Delay.SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRDelay).Delay.Payload, true, true);
 				}
 			}
 
@@ -2145,23 +2147,23 @@ namespace PropertyChannels.ViewModel
 		{
 			UIServices.SetBusyState();
 
-			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
-					(this.Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = this.GroupID;
-					(this.Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = this.ChannelName;
-					(this.Reference as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData((this.Reference as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
-					(this.Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = String.Empty;
-					(this.Reference as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = 0;
+					(this.Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = this.GroupID;
+					(this.Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = this.ChannelName;
+					(this.Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
+					(this.Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupName = String.Empty;
+					(this.Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.GroupID = 0;
 				}
 			}
 			else
 			{
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					IHaveRGraphicEqualizer comp = (IHaveRGraphicEqualizer)wPChannel;
-					comp.GraphicEqualizer.SetPayloadData((this.Reference as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
+					IHaveRGraphicEqualizer comp = (IHaveRGraphicEqualizer)wPChannel.GetRoomRObject();
+					comp.GraphicEqualizer.SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
 				}
 			}
 
@@ -2196,14 +2198,14 @@ namespace PropertyChannels.ViewModel
 		{
 			UIServices.SetBusyState();
 
-			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
 					this.Reference.GroupID = this.GroupID;
 					this.Reference.GroupName = this.ChannelName;
 
-					(this.Reference as COutputGR).Polarity = (this.Reference as COutputGR).Polarity;
+					(this.Reference?.GetRoomRObject() as COutputGR).Polarity = (this.Reference?.GetRoomRObject() as COutputGR).Polarity;
 
 					this.Reference.GroupName = String.Empty;
 					this.Reference.GroupID = 0;
@@ -2213,9 +2215,9 @@ namespace PropertyChannels.ViewModel
 			{
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					COutputGR comp = (COutputGR)wPChannel;
+					COutputGR comp = (COutputGR)wPChannel.GetRoomRObject();
 
-					comp.Polarity = (this.Reference as COutputGR).Polarity;
+					comp.Polarity = (this.Reference?.GetRoomRObject() as COutputGR).Polarity;
 				}
 			}
 
@@ -2249,24 +2251,24 @@ namespace PropertyChannels.ViewModel
 		{
 			UIServices.SetBusyState();
 
-			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.NonRuntime)
+			if (_propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
 			{
 				if (_channels.Count > 0)
 				{
-					(this.Reference as IHaveRLimiter).Limiter.GroupID = this.GroupID;
-					(this.Reference as IHaveRLimiter).Limiter.GroupName = this.ChannelName;
-					(this.Reference as IHaveRLimiter).Limiter.SetPayloadData((this.Reference as IHaveRLimiter).Limiter.Payload, true, true);
-					(this.Reference as IHaveRLimiter).Limiter.GroupName = String.Empty;
-					(this.Reference as IHaveRLimiter).Limiter.GroupID = 0;
+					(this.Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupID = this.GroupID;
+					(this.Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupName = this.ChannelName;
+					(this.Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Payload, true, true);
+					(this.Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupName = String.Empty;
+					(this.Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.GroupID = 0;
 				}
 			}
 			else
 			{
 				foreach (IWPropertyChannel wPChannel in _channels)
 				{
-					IHaveRLimiter comp = (IHaveRLimiter)wPChannel;
+					IHaveRLimiter comp = (IHaveRLimiter)wPChannel.GetRoomRObject();
 
-					comp.Limiter.SetPayloadData((this.Reference as IHaveRLimiter).Limiter.Payload, true, true);
+					comp.Limiter.SetPayloadData((this.Reference?.GetRoomRObject() as IHaveRLimiter).Limiter.Payload, true, true);
 				}
 			}
 

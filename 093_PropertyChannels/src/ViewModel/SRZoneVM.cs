@@ -26,7 +26,7 @@ namespace PropertyChannels.ViewModel
             DevSettingsVM = devSettingsVM;
             SoundReinforcement = soundReinforcement;
             // The model's edit mode is copied once at construction and is not updated afterwards.
-            SoundReinforcement.EditMode = devSettingsVM.EditMode;
+            SoundReinforcement.EditMode = (RmrProtocol_V10.EEditMode)devSettingsVM.EditMode;
             SoundReinforcement.PropertyChanged += SoundReinforcement_PropertyChanged;
         }
         public System.Windows.Input.ICommand NameEditCommand
@@ -49,7 +49,7 @@ namespace PropertyChannels.ViewModel
 
         private bool CanNameEditCommand(object e)
         {
-            return DevSettingsVM.EditMode == EEditMode.Edit;
+            return DevSettingsVM.EditMode == EEditMode.Normal;
         }
 
         public System.Windows.Input.ICommand ExitNameEditCommand
@@ -119,7 +119,7 @@ namespace PropertyChannels.ViewModel
         {
             bool isValid = true;
             List<string> allNames = new List<string>();
-            Regex regex = new Regex(new SelterelRegex().GENERIC_NAME_REGEX);
+            Regex regex = new Regex(new UtahsystemRegex().GENERIC_NAME_REGEX);
             if(!regex.IsMatch(value))
             {
                 AddError(nameof(EditName), Common.Properties.Resources.NameValInvalidChars, false);

@@ -1,5 +1,6 @@
 using C1_WPFControlsLibrary.ControlsCommon;
 using Common;
+using Common.Interfaces;
 using Common.Helpers;
 using DeviceProps.View;
 using DeviceProps.ViewModel;
@@ -10,6 +11,7 @@ using PropertyChannels.Helpers;
 using PropertyChannels.Interfaces;
 using PropertyChannels.View;
 using RmrProtocol_V10;
+using RoomRWrappers;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
@@ -66,7 +68,7 @@ namespace PropertyChannels.ViewModel
         /// <param name="canEditRuntime">Can edit channels in Runtime mode (operator/administrator can/cannot)</param>
         public SkypeReceiveVM(IPropertyBase propertyBase, IWPropertyChannel reference,
             EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner,
-            EEditMode editMode = EEditMode.Physical, bool canEditRuntime = false)
+            EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
             : base(propertyBase, reference, editMode, canEditRuntime)
         {
             this.Context = context;
@@ -93,7 +95,7 @@ namespace PropertyChannels.ViewModel
             PhysicalRoom physRoom, Model.Subroom subroom, Config config, IPropertyBase propertyBase,
             IWPropertyChannel reference, EExtendedPropertiesLayoutType context =
             EExtendedPropertiesLayoutType.Adorner,
-            EEditMode editMode = EEditMode.Physical, bool canEditRuntime = false,
+            EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false,
             bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode,
                  canEditRuntime, allowExpandingGroups)
@@ -304,7 +306,7 @@ namespace PropertyChannels.ViewModel
                     // Group edits outside Physical mode are written once through the reference
                     // with group addressing. With auto-apply each channel is written individually.
                     // Otherwise only the reference channel changes.
-                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Physical)
+                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
                     {
                         SetGroupMute(value);
                     }
@@ -412,7 +414,7 @@ namespace PropertyChannels.ViewModel
                 // ignore remote change value
                 if (!this._remoteChange)
                 {
-                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Physical)
+                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
                     {
                         SetGroupGain(value);
                     }
@@ -539,7 +541,7 @@ namespace PropertyChannels.ViewModel
                 // ignore remote change value
                 if (!this._remoteChange)
                 {
-                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Physical)
+                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMin(value);
                     }
@@ -609,7 +611,7 @@ namespace PropertyChannels.ViewModel
                 // ignore remote change value
                 if (!this._remoteChange)
                 {
-                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Physical)
+                    if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMax(value);
                     }
@@ -709,7 +711,7 @@ namespace PropertyChannels.ViewModel
             get
             {
                 // Device properties are hidden in Preview mode and for templates.
-                return this.EditMode != EEditMode.Preview && !this.IsTemplate;
+                return this.EditMode != EEditMode.MacroRecord && !this.IsTemplate;
             }
         }
 
@@ -744,7 +746,7 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefGainCommand(object e)
         {
             UIServices.SetBusyState();
-            if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Physical)
+            if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
             {
                 if (this._channels.Count > 0)
                 {
@@ -813,7 +815,7 @@ namespace PropertyChannels.ViewModel
         private void ExecuteApplyRefMuteCommand(object e)
         {
             UIServices.SetBusyState();
-            if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Physical)
+            if (this._propertyType == EPropertyType.Group && this.EditMode != EEditMode.Normal)
             {
                 if (this._channels.Count > 0)
                 {
@@ -869,7 +871,7 @@ namespace PropertyChannels.ViewModel
 
             WSkypeReceive skypeChannel = this.Reference as WSkypeReceive;
             // If the reference is not a WSkypeReceive, skypeChannel is null and this line throws.
-            LogicalComponent room = this.Subroom.GetLogicalComponent(skypeChannel.ModelID);
+            LogicalComponent room = this.Subroom.GetLogicalComponent(skypeChannel.ID);
             Device dev = GetDevice();
             // Returns without a dialog when no device is found or its DeviceProps is not a
             // CTimpDeviceProps.
@@ -882,7 +884,7 @@ namespace PropertyChannels.ViewModel
 
             // The last argument is true only in Physical edit mode.
             DeviceProps.ViewModel.VoipPhoneSkypeOneVM skypeClient = new DeviceProps.ViewModel.VoipPhoneSkypeOneVM(
-                ezDeviceProps.GetSkypePhone((uint)room.DeviceConnectorIndex), this.Kernel, ezDeviceProps, this.CommandConsumer(), this.EditMode == EEditMode.Physical);
+                ezDeviceProps.GetSkypePhone((uint)room.DeviceConnectorIndex), this.Kernel, ezDeviceProps, this.CommandConsumer(), this.EditMode == EEditMode.Normal);
             DeviceProps.View.VoipPhoneSkpeOneUC skypeClientUC = new DeviceProps.View.VoipPhoneSkpeOneUC { DataContext = skypeClient };
 
             View.PropertyDialog dlg = new View.PropertyDialog

@@ -8,6 +8,7 @@ using PropertyChannels.Enumerations;
 using PropertyChannels.Helpers;
 using PropertyChannels.Interfaces;
 using RmrProtocol_V10;
+using RoomRWrappers;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Windows;
@@ -47,7 +48,7 @@ namespace PropertyChannels.ViewModel
             InitializeContructor();
         }
 
-        public SkypeTransmitVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Off, bool canEditRuntime = false)
+        public SkypeTransmitVM(IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false)
             : base(propertyBase, reference, editMode, canEditRuntime)
         {
             Context = context;
@@ -55,7 +56,7 @@ namespace PropertyChannels.ViewModel
             InitializeContructor();
         }
 
-        public SkypeTransmitVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Off, bool canEditRuntime = false, bool allowExpandingGroups = false)
+        public SkypeTransmitVM(ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config, IPropertyBase propertyBase, IWPropertyChannel reference, EExtendedPropertiesLayoutType context = EExtendedPropertiesLayoutType.Adorner, EEditMode editMode = EEditMode.Normal, bool canEditRuntime = false, bool allowExpandingGroups = false)
             : base(commMgr, kernelMgr, kernel, physRoom, subroom, config, propertyBase, reference, editMode, canEditRuntime, allowExpandingGroups)
         {
             Context = context;
@@ -232,7 +233,7 @@ namespace PropertyChannels.ViewModel
                 {
                     // Group editing takes priority over auto-apply. With auto-apply each selected
                     // channel gets the value; otherwise only the reference channel is written.
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupMute(value);
                     }
@@ -319,7 +320,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGain(value);
                     }
@@ -439,7 +440,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMin(value);
                     }
@@ -495,7 +496,7 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+                    if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
                     {
                         SetGroupGainMax(value);
                     }
@@ -599,7 +600,7 @@ namespace PropertyChannels.ViewModel
         {
 			UIServices.SetBusyState();
 
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {
@@ -667,7 +668,7 @@ namespace PropertyChannels.ViewModel
         {
 			UIServices.SetBusyState();
 
-            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Off)
+            if (_propertyType == EPropertyType.Group && EditMode != EEditMode.Normal)
             {
                 if (_channels.Count > 0)
                 {

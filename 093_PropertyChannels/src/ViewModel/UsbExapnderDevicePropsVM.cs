@@ -8,7 +8,6 @@ using System.Windows;
 
 using Common;
 using Model;
-using Model.ViewModelSupport;
 using PropertyChannels.Enumerations;
 using PropertyChannels.Interfaces;
 using PropertyChannels.View;
@@ -52,8 +51,8 @@ namespace PropertyChannels.ViewModel
             _config = config;
 
             // The cast throws if the device at this location is not a USB expander.
-            _DevProps = ((CCP2USBExpanderDeviceProps)(_kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID)));
-            _DevProps.EditMode = editMode;
+            _DevProps = ((CCP2USBExpanderDeviceProps)(_kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID).GetRoomRObject()));
+            _DevProps.EditMode = (RmrProtocol_V10.EEditMode)editMode;
             _DevProps.AllowSendingCommands = reference.AllowSendingCommands;
             _DevProps.CommandConsumer = reference.CommandConsumer;
 
@@ -88,7 +87,7 @@ namespace PropertyChannels.ViewModel
                 // interface, the last matching block sets the title.
                 frame.Title = string.Format("{0} {1} ({2})", Common.Properties.Resources.UsbExpanderSettingsTitle, 
                                                              (_propertyBase as IPropertyGroup).GroupName, 
-                                                             Reference.ChannelName);
+                                                             Reference.Name);
             }
 
             if (_propertyBase is IPropertyAdHocGroup)
@@ -96,14 +95,14 @@ namespace PropertyChannels.ViewModel
                 //No associated group, but multiple channels
                 frame.Title = string.Format("{0} {1} ({2})", Common.Properties.Resources.UsbExpanderSettingsTitle, 
                                                              Common.Properties.Resources.CombinedChannelLabel, 
-                                                             Reference.ChannelName);
+                                                             Reference.Name);
             }
 
             if (_propertyBase is IPropertyChannel)
             {
                 //One channel in dialog
                 frame.Title = string.Format("{0} {1}", Common.Properties.Resources.UsbExpanderSettingsTitle, 
-                                                       Reference.ChannelName);
+                                                       Reference.Name);
             }
 
             // Blocks until the dialog is closed.
@@ -135,6 +134,24 @@ namespace PropertyChannels.ViewModel
                 case "LiveStatus":
                     RaisePropertyChanged("LiveStatus");
                     break;
+            }
+        }
+
+        /// <summary>
+        /// Channels that join the selection are followed through Channel_PropertyChanged; channels
+        /// that leave it are no longer followed.
+        /// </summary>
+        private void _channels_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (e.NewItems != null)
+            {
+                foreach (INotifyPropertyChanged channel in e.NewItems)
+                    channel.PropertyChanged += Channel_PropertyChanged;
+            }
+            if (e.OldItems != null)
+            {
+                foreach (INotifyPropertyChanged channel in e.OldItems)
+                    channel.PropertyChanged -= Channel_PropertyChanged;
             }
         }
 
@@ -239,19 +256,19 @@ namespace PropertyChannels.ViewModel
 
         private uint RefLocateTimeout()
         {
-            return (_kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID).LocateTimeout);
+            return (_DevProps.LocateTimeout);
         }
 
         private void SetReferenceLocateTimeout(uint value)
         {
-            _kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID).LocateTimeout = value;
+            _DevProps.LocateTimeout = value;
         }
 
         private void SetCommonLocateTimeout(uint value)
         {
             foreach (IWPropertyChannel item in _channels)
             {
-                _kernel.GetPlinkDevicePropsByLocationID(item.LocationID).LocateTimeout = value;
+                ((CCP2USBExpanderDeviceProps)_kernel.GetPlinkDevicePropsByLocationID(item.LocationID).GetRoomRObject()).LocateTimeout = value;
             }
         }
 
@@ -274,7 +291,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (IWPropertyChannel item in _channels)
             {
-                IPLinkDeviceProps device = _kernel.GetPlinkDevicePropsByLocationID(item.LocationID);
+                CCP2USBExpanderDeviceProps device = (CCP2USBExpanderDeviceProps)_kernel.GetPlinkDevicePropsByLocationID(item.LocationID).GetRoomRObject();
 
                 if (isFirst)
                 {
@@ -323,11 +340,11 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return ((_kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID) as CCP2USBExpanderDeviceProps)).EnableSerialPort;
+                return _kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID).EnableSerialPort;
             }
             set
             {
-                (_kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID) as CCP2USBExpanderDeviceProps).EnableSerialPort = value;
+                _kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID).EnableSerialPort = value;
             }
         }
 

@@ -6,6 +6,10 @@ namespace RoomRWrappers.Enumerations
     /// </summary>
     public enum EAudioPresenceValue : byte
     {
-        ENone = 0
+        ENone = 0,
+        // 093's panels: audio heard on the channel, or its gate open
+        EPresent = 1,
+        // 093's presence colours: the audio clipping
+        Clipping = 2
     }
 }
