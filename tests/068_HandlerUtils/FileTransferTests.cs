@@ -202,7 +202,7 @@ namespace Tests.HandlerUtilsTests
                     {
                         client = _listener.AcceptTcpClient();
                     }
-                    catch (SocketException)
+                    catch (Exception e) when (e is SocketException || e is InvalidOperationException)
                     {
                         return;
                     }

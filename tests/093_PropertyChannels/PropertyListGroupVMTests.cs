@@ -54,6 +54,24 @@ namespace Tests.PropertyChannels
         }
 
         [Fact]
+        public void AChannelsPanelTakesTheRoomsChannelForItsID()
+        {
+            AddMic("MicA", 0);
+            uint micB = AddMic("MicB", 1);
+
+            var vm = new PropertyListChannelVM(_room, Config, micB, ERoutableType.Microphone);
+            Assert.Same(Config.GetPropertyObject(micB), vm.Channel);
+            Assert.Equal("MicB", vm.Channel.Name);
+        }
+
+        [Fact]
+        public void TheFilterGraphMarksTheGainEveryTwoDecibelsFromMinus18To18()
+        {
+            var graph = new LogGraphVM();
+            Assert.Equal(Enumerable.Range(0, 19).Select(i => -18 + 2 * i), graph.GainMarks.Select(m => m.mark));
+        }
+
+        [Fact]
         public void AMicOfferedToTheFeedbackSetupCarriesItsGatesLocationAndMode()
         {
             IWPropertyChannel channel = Config.GetPropertyObject(AddMic("Mic", 0));

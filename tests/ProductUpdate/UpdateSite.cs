@@ -41,7 +41,7 @@ namespace Tests.ProductUpdateTests
                 {
                     client = _listener.AcceptTcpClient();
                 }
-                catch (SocketException)
+                catch (Exception e) when (e is SocketException || e is InvalidOperationException)
                 {
                     return;
                 }
