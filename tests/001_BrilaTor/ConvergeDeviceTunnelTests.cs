@@ -71,6 +71,10 @@ namespace Tests.BrilaTor
             Say(stream, "Level: Administrator");
             Assert.Equal("\r\nBinaryMode\r\n", ReadText(stream, "\r\nBinaryMode\r\n"));
             Say(stream, "Binary Mode Engaged");
+            // A reply read together with the login text would be taken as text: the unit answers
+            // once the tunnel has engaged binary mode.
+            var loginComplete = typeof(ConvergeDeviceTunnel).GetField("_LoginComplete", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            Assert.True(System.Threading.SpinWait.SpinUntil(() => (bool)loginComplete.GetValue(tunnel), 15000));
 
             byte[] frame = { 0xF0, 0x01, 0x00, 0x02, 0xFF };
             Assert.Equal(DataTunnelCommon.EStatusValue.MessagePending, tunnel.SendMessage(DataTunnelCommon.EDataType.Command, frame));
