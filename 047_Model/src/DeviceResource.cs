@@ -16,7 +16,7 @@ namespace Model
     /// <summary>
     /// Summary description for DeviceResource.
     /// </summary>
-    public class DeviceResource : ModelNotifyChanged, IRoutable, IPropObjectContainer
+    public class DeviceResource : ModelNotifyChanged, IRoutable, IPropObjectContainer, INameableObject
     {
         #region Private Members
 

@@ -460,6 +460,22 @@ namespace Model
             return GetObjectHardwareAddressString(deviceId, physCompType, logicalCompType, modelResourceType, connectorIndex, plinkDeviceId);
         }
 
+        /// <summary>
+        /// The label of a physical component on its device's connector (and PLink unit).
+        /// </summary>
+        public string GetObjectHardwareAddressString(uint IDofDevice, EPhysicalComponentType physCompType, int index, uint plinkDeviceID)
+        {
+            return GetObjectHardwareAddressString(IDofDevice, physCompType, ELogicalComponentType.Invalid, EModelResourceType.Invalid, index, plinkDeviceID);
+        }
+
+        /// <summary>
+        /// The label of a device resource (a block or a gating group) at its index.
+        /// </summary>
+        public string GetObjectHardwareAddressString(uint IDofDevice, EModelResourceType modelResourceType, int index, uint plinkDeviceID)
+        {
+            return GetObjectHardwareAddressString(IDofDevice, EPhysicalComponentType.Invalid, ELogicalComponentType.Invalid, modelResourceType, index, plinkDeviceID);
+        }
+
         string GetObjectHardwareAddressString(uint IDofDevice, EPhysicalComponentType physCompType, ELogicalComponentType logicalCompType, EModelResourceType modelResourceType, int index, uint plinkDeviceID = 0)
         {
             // Gating groups are labelled from the index alone, without a device lookup, so

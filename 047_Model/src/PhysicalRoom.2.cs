@@ -393,6 +393,31 @@ namespace Model
         }
 
         /// <summary>
+        /// Renames a gating group by its ID, as RenameNameableObject does; an unknown ID changes nothing.
+        /// </summary>
+        public void RenameGatingGroup(uint gatingGroupID, string newName)
+        {
+            GatingGroup gatingGroup;
+            if (_gatingGroups.TryGetValue(gatingGroupID, out gatingGroup))
+            {
+                RenameNameableObject(gatingGroup, newName);
+            }
+        }
+
+        /// <summary>
+        /// Renames a device resource (a block) by its ID, as RenameNameableObject does; an unknown ID
+        /// changes nothing.
+        /// </summary>
+        public void RenameDeviceResource(uint devResID, string newName)
+        {
+            DeviceResource devRes;
+            if (_deviceResources.TryGetValue(devResID, out devRes))
+            {
+                RenameNameableObject(devRes, newName);
+            }
+        }
+
+        /// <summary>
         /// method to change the name of the object.
         /// </summary>
         /// <param name="nameableObject">Object to be renamed.</param>

@@ -780,6 +780,8 @@ namespace RmrProtocol_V10
         // 085_ModelDialogs: a P-Link device given to a room, as its allocation list shows it (the
         // project's own choice)
         PLINK_DEVICE = 8501,
+        // 078_TaldeNo: an audio port its naming tab lists (the project's own number)
+        AudioPort = 7801,
     }
 
     /// <summary>

@@ -8,13 +8,15 @@ using System.Windows.Automation.Peers;
 using Common;
 using Model;
 using ViewModelSupport;
-using RoomR_V9;
+using RmrProtocol_V10;
 using RoomRWrappers;
 using RoomRWrappers.Interfaces;
 using HDLCommMgr;
 using BriteNia;
 using Common.Enumerations;
-using Common.Utahsystem;
+using static Common.Utahsystem;
+using PhysicalComponentType = RmrProtocol_V10.EPhysicalComponentType;
+using ModelResourceType = Common.Utahsystem.EModelResourceType;
 
 namespace TaldeNo.ViewModel
 {
@@ -117,57 +119,57 @@ namespace TaldeNo.ViewModel
             // OrderBy/ThenBy re-sorts the whole sequence.
             _micList = new List<NameObject>(_allPhysComps.Where(physComp => physComp.PhysicalComponentType == PhysicalComponentType.Microphone)
                 .OrderBy(physComp => physComp.Name)
-                .Select(physComp => new ItemInfoObj(_kernel, _physRoom, null, physComp, _existingNamesList, EChannelSortBy.None))
+                .Select(physComp => new ItemInfoObj(_kernel, _physRoom, null, physComp, _existingNamesList, EChannelSortBy.Alphanumeric))
                 .OrderBy(r => r.DisplayOrder)
                 .ThenBy(r => r.Name));
 
             _audioPortList = new List<NameObject>(_allPhysComps.Where(physComp => physComp.PhysicalComponentType == PhysicalComponentType.AudioPort)
                 .OrderBy(physComp => physComp.Name)
-                .Select(physComp => new ItemInfoObj(_kernel, _physRoom, null, physComp, _existingNamesList, EChannelSortBy.None))
+                .Select(physComp => new ItemInfoObj(_kernel, _physRoom, null, physComp, _existingNamesList, EChannelSortBy.Alphanumeric))
                 .OrderBy(r => r.DisplayOrder)
                 .ThenBy(r => r.Name));
 
-            _lineInputList = new List<NameObject>(_allPhysComps.Where(physComp => physComp.PhysicalComponentType == PhysicalComponentType.ExplicitLine)
+            _lineInputList = new List<NameObject>(_allPhysComps.Where(physComp => physComp.PhysicalComponentType == PhysicalComponentType.LineInput)
                 .OrderBy(physComp => physComp.Name)
-                .Select(physComp => new ItemInfoObj(_kernel, _physRoom, null, physComp, _existingNamesList, EChannelSortBy.None))
+                .Select(physComp => new ItemInfoObj(_kernel, _physRoom, null, physComp, _existingNamesList, EChannelSortBy.Alphanumeric))
                 .OrderBy(r => r.DisplayOrder)
                 .ThenBy(r => r.Name));
 
             _outputList = new List<NameObject>(_allPhysComps.Where(physComp => physComp.PhysicalComponentType == PhysicalComponentType.Output)
                 .OrderBy(physComp => physComp.Name)
-                .Select(physComp => new ItemInfoObj(_kernel, _physRoom, null, physComp, _existingNamesList, EChannelSortBy.None))
+                .Select(physComp => new ItemInfoObj(_kernel, _physRoom, null, physComp, _existingNamesList, EChannelSortBy.Alphanumeric))
                 .OrderBy(r => r.DisplayOrder)
                 .ThenBy(r => r.Name));
 
             _speakerOutputList = new List<NameObject>(_allPhysComps.Where(physComp => physComp.PhysicalComponentType == PhysicalComponentType.SpeakerOutput)
                 .OrderBy(physComp => physComp.Name)
-                .Select(physComp => new ItemInfoObj(_kernel, _physRoom, null, physComp, _existingNamesList, EChannelSortBy.None))
+                .Select(physComp => new ItemInfoObj(_kernel, _physRoom, null, physComp, _existingNamesList, EChannelSortBy.Alphanumeric))
                 .OrderBy(r => r.DisplayOrder)
                 .ThenBy(r => r.Name));
 
-             _usbList = new List<NameObject>(_allPhysComps.Where(physComp => physComp.PhysicalComponentType == PhysicalComponentType.USBAudio)
+             _usbList = new List<NameObject>(_allPhysComps.Where(physComp => physComp.PhysicalComponentType == PhysicalComponentType.USB)
                 .OrderBy(physComp => physComp.Name)
-                .Select(physComp => new ItemInfoObj(_kernel, _physRoom, null, physComp, _existingNamesList, EChannelSortBy.None))
+                .Select(physComp => new ItemInfoObj(_kernel, _physRoom, null, physComp, _existingNamesList, EChannelSortBy.Alphanumeric))
                 .OrderBy(r => r.DisplayOrder)
                 .ThenBy(r => r.Name));
 
             _procBlockList = new List<NameObject>(resources.Where(devRes => devRes.DevResType == ModelResourceType.ProcBlock)
                 .OrderBy(devRes => devRes.Name)
-                .Select(devRes => new ItemInfoObj(_kernel, _physRoom, devRes, _existingNamesList, EChannelSortBy.None))
+                .Select(devRes => new ItemInfoObj(_kernel, _physRoom, devRes, _existingNamesList, EChannelSortBy.Alphanumeric))
                 .OrderBy(r => r.DisplayOrder)
                 .ThenBy(r => r.Name));
 
             // Gating groups with SubroomID 0 are left out of the list.
             _gatingGroupList = new List<NameObject>(gatinggroups.Where(gg => gg.SubroomID != 0).OrderBy(gg => gg.Name)
-                .Select(gg => new ItemInfoObj(_kernel, _physRoom, gg, _existingNamesList, EChannelSortBy.None))
+                .Select(gg => new ItemInfoObj(_kernel, _physRoom, gg, _existingNamesList, EChannelSortBy.Alphanumeric))
                 .OrderBy(r => r.DisplayOrder)
                 .ThenBy(r => r.Name));
 
             // Bluetooth components are listed only when IsAvailable is set.
-            _blueToothList = new List<NameObject>(_allPhysComps.Where(physComp => physComp.PhysicalComponentType == PhysicalComponentType.BlueTooth
+            _blueToothList = new List<NameObject>(_allPhysComps.Where(physComp => physComp.PhysicalComponentType == PhysicalComponentType.Bluetooth
                                                                                    && physComp.IsAvailable)
                 .OrderBy(physComp => physComp.Name)
-                .Select(physComp => new ItemInfoObj(_kernel, _physRoom, null, physComp, _existingNamesList, EChannelSortBy.None))
+                .Select(physComp => new ItemInfoObj(_kernel, _physRoom, null, physComp, _existingNamesList, EChannelSortBy.Alphanumeric))
                 .OrderBy(r => r.DisplayOrder)
                 .ThenBy(r => r.Name));
 
@@ -233,7 +235,7 @@ namespace TaldeNo.ViewModel
                 _SortOrder = sortOrder;
 
                 _hardwareAddress = _kernel.GetObjectHardwareAddressString(physComp.IDofDevice, physComp.PhysicalComponentType, physComp.DeviceConnectorIndex,
-                                                                        physComp.pLinkDevID);
+                                                                        physComp.PLinkDevID);
                 // A non-zero P-Link virtual connector index takes precedence over the device
                 // connector index when ordering.
                 SetDisplayOrder(_physComp.IDofDevice, _physComp.PLinkVirtualConnectorIndex > 0 ? physComp.PLinkVirtualConnectorIndex : _physComp.DeviceConnectorIndex);
@@ -356,9 +358,9 @@ namespace TaldeNo.ViewModel
 
             private void SetDisplayOrder(uint IDofDevice, int DeviceConnectorIndex)
             {
-                if (_SortOrder == EChannelSortBy.None)
+                if (_SortOrder == EChannelSortBy.Alphanumeric)
                 {
-                    // Every list here is built with EChannelSortBy.None, so DisplayOrder is always
+                    // Every list here is built with EChannelSortBy.Alphanumeric, so DisplayOrder is always
                     // 0 and the ThenBy on Name decides the order.
                     DisplayOrder = 0;
                 }
@@ -392,7 +394,7 @@ namespace TaldeNo.ViewModel
                     case NameObjectType.physicalComponent:
                         _physRoom.RenamePhysicalComponent(_physComp.ID, name, false);
 
-                        if (_physComp.PhysicalComponentType == PhysicalComponentType.DANTEAudio)
+                        if (_physComp.PhysicalComponentType == PhysicalComponentType.VOIP)
                         {
                             Device dvc = _kernel.GetDevice(_physComp.IDofDevice);
                             if (dvc != null)
@@ -422,7 +424,7 @@ namespace TaldeNo.ViewModel
                                 }
                             }
                         }
-                        else if (_physComp.PhysicalComponentType == PhysicalComponentType.SkypeAudio)
+                        else if (_physComp.PhysicalComponentType == PhysicalComponentType.Skype)
                         {
                             Device dvc = _kernel.GetDevice(_physComp.IDofDevice);
                             if (dvc != null)
@@ -433,9 +435,9 @@ namespace TaldeNo.ViewModel
                                 d.SkypeBase.VoipSkypePhone[ConnectorIndex].Name = name;
                             }
                         }
-                        else if (_physComp.PhysicalComponentType == PhysicalComponentType.PLinkDevice)
+                        else if (_physComp.PhysicalComponentType == PhysicalComponentType.PLINK_DEVICE)
                         {
-                            IPLinkDeviceProps _wPlinkDevice = _kernel.GetPLinkDevice(_physComp.pLinkDevID);
+                            IPLinkDeviceProps _wPlinkDevice = _kernel.GetPLinkDevice(_physComp.PLinkDevID);
                             if (_wPlinkDevice != null)
                             {   
                                 _wPlinkDevice.Name = name;
