@@ -319,6 +319,15 @@ namespace EPADeviceHandler
         }
 
         /// <summary>
+        /// The highest firmware major version that the connection's converter supports; 0 before
+        /// a connect has picked one.
+        /// </summary>
+        public int GetMaxSupportedFirmwareVersion()
+        {
+            return _Converter == null ? 0 : _Converter.GetMaxSupportedFirmwareVersion();
+        }
+
+        /// <summary>
         /// Asynchronous handling of data
         /// </summary>
         /// <param name="devType"></param>

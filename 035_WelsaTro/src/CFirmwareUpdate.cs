@@ -664,5 +664,11 @@ namespace RmrProtocol_V10
         /// The file the command names, as the converters and the device handler pass it.
         /// </summary>
         public String BinaryFilename { get; set; } = String.Empty;
+
+        /// <summary>
+        /// Whether the firmware is for a linked device rather than the unit itself, as the sender
+        /// sets it beside FirmwareType.
+        /// </summary>
+        public Boolean IsPLink { get; set; }
     }
 }

@@ -52,7 +52,7 @@ namespace Common
 
         /// <summary>
         /// The file dialog filter for the file types: with current, each type's files (SolutionFile
-        /// *.PCCP2X, ConvergeMatrix *.PCCMX); with obsolete, their older forms (*.PCCP2, *.PCCM);
+        /// *.PCCP2X, ConvergeMatrix *.PCCMX, Huddle *.PCHDLX); with obsolete, their older forms (*.PCCP2, *.PCCM);
         /// with allFiles, every file.
         /// </summary>
         public static string FileFilter(Utahsystem.EFileTypes fileTypes, bool current, bool obsolete, bool allFiles)
@@ -67,6 +67,10 @@ namespace Common
             {
                 if (current) filters.Add("Solution Files (*.PCCP2X)|*.PCCP2X");
                 if (obsolete) filters.Add("Solution Files (*.PCCP2)|*.PCCP2");
+            }
+            if ((fileTypes & Utahsystem.EFileTypes.Huddle) != 0)
+            {
+                if (current) filters.Add("Solution Files (*.PCHDLX)|*.PCHDLX");
             }
             if (allFiles) filters.Add("All Files (*.*)|*.*");
             return string.Join("|", filters);

@@ -126,7 +126,7 @@ namespace HDLAdmin
         // Switching to source makes GetAllFiles return paths relative to it, and those become the
         // entry names in the tar.
         Directory.SetCurrentDirectory(source);
-				var fileNames = GetAllFiles(@".\");
+				var fileNames = GetAllFiles(".");
 
         if ((fileNames != null) && (fileNames.Length > 0))
         {
@@ -255,7 +255,7 @@ namespace HDLAdmin
 		public bool GetFileVersions(string archivePathName, ref string appVersion, ref string csvVersion)
 		{
 			// Use temp path
-			string outDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "GR\\temp");
+			string outDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "GR", "temp");
 			if (!Directory.Exists(outDir))
 			{
 				Directory.CreateDirectory(outDir);
@@ -263,7 +263,7 @@ namespace HDLAdmin
 			// Extract the compressed file to disk.
 			UnZip(archivePathName, outDir);
 			// Extract versions from files.
-			csvVersion = ReadFileLineString(0, System.IO.Path.Combine(outDir, "csv\\Box.txt"));
+			csvVersion = ReadFileLineString(0, System.IO.Path.Combine(outDir, "csv", "Box.txt"));
 			// Both versions come from the first line of their file, and the app version has
 			// surrounding double quotes removed. A missing file gives an empty string.
 			appVersion = ReadFileLineString(0, System.IO.Path.Combine(outDir, "VERSION_APP.TXT"));

@@ -28,7 +28,7 @@ namespace HDLAdmin
 			dlg.Title = Properties.Resources.LocateSolutionFilesDlgTitle;
 			dlg.FileName = string.Empty;
 			dlg.DefaultExt = ".PCHDLX";
-			dlg.Filter = CommonMethods.FileFilter(Utahsystem.EFileTypes.SOL);
+			dlg.Filter = CommonMethods.FileFilter(Utahsystem.EFileTypes.Huddle);
 			dlg.FilterIndex = 1;
 
 			dlg.InitialDirectory = Settings.Default.LastProjectPath;

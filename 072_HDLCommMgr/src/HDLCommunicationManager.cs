@@ -167,6 +167,10 @@ namespace HDLCommMgr
 
     public CVTable VTable => _sessionInfo?.VTable;
 
+    public CheckFirmwareVersionsReturn CheckFirmwareVersions() => _sessionInfo.CheckFirmwareVersions();
+
+    public int GetMaxSupportedFirmwareVersion() => ((EPADeviceHandler.EPADeviceHandler)_dataTunnel).GetMaxSupportedFirmwareVersion();
+
     public IDiscoveryDeviceInfo DiscoveryInfo => _deviceInfo;
 
     #endregion properties

@@ -2340,6 +2340,10 @@ namespace RmrProtocol_V10
             TYPE_ROOMR_DANTE_CHIP = 7227,
             // 072_HDLCommMgr: the Huddle V Plus unit, which its manager names as HDLDeviceType
             HDLhuddlevplus = 7228,
+            // 069_HDLAdmin: the base units that its firmware check names by their enum name (the
+            // project's own numbers)
+            DATATYPE_RELIANZ_ROOMR_BASE = 6900,
+            DATATYPE_RELIANZ_ROOMR_BASE2 = 6901,
             // 062_GRModelWrappers: the node types of the Dante channel labels a GR unit reports, the main
             // board's and the expansion card's; 060_GRKernelManager: the types it files component groups
             // under for the unit's tunnel (6200 up, the project's own choice)

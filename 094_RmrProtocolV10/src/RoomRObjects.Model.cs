@@ -2026,6 +2026,17 @@ namespace RmrProtocol_V10
         bool RequestLiveValuesFromStack();
 
         /// <summary>
+        /// Compares the stack's firmware with the downloaded file list: whether an upgrade is
+        /// possible or required, and the text that tells so.
+        /// </summary>
+        CheckFirmwareVersionsReturn CheckFirmwareVersions();
+
+        /// <summary>
+        /// The highest firmware major version that the connection's converter supports.
+        /// </summary>
+        int GetMaxSupportedFirmwareVersion();
+
+        /// <summary>
         /// Sends a project's SDF (its kernel and its bytes) to the stack under the file's name; the
         /// device props of the stack before and after go with it.
         /// </summary>

@@ -168,6 +168,10 @@ namespace TNCommMgr
         /// </summary>
         public CVTable VTable => SessionInfo?.VTable;
 
+        public CheckFirmwareVersionsReturn CheckFirmwareVersions() => SessionInfo.CheckFirmwareVersions();
+
+        public int GetMaxSupportedFirmwareVersion() => ((EPADeviceHandler.EPADeviceHandler)_dataTunnel).GetMaxSupportedFirmwareVersion();
+
         /// <summary>
         /// Property: Discovery info
         /// </summary>

@@ -65,6 +65,10 @@ namespace Tests.DeviceProps
         public void Disconnect(bool userInitiated) => throw new NotSupportedException();
         public void InitializeStackCommunication(CKernel stackKernel, Dictionary<string, Constants.EDataType> groupNameTypeDictionary) => throw new NotSupportedException();
         public bool RequestLiveValuesFromStack() => throw new NotSupportedException();
+
+        public CheckFirmwareVersionsReturn CheckFirmwareVersions() => throw new NotSupportedException();
+
+        public int GetMaxSupportedFirmwareVersion() => throw new NotSupportedException();
         public bool SubscribeToIncomingCommands(CommandSubscriptionType commandType, IncomingCmdDelegate incomingCmdHandler, out uint subscriptionID) => throw new NotSupportedException();
         public void UnsubscribeToIncomingCommands(CommandSubscriptionType commandType, uint subscriptionID) => throw new NotSupportedException();
         public void SubscribeIncomingFileEvent(IncomingFileHandlerDelegate incomingFileHandlerDelegate, out uint subscriptionID) => throw new NotSupportedException();

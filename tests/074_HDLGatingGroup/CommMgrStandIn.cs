@@ -26,6 +26,10 @@ namespace Tests.HDLGatingGroup
         public void InitializeStackCommunication(CKernel stackKernel, Dictionary<string, Constants.EDataType> groupNameTypeDictionary) { }
         public bool RequestLiveValuesFromStack() => false;
 
+        public CheckFirmwareVersionsReturn CheckFirmwareVersions() => null;
+
+        public int GetMaxSupportedFirmwareVersion() => 0;
+
         public bool SubscribeToIncomingCommands(CommandSubscriptionType commandType, IncomingCmdDelegate incomingCmdHandler, out uint subscriptionID)
         {
             subscriptionID = 1;

@@ -72,6 +72,10 @@ namespace Tests.HDLModelWrappers
             return true;
         }
 
+        public CheckFirmwareVersionsReturn CheckFirmwareVersions() => null;
+
+        public int GetMaxSupportedFirmwareVersion() => 0;
+
         public bool SubscribeToIncomingCommands(CommandSubscriptionType commandType, IncomingCmdDelegate incomingCmdHandler, out uint subscriptionID)
         {
             subscriptionID = _nextSubscriptionID++;

@@ -101,6 +101,10 @@ namespace Tests.ModelDialogs
         public void Disconnect(bool userInitiated) => throw new NotSupportedException();
         public void InitializeStackCommunication(CKernel stackKernel, Dictionary<string, Constants.EDataType> groupNameTypeDictionary) => throw new NotSupportedException();
         public bool RequestLiveValuesFromStack() => throw new NotSupportedException();
+
+        public CheckFirmwareVersionsReturn CheckFirmwareVersions() => throw new NotSupportedException();
+
+        public int GetMaxSupportedFirmwareVersion() => throw new NotSupportedException();
         public void SubscribeIncomingFileEvent(IncomingFileHandlerDelegate incomingFileHandlerDelegate, out uint subscriptionID) => throw new NotSupportedException();
         public bool SendCommand(C1Packet.SPacket commandByteArray) => throw new NotSupportedException();
         public bool SendCommandToStack(C1Packet.SPacket commandByteArray) => throw new NotSupportedException();

@@ -62,6 +62,10 @@ namespace Tests.TNModelWrappers
             return true;
         }
 
+        public CheckFirmwareVersionsReturn CheckFirmwareVersions() => null;
+
+        public int GetMaxSupportedFirmwareVersion() => 0;
+
         public bool PushSDF(CKernel sdf, byte[] sdfData, string sdfFileName, bool pushReset, CTimpDeviceProps[] oldTimpDeviceProps, CTimpDeviceProps[] newTimpDeviceProps)
         {
             Pushed.Add(Tuple.Create(sdf, sdfData, sdfFileName));

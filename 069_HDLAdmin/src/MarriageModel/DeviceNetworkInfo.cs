@@ -1,4 +1,5 @@
 using RmrProtocol_V10;
+using HDLCommMgr.LocalModel;
 using System.ComponentModel;
 
 namespace HDLAdmin.MarriageModel

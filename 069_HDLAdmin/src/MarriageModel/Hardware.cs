@@ -255,7 +255,7 @@ namespace HDLAdmin.MarriageModel
         public bool IsDialog20Button1Shown { get; set; }
         public bool IsDialog20Button2Shown { get; set; }
         public RmrProtocol_V10.CVTableDevice Details { get; set; }
-        public List<RmrProtocol_V10.NetworkData> NetworkInfo { get; set; }
+        public List<HDLCommMgr.LocalModel.NetworkData> NetworkInfo { get; set; }
         public event PropertyChangedEventHandler PropertyChanged;
         protected void RaisePropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = "")
         {

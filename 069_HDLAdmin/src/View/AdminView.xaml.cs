@@ -1,10 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using HDLModelWrappers.Wrappers;
 using Model;
-using DeviceProps.DevicePropTerms;
-using CommonResources.Resources;
 using HDLModelWrappers;
 using Common.ValidationRules;
 

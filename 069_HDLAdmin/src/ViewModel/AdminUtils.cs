@@ -70,7 +70,7 @@ namespace HDLAdmin.ViewModel
             // The leading-backslash check keeps Path.Combine from treating the relative part as
             // rooted and dropping the Documents folder; the same pattern repeats in the path
             // getters below.
-            string result = @"LorneDex\ConsoleAI\Logs\";
+            string result = Path.Combine("LorneDex", "ConsoleAI", "Logs") + Path.DirectorySeparatorChar;
             if (result[0] == '\\')
             {
                 result = result.Substring(1);
@@ -80,7 +80,7 @@ namespace HDLAdmin.ViewModel
 
         internal static string GetDefaultFirmwarePath()
         {
-            string result = @"LorneDex\Equipment\ConvergeHuddle\Firmware\";
+            string result = Path.Combine("LorneDex", "Equipment", "ConvergeHuddle", "Firmware") + Path.DirectorySeparatorChar;
             if (result[0] == '\\')
             {
                 result = result.Substring(1);
@@ -90,7 +90,7 @@ namespace HDLAdmin.ViewModel
 
         public static string GetDefaultSoftwarePath()
         {
-            string result = @"LorneDex\ConsoleAI\Updates\";
+            string result = Path.Combine("LorneDex", "ConsoleAI", "Updates") + Path.DirectorySeparatorChar;
             if (result[0] == '\\')
             {
                 result = result.Substring(1);
@@ -100,7 +100,7 @@ namespace HDLAdmin.ViewModel
 
         internal static string GetDefaultTechnicalReferencePath()
         {
-            string result = @"LorneDex\Equipment\ConvergePro2\Manuals\";
+            string result = Path.Combine("LorneDex", "Equipment", "ConvergePro2", "Manuals") + Path.DirectorySeparatorChar;
             if (result[0] == '\\')
             {
                 result = result.Substring(1);
@@ -110,7 +110,7 @@ namespace HDLAdmin.ViewModel
 
         internal static string GetDefaultHelpFilePath()
         {
-            string result = @"LorneDex\ConsoleAI\Help\";
+            string result = Path.Combine("LorneDex", "ConsoleAI", "Help") + Path.DirectorySeparatorChar;
             if (result[0] == '\\')
             {
                 result = result.Substring(1);
@@ -123,7 +123,7 @@ namespace HDLAdmin.ViewModel
         /// </summary>
         public static string GetDefaultDeviceLogPath()
         {
-            string result = @"LorneDex\Equipment\ConvergeHuddle\Logs";
+            string result = Path.Combine("LorneDex", "Equipment", "ConvergeHuddle", "Logs");
             if (result[0] == '\\')
             {
                 result = result.Substring(1);
@@ -162,7 +162,7 @@ namespace HDLAdmin.ViewModel
                 // and beamformer module files are checked for a matching module instead.
                 if ((!fileName.ToLowerInvariant().Contains("bt-v")) && (!fileName.ToLowerInvariant().Contains("bma_cth-v")) && (!fileName.ToLowerInvariant().Contains("bma_360-v")))
                 {
-                    string homePath = @"LorneDex\ConsoleAI\Updates\";
+                    string homePath = Path.Combine("LorneDex", "ConsoleAI", "Updates") + Path.DirectorySeparatorChar;
                     if (homePath[0] == '\\')
                     {
                         homePath = homePath.Substring(1);
@@ -216,7 +216,7 @@ namespace HDLAdmin.ViewModel
                     // bt-v, bma_cth-v and bma_360-v names.
                     if (fileName.ToLowerInvariant().Contains(("bma_ct-v").ToLowerInvariant()))
                     {
-                        if (!StackContainsPlink(commMgr.VTable.VTableDevice, EDataType.DATATYPE_CEILING_MIC_ARRAY))
+                        if (!StackContainsPlink(commMgr.VTable.VTableDevice, EDataType.RMR_DEVICE_LINK_CTBEAMFORM2))
                         {
                             C1MessageBox.Show(Properties.Resources.StackDoesNotContainBeamformer, Properties.Resources.VersionsTitle, MessageBoxButton.OK, MessageBoxImage.Hand);
                             results.Result = FirmwareResults.FirmwareVersionResults.DoNotPush;
@@ -225,7 +225,7 @@ namespace HDLAdmin.ViewModel
                     }
                     else if (fileName.ToLowerInvariant().Contains(("bma_cth-v").ToLowerInvariant()))
                     {
-                        if (!StackContainsPlink(commMgr.VTable.VTableDevice, EDataType.DATATYPE_CERAMAIC_TABLETOP_ARRAY))
+                        if (!StackContainsPlink(commMgr.VTable.VTableDevice, EDataType.RMR_DEVICE_LINK_CTHBEAMFORM2))
                         {
                             C1MessageBox.Show(Properties.Resources.StackDoesNotContainCTH, Properties.Resources.VersionsTitle, MessageBoxButton.OK, MessageBoxImage.Hand);
                             results.Result = FirmwareResults.FirmwareVersionResults.DoNotPush;
@@ -234,7 +234,7 @@ namespace HDLAdmin.ViewModel
                     }
                     else if (fileName.ToLowerInvariant().Contains(("bt-v").ToLowerInvariant()))
                     {
-                        if (!StackContainsPlink(commMgr.VTable.VTableDevice, EDataType.DATATYPE_BLUETOOTH_CELLO))
+                        if (!StackContainsPlink(commMgr.VTable.VTableDevice, EDataType.RMR_DEVICE_LINK_BLUETOOTH))
                         {
                             C1MessageBox.Show(Properties.Resources.StackDoesNotContainBluetooth, Properties.Resources.VersionsTitle, MessageBoxButton.OK, MessageBoxImage.Hand);
                             results.Result = FirmwareResults.FirmwareVersionResults.DoNotPush;
@@ -243,7 +243,7 @@ namespace HDLAdmin.ViewModel
                     }
                     else if (fileName.ToLowerInvariant().Contains(("bma_360-v").ToLowerInvariant()))
                     {
-                        if (!StackContainsPlink(commMgr.VTable.VTableDevice, EDataType.DATATYPE_CEILING_360MIC_ARRAY))
+                        if (!StackContainsPlink(commMgr.VTable.VTableDevice, EDataType.RMR_DEVICE_LINK_CT2))
                         {
                             C1MessageBox.Show(Properties.Resources.StackDoesNotContainCT2, Properties.Resources.VersionsTitle, MessageBoxButton.OK, MessageBoxImage.Hand);
                             results.Result = FirmwareResults.FirmwareVersionResults.DoNotPush;
@@ -299,7 +299,7 @@ namespace HDLAdmin.ViewModel
                             {
                                 currentVersion = new Version(itemInner.Version);
                             }
-                            if (fileName.ToLowerInvariant().Contains("bt-v") && itemInner.Type == (uint)EDataType.DATATYPE_BLUETOOTH_CELLO)
+                            if (fileName.ToLowerInvariant().Contains("bt-v") && itemInner.Type == (uint)EDataType.RMR_DEVICE_LINK_BLUETOOTH)
                             {
                                 if (fileVersion.CompareTo(currentVersion) < 0)
                                 {
@@ -307,7 +307,7 @@ namespace HDLAdmin.ViewModel
                                     sbDowngrade.AppendLine(string.Format("{0} {1} to {2}", itemInner.Name, itemInner.Version, appVersion));
                                 }
                             }
-                            else if (fileName.ToLowerInvariant().Contains("bma_cth-v") && itemInner.Type == (uint)EDataType.DATATYPE_CERAMAIC_TABLETOP_ARRAY)
+                            else if (fileName.ToLowerInvariant().Contains("bma_cth-v") && itemInner.Type == (uint)EDataType.RMR_DEVICE_LINK_CTHBEAMFORM2)
                             {
                                 if (fileVersion.CompareTo(currentVersion) < 0)
                                 {
@@ -315,7 +315,7 @@ namespace HDLAdmin.ViewModel
                                     sbDowngrade.AppendLine(string.Format("{0} {1} to {2}", itemInner.Name, itemInner.Version, appVersion));
                                 }
                             }
-                            else if (fileName.ToLowerInvariant().Contains("bma_360-v") && itemInner.Type == (uint)EDataType.DATATYPE_CEILING_360MIC_ARRAY)
+                            else if (fileName.ToLowerInvariant().Contains("bma_360-v") && itemInner.Type == (uint)EDataType.RMR_DEVICE_LINK_CT2)
                             {
                                 if (fileVersion.CompareTo(currentVersion) < 0)
                                 {

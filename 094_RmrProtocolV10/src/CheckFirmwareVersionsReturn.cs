@@ -1,7 +1,7 @@
 using ProductUpdate.LocalModel;
 using System.Collections.Generic;
 
-namespace HDLCommMgr
+namespace RmrProtocol_V10
 {
     /// <summary>
     /// Result of a firmware check. NoUpgrade is zero, so a new instance reports no upgrade until
@@ -9,7 +9,7 @@ namespace HDLCommMgr
     /// </summary>
     public class CheckFirmwareVersionsReturn
     {
-        public enum CheckResultEnum { NoUpgrade = 0, Upgrade, RequiredUpgrade }
+        public enum CheckResultEnum { NoUpgrade = 0, Upgrade, RequiredUpgrade, STACKNOTHUDDLEDEVICE }
 
         public CheckResultEnum CheckResult { get; set; }
 
