@@ -1011,6 +1011,43 @@ namespace Common
             eTilIORS485Props = 8364,
             eUSBStreamProps = 8365,
             eVOIPLineProps = 8366,
+            // 088_PCAudioConfigProperties: the logical component kinds its Properties tab lists, from
+            // 8800 up (the project's own numbers)
+            eCombinedAudioSource = 8800,
+            eCombinedCrosspointControlSource = 8801,
+            eLogicSource = 8802,
+            eLogicRouting = 8803,
+            eLogicDestination = 8804,
+            ePromptingSourcePlayer = 8805,
+            ePromptingSourceSimulcasting = 8806,
+            ePromptingSourceInterpretation = 8807,
+            eFaxSource = 8808,
+            eHeadsetInSource = 8809,
+            eHeadsetInDestination = 8810,
+            eFaxOut = 8811,
+            eNonAudioSource = 8812,
+            eNonAudioDestination = 8813,
+            eImmersiveAudioSource = 8814,
+            eImmersiveAudioDestination = 8815,
+            ePrivacyMicSource = 8816,
+            ePhoneMonitorSource = 8817,
+            eGPI = 8818,
+            eWhiteLogicSource = 8819,
+            eWhiteLogicDestination = 8820,
+            eWhiteLogicRouting = 8821,
+            eWhiteLogicSourceInhibit = 8822,
+            eWhiteLogicDestinationInhibit = 8823,
+            eWhiteLogicRoutingInhibit = 8824,
+            eGPO = 8825,
+            eGPIO = 8826,
+            ePhoneSource = 8827,
+            ePhoneDestination = 8828,
+            ePhoneOut = 8829,
+            eProgram2Destination = 8830,
+            eProgram2Source = 8831,
+            eMusicSource = 8832,
+            eMusicDestination = 8833,
+            eVideoMonitorDestination = 8834,
         }
 
         /// <summary>
@@ -1275,6 +1312,11 @@ namespace Common
             eAnalogDevRes = 0x400000,
             eAvioDevRes = 0x800000,
             eGPDDevRes = 0x1000000,
+            // 088_PCAudioConfigProperties: a device's local audio, video and data connectors, which its
+            // Properties tab lists (bits of their own, the project's choice)
+            LOCAL_AUDIO_CONNECTOR_RESOURCE = 0x2000000,
+            LOCAL_VIDEO_CONNECTOR_RESOURCE = 0x4000000,
+            LOCAL_DATA_CONNECTOR_RESOURCE = 0x8000000,
         }
 
         /// <summary>
@@ -2783,7 +2825,12 @@ namespace Common
             None,
             LogicalComponent,
             DeviceResource,
-            GatingGroup
+            GatingGroup,
+            // 088_PCAudioConfigProperties: the group kinds its Properties tab sorts resources into
+            // (the project's own numbers)
+            Standard = 8800,
+            Group = 8801,
+            Source = 8802
         }
 
         /// <summary>

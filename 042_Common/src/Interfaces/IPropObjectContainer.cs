@@ -3,7 +3,7 @@ using RmrProtocol_V10;
 
 namespace Common.Interfaces
 {
-    public interface IPropObjectContainer
+    public interface IPropObjectContainer : IPropObjectContainerBase
     {
         int Index { get; }
         uint IDofDevice { get; }           // Includes not only ProductID and SerialNumber, but also the RoutableType.

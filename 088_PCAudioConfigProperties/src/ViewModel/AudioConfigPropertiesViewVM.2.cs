@@ -30,7 +30,7 @@ namespace PCAudioConfigProperties.ViewModel
                 // Every case follows one pattern: build a group or channel list view model for the
                 // same routable type, wrap it in the matching panel, then add the panel. A new
                 // type should copy this shape so its group and channel paths stay consistent.
-                case ERoutableType.BasicMic:
+                case ERoutableType.eBeamFormingMic:
                     // The panel locals must have distinct names across cases, because all unbraced
                     // case sections share one scope in the switch.
                     BeamFormingMicrophoneVM beamMic = null;
@@ -38,7 +38,7 @@ namespace PCAudioConfigProperties.ViewModel
                     {
                         // Groups are looked up by item.Name and single channels by item.ID, so the
                         // item must carry the field its branch reads.
-                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.BasicMic);
+                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.eBeamFormingMic);
                         // A group panel is seeded from the group's first channel, so a group must
                         // hold at least one channel or this index throws. The final true marks the
                         // panel as editing a group.
@@ -48,7 +48,7 @@ namespace PCAudioConfigProperties.ViewModel
                     {
                         // The channel constructor takes no subroom argument, unlike the group
                         // constructor above it.
-                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.BasicMic);
+                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.eBeamFormingMic);
                         // The final false marks the panel as editing a single channel. The same
                         // channel wrapper is passed both as the list owner and through its Channel
                         // property.
@@ -60,32 +60,32 @@ namespace PCAudioConfigProperties.ViewModel
                     _selectedProperties.Add(beamMic);
                     break;
 
-                case ERoutableType.CtBeamFormingMic:
+                case ERoutableType.CTBeamFormingMicrophone:
                     CTBeamFormingMicrophoneVM ctBeamMic = null;
                     if (item.IsGroup)
                     {
-                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.CtBeamFormingMic);
+                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.CTBeamFormingMicrophone);
                         ctBeamMic = new CTBeamFormingMicrophoneVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, groupVm, groupVm.Channels[0], EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, true);
                     }
                     else
                     {
-                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.CtBeamFormingMic);
+                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.CTBeamFormingMicrophone);
                         ctBeamMic = new CTBeamFormingMicrophoneVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, channelVm, channelVm.Channel, EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, false);
                     }
 
                     _selectedProperties.Add(ctBeamMic);
                     break;
 
-                case ERoutableType.CtHBeamFormingMic:
+                case ERoutableType.CTHBeamFormingMicrophone:
                     CTHBeamFormingMicrophoneVM ctHBeamMic = null;
                     if (item.IsGroup)
                     {
-                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.CtHBeamFormingMic);
+                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.CTHBeamFormingMicrophone);
                         ctHBeamMic = new CTHBeamFormingMicrophoneVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, groupVm, groupVm.Channels[0], EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, true);
                     }
                     else
                     {
-                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.CtHBeamFormingMic);
+                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.CTHBeamFormingMicrophone);
                         ctHBeamMic = new CTHBeamFormingMicrophoneVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, channelVm, channelVm.Channel, EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, false);
                     }
 
@@ -137,48 +137,48 @@ namespace PCAudioConfigProperties.ViewModel
                     _selectedProperties.Add(fader);
                     break;
 
-                case ERoutableType.LineIn:
+                case ERoutableType.LineInput:
                     LineInputVM lineIn = null;
                     if (item.IsGroup)
                     {
-                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.LineIn);
+                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.LineInput);
                         lineIn = new LineInputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, groupVm, groupVm.Channels[0], EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, true);
                     }
                     else
                     {
-                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.LineIn);
+                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.LineInput);
                         lineIn = new LineInputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, channelVm, channelVm.Channel, EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, false);
                     }
 
                     _selectedProperties.Add(lineIn);
                     break;
 
-                case ERoutableType.HuddleLineIn:
+                case ERoutableType.HuddleLineInput:
                     HuddleLineInputVM huddleLineIn = null;
                     if (item.IsGroup)
                     {
-                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.HuddleLineIn);
+                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.HuddleLineInput);
                         huddleLineIn = new HuddleLineInputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, groupVm, groupVm.Channels[0], EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, true);
                     }
                     else
                     {
-                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.HuddleLineIn);
+                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.HuddleLineInput);
                         huddleLineIn = new HuddleLineInputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, channelVm, channelVm.Channel, EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, false);
                     }
 
                     _selectedProperties.Add(huddleLineIn);
                     break;
 
-                case ERoutableType.MicLineIn:
+                case ERoutableType.eMicrophone:
                     MicLineInputVM micLineIn = null;
                     if (item.IsGroup)
                     {
-                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.MicLineIn);
+                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.eMicrophone);
                         micLineIn = new MicLineInputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, groupVm, groupVm.Channels[0], EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, true);
                     }
                     else
                     {
-                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.MicLineIn);
+                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.eMicrophone);
                         micLineIn = new MicLineInputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, channelVm, channelVm.Channel, EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, false);
                     }
 
@@ -217,16 +217,16 @@ namespace PCAudioConfigProperties.ViewModel
                     _selectedProperties.Add(diaglogMicIn);
                     break;
 
-                case ERoutableType.BasicMicLineIn:
+                case ERoutableType.BasicMicrophone:
                     BasicMicLineInputVM basicMicLineIn = null;
                     if (item.IsGroup)
                     {
-                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.BasicMicLineIn);
+                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.BasicMicrophone);
                         basicMicLineIn = new BasicMicLineInputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, groupVm, groupVm.Channels[0], EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, false);
                     }
                     else
                     {
-                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.BasicMicLineIn);
+                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.BasicMicrophone);
                         basicMicLineIn = new BasicMicLineInputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, channelVm, channelVm.Channel, EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, false);
                     }
 
@@ -235,18 +235,18 @@ namespace PCAudioConfigProperties.ViewModel
 
                 // The braces give this case its own scope, so its local could reuse a name without
                 // clashing with other cases.
-                case ERoutableType.StandardMicIn:
+                case ERoutableType.StandardMicrophone:
                     {
                         StandardMicrophoneVM standardMic = null;
 
                         if (item.IsGroup)
                         {
-                            groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.StandardMicIn);
+                            groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.StandardMicrophone);
                             standardMic = new StandardMicrophoneVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, groupVm, groupVm.Channels[0], EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, true);
                         }
                         else
                         {
-                            channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.StandardMicIn);
+                            channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.StandardMicrophone);
                             standardMic = new StandardMicrophoneVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, channelVm, channelVm.Channel, EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, false);
                         }
 
@@ -303,32 +303,32 @@ namespace PCAudioConfigProperties.ViewModel
 
                     _selectedProperties.Add(output);
                     break;
-                case ERoutableType.GRHomeOutput:
+                case ERoutableType.OutputGR:
                     OutputGRVM grOutput = null;
                     if (item.IsGroup)
                     {
-                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.GRHomeOutput);
+                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.OutputGR);
                         grOutput = new OutputGRVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, groupVm, groupVm.Channels[0], EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, true);
                     }
                     else
                     {
-                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.GRHomeOutput);
+                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.OutputGR);
                         grOutput = new OutputGRVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, channelVm, channelVm.Channel, EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, false);
                     }
 
                     _selectedProperties.Add(grOutput);
                     break;
 
-                case ERoutableType.SpeakerOut:
+                case ERoutableType.SpeakerOutput:
                     SpeakerOutputVM speakerOut = null;
                     if (item.IsGroup)
                     {
-                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.SpeakerOut);
+                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.SpeakerOutput);
                         speakerOut = new SpeakerOutputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, groupVm, groupVm.Channels[0], EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, true);
                     }
                     else
                     {
-                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.SpeakerOut);
+                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.SpeakerOutput);
                         speakerOut = new SpeakerOutputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, channelVm, channelVm.Channel, EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, false);
                     }
                     _selectedProperties.Add(speakerOut);
@@ -364,59 +364,59 @@ namespace PCAudioConfigProperties.ViewModel
                     _selectedProperties.Add(hSout);
                     break;
 
-                case ERoutableType.CtSpeakerOut:
+                case ERoutableType.eCTSpeakerOutput:
                     CTSpeakerOutputVM ctSpeakerOut = null;
                     if (item.IsGroup)
                     {
-                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.CtSpeakerOut);
+                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.eCTSpeakerOutput);
                         ctSpeakerOut = new CTSpeakerOutputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, groupVm, groupVm.Channels[0], EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, true);
                     }
                     else
                     {
-                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.CtSpeakerOut);
+                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.eCTSpeakerOutput);
                         ctSpeakerOut = new CTSpeakerOutputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, channelVm, channelVm.Channel, EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, false);
                     }
                     _selectedProperties.Add(ctSpeakerOut);
                     break;
 
-                case ERoutableType.CtSpeakerOutH:
+                case ERoutableType.CTHSpeaker:
                     CTHSpeakerOutputVM ctSpeakerOutH = null;
                     if (item.IsGroup)
                     {
-                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.CtSpeakerOutH);
+                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.CTHSpeaker);
                         ctSpeakerOutH = new CTHSpeakerOutputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, groupVm, groupVm.Channels[0], EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, true);
                     }
                     else
                     {
-                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.CtSpeakerOutH);
+                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.CTHSpeaker);
                         ctSpeakerOutH = new CTHSpeakerOutputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, channelVm, channelVm.Channel, EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, false);
                     }
                     _selectedProperties.Add(ctSpeakerOutH);
                     break;
-                case ERoutableType.Ct2Out:
+                case ERoutableType.CT2Speaker:
                     CT2SpeakerOutputVM ct2SpeakerOut = null;
                     if (item.IsGroup)
                     {
-                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.Ct2Out);
+                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.CT2Speaker);
                         ct2SpeakerOut = new CT2SpeakerOutputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, groupVm, groupVm.Channels[0], EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, true);
                     }
                     else
                     {
-                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.Ct2Out);
+                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.CT2Speaker);
                         ct2SpeakerOut = new CT2SpeakerOutputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, channelVm, channelVm.Channel, EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, false);
                     }
                     _selectedProperties.Add(ct2SpeakerOut);
                     break;
-                case ERoutableType.Dialog360SpeakerOut:
+                case ERoutableType.Dialog360SpeakerOutput:
                     Dialog360SpeakerOutputVM procBlockOut = null;
                     if (item.IsGroup)
                     {
-                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.Dialog360SpeakerOut);
+                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.Dialog360SpeakerOutput);
                         procBlockOut = new Dialog360SpeakerOutputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, groupVm, groupVm.Channels[0], EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, true);
                     }
                     else
                     {
-                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.Dialog360SpeakerOut);
+                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.Dialog360SpeakerOutput);
                         procBlockOut = new Dialog360SpeakerOutputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, channelVm, channelVm.Channel, EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, false);
                     }
                     _selectedProperties.Add(procBlockOut);
@@ -574,16 +574,16 @@ namespace PCAudioConfigProperties.ViewModel
                     _selectedProperties.Add(usbRx);
                     break;
 
-                case ERoutableType.UsbReceiveExp:
+                case ERoutableType.eUsbReceiveExp:
                     UsbReceiveExpVM usbRxExp = null;
                     if (item.IsGroup)
                     {
-                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.UsbReceiveExp);
+                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.eUsbReceiveExp);
                         usbRxExp = new UsbReceiveExpVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, groupVm, groupVm.Channels[0], EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, true);
                     }
                     else
                     {
-                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.UsbReceiveExp);
+                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.eUsbReceiveExp);
                         usbRxExp = new UsbReceiveExpVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, channelVm, channelVm.Channel, EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, false);
                     }
 
@@ -606,16 +606,16 @@ namespace PCAudioConfigProperties.ViewModel
                     _selectedProperties.Add(usbTx);
                     break;
 
-                case ERoutableType.UsbTransmitExp:
+                case ERoutableType.eUsbTransmitExp:
                     UsbTransmitExpVM usbTxExp = null;
                     if (item.IsGroup)
                     {
-                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.UsbTransmitExp);
+                        groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.eUsbTransmitExp);
                         usbTxExp = new UsbTransmitExpVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, groupVm, groupVm.Channels[0], EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, true);
                     }
                     else
                     {
-                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.UsbTransmitExp);
+                        channelVm = new PropertyListChannelVM(_physRoom, _audioConfiguration, item.ID, ERoutableType.eUsbTransmitExp);
                         usbTxExp = new UsbTransmitExpVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, channelVm, channelVm.Channel, EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, false);
                     }
 

@@ -7,10 +7,10 @@ namespace PCAudioConfigProperties.ViewModel
     using PropertyChannels.Interfaces;
     using PropertyChannels.ViewModel;
     using RmrProtocol_V10;
+    using EEditMode = RoomRWrappers.Interfaces.EEditMode;
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows;
-    using static PCAudioConfigProperties.ViewModel.RoomResourcesCollectionVM;
 
     /// <summary>
     /// View model for the audio configuration propreties view
@@ -54,7 +54,7 @@ namespace PCAudioConfigProperties.ViewModel
                                 // The plain beam-forming microphone passes no trailing boolean on
                                 // either path, unlike most kinds further down, whose group path
                                 // passes true.
-                                case ERoutableType.BeamFormingMicrophone:
+                                case ERoutableType.eBeamFormingMic:
                                     {
                                         BeamFormingMicrophoneVM beamFormingMicrophoneVM = null;
 
@@ -67,7 +67,7 @@ namespace PCAudioConfigProperties.ViewModel
                                             // which the single-channel view model does not. It is
                                             // filtered by the routable type of this case.
                                             PropertyListGroupVM propertyListGroupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedVM.Name),
-                                                ERoutableType.BeamFormingMicrophone);
+                                                ERoutableType.eBeamFormingMic);
                                             // Channels[0] is read on the next line. This check
                                             // keeps a group with an empty channel list from
                                             // indexing past the end.
@@ -85,7 +85,7 @@ namespace PCAudioConfigProperties.ViewModel
                                             // A single selection is looked up by its ID. The panel
                                             // is then bound to the channel that the list view
                                             // model resolved for that ID.
-                                            PropertyListChannelVM propertyListChannelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedVM.ID, ERoutableType.BeamFormingMicrophone);
+                                            PropertyListChannelVM propertyListChannelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedVM.ID, ERoutableType.eBeamFormingMic);
                                             beamFormingMicrophoneVM = new BeamFormingMicrophoneVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, propertyListChannelVM, propertyListChannelVM.Channel,
                                             EExtendedPropertiesLayoutType.BasicGraphs, EditMode, CanEditRuntime);
                                         }
@@ -278,14 +278,14 @@ namespace PCAudioConfigProperties.ViewModel
                                 // The combined mixed mic and line input kind follows the common
                                 // pattern and takes the view's EditMode and CanEditRuntime, unlike
                                 // the plain line input case above.
-                                case ERoutableType.MicLineInput:
+                                case ERoutableType.eMicrophone:
                                     {
                                         MicLineInputVM micLineInputVM = null;
 
                                         if (selectedVM.IsGroup)
                                         {
                                             PropertyListGroupVM propertyListGroupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedVM.Name),
-                                                ERoutableType.MicLineInput);
+                                                ERoutableType.eMicrophone);
                                             // An empty group skips construction before Channels[0]
                                             // is read.
                                             if (propertyListGroupVM.Channels.Count() > 0)
@@ -296,7 +296,7 @@ namespace PCAudioConfigProperties.ViewModel
                                         }
                                         else
                                         {
-                                            PropertyListChannelVM propertyListChannelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedVM.ID, ERoutableType.MicLineInput);
+                                            PropertyListChannelVM propertyListChannelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedVM.ID, ERoutableType.eMicrophone);
                                             micLineInputVM = new MicLineInputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, propertyListChannelVM, propertyListChannelVM.Channel,
                                             EExtendedPropertiesLayoutType.BasicGraphs, EditMode, CanEditRuntime);
                                         }
@@ -338,14 +338,14 @@ namespace PCAudioConfigProperties.ViewModel
                                 // The routable type is DevOpsDialogMicrophone, but the panel class
                                 // is DialogMicrophoneVM. The combined list below pairs them the
                                 // same way.
-                                case ERoutableType.DevOpsDialogMicrophone:
+                                case ERoutableType.DialogMicrophone:
                                     {
                                         DialogMicrophoneVM dialogMicrophoneVM = null;
 
                                         if (selectedVM.IsGroup)
                                         {
                                             PropertyListGroupVM propertyListGroupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedVM.Name),
-                                                ERoutableType.DevOpsDialogMicrophone);
+                                                ERoutableType.DialogMicrophone);
                                             // This check guards the Channels[0] access for an
                                             // empty group.
                                             if (propertyListGroupVM.Channels.Count() > 0)
@@ -356,7 +356,7 @@ namespace PCAudioConfigProperties.ViewModel
                                         }
                                         else
                                         {
-                                            PropertyListChannelVM propertyListChannelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedVM.ID, ERoutableType.DevOpsDialogMicrophone);
+                                            PropertyListChannelVM propertyListChannelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedVM.ID, ERoutableType.DialogMicrophone);
                                             dialogMicrophoneVM = new DialogMicrophoneVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, propertyListChannelVM, propertyListChannelVM.Channel,
                                             EExtendedPropertiesLayoutType.BasicGraphs, EditMode, CanEditRuntime);
                                         }
@@ -365,14 +365,14 @@ namespace PCAudioConfigProperties.ViewModel
                                     break;
                                 // The group path passes false rather than true as the trailing
                                 // argument. The single-channel path passes none.
-                                case ERoutableType.BasicMicLineInput:
+                                case ERoutableType.BasicMicrophone:
                                     {
                                         BasicMicLineInputVM basicMicLineInputVM = null;
 
                                         if (selectedVM.IsGroup)
                                         {
                                             PropertyListGroupVM propertyListGroupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedVM.Name),
-                                                ERoutableType.BasicMicLineInput);
+                                                ERoutableType.BasicMicrophone);
                                             // Channels[0] below needs at least one channel in the
                                             // group.
                                             if (propertyListGroupVM.Channels.Count() > 0)
@@ -383,7 +383,7 @@ namespace PCAudioConfigProperties.ViewModel
                                         }
                                         else
                                         {
-                                            PropertyListChannelVM propertyListChannelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedVM.ID, ERoutableType.BasicMicLineInput);
+                                            PropertyListChannelVM propertyListChannelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedVM.ID, ERoutableType.BasicMicrophone);
                                             basicMicLineInputVM = new BasicMicLineInputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, propertyListChannelVM, propertyListChannelVM.Channel,
                                             EExtendedPropertiesLayoutType.BasicGraphs, EditMode, CanEditRuntime);
                                         }
@@ -393,14 +393,14 @@ namespace PCAudioConfigProperties.ViewModel
                                 // The routable type DevOpsStandardMicrophone maps to the panel
                                 // class StandardMicrophoneVM, the same pairing that the combined
                                 // list uses.
-                                case ERoutableType.DevOpsStandardMicrophone:
+                                case ERoutableType.StandardMicrophone:
                                     {
                                         StandardMicrophoneVM standardMicrophoneVM = null;
 
                                         if (selectedVM.IsGroup)
                                         {
                                             PropertyListGroupVM propertyListGroupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedVM.Name),
-                                                ERoutableType.DevOpsStandardMicrophone);
+                                                ERoutableType.StandardMicrophone);
                                             // An empty group would make the Channels[0] read fail,
                                             // so construction is skipped for it.
                                             if (propertyListGroupVM.Channels.Count() > 0)
@@ -411,7 +411,7 @@ namespace PCAudioConfigProperties.ViewModel
                                         }
                                         else
                                         {
-                                            PropertyListChannelVM propertyListChannelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedVM.ID, ERoutableType.DevOpsStandardMicrophone);
+                                            PropertyListChannelVM propertyListChannelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedVM.ID, ERoutableType.StandardMicrophone);
                                             standardMicrophoneVM = new StandardMicrophoneVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, propertyListChannelVM, propertyListChannelVM.Channel,
                                             EExtendedPropertiesLayoutType.BasicGraphs, EditMode, CanEditRuntime);
                                         }
@@ -979,14 +979,14 @@ namespace PCAudioConfigProperties.ViewModel
                                     break;
                                 // UsbReceiveExp is distinct from UsbReceive, and a selection of
                                 // each kind gets its own panel.
-                                case ERoutableType.UsbReceiveExp:
+                                case ERoutableType.eUsbReceiveExp:
                                     {
                                         UsbReceiveExpVM usbReceiveExpVM = null;
 
                                         if (selectedVM.IsGroup)
                                         {
                                             PropertyListGroupVM propertyListGroupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedVM.Name),
-                                                ERoutableType.UsbReceiveExp);
+                                                ERoutableType.eUsbReceiveExp);
                                             // An empty group is skipped before the first channel
                                             // is read.
                                             if (propertyListGroupVM.Channels.Count() > 0)
@@ -997,7 +997,7 @@ namespace PCAudioConfigProperties.ViewModel
                                         }
                                         else
                                         {
-                                            PropertyListChannelVM propertyListChannelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedVM.ID, ERoutableType.UsbReceiveExp);
+                                            PropertyListChannelVM propertyListChannelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedVM.ID, ERoutableType.eUsbReceiveExp);
                                             usbReceiveExpVM = new UsbReceiveExpVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, propertyListChannelVM, propertyListChannelVM.Channel,
                                             EExtendedPropertiesLayoutType.BasicGraphs, EditMode, CanEditRuntime);
                                         }
@@ -1033,14 +1033,14 @@ namespace PCAudioConfigProperties.ViewModel
                                     break;
                                 // UsbTransmitExp has its own case and panel class, distinct from
                                 // UsbTransmit.
-                                case ERoutableType.UsbTransmitExp:
+                                case ERoutableType.eUsbTransmitExp:
                                     {
                                         UsbTransmitExpVM usbTransmitExpVM = null;
 
                                         if (selectedVM.IsGroup)
                                         {
                                             PropertyListGroupVM propertyListGroupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedVM.Name),
-                                                ERoutableType.UsbTransmitExp);
+                                                ERoutableType.eUsbTransmitExp);
                                             // The count check keeps the first-channel read in
                                             // range.
                                             if (propertyListGroupVM.Channels.Count() > 0)
@@ -1051,7 +1051,7 @@ namespace PCAudioConfigProperties.ViewModel
                                         }
                                         else
                                         {
-                                            PropertyListChannelVM propertyListChannelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedVM.ID, ERoutableType.UsbTransmitExp);
+                                            PropertyListChannelVM propertyListChannelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedVM.ID, ERoutableType.eUsbTransmitExp);
                                             usbTransmitExpVM = new UsbTransmitExpVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, propertyListChannelVM, propertyListChannelVM.Channel,
                                             EExtendedPropertiesLayoutType.BasicGraphs, EditMode, CanEditRuntime);
                                         }
@@ -1122,11 +1122,11 @@ namespace PCAudioConfigProperties.ViewModel
                     // The combined calls run microphones and receive channels first, then
                     // processing blocks and the fader, then outputs and transmit channels. This
                     // sequence is independent of the order of the stack cases above.
-                    UpdateCombinedSelectedItems(ERoutableType.MicLineInput, typeof(MicLineInputVM));
-                    UpdateCombinedSelectedItems(ERoutableType.DevOpsDialogMicrophone, typeof(DialogMicrophoneVM));
-                    UpdateCombinedSelectedItems(ERoutableType.DevOpsStandardMicrophone, typeof(StandardMicrophoneVM));
-                    UpdateCombinedSelectedItems(ERoutableType.BasicMicLineInput, typeof(BasicMicLineInputVM));
-                    UpdateCombinedSelectedItems(ERoutableType.BeamFormingMicrophone, typeof(BeamFormingMicrophoneVM));
+                    UpdateCombinedSelectedItems(ERoutableType.eMicrophone, typeof(MicLineInputVM));
+                    UpdateCombinedSelectedItems(ERoutableType.DialogMicrophone, typeof(DialogMicrophoneVM));
+                    UpdateCombinedSelectedItems(ERoutableType.StandardMicrophone, typeof(StandardMicrophoneVM));
+                    UpdateCombinedSelectedItems(ERoutableType.BasicMicrophone, typeof(BasicMicLineInputVM));
+                    UpdateCombinedSelectedItems(ERoutableType.eBeamFormingMic, typeof(BeamFormingMicrophoneVM));
                     UpdateCombinedSelectedItems(ERoutableType.CTBeamFormingMicrophone, typeof(CTBeamFormingMicrophoneVM));
                     UpdateCombinedSelectedItems(ERoutableType.CTHBeamFormingMicrophone, typeof(CTHBeamFormingMicrophoneVM));
                     UpdateCombinedSelectedItems(ERoutableType.CT2BeamFormingMicrophone, typeof(CT2BeamFormingMicrophoneVM));
@@ -1137,7 +1137,7 @@ namespace PCAudioConfigProperties.ViewModel
                     UpdateCombinedSelectedItems(ERoutableType.LineInput, typeof(LineInputVM));
                     UpdateCombinedSelectedItems(ERoutableType.HuddleLineInput, typeof(HuddleLineInputVM));
                     UpdateCombinedSelectedItems(ERoutableType.UsbReceive, typeof(UsbReceiveVM));
-                    UpdateCombinedSelectedItems(ERoutableType.UsbReceiveExp, typeof(UsbReceiveExpVM));
+                    UpdateCombinedSelectedItems(ERoutableType.eUsbReceiveExp, typeof(UsbReceiveExpVM));
                     UpdateCombinedSelectedItems(ERoutableType.TelcoRx, typeof(TelcoRxVM));
                     UpdateCombinedSelectedItems(ERoutableType.VoipReceive, typeof(VoipReceiveVM));
                     UpdateCombinedSelectedItems(ERoutableType.SkypeReceive, typeof(SkypeReceiveVM));
@@ -1159,7 +1159,7 @@ namespace PCAudioConfigProperties.ViewModel
                     UpdateCombinedSelectedItems(ERoutableType.HuddleOutput, typeof(HuddleOutputVM));
                     UpdateCombinedSelectedItems(ERoutableType.HuddleSpeakerOutput, typeof(HuddleSpeakerOutputVM));
                     UpdateCombinedSelectedItems(ERoutableType.UsbTransmit, typeof(UsbTransmitVM));
-                    UpdateCombinedSelectedItems(ERoutableType.UsbTransmitExp, typeof(UsbTransmitExpVM));
+                    UpdateCombinedSelectedItems(ERoutableType.eUsbTransmitExp, typeof(UsbTransmitExpVM));
                     UpdateCombinedSelectedItems(ERoutableType.TelcoTx, typeof(TelcoTxVM));
                     UpdateCombinedSelectedItems(ERoutableType.VoipTransmit, typeof(VoipTransmitVM));
                     UpdateCombinedSelectedItems(ERoutableType.SkypeTransmit, typeof(SkypeTransmitVM));

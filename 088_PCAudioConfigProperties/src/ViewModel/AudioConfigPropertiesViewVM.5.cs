@@ -188,7 +188,7 @@ namespace PCAudioConfigProperties.ViewModel
         {
             switch (routableType)
             {
-                case ERoutableType.Mic:
+                case ERoutableType.Microphone:
                   
                 case ERoutableType.HuddleMic:
 
@@ -234,7 +234,7 @@ namespace PCAudioConfigProperties.ViewModel
                     return EPropertyGroupType.Source;
 
                 default:
-                    return EPropertyGroupType.NotSet;
+                    return EPropertyGroupType.None;
             }
         }
 
@@ -424,7 +424,7 @@ namespace PCAudioConfigProperties.ViewModel
         {
             IWPropertyChannel channel = reference;
             // True when any output reference contains this channel's model ID as a mic reference.
-            if (_audioConfiguration.GetAllOutputRefPropObjs().Where(outputRef => outputRef.ContainsMicRefID(channel.ModelID)).ToList().Any())
+            if (_audioConfiguration.GetAllOutputRefPropObjs().Where(outputRef => outputRef.ContainsMicRefID(channel.ID)).ToList().Any())
             {
                 return true;
             }
@@ -434,7 +434,7 @@ namespace PCAudioConfigProperties.ViewModel
         protected bool AlreadyAssignedToGatingGroup(IWPropertyChannel reference)
         {
             IWPropertyChannel channel = reference;
-            if (_audioConfiguration.GetAllGatingGroupPropObj().Where(gatingG => gatingG.MemberMicIDs.Contains(channel.ModelID)).ToList().Any())
+            if (_audioConfiguration.GetAllGatingGroupPropObj().Where(gatingG => gatingG.MemberMicIDs.Contains(channel.ID)).ToList().Any())
             {
                 return true;
             }
@@ -447,9 +447,9 @@ namespace PCAudioConfigProperties.ViewModel
         /// </summary>
         protected bool GetLineInputValue(IWPropertyChannel channelProps)
         {
-            if (channelProps is CMicrophone) return (channelProps as CMicrophone).LineInput;
-            if (channelProps is CStandardMicrophone) return (channelProps as CStandardMicrophone).LineInput;
-            if (channelProps is CHuddleMicrophone) return (channelProps as CHuddleMicrophone).LineInput;
+            if (channelProps?.GetRoomRObject() is CMicrophone) return (channelProps.GetRoomRObject() as CMicrophone).LineInput;
+            if (channelProps?.GetRoomRObject() is CStandardMicrophone) return (channelProps.GetRoomRObject() as CStandardMicrophone).LineInput;
+            if (channelProps?.GetRoomRObject() is CHuddleMicrophone) return (channelProps.GetRoomRObject() as CHuddleMicrophone).LineInput;
             return false;
         }
 
@@ -523,22 +523,22 @@ namespace PCAudioConfigProperties.ViewModel
                     }
                     // Both lists are filled in full before removal starts, so the lists are not
                     // changed while they are being read.
-                    List<GatingGroupProps> gates = _audioConfiguration.GetAllGatingGroupPropObj().Where(gatingG => gatingG.MemberMicIDs.Contains(channel.ModelID)).ToList();
-                    List<OutputReferenceProps> outputs = _audioConfiguration.GetAllOutputRefPropObjs().Where(outputRef => outputRef.ContainsMicRefID(channel.ModelID)).ToList();
-                    _audioConfiguration.RemoveMemberFromGatingGroups(channel.ModelID, gates);
-                    _audioConfiguration.RemoveMemberFromOutputRefs(channel.ModelID, outputs);
+                    List<GatingGroupProps> gates = _audioConfiguration.GetAllGatingGroupPropObj().Where(gatingG => gatingG.MemberMicIDs.Contains(channel.ID)).ToList();
+                    List<OutputReferenceProps> outputs = _audioConfiguration.GetAllOutputRefPropObjs().Where(outputRef => outputRef.ContainsMicRefID(channel.ID)).ToList();
+                    _audioConfiguration.RemoveMemberFromGatingGroups(channel.ID, gates);
+                    _audioConfiguration.RemoveMemberFromOutputRefs(channel.ID, outputs);
                 }
             }
         }
 
         private IWPropertyChannel CreateTempMicChannelToValidate(IWPropertyChannel wPropertyChannel)
         {
-            if (wPropertyChannel is CMicrophone) return new CMicrophone(wPropertyChannel as CMicrophone);
-            if (wPropertyChannel is CStandardMicrophone) return new CStandardMicrophone(wPropertyChannel as CStandardMicrophone);
+            if (wPropertyChannel?.GetRoomRObject() is CMicrophone) return new RoomRWrappers.WMicrophone(new CMicrophone(wPropertyChannel.GetRoomRObject() as CMicrophone));
+            if (wPropertyChannel?.GetRoomRObject() is CStandardMicrophone) return new RoomRWrappers.WStandardMicrophone(new CStandardMicrophone(wPropertyChannel.GetRoomRObject() as CStandardMicrophone));
             // Unlike the other two types, a huddle microphone is checked against a new default
             // instance rather than a copy of the current one, so its current line-input state is
             // not carried into the check.
-            if (wPropertyChannel is CHuddleMicrophone) return new CHuddleMicrophone();
+            if (wPropertyChannel?.GetRoomRObject() is CHuddleMicrophone) return new RoomRWrappers.WHuddleMicrophone(new CHuddleMicrophone());
             return null;
         }
 

@@ -13,7 +13,7 @@ namespace PCAudioConfigProperties.ViewModel
 
     using System.Collections.Generic;
 
-    using Common.Selterel;
+    using static Common.Utahsystem;
     using ViewModelSupport;
     #endregion Using Directives
 
@@ -860,7 +860,7 @@ namespace PCAudioConfigProperties.ViewModel
                                                 // this check, a group panel whose Reference happens
                                                 // to carry the same ModelID as the item would be
                                                 // removed by mistake.
-                                                if (selectedProperty.GroupID == 0 && selectedProperty.Reference.ModelID == item.ID)
+                                                if (selectedProperty.GroupID == 0 && selectedProperty.Reference.ID == item.ID)
                                                 {
                                                     found = true;
                                                 }

@@ -34,7 +34,7 @@ namespace PCAudioConfigProperties.ViewModel
         bool _expandedGroupType = false;
         bool _isExpanded = true;
 
-        public AudioConfigResourceVM(Kernel kernel, uint roomID, IPropObjectContainerBase propObjectContainerBase, bool isEnabled, EEditMode editMode, int deviceDisplayOrderIndex, int deviceConnectorIndex, uint plinkDeviceID = 0)
+        public AudioConfigResourceVM(Kernel kernel, uint roomID, IPropObjectContainerBase propObjectContainerBase, bool isEnabled, EEditMode editMode, int deviceDisplayOrderIndex = 0, int deviceConnectorIndex = 0, uint plinkDeviceID = 0)
         {
             _PropObjectContainerBase = propObjectContainerBase;
             // The handler is attached and never detached here, so the container keeps this view
@@ -59,7 +59,7 @@ namespace PCAudioConfigProperties.ViewModel
 
         public ERoutableType RoutableType { get { return _PropObjectContainerBase.RoutableType; } }
 
-        public string GroupTypeName { get { return Selterel.RoutableTypeToGroupTypeName(RoutableType, false); } }
+        public string GroupTypeName { get { return Utahsystem.RoutableTypeToGroupTypeName(RoutableType, false); } }
 
         public bool IsGroup { get { return _PropObjectContainerBase is ComponentGroup; } }
 
@@ -136,7 +136,7 @@ namespace PCAudioConfigProperties.ViewModel
 
         private bool IsModelResource()
         {
-            return !IsGroup && Selterel.RoutableTypeToModelResourceType(_PropObjectContainerBase.RoutableType) != Selterel.EModelResourceType.NoValue;
+            return !IsGroup && Utahsystem.RoutableTypeToModelResourceType(_PropObjectContainerBase.RoutableType) != Utahsystem.EModelResourceType.None;
         }
 
         private bool IsNameValid(string value)
@@ -146,7 +146,7 @@ namespace PCAudioConfigProperties.ViewModel
             // failing check does not leave a stale message from the other.
             bool isNameValid = true;
             List<string> existingNames = new List<string>();
-            Regex r = new Regex(new SelterelRegex().GENERIC_NAME_REGEX);
+            Regex r = new Regex(new UtahsystemRegex().GENERIC_NAME_REGEX);
             if (!r.IsMatch(value))
             {
                 AddError("EditName", Resources.NameValInvalidChars, false);
@@ -206,13 +206,13 @@ namespace PCAudioConfigProperties.ViewModel
             {
                 // Logical component type is preferred; the model resource type is tried only when
                 // no logical type maps, and neither gives an empty tooltip.
-                Selterel.ELogicalComponentType type = Selterel.RoutableTypeToLogicalComponentType(RoutableType);
-                if (type != Selterel.ELogicalComponentType.NoValue)
+                Utahsystem.ELogicalComponentType type = Utahsystem.RoutableTypeToLogicalComponentType(RoutableType);
+                if (type != Utahsystem.ELogicalComponentType.None)
                 {
                     return Kernel.GetObjectHardwareAddressStringByRoom(RoomID, ID, type);
                 }
-                Selterel.EModelResourceType modelType = Selterel.RoutableTypeToModelResourceType(RoutableType);
-                if (modelType != Selterel.EModelResourceType.NoValue)
+                Utahsystem.EModelResourceType modelType = Utahsystem.RoutableTypeToModelResourceType(RoutableType);
+                if (modelType != Utahsystem.EModelResourceType.None)
                 {
                     return Kernel.GetObjectHardwareAddressStringByRoom(RoomID, ID, modelType);
                 }

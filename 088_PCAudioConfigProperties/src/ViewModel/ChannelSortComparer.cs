@@ -12,12 +12,12 @@ namespace PCAudioConfigProperties.ViewModel
     /// </summary>
     public class ChannelSortComparer : IComparer<AudioConfigResourceVM>
     {
-        private NaturalComparer2 naturalComparer;
+        private NaturalComparer naturalComparer;
         private readonly EChannelSortBy _SortType;
         public ChannelSortComparer(EChannelSortBy sortType)
         {
             _SortType = sortType;
-            naturalComparer = new NaturalComparer2();
+            naturalComparer = new NaturalComparer();
         }
 
         public int Compare(AudioConfigResourceVM x, AudioConfigResourceVM y)
@@ -37,14 +37,14 @@ namespace PCAudioConfigProperties.ViewModel
 
             switch (_SortType)
             {
-                case EChannelSortBy.Name:
-                    return naturalComparer.DoCompare(x.Name, y.Name);
-                case EChannelSortBy.DeviceType:
+                case EChannelSortBy.Alphanumeric:
+                    return naturalComparer.Compare(x.Name, y.Name);
+                case EChannelSortBy.Device_ConnectorIndex:
                     return DeviceCompare(x, y);
                 // Any sort kind not listed falls back to natural name order, so "Mic 2" comes
                 // before "Mic 10".
                 default:
-                    return naturalComparer.DoCompare(x.Name, y.Name);
+                    return naturalComparer.Compare(x.Name, y.Name);
             }
         }
 

@@ -6,5 +6,12 @@ namespace PropertyChannels.Enumerations {
         None = 0,
         Adorner = 1,
         Dialog = 2,
+        // 088_PCAudioConfigProperties: the layouts its Properties tab opens the panels in, stacked
+        // (PropertiesOnly, BasicGraphs) or combined (AudioConfigurations, List) (the project's own
+        // numbers)
+        PropertiesOnly = 8800,
+        BasicGraphs = 8801,
+        AudioConfigurations = 8802,
+        List = 8803,
     }
 }

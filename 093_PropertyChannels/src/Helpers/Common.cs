@@ -171,5 +171,14 @@ namespace PropertyChannels.Helpers
                 default: return null;
             }
         }
+
+        /// <summary>
+        /// The same for a protocol routable type (088 passes its rows' kinds), whose names share
+        /// Utahsystem.RoutableType's values.
+        /// </summary>
+        public static Type RoutableTypeToChannelVMType(RmrProtocol_V10.ERoutableType routableType)
+        {
+            return RoutableTypeToChannelVMType((RoutableType)routableType);
+        }
     }
 }
