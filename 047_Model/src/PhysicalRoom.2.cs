@@ -576,6 +576,7 @@ namespace Model
                 case ENameableObjectType.PhysicalGroup:
                 case ENameableObjectType.SelfContainedMaxObject:
                 case ENameableObjectType.LogicalGroup:
+                case ENameableObjectType.RmrGroupType_ComponentGroup:
                     // The old name is read before RenameComponentGroup runs, since afterwards the
                     // group already holds the new one.
                     ComponentGroup group = this.ComponentGroups.Values.Where(grp => grp.ID == nameableObject.NameableID).FirstOrDefault();
