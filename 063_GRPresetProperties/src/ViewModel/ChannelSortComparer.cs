@@ -56,29 +56,29 @@ namespace GRPresetProperties.ViewModel
 
 		private int ResourceTypeSortIndex(ERoutableType type)
 		{
-			// Ranks do not follow the enum order. Types with no case here, such as eGroup_Gating,
+			// Ranks do not follow the enum order. Types with no case here, such as GatingGroup,
 			// rank 150 and sort last.
 			switch ( type )
 			{
-				case ERoutableType.eInput_AnalogInput:
+				case ERoutableType.Microphone:
 					return 0;
-				case ERoutableType.eInput_DirWirelessMicInput:
+				case ERoutableType.BasicMicrophone:
 					return 3;
-				case ERoutableType.eInput_BeamformingMic:
+				case ERoutableType.BeamFormingMic:
 					return 1;
-				case ERoutableType.eInput_LineInput:
+				case ERoutableType.LineInput:
 					return 2;
-				case ERoutableType.eOutput_LineOutput:
+				case ERoutableType.Output:
 					return 50;
-				case ERoutableType.eInput_CombinedMic:
+				case ERoutableType.TelcoRx:
 					return 4;
-				case ERoutableType.eOutput_CombinedLine:
+				case ERoutableType.OutputGR:
 					return 51;
-				case ERoutableType.eInput_VirtualMic:
+				case ERoutableType.TelcoTx:
 					return 52;
-				case ERoutableType.eGroup_ProcBlock:
+				case ERoutableType.ProcessingBlock:
 					return 100;
-				case ERoutableType.eGroup_Fader:
+				case ERoutableType.Fader:
 					return 101;
 			}
 

@@ -1,11 +1,12 @@
 using Common;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Model;
 using PropertyChannels.Enumerations;
 using PropertyChannels.Interfaces;
 using PropertyChannels.ViewModel;
 using RmrProtocol_V10;
+using RoomRWrappers.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -123,12 +124,12 @@ namespace GRPresetProperties.ViewModel
                             {
                                 switch (PropertyResourceTypeToGroupType(resources.RoutableType))
                                 {
-                                    case EPropertyGroupType.Log_Comp:
-                                        _preset.AddLogicalComponent(_subroom.GetLogicalComponent(resources.ID), Model.Config.ComponentType.Audio);
+                                    case EPropertyGroupType.LogicalComponent:
+                                        _preset.AddLogicalComponent(_subroom.GetLogicalComponent(resources.ID), Model.Config.ComponentType.LogicalComponent);
                                         break;
 
-                                    case EPropertyGroupType.Dev_Res:
-                                        _preset.AddLogicalComponent(_subroom.GetLogicalComponent(resources.ID), Model.Config.ComponentType.Diagnostic);
+                                    case EPropertyGroupType.DeviceResource:
+                                        _preset.AddLogicalComponent(_subroom.GetDeviceResource(resources.ID), Model.Config.ComponentType.DeviceResource);
                                         break;
 
                                     default:
@@ -139,12 +140,12 @@ namespace GRPresetProperties.ViewModel
                             {
                                 switch (PropertyResourceTypeToGroupType(resources.RoutableType))
                                 {
-                                    case EPropertyGroupType.Log_Comp:
-                                        _preset.DeleteLogicalComponent(resources.ID, Model.Config.ComponentType.Audio);
+                                    case EPropertyGroupType.LogicalComponent:
+                                        _preset.DeleteLogicalComponent(resources.ID, Model.Config.ComponentType.LogicalComponent);
                                         break;
 
-                                    case EPropertyGroupType.Dev_Res:
-                                        _preset.DeleteLogicalComponent(resources.ID, Model.Config.ComponentType.Diagnostic);
+                                    case EPropertyGroupType.DeviceResource:
+                                        _preset.DeleteLogicalComponent(resources.ID, Model.Config.ComponentType.DeviceResource);
                                         break;
                                 }
 
@@ -342,42 +343,42 @@ namespace GRPresetProperties.ViewModel
             //Resources are in a specific order so it's easy for the user to locate items
             //by type.
             #region MicLineInputs
-            foreach (var item in _subroom.GetLogicalComponents(ELogicalComponentType.MIC_LINE_INPUT))
+            foreach (var item in _subroom.GetLogicalComponents(ELogicalComponentType.Microphone))
             {
-                resources.Add(new PresetResourceVM(ERoutableType.MicLineInput, item.ID, item.Name, false, false));
+                resources.Add(new PresetResourceVM(ERoutableType.Microphone, item.ID, item.Name, false, false));
             }
             #endregion MicLineInputs
 
             #region BasicMicLineInputs
-            foreach (var item in _subroom.GetLogicalComponents(ELogicalComponentType.BASIC_MIC_LINE_INPUT))
+            foreach (var item in _subroom.GetLogicalComponents(ELogicalComponentType.BasicMicrophone))
             {
-                resources.Add(new PresetResourceVM(ERoutableType.BasicMicLineInput, item.ID, item.Name, false, false));
+                resources.Add(new PresetResourceVM(ERoutableType.BasicMicrophone, item.ID, item.Name, false, false));
             }
             #endregion BasicMicLineInputs
 
             #region BeamFormingMics
-            foreach (var item in _subroom.GetLogicalComponents(ELogicalComponentType.BEAMFORMING_MIC))
+            foreach (var item in _subroom.GetLogicalComponents(ELogicalComponentType.BeamformingMic2))
             {
                 resources.Add(new PresetResourceVM(ERoutableType.BeamFormingMic, item.ID, item.Name, false, false));
             }
             #endregion BeamFormingMics
 
             #region LineInputs
-            foreach (var item in _subroom.GetLogicalComponents(ELogicalComponentType.LINE_INPUT))
+            foreach (var item in _subroom.GetLogicalComponents(ELogicalComponentType.LineInput))
             {
                 resources.Add(new PresetResourceVM(ERoutableType.LineInput, item.ID, item.Name, false, false));
             }
             #endregion LineInputs
 
             #region TelcoRxs
-            foreach (var item in _subroom.GetLogicalComponents(ELogicalComponentType.TELCO_RX))
+            foreach (var item in _subroom.GetLogicalComponents(ELogicalComponentType.TelcoRx))
             {
                 resources.Add(new PresetResourceVM(ERoutableType.TelcoRx, item.ID, item.Name, false, false));
             }
             #endregion TelcoRxs
 
             #region TelcoTxs
-            foreach (var item in _subroom.GetLogicalComponents(ELogicalComponentType.TELCO_TX))
+            foreach (var item in _subroom.GetLogicalComponents(ELogicalComponentType.TelcoTx))
             {
                 resources.Add(new PresetResourceVM(ERoutableType.TelcoTx, item.ID, item.Name, false, false));
             }
@@ -391,23 +392,23 @@ namespace GRPresetProperties.ViewModel
             #endregion Outputs
 
             #region OutputGR
-            foreach (var item in _subroom.GetLogicalComponents(ELogicalComponentType.OUTPUT_GR))
+            foreach (var item in _subroom.GetLogicalComponents(ELogicalComponentType.OutputGR))
             {
                 resources.Add(new PresetResourceVM(ERoutableType.OutputGR, item.ID, item.Name, false, false));
             }
             #endregion OutputGRs
 
             #region ACPs
-            foreach (var item in _subroom.GetDeviceResources(EModelResourceType.ACP))
+            foreach (var item in _subroom.GetDeviceResources(EModelResourceType.ProcBlock))
             {
                 resources.Add(new PresetResourceVM(ERoutableType.ProcessingBlock, item.ID, item.Name, false, false));
             }
             #endregion ACPs
 
             #region NIMs
-            foreach (var item in _subroom.GetDeviceResources(EModelResourceType.NIM))
+            foreach (var item in _subroom.GetDeviceResources(EModelResourceType.Fader))
             {
-                resources.Add(new PresetResourceVM(ERoutableType.FaderBlock, item.ID, item.Name, false, false));
+                resources.Add(new PresetResourceVM(ERoutableType.Fader, item.ID, item.Name, false, false));
             }
             #endregion NIMs
 
@@ -426,7 +427,7 @@ namespace GRPresetProperties.ViewModel
             foreach (uint item in _preset.LogicalCompIDs.ToList())
             {
                 // IDs in the preset with no matching subroom resource are skipped.
-                preset = GetPresetResourceByTypeAndID(EPropertyGroupType.Log_Comp, item);
+                preset = GetPresetResourceByTypeAndID(EPropertyGroupType.LogicalComponent, item);
                 if (preset != null)
                 {
                     preset.IncludedInPreset = true;
@@ -436,7 +437,7 @@ namespace GRPresetProperties.ViewModel
             //IncludedInPreset - devids's
             foreach (uint item in _preset.DevResourceIDs.ToList())
             {
-                preset = GetPresetResourceByTypeAndID(EPropertyGroupType.Dev_Res, item);
+                preset = GetPresetResourceByTypeAndID(EPropertyGroupType.DeviceResource, item);
                 if (preset != null)
                 {
                     preset.IncludedInPreset = true;
@@ -448,7 +449,7 @@ namespace GRPresetProperties.ViewModel
             {
                 // Gating groups are never added to the resource list above, so this lookup finds
                 // nothing unless such resources are added elsewhere.
-                preset = GetPresetResourceByTypeAndID(EPropertyGroupType.Gating_Group, item);
+                preset = GetPresetResourceByTypeAndID(EPropertyGroupType.GatingGroup, item);
                 if (preset != null)
                 {
                     preset.IncludedInPreset = true;
@@ -525,13 +526,13 @@ namespace GRPresetProperties.ViewModel
                 case ESelectionType.Combined:
                     {
                         #region MultiSelect
-                        UpdateCombinedSelectedItems(ERoutableType.MicLineInput, typeof(MicLineInputVM));
-                        UpdateCombinedSelectedItems(ERoutableType.BasicMicLineInput, typeof(BasicMicLineInputVM));
+                        UpdateCombinedSelectedItems(ERoutableType.Microphone, typeof(MicLineInputVM));
+                        UpdateCombinedSelectedItems(ERoutableType.BasicMicrophone, typeof(BasicMicLineInputVM));
                         UpdateCombinedSelectedItems(ERoutableType.LineInput, typeof(LineInputVM));
                         UpdateCombinedSelectedItems(ERoutableType.Output, typeof(OutputVM));
                         UpdateCombinedSelectedItems(ERoutableType.OutputGR, typeof(OutputGRVM));
                         UpdateCombinedSelectedItems(ERoutableType.BeamFormingMic, typeof(BeamFormingMicrophoneVM));
-                        UpdateCombinedSelectedItems(ERoutableType.FaderBlock, typeof(FaderVM));
+                        UpdateCombinedSelectedItems(ERoutableType.Fader, typeof(FaderVM));
                         UpdateCombinedSelectedItems(ERoutableType.ProcessingBlock, typeof(ProcBlockVM));
                         UpdateCombinedSelectedItems(ERoutableType.TelcoRx, typeof(TelcoRxVM));
                         UpdateCombinedSelectedItems(ERoutableType.TelcoTx, typeof(TelcoTxVM));
@@ -558,22 +559,22 @@ namespace GRPresetProperties.ViewModel
                                                 // A group view is driven through its first channel,
                                                 // which the group view model uses for the whole
                                                 // group.
-                                                flowChan = new BeamFormingMicrophoneVM(groupProperty, groupProperty.Channels[0], EExtendedPropertiesLayoutType.Basic);
+                                                flowChan = new BeamFormingMicrophoneVM(groupProperty, groupProperty.Channels[0], EExtendedPropertiesLayoutType.Dialog);
                                             }
                                             else
                                             {
                                                 channelProperty = new PropertyListChannelVM(_physRoom, _preset, item.ID, ERoutableType.BeamFormingMic);
-                                                flowChan = new BeamFormingMicrophoneVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Basic);
+                                                flowChan = new BeamFormingMicrophoneVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Dialog);
                                             }
 
                                             _selectedItems.Add(flowChan.ViewChannel);
                                         }
                                         break;
 
-                                    case ERoutableType.FaderBlock:
+                                    case ERoutableType.Fader:
                                         {
-                                            channelProperty = new PropertyListChannelVM(_physRoom, _preset, item.ID, ERoutableType.FaderBlock);
-                                            FaderVM flowChan = new FaderVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Basic);
+                                            channelProperty = new PropertyListChannelVM(_physRoom, _preset, item.ID, ERoutableType.Fader);
+                                            FaderVM flowChan = new FaderVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Dialog);
                                             _selectedItems.Add(flowChan.ViewChannel);
 
                                         }
@@ -585,48 +586,48 @@ namespace GRPresetProperties.ViewModel
                                             if (item.IsGroup)
                                             {
                                                 groupProperty = new PropertyListGroupVM(_physRoom, _subroom, _preset, _physRoom.GetComponentGroup(item.Name), ERoutableType.LineInput);
-                                                flowChan = new LineInputVM(groupProperty, groupProperty.Channels[0], EExtendedPropertiesLayoutType.Basic);
+                                                flowChan = new LineInputVM(groupProperty, groupProperty.Channels[0], EExtendedPropertiesLayoutType.Dialog);
                                             }
                                             else
                                             {
                                                 channelProperty = new PropertyListChannelVM(_physRoom, _preset, item.ID, ERoutableType.LineInput);
-                                                flowChan = new LineInputVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Basic);
+                                                flowChan = new LineInputVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Dialog);
                                             }
 
                                             _selectedItems.Add(flowChan.ViewChannel);
                                         }
                                         break;
 
-                                    case ERoutableType.MicLineInput:
+                                    case ERoutableType.Microphone:
                                         {
                                             MicLineInputVM flowChan = null;
                                             if (item.IsGroup)
                                             {
-                                                groupProperty = new PropertyListGroupVM(_physRoom, _subroom, _preset, _physRoom.GetComponentGroup(item.Name), ERoutableType.MicLineInput);
-                                                flowChan = new MicLineInputVM(groupProperty, groupProperty.Channels[0], EExtendedPropertiesLayoutType.Basic);
+                                                groupProperty = new PropertyListGroupVM(_physRoom, _subroom, _preset, _physRoom.GetComponentGroup(item.Name), ERoutableType.Microphone);
+                                                flowChan = new MicLineInputVM(groupProperty, groupProperty.Channels[0], EExtendedPropertiesLayoutType.Dialog);
                                             }
                                             else
                                             {
-                                                channelProperty = new PropertyListChannelVM(_physRoom, _preset, item.ID, ERoutableType.MicLineInput);
-                                                flowChan = new MicLineInputVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Basic);
+                                                channelProperty = new PropertyListChannelVM(_physRoom, _preset, item.ID, ERoutableType.Microphone);
+                                                flowChan = new MicLineInputVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Dialog);
                                             }
 
                                             _selectedItems.Add(flowChan.ViewChannel);
                                         }
                                         break;
 
-                                    case ERoutableType.BasicMicLineInput:
+                                    case ERoutableType.BasicMicrophone:
                                         {
                                             BasicMicLineInputVM flowChan = null;
                                             if (item.IsGroup)
                                             {
-                                                groupProperty = new PropertyListGroupVM(_physRoom, _subroom, _preset, _physRoom.GetComponentGroup(item.Name), ERoutableType.BasicMicLineInput);
-                                                flowChan = new BasicMicLineInputVM(groupProperty, groupProperty.Channels[0], EExtendedPropertiesLayoutType.Basic);
+                                                groupProperty = new PropertyListGroupVM(_physRoom, _subroom, _preset, _physRoom.GetComponentGroup(item.Name), ERoutableType.BasicMicrophone);
+                                                flowChan = new BasicMicLineInputVM(groupProperty, groupProperty.Channels[0], EExtendedPropertiesLayoutType.Dialog);
                                             }
                                             else
                                             {
-                                                channelProperty = new PropertyListChannelVM(_physRoom, _preset, item.ID, ERoutableType.BasicMicLineInput);
-                                                flowChan = new BasicMicLineInputVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Basic);
+                                                channelProperty = new PropertyListChannelVM(_physRoom, _preset, item.ID, ERoutableType.BasicMicrophone);
+                                                flowChan = new BasicMicLineInputVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Dialog);
                                             }
 
                                             _selectedItems.Add(flowChan.ViewChannel);
@@ -639,12 +640,12 @@ namespace GRPresetProperties.ViewModel
                                             if (item.IsGroup)
                                             {
                                                 groupProperty = new PropertyListGroupVM(_physRoom, _subroom, _preset, _physRoom.GetComponentGroup(item.Name), ERoutableType.Output);
-                                                flowChan = new OutputVM(groupProperty, groupProperty.Channels[0], EExtendedPropertiesLayoutType.Basic);
+                                                flowChan = new OutputVM(groupProperty, groupProperty.Channels[0], EExtendedPropertiesLayoutType.Dialog);
                                             }
                                             else
                                             {
                                                 channelProperty = new PropertyListChannelVM(_physRoom, _preset, item.ID, ERoutableType.Output);
-                                                flowChan = new OutputVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Basic);
+                                                flowChan = new OutputVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Dialog);
                                             }
 
                                             _selectedItems.Add(flowChan.ViewChannel);
@@ -657,12 +658,12 @@ namespace GRPresetProperties.ViewModel
                                             if (item.IsGroup)
                                             {
                                                 groupProperty = new PropertyListGroupVM(_physRoom, _subroom, _preset, _physRoom.GetComponentGroup(item.Name), ERoutableType.OutputGR);
-                                                flowChan = new OutputGRVM(groupProperty, groupProperty.Channels[0], EExtendedPropertiesLayoutType.Basic);
+                                                flowChan = new OutputGRVM(groupProperty, groupProperty.Channels[0], EExtendedPropertiesLayoutType.Dialog);
                                             }
                                             else
                                             {
                                                 channelProperty = new PropertyListChannelVM(_physRoom, _preset, item.ID, ERoutableType.OutputGR);
-                                                flowChan = new OutputGRVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Basic);
+                                                flowChan = new OutputGRVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Dialog);
                                             }
 
                                             _selectedItems.Add(flowChan.ViewChannel);
@@ -672,7 +673,7 @@ namespace GRPresetProperties.ViewModel
                                     case ERoutableType.ProcessingBlock:
                                         {
                                             channelProperty = new PropertyListChannelVM(_physRoom, _preset, item.ID, ERoutableType.ProcessingBlock);
-                                            ProcBlockVM flowChan = new ProcBlockVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Basic);
+                                            ProcBlockVM flowChan = new ProcBlockVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Dialog);
                                             _selectedItems.Add(flowChan.ViewChannel);
                                         }
                                         break;
@@ -683,12 +684,12 @@ namespace GRPresetProperties.ViewModel
                                             if (item.IsGroup)
                                             {
                                                 groupProperty = new PropertyListGroupVM(_physRoom, _subroom, _preset, _physRoom.GetComponentGroup(item.Name), ERoutableType.TelcoRx);
-                                                flowChan = new TelcoRxVM(groupProperty, groupProperty.Channels[0], EExtendedPropertiesLayoutType.Basic);
+                                                flowChan = new TelcoRxVM(groupProperty, groupProperty.Channels[0], EExtendedPropertiesLayoutType.Dialog);
                                             }
                                             else
                                             {
                                                 channelProperty = new PropertyListChannelVM(_physRoom, _preset, item.ID, ERoutableType.TelcoRx);
-                                                flowChan = new TelcoRxVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Basic);
+                                                flowChan = new TelcoRxVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Dialog);
                                             }
 
                                             _selectedItems.Add(flowChan.ViewChannel);
@@ -701,12 +702,12 @@ namespace GRPresetProperties.ViewModel
                                             if (item.IsGroup)
                                             {
                                                 groupProperty = new PropertyListGroupVM(_physRoom, _subroom, _preset, _physRoom.GetComponentGroup(item.Name), ERoutableType.TelcoTx);
-                                                flowChan = new TelcoTxVM(groupProperty, groupProperty.Channels[0], EExtendedPropertiesLayoutType.Basic);
+                                                flowChan = new TelcoTxVM(groupProperty, groupProperty.Channels[0], EExtendedPropertiesLayoutType.Dialog);
                                             }
                                             else
                                             {
                                                 channelProperty = new PropertyListChannelVM(_physRoom, _preset, item.ID, ERoutableType.TelcoTx);
-                                                flowChan = new TelcoTxVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Basic);
+                                                flowChan = new TelcoTxVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Dialog);
                                             }
                                             _selectedItems.Add(flowChan.ViewChannel);
 
@@ -777,21 +778,21 @@ namespace GRPresetProperties.ViewModel
                     PropertyListAdHocGroupVM propertyGroup = new PropertyListAdHocGroupVM(_physRoom, _preset, routableType, properties);
                     // The view model type must have a constructor taking the property source, a
                     // channel and a layout type; if it does not, CreateInstance throws.
-                    PropertyBaseVM flowChan = Activator.CreateInstance(flowChannelVMType, propertyGroup, propertyGroup.Channels[0], EExtendedPropertiesLayoutType.Basic) as PropertyBaseVM;
+                    PropertyBaseVM flowChan = Activator.CreateInstance(flowChannelVMType, propertyGroup, propertyGroup.Channels[0], EExtendedPropertiesLayoutType.Dialog) as PropertyBaseVM;
                     _selectedItems.Add(flowChan.ViewChannel);
                     #endregion MultiSelect - Add a single VM to _selectedItems
                 }
                 else if (values[0].IsGroup)
                 {
                     PropertyListGroupVM propertyGroup = new PropertyListGroupVM(_physRoom, _subroom, _preset, _physRoom.GetComponentGroup(values[0].Name), routableType);
-                    PropertyBaseVM flowChan = Activator.CreateInstance(flowChannelVMType, propertyGroup, propertyGroup.Channels[0], EExtendedPropertiesLayoutType.Basic) as PropertyBaseVM;
+                    PropertyBaseVM flowChan = Activator.CreateInstance(flowChannelVMType, propertyGroup, propertyGroup.Channels[0], EExtendedPropertiesLayoutType.Dialog) as PropertyBaseVM;
                     _selectedItems.Add(flowChan.ViewChannel);
                 }
                 else
                 {
                     PropertyListChannelVM channelProperty = new PropertyListChannelVM(_physRoom, _preset, values[0].ID, routableType);
                     {
-                        PropertyBaseVM flowChan = Activator.CreateInstance(flowChannelVMType, channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Basic) as PropertyBaseVM;
+                        PropertyBaseVM flowChan = Activator.CreateInstance(flowChannelVMType, channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Dialog) as PropertyBaseVM;
                         _selectedItems.Add(flowChan.ViewChannel);
                     }
                 }
@@ -809,70 +810,70 @@ namespace GRPresetProperties.ViewModel
                 {
                     case ERoutableType.BeamFormingMic:
                         {
-                            BeamFormingMicrophoneVM flowChan = new BeamFormingMicrophoneVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Basic);
+                            BeamFormingMicrophoneVM flowChan = new BeamFormingMicrophoneVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Dialog);
                             SelectedChannelContent = flowChan.ViewChannel;
                         }
                         break;
 
-                    case ERoutableType.FaderBlock:
+                    case ERoutableType.Fader:
                         {
-                            FaderVM flowChan = new FaderVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Basic);
+                            FaderVM flowChan = new FaderVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Dialog);
                             SelectedChannelContent = flowChan.ViewChannel;
                         }
                         break;
 
                     case ERoutableType.LineInput:
                         {
-                            LineInputVM flowChan = new LineInputVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Basic);
+                            LineInputVM flowChan = new LineInputVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Dialog);
                             SelectedChannelContent = flowChan.ViewChannel;
                         }
                         break;
 
-                    case ERoutableType.MicLineInput:
+                    case ERoutableType.Microphone:
                         {
-                            MicLineInputVM flowChan = new MicLineInputVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Basic);
+                            MicLineInputVM flowChan = new MicLineInputVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Dialog);
                             SelectedChannelContent = flowChan.ViewChannel;
                         }
                         break;
 
-                    case ERoutableType.BasicMicLineInput:
+                    case ERoutableType.BasicMicrophone:
                         {
-                            BasicMicLineInputVM flowChan = new BasicMicLineInputVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Basic);
+                            BasicMicLineInputVM flowChan = new BasicMicLineInputVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Dialog);
                             SelectedChannelContent = flowChan.ViewChannel;
                         }
                         break;
 
                     case ERoutableType.Output:
                         {
-                            OutputVM flowChan = new OutputVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Basic);
+                            OutputVM flowChan = new OutputVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Dialog);
                             SelectedChannelContent = flowChan.ViewChannel;
                         }
                         break;
 
                     case ERoutableType.OutputGR:
                         {
-                            OutputGRVM flowChan = new OutputGRVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Basic);
+                            OutputGRVM flowChan = new OutputGRVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Dialog);
                             SelectedChannelContent = flowChan.ViewChannel;
                         }
                         break;
 
                     case ERoutableType.ProcessingBlock:
                         {
-                            ProcBlockVM flowChan = new ProcBlockVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Basic);
+                            ProcBlockVM flowChan = new ProcBlockVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Dialog);
                             SelectedChannelContent = flowChan.ViewChannel;
                         }
                         break;
 
                     case ERoutableType.TelcoRx:
                         {
-                            TelcoRxVM flowChan = new TelcoRxVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Basic);
+                            TelcoRxVM flowChan = new TelcoRxVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Dialog);
                             SelectedChannelContent = flowChan.ViewChannel;
                         }
                         break;
 
                     case ERoutableType.TelcoTx:
                         {
-                            TelcoTxVM flowChan = new TelcoTxVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Basic);
+                            TelcoTxVM flowChan = new TelcoTxVM(channelProperty, channelProperty.Channel, EExtendedPropertiesLayoutType.Dialog);
                             SelectedChannelContent = flowChan.ViewChannel;
                         }
                         break;
@@ -914,25 +915,25 @@ namespace GRPresetProperties.ViewModel
         {
             switch (resourceType)
             {
-                case ERoutableType.MicLineInput:
-                case ERoutableType.BasicMicLineInput:
+                case ERoutableType.Microphone:
+                case ERoutableType.BasicMicrophone:
                 case ERoutableType.LineInput:
                 case ERoutableType.Output:
                 case ERoutableType.OutputGR:
                 case ERoutableType.BeamFormingMic:
                 case ERoutableType.TelcoRx:
                 case ERoutableType.TelcoTx:
-                    return EPropertyGroupType.Log_Comp;
+                    return EPropertyGroupType.LogicalComponent;
 
-                case ERoutableType.FaderBlock:
+                case ERoutableType.Fader:
                 case ERoutableType.ProcessingBlock:
-                    return EPropertyGroupType.Dev_Res;
+                    return EPropertyGroupType.DeviceResource;
 
                 case ERoutableType.GatingGroup:
-                    return EPropertyGroupType.Gating_Group;
+                    return EPropertyGroupType.GatingGroup;
 
                 default:
-                    return EPropertyGroupType.Unknown;
+                    return EPropertyGroupType.None;
             }
         }
 

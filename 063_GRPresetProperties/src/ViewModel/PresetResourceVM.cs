@@ -8,7 +8,7 @@ namespace GRPresetProperties.ViewModel
 		private bool _includedInPreset;
 		private readonly bool _isGroup;
 		private readonly string _name;
-		private readonly ERoutableType _routableType = ERoutableType.EE_MAX;
+		private readonly ERoutableType _routableType = ERoutableType.Unknown;
 		private readonly uint _id;
 		private bool _isSelected;
 		private readonly uint _physicalComponentID;
@@ -43,31 +43,31 @@ namespace GRPresetProperties.ViewModel
 				{
 					// Several types share one heading, such as the two microphone kinds, so a
 					// category can mix types.
-					case ERoutableType.eInput_AnalogInput:
+					case ERoutableType.Microphone:
 						return Properties.Resources.GroupHeader_Microphone;
-					case ERoutableType.eInput_DirWirelessMicInput:
+					case ERoutableType.BasicMicrophone:
 						return Properties.Resources.GroupHeader_Microphone;
-					case ERoutableType.eInput_LineInput:
+					case ERoutableType.LineInput:
 						return Properties.Resources.GroupHeader_LineInput;
-					case ERoutableType.eInput_BeamformingMic:
+					case ERoutableType.BeamFormingMic:
 						return Properties.Resources.GroupHeader_BeamformingMic;
-					case ERoutableType.eOutput_LineOutput:
+					case ERoutableType.Output:
 						return Properties.Resources.GroupHeader_LineOutput;
-					case ERoutableType.eOutput_CombinedLine:
+					case ERoutableType.OutputGR:
 						return Properties.Resources.GroupHeader_LineOutput;
-					case ERoutableType.eInput_CombinedMic:
+					case ERoutableType.TelcoRx:
 						return Properties.Resources.GroupHeader_TelcoRx;
-					case ERoutableType.eInput_VirtualMic:
+					case ERoutableType.TelcoTx:
 						return Properties.Resources.GroupHeader_TelcoTx;
-					case ERoutableType.eGroup_ProcBlock:
+					case ERoutableType.ProcessingBlock:
 						return Properties.Resources.GroupHeader_ProcBlock;
-					case ERoutableType.eGroup_Fader:
+					case ERoutableType.Fader:
 						return Properties.Resources.GroupHeader_Fader;
-					case ERoutableType.eGroup_Gating:
+					case ERoutableType.GatingGroup:
 						return Properties.Resources.GroupHeader_GatingGroup;
 				}
 
-				// Every type with no case, including the EE_MAX default, shares this empty
+				// Every type with no case, including the Unknown default, shares this empty
 				// heading.
 				return "";
 			}
