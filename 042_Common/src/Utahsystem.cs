@@ -1513,7 +1513,58 @@ namespace Common
             Subscribing,
             SubscribeSuccess,
             SubscribedError,
-            Unresolved
+            Unresolved,
+            // 061_GRMatrix: the GR matrix's cells (the project's own numbers): no crosspoint, a
+            // crosspoint, a preset's crosspoint and tie, a group cell whose members differ (in an
+            // audio configuration or a preset) and a cell of a disabled channel. A cell that has no
+            // crosspoint (TieOff) or no background crosspoint (NoSource) is Off, a background
+            // crosspoint (Audio) a crosspoint.
+            cpt_Off = 6100,
+            cpt_Normal = 6101,
+            cpt_PresetNormal = 6102,
+            cpt_Tie = 6103,
+            cpt_JunctionMute = 6104,
+            cpt_JunctionPresetMute = 6105,
+            cpt_GroupJunction = 6106,
+            TieOff = cpt_Off,
+            NoSource = cpt_Off,
+            Audio = cpt_Normal,
+            // 061_GRMatrix: the looks its cell takes from these: selected, over a background
+            // crosspoint (TieOff) and in a preset (Video), and those of the Hdbt, Sdi, Hdmi and Icon
+            // kinds and the muted cells, which no GR cell has
+            NoSourceSelected = 6107,
+            AudioSelected,
+            AudioTieOff,
+            AudioTieOffSelected,
+            AudioVideo,
+            AudioVideoSelected,
+            Hdbt,
+            HdbtSelected,
+            HdbtTieOff,
+            HdbtTieOffSelected,
+            HdbtVideo,
+            HdbtVideoSelected,
+            Sdi,
+            SdiSelected,
+            SdiTieOff,
+            SdiTieOffSelected,
+            SdiVideo,
+            SdiVideoSelected,
+            Hdmi,
+            HdmiSelected,
+            HdmiTieOff,
+            HdmiTieOffSelected,
+            HdmiVideo,
+            HdmiVideoSelected,
+            Icon,
+            IconSelected,
+            IconTieOff,
+            IconTieOffSelected,
+            IconVideo,
+            IconVideoSelected,
+            Muted,
+            VideoMuted,
+            VideoMutedSelected
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
 using Common;
 using Common.Helpers;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using GRMatrix.ViewModel;
 using System;
 using System.Collections.Generic;
@@ -647,7 +647,7 @@ namespace GRMatrix.View
                 }
                 else if (Keyboard.IsKeyDown(Key.LeftCtrl) || Keyboard.IsKeyDown(Key.RightCtrl))
                 {
-                    kt = EModifierKeyType.Ctrl;
+                    kt = EModifierKeyType.Control;
                 }
                 else if (Keyboard.IsKeyDown(Key.LeftAlt) || Keyboard.IsKeyDown(Key.RightAlt))
                 {

@@ -2,7 +2,7 @@ using System;
 using ViewModelSupport;
 using Common;
 using Common.Properties;
-using Common.Selterel;
+using static Common.Utahsystem;
 
 namespace GRMatrix.ViewModel
 {

@@ -7,7 +7,7 @@ using System.Windows.Input;
 using Common;
 using Common.Helpers;
 using Common.Interfaces;
-using Common.Selterel;
+using static Common.Utahsystem;
 using GRModelWrappers;
 using GRModelWrappers.Interfaces;
 using GRViewFilterProj.ViewModel;
@@ -628,7 +628,7 @@ namespace GRMatrix.ViewModel
                 // 64 channels. Example: a device with 3 connectors and 2 group inputs, with mics
                 // shown, gives row separators at 72, 136 and 200. Devices are handled
                 // independently, so offsets from several devices are not cumulative.
-                var connectorCount = deviceInfo.GetDeviceObjectCount(device.ProductID, DeviceInfo.DeviceObject.Lt_Component_Connector);
+                var connectorCount = deviceInfo.GetDeviceObjectCount(device.ProductID, DeviceInfo.DeviceObject.Dante);
                 if (connectorCount > 1)
                 {
                     var separatorOffset = _inputLabels.Count + micOffset + 64;
@@ -646,7 +646,7 @@ namespace GRMatrix.ViewModel
             {
                 //Add a separator after each connector of the device.
                 var deviceInfo = new DeviceInfo();
-                var connectorCount = deviceInfo.GetDeviceObjectCount(device.ProductID, DeviceInfo.DeviceObject.Lt_Component_Connector);
+                var connectorCount = deviceInfo.GetDeviceObjectCount(device.ProductID, DeviceInfo.DeviceObject.Dante);
                 if (connectorCount > 1)
                 {
                     var separatorOffset = _outputLabels.Count + grOffset + 64;
@@ -704,14 +704,16 @@ namespace GRMatrix.ViewModel
         public void DeleteAllCrosspoints()
         {
             var subroom = _physicalRoom.GetSubroom(_subroomID);
-            // Every crosspoint's attenuation is saved before the delete, except where it is empty,
-            // so switching a cell back on later can restore its previous level.
-            foreach (var cpt in _activeConfig.GetAllCrosspoints())
+            // Every crosspoint's attenuation is saved after the delete, which resets the saved
+            // attenuations, except where it is empty, so switching a cell back on later can
+            // restore its previous level.
+            var crosspoints = _activeConfig.GetAllCrosspoints();
+            _activeConfig.DeleteAllCrosspoints(true);
+            foreach (var cpt in crosspoints)
             {
                 if (cpt.Attenuation != "")
                     _activeConfig.AddSavedAttenuation(cpt.InputID, cpt.OutputID,cpt.Attenuation, cpt.Mute);
             }
-            _activeConfig.DeleteAllCrosspoints(true);
             ScrollChangedHandler();
         }
 
@@ -730,21 +732,21 @@ namespace GRMatrix.ViewModel
                 return;
             }
             // Groups are split by routable type and each list is ordered by name. Labels are then
-            // added in the order DanteEndpoint, Dante_NoSubscribe, RoomRChannel, Dante_Transmit.
+            // added in the order BasicMicrophone, DanteLineInput, OutputGR, DanteOutput.
             // Groups without members are skipped.
-            var listComponentGroupDanTmp = dict.Where(pair => pair.Value.RoutableType == ERoutableType.DanteEndpoint)
+            var listComponentGroupDanTmp = dict.Where(pair => pair.Value.RoutableType == ERoutableType.BasicMicrophone)
                 .OrderBy(pair => pair.Value.Name)
                 .Select(pair => pair.Value).
                 ToList();
-            var listComponentGroupRmTmp = dict.Where(pair => pair.Value.RoutableType == ERoutableType.Dante_NoSubscribe)
+            var listComponentGroupRmTmp = dict.Where(pair => pair.Value.RoutableType == ERoutableType.DanteLineInput)
                 .OrderBy(pair => pair.Value.Name)
                 .Select(pair => pair.Value).
                 ToList();
-            var listComponentGroupLGCTmp = dict.Where(pair => pair.Value.RoutableType == ERoutableType.RoomRChannel)
+            var listComponentGroupLGCTmp = dict.Where(pair => pair.Value.RoutableType == ERoutableType.OutputGR)
                 .OrderBy(pair => pair.Value.Name)
                 .Select(pair => pair.Value).
                 ToList();
-            var listComponentGroupGroupTmp = dict.Where(pair => pair.Value.RoutableType == ERoutableType.Dante_Transmit)
+            var listComponentGroupGroupTmp = dict.Where(pair => pair.Value.RoutableType == ERoutableType.DanteOutput)
                 .OrderBy(pair => pair.Value.Name)
                 .Select(pair => pair.Value).
                 ToList();
@@ -797,13 +799,13 @@ namespace GRMatrix.ViewModel
         private static int SortByGroupPhysCompID(MatrixLabelVM x, MatrixLabelVM y)
         {
             // Group labels come before component labels. Between two groups of different types,
-            // DanteEndpoint and RoomRChannel groups are placed first. Groups of the same type are
+            // BasicMicrophone and OutputGR groups are placed first. Groups of the same type are
             // ordered by name.
             if (x.IsGroupLabel && y.IsGroupLabel)
             {
                 if (x.RoutableType != y.RoutableType)
                 {
-                    if (x.RoutableType == ERoutableType.DanteEndpoint || x.RoutableType == ERoutableType.RoomRChannel)
+                    if (x.RoutableType == ERoutableType.BasicMicrophone || x.RoutableType == ERoutableType.OutputGR)
                     {
                         return -1;
                     }
@@ -863,7 +865,7 @@ namespace GRMatrix.ViewModel
             {
                 // A group always gets a label for its type. A single component needs the matching
                 // filter flag or an active Dante connector.
-                case ERoutableType.DanteEndpoint:
+                case ERoutableType.BasicMicrophone:
                     if (_activeViewFilter.IN_Mic)
                     {
                         labelAdded = true;
@@ -875,7 +877,7 @@ namespace GRMatrix.ViewModel
                         isInputLabel = true;
                     }
                     break;
-                case ERoutableType.Dante_NoSubscribe:
+                case ERoutableType.DanteLineInput:
                     if ((logComp != null && _activeViewFilter.DanteConnectorActive(logComp.DanteConnectorNum))
                          || cGrp != null)
                     {
@@ -883,16 +885,16 @@ namespace GRMatrix.ViewModel
                         isInputLabel = true;
                     }
                     break;
-                // Dante_Transmit and RoomRChannel are output types, because isInputLabel stays
+                // DanteOutput and OutputGR are output types, because isInputLabel stays
                 // false. The other two types are inputs.
-                case ERoutableType.Dante_Transmit:
+                case ERoutableType.DanteOutput:
                     if ((logComp != null && _activeViewFilter.DanteConnectorActive(logComp.DanteConnectorNum))
                          || cGrp != null)
                     {
                         labelAdded = true;
                     }
                     break;
-                case ERoutableType.RoomRChannel:
+                case ERoutableType.OutputGR:
                     if (_activeViewFilter.OUT_OutputGR)
                     {
                         labelAdded = true;
@@ -959,16 +961,16 @@ namespace GRMatrix.ViewModel
         /// <returns></returns>
         private CrosspointType TranslateVCPTypeToCPType(EViewableCrosspointType vcpType)
         {
-            // Only Normal and Tie exist in the model. Every other viewable type, including
-            // PresetNormal, is written as Normal.
+            // Only Crosspoint (Normal) and Clear (Tie) exist in the model. Every other viewable
+            // type, including PresetNormal, is written as Crosspoint.
             switch (vcpType)
             {
                 case EViewableCrosspointType.cpt_Normal:
-                    return CrosspointType.Normal;
+                    return CrosspointType.Crosspoint;
                 case EViewableCrosspointType.cpt_Tie:
-                    return CrosspointType.Tie;
+                    return CrosspointType.Clear;
                 default:
-                    return CrosspointType.Normal;
+                    return CrosspointType.Crosspoint;
             }
         }
 
@@ -985,7 +987,7 @@ namespace GRMatrix.ViewModel
             // keep Tie.
             if (_isAudioConfigMatrixMode || isBackgroundAudioConfigCpt)
             {
-                if (cpType == CrosspointType.Normal)
+                if (cpType == CrosspointType.Crosspoint)
                 {
                     return EViewableCrosspointType.cpt_Normal;
                 }
@@ -995,9 +997,9 @@ namespace GRMatrix.ViewModel
             {
                 switch (cpType)
                 {
-                    case CrosspointType.Normal:
+                    case CrosspointType.Crosspoint:
                         return EViewableCrosspointType.cpt_PresetNormal;
-                    case CrosspointType.Tie:
+                    case CrosspointType.Clear:
                         return EViewableCrosspointType.cpt_Tie;
                     default:
                         return EViewableCrosspointType.cpt_Off;
@@ -1156,7 +1158,7 @@ namespace GRMatrix.ViewModel
                     _activeConfig.AddCrosspoint(_inputLabels[cpVM.GridY].RoutableComponentID,
                         _inputLabels[cpVM.GridY].RoutableType, _outputLabels[cpVM.GridX].RoutableComponentID,
                         _outputLabels[cpVM.GridX].RoutableType, _copiedCptAtten, false,
-                        TranslateVCPTypeToCPType(_copiedCptType));
+                        TranslateVCPTypeToCPType(_copiedCptType), true);
                 }
             }
             // The copied state is written to the view model and pushed to the model again. This
@@ -1227,7 +1229,7 @@ namespace GRMatrix.ViewModel
                     _activeConfig.AddCrosspoint(_inputLabels[cpVM.GridY].RoutableComponentID,
                         _inputLabels[cpVM.GridY].RoutableType, _outputLabels[cpVM.GridX].RoutableComponentID,
                         _outputLabels[cpVM.GridX].RoutableType, cpVM.Attenuation, false,
-                        TranslateVCPTypeToCPType(cpVM.UnselVCType));
+                        TranslateVCPTypeToCPType(cpVM.UnselVCType), true);
                 }
             }
             else
@@ -1317,9 +1319,9 @@ namespace GRMatrix.ViewModel
 
         private void StackCrosspointChangeHandler(Config.CrosspointChangeType crosspointChangeType, Crosspoint cp)
         {
-            // UpdateRequested carries no single crosspoint to locate, so only a full redraw of the
+            // DeleteAll carries no single crosspoint to locate, so only a full redraw of the
             // visible window is done.
-            if (crosspointChangeType == Config.CrosspointChangeType.UpdateRequested)
+            if (crosspointChangeType == Config.CrosspointChangeType.DeleteAll)
             {
                 ScrollChangedHandler();
                 return;
@@ -1957,7 +1959,7 @@ namespace GRMatrix.ViewModel
             else if (matchBothOutputDictionary.Count == curGroupIDs.Count && matchBothOutputDictionary.Count == totalOutputsCount)
             {
                 var firstItem = matchBothOutputDictionary.First();
-                if (firstItem.Value.CPType == CrosspointType.Tie)
+                if (firstItem.Value.CPType == CrosspointType.Clear)
                 {
                     cpType = EViewableCrosspointType.cpt_Tie;
                     return;
@@ -2040,7 +2042,7 @@ namespace GRMatrix.ViewModel
                 // Reached only when every member is routed with one type. A Tie gives Tie.
                 // Otherwise the cell shows Normal or PresetNormal, with the mixed symbol when
                 // attenuations differ.
-                if (matchCrossInputGroup[0].CPType == CrosspointType.Tie)
+                if (matchCrossInputGroup[0].CPType == CrosspointType.Clear)
                 {
                     cpType = EViewableCrosspointType.cpt_Tie;
                     matchCrossInputGroup.Clear();
@@ -2121,7 +2123,7 @@ namespace GRMatrix.ViewModel
             else if (matchBothInputDictionary.Count == curGroupIDs.Count && matchBothInputDictionary.Count == totalInputsCount)
             {
                 var firstItem = matchBothInputDictionary.First();
-                if (firstItem.Value.CPType == CrosspointType.Tie)
+                if (firstItem.Value.CPType == CrosspointType.Clear)
                 {
                     cpType = EViewableCrosspointType.cpt_Tie;
                     return;
@@ -2194,7 +2196,7 @@ namespace GRMatrix.ViewModel
                 {
                     return;
                 }
-                if (matchCrossInputGroup[0].CPType == CrosspointType.Tie)
+                if (matchCrossInputGroup[0].CPType == CrosspointType.Clear)
                 {
                     cpType = EViewableCrosspointType.cpt_Tie;
                     matchCrossInputGroup.Clear();

@@ -4,7 +4,7 @@ using System.Collections.ObjectModel;
 using GRModelWrappers;
 using Model;
 using System.Windows.Input;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Common.Interfaces;
 using Common;
 using Common.Dialogs;
@@ -97,7 +97,7 @@ namespace GRMatrix.ViewModel
             // -1 means no input or output is selected.
             _selectedInputIndex = -1;
             _selectedOutputIndex = -1;
-            _configGroupingMode = EConfigGroupingMode.BothInputOutput;
+            _configGroupingMode = EConfigGroupingMode.All;
 
             GRPlanKernelWrapper planWrapper = _kernelWrapper as GRPlanKernelWrapper;
 
@@ -156,7 +156,7 @@ namespace GRMatrix.ViewModel
 
             _selectedInputIndex = -1;
             _selectedOutputIndex = -1;
-            _configGroupingMode = EConfigGroupingMode.BothInputOutput;
+            _configGroupingMode = EConfigGroupingMode.All;
 
             GRPlanKernelWrapper planWrapper = _kernelWrapper as GRPlanKernelWrapper;
 
