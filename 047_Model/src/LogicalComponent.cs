@@ -75,7 +75,8 @@ namespace Model
         /// <summary>
         /// The matrix kind of the channel: a device's internal microphone input is a microphone and
         /// its audio output an output; any other type is the routable type of its own name, else
-        /// Unknown.
+        /// Unknown. A type holds several names (BasicMicrophone is also CBasicMicrophone), of which
+        /// ToString gives any one, so the first of them that names a routable type is taken.
         /// </summary>
         public ERoutableType RoutableType
         {
@@ -88,8 +89,15 @@ namespace Model
                     case ELogicalComponentType.AUDIO_OUT:
                         return ERoutableType.Output;
                 }
-                ERoutableType routableType;
-                return Enum.TryParse(LogicalComponentType.ToString(), out routableType) ? routableType : ERoutableType.Unknown;
+                ERoutableType routableType = ERoutableType.Unknown;
+                foreach (string name in Enum.GetNames(typeof(ELogicalComponentType)))
+                {
+                    if (LogicalComponentType.Equals(Enum.Parse(typeof(ELogicalComponentType), name)) && Enum.TryParse(name, out routableType))
+                    {
+                        return routableType;
+                    }
+                }
+                return ERoutableType.Unknown;
             }
         }
 
