@@ -610,6 +610,10 @@ namespace Common
             // matrix (the project's own numbers)
             DanteReceiver           = 1400,
             DanteTransmitter        = 1401,
+            // 076_HDLMatrix: the director and conference microphones its echo references take (the
+            // project's own numbers)
+            Director                = 7600,
+            ConferenceMic           = 7601,
             OutputGR                = 0x0000000000000200,
             USBRx                   = 0x0000000000000400,
             USBTx                   = 0x0000000000000800,

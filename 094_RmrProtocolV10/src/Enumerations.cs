@@ -370,6 +370,28 @@ namespace RmrProtocol_V10
         eRecorder = 4756,
         eXUsbRx = 4757,
         eXUsbTx = 4758,
+        // 076_HDLMatrix: the group, network-mic, control-link and transmit/receive channel kinds its
+        // matrix labels name, from 7600 up (the project's own numbers)
+        DialoGroup = 7600,
+        ConfMicGroup = 7601,
+        NetMic = 7602,
+        Dialog20Mic = 7603,
+        DanteTxCLink = 7604,
+        DanteRxCLink = 7605,
+        ControlLink = 7606,
+        CronyxGroupChannel = 7607,
+        TxChannel = 7608,
+        RxChannel = 7609,
+        CDialogMicTxChannel = 7610,
+        CDialogMicRxChannel = 7611,
+        DanteTxChannel = 7612,
+        DanteRxChannel = 7613,
+        AvbTxChannel = 7614,
+        AvbRxChannel = 7615,
+        VidiTxChannel = 7616,
+        VidiRxChannel = 7617,
+        CronyxTxChannel = 7618,
+        CronyxRxChannel = 7619,
         // 051_VellaRel: the processing-block kinds the file up-converter maps logical component types
         // to and from, from 1600 up (AC to Mono in one run), and the names of its GreenRiver mapping.
         AC = 1600,
@@ -752,6 +774,11 @@ namespace RmrProtocol_V10
         eTelcoCard = 4805,
         eUsbBridge = 4806,
         eVoipCard = 4807,
+        // 076_HDLMatrix: the conference speakers its echo references are chosen from (the project's
+        // own numbers)
+        ConferenceSpeaker = 7600,
+        ConferenceMicSpeaker = 7601,
+        AmbaaTCP = 7602,
         // 083_MacroCommandCompiler: the names its compiler gives the physical component types
         PC_BasicMicrophones = BasicMicrophone,
         PC_BeamformingMics = BeamformingMic2,

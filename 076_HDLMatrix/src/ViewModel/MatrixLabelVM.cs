@@ -198,7 +198,7 @@ namespace HDLMatrix.ViewModel
             bool isValid = true;
 
             List<string> baseNameSet = new List<string>();
-            Regex r = new Regex(new SelterelRegex().GENERIC_NAME_REGEX);
+            Regex r = new Regex(new UtahsystemRegex().GENERIC_NAME_REGEX);
             bool isMatched = r.IsMatch(value);
             if (!isMatched)
             {
@@ -599,8 +599,8 @@ namespace HDLMatrix.ViewModel
         {
             // Only ordered pairs registered in ValidatableRxTxPairs count. Swapping this label and
             // the target can give a different answer.
-            return Selterel.ValidatableRxTxPairs.Keys.Contains(this.RoutableType) && 
-                Selterel.ValidatableRxTxPairs[this.RoutableType] == targetComponent.RoutableType;
+            return Utahsystem.ValidatableRxTxPairs.Keys.Contains(this.RoutableType) && 
+                Utahsystem.ValidatableRxTxPairs[this.RoutableType] == targetComponent.RoutableType;
         }
 
         /// <summary>

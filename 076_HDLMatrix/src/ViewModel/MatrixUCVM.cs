@@ -10,9 +10,8 @@ using Common;
 using Common.Enumerations;
 using Common.Helpers;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using HDLModelWrappers;
-using HDLViewFilterProj.Model;
 using HDLViewFilterProj.View;
 using HDLViewFilterProj.ViewModel;
 using Model;
@@ -26,7 +25,6 @@ using System.Windows.Media;
 using HDLMatrix.Properties;
 using System.ComponentModel;
 using System.Windows.Controls;
-using C1.WPF;
 using Common.Dialogs;
 using ConsolePreferences;
 using HDLMatrix.View;
@@ -134,7 +132,7 @@ namespace HDLMatrix.ViewModel
             _configVM = new HDLConfigVM(_kernel, _kernelWrapper, _viewFilter, _physRoom, _subroom.ID, _audioConfig, isControlMode,
                 _miniMatrixInputChannelIDs, _miniMatrixOutputChannelIDs, _miniMatrixDeviceResourceIDs, _includeDevResourcesAsOutputs, null, mixBlockEntries)
             {
-                MatrixSortOrder = _sortSelectedIndex == 0 ? EChannelSortBy.Index : EChannelSortBy.Name
+                MatrixSortOrder = _sortSelectedIndex == 0 ? EChannelSortBy.Device_ConnectorIndex : EChannelSortBy.Alphanumeric
             };
             Init();
 
@@ -212,7 +210,7 @@ namespace HDLMatrix.ViewModel
             // editMode arrives as a uint and is narrowed to a byte before the cast. Only the low 8
             // bits pick the EEditMode.
             var mode = (EEditMode)((byte)editMode);
-            if (mode == EEditMode.OfflineEdit)
+            if (mode == EEditMode.Normal)
                 _kernelWrapper = kernelMgr.ActiveKernelWrapper;
             else
                 _kernelWrapper = kernelMgr.RunningValuesWrapper;
@@ -234,7 +232,7 @@ namespace HDLMatrix.ViewModel
                 _viewFilter = new HDLViewFilter();
                 _configFilterVMDictionary.Add(_audioConfig.ID, _viewFilter);
             }
-            IsControlMode = mode == EEditMode.Control;
+            IsControlMode = mode == EEditMode.Runtime;
             _configVM = new HDLConfigVM(_kernel, _kernelWrapper, _viewFilter, _physRoom, _subroom.ID, _audioConfig, IsControlMode);
             Init();
 
@@ -567,11 +565,11 @@ namespace HDLMatrix.ViewModel
                     // Directors are added as HuddleMic, and conference mics as
                     // CeilingHorizonBeamFormingMic. The routable type passed here decides how each
                     // reference is recorded.
-                    outputRefProps.AddMicrophoneRef(item.ID, ERoutableType.HuddleMic);
+                    outputRefProps.AddMicrophoneRef(item.ID, (RoutableType)ERoutableType.HuddleMic);
                 }
                 foreach (var item in confMics)
                 {
-                    outputRefProps.AddMicrophoneRef(item.ID, ERoutableType.CeilingHorizonBeamFormingMic);
+                    outputRefProps.AddMicrophoneRef(item.ID, (RoutableType)ERoutableType.CTHBeamFormingMicrophone);
                 }
                 RaisePropertyChanged("OutputRefIndex");
             }
@@ -1153,9 +1151,9 @@ namespace HDLMatrix.ViewModel
 
             // Control mode takes precedence over macro-record mode. With neither, the panel opens
             // for offline editing.
-            EEditMode mode = EEditMode.OfflineEdit;
+            EEditMode mode = EEditMode.Normal;
             if (IsControlMode)
-                mode = EEditMode.Control;
+                mode = EEditMode.Runtime;
             else if (_isMacroRecordMode)
                 mode = EEditMode.MacroRecord;
 
@@ -1171,219 +1169,219 @@ namespace HDLMatrix.ViewModel
 
                 switch (type)
                 {
-                    case ERoutableType.MicAudSrc:
+                    case ERoutableType.Microphone:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new MicLineInputVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                        listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                        listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                         true, false);
                         break;
 
-                    case ERoutableType.ConfMic:
+                    case ERoutableType.StandardMicrophone:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new StandardMicrophoneVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                        listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                        listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                         true, false);
                         break;
 
                     case ERoutableType.DialogMic:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new DialogMicrophoneVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                       listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                       listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                        true, false);
                         break;
 
                     case ERoutableType.BeamFormingMic:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new BeamFormingMicrophoneVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                       listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                       listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                        true, false);
                         break;
 
-                    case ERoutableType.CeilingBeamFormingMic:
+                    case ERoutableType.CTBeamFormingMicrophone:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new CTBeamFormingMicrophoneVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                   listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                   listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                    true, false);
                         break;
 
-                    case ERoutableType.CeilingHorizonBeamFormingMic:
+                    case ERoutableType.CTHBeamFormingMicrophone:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new CTHBeamFormingMicrophoneVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                   listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                   listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                    true, false);
                         break;
 
-                    case ERoutableType.AudDest:
+                    case ERoutableType.Output:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new OutputVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                     true, false);
                         break;
 
-                    case ERoutableType.SpkrAudDest:
+                    case ERoutableType.SpeakerOutput:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new SpeakerOutputVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                     true, false);
                         break;
 
-                    case ERoutableType.CeilingSpeakerOut:
+                    case ERoutableType.CTSpeaker:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new CTSpeakerOutputVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                     true, false);
                         break;
 
-                    case ERoutableType.CeilingHorizonSpeakerOut:
+                    case ERoutableType.CTHSpeaker:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new CTHSpeakerOutputVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                     true, false);
                         break;
 
-                    case ERoutableType.AudDestGroup:
+                    case ERoutableType.OutputGR:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new OutputGRVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                     true, false);
                         break;
 
                     case ERoutableType.TelcoRx:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new TelcoRxVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                     true, false);
                         break;
 
                     case ERoutableType.TelcoTx:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new TelcoTxVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                     true, false);
                         break;
 
-                    case ERoutableType.UsbRx:
+                    case ERoutableType.USBRx:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new UsbReceiveVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                     true, false);
                         break;
 
-                    case ERoutableType.UsbTx:
+                    case ERoutableType.USBTx:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new UsbTransmitVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                     true, false);
                         break;
 
-                    case ERoutableType.UsbRxExp:
+                    case ERoutableType.XUSBRx:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new UsbReceiveExpVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                     true, false);
 
                         break;
 
-                    case ERoutableType.UsbTxExp:
+                    case ERoutableType.XUSBTx:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new UsbTransmitExpVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                     true, false);
                         break;
 
-                    case ERoutableType.VOIPRx:
+                    case ERoutableType.VoipRx:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new VoipReceiveVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                     true, false);
                         break;
 
-                    case ERoutableType.VOIPTx:
+                    case ERoutableType.VoipTx:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new VoipTransmitVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                     true, false);
                         break;
 
                     case ERoutableType.SkypeRx:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new SkypeReceiveVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                     true, false);
                         break;
 
                     case ERoutableType.SkypeTx:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new SkypeTransmitVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                     true, false);
                         break;
 
                     case ERoutableType.ProcBlock:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new ProcBlockVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                     true, false);
                         break;
 
                     case ERoutableType.Fader:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new FaderVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                     true, false);
                         break;
                     case ERoutableType.HuddleMic:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new HuddleMicrophoneVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                    listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                     true, false);
                         break;
-                    case ERoutableType.HuddleLineIn:
+                    case ERoutableType.HuddleLineInput:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new HuddleLineInputVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                   listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                   listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                    true, false);
                         break;
                     case ERoutableType.HuddleAuxRx:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new HuddleAuxReceiveVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                   listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                   listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                    true, false);
                         break;
                     case ERoutableType.BluetoothRx:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new BluetoothReceiveVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                   listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                   listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                    true, false);
                         break;
-                    case ERoutableType.HuddleDest:
+                    case ERoutableType.HuddleOutput:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new HuddleOutputVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                   listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                   listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                    true, false);
                         break;
                     case ERoutableType.HuddleSpeakerOut:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new HuddleSpeakerOutputVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                   listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                   listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                    true, false);
                         break;
                     case ERoutableType.HuddleAuxTx:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new HuddleAuxTransmitVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                   listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                   listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                    true, false);
                         break;
                     case ERoutableType.HuddleProcBlock:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new HuddleProcBlockVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                   listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                   listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                    true, false);
                         break;
                     case ERoutableType.BluetoothTx:
                         listvm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
                         basevm = new BluetoothTransmitVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig,
-                   listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.HDLMatrixImports, mode,
+                   listvm, listvm.Channels[0], EExtendedPropertiesLayoutType.Dialog, mode,
                    true, false);
                         break;
                 }
@@ -1410,7 +1408,7 @@ namespace HDLMatrix.ViewModel
                                         _audioConfig,
                                         vmChannelVM,
                                         vmChannelVM.Channel,
-                                        EExtendedPropertiesLayoutType.HDLMatrixImports,
+                                        EExtendedPropertiesLayoutType.Dialog,
                                         mode,
                                         true, //isEditCommitted, 
                                         false //isControlsChanged
@@ -1461,13 +1459,13 @@ namespace HDLMatrix.ViewModel
 
             // Only MicAudSrc inputs offer the pre-AEC option. ConfMic inputs offer gated and
             // non-gated only. Other inputs enable none of the three here.
-            if (inputRoutableType == ERoutableType.MicAudSrc)
+            if (inputRoutableType == ERoutableType.Microphone)
             {
                 flowRouteProps.EnableGated = true;
                 flowRouteProps.EnableNonGated = true;
                 flowRouteProps.EnablePreAEC = true;
             }
-            else if (inputRoutableType == ERoutableType.ConfMic)
+            else if (inputRoutableType == ERoutableType.StandardMicrophone)
             {
                 flowRouteProps.EnableGated = true;
                 flowRouteProps.EnableNonGated = true;
@@ -1487,7 +1485,7 @@ namespace HDLMatrix.ViewModel
             // One change is applied per call, in priority order: type, then attenuation, then
             // mute. An attenuation string equal to "-21.000" is not applied, which lets the mute
             // branch run.
-            if (crosspointType != Common.Utahsystem.CrosspointType.CP_NoneType)
+            if (crosspointType != Common.Utahsystem.CrosspointType.None)
             {
                 _configVM.UpdateCompositeCrosspointType(_selectedInputIndex, _selectedOutputIndex, crosspointType);
             }
@@ -1505,61 +1503,61 @@ namespace HDLMatrix.ViewModel
         {
             switch (routableObject.RoutableType)
             {
-                case ERoutableType.LineAudSrc:
+                case ERoutableType.BasicMicrophone:
                     return typeof(BasicMicLineInputVM);
-                case ERoutableType.MicAudSrc:
+                case ERoutableType.Microphone:
                     return typeof(MicLineInputVM);
                 case ERoutableType.BeamFormingMic:
                     return typeof(BeamFormingMicrophoneVM);
-                case ERoutableType.CeilingBeamFormingMic:
+                case ERoutableType.CTBeamFormingMicrophone:
                     return typeof(CTBeamFormingMicrophoneVM);
-                case ERoutableType.CeilingHorizonBeamFormingMic:
+                case ERoutableType.CTHBeamFormingMicrophone:
                     return typeof(CTHBeamFormingMicrophoneVM);
-                case ERoutableType.ConfMic:
+                case ERoutableType.StandardMicrophone:
                     return typeof(StandardMicrophoneVM);
                 case ERoutableType.Fader:
                     return typeof(FaderVM);
                 case ERoutableType.ProcBlock:
                     return typeof(ProcBlockVM);
-                case ERoutableType.SpkrAudDest:
+                case ERoutableType.SpeakerOutput:
                     return typeof(SpeakerOutputVM);
-                case ERoutableType.CeilingSpeakerOut:
+                case ERoutableType.CTSpeaker:
                     return typeof(CTSpeakerOutputVM);
-                case ERoutableType.CeilingHorizonSpeakerOut:
+                case ERoutableType.CTHSpeaker:
                     return typeof(CTHSpeakerOutputVM);
-                case ERoutableType.AudDest:
+                case ERoutableType.Output:
                     return typeof(OutputVM);
-                case ERoutableType.AudDestGroup:
+                case ERoutableType.OutputGR:
                     return typeof(OutputGRVM);
                 case ERoutableType.TelcoRx:
                     return typeof(TelcoRxVM);
                 case ERoutableType.TelcoTx:
                     return typeof(TelcoTxVM);
-                case ERoutableType.VOIPRx:
+                case ERoutableType.VoipRx:
                     return typeof(VoipReceiveVM);
-                case ERoutableType.VOIPTx:
+                case ERoutableType.VoipTx:
                     return typeof(VoipTransmitVM);
                 case ERoutableType.SkypeRx:
                     return typeof(SkypeReceiveVM);
                 case ERoutableType.SkypeTx:
                     return typeof(SkypeTransmitVM);
-                case ERoutableType.UsbRx:
+                case ERoutableType.USBRx:
                     return typeof(UsbReceiveVM);
-                case ERoutableType.UsbTx:
+                case ERoutableType.USBTx:
                     return typeof(UsbTransmitVM);
-                case ERoutableType.UsbRxExp:
+                case ERoutableType.XUSBRx:
                     return typeof(UsbReceiveExpVM);
-                case ERoutableType.UsbTxExp:
+                case ERoutableType.XUSBTx:
                     return typeof(UsbTransmitExpVM);
                 case ERoutableType.DialogMic:
                     return typeof(DialogMicrophoneVM);
                 case ERoutableType.HuddleMic:
                     return typeof(HuddleMicrophoneVM);
-                case ERoutableType.HuddleLineIn:
+                case ERoutableType.HuddleLineInput:
                     return typeof(HuddleLineInputVM);
                 case ERoutableType.HuddleAuxRx:
                     return typeof(HuddleAuxReceiveVM);
-                case ERoutableType.HuddleDest:
+                case ERoutableType.HuddleOutput:
                     return typeof(HuddleOutputVM);
                 case ERoutableType.HuddleSpeakerOut:
                     return typeof(HuddleSpeakerOutputVM);
@@ -1627,8 +1625,8 @@ namespace HDLMatrix.ViewModel
             // A panel is shown only for these four crosspoint kinds. The selection event is still
             // raised for the other kinds.
             if (compositeCrosspoint.UnselVCType == EViewableCrosspointType.Gated ||
-                compositeCrosspoint.UnselVCType == EViewableCrosspointType.GatedNone ||
-                compositeCrosspoint.UnselVCType == EViewableCrosspointType.None ||
+                compositeCrosspoint.UnselVCType == EViewableCrosspointType.PreAEC ||
+                compositeCrosspoint.UnselVCType == EViewableCrosspointType.Crosspoint ||
                 compositeCrosspoint.UnselVCType == EViewableCrosspointType.NonGated)
             {
                 decimal attenuation;
@@ -1647,16 +1645,16 @@ namespace HDLMatrix.ViewModel
                 switch (compositeCrosspoint.UnselVCType)
                 {
                     case EViewableCrosspointType.Gated:
-                        type = PropertyChannels.ViewModel.CrosspointType.CP_GatedType;
+                        type = PropertyChannels.ViewModel.CrosspointType.Gated;
                         break;
-                    case EViewableCrosspointType.GatedNone:
-                        type = PropertyChannels.ViewModel.CrosspointType.CP_GatedNoneType;
+                    case EViewableCrosspointType.PreAEC:
+                        type = PropertyChannels.ViewModel.CrosspointType.PreAEC;
                         break;
-                    case EViewableCrosspointType.None:
-                        type = PropertyChannels.ViewModel.CrosspointType.CP_NoneType;
+                    case EViewableCrosspointType.Crosspoint:
+                        type = PropertyChannels.ViewModel.CrosspointType.Crosspoint;
                         break;
                     case EViewableCrosspointType.NonGated:
-                        type = PropertyChannels.ViewModel.CrosspointType.CP_NonGatedType;
+                        type = PropertyChannels.ViewModel.CrosspointType.NonGated;
                         break;
                     default:
                         return;
