@@ -163,8 +163,23 @@ namespace HDLMatrix.ViewModel
                 // channels take their own Name. Every other type asks the room for the base name.
                 // A group label then reads Routable.Name while Routable is null, which throws.
                 if (!IsGroupLabel && RoutableType != ERoutableType.ControlLink && RoutableType != ERoutableType.DanteRxCLink && RoutableType != ERoutableType.CronyxGroupChannel)
-                    return (kernelRoomFly.RoomModel as PhysicalRoom).GetNameableObjectBaseName(Routable as INameableObject);
+                    return (kernelRoomFly.RoomModel as PhysicalRoom).GetNameableObjectBaseName(NameableObject);
                 return this.Routable.Name;
+            }
+        }
+
+        /// <summary>
+        /// A channel is named by its physical component, which the room renames (and its channels
+        /// with it) and gives the base name of; any other routable by itself.
+        /// </summary>
+        private INameableObject NameableObject
+        {
+            get
+            {
+                LogicalComponent logComp = Routable as LogicalComponent;
+                if (logComp != null)
+                    return (kernelRoomFly.RoomModel as PhysicalRoom).GetPhysicalComponent(logComp.PhysicalComponentID);
+                return Routable as INameableObject;
             }
         }
 
@@ -184,7 +199,7 @@ namespace HDLMatrix.ViewModel
                 if (IsNameValid(value))
                 {
                     if (this.BaseName != value)
-                        _ = this.kernelRoomFly.KernelWrapper.TheKernel.RenameNameableObject(this.kernelRoomFly.RoomModel as PhysicalRoom, this.Routable as INameableObject, value, false);
+                        _ = this.kernelRoomFly.KernelWrapper.TheKernel.RenameNameableObject(this.kernelRoomFly.RoomModel as PhysicalRoom, NameableObject, value, false);
                 }
             }
         }
