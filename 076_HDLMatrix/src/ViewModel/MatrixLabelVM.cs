@@ -161,21 +161,22 @@ namespace HDLMatrix.ViewModel
             {
                 // Group labels, control links, Dante receive control links and Cronyx group
                 // channels take their own Name. Every other type asks the room for the base name.
-                // A group label then reads Routable.Name while Routable is null, which throws.
                 if (!IsGroupLabel && RoutableType != ERoutableType.ControlLink && RoutableType != ERoutableType.DanteRxCLink && RoutableType != ERoutableType.CronyxGroupChannel)
                     return (kernelRoomFly.RoomModel as PhysicalRoom).GetNameableObjectBaseName(NameableObject);
-                return this.Routable.Name;
+                return IsGroupLabel ? _compGrp.Name : this.Routable.Name;
             }
         }
 
         /// <summary>
         /// A channel is named by its physical component, which the room renames (and its channels
-        /// with it) and gives the base name of; any other routable by itself.
+        /// with it) and gives the base name of; a group and any other routable by itself.
         /// </summary>
         private INameableObject NameableObject
         {
             get
             {
+                if (IsGroupLabel)
+                    return _compGrp;
                 LogicalComponent logComp = Routable as LogicalComponent;
                 if (logComp != null)
                     return (kernelRoomFly.RoomModel as PhysicalRoom).GetPhysicalComponent(logComp.PhysicalComponentID);
