@@ -161,10 +161,26 @@ namespace HDLMatrix.ViewModel
             {
                 // Group labels, control links, Dante receive control links and Cronyx group
                 // channels take their own Name. Every other type asks the room for the base name.
-                // A group label then reads Routable.Name while Routable is null, which throws.
                 if (!IsGroupLabel && RoutableType != ERoutableType.ControlLink && RoutableType != ERoutableType.DanteRxCLink && RoutableType != ERoutableType.CronyxGroupChannel)
-                    return (kernelRoomFly.RoomModel as PhysicalRoom).GetNameableObjectBaseName(Routable as INameableObject);
-                return this.Routable.Name;
+                    return (kernelRoomFly.RoomModel as PhysicalRoom).GetNameableObjectBaseName(NameableObject);
+                return IsGroupLabel ? _compGrp.Name : this.Routable.Name;
+            }
+        }
+
+        /// <summary>
+        /// A channel is named by its physical component, which the room renames (and its channels
+        /// with it) and gives the base name of; a group and any other routable by itself.
+        /// </summary>
+        private INameableObject NameableObject
+        {
+            get
+            {
+                if (IsGroupLabel)
+                    return _compGrp;
+                LogicalComponent logComp = Routable as LogicalComponent;
+                if (logComp != null)
+                    return (kernelRoomFly.RoomModel as PhysicalRoom).GetPhysicalComponent(logComp.PhysicalComponentID);
+                return Routable as INameableObject;
             }
         }
 
@@ -184,7 +200,7 @@ namespace HDLMatrix.ViewModel
                 if (IsNameValid(value))
                 {
                     if (this.BaseName != value)
-                        _ = this.kernelRoomFly.KernelWrapper.TheKernel.RenameNameableObject(this.kernelRoomFly.RoomModel as PhysicalRoom, this.Routable as INameableObject, value, false);
+                        _ = this.kernelRoomFly.KernelWrapper.TheKernel.RenameNameableObject(this.kernelRoomFly.RoomModel as PhysicalRoom, NameableObject, value, false);
                 }
             }
         }
@@ -198,7 +214,7 @@ namespace HDLMatrix.ViewModel
             bool isValid = true;
 
             List<string> baseNameSet = new List<string>();
-            Regex r = new Regex(new SelterelRegex().GENERIC_NAME_REGEX);
+            Regex r = new Regex(new UtahsystemRegex().GENERIC_NAME_REGEX);
             bool isMatched = r.IsMatch(value);
             if (!isMatched)
             {
@@ -599,8 +615,8 @@ namespace HDLMatrix.ViewModel
         {
             // Only ordered pairs registered in ValidatableRxTxPairs count. Swapping this label and
             // the target can give a different answer.
-            return Selterel.ValidatableRxTxPairs.Keys.Contains(this.RoutableType) && 
-                Selterel.ValidatableRxTxPairs[this.RoutableType] == targetComponent.RoutableType;
+            return Utahsystem.ValidatableRxTxPairs.Keys.Contains(this.RoutableType) && 
+                Utahsystem.ValidatableRxTxPairs[this.RoutableType] == targetComponent.RoutableType;
         }
 
         /// <summary>
