@@ -885,6 +885,20 @@ namespace RmrProtocol_V10
     }
 
     /// <summary>
+    /// 070_SyteVel: the Huddle's kinds of physical component as its new-project wizard names them,
+    /// each the EPhysicalComponentType it is cast to (the mobile phone is the auxiliary channel).
+    /// </summary>
+    public enum EKind
+    {
+        HuddleMicrophone = EPhysicalComponentType.HuddleMic,
+        AudioInput = EPhysicalComponentType.HuddleLineInput,
+        HDMIAudioInOut = EPhysicalComponentType.USB,
+        HDMIAudioOutput = EPhysicalComponentType.HuddleOutput,
+        HDMIAudioSpeaker = EPhysicalComponentType.HuddleSpeaker,
+        Mobile = EPhysicalComponentType.HuddleAuxRx,
+    }
+
+    /// <summary>
     /// The kinds of resource a device lends to its pool.
     /// </summary>
     public enum EDevicePoolResourceType

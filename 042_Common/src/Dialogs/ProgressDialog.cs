@@ -24,6 +24,15 @@ namespace Common.Dialogs
     /// </summary>
     public class ProgressDialog : Window
     {
+        private readonly TextBlock _label;
+        private readonly ProgressBar _bar;
+        private bool _cancelled;
+
+        /// <summary>
+        /// The dialog that is shown now, or null when none is.
+        /// </summary>
+        public static ProgressDialog Current { get; private set; }
+
         private ProgressDialog(Window owner, string label, ProgressDialogSettings settings)
         {
             Title = label;
@@ -36,8 +45,10 @@ namespace Common.Dialogs
             }
 
             var panel = new StackPanel { Margin = new Thickness(12), MinWidth = 300 };
-            panel.Children.Add(new TextBlock { Text = label, Margin = new Thickness(0, 0, 0, 8) });
-            panel.Children.Add(new ProgressBar { Height = 18, IsIndeterminate = settings.ShowProgressBarIndeterminate });
+            _label = new TextBlock { Text = label, Margin = new Thickness(0, 0, 0, 8) };
+            panel.Children.Add(_label);
+            _bar = new ProgressBar { Height = 18, IsIndeterminate = settings.ShowProgressBarIndeterminate };
+            panel.Children.Add(_bar);
             if (settings.ShowSubLabel)
             {
                 panel.Children.Add(new TextBlock { Margin = new Thickness(0, 8, 0, 0) });
@@ -45,7 +56,7 @@ namespace Common.Dialogs
             if (settings.ShowCancelButton)
             {
                 var cancel = new Button { Content = "Cancel", MinWidth = 75, Margin = new Thickness(0, 8, 0, 0), HorizontalAlignment = HorizontalAlignment.Right, IsCancel = true };
-                cancel.Click += (s, e) => Close();
+                cancel.Click += (s, e) => { _cancelled = true; Close(); };
                 panel.Children.Add(cancel);
             }
             Content = panel;
@@ -65,7 +76,38 @@ namespace Common.Dialogs
                     dialog.Close();
                 }
             })));
-            dialog.ShowDialog();
+            Current = dialog;
+            try
+            {
+                dialog.ShowDialog();
+            }
+            finally
+            {
+                if (Current == dialog)
+                {
+                    Current = null;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Shows how far the work is, in percent, and a message (none keeps the label); from any
+        /// thread. Throws ProgressDialogCancellationExcpetion once the user has cancelled.
+        /// </summary>
+        public void Report(int percentCompleted, string message)
+        {
+            if (_cancelled)
+            {
+                throw new ProgressDialogCancellationExcpetion();
+            }
+            Dispatcher.BeginInvoke((Action)(() =>
+            {
+                _bar.Value = percentCompleted;
+                if (!string.IsNullOrEmpty(message))
+                {
+                    _label.Text = message;
+                }
+            }));
         }
     }
 }

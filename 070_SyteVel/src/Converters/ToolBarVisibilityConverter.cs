@@ -57,7 +57,7 @@ namespace SyteVel.Converters
             Object enumerationValue = values[0];
             // The cast throws if the second binding supplies any other type, including null; the
             // value is also stored in CommMgr, so the property reflects the last conversion.
-            CommMgr = (TNCommMgr.TNCommunicationManager2)values[1];
+            CommMgr = (ICommunicationManager)values[1];
 
             // Buttons not named in the branch below keep this Visible result.
             Visibility resultValue = this.TrueValue;

@@ -5,7 +5,6 @@ using System.Windows.Threading;
 using Common;
 using Common.Dialogs;
 using Common.Helpers;
-using SyteVel.Model;
 using RmrProtocol_V10;
 using Slf;
 
@@ -202,7 +201,7 @@ namespace SyteVel.ViewModel
                     break;
 
                 case EProgressEvents.GETVERSIONINFO_START:
-                    progressMsg1 = RENVETOAdmin.Properties.Resources.VersionsTitle;
+                    progressMsg1 = HDLAdmin.Properties.Resources.VersionsTitle;
                     progressVerb = EProgressVerb.start;
                     break;
 

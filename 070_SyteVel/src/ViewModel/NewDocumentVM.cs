@@ -360,7 +360,7 @@ namespace SyteVel.ViewModel
 
             // The new device must exist before any later step, because every room, component and
             // resource below is looked up from it.
-            _kernel.AddDevice(DeviceInfo.ProductID.CONVERGE_HUDDLE, DeviceName, 0, 1); 
+            _kernel.AddDevice(DeviceInfo.ProductID.Huddle, DeviceName, 0, 1); 
 
             #endregion
 

@@ -1,7 +1,8 @@
 using Common;
+using Common.Devices;
 using Common.Dialogs;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Model;
 using RmrProtocol_V10;
 using System;
@@ -182,21 +183,21 @@ namespace SyteVel.ViewModel
         {
             get
             {
-                return Kernel.GetPLinkDeviceCount(PlinkDeviceInfo.PlinkProductID.BLUETOOTH_EXPANDER) > 0;
+                return Kernel.GetPLinkDeviceCount(PlinkDeviceInfo.PlinkProductID.Bluetooth_Expander) > 0;
             }
         }
         public bool HasCTHBMA
         {
             get
             {
-                return Kernel.GetPLinkDeviceCount(PlinkDeviceInfo.PlinkProductID.CTH_BMA) > 0;
+                return Kernel.GetPLinkDeviceCount(PlinkDeviceInfo.PlinkProductID.CTHBeamform2) > 0;
             }
         }
         public bool HasBMA
         {
             get
             {
-                return Kernel.GetPLinkDeviceCount(PlinkDeviceInfo.PlinkProductID.BMA) > 0;
+                return Kernel.GetPLinkDeviceCount(PlinkDeviceInfo.PlinkProductID.BeamformingMic2) > 0;
             }
         }
         public ICommand AddBluetoothExpanderCommand
@@ -218,8 +219,8 @@ namespace SyteVel.ViewModel
             // The name is made unique against every object name in the configuration. It is used
             // both for the device and for the physical component renamed below.
             string object_name = Kernel.CreateDefaultObjectName("BT", Kernel.GetAllObjectNames(), false, string.Empty, string.Empty);
-            uint id = Kernel.AddPLinkDevice(Convert.ToUInt32(1), PlinkDeviceInfo.PlinkProductID.BLUETOOTH_EXPANDER, object_name,0, COSVersions.BLUETOOTH_SERIALNUMBER, EBFMMountStyle.DEVICE_MOUNT_TYPE_RACK, false);
-            Kernel.AllocateChannel(RmrProtocol_V10.EPhysicalComponentType.BLUETOOTH_EXPANDER, DeviceInfo.ConnectorType.BLUETOOTH_EXPANDER, 1, 1, 0, string.Empty, 3, 3, PlinkDeviceInfo.PlinkProductID.BLUETOOTH_EXPANDER, id, 0, 0, 0);
+            uint id = Kernel.AddPLinkDevice(Convert.ToUInt32(1), PlinkDeviceInfo.PlinkProductID.Bluetooth_Expander, object_name,0, Utahsystem.BLUETOOTH_SERIALNUMBER, EBFMMountStyle.DEVICE_MOUNT_TYPE_RACK, false);
+            Kernel.AllocateChannel(RmrProtocol_V10.EPhysicalComponentType.BLUETOOTH_EXPANDER, DeviceInfo.ConnectorType.BLUETOOTH_EXPANDER, 1, 1, 0, string.Empty, 3, 3, PlinkDeviceInfo.PlinkProductID.Bluetooth_Expander, id, 0, 0, 0);
             PhysicalRoom mainRoom = Kernel.GetFirstPhysicalRoom();
             var genericInput = mainRoom.GetAllPhysicalComponents(EPhysicalComponentType.BLUETOOTH_EXPANDER);
             // Renames only the first Bluetooth component in the room. With more than one expander,
@@ -347,7 +348,7 @@ namespace SyteVel.ViewModel
 
             if (deleteResult == MessageBoxResult.OK)
             {
-                var bt = Kernel.GetPLinkDeviceBySerialNumber(COSVersions.BLUETOOTH_SERIALNUMBER);
+                var bt = Kernel.GetPLinkDeviceBySerialNumber(Utahsystem.BLUETOOTH_SERIALNUMBER);
                 // Throws if no device with the Bluetooth serial number exists, for example when
                 // delete runs twice. The same holds for the array delete below.
                 Kernel.DeletePLinkDevice(bt.ModelID, bt.Name, bt.PLinkProductID);
@@ -372,12 +373,12 @@ namespace SyteVel.ViewModel
         private void AddCTHBMA()
         {
             string object_name = Kernel.CreateDefaultObjectName("BMA_CTH", Kernel.GetAllObjectNames(), false, string.Empty, string.Empty);
-            uint bmaId = Kernel.AddPLinkDevice(Convert.ToUInt32(1), PlinkDeviceInfo.PlinkProductID.CTH_BMA, object_name, 0, COSVersions.CTHBMA_SERIALNUMBER, EBFMMountStyle.DEVICE_MOUNT_TYPE_RACK, false);
+            uint bmaId = Kernel.AddPLinkDevice(Convert.ToUInt32(1), PlinkDeviceInfo.PlinkProductID.CTHBeamform2, object_name, 0, Utahsystem.CTHBMA_SERIALNUMBER, EBFMMountStyle.DEVICE_MOUNT_TYPE_RACK, false);
 
             // The device is looked up again by serial number for its ModelID, which the room
             // allocation needs. This expects one device with that serial number, so adding the
             // array twice makes the lookup ambiguous.
-            var bma = Kernel.GetPLinkDeviceBySerialNumber(COSVersions.CTHBMA_SERIALNUMBER);
+            var bma = Kernel.GetPLinkDeviceBySerialNumber(Utahsystem.CTHBMA_SERIALNUMBER);
             
             Kernel.AllocatePLinkDeviceToPhysRoom(bma.ModelID, channelIndex: 1, xLoc: 3, yLoc: 3, isPPS: false);
 
@@ -404,10 +405,10 @@ namespace SyteVel.ViewModel
             // The two speaker channels differ only in the fifth argument (0 and 1) and in their
             // names. Each channel ID is passed straight to an output reference, so the allocate
             // and reference calls have to stay in pairs.
-            uint phyChId = Kernel.AllocateChannel(EPhysicalComponentType.BMA, DeviceInfo.ConnectorType.GENERIC_SPEAKER, 1, 1, 0, Kernel.CreateDefaultObjectName("BMA_CTH_Speaker1", Kernel.GetAllObjectNames(), false, string.Empty, string.Empty), 3, 3, PlinkDeviceInfo.PlinkProductID.CTH_BMA, bmaId, 0, 0, 0);
+            uint phyChId = Kernel.AllocateChannel(EPhysicalComponentType.BMA, DeviceInfo.ConnectorType.GENERIC_SPEAKER, 1, 1, 0, Kernel.CreateDefaultObjectName("BMA_CTH_Speaker1", Kernel.GetAllObjectNames(), false, string.Empty, string.Empty), 3, 3, PlinkDeviceInfo.PlinkProductID.CTHBeamform2, bmaId, 0, 0, 0);
             Kernel.AllocateOutputReference(1, 1, phyChId, EOutputRefType.SPEAKER, 0);
 
-            phyChId = Kernel.AllocateChannel(EPhysicalComponentType.BMA, DeviceInfo.ConnectorType.GENERIC_SPEAKER, 1, 1, 1, Kernel.CreateDefaultObjectName("BMA_CTH_Speaker2", Kernel.GetAllObjectNames(), false, string.Empty, string.Empty), 3, 3, PlinkDeviceInfo.PlinkProductID.CTH_BMA, bmaId, 0, 0, 0);
+            phyChId = Kernel.AllocateChannel(EPhysicalComponentType.BMA, DeviceInfo.ConnectorType.GENERIC_SPEAKER, 1, 1, 1, Kernel.CreateDefaultObjectName("BMA_CTH_Speaker2", Kernel.GetAllObjectNames(), false, string.Empty, string.Empty), 3, 3, PlinkDeviceInfo.PlinkProductID.CTHBeamform2, bmaId, 0, 0, 0);
             Kernel.AllocateOutputReference(1, 1, phyChId, EOutputRefType.SPEAKER, 0);
           
 
@@ -542,7 +543,7 @@ namespace SyteVel.ViewModel
 
             if (deleteResult == MessageBoxResult.OK)
             {
-                var cthbma = Kernel.GetPLinkDeviceBySerialNumber(COSVersions.CTHBMA_SERIALNUMBER);
+                var cthbma = Kernel.GetPLinkDeviceBySerialNumber(Utahsystem.CTHBMA_SERIALNUMBER);
                 Kernel.DeletePLinkDevice(cthbma.ModelID, cthbma.Name, cthbma.PLinkProductID);
                 base.RaisePropertyChanged("HasCTHBMA");
             }
