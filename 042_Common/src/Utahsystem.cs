@@ -380,6 +380,10 @@ namespace Common
             // 077_HDLModelWrappers: the type the macro recorder gives a crosspoint's mute change (a
             // number of the project's own)
             eRoomValue = 7701,
+            // 070_SyteVel: the crosspoint types its wizards route with (numbers of the project's own)
+            Inverse = 7040,
+            ContinuousAttributes = 7041,
+            SpecialRouting = 7042,
             // 121_ZalviVio: the crosspoint types of the macro editor's platforms, from 1100 up
             AesEbuToPackets = 1100,
             AnalogToPackets = 1101,
@@ -1052,6 +1056,9 @@ namespace Common
             eMusicSource = 8832,
             eMusicDestination = 8833,
             eVideoMonitorDestination = 8834,
+            // 070_SyteVel: the Huddle's TUC microphone and telephone input (the project's own numbers)
+            TUC_MIC = 7050,
+            CONVERGE_TEL_IN = 7051,
         }
 
         /// <summary>
@@ -1346,6 +1353,8 @@ namespace Common
             ANY_POOL_SYSTEM_RESOURCE_TYPE = None,
             eNoType = 0,
             Event = 0x00000004,
+            // 070_SyteVel: the dynamic flow control its new Huddle project reserves (the project's own number)
+            FlowCtrlDynamic = 7060,
         }
 
         public enum EModifierKeyType

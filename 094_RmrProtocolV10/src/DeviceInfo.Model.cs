@@ -40,6 +40,10 @@ namespace RmrProtocol_V10
             HDMIHDBT,
             Skype,
             RJ45,
+            // 070_SyteVel: the connectors its P-Link wizard gives a Bluetooth expander and a P-Link
+            // speaker
+            BLUETOOTH_EXPANDER,
+            GENERIC_SPEAKER,
             VOIP = VOIP_AUX,
         }
 

@@ -322,6 +322,9 @@ namespace RmrProtocol_V10
             MaximumNumberOfInteractivePlinkComponents = 8502,
             MaximumNumberOfPlinkMicrophones = 8503,
             MaximumNumberOfRasField = 8504,
+            // 070_SyteVel: the device itself, whose count its device types read as how many of a
+            // product a project takes (the catalogue holds no such count)
+            Device = 7070,
         }
 
         public enum EBaudRate : byte

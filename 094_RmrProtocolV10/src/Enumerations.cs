@@ -624,6 +624,31 @@ namespace RmrProtocol_V10
         WThermostat = 8880,
         WActionReaction = 8881,
         WGroup = 8882,
+        // 070_SyteVel: the Huddle's and the P-Link devices' channel kinds its wizards route (the
+        // project's own numbers)
+        AMP_OUTPUT_CHANNEL = 7000,
+        AUX_INPUT = 7001,
+        AUX_OUTPUT = 7002,
+        AUX_SOURCE_GENERIC_INPUT = 7003,
+        BLUETOOTH_OUTPUT = 7004,
+        CHIME_SOURCE = 7005,
+        CONVERGE_TEL_IN = 7006,
+        Converge_TEL_OUT = 7007,
+        Converge_TUC_IN = 7008,
+        Converge_TUC_OUT = 7009,
+        ELECTRIC_STRIKE_INPUT = 7010,
+        GENERIC_INPUT = 7011,
+        GENERIC_OUTPUT = 7012,
+        HDMIAudioOut = 7013,
+        HuddleMobileIn = 7014,
+        HuddleMobileOut = 7015,
+        MICROPHONE_IN_MONO = 7016,
+        ProcBlkOut = 7017,
+        TUC_MIC = 7018,
+        USB_AUDIO_IN = 7019,
+        USB_AUDIO_OUT = 7020,
+        USB_INPUT = 7021,
+        USB_OUTPUT = 7022,
     }
 
     /// <summary>
@@ -930,6 +955,10 @@ namespace RmrProtocol_V10
         eCUSTOM_REFERENCE = CUSTOM,
         Crosspoint = 4703,
         eDeviceResource = 4704,
+        // 070_SyteVel: the references its wizards give a Huddle output and a P-Link speaker (the
+        // project's own numbers)
+        InputReference = 7030,
+        SPEAKER = 7031,
         // the kinds of an output reference's props, numbered as Common.Utahsystem.OutputRefType
         eRefCentral = 0,
         eRefCustom = 1,

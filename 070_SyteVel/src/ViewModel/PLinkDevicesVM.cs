@@ -220,9 +220,9 @@ namespace SyteVel.ViewModel
             // both for the device and for the physical component renamed below.
             string object_name = Kernel.CreateDefaultObjectName("BT", Kernel.GetAllObjectNames(), false, string.Empty, string.Empty);
             uint id = Kernel.AddPLinkDevice(Convert.ToUInt32(1), PlinkDeviceInfo.PlinkProductID.Bluetooth_Expander, object_name,0, Utahsystem.BLUETOOTH_SERIALNUMBER, EBFMMountStyle.DEVICE_MOUNT_TYPE_RACK, false);
-            Kernel.AllocateChannel(RmrProtocol_V10.EPhysicalComponentType.BLUETOOTH_EXPANDER, DeviceInfo.ConnectorType.BLUETOOTH_EXPANDER, 1, 1, 0, string.Empty, 3, 3, PlinkDeviceInfo.PlinkProductID.Bluetooth_Expander, id, 0, 0, 0);
+            Kernel.AllocateChannel(RmrProtocol_V10.EPhysicalComponentType.Bluetooth, DeviceInfo.ConnectorType.BLUETOOTH_EXPANDER, 1, 1, 0, string.Empty, 3, 3, PlinkDeviceInfo.PlinkProductID.Bluetooth_Expander, id, 0, 0, 0);
             PhysicalRoom mainRoom = Kernel.GetFirstPhysicalRoom();
-            var genericInput = mainRoom.GetAllPhysicalComponents(EPhysicalComponentType.BLUETOOTH_EXPANDER);
+            var genericInput = mainRoom.GetAllPhysicalComponents(EPhysicalComponentType.Bluetooth);
             // Renames only the first Bluetooth component in the room. With more than one expander,
             // only the first component found gets the new name.
             Kernel.RenameNameableObject(mainRoom, genericInput[0], object_name);
@@ -391,7 +391,7 @@ namespace SyteVel.ViewModel
             IEnumerator<GatingGroup> enumerator = room.GetGatingGroups().GetEnumerator();
             enumerator.MoveNext();
             GatingGroupProps ggp = roomAC.GetGatingGroupPropObj(enumerator.Current.ID);
-            var micList = room.GetAllLogicalComponents(ELogicalComponentType.MICROPHONE);
+            var micList = room.GetAllLogicalComponents(ELogicalComponentType.AUDIO_INTERNAL_IN);
             // Every microphone in the room is added, including ones already there, so the gating
             // group ends up covering all current microphones.
             foreach (LogicalComponent mic in micList)
@@ -405,10 +405,10 @@ namespace SyteVel.ViewModel
             // The two speaker channels differ only in the fifth argument (0 and 1) and in their
             // names. Each channel ID is passed straight to an output reference, so the allocate
             // and reference calls have to stay in pairs.
-            uint phyChId = Kernel.AllocateChannel(EPhysicalComponentType.BMA, DeviceInfo.ConnectorType.GENERIC_SPEAKER, 1, 1, 0, Kernel.CreateDefaultObjectName("BMA_CTH_Speaker1", Kernel.GetAllObjectNames(), false, string.Empty, string.Empty), 3, 3, PlinkDeviceInfo.PlinkProductID.CTHBeamform2, bmaId, 0, 0, 0);
+            uint phyChId = Kernel.AllocateChannel(EPhysicalComponentType.CTHSpeaker, DeviceInfo.ConnectorType.GENERIC_SPEAKER, 1, 1, 0, Kernel.CreateDefaultObjectName("BMA_CTH_Speaker1", Kernel.GetAllObjectNames(), false, string.Empty, string.Empty), 3, 3, PlinkDeviceInfo.PlinkProductID.CTHBeamform2, bmaId, 0, 0, 0);
             Kernel.AllocateOutputReference(1, 1, phyChId, EOutputRefType.SPEAKER, 0);
 
-            phyChId = Kernel.AllocateChannel(EPhysicalComponentType.BMA, DeviceInfo.ConnectorType.GENERIC_SPEAKER, 1, 1, 1, Kernel.CreateDefaultObjectName("BMA_CTH_Speaker2", Kernel.GetAllObjectNames(), false, string.Empty, string.Empty), 3, 3, PlinkDeviceInfo.PlinkProductID.CTHBeamform2, bmaId, 0, 0, 0);
+            phyChId = Kernel.AllocateChannel(EPhysicalComponentType.CTHSpeaker, DeviceInfo.ConnectorType.GENERIC_SPEAKER, 1, 1, 1, Kernel.CreateDefaultObjectName("BMA_CTH_Speaker2", Kernel.GetAllObjectNames(), false, string.Empty, string.Empty), 3, 3, PlinkDeviceInfo.PlinkProductID.CTHBeamform2, bmaId, 0, 0, 0);
             Kernel.AllocateOutputReference(1, 1, phyChId, EOutputRefType.SPEAKER, 0);
           
 
@@ -436,7 +436,7 @@ namespace SyteVel.ViewModel
 
             // The lookup above may come back null, and this loop then fails on the first
             // microphone.
-            foreach (LogicalComponent mic in room.GetLogicalComponents(ELogicalComponentType.MICROPHONE))
+            foreach (LogicalComponent mic in room.GetLogicalComponents(ELogicalComponentType.AUDIO_INTERNAL_IN))
             {
                 orefProp.AddMicrophoneRef(mic.ID, ERoutableType.MICROPHONE_IN_MONO);
             }
