@@ -141,6 +141,15 @@ namespace Model
             AddCrosspoint(inputID, inputRouteType, outputID, outputRouteType, attnStr, isMuted, cpType, raiseCrosspointChangedEvent, liveValueCmdSource);
         }
 
+        /// <summary>
+        /// 070_SyteVel: adds a crosspoint and raises the crosspoint changed event.
+        /// </summary>
+        public void AddCrosspoint(uint inputID, ERoutableType inputRouteType, uint outputID,
+            ERoutableType outputRouteType, string attenuation, bool isMuted, CrosspointType cpType)
+        {
+            AddCrosspoint(inputID, inputRouteType, outputID, outputRouteType, attenuation, isMuted, cpType, true);
+        }
+
         public void AddCrosspoint(uint inputID, ERoutableType inputRouteType, uint outputID,
             ERoutableType outputRouteType, string attenuation, bool isMuted, CrosspointType cpType, bool raiseCrosspointChangedEvent, bool liveValueCmdSource = false)
         {

@@ -531,6 +531,14 @@ namespace Model
         }
 
         /// <summary>
+        /// 070_SyteVel: renames an object of a room by its primary name.
+        /// </summary>
+        public bool RenameNameableObject(PhysicalRoom physRoom, INameableObject nameableObject, string newName)
+        {
+            return RenameNameableObject(physRoom, nameableObject, newName, false);
+        }
+
+        /// <summary>
         /// Gives a kernel room channel's names: the room that owns it and the name it is shared
         /// under.
         /// </summary>

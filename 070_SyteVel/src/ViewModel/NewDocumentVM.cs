@@ -423,7 +423,7 @@ namespace SyteVel.ViewModel
 
             //Config microphones since they are automixed for huddle
             //Setting mics to default huddle values
-            foreach (var item in audioConfiguration.GetAllChannelPropertyObjects().Where(r => r.RoutableType == ERoutableType.HuddleMicrophone).ToList())
+            foreach (var item in audioConfiguration.GetAllChannelPropertyObjects().Where(r => (ERoutableType)r.RoutableType == ERoutableType.HuddleMicrophone).ToList())
             {
                 ((CHuddleMicrophone)item).Gate.GateRatio = 9;
                 ((CHuddleMicrophone)item).Gate.OffAttenuation = 6;
@@ -479,11 +479,11 @@ namespace SyteVel.ViewModel
             {
                 // Microphone components are registered with the HuddleMicrophone type, and
                 // telephone inputs with TUC_MIC. This pairing of types is used as given.
-                oRefProps.AddMicrophoneRef(item.ID, ERoutableType.HuddleMicrophone);
+                oRefProps.AddMicrophoneRef(item.ID, (RoutableType)ERoutableType.HuddleMicrophone);
             }
             foreach (var item in tempTels)
             {
-                oRefProps.AddMicrophoneRef(item.ID, ERoutableType.TUC_MIC);
+                oRefProps.AddMicrophoneRef(item.ID, (RoutableType)ERoutableType.TUC_MIC);
             }
             #endregion
 

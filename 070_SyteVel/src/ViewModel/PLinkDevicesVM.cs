@@ -351,7 +351,7 @@ namespace SyteVel.ViewModel
                 var bt = Kernel.GetPLinkDeviceBySerialNumber(Utahsystem.BLUETOOTH_SERIALNUMBER);
                 // Throws if no device with the Bluetooth serial number exists, for example when
                 // delete runs twice. The same holds for the array delete below.
-                Kernel.DeletePLinkDevice(bt.ModelID, bt.Name, bt.PLinkProductID);
+                Kernel.DeletePLinkDevice(bt.ID, bt.Name, bt.PLinkProductID);
                 base.RaisePropertyChanged("HasBluetoothExpander");
             }
         }
@@ -380,7 +380,7 @@ namespace SyteVel.ViewModel
             // array twice makes the lookup ambiguous.
             var bma = Kernel.GetPLinkDeviceBySerialNumber(Utahsystem.CTHBMA_SERIALNUMBER);
             
-            Kernel.AllocatePLinkDeviceToPhysRoom(bma.ModelID, channelIndex: 1, xLoc: 3, yLoc: 3, isPPS: false);
+            Kernel.AllocatePLinkDeviceToPhysRoom(bma.ID, channelIndex: 1, xLoc: 3, yLoc: 3, isPPS: false);
 
 
             var room = Kernel.GetFirstPhysicalRoom();
@@ -438,7 +438,7 @@ namespace SyteVel.ViewModel
             // microphone.
             foreach (LogicalComponent mic in room.GetLogicalComponents(ELogicalComponentType.AUDIO_INTERNAL_IN))
             {
-                orefProp.AddMicrophoneRef(mic.ID, ERoutableType.MICROPHONE_IN_MONO);
+                orefProp.AddMicrophoneRef(mic.ID, (RoutableType)ERoutableType.MICROPHONE_IN_MONO);
             }
 
 
@@ -544,7 +544,7 @@ namespace SyteVel.ViewModel
             if (deleteResult == MessageBoxResult.OK)
             {
                 var cthbma = Kernel.GetPLinkDeviceBySerialNumber(Utahsystem.CTHBMA_SERIALNUMBER);
-                Kernel.DeletePLinkDevice(cthbma.ModelID, cthbma.Name, cthbma.PLinkProductID);
+                Kernel.DeletePLinkDevice(cthbma.ID, cthbma.Name, cthbma.PLinkProductID);
                 base.RaisePropertyChanged("HasCTHBMA");
             }
         }
