@@ -719,6 +719,15 @@ namespace Model
             return true;
         }
 
+        /// <summary>
+        /// 070_SyteVel: removes a P-Link device named as its room release names it (ID, name and
+        /// product); the ID decides.
+        /// </summary>
+        public bool DeletePLinkDevice(uint pLinkDeviceID, string name, PlinkDeviceInfo.PlinkProductID pLinkProductID)
+        {
+            return DeletePLinkDevice(pLinkDeviceID);
+        }
+
         public int GetPLinkDeviceCount(PlinkDeviceInfo.PlinkProductID pLinkProductID)
         {
             return _pLinkDevices.Values.Count(device => device.PLinkProductID == pLinkProductID);
