@@ -377,6 +377,9 @@ namespace Common
             DanteSubscribeSucccess = 0x00000008,
             DanteSubscribedError = 0x00000009,
             Unresolved = 0x0000000A,
+            // 113_TNMatrix: a preset's crosspoint that the TN matrix shows disabled (the project's own
+            // number)
+            Unavailable = 11300,
             // 077_HDLModelWrappers: the type the macro recorder gives a crosspoint's mute change (a
             // number of the project's own)
             eRoomValue = 7701,
@@ -463,6 +466,8 @@ namespace Common
             Components,
             Groups,
             All,
+            // 113_TNMatrix: the TN matrix's audio routing (the project's own number)
+            Audio = 11300,
             // 014_DanteControllerMatrix: the mode that keeps a bundle's channels together
             Bundle = 1400
         }
@@ -610,6 +615,9 @@ namespace Common
             // matrix (the project's own numbers)
             DanteReceiver           = 1400,
             DanteTransmitter        = 1401,
+            // 113_TNMatrix: the noise suppressor a microphone may take as its source (the project's
+            // own number)
+            NoiseSuppressor         = 11300,
             OutputGR                = 0x0000000000000200,
             USBRx                   = 0x0000000000000400,
             USBTx                   = 0x0000000000000800,
@@ -1464,6 +1472,71 @@ namespace Common
         {
             Auto,	        // 0x00	Telco - Auto Adapt (Default)
             Burst		    // 0x01	Telco - Burst
+        }
+
+        /// <summary>
+        /// How a cell of the TN routing matrix (113) is drawn: the crosspoint's kind (gated,
+        /// non-gated, pre-AEC, fixed gain …), its copied, unavailable or prohibited looks, and the
+        /// audio and video looks of a cell by selection (Empty, Inactive, Selected …). None, Toggle
+        /// and Paste are the paint modes' types. The values are the project's own choice.
+        /// </summary>
+        public enum ViewableCrosspointType
+        {
+            None,
+            Toggle,
+            Paste,
+            FilteredOut,
+            GatedMicCrosspoint,
+            NonGatedMicCrosspoint,
+            PreAecCrosspoint,
+            FixedGainCrosspoint,
+            UnavailableOverrideCrosspoint,
+            GatedMicCrosspointCopied,
+            NonGatedMicCrosspointCopied,
+            PreAecCrosspointCopied,
+            FixedGainCrosspointCopied,
+            UnavailableOverrideCrosspointCopied,
+            NoiseSuppressorForGated,
+            NoiseSuppressorForNonGated,
+            DisabledCrosspoint,
+            ProhibitedCrosspoint,
+            UnavailableCrosspoint,
+            AudioNoSelection,
+            AudioSelected,
+            AudioOutGain,
+            AudioOutGainNone,
+            AudioOutGainEmpty,
+            AudioOutGainEmptySelected,
+            AudioOutGainInactive,
+            AudioOutGainInactiveSelected,
+            AudioOutGainSelected,
+            AudioMix,
+            AudioMixEmpty,
+            AudioMixEmptySelected,
+            AudioMixInactive,
+            AudioMixInactiveSelected,
+            AudioAccess,
+            AudioAccessEmpty,
+            AudioAccessEmptySelected,
+            AudioAccessInactive,
+            AudioAccessInactiveSelected,
+            AudioAccessSelected,
+            Video,
+            VideoNone,
+            VideoNoSelection,
+            VideoSelectedNoSelection,
+            VideoDisabled,
+            VideoEmpty,
+            VideoEmptySelected,
+            VideoInactive,
+            VideoInactiveSelected,
+            VideoSelected,
+            VideoAccess,
+            VideoAccessEmpty,
+            VideoAccessEmptySelected,
+            VideoAccessInactive,
+            VideoAccessInactiveSelected,
+            VideoAccessSelected
         }
 
         /// <summary>

@@ -335,6 +335,23 @@ namespace Model
             return GetObjectHardwareAddressStringByRoom(physRoomID, objectID, EPhysicalComponentType.Invalid, logicalCompType, EModelResourceType.Invalid);
         }
 
+        /// <summary>
+        /// The label of a logical component on its device's connector (and PLink unit), as
+        /// 113_TNMatrix's labels show it.
+        /// </summary>
+        public string GetObjectHardwareAddressString(uint IDofDevice, ELogicalComponentType logicalCompType, int index, uint plinkDeviceID = 0)
+        {
+            return GetObjectHardwareAddressString(IDofDevice, EPhysicalComponentType.Invalid, logicalCompType, EModelResourceType.Invalid, index, plinkDeviceID);
+        }
+
+        /// <summary>
+        /// The label of a device resource (a block or a gating group) at its index on its device.
+        /// </summary>
+        public string GetObjectHardwareAddressString(uint IDofDevice, EModelResourceType modelResourceType, int index)
+        {
+            return GetObjectHardwareAddressString(IDofDevice, EPhysicalComponentType.Invalid, ELogicalComponentType.Invalid, modelResourceType, index);
+        }
+
         public class OutputRefCustomTracker
         {
             public OutputRefCustomTracker(UInt32 id, UInt32 idofDevice, UInt32 pLinkDevID, int customRefIndex, UInt32 physRoomID, UInt32 physicalComponentID)

@@ -33,6 +33,15 @@ namespace RoomRWrappers
         }
 
         /// <summary>
+        /// The channel the microphone takes its signal from (a noise suppressor or a Dante input), which
+        /// 113_TNMatrix's labels show; 0 for none.
+        /// </summary>
+        public uint ChannelSourceID
+        {
+            get { return DsChannel.ChannelSourceID; }
+        }
+
+        /// <summary>
         /// The channel's signal generator, which 085_ModelDialogs' generator list turns off.
         /// </summary>
         public WSignalGenerator WSignalGenerator

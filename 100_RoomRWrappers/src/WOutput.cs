@@ -20,6 +20,15 @@ namespace RoomRWrappers
 
         public override EDataType DataType { get { return EDataType.TOutput; } }
 
+        /// <summary>
+        /// The channel the output delivers to (a Dante output), which 113_TNMatrix's labels show; 0 for
+        /// none.
+        /// </summary>
+        public uint ChannelDeliveryID
+        {
+            get { return DsChannel.ChannelDeliveryID; }
+        }
+
         public COutput Output()
         {
             return DsChannel;

@@ -6,5 +6,7 @@ namespace PropertyChannels.Enumerations {
         None = 0,
         Adorner = 1,
         Dialog = 2,
+        // 113_TNMatrix: the panel the TN matrix shows under its grid (the project's own number)
+        ExtendedWithAnimationButton = 11300,
     }
 }

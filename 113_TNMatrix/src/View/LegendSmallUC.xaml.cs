@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using TNMatrix.ViewModel;
-using C1.WPF.FlexGrid;
 
 namespace TNMatrix.View
 {

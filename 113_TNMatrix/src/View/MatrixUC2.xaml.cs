@@ -6,11 +6,8 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Shapes;
-using Common.Foundation.Controls;
-using Common.DataSource;
 using TNMatrix.ViewModel;
-using Common.Selterel;
-using Common.Views;
+using static Common.Utahsystem;
 
 namespace TNMatrix.View
 {
@@ -804,7 +801,7 @@ namespace TNMatrix.View
                 }
                 else if (Keyboard.IsKeyDown(Key.LeftCtrl) || Keyboard.IsKeyDown(Key.RightCtrl))
                 {
-                    modKeyType = ModifierKeyType.Ctrl;
+                    modKeyType = ModifierKeyType.Control;
                 }
                 else if (Keyboard.IsKeyDown(Key.LeftAlt) || Keyboard.IsKeyDown(Key.RightAlt))
                 {
@@ -900,7 +897,7 @@ namespace TNMatrix.View
             if (this.DataContext != null)
             {
                 ((MatrixUCVM)this.DataContext).CrosspointHeightWidth = this.CurrentCellHeightWidthDouble;
-                ((MatrixUCVM)this.DataContext).RefreshMatrix(ForceUpdateAll: false);
+                ((MatrixUCVM)this.DataContext).RefreshMatrix(reloadVM: false);
             }
         }
 

@@ -1,4 +1,4 @@
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;

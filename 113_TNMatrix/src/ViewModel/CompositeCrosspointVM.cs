@@ -1,6 +1,6 @@
 using System;
 using ViewModelSupport;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using TNMatrix.Properties;
 
 namespace TNMatrix.ViewModel

@@ -1,5 +1,6 @@
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
+using RoutableType = RmrProtocol_V10.ERoutableType;
 using Model;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -6,7 +6,8 @@ using Slf;
 using System.Windows.Media;
 using System.Windows.Input;
 using Common.Enumerations;
-using Common.Utahsystem;
+using static Common.Utahsystem;
+using RoutableType = RmrProtocol_V10.ERoutableType;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Controls;
@@ -15,7 +16,6 @@ using System.Windows.Documents;
 
 using TNCommon = Common;
 using TNRoomModel = Model;
-using TNConfigFilterProj = Model.ConfigFilter;
 using TNPropertyChannelsVM = PropertyChannels.ViewModel;
 using TNPropertyChannelEnumerations = PropertyChannels.Enumerations;
 using ViewModelSupport;
@@ -120,7 +120,7 @@ namespace TNMatrix.ViewModel
         private int _zoomSelectedIndex;
         private int _sortSelectedIndex;
         private List<string> _sortCBItems;
-        private TNCommon.Utahsystem.ConfigGroupingMode _configGroupingMode;
+        private TNCommon.Utahsystem.EConfigGroupingMode _configGroupingMode;
         private TNCommon.RelayCommand _showFiltersCommand;
         private TNCommon.RelayCommand _clearAllFiltersCommand;
         private TNCommon.RelayCommand _showLegendCommand;
@@ -204,7 +204,7 @@ namespace TNMatrix.ViewModel
             {   
                 // With no saved sort order, the console default picks index 0 for source order and
                 // 1 for any other setting.
-                _sortSelectedIndex = ConsolePreferences.Properties.Settings.Default.DefaultChannelSortOrder == EChannelSortBy.SortBySource ? 0 : 1;  
+                _sortSelectedIndex = ConsolePreferences.Properties.Settings.Default.DefaultChannelSortOrder == EChannelSortBy.Alphanumeric ? 0 : 1;  
             } 
             else 
             { 
@@ -222,7 +222,7 @@ namespace TNMatrix.ViewModel
             _configVM = new TNConfigVM(_kernel, _kernelWrapper, _viewFilter, _physRoom, _subroom.ID, _audioConfig, isControlMode,
                 _miniMatrixInputChannelIDs, _miniMatrixOutputChannelIDs, _miniMatrixDeviceResourceIDs, _includeDevResourcesAsOutputs)
             {
-                MatrixSortOrder = _sortSelectedIndex == 0 ? EChannelSortBy.SortBySource : EChannelSortBy.SortByDestination
+                MatrixSortOrder = _sortSelectedIndex == 0 ? EChannelSortBy.Alphanumeric : EChannelSortBy.Device_ConnectorIndex
             };
 
             // Init must run before the group checks below, which ask the config view model whether
@@ -275,7 +275,7 @@ namespace TNMatrix.ViewModel
 
             _selectedInputIndex = -1;
             _selectedOutputIndex = -1;
-            _configGroupingMode = TNCommon.Utahsystem.ConfigGroupingMode.Audio;
+            _configGroupingMode = TNCommon.Utahsystem.EConfigGroupingMode.Audio;
 
             // Plan kernel wrappers signal sync completion, which reloads the matrix; Dispose
             // detaches this handler.
@@ -303,11 +303,11 @@ namespace TNMatrix.ViewModel
 
             if (activeKernelEditMode == EEditMode.Normal)
             {
-                _kernelWrapper = kernelMgr.ActiveKernelWrapper;
+                _kernelWrapper = (ITNKernelWrapper)kernelMgr.ActiveKernelWrapper;
             }
             else
             {
-                _kernelWrapper = kernelMgr.RunningValuesWrapper;
+                _kernelWrapper = (ITNKernelWrapper)kernelMgr.RunningValuesWrapper;
             }
 
             _kernel = _kernelWrapper.TheKernel;
@@ -333,7 +333,7 @@ namespace TNMatrix.ViewModel
 
             // Control mode applies only to the SystemControls edit mode; MacroRecord sets macro
             // record mode above instead.
-            _isControlMode = (EEditMode)activeKernelEditMode == EEditMode.SystemControls;
+            _isControlMode = (EEditMode)activeKernelEditMode == EEditMode.Runtime;
             _configVM = new TNConfigVM(_kernel, _kernelWrapper, _viewFilter, _physRoom, _subroom.ID, _audioConfig, _isControlMode, null, null, null);
 
             Init();
@@ -381,12 +381,12 @@ namespace TNMatrix.ViewModel
 
             _selectedInputIndex = -1;
             _selectedOutputIndex = -1;
-            _configGroupingMode = TNCommon.Utahsystem.ConfigGroupingMode.Audio;
+            _configGroupingMode = TNCommon.Utahsystem.EConfigGroupingMode.Audio;
 
             if (_kernelWrapper is TNModelWrappers.TNPlanKernelWrapper)
             {
                 TNModelWrappers.TNPlanKernelWrapper pkw = _kernelWrapper as TNModelWrappers.TNPlanKernelWrapper;
-                pkw.SyncCompletedEvt += new TNModelWrappers.TNPlanKernelWrapper.SyncCompleted(PlanKernelWrapper_SyncCompletedEvt);
+                pkw.SyncCompletedEvt += new Model.Interfaces.SyncCompleted(PlanKernelWrapper_SyncCompletedEvt);
             }
         }
 
@@ -483,12 +483,12 @@ namespace TNMatrix.ViewModel
 
             _selectedInputIndex = -1;
             _selectedOutputIndex = -1;
-            _configGroupingMode = TNCommon.Utahsystem.ConfigGroupingMode.Audio;
+            _configGroupingMode = TNCommon.Utahsystem.EConfigGroupingMode.Audio;
 
             if (_kernelWrapper is TNModelWrappers.TNPlanKernelWrapper)
             {
                 TNModelWrappers.TNPlanKernelWrapper pkw = _kernelWrapper as TNModelWrappers.TNPlanKernelWrapper;
-                pkw.SyncCompletedEvt += new TNModelWrappers.TNPlanKernelWrapper.SyncCompleted(PlanKernelWrapper_SyncCompletedEvt);
+                pkw.SyncCompletedEvt += new Model.Interfaces.SyncCompleted(PlanKernelWrapper_SyncCompletedEvt);
             }
         }
 
@@ -535,7 +535,7 @@ namespace TNMatrix.ViewModel
                     TNModelWrappers.TNPlanKernelWrapper pkw = _kernelWrapper as TNModelWrappers.TNPlanKernelWrapper;
                     // Removing a new delegate instance still works, because delegate removal
                     // matches on target and method.
-                    pkw.SyncCompletedEvt -= new TNModelWrappers.TNPlanKernelWrapper.SyncCompleted(PlanKernelWrapper_SyncCompletedEvt);                    
+                    pkw.SyncCompletedEvt -= new Model.Interfaces.SyncCompleted(PlanKernelWrapper_SyncCompletedEvt);                    
                 }
 
                 _kernelWrapper.DanteChannelNamesConsumedEvt -= DanteChannelNamesConsumedEvtHandler;
@@ -604,7 +604,7 @@ namespace TNMatrix.ViewModel
                     // Saved as index + 1 so that 0 keeps meaning "no saved state"; the constructor
                     // subtracts 1 again on load.
                     _kernelWrapper.ViewStateMgr.SetStateInt(MATRIX_CHANNEL_SORT_ORDER, value + 1);
-                    _configVM.MatrixSortOrder = _sortSelectedIndex == 0 ? EChannelSortBy.SortBySource : EChannelSortBy.SortByDestination;
+                    _configVM.MatrixSortOrder = _sortSelectedIndex == 0 ? EChannelSortBy.Alphanumeric : EChannelSortBy.Device_ConnectorIndex;
                     this.RefreshMatrix(reloadVM: true);
                 }
             }
@@ -793,7 +793,7 @@ namespace TNMatrix.ViewModel
             }
         }
 
-        public TNCommon.Utahsystem.ConfigGroupingMode ConfigGroupingMode
+        public TNCommon.Utahsystem.EConfigGroupingMode ConfigGroupingMode
         {
             set 
             {
@@ -1244,7 +1244,7 @@ namespace TNMatrix.ViewModel
             EEditMode editMode = EEditMode.Normal;
             if (_isControlMode)
             {
-                editMode = EEditMode.SystemControls;
+                editMode = EEditMode.Runtime;
             }
             else if (_isMacroRecordMode)
             {
@@ -1257,7 +1257,7 @@ namespace TNMatrix.ViewModel
                 // The property view model is created by reflection; flowChannelVMType must have a
                 // constructor taking exactly these ten arguments, and the result must derive from
                 // PropertyBaseVM.
-                var propertyBaseVM = Activator.CreateInstance(flowChannelVMType, new object[] { _kernel, _physRoom, _subroom, _audioConfig, propertyListChannelVM, propertyListChannelVM.Channel, TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode, true, false }) as PropertyChannels.ViewModel.PropertyBaseVM;
+                var propertyBaseVM = Activator.CreateInstance(flowChannelVMType, new object[] { null, null, _kernel, _physRoom, _subroom, _audioConfig, propertyListChannelVM, propertyListChannelVM.Channel, TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode, true, false }) as PropertyChannels.ViewModel.PropertyBaseVM;
                 propertyListChannelVM.Channel.PropertyChanged += PropertyChannelVM_PropertyChanged;
                 _currentPropChannel = propertyListChannelVM.Channel;
                 return propertyBaseVM.ViewChannel;
@@ -1267,99 +1267,99 @@ namespace TNMatrix.ViewModel
                 TNPropertyChannelsVM.PropertyListGroupVM propertyListGroupVM;
                 TNPropertyChannelsVM.PropertyBaseVM propertyBaseVM;
 
-                TNCommon.Utahsystem.RoutableType type = _physRoom.GetComponentGroupByID(selectedItemID).RoutableType;
+                RoutableType type = _physRoom.GetComponentGroupByID(selectedItemID).RoutableType;
 
                 // Group panels are built from the first channel of the group; group types not
                 // listed here give a null control.
                 switch (type)
                 {
-                    case TNCommon.Utahsystem.RoutableType.MicLineInput:
+                    case RoutableType.Microphone:
                         propertyListGroupVM = new TNPropertyChannelsVM.PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
-                        propertyBaseVM = new TNPropertyChannelsVM.MicLineInputVM(_kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
+                        propertyBaseVM = new TNPropertyChannelsVM.MicLineInputVM(null, null, _kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
                         break;
-                    case TNCommon.Utahsystem.RoutableType.StandardMicrophone:
+                    case RoutableType.StandardMicrophone:
                         propertyListGroupVM = new TNPropertyChannelsVM.PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
-                        propertyBaseVM = new TNPropertyChannelsVM.StandardMicrophoneVM(_kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
+                        propertyBaseVM = new TNPropertyChannelsVM.StandardMicrophoneVM(null, null, _kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
                         break;
-                    case TNCommon.Utahsystem.RoutableType.DialogMicrophone:
+                    case RoutableType.DialogMicrophone:
                         propertyListGroupVM = new TNPropertyChannelsVM.PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
-                        propertyBaseVM = new TNPropertyChannelsVM.DialogMicrophoneVM(_kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
+                        propertyBaseVM = new TNPropertyChannelsVM.DialogMicrophoneVM(null, null, _kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
                         break;
-                    case TNCommon.Utahsystem.RoutableType.FormingHardwareMicrophone:
+                    case RoutableType.Beamforming2Mic:
                         propertyListGroupVM = new TNPropertyChannelsVM.PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
-                        propertyBaseVM = new TNPropertyChannelsVM.BeamFormingMicrophoneVM(_kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
+                        propertyBaseVM = new TNPropertyChannelsVM.BeamFormingMicrophoneVM(null, null, _kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
                         break;
-                    case TNCommon.Utahsystem.RoutableType.CollaborativeTableBeamFormingMic:
+                    case RoutableType.CTBeamFormingMicrophone:
                         propertyListGroupVM = new TNPropertyChannelsVM.PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
-                        propertyBaseVM = new TNPropertyChannelsVM.CTBeamFormingMicrophoneVM(_kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
+                        propertyBaseVM = new TNPropertyChannelsVM.CTBeamFormingMicrophoneVM(null, null, _kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
                         break;
-                    case TNCommon.Utahsystem.RoutableType.CollaborativeTableDualBeamFormingMic:
+                    case RoutableType.CollaborativeTableDualBeamFormingMic:
                         propertyListGroupVM = new TNPropertyChannelsVM.PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
-                        propertyBaseVM = new TNPropertyChannelsVM.CTDBeamFormingMicrophoneVM(_kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
+                        propertyBaseVM = new TNPropertyChannelsVM.CTDBeamFormingMicrophoneVM(null, _kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
                         break;
-                    case TNCommon.Utahsystem.RoutableType.Output:
+                    case RoutableType.Output:
                         propertyListGroupVM = new TNPropertyChannelsVM.PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
-                        propertyBaseVM = new TNPropertyChannelsVM.OutputVM(_kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
+                        propertyBaseVM = new TNPropertyChannelsVM.OutputVM(null, null, _kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
                         break;
-                    case TNCommon.Utahsystem.RoutableType.SpeakerSystem:
+                    case RoutableType.SpeakerOutput:
                         propertyListGroupVM = new TNPropertyChannelsVM.PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
-                        propertyBaseVM = new TNPropertyChannelsVM.SpeakerOutputVM(_kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
+                        propertyBaseVM = new TNPropertyChannelsVM.SpeakerOutputVM(null, null, _kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
                         break;
-                    case TNCommon.Utahsystem.RoutableType.CollaborativeTableSpeaker:
+                    case RoutableType.CTSpeaker:
                         propertyListGroupVM = new TNPropertyChannelsVM.PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
-                        propertyBaseVM = new TNPropertyChannelsVM.CTSpeakerOutputVM(_kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
+                        propertyBaseVM = new TNPropertyChannelsVM.CTSpeakerOutputVM(null, null, _kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
                         break;
-                    case TNCommon.Utahsystem.RoutableType.GainReductionOutput:
+                    case RoutableType.OutputGR:
                         propertyListGroupVM = new TNPropertyChannelsVM.PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
-                        propertyBaseVM = new TNPropertyChannelsVM.OutputGRVM(_kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
+                        propertyBaseVM = new TNPropertyChannelsVM.OutputGRVM(null, null, _kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
                         break;
-                    case TNCommon.Utahsystem.RoutableType.TelcoReceive:
+                    case RoutableType.TelcoReceive:
                         propertyListGroupVM = new TNPropertyChannelsVM.PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
-                        propertyBaseVM = new TNPropertyChannelsVM.TelcoRxVM(_kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
+                        propertyBaseVM = new TNPropertyChannelsVM.TelcoRxVM(null, null, _kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
                         break;
-                    case TNCommon.Utahsystem.RoutableType.TelcoTransmit:
+                    case RoutableType.TelcoTransmit:
                         propertyListGroupVM = new TNPropertyChannelsVM.PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
-                        propertyBaseVM = new TNPropertyChannelsVM.TelcoTxVM(_kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
+                        propertyBaseVM = new TNPropertyChannelsVM.TelcoTxVM(null, null, _kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
                         break;
-                    case TNCommon.Utahsystem.RoutableType.UsbReceive:
+                    case RoutableType.UsbReceive:
                         propertyListGroupVM = new TNPropertyChannelsVM.PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
-                        propertyBaseVM = new TNPropertyChannelsVM.UsbReceiveVM(_kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
+                        propertyBaseVM = new TNPropertyChannelsVM.UsbReceiveVM(null, null, _kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
                         break;
-                    case TNCommon.Utahsystem.RoutableType.UsbTransmit:
+                    case RoutableType.UsbTransmit:
                         propertyListGroupVM = new TNPropertyChannelsVM.PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
-                        propertyBaseVM = new TNPropertyChannelsVM.UsbTransmitVM(_kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
+                        propertyBaseVM = new TNPropertyChannelsVM.UsbTransmitVM(null, null, _kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
                         break;
-                    case TNCommon.Utahsystem.RoutableType.UsbReceiveExp:
+                    case RoutableType.eUsbReceiveExp:
                         propertyListGroupVM = new TNPropertyChannelsVM.PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
-                        propertyBaseVM = new TNPropertyChannelsVM.UsbReceiveExpVM(_kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
+                        propertyBaseVM = new TNPropertyChannelsVM.UsbReceiveExpVM(null, null, _kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
                         break;
-                    case TNCommon.Utahsystem.RoutableType.UsbTransmitExp:
+                    case RoutableType.eUsbTransmitExp:
                         propertyListGroupVM = new TNPropertyChannelsVM.PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
-                        propertyBaseVM = new TNPropertyChannelsVM.UsbTransmitExpVM(_kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
+                        propertyBaseVM = new TNPropertyChannelsVM.UsbTransmitExpVM(null, null, _kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
                         break;
-                    case TNCommon.Utahsystem.RoutableType.VoipReceive:
+                    case RoutableType.VoipReceive:
                         propertyListGroupVM = new TNPropertyChannelsVM.PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
-                        propertyBaseVM = new TNPropertyChannelsVM.VoipReceiveVM(_kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
+                        propertyBaseVM = new TNPropertyChannelsVM.VoipReceiveVM(null, null, _kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
                         break;
-                    case TNCommon.Utahsystem.RoutableType.VoipTransmit:
+                    case RoutableType.VoipTransmit:
                         propertyListGroupVM = new TNPropertyChannelsVM.PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
-                        propertyBaseVM = new TNPropertyChannelsVM.VoipTransmitVM(_kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
+                        propertyBaseVM = new TNPropertyChannelsVM.VoipTransmitVM(null, null, _kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
                         break;
-                    case TNCommon.Utahsystem.RoutableType.SkypeReceive:
+                    case RoutableType.SkypeReceive:
                         propertyListGroupVM = new TNPropertyChannelsVM.PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
-                        propertyBaseVM = new TNPropertyChannelsVM.SkypeReceiveVM(_kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
+                        propertyBaseVM = new TNPropertyChannelsVM.SkypeReceiveVM(null, null, _kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
                         break;
-                    case TNCommon.Utahsystem.RoutableType.SkypeTransmit:
+                    case RoutableType.SkypeTransmit:
                         propertyListGroupVM = new TNPropertyChannelsVM.PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
-                        propertyBaseVM = new TNPropertyChannelsVM.SkypeTransmitVM(_kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
+                        propertyBaseVM = new TNPropertyChannelsVM.SkypeTransmitVM(null, null, _kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
                         break;
-                    case TNCommon.Utahsystem.RoutableType.ProcessingBlock:
+                    case RoutableType.ProcBlock:
                         propertyListGroupVM = new TNPropertyChannelsVM.PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
-                        propertyBaseVM = new TNPropertyChannelsVM.ProcBlockVM(_kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
+                        propertyBaseVM = new TNPropertyChannelsVM.ProcBlockVM(null, null, _kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
                         break;
-                    case TNCommon.Utahsystem.RoutableType.OutputFader:
+                    case RoutableType.Fader:
                         propertyListGroupVM = new TNPropertyChannelsVM.PropertyListGroupVM(_physRoom, _subroom, _audioConfig, _physRoom.GetComponentGroupByID(selectedItemID), type);
-                        propertyBaseVM = new TNPropertyChannelsVM.FaderVM(_kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
+                        propertyBaseVM = new TNPropertyChannelsVM.FaderVM(null, null, _kernel, _physRoom, _subroom, _audioConfig, propertyListGroupVM, propertyListGroupVM.Channels[0], TNPropertyChannelEnumerations.EExtendedPropertiesLayoutType.ExtendedWithAnimationButton, editMode);
                         break;
                     default:
                         return null;
@@ -1410,7 +1410,7 @@ namespace TNMatrix.ViewModel
 
 
             // check the microphone configuration status for NCC options
-            if (inputRoutableType == RoutableType.MicLineInput)
+            if (inputRoutableType == RoutableType.Microphone)
             {
                 routeProperties.EnableGated = true;
                 routeProperties.EnableNonGated = true;
@@ -1468,51 +1468,51 @@ namespace TNMatrix.ViewModel
             switch (routableObject.RoutableType)
             {
                 // Graph controls use the basic mic line input view model.
-                case TNCommon.Utahsystem.RoutableType.ConfigurationGraph:                           // For Graph Control
+                case RoutableType.ConfigurationGraph:                           // For Graph Control
                     return typeof(TNPropertyChannelsVM.BasicMicLineInputVM);
-                case TNCommon.Utahsystem.RoutableType.MicLineInput:
+                case RoutableType.Microphone:
                     return typeof(TNPropertyChannelsVM.MicLineInputVM);
-                case TNCommon.Utahsystem.RoutableType.FormingHardwareMicrophone:
+                case RoutableType.Beamforming2Mic:
                     return typeof(TNPropertyChannelsVM.BeamFormingMicrophoneVM);
-                case TNCommon.Utahsystem.RoutableType.CollaborativeTableBeamFormingMic:
+                case RoutableType.CTBeamFormingMicrophone:
                     return typeof(TNPropertyChannelsVM.CTBeamFormingMicrophoneVM);
-                case TNCommon.Utahsystem.RoutableType.CollaborativeTableDualBeamFormingMic:
+                case RoutableType.CollaborativeTableDualBeamFormingMic:
                     return typeof(TNPropertyChannelsVM.CTDBeamFormingMicrophoneVM);
-                case TNCommon.Utahsystem.RoutableType.StandardMicrophone:
+                case RoutableType.StandardMicrophone:
                     return typeof(TNPropertyChannelsVM.StandardMicrophoneVM);                
-                case TNCommon.Utahsystem.RoutableType.OutputFader:
+                case RoutableType.Fader:
                     return typeof(TNPropertyChannelsVM.FaderVM);
-                case TNCommon.Utahsystem.RoutableType.ProcessingBlock:
+                case RoutableType.ProcBlock:
                     return typeof(TNPropertyChannelsVM.ProcBlockVM);
-                case TNCommon.Utahsystem.RoutableType.SpeakerSystem:
+                case RoutableType.SpeakerOutput:
                     return typeof(TNPropertyChannelsVM.SpeakerOutputVM);
-                case TNCommon.Utahsystem.RoutableType.CollaborativeTableSpeaker:
+                case RoutableType.CTSpeaker:
                     return typeof(TNPropertyChannelsVM.CTSpeakerOutputVM);
-                case TNCommon.Utahsystem.RoutableType.Output:
+                case RoutableType.Output:
                     return typeof(TNPropertyChannelsVM.OutputVM);
-                case TNCommon.Utahsystem.RoutableType.GainReductionOutput:
+                case RoutableType.OutputGR:
                     return typeof(TNPropertyChannelsVM.OutputGRVM);
-                case TNCommon.Utahsystem.RoutableType.TelcoReceive:
+                case RoutableType.TelcoReceive:
                     return typeof(TNPropertyChannelsVM.TelcoRxVM);
-                case TNCommon.Utahsystem.RoutableType.TelcoTransmit:
+                case RoutableType.TelcoTransmit:
                     return typeof(TNPropertyChannelsVM.TelcoTxVM);
-                case TNCommon.Utahsystem.RoutableType.VoipReceive:
+                case RoutableType.VoipReceive:
                     return typeof(TNPropertyChannelsVM.VoipReceiveVM);
-                case TNCommon.Utahsystem.RoutableType.VoipTransmit:
+                case RoutableType.VoipTransmit:
                     return typeof(TNPropertyChannelsVM.VoipTransmitVM);
-                case TNCommon.Utahsystem.RoutableType.SkypeReceive:
+                case RoutableType.SkypeReceive:
                     return typeof(TNPropertyChannelsVM.SkypeReceiveVM);
-                case TNCommon.Utahsystem.RoutableType.SkypeTransmit:
+                case RoutableType.SkypeTransmit:
                     return typeof(TNPropertyChannelsVM.SkypeTransmitVM);
-                case TNCommon.Utahsystem.RoutableType.UsbReceive:
+                case RoutableType.UsbReceive:
                     return typeof(TNPropertyChannelsVM.UsbReceiveVM);
-                case TNCommon.Utahsystem.RoutableType.UsbTransmit:
+                case RoutableType.UsbTransmit:
                     return typeof(TNPropertyChannelsVM.UsbTransmitVM);
-                case TNCommon.Utahsystem.RoutableType.UsbReceiveExp:
+                case RoutableType.eUsbReceiveExp:
                     return typeof(TNPropertyChannelsVM.UsbReceiveExpVM);
-                case TNCommon.Utahsystem.RoutableType.UsbTransmitExp:
+                case RoutableType.eUsbTransmitExp:
                     return typeof(TNPropertyChannelsVM.UsbTransmitExpVM);
-                case TNCommon.Utahsystem.RoutableType.DialogMicrophone:
+                case RoutableType.DialogMicrophone:
                     return typeof(TNPropertyChannelsVM.DialogMicrophoneVM);
                 default:
                     return null;
@@ -1578,14 +1578,14 @@ namespace TNMatrix.ViewModel
                     attenuationVal = 0;
                 }
 
-                PropertyChannels.ViewModel.CrosspointType ctpTypeMix = PropertyChannels.ViewModel.CrosspointType.NoRoute;
+                PropertyChannels.ViewModel.CrosspointType ctpTypeMix = PropertyChannels.ViewModel.CrosspointType.None;
                 switch (selectedComboCrosspoint.UnselVCType)
                 {
                     case ViewableCrosspointType.FilteredOut:
                         ctpTypeMix = PropertyChannels.ViewModel.CrosspointType.FilteredCrosspoint;
                         break;
                     case ViewableCrosspointType.None:
-                        ctpTypeMix = PropertyChannels.ViewModel.CrosspointType.NoRoute;
+                        ctpTypeMix = PropertyChannels.ViewModel.CrosspointType.None;
                         break;
                     case ViewableCrosspointType.Toggle:
                         ctpTypeMix = PropertyChannels.ViewModel.CrosspointType.ToggleCrosspoint;

@@ -4,7 +4,7 @@ using TNMatrix.Interfaces;
 
 namespace TNMatrix.ViewModel
 {
-    public class SetAttenuation2DlgVM : ViewModelBase
+    public class SetAttenuation2DlgVM : ViewModelBase, ISetAttenuation
     {
         readonly int _inputIndex;
         readonly int _outputIndex;

@@ -7,10 +7,11 @@ using System.Windows.Input;
 
 using ViewModelSupport;
 using Common.Properties;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Common.Dialogs;
 using Common.Enumerations;
 using ConsolePreferences.Properties;
+using Resources = Common.Properties.Resources;
 using Common.Helpers;
 
 using TNMatrix.Interfaces;
@@ -20,8 +21,8 @@ using Model;
 
 using RoomRWrappers;
 
-using RoutableType = Common.Utahsystem.RoutableType;
-using LogicalComponentType = Common.Utahsystem.LogicalComponentType;
+using RoutableType = RmrProtocol_V10.ERoutableType;
+using LogicalComponentType = Common.Utahsystem.ELogicalComponentType;
 using CrosspointType = Common.Utahsystem.CrosspointType;
 using ViewableCrosspointType = Common.Utahsystem.ViewableCrosspointType;
 
@@ -334,13 +335,13 @@ namespace TNMatrix.ViewModel
                 ViewableCrosspointType vcpType = ViewableCrosspointType.UnavailableCrosspoint;
                 switch (crosspointType)
                 {
-                    case Common.Utahsystem.CrosspointType.FixedGain:
+                    case Common.Utahsystem.CrosspointType.Crosspoint:
                         vcpType = ViewableCrosspointType.FixedGainCrosspoint;
                         break;
-                    case Common.Utahsystem.CrosspointType.GatedMic:
+                    case Common.Utahsystem.CrosspointType.Gated:
                         vcpType = ViewableCrosspointType.GatedMicCrosspoint;
                         break;
-                    case Common.Utahsystem.CrosspointType.NonGatedMic:
+                    case Common.Utahsystem.CrosspointType.NonGated:
                         vcpType = ViewableCrosspointType.NonGatedMicCrosspoint;
                         break;
                     case Common.Utahsystem.CrosspointType.PreAEC:
@@ -576,13 +577,13 @@ namespace TNMatrix.ViewModel
                 switch (dlg.SelectedCrosspointType)
                 {
                     case "Crosspoint":
-                        newVCType = CrosspointType.FixedGain;
+                        newVCType = CrosspointType.Crosspoint;
                         break;
                     case "Gated":
-                        newVCType = CrosspointType.GatedMic;
+                        newVCType = CrosspointType.Gated;
                         break;
                     case "Non-Gated":
-                        newVCType = CrosspointType.NonGatedMic;
+                        newVCType = CrosspointType.NonGated;
                         break;
                     case "Pre-AEC":
                         newVCType = CrosspointType.PreAEC;
@@ -1056,7 +1057,7 @@ namespace TNMatrix.ViewModel
                 // enabled.
                 List<uint> boundDanteChannelIDs = new List<uint>();
 
-                foreach (var danteChan in _physicalRoom.GetLogicalComponents(LogicalComponentType.DanteOutputChannel))
+                foreach (var danteChan in _physicalRoom.GetLogicalComponents(LogicalComponentType.DanteOutput))
                 {
                     var wOut = _activeConfig.GetPropertyObject(danteChan.ID) as WOutput;
 
@@ -1079,10 +1080,10 @@ namespace TNMatrix.ViewModel
                 }
             }
 
-            List<DeviceResource> devRes = _physicalRoom.GetDeviceResources(ModelResourceType.ProcessingBlockResource, _subroomID);
+            List<DeviceResource> devRes = _physicalRoom.GetDeviceResources(ModelResourceType.ProcBlock, _subroomID);
             // devRes is used before its null check. If GetDeviceResources returns null, the
             // AddRange call throws first.
-            devRes.AddRange(_physicalRoom.GetDeviceResources(ModelResourceType.FaderResource, _subroomID));
+            devRes.AddRange(_physicalRoom.GetDeviceResources(ModelResourceType.Fader, _subroomID));
             // create device resource labels
             if (devRes != null && devRes.Count > 0)
             {
@@ -1101,7 +1102,7 @@ namespace TNMatrix.ViewModel
                                 if ((_activeViewFilter.ShowGroupMembers || !IsPartOfAGroup(devResource.ID, devResource.RoutableType)))
                                 {
                                     //lots of param values here intentionally left false or empty string.
-                                    if (ModelResourceType.FaderResource == devResource.DevResType && _activeViewFilter.Fader)
+                                    if (ModelResourceType.Fader == devResource.DevResType && _activeViewFilter.Fader)
                                     {
                                         _inputLabels.Add(new MatrixLabelVM(devResource, hwAddress, _kernel.GetDevice(devResource.IDofDevice).OrderIndex, devResource.Index));
                                         // Resources appear as outputs only when
@@ -1112,7 +1113,7 @@ namespace TNMatrix.ViewModel
                                             _outputLabels.Add(new MatrixLabelVM(devResource, hwAddress, _kernel.GetDevice(devResource.IDofDevice).OrderIndex, devResource.Index));
                                         }
                                     }
-                                    else if (ModelResourceType.ProcessingBlockResource == devResource.DevResType && _activeViewFilter.ProcBlk)
+                                    else if (ModelResourceType.ProcBlock == devResource.DevResType && _activeViewFilter.ProcBlk)
                                     {
                                         _inputLabels.Add(new MatrixLabelVM(devResource, hwAddress, _kernel.GetDevice(devResource.IDofDevice).OrderIndex, devResource.Index));
                                         if (_includeDevResourcesAsOutputs == true)
@@ -1208,17 +1209,17 @@ namespace TNMatrix.ViewModel
 
             sortedGroups = groupDictionary.Where((pair => pair.Value.RoutableGroupType == RoutableType.Microphone)).OrderBy(pair => pair.Value.Name).Select(pair => { return pair.Value; }).ToList();
             List<ComponentGroup> customMicrophoneGroups = groupDictionary.Where((pair => pair.Value.RoutableGroupType == RoutableType.CustomDeviceMicrophone)).OrderBy(pair => pair.Value.Name).Select(pair => { return pair.Value; }).ToList();
-            List<ComponentGroup> bfctMicrophoneGroups = groupDictionary.Where((pair => pair.Value.RoutableGroupType == RoutableType.BFCTMicrophone)).OrderBy(pair => pair.Value.Name).Select(pair => { return pair.Value; }).ToList();
+            List<ComponentGroup> bfctMicrophoneGroups = groupDictionary.Where((pair => pair.Value.RoutableGroupType == RoutableType.CTBeamFormingMicrophone)).OrderBy(pair => pair.Value.Name).Select(pair => { return pair.Value; }).ToList();
             List<ComponentGroup> cameraTrackingMicrophoneGroups = groupDictionary.Where((pair => pair.Value.RoutableGroupType == RoutableType.CameraTrackingDeviceMicrophone)).OrderBy(pair => pair.Value.Name).Select(pair => { return pair.Value; }).ToList();
             List<ComponentGroup> standardMicrophoneGroups = groupDictionary.Where((pair => pair.Value.RoutableGroupType == RoutableType.StandardMicrophone)).OrderBy(pair => pair.Value.Name).Select(pair => { return pair.Value; }).ToList();
             List<ComponentGroup> skypeMicrophoneGroups = groupDictionary.Where((pair => pair.Value.RoutableGroupType == RoutableType.SkypeMicrophone)).OrderBy(pair => pair.Value.Name).Select(pair => { return pair.Value; }).ToList();
             List<ComponentGroup> danteInputGroups = groupDictionary.Where((pair => pair.Value.RoutableGroupType == RoutableType.DanteInput)).OrderBy(pair => pair.Value.Name).Select(pair => { return pair.Value; }).ToList();
-            List<ComponentGroup> processingBlockGroups = groupDictionary.Where((pair => pair.Value.RoutableGroupType == RoutableType.ProcessingBlockResource)).OrderBy(pair => pair.Value.Name).Select(pair => { return pair.Value; }).ToList();
-            List<ComponentGroup> faderGroups = groupDictionary.Where((pair => pair.Value.RoutableGroupType == RoutableType.FaderResource)).OrderBy(pair => pair.Value.Name).Select(pair => { return pair.Value; }).ToList();
-            List<ComponentGroup> speakerGroups = groupDictionary.Where((pair => pair.Value.RoutableGroupType == RoutableType.Speaker)).OrderBy(pair => pair.Value.Name).Select(pair => { return pair.Value; }).ToList();
+            List<ComponentGroup> processingBlockGroups = groupDictionary.Where((pair => pair.Value.RoutableGroupType == RoutableType.ProcBlock)).OrderBy(pair => pair.Value.Name).Select(pair => { return pair.Value; }).ToList();
+            List<ComponentGroup> faderGroups = groupDictionary.Where((pair => pair.Value.RoutableGroupType == RoutableType.Fader)).OrderBy(pair => pair.Value.Name).Select(pair => { return pair.Value; }).ToList();
+            List<ComponentGroup> speakerGroups = groupDictionary.Where((pair => pair.Value.RoutableGroupType == RoutableType.Output)).OrderBy(pair => pair.Value.Name).Select(pair => { return pair.Value; }).ToList();
             List<ComponentGroup> danteOutputGroups = groupDictionary.Where((pair => pair.Value.RoutableGroupType == RoutableType.DanteOutput)).OrderBy(pair => pair.Value.Name).Select(pair => { return pair.Value; }).ToList();
-            List<ComponentGroup> standardSpeakerGroups = groupDictionary.Where((pair => pair.Value.RoutableGroupType == RoutableType.StandardSpeaker)).OrderBy(pair => pair.Value.Name).Select(pair => { return pair.Value; }).ToList();
-            List<ComponentGroup> bfctSpeakerGroups = groupDictionary.Where((pair => pair.Value.RoutableGroupType == RoutableType.BFCTSpeaker)).OrderBy(pair => pair.Value.Name).Select(pair => { return pair.Value; }).ToList();
+            List<ComponentGroup> standardSpeakerGroups = groupDictionary.Where((pair => pair.Value.RoutableGroupType == RoutableType.SpeakerOutput)).OrderBy(pair => pair.Value.Name).Select(pair => { return pair.Value; }).ToList();
+            List<ComponentGroup> bfctSpeakerGroups = groupDictionary.Where((pair => pair.Value.RoutableGroupType == RoutableType.CTSpeaker)).OrderBy(pair => pair.Value.Name).Select(pair => { return pair.Value; }).ToList();
 
             sortedGroups.AddRange(customMicrophoneGroups);
             sortedGroups.AddRange(bfctMicrophoneGroups);
@@ -1259,9 +1260,9 @@ namespace TNMatrix.ViewModel
             {
                 if (x.RoutableType != y.RoutableType)
                 {
-                    if (x.RoutableType == RoutableType.Microphone || x.RoutableType == RoutableType.Speaker)
+                    if (x.RoutableType == RoutableType.Microphone || x.RoutableType == RoutableType.Output)
                         return -1;
-                    if (y.RoutableType == RoutableType.Microphone || y.RoutableType == RoutableType.Speaker)
+                    if (y.RoutableType == RoutableType.Microphone || y.RoutableType == RoutableType.Output)
                         return 1;
 
                     if (x.RoutableType == RoutableType.StandardMicrophone)
@@ -1269,14 +1270,14 @@ namespace TNMatrix.ViewModel
                     if (y.RoutableType == RoutableType.StandardMicrophone)
                         return 1;
 
-                    if (x.RoutableType == RoutableType.StandardSpeaker)
+                    if (x.RoutableType == RoutableType.SpeakerOutput)
                         return -1;
-                    if (y.RoutableType == RoutableType.StandardSpeaker)
+                    if (y.RoutableType == RoutableType.SpeakerOutput)
                         return 1;
 
-                    if (x.RoutableType == RoutableType.BFCTSpeaker)
+                    if (x.RoutableType == RoutableType.CTSpeaker)
                         return -1;
-                    if (y.RoutableType == RoutableType.BFCTSpeaker)
+                    if (y.RoutableType == RoutableType.CTSpeaker)
                         return 1;
 
                     if (x.RoutableType == RoutableType.CustomDeviceMicrophone)
@@ -1284,9 +1285,9 @@ namespace TNMatrix.ViewModel
                     if (y.RoutableType == RoutableType.CustomDeviceMicrophone)
                         return 1;
 
-                    if (x.RoutableType == RoutableType.BFCTMicrophone)
+                    if (x.RoutableType == RoutableType.CTBeamFormingMicrophone)
                         return -1;
-                    if (y.RoutableType == RoutableType.BFCTMicrophone)
+                    if (y.RoutableType == RoutableType.CTBeamFormingMicrophone)
                         return 1;
 
                     if (x.RoutableType == RoutableType.CameraTrackingDeviceMicrophone)
@@ -1323,9 +1324,9 @@ namespace TNMatrix.ViewModel
 
             if (x.RoutableType != y.RoutableType)
             {
-                if (x.RoutableType == RoutableType.Microphone || x.RoutableType == RoutableType.Speaker)
+                if (x.RoutableType == RoutableType.Microphone || x.RoutableType == RoutableType.Output)
                     return -1;
-                if (y.RoutableType == RoutableType.Microphone || y.RoutableType == RoutableType.Speaker)
+                if (y.RoutableType == RoutableType.Microphone || y.RoutableType == RoutableType.Output)
                     return 1;
 
                 if (x.RoutableType == RoutableType.StandardMicrophone)
@@ -1333,14 +1334,14 @@ namespace TNMatrix.ViewModel
                 if (y.RoutableType == RoutableType.StandardMicrophone)
                     return 1;
 
-                if (x.RoutableType == RoutableType.StandardSpeaker)
+                if (x.RoutableType == RoutableType.SpeakerOutput)
                     return -1;
-                if (y.RoutableType == RoutableType.StandardSpeaker)
+                if (y.RoutableType == RoutableType.SpeakerOutput)
                     return 1;
 
-                if (x.RoutableType == RoutableType.BFCTSpeaker)
+                if (x.RoutableType == RoutableType.CTSpeaker)
                     return -1;
-                if (y.RoutableType == RoutableType.BFCTSpeaker)
+                if (y.RoutableType == RoutableType.CTSpeaker)
                     return 1;
 
                 if (x.RoutableType == RoutableType.CustomDeviceMicrophone)
@@ -1348,9 +1349,9 @@ namespace TNMatrix.ViewModel
                 if (y.RoutableType == RoutableType.CustomDeviceMicrophone)
                     return 1;
 
-                if (x.RoutableType == RoutableType.BFCTMicrophone)
+                if (x.RoutableType == RoutableType.CTBeamFormingMicrophone)
                     return -1;
-                if (y.RoutableType == RoutableType.BFCTMicrophone)
+                if (y.RoutableType == RoutableType.CTBeamFormingMicrophone)
                     return 1;
 
                 if (x.RoutableType == RoutableType.CameraTrackingDeviceMicrophone)
@@ -1368,9 +1369,9 @@ namespace TNMatrix.ViewModel
                 if (y.RoutableType == RoutableType.DanteInput || y.RoutableType == RoutableType.DanteOutput)
                     return 1;
 
-                if (x.RoutableType == RoutableType.Usb || x.RoutableType == RoutableType.UsbOutput)
+                if (x.RoutableType == RoutableType.UsbReceive || x.RoutableType == RoutableType.UsbTransmit)
                     return -1;
-                if (y.RoutableType == RoutableType.Usb || y.RoutableType == RoutableType.UsbOutput)
+                if (y.RoutableType == RoutableType.UsbReceive || y.RoutableType == RoutableType.UsbTransmit)
                     return 1;
 
                 if (x.RoutableType == RoutableType.VirtualSpeaker || x.RoutableType == RoutableType.VirtualOutput)
@@ -1378,34 +1379,34 @@ namespace TNMatrix.ViewModel
                 if (y.RoutableType == RoutableType.VirtualSpeaker || y.RoutableType == RoutableType.VirtualOutput)
                     return 1;
 
-                if (x.RoutableType == RoutableType.Telco || x.RoutableType == RoutableType.TelcoOutput)
+                if (x.RoutableType == RoutableType.TelcoReceive || x.RoutableType == RoutableType.TelcoTransmit)
                     return -1;
-                if (y.RoutableType == RoutableType.Telco || y.RoutableType == RoutableType.TelcoOutput)
+                if (y.RoutableType == RoutableType.TelcoReceive || y.RoutableType == RoutableType.TelcoTransmit)
                     return 1;
 
-                if (x.RoutableType == RoutableType.VoIPSpeaker || x.RoutableType == RoutableType.VoIPOutput)
+                if (x.RoutableType == RoutableType.VoipReceive || x.RoutableType == RoutableType.VoipTransmit)
                     return -1;
-                if (y.RoutableType == RoutableType.VoIPSpeaker || y.RoutableType == RoutableType.VoIPOutput)
+                if (y.RoutableType == RoutableType.VoipReceive || y.RoutableType == RoutableType.VoipTransmit)
                     return 1;
 
-                if (x.RoutableType == RoutableType.SkypeSpeaker || x.RoutableType == RoutableType.SkypeOutput)
+                if (x.RoutableType == RoutableType.SkypeReceive || x.RoutableType == RoutableType.SkypeTransmit)
                     return -1;
-                if (y.RoutableType == RoutableType.SkypeSpeaker || y.RoutableType == RoutableType.SkypeOutput)
+                if (y.RoutableType == RoutableType.SkypeReceive || y.RoutableType == RoutableType.SkypeTransmit)
                     return 1;
 
-                if (x.RoutableType == RoutableType.ProcessingBlockResource)
+                if (x.RoutableType == RoutableType.ProcBlock)
                     return -1;
-                if (y.RoutableType == RoutableType.ProcessingBlockResource)
+                if (y.RoutableType == RoutableType.ProcBlock)
                     return 1;
 
-                if (x.RoutableType == RoutableType.FaderResource)
+                if (x.RoutableType == RoutableType.Fader)
                     return -1;
-                if (y.RoutableType == RoutableType.FaderResource)
+                if (y.RoutableType == RoutableType.Fader)
                     return 1;
             }
             // Only _matrixSortOrder is consulted. Setting MatrixSortOrder takes effect on the next
             // label rebuild, for example a new ActiveViewFilter.
-            if (_matrixSortOrder == EChannelSortBy.ByName)
+            if (_matrixSortOrder == EChannelSortBy.Alphanumeric)
                 return x.Name.CompareTo(y.Name);
             else if (x.DeviceOrderIndex == y.DeviceOrderIndex)
                 return x.ConnectorIndex.CompareTo(y.ConnectorIndex);
@@ -1471,7 +1472,7 @@ namespace TNMatrix.ViewModel
                                 {
                                     if (lComp.LogicalComponentType == LogicalComponentType.NoiseSuppressor)
                                         noiseSuppressorID = wObj.ChannelSourceID;
-                                    else if (lComp.LogicalComponentType == LogicalComponentType.DanteInputChannel)
+                                    else if (lComp.LogicalComponentType == LogicalComponentType.DanteLineInput)
                                         btChannelSourceID = wObj.ChannelSourceID;
                                 }
                                 else
@@ -1503,7 +1504,7 @@ namespace TNMatrix.ViewModel
                                 // Microphone case.
                                 if (_physicalRoom.GetLogicalComponent(wObj.ChannelSourceID).LogicalComponentType == LogicalComponentType.NoiseSuppressor)
                                     noiseSuppressorID = wObj.ChannelSourceID;
-                                else if (_physicalRoom.GetLogicalComponent(wObj.ChannelSourceID).LogicalComponentType == LogicalComponentType.DanteInputChannel)
+                                else if (_physicalRoom.GetLogicalComponent(wObj.ChannelSourceID).LogicalComponentType == LogicalComponentType.DanteLineInput)
                                     btChannelSourceID = wObj.ChannelSourceID;
                             }
                         }
@@ -1545,7 +1546,7 @@ namespace TNMatrix.ViewModel
                     }
                     break;
 
-                case RoutableType.BFCTMicrophone:
+                case RoutableType.CTBeamFormingMicrophone:
                     if (_activeViewFilter.Microphone == true)
                     {
                         filtersPassed = true;
@@ -1571,7 +1572,7 @@ namespace TNMatrix.ViewModel
                     }
                     break;
 
-                case RoutableType.Telco:
+                case RoutableType.TelcoReceive:
                     if (_activeViewFilter.Telco == true)
                     {
                         filtersPassed = true;
@@ -1579,7 +1580,7 @@ namespace TNMatrix.ViewModel
                     }
                     break;
 
-                case RoutableType.VoIPSpeaker:
+                case RoutableType.VoipReceive:
                     if (_activeViewFilter.Voip == true)
                     {
                         filtersPassed = true;
@@ -1587,7 +1588,7 @@ namespace TNMatrix.ViewModel
                     }
                     break;
 
-                case RoutableType.SkypeSpeaker:
+                case RoutableType.SkypeReceive:
                     if (_activeViewFilter.Skype == true)
                     {
                         filtersPassed = true;
@@ -1595,7 +1596,7 @@ namespace TNMatrix.ViewModel
                     }
                     break;
 
-                case RoutableType.Usb:
+                case RoutableType.UsbReceive:
                     if (_activeViewFilter.USB == true)
                     {
                         filtersPassed = true;
@@ -1639,9 +1640,9 @@ namespace TNMatrix.ViewModel
                     }
                     break;
 
-                case RoutableType.Speaker:
-                case RoutableType.StandardSpeaker:
-                case RoutableType.BFCTSpeaker:
+                case RoutableType.Output:
+                case RoutableType.SpeakerOutput:
+                case RoutableType.CTSpeaker:
                     {
                         if (_activeViewFilter.Output == true)
                         {
@@ -1650,7 +1651,7 @@ namespace TNMatrix.ViewModel
 
                             // Speakers with a channel delivery ID get that channel's address
                             // appended to their label.
-                            if (routableType == RoutableType.Speaker && cGrp == null)
+                            if (routableType == RoutableType.Output && cGrp == null)
                             {
                                 WOutput wObj = _activeConfig.GetPropertyObject(logComp) as WOutput;
                                 btChannelSourceID = wObj.ChannelDeliveryID;
@@ -1664,7 +1665,7 @@ namespace TNMatrix.ViewModel
                     }
                     break;
 
-                case RoutableType.TelcoOutput:
+                case RoutableType.TelcoTransmit:
                     {
                         if (_activeViewFilter.Telco == true)
                         {
@@ -1676,7 +1677,7 @@ namespace TNMatrix.ViewModel
                     }
                     break;
 
-                case RoutableType.VoIPOutput:
+                case RoutableType.VoipTransmit:
                     {
                         if (_activeViewFilter.Voip == true)
                         {
@@ -1687,7 +1688,7 @@ namespace TNMatrix.ViewModel
                     }
                     break;
 
-                case RoutableType.SkypeOutput:
+                case RoutableType.SkypeTransmit:
                     {
                         if (_activeViewFilter.Skype == true)
                         {
@@ -1698,7 +1699,7 @@ namespace TNMatrix.ViewModel
                     }
                     break;
 
-                case RoutableType.UsbOutput:
+                case RoutableType.UsbTransmit:
                     {
                         if (_activeViewFilter.USB == true)
                         {
@@ -1720,7 +1721,7 @@ namespace TNMatrix.ViewModel
                     }
                     break;
 
-                case RoutableType.ProcessingBlockResource:
+                case RoutableType.ProcBlock:
                     {
                         if (_activeViewFilter.ProcBlk == true)
                         {
@@ -1731,7 +1732,7 @@ namespace TNMatrix.ViewModel
                     }
                     break;
 
-                case RoutableType.FaderResource:
+                case RoutableType.Fader:
                     {
                         if (_activeViewFilter.Fader == true)
                         {
@@ -1841,13 +1842,13 @@ namespace TNMatrix.ViewModel
             switch (vcpType)
             {
                 case ViewableCrosspointType.FixedGainCrosspoint:
-                    return CrosspointType.FixedGain;
+                    return CrosspointType.Crosspoint;
 
                 case ViewableCrosspointType.GatedMicCrosspoint:
-                    return CrosspointType.GatedMic;
+                    return CrosspointType.Gated;
 
                 case ViewableCrosspointType.NonGatedMicCrosspoint:
-                    return CrosspointType.NonGatedMic;
+                    return CrosspointType.NonGated;
 
                 case ViewableCrosspointType.PreAecCrosspoint:
                     return CrosspointType.PreAEC;
@@ -1856,19 +1857,19 @@ namespace TNMatrix.ViewModel
                     return CrosspointType.Unavailable;
 
                 case ViewableCrosspointType.FixedGainCrosspointCopied:
-                    return CrosspointType.FixedGain;
+                    return CrosspointType.Crosspoint;
 
                 case ViewableCrosspointType.GatedMicCrosspointCopied:
-                    return CrosspointType.GatedMic;
+                    return CrosspointType.Gated;
 
                 case ViewableCrosspointType.NonGatedMicCrosspointCopied:
-                    return CrosspointType.NonGatedMic;
+                    return CrosspointType.NonGated;
 
                 case ViewableCrosspointType.PreAecCrosspointCopied:
                     return CrosspointType.PreAEC;
 
                 default:
-                    return CrosspointType.FixedGain;
+                    return CrosspointType.Crosspoint;
             }
         }
 
@@ -1883,13 +1884,13 @@ namespace TNMatrix.ViewModel
             {
                 switch (cpType)
                 {
-                    case CrosspointType.FixedGain:
+                    case CrosspointType.Crosspoint:
                         return ViewableCrosspointType.FixedGainCrosspoint;
 
-                    case CrosspointType.GatedMic:
+                    case CrosspointType.Gated:
                         return ViewableCrosspointType.GatedMicCrosspoint;
 
-                    case CrosspointType.NonGatedMic:
+                    case CrosspointType.NonGated:
                         return ViewableCrosspointType.NonGatedMicCrosspoint;
 
                     case CrosspointType.PreAEC:
@@ -1906,16 +1907,16 @@ namespace TNMatrix.ViewModel
             {
                 switch (cpType)
                 {
-                    case CrosspointType.FixedGain:
+                    case CrosspointType.Crosspoint:
                         return ViewableCrosspointType.FixedGainCrosspointCopied;
 
                     case CrosspointType.Unavailable:
                         return ViewableCrosspointType.DisabledCrosspoint;
 
-                    case CrosspointType.GatedMic:
+                    case CrosspointType.Gated:
                         return ViewableCrosspointType.GatedMicCrosspointCopied;
 
-                    case CrosspointType.NonGatedMic:
+                    case CrosspointType.NonGated:
                         return ViewableCrosspointType.NonGatedMicCrosspointCopied;
 
                     case CrosspointType.PreAEC:
@@ -2147,7 +2148,7 @@ namespace TNMatrix.ViewModel
                 return;
             }
             if (vcType != ViewableCrosspointType.GatedMicCrosspoint && vcType != ViewableCrosspointType.NonGatedMicCrosspoint &&
-                _inputLabels[cpVM.GridY].RoutableType == RoutableType.BFCTMicrophone)
+                _inputLabels[cpVM.GridY].RoutableType == RoutableType.CTBeamFormingMicrophone)
             {
                 return;
             }
@@ -2187,7 +2188,7 @@ namespace TNMatrix.ViewModel
                             _inputLabels[cpVM.GridY].RoutableType != RoutableType.StandardMicrophone &&
                             _inputLabels[cpVM.GridY].RoutableType != RoutableType.CustomDeviceMicrophone &&
                             _inputLabels[cpVM.GridY].RoutableType != RoutableType.SkypeMicrophone &&
-                            _inputLabels[cpVM.GridY].RoutableType != RoutableType.BFCTMicrophone &&
+                            _inputLabels[cpVM.GridY].RoutableType != RoutableType.CTBeamFormingMicrophone &&
                             _inputLabels[cpVM.GridY].RoutableType != RoutableType.CameraTrackingDeviceMicrophone)
                         {
                             return;
@@ -2294,7 +2295,7 @@ namespace TNMatrix.ViewModel
                     _inputLabels[cpVM.GridY].RoutableType == RoutableType.CustomDeviceMicrophone ||
                     _inputLabels[cpVM.GridY].RoutableType == RoutableType.StandardMicrophone ||
                     _inputLabels[cpVM.GridY].RoutableType == RoutableType.SkypeMicrophone ||
-                    _inputLabels[cpVM.GridY].RoutableType == RoutableType.BFCTMicrophone ||
+                    _inputLabels[cpVM.GridY].RoutableType == RoutableType.CTBeamFormingMicrophone ||
                     _inputLabels[cpVM.GridY].RoutableType == RoutableType.CameraTrackingDeviceMicrophone)
                 {
                     if (_isAudioConfigMatrixMode)
@@ -2361,7 +2362,7 @@ namespace TNMatrix.ViewModel
                     _inputLabels[cpVM.GridY].RoutableType == RoutableType.StandardMicrophone ||
                     _inputLabels[cpVM.GridY].RoutableType == RoutableType.SkypeMicrophone ||
                     _inputLabels[cpVM.GridY].RoutableType == RoutableType.CustomDeviceMicrophone ||
-                    _inputLabels[cpVM.GridY].RoutableType == RoutableType.BFCTMicrophone ||
+                    _inputLabels[cpVM.GridY].RoutableType == RoutableType.CTBeamFormingMicrophone ||
                     _inputLabels[cpVM.GridY].RoutableType == RoutableType.CameraTrackingDeviceMicrophone)
                 {
                     // A delete drag over a microphone crosspoint clears it in one step instead of
@@ -2386,7 +2387,7 @@ namespace TNMatrix.ViewModel
                                     _inputLabels[cpVM.GridY].RoutableType == RoutableType.SkypeMicrophone ||
                                     _inputLabels[cpVM.GridY].RoutableType == RoutableType.CustomDeviceMicrophone ||
                                     _inputLabels[cpVM.GridY].RoutableType == RoutableType.CameraTrackingDeviceMicrophone ||
-                                    _inputLabels[cpVM.GridY].RoutableType == RoutableType.BFCTMicrophone)
+                                    _inputLabels[cpVM.GridY].RoutableType == RoutableType.CTBeamFormingMicrophone)
                                 {
                                     cpVM.VCType = ViewableCrosspointType.UnavailableCrosspoint;
                                 }
@@ -2544,7 +2545,7 @@ namespace TNMatrix.ViewModel
         /// </summary>
         private void StackCrosspointChangeHandler(Config.CrosspointChangeType crosspointChangeType, Crosspoint cp)
         {
-            if (crosspointChangeType == Config.CrosspointChangeType.Clear)
+            if (crosspointChangeType == Config.CrosspointChangeType.DeleteAll)
             {
                 ScrollChangedHandler();
                 return;
@@ -3001,8 +3002,8 @@ namespace TNMatrix.ViewModel
                         // A BFCT microphone and speaker pair is prohibited when the room reports
                         // an overlap. Either side may be a group or a single channel, so both the
                         // group and the component ID are passed.
-                        if(_inputLabels[j].RoutableType == RoutableType.BFCTMicrophone && 
-                            _outputLabels[i].RoutableType == RoutableType.BFCTSpeaker && 
+                        if(_inputLabels[j].RoutableType == RoutableType.CTBeamFormingMicrophone && 
+                            _outputLabels[i].RoutableType == RoutableType.CTSpeaker && 
                             _physicalRoom.HasBFCTMicrophoneSpeakerOverlap(_inputLabels[j].CompGroup, _inputLabels[j].RoutableComponentID, 
                                                                           _outputLabels[i].CompGroup, _outputLabels[i].RoutableComponentID))
                         {
@@ -3017,7 +3018,7 @@ namespace TNMatrix.ViewModel
                             // pairs are prohibited when either side is disabled, when both sit on
                             // the same physical component, or when the output is an unavailable
                             // Dante output.
-                            if (_outputLabels[i].Routable.RoutableType == RoutableType.ProcessingBlockResource || _outputLabels[i].Routable.RoutableType == RoutableType.FaderResource)
+                            if (_outputLabels[i].Routable.RoutableType == RoutableType.ProcBlock || _outputLabels[i].Routable.RoutableType == RoutableType.Fader)
                             {
                                 if (_outputLabels[i].Routable.ID == _inputLabels[j].Routable.ID)
                                 {
@@ -3170,7 +3171,7 @@ namespace TNMatrix.ViewModel
                 // prohibited before any crosspoints are counted.
                 if (isBackgroundCrosspoint == false)
                 {
-                    if (_outputLabels[outputIndex].CompGroup.RoutableType == RoutableType.ProcessingBlockResource || _outputLabels[outputIndex].CompGroup.RoutableType == RoutableType.FaderResource)
+                    if (_outputLabels[outputIndex].CompGroup.RoutableType == RoutableType.ProcBlock || _outputLabels[outputIndex].CompGroup.RoutableType == RoutableType.Fader)
                     {
                         if (_outputLabels[outputIndex].CompGroup.ID == _inputLabels[inputIndex].CompGroup.ID)
                         {
@@ -3686,7 +3687,7 @@ namespace TNMatrix.ViewModel
                 case RoutableType.CustomDeviceMicrophone:
                 case RoutableType.StandardMicrophone:
                 case RoutableType.SkypeMicrophone:
-                case RoutableType.BFCTMicrophone:
+                case RoutableType.CTBeamFormingMicrophone:
                 case RoutableType.CameraTrackingDeviceMicrophone:
                     routingCategory = 2;
                     break;
