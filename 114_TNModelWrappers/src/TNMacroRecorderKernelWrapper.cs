@@ -13,7 +13,7 @@ using static RmrProtocol_V10.Constants;
 
 namespace TNModelWrappers
 {
-    public class TNMacroRecorderKernelWrapper : TNCmdHandlerWrapperBase, IKernelWrapper
+    public class TNMacroRecorderKernelWrapper : TNCmdHandlerWrapperBase, IKernelWrapper, Interfaces.ITNKernelWrapper
     {
         #region Instance Variables
         public delegate void NewCommand(IRCommand command);
@@ -183,6 +183,13 @@ namespace TNModelWrappers
             // RestoreAudioConfiguration dereferences _kernel, so it cannot be called after this.
             _kernel = null;
             _audioConfig = null;
+        }
+
+        /// <summary>
+        /// The macro recorder holds no communication manager, so there is nothing to drop.
+        /// </summary>
+        public void NullCommManager()
+        {
         }
 
         public List<Tuple<Subroom, AudioConfiguration>> GetActivePartitions()

@@ -24,7 +24,7 @@ namespace TNModelWrappers
     /// Now makes use of Kernel() so that this wrapper is essentially a cached plan that is used when things 
     /// like "GetClosestPartitionForSnapMixpoint" is called. 
     /// </summary>
-    public class TNPlanKernelWrapper : IKernelWrapper
+    public class TNPlanKernelWrapper : IKernelWrapper, Interfaces.ITNKernelWrapper
     {
         private ICommunicationManager _commMgr;
         private Kernel _kernel = null;

@@ -19,7 +19,7 @@ using System.Windows.Threading;
 
 namespace TNModelWrappers
 {
-    public class TNRunValuesKernelWrapper : TNCmdHandlerWrapperBase, IKernelWrapper, ILiveToolsKernelWrapper, IRunValuesKernelWrapper
+    public class TNRunValuesKernelWrapper : TNCmdHandlerWrapperBase, IKernelWrapper, ILiveToolsKernelWrapper, IRunValuesKernelWrapper, Interfaces.ITNKernelWrapper
     {
         #region delegate
 

@@ -1,10 +1,9 @@
 using Common.Helpers;
 using Model;
+using Model.Interfaces;
 
 namespace TNModelWrappers.Interfaces
 {
-    public delegate void DanteChannelNamesConsumedDelegate();
-    public delegate void IpAddressChangedDelegate();
 
     /// <summary>
     /// Contract for wrapping a Kernel model; implementations expose its identity, file, name,
