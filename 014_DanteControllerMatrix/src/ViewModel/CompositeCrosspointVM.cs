@@ -2,6 +2,7 @@ using System;
 using Common;
 using static Common.Utahsystem;
 using DanteControllerMatrix.Model;
+using ViewableCrosspointType = DanteControllerMatrix.Model.ViewableCrosspointType;
 using ViewModelSupport;
 using Common.Properties;
 using System.Windows;

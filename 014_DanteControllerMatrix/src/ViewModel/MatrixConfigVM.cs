@@ -23,6 +23,7 @@ using DanteController.Model.Enumeration;
 using DanteController.Storage;
 using TNMatrix.Interfaces;
 using DanteControllerMatrix.Model;
+using ViewableCrosspointType = DanteControllerMatrix.Model.ViewableCrosspointType;
 using DanteControllerMatrix.Properties;
 using Model;
 using Slf;
