@@ -13,5 +13,7 @@ namespace PropertyChannels.Enumerations {
         BasicGraphs = 8801,
         AudioConfigurations = 8802,
         List = 8803,
+        // 113_TNMatrix: the panel the TN matrix shows under its grid (the project's own number)
+        ExtendedWithAnimationButton = 11300,
     }
 }
