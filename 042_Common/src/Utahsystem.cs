@@ -2783,7 +2783,9 @@ namespace Common
             None,
             LogicalComponent,
             DeviceResource,
-            GatingGroup
+            GatingGroup,
+            // 054_GRAudioConfigPropertiesViewModel: the personal microphones' user buttons
+            UserButtons
         }
 
         /// <summary>

@@ -3,7 +3,8 @@ namespace GRAudioConfigProperties.ViewModel
     #region USING_DIRECTIVES
 
     using Common;
-    using Common.Utahsystem;
+    using Common.Interfaces;
+    using static Common.Utahsystem;
 
     using GRCommMgr;
 
@@ -14,6 +15,10 @@ namespace GRAudioConfigProperties.ViewModel
     using ViewModelSupport;
 
     using RmrProtocol_V10;
+
+    using RoomRWrappers.Interfaces;
+    // the edit mode the channel panels take
+    using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 
     using System;
     using System.Collections.Generic;
@@ -116,7 +121,7 @@ namespace GRAudioConfigProperties.ViewModel
             // The current mode starts as design mode and is set to the requested mode only after
             // the target is loaded. That way the editors are built against the loaded
             // configuration.
-            _editMode = EEditMode.DESIGN;
+            _editMode = EEditMode.Normal;
 
             // Setup the audio config for the given subroom
             UpdateTarget(subroom, audioConfig);
@@ -125,7 +130,7 @@ namespace GRAudioConfigProperties.ViewModel
             EditMode = _intialEditMode;
 
             // Make a final "job-saving" attempt to make us editable by default
-            if (EditMode == EEditMode.LIVE)
+            if (EditMode == EEditMode.Runtime)
             {
                 // In live mode, editing at runtime is allowed from the start, until a disconnect
                 // turns it off.
@@ -143,12 +148,12 @@ namespace GRAudioConfigProperties.ViewModel
         {
             // Only a view opened in live mode switches modes as the device connects and
             // disconnects. A view opened in design mode stays in design mode.
-            if (_intialEditMode == EEditMode.LIVE)
+            if (_intialEditMode == EEditMode.Runtime)
             {
                 // Runtime editing is turned off before the mode changes, because the setter
                 // rebuilds the editors and they read both values at that point.
                 CanEditRuntime = false;
-                EditMode = EEditMode.DESIGN;
+                EditMode = EEditMode.Normal;
             }
         }
 
@@ -160,12 +165,12 @@ namespace GRAudioConfigProperties.ViewModel
         private void ConnMgr_StackConnectEvt(bool connectionSuccessful, IDiscoveryDeviceInfo deviceInfo, string ipAddress, GRCommunicationManager.ConnectionErrorType connectionError)
         {
             // A failed connection attempt leaves the current mode unchanged.
-            if (connectionSuccessful && _intialEditMode == EEditMode.LIVE)
+            if (connectionSuccessful && _intialEditMode == EEditMode.Runtime)
             {
                 // The runtime flag is set before the mode change so the rebuilt editors see both
                 // values as live.
                 CanEditRuntime = true;
-                EditMode = EEditMode.LIVE;
+                EditMode = EEditMode.Runtime;
             }
         }
 
@@ -407,110 +412,110 @@ namespace GRAudioConfigProperties.ViewModel
             #region FLOW_CHANNELS
 
             //INPUTS
-            logicalComponents = _subroom.GetLogicalComponents(ELogicalComponentType.MICROPHONE);
+            logicalComponents = _subroom.GetLogicalComponents(ELogicalComponentType.Microphone);
             // Within each type, the groups come before the individual channels. A group entry uses
             // ID 0 and is always enabled, so it is found by its name rather than its ID.
-            foreach (KeyValuePair<string, ComponentGroup> group in _physRoom.GetSubroomGroupsByRoutableType(_subroom.ID, ERoutableType.MICROPHONE))
+            foreach (KeyValuePair<string, ComponentGroup> group in _physRoom.GetSubroomGroupsByRoutableType(_subroom.ID, ERoutableType.Microphone))
             {
-                tempList.Add(new AudioConfigResourceVM(ERoutableType.MICROPHONE, 0, group.Key, true, true));
+                tempList.Add(new AudioConfigResourceVM(ERoutableType.Microphone, 0, group.Key, true, true));
             }
 
             foreach (LogicalComponent logicalComponent in logicalComponents)
             {
-                tempList.Add(new AudioConfigResourceVM(ERoutableType.MICROPHONE, logicalComponent.ID, logicalComponent.Name, logicalComponent.IsEnabled, false));
+                tempList.Add(new AudioConfigResourceVM(ERoutableType.Microphone, logicalComponent.ID, logicalComponent.Name, logicalComponent.IsEnabled, false));
             }
 
-            logicalComponents = _subroom.GetLogicalComponents(ELogicalComponentType.LINE_INPUT);
-            foreach (KeyValuePair<string, ComponentGroup> group in _physRoom.GetSubroomGroupsByRoutableType(_subroom.ID, ERoutableType.BASIC_MIC_LINE_INPUT))
+            logicalComponents = _subroom.GetLogicalComponents(ELogicalComponentType.BasicMicrophone);
+            foreach (KeyValuePair<string, ComponentGroup> group in _physRoom.GetSubroomGroupsByRoutableType(_subroom.ID, ERoutableType.BasicMicrophone))
             {
-                tempList.Add(new AudioConfigResourceVM(ERoutableType.BASIC_MIC_LINE_INPUT, 0, group.Key, true, true));
-            }
-
-            foreach (LogicalComponent logicalComponent in logicalComponents)
-            {
-                tempList.Add(new AudioConfigResourceVM(ERoutableType.BASIC_MIC_LINE_INPUT, logicalComponent.ID, logicalComponent.Name, logicalComponent.IsEnabled, false));
-            }
-
-            logicalComponents = _subroom.GetLogicalComponents(ELogicalComponentType.VC_38_INPUT);
-            foreach (KeyValuePair<string, ComponentGroup> group in _physRoom.GetSubroomGroupsByRoutableType(_subroom.ID, ERoutableType.BEAM_FORMING))
-            {
-                tempList.Add(new AudioConfigResourceVM(ERoutableType.BEAM_FORMING, 0, group.Key, true, true));
+                tempList.Add(new AudioConfigResourceVM(ERoutableType.BasicMicrophone, 0, group.Key, true, true));
             }
 
             foreach (LogicalComponent logicalComponent in logicalComponents)
             {
-                tempList.Add(new AudioConfigResourceVM(ERoutableType.BEAM_FORMING, logicalComponent.ID, logicalComponent.Name, logicalComponent.IsEnabled, false));
+                tempList.Add(new AudioConfigResourceVM(ERoutableType.BasicMicrophone, logicalComponent.ID, logicalComponent.Name, logicalComponent.IsEnabled, false));
             }
 
-            logicalComponents = _subroom.GetLogicalComponents(ELogicalComponentType.DNT_VC_INPUT);
-            foreach (KeyValuePair<string, ComponentGroup> group in _physRoom.GetSubroomGroupsByRoutableType(_subroom.ID, ERoutableType.LINE_INPUT))
+            logicalComponents = _subroom.GetLogicalComponents(ELogicalComponentType.BeamformingMic2);
+            foreach (KeyValuePair<string, ComponentGroup> group in _physRoom.GetSubroomGroupsByRoutableType(_subroom.ID, ERoutableType.Beamforming2Mic))
             {
-                tempList.Add(new AudioConfigResourceVM(ERoutableType.LINE_INPUT, 0, group.Key, true, true));
+                tempList.Add(new AudioConfigResourceVM(ERoutableType.Beamforming2Mic, 0, group.Key, true, true));
             }
 
             foreach (LogicalComponent logicalComponent in logicalComponents)
             {
-                tempList.Add(new AudioConfigResourceVM(ERoutableType.LINE_INPUT, logicalComponent.ID, logicalComponent.Name, logicalComponent.IsEnabled, false));
+                tempList.Add(new AudioConfigResourceVM(ERoutableType.Beamforming2Mic, logicalComponent.ID, logicalComponent.Name, logicalComponent.IsEnabled, false));
+            }
+
+            logicalComponents = _subroom.GetLogicalComponents(ELogicalComponentType.LineInput);
+            foreach (KeyValuePair<string, ComponentGroup> group in _physRoom.GetSubroomGroupsByRoutableType(_subroom.ID, ERoutableType.LineInput))
+            {
+                tempList.Add(new AudioConfigResourceVM(ERoutableType.LineInput, 0, group.Key, true, true));
+            }
+
+            foreach (LogicalComponent logicalComponent in logicalComponents)
+            {
+                tempList.Add(new AudioConfigResourceVM(ERoutableType.LineInput, logicalComponent.ID, logicalComponent.Name, logicalComponent.IsEnabled, false));
             }
 
             //TELCO
-            logicalComponents = _subroom.GetLogicalComponents(ELogicalComponentType.TELCO_RCV);
-            foreach (KeyValuePair<string, ComponentGroup> group in _physRoom.GetSubroomGroupsByRoutableType(_subroom.ID, ERoutableType.TELCO_RX))
+            logicalComponents = _subroom.GetLogicalComponents(ELogicalComponentType.TelcoRx);
+            foreach (KeyValuePair<string, ComponentGroup> group in _physRoom.GetSubroomGroupsByRoutableType(_subroom.ID, ERoutableType.TelcoRx))
             {
-                tempList.Add(new AudioConfigResourceVM(ERoutableType.TELCO_RX, 0, group.Key, true, true));
+                tempList.Add(new AudioConfigResourceVM(ERoutableType.TelcoRx, 0, group.Key, true, true));
             }
 
             foreach (LogicalComponent logicalComponent in logicalComponents)
             {
-                tempList.Add(new AudioConfigResourceVM(ERoutableType.TELCO_RX, logicalComponent.ID, logicalComponent.Name, logicalComponent.IsEnabled, false));
+                tempList.Add(new AudioConfigResourceVM(ERoutableType.TelcoRx, logicalComponent.ID, logicalComponent.Name, logicalComponent.IsEnabled, false));
             }
             
-            logicalComponents = _subroom.GetLogicalComponents(ELogicalComponentType.TELCO_XMIT);
-            foreach (KeyValuePair<string, ComponentGroup> group in _physRoom.GetSubroomGroupsByRoutableType(_subroom.ID, ERoutableType.TELCO_TX))
+            logicalComponents = _subroom.GetLogicalComponents(ELogicalComponentType.TelcoTx);
+            foreach (KeyValuePair<string, ComponentGroup> group in _physRoom.GetSubroomGroupsByRoutableType(_subroom.ID, ERoutableType.TelcoTx))
             {
-                tempList.Add(new AudioConfigResourceVM(ERoutableType.TELCO_TX, 0, group.Key, true, true));
+                tempList.Add(new AudioConfigResourceVM(ERoutableType.TelcoTx, 0, group.Key, true, true));
             }
 
             foreach (LogicalComponent logicalComponent in logicalComponents)
             {
-                tempList.Add(new AudioConfigResourceVM(ERoutableType.TELCO_TX, logicalComponent.ID, logicalComponent.Name, logicalComponent.IsEnabled, false));
+                tempList.Add(new AudioConfigResourceVM(ERoutableType.TelcoTx, logicalComponent.ID, logicalComponent.Name, logicalComponent.IsEnabled, false));
             }
 
             //OUTPUTS
-            logicalComponents = _subroom.GetLogicalComponents(ELogicalComponentType.SPEAKER);
-            foreach (KeyValuePair<string, ComponentGroup> group in _physRoom.GetSubroomGroupsByRoutableType(_subroom.ID, ERoutableType.OUTPUT))
+            logicalComponents = _subroom.GetLogicalComponents(ELogicalComponentType.Output);
+            foreach (KeyValuePair<string, ComponentGroup> group in _physRoom.GetSubroomGroupsByRoutableType(_subroom.ID, ERoutableType.Output))
             {
-                tempList.Add(new AudioConfigResourceVM(ERoutableType.OUTPUT, 0, group.Key, true, true));
+                tempList.Add(new AudioConfigResourceVM(ERoutableType.Output, 0, group.Key, true, true));
             }
 
             foreach (LogicalComponent logicalComponent in logicalComponents)
             {
-                tempList.Add(new AudioConfigResourceVM(ERoutableType.OUTPUT, logicalComponent.ID, logicalComponent.Name, logicalComponent.IsEnabled, false));
+                tempList.Add(new AudioConfigResourceVM(ERoutableType.Output, logicalComponent.ID, logicalComponent.Name, logicalComponent.IsEnabled, false));
             }
 
-            logicalComponents = _subroom.GetLogicalComponents(ELogicalComponentType.VC_AMPLIFIER);
-            foreach (KeyValuePair<string, ComponentGroup> group in _physRoom.GetSubroomGroupsByRoutableType(_subroom.ID, ERoutableType.OUTPUTGR))
+            logicalComponents = _subroom.GetLogicalComponents(ELogicalComponentType.OutputGR);
+            foreach (KeyValuePair<string, ComponentGroup> group in _physRoom.GetSubroomGroupsByRoutableType(_subroom.ID, ERoutableType.OutputGR))
             {
-                tempList.Add(new AudioConfigResourceVM(ERoutableType.OUTPUTGR, 0, group.Key, true, true));
+                tempList.Add(new AudioConfigResourceVM(ERoutableType.OutputGR, 0, group.Key, true, true));
             }
 
             foreach (LogicalComponent logicalComponent in logicalComponents)
             {
-                tempList.Add(new AudioConfigResourceVM(ERoutableType.OUTPUTGR, logicalComponent.ID, logicalComponent.Name, logicalComponent.IsEnabled, false));
+                tempList.Add(new AudioConfigResourceVM(ERoutableType.OutputGR, logicalComponent.ID, logicalComponent.Name, logicalComponent.IsEnabled, false));
             }
             #endregion FLOW_CHANNELS
 
             #region DEVICE_RESOURCES
 
             // Device resources are added as non-group entries and are always enabled.
-            foreach (DeviceResource deviceResource in _subroom.GetDeviceResources(EModelResourceType.INSTANCE_TAG))
+            foreach (DeviceResource deviceResource in _subroom.GetDeviceResources(EModelResourceType.ProcBlock))
             {
-                tempList.Add(new AudioConfigResourceVM(ERoutableType.PROC_BLOCK, deviceResource.ID, deviceResource.Name, true, false));
+                tempList.Add(new AudioConfigResourceVM(ERoutableType.ProcBlock, deviceResource.ID, deviceResource.Name, true, false));
             }
             //DEVICE RESOURCE/ROUTABLE_OBJECTS
-            foreach (DeviceResource deviceResource in _subroom.GetDeviceResources(EModelResourceType.ROUTABLE_OBJECT))
+            foreach (DeviceResource deviceResource in _subroom.GetDeviceResources(EModelResourceType.Fader))
             {
-                tempList.Add(new AudioConfigResourceVM(ERoutableType.DT_VC_OUTPUT, deviceResource.ID, deviceResource.Name, true, false));
+                tempList.Add(new AudioConfigResourceVM(ERoutableType.Fader, deviceResource.ID, deviceResource.Name, true, false));
             }
 
             #endregion DEVICE_RESOURCES
@@ -593,149 +598,149 @@ namespace GRAudioConfigProperties.ViewModel
                         {
                             switch (selectedResource.RoutableType)
                             {
-                                case ERoutableType.NONE:
+                                case ERoutableType.Unknown:
                                     break;
 
-                                case ERoutableType.BEAM_FORMING:
+                                case ERoutableType.Beamforming2Mic:
                                     BeamFormingMicrophoneVM beamFormingVM = null;
 
                                     if (selectedResource.IsGroup)
                                     {
-                                        groupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedResource.Name), ERoutableType.BEAM_FORMING);
+                                        groupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedResource.Name), ERoutableType.Beamforming2Mic);
                                         // A group's editor is bound to the group model and shows
                                         // its first channel as the representative one.
-                                        beamFormingVM = new BeamFormingMicrophoneVM(groupVM, groupVM.Channels[0], EExtendedPropertiesLayoutType.AUDIO_CONFIGURATION);
+                                        beamFormingVM = new BeamFormingMicrophoneVM(groupVM, groupVM.Channels[0], EExtendedPropertiesLayoutType.Dialog);
                                     }
                                     else
                                     {
-                                        channelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedResource.ID, ERoutableType.BEAM_FORMING);
-                                        beamFormingVM = new BeamFormingMicrophoneVM(channelVM, channelVM.Channel, EExtendedPropertiesLayoutType.AUDIO_CONFIGURATION);
+                                        channelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedResource.ID, ERoutableType.Beamforming2Mic);
+                                        beamFormingVM = new BeamFormingMicrophoneVM(channelVM, channelVM.Channel, EExtendedPropertiesLayoutType.Dialog);
                                     }
                                     _selectedUCs.Add(beamFormingVM.ViewChannel);
                                     break;
 
-                                case ERoutableType.DT_VC_OUTPUT:
-                                    channelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedResource.ID, ERoutableType.DT_VC_OUTPUT);
-                                    FaderVM faderVM = new FaderVM(channelVM, channelVM.Channel, EExtendedPropertiesLayoutType.AUDIO_CONFIGURATION);
+                                case ERoutableType.Fader:
+                                    channelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedResource.ID, ERoutableType.Fader);
+                                    FaderVM faderVM = new FaderVM(channelVM, channelVM.Channel, EExtendedPropertiesLayoutType.Dialog);
                                     _selectedUCs.Add(faderVM.ViewChannel);
                                     break;
 
-                                case ERoutableType.LINE_INPUT:
+                                case ERoutableType.LineInput:
                                     LineInputVM lineInputVM = null;
 
                                     if (selectedResource.IsGroup)
                                     {
-                                        groupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedResource.Name), ERoutableType.LINE_INPUT);
-                                        lineInputVM = new LineInputVM(groupVM, groupVM.Channels[0], EExtendedPropertiesLayoutType.AUDIO_CONFIGURATION);
+                                        groupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedResource.Name), ERoutableType.LineInput);
+                                        lineInputVM = new LineInputVM(groupVM, groupVM.Channels[0], EExtendedPropertiesLayoutType.Dialog);
                                     }
                                     else
                                     {
-                                        channelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedResource.ID, ERoutableType.LINE_INPUT);
-                                        lineInputVM = new LineInputVM(channelVM, channelVM.Channel, EExtendedPropertiesLayoutType.AUDIO_CONFIGURATION);
+                                        channelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedResource.ID, ERoutableType.LineInput);
+                                        lineInputVM = new LineInputVM(channelVM, channelVM.Channel, EExtendedPropertiesLayoutType.Dialog);
                                     }
                                     _selectedUCs.Add(lineInputVM.ViewChannel);
                                     break;
 
-                                case ERoutableType.MICROPHONE:
+                                case ERoutableType.Microphone:
                                     MicLineInputVM micLineInputVM = null;
 
                                     if (selectedResource.IsGroup)
                                     {
-                                        groupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedResource.Name), ERoutableType.MICROPHONE);
-                                        micLineInputVM = new MicLineInputVM(groupVM, groupVM.Channels[0], EExtendedPropertiesLayoutType.AUDIO_CONFIGURATION);
+                                        groupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedResource.Name), ERoutableType.Microphone);
+                                        micLineInputVM = new MicLineInputVM(groupVM, groupVM.Channels[0], EExtendedPropertiesLayoutType.Dialog);
                                     }
                                     else
                                     {
-                                        channelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedResource.ID, ERoutableType.MICROPHONE);
-                                        micLineInputVM = new MicLineInputVM(channelVM, channelVM.Channel, EExtendedPropertiesLayoutType.AUDIO_CONFIGURATION);
+                                        channelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedResource.ID, ERoutableType.Microphone);
+                                        micLineInputVM = new MicLineInputVM(channelVM, channelVM.Channel, EExtendedPropertiesLayoutType.Dialog);
                                     }
                                     _selectedUCs.Add(micLineInputVM.ViewChannel);
                                     break;
 
-                                case ERoutableType.BASIC_MIC_LINE_INPUT:
+                                case ERoutableType.BasicMicrophone:
                                     BasicMicLineInputVM basicMicLineInputVM = null;
 
                                     if (selectedResource.IsGroup)
                                     {
-                                        groupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedResource.Name), ERoutableType.BASIC_MIC_LINE_INPUT);
+                                        groupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedResource.Name), ERoutableType.BasicMicrophone);
                                         // Only these editor types take the edit mode and runtime
                                         // flag in stacked mode. The others are built without them.
-                                        basicMicLineInputVM = new BasicMicLineInputVM(groupVM, groupVM.Channels[0], EExtendedPropertiesLayoutType.AUDIO_CONFIGURATION, EditMode, CanEditRuntime);
+                                        basicMicLineInputVM = new BasicMicLineInputVM(groupVM, groupVM.Channels[0], EExtendedPropertiesLayoutType.Dialog, EditMode, CanEditRuntime);
                                     }
                                     else
                                     {
-                                        channelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedResource.ID, ERoutableType.BASIC_MIC_LINE_INPUT);
-                                        basicMicLineInputVM = new BasicMicLineInputVM(channelVM, channelVM.Channel, EExtendedPropertiesLayoutType.AUDIO_CONFIGURATION, EditMode, CanEditRuntime);
+                                        channelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedResource.ID, ERoutableType.BasicMicrophone);
+                                        basicMicLineInputVM = new BasicMicLineInputVM(channelVM, channelVM.Channel, EExtendedPropertiesLayoutType.Dialog, EditMode, CanEditRuntime);
                                     }
                                     _selectedUCs.Add(basicMicLineInputVM.ViewChannel);
                                     break;
 
-                                case ERoutableType.OUTPUT:
+                                case ERoutableType.Output:
                                     OutputVM outputVM = null;
 
                                     if (selectedResource.IsGroup)
                                     {
-                                        groupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedResource.Name), ERoutableType.OUTPUT);
-                                        outputVM = new OutputVM(groupVM, groupVM.Channels[0], EExtendedPropertiesLayoutType.AUDIO_CONFIGURATION, EditMode, CanEditRuntime);
+                                        groupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedResource.Name), ERoutableType.Output);
+                                        outputVM = new OutputVM(groupVM, groupVM.Channels[0], EExtendedPropertiesLayoutType.Dialog, EditMode, CanEditRuntime);
                                     }
                                     else
                                     {
-                                        channelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedResource.ID, ERoutableType.OUTPUT);
-                                        outputVM = new OutputVM(channelVM, channelVM.Channel, EExtendedPropertiesLayoutType.AUDIO_CONFIGURATION, EditMode, CanEditRuntime);
+                                        channelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedResource.ID, ERoutableType.Output);
+                                        outputVM = new OutputVM(channelVM, channelVM.Channel, EExtendedPropertiesLayoutType.Dialog, EditMode, CanEditRuntime);
                                     }
                                     _selectedUCs.Add(outputVM.ViewChannel);
                                     break;
 
-                                case ERoutableType.OUTPUTGR:
+                                case ERoutableType.OutputGR:
                                     OutputGRVM outputGRVM = null;
 
                                     if (selectedResource.IsGroup)
                                     {
-                                        groupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedResource.Name), ERoutableType.OUTPUTGR);
-                                        outputGRVM = new OutputGRVM(groupVM, groupVM.Channels[0], EExtendedPropertiesLayoutType.AUDIO_CONFIGURATION, EditMode, CanEditRuntime);
+                                        groupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedResource.Name), ERoutableType.OutputGR);
+                                        outputGRVM = new OutputGRVM(groupVM, groupVM.Channels[0], EExtendedPropertiesLayoutType.Dialog, EditMode, CanEditRuntime);
                                     }
                                     else
                                     {
-                                        channelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedResource.ID, ERoutableType.OUTPUTGR);
-                                        outputGRVM = new OutputGRVM(channelVM, channelVM.Channel, EExtendedPropertiesLayoutType.AUDIO_CONFIGURATION, EditMode, CanEditRuntime);
+                                        channelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedResource.ID, ERoutableType.OutputGR);
+                                        outputGRVM = new OutputGRVM(channelVM, channelVM.Channel, EExtendedPropertiesLayoutType.Dialog, EditMode, CanEditRuntime);
                                     }
                                     _selectedUCs.Add(outputGRVM.ViewChannel);
                                     break;
 
-                                case ERoutableType.PROC_BLOCK:
-                                    channelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedResource.ID, ERoutableType.PROC_BLOCK);
-                                    ProcBlockVM procBlockVM = new ProcBlockVM(channelVM, channelVM.Channel, EExtendedPropertiesLayoutType.AUDIO_CONFIGURATION);
+                                case ERoutableType.ProcBlock:
+                                    channelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedResource.ID, ERoutableType.ProcBlock);
+                                    ProcBlockVM procBlockVM = new ProcBlockVM(channelVM, channelVM.Channel, EExtendedPropertiesLayoutType.Dialog);
                                     _selectedUCs.Add(procBlockVM.ViewChannel);
                                     break;
 
-                                case ERoutableType.TELCO_RX:
+                                case ERoutableType.TelcoRx:
                                     TelcoRxVM telcoRxVM = null;
 
                                     if (selectedResource.IsGroup)
                                     {
-                                        groupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedResource.Name), ERoutableType.PROC_BLOCK);
-                                        telcoRxVM = new TelcoRxVM(groupVM, groupVM.Channels[0], EExtendedPropertiesLayoutType.AUDIO_CONFIGURATION);
+                                        groupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedResource.Name), ERoutableType.ProcBlock);
+                                        telcoRxVM = new TelcoRxVM(groupVM, groupVM.Channels[0], EExtendedPropertiesLayoutType.Dialog);
                                     }
                                     else
                                     {
-                                        channelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedResource.ID, ERoutableType.TELCO_RX);
-                                        telcoRxVM = new TelcoRxVM(channelVM, channelVM.Channel, EExtendedPropertiesLayoutType.AUDIO_CONFIGURATION);
+                                        channelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedResource.ID, ERoutableType.TelcoRx);
+                                        telcoRxVM = new TelcoRxVM(channelVM, channelVM.Channel, EExtendedPropertiesLayoutType.Dialog);
                                     }
                                     _selectedUCs.Add(telcoRxVM.ViewChannel);
                                     break;
 
-                                case ERoutableType.TELCO_TX:
+                                case ERoutableType.TelcoTx:
                                     TelcoTxVM telcoTxVM = null;
 
                                     if (selectedResource.IsGroup)
                                     {
-                                        groupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedResource.Name), ERoutableType.TELCO_TX);
-                                        telcoTxVM = new TelcoTxVM(groupVM, groupVM.Channels[0], EExtendedPropertiesLayoutType.AUDIO_CONFIGURATION);
+                                        groupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedResource.Name), ERoutableType.TelcoTx);
+                                        telcoTxVM = new TelcoTxVM(groupVM, groupVM.Channels[0], EExtendedPropertiesLayoutType.Dialog);
                                     }
                                     else
                                     {
-                                        channelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedResource.ID, ERoutableType.TELCO_TX);
-                                        telcoTxVM = new TelcoTxVM(channelVM, channelVM.Channel, EExtendedPropertiesLayoutType.AUDIO_CONFIGURATION);
+                                        channelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedResource.ID, ERoutableType.TelcoTx);
+                                        telcoTxVM = new TelcoTxVM(channelVM, channelVM.Channel, EExtendedPropertiesLayoutType.Dialog);
                                     }
                                     _selectedUCs.Add(telcoTxVM.ViewChannel);
                                     break;
@@ -751,19 +756,19 @@ namespace GRAudioConfigProperties.ViewModel
                     // Editors are added in this fixed order regardless of the order of selection:
                     // inputs, then outputs, then processing blocks, then telephone receive and
                     // transmit.
-                    UpdateCombinedSelectedItems(ERoutableType.MICROPHONE, typeof(MicLineInputVM));
-                    UpdateCombinedSelectedItems(ERoutableType.BASIC_MIC_LINE_INPUT, typeof(BasicMicLineInputVM));
-                    UpdateCombinedSelectedItems(ERoutableType.BEAM_FORMING, typeof(BeamFormingMicrophoneVM));
-                    UpdateCombinedSelectedItems(ERoutableType.LINE_INPUT, typeof(LineInputVM));
+                    UpdateCombinedSelectedItems(ERoutableType.Microphone, typeof(MicLineInputVM));
+                    UpdateCombinedSelectedItems(ERoutableType.BasicMicrophone, typeof(BasicMicLineInputVM));
+                    UpdateCombinedSelectedItems(ERoutableType.Beamforming2Mic, typeof(BeamFormingMicrophoneVM));
+                    UpdateCombinedSelectedItems(ERoutableType.LineInput, typeof(LineInputVM));
 
-                    UpdateCombinedSelectedItems(ERoutableType.OUTPUT, typeof(OutputVM));
-                    UpdateCombinedSelectedItems(ERoutableType.OUTPUTGR, typeof(OutputGRVM));
-                    UpdateCombinedSelectedItems(ERoutableType.DT_VC_OUTPUT, typeof(FaderVM));
+                    UpdateCombinedSelectedItems(ERoutableType.Output, typeof(OutputVM));
+                    UpdateCombinedSelectedItems(ERoutableType.OutputGR, typeof(OutputGRVM));
+                    UpdateCombinedSelectedItems(ERoutableType.Fader, typeof(FaderVM));
 
-                    UpdateCombinedSelectedItems(ERoutableType.PROC_BLOCK, typeof(ProcBlockVM));
+                    UpdateCombinedSelectedItems(ERoutableType.ProcBlock, typeof(ProcBlockVM));
 
-                    UpdateCombinedSelectedItems(ERoutableType.TELCO_RX, typeof(TelcoRxVM));
-                    UpdateCombinedSelectedItems(ERoutableType.TELCO_TX, typeof(TelcoTxVM));
+                    UpdateCombinedSelectedItems(ERoutableType.TelcoRx, typeof(TelcoRxVM));
+                    UpdateCombinedSelectedItems(ERoutableType.TelcoTx, typeof(TelcoTxVM));
                    
                     break;
 
@@ -859,7 +864,7 @@ namespace GRAudioConfigProperties.ViewModel
                     // passed in must have a public constructor taking the ad hoc group, its first
                     // channel, the layout type, the edit mode and the runtime flag in that order,
                     // or Activator.CreateInstance throws.
-                    PropertyBaseVM combinedVM = Activator.CreateInstance(flowChannelVMType, new object[] { adHocGroupVM, adHocGroupVM.Channels[0], EExtendedPropertiesLayoutType.AUDIO_CONFIGURATION, EditMode, CanEditRuntime }) as PropertyBaseVM;
+                    PropertyBaseVM combinedVM = Activator.CreateInstance(flowChannelVMType, new object[] { adHocGroupVM, adHocGroupVM.Channels[0], EExtendedPropertiesLayoutType.Dialog, EditMode, CanEditRuntime }) as PropertyBaseVM;
                     _selectedUCs.Add(combinedVM.ViewChannel);
                 }
                 else
@@ -871,13 +876,13 @@ namespace GRAudioConfigProperties.ViewModel
                     if (VM.IsGroup)
                     {
                         PropertyListGroupVM groupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(VM.Name), routableType);
-                        PropertyBaseVM groupUIElement = Activator.CreateInstance(flowChannelVMType, new object[] { groupVM, groupVM.Channels[0], EExtendedPropertiesLayoutType.AUDIO_CONFIGURATION, EditMode, CanEditRuntime }) as PropertyBaseVM;
+                        PropertyBaseVM groupUIElement = Activator.CreateInstance(flowChannelVMType, new object[] { groupVM, groupVM.Channels[0], EExtendedPropertiesLayoutType.Dialog, EditMode, CanEditRuntime }) as PropertyBaseVM;
                         _selectedUCs.Add(groupUIElement.ViewChannel);
                     }
                     else
                     {
                         PropertyListChannelVM channelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, VM.ID, routableType);
-                        PropertyBaseVM channelUIElement = Activator.CreateInstance(flowChannelVMType, new object[] { channelVM, channelVM.Channel, EExtendedPropertiesLayoutType.AUDIO_CONFIGURATION, EditMode, CanEditRuntime }) as PropertyBaseVM;
+                        PropertyBaseVM channelUIElement = Activator.CreateInstance(flowChannelVMType, new object[] { channelVM, channelVM.Channel, EExtendedPropertiesLayoutType.Dialog, EditMode, CanEditRuntime }) as PropertyBaseVM;
                         _selectedUCs.Add(channelUIElement.ViewChannel);
                     }
                 }
@@ -912,24 +917,24 @@ namespace GRAudioConfigProperties.ViewModel
         {
             switch (resourceType)
             {
-                case ERoutableType.MICROPHONE:
-                case ERoutableType.BEAM_FORMING:
-                case ERoutableType.LINE_INPUT:
-                case ERoutableType.OUTPUT:
-                case ERoutableType.TELCO_RX:
-                case ERoutableType.TELCO_TX:
-                case ERoutableType.OUTPUTGR:
-                    return EPropertyGroupType.AUDIO_CONFIG;
+                case ERoutableType.Microphone:
+                case ERoutableType.Beamforming2Mic:
+                case ERoutableType.LineInput:
+                case ERoutableType.Output:
+                case ERoutableType.TelcoRx:
+                case ERoutableType.TelcoTx:
+                case ERoutableType.OutputGR:
+                    return EPropertyGroupType.LogicalComponent;
 
-                case ERoutableType.PROC_BLOCK:
-                case ERoutableType.DT_VC_OUTPUT:
-                    return EPropertyGroupType.PROCESSING;
+                case ERoutableType.ProcBlock:
+                case ERoutableType.Fader:
+                    return EPropertyGroupType.DeviceResource;
 
-                case ERoutableType.PERSONAL_MICROPHONE:
-                    return EPropertyGroupType.USER_BUTTONS;
+                case ERoutableType.DialogMicrophone:
+                    return EPropertyGroupType.UserButtons;
 
                 default:
-                    return EPropertyGroupType.NONE;
+                    return EPropertyGroupType.None;
             }
         }
 

@@ -34,6 +34,18 @@ namespace PropertyChannels.ViewModel
                 new PropertyChangedEventHandler(property_PropertyChanged);
             InitializeContructor();
         }
+        /// <summary>
+        /// The form the properties views create by reflection for a group or several line inputs.
+        /// </summary>
+        public LineInputVM(IPropertyBase propertyBase, IWPropertyChannel reference,
+            EExtendedPropertiesLayoutType context, EEditMode editMode, bool canEditRuntime)
+            : base(propertyBase, reference, editMode, canEditRuntime)
+        {
+            Context = context;
+            _propertyBase.PropertyChanged +=
+                new PropertyChangedEventHandler(property_PropertyChanged);
+            InitializeContructor();
+        }
         public LineInputVM(ICommunicationManager commMgr,
             IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config config,
             IPropertyBase propertyBase,
