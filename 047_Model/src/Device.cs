@@ -194,6 +194,39 @@ namespace Model
 
         public IDeviceProps DeviceProps { get; set; }
 
+        private Common.Interfaces.IWDeviceProps _devicePropsWrapper;
+
+        /// <summary>
+        /// The device's properties as 100's wrapper over the same DeviceProps object
+        /// (WTimpDeviceProps, WHuddleDeviceProps or WGRDevice), made when first asked for and again
+        /// when DeviceProps is replaced; null for other kinds of props.
+        /// </summary>
+        public Common.Interfaces.IWDeviceProps DevicePropsWrapper
+        {
+            get
+            {
+                if (_devicePropsWrapper == null || _devicePropsWrapper.GetRmrObject() != DeviceProps)
+                {
+                    switch (DeviceProps)
+                    {
+                        case CTimpDeviceProps timpProps:
+                            _devicePropsWrapper = new RoomRWrappers.WTimpDeviceProps(ID, ProductID, timpProps);
+                            break;
+                        case CHuddleDeviceProps huddleProps:
+                            _devicePropsWrapper = new RoomRWrappers.WHuddleDeviceProps(ID, ProductID, huddleProps);
+                            break;
+                        case CGRDevice grDevice:
+                            _devicePropsWrapper = new RoomRWrappers.WGRDevice(ID, ProductID, grDevice);
+                            break;
+                        default:
+                            _devicePropsWrapper = null;
+                            break;
+                    }
+                }
+                return _devicePropsWrapper;
+            }
+        }
+
         /// <summary>
         /// Gets a string of the device's IP address.  
         /// <para>NOTE: Only gets set when the device is one of:</para>

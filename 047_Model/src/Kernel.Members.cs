@@ -296,6 +296,35 @@ namespace Model
             return device;
         }
 
+        /// <summary>
+        /// Makes a GreenRiver device another GreenRiver model: its props keep their settings and
+        /// take the new product.
+        /// </summary>
+        public void SwapGreenRiverDevice(uint deviceID, DeviceInfo.ProductID productID)
+        {
+            Device device = GetDevice(deviceID);
+            device.DeviceProps = new CGRDevice(device.ID, productID, device.DeviceProps as CGRDevice);
+        }
+
+        /// <summary>
+        /// Gives the room the controller on the device's port.
+        /// </summary>
+        public void AllocateController(uint physRoomID, uint deviceID, uint portIndex)
+        {
+            GetPhysicalRoom(physRoomID).AllocateController(deviceID, 0m, 0m, portIndex);
+        }
+
+        /// <summary>
+        /// Takes the controller on the device's port from the room that holds it.
+        /// </summary>
+        public void DeallocateController(uint deviceID, uint portIndex)
+        {
+            foreach (PhysicalRoom room in GetPhysicalRoomList())
+            {
+                room.DeallocateController(deviceID, portIndex);
+            }
+        }
+
         public List<Device> GetDeviceAll()
         {
             return _devices.Values.ToList();

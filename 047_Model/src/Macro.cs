@@ -95,6 +95,29 @@ namespace Model
             XmlCommands.Add(xmlCommand);
         }
 
+        /// <summary>
+        /// A recorded command packet as a new row at the index; its text is empty until an editor
+        /// writes it.
+        /// </summary>
+        public void AddCommand(C1Packet.SPacket packet, int index)
+        {
+            byte[] data = C1Packet.PacketToByteArray(packet);
+            CCommand binaryCommand = new CCommand { CmdID = packet.Payload.Header.PayloadType, Cmd = data, CmdLength = (uint)data.Length };
+            XElement xmlCommand = new XElement(XName.Get("cmd"));
+            binaryCommand.ToXml(ref xmlCommand);
+            Commands.Insert(index, string.Empty);
+            BinaryCommands.Insert(index, binaryCommand);
+            XmlCommands.Insert(index, xmlCommand);
+        }
+
+        /// <summary>
+        /// The macro's last binary command, or null when it has none.
+        /// </summary>
+        public CCommand GetLastCommand()
+        {
+            return BinaryCommands.LastOrDefault();
+        }
+
         public void RemoveCommand(int index)
         {
             Commands.RemoveAt(index);

@@ -331,6 +331,8 @@ namespace RmrProtocol_V10
             Baud38400 = 2,
             Baud57600 = 3,
             Baud115200 = 4,
+            // 066_GRSystemView: the GR device dialog's lowest rate (a number of the project's own)
+            Baud2400 = 5,
         }
 
         public enum ESerialEchoEnable : byte

@@ -58,5 +58,13 @@ namespace Common.Devices
         {
             return Common.Converters.EnumDescription.GetDescription(cardType);
         }
+
+        /// <summary>
+        /// The names of the Dante cards a slot can hold, smallest first.
+        /// </summary>
+        public System.Collections.Generic.List<string> GetDeviceCardEnums()
+        {
+            return new System.Collections.Generic.List<string> { GetDeviceTypeName(DeviceCardType.DANTE_64), GetDeviceTypeName(DeviceCardType.DANTE_128), GetDeviceTypeName(DeviceCardType.DANTE_256) };
+        }
     }
 }

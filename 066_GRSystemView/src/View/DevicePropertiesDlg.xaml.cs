@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using GRModel.Interface;
 
 namespace GRSystemView.View
 {

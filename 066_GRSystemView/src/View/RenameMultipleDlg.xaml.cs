@@ -1,5 +1,4 @@
 using Common.ValidationRules;
-using GRModel;
 using System;
 using System.Windows;
 using System.Windows.Controls;

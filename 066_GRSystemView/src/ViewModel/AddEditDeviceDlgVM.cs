@@ -20,7 +20,7 @@ namespace GRSystemView.ViewModel
         uint _deviceID;
         int _selectedDeviceTypeIndex;
 
-        Dictionary<string, Common.Devices.DeviceInfo.ProductID> _deviceTypesDictionary;
+        Dictionary<string, RmrProtocol_V10.DeviceInfo.ProductID> _deviceTypesDictionary;
 
         /// <summary>
         /// A deviceID of 0 means add mode; any other value edits that device's name only.
@@ -44,7 +44,7 @@ namespace GRSystemView.ViewModel
 
             }
             // Send all the available Product IDs to ViewModel for constructing combobox
-            _deviceTypesDictionary = DeviceFactory.GetDeviceTypesDictionary(DeviceFactory.DeviceFamilyType.Horizon);
+            _deviceTypesDictionary = DeviceFactory.GetDeviceTypesDictionary(DeviceFactory.DeviceFamilyType.GreenRiver);
             DeviceTypeList = _deviceTypesDictionary.Keys.ToList();
 
             // Setting the MaxDeviceNameLength

@@ -7,12 +7,13 @@ using Model;
 using Common.Interfaces;
 using Common;
 using Common.Devices;
+using RmrProtocol_V10;
 using Common.Dialogs;
 using System.Windows;
 using System.Windows.Input;
 using GRSystemView.Properties;
 using GRSystemView.View;
-using GRCommon;
+using Model.Utilities;
 using System.Windows.Controls;
 
 namespace GRSystemView.ViewModel
@@ -49,19 +50,19 @@ namespace GRSystemView.ViewModel
             _kernel = kernel;
             _sysRoom = _kernel.GetSystemRoom();
             List<Device> allDevices = _kernel.GetAllDevicesByStackOrder();
-            _micConnectorInfoObjs = _kernel.GetConnectorInfoObjects(allDevices[0].ID, DeviceInfo.ConnectorType.Microphone);
-            _outputConnectorInfoObjs = _kernel.GetConnectorInfoObjects(allDevices[0].ID, DeviceInfo.ConnectorType.AudioOutput);
+            _micConnectorInfoObjs = _kernel.GetConnectorInfoObjects(allDevices[0].ID, DeviceInfo.ConnectorType.MICROPHONE_PRIMARY);
+            _outputConnectorInfoObjs = _kernel.GetConnectorInfoObjects(allDevices[0].ID, DeviceInfo.ConnectorType.LINE_OUT);
 
             // The conflict list is filled once here and then kept current by the rename handler
             // below.
-            _compareNameList = GRCommon.Utilities.GetEPAFileNameConflictList(_kernel);
+            _compareNameList = ModelUtils.GetEPAFileNameConflictList(_kernel);
             // This subscription must be undone through PrepareToDispose, or the room keeps this
             // view model alive.
             _sysRoom.PhysicalComponentRenamed += sysRoom_PhysicalComponentRenamedHandler;
 
             _allPhysComps = _sysRoom.GetAllPhysicalComponents();
-            List<PhysicalComponent> microphones = _allPhysComps.Where(physComp => physComp.PhysicalComponentType == Common.Utahsystem.PhysicalComponentType.Microphone).ToList();
-            List<PhysicalComponent> outputs = _allPhysComps.Where(physComp => physComp.PhysicalComponentType == Common.Utahsystem.PhysicalComponentType.LineOutput).ToList();
+            List<PhysicalComponent> microphones = _allPhysComps.Where(physComp => physComp.PhysicalComponentType == EPhysicalComponentType.BasicMicrophone).ToList();
+            List<PhysicalComponent> outputs = _allPhysComps.Where(physComp => physComp.PhysicalComponentType == EPhysicalComponentType.OutputGR).ToList();
 
             _micsDictionary = new Dictionary<uint, PhysicalComponent>();
             _outputsDictionary = new Dictionary<uint, PhysicalComponent>();
@@ -164,7 +165,7 @@ namespace GRSystemView.ViewModel
             int tempIndex = nameIndex;
             // The conflict list is fetched fresh, not from _compareNameList, so it reflects the
             // current file names.
-            List<string> currentNames = GRCommon.Utilities.GetEPAFileNameConflictList(_kernel);
+            List<string> currentNames = ModelUtils.GetEPAFileNameConflictList(_kernel);
             string underscore = useUnderscoreInName ? "_" : "";
             foreach (ChannelInfoObj item in list)
             {
@@ -225,9 +226,9 @@ namespace GRSystemView.ViewModel
             _danteOutputs = new List<ChannelInfoObj>();
             // Dante channels have no connector info; they are ordered by connector number, then by
             // index within that connector.
-            List<PhysicalComponent> danteInputPhysComps = _allPhysComps.Where(physComp => physComp.PhysicalComponentType == Common.Utahsystem.PhysicalComponentType.DanteInput)
+            List<PhysicalComponent> danteInputPhysComps = _allPhysComps.Where(physComp => physComp.PhysicalComponentType == EPhysicalComponentType.DanteLineInput)
                 .OrderBy(physComp => physComp.DanteConnectorNum).ThenBy(physComp => physComp.DanteIndex).ToList();
-            List<PhysicalComponent> danteOutputPhysComps = _allPhysComps.Where(physComp => physComp.PhysicalComponentType == Common.Utahsystem.PhysicalComponentType.DanteOutput)
+            List<PhysicalComponent> danteOutputPhysComps = _allPhysComps.Where(physComp => physComp.PhysicalComponentType == EPhysicalComponentType.DanteOutput)
                 .OrderBy(physComp => physComp.DanteConnectorNum).ThenBy(physComp => physComp.DanteIndex).ToList();
             foreach (PhysicalComponent physComp in danteInputPhysComps)
             {

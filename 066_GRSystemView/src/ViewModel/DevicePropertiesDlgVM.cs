@@ -4,7 +4,7 @@ using Common;
 using System.ComponentModel.DataAnnotations;
 using Common.Attributes;
 using RoomRWrappers;
-using Common.Devices;
+using RmrProtocol_V10;
 using Common.Converters;
 using System.Windows.Input;
 using System.Windows;
@@ -179,20 +179,20 @@ namespace GRSystemView.ViewModel
                 string selectedBaudRate;
                 switch(BaudRate)
                 {
-                    case DeviceInfo.EBaudRate._9600:
-                        selectedBaudRate = DeviceInfo.EBaudRate._9600.GetDescription();
+                    case DeviceInfo.EBaudRate.Baud9600:
+                        selectedBaudRate = DeviceInfo.EBaudRate.Baud9600.GetDescription();
                         break;
-                    case DeviceInfo.EBaudRate._38400:
-                        selectedBaudRate = DeviceInfo.EBaudRate._38400.GetDescription();
+                    case DeviceInfo.EBaudRate.Baud38400:
+                        selectedBaudRate = DeviceInfo.EBaudRate.Baud38400.GetDescription();
                         break;
-                    case DeviceInfo.EBaudRate._19200:
-                        selectedBaudRate = DeviceInfo.EBaudRate._19200.GetDescription();
+                    case DeviceInfo.EBaudRate.Baud19200:
+                        selectedBaudRate = DeviceInfo.EBaudRate.Baud19200.GetDescription();
                         break;
-                    case DeviceInfo.EBaudRate._2400:
-                        selectedBaudRate = DeviceInfo.EBaudRate._2400.GetDescription();
+                    case DeviceInfo.EBaudRate.Baud2400:
+                        selectedBaudRate = DeviceInfo.EBaudRate.Baud2400.GetDescription();
                         break;
-                    case DeviceInfo.EBaudRate._57600:
-                        selectedBaudRate = DeviceInfo.EBaudRate._57600.GetDescription();
+                    case DeviceInfo.EBaudRate.Baud57600:
+                        selectedBaudRate = DeviceInfo.EBaudRate.Baud57600.GetDescription();
                         break;
                     default:
                         selectedBaudRate = string.Empty;
@@ -204,7 +204,7 @@ namespace GRSystemView.ViewModel
             // in BaudRateList.
             set
             {
-                BaudRate = value.ValueOf<DeviceInfo.EBaudRate>();
+                BaudRate = value.GetValueFromDescription<DeviceInfo.EBaudRate>();
             }
         }
         public DeviceInfo.ESerialEchoEnable SerialEchoEnable
@@ -227,11 +227,11 @@ namespace GRSystemView.ViewModel
                 DeviceInfo.ESerialEchoEnable setting = SerialEchoEnable;
                 switch (setting)
                 {
-                    case DeviceInfo.ESerialEchoEnable.True:
-                        setting = DeviceInfo.ESerialEchoEnable.True;
+                    case DeviceInfo.ESerialEchoEnable.On:
+                        setting = DeviceInfo.ESerialEchoEnable.On;
                         return setting.ToString();
-                    case DeviceInfo.ESerialEchoEnable.False:
-                        setting = DeviceInfo.ESerialEchoEnable.False;
+                    case DeviceInfo.ESerialEchoEnable.Off:
+                        setting = DeviceInfo.ESerialEchoEnable.Off;
                         return setting.ToString();
                     default:
                         return string.Empty;
@@ -259,11 +259,11 @@ namespace GRSystemView.ViewModel
                 DeviceInfo.EFlowControl setting = FlowControl;
                 switch (setting)
                 {
-                    case DeviceInfo.EFlowControl.True:
-                        setting = DeviceInfo.EFlowControl.True;
+                    case DeviceInfo.EFlowControl.Hardware:
+                        setting = DeviceInfo.EFlowControl.Hardware;
                         return setting.ToString();
-                    case DeviceInfo.EFlowControl.False:
-                        setting = DeviceInfo.EFlowControl.False;
+                    case DeviceInfo.EFlowControl.None:
+                        setting = DeviceInfo.EFlowControl.None;
                         return setting.ToString();
                     default:
                         return string.Empty;

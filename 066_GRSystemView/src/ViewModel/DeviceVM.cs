@@ -4,14 +4,14 @@ using System.Windows;
 using System.Windows.Input;
 using Common;
 using Common.Devices;
-using Common.Devices.Enums;
+using RmrProtocol_V10;
 using Common.Dialogs;
 using GRSystemView.Properties;
 using GRSystemView.View;
 using Model;
 using System.Windows.Controls;
 using Model.Data;
-using GRCommon;
+using Model.Utilities;
 
 namespace GRSystemView.ViewModel
 {
@@ -96,7 +96,7 @@ namespace GRSystemView.ViewModel
             get { return (_device.OrderIndex + 1).ToString() + " : " + _device.Name; }
         }
 
-        public Common.Devices.DeviceInfo.ProductID DeviceType
+        public RmrProtocol_V10.DeviceInfo.ProductID DeviceType
         {
             get
             {
@@ -220,7 +220,7 @@ namespace GRSystemView.ViewModel
         {
             // The device's own type is taken out of the list first, so it cannot be chosen as its
             // own replacement.
-            Dictionary<string, DeviceInfo.ProductID> deviceTypes = DeviceFactory.GetDeviceTypesDictionary(DeviceFactory.DeviceFamilyType.E_SELECT);
+            Dictionary<string, DeviceInfo.ProductID> deviceTypes = DeviceFactory.GetDeviceTypesDictionary(DeviceFactory.DeviceFamilyType.GreenRiver);
             
             // remove this device's type from the list of device types
             var currentDevice = from pair in deviceTypes
@@ -247,7 +247,7 @@ namespace GRSystemView.ViewModel
                 //update everything!
                 _kernel.SwapGreenRiverDevice(_device.ID, deviceTypes[deviceTypeList[index]]);
                 _device.ProductID = deviceTypes[deviceTypeList[index]];
-                DeviceTypeName = Common.Devices.DeviceInfo.GetDeviceTypeName(_device.ProductID);
+                DeviceTypeName = RmrProtocol_V10.DeviceInfo.GetDeviceTypeName(_device.ProductID);
                 
                 // An empty name refreshes every binding, because type, name and card data may all
                 // have changed.
@@ -294,7 +294,7 @@ namespace GRSystemView.ViewModel
         {
             // The conflict list contains every current name, so the dialog can refuse a duplicate
             // name.
-            var dlg = new RenameDeviceDlg(_device.Name, GRCommon.Utilities.GetEPAFileNameConflictList(_kernel))
+            var dlg = new RenameDeviceDlg(_device.Name, ModelUtils.GetEPAFileNameConflictList(_kernel))
             {
                 Owner = Application.Current.MainWindow
             };
@@ -327,11 +327,11 @@ namespace GRSystemView.ViewModel
                 // The card size follows the model: GR_ACCESS_256 takes a 64-channel card,
                 // GR_ACCESS_128 a 128-channel card, and every other model a 256-channel card.
                 DeviceCardInfo.DeviceCardType cardType = DeviceCardInfo.DeviceCardType.DANTE_256;
-                if( _device.ProductID == DeviceInfo.ProductID.GR_ACCESS_256 )
+                if( _device.ProductID == DeviceInfo.ProductID.GreenRiver256 )
                 {
                     cardType = DeviceCardInfo.DeviceCardType.DANTE_64;
                 }
-                else if( _device.ProductID == DeviceInfo.ProductID.GR_ACCESS_128 )
+                else if( _device.ProductID == DeviceInfo.ProductID.GreenRiver128 )
                 {
                     cardType = DeviceCardInfo.DeviceCardType.DANTE_128;
                 }

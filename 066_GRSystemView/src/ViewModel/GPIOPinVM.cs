@@ -1,9 +1,9 @@
 using Common;
-using Common.Utahsystem;
+using Common.Dialogs;
+using static Common.Utahsystem;
 using Model;
 using System.Windows;
 using GRSystemView.Properties;
-using GRCommon;
 namespace GRSystemView.ViewModel
 {
     /// <summary>
@@ -80,7 +80,7 @@ namespace GRSystemView.ViewModel
         {
             get
             {
-                string pinName = _gpioPin.PinType == Common.Utahsystem.GPIOPinType.Control ? Resources.Control : Resources.Status;
+                string pinName = _gpioPin.PinType == Common.Utahsystem.EGPIOPinType.Control ? Resources.Control : Resources.Status;
                 return pinName;
             }
         }

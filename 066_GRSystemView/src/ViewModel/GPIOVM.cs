@@ -4,8 +4,8 @@ using System.Windows;
 using System.Windows.Input;
 using Common;
 using Common.Dialogs;
-using Common.Utahsystem;
-using GRCommon;
+using static Common.Utahsystem;
+using Model.Utilities;
 using GRSystemView.View;
 using Model;
 using System;
@@ -96,7 +96,7 @@ namespace GRSystemView.ViewModel
             _sysRoom = _kernel.GetSystemRoom();
             List<Controller> controllers = _sysRoom.GetControllers();
             _hasRoomController = controllers != null && controllers.Count > 0;
-            _compareNameList = GRCommon.Utilities.GetEPAFileNameConflictList(_kernel);
+            _compareNameList = ModelUtils.GetEPAFileNameConflictList(_kernel);
             // GPIO Pin types 
             LoadPinLists();
 
@@ -155,7 +155,7 @@ namespace GRSystemView.ViewModel
                 controlStatusList.Sort(OrderByTypePortNumber);
                 foreach (GPIOPin pin in controlStatusList)
                 {
-                    if(pin.PinType == GPIOPinType.Control)
+                    if(pin.PinType == EGPIOPinType.Control)
                     {
                         GPIOPinVM gpVM = new GPIOPinVM(pin, _sysRoom);
                         gpVM.PinChangedEvt += GPIOPinRenamedHandler;
@@ -180,7 +180,7 @@ namespace GRSystemView.ViewModel
         {
             if (pin1.PinType != pin2.PinType)
             {
-                return (pin1.PinType == GPIOPinType.Control) ? -1 : 1;
+                return (pin1.PinType == EGPIOPinType.Control) ? -1 : 1;
             }
 
             // Any two ports other than "A" compare as unequal in both directions, so the order
@@ -231,7 +231,7 @@ namespace GRSystemView.ViewModel
             int current = nameIndex;
 
             string underscore = useUnderscoreInName ? "_" : "";
-            List<string> nameConflictCheckList = GRCommon.Utilities.GetEPAFileNameConflictList(_kernel);
+            List<string> nameConflictCheckList = ModelUtils.GetEPAFileNameConflictList(_kernel);
             //now check for existing names
             foreach (var vm in list)
             {
@@ -259,7 +259,7 @@ namespace GRSystemView.ViewModel
             // The lists are rebuilt and the conflict list is loaded again so both show the new
             // names.
             LoadPinLists(); //Load Pins here or the compare will not update
-            _compareNameList = GRCommon.Utilities.GetEPAFileNameConflictList(_kernel);
+            _compareNameList = ModelUtils.GetEPAFileNameConflictList(_kernel);
             renameDlg.Close();
 
             RaisePropertyChanged("ControlPinList");

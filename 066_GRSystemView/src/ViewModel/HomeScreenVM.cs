@@ -107,11 +107,11 @@ namespace GRSystemView.ViewModel
                 // name.
                 switch (_kernel.GetCardType(_devices[0].ID, 0))
                 {
-                    case Common.Devices.DeviceCardInfo.DeviceCardType.DanteCard256Chnls:
+                    case Common.Devices.DeviceCardInfo.DeviceCardType.DANTE_256:
                         return "Dante (256 Channels)";
-                    case Common.Devices.DeviceCardInfo.DeviceCardType.DanteCard128Chnls:
+                    case Common.Devices.DeviceCardInfo.DeviceCardType.DANTE_128:
                         return "Dante (128 Channels)";
-                    case Common.Devices.DeviceCardInfo.DeviceCardType.DanteCard064Chnls:
+                    case Common.Devices.DeviceCardInfo.DeviceCardType.DANTE_64:
                         return "Dante (64 Channels)";
                     default:
                         return "";

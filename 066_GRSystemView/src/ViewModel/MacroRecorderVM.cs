@@ -10,7 +10,6 @@ using Common.Helpers;
 using GRAudioConfigProperties.View;
 using GRAudioConfigProperties.ViewModel;
 using GRCommMgr;
-using GRCommon;
 using GRKernelManager;
 using GRMatrix.View;
 using GRMatrix.ViewModel;
@@ -18,14 +17,15 @@ using GRModelWrappers;
 using GRModelWrappers.Interfaces;
 using GRSystemView.View;
 using GRViewFilterProj.ViewModel;
-using MacroCommand.View;
-using MacroCommand.ViewModel;
+using MacroCommandCompiler.View;
+using MacroCommandCompiler.Processors;
+using MacroCommandCompiler.ViewModel;
 using Model;
 using Model.Interfaces;
-using WelsaTro;
-using WelsaTro.Constants;
-using static WelsaTro.C1Packet;
-using RoomR_V9.Properties;
+using Model.Utilities;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.C1Packet;
 using RoomRSmartQ;
 using RoomRWrappers;
 using RoomRWrappers.Interfaces;
@@ -43,8 +43,8 @@ namespace GRSystemView.ViewModel
         private const string VSID_TAB_INDEX = "ConfigurationsTabViewVM_TabIndex";
         private const string VSID_PRESET_TAB_INDEX = "PresetsTabViewVM_TabIndex";
         private const int INSERT_AT_END = -1;
-        private const UtahPlatforms CURRENTPLATFORM = UtahPlatforms.SQ;
-        private const CmdEditorSupported CURRENTEDITOR = CmdEditorSupported.WPF_MACRO_COMPONENT_RECORDER;
+        private const UtahPlatforms CURRENTPLATFORM = UtahPlatforms.GreenRiver;
+        private const CmdEditorSupported CURRENTEDITOR = CmdEditorSupported.MacroRecorder;
 
         #region Enums
         public enum ConfigMode
@@ -64,7 +64,7 @@ namespace GRSystemView.ViewModel
         private PhysicalRoom _physRoom;
         private uint _configID;
         private Subroom _subroom;
-        private MacroCommand.View.CommandEditorUC _macroCommandEditor;
+        private MacroCommandCompiler.View.CommandEditorUC _macroCommandEditor;
         private AudioConfiguration _audioConfig;
 
         // Matrix View
@@ -205,8 +205,8 @@ namespace GRSystemView.ViewModel
                 _matrixUC.ScrollChangedEvt -= _matrixVM.ScrollChangedHandler;
                 _matrixUC.KeyUpEvt -= _matrixVM.KeyUpEvtHandler;
                 _matrixUC.KeyDownEvt -= _matrixVM.KeyDownEvtHandler;
-                _matrixVM.SelectedCrosspointChangedEvt -= _matrixUC.matrixVM_SelectedCrosspointChangeEvt;
-                _matrixVM.RefreshMatrixRequest -= _matrixUC.matrixVM_RefreshMatrixRequest;
+                _matrixVM.SelectedCrosspointChangedEvt -= _matrixUC.MatrixVM_SelectedCrosspointChangeEvt;
+                _matrixVM.RefreshMatrixRequest -= _matrixUC.MatrixVM_RefreshMatrixRequest;
                 _matrixVM.Dispose();
 
                 _matrixUC = null;
@@ -326,7 +326,7 @@ namespace GRSystemView.ViewModel
                         _audioConfigPropertiesView = new AudioConfigPropertiesView();
                         // The properties view runs in planning mode against the recorder kernel,
                         // not the active one, so edits there are captured as commands.
-                        _audioConfigPropertiesViewVM = new AudioConfigPropertiesViewVM(_kernel.GetSystemRoom(), _subroom, _audioConfig, EEditMode.Planning, _commMgr);
+                        _audioConfigPropertiesViewVM = new AudioConfigPropertiesViewVM(_kernel.GetSystemRoom(), _subroom, _audioConfig, RoomRWrappers.Interfaces.EEditMode.Normal, _commMgr);
                         _audioConfigPropertiesView.DataContext = _audioConfigPropertiesViewVM;
                     }
                     else
@@ -351,8 +351,8 @@ namespace GRSystemView.ViewModel
                         _matrixUC.ScrollChangedEvt -= _matrixVM.ScrollChangedHandler;
                         _matrixUC.KeyUpEvt -= _matrixVM.KeyUpEvtHandler;
                         _matrixUC.KeyDownEvt -= _matrixVM.KeyDownEvtHandler;
-                        _matrixVM.SelectedCrosspointChangedEvt -= _matrixUC.matrixVM_SelectedCrosspointChangeEvt;
-                        _matrixVM.RefreshMatrixRequest -= _matrixUC.matrixVM_RefreshMatrixRequest;
+                        _matrixVM.SelectedCrosspointChangedEvt -= _matrixUC.MatrixVM_SelectedCrosspointChangeEvt;
+                        _matrixVM.RefreshMatrixRequest -= _matrixUC.MatrixVM_RefreshMatrixRequest;
                         _matrixVM.Dispose();
 
                         _matrixUC = null;
@@ -367,8 +367,8 @@ namespace GRSystemView.ViewModel
                         new GRViewFilter(_kernel.GetDevice(_kernel.GetDeviceIDs()[0]).ProductID),
                         true, false, false);
                     _matrixUC.DataContext = _matrixVM;
-                    _matrixVM.SelectedCrosspointChangedEvt += _matrixUC.matrixVM_SelectedCrosspointChangeEvt;
-                    _matrixVM.RefreshMatrixRequest += _matrixUC.matrixVM_RefreshMatrixRequest;
+                    _matrixVM.SelectedCrosspointChangedEvt += _matrixUC.MatrixVM_SelectedCrosspointChangeEvt;
+                    _matrixVM.RefreshMatrixRequest += _matrixUC.MatrixVM_RefreshMatrixRequest;
                     _matrixUC.MouseUpEvt += _matrixVM.MouseUpHandler;
                     _matrixUC.ScrollChangedEvt += _matrixVM.ScrollChangedHandler;
                     _matrixUC.KeyUpEvt += _matrixVM.KeyUpEvtHandler;
@@ -408,7 +408,7 @@ namespace GRSystemView.ViewModel
             _insertionPointIndex = INSERT_AT_END;
 
             // Generate a unique macro ID and name by checking the EPA file list.
-            List<string> epaFileNameConflictList = Utilities.GetEPAFileNameConflictList(k);
+            List<string> epaFileNameConflictList = ModelUtils.GetEPAFileNameConflictList(k);
             uint nextID = _activePhysRoom.NextMacroId();
             uint id = nextID;
             string name = string.Format("{0}_{1}", Model.Properties.Resources.MacroNameStr, id++);
@@ -419,7 +419,7 @@ namespace GRSystemView.ViewModel
 
             macro.SetMacroId(nextID, name);
             // Load the data into a dialog box.
-            AddMacroDialog amd = new AddMacroDialog(macro, Utilities.GetEPAFileNameConflictList(k));
+            AddMacroDialog amd = new AddMacroDialog(macro, ModelUtils.GetEPAFileNameConflictList(k));
             amd.Owner = Application.Current.MainWindow;
             amd.ShowDialog();
 
@@ -519,10 +519,10 @@ namespace GRSystemView.ViewModel
                         _macRecKernelWrapper.ProcessCommand(sPacket);
                     }
                     // Create the Command ViewModel using the information gathered from the command.
-                    _cmdVMs.Add(new MacroCmdVM(_openMacro, cmdIndex++,
+                    _cmdVMs.Add(new MacroCmdVM(new MacroSubroomPair(_subroom, _openMacro), cmdIndex++,
                                                 this._macRecKernelWrapper.TheKernel,
                                                 this._physRoom,
-                                                UtahPlatforms.SQ, CmdEditorSupported.SQ_RECORDER));
+                                                CURRENTPLATFORM, CURRENTEDITOR));
                 }
                 UpdateCurrentTabInfo();       
                  
@@ -551,7 +551,7 @@ namespace GRSystemView.ViewModel
             {
                 // The old insertion point is cleared before the open-macro check, so it is cleared
                 // even when no macro is open and the command is dropped.
-                _cmdVMs[_insertionPointIndex].IsInsertionPoint = false; // Clear the current insertion point.
+                _cmdVMs[_insertionPointIndex].SetIsInsertionPoint(false); // Clear the current insertion point.
                 newCmdIndex = _insertionPointIndex + 1;
             }
 
@@ -562,7 +562,7 @@ namespace GRSystemView.ViewModel
                 return;
             }
 
-            Tuple<EPayloadType, object> command = SPacketHelpers.CommandDecoder(incomingSPacket);
+            Tuple<EPayloadType, object> command = Decoder.CommandDecoder(incomingSPacket);
 
             // The merge logic only runs when the macro already holds commands and the insertion
             // point lies inside them. INSERT_AT_END is -1, so the second test always holds at the
@@ -584,7 +584,7 @@ namespace GRSystemView.ViewModel
                     maxCommand = _openMacro.BinaryCommands[_insertionPointIndex];
                     compareIndex = _insertionPointIndex;
                 }
-                Tuple<EPayloadType, object> maxCommandInfo = SPacketHelpers.CommandDecoder(maxCommand);
+                Tuple<EPayloadType, object> maxCommandInfo = Decoder.CommandDecoder(maxCommand);
                 // Matrix and clear-matrix commands are compared only with that single neighbouring
                 // command, not searched further back.
                 if (maxCommandInfo != null && (command.Item2 is CMatrixCmd || command.Item2 is CClearMatrix))
@@ -625,7 +625,7 @@ namespace GRSystemView.ViewModel
                     // of same-type commands just before the insertion point.
                     for (int i = currentCmdIndex; i >= 0; --i)
                     {
-                        Tuple<EPayloadType, object> checkCommand = SPacketHelpers.CommandDecoder(_openMacro.BinaryCommands[i]);
+                        Tuple<EPayloadType, object> checkCommand = Decoder.CommandDecoder(_openMacro.BinaryCommands[i]);
                         bool stopSearch = false;
 
                         if (checkCommand != null)
@@ -663,7 +663,7 @@ namespace GRSystemView.ViewModel
                                 // Filter commands match on location, and also on type and group
                                 // name where the command carries them. PEQ, horn and notch filters
                                 // match on location and group name only.
-                                case EPayloadType.PasFilterCmd:
+                                case EPayloadType.PassFilterCmd:
                                     if (((CPassFilterCmd)checkCommand.Item2).LocationID.Equals(((CPassFilterCmd)command.Item2).LocationID))
                                     {
                                         if (((CPassFilterCmd)checkCommand.Item2).Type == ((CPassFilterCmd)command.Item2).Type)
@@ -740,7 +740,7 @@ namespace GRSystemView.ViewModel
                         if (replaceCommand)
                         {
                             newCmdIndex--;
-                            _openMacro.DeleteCommand(i);
+                            _openMacro.RemoveCommand(i);
                             RemoveCommand(i);
                             break;
                         }
@@ -773,29 +773,29 @@ namespace GRSystemView.ViewModel
             {
                 case EPayloadType.SetValue:
                     this._macRecKernelWrapper.ProcessCommand(incomingSPacket);
-                    cmdVM = new MacroCmdVM(_openMacro, newCmdIndex,
+                    cmdVM = new MacroCmdVM(new MacroSubroomPair(_subroom, _openMacro), newCmdIndex,
                                             this._macRecKernelWrapper.TheKernel,
                                             this._physRoom,
-                                            UtahPlatforms.SQ, CmdEditorSupported.WPF_MACRO_COMPONENT_RECORDER);
+                                            CURRENTPLATFORM, CURRENTEDITOR);
                     break;
 
-                case EPayloadType.PasFilterCmd:
+                case EPayloadType.PassFilterCmd:
                 case EPayloadType.ShelvingFilterCmd:
                 case EPayloadType.PeqFilterCmd:
                 case EPayloadType.HornFilterCmd:
                 case EPayloadType.NotchFilterCmd:
                 case EPayloadType.CrossoverFilterCmd:
                     this._macRecKernelWrapper.ProcessCommand(incomingSPacket);
-                    cmdVM = new MacroCmdVM(_openMacro, newCmdIndex,
+                    cmdVM = new MacroCmdVM(new MacroSubroomPair(_subroom, _openMacro), newCmdIndex,
                                             this._macRecKernelWrapper.TheKernel,
                                             this._physRoom,
-                                            UtahPlatforms.SQ, CmdEditorSupported.WPF_MACRO_COMPONENT_RECORDER);
+                                            CURRENTPLATFORM, CURRENTEDITOR);
                     break;
                 default:
-                    cmdVM = new MacroCmdVM(_openMacro, newCmdIndex,
+                    cmdVM = new MacroCmdVM(new MacroSubroomPair(_subroom, _openMacro), newCmdIndex,
                                             this._macRecKernelWrapper.TheKernel,
                                             this._physRoom,
-                                            UtahPlatforms.SQ, CmdEditorSupported.WPF_MACRO_COMPONENT_RECORDER);
+                                            CURRENTPLATFORM, CURRENTEDITOR);
                     break;
             }
             // Each view model reports clicks through SetInsertionPoint. Every removal path
@@ -843,7 +843,7 @@ namespace GRSystemView.ViewModel
             switch (payloadType)
             {
                 case EPayloadType.SetValue:
-                case EPayloadType.PasFilterCmd:
+                case EPayloadType.PassFilterCmd:
                 case EPayloadType.ShelvingFilterCmd:
                 case EPayloadType.PeqFilterCmd:
                 case EPayloadType.HornFilterCmd:

@@ -3,11 +3,11 @@ using Common.Interfaces;
 using System;
 using GRKernelManager;
 using GRComponentGroupMgr.ViewModel;
-using GRScheduledEvents.ViewModel;
+using TNScheduledEvents.ViewModel;
 using GRScheduledEvents.View;
 using GRComponentGroupMgr.View;
-using MacroCommand.ViewModel;
-using MacroCommand.View;
+using MacroCommandCompiler.ViewModel;
+using MacroCommandCompiler.View;
 using GRSystemView.View;
 using Model;
 using Common.Helpers;
@@ -124,7 +124,7 @@ namespace GRSystemView.ViewModel
                 {
                     _macroEditorUC = new MacroEditorFrame();
 
-                    _macroContainerEditorVM = new MacroEditorFrameVM(_kernel, 10000u, UtahPlatforms.DEVICE, CmdEditorSupported.Utah);
+                    _macroContainerEditorVM = new MacroEditorFrameVM(_kernel, 10000u, UtahPlatforms.GreenRiver, CmdEditorSupported.MacroEditor);
                     _macroEditorUC.DataContext = _macroContainerEditorVM;
                 }
                 return _macroEditorUC;
@@ -239,7 +239,7 @@ namespace GRSystemView.ViewModel
 
                     _macroEditorUC = new MacroEditorFrame();
 
-                    _macroContainerEditorVM = new MacroEditorFrameVM(_kernel, 10000u, UtahPlatforms.DEVICE, CmdEditorSupported.Utah);
+                    _macroContainerEditorVM = new MacroEditorFrameVM(_kernel, 10000u, UtahPlatforms.GreenRiver, CmdEditorSupported.MacroEditor);
                     _macroEditorUC.DataContext = _macroContainerEditorVM;
 
                     RaisePropertyChanged("MacroEditorControl");

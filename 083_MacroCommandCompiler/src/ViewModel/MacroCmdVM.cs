@@ -28,6 +28,12 @@ namespace MacroCommandCompiler.ViewModel
         private string _commandStatus;
         private bool _showCommandTextHint;
         private ICommand _editCommand;
+        private bool _isInsertionPoint;
+
+        /// <summary>
+        /// Raised when the row is made or unmade the macro recorder's insertion point from the view.
+        /// </summary>
+        public event System.Action<bool, int> SetInsertionPoint;
 
         public MacroCmdVM(MacroSubroomPair macroSubroomPair, int cmdIndex, Kernel kernel, IRoomResources roomResources, UtahPlatforms platform, CmdEditorSupported editor)
         {
@@ -53,6 +59,28 @@ namespace MacroCommandCompiler.ViewModel
                 _cmdIndex = value;
                 RaisePropertyChanged("CmdIndex");
             }
+        }
+
+        /// <summary>
+        /// Whether recorded commands go in after this row; set from the view, it tells the recorder.
+        /// </summary>
+        public bool IsInsertionPoint
+        {
+            get { return _isInsertionPoint; }
+            set
+            {
+                SetIsInsertionPoint(value);
+                SetInsertionPoint?.Invoke(value, _cmdIndex);
+            }
+        }
+
+        /// <summary>
+        /// Marks or unmarks the row as the insertion point without telling the recorder.
+        /// </summary>
+        public void SetIsInsertionPoint(bool isInsertionPoint)
+        {
+            _isInsertionPoint = isInsertionPoint;
+            RaisePropertyChanged("IsInsertionPoint");
         }
 
         /// <summary>
