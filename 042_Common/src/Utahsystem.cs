@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
@@ -2958,7 +2958,10 @@ namespace Common
             // (the project's own numbers)
             Standard = 8800,
             Group = 8801,
-            Source = 8802
+            Source = 8802,
+            // 054_GRAudioConfigPropertiesViewModel: the personal microphones' user buttons (the
+            // project's own number)
+            UserButtons = 5400
         }
 
         /// <summary>
