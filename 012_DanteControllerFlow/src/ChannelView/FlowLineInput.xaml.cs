@@ -7,7 +7,6 @@ using DanteControllerFlow.View;
 using DanteControllerFlow.Enumerations;
 using DanteControllerFlow.ChannelViewModel;
 using DanteControllerFlow.ViewModel;
-using DanteControllerFlow.BackStorage;
 
 namespace DanteControllerFlow.ChannelView
 {

@@ -8,7 +8,6 @@ using DanteControllerFlow.View;
 using DanteControllerFlow.Enumerations;
 using DanteControllerFlow.ViewModel;
 using DanteControllerFlow.ChannelViewModel;
-using DanteControllerFlow.BackStorage;
 
 namespace DanteControllerFlow.ChannelView
 {

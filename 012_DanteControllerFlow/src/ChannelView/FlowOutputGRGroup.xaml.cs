@@ -4,9 +4,7 @@ namespace DanteControllerFlow.ChannelView
     using System.Windows.Controls;
     using System.Windows.Input;
     using ChannelViewModel;
-    using Container;
     using Manager;
-    using View;
     using ViewModel;
     using Enumerations = DanteControllerFlow.Enumerations;
 

@@ -1,8 +1,6 @@
 using DanteControllerFlow.ChannelViewModel;
 using DanteControllerFlow.Container;
-using DanteControllerFlow.Domain;
 using DanteControllerFlow.Enumerations;
-using DanteControllerFlow.Helper;
 using DanteControllerFlow.Manager;
 using DanteControllerFlow.View;
 using DanteControllerFlow.ViewModel;

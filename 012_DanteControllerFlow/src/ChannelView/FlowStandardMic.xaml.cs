@@ -4,19 +4,13 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using DanteControllerFlow.ChannelViewModel;
 using DanteControllerFlow.Container;
-using DanteControllerFlow.ChannelPopUp;
 using DanteControllerFlow.Enumerations;
 using DanteControllerFlow.Manager;
 using DanteControllerFlow.View;
 using System.Windows.Input;
 using DanteControllerFlow.Manager;
-using DanteControllerFlow.Model.Process;
 using DanteController.Common;
-using DanteController.Common.RR;
-using DanteController.Common.Router;
-using DanteController.Business.ViewModel;
 using DanteController.Model;
-using RoomR.Core.Extension;
 
 
 namespace DanteControllerFlow.ChannelView

@@ -4,13 +4,11 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using DanteControllerFlow.ChannelViewModel;
 using DanteControllerFlow.Container;
-using DanteControllerFlow.ChannelPopUp;
 using DanteControllerFlow.Enumerations;
 using DanteControllerFlow.Manager;
 using DanteControllerFlow.View;
 using System.Windows.Input;
 using DanteControllerFlow.Manager;
-using DanteControllerFlow.Model.Process;
 
 namespace DanteControllerFlow.ChannelView
 {

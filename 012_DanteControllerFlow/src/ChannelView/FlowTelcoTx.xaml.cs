@@ -2,19 +2,10 @@ using System.Windows;
 using System.Windows.Controls;
 using DanteControllerFlow.ChannelViewModel;
 using System.Windows.Input;
-using PropertyChangedSupport;
-using TNWindowController;
-using DanteControllerFlow.Utility;
-using DanteControllerFlow.Business;
-using DanteControllerFlow.View.TelecastView;
-using DanteControllerFlow.Capsule;
-using DanteControllerFlow.Model;
-using DanteControllerFlow.Presentation.RoomR.View;
 using DanteControllerFlow.Container;
 using DanteControllerFlow.ViewModel;
 using DanteControllerFlow.View;
 using DanteControllerFlow.Manager;
-using DanteControllerFlow.Model.TelecastObjects;
 using DanteControllerFlow.Enumerations;
 
 namespace DanteControllerFlow.ChannelView

@@ -3,13 +3,9 @@ using System.Windows;
 using System.Windows.Input;
 using DanteControllerFlow.ChannelViewModel;
 using DanteControllerFlow.ViewModel;
-using DanteControllerFlow.Model;
-using RoomRProtocolWrap;
 using DanteControllerFlow.View;
 using DanteControllerFlow.Container;
-using DanteControllerFlow.Utility;
 using DanteControllerFlow.Manager;
-using DanteControllerFlow.Business;
 using DanteControllerFlow.Enumerations;
 
 namespace DanteControllerFlow.ChannelView

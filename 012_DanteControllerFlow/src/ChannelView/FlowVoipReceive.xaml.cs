@@ -1,5 +1,3 @@
-using DanteControllerFlow.Calculators;
-using DanteControllerFlow.Configuration;
 using DanteControllerFlow.ViewModel;
 using System.ComponentModel;
 using System.Windows;
@@ -7,12 +5,9 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Effects;
 using DanteControllerFlow.Container;
-using DanteControllerFlow.Event;
 using DanteControllerFlow.Manager;
-using RoomR.CommMgr;
 using System.Timers;
 using DanteControllerFlow.Enumerations;
-using DanteControllerFlow.DomainHelper;
 using DanteControllerFlow.ChannelViewModel;
 using DanteControllerFlow.View;
 

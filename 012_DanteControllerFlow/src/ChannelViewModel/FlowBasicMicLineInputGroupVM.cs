@@ -1,6 +1,6 @@
 using System.Windows;
 using DanteControllerFlow.Manager;
-using Common.Selterel;
+using static Common.Utahsystem;
 
 namespace DanteControllerFlow.ChannelViewModel
 {

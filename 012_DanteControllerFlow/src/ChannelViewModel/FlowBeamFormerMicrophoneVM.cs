@@ -1,6 +1,6 @@
 using System.Windows;
 using DanteControllerFlow.Manager;
-using Common.Selterel;
+using static Common.Utahsystem;
 using RoomRWrappers.Interfaces;
 
 namespace DanteControllerFlow.ChannelViewModel
@@ -13,7 +13,7 @@ namespace DanteControllerFlow.ChannelViewModel
 
 
         public FlowBeamFormerMicrophoneVM(uint id, RoutableType routableType, FlowManager layoutManager, FlowLazyChannelVM lazyParentVM)
-            : base(id, routableType, layoutManager, lazyParentVM, EEditMode.BASIC)
+            : base(id, routableType, layoutManager, lazyParentVM, EEditMode.Normal)
         {
         }
 

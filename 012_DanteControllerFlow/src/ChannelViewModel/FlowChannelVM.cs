@@ -4,13 +4,11 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Input;
 using DanteController.Common.Controls.DanteTree;
-using DanteControllerFlow.Helper;
-using DanteController.Common.Model.Tree;
 using DanteControllerFlow.Manager;
 using DanteControllerFlow.Container;
 using DanteControllerFlow.Enumerations;
 using DanteControllerFlow.ViewModel;
-using Common.Selterel;
+using static Common.Utahsystem;
 using RoomRWrappers.Interfaces;
 namespace DanteControllerFlow.ChannelViewModel
 {
@@ -47,7 +45,7 @@ namespace DanteControllerFlow.ChannelViewModel
         /// <summary>
         /// Create new instance of FlowChannelVM for the given parent channel
         /// </summary>
-        public FlowChannelVM(uint id, RoutableType routableType, FlowManager layoutManager, FlowLazyChannelVM lazyParentVM, EEditMode editMode = EEditMode.ENone)
+        public FlowChannelVM(uint id, RoutableType routableType, FlowManager layoutManager, FlowLazyChannelVM lazyParentVM, EEditMode editMode = EEditMode.Normal)
         {
             _id = id;
             _editMode = editMode;
@@ -139,7 +137,7 @@ namespace DanteControllerFlow.ChannelViewModel
         /// </summary>
         public bool AreMetersAvailable
         {
-            get { return (_editMode == EEditMode.EMonitoring); }
+            get { return (_editMode == EEditMode.Runtime); }
         }
 
         /// <summary>

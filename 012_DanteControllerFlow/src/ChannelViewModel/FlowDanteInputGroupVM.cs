@@ -1,8 +1,7 @@
 using DanteControllerFlow.ChannelView;
 using DanteControllerFlow.Manager;
 using System.Windows;
-using Common.Selterel;
-using DanteControllerFlow.Utility.CommunicationsBridge;
+using static Common.Utahsystem;
 using DanteController.Common.Controls.DanteTree;
 using DanteControllerFlow.Enumerations;
 

@@ -3,7 +3,7 @@ using DanteControllerFlow.Manager;
 using DanteController.Common.Controls.DanteTree;
 using System.Windows;
 using DanteControllerFlow.Enumerations;
-using Common.Selterel;
+using static Common.Utahsystem;
 
 namespace DanteControllerFlow.ChannelViewModel
 {

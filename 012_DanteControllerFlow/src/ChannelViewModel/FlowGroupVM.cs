@@ -1,7 +1,7 @@
 using DanteControllerFlow.Manager;
 using DanteController.Common.Controls.DanteTree;
 using DanteControllerFlow.Enumerations;
-using Common.Selterel;
+using static Common.Utahsystem;
 
 namespace DanteControllerFlow.ChannelViewModel
 {
@@ -15,7 +15,7 @@ namespace DanteControllerFlow.ChannelViewModel
         /// Every group is fixed to display edit mode. Subclasses only choose which view to create.
         /// </summary>
         public FlowGroupVM(uint id, RoutableType routableType, FlowManager layoutManager, FlowLazyGroupVM lazyParentVM)
-            : base(id, routableType, layoutManager, lazyParentVM, RoomRWrappers.Interfaces.EEditMode.Display)
+            : base(id, routableType, layoutManager, lazyParentVM, RoomRWrappers.Interfaces.EEditMode.Normal)
         {
         }
         #endregion

@@ -1,10 +1,9 @@
 using System.Windows;
 using DanteControllerFlow.ChannelView;
 using DanteControllerFlow.Manager;
-using DanteControllerFlow.Utility.CommunicationsBridge;
 using DanteController.Common.Controls.DanteTree;
 using DanteControllerFlow.Enumerations;
-using Common.Selterel;
+using static Common.Utahsystem;
 
 namespace DanteControllerFlow.ChannelViewModel
 {

@@ -1,13 +1,12 @@
+using RmrProtocol_V10;
 using Common;
 using Common.Converters;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using DanteController.Common.Controls.DanteTree;
 using DanteControllerFlow.Enumerations;
 using DanteControllerFlow.Manager;
-using DanteControllerFlow.Manager.Template;
 using DanteControllerFlow.Resource;
 using DanteControllerFlow.ViewModel;
-using WelsaTro;
 using RoomRWrappers;
 using System;
 using System.Collections.Generic;

@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DanteControllerFlow.Utility.CommunicationsBridge;
 using RoomRWrappers.Interfaces;
 using System.Windows.Controls;
 using System.Windows;
 using DanteControllerFlow.Manager;
 using DanteControllerFlow.Enumerations;
-using Common.Selterel;
+using static Common.Utahsystem;
 using DanteControllerFlow.ChannelView;
 using RoomRWrappers;
 using DanteController.Common.Controls.DanteTree;

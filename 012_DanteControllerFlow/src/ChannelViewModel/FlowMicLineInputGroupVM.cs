@@ -1,9 +1,8 @@
 using System.Windows;
 using DanteControllerFlow.ChannelView;
 using DanteControllerFlow.Manager;
-using DanteControllerFlow.Utility.CommunicationsBridge;
 using DanteController.Common.Controls.DanteTree;
-using Common.Selterel;
+using static Common.Utahsystem;
 
 namespace DanteControllerFlow.ChannelViewModel
 {

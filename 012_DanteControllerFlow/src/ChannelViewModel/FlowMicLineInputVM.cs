@@ -1,9 +1,8 @@
 using System.Windows;
 using DanteControllerFlow.ChannelView;
 using DanteControllerFlow.Manager;
-using DanteControllerFlow.Utility.CommunicationsBridge;
 using DanteController.Common.Controls.DanteTree;
-using Common.Selterel;
+using static Common.Utahsystem;
 
 namespace DanteControllerFlow.ChannelViewModel
 {
@@ -17,7 +16,7 @@ namespace DanteControllerFlow.ChannelViewModel
         /// Mic/line inputs are always created in display edit mode, whatever the caller wants.
         /// </summary>
         public FlowMicLineInputVM(uint id, RoutableType routableType, FlowManager layoutManager, FlowLazyChannelVM lazyParentVM)
-            : base(id, routableType, layoutManager, lazyParentVM, RoomRWrappers.Interfaces.EEditMode.Display)
+            : base(id, routableType, layoutManager, lazyParentVM, RoomRWrappers.Interfaces.EEditMode.Normal)
         {
         }
         #endregion

@@ -1,12 +1,12 @@
+using RmrProtocol_V10;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Media;
 using DanteControllerFlow.Manager;
 using DanteControllerFlow.Enumerations;
-using WelsaTro;
 using DanteControllerFlow.ChannelView;
 
-using Common.Selterel;
+using static Common.Utahsystem;
 namespace DanteControllerFlow.ChannelViewModel
 {
     /// <summary>

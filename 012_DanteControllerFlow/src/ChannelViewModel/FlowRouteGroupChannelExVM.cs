@@ -3,12 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Media;
-using Shared.Log;
 using DanteControllerFlow.ChannelView;
 using DanteControllerFlow.Manager;
 using DanteControllerFlow.Resource;
 using DanteControllerFlow.Enumerations;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using System.Windows.Shapes;
 using PropertyChannels;
 
@@ -277,7 +276,7 @@ namespace DanteControllerFlow.ChannelViewModel
                     case CrosspointType.NonGated:
                         route.Stroke = FlowStyle.NONGATED;
                         break;
-                    case CrosspointType.PreAec:
+                    case CrosspointType.PreAEC:
                         route.Stroke = FlowStyle.PREAEC;
                         break;
                     case CrosspointType.Crosspoint:
@@ -397,7 +396,7 @@ namespace DanteControllerFlow.ChannelViewModel
                 else
                 {
                     Attenuation = (-21.000m).ToString();
-                    CrosspointType = CrosspointType.Empty;
+                    CrosspointType = CrosspointType.None;
                     ViewableType = ViewableRouteType.MixRouteGroup;
                     RouteState = ViewableRouteType.MixState;
                 }
@@ -418,7 +417,7 @@ namespace DanteControllerFlow.ChannelViewModel
             {
                 if (item.CrosspointType != standardCpt)
                 {
-                    CrosspointType = CrosspointType.Empty;
+                    CrosspointType = CrosspointType.None;
                     Attenuation = (-21.000m).ToString();
                     ViewableType = ViewableRouteType.MixRouteGroup;
                     RouteState = ViewableRouteType.MixState;

@@ -4,12 +4,11 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Media;
 
-using Shared.Log;
 using DanteControllerFlow.ChannelView;
 using DanteControllerFlow.Manager;
 using DanteControllerFlow.Resource;
 using DanteControllerFlow.Enumerations;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using PropertyChannels;
 
 namespace DanteControllerFlow.ChannelViewModel
@@ -227,7 +226,7 @@ namespace DanteControllerFlow.ChannelViewModel
                     case CrosspointType.NonGated:
                         route.Stroke = FlowStyle.NONGATED;
                         break;
-                    case CrosspointType.PreAec:
+                    case CrosspointType.PreAEC:
                         route.Stroke = FlowStyle.PREAEC;
                         break;
                     case CrosspointType.Crosspoint:
@@ -336,7 +335,7 @@ namespace DanteControllerFlow.ChannelViewModel
                 else
                 {
                     Attenuation = (-21.000m).ToString();
-                    CrosspointType = CrosspointType.Empty;
+                    CrosspointType = CrosspointType.None;
                     ViewableType = ViewableRouteType.MixRouteGroup;
                     RouteState = ViewableRouteType.MixState;
                 }
@@ -355,7 +354,7 @@ namespace DanteControllerFlow.ChannelViewModel
             {
                 if (item.CrosspointType != standardCpt)
                 {
-                    CrosspointType = CrosspointType.Empty;
+                    CrosspointType = CrosspointType.None;
                     Attenuation = (-21.000m).ToString();
                     ViewableType = ViewableRouteType.MixRouteGroup;
                     RouteState = ViewableRouteType.MixState;

@@ -2,12 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Media;
-using Shared.Log;
 using DanteControllerFlow.ChannelView;
 using DanteControllerFlow.Manager;
 using DanteControllerFlow.Resource;
 using DanteControllerFlow.Enumerations;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 namespace DanteControllerFlow.ChannelViewModel
 {

@@ -9,13 +9,8 @@ using DanteControllerFlow.ChannelView;
 using DanteControllerFlow.Resource;
 using DanteControllerFlow.Manager;
 using DanteController.Business.Wrapper;
-using DanteController.Common.Helper;
 using ZoomAndPan;
-using ZoomAndPan.RoutingControl;
-using Common.Selterel;
-using Common.UI.Interfaces;
-using Common.UI.ViewModels;
-using Common.UI;
+using static Common.Utahsystem;
 namespace DanteControllerFlow.ChannelViewModel
 {
     /// <summary>
@@ -103,7 +98,7 @@ namespace DanteControllerFlow.ChannelViewModel
             _inputId = _inputChannel.Id;
             _outputId = _outputChannel.Id;
 
-            _crosspointType = CrosspointType.GATED;
+            _crosspointType = CrosspointType.Gated;
 
             _inputRoutableType = inputChannel.RoutableType;
             _outputRoutableType = outputChannel.RoutableType;
@@ -244,21 +239,21 @@ namespace DanteControllerFlow.ChannelViewModel
 
             switch (CrosspointType)
             {
-                case CrosspointType.GATED:
+                case CrosspointType.Gated:
                     route.Stroke = FlowStyle.GATED;
                     break;
 
 
-                case CrosspointType.NONGATED:
+                case CrosspointType.NonGated:
                     route.Stroke = FlowStyle.NONGATED;
                     break;
 
-                case CrosspointType.PREAEC:
+                case CrosspointType.PreAEC:
                     route.Stroke = FlowStyle.PREAEC;
                     break;
 
 
-                case CrosspointType.CROSSPOINT:
+                case CrosspointType.Crosspoint:
                     route.Stroke = FlowStyle.CROSSPOINT;
                     break;
             }

@@ -2,12 +2,10 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using DanteControllerFlow.Manager;
-using ZoomAndPan.RoutingControl;
 using RoomRWrappers.Interfaces;
 using DanteControllerFlow.ChannelView;
 
-using Common.Selterel;
-using Common.UI.Interfaces;
+using static Common.Utahsystem;
 
 namespace DanteControllerFlow.ChannelViewModel
 {
@@ -19,7 +17,7 @@ namespace DanteControllerFlow.ChannelViewModel
         public FlowSpeakerOutputVM(UInt32 id,
                           RoutableType routableType,
                           FlowManager layoutManager, FlowLazyChannelVM lazyParentVM)
-            : base(id, routableType, layoutManager, lazyParentVM, EEditMode.Design)
+            : base(id, routableType, layoutManager, lazyParentVM, EEditMode.Normal)
         {
 
         }

@@ -3,11 +3,9 @@ using System.Windows;
 using System.Windows.Controls;
 using DanteControllerFlow.Manager;
 
-using ZoomAndPan.RoutingControl;
 using RoomRWrappers.Interfaces;
 using DanteControllerFlow.ChannelView;
-using Common.Selterel;
-using Common.UI.Interfaces;
+using static Common.Utahsystem;
 namespace DanteControllerFlow.ChannelViewModel
 {
     /// <summary>
@@ -18,7 +16,7 @@ namespace DanteControllerFlow.ChannelViewModel
         public FlowStandardMicVM(UInt32 id,
                           RoutableType routableType,
                           FlowManager layoutManager,FlowLazyChannelVM lazyParentVM)
-            : base(id, routableType, layoutManager, lazyParentVM, EEditMode.Design)
+            : base(id, routableType, layoutManager, lazyParentVM, EEditMode.Normal)
         {
            
         }

@@ -1,10 +1,8 @@
 using System;
 using System.Windows;
 using DanteControllerFlow.Manager;
-using ZoomAndPan.RoutingControl;
 using DanteControllerFlow.ChannelView;
-using Common.Selterel;
-using Common.UI.Interfaces;
+using static Common.Utahsystem;
 namespace DanteControllerFlow.ChannelViewModel
 {
     /// <summary>

@@ -4,8 +4,7 @@ using System.Windows.Controls;
 using DanteControllerFlow.Manager;
 using RoomRWrappers.Interfaces;
 using DanteControllerFlow.ChannelView;
-using Common.Selterel;
-using Common.UI.Interfaces;
+using static Common.Utahsystem;
 namespace DanteControllerFlow.ChannelViewModel
 {
     /// <summary>
@@ -16,7 +15,7 @@ namespace DanteControllerFlow.ChannelViewModel
         public FlowUsbReceiveVM(UInt32 id,
                           RoutableType routableType,
                           FlowManager layoutManager, FlowLazyChannelVM lazyParentVM)
-            : base(id, routableType, layoutManager, lazyParentVM, EEditMode.Design)
+            : base(id, routableType, layoutManager, lazyParentVM, EEditMode.Normal)
         {
           
         }

@@ -2,8 +2,7 @@ using System;
 using System.Windows;
 using DanteControllerFlow.Manager;
 using DanteControllerFlow.ChannelView;
-using Common.Selterel;
-using Common.UI.Interfaces;
+using static Common.Utahsystem;
 namespace DanteControllerFlow.ChannelViewModel
 {
     /// <summary>

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Common.Utahsystem;
-using DanteControllerFlow.ObjectModel;
+using static Common.Utahsystem;
+using BelveZa.ObjectModel;
 using DanteControllerFlow.ChannelViewModel;
 using System.Windows;
 using DanteControllerFlow.Enumerations;

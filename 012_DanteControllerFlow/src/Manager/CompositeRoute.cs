@@ -10,7 +10,7 @@ using DanteControllerFlow.Enumerations;
 using DanteControllerFlow.Properties;
 using DanteControllerFlow.Dialog.ViewModel;
 using DanteController.Common.Utilities;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 namespace DanteControllerFlow.Manager
 {

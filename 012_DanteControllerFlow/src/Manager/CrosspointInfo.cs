@@ -1,4 +1,4 @@
-using Common.Selterel;
+using static Common.Utahsystem;
 using System.Collections.Generic;
 
 namespace DanteControllerFlow.Manager
@@ -23,7 +23,7 @@ namespace DanteControllerFlow.Manager
             InputRoutableType = RoutableType.NONE;
             OutputRoutableType = RoutableType.NONE;
             Attenuation = "";
-            CrosspointType = CrosspointType.NORMAL;
+            CrosspointType = CrosspointType.Crosspoint;
             IsMute = false;
         }
 

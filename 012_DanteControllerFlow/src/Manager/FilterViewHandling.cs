@@ -4,7 +4,7 @@ using System;
 using System.Windows;
 using System.Collections.Generic;
 using Slf;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using System.Linq;
 using ViewModelSupport;
 using DanteControllerFlow.ChannelViewModel;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using DanteControllerFlow.Enumerations;
 using DanteControllerFlow.ChannelViewModel;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using PropertyChannels.ViewModel;
 using PropertyChannels.Interfaces;
 using System.Windows.Media;
@@ -474,11 +474,11 @@ namespace DanteControllerFlow.Manager
         {
             switch (editMode)
             {
-                case EEditMode.EM_MACRO:
+                case EEditMode.MacroRecord:
                     return IsSupportedInMacroMode(routableType);
-                case EEditMode.EM_RUNTIME:
+                case EEditMode.Runtime:
                     return IsSupportedInRuntimeMode(routableType);
-                case EEditMode.EM_NORMAL:
+                case EEditMode.Normal:
                     return IsSupportedInNormalMode(routableType);
                 default:
                     return true;
@@ -588,7 +588,7 @@ namespace DanteControllerFlow.Manager
             private Common.Utahsystem.RoutableType _routableType = RoutableType.Invalid;
             public RoutableType RoutableType { get { return _routableType; } }
 
-            private Common.Utahsystem.ModelResourceType _modelResourceType = ModelResourceType.Invalid;
+            private Common.Utahsystem.EModelResourceType _modelResourceType = ModelResourceType.Invalid;
 
             public ModelResourceType ModelResourceType { get { return _modelResourceType; } }
 

@@ -1,29 +1,20 @@
 namespace DanteControllerFlow.Manager
 {
     using ChannelViewModel;
-    using Common.Utahsystem;
-    using Container.CustomCanvas;
-    using Dante.DanteCommon;
+    using static Common.Utahsystem;
     using DanteController.Common.Controls.DanteTree;
-    using DanteController.Common.Exceptions;
-    using DanteController.Logger;
-    using DanteController.Model.DependencyProperties;
-    using DanteController.Model.ViewModels;
-    using DanteControllerFlow.ObjectModel;
+    using BelveZa.ObjectModel;
     using DanteControllerFlow.Resource;
-    using DanteControllerFlow.TreeExtension;
     using Enumerations;
-    using ImageLinkVM;
-    using LineExtension;
     using Model;
     using RoomRWrappers;
     using System;
+    using static DanteControllerFlow.Container.CustomCanvas;
     using System.Collections.Generic;
     using System.Threading.Tasks;
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Input;
-    using View.TemplateSelector;
 
     public partial class FlowManager
     {

@@ -5,28 +5,9 @@ using DanteControllerFlow.Enumerations;
 using System.Windows;
 using DanteControllerFlow.PropertyUC.ViewModel;
 using DanteControllerFlow.ChannelViewModel;
-using Common.Command;
-using Room.RoomR_V9;
 using System.Windows.Controls;
-using Common.HashTable;
-using Common.Collections.ObjectModel;
 using Common.Collections;
-using Common.Collections.Generic;
 using DanteControllerFlow.Container;
-using DanteControllerFlow.IoC;
-using DanteController.Model.SelectionRoute;
-using DanteControllerFlow.Command.SelectionRoute;
-using DanteControllerFlow.Command.ChannelRelation.ChannelProperty;
-using DanteControllerFlow.CommandHandle;
-using DanteControllerFlow.PropertyUC.ViewModel.ChannelProperty;
-using RoomR_V9.Annotations;
-using Annotation = Room.TNWrapper.Annotation;
-using DanteControllerFlow.Command;
-using TNKernelManager.Manager;
-using NorleTroInc.Presentation.Common.Utilities;
-using DanteControllerFlow.Util;
-using TNModelWrappers.RouteModels;
-using DanteControllerFlow.Helpers;
 
 namespace DanteControllerFlow.Manager
 {

@@ -5,23 +5,19 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 
-using C1.WPF.FlexGrid;
 
-using Common.Constants;
 
 using DanteController.Common.Utilities;
 
 using DanteControllerFlow.ChannelViewModel;
 using DanteControllerFlow.Container;
-using DanteControllerFlow.Dialog.View;
-using DanteControllerFlow.Utilities;
 using DanteControllerFlow.ViewModel;
 
 using Model;
 
 using DanteControllerFlow.Enumerations;
 
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 using Common.Dialogs;
 

@@ -3,17 +3,14 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Linq;
 using DanteController.Model.Enumeration;
-using DanteController.Model.Model.DataNotify;
 using DanteControllerFlow.Enumerations;
 using DanteController.Storage;
 using DanteController.Common.Utilities;
 using Common.Dialogs;
-using DanteController.Model.Model;
 using DanteControllerFlow.ChannelViewModel;
 using Slf;
 using DanteControllerFlow.ViewModel;
-using Common.Selterel;
-using Common.DataTreeMgr;
+using static Common.Utahsystem;
 using DanteControllerFlow.PropertyUC.ViewModel;
 namespace DanteControllerFlow.Manager
 {

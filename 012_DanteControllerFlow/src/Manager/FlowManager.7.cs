@@ -3,14 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using DanteControllerFlow.ChannelViewModel;
 using System.Windows;
-using Common.Selterel;
+using static Common.Utahsystem;
 
 namespace DanteControllerFlow.Manager
 {
     public partial class FlowManager
     {
         #region Events/Delegates
-        public delegate void AllChannelsLoadedDelegate();
         #endregion
 
         #region Private Member fields

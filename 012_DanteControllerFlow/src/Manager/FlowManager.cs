@@ -6,33 +6,18 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Diagnostics;
 
-using Model = global::Model;
 using System.Windows.Media;
 using System.Windows.Shapes;
-using MessageDlg = Common.Windows.CMessageDlg;
 using System.Windows.Threading;
 using RoomRWrappers.Interfaces;
 using static DanteController.Model.ChannelModel;
-using WPFCommon = Common.Windows.WPFCommon;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using DanteController.Common.Controls.DanteTree;
-using DanteController.Business.Helpers;
 using DanteControllerFlow.ChannelViewModel;
 using System.Diagnostics.Eventing.Reader;
 using DanteController.Business.Adapter.DanteProperties;
-using Common.Utahsystem.Revstring.Component;
-using DanteController.Devices.Extra;
-using DanteController.Business.Network;
 using DanteControllerFlow.PropertyUC.ViewModel;
-using DanteController.Common.Utils;
 using Common.Interfaces;
-using static Devices.Base.DeviceBase;
-using static DanteController.Common.Constants.CommonConstants;
-using WrapperProps_DDP = Room.Interfaces.Settings.WrapperSettingSignalProperties_DDP;
-using WrapperProps_DAAP = Room.Interfaces.Settings.WrapperSettingSignalProperties_DAAP;
-using DanteController.Storage.XmlElements;
-using DanteController.Business.Helpers;
-using DanteControllerFlow.Adapter;
 using System.Runtime.CompilerServices;
 
 namespace DanteControllerFlow.Manager
@@ -614,12 +599,12 @@ namespace DanteControllerFlow.Manager
 
         public bool IsRuntime()
         {
-            return _editMode == RoomRWrappers.Interfaces.EEditMode.AUDIOMAN_RUNTIME;
+            return _editMode == RoomRWrappers.Interfaces.EEditMode.Runtime;
         }
 
         public bool IsMacroRecord()
         {
-            return _editMode == RoomRWrappers.Interfaces.EEditMode.AUDIOMAN_ROUTE_RECORD;
+            return _editMode == RoomRWrappers.Interfaces.EEditMode.MacroRecord;
         }
 
         /// <summary>
@@ -627,7 +612,7 @@ namespace DanteControllerFlow.Manager
         /// </summary>
         public bool IsUnnormalEditMode()
         {
-            return _editMode != RoomRWrappers.Interfaces.EEditMode.AUDIOMAN_STANDARD;
+            return _editMode != RoomRWrappers.Interfaces.EEditMode.Normal;
         }
 
         public RoomRWrappers.Interfaces.EEditMode CurrentEditMode()

@@ -4,10 +4,7 @@ using System.Windows;
 using DanteControllerFlow.PropertyUC.ViewModel;
 using Common.Dialogs;
 using DanteControllerFlow.ChannelViewModel;
-using DanteController.Model.Resources;
-using DanteControllerFlow.Localization;
 using DanteController.Common.Utilities;
-using DanteController.Common.Enumerations;
 using DanteControllerFlow.Enumerations;
 
 namespace DanteControllerFlow.Manager

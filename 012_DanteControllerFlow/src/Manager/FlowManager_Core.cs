@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Windows;
 using WVM = DanteControllerFlow.ViewModel;
 using System.Windows.Controls;
-using DanteController.Model.ObjectModel;
-using Common.Utahsystem;
-using DanteController.Model.PhysicalDevice;
+using static Common.Utahsystem;
 using DanteControllerFlow.ViewModel;
 using DanteController.Common.Utilities;
 using DanteControllerFlow.Enumerations;
-using DanteControllerFlow.ObjectModel;
-using SnakeLoadingFramework.Interface;
+using BelveZa.ObjectModel;
 
 namespace DanteControllerFlow.Manager
 {

@@ -4,10 +4,9 @@ using System.Linq;
 using WVM = DanteControllerFlow.ViewModel;
 using DanteControllerFlow.ChannelViewModel;
 using PropertyChannels.ViewModel;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using System.Collections.ObjectModel;
 using DanteControllerFlow.Enumerations;
-using CrosspointType = Common.Utahsystem.CrosspointType;
 using RoutesCrosspointType = PropertyChannels.ViewModel.CrosspointType;
 
 namespace DanteControllerFlow.Manager
@@ -341,11 +340,11 @@ namespace DanteControllerFlow.Manager
             }
             else
             {
-                if (!lsCpType.Contains(CrosspointType.CrosspointGated))
+                if (!lsCpType.Contains(CrosspointType.Gated))
                     canGated = false;
-                if (!lsCpType.Contains(CrosspointType.CrosspointNonGated))
+                if (!lsCpType.Contains(CrosspointType.NonGated))
                     canNonGated = false;
-                if (!lsCpType.Contains(CrosspointType.CrosspointPreAEC))
+                if (!lsCpType.Contains(CrosspointType.PreAEC))
                     canAEC = false;
                 if (!lsCpType.Contains(CrosspointType.Crosspoint))
                     canCrosspoint = false;
@@ -431,15 +430,15 @@ namespace DanteControllerFlow.Manager
                         if (flowRoutes._flowRoutesProps.EnableCrosspoint)
                             flowRoutes._flowRoutesProps.EnumProperty = RoutesCrosspointType.Crosspoint;
                         break;
-                    case CrosspointType.CrosspointGated:
+                    case CrosspointType.Gated:
                         if (flowRoutes._flowRoutesProps.EnableGated)
                             flowRoutes._flowRoutesProps.EnumProperty = RoutesCrosspointType.CrosspointGated;
                         break;
-                    case CrosspointType.CrosspointNonGated:
+                    case CrosspointType.NonGated:
                         if (flowRoutes._flowRoutesProps.EnableNonGated)
                             flowRoutes._flowRoutesProps.EnumProperty = RoutesCrosspointType.CrosspointNonGated;
                         break;
-                    case CrosspointType.CrosspointPreAEC:
+                    case CrosspointType.PreAEC:
                         if (flowRoutes._flowRoutesProps.EnablePreAEC)
                             flowRoutes._flowRoutesProps.EnumProperty = RoutesCrosspointType.CrosspointPreAEC;
                         break;

@@ -2,15 +2,10 @@ using DanteControllerFlow.ChannelViewModel;
 using System.Windows;
 using WVM = DanteControllerFlow.ViewModel;
 using RDModel = DanteController.Model;
-using DanteController.Model.ObjectModel;
-using DanteController.Model.PhysicalDevice;
-using Common.Utahsystem;
-using DanteController.Model.OCamelotManager;
+using static Common.Utahsystem;
 using DanteControllerFlow.Enumerations;
 using DanteController.Common.Utilities;
-using DanteController.Model.Resources;
-using SnakeLoadingFramework.Interface;
-using DanteControllerFlow.ObjectModel;
+using BelveZa.ObjectModel;
 
 namespace DanteControllerFlow.Manager
 {

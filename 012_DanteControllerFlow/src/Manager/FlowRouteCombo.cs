@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using DanteControllerFlow.ChannelViewModel;
-using Common.Selterel;
+using static Common.Utahsystem;
 
 namespace DanteControllerFlow.Manager
 {

@@ -1,4 +1,5 @@
 using DanteControllerFlow.Container;
+using BelveZa.Container;
 using DanteControllerFlow.Enumerations;
 
 namespace DanteControllerFlow.Manager

@@ -1,7 +1,7 @@
 using DanteControllerFlow.Enumerations;
 using DanteControllerFlow.ChannelViewModel;
-using DanteControllerFlow.ObjectModel;
-using Common.Utahsystem;
+using BelveZa.ObjectModel;
+using static Common.Utahsystem;
 
 namespace DanteControllerFlow.Manager
 {

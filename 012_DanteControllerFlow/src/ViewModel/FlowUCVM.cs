@@ -24,25 +24,15 @@ using Common;
 using Common.Dialogs;
 
 using Model;
-using Model.TnManager;
-using DanteControllerFlow.Converter;
-using Common.Utilities;
 using DanteController.Common.Utilities;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using DanteControllerFlow.Resource;
 using System.Windows.Threading;
 
-using Signal = DanteControllerFlow.Container.Signal;
-using Marker = DanteControllerFlow.Container.Marker;
-using DanteControllerFlow.ObjectModel;
-using Request = DanteControllerFlow.Container.Request;
-using SF = Model.StreamingRouting;
-using VTR = Model.StreamingRouting;
+using BelveZa.ObjectModel;
 
 using Slf;
-using Props = DanteControllerFlow.Properties;
 using PropertyChannels.Interfaces;
-using DanteControllerFlow.Container.CustomCanvas;
 using TNModelWrappers;
 using TNModelWrappers.Interfaces;
 using Common.Interfaces;
@@ -50,10 +40,9 @@ using DanteController.Common.Controls.DanteTree;
 using PropertyChannels.ViewModel;
 using PropertyChannels;
 using DanteControllerFlow.Container;
+using static DanteControllerFlow.Container.CustomCanvas;
+using Props = DanteControllerFlow.Properties;
 using DanteController.Model.DeviceModel;
-using DanteController.Business.DanteController;
-using DanteController.Business.DanteController.Execution.SubroomUndoRedo;
-using DanteControllerFlow.Manager.UndoRedoAction;
 
 namespace DanteControllerFlow.ViewModel
 {
@@ -72,7 +61,7 @@ namespace DanteControllerFlow.ViewModel
         public FlowManager FlowManager;
         // Flow Controller manager
 
-        EEditMode _editMode = EEditMode.ePlanningEditMode;
+        EEditMode _editMode = EEditMode.Normal;
 
         bool _canEditRuntime = true;
 
@@ -114,7 +103,7 @@ namespace DanteControllerFlow.ViewModel
         public FlowUCVM(ObservableCollection<DanteTreeModel> treeCollection)
         {
             logger.Debug("FlowManager Constructor");
-            EditMode = EEditMode.ePlanningEditMode;
+            EditMode = EEditMode.Normal;
             _tree = treeCollection;
 
             FilterViewHandling.InitActiveFilterForConfig(1);
@@ -132,7 +121,7 @@ namespace DanteControllerFlow.ViewModel
         public FlowUCVM(ObservableCollection<DanteTreeModel> treeCollection, List<DanteCrosspoint> crosspoints)
         {
             logger.Debug("FlowManager Constructor");
-            EditMode = EEditMode.ePlanningEditMode;
+            EditMode = EEditMode.Normal;
             _tree = treeCollection;
             FilterViewHandling.InitActiveFilterForConfig(1);
             _flowViewData = new FlowViewData((uint)1);
@@ -162,7 +151,7 @@ namespace DanteControllerFlow.ViewModel
 
             // Only run time mode tracks the link. CanEditRuntime starts from the current
             // connection state and then follows the connect and disconnect events.
-            if (EditMode == EEditMode.eRunTimeEditMode)
+            if (EditMode == EEditMode.Runtime)
             {
                 CanEditRuntime = commMgr.IsConnected();
                 _comunicationMgr = commMgr;
@@ -174,7 +163,7 @@ namespace DanteControllerFlow.ViewModel
             // Planning mode reads the active kernel and any other mode reads the running values.
             // The kernel, room, subroom and config lookups below do not check for null, so the IDs
             // passed in must exist.
-            if (_editMode == EEditMode.ePlanningEditMode)
+            if (_editMode == EEditMode.Normal)
             {
                 _kernelWrapper = kernelMgr.ActiveKernelWrapper;
             }
@@ -1540,7 +1529,7 @@ namespace DanteControllerFlow.ViewModel
 
         private bool IsRunTime()
         {
-            return (_editMode == EEditMode.eRunTimeEditMode);
+            return (_editMode == EEditMode.Runtime);
         }
 
         /// <summary>

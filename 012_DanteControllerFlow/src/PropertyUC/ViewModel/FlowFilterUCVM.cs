@@ -1,13 +1,12 @@
+using RmrProtocol_V10;
 using System.Linq;
 using DanteController.Common;
-using DanteController.Common.Control;
 using ComponentModel = System.ComponentModel;
 using DanteController.Common.Utilities;
 using Common.Devices;
 using Common.Dialogs;
 using DanteControllerFlow.Resource;
 using TNViewFilterProj.ViewModel;
-using DanteControllerFlow.Model.Backdrop;
 using System.Windows;
 
 namespace DanteControllerFlow.PropertyUC.ViewModel

@@ -1,16 +1,11 @@
 using System.Windows;
 using Common;
 using DanteControllerFlow.ChannelViewModel;
-using Common.Plugin;
 using DanteControllerFlow.Enumerations;
-using DanteControllerFlow.Loader;
 using DanteControllerFlow.Manager;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using DanteController.Model;
 using DanteController.Common.Controls.DanteTree;
-using DanteControllerFlow.Model;
-using DanteControllerFlow.Layout;
-using DanteControllerFlow.Graph;
 using DanteControllerFlow.Resource;
 
 namespace DanteControllerFlow.PropertyUC.ViewModel

@@ -5,10 +5,7 @@ using System.Windows.Input;
 using Common;
 using DanteControllerFlow.ChannelViewModel;
 using DanteControllerFlow.Manager;
-using DanteControllerFlow.PropertyUC.View;
 using DanteControllerFlow.Resource;
-using DanteControllerFlow.Selection;
-using DanteControllerFlow.Service;
 using DanteControllerFlow.ViewModel;
 
 namespace DanteControllerFlow.PropertyUC.ViewModel
