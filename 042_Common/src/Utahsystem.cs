@@ -1127,6 +1127,19 @@ namespace Common
             eTilIORS485Props = 8364,
             eUSBStreamProps = 8365,
             eVOIPLineProps = 8366,
+            // 012_DanteControllerFlow: the kinds the Dante flow view names, and MaxValue, its
+            // "no logical component" (the project's own numbers)
+            MaxValue = 1200,
+            BfMic = 1201,
+            GainReduction = 1202,
+            VoIPRx = 1203,
+            VoIPTx = 1204,
+            StandMicrophone = 1205,
+            UserDefined = 1206,
+            ioDanteAudioDevicesForInput = 1207,
+            ioDanteAudioDevicesForOutput = 1208,
+            DanteNetworkAudioIn = 1209,
+            DanteNetworkAudioOut = 1210,
         }
 
         /// <summary>
@@ -1391,6 +1404,14 @@ namespace Common
             eAnalogDevRes = 0x400000,
             eAvioDevRes = 0x800000,
             eGPDDevRes = 0x1000000,
+            // 012_DanteControllerFlow: the resource kinds the Dante flow view names, and MaxValue,
+            // its "no resource" (bits of their own)
+            NoType = 0x2000000,
+            DanteController = 0x4000000,
+            PhysicalMultMixer = 0x8000000,
+            Embedded = 0x10000000,
+            Annotation = 0x20000000,
+            MaxValue = 0x40000000,
         }
 
         /// <summary>

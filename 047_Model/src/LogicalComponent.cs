@@ -20,7 +20,7 @@ namespace Model
         private bool _isSelected;
 
         public LogicalComponent(uint id, string name, string secondaryName, ELogicalComponentType logicalComponentType,
-            uint physicalComponentID, DeviceInfo.ProductID productID, uint IDofDevice, int deviceConnectorIndex,
+            uint physicalComponentID, DeviceInfo.ProductID productID = 0, uint IDofDevice = 0, int deviceConnectorIndex = 0,
             PlinkDeviceInfo.PlinkProductID plinkProductID = 0, int plinkVirtualConnectorIndex = 0, uint plinkDeviceID = 0,
             uint cardID = 0, ushort cardIndex = 0, bool isEnabled = true, int danteConnectorNum = 0, int danteIndex = 0)
         {

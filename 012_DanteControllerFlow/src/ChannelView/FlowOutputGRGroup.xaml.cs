@@ -6,6 +6,8 @@ namespace DanteControllerFlow.ChannelView
     using ChannelViewModel;
     using Manager;
     using ViewModel;
+    using View;
+    using Container;
     using Enumerations = DanteControllerFlow.Enumerations;
 
     /// <summary>

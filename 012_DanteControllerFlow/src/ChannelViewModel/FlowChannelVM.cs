@@ -518,7 +518,7 @@ namespace DanteControllerFlow.ChannelViewModel
             _flowManager.Parent.Channel_MouseLeave(_lazyParentVM, e);
             // The selected channel and the cursor are reset only when the pointer has left the
             // control while channels are being selected and no drag is in progress.
-            if (MouseCursorHandling.Instance.CurrentMousePosition == MousePositionToControl.OutsideControl
+            if (MouseCursorHandling.Instance.CurrentMousePosition == MousePosition.None
                 && MouseHandling.Instance.CurrentMouseHandlingMode == MouseHandlingMode.ChannelSelecting
                 && !CustomCanvasDragDropManager<SimpleViewModelBase>.Instance.IsDragInProgress
                 )

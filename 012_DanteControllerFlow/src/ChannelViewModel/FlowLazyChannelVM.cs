@@ -13,6 +13,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
+using static DanteControllerFlow.Manager.Template;
 
 namespace DanteControllerFlow.ChannelViewModel
 {
@@ -520,7 +521,7 @@ namespace DanteControllerFlow.ChannelViewModel
                     _tooltipInfo = _flowManager.Kernel.GetObjectHardwareAddressStringByRoom(_flowManager.PhysRoom.ID, this._id, logicComonentType);
                 }
 
-                if (_modelResourceType != Common.Utahsystem.ModelResourceType.MaxValue)
+                if (_modelResourceType != Common.Utahsystem.EModelResourceType.MaxValue)
                 {
                     _tooltipInfo = _flowManager.Kernel.GetObjectHardwareAddressStringByRoom(_flowManager.PhysRoom.ID, _id, _modelResourceType);
                     
@@ -536,11 +537,11 @@ namespace DanteControllerFlow.ChannelViewModel
         {
             if (FlowFactory.Instance.IsOutputReferentType(_routableType))
             {
-                List<WOutputReferenceProps> outRefPropObjs = _flowManager.ActiveConfig.GetOutputRefPropObjsByOutputLocationID(_locationID);
+                List<Model.OutputReferenceProps> outRefPropObjs = _flowManager.ActiveConfig.GetOutputRefPropObjsByOutputLocationID(_locationID);
                 int cusRefOutIndex = 1;
                 foreach (WOutputReferenceProps item in outRefPropObjs)
                 {
-                    if (item.OutputRefType == OutputRefType.Default)
+                    if (item.OutputRefType == OutputRefType.OutputRefType_ReferenceBased)
                     {
                         DefaultRefOut = true;
                         DefaultRefOut_Tooltip = item.Name;

@@ -11,6 +11,7 @@ using DanteControllerFlow.Manager;
 using DanteController.Business.Wrapper;
 using ZoomAndPan;
 using static Common.Utahsystem;
+using DanteController.Common.Utilities;
 namespace DanteControllerFlow.ChannelViewModel
 {
     /// <summary>
@@ -308,7 +309,7 @@ namespace DanteControllerFlow.ChannelViewModel
                         r => r.ChannelNumber == _inputChannel.TreeModel.ChannelId);
 
                 var connectionStatus =
-                    objChannel.ConnectedStatusString.GetUIString();
+                    Help.GetUIString(objChannel.ConnectedStatusString);
 
                 // Multicast receivers show a fixed multicast status in place of their own status
                 // string.

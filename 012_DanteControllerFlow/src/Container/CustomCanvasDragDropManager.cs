@@ -10,6 +10,7 @@ using System.Windows.Controls.Primitives;
 using DanteControllerFlow.Manager;
 using DanteControllerFlow.Enumerations;
 using DanteControllerFlow.ChannelView;
+using BelveZa.Container;
 
 namespace DanteControllerFlow.Container
 {

@@ -15,6 +15,7 @@ namespace DanteControllerFlow.Enumerations
         ContextMenuItem,    // Selecting a Context menu item
         Panning,            // Panning the canvas
         ZoomingByRect,      // Zooming the canvas
+        ChannelSelecting,   // Pressing on a channel, before it is dragged
 
         EditAnnotation
     }

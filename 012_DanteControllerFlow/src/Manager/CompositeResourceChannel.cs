@@ -641,7 +641,7 @@ namespace DanteControllerFlow.Manager
                 case FlowTypes.Output:
                     listItems.AddRange(GetOutputChannels(new List<RoutableType>() { routableType }));
                     break;
-                case FlowTypes.Annotation:
+                case FlowTypes.AnnotationObject:
                     return new List<IFlowItemVM>();
             }
 

@@ -242,7 +242,7 @@ namespace DanteControllerFlow.Manager
                 points.Add(this.GetConnector(inputChannel));
                 points.Add(this.GetConnector(outputChannel, true));
 
-                return new FlowRouteVM(_flowManager, points, inputChannel, outputChannel, cp.CPType, cp.InputRoutableType, cp.OutputRoutableType, cp.Attenuation, cp.Mute);
+                return new FlowRouteVM(_flowManager, points, inputChannel, outputChannel, cp.CPType, (RoutableType)cp.InputRoutableType, (RoutableType)cp.OutputRoutableType, cp.Attenuation, cp.Mute);
             }
             return null;
         }
@@ -3076,13 +3076,13 @@ namespace DanteControllerFlow.Manager
             switch (crosspointChangeType)
             {
                 case Config.CrosspointChangeType.Add:
-                    CrosspointAddedHandler(cp.InputID, cp.OutputID, cp.InputRoutableType, cp.OutputRoutableType, cp.Attenuation, cp.CPType, cp.Mute);
+                    CrosspointAddedHandler(cp.InputID, cp.OutputID, (RoutableType)cp.InputRoutableType, (RoutableType)cp.OutputRoutableType, cp.Attenuation, cp.CPType, cp.Mute);
                     break;
                 case Config.CrosspointChangeType.Delete:
-                    CrosspointDeletedHandler(cp.InputID, cp.OutputID, cp.InputRoutableType, cp.OutputRoutableType);
+                    CrosspointDeletedHandler(cp.InputID, cp.OutputID, (RoutableType)cp.InputRoutableType, (RoutableType)cp.OutputRoutableType);
                     break;
                 case Config.CrosspointChangeType.Update:
-                    CrosspointUpdatedHandler(cp.InputID, cp.OutputID, cp.InputRoutableType, cp.OutputRoutableType, cp.Attenuation, cp.CPType, cp.Mute);
+                    CrosspointUpdatedHandler(cp.InputID, cp.OutputID, (RoutableType)cp.InputRoutableType, (RoutableType)cp.OutputRoutableType, cp.Attenuation, cp.CPType, cp.Mute);
                     break;
                 case Config.CrosspointChangeType.DeleteAll:
                     CrosspointDeleteAllHandler();
@@ -3098,7 +3098,7 @@ namespace DanteControllerFlow.Manager
                     // FindInternalRouteChannel dereferences the input channel it looks up. An
                     // update for a pair with no drawn route fails on the next line when
                     // route.InputChannel is read.
-                    FlowRouteVM route = FindInternalRouteChannel(cp.InputID, cp.OutputID, cp.InputRoutableType, cp.OutputRoutableType);
+                    FlowRouteVM route = FindInternalRouteChannel(cp.InputID, cp.OutputID, (RoutableType)cp.InputRoutableType, (RoutableType)cp.OutputRoutableType);
                     _flowManager.HighlightItem(route);
                     _flowManager.HighlightItem(route.InputChannel);
                     _flowManager.HighlightItem(route.OutputChannel);
@@ -3147,13 +3147,13 @@ namespace DanteControllerFlow.Manager
             switch (crosspointChangeType)
             {
                 case Config.CrosspointChangeType.Add:
-                    CrosspointAddedHandler(cp.InputID, cp.OutputID, cp.InputRoutableType, cp.OutputRoutableType, cp.Attenuation, cp.CPType, cp.Mute);
+                    CrosspointAddedHandler(cp.InputID, cp.OutputID, (RoutableType)cp.InputRoutableType, (RoutableType)cp.OutputRoutableType, cp.Attenuation, cp.CPType, cp.Mute);
                     break;
                 case Config.CrosspointChangeType.Delete:
-                    CrosspointDeletedHandler(cp.InputID, cp.OutputID, cp.InputRoutableType, cp.OutputRoutableType);
+                    CrosspointDeletedHandler(cp.InputID, cp.OutputID, (RoutableType)cp.InputRoutableType, (RoutableType)cp.OutputRoutableType);
                     break;
                 case Config.CrosspointChangeType.Update:
-                    CrosspointUpdatedHandler(cp.InputID, cp.OutputID, cp.InputRoutableType, cp.OutputRoutableType, cp.Attenuation, cp.CPType, cp.Mute);
+                    CrosspointUpdatedHandler(cp.InputID, cp.OutputID, (RoutableType)cp.InputRoutableType, (RoutableType)cp.OutputRoutableType, cp.Attenuation, cp.CPType, cp.Mute);
                     break;
                 case Config.CrosspointChangeType.DeleteAll:
                     CrosspointDeleteAllHandler();
@@ -3337,7 +3337,7 @@ namespace DanteControllerFlow.Manager
             {
                 foreach (uint oId in outputIDs)
                 {
-                    Crosspoint cp = new Crosspoint(iId, inputRouteType, oId, outputRouteType, attenuation, false, cpType, true);
+                    Crosspoint cp = new Crosspoint(iId, (RmrProtocol_V10.ERoutableType)inputRouteType, oId, (RmrProtocol_V10.ERoutableType)outputRouteType, attenuation, false, cpType, true);
                     FlowView_CrosspointChanged(Config.CrosspointChangeType.Add, cp);
                 }
             }                                    
@@ -3354,7 +3354,7 @@ namespace DanteControllerFlow.Manager
             {
                 foreach (uint oId in outputIDs)
                 {
-                    Crosspoint cp = new Crosspoint(iId, inputRouteType, oId, outputRouteType, attenuation, false, cpType, true);
+                    Crosspoint cp = new Crosspoint(iId, (RmrProtocol_V10.ERoutableType)inputRouteType, oId, (RmrProtocol_V10.ERoutableType)outputRouteType, attenuation, false, cpType, true);
                     FlowView_CrosspointChanged(Config.CrosspointChangeType.Update, cp);
                 }
             }                                         
@@ -3371,7 +3371,7 @@ namespace DanteControllerFlow.Manager
             {
                 foreach (uint oId in outputIDs)
                 {
-                    Crosspoint cp = new Crosspoint(iId, inputRouteType, oId, outputRouteType, new decimal(21000, 0, 0, true, 3).ToString(), false, CrosspointType.Unknown, true);
+                    Crosspoint cp = new Crosspoint(iId, (RmrProtocol_V10.ERoutableType)inputRouteType, oId, (RmrProtocol_V10.ERoutableType)outputRouteType, new decimal(21000, 0, 0, true, 3).ToString(), false, CrosspointType.Unknown, true);
                     FlowView_CrosspointChanged(Config.CrosspointChangeType.Delete, cp);
                 }
             }                                      

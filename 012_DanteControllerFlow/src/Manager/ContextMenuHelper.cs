@@ -23,8 +23,6 @@ namespace DanteControllerFlow.Manager
         private ContextMenu _objectContextMenu = null;   //object context menu
         private ContextMenu _refRouteContextMenu = null; //refRoute context menu
 
-        private ContextMenu _refRouteContextMenuForTag = null; //refRoute context menu for tag member
-
         
         /// <summary>
         /// The item that was right-clicked. Commands cast it to the view-model type they need, and
@@ -46,10 +44,6 @@ namespace DanteControllerFlow.Manager
         private ICommand _modifyAnnotationCommand = null;
         private ICommand _deleteAnnotationCommand = null;
         private ICommand _deleteRefRouteCommand = null;
-        private ICommand _deleteRefRouteCommandForTag = null; //Delete ref route command for tag member
-
-        private ICommand _selectAllMembersCommand = null;
-
         //supported menu list for EEditMode
         private Dictionary<EEditMode, List<MenuType>> _supportedMenuForEEditMode = new Dictionary<EEditMode, List<MenuType>>();
         //supported menu list for every type of Composite view model
@@ -88,9 +82,6 @@ namespace DanteControllerFlow.Manager
 
             _refRouteContextMenu = new ContextMenu();
             _refRouteContextMenu.ItemsSource = CreateRefRouteMenu();
-
-            _refRouteContextMenuForTag = new ContextMenu();
-            _refRouteContextMenuForTag.ItemsSource = CreateRefRouteContextMenuForTag();
         }
 
         #endregion
@@ -127,14 +118,6 @@ namespace DanteControllerFlow.Manager
         public ContextMenu RefRouteContextMenu
         {
             get { return _refRouteContextMenu; }
-        }
-
-        /// <summary>
-        /// RefRouteContextMenuForTag
-        /// </summary>
-        public ContextMenu RefRouteContextMenuForTag
-        {
-            get { return _refRouteContextMenuForTag; }
         }
 
         /// <summary>
@@ -297,17 +280,6 @@ namespace DanteControllerFlow.Manager
             return annMenu;
         }
 
-        private MenuItem CreateSelectAllMembersMenu()
-        {
-            MenuItem selectAllMembersMenu = new MenuItem();
-            selectAllMembersMenu.Header = Properties.Resources.SelectAllMembers;
-            selectAllMembersMenu.Command = SelectAllMembersCommand;
-
-            _subMenuItemList.Add(MenuType.SelectAllMembers, new Dictionary<MenuType, MenuItem>());
-
-            return selectAllMembersMenu;
-        }
-
         private void CreateMenuDictionary()
         {
             //route
@@ -320,8 +292,6 @@ namespace DanteControllerFlow.Manager
             _menuItemList.Add(MenuType.ShowProperties, CreateShowPropertiesMenu());
             //annotation
             _menuItemList.Add(MenuType.Annotation, CreateAnnotationMenu());
-
-            _menuItemList.Add(MenuType.SelectAllMembers, CreateSelectAllMembersMenu());
         }
 
         private void CreateSeparatorDictionary()
@@ -342,8 +312,7 @@ namespace DanteControllerFlow.Manager
                     MenuType.Annotation,
                     MenuType.Route,
                     MenuType.Highlight,
-                    MenuType.ShowProperties,
-                    MenuType.SelectAllMembers
+                    MenuType.ShowProperties
                 };
             }
 
@@ -405,19 +374,6 @@ namespace DanteControllerFlow.Manager
             MenuItem subAnnoMenuItem = new MenuItem();
             subAnnoMenuItem.Header = Properties.Resources.Delete;
             subAnnoMenuItem.Command = DeleteRefRouteCommand;
-
-            contextMenuList.Add(subAnnoMenuItem);
-
-            return contextMenuList;
-        }
-
-        private List<object> CreateRefRouteContextMenuForTag()
-        {
-            List<object> contextMenuList = new List<object>();
-
-            MenuItem subAnnoMenuItem = new MenuItem();
-            subAnnoMenuItem.Header = Properties.Resources.Delete;
-            subAnnoMenuItem.Command = DeleteRefRouteCommandForTag;
 
             contextMenuList.Add(subAnnoMenuItem);
 
@@ -752,21 +708,6 @@ namespace DanteControllerFlow.Manager
             }
         }
 
-        public ICommand DeleteRefRouteCommandForTag
-        {
-            get
-            {
-                if (_deleteRefRouteCommandForTag == null)
-                {
-                    _deleteRefRouteCommandForTag = new RelayCommand(
-                        param => ExecuteDeleteRefRouteCommandForTag(param),
-                        param => CanDeleteRefRouteCommandForTag(param));
-                }
-
-                return _deleteRefRouteCommandForTag;
-            }
-        }
-
         /// <summary>
         /// ExecuteDeleteRefRouteCommand
         /// </summary>
@@ -787,50 +728,9 @@ namespace DanteControllerFlow.Manager
             return _flowManager != null && _flowManager.CanDeletRefRouteCommand();
         }
 
-        private void ExecuteDeleteRefRouteCommandForTag(object e)
-        {
-            _flowManager.ExecuteDeleteRefRouteCommandForTag();
-        }
-
-        private bool CanDeleteRefRouteCommandForTag(object e)
-        {
-            // Deleting a ref route from a tag member is always enabled. No manager state is
-            // consulted.
-            return true;
-        }
-
         #endregion
 
         #region Select all member
-
-        /// <summary>
-        /// SelectAllMembersCommand
-        /// </summary>
-        public ICommand SelectAllMembersCommand
-        {
-            get
-            {
-                if (_selectAllMembersCommand == null)
-                {
-                    _selectAllMembersCommand = new RelayCommand(
-                        param =>ExecuteSelectAllMembersCommand(param),
-                        param =>CanSelectAllMemberCommand(param));
-                }
-
-                return _selectAllMembersCommand;
-            }
-        }
-
-        private void ExecuteSelectAllMembersCommand(object e)
-        {
-            _flowManager.ExecuteSelectAllMembersCommand();
-        }
-
-        private bool CanSelectAllMemberCommand(object e)
-        {
-            // Unlike the other checks, this returns true when the manager is null.
-            return _flowManager == null || _flowManager.CanSelectAllMembersCommand(_currentOwnerObj);
-        }
 
         #endregion
 
@@ -1084,16 +984,6 @@ namespace DanteControllerFlow.Manager
                             //for external route group group
                             AddMenuToDic(_supportedMenuForCurrentEditMode[FlowTypes.ExternelRouteGroupGroup], menuType);
                             break;
-                        case MenuType.SelectAllMembers:
-                            //for Gating group
-                            AddMenuToDic(_supportedMenuForCurrentEditMode[FlowTypes.GatingGroup], menuType); 
-                            //for InputGroup
-                            AddMenuToDic(_supportedMenuForCurrentEditMode[FlowTypes.InputGroup], menuType);
-                            //for InOutGroup
-                            AddMenuToDic(_supportedMenuForCurrentEditMode[FlowTypes.InOutGroup], menuType);
-                            //for OutputGroup
-                            AddMenuToDic(_supportedMenuForCurrentEditMode[FlowTypes.OutputGroup], menuType);
-                            break;
                     }
                 }
             }
@@ -1234,8 +1124,7 @@ namespace DanteControllerFlow.Manager
                                 _menuItemList[MenuType.Route].Visibility == System.Windows.Visibility.Visible);
             
             bool isSecondPart = (_menuItemList[MenuType.Highlight].Visibility == System.Windows.Visibility.Visible ||
-                                 _menuItemList[MenuType.ShowProperties].Visibility == System.Windows.Visibility.Visible || 
-                                 _menuItemList[MenuType.SelectAllMembers].Visibility == System.Windows.Visibility.Visible);
+                                 _menuItemList[MenuType.ShowProperties].Visibility == System.Windows.Visibility.Visible);
 
             bool isShowSeparator = isFirstPart && isSecondPart;
             
@@ -1377,30 +1266,8 @@ namespace DanteControllerFlow.Manager
                     case MenuType.ShowProperties:
                         RecalculateVisibleOrCollapsedShowPropertiesMenu(toShowingMenuItems);
                         break;
-                    case MenuType.ShowMiniMatrix:
-                        RecalculateVisibleOrCollapsedShowMiniMatrixMenu(toShowingMenuItems);
-                        break;
-                    case MenuType.SelectAllMembers:
-                        RecalculateVisibleOrCollapsedShowAllMembersMenu(toShowingMenuItems);
-                        break;
                 }
             }
-        }
-
-        /// <summary>
-        /// RecalculateVisibleOrCollapsedShowAllMembersMenu
-        /// </summary>
-        /// <param name="toShowingMenuItems"></param>
-        private void RecalculateVisibleOrCollapsedShowAllMembersMenu(List<MenuType> toShowingMenuItems)
-        {
-            // A group owner keeps Select All Members even when the command cannot run, so the item
-            // is shown but disabled.
-            if (CanSelectAllMemberCommand(_currentOwnerObj) || (_currentOwnerObj is FlowLazyGroupVM))
-            {
-                return;
-            }
-
-            toShowingMenuItems.Remove(MenuType.SelectAllMembers);
         }
 
         /// <summary>
@@ -1475,16 +1342,6 @@ namespace DanteControllerFlow.Manager
             }
 
             toShowingMenuItems.Remove(MenuType.ShowProperties);
-        }
-
-        /// <summary>
-        /// RecalculateVisibleOrCollpasedShowMiniMatrixMenu
-        /// </summary>
-        /// <param name="toShowingMenuItems"></param>
-        private void RecalculateVisibleOrCollapsedShowMiniMatrixMenu(List<MenuType> toShowingMenuItems)
-        {
-            // ShowMiniMatrix is always removed because no menu item is built for it.
-            toShowingMenuItems.Remove(MenuType.ShowMiniMatrix);
         }
 
         /// <summary>

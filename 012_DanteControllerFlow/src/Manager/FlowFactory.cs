@@ -541,7 +541,7 @@ namespace DanteControllerFlow.Manager
             {
                 if (obj.FullPropsObjVMType != null)
                 {
-                    var props = new PropertyListChannelVM(flowMgr.PhysRoom, flowMgr.ActiveConfig, channelsCombined[0].Id, routableType);
+                    var props = new PropertyListChannelVM(flowMgr.PhysRoom, flowMgr.ActiveConfig, channelsCombined[0].Id, (RmrProtocol_V10.ERoutableType)routableType);
 
                     return Activator.CreateInstance(obj.FullPropsObjVMType, new object[] { flowMgr.Kernel, flowMgr.PhysRoom, flowMgr.Subroom, flowMgr.ActiveConfig, props,
                         props.Channel, eExtendedPropertiesLayoutType, editMode, canEditRuntime }) as PropertyBaseVM;
@@ -557,7 +557,7 @@ namespace DanteControllerFlow.Manager
             {
                 if (obj.FullPropsObjVMType != null)
                 {
-                    var props = new PropertyListGroupVM(flowMgr.PhysRoom, flowMgr.Subroom, flowMgr.ActiveConfig, flowMgr.PhysRoom.GetComponentGroupByID(channelsCombined[0].Id), routableType);
+                    var props = new PropertyListGroupVM(flowMgr.PhysRoom, flowMgr.Subroom, flowMgr.ActiveConfig, flowMgr.PhysRoom.GetComponentGroupByID(channelsCombined[0].Id), (RmrProtocol_V10.ERoutableType)routableType);
                     return CreateFullPropsVM(obj.FullPropsObjVMType, props, props.Channels[0] , eExtendedPropertiesLayoutType, editMode, canEditRuntime);
                 }
             }
@@ -571,7 +571,7 @@ namespace DanteControllerFlow.Manager
             {
                 if (obj.FullPropsObjVMType != null)
                 {
-                    var props = new PropertyListAdHocGroupVM(flowMgr.PhysRoom, flowMgr.ActiveConfig, routableType, wChannels);
+                    var props = new PropertyListAdHocGroupVM(flowMgr.PhysRoom, flowMgr.ActiveConfig, (RmrProtocol_V10.ERoutableType)routableType, wChannels);
                     return CreateFullPropsVM(obj.FullPropsObjVMType, props, props.Channels[0], eExtendedPropertiesLayoutType, editMode, canEditRuntime);
                 }
             }

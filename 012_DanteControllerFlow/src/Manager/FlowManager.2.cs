@@ -770,7 +770,7 @@ namespace DanteControllerFlow.Manager
                         {
                             ConnectorType type = ConnectorType.None;
                             // Check for custom connector of output ref
-                            if (outputRef.OutputRefType == OutputRefType.OUTPUT_REF)
+                            if (outputRef.OutputRefType == OutputRefType.OutputRefType_ReferenceBased)
                             {
                                 type = ConnectorType.OutputDefaultVerticalConnector;
                             }

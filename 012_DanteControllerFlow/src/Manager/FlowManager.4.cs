@@ -243,10 +243,10 @@ namespace DanteControllerFlow.Manager
             // helpers merge the route's current values with the requested ones, so a null isMute
             // or unchanged value keeps the existing state.
             _activeConfig.UpdateMultipleCrosspoints(new List<uint> { route.InputId },
-                                                    route.InputRoutableType,
+                                                    (RmrProtocol_V10.ERoutableType)route.InputRoutableType,
                                                     0,
                                                     new List<uint> { route.OutputId },
-                                                    route.OutputRoutableType, 
+                                                    (RmrProtocol_V10.ERoutableType)route.OutputRoutableType, 
                                                     0,
                                                     _routeComposite.GetToChangedAttenuation(route.Attenuation, newAttenuation),
                                                     _routeComposite.GetToChangeMuteState(route.IsMute, isMute),
@@ -271,7 +271,7 @@ namespace DanteControllerFlow.Manager
 
         private void ModifyRouteChannelChannel(List<uint> inputIds, RoutableType inputRoutableType, uint inputGroupId, List<uint> outputIds, RoutableType outputRoutableType, uint outputGroupId, string atten, bool isMute, CrosspointType cpt)
         {
-            _activeConfig.UpdateMultipleCrosspoints(inputIds, inputRoutableType, inputGroupId, outputIds, outputRoutableType, outputGroupId, atten, isMute, cpt);
+            _activeConfig.UpdateMultipleCrosspoints(inputIds, (RmrProtocol_V10.ERoutableType)inputRoutableType, inputGroupId, outputIds, (RmrProtocol_V10.ERoutableType)outputRoutableType, outputGroupId, atten, isMute, cpt);
         }
         /// <summary>
         /// Modify FlowRouteGroupChannelExVM
@@ -331,10 +331,10 @@ namespace DanteControllerFlow.Manager
             // Channel-to-group: the single channel is the input, with group id 0, and every group
             // member is an output under the group's id.
             _activeConfig.UpdateMultipleCrosspoints(new List<uint> { route.ChannelTarget.Id },
-                                                    route.ChannelTarget.RoutableType,
+                                                    (RmrProtocol_V10.ERoutableType)route.ChannelTarget.RoutableType,
                                                     0,
                                                     route.Group.MemberIds,
-                                                    route.Group.RoutableType,
+                                                    (RmrProtocol_V10.ERoutableType)route.Group.RoutableType,
                                                     route.GroupId,
                                                     newAttenuation,
                                                     isMute,
@@ -346,10 +346,10 @@ namespace DanteControllerFlow.Manager
             // Group-to-channel: all group members are inputs under the group id, and the single
             // channel target is the output with group id 0.
             _activeConfig.UpdateMultipleCrosspoints(routeGC.Group.MemberIds,
-                                                    routeGC.Group.RoutableType,
+                                                    (RmrProtocol_V10.ERoutableType)routeGC.Group.RoutableType,
                                                     routeGC.Group.Id,
                                                     new List<uint> { routeGC.ChannelTargetId },
-                                                    routeGC.ChannelTarget.RoutableType,
+                                                    (RmrProtocol_V10.ERoutableType)routeGC.ChannelTarget.RoutableType,
                                                     0,
                                                     newAttenuation,
                                                     isMute,
@@ -387,10 +387,10 @@ namespace DanteControllerFlow.Manager
             // Both sides carry their group ids, so the configuration can tie the crosspoints of
             // every input-member/output-member pair to this group pair.
             _activeConfig.UpdateMultipleCrosspoints(routeGG.InputGroup.MemberIds,
-                                                   routeGG.InputGroup.RoutableType,
+                                                   (RmrProtocol_V10.ERoutableType)routeGG.InputGroup.RoutableType,
                                                    routeGG.InputGroup.Id,
                                                    routeGG.OutputGroup.MemberIds,
-                                                   routeGG.OutputGroup.RoutableType,
+                                                   (RmrProtocol_V10.ERoutableType)routeGG.OutputGroup.RoutableType,
                                                    routeGG.OutputGroup.Id,
                                                    newAttenuation,
                                                    isMute,
@@ -550,21 +550,21 @@ namespace DanteControllerFlow.Manager
                 {
                     gts = Template.Instance.GetObjectSizeInfo(FlowTypes.InputGroup, itemForSize.RoutableType);
 
-                    newGroupVM = new FlowLazyGroupVM(new Rect(0, 0, gts.BoundSize.Width, gts.BoundSize.Height), newGroup.Name, newGroup.ID, newGroup.RoutableType, this,
+                    newGroupVM = new FlowLazyGroupVM(new Rect(0, 0, gts.BoundSize.Width, gts.BoundSize.Height), newGroup.Name, newGroup.ID, (RoutableType)newGroup.RoutableType, this,
                                                      FlowTypes.InputGroup, ModelResourceType.DanteController, newGroup.PhysicalComponentID, newGroup.MemberIDs);
                 }
                 else if (itemForSize.FlowType == FlowTypes.Output)
                 {
                     gts = Template.Instance.GetObjectSizeInfo(FlowTypes.OutputGroup, itemForSize.RoutableType);
 
-                    newGroupVM = new FlowLazyGroupVM(new Rect(0, 0, gts.BoundSize.Width, gts.BoundSize.Height), newGroup.Name, newGroup.ID, newGroup.RoutableType, this,
+                    newGroupVM = new FlowLazyGroupVM(new Rect(0, 0, gts.BoundSize.Width, gts.BoundSize.Height), newGroup.Name, newGroup.ID, (RoutableType)newGroup.RoutableType, this,
                                                      FlowTypes.OutputGroup, ModelResourceType.DanteController, newGroup.PhysicalComponentID, newGroup.MemberIDs);
                 }
                 else
                 {
                     gts = Template.Instance.GetObjectSizeInfo(FlowTypes.InOutGroup, itemForSize.RoutableType);
 
-                    newGroupVM = new FlowLazyGroupVM(new Rect(0, 0, gts.BoundSize.Width, gts.BoundSize.Height), newGroup.Name, newGroup.ID, newGroup.RoutableType, this,
+                    newGroupVM = new FlowLazyGroupVM(new Rect(0, 0, gts.BoundSize.Width, gts.BoundSize.Height), newGroup.Name, newGroup.ID, (RoutableType)newGroup.RoutableType, this,
                                                      FlowTypes.InOutGroup, ModelResourceType.DanteController, newGroup.PhysicalComponentID, newGroup.MemberIDs);
                 }
 

@@ -91,7 +91,7 @@ namespace DanteControllerFlow.Manager
                     // GetOutputRefObj is only reached for outputs expected to have a matching
                     // reference.
                     if (!_routeComposite.IsShowConnectorType(selectedOutput, connectorType)) continue;
-                    List<WOutputReferenceProps> wOutputReferenceProps = _activeConfig.GetOutputRefPropObjsByOutputLocationID(selectedOutput.LocationID);
+                    List<WOutputReferenceProps> wOutputReferenceProps = _activeConfig.GetOutputRefPropObjsByOutputLocationID(selectedOutput.LocationID).Cast<WOutputReferenceProps>().ToList();
                     WOutputReferenceProps outputReferenceProp = GetOutputRefObj(wOutputReferenceProps, connectorType);
                     // May ask the user to confirm, and fills the removal maps as a side effect.
                     // Any refusal aborts the whole operation.
@@ -132,7 +132,7 @@ namespace DanteControllerFlow.Manager
             // Create ref if not exist
             foreach (FlowLazyChannelVM selectedOutput in lstOutputs)
             {
-                List<WOutputReferenceProps> wOutputReferenceProps = _activeConfig.GetOutputRefPropObjsByOutputLocationID(selectedOutput.LocationID);
+                List<WOutputReferenceProps> wOutputReferenceProps = _activeConfig.GetOutputRefPropObjsByOutputLocationID(selectedOutput.LocationID).Cast<WOutputReferenceProps>().ToList();
                 foreach (WOutputReferenceProps outputReferenceProp in wOutputReferenceProps)
                 {
                     foreach (FlowLazyChannelVM selectedInput in lstInputs)
@@ -245,13 +245,13 @@ namespace DanteControllerFlow.Manager
             for (int i = 0; i < outputRefObjs.Count; i++)
             {
                 // check for final output
-                if (referenceIndex == -1 && outputRefObjs[i].OutputRefType == OutputRefType.FinalOutput)
+                if (referenceIndex == -1 && outputRefObjs[i].OutputRefType == OutputRefType.OutputRefType_ReferenceBased)
                 {
                     index = i;
                     break;
                 }
                 // check for custom
-                if (outputRefObjs[i].OutputRefType == OutputRefType.CustomReference)
+                if (outputRefObjs[i].OutputRefType == OutputRefType.OutputRefType_Custom)
                 {
                     if (customerReferenceIndex == referenceIndex)
                     {

@@ -196,7 +196,7 @@ namespace DanteControllerFlow.Manager
             _crosspoints = new List<DanteController.Model.DeviceModel.DanteCrosspoint>();
             // The Dante constructors have no kernel, room or subroom; a fresh empty audio
             // configuration stands in so the route composite always receives a non-null config.
-            _activeConfig = new Model.AudioConfiguration(new WelsaTro.CAudioConfiguration(), null);
+            _activeConfig = new Model.AudioConfiguration(new RmrProtocol_V10.CAudioConfiguration(), null);
             _parent = parentContainer;
 
             _flowViewData = flowviewData;
@@ -234,7 +234,7 @@ namespace DanteControllerFlow.Manager
             // The caller's list is stored by reference, so later changes to it by the caller are
             // visible here.
             _crosspoints = crosspoints;
-            _activeConfig = new Model.AudioConfiguration(new WelsaTro.CAudioConfiguration(), null);
+            _activeConfig = new Model.AudioConfiguration(new RmrProtocol_V10.CAudioConfiguration(), null);
             _parent = parentContainer;
 
             _flowViewData = flowviewData;

@@ -432,15 +432,15 @@ namespace DanteControllerFlow.Manager
                         break;
                     case CrosspointType.Gated:
                         if (flowRoutes._flowRoutesProps.EnableGated)
-                            flowRoutes._flowRoutesProps.EnumProperty = RoutesCrosspointType.CrosspointGated;
+                            flowRoutes._flowRoutesProps.EnumProperty = RoutesCrosspointType.Gated;
                         break;
                     case CrosspointType.NonGated:
                         if (flowRoutes._flowRoutesProps.EnableNonGated)
-                            flowRoutes._flowRoutesProps.EnumProperty = RoutesCrosspointType.CrosspointNonGated;
+                            flowRoutes._flowRoutesProps.EnumProperty = RoutesCrosspointType.NonGated;
                         break;
                     case CrosspointType.PreAEC:
                         if (flowRoutes._flowRoutesProps.EnablePreAEC)
-                            flowRoutes._flowRoutesProps.EnumProperty = RoutesCrosspointType.CrosspointPreAEC;
+                            flowRoutes._flowRoutesProps.EnumProperty = RoutesCrosspointType.PreAEC;
                         break;
                 }
             }

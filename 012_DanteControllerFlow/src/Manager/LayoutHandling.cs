@@ -455,14 +455,14 @@ namespace DanteControllerFlow.Manager
 
                 FlowLazyChannelVM flowLazyChannel = null;
                 // If the channel is a referent type, we want a location path as well --- Makes FlowItemVM/FlowLazyChannelVM a reference for only this
-                if (FlowFactory.Instance.IsInputReferentType(lc.RoutableType) || FlowFactory.Instance.IsOutputReferentType(lc.RoutableType))
+                if (FlowFactory.Instance.IsInputReferentType((RoutableType)lc.RoutableType) || FlowFactory.Instance.IsOutputReferentType((RoutableType)lc.RoutableType))
                 {
                     // Get channel's parent device location path.
                     CLocationID locationID = ((RoomRWrappers.Interfaces.IWBaseObj)this._flowManager.ActiveConfig.GetPropertyObject(lc)).LocationID;
                     flowLazyChannel = new FlowLazyChannelVM(bounds,
                         lc.Name,
                         lc.ID,
-                        lc.RoutableType,
+                        (RoutableType)lc.RoutableType,
                         this._flowManager,
                         flowType,
                         ModelResourceType.NoType,
@@ -475,7 +475,7 @@ namespace DanteControllerFlow.Manager
                     flowLazyChannel = new FlowLazyChannelVM(bounds,
                         lc.Name,
                         lc.ID,
-                        lc.RoutableType,
+                        (RoutableType)lc.RoutableType,
                         this._flowManager,
                         flowType,
                         ModelResourceType.NoType,
@@ -646,7 +646,7 @@ namespace DanteControllerFlow.Manager
                 // Calculate bounds.
                 Rect bounds = new Rect(position.X, position.Y, width, inputGroupColumnInfo.BoundSize.Height);
                 // Create new resources.
-                var v = new FlowLazyGroupVM(bounds, cg.Name, cg.ID, cg.RoutableType, this._flowManager, FlowTypes.InputGroup, ModelResourceType.NoType, cg.PhysicalComponentID, cg.MemberIDs);
+                var v = new FlowLazyGroupVM(bounds, cg.Name, cg.ID, (RoutableType)cg.RoutableType, this._flowManager, FlowTypes.InputGroup, ModelResourceType.NoType, cg.PhysicalComponentID, cg.MemberIDs);
 
                 // Store item in the new model.
                 this._flowManager.ActiveResourceChannel.InputGroups.Add(v.Id, v);
@@ -688,7 +688,7 @@ namespace DanteControllerFlow.Manager
                 Rect bounds = new Rect(position.X, position.Y, width, OutputGroupColumnInfo.BoundSize.Height);
 
                 // Create new resources.
-                var v = new FlowLazyGroupVM(bounds, cg.Name, cg.ID, cg.RoutableType, this._flowManager, FlowTypes.OutputGroup, ModelResourceType.NoType, cg.PhysicalComponentID, cg.MemberIDs);
+                var v = new FlowLazyGroupVM(bounds, cg.Name, cg.ID, (RoutableType)cg.RoutableType, this._flowManager, FlowTypes.OutputGroup, ModelResourceType.NoType, cg.PhysicalComponentID, cg.MemberIDs);
 
                 // Store item in the new model.
                 this._flowManager.ActiveResourceChannel.OutputGroups.Add(v.Id, v);
@@ -731,7 +731,7 @@ namespace DanteControllerFlow.Manager
                 Rect bounds = new Rect(position.X, position.Y, width, inoutGroupColumnInfo.BoundSize.Height);
 
                 // Create new resources.
-                var v = new FlowLazyGroupVM(bounds, cg.Name, cg.ID, cg.RoutableType, this._flowManager, FlowTypes.InOutGroup, ModelResourceType.NoType, cg.PhysicalComponentID, cg.MemberIDs);
+                var v = new FlowLazyGroupVM(bounds, cg.Name, cg.ID, (RoutableType)cg.RoutableType, this._flowManager, FlowTypes.InOutGroup, ModelResourceType.NoType, cg.PhysicalComponentID, cg.MemberIDs);
 
                 // Store item in the new model.
                 this._flowManager.ActiveResourceChannel.InOutGroups.Add(v.Id, v);
@@ -818,7 +818,7 @@ namespace DanteControllerFlow.Manager
                 case FlowTypes.InputGroup:
                 case FlowTypes.OutputGroup:
                 case FlowTypes.InOutGroup:
-                case FlowTypes.NoFlowType:
+                case FlowTypes.None:
                 default:
                     break;
             }
@@ -861,7 +861,7 @@ namespace DanteControllerFlow.Manager
                 case FlowTypes.InputGroup:
                 case FlowTypes.OutputGroup:
                 case FlowTypes.InOutGroup:
-                case FlowTypes.NoFlowType:
+                case FlowTypes.None:
                 default:
                     break;
             }
@@ -899,7 +899,7 @@ namespace DanteControllerFlow.Manager
                 case FlowTypes.InputGroup:
                 case FlowTypes.OutputGroup:
                 case FlowTypes.InOutGroup:
-                case FlowTypes.NoFlowType:
+                case FlowTypes.None:
                 default:
                     break;
             }

@@ -36,6 +36,9 @@ namespace DanteControllerFlow.Resource
         /// the sizes above.
         /// </summary>
         public static readonly double EXTENT_SIZE_EXPAND = 20.0;
+        public static readonly double CHANNEL_DEFAULT_POSITION = -0.5; //define position outof canvas
+        public static readonly double OBJECT_MARGIN = 10; //Green Border
+        public static readonly double OBJECT_MARGIN_WITHOUT_BORDER = 9;//default Border + fixed margin
         #endregion
 
         #region CONSTANTS: FLOWROUTE - IWEXPRESS

@@ -10,6 +10,9 @@ namespace DanteController.Common.Controls.DanteTree
         // The names the matrix and the tree give the channel kinds, and the device node
         Transmitter = TRANSMITTER,
         Receiver = RECIEVER,
-        Device
+        Tx = TRANSMITTER,
+        Device,
+        // the flow's grouping node, whose children are channels
+        TreeChannel
     }
 }

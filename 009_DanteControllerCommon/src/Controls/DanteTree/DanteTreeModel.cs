@@ -1,3 +1,4 @@
+using System.Collections.ObjectModel;
 using DanteController.Model;
 
 namespace DanteController.Common.Controls.DanteTree
@@ -24,5 +25,10 @@ namespace DanteController.Common.Controls.DanteTree
         public int ChannelId { get; set; }
 
         public ChannelModel ChannelModel { get; set; }
+
+        /// <summary>
+        /// A device's channels (and the flow's grouping nodes, whose children are channels).
+        /// </summary>
+        public ObservableCollection<DanteTreeModel> Children { get; } = new ObservableCollection<DanteTreeModel>();
     }
 }

@@ -53,7 +53,7 @@ namespace DanteControllerFlow.PropertyUC.ViewModel
         /// <param name="flowManager"></param>
         public FlowLazyAnnotationVM(Rect rect, uint id, string title, string content, Model.Annotation.AnnotationType annoType, uint ownerId, FlowTypes ownerFlowType, 
             FlowManager flowManager, FlowTypes flowType) :
-            base(rect, title, id, RoutableType.AnnotationObject, flowManager, flowType, ModelResourceType.Annotation, 0, null)
+            base(rect, title, id, RoutableType.AnnotationObject, flowManager, flowType, Common.Utahsystem.EModelResourceType.Annotation, 0, null)
         {
             _content = content;
             _annoType = annoType;

@@ -7,6 +7,7 @@ using DanteControllerFlow.ChannelViewModel;
 using DanteControllerFlow.Manager;
 using DanteControllerFlow.Resource;
 using DanteControllerFlow.ViewModel;
+using DanteControllerFlow.PropertyUC.View;
 
 namespace DanteControllerFlow.PropertyUC.ViewModel
 {
