@@ -324,7 +324,7 @@ namespace DanteControllerFlow.Container
             foreach (var item in FlowManager.SelectedChannels.Values)
             {
                 var channelVM = item as ChannelViewModel.FlowLazyChannelVM;
-                if (channelVM != null && channelVM.IsOnGUI)
+                if (channelVM != null && channelVM.Visual != null)
                 {
                     var channelView = item.Visual as UserControl;
                     if (channelView != null)
@@ -374,7 +374,7 @@ namespace DanteControllerFlow.Container
             foreach (var item in FlowManager.SelectedGroups.Values)
             {
                 var channelVM = item as ChannelViewModel.FlowLazyChannelVM;
-                if (channelVM != null && channelVM.IsOnGUI)
+                if (channelVM != null && channelVM.Visual != null)
                 {
                     var channelView = item.Visual as UserControl;
                     if (channelView != null)
@@ -396,7 +396,7 @@ namespace DanteControllerFlow.Container
             foreach (var item in FlowManager.SelectedGatingGroups.Values)
             {
                 var channelVM = item as ChannelViewModel.FlowLazyChannelVM;
-                if (channelVM != null && channelVM.IsOnGUI)
+                if (channelVM != null && channelVM.Visual != null)
                 {
                     var channelView = item.Visual as UserControl;
                     if (channelView != null)
@@ -432,7 +432,7 @@ namespace DanteControllerFlow.Container
             ControlItemDragState.SetIsBeingDragged(itemToDrag, true);
             foreach (var item in FlowManager.SelectedChannels.Values)
             {
-                if (item != null && item.IsOnGUI)
+                if (item != null && item.Visual != null)
                 {
                     var channelView = item.Visual as UserControl;
                     if (channelView != null)
@@ -443,7 +443,7 @@ namespace DanteControllerFlow.Container
             }
             foreach (var item in FlowManager.SelectedGroups.Values)
             {
-                if (item != null && item.IsOnGUI)
+                if (item != null && item.Visual != null)
                 {
                     var channelView = item.Visual as UserControl;
                     if (channelView != null)
@@ -454,7 +454,7 @@ namespace DanteControllerFlow.Container
             }
             foreach(var item in FlowManager.SelectedGatingGroups.Values)
             {
-                if (item != null && item.IsOnGUI)
+                if (item != null && item.Visual != null)
                 {
                     var channelView = item.Visual as UserControl;
                     if (channelView != null)
@@ -612,7 +612,7 @@ namespace DanteControllerFlow.Container
                 foreach (var item in FlowManager.SelectedChannels.Values)
                 {
                     var channelVM = item as ChannelViewModel.FlowLazyChannelVM;
-                    if (channelVM != null && channelVM.IsOnGUI)
+                    if (channelVM != null && channelVM.Visual != null)
                     {
                         var channelView = item.Visual as UserControl;
                         if (channelView != null)
@@ -631,7 +631,7 @@ namespace DanteControllerFlow.Container
                 foreach (var item in FlowManager.SelectedGroups.Values)
                 {
                     var channelVM = item as ChannelViewModel.FlowLazyChannelVM;
-                    if (channelVM != null && channelVM.IsOnGUI)
+                    if (channelVM != null && channelVM.Visual != null)
                     {
                         var channelView = item.Visual as UserControl;
                         if (channelView != null)
@@ -647,7 +647,7 @@ namespace DanteControllerFlow.Container
                 foreach (var item in FlowManager.SelectedGatingGroups.Values)
                 {
                     var channelVM = item as ChannelViewModel.FlowLazyChannelVM;
-                    if (channelVM != null && channelVM.IsOnGUI)
+                    if (channelVM != null && channelVM.Visual != null)
                     {
                         var channelView = item.Visual as UserControl;
                         if (channelView != null)

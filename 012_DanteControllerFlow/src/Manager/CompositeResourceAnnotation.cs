@@ -671,12 +671,8 @@ namespace DanteControllerFlow.Manager
             else
             {
                 MouseCursorHandling.Instance.ResetMouseCuror();
-                // The request state is set to ShowADialog while the message box is open and reset
-                // after it closes.
-                Request.FlowRequestStateHandling.Instance.FvAction = Enumerations.FVActionState.ShowADialog;
                 C1MessageBox.Show(Properties.Resources.CAnnoOver100Err, Properties.Resources.AddAnnotation,
                                     System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Hand, System.Windows.MessageBoxResult.OK);
-                Request.FlowRequestStateHandling.Instance.ResetFvAction(true);
             }
         }
 

@@ -52,6 +52,19 @@ namespace DanteControllerFlow.Manager
 
         #endregion
 
+        /// <summary>
+        /// The area the channel routes cover (empty without routes).
+        /// </summary>
+        internal Rect GetBoundary()
+        {
+            Rect bound = Rect.Empty;
+            foreach (FlowRouteVM route in _routeChannel)
+            {
+                bound.Union(route.Bounds);
+            }
+            return bound;
+        }
+
 
         #region Constructor
         public CompositeRoute(CompositeResourceChannel resourceChannel, FlowManager flowManager, Config activeConfig)
@@ -208,7 +221,7 @@ namespace DanteControllerFlow.Manager
                 points.Add(this.GetConnector(inputChannel));
                 points.Add(this.GetConnector(outputChannel, true));
 
-                return new DanteControllerFlow.ChannelViewModel.FlowRouteVM(_flowManager, points, inputChannel, outputChannel, isChannelToGroup: false);
+                return new DanteControllerFlow.ChannelViewModel.FlowRouteVM(_flowManager, points, inputChannel, outputChannel, haveToSendSubcribeCommand: false);
             }
             return null;
         }
@@ -297,7 +310,7 @@ namespace DanteControllerFlow.Manager
             if (routeDlg.CreateOK)
             {
                 _newAttenuation = routeDlg.NewAttenuation.ToString();
-                _newCrosspointType = routeDlg.EnumProperty;
+                _newCrosspointType = (CrosspointType)routeDlg.EnumProperty;
                 _newEnabled = true;
                 result = true;
             }
@@ -313,7 +326,7 @@ namespace DanteControllerFlow.Manager
         {
             RouteDlgVM routeDlg = new RouteDlgVM(sources, destinations, true);
             _newAttenuation = routeDlg.NewAttenuation.ToString();
-            _newCrosspointType = routeDlg.EnumProperty;
+            _newCrosspointType = (CrosspointType)routeDlg.EnumProperty;
             _isDefault = true;
         }
 
@@ -1329,7 +1342,7 @@ namespace DanteControllerFlow.Manager
         /// must pass basic routing against all sources. With canAddMember set and no members, the
         /// check passes without any routing test.
         /// </summary>
-        internal bool ValidateDragDropRoutingType(IEnumerable<FlowLazyChannelVM> sourceChannels, IEnumerable<FlowLazyGroupVM> sourceGroups, FlowLazyGroupVM desGroup, bool canAddMember, bool isShowErrMsg)
+        internal bool ValidateDragDropRoutingType(IEnumerable<FlowLazyChannelVM> sourceChannels, IEnumerable<FlowLazyGroupVM> sourceGroups, FlowLazyGroupVM desGroup, bool canAddMember = false, bool isShowErrMsg = true)
         {
             List<FlowLazyChannelVM> allSources = new List<FlowLazyChannelVM>(sourceChannels);
             foreach (FlowLazyGroupVM group in sourceGroups)
@@ -1363,7 +1376,7 @@ namespace DanteControllerFlow.Manager
         /// type, or, for the same flow type, in routable type. A group whose members all match the
         /// destination therefore contributes nothing and can make the check fail.
         /// </summary>
-        internal bool ValidateDragDropRoutingType(IEnumerable<FlowLazyChannelVM> sourceChannels, IEnumerable<FlowLazyGroupVM> sourceGroups, FlowLazyChannelVM desChannel, bool isShowErrMsg)
+        internal bool ValidateDragDropRoutingType(IEnumerable<FlowLazyChannelVM> sourceChannels, IEnumerable<FlowLazyGroupVM> sourceGroups, FlowLazyChannelVM desChannel, bool isShowErrMsg = true)
         {
             List<FlowLazyChannelVM> allSources = new List<FlowLazyChannelVM>(sourceChannels);
             foreach (FlowLazyGroupVM group in sourceGroups)
@@ -1442,7 +1455,7 @@ namespace DanteControllerFlow.Manager
         /// Non-InOut channels sharing a physical component fail with an optional message. The first
         /// failing source ends the check.
         /// </summary>
-        private bool ValidateBasicRouting(IEnumerable<FlowLazyChannelVM> sourceChannels, FlowLazyChannelVM desChannel, bool isShowErrMsg)
+        private bool ValidateBasicRouting(IEnumerable<FlowLazyChannelVM> sourceChannels, FlowLazyChannelVM desChannel, bool isShowErrMsg = true)
         {
             foreach (FlowLazyChannelVM sourceChannel in sourceChannels)
             {
@@ -3167,12 +3180,12 @@ namespace DanteControllerFlow.Manager
         /// G and output channel C yields one route per member of G to C.
         /// </summary>
         private void FlowView_MultipleCrosspointsChanged(Config.CrosspointChangeType crosspointChangeType, 
-                            uint inputGroupID, uint inputID, RoutableType inputRoutableType, 
-                            uint outputGroupID, uint outputID, RoutableType outputRoutableType, 
+                            uint inputGroupID, uint inputID, RmrProtocol_V10.ERoutableType inputRoutableType, 
+                            uint outputGroupID, uint outputID, RmrProtocol_V10.ERoutableType outputRoutableType, 
                             decimal attenuation, CrosspointType crosspointType, bool isMute)
         {
-            FlowLazyChannelVM inputChannel = inputID != 0 ? _flowManager.ActiveResourceChannel.GetFlowLazyChannel(inputID, inputRoutableType) : null;
-            FlowLazyChannelVM outputChannel = outputID != 0 ? _flowManager.ActiveResourceChannel.GetFlowLazyChannel(outputID, outputRoutableType) : null;
+            FlowLazyChannelVM inputChannel = inputID != 0 ? _flowManager.ActiveResourceChannel.GetFlowLazyChannel(inputID, (RoutableType)inputRoutableType) : null;
+            FlowLazyChannelVM outputChannel = outputID != 0 ? _flowManager.ActiveResourceChannel.GetFlowLazyChannel(outputID, (RoutableType)outputRoutableType) : null;
 
             // FlowTypes.None is passed as the type filter. The result is then cast with "as", so
             // an id that resolves to a non-group item gives null and is handled as a plain
@@ -3200,15 +3213,15 @@ namespace DanteControllerFlow.Manager
             switch (crosspointChangeType)
             {
                 case Config.CrosspointChangeType.Add:
-                    MultipleCrosspointsAddedHandler(inputGroup,inputChannels, inputRoutableType, outputGroup, outputChannels, outputRoutableType, attenuation, crosspointType, isMute);
+                    MultipleCrosspointsAddedHandler(inputGroup,inputChannels, (RoutableType)inputRoutableType, outputGroup, outputChannels, (RoutableType)outputRoutableType, attenuation, crosspointType, isMute);
                     break;
 
                 case Config.CrosspointChangeType.Delete:
-                    MultipleCrosspointsDeletedHandler(inputGroup, inputChannels, inputRoutableType, outputGroup, outputChannels, outputRoutableType, attenuation, crosspointType, isMute);
+                    MultipleCrosspointsDeletedHandler(inputGroup, inputChannels, (RoutableType)inputRoutableType, outputGroup, outputChannels, (RoutableType)outputRoutableType, attenuation, crosspointType, isMute);
                     break;
 
                 case Config.CrosspointChangeType.Update:
-                    MultipleCrosspointsUpdateHandler(inputGroup, inputChannels, inputRoutableType, outputGroup, outputChannels, outputRoutableType, attenuation, crosspointType, isMute);
+                    MultipleCrosspointsUpdateHandler(inputGroup, inputChannels, (RoutableType)inputRoutableType, outputGroup, outputChannels, (RoutableType)outputRoutableType, attenuation, crosspointType, isMute);
                     break;
 
                 case Config.CrosspointChangeType.DeleteAll:

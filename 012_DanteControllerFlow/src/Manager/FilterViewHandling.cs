@@ -109,7 +109,7 @@ namespace DanteControllerFlow.Manager
 
             // Without a kernel there is no device, so the control is built with the Invalid
             // product id and with groups reported as absent.
-            _filterUCVM = new FlowFilterUCVM(RmrProtocol_V10.DeviceInfo.ProductID.Invalid, false);
+            _filterUCVM = new FlowFilterUCVM(RmrProtocol_V10.DeviceInfo.ProductID.Unknown, false);
 
             BuildFilterType(_filterUCVM, _channel_activeFilterType);
 

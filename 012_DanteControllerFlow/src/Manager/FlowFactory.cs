@@ -447,6 +447,25 @@ namespace DanteControllerFlow.Manager
             }
         }
 
+        /// <summary>
+        /// The microphone kinds a gating group can hold.
+        /// </summary>
+        internal bool IsGatingGroupSupport(RoutableType type)
+        {
+            switch (type)
+            {
+                case RoutableType.Microphone:
+                case RoutableType.BasicMicrophone:
+                case RoutableType.StandardMicrophone:
+                case RoutableType.HuddleMicrophone:
+                case RoutableType.BeamFormingMicrophone:
+                case RoutableType.DialogMicrophone:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
         internal bool IsInputReferentType(RoutableType routableType)
         {
             if (routableType == RoutableType.Microphone ||

@@ -15,6 +15,7 @@ using DanteControllerFlow.ViewModel;
 
 using Model;
 
+using DanteControllerFlow.Dialog.View;
 using DanteControllerFlow.Enumerations;
 
 using static Common.Utahsystem;
@@ -526,7 +527,7 @@ namespace DanteControllerFlow.Manager
 
                 // The group's routable type comes from the first selected channel, so the command
                 // assumes at least one channel is selected and that they share a type.
-                _physRoom.AddComponentGroup(groupName, _selectedChannels.Values.First().RoutableType);
+                _physRoom.AddComponentGroup(groupName, _subroom.ID, (RmrProtocol_V10.ERoutableType)_selectedChannels.Values.First().RoutableType);
                 // The group is looked up again by name to get the ID, physical component and
                 // member ids that the model assigned.
                 ComponentGroup newGroup = _physRoom.GetComponentGroup(groupName);

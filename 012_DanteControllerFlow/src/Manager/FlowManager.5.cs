@@ -133,7 +133,7 @@ namespace DanteControllerFlow.Manager
         /// <param name="desChannels"></param>
         /// <param name="desGroups"></param>
         /// <returns></returns>
-        private bool ValidateMaxTypeForHandler(IEnumerable<FlowLazyChannelVM> sourceChannels, IEnumerable<FlowLazyGroupVM> sourceGroups, IEnumerable<FlowLazyChannelVM> desChannels, IEnumerable<FlowLazyGroupVM> desGroups, bool isShowErrMsg)
+        private bool ValidateMaxTypeForHandler(IEnumerable<FlowLazyChannelVM> sourceChannels, IEnumerable<FlowLazyGroupVM> sourceGroups, IEnumerable<FlowLazyChannelVM> desChannels, IEnumerable<FlowLazyGroupVM> desGroups, bool isShowErrMsg = true)
         {
             // When nothing at all is given, the handler is rejected rather than accepted.
             if (sourceChannels.Count() > 0 || sourceGroups.Count() > 0 || desChannels.Count() > 0 || desGroups.Count() > 0)
@@ -578,7 +578,7 @@ namespace DanteControllerFlow.Manager
                     {
                         // The routing loop and channel type checks are turned off here because the
                         // validators above have already run.
-                        _routeComposite.BuildCreateRoutesRequests(checker.RoutingSourceChannel, checker.RoutingSourceGroup, checker.RoutingDesChannel, checker.RoutingDesGroup, batchRequests, isDefault: isDefault, validateRoutingLoop: false, checkChannelType: false);
+                        _routeComposite.BuildCreateRoutesRequests(checker.RoutingSourceChannel, checker.RoutingSourceGroup, checker.RoutingDesChannel, checker.RoutingDesGroup, batchRequests, isDefault: isDefault);
                         this.PushBatchRequests(batchRequests);
                     }
                 }
@@ -639,7 +639,7 @@ namespace DanteControllerFlow.Manager
                         {
                             if (_routeComposite.ValidateDragDropRoutingType(checker.RoutingSourceChannel, checker.RoutingSourceGroup, checker.RoutingDesChannel.First(), true))
                             {
-                                _routeComposite.BuildCreateRoutesRequests(checker.RoutingSourceChannel, checker.RoutingSourceGroup, checker.RoutingDesChannel, checker.RoutingDesGroup, batchRequests, isDefault: isDefault, validateRoutingLoop: false, checkChannelType: false);
+                                _routeComposite.BuildCreateRoutesRequests(checker.RoutingSourceChannel, checker.RoutingSourceGroup, checker.RoutingDesChannel, checker.RoutingDesGroup, batchRequests, isDefault: isDefault);
                                 this.PushBatchRequests(batchRequests);
                             }
 

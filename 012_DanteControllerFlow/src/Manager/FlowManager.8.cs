@@ -450,11 +450,251 @@ namespace DanteControllerFlow.Manager
             UnSelectAllItems();
             UpdateProperties();
             ExtendContent();
-
-            CheckRouteLayout(RoutingRequest.OnFiltering);
-
-            _parent.UpdateVisualForViewPort();
         }
 
+        internal void CreateVirtualChannelLines(Point currentPoint, Canvas virtualLineCanvas, IEnumerable<FlowLazyChannelVM> selectChannels, bool isUsingLeftConnector)
+        {
+            foreach (FlowLazyChannelVM item in selectChannels)
+            {
+                Line virtualLine = null;
+                PointCollection listPointsCollection = new PointCollection();
+                var rs = _virtualLines.TryGetValue(item.Id, out virtualLine);
+                if (rs == false)
+                {
+                    if (_virtualLinesCaching.Count > 0)
+                    {
+                        virtualLine = _virtualLinesCaching.ElementAt(0);
+                        _virtualLinesCaching.RemoveAt(0);
+                        _virtualLines.Add(item.Id, virtualLine);
+                    }
+                    else
+                    {
+                        virtualLine = new Line();
+                        virtualLine.StrokeThickness = 1;
+                        virtualLine.Stroke = Brushes.Coral;
+                        virtualLine.StrokeDashArray = new DoubleCollection() { 2 };
+                        virtualLineCanvas.Children.Add(virtualLine);
+                        Canvas.SetLeft(virtualLine, 0.0);
+                        Canvas.SetTop(virtualLine, 0.0);
+
+                        _virtualLines.Add(item.Id, virtualLine);
+                    }
+                    // The connector is looked up only when the line is first assigned to this
+                    // item. Later calls keep the start point already stored in X1/Y1.
+                    var left = _routeComposite.GetConnector(item, isUsingLeftConnector);
+
+                    listPointsCollection.Add(left);
+                }
+                else
+                {
+                    listPointsCollection.Add(new Point(virtualLine.X1, virtualLine.Y1));
+                }
+
+                // The line end is pulled 3 pixels off the cursor in the same way as for reference
+                // routes. The start point is reused from the existing line, so the anchor does not
+                // jump while the drag continues.
+                var destinationPoint = (currentPoint.X <= listPointsCollection.First().X && currentPoint.Y <= listPointsCollection.First().Y)? new Point(currentPoint.X + 3, currentPoint.Y+3): new Point(currentPoint.X - 3, currentPoint.Y - 3);
+                listPointsCollection.Add(destinationPoint);
+                virtualLine.X1 = listPointsCollection[0].X;
+                virtualLine.Y1 = listPointsCollection[0].Y;
+                virtualLine.X2 = listPointsCollection[1].X;
+                virtualLine.Y2 = listPointsCollection[1].Y;
+            }
+        }
+
+        public void UpdateLineAnnotationHighlight(DanteControllerFlow.ChannelViewModel.FlowLazyChannelVM item)
+        {
+            // An AnnotationId of 0 means the item has no annotation line, so nothing is looked up.
+            if (item.AnnotationId != 0)
+            {
+                System.Windows.Shapes.Line virtualLine = null;
+                Point canvasPointIO = new Point();
+                Point canvasPointAnnotation = new Point();
+
+                PointCollection PC = new PointCollection();
+
+                FlowLazyChannelVM _item = item;
+
+                // Only lines that were already created are moved. A missing key means no highlight
+                // exists for this annotation, and the method does nothing.
+                if (_virtualLinesAnnotationHighlight.TryGetValue(_item.AnnotationId, out virtualLine))
+                {
+                    if (_item.FlowType == FlowTypes.AnnotationObject)
+                    {
+                        FlowLazyAnnotationVM annoDetail = (FlowLazyAnnotationVM)item;
+                        // An annotation detail can hang off an annotation icon or off a live
+                        // channel or group. Each owner kind keeps its positions in a different
+                        // resource, so the lookup must match OwnerFlowType.
+                        if (annoDetail.OwnerFlowType == FlowTypes.AnnotationCanvas)//the annotation is holding by the annotation icon
+                        {
+                            canvasPointIO = _resourceAnnotation.GetCenterPointOnGUI(annoDetail.OwnerId, annoDetail.OwnerFlowType);
+                        }
+                        else //the annotation is holding by liveobject
+                        {
+                            canvasPointIO = _resourceChannel.GetCenterPointOnGUI(annoDetail.OwnerId, annoDetail.OwnerFlowType);
+                        }
+
+                        // The detail end of the line is picked relative to the owner's centre, so
+                        // GetSuitableDetailPoint is given the owner point first. It must be
+                        // computed after canvasPointIO.
+                        canvasPointAnnotation = _resourceAnnotation.GetSuitableDetailPoint(canvasPointIO, _resourceAnnotation.GetCenterBottomPoint(_item.AnnotationId, FlowTypes.AnnotationObject), _item.AnnotationId);
+                    }
+                    else if (_item.FlowType == FlowTypes.AnnotationCanvas)
+                    {
+                        canvasPointIO = _resourceAnnotation.GetCenterPointOnGUI(_item.AnnotationId, _item.FlowType);
+                        canvasPointAnnotation = _resourceAnnotation.GetSuitableDetailPoint(canvasPointIO, _resourceAnnotation.GetCenterBottomPoint(_item.AnnotationId, FlowTypes.AnnotationObject), _item.AnnotationId);
+                    }
+                    else if (_item.HasAnnotation)
+                    {
+                        canvasPointIO = _resourceChannel.GetCenterPointOnGUI(_item.Id, _item.FlowType);
+                        canvasPointAnnotation = _resourceAnnotation.GetSuitableDetailPoint(canvasPointIO, _resourceAnnotation.GetCenterBottomPoint(_item.AnnotationId, FlowTypes.AnnotationObject), _item.AnnotationId);
+                    }
+                    // If the item matches none of the branches, both points stay at (0,0) and the
+                    // line collapses, which is the same state the Remove methods use for "hidden".
+                    PC.Add(canvasPointIO);
+                    PC.Add(canvasPointAnnotation);
+
+                    virtualLine.X1 = PC[0].X;
+                    virtualLine.Y1 = PC[0].Y;
+                    virtualLine.X2 = PC[1].X;
+                    virtualLine.Y2 = PC[1].Y;
+                }
+            }
+        }
+
+        private void SelectMemberOfGroup(FlowLazyGroupVM group)
+        {
+            foreach (FlowRouteGroupMemberVM item in group.RouteMembers.Values)
+            {
+                // Members that are off the GUI or already selected are skipped, so a group
+                // reselect does not add duplicates or throw on the dictionary.
+                if (item.Visual != null && !this._selectedRouteGroupMembers.Contains(item))
+                {
+                    item.IsSelected = true;
+                    this._selectedRouteGroupMembers.Add(item);
+                }
+                if (item.MemberChannel.Visual != null && !this._selectedChannels.ContainsKey(item.MemberChannel.Id))
+                {
+                    item.MemberChannel.IsSelected = true;
+                    this._selectedChannels.Add(item.MemberChannel.Id, item.MemberChannel);
+                }
+            }
+        }
+
+        internal void SelectRouteItems(List<FlowAbstractRouteVM> routes)
+        {
+            foreach (var item in routes)
+            {
+                item.IsSelected = true;
+                if (item.FlowType == FlowTypes.InternalRouteChannel)
+                {
+                    _selectedRoutes.Add((FlowRouteVM)item);
+                }
+                else if (item.FlowType == FlowTypes.ExternelRouteGroupGroup)
+                {
+                    this._selectedRouteGroupGroups.Add((FlowRouteGroupGroupExVM)item);
+                }
+                else if (item.FlowType == FlowTypes.ExternalRouteGroupChannel)
+                {
+                    this._selectedRouteGroupChannels.Add((FlowRouteGroupChannelExVM)item);
+                }
+                else if (item.FlowType == FlowTypes.ReferentRoute)
+                {
+                    this._selectedRouteRefs.Add((FlowReferentRouteVM)item);
+                }
+                else
+                {
+                    // Any route whose type is not one of the four listed is treated as a group
+                    // member. The "as" cast gives null for other types, and that null is added.
+                    var item1 = item as FlowRouteGroupMemberVM;
+                    this._selectedRouteGroupMembers.Add(item1);
+                }
+            }
+        }
+
+        /// <summary>
+        /// If the starting rectangle is already free, its Y is returned unchanged. Otherwise the
+        /// rectangle, heightened by SpaceY, steps down until nothing intersects, and SpaceY is then
+        /// added to the returned Y.
+        /// </summary>
+        private double SuitableGroupY(FlowTypes ft, RoutableType rt, Rect bounds, CustomCanvas mainCanvas)
+        {
+            bool keepCheck = false;
+            double maxHeight = FlowStyle.MAX_EXTENT_MAIN_CONTENT_SIZE - 20d;
+
+            double newY = bounds.Y;
+
+            int count = 1;
+            if (mainCanvas.GetChannelGroupIntersecting(bounds).Count() == 0)
+                keepCheck = true;
+
+            // The extra SpaceY keeps a gap below the group free as well.
+            bounds.Height = bounds.Height + Template.Instance.SpaceY;//From start slot to end slot
+
+            while (keepCheck != true)
+            {
+                if (mainCanvas.GetChannelGroupIntersecting(bounds).Count() > 0)
+                {
+                    //From start slot to end slot, About BLANK width
+                    {
+                        // Only odd iterations step down by 20. Even iterations just re-test the
+                        // same position.
+                        if (count % 2 == 1)
+                        {
+                            newY = newY + 20d;
+                            bounds.Y = newY;
+                            // Near the maximum extent the search stops and places the group so its
+                            // template height ends at the limit, even if that spot overlaps.
+                            if (bounds.Bottom > maxHeight)
+                            {
+                                var obj = Template.Instance.GetObjectSizeInfo(ft, rt);
+                                bounds.Y = maxHeight - obj.BoundSize.Height;
+                                keepCheck = true;
+                            }
+                        }
+                    }
+                }
+                else
+                {
+                    bounds.Y = bounds.Y + Template.Instance.SpaceY; // For visual, it is better
+
+                    keepCheck = true;
+                }
+
+                ++count;
+            }
+
+            return bounds.Y;
+        }
+
+        /// <summary>
+        /// Removes the remainder, for example 47 with modulo 10 gives 40. C# % keeps the sign of
+        /// the dividend, so negative values move toward zero: -7 gives 0.
+        /// </summary>
+        private double CalSuitableValue(double originalValue, double modulo)
+        {
+            double divided = originalValue % modulo;
+
+            if (divided == 0)
+                return originalValue;
+
+            return originalValue - divided;
+        }
+
+        /// <summary>
+        /// Keeps the scroll offset inside the allowed range. Below the minimum it takes the
+        /// suggested position; above the maximum it is clamped to the maximum.
+        /// </summary>
+        private void CheckContenOffset(Rect suggestedOffset)
+        {
+            if (_parent.ContentOffsetX < _parent.MinContentOffsetX)
+                _parent.ContentOffsetX = suggestedOffset.X;
+            if (_parent.ContentOffsetY < _parent.MinContentOffsetY)
+                _parent.ContentOffsetY = suggestedOffset.Y;
+            if (_parent.ContentOffsetX > _parent.MaxContenOffsetX)
+                _parent.ContentOffsetX = _parent.MaxContenOffsetX;
+            if (_parent.ContentOffsetY > _parent.MaxContentOffsetY)
+                _parent.ContentOffsetY = _parent.MaxContentOffsetY;
+        }
     }
 }

@@ -9,6 +9,7 @@ using System.Windows.Media;
 
 using DanteControllerFlow.ChannelViewModel;
 using Common;
+using DanteController.Common.Controls.DanteTree;
 using static Common.Utahsystem;
 using BelveZa.Enumerations;
 using Model;
@@ -106,7 +107,7 @@ namespace DanteControllerFlow.Manager
         /// Initiate the inputs channels columns.
         /// </summary>
         /// <param name="inputColumnSourceCanvas"></param>
-        internal void InitInputColumn(FlowObservableCollection<IFlowItemVM> inputColumnSourceCanvas,Dictionary<Utahsystem.RoutableType, List<LogicalComponent>> inputDataModel)
+        internal void InitInputColumn(FlowObservableCollection<IFlowItemVM> inputColumnSourceCanvas,Dictionary<Utahsystem.RoutableType, List<LogicalComponent>> inputDataModel, Dictionary<uint, DanteTreeModel> inputTreeModel)
         {
  // Initialize values.
             List<LogicalComponent> inputs = new List<LogicalComponent>();
@@ -128,7 +129,7 @@ namespace DanteControllerFlow.Manager
                                     inputColumnSourceCanvas,    // Target
                                     this._flowManager.ActiveResourceChannel.Inputs,    // Resource
                                     inputs, inputColumnInfo.BoundSize.Width, // Data model
-                                    FlowTypes.Input);
+                                    FlowTypes.Input, inputTreeModel);
             // Rect is a struct, but Union is called on the field itself here, so the field changes
             // in place and no copy is involved.
             this._oldExtend.Union(this._extentInput);
@@ -148,7 +149,7 @@ namespace DanteControllerFlow.Manager
         /// </summary>
         /// <param name="outputColumnSourceCanvas"></param>
         /// <param name="outputDataModel"></param>
-        internal void InitOutputColumn(FlowObservableCollection<IFlowItemVM> outputColumnSourceCanvas,Dictionary<Utahsystem.RoutableType, List<LogicalComponent>> outputDataModel)
+        internal void InitOutputColumn(FlowObservableCollection<IFlowItemVM> outputColumnSourceCanvas,Dictionary<Utahsystem.RoutableType, List<LogicalComponent>> outputDataModel, Dictionary<uint, DanteTreeModel> outputTreeModel)
         {
             // Initialize values.
             List<LogicalComponent> outputs = new List<LogicalComponent>();
@@ -171,7 +172,7 @@ namespace DanteControllerFlow.Manager
                                     outputColumnSourceCanvas,    // Target
                                     this._flowManager.ActiveResourceChannel.Outputs,    // Resource
                                     outputs, outputColumnInfo.BoundSize.Width, // Data model
-                                    FlowTypes.Output);
+                                    FlowTypes.Output, outputTreeModel);
             this._oldExtend.Union(this._extentOutput);
 
             this._newAddedObjects.Add(FlowTypes.Output, new List<FlowLazyChannelVM>(defaultPositionList));
@@ -430,7 +431,8 @@ namespace DanteControllerFlow.Manager
         private System.Windows.Rect InitChannelInputOutputColumn(System.Windows.Rect oldExtent,
             List<FlowLazyChannelVM> defaultPositionList, List<FlowLazyChannelVM> oldPositionList,
             FlowObservableCollection<IFlowItemVM> columnSourceCanvas, Dictionary<uint,
-            FlowLazyChannelVM> resources, List<LogicalComponent> lcList, double width, FlowTypes flowType)
+            FlowLazyChannelVM> resources, List<LogicalComponent> lcList, double width, FlowTypes flowType,
+            Dictionary<uint, DanteTreeModel> treeModels)
         {
             // Iterate through all the input data models, and create new input resources from these.
             foreach (LogicalComponent lc in lcList) // Iterate through input logical components.
@@ -438,13 +440,9 @@ namespace DanteControllerFlow.Manager
                 // Get position.
                 var position = this._flowManager.ActiveResourceChannel.GetPosition(lc.ID, flowType);
 
-                // Make sure unvailable LC is added at default position
-                if (!lc.IsAvailable)
-                {
-                    // An unavailable component takes its own position, no matter what was stored
-                    // for it in the normal layout.
-                    position = this._flowManager.ActiveResourceChannel.GetUnavailablePosition(lc.ID, flowType);
-                }
+                // The Dante channel this component stands for in the device tree
+                DanteTreeModel treeModel;
+                treeModels.TryGetValue(lc.ID, out treeModel);
                 // The size info
                 Template.ColumnObjectSizeInfo inputColumnInfo = Template.Instance.GetObjectSizeInfo(FlowTypes.Input, Utahsystem.RoutableType.Input);
 
@@ -468,7 +466,7 @@ namespace DanteControllerFlow.Manager
                         ModelResourceType.NoType,
                         lc.PhysicalComponentID,
                         locationID,
-                        lc.IsAvailable);
+                        treeModel);
                 }
                 else
                 {
@@ -480,40 +478,25 @@ namespace DanteControllerFlow.Manager
                         flowType,
                         ModelResourceType.NoType,
                         lc.PhysicalComponentID,
-                        lc.IsAvailable);
+                        treeModel);
                 }
 
-                #region - Testzone -
-                // Store the channel.
-                if (flowLazyChannel.IsAvailable)
+                // Store the channel. Dictionary.Add throws on a duplicate lc.ID. Each ID must
+                // therefore appear only once across all routable types collected for this column.
+                resources.Add(lc.ID, flowLazyChannel);
+
+                // Categorize new items according to position. Only X is compared with the default
+                // marker, so an item at the default X with any Y is treated as unplaced.
+                if (this.IsDefaultPosition(flowLazyChannel.Bounds.TopLeft))
                 {
-                    // Dictionary.Add throws on a duplicate lc.ID. Each ID must therefore appear
-                    // only once across all routable types collected for this column.
-                    resources.Add(lc.ID, flowLazyChannel);
+                    defaultPositionList.Add(flowLazyChannel);
                 }
                 else
                 {
-                    // Make sure unavailable LC don't take part of initialization row direct to filter
-                    this._flowManager.ActiveResourceChannel.UnavailableResources.Add(lc.ID, flowLazyChannel);
-                }
-                #endregion testzone
-
-                // Categorize new items according to position.
-                if (flowLazyChannel.IsAvailable)
-                {
-                    // Only X is compared with the default marker, so an item at the default X with
-                    // any Y is treated as unplaced.
-                    if (this.IsDefaultPosition(flowLazyChannel.Bounds.TopLeft))
-                    {
-                        defaultPositionList.Add(flowLazyChannel);
-                    }
-                    else
-                    {
-                        // oldExtent is a copy passed by value. The unions build a local rectangle
-                        // that only reaches the caller through the return value.
-                        oldExtent.Union(flowLazyChannel.Bounds);
-                        oldPositionList.Add(flowLazyChannel);
-                    }
+                    // oldExtent is a copy passed by value. The unions build a local rectangle
+                    // that only reaches the caller through the return value.
+                    oldExtent.Union(flowLazyChannel.Bounds);
+                    oldPositionList.Add(flowLazyChannel);
                 }
 
 
@@ -550,7 +533,7 @@ namespace DanteControllerFlow.Manager
 
                 // Create new resources.
                 var flowLazyChannel = new FlowLazyChannelVM(bounds, dr.Name, dr.ID,
-                    dr.RoutableType, this._flowManager, flowType, dr.DevResType, 0);
+                    (RoutableType)dr.RoutableType, this._flowManager, flowType, dr.DevResType, 0, null);
 
                 // Store the item.
                 resources.Add(dr.ID, flowLazyChannel);
@@ -1168,7 +1151,7 @@ namespace DanteControllerFlow.Manager
                     default:
                         // Here the default sort differs from SName: channels are grouped by device
                         // ID first, then by padded name.
-                        sortByNameChannels = channels.OrderBy(u => u.IDofDevice).ThenBy(n => PadNumbers(n.Name)).ToList();
+                        sortByNameChannels = channels.OrderBy(u => u.TreeModel?.DeviceName).ThenBy(n => PadNumbers(n.Name)).ToList();
                         break;
                 }
                 collection.AddRange(sortByNameChannels);
@@ -1205,7 +1188,7 @@ namespace DanteControllerFlow.Manager
                         sortByNameChannels = channels.OrderBy(u => u.Id).ToList();
                         break;
                     default:
-                        sortByNameChannels = channels.OrderBy(u => u.IDofDevice).ThenBy(n => PadNumbers(n.Name)).ToList();
+                        sortByNameChannels = channels.OrderBy(u => u.TreeModel?.DeviceName).ThenBy(n => PadNumbers(n.Name)).ToList();
                         break;
                 }
 
@@ -1253,7 +1236,7 @@ namespace DanteControllerFlow.Manager
                         sortByNameChannels = channels.OrderBy(u => u.Id).ToList();
                         break;
                     default:
-                        sortByNameChannels = channels.OrderBy(u => u.IDofDevice).ThenBy(n => PadNumbers(n.Name)).ToList();
+                        sortByNameChannels = channels.OrderBy(u => u.TreeModel?.DeviceName).ThenBy(n => PadNumbers(n.Name)).ToList();
                         break;
                 }
 

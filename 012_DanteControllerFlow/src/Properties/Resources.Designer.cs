@@ -185,9 +185,27 @@ namespace DanteControllerFlow.Properties {
             }
         }
         
+        public static string DupNameErr {
+            get {
+                return ResourceManager.GetString("DupNameErr", resourceCulture);
+            }
+        }
+        
         public static string Edit {
             get {
                 return ResourceManager.GetString("Edit", resourceCulture);
+            }
+        }
+        
+        public static string EmptyNameErr {
+            get {
+                return ResourceManager.GetString("EmptyNameErr", resourceCulture);
+            }
+        }
+        
+        public static string ExistsNameErr {
+            get {
+                return ResourceManager.GetString("ExistsNameErr", resourceCulture);
             }
         }
         
@@ -239,6 +257,12 @@ namespace DanteControllerFlow.Properties {
             }
         }
         
+        public static string NameErr {
+            get {
+                return ResourceManager.GetString("NameErr", resourceCulture);
+            }
+        }
+        
         public static string Off {
             get {
                 return ResourceManager.GetString("Off", resourceCulture);
@@ -248,6 +272,18 @@ namespace DanteControllerFlow.Properties {
         public static string QuestionMark {
             get {
                 return ResourceManager.GetString("QuestionMark", resourceCulture);
+            }
+        }
+        
+        public static string ResXResourceReader {
+            get {
+                return ResourceManager.GetString("ResXResourceReader", resourceCulture);
+            }
+        }
+        
+        public static string ResXResourceWriter {
+            get {
+                return ResourceManager.GetString("ResXResourceWriter", resourceCulture);
             }
         }
         
@@ -275,12 +311,6 @@ namespace DanteControllerFlow.Properties {
             }
         }
         
-        public static string SelectAllMembers {
-            get {
-                return ResourceManager.GetString("SelectAllMembers", resourceCulture);
-            }
-        }
-        
         public static string ShowAnnotation {
             get {
                 return ResourceManager.GetString("ShowAnnotation", resourceCulture);
@@ -290,6 +320,12 @@ namespace DanteControllerFlow.Properties {
         public static string ShowProperties {
             get {
                 return ResourceManager.GetString("ShowProperties", resourceCulture);
+            }
+        }
+        
+        public static string Tools {
+            get {
+                return ResourceManager.GetString("Tools", resourceCulture);
             }
         }
         

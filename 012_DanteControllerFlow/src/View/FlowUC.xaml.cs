@@ -1,7 +1,10 @@
+using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using DanteControllerFlow.Container;
+using DanteControllerFlow.Enumerations;
+using DanteControllerFlow.Manager;
 using DanteControllerFlow.ViewModel;
 
 namespace DanteControllerFlow.View
@@ -39,6 +42,24 @@ namespace DanteControllerFlow.View
             DataContextChanged += FlowUC_DataContextChanged;
         }
 
+        /// <summary>
+        /// The flow's view model (null until a FlowUCVM is the data context).
+        /// </summary>
+        public FlowUCVM ViewModel
+        {
+            get { return DataContext as FlowUCVM; }
+        }
+
+        /// <summary>
+        /// Ends a press or drag on the flow, as releasing the button does: the drop of a dragged
+        /// channel hands on here.
+        /// </summary>
+        public void WindowHandleMouseLeftButtonUp(object sender, EventArgs e)
+        {
+            MouseHandling.Instance.CurrentMouseHandlingMode = MouseHandlingMode.None;
+            MouseHandling.Instance.CurrentMouseHandlingMode2 = MouseHandlingMode.None;
+        }
+
         private void FlowUC_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
             FlowUCVM viewModel = DataContext as FlowUCVM;
@@ -46,7 +67,6 @@ namespace DanteControllerFlow.View
             {
                 return;
             }
-            dragMgr.FlowManager = viewModel.FlowManager;
             foreach (DependencyProperty column in _canvasColumns)
             {
                 mainCanvas.SetBinding(column, new Binding("FlowManager." + column.Name));

@@ -114,7 +114,7 @@ namespace DanteControllerFlow.ViewModel
             // is false and no sync handler is attached here.
             if (_kernelWrapper is TNModelWrappers.TNPlanKernelWrapper)
             {
-                ((TNModelWrappers.TNPlanKernelWrapper)_kernelWrapper).SyncCompletedEvt += new TNPlanKernelWrapper.SyncCompleted(planKernelWrapper_SyncCompletedEvt);
+                ((TNModelWrappers.TNPlanKernelWrapper)_kernelWrapper).SyncCompletedEvt += new Model.Interfaces.SyncCompleted(planKernelWrapper_SyncCompletedEvt);
             }
         }
         // dialog
@@ -132,7 +132,7 @@ namespace DanteControllerFlow.ViewModel
             // attached by this constructor.
             if (_kernelWrapper is TNModelWrappers.TNPlanKernelWrapper)
             {
-                ((TNModelWrappers.TNPlanKernelWrapper)_kernelWrapper).SyncCompletedEvt += new TNPlanKernelWrapper.SyncCompleted(planKernelWrapper_SyncCompletedEvt);
+                ((TNModelWrappers.TNPlanKernelWrapper)_kernelWrapper).SyncCompletedEvt += new Model.Interfaces.SyncCompleted(planKernelWrapper_SyncCompletedEvt);
             }
         }
 
@@ -156,7 +156,7 @@ namespace DanteControllerFlow.ViewModel
                 CanEditRuntime = commMgr.IsConnected();
                 _comunicationMgr = commMgr;
                 _comunicationMgr.StackConnectEvt += new TNCommunicationManager.ConnectionEventDelegate(Flow_StackConnectEvt);
-                _comunicationMgr.StackDisconnectEvt += new TNCommunicationManager.DisconnectEventDelegate(Flow_StackDisconnectEvt);
+                _comunicationMgr.StackDisconnectEvt += new RmrProtocol_V10.DisconnectEventDelegate(Flow_StackDisconnectEvt);
 
             }
 
@@ -165,11 +165,11 @@ namespace DanteControllerFlow.ViewModel
             // passed in must exist.
             if (_editMode == EEditMode.Normal)
             {
-                _kernelWrapper = kernelMgr.ActiveKernelWrapper;
+                _kernelWrapper = (ITNKernelWrapper)kernelMgr.ActiveKernelWrapper;
             }
             else
             {
-                _kernelWrapper = kernelMgr.RunningValuesWrapper;
+                _kernelWrapper = (ITNKernelWrapper)kernelMgr.RunningValuesWrapper;
             }
 
             Kernel kernel = _kernelWrapper.TheKernel;
@@ -194,7 +194,7 @@ namespace DanteControllerFlow.ViewModel
             // rebuilt.
             if (_kernelWrapper is TNModelWrappers.TNPlanKernelWrapper)
             {
-                ((TNModelWrappers.TNPlanKernelWrapper)_kernelWrapper).SyncCompletedEvt += new TNPlanKernelWrapper.SyncCompleted(planKernelWrapper_SyncCompletedEvt);
+                ((TNModelWrappers.TNPlanKernelWrapper)_kernelWrapper).SyncCompletedEvt += new Model.Interfaces.SyncCompleted(planKernelWrapper_SyncCompletedEvt);
             }
         }
 
@@ -260,7 +260,7 @@ namespace DanteControllerFlow.ViewModel
                     // A new delegate built on the same method compares equal, so it removes the
                     // handler that was added earlier.
                     _comunicationMgr.StackConnectEvt -= new TNCommunicationManager.ConnectionEventDelegate(Flow_StackConnectEvt);
-                    _comunicationMgr.StackDisconnectEvt -= new TNCommunicationManager.DisconnectEventDelegate(Flow_StackDisconnectEvt);
+                    _comunicationMgr.StackDisconnectEvt -= new RmrProtocol_V10.DisconnectEventDelegate(Flow_StackDisconnectEvt);
 
                     _comunicationMgr = null;
                 }
@@ -273,7 +273,7 @@ namespace DanteControllerFlow.ViewModel
 
                 if (_kernelWrapper is TNPlanKernelWrapper)
                 {
-                    ((TNPlanKernelWrapper)_kernelWrapper).SyncCompletedEvt -= new TNPlanKernelWrapper.SyncCompleted(planKernelWrapper_SyncCompletedEvt);
+                    ((TNPlanKernelWrapper)_kernelWrapper).SyncCompletedEvt -= new Model.Interfaces.SyncCompleted(planKernelWrapper_SyncCompletedEvt);
                 }
 
                 _kernelWrapper = null;
@@ -1235,7 +1235,7 @@ namespace DanteControllerFlow.ViewModel
 		/// </summary>
 		private void CreateGatingGroupPropertiesView(ObservableCollection<UIElement> newSelectedPropertiesUC)
         {
-            FlowGatingGroupsPropsVM gatingGroupVM = new FlowGatingGroupsPropsVM(this.Manager.ActiveConfig);
+            FlowGatingGroupsPropsVM gatingGroupVM = new FlowGatingGroupsPropsVM(this.Manager.PhysRoom, this.Manager.ActiveConfig, this.Manager.ActiveConfig.CommandConsumer, EditMode, Common.Enumerations.EActiveProduct.TimpNR);
             this.Manager.LoadGatingGroup(gatingGroupVM);
             newSelectedPropertiesUC.Add(gatingGroupVM.GetGatingGroupPropertiesView());
         }

@@ -98,11 +98,23 @@ namespace PropertyChannels.ViewModel
             set { _flowRoutesProps.EnableCrosspoint = value; RaisePropertyChanged("EnableCrosspoint"); }
         }
 
-        public bool GainIndeterminate { get { return _flowRoutesProps.GainIndeterminate; } }
+        public bool GainIndeterminate
+        {
+            get { return _flowRoutesProps.GainIndeterminate; }
+            set { _flowRoutesProps.GainIndeterminate = value; RaisePropertyChanged("GainIndeterminate"); }
+        }
 
-        public bool MuteIndeterminate { get { return _flowRoutesProps.MuteIndeterminate; } }
+        public bool MuteIndeterminate
+        {
+            get { return _flowRoutesProps.MuteIndeterminate; }
+            set { _flowRoutesProps.MuteIndeterminate = value; RaisePropertyChanged("MuteIndeterminate"); }
+        }
 
-        public bool CPIndeterminate { get { return _flowRoutesProps.CPIndeterminate; } }
+        public bool CPIndeterminate
+        {
+            get { return _flowRoutesProps.CPIndeterminate; }
+            set { _flowRoutesProps.CPIndeterminate = value; RaisePropertyChanged("CPIndeterminate"); }
+        }
 
         /// <summary>
         /// The routes' attenuation in dB; setting it sends it to every route.
