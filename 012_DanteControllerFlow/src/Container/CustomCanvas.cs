@@ -14,6 +14,7 @@ using DanteControllerFlow.Manager;
 using BelveZa.ObjectModel;
 using DanteControllerFlow.PropertyUC.ViewModel;
 using DanteControllerFlow.Resource;
+using BelveZa.Container;
 
 namespace DanteControllerFlow.Container
 {

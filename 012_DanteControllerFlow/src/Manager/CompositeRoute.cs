@@ -11,6 +11,7 @@ using DanteControllerFlow.Properties;
 using DanteControllerFlow.Dialog.ViewModel;
 using DanteController.Common.Utilities;
 using static Common.Utahsystem;
+using BelveZa.Manager;
 
 namespace DanteControllerFlow.Manager
 {

@@ -12,6 +12,7 @@ using Slf;
 using DanteControllerFlow.ViewModel;
 using static Common.Utahsystem;
 using DanteControllerFlow.PropertyUC.ViewModel;
+using BelveZa.Manager;
 namespace DanteControllerFlow.Manager
 {
     /// <summary>

@@ -15,6 +15,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Shapes;
+using BelveZa.Manager;
 
 namespace DanteControllerFlow.Manager
 {

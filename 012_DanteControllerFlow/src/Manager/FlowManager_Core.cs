@@ -8,6 +8,7 @@ using DanteControllerFlow.ViewModel;
 using DanteController.Common.Utilities;
 using DanteControllerFlow.Enumerations;
 using BelveZa.ObjectModel;
+using BelveZa.Manager;
 
 namespace DanteControllerFlow.Manager
 {

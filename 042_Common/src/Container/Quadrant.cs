@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Windows;
 
-namespace DanteControllerFlow.Container
+namespace BelveZa.Container
 {
     /// <summary>
     /// One cell of the QuadTree. An item goes into the smallest of the four quarters that holds

@@ -1,7 +1,7 @@
 using static Common.Utahsystem;
 using System;
 using System.Collections.Generic;
-namespace DanteControllerFlow.Manager
+namespace BelveZa.Manager
 {
     /// <summary>
     /// One batch of crosspoint requests sharing a single connection type, attenuation and mute

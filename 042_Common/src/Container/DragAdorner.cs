@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Documents;
 using System.Windows.Media;
 
-namespace DanteControllerFlow.Container
+namespace BelveZa.Container
 {
     /// <summary>
     /// The preview of a dragged channel: a rectangle of the channel's size and brush drawn over

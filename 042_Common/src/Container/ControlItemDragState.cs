@@ -26,7 +26,7 @@ namespace BelveZa.Container
         /// The setters are internal, so only this assembly changes the flags. The getters are
         /// public so XAML can read them.
         /// </summary>
-        internal static void SetIsBeingDragged(UserControl item, bool value)
+        public static void SetIsBeingDragged(UserControl item, bool value)
         {
             item.SetValue(ControlItemDragState.IsBeingDraggedProperty, value);
         }
@@ -47,7 +47,7 @@ namespace BelveZa.Container
             return (bool)item.GetValue(ControlItemDragState.IsUnderDragCursorProperty);
         }
 
-        internal static void SetIsUnderDragCursor(UserControl item, bool value)
+        public static void SetIsUnderDragCursor(UserControl item, bool value)
         {
             item.SetValue(ControlItemDragState.IsUnderDragCursorProperty, value);
         }
