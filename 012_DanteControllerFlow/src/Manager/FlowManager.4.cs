@@ -5,23 +5,20 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 
-using C1.WPF.FlexGrid;
 
-using Common.Constants;
 
 using DanteController.Common.Utilities;
 
 using DanteControllerFlow.ChannelViewModel;
 using DanteControllerFlow.Container;
-using DanteControllerFlow.Dialog.View;
-using DanteControllerFlow.Utilities;
 using DanteControllerFlow.ViewModel;
 
 using Model;
 
+using DanteControllerFlow.Dialog.View;
 using DanteControllerFlow.Enumerations;
 
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 using Common.Dialogs;
 
@@ -247,10 +244,10 @@ namespace DanteControllerFlow.Manager
             // helpers merge the route's current values with the requested ones, so a null isMute
             // or unchanged value keeps the existing state.
             _activeConfig.UpdateMultipleCrosspoints(new List<uint> { route.InputId },
-                                                    route.InputRoutableType,
+                                                    (RmrProtocol_V10.ERoutableType)route.InputRoutableType,
                                                     0,
                                                     new List<uint> { route.OutputId },
-                                                    route.OutputRoutableType, 
+                                                    (RmrProtocol_V10.ERoutableType)route.OutputRoutableType, 
                                                     0,
                                                     _routeComposite.GetToChangedAttenuation(route.Attenuation, newAttenuation),
                                                     _routeComposite.GetToChangeMuteState(route.IsMute, isMute),
@@ -275,7 +272,7 @@ namespace DanteControllerFlow.Manager
 
         private void ModifyRouteChannelChannel(List<uint> inputIds, RoutableType inputRoutableType, uint inputGroupId, List<uint> outputIds, RoutableType outputRoutableType, uint outputGroupId, string atten, bool isMute, CrosspointType cpt)
         {
-            _activeConfig.UpdateMultipleCrosspoints(inputIds, inputRoutableType, inputGroupId, outputIds, outputRoutableType, outputGroupId, atten, isMute, cpt);
+            _activeConfig.UpdateMultipleCrosspoints(inputIds, (RmrProtocol_V10.ERoutableType)inputRoutableType, inputGroupId, outputIds, (RmrProtocol_V10.ERoutableType)outputRoutableType, outputGroupId, atten, isMute, cpt);
         }
         /// <summary>
         /// Modify FlowRouteGroupChannelExVM
@@ -335,10 +332,10 @@ namespace DanteControllerFlow.Manager
             // Channel-to-group: the single channel is the input, with group id 0, and every group
             // member is an output under the group's id.
             _activeConfig.UpdateMultipleCrosspoints(new List<uint> { route.ChannelTarget.Id },
-                                                    route.ChannelTarget.RoutableType,
+                                                    (RmrProtocol_V10.ERoutableType)route.ChannelTarget.RoutableType,
                                                     0,
                                                     route.Group.MemberIds,
-                                                    route.Group.RoutableType,
+                                                    (RmrProtocol_V10.ERoutableType)route.Group.RoutableType,
                                                     route.GroupId,
                                                     newAttenuation,
                                                     isMute,
@@ -350,10 +347,10 @@ namespace DanteControllerFlow.Manager
             // Group-to-channel: all group members are inputs under the group id, and the single
             // channel target is the output with group id 0.
             _activeConfig.UpdateMultipleCrosspoints(routeGC.Group.MemberIds,
-                                                    routeGC.Group.RoutableType,
+                                                    (RmrProtocol_V10.ERoutableType)routeGC.Group.RoutableType,
                                                     routeGC.Group.Id,
                                                     new List<uint> { routeGC.ChannelTargetId },
-                                                    routeGC.ChannelTarget.RoutableType,
+                                                    (RmrProtocol_V10.ERoutableType)routeGC.ChannelTarget.RoutableType,
                                                     0,
                                                     newAttenuation,
                                                     isMute,
@@ -391,10 +388,10 @@ namespace DanteControllerFlow.Manager
             // Both sides carry their group ids, so the configuration can tie the crosspoints of
             // every input-member/output-member pair to this group pair.
             _activeConfig.UpdateMultipleCrosspoints(routeGG.InputGroup.MemberIds,
-                                                   routeGG.InputGroup.RoutableType,
+                                                   (RmrProtocol_V10.ERoutableType)routeGG.InputGroup.RoutableType,
                                                    routeGG.InputGroup.Id,
                                                    routeGG.OutputGroup.MemberIds,
-                                                   routeGG.OutputGroup.RoutableType,
+                                                   (RmrProtocol_V10.ERoutableType)routeGG.OutputGroup.RoutableType,
                                                    routeGG.OutputGroup.Id,
                                                    newAttenuation,
                                                    isMute,
@@ -530,7 +527,7 @@ namespace DanteControllerFlow.Manager
 
                 // The group's routable type comes from the first selected channel, so the command
                 // assumes at least one channel is selected and that they share a type.
-                _physRoom.AddComponentGroup(groupName, _selectedChannels.Values.First().RoutableType);
+                _physRoom.AddComponentGroup(groupName, _subroom.ID, (RmrProtocol_V10.ERoutableType)_selectedChannels.Values.First().RoutableType);
                 // The group is looked up again by name to get the ID, physical component and
                 // member ids that the model assigned.
                 ComponentGroup newGroup = _physRoom.GetComponentGroup(groupName);
@@ -554,21 +551,21 @@ namespace DanteControllerFlow.Manager
                 {
                     gts = Template.Instance.GetObjectSizeInfo(FlowTypes.InputGroup, itemForSize.RoutableType);
 
-                    newGroupVM = new FlowLazyGroupVM(new Rect(0, 0, gts.BoundSize.Width, gts.BoundSize.Height), newGroup.Name, newGroup.ID, newGroup.RoutableType, this,
+                    newGroupVM = new FlowLazyGroupVM(new Rect(0, 0, gts.BoundSize.Width, gts.BoundSize.Height), newGroup.Name, newGroup.ID, (RoutableType)newGroup.RoutableType, this,
                                                      FlowTypes.InputGroup, ModelResourceType.DanteController, newGroup.PhysicalComponentID, newGroup.MemberIDs);
                 }
                 else if (itemForSize.FlowType == FlowTypes.Output)
                 {
                     gts = Template.Instance.GetObjectSizeInfo(FlowTypes.OutputGroup, itemForSize.RoutableType);
 
-                    newGroupVM = new FlowLazyGroupVM(new Rect(0, 0, gts.BoundSize.Width, gts.BoundSize.Height), newGroup.Name, newGroup.ID, newGroup.RoutableType, this,
+                    newGroupVM = new FlowLazyGroupVM(new Rect(0, 0, gts.BoundSize.Width, gts.BoundSize.Height), newGroup.Name, newGroup.ID, (RoutableType)newGroup.RoutableType, this,
                                                      FlowTypes.OutputGroup, ModelResourceType.DanteController, newGroup.PhysicalComponentID, newGroup.MemberIDs);
                 }
                 else
                 {
                     gts = Template.Instance.GetObjectSizeInfo(FlowTypes.InOutGroup, itemForSize.RoutableType);
 
-                    newGroupVM = new FlowLazyGroupVM(new Rect(0, 0, gts.BoundSize.Width, gts.BoundSize.Height), newGroup.Name, newGroup.ID, newGroup.RoutableType, this,
+                    newGroupVM = new FlowLazyGroupVM(new Rect(0, 0, gts.BoundSize.Width, gts.BoundSize.Height), newGroup.Name, newGroup.ID, (RoutableType)newGroup.RoutableType, this,
                                                      FlowTypes.InOutGroup, ModelResourceType.DanteController, newGroup.PhysicalComponentID, newGroup.MemberIDs);
                 }
 

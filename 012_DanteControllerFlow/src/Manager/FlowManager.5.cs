@@ -3,18 +3,16 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Linq;
 using DanteController.Model.Enumeration;
-using DanteController.Model.Model.DataNotify;
 using DanteControllerFlow.Enumerations;
 using DanteController.Storage;
 using DanteController.Common.Utilities;
 using Common.Dialogs;
-using DanteController.Model.Model;
 using DanteControllerFlow.ChannelViewModel;
 using Slf;
 using DanteControllerFlow.ViewModel;
-using Common.Selterel;
-using Common.DataTreeMgr;
+using static Common.Utahsystem;
 using DanteControllerFlow.PropertyUC.ViewModel;
+using BelveZa.Manager;
 namespace DanteControllerFlow.Manager
 {
     /// <summary>
@@ -136,7 +134,7 @@ namespace DanteControllerFlow.Manager
         /// <param name="desChannels"></param>
         /// <param name="desGroups"></param>
         /// <returns></returns>
-        private bool ValidateMaxTypeForHandler(IEnumerable<FlowLazyChannelVM> sourceChannels, IEnumerable<FlowLazyGroupVM> sourceGroups, IEnumerable<FlowLazyChannelVM> desChannels, IEnumerable<FlowLazyGroupVM> desGroups, bool isShowErrMsg)
+        private bool ValidateMaxTypeForHandler(IEnumerable<FlowLazyChannelVM> sourceChannels, IEnumerable<FlowLazyGroupVM> sourceGroups, IEnumerable<FlowLazyChannelVM> desChannels, IEnumerable<FlowLazyGroupVM> desGroups, bool isShowErrMsg = true)
         {
             // When nothing at all is given, the handler is rejected rather than accepted.
             if (sourceChannels.Count() > 0 || sourceGroups.Count() > 0 || desChannels.Count() > 0 || desGroups.Count() > 0)
@@ -581,7 +579,7 @@ namespace DanteControllerFlow.Manager
                     {
                         // The routing loop and channel type checks are turned off here because the
                         // validators above have already run.
-                        _routeComposite.BuildCreateRoutesRequests(checker.RoutingSourceChannel, checker.RoutingSourceGroup, checker.RoutingDesChannel, checker.RoutingDesGroup, batchRequests, isDefault: isDefault, validateRoutingLoop: false, checkChannelType: false);
+                        _routeComposite.BuildCreateRoutesRequests(checker.RoutingSourceChannel, checker.RoutingSourceGroup, checker.RoutingDesChannel, checker.RoutingDesGroup, batchRequests, isDefault: isDefault);
                         this.PushBatchRequests(batchRequests);
                     }
                 }
@@ -642,7 +640,7 @@ namespace DanteControllerFlow.Manager
                         {
                             if (_routeComposite.ValidateDragDropRoutingType(checker.RoutingSourceChannel, checker.RoutingSourceGroup, checker.RoutingDesChannel.First(), true))
                             {
-                                _routeComposite.BuildCreateRoutesRequests(checker.RoutingSourceChannel, checker.RoutingSourceGroup, checker.RoutingDesChannel, checker.RoutingDesGroup, batchRequests, isDefault: isDefault, validateRoutingLoop: false, checkChannelType: false);
+                                _routeComposite.BuildCreateRoutesRequests(checker.RoutingSourceChannel, checker.RoutingSourceGroup, checker.RoutingDesChannel, checker.RoutingDesGroup, batchRequests, isDefault: isDefault);
                                 this.PushBatchRequests(batchRequests);
                             }
 
