@@ -464,7 +464,9 @@ namespace Common
             Groups,
             All,
             // 014_DanteControllerMatrix: the mode that keeps a bundle's channels together
-            Bundle = 1400
+            Bundle = 1400,
+            // 089_PCMatrix: the mode its matrix starts in, by subroom (the project's own number)
+            BySubrooms = 8900
         }
 
         public enum EDividerOrientationType
@@ -1513,7 +1515,44 @@ namespace Common
             Subscribing,
             SubscribeSuccess,
             SubscribedError,
-            Unresolved
+            Unresolved,
+            // 089_PCMatrix: the PC matrix's cells (empty, unity gain or changed attenuation, muted or
+            // not, forbidden; over a preset's background or a group's composite; selected or not)
+            NotRouted_Selectable,
+            NotRouted_NotSelectable,
+            Selected_NotRouted,
+            UnityGain_Routed_Muted,
+            UnityGain_Routed_Muted_Selected,
+            UnityGain_Routed_NotMuted,
+            UnityGain_Routed_NotMuted_Selected,
+            AttenChanged_Routed_Muted,
+            AttenChanged_Routed_Muted_Selected,
+            AttenChanged_Routed_NotMuted,
+            AttenChanged_Routed_NotMuted_Selected,
+            Forbidden,
+            Forbidden_Selected,
+            Forbidden_Routed,
+            Forbidden_Routed_Selected,
+            Background_UnityGain_Routed_Muted,
+            Background_UnityGain_Routed_Muted_Selected,
+            Background_UnityGain_Routed_NotMuted,
+            Background_UnityGain_Routed_NotMuted_Selected,
+            Background_AttenChanged_Routed_Muted,
+            Background_AttenChanged_Routed_Muted_Selected,
+            Background_AttenChanged_Routed_NotMuted,
+            Background_AttenChanged_Routed_NotMuted_Selected,
+            Background_Forbidden,
+            Background_Forbidden_Selected,
+            Composite_UnityGain_Routed_Muted,
+            Composite_UnityGain_Routed_Muted_Selected,
+            Composite_UnityGain_Routed_NotMuted,
+            Composite_UnityGain_Routed_NotMuted_Selected,
+            Composite_AttenChanged_Routed_Muted,
+            Composite_AttenChanged_Routed_Muted_Selected,
+            Composite_AttenChanged_Routed_NotMuted,
+            Composite_AttenChanged_Routed_NotMuted_Selected,
+            Composite_NotRouted,
+            Composite_NotRouted_Selected
         }
 
         /// <summary>

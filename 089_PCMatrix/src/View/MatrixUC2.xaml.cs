@@ -134,10 +134,10 @@ namespace PCMatrix.View
 		public delegate void MouseDownDelegate(bool IsLeftButton, int x, int y);
 		public event MouseDownDelegate MouseDownEvt;
 
-		public delegate void KeyUpDelegate(Key keyPressed, Common.Selterel.EModifierKeyType modKeyType);
+		public delegate void KeyUpDelegate(Key keyPressed, Common.Utahsystem.EModifierKeyType modKeyType);
 		public event KeyUpDelegate KeyUpEvt;
 
-		public delegate void KeyDownDelegate(Key keyPressed, Common.Selterel.EModifierKeyType modKeyType);
+		public delegate void KeyDownDelegate(Key keyPressed, Common.Utahsystem.EModifierKeyType modKeyType);
 		public event KeyDownDelegate KeyDownEvt;
         private FrameworkElement previousLabel;
         private System.Timers.Timer messageLabelClickTimer;
@@ -795,18 +795,18 @@ namespace PCMatrix.View
 		{
 			if (KeyUpEvt != null)
 			{
-				var modType = Common.Selterel.EModifierKeyType.NoModifierKey;
+				var modType = Common.Utahsystem.EModifierKeyType.None;
 				if (Keyboard.IsKeyDown(Key.LeftShift) || Keyboard.IsKeyDown(Key.RightShift))
 				{
-					modType = Common.Selterel.EModifierKeyType.Shift;
+					modType = Common.Utahsystem.EModifierKeyType.Shift;
 				}
 				else if (Keyboard.IsKeyDown(Key.LeftCtrl) || Keyboard.IsKeyDown(Key.RightCtrl))
 				{
-					modType = Common.Selterel.EModifierKeyType.Control;
+					modType = Common.Utahsystem.EModifierKeyType.Control;
 				}
 				else if (Keyboard.IsKeyDown(Key.LeftAlt) || Keyboard.IsKeyDown(Key.RightAlt))
 				{
-					modType = Common.Selterel.EModifierKeyType.Alt;
+					modType = Common.Utahsystem.EModifierKeyType.Alt;
 				}
 				KeyUpEvt(e.Key, modType);
 				e.Handled = true;
@@ -823,7 +823,7 @@ namespace PCMatrix.View
 			{
 				if (e.IsRepeat)
 				{
-					KeyUpEvt(e.Key, Common.Selterel.EModifierKeyType.NoModifierKey);
+					KeyUpEvt(e.Key, Common.Utahsystem.EModifierKeyType.None);
 					e.Handled = false;
 				}
 				return;

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using ViewModelSupport;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 namespace PCMatrix.ViewModel
 {

@@ -8,11 +8,9 @@ using Common.Interfaces;
 using Model;
 using RmrProtocol_V10;
 using TNModelWrappers;
-using Utils;
 using ViewModelSupport;
 using Common.Properties;
 using Model.Interfaces;
-using ModelDialogs.ViewModels;
 using System.ComponentModel;
 using System.Text.RegularExpressions;
 

@@ -12,12 +12,10 @@ using System.Windows.Threading;
 using Common;
 using Common.Collections;
 using Common.Dialogs;
-using Common.Drawing;
 using Common.Enumerations;
 using Common.Helpers;
 using Common.Interfaces;
-using Common.Modal;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Model;
 using Model.Interfaces;
 using ModelDialogs.View;
@@ -205,13 +203,13 @@ namespace PCMatrix.ViewModel
 					//set the current sort value in the state manager
 					if (_isMacroRecordMode == false)
 					{
-						_kernelWrapper.ViewStateMgr.SetStateInt("SortOrder", value);
+						_kernelWrapper.ViewStateMgr.SetStateInt(MATRIX_CHANNEL_SORT_ORDER, value + 1);
 					}
 
 					//Update Sort Order on RoomViewer device block
 					_configVM.MatrixSortOrder = _sortSelectedIndex == 0
-						? EChannelSortBy.Alphabetical
-						: EChannelSortBy.Custom;
+						? EChannelSortBy.Alphanumeric
+						: EChannelSortBy.Device_ConnectorIndex;
 
 					RefreshMatrix();
 				}
@@ -877,7 +875,7 @@ namespace PCMatrix.ViewModel
 				 inputGroupIds, OutputGroupIds, mixBlockEntries, _includeDevResourcesAsOutputs)
 				{
 					//set the current sort order
-					MatrixSortOrder = _sortSelectedIndex == 0 ? EChannelSortBy.Alphabetical : EChannelSortBy.Custom
+					MatrixSortOrder = _sortSelectedIndex == 0 ? EChannelSortBy.Alphanumeric : EChannelSortBy.Device_ConnectorIndex
 				};
 			// Init loads the configuration, so the HasGroups checks below depend on it running
 			// first.
@@ -930,7 +928,7 @@ namespace PCMatrix.ViewModel
 
 			// The sync refresh is only wired for plan wrappers. Dispose unhooks it under the same
 			// condition.
-			if (_kernelWrapper.KernelWrapperType == EKernelWrapperType.PlanWrapper)
+			if (_kernelWrapper.KernelWrapperType == EKernelWrapperType.Plan)
 			{
 				_kernelWrapper.SyncCompletedEvt += PlanKernelWrapper_SyncCompletedEvt;
 			}
@@ -956,7 +954,7 @@ namespace PCMatrix.ViewModel
 
 			switch (localEditMode)
 			{
-				case RmrProtocol_V10.EEditMode.Plan:
+				case RmrProtocol_V10.EEditMode.Normal:
 					_kernelWrapper = kernelMgr.ActiveKernelWrapper;
 					break;
 
@@ -978,7 +976,7 @@ namespace PCMatrix.ViewModel
 			_subroom = _physRoom.GetSubroom(subroomID);
 			_audioConfig = _subroom.GetAudioConfiguration(audioConfigID);
 			
-			IsControlMode = localEditMode == RmrProtocol_V10.EEditMode.Control;
+			IsControlMode = localEditMode == RmrProtocol_V10.EEditMode.Runtime;
 
 			InitFilterDictionary();
 
@@ -1016,7 +1014,7 @@ namespace PCMatrix.ViewModel
 
 			_configGroupingMode = EConfigGroupingMode.BySubrooms;
 
-			if (_kernelWrapper.KernelWrapperType == EKernelWrapperType.PlanWrapper)
+			if (_kernelWrapper.KernelWrapperType == EKernelWrapperType.Plan)
 			{
 				_kernelWrapper.SyncCompletedEvt += PlanKernelWrapper_SyncCompletedEvt;
 			}
@@ -1080,7 +1078,7 @@ namespace PCMatrix.ViewModel
 
 			_configGroupingMode = EConfigGroupingMode.BySubrooms;
 
-			if (_kernelWrapper.KernelWrapperType == EKernelWrapperType.PlanWrapper)
+			if (_kernelWrapper.KernelWrapperType == EKernelWrapperType.Plan)
 			{
 				_kernelWrapper.SyncCompletedEvt += PlanKernelWrapper_SyncCompletedEvt;
 			}
@@ -1183,7 +1181,7 @@ namespace PCMatrix.ViewModel
 				}
 
 
-				if (_kernelWrapper.KernelWrapperType == EKernelWrapperType.PlanWrapper)
+				if (_kernelWrapper.KernelWrapperType == EKernelWrapperType.Plan)
 				{
 					_kernelWrapper.SyncCompletedEvt -= PlanKernelWrapper_SyncCompletedEvt;
 					_kernelWrapper.DanteChannelNamesConsumedEvt -= DanteChannelNamesConsumedEvtHandler;
@@ -1353,15 +1351,11 @@ namespace PCMatrix.ViewModel
 		}
 		public void ShowLegend()
 		{
-			ImportGroupsDialog dialog = new ImportGroupsDialog();
+			TNMatrix.View.MatrixLegendDlg2 legendPopup = new TNMatrix.View.MatrixLegendDlg2(_matrixMode == MatrixMode.AudioConfiguration);
 
-			ImportGroupsDialogVM dlg = new ImportGroupsDialogVM(_kernel, _physRoom.ID, _subroom.ID,
-				dialog);
-			dialog.DataContext = dlg;
+			legendPopup.Owner = Application.Current.MainWindow;
 
-			dialog.Owner = Application.Current.MainWindow;
-
-			dialog.ShowDialog();
+			legendPopup.ShowDialog();
 		}
 
 		public void FilterChangedEventHandler()
@@ -1448,14 +1442,14 @@ namespace PCMatrix.ViewModel
 				_currentPropChannel = null;
 			}
 			// Control mode takes precedence over macro record mode, and Plan is the fallback.
-			RmrProtocol_V10.EEditMode theEditMode = RmrProtocol_V10.EEditMode.Plan;
+			RoomRWrappers.Interfaces.EEditMode theEditMode = RoomRWrappers.Interfaces.EEditMode.Normal;
 			if (IsControlMode)
 			{
-				theEditMode = RmrProtocol_V10.EEditMode.Control;
+				theEditMode = RoomRWrappers.Interfaces.EEditMode.Runtime;
 			}
 			else if (_isMacroRecordMode)
 			{
-				theEditMode = RmrProtocol_V10.EEditMode.MacroRecord;
+				theEditMode = RoomRWrappers.Interfaces.EEditMode.MacroRecord;
 			}
 
 			// Groups get an editor chosen by their routable type, built on the group's first
@@ -1708,7 +1702,7 @@ namespace PCMatrix.ViewModel
 			// A type change takes priority. Otherwise an attenuation other than the exact text
 			// "-21.000" is applied, and the mute flag is applied only when the attenuation equals
 			// that text.
-			if (crosspointType != Common.Utahsystem.CrosspointType.noChange)
+			if (crosspointType != Common.Utahsystem.CrosspointType.None)
 			{
 				this._configVM.UpdateCompositeCrosspointType(_selectedInputIndex, _selectedOutputIndex, crosspointType);
 			}
@@ -1870,10 +1864,10 @@ namespace PCMatrix.ViewModel
 
 			// Only these four crosspoint types get a route properties pane. Others still raise the
 			// crosspoint event below.
-			if (compositeCpVM.UnselVCType == EViewableCrosspointType.gated ||
-				compositeCpVM.UnselVCType == EViewableCrosspointType.nonGated ||
-				compositeCpVM.UnselVCType == EViewableCrosspointType.raw ||
-					compositeCpVM.UnselVCType == EViewableCrosspointType.preAEC)
+			if (compositeCpVM.UnselVCType == EViewableCrosspointType.Gated ||
+				compositeCpVM.UnselVCType == EViewableCrosspointType.NonGated ||
+				compositeCpVM.UnselVCType == EViewableCrosspointType.Crosspoint ||
+					compositeCpVM.UnselVCType == EViewableCrosspointType.PreAEC)
 			{
 				decimal attenuation;
 				try
@@ -1890,17 +1884,17 @@ namespace PCMatrix.ViewModel
 				PropertyChannels.ViewModel.CrosspointType cptType;
 				switch (compositeCpVM.UnselVCType)
 				{
-					case EViewableCrosspointType.preAEC:
-						cptType = PropertyChannels.ViewModel.CrosspointType.preAEC;
+					case EViewableCrosspointType.PreAEC:
+						cptType = PropertyChannels.ViewModel.CrosspointType.PreAEC;
 						break;
-					case EViewableCrosspointType.gated:
-						cptType = PropertyChannels.ViewModel.CrosspointType.gated;
+					case EViewableCrosspointType.Gated:
+						cptType = PropertyChannels.ViewModel.CrosspointType.Gated;
 						break;
-					case EViewableCrosspointType.nonGated:
-						cptType = PropertyChannels.ViewModel.CrosspointType.nonGated;
+					case EViewableCrosspointType.NonGated:
+						cptType = PropertyChannels.ViewModel.CrosspointType.NonGated;
 						break;
-					case EViewableCrosspointType.raw:
-						cptType = PropertyChannels.ViewModel.CrosspointType.raw;
+					case EViewableCrosspointType.Crosspoint:
+						cptType = PropertyChannels.ViewModel.CrosspointType.Crosspoint;
 						break;
 					default:
 						return;

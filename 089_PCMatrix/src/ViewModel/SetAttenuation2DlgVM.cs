@@ -1,7 +1,6 @@
 using System;
 using Common;
 using Model;
-using Utils;
 using ViewModelSupport;
 using PCMatrix.Interfaces;
 

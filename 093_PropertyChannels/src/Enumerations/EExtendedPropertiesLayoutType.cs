@@ -6,5 +6,8 @@ namespace PropertyChannels.Enumerations {
         None = 0,
         Adorner = 1,
         Dialog = 2,
+        // 089_PCMatrix: the panel its matrix shows under the grid for the selected channel or group
+        // (the project's own number)
+        EditTemplate = 8900,
     }
 }
