@@ -1363,7 +1363,9 @@ namespace Common
             ModelGatingGroup = GatingGroup,
             RmrGroupType_ComponentGroup = ComponentGroup,
             AICPhysicalComponent = 4701,
-            LogicalGroup = 4702,
+            // 089_PCMatrix: a component group, the kind ComponentGroup reports, which the room renames
+            // as a logical group
+            LogicalGroup = ComponentGroup,
             PhysicalGroup = 4703,
             SelfContainedMaxObject = 4704,
         }
