@@ -1,4 +1,5 @@
 using Common.Interfaces;
+using Model;
 using Model.Interfaces;
 using PCMatrix.ViewModel;
 using Tests.MacroCommandCompiler;
@@ -9,7 +10,7 @@ using Resources = Common.Properties.Resources;
 namespace Tests.PCMatrix
 {
     /// <summary>
-    /// The name edit of the group "Mics"'s matrix label, in a room with "Mic1" and "Out1" (083's
+    /// Matrix labels' name edits in a room with "Mic1", "Out1" and the group "Mics" (083's
     /// MacroRoom). The matrix's config VM, which hands the labels their room and kernel, holds a
     /// view filter and dialogs that Mono can't load, so the test plays it.
     /// </summary>
@@ -47,6 +48,22 @@ namespace Tests.PCMatrix
             Assert.Null(label["EditName"]);
             Assert.Equal("Lectern", _room.Group.Name);
             Assert.Equal("Lectern", label.Name);
+        }
+
+        [Fact]
+        public void AChannelsLabelRenamesItsPhysicalComponentAndTheChannelWithIt()
+        {
+            LogicalComponent mic = _room.Room.GetLogicalComponent("Mic1");
+            var label = new MatrixLabelVM(mic, "", 0, 0,
+                new MatrixRoom { RoomModel = _room.Room, KernelWrapper = new ActiveKernelStandIn(_room.Kernel) });
+            label.ExecuteNameEditCommand(null);
+
+            label.EditName = "Lectern";
+
+            Assert.Null(label["EditName"]);
+            Assert.Equal("Lectern", _room.Room.GetPhysicalComponent(mic.PhysicalComponentID).Name);
+            Assert.StartsWith("Lectern", mic.Name);
+            Assert.Equal(mic.Name, label.Name);
         }
     }
 }

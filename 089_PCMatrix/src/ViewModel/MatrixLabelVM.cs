@@ -178,7 +178,22 @@ namespace PCMatrix.ViewModel
                     return Routable.Name;
                 }
 
-                return (kernelRoomFly.RoomModel as PhysicalRoom).GetNameableObjectBaseName(Routable as INameableObject);
+                return (kernelRoomFly.RoomModel as PhysicalRoom).GetNameableObjectBaseName(NameableObject);
+            }
+        }
+
+        /// <summary>
+        /// A channel is named by its physical component, which the room renames (its channels with
+        /// it) and gives the base name of; any other routable by itself.
+        /// </summary>
+        private INameableObject NameableObject
+        {
+            get
+            {
+                LogicalComponent logComp = Routable as LogicalComponent;
+                if (logComp != null)
+                    return (kernelRoomFly.RoomModel as PhysicalRoom).GetPhysicalComponent(logComp.PhysicalComponentID);
+                return Routable as INameableObject;
             }
         }
 
@@ -203,7 +218,7 @@ namespace PCMatrix.ViewModel
                         if (IsGroupLabel)
                             kernelRoomFly.KernelWrapper.TheKernel.RenameNameableObject(kernelRoomFly.RoomModel as PhysicalRoom, _compGrp, value, false);
                         else
-                            kernelRoomFly.KernelWrapper.TheKernel.RenameNameableObject(kernelRoomFly.RoomModel as PhysicalRoom, Routable as INameableObject, value, false);
+                            kernelRoomFly.KernelWrapper.TheKernel.RenameNameableObject(kernelRoomFly.RoomModel as PhysicalRoom, NameableObject, value, false);
                     }
                 }
 
