@@ -1047,12 +1047,16 @@ namespace PCMatrix.ViewModel
             {
                 uint inputGrpID = inLabel.IsGroupLabel ? inLabel.CompGroup.ID : 0;
                 uint outputGrpID = outLabel.IsGroupLabel ? outLabel.CompGroup.ID : 0;
-                if (inLabel.IsGroupLabel && outLabel.IsGroupLabel)
-                    _activeConfig.AddSavedAttenuationTwoGroups(inputGrpID, outputGrpID, cpVM.Attenuation, cpVM.IsMuted);
-                else if (inLabel.IsGroupLabel)
-                    _activeConfig.AddSavedAttenuationInputGroup(inputGrpID, outLabel.RoutableComponentID, cpVM.Attenuation, cpVM.IsMuted);
-                else
-                    _activeConfig.AddSavedAttenuationOutputGroup(inLabel.RoutableComponentID, outputGrpID, cpVM.Attenuation, cpVM.IsMuted);
+                // Members whose attenuations differ leave nothing to restore.
+                if (cpVM.Attenuation != Common.Properties.Resources.MixedAttenuationSymbol)
+                {
+                    if (inLabel.IsGroupLabel && outLabel.IsGroupLabel)
+                        _activeConfig.AddSavedAttenuationTwoGroups(inputGrpID, outputGrpID, cpVM.Attenuation, cpVM.IsMuted);
+                    else if (inLabel.IsGroupLabel)
+                        _activeConfig.AddSavedAttenuationInputGroup(inputGrpID, outLabel.RoutableComponentID, cpVM.Attenuation, cpVM.IsMuted);
+                    else
+                        _activeConfig.AddSavedAttenuationOutputGroup(inLabel.RoutableComponentID, outputGrpID, cpVM.Attenuation, cpVM.IsMuted);
+                }
 
                 _activeConfig.DeleteMultipleCrosspoints(inLabel.GetMemberIDs(), inLabel.RoutableType, inputGrpID,
                     outLabel.GetMemberIDs(), outLabel.RoutableType, outputGrpID);
