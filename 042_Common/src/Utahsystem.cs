@@ -2834,7 +2834,9 @@ namespace Common
             None,
             LogicalComponent,
             DeviceResource,
-            GatingGroup
+            GatingGroup,
+            // 054_GRAudioConfigPropertiesViewModel: the personal microphones' user buttons
+            UserButtons
         }
 
         /// <summary>
