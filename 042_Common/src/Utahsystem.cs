@@ -1275,6 +1275,10 @@ namespace Common
             eAnalogDevRes = 0x400000,
             eAvioDevRes = 0x800000,
             eGPDDevRes = 0x1000000,
+            // 057_GRConfigurationView: the router resources its property-action dialog lists (the
+            // project's own bits)
+            AudioRouter = 0x2000000,
+            VideoRouter = 0x4000000,
         }
 
         /// <summary>

@@ -837,6 +837,14 @@ namespace Model
             return _gpioPins.Values.ToList();
         }
 
+        /// <summary>
+        /// The control pins (true) or the status pins (false).
+        /// </summary>
+        public List<GPIOPin> GetAllGPIOPins(bool controlPins)
+        {
+            return GetGPIOPinsOfType(controlPins ? EGPIOPinType.Control : EGPIOPinType.Status);
+        }
+
         public GPIOPin GetGPIOPin(uint pinID)
         {
             GPIOPin pin;

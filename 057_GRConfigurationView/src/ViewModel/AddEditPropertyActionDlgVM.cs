@@ -1,7 +1,7 @@
 using System.Collections.ObjectModel;
 using Common;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Model;
 using RmrProtocol_V10;
 using System.Linq;

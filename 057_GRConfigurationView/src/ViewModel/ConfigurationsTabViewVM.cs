@@ -23,6 +23,8 @@ using GRPresetProperties.ViewModel;
 
 namespace GRConfigurationView.ViewModel
 {
+    using EEditMode = RoomRWrappers.Interfaces.EEditMode;
+
 	/// <summary>
 	/// Hosts the properties, matrix and programmable events tabs for one audio configuration or one
 	/// preset, chosen by ConfigMode. Tab views are built lazily when their tab is selected and torn
@@ -84,7 +86,7 @@ namespace GRConfigurationView.ViewModel
             // configEnum is cast without a range check; a value other than 1 or 2 leaves both
             // _audioConfig and _preset null, and CurrentTabIndex then persists nothing.
             _mode = (ConfigMode)configEnum;
-            _editMode = (isRuntime) ? EEditMode.EEdit_Runtime : EEditMode.EEdit_Normal;
+            _editMode = (isRuntime) ? EEditMode.Runtime : EEditMode.Normal;
 
             if (!isRuntime)
             {
@@ -318,7 +320,7 @@ namespace GRConfigurationView.ViewModel
             {
                 // True only for an audio configuration edited in normal mode; presets and runtime
                 // or offline editing return false.
-                return ((_preset == null) && _editMode == EEditMode.EEdit_Normal);
+                return ((_preset == null) && _editMode == EEditMode.Normal);
             }
         }
 
@@ -406,7 +408,7 @@ namespace GRConfigurationView.ViewModel
                         {
                             // Passes _configID as the audio configuration and false for the
                             // trailing flag.
-                            _matrixVM = new MatrixUCVM(_kernel, _kernelWrapper, _kernel.GetSystemRoom(), 10001, _configID, new GRViewFilter(theDevice.ProductID), (_editMode == EEditMode.EEdit_OffLine), (_editMode == EEditMode.EEdit_Runtime), false);
+                            _matrixVM = new MatrixUCVM(_kernel, _kernelWrapper, _kernel.GetSystemRoom(), 10001, _configID, new GRViewFilter(theDevice.ProductID), (_editMode == EEditMode.MacroRecord), (_editMode == EEditMode.Runtime), false);
                         }
                         else
                         {

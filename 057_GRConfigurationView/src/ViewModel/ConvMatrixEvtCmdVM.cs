@@ -51,8 +51,8 @@ namespace GRConfigurationView.ViewModel
         /// Only Call and Execute are listed as accepted command IDs.
         /// </summary>
         readonly IEnumerable<TimpCommandId> _allowedCommands = new TimpCommandId[]{
-                                                                             TimpCommandId.idCall,
-                                                                             TimpCommandId.idExecute
+                                                                             TimpCommandId.CALL,
+                                                                             TimpCommandId.EXECUTE
                                                                          };
         #region Constructors
 
@@ -133,12 +133,12 @@ namespace GRConfigurationView.ViewModel
             // not compile.
             if (_cmdStatus == CmdEditorStatus.Invalid)
             {
-                _cmdStatus = CmdEditorStatus.UserEntered;
+                _cmdStatus = CmdEditorStatus.EditMode;
                 _cachedLocalCommand = string.Empty;
             }
             
             CmdEditorDlg dlg = new CmdEditorDlg(_cachedLocalCommand, _kernel, _roomResources,
-                UtahPlatforms.kDTKGTPManager, CmdEditorSupported.ConvergeMatrix)
+                UtahPlatforms.GreenRiver, CmdEditorSupported.ConvergeMatrixEventEditor)
                 {
                     Owner = Application.Current.MainWindow
                 };
@@ -173,7 +173,7 @@ namespace GRConfigurationView.ViewModel
                 else
                 {
                     if (BinaryProcessor.ValidateStringCommand(_cachedLocalCommand, _roomResources,
-                        _reporter, UtahPlatforms.kDTKGTPManager, CmdEditorSupported.ConvergeMatrix))
+                        _reporter, UtahPlatforms.GreenRiver, CmdEditorSupported.ConvergeMatrixEventEditor))
                     {
                         _cmdStatus = CmdEditorStatus.Valid;
                     }
@@ -231,6 +231,8 @@ namespace GRConfigurationView.ViewModel
             set { _cachedCMXECommand.TargetDevice = value; }
         }
 
+        public bool IsBeingEdited { get; set; }
+
 
         public bool ShowCommandTextHint
         {
@@ -281,7 +283,7 @@ namespace GRConfigurationView.ViewModel
                         // No need to do the costly conversion if it's been done before.
                         if (string.IsNullOrWhiteSpace(_cachedLocalCommand))
                         {
-                            _cachedLocalCommand = BinaryProcessor.BinaryCmdToString(_cachedCMXECommand.Command, _roomResources, UtahPlatforms.kDTKGTPManager);
+                            _cachedLocalCommand = BinaryProcessor.BinaryCmdToString(_cachedCMXECommand.Command, _roomResources, UtahPlatforms.GreenRiver);
                             UpdateCommandStatus();
                         }
                         return _cachedLocalCommand;
@@ -307,7 +309,7 @@ namespace GRConfigurationView.ViewModel
                 if (_cachedCMXECommand.IsLocalTarget)
                 {
                     // We need the text to be valid and converted into a binary
-                    CCommand ccmd = BinaryProcessor.ToCCommand(_cachedLocalCommand, _roomResources, _reporter, UtahPlatforms.kDTKGTPManager, CmdEditorSupported.ConvergeMatrix);
+                    CCommand ccmd = BinaryProcessor.ToCCommand(_cachedLocalCommand, _roomResources, _reporter, UtahPlatforms.GreenRiver, CmdEditorSupported.ConvergeMatrixEventEditor);
 
                     if (ccmd != null)
                     {

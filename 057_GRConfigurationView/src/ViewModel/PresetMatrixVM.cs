@@ -1,4 +1,4 @@
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using GRConfigurationView.Properties;
 using GRMatrix.ViewModel;
 using GRModelWrappers.Interfaces;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ConfigurationsTabViewVM;
+using static GRConfigurationView.ViewModel.ConfigurationsTabViewVM;
 using Model;
 using Model.Interfaces;
 using ViewModelSupport;
@@ -81,7 +81,7 @@ namespace GRConfigurationView.ViewModel
             _room = room;
             // The editor is keyed by this timer's ID as a TIMER event on the CONVERGE platform;
             // config and room may be null.
-            CmdVM = new MacroCommandCompiler.ViewModel.ConfigCmdVM (_config, _scheduledEvent.ID, Common.Utahsystem.EEventType.TIMER, kernel, _room, ZalviVio.CmdEditorSupported.TIMER, ZalviVio.UtahPlatforms.CONVERGE);
+            CmdVM = new MacroCommandCompiler.ViewModel.ConfigCmdVM (_config, _scheduledEvent.ID, Common.Utahsystem.EEventType.TIMER, kernel, _room, ZalviVio.CmdEditorSupported.TimedEventsEditor, ZalviVio.UtahPlatforms.GreenRiver);
         }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace GRConfigurationView.ViewModel
                 // Outside a preset every timer counts as included, so the row always reads as
                 // checked.
                 var preset = _config as Preset;
-                return preset == null || preset.PresetIncludesItem (Preset.PresetIncludeType.TIMER, _scheduledEvent.ID);
+                return preset == null || preset.PresetIncludesItem (Preset.PresetIncludeType.Timer, _scheduledEvent.ID);
             }
             set
             {
@@ -106,7 +106,7 @@ namespace GRConfigurationView.ViewModel
                 {
                     var prst = _config as Preset;
                     if (prst != null)
-                        prst.AddItemToPreset (Preset.PresetIncludeType.TIMER, _scheduledEvent.ID);
+                        prst.AddItemToPreset (Preset.PresetIncludeType.Timer, _scheduledEvent.ID);
 
                 }
                 else
@@ -116,7 +116,7 @@ namespace GRConfigurationView.ViewModel
                     {
                         // Taking a timer out of a preset also empties its command text in the
                         // editor.
-                        prst.RemoveItemFromPreset (Preset.PresetIncludeType.TIMER, _scheduledEvent.ID);
+                        prst.RemoveItemFromPreset (Preset.PresetIncludeType.Timer, _scheduledEvent.ID);
                         CmdVM.CommandText = "";
                     }
                 }            }

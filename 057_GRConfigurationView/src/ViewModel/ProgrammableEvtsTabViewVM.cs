@@ -1,4 +1,4 @@
-using ConfigurationsTabViewVM;
+using static GRConfigurationView.ViewModel.ConfigurationsTabViewVM;
 using GRConfigurationView.View;
 using GRKernelManager;
 using GRModelWrappers.Interfaces;

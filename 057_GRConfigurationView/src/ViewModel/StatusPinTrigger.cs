@@ -1,4 +1,4 @@
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using GRConfigurationView.Properties;
 using Model;
 using Model.Interfaces;
@@ -26,8 +26,8 @@ namespace GRConfigurationView.ViewModel
             _config = config;
             _roomModel = roomModel;
 
-            GoHighPinVM = new ConfigCmdVM(_config, _gpioPin.ID, EEventType.DigitalInputHigh, kernel, _roomModel,  CmdEditorSupported.Local | CmdEditorSupported.Remote | CmdEditorSupported.System, UtahPlatforms.CecileCore2);
-            GoLowPinVM = new ConfigCmdVM(config, _gpioPin.ID, EEventType.DigitalInputLow, kernel, _roomModel,  CmdEditorSupported.Local | CmdEditorSupported.Remote | CmdEditorSupported.System, UtahPlatforms.CecileCore2);
+            GoHighPinVM = new ConfigCmdVM(_config, _gpioPin.ID, EEventType.GPIOHigh, kernel, _roomModel,  CmdEditorSupported.GPIOStatusEditor, UtahPlatforms.GreenRiver);
+            GoLowPinVM = new ConfigCmdVM(config, _gpioPin.ID, EEventType.GPIOLow, kernel, _roomModel,  CmdEditorSupported.GPIOStatusEditor, UtahPlatforms.GreenRiver);
         }
 
        
@@ -92,7 +92,7 @@ namespace GRConfigurationView.ViewModel
                     return true;
 
                 else
-                    return preset.PresetIncludesItem(Preset.PresetIncludeType.GPIO, _gpioPin.ID);
+                    return preset.PresetIncludesItem(Preset.PresetIncludeType.GPIOPin, _gpioPin.ID);
 
             }
 
@@ -104,7 +104,7 @@ namespace GRConfigurationView.ViewModel
                     Preset preset = _config as Preset;
                     if (preset != null)
                     {
-                        preset.AddItemToPreset(Preset.PresetIncludeType.GPIO, _gpioPin.ID);
+                        preset.AddItemToPreset(Preset.PresetIncludeType.GPIOPin, _gpioPin.ID);
                     }
                 }
                 else
@@ -112,7 +112,7 @@ namespace GRConfigurationView.ViewModel
                     Preset preset = _config as Preset;
                     if (preset != null)
                     {
-                         preset.RemoveItemFromPreset(Preset.PresetIncludeType.GPIO, _gpioPin.ID);
+                         preset.RemoveItemFromPreset(Preset.PresetIncludeType.GPIOPin, _gpioPin.ID);
                          GoHighPinVM.CommandText = "";
                          GoLowPinVM.CommandText = "";
                     }

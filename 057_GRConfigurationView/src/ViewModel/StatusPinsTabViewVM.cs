@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using ConfigurationsTabViewVM;
+using static GRConfigurationView.ViewModel.ConfigurationsTabViewVM;
 using Model;
 using Model.Interfaces;
 
@@ -88,7 +88,7 @@ namespace GRConfigurationView.ViewModel
         MacroCommandCompiler.ViewModel.ConfigCmdVM				_goHighPinVM;
         MacroCommandCompiler.ViewModel.ConfigCmdVM				_goLowPinVM;
 
-        readonly IEnumerable<ZalviVio.TimpCommandId> _allowedCommands = new[] { ZalviVio.TimpCommandId.CMD_GO_CONFIG, ZalviVio.TimpCommandId.CMD_GO_PRESET };
+        readonly IEnumerable<ZalviVio.TimpCommandId> _allowedCommands = new[] { ZalviVio.TimpCommandId.LOAD, ZalviVio.TimpCommandId.EXECUTE };
 
         public GPIOPinVM (GPIOPin pin, Config config=null, Kernel kernel = null, IRoomResources roomModel = null)
         {
@@ -100,19 +100,19 @@ namespace GRConfigurationView.ViewModel
             // GPIO_PIN_LOW.
             GoHighPinVM = new MacroCommandCompiler.ViewModel.ConfigCmdVM (_config, 
                                                         _gpioPin.ID, 
-                                                        Common.Utahsystem.EEventType.GPIO_PIN_HIGH, 
+                                                        Common.Utahsystem.EEventType.GPIOHigh, 
                                                         kernel, 
                                                         _roomModel,
-                                                        ZalviVio.CmdEditorSupported.GPIO,
-                                                        ZalviVio.UtahPlatforms.CONVERGE);
+                                                        ZalviVio.CmdEditorSupported.GPIOControlEditor,
+                                                        ZalviVio.UtahPlatforms.GreenRiver);
 
             GoLowPinVM = new MacroCommandCompiler.ViewModel.ConfigCmdVM (config, 
                                                        _gpioPin.ID, 
-                                                       Common.Utahsystem.EEventType.GPIO_PIN_LOW, 
+                                                       Common.Utahsystem.EEventType.GPIOLow, 
                                                        kernel, 
                                                        _roomModel,
-                                                       ZalviVio.CmdEditorSupported.GPIO,
-                                                       ZalviVio.UtahPlatforms.CONVERGE);
+                                                       ZalviVio.CmdEditorSupported.GPIOControlEditor,
+                                                       ZalviVio.UtahPlatforms.GreenRiver);
         }
 
         public bool IsPresetMode  { get { return (_config as Preset) != null; } }
@@ -141,7 +141,7 @@ namespace GRConfigurationView.ViewModel
             {
                 var preset = _config as Preset;
                 // Outside a preset every pin counts as included.
-                return preset == null || preset.PresetIncludesItem (Preset.PresetIncludeType.GPIO, _gpioPin.ID);
+                return preset == null || preset.PresetIncludesItem (Preset.PresetIncludeType.GPIOPin, _gpioPin.ID);
             }
             set
             {
@@ -150,7 +150,7 @@ namespace GRConfigurationView.ViewModel
                 {
                     var presentPreset = _config as Preset;
                     if (presentPreset != null)
-                        presentPreset.AddItemToPreset (Preset.PresetIncludeType.GPIO, _gpioPin.ID);
+                        presentPreset.AddItemToPreset (Preset.PresetIncludeType.GPIOPin, _gpioPin.ID);
 
                 }
                 else
@@ -160,7 +160,7 @@ namespace GRConfigurationView.ViewModel
                     {
                         // Taking a pin out of a preset also empties both its high and low command
                         // texts.
-                        presentPreset.RemoveItemFromPreset (Preset.PresetIncludeType.GPIO, _gpioPin.ID);
+                        presentPreset.RemoveItemFromPreset (Preset.PresetIncludeType.GPIOPin, _gpioPin.ID);
                         GoHighPinVM.CommandText = "";
                         GoLowPinVM.CommandText = "";
                     }
