@@ -1460,14 +1460,19 @@ namespace Common
             LOCAL_AUDIO_CONNECTOR_RESOURCE = 0x2000000,
             LOCAL_VIDEO_CONNECTOR_RESOURCE = 0x4000000,
             LOCAL_DATA_CONNECTOR_RESOURCE = 0x8000000,
-            // 012_DanteControllerFlow: the resource kinds the Dante flow view names, and MaxValue,
-            // its "no resource" (values of their own above 088's bits, compared only for equality)
-            NoType = 0x10000000,
-            DanteController = 0x20000000,
-            PhysicalMultMixer = 0x40000000,
-            Embedded = 0x30000000,
-            Annotation = 0x50000000,
-            MaxValue = 0x70000000,
+            // 057_GRConfigurationView: the router resources its property-action dialog lists (the
+            // project's own bits)
+            AudioRouter = 0x10000000,
+            VideoRouter = 0x20000000,
+            // 012_DanteControllerFlow: the kinds the Dante flow view gives its groups and annotations,
+            // and MaxValue, its "no resource": never a resource's type, compared only for equality
+            // (values of their own, on the sign bit)
+            NoType = unchecked((int)0x80000000),
+            DanteController = unchecked((int)0x80000001),
+            PhysicalMultMixer = unchecked((int)0x80000002),
+            Embedded = unchecked((int)0x80000003),
+            Annotation = unchecked((int)0x80000004),
+            MaxValue = unchecked((int)0x80000005),
         }
 
         /// <summary>
