@@ -6,6 +6,8 @@ using static Common.Utahsystem;
 
 namespace Tests.Model
 {
+    // Documents are read through 048's zipped-XML reader, which uses one Temp.xml in the temp folder.
+    [Collection("Temp.xml")]
     public class KernelTests
     {
         [Fact]

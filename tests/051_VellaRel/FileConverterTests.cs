@@ -8,6 +8,8 @@ using V8 = BradeTia;
 
 namespace Tests.VellaRel
 {
+    // Documents are read through 048's zipped-XML reader, which uses one Temp.xml in the temp folder.
+    [Collection("Temp.xml")]
     public class FileConverterTests
     {
         private static byte[] Version8KernelBytes()

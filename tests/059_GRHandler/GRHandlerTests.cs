@@ -83,6 +83,8 @@ namespace Tests.GRHandlerTests
         }
     }
 
+    // Documents are read through 048's zipped-XML reader, which uses one Temp.xml in the temp folder.
+    [Collection("Temp.xml")]
     public class GRHandlerTests
     {
         [Fact]

@@ -10,6 +10,8 @@ using static Common.Utahsystem;
 
 namespace Tests.TaldeNo
 {
+    // Documents are read through 048's zipped-XML reader, which uses one Temp.xml in the temp folder.
+    [Collection("Temp.xml")]
     public class NamingVMTests
     {
         /// <summary>

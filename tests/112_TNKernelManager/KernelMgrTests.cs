@@ -11,6 +11,8 @@ using static Common.Utahsystem;
 
 namespace Tests.TNKernelManager
 {
+    // Documents are read through 048's zipped-XML reader, which uses one Temp.xml in the temp folder.
+    [Collection("Temp.xml")]
     public class KernelMgrTests
     {
         private readonly TNProject _project = new TNProject();
