@@ -19,6 +19,7 @@ namespace ModelDialogs.LocalModel
         private int _total;
         private int _available;
         private int _used;
+        private int _additionalAmount;
         private ObservableCollection<DeviceAssets> _deviceNames = new ObservableCollection<DeviceAssets>();
 
         /// <summary>
@@ -56,6 +57,15 @@ namespace ModelDialogs.LocalModel
         {
             get { return _used; }
             set { _used = value; RaisePropertyChanged("Used"); }
+        }
+
+        /// <summary>
+        /// How many of the listed items the user has picked to add at once.
+        /// </summary>
+        public int AdditionalAmount
+        {
+            get { return _additionalAmount; }
+            set { _additionalAmount = value; RaisePropertyChanged("AdditionalAmount"); }
         }
 
         /// <summary>

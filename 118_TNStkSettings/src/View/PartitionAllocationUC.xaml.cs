@@ -7,7 +7,8 @@ using System.Windows.Input;
 using System.Windows.Media;
 using Common.Enumerations;
 using Model;
-using Model.Kernel;
+using ModelDialogs.LocalModel;
+using static Model.Kernel;
 using Slf;
 using TNStkSettings.LocalModel;
 using TNStkSettings.ViewModel;
@@ -207,7 +208,7 @@ namespace TNStkSettings.View
                 var pdt = delete.DataContext as PartitionDeviceType;
                 // Only a device type that carries divider information and is not in divider-only
                 // mode can drive the deletion. The divider is passed along to the view model.
-                if (pdt != null && !pdt.IsDividerOnlyButtonShown && pdt.DividerInformation != null)
+                if (pdt != null && !pdt.IsDividerOnlyShown && pdt.DividerInformation != null)
                 {
                     if (Common.Dialogs.C1MessageBox.Show("Please confirm the removal of the current partition", "Notice", MessageBoxButton.YesNo, MessageBoxImage.Question) 
                         == MessageBoxResult.Yes)

@@ -1,7 +1,7 @@
 using Common.Devices;
+using RmrProtocol_V10;
 using System;
 using ViewModelSupport;
-using Model = RoomRWrappers.Model;
 
 namespace TNStkSettings.ViewModel
 {
@@ -31,7 +31,7 @@ namespace TNStkSettings.ViewModel
                 // A new DeviceInfo is built on every read, so the port count is looked up again
                 // each time the binding asks.
                 DeviceInfo di = new DeviceInfo();
-                return di.GetDeviceObjectCount(_device.ProductID, DeviceInfo.DeviceObject.PortCount);
+                return di.GetDeviceObjectCount(_device.ProductID, DeviceInfo.DeviceObject.PLINK_PORT);
             }
         }
         #endregion

@@ -15,7 +15,7 @@ namespace TNStkSettings.ViewModel
         private const int DEVICE_FLOW_INDEX = 0;
         private const string VSID_TAB_INDEX = "StackSettingsTabViewVM_TabIndex";
         private readonly KernelMgr _kernelMgr;
-        private ITNKernelWrapper _kernelWrapper;
+        private Model.Interfaces.IKernelWrapper _kernelWrapper;
         private readonly Kernel _kernel;
         private StackMgtView _stackMgtView;
         private StackMgtVM _stackMgtVM;

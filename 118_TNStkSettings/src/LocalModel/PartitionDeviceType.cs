@@ -1,10 +1,11 @@
 using Model;
+using ModelDialogs.LocalModel;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 
-namespace FlowView.AllocationMeters.Model
+namespace TNStkSettings.LocalModel
 {
     /// <summary>
     /// One device category within a room or subroom: its type key, the devices listed under it, and

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
 
-namespace FlowView.AllocationMeters.Model
+namespace TNStkSettings.LocalModel
 {
     /// <summary>
     /// A room or subroom entry in the partition view, holding its device categories. Each settable
