@@ -44,9 +44,14 @@ namespace Tests.TNModelWrappers
 
         public CVTable VTable => null;
 
+        /// <summary>
+        /// True unless a test plays a stack that is offline.
+        /// </summary>
+        public bool Connected { get; set; } = true;
+
         public bool IsConnected()
         {
-            return true;
+            return Connected;
         }
 
         public void Disconnect(bool userInitiated)

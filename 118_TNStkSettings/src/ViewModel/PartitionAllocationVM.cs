@@ -46,6 +46,7 @@ namespace TNStkSettings.ViewModel
         private readonly HashSet<string> _openList = new HashSet<string>();
         private EChannelSortBy _partitionSortOrder = EChannelSortBy.Alphanumeric;
         private PartitionModel _selectedPartition;
+        private ObservableCollection<PartitionModel> _partitions;
         #endregion
 
         #region Constructor
@@ -54,16 +55,24 @@ namespace TNStkSettings.ViewModel
         {
             _mainWindowInterface = mainWindowInterface;
             _room = physRoomID == 0 ? Kernel.GetFirstPhysicalRoom() : Kernel.GetPhysicalRoom(physRoomID);
-            CalculateComponent += LoadStack;
-            Refresh();
+            CalculateComponent += ReloadStack;
         }
         #endregion
 
         #region Bindable Properties
         /// <summary>
-        /// The partition tabs; the last one adds a partition when selected.
+        /// The partition tabs; the last one adds a partition when selected. Built when the view
+        /// first reads them and again after each change.
         /// </summary>
-        public ObservableCollection<PartitionModel> Partitions { get; } = new ObservableCollection<PartitionModel>();
+        public ObservableCollection<PartitionModel> Partitions
+        {
+            get
+            {
+                if (_partitions == null)
+                    _partitions = LoadPartitions();
+                return _partitions;
+            }
+        }
 
         public PartitionModel SelectedPartition
         {
@@ -76,9 +85,12 @@ namespace TNStkSettings.ViewModel
         }
 
         /// <summary>
-        /// The stack's devices, each with its resources by kind.
+        /// The stack's devices, each with its resources by kind, built when the view reads them.
         /// </summary>
-        public ObservableCollection<StackHardware> StackDevices { get; } = new ObservableCollection<StackHardware>();
+        public ObservableCollection<StackHardware> StackDevices
+        {
+            get { return LoadStack(); }
+        }
 
         /// <summary>
         /// Set while the view model itself changes a count's amount, so the list's selection does
@@ -92,7 +104,7 @@ namespace TNStkSettings.ViewModel
             set
             {
                 _partitionSortOrder = value;
-                LoadPartitions();
+                ReloadPartitions();
                 RaisePropertyChanged("PartitionSortOrder");
             }
         }
@@ -114,7 +126,7 @@ namespace TNStkSettings.ViewModel
             if (_room == null)
                 return;
             _room.AddDivider(EDividerType.EDT_Manual, 0, 0, new Point(), new Point(), 0, false, false);
-            Refresh();
+            ReloadPartitions();
             SelectedPartition = Partitions.LastOrDefault(p => !p.IsAddNewSubroom);
         }
 
@@ -126,7 +138,7 @@ namespace TNStkSettings.ViewModel
             if (_room == null || model == null || divider == null)
                 return;
             _room.RemovePartition(divider.ID);
-            Refresh();
+            ReloadPartitions();
         }
 
         /// <summary>
@@ -172,7 +184,7 @@ namespace TNStkSettings.ViewModel
                 }
             }
             CalculateCounters();
-            LoadPartitions();
+            ReloadPartitions();
             return string.Join(Environment.NewLine, errors);
         }
 
@@ -182,7 +194,7 @@ namespace TNStkSettings.ViewModel
         public void RemoveFromPartition(List<PartitionDeviceDetail> details)
         {
             UnallocateDevicesFromPartition(details);
-            LoadPartitions();
+            ReloadPartitions();
         }
 
         /// <summary>
@@ -266,7 +278,7 @@ namespace TNStkSettings.ViewModel
                 int index = _room.GetOutputRefs().Count(r => r.OutputRefType == EOutputRefType.CUSTOM && r.IDofDevice == output.IDofDevice);
                 _room.AddOutputRef(output.ID, EOutputRefType.CUSTOM, Kernel.GetAllObjectNames(), output.IDofDevice, output.PLinkDevID, output.ProductID, 0, 0, index);
             }
-            LoadPartitions();
+            ReloadPartitions();
         }
 
         public void RemoveOutputReference(OutputRef outputRef)
@@ -274,7 +286,7 @@ namespace TNStkSettings.ViewModel
             if (_room == null)
                 return;
             _room.RemoveOutputRef(outputRef.ID);
-            LoadPartitions();
+            ReloadPartitions();
         }
         #endregion
 
@@ -313,13 +325,13 @@ namespace TNStkSettings.ViewModel
         public void ByPartSwitchDisplayCommandHandler(string type)
         {
             Switch("Partition/" + type);
-            LoadPartitions();
+            ReloadPartitions();
         }
 
         public void ByTypeSwitchDisplayCommandHandler(string countName)
         {
             Switch("Type/" + countName);
-            LoadStack();
+            ReloadStack();
         }
 
         /// <summary>
@@ -328,7 +340,7 @@ namespace TNStkSettings.ViewModel
         public void ByDeviceSwitchDisplayCommandHandler(string deviceName, string countName)
         {
             Switch("Device/" + deviceName + "/" + countName);
-            LoadStack();
+            ReloadStack();
         }
 
         public void ByTypeDetailSwitchDisplayCommandHandler(PartitionDeviceDetail pdd)
@@ -348,28 +360,33 @@ namespace TNStkSettings.ViewModel
         #endregion
 
         #region Private Methods
-        private void Refresh()
+        private void ReloadPartitions()
         {
-            uint selectedID = SelectedPartition == null ? 0 : SelectedPartition.ID;
-            LoadPartitions();
-            SelectedPartition = Partitions.FirstOrDefault(p => p.ID == selectedID && !p.IsAddNewSubroom) ?? Partitions.FirstOrDefault();
+            _partitions = null;
+            RaisePropertyChanged("Partitions");
+            RaisePropertyChanged("SelectedPartition");
+        }
+
+        private void ReloadStack()
+        {
+            RaisePropertyChanged("StackDevices");
         }
 
         /// <summary>
-        /// Rebuilds the partition tabs from the room, keeping the selected one.
+        /// The partition tabs from the room, with the selected one kept.
         /// </summary>
-        private void LoadPartitions()
+        private ObservableCollection<PartitionModel> LoadPartitions()
         {
             uint selectedID = SelectedPartition == null ? 0 : SelectedPartition.ID;
-            Partitions.Clear();
+            var partitions = new ObservableCollection<PartitionModel>();
             if (_room == null)
-                return;
+                return partitions;
             List<Divider> dividers = _room.GetAllDividersLeftToRight();
             int order = 0;
             foreach (Subroom subroom in _room.GetAtomicSubroomList().OrderBy(s => s.TopLeft.X))
             {
                 Divider divider = dividers.LastOrDefault(d => d.TopLeft.X <= subroom.TopLeft.X + 1);
-                Partitions.Add(new PartitionModel
+                partitions.Add(new PartitionModel
                 {
                     ID = subroom.ID,
                     Name = subroom.Name,
@@ -379,9 +396,9 @@ namespace TNStkSettings.ViewModel
                     DeviceCategories = LoadCategories(subroom, divider)
                 });
             }
-            Partitions.Add(new PartitionModel { Name = "+", IsAddNewSubroom = true, DisplayOrder = order });
-            _selectedPartition = Partitions.FirstOrDefault(p => p.ID == selectedID && !p.IsAddNewSubroom) ?? _selectedPartition;
-            RaisePropertyChanged("Partitions");
+            partitions.Add(new PartitionModel { Name = "+", IsAddNewSubroom = true, DisplayOrder = order });
+            _selectedPartition = partitions.FirstOrDefault(p => p.ID == selectedID && !p.IsAddNewSubroom) ?? partitions.FirstOrDefault();
+            return partitions;
         }
 
         /// <summary>
@@ -416,11 +433,9 @@ namespace TNStkSettings.ViewModel
         /// <summary>
         /// The stack's devices with their resources by kind, from the current counts.
         /// </summary>
-        private void LoadStack()
+        private ObservableCollection<StackHardware> LoadStack()
         {
-            if (StackDevices == null)
-                return;
-            StackDevices.Clear();
+            var stackDevices = new ObservableCollection<StackHardware>();
             foreach (Device device in Kernel.GetAllDevicesByStackOrder())
             {
                 var byType = new ObservableCollection<StackCountsModel>();
@@ -436,7 +451,7 @@ namespace TNStkSettings.ViewModel
                     };
                     byType.Add(deviceCount);
                 }
-                StackDevices.Add(new StackHardware
+                stackDevices.Add(new StackHardware
                 {
                     DeviceName = device.Name,
                     DeviceID = device.ID,
@@ -448,6 +463,7 @@ namespace TNStkSettings.ViewModel
                     RemoveEnabled = !IsOnline && byType.Any(c => c.Used > 0)
                 });
             }
+            return stackDevices;
         }
 
         private void Switch(string key)
@@ -478,8 +494,8 @@ namespace TNStkSettings.ViewModel
                 else
                     _openList.Remove(key);
             }
-            LoadPartitions();
-            LoadStack();
+            ReloadPartitions();
+            ReloadStack();
         }
 
         private Divider DividerOf(PartitionModel model)
