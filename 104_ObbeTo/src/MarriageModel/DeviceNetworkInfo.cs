@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using RmrProtocol_V10;
 using Slf;
+using HDLCommMgr.LocalModel;
 
 namespace ObbeTo.MarriageModel
 {

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Media;
 using Slf;
+using HDLCommMgr.LocalModel;
 using Common;
 using ObbeTo.MarriageModel;
 using ObbeTo.Properties;

@@ -16,6 +16,8 @@ using System.Windows.Threading;
 using System.Windows;
 using Common.Helpers;
 using static RmrProtocol_V10.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
+using HDLAdmin.ViewModel;
 using System.Windows.Controls;
 
 namespace ObbeTo.ViewModel
@@ -59,7 +61,7 @@ namespace ObbeTo.ViewModel
         /// fileName is assigned only when the user confirms the dialog. On cancel the ref value is
         /// left as passed in and the result is DoNotPush.
         /// </summary>
-        public static FirmwareResults OpenFirmwareFileDialog(ref string fileName, TNCommMgr.TNCommunicationManager2 commMgr)
+        public static FirmwareResults OpenFirmwareFileDialog(ref string fileName, TNCommMgr.TNCommunicationManager commMgr)
         {
             // Defaults to DoNotPush, so closing the dialog never leads to a send.
             FirmwareResults Results = new FirmwareResults { Result = FirmwareResults.FirmwareVersionResults.DoNotPush };
@@ -125,7 +127,7 @@ namespace ObbeTo.ViewModel
         /// containing bma_ct-v or bma_360-v is never treated as a beamformer file, even when it
         /// also contains beammicarray2-v.
         /// </summary>
-        internal static FirmwareResults OpenFirmwareVersionDialog(string fileName, TNCommMgr.TNCommunicationManager2 commMgr)
+        internal static FirmwareResults OpenFirmwareVersionDialog(string fileName, TNCommMgr.TNCommunicationManager commMgr)
         {
 
             string appVersion;
@@ -143,7 +145,7 @@ namespace ObbeTo.ViewModel
                 // the generic error at the end.
                 versionInfo = GetFirmwareVersion(fileName);
 
-                Results.ToDeviceType = FirmwareResults.RecievingDevice.Timp;
+                Results.ToDeviceType = FirmwareResults.RecievingDevice.FirmwareBundle;
                 result = true;
             }
             else if (fileName.ToLowerInvariant().Contains("beammicarray2-v") && !StackContainsPlink(commMgr.VTable.VTableDevice, EDataType.AttachedBFA) && !fileName.ToLowerInvariant().Contains("bma_ct-v") && !fileName.ToLowerInvariant().Contains("bma_360-v"))
@@ -652,7 +654,7 @@ namespace ObbeTo.ViewModel
         /// Entry point for the firmware command. Nothing happens unless the connection has at least
         /// one device in its table. The send runs only when the checks returned a push result.
         /// </summary>
-        internal static void ExecuteUpdateFirmwareCommand(IMainVM mainWindowInterface, TNCommMgr.TNCommunicationManager2 commMgr)
+        internal static void ExecuteUpdateFirmwareCommand(IMainVM mainWindowInterface, TNCommMgr.TNCommunicationManager commMgr)
         {
             if (commMgr == null
                 || commMgr.VTable == null
@@ -680,7 +682,7 @@ namespace ObbeTo.ViewModel
         /// flag set while checking this same file. Every type except Timp is sent as a plink
         /// update.
         /// </summary>
-        internal static void ConfirmVersionAndSendFWCommand(string localFilename, IMainVM mainWindowInterface, TNCommMgr.TNCommunicationManager2 commMgr, FirmwareResults firmwareInfo)
+        internal static void ConfirmVersionAndSendFWCommand(string localFilename, IMainVM mainWindowInterface, TNCommMgr.TNCommunicationManager commMgr, FirmwareResults firmwareInfo)
         {
             mainWindowInterface.SaveDeviceProject();
             // Create a file stream from the local file.
@@ -698,7 +700,7 @@ namespace ObbeTo.ViewModel
                     FirmwareType = (ushort)firmwareInfo.ToDeviceType,
                     Name = "*",
                     Upgrade = !_downGrade,
-                    IsPLink = firmwareInfo.ToDeviceType == FirmwareResults.RecievingDevice.Timp ? false : true,
+                    IsPLink = firmwareInfo.ToDeviceType == FirmwareResults.RecievingDevice.FirmwareBundle ? false : true,
                 };
 
                 // Sends only when the full file was read. An empty file is never sent.
@@ -723,7 +725,7 @@ namespace ObbeTo.ViewModel
         /// </summary>
         /// <param name="commMgr"></param>
         /// <param name="firmwareInfo"></param>
-        static void UpdateVboxTableWithNewFWValues(TNCommMgr.TNCommunicationManager2 commMgr, FirmwareResults firmwareInfo)
+        static void UpdateVboxTableWithNewFWValues(TNCommMgr.TNCommunicationManager commMgr, FirmwareResults firmwareInfo)
         {
             // Skipped when the file's version was empty, so the stored versions keep their old
             // values.
@@ -732,7 +734,7 @@ namespace ObbeTo.ViewModel
                 foreach (var roomR in commMgr.VTable.VTableDevice)
                 {
                     // A main unit file sets the version on every unit in the stack.
-                    if (firmwareInfo.ToDeviceType == FirmwareResults.RecievingDevice.Timp) //case for update is device
+                    if (firmwareInfo.ToDeviceType == FirmwareResults.RecievingDevice.FirmwareBundle) //case for update is device
                     {
                         roomR.Version = firmwareInfo.Version;
                     }
@@ -773,7 +775,7 @@ namespace ObbeTo.ViewModel
         /// replies arriving meanwhile are dropped. A successful main unit update only logs and
         /// shows no box.
         /// </summary>
-        internal static void HandleFirmwareUpdateResult(TNCommMgr.TNCommunicationManager2 commMgr, IRCommand irobj)
+        internal static void HandleFirmwareUpdateResult(TNCommMgr.TNCommunicationManager commMgr, IRCommand irobj)
         {
             if(_inConfirmRebootMsgBox)
             {

@@ -70,7 +70,7 @@ namespace ObbeTo.ViewModel
         public string PublicCertName { get; } = "PublicTempName";
         public string PrivateCertName { get; } = "PrivateTempName";
 
-        public AdminVM(IMainVM mainWindowInterface, KernelMgr kernelMgr, TNCommunicationManager2 commMgr)
+        public AdminVM(IMainVM mainWindowInterface, KernelMgr kernelMgr, TNCommunicationManager commMgr)
         {
             MainWindowInterface = mainWindowInterface;
             KernelMgr = kernelMgr;
@@ -911,7 +911,7 @@ namespace ObbeTo.ViewModel
 
         public KernelMgr KernelMgr { get; set; }
 
-        public TNCommunicationManager2 CommMgr { get; set; }
+        public TNCommunicationManager CommMgr { get; set; }
 
         public string DefaultDirToDumpLogs { get; set; }
 

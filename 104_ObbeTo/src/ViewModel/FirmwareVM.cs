@@ -9,6 +9,7 @@ using Common.Enumerations;
 using Common.Interfaces;
 using ProductUpdate;
 using ProductUpdateViewer.ViewModel;
+using HDLAdmin.ViewModel;
 using RmrProtocol_V10;
 using ObbeTo.MarriageModel;
 using ObbeTo.Properties;
@@ -34,7 +35,7 @@ namespace ObbeTo.ViewModel
 
         private OnLineEquipmentUC _EquipmentOnline;//Controller/Online Equipment List
         private readonly KernelMgr _KernelMgr;
-        private readonly TNCommunicationManager2 _CommMgr;
+        private readonly TNCommunicationManager _CommMgr;
         readonly uint _FirmwareSubscriptionID;
         #endregion
 
@@ -48,7 +49,7 @@ namespace ObbeTo.ViewModel
         /// <param name="mainVM"></param>
         /// <param name="kernelMgr"></param>
         /// <param name="commMgr"></param>
-        public FirmwareVM(IMainVM mainVM, KernelMgr kernelMgr, TNCommunicationManager2 commMgr)
+        public FirmwareVM(IMainVM mainVM, KernelMgr kernelMgr, TNCommunicationManager commMgr)
         {
             MainVM = mainVM;
             _KernelMgr = kernelMgr;
@@ -230,7 +231,7 @@ namespace ObbeTo.ViewModel
 
             #region Members
 
-            private readonly TNCommunicationManager2 _commMgr;
+            private readonly TNCommunicationManager _commMgr;
 
             private RelayCommand _sendFWCommand;
 
@@ -240,7 +241,7 @@ namespace ObbeTo.ViewModel
 
             #region Constructors
 
-            public FWFileNameObj(string fwFileName, string version, TNCommunicationManager2 commMgr)
+            public FWFileNameObj(string fwFileName, string version, TNCommunicationManager commMgr)
             {
                 FWFileName = fwFileName;
                 FWVersion = version;

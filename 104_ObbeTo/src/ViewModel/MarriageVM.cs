@@ -3,7 +3,7 @@ using Common;
 using Common.Dialogs;
 using Common.Helpers;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using FileUpConvert;
 using Microsoft.Win32;
 using Model;
@@ -34,7 +34,7 @@ namespace ObbeTo.ViewModel
 
     private readonly ILogger _Logger = LoggerService.GetLogger();
     private readonly IMainVM _mainWindowInterface;
-    private readonly TNCommunicationManager2 _commMgr;
+    private readonly TNCommunicationManager _commMgr;
     private readonly KernelMgr _kernelMgr;
     private ObservableCollection<Hardware> _MarryHardware;
     private ObservableCollection<MarriageModel.Config> _MarryConfig;
@@ -47,7 +47,7 @@ namespace ObbeTo.ViewModel
 
     #region Constuctor
 
-    public MarriageVM(IMainVM mainVM, KernelMgr kernelMgr, TNCommunicationManager2 commMgr, bool viewDeviceProjectFile = false)
+    public MarriageVM(IMainVM mainVM, KernelMgr kernelMgr, TNCommunicationManager commMgr, bool viewDeviceProjectFile = false)
     {
       WriteLog(LogLevel.Verbose);
       _mainWindowInterface = mainVM;

@@ -28,7 +28,7 @@ namespace ObbeTo.ViewModel
         #region fields
 
         private readonly Common.Interfaces.IMainVM _mainWindowInterface;
-        private readonly TNCommMgr.TNCommunicationManager2 _commMgr;
+        private readonly TNCommMgr.TNCommunicationManager _commMgr;
         private readonly KernelMgr _kernelMgr;
         private readonly string _fileName = string.Empty;
 
@@ -40,7 +40,7 @@ namespace ObbeTo.ViewModel
         #endregion
 
         #region ctor
-        public OnLineNetworkVM(Common.Interfaces.IMainVM mainVM, KernelMgr kernelMgr, TNCommMgr.TNCommunicationManager2 commMgr)
+        public OnLineNetworkVM(Common.Interfaces.IMainVM mainVM, KernelMgr kernelMgr, TNCommMgr.TNCommunicationManager commMgr)
         {
             // The kernel manager and communication manager are used without null checks in
             // LoadData and the command handlers, so both must be non-null.

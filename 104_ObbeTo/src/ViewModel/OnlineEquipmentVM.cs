@@ -31,14 +31,14 @@ namespace ObbeTo.ViewModel
         #region Fields
         private readonly IMainVM _mainWindowInterface;
         private List<MarriageModel.Hardware> _hardware;
-        private readonly TNCommunicationManager2 _commMgr;
+        private readonly TNCommunicationManager _commMgr;
         private readonly KernelMgr _kernelMgr;
         private bool _firstHardwareLoad;
         private string _fileName;
         #endregion
 
         #region Constructors
-        public OnlineEquipmentVM(IMainVM mainVM, KernelMgr kernelMgr, TNCommunicationManager2 commMgr)
+        public OnlineEquipmentVM(IMainVM mainVM, KernelMgr kernelMgr, TNCommunicationManager commMgr)
         {
             _mainWindowInterface = mainVM;
             _commMgr = commMgr;

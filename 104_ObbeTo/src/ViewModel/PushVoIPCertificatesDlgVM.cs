@@ -29,12 +29,12 @@ namespace ObbeTo.ViewModel
         private string _cACert4Path;
         private string _cACert5Path;
 
-        private TNCommunicationManager2 _commMgr;
+        private TNCommunicationManager _commMgr;
 
         private ICommand _findCertCommand;
 
         //-------------------------------------------------------------
-        public PushVoIPCertificatesDlgVM(TNCommunicationManager2 commMgr)
+        public PushVoIPCertificatesDlgVM(TNCommunicationManager commMgr)
         {
             _commMgr = commMgr;
         }
