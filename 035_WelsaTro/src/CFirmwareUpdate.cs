@@ -670,5 +670,11 @@ namespace RmrProtocol_V10
         /// sets it beside FirmwareType.
         /// </summary>
         public Boolean IsPLink { get; set; }
+
+        /// <summary>
+        /// Whether the firmware is newer than the unit's (false for a downgrade), as the sender sets
+        /// it after its version checks.
+        /// </summary>
+        public Boolean Upgrade { get; set; }
     }
 }

@@ -296,6 +296,14 @@ namespace Model
             return device;
         }
 
+        /// <summary>
+        /// The device of that name, or null (104's admin screens find devices by name).
+        /// </summary>
+        public Device GetDevice(string deviceName)
+        {
+            return _devices.Values.FirstOrDefault(d => d.Name == deviceName);
+        }
+
         public List<Device> GetDeviceAll()
         {
             return _devices.Values.ToList();

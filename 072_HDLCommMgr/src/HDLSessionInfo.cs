@@ -736,9 +736,18 @@ namespace HDLCommMgr
 
         public List<NetworkData> GetNetworkInfo(string serialNumber)
         {
+            return GetNetworkInfo(_vtable, _stackNetworkInfo, serialNumber);
+        }
+
+        /// <summary>
+        /// The Ethernet, USB and VoIP ports of the unit with that serial number, from the stack's
+        /// network info (TN's session info asks it too).
+        /// </summary>
+        public static List<NetworkData> GetNetworkInfo(CVTable vtable, Dictionary<String, CEthernetValues[]> stackNetworkInfo, string serialNumber)
+        {
             List<NetworkData> result = new List<NetworkData>();
 
-            CVTableDevice device = _vtable.VTableDevice.Where(r => r.SerialNumber == serialNumber).FirstOrDefault(); ;
+            CVTableDevice device = vtable.VTableDevice.Where(r => r.SerialNumber == serialNumber).FirstOrDefault(); ;
             // An unknown serial number gives an empty list. A known device with no stack network
             // info yet also gives an empty list.
             if (device == null)
@@ -750,12 +759,12 @@ namespace HDLCommMgr
             var model = DeviceInfo.TranslateRoomRDeviceToModel((Constants.EDataType)device.DeviceType);
             var count = di.GetDeviceObjectCount(model, DeviceInfo.DeviceObject.OBJECT_1100_NETWORK_ETHERNET_AUDIO);
 
-            if (_stackNetworkInfo != null && _stackNetworkInfo.ContainsKey(serialNumber))
+            if (stackNetworkInfo != null && stackNetworkInfo.ContainsKey(serialNumber))
             {
                 // Entries 3, 4 and 5 of the per-device array are reported as Ethernet, USB and
                 // VoIP in that order. A value of "na" in any letter case becomes an empty string.
                 // For example, IPAddress "NA" is returned as "".
-                var networkInfo = _stackNetworkInfo[serialNumber];
+                var networkInfo = stackNetworkInfo[serialNumber];
                 result.Add(new NetworkData()
                 {
                     IPAddress = networkInfo[3].IPAddress.ToLowerInvariant() == "na" ? string.Empty : networkInfo[3].IPAddress,

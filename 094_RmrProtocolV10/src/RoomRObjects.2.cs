@@ -1562,6 +1562,16 @@ namespace RmrProtocol_V10
     public partial class CVTable
     {
         public bool Offline { get; set; }
+
+        /// <summary>
+        /// The kind of Dialog 20 receiver a P-Link's D20Type names (104's firmware checks); the
+        /// numbers are the project's own choice.
+        /// </summary>
+        public enum EDialogType : uint
+        {
+            NanoExpander = 1,
+            USBC = 2,
+        }
     }
 
     public partial class CVTablePlink

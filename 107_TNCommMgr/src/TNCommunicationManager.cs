@@ -42,6 +42,8 @@ namespace TNCommMgr
         public event PartitionPresetChangedDelegate PartitionPresetChangedEvent;
         public event SystemResetDelegate SystemResetEvent;
         public event StackChangedDelegate StackChangedEvent;
+        public event LocateEventDelegate LocateEvent;
+        public event StackProjectFileNameUpdateDelegate StackProjectFileNameUpdate;
 
         /// <summary>
         ///     RF Scan Data event receiver
@@ -77,6 +79,7 @@ namespace TNCommMgr
         private CTimpDeviceProps[] _stackNewTimpDeviceProps;
         private bool _RunMasterInit = true;
         private string _savedSDFDevice0Name;
+        private string _stackProjectName;
         private RoomRSmartQueue _incomingQueue;
         private RoomRSmartQueue _outgoingQueue;
         private Thread _outgoingThread;
@@ -169,6 +172,28 @@ namespace TNCommMgr
         public CVTable VTable => SessionInfo?.VTable;
 
         public CheckFirmwareVersionsReturn CheckFirmwareVersions() => SessionInfo.CheckFirmwareVersions();
+
+        public bool CheckForBadFirmware() => SessionInfo.CheckForBadFirmware();
+
+        /// <summary>
+        /// The locate state of each unit an identify reply named.
+        /// </summary>
+        public List<IdentifyData> IdentifyInfo => SessionInfo.IdentifyInfo;
+
+        public List<HDLCommMgr.LocalModel.NetworkData> GetNetworkInfo(string serialNumber) => SessionInfo.GetNetworkInfo(serialNumber);
+
+        /// <summary>
+        /// The name of the project file the stack holds, as the last pulled system file named it.
+        /// </summary>
+        public string StackProjectName
+        {
+            get { return _stackProjectName; }
+            private set
+            {
+                _stackProjectName = value;
+                StackProjectFileNameUpdate?.Invoke(value);
+            }
+        }
 
         public int GetMaxSupportedFirmwareVersion() => ((EPADeviceHandler.EPADeviceHandler)_dataTunnel).GetMaxSupportedFirmwareVersion();
 
@@ -845,6 +870,7 @@ namespace TNCommMgr
                             }
 
                             _savedSDFDevice0Name = GetDeviceName(systemFile.SystemFile,0);
+                            StackProjectName = systemFile.BinaryFilename;
                             SessionInfo.HasSolution = true;
                         }
                     }
@@ -1107,6 +1133,7 @@ namespace TNCommMgr
                                     }
                                 }
                             }
+                            LocateEvent?.Invoke(SessionInfo.IdentifyInfo);
                         }
                     }
                     catch (Exception e)

@@ -30,6 +30,7 @@ namespace TNCommMgr
         private TNCommunicationManager _commMgr;
 
         private List<IdentifyData> _identifyInfo = new List<IdentifyData>();
+        private Dictionary<String, CEthernetValues[]> _stackNetworkInfo;
 
         /// <summary>
         /// The text of the last firmware report returned, so an optional upgrade is reported once.
@@ -51,6 +52,7 @@ namespace TNCommMgr
             commMgr.DanteNameLabelsEvent += Instance_LiveValuesFileEvent;
 
             commMgr.StackDisconnectEvt += Instance_DisconnectEvent;
+            commMgr.GetStackNetworkInfoEvent += GetStackNetworkInfoEvent;
         }
 
         #endregion
@@ -119,6 +121,20 @@ namespace TNCommMgr
             {
                 _commMgr.SubscribeToIncomingCommands(TNCommunicationManager.CommandSubscriptionType.SetValue_Matrix, new TNCommunicationManager.IncomingCmdDelegate(IncomingCmdHandler), out _subscriptionID);
             }
+        }
+
+        /// <summary>
+        /// The network ports of the unit with that serial number, from the stack's last network
+        /// info (104's network screens ask for it).
+        /// </summary>
+        public List<HDLCommMgr.LocalModel.NetworkData> GetNetworkInfo(string serialNumber)
+        {
+            return HDLSessionInfo.GetNetworkInfo(VTable, _stackNetworkInfo, serialNumber);
+        }
+
+        private void GetStackNetworkInfoEvent(CGetStackNetworkInfo networkInfo)
+        {
+            _stackNetworkInfo = networkInfo.DeviceNetworkInfo.ToDictionary(dev => dev.SerialNumber, dev => dev.EthernetValues);
         }
 
         public bool CheckForBadFirmware()

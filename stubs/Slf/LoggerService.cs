@@ -66,6 +66,9 @@ namespace Slf
         eError = Error,
         Lvl4 = Error,
         CRITICAL = Fatal,
+        // 104_ObbeTo: the names its firmware helpers log at
+        Critical = Fatal,
+        Event = Info,
         // 048_ZenteZo: the names its converter gives the levels
         DBG = Debug,
         DbgErr = Error,

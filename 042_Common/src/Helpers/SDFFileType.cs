@@ -51,6 +51,23 @@ namespace Common.Helpers
         }
 
         /// <summary>
+        /// 104_ObbeTo: the kernel of the SDF file with the major and minor version it was saved
+        /// with (0 where it holds none).
+        /// </summary>
+        public static CKernel GetKernelFromFile(string fileName, out int majorVersion, out int minorVersion)
+        {
+            CKernel kernel = GetKernelFromFile(fileName);
+            majorVersion = 0;
+            minorVersion = 0;
+            if (kernel != null)
+            {
+                int.TryParse(kernel.MajorVersion, out majorVersion);
+                int.TryParse(kernel.MinorVersion, out minorVersion);
+            }
+            return kernel;
+        }
+
+        /// <summary>
         /// 107_TNCommMgr: the kernel of an SDF file's bytes, or null when they hold no file
         /// container.
         /// </summary>

@@ -75,6 +75,6 @@ namespace HDLCommMgr.LocalModel
             }
         }
         public enum NetworkStatusEnum { Up = 0, Down };
-        public enum NetworkTypeEnum { Ethernet = 0, VoIP, USB, Wireless }
+        public enum NetworkTypeEnum { Ethernet = 0, VoIP, USB, Wireless, VLAN }
     }
 }

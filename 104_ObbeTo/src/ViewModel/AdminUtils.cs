@@ -18,6 +18,7 @@ using Common.Helpers;
 using static RmrProtocol_V10.Constants;
 using EDataType = RmrProtocol_V10.Constants.EDataType;
 using HDLAdmin.ViewModel;
+using ProductUpdateViewer;
 using System.Windows.Controls;
 
 namespace ObbeTo.ViewModel
@@ -148,25 +149,25 @@ namespace ObbeTo.ViewModel
                 Results.ToDeviceType = FirmwareResults.RecievingDevice.FirmwareBundle;
                 result = true;
             }
-            else if (fileName.ToLowerInvariant().Contains("beammicarray2-v") && !StackContainsPlink(commMgr.VTable.VTableDevice, EDataType.AttachedBFA) && !fileName.ToLowerInvariant().Contains("bma_ct-v") && !fileName.ToLowerInvariant().Contains("bma_360-v"))
+            else if (fileName.ToLowerInvariant().Contains("beammicarray2-v") && !StackContainsPlink(commMgr.VTable.VTableDevice, EDataType.RMR_DEVICE_LINK_BEAMFORM) && !fileName.ToLowerInvariant().Contains("bma_ct-v") && !fileName.ToLowerInvariant().Contains("bma_360-v"))
             {
                 C1MessageBox.Show(Resources.StackDoesNotContainBeamformer, Resources.VersionsTitle, MessageBoxButton.OK, MessageBoxImage.Error);
                 Results.Result = FirmwareResults.FirmwareVersionResults.DoNotPush;
                 return Results;
             }
-            else if (fileName.ToLowerInvariant().Contains("bma_ct-v") && !StackContainsPlink(commMgr.VTable.VTableDevice, EDataType.AttachedCTB) && !fileName.ToLowerInvariant().Contains("bma_360-v"))
+            else if (fileName.ToLowerInvariant().Contains("bma_ct-v") && !StackContainsPlink(commMgr.VTable.VTableDevice, EDataType.RMR_DEVICE_LINK_CTBEAMFORM2) && !fileName.ToLowerInvariant().Contains("bma_360-v"))
             {
                 C1MessageBox.Show(Resources.StackDoesNotContainCTBeamFormer, Resources.VersionsTitle, MessageBoxButton.OK, MessageBoxImage.Error);
                 Results.Result = FirmwareResults.FirmwareVersionResults.DoNotPush;
                 return Results;
             }
-            else if (fileName.ToLowerInvariant().Contains("cp2_gpio-v") && !StackContainsPlink(commMgr.VTable.VTableDevice, EDataType.GPIOEXPANDEREE))
+            else if (fileName.ToLowerInvariant().Contains("cp2_gpio-v") && !StackContainsPlink(commMgr.VTable.VTableDevice, EDataType.RMR_DEVICE_LINK_CP2GPIOEXPANDER))
             {
                 C1MessageBox.Show(Resources.StackDoesNotContainGpioExpander, Resources.VersionsTitle, MessageBoxButton.OK, MessageBoxImage.Error);
                 Results.Result = FirmwareResults.FirmwareVersionResults.DoNotPush;
                 return Results;
             }
-            else if (fileName.ToLowerInvariant().Contains("cp2_usb-v") && !StackContainsPlink(commMgr.VTable.VTableDevice, EDataType.USBNARROWBANDEANet))
+            else if (fileName.ToLowerInvariant().Contains("cp2_usb-v") && !StackContainsPlink(commMgr.VTable.VTableDevice, EDataType.RMR_DEVICE_LINK_CP2USBEXPANDER))
             {
                 C1MessageBox.Show(Resources.StackDoesNotContainUSBExpander, Resources.VersionsTitle, MessageBoxButton.OK, MessageBoxImage.Error);
                 Results.Result = FirmwareResults.FirmwareVersionResults.DoNotPush;
@@ -222,13 +223,13 @@ namespace ObbeTo.ViewModel
                 Results.ToDeviceType = FirmwareResults.RecievingDevice.D20;
                 result = false;
             }
-            else if (fileName.ToLowerInvariant().Contains("bt-v") && !StackContainsPlink(commMgr.VTable.VTableDevice, EDataType.BLUETOOTHEEP))
+            else if (fileName.ToLowerInvariant().Contains("bt-v") && !StackContainsPlink(commMgr.VTable.VTableDevice, EDataType.RMR_DEVICE_LINK_BLUETOOTH))
             {
                 C1MessageBox.Show(Resources.StackDoesNotContainBluetooth, Resources.VersionsTitle, MessageBoxButton.OK, MessageBoxImage.Error);
                 Results.Result = FirmwareResults.FirmwareVersionResults.DoNotPush;
                 return Results;
             }
-            else if (fileName.ToLowerInvariant().Contains("bma_360-v") && !StackContainsPlink(commMgr.VTable.VTableDevice, EDataType.AttachedCT2BNet))
+            else if (fileName.ToLowerInvariant().Contains("bma_360-v") && !StackContainsPlink(commMgr.VTable.VTableDevice, EDataType.RMR_DEVICE_LINK_CT2))
             {
                 C1MessageBox.Show(Resources.StackDoesNotContainCT2, Resources.VersionsTitle, MessageBoxButton.OK, MessageBoxImage.Error);
                 Results.Result = FirmwareResults.FirmwareVersionResults.DoNotPush;
@@ -332,10 +333,10 @@ namespace ObbeTo.ViewModel
                             foreach (var device in commMgr.VTable.VTableDevice)
                             {
                                 EDataType deviceType = (EDataType)device.OriginalType;
-                                // LayoutRev7 and LayoutRev8 units are matched by their enum name.
+                                // COREOBJ_PID_SPKR_TYPE8 and COREOBJ_PID_SPKR_TYPE9 units are matched by their enum name.
                                 // All other units are matched by their translated device type
                                 // name.
-                                if (device != null && (deviceType == EDataType.LayoutRev7 || deviceType == EDataType.LayoutRev8))
+                                if (device != null && (deviceType == EDataType.COREOBJ_PID_SPKR_TYPE8 || deviceType == EDataType.COREOBJ_PID_SPKR_TYPE9))
                                 {
                                     deviceName = deviceType.ToString();
                                 }
@@ -368,10 +369,10 @@ namespace ObbeTo.ViewModel
                             EDataType deviceType = (EDataType)device.OriginalType;
                             if (device != null)
                             {
-                                if (deviceType == EDataType.LayoutRev7 || deviceType == EDataType.LayoutRev8
-                                    || deviceType == EDataType.LayoutRev9 || deviceType == EDataType.LayoutRev10
-                                    || deviceType == EDataType.LayoutRev5 || deviceType == EDataType.LayoutRev11
-                                    || deviceType == EDataType.LayoutRev13 || deviceType == EDataType.LayoutRev6)
+                                if (deviceType == EDataType.COREOBJ_PID_SPKR_TYPE8 || deviceType == EDataType.COREOBJ_PID_SPKR_TYPE9
+                                    || deviceType == EDataType.COREOBJ_PID_SPKR_TYPE10 || deviceType == EDataType.COREOBJ_PID_SPKR_TYPE11
+                                    || deviceType == EDataType.COREOBJ_PID_MIC_TYPE2 || deviceType == EDataType.COREOBJ_PID_SPKR_HEADRSET
+                                    || deviceType == EDataType.COREOBJ_PID_SPKR_TYPE12 || deviceType == EDataType.COREOBJ_PID_SPKR_TYPE13)
                                 {
                                     C1MessageBox.Show(string.Format(Resources.FirmwarePushOldToVoip2, appVersion, device.SerialNumber), Resources.ErrorCaption, MessageBoxButton.OK, MessageBoxImage.Error);
                                     Results.Result = FirmwareResults.FirmwareVersionResults.DoNotPush;
@@ -441,7 +442,7 @@ namespace ObbeTo.ViewModel
                             {
                                 // Only plinks of the type the file targets are compared. Other
                                 // accessories on the same unit are ignored.
-                                if (fileName.ToLowerInvariant().Contains("beammicarray2-v") && plink.Type == (int)EDataType.AttachedBFA && !fileName.ToLowerInvariant().Contains("bma_ct-v") && !fileName.ToLowerInvariant().Contains("bma_360-v"))
+                                if (fileName.ToLowerInvariant().Contains("beammicarray2-v") && plink.Type == (int)EDataType.RMR_DEVICE_LINK_BEAMFORM && !fileName.ToLowerInvariant().Contains("bma_ct-v") && !fileName.ToLowerInvariant().Contains("bma_360-v"))
                                 {
                                     //compare beamformer version
                                     fvR = new Version(plink.Version);
@@ -455,7 +456,7 @@ namespace ObbeTo.ViewModel
                                         sb.AppendLine(string.Format("{0} {1} to {2}", plink.Name, plink.Version, appVersion));
                                     }
                                 }
-                                else if (fileName.ToLowerInvariant().Contains("bma_ct-v") && plink.Type == (int)EDataType.AttachedCTB && !fileName.ToLowerInvariant().Contains("bma_360-v"))
+                                else if (fileName.ToLowerInvariant().Contains("bma_ct-v") && plink.Type == (int)EDataType.RMR_DEVICE_LINK_CTBEAMFORM2 && !fileName.ToLowerInvariant().Contains("bma_360-v"))
                                 {
                                     //compare BFA_CT version
                                     fvR = new Version(plink.Version);
@@ -465,7 +466,7 @@ namespace ObbeTo.ViewModel
                                         sb.AppendLine(string.Format("{0} {1} to {2}", plink.Name, plink.Version, appVersion));
                                     }
                                 }
-                                else if (fileName.ToLowerInvariant().Contains("cp2_gpio-v") && plink.Type == (int)EDataType.GPIOEXPANDEREE)
+                                else if (fileName.ToLowerInvariant().Contains("cp2_gpio-v") && plink.Type == (int)EDataType.RMR_DEVICE_LINK_CP2GPIOEXPANDER)
                                 {
                                     //compare CP2_GPIO version
                                     fvR = new Version(plink.Version);
@@ -475,7 +476,7 @@ namespace ObbeTo.ViewModel
                                         sb.AppendLine(string.Format("{0} {1} to {2}", plink.Name, plink.Version, appVersion));
                                     }
                                 }
-                                else if (fileName.ToLowerInvariant().Contains("cp2_usb-v") && plink.Type == (int)EDataType.USBNARROWBANDEANet)
+                                else if (fileName.ToLowerInvariant().Contains("cp2_usb-v") && plink.Type == (int)EDataType.RMR_DEVICE_LINK_CP2USBEXPANDER)
                                 {
                                     //compare CP2_USB version
                                     fvR = new Version(plink.Version);
@@ -485,7 +486,7 @@ namespace ObbeTo.ViewModel
                                         sb.AppendLine(string.Format("{0} {1} to {2}", plink.Name, plink.Version, appVersion));
                                     }
                                 }
-                                else if (fileName.ToLowerInvariant().Contains("cp2_dialog-v") && plink.Type == (int)EDataType.DIALEXPANDEREE)
+                                else if (fileName.ToLowerInvariant().Contains("cp2_dialog-v") && plink.Type == (int)EDataType.RMR_DEVICE_LINK_DIALOG20)
                                 {
                                     // Both dialog file kinds are compared against DIALEXPANDEREE
                                     // plinks.
@@ -496,7 +497,7 @@ namespace ObbeTo.ViewModel
                                         sb.AppendLine(string.Format("{0} {1} to {2}", plink.Name, plink.Version, appVersion));
                                     }
                                 }
-                                else if (fileName.ToLowerInvariant().Contains("cp2_dialogusbc-v") && plink.Type == (int)EDataType.DIALEXPANDEREE)
+                                else if (fileName.ToLowerInvariant().Contains("cp2_dialogusbc-v") && plink.Type == (int)EDataType.RMR_DEVICE_LINK_DIALOG20)
                                 {
                                     fvR = new Version(plink.Version);
                                     if (newFvR.CompareTo(fvR) < 0)
@@ -505,7 +506,7 @@ namespace ObbeTo.ViewModel
                                         sb.AppendLine(string.Format("{0} {1} to {2}", plink.Name, plink.Version, appVersion));
                                     }
                                 }
-                                else if (fileName.ToLowerInvariant().Contains("bt-v") && plink.Type == (int)EDataType.BLUETOOTHEEP)
+                                else if (fileName.ToLowerInvariant().Contains("bt-v") && plink.Type == (int)EDataType.RMR_DEVICE_LINK_BLUETOOTH)
                                 {
                                     if (string.IsNullOrEmpty(plink.Version))
                                     {
@@ -521,7 +522,7 @@ namespace ObbeTo.ViewModel
                                         sb.AppendLine(string.Format("{0} {1} to {2}", plink.Name, plink.Version, appVersion));
                                     }
                                 }
-                                else if (fileName.ToLowerInvariant().Contains("bma_360-v") && plink.Type == (int)EDataType.AttachedCT2BNet)
+                                else if (fileName.ToLowerInvariant().Contains("bma_360-v") && plink.Type == (int)EDataType.RMR_DEVICE_LINK_CT2)
                                 {
                                     if (string.IsNullOrEmpty(plink.Version))
                                     {
@@ -742,23 +743,23 @@ namespace ObbeTo.ViewModel
                     {
                         foreach (var plink in roomR.VTablePlink)
                         {          
-                            if (plink.Type == (int)EDataType.AttachedBFA && firmwareInfo.ToDeviceType == FirmwareResults.RecievingDevice.Beamformer)
+                            if (plink.Type == (int)EDataType.RMR_DEVICE_LINK_BEAMFORM && firmwareInfo.ToDeviceType == FirmwareResults.RecievingDevice.Beamformer)
                             {
                                 plink.Version = firmwareInfo.Version;
                             }
-                            else if (plink.Type == (int)EDataType.GPIOEXPANDEREE && firmwareInfo.ToDeviceType == FirmwareResults.RecievingDevice.GPIOExpander)
+                            else if (plink.Type == (int)EDataType.RMR_DEVICE_LINK_CP2GPIOEXPANDER && firmwareInfo.ToDeviceType == FirmwareResults.RecievingDevice.GPIOExpander)
                             {
                                 plink.Version = firmwareInfo.Version;
                             }
-                            else if (plink.Type == (int)EDataType.USBNARROWBANDEANet && firmwareInfo.ToDeviceType == FirmwareResults.RecievingDevice.UsbExpander)
+                            else if (plink.Type == (int)EDataType.RMR_DEVICE_LINK_CP2USBEXPANDER && firmwareInfo.ToDeviceType == FirmwareResults.RecievingDevice.UsbExpander)
                             {
                                 plink.Version = firmwareInfo.Version;
                             }
-                            else if (plink.Type == (int)EDataType.DIALEXPANDEREE && firmwareInfo.ToDeviceType == FirmwareResults.RecievingDevice.D20)
+                            else if (plink.Type == (int)EDataType.RMR_DEVICE_LINK_DIALOG20 && firmwareInfo.ToDeviceType == FirmwareResults.RecievingDevice.D20)
                             {
                                 plink.Version = firmwareInfo.Version;
                             }
-                            else if (plink.Type == (int)EDataType.AttachedCT2BNet && firmwareInfo.ToDeviceType == FirmwareResults.RecievingDevice.CT2Beamformer)
+                            else if (plink.Type == (int)EDataType.RMR_DEVICE_LINK_CT2 && firmwareInfo.ToDeviceType == FirmwareResults.RecievingDevice.CT2Beamformer)
                             {
                                 plink.Version = firmwareInfo.Version;
                             }

@@ -21,6 +21,7 @@ using ObbeTo.View;
 using TNCommMgr;
 using TNKernelManager;
 using TNModelWrappers;
+using GRAdmin.View;
 using Utahsystem = Common.Utahsystem;
 using ViewModelSupport;
 
@@ -78,14 +79,14 @@ namespace ObbeTo.ViewModel
 
             // Both subscriptions deliver to the same handler, and the handler ignores every
             // payload except GetLog.
-            _ = CommMgr.SubscribeToIncomingCommands(CommandSubscriptionType.All, IncomingCmdHandler, out _subscriptionID);
-            _ = CommMgr.SubscribeToIncomingCommands(CommandSubscriptionType.EventLogOnly, IncomingCmdHandler, out _eventLogSubscriptionID);
+            _ = ((ICommunicationManager)CommMgr).SubscribeToIncomingCommands(CommandSubscriptionType.SetValue_Matrix, IncomingCmdHandler, out _subscriptionID);
+            _ = ((ICommunicationManager)CommMgr).SubscribeToIncomingCommands(CommandSubscriptionType.GetlogFile, IncomingCmdHandler, out _eventLogSubscriptionID);
 
-            _ = CommMgr.SubscribeProgressEvent(RecieveProgress, out var _);
+            CommMgr.SubscribeProgressEvent(progress => RecieveProgress(new ProgressArgs(EProgressEvents.ProgressUpdate, (int)progress)), out var _);
 
             _ = CommMgr.SubscribeToStackDateTime(IncomingDateTimeHandler, out _dateTimeSubID);
             CommMgr.LiveValuesFilesReceivedEvt += LiveValuesLoadedHandler;
-            CommMgr.ReportProgress += Instance_ReportProgress;
+            CommMgr.ReportProgress += progress => Instance_ReportProgress(new ProgressArgs(EProgressEvents.ProgressUpdate, (int)progress));
             // Asks the device for its clock. Until the reply reaches IncomingDateTimeHandler,
             // _stackDateTime is default(DateTime) and the timer advances that value.
             CommMgr.GetStackTime();
@@ -151,8 +152,8 @@ namespace ObbeTo.ViewModel
         {
             base.Dispose(disposing);
             _myDispatcherTimer.Stop();
-            CommMgr.UnsubscribeToIncomingCommands(CommandSubscriptionType.EventLogOnly, _eventLogSubscriptionID);
-            CommMgr.UnsubscribeToIncomingCommands(CommandSubscriptionType.All, _subscriptionID);
+            ((ICommunicationManager)CommMgr).UnsubscribeToIncomingCommands(CommandSubscriptionType.GetlogFile, _eventLogSubscriptionID);
+            ((ICommunicationManager)CommMgr).UnsubscribeToIncomingCommands(CommandSubscriptionType.SetValue_Matrix, _subscriptionID);
             CommMgr.UnsubscribeStackDateTime(_dateTimeSubID);
             CommMgr.LiveValuesFilesReceivedEvt -= LiveValuesLoadedHandler;
         }
@@ -202,7 +203,7 @@ namespace ObbeTo.ViewModel
 
         private void ExecuteReloadSDFCommand()
         {
-            _ = CommMgr.ActivateConfig();
+            CommMgr.ActivateConfig();
         }
 
         private bool CanExecuteReloadSDFCommand()
@@ -588,7 +589,7 @@ namespace ObbeTo.ViewModel
         /// </summary>
         private void ExecutePullSDFCommand()
         {
-            _ = CommMgr.SubscribeIncomingFileEvent(HandleIncomingSDF, out _incomingFileSubscriptionID);
+            ((ICommunicationManager)CommMgr).SubscribeIncomingFileEvent(HandleIncomingSDF, out _incomingFileSubscriptionID);
             var filename = string.Empty;
             // Passing false for pullToLoad makes the handler offer a save dialog instead of
             // loading the file.
@@ -688,7 +689,7 @@ namespace ObbeTo.ViewModel
             {
                 InitialDirectory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Utahsystem.ProjectPath),
                 FileName = string.Format("{0}_L{1}.PCCP2X", KernelMgr.ActiveKernelWrapper.TheKernel.ProjectName, DateTime.Now.ToString("MMddyyHmmss")),
-                Filter = CommonMethods.FileFilter(Utahsystem.EFileTypes.Solution, true, false, false),
+                Filter = CommonMethods.FileFilter(Utahsystem.EFileTypes.SolutionFile, true, false, false),
                 FilterIndex = 1,
             };
 
@@ -833,7 +834,7 @@ namespace ObbeTo.ViewModel
                         }
 
                         sfd.FileName = Path.GetFileNameWithoutExtension(fileName);
-                        sfd.Filter = CommonMethods.FileFilter(Utahsystem.EFileTypes.Solution, true, isObsolete, false);
+                        sfd.Filter = CommonMethods.FileFilter(Utahsystem.EFileTypes.SolutionFile, true, isObsolete, false);
                         sfd.FilterIndex = 1;
                         if (sfd.ShowDialog() == true)
                         {

@@ -2,6 +2,7 @@ using RmrProtocol_V10;
 using System.Linq;
 using ObbeTo.MarriageModel;
 using ViewModelSupport;
+using HDLCommMgr.LocalModel;
 
 namespace ObbeTo.ViewModel
 {
@@ -15,7 +16,7 @@ namespace ObbeTo.ViewModel
         /// </summary>
         public DisplayNetworkInfoVM(Hardware device)
         {
-            var result = device.NetworkInfo.Where(r => r.NetworkType == ENetworkType.VCM_SUB_NETWORK_TYPE_EMBEDDED).FirstOrDefault();
+            var result = device.NetworkInfo.Where(r => r.NetworkType == NetworkData.NetworkTypeEnum.Ethernet).FirstOrDefault();
             if (result is not null)
                 result.IsNetworkAvailable = true;
 

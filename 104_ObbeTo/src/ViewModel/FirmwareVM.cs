@@ -55,11 +55,11 @@ namespace ObbeTo.ViewModel
             _KernelMgr = kernelMgr;
             _CommMgr = commMgr;
 
-            _CommMgr.SubscribeToIncomingCommands(CommandSubscriptionType.eUSEV10Handler, IncomingCmdHandler, out _FirmwareSubscriptionID);
+            ((ICommunicationManager)_CommMgr).SubscribeToIncomingCommands(CommandSubscriptionType.FirmwareUpdate, IncomingCmdHandler, out _FirmwareSubscriptionID);
 
             LoadAvailableFWFiles();
 
-            WebFilesListing = new WebFileListVM("firmware", EActiveProduct.eObbeTo);
+            WebFilesListing = new WebFileListVM("firmware", EActiveProduct.ConvergePro2);
             WebFilesListing.WebFileDownload += WebFileDownload_WebFileLoad;
         }
 
@@ -115,7 +115,7 @@ namespace ObbeTo.ViewModel
 
         private  void IncomingCmdHandler(IRCommand irobj)
         {
-            if (irobj.PayloadType != Constants.EPayloadType.eFirmwareUpdate) return;
+            if (irobj.PayloadType != Constants.EPayloadType.EFirmwareUpdate) return;
             AdminUtils.HandleFirmwareUpdateResult(_CommMgr, irobj);
         }
 
@@ -175,7 +175,7 @@ namespace ObbeTo.ViewModel
 
             FirmwareResults results = AdminUtils.OpenFirmwareVersionDialog(fileNamePath, _CommMgr);
 
-            if(results.Result == FirmwareResultValue.Cancel)
+            if(results.Result == FirmwareResults.FirmwareVersionResults.DoNotPush)
                 return;
 
             AdminUtils.ConfirmVersionAndSendFWCommand(fileNamePath, MainVM, _CommMgr, results);
@@ -311,7 +311,7 @@ namespace ObbeTo.ViewModel
 
             if (_CommMgr != null)
             {
-                _CommMgr.UnsubscribeToIncomingCommands(CommandSubscriptionType.eUSEV10Handler, _FirmwareSubscriptionID);
+                ((ICommunicationManager)_CommMgr).UnsubscribeToIncomingCommands(CommandSubscriptionType.FirmwareUpdate, _FirmwareSubscriptionID);
             }
             
             // Unregister all events

@@ -20,6 +20,8 @@ using System.Windows.Input;
 using ObbeTo.Helpers;
 using ObbeTo.MarriageModel;
 using ObbeTo.Properties;
+using ProductUpdateViewer;
+using RoomRWrappers.Interfaces;
 using TNCommMgr;
 using TNCommMgr.Helpers;
 using TNKernelManager;
@@ -354,7 +356,7 @@ namespace ObbeTo.ViewModel
       WriteLog(LogLevel.Verbose);
       OpenFileDialog openFileDialog = new OpenFileDialog
       {
-        Filter = CommonMethods.FileFilter(EFileTypes.DeviceProject, false, false, true),
+        Filter = CommonMethods.FileFilter(EFileTypes.TimpNR, false, false, true),
         InitialDirectory = ConsolePreferences.Properties.Settings.Default.LastProjectPath,
         FilterIndex = 1
       };
@@ -477,7 +479,7 @@ namespace ObbeTo.ViewModel
                               .Select(r => (CTimpDeviceProps)((CTimpDeviceProps)r.DeviceProps).GetRmrObject())
                               .ToArray();
 
-        byte[] sdfData = Serializer.GenerateSDFForFileSerializationII(Kernel, EUtahConsoleApp.ObbeTo, _mainWindowInterface.MajorVersion, _mainWindowInterface.MinorVersion, FileName, out CKernel rmrKernel);
+        byte[] sdfData = Serializer.GenerateSDFForFileSerializationII(Kernel, EUtahConsoleApp.TelvevanNR, _mainWindowInterface.MajorVersion, _mainWindowInterface.MinorVersion, FileName, out CKernel rmrKernel);
 
         // A false return only shows an error; statuses and Kernel edits are left as they are.
         if (!_commMgr.PushSDF(rmrKernel, sdfData, FileName, projectPushVerification.IsPushResetRequired, kernelList, pushList))
@@ -1077,10 +1079,10 @@ namespace ObbeTo.ViewModel
           var p = new PlinkInfo
           {
             Details = vtabPlink,
-            DeviceTypeName = DeviceInfo.TranslateRoomrPlinkTypeToName((Constants.EDataType)vtabPlink.Type, (byte)vtabPlink.D20Type),
+            DeviceTypeName = DeviceInfo.TranslateRoomrPlinkTypeToName((Constants.EDataType)vtabPlink.Type),
             HardwareSerialNumber = vtabPlink.SerialNumber,
             Name = vtabPlink.Name == hw.DeviceName ? string.Empty : vtabPlink.Name,
-            Type = vtabPlink.Type,
+            Type = (int)vtabPlink.Type,
             PLinkOrder = vtabPlink.PLinkOrder,
             Version = vtabPlink.Version
           };
@@ -1304,7 +1306,7 @@ namespace ObbeTo.ViewModel
         kernel = updatedListDataTypes as CKernel;
         if (converter.FixApplied)
         {
-          Serializer.GenerateSDFForFileSerializationII(kernel, EUtahConsoleApp.ObbeTo, majorVersion, minorVersion, fileName, out _);
+          Serializer.GenerateSDFForFileSerializationII(kernel, EUtahConsoleApp.TelvevanNR, majorVersion, minorVersion, fileName, out _);
         }
       }
 

@@ -14,6 +14,7 @@ using ObbeTo.Helpers;
 using RmrProtocol_V10;
 using TNCommMgr;
 using TNKernelManager;
+using HDLCommMgr.LocalModel;
 using DeviceProps.View;
 
 namespace ObbeTo.ViewModel
@@ -656,10 +657,10 @@ namespace ObbeTo.ViewModel
                     DeviceName = v.Name,
                     SerialNumber = v.SerialNumber,
                     IsLocateRunning = v.LocateLED,
-                    EthernetPort = networkData.Where(r => r.NetworkType == ENetworkType.ETHERNET_NET).FirstOrDefault(),
-                    VoipPort = networkData.Where(r => r.NetworkType == ENetworkType.VOIP_NET).FirstOrDefault(),
-                    USBPort = networkData.Where(r => r.NetworkType == ENetworkType.USB_NET).FirstOrDefault(),
-                    VLANPort = networkData.Where(r => r.NetworkType == ENetworkType.VLAN_NET).FirstOrDefault(),
+                    EthernetPort = networkData.Where(r => r.NetworkType == NetworkData.NetworkTypeEnum.Ethernet).FirstOrDefault(),
+                    VoipPort = networkData.Where(r => r.NetworkType == NetworkData.NetworkTypeEnum.VoIP).FirstOrDefault(),
+                    USBPort = networkData.Where(r => r.NetworkType == NetworkData.NetworkTypeEnum.USB).FirstOrDefault(),
+                    VLANPort = networkData.Where(r => r.NetworkType == NetworkData.NetworkTypeEnum.VLAN).FirstOrDefault(),
                 };
 
                 Network.Add(d);

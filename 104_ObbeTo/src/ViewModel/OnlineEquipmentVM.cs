@@ -24,6 +24,10 @@ namespace ObbeTo.ViewModel
     using ObbeTo.Helpers;
     using ObbeTo.Properties;
     using ObbeTo.View;
+    using DeviceProps.View;
+    using RoomRWrappers.Interfaces;
+    using Common.Devices;
+    using Resources = ObbeTo.Properties.Resources;
     using MessageBox = Common.Dialogs.C1MessageBox;
 
     public class OnlineEquipmentVM : ViewModelBase, IMainViewVM
@@ -90,7 +94,7 @@ namespace ObbeTo.ViewModel
             // even if no event ever arrives.
             this._kernelMgr.RunningValuesWrapperStatusEvt += new RunningValuesKernelWrapperStatusChange(this.KernelMgr_RunningValuesWrapperStatusEvt);
             this._commMgr.LocateEvent += new LocateEventDelegate(this.CommMgr_LocateEvent);
-            this._commMgr.StackChangedEvent += new StackChangedDelegate(this.CommMgr_StackChangedEvent);
+            this._commMgr.StackChangedEvent += new TNCommunicationManager.StackChangedDelegate(this.CommMgr_StackChangedEvent);
             this._commMgr.StackProjectFileNameUpdate += new StackProjectFileNameUpdateDelegate(this.CommMgr_StackProjectFileNameUpdate);
             DeviceInfo deviceInfo = new DeviceInfo();
             // The IP event is attached only when the running kernel exists at this moment; a
@@ -350,7 +354,7 @@ namespace ObbeTo.ViewModel
                             // Panel rows are listed under their box and told apart from box rows
                             // only by this indent; VboxDeviceName keeps the name without it.
                             item.DeviceName = "     " + GetPlinkName(p); // five spaces to indicate this is a child device
-                            item.DeviceType = DeviceInfo.TranslateRoomrPlinkTypeToName((Constants.EDataType)p.Type, p.D20Type);
+                            item.DeviceType = DeviceInfo.TranslateRoomrPlinkTypeToName((Constants.EDataType)p.Type);
                             item.IsDialog20Button1Shown = p.Type == 0x46E;
                             // The settings button needs the running kernel because its handler
                             // reads the panel from that kernel; the status button needs only the
@@ -412,7 +416,7 @@ namespace ObbeTo.ViewModel
                 CheckFirmwareVersionsReturn message = _commMgr.CheckFirmwareVersions();
                 if (!string.IsNullOrWhiteSpace(message.DisplayString))
                 {
-                    if (message.CheckResult == CheckFirmwareVersionsReturn.CheckResultEnum.Upgradable)
+                    if (message.CheckResult == CheckFirmwareVersionsReturn.CheckResultEnum.Upgrade)
                     {
                         // Launch this from another thread so that the BootupTRACE file can be created after the message appears.
                         Application.Current.Dispatcher.BeginInvoke(new Action(() =>
@@ -456,7 +460,7 @@ namespace ObbeTo.ViewModel
             // holds one.
             if (this._kernelMgr.HaveRunningValuesWrapper())
             {
-                IPLinkDeviceProps iPLinkDeviceProps = this._kernelMgr.RunningValuesWrapper.TheKernel.GetAllPLinkDevices(PlinkDeviceInfo.PlinkProductID.DIALOG_20).Where(r => r.SerialNumber == plink.SerialNumber).FirstOrDefault();
+                IPLinkDeviceProps iPLinkDeviceProps = this._kernelMgr.RunningValuesWrapper.TheKernel.GetAllPLinkDevices(PlinkDeviceInfo.PlinkProductID.Dialog20).Where(r => r.SerialNumber == plink.SerialNumber).FirstOrDefault();
                 if (iPLinkDeviceProps != null)
                 {
                     plinkName = iPLinkDeviceProps.Name;
