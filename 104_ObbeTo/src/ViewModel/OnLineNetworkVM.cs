@@ -14,6 +14,7 @@ using ObbeTo.Helpers;
 using RmrProtocol_V10;
 using TNCommMgr;
 using TNKernelManager;
+using HDLCommMgr.LocalModel;
 using DeviceProps.View;
 
 namespace ObbeTo.ViewModel
@@ -28,7 +29,7 @@ namespace ObbeTo.ViewModel
         #region fields
 
         private readonly Common.Interfaces.IMainVM _mainWindowInterface;
-        private readonly TNCommMgr.TNCommunicationManager2 _commMgr;
+        private readonly TNCommMgr.TNCommunicationManager _commMgr;
         private readonly KernelMgr _kernelMgr;
         private readonly string _fileName = string.Empty;
 
@@ -40,7 +41,7 @@ namespace ObbeTo.ViewModel
         #endregion
 
         #region ctor
-        public OnLineNetworkVM(Common.Interfaces.IMainVM mainVM, KernelMgr kernelMgr, TNCommMgr.TNCommunicationManager2 commMgr)
+        public OnLineNetworkVM(Common.Interfaces.IMainVM mainVM, KernelMgr kernelMgr, TNCommMgr.TNCommunicationManager commMgr)
         {
             // The kernel manager and communication manager are used without null checks in
             // LoadData and the command handlers, so both must be non-null.
@@ -656,10 +657,10 @@ namespace ObbeTo.ViewModel
                     DeviceName = v.Name,
                     SerialNumber = v.SerialNumber,
                     IsLocateRunning = v.LocateLED,
-                    EthernetPort = networkData.Where(r => r.NetworkType == ENetworkType.ETHERNET_NET).FirstOrDefault(),
-                    VoipPort = networkData.Where(r => r.NetworkType == ENetworkType.VOIP_NET).FirstOrDefault(),
-                    USBPort = networkData.Where(r => r.NetworkType == ENetworkType.USB_NET).FirstOrDefault(),
-                    VLANPort = networkData.Where(r => r.NetworkType == ENetworkType.VLAN_NET).FirstOrDefault(),
+                    EthernetPort = networkData.Where(r => r.NetworkType == NetworkData.NetworkTypeEnum.Ethernet).FirstOrDefault(),
+                    VoipPort = networkData.Where(r => r.NetworkType == NetworkData.NetworkTypeEnum.VoIP).FirstOrDefault(),
+                    USBPort = networkData.Where(r => r.NetworkType == NetworkData.NetworkTypeEnum.USB).FirstOrDefault(),
+                    VLANPort = networkData.Where(r => r.NetworkType == NetworkData.NetworkTypeEnum.VLAN).FirstOrDefault(),
                 };
 
                 Network.Add(d);
