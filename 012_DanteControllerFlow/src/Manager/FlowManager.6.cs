@@ -1,25 +1,13 @@
 using System.Diagnostics.CodeAnalysis;
 using Common.Dialogs;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using DanteController.Business;
-using DanteController.Common.Delegates;
-using DanteController.Common.Extensions;
-using DanteController.Common.Security;
 using DanteController.Common.Utilities;
 using DanteController.Model;
-using DanteController.Model.Decorator;
-using DanteController.Model.Decorator.PresentationModel;
 using DanteController.Storage;
 using DanteControllerFlow.ChannelViewModel;
-using DanteControllerFlow.ChannelViewModel.Enums;
 using DanteControllerFlow.Enumerations;
-using DanteControllerFlow.Utilities;
 using DanteControllerFlow.ViewModel;
-using DanteControllerFlow.ViewModel.IViewModels;
-using DanteControllerFlow.ViewModel.SecurityHelpers;
-using DanteControllerFlow.XAMLDesign.ConvertFilters;
-using DanteControllerFlow.XAMLDesign.UserControls;
-using RoomR.WebAPI.Wrappers;
 using RoomRWrappers;
 using System;
 using System.Collections.Generic;
@@ -27,6 +15,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Shapes;
+using BelveZa.Manager;
 
 namespace DanteControllerFlow.Manager
 {
@@ -103,7 +92,7 @@ namespace DanteControllerFlow.Manager
                     // GetOutputRefObj is only reached for outputs expected to have a matching
                     // reference.
                     if (!_routeComposite.IsShowConnectorType(selectedOutput, connectorType)) continue;
-                    List<WOutputReferenceProps> wOutputReferenceProps = _activeConfig.GetOutputRefPropObjsByOutputLocationID(selectedOutput.LocationID);
+                    List<WOutputReferenceProps> wOutputReferenceProps = _activeConfig.GetOutputRefPropObjsByOutputLocationID(selectedOutput.LocationID).Cast<WOutputReferenceProps>().ToList();
                     WOutputReferenceProps outputReferenceProp = GetOutputRefObj(wOutputReferenceProps, connectorType);
                     // May ask the user to confirm, and fills the removal maps as a side effect.
                     // Any refusal aborts the whole operation.
@@ -144,7 +133,7 @@ namespace DanteControllerFlow.Manager
             // Create ref if not exist
             foreach (FlowLazyChannelVM selectedOutput in lstOutputs)
             {
-                List<WOutputReferenceProps> wOutputReferenceProps = _activeConfig.GetOutputRefPropObjsByOutputLocationID(selectedOutput.LocationID);
+                List<WOutputReferenceProps> wOutputReferenceProps = _activeConfig.GetOutputRefPropObjsByOutputLocationID(selectedOutput.LocationID).Cast<WOutputReferenceProps>().ToList();
                 foreach (WOutputReferenceProps outputReferenceProp in wOutputReferenceProps)
                 {
                     foreach (FlowLazyChannelVM selectedInput in lstInputs)
@@ -257,13 +246,13 @@ namespace DanteControllerFlow.Manager
             for (int i = 0; i < outputRefObjs.Count; i++)
             {
                 // check for final output
-                if (referenceIndex == -1 && outputRefObjs[i].OutputRefType == OutputRefType.FinalOutput)
+                if (referenceIndex == -1 && outputRefObjs[i].OutputRefType == OutputRefType.OutputRefType_ReferenceBased)
                 {
                     index = i;
                     break;
                 }
                 // check for custom
-                if (outputRefObjs[i].OutputRefType == OutputRefType.CustomReference)
+                if (outputRefObjs[i].OutputRefType == OutputRefType.OutputRefType_Custom)
                 {
                     if (customerReferenceIndex == referenceIndex)
                     {

@@ -1,16 +1,11 @@
 using System.Windows;
 using Common;
 using DanteControllerFlow.ChannelViewModel;
-using Common.Plugin;
 using DanteControllerFlow.Enumerations;
-using DanteControllerFlow.Loader;
 using DanteControllerFlow.Manager;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using DanteController.Model;
 using DanteController.Common.Controls.DanteTree;
-using DanteControllerFlow.Model;
-using DanteControllerFlow.Layout;
-using DanteControllerFlow.Graph;
 using DanteControllerFlow.Resource;
 
 namespace DanteControllerFlow.PropertyUC.ViewModel
@@ -58,7 +53,7 @@ namespace DanteControllerFlow.PropertyUC.ViewModel
         /// <param name="flowManager"></param>
         public FlowLazyAnnotationVM(Rect rect, uint id, string title, string content, Model.Annotation.AnnotationType annoType, uint ownerId, FlowTypes ownerFlowType, 
             FlowManager flowManager, FlowTypes flowType) :
-            base(rect, title, id, RoutableType.AnnotationObject, flowManager, flowType, ModelResourceType.Annotation, 0, null)
+            base(rect, title, id, RoutableType.AnnotationObject, flowManager, flowType, Common.Utahsystem.EModelResourceType.Annotation, 0, null)
         {
             _content = content;
             _annoType = annoType;
