@@ -24,8 +24,10 @@ namespace DanteController.Model
         private bool _isRedundancyReboot;
         private bool _isRebootDevice;
         private RedundantEnum _redundant;
+        private String _redundany_preset;
         private ObservableCollection<string> _redundants;
         private LatencyEnum _latencySetting;
+        private String _latencySetting_preset;
         private StatusEnum _latencyStatus;
         private StatusEnum _packetErrors;
         private bool _canClearError;
@@ -112,7 +114,21 @@ namespace DanteController.Model
         public RedundantEnum Redundant
         {
             get { return _redundant; }
-            set { _redundant = value; OnPropertyChanged("Redundant"); }
+            set
+            {
+                _redundant = value;
+                _redundany_preset = value.ToString();
+                OnPropertyChanged("Redundant");
+            }
+        }
+
+        /// <summary>
+        /// The redundancy as a preset file holds it (null when the preset leaves it out).
+        /// </summary>
+        public String Redundany_preset
+        {
+            get { return _redundany_preset; }
+            set { _redundany_preset = value; OnPropertyChanged("Redundany_preset"); }
         }
 
         /// <summary>
@@ -127,7 +143,22 @@ namespace DanteController.Model
         public LatencyEnum LatencySetting
         {
             get { return _latencySetting; }
-            set { _latencySetting = value; OnPropertyChanged("LatencySetting"); }
+            set
+            {
+                _latencySetting = value;
+                _latencySetting_preset = value.ToString();
+                OnPropertyChanged("LatencySetting");
+            }
+        }
+
+        /// <summary>
+        /// The latency as a preset file holds it, a LatencyEnum name (null when the preset leaves
+        /// it out).
+        /// </summary>
+        public String LatencySetting_preset
+        {
+            get { return _latencySetting_preset; }
+            set { _latencySetting_preset = value; OnPropertyChanged("LatencySetting_preset"); }
         }
 
         public StatusEnum LatencyStatus
