@@ -1,6 +1,5 @@
 using DanteController.Business.Wrapper;
 using DanteController.Common.Controls.DanteTree;
-using DanteController.Common.ViewModel;
 using DanteController.Model;
 using System;
 using System.Collections.Generic;

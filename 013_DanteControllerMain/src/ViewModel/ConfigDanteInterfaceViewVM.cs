@@ -7,7 +7,6 @@ using GalaSoft.MvvmLight;
 using DanteController.Common;
 using DanteController.Common.Utilities;
 using DanteController.Business.Wrapper;
-using DanteController.Common.ViewModel;
 using Common;
 using DeviceModel = DanteController.Model.DeviceModel;
 

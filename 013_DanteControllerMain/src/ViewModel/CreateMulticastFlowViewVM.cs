@@ -7,7 +7,6 @@ using DanteController.Model.DeviceModel;
 using GalaSoft.MvvmLight;
 using System.Windows.Input;
 using DanteController.Business.Wrapper;
-using DanteController.Common.ViewModel;
 using DanteControllerMain.View;
 
 namespace DanteControllerMain.ViewModel

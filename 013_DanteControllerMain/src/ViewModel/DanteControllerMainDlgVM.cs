@@ -90,7 +90,8 @@ namespace DanteControllerMain.ViewModel
                     Common.CommonAppInfo appInfo = new Common.CommonAppInfo(
                                                         new SelectAgent(new DiscoveryAgent(EActiveProduct.AUDIO_VIDEO),
                                                                         new FileMRU(),
-                                                                        new ConnectionMRU()),
+                                                                        new ConnectionMRU(),
+                                                                        new ManualConnectionMRU()),
                                                         EActiveProduct.AUDIO_VIDEO,
                                                         EActiveProduct.AUDIO_VIDEO);
                     // The language is assigned before the content view and its view-model are

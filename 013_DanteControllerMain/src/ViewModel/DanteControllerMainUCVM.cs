@@ -72,9 +72,9 @@ namespace DanteControllerMain.ViewModel
          return true;
       }
 
-      public bool CommonConnect(IDiscoveryDeviceInfo deviceInfo)
+      public EConnectionResponse CommonConnect(IDiscoveryDeviceInfo deviceInfo)
       {
-         return (true);
+         return (EConnectionResponse.Success);
       }
 
       public void CommonNewDocument()
@@ -152,7 +152,7 @@ namespace DanteControllerMain.ViewModel
          {
             // NONE and repeated values are ignored. _previousLanguage is only overwritten on a
             // real change, so one level of undo is kept.
-            if ((value != ELanguage.NONE) && (_selectedLanguage != value))
+            if ((value != ELanguage.None) && (_selectedLanguage != value))
             {
                _previousLanguage = _selectedLanguage;
                _selectedLanguage = value;

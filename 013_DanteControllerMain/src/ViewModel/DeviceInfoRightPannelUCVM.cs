@@ -1,7 +1,5 @@
 using DanteController.Business.Wrapper;
 using Common.Dialogs;
-using DanteController.Common.Rules;
-using DanteController.Common.ViewModel;
 using DanteController.Model;
 using DanteController.Model.DeviceModel;
 using DanteController.Model.Enumeration;

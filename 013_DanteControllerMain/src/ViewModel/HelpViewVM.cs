@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Shapes;
 using DanteController.Model;
-using DanteController.Common.ViewModel;
 using System.Diagnostics;
 using System.Reflection;
 using DanteController.Business.Event;

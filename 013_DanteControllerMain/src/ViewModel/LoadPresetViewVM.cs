@@ -1,6 +1,5 @@
 using DanteController.Common;
 using DanteController.Common.Utilities;
-using DanteController.Common.ViewModel;
 using DanteController.Model;
 using DanteController.Model.DeviceModel;
 using DanteController.Model.ModelVO;

@@ -2,7 +2,6 @@ using System.Windows.Controls;
 using DanteController.Common;
 using DanteController.Common.Utilities;
 using DanteController.Model;
-using DanteController.Model.MenuManagerModel;
 using GalaSoft.MvvmLight;
 
 namespace DanteControllerMain.ViewModel

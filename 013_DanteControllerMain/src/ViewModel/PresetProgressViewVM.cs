@@ -14,7 +14,6 @@ using DanteController.Model;
 using DanteController.Model.DeviceModel;
 using DanteController.Model.Enumeration;
 using DanteController.Model.ModelVO;
-using DanteController.Model.MultipleSelectionModel;
 using DanteController.Model.PresetModel;
 using log4net;
 

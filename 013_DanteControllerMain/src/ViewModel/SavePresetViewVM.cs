@@ -1,8 +1,5 @@
 namespace DanteControllerMain.ViewModel
 {
-    using DanteController.Common.Helper;
-    using DanteController.Common.Properties;
-    using DanteController.Common.ViewModel;
     using DanteController.Model;
     using DanteController.Model.ModelVO;
     using DanteController.Model.PresetModel;

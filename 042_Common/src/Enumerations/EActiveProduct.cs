@@ -50,6 +50,10 @@ namespace Common.Enumerations
         VRS = 0x40000,
         FreeSpeakII = 0x80000,
         Amplifier = 0x100000,
-        VRPTtouch = 0x200000
+        VRPTtouch = 0x200000,
+        // 013_DanteControllerMain: the Dante controller's product and the audio-video product
+        // its start screen finds devices for (the project's own bits)
+        DANTE = 0x400000,
+        AUDIO_VIDEO = 0x800000
     }
 }

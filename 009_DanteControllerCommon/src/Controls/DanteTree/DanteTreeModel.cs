@@ -1,4 +1,6 @@
+using System;
 using System.Collections.ObjectModel;
+using System.ComponentModel;
 using DanteController.Model;
 
 namespace DanteController.Common.Controls.DanteTree
@@ -6,8 +8,32 @@ namespace DanteController.Common.Controls.DanteTree
     /// <summary>
     /// An item of the device tree: a device, or one of its receive or transmit channels.
     /// </summary>
-    public class DanteTreeModel
+    public class DanteTreeModel : INotifyPropertyChanged
     {
+        private bool _treeVisible = true;
+        private bool _isChecked;
+
+        public DanteTreeModel()
+        {
+        }
+
+        /// <summary>
+        /// An item under the given one (null for a device, the tree's top).
+        /// </summary>
+        public DanteTreeModel(DanteTreeModel parent)
+        {
+            Parent = parent;
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Raised when TreeVisible changes.
+        /// </summary>
+        public event EventHandler VisibilityChanged;
+
+        public DanteTreeModel Parent { get; private set; }
+
         public DanteTreeItemType Type { get; set; }
 
         /// <summary>
@@ -26,9 +52,61 @@ namespace DanteController.Common.Controls.DanteTree
 
         public ChannelModel ChannelModel { get; set; }
 
+        public bool IsChecked
+        {
+            get { return _isChecked; }
+            set { _isChecked = value; OnPropertyChanged("IsChecked"); }
+        }
+
+        /// <summary>
+        /// Whether the tree shows the item (the filters and the search set it).
+        /// </summary>
+        public bool TreeVisible
+        {
+            get { return _treeVisible; }
+            set
+            {
+                if (_treeVisible == value)
+                {
+                    return;
+                }
+                _treeVisible = value;
+                OnPropertyChanged("TreeVisible");
+                RaiseGraphicVisibleChanged();
+                VisibilityChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Whether the flow draws the item: it and every item above it are shown in the tree.
+        /// </summary>
+        public bool GraphicVisible
+        {
+            get { return _treeVisible && (Parent == null || Parent.GraphicVisible); }
+        }
+
+        /// <summary>
+        /// How many of a device's channels the tree shows.
+        /// </summary>
+        public int ChildrenVisibleCount { get; set; }
+
         /// <summary>
         /// A device's channels (and the flow's grouping nodes, whose children are channels).
         /// </summary>
-        public ObservableCollection<DanteTreeModel> Children { get; } = new ObservableCollection<DanteTreeModel>();
+        public ObservableCollection<DanteTreeModel> Children { get; set; } = new ObservableCollection<DanteTreeModel>();
+
+        private void RaiseGraphicVisibleChanged()
+        {
+            OnPropertyChanged("GraphicVisible");
+            foreach (DanteTreeModel child in Children)
+            {
+                child.RaiseGraphicVisibleChanged();
+            }
+        }
+
+        protected void OnPropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
     }
 }

@@ -1,6 +1,5 @@
 namespace DanteControllerMain.Model.FilterByAtributes
 {
-    using DanteController.Common.Helper;
     using DanteController.Model;
     using DanteController.Model.Enumeration;
 
