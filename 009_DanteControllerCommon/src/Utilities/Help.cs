@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Resources;
+using System.Windows;
 
 namespace DanteController.Common.Utilities
 {
@@ -28,6 +29,14 @@ namespace DanteController.Common.Utilities
         {
             string text = _uiStrings.GetString(key) ?? key;
             return args.Length == 0 ? text : string.Format(text, args);
+        }
+
+        /// <summary>
+        /// Whether a window of the type is open (with the given name, when one is given).
+        /// </summary>
+        public static bool IsWindowOpen<T>(string name = "") where T : Window
+        {
+            return Application.Current.Windows.OfType<T>().Any(w => string.IsNullOrEmpty(name) || w.Name.Equals(name));
         }
     }
 }

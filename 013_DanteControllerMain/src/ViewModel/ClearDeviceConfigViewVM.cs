@@ -63,7 +63,7 @@ namespace DanteControllerMain.ViewModel
                     Event mEvent = new Event();
                     mEvent.DeviceName = CurrentDevice.DeviceInfo.Name;
                     mEvent.Description = Help.GetUIString("REBOOT_NEEDED");
-                    mEvent.Type = EventType.Warning;
+                    mEvent.Type = EventType.WARNING;
                     EventLogManager.AddEvent(mEvent);
                 }));
                 if(IsCheckedReboot)

@@ -2419,7 +2419,7 @@ namespace DanteControllerMain.ViewModel
                                 ev.DeviceName = device.DeviceInfo.Name;
                                 ev.Description = Help.GetUIString("AUDIO_MUTE");
                                 ev.IsClockStatusEvent = true;
-                                ev.Type = DanteController.Model.EventLog.EventType.Warning;
+                                ev.Type = DanteController.Model.EventLog.EventType.WARNING;
                                 EventLogManager.AddEvent(ev);
                             });
                         }

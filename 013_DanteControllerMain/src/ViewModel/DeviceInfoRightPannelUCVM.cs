@@ -1,5 +1,6 @@
 using DanteController.Business.Wrapper;
 using Common.Dialogs;
+using DanteController.Common.Rules;
 using DanteController.Model;
 using DanteController.Model.DeviceModel;
 using DanteController.Model.Enumeration;
@@ -834,7 +835,7 @@ namespace DanteControllerMain.ViewModel
             foreach (var g in device.Groups)
             {
 
-                if (g.Type == GroupType.INPUT)
+                if (g.Type == GroupType.RECEIVER)
                 {
                     foreach (var ug in g.Childrend)
                     {

@@ -13,6 +13,9 @@ namespace DanteController.Common.Controls.DanteTree
         Tx = TRANSMITTER,
         Device,
         // the flow's grouping node, whose children are channels
-        TreeChannel
+        TreeChannel,
+        // the tree's top and a flow's node, which the device panel does not open
+        Root,
+        Flow
     }
 }
