@@ -10,6 +10,7 @@ using DanteController.Translation.Properties;
 using Common;
 using DanteControllerMain.View;
 using ConsolePreferences.Properties;
+using Resources = DanteController.Translation.Properties.Resources;
 using log4net;
 using DanteController.Business.Wrapper;
 using System.ServiceProcess;

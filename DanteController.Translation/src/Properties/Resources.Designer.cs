@@ -64,5 +64,41 @@ namespace DanteController.Translation.Properties {
                 return ResourceManager.GetString("LARGE", resourceCulture);
             }
         }
+        
+        public static string ANOTHER_DANTE_PROCCESS_IS_RUNNING {
+            get {
+                return ResourceManager.GetString("ANOTHER_DANTE_PROCCESS_IS_RUNNING", resourceCulture);
+            }
+        }
+        
+        public static string ErrorDlgTitle {
+            get {
+                return ResourceManager.GetString("ErrorDlgTitle", resourceCulture);
+            }
+        }
+        
+        public static string Help_FileNotFound {
+            get {
+                return ResourceManager.GetString("Help_FileNotFound", resourceCulture);
+            }
+        }
+        
+        public static string LanguageChangeMsg {
+            get {
+                return ResourceManager.GetString("LanguageChangeMsg", resourceCulture);
+            }
+        }
+        
+        public static string LanguageChangeTitle {
+            get {
+                return ResourceManager.GetString("LanguageChangeTitle", resourceCulture);
+            }
+        }
+        
+        public static string NAMING_UNIQUE_CHANNEL {
+            get {
+                return ResourceManager.GetString("NAMING_UNIQUE_CHANNEL", resourceCulture);
+            }
+        }
     }
 }

@@ -11,7 +11,7 @@ namespace DanteController.Common.Controls.DanteTree
         Transmitter = TRANSMITTER,
         Receiver = RECIEVER,
         Tx = TRANSMITTER,
-        Device,
+        Device = 2,
         // the flow's grouping node, whose children are channels
         TreeChannel,
         // the tree's top and a flow's node, which the device panel does not open
