@@ -10,6 +10,7 @@ using DanteController.Translation.Properties;
 using Common;
 using DanteControllerMain.View;
 using ConsolePreferences.Properties;
+using Resources = DanteController.Translation.Properties.Resources;
 using log4net;
 using DanteController.Business.Wrapper;
 using System.ServiceProcess;
@@ -90,7 +91,8 @@ namespace DanteControllerMain.ViewModel
                     Common.CommonAppInfo appInfo = new Common.CommonAppInfo(
                                                         new SelectAgent(new DiscoveryAgent(EActiveProduct.AUDIO_VIDEO),
                                                                         new FileMRU(),
-                                                                        new ConnectionMRU()),
+                                                                        new ConnectionMRU(),
+                                                                        new ManualConnectionMRU()),
                                                         EActiveProduct.AUDIO_VIDEO,
                                                         EActiveProduct.AUDIO_VIDEO);
                     // The language is assigned before the content view and its view-model are
