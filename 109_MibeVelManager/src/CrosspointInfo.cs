@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 namespace MibeVel.Manager
 {

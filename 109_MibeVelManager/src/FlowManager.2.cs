@@ -3,28 +3,15 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;
 using System.Threading.Tasks;
-using Common.Utahsystem;
-using Common.Workspace.DBData;
-using Common.Workspace.WSSaveData;
-using Common.Workspace.WSSelectedData;
-using Common.Workspace.WSTreeData;
-using Common.Workspace.WTControl;
-using Common.Workspace.WTView;
+using static Common.Utahsystem;
 using Model;
-using WelsaTro;
-using RoomR_V9;
+using RmrProtocol_V10;
 using RoomRWrappers.Interfaces;
 using MibeVel.ChannelViewModel;
 using MibeVel.Container;
-using MibeVel.Container.CustomCanvas;
 using MibeVel.Enumerations;
-using MibeVel.Helper;
 using MibeVel.ObjectModel;
 using MibeVel.Resource;
-using UHWrappers.Interfaces;
-using RalrorelNamingProj;
-using RalrorelNamingProj.Implements;
-using RalrorelNamingProj.Interfaces;
 
 
 namespace MibeVel.Manager

@@ -5,30 +5,17 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using Common;
-using Common.Selterel;
 using RoomRWrappers;
 using Slf;
 using MibeVel.ChannelViewModel;
-using MibeVel.Command;
-using MibeVel.Container.CustomCanvas;
-using MibeVel.Container.Widget.Filter;
-using MibeVel.Container.Widget.Filter.Event;
 using MibeVel.Enumerations;
-using MibeVel.Interface;
-using MibeVel.Manager.Undo;
 using MibeVel.Manager.Request;
 using MibeVel.Manager.Request.Enumeration;
-using MibeVel.Model;
-using MibeVel.Model.Config;
 using MibeVel.ObjectModel;
 using MibeVel.PropertyUC.ViewModel;
 using MibeVel.Resource;
-using MibeVel.Resource.Constant;
-using MibeVel.UserProperty.Container;
 using MibeVel.ViewModel;
 using System.Windows.Shapes;
-using ZoomAndPan;
-using TNCommMgr;
 
 namespace MibeVel.Manager
 {

@@ -5,30 +5,14 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 
-using C1NavigatorLib;
 
 using MibeVel.Container;
 using MibeVel.ChannelViewModel;
 using MibeVel.PropertyUC.ViewModel;
-using MibeVel.HelperUC;
-using MibeVel.CommonClass;
 using MibeVel.Enumerations;
-using MibeVel.CustomEventArgs;
-using MibeVel.TNCommon;
-using MibeVel.TNCommonClass;
 using MibeVel.Manager.Request;
-using MibeVel.Messenger;
 using MibeVel.Manager.Tag;
-using MibeVel.Common.HighlightLines;
-using RoomR.Entities;
-using RoomR.BusinessRules.Wrappers;
 
-using GroupingRuleLib;
-using TNApp.ServiceAccessors.Repositories.GroupingRules;
-using PropertyChannels.Entities;
-using RoomR.Wrappers;
-using Properties = RoomR.Entities.Properties;
-using Property = RoomR.Entities.Property;
 
 namespace MibeVel.Manager
 {

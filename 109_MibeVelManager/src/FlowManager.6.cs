@@ -5,25 +5,13 @@ using System.Windows;
 using System.Windows.Controls;
 using Common;
 using Common.Dialogs;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using RoomRWrappers;
-using TNCommMgr;
 using MibeVel.ChannelViewModel;
-using MibeVel.Common;
 using MibeVel.Enumerations;
-using MibeVel.Events;
-using MibeVel.Manager.Call;
-using MibeVel.Manager.DrawLine;
-using MibeVel.Manager.Macro;
 using MibeVel.Manager.Request;
-using MibeVel.Manager.Selection;
 using MibeVel.Manager.Tag;
-using MibeVel.Manager.Undo;
-using MibeVel.MessageHandler;
-using MibeVel.MostActiveControl;
 using MibeVel.PropertyUC.ViewModel;
-using MibeVel.PropertyViewModel;
-using MibeVel.Windows;
 
 namespace MibeVel.Manager
 {

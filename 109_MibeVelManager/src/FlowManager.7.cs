@@ -7,7 +7,7 @@ using MibeVel.ChannelViewModel;
 using MibeVel.Manager.Tag;
 
 using RoomRWrappers;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 using MibeVel.Properties;
 using Common.Dialogs;

@@ -7,16 +7,11 @@ using Model;
 using MibeVel.ChannelViewModel;
 using MibeVel.Enumerations;
 using MibeVel.ObjectModel;
-using MibeVel.DataAccess;
 using MibeVel.View;
 using MibeVel.ViewModel;
 using Common;
-using Common.ViewModel;
-using ZoomAndPan;
 using MibeVel.Manager.Request;
-using Common.LogService;
-using MibeVel.Manager.FvRequest;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using PropertyChannels.ViewModel;
 using CrosspointType = Common.Utahsystem.CrosspointType;
 

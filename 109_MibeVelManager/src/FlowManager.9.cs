@@ -2,17 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Model;
 using MibeVel.ChannelViewModel;
 using MibeVel.Enumerations;
-using MibeVel.Helper;
-using MibeVel.ListItem;
 using MibeVel.Manager.Request;
 using MibeVel.Manager.Request.Model;
 using MibeVel.View;
 using MibeVel.ViewModel;
-using MibeVel.ViewModelWrapper;
 using PropertyChannels.ViewModel;
 
 namespace MibeVel.Manager

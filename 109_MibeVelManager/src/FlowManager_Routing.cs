@@ -1,4 +1,3 @@
-using Common.Selterel;
 using System;
 using System.Collections.Generic;
 using MibeVel.ChannelViewModel;

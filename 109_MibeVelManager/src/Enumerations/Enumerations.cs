@@ -1,0 +1,86 @@
+using static Common.Utahsystem;
+
+namespace MibeVel.Enumerations
+{
+    public enum AlignmentTypes
+    {
+        Left,
+        Right,
+        Top,
+        Bottom,
+        HorizontalCenter,
+        VerticalCenter
+    };
+
+    public enum ConnectorType
+    {
+        None,
+        InputVerticalConnector,
+        OutputDefaultVerticalConnector,
+        OutputCustomVerticalConnector1,
+        OutputCustomVerticalConnector2,
+        OutputCustomVerticalConnector3,
+        OutputCustomVerticalConnector4
+    };
+
+    public enum FlowState
+    {
+        None,
+        InvalidMoving
+    };
+
+    public enum FlowTypes
+    {
+        Input,
+        Output,
+        InOut,
+        InputGroup,
+        InOutGroup,
+        OutputGroup,
+        GatingGroup,
+        InternalRouteChannel,
+        InternalRouteGroupMember,
+        ExternelRouteGroupGroup,
+        ExternalRouteGroupChannel,
+        ReferentRoute,
+        AnnotationObject,
+        AnnotationCanvas,
+        None
+    };
+
+    public enum FVActionState
+    {
+        ShowADialog,
+        ApplyMoving,
+        Relayout,
+        ShowMiniMatrix,
+        None
+    };
+
+    public enum FlowViewDragType
+    {
+        None,
+        RefTag
+    };
+
+    public enum RoutingRequest
+    {
+        OnLoading,
+        OnGrouping,
+        OnRouting,
+        AfterMoving,
+        OnRelayout
+    };
+
+    public enum ViewableRouteType
+    {
+        None,
+        Gated = (int)CrosspointType.Gated,
+        NonGated = (int)CrosspointType.NonGated,
+        PreAEC = (int)CrosspointType.PreAEC,
+        Crosspoint = (int)CrosspointType.Crosspoint,
+        Clear = 6,
+        RouteGroup = 7,
+        MixRouteGroup
+    };
+}
