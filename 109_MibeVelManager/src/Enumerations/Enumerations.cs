@@ -57,6 +57,12 @@ namespace MibeVel.Enumerations
         None
     };
 
+    public enum FVUserState
+    {
+        None,
+        HoldMouse
+    };
+
     public enum FlowViewDragType
     {
         None,

@@ -1,0 +1,12 @@
+namespace MibeVel.Manager.Request.Enumeration {
+    /// <summary>
+    /// Sub-prefixed members refine the unprefixed kind listed before them; None means no request.
+    /// </summary>
+    public enum RequestEnum {
+        Route, SubAddRoute, SubDeleteRoute, SubModifyRoute, SubDeleteAllRoute,
+        UpdatePosition,
+        ChangeLayout, SubRelayout,
+        SubSort,
+        None
+    }
+}
