@@ -10,6 +10,7 @@ using System.Windows.Shapes;
 using System.Windows.Controls;
 using RoomRWrappers;
 using System.Threading;
+using static Common.Utahsystem;
 using MibeVel.ChannelViewModel;
 using MibeVel.PropertyUC.ViewModel;
 using MibeVel.ObjectModel;

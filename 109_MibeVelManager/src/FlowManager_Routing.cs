@@ -1,3 +1,4 @@
+using static Common.Utahsystem;
 using System;
 using System.Collections.Generic;
 using MibeVel.ChannelViewModel;
