@@ -355,6 +355,115 @@ namespace Common
             USBTransmit = ERoutableType.UsbTransmit,
             VoIPTransmit = ERoutableType.VoipTransmit,
             USBTransmitExp = 8300,
+            // 012_DanteControllerFlow: the kinds the Dante flow view names (the project's own numbers)
+            AEC_ref_in = 1200,
+            AEC_ref_out = 1201,
+            ALL = 1202,
+            Amixer = 1203,
+            AnnotationObject = 1204,
+            AudioInput = 1205,
+            AudioLevel = 1206,
+            AudioOutputDante = 1207,
+            Belvirix = 1208,
+            D2Way16Io = 1209,
+            D2Way32Io = 1210,
+            D2Way8Analog = 1211,
+            D2Way8Io = 1212,
+            Dante500 = 1213,
+            DanteRxChannel = 1214,
+            DanteTxChannel = 1215,
+            Default = 1216,
+            Device_Input = 1217,
+            Device_Output = 1218,
+            DigitalMic = 1219,
+            Embedded = 1220,
+            GatingGroup = 1221,
+            HardwareInputs = 1222,
+            HardwareOutputs = 1223,
+            InoutAudio = 1224,
+            InoutMix = 1225,
+            Input = 1226,
+            LocalMixes = 1227,
+            MICIN = 1228,
+            Macro = 1229,
+            Matrix = 1230,
+            Mic = 1231,
+            MicDante = 1232,
+            MicDante500 = 1233,
+            Mix2 = 1234,
+            Mix4 = 1235,
+            NONE = 1236,
+            OutputGainReduction = 1237,
+            ProcBlk = 1238,
+            RtBasicMicChannel = 1239,
+            RtBeamForming = 1240,
+            RtDanteRxChannel = 1241,
+            RtDanteTxChannel = 1242,
+            RtFader = 1243,
+            RtGRChannel = 1244,
+            RtGatingGroup = 1245,
+            RtLineInput = 1246,
+            RtMicChannel = 1247,
+            RtOutputChannel = 1248,
+            RtProcBlock = 1249,
+            RtSpeakerChannel = 1250,
+            RtStandardMicChannel = 1251,
+            RtTelcoRxChannel = 1252,
+            RtTelcoTxChannel = 1253,
+            RtUSBRxChannel = 1254,
+            RtUSBTxChannel = 1255,
+            RtVoIPRxChannel = 1256,
+            RtVoIPTxChannel = 1257,
+            SPEAKEROUT = 1258,
+            Softphone = 1259,
+            SoftphoneRecv2Chan = 1260,
+            StandMicrophone = 1261,
+            Telco = 1262,
+            TelcoRx = 1263,
+            TelcoTx = 1264,
+            Telephone_Go = 1265,
+            Telephone_Gr = 1266,
+            UAudioOut = 1267,
+            UAudioVideoRouter = 1268,
+            UChannel = 1269,
+            UDevice = 1270,
+            UDfgInput = 1271,
+            UDharmaDevice = 1272,
+            UDiscreteOutput = 1273,
+            UDisplay = 1274,
+            UDistributionAmplifier = 1275,
+            UFader = 1276,
+            UFlasher = 1277,
+            UGenericRouter = 1278,
+            UHVAC = 1279,
+            UIrDevice = 1280,
+            ULatchingDiscreteOutput = 1281,
+            ULatchingSwitch = 1282,
+            ULightbulb = 1283,
+            UMotorMovableDevice = 1284,
+            UMotorizedPanel = 1285,
+            UPercentageAnalogControl = 1286,
+            UPercentageAnalogInput = 1287,
+            UProcessor = 1288,
+            URelay = 1289,
+            USB = 1290,
+            USBplayback = 1291,
+            USBrecord = 1292,
+            UShade = 1293,
+            USwitch = 1294,
+            UThermoStatModel = 1295,
+            UVideoOut = 1296,
+            UWattageAnalogControl = 1297,
+            UsbRx = 1298,
+            UsbTx = 1299,
+            UserDefined = 1300,
+            VideoInput = 1301,
+            VideoOutput = 1302,
+            VoIP = 1303,
+            VoIPOutputs = 1304,
+            Voip = 1305,
+            VoipRx = 1306,
+            VoipTx = 1307,
             // 050_FileAudit: the media library entry its audit leaves out of a configuration's
             // channels, which no channel here is (the project's own number)
             eLibrary = 5000,
@@ -445,6 +554,13 @@ namespace Common
             DanteNotExist = 1407,
             Undefined = 1408,
             Unknown = 1409,
+            // 012_DanteControllerFlow: the crosspoint types the Dante flow's routes take (the
+            // project's own numbers)
+            Couple = 1200,
+            Input = 1201,
+            LinkArray = 1202,
+            Forward = 1203,
+            External_Digital = 1204,
         }
 
         // ******** Order of values is important. ********
@@ -469,7 +585,9 @@ namespace Common
             // 113_TNMatrix: the TN matrix's audio routing (the project's own number)
             Audio = 11300,
             // 014_DanteControllerMatrix: the mode that keeps a bundle's channels together
-            Bundle = 1400
+            Bundle = 1400,
+            // 089_PCMatrix: the mode its matrix starts in, by subroom (the project's own number)
+            BySubrooms = 8900
         }
 
         public enum EDividerOrientationType
@@ -1060,6 +1178,19 @@ namespace Common
             eMusicSource = 8832,
             eMusicDestination = 8833,
             eVideoMonitorDestination = 8834,
+            // 012_DanteControllerFlow: the kinds the Dante flow view names, and MaxValue, its
+            // "no logical component" (the project's own numbers)
+            MaxValue = 1200,
+            BfMic = 1201,
+            GainReduction = 1202,
+            VoIPRx = 1203,
+            VoIPTx = 1204,
+            StandMicrophone = 1205,
+            UserDefined = 1206,
+            ioDanteAudioDevicesForInput = 1207,
+            ioDanteAudioDevicesForOutput = 1208,
+            DanteNetworkAudioIn = 1209,
+            DanteNetworkAudioOut = 1210,
         }
 
         /// <summary>
@@ -1329,6 +1460,14 @@ namespace Common
             LOCAL_AUDIO_CONNECTOR_RESOURCE = 0x2000000,
             LOCAL_VIDEO_CONNECTOR_RESOURCE = 0x4000000,
             LOCAL_DATA_CONNECTOR_RESOURCE = 0x8000000,
+            // 012_DanteControllerFlow: the resource kinds the Dante flow view names, and MaxValue,
+            // its "no resource" (values of their own above 088's bits, compared only for equality)
+            NoType = 0x10000000,
+            DanteController = 0x20000000,
+            PhysicalMultMixer = 0x40000000,
+            Embedded = 0x30000000,
+            Annotation = 0x50000000,
+            MaxValue = 0x70000000,
         }
 
         /// <summary>
@@ -1683,7 +1822,44 @@ namespace Common
             IconVideoSelected,
             Muted,
             VideoMuted,
-            VideoMutedSelected
+            VideoMutedSelected,
+            // 089_PCMatrix: the PC matrix's cells (empty, unity gain or changed attenuation, muted or
+            // not, forbidden; over a preset's background or a group's composite; selected or not)
+            NotRouted_Selectable,
+            NotRouted_NotSelectable,
+            Selected_NotRouted,
+            UnityGain_Routed_Muted,
+            UnityGain_Routed_Muted_Selected,
+            UnityGain_Routed_NotMuted,
+            UnityGain_Routed_NotMuted_Selected,
+            AttenChanged_Routed_Muted,
+            AttenChanged_Routed_Muted_Selected,
+            AttenChanged_Routed_NotMuted,
+            AttenChanged_Routed_NotMuted_Selected,
+            Forbidden,
+            Forbidden_Selected,
+            Forbidden_Routed,
+            Forbidden_Routed_Selected,
+            Background_UnityGain_Routed_Muted,
+            Background_UnityGain_Routed_Muted_Selected,
+            Background_UnityGain_Routed_NotMuted,
+            Background_UnityGain_Routed_NotMuted_Selected,
+            Background_AttenChanged_Routed_Muted,
+            Background_AttenChanged_Routed_Muted_Selected,
+            Background_AttenChanged_Routed_NotMuted,
+            Background_AttenChanged_Routed_NotMuted_Selected,
+            Background_Forbidden,
+            Background_Forbidden_Selected,
+            Composite_UnityGain_Routed_Muted,
+            Composite_UnityGain_Routed_Muted_Selected,
+            Composite_UnityGain_Routed_NotMuted,
+            Composite_UnityGain_Routed_NotMuted_Selected,
+            Composite_AttenChanged_Routed_Muted,
+            Composite_AttenChanged_Routed_Muted_Selected,
+            Composite_AttenChanged_Routed_NotMuted,
+            Composite_AttenChanged_Routed_NotMuted_Selected,
+            Composite_NotRouted,
+            Composite_NotRouted_Selected
         }
 
         /// <summary>
@@ -2958,7 +3134,10 @@ namespace Common
             // (the project's own numbers)
             Standard = 8800,
             Group = 8801,
-            Source = 8802
+            Source = 8802,
+            // 054_GRAudioConfigPropertiesViewModel: the personal microphones' user buttons (the
+            // project's own number)
+            UserButtons = 5400
         }
 
         /// <summary>

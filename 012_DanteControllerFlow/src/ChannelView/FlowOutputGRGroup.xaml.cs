@@ -4,10 +4,10 @@ namespace DanteControllerFlow.ChannelView
     using System.Windows.Controls;
     using System.Windows.Input;
     using ChannelViewModel;
-    using Container;
     using Manager;
-    using View;
     using ViewModel;
+    using View;
+    using Container;
     using Enumerations = DanteControllerFlow.Enumerations;
 
     /// <summary>

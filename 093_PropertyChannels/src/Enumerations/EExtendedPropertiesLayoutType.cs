@@ -13,6 +13,9 @@ namespace PropertyChannels.Enumerations {
         BasicGraphs = 8801,
         AudioConfigurations = 8802,
         List = 8803,
+        // 089_PCMatrix: the panel its matrix shows under the grid for the selected channel or group
+        // (the project's own number)
+        EditTemplate = 8900,
         // 113_TNMatrix: the panel the TN matrix shows under its grid (the project's own number)
         ExtendedWithAnimationButton = 11300,
     }

@@ -5,11 +5,9 @@ using System.Windows.Input;
 using Common;
 using DanteControllerFlow.ChannelViewModel;
 using DanteControllerFlow.Manager;
-using DanteControllerFlow.PropertyUC.View;
 using DanteControllerFlow.Resource;
-using DanteControllerFlow.Selection;
-using DanteControllerFlow.Service;
 using DanteControllerFlow.ViewModel;
+using DanteControllerFlow.PropertyUC.View;
 
 namespace DanteControllerFlow.PropertyUC.ViewModel
 {
