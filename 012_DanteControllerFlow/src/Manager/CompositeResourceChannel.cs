@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Common.Utahsystem;
-using DanteControllerFlow.ObjectModel;
+using static Common.Utahsystem;
+using BelveZa.ObjectModel;
 using DanteControllerFlow.ChannelViewModel;
 using System.Windows;
 using DanteControllerFlow.Enumerations;
@@ -641,7 +641,7 @@ namespace DanteControllerFlow.Manager
                 case FlowTypes.Output:
                     listItems.AddRange(GetOutputChannels(new List<RoutableType>() { routableType }));
                     break;
-                case FlowTypes.Annotation:
+                case FlowTypes.AnnotationObject:
                     return new List<IFlowItemVM>();
             }
 

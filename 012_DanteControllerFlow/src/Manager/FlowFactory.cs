@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using DanteControllerFlow.Enumerations;
 using DanteControllerFlow.ChannelViewModel;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using PropertyChannels.ViewModel;
 using PropertyChannels.Interfaces;
 using System.Windows.Media;
@@ -447,6 +447,25 @@ namespace DanteControllerFlow.Manager
             }
         }
 
+        /// <summary>
+        /// The microphone kinds a gating group can hold.
+        /// </summary>
+        internal bool IsGatingGroupSupport(RoutableType type)
+        {
+            switch (type)
+            {
+                case RoutableType.Microphone:
+                case RoutableType.BasicMicrophone:
+                case RoutableType.StandardMicrophone:
+                case RoutableType.HuddleMicrophone:
+                case RoutableType.BeamFormingMicrophone:
+                case RoutableType.DialogMicrophone:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
         internal bool IsInputReferentType(RoutableType routableType)
         {
             if (routableType == RoutableType.Microphone ||
@@ -474,11 +493,11 @@ namespace DanteControllerFlow.Manager
         {
             switch (editMode)
             {
-                case EEditMode.EM_MACRO:
+                case EEditMode.MacroRecord:
                     return IsSupportedInMacroMode(routableType);
-                case EEditMode.EM_RUNTIME:
+                case EEditMode.Runtime:
                     return IsSupportedInRuntimeMode(routableType);
-                case EEditMode.EM_NORMAL:
+                case EEditMode.Normal:
                     return IsSupportedInNormalMode(routableType);
                 default:
                     return true;
@@ -541,7 +560,7 @@ namespace DanteControllerFlow.Manager
             {
                 if (obj.FullPropsObjVMType != null)
                 {
-                    var props = new PropertyListChannelVM(flowMgr.PhysRoom, flowMgr.ActiveConfig, channelsCombined[0].Id, routableType);
+                    var props = new PropertyListChannelVM(flowMgr.PhysRoom, flowMgr.ActiveConfig, channelsCombined[0].Id, (RmrProtocol_V10.ERoutableType)routableType);
 
                     return Activator.CreateInstance(obj.FullPropsObjVMType, new object[] { flowMgr.Kernel, flowMgr.PhysRoom, flowMgr.Subroom, flowMgr.ActiveConfig, props,
                         props.Channel, eExtendedPropertiesLayoutType, editMode, canEditRuntime }) as PropertyBaseVM;
@@ -557,7 +576,7 @@ namespace DanteControllerFlow.Manager
             {
                 if (obj.FullPropsObjVMType != null)
                 {
-                    var props = new PropertyListGroupVM(flowMgr.PhysRoom, flowMgr.Subroom, flowMgr.ActiveConfig, flowMgr.PhysRoom.GetComponentGroupByID(channelsCombined[0].Id), routableType);
+                    var props = new PropertyListGroupVM(flowMgr.PhysRoom, flowMgr.Subroom, flowMgr.ActiveConfig, flowMgr.PhysRoom.GetComponentGroupByID(channelsCombined[0].Id), (RmrProtocol_V10.ERoutableType)routableType);
                     return CreateFullPropsVM(obj.FullPropsObjVMType, props, props.Channels[0] , eExtendedPropertiesLayoutType, editMode, canEditRuntime);
                 }
             }
@@ -571,7 +590,7 @@ namespace DanteControllerFlow.Manager
             {
                 if (obj.FullPropsObjVMType != null)
                 {
-                    var props = new PropertyListAdHocGroupVM(flowMgr.PhysRoom, flowMgr.ActiveConfig, routableType, wChannels);
+                    var props = new PropertyListAdHocGroupVM(flowMgr.PhysRoom, flowMgr.ActiveConfig, (RmrProtocol_V10.ERoutableType)routableType, wChannels);
                     return CreateFullPropsVM(obj.FullPropsObjVMType, props, props.Channels[0], eExtendedPropertiesLayoutType, editMode, canEditRuntime);
                 }
             }
@@ -588,7 +607,7 @@ namespace DanteControllerFlow.Manager
             private Common.Utahsystem.RoutableType _routableType = RoutableType.Invalid;
             public RoutableType RoutableType { get { return _routableType; } }
 
-            private Common.Utahsystem.ModelResourceType _modelResourceType = ModelResourceType.Invalid;
+            private Common.Utahsystem.EModelResourceType _modelResourceType = ModelResourceType.Invalid;
 
             public ModelResourceType ModelResourceType { get { return _modelResourceType; } }
 

@@ -24,25 +24,15 @@ using Common;
 using Common.Dialogs;
 
 using Model;
-using Model.TnManager;
-using DanteControllerFlow.Converter;
-using Common.Utilities;
 using DanteController.Common.Utilities;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using DanteControllerFlow.Resource;
 using System.Windows.Threading;
 
-using Signal = DanteControllerFlow.Container.Signal;
-using Marker = DanteControllerFlow.Container.Marker;
-using DanteControllerFlow.ObjectModel;
-using Request = DanteControllerFlow.Container.Request;
-using SF = Model.StreamingRouting;
-using VTR = Model.StreamingRouting;
+using BelveZa.ObjectModel;
 
 using Slf;
-using Props = DanteControllerFlow.Properties;
 using PropertyChannels.Interfaces;
-using DanteControllerFlow.Container.CustomCanvas;
 using TNModelWrappers;
 using TNModelWrappers.Interfaces;
 using Common.Interfaces;
@@ -50,10 +40,9 @@ using DanteController.Common.Controls.DanteTree;
 using PropertyChannels.ViewModel;
 using PropertyChannels;
 using DanteControllerFlow.Container;
+using static DanteControllerFlow.Container.CustomCanvas;
+using Props = DanteControllerFlow.Properties;
 using DanteController.Model.DeviceModel;
-using DanteController.Business.DanteController;
-using DanteController.Business.DanteController.Execution.SubroomUndoRedo;
-using DanteControllerFlow.Manager.UndoRedoAction;
 
 namespace DanteControllerFlow.ViewModel
 {
@@ -72,7 +61,7 @@ namespace DanteControllerFlow.ViewModel
         public FlowManager FlowManager;
         // Flow Controller manager
 
-        EEditMode _editMode = EEditMode.ePlanningEditMode;
+        EEditMode _editMode = EEditMode.Normal;
 
         bool _canEditRuntime = true;
 
@@ -114,7 +103,7 @@ namespace DanteControllerFlow.ViewModel
         public FlowUCVM(ObservableCollection<DanteTreeModel> treeCollection)
         {
             logger.Debug("FlowManager Constructor");
-            EditMode = EEditMode.ePlanningEditMode;
+            EditMode = EEditMode.Normal;
             _tree = treeCollection;
 
             FilterViewHandling.InitActiveFilterForConfig(1);
@@ -125,14 +114,14 @@ namespace DanteControllerFlow.ViewModel
             // is false and no sync handler is attached here.
             if (_kernelWrapper is TNModelWrappers.TNPlanKernelWrapper)
             {
-                ((TNModelWrappers.TNPlanKernelWrapper)_kernelWrapper).SyncCompletedEvt += new TNPlanKernelWrapper.SyncCompleted(planKernelWrapper_SyncCompletedEvt);
+                ((TNModelWrappers.TNPlanKernelWrapper)_kernelWrapper).SyncCompletedEvt += new Model.Interfaces.SyncCompleted(planKernelWrapper_SyncCompletedEvt);
             }
         }
         // dialog
         public FlowUCVM(ObservableCollection<DanteTreeModel> treeCollection, List<DanteCrosspoint> crosspoints)
         {
             logger.Debug("FlowManager Constructor");
-            EditMode = EEditMode.ePlanningEditMode;
+            EditMode = EEditMode.Normal;
             _tree = treeCollection;
             FilterViewHandling.InitActiveFilterForConfig(1);
             _flowViewData = new FlowViewData((uint)1);
@@ -143,7 +132,7 @@ namespace DanteControllerFlow.ViewModel
             // attached by this constructor.
             if (_kernelWrapper is TNModelWrappers.TNPlanKernelWrapper)
             {
-                ((TNModelWrappers.TNPlanKernelWrapper)_kernelWrapper).SyncCompletedEvt += new TNPlanKernelWrapper.SyncCompleted(planKernelWrapper_SyncCompletedEvt);
+                ((TNModelWrappers.TNPlanKernelWrapper)_kernelWrapper).SyncCompletedEvt += new Model.Interfaces.SyncCompleted(planKernelWrapper_SyncCompletedEvt);
             }
         }
 
@@ -162,25 +151,25 @@ namespace DanteControllerFlow.ViewModel
 
             // Only run time mode tracks the link. CanEditRuntime starts from the current
             // connection state and then follows the connect and disconnect events.
-            if (EditMode == EEditMode.eRunTimeEditMode)
+            if (EditMode == EEditMode.Runtime)
             {
                 CanEditRuntime = commMgr.IsConnected();
                 _comunicationMgr = commMgr;
                 _comunicationMgr.StackConnectEvt += new TNCommunicationManager.ConnectionEventDelegate(Flow_StackConnectEvt);
-                _comunicationMgr.StackDisconnectEvt += new TNCommunicationManager.DisconnectEventDelegate(Flow_StackDisconnectEvt);
+                _comunicationMgr.StackDisconnectEvt += new RmrProtocol_V10.DisconnectEventDelegate(Flow_StackDisconnectEvt);
 
             }
 
             // Planning mode reads the active kernel and any other mode reads the running values.
             // The kernel, room, subroom and config lookups below do not check for null, so the IDs
             // passed in must exist.
-            if (_editMode == EEditMode.ePlanningEditMode)
+            if (_editMode == EEditMode.Normal)
             {
-                _kernelWrapper = kernelMgr.ActiveKernelWrapper;
+                _kernelWrapper = (ITNKernelWrapper)kernelMgr.ActiveKernelWrapper;
             }
             else
             {
-                _kernelWrapper = kernelMgr.RunningValuesWrapper;
+                _kernelWrapper = (ITNKernelWrapper)kernelMgr.RunningValuesWrapper;
             }
 
             Kernel kernel = _kernelWrapper.TheKernel;
@@ -205,7 +194,7 @@ namespace DanteControllerFlow.ViewModel
             // rebuilt.
             if (_kernelWrapper is TNModelWrappers.TNPlanKernelWrapper)
             {
-                ((TNModelWrappers.TNPlanKernelWrapper)_kernelWrapper).SyncCompletedEvt += new TNPlanKernelWrapper.SyncCompleted(planKernelWrapper_SyncCompletedEvt);
+                ((TNModelWrappers.TNPlanKernelWrapper)_kernelWrapper).SyncCompletedEvt += new Model.Interfaces.SyncCompleted(planKernelWrapper_SyncCompletedEvt);
             }
         }
 
@@ -271,7 +260,7 @@ namespace DanteControllerFlow.ViewModel
                     // A new delegate built on the same method compares equal, so it removes the
                     // handler that was added earlier.
                     _comunicationMgr.StackConnectEvt -= new TNCommunicationManager.ConnectionEventDelegate(Flow_StackConnectEvt);
-                    _comunicationMgr.StackDisconnectEvt -= new TNCommunicationManager.DisconnectEventDelegate(Flow_StackDisconnectEvt);
+                    _comunicationMgr.StackDisconnectEvt -= new RmrProtocol_V10.DisconnectEventDelegate(Flow_StackDisconnectEvt);
 
                     _comunicationMgr = null;
                 }
@@ -284,7 +273,7 @@ namespace DanteControllerFlow.ViewModel
 
                 if (_kernelWrapper is TNPlanKernelWrapper)
                 {
-                    ((TNPlanKernelWrapper)_kernelWrapper).SyncCompletedEvt -= new TNPlanKernelWrapper.SyncCompleted(planKernelWrapper_SyncCompletedEvt);
+                    ((TNPlanKernelWrapper)_kernelWrapper).SyncCompletedEvt -= new Model.Interfaces.SyncCompleted(planKernelWrapper_SyncCompletedEvt);
                 }
 
                 _kernelWrapper = null;
@@ -1246,7 +1235,7 @@ namespace DanteControllerFlow.ViewModel
 		/// </summary>
 		private void CreateGatingGroupPropertiesView(ObservableCollection<UIElement> newSelectedPropertiesUC)
         {
-            FlowGatingGroupsPropsVM gatingGroupVM = new FlowGatingGroupsPropsVM(this.Manager.ActiveConfig);
+            FlowGatingGroupsPropsVM gatingGroupVM = new FlowGatingGroupsPropsVM(this.Manager.PhysRoom, this.Manager.ActiveConfig, this.Manager.ActiveConfig.CommandConsumer, EditMode, Common.Enumerations.EActiveProduct.TimpNR);
             this.Manager.LoadGatingGroup(gatingGroupVM);
             newSelectedPropertiesUC.Add(gatingGroupVM.GetGatingGroupPropertiesView());
         }
@@ -1540,7 +1529,7 @@ namespace DanteControllerFlow.ViewModel
 
         private bool IsRunTime()
         {
-            return (_editMode == EEditMode.eRunTimeEditMode);
+            return (_editMode == EEditMode.Runtime);
         }
 
         /// <summary>

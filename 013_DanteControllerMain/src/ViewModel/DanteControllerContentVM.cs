@@ -16,7 +16,6 @@ using DanteController.Business.Initiation;
 using DanteController.Business.Wrapper;
 using DanteController.Business.Adapter.DanteProperties;
 using System.Windows.Input;
-using DanteController.Common.ViewModel;
 using System.Threading;
 using Microsoft.Win32;
 using DanteController.Model.PresetModel;
@@ -29,11 +28,10 @@ using System.ComponentModel;
 using log4net;
 using DanteControllerMain.Model.FilterByAtributes;
 using System.Net.NetworkInformation;
-using DanteController.Common.Helper;
 using DanteController.Model.DeviceModel;
 using DanteController.Business.Event;
 using DanteController.Model.ModelVO;
-using DanteController.Network;
+using DanterController.Network;
 using DanteControllerMatrix.View;
 using DanteControllerMatrix.ViewModel;
 using DanteController.Model.EventLog;
@@ -41,7 +39,7 @@ using System.Reflection;
 using System.Windows.Data;
 using System.Collections.Specialized;
 using DanteControllerFlow.ChannelViewModel;
-using DanteControllerFlow.ObjectModel;
+using SolvaNex;
 using Storage = DanteController.Storage;
 
 namespace DanteControllerMain.ViewModel
@@ -2421,7 +2419,7 @@ namespace DanteControllerMain.ViewModel
                                 ev.DeviceName = device.DeviceInfo.Name;
                                 ev.Description = Help.GetUIString("AUDIO_MUTE");
                                 ev.IsClockStatusEvent = true;
-                                ev.Type = DanteController.Model.EventLog.EventType.Warning;
+                                ev.Type = DanteController.Model.EventLog.EventType.WARNING;
                                 EventLogManager.AddEvent(ev);
                             });
                         }

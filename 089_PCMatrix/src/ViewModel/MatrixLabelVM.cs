@@ -8,11 +8,9 @@ using Common.Interfaces;
 using Model;
 using RmrProtocol_V10;
 using TNModelWrappers;
-using Utils;
 using ViewModelSupport;
 using Common.Properties;
 using Model.Interfaces;
-using ModelDialogs.ViewModels;
 using System.ComponentModel;
 using System.Text.RegularExpressions;
 
@@ -180,7 +178,22 @@ namespace PCMatrix.ViewModel
                     return Routable.Name;
                 }
 
-                return (kernelRoomFly.RoomModel as PhysicalRoom).GetNameableObjectBaseName(Routable as INameableObject);
+                return (kernelRoomFly.RoomModel as PhysicalRoom).GetNameableObjectBaseName(NameableObject);
+            }
+        }
+
+        /// <summary>
+        /// A channel is named by its physical component, which the room renames (its channels with
+        /// it) and gives the base name of; any other routable by itself.
+        /// </summary>
+        private INameableObject NameableObject
+        {
+            get
+            {
+                LogicalComponent logComp = Routable as LogicalComponent;
+                if (logComp != null)
+                    return (kernelRoomFly.RoomModel as PhysicalRoom).GetPhysicalComponent(logComp.PhysicalComponentID);
+                return Routable as INameableObject;
             }
         }
 
@@ -205,7 +218,7 @@ namespace PCMatrix.ViewModel
                         if (IsGroupLabel)
                             kernelRoomFly.KernelWrapper.TheKernel.RenameNameableObject(kernelRoomFly.RoomModel as PhysicalRoom, _compGrp, value, false);
                         else
-                            kernelRoomFly.KernelWrapper.TheKernel.RenameNameableObject(kernelRoomFly.RoomModel as PhysicalRoom, Routable as INameableObject, value, false);
+                            kernelRoomFly.KernelWrapper.TheKernel.RenameNameableObject(kernelRoomFly.RoomModel as PhysicalRoom, NameableObject, value, false);
                     }
                 }
 

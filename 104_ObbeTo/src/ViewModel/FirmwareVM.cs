@@ -9,6 +9,7 @@ using Common.Enumerations;
 using Common.Interfaces;
 using ProductUpdate;
 using ProductUpdateViewer.ViewModel;
+using HDLAdmin.ViewModel;
 using RmrProtocol_V10;
 using ObbeTo.MarriageModel;
 using ObbeTo.Properties;
@@ -34,7 +35,7 @@ namespace ObbeTo.ViewModel
 
         private OnLineEquipmentUC _EquipmentOnline;//Controller/Online Equipment List
         private readonly KernelMgr _KernelMgr;
-        private readonly TNCommunicationManager2 _CommMgr;
+        private readonly TNCommunicationManager _CommMgr;
         readonly uint _FirmwareSubscriptionID;
         #endregion
 
@@ -48,17 +49,17 @@ namespace ObbeTo.ViewModel
         /// <param name="mainVM"></param>
         /// <param name="kernelMgr"></param>
         /// <param name="commMgr"></param>
-        public FirmwareVM(IMainVM mainVM, KernelMgr kernelMgr, TNCommunicationManager2 commMgr)
+        public FirmwareVM(IMainVM mainVM, KernelMgr kernelMgr, TNCommunicationManager commMgr)
         {
             MainVM = mainVM;
             _KernelMgr = kernelMgr;
             _CommMgr = commMgr;
 
-            _CommMgr.SubscribeToIncomingCommands(CommandSubscriptionType.eUSEV10Handler, IncomingCmdHandler, out _FirmwareSubscriptionID);
+            ((ICommunicationManager)_CommMgr).SubscribeToIncomingCommands(CommandSubscriptionType.FirmwareUpdate, IncomingCmdHandler, out _FirmwareSubscriptionID);
 
             LoadAvailableFWFiles();
 
-            WebFilesListing = new WebFileListVM("firmware", EActiveProduct.eObbeTo);
+            WebFilesListing = new WebFileListVM("firmware", EActiveProduct.ConvergePro2);
             WebFilesListing.WebFileDownload += WebFileDownload_WebFileLoad;
         }
 
@@ -114,7 +115,7 @@ namespace ObbeTo.ViewModel
 
         private  void IncomingCmdHandler(IRCommand irobj)
         {
-            if (irobj.PayloadType != Constants.EPayloadType.eFirmwareUpdate) return;
+            if (irobj.PayloadType != Constants.EPayloadType.EFirmwareUpdate) return;
             AdminUtils.HandleFirmwareUpdateResult(_CommMgr, irobj);
         }
 
@@ -174,7 +175,7 @@ namespace ObbeTo.ViewModel
 
             FirmwareResults results = AdminUtils.OpenFirmwareVersionDialog(fileNamePath, _CommMgr);
 
-            if(results.Result == FirmwareResultValue.Cancel)
+            if(results.Result == FirmwareResults.FirmwareVersionResults.DoNotPush)
                 return;
 
             AdminUtils.ConfirmVersionAndSendFWCommand(fileNamePath, MainVM, _CommMgr, results);
@@ -230,7 +231,7 @@ namespace ObbeTo.ViewModel
 
             #region Members
 
-            private readonly TNCommunicationManager2 _commMgr;
+            private readonly TNCommunicationManager _commMgr;
 
             private RelayCommand _sendFWCommand;
 
@@ -240,7 +241,7 @@ namespace ObbeTo.ViewModel
 
             #region Constructors
 
-            public FWFileNameObj(string fwFileName, string version, TNCommunicationManager2 commMgr)
+            public FWFileNameObj(string fwFileName, string version, TNCommunicationManager commMgr)
             {
                 FWFileName = fwFileName;
                 FWVersion = version;
@@ -310,7 +311,7 @@ namespace ObbeTo.ViewModel
 
             if (_CommMgr != null)
             {
-                _CommMgr.UnsubscribeToIncomingCommands(CommandSubscriptionType.eUSEV10Handler, _FirmwareSubscriptionID);
+                ((ICommunicationManager)_CommMgr).UnsubscribeToIncomingCommands(CommandSubscriptionType.FirmwareUpdate, _FirmwareSubscriptionID);
             }
             
             // Unregister all events
