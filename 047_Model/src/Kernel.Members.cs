@@ -822,6 +822,21 @@ namespace Model
             ChannelAddDeleteEvt?.Invoke(false, physRoomID, physCompID);
         }
 
+        /// <summary>
+        /// Gives a room's output channel an output reference of the given kind, named after the
+        /// channel. Returns the reference's ID, or 0 when the room or the channel is unknown.
+        /// </summary>
+        public uint AllocateOutputReference(uint IDofDevice, uint physRoomID, uint physCompID, EOutputRefType outputRefType, int customRefIndex = (-1))
+        {
+            PhysicalRoom room = GetPhysicalRoom(physRoomID);
+            PhysicalComponent physComp = room?.GetPhysicalComponent(physCompID);
+            if (physComp == null)
+            {
+                return 0;
+            }
+            return room.AddOutputRef(physCompID, outputRefType, GetAllObjectNames(), IDofDevice, physComp.PLinkDevID, physComp.ProductID, 0, 0, customRefIndex);
+        }
+
         public int GetAllocatedChannelsCount()
         {
             return AllocatedConnectors.Count;

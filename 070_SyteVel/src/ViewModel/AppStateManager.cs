@@ -75,7 +75,7 @@ namespace SyteVel.ViewModel
         private void CommMgr_RunCommandArrivedEvent(CRunCommand runCommand)
         {
             // Only macro and update commands are handled; all others are ignored entirely.
-            if (runCommand.CommandType != CRunCommand.ERunCommandType.MACRO && runCommand.CommandType != CRunCommand.ERunCommandType.UPDATE)
+            if (runCommand.CommandType != (byte)CRunCommand.CommandTypeEnum.Macro && runCommand.CommandType != (byte)CRunCommand.CommandTypeEnum.UI)
             {
                 return;
             }

@@ -218,8 +218,9 @@ namespace SyteVel.ViewModel
         {
             // The name is made unique against every object name in the configuration. It is used
             // both for the device and for the physical component renamed below.
-            string object_name = Kernel.CreateDefaultObjectName("BT", Kernel.GetAllObjectNames(), false, string.Empty, string.Empty);
-            uint id = Kernel.AddPLinkDevice(Convert.ToUInt32(1), PlinkDeviceInfo.PlinkProductID.Bluetooth_Expander, object_name,0, Utahsystem.BLUETOOTH_SERIALNUMBER, EBFMMountStyle.DEVICE_MOUNT_TYPE_RACK, false);
+            string object_name = Kernel.CreateDefaultObjectName("BT", EPhysicalComponentType.Invalid, string.Empty, false, 0, Kernel.GetAllObjectNames());
+            uint id = Kernel.AddPLinkDevice(PlinkDeviceInfo.PlinkProductID.Bluetooth_Expander, Convert.ToUInt32(1), object_name,0, 0);
+            Kernel.UpdatePlinkDeviceProperties(id, object_name, Utahsystem.BLUETOOTH_SERIALNUMBER);
             Kernel.AllocateChannel(RmrProtocol_V10.EPhysicalComponentType.Bluetooth, DeviceInfo.ConnectorType.BLUETOOTH_EXPANDER, 1, 1, 0, string.Empty, 3, 3, PlinkDeviceInfo.PlinkProductID.Bluetooth_Expander, id, 0, 0, 0);
             PhysicalRoom mainRoom = Kernel.GetFirstPhysicalRoom();
             var genericInput = mainRoom.GetAllPhysicalComponents(EPhysicalComponentType.Bluetooth);
@@ -372,15 +373,16 @@ namespace SyteVel.ViewModel
 
         private void AddCTHBMA()
         {
-            string object_name = Kernel.CreateDefaultObjectName("BMA_CTH", Kernel.GetAllObjectNames(), false, string.Empty, string.Empty);
-            uint bmaId = Kernel.AddPLinkDevice(Convert.ToUInt32(1), PlinkDeviceInfo.PlinkProductID.CTHBeamform2, object_name, 0, Utahsystem.CTHBMA_SERIALNUMBER, EBFMMountStyle.DEVICE_MOUNT_TYPE_RACK, false);
+            string object_name = Kernel.CreateDefaultObjectName("BMA_CTH", EPhysicalComponentType.Invalid, string.Empty, false, 0, Kernel.GetAllObjectNames());
+            uint bmaId = Kernel.AddPLinkDevice(PlinkDeviceInfo.PlinkProductID.CTHBeamform2, Convert.ToUInt32(1), object_name, 0, 0);
+            Kernel.UpdatePlinkDeviceProperties(bmaId, object_name, Utahsystem.CTHBMA_SERIALNUMBER);
 
             // The device is looked up again by serial number for its ModelID, which the room
             // allocation needs. This expects one device with that serial number, so adding the
             // array twice makes the lookup ambiguous.
             var bma = Kernel.GetPLinkDeviceBySerialNumber(Utahsystem.CTHBMA_SERIALNUMBER);
             
-            Kernel.AllocatePLinkDeviceToPhysRoom(bma.ID, channelIndex: 1, xLoc: 3, yLoc: 3, isPPS: false);
+            Kernel.AllocatePLinkDeviceToPhysRoom(bma.ID, 1, 3, 3, false);
 
 
             var room = Kernel.GetFirstPhysicalRoom();
@@ -405,10 +407,10 @@ namespace SyteVel.ViewModel
             // The two speaker channels differ only in the fifth argument (0 and 1) and in their
             // names. Each channel ID is passed straight to an output reference, so the allocate
             // and reference calls have to stay in pairs.
-            uint phyChId = Kernel.AllocateChannel(EPhysicalComponentType.CTHSpeaker, DeviceInfo.ConnectorType.GENERIC_SPEAKER, 1, 1, 0, Kernel.CreateDefaultObjectName("BMA_CTH_Speaker1", Kernel.GetAllObjectNames(), false, string.Empty, string.Empty), 3, 3, PlinkDeviceInfo.PlinkProductID.CTHBeamform2, bmaId, 0, 0, 0);
+            uint phyChId = Kernel.AllocateChannel(EPhysicalComponentType.CTHSpeaker, DeviceInfo.ConnectorType.GENERIC_SPEAKER, 1, 1, 0, Kernel.CreateDefaultObjectName("BMA_CTH_Speaker1", EPhysicalComponentType.Invalid, string.Empty, false, 0, Kernel.GetAllObjectNames()), 3, 3, PlinkDeviceInfo.PlinkProductID.CTHBeamform2, bmaId, 0, 0, 0);
             Kernel.AllocateOutputReference(1, 1, phyChId, EOutputRefType.SPEAKER, 0);
 
-            phyChId = Kernel.AllocateChannel(EPhysicalComponentType.CTHSpeaker, DeviceInfo.ConnectorType.GENERIC_SPEAKER, 1, 1, 1, Kernel.CreateDefaultObjectName("BMA_CTH_Speaker2", Kernel.GetAllObjectNames(), false, string.Empty, string.Empty), 3, 3, PlinkDeviceInfo.PlinkProductID.CTHBeamform2, bmaId, 0, 0, 0);
+            phyChId = Kernel.AllocateChannel(EPhysicalComponentType.CTHSpeaker, DeviceInfo.ConnectorType.GENERIC_SPEAKER, 1, 1, 1, Kernel.CreateDefaultObjectName("BMA_CTH_Speaker2", EPhysicalComponentType.Invalid, string.Empty, false, 0, Kernel.GetAllObjectNames()), 3, 3, PlinkDeviceInfo.PlinkProductID.CTHBeamform2, bmaId, 0, 0, 0);
             Kernel.AllocateOutputReference(1, 1, phyChId, EOutputRefType.SPEAKER, 0);
           
 
