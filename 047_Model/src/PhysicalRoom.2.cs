@@ -302,14 +302,14 @@ namespace Model
                 }
                 // USB and Skype inputs take the base name without a number, so repeats of these
                 // may share a name; the others get the first free numbered name from the base,
-                // starting at 1.
+                // starting at 1 (a type with no default base takes its type's name).
                 if (physCompType == EPhysicalComponentType.UsbAudioIn || physCompType == EPhysicalComponentType.USBXVA || physCompType == EPhysicalComponentType.SkypeInput)
                 {
                     name = baseName;
                 }
                 else
                 {
-                    name = GetNextAvailableName(baseName, 1, names);
+                    name = GetNextAvailableName(baseName ?? physCompType.ToString(), 1, names);
                 }
             }
 
