@@ -568,6 +568,14 @@ namespace Model
         }
 
         /// <summary>
+        /// 070_SyteVel: renames an object of a room by its primary name.
+        /// </summary>
+        public bool RenameNameableObject(PhysicalRoom physRoom, INameableObject nameableObject, string newName)
+        {
+            return RenameNameableObject(physRoom, nameableObject, newName, false);
+        }
+
+        /// <summary>
         /// Gives a kernel room channel's names: the room that owns it and the name it is shared
         /// under.
         /// </summary>
@@ -748,6 +756,15 @@ namespace Model
             return true;
         }
 
+        /// <summary>
+        /// 070_SyteVel: removes a P-Link device named as its room release names it (ID, name and
+        /// product); the ID decides.
+        /// </summary>
+        public bool DeletePLinkDevice(uint pLinkDeviceID, string name, PlinkDeviceInfo.PlinkProductID pLinkProductID)
+        {
+            return DeletePLinkDevice(pLinkDeviceID);
+        }
+
         public int GetPLinkDeviceCount(PlinkDeviceInfo.PlinkProductID pLinkProductID)
         {
             return _pLinkDevices.Values.Count(device => device.PLinkProductID == pLinkProductID);
@@ -803,6 +820,21 @@ namespace Model
             }
             AllocatedConnectors.RemoveAll(connector => connector.PhysicalRoomID == physRoomID && connector.PhysicalComponentID == physCompID);
             ChannelAddDeleteEvt?.Invoke(false, physRoomID, physCompID);
+        }
+
+        /// <summary>
+        /// Gives a room's output channel an output reference of the given kind, named after the
+        /// channel. Returns the reference's ID, or 0 when the room or the channel is unknown.
+        /// </summary>
+        public uint AllocateOutputReference(uint IDofDevice, uint physRoomID, uint physCompID, EOutputRefType outputRefType, int customRefIndex = (-1))
+        {
+            PhysicalRoom room = GetPhysicalRoom(physRoomID);
+            PhysicalComponent physComp = room?.GetPhysicalComponent(physCompID);
+            if (physComp == null)
+            {
+                return 0;
+            }
+            return room.AddOutputRef(physCompID, outputRefType, GetAllObjectNames(), IDofDevice, physComp.PLinkDevID, physComp.ProductID, 0, 0, customRefIndex);
         }
 
         public int GetAllocatedChannelsCount()

@@ -5,7 +5,6 @@ using System.Windows.Threading;
 using Common;
 using Common.Dialogs;
 using Common.Helpers;
-using SyteVel.Model;
 using RmrProtocol_V10;
 using Slf;
 
@@ -76,7 +75,7 @@ namespace SyteVel.ViewModel
         private void CommMgr_RunCommandArrivedEvent(CRunCommand runCommand)
         {
             // Only macro and update commands are handled; all others are ignored entirely.
-            if (runCommand.CommandType != CRunCommand.ERunCommandType.MACRO && runCommand.CommandType != CRunCommand.ERunCommandType.UPDATE)
+            if (runCommand.CommandType != (byte)CRunCommand.CommandTypeEnum.Macro && runCommand.CommandType != (byte)CRunCommand.CommandTypeEnum.UI)
             {
                 return;
             }
@@ -202,7 +201,7 @@ namespace SyteVel.ViewModel
                     break;
 
                 case EProgressEvents.GETVERSIONINFO_START:
-                    progressMsg1 = RENVETOAdmin.Properties.Resources.VersionsTitle;
+                    progressMsg1 = HDLAdmin.Properties.Resources.VersionsTitle;
                     progressVerb = EProgressVerb.start;
                     break;
 

@@ -1,7 +1,8 @@
 using Common;
+using Common.Devices;
 using Common.Dialogs;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Model;
 using RmrProtocol_V10;
 using System;
@@ -182,21 +183,21 @@ namespace SyteVel.ViewModel
         {
             get
             {
-                return Kernel.GetPLinkDeviceCount(PlinkDeviceInfo.PlinkProductID.BLUETOOTH_EXPANDER) > 0;
+                return Kernel.GetPLinkDeviceCount(PlinkDeviceInfo.PlinkProductID.Bluetooth_Expander) > 0;
             }
         }
         public bool HasCTHBMA
         {
             get
             {
-                return Kernel.GetPLinkDeviceCount(PlinkDeviceInfo.PlinkProductID.CTH_BMA) > 0;
+                return Kernel.GetPLinkDeviceCount(PlinkDeviceInfo.PlinkProductID.CTHBeamform2) > 0;
             }
         }
         public bool HasBMA
         {
             get
             {
-                return Kernel.GetPLinkDeviceCount(PlinkDeviceInfo.PlinkProductID.BMA) > 0;
+                return Kernel.GetPLinkDeviceCount(PlinkDeviceInfo.PlinkProductID.BeamformingMic2) > 0;
             }
         }
         public ICommand AddBluetoothExpanderCommand
@@ -217,11 +218,12 @@ namespace SyteVel.ViewModel
         {
             // The name is made unique against every object name in the configuration. It is used
             // both for the device and for the physical component renamed below.
-            string object_name = Kernel.CreateDefaultObjectName("BT", Kernel.GetAllObjectNames(), false, string.Empty, string.Empty);
-            uint id = Kernel.AddPLinkDevice(Convert.ToUInt32(1), PlinkDeviceInfo.PlinkProductID.BLUETOOTH_EXPANDER, object_name,0, COSVersions.BLUETOOTH_SERIALNUMBER, EBFMMountStyle.DEVICE_MOUNT_TYPE_RACK, false);
-            Kernel.AllocateChannel(RmrProtocol_V10.EPhysicalComponentType.BLUETOOTH_EXPANDER, DeviceInfo.ConnectorType.BLUETOOTH_EXPANDER, 1, 1, 0, string.Empty, 3, 3, PlinkDeviceInfo.PlinkProductID.BLUETOOTH_EXPANDER, id, 0, 0, 0);
+            string object_name = Kernel.CreateDefaultObjectName("BT", EPhysicalComponentType.Invalid, string.Empty, false, 0, Kernel.GetAllObjectNames());
+            uint id = Kernel.AddPLinkDevice(PlinkDeviceInfo.PlinkProductID.Bluetooth_Expander, Convert.ToUInt32(1), object_name,0, 0);
+            Kernel.UpdatePlinkDeviceProperties(id, object_name, Utahsystem.BLUETOOTH_SERIALNUMBER);
+            Kernel.AllocateChannel(RmrProtocol_V10.EPhysicalComponentType.Bluetooth, DeviceInfo.ConnectorType.BLUETOOTH_EXPANDER, 1, 1, 0, string.Empty, 3, 3, PlinkDeviceInfo.PlinkProductID.Bluetooth_Expander, id, 0, 0, 0);
             PhysicalRoom mainRoom = Kernel.GetFirstPhysicalRoom();
-            var genericInput = mainRoom.GetAllPhysicalComponents(EPhysicalComponentType.BLUETOOTH_EXPANDER);
+            var genericInput = mainRoom.GetAllPhysicalComponents(EPhysicalComponentType.Bluetooth);
             // Renames only the first Bluetooth component in the room. With more than one expander,
             // only the first component found gets the new name.
             Kernel.RenameNameableObject(mainRoom, genericInput[0], object_name);
@@ -347,10 +349,10 @@ namespace SyteVel.ViewModel
 
             if (deleteResult == MessageBoxResult.OK)
             {
-                var bt = Kernel.GetPLinkDeviceBySerialNumber(COSVersions.BLUETOOTH_SERIALNUMBER);
+                var bt = Kernel.GetPLinkDeviceBySerialNumber(Utahsystem.BLUETOOTH_SERIALNUMBER);
                 // Throws if no device with the Bluetooth serial number exists, for example when
                 // delete runs twice. The same holds for the array delete below.
-                Kernel.DeletePLinkDevice(bt.ModelID, bt.Name, bt.PLinkProductID);
+                Kernel.DeletePLinkDevice(bt.ID, bt.Name, bt.PLinkProductID);
                 base.RaisePropertyChanged("HasBluetoothExpander");
             }
         }
@@ -371,15 +373,16 @@ namespace SyteVel.ViewModel
 
         private void AddCTHBMA()
         {
-            string object_name = Kernel.CreateDefaultObjectName("BMA_CTH", Kernel.GetAllObjectNames(), false, string.Empty, string.Empty);
-            uint bmaId = Kernel.AddPLinkDevice(Convert.ToUInt32(1), PlinkDeviceInfo.PlinkProductID.CTH_BMA, object_name, 0, COSVersions.CTHBMA_SERIALNUMBER, EBFMMountStyle.DEVICE_MOUNT_TYPE_RACK, false);
+            string object_name = Kernel.CreateDefaultObjectName("BMA_CTH", EPhysicalComponentType.Invalid, string.Empty, false, 0, Kernel.GetAllObjectNames());
+            uint bmaId = Kernel.AddPLinkDevice(PlinkDeviceInfo.PlinkProductID.CTHBeamform2, Convert.ToUInt32(1), object_name, 0, 0);
+            Kernel.UpdatePlinkDeviceProperties(bmaId, object_name, Utahsystem.CTHBMA_SERIALNUMBER);
 
             // The device is looked up again by serial number for its ModelID, which the room
             // allocation needs. This expects one device with that serial number, so adding the
             // array twice makes the lookup ambiguous.
-            var bma = Kernel.GetPLinkDeviceBySerialNumber(COSVersions.CTHBMA_SERIALNUMBER);
+            var bma = Kernel.GetPLinkDeviceBySerialNumber(Utahsystem.CTHBMA_SERIALNUMBER);
             
-            Kernel.AllocatePLinkDeviceToPhysRoom(bma.ModelID, channelIndex: 1, xLoc: 3, yLoc: 3, isPPS: false);
+            Kernel.AllocatePLinkDeviceToPhysRoom(bma.ID, 1, 3, 3, false);
 
 
             var room = Kernel.GetFirstPhysicalRoom();
@@ -390,7 +393,7 @@ namespace SyteVel.ViewModel
             IEnumerator<GatingGroup> enumerator = room.GetGatingGroups().GetEnumerator();
             enumerator.MoveNext();
             GatingGroupProps ggp = roomAC.GetGatingGroupPropObj(enumerator.Current.ID);
-            var micList = room.GetAllLogicalComponents(ELogicalComponentType.MICROPHONE);
+            var micList = room.GetAllLogicalComponents(ELogicalComponentType.AUDIO_INTERNAL_IN);
             // Every microphone in the room is added, including ones already there, so the gating
             // group ends up covering all current microphones.
             foreach (LogicalComponent mic in micList)
@@ -404,10 +407,10 @@ namespace SyteVel.ViewModel
             // The two speaker channels differ only in the fifth argument (0 and 1) and in their
             // names. Each channel ID is passed straight to an output reference, so the allocate
             // and reference calls have to stay in pairs.
-            uint phyChId = Kernel.AllocateChannel(EPhysicalComponentType.BMA, DeviceInfo.ConnectorType.GENERIC_SPEAKER, 1, 1, 0, Kernel.CreateDefaultObjectName("BMA_CTH_Speaker1", Kernel.GetAllObjectNames(), false, string.Empty, string.Empty), 3, 3, PlinkDeviceInfo.PlinkProductID.CTH_BMA, bmaId, 0, 0, 0);
+            uint phyChId = Kernel.AllocateChannel(EPhysicalComponentType.CTHSpeaker, DeviceInfo.ConnectorType.GENERIC_SPEAKER, 1, 1, 0, Kernel.CreateDefaultObjectName("BMA_CTH_Speaker1", EPhysicalComponentType.Invalid, string.Empty, false, 0, Kernel.GetAllObjectNames()), 3, 3, PlinkDeviceInfo.PlinkProductID.CTHBeamform2, bmaId, 0, 0, 0);
             Kernel.AllocateOutputReference(1, 1, phyChId, EOutputRefType.SPEAKER, 0);
 
-            phyChId = Kernel.AllocateChannel(EPhysicalComponentType.BMA, DeviceInfo.ConnectorType.GENERIC_SPEAKER, 1, 1, 1, Kernel.CreateDefaultObjectName("BMA_CTH_Speaker2", Kernel.GetAllObjectNames(), false, string.Empty, string.Empty), 3, 3, PlinkDeviceInfo.PlinkProductID.CTH_BMA, bmaId, 0, 0, 0);
+            phyChId = Kernel.AllocateChannel(EPhysicalComponentType.CTHSpeaker, DeviceInfo.ConnectorType.GENERIC_SPEAKER, 1, 1, 1, Kernel.CreateDefaultObjectName("BMA_CTH_Speaker2", EPhysicalComponentType.Invalid, string.Empty, false, 0, Kernel.GetAllObjectNames()), 3, 3, PlinkDeviceInfo.PlinkProductID.CTHBeamform2, bmaId, 0, 0, 0);
             Kernel.AllocateOutputReference(1, 1, phyChId, EOutputRefType.SPEAKER, 0);
           
 
@@ -435,9 +438,9 @@ namespace SyteVel.ViewModel
 
             // The lookup above may come back null, and this loop then fails on the first
             // microphone.
-            foreach (LogicalComponent mic in room.GetLogicalComponents(ELogicalComponentType.MICROPHONE))
+            foreach (LogicalComponent mic in room.GetLogicalComponents(ELogicalComponentType.AUDIO_INTERNAL_IN))
             {
-                orefProp.AddMicrophoneRef(mic.ID, ERoutableType.MICROPHONE_IN_MONO);
+                orefProp.AddMicrophoneRef(mic.ID, (RoutableType)ERoutableType.MICROPHONE_IN_MONO);
             }
 
 
@@ -542,8 +545,8 @@ namespace SyteVel.ViewModel
 
             if (deleteResult == MessageBoxResult.OK)
             {
-                var cthbma = Kernel.GetPLinkDeviceBySerialNumber(COSVersions.CTHBMA_SERIALNUMBER);
-                Kernel.DeletePLinkDevice(cthbma.ModelID, cthbma.Name, cthbma.PLinkProductID);
+                var cthbma = Kernel.GetPLinkDeviceBySerialNumber(Utahsystem.CTHBMA_SERIALNUMBER);
+                Kernel.DeletePLinkDevice(cthbma.ID, cthbma.Name, cthbma.PLinkProductID);
                 base.RaisePropertyChanged("HasCTHBMA");
             }
         }
