@@ -256,11 +256,15 @@ namespace HDLMatrix.ViewModel
         }
 
         /// <summary>
-        /// No other editor in the matrix waits for a label's name edit to end, so there is nothing
-        /// to hand on.
+        /// A label's name edit has ended: every label shows its name again, since a rename (of a
+        /// group, or of a channel whose device renames its others) can reach more than one label.
         /// </summary>
         public void AnnounceEditRelease()
         {
+            foreach (MatrixLabelVM label in _inputLabels.Concat(_outputLabels))
+            {
+                label.RaiseNameChangedNotification();
+            }
         }
 
         #endregion IInLineNameable
