@@ -1185,6 +1185,11 @@ namespace Common
             // 070_SyteVel: the Huddle's TUC microphone and telephone input (the project's own numbers)
             TUC_MIC = 7050,
             CONVERGE_TEL_IN = 7051,
+            // 070_SyteVel: the Bluetooth expander's stereo output and its input, and a CTH array's
+            // amplifier channel, which its P-Link devices' routing joins (the project's own numbers)
+            BLUETOOTH_OUTPUT = 7052,
+            GENERIC_INPUT = 7053,
+            AMP_OUTPUT_CHANNEL = 7054,
             // 012_DanteControllerFlow: the kinds the Dante flow view names, and MaxValue, its
             // "no logical component" (the project's own numbers)
             MaxValue = 1200,

@@ -642,7 +642,7 @@ namespace Model
 
                             if (plinkDevice == null ||
                                 !(plinkDevice is WBeamForm2DeviceProps || plinkDevice is WCTBeamForm2DeviceProps ||
-                                  plinkDevice is CCTHBeamForm2DeviceProps || plinkDevice is CCT2DeviceProps))
+                                  plinkDevice is WCTHBeamForm2DeviceProps || plinkDevice is CCT2DeviceProps))
                             {
                                 return "";
                             }

@@ -697,6 +697,10 @@ namespace Model
             {
                 return new WCTDanteBeamForm2DeviceProps((CCTDanteBeamForm2DeviceProps)rmrProps);
             }
+            if (rmrProps is CCTHBeamForm2DeviceProps)
+            {
+                return new WCTHBeamForm2DeviceProps((CCTHBeamForm2DeviceProps)rmrProps);
+            }
             if (rmrProps is CBluetoothDeviceProps)
             {
                 return new WBluetoothDeviceProps((CBluetoothDeviceProps)rmrProps);

@@ -53,6 +53,7 @@ namespace Model
             cKernel.BeamForm2DeviceProps = pLinkProps.OfType<CBeamForm2DeviceProps>().ToArray();
             cKernel.CTBeamForm2DeviceProps = pLinkProps.OfType<CCTBeamForm2DeviceProps>().ToArray();
             cKernel.CTDanteBeamForm2DeviceProps = pLinkProps.OfType<CCTDanteBeamForm2DeviceProps>().ToArray();
+            cKernel.CTHBeamForm2DeviceProps = pLinkProps.OfType<CCTHBeamForm2DeviceProps>().ToArray();
             cKernel.BluetoothDeviceProps = pLinkProps.OfType<CBluetoothDeviceProps>().ToArray();
             cKernel.CP2GPIOExpanderDevicePropsArray = pLinkProps.OfType<CCP2GPIOExpanderDeviceProps>().ToArray();
             cKernel.CP2USBExpanderDevicePropsArray = pLinkProps.OfType<CCP2USBExpanderDeviceProps>().ToArray();
@@ -164,6 +165,7 @@ namespace Model
                 pLinkProps.AddRange(NotNull(cKernel.BeamForm2DeviceProps));
                 pLinkProps.AddRange(NotNull(cKernel.CTBeamForm2DeviceProps));
                 pLinkProps.AddRange(NotNull(cKernel.CTDanteBeamForm2DeviceProps));
+                pLinkProps.AddRange(NotNull(cKernel.CTHBeamForm2DeviceProps));
                 pLinkProps.AddRange(NotNull(cKernel.BluetoothDeviceProps));
                 pLinkProps.AddRange(NotNull(cKernel.CP2GPIOExpanderDevicePropsArray));
                 pLinkProps.AddRange(NotNull(cKernel.CP2USBExpanderDevicePropsArray));
@@ -259,6 +261,7 @@ namespace Model
             if (props is WBeamForm2DeviceProps) return ((WBeamForm2DeviceProps)props).GetRoomRObject();
             if (props is WCTBeamForm2DeviceProps) return ((WCTBeamForm2DeviceProps)props).GetRoomRObject();
             if (props is WCTDanteBeamForm2DeviceProps) return ((WCTDanteBeamForm2DeviceProps)props).GetRoomRObject();
+            if (props is WCTHBeamForm2DeviceProps) return ((WCTHBeamForm2DeviceProps)props).GetRoomRObject();
             if (props is WBluetoothDeviceProps) return ((WBluetoothDeviceProps)props).GetRoomRObject();
             if (props is WCP2GPIOExpanderDeviceProps) return ((WCP2GPIOExpanderDeviceProps)props).GetRoomRObject();
             if (props is WCP2USBExpanderDeviceProps) return ((WCP2USBExpanderDeviceProps)props).GetRoomRObject();

@@ -282,6 +282,28 @@ namespace Model
                     logicalComponent = new LogicalComponent(iRoutableID, physComp.Name, "", ELogicalComponentType.DAD_TLP_OUT, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex, PlinkProductID.PRODUCT_ID_TOUCHPANEL, physComp.PLinkVirtualConnectorIndex, physComp.PLinkDevID);
                     _logicalComponents.Add(iRoutableID, logicalComponent);
                     break;
+                // 070_SyteVel: the Bluetooth expander gives its left and right outputs and one
+                // input, as the virtual inputs do; a CTH array's speaker gives one amplifier
+                // channel at its connector index.
+                case EPhysicalComponentType.Bluetooth:
+                    iRoutableID = NextIRoutableID++;
+                    logicalComponent = new LogicalComponent(iRoutableID, physComp.Name + "_L_Rx", "", ELogicalComponentType.BLUETOOTH_OUTPUT, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex, physComp.PLinkProductID, physComp.PLinkVirtualConnectorIndex, physComp.PLinkDevID);
+                    _logicalComponents.Add(iRoutableID, logicalComponent);
+                    NotifySubroomsOfResourceAddition(productID, physComp.X, physComp.Y, logicalComponent);
+                    iRoutableID = NextIRoutableID++;
+                    logicalComponent = new LogicalComponent(iRoutableID, physComp.Name + "_R_Rx", "", ELogicalComponentType.BLUETOOTH_OUTPUT, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex + 1, physComp.PLinkProductID, physComp.PLinkVirtualConnectorIndex, physComp.PLinkDevID);
+                    _logicalComponents.Add(iRoutableID, logicalComponent);
+                    NotifySubroomsOfResourceAddition(productID, physComp.X, physComp.Y, logicalComponent);
+                    iRoutableID = NextIRoutableID++;
+                    logicalComponent = new LogicalComponent(iRoutableID, physComp.Name + "_Tx", "", ELogicalComponentType.GENERIC_INPUT, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex, physComp.PLinkProductID, physComp.PLinkVirtualConnectorIndex, physComp.PLinkDevID);
+                    _logicalComponents.Add(iRoutableID, logicalComponent);
+                    NotifySubroomsOfResourceAddition(productID, physComp.X, physComp.Y, logicalComponent);
+                    return;
+                case EPhysicalComponentType.CTHSpeaker:
+                    iRoutableID = NextIRoutableID++;
+                    logicalComponent = new LogicalComponent(iRoutableID, physComp.Name, "", ELogicalComponentType.AMP_OUTPUT_CHANNEL, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex, physComp.PLinkProductID, physComp.PLinkVirtualConnectorIndex, physComp.PLinkDevID);
+                    _logicalComponents.Add(iRoutableID, logicalComponent);
+                    break;
                 case EPhysicalComponentType.CLOCK_NETWORK_DEVICE:
                     return;
                 default:

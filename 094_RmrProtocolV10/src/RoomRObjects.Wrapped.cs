@@ -2001,6 +2001,40 @@ namespace RmrProtocol_V10
     }
 
     /// <summary>
+    /// A BMA CTH on a P-Link chain (its serial number and order are its own properties).
+    /// </summary>
+    public partial class CCTHBeamForm2DeviceProps
+    {
+        protected override void DeclareProperties()
+        {
+            Property<Byte>("FWPLinkOrder", 0x00012295, (Byte)0);
+            Property<UInt16>("VirtualConnectorIndex", 0x00012296, (UInt16)0);
+        }
+
+        public Byte FWPLinkOrder
+        {
+            get { return Get<Byte>("FWPLinkOrder"); }
+            set { Set("FWPLinkOrder", value); }
+        }
+
+        public static UInt32 FWPLinkOrder_PropertyID
+        {
+            get { return 0x00012295; }
+        }
+
+        public UInt16 VirtualConnectorIndex
+        {
+            get { return Get<UInt16>("VirtualConnectorIndex"); }
+            set { Set("VirtualConnectorIndex", value); }
+        }
+
+        public static UInt32 VirtualConnectorIndex_PropertyID
+        {
+            get { return 0x00012296; }
+        }
+    }
+
+    /// <summary>
     /// The SIP certificates of the VoIP settings; the five CA certificates, as CTransferVoipCerts carries them, stay out of the payload.
     /// </summary>
     public partial class CVoipBase
