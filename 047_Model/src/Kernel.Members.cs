@@ -251,7 +251,51 @@ namespace Model
             device.OrderIndex = orderIndex;
             _devices.Add(deviceID, device);
             DeviceAddDeleteEvt?.Invoke(true, deviceID);
+            if (device.DeviceProps is CHuddleDeviceProps)
+            {
+                AddHuddleRoom(device);
+            }
             return device;
+        }
+
+        /// <summary>
+        /// The channels of a Huddle by kind: the physical component, its connector and the object
+        /// the product's catalogue counts.
+        /// </summary>
+        private static readonly Tuple<EPhysicalComponentType, DeviceInfo.ConnectorType, DeviceInfo.DeviceObject>[] HuddleChannels =
+        {
+            Tuple.Create((EPhysicalComponentType)EKind.HuddleMicrophone, DeviceInfo.ConnectorType.MICROPHONE_PRIMARY, DeviceInfo.DeviceObject.HuddleMicrophone),
+            Tuple.Create((EPhysicalComponentType)EKind.AudioInput, DeviceInfo.ConnectorType.AUXILIARY, DeviceInfo.DeviceObject.HuddleLineInput),
+            Tuple.Create((EPhysicalComponentType)EKind.HDMIAudioInOut, DeviceInfo.ConnectorType.USB, DeviceInfo.DeviceObject.USBReceive),
+            Tuple.Create((EPhysicalComponentType)EKind.HDMIAudioOutput, DeviceInfo.ConnectorType.LINE_OUT, DeviceInfo.DeviceObject.HuddleOutput),
+            Tuple.Create((EPhysicalComponentType)EKind.HDMIAudioSpeaker, DeviceInfo.ConnectorType.SPEAKER, DeviceInfo.DeviceObject.HuddleSpeakerOutput),
+            Tuple.Create((EPhysicalComponentType)EKind.Mobile, DeviceInfo.ConnectorType.AUXILIARY, DeviceInfo.DeviceObject.HuddleAuxChannel),
+        };
+
+        /// <summary>
+        /// A Huddle is one room: it brings its room, every channel of its catalogue, its processing
+        /// blocks, the flow control its gating group takes and the room's mixer block.
+        /// </summary>
+        private void AddHuddleRoom(Device device)
+        {
+            PhysicalRoom room = AddPhysicalRoom(device.DeviceTypeName);
+            uint subroomID = room.GetFirstSubroom().ID;
+            DeviceInfo deviceInfo = new DeviceInfo();
+            foreach (var channel in HuddleChannels)
+            {
+                for (int index = 0; index < deviceInfo.GetDeviceObjectCount(device.ProductID, channel.Item3); index++)
+                {
+                    AllocateChannel(channel.Item1, channel.Item2, room.ID, device.ID, index, null, 3, 3);
+                }
+            }
+            for (uint index = 0; index < deviceInfo.GetDeviceObjectCount(device.ProductID, DeviceInfo.DeviceObject.HuddleProcBlock); index++)
+            {
+                uint resourceID = AddDevicePoolResource(EDevicePoolResourceType.HuddleProcBlk, device.ID, index);
+                _devicePoolResources[resourceID].PhysRoomID = room.ID;
+                room.AllocateResource(device.ProductID, index, resourceID, EModelResourceType.ProcBlock, subroomID, device.ID, nameof(EDevicePoolResourceType.HuddleProcBlk) + (index + 1));
+            }
+            AddSystemPoolResource(ESystemPoolResourceType.FlowCtrlDynamic, 0);
+            room.AddMixerBlock(CreateDefaultObjectName(EPhysicalComponentType.MixerBlock.ToString(), EPhysicalComponentType.Invalid, string.Empty, false, 0, GetAllObjectNames()), subroomID);
         }
 
         /// <summary>
@@ -1045,6 +1089,10 @@ namespace Model
             foreach (SystemPoolResource resource in GetAvailableSystemResource(type).OrderBy(r => r.Index).Take(count))
             {
                 resource.PhysRoomID = physRoomID;
+                if (type == ESystemPoolResourceType.GatingGroup || type == ESystemPoolResourceType.FlowCtrlDynamic)
+                {
+                    GetPhysicalRoom(physRoomID)?.AllocateResource(default(DeviceInfo.ProductID), resource.Index, resource.ID, EModelResourceType.GatingGroup, subroomID, 0, name);
+                }
                 allocated++;
             }
             return allocated;

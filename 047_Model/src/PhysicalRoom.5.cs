@@ -393,9 +393,10 @@ namespace Model
 					}
 
 					break;
+				case Utahsystem.EModelResourceType.ProcBlock:
 				case Utahsystem.EModelResourceType.OutputGang:
 					ourID = NextIRoutableID++;
-					DeviceResource ouputGangDeviceResource = new DeviceResource(productID, IDofDevice, Utahsystem.EModelResourceType.OutputGang, (int)index, ourID, modelResourceName, resourceID, subroomID, true);
+					DeviceResource ouputGangDeviceResource = new DeviceResource(productID, IDofDevice, type, (int)index, ourID, modelResourceName, resourceID, subroomID, true);
 					_deviceResources.Add(ourID, ouputGangDeviceResource);
 
 					// we need to add the Device Resource in all subroom aggregates with topleft in this subroom. This is used to draw the Device Resources

@@ -282,6 +282,12 @@ namespace Model
                     logicalComponent = new LogicalComponent(iRoutableID, physComp.Name, "", ELogicalComponentType.DAD_TLP_OUT, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex, PlinkProductID.PRODUCT_ID_TOUCHPANEL, physComp.PLinkVirtualConnectorIndex, physComp.PLinkDevID);
                     _logicalComponents.Add(iRoutableID, logicalComponent);
                     break;
+                // The room's mixer block is one logical component (AddMixerBlock makes its props).
+                case EPhysicalComponentType.EPCType_MixerBlock:
+                    iRoutableID = NextIRoutableID++;
+                    logicalComponent = new LogicalComponent(iRoutableID, physComp.Name, "", ELogicalComponentType.MixerBlock, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex);
+                    _logicalComponents.Add(iRoutableID, logicalComponent);
+                    return;
                 // 070_SyteVel: the Bluetooth expander gives its left and right outputs and one
                 // input, as the virtual inputs do; a CTH array's speaker gives one amplifier
                 // channel at its connector index.

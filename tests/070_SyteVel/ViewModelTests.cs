@@ -24,14 +24,19 @@ namespace Tests.SyteVel
             vm.DocumentName = "Office";
             Assert.True(vm.FinishCommand.CanExecute(null));
 
-            // Finish goes on to the kernel's first physical room, which AddDevice(Huddle) does not
-            // make, so only what comes before it is checked here.
-            Record.Exception(() => vm.FinishCommand.Execute(null));
+            vm.FinishCommand.Execute(null);
 
             Assert.Equal("Office", vm.Kernel.StackName);
             Device huddle = vm.Kernel.GetDeviceAll().Single();
             Assert.Equal("CONVERGE_Huddle", huddle.Name);
             Assert.Equal(DeviceInfo.ProductID.Huddle, huddle.ProductID);
+            PhysicalRoom room = vm.Kernel.GetFirstPhysicalRoom();
+            Assert.Equal(new[] { "Mic1", "Mic2", "Mic3", "LineInput", "USB", "Output1", "Output2", "Speaker1", "Speaker2", "Mobile" },
+                new[] { "Mic1", "Mic2", "Mic3", "LineInput", "USB", "Output1", "Output2", "Speaker1", "Speaker2", "Mobile" }.Where(n => room.GetPhysicalComponent(n)?.IDofDevice == huddle.ID));
+            Assert.Equal(new[] { "HuddleProcBlk3", "HuddleProcBlk4", "ProcBlk1", "ProcBlk2" }, room.GetDeviceResources(EModelResourceType.ProcBlock).Select(r => r.Name));
+            Assert.Equal("Gating", room.GetAllGatingGroups().Single().Name);
+            Assert.NotNull(room.GetOutputRefByPhysCompID(room.GetPhysicalComponent("Speaker1").ID));
+            Assert.Single(room.GetFirstSubroom().GetFirstAudioConfiguration().GetAllMixerBlockProps());
         }
 
         [Fact]
@@ -39,7 +44,7 @@ namespace Tests.SyteVel
         {
             var kernel = new Kernel();
             kernel.AddDevice(DeviceInfo.ProductID.Huddle, "BT1");
-            PhysicalRoom room = kernel.AddPhysicalRoom("Room");
+            PhysicalRoom room = kernel.GetFirstPhysicalRoom();
             var vm = new PLinkDevicesVM(kernel);
             var changed = new List<string>();
             vm.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
@@ -91,15 +96,14 @@ namespace Tests.SyteVel
         }
 
         /// <summary>
-        /// A kernel with the Huddle and a room with its gating group, as the P-Link devices find them.
+        /// The kernel the new-project wizard builds, as the P-Link devices find it.
         /// </summary>
         private static Kernel KernelWithAHuddleRoom(out PhysicalRoom room)
         {
-            var kernel = new Kernel();
-            kernel.AddDevice(DeviceInfo.ProductID.Huddle, "Main");
-            room = kernel.AddPhysicalRoom("Room");
-            room.AllocateResource(DeviceInfo.ProductID.Huddle, 0, 1, EModelResourceType.GatingGroup, room.GetFirstSubroom().ID, 0, "Gating");
-            return kernel;
+            var newDocument = new NewDocumentVM();
+            newDocument.FinishCommand.Execute(null);
+            room = newDocument.Kernel.GetFirstPhysicalRoom();
+            return newDocument.Kernel;
         }
     }
 }
