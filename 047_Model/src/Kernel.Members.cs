@@ -295,7 +295,7 @@ namespace Model
                 room.AllocateResource(device.ProductID, index, resourceID, EModelResourceType.ProcBlock, subroomID, device.ID, nameof(EDevicePoolResourceType.HuddleProcBlk) + (index + 1));
             }
             AddSystemPoolResource(ESystemPoolResourceType.FlowCtrlDynamic, 0);
-            room.AddMixerBlock(CreateDefaultObjectName(EPhysicalComponentType.MixerBlock.ToString(), EPhysicalComponentType.Invalid, string.Empty, false, 0, GetAllObjectNames()), subroomID);
+            room.AddMixerBlock(CreateDefaultObjectName(nameof(EPhysicalComponentType.MixerBlock), EPhysicalComponentType.Invalid, string.Empty, false, 0, GetAllObjectNames()), subroomID);
         }
 
         /// <summary>

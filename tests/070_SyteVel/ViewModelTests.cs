@@ -31,8 +31,8 @@ namespace Tests.SyteVel
             Assert.Equal("CONVERGE_Huddle", huddle.Name);
             Assert.Equal(DeviceInfo.ProductID.Huddle, huddle.ProductID);
             PhysicalRoom room = vm.Kernel.GetFirstPhysicalRoom();
-            Assert.Equal(new[] { "Mic1", "Mic2", "Mic3", "LineInput", "USB", "Output1", "Output2", "Speaker1", "Speaker2", "Mobile" },
-                new[] { "Mic1", "Mic2", "Mic3", "LineInput", "USB", "Output1", "Output2", "Speaker1", "Speaker2", "Mobile" }.Where(n => room.GetPhysicalComponent(n)?.IDofDevice == huddle.ID));
+            Assert.All(new[] { "Mic1", "Mic2", "Mic3", "LineInput", "USB", "Output1", "Output2", "Speaker1", "Speaker2", "Mobile" },
+                name => Assert.Equal(huddle.ID, room.GetPhysicalComponent(name).IDofDevice));
             Assert.Equal(new[] { "HuddleProcBlk3", "HuddleProcBlk4", "ProcBlk1", "ProcBlk2" }, room.GetDeviceResources(EModelResourceType.ProcBlock).Select(r => r.Name));
             Assert.Equal("Gating", room.GetAllGatingGroups().Single().Name);
             Assert.NotNull(room.GetOutputRefByPhysCompID(room.GetPhysicalComponent("Speaker1").ID));
@@ -65,7 +65,7 @@ namespace Tests.SyteVel
         [Fact]
         public void AddingTheCTHArrayAddsItWithItsTwoSpeakersAndTheirReferences()
         {
-            Kernel kernel = KernelWithAHuddleRoom(out PhysicalRoom room);
+            Kernel kernel = KernelFromTheNewProjectWizard(out PhysicalRoom room);
             var vm = new PLinkDevicesVM(kernel);
 
             vm.AddCTHBMACommand.Execute(null);
@@ -83,7 +83,7 @@ namespace Tests.SyteVel
         [Fact]
         public void TheExpanderAddedAfterTheArrayRoutesEachSideToItsOwnSpeakerChannel()
         {
-            Kernel kernel = KernelWithAHuddleRoom(out PhysicalRoom room);
+            Kernel kernel = KernelFromTheNewProjectWizard(out PhysicalRoom room);
             var vm = new PLinkDevicesVM(kernel);
             vm.AddCTHBMACommand.Execute(null);
 
@@ -98,7 +98,7 @@ namespace Tests.SyteVel
         /// <summary>
         /// The kernel the new-project wizard builds, as the P-Link devices find it.
         /// </summary>
-        private static Kernel KernelWithAHuddleRoom(out PhysicalRoom room)
+        private static Kernel KernelFromTheNewProjectWizard(out PhysicalRoom room)
         {
             var newDocument = new NewDocumentVM();
             newDocument.FinishCommand.Execute(null);
