@@ -1,8 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common;
 using Common.Devices;
 using Model;
+using static Common.Utahsystem;
 using RmrProtocol_V10;
 using SyteVel.ViewModel;
 using Xunit;
@@ -22,14 +24,19 @@ namespace Tests.SyteVel
             vm.DocumentName = "Office";
             Assert.True(vm.FinishCommand.CanExecute(null));
 
-            // Finish goes on to the kernel's first physical room, which AddDevice(Huddle) does not
-            // make, so only what comes before it is checked here.
-            Record.Exception(() => vm.FinishCommand.Execute(null));
+            vm.FinishCommand.Execute(null);
 
             Assert.Equal("Office", vm.Kernel.StackName);
             Device huddle = vm.Kernel.GetDeviceAll().Single();
             Assert.Equal("CONVERGE_Huddle", huddle.Name);
             Assert.Equal(DeviceInfo.ProductID.Huddle, huddle.ProductID);
+            PhysicalRoom room = vm.Kernel.GetFirstPhysicalRoom();
+            Assert.All(new[] { "Mic1", "Mic2", "Mic3", "LineInput", "USB", "Output1", "Output2", "Speaker1", "Speaker2", "Mobile" },
+                name => Assert.Equal(huddle.ID, room.GetPhysicalComponent(name).IDofDevice));
+            Assert.Equal(new[] { "HuddleProcBlk3", "HuddleProcBlk4", "ProcBlk1", "ProcBlk2" }, room.GetDeviceResources(EModelResourceType.ProcBlock).Select(r => r.Name));
+            Assert.Equal("Gating", room.GetAllGatingGroups().Single().Name);
+            Assert.NotNull(room.GetOutputRefByPhysCompID(room.GetPhysicalComponent("Speaker1").ID));
+            Assert.Single(room.GetFirstSubroom().GetFirstAudioConfiguration().GetAllMixerBlockProps());
         }
 
         [Fact]
@@ -37,7 +44,7 @@ namespace Tests.SyteVel
         {
             var kernel = new Kernel();
             kernel.AddDevice(DeviceInfo.ProductID.Huddle, "BT1");
-            PhysicalRoom room = kernel.AddPhysicalRoom("Room");
+            PhysicalRoom room = kernel.GetFirstPhysicalRoom();
             var vm = new PLinkDevicesVM(kernel);
             var changed = new List<string>();
             vm.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
@@ -53,6 +60,50 @@ namespace Tests.SyteVel
             PhysicalComponent channel = room.GetAllPhysicalComponents(EPhysicalComponentType.Bluetooth).Single();
             Assert.Equal("BT2", channel.Name);
             Assert.Equal(expander.ID, channel.PLinkDevID);
+        }
+
+        [Fact]
+        public void AddingTheCTHArrayAddsItWithItsTwoSpeakersAndTheirReferences()
+        {
+            Kernel kernel = KernelFromTheNewProjectWizard(out PhysicalRoom room);
+            var vm = new PLinkDevicesVM(kernel);
+
+            vm.AddCTHBMACommand.Execute(null);
+
+            Assert.True(vm.HasCTHBMA);
+            var array = kernel.GetPLinkDeviceBySerialNumber(Utahsystem.CTHBMA_SERIALNUMBER);
+            Assert.Equal("BMA_CTH1", array.Name);
+            Assert.Equal(PlinkDeviceInfo.PlinkProductID.CTHBeamform2, array.PLinkProductID);
+            List<PhysicalComponent> speakers = room.GetAllPhysicalComponents(EPhysicalComponentType.CTHSpeaker);
+            Assert.Equal(new[] { "BMA_CTH_Speaker11", "BMA_CTH_Speaker21" }, speakers.Select(s => s.Name).OrderBy(n => n));
+            Assert.All(speakers, s => Assert.Equal(array.ID, s.PLinkDevID));
+            Assert.All(speakers, s => Assert.NotNull(room.GetOutputRefByPhysCompID(s.ID)));
+        }
+
+        [Fact]
+        public void TheExpanderAddedAfterTheArrayRoutesEachSideToItsOwnSpeakerChannel()
+        {
+            Kernel kernel = KernelFromTheNewProjectWizard(out PhysicalRoom room);
+            var vm = new PLinkDevicesVM(kernel);
+            vm.AddCTHBMACommand.Execute(null);
+
+            vm.AddBluetoothExpanderCommand.Execute(null);
+
+            var routed = room.GetFirstSubroom().GetFirstAudioConfiguration().GetAllCrosspoints()
+                .Where(cp => cp.InputRoutableType == ERoutableType.BLUETOOTH_OUTPUT)
+                .Select(cp => Tuple.Create(room.GetLogicalComponent(cp.InputID).Index, cp.OutputRoutableType, room.GetLogicalComponent(cp.OutputID).Index));
+            Assert.Equal(new[] { Tuple.Create(0, ERoutableType.AMP_OUTPUT_CHANNEL, 0), Tuple.Create(1, ERoutableType.AMP_OUTPUT_CHANNEL, 1) }, routed.OrderBy(t => t.Item1));
+        }
+
+        /// <summary>
+        /// The kernel the new-project wizard builds, as the P-Link devices find it.
+        /// </summary>
+        private static Kernel KernelFromTheNewProjectWizard(out PhysicalRoom room)
+        {
+            var newDocument = new NewDocumentVM();
+            newDocument.FinishCommand.Execute(null);
+            room = newDocument.Kernel.GetFirstPhysicalRoom();
+            return newDocument.Kernel;
         }
     }
 }
