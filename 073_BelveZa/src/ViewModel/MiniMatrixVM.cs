@@ -1,8 +1,6 @@
 using System.Windows;
 using BelveZa.ChannelViewModel;
-using BelveZa.ChannelViewModel.MiniMatrixMode;
 using BelveZa.Manager;
-using BelveZa.Manager.PositionComputer;
 
 namespace BelveZa.ViewModel {
     /// <summary>

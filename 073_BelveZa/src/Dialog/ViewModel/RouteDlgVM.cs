@@ -7,7 +7,7 @@ using BelveZa.ChannelViewModel;
 using BelveZa.Enumerations;
 using BelveZa.Manager;
 using BelveZa.ViewModel;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 namespace BelveZa.Dialog.ViewModel
 {    
@@ -248,7 +248,7 @@ namespace BelveZa.Dialog.ViewModel
                 }
             }
 
-            availableCrosspointTypes = CompositeRoute.GetAvailableCrosspointType(routableTypes);
+            availableCrosspointTypes = CompositeRoute.GetAvailableCrosspointType(routableTypes).Select(t => (CrosspointType)t).ToList();
             // A null or empty result disables all four radio buttons.
             if (availableCrosspointTypes == null || availableCrosspointTypes.Count == 0)
             {

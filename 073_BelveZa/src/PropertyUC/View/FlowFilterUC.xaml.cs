@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using Common;
-using HDLKML.Common;
 
 namespace BelveZa.PropertyUC.View
 {

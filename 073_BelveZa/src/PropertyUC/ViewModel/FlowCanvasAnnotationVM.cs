@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Common;
 using Model;
-using BelveZa.ObjModel;
 using BelveZa.Properties;
 
 namespace BelveZa.PropertyUC.ViewModel

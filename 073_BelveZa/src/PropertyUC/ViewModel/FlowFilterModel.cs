@@ -4,7 +4,6 @@ using BelveZa.Properties;
 using BelveZa.Container;
 using BelveZa.Manager;
 using BelveZa.ViewModel;
-using BelveZa.ViewModel.BaseViewModel;
 using BelveZa.PropertyUC.View;
 using BelveZa.Enumerations;
 

@@ -1,5 +1,5 @@
+using RmrProtocol_V10;
 using BelveZa.Manager.Request;
-using HDLViewFilterProj.Events;
 using HDLViewFilterProj.ViewModel;
 using System.Resources;
 using BelveZa.ViewModel;

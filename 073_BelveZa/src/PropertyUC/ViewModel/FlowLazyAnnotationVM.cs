@@ -5,9 +5,8 @@ using BelveZa.Enumerations;
 using BelveZa.Manager;
 using BelveZa.Resource;
 
-using HDLKernelAdapter;
 
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 namespace BelveZa.PropertyUC.ViewModel
 {

@@ -15,8 +15,6 @@ using HDLViewFilterProj.ViewModel;
 
 using Common.Dialogs;
 
-using HDLKernelAdapter;
-using HDLKernelAdapter.Canvas;
 using System.Windows.Controls;
 using BelveZa.ChannelViewModel;
 
