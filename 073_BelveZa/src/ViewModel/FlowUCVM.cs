@@ -196,7 +196,7 @@ namespace BelveZa.ViewModel
             // EditMode has to be set before IsRunTime() is called further down, because that check
             // reads _editMode.
             EditMode = editMode;
-            if (EditMode == EEditMode.CTRL_RUNTIME)
+            if (EditMode == EEditMode.Runtime)
             {
                 // In runtime mode editing depends on a live device connection. The stack connect
                 // and disconnect events keep CanEditRuntime in step with it, and Dispose
@@ -254,7 +254,7 @@ namespace BelveZa.ViewModel
         public FlowUCVM(KernelMgr kernelMgr, HDLCommunicationManager commMgr, UInt32 physRoomID, UInt32 subroomID, UInt32 audioConfigID, UInt32 editMode)
         {
             EditMode = (EEditMode)(Int32)editMode;
-            if (EditMode == EEditMode.CTRL_RUNTIME)
+            if (EditMode == EEditMode.Runtime)
             {
                 CanEditRuntime = commMgr.IsConnected();
                 _comunicationMgr = commMgr;
@@ -263,7 +263,7 @@ namespace BelveZa.ViewModel
             }
             // Plan mode reads from the active kernel wrapper. Every other mode, runtime included,
             // reads from the running-values wrapper.
-            if (_editMode == EEditMode.CTRL_PLAN)
+            if (_editMode == EEditMode.Normal)
             {
                 _kernelWrapper = kernelMgr.ActiveKernelWrapper;
             }
@@ -765,7 +765,7 @@ namespace BelveZa.ViewModel
         {
             get
             {
-                return _editMode == EEditMode.CTRL_RUNTIME;
+                return _editMode == EEditMode.Runtime;
             }
         }
 
@@ -1912,7 +1912,7 @@ namespace BelveZa.ViewModel
 
         private void CreateGatingGroupPropertiesView(ObservableCollection<UIElement> newSelectedPropertiesUC)
         {
-            FlowGatingGroupsPropsVM gatingGroupPropsVM = new FlowGatingGroupsPropsVM(this.Manager.ActiveConfig);
+            FlowGatingGroupsPropsVM gatingGroupPropsVM = new FlowGatingGroupsPropsVM(this.Manager.PhysRoom, this.Manager.ActiveConfig, this.Manager.ActiveConfig.CommandConsumer, EditMode, EActiveProduct.Hdl);
             
             this.Manager.LoadGatingGroup(gatingGroupPropsVM);
 
@@ -2347,7 +2347,7 @@ namespace BelveZa.ViewModel
 
         private bool IsRunTime()
         {
-            return _editMode == EEditMode.CTRL_RUNTIME;
+            return _editMode == EEditMode.Runtime;
         }
 
         public bool IsNormalEditMode
