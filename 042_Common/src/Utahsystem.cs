@@ -467,6 +467,22 @@ namespace Common
             // 050_FileAudit: the media library entry its audit leaves out of a configuration's
             // channels, which no channel here is (the project's own number)
             eLibrary = 5000,
+            // 073_BelveZa: the kinds the HDL flow's property pane lists that no channel of this
+            // model is (the project's own numbers)
+            HDMI_Video_Tx = 7320,
+            ISDN = 7321,
+            Handset = 7322,
+            LCD_Projector_CODEC = 7323,
+            Huddle_USB_Tx = 7324,
+            Fader_Input = 7325,
+            HDMI_Video_Rx = 7326,
+            HDMI_Video_Switch = 7327,
+            RX_Video_Switch = 7328,
+            RX_Audio_Switch = 7329,
+            TX_Audio_Switch = 7330,
+            Telephony_Output_Switch = 7331,
+            Telephony_Input_Switch = 7332,
+            SourceSelector = 7333,
         }
 
         // ******** Order of values is important. ********

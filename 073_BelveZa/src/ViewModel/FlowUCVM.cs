@@ -265,11 +265,11 @@ namespace BelveZa.ViewModel
             // reads from the running-values wrapper.
             if (_editMode == EEditMode.Normal)
             {
-                _kernelWrapper = kernelMgr.ActiveKernelWrapper;
+                _kernelWrapper = (IHDLKernelWrapper)kernelMgr.ActiveKernelWrapper;
             }
             else
             {
-                _kernelWrapper = kernelMgr.RunningValuesWrapper;
+                _kernelWrapper = (IHDLKernelWrapper)kernelMgr.RunningValuesWrapper;
             }
 
             Kernel kernel = _kernelWrapper.TheKernel;
@@ -340,14 +340,14 @@ namespace BelveZa.ViewModel
         /// </summary>
         void DanteChannelNamesConsumedEvtHandler()
         {
-            List<LogicalComponent> source = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, LogicalComponentType.DANTE_TX_AUDIO);
+            IEnumerable<LogicalComponent> source = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, LogicalComponentType.DanteLineInput);
             foreach (LogicalComponent tx in source)
             {
                 FlowLazyChannelVM channel = _flowManager.ActiveResourceChannel.GetFlowLazyChannel(tx.ID, Enumerations.FlowTypes.Input);
                 channel.Name = tx.Name;
             }
 
-            List<LogicalComponent> removeThisCrap = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, LogicalComponentType.DANTE_RX_AUDIO);
+            IEnumerable<LogicalComponent> removeThisCrap = _physRoom.GetLogicalComponentsForSubroom(_subroom.ID, LogicalComponentType.DanteOutput);
             foreach (LogicalComponent ox in removeThisCrap)
             {
                 FlowLazyChannelVM channel = _flowManager.ActiveResourceChannel.GetFlowLazyChannel(ox.ID, Enumerations.FlowTypes.Output);
@@ -1699,21 +1699,21 @@ namespace BelveZa.ViewModel
                     // in the pane. A type missing from this list never gets a panel.
                     CreateChannelPropertiesView(RoutableType.Input, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.Microphone, resource, newSelectedPropertiesUC);
-                    CreateChannelPropertiesView(RoutableType.Huddle_Microphone, resource, newSelectedPropertiesUC);
-                    CreateChannelPropertiesView(RoutableType.Huddle_LineInput, resource, newSelectedPropertiesUC);
-                    CreateChannelPropertiesView(RoutableType.Huddle_Aux, resource, newSelectedPropertiesUC);
+                    CreateChannelPropertiesView(RoutableType.HuddleMicrophone, resource, newSelectedPropertiesUC);
+                    CreateChannelPropertiesView(RoutableType.HuddleLineInput, resource, newSelectedPropertiesUC);
+                    CreateChannelPropertiesView(RoutableType.HuddleAuxReceive, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.HDMI_Video_Tx, resource, newSelectedPropertiesUC);
-                    CreateChannelPropertiesView(RoutableType.TELCO, resource, newSelectedPropertiesUC);
+                    CreateChannelPropertiesView(RoutableType.Telco, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.ISDN, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.Handset, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.LCD_Projector_CODEC, resource, newSelectedPropertiesUC);
-                    CreateChannelPropertiesView(RoutableType.USB_Tx, resource, newSelectedPropertiesUC);
+                    CreateChannelPropertiesView(RoutableType.UsbTx, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.Huddle_USB_Tx, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.ProcBlk, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.Fader_Input, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.Fader, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.Output, resource, newSelectedPropertiesUC);
-                    CreateChannelPropertiesView(RoutableType.Huddle_Output, resource, newSelectedPropertiesUC);
+                    CreateChannelPropertiesView(RoutableType.HuddleOutput, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.HDMI_Video_Rx, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.HDMI_Video_Switch, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.RX_Video_Switch, resource, newSelectedPropertiesUC);
@@ -1723,12 +1723,12 @@ namespace BelveZa.ViewModel
 
                     CreateChannelPropertiesView(RoutableType.Telephony_Input_Switch, resource, newSelectedPropertiesUC);
 
-                    CreateChannelPropertiesView(RoutableType.USB_Rx, resource, newSelectedPropertiesUC);
-                    CreateChannelPropertiesView(RoutableType.Dante_Tx, resource, newSelectedPropertiesUC);
-                    CreateChannelPropertiesView(RoutableType.Dante_Rx, resource, newSelectedPropertiesUC);
-                    CreateChannelPropertiesView(RoutableType.Skype_Send, resource, newSelectedPropertiesUC);
+                    CreateChannelPropertiesView(RoutableType.UsbRx, resource, newSelectedPropertiesUC);
+                    CreateChannelPropertiesView(RoutableType.DanteTxChannel, resource, newSelectedPropertiesUC);
+                    CreateChannelPropertiesView(RoutableType.DanteRxChannel, resource, newSelectedPropertiesUC);
+                    CreateChannelPropertiesView(RoutableType.SkypeTransmit, resource, newSelectedPropertiesUC);
 
-                    CreateChannelPropertiesView(RoutableType.Skype_Receive, resource, newSelectedPropertiesUC);
+                    CreateChannelPropertiesView(RoutableType.SkypeReceive, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.SourceSelector, resource, newSelectedPropertiesUC);
                 }
 
@@ -1841,7 +1841,7 @@ namespace BelveZa.ViewModel
                         // collapses the pane instead of getting a panel.
                         if (_flowManager.PhysRoom.GetComponentGroupByID(lazyChannels[0].Id).HasMembers())
                         {
-                            propertyBaseVM = FlowFactory.Instance.CreateFullPropertyGroupVM(routableType, EExtendedPropertiesLayoutType.SINGLE_PROPERTIES, EditMode, CanEditRuntime, _flowManager, lazyChannels);
+                            propertyBaseVM = FlowFactory.Instance.CreateFullPropertyGroupVM(routableType, EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, _flowManager, lazyChannels);
                         }
                         else
                         {
@@ -1850,7 +1850,7 @@ namespace BelveZa.ViewModel
                     }
                     else
                     {
-                        propertyBaseVM = FlowFactory.Instance.CreateFullPropertyChannelVM(routableType, EExtendedPropertiesLayoutType.SINGLE_PROPERTIES, EditMode, CanEditRuntime, _flowManager, lazyChannels);
+                        propertyBaseVM = FlowFactory.Instance.CreateFullPropertyChannelVM(routableType, EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, _flowManager, lazyChannels);
                     }
                 }
                 else
@@ -1886,7 +1886,7 @@ namespace BelveZa.ViewModel
                         }
                     }
 
-                    propertyBaseVM = FlowFactory.Instance.CreateFullPropertyAdHocVM(routableType, ahocChannels, EExtendedPropertiesLayoutType.SINGLE_PROPERTIES, EditMode, CanEditRuntime, _flowManager);
+                    propertyBaseVM = FlowFactory.Instance.CreateFullPropertyAdHocVM(routableType, ahocChannels, EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, _flowManager);
                 }
                 if (propertyBaseVM != null)
                 {

@@ -108,7 +108,7 @@ namespace BelveZa.PropertyUC.ViewModel
                                      Model.Annotation.AnnotationType annoType, 
                                      uint ownerId, FlowTypes ownerFlowType,
                                      FlowManager flowManager, FlowTypes flowType)
-            : base(rect, title, id, RoutableType.ANY, flowManager, flowType, ModelResourceType.ANY, 0u)
+            : base(rect, title, id, RoutableType.AnnotationObject, flowManager, flowType, ModelResourceType.Annotation, 0u)
         {
             _content = content;
             _annoType = annoType;
