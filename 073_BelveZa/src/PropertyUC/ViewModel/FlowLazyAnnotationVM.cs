@@ -5,9 +5,8 @@ using BelveZa.Enumerations;
 using BelveZa.Manager;
 using BelveZa.Resource;
 
-using HDLKernelAdapter;
 
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 namespace BelveZa.PropertyUC.ViewModel
 {
@@ -109,7 +108,7 @@ namespace BelveZa.PropertyUC.ViewModel
                                      Model.Annotation.AnnotationType annoType, 
                                      uint ownerId, FlowTypes ownerFlowType,
                                      FlowManager flowManager, FlowTypes flowType)
-            : base(rect, title, id, RoutableType.ANY, flowManager, flowType, ModelResourceType.ANY, 0u)
+            : base(rect, title, id, RoutableType.AnnotationObject, flowManager, flowType, ModelResourceType.Annotation, 0u)
         {
             _content = content;
             _annoType = annoType;
