@@ -1,7 +1,5 @@
 using Model;
-using Model.Commands;
-using Common.Frames.PropertyChannel;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -13,7 +11,6 @@ using BelveZa.Resource;
 using BelveZa.ViewModel;
 using System.Windows.Input;
 using System.Windows.Media;
-using BelveZa.Common;
 using HDLViewFilterProj;
 using BelveZa.Converter;
 using System.Linq;

@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using BelveZa.ChannelView;
 using BelveZa.Container;
 using BelveZa.Enumerations;
@@ -35,7 +35,7 @@ namespace BelveZa.ChannelViewModel
         /// _lazyParentVM must not be null. Nearly every property and handler reads through it, and
         /// the constructor does not check it.
         /// </summary>
-        public FlowChannelVM(uint id, RoutableType routableType, FlowManager layoutManager, FlowLazyChannelVM lazyParentVM, EEditMode editMode = EEditMode.eActive)
+        public FlowChannelVM(uint id, RoutableType routableType, FlowManager layoutManager, FlowLazyChannelVM lazyParentVM, EEditMode editMode = EEditMode.Normal)
         {
 
             _id = id;
@@ -114,7 +114,7 @@ namespace BelveZa.ChannelViewModel
         /// </summary>
         public bool AreMetersAvailable
         {
-            get { return _editMode == EEditMode.eInactive; }
+            get { return _editMode == EEditMode.Runtime; }
 
         }
 

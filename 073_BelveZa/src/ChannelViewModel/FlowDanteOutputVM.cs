@@ -1,7 +1,7 @@
 using System.Windows;
 using RoomRWrappers.Interfaces;
 using BelveZa.ChannelView;
-using Common.Selterel;
+using static Common.Utahsystem;
 using BelveZa.Manager;
 
 namespace BelveZa.ChannelViewModel
@@ -17,7 +17,7 @@ namespace BelveZa.ChannelViewModel
         /// Edit mode is fixed to None, so this output channel offers no manual editing.
         /// </summary>
         public FlowDanteOutputVM(uint id, RoutableType routableType, FlowManager layoutManager, FlowLazyChannelVM lazyParentVM)
-            : base(id, routableType, layoutManager, lazyParentVM, EEditMode.None) { }
+            : base(id, routableType, layoutManager, lazyParentVM, EEditMode.Normal) { }
 
         public override UIElement CreateVisual()
         {

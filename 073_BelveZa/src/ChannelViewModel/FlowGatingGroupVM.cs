@@ -1,6 +1,6 @@
 using System.Windows;
 using BelveZa.ChannelView;
-using Common.Selterel;
+using static Common.Utahsystem;
 
 namespace BelveZa.ChannelViewModel
 {

@@ -2,7 +2,7 @@ using System.Windows;
 using BelveZa.ChannelView;
 using BelveZa.Manager;
 using RoomRWrappers.Interfaces;
-using Common.Selterel;
+using static Common.Utahsystem;
 
 namespace BelveZa.ChannelViewModel
 {
@@ -18,7 +18,7 @@ namespace BelveZa.ChannelViewModel
         /// ghosted channel.
         /// </summary>
         public FlowGhostedChannelVM (uint id, FlowManager layoutManager, FlowLazyChannelVM lazyParentVM)
-			: base (id, (RoutableType) int.MaxValue, layoutManager, lazyParentVM, EEditMode.None)
+			: base (id, (RoutableType) int.MaxValue, layoutManager, lazyParentVM, EEditMode.Normal)
 		{
 			// Sizes the ghost to the bounds of the lazy parent, so lazyParentVM must not be null.
 			// A parent 120 by 40 gives a 120 by 40 ghost.

@@ -2,7 +2,7 @@ using System.Windows;
 using BelveZa.Manager;
 using BelveZa.ChannelView;
 using RoomRWrappers.Interfaces;
-using Common.Selterel;
+using static Common.Utahsystem;
 
 namespace BelveZa.ChannelViewModel
 {
@@ -19,7 +19,7 @@ namespace BelveZa.ChannelViewModel
         /// Edit mode is fixed to None for every group type built on this class.
         /// </summary>
         public FlowGroupVM (uint id, RoutableType routableType, FlowManager layoutManager, FlowLazyGroupVM lazyParentVM)
-			: base (id, routableType, layoutManager, lazyParentVM, EEditMode.None) { }
+			: base (id, routableType, layoutManager, lazyParentVM, EEditMode.Normal) { }
 
 		#endregion
 

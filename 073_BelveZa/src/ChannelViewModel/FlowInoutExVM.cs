@@ -2,7 +2,7 @@ using System.Windows;
 using RoomRWrappers.Interfaces;
 using BelveZa.Manager;
 using BelveZa.ChannelView;
-using Common.Selterel;
+using static Common.Utahsystem;
 
 namespace BelveZa.ChannelViewModel
 {
@@ -17,7 +17,7 @@ namespace BelveZa.ChannelViewModel
         /// Edit mode is fixed to None, so this input/output channel offers no manual editing.
         /// </summary>
         public FlowInoutExVM (uint id, RoutableType routableType, FlowManager layoutManager, FlowLazyChannelVM lazyParentVM)
-			: base (id, routableType, layoutManager, lazyParentVM, EEditMode.None) { }
+			: base (id, routableType, layoutManager, lazyParentVM, EEditMode.Normal) { }
 
         public override UIElement CreateVisual()
         {

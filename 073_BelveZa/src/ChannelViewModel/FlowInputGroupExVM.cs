@@ -1,6 +1,6 @@
 using System.Windows;
 using BelveZa.ChannelView;
-using Common.Selterel;
+using static Common.Utahsystem;
 using BelveZa.Manager;
 
 namespace BelveZa.ChannelViewModel

@@ -1,6 +1,5 @@
-using Common.Selterel;
+using static Common.Utahsystem;
 using BelveZa.Manager;
-using RENVETOModelWrappers;
 using RoomRWrappers.Interfaces;
 using System.Windows;
 
@@ -8,12 +7,12 @@ namespace BelveZa.ChannelViewModel
 {
     /// <summary>
     /// View model for one microphone channel on the signal-flow screen; always built with
-    /// EEditMode.None passed to the base.
+    /// EEditMode.Normal passed to the base.
     /// </summary>
     public class FlowMicrophoneExVM : FlowChannelVM
     {
         public FlowMicrophoneExVM(uint id, RoutableType routableType, FlowManager layoutManager, FlowLazyChannelVM lazyParentVM)
-          : base(id, routableType, layoutManager, lazyParentVM, EEditMode.None)
+          : base(id, routableType, layoutManager, lazyParentVM, EEditMode.Normal)
         {
         }
         /// <summary>

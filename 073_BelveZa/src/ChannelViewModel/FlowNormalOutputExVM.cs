@@ -1,6 +1,5 @@
-using Common.Selterel;
+using static Common.Utahsystem;
 using BelveZa.ChannelView;
-using RENVETOModelWrappers;
 using RoomRWrappers.Interfaces;
 using System.Windows;
 using BelveZa.Manager;
@@ -9,12 +8,12 @@ namespace BelveZa.ChannelViewModel
 {
     /// <summary>
     /// View model for a normal output channel; the edit mode given to the base is fixed at
-    /// EEditMode.None.
+    /// EEditMode.Normal.
     /// </summary>
     public class FlowNormalOutputExVM : FlowChannelVM
     {
         public FlowNormalOutputExVM(uint id, RoutableType routableType, FlowManager layoutManager, FlowLazyChannelVM lazyParentVM)
-          : base(id, routableType, layoutManager, lazyParentVM, EEditMode.None)
+          : base(id, routableType, layoutManager, lazyParentVM, EEditMode.Normal)
         {
         }
         /// <summary>

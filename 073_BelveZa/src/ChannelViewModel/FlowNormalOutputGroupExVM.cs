@@ -1,4 +1,4 @@
-using Common.Selterel;
+using static Common.Utahsystem;
 using BelveZa.ChannelView;
 using BelveZa.Manager;
 using System.Windows;

@@ -1,18 +1,17 @@
-using Common.Selterel;
+using static Common.Utahsystem;
 using BelveZa.Manager;
-using RENVETOModelWrappers;
 using RoomRWrappers.Interfaces;
 using System.Windows;
 
 namespace BelveZa.ChannelViewModel
 {
   /// <summary>
-  /// View model for an output channel, always passing EEditMode.None to the base.
+  /// View model for an output channel, always passing EEditMode.Normal to the base.
   /// </summary>
   public class FlowOutputExVM : FlowChannelVM
   {
     public FlowOutputExVM(uint id, RoutableType routableType, FlowManager layoutManager, FlowLazyChannelVM lazyParentVM)
-      : base(id, routableType, layoutManager, lazyParentVM, EEditMode.None)
+      : base(id, routableType, layoutManager, lazyParentVM, EEditMode.Normal)
     {
     }
     public override UIElement CreateVisual()
