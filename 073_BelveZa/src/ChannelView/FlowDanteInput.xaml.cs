@@ -6,7 +6,6 @@ using BelveZa.ChannelViewModel;
 using BelveZa.Container;
 using BelveZa.Manager;
 using BelveZa.View;
-using ViewModel;
 using BelveZa.Enumerations;
 
 namespace BelveZa.ChannelView

@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using BelveZa.Manager;
 using BelveZa.Enumerations;
-using SLF.BusinessModel.SummaryBusinessEntity;
 using BelveZa.ViewModel;
 
 namespace BelveZa.ChannelView

@@ -2,15 +2,12 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 
-using SLF;
 using ZoomAndPan;
 using BelveZa.Enumerations;
-using BelveZa.Support;
 using BelveZa.Container;
 using BelveZa.ViewModel;
 using BelveZa.View;
 using BelveZa.ChannelViewModel;
-using BelveZa.Store;
 using BelveZa.Manager;
 
 namespace BelveZa.ChannelView

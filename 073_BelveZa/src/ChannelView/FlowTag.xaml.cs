@@ -2,15 +2,12 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 
-using SLF;
 using BelveZa.Enumerations;
 using BelveZa.Container;
 using BelveZa.ViewModel;
 using BelveZa.View;
 using BelveZa.ChannelViewModel;
-using BelveZa.Store;
 using BelveZa.Manager;
-using BelveZa.Support;
 
 
 
