@@ -7,7 +7,7 @@ using Model;
 using BelveZa.ChannelViewModel;
 using BelveZa.Resource;
 using BelveZa.Enumerations;
-using Template = BelveZa.ChannelViewModel.Template;
+using Template = BelveZa.Manager.Template;
 using BelveZa.ObjectModel;
 using Common.Dialogs;
 

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using Model;
-using KernelManager;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using BelveZa.ChannelViewModel;
 using BelveZa.Resource;
 using BelveZa.ObjectModel;
-using Utilities.Logging;
 
 namespace BelveZa.Manager
 {

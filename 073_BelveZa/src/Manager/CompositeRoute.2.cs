@@ -1,12 +1,11 @@
 using Common.Extensions;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using BelveZa.ChannelView;
 using BelveZa.ChannelViewModel;
 using BelveZa.Enumerations;
 using BelveZa.Manager.Route;
 using BelveZa.Manager.Route.RouteAlgorithm;
 using BelveZa.Manager.Route.RouteAlgorithm.Enumeration;
-using BelveZa.Utility;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;

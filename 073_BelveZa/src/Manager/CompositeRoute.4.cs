@@ -3,23 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using Common.Dialogs;
 using BelveZa.ChannelViewModel;
-using BelveZa.ComponentsViewModel;
 using HDLModelWrappers;
 using System.Windows.Controls;
 using System.Windows;
 using BelveZa.Enumerations;
 using BelveZa.Manager.Request;
-using BelveZa.Services;
-using BelveZa.Diagnostic;
 using RoomRWrappers;
-using Common.Utahsystem;
-using BelveZa.AppManager;
-using BelveZa.PView;
-using BelveZa.HLAViewModel;
-using BelveZa.EditingChannelViewModel;
+using static Common.Utahsystem;
 using System.Timers;
 using System.Windows.Threading;
-using HDLPropertyChannel;
 
 namespace BelveZa.Manager
 {

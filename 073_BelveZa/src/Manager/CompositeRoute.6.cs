@@ -1,16 +1,13 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using BelveZa.ChannelViewModel;
 using BelveZa.Enumerations;
 using BelveZa.Manager.Tag;
 using BelveZa.ObjectModel;
 using BelveZa.Resource;
-using BelveZa.SubView;
 using Model;
-using RoomRDomainModel.DesignObjectModel.ResourceModel;
-using RoomRDomainModel.ModelFinder;
 
 namespace BelveZa.Manager
 {

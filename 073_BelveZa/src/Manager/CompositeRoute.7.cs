@@ -3,16 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using BelveZa.Enumerations;
 using BelveZa.ChannelViewModel;
-using Common.Selterel;
+using static Common.Utahsystem;
 using BelveZa.Manager.Tag;
-using BelveZa.Utilities;
 using System.Windows;
 using Model;
-using Model.Config;
+using static Model.Config;
 using BelveZa.Manager.Request.Enumeration;
 using BelveZa.Manager.Request.Model;
-using Common.Crosspoint;
-using BelveZa.GUIController;
 
 namespace BelveZa.Manager
 {
@@ -306,8 +303,8 @@ namespace BelveZa.Manager
             // This does not unhighlight first, so the current highlights stay. Group ids are 0
             // because a single crosspoint is not a group operation.
             _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route,
-                new object[] { crosspointChangeType, cp.InputID, (uint)0, cp.OutputID, (uint)0, cp.InputRoutableType,
-                    cp.OutputRoutableType, cp.CPType, cp.Attenuation, cp.Mute });
+                new object[] { crosspointChangeType, cp.InputID, (uint)0, cp.OutputID, (uint)0, (RoutableType)cp.InputRoutableType,
+                    (RoutableType)cp.OutputRoutableType, cp.CPType, cp.Attenuation, cp.Mute });
             _flowManager.PushRequestToFV();
         }
 
@@ -318,8 +315,8 @@ namespace BelveZa.Manager
             _flowManager.UnHighlightAllItems();
 
             _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route,
-                new object[] { crosspointChangeType, cp.InputID, (uint)0, cp.OutputID, (uint)0, cp.InputRoutableType,
-                    cp.OutputRoutableType, cp.CPType, cp.Attenuation, cp.Mute });
+                new object[] { crosspointChangeType, cp.InputID, (uint)0, cp.OutputID, (uint)0, (RoutableType)cp.InputRoutableType,
+                    (RoutableType)cp.OutputRoutableType, cp.CPType, cp.Attenuation, cp.Mute });
             _flowManager.PushRequestToFV();
             
         }
@@ -390,8 +387,8 @@ namespace BelveZa.Manager
             _flowManager.UnHighlightAllItems();
 
             _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route,
-                new object[] { crosspointChangeType, cp.InputID, (uint)0, cp.OutputID, (uint)0, cp.InputRoutableType,
-                    cp.OutputRoutableType, cp.CPType, cp.Attenuation, cp.Mute });
+                new object[] { crosspointChangeType, cp.InputID, (uint)0, cp.OutputID, (uint)0, (RoutableType)cp.InputRoutableType,
+                    (RoutableType)cp.OutputRoutableType, cp.CPType, cp.Attenuation, cp.Mute });
             _flowManager.PushRequestToFV();
         }
 

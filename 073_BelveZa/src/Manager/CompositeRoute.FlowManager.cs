@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Model = Crestron.RoomRDeviceSupport.Model;
 using BelveZa.ChannelViewModel;
 using System.Windows;
 using BelveZa.Enumerations;
 using BelveZa.Dialog.ViewModel;
-using BelveZa.Dialog.Content;
 namespace BelveZa.Manager {
     public partial class CompositeRoute {
 

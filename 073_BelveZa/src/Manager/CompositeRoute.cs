@@ -4,7 +4,6 @@ using BelveZa.Enumerations;
 using BelveZa.Manager.Request.Enumeration;
 using BelveZa.Manager.Route;
 using BelveZa.Manager.Route.RouteAlgorithm.Enumeration;
-using BelveZa.Settings;
 using BelveZa.ViewModel;
 using Model;
 using Slf;
@@ -16,7 +15,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using Common.Enumerations;
-using Common.HDLException;
 
 namespace BelveZa.Manager
 {
@@ -373,19 +371,19 @@ namespace BelveZa.Manager
             // request.
             foreach (Crosspoint crosspoint in newCrosspoints)
             {
-                _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route, Config.CrosspointChangeType.Add, crosspoint.InputID, 0u, crosspoint.OutputID, 0u, crosspoint.InputRoutableType, crosspoint.OutputRoutableType, crosspoint.CPType, crosspoint.Attenuation, crosspoint.Mute);
+                _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route, Config.CrosspointChangeType.Add, crosspoint.InputID, 0u, crosspoint.OutputID, 0u, (RoutableType)crosspoint.InputRoutableType, (RoutableType)crosspoint.OutputRoutableType, crosspoint.CPType, crosspoint.Attenuation, crosspoint.Mute);
             }
 
             foreach (Crosspoint crosspoint in updatedCrosspoints)
             {
-                _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route, Config.CrosspointChangeType.Set, crosspoint.InputID, 0u, crosspoint.OutputID, 0u, crosspoint.InputRoutableType, crosspoint.OutputRoutableType, crosspoint.CPType, crosspoint.Attenuation, crosspoint.Mute);
+                _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route, Config.CrosspointChangeType.Update, crosspoint.InputID, 0u, crosspoint.OutputID, 0u, (RoutableType)crosspoint.InputRoutableType, (RoutableType)crosspoint.OutputRoutableType, crosspoint.CPType, crosspoint.Attenuation, crosspoint.Mute);
             }
 
             foreach (FlowRouteVM crosspoint in deletedCrosspoints)
             {
                 // A removal takes its type, attenuation and mute from the drawn line, because its
                 // crosspoint is no longer in the configuration.
-                _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route, Config.CrosspointChangeType.Remove, crosspoint.InputId, 0u, crosspoint.OutputId, 0u, crosspoint.InputRoutableType, crosspoint.OutputRoutableType, crosspoint.CrosspointType, crosspoint.Attenuation, crosspoint.IsMute);
+                _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route, Config.CrosspointChangeType.Delete, crosspoint.InputId, 0u, crosspoint.OutputId, 0u, crosspoint.InputRoutableType, crosspoint.OutputRoutableType, crosspoint.CrosspointType, crosspoint.Attenuation, crosspoint.IsMute);
             }
 
             _flowManager.PushRequestToFV();

@@ -1,4 +1,4 @@
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using BelveZa.ChannelViewModel;
 using BelveZa.Enumerations;
 using BelveZa.PropertyUC.ViewModel;

@@ -8,11 +8,11 @@ using System.Windows.Documents;
 using System.Windows.Media;
 
 using BelveZa.ChannelViewModel;
-using Common.Utahsystem;
+using Common;
+using static Common.Utahsystem;
 using Model;
 using BelveZa.ObjectModel;
-using HDLModelWrappers.Models.GroupModels;
-using WelsaTro;
+using RmrProtocol_V10;
 using BelveZa.Enumerations;
 using System.Text.RegularExpressions;
 using BelveZa.Resource;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BelveZa.ChannelViewModel;
 using BelveZa.Enumerations;
-using BelveZa.LazyChannelManager;
 using BelveZa.Manager.Tag.ReferenceRouteAdapter;
 
 namespace BelveZa.Manager.Tag

@@ -1,8 +1,8 @@
 using System.Linq;
 using BelveZa.Manager.Request.Enumeration;
-using Model.Config;
+using static Model.Config;
 
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 namespace BelveZa.Manager.Request.Model
 {
@@ -190,22 +190,22 @@ namespace BelveZa.Manager.Request.Model
         {
             switch (crosspointChangeType)
             {
-                case CrosspointChangeType.AddLink:
+                case CrosspointChangeType.Add:
                     {
                         SubRequestType = RequestEnum.SubAddRoute;
                         break;
                     }
-                case CrosspointChangeType.RemoveLink:
+                case CrosspointChangeType.Delete:
                     {
                         SubRequestType = RequestEnum.SubDeleteRoute;
                         break;
                     }
-                case CrosspointChangeType.ModifyLink:
+                case CrosspointChangeType.Update:
                     {
                         SubRequestType = RequestEnum.SubModifyRoute;
                         break;
                     }
-                case CrosspointChangeType.AllRemoveLink:
+                case CrosspointChangeType.DeleteAll:
                     {
                         SubRequestType = RequestEnum.SubDeleteAllRoute;
                         break;

@@ -1,5 +1,4 @@
 using BelveZa.ChannelViewModel;
-using BelveZa.LazyChannelManager;
 
 namespace BelveZa.Manager.Tag.ReferenceRouteAdapter
 {
