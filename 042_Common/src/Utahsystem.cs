@@ -248,6 +248,9 @@ namespace Common
             OUTPUT = 106,
             SpeakerOutput = ERoutableType.SpeakerOutput,
             CTSpeakerOutput = 107,
+            // 073_BelveZa: the speaker the HDL flow refuses a microphone's route to (the project's own
+            // number; no channel of this version is one)
+            MVSpeaker = 7360,
             LineOutput = 108,
             UsbTransmit = ERoutableType.UsbTransmit,
             UsbTransmitExp = 109,

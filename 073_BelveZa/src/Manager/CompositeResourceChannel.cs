@@ -381,9 +381,9 @@ namespace BelveZa.Manager
 
             foreach (FlowLazyChannelVM flowchannel in _inputResources.Values)
             {
-                if (flowchannel.RoutableType == RoutableType.AnyMic || flowchannel.RoutableType == RoutableType.CableMic
-                    || flowchannel.RoutableType == RoutableType.LowPowerCableMic || flowchannel.RoutableType == RoutableType.NearMic
-                    || flowchannel.RoutableType == RoutableType.NearMic2ChMono || flowchannel.RoutableType == RoutableType.OverheadMic)
+                if (flowchannel.RoutableType == RoutableType.Microphone || flowchannel.RoutableType == RoutableType.StandardMicrophone
+                    || flowchannel.RoutableType == RoutableType.DialogMicrophone || flowchannel.RoutableType == RoutableType.BeamFormingMicrophone
+                    || flowchannel.RoutableType == RoutableType.HuddleMicrophone || flowchannel.RoutableType == RoutableType.BasicMicrophone)
                 {
                     if (!tempAvailableMic.Contains(flowchannel.Id))
                     {

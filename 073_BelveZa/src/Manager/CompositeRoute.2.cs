@@ -329,7 +329,7 @@ namespace BelveZa.Manager
             // The route is taken off the internal-route canvas and out of the source collections
             // before UnRoute. The dependent group/group and group/channel routes are then deleted
             // or updated, and the route is deselected last.
-            _flowManager.GetSourceCanvas(FlowTypes.InternalRouteChannel, RoutableType.None).Remove(route);
+            _flowManager.GetSourceCanvas(FlowTypes.InternalRouteChannel, RoutableType.Invalid).Remove(route);
             RemoveRouteFromSource(route);
             route.UnRoute();
 

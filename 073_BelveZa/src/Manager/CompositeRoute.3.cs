@@ -561,8 +561,8 @@ namespace BelveZa.Manager
         /// </summary>
         internal void BuildDeleteAllRequest(BatchCrossPointRequest request)
         {
-            request.PutRequestInputChannelToOutputChannel(BatchCrossPointRequest.RequestType.DeleteAll, RoutableType.Undefined,
-                                                RoutableType.Undefined, 0, 0, CrosspointType.Undefined, "", false);
+            request.PutRequestInputChannelToOutputChannel(BatchCrossPointRequest.RequestType.DeleteAll, RoutableType.Invalid,
+                                                RoutableType.Invalid, 0, 0, CrosspointType.Undefined, "", false);
         }
 
         internal void BuildDeleteRoutesRequest(IEnumerable<FlowLazyGroupVM> groups, IEnumerable<FlowLazyChannelVM> channels, List<FlowRouteGroupGroupExVM> routeGroupGroups, List<FlowRouteGroupChannelExVM> routeGroupChannels, List<FlowRouteVM> routeChannels, BatchCrossPointRequest fRequest)

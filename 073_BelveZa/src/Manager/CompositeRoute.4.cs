@@ -320,14 +320,14 @@ namespace BelveZa.Manager
                 availableMicsForGatingGroup = _flowManager.ActiveResourceChannel.GetAvailableMicForGatingGroup();
                 foreach (FlowLazyChannelVM vm in channelMembers)
                 {
-                    // Allowed gating-group member types are FavoriteMusic, SurroundMusic, Audio,
-                    // Control, Mic and Music. Any other type fails at once with a type error.
-                    if (vm.RoutableType != RoutableType.FavoriteMusic
-                        && vm.RoutableType != RoutableType.SurroundMusic                        
-                        && vm.RoutableType != RoutableType.Audio
-                        && vm.RoutableType != RoutableType.Control
-                        && vm.RoutableType != RoutableType.Mic
-                        && vm.RoutableType != RoutableType.Music )
+                    // Allowed gating-group member types are the gated microphones (Microphone, Standard,
+                    // Dialog, BeamForming, Huddle and Basic). Any other type fails at once with a type error.
+                    if (vm.RoutableType != RoutableType.Microphone
+                        && vm.RoutableType != RoutableType.StandardMicrophone                        
+                        && vm.RoutableType != RoutableType.DialogMicrophone
+                        && vm.RoutableType != RoutableType.BeamFormingMicrophone
+                        && vm.RoutableType != RoutableType.HuddleMicrophone
+                        && vm.RoutableType != RoutableType.BasicMicrophone )
                     {
                         // If the member is not of a type allowed in a Gating Group for the zone then invalid
                         if (isShowErrMsg)

@@ -368,7 +368,7 @@ namespace BelveZa.Manager
         private void DeleteRouteGroupGroup(FlowRouteGroupGroupExVM route, bool isDeleteChildrenRoutes)
         {
             this.RemoveRouteFromSource(route);
-            _flowManager.GetSourceCanvas(FlowTypes.ExternelRouteGroupGroup, Common.Utahsystem.RoutableType.VidMix).Remove(route);
+            _flowManager.GetSourceCanvas(FlowTypes.ExternelRouteGroupGroup, Common.Utahsystem.RoutableType.Invalid).Remove(route);
             if (isDeleteChildrenRoutes)
             {
                 route.DeleteAllRouteCollection();
@@ -384,7 +384,7 @@ namespace BelveZa.Manager
         private void DeleteRouteGroupChannel(FlowRouteGroupChannelExVM route, bool isDeleteChildrenRoutes)
         {
             this.RemoveRouteFromSource(route);
-            _flowManager.GetSourceCanvas(FlowTypes.ExternalRouteGroupChannel, Common.Utahsystem.RoutableType.VidMix).Remove(route);
+            _flowManager.GetSourceCanvas(FlowTypes.ExternalRouteGroupChannel, Common.Utahsystem.RoutableType.Invalid).Remove(route);
 
             if (isDeleteChildrenRoutes)
             {

@@ -141,14 +141,14 @@ namespace BelveZa.Manager
 			(newAtten == (-21.000m).ToString()) ? currentAtten : newAtten;
 
 		/// <summary>
-		/// CrosspointType.OFF is treated as "no change" here, so this method can never switch a
-		/// crosspoint to OFF.
+		/// CrosspointType.Unknown is treated as "no change" here, so this method can never switch a
+		/// crosspoint to Unknown.
 		/// </summary>
 		internal CrosspointType
 			GetToChangeCrosspointType(CrosspointType currentCpt,
 				CrosspointType newCpt)
 			=>
-			(newCpt == CrosspointType.OFF) ? currentCpt : newCpt;
+			(newCpt == CrosspointType.Unknown) ? currentCpt : newCpt;
 
 		/// <summary>
 		/// A null mute state means "no change"; any non-null value replaces the current state.
@@ -178,7 +178,7 @@ namespace BelveZa.Manager
 				CalRepresentValueForModifyingAttenuation(crosspointInfoes, ref repAtten, ref repCpt,
 					ref repMute, childrenRoutes, newAttenuation, newCpt, isMute);
 			}
-			else if (newCpt != CrosspointType.OFF)
+			else if (newCpt != CrosspointType.Unknown)
 			{
 				CalRepresentValueForModifyingCrosspointType(crosspointInfoes, ref repAtten,
 					ref repCpt, ref repMute, childrenRoutes, newAttenuation, newCpt, isMute);
@@ -635,7 +635,7 @@ namespace BelveZa.Manager
 			foreach (FlowAbstractRouteVM route in routeList)
 			{
 				if (_flowManager
-					.GetSourceCanvas(route.FlowType, RoutableType.INVALID_ROUTABLETYPE)
+					.GetSourceCanvas(route.FlowType, RoutableType.Invalid)
 					.Contains(route))
 				{
 					viewableRouteList.Add(route);
@@ -763,7 +763,7 @@ namespace BelveZa.Manager
 				}
 				else
 				{
-					_flowManager.GetSourceCanvas(FlowTypes.ReferentRoute, RoutableType.INVALID_ROUTABLETYPE).Add(routeVm);
+					_flowManager.GetSourceCanvas(FlowTypes.ReferentRoute, RoutableType.Invalid).Add(routeVm);
 				}
 			}
 		}

@@ -332,7 +332,7 @@ namespace BelveZa.Manager
                 case CrosspointChangeType.Update:
                     // The result of this lookup is discarded. Every branch ends by clearing
                     // highlights.
-                    FindInternalRouteChannel(cp.InputID, cp.OutputID,cp.InputRoutableType,cp.OutputRoutableType);
+                    FindInternalRouteChannel(cp.InputID, cp.OutputID,(RoutableType)cp.InputRoutableType,(RoutableType)cp.OutputRoutableType);
                     break;
                 case CrosspointChangeType.DeleteAll:
                     break;
@@ -393,15 +393,15 @@ namespace BelveZa.Manager
         }
 
         private void FlowView_MultipleCrosspointsChanged(CrosspointChangeType crosspointChangeType, uint inputGroupID, uint inputID,
-            RoutableType inputRoutableType, uint outputGroupID, uint outputID, RoutableType outputRoutableType,
+            RmrProtocol_V10.ERoutableType inputRoutableType, uint outputGroupID, uint outputID, RmrProtocol_V10.ERoutableType outputRoutableType,
             decimal attenuation, CrosspointType crosspointType, bool isMute)
         {
             _flowManager.UnHighlightAllItems();
             // The decimal attenuation is queued as a string, in the same form that
             // single-crosspoint requests use.
             _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route,
-                new object[] { crosspointChangeType, inputID, inputGroupID, outputID, outputGroupID, inputRoutableType,
-                    outputRoutableType, crosspointType, attenuation.ToString(), isMute });
+                new object[] { crosspointChangeType, inputID, inputGroupID, outputID, outputGroupID, (RoutableType)inputRoutableType,
+                    (RoutableType)outputRoutableType, crosspointType, attenuation.ToString(), isMute });
             _flowManager.PushRequestToFV();
         }
 

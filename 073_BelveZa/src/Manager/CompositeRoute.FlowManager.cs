@@ -21,7 +21,7 @@ namespace BelveZa.Manager {
                 // The dialog's values are kept only when the user confirms. On cancel, the
                 // previous attenuation and crosspoint type stay as they were.
                 this._newAttenuation = rdvm.NewAttenuation.ToString();
-                this._newCrosspointType = rdvm.EnumProperty;
+                this._newCrosspointType = (Common.Utahsystem.CrosspointType)rdvm.EnumProperty;
                 this._newEnabled = true;
                 hitOK = true;
             }
@@ -38,7 +38,7 @@ namespace BelveZa.Manager {
             // set to mark them as defaults.
             RouteDlgVM rdvm = new RouteDlgVM(sources, destinations, true);
             _newAttenuation = rdvm.NewAttenuation.ToString();
-            _newCrosspointType = rdvm.EnumProperty;
+            _newCrosspointType = (Common.Utahsystem.CrosspointType)rdvm.EnumProperty;
             _isDefault = true;
         }
 

@@ -4,6 +4,7 @@ using BelveZa.Enumerations;
 using BelveZa.Manager.Request.Enumeration;
 using BelveZa.Manager.Route;
 using BelveZa.Manager.Route.RouteAlgorithm.Enumeration;
+using BelveZa.Settings;
 using BelveZa.ViewModel;
 using Model;
 using Slf;
@@ -25,7 +26,7 @@ namespace BelveZa.Manager
 
     public partial class CompositeRoute
     {
-        private Common.Utahsystem.CrosspointType _newCrosspointType = Common.Utahsystem.CrosspointType.HD;
+        private Common.Utahsystem.CrosspointType _newCrosspointType = Common.Utahsystem.CrosspointType.Crosspoint;
         private bool _isDefault = true;
         private bool _newEnabled = true;
         private List<Crosspoint> _toDeletedCrosspoints = new List<Crosspoint>();
@@ -126,10 +127,10 @@ namespace BelveZa.Manager
         {
             switch (_flowManager.Parent.RoutingStyle)
             {
-                case ERoutingStyles.StraightLines:
+                case ERoutingStyles.StraightLine:
                     _defaultRouteType = Manager.Route.RouteAlgorithm.Enumeration.RouteAlgorithmType.StraightLine;
                     break;
-                case ERoutingStyles.BezierCurves:
+                case ERoutingStyles.GutterRouting:
                     _defaultRouteType = Manager.Route.RouteAlgorithm.Enumeration.RouteAlgorithmType.Simple;
                     break;
                 // Routing styles not listed here fall back to straight lines.
@@ -371,12 +372,12 @@ namespace BelveZa.Manager
             // request.
             foreach (Crosspoint crosspoint in newCrosspoints)
             {
-                _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route, Config.CrosspointChangeType.Add, crosspoint.InputID, 0u, crosspoint.OutputID, 0u, (RoutableType)crosspoint.InputRoutableType, (RoutableType)crosspoint.OutputRoutableType, crosspoint.CPType, crosspoint.Attenuation, crosspoint.Mute);
+                _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route, Config.CrosspointChangeType.Add, crosspoint.InputID, 0u, crosspoint.OutputID, 0u, (Common.Utahsystem.RoutableType)crosspoint.InputRoutableType, (Common.Utahsystem.RoutableType)crosspoint.OutputRoutableType, crosspoint.CPType, crosspoint.Attenuation, crosspoint.Mute);
             }
 
             foreach (Crosspoint crosspoint in updatedCrosspoints)
             {
-                _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route, Config.CrosspointChangeType.Update, crosspoint.InputID, 0u, crosspoint.OutputID, 0u, (RoutableType)crosspoint.InputRoutableType, (RoutableType)crosspoint.OutputRoutableType, crosspoint.CPType, crosspoint.Attenuation, crosspoint.Mute);
+                _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route, Config.CrosspointChangeType.Update, crosspoint.InputID, 0u, crosspoint.OutputID, 0u, (Common.Utahsystem.RoutableType)crosspoint.InputRoutableType, (Common.Utahsystem.RoutableType)crosspoint.OutputRoutableType, crosspoint.CPType, crosspoint.Attenuation, crosspoint.Mute);
             }
 
             foreach (FlowRouteVM crosspoint in deletedCrosspoints)

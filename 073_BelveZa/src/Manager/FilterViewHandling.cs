@@ -128,75 +128,75 @@ namespace BelveZa.Manager
             filterType.Clear();
             if (filterVM.Microphone)
             {                
-                filterType.Add(RoutableType.INPUT_ANALOG_MIC_LINE);
-                filterType.Add(RoutableType.INPUT_USB_MIC);
-                filterType.Add(RoutableType.INPUT_DIGITAL_MIC);
-                filterType.Add(RoutableType.INPUT_LINE_MIC);
-                filterType.Add(RoutableType.INPUT_BEAMFORMING_MIC);
+                filterType.Add(RoutableType.Microphone);
+                filterType.Add(RoutableType.StandardMicrophone);
+                filterType.Add(RoutableType.DialogMicrophone);
+                filterType.Add(RoutableType.LineInput);
+                filterType.Add(RoutableType.BeamFormingMicrophone);
             }
             if (filterVM.ProcBlk)
             {
-                filterType.Add(RoutableType.PROCESSBLOCK);
+                filterType.Add(RoutableType.ProcBlock);
             }
             if (filterVM.Fader)
             {
-                filterType.Add(RoutableType.FADER);
+                filterType.Add(RoutableType.Fader);
             }
             if (filterVM.Voip)
             {
-                filterType.Add(RoutableType.INPUT_VOIP);
-                filterType.Add(RoutableType.OUTPUT_VOIP);
+                filterType.Add(RoutableType.VoipReceive);
+                filterType.Add(RoutableType.VoipTransmit);
             }
             if (filterVM.Telco)
             {
-                filterType.Add(RoutableType.INPUT_TELCO);
-                filterType.Add(RoutableType.OUTPUT_TELCO);
+                filterType.Add(RoutableType.TelcoReceive);
+                filterType.Add(RoutableType.TelcoTransmit);
             }
             // USB and HuddleUSB share one branch, so either flag brings in all four USB types.
             if (filterVM.USB || filterVM.HuddleUSB)
             {
-                filterType.Add(RoutableType.INPUT_USB_AUDIO);
-                filterType.Add(RoutableType.OUTPUT_USB_AUDIO);
-                filterType.Add(RoutableType.INPUT_HUDDLE_USB_AUDIO);
-                filterType.Add(RoutableType.OUTPUT_HUDDLE_USB_AUDIO);
+                filterType.Add(RoutableType.UsbReceive);
+                filterType.Add(RoutableType.UsbTransmit);
+                filterType.Add(RoutableType.UsbReceiveExp);
+                filterType.Add(RoutableType.UsbTransmitExp);
             }
             if (filterVM.Output)
             {
-                filterType.Add(RoutableType.OUTPUT_ANALOG_AUDIO);
-                filterType.Add(RoutableType.OUTPUT_ANALOG_AUDIO_2);
+                filterType.Add(RoutableType.LineOutput);
+                filterType.Add(RoutableType.SpeakerOutput);
             }
             if (filterVM.Dante)
             {
-                filterType.Add(RoutableType.INPUT_DANTE);
-                filterType.Add(RoutableType.OUTPUT_DANTE);
+                filterType.Add(RoutableType.DanteInput);
+                filterType.Add(RoutableType.DanteOutput);
             }
             if (filterVM.Skype)
             {
-                filterType.Add(RoutableType.INPUT_SKYPE);
-                filterType.Add(RoutableType.OUTPUT_SKYPE);
+                filterType.Add(RoutableType.SkypeReceive);
+                filterType.Add(RoutableType.SkypeTransmit);
             }
 
             if (filterVM.HuddleMicrophone)
-                filterType.Add(RoutableType.INPUT_HUDDLE_MIC);
+                filterType.Add(RoutableType.HuddleMicrophone);
             if (filterVM.HuddleLineInput)
-                filterType.Add(RoutableType.INPUT_HUDDLE_LINE_INPUT);
+                filterType.Add(RoutableType.HuddleLineInput);
             if (filterVM.HuddleAux)
             {
-                filterType.Add(RoutableType.INPUT_HUDDLE_AUX);
-                filterType.Add(RoutableType.OUTPUT_HUDDLE_AUX);
+                filterType.Add(RoutableType.HuddleAuxReceive);
+                filterType.Add(RoutableType.HuddleAuxTransmit);
             }
             if (filterVM.Bluetooth)
             {
-                filterType.Add(RoutableType.INPUT_BLUETOOTH);
-                filterType.Add(RoutableType.OUTPUT_BLUETOOTH);
+                filterType.Add(RoutableType.BluetoothReceive);
+                filterType.Add(RoutableType.BluetoothTransmit);
             }
             if (filterVM.HuddleOutput)
             {
-                filterType.Add(RoutableType.OUTPUT_HUDDLE_LINE_OUTPUT);
-                filterType.Add(RoutableType.OUTPUT_RECORDING_MAIN);
+                filterType.Add(RoutableType.HuddleOutput);
+                filterType.Add(RoutableType.HuddleSpeakerOutput);
             }
             if (filterVM.HuddleProcblock)
-                filterType.Add(RoutableType.PROCESSBLOCK_HUDDLE);
+                filterType.Add(RoutableType.HuddleProcBlock);
         }
 
         /// <summary>
@@ -208,51 +208,51 @@ namespace BelveZa.Manager
             filterType.Clear();
             if (filter.Microphone)
             {
-                filterType.Add(RoutableType.INPUT_ANALOG_MIC_LINE);
-                filterType.Add(RoutableType.INPUT_USB_MIC);
-                filterType.Add(RoutableType.INPUT_DIGITAL_MIC);
-                filterType.Add(RoutableType.INPUT_LINE_MIC);
-                filterType.Add(RoutableType.INPUT_BEAMFORMING_MIC);
+                filterType.Add(RoutableType.Microphone);
+                filterType.Add(RoutableType.StandardMicrophone);
+                filterType.Add(RoutableType.DialogMicrophone);
+                filterType.Add(RoutableType.LineInput);
+                filterType.Add(RoutableType.BeamFormingMicrophone);
             }
             if (filter.ProcBlk)
             {
-                filterType.Add(RoutableType.PROCESSBLOCK);
+                filterType.Add(RoutableType.ProcBlock);
             }
             if (filter.Fader)
             {
-                filterType.Add(RoutableType.FADER);
+                filterType.Add(RoutableType.Fader);
             }
             if (filter.Voip)
             {
-                filterType.Add(RoutableType.INPUT_VOIP);
-                filterType.Add(RoutableType.OUTPUT_VOIP);
+                filterType.Add(RoutableType.VoipReceive);
+                filterType.Add(RoutableType.VoipTransmit);
             }
             if (filter.Telco)
             {
-                filterType.Add(RoutableType.INPUT_TELCO);
-                filterType.Add(RoutableType.OUTPUT_TELCO);
+                filterType.Add(RoutableType.TelcoReceive);
+                filterType.Add(RoutableType.TelcoTransmit);
             }
             if (filter.USB)
             {
-                filterType.Add(RoutableType.INPUT_USB_AUDIO);
-                filterType.Add(RoutableType.OUTPUT_USB_AUDIO);
-                filterType.Add(RoutableType.INPUT_HUDDLE_USB_AUDIO);
-                filterType.Add(RoutableType.OUTPUT_HUDDLE_USB_AUDIO);
+                filterType.Add(RoutableType.UsbReceive);
+                filterType.Add(RoutableType.UsbTransmit);
+                filterType.Add(RoutableType.UsbReceiveExp);
+                filterType.Add(RoutableType.UsbTransmitExp);
             }
             if (filter.Output)
             {
-                filterType.Add(RoutableType.OUTPUT_ANALOG_AUDIO);
-                filterType.Add(RoutableType.OUTPUT_ANALOG_AUDIO_2);
+                filterType.Add(RoutableType.LineOutput);
+                filterType.Add(RoutableType.SpeakerOutput);
             }
             if (filter.Dante)
             {
-                filterType.Add(RoutableType.INPUT_DANTE);
-                filterType.Add(RoutableType.OUTPUT_DANTE);
+                filterType.Add(RoutableType.DanteInput);
+                filterType.Add(RoutableType.DanteOutput);
             }
             if (filter.Skype)
             {
-                filterType.Add(RoutableType.INPUT_SKYPE);
-                filterType.Add(RoutableType.OUTPUT_SKYPE);
+                filterType.Add(RoutableType.SkypeReceive);
+                filterType.Add(RoutableType.SkypeTransmit);
             }
        }
 
@@ -267,47 +267,47 @@ namespace BelveZa.Manager
             {
                 switch (routableType)
                 {
-                    case RoutableType.INPUT_ANALOG_MIC_LINE:
-                    case RoutableType.INPUT_LINE_MIC:
-                    case RoutableType.INPUT_USB_MIC:
-                    case RoutableType.INPUT_SKYPE:
-                    case RoutableType.INPUT_DIGITAL_MIC:
-                    case RoutableType.INPUT_ANALOG_AUDIO:
-                    case RoutableType.INPUT_TELCO:
-                    case RoutableType.INPUT_VOIP:
-                    case RoutableType.INPUT_DANTE:
-                    case RoutableType.INPUT_USB_AUDIO:
-                    case RoutableType.GENERATOR:
-                    case RoutableType.INPUT_BEAMFORMING_MIC:
-                    case RoutableType.INPUT_HUDDLE_MIC:
-                    case RoutableType.INPUT_HUDDLE_AUX:
-                    case RoutableType.INPUT_HUDDLE_LINE_INPUT:
-                    case RoutableType.INPUT_HUDDLE_USB_AUDIO:
-                    case RoutableType.INPUT_BLUETOOTH:
+                    case RoutableType.Microphone:
+                    case RoutableType.LineInput:
+                    case RoutableType.StandardMicrophone:
+                    case RoutableType.SkypeReceive:
+                    case RoutableType.DialogMicrophone:
+                    case RoutableType.AuxInput:
+                    case RoutableType.TelcoReceive:
+                    case RoutableType.VoipReceive:
+                    case RoutableType.DanteInput:
+                    case RoutableType.UsbReceive:
+                    case RoutableType.SGEN:
+                    case RoutableType.BeamFormingMicrophone:
+                    case RoutableType.HuddleMicrophone:
+                    case RoutableType.HuddleAuxReceive:
+                    case RoutableType.HuddleLineInput:
+                    case RoutableType.UsbReceiveExp:
+                    case RoutableType.BluetoothReceive:
                         inputList.Add(routableType);
                         break;
-                    case RoutableType.CAMERA_OUT:
-                    case RoutableType.OUTPUT_ANALOG_AUDIO:
-                    case RoutableType.OUTPUT_ANALOG_AUDIO_2:
-                    case RoutableType.OUTPUT_TELCO:
-                    case RoutableType.OUTPUT_MONITOR:
-                    case RoutableType.OUTPUT_VOIP:
-                    case RoutableType.OUTPUT_DANTE:
-                    case RoutableType.OUTPUT_USB_AUDIO:
-                    case RoutableType.OUTPUT_SKYPE:
-                    case RoutableType.OUTPUT_RECORDING_MAIN:
-                    case RoutableType.OUTPUT_HUDDLE_LINE_OUTPUT:
-                    case RoutableType.OUTPUT_HUDDLE_AUX:
-                    case RoutableType.OUTPUT_HUDDLE_USB_AUDIO:
-                    case RoutableType.OUTPUT_BLUETOOTH:
+                    case RoutableType.VideoOutput:
+                    case RoutableType.LineOutput:
+                    case RoutableType.SpeakerOutput:
+                    case RoutableType.TelcoTransmit:
+                    case RoutableType.AuxOutput:
+                    case RoutableType.VoipTransmit:
+                    case RoutableType.DanteOutput:
+                    case RoutableType.UsbTransmit:
+                    case RoutableType.SkypeTransmit:
+                    case RoutableType.HuddleSpeakerOutput:
+                    case RoutableType.HuddleOutput:
+                    case RoutableType.HuddleAuxTransmit:
+                    case RoutableType.UsbTransmitExp:
+                    case RoutableType.BluetoothTransmit:
                         outputList.Add(routableType);
                         break;
-                    case RoutableType.PROCESSBLOCK:
-                    case RoutableType.FADER:
-                    case RoutableType.PROCESSBLOCK_HUDDLE:
+                    case RoutableType.ProcBlock:
+                    case RoutableType.Fader:
+                    case RoutableType.HuddleProcBlock:
                         inoutList.Add(routableType);
                         break;
-                    case RoutableType.MOTOR:
+                    case RoutableType.UMotorMovableDevice:
                     case RoutableType.ALL:
                     default:
                         break;
@@ -1574,36 +1574,36 @@ namespace BelveZa.Manager
         {
             switch (routableType)
             {
-                case RoutableType.INPUT_ANALOG_MIC_LINE:
-                case RoutableType.INPUT_LINE_MIC:
-                case RoutableType.INPUT_USB_MIC:
-                case RoutableType.INPUT_SKYPE:
-                case RoutableType.INPUT_DIGITAL_MIC:
-                case RoutableType.INPUT_TELCO:
-                case RoutableType.INPUT_VOIP:
-                case RoutableType.INPUT_DANTE:
-                case RoutableType.INPUT_USB_AUDIO:
-                case RoutableType.INPUT_BEAMFORMING_MIC:
-                case RoutableType.INPUT_HUDDLE_LINE_INPUT:
-                case RoutableType.INPUT_HUDDLE_AUX:
-                case RoutableType.INPUT_HUDDLE_MIC:
-                case RoutableType.INPUT_HUDDLE_USB_AUDIO:
-                case RoutableType.INPUT_BLUETOOTH:
-                case RoutableType.OUTPUT_ANALOG_AUDIO:
-                case RoutableType.OUTPUT_ANALOG_AUDIO_2:
-                case RoutableType.OUTPUT_TELCO:
-                case RoutableType.OUTPUT_VOIP:
-                case RoutableType.OUTPUT_DANTE:
-                case RoutableType.OUTPUT_USB_AUDIO:
-                case RoutableType.OUTPUT_SKYPE:
-                case RoutableType.OUTPUT_RECORDING_MAIN:
-                case RoutableType.OUTPUT_HUDDLE_LINE_OUTPUT:
-                case RoutableType.OUTPUT_HUDDLE_AUX:
-                case RoutableType.OUTPUT_HUDDLE_USB_AUDIO:
-                case RoutableType.OUTPUT_BLUETOOTH:
-                case RoutableType.PROCESSBLOCK:
-                case RoutableType.FADER:
-                case RoutableType.PROCESSBLOCK_HUDDLE:
+                case RoutableType.Microphone:
+                case RoutableType.LineInput:
+                case RoutableType.StandardMicrophone:
+                case RoutableType.SkypeReceive:
+                case RoutableType.DialogMicrophone:
+                case RoutableType.TelcoReceive:
+                case RoutableType.VoipReceive:
+                case RoutableType.DanteInput:
+                case RoutableType.UsbReceive:
+                case RoutableType.BeamFormingMicrophone:
+                case RoutableType.HuddleLineInput:
+                case RoutableType.HuddleAuxReceive:
+                case RoutableType.HuddleMicrophone:
+                case RoutableType.UsbReceiveExp:
+                case RoutableType.BluetoothReceive:
+                case RoutableType.LineOutput:
+                case RoutableType.SpeakerOutput:
+                case RoutableType.TelcoTransmit:
+                case RoutableType.VoipTransmit:
+                case RoutableType.DanteOutput:
+                case RoutableType.UsbTransmit:
+                case RoutableType.SkypeTransmit:
+                case RoutableType.HuddleSpeakerOutput:
+                case RoutableType.HuddleOutput:
+                case RoutableType.HuddleAuxTransmit:
+                case RoutableType.UsbTransmitExp:
+                case RoutableType.BluetoothTransmit:
+                case RoutableType.ProcBlock:
+                case RoutableType.Fader:
+                case RoutableType.HuddleProcBlock:
                     return _channel_activeFilterType.Contains(routableType);
                 case RoutableType.ALL:
                 default:

@@ -454,7 +454,7 @@ namespace BelveZa.Manager
 
                 FlowLazyChannelVM flowLazyChannel = null;
                 // If the channel is a referent type, we want a location path as well --- Makes FlowItemVM/FlowLazyChannelVM a reference for only this
-                if (FlowFactory.Instance.IsInputReferentType(lc.RoutableType) || FlowFactory.Instance.IsOutputReferentType(lc.RoutableType))
+                if (FlowFactory.Instance.IsInputReferentType((RoutableType)lc.RoutableType) || FlowFactory.Instance.IsOutputReferentType((RoutableType)lc.RoutableType))
                 {
                     // Get channel's parent device location path.
                     CLocationID locationID = ((RoomRWrappers.Interfaces.IWBaseObj)this._flowManager.ActiveConfig.GetPropertyObject(lc)).LocationID;
@@ -817,7 +817,7 @@ namespace BelveZa.Manager
                 case FlowTypes.InputGroup:
                 case FlowTypes.OutputGroup:
                 case FlowTypes.InOutGroup:
-                case FlowTypes.NoFlowType:
+                case FlowTypes.None:
                 default:
                     break;
             }
@@ -860,7 +860,7 @@ namespace BelveZa.Manager
                 case FlowTypes.InputGroup:
                 case FlowTypes.OutputGroup:
                 case FlowTypes.InOutGroup:
-                case FlowTypes.NoFlowType:
+                case FlowTypes.None:
                 default:
                     break;
             }
@@ -898,7 +898,7 @@ namespace BelveZa.Manager
                 case FlowTypes.InputGroup:
                 case FlowTypes.OutputGroup:
                 case FlowTypes.InOutGroup:
-                case FlowTypes.NoFlowType:
+                case FlowTypes.None:
                 default:
                     break;
             }
