@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using Model;
-using KernelManager;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using BelveZa.ChannelViewModel;
 using BelveZa.Resource;
 using BelveZa.ObjectModel;
-using Utilities.Logging;
 
 namespace BelveZa.Manager
 {
@@ -383,9 +381,9 @@ namespace BelveZa.Manager
 
             foreach (FlowLazyChannelVM flowchannel in _inputResources.Values)
             {
-                if (flowchannel.RoutableType == RoutableType.AnyMic || flowchannel.RoutableType == RoutableType.CableMic
-                    || flowchannel.RoutableType == RoutableType.LowPowerCableMic || flowchannel.RoutableType == RoutableType.NearMic
-                    || flowchannel.RoutableType == RoutableType.NearMic2ChMono || flowchannel.RoutableType == RoutableType.OverheadMic)
+                if (flowchannel.RoutableType == RoutableType.Microphone || flowchannel.RoutableType == RoutableType.StandardMicrophone
+                    || flowchannel.RoutableType == RoutableType.DialogMicrophone || flowchannel.RoutableType == RoutableType.BeamFormingMicrophone
+                    || flowchannel.RoutableType == RoutableType.HuddleMicrophone || flowchannel.RoutableType == RoutableType.BasicMicrophone)
                 {
                     if (!tempAvailableMic.Contains(flowchannel.Id))
                     {

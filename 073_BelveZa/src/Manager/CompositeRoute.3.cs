@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BelveZa.ModelConversions;
 using Common;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using BelveZa.ChannelViewModel;
 
 namespace BelveZa.Manager
@@ -562,8 +561,8 @@ namespace BelveZa.Manager
         /// </summary>
         internal void BuildDeleteAllRequest(BatchCrossPointRequest request)
         {
-            request.PutRequestInputChannelToOutputChannel(BatchCrossPointRequest.RequestType.DeleteAll, RoutableType.Undefined,
-                                                RoutableType.Undefined, 0, 0, CrosspointType.Undefined, "", false);
+            request.PutRequestInputChannelToOutputChannel(BatchCrossPointRequest.RequestType.DeleteAll, RoutableType.Invalid,
+                                                RoutableType.Invalid, 0, 0, CrosspointType.Undefined, "", false);
         }
 
         internal void BuildDeleteRoutesRequest(IEnumerable<FlowLazyGroupVM> groups, IEnumerable<FlowLazyChannelVM> channels, List<FlowRouteGroupGroupExVM> routeGroupGroups, List<FlowRouteGroupChannelExVM> routeGroupChannels, List<FlowRouteVM> routeChannels, BatchCrossPointRequest fRequest)

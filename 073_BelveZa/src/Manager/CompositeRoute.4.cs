@@ -3,23 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using Common.Dialogs;
 using BelveZa.ChannelViewModel;
-using BelveZa.ComponentsViewModel;
 using HDLModelWrappers;
 using System.Windows.Controls;
 using System.Windows;
 using BelveZa.Enumerations;
 using BelveZa.Manager.Request;
-using BelveZa.Services;
-using BelveZa.Diagnostic;
 using RoomRWrappers;
-using Common.Utahsystem;
-using BelveZa.AppManager;
-using BelveZa.PView;
-using BelveZa.HLAViewModel;
-using BelveZa.EditingChannelViewModel;
+using static Common.Utahsystem;
 using System.Timers;
 using System.Windows.Threading;
-using HDLPropertyChannel;
 
 namespace BelveZa.Manager
 {
@@ -328,14 +320,14 @@ namespace BelveZa.Manager
                 availableMicsForGatingGroup = _flowManager.ActiveResourceChannel.GetAvailableMicForGatingGroup();
                 foreach (FlowLazyChannelVM vm in channelMembers)
                 {
-                    // Allowed gating-group member types are FavoriteMusic, SurroundMusic, Audio,
-                    // Control, Mic and Music. Any other type fails at once with a type error.
-                    if (vm.RoutableType != RoutableType.FavoriteMusic
-                        && vm.RoutableType != RoutableType.SurroundMusic                        
-                        && vm.RoutableType != RoutableType.Audio
-                        && vm.RoutableType != RoutableType.Control
-                        && vm.RoutableType != RoutableType.Mic
-                        && vm.RoutableType != RoutableType.Music )
+                    // Allowed gating-group member types are the gated microphones (Microphone, Standard,
+                    // Dialog, BeamForming, Huddle and Basic). Any other type fails at once with a type error.
+                    if (vm.RoutableType != RoutableType.Microphone
+                        && vm.RoutableType != RoutableType.StandardMicrophone                        
+                        && vm.RoutableType != RoutableType.DialogMicrophone
+                        && vm.RoutableType != RoutableType.BeamFormingMicrophone
+                        && vm.RoutableType != RoutableType.HuddleMicrophone
+                        && vm.RoutableType != RoutableType.BasicMicrophone )
                     {
                         // If the member is not of a type allowed in a Gating Group for the zone then invalid
                         if (isShowErrMsg)
