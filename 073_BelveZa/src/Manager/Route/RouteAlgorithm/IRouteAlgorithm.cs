@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using BelveZa.Base;
 using BelveZa.ChannelViewModel;
 using BelveZa.Manager.Route.RouteAlgorithm.Enumeration;
 

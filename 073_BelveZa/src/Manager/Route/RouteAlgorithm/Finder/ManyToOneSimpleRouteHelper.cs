@@ -5,7 +5,6 @@ using BelveZa.ChannelViewModel;
 using BelveZa.Manager.Route.RouteAlgorithm.Finder.Utility;
 using BelveZa.Container;
 using System.Windows;
-using BelveZa.ChannelView.RouteView;
 using BelveZa.ChannelView;
 namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
 {

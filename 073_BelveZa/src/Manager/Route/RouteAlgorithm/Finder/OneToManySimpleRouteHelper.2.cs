@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using BelveZa.Manager.Route.RouteAlgorithm.Finder.Utility;
-using BelveZa.Manager.Route.RouteAlgorithm.Common;
 using System.Collections;
 using BelveZa.Manager.Route.RouteAlgorithm.Enumeration;
 

@@ -4,10 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Shapes;
 using BelveZa.ChannelViewModel;
-using PADS.RoomR.ViewModel;
-using PADS.ViewModelSupport;
 using BelveZa.Container;
-using BelveZa.PilotDialog.Finder;
 using BelveZa.Manager.Route.RouteAlgorithm.Finder;
 using BelveZa.Manager.Route.RouteAlgorithm.Finder.Utility;
 
