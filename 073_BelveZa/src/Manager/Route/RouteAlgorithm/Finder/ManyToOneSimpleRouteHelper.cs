@@ -71,7 +71,7 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
                QuadTreeHelper.GetListIFlowItemContainInViewPort(target, _quadTreeChannel).Count() != QuadTreeHelper.GetListIflowItemsInsideViewPort(target, _quadTreeChannel).Count())
             {
                 if (QuadTreeHelper.GetListIflowItemsInsideViewPort(outputRect, _quadTreeChannel).Count() > 1 ||
-               QuadTreeHelper.GetListIflowItemsInsideViewPort(outputRect, _quadTreeChannel).Count() > 1)
+               QuadTreeHelper.GetListIflowItemsInsideViewPort(inputRect, _quadTreeChannel).Count() > 1)
                 {
                     return false;
 

@@ -36,7 +36,7 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
                 alter = new List<Point>() { real, alter }.Last();
                 info.RealCollectorPoint = real;
                 info.AlternativePoint = alter;
-                info.LinkFromRealToAlter = new SolvaNex.ListThreadSafe<Point>();
+                info.LinkFromRealToAlter = new ListThreadSafe<Point>();
                 info.LinkFromRealToAlter.Add(real);
                 info.LinkFromRealToAlter.Add(alter);
                 info.OriginalBoundary = item.Bounds;
@@ -63,7 +63,7 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
                 // connector, because on this side the route arrives at the item rather than
                 // leaving it.
                 allRealAlter.Reverse();
-                info.LinkFromRealToAlter = new SolvaNex.ListThreadSafe<Point>();
+                info.LinkFromRealToAlter = new ListThreadSafe<Point>();
                 info.LinkFromRealToAlter.AddRange(allRealAlter);
                 info.OriginalBoundary = item.Bounds;
                 info.AlternativeBoundary = new Rect(info.AlternativePoint, info.OriginalBoundary.TopLeft);

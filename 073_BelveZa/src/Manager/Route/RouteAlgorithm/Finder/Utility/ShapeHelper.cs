@@ -10,7 +10,7 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder.Utility
     /// Static geometry helpers for connection routing, working on WPF Point doubles; every test is
     /// exact except IsBetweenTwoPoint, which uses STANDARD_ERROR.
     /// </summary>
-    class ShapeHelper
+    static class ShapeHelper
     {
         /// <summary>
         /// Tolerance for IsBetweenTwoPoint, in the same units as the points.
@@ -252,7 +252,7 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder.Utility
         /// <summary>
         /// Same rule as the List overload above.
         /// </summary>
-        public static List<Point> NormalizePointsCollection2(List<Point> pointsCollection)
+        public static List<Point> NormalizePointsCollection2(this List<Point> pointsCollection)
         {
             if (pointsCollection.Count < 3)
             {

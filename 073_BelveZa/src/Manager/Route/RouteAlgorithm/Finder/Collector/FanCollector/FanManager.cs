@@ -184,7 +184,7 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder.Collector.FanCollector
     /// </summary>
     public static void ClearFan()
     {
-      HashSet<FanCollectorFinder> finders = FanCollectorFactory.Instance.GetAllFanCollector();
+      IEnumerable<FanCollectorFinder> finders = FanCollectorFactory.Instance.GetAllFanCollector();
       foreach (FanCollectorFinder finder in finders)
       {
         // Finder state such as used offsets is cleared with the fan table, so slots freed from the

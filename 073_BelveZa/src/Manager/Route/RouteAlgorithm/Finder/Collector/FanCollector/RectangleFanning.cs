@@ -27,7 +27,7 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder.Collector.FanCollector
 
       if (fanCollector.AvailableList.Count() > 0)
       {
-        List<double> candidateCollector = fanCollector.CandidateList;
+        ListThreadSafe<double> candidateCollector = fanCollector.CandidateList;
         double firstAvailableCollector = fanCollector.AvailableList.First();
         // isGetFirst picks the slot at the start or the end of the list of free slots, so lines
         // can be filled in from either side.
