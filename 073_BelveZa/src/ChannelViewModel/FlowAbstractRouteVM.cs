@@ -586,7 +586,7 @@ namespace BelveZa.ChannelViewModel
 
         public virtual CrosspointType GetCrosspointType()
         {
-            return CrosspointType.NotSet;
+            return CrosspointType.None;
         }
 
         public virtual string GetAttenuation()

@@ -105,7 +105,7 @@ namespace BelveZa.ChannelViewModel
         {
             get
             {
-                return EAudioPresenceValue.ePresenceUnknown;
+                return EAudioPresenceValue.ENone;
             }
         }
 
@@ -898,57 +898,57 @@ namespace BelveZa.ChannelViewModel
         {
             switch (routableType)
             {
-                case RoutableType.eStudioCardMicInput:
-                case RoutableType.eAnalogPhantomPowerInput:
-                case RoutableType.eStandardMicInput:
-                case RoutableType.eStudioCardV2MicInput:
-                case RoutableType.eStudioCardV2LineInput:
+                case RoutableType.Microphone:
+                case RoutableType.BasicMicrophone:
+                case RoutableType.StandardMicrophone:
+                case RoutableType.HuddleMicrophone:
+                case RoutableType.HuddleLineInput:
                     return "pack://application:,,,/Common;component/Icons/Input.png";
-                case RoutableType.eDialogMicInput:
+                case RoutableType.DialogMicrophone:
                     return "pack://application:,,,/Common;component/Icons/DialogMic.png";
-                case RoutableType.eDanteCardInput:
+                case RoutableType.DanteInput:
                     return "pack://application:,,,/Common;component/Icons/DanteRx.png";
-                case RoutableType.eBeamFormingMicInput:
+                case RoutableType.BeamFormingMicrophone:
                     return "pack://application:,,,/Common;component/Icons/BeamformingMic.png";
-                case RoutableType.eDanteCardOutput:
+                case RoutableType.DanteOutput:
                     return "pack://application:,,,/Common;component/Icons/DanteTx.png";
-                case RoutableType.eAIECLineOutput:
-                case RoutableType.eDanteCardLineOutput:
-                case RoutableType.eStudioCardV2LineOutput:
+                case RoutableType.LineOutput:
+                case RoutableType.OutputGR:
+                case RoutableType.HuddleOutput:
                     return "pack://application:,,,/Common;component/Icons/Output.png";
-                case RoutableType.eSpeakerOutput:
-                case RoutableType.eSpeakerV2Output:
+                case RoutableType.SpeakerOutput:
+                case RoutableType.HuddleSpeakerOutput:
                     return "pack://application:,,,/Common;component/Icons/Speaker.png";
-                case RoutableType.eCrossPoint:
+                case RoutableType.Fader:
                     return "pack://application:,,,/Common;component/Icons/Fader.png";
-                case RoutableType.eStudioCardLineInput:
+                case RoutableType.LineInput:
                     return "pack://application:,,,/Common;component/Icons/Input.png";
-                case RoutableType.eProcessingBlock:
-                case RoutableType.eProcessingBlockMixer:
+                case RoutableType.ProcBlock:
+                case RoutableType.HuddleProcBlock:
                     return "pack://application:,,,/Common;component/Icons/ProcessingBlock.png";
-                case RoutableType.eTelcoRx:
+                case RoutableType.TelcoRx:
                     return "pack://application:,,,/Common;component/Icons/TelcoRx.png";
-                case RoutableType.eTelcoTx:
+                case RoutableType.TelcoTx:
                     return "pack://application:,,,/Common;component/Icons/TelcoTx.png";
-                case RoutableType.eUsbVccRx:
-                case RoutableType.eUsbVccVoipRx:
-                case RoutableType.eAuxRx:
-                case RoutableType.eUsbVccBluetoothRx:
+                case RoutableType.UsbReceive:
+                case RoutableType.UsbReceiveExp:
+                case RoutableType.HuddleAuxReceive:
+                case RoutableType.BluetoothReceive:
                     return "pack://application:,,,/Common;component/Icons/USBRx.png";
-                case RoutableType.eUsbVccTx:
-                case RoutableType.eUsbVccVoipTx:
-                case RoutableType.eAuxTx:
-                case RoutableType.eUsbVccBluetoothTx:
+                case RoutableType.UsbTransmit:
+                case RoutableType.UsbTransmitExp:
+                case RoutableType.HuddleAuxTransmit:
+                case RoutableType.BluetoothTransmit:
                     return "pack://application:,,,/Common;component/Icons/USBTx.png";
-                case RoutableType.eVoipRx:
+                case RoutableType.VoipRx:
                     return "pack://application:,,,/Common;component/Icons/VoIPRx.png";
-                case RoutableType.eVoipTx:
+                case RoutableType.VoipTx:
                     return "pack://application:,,,/Common;component/Icons/VoIPTx.png";
-                case RoutableType.eGatingGroup:
+                case RoutableType.GatingGroup:
                     return "pack://application:,,,/Common;component/Icons/GatingGroup.png";
-                case RoutableType.eSkypeRx:
+                case RoutableType.SkypeReceive:
                     return "pack://application:,,,/Common;component/Icons/SkypeRx.png";
-                case RoutableType.eSkypeTx:
+                case RoutableType.SkypeTransmit:
                     return "pack://application:,,,/Common;component/Icons/SkypeTx.png";
                 default:
                     return "";
@@ -984,75 +984,75 @@ namespace BelveZa.ChannelViewModel
         {
             switch (_routableType)
             {
-                case RoutableType.eAnalogPhantomPowerInput:
+                case RoutableType.BasicMicrophone:
                     return (Brush)Application.Current.Resources["BasicMicrophoneColorBrush"];
-                case RoutableType.eStudioCardMicInput:
+                case RoutableType.Microphone:
                     return (Brush)Application.Current.Resources["MicrophoneColorBrush"];
 
-                case RoutableType.eDanteCardInput:
+                case RoutableType.DanteInput:
                     return (Brush)Application.Current.Resources["DanteInputColorBrush"];
-                case RoutableType.eStandardMicInput:
+                case RoutableType.StandardMicrophone:
                     return (Brush)Application.Current.Resources["StandardMicrophoneColorBrush"];
-                case RoutableType.eBeamFormingMicInput:
+                case RoutableType.BeamFormingMicrophone:
                     return (Brush)Application.Current.Resources["BeamFormerColorBrush"];
-                case RoutableType.eDialogMicInput:
+                case RoutableType.DialogMicrophone:
                     return (Brush)Application.Current.Resources["DialogMicrophoneColorBrush"];
-                case RoutableType.eDanteCardOutput:
+                case RoutableType.DanteOutput:
                     return (Brush)Application.Current.Resources["DanteOutputColorBrush"];
-                case RoutableType.eAIECLineOutput:
+                case RoutableType.LineOutput:
                     return (Brush)Application.Current.Resources["OutputColorBrush"];
-                case RoutableType.eDanteCardLineOutput:
+                case RoutableType.OutputGR:
                     return (Brush)Application.Current.Resources["OutputGRColorBrush"];
-                case RoutableType.eSpeakerOutput:
+                case RoutableType.SpeakerOutput:
                     return (Brush)Application.Current.Resources["SpeakerOutputColorBrush"];
-                case RoutableType.eCrossPoint:
+                case RoutableType.Fader:
                     return (Brush)Application.Current.Resources["FaderColorBrush"];
-                case RoutableType.eStudioCardLineInput:
+                case RoutableType.LineInput:
                     return (Brush)Application.Current.Resources["LineInputColorBrush"];
-                case RoutableType.eProcessingBlock:
+                case RoutableType.ProcBlock:
                     return (Brush)Application.Current.Resources["ProcBlockColorBrush"];
-                case RoutableType.eTelcoRx:
+                case RoutableType.TelcoRx:
                     return (Brush)Application.Current.Resources["TelcoRxColorBrush"];
-                case RoutableType.eTelcoTx:
+                case RoutableType.TelcoTx:
                     return (Brush)Application.Current.Resources["TelcoTxColorBrush"];
-                case RoutableType.eUsbVccRx:
-                case RoutableType.eUsbVccVoipRx:
+                case RoutableType.UsbReceive:
+                case RoutableType.UsbReceiveExp:
                     return (Brush)Application.Current.Resources["USBRxColorBrush"];
-                case RoutableType.eUsbVccTx:
-                case RoutableType.eUsbVccVoipTx:
+                case RoutableType.UsbTransmit:
+                case RoutableType.UsbTransmitExp:
                     return (Brush)Application.Current.Resources["USBTxColorBrush"];
-                case RoutableType.eVoipRx:
+                case RoutableType.VoipRx:
                     return (Brush)Application.Current.Resources["VoIPRxColorBrush"];
-                case RoutableType.eVoipTx:
+                case RoutableType.VoipTx:
                     return (Brush)Application.Current.Resources["VoIPTxColorBrush"];
-                case RoutableType.eSkypeRx:
+                case RoutableType.SkypeReceive:
                     return (Brush)Application.Current.Resources["SkypeRxColorBrush"];
-                case RoutableType.eSkypeTx:
+                case RoutableType.SkypeTransmit:
                     return (Brush)Application.Current.Resources["SkypeTxColorBrush"];
 
                 // The V2 studio-card types reuse the brushes of the first-generation types.
-                case RoutableType.eStudioCardV2MicInput:
+                case RoutableType.HuddleMicrophone:
                     return (Brush)Application.Current.Resources["MicrophoneColorBrush"];
-                case RoutableType.eStudioCardV2LineInput:
+                case RoutableType.HuddleLineInput:
                     return (Brush)Application.Current.Resources["LineInputColorBrush"];
 
-                case RoutableType.eAuxRx:
+                case RoutableType.HuddleAuxReceive:
                     return (Brush)Application.Current.Resources["AuxRxColorBrush"];
-                case RoutableType.eUsbVccBluetoothRx:
+                case RoutableType.BluetoothReceive:
                     return (Brush)Application.Current.Resources["BluetoothRxColorBrush"];
 
-                case RoutableType.eProcessingBlockMixer:
+                case RoutableType.HuddleProcBlock:
                     return (Brush)Application.Current.Resources["ProcBlockColorBrush"];
 
 
-                case RoutableType.eStudioCardV2LineOutput:
+                case RoutableType.HuddleOutput:
                     return (Brush)Application.Current.Resources["OutputColorBrush"];
-                case RoutableType.eSpeakerV2Output:
+                case RoutableType.HuddleSpeakerOutput:
                     return (Brush)Application.Current.Resources["SpeakerOutputColorBrush"];
 
-                case RoutableType.eAuxTx:
+                case RoutableType.HuddleAuxTransmit:
                     return (Brush)Application.Current.Resources["AuxTxColorBrush"];
-                case RoutableType.eUsbVccBluetoothTx:
+                case RoutableType.BluetoothTransmit:
                     return (Brush)Application.Current.Resources["BluetoothTxColorBrush"];
                 default:
                     return (Brush)Application.Current.Resources["MicrophoneColorBrush"];
@@ -1068,53 +1068,53 @@ namespace BelveZa.ChannelViewModel
         {
             switch (_routableType)
             {
-                case RoutableType.eGatingGroup:
+                case RoutableType.GatingGroup:
                     return (Brush)Application.Current.Resources["GatingGroupColorBrush"];
 
-                case RoutableType.eAnalogPhantomPowerInput:
+                case RoutableType.BasicMicrophone:
                     return (Brush)Application.Current.Resources["BasicMicrophoneGroupColorBrush"];
-                case RoutableType.eStudioCardMicInput:
+                case RoutableType.Microphone:
                     return (Brush)Application.Current.Resources["MicrophoneGroupColorBrush"];
 
-                case RoutableType.eDanteCardInput:
+                case RoutableType.DanteInput:
                     return (Brush)Application.Current.Resources["DanteInputGroupColorBrush"];
-                case RoutableType.eStandardMicInput:
+                case RoutableType.StandardMicrophone:
                     return (Brush)Application.Current.Resources["StandardMicrophoneGroupColorBrush"];
-                case RoutableType.eBeamFormingMicInput:
+                case RoutableType.BeamFormingMicrophone:
                     return (Brush)Application.Current.Resources["BeamFormerGroupColorBrush"];
-                case RoutableType.eDialogMicInput:
+                case RoutableType.DialogMicrophone:
                     return (Brush)Application.Current.Resources["DialogMicrophoneGroupColorBrush"];
-                case RoutableType.eDanteCardOutput:
+                case RoutableType.DanteOutput:
                     return (Brush)Application.Current.Resources["DanteOutputGroupColorBrush"];
-                case RoutableType.eAIECLineOutput:
+                case RoutableType.LineOutput:
                     return (Brush)Application.Current.Resources["OutputGroupColorBrush"];
-                case RoutableType.eDanteCardLineOutput:
+                case RoutableType.OutputGR:
                     return (Brush)Application.Current.Resources["OutputGRGroupColorBrush"];
-                case RoutableType.eSpeakerOutput:
+                case RoutableType.SpeakerOutput:
                     return (Brush)Application.Current.Resources["SpeakerOutputGroupColorBrush"];
-                case RoutableType.eCrossPoint:
+                case RoutableType.Fader:
                     return (Brush)Application.Current.Resources["FaderGroupColorBrush"];
-                case RoutableType.eStudioCardLineInput:
+                case RoutableType.LineInput:
                     return (Brush)Application.Current.Resources["LineInputGroupColorBrush"];
-                case RoutableType.eProcessingBlock:
+                case RoutableType.ProcBlock:
                     return (Brush)Application.Current.Resources["ProcBlockGroupColorBrush"];
-                case RoutableType.eTelcoRx:
+                case RoutableType.TelcoRx:
                     return (Brush)Application.Current.Resources["TelcoRxGroupColorBrush"];
-                case RoutableType.eTelcoTx:
+                case RoutableType.TelcoTx:
                     return (Brush)Application.Current.Resources["TelcoTxGroupColorBrush"];
-                case RoutableType.eUsbVccRx:
-                case RoutableType.eUsbVccVoipRx:
+                case RoutableType.UsbReceive:
+                case RoutableType.UsbReceiveExp:
                     return (Brush)Application.Current.Resources["USBRxGroupColorBrush"];
-                case RoutableType.eUsbVccTx:
-                case RoutableType.eUsbVccVoipTx:
+                case RoutableType.UsbTransmit:
+                case RoutableType.UsbTransmitExp:
                     return (Brush)Application.Current.Resources["USBTxGroupColorBrush"];
-                case RoutableType.eVoipRx:
+                case RoutableType.VoipRx:
                     return (Brush)Application.Current.Resources["VoIPRxGroupColorBrush"];
-                case RoutableType.eVoipTx:
+                case RoutableType.VoipTx:
                     return (Brush)Application.Current.Resources["VoIPTxGroupColorBrush"];
-                case RoutableType.eSkypeRx:
+                case RoutableType.SkypeReceive:
                     return (Brush)Application.Current.Resources["SkypeRxGroupColorBrush"];
-                case RoutableType.eSkypeTx:
+                case RoutableType.SkypeTransmit:
                     return (Brush)Application.Current.Resources["SkypeTxGroupColorBrush"];
                 default:
                     return (Brush)Application.Current.Resources["MicrophoneGroupColorBrush"];
