@@ -464,6 +464,9 @@ namespace Common
             Voip = 1305,
             VoipRx = 1306,
             VoipTx = 1307,
+            // 073_BelveZa: the user microphone the HDL flow leaves out while a macro is recorded
+            // (the project's own number; no channel of this version is one)
+            UserMicrophone = 7350,
             // 050_FileAudit: the media library entry its audit leaves out of a configuration's
             // channels, which no channel here is (the project's own number)
             eLibrary = 5000,

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Controls;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using BelveZa.ChannelViewModel;
 using BelveZa.Enumerations;
 using RoomRWrappers.Interfaces;
@@ -858,12 +858,12 @@ namespace BelveZa.Manager
             // Every EEditMode used by CurrentEditMode must have a key here, otherwise the lookups
             // in the Create*Menu methods and in InitSupportedMenuForCurrentEditMode throw
             // KeyNotFoundException.
-            _supportedMenuForEEditMode.Add(EEditMode.Uas, new List<MenuType>());
-            _supportedMenuForEEditMode.Add(EEditMode.Ues, new List<MenuType>());
-            _supportedMenuForEEditMode.Add(EEditMode.Rdes, new List<MenuType>());
+            _supportedMenuForEEditMode.Add(EEditMode.Normal, new List<MenuType>());
+            _supportedMenuForEEditMode.Add(EEditMode.Runtime, new List<MenuType>());
+            _supportedMenuForEEditMode.Add(EEditMode.MacroRecord, new List<MenuType>());
             
 
-            // Every MenuType value is placed in at least the Uas list, so Uas allows every entry.
+            // Every MenuType value is placed in at least the Normal list, so Normal allows every entry.
             foreach (MenuType menuType in Enum.GetValues(typeof(MenuType)))
             {
                 switch (menuType)
@@ -876,15 +876,15 @@ namespace BelveZa.Manager
                     //forbidden annotation operate in ues mode
                     case MenuType.SubAddAnnotation:
                     case MenuType.SubDeleteAnnotation:
-                        // Group entries and add/delete annotation are allowed only in Uas.
+                        // Group entries and add/delete annotation are allowed only in Normal (design).
                         // SubEditAnnotation falls to the default branch, so it stays available in
-                        // Ues and Rdes.
-                        _supportedMenuForEEditMode[EEditMode.Uas].Add(menuType);
+                        // Runtime and MacroRecord.
+                        _supportedMenuForEEditMode[EEditMode.Normal].Add(menuType);
                         break;
                     default:
-                        _supportedMenuForEEditMode[EEditMode.Uas].Add(menuType);
-                        _supportedMenuForEEditMode[EEditMode.Ues].Add(menuType);
-                        _supportedMenuForEEditMode[EEditMode.Rdes].Add(menuType);
+                        _supportedMenuForEEditMode[EEditMode.Normal].Add(menuType);
+                        _supportedMenuForEEditMode[EEditMode.Runtime].Add(menuType);
+                        _supportedMenuForEEditMode[EEditMode.MacroRecord].Add(menuType);
                         break;
                 }
             }

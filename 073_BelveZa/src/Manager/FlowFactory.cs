@@ -1,21 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Common.Selterel;
+using static Common.Utahsystem;
 using System.Collections;
 using BelveZa.ChannelViewModel;
 using System.Windows.Media;
-using BelveZa.Interfaces;
 using BelveZa.Enumerations;
-using BelveZa.ChannelViewModel.GENERIC;
 using PropertyChannels.ViewModel;
 using PropertyChannels;
 using PropertyChannels.Enumerations;
 using PropertyChannels.Interfaces;
 using System.Windows;
-using BelveZa.ChannelViewModel.Channel;
-using BelveZa.ChannelViewModel.ChannelGroup;
 using RoomRWrappers.Interfaces;
+using CrosspointType = Common.Utahsystem.CrosspointType;
 
 namespace BelveZa.Manager
 {
@@ -223,7 +220,7 @@ namespace BelveZa.Manager
                     return new FlowInfoTypeObj(type, typeof(FlowMicrophoneExVM), typeof(FlowMicrophoneGroupExVM), typeof(BasicMicLineInputVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["BasicMicrophoneColorBrush"], (Brush)Application.Current.Resources["BasicMicrophoneGroupColorBrush"]);
                 case RoutableType.StandardMicrophone:
                     return new FlowInfoTypeObj(type, typeof(FlowMicrophoneExVM), typeof(FlowMicrophoneGroupExVM), typeof(StandardMicrophoneVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["StandardMicrophoneColorBrush"], (Brush)Application.Current.Resources["StandardMicrophoneGroupColorBrush"]);
-                case RoutableType.BeamFormerMicrophone:
+                case RoutableType.BeamFormingMicrophone:
                     return new FlowInfoTypeObj(type, typeof(FlowMicrophoneExVM), typeof(FlowMicrophoneGroupExVM), typeof(BeamFormingMicrophoneVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["BeamFormerColorBrush"], (Brush)Application.Current.Resources["BeamFormerGroupColorBrush"]);
                 case RoutableType.DialogMicrophone:
                     return new FlowInfoTypeObj(type, typeof(FlowInputExVM), typeof(FlowMicrophoneGroupExVM), typeof(DialogMicrophoneVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["DialogMicrophoneColorBrush"], (Brush)Application.Current.Resources["DialogMicrophoneGroupColorBrush"]);
@@ -233,21 +230,21 @@ namespace BelveZa.Manager
                     return new FlowInfoTypeObj(type, typeof(FlowInputExVM), null, typeof(TelcoRxVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["TelcoRxColorBrush"], (Brush)Application.Current.Resources["TelcoRxGroupColorBrush"]);
                 case RoutableType.VoipRx:
                     return new FlowInfoTypeObj(type, typeof(FlowInputExVM), null, typeof(VoipReceiveVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["VoIPRxColorBrush"], (Brush)Application.Current.Resources["VoIPRxGroupColorBrush"]);
-                case RoutableType.USBRx:
+                case RoutableType.UsbReceive:
                     return new FlowInfoTypeObj(type, typeof(FlowInputExVM), null, typeof(UsbReceiveVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["USBRxColorBrush"], (Brush)Application.Current.Resources["USBRxGroupColorBrush"]);
-                case RoutableType.USBRxExp:
+                case RoutableType.UsbReceiveExp:
                     return new FlowInfoTypeObj(type, typeof(FlowInputExVM), null, typeof(UsbReceiveExpVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["USBRxColorBrush"], (Brush)Application.Current.Resources["USBRxGroupColorBrush"]);
                 case RoutableType.DanteInput:
                     return new FlowInfoTypeObj(type, typeof(FlowDanteInputVM), typeof(FlowDanteInputGroupVM), null, ModelResourceType.Invalid, (Brush)Application.Current.Resources["DanteInputColorBrush"], (Brush)Application.Current.Resources["DanteInputGroupColorBrush"]);
-                case RoutableType.SkypeRx:
+                case RoutableType.SkypeReceive:
                     return new FlowInfoTypeObj(type, typeof(FlowInputExVM), null, typeof(SkypeReceiveVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["SkypeRxColorBrush"], (Brush)Application.Current.Resources["SkypeRxGroupColorBrush"]);
                 case RoutableType.ProcBlock:
                     return new FlowInfoTypeObj(type, typeof(FlowInoutExVM), typeof(FlowInoutGroupExVM), typeof(ProcBlockVM), ModelResourceType.ProcBlock, (Brush)Application.Current.Resources["ProcBlockColorBrush"], (Brush)Application.Current.Resources["ProcBlockGroupColorBrush"]);
-                case RoutableType.LevelFader:
-                    return new FlowInfoTypeObj(type, typeof(FlowInoutExVM), typeof(FlowInoutGroupExVM), typeof(FaderVM), ModelResourceType.LevelFader, (Brush)Application.Current.Resources["FaderColorBrush"], (Brush)Application.Current.Resources["FaderGroupColorBrush"]);
+                case RoutableType.Fader:
+                    return new FlowInfoTypeObj(type, typeof(FlowInoutExVM), typeof(FlowInoutGroupExVM), typeof(FaderVM), ModelResourceType.Fader, (Brush)Application.Current.Resources["FaderColorBrush"], (Brush)Application.Current.Resources["FaderGroupColorBrush"]);
                 case RoutableType.LineOutput:
                     return new FlowInfoTypeObj(type, typeof(FlowOutputExVM), typeof(FlowOutputGroupExVM), typeof(OutputVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["OutputColorBrush"], (Brush)Application.Current.Resources["OutputGroupColorBrush"]);
-                case RoutableType.LineOutputGR:
+                case RoutableType.OutputGR:
                     return new FlowInfoTypeObj(type, typeof(FlowOutputExVM), null, typeof(OutputGRVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["OutputGRColorBrush"], (Brush)Application.Current.Resources["OutputGRGroupColorBrush"]);
                 case RoutableType.SpeakerOutput:
                     return new FlowInfoTypeObj(type, typeof(FlowOutputExVM), typeof(FlowOutputGroupExVM), typeof(SpeakerOutputVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["SpeakerOutputColorBrush"], (Brush)Application.Current.Resources["SpeakerOutputGroupColorBrush"]);
@@ -255,23 +252,23 @@ namespace BelveZa.Manager
                     return new FlowInfoTypeObj(type, typeof(FlowNormalOutputExVM), null, typeof(TelcoTxVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["TelcoTxColorBrush"], (Brush)Application.Current.Resources["TelcoTxGroupColorBrush"]);
                 case RoutableType.VoipTx:
                     return new FlowInfoTypeObj(type, typeof(FlowNormalOutputExVM), null, typeof(VoipTransmitVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["VoIPTxColorBrush"], (Brush)Application.Current.Resources["VoIPTxGroupColorBrush"]); ;
-                case RoutableType.USBTx:
+                case RoutableType.UsbTransmit:
                     return new FlowInfoTypeObj(type, typeof(FlowNormalOutputExVM), null, typeof(UsbTransmitVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["USBTxColorBrush"], (Brush)Application.Current.Resources["USBTxGroupColorBrush"]);
-                case RoutableType.USBTxExp:
+                case RoutableType.UsbTransmitExp:
                     return new FlowInfoTypeObj(type, typeof(FlowNormalOutputExVM), null, typeof(UsbTransmitExpVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["USBTxColorBrush"], (Brush)Application.Current.Resources["USBTxGroupColorBrush"]);
                 case RoutableType.DanteOutput:
                     return new FlowInfoTypeObj(type, typeof(FlowDanteOutputVM), typeof(FlowDanteOutputGroupVM), null, ModelResourceType.Invalid, (Brush)Application.Current.Resources["DanteOutputColorBrush"], (Brush)Application.Current.Resources["DanteOutputGroupColorBrush"]);
-                case RoutableType.SkypeTx:
+                case RoutableType.SkypeTransmit:
                     return new FlowInfoTypeObj(type, typeof(FlowNormalOutputExVM), null, typeof(SkypeTransmitVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["SkypeTxColorBrush"], (Brush)Application.Current.Resources["SkypeTxGroupColorBrush"]);
                 case RoutableType.HuddleMicrophone:
                     return new FlowInfoTypeObj(type, typeof(FlowMicrophoneExVM), null, typeof(HuddleMicrophoneVM), ModelResourceType.Invalid,
                         (Brush)Application.Current.Resources["MicrophoneColorBrush"], (Brush)Application.Current.Resources["MicrophoneGroupColorBrush"]);
                 case RoutableType.HuddleLineInput:
                     return new FlowInfoTypeObj(type, typeof(FlowInputExVM), null, typeof(HuddleLineInputVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["LineInputColorBrush"], (Brush)Application.Current.Resources["LineInputColorBrush"]);
-                case RoutableType.AuxRx:
+                case RoutableType.HuddleAuxReceive:
                     return new FlowInfoTypeObj(type, typeof(FlowInputExVM), null, typeof(HuddleAuxReceiveVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["AuxRxColorBrush"], (Brush)Application.Current.Resources["AuxRxGroupColorBrush"]);
 
-                case RoutableType.BluetoothRx:
+                case RoutableType.BluetoothReceive:
                     return new FlowInfoTypeObj(type, typeof(FlowInputExVM), null, typeof(BluetoothReceiveVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["BluetoothRxColorBrush"], (Brush)Application.Current.Resources["BluetoothRxGroupColorBrush"]);;
                 case RoutableType.HuddleProcBlock:
                     return new FlowInfoTypeObj(type, typeof(FlowInoutExVM), null, typeof(HuddleProcBlockVM), ModelResourceType.HuddleProcBlock, (Brush)Application.Current.Resources["ProcBlockColorBrush"], (Brush)Application.Current.Resources["ProcBlockColorBrush"]);
@@ -281,9 +278,9 @@ namespace BelveZa.Manager
                 case RoutableType.HuddleSpeakerOutput:
                     return new FlowInfoTypeObj(type, typeof(FlowOutputExVM), null, typeof(HuddleSpeakerOutputVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["SpeakerOutputColorBrush"], (Brush)Application.Current.Resources["SpeakerOutputColorBrush"]);
 
-                case RoutableType.AuxTx:
+                case RoutableType.HuddleAuxTransmit:
                     return new FlowInfoTypeObj(type, typeof(FlowNormalOutputExVM), null, typeof(HuddleAuxTransmitVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["AuxTxColorBrush"], (Brush)Application.Current.Resources["AuxTxGroupColorBrush"]);
-                case RoutableType.BluetoothTx:
+                case RoutableType.BluetoothTransmit:
                     return new FlowInfoTypeObj(type, typeof(FlowNormalOutputExVM), null, typeof(BluetoothTransmitVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["BluetoothTxColorBrush"], (Brush)Application.Current.Resources["BluetoothTxGroupColorBrush"]);
             };
             // Reached for any RoutableType without a case, such as Invalid or UserMicrophone.
@@ -326,7 +323,7 @@ namespace BelveZa.Manager
 				RoutableType.Microphone,
                 RoutableType.StandardMicrophone,
 				RoutableType.BasicMicrophone,
-                RoutableType.BeamFormerMicrophone,
+                RoutableType.BeamFormingMicrophone,
                 RoutableType.DialogMicrophone,
                 RoutableType.DanteInput
             };
@@ -343,18 +340,18 @@ namespace BelveZa.Manager
 				RoutableType.Microphone,
                 RoutableType.StandardMicrophone,
 				RoutableType.BasicMicrophone,
-                RoutableType.BeamFormerMicrophone,
+                RoutableType.BeamFormingMicrophone,
                 RoutableType.DialogMicrophone,
                 RoutableType.DanteInput,
                 RoutableType.HuddleMicrophone,
                 RoutableType.HuddleLineInput,
-                RoutableType.AuxRx,
-                RoutableType.BluetoothRx,
-                RoutableType.USBRx,
-                RoutableType.USBRxExp,
+                RoutableType.HuddleAuxReceive,
+                RoutableType.BluetoothReceive,
+                RoutableType.UsbReceive,
+                RoutableType.UsbReceiveExp,
                 RoutableType.TelcoRx,
                 RoutableType.VoipRx,
-                RoutableType.SkypeRx
+                RoutableType.SkypeReceive
             };
         }
 
@@ -368,7 +365,7 @@ namespace BelveZa.Manager
             return new List<RoutableType>()
             {
 				RoutableType.ProcBlock,
-                RoutableType.LevelFader,
+                RoutableType.Fader,
                 RoutableType.HuddleProcBlock,
             };
         }
@@ -388,15 +385,15 @@ namespace BelveZa.Manager
                 RoutableType.HuddleOutput,
                 RoutableType.HuddleSpeakerOutput,
 
-                RoutableType.AuxTx,
-                RoutableType.BluetoothTx,
+                RoutableType.HuddleAuxTransmit,
+                RoutableType.BluetoothTransmit,
 
-                RoutableType.USBTx,
-                RoutableType.USBTxExp,
+                RoutableType.UsbTransmit,
+                RoutableType.UsbTransmitExp,
                 
                 RoutableType.TelcoTx,
                 RoutableType.VoipTx,
-                RoutableType.SkypeTx
+                RoutableType.SkypeTransmit
             };
         }
 
@@ -427,7 +424,7 @@ namespace BelveZa.Manager
             return new List<RoutableType>()
             {
                 RoutableType.ProcBlock,
-                RoutableType.LevelFader,
+                RoutableType.Fader,
             };
         }
 
@@ -457,7 +454,7 @@ namespace BelveZa.Manager
 
         /// <summary>
         /// Only the first call per type takes effect. Microphone and HuddleMicrophone offer three
-        /// levels, BeamFormerMicrophone only ThreeDB, and every other type a single DefaultLevel
+        /// levels, BeamFormingMicrophone only Gated, and every other type a single Crosspoint
         /// entry.
         /// </summary>
         internal void AddSupportedCrosspointType(RoutableType routableType)
@@ -467,27 +464,27 @@ namespace BelveZa.Manager
                 switch (routableType)
                 {
                     case RoutableType.Microphone:
-                        _supportedCrosspointType.Add(routableType, new List<CrosspointType> { CrosspointType.ThreeDB, CrosspointType.ZeroDB, CrosspointType.Bridged });
+                        _supportedCrosspointType.Add(routableType, new List<CrosspointType> { CrosspointType.Gated, CrosspointType.NonGated, CrosspointType.PreAEC });
                         break;
-                    case RoutableType.BeamFormerMicrophone:
-                        _supportedCrosspointType.Add(routableType, new List<CrosspointType> { CrosspointType.ThreeDB });
+                    case RoutableType.BeamFormingMicrophone:
+                        _supportedCrosspointType.Add(routableType, new List<CrosspointType> { CrosspointType.Gated });
                         break;
                     case RoutableType.StandardMicrophone:
                     case RoutableType.DialogMicrophone:
-                        _supportedCrosspointType.Add(routableType, new List<CrosspointType> { CrosspointType.ThreeDB, CrosspointType.ZeroDB });
+                        _supportedCrosspointType.Add(routableType, new List<CrosspointType> { CrosspointType.Gated, CrosspointType.NonGated });
                         break;
                     case RoutableType.HuddleMicrophone:
-                        _supportedCrosspointType.Add(routableType, new List<CrosspointType> { CrosspointType.ThreeDB, CrosspointType.ZeroDB, CrosspointType.Bridged });
+                        _supportedCrosspointType.Add(routableType, new List<CrosspointType> { CrosspointType.Gated, CrosspointType.NonGated, CrosspointType.PreAEC });
                         break;
                     default:
-                        _supportedCrosspointType.Add(routableType, new List<CrosspointType> { CrosspointType.DefaultLevel });
+                        _supportedCrosspointType.Add(routableType, new List<CrosspointType> { CrosspointType.Crosspoint });
                         break;
                 }
             }
         }
 
         /// <summary>
-        /// True only for ProcBlock, LevelFader and HuddleProcBlock resource types, the in-out types
+        /// True only for ProcBlock, Fader and HuddleProcBlock resource types, the in-out types
         /// registered by the constructor.
         /// </summary>
         internal bool IsInOutType(ModelResourceType modelResourceType)
@@ -594,7 +591,7 @@ namespace BelveZa.Manager
         {
             // Explicit one-to-one mapping kept separate from the registration tables. A new
             // RoutableType must be added here too, or it maps to LogicalComponentType.Invalid.
-            // ProcBlock, LevelFader and HuddleProcBlock have no logical type and always return
+            // ProcBlock, Fader and HuddleProcBlock have no logical type and always return
             // Invalid.
             switch (routableType)
             {
@@ -604,8 +601,8 @@ namespace BelveZa.Manager
                 case RoutableType.BasicMicrophone:  // routable index 2: LCT value 0x2
                     return LogicalComponentType.BasicMicrophone;
 
-                case RoutableType.BeamFormerMicrophone:  // routable index 3: LCT value 0x4
-                    return LogicalComponentType.BeamFormerMicrophone;
+                case RoutableType.BeamFormingMicrophone:  // routable index 3: LCT value 0x4
+                    return LogicalComponentType.BeamformingMic2;
 
                 case RoutableType.LineInput:    // routable index 4: LCT value 0x8
                     return LogicalComponentType.LineInput;
@@ -625,20 +622,20 @@ namespace BelveZa.Manager
                 case RoutableType.DanteOutput:    // routable index 13: LCT value 0x100
                     return LogicalComponentType.DanteOutput;
 
-                case RoutableType.LineOutputGR:    // routable index 14: LCT value 0x200
-                    return LogicalComponentType.LineOutputGR;
+                case RoutableType.OutputGR:    // routable index 14: LCT value 0x200
+                    return LogicalComponentType.OutputGR;
 
-                case RoutableType.USBRx:   // routable index 17: LCT value 0x400
+                case RoutableType.UsbReceive:   // routable index 17: LCT value 0x400
                     return LogicalComponentType.USBRx;
 
-                case RoutableType.USBRxExp:   // routable index 25: LCT value 0x80000
-                    return LogicalComponentType.USBRxExp;
+                case RoutableType.UsbReceiveExp:   // routable index 25: LCT value 0x80000
+                    return LogicalComponentType.XUSBRx;
 
-                case RoutableType.USBTx:   // routable index 18: LCT value 0x800
+                case RoutableType.UsbTransmit:   // routable index 18: LCT value 0x800
                     return LogicalComponentType.USBTx;
 
-                case RoutableType.USBTxExp:   // routable index 26: LCT value 0x100000
-                    return LogicalComponentType.USBTxExp;
+                case RoutableType.UsbTransmitExp:   // routable index 26: LCT value 0x100000
+                    return LogicalComponentType.XUSBTx;
 
                 case RoutableType.VoipRx:   // routable index 15: LCT value 0x1000
                     return LogicalComponentType.VoipRx;
@@ -655,14 +652,14 @@ namespace BelveZa.Manager
                 case RoutableType.DialogMicrophone:     // routable index 22: LCT value 0x10000
                     return LogicalComponentType.DialogMicrophone;
 
-                case RoutableType.SkypeRx:  // routable index 23: LCT value 0x20000
+                case RoutableType.SkypeReceive:  // routable index 23: LCT value 0x20000
                     return LogicalComponentType.SkypeRx;
 
-                case RoutableType.SkypeTx:  // routable index 24: LCT value 0x40000
+                case RoutableType.SkypeTransmit:  // routable index 24: LCT value 0x40000
                     return LogicalComponentType.SkypeTx;
                 
                 case RoutableType.HuddleMicrophone:  // routable index 27: LCT value 0x200000
-                    return LogicalComponentType.HuddleMicrophone;
+                    return LogicalComponentType.HuddleMic;
                 
                 case RoutableType.HuddleOutput:     // routable index 28: LCT value 0x400000
                     return LogicalComponentType.HuddleOutput;
@@ -670,19 +667,19 @@ namespace BelveZa.Manager
                 case RoutableType.HuddleSpeakerOutput:  // routable index 29: LCT Value 0x800000
                     return LogicalComponentType.HuddleSpeakerOutput;
 
-                case RoutableType.AuxRx:    // routable index 30: LCT Value 0x1000000
-                    return LogicalComponentType.AuxRx;
+                case RoutableType.HuddleAuxReceive:    // routable index 30: LCT Value 0x1000000
+                    return LogicalComponentType.HuddleAuxRx;
 
-                case RoutableType.AuxTx:    // routable index 31: LCT Value 0x2000000
-                    return LogicalComponentType.AuxTx;
+                case RoutableType.HuddleAuxTransmit:    // routable index 31: LCT Value 0x2000000
+                    return LogicalComponentType.HuddleAuxTx;
 
                 case RoutableType.HuddleLineInput:  // routable index 32: LCT Value 0x4000000
                     return LogicalComponentType.HuddleLineInput;
 
-                case RoutableType.BluetoothRx:  // routable index 33: LCT Value 0x8000000
+                case RoutableType.BluetoothReceive:  // routable index 33: LCT Value 0x8000000
                     return LogicalComponentType.BluetoothRx;
 
-                case RoutableType.BluetoothTx:  // routable index 34: LCT Value 0x10000000
+                case RoutableType.BluetoothTransmit:  // routable index 34: LCT Value 0x10000000
                     return LogicalComponentType.BluetoothTx;
 
                 default:
@@ -730,7 +727,7 @@ namespace BelveZa.Manager
                 case RoutableType.BasicMicrophone:
                 case RoutableType.StandardMicrophone:
                 case RoutableType.HuddleMicrophone:
-                case RoutableType.BeamFormerMicrophone:
+                case RoutableType.BeamFormingMicrophone:
                 case RoutableType.DialogMicrophone:
                     return true;
                 default:
@@ -761,18 +758,18 @@ namespace BelveZa.Manager
         internal CrosspointType GetDefaultCrosspointType(RoutableType routableType)
         {
             // Must stay equal to the first entry of the matching list in
-            // AddSupportedCrosspointType. BasicMicrophone falls to DefaultLevel here, consistent
-            // with its single DefaultLevel list.
+            // AddSupportedCrosspointType. BasicMicrophone falls to Crosspoint here, consistent
+            // with its single Crosspoint list.
             switch (routableType)
             {
                 case RoutableType.Microphone:
-                case RoutableType.BeamFormerMicrophone:
+                case RoutableType.BeamFormingMicrophone:
                 case RoutableType.StandardMicrophone:
                 case RoutableType.DialogMicrophone:
                 case RoutableType.HuddleMicrophone:
-                    return CrosspointType.ThreeDB;
+                    return CrosspointType.Gated;
                 default:
-                    return CrosspointType.DefaultLevel;
+                    return CrosspointType.Crosspoint;
             }
         }
 
@@ -783,7 +780,7 @@ namespace BelveZa.Manager
                 case RoutableType.Microphone:
                 case RoutableType.BasicMicrophone:
                 case RoutableType.StandardMicrophone:
-                case RoutableType.BeamFormerMicrophone:
+                case RoutableType.BeamFormingMicrophone:
                 case RoutableType.HuddleMicrophone:
                     return true;
                 default:
@@ -797,7 +794,7 @@ namespace BelveZa.Manager
             switch (routableType)
             {
                 case RoutableType.LineOutput:
-                case RoutableType.LineOutputGR:
+                case RoutableType.OutputGR:
                 case RoutableType.SpeakerOutput:
                 case RoutableType.HuddleSpeakerOutput:
                 case RoutableType.HuddleOutput:
@@ -822,11 +819,11 @@ namespace BelveZa.Manager
             // handled here.
             switch (editMode)
             {
-                case EEditMode.MacroMode:
+                case EEditMode.MacroRecord:
                     return IsSupportedInMacroMode(routableType);
-                case EEditMode.RuntimeMode:
+                case EEditMode.Runtime:
                     return IsSupportedInRuntimeMode(routableType);
-                case EEditMode.NormalMode:
+                case EEditMode.Normal:
                     return IsSupportedInNormalMode(routableType);
                 default:
                     return true;

@@ -8,17 +8,13 @@ namespace BelveZa.Manager
     using System.Threading.Tasks;
 
     // config
-    using HDL.Windows.Log;
 
     // using Wrapper
     using Model;
-    using Common.Utahsystem;
+    using static Common.Utahsystem;
     using HDLModelWrappers;
-    using Common.Exception.HDLFlow;
-    using Common.generated.entities;
 
     using BelveZa.Enumerations;
-    using BelveZa.Container.CustomCanvas;
     using BelveZa.ChannelViewModel;
     using BelveZa.ObjectModel;
     using BelveZa.Resource;
@@ -147,7 +143,7 @@ namespace BelveZa.Manager
             logger.Debug("[FlowManager] InitDataModel");
             // Gating groups are loaded only when the edit mode supports them. Otherwise their
             // column is built from an empty list.
-            if (FlowFactory.Instance.IsSupportedInEditMode(_editMode, RoutableType.Gating))
+            if (FlowFactory.Instance.IsSupportedInEditMode(_editMode, RoutableType.GatingGroup))
             {
                 _gatingGroupDataModel.AddRange(_physRoom.GetGatingGroupsForSubroom(_subroom.ID));
             }

@@ -1,4 +1,4 @@
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using System;
 using System.Collections.Generic;
 using System.Linq;

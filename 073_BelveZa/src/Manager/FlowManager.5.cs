@@ -3,39 +3,18 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Media;
-using BelveZa.Primitive;
 using BelveZa.PropertyUC.ViewModel;
-using RENVETOViewModelBinding.ViewModelBinding;
 using BelveZa.Container;
 using System.Windows.Input;
 using BelveZa.Enumerations;
-using BelveZa.FlowRouteGroup;
-using BelveZa.RouteView;
 using BelveZa.ChannelViewModel;
-using BelveZa.FilterItem;
-using BelveZa.ViewRoute;
-using BelveZa.Command;
-using BelveZa.DragObject;
 using BelveZa.View;
 using BelveZa.ObjectModel;
 using System.Windows.Threading;
 
-using BelveZa.View.UserControls.ThumbnailViewer;
-using BelveZa.ExtendedRouteGroupGroup;
-using BelveZa.Manager.Route.ExtendedRouteGroupGroup;
-using BelveZa.IoT;
 using BelveZa.Manager.Route;
-using RENVETOModelWrappers.ModelWrappers;
-using BelveZa.Manager.Resource;
-using BelveZa.Manager.Resource.RENVETOChannel;
 using BelveZa.Manager.Tag;
-using ViewModelSupport.CommandSupport;
-using BelveZa.Cache;
-using RoomR.V9.View;
-using BelveZa.Manager.Route.ExtendedRouteGroupChannel;
-using EventMessage = ViewModelSupport.CommandSupport.EventMessage;
 using Vector = System.Windows.Vector;
-using RENVETOModelWrappers.ModelWrappers.Projects;
 
 namespace BelveZa.Manager
 {

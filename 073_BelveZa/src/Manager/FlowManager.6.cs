@@ -11,11 +11,10 @@ using System.Windows.Media;
 using BelveZa.ChannelView;
 using BelveZa.ChannelViewModel;
 using BelveZa.Enumerations;
-using BelveZa.Factory;
 using BelveZa.PropertyUC.ViewModel;
 
 using Model;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Slf;
 using System.Collections.Concurrent;
 

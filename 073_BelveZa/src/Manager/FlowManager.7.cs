@@ -6,7 +6,7 @@ using System.Collections;
 using BelveZa.Enumerations;
 using BelveZa.ChannelViewModel;
 using BelveZa.Container;
-using Common.Selterel;
+using static Common.Utahsystem;
 using BelveZa.ViewModel;
 
 using BelveZa.Properties;
@@ -81,21 +81,21 @@ namespace BelveZa.Manager
                     size = Template.Instance.GetObjectSizeInfo(FlowTypes.InputGroup , createGroupFrom.RoutableType);
 
                     shadowGroup = new FlowLazyGroupVM(new Rect(0, 0, size.BoundSize.Width, size.BoundSize.Height),
-                        groupData.Name, groupData.ID, groupData.RoutableType, this, FlowTypes.InputGroup, ModelResourceType.N_A, groupData.PhysicalComponentID, groupData.MemberIDs);
+                        groupData.Name, groupData.ID, groupData.RoutableType, this, FlowTypes.InputGroup, ModelResourceType.Invalid, groupData.PhysicalComponentID, groupData.MemberIDs);
                 }
                 else if (createGroupFrom.FlowType == FlowTypes.Output)
                 {
                     size = Template.Instance.GetObjectSizeInfo(FlowTypes.OutputGroup , createGroupFrom.RoutableType);
 
                     shadowGroup = new FlowLazyGroupVM(new Rect(0, 0, size.BoundSize.Width, size.BoundSize.Height),
-                        groupData.Name, groupData.ID, groupData.RoutableType, this, FlowTypes.OutputGroup, ModelResourceType.N_A, groupData.PhysicalComponentID, groupData.MemberIDs);
+                        groupData.Name, groupData.ID, groupData.RoutableType, this, FlowTypes.OutputGroup, ModelResourceType.Invalid, groupData.PhysicalComponentID, groupData.MemberIDs);
                 }
                 else
                 {
                     size = Template.Instance.GetObjectSizeInfo(FlowTypes.InOutGroup, createGroupFrom.RoutableType);
 
                     shadowGroup = new FlowLazyGroupVM(new Rect(0, 0, size.BoundSize.Width, size.BoundSize.Height),
-                        groupData.Name, groupData.ID, groupData.RoutableType, this, FlowTypes.InOutGroup, ModelResourceType.N_A, groupData.PhysicalComponentID, groupData.MemberIDs);
+                        groupData.Name, groupData.ID, groupData.RoutableType, this, FlowTypes.InOutGroup, ModelResourceType.Invalid, groupData.PhysicalComponentID, groupData.MemberIDs);
                 }
 
                 // With the default template, a column that is not yet shown must have its template
@@ -244,7 +244,7 @@ namespace BelveZa.Manager
                 {
                     List<IFlowItemVM> lisAdding = new List<IFlowItemVM>();
                     _routeComposite.CheckAddingWithFilterInternalRouteGroupMembers(lisAdding, routeGroupMembers);
-                    GetSourceCanvas(FlowTypes.InternalRouteGroupMember, RoutableType.None).AddRange(lisAdding);
+                    GetSourceCanvas(FlowTypes.InternalRouteGroupMember, RoutableType.NONE).AddRange(lisAdding);
                     FlowRouteCombo routeCombo = new FlowRouteCombo();
                     // The route combo is rebuilt from all of the group's members, not just the new
                     // ones, before the external routes are added to the canvas.

@@ -6,14 +6,11 @@ using System.Windows.Controls;
 using System.Windows.Shapes;
 using Common;
 using Common.Dialogs;
-using Common.HDLRequest.RequestComposite;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using BelveZa.ChannelViewModel;
 using BelveZa.Enumerations;
 using BelveZa.Manager.Request;
 using BelveZa.Manager.Tag;
-using BelveZa.Model;
-using BelveZa.Model.ModelUtils;
 using BelveZa.Properties;
 using BelveZa.PropertyUC.ViewModel;
 using Model;
@@ -476,7 +473,7 @@ namespace BelveZa.Manager
         private void CreateFullReferenceToOutputStandardRef(FlowLazyChannelVM outputChannel)
         {
             var refObjs = _activeConfig.GetAllOutputRefPropObjs();
-            var microphones = _physRoom.GetLogicalComponents(LogicalComponentType.RowMicrophoneRouteInput);
+            var microphones = _physRoom.GetLogicalComponents(LogicalComponentType.Microphone);
             var outputPhys = _physRoom.GetPhysicalComponent(outputChannel.Name);
             var outputRef = _physRoom.GetOutputRefByPhysCompID(outputPhys.ID);
             // FirstOrDefault returns null when no reference object matches outputRef.ID, and the
@@ -485,7 +482,7 @@ namespace BelveZa.Manager
             List<uint> tmp =new List<uint>();
             foreach (var mic in microphones)
             {
-                targetRef.AddMicrophoneRef(mic.ID, RoutableType.AllMicrophone);
+                targetRef.AddMicrophoneRef(mic.ID, RoutableType.Microphone);
                 tmp.Add(mic.ID);
             }
             // Routes are created only after all microphone references are added, so each route
@@ -500,7 +497,7 @@ namespace BelveZa.Manager
         {
             var toDelFlowingwRefs = new Dictionary<uint, uint>();
             var refObjs = _activeConfig.GetAllOutputRefPropObjs();
-            var microphones = _physRoom.GetLogicalComponents(LogicalComponentType.RowMicrophoneRouteInput);
+            var microphones = _physRoom.GetLogicalComponents(LogicalComponentType.Microphone);
             // Every microphone is unlinked from every reference object. Each microphone's route is
             // deleted once, because DeleteRouteRef is keyed by input id alone.
             foreach (var refObj in refObjs)

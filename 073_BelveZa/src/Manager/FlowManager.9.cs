@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows;
 using BelveZa.ChannelViewModel;
-using BelveZa.Common;
 using BelveZa.Enumerations;
 using BelveZa.ObjectModel;
 using BelveZa.PropertyUC.ViewModel;
@@ -14,12 +13,12 @@ using BelveZa.Manager.Request;
 using BelveZa.ViewModel;
 using Model;
 using PropertyChannels.ViewModel;
-using PropertyChannels.ViewModel.Converter;
 using ViewModelSupport;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using BelveZa.Manager.Request.Enumeration;
 using BelveZa.Manager.Request.Model;
 using CrosspointType = Common.Utahsystem.CrosspointType;
+using ERoutableType = RmrProtocol_V10.ERoutableType;
 
 namespace BelveZa.Manager
 {
@@ -27,7 +26,7 @@ namespace BelveZa.Manager
     {
         private static Rect _rectAlign = Rect.Empty;
 
-        public FlowObservableCollection<IFlowItemVM> GetSourceCanvas(FlowTypes flowType, RoutableType routableType = RoutableType.All)
+        public FlowObservableCollection<IFlowItemVM> GetSourceCanvas(FlowTypes flowType, RoutableType routableType = RoutableType.ALL)
         {
             return _sourceCanvasHandling.GetSourceCanvas(flowType, routableType);
         }
@@ -118,7 +117,7 @@ namespace BelveZa.Manager
                 // Only input id, attenuation and mute are carried over, because these lists feed
                 // the mute and attenuation state checks. The crosspoint type is left at its
                 // default.
-                var cptItem = new Crosspoint(0, RoutableType.Physical, item.InputId, RoutableType.All, item.Attenuation, item.IsMute, default(CrosspointType));
+                var cptItem = new Crosspoint(item.InputId, ERoutableType.Unknown, 0, ERoutableType.Unknown, item.Attenuation, item.IsMute, default(CrosspointType), true);
                 list.Add(cptItem);
             }
             return list;
@@ -133,9 +132,9 @@ namespace BelveZa.Manager
             {
                 foreach (var flowRoute in routeGroupChannelExVM.ChildrenRoutes)
                 {
-                    var cptItem = new Crosspoint(0, RoutableType.Physical,
-                        flowRoute.InputId, RoutableType.All, flowRoute.Attenuation, flowRoute.IsMute,
-                        flowRoute.CrosspointType);
+                    var cptItem = new Crosspoint(flowRoute.InputId, ERoutableType.Unknown,
+                        0, ERoutableType.Unknown, flowRoute.Attenuation, flowRoute.IsMute,
+                        flowRoute.CrosspointType, true);
                     list.Add(cptItem);
                 }
             }
@@ -151,9 +150,9 @@ namespace BelveZa.Manager
             {
                 foreach (var flowRoute in routeGroupGroupEx.ChildrenRoutes)
                 {
-                    var cptItem = new Crosspoint(0, RoutableType.Physical,
-                        flowRoute.InputId, RoutableType.All, flowRoute.Attenuation, flowRoute.IsMute,
-                        flowRoute.CrosspointType);
+                    var cptItem = new Crosspoint(flowRoute.InputId, ERoutableType.Unknown,
+                        0, ERoutableType.Unknown, flowRoute.Attenuation, flowRoute.IsMute,
+                        flowRoute.CrosspointType, true);
                     list.Add(cptItem);
                 }
             }
@@ -279,7 +278,7 @@ namespace BelveZa.Manager
                     hasNonGated = false;
                 if (!_listCrosssType.Contains(CrosspointType.PreAEC))
                     hasPreAec = false;
-                if (!_listCrosssType.Contains(CrosspointType.CrossPoint))
+                if (!_listCrosssType.Contains(CrosspointType.Crosspoint))
                     hasCrosspoint = false;
             }
 
@@ -360,9 +359,9 @@ namespace BelveZa.Manager
 
                 switch (type)
                 {
-                    case CrosspointType.CrossPoint:
+                    case CrosspointType.Crosspoint:
                         if (flowRoutes._flowRoutesProps.EnableCrosspoint)
-                            flowRoutes._flowRoutesProps.EnumProperty = PropertyChannels.ViewModel.CrosspointType.CrossPoint;
+                            flowRoutes._flowRoutesProps.EnumProperty = PropertyChannels.ViewModel.CrosspointType.Crosspoint;
                         break;
                     case CrosspointType.Gated:
                         if (flowRoutes._flowRoutesProps.EnableGated)

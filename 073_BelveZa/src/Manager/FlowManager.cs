@@ -14,14 +14,12 @@ using BelveZa.ChannelViewModel;
 using BelveZa.Enumerations;
 using BelveZa.ObjectModel;
 using BelveZa.PropertyUC.ViewModel;
-using BelveZa.ZoomAndPan;
 
 using HDLModelWrappers.Interfaces;
 
 using Model;
 using RoomRWrappers.Interfaces;
-using Common.Utahsystem;
-using BelveZa.Views;
+using static Common.Utahsystem;
 
 namespace BelveZa.Manager
 {
@@ -804,9 +802,9 @@ namespace BelveZa.Manager
         private bool IsNotOverlappedOnTheCollection(Rect candidateRect, List<GatingGroup> dataModel, Dictionary<uint, Point> positions)
         {
             FlowTypes candidateFlowType = FlowTypes.GatingGroup;
-            RoutableType candidateType = RoutableType.None;
+            RoutableType candidateType = RoutableType.NONE;
 
-            // All gating groups share one size, taken with RoutableType.None, so it is looked up
+            // All gating groups share one size, taken with RoutableType.NONE, so it is looked up
             // once outside the loop.
             Template.ColumnObjectSizeInfo info = ActiveTemplate.GetObjectSizeInfo(candidateFlowType, candidateType);
 

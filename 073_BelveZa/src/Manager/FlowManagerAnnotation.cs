@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using BelveZa.ViewModel;
 using BelveZa.Enumerations;
 using System.Collections;
-using BelveZa.ClassTest;
 using RoomRWrappers;
 using BelveZa.Manager.Route;
 using System.Windows.Controls;

@@ -17,8 +17,6 @@ namespace BelveZa.Manager
 {
     public partial class FlowManager
     {
-        private FlowRoutingComposite _routeComposite = null;
-
         #region Public Methods
 
         internal bool CanCreateRouteCommand(FlowLazyChannelVM targetItem)

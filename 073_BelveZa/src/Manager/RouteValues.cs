@@ -1,4 +1,4 @@
-using Common.Selterel;
+using static Common.Utahsystem;
 using System.Collections.Generic;
 
 namespace BelveZa.Manager

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Model;
 
 namespace BelveZa.Manager
