@@ -46,6 +46,14 @@ namespace SolvaNex
             RemoveRange(Items.ToList());
         }
 
+        /// <summary>
+        /// Keeps the items and raises a Reset, so the canvas that shows them lays them out again.
+        /// </summary>
+        public void Reset()
+        {
+            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
+        }
+
         private void RaiseChanged(NotifyCollectionChangedEventArgs e)
         {
             OnPropertyChanged(new PropertyChangedEventArgs("Count"));

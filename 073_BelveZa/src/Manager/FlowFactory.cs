@@ -900,7 +900,7 @@ namespace BelveZa.Manager
             {
                 if (typeObj.FullPropsObjVMType != null)
                 {
-                    PropertyListChannelVM channelVM = new PropertyListChannelVM(flowMgr.PhysRoom, flowMgr.ActiveConfig, channelsCombined[0].Id, routableType);
+                    PropertyListChannelVM channelVM = new PropertyListChannelVM(flowMgr.PhysRoom, flowMgr.ActiveConfig, channelsCombined[0].Id, (RmrProtocol_V10.ERoutableType)routableType);
                     return Activator.CreateInstance(typeObj.FullPropsObjVMType, 
                         new object[] { flowMgr.Kernel, flowMgr.PhysRoom, flowMgr.Subroom, flowMgr.ActiveConfig, channelVM, 
                             channelVM.Channel, eExtendedPropertiesLayoutType, editMode, canEditRuntime, false }) as PropertyBaseVM;
@@ -918,7 +918,7 @@ namespace BelveZa.Manager
                 {
                     // The first channel id is treated as a component group id, and the group must
                     // contain at least one channel, because Channels[0] seeds the view model.
-                    PropertyListGroupVM groupVM = new PropertyListGroupVM(flowMgr.PhysRoom, flowMgr.Subroom, flowMgr.ActiveConfig, flowMgr.PhysRoom.GetComponentGroupByID(channelsCombined[0].Id), routableType);
+                    PropertyListGroupVM groupVM = new PropertyListGroupVM(flowMgr.PhysRoom, flowMgr.Subroom, flowMgr.ActiveConfig, flowMgr.PhysRoom.GetComponentGroupByID(channelsCombined[0].Id), (RmrProtocol_V10.ERoutableType)routableType);
                     return CreateFullPropsVM(typeObj.FullPropsObjVMType, groupVM, groupVM.Channels[0], eExtendedPropertiesLayoutType, editMode, canEditRuntime, flowMgr);
                 }
             }
@@ -934,7 +934,7 @@ namespace BelveZa.Manager
                 {
                     // wChannels must be non-empty, since Channels[0] of the ad hoc group is passed
                     // as the representative channel.
-                    PropertyListAdHocGroupVM groupVM = new PropertyListAdHocGroupVM(flowMgr.PhysRoom, flowMgr.ActiveConfig, routableType, wChannels);
+                    PropertyListAdHocGroupVM groupVM = new PropertyListAdHocGroupVM(flowMgr.PhysRoom, flowMgr.ActiveConfig, (RmrProtocol_V10.ERoutableType)routableType, wChannels);
                     return CreateFullPropsVM(typeObj.FullPropsObjVMType, groupVM, groupVM.Channels[0], eExtendedPropertiesLayoutType, editMode, canEditRuntime, flowMgr);
                 }
             }

@@ -7,14 +7,13 @@ namespace BelveZa.Manager
     using System.Windows;
     using System.Threading.Tasks;
 
-    // config
-
     // using Wrapper
     using Model;
     using static Common.Utahsystem;
     using HDLModelWrappers;
 
     using BelveZa.Enumerations;
+    using static BelveZa.Container.CustomCanvas;
     using BelveZa.ChannelViewModel;
     using BelveZa.ObjectModel;
     using BelveZa.Resource;
@@ -169,33 +168,33 @@ namespace BelveZa.Manager
                 // Each group goes into exactly one of the input, output or in-out models, checked
                 // in that order. Groups of an unsupported edit mode, or of none of the three
                 // kinds, are left out.
-                if (FlowFactory.Instance.IsSupportedInEditMode(_editMode, cg.RoutableGroupType))
+                if (FlowFactory.Instance.IsSupportedInEditMode(_editMode, (RoutableType)cg.RoutableGroupType))
                 {
-                    if (FlowFactory.Instance.IsInputType(cg.RoutableGroupType))
+                    if (FlowFactory.Instance.IsInputType((RoutableType)cg.RoutableGroupType))
                     {
                         // A type's list is created the first time a group of that type is seen, so
                         // the dictionaries only hold keys that have at least one group.
-                        if (!_inputGroupDataModel.ContainsKey(cg.RoutableGroupType))
+                        if (!_inputGroupDataModel.ContainsKey((RoutableType)cg.RoutableGroupType))
                         {
-                            _inputGroupDataModel.Add(cg.RoutableGroupType, new List<ComponentGroup>());
+                            _inputGroupDataModel.Add((RoutableType)cg.RoutableGroupType, new List<ComponentGroup>());
                         }
-                        _inputGroupDataModel[cg.RoutableGroupType].Add(cg);
+                        _inputGroupDataModel[(RoutableType)cg.RoutableGroupType].Add(cg);
                     }
-                    else if (FlowFactory.Instance.IsOutputType(cg.RoutableGroupType))
+                    else if (FlowFactory.Instance.IsOutputType((RoutableType)cg.RoutableGroupType))
                     {
-                        if (!_outputGroupDataModel.ContainsKey(cg.RoutableGroupType))
+                        if (!_outputGroupDataModel.ContainsKey((RoutableType)cg.RoutableGroupType))
                         {
-                            _outputGroupDataModel.Add(cg.RoutableGroupType, new List<ComponentGroup>());
+                            _outputGroupDataModel.Add((RoutableType)cg.RoutableGroupType, new List<ComponentGroup>());
                         }
-                        _outputGroupDataModel[cg.RoutableGroupType].Add(cg);
+                        _outputGroupDataModel[(RoutableType)cg.RoutableGroupType].Add(cg);
                     }
-                    else if (FlowFactory.Instance.IsInOutType(cg.RoutableGroupType))
+                    else if (FlowFactory.Instance.IsInOutType((RoutableType)cg.RoutableGroupType))
                     {
-                        if (!_inOutGroupDataModel.ContainsKey(cg.RoutableGroupType))
+                        if (!_inOutGroupDataModel.ContainsKey((RoutableType)cg.RoutableGroupType))
                         {
-                            _inOutGroupDataModel.Add(cg.RoutableGroupType, new List<ComponentGroup>());
+                            _inOutGroupDataModel.Add((RoutableType)cg.RoutableGroupType, new List<ComponentGroup>());
                         }
-                        _inOutGroupDataModel[cg.RoutableGroupType].Add(cg);
+                        _inOutGroupDataModel[(RoutableType)cg.RoutableGroupType].Add(cg);
                     }
                 }
             }

@@ -41,15 +41,15 @@ namespace BelveZa.Manager
                 {
                     if (FlowFactory.Instance.IsOutputReferentType(channel.RoutableType))
                     {
-                        List<WOutputReferenceProps> temp = _activeConfig.GetOutputRefPropObjsByOutputLocationID(channel.LocationID);
+                        List<OutputReferenceProps> temp = _activeConfig.GetOutputRefPropObjsByOutputLocationID(channel.LocationID);
                         int refCount = 0;
                         ConnectorType type = ConnectorType.None;
                         foreach (var referentObject in temp)
                         {
-                            // Clock references always use the default vertical connector and do
-                            // not advance refCount. Other references take custom connector types
+                            // The standard (reference-based) reference always uses the default vertical connector
+                            // and does not advance refCount. Other references take custom connector types
                             // numbered 0, 1, 2 and so on in the order they occur for this output.
-                            if (referentObject.OutputRefType == OutputRefType.Clock)
+                            if (referentObject.OutputRefType == OutputRefType.OutputRefType_ReferenceBased)
                                 type = ConnectorType.OutputDefaultVerticalConnector;
                             else
                             {

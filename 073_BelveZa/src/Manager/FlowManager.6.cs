@@ -574,8 +574,8 @@ namespace BelveZa.Manager
         {
             // A group id of 0 marks both ends as plain channels. The three helpers work out each
             // value from the route's current value and the requested one.
-            _activeConfig.UpdateMultipleCrosspoints(new List<uint> { route.InputId }, route.InputRoutableType, 0,
-                                                                            new List<uint> { route.OutputId }, route.OutputRoutableType, 0,
+            _activeConfig.UpdateMultipleCrosspoints(new List<uint> { route.InputId }, (RmrProtocol_V10.ERoutableType)route.InputRoutableType, 0,
+                                                                            new List<uint> { route.OutputId }, (RmrProtocol_V10.ERoutableType)route.OutputRoutableType, 0,
                                                                             _routeComposite.GetToChangedAttenuation(route.Attenuation, newAttenuation),
                                                                             _routeComposite.GetToChangeMuteState(route.IsMute, isMute),
                                                                             _routeComposite.GetToChangeCrosspointType(route.CrosspointType, newCpt));
@@ -593,8 +593,8 @@ namespace BelveZa.Manager
         private void ModifyRouteChannelChannel(List<uint> inputIds, RoutableType inputRoutableType, uint inputGroupId,
             List<uint> outputIds, RoutableType outputRoutableType, uint outputGroupId, string atten, bool isMute, CrosspointType cpt)
         {
-            _activeConfig.UpdateMultipleCrosspoints(inputIds, inputRoutableType, inputGroupId,
-                                                    outputIds, outputRoutableType, outputGroupId, atten, isMute, cpt);
+            _activeConfig.UpdateMultipleCrosspoints(inputIds, (RmrProtocol_V10.ERoutableType)inputRoutableType, inputGroupId,
+                                                    outputIds, (RmrProtocol_V10.ERoutableType)outputRoutableType, outputGroupId, atten, isMute, cpt);
         }
 
         private void ModifyRouteGroupChannels(IEnumerable<FlowRouteGroupChannelExVM> srcRouteGC,
@@ -650,16 +650,16 @@ namespace BelveZa.Manager
         {
             // The channel side uses group id 0. The group side passes all member ids together with
             // the group id.
-            _activeConfig.UpdateMultipleCrosspoints(new List<uint> { route.ChannelTarget.Id }, route.ChannelTarget.RoutableType, 0,
-                                                                            route.Group.MemberIds, route.Group.RoutableType, route.GroupId,
+            _activeConfig.UpdateMultipleCrosspoints(new List<uint> { route.ChannelTarget.Id }, (RmrProtocol_V10.ERoutableType)route.ChannelTarget.RoutableType, 0,
+                                                                            route.Group.MemberIds, (RmrProtocol_V10.ERoutableType)route.Group.RoutableType, route.GroupId,
                                                                             newAttenuation, isMute, newCpt);
         }
 
         private void ModifyRouteGroupToChannel(FlowRouteGroupChannelExVM routeGC,
             string newAttenuation, CrosspointType newCpt, bool isMute)
         {
-            _activeConfig.UpdateMultipleCrosspoints(routeGC.Group.MemberIds, routeGC.Group.RoutableType, routeGC.Group.Id,
-                                                                            new List<uint> { routeGC.ChannelTargetId }, routeGC.ChannelTarget.RoutableType, 0,
+            _activeConfig.UpdateMultipleCrosspoints(routeGC.Group.MemberIds, (RmrProtocol_V10.ERoutableType)routeGC.Group.RoutableType, routeGC.Group.Id,
+                                                                            new List<uint> { routeGC.ChannelTargetId }, (RmrProtocol_V10.ERoutableType)routeGC.ChannelTarget.RoutableType, 0,
                                                                             newAttenuation, isMute, newCpt);
         }
 
@@ -690,8 +690,8 @@ namespace BelveZa.Manager
         private void ModifyRouteGroupToGroup(FlowRouteGroupGroupExVM routeGG,
             string newAttenuation, CrosspointType newCpt, bool isMute)
         {
-            _activeConfig.UpdateMultipleCrosspoints(routeGG.InputGroup.MemberIds, routeGG.InputGroup.RoutableType, routeGG.InputGroup.Id,
-                                                                            routeGG.OutputGroup.MemberIds, routeGG.OutputGroup.RoutableType, routeGG.OutputGroup.Id,
+            _activeConfig.UpdateMultipleCrosspoints(routeGG.InputGroup.MemberIds, (RmrProtocol_V10.ERoutableType)routeGG.InputGroup.RoutableType, routeGG.InputGroup.Id,
+                                                                            routeGG.OutputGroup.MemberIds, (RmrProtocol_V10.ERoutableType)routeGG.OutputGroup.RoutableType, routeGG.OutputGroup.Id,
                                                                             newAttenuation, isMute, newCpt);
         }
 

@@ -56,7 +56,7 @@ namespace BelveZa.Manager
 
                 // The group takes the routable type of the first selected channel. This assumes at
                 // least one channel is selected, since First() throws on an empty selection.
-                _physRoom.AddComponentGroup(componentGroupName, _selectedChannels.Values.First().RoutableType);
+                _physRoom.AddComponentGroup(componentGroupName, _subroom.ID, (RmrProtocol_V10.ERoutableType)_selectedChannels.Values.First().RoutableType);
 
                 ComponentGroup groupData = _physRoom.GetComponentGroup(componentGroupName);
                 _parent.SetGroupStateOnly(true);
@@ -81,21 +81,21 @@ namespace BelveZa.Manager
                     size = Template.Instance.GetObjectSizeInfo(FlowTypes.InputGroup , createGroupFrom.RoutableType);
 
                     shadowGroup = new FlowLazyGroupVM(new Rect(0, 0, size.BoundSize.Width, size.BoundSize.Height),
-                        groupData.Name, groupData.ID, groupData.RoutableType, this, FlowTypes.InputGroup, ModelResourceType.Invalid, groupData.PhysicalComponentID, groupData.MemberIDs);
+                        groupData.Name, groupData.ID, (RoutableType)groupData.RoutableType, this, FlowTypes.InputGroup, ModelResourceType.Invalid, groupData.PhysicalComponentID, groupData.MemberIDs);
                 }
                 else if (createGroupFrom.FlowType == FlowTypes.Output)
                 {
                     size = Template.Instance.GetObjectSizeInfo(FlowTypes.OutputGroup , createGroupFrom.RoutableType);
 
                     shadowGroup = new FlowLazyGroupVM(new Rect(0, 0, size.BoundSize.Width, size.BoundSize.Height),
-                        groupData.Name, groupData.ID, groupData.RoutableType, this, FlowTypes.OutputGroup, ModelResourceType.Invalid, groupData.PhysicalComponentID, groupData.MemberIDs);
+                        groupData.Name, groupData.ID, (RoutableType)groupData.RoutableType, this, FlowTypes.OutputGroup, ModelResourceType.Invalid, groupData.PhysicalComponentID, groupData.MemberIDs);
                 }
                 else
                 {
                     size = Template.Instance.GetObjectSizeInfo(FlowTypes.InOutGroup, createGroupFrom.RoutableType);
 
                     shadowGroup = new FlowLazyGroupVM(new Rect(0, 0, size.BoundSize.Width, size.BoundSize.Height),
-                        groupData.Name, groupData.ID, groupData.RoutableType, this, FlowTypes.InOutGroup, ModelResourceType.Invalid, groupData.PhysicalComponentID, groupData.MemberIDs);
+                        groupData.Name, groupData.ID, (RoutableType)groupData.RoutableType, this, FlowTypes.InOutGroup, ModelResourceType.Invalid, groupData.PhysicalComponentID, groupData.MemberIDs);
                 }
 
                 // With the default template, a column that is not yet shown must have its template

@@ -333,7 +333,7 @@ namespace BelveZa.Manager
                     if (_routeComposite.IsShowConnectorType(outputItem, curConnectorType))
                     {
                         List<WOutputReferenceProps> targetOutputRefObjs =
-                            _activeConfig.GetOutputRefPropObjsByOutputLocationID(outputItem.LocationID);
+                            new List<WOutputReferenceProps>(_activeConfig.GetOutputRefPropObjsByOutputLocationID(outputItem.LocationID));
                         WOutputReferenceProps targetOutputRefObj =
                             GetOutputRefObj(targetOutputRefObjs, curConnectorType);
                         // If the user declines replacing an existing link, the operation stops. No
@@ -600,7 +600,7 @@ namespace BelveZa.Manager
             {
                 if (order == -1)
                 {
-                    if (outputRefObjs[i].OutputRefType == OutputRefType.Standard)
+                    if (outputRefObjs[i].OutputRefType == OutputRefType.OutputRefType_ReferenceBased)
                     {
                         refObjIndex = i;
                         break;
@@ -608,7 +608,7 @@ namespace BelveZa.Manager
                 }
                 else
                 {
-                    if (outputRefObjs[i].OutputRefType == OutputRefType.Custom)
+                    if (outputRefObjs[i].OutputRefType == OutputRefType.OutputRefType_Custom)
                     {
                         if (count == order)
                         {

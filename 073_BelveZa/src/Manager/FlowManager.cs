@@ -757,7 +757,7 @@ namespace BelveZa.Manager
 
             if (lcomponent != null)
             {
-                RoutableType candidateType = lcomponent.RoutableType;
+                RoutableType candidateType = (RoutableType)lcomponent.RoutableType;
 
                 FlowTypes candidateFlowType = FlowFactory.Instance.GetChannelFlowTypeFromRoutableType(candidateType);
 

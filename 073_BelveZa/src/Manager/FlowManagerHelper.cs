@@ -48,7 +48,7 @@ namespace BelveZa.Manager
         /// </summary>
         private void DeleteRefRoute(FlowReferentRouteVM deletedRef)
         {
-            List<RoomRWrappers.WOutputReferenceProps> outputRefPropCollection = _activeConfig.GetOutputRefPropObjsByOutputLocationID(deletedRef.OutputLocationID);
+            List<RoomRWrappers.WOutputReferenceProps> outputRefPropCollection = new List<RoomRWrappers.WOutputReferenceProps>(_activeConfig.GetOutputRefPropObjsByOutputLocationID(deletedRef.OutputLocationID));
             RoomRWrappers.WOutputReferenceProps wOutputRefProp;
             for (int i = 0; i < outputRefPropCollection.Count; i++)
             {

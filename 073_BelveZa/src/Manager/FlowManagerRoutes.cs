@@ -55,7 +55,7 @@ namespace BelveZa.Manager
             {
                 foreach (FlowLazyChannelVM desChannel in desChannels)
                 {
-                    if (_routeComposite.ValidateDragDropRoutingType(srcChannels, srcGroups, desChannel))
+                    if (_routeComposite.ValidateDragDropRoutingType(srcChannels, srcGroups, desChannel, false))
                     {
                         continue;
                     }
@@ -66,7 +66,7 @@ namespace BelveZa.Manager
                 }
                 foreach (FlowLazyGroupVM desGrp in desGroups)
                 {
-                    if (_routeComposite.ValidateDragDropRoutingType(srcChannels, srcGroups, desGrp))
+                    if (_routeComposite.ValidateDragDropRoutingType(srcChannels, srcGroups, desGrp, false, false))
                     {
                         continue;
                     }
@@ -303,7 +303,7 @@ namespace BelveZa.Manager
                 foreach (uint desGrpId in r.InputGroup_OutputGroup[srcGrpId])
                 {
                     desGrp = _resourceChannel.GetFlowLazyItem(desGrpId, FlowTypes.None) as FlowLazyGroupVM;
-                    _activeConfig.AddMultipleCrosspoints(srcGrp.MemberIds, r.InputRoutableType, srcGrpId, desGrp.MemberIds, r.OutputRoutableType, desGrpId, r.CrosspointType, r.Attenuation);
+                    _activeConfig.AddMultipleCrosspoints(srcGrp.MemberIds, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, srcGrpId, desGrp.MemberIds, (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, desGrpId, r.CrosspointType, r.Attenuation);
                 }
             }
             foreach (uint srcGrpId in r.InputGroup_OutputChannel.Keys)
@@ -311,7 +311,7 @@ namespace BelveZa.Manager
                 srcGrp = _resourceChannel.GetFlowLazyItem(srcGrpId, FlowTypes.None) as FlowLazyGroupVM;
                 foreach (uint desChannelId in r.InputGroup_OutputChannel[srcGrpId])
                 {
-                    _activeConfig.AddMultipleCrosspoints(srcGrp.MemberIds, r.InputRoutableType, srcGrpId, new List<uint> { desChannelId }, r.OutputRoutableType, 0, r.CrosspointType, r.Attenuation);
+                    _activeConfig.AddMultipleCrosspoints(srcGrp.MemberIds, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, srcGrpId, new List<uint> { desChannelId }, (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, 0, r.CrosspointType, r.Attenuation);
                 }
             }
             foreach (uint desGrpId in r.OutputGroup_InputChannel.Keys)
@@ -319,12 +319,12 @@ namespace BelveZa.Manager
                 desGrp = _resourceChannel.GetFlowLazyItem(desGrpId, FlowTypes.None) as FlowLazyGroupVM;
                 foreach (uint srcChannelId in r.OutputGroup_InputChannel[desGrpId])
                 {
-                    _activeConfig.AddMultipleCrosspoints(new List<uint> { srcChannelId }, r.InputRoutableType, 0, desGrp.MemberIds, r.OutputRoutableType, desGrpId, r.CrosspointType, r.Attenuation);
+                    _activeConfig.AddMultipleCrosspoints(new List<uint> { srcChannelId }, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, 0, desGrp.MemberIds, (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, desGrpId, r.CrosspointType, r.Attenuation);
                 }
             }
             foreach (uint srcChannelId in r.InputChannel_OutputChannel.Keys)
             {
-                _activeConfig.AddMultipleCrosspoints(new List<uint> { srcChannelId }, r.InputRoutableType, 0, r.InputChannel_OutputChannel[srcChannelId], r.OutputRoutableType, 0, r.CrosspointType, r.Attenuation);
+                _activeConfig.AddMultipleCrosspoints(new List<uint> { srcChannelId }, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, 0, r.InputChannel_OutputChannel[srcChannelId], (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, 0, r.CrosspointType, r.Attenuation);
             }
         }
 
@@ -341,7 +341,7 @@ namespace BelveZa.Manager
                     // Unlike the other branches, this one indexes OutputGroups directly, so a
                     // destination group id missing from that dictionary throws.
                     desGrp = _resourceChannel.OutputGroups[desGrpId];
-                    _activeConfig.UpdateMultipleCrosspoints(srcGrp.MemberIds, r.InputRoutableType, srcGrpId, desGrp.MemberIds, r.OutputRoutableType, desGrpId, r.Attenuation, false, r.CrosspointType);
+                    _activeConfig.UpdateMultipleCrosspoints(srcGrp.MemberIds, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, srcGrpId, desGrp.MemberIds, (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, desGrpId, r.Attenuation, false, r.CrosspointType);
                 }
             }
             foreach (uint srcGrpId in r.InputGroup_OutputChannel.Keys)
@@ -349,7 +349,7 @@ namespace BelveZa.Manager
                 srcGrp = _resourceChannel.GetFlowLazyItem(srcGrpId, FlowTypes.None) as FlowLazyGroupVM;
                 foreach (uint desChannelId in r.InputGroup_OutputChannel[srcGrpId])
                 {
-                    _activeConfig.UpdateMultipleCrosspoints(srcGrp.MemberIds, r.InputRoutableType, srcGrpId, new List<uint> { desChannelId }, r.OutputRoutableType, 0, r.Attenuation, false, r.CrosspointType);
+                    _activeConfig.UpdateMultipleCrosspoints(srcGrp.MemberIds, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, srcGrpId, new List<uint> { desChannelId }, (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, 0, r.Attenuation, false, r.CrosspointType);
                 }
             }
             foreach (uint desGrpId in r.OutputGroup_InputChannel.Keys)
@@ -357,12 +357,12 @@ namespace BelveZa.Manager
                 desGrp = _resourceChannel.GetFlowLazyItem(desGrpId, FlowTypes.None) as FlowLazyGroupVM;
                 foreach (uint srcChannelId in r.OutputGroup_InputChannel[desGrpId])
                 {
-                    _activeConfig.UpdateMultipleCrosspoints(new List<uint> { srcChannelId }, r.InputRoutableType, 0, desGrp.MemberIds, r.OutputRoutableType, desGrpId, r.Attenuation, false, r.CrosspointType);
+                    _activeConfig.UpdateMultipleCrosspoints(new List<uint> { srcChannelId }, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, 0, desGrp.MemberIds, (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, desGrpId, r.Attenuation, false, r.CrosspointType);
                 }
             }
             foreach (uint srcChannelId in r.InputChannel_OutputChannel.Keys)
             {
-                _activeConfig.UpdateMultipleCrosspoints(new List<uint> { srcChannelId }, r.InputRoutableType, 0, r.InputChannel_OutputChannel[srcChannelId], r.OutputRoutableType, 0, r.Attenuation, false, r.CrosspointType);
+                _activeConfig.UpdateMultipleCrosspoints(new List<uint> { srcChannelId }, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, 0, r.InputChannel_OutputChannel[srcChannelId], (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, 0, r.Attenuation, false, r.CrosspointType);
             }
         }
 
