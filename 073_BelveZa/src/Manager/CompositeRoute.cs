@@ -489,7 +489,7 @@ namespace BelveZa.Manager
                 controleventList.Add(GetConnector(destination, true));
 
                 // use while loading configuration
-                return new FlowRouteVM(_flowManager, controleventList, source, destination, cp.CPType, cp.InputRoutableType, cp.OutputRoutableType, cp.Attenuation, cp.Mute);
+                return new FlowRouteVM(_flowManager, controleventList, source, destination, cp.CPType, (Common.Utahsystem.RoutableType)cp.InputRoutableType, (Common.Utahsystem.RoutableType)cp.OutputRoutableType, cp.Attenuation, cp.Mute);
             }
 
             return null;

@@ -461,7 +461,7 @@ namespace BelveZa.Manager
                     flowLazyChannel = new FlowLazyChannelVM(bounds,
                         lc.Name,
                         lc.ID,
-                        lc.RoutableType,
+                        (RoutableType)lc.RoutableType,
                         this._flowManager,
                         flowType,
                         ModelResourceType.NoType,
@@ -474,7 +474,7 @@ namespace BelveZa.Manager
                     flowLazyChannel = new FlowLazyChannelVM(bounds,
                         lc.Name,
                         lc.ID,
-                        lc.RoutableType,
+                        (RoutableType)lc.RoutableType,
                         this._flowManager,
                         flowType,
                         ModelResourceType.NoType,
@@ -549,7 +549,7 @@ namespace BelveZa.Manager
 
                 // Create new resources.
                 var flowLazyChannel = new FlowLazyChannelVM(bounds, dr.Name, dr.ID,
-                    dr.RoutableType, this._flowManager, flowType, dr.DevResType, 0);
+                    (RoutableType)dr.RoutableType, this._flowManager, flowType, dr.DevResType, 0);
 
                 // Store the item.
                 resources.Add(dr.ID, flowLazyChannel);
@@ -645,7 +645,7 @@ namespace BelveZa.Manager
                 // Calculate bounds.
                 Rect bounds = new Rect(position.X, position.Y, width, inputGroupColumnInfo.BoundSize.Height);
                 // Create new resources.
-                var v = new FlowLazyGroupVM(bounds, cg.Name, cg.ID, cg.RoutableType, this._flowManager, FlowTypes.InputGroup, ModelResourceType.NoType, cg.PhysicalComponentID, cg.MemberIDs);
+                var v = new FlowLazyGroupVM(bounds, cg.Name, cg.ID, (RoutableType)cg.RoutableType, this._flowManager, FlowTypes.InputGroup, ModelResourceType.NoType, cg.PhysicalComponentID, cg.MemberIDs);
 
                 // Store item in the new model.
                 this._flowManager.ActiveResourceChannel.InputGroups.Add(v.Id, v);
@@ -687,7 +687,7 @@ namespace BelveZa.Manager
                 Rect bounds = new Rect(position.X, position.Y, width, OutputGroupColumnInfo.BoundSize.Height);
 
                 // Create new resources.
-                var v = new FlowLazyGroupVM(bounds, cg.Name, cg.ID, cg.RoutableType, this._flowManager, FlowTypes.OutputGroup, ModelResourceType.NoType, cg.PhysicalComponentID, cg.MemberIDs);
+                var v = new FlowLazyGroupVM(bounds, cg.Name, cg.ID, (RoutableType)cg.RoutableType, this._flowManager, FlowTypes.OutputGroup, ModelResourceType.NoType, cg.PhysicalComponentID, cg.MemberIDs);
 
                 // Store item in the new model.
                 this._flowManager.ActiveResourceChannel.OutputGroups.Add(v.Id, v);
@@ -730,7 +730,7 @@ namespace BelveZa.Manager
                 Rect bounds = new Rect(position.X, position.Y, width, inoutGroupColumnInfo.BoundSize.Height);
 
                 // Create new resources.
-                var v = new FlowLazyGroupVM(bounds, cg.Name, cg.ID, cg.RoutableType, this._flowManager, FlowTypes.InOutGroup, ModelResourceType.NoType, cg.PhysicalComponentID, cg.MemberIDs);
+                var v = new FlowLazyGroupVM(bounds, cg.Name, cg.ID, (RoutableType)cg.RoutableType, this._flowManager, FlowTypes.InOutGroup, ModelResourceType.NoType, cg.PhysicalComponentID, cg.MemberIDs);
 
                 // Store item in the new model.
                 this._flowManager.ActiveResourceChannel.InOutGroups.Add(v.Id, v);
