@@ -118,7 +118,7 @@ namespace BelveZa.Manager
 
         /// <summary>
         /// Turns the filter flags into the list of channel types they cover. One flag can cover
-        /// several types; for example Voip adds INPUT_VOIP and OUTPUT_VOIP. The list is cleared
+        /// several types; for example Voip adds VoipReceive and VoipTransmit. The list is cleared
         /// first, so it always shows the current flags only.
         /// </summary>
         private void BuildFilterType(FlowFilterUCVM filterVM, List<RoutableType> filterType)
@@ -257,8 +257,8 @@ namespace BelveZa.Manager
        }
 
         /// <summary>
-        /// Splits a type list by canvas side: inputs and GENERATOR go left, outputs and
-        /// CAMERA_OUT/OUTPUT_MONITOR go right, and process blocks and faders are in-out. MOTOR, ALL
+        /// Splits a type list by canvas side: inputs and SGEN go left, outputs and
+        /// VideoOutput/AuxOutput go right, and process blocks and faders are in-out. UMotorMovableDevice, ALL
         /// and unknown types go nowhere, so nothing of those types is ever hidden or shown here.
         /// </summary>
         private void CategorizeChannelType(List<RoutableType> filterList, List<RoutableType> inputList, List<RoutableType> outputList, List<RoutableType> inoutList)
@@ -1445,8 +1445,8 @@ namespace BelveZa.Manager
             _group_addedFilter = !_group_oldFilter && _filterUCVM.ShowGroups;
             _group_removedType = _group_oldFilter && !_filterUCVM.ShowGroups;
             // The change is computed as two set differences between the saved and the active type
-            // lists. For example, old {FADER, PROCESSBLOCK} and new {FADER, INPUT_DANTE,
-            // OUTPUT_DANTE} give removed {PROCESSBLOCK} and added {INPUT_DANTE, OUTPUT_DANTE}; a
+            // lists. For example, old {Fader, ProcBlock} and new {Fader, DanteInput,
+            // DanteOutput} give removed {ProcBlock} and added {DanteInput, DanteOutput}; a
             // type in both lists is neither hidden nor shown again.
             _channel_removedType = _channel_oldFilterType.Except(_channel_activeFilterType).ToList();
             _channel_addedType = _channel_activeFilterType.Except(_channel_oldFilterType).ToList();
