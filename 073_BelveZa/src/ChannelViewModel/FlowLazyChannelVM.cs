@@ -14,7 +14,7 @@ using static BelveZa.Manager.Template;
 
 namespace BelveZa.ChannelViewModel
 {
-    public class FlowLazyChannelVM : SimpleViewModelBase, IFlowItemVM, IFlowSelectable, IFlowHighlightable, IFlowItemThumbnail, IFlowAnnotation
+    public partial class FlowLazyChannelVM : SimpleViewModelBase, IFlowItemVM, IFlowSelectable, IFlowHighlightable, IFlowItemThumbnail, IFlowAnnotation
     {
         #region Field
         protected FlowManager _flowManager;
