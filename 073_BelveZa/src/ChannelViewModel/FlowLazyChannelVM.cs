@@ -726,7 +726,15 @@ namespace BelveZa.ChannelViewModel
             {
                 if (_visual == null)
                 {
-                    _viewModel = FlowFactory.Instance.CreateFlowChannelVM(_id, _routableType, _flowManager, this);
+                    // A ghost stands in for a channel the filter hides: a plain box of its size.
+                    if (_flowType == FlowTypes.GhostChannel)
+                    {
+                        _viewModel = new FlowGhostedChannelVM(_id, _flowManager, this);
+                    }
+                    else
+                    {
+                        _viewModel = FlowFactory.Instance.CreateFlowChannelVM(_id, _routableType, _flowManager, this);
+                    }
                     _visual = _viewModel.CreateVisual();
                     ((FrameworkElement)_visual).ContextMenu = _flowManager.ObjectContextMenu;
                 }

@@ -89,7 +89,14 @@ namespace BelveZa.ChannelViewModel
                 {
                     // The factory picks the concrete group view model from the flow type and
                     // passes this object as its lazy parent.
-                    _viewModel = FlowFactory.Instance.CreateFlowGroupVM(_flowType, _id, _routableType, _flowManager, this);
+                    if (_flowType == FlowTypes.GhostChannel)
+                    {
+                        _viewModel = new FlowGhostedChannelVM(_id, _flowManager, this);
+                    }
+                    else
+                    {
+                        _viewModel = FlowFactory.Instance.CreateFlowGroupVM(_flowType, _id, _routableType, _flowManager, this);
+                    }
                     _visual = _viewModel.CreateVisual();
                     ((FrameworkElement)_visual).ContextMenu = _flowManager.ObjectContextMenu;
                 }
