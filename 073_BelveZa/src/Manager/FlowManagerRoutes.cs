@@ -376,7 +376,7 @@ namespace BelveZa.Manager
                 foreach (uint desGrpId in r.InputGroup_OutputGroup[srcGrpId])
                 {
                     desGrp = _resourceChannel.GetFlowLazyItem(desGrpId, FlowTypes.None) as FlowLazyGroupVM;
-                    _activeConfig.DeleteMultipleCrosspoints(srcGrp.MemberIds, r.InputRoutableType, srcGrpId, desGrp.MemberIds, r.OutputRoutableType, desGrpId);
+                    _activeConfig.DeleteMultipleCrosspoints(srcGrp.MemberIds, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, srcGrpId, desGrp.MemberIds, (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, desGrpId);
                 }
             }
             foreach (uint srcGrpId in r.InputGroup_OutputChannel.Keys)
@@ -384,7 +384,7 @@ namespace BelveZa.Manager
                 srcGrp = _resourceChannel.GetFlowLazyItem(srcGrpId, FlowTypes.None) as FlowLazyGroupVM;
                 foreach (uint desChannelId in r.InputGroup_OutputChannel[srcGrpId])
                 {
-                    _activeConfig.DeleteMultipleCrosspoints(srcGrp.MemberIds, r.InputRoutableType, srcGrpId, new List<uint> { desChannelId }, r.OutputRoutableType, 0);
+                    _activeConfig.DeleteMultipleCrosspoints(srcGrp.MemberIds, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, srcGrpId, new List<uint> { desChannelId }, (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, 0);
                 }
             }
             foreach (uint desGrpId in r.OutputGroup_InputChannel.Keys)
@@ -392,12 +392,12 @@ namespace BelveZa.Manager
                 desGrp = _resourceChannel.GetFlowLazyItem(desGrpId, FlowTypes.None) as FlowLazyGroupVM;
                 foreach (uint srcChannelId in r.OutputGroup_InputChannel[desGrpId])
                 {
-                    _activeConfig.DeleteMultipleCrosspoints(new List<uint> { srcChannelId }, r.InputRoutableType, 0, desGrp.MemberIds, r.OutputRoutableType, desGrpId);
+                    _activeConfig.DeleteMultipleCrosspoints(new List<uint> { srcChannelId }, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, 0, desGrp.MemberIds, (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, desGrpId);
                 }
             }
             foreach (uint srcChannelId in r.InputChannel_OutputChannel.Keys)
             {
-                _activeConfig.DeleteMultipleCrosspoints(new List<uint> { srcChannelId }, r.InputRoutableType, 0, r.InputChannel_OutputChannel[srcChannelId], r.OutputRoutableType, 0);
+                _activeConfig.DeleteMultipleCrosspoints(new List<uint> { srcChannelId }, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, 0, r.InputChannel_OutputChannel[srcChannelId], (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, 0);
             }
         }
 
