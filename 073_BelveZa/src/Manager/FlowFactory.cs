@@ -226,9 +226,9 @@ namespace BelveZa.Manager
                     return new FlowInfoTypeObj(type, typeof(FlowInputExVM), typeof(FlowMicrophoneGroupExVM), typeof(DialogMicrophoneVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["DialogMicrophoneColorBrush"], (Brush)Application.Current.Resources["DialogMicrophoneGroupColorBrush"]);
                 case RoutableType.LineInput:
                     return new FlowInfoTypeObj(type, typeof(FlowInputExVM), null, typeof(LineInputVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["LineInputColorBrush"], (Brush)Application.Current.Resources["LineInputGroupColorBrush"]);
-                case RoutableType.TelcoRx:
+                case RoutableType.TelcoReceive:
                     return new FlowInfoTypeObj(type, typeof(FlowInputExVM), null, typeof(TelcoRxVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["TelcoRxColorBrush"], (Brush)Application.Current.Resources["TelcoRxGroupColorBrush"]);
-                case RoutableType.VoipRx:
+                case RoutableType.VoipReceive:
                     return new FlowInfoTypeObj(type, typeof(FlowInputExVM), null, typeof(VoipReceiveVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["VoIPRxColorBrush"], (Brush)Application.Current.Resources["VoIPRxGroupColorBrush"]);
                 case RoutableType.UsbReceive:
                     return new FlowInfoTypeObj(type, typeof(FlowInputExVM), null, typeof(UsbReceiveVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["USBRxColorBrush"], (Brush)Application.Current.Resources["USBRxGroupColorBrush"]);
@@ -248,9 +248,9 @@ namespace BelveZa.Manager
                     return new FlowInfoTypeObj(type, typeof(FlowOutputExVM), null, typeof(OutputGRVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["OutputGRColorBrush"], (Brush)Application.Current.Resources["OutputGRGroupColorBrush"]);
                 case RoutableType.SpeakerOutput:
                     return new FlowInfoTypeObj(type, typeof(FlowOutputExVM), typeof(FlowOutputGroupExVM), typeof(SpeakerOutputVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["SpeakerOutputColorBrush"], (Brush)Application.Current.Resources["SpeakerOutputGroupColorBrush"]);
-                case RoutableType.TelcoTx:
+                case RoutableType.TelcoTransmit:
                     return new FlowInfoTypeObj(type, typeof(FlowNormalOutputExVM), null, typeof(TelcoTxVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["TelcoTxColorBrush"], (Brush)Application.Current.Resources["TelcoTxGroupColorBrush"]);
-                case RoutableType.VoipTx:
+                case RoutableType.VoipTransmit:
                     return new FlowInfoTypeObj(type, typeof(FlowNormalOutputExVM), null, typeof(VoipTransmitVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["VoIPTxColorBrush"], (Brush)Application.Current.Resources["VoIPTxGroupColorBrush"]); ;
                 case RoutableType.UsbTransmit:
                     return new FlowInfoTypeObj(type, typeof(FlowNormalOutputExVM), null, typeof(UsbTransmitVM), ModelResourceType.Invalid, (Brush)Application.Current.Resources["USBTxColorBrush"], (Brush)Application.Current.Resources["USBTxGroupColorBrush"]);
@@ -349,8 +349,8 @@ namespace BelveZa.Manager
                 RoutableType.BluetoothReceive,
                 RoutableType.UsbReceive,
                 RoutableType.UsbReceiveExp,
-                RoutableType.TelcoRx,
-                RoutableType.VoipRx,
+                RoutableType.TelcoReceive,
+                RoutableType.VoipReceive,
                 RoutableType.SkypeReceive
             };
         }
@@ -391,8 +391,8 @@ namespace BelveZa.Manager
                 RoutableType.UsbTransmit,
                 RoutableType.UsbTransmitExp,
                 
-                RoutableType.TelcoTx,
-                RoutableType.VoipTx,
+                RoutableType.TelcoTransmit,
+                RoutableType.VoipTransmit,
                 RoutableType.SkypeTransmit
             };
         }
@@ -610,10 +610,10 @@ namespace BelveZa.Manager
                 case RoutableType.LineOutput:   // routable index 5: LCT value 0x10
                     return LogicalComponentType.LineOutput;
 
-                case RoutableType.TelcoRx:    // routable index 6: LCT value 0x20
+                case RoutableType.TelcoReceive:    // routable index 6: LCT value 0x20
                     return LogicalComponentType.TelcoRx;
 
-                case RoutableType.TelcoTx:    // routable index 7: LCT value 0x40
+                case RoutableType.TelcoTransmit:    // routable index 7: LCT value 0x40
                     return LogicalComponentType.TelcoTx;
 
                 case RoutableType.DanteInput:   // routable index 12: LCT value 0x80
@@ -637,10 +637,10 @@ namespace BelveZa.Manager
                 case RoutableType.UsbTransmitExp:   // routable index 26: LCT value 0x100000
                     return LogicalComponentType.XUSBTx;
 
-                case RoutableType.VoipRx:   // routable index 15: LCT value 0x1000
+                case RoutableType.VoipReceive:   // routable index 15: LCT value 0x1000
                     return LogicalComponentType.VoipRx;
 
-                case RoutableType.VoipTx:   // routable index 16: LCT value 0x2000
+                case RoutableType.VoipTransmit:   // routable index 16: LCT value 0x2000
                     return LogicalComponentType.VoipTx;
 
                 case RoutableType.SpeakerOutput:    // routable index 19: LCT value 0x4000
