@@ -138,6 +138,7 @@ namespace BelveZa.View
             _viewModel.FlowManager_CreateGroup += ViewModel_CreateGroup;
             _viewModel.Channel_MouseLeftButtonDownEvt += ViewModel_ItemMouseLeftButtonDown;
             _viewModel.Route_MouseLeftButtonDownEvt += ViewModel_ItemMouseLeftButtonDown;
+            mainCanvas.LoadBackGround(_viewModel.IsShowGrid);
             UpdateViewport();
         }
 
