@@ -69,7 +69,6 @@ namespace BelveZa.ChannelViewModel
         private string _cusRefOut2_Tooltip;
         private string _cusRefOut3_Tooltip;
         private string _cusRefOut4_Tooltip;
-        private string _defaultRefOut_Tooltip;
         private string _outputRefObj_Tooltip;
         private TagRouteReference _inputReferenceObject = new TagRouteReference();
         private TagRouteReference _outputDefaultReferenceObject = new TagRouteReference();
@@ -484,15 +483,6 @@ namespace BelveZa.ChannelViewModel
             }
         }
 
-        public string DefaultRefOut_Tooltip
-        {
-            get { return _defaultRefOut_Tooltip; }
-            set
-            {
-                _defaultRefOut_Tooltip = value;
-            }
-        }
-
         public string OutputRefObj_Tooltip
         {
             get { return _outputRefObj_Tooltip; }
@@ -641,7 +631,7 @@ namespace BelveZa.ChannelViewModel
                     if (item.OutputRefType == OutputRefType.OutputRefType_ReferenceBased)
                     {
                         DefaultRefOut = true;
-                        DefaultRefOut_Tooltip = item.Name;
+                        OutputRefObj_Tooltip = item.Name;
                         OutputDefaultReferenceObject.Tooltip = item.Name;
                     }
                     else
