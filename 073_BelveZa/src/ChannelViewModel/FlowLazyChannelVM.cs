@@ -5,6 +5,7 @@ using BelveZa.Manager;
 using BelveZa.ObjectModel;
 using BelveZa.Resource;
 using BelveZa.ViewModel;
+using Model;
 using RoomRWrappers;
 using System;
 using System.Collections.Generic;
@@ -14,7 +15,7 @@ using static BelveZa.Manager.Template;
 
 namespace BelveZa.ChannelViewModel
 {
-    public partial class FlowLazyChannelVM : SimpleViewModelBase, IFlowItemVM, IFlowSelectable, IFlowHighlightable, IFlowItemThumbnail, IFlowAnnotation
+    public class FlowLazyChannelVM : SimpleViewModelBase, IFlowItemVM, IFlowSelectable, IFlowHighlightable, IFlowItemThumbnail, IFlowAnnotation
     {
         #region Field
         protected FlowManager _flowManager;
@@ -376,6 +377,27 @@ namespace BelveZa.ChannelViewModel
         {
             get { return _physicalComponentId; }
             set { _physicalComponentId = value; }
+        }
+
+        /// <summary>
+        /// The device the channel stands on: its device resource's for an in-out box, else its
+        /// logical component's, as the room holds them; 0 when the room holds neither.
+        /// </summary>
+        public uint IDofDevice
+        {
+            get
+            {
+                PhysicalRoom room = _flowManager?.PhysRoom;
+                if (room == null)
+                {
+                    return 0;
+                }
+                if (_flowType == FlowTypes.InOut)
+                {
+                    return room.GetDeviceResource(_id)?.IDofDevice ?? 0;
+                }
+                return room.GetLogicalComponent(_id)?.IDofDevice ?? 0;
+            }
         }
 
         public ModelResourceType ModelResourceType
