@@ -248,6 +248,9 @@ namespace Common
             OUTPUT = 106,
             SpeakerOutput = ERoutableType.SpeakerOutput,
             CTSpeakerOutput = 107,
+            // 073_BelveZa: the speaker the HDL flow refuses a microphone's route to (the project's own
+            // number; no channel of this version is one)
+            MVSpeaker = 7360,
             LineOutput = 108,
             UsbTransmit = ERoutableType.UsbTransmit,
             UsbTransmitExp = 109,
@@ -464,9 +467,28 @@ namespace Common
             Voip = 1305,
             VoipRx = 1306,
             VoipTx = 1307,
+            // 073_BelveZa: the user microphone the HDL flow leaves out while a macro is recorded
+            // (the project's own number; no channel of this version is one)
+            UserMicrophone = 7350,
             // 050_FileAudit: the media library entry its audit leaves out of a configuration's
             // channels, which no channel here is (the project's own number)
             eLibrary = 5000,
+            // 073_BelveZa: the kinds the HDL flow's property pane lists that no channel of this
+            // model is (the project's own numbers)
+            HDMI_Video_Tx = 7320,
+            ISDN = 7321,
+            Handset = 7322,
+            LCD_Projector_CODEC = 7323,
+            Huddle_USB_Tx = 7324,
+            Fader_Input = 7325,
+            HDMI_Video_Rx = 7326,
+            HDMI_Video_Switch = 7327,
+            RX_Video_Switch = 7328,
+            RX_Audio_Switch = 7329,
+            TX_Audio_Switch = 7330,
+            Telephony_Output_Switch = 7331,
+            Telephony_Input_Switch = 7332,
+            SourceSelector = 7333,
         }
 
         // ******** Order of values is important. ********

@@ -1,16 +1,13 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using BelveZa.ChannelViewModel;
 using BelveZa.Enumerations;
 using BelveZa.Manager.Tag;
 using BelveZa.ObjectModel;
 using BelveZa.Resource;
-using BelveZa.SubView;
 using Model;
-using RoomRDomainModel.DesignObjectModel.ResourceModel;
-using RoomRDomainModel.ModelFinder;
 
 namespace BelveZa.Manager
 {
@@ -144,14 +141,14 @@ namespace BelveZa.Manager
 			(newAtten == (-21.000m).ToString()) ? currentAtten : newAtten;
 
 		/// <summary>
-		/// CrosspointType.OFF is treated as "no change" here, so this method can never switch a
-		/// crosspoint to OFF.
+		/// CrosspointType.Unknown is treated as "no change" here, so this method can never switch a
+		/// crosspoint to Unknown.
 		/// </summary>
 		internal CrosspointType
 			GetToChangeCrosspointType(CrosspointType currentCpt,
 				CrosspointType newCpt)
 			=>
-			(newCpt == CrosspointType.OFF) ? currentCpt : newCpt;
+			(newCpt == CrosspointType.Unknown) ? currentCpt : newCpt;
 
 		/// <summary>
 		/// A null mute state means "no change"; any non-null value replaces the current state.
@@ -181,7 +178,7 @@ namespace BelveZa.Manager
 				CalRepresentValueForModifyingAttenuation(crosspointInfoes, ref repAtten, ref repCpt,
 					ref repMute, childrenRoutes, newAttenuation, newCpt, isMute);
 			}
-			else if (newCpt != CrosspointType.OFF)
+			else if (newCpt != CrosspointType.Unknown)
 			{
 				CalRepresentValueForModifyingCrosspointType(crosspointInfoes, ref repAtten,
 					ref repCpt, ref repMute, childrenRoutes, newAttenuation, newCpt, isMute);
@@ -638,7 +635,7 @@ namespace BelveZa.Manager
 			foreach (FlowAbstractRouteVM route in routeList)
 			{
 				if (_flowManager
-					.GetSourceCanvas(route.FlowType, RoutableType.INVALID_ROUTABLETYPE)
+					.GetSourceCanvas(route.FlowType, RoutableType.Invalid)
 					.Contains(route))
 				{
 					viewableRouteList.Add(route);
@@ -766,7 +763,7 @@ namespace BelveZa.Manager
 				}
 				else
 				{
-					_flowManager.GetSourceCanvas(FlowTypes.ReferentRoute, RoutableType.INVALID_ROUTABLETYPE).Add(routeVm);
+					_flowManager.GetSourceCanvas(FlowTypes.ReferentRoute, RoutableType.Invalid).Add(routeVm);
 				}
 			}
 		}

@@ -3,16 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using BelveZa.Enumerations;
 using BelveZa.ChannelViewModel;
-using Common.Selterel;
+using static Common.Utahsystem;
 using BelveZa.Manager.Tag;
-using BelveZa.Utilities;
 using System.Windows;
 using Model;
-using Model.Config;
+using static Model.Config;
 using BelveZa.Manager.Request.Enumeration;
 using BelveZa.Manager.Request.Model;
-using Common.Crosspoint;
-using BelveZa.GUIController;
 
 namespace BelveZa.Manager
 {
@@ -306,8 +303,8 @@ namespace BelveZa.Manager
             // This does not unhighlight first, so the current highlights stay. Group ids are 0
             // because a single crosspoint is not a group operation.
             _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route,
-                new object[] { crosspointChangeType, cp.InputID, (uint)0, cp.OutputID, (uint)0, cp.InputRoutableType,
-                    cp.OutputRoutableType, cp.CPType, cp.Attenuation, cp.Mute });
+                new object[] { crosspointChangeType, cp.InputID, (uint)0, cp.OutputID, (uint)0, (RoutableType)cp.InputRoutableType,
+                    (RoutableType)cp.OutputRoutableType, cp.CPType, cp.Attenuation, cp.Mute });
             _flowManager.PushRequestToFV();
         }
 
@@ -318,8 +315,8 @@ namespace BelveZa.Manager
             _flowManager.UnHighlightAllItems();
 
             _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route,
-                new object[] { crosspointChangeType, cp.InputID, (uint)0, cp.OutputID, (uint)0, cp.InputRoutableType,
-                    cp.OutputRoutableType, cp.CPType, cp.Attenuation, cp.Mute });
+                new object[] { crosspointChangeType, cp.InputID, (uint)0, cp.OutputID, (uint)0, (RoutableType)cp.InputRoutableType,
+                    (RoutableType)cp.OutputRoutableType, cp.CPType, cp.Attenuation, cp.Mute });
             _flowManager.PushRequestToFV();
             
         }
@@ -335,7 +332,7 @@ namespace BelveZa.Manager
                 case CrosspointChangeType.Update:
                     // The result of this lookup is discarded. Every branch ends by clearing
                     // highlights.
-                    FindInternalRouteChannel(cp.InputID, cp.OutputID,cp.InputRoutableType,cp.OutputRoutableType);
+                    FindInternalRouteChannel(cp.InputID, cp.OutputID,(RoutableType)cp.InputRoutableType,(RoutableType)cp.OutputRoutableType);
                     break;
                 case CrosspointChangeType.DeleteAll:
                     break;
@@ -390,21 +387,21 @@ namespace BelveZa.Manager
             _flowManager.UnHighlightAllItems();
 
             _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route,
-                new object[] { crosspointChangeType, cp.InputID, (uint)0, cp.OutputID, (uint)0, cp.InputRoutableType,
-                    cp.OutputRoutableType, cp.CPType, cp.Attenuation, cp.Mute });
+                new object[] { crosspointChangeType, cp.InputID, (uint)0, cp.OutputID, (uint)0, (RoutableType)cp.InputRoutableType,
+                    (RoutableType)cp.OutputRoutableType, cp.CPType, cp.Attenuation, cp.Mute });
             _flowManager.PushRequestToFV();
         }
 
         private void FlowView_MultipleCrosspointsChanged(CrosspointChangeType crosspointChangeType, uint inputGroupID, uint inputID,
-            RoutableType inputRoutableType, uint outputGroupID, uint outputID, RoutableType outputRoutableType,
+            RmrProtocol_V10.ERoutableType inputRoutableType, uint outputGroupID, uint outputID, RmrProtocol_V10.ERoutableType outputRoutableType,
             decimal attenuation, CrosspointType crosspointType, bool isMute)
         {
             _flowManager.UnHighlightAllItems();
             // The decimal attenuation is queued as a string, in the same form that
             // single-crosspoint requests use.
             _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route,
-                new object[] { crosspointChangeType, inputID, inputGroupID, outputID, outputGroupID, inputRoutableType,
-                    outputRoutableType, crosspointType, attenuation.ToString(), isMute });
+                new object[] { crosspointChangeType, inputID, inputGroupID, outputID, outputGroupID, (RoutableType)inputRoutableType,
+                    (RoutableType)outputRoutableType, crosspointType, attenuation.ToString(), isMute });
             _flowManager.PushRequestToFV();
         }
 

@@ -16,7 +16,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using Common.Enumerations;
-using Common.HDLException;
 
 namespace BelveZa.Manager
 {
@@ -27,7 +26,7 @@ namespace BelveZa.Manager
 
     public partial class CompositeRoute
     {
-        private Common.Utahsystem.CrosspointType _newCrosspointType = Common.Utahsystem.CrosspointType.HD;
+        private Common.Utahsystem.CrosspointType _newCrosspointType = Common.Utahsystem.CrosspointType.Crosspoint;
         private bool _isDefault = true;
         private bool _newEnabled = true;
         private List<Crosspoint> _toDeletedCrosspoints = new List<Crosspoint>();
@@ -128,10 +127,10 @@ namespace BelveZa.Manager
         {
             switch (_flowManager.Parent.RoutingStyle)
             {
-                case ERoutingStyles.StraightLines:
+                case ERoutingStyles.StraightLine:
                     _defaultRouteType = Manager.Route.RouteAlgorithm.Enumeration.RouteAlgorithmType.StraightLine;
                     break;
-                case ERoutingStyles.BezierCurves:
+                case ERoutingStyles.GutterRouting:
                     _defaultRouteType = Manager.Route.RouteAlgorithm.Enumeration.RouteAlgorithmType.Simple;
                     break;
                 // Routing styles not listed here fall back to straight lines.
@@ -373,19 +372,19 @@ namespace BelveZa.Manager
             // request.
             foreach (Crosspoint crosspoint in newCrosspoints)
             {
-                _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route, Config.CrosspointChangeType.Add, crosspoint.InputID, 0u, crosspoint.OutputID, 0u, crosspoint.InputRoutableType, crosspoint.OutputRoutableType, crosspoint.CPType, crosspoint.Attenuation, crosspoint.Mute);
+                _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route, Config.CrosspointChangeType.Add, crosspoint.InputID, 0u, crosspoint.OutputID, 0u, (Common.Utahsystem.RoutableType)crosspoint.InputRoutableType, (Common.Utahsystem.RoutableType)crosspoint.OutputRoutableType, crosspoint.CPType, crosspoint.Attenuation, crosspoint.Mute);
             }
 
             foreach (Crosspoint crosspoint in updatedCrosspoints)
             {
-                _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route, Config.CrosspointChangeType.Set, crosspoint.InputID, 0u, crosspoint.OutputID, 0u, crosspoint.InputRoutableType, crosspoint.OutputRoutableType, crosspoint.CPType, crosspoint.Attenuation, crosspoint.Mute);
+                _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route, Config.CrosspointChangeType.Update, crosspoint.InputID, 0u, crosspoint.OutputID, 0u, (Common.Utahsystem.RoutableType)crosspoint.InputRoutableType, (Common.Utahsystem.RoutableType)crosspoint.OutputRoutableType, crosspoint.CPType, crosspoint.Attenuation, crosspoint.Mute);
             }
 
             foreach (FlowRouteVM crosspoint in deletedCrosspoints)
             {
                 // A removal takes its type, attenuation and mute from the drawn line, because its
                 // crosspoint is no longer in the configuration.
-                _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route, Config.CrosspointChangeType.Remove, crosspoint.InputId, 0u, crosspoint.OutputId, 0u, crosspoint.InputRoutableType, crosspoint.OutputRoutableType, crosspoint.CrosspointType, crosspoint.Attenuation, crosspoint.IsMute);
+                _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route, Config.CrosspointChangeType.Delete, crosspoint.InputId, 0u, crosspoint.OutputId, 0u, crosspoint.InputRoutableType, crosspoint.OutputRoutableType, crosspoint.CrosspointType, crosspoint.Attenuation, crosspoint.IsMute);
             }
 
             _flowManager.PushRequestToFV();
@@ -490,7 +489,7 @@ namespace BelveZa.Manager
                 controleventList.Add(GetConnector(destination, true));
 
                 // use while loading configuration
-                return new FlowRouteVM(_flowManager, controleventList, source, destination, cp.CPType, cp.InputRoutableType, cp.OutputRoutableType, cp.Attenuation, cp.Mute);
+                return new FlowRouteVM(_flowManager, controleventList, source, destination, cp.CPType, (Common.Utahsystem.RoutableType)cp.InputRoutableType, (Common.Utahsystem.RoutableType)cp.OutputRoutableType, cp.Attenuation, cp.Mute);
             }
 
             return null;

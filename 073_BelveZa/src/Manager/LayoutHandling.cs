@@ -8,11 +8,11 @@ using System.Windows.Documents;
 using System.Windows.Media;
 
 using BelveZa.ChannelViewModel;
-using Common.Utahsystem;
+using Common;
+using static Common.Utahsystem;
 using Model;
 using BelveZa.ObjectModel;
-using HDLModelWrappers.Models.GroupModels;
-using WelsaTro;
+using RmrProtocol_V10;
 using BelveZa.Enumerations;
 using System.Text.RegularExpressions;
 using BelveZa.Resource;
@@ -454,14 +454,14 @@ namespace BelveZa.Manager
 
                 FlowLazyChannelVM flowLazyChannel = null;
                 // If the channel is a referent type, we want a location path as well --- Makes FlowItemVM/FlowLazyChannelVM a reference for only this
-                if (FlowFactory.Instance.IsInputReferentType(lc.RoutableType) || FlowFactory.Instance.IsOutputReferentType(lc.RoutableType))
+                if (FlowFactory.Instance.IsInputReferentType((RoutableType)lc.RoutableType) || FlowFactory.Instance.IsOutputReferentType((RoutableType)lc.RoutableType))
                 {
                     // Get channel's parent device location path.
                     CLocationID locationID = ((RoomRWrappers.Interfaces.IWBaseObj)this._flowManager.ActiveConfig.GetPropertyObject(lc)).LocationID;
                     flowLazyChannel = new FlowLazyChannelVM(bounds,
                         lc.Name,
                         lc.ID,
-                        lc.RoutableType,
+                        (RoutableType)lc.RoutableType,
                         this._flowManager,
                         flowType,
                         ModelResourceType.NoType,
@@ -474,7 +474,7 @@ namespace BelveZa.Manager
                     flowLazyChannel = new FlowLazyChannelVM(bounds,
                         lc.Name,
                         lc.ID,
-                        lc.RoutableType,
+                        (RoutableType)lc.RoutableType,
                         this._flowManager,
                         flowType,
                         ModelResourceType.NoType,
@@ -549,7 +549,7 @@ namespace BelveZa.Manager
 
                 // Create new resources.
                 var flowLazyChannel = new FlowLazyChannelVM(bounds, dr.Name, dr.ID,
-                    dr.RoutableType, this._flowManager, flowType, dr.DevResType, 0);
+                    (RoutableType)dr.RoutableType, this._flowManager, flowType, dr.DevResType, 0);
 
                 // Store the item.
                 resources.Add(dr.ID, flowLazyChannel);
@@ -645,7 +645,7 @@ namespace BelveZa.Manager
                 // Calculate bounds.
                 Rect bounds = new Rect(position.X, position.Y, width, inputGroupColumnInfo.BoundSize.Height);
                 // Create new resources.
-                var v = new FlowLazyGroupVM(bounds, cg.Name, cg.ID, cg.RoutableType, this._flowManager, FlowTypes.InputGroup, ModelResourceType.NoType, cg.PhysicalComponentID, cg.MemberIDs);
+                var v = new FlowLazyGroupVM(bounds, cg.Name, cg.ID, (RoutableType)cg.RoutableType, this._flowManager, FlowTypes.InputGroup, ModelResourceType.NoType, cg.PhysicalComponentID, cg.MemberIDs);
 
                 // Store item in the new model.
                 this._flowManager.ActiveResourceChannel.InputGroups.Add(v.Id, v);
@@ -687,7 +687,7 @@ namespace BelveZa.Manager
                 Rect bounds = new Rect(position.X, position.Y, width, OutputGroupColumnInfo.BoundSize.Height);
 
                 // Create new resources.
-                var v = new FlowLazyGroupVM(bounds, cg.Name, cg.ID, cg.RoutableType, this._flowManager, FlowTypes.OutputGroup, ModelResourceType.NoType, cg.PhysicalComponentID, cg.MemberIDs);
+                var v = new FlowLazyGroupVM(bounds, cg.Name, cg.ID, (RoutableType)cg.RoutableType, this._flowManager, FlowTypes.OutputGroup, ModelResourceType.NoType, cg.PhysicalComponentID, cg.MemberIDs);
 
                 // Store item in the new model.
                 this._flowManager.ActiveResourceChannel.OutputGroups.Add(v.Id, v);
@@ -730,7 +730,7 @@ namespace BelveZa.Manager
                 Rect bounds = new Rect(position.X, position.Y, width, inoutGroupColumnInfo.BoundSize.Height);
 
                 // Create new resources.
-                var v = new FlowLazyGroupVM(bounds, cg.Name, cg.ID, cg.RoutableType, this._flowManager, FlowTypes.InOutGroup, ModelResourceType.NoType, cg.PhysicalComponentID, cg.MemberIDs);
+                var v = new FlowLazyGroupVM(bounds, cg.Name, cg.ID, (RoutableType)cg.RoutableType, this._flowManager, FlowTypes.InOutGroup, ModelResourceType.NoType, cg.PhysicalComponentID, cg.MemberIDs);
 
                 // Store item in the new model.
                 this._flowManager.ActiveResourceChannel.InOutGroups.Add(v.Id, v);
@@ -817,7 +817,7 @@ namespace BelveZa.Manager
                 case FlowTypes.InputGroup:
                 case FlowTypes.OutputGroup:
                 case FlowTypes.InOutGroup:
-                case FlowTypes.NoFlowType:
+                case FlowTypes.None:
                 default:
                     break;
             }
@@ -860,7 +860,7 @@ namespace BelveZa.Manager
                 case FlowTypes.InputGroup:
                 case FlowTypes.OutputGroup:
                 case FlowTypes.InOutGroup:
-                case FlowTypes.NoFlowType:
+                case FlowTypes.None:
                 default:
                     break;
             }
@@ -898,7 +898,7 @@ namespace BelveZa.Manager
                 case FlowTypes.InputGroup:
                 case FlowTypes.OutputGroup:
                 case FlowTypes.InOutGroup:
-                case FlowTypes.NoFlowType:
+                case FlowTypes.None:
                 default:
                     break;
             }

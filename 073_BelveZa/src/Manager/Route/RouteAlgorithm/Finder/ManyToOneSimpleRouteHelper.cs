@@ -5,7 +5,6 @@ using BelveZa.ChannelViewModel;
 using BelveZa.Manager.Route.RouteAlgorithm.Finder.Utility;
 using BelveZa.Container;
 using System.Windows;
-using BelveZa.ChannelView.RouteView;
 using BelveZa.ChannelView;
 namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
 {
@@ -72,7 +71,7 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
                QuadTreeHelper.GetListIFlowItemContainInViewPort(target, _quadTreeChannel).Count() != QuadTreeHelper.GetListIflowItemsInsideViewPort(target, _quadTreeChannel).Count())
             {
                 if (QuadTreeHelper.GetListIflowItemsInsideViewPort(outputRect, _quadTreeChannel).Count() > 1 ||
-               QuadTreeHelper.GetListIflowItemsInsideViewPort(outputRect, _quadTreeChannel).Count() > 1)
+               QuadTreeHelper.GetListIflowItemsInsideViewPort(inputRect, _quadTreeChannel).Count() > 1)
                 {
                     return false;
 
