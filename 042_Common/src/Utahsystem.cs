@@ -1507,6 +1507,20 @@ namespace Common
             Event = 0x00000004,
             // 070_SyteVel: the dynamic flow control its new Huddle project reserves (the project's own number)
             FlowCtrlDynamic = 7060,
+            // 107_TNCommMgr: the touch panel keys its push check counts (the project's own number)
+            TouchpanelKeys = 10700,
+        }
+
+        /// <summary>
+        /// 107_TNCommMgr: a unit's VoIP setup type (CTimpDeviceProps.VoipSetupType: 0=SIP,
+        /// 1=Skype), whose descriptions its push check shows for a change.
+        /// </summary>
+        public enum VoipSetupTypeEnum
+        {
+            [System.ComponentModel.Description("SIP")]
+            SIP = 0,
+            [System.ComponentModel.Description("Skype for Business")]
+            SkypeForBusiness = 1,
         }
 
         public enum EModifierKeyType

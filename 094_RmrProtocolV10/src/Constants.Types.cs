@@ -70,6 +70,10 @@ namespace RmrProtocol_V10
             COREOBJ_GPIO_EXPANSION = RMR_DEVICE_LINK_CP2GPIOEXPANDER,
             COREOBJ_USB_EXPANSION = RMR_DEVICE_LINK_CP2USBEXPANDER,
             COREOBJ_BLUETOOTH_EXPANSION = RMR_DEVICE_LINK_DIALOG20,
+            // 107_TNCommMgr: the original types of the first-version VoIP units its push check
+            // finds (the project's own numbers)
+            DEVICE_FILEVERSION2_EXTRON = 10700,
+            DEVICE_FILEVERSION1_OMNIMO = 10701,
             RMR_OBJECT_INVALID = 62,
             RMR_OBJECT_LINK_BEAMFORMMIC = 63,
             RMR_OBJECT_LINK_BLUETOOTHRECEIVE = 64,

@@ -44,6 +44,15 @@ namespace RmrProtocol_V10
             // speaker
             BLUETOOTH_EXPANDER,
             GENERIC_SPEAKER,
+            // 107_TNCommMgr: the serial (C-Link) connectors its push check counts (the project's
+            // own numbers)
+            SerialB = 10700,
+            SerialC = 10701,
+            SerialD = 10702,
+            SerialCC = 10703,
+            SerialCtB = 10704,
+            SerialBfm = 10705,
+            SerialDm = 10706,
             VOIP = VOIP_AUX,
         }
 

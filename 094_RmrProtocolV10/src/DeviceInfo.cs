@@ -154,6 +154,10 @@ namespace RmrProtocol_V10
             // 053_GRAdmin: the GR unit whose device ID its reboot, defaults and shutdown commands
             // carry (the project's own number)
             GR300 = 1653,
+            // 107_TNCommMgr: the first-version VoIP units its push check looks at (the project's
+            // own numbers)
+            Fileversion1 = 10700,
+            Fileversion2 = 10701,
             // 101_Selection: the products of the device models the start screen names (10100 up,
             // the project's own numbers)
             NONE = Unknown,
@@ -325,6 +329,9 @@ namespace RmrProtocol_V10
             // 070_SyteVel: the device itself, whose count its device types read as how many of a
             // product a project takes (the catalogue holds no such count)
             Device = 7070,
+            // 107_TNCommMgr: the twisted-pair VoIP port whose setup type its push check compares;
+            // no product in the catalogue holds one.
+            TwistedPair = 10700,
         }
 
         public enum EBaudRate : byte

@@ -998,6 +998,10 @@ namespace RmrProtocol_V10
         // 116_TNResourceAllocation: the resource allocation dialog's names for a processing block and a fader
         DSP = ProcBlock,
         NWFader = Fader,
+        // 107_TNCommMgr: the mute group and preset recall resources its push check counts (the
+        // project's own numbers)
+        MuteGroup = 10700,
+        PresetRecall = 10701,
     }
 
     /// <summary>

@@ -80,6 +80,10 @@ namespace Common.Devices
             Boundary = 8501,
             Tracker = 8502,
             ePLink_Plink3g = 8503,
+            // 107_TNCommMgr: the P-Link products its push check counts (the project's own numbers)
+            PLink_CC_eRemote = 10700,
+            PLink_CC_Recorder = 10701,
+            PLink_find = 10702,
         }
 
         public enum PlinkDeviceObject

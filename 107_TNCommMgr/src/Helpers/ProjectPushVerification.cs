@@ -2,17 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using ConsolePreferences.Properties;
+using Settings = ConsolePreferences.Properties.Settings;
 using Model;
 using Common.Devices;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Common.Converters;
-using WelsaTro;
+using RmrProtocol_V10;
 using RoomRWrappers;
-using RoomR_V9;
 using Slf;
 using TNCommMgr.Properties;
-using WelsaTro.Constants;
+using EDataType = RmrProtocol_V10.Constants.EDataType;
 
 namespace TNCommMgr.Helpers
 {
@@ -46,6 +45,14 @@ namespace TNCommMgr.Helpers
         }
 
         /// <summary>
+        /// The checks against the session of the manager that pushes the project.
+        /// </summary>
+        public ProjectPushVerification(Kernel pushKernel, Kernel runningKernel, TNCommunicationManager commMgr)
+            : this(pushKernel, runningKernel, commMgr.SessionInfo)
+        {
+        }
+
+        /// <summary>
         /// Set when a VoIP setup change, a network change or a long-distance link change was found.
         /// </summary>
         public bool IsPushResetRequired { get; private set; }
@@ -58,12 +65,26 @@ namespace TNCommMgr.Helpers
             get { return Results.Count() > 0; }
         }
 
+        /// <summary>
+        /// True when a unit of the project is set up for Skype for Business and none of its Skype
+        /// phones holds both a user name and a password to sign in with.
+        /// </summary>
+        public bool NeedSfbCredentials()
+        {
+            return _pushKernel.GetDeviceAll().Select(r => r.DeviceProps as CTimpDeviceProps)
+                              .Any(r => r != null && r.VoipSetupType == (uint)VoipSetupTypeEnum.SkypeForBusiness &&
+                                        !r.VoipSkypeBase.VoipSkypePhone.Any(p => p != null && !string.IsNullOrWhiteSpace(p.UserName) &&
+                                                                                 !string.IsNullOrWhiteSpace(p.Password)));
+        }
+
 
         /// <summary>
         /// Clears the reset flag but not Results, so calling this twice on one instance adds every
-        /// message again.
+        /// message again. checkMarriage (the marriage screen's push, just after it has written the
+        /// chosen serial numbers into the project) also checks that pairing: a project with no
+        /// serial number at all, and serial numbers whose unit is of another type.
         /// </summary>
-        public void ProcessKernel()
+        public void ProcessKernel(bool checkMarriage)
         {
             IsPushResetRequired = false;
             if (_sessionInfo.CheckForBadFirmware())
@@ -72,7 +93,7 @@ namespace TNCommMgr.Helpers
             }
 
             //check if not married
-            if (_pushKernel.GetAllDevicesByStackOrder().Where(r => !string.IsNullOrWhiteSpace(r.SerialNumber)).Count() <= 0)
+            if (checkMarriage && _pushKernel.GetAllDevicesByStackOrder().Where(r => !string.IsNullOrWhiteSpace(r.SerialNumber)).Count() <= 0)
             {
                 AddResultsMessage(Resources.MarriageErrorNotDone, ProjectPushResults.MessageType.BadMarriage, false);
             }
@@ -83,7 +104,7 @@ namespace TNCommMgr.Helpers
             {
                 // Devices without a serial number are skipped here; the check above covers the
                 // case where every device lacks one.
-                if (String.IsNullOrWhiteSpace(pushDevice.SerialNumber))
+                if (!checkMarriage || String.IsNullOrWhiteSpace(pushDevice.SerialNumber))
                 {
                     continue;
                 }
@@ -91,7 +112,7 @@ namespace TNCommMgr.Helpers
                 // that translates to the same product ID; all failures are joined into one
                 // message.
                 if (_sessionInfo.VTable.VTableDevice.Where(r => r.SerialNumber == pushDevice.SerialNumber &&
-                                                            DeviceInfo.TranslateRoomRDeviceToModel(r.DeviceType) == pushDevice.ProductID).Count() <= 0)
+                                                            DeviceInfo.TranslateRoomRDeviceToModel((EDataType)r.DeviceType) == pushDevice.ProductID).Count() <= 0)
                 {
                     sb.AppendLine(string.Format(Resources.MarriageBadDeviceTypeExpanded, pushDevice.SerialNumber, pushDevice.Name));
                 }
@@ -174,15 +195,15 @@ namespace TNCommMgr.Helpers
         /// </summary>
         bool CheckForAllocations()
         {
-            bool retVal = (_pushKernel.GetAllocatedDevicePoolResourceCount(DevicePoolResourceType.MuteGroup) +
-                       _pushKernel.GetAllocatedDevicePoolResourceCount(DevicePoolResourceType.PresetRecall) +
-                       _pushKernel.GetAllocatedSystemPoolResourcesCount(SystemPoolResourceType.TouchpanelKeys) +
+            bool retVal = (_pushKernel.GetAllocatedDevicePoolResourceCount(EDevicePoolResourceType.MuteGroup) +
+                       _pushKernel.GetAllocatedDevicePoolResourceCount(EDevicePoolResourceType.PresetRecall) +
+                       _pushKernel.GetAllocatedSystemPoolResourcesCount(ESystemPoolResourceType.TouchpanelKeys) +
                        _pushKernel.GetAllocatedChannelsCount() +
                        _pushKernel.GetAllocatedGPIOPins().Count() +
                        _pushKernel.GetAllocatedPLinkDevices(PlinkDeviceInfo.PlinkProductID.PLink_CC_eRemote).Count() +
                        _pushKernel.GetAllocatedPLinkDevices(PlinkDeviceInfo.PlinkProductID.PLink_CC_Recorder).Count() +
                        _pushKernel.GetAllocatedPLinkDevices(PlinkDeviceInfo.PlinkProductID.PLink_find).Count() +
-                       _pushKernel.GetAllocatedPLinkDevices(PlinkDeviceInfo.PlinkProductID.PLink_output).Count()) > 0;
+                       _pushKernel.GetAllocatedPLinkDevices(PlinkDeviceInfo.PlinkProductID.PLink_AudioOutput).Count()) > 0;
             return retVal;
         }
 
@@ -229,10 +250,10 @@ namespace TNCommMgr.Helpers
                                                                  DeviceInfo.ConnectorType.SerialDm)
                                                    .Count()
                                   +
-                                  _pushKernel.GetAllocatedDevicePoolResourceCount(DevicePoolResourceType.MuteGroup) +
+                                  _pushKernel.GetAllocatedDevicePoolResourceCount(EDevicePoolResourceType.MuteGroup) +
                                   _pushKernel.GetAllocatedDevicePoolResourceCount(
-                                      DevicePoolResourceType.PresetRecall)) <=
-                          (_runningKernel.GetStackSettings().HighChannelCLinkCount ? 150 : 64);
+                                      EDevicePoolResourceType.PresetRecall)) <=
+                          (_runningKernel.GetStackSettings().HighChannelCLinkCount != 0 ? 150 : 64);
             }
 
             return retVal;
