@@ -482,7 +482,7 @@ namespace ObbeTo.ViewModel
         byte[] sdfData = Serializer.GenerateSDFForFileSerializationII(Kernel, EUtahConsoleApp.TelvevanNR, _mainWindowInterface.MajorVersion, _mainWindowInterface.MinorVersion, FileName, out CKernel rmrKernel);
 
         // A false return only shows an error; statuses and Kernel edits are left as they are.
-        if (!_commMgr.PushSDF(rmrKernel, sdfData, FileName, projectPushVerification.IsPushResetRequired, kernelList, pushList))
+        if (!((ICommunicationManager)_commMgr).PushSDF(rmrKernel, sdfData, FileName, projectPushVerification.IsPushResetRequired, kernelList, pushList))
         {
           C1MessageBox.Show(Properties.Resources.MarriageErrorPushFail, "ERROR", MessageBoxButton.OK, MessageBoxImage.Error);
         }
