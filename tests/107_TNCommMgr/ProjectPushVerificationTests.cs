@@ -1,0 +1,35 @@
+using Model;
+using RmrProtocol_V10;
+using TNCommMgr.Helpers;
+using Xunit;
+
+namespace Tests.TNCommMgr
+{
+    /// <summary>
+    /// The push checks' Skype for Business sign-in, which the marriage screen asks before the
+    /// other checks' results. The checks against the stack's device table (ProcessKernel) start
+    /// with 072's bad-firmware check, which names WPF's Application, so they can't run here.
+    /// </summary>
+    public class ProjectPushVerificationTests
+    {
+        [Fact]
+        public void AUnitSetUpForSkypeForBusinessNeedsAPhoneWithAUserNameAndPassword()
+        {
+            var project = new Kernel();
+            var props = (CTimpDeviceProps)project.AddDevice(DeviceInfo.ProductID.TIC8F2A4P, "Main").DeviceProps;
+            var verification = new ProjectPushVerification(project, null, (global::TNCommMgr.TNSessionInfo)null);
+            Assert.False(verification.NeedSfbCredentials());
+
+            props.VoipSetupType = 1;
+            Assert.True(verification.NeedSfbCredentials());
+
+            var phone = new CVoipSkypePhone();
+            props.VoipSkypeBase.VoipSkypePhone = new[] { phone };
+            Assert.True(verification.NeedSfbCredentials());
+            phone.UserName = "room";
+            Assert.True(verification.NeedSfbCredentials());
+            phone.Password = "secret";
+            Assert.False(verification.NeedSfbCredentials());
+        }
+    }
+}
