@@ -14,7 +14,7 @@ namespace Tests.BelveZa
     /// The flow view queues its changes from any thread and runs them in one batch: layout changes,
     /// then position updates, then routes, each kind in arrival order.
     /// </summary>
-    public class G6_FlowRequestManagerTests
+    public class FlowRequestManagerTests
     {
         private static object[] Route(CrosspointChangeType change, uint inputId, uint outputId)
         {

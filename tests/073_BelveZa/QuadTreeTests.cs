@@ -9,7 +9,7 @@ namespace Tests.BelveZa
     /// The flow's quad tree keeps its channels and route segments by their bounds: the route
     /// finders ask it what meets or lies inside a rectangle.
     /// </summary>
-    public class G7_QuadTreeTests
+    public class QuadTreeTests
     {
         private class Item
         {

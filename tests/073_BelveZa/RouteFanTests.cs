@@ -14,7 +14,7 @@ namespace Tests.BelveZa
     /// models, which Mono can't load): the fan that spreads the lines leaving one connector, and
     /// the clean-up of a found route's points.
     /// </summary>
-    public class G7_RouteFanTests
+    public class RouteFanTests
     {
         private static List<Point> Points(ListThreadSafe<Point> list)
         {
