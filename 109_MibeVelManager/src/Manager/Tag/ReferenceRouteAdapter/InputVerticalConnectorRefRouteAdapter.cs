@@ -1,0 +1,183 @@
+using MibeVel.ChannelViewModel;
+
+namespace MibeVel.Manager.Tag.ReferenceRouteAdapter
+{
+    /// <summary>
+    /// Handles the input side of a reference route and reaches its partner tag on the output
+    /// channel named by the route's VerticalConnectorType.
+    /// </summary>
+    public class InputVerticalConnectorRefRouteAdapter : IRefRouteAdapter
+    {
+        #region Public Methods
+        
+        public void ChangeRefRouteOpacity(FlowLazyChannelVM channel, double opacityLevel)
+        {
+        }
+
+        /// <summary>
+        /// Highlights the input tag and its channel, then the matching output tag on the partner
+        /// channel. FlowReferentRoute must not be null, because it is read without a null check.
+        /// </summary>
+        public void UpdateRefRouteWhenHighlighted(FlowTagVM inputRefObject)
+        {
+            inputRefObject.IsHighlighted = true;
+            inputRefObject.ChannelParent.IsHighlighted = true;
+            TagManager.Instance.AddNewHighlightedTags(inputRefObject);
+            
+            // Only the output tag for the route's connector type is touched; the other output tags
+            // on that channel keep their state.
+            if (inputRefObject.FlowReferentRoute.VerticalConnectorType == Enumerations.ConnectorType.OutputDefaultVerticalConnector)
+            {
+                var outputRefChannel = inputRefObject?.FlowReferentRoute?.OutputChannel;
+                if (outputRefChannel != null)
+                {
+                    outputRefChannel.IsHighlighted = true;
+                    outputRefChannel.OutputDefaultReferenceObject.TagData.IsHighlighted = true;
+                    TagManager.Instance.AddNewHighlightedTags(outputRefChannel.OutputDefaultReferenceObject.TagData);
+                }
+            }
+        
+            if (inputRefObject.FlowReferentRoute.VerticalConnectorType == Enumerations.ConnectorType.OutputCustomVerticalConnector1)
+            {
+                var outputRefChannel = inputRefObject?.FlowReferentRoute?.OutputChannel;
+                if (outputRefChannel != null)
+                {
+                    outputRefChannel.IsHighlighted = true;
+                    outputRefChannel.OutputCustom1ReferenceObject.TagData.IsHighlighted = true;
+                    TagManager.Instance.AddNewHighlightedTags(outputRefChannel.OutputCustom1ReferenceObject.TagData);
+                }
+            }
+        
+            if (inputRefObject.FlowReferentRoute.VerticalConnectorType == Enumerations.ConnectorType.OutputCustomVerticalConnector2)
+            {
+                var outputRefChannel = inputRefObject?.FlowReferentRoute?.OutputChannel;
+                if (outputRefChannel != null)
+                {
+                    outputRefChannel.IsHighlighted = true;
+                    outputRefChannel.OutputCustom2ReferenceObject.TagData.IsHighlighted = true;
+                    TagManager.Instance.AddNewHighlightedTags(outputRefChannel.OutputCustom2ReferenceObject.TagData);
+                }
+            }
+        
+            if (inputRefObject.FlowReferentRoute.VerticalConnectorType == Enumerations.ConnectorType.OutputCustomVerticalConnector3)
+            {
+                var outputRefChannel = inputRefObject?.FlowReferentRoute?.OutputChannel;
+                if (outputRefChannel != null)
+                {
+                    outputRefChannel.IsHighlighted = true;
+                    outputRefChannel.OutputCustom3ReferenceObject.TagData.IsHighlighted = true;
+                    TagManager.Instance.AddNewHighlightedTags(outputRefChannel.OutputCustom3ReferenceObject.TagData);
+                }
+            }
+        
+            if (inputRefObject.FlowReferentRoute.VerticalConnectorType == Enumerations.ConnectorType.OutputCustomVerticalConnector4)
+            {
+                var outputRefChannel = inputRefObject?.FlowReferentRoute?.OutputChannel;
+                if (outputRefChannel != null)
+                {
+                    outputRefChannel.IsHighlighted = true;
+                    outputRefChannel.OutputCustom4ReferenceObject.TagData.IsHighlighted = true;
+                    TagManager.Instance.AddNewHighlightedTags(outputRefChannel.OutputCustom4ReferenceObject.TagData);
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Marks both ends of the route as highlighted by the context menu, so
+        /// UnHighlightAlTagsWithoutTagsIsHighlightedByContextMenu leaves them highlighted. Both
+        /// tags are also unselected and dropped from the selected list.
+        /// </summary>
+        public void UpdateRefRouteWhenHighlightedByContextMenuOfChannel(FlowTagVM inputRefObject)
+        {
+            inputRefObject.IsHighlighted = true;
+            inputRefObject.IsHighlightByContextMenu = true;
+            inputRefObject.IsSelected = false;
+            TagManager.Instance.AddNewHighlightedTags(inputRefObject);
+            TagManager.Instance.RemoveSelectedTag(inputRefObject);
+
+            if (inputRefObject.FlowReferentRoute.VerticalConnectorType == Enumerations.ConnectorType.OutputDefaultVerticalConnector)
+            {
+                var outputRefChannel = inputRefObject?.FlowReferentRoute?.OutputChannel;
+                if (outputRefChannel != null)
+                {
+                    outputRefChannel.IsHighlighted = true;
+                    // Restores the partner channel to full opacity so the highlighted end is not
+                    // left dimmed.
+                    outputRefChannel.OpacityLevel = 1;
+                    outputRefChannel.OutputDefaultReferenceObject.TagData.IsHighlighted = true;
+                    outputRefChannel.OutputDefaultReferenceObject.TagData.IsHighlightByContextMenu = true;
+                    outputRefChannel.OutputDefaultReferenceObject.TagData.IsSelected = false;
+                    TagManager.Instance.RemoveSelectedTag(outputRefChannel.OutputDefaultReferenceObject.TagData);
+                    TagManager.Instance.AddNewHighlightedTags(
+                        outputRefChannel.OutputDefaultReferenceObject.TagData);
+                }
+            }
+
+            if (inputRefObject.FlowReferentRoute.VerticalConnectorType == Enumerations.ConnectorType.OutputCustomVerticalConnector1)
+            {
+                var outputRefChannel = inputRefObject?.FlowReferentRoute?.OutputChannel;
+                if (outputRefChannel != null)
+                {
+                    outputRefChannel.IsHighlighted = true;
+                    outputRefChannel.OpacityLevel = 1;
+                    outputRefChannel.OutputCustom1ReferenceObject.TagData.IsHighlighted = true;
+                    outputRefChannel.OutputCustom1ReferenceObject.TagData.IsHighlightByContextMenu = true;
+                    outputRefChannel.OutputCustom1ReferenceObject.TagData.IsSelected = false;
+                    TagManager.Instance.RemoveSelectedTag(outputRefChannel.OutputCustom1ReferenceObject.TagData);
+                    TagManager.Instance.AddNewHighlightedTags(
+                        outputRefChannel.OutputCustom1ReferenceObject.TagData);
+                }
+            }
+
+            if (inputRefObject.FlowReferentRoute.VerticalConnectorType == Enumerations.ConnectorType.OutputCustomVerticalConnector2)
+            {
+                var outputRefChannel = inputRefObject?.FlowReferentRoute?.OutputChannel;
+                if (outputRefChannel != null)
+                {
+                    outputRefChannel.IsHighlighted = true;
+                    outputRefChannel.OpacityLevel = 1;
+                    outputRefChannel.OutputCustom2ReferenceObject.TagData.IsHighlighted = true;
+                    outputRefChannel.OutputCustom2ReferenceObject.TagData.IsHighlightByContextMenu = true;
+                    outputRefChannel.OutputCustom2ReferenceObject.TagData.IsSelected = false;
+                    TagManager.Instance.RemoveSelectedTag(outputRefChannel.OutputCustom2ReferenceObject.TagData);
+                    TagManager.Instance.AddNewHighlightedTags(
+                        outputRefChannel.OutputCustom2ReferenceObject.TagData);
+                }
+            }
+
+            if (inputRefObject.FlowReferentRoute.VerticalConnectorType == Enumerations.ConnectorType.OutputCustomVerticalConnector3)
+            {
+                var outputRefChannel = inputRefObject?.FlowReferentRoute?.OutputChannel;
+                if (outputRefChannel != null)
+                {
+                    outputRefChannel.IsHighlighted = true;
+                    outputRefChannel.OpacityLevel = 1;
+                    outputRefChannel.OutputCustom3ReferenceObject.TagData.IsHighlighted = true;
+                    outputRefChannel.OutputCustom3ReferenceObject.TagData.IsHighlightByContextMenu = true;
+                    outputRefChannel.OutputCustom3ReferenceObject.TagData.IsSelected = false;
+                    TagManager.Instance.RemoveSelectedTag(outputRefChannel.OutputCustom3ReferenceObject.TagData);
+                    TagManager.Instance.AddNewHighlightedTags(
+                        outputRefChannel.OutputCustom3ReferenceObject.TagData);
+                }
+            }
+
+            if (inputRefObject.FlowReferentRoute.VerticalConnectorType == Enumerations.ConnectorType.OutputCustomVerticalConnector4)
+            {
+                var outputRefChannel = inputRefObject?.FlowReferentRoute?.OutputChannel;
+                if (outputRefChannel != null)
+                {
+                    outputRefChannel.IsHighlighted = true;
+                    outputRefChannel.OpacityLevel = 1;
+                    outputRefChannel.OutputCustom4ReferenceObject.TagData.IsHighlighted = true;
+                    outputRefChannel.OutputCustom4ReferenceObject.TagData.IsHighlightByContextMenu = true;
+                    outputRefChannel.OutputCustom4ReferenceObject.TagData.IsSelected = false;
+                    TagManager.Instance.RemoveSelectedTag(outputRefChannel.OutputCustom4ReferenceObject.TagData);
+                    TagManager.Instance.AddNewHighlightedTags(
+                        outputRefChannel.OutputCustom4ReferenceObject.TagData);
+                }
+            }
+        }
+
+        #endregion
+    }
+}
