@@ -47,9 +47,21 @@ namespace MibeVel.Properties {
             }
         }
         
+        public static string Add {
+            get {
+                return ResourceManager.GetString("Add", resourceCulture);
+            }
+        }
+        
         public static string AlertHideGroups {
             get {
                 return ResourceManager.GetString("AlertHideGroups", resourceCulture);
+            }
+        }
+        
+        public static string Annotation {
+            get {
+                return ResourceManager.GetString("Annotation", resourceCulture);
             }
         }
         
@@ -77,6 +89,12 @@ namespace MibeVel.Properties {
             }
         }
         
+        public static string Delete {
+            get {
+                return ResourceManager.GetString("Delete", resourceCulture);
+            }
+        }
+        
         public static string DeleteAnnotation {
             get {
                 return ResourceManager.GetString("DeleteAnnotation", resourceCulture);
@@ -95,9 +113,27 @@ namespace MibeVel.Properties {
             }
         }
         
+        public static string Edit {
+            get {
+                return ResourceManager.GetString("Edit", resourceCulture);
+            }
+        }
+        
+        public static string Group {
+            get {
+                return ResourceManager.GetString("Group", resourceCulture);
+            }
+        }
+        
         public static string HideGroups {
             get {
                 return ResourceManager.GetString("HideGroups", resourceCulture);
+            }
+        }
+        
+        public static string HighlightOption {
+            get {
+                return ResourceManager.GetString("HighlightOption", resourceCulture);
             }
         }
         
@@ -137,10 +173,34 @@ namespace MibeVel.Properties {
             }
         }
         
+        public static string SelectAllMembers {
+            get {
+                return ResourceManager.GetString("SelectAllMembers", resourceCulture);
+            }
+        }
+        
+        public static string ShowAnnotation {
+            get {
+                return ResourceManager.GetString("ShowAnnotation", resourceCulture);
+            }
+        }
+        
+        public static string ShowProperties {
+            get {
+                return ResourceManager.GetString("ShowProperties", resourceCulture);
+            }
+        }
+        
         public static string TwoTypeChannelError {
             get {
                 return ResourceManager.GetString("TwoTypeChannelError", resourceCulture);
             }
+        
+        public static string UnRoute {
+            get {
+                return ResourceManager.GetString("UnRoute", resourceCulture);
+            }
+        }
         }
     }
 }
