@@ -87,6 +87,9 @@ namespace MibeVel.Enumerations
         Crosspoint = (int)CrosspointType.Crosspoint,
         Clear = 6,
         RouteGroup = 7,
-        MixRouteGroup
+        MixRouteGroup,
+        // whether a route group's member routes agree on their mute (its routes' state)
+        UniformState,
+        MixState
     };
 }
