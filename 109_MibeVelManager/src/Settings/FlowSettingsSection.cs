@@ -1,0 +1,17 @@
+using System.Configuration;
+
+namespace MibeVel.Settings
+{
+    /// <summary>
+    /// The application configuration's "flowSettings" section, which CompositeRoute reads for the
+    /// route algorithm to draw with (the element and attribute names are the project's own).
+    /// </summary>
+    public class FlowSettingsSection : ConfigurationSection
+    {
+        [ConfigurationProperty("route")]
+        public RouteSettingsElement RouteRenderType
+        {
+            get { return (RouteSettingsElement)this["route"]; }
+        }
+    }
+}
