@@ -251,4 +251,22 @@ namespace MibeVel.ChannelView
         }
         #endregion
     }
+
+    public class RouteDataCollection
+    {
+        public PointCollection Points { get; set; } = new PointCollection();
+        public List<Point> BridgePoints { get; set; } = new List<Point>();
+        public List<Point> MergingPoints { get; set; } = new List<Point>();
+
+        /// <summary>
+        /// The constructor copies all three inputs, so later changes to the caller's collections do
+        /// not affect this object.
+        /// </summary>
+        public RouteDataCollection(PointCollection points, List<Point> bridgePoints, List<Point> mergingPoints)
+        {
+            this.Points = new PointCollection(points);
+            this.BridgePoints = new List<Point>(bridgePoints);
+            this.MergingPoints = new List<Point>(mergingPoints);
+        }
+    }
 }
