@@ -37,6 +37,7 @@ namespace MibeVel.ChannelViewModel
         protected FlowChannelVM _viewModel;
 
         protected UIElement _visual;
+        protected UIElement _thumbnail;
 
         protected List<FlowAbstractRouteVM> _leftRouteCollection = new List<FlowAbstractRouteVM>();
 
@@ -57,12 +58,23 @@ namespace MibeVel.ChannelViewModel
         private double _opacityLevel = 1.0;
         protected string _name;
         private CLocationID _locationID;
+        private bool _defaultRefOut;
+        private bool _cusRefOut1;
+        private bool _cusRefOut2;
+        private bool _cusRefOut3;
+        private bool _cusRefOut4;
         private TagRouteReference _inputReferenceObject = new TagRouteReference();
+        private TagRouteReference _outputDefaultReferenceObject = new TagRouteReference();
+        private TagRouteReference _outputCustom1ReferenceObject = new TagRouteReference();
+        private TagRouteReference _outputCustom2ReferenceObject = new TagRouteReference();
+        private TagRouteReference _outputCustom3ReferenceObject = new TagRouteReference();
+        private TagRouteReference _outputCustom4ReferenceObject = new TagRouteReference();
         #endregion
 
         #region Constructor
         /// <summary>
-        /// Leaves the location ID unset; use the other overload for boxes that carry one.
+        /// Leaves the location ID unset and never fills the output-reference flags; use the other
+        /// overload for boxes that carry output references.
         /// </summary>
         public FlowLazyChannelVM(Rect rect, string name, uint id, RoutableType routableType, FlowManager flowManager, FlowTypes flowType, ModelResourceType modelResourceType, uint physicalComponentId
             , bool isAvailable = true)
@@ -85,6 +97,8 @@ namespace MibeVel.ChannelViewModel
             : this(rect, name, id, routableType, flowManager, flowType, modelResourceType, physicalComponentId, isAvailable)
         {
             _locationID = locationID;
+            // Runs after the location ID is stored because the lookup is keyed on it.
+            InitRefOutput();
         }
         #endregion
 
@@ -353,13 +367,149 @@ namespace MibeVel.ChannelViewModel
             }
         }
 
+        public Rect MarginBound
+        {
+            get { return _contentBound; }
+        }
+
+        public UIElement Thumbnail
+        {
+            get { return _thumbnail; }
+        }
+
+        public bool DefaultRefOut
+        {
+            get { return _defaultRefOut; }
+        }
+
+        public bool CusRefOut1
+        {
+            get { return _cusRefOut1; }
+        }
+
+        public bool CusRefOut2
+        {
+            get { return _cusRefOut2; }
+        }
+
+        public bool CusRefOut3
+        {
+            get { return _cusRefOut3; }
+        }
+
+        public bool CusRefOut4
+        {
+            get { return _cusRefOut4; }
+        }
+
         public TagRouteReference InputReferenceObject
         {
             get { return _inputReferenceObject; }
         }
+
+        public TagRouteReference OutputDefaultReferenceObject
+        {
+            get { return _outputDefaultReferenceObject; }
+        }
+
+        public TagRouteReference OutputCustom1ReferenceObject
+        {
+            get { return _outputCustom1ReferenceObject; }
+        }
+
+        public TagRouteReference OutputCustom2ReferenceObject
+        {
+            get { return _outputCustom2ReferenceObject; }
+        }
+
+        public TagRouteReference OutputCustom3ReferenceObject
+        {
+            get { return _outputCustom3ReferenceObject; }
+        }
+
+        public TagRouteReference OutputCustom4ReferenceObject
+        {
+            get { return _outputCustom4ReferenceObject; }
+        }
+
+        public bool IsTagMode
+        {
+            get
+            {
+                return _outputDefaultReferenceObject.IsShowedTag || _outputCustom1ReferenceObject.IsShowedTag || _outputCustom2ReferenceObject.IsShowedTag
+                    || _outputCustom3ReferenceObject.IsShowedTag || _outputCustom4ReferenceObject.IsShowedTag;
+            }
+        }
+
+        /// <summary>
+        /// The device the channel stands on: its device resource's for an in-out box, else its
+        /// logical component's, as the room holds them; 0 when the room holds neither.
+        /// </summary>
+        public uint IDofDevice
+        {
+            get
+            {
+                Model.PhysicalRoom room = _flowManager?.PhysRoom;
+                if (room == null)
+                {
+                    return 0;
+                }
+                if (_flowType == FlowTypes.InOut)
+                {
+                    return room.GetDeviceResource(_id)?.IDofDevice ?? 0;
+                }
+                return room.GetLogicalComponent(_id)?.IDofDevice ?? 0;
+            }
+        }
         #endregion
 
         #region private method
+        /// <summary>
+        /// The output references of the output at this location: the reference-based one is the
+        /// default connector, the custom ones fill the four custom connectors in order.
+        /// </summary>
+        private void InitRefOutput()
+        {
+            if (FlowFactory.Instance.IsOutputReferentType(_routableType))
+            {
+                List<Model.OutputReferenceProps> outRefPropObjs = _flowManager.ActiveConfig.GetOutputRefPropObjsByOutputLocationID(_locationID);
+                int cusRefOutIndex = 1;
+                foreach (Model.OutputReferenceProps item in outRefPropObjs)
+                {
+                    if (item.OutputRefType == OutputRefType.OutputRefType_ReferenceBased)
+                    {
+                        _defaultRefOut = true;
+                        OutputDefaultReferenceObject.Tooltip = item.Name;
+                    }
+                    else
+                    {
+                        // The slot index advances only for custom references, so a default
+                        // reference in between does not use up a custom slot.
+                        switch (cusRefOutIndex)
+                        {
+                            case 1:
+                                _cusRefOut1 = true;
+                                OutputCustom1ReferenceObject.Tooltip = item.Name;
+                                break;
+                            case 2:
+                                _cusRefOut2 = true;
+                                OutputCustom2ReferenceObject.Tooltip = item.Name;
+                                break;
+                            case 3:
+                                _cusRefOut3 = true;
+                                OutputCustom3ReferenceObject.Tooltip = item.Name;
+                                break;
+                            case 4:
+                                _cusRefOut4 = true;
+                                OutputCustom4ReferenceObject.Tooltip = item.Name;
+                                break;
+                        }
+                        cusRefOutIndex++;
+                    }
+                }
+            }
+        }
+
         private void GetContentBound()
         {
             if (_flowType == FlowTypes.AnnotationObject || _flowType == FlowTypes.AnnotationCanvas)
@@ -402,6 +552,19 @@ namespace MibeVel.ChannelViewModel
             }
         }
 
+        /// <summary>
+        /// Cached after the first call and sized from the bounds at that moment.
+        /// </summary>
+        public virtual UIElement CreateThumbnail()
+        {
+            if (_thumbnail == null)
+            {
+                bool isGroup = this is FlowLazyGroupVM;
+                _thumbnail = new Border() { Width = _bound.Width, Height = _bound.Height, Background = FlowFactory.Instance.GetChannelBrush(_routableType, isGroup, _flowType) };
+            }
+            return _thumbnail;
+        }
+
         public void DisposeVisual()
         {
             // The visual is released only while an application is running; otherwise the reference
@@ -441,6 +604,26 @@ namespace MibeVel.ChannelViewModel
             }
             X = position.X;
             Y = position.Y;
+        }
+
+        public TagRouteReference GetOutputTagReference(ConnectorType connectorType)
+        {
+            switch (connectorType)
+            {
+                case ConnectorType.OutputDefaultVerticalConnector:
+                    return OutputDefaultReferenceObject;
+                case ConnectorType.OutputCustomVerticalConnector1:
+                    return OutputCustom1ReferenceObject;
+                case ConnectorType.OutputCustomVerticalConnector2:
+                    return OutputCustom2ReferenceObject;
+                case ConnectorType.OutputCustomVerticalConnector3:
+                    return OutputCustom3ReferenceObject;
+                case ConnectorType.OutputCustomVerticalConnector4:
+                    return OutputCustom4ReferenceObject;
+                case ConnectorType.InputVerticalConnector:
+                    return InputReferenceObject;
+            }
+            return null;
         }
 
         public Point GetConnector(bool isConnectorLeft = true)
@@ -487,6 +670,62 @@ namespace MibeVel.ChannelViewModel
                 }
             }
             return RouteGroupMemberVMs;
+        }
+
+        /// <summary>
+        /// The routes of one kind on the sides a box of this flow type has them: an input's and
+        /// an input group's on the right, an output's on the left, an in-out box's on both.
+        /// </summary>
+        private List<T> GetRoutesOfType<T>(FlowTypes routeType) where T : FlowAbstractRouteVM
+        {
+            List<T> routes = new List<T>();
+            bool right = _flowType == FlowTypes.Input || _flowType == FlowTypes.InputGroup || _flowType == FlowTypes.GatingGroup
+                || _flowType == FlowTypes.InOut || _flowType == FlowTypes.InOutGroup;
+            bool left = _flowType == FlowTypes.Output || _flowType == FlowTypes.OutputGroup
+                || _flowType == FlowTypes.InOut || _flowType == FlowTypes.InOutGroup;
+            if (right)
+            {
+                foreach (FlowAbstractRouteVM route in _rightRouteCollection)
+                {
+                    if (route.FlowType == routeType)
+                    {
+                        routes.Add(route as T);
+                    }
+                }
+            }
+            if (left)
+            {
+                foreach (FlowAbstractRouteVM route in _leftRouteCollection)
+                {
+                    if (route.FlowType == routeType)
+                    {
+                        routes.Add(route as T);
+                    }
+                }
+            }
+            return routes;
+        }
+
+        public List<FlowRouteGroupGroupExVM> GetRouteGroupGroup()
+        {
+            return GetRoutesOfType<FlowRouteGroupGroupExVM>(FlowTypes.ExternelRouteGroupGroup);
+        }
+
+        public List<FlowRouteGroupChannelExVM> GetRouteGroupChannel()
+        {
+            return GetRoutesOfType<FlowRouteGroupChannelExVM>(FlowTypes.ExternalRouteGroupChannel);
+        }
+
+        /// <summary>
+        /// A channel's own routes; groups have none.
+        /// </summary>
+        public List<FlowRouteVM> GetRoute()
+        {
+            if (_flowType != FlowTypes.Input && _flowType != FlowTypes.Output && _flowType != FlowTypes.InOut)
+            {
+                return new List<FlowRouteVM>();
+            }
+            return GetRoutesOfType<FlowRouteVM>(FlowTypes.InternalRouteChannel);
         }
 
         internal void SendToBack()
