@@ -18,7 +18,9 @@ namespace MibeVel.ChannelViewModel
         Rect Bounds { get; }
         double X { get; set; }
         double Y { get; set; }
+        int Depth { get;}
         UIElement Visual { get; }
+        UIElement CreateVisual();
         Enumerations.FlowTypes FlowType { get; }
         uint Id { get; }
         /// <summary>

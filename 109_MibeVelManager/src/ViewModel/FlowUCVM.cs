@@ -1,6 +1,7 @@
 using Common.Enumerations;
 using static Common.Utahsystem;
 using MibeVel.ChannelViewModel;
+using static MibeVel.Container.CustomCanvas;
 using MibeVel.Enumerations;
 using MibeVel.Manager;
 using MibeVel.Manager.Request.Model;
