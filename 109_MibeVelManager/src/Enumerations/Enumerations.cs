@@ -45,7 +45,9 @@ namespace MibeVel.Enumerations
         ReferentRoute,
         AnnotationObject,
         AnnotationCanvas,
-        None
+        None,
+        // the place a channel hidden by the filter keeps on the canvas while items are dragged
+        GhostChannel
     };
 
     public enum FVActionState

@@ -130,7 +130,7 @@ namespace MibeVel.ViewModel
 
             // The active filter has to exist before any filter-bound property is read, because
             // those properties go straight to FilterViewHandling._activeFilterHandling.
-            FilterViewHandling.InitActiveFilterForConfig(_config.ID, kernel, physRoom);
+            FilterViewHandling.InitActiveFilterForConfig(_config.ID, physRoom);
 
             _kernelWrapper = kernelWrapper;
             _physRoom = physRoom;
