@@ -235,31 +235,6 @@ namespace MibeVel.Manager
         }
 
         /// <summary>
-        /// Writes the dialog text into the model and then closes the panel, as CancelAnnotation
-        /// does. Unlike CancelAnnotation, it does not call RemoveLineAnnotation.
-        /// </summary>
-        internal void SaveAnnotation(FlowLazyAnnotationVM lazyAnno, string title, string content)
-        {
-            _flowMgr.UnSelectAnnotationDetails(new List<FlowLazyAnnotationVM>() { lazyAnno });
-            _flowMgr.IFlow_MouseLeave(lazyAnno);
-            _flowMgr.Parent.IsModifyingAnnotation = false;
-
-            // Runs before the panel is disposed, while its OwnerFlowType and OwnerId can still be
-            // read. For a canvas note the icon title then matches the new text.
-            UpdateCanvasAnnotationTooltip(lazyAnno, title);
-
-            // When the id is no longer in the model, nothing is saved but the panel is still
-            // closed.
-            SaveAnnotationInternal(lazyAnno.Id, title, content);
-            _flowMgr.GetSourceCanvas(FlowTypes.AnnotationObject).Remove(lazyAnno);
-            _flowMgr.RemoveLineAnnotationHighlight();
-            _annotationDetailResources.Remove(lazyAnno.Id);
-            _flowViewData.FlowPositionAnnotationDetail.Remove(lazyAnno.Id);
-            lazyAnno.Dispose();
-            _flowMgr.ExtendContent();
-        }
-
-        /// <summary>
         /// The selection can hold canvas icons, open detail panels or owner objects; each is routed
         /// to the matching delete path.
         /// </summary>
@@ -777,23 +752,6 @@ namespace MibeVel.Manager
                 bounds = _annotationDetailResources[id].Bounds;
 
             return new Point(position.X + bounds.Width / 2, position.Y + bounds.Height / 2);
-        }
-
-        /// <summary>
-        /// When no detail panel exists, bounds stay an empty-size Rect, so the stored position
-        /// itself is returned.
-        /// </summary>
-        internal Point GetCenterBottomPoint(uint id, FlowTypes flowtype)
-        {
-            Point position = GetPosition(id, flowtype);
-            Rect bounds = new Rect();
-            if (flowtype == FlowTypes.AnnotationCanvas)
-                bounds = _annotationIconResources[id].Bounds;
-            else
-                if(_annotationDetailResources.ContainsKey(id))
-                   bounds = _annotationDetailResources[id].Bounds;
-
-            return new Point(position.X + bounds.Width / 2, position.Y + bounds.Height);
         }
 
        

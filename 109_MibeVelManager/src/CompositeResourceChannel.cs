@@ -210,27 +210,6 @@ namespace MibeVel.Manager
 
         #region Method to implement Flow unique feature
 
-        public RoutableType GetRoutableType(uint id)
-        {
-            FlowLazyChannelVM flowchannel;
-            if (_inputResources.TryGetValue(id, out flowchannel))
-            {
-                return flowchannel.RoutableType;
-            }
-            if (_outputResources.TryGetValue(id, out flowchannel))
-            {
-                return flowchannel.RoutableType;
-            }
-            if (_inOutResources.TryGetValue(id, out flowchannel))
-            {
-                return flowchannel.RoutableType;
-            }
-            // No channel has this id, so the method returns a cast of int.MaxValue as an
-            // out-of-range marker. Callers must compare against the same cast rather than against
-            // a real enum member.
-            return (RoutableType)int.MaxValue;//undefined value
-        }
-
         #region for Channel
         /// <summary>
         /// Lookup order is input, output, then in/out. If the same id exists in more than one
@@ -508,26 +487,6 @@ namespace MibeVel.Manager
         }
 
         /// <summary>
-        /// The foreach casts each element, so a list mixing in a group throws InvalidCastException
-        /// partway through, after earlier removals have already been applied.
-        /// </summary>
-        internal void RemoveShowingChannels(List<IFlowItemVM> channels)
-        {
-            foreach (FlowLazyChannelVM channel in channels)
-            {
-                _showingChannel.Remove(channel.Id);
-            }
-        }
-
-        internal void RemoveShowingGroups(List<IFlowItemVM> groups)
-        {
-            foreach (FlowLazyGroupVM group in groups)
-            {
-                this.RemoveShowingGroup(group);
-            }
-        }
-
-        /// <summary>
         /// Gating groups use their own showing list because GetBoundary and GetAllShowingItems pair
         /// each dictionary with a fixed list. Adding a gating group to _showingGroup would hide it
         /// from those.
@@ -628,17 +587,6 @@ namespace MibeVel.Manager
             return flowItems;
         }
 
-        internal bool CheckRoutableTypeInCollection(IEnumerable<FlowLazyChannelVM> listItems, RoutableType routableType)
-        {
-            foreach (FlowLazyChannelVM channel in listItems)
-            {
-                if (channel.RoutableType == routableType)
-                {
-                    return true;
-                }
-            }
-            return false;
-        }
         #endregion
         #region TreeView
 
@@ -782,25 +730,6 @@ namespace MibeVel.Manager
         }
 
         /// <summary>
-        /// Other flow types are ignored without error, which matches GetUnavailablePosition
-        /// supporting only inputs and outputs.
-        /// </summary>
-        internal void UpdateUnavailablePosition(uint id, Enumerations.FlowTypes flowType, Point newPosition)
-        {
-            if (flowType == Enumerations.FlowTypes.Input)
-            {
-                UpdatePosition(id, _flowViewData.FlowUnavailableFlowPositionInput, newPosition);
-                return;
-            }
-
-            if (flowType == Enumerations.FlowTypes.Output)
-            {
-                UpdatePosition(id, _flowViewData.FlowUnavailableFlowPositionOutput, newPosition);
-                return;
-            }
-        }
-
-        /// <summary>
         /// Drops a group's shown position, as it is hidden.
         /// </summary>
         internal void RemovePositionFromVisibleModel(uint id, Enumerations.FlowTypes flowType)
@@ -895,22 +824,6 @@ namespace MibeVel.Manager
             else
             {
                 sourcePosition.Add(id, newPosition);
-            }
-        }
-
-        internal void AddShowingChannels(List<IFlowItemVM> channels)
-        {
-            foreach (FlowLazyChannelVM channel in channels)
-            {
-                _showingChannel.Add(channel.Id);
-            }
-        }
-
-        internal void AddShowingGroups(List<IFlowItemVM> groups)
-        {
-            foreach (FlowLazyGroupVM group in groups)
-            {
-                this.AddShowingGroup(group);
             }
         }
 

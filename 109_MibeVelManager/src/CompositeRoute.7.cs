@@ -149,23 +149,6 @@ namespace MibeVel.Manager
             #endregion
         }
     
-        /// <summary>
-        /// Routes must be in the source collections before they are put on the canvas. The internal
-        /// canvas is filled before the external one.
-        /// </summary>
-        private void CrosspointAddedHandler(uint inputId, uint outputId, RoutableType inputRouteType, RoutableType outputRouteType, string attenuation, CrosspointType crosspointType, bool isMuted)
-        {
-            FlowRouteCombo fCombo = new FlowRouteCombo();
-            FlowLazyChannelVM input = _flowManager.ActiveResourceChannel.GetFlowLazyChannel(inputId, inputRouteType);
-            FlowLazyChannelVM output = _flowManager.ActiveResourceChannel.GetFlowLazyChannel(outputId, outputRouteType);
-            CreateNewRoute(input, output, crosspointType, attenuation, isMuted, fCombo);
-
-            AddNewRouteComboToResources(fCombo);
-           
-            AddInternalRouteToCanvas(fCombo, true);
-            AddExternalRouteToCanvas(fCombo, true);
-        }
-
         private void RemoveInternalRouteFromCanvas(List<IFlowItemVM> routes)
         {
             _flowManager.GetSourceCanvas(FlowTypes.InternalRouteChannel).RemoveRange(routes);
@@ -195,15 +178,6 @@ namespace MibeVel.Manager
             AddRoutesToSource(newRouteCombo.NewRouteGroupGroups);
             AddRoutesToSource(newRouteCombo.NewRouteGroupChannels);
             AddRoutesToSource(newRouteCombo.NewRouteMembers);
-        }
-
-        /// <summary>
-        /// Reference route is atomic.
-        /// </summary>
-        /// <param name="refRoutes"></param>
-        private void AddReferenceRouteToCanvas(List<FlowReferentRouteVM> refRoutes)
-        {
-            _flowManager.GetSourceCanvas(FlowTypes.ReferentRoute).AddRange(refRoutes);
         }
 
         private void AddInternalRouteToCanvas(FlowRouteCombo newRouteCombo, bool highlight = false)
@@ -267,16 +241,6 @@ namespace MibeVel.Manager
             }
         }
 
-        private void CrosspointDeleteAllHandler()
-        {
-            // The canvas is emptied before the routes are unrouted, and the dictionary is cleared
-            // last.
-            _flowManager.GetSourceCanvas(FlowTypes.InternalRouteChannel).RemoveAll();
-
-            DisposeRoutes(_routeChannels);
-            _routeChannels.Clear();
-        }
-
         private void DisposeRoute(FlowRouteVM route)
         {
             route.UnRoute();
@@ -291,21 +255,6 @@ namespace MibeVel.Manager
                     DisposeRoute(route);
                 }
             }
-        }
-
-        /// <summary>
-        /// Updates CPT without unhighlighting the current items.
-        /// </summary>
-        /// <param name="crosspointChangeType"></param>
-        /// <param name="cp"></param>
-        private void FlowView_ForceCrosspointChanged(CrosspointChangeType crosspointChangeType, Crosspoint cp)
-        {
-            // This does not unhighlight first, so the current highlights stay. Group ids are 0
-            // because a single crosspoint is not a group operation.
-            _flowManager.FlowRequestMgr.EnqueueNewFlowRequest(RequestEnum.Route,
-                new object[] { crosspointChangeType, cp.InputID, (uint)0, cp.OutputID, (uint)0, (RoutableType)cp.InputRoutableType,
-                    (RoutableType)cp.OutputRoutableType, cp.CPType, cp.Attenuation, cp.Mute });
-            _flowManager.PushRequestToFV();
         }
 
         private void FlowView_CrosspointChanged(CrosspointChangeType crosspointChangeType, Crosspoint cp)
@@ -341,41 +290,6 @@ namespace MibeVel.Manager
             _flowManager.UnHighlightAllItems();
         }
 
-        private void CrosspointDeletedHandler(uint inputId, uint outputId, RoutableType inputRoutableType, RoutableType outputRoutableType)
-        {
-            // A null route is passed straight to DeleteRoute when no route matches.
-            FlowRouteVM route = FindInternalRouteChannel(inputId, outputId, inputRoutableType, outputRoutableType);
-            DeleteRoute(route);
-        }
-
-        /// <summary>
-        /// Updates the values of the route between the input and output, 
-        /// and highlights the route with its input and output channels.
-        /// </summary>
-        /// <param name="inputId"></param>
-        /// <param name="outputId"></param>
-        /// <param name="inputRoutableType"></param>
-        /// <param name="outputRoutableType"></param>
-        /// <param name="attenuation"></param>
-        /// <param name="crosspointType"></param>
-        /// <param name="isMute"></param>
-        private void CrosspointUpdatedHandler(uint inputId, uint outputId, RoutableType inputRoutableType, RoutableType outputRoutableType
-            , string attenuation, CrosspointType crosspointType, bool isMute)
-        {
-            // This throws if no route exists for the pair.
-            FlowRouteVM route = FindInternalRouteChannel(inputId, outputId, inputRoutableType, outputRoutableType);
-            route.Attenuation = attenuation;
-            route.CrosspointType = crosspointType;
-            route.IsMute = isMute;
-            UpdateRouteCombo(route);
-            _flowManager.HighlightItem(route);
-            _flowManager.HighlightItem(route.InputChannel);
-            _flowManager.HighlightItem(route.OutputChannel);
-
-            // The external routes that hold this route are highlighted as well.
-            CheckExternalRoutesHighlighting(route);
-        }
-
 
         /// <summary>
         /// Change the unhighlight route when undo/redo!
@@ -403,91 +317,6 @@ namespace MibeVel.Manager
                 new object[] { crosspointChangeType, inputID, inputGroupID, outputID, outputGroupID, (RoutableType)inputRoutableType,
                     (RoutableType)outputRoutableType, crosspointType, attenuation.ToString(), isMute });
             _flowManager.PushRequestToFV();
-        }
-
-        private void MultipleCrosspointsAddedHandler(FlowLazyGroupVM inputGroupEx, List<FlowLazyChannelVM> inputChannels,
-            RoutableType inputRoutableType, FlowLazyGroupVM outputGroupEx, List<FlowLazyChannelVM> outputChannels, RoutableType outputRoutableType,
-            decimal attenuation, CrosspointType crosspointType, bool isMute)
-        {
-            FlowRouteCombo newRouteCombo = new FlowRouteCombo();
-            // Every input is routed to every output. For example, 2 inputs and 3 outputs create or
-            // reuse 6 routes.
-            foreach (FlowLazyChannelVM input in inputChannels)
-            {
-                foreach (FlowLazyChannelVM output in outputChannels)
-                {
-                    CreateNewRoute(input, output, crosspointType, attenuation.ToString(), isMute, newRouteCombo);                   
-                }
-            }
-
-            AddNewRouteComboToResources(newRouteCombo);            
-            AddInternalRouteToCanvas(newRouteCombo, true);
-            AddExternalRouteToCanvas(newRouteCombo, true);
-        }
-
-        private void MultipleCrosspointsDeletedHandler(FlowLazyGroupVM inputGroupEx, List<FlowLazyChannelVM> inputChannels, RoutableType inputRoutableType,
-            FlowLazyGroupVM outputGroupEx, List<FlowLazyChannelVM> outputChannels, RoutableType outputRoutableType, decimal attenuation,
-            CrosspointType crosspointType, bool isMute)
-        {
-            List<IFlowItemVM> routes = new List<IFlowItemVM>();
-            List<FlowRouteVM> removedRoutes = new List<FlowRouteVM>();
-            foreach (FlowLazyChannelVM input in inputChannels)
-            {
-                foreach (FlowLazyChannelVM output in outputChannels)
-                {
-                    // Only the first route for each pair is removed. Each removed route is
-                    // unrouted, and then its group parents are deleted or updated.
-                    FlowRouteVM route = FindInternalRouteChannel(input, output.Id);
-                    if (route != null)
-                    {
-                        routes.Add(route);
-                        removedRoutes.Add(route);
-
-                        RemoveRouteFromSource(route);
-                        route.UnRoute();
-                        DeleteorUpdateRouteGroupGroups(route);
-                        DeleteorUpdateRouteGroupChannels(route);
-                    }
-                }
-            }
-
-            // The routes come off the canvas in one batch after every pair has been processed.
-            _flowManager.GetSourceCanvas(FlowTypes.InternalRouteChannel).RemoveRange(routes);
-            _flowManager.UnSelectRoutesNormal(removedRoutes);
-        }
-
-        private void MultipleCrosspointsUpdateHandler(FlowLazyGroupVM inputGroup, List<FlowLazyChannelVM> inputChannels, RoutableType inputRoutableType,
-            FlowLazyGroupVM outputGroup, List<FlowLazyChannelVM> outputChannels, RoutableType outputRoutableType, decimal attenuation,
-            CrosspointType crosspointType, bool isMute)
-        {
-            foreach (FlowLazyChannelVM input in inputChannels)
-            {
-
-                _flowManager.HighlightItem(input);
-                foreach (FlowLazyChannelVM output in outputChannels)
-                {
-                    // A pair with no route makes the next lines throw, because the route is null.
-                    FlowRouteVM route = FindInternalRouteChannel(input, output.Id);
-                    _flowManager.HighlightItem(output);
-                    _flowManager.HighlightItem(route);
-                    route.Attenuation = attenuation.ToString();
-                    route.CrosspointType = crosspointType;
-                    route.IsMute = isMute;
-                    UpdateRouteCombo(route);
-                    _flowManager.HighlightItems(route.RouteGroupGroupParents);
-                    _flowManager.HighlightItems(route.RouteGroupChannelParents);
-                }
-            }
-            if (inputGroup != null)
-            {
-                _flowManager.HighlightItem(inputGroup);
-                HighlightFromGroup(inputGroup);
-            }
-            if (outputGroup != null)
-            {
-                _flowManager.HighlightItem(outputGroup);
-                HighlightFromGroup(outputGroup);
-            }
         }
 
         public void ExecuteSingleRouteRequest(RouteRequest routeRequest)

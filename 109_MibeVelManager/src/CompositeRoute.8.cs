@@ -269,22 +269,6 @@ namespace MibeVel.Manager
             return true;
         }
 
-        public Dictionary<uint, Dictionary<uint, FlowRouteGroupMemberVM>> RouteGroupMembers
-        {
-            get { return _routeGroupMembers; }
-        }
-
-        public Dictionary<uint, Dictionary<uint, FlowRouteGroupMemberVM>> RouteGatingGroupMembers
-        {
-            get { return _routeGatingGroupMembers; }
-        }
-
-        public List<Crosspoint> ToDeletedCrosspoints
-        {
-            get { return _toDeletedCrosspoints; }
-            set { _toDeletedCrosspoints = value; }
-        }
-
         public bool IsSender
         {
             get { return _isSender; }
@@ -337,11 +321,6 @@ namespace MibeVel.Manager
             {
                 ForceReloadChannelRoutes();
             }
-        }
-
-        internal void ForceReloadRoutes()
-        {
-            ForceReloadChannelRoutes();
         }
 
         private bool ForceReloadChannelRoutes()
@@ -669,30 +648,6 @@ namespace MibeVel.Manager
                     }
                 }
             }
-            return returnValue;
-        }
-
-        public IEnumerable<IFlowItemVM> GetAllRouteGroupGroupResource()
-        {
-            List<IFlowItemVM> returnValue = new List<IFlowItemVM>();
-            returnValue.AddRange(GetAllRouteResource(_routeGroupGroups));
-            returnValue.AddRange(GetAllRouteResource(_routeGroupGroupsOfGatingGroup));
-            return returnValue;
-        }
-
-        public IEnumerable<IFlowItemVM> GetAllRouteGroupChannelResource()
-        {
-            List<IFlowItemVM> returnValue = new List<IFlowItemVM>();
-            returnValue.AddRange(GetAllRouteResource(_routeGroupChannels));
-            returnValue.AddRange(GetAllRouteResource(_routeGroupChannelsOfGatingGroup));
-            return returnValue;
-        }
-
-        public IEnumerable<IFlowItemVM> GetAllRouteMemberResource()
-        {
-            List<IFlowItemVM> returnValue = new List<IFlowItemVM>();
-            returnValue.AddRange(GetAllRouteResource(_routeGroupMembers));
-            returnValue.AddRange(GetAllRouteResource(_routeGatingGroupMembers));
             return returnValue;
         }
 
