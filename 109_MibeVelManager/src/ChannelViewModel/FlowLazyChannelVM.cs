@@ -662,9 +662,10 @@ namespace MibeVel.ChannelViewModel
                 default:
                     return RouteGroupMemberVMs;
             }
+            // A member route of a group or of a gating group, whichever flow type it carries.
             foreach (FlowAbstractRouteVM route in routes)
             {
-                if (route.FlowType == FlowTypes.InternalRouteGroupMember)
+                if (route is FlowRouteGroupMemberVM)
                 {
                     RouteGroupMemberVMs.Add((FlowRouteGroupMemberVM)route);
                 }

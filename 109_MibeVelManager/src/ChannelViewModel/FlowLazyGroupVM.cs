@@ -79,6 +79,17 @@ namespace MibeVel.ChannelViewModel
             }
         }
 
+        /// <summary>
+        /// A group the view hides moves with the canvas by the shift, and its place is kept with
+        /// the hidden groups' positions.
+        /// </summary>
+        public void UpdateModelPositionForInvisibleGroup(Vector shift)
+        {
+            X += shift.X;
+            Y += shift.Y;
+            _flowManager.ActiveResourceChannel.UpdatePositionForInvisibleItem(_id, _flowType, _bound.TopLeft);
+        }
+
         public bool HasMember()
         {
             return _routeMembers.Count > 0;

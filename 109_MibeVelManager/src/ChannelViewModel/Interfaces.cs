@@ -16,6 +16,8 @@ namespace MibeVel.ChannelViewModel
     public interface IFlowItemVM
     {
         Rect Bounds { get; }
+        //Rect to check hit test
+        Rect MarginBound { get; }
         double X { get; set; }
         double Y { get; set; }
         int Depth { get;}
