@@ -14,10 +14,6 @@ namespace MibeVel.Resource
         //Extent of the main content
         public readonly static double MAX_EXTENT_MAIN_CONTENT_SIZE = 24 * 100 * 10;
         public readonly static double MIN_EXTENT_MAIN_CONTENT_SIZE = 2 * 10;
-        public readonly static double WHITE_PAGE_EXTENT_MAIN_CONTENT_SIZE = 5 * 100;
-        public readonly static int DEFAULT_CONTENT_OFFSETX = 0;
-        public readonly static int DEFAULT_CONTENT_OFFSETY = 0;
-        public readonly static double EXTENT_SIZE_EXPAND = 2 * 10;
 
         //Depth (Z Index)
         public readonly static Int32 DEPTH_ROUTE_DEFAULT = 0; //Default Z Index
@@ -33,10 +29,6 @@ namespace MibeVel.Resource
         //Annotations
         public readonly static Int32 MAX_CANVAS_ANNOTATION = 100;
         public readonly static Double WIDTH_ANNOTATION_ICON = 20;
-
-        //Object margins
-        public readonly static Double OBJECT_MARGIN = 10; //Green Border
-        public readonly static Double OBJECT_MARGIN_WITHOUT_BORDER = 9;//default Border + fixed margin
 
         //Reference route tags
         public readonly static Double REFERENCE_ROUTE_TAG_DISTANCE = 2;
