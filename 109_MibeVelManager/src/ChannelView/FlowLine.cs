@@ -21,7 +21,6 @@ namespace MibeVel.ChannelView
         private double _mergePointSize = FlowStyle.DEFAULT_MERGEPOINT_SIZE;
 
 
-        private PointCollection _linePointCollection = new PointCollection();     //最早期 直線路徑的座標集合
         private List<Point> _mergingPoints = new List<Point>();                   //匯流點座標集合
         private List<Point> _bridgePoints = new List<Point>();                //跨接點座標集合
         private List<Point> _pointList = new List<Point>();                        //點集合
@@ -42,29 +41,6 @@ namespace MibeVel.ChannelView
         #region Properties
 
 
-        /// <summary>
-        /// 最早期 直線路徑的座標集合
-        /// </summary>
-        public PointCollection LinePointCollection
-        {
-            get
-            {
-                return _linePointCollection;
-            }
-            set
-            {
-                if (_linePointCollection != value)
-                {
-                    _linePointCollection = value;
-
-                }
-            }
-            
-        }
-
-        /// <summary>
-        /// 點集合
-        /// </summary>
         public List<Point> PointList
         {
             get
@@ -125,19 +101,6 @@ namespace MibeVel.ChannelView
                 {
                     _bridgePoints = value;
                 }
-            }
-        }
-
-        public Brush Fill
-        {
-            get
-            {
-                return _content.Fill;
-            }
-
-            set
-            {
-                _content.Fill = value;
             }
         }
 
@@ -209,7 +172,6 @@ namespace MibeVel.ChannelView
             // Fields are set directly so PointList's setter does not redraw before the merge and
             // bridge points are in place; the list is a copy, so later edits to points do not
             // change it.
-            _linePointCollection = points;
             _pointList = new List<Point>(points);
 
         }

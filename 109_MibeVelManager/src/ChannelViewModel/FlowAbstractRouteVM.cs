@@ -258,8 +258,6 @@ namespace MibeVel.ChannelViewModel
             get { return _flowType; }
         }
 
-        public long VisualId { get; set; }
-
         public uint Id { get; }
 
         public bool IsUsingDefaultCollection
@@ -386,31 +384,6 @@ namespace MibeVel.ChannelViewModel
         {
             route.StrokeThickness = 4;
             route.Opacity = FlowStyle.DEFAULT_ROUTE_OPACITY;
-        }
-
-        public virtual void ShiftTo(Vector shiftVector)
-        {
-            // The point lists are copied before shifting, so the lists the FlowLine already holds
-            // are not changed in place.
-            List<Point> newPointList = new List<Point>(this.PointList);
-            for (int i = 0; i < newPointList.Count; i++)
-            {
-                newPointList[i] += shiftVector;
-            }
-
-            List<Point> newMergingPoints = new List<Point>(this.MergingPoints);
-            for (int i = 0; i < newMergingPoints.Count; i++)
-            {
-                newMergingPoints[i] += shiftVector;
-            }
-
-            // Bridge points are cleared rather than shifted, so they are absent until the points
-            // are set again.
-            this.BridgePoints = new List<Point>();
-            // Merging points are assigned before PointList, so the bound and the FlowLine point
-            // list are updated last from the shifted list.
-            this.MergingPoints = new List<Point>(newMergingPoints);
-            this.PointList = new List<Point>(newPointList);
         }
 
         public virtual System.Windows.UIElement UpdateVisual(FlowLazyChannelVM channel, Vector rectangleDragVector)

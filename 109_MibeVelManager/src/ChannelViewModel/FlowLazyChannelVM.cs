@@ -37,7 +37,6 @@ namespace MibeVel.ChannelViewModel
         protected FlowChannelVM _viewModel;
 
         protected UIElement _visual;
-        protected UIElement _thumbnail;
 
         protected List<FlowAbstractRouteVM> _leftRouteCollection = new List<FlowAbstractRouteVM>();
 
@@ -372,11 +371,6 @@ namespace MibeVel.ChannelViewModel
             get { return _contentBound; }
         }
 
-        public UIElement Thumbnail
-        {
-            get { return _thumbnail; }
-        }
-
         public bool DefaultRefOut
         {
             get { return _defaultRefOut; }
@@ -550,19 +544,6 @@ namespace MibeVel.ChannelViewModel
                 }
                 return _visual;
             }
-        }
-
-        /// <summary>
-        /// Cached after the first call and sized from the bounds at that moment.
-        /// </summary>
-        public virtual UIElement CreateThumbnail()
-        {
-            if (_thumbnail == null)
-            {
-                bool isGroup = this is FlowLazyGroupVM;
-                _thumbnail = new Border() { Width = _bound.Width, Height = _bound.Height, Background = FlowFactory.Instance.GetChannelBrush(_routableType, isGroup, _flowType) };
-            }
-            return _thumbnail;
         }
 
         public void DisposeVisual()

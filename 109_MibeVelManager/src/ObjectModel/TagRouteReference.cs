@@ -28,17 +28,6 @@ namespace MibeVel.ObjectModel {
             }
         }
 
-        private bool _isShowed = true;
-        public bool IsShowed {
-            get {
-                return this._isShowed;
-            }
-            set {
-                this._isShowed = value;
-                RaisePropertyChanged("IsShowed");
-            }
-        }
-
         private bool _isShowedRoute = true;
         public bool IsShowedRoute {
             get {
