@@ -1,4 +1,5 @@
 using Common.Enumerations;
+using Common.Interfaces;
 using static Common.Utahsystem;
 using MibeVel.ChannelViewModel;
 using static MibeVel.Container.CustomCanvas;
