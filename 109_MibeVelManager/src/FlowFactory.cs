@@ -847,6 +847,24 @@ namespace MibeVel.Manager
             return _supportGroup.Contains(type);
         }
 
+        /// <summary>
+        /// The microphones a gating group takes, whether or not they have a regular group.
+        /// </summary>
+        internal bool IsGatingGroupSupport(RoutableType type)
+        {
+            switch (type)
+            {
+                case RoutableType.Microphone:
+                case RoutableType.BasicMicrophone:
+                case RoutableType.StandardMicrophone:
+                case RoutableType.BeamFormingMicrophone:
+                case RoutableType.DialogMicrophone:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
         internal bool IsPropertiesSupport(RoutableType type)
         {
             return _supportProperties.Contains(type);

@@ -12,6 +12,7 @@ using ZoomAndPan;
 using BelveZa.Container;
 using BelveZa.ObjectModel;
 using MibeVel.ChannelViewModel;
+using MibeVel.Manager;
 
 namespace MibeVel.Container
 {

@@ -954,12 +954,6 @@ namespace MibeVel.Manager
                 {(RoutableType)int.MaxValue , new List<MenuType>()}
             });
             
-            //Internal route gating group member
-            _supportedMenuForCurrentEditMode.Add(FlowTypes.InternalRouteGatingGroupMember, new Dictionary<RoutableType, List<MenuType>>() 
-            {
-                {(RoutableType)int.MaxValue , new List<MenuType>()}
-            });
-            
             //Internal route channel
             _supportedMenuForCurrentEditMode.Add(FlowTypes.InternalRouteChannel, new Dictionary<RoutableType, List<MenuType>>()
             {
@@ -1026,8 +1020,6 @@ namespace MibeVel.Manager
                             AddMenuToDic(_supportedMenuForCurrentEditMode[FlowTypes.Output], menuType);
                             //for internal route group member
                             AddMenuToDic(_supportedMenuForCurrentEditMode[FlowTypes.InternalRouteGroupMember], menuType);
-                            //for internal route gating group member
-                            AddMenuToDic(_supportedMenuForCurrentEditMode[FlowTypes.InternalRouteGatingGroupMember], menuType);
                             break;
                         case MenuType.SubGroup:
                             //for Input

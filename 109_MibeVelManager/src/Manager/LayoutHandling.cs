@@ -1322,7 +1322,6 @@ namespace MibeVel.Manager
                 // The model is updated after the move so the stored position matches the new
                 // bounds. The thumbnail follows from the updated X and Y.
                 this.UpdateModelPositionForItem((FlowLazyChannelVM)item);
-                this.UpdateThumbnailForMovedItem((FlowLazyChannelVM)item);
 
                 // Update new layout
                 extentColumn.Union(item.Bounds);
@@ -1382,7 +1381,6 @@ namespace MibeVel.Manager
 
                 //update model position
                 this.UpdateModelPositionForItem((FlowLazyChannelVM)item);
-                this.UpdateThumbnailForMovedItem((FlowLazyChannelVM)item);
 
                 // Update new layout
                 extentColumn.Union(item.Bounds);
@@ -1608,18 +1606,37 @@ namespace MibeVel.Manager
             item.UpdateModelPosition();
         }
 
-        private void UpdateThumbnailForMovedItem(FlowLazyChannelVM item)
+        /// <summary>
+        /// Update position for ChannelVMs and their routes.
+        /// </summary>
+        /// <param name="item"></param>
+        /// <param name="rectangleDragVector"></param>
+        internal void MoveItemWithRouteBelong(FlowLazyChannelVM item, Vector rectangleDragVector)
         {
-            // A missing thumbnail means there is nothing to sync. Only an existing thumbnail is
-            // moved to the item's new X and Y.
-            if (item.Thumbnail != null)
+            // Update position for target item.
+            item.X += rectangleDragVector.X;
+            item.Y += rectangleDragVector.Y;
+            // With no visual, only the model coordinates change. The canvas placement is skipped.
+            if (item.Visual != null)
             {
-                // Update thumbnail location.
-                Canvas.SetLeft(item.Thumbnail, item.X);
-                Canvas.SetTop(item.Thumbnail, item.Y);
+                Canvas.SetLeft(item.Visual, item.X);
+                Canvas.SetTop(item.Visual, item.Y);
+            }
+
+            // Update position for target item's routes.
+            foreach (FlowAbstractRouteVM right in item.RightRouteCollection)
+            {
+                right.UpdateVisual(item, rectangleDragVector);
+            }
+            foreach (FlowAbstractRouteVM left in item.LeftRouteCollection)
+            {
+                left.UpdateVisual(item, rectangleDragVector);
+            }
+            foreach (FlowAbstractRouteVM referent in item.ReferentRouteCollection)
+            {
+                referent.UpdateVisual(item, rectangleDragVector);
             }
         }
-
         #endregion
 
         #region - SuperBox -

@@ -15,6 +15,20 @@ namespace MibeVel.Resource
         public readonly static double MAX_EXTENT_MAIN_CONTENT_SIZE = 24 * 100 * 10;
         public readonly static double MIN_EXTENT_MAIN_CONTENT_SIZE = 2 * 10;
 
+        //Extent of maximonitor of Main Content.
+        public readonly static double WHITE_PAGE_EXTENT_MAIN_CONTENT_SIZE = 5 * 100;
+
+        //Default Content Position;
+        public readonly static int DEFAULT_CONTENT_OFFSETX = 0;
+        public readonly static int DEFAULT_CONTENT_OFFSETY = 0;
+
+        //Grid
+        public readonly static double EXTENT_SIZE_EXPAND = 2*10;
+
+        //Object margin defition
+        public readonly static Double OBJECT_MARGIN = 10; //Green Border
+        public readonly static Double OBJECT_MARGIN_WITHOUT_BORDER = 9;//default Border + fixed margin
+
         //Depth (Z Index)
         public readonly static Int32 DEPTH_ROUTE_DEFAULT = 0; //Default Z Index
         public readonly static Int32 DEPTH_ROUTE_SELECT = 1; //Selected Route

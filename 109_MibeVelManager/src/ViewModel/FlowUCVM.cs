@@ -5,6 +5,8 @@ using MibeVel.ChannelViewModel;
 using static MibeVel.Container.CustomCanvas;
 using MibeVel.Enumerations;
 using MibeVel.Manager;
+using MibeVel.Manager.Request;
+using MibeVel.Manager.Request.Enumeration;
 using MibeVel.Manager.Request.Model;
 using MibeVel.ObjectModel;
 using MibeVel.PropertyUC.ViewModel;
@@ -927,34 +929,17 @@ namespace MibeVel.ViewModel
                     CreateChannelPropertiesView(RoutableType.HuddleMicrophone, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.HuddleLineInput, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.HuddleAuxReceive, resource, newSelectedPropertiesUC);
-                    CreateChannelPropertiesView(RoutableType.HDMI_Video_Tx, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.Telco, resource, newSelectedPropertiesUC);
-                    CreateChannelPropertiesView(RoutableType.ISDN, resource, newSelectedPropertiesUC);
-                    CreateChannelPropertiesView(RoutableType.Handset, resource, newSelectedPropertiesUC);
-                    CreateChannelPropertiesView(RoutableType.LCD_Projector_CODEC, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.UsbTx, resource, newSelectedPropertiesUC);
-                    CreateChannelPropertiesView(RoutableType.Huddle_USB_Tx, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.ProcBlk, resource, newSelectedPropertiesUC);
-                    CreateChannelPropertiesView(RoutableType.Fader_Input, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.Fader, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.Output, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.HuddleOutput, resource, newSelectedPropertiesUC);
-                    CreateChannelPropertiesView(RoutableType.HDMI_Video_Rx, resource, newSelectedPropertiesUC);
-                    CreateChannelPropertiesView(RoutableType.HDMI_Video_Switch, resource, newSelectedPropertiesUC);
-                    CreateChannelPropertiesView(RoutableType.RX_Video_Switch, resource, newSelectedPropertiesUC);
-                    CreateChannelPropertiesView(RoutableType.RX_Audio_Switch, resource, newSelectedPropertiesUC);
-                    CreateChannelPropertiesView(RoutableType.TX_Audio_Switch, resource, newSelectedPropertiesUC);
-                    CreateChannelPropertiesView(RoutableType.Telephony_Output_Switch, resource, newSelectedPropertiesUC);
-
-                    CreateChannelPropertiesView(RoutableType.Telephony_Input_Switch, resource, newSelectedPropertiesUC);
-
                     CreateChannelPropertiesView(RoutableType.UsbRx, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.DanteTxChannel, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.DanteRxChannel, resource, newSelectedPropertiesUC);
                     CreateChannelPropertiesView(RoutableType.SkypeTransmit, resource, newSelectedPropertiesUC);
-
                     CreateChannelPropertiesView(RoutableType.SkypeReceive, resource, newSelectedPropertiesUC);
-                    CreateChannelPropertiesView(RoutableType.SourceSelector, resource, newSelectedPropertiesUC);
                 }
 
                 if (_flowManager.SelectedGatingGroups.Count > 0)
