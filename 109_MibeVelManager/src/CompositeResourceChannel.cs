@@ -486,6 +486,22 @@ namespace MibeVel.Manager
             return flowItems;
         }
 
+        internal void RemoveShowingChannels(List<IFlowItemVM> channels)
+        {
+            foreach (FlowLazyChannelVM channel in channels)
+            {
+                _showingChannel.Remove(channel.Id);
+            }
+        }
+
+        internal void RemoveShowingGroups(List<IFlowItemVM> groups)
+        {
+            foreach (FlowLazyGroupVM group in groups)
+            {
+                this.RemoveShowingGroup(group);
+            }
+        }
+
         /// <summary>
         /// Gating groups use their own showing list because GetBoundary and GetAllShowingItems pair
         /// each dictionary with a fixed list. Adding a gating group to _showingGroup would hide it
@@ -824,6 +840,22 @@ namespace MibeVel.Manager
             else
             {
                 sourcePosition.Add(id, newPosition);
+            }
+        }
+
+        internal void AddShowingChannels(List<IFlowItemVM> channels)
+        {
+            foreach (FlowLazyChannelVM channel in channels)
+            {
+                _showingChannel.Add(channel.Id);
+            }
+        }
+
+        internal void AddShowingGroups(List<IFlowItemVM> groups)
+        {
+            foreach (FlowLazyGroupVM group in groups)
+            {
+                this.AddShowingGroup(group);
             }
         }
 
