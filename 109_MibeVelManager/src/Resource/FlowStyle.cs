@@ -40,6 +40,13 @@ namespace MibeVel.Resource
         public readonly static Int32 DEPTH_ANNOTATION_FRONT = 7;
         public readonly static Int32 DEPTH_ANNOTATION_ICON = 8;
 
+        //Annotations
+        public readonly static Int32 MAX_CANVAS_ANNOTATION = 100;
+        public readonly static Double WIDTH_ANNOTATION_ICON = 20;
+
+        //Reference route tags
+        public readonly static Double REFERENCE_ROUTE_TAG_DISTANCE = 2;
+
         //Channel Default Position
         public readonly static Double CHANNEL_DEFAULT_POSITION = -0.5; //define position outof canvas
 
