@@ -195,12 +195,12 @@ namespace MibeVel.Properties {
             get {
                 return ResourceManager.GetString("TwoTypeChannelError", resourceCulture);
             }
+        }
         
         public static string UnRoute {
             get {
                 return ResourceManager.GetString("UnRoute", resourceCulture);
             }
-        }
         }
     }
 }
