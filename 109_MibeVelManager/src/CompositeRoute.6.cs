@@ -307,8 +307,7 @@ namespace MibeVel.Manager
 		{
 			foreach (var rightRouteVm in @group.RightRouteCollection)
 			{
-				if (rightRouteVm.FlowType == FlowTypes.InternalRouteGroupMember || 
-					rightRouteVm.FlowType == FlowTypes.InternalRouteGatingGroupMember)
+				if (rightRouteVm.FlowType == FlowTypes.InternalRouteGroupMember)
 				{
 					var groupMemberVm = rightRouteVm as FlowRouteGroupMemberVM;
 					HighlightFromChannel(groupMemberVm.MemberChannel);
@@ -321,8 +320,7 @@ namespace MibeVel.Manager
 		{
 			foreach (var routeVm in channel.LeftRouteCollection)
 			{
-				if(routeVm.FlowType == FlowTypes.InternalRouteGroupMember || 
-					routeVm.FlowType == FlowTypes.InternalRouteGatingGroupMember)
+				if(routeVm.FlowType == FlowTypes.InternalRouteGroupMember)
 				{
 					var groupMemberVm = routeVm as FlowRouteGroupMemberVM;
 					_flowManager.HighlightItem(groupMemberVm.ParentGroup);
@@ -474,8 +472,7 @@ namespace MibeVel.Manager
 		{
 			foreach (var rightRouteVm in @group.RightRouteCollection)
 			{
-				if (rightRouteVm.FlowType == FlowTypes.InternalRouteGroupMember || 
-					rightRouteVm.FlowType == FlowTypes.InternalRouteGatingGroupMember)
+				if (rightRouteVm.FlowType == FlowTypes.InternalRouteGroupMember)
 				{
 					var groupMemberVm = rightRouteVm as FlowRouteGroupMemberVM;
 					HighlightMouseHoverFromChannel(groupMemberVm.MemberChannel);
@@ -518,8 +515,7 @@ namespace MibeVel.Manager
 		{
 			foreach (var routeVm in channel.LeftRouteCollection)
 			{
-				if (routeVm.FlowType == FlowTypes.InternalRouteGatingGroupMember ||
-					routeVm.FlowType == FlowTypes.InternalRouteGroupMember)
+				if (routeVm.FlowType == FlowTypes.InternalRouteGroupMember)
 				{
 					var groupMemberVm = routeVm as FlowRouteGroupMemberVM;
 					_flowManager.HighlightMouseHoverItem(groupMemberVm.ParentGroup);

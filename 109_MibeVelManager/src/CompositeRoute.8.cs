@@ -109,7 +109,6 @@ namespace MibeVel.Manager
             _routingRequestDefautCount = new Dictionary<RoutingRequest, int>();
             _routingRequestDefautCount.Add(RoutingRequest.OnLoading, 2);
             _routingRequestDefautCount.Add(RoutingRequest.OnGrouping, 1);
-            _routingRequestDefautCount.Add(RoutingRequest.OnFiltering, 1);
             _routingRequestDefautCount.Add(RoutingRequest.OnRouting, 1);
             _routingRequestDefautCount.Add(RoutingRequest.OnRelayout, 1);
             _routingRequestDefautCount.Add(RoutingRequest.AfterMoving, 1);

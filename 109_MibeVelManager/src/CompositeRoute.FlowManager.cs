@@ -119,7 +119,7 @@ namespace MibeVel.Manager {
                 if (group.FlowType == FlowTypes.GatingGroup) {
                     connectors.Add(c1);
                     connectors.Add(c2);
-                    routeMember = new FlowRouteGroupMemberVM(_flowManager, connectors, group, channel, FlowTypes.InternalRouteGatingGroupMember);
+                    routeMember = new FlowRouteGroupMemberVM(_flowManager, connectors, group, channel, FlowTypes.InternalRouteGroupMember);
                 } else if (group.FlowType == FlowTypes.InputGroup) {
                     connectors.Add(c1);
                     connectors.Add(c2);
@@ -182,7 +182,7 @@ namespace MibeVel.Manager {
         internal void AddRouteToSource(FlowRouteGroupMemberVM newRouteMember) {
             Dictionary<uint, FlowRouteGroupMemberVM> routes = null;
             // Any flow type other than the two member route types is not indexed here at all.
-            if (newRouteMember.FlowType == FlowTypes.InternalRouteGroupMember) {
+            if (newRouteMember.ParentGroup.FlowType != FlowTypes.GatingGroup) {
                 if (this._routeGroupMembers.TryGetValue(newRouteMember.GroupId, out routes)) {
                     // Remove followed by Add replaces an existing entry for the same member
                     // instead of letting Dictionary.Add throw on a duplicate key. The last route
@@ -194,7 +194,7 @@ namespace MibeVel.Manager {
                     routes.Add(newRouteMember.MemberId, newRouteMember);
                     this._routeGroupMembers.Add(newRouteMember.GroupId, routes);
                 }
-            } else if (newRouteMember.FlowType == FlowTypes.InternalRouteGatingGroupMember) {
+            } else {
                 if (this._routeGatingGroupMembers.TryGetValue(newRouteMember.GroupId, out routes)) {
                     routes.Remove(newRouteMember.MemberId);
                     routes.Add(newRouteMember.MemberId, newRouteMember);
@@ -295,11 +295,11 @@ namespace MibeVel.Manager {
         }
         internal void RemoveRouteFromSource(FlowRouteGroupMemberVM routeMember) {
             Dictionary<uint, FlowRouteGroupMemberVM> routes = null;
-            if (routeMember.FlowType == FlowTypes.InternalRouteGroupMember) {
+            if (routeMember.ParentGroup.FlowType != FlowTypes.GatingGroup) {
                 if (this._routeGroupMembers.TryGetValue(routeMember.GroupId, out routes)) {
                     routes.Remove(routeMember.MemberId);
                 }
-            } else if (routeMember.FlowType == FlowTypes.InternalRouteGatingGroupMember) {
+            } else {
                 if (this._routeGatingGroupMembers.TryGetValue(routeMember.GroupId, out routes)) {
                     routes.Remove(routeMember.MemberId);
                 }

@@ -473,7 +473,7 @@ namespace MibeVel.Manager
             // DeleteAll clears every crosspoint, so the routable types, ids, crosspoint type and
             // attenuation are only placeholders.
             request.PutRequestInputChannelToOutputChannel(BatchCrossPointRequest.RequestType.DeleteAll, (RoutableType)int.MaxValue, (RoutableType)int.MaxValue, // whatever
-                0, 0, CrosspointType.Transparent, "", false);
+                0, 0, CrosspointType.Undefined, "", false);
         }
 
         internal void BuildDeleteRoutesRequest(IEnumerable<FlowLazyGroupVM> groups, IEnumerable<FlowLazyChannelVM> channels, List<FlowRouteGroupGroupExVM> routeGroupGroups, List<FlowRouteGroupChannelExVM> routeGroupChannels, List<FlowRouteVM> routeChannels, BatchCrossPointRequest fRequest)
@@ -517,7 +517,7 @@ namespace MibeVel.Manager
             foreach (var route in routeGGs)
             {
                 fRequest.PutRequestInputGroupToOutputGroup(BatchCrossPointRequest.RequestType.Delete, route.InputGroup.RoutableType, route.OutputGroup.RoutableType,
-                                                           route.InputId, route.OutputId, CrosspointType.Transparent, "", false);
+                                                           route.InputId, route.OutputId, CrosspointType.Undefined, "", false);
             }
         }
 
@@ -529,13 +529,13 @@ namespace MibeVel.Manager
                 {
                     fRequest.PutRequestInputGroupToOutputChannel(
                         BatchCrossPointRequest.RequestType.Delete, route.InputChannel.RoutableType, route.OutputChannel.RoutableType,
-                         route.InputId, route.OutputId, CrosspointType.Transparent, "", false);
+                         route.InputId, route.OutputId, CrosspointType.Undefined, "", false);
                 }
                 else
                 {
                     fRequest.PutRequestInputChannelToOutputGroup(
                         BatchCrossPointRequest.RequestType.Delete, route.InputChannel.RoutableType, route.OutputChannel.RoutableType,
-                         route.InputId, route.OutputId, CrosspointType.Transparent, "", false);
+                         route.InputId, route.OutputId, CrosspointType.Undefined, "", false);
                 }
             }
         }
@@ -679,8 +679,8 @@ namespace MibeVel.Manager
         /// </summary>
         private bool IsCTBeamformingAndSpeakerCouple(FlowLazyChannelVM inputNode, FlowLazyChannelVM outputNode)
         {
-            return (inputNode.RoutableType == RoutableType.CT_Beamforming && outputNode.RoutableType == RoutableType.Speaker)
-                 || (inputNode.RoutableType == RoutableType.Speaker && outputNode.RoutableType == RoutableType.CT_Beamforming);
+            return (inputNode.RoutableType == RoutableType.CTBeamFormingMicrophone && outputNode.RoutableType == RoutableType.Speaker)
+                 || (inputNode.RoutableType == RoutableType.Speaker && outputNode.RoutableType == RoutableType.CTBeamFormingMicrophone);
         }
     }
 }

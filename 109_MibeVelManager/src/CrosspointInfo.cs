@@ -4,8 +4,8 @@ using static Common.Utahsystem;
 namespace MibeVel.Manager
 {
     /// <summary>
-    /// Defaults: empty id lists, group ids 0, RoutableType.None on both sides, empty attenuation
-    /// text, SwitchClient, unmuted.
+    /// Defaults: empty id lists, group ids 0, RoutableType.Invalid on both sides, empty attenuation
+    /// text, Unknown, unmuted.
     /// </summary>
     public class CrosspointInfo
     {
@@ -26,10 +26,10 @@ namespace MibeVel.Manager
             OutputIds = new List<uint>();
             InputGroupId = 0;
             OutputGroupId = 0;
-            InputRoutableType = RoutableType.None;
-            OutputRoutableType = RoutableType.None;
+            InputRoutableType = RoutableType.Invalid;
+            OutputRoutableType = RoutableType.Invalid;
             Attenuation = "";
-            CrosspointType = CrosspointType.SwitchClient;
+            CrosspointType = CrosspointType.Unknown;
             IsMute = false;
         }
 

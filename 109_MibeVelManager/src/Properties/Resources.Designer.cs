@@ -202,5 +202,101 @@ namespace MibeVel.Properties {
                 return ResourceManager.GetString("UnRoute", resourceCulture);
             }
         }
+        
+        public static string CAnnoOver100Err {
+            get {
+                return ResourceManager.GetString("CAnnoOver100Err", resourceCulture);
+            }
+        }
+        
+        public static string AddAnnotation {
+            get {
+                return ResourceManager.GetString("AddAnnotation", resourceCulture);
+            }
+        }
+        
+        public static string and {
+            get {
+                return ResourceManager.GetString("and", resourceCulture);
+            }
+        }
+        
+        public static string areSame {
+            get {
+                return ResourceManager.GetString("areSame", resourceCulture);
+            }
+        }
+        
+        public static string SameChannelError {
+            get {
+                return ResourceManager.GetString("SameChannelError", resourceCulture);
+            }
+        }
+        
+        public static string NoSupportMicSpearker {
+            get {
+                return ResourceManager.GetString("NoSupportMicSpearker", resourceCulture);
+            }
+        }
+        
+        public static string AddMictoGatingGroup {
+            get {
+                return ResourceManager.GetString("AddMictoGatingGroup", resourceCulture);
+            }
+        }
+        
+        public static string DifTypeGatingGroupError {
+            get {
+                return ResourceManager.GetString("DifTypeGatingGroupError", resourceCulture);
+            }
+        }
+        
+        public static string IsAlreadyInGatingGroup {
+            get {
+                return ResourceManager.GetString("IsAlreadyInGatingGroup", resourceCulture);
+            }
+        }
+        
+        public static string AddGroupTypeNotSupportErr {
+            get {
+                return ResourceManager.GetString("AddGroupTypeNotSupportErr", resourceCulture);
+            }
+        }
+        
+        public static string AddGroupErr {
+            get {
+                return ResourceManager.GetString("AddGroupErr", resourceCulture);
+            }
+        }
+        
+        public static string AddGroupTypeDifferentErr {
+            get {
+                return ResourceManager.GetString("AddGroupTypeDifferentErr", resourceCulture);
+            }
+        }
+        
+        public static string ExistsNameErr {
+            get {
+                return ResourceManager.GetString("ExistsNameErr", resourceCulture);
+            }
+        }
+        
+        public static string DupNameErr {
+            get {
+                return ResourceManager.GetString("DupNameErr", resourceCulture);
+            }
+        }
+        
+        public static string EmptyNameErr {
+            get {
+                return ResourceManager.GetString("EmptyNameErr", resourceCulture);
+            }
+        }
+        
+        public static string NameErr {
+            get {
+                return ResourceManager.GetString("NameErr", resourceCulture);
+            }
+        }
     }
 }
