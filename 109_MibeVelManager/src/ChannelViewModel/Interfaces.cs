@@ -16,9 +16,13 @@ namespace MibeVel.ChannelViewModel
     public interface IFlowItemVM
     {
         Rect Bounds { get; }
+        //Rect to check hit test
+        Rect MarginBound { get; }
         double X { get; set; }
         double Y { get; set; }
+        int Depth { get;}
         UIElement Visual { get; }
+        UIElement CreateVisual();
         Enumerations.FlowTypes FlowType { get; }
         uint Id { get; }
         /// <summary>

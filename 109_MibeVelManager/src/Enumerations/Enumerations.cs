@@ -45,7 +45,9 @@ namespace MibeVel.Enumerations
         ReferentRoute,
         AnnotationObject,
         AnnotationCanvas,
-        None
+        None,
+        // the place a channel hidden by the filter keeps on the canvas while items are dragged
+        GhostChannel
     };
 
     public enum FVActionState
@@ -87,6 +89,9 @@ namespace MibeVel.Enumerations
         Crosspoint = (int)CrosspointType.Crosspoint,
         Clear = 6,
         RouteGroup = 7,
-        MixRouteGroup
+        MixRouteGroup,
+        // whether a route group's member routes agree on their mute (its routes' state)
+        UniformState,
+        MixState
     };
 }

@@ -47,9 +47,21 @@ namespace MibeVel.Properties {
             }
         }
         
+        public static string Add {
+            get {
+                return ResourceManager.GetString("Add", resourceCulture);
+            }
+        }
+        
         public static string AlertHideGroups {
             get {
                 return ResourceManager.GetString("AlertHideGroups", resourceCulture);
+            }
+        }
+        
+        public static string Annotation {
+            get {
+                return ResourceManager.GetString("Annotation", resourceCulture);
             }
         }
         
@@ -77,6 +89,12 @@ namespace MibeVel.Properties {
             }
         }
         
+        public static string Delete {
+            get {
+                return ResourceManager.GetString("Delete", resourceCulture);
+            }
+        }
+        
         public static string DeleteAnnotation {
             get {
                 return ResourceManager.GetString("DeleteAnnotation", resourceCulture);
@@ -95,9 +113,27 @@ namespace MibeVel.Properties {
             }
         }
         
+        public static string Edit {
+            get {
+                return ResourceManager.GetString("Edit", resourceCulture);
+            }
+        }
+        
+        public static string Group {
+            get {
+                return ResourceManager.GetString("Group", resourceCulture);
+            }
+        }
+        
         public static string HideGroups {
             get {
                 return ResourceManager.GetString("HideGroups", resourceCulture);
+            }
+        }
+        
+        public static string HighlightOption {
+            get {
+                return ResourceManager.GetString("HighlightOption", resourceCulture);
             }
         }
         
@@ -137,9 +173,129 @@ namespace MibeVel.Properties {
             }
         }
         
+        public static string SelectAllMembers {
+            get {
+                return ResourceManager.GetString("SelectAllMembers", resourceCulture);
+            }
+        }
+        
+        public static string ShowAnnotation {
+            get {
+                return ResourceManager.GetString("ShowAnnotation", resourceCulture);
+            }
+        }
+        
+        public static string ShowProperties {
+            get {
+                return ResourceManager.GetString("ShowProperties", resourceCulture);
+            }
+        }
+        
         public static string TwoTypeChannelError {
             get {
                 return ResourceManager.GetString("TwoTypeChannelError", resourceCulture);
+            }
+        }
+        
+        public static string UnRoute {
+            get {
+                return ResourceManager.GetString("UnRoute", resourceCulture);
+            }
+        }
+        
+        public static string CAnnoOver100Err {
+            get {
+                return ResourceManager.GetString("CAnnoOver100Err", resourceCulture);
+            }
+        }
+        
+        public static string AddAnnotation {
+            get {
+                return ResourceManager.GetString("AddAnnotation", resourceCulture);
+            }
+        }
+        
+        public static string and {
+            get {
+                return ResourceManager.GetString("and", resourceCulture);
+            }
+        }
+        
+        public static string areSame {
+            get {
+                return ResourceManager.GetString("areSame", resourceCulture);
+            }
+        }
+        
+        public static string SameChannelError {
+            get {
+                return ResourceManager.GetString("SameChannelError", resourceCulture);
+            }
+        }
+        
+        public static string NoSupportMicSpearker {
+            get {
+                return ResourceManager.GetString("NoSupportMicSpearker", resourceCulture);
+            }
+        }
+        
+        public static string AddMictoGatingGroup {
+            get {
+                return ResourceManager.GetString("AddMictoGatingGroup", resourceCulture);
+            }
+        }
+        
+        public static string DifTypeGatingGroupError {
+            get {
+                return ResourceManager.GetString("DifTypeGatingGroupError", resourceCulture);
+            }
+        }
+        
+        public static string IsAlreadyInGatingGroup {
+            get {
+                return ResourceManager.GetString("IsAlreadyInGatingGroup", resourceCulture);
+            }
+        }
+        
+        public static string AddGroupTypeNotSupportErr {
+            get {
+                return ResourceManager.GetString("AddGroupTypeNotSupportErr", resourceCulture);
+            }
+        }
+        
+        public static string AddGroupErr {
+            get {
+                return ResourceManager.GetString("AddGroupErr", resourceCulture);
+            }
+        }
+        
+        public static string AddGroupTypeDifferentErr {
+            get {
+                return ResourceManager.GetString("AddGroupTypeDifferentErr", resourceCulture);
+            }
+        }
+        
+        public static string ExistsNameErr {
+            get {
+                return ResourceManager.GetString("ExistsNameErr", resourceCulture);
+            }
+        }
+        
+        public static string DupNameErr {
+            get {
+                return ResourceManager.GetString("DupNameErr", resourceCulture);
+            }
+        }
+        
+        public static string EmptyNameErr {
+            get {
+                return ResourceManager.GetString("EmptyNameErr", resourceCulture);
+            }
+        }
+        
+        public static string NameErr {
+            get {
+                return ResourceManager.GetString("NameErr", resourceCulture);
             }
         }
     }
