@@ -336,8 +336,6 @@ namespace Common
             eDialNormDetector = 10621,
             eDialNormExporter = 10622,
             ePhysicalConsole = 10623,
-            // 109_MibeVelManager: a flow column's items of every routable type
-            All = 10960,
             // 108_TNComponentGroupMgr: the group kinds its add-group dialog offers, each the routable type of the channels its label names
             AecMicrophone = ERoutableType.Microphone,
             BeamformingMicrophone = ERoutableType.Beamforming2Mic,

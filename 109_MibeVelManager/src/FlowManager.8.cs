@@ -339,7 +339,7 @@ namespace MibeVel.Manager
             _resourceAnnotation.CancelAnnotations(this.SelectedAnnotationDetails.Values);
         }
 
-        public FlowObservableCollection<IFlowItemVM> GetSourceCanvas(FlowTypes flowType, RoutableType routableType = RoutableType.All)
+        public FlowObservableCollection<IFlowItemVM> GetSourceCanvas(FlowTypes flowType, RoutableType routableType = RoutableType.ALL)
         {
             return _sourceCanvasHandling.GetSourceCanvas(flowType, routableType);
         }
@@ -410,7 +410,7 @@ namespace MibeVel.Manager
             {
                 // Only InputId, Attenuation and IsMute carry over. The type is set to Invalid, so
                 // these crosspoints serve only the mute and attenuation state checks.
-                Crosspoint cr = new Crosspoint(ID.None, RoutableType.None, fr.InputId, RoutableType.All, fr.Attenuation, fr.IsMute, CrosspointType.Invalid);
+                Crosspoint cr = new Crosspoint(ID.None, RoutableType.None, fr.InputId, RoutableType.ALL, fr.Attenuation, fr.IsMute, CrosspointType.Invalid);
                 crosspoints.Add(cr);
             }
             return crosspoints;
@@ -426,7 +426,7 @@ namespace MibeVel.Manager
             {
                 foreach (var item in fg.ChildrenRoutes)
                 {
-                    Crosspoint cr = new Crosspoint(ID.None, RoutableType.None, item.InputId, RoutableType.All, item.Attenuation, item.IsMute, item.CrosspointType);
+                    Crosspoint cr = new Crosspoint(ID.None, RoutableType.None, item.InputId, RoutableType.ALL, item.Attenuation, item.IsMute, item.CrosspointType);
                     crosspoints.Add(cr);
                 }
             }
@@ -442,7 +442,7 @@ namespace MibeVel.Manager
             {
                 foreach (var item in fg.ChildrenRoutes)
                 {
-                    Crosspoint cr = new Crosspoint(ID.None, RoutableType.None, item.InputId, RoutableType.All, item.Attenuation, item.IsMute, item.CrosspointType);
+                    Crosspoint cr = new Crosspoint(ID.None, RoutableType.None, item.InputId, RoutableType.ALL, item.Attenuation, item.IsMute, item.CrosspointType);
                     crosspoints.Add(cr);
                 }
             }
