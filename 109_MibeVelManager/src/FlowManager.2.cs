@@ -9,6 +9,7 @@ using RmrProtocol_V10;
 using RoomRWrappers.Interfaces;
 using MibeVel.ChannelViewModel;
 using MibeVel.Container;
+using static MibeVel.Container.CustomCanvas;
 using MibeVel.Enumerations;
 using MibeVel.ObjectModel;
 using MibeVel.Resource;
@@ -34,7 +35,7 @@ namespace MibeVel.Manager
                 return false;
             }
 
-            var candidateType = groupInfo.RoutableType;
+            var candidateType = (RoutableType)groupInfo.RoutableType;
             FlowTypes flowType = FlowFactory.Instance.GetGroupFlowTypeFromRoutableType(candidateType);
             Template.ColumnObjectSizeInfo columnSizeInfo = ActiveTemplate.GetObjectSizeInfo(flowType, candidateType);
             Rect candidateRect = ActiveTemplate.GetSizeMarginWithoutBorderOfObject(candidate.Value.X, candidate.Value.Y,
@@ -125,7 +126,7 @@ namespace MibeVel.Manager
                     continue;
                 }
 
-                if (!FlowFactory.Instance.IsInputReferentType(inputChannel.RoutableType))
+                if (!FlowFactory.Instance.IsInputReferentType((RoutableType)inputChannel.RoutableType))
                 {
                     continue;
                 }
@@ -133,7 +134,7 @@ namespace MibeVel.Manager
                 // The size comes from Template.Instance here, while the rest of this region uses
                 // ActiveTemplate.
                 Template.ColumnObjectSizeInfo objSizeInfo =
-                    Template.Instance.GetObjectSizeInfo(FlowTypes.Input, inputChannel.RoutableType);
+                    Template.Instance.GetObjectSizeInfo(FlowTypes.Input, (RoutableType)inputChannel.RoutableType);
 
                 if (IsOverlapped(candidateId, candidateRect,
                                  inputChannel.ID, objSizeInfo.BoundSizeIfValidRef,
@@ -165,7 +166,7 @@ namespace MibeVel.Manager
                     continue;
 
                 }
-                if (!FlowFactory.Instance.IsOutputReferentType(outputChannel.RoutableType))
+                if (!FlowFactory.Instance.IsOutputReferentType((RoutableType)outputChannel.RoutableType))
                 {
                     continue;
                 }
@@ -180,7 +181,7 @@ namespace MibeVel.Manager
                 }
 
                 Template.ColumnObjectSizeInfo objSizeInfo =
-                    Template.Instance.GetObjectSizeInfo(FlowTypes.Output, outputChannel.RoutableType);
+                    Template.Instance.GetObjectSizeInfo(FlowTypes.Output, (RoutableType)outputChannel.RoutableType);
 
 
                 if (IsOverlapped(candidateId, candidateRect,
@@ -397,21 +398,21 @@ namespace MibeVel.Manager
 
                 // Group types not supported in the current edit mode get no entry in any group
                 // model.
-                if (!FlowFactory.Instance.IsSupportedInEditMode(_editMode, item.RoutableGroupType))
+                if (!FlowFactory.Instance.IsSupportedInEditMode(_editMode, (RoutableType)item.RoutableGroupType))
                 {
                     continue;
                 }
 
                 // A group type matches at most one of input, output or in/out, tested in that
                 // order. A type that matches none is dropped.
-                if (FlowFactory.Instance.IsInputType(item.RoutableGroupType))
+                if (FlowFactory.Instance.IsInputType((RoutableType)item.RoutableGroupType))
                 {
-                    if (!_inputGroupDataModel.ContainsKey(item.RoutableGroupType))
+                    if (!_inputGroupDataModel.ContainsKey((RoutableType)item.RoutableGroupType))
                     {
-                        _inputGroupDataModel.Add(item.RoutableGroupType, new List<ComponentGroup>());
+                        _inputGroupDataModel.Add((RoutableType)item.RoutableGroupType, new List<ComponentGroup>());
                     }
 
-                    _inputGroupDataModel[item.RoutableGroupType].Add(item);
+                    _inputGroupDataModel[(RoutableType)item.RoutableGroupType].Add(item);
                     // Groups with no members are still added to the column model, and their IDs
                     // are also recorded as invisible.
                     if (item.MemberIDs.Count == 0)
@@ -419,27 +420,27 @@ namespace MibeVel.Manager
                         _invisibleInputGroupModel.Add(item.ID);
                     }
                 }
-                else if (FlowFactory.Instance.IsOutputType(item.RoutableGroupType))
+                else if (FlowFactory.Instance.IsOutputType((RoutableType)item.RoutableGroupType))
                 {
-                    if (!_outputGroupDataModel.ContainsKey(item.RoutableGroupType))
+                    if (!_outputGroupDataModel.ContainsKey((RoutableType)item.RoutableGroupType))
                     {
-                        _outputGroupDataModel.Add(item.RoutableGroupType, new List<ComponentGroup>());
+                        _outputGroupDataModel.Add((RoutableType)item.RoutableGroupType, new List<ComponentGroup>());
                     }
 
-                    _outputGroupDataModel[item.RoutableGroupType].Add(item);
+                    _outputGroupDataModel[(RoutableType)item.RoutableGroupType].Add(item);
                     if (item.MemberIDs.Count == 0)
                     {
                         _invisibleOutputGroupModel.Add(item.ID);
                     }
                 }
-                else if (FlowFactory.Instance.IsInOutType(item.RoutableGroupType))
+                else if (FlowFactory.Instance.IsInOutType((RoutableType)item.RoutableGroupType))
                 {
-                    if (!_inOutGroupDataModel.ContainsKey(item.RoutableGroupType))
+                    if (!_inOutGroupDataModel.ContainsKey((RoutableType)item.RoutableGroupType))
                     {
-                        _inOutGroupDataModel.Add(item.RoutableGroupType, new List<ComponentGroup>());
+                        _inOutGroupDataModel.Add((RoutableType)item.RoutableGroupType, new List<ComponentGroup>());
                     }
 
-                    _inOutGroupDataModel[item.RoutableGroupType].Add(item);
+                    _inOutGroupDataModel[(RoutableType)item.RoutableGroupType].Add(item);
                     if (item.MemberIDs.Count == 0)
                     {
                         _invisibleInOutGroupModel.Add(item.ID);

@@ -15,6 +15,8 @@ using MibeVel.ObjectModel;
 using MibeVel.PropertyUC.ViewModel;
 using MibeVel.Resource;
 using MibeVel.ViewModel;
+using static Common.Utahsystem;
+using static MibeVel.Container.CustomCanvas;
 using System.Windows.Shapes;
 
 namespace MibeVel.Manager
@@ -129,7 +131,7 @@ namespace MibeVel.Manager
 						{
 							// Separate references always use the default vertical connector and do
 							// not consume an index.
-							if (outputRefProp.OutputRefType == OutputRefType.Separate)
+							if (outputRefProp.OutputRefType == OutputRefType.OutputRefType_ReferenceBased)
 							{
 								type = ConnectorType.OutputDefaultVerticalConnector;
 							}

@@ -8,6 +8,7 @@ using MibeVel.ChannelViewModel;
 using MibeVel.Enumerations;
 using MibeVel.Manager.Request;
 using MibeVel.Manager.Request.Model;
+using Enumeration = MibeVel.Manager.Request.Enumeration;
 using MibeVel.View;
 using MibeVel.ViewModel;
 using PropertyChannels.ViewModel;

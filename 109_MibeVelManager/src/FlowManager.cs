@@ -219,6 +219,28 @@ namespace MibeVel.Manager
             FlowRequestStateHandling.Instance.FlowRequestStateChange -= new FlowRequestStateHandling.FlowRequestStateChangeDelegate(Instance_FlowRequestStateChange);
         }
 
+        /// <summary>
+        /// Applies the new filter to the flow, then clears the highlight and the selection, so the
+        /// properties, the content extent and the route layout are recomputed before the viewport
+        /// is redrawn.
+        /// </summary>
+        internal void FilterChangedEventHandler()
+        {
+            if (_parent == null)
+                return;
+
+            FilterViewHandling._activeFilterHandling.ApplyNewFilter(this);
+
+            UnHighlightAllItems();
+            UnSelectAllItems();
+            UpdateProperties();
+            ExtendContent();
+
+            CheckRouteLayout(RoutingRequest.OnRelayout);
+
+            _parent.UpdateVisualForViewPort();
+        }
+
         #region Boilerplate Properties
 
         public ContextMenu ObjectContextMenu
@@ -426,7 +448,7 @@ namespace MibeVel.Manager
 
         public bool IsRuntime()
         {
-            return _editMode == EEditMode.RunTime;
+            return _editMode == EEditMode.Runtime;
         }
 
         public bool IsMacroRecord()
@@ -436,8 +458,8 @@ namespace MibeVel.Manager
 
         public bool IsUnnormalEditMode()
         {
-            // True for every mode other than Default, including RunTime and MacroRecord.
-            return _editMode != EEditMode.Default;
+            // True for every mode other than Normal, including Runtime and MacroRecord.
+            return _editMode != EEditMode.Normal;
         }
 
         public EEditMode CurrentEditMode()
@@ -563,16 +585,16 @@ namespace MibeVel.Manager
         {
             // Looks up the group by id among all subroom groups, so the id must belong to a group
             // of this subroom.
-            RoutableType routableType = this.GetSubroomGroupById(currentId).RoutableType;
+            RoutableType routableType = (RoutableType)this.GetSubroomGroupById(currentId).RoutableType;
             FlowTypes flowType = FlowFactory.Instance.GetGroupFlowTypeFromRoutableType(routableType);
             Template.ColumnObjectSizeInfo sizeObject = ActiveTemplate.GetObjectSizeInfo(flowType, routableType);
             Rect newBoundary = ActiveTemplate.GetSizeMarginWithoutBorderOfObject(currentPosition.X, currentPosition.Y, sizeObject.BoundSize.Width, sizeObject.BoundSize.Height);
             // Each hidden store is measured with its own column's object size. The routable type
-            // passed picks that size: XPoint for input groups, Fiber for in/out groups and IPOut
-            // for output groups.
-            this.ClearAllOldPositionOverlappedToAddTheNew(currentId, newBoundary, flowViewData.FlowPositionOfInvisibleInputGroup, FlowTypes.InputGroup, RoutableType.XPoint);
-            this.ClearAllOldPositionOverlappedToAddTheNew(currentId, newBoundary, flowViewData.FlowPositionOfInvisibleInOutGroup, FlowTypes.InOutGroup, RoutableType.Fiber);
-            this.ClearAllOldPositionOverlappedToAddTheNew(currentId, newBoundary, flowViewData.FlowPositionOfInvisibleOutputGroup, FlowTypes.OutputGroup, RoutableType.IPOut);
+            // passed picks that size: AudioInput for input groups, UProcessor for in/out groups and
+            // AudioOutput for output groups.
+            this.ClearAllOldPositionOverlappedToAddTheNew(currentId, newBoundary, flowViewData.FlowPositionOfInvisibleInputGroup, FlowTypes.InputGroup, RoutableType.AudioInput);
+            this.ClearAllOldPositionOverlappedToAddTheNew(currentId, newBoundary, flowViewData.FlowPositionOfInvisibleInOutGroup, FlowTypes.InOutGroup, RoutableType.UProcessor);
+            this.ClearAllOldPositionOverlappedToAddTheNew(currentId, newBoundary, flowViewData.FlowPositionOfInvisibleOutputGroup, FlowTypes.OutputGroup, RoutableType.AudioOutput);
         }
 
         /// <summary>
