@@ -561,7 +561,7 @@ namespace MibeVel.Manager
                     // Outputs that do not show the dragged connector are skipped rather than
                     // rejected.
                     if (!_routeComposite.IsShowConnectorType(output, connector)) continue;
-                    var outputProps = _activeConfig.GetOutputRefPropObjsByOutputLocationID(output.LocationID);
+                    var outputProps = new List<WOutputReferenceProps>(_activeConfig.GetOutputRefPropObjsByOutputLocationID(output.LocationID));
 
                     var micProp = GetOutputRefObj(outputProps, connector);
 
@@ -719,7 +719,7 @@ namespace MibeVel.Manager
                 foreach (var output in outputRefLst)
                 {
                     if (!_routeComposite.IsShowConnectorType(output, connector)) continue;
-                    var outputProps = _activeConfig.GetOutputRefPropObjsByOutputLocationID(output.LocationID);
+                    var outputProps = new List<WOutputReferenceProps>(_activeConfig.GetOutputRefPropObjsByOutputLocationID(output.LocationID));
 
                     var micProp = GetOutputRefObj(outputProps, connector);
 

@@ -103,9 +103,9 @@ namespace MibeVel.Manager
 
         /// <summary>
         /// Picks the output reference that matches a connector. For a custom vertical connector it
-        /// returns the n-th SoundMask entry, counting only SoundMask entries. Example:
-        /// OutputCustomVerticalConnector3 gives order 2, so the third SoundMask in the list is
-        /// returned. Any other connector returns the first EmbeddedSoundMask.
+        /// returns the n-th Custom entry, counting only Custom entries. Example:
+        /// OutputCustomVerticalConnector3 gives order 2, so the third Custom entry in the list is
+        /// returned. Any other connector returns the first ReferenceBased (standard) entry.
         /// </summary>
         internal WOutputReferenceProps GetOutputRefObj(List<WOutputReferenceProps> outputRefObjs, ConnectorType connectorType)
         {
@@ -114,12 +114,12 @@ namespace MibeVel.Manager
             int outputRefObjIndex = -1;
             for (int i = 0; i < outputRefObjs.Count; i++)
             {
-                if (order == -1 && outputRefObjs[i].OutputRefType == OutputRefType.EmbeddedSoundMask)
+                if (order == -1 && outputRefObjs[i].OutputRefType == OutputRefType.OutputRefType_ReferenceBased)
                 {
                     outputRefObjIndex = i;
                     break;
                 }
-                else if (outputRefObjs[i].OutputRefType == OutputRefType.SoundMask)
+                else if (outputRefObjs[i].OutputRefType == OutputRefType.OutputRefType_Custom)
                 {
                     if (sameSideCnt == order)
                     {
@@ -632,8 +632,8 @@ namespace MibeVel.Manager
                     outGroup = _resourceChannel.GetFlowLazyItem(outGroupId, FlowTypes.None) as FlowLazyGroupVM;
 
                     _activeConfig.AddMultipleCrosspoints(
-                          inGroup.MemberIds, r.InputRoutableType, inGroupId,
-                          outGroup.MemberIds, r.OutputRoutableType, outGroupId,
+                          inGroup.MemberIds, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, inGroupId,
+                          outGroup.MemberIds, (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, outGroupId,
                           r.CrosspointType, r.Attenuation);
                 }
             }
@@ -645,8 +645,8 @@ namespace MibeVel.Manager
                 foreach (uint outChanId in r.InputGroup_OutputChannel[inGroupId])
                 {
                     _activeConfig.AddMultipleCrosspoints(
-                          inGroup.MemberIds, r.InputRoutableType, inGroupId,
-                          new List<uint> { outChanId }, r.OutputRoutableType, 0,
+                          inGroup.MemberIds, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, inGroupId,
+                          new List<uint> { outChanId }, (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, 0,
                           r.CrosspointType, r.Attenuation);
                 }
             }
@@ -658,8 +658,8 @@ namespace MibeVel.Manager
                 foreach (uint inChanId in r.OutputGroup_InputChannel[outGroupId])
                 {
                     _activeConfig.AddMultipleCrosspoints(
-                        new List<uint> { inChanId }, r.InputRoutableType, 0,
-                        outGroup.MemberIds, r.OutputRoutableType, outGroupId,
+                        new List<uint> { inChanId }, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, 0,
+                        outGroup.MemberIds, (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, outGroupId,
                         r.CrosspointType, r.Attenuation);
                 }
             }
@@ -668,8 +668,8 @@ namespace MibeVel.Manager
             foreach (uint inChanId in r.InputChannel_OutputChannel.Keys)
             {
                 _activeConfig.AddMultipleCrosspoints(
-                    new List<uint> { inChanId }, r.InputRoutableType, 0,
-                    r.InputChannel_OutputChannel[inChanId], r.OutputRoutableType, 0,
+                    new List<uint> { inChanId }, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, 0,
+                    r.InputChannel_OutputChannel[inChanId], (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, 0,
                     r.CrosspointType, r.Attenuation);
             }
         }
@@ -694,8 +694,8 @@ namespace MibeVel.Manager
                     outGroup = _resourceChannel.OutputGroups[outGroupId];
 
                     _activeConfig.UpdateMultipleCrosspoints(
-                         inGroup.MemberIds, r.InputRoutableType, inGroupId,
-                         outGroup.MemberIds, r.OutputRoutableType, outGroupId,
+                         inGroup.MemberIds, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, inGroupId,
+                         outGroup.MemberIds, (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, outGroupId,
                          r.Attenuation, false, r.CrosspointType);
                 }
             }
@@ -707,8 +707,8 @@ namespace MibeVel.Manager
                 foreach (uint outChanId in r.InputGroup_OutputChannel[inGroupId])
                 {
                     _activeConfig.UpdateMultipleCrosspoints(
-                        inGroup.MemberIds, r.InputRoutableType, inGroupId,
-                        new List<uint> { outChanId }, r.OutputRoutableType, 0,
+                        inGroup.MemberIds, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, inGroupId,
+                        new List<uint> { outChanId }, (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, 0,
                         r.Attenuation, false, r.CrosspointType
                     );
                 }
@@ -721,8 +721,8 @@ namespace MibeVel.Manager
                 foreach (uint inChanId in r.OutputGroup_InputChannel[outGroupId])
                 {
                     _activeConfig.UpdateMultipleCrosspoints(
-                        new List<uint> { inChanId }, r.InputRoutableType, 0,
-                        outGroup.MemberIds, r.OutputRoutableType, outGroupId,
+                        new List<uint> { inChanId }, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, 0,
+                        outGroup.MemberIds, (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, outGroupId,
                         r.Attenuation, false, r.CrosspointType
                     );
                 }
@@ -731,8 +731,8 @@ namespace MibeVel.Manager
             foreach (uint inChanId in r.InputChannel_OutputChannel.Keys)
             {
                 _activeConfig.UpdateMultipleCrosspoints(
-                    new List<uint> { inChanId }, r.InputRoutableType, 0,
-                    r.InputChannel_OutputChannel[inChanId], r.OutputRoutableType, 0,
+                    new List<uint> { inChanId }, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, 0,
+                    r.InputChannel_OutputChannel[inChanId], (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, 0,
                     r.Attenuation, false, r.CrosspointType
                 );
             }

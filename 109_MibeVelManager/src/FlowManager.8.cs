@@ -33,8 +33,8 @@ namespace MibeVel.Manager
                 {
                     desGrp = _resourceChannel.GetFlowLazyItem(destId) as FlowLazyGroupVM;
                     // Group ends are passed as their member id lists plus the group id. A plain
-                    // channel end passes ID.None as its group id.
-                    _activeConfig.DeleteMultipleCrosspoints(srcGrp.MemberIds, r.InputRoutableType, gId, desGrp.MemberIds, r.OutputRoutableType, destId);
+                    // channel end passes 0 as its group id.
+                    _activeConfig.DeleteMultipleCrosspoints(srcGrp.MemberIds, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, gId, desGrp.MemberIds, (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, destId);
                 }
             }
 
@@ -43,7 +43,7 @@ namespace MibeVel.Manager
                 srcGrp = _resourceChannel.GetFlowLazyItem(gId) as FlowLazyGroupVM;
                 foreach (uint chId in r.InputGroup_OutputChannel[gId])
                 {
-                    _activeConfig.DeleteMultipleCrosspoints(srcGrp.MemberIds, r.InputRoutableType, gId, new List<uint>() { chId }, r.OutputRoutableType, ID.None);
+                    _activeConfig.DeleteMultipleCrosspoints(srcGrp.MemberIds, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, gId, new List<uint>() { chId }, (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, 0);
                 }
             }
 
@@ -52,14 +52,14 @@ namespace MibeVel.Manager
                 desGrp = _resourceChannel.GetFlowLazyItem(gId) as FlowLazyGroupVM;
                 foreach (uint chId in r.OutputGroup_InputChannel[gId])
                 {
-                    _activeConfig.DeleteMultipleCrosspoints(new List<uint>() { chId }, r.InputRoutableType, ID.None, desGrp.MemberIds, r.OutputRoutableType, gId);
+                    _activeConfig.DeleteMultipleCrosspoints(new List<uint>() { chId }, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, 0, desGrp.MemberIds, (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, gId);
                 }
             }
 
             foreach (uint inputId in r.InputChannel_OutputChannel.Keys)
             {
                 // One call per input channel covers all of its mapped output channels.
-                _activeConfig.DeleteMultipleCrosspoints(new List<uint>() { inputId }, r.InputRoutableType, ID.None, r.InputChannel_OutputChannel[inputId], r.OutputRoutableType, ID.None);
+                _activeConfig.DeleteMultipleCrosspoints(new List<uint>() { inputId }, (RmrProtocol_V10.ERoutableType)r.InputRoutableType, 0, r.InputChannel_OutputChannel[inputId], (RmrProtocol_V10.ERoutableType)r.OutputRoutableType, 0);
             }
         }
 
@@ -408,9 +408,9 @@ namespace MibeVel.Manager
             List<Crosspoint> crosspoints = new List<Crosspoint>();
             foreach (var fr in listFlowRoute)
             {
-                // Only InputId, Attenuation and IsMute carry over. The type is set to Invalid, so
+                // Only InputId, Attenuation and IsMute carry over. The type is set to None, so
                 // these crosspoints serve only the mute and attenuation state checks.
-                Crosspoint cr = new Crosspoint(ID.None, RoutableType.None, fr.InputId, RoutableType.ALL, fr.Attenuation, fr.IsMute, CrosspointType.Invalid);
+                Crosspoint cr = new Crosspoint(0, (RmrProtocol_V10.ERoutableType)RoutableType.Invalid, fr.InputId, (RmrProtocol_V10.ERoutableType)RoutableType.ALL, fr.Attenuation, fr.IsMute, CrosspointType.None, true);
                 crosspoints.Add(cr);
             }
             return crosspoints;
@@ -426,7 +426,7 @@ namespace MibeVel.Manager
             {
                 foreach (var item in fg.ChildrenRoutes)
                 {
-                    Crosspoint cr = new Crosspoint(ID.None, RoutableType.None, item.InputId, RoutableType.ALL, item.Attenuation, item.IsMute, item.CrosspointType);
+                    Crosspoint cr = new Crosspoint(0, (RmrProtocol_V10.ERoutableType)RoutableType.Invalid, item.InputId, (RmrProtocol_V10.ERoutableType)RoutableType.ALL, item.Attenuation, item.IsMute, item.CrosspointType, true);
                     crosspoints.Add(cr);
                 }
             }
@@ -442,7 +442,7 @@ namespace MibeVel.Manager
             {
                 foreach (var item in fg.ChildrenRoutes)
                 {
-                    Crosspoint cr = new Crosspoint(ID.None, RoutableType.None, item.InputId, RoutableType.ALL, item.Attenuation, item.IsMute, item.CrosspointType);
+                    Crosspoint cr = new Crosspoint(0, (RmrProtocol_V10.ERoutableType)RoutableType.Invalid, item.InputId, (RmrProtocol_V10.ERoutableType)RoutableType.ALL, item.Attenuation, item.IsMute, item.CrosspointType, true);
                     crosspoints.Add(cr);
                 }
             }
@@ -568,11 +568,11 @@ namespace MibeVel.Manager
                     gated = false;
                 if (!allowTypeList.Contains(CrosspointType.NonGated))
                     nonGated = false;
-                // basic tracks PreAEC availability and crosspointType tracks Basic availability.
+                // basic tracks PreAEC availability and crosspointType tracks Crosspoint availability.
                 // They feed EnablePreAEC and EnableCrosspoint below.
                 if (!allowTypeList.Contains(CrosspointType.PreAEC))
                     basic = false;
-                if (!allowTypeList.Contains(CrosspointType.Basic))
+                if (!allowTypeList.Contains(CrosspointType.Crosspoint))
                     crosspointType = false;
             }
 
@@ -631,7 +631,7 @@ namespace MibeVel.Manager
             var tmpSelectedRouteGroupGroups = SelectedRouteGroupGroups;
             List<CrosspointType> selectedTypes = new List<CrosspointType>();
             //init crosspoint type
-            flowRoutes._flowRoutesProps.EnumProperty = PropertyChannels.ViewModel.CrosspointType.Invalid;
+            flowRoutes._flowRoutesProps.EnumProperty = PropertyChannels.ViewModel.CrosspointType.None;
             foreach (var item in tmpSelectedRoutes)
             {
                 if (!selectedTypes.Contains(item.CrosspointType))
@@ -653,10 +653,10 @@ namespace MibeVel.Manager
             {
                 switch (selectedTypes[0])
                 {
-                    case CrosspointType.Basic:
+                    case CrosspointType.Crosspoint:
                         if (flowRoutes._flowRoutesProps.EnableCrosspoint)
                         {
-                            flowRoutes._flowRoutesProps.EnumProperty = PropertyChannels.ViewModel.CrosspointType.Basic;
+                            flowRoutes._flowRoutesProps.EnumProperty = PropertyChannels.ViewModel.CrosspointType.Crosspoint;
                         }
                         break;
                     case CrosspointType.Gated:
