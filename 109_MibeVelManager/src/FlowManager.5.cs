@@ -1,3 +1,4 @@
+using static Common.Utahsystem;
 using System;
 using System.Windows;
 using System.Collections.Generic;
@@ -116,9 +117,9 @@ namespace MibeVel.Manager
             // Canvas removal happens only after all three loops have finished, with one
             // RemoveRange per group canvas. The message box above is therefore shown while the
             // emptied groups are still drawn.
-            GetSourceCanvas(FlowTypes.InputGroup, RoutableType.UnknownType).RemoveRange(items);
-            GetSourceCanvas(FlowTypes.InOutGroup, RoutableType.UnknownType).RemoveRange(items1);
-            GetSourceCanvas(FlowTypes.OutputGroup, RoutableType.UnknownType).RemoveRange(items2);
+            GetSourceCanvas(FlowTypes.InputGroup, RoutableType.Invalid).RemoveRange(items);
+            GetSourceCanvas(FlowTypes.InOutGroup, RoutableType.Invalid).RemoveRange(items1);
+            GetSourceCanvas(FlowTypes.OutputGroup, RoutableType.Invalid).RemoveRange(items2);
         }
 
         private void UpdateInvisibleData(FlowLazyGroupVM currentGroup)
@@ -251,7 +252,7 @@ namespace MibeVel.Manager
                 // The group takes the routable type of the first selected channel.
                 // CanAddGroupCommand only allows a selection whose channels all share one routable
                 // type. The new group is then read back by name.
-                _physRoom.AddComponentGroup(groupName, _selectedChannels.Values.First().RoutableType);
+                _physRoom.AddComponentGroup(groupName, _subroom.ID, (RmrProtocol_V10.ERoutableType)_selectedChannels.Values.First().RoutableType);
                 ComponentGroup newGroup = _physRoom.GetComponentGroup(groupName);
 
 
@@ -280,8 +281,8 @@ namespace MibeVel.Manager
                         info = Template.Instance.GetObjectSizeInfo(FlowTypes.InputGroup, lineItem.RoutableType);
                         item = new FlowLazyGroupVM(new System.Windows.Rect(0, 0, info.BoundSize.Width,
                                   info.BoundSize.Height), newGroup.Name, newGroup.ID,
-                                       newGroup.RoutableType, this,
-                                         FlowTypes.InputGroup, ModelResourceType.Unknown, //grp doesnt have resourceType
+                                       (RoutableType)newGroup.RoutableType, this,
+                                         FlowTypes.InputGroup, ModelResourceType.Invalid, //grp doesnt have resourceType
                                          newGroup.PhysicalComponentID, newGroup.MemberIDs);
                         break;
 
@@ -289,7 +290,7 @@ namespace MibeVel.Manager
                         info = Template.Instance.GetObjectSizeInfo(FlowTypes.OutputGroup, lineItem.RoutableType);
                         item = new FlowLazyGroupVM(new System.Windows.Rect(0, 0, info.BoundSize.Width,
                                   info.BoundSize.Height), newGroup.Name, newGroup.ID,
-                                       newGroup.RoutableType, this, FlowTypes.OutputGroup, ModelResourceType.Unknown, //grp doesnt have resourceType
+                                       (RoutableType)newGroup.RoutableType, this, FlowTypes.OutputGroup, ModelResourceType.Invalid, //grp doesnt have resourceType
                                          newGroup.PhysicalComponentID, newGroup.MemberIDs);
                         break;
 
@@ -297,8 +298,8 @@ namespace MibeVel.Manager
                         info = Template.Instance.GetObjectSizeInfo(FlowTypes.InOutGroup, lineItem.RoutableType);
                         item = new FlowLazyGroupVM(new System.Windows.Rect(0, 0, info.BoundSize.Width,
                                   info.BoundSize.Height), newGroup.Name, newGroup.ID,
-                                       newGroup.RoutableType, this,
-                                         FlowTypes.InOutGroup, ModelResourceType.Unknown, //grp doesnt have resourceType
+                                       (RoutableType)newGroup.RoutableType, this,
+                                         FlowTypes.InOutGroup, ModelResourceType.Invalid, //grp doesnt have resourceType
                                          newGroup.PhysicalComponentID, newGroup.MemberIDs);
                         break;
                 }
@@ -494,7 +495,7 @@ namespace MibeVel.Manager
             miniMatrixDlg.Owner = Application.Current.MainWindow;
 
             MiniMatrixDlgVM miniMatrixViewModel = new MiniMatrixDlgVM(_kernel, _kernelWrapper, _physRoom, _subroom.ID, _activeConfig.ID, null,
-               inChannelIDList, outChannelIDList, inOutChannelIDList, _editMode == EEditMode.Online, _editMode == EEditMode.Runtime, false);
+               inChannelIDList, outChannelIDList, inOutChannelIDList, _editMode == EEditMode.Runtime, _editMode == EEditMode.Runtime, false);
             miniMatrixDlg.DataContext = miniMatrixViewModel;
 
             miniMatrixViewModel.InitMiniMatrix();
@@ -538,7 +539,7 @@ namespace MibeVel.Manager
                     {
                         List<IFlowItemVM> addingPoolIds = new List<IFlowItemVM>();
                         _routeComposite.CheckAddingWithFilterInternalRouteGroupMembers(addingPoolIds, addedMember);
-                        GetSourceCanvas(FlowTypes.InternalRouteGroupMember, RoutableType.UnknownType).AddRange(addingPoolIds);
+                        GetSourceCanvas(FlowTypes.InternalRouteGroupMember, RoutableType.Invalid).AddRange(addingPoolIds);
 
                         // The combo is built from all route members of the group, not just the new
                         // ones, before the external routes are drawn.

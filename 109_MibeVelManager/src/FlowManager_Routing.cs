@@ -52,8 +52,8 @@ namespace MibeVel.Manager
         /// </summary>
         private void ModifyRouteChannelChannel(FlowRouteVM route, String newAttenuation, CrosspointType newCpt, bool? isMute)
         {
-            _activeConfig.UpdateMultipleCrosspoints(new List<uint> { route.InputId }, route.InputRoutableType, 0,
-                                                                new List<uint> { route.OutputId }, route.OutputRoutableType, 0,
+            _activeConfig.UpdateMultipleCrosspoints(new List<uint> { route.InputId }, (RmrProtocol_V10.ERoutableType)route.InputRoutableType, 0,
+                                                                new List<uint> { route.OutputId }, (RmrProtocol_V10.ERoutableType)route.OutputRoutableType, 0,
                                                                    _routeComposite.GetToChangedAttenuation(route.Attenuation, newAttenuation),
                                                                    _routeComposite.GetToChangeMuteState(route.IsMute, isMute),
                                                                    _routeComposite.GetToChangeCrosspointType(route.CrosspointType, newCpt));
@@ -77,8 +77,8 @@ namespace MibeVel.Manager
         private void ModifyRouteChannelChannel(List<uint> inputIds, RoutableType inputRoutableType, uint inputGroupId,
             List<uint> outputIds, RoutableType outputRoutableType, uint outputGroupId, String atten, bool isMute, CrosspointType cpt)
         {
-            _activeConfig.UpdateMultipleCrosspoints(inputIds, inputRoutableType, inputGroupId,
-                                                                outputIds, outputRoutableType, outputGroupId, atten, isMute, cpt);
+            _activeConfig.UpdateMultipleCrosspoints(inputIds, (RmrProtocol_V10.ERoutableType)inputRoutableType, inputGroupId,
+                                                                outputIds, (RmrProtocol_V10.ERoutableType)outputRoutableType, outputGroupId, atten, isMute, cpt);
         }
 
         /// <summary>
@@ -135,8 +135,8 @@ namespace MibeVel.Manager
         /// </summary>
         private void ModifyRouteChannelToGroup(FlowRouteGroupChannelExVM route, String newAttenuation, CrosspointType newCpt, bool isMute)
         {
-            _activeConfig.UpdateMultipleCrosspoints(new List<uint> { route.ChannelTarget.Id }, route.ChannelTarget.RoutableType, 0,
-                                                                   route.Group.MemberIds, route.Group.RoutableType, route.GroupId,
+            _activeConfig.UpdateMultipleCrosspoints(new List<uint> { route.ChannelTarget.Id }, (RmrProtocol_V10.ERoutableType)route.ChannelTarget.RoutableType, 0,
+                                                                   route.Group.MemberIds, (RmrProtocol_V10.ERoutableType)route.Group.RoutableType, route.GroupId,
                                                                     newAttenuation, isMute, newCpt);
         }
 
@@ -146,8 +146,8 @@ namespace MibeVel.Manager
         /// </summary>
         private void ModifyRouteGroupToChannel(FlowRouteGroupChannelExVM routeGC, String newAttenuation, CrosspointType newCpt, bool isMute)
         {
-            _activeConfig.UpdateMultipleCrosspoints(routeGC.Group.MemberIds, routeGC.Group.RoutableType, routeGC.Group.Id,
-                                                      new List<uint> { routeGC.ChannelTargetId }, routeGC.ChannelTarget.RoutableType, 0,
+            _activeConfig.UpdateMultipleCrosspoints(routeGC.Group.MemberIds, (RmrProtocol_V10.ERoutableType)routeGC.Group.RoutableType, routeGC.Group.Id,
+                                                      new List<uint> { routeGC.ChannelTargetId }, (RmrProtocol_V10.ERoutableType)routeGC.ChannelTarget.RoutableType, 0,
                                                       newAttenuation, isMute, newCpt);
         }
 
@@ -177,8 +177,8 @@ namespace MibeVel.Manager
         /// </summary>
         private void ModifyRouteGroupToGroup(FlowRouteGroupGroupExVM routeGG, String newAttenuation, CrosspointType newCpt, bool isMute)
         {
-            _activeConfig.UpdateMultipleCrosspoints(routeGG.InputGroup.MemberIds, routeGG.InputGroup.RoutableType, routeGG.InputGroup.Id,
-                                                    routeGG.OutputGroup.MemberIds, routeGG.OutputGroup.RoutableType, routeGG.OutputGroup.Id,
+            _activeConfig.UpdateMultipleCrosspoints(routeGG.InputGroup.MemberIds, (RmrProtocol_V10.ERoutableType)routeGG.InputGroup.RoutableType, routeGG.InputGroup.Id,
+                                                    routeGG.OutputGroup.MemberIds, (RmrProtocol_V10.ERoutableType)routeGG.OutputGroup.RoutableType, routeGG.OutputGroup.Id,
                                                        newAttenuation, isMute, newCpt);
         }
 
