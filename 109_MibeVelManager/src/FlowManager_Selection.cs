@@ -3,6 +3,7 @@ using System.Linq;
 using MibeVel.ChannelViewModel;
 using MibeVel.Enumerations;
 using MibeVel.Manager.Request;
+using MibeVel.Manager.Tag;
 
 namespace MibeVel.Manager
 {
@@ -120,5 +121,127 @@ namespace MibeVel.Manager
                 SelectMemberOfGroup(item);
             }
         }
+
+        #region Select object
+        internal void SelectChannel(FlowLazyChannelVM channel)
+        {
+            channel.IsSelected = true;
+            this._selectedChannels.Add(channel.Id, channel);
+        }
+
+        /// <summary>
+        /// Since selected a channel, select all Tags (that related to channels after it) and their Refference Tags
+        /// </summary>
+        /// <param name="channel"></param>
+        internal void SelectCurrentTagsAndTheirReferencesWhenSelectingParentChannel(FlowLazyChannelVM channel)
+        {
+            if (channel.InputReferenceObject.IsShowedTag)
+            {
+                TagManager.Instance.GetAdapter(ConnectorType.InputVerticalConnector).UpdateRefRouteWhenSelecting(channel);
+            }
+            if (channel.OutputDefaultReferenceObject.IsShowedTag)
+            {
+                TagManager.Instance.GetAdapter(ConnectorType.OutputDefaultVerticalConnector).UpdateRefRouteWhenSelecting(channel);
+            }
+            if (channel.OutputCustom1ReferenceObject.IsShowedTag)
+            {
+                TagManager.Instance.GetAdapter(ConnectorType.OutputCustomVerticalConnector1).UpdateRefRouteWhenSelecting(channel);
+            }
+            if (channel.OutputCustom2ReferenceObject.IsShowedTag)
+            {
+                TagManager.Instance.GetAdapter(ConnectorType.OutputCustomVerticalConnector2).UpdateRefRouteWhenSelecting(channel);
+            }
+            if (channel.OutputCustom3ReferenceObject.IsShowedTag)
+            {
+                TagManager.Instance.GetAdapter(ConnectorType.OutputCustomVerticalConnector3).UpdateRefRouteWhenSelecting(channel);
+            }
+            if (channel.OutputCustom4ReferenceObject.IsShowedTag)
+            {
+                TagManager.Instance.GetAdapter(ConnectorType.OutputCustomVerticalConnector4).UpdateRefRouteWhenSelecting(channel);
+            }
+        }
+
+        internal void SelectRouteItem(FlowAbstractRouteVM item)
+        {
+            item.IsSelected = true;
+            if (item.FlowType == FlowTypes.InternalRouteChannel)
+            {
+                _selectedRoutes.Add((FlowRouteVM)item);
+            }
+            else if (item.FlowType == FlowTypes.ExternelRouteGroupGroup)
+            {
+                this._selectedRouteGroupGroups.Add((FlowRouteGroupGroupExVM)item);
+            }
+            else if (item.FlowType == FlowTypes.ExternalRouteGroupChannel)
+            {
+                this._selectedRouteGroupChannels.Add((FlowRouteGroupChannelExVM)item);
+            }
+            else if (item.FlowType == FlowTypes.ReferentRoute)
+            {
+                this._selectedRouteRefs.Add((FlowReferentRouteVM)item);
+            }
+            else
+            {
+                this._selectedRouteGroupMembers.Add(item as FlowRouteGroupMemberVM);
+            }
+        }
+
+        internal void SelectRouteGroupMember(FlowRouteGroupMemberVM route)
+        {
+            route.IsSelected = true;
+            this._selectedRouteGroupMembers.Add(route);
+        }
+
+        internal void SelectGroup(FlowLazyGroupVM group, bool withMember)
+        {
+            group.IsSelected = true;
+            if (group.FlowType == FlowTypes.GatingGroup)
+            {
+                this._selectedGatingGroups.Add(group.Id, group);
+            }
+            else
+            {
+                this._selectedGroups.Add(group.Id, group);
+            }
+            if (withMember)
+            {
+                SelectMemberOfGroup(group);
+            }
+        }
+
+        private void SelectMemberOfGroup(FlowLazyGroupVM group)
+        {
+            foreach (FlowRouteGroupMemberVM item in group.RouteMembers.Values)
+            {
+                if (item.IsOnGUI && !this._selectedRouteGroupMembers.Contains(item))
+                {
+                    item.IsSelected = true;
+                    this._selectedRouteGroupMembers.Add(item);
+                }
+                if (item.MemberChannel.IsOnGUI && !this._selectedChannels.ContainsKey(item.MemberChannel.Id))
+                {
+                    item.MemberChannel.IsSelected = true;
+                    this._selectedChannels.Add(item.MemberChannel.Id, item.MemberChannel);
+                    SelectCurrentTagsAndTheirReferencesWhenSelectingParentChannel(item.MemberChannel);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Unselects the member routes of the group and their member channels.
+        /// </summary>
+        /// <param name="group"></param>
+        private void UnSelectMemberOfGroup(FlowLazyGroupVM group)
+        {
+            foreach (FlowRouteGroupMemberVM item in group.RouteMembers.Values)
+            {
+                item.IsSelected = false;
+                this._selectedRouteGroupMembers.Remove(item);
+
+                item.MemberChannel.IsSelected = false;
+                this._selectedChannels.Remove(item.MemberChannel.Id);
+            }
+        }
+        #endregion
     }
 }
