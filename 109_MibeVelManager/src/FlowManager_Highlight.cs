@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Media;
+using System.Windows.Shapes;
 using MibeVel.ChannelView;
 using MibeVel.ChannelViewModel;
 using MibeVel.Enumerations;
@@ -124,6 +127,66 @@ namespace MibeVel.Manager
             if (!_highlightTimer.IsEnabled)
             {
                 _highlightTimer.Start();
+            }
+        }
+
+        /// <summary>
+        /// Draws the dashed connector from an annotation's owner, or from the channel itself, to
+        /// its annotation detail. A zero AnnotationId means no annotation, so nothing is drawn.
+        /// </summary>
+        private void CreateLineAnnotation(IFlowItemVM item, Canvas virtualLineCanvas)
+        {
+            Line line = null;
+            Point start = new Point();
+            Point end = new Point();
+            FlowLazyChannelVM model = (FlowLazyChannelVM)item;
+            if (model.AnnotationId != 0)
+            {
+                Line lineIcon = null;
+                if (_virtualLinesAnnotationHighlight.TryGetValue(model.AnnotationId, out lineIcon))
+                {
+                    if (lineIcon.X1 != 0 || lineIcon.X2 != 0)
+                        return;
+                }
+                if (!_virtualLinesAnnotation.TryGetValue(model.AnnotationId, out line))
+                {
+                    line = new Line();
+                    line.StrokeThickness = 2;
+                    line.Stroke = Brushes.Green;
+                    line.StrokeDashArray = new DoubleCollection() { 3, 1 };
+                    virtualLineCanvas.Children.Add(line);
+                    Canvas.SetLeft(line, 0);
+                    Canvas.SetTop(line, 0);
+
+                    _virtualLinesAnnotation.Add(model.AnnotationId, line);
+                }
+                if (model.FlowType == FlowTypes.AnnotationObject)
+                {
+                    FlowLazyAnnotationVM annoObject = (FlowLazyAnnotationVM)item;
+                    if (annoObject.OwnerFlowType == FlowTypes.AnnotationCanvas)
+                    {
+                        start = _resourceAnnotation.GetCenterPointOnGUI(annoObject.OwnerId, annoObject.OwnerFlowType);
+                    }
+                    else
+                    {
+                        start = _resourceChannel.GetCenterPointOnGUI(annoObject.OwnerId, annoObject.OwnerFlowType);
+                    }
+                    end = _resourceAnnotation.GetSuitableDetailPoint(start, _resourceAnnotation.GetCenterBottomPoint(model.AnnotationId, FlowTypes.AnnotationObject), model.AnnotationId);
+                }
+                else if (model.FlowType == FlowTypes.AnnotationCanvas)
+                {
+                    start = _resourceAnnotation.GetCenterPointOnGUI(model.AnnotationId, model.FlowType);
+                    end = _resourceAnnotation.GetSuitableDetailPoint(start, _resourceAnnotation.GetCenterBottomPoint(model.AnnotationId, FlowTypes.AnnotationObject), model.AnnotationId);
+                }
+                else if (model.HasAnnotation == true)
+                {
+                    start = _resourceChannel.GetCenterPointOnGUI(model.Id, model.FlowType);
+                    end = _resourceAnnotation.GetSuitableDetailPoint(start, _resourceAnnotation.GetCenterBottomPoint(model.AnnotationId, FlowTypes.AnnotationObject), model.AnnotationId);
+                }
+                line.X1 = start.X;
+                line.Y1 = start.Y;
+                line.X2 = end.X;
+                line.Y2 = end.Y;
             }
         }
 
