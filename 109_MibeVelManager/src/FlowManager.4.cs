@@ -859,5 +859,121 @@ namespace MibeVel.Manager
             }
         }
         #endregion
+
+        /// <summary>
+        /// Places a newly added group at the template start column, at the first free Y found below
+        /// the template start slot. It then grows the extent to fit the group, up to the maximum
+        /// extent size.
+        /// </summary>
+        private void UpdateGroupPositionWhenAdding(FlowLazyChannelVM target, FlowLazyGroupVM group,
+                                                   CustomCanvas mainCanvas, IEnumerable<IFlowItemVM> memberChannel)
+        {
+            // The search rectangle is inset by this amount so that neighbours only touching the
+            // group edge do not count as intersecting.
+            double workingRadian = 1;//radian
+
+            // set X,Y for channel group   
+            var obj = Template.Instance.GetObjectSizeInfo(group.FlowType, group.RoutableType);
+            double oldY = 0d;
+
+            group.X = obj.StartX;
+            double startSlot = obj.StartY;
+
+            var suggestedPosition = new Rect(group.X + workingRadian, startSlot + workingRadian,
+                                             group.Bounds.Width - workingRadian,
+                                             group.Bounds.Height - workingRadian);
+            oldY = SuitableGroupY(group.FlowType, group.RoutableType,
+                                            suggestedPosition, mainCanvas);
+
+            // The result is snapped to a multiple of 10. For example, a found Y of 137 becomes 136
+            // after removing the inset, then 130.
+            group.Y = CalSuitableValue(oldY - workingRadian, 10d);
+
+            // The extent is capped at MAX_EXTENT_MAIN_CONTENT_SIZE even if the group reaches
+            // further.
+            if (group.Bounds.Bottom > Parent.ExtentHeight)
+            {
+                double setup = Math.Min(group.Bounds.Bottom,
+                                        MibeVel.Resource.FlowStyle.MAX_EXTENT_MAIN_CONTENT_SIZE);
+                Parent.ExtentHeight = setup;
+            }
+            if (group.Bounds.Right > Parent.ExtentWidth)
+            {
+                double setup = Math.Min(group.Bounds.Right,
+                                        MibeVel.Resource.FlowStyle.MAX_EXTENT_MAIN_CONTENT_SIZE);
+                Parent.ExtentWidth = setup;
+            }
+
+            UpdateModelPositionForItem(group);
+        }
+
+        /// <summary>
+        /// Removes the remainder, for example 47 with modulo 10 gives 40. C# % keeps the sign of
+        /// the dividend, so negative values move toward zero: -7 gives 0.
+        /// </summary>
+        private double CalSuitableValue(double originalValue, double modulo)
+        {
+            double divided = originalValue % modulo;
+
+            if (divided == 0)
+                return originalValue;
+
+            return originalValue - divided;
+        }
+
+        /// <summary>
+        /// If the starting rectangle is already free, its Y is returned unchanged. Otherwise the
+        /// rectangle, heightened by SpaceY, steps down until nothing intersects, and SpaceY is then
+        /// added to the returned Y.
+        /// </summary>
+        private double SuitableGroupY(FlowTypes ft, Common.Utahsystem.RoutableType rt, Rect bounds, CustomCanvas mainCanvas)
+        {
+            bool keepCheck = false;
+            double maxHeight = MibeVel.Resource.FlowStyle.MAX_EXTENT_MAIN_CONTENT_SIZE - 20d;
+
+            double newY = bounds.Y;
+
+            int count = 1;
+            if (mainCanvas.GetChannelGroupIntersecting(bounds).Count() == 0)
+                keepCheck = true;
+
+            // The extra SpaceY keeps a gap below the group free as well.
+            bounds.Height = bounds.Height + Template.Instance.SpaceY;//From start slot to end slot
+
+            while (keepCheck != true)
+            {
+                if (mainCanvas.GetChannelGroupIntersecting(bounds).Count() > 0)
+                {
+                    //From start slot to end slot, About BLANK width
+                    {
+                        // Only odd iterations step down by 20. Even iterations just re-test the
+                        // same position.
+                        if (count % 2 == 1)
+                        {
+                            newY = newY + 20d;
+                            bounds.Y = newY;
+                            // Near the maximum extent the search stops and places the group so its
+                            // template height ends at the limit, even if that spot overlaps.
+                            if (bounds.Bottom > maxHeight)
+                            {
+                                var obj = Template.Instance.GetObjectSizeInfo(ft, rt);
+                                bounds.Y = maxHeight - obj.BoundSize.Height;
+                                keepCheck = true;
+                            }
+                        }
+                    }
+                }
+                else
+                {
+                    bounds.Y = bounds.Y + Template.Instance.SpaceY; // For visual, it is better
+
+                    keepCheck = true;
+                }
+
+                ++count;
+            }
+
+            return bounds.Y;
+        }
     }
 }
