@@ -470,6 +470,9 @@ namespace Common
             // 073_BelveZa: the user microphone the HDL flow leaves out while a macro is recorded
             // (the project's own number; no channel of this version is one)
             UserMicrophone = 7350,
+            // 109_MibeVelManager: the paging microphone the TN flow leaves out while a macro is
+            // recorded (the project's own number; no channel of this version is one)
+            PagingMicrophone = 10910,
             // 050_FileAudit: the media library entry its audit leaves out of a configuration's
             // channels, which no channel here is (the project's own number)
             eLibrary = 5000,

@@ -256,7 +256,7 @@ namespace MibeVel.Manager
                                                (Brush)Application.Current.Resources["StandardMicrophoneColorBrush"],
                                                (Brush)Application.Current.Resources["StandardMicrophoneGroupColorBrush"]);
 
-                case RoutableType.BeamForming:
+                case RoutableType.BeamFormingMicrophone:
                     return new FlowInfoTypeObj(type,
                                                typeof(FlowMicrophoneExVM),
                                                typeof(FlowMicrophoneGroupExVM),
@@ -265,7 +265,7 @@ namespace MibeVel.Manager
                                                (Brush)Application.Current.Resources["BeamFormerColorBrush"],
                                                (Brush)Application.Current.Resources["BeamFormerGroupColorBrush"]);
 
-                case RoutableType.CTBeamForming:
+                case RoutableType.CTBeamFormingMicrophone:
                     return new FlowInfoTypeObj(type,
                                                typeof(FlowMicrophoneExVM),
                                                typeof(FlowMicrophoneGroupExVM),
@@ -274,7 +274,7 @@ namespace MibeVel.Manager
                                                (Brush)Application.Current.Resources["BeamFormerColorBrush"],
                                                (Brush)Application.Current.Resources["BeamFormerGroupColorBrush"]);
 
-                case RoutableType.CTDBeamForming:
+                case RoutableType.CTDBeamFormingMicrophone:
                     return new FlowInfoTypeObj(type,
                                                typeof(FlowMicrophoneExVM),
                                                typeof(FlowMicrophoneGroupExVM),
@@ -312,7 +312,7 @@ namespace MibeVel.Manager
                                                (Brush)Application.Current.Resources["TelcoRxColorBrush"],
                                                (Brush)Application.Current.Resources["TelcoRxGroupColorBrush"]);
 
-                case RoutableType.VoIPRx:
+                case RoutableType.VoipReceive:
                     return new FlowInfoTypeObj(type,
                                                typeof(FlowInputExVM),
                                                null,
@@ -321,7 +321,7 @@ namespace MibeVel.Manager
                                                (Brush)Application.Current.Resources["VoIPRxColorBrush"],
                                                (Brush)Application.Current.Resources["VoIPRxGroupColorBrush"]);
 
-                case RoutableType.USBRx:
+                case RoutableType.UsbReceive:
                     return new FlowInfoTypeObj(type,
                                                typeof(FlowInputExVM),
                                                null,
@@ -330,7 +330,7 @@ namespace MibeVel.Manager
                                                (Brush)Application.Current.Resources["USBRxColorBrush"],
                                                (Brush)Application.Current.Resources["USBRxGroupColorBrush"]);
 
-                case RoutableType.USBRxExp:
+                case RoutableType.UsbReceiveExp:
                     return new FlowInfoTypeObj(type,
                                                typeof(FlowInputExVM),
                                                null,
@@ -350,7 +350,7 @@ namespace MibeVel.Manager
                                                (Brush)Application.Current.Resources["DanteInputColorBrush"],
                                                (Brush)Application.Current.Resources["DanteInputGroupColorBrush"]);
 
-                case RoutableType.Skype:
+                case RoutableType.SkypeReceive:
                     return new FlowInfoTypeObj(type,
                                                typeof(FlowInputExVM),
                                                null,
@@ -426,7 +426,7 @@ namespace MibeVel.Manager
                                                (Brush)Application.Current.Resources["TelcoTxColorBrush"],
                                                (Brush)Application.Current.Resources["TelcoTxGroupColorBrush"]);
 
-                case RoutableType.VoIPTx:
+                case RoutableType.VoipTransmit:
                     return new FlowInfoTypeObj(type,
                                                typeof(FlowNormalOutputExVM),
                                                null,
@@ -435,7 +435,7 @@ namespace MibeVel.Manager
                                                (Brush)Application.Current.Resources["VoIPTxColorBrush"],
                                                (Brush)Application.Current.Resources["VoIPTxGroupColorBrush"]);
 
-                case RoutableType.USBTx:
+                case RoutableType.UsbTransmit:
                     return new FlowInfoTypeObj(type,
                                                typeof(FlowNormalOutputExVM),
                                                null,
@@ -444,7 +444,7 @@ namespace MibeVel.Manager
                                                (Brush)Application.Current.Resources["USBTxColorBrush"],
                                                (Brush)Application.Current.Resources["USBTxGroupColorBrush"]);
 
-                case RoutableType.USBTxExp:
+                case RoutableType.UsbTransmitExp:
                     return new FlowInfoTypeObj(type,
                                                typeof(FlowNormalOutputExVM),
                                                null,
@@ -462,7 +462,7 @@ namespace MibeVel.Manager
                                                (Brush)Application.Current.Resources["DanteOutputColorBrush"],
                                                (Brush)Application.Current.Resources["DanteOutputGroupColorBrush"]);
 
-                case RoutableType.SkypeTx:
+                case RoutableType.SkypeTransmit:
                     return new FlowInfoTypeObj(type,
                                                typeof(FlowNormalOutputExVM),
                                                null,
@@ -514,9 +514,9 @@ namespace MibeVel.Manager
                 RoutableType.Microphone,
 				RoutableType.StandardMicrophone,
 				RoutableType.BasicMicrophone,
-				RoutableType.BeamForming, 
-				RoutableType.CTBeamForming, 
-				RoutableType.CTDBeamForming, 
+				RoutableType.BeamFormingMicrophone, 
+				RoutableType.CTBeamFormingMicrophone, 
+				RoutableType.CTDBeamFormingMicrophone, 
 				RoutableType.DialogMicrophone,
 				RoutableType.DanteInput
 			};
@@ -532,16 +532,16 @@ namespace MibeVel.Manager
                 RoutableType.Microphone,
                 RoutableType.StandardMicrophone,
                 RoutableType.BasicMicrophone,
-                RoutableType.BeamForming, 
-                RoutableType.CTBeamForming, 
-                RoutableType.CTDBeamForming, 
+                RoutableType.BeamFormingMicrophone, 
+                RoutableType.CTBeamFormingMicrophone, 
+                RoutableType.CTDBeamFormingMicrophone, 
                 RoutableType.DialogMicrophone,
                 RoutableType.DanteInput,
-                RoutableType.USBRx,
-                RoutableType.USBRxExp,
+                RoutableType.UsbReceive,
+                RoutableType.UsbReceiveExp,
                 RoutableType.TelcoRx,
-                RoutableType.VoIPRx,
-                RoutableType.Skype
+                RoutableType.VoipReceive,
+                RoutableType.SkypeReceive
             };
         }
 
@@ -562,11 +562,11 @@ namespace MibeVel.Manager
                 RoutableType.Speaker,
                 RoutableType.CTSpeaker,
                 RoutableType.DanteOutput,
-                RoutableType.USBTx,
-                RoutableType.USBTxExp,
+                RoutableType.UsbTransmit,
+                RoutableType.UsbTransmitExp,
                 RoutableType.TelcoTx,
-                RoutableType.VoIPTx,
-                RoutableType.SkypeTx
+                RoutableType.VoipTransmit,
+                RoutableType.SkypeTransmit
             };
         }
 
@@ -609,8 +609,8 @@ namespace MibeVel.Manager
         /// <summary>
         /// Records the crosspoint styles a kind allows. An existing entry is kept, so repeated
         /// registration is harmless. The list for a kind always contains the value that
-        /// GetDefaultCrosspointType returns for it. For example, Microphone allows Button, Latch
-        /// and Momentary, and its default is Button.
+        /// GetDefaultCrosspointType returns for it. For example, Microphone allows Gated, NonGated
+        /// and PreAEC, and its default is Gated.
         /// </summary>
         internal void AddSupportedCrosspointType(RoutableType  routableType)
 		{
@@ -619,21 +619,21 @@ namespace MibeVel.Manager
 			    switch(routableType)
 			    {
 				    case RoutableType.Microphone:
-					    _supportedCrosspointType.Add(routableType, new List<CrosspointType>() { CrosspointType.Button, CrosspointType.Latch, CrosspointType.Momentary });
+					    _supportedCrosspointType.Add(routableType, new List<CrosspointType>() { CrosspointType.Gated, CrosspointType.NonGated, CrosspointType.PreAEC });
 					    break;
-				    case RoutableType.BeamForming :
-				    case RoutableType.CTBeamForming :
-				    case RoutableType.CTDBeamForming :
-					    _supportedCrosspointType.Add(routableType, new List<CrosspointType>() { CrosspointType.Button});
+				    case RoutableType.BeamFormingMicrophone :
+				    case RoutableType.CTBeamFormingMicrophone :
+				    case RoutableType.CTDBeamFormingMicrophone :
+					    _supportedCrosspointType.Add(routableType, new List<CrosspointType>() { CrosspointType.Gated});
 					    break;
 				    case RoutableType.StandardMicrophone:
 				    case RoutableType.DialogMicrophone:
-					    _supportedCrosspointType.Add(routableType, new List<CrosspointType>() { CrosspointType.Button, CrosspointType.Latch});
+					    _supportedCrosspointType.Add(routableType, new List<CrosspointType>() { CrosspointType.Gated, CrosspointType.NonGated});
 					    break;
-				    // Every other kind, including BasicMicrophone, allows only Normal. This
-				    // matches the Normal default given by GetDefaultCrosspointType.
+				    // Every other kind, including BasicMicrophone, allows only Crosspoint. This
+				    // matches the Crosspoint default given by GetDefaultCrosspointType.
 				    default:
-					    _supportedCrosspointType.Add(routableType, new List<CrosspointType>() { CrosspointType.Normal });
+					    _supportedCrosspointType.Add(routableType, new List<CrosspointType>() { CrosspointType.Crosspoint });
 					    break;
 			    }
             }
@@ -752,16 +752,16 @@ namespace MibeVel.Manager
                     return LogicalComponentType.Microphone;
 
                 case RoutableType.BasicMicrophone:
-                    return LogicalComponentType.BasicMic;
+                    return LogicalComponentType.BasicMicrophone;
 
-                case RoutableType.BeamForming:
-                    return LogicalComponentType.BeamFormer;
+                case RoutableType.BeamFormingMicrophone:
+                    return LogicalComponentType.BeamformingMic2;
 
-                case RoutableType.CTBeamForming:
-                    return LogicalComponentType.CTBeamFormer;
+                case RoutableType.CTBeamFormingMicrophone:
+                    return LogicalComponentType.CTBeamFormingMicrophone;
 
-                case RoutableType.CTDBeamForming:
-                    return LogicalComponentType.CTDBeamFormer;
+                case RoutableType.CTDBeamFormingMicrophone:
+                    return LogicalComponentType.CTDBeamFormingMicrophone;
                 case RoutableType.LineInput:
                     return LogicalComponentType.LineInput;
 
@@ -777,11 +777,11 @@ namespace MibeVel.Manager
                 case RoutableType.DanteInput:
                     return LogicalComponentType.DanteInput;
 
-                case RoutableType.USBRx:
-                    return LogicalComponentType.USBReceive;
+                case RoutableType.UsbReceive:
+                    return LogicalComponentType.USBRx;
 
-                case RoutableType.USBRxExp:
-                    return LogicalComponentType.USBReceiveExp;
+                case RoutableType.UsbReceiveExp:
+                    return LogicalComponentType.XUSBRx;
 
                 case RoutableType.OutputGR:
                     return LogicalComponentType.OutputGR;
@@ -789,32 +789,32 @@ namespace MibeVel.Manager
                 case RoutableType.Speaker:
                     return LogicalComponentType.Speaker;
 
-                case RoutableType.VoIPRx:
-                    return LogicalComponentType.VoIPReceive;
+                case RoutableType.VoipReceive:
+                    return LogicalComponentType.VoipRx;
 
-                case RoutableType.VoIPTx:
-                    return LogicalComponentType.VoIPTransmit;
+                case RoutableType.VoipTransmit:
+                    return LogicalComponentType.VoipTx;
 
                 case RoutableType.DanteOutput:
                     return LogicalComponentType.DanteOutput;
 
                 case RoutableType.StandardMicrophone:
-                    return LogicalComponentType.StandardMic;
+                    return LogicalComponentType.StandardMicrophone;
 
                 case RoutableType.DialogMicrophone:
-                    return LogicalComponentType.DialogMic;
+                    return LogicalComponentType.DialogMicrophone;
 
-                case RoutableType.USBTx:
-                    return LogicalComponentType.USBSend;
+                case RoutableType.UsbTransmit:
+                    return LogicalComponentType.USBTx;
 
-                case RoutableType.USBTxExp:
-                    return LogicalComponentType.USBSendExp;
+                case RoutableType.UsbTransmitExp:
+                    return LogicalComponentType.XUSBTx;
 
-                case RoutableType.Skype:
-                    return LogicalComponentType.SkypeReceive;
+                case RoutableType.SkypeReceive:
+                    return LogicalComponentType.SkypeRx;
 
-                case RoutableType.SkypeTx:
-                    return LogicalComponentType.SkypeTransmit;
+                case RoutableType.SkypeTransmit:
+                    return LogicalComponentType.SkypeTx;
 
                 case RoutableType.CTSpeaker:
                     return LogicalComponentType.CTSpeaker;
@@ -884,7 +884,7 @@ namespace MibeVel.Manager
 		}
 
 		/// <summary>
-		/// Independent of registration. Every kind that returns Button here also lists Button in
+		/// Independent of registration. Every kind that returns Gated here also lists Gated in
 		/// AddSupportedCrosspointType, so the default is always an allowed style.
 		/// </summary>
 		internal CrosspointType GetDefaultCrosspointType(RoutableType routableType)
@@ -892,14 +892,14 @@ namespace MibeVel.Manager
 			switch (routableType)
 			{
 				case RoutableType.Microphone:
-                case RoutableType.BeamForming :
-                case RoutableType.CTBeamForming :
-                case RoutableType.CTDBeamForming :
+                case RoutableType.BeamFormingMicrophone :
+                case RoutableType.CTBeamFormingMicrophone :
+                case RoutableType.CTDBeamFormingMicrophone :
 				case RoutableType.StandardMicrophone :
 				case RoutableType.DialogMicrophone :
-					return CrosspointType.Button;
+					return CrosspointType.Gated;
                 default:
-                    return CrosspointType.Normal;
+                    return CrosspointType.Crosspoint;
             }
         }
         #endregion // Supported Crosspoint Type
@@ -916,9 +916,9 @@ namespace MibeVel.Manager
                 case RoutableType.Microphone:
                 case RoutableType.BasicMicrophone:
                 case RoutableType.StandardMicrophone:
-                case RoutableType.BeamForming:
-                case RoutableType.CTBeamForming:
-                case RoutableType.CTDBeamForming:
+                case RoutableType.BeamFormingMicrophone:
+                case RoutableType.CTBeamFormingMicrophone:
+                case RoutableType.CTDBeamFormingMicrophone:
                     {
                         return true;
                     }
@@ -952,7 +952,7 @@ namespace MibeVel.Manager
         {
             switch (editMode)
             {
-                case EEditMode.Macro:
+                case EEditMode.MacroRecord:
                     {
                         return IsSupportedInMacroMode(routableType);
                     }
@@ -1018,9 +1018,9 @@ namespace MibeVel.Manager
                 case RoutableType.Microphone:
                 case RoutableType.BasicMicrophone:
                 case RoutableType.StandardMicrophone:
-                case RoutableType.BeamForming:
-                case RoutableType.CTBeamForming:
-                case RoutableType.CTDBeamForming:
+                case RoutableType.BeamFormingMicrophone:
+                case RoutableType.CTBeamFormingMicrophone:
+                case RoutableType.CTDBeamFormingMicrophone:
                 case RoutableType.DialogMicrophone:
                     return true;
             }
@@ -1084,7 +1084,7 @@ namespace MibeVel.Manager
                 {
                     // Built only after the type check, so nothing is created for kinds without a
                     // properties panel.
-                    PropertyChannels.ViewModel.PropertyListChannelVM propListChannelVM = new PropertyChannels.ViewModel.PropertyListChannelVM(flowMgr.PhysRoom, flowMgr.ActiveConfig, channelsCombined[0].Id, routableType);
+                    PropertyChannels.ViewModel.PropertyListChannelVM propListChannelVM = new PropertyChannels.ViewModel.PropertyListChannelVM(flowMgr.PhysRoom, flowMgr.ActiveConfig, channelsCombined[0].Id, (RmrProtocol_V10.ERoutableType)routableType);
 
                     // Same ten-argument construction as CreateFullPropsVM, with the channel taken
                     // from the new property list. The last argument is always false in this
@@ -1110,7 +1110,7 @@ namespace MibeVel.Manager
             {
                 if (flowInfoTypeObj.FullPropsObjVMType != null)
                 {
-                    PropertyChannels.ViewModel.PropertyListGroupVM propListGroupVM = new PropertyChannels.ViewModel.PropertyListGroupVM(flowMgr.PhysRoom, flowMgr.Subroom, flowMgr.ActiveConfig, flowMgr.PhysRoom.GetComponentGroupByID(channelsCombined[0].Id), routableType);
+                    PropertyChannels.ViewModel.PropertyListGroupVM propListGroupVM = new PropertyChannels.ViewModel.PropertyListGroupVM(flowMgr.PhysRoom, flowMgr.Subroom, flowMgr.ActiveConfig, flowMgr.PhysRoom.GetComponentGroupByID(channelsCombined[0].Id), (RmrProtocol_V10.ERoutableType)routableType);
 
                     return CreateFullPropsVM(flowInfoTypeObj.FullPropsObjVMType, propListGroupVM, propListGroupVM.Channels[0], eExtendedPropertiesLayoutType, editMode, canEditRuntime, flowMgr);
                 }
@@ -1129,7 +1129,7 @@ namespace MibeVel.Manager
             {
                 if (flowInfoTypeObj.FullPropsObjVMType != null)
                 {
-                    PropertyChannels.ViewModel.PropertyListAdHocGroupVM propListGroupVM = new PropertyChannels.ViewModel.PropertyListAdHocGroupVM(flowMgr.PhysRoom, flowMgr.ActiveConfig, routableType, wChannels);
+                    PropertyChannels.ViewModel.PropertyListAdHocGroupVM propListGroupVM = new PropertyChannels.ViewModel.PropertyListAdHocGroupVM(flowMgr.PhysRoom, flowMgr.ActiveConfig, (RmrProtocol_V10.ERoutableType)routableType, wChannels);
 
                     return CreateFullPropsVM(flowInfoTypeObj.FullPropsObjVMType, propListGroupVM, propListGroupVM.Channels[0], eExtendedPropertiesLayoutType, editMode, canEditRuntime, flowMgr);
                 }
