@@ -570,7 +570,7 @@ namespace MibeVel.Manager
 				FlowLazyChannelVM channel = item as FlowLazyChannelVM;
 
 				// The as-cast gives null for items that are not FlowLazyChannelVM.
-				MoveItemWithRouteBelong(channel, dragVector);
+				_layoutHandling.MoveItemWithRouteBelong(channel, dragVector);
 
 				MoveVirtualLineAnnotationHighlight(channel, dragVector);
 
