@@ -801,6 +801,23 @@ namespace MibeVel.Manager
             return new Point(position.X + bounds.Width / 2, position.Y + bounds.Height / 2);
         }
 
+        /// <summary>
+        /// When no detail panel exists, bounds stay an empty-size Rect, so the stored position
+        /// itself is returned.
+        /// </summary>
+        internal Point GetCenterBottomPoint(uint id, FlowTypes flowtype)
+        {
+            Point position = GetPosition(id, flowtype);
+            Rect bounds = new Rect();
+            if (flowtype == FlowTypes.AnnotationCanvas)
+                bounds = _annotationIconResources[id].Bounds;
+            else
+                if(_annotationDetailResources.ContainsKey(id))
+                   bounds = _annotationDetailResources[id].Bounds;
+
+            return new Point(position.X + bounds.Width / 2, position.Y + bounds.Height);
+        }
+
         internal Point GetPositionOnGUI(uint id, FlowTypes flowType)
         {
             if (flowType == FlowTypes.AnnotationObject)
