@@ -15,6 +15,8 @@ namespace MibeVel.Enumerations
     public enum ConnectorType
     {
         None,
+        LeftConnector,
+        RightConnector,
         InputVerticalConnector,
         OutputDefaultVerticalConnector,
         OutputCustomVerticalConnector1,

@@ -190,22 +190,22 @@ namespace MibeVel.Manager.Request.Model
         {
             switch (crosspointChangeType)
             {
-                case CrosspointChangeType.AddLink:
+                case CrosspointChangeType.Add:
                     {
                         SubRequestType = RequestEnum.SubAddRoute;
                         break;
                     }
-                case CrosspointChangeType.RemoveLink:
+                case CrosspointChangeType.Delete:
                     {
                         SubRequestType = RequestEnum.SubDeleteRoute;
                         break;
                     }
-                case CrosspointChangeType.ModifyLink:
+                case CrosspointChangeType.Update:
                     {
                         SubRequestType = RequestEnum.SubModifyRoute;
                         break;
                     }
-                case CrosspointChangeType.AllRemoveLink:
+                case CrosspointChangeType.DeleteAll:
                     {
                         SubRequestType = RequestEnum.SubDeleteAllRoute;
                         break;
