@@ -51,6 +51,59 @@ namespace MibeVel.Manager
         }
 
         /// <summary>
+        /// After a drag: the padded content is shifted so its top-left lands at the origin, and the
+        /// extent takes the padded size. The returned vector is the shift applied.
+        /// </summary>
+        internal Vector ExtendContent(Canvas virtualLineCanvas, List<FlowLazyChannelVM> listChannelsInViewPort,
+                                    List<FlowLazyAnnotationVM> listAnnotationsInViewPort,
+                                    Vector rectangleDragVector)
+        {
+            Vector shift = new Vector();
+            Rect boundary = _layoutHandling.GetBoundary();
+
+            if (boundary != Rect.Empty)
+            {
+                boundary.X -= 20;
+                boundary.Y -= 20;
+                boundary.Width += 40;
+                boundary.Height += 40;
+                shift.X = -boundary.X;
+                shift.Y = -boundary.Y;
+
+                MoveAllItems(shift);
+
+                // Here the extent is set to the padded size, so it can shrink as well as grow.
+                Parent.ExtentWidth = boundary.Width;
+                Parent.ExtentHeight = boundary.Height;
+            }
+            else
+            {
+                _layoutHandling.SetWhitePage();
+            }
+            return shift;
+        }
+
+        /// <summary>
+        /// Moves every channel, group and annotation, each with the ends of its routes and its
+        /// annotation line.
+        /// </summary>
+        private void MoveAllItems(Vector shiftVector)
+        {
+            List<FlowLazyChannelVM> items = new List<FlowLazyChannelVM>();
+            foreach (IFlowItemVM item in _resourceChannel.GetAllItems())
+            {
+                items.Add((FlowLazyChannelVM)item);
+            }
+            items.AddRange(_resourceAnnotation.AnnotationDetails.Values);
+            items.AddRange(_resourceAnnotation.AnnotationIcons.Values);
+            foreach (FlowLazyChannelVM item in items)
+            {
+                _layoutHandling.MoveItemWithRouteBelong(item, shiftVector);
+                MoveVirtualLineAnnotationHighlight(item, shiftVector);
+            }
+        }
+
+        /// <summary>
         /// Pads the content bounds by 20 on every side and shifts everything so the padded top-left
         /// lands at the origin. The returned vector is the shift applied, or zero when there is no
         /// content.
@@ -70,19 +123,7 @@ namespace MibeVel.Manager
                 contentBoundary.Height = contentBoundary.Height + 40d;
                 vectorShifting.X = -contentBoundary.X; vectorShifting.Y = -contentBoundary.Y;
 
-                // Each item moves with the ends of its routes.
-                foreach (IFlowItemVM item in _resourceChannel.GetAllItems())
-                {
-                    _layoutHandling.MoveItemWithRouteBelong((FlowLazyChannelVM)item, vectorShifting);
-                }
-                foreach (FlowLazyAnnotationVM item in _resourceAnnotation.AnnotationDetails.Values)
-                {
-                    _layoutHandling.MoveItemWithRouteBelong(item, vectorShifting);
-                }
-                foreach (FlowLazyAnnotationVM item in _resourceAnnotation.AnnotationIcons.Values)
-                {
-                    _layoutHandling.MoveItemWithRouteBelong(item, vectorShifting);
-                }
+                MoveAllItems(vectorShifting);
 
                 _parent.ExtentWidth = contentBoundary.Width;
                 _parent.ExtentHeight = contentBoundary.Height;
@@ -183,6 +224,121 @@ namespace MibeVel.Manager
                 annLineHighlight.Y1 = 0;
                 annLineHighlight.X2 = 0;
                 annLineHighlight.Y2 = 0;
+            }
+        }
+
+        /// <summary>
+        /// Hides every highlight line except the one keyed by the given item's AnnotationId, so the
+        /// hovered or selected annotation keeps its line.
+        /// </summary>
+        public void RemoveLineAnnotationHighlight(FlowLazyChannelVM exceptItem)
+        {
+            foreach (KeyValuePair<uint, Line> k_v in _virtualLinesAnnotationHighlight)
+            {
+                if (k_v.Key != exceptItem.AnnotationId)
+                {
+                    Line annLineHighlight = k_v.Value;
+
+                    annLineHighlight.X1 = 0;
+                    annLineHighlight.Y1 = 0;
+                    annLineHighlight.X2 = 0;
+                    annLineHighlight.Y2 = 0;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Redraws an existing highlight line between the owner's centre and its detail; an item
+        /// with no line is left alone.
+        /// </summary>
+        public void UpdateLineAnnotationHighlight(FlowLazyChannelVM item)
+        {
+            Line virtualLine = null;
+            if (item.AnnotationId != 0 && _virtualLinesAnnotationHighlight.TryGetValue(item.AnnotationId, out virtualLine))
+            {
+                Point canvasPointIO = new Point();
+                Point canvasPointAnnotation = new Point();
+                if (item.FlowType == FlowTypes.AnnotationObject)
+                {
+                    FlowLazyAnnotationVM annoDetail = (FlowLazyAnnotationVM)item;
+                    if (annoDetail.OwnerFlowType == FlowTypes.AnnotationCanvas)
+                    {
+                        canvasPointIO = _resourceAnnotation.GetCenterPointOnGUI(annoDetail.OwnerId, annoDetail.OwnerFlowType);
+                    }
+                    else
+                    {
+                        canvasPointIO = _resourceChannel.GetCenterPointOnGUI(annoDetail.OwnerId, annoDetail.OwnerFlowType);
+                    }
+                    canvasPointAnnotation = _resourceAnnotation.GetSuitableDetailPoint(canvasPointIO, _resourceAnnotation.GetCenterBottomPoint(item.AnnotationId, FlowTypes.AnnotationObject), item.AnnotationId);
+                }
+                else if (item.FlowType == FlowTypes.AnnotationCanvas)
+                {
+                    canvasPointIO = _resourceAnnotation.GetCenterPointOnGUI(item.AnnotationId, item.FlowType);
+                    canvasPointAnnotation = _resourceAnnotation.GetSuitableDetailPoint(canvasPointIO, _resourceAnnotation.GetCenterBottomPoint(item.AnnotationId, FlowTypes.AnnotationObject), item.AnnotationId);
+                }
+                else if (item.HasAnnotation)
+                {
+                    canvasPointIO = _resourceChannel.GetCenterPointOnGUI(item.Id, item.FlowType);
+                    canvasPointAnnotation = _resourceAnnotation.GetSuitableDetailPoint(canvasPointIO, _resourceAnnotation.GetCenterBottomPoint(item.AnnotationId, FlowTypes.AnnotationObject), item.AnnotationId);
+                }
+                virtualLine.X1 = canvasPointIO.X;
+                virtualLine.Y1 = canvasPointIO.Y;
+                virtualLine.X2 = canvasPointAnnotation.X;
+                virtualLine.Y2 = canvasPointAnnotation.Y;
+            }
+        }
+
+        /// <summary>
+        /// While dragging, only the end that belongs to the moved item shifts: a detail moves the
+        /// X2/Y2 end and an owner moves the X1/Y1 end.
+        /// </summary>
+        private void MoveVirtualLineAnnotationHighlight(FlowLazyChannelVM item, Vector rectangleDragVector)
+        {
+            Line annLineHighlight = null;
+            if (_virtualLinesAnnotationHighlight.TryGetValue(item.AnnotationId, out annLineHighlight))
+            {
+                // The sum is positive only while the line has been drawn; a cleared line holds all
+                // zeros and is left where it is.
+                if (annLineHighlight.X1 + annLineHighlight.Y2 + annLineHighlight.X2 + annLineHighlight.Y2 > 0)
+                {
+                    if (item.FlowType == FlowTypes.AnnotationObject)
+                    {
+                        annLineHighlight.X2 += rectangleDragVector.X;
+                        annLineHighlight.Y2 += rectangleDragVector.Y;
+                    }
+                    else if (_resourceAnnotation.AnnotationDetails.ContainsKey(item.AnnotationId))
+                    {
+                        annLineHighlight.X1 += rectangleDragVector.X;
+                        annLineHighlight.Y1 += rectangleDragVector.Y;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Only selected items are redrawn, because only they move during a drag.
+        /// </summary>
+        private void UpdateVirtualLineAnnotationHighlight()
+        {
+            UpdateVirtualLineAnnotationHighlight(this.SelectedChannels.Values);
+            UpdateVirtualLineAnnotationHighlight(this.SelectedGroups.Values);
+            UpdateVirtualLineAnnotationHighlight(this.SelectedGatingGroups.Values);
+            UpdateVirtualLineAnnotationHighlight(this.SelectedAnnotationDetails.Values);
+        }
+
+        private void UpdateVirtualLineAnnotationHighlight(IEnumerable<FlowLazyChannelVM> sourceChannels)
+        {
+            Line annLineHighlight = null;
+            foreach (FlowLazyChannelVM channelVM in sourceChannels)
+            {
+                if (_virtualLinesAnnotationHighlight.TryGetValue(channelVM.AnnotationId, out annLineHighlight))
+                {
+                    // Only lines already showing are redrawn.
+                    if (annLineHighlight.X1 + annLineHighlight.Y2 + annLineHighlight.X2 + annLineHighlight.Y2 > 0)
+                    {
+                        UpdateLineAnnotationHighlight(channelVM);
+                    }
+                }
             }
         }
 
