@@ -298,5 +298,59 @@ namespace MibeVel.Properties {
                 return ResourceManager.GetString("NameErr", resourceCulture);
             }
         }
+        
+        public static string InformCreateRef {
+            get {
+                return ResourceManager.GetString("InformCreateRef", resourceCulture);
+            }
+        }
+        
+        public static string ConfirmCreateDeleteRef {
+            get {
+                return ResourceManager.GetString("ConfirmCreateDeleteRef", resourceCulture);
+            }
+        }
+        
+        public static string ConfirmCreateDeleteOneRef {
+            get {
+                return ResourceManager.GetString("ConfirmCreateDeleteOneRef", resourceCulture);
+            }
+        }
+        
+        public static string QuestionMark {
+            get {
+                return ResourceManager.GetString("QuestionMark", resourceCulture);
+            }
+        }
+        
+        public static string ConfirmDeleteRefRoute {
+            get {
+                return ResourceManager.GetString("ConfirmDeleteRefRoute", resourceCulture);
+            }
+        }
+        
+        public static string DeleteRefRoute {
+            get {
+                return ResourceManager.GetString("DeleteRefRoute", resourceCulture);
+            }
+        }
+        
+        public static string ConfirmDeleteRoute {
+            get {
+                return ResourceManager.GetString("ConfirmDeleteRoute", resourceCulture);
+            }
+        }
+        
+        public static string ClearFlowViewDlgOKClearAllStr {
+            get {
+                return ResourceManager.GetString("ClearFlowViewDlgOKClearAllStr", resourceCulture);
+            }
+        }
+        
+        public static string ClearFlowViewDlgClearFlowViewStr {
+            get {
+                return ResourceManager.GetString("ClearFlowViewDlgClearFlowViewStr", resourceCulture);
+            }
+        }
     }
 }
