@@ -15,6 +15,8 @@ using MibeVel.ObjectModel;
 using MibeVel.PropertyUC.ViewModel;
 using MibeVel.Resource;
 using MibeVel.ViewModel;
+using static Common.Utahsystem;
+using static MibeVel.Container.CustomCanvas;
 using System.Windows.Shapes;
 
 namespace MibeVel.Manager
@@ -129,7 +131,7 @@ namespace MibeVel.Manager
 						{
 							// Separate references always use the default vertical connector and do
 							// not consume an index.
-							if (outputRefProp.OutputRefType == OutputRefType.Separate)
+							if (outputRefProp.OutputRefType == OutputRefType.OutputRefType_ReferenceBased)
 							{
 								type = ConnectorType.OutputDefaultVerticalConnector;
 							}
@@ -568,7 +570,7 @@ namespace MibeVel.Manager
 				FlowLazyChannelVM channel = item as FlowLazyChannelVM;
 
 				// The as-cast gives null for items that are not FlowLazyChannelVM.
-				MoveItemWithRouteBelong(channel, dragVector);
+				_layoutHandling.MoveItemWithRouteBelong(channel, dragVector);
 
 				MoveVirtualLineAnnotationHighlight(channel, dragVector);
 
