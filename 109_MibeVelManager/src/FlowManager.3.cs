@@ -578,6 +578,15 @@ namespace MibeVel.Manager
 			}
 		}
 
+		/// <summary>
+		/// 073's moves the item's overview thumbnail with it. This flow view has no overview, so
+		/// a channel holds no thumbnail (LayoutHandling moves items without one) and nothing more
+		/// follows the move.
+		/// </summary>
+		private void UpdateThumbnailForMovedItem(FlowLazyChannelVM item)
+		{
+		}
+
 		internal void RevertItemsPosition()
 		{
 			//Revert inputs, inputGroups, outputs, outputGroups

@@ -525,6 +525,17 @@ namespace MibeVel.Manager
 
             public ColumnType ColumnType { get; set; }
             public Size BoundSize { get; set; }
+
+            /// <summary>
+            /// The bound of an object whose reference is valid: its vertical connectors and tags
+            /// hang 20 below the content (CompositeRoute's GetVerticalConnector), so it takes that
+            /// much more height.
+            /// </summary>
+            public Size BoundSizeIfValidRef
+            {
+                get { return new Size(BoundSize.Width, BoundSize.Height + 20); }
+            }
+
             public Size ContentSize { get; set; }
             public double ConnectorWidth { get; set; }
             public double CircleConnectorWidth { get; set; }

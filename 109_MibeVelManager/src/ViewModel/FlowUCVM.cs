@@ -1238,6 +1238,24 @@ namespace MibeVel.ViewModel
             }
         }
 
+        /// <summary>
+        /// An existing tag with the same key is replaced rather than throwing on a duplicate key.
+        /// </summary>
+        public void AddNewFlowTag(string keyName, FlowTagInfo flowTagInfo)
+        {
+            if (_flowViewData.FlowTags.ContainsKey(keyName))
+            {
+                _flowViewData.FlowTags.Remove(keyName);
+            }
+
+            _flowViewData.FlowTags.Add(keyName, flowTagInfo);
+        }
+
+        public void RemoveFlowTag(string keyName)
+        {
+            _flowViewData.FlowTags.Remove(keyName);
+        }
+
         #endregion Flow Tag Properties and Methods
 
         #region Flow Heavy Calculation Related 

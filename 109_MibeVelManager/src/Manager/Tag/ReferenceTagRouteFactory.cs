@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace MibeVel.Manager.Tag
 {
     /// <summary>
@@ -10,6 +12,13 @@ namespace MibeVel.Manager.Tag
         private static volatile ReferenceTagRouteFactory _instance;
         private static readonly object _lock = new object();
         private int _latestRouteIndex = 0;
+
+        /// <summary>
+        /// Paired by position with numerals: romanNumerals[i] is worth numerals[i]. Both lists run
+        /// from largest to smallest, which ToRomanNumeral depends on.
+        /// </summary>
+        public static List<string> romanNumerals = new List<string>{"M", "CM", "D", "CD", "C", "XC", "L", "XL", "X", "IX", "V", "IV", "I"};
+        public static List<int> numerals = new List<int>() {1000, 900, 500, 400, 100, 90, 50, 40, 10, 9, 5, 4, 1};
 
         #endregion
 
@@ -35,10 +44,39 @@ namespace MibeVel.Manager.Tag
         #endregion
         #region Public Methods
 
+        /// <summary>
+        /// Increments the shared index before converting, so the first name after a reset is "I",
+        /// the second "II", the fourth "IV".
+        /// </summary>
+        public string GenerateNewTagName()
+        {
+            Instance._latestRouteIndex++;
+            var newTagName = ToRomanNumeral(Instance._latestRouteIndex) ?? "";
+            
+            return newTagName;
+        }
+        
         // Reset index number that to name the tag, for new a project
         public void ResetIndexOfTag()
         {
             _latestRouteIndex = 0;
+        }
+
+        /// <summary>
+        /// Greedy conversion: each pass takes the largest value not above the remainder. Example:
+        /// 1994 gives M, CM, XC, IV, so "MCMXCIV". Zero or a negative number gives an empty string.
+        /// </summary>
+        public static string ToRomanNumeral(int number)
+        {
+            string roman = string.Empty;
+            while (number > 0)
+            {
+                var index = numerals.FindIndex(x => x <= number);
+                number -= numerals[index];
+                roman += romanNumerals[index];
+            }
+
+            return roman;
         }
 
         #endregion

@@ -72,6 +72,24 @@ namespace MibeVel.Manager.Tag
         
         #region Public Methods
 
+        /// <summary>
+        /// Keeps at most one selected tag per channel name and connector type: an existing entry
+        /// with the same pair is replaced by the new tag.
+        /// </summary>
+        public void AddNewSelectedTag(FlowTagVM newTag)
+        {
+            
+            if (_selectedTags.Count > 0 && _selectedTags.Any(item => item.ChannelParent.Name == newTag.ChannelParent.Name &&
+                                                                     item.ConnectorType == newTag.ConnectorType))
+            {
+                var selectedTag = _selectedTags.Where(item => item.ChannelParent.Name == newTag.ChannelParent.Name &&
+                                                              item.ConnectorType == newTag.ConnectorType).First();
+                 _selectedTags.Remove(selectedTag);
+            }
+            
+            _selectedTags.Add(newTag);
+        }
+        
         public void RemoveSelectedTag(FlowTagVM newTag)
         {
             _selectedTags.Remove(newTag);

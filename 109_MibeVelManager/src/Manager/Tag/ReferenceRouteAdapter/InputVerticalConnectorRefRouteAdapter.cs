@@ -14,6 +14,10 @@ namespace MibeVel.Manager.Tag.ReferenceRouteAdapter
         {
         }
 
+        public void UpdateRefRouteWhenAdding(FlowReferentRouteVM refRoute, FlowManager flowManager)
+        {
+        }
+
         /// <summary>
         /// Highlights the input tag and its channel, then the matching output tag on the partner
         /// channel. FlowReferentRoute must not be null, because it is read without a null check.
@@ -176,6 +180,83 @@ namespace MibeVel.Manager.Tag.ReferenceRouteAdapter
                         outputRefChannel.OutputCustom4ReferenceObject.TagData);
                 }
             }
+        }
+
+        public void UpdateRefRouteWhenRemoving(FlowReferentRouteVM refRoute, FlowManager flowManager)
+        {
+        }
+
+        /// <summary>
+        /// Selection and highlighting are mutually exclusive here: both ends become selected and
+        /// lose their highlight. AddNewSelectedTag replaces any earlier selection with the same
+        /// channel name and connector type.
+        /// </summary>
+        public void UpdateRefRouteWhenSelecting(FlowLazyChannelVM channel)
+        {
+            var selectedTag = channel.InputReferenceObject.TagData;
+            selectedTag.IsSelected = true;
+            selectedTag.IsHighlighted = false;
+            TagManager.Instance.AddNewSelectedTag(selectedTag);
+            // FlowReferentRoute on the selected tag is read without a null check, while
+            // OutputChannel may be null and is skipped when it is.
+            if (selectedTag.FlowReferentRoute.VerticalConnectorType == Enumerations.ConnectorType.OutputDefaultVerticalConnector)
+            {
+                var outputRefChannel = channel.InputReferenceObject.TagData?.FlowReferentRoute?.OutputChannel;
+                if (outputRefChannel != null)
+                {
+                    outputRefChannel.OutputDefaultReferenceObject.TagData.IsSelected = true;
+                    outputRefChannel.OutputDefaultReferenceObject.TagData.IsHighlighted = false;
+                    TagManager.Instance.AddNewSelectedTag(outputRefChannel.OutputDefaultReferenceObject.TagData);
+                }
+            }
+        
+            if (selectedTag.FlowReferentRoute.VerticalConnectorType == Enumerations.ConnectorType.OutputCustomVerticalConnector1)
+            {
+                var outputRefChannel = channel.InputReferenceObject.TagData?.FlowReferentRoute?.OutputChannel;
+                if (outputRefChannel != null)
+                {
+                    outputRefChannel.OutputCustom1ReferenceObject.TagData.IsSelected = true;
+                    outputRefChannel.OutputCustom1ReferenceObject.TagData.IsHighlighted = false;
+                    TagManager.Instance.AddNewSelectedTag(outputRefChannel.OutputCustom1ReferenceObject.TagData);
+                }
+            }
+        
+            if (selectedTag.FlowReferentRoute.VerticalConnectorType == Enumerations.ConnectorType.OutputCustomVerticalConnector2)
+            {
+                var outputRefChannel = channel.InputReferenceObject.TagData?.FlowReferentRoute?.OutputChannel;
+                if (outputRefChannel != null)
+                {
+                    outputRefChannel.OutputCustom2ReferenceObject.TagData.IsSelected = true;
+                    outputRefChannel.OutputCustom2ReferenceObject.TagData.IsHighlighted = false;
+                    TagManager.Instance.AddNewSelectedTag(outputRefChannel.OutputCustom2ReferenceObject.TagData);
+                }
+            }
+        
+            if (selectedTag.FlowReferentRoute.VerticalConnectorType == Enumerations.ConnectorType.OutputCustomVerticalConnector3)
+            {
+                var outputRefChannel = channel.InputReferenceObject.TagData?.FlowReferentRoute?.OutputChannel;
+                if (outputRefChannel != null)
+                {
+                    outputRefChannel.OutputCustom3ReferenceObject.TagData.IsSelected = true;
+                    outputRefChannel.OutputCustom3ReferenceObject.TagData.IsHighlighted = false;
+                    TagManager.Instance.AddNewSelectedTag(outputRefChannel.OutputCustom3ReferenceObject.TagData);
+                }
+            }
+        
+            if (selectedTag.FlowReferentRoute.VerticalConnectorType == Enumerations.ConnectorType.OutputCustomVerticalConnector4)
+            {
+                var outputRefChannel = channel.InputReferenceObject.TagData?.FlowReferentRoute?.OutputChannel;
+                if (outputRefChannel != null)
+                {
+                    outputRefChannel.OutputCustom4ReferenceObject.TagData.IsSelected = true;
+                    outputRefChannel.OutputCustom4ReferenceObject.TagData.IsHighlighted = false;
+                    TagManager.Instance.AddNewSelectedTag(outputRefChannel.OutputCustom4ReferenceObject.TagData);
+                }
+            }
+        }
+        
+        public void UpdateRefRouteWhenSwitchBackFlowView(FlowReferentRouteVM refRoute, string newTagName, int newTagId, FlowManager flowManager)
+        {
         }
 
         #endregion
