@@ -4,7 +4,7 @@ using MibeVel.Enumerations;
 using MibeVel.Manager.Request.Enumeration;
 using MibeVel.Manager.Route;
 using MibeVel.Manager.Route.RouteAlgorithm.Enumeration;
-using MibeVel.Settings;
+using BelveZa.Settings;
 using MibeVel.ViewModel;
 using Model;
 using Slf;

@@ -3,8 +3,9 @@ using System.Configuration;
 namespace BelveZa.Settings
 {
     /// <summary>
-    /// The application configuration's "flowSettings" section, which CompositeRoute reads for the
-    /// route algorithm to draw with (the element and attribute names are the project's own).
+    /// The application configuration's "flowSettings" section, which 073's and 109's CompositeRoute
+    /// read for the route algorithm to draw with (the element and attribute names are the project's
+    /// own).
     /// </summary>
     public class FlowSettingsSection : ConfigurationSection
     {
