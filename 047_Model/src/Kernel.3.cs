@@ -250,6 +250,10 @@ namespace Model
             /// PinNumberNumeric and PinType.
             /// </summary>
             public string AvailablePinName { get { return _pin == null ? "None" : DeviceName + ", " + _pin.Port + ", " + _pin.PinNumber.ToString(); } }
+            /// <summary>
+            /// The pin's own name, which the GPIO pin selector reads and gives.
+            /// </summary>
+            public string Name { get { return _pin.Name; } set { _pin.Name = value; } }
             public EGPIOPinType PinType { get { return _pin.PinType; } }
             /// <summary>
             /// ID and HostPlinkDeviceID report 0 when there is no pin.

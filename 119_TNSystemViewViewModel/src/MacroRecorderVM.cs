@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Input;
 using Common;
-using Common.Enums;
 using Common.Helpers;
 using Common.Interfaces;
 using TNAudioConfigProperties.View;
@@ -23,17 +22,16 @@ using TNViewFilterProj.ViewModel;
 using ZalviVio;
 using ViewModelSupport;
 
-using WelsaTro;
-using WelsaTro.Constants; 
-using static WelsaTro.C1Packet;
+using RmrProtocol_V10;
+using static RmrProtocol_V10.Constants;
+using static RmrProtocol_V10.C1Packet;
 
 using Model;
-using TNMatrix.Model;
-using MacroCommand.View;
-using MacroCommand.ViewModel;
+using MacroCommandCompiler.View;
+using MacroCommandCompiler.Processors;
+using MacroCommandCompiler.ViewModel;
 using System.Linq;
 using Slf;
-using PriveVel.Enums;
 using RoomRWrappers;
 using RoomRWrappers.Interfaces;
 using RoomRWrappers.Helper;
@@ -69,7 +67,7 @@ namespace TNSystemView.ViewModel
       
         const int INSERT_AT_END = -1;
 
-        private const UtahPlatforms CURRENTPLATFORM = UtahPlatforms.ControlTD;
+        private const UtahPlatforms CURRENTPLATFORM = UtahPlatforms.Timp;
         private const CmdEditorSupported CURRENTEDITOR = CmdEditorSupported.MacroRecorder;
 
         #endregion
@@ -175,12 +173,12 @@ namespace TNSystemView.ViewModel
             _macRecKernelWrapper.SetRecorderContext(physicalRoomID, subroomID, audioConfigID);
 
             _macRecKernelWrapper.NewCommandGenerated +=
-                macRecKernelWrapper_NewCommandGenerated;
+                command => macRecKernelWrapper_NewCommandGenerated(command.GetPacketData());
 
             CurrentTabIndex = FLOWVIEW_INDEX;
             _openMacro = null;
 
-            _activeKernelWrapper = kernelMgr.ActiveKernelWrapper;
+            _activeKernelWrapper = (ITNKernelWrapper)kernelMgr.ActiveKernelWrapper;
             // Macros live in the active kernel's room, while edits are played into the separate
             // recorder kernel.
             _activePhysRoom = _activeKernelWrapper.TheKernel.GetPhysicalRoom(physicalRoomID);
@@ -222,12 +220,12 @@ namespace TNSystemView.ViewModel
             _macRecKernelWrapper.SetRecorderContext(physicalRoomID, subroomID, audioConfigID);
 
             _macRecKernelWrapper.NewCommandGenerated +=
-                macRecKernelWrapper_NewCommandGenerated;
+                command => macRecKernelWrapper_NewCommandGenerated(command.GetPacketData());
 
             CurrentTabIndex = FLOWVIEW_INDEX;
             _openMacro = null;
 
-            _activeKernelWrapper = kernelMgr.ActiveKernelWrapper;
+            _activeKernelWrapper = (ITNKernelWrapper)kernelMgr.ActiveKernelWrapper;
             _activePhysRoom = _activeKernelWrapper.TheKernel.GetPhysicalRoom(physicalRoomID);
 
             _macroCommandEditor = new CommandEditorUC();
@@ -489,7 +487,7 @@ namespace TNSystemView.ViewModel
                 case FLOWVIEW_INDEX:
                     {
                         _flowUC = new FlowUC();
-                        _flowVM = new FlowUCVM(_macRecKernelWrapper, _kernel, _physRoom, _subroom, _audioConfig, EEditMode.AudioConfigPlanning, _commMgr);
+                        _flowVM = new FlowUCVM(_macRecKernelWrapper, _kernel, _physRoom, _subroom, _audioConfig, RoomRWrappers.Interfaces.EEditMode.Normal, _commMgr);
                         _flowUC.DataContext = _flowVM;
                         RaisePropertyChanged("FlowUserControl");
                     }
@@ -504,7 +502,7 @@ namespace TNSystemView.ViewModel
                                                                                             _physRoom,
                                                                                             _subroom,
                                                                                             _audioConfig,
-                                                                                            EEditMode.AudioConfigPlanning, _commMgr);
+                                                                                            RoomRWrappers.Interfaces.EEditMode.Normal, _commMgr);
                             _audioConfigPropertiesView.DataContext = _audioConfigPropertiesViewVM;
                         }
                         else
@@ -686,7 +684,7 @@ namespace TNSystemView.ViewModel
             _insertionPointIndex = INSERT_AT_END;
             List<string> macroNameList = _activePhysRoom.GetAllMacroNames();
 
-            var dlg = new View.OpenMacroInRecorderDlg(macroNameList)
+            var dlg = new GRSystemView.View.OpenMacroInRecorderDlg(macroNameList)
             {
                 Owner = Application.Current.MainWindow
             };
@@ -745,12 +743,12 @@ namespace TNSystemView.ViewModel
                 if (cmd.CmdLength > 0)
                 {
                     var sPacket = ByteArrayToPacket(cmd.Cmd, ref offset);
-                    var cmdObject = TNCommMgr.Helpers.Decoders.CommandDecoder(sPacket);
+                    var cmdObject = Decoder.CommandDecoder(sPacket);
                     if (cmdObject == null)
                     {
                         return false;
                     }
-                    if ((ushort)EPayloadType.CommandRun == sPacket.Payload.Header.PayloadType)
+                    if ((ushort)EPayloadType.RunCommand == sPacket.Payload.Header.PayloadType)
                     {
                         var runMacro = cmdObject.Item2 as CRunCommand;
 
@@ -768,14 +766,14 @@ namespace TNSystemView.ViewModel
                     }
                     else
                     {
-                        _macRecKernelWrapper.ProcessCommand(sPacket);
+                        _macRecKernelWrapper.ProcessCommand(cmdObject.Item2 as IRCommand);
                     }
                 }
                 // Only build for top most level
                 if (macroLevel == 0)
-                    _cmdVMs.Add(new MacroCmdVM(_openMacro, macroCmdIndex++,
+                    _cmdVMs.Add(new MacroCmdVM(new MacroSubroomPair(_subroom, _openMacro), macroCmdIndex++,
                                                 _activeKernelWrapper.TheKernel,
-                                                _physRoom, CURRENTPLATFORM, CmdEditorSupported.AllEditors));
+                                                _physRoom, CURRENTPLATFORM, CmdEditorSupported.Timp));
             }
             return true;
         }
@@ -795,7 +793,7 @@ namespace TNSystemView.ViewModel
                 index = _insertionPointIndex + 1;
             }
 
-            var command = SPacketHelpers.CommandDecoder(incomingSPacket);
+            var command = Decoder.CommandDecoder(incomingSPacket);
 
             // Comparing a count with INSERT_AT_END (-1) is always true, so with any recorded
             // commands the duplicate check runs at the end; with a chosen point it runs only while
@@ -817,7 +815,7 @@ namespace TNSystemView.ViewModel
                     cmdIndex = _insertionPointIndex;
                 }
 
-                var pastCommand = SPacketHelpers.CommandDecoder(cCommand);
+                var pastCommand = Decoder.CommandDecoder(cCommand);
 
                 // A matrix clear is dropped without being stored, sent to the kernel or shown.
                 if(command.Item2 is CClearMatrix)
@@ -835,7 +833,7 @@ namespace TNSystemView.ViewModel
                         _cmdVMs[cmdIndex].SetInsertionPoint -= cmdVM_SetInsertionPoint;
                         _cmdVMs.RemoveAt(cmdIndex);
                         index = cmdIndex;
-                        _openMacro.DeleteCommand(cmdIndex);
+                        _openMacro.RemoveCommand(cmdIndex);
                     }
                 }
                 else
@@ -861,7 +859,7 @@ namespace TNSystemView.ViewModel
                     // before it is searched for a setting to replace.
                     for (int i = theIndex; i >= 0; i--)
                     {
-                        var newCommand = SPacketHelpers.CommandDecoder(_openMacro.BinaryCommands[i]);
+                        var newCommand = Decoder.CommandDecoder(_openMacro.BinaryCommands[i]);
                         if (newCommand != null)
                         {
                             // A decoded command with no body ends the whole handler, so the new
@@ -887,7 +885,7 @@ namespace TNSystemView.ViewModel
                                             //process command:
                                             if (((CSetValue)newCommand.Item2).
                                                 LocationID.IDNode[0].Type ==
-                                                (ushort)ERoutableResourceType.PhysicalRoom)
+                                                (ushort)RmrProtocol_V10.Constants.EDataType.PhysicalRoom)
                                             {
                                                 if (((CSetValue)newCommand.Item2).LocationID.IDNode[0].
                                                     ObjectID != 
@@ -936,7 +934,7 @@ namespace TNSystemView.ViewModel
                                         stopSearch = true;
                                         break;
                                     }
-                                case EPayloadType.CrossoverFilter:
+                                case EPayloadType.CrossoverFilterCmd:
                                     // Filter commands replace an earlier one for the same location
                                     // and group name, and for crossover, pass and shelving filters
                                     // also the same filter type.
@@ -951,7 +949,7 @@ namespace TNSystemView.ViewModel
                                         deleteCommand = true;
                                     }
                                     break;
-                                case EPayloadType.HornFilter:
+                                case EPayloadType.HornFilterCmd:
                                     if (((CHornFilterCmd)newCommand.Item2).LocationID.
                                                 Equals(((CHornFilterCmd)command.Item2).LocationID) 
                                                  && ((CHornFilterCmd)newCommand.Item2).GroupName == 
@@ -961,7 +959,7 @@ namespace TNSystemView.ViewModel
                                         deleteCommand = true;
                                     }
                                     break;
-                                case EPayloadType.NotchFilter:
+                                case EPayloadType.NotchFilterCmd:
                                     if (((CNotchFilterCmd)newCommand.Item2).LocationID.
                                                 Equals(((CNotchFilterCmd)command.Item2).LocationID) 
                                                  && ((CNotchFilterCmd)newCommand.Item2).GroupName == 
@@ -971,7 +969,7 @@ namespace TNSystemView.ViewModel
                                         deleteCommand = true;
                                     }
                                     break;
-                                case EPayloadType.PassFilter:
+                                case EPayloadType.PassFilterCmd:
                                     if (((CPassFilterCmd)newCommand.Item2).LocationID.
                                                 Equals(((CPassFilterCmd)command.Item2).LocationID) 
                                                 && ((CPassFilterCmd)newCommand.Item2).Type ==
@@ -983,7 +981,7 @@ namespace TNSystemView.ViewModel
                                         deleteCommand = true;
                                     }
                                     break;
-                                case EPayloadType.PEQFilter:
+                                case EPayloadType.PeqFilterCmd:
                                     if (((CPeqFilterCmd)newCommand.Item2).LocationID.
                                                 Equals(((CPeqFilterCmd)command.Item2).LocationID) 
                                                 && ((CPeqFilterCmd)newCommand.Item2).GroupName == 
@@ -993,7 +991,7 @@ namespace TNSystemView.ViewModel
                                         deleteCommand = true;
                                     }
                                     break;
-                                case EPayloadType.ShelvingFilter:
+                                case EPayloadType.ShelvingFilterCmd:
                                     if (((CShelvingFilterCmd)newCommand.Item2).LocationID.
                                                 Equals(((CShelvingFilterCmd)command.Item2).LocationID) 
                                                 && ((CShelvingFilterCmd)newCommand.Item2).Type == 
@@ -1018,7 +1016,7 @@ namespace TNSystemView.ViewModel
                         if (deleteCommand)
                         {
                             index--;
-                            _openMacro.DeleteCommand(i);
+                            _openMacro.RemoveCommand(i);
                             RemoveCommand(i);
                             break;
                         }
@@ -1034,7 +1032,7 @@ namespace TNSystemView.ViewModel
             // and the filter and set-value types are processed again in the switch below.
             if (!(command.Item2 is CMatrixCmd) && !(command.Item2 is CClearMatrix))
             {
-                _macRecKernelWrapper.ProcessCommand(incomingSPacket);
+                _macRecKernelWrapper.ProcessCommand(command.Item2 as IRCommand);
             }
             // The macro and the view list must get the same index so that each MacroCmdVM keeps
             // pointing at its own stored command.
@@ -1044,20 +1042,20 @@ namespace TNSystemView.ViewModel
             switch (command.Item1)
             {
                 case EPayloadType.SetValue:
-                case EPayloadType.CrossoverFilter:
-                case EPayloadType.HornFilter:
-                case EPayloadType.NotchFilter:
-                case EPayloadType.PEQFilter:
-                case EPayloadType.ShelvingFilter:
-                case EPayloadType.PassFilter:
-                    _macRecKernelWrapper.ProcessCommand(incomingSPacket);
+                case EPayloadType.CrossoverFilterCmd:
+                case EPayloadType.HornFilterCmd:
+                case EPayloadType.NotchFilterCmd:
+                case EPayloadType.PeqFilterCmd:
+                case EPayloadType.ShelvingFilterCmd:
+                case EPayloadType.PassFilterCmd:
+                    _macRecKernelWrapper.ProcessCommand(command.Item2 as IRCommand);
 
-                    newCmdVM = new MacroCmdVM(_openMacro, index,
+                    newCmdVM = new MacroCmdVM(new MacroSubroomPair(_subroom, _openMacro), index,
                                                 _activeKernelWrapper.TheKernel,
                                                 _physRoom, CURRENTPLATFORM, CmdEditorSupported.MacroRecorder);
                     break;
                 default:
-                    newCmdVM = new MacroCmdVM(_openMacro, index,
+                    newCmdVM = new MacroCmdVM(new MacroSubroomPair(_subroom, _openMacro), index,
                                                 _activeKernelWrapper.TheKernel,
                                                 _physRoom, CURRENTPLATFORM, CmdEditorSupported.MacroRecorder);
                     break;
@@ -1110,17 +1108,17 @@ namespace TNSystemView.ViewModel
             {
                 case EPayloadType.SetValue:
                     break;
-                case EPayloadType.ShelvingFilter:                    
+                case EPayloadType.ShelvingFilterCmd:                    
                     break;
-                case EPayloadType.PassFilter:
+                case EPayloadType.PassFilterCmd:
                     break;
-                case EPayloadType.PEQFilter:
+                case EPayloadType.PeqFilterCmd:
                     break;
-                case EPayloadType.HornFilter:                    
+                case EPayloadType.HornFilterCmd:                    
                     break;
-                case EPayloadType.CrossoverFilter:                   
+                case EPayloadType.CrossoverFilterCmd:                   
                     break;
-                case EPayloadType.NotchFilter:                    
+                case EPayloadType.NotchFilterCmd:                    
                     break;
             }
             return "";

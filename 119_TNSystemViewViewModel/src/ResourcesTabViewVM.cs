@@ -1,7 +1,7 @@
 using System.Windows;
-using MacroCommand.View;
-using MacroCommand.ViewModel;
-using TNScheduledEvents.View;
+using MacroCommandCompiler.View;
+using MacroCommandCompiler.ViewModel;
+using GRScheduledEvents.View;
 using TNScheduledEvents.ViewModel;
 using TNSystemView.View;
 using TNSystemView.ViewModel;
@@ -13,8 +13,6 @@ using Common.Interfaces;
 using TNComponentGroupMgr.View;
 using TNComponentGroupMgr.ViewModel;
 using TNCommMgr;
-using RoomR_V9.ViewModel;
-using RoomR_V9.View;
 using Model;
 using TNKernelManager;
 using ViewModelSupport;
@@ -88,7 +86,7 @@ namespace TNSystemView.ViewModel
         {
             _mainWindowInterface = mainWindowInterface;
             _kernelMgr = kernelMgr;
-            _kernelWrapper = kernelMgr.ActiveKernelWrapper;
+            _kernelWrapper = (ITNKernelWrapper)kernelMgr.ActiveKernelWrapper;
             _kernel = _kernelWrapper.TheKernel;
             _physRoom = _kernel.GetPhysicalRoom(physRoomID);
             _commMgr = commMgr;            
@@ -193,7 +191,7 @@ namespace TNSystemView.ViewModel
                 if (_macroEditorUC == null)
                 {
                     _macroEditorUC = new MacroEditorFrame();
-                    _macroContainerEditorVM = new MacroEditorFrameVM(_kernel, _physRoom.ID, ZalviVio.UtahPlatforms.TouchpanelConsolePreferences, ZalviVio.CmdEditorSupported.MacroAndOverride);
+                    _macroContainerEditorVM = new MacroEditorFrameVM(_kernel, _physRoom.ID, ZalviVio.UtahPlatforms.Timp, ZalviVio.CmdEditorSupported.Timp);
                     _macroEditorUC.DataContext = _macroContainerEditorVM;
                 }
                 return _macroEditorUC;
@@ -290,7 +288,7 @@ namespace TNSystemView.ViewModel
                         _macroEditorUC = null;
                     }
                     _macroEditorUC = new MacroEditorFrame();
-                    _macroContainerEditorVM = new MacroEditorFrameVM(_kernel, _physRoom.ID, ZalviVio.UtahPlatforms.TouchpanelConsolePreferences, ZalviVio.CmdEditorSupported.MacroAndOverride);
+                    _macroContainerEditorVM = new MacroEditorFrameVM(_kernel, _physRoom.ID, ZalviVio.UtahPlatforms.Timp, ZalviVio.CmdEditorSupported.Timp);
                     _macroEditorUC.DataContext = _macroContainerEditorVM;
 
                     RaisePropertyChanged("MacroEditorControl");
