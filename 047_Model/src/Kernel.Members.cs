@@ -1006,6 +1006,25 @@ namespace Model
             }
         }
 
+        /// <summary>
+        /// Sets the state a stack reported for a pin, here and on the same pin of the running
+        /// values' kernel where the manager has one.
+        /// </summary>
+        public void ChangeGpioPinState(GPIOPin pin, int pinState, Interfaces.IKernelManager kernelMgr)
+        {
+            if (pin == null)
+            {
+                return;
+            }
+            pin.PinState = pinState;
+            Kernel runningValues = kernelMgr != null && kernelMgr.HaveRunningValuesWrapper() ? kernelMgr.RunningValuesWrapper.TheKernel : null;
+            GPIOPin runningPin = runningValues == null || runningValues == this ? null : runningValues.GetGPIOPin(pin.ID);
+            if (runningPin != null)
+            {
+                runningPin.PinState = pinState;
+            }
+        }
+
         public void UpdateGpioPinType(GPIOPin pin, EGPIOPinType pinType)
         {
             if (pin != null)

@@ -161,6 +161,11 @@ namespace RoomRWrappers
 			}
 		}
 
+		/// <summary>
+		/// The locate timeout, in seconds, that the GPIO expander dialog edits.
+		/// </summary>
+		public uint LocateTimeout { get; set; }
+
 		public bool EnableSerialPort
 		{
 			get

@@ -143,6 +143,11 @@ namespace RoomRWrappers
         }
 
         /// <summary>
+        /// The locate timeout, in seconds, that the GPIO expander dialog edits.
+        /// </summary>
+        public uint LocateTimeout { get; set; }
+
+        /// <summary>
         /// Gets/Sets the Enable property for the serial port on BT.
         /// Bluetooth has no serial port, so both accessors throw.
         /// </summary>

@@ -146,6 +146,11 @@ namespace RoomRWrappers
         }
 		
         /// <summary>
+        /// The locate timeout, in seconds, that the GPIO expander dialog edits.
+        /// </summary>
+        public uint LocateTimeout { get; set; }
+
+        /// <summary>
         /// Unlike the USB wrapper, this one does not create or check SerialPort, so it must already
         /// exist before reading or writing; 1 means enabled and any other value reads as disabled.
         /// </summary>

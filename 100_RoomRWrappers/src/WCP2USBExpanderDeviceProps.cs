@@ -131,6 +131,11 @@ namespace RoomRWrappers
                 _rmrObj.SerialNumber = value;
             }
         }
+        /// <summary>
+        /// The locate timeout, in seconds, that the GPIO expander dialog edits.
+        /// </summary>
+        public uint LocateTimeout { get; set; }
+
         public bool EnableSerialPort
         {
             get 

@@ -118,6 +118,11 @@ namespace RoomRWrappers
         }
 
 		/// <summary>
+		/// The locate timeout, in seconds, that the GPIO expander dialog edits.
+		/// </summary>
+		public uint LocateTimeout { get; set; }
+
+		/// <summary>
 		///  Not supported; this device does not have a serial port. Getting or setting throws.
 		/// </summary>
 		public bool EnableSerialPort 

@@ -92,6 +92,11 @@ namespace RoomRWrappers
         }
 
         /// <summary>
+        /// The locate timeout, in seconds, that the GPIO expander dialog edits.
+        /// </summary>
+        public uint LocateTimeout { get; set; }
+
+        /// <summary>
         /// Always reports false and ignores writes.
         /// </summary>
         public bool EnableSerialPort

@@ -467,6 +467,11 @@ namespace RoomRWrappers
         }
 
         /// <summary>
+        /// The locate timeout, in seconds, that the GPIO expander dialog edits.
+        /// </summary>
+        public uint LocateTimeout { get; set; }
+
+        /// <summary>
         /// Any read or write throws. Callers working through IPLinkDeviceProps must not touch this
         /// member for this device.
         /// </summary>

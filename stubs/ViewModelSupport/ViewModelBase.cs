@@ -52,6 +52,15 @@ namespace ViewModelSupport
         }
 
         /// <summary>
+        /// Runs the action each time PropertyChanged is raised for the property the expression
+        /// names.
+        /// </summary>
+        public void Register<T>(Expression<Func<T>> property, Action action)
+        {
+            Register(GetPropertyName(property), action);
+        }
+
+        /// <summary>
         /// The value last set for the property, or default(T) before the first Set.
         /// </summary>
         protected T Get<T>(Expression<Func<T>> property)

@@ -45,6 +45,9 @@ namespace RoomRWrappers.Interfaces
             get;set;
         }
 
+        // 111_TNGPIOConfig: the locate timeout its expander dialog edits, in seconds
+        uint LocateTimeout { get; set; }
+
         /// <summary>
         /// Read-only, so callers cannot move a device to another connector through this interface.
         /// </summary>

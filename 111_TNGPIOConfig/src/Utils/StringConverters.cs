@@ -28,7 +28,7 @@ namespace TNGPIOConfig.Utils
         /// <summary>
         /// Every name is wrapped with the same areDividers flag, in list order.
         /// </summary>
-        public static ViewModels.PartitionBundleList ToPartitionNameBundle(this IList<string> partitionList,  bool areDividers)
+        public static ViewModels.PartitionBundleList ToPartitionNameBundle(this IList<string> partitionList,  bool areDividers = false)
         {
             ViewModels.PartitionBundleList partitionBundles = new ViewModels.PartitionBundleList();
             foreach (string partition in partitionList)
@@ -39,7 +39,7 @@ namespace TNGPIOConfig.Utils
             return partitionBundles;
         }
 
-        public static ViewModels.PartitionNameBundle ToPartitionNameBundle(this string partitionName, bool areDividers)
+        public static ViewModels.PartitionNameBundle ToPartitionNameBundle(this string partitionName, bool areDividers = false)
         {
             return new ViewModels.PartitionNameBundle(partitionName, areDividers);
         }

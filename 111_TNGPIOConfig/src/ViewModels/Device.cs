@@ -8,7 +8,7 @@ using System.Windows;
 using System.Windows.Input;
 using TNGPIOConfig.Views;
 using ViewModelSupport;
-using static RmrProtocol_V10.PlinkDeviceInfo;
+using static Common.Devices.PlinkDeviceInfo;
 
 namespace TNGPIOConfig.ViewModels
 {
@@ -179,9 +179,9 @@ namespace TNGPIOConfig.ViewModels
         {
             get
             {
-                // Only KUMLinkRS422 p-links count here, while ExpanderPins accepts any p-link, so
+                // Only control expander p-links count here, while ExpanderPins accepts any p-link, so
                 // the two can disagree for other product IDs.
-                return kernel.GetAllPLinkForDevice(IdOfDevice).Where(x => x.PLinkProductID == PlinkProductID.KUMLinkRS422).Any();
+                return kernel.GetAllPLinkForDevice(IdOfDevice).Where(x => x.PLinkProductID == PlinkProductID.PLink_ControlExpanderType_3).Any();
             }
         }
 
@@ -209,9 +209,9 @@ namespace TNGPIOConfig.ViewModels
                         foreach (var expPins in expanderPins)
                         {
                             var exId = expPins.Key;
-                            // First throws if no p-link has a ModelID equal to the host ID, so
+                            // First throws if no p-link has an ID equal to the host ID, so
                             // every expander pin must map to a listed p-link.
-                            var pLinkProp = pLinks.Where(x => x.ModelID == exId).First();
+                            var pLinkProp = pLinks.Where(x => x.ID == exId).First();
                             var gpioExp = new GpioExpander(expPins.ToList(), exId, pLinkProp, this);
                             // An expander pin rename changes the status line text, so PinIDString
                             // is refreshed.

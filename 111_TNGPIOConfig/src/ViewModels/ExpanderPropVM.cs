@@ -2,6 +2,7 @@ using Common;
 using Common.Properties;
 using Model;
 using RmrProtocol_V10;
+using RoomRWrappers.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -22,21 +23,21 @@ namespace TNGPIOConfig.ViewModels
         private readonly uint _owningDeviceID;
         private RmrProtocol_V10.ICommunicationManager comManager;
         private uint subscriptionID;
-        private RmrProtocol_V10.IPLinkDeviceProps pLinkDeviceProps;
+        private RoomRWrappers.Interfaces.IPLinkDeviceProps pLinkDeviceProps;
         private bool enableSerialPort = false;
 
-        public ExpanderPropVM(uint owningDeviceID, Kernel kernel, RmrProtocol_V10.ICommunicationManager communicationManager, RmrProtocol_V10.IPLinkDeviceProps pLinkDeviceProps, uint pLinkId)
+        public ExpanderPropVM(uint owningDeviceID, Kernel kernel, RmrProtocol_V10.ICommunicationManager communicationManager, RoomRWrappers.Interfaces.IPLinkDeviceProps pLinkDeviceProps, uint pLinkId)
         {
             _kernel = kernel;
             this.pLinkDeviceProps = pLinkDeviceProps;
             _plinkDeviceID = pLinkId;
             _owningDeviceID = owningDeviceID;
             comManager = communicationManager;
-            IEnumerable<DeviceInfo> _controllers = kernel.GetDeviceIDs();
+            IEnumerable<uint> _controllers = kernel.GetDeviceIDs();
             _existingDevNames = kernel.GetAllObjectNames();
             MaxDeviceNameLength = 64;
             AddEditDlgTitle = Common.Properties.Resources.EditPLinkDlgTitle;
-            RmrProtocol_V10.IPLinkDeviceProps devInfo = _kernel.GetPLinkDevice(pLinkId);
+            RoomRWrappers.Interfaces.IPLinkDeviceProps devInfo = _kernel.GetPLinkDevice(pLinkId);
             // The device's own current name is dropped from the taken names, so saving without
             // renaming is not reported as a duplicate.
             _existingDevNames.Remove(devInfo.Name);
@@ -111,12 +112,12 @@ namespace TNGPIOConfig.ViewModels
                         // If the device is not a GPIO expander, the command uses a
                         // default-constructed location.
                         CLocationID SPLocID = new CLocationID();
-                        if (devProp is CCP2GPIOExpanderDeviceProps)
+                        if (devProp.GetRoomRObject() is CCP2GPIOExpanderDeviceProps)
                         {
-                            SPLocID = ((CCP2GPIOExpanderDeviceProps)devProp).SerialPort.LocationID;
+                            SPLocID = ((CCP2GPIOExpanderDeviceProps)devProp.GetRoomRObject()).SerialPort.LocationID;
                         }
                         // The flag is sent as a single byte, 1 for enabled and 0 for disabled.
-                        IRCommand setSerialCmd = ExtPacketHelpers.GenerateSetValueIRCommand(SPLocID,(uint)Constants.PIDs.BFMSerialPortEnable, Constants.EDataType.Cbyte , ((value) ? (byte)1 : (byte)0));
+                        IRCommand setSerialCmd = ExtPacketHelpers.GenerateSetValueIRCommand(SPLocID,CSerialPort.Enable_PropertyID, Constants.EDataType.Byte , ((value) ? (byte)1 : (byte)0));
                         if (setSerialCmd is CSetValue cmd)
                         {
                             // The set-value command is tagged with the device name as its group.
@@ -197,13 +198,13 @@ namespace TNGPIOConfig.ViewModels
                 MessageBox.Show(Common.Properties.Resources.AddPLinkDeviceDlgNameConflict, Common.Properties.Resources.AddPLinkDeviceDlgError);
                 return;
             }
-            RmrProtocol_V10.IPLinkDeviceProps currentDev = _kernel.GetPLinkDevice(_plinkDeviceID);
+            RoomRWrappers.Interfaces.IPLinkDeviceProps currentDev = _kernel.GetPLinkDevice(_plinkDeviceID);
             if (currentDev != null)
             {
                 // The name, serial number and serial-port flag are committed only here.
                 // LocateTimeout writes straight into pLinkDeviceProps when it is set, so Cancel
                 // does not undo it.
-                _kernel.UpdatePlinkDeviceProperties(_plinkDeviceID, DeviceName, SerialNumber, EBFMMountStyle.Singleton, EnableSerialPort);
+                _kernel.UpdatePlinkDeviceProperties(_plinkDeviceID, DeviceName, SerialNumber, RoomRWrappers.Enumerations.EBFMMountStyle.Wall, EnableSerialPort);
             }
 
             window.Close();
@@ -219,7 +220,7 @@ namespace TNGPIOConfig.ViewModels
                 // applied; replies for other devices pass through unchanged.
                 if ((setValue != null) && setValue.SuccessStatus && Equals(devProp.LocationID, setValue.LocationID))
                 {
-                    if (setValue.PropertyID == (uint)Constants.PIDs.BFMSerialPortEnable)
+                    if (setValue.PropertyID == CSerialPort.Enable_PropertyID)
                     {
                         byte readVal = (byte)(RmrProtocol_V10.C1Packet.BytesToObject(setValue.PropertyTypeID, setValue.ValueArray));
                         // This writes the field, not the property, so a value reported by the

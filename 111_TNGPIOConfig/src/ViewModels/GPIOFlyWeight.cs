@@ -1,10 +1,7 @@
 using Common;
 using Common.Dialogs;
 using Common.Enumerations;
-using Common.ServiceSupport.AppServices;
-using Common.Utahsystem;
-using Common.Utilities;
-using Common.Utilities.Extensions;
+using static Common.Utahsystem;
 using Model;
 using Model.Interfaces;
 using Model.Utilities;
@@ -251,7 +248,7 @@ namespace TNGPIOConfig.ViewModels
         {
             get
             {
-                return Kernel.OperationMode == EOperationMode.AdvancedRoomMode;
+                return Kernel.OperationMode == (ulong)EOperationMode.AdvancedRoom;
             }
         }
 
@@ -917,13 +914,13 @@ namespace TNGPIOConfig.ViewModels
             switch (SelectedPinType)
             {
                 case "Open Collector Output":
-                    return EGPIOPinType.eOpenCollector;
+                    return EGPIOPinType.Open_Collector_Output;
                 case "Powered Logic Output":
-                    return EGPIOPinType.ePoweredLogicOutput;
+                    return EGPIOPinType.Powered_Logic_Output;
                 case "Logic Input":
-                    return EGPIOPinType.eLogicInput;
+                    return EGPIOPinType.Logic_Input;
                 default:
-                    return EGPIOPinType.eOpenCollector;
+                    return EGPIOPinType.Open_Collector_Output;
             }
         }
 
@@ -931,13 +928,12 @@ namespace TNGPIOConfig.ViewModels
         {
             switch (gPIOPinType)
             {
-                case EGPIOPinType.eOpenCollector:
+                case EGPIOPinType.Open_Collector_Output:
                     return "Open Collector Output";
-                case EGPIOPinType.ePoweredLogicOutput:
+                case EGPIOPinType.Powered_Logic_Output:
                     return "Powered Logic Output";
-                case EGPIOPinType.eLogicInput:
+                case EGPIOPinType.Logic_Input:
                     return "Logic Input";
-                case EGPIOPinType.eUnknown:
                 default:
                     return "";
             }
@@ -1107,7 +1103,7 @@ namespace TNGPIOConfig.ViewModels
         private void HandlePinStateChange(bool runHigh)
         {
             // High maps to the pin-opened event and low maps to the pin-closed event.
-            EEventType eventType = runHigh ? EEventType.eGpioPinOpened : EEventType.eGpioPinClosed;
+            EEventType eventType = runHigh ? EEventType.GPIOHigh : EEventType.GPIOLow;
 
             CCommand command = CurrentConfig.GetEventActionCmd(eventType, gPIOPin.ID);
             RunMacroCommand(command);
@@ -1127,8 +1123,8 @@ namespace TNGPIOConfig.ViewModels
 
                 // Node 1 carries the pin's object ID within the room location.
                 commandToRun.LocationID.IDNode[1].ObjectID = gPIOPin.RoomRObj.LocationID.IDNode[1].ObjectID;
-                commandToRun.PropertyID = (UInt32)EGPIOProperty.PGPIO_STATUS;
-                commandToRun.PropertyTypeID = (byte)EPropertyType.PT_BYTE;
+                commandToRun.PropertyID = CGPIOPin.PinState_PropertyID;
+                commandToRun.PropertyTypeID = (byte)Constants.EDataType.Byte;
                 // Reserves a four-byte value buffer for the byte status reply.
                 commandToRun.ValueArrayLength = 4;
                 commandToRun.ValueArray = new byte[4];
@@ -1148,9 +1144,9 @@ namespace TNGPIOConfig.ViewModels
 
         private void RunMacroCommand(CCommand binary)
         {
-            if (binary != null && binary.CommandDecoder() != null)
+            if (binary != null && Common.Helpers.Decoder.CommandDecoder(binary)?.Item2 is IRCommand decoded)
             {
-                AddForTracking(binary.CommandDecoder());
+                AddForTracking(decoded);
             }
             else
             {
@@ -1167,7 +1163,7 @@ namespace TNGPIOConfig.ViewModels
         }
         private void IncomingCmdHandler(IRCommand irobj)
         {
-            if (irobj.PayloadType == EPayloadType.eRCmdSetValue)
+            if (irobj.PayloadType == EPayloadType.SetValue)
             {
                 CSetValue response = irobj as CSetValue;
 

@@ -1,7 +1,7 @@
 using Common;
 using Common.Enumerations;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Model;
 using Model.Interfaces;
 using RmrProtocol_V10;
@@ -99,7 +99,7 @@ namespace TNGPIOConfig.ViewModels
 			}
 		}
 
-		public bool IsPartitionDisplayEnabled => Kernel.OperationMode == EOperationMode.EOmBasic;
+		public bool IsPartitionDisplayEnabled => Kernel.OperationMode == (ulong)EOperationMode.SimpleRoom;
 
 		internal IList<string> DividerList => Dividers.Select(divider => divider.Name).ToList();
 
@@ -409,13 +409,13 @@ namespace TNGPIOConfig.ViewModels
 
 		public void NavigateTo(ViewType viewType, params object[] payload)
 		{
-			if (viewType == ViewType.GPIOConfigData)
+			if (viewType == ViewType.GPIO)
 			{
 				if (payload.Length >= 1)
 				{
 					// Only audit issues aimed at this view are handled; the pin is found by exact
 					// name among the currently filtered devices.
-					if (payload[0] is IAuditIssue obj && obj.FinalDestinationView == EFileAuditNavigationView.eGPIOConfigData)
+					if (payload[0] is IAuditIssue obj && obj.FinalDestinationView == EFileAuditNavigationView.GPIO_Pin)
 					{
 						var selectedDevice = FilteredDeviceList.Where(dv => dv.GPIOFlyWeights.Any(gpio => gpio.Name.Equals(obj.ObjectName))).FirstOrDefault();
 

@@ -1,7 +1,8 @@
 using Common;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Model;
 using RmrProtocol_V10;
+using RoomRWrappers.Interfaces;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
@@ -77,7 +78,7 @@ namespace TNGPIOConfig.ViewModels
             get {
                 // Everything that is not an input is listed as an output, so any other pin type
                 // also appears here.
-                return GpioFlyWeights.Where(weight => weight.GPIOPin.PinType == EGPIOPinType.EGPIO_INPUT);
+                return GpioFlyWeights.Where(weight => weight.GPIOPin.PinType == EGPIOPinType.Logic_Input);
             }
         }
 
@@ -85,7 +86,7 @@ namespace TNGPIOConfig.ViewModels
         {
             get
             {
-                return GpioFlyWeights.Where(weight => weight.GPIOPin.PinType != EGPIOPinType.EGPIO_INPUT);
+                return GpioFlyWeights.Where(weight => weight.GPIOPin.PinType != EGPIOPinType.Logic_Input);
             }
         }
 

@@ -58,9 +58,9 @@ namespace TNGPIOConfig.ViewModels
             {
                 // Logic inputs and outputs open the command editor in different modes.
                 if (islogicInput)
-                    return CmdEditorSupported.eGPIOInput;
+                    return CmdEditorSupported.TimpGPIOStatus;
                 else
-                    return CmdEditorSupported.eGPIOOutput;
+                    return CmdEditorSupported.TimpGPIOControl;
             }
         }
 
@@ -107,7 +107,7 @@ namespace TNGPIOConfig.ViewModels
                 {
                     // Created on first access; the editor's mode comes from islogicInput, which is
                     // fixed in the constructor.
-                    _goHighPinVM = new ConfigCmdVM(config, this.gpioPin.ID, Common.Utahsystem.EEventType.eAsEnteredHigh, _kernel, _roomModel, CmdEditorSupported, UtahPlatforms.eRoomCommandApi);
+                    _goHighPinVM = new ConfigCmdVM(config, this.gpioPin.ID, Common.Utahsystem.EEventType.GPIOHigh, _kernel, _roomModel, CmdEditorSupported, UtahPlatforms.Timp);
 
                     // Forwards CommandText changes so the bound summary string refreshes.
                     _goHighPinVM.Register(nameof(_goHighPinVM.CommandText), () => RaisePropertyChanged(nameof(GoHighCommandString)));
@@ -122,7 +122,7 @@ namespace TNGPIOConfig.ViewModels
             {
                 if (_goLowPinVM == null)
                 {
-                    _goLowPinVM = new ConfigCmdVM(config, this.gpioPin.ID, Common.Utahsystem.EEventType.eAsEnteredLow, _kernel, _roomModel, CmdEditorSupported, UtahPlatforms.eRoomCommandApi);
+                    _goLowPinVM = new ConfigCmdVM(config, this.gpioPin.ID, Common.Utahsystem.EEventType.GPIOLow, _kernel, _roomModel, CmdEditorSupported, UtahPlatforms.Timp);
                     _goLowPinVM.Register(nameof(_goLowPinVM.CommandText), () => RaisePropertyChanged(nameof(GoLowCommandString)));
                 }
                 return _goLowPinVM;
@@ -140,7 +140,7 @@ namespace TNGPIOConfig.ViewModels
                 Preset vmPreset = config as Preset;
                 // A config that is not a Preset always includes the pin; a Preset includes it only
                 // if listed under GPIO pins.
-                if (vmPreset == null || vmPreset.PresetIncludesItem(Preset.PresetIncludeType.eGPIOPins, gpioPin.ID))
+                if (vmPreset == null || vmPreset.PresetIncludesItem(Preset.PresetIncludeType.GPIOPin, gpioPin.ID))
                     return true;
                 else
                     return false;

@@ -1,4 +1,4 @@
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using MacroCommandCompiler.ViewModel;
 using Model;
 using Model.Utilities;
@@ -184,10 +184,10 @@ namespace TNGPIOConfig.ViewModels
         {
             // Both the string and the command form of each action are cleared, for going high and
             // going low.
-            config.UpdateEventAction(EEventType.eGoHigh, Id, "");
-            config.UpdateEventAction(EEventType.eGoHigh, Id, new RmrProtocol_V10.CCommand());
-            config.UpdateEventAction(EEventType.eGoLow, Id, "");
-            config.UpdateEventAction(EEventType.eGoLow, Id, new RmrProtocol_V10.CCommand());
+            config.UpdateEventAction(EEventType.GPIOHigh, Id, "");
+            config.UpdateEventAction(EEventType.GPIOHigh, Id, new RmrProtocol_V10.CCommand());
+            config.UpdateEventAction(EEventType.GPIOLow, Id, "");
+            config.UpdateEventAction(EEventType.GPIOLow, Id, new RmrProtocol_V10.CCommand());
         }
         #endregion
     }
