@@ -179,9 +179,9 @@ namespace TNGPIOConfig.ViewModels
         {
             get
             {
-                // Only control expander p-links count here, while ExpanderPins accepts any p-link, so
+                // Only GPIO expander p-links count here, while ExpanderPins accepts any p-link, so
                 // the two can disagree for other product IDs.
-                return kernel.GetAllPLinkForDevice(IdOfDevice).Where(x => x.PLinkProductID == PlinkProductID.PLink_ControlExpanderType_3).Any();
+                return kernel.GetAllPLinkForDevice(IdOfDevice).Where(x => x.PLinkProductID == PlinkProductID.CP2_GPIO_Expander).Any();
             }
         }
 
