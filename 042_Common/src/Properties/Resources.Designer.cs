@@ -646,6 +646,12 @@ namespace Common.Properties {
             }
         }
         
+        public static string PartitionName {
+            get {
+                return ResourceManager.GetString("PartitionName", resourceCulture);
+            }
+        }
+        
         public static string PLink {
             get {
                 return ResourceManager.GetString("PLink", resourceCulture);
@@ -679,6 +685,12 @@ namespace Common.Properties {
         public static string RetrieveSDFFailureMessage {
             get {
                 return ResourceManager.GetString("RetrieveSDFFailureMessage", resourceCulture);
+            }
+        }
+        
+        public static string RoomContext_PresetLastRunLabel {
+            get {
+                return ResourceManager.GetString("RoomContext_PresetLastRunLabel", resourceCulture);
             }
         }
         

@@ -1,5 +1,5 @@
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using Model;
 using RmrProtocol_V10;
 using System;
@@ -127,8 +127,8 @@ namespace TNConfigurationView.ViewModel
         {
             List<IRoutable> channels = new List<IRoutable>(_physRoom.GetLogicalComponentsForSubroom(
                                                            _subroom.ID, ELogicalComponentType.All));
-            channels.AddRange(_subroom.GetDeviceResources(EModelResourceType.TNMixer));
-            channels.AddRange(_subroom.GetDeviceResources(EModelResourceType.TNCamera));
+            channels.AddRange(_subroom.GetDeviceResources(EModelResourceType.ProcBlock));
+            channels.AddRange(_subroom.GetDeviceResources(EModelResourceType.Camera));
             ChannelList = new ObservableCollection<IRoutable>(channels);
         }
         
@@ -137,7 +137,7 @@ namespace TNConfigurationView.ViewModel
         /// </summary>
         private void BuildGPIOList()
         {
-            List<GPIOPin> pins = new List<GPIOPin>(_kernel.GetGPIOPinsOfType(EGPIOPinType.Output));
+            List<GPIOPin> pins = new List<GPIOPin>(_kernel.GetGPIOPinsOfType(EGPIOPinType.Open_Collector_Output));
             
             // Sorting an empty list would be harmless, so this check only skips the call.
             if(pins.Count > 0)
@@ -164,7 +164,7 @@ namespace TNConfigurationView.ViewModel
                 properties = new List<PropertyInfo>(typeof(CBasicMicrophone).GetProperties(
                                                     BindingFlags.Public | BindingFlags.Instance));
             }
-            else if (_selectedChannel.RoutableType == ERoutableType.OutputGroup)
+            else if (_selectedChannel.RoutableType == ERoutableType.OutputGR)
             {
                 properties = new List<PropertyInfo>(typeof(COutputGR).GetProperties(
                                                     BindingFlags.Public | BindingFlags.Instance));

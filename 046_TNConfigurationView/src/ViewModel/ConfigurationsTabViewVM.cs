@@ -10,8 +10,8 @@ using TNKernelManager;
 using TNModelWrappers.Interfaces;
 using TNMatrix.View;
 using TNMatrix.ViewModel;
-using TNOutputRefMatrix.View;
-using TNOutputRefMatrix.ViewModel;
+using PCOutputRefMatrix.View;
+using PCOutputRefMatrix.ViewModel;
 using TNViewFilterProj.ViewModel;
 using ViewModelSupport;
 using RoomRWrappers.Interfaces;
@@ -37,13 +37,13 @@ namespace TNConfigurationView.ViewModel
             if (!isRuntime)
             {
                 _kernel = kernelMgr.ActiveKernelWrapper.TheKernel;
-                _kernelWrapper = kernelMgr.ActiveKernelWrapper;
+                _kernelWrapper = (ITNKernelWrapper)kernelMgr.ActiveKernelWrapper;
                 _iMainVM = mainWindowInterface;
             }
             else
             {
                 _kernel = kernelMgr.RunningValuesWrapper.TheKernel;
-                _kernelWrapper = kernelMgr.RunningValuesWrapper;
+                _kernelWrapper = (ITNKernelWrapper)kernelMgr.RunningValuesWrapper;
             }
             _kernelMgr = kernelMgr;
 
@@ -75,22 +75,22 @@ namespace TNConfigurationView.ViewModel
             _mode = (ConfigMode)configEnum;
             if (isRuntime)
             {
-                _editMode = RoomRWrappers.Interfaces.EEditMode.Run;
+                _editMode = RoomRWrappers.Interfaces.EEditMode.Runtime;
                 _iMainVM = mainWindowInterface;
             }
             else
             {
-                _editMode = RoomRWrappers.Interfaces.EEditMode.Edit;
+                _editMode = RoomRWrappers.Interfaces.EEditMode.Normal;
             }
             if (!isRuntime)
             {
                 _kernel = kernelMgr.ActiveKernelWrapper.TheKernel;
-                _kernelWrapper = kernelMgr.ActiveKernelWrapper;
+                _kernelWrapper = (ITNKernelWrapper)kernelMgr.ActiveKernelWrapper;
             }
             else
             {
                 _kernel = kernelMgr.RunningValuesWrapper.TheKernel;
-                _kernelWrapper = kernelMgr.RunningValuesWrapper;
+                _kernelWrapper = (ITNKernelWrapper)kernelMgr.RunningValuesWrapper;
             }
             PhysicalRoom thePR = _kernel.GetPhysicalRoom(physRoomID);
             Subroom theSR = thePR.GetSubroom(subroomID);
@@ -146,7 +146,7 @@ namespace TNConfigurationView.ViewModel
             }
             if (_incomingCommandSubscriptionID != 0)
             {
-                _commMgr.UnsubscribeToIncomingCommands(TNCommunicationManager.CommandSubscriptionType.StringCommands, _incomingCommandSubscriptionID);
+                _commMgr.UnsubscribeToIncomingCommands(TNCommunicationManager.CommandSubscriptionType.SetValue_Matrix, _incomingCommandSubscriptionID);
             }
 
             CleanUpAudioConfigProperties();
@@ -317,14 +317,14 @@ namespace TNConfigurationView.ViewModel
         public bool InAudioConfigPlanningMode
         {
             get {
-                return _preset == null && _editMode == EEditMode.Edit;
+                return _preset == null && _editMode == EEditMode.Normal;
             }
         }
         public bool InAudioEventPlanningMode
         {
             get
             {
-                return _preset == null && _editMode == EEditMode.Edit;
+                return _preset == null && _editMode == EEditMode.Normal;
             }
         }
 
@@ -385,7 +385,7 @@ namespace TNConfigurationView.ViewModel
                         Device dev = _kernel.GetDevice(devIDs[0]);
                         if (_mode == ConfigMode.AudioConfig)
                         {
-                            _matrixVM = new TNMatrix.ViewModel.MatrixUCVM(_kernel, _kernelWrapper, _physRoom, _subroom.ID, _configID, new TNViewFilter(), null, null, null, _editMode == EEditMode.Concurrent, _editMode == EEditMode.Run, false);
+                            _matrixVM = new TNMatrix.ViewModel.MatrixUCVM(_kernel, _kernelWrapper, _physRoom, _subroom.ID, _configID, new TNViewFilter(), null, null, null, true, _editMode == EEditMode.MacroRecord, _editMode == EEditMode.Runtime, false);
                         }
                         _matrixUC.DataContext = _matrixVM;
                         this.RaisePropertyChanged("MatrixUserControl");
@@ -411,7 +411,7 @@ namespace TNConfigurationView.ViewModel
                     {
                         OutputRefsMatrixUserControl = new OutputRefMatrixUC();
                         List<UInt32> devIDs = _kernel.GetDeviceIDs();
-                        _outputRefMatrixVM = new OutputRefMatrixVM(_kernel, _physRoom,_subroom,_audioConfig, _kernelWrapper, _editMode == EEditMode.Concurrent, _editMode == EEditMode.Run);
+                        _outputRefMatrixVM = new OutputRefMatrixVM(_kernel, _physRoom,_subroom,_audioConfig, (Model.Interfaces.IKernelWrapper)_kernelWrapper, _editMode == EEditMode.MacroRecord, _editMode == EEditMode.Runtime);
                         OutputRefsMatrixUserControl.DataContext = _outputRefMatrixVM;
                         RaisePropertyChanged("OutputRefsMatrixUserControl");
                     }

@@ -19,6 +19,7 @@ using MacroCommandCompiler;
 using MacroCommandCompiler.Processors;
 using MacroCommandCompiler.View;
 using TNConfigurationView.View;
+using GRConfigurationView.View;
 using RmrProtocol_V10;
 
 namespace TNConfigurationView.ViewModel
@@ -32,7 +33,7 @@ namespace TNConfigurationView.ViewModel
         private ICommand _editCommand;
         private ConvergeMatrixEvent _eventToEdit;
         private ConvMatrixEvtCommand _cachedCMXECommand;
-        private CmdEditorStatus _cmdStatus = CmdEditorStatus.Neutral;
+        private CmdEditorStatus _cmdStatus = CmdEditorStatus.Empty;
         private readonly Kernel _kernel;
         private bool isBeingEdited = false;
 
@@ -44,8 +45,8 @@ namespace TNConfigurationView.ViewModel
         /// </summary>
         private readonly string remoteCmdValidationExp = @"(\s*)((?<macro>call|Call|CALL)|(?<preset>EXECUTE|execute|Execute))(\s+)(?<number>[0-9]+)" ;
         private readonly IEnumerable<TimpCommandId> _allowedCommands = new TimpCommandId[]{
-            TimpCommandId.RS232_COM1 ,
-            TimpCommandId.RS232_COM2 };
+            TimpCommandId.CALL ,
+            TimpCommandId.EXECUTE };
 
         public ConvMatrixEvtCmdVM()
         {
@@ -110,7 +111,7 @@ namespace TNConfigurationView.ViewModel
                         // before this text existed.
                         if (string.IsNullOrWhiteSpace(_cachedLocalCommand))
                         {
-                            _cachedLocalCommand = BinaryProcessor.BinaryCmdToString(_cachedCMXECommand.Command, _roomResources, UtahPlatforms.Converge) ;
+                            _cachedLocalCommand = BinaryProcessor.BinaryCmdToString(_cachedCMXECommand.Command, _roomResources, UtahPlatforms.Telvevan) ;
                             UpdateCommandStatus();
                         }
                         return _cachedLocalCommand;
@@ -134,7 +135,7 @@ namespace TNConfigurationView.ViewModel
 
                 if (_cachedCMXECommand.IsLocalTarget)
                 {
-                    var newCommand = BinaryProcessor.ToCCommand(_cachedLocalCommand, _roomResources, _reporter, UtahPlatforms.Converge, CmdEditorSupported.Macros);
+                    var newCommand = BinaryProcessor.ToCCommand(_cachedLocalCommand, _roomResources, _reporter, UtahPlatforms.Telvevan, CmdEditorSupported.ConvergeMatrixEventEditor);
                     if (newCommand != null) _cachedCMXECommand.Command = new CCommand(newCommand);
                 }
                 else
@@ -170,13 +171,13 @@ namespace TNConfigurationView.ViewModel
         {
             get
             {
-                return Converters.EnumDescription.GetDescription(_cmdStatus);
+                return Common.Converters.EnumDescription.GetDescription(_cmdStatus);
             }
             // The string is turned back into the enum through its description. Dependent hint
             // properties are raised too, so the hint visibility and text refresh with the status.
             set
             {
-                _cmdStatus = Converters.EnumDescription.ValueOf<CmdEditorStatus>(value);
+                _cmdStatus = Common.Converters.EnumDescription.ValueOf<CmdEditorStatus>(value);
                 RaisePropertyChanged("CommandStatus") ;
                 RaisePropertyChanged("ShowCommandTextHint");
                 RaisePropertyChanged("HintText");
@@ -222,12 +223,12 @@ namespace TNConfigurationView.ViewModel
         {
             // A Bad command opens the editor with blank text instead of the failing text, and the
             // status becomes InProcess until the dialog result comes back.
-            if (_cmdStatus == CmdEditorStatus.Bad)
+            if (_cmdStatus == CmdEditorStatus.Invalid)
             {
-                _cmdStatus = CmdEditorStatus.InProcess ;
+                _cmdStatus = CmdEditorStatus.EditMode ;
                 _cachedLocalCommand = string.Empty ;
             }
-            var dlg = new CmdEditorDlg(_cachedLocalCommand, _kernel, _roomResources, UtahPlatforms.Converge, CmdEditorSupported.Macros)
+            var dlg = new CmdEditorDlg(_cachedLocalCommand, _kernel, _roomResources, UtahPlatforms.Telvevan, CmdEditorSupported.ConvergeMatrixEventEditor)
             {
                 Owner = System.Windows.Application.Current.MainWindow,
             };
@@ -249,15 +250,15 @@ namespace TNConfigurationView.ViewModel
             {
                 if (string.IsNullOrWhiteSpace(_cachedLocalCommand))
                 {
-                    _cmdStatus = CmdEditorStatus.Neutral ;
+                    _cmdStatus = CmdEditorStatus.Empty ;
                 }
-                else if (BinaryProcessor.ValidateStringCommand(_cachedLocalCommand, _roomResources, _reporter, UtahPlatforms.Converge, CmdEditorSupported.Macros))
+                else if (BinaryProcessor.ValidateStringCommand(_cachedLocalCommand, _roomResources, _reporter, UtahPlatforms.Telvevan, CmdEditorSupported.ConvergeMatrixEventEditor))
                 {
-                    _cmdStatus = CmdEditorStatus.Good;
+                    _cmdStatus = CmdEditorStatus.Valid;
                 }
                 else
                 {
-                    _cmdStatus = CmdEditorStatus.Bad;
+                    _cmdStatus = CmdEditorStatus.Invalid;
                 }
             }
             else
@@ -267,15 +268,15 @@ namespace TNConfigurationView.ViewModel
                 // therefore shows as Neutral.
                 if (string.IsNullOrWhiteSpace(_cachedLocalCommand))
                 {
-                    _cmdStatus = CmdEditorStatus.Neutral;
+                    _cmdStatus = CmdEditorStatus.Empty;
                 }
                 else if (ValidateRemoteCmd(_cachedLocalCommand))
                 {
-                    _cmdStatus = CmdEditorStatus.Good;
+                    _cmdStatus = CmdEditorStatus.Valid;
                 }
                 else
                 {
-                    _cmdStatus = CmdEditorStatus.Bad;
+                    _cmdStatus = CmdEditorStatus.Invalid;
                 }
             }
             RaisePropertyChanged("CommandStatus");
@@ -435,7 +436,7 @@ namespace TNConfigurationView.ViewModel
         {
             IKernelWrapper _kernelWrapper = null;
 
-            if ((FileModes)editMode == FileModes.Active)
+            if ((EEditMode)editMode == EEditMode.Normal)
             {
                 _kernelWrapper = kernelMgr.ActiveKernelWrapper;
             }

@@ -9,13 +9,10 @@ using Common.Properties;
 using ConsolePreferences.ViewModel;
 using Model;
 using Model.Interfaces;
-using PartitionManager.ViewModel.PartitionManagerUCVM;
+using static PartitionManager.ViewModel.PartitionManagerUCVM;
 using PCViewFilterProj.ViewModel;
 using RmrProtocol_V10;
-using RoomR_V10;
 using TNModelWrappers;
-using TNModelWrappers.Colleges;
-using TNModelWrappers.Components;
 using ZalviVio;
 using ViewModelSupport;
 

@@ -46,10 +46,10 @@ namespace TNConfigurationView.ViewModel
                 // Same precedence as OpenCloseColor: the standard foreground applies unless the
                 // divider is closed and no partition is shown.
                 if (IsPartitionShown)
-                    return (Brush)App.Current.Resources["StandardView.ForegroundBrush"];
+                    return (Brush)Application.Current.Resources["StandardView.ForegroundBrush"];
 
                 if (this.IsDividerOpen)
-                    return (Brush)App.Current.Resources["StandardView.ForegroundBrush"];
+                    return (Brush)Application.Current.Resources["StandardView.ForegroundBrush"];
                 else
                     return Brushes.Black;
             }

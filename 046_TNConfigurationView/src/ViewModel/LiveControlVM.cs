@@ -227,7 +227,7 @@ namespace TNConfigurationView.ViewModel
         {
             get
             {
-                return _kernel.OperationMode == EOperationMode.Advanced;
+                return _kernel.OperationMode == (ulong)EOperationMode.AdvancedRoom;
             }
         }
 
@@ -363,7 +363,8 @@ namespace TNConfigurationView.ViewModel
                         C1MessageBox.Show(Properties.Resources.RunMacroCommandFailedToSend, Properties.Resources.Error);
                         return;
                     }
-                    IRCommand command = ExtPacketHelpers.CommandDecoder(binCommand);
+                    Tuple<Constants.EPayloadType, object> decoded = Common.Helpers.Decoder.CommandDecoder(RoomRWrappers.Helper.SPacketHelpers.CCommandToSPacket(binCommand));
+                    IRCommand command = decoded == null ? null : decoded.Item2 as IRCommand;
 
                     if (!_commMgr.SendCommand(command))
                     {

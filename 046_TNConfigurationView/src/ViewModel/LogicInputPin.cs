@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using Model;
 using TNConfigurationView.Properties;
 using ViewModelSupport;
-using MacroCommand.ViewModel;
-using Common.Utahsystem;
+using MacroCommandCompiler.ViewModel;
+using static Common.Utahsystem;
 using ZalviVio;
 using Model.Interfaces;
 
@@ -50,8 +50,8 @@ namespace TNConfigurationView.ViewModel
 
             // Both command view models bind to the same config and pin id and differ only in event
             // type. A null config or kernel is passed through as given.
-            GoHighPinVM = new ConfigCmdVM(_config, _gpioPin.ID, EventType.LOGIC_INPUT_GO_HIGH,kernel,_roomModel);
-            GoLowPinVM = new ConfigCmdVM(config, _gpioPin.ID, EventType.LOGIC_INPUT_GO_LOW,kernel,_roomModel);
+            GoHighPinVM = new ConfigCmdVM(_config, _gpioPin.ID, EEventType.GPIOHigh,kernel,_roomModel);
+            GoLowPinVM = new ConfigCmdVM(config, _gpioPin.ID, EEventType.GPIOLow,kernel,_roomModel);
         }
 
         #endregion
@@ -108,7 +108,7 @@ namespace TNConfigurationView.ViewModel
             {
                 var preset = _config as Preset;
                 if (preset == null) return true; //not in preset mode
-                if (preset.PresetIncludesItem(Preset.PresetIncludeType.Logic, _gpioPin.ID))
+                if (preset.PresetIncludesItem(Preset.PresetIncludeType.GPIOPin, _gpioPin.ID))
                     return true; //in preset mode and pin is included
                 return false; //config not null and config doesn't include item
             }
@@ -118,7 +118,7 @@ namespace TNConfigurationView.ViewModel
                 {
                     var preset = _config as Preset;
                     if(preset!=null)
-                        preset.AddItemToPreset(Preset.PresetIncludeType.Logic,_gpioPin.ID);
+                        preset.AddItemToPreset(Preset.PresetIncludeType.GPIOPin,_gpioPin.ID);
                 }
                 else
                 {
@@ -127,7 +127,7 @@ namespace TNConfigurationView.ViewModel
                     var preset = _config as Preset;
                     if (preset != null)
                     {
-                        preset.RemoveItemFromPreset(Preset.PresetIncludeType.Logic, _gpioPin.ID);
+                        preset.RemoveItemFromPreset(Preset.PresetIncludeType.GPIOPin, _gpioPin.ID);
                         this.GoHighPinVM.CommandText = "";
                         this.GoLowPinVM.CommandText = "";
                     }

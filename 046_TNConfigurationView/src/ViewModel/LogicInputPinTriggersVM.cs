@@ -10,7 +10,7 @@ namespace TNConfigurationView.ViewModel
     using ZalviVio;
     using MacroCommandCompiler.ViewModel;
     using Common;
-    using Common.Utahsystem;
+    using static Common.Utahsystem;
     using TNKernelManager;
     using ViewModelSupport;
 
@@ -61,11 +61,11 @@ namespace TNConfigurationView.ViewModel
         /// <param name="editMode">edit mode, 0 = active, 1 = running</param>
         public LogicInputPinTriggersVM(KernelMgr kernelMgr, uint physRoomID, uint subroomID, uint configID, uint editMode)
         {
-            var mode = (EditModeID)editMode;
+            var mode = (RmrProtocol_V10.EEditMode)editMode;
             IKernelWrapper kernelWrapper = null;
             switch (mode)
             {
-                case EditModeID.Active:
+                case RmrProtocol_V10.EEditMode.Normal:
                     kernelWrapper = kernelMgr.ActiveKernelWrapper;
                     break;
                 default: // else do the running values
@@ -332,7 +332,7 @@ namespace TNConfigurationView.ViewModel
             List<LogicInputPinVM> logicInputTriggerList = new List<LogicInputPinVM>();
             // Only pins typed as input triggers are considered; when there are none, nothing below
             // runs and the existing lists are kept.
-            List<GPIOPin> gpios = _kernel.GetAllGPIOPins().Where(x => x.PinType == EGPIOPinType.eGPIO_InputTrigger).ToList();
+            List<GPIOPin> gpios = _kernel.GetAllGPIOPins().Where(x => x.PinType == EGPIOPinType.Logic_Input).ToList();
 
             if (gpios.Count > 0)
             {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Model;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using MacroCommandCompiler.ViewModel;
 using ZalviVio;
 using Model.Interfaces;
@@ -17,7 +17,7 @@ namespace TNConfigurationView.ViewModel
         /// <summary>
         /// This list is not read anywhere in this class.
         /// </summary>
-        private readonly IEnumerable<TimpCommandId> _allowedCommands = new TimpCommandId[] { TimpCommandId.XVP486AtcCapture1 };
+        private readonly IEnumerable<TimpCommandId> _allowedCommands = new TimpCommandId[] { TimpCommandId.CALL };
         private GPIOPin _gpioPin;
         private Config _config;
         private readonly IRoomResources _roomModel;
@@ -49,8 +49,8 @@ namespace TNConfigurationView.ViewModel
             ConfigName = _config.Name;
             // Each pin gets separate go-high and go-low command editors, both keyed by the pin ID
             // within this config.
-            GoHighPinVM = new ConfigCmdVM(_config, _gpioPin.ID, EEventType.eGoHighPin, kernel, _roomModel, CmdEditorSupported.RO, UtahPlatforms.XVP849);
-            GoLowPinVM = new ConfigCmdVM(config, _gpioPin.ID, EEventType.eGoLowPin, kernel, _roomModel, CmdEditorSupported.RO, UtahPlatforms.XVP849);
+            GoHighPinVM = new ConfigCmdVM(_config, _gpioPin.ID, EEventType.GPIOHigh, kernel, _roomModel, CmdEditorSupported.GPIOStatusEditor, UtahPlatforms.Telvevan);
+            GoLowPinVM = new ConfigCmdVM(config, _gpioPin.ID, EEventType.GPIOLow, kernel, _roomModel, CmdEditorSupported.GPIOStatusEditor, UtahPlatforms.Telvevan);
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows;
 using ModelDialogs.View;
 using ModelDialogs.ViewModel;
+using TNGatingGroups.View;
 using PCViewFilterProj.ViewModel;
 using Common;
 using Common.Interfaces;
@@ -111,12 +112,12 @@ namespace TNConfigurationView.ViewModel
 
             if (isRuntime)
             {
-                _editMode = EEditMode.RUNTIME;
+                _editMode = EEditMode.Runtime;
                 _iMainVM = mainWindowInterface;
             }
             else
             {
-                _editMode = EEditMode.USER_PLANNING;                
+                _editMode = EEditMode.Normal;                
             }
 
             if (isRuntime == false)
@@ -156,7 +157,7 @@ namespace TNConfigurationView.ViewModel
 
                 if (_audioConfigEvtsSubscriptionID != 0)
                 {
-                    _commMgr.UnsubscribeAudioConfigActivationEvts(_audioConfigEvtsSubscriptionID);
+                    ((TNCommMgr.TNCommunicationManager)_commMgr).UnsubscribeAudioConfigActivationEvts(_audioConfigEvtsSubscriptionID);
                 }
                 if (_incomingCommandSubscriptionID != 0)
                 {
@@ -236,7 +237,7 @@ namespace TNConfigurationView.ViewModel
                 case MATRIX_INDEX:
                     _matrixUC = new MatrixUC2();
                     _matrixVM = new MatrixUCVM(_commMgr, _kernelMgr, _kernel, _kernelWrapper, _physRoom, _subroom.ID, _configID,
-                        new PCViewFilter(), null, null, null, null, true, null, null, false, _editMode == EEditMode.RUNTIME);
+                        new PCViewFilter(), null, null, null, null, true, null, null, false, _editMode == EEditMode.Runtime);
                     _matrixUC.DataContext = _matrixVM;                   
                     RaisePropertyChanged("MatrixUserControl");
                     break;
@@ -246,7 +247,7 @@ namespace TNConfigurationView.ViewModel
                     _kernel.GetDeviceIDs();
                     // The simulation flag is true only in USER_SIMULATION mode, which neither
                     // constructor sets.
-                    _outputRefMatrixVM = new OutputRefMatrixVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig, _kernelWrapper, _editMode == EEditMode.USER_SIMULATION, _editMode == EEditMode.RUNTIME);
+                    _outputRefMatrixVM = new OutputRefMatrixVM(_commMgr, _kernelMgr, _kernel, _physRoom, _subroom, _audioConfig, _kernelWrapper, _editMode == EEditMode.MacroRecord, _editMode == EEditMode.Runtime);
                     OutputRefsMatrixUserControl.DataContext = _outputRefMatrixVM;
                     RaisePropertyChanged("OutputRefsMatrixUserControl");
                     
@@ -339,7 +340,7 @@ namespace TNConfigurationView.ViewModel
         {
         }
 
-        private void StackDisconnectEvtHandler(EDisconnectReason reason)
+        private void StackDisconnectEvtHandler(bool userInitiated)
         {
             // Zero marks "not subscribed", so Dispose skips the unsubscribe calls.
             _audioConfigEvtsSubscriptionID = 0;

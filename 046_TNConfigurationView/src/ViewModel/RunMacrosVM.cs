@@ -48,11 +48,7 @@ namespace TNConfigurationView.ViewModel
                 if (_dividerContent == null)
                 {
                     _dividerContent = new DividerControlUC();
-                    // _configObject is cast by mode: an AudioConfiguration in AudioConfig mode,
-                    // otherwise a Preset. A mismatched object throws InvalidCastException here on
-                    // first access.
-                    uint id = _mode == ConfigurationsTabViewVM.ConfigMode.AudioConfig ? ((AudioConfiguration)_configObject).ID : ((Preset)_configObject).ID;
-                    var dividerControlVM = new DividerControlVM(_kernelMgr, _kernel.GetFirstPhysicalRoom(), _commMgr, _physRoom.ID, _subroom.ID, id);
+                    var dividerControlVM = new DividerControlVM(_kernelMgr, _kernel.GetFirstPhysicalRoom(), _commMgr);
                     _dividerContent.DataContext = dividerControlVM;
                 }
                 return _dividerContent;
@@ -83,7 +79,7 @@ namespace TNConfigurationView.ViewModel
 
         private void RunMacroCommandHandler(object cmd)
         {
-            var theCmd = cmd as MacroCommand.ViewModel.ConfigCmdVM;
+            var theCmd = cmd as MacroCommandCompiler.ViewModel.ConfigCmdVM;
 
             // Blank or whitespace command text sends nothing and shows no message.
             if (theCmd != null && !string.IsNullOrWhiteSpace(theCmd.CommandText))
@@ -165,9 +161,9 @@ namespace TNConfigurationView.ViewModel
             }
 
             //find IOPins we have to work with, sort first by Device ID and Pin Number
-            List<GPIOPin> pins = _physRoom.GetAllGPIOPins(_subroom.ID, Utahsystem.GPIOPinType.GPIOInput);
-            pins.AddRange(_physRoom.GetAllGPIOPins(_subroom.ID, Utahsystem.GPIOPinType.GPIOOutput));
-            pins.AddRange(_physRoom.GetAllGPIOPins(_subroom.ID, Utahsystem.GPIOPinType.GPIOInputOutput));
+            List<GPIOPin> pins = _physRoom.GetAllGPIOPins(_subroom.ID, Utahsystem.EGPIOPinType.Logic_Input);
+            pins.AddRange(_physRoom.GetAllGPIOPins(_subroom.ID, Utahsystem.EGPIOPinType.Open_Collector_Output));
+            pins.AddRange(_physRoom.GetAllGPIOPins(_subroom.ID, Utahsystem.EGPIOPinType.ePinType_Both));
 
 
             InputPins = new List<GPIOPinVM>();
@@ -181,11 +177,11 @@ namespace TNConfigurationView.ViewModel
                 {
                     // Pins that are both input and output go to the InputPins list; plain inputs
                     // and plain outputs both fall through to OutputPins.
-                    if (pin.PinType == Utahsystem.GPIOPinType.GPIOInputOutput && _mode == ConfigurationsTabViewVM.ConfigMode.Preset)
+                    if (pin.PinType == Utahsystem.EGPIOPinType.ePinType_Both && _mode == ConfigurationsTabViewVM.ConfigMode.Preset)
                     {
                         InputPins.Add(new GPIOPinVM(pin, _kernel.GetDevice(pin.IDofDevice).Name, (Preset)_configObject, kernel, _physRoom));
                     }
-                    else if (pin.PinType == Utahsystem.GPIOPinType.GPIOInputOutput && _mode == ConfigurationsTabViewVM.ConfigMode.AudioConfig)
+                    else if (pin.PinType == Utahsystem.EGPIOPinType.ePinType_Both && _mode == ConfigurationsTabViewVM.ConfigMode.AudioConfig)
                     {
                         InputPins.Add(new GPIOPinVM(pin, _kernel.GetDevice(pin.IDofDevice).Name, (AudioConfiguration)_configObject, kernel, _physRoom));
                     }
@@ -235,7 +231,7 @@ namespace TNConfigurationView.ViewModel
             _kernelMgr = kernelMgr;
             _audioConfigVMList = new List<AudioConfigVM>();
             MacroVMList = new List<MacroVM>();
-            TNModelWrappers.Interfaces.ITNKernelWrapper kernelWrapper = kernelMgr.RunningValuesWrapper;
+            TNModelWrappers.Interfaces.ITNKernelWrapper kernelWrapper = (TNModelWrappers.Interfaces.ITNKernelWrapper)kernelMgr.RunningValuesWrapper;
             _kernel = kernelWrapper.TheKernel;
             _physRoom = _kernel.GetPhysicalRoom(physRoomID);
             _subroom = _physRoom.GetSubroom(subroomID);
@@ -257,9 +253,9 @@ namespace TNConfigurationView.ViewModel
             }
 
             //find IOPins we have to work with, sort first by Device ID and Pin Number
-            List<GPIOPin> pins = _physRoom.GetAllGPIOPins(_subroom.ID, Utahsystem.GPIOPinType.GPIOInput);
-            pins.AddRange(_physRoom.GetAllGPIOPins(_subroom.ID, Utahsystem.GPIOPinType.GPIOOutput));
-            pins.AddRange(_physRoom.GetAllGPIOPins(_subroom.ID, Utahsystem.GPIOPinType.GPIOInputOutput));
+            List<GPIOPin> pins = _physRoom.GetAllGPIOPins(_subroom.ID, Utahsystem.EGPIOPinType.Logic_Input);
+            pins.AddRange(_physRoom.GetAllGPIOPins(_subroom.ID, Utahsystem.EGPIOPinType.Open_Collector_Output));
+            pins.AddRange(_physRoom.GetAllGPIOPins(_subroom.ID, Utahsystem.EGPIOPinType.ePinType_Both));
 
 
             InputPins = new List<GPIOPinVM>();
@@ -269,11 +265,11 @@ namespace TNConfigurationView.ViewModel
                 pins = pins.OrderBy(obj => obj.IDofDevice).ThenBy(obj => obj.PinNumber).ToList();
                 foreach (GPIOPin pin in pins)
                 {
-                    if (pin.PinType == Utahsystem.GPIOPinType.GPIOInputOutput && _mode == ConfigurationsTabViewVM.ConfigMode.Preset)
+                    if (pin.PinType == Utahsystem.EGPIOPinType.ePinType_Both && _mode == ConfigurationsTabViewVM.ConfigMode.Preset)
                     {
                         InputPins.Add(new GPIOPinVM(pin, _kernel.GetDevice(pin.IDofDevice).Name, (Preset)_configObject, _kernel, _physRoom));
                     }
-                    else if (pin.PinType == Utahsystem.GPIOPinType.GPIOInputOutput && _mode == ConfigurationsTabViewVM.ConfigMode.AudioConfig)
+                    else if (pin.PinType == Utahsystem.EGPIOPinType.ePinType_Both && _mode == ConfigurationsTabViewVM.ConfigMode.AudioConfig)
                     {
                         InputPins.Add(new GPIOPinVM(pin, _kernel.GetDevice(pin.IDofDevice).Name, (AudioConfiguration)_configObject, _kernel, _physRoom));
                     }
@@ -351,7 +347,7 @@ namespace TNConfigurationView.ViewModel
                     SaveLiveProject(false);
 
                 // write to the DSP.
-                _kernelMgr.PushDocument(9, 1, false);
+                _kernelMgr.PushDocument(9, 1);
             }
 
 
@@ -387,7 +383,7 @@ namespace TNConfigurationView.ViewModel
             {
                 InitialDirectory = defaultFolder,
                 FileName = defaultFileName,
-                Filter = CommonMethods.FileFilter(Utahsystem.EFileTypes.LiveProject, true, false, false),
+                Filter = CommonMethods.FileFilter(Utahsystem.EFileTypes.SolutionFile, true, false, false),
                 FilterIndex = 1
             };
             if (saveFileDlg.ShowDialog() == true)

@@ -218,5 +218,51 @@ namespace PartitionManager.ViewModel
         }
 
         #endregion // Private Methods
+
+        #region Partition Combinations
+
+        /// <summary>
+        /// One subroom of the room as a run of its sections' letters (A, B …), with whether it is
+        /// available and atomic. It spans the dividers from the one left of its first section
+        /// (0 is the room's left wall) to the one right of its last.
+        /// </summary>
+        public class PartitionCombination
+        {
+            public PartitionCombination(bool isAvailable, bool isAtomic, List<string> partitionLetters, Subroom subroom, bool isDefault, Dictionary<string, Subroom> letterToSubroom)
+            {
+                IsAvailable = isAvailable;
+                IsAtomic = isAtomic;
+                BeginDivider = Array.IndexOf(RmrProtocol_V10.ExtConstants.SubroomSymbols, partitionLetters.First());
+                EndDivider = Array.IndexOf(RmrProtocol_V10.ExtConstants.SubroomSymbols, partitionLetters.Last()) + 1;
+            }
+
+            public bool IsAvailable { get; private set; }
+
+            public bool IsAtomic { get; private set; }
+
+            public int BeginDivider { get; private set; }
+
+            public int EndDivider { get; private set; }
+        }
+
+        /// <summary>
+        /// The atomic subroom each section letter stands for; a letter with none gives null.
+        /// </summary>
+        public class LetterSubroomLinker
+        {
+            private readonly Dictionary<string, Subroom> _subrooms = new Dictionary<string, Subroom>();
+
+            public Subroom this[string letter]
+            {
+                get
+                {
+                    Subroom subroom;
+                    return _subrooms.TryGetValue(letter, out subroom) ? subroom : null;
+                }
+                set { _subrooms[letter] = value; }
+            }
+        }
+
+        #endregion
     }
 }

@@ -34,5 +34,15 @@ namespace RoomRWrappers.Helper
 
             return set.GetPacketData();
         }
+
+        /// <summary>
+        /// The packet a binary command envelope holds (the reverse of ExtPacketHelpers'
+        /// SPacketToCComand), parsed from the envelope's bytes.
+        /// </summary>
+        public static C1Packet.SPacket CCommandToSPacket(CCommand command)
+        {
+            uint startPos = 0;
+            return C1Packet.ByteArrayToPacket(command.Cmd, ref startPos);
+        }
     }
 }
