@@ -80,6 +80,9 @@ namespace Common.Devices
             Boundary = 8501,
             Tracker = 8502,
             ePLink_Plink3g = 8503,
+            // 105_EvleRia: the P-Link product its new-document dialog keeps off the partitions'
+            // P-Link list (the project's own number)
+            TIC = 5560,
             // 107_TNCommMgr: the P-Link products its push check counts (the project's own numbers)
             PLink_CC_eRemote = 10700,
             PLink_CC_Recorder = 10701,

@@ -4,5 +4,6 @@ namespace EvleRia.Enumerations
     {
         Project = 0,
         Live = 1,
+        Unknown = 2,
     }
 }

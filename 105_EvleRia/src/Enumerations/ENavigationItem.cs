@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using CommonResources;
+using Common.Attributes;
 
 namespace EvleRia.Enumerations
 {

@@ -15,11 +15,7 @@ using System.Windows.Media.Imaging;
 using System.Xml;
 using EvleRia.Enumerations;
 using EvleRia.NavigationModel;
-using EvleRia.NavPanels.CommAssistant;
-using EvleRia.NavPanels.CommAssistant.ViewModel;
 using EvleRia.NavPanels.Tools;
-using EvleRia.NavPanels.Tools.ViewModel;
-using TNConfigurationView.ViewModel;
 
 namespace EvleRia.NavigationModel {
     /// <summary>
@@ -298,7 +294,7 @@ namespace EvleRia.NavigationModel {
 
             // A newly created configuration takes precedence over the view that was checked before
             // the update.
-            if (payload.Action == EChangeAction.CreatedNew) {
+            if (payload.Action == EChangeAction.Add) {
                 // Focus on newly created config.
                 SelectViewSelector(new NavSelectAddress(EViewID.Configuration, payload.RoomID, payload.SubroomID, payload.ConfigID));
             } else if (selectedView != null) {

@@ -160,6 +160,11 @@ namespace EvleRia.NavigationModel
                 case NAV_VIEWSELECTOR_ELMT:
                     NormalizeViewSelector(node);
                     break;
+                case NAV_ROOMS_ELMT:
+                    // The template is swapped for the expanded rooms in place, so the caller's
+                    // index loop sees the new Rooms element at the same position.
+                    parent.ReplaceChild(AddRoomsFromTemplate(node, kernelMgr, viewsDoc), node);
+                    break;
                 case NAV_CONTENTHEADER_ELMT:
                 case NAV_FOOTERCONTENTHEADR_ELMT:
                 case NAV_TITLEHEADER_ELMT:

@@ -1,11 +1,12 @@
 using RmrProtocol_V10;
+using DeviceProps.Interfaces;
 namespace EvleRia.ViewModel
 {
     /// <summary>
     /// Holds one microphone device kind for an add operation: fixed kind, per-unit mic count and
     /// present count, plus a mutable add count that raises an event on change.
     /// </summary>
-    public class DeviceTypeObj
+    public class DeviceTypeObj : IDeviceType
     {
         #region Fields
         private readonly string _devTypeName;
@@ -39,7 +40,7 @@ namespace EvleRia.ViewModel
         {
             // Builds a new DeviceInfo and queries it on every read, so the value is not cached and
             // follows whatever DeviceInfo reports for this product ID.
-            get { return new DeviceInfo().GetDeviceObjectCount(_productID, DeviceInfo.DeviceObject.MicsInDevice); }
+            get { return new DeviceInfo().GetMicrophoneCount(_productID); }
         }
         public string DeviceTypeName
         {

@@ -1,7 +1,6 @@
 using System.Windows.Input;
 using ViewModelSupport;
 using Common;
-using EvleRia.UIStrings;
 using EvleRia.Enumerations;
 using EvleRia.Interfaces;
 

@@ -8,6 +8,7 @@ using DeviceProps.Interfaces;
 using DeviceProps.ViewModel.Utils;
 using ModelDialogs.LocalModel;
 using ModelDialogs.ViewModel;
+using TNStkSettings.ViewModel;
 using Common;
 using ViewModelSupport;
 using RmrProtocol_V10;
@@ -45,14 +46,14 @@ namespace EvleRia.ViewModel
                 {
                     ProjectName = Properties.Resources.Default_ProjectName,
                     LocateTimeout = 30,
-                    OperationMode = ConsolePreferences.Properties.Settings.Default.OperationModeDefault
+                    OperationMode = (ulong)ConsolePreferences.Properties.Settings.Default.OperationModeDefault
                 };
             }
             // This runs in both modes, so an existing kernel's author is also replaced by the
             // current Windows user name.
             Author = Environment.UserName;
 
-            _deviceTypesDictionary = DeviceFactory.GetDeviceTypesDictionary(DeviceFactory.DeviceFamilyType.Ir);
+            _deviceTypesDictionary = DeviceFactory.GetDeviceTypesDictionary(DeviceFactory.DeviceFamilyType.Timp);
             DeviceTypeList = _deviceTypesDictionary.Keys.ToList();
             SelectedDeviceTypeIndex = 0;
             MaxDeviceNameLength = 40;
@@ -67,20 +68,20 @@ namespace EvleRia.ViewModel
             {
                 // The count is summed per device, not per type. For example, two devices whose
                 // products report 4 and 2 microphone types give 6.
-                CurrentMicsCount += di.GetAllMicrophoneTypesCount(Kernel.GetDevice(devID).ProductID);
+                CurrentMicsCount += di.GetMicrophoneCount(Kernel.GetDevice(devID).ProductID);
             }
 
             MicCountTooHigh = false;
             DeviceCountTooHigh = false;
 
             // Allocation 
-            List<DeviceInfo.ProductID> timpList = di.GetTimpProdIDs();
+            List<DeviceInfo.ProductID> timpList = DeviceInfo.TimpNRDeviceTypes.ToList();
             List<DeviceTypeObj> prodTypeObjs = new List<DeviceTypeObj>();
             foreach (DeviceInfo.ProductID ps in timpList)
             {
                 // Each type carries its microphone count and how many devices of that type the
                 // kernel already holds.
-                DeviceTypeObj dTypeObj = new DeviceTypeObj(DeviceInfo.GetDeviceTypeName(ps), ps, di.GetAllMicrophoneTypesCount(ps), Kernel.GetDeviceCountByTypeID(ps));
+                DeviceTypeObj dTypeObj = new DeviceTypeObj(DeviceInfo.GetDeviceTypeName(ps), ps, di.GetMicrophoneCount(ps), Kernel.GetDeviceCountByTypeID(ps));
                 prodTypeObjs.Add(dTypeObj);
             }
             DeviceTypeObjectList = new ObservableCollection<IDeviceType>();
@@ -94,7 +95,7 @@ namespace EvleRia.ViewModel
             // Plink allocation
             PLinkTypeObjectList = new ObservableCollection<IPlinkDropType>();
             // Unlike the device types, these keep the factory dictionary's order.
-            var pLinkDevicesDictOrdered = PLinkDeviceFactory.GetPLinkDeviceTypesDictionary().Where(x => x.Key != RmrProtocol_V10.PlinkDeviceInfo.PlinkProductID.TIC); // No TIC for partitions/presets
+            var pLinkDevicesDictOrdered = PLinkDeviceFactory.GetPLinkDeviceTypesDictionary().Where(x => x.Key != Common.Devices.PlinkDeviceInfo.PlinkProductID.TIC); // No TIC for partitions/presets
             foreach (var eachPlinkItem in pLinkDevicesDictOrdered)
             {
                 PLinkTypeObjectList.Add(new PlinkDevice(eachPlinkItem.Value, eachPlinkItem.Key, Kernel));

@@ -5,7 +5,6 @@ using Model;
 using Model.Interfaces;
 using Common;
 using System.Collections.Generic;
-using Common.Utahsystem;
 using Common.Enumerations;
 using ViewModelSupport;
 using System.Collections.ObjectModel;
@@ -17,12 +16,12 @@ using EvleRia.View;
 using EvleRia.Enumerations;
 using TNGPIOConfig.ViewModels;
 using TNGPIOConfig.Views;
-using Model.Extensions;
 using Common.Interfaces;
 using EvleRia.NavigationModel;
 using TNConfigurationView.View;
 using static TNConfigurationView.ViewModel.DevicesVM;
 using RmrProtocol_V10;
+using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 
 namespace EvleRia.ViewModel
 {
@@ -70,15 +69,15 @@ namespace EvleRia.ViewModel
         RoomContextItem _selectedSubroom;
         RoomContextItem _selectedConfig;
 
-        public RoomContextSwitcherVM(IKernelManager kernelMgr, ICommunicationManager communicationManager)
+        public RoomContextSwitcherVM(IKernelManager kernelMgr, TNCommMgr.TNCommunicationManager communicationManager)
         {
             this._kernelMgr = kernelMgr;
             this.CommunicationManager = communicationManager;
 
             // Live-control availability follows the connection state, so both connect and
             // disconnect re-raise IsLiveControlVisible.
-            CommunicationManager.StackConnectEvt += CommunicationManager_StackConnectEvt;
-            CommunicationManager.StackDisconnectEvt += CommunicationManager_StackDisconnectEvt;
+            communicationManager.StackConnectEvt += CommunicationManager_StackConnectEvt;
+            communicationManager.StackDisconnectEvt += CommunicationManager_StackDisconnectEvt;
 
             RoomList = new ObservableCollection<RoomContextItem>();
             SubroomList = new ObservableCollection<RoomContextItem>();
@@ -87,12 +86,12 @@ namespace EvleRia.ViewModel
 
 
 
-        private void CommunicationManager_StackDisconnectEvt(EDisconnectReason reason)
+        private void CommunicationManager_StackDisconnectEvt(bool userInitiated)
         {
             RaisePropertyChanged(nameof(IsLiveControlVisible));
         }
 
-        private void CommunicationManager_StackConnectEvt(bool connectionSuccessful, IDiscoveryDeviceInfo deviceInfo, ConnectionErrorType connError)
+        private void CommunicationManager_StackConnectEvt(bool connectionSuccessful, IDiscoveryDeviceInfo deviceInfo, TNCommMgr.TNCommunicationManager.ConnectionErrorType connError)
         {
             RaisePropertyChanged(nameof(IsLiveControlVisible));
         }
@@ -116,17 +115,17 @@ namespace EvleRia.ViewModel
                     _kernelType = value;
                     switch (_kernelType)
                     {
-                        case EKernelType.Active:
+                        case EKernelType.Project:
                             Kernel = KernelMgr.ActiveKernelWrapper.TheKernel;
-                            EditMode = EEditMode.Configuration;
+                            EditMode = EEditMode.Normal;
                             break;
-                        case EKernelType.RunningValues:
+                        case EKernelType.Live:
                             Kernel = KernelMgr.RunningValuesWrapper.TheKernel;
-                            EditMode = EEditMode.RunningValues;
+                            EditMode = EEditMode.Runtime;
                             break;
                         case EKernelType.Unknown:
                             Kernel = null;
-                            EditMode = EEditMode.Configuration;
+                            EditMode = EEditMode.Normal;
                             break;
                     }
 
@@ -239,7 +238,7 @@ namespace EvleRia.ViewModel
 
         public bool IsRoomMenuVisible
         {
-            get { return KernelType == EKernelType.Active; }
+            get { return KernelType == EKernelType.Project; }
         }
 
         public bool IsSubroomVisible
@@ -251,7 +250,7 @@ namespace EvleRia.ViewModel
         }
         public bool IsSubroomMenuVisible
         {
-            get { return KernelType == EKernelType.Active; }
+            get { return KernelType == EKernelType.Project; }
         }
 
         public bool IsConfigVisible
@@ -268,7 +267,7 @@ namespace EvleRia.ViewModel
 
         public bool IsConfigMenuVisible
         {
-            get { return KernelType == EKernelType.Active; }
+            get { return KernelType == EKernelType.Project; }
         }
 
         public bool IsSingleRoomVisible { get => true; }
@@ -338,9 +337,9 @@ namespace EvleRia.ViewModel
         }
         private void _slectedPhysicalRoom_PhysRoomChangedEvent(uint physRoomID, uint subroomID, uint audioConfigID, PhysicalRoom.PhysRoomModifiedEventType roomModEventType)
         {
-            // Only Rebuild changes are handled. Other modification types leave the partition list
-            // as it is.
-            if( PhysicalRoom.PhysRoomModifiedEventType.Rebuild == roomModEventType)
+            // Only a partial subroom refresh (the running room rebuilt) is handled. Other
+            // modification types leave the partition list as it is.
+            if( PhysicalRoom.PhysRoomModifiedEventType.PartialSubroomRefresh == roomModEventType)
             {
                 PopulateSubroomList(RoomID);
             }
@@ -381,9 +380,9 @@ namespace EvleRia.ViewModel
             get { if (_selectedSubroom != null)  { return _selectedSubroom.Name; }  else  return string.Empty; }
         }
 
-        public bool IsSingleConfigVisible => KernelType == EKernelType.RunningValues;
+        public bool IsSingleConfigVisible => KernelType == EKernelType.Live;
 
-        public bool IsMultiConfigsVisible => KernelType == EKernelType.Active;
+        public bool IsMultiConfigsVisible => KernelType == EKernelType.Project;
 
         //--------------------------------------------------------------
 
@@ -425,13 +424,13 @@ namespace EvleRia.ViewModel
             }
         }
 
-        public bool IsChannelNameVisible => EditMode == EEditMode.Configuration;
+        public bool IsChannelNameVisible => EditMode == EEditMode.Normal;
         ///--------------------------------------------------------------
 
         public bool IsAdvancedRoomMode
         {
             // Reads the field rather than the property, so it is false while no kernel is loaded.
-            get { return _kernel != null && _kernel.OperationMode == Common.Enumerations.EOperationMode.AdvancedMode; }
+            get { return _kernel != null && _kernel.OperationMode == (ulong)Common.Enumerations.EOperationMode.AdvancedRoom; }
         }
 
         public void ClearIsVisible()
@@ -469,13 +468,13 @@ namespace EvleRia.ViewModel
             {
                 switch (KernelType)
                 {
-                    case EKernelType.Active:
+                    case EKernelType.Project:
                         if (KernelMgr.HaveActiveKernelWrapper())
                         { Kernel = KernelMgr.ActiveKernelWrapper.TheKernel; }
                         else
                         { Kernel = null; }
                         break;
-                    case EKernelType.RunningValues:
+                    case EKernelType.Live:
                         if (KernelMgr.HaveRunningValuesWrapper())
                         { Kernel = KernelMgr.RunningValuesWrapper.TheKernel; }
                         else
@@ -573,11 +572,11 @@ namespace EvleRia.ViewModel
                 // An audit payload overrides the preset and partition IDs, but the room is still
                 // the currently selected one.
                 curConfig = curSubroom.GetAudioConfiguration(navFileAuditPayload.PresetID);
-                dlgVM = new GatingGroupDlgVM(_kernelMgr, CommunicationManager, curPhysRoom, navFileAuditPayload.SubroomID, curConfig, EActiveProduct.Product, EditMode);
+                dlgVM = new GatingGroupDlgVM(_kernelMgr, CommunicationManager, curPhysRoom, navFileAuditPayload.SubroomID, curConfig, EActiveProduct.TimpNR, EditMode);
             }
             else
             {                
-                dlgVM = new GatingGroupDlgVM(_kernelMgr, CommunicationManager, curPhysRoom, SubroomID, curConfig, EActiveProduct.Product, EditMode);
+                dlgVM = new GatingGroupDlgVM(_kernelMgr, CommunicationManager, curPhysRoom, SubroomID, curConfig, EActiveProduct.TimpNR, EditMode);
             }
             gatingGroupDlg.DataContext = dlgVM;
             gatingGroupDlg.Owner = Application.Current.MainWindow;
@@ -601,7 +600,7 @@ namespace EvleRia.ViewModel
             GPIOVM vm = new GPIOVM(Kernel, KernelMgr, CommunicationManager, RoomID, SubroomID, ConfigID, skip_ini_load);
             // Preset changes made while the dialog is open are forwarded to the GPIO view model.
             this.Register(nameof(SelectedConfig), () => vm.ObserveConfigChange(SubroomID, ConfigID));
-            if ((navFileAuditPayload != null) && (navFileAuditPayload.FinalDestinationView != EFileAuditNavigationView.Devices))
+            if ((navFileAuditPayload != null) && (navFileAuditPayload.FinalDestinationView != EFileAuditNavigationView.Device))
             {
                 // Audit navigation is applied only when its final destination is not the devices
                 // view.
@@ -664,7 +663,7 @@ namespace EvleRia.ViewModel
             {
                 SubroomList.Clear();
                 List<Tuple<Model.Subroom, AudioConfiguration>> activePartitions = null;
-                if (KernelType == EKernelType.RunningValues)
+                if (KernelType == EKernelType.Live)
                 {
                     activePartitions = (KernelMgr.RunningValuesWrapper as TNModelWrappers.TNRunValuesKernelWrapper).GetActivePartitions();
                     // When nothing is active, this returns with the list already cleared and the
@@ -677,11 +676,11 @@ namespace EvleRia.ViewModel
                     foreach (Subroom subroom in room.GetSubroomsLeftToRight())
                     {
                         Tuple<Model.Subroom, AudioConfiguration> activeSubroom = null;
-                        if ((KernelType == EKernelType.RunningValues) && (activePartitions != null) && (subroom.IsAvailable))
+                        if ((KernelType == EKernelType.Live) && (activePartitions != null) && (subroom.IsAvailable))
                         {
                             activeSubroom = GetActiveSubroomFromActiveInfo(activePartitions, subroom.ID);
                         }
-                        if ((KernelType != EKernelType.RunningValues) || (activeSubroom != null))
+                        if ((KernelType != EKernelType.Live) || (activeSubroom != null))
                         {
                             if (subroom.IsAvailable)
                             {
@@ -738,7 +737,7 @@ namespace EvleRia.ViewModel
                     if (room != null)
                     {
                         List<Tuple<Model.Subroom, AudioConfiguration>> activePartitions = null;
-                        if (KernelType == EKernelType.RunningValues)
+                        if (KernelType == EKernelType.Live)
                         {
                             activePartitions = (KernelMgr.RunningValuesWrapper as TNModelWrappers.TNRunValuesKernelWrapper).GetActivePartitions();
                             if ((activePartitions == null) || (activePartitions.Count < 1)) return;
@@ -747,14 +746,14 @@ namespace EvleRia.ViewModel
                         if (subroom != null)
                         {
                             Tuple<Subroom, AudioConfiguration> activeSubroom = null;
-                            if ((KernelType == EKernelType.RunningValues) && (activePartitions != null))
+                            if ((KernelType == EKernelType.Live) && (activePartitions != null))
                             {
                                 activeSubroom = GetActiveSubroomFromActiveInfo(activePartitions, subroom.ID);
                             }
                             // This stays 0 when the running partition reports no preset, and then
                             // only a preset with ID 0 could be listed.
                             uint activeConfigID = 0;
-                            if ((KernelType != EKernelType.RunningValues) || (activeSubroom != null))
+                            if ((KernelType != EKernelType.Live) || (activeSubroom != null))
                             {
                                 if (activeSubroom != null)
                                 {
@@ -766,7 +765,7 @@ namespace EvleRia.ViewModel
                             }
                             foreach (AudioConfiguration aConfig in subroom.GetAudioConfigurationList())
                             {
-                                if (KernelType == EKernelType.RunningValues)
+                                if (KernelType == EKernelType.Live)
                                 {
                                     if (aConfig.ID == activeConfigID)
                                     {
@@ -887,7 +886,7 @@ namespace EvleRia.ViewModel
         private void ExecuteRenameConfigCommand(object e)
         {
             NavCommandPayload payload = new NavCommandPayload(ENavCommand.RenameConfig, RoomID, SubroomID, ConfigID);
-            App.Current.Dispatcher.BeginInvoke(new Action(() => { NavCommandEvent?.Invoke(payload); }), DispatcherPriority.Normal);
+            Application.Current.Dispatcher.BeginInvoke(new Action(() => { NavCommandEvent?.Invoke(payload); }), DispatcherPriority.Normal);
         }
 
         private bool CanExecuteRenameConfigCommand(object e)
@@ -911,7 +910,7 @@ namespace EvleRia.ViewModel
         private void ExecuteResetConfigCommand(object e)
         {
             NavCommandPayload payload = new NavCommandPayload(ENavCommand.ResetConfig, RoomID, SubroomID, ConfigID);
-            App.Current.Dispatcher.BeginInvoke(new Action(() => { NavCommandEvent?.Invoke(payload); }), DispatcherPriority.Normal);
+            Application.Current.Dispatcher.BeginInvoke(new Action(() => { NavCommandEvent?.Invoke(payload); }), DispatcherPriority.Normal);
         }
 
         private bool CanExecuteResetConfigCommand(object e)
@@ -936,7 +935,7 @@ namespace EvleRia.ViewModel
         {
             // A new preset has no ID yet, so 0 is passed as the preset.
             NavCommandPayload payload = new NavCommandPayload(ENavCommand.AddConfig, RoomID, SubroomID, 0);
-            App.Current.Dispatcher.BeginInvoke(new Action(() => { NavCommandEvent?.Invoke(payload); }), DispatcherPriority.Normal);
+            Application.Current.Dispatcher.BeginInvoke(new Action(() => { NavCommandEvent?.Invoke(payload); }), DispatcherPriority.Normal);
         }
 
         private bool CanExecuteAddConfigCommand(object e)
@@ -961,7 +960,7 @@ namespace EvleRia.ViewModel
         private void ExecuteCloneConfigCommand(object e)
         {
             NavCommandPayload payload = new NavCommandPayload(ENavCommand.CloneConfig, RoomID, SubroomID, ConfigID);
-            App.Current.Dispatcher.BeginInvoke(new Action(() => { NavCommandEvent?.Invoke(payload); }), DispatcherPriority.Normal);
+            Application.Current.Dispatcher.BeginInvoke(new Action(() => { NavCommandEvent?.Invoke(payload); }), DispatcherPriority.Normal);
         }
 
         private bool CanExecuteCloneConfigCommand(object e)
@@ -987,7 +986,7 @@ namespace EvleRia.ViewModel
         private void ExecuteSetAsDefaultConfigCommand(object e)
         {
             NavCommandPayload payload = new NavCommandPayload(ENavCommand.SetConfigAsDefault, RoomID, SubroomID, ConfigID);
-            App.Current.Dispatcher.BeginInvoke(new Action(() => { NavCommandEvent?.Invoke(payload); }), DispatcherPriority.Normal);
+            Application.Current.Dispatcher.BeginInvoke(new Action(() => { NavCommandEvent?.Invoke(payload); }), DispatcherPriority.Normal);
         }
 
         private bool CanExecuteSetAsDefaultConfigCommand(object e)
@@ -1012,7 +1011,7 @@ namespace EvleRia.ViewModel
         private void ExecuteDeleteConfigCommand(object e)
         {
             NavCommandPayload payload = new NavCommandPayload(ENavCommand.DeleteConfig, RoomID, SubroomID, ConfigID);
-            App.Current.Dispatcher.BeginInvoke(new Action(() => { NavCommandEvent?.Invoke(payload); }), DispatcherPriority.Normal);
+            Application.Current.Dispatcher.BeginInvoke(new Action(() => { NavCommandEvent?.Invoke(payload); }), DispatcherPriority.Normal);
         }
 
         private bool CanExecuteDeleteConfigCommand(object e)
@@ -1038,7 +1037,7 @@ namespace EvleRia.ViewModel
         {
             // Partition-level commands carry no preset ID.
             NavCommandPayload payload = new NavCommandPayload(ENavCommand.RenameSubroom, RoomID, SubroomID);
-            App.Current.Dispatcher.BeginInvoke(new Action(() => { NavCommandEvent?.Invoke(payload); }), DispatcherPriority.Normal);
+            Application.Current.Dispatcher.BeginInvoke(new Action(() => { NavCommandEvent?.Invoke(payload); }), DispatcherPriority.Normal);
         }
 
         private bool CanExecuteRenamePartitionCommand(object e)
@@ -1063,7 +1062,7 @@ namespace EvleRia.ViewModel
         private void ExecuteManagePartitionCommand(object e)
         {
             NavCommandPayload payload = new NavCommandPayload(ENavCommand.ManagePartition, RoomID, SubroomID);
-            App.Current.Dispatcher.BeginInvoke(new Action(() => { NavCommandEvent?.Invoke(payload); }), DispatcherPriority.Normal);
+            Application.Current.Dispatcher.BeginInvoke(new Action(() => { NavCommandEvent?.Invoke(payload); }), DispatcherPriority.Normal);
         }
 
         /// <summary>
@@ -1096,7 +1095,7 @@ namespace EvleRia.ViewModel
         {
             // Only the room ID is sent.
             NavCommandPayload payload = new NavCommandPayload(ENavCommand.RenameRoom, RoomID);
-            App.Current.Dispatcher.BeginInvoke(new Action(() => { NavCommandEvent?.Invoke(payload); }), DispatcherPriority.Normal);
+            Application.Current.Dispatcher.BeginInvoke(new Action(() => { NavCommandEvent?.Invoke(payload); }), DispatcherPriority.Normal);
         }
 
         private bool CanExecuteRenameRoomCommand(object e)

@@ -1,0 +1,479 @@
+using System;
+using System.IO;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using ViewModelSupport;
+using Common;
+using Common.Enumerations;
+using Common.Interfaces;
+using Model;
+using Model.Interfaces;
+using RmrProtocol_V10;
+using Selection.View;
+using Selection.ViewModel;
+using Slf;
+using TNCommMgr;
+using TNKernelManager;
+using EvleRia.Enumerations;
+using EvleRia.NavigationModel;
+
+namespace EvleRia.ViewModel
+{
+    /// <summary>
+    /// The TN workspace: it makes the communication manager, the kernel manager over it and the
+    /// room context switcher, tells the navigation bar the app state (start, offline with a
+    /// project, online with a stack) and shows for each selected view the view its name gives.
+    /// </summary>
+    public class TNMainVM : ViewModelBase, IChildAppVM, IDisposable, IMainVM
+    {
+        #region Delegates
+
+        public delegate void AppStateChangedDelegate(ENavAppState appState);
+        public delegate bool ChangeNavSelectionDelegate(NavSelectAddress selectPayload);
+        public delegate void SetNavItemIsEnabledDelegate(NavSelectAddress selectPayload, bool isEnabled);
+        public delegate void UpdateNavigationDelegate(ModelChangedPayload payload);
+        public delegate void SetIsEnabledViewStateDelegate(EViewRequiredState state, bool isEnabled);
+        public delegate void RefreshNavPanelDelegate(NavViewSelectorPayload selectedView, bool isConnected, bool hasCompatibleFirmware, bool hasProject, bool hasLiveValues);
+        public delegate bool SelectNavPanelDelegate(uint id);
+
+        #endregion // Delegates
+
+        #region Fields
+
+        private readonly CommonAppInfo _cmmAppInfo;
+        private readonly SelectVM _selectVM;
+        private readonly SelectView _selectView;
+        private ENavAppState _appState;
+        private NavViewSelectorPayload _selectedView;
+        private object _currentViewVM;
+        private FrameworkElement _locationView;
+
+        #endregion // Fields
+
+        #region Constructor
+
+        public TNMainVM(CommonAppInfo cmnAppInfo)
+        {
+            _cmmAppInfo = cmnAppInfo;
+            this.SelectAgent = _cmmAppInfo.SelectAgent;
+            this.DiscoveryAgent = SelectAgent.DiscoveryAgent;
+
+            CommMgr = new TNCommunicationManager();
+            KernelMgr = new KernelMgr(CommMgr);
+            RoomContextSwitcher = new RoomContextSwitcherVM(KernelMgr, CommMgr);
+            RoomContextSwitcher.NavCommandEvent += NavPayloadCommand;
+
+            CommMgr.StackConnectEvt += CommMgr_StackConnectEvt;
+            CommMgr.StackDisconnectEvt += CommMgr_StackDisconnectEvt;
+            KernelMgr.ModelChangedEvent += KernelMgr_ModelChangedEvent;
+
+            _selectVM = new SelectVM(this);
+            _selectView = new SelectView() { DataContext = _selectVM };
+            this.LocationView = _selectView;
+            _appState = ENavAppState.Start;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            CommMgr.StackConnectEvt -= CommMgr_StackConnectEvt;
+            CommMgr.StackDisconnectEvt -= CommMgr_StackDisconnectEvt;
+            KernelMgr.ModelChangedEvent -= KernelMgr_ModelChangedEvent;
+            RoomContextSwitcher.NavCommandEvent -= NavPayloadCommand;
+            base.Dispose(disposing);
+        }
+
+        #endregion // Constructor
+
+        #region Events
+
+        public event AppStateChangedDelegate AppStateChangedEvent;
+        public event ChangeNavSelectionDelegate ChangeNavSelectionEvent;
+        public event SetNavItemIsEnabledDelegate SetNavItemIsEnabledEvent;
+        public event UpdateNavigationDelegate UpdateNavigationEvent;
+        public event SetIsEnabledViewStateDelegate SetIsEnabledViewStateEvent;
+        public event RefreshNavPanelDelegate RefreshNavPanelEvent;
+        public event SelectNavPanelDelegate SelectNavPanelEvent;
+
+        public event CloseAppDelegate CommonCloseAppEvent;
+        public event OpenDocumentDelegate CommonOpenDocumentEvent;
+        public event OpenMRUDocumentDelegate CommonOpenMRUDocumentEvent;
+        public event ConnectDelegate CommonConnectEvent;
+        public event NewDocumentDelegate CommonNewDocumentEvent;
+        public event ChangeLanguageDelegate CommonChangeLanguageEvent;
+        public event AppNameDelegate CommonAppNameEvent;
+        public event ShowAboutDelegate CommonShowAboutEvent;
+        public event LoadAppDelegate CommonLoadAppEvent;
+
+        #endregion // Events
+
+        #region Properties
+
+        public CommonAppInfo CmmAppInfo
+        {
+            get { return _cmmAppInfo; }
+        }
+
+        public ISelect SelectAgent { get; }
+
+        public IDiscoveryAgent DiscoveryAgent { get; }
+
+        public int MajorVersion { get; set; }
+        public int MinorVersion { get; set; }
+
+        public TNCommunicationManager CommMgr { get; }
+
+        public KernelMgr KernelMgr { get; }
+
+        public RoomContextSwitcherVM RoomContextSwitcher { get; }
+
+        /// <summary>
+        /// Start before any project, Offline with a project, Online with a stack's running values;
+        /// the navigation bar loads its panels for it.
+        /// </summary>
+        public ENavAppState AppState
+        {
+            get { return _appState; }
+            private set
+            {
+                _appState = value;
+                RaisePropertyChanged("AppState");
+                AppStateChangedEvent?.Invoke(value);
+                // The bar selects the start view itself; with a project or a stack it opens on the
+                // project's properties or the stack's network.
+                WorkflowSelectionChanged();
+                if (value != ENavAppState.Start)
+                    ChangeNavSelectionEvent?.Invoke(new NavSelectAddress(value == ENavAppState.Online ? EViewID.OnlineNetwork : EViewID.ProjectProperties));
+            }
+        }
+
+        /// <summary>
+        /// The view shown beside the navigation bar.
+        /// </summary>
+        public FrameworkElement LocationView
+        {
+            get { return _locationView; }
+            protected set
+            {
+                _locationView = value;
+                RaisePropertyChanged("LocationView");
+            }
+        }
+
+        public NavViewSelectorPayload SelectedView
+        {
+            get { return _selectedView; }
+        }
+
+        #endregion // Properties
+
+        #region Navigation
+
+        private RelayCommand _navCommand;
+        public ICommand NavCommand
+        {
+            get
+            {
+                if (_navCommand == null)
+                {
+                    _navCommand = new RelayCommand(
+                        param => NavPayloadCommand(param as NavCommandPayload),
+                        param => param is NavCommandPayload);
+                }
+                return _navCommand;
+            }
+        }
+
+        /// <summary>
+        /// A panel of the bar was chosen: the room context follows the kernel the panels show.
+        /// </summary>
+        public void WorkflowSelectionChanged()
+        {
+            RoomContextSwitcher.KernelType = AppState == ENavAppState.Online ? EKernelType.Live : EKernelType.Project;
+            RoomContextSwitcher.RefreshKernel();
+        }
+
+        /// <summary>
+        /// Shows the view the selector names; the same selection again (unless forced) keeps the
+        /// view that is shown.
+        /// </summary>
+        public void NavViewChange(NavViewSelectorPayload navViewPayload, bool forceChange)
+        {
+            if (navViewPayload == null)
+                return;
+            if (!forceChange && _selectedView != null && NavViewSelectorPayload.IsEqual(_selectedView, navViewPayload))
+                return;
+
+            (_currentViewVM as IMainViewVM)?.ExitView();
+            (_currentViewVM as IDisposable)?.Dispose();
+            _currentViewVM = null;
+            _selectedView = navViewPayload;
+
+            if (navViewPayload.ViewID == EViewID.Select)
+            {
+                LocationView = _selectView;
+                return;
+            }
+
+            try
+            {
+                FrameworkElement view;
+                _currentViewVM = CreateViewVM(navViewPayload, out view);
+                if (view == null)
+                {
+                    view = new ContentControl() { Content = _currentViewVM };
+                }
+                view.DataContext = _currentViewVM;
+                LocationView = view;
+                (_currentViewVM as IMainViewVM)?.EnterView();
+            }
+            catch (Exception e)
+            {
+                LoggerService.GetLogger().Error("[TNMainVM][NavViewChange] Error {0} ", e.ToString());
+                _currentViewVM = new NotImplementedVM();
+                LocationView = new TextBlock() { Text = ((NotImplementedVM)_currentViewVM).Message };
+            }
+        }
+
+        /// <summary>
+        /// The view model (and its view, where it has one) that the selector's view ID names, made
+        /// for the room, partition and preset its arguments give; a view ID without one gets the
+        /// NotImplementedVM.
+        /// </summary>
+        private object CreateViewVM(NavViewSelectorPayload payload, out FrameworkElement view)
+        {
+            uint roomID = ArgUInt(payload, ENavArgType.RoomID, RoomContextSwitcher.RoomID);
+            uint subroomID = ArgUInt(payload, ENavArgType.SubroomID, RoomContextSwitcher.SubroomID);
+            uint configID = ArgUInt(payload, ENavArgType.ConfigID, RoomContextSwitcher.ConfigID);
+            bool isLive = AppState == ENavAppState.Online;
+            view = null;
+
+            switch (payload.ViewID)
+            {
+                case EViewID.ChannelProperties:
+                case EViewID.ChannelPropertiesLive:
+                    view = new TNSystemView.View.ResourcesTabView();
+                    return new TNSystemView.ViewModel.ResourcesTabViewVM(this, KernelMgr, CommMgr, roomID);
+                case EViewID.MacroRecorder:
+                    view = new TNSystemView.View.MacroRecorderTabView();
+                    return new TNSystemView.ViewModel.MacroRecorderVM(KernelMgr, CommMgr, roomID);
+                case EViewID.MatrixTabView:
+                case EViewID.MatrixTabViewLive:
+                    view = new TNConfigurationView.View.MatrixTabView();
+                    return new TNConfigurationView.ViewModel.MatrixTabViewVM(this, KernelMgr, CommMgr, roomID, subroomID, configID, payload.ViewID == EViewID.MatrixTabViewLive);
+                case EViewID.Configuration:
+                    view = new TNConfigurationView.View.ConfigurationsTabView();
+                    return new TNConfigurationView.ViewModel.ConfigurationsTabViewVM(this, KernelMgr, CommMgr, roomID, subroomID, configID,
+                        ArgUIntByNumber(payload, 7), isLive);
+                case EViewID.StackSettings:
+                case EViewID.StackSettingsLive:
+                    return new TNStkSettings.ViewModel.StackSettingsTabViewVM(this, KernelMgr, CommMgr);
+                case EViewID.RoomTimers:
+                    return new TNScheduledEvents.ViewModel.ScheduledEventsVM(KernelMgr.ActiveKernelWrapper.TheKernel, roomID);
+                case EViewID.OnlineEquipment:
+                    view = new ObbeTo.View.OnLineEquipmentUC();
+                    return new ObbeTo.ViewModel.OnlineEquipmentVM(this, KernelMgr, CommMgr);
+                case EViewID.OnlineNetwork:
+                    return new ObbeTo.ViewModel.OnLineNetworkVM(this, KernelMgr, CommMgr);
+                case EViewID.Firmware:
+                    return new ObbeTo.ViewModel.FirmwareVM(this, KernelMgr, CommMgr);
+                case EViewID.ToolboxAdmin:
+                    return new ObbeTo.ViewModel.AdminVM(this, KernelMgr, CommMgr);
+                case EViewID.OpenCanvasFlowView:
+                case EViewID.OpenCanvasFlowViewLive:
+                    {
+                        bool live = payload.ViewID == EViewID.OpenCanvasFlowViewLive;
+                        IKernelWrapper wrapper = live ? KernelMgr.RunningValuesWrapper : KernelMgr.ActiveKernelWrapper;
+                        Kernel kernel = wrapper.TheKernel;
+                        PhysicalRoom room = kernel.GetPhysicalRoom(roomID);
+                        Subroom subroom = room.GetSubroom(subroomID) ?? room.GetFirstSubroom();
+                        view = new MibeVel.View.FlowUC();
+                        return new MibeVel.ViewModel.FlowUCVM(wrapper as TNModelWrappers.Interfaces.ITNKernelWrapper, kernel, room, subroom,
+                            subroom.GetAudioConfiguration(configID), live ? RoomRWrappers.Interfaces.EEditMode.Runtime : RoomRWrappers.Interfaces.EEditMode.Normal, CommMgr);
+                    }
+                default:
+                    return new NotImplementedVM();
+            }
+        }
+
+        /// <summary>
+        /// The first argument of that type, else the room context's value.
+        /// </summary>
+        private static uint ArgUInt(NavViewSelectorPayload payload, ENavArgType argType, uint defaultValue)
+        {
+            foreach (NavArg arg in payload.Args)
+            {
+                if (arg.ArgType == argType)
+                    return Convert.ToUInt32(arg.ArgValue);
+            }
+            return defaultValue;
+        }
+
+        private static uint ArgUIntByNumber(NavViewSelectorPayload payload, uint argNum)
+        {
+            NavArg arg = payload.GetArgByNumber(argNum);
+            return arg == null ? 0 : Convert.ToUInt32(arg.ArgValue);
+        }
+
+        /// <summary>
+        /// A command from the bar's buttons and menus or from the room context switcher.
+        /// </summary>
+        public void NavPayloadCommand(NavCommandPayload navCommandPayload)
+        {
+            if (navCommandPayload == null || !KernelMgr.HaveActiveKernelWrapper())
+                return;
+            Kernel kernel = KernelMgr.ActiveKernelWrapper.TheKernel;
+            switch (navCommandPayload.NavCommand)
+            {
+                case ENavCommand.DeleteConfig:
+                    kernel.GetPhysicalRoom(navCommandPayload.RoomID)?.GetSubroom(navCommandPayload.SubroomID)?.DeleteAudioConfiguration(navCommandPayload.ConfigID);
+                    break;
+                case ENavCommand.RenameSubroom:
+                    RenameSubroom(navCommandPayload.RoomID, navCommandPayload.SubroomID);
+                    break;
+                default:
+                    LoggerService.GetLogger().Info("[TNMainVM][NavPayloadCommand] {0} is not handled here", navCommandPayload.NavCommand);
+                    break;
+            }
+        }
+
+        private void KernelMgr_ModelChangedEvent(ModelChangedPayload payload)
+        {
+            UpdateNavigationEvent?.Invoke(payload);
+        }
+
+        private void CommMgr_StackConnectEvt(bool connectionSuccessful, IDiscoveryDeviceInfo deviceInfo, TNCommunicationManager.ConnectionErrorType connError)
+        {
+            if (connectionSuccessful)
+                AppState = ENavAppState.Online;
+        }
+
+        private void CommMgr_StackDisconnectEvt(bool userInitiated)
+        {
+            AppState = KernelMgr.HaveActiveKernelWrapper() ? ENavAppState.Offline : ENavAppState.Start;
+        }
+
+        #endregion // Navigation
+
+        #region IMainVM
+
+        public void MainVM_Connect(IDiscoveryDeviceInfo deviceInfo)
+        {
+            CommonConnectEvent?.Invoke(deviceInfo);
+        }
+
+        public void MainVM_NewDocument(EActiveProduct products)
+        {
+            CommonNewDocumentEvent?.Invoke(products);
+        }
+
+        public void MainVM_OpenDocument(EActiveProduct products)
+        {
+            CommonOpenDocumentEvent?.Invoke(products);
+        }
+
+        public void MainVM_OpenMru(string filename)
+        {
+            CommonOpenMRUDocumentEvent?.Invoke(filename);
+        }
+
+        public void MainVM_LoadApp(EActiveProduct app)
+        {
+            CommonLoadAppEvent?.Invoke(app);
+        }
+
+        public bool SaveDeviceProject()
+        {
+            return false;
+        }
+
+        public void NotifyUserInitiatedDisconnect()
+        {
+        }
+
+        public void RenameSubroom(uint roomID, uint subroomID)
+        {
+        }
+
+        #endregion // IMainVM
+
+        #region IChildAppVM
+
+        public void CommonUpdateRequest()
+        {
+            CommonAppNameEvent?.Invoke("");
+            AppStateChangedEvent?.Invoke(AppState);
+        }
+
+        public bool CommonCanExitApp()
+        {
+            return true;
+        }
+
+        public void CommonShutDown()
+        {
+            if (CommMgr.IsConnected())
+                CommMgr.Disconnect(true);
+        }
+
+        public void CommonNewDocument()
+        {
+            NewDocumentVM docVM = new NewDocumentVM(RoomContextSwitcher);
+            KernelMgr.AddKernelWrapper(docVM.Kernel, Utahsystem.EKernelType.Planning, true);
+            AppState = ENavAppState.Offline;
+        }
+
+        /// <summary>
+        /// Loads the project file into the plan and the running values; the bar then shows the
+        /// offline panels.
+        /// </summary>
+        public bool CommonOpenDocument(string filePath)
+        {
+            if (!KernelMgr.LoadWrappers(File.ReadAllBytes(filePath), filePath, false))
+                return false;
+            AppState = ENavAppState.Offline;
+            return true;
+        }
+
+        public EConnectionResponse CommonConnect(IDiscoveryDeviceInfo deviceInfo)
+        {
+            return CommMgr.Connect(deviceInfo, string.Empty, string.Empty) ? EConnectionResponse.Success : EConnectionResponse.HostNotReachable;
+        }
+
+        public void CommandBinding_CanExecute(object sender, CanExecuteRoutedEventArgs e)
+        {
+            RoutedUICommand command = e.Command as RoutedUICommand;
+            if (command == null)
+                return;
+            switch (command.Name)
+            {
+                case "New":
+                case "Open":
+                case "Exit":
+                    e.CanExecute = true;
+                    break;
+            }
+        }
+
+        public void CommandBinding_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            RoutedUICommand command = e.Command as RoutedUICommand;
+            if (command == null)
+                return;
+            switch (command.Name)
+            {
+                case "New":
+                    MainVM_NewDocument(EActiveProduct.None);
+                    break;
+                case "Open":
+                    MainVM_OpenDocument(EActiveProduct.None);
+                    break;
+                case "Exit":
+                    CommonCloseAppEvent?.Invoke();
+                    break;
+            }
+        }
+
+        #endregion // IChildAppVM
+    }
+}
