@@ -19,7 +19,6 @@ using TNGPIOConfig.Views;
 using Common.Interfaces;
 using EvleRia.NavigationModel;
 using TNConfigurationView.View;
-using static TNConfigurationView.ViewModel.DevicesVM;
 using RmrProtocol_V10;
 using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 
@@ -538,7 +537,7 @@ namespace EvleRia.ViewModel
             
             if (payload != null)
             {
-                docVM.DevAllocVM.NavigateTo(ViewType.DeviceDetail, payload);
+                docVM.DevAllocVM.NavigateTo(ViewType.Devices, payload);
             }
             else
             {
@@ -604,7 +603,7 @@ namespace EvleRia.ViewModel
             {
                 // Audit navigation is applied only when its final destination is not the devices
                 // view.
-                vm.NavigateTo(ViewType.GpioConfig, navFileAuditPayload);
+                vm.NavigateTo(ViewType.GPIO, navFileAuditPayload);
             }
 
             GPIOWin.DataContext = vm;
