@@ -20,7 +20,7 @@ namespace Tests.TNGPIOConfig
         private const uint ExpanderID = 50;
         private readonly Kernel _kernel = new Kernel(true);
         private readonly PhysicalRoom _room;
-        private readonly Model.Device _unit;
+        private readonly global::Model.Device _unit;
         private readonly StackStandIn _stack = new StackStandIn();
 
         public GPIOConfigTests()
