@@ -279,13 +279,15 @@ namespace SolvaNex
 
         private void CloseClient(string address)
         {
-            if (_ClientList.ContainsKey(address))
+            // The entry is read once: a client closing its socket at the same moment removes it.
+            DALVOTEC_TCPClient client;
+            if (_ClientList.TryGetValue(address, out client))
             {
                 // Handlers are detached before Close, so nothing raised during Close reaches this
                 // handler again. Callers remove the entry themselves.
-                _ClientList[address].DataReceived -= Client_DataReceived;
-                _ClientList[address].SocketClosed -= Client_SocketClosed;
-                _ClientList[address].Close();
+                client.DataReceived -= Client_DataReceived;
+                client.SocketClosed -= Client_SocketClosed;
+                client.Close();
             }
         }
 
