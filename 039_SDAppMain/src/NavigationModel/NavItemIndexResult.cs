@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using EvleRia.NavigationModel;
 
 namespace SDAppMain.NavigationModel
 {

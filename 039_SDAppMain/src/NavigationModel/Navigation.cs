@@ -1,7 +1,8 @@
 using Common;
 using Common.Attributes;
 using SDAppMain.Properties;
-using SDAppMain.Enumerations;
+using EvleRia.Enumerations;
+using EvleRia.NavigationModel;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -173,7 +174,7 @@ namespace SDAppMain.NavigationModel
         {
             foreach (NavigationData navItem in navigationMap)
             {
-                CommandPayload payload = navItem.payload as CommandPayload;
+                CommandPayload payload = navItem.Payload as CommandPayload;
                 if (payload != null)
                 {
                     if (payload.NavCommand == navCommand)

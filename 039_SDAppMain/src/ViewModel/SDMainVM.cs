@@ -1,7 +1,4 @@
 using Common;
-using Common.Constants;
-using Common.ConnectionDialog;
-using Common.Controls;
 using Common.Dialogs;
 using Common.Enumerations;
 using Common.Interfaces;
@@ -14,8 +11,8 @@ using Selection.ViewModel;
 using Selection.View;
 using System.Resources;
 using ViewModelSupport;
-using SDAppMain.Interfaces;
-using SDAppMain.Enumerations;
+using EvleRia.Interfaces;
+using EvleRia.Enumerations;
 
 
 namespace SDAppMain.ViewModel
@@ -180,9 +177,9 @@ namespace SDAppMain.ViewModel
             return false;
         }
 
-        public bool CommonConnect(IDiscoveryDeviceInfo deviceInfo)
+        public EConnectionResponse CommonConnect(IDiscoveryDeviceInfo deviceInfo)
         {
-            return true;
+            return EConnectionResponse.Success;
         }
 
         public void CommandBinding_CanExecute(object sender, CanExecuteRoutedEventArgs e)

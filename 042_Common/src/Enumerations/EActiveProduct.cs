@@ -54,6 +54,9 @@ namespace Common.Enumerations
         // 013_DanteControllerMain: the Dante controller's product and the audio-video product
         // its start screen finds devices for (the project's own bits)
         DANTE = 0x400000,
-        AUDIO_VIDEO = 0x800000
+        AUDIO_VIDEO = 0x800000,
+        // 039_SDAppMain: the system product whose documents the SD start screen's New and Open
+        // ask for; no workspace here is one (the project's own bit)
+        System = 0x1000000
     }
 }
