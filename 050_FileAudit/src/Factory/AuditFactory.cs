@@ -194,24 +194,24 @@ namespace FileAudit.Factory
             OnIssueFound?.Invoke(sender, e);
         }
         /// <summary>
-        /// May run on several worker threads at once. The counter is incremented atomically, but
-        /// the read and the equality test that follow are separate steps.
+        /// May run on several worker threads at once. Each Done reads the count its own increment
+        /// gave, so only the last one ends the audit.
         /// </summary>
         private void Job_Done(object sender, EventArgs e)
         {
             if (_tokenSource == null || _tokenSource.IsCancellationRequested)
                 return;
 
-            Interlocked.Increment(ref _completed);
+            int completed = Interlocked.Increment(ref _completed);
 
             if (sender is IRule rule)
                 this._trackedRules[rule.ID] = rule.Status;
 
-            this.OnProgressChangedHandler?.Invoke(sender as IRule, _completed, this._total);
+            this.OnProgressChangedHandler?.Invoke(sender as IRule, completed, this._total);
 
             // With 3 rules, the third Done clears the token source, which ends the running state,
             // and then raises OnAuditFinished once.
-            if (_completed == this._total)
+            if (completed == this._total)
             {
                 this._tokenSource = null;
                 UpdateAuditLastRanTimeStamp();
