@@ -10,7 +10,6 @@ using FlowView.Interfaces;
 using FlowView.Manager.FVConfig;
 using FlowView.Manager.Hightlight;
 using FlowView.Utilities;
-using ModelDialogs.ViewModelSupport;
 using RmrProtocol_V10;
 using Slf;
 using CommonResources;

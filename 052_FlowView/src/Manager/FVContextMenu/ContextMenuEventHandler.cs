@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using Common.Enumerations;
 using Common.Interfaces;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using FlowView.Interfaces;
 using FlowView.InternalModel;
 using Model;
-using Model.Accessibility;
-using Common.Communication;
 
 namespace FlowView.Manager.FVContextMenu
 {

@@ -118,7 +118,7 @@ namespace FlowView.Manager.FVDragging
             // bound and starts as an invalid removal until DoMoving finds a free spot.
             if (targetItem is FlowLazyRoutingGroupMemberChannel && targetItem.IsSelected)
             {
-                if (_editMode != EEditMode.Default)
+                if (_editMode != EEditMode.Normal)
                 {
                     _resource.IsRemoveMember = true;
                 }
@@ -469,7 +469,7 @@ namespace FlowView.Manager.FVDragging
                                     {
                                         UpdateDraggingState(FVUnitState.InvalidRemoveMemberFromGroup);
                                     }
-                                    else if (_editMode != EEditMode.Default)
+                                    else if (_editMode != EEditMode.Normal)
                                     {
                                         UpdateDraggingState(FVUnitState.CopyToOtherGroup);
                                     }
@@ -689,7 +689,7 @@ namespace FlowView.Manager.FVDragging
         /// </summary>
         private bool IsMergingIntoAGroup(IFlowItem targetItem, List<IFlowItem> selectedCollection)
         {
-            if (_editMode == EEditMode.Default)
+            if (_editMode == EEditMode.Normal)
             {
                 return false;
             }
@@ -714,7 +714,7 @@ namespace FlowView.Manager.FVDragging
 
             // On failure, BaseItem and BaseRoutableType are cleared so a stale target from an
             // earlier step is not used at drop time.
-            _resource.BaseRoutableType = ERoutableType.Unset;
+            _resource.BaseRoutableType = ERoutableType.Unknown;
             _resource.BaseItem = null;
             return false;
         }
@@ -2116,7 +2116,7 @@ namespace FlowView.Manager.FVDragging
         private bool IsAddingMemberToGroup(IFlowItem targetItem, IEnumerable<IFlowItem> selectedCollection)
         {
             var selectedChannel = selectedCollection.Where(node => !node.IsTag()).ToList();
-            if (_editMode == EEditMode.Default)
+            if (_editMode == EEditMode.Normal)
             {
                 return false;
             }
@@ -2139,7 +2139,7 @@ namespace FlowView.Manager.FVDragging
                 {
                     return false;
                 }
-                if (targetGroup.RoutableType == routableType || targetGroup.RoutableType == ERoutableType.Unset)
+                if (targetGroup.RoutableType == routableType || targetGroup.RoutableType == ERoutableType.Unknown)
                 {
                     _resource.BaseItem = targetGroup;
                     return true;
@@ -2157,7 +2157,7 @@ namespace FlowView.Manager.FVDragging
             {
                 return false;
             }
-            if (_editMode == EEditMode.Default)
+            if (_editMode == EEditMode.Normal)
             {
                 return false;
             }
@@ -2171,7 +2171,7 @@ namespace FlowView.Manager.FVDragging
                 && targetItem is FlowLazyRoutingGroup
                 && GroupingHelper.IsDraggingOnGroup(_originalMouseLeftButtonDown, _movingQuadTreeWithoutColorBox, out targetGroup))
             {
-                if (targetGroup.RoutableType == routableType || targetGroup.RoutableType == ERoutableType.Unset)
+                if (targetGroup.RoutableType == routableType || targetGroup.RoutableType == ERoutableType.Unknown)
                 {
                     _resource.BaseItem = targetGroup;
                     return true;

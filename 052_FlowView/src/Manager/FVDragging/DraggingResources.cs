@@ -1,8 +1,6 @@
 using FlowView.InternalEnumerations;
 using FlowView.Interfaces;
 using FlowView.Manager.FVObjectSize;
-using FlowView.Presets.FolderManager;
-using FlowView.Object;
 using FlowView.Utilities;
 using RmrProtocol_V10;
 using System.Collections.Generic;

@@ -86,7 +86,7 @@ namespace FlowView.Manager.Group
                 return;
             }
             // An empty group with no type takes the type of its first member.
-            if (group.RoutableType == ERoutableType.Invalid_Object && !group.HasChild())
+            if (group.RoutableType == ERoutableType.Unknown && !group.HasChild())
             {
                 group.RoutableType = member.RoutableType;
             }
@@ -128,7 +128,7 @@ namespace FlowView.Manager.Group
             FlowLazyControlGroup group = _compositeNode.GetNode(groupID, FlowTypes.ControlGroup) as FlowLazyControlGroup;
             // The null-conditional operators let a missing or non-control group fall through with
             // no change.
-            if (group?.RoutableType == ERoutableType.Invalid_Object && !group.HasChild())
+            if (group?.RoutableType == ERoutableType.Unknown && !group.HasChild())
             {
                 group.RoutableType = routableType;
             }
@@ -153,7 +153,7 @@ namespace FlowView.Manager.Group
             }
 
             FlowLazyControlGroup group = _compositeNode.GetNode(groupID, FlowTypes.ControlGroup) as FlowLazyControlGroup;
-            if (group?.RoutableType == ERoutableType.Invalid_Object && !group.HasChild())
+            if (group?.RoutableType == ERoutableType.Unknown && !group.HasChild())
             {
                 group.RoutableType = routableType;
             }
@@ -176,7 +176,7 @@ namespace FlowView.Manager.Group
             }
 
             FlowLazyControlGroup controlGroup = _compositeNode.GetNode(controlGroupID, FlowTypes.ControlGroup) as FlowLazyControlGroup;
-            if (controlGroup?.RoutableType == ERoutableType.Invalid_Object && !controlGroup.HasChild())
+            if (controlGroup?.RoutableType == ERoutableType.Unknown && !controlGroup.HasChild())
             {
                 controlGroup.RoutableType = group.RoutableType;
                 // The first routing group added to an untyped empty control group passes its

@@ -8,16 +8,11 @@ using FlowView.Extension;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
 using FlowView.Interfaces;
-using FlowView.Manager.Interfaces;
 using FlowView.Manager.MgrResources;
 using FlowView.Manager.Request;
-using FlowView.Selection;
 using FlowView.Utilities;
 using Model;
 using RmrProtocol_V10;
-using RoomR_V10;
-using RoomR_V10.Messages;
-using RoomR_V10.Viewer;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -274,7 +269,7 @@ namespace FlowView.Manager.Group
 
                 // Device commands are sent only in SystemView, where a live system is connected;
                 // other modes only edit the configuration.
-                if (_editMode == EEditMode.SystemView)
+                if (_editMode == EEditMode.Runtime)
                 {
                     var memIds = members.Select(i => i.ID).ToList();
                     SendCommandToStack(gatingGroupProp.GatingGroupID, memIds, false);
@@ -320,7 +315,7 @@ namespace FlowView.Manager.Group
                     var members = new List<uint>(group.MemberIds);
                     members.ForEach(gatingGroupProp.DeleteMicrophoneRef);
 
-                    if (_editMode == EEditMode.SystemView)
+                    if (_editMode == EEditMode.Runtime)
                     {
                         SendCommandToStack(gatingGroupProp.GatingGroupID, members, false);
                     }
@@ -341,7 +336,7 @@ namespace FlowView.Manager.Group
             // The config side is cleared even when no gating group node exists in the view.
             gatingGroupProp?.DeleteMicrophoneRef(memberId);
 
-            if (_editMode == EEditMode.SystemView && gatingGroupProp != null)
+            if (_editMode == EEditMode.Runtime && gatingGroupProp != null)
             {
                 SendCommandToStack(gatingGroupProp.GatingGroupID, new List<uint> { memberId }, false);
             }
@@ -490,7 +485,7 @@ namespace FlowView.Manager.Group
                             // so the displayed membership never runs ahead of the stored
                             // configuration.
                             gatingGroupProp.AddMicrophone(inputCh.ID);
-                            if (_editMode == EEditMode.SystemView)
+                            if (_editMode == EEditMode.Runtime)
                             {
                                 SendCommandToStack(gatingGroupProp.GatingGroupID, new List<uint> { inputCh.ID }, true);
                             }
@@ -551,7 +546,7 @@ namespace FlowView.Manager.Group
                             }
 
                             gatingGroupProp.AddMicrophone(inputCh.ID);
-                            if (_editMode == EEditMode.SystemView)
+                            if (_editMode == EEditMode.Runtime)
                             {
                                 SendCommandToStack(gatingGroupProp.GatingGroupID, new List<uint> { inputCh.ID }, true);
                             }
@@ -579,7 +574,7 @@ namespace FlowView.Manager.Group
             var allCameras = _compositeNode.GetAllCameras().ToList();
             var allGatingGroups = _compositeNode.GetAllGatingGroups().ToList();
             List<OptionalDialogModel> optionalDialogModels = new List<OptionalDialogModel>();
-            if (editMode == EEditMode.RoutingView)
+            if (editMode == EEditMode.Normal)
             {
                 // ID 0 is reserved for the "create gating group" entry, which is only offered in
                 // RoutingView.
@@ -634,7 +629,7 @@ namespace FlowView.Manager.Group
             var allGatingGroups = _compositeNode.GetAllGatingGroups().ToList();
             List<OptionalDialogModel> optionalDialogModels = new List<OptionalDialogModel>();
 
-            if (_editMode == EEditMode.RoutingView)
+            if (_editMode == EEditMode.Normal)
             {
                 optionalDialogModels.Add(new OptionalDialogModel(0, CommonResources.CreateGatingGroup, null, canCreateGatingGroup));
             }
@@ -691,7 +686,7 @@ namespace FlowView.Manager.Group
                 if (itr.TruthConfigState == 0)
                     continue;
                 _config.UpdateTruthConfig(itr.ModelID, 0);
-                if (_editMode == EEditMode.SystemView)
+                if (_editMode == EEditMode.Runtime)
                 {
                     // The command carries the entry's state as read before the update, together
                     // with Enable = 0, so the device can match the entry it is disabling.

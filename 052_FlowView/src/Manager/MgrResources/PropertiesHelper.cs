@@ -321,7 +321,7 @@ namespace FlowView.Manager.MgrResources
 
 		internal void GeneratePropertyViewsV2(IEnumerable<IFlowItem> nodes)
 		{
-			var isConfigEditMode = _material.EditMode == EEditMode.ConfigurationEditMode;
+			var isConfigEditMode = _material.EditMode == EEditMode.Normal;
 
 			List<ObjectProperty> finalList;
 			List<ObjectProperty> removeList;
@@ -537,7 +537,7 @@ namespace FlowView.Manager.MgrResources
 		/// </summary>
 		internal void DisposePropsVM(ObjectProperty target)
 		{
-			if (_material.EditMode == EEditMode.ConfigurationEditMode)
+			if (_material.EditMode == EEditMode.Normal)
 			{
 				if (target == null)
 				{
@@ -882,94 +882,94 @@ namespace FlowView.Manager.MgrResources
 			Type type = null;
 			switch (routableType)
 			{
-				case CommProps.ERoutableType.MIC_LINE_INPUT:
+				case CommProps.ERoutableType.eMicrophone:
 					type = typeof(PropertyChannels.ViewModel.MicLineInputVM);
 					break;
-				case CommProps.ERoutableType.BASIC_MIC_LINE_INPUT:
+				case CommProps.ERoutableType.BasicMicrophone:
 					type = typeof(PropertyChannels.ViewModel.BasicMicLineInputVM);
 					break;
-				case CommProps.ERoutableType.BEAM_FORMING_MICROPHONE:
+				case CommProps.ERoutableType.eBeamFormingMic:
 					type = typeof(PropertyChannels.ViewModel.BeamFormingMicrophoneVM);
 					break;
-				case CommProps.ERoutableType.LINE_INPUT:
+				case CommProps.ERoutableType.LineInput:
 					type = typeof(PropertyChannels.ViewModel.LineInputVM);
 					break;
-				case CommProps.ERoutableType.OUTPUT:
+				case CommProps.ERoutableType.eOutput:
 					type = typeof(PropertyChannels.ViewModel.OutputVM);
 					break;
-				case CommProps.ERoutableType.TELCO_RX:
+				case CommProps.ERoutableType.TelcoReceive:
 					type = typeof(PropertyChannels.ViewModel.TelcoRxVM);
 					break;
-				case CommProps.ERoutableType.TELCO_TX:
+				case CommProps.ERoutableType.TelcoTransmit:
 					type = typeof(PropertyChannels.ViewModel.TelcoTxVM);
 					break;
-				case CommProps.ERoutableType.PROCESSING_BLOCK:
+				case CommProps.ERoutableType.ProcBlock:
 					type = typeof(PropertyChannels.ViewModel.ProcBlockVM);
 					break;
-				case CommProps.ERoutableType.FADER:
+				case CommProps.ERoutableType.Fader:
 					type = typeof(PropertyChannels.ViewModel.FaderVM);
 					break;
-				case CommProps.ERoutableType.OUTPUT_GR:
+				case CommProps.ERoutableType.OutputGR:
 					type = typeof(PropertyChannels.ViewModel.OutputGRVM);
 					break;
-				case CommProps.ERoutableType.VOIP_RCV:
+				case CommProps.ERoutableType.VoipReceive:
 					type = typeof(PropertyChannels.ViewModel.VoipReceiveVM);
 					break;
-				case CommProps.ERoutableType.VOIP_XMT:
+				case CommProps.ERoutableType.VoipTransmit:
 					type = typeof(PropertyChannels.ViewModel.VoipTransmitVM);
 					break;
-				case CommProps.ERoutableType.USB_RCV:
+				case CommProps.ERoutableType.UsbReceive:
 					type = typeof(PropertyChannels.ViewModel.UsbReceiveVM);
 					break;
-				case CommProps.ERoutableType.USB_XMT:
+				case CommProps.ERoutableType.UsbTransmit:
 					type = typeof(PropertyChannels.ViewModel.UsbTransmitVM);
 					break;
-				case CommProps.ERoutableType.SPEAKER_OUTPUT:
+				case CommProps.ERoutableType.SpeakerOutput:
 					type = typeof(PropertyChannels.ViewModel.SpeakerOutputVM);
 					break;
-				case CommProps.ERoutableType.STANDARD_MICROPHONE:
+				case CommProps.ERoutableType.StandardMicrophone:
 					type = typeof(PropertyChannels.ViewModel.StandardMicrophoneVM);
 					break;
-				case CommProps.ERoutableType.DIALOG_MICROPHONE:
+				case CommProps.ERoutableType.DialogMicrophone:
 					type = typeof(PropertyChannels.ViewModel.DialogMicrophoneVM);
 					break;
-				case CommProps.ERoutableType.SKYPE_RCV:
+				case CommProps.ERoutableType.eSkypeReceive:
 					type = typeof(PropertyChannels.ViewModel.SkypeReceiveVM);
 					break;
-				case CommProps.ERoutableType.SKYPE_XMT:
+				case CommProps.ERoutableType.eSkypeTransmit:
 					type = typeof(PropertyChannels.ViewModel.SkypeTransmitVM);
 					break;
-				case CommProps.ERoutableType.USB_RCV_EXP:
+				case CommProps.ERoutableType.eUsbReceiveExp:
 					type = typeof(PropertyChannels.ViewModel.UsbReceiveExpVM);
 					break;
-				case CommProps.ERoutableType.USB_XMT_EXP:
+				case CommProps.ERoutableType.eUsbTransmitExp:
 					type = typeof(PropertyChannels.ViewModel.UsbTransmitExpVM);
 					break;
-				case CommProps.ERoutableType.HUDDLE_MICROPHONE:
+				case CommProps.ERoutableType.HuddleMicrophone:
 					type = typeof(PropertyChannels.ViewModel.HuddleMicrophoneVM);
 					break;
-				case CommProps.ERoutableType.HUDDLE_OUTPUT:
+				case CommProps.ERoutableType.HuddleOutput:
 					type = typeof(PropertyChannels.ViewModel.HuddleOutputVM);
 					break;
-				case CommProps.ERoutableType.HUDDLE_SPEAKER_OUTPUT:
+				case CommProps.ERoutableType.HuddleSpeakerOutput:
 					type = typeof(PropertyChannels.ViewModel.HuddleSpeakerOutputVM);
 					break;
-				case CommProps.ERoutableType.HUDDLE_AUX_RCV:
+				case CommProps.ERoutableType.HuddleAuxReceive:
 					type = typeof(PropertyChannels.ViewModel.HuddleAuxReceiveVM);
 					break;
-				case CommProps.ERoutableType.HUDDLE_AUX_XMT:
+				case CommProps.ERoutableType.HuddleAuxTransmit:
 					type = typeof(PropertyChannels.ViewModel.HuddleAuxTransmitVM);
 					break;
-				case CommProps.ERoutableType.HUDDLE_LINE_INPUT:
+				case CommProps.ERoutableType.HuddleLineInput:
 					type = typeof(PropertyChannels.ViewModel.HuddleLineInputVM);
 					break;
-				case CommProps.ERoutableType.BLUETOOTH_RCV:
+				case CommProps.ERoutableType.eBluetoothReceive:
 					type = typeof(PropertyChannels.ViewModel.BluetoothReceiveVM);
 					break;
-				case CommProps.ERoutableType.BLUETOOTH_XMT:
+				case CommProps.ERoutableType.eBluetoothTransmit:
 					type = typeof(PropertyChannels.ViewModel.BluetoothTransmitVM);
 					break;
-				case CommProps.ERoutableType.HUDDLE_PROCESSING_BLOCK:
+				case CommProps.ERoutableType.HuddleProcBlock:
 					type = typeof(PropertyChannels.ViewModel.HuddleProcBlockVM);
 					break;
 				default:
@@ -1255,9 +1255,9 @@ namespace FlowView.Manager.MgrResources
 				return;
 			}
 
-			// On DCAudio the confirmation dialog is skipped and gating membership is adjusted on
+			// On Dialog360 the confirmation dialog is skipped and gating membership is adjusted on
 			// every microphone paste.
-			var isCurrentlyOvalUI = _activeProduct == EActiveProduct.DCAudio;
+			var isCurrentlyOvalUI = _activeProduct == EActiveProduct.Dialog360;
 			var OnHuddleMode = false;
 			var shownDialog = false;
 
@@ -1269,7 +1269,7 @@ namespace FlowView.Manager.MgrResources
 			{
 				OnHuddleMode = PromptGatingConfirmDialog(targetpropertyList, audioConfig, isCurrentlyOvalUI, out shownDialog);
 
-				// The warning case arose and the user chose No, so nothing is pasted. On DCAudio
+				// The warning case arose and the user chose No, so nothing is pasted. On Dialog360
 				// the dialog is never shown, so this never stops the paste there.
 				if (shownDialog && (!OnHuddleMode && !isCurrentlyOvalUI))
 				{
@@ -1333,7 +1333,7 @@ namespace FlowView.Manager.MgrResources
 			}
 
 			// Gating membership is adjusted after the paste and after the panels are refreshed.
-			// Outside DCAudio this runs only after a confirmed warning.
+			// Outside Dialog360 this runs only after a confirmed warning.
 			if ((OnHuddleMode || isCurrentlyOvalUI) && IsSupportGatingRef(targetpropertyList))
 			{
 				ExecuteSyncingLineInputValue(audioConfig, room, targetpropertyList, isCurrentlyOvalUI, OnHuddleMode, shownDialog);
@@ -1342,15 +1342,15 @@ namespace FlowView.Manager.MgrResources
 
 		private bool IsSupportGatingRef(List<IWPropertyChannel> targetChannelPropertyList)
 		{
-			return targetChannelPropertyList.All(obj => ((obj.RoutableType == ERoutableType.MIC_LINE_INPUT)
-															||	(obj.RoutableType == ERoutableType.STANDARD_MICROPHONE)
-															||	(obj.RoutableType == ERoutableType.HUDDLE_MICROPHONE)
-															||	(obj.RoutableType == ERoutableType.BASIC_MIC_LINE_INPUT)
-															||	(obj.RoutableType == ERoutableType.DIALOG_MICROPHONE)
-															||	(obj.RoutableType == ERoutableType.BEAM_FORMING_MICROPHONE)
-															||	(obj.RoutableType == ERoutableType.BEAM_FORMING_CT_2_MICROPHONE)
-															||	(obj.RoutableType == ERoutableType.DIALOG_360_MICROPHONE)
-															||	(obj.RoutableType == ERoutableType.BEAM_FORMING_CT_MICROPHONE)));
+			return targetChannelPropertyList.All(obj => ((obj.RoutableType == ERoutableType.eMicrophone)
+															||	(obj.RoutableType == ERoutableType.StandardMicrophone)
+															||	(obj.RoutableType == ERoutableType.HuddleMicrophone)
+															||	(obj.RoutableType == ERoutableType.BasicMicrophone)
+															||	(obj.RoutableType == ERoutableType.DialogMicrophone)
+															||	(obj.RoutableType == ERoutableType.eBeamFormingMic)
+															||	(obj.RoutableType == ERoutableType.CT2BeamFormingMicrophone)
+															||	(obj.RoutableType == ERoutableType.Dialog360Microphone)
+															||	(obj.RoutableType == ERoutableType.CTBeamFormingMicrophone)));
 		}
 
 		/// <summary>
@@ -1434,10 +1434,10 @@ namespace FlowView.Manager.MgrResources
 		/// <summary>
 		/// Arguments arrive from PasteProperties as (isCurrentlyOvalUI, OnHuddleMode, shownDialog).
 		/// The first branch runs when the line-input warning case arose and was confirmed, or was
-		/// taken as confirmed on DCAudio. It then takes every target out of every gating group that
-		/// lists its ModelID. The second branch runs only on DCAudio when no warning case arose. It
+		/// taken as confirmed on Dialog360. It then takes every target out of every gating group that
+		/// lists its ModelID. The second branch runs only on Dialog360 when no warning case arose. It
 		/// adds each HUDDLE_MICROPHONE or BEAM_FORMING_CT_MICROPHONE target to the room's first
-		/// gating group. For example, on DCAudio, pasting onto two huddle mics with no warning case
+		/// gating group. For example, on Dialog360, pasting onto two huddle mics with no warning case
 		/// adds both ModelIDs to that first group, and other microphone types are left out of it.
 		/// </summary>
 		private void ExecuteSyncingLineInputValue(AudioConfiguration audioConfig, PhysicalRoom room, List<IWPropertyChannel> listObjectProperties, bool onHuddleMode, bool approved, bool shownConfirmDialog)
@@ -1460,11 +1460,11 @@ namespace FlowView.Manager.MgrResources
 					enumerator.MoveNext();
 					GatingGroupProps gatingGroupProp = audioConfig.GetGatingGroupPropObj(enumerator.Current.ID);
 
-					if (prop.RoutableType == ERoutableType.HUDDLE_MICROPHONE)
+					if (prop.RoutableType == ERoutableType.HuddleMicrophone)
 					{
 						gatingGroupProp.AddMicrophone(((object)prop as CommProps.CHuddleMicrophone).ModelID);
 					}
-					if (prop.RoutableType == ERoutableType.BEAM_FORMING_CT_MICROPHONE)
+					if (prop.RoutableType == ERoutableType.CTBeamFormingMicrophone)
 					{
 						gatingGroupProp.AddMicrophone(((object)prop as CommProps.CCTHBeamFormingMicrophone).ModelID);
 					}

@@ -340,7 +340,7 @@ namespace FlowView.Manager.MgrResources
         {
             // Tags have no routable type and get subroom 0. They attach to the owning channel
             // passed in.
-            FlowLazyTag tag = new FlowLazyTag(outputRef.ID, owner, outputRef.Name, tagName, E.FlowTypes.OutputTag, ERoutableType.Undefined, outputRef.OutputRefType, 0, outputRef.OutputLogicalCompID, hardwareAddress, outputRef.IDofDevice, activeProduct);
+            FlowLazyTag tag = new FlowLazyTag(outputRef.ID, owner, outputRef.Name, tagName, E.FlowTypes.OutputTag, ERoutableType.Unknown, outputRef.OutputRefType, 0, outputRef.OutputLogicalCompID, hardwareAddress, outputRef.IDofDevice, activeProduct);
             return tag;
         }
 
@@ -359,7 +359,7 @@ namespace FlowView.Manager.MgrResources
         {
             // The output ref, names, address and device ID are kept. Only the owner and the active
             // product change.
-            FlowLazyTag tag = new FlowLazyTag(oldTag.OutputRefID, newOwner, oldTag.OriginalName, oldTag.TagName, E.FlowTypes.OutputTag, ERoutableType.Undefined, oldTag.RefType, 0, oldTag.OwnerID, oldTag.HardwareAddress, oldTag.IDOfDevice, activeProduct);
+            FlowLazyTag tag = new FlowLazyTag(oldTag.OutputRefID, newOwner, oldTag.OriginalName, oldTag.TagName, E.FlowTypes.OutputTag, ERoutableType.Unknown, oldTag.RefType, 0, oldTag.OwnerID, oldTag.HardwareAddress, oldTag.IDOfDevice, activeProduct);
             return tag;
         }
 

@@ -10,7 +10,6 @@ using FlowView.Extension;
 using FlowView.Manager.MgrResources;
 using FlowView.Manager.Route;
 using FlowView.Interfaces;
-using CommonResources.MgrResources.DisplayObjects;
 using Model;
 
 namespace FlowView.Manager.MgrResources
@@ -349,7 +348,7 @@ namespace FlowView.Manager.MgrResources
             }
             #region DestItem
             var dItem = destItem as FlowLazyChannel;
-            if (dItem != null && dItem.RoutableType == RmrProtocol_V10.ERoutableType.DanteInputChannel)
+            if (dItem != null && dItem.RoutableType == RmrProtocol_V10.ERoutableType.DanteInput)
             {
                 if (invalidOutputDanteIDs.Contains(dItem.ID))
                 {
@@ -361,13 +360,13 @@ namespace FlowView.Manager.MgrResources
                 var dGroup = destItem as FlowLazyRoutingGroup;
                 // A Dante input group is blocked unless at least one member is an unbound Dante
                 // input channel. A group with no members is therefore blocked too.
-                if (dGroup != null && dGroup.RoutableType == RmrProtocol_V10.ERoutableType.DanteInputChannel)
+                if (dGroup != null && dGroup.RoutableType == RmrProtocol_V10.ERoutableType.DanteInput)
                 {
                     bool isMember = false;
                     foreach (var member in dGroup.Members.ToList())
                     {
                         var mChannel = member as FlowLazyChannel;
-                        if (mChannel != null && mChannel.RoutableType == RmrProtocol_V10.ERoutableType.DanteInputChannel && !invalidOutputDanteIDs.Contains(mChannel.ID))
+                        if (mChannel != null && mChannel.RoutableType == RmrProtocol_V10.ERoutableType.DanteInput && !invalidOutputDanteIDs.Contains(mChannel.ID))
                         {
                             isMember = true;
                             break;
@@ -388,7 +387,7 @@ namespace FlowView.Manager.MgrResources
             foreach (var source in sourceItems)
             {
                 var channelSrc = source as FlowLazyChannel;
-                if (channelSrc != null && channelSrc.RoutableType == RmrProtocol_V10.ERoutableType.DanteInputChannel)
+                if (channelSrc != null && channelSrc.RoutableType == RmrProtocol_V10.ERoutableType.DanteInput)
                 {
                     if (invalidOutputDanteIDs.Contains(channelSrc.ID))
                     {
@@ -401,12 +400,12 @@ namespace FlowView.Manager.MgrResources
                     }
                 }
                 var srcGroup = source as FlowLazyRoutingGroup;
-                if (srcGroup != null && srcGroup.RoutableType == RmrProtocol_V10.ERoutableType.DanteInputChannel)
+                if (srcGroup != null && srcGroup.RoutableType == RmrProtocol_V10.ERoutableType.DanteInput)
                 {
                     foreach (var member in srcGroup.Members.ToList())
                     {
                         var mChannel = member as FlowLazyChannel;
-                        if (mChannel != null && mChannel.RoutableType == RmrProtocol_V10.ERoutableType.DanteInputChannel && !invalidOutputDanteIDs.Contains(mChannel.ID))
+                        if (mChannel != null && mChannel.RoutableType == RmrProtocol_V10.ERoutableType.DanteInput && !invalidOutputDanteIDs.Contains(mChannel.ID))
                         {
                             check = true;
                             break;

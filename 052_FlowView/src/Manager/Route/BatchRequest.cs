@@ -1,4 +1,4 @@
-using Common.Selterel;
+using static Common.Utahsystem;
 using RmrProtocol_V10;
 using System;
 using System.Collections.Generic;
@@ -141,11 +141,11 @@ namespace FlowView.Manager.Route
         /// </summary>
         public MemberLineRequest(MemberLineRequestInfo mblr)
         {
-            if (mblr.InputType == ERoutableType.MxBlock)
+            if (mblr.InputType == ERoutableType.MixerBlock)
             {
                 MixerBlockID = mblr.InputChannel;
             }
-            else if (mblr.OutputType == ERoutableType.MxBlock)
+            else if (mblr.OutputType == ERoutableType.MixerBlock)
             {
                 MixerBlockID = mblr.OutputChannel;
             }
@@ -196,7 +196,7 @@ namespace FlowView.Manager.Route
             return new MemberLineRequestInfo()
             {
                 Type = requestType,
-                InputType = ERoutableType.MxBlock,
+                InputType = ERoutableType.MixerBlock,
                 InputChannel = mxbID,
                 OutputChannel = outputChannelID,
                 IsKeepingCrosspoint = isKeepingCrosspoint
@@ -208,7 +208,7 @@ namespace FlowView.Manager.Route
             return new MemberLineRequestInfo()
             {
                 Type = requestType,
-                OutputType = ERoutableType.MxBlock,
+                OutputType = ERoutableType.MixerBlock,
                 OutputChannel = mxbID,
                 InputChannel = inputChannelID
             };
@@ -264,11 +264,11 @@ namespace FlowView.Manager.Route
         /// </summary>
         internal static RequestInfo GenerateInputChannelToOutputChannel(BatchRequest.RequestType requestType, ERoutableType inputRoutableType, ERoutableType outputRoutableType, uint inputID, uint outputID, CrosspointType refinedCrosspointType, string attenuation, bool isMuted)
         {
-            if (inputRoutableType == ERoutableType.MxBlock)
+            if (inputRoutableType == ERoutableType.MixerBlock)
             {
                 return MemberLineRequestInfo.GenerateMixerBlockToNode(requestType, inputID, outputID);
             }
-            else if (outputRoutableType == ERoutableType.MxBlock)
+            else if (outputRoutableType == ERoutableType.MixerBlock)
             {
                 return MemberLineRequestInfo.GenerateNodeToMixerBlock(requestType, inputID, outputID);
             }

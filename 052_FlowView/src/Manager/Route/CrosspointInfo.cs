@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using RmrProtocol_V10;
-using Common.Selterel;
+using static Common.Utahsystem;
 
 namespace FlowView.Manager.Route
 {
@@ -49,9 +49,9 @@ namespace FlowView.Manager.Route
 
             OutputGroupId = 0;
 
-            InputRoutableType = ERoutableType.INVALID;
+            InputRoutableType = ERoutableType.Unknown;
 
-            OutputRoutableType = ERoutableType.INVALID;
+            OutputRoutableType = ERoutableType.Unknown;
 
             Attenuation = "";
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RmrProtocol_V10;
-using Common.Selterel;
+using static Common.Utahsystem;
 
 namespace FlowView.Manager.Route
 {

@@ -50,7 +50,7 @@ namespace FlowView.Manager.Route
                     }
                 },
                 {
-                    ERoutableType.HDMI_Out, new List<ERoutableType>
+                    ERoutableType.HDMIOutput, new List<ERoutableType>
                     {
                         ERoutableType.Network,
                         ERoutableType.Hydra
@@ -60,14 +60,14 @@ namespace FlowView.Manager.Route
                     ERoutableType.Network, new List<ERoutableType>
                     {
                         ERoutableType.DisplayPort,
-                        ERoutableType.HDMI_Out
+                        ERoutableType.HDMIOutput
                     }
                 },
                 {
                     ERoutableType.Hydra, new List<ERoutableType>
                     {
                         ERoutableType.DisplayPort,
-                        ERoutableType.HDMI_Out
+                        ERoutableType.HDMIOutput
                     }
                 }
             };
@@ -81,8 +81,8 @@ namespace FlowView.Manager.Route
                 {ERoutableType.Airmedia_1x1_Gen2_Tx, ERoutableType.Airmedia_1x1_Gen2_Rx},
                 {ERoutableType.Airmedia_2x2_Rx, ERoutableType.Airmedia_2x2_Tx},
                 {ERoutableType.Airmedia_2x2_Tx, ERoutableType.Airmedia_2x2_Rx},
-                {ERoutableType.HDMI_Out, ERoutableType.Hydra},
-                {ERoutableType.Hydra, ERoutableType.HDMI_Out},
+                {ERoutableType.HDMIOutput, ERoutableType.Hydra},
+                {ERoutableType.Hydra, ERoutableType.HDMIOutput},
                 {ERoutableType.Pulse_IRslot_Rx, ERoutableType.Pulse_IRslot_Tx},
                 {ERoutableType.Pulse_IRslot_Tx, ERoutableType.Pulse_IRslot_Rx}
             };
@@ -123,7 +123,7 @@ namespace FlowView.Manager.Route
             ERoutableType invalidRoutableType;
 
             // check Huddle routable type condition
-            if (_activeProduct == EActiveProduct.Stagnet
+            if (_activeProduct == EActiveProduct.Huddle
                 && _huddleInvalidRoutablePairs.TryGetValue(target.RoutableType, out invalidTypes))
                 return input => invalidTypes.Contains(input.RoutableType);
 

@@ -1,15 +1,11 @@
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using ConsolePreferences;
 using FlowView.ChannelViewModel;
 using FlowView.Extension;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
-using FlowView.InternalModel.RouteModel;
 using FlowView.Interfaces;
 using FlowView.Manager.MgrResources;
-using FlowView.MgrDataExchange;
-using FlowView.Preferences;
-using FlowView.UndoRedoCommand;
 using FlowView.Utilities;
 using Model;
 using PropertyChannels;

@@ -1,16 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using FlowView.ChannelViewModel;
 using FlowView.Extension;
 using FlowView.Interfaces;
 using FlowView.InternalModel;
-using FlowView.InternalModel.MixerBlock;
 using FlowView.Manager.MgrResources;
 using FlowView.Manager.Request;
 using FlowView.Utilities;
-using RalrorelMVVM;
 
 namespace FlowView.Manager.Route
 {

@@ -22,13 +22,13 @@ namespace FlowView.Manager.MgrResources.PropertyResource
         public CameraProperty(List<IFlowItem> items) : base(items)
         {
             IsCamera = true;
-            RoutableType = ERoutableType.ChannelCamera;
+            RoutableType = ERoutableType.Camera;
             GenerateName();
         }
 
         public CameraProperty(ERoutableType routableType, string name) : base(routableType, name)
         {
-            RoutableType = ERoutableType.ChannelCamera;
+            RoutableType = ERoutableType.Camera;
             IsCamera = true;
         }
 

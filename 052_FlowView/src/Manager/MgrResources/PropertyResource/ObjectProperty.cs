@@ -64,7 +64,7 @@ namespace FlowView.Manager.MgrResources.PropertyResource
             IsChannel = false;
             IsGatingGroup = false;
             IsCamera = false;
-            RoutableType = ERoutableType.Invalid_Object;
+            RoutableType = ERoutableType.Unknown;
             Items = new List<IFlowItem>();
         }
         /// <summary>
