@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
+using FlowView.InternalEnumerations;
 
 namespace FlowView.Manager.FVContextMenu
 {

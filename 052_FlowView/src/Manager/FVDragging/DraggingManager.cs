@@ -22,9 +22,12 @@ using System.Text;
 using System.Windows;
 using System.Windows.Input;
 using ConnectorPosition = FlowView.InternalEnumerations.ConnectorPosition;
+using BelveZa.Container;
 
 namespace FlowView.Manager.FVDragging
 {
+    using IWPropertyChannel = RoomRWrappers.Interfaces.IWPropertyChannel;
+
     public class DraggingManager
     {
         private readonly FlowConfigSession _configSession;

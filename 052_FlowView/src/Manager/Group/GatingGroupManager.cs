@@ -26,6 +26,7 @@ using FlowView.Dialog;
 
 namespace FlowView.Manager.Group
 {
+    using ICommandConsumer = Common.Interfaces.ICommandConsumer;
     using CommonResources = CommonResources.Properties.Resources;
 
     internal class GatingGroupManager : IDisposable

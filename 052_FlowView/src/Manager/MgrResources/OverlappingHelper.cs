@@ -3,6 +3,7 @@ using FlowView.Interfaces;
 using System.Windows;
 using System.Collections.Generic;
 using System.Linq;
+using BelveZa.Container;
 
 namespace FlowView.Manager.MgrResources
 {

@@ -24,6 +24,8 @@ using CommProps = RmrProtocol_V10;
 
 namespace FlowView.Manager.MgrResources
 {
+	using IWPropertyChannel = RoomRWrappers.Interfaces.IWPropertyChannel;
+
 	/// <summary>
 	/// Builds and orders the property panels shown for the current diagram selection, and caches
 	/// single-object panels so reselecting them reuses the view. Also copies and pastes channel
@@ -767,7 +769,7 @@ namespace FlowView.Manager.MgrResources
 						var lcg = nodesCombined[0] as FlowLazyControlGroup;
 						if (lcg != null)
 						{
-							List<CommProps.IWPropertyChannel> wChannels = new List<CommProps.IWPropertyChannel>();
+							List<IWPropertyChannel> wChannels = new List<IWPropertyChannel>();
 							foreach (var flowNode in lcg.Members)
 							{
 								if (flowNode.IsChannel())
@@ -786,12 +788,12 @@ namespace FlowView.Manager.MgrResources
 			}
 			else
 			{
-				List<CommProps.IWPropertyChannel> wChannels = new List<CommProps.IWPropertyChannel>();
+				List<IWPropertyChannel> wChannels = new List<IWPropertyChannel>();
 				foreach (FlowView.Interfaces.IFlowItem lazyNode in nodesCombined)
 				{
 					if (!lazyNode.IsMixerBlock() && lazyNode.IsChannel() && _material.PhysRoom.GetIRoutableObject(lazyNode.ID) != null)
 					{
-						CommProps.IWPropertyChannel iwpc = _material.ActiveConfig.GetPropertyObject(_material.PhysRoom.GetIRoutableObject(lazyNode.ID));
+						IWPropertyChannel iwpc = _material.ActiveConfig.GetPropertyObject(_material.PhysRoom.GetIRoutableObject(lazyNode.ID));
 						if (iwpc != null && !wChannels.Contains(iwpc))
 						{
 							wChannels.Add(iwpc);
@@ -843,7 +845,7 @@ namespace FlowView.Manager.MgrResources
 		}
 		#endregion
 
-		internal PropertyBaseVM CreateFullPropertyAdHocVM(ERoutableType routableType, List<CommProps.IWPropertyChannel> wChannels)
+		internal PropertyBaseVM CreateFullPropertyAdHocVM(ERoutableType routableType, List<IWPropertyChannel> wChannels)
 		{
 			if (!routableType.IsPropertiesSupported(out Type type))
 			{
@@ -862,7 +864,7 @@ namespace FlowView.Manager.MgrResources
 		/// these twelve arguments in this order, the last being false. Any mismatch throws at run
 		/// time, not at compile time. A null type yields no panel.
 		/// </summary>
-		private PropertyBaseVM CreateFullPropsVM(Type type, PropertyChannels.Interfaces.IPropertyBase propsChannelVM, CommProps.IWPropertyChannel channel,
+		private PropertyBaseVM CreateFullPropsVM(Type type, PropertyChannels.Interfaces.IPropertyBase propsChannelVM, IWPropertyChannel channel,
 				ICommunicationManager commMgr, IKernelManager kernelMgr, Kernel kernel, PhysicalRoom physRoom, Subroom subroom, Config activeConfig,
 				EExtendedPropertiesLayoutType eExtendedPropertiesLayoutType, EEditMode editMode, bool canEditRuntime)
 		{
@@ -1509,7 +1511,7 @@ namespace FlowView.Manager.MgrResources
 		/// </summary>
 		private IWPropertyChannel CreateTempMicChannelToValidate(IWPropertyChannel wPropertyChannel)
 		{
-			CommProps.IWPropertyChannel objReturn = null;
+			IWPropertyChannel objReturn = null;
 			CommProps.CMicrophone tmp1 = wPropertyChannel as CommProps.CMicrophone;
 			if (tmp1 != null)
 			{

@@ -4,6 +4,7 @@ using System.Linq;
 using FlowView.Container;
 using FlowView.Interfaces;
 using RmrProtocol_V10;
+using BelveZa.Container;
 
 namespace FlowView.Manager.MgrResources {
     /// <summary>
