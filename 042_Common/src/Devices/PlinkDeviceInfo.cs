@@ -84,6 +84,12 @@ namespace Common.Devices
             PLink_CC_eRemote = 10700,
             PLink_CC_Recorder = 10701,
             PLink_find = 10702,
+            // 052_FlowView: the huddle products whose channels the flow places together (the
+            // project's own numbers)
+            MODEL_VIRTUAL_HUDDLE = 5220,
+            MODEL_VIRTUAL_HUDDLE_II = 5221,
+            MODEL_VIRTUAL_HUDDLE_II_Plus = 5222,
+            MODEL_PRESENTER_NET_CLIENT = 5223,
         }
 
         public enum PlinkDeviceObject

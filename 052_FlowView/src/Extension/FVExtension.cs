@@ -1,4 +1,4 @@
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using FlowView.Interfaces;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
@@ -7,7 +7,6 @@ using RmrProtocol_V10;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using FlowView.InternalModel.MixerBlockIndependent;
 using Common.Enumerations;
 
 namespace FlowView.Extension

@@ -1,11 +1,10 @@
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using FlowView.FVCommon;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using FlowView.Interfaces;
 using FlowView.InternalModel;
-using Common.Shared.Enumerations;
 using RmrProtocol_V10;
 using FlowView.InternalEnumerations;
 using Common.Enumerations;

@@ -5,7 +5,7 @@ using FlowView.InternalModel;
 using Model;
 using Model.Utilities;
 using RmrProtocol_V10;
-using RmrProtocol_V10.PlinkDeviceInfo;
+using static Common.Devices.PlinkDeviceInfo;
 using System;
 using System.Collections.Generic;
 using System.Linq;

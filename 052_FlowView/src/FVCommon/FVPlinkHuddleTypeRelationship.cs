@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using RmrProtocol_V10.PlinkDeviceInfo;
+using static Common.Devices.PlinkDeviceInfo;
 namespace FlowView.FVCommon
 {
     /// <summary>
