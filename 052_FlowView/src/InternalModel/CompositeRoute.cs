@@ -5,7 +5,7 @@ using FlowView.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static FlowView.InternalEnumerations;
+using FlowView.InternalEnumerations;
 
 namespace FlowView.InternalModel
 {

@@ -1,4 +1,4 @@
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using FlowView.Extension;
 using FlowView.Resources;
 using FlowView.InternalEnumerations;

@@ -1,5 +1,5 @@
 using Common;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using FlowView.Extension;
 using FlowView.Interfaces;
 using System;

@@ -1,19 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using ModelData;
 using RmrProtocol_V10;
 using FlowView.ChannelView;
 using FlowView.ChannelViewModel;
 using FlowView.Extension;
 using FlowView.InternalEnumerations;
 using FlowView.Manager;
-using FlowView.Manager.FVCache;
-using FlowView.Manager.FlowResource;
-using FlowView.Translator;
 using FlowView.Manager.FVEffect;
-using Common.Utahsystem;
-using FlowView.Manager.FVRouting;
+using static Common.Utahsystem;
 
 namespace FlowView.InternalModel
 {

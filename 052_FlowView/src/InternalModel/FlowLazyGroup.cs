@@ -1,14 +1,9 @@
-using FlowView.Base.Interfaces;
-using FlowView.Context;
-using FlowView.ContextMenu;
 using FlowView.Extension;
 using FlowView.InternalEnumerations;
 using FlowView.Interfaces;
 using FlowView.Manager;
-using FlowView.MicLibraryView;
 using FlowView.Utilities;
 using Model;
-using ModelDialogs.MultiDetailsDlgs;
 using RmrProtocol_V10;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Linq;
 using System.Windows;
-using ModelData;
 using RmrProtocol_V10;
 using FlowView.ChannelView;
 using FlowView.ChannelViewModel;
@@ -11,10 +10,7 @@ using FlowView.Extension;
 using FlowView.Interfaces;
 using FlowView.InternalEnumerations;
 using FlowView.Manager;
-using FlowView.Manager.FVCache;
-using FlowView.Manager.FlowResource;
-using FlowView.Translator;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using FlowView.Manager.FVEffect;
 
 namespace FlowView.InternalModel

@@ -1,12 +1,10 @@
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using FlowView.ChannelView;
 using FlowView.ChannelViewModel;
 using FlowView.InternalEnumerations;
 using FlowView.Interfaces;
 using FlowView.Manager;
-using FlowView.Manager.FVObject;
 using FlowView.Manager.FVEffect;
-using ModelData;
 using RmrProtocol_V10;
 using System;
 using System.Windows;

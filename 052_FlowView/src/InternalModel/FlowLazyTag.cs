@@ -9,8 +9,6 @@ using FlowView.ChannelViewModel;
 using System.Linq;
 using RmrProtocol_V10;
 using Common.Enumerations;
-using SharedResourceDictionary = CommonResources.SharedResourceDictionary;
-using FlowViewResources = FlowView.Resources.Properties.Resources;
 
 namespace FlowView.InternalModel
 {

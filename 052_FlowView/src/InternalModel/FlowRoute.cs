@@ -13,7 +13,7 @@ using System.Windows.Media;
 using FlowView.Manager.FVEffect;
 using Slf;
 using CommonResources.Properties;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 namespace FlowView.InternalModel
 {

@@ -1,6 +1,5 @@
 using RmrProtocol_V10;
 using System.Windows;
-using FlowView.Context;
 using FlowView.Utilities;
 using FlowView.Route.FlowLine.View;
 using FlowView.InternalEnumerations;

@@ -1,4 +1,4 @@
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 namespace FlowView.InternalModel
 {
