@@ -5,6 +5,7 @@ using FlowView.ChannelViewModel;
 using FlowView.InternalEnumerations;
 using FlowView.Resources;
 using FlowView.Utilities;
+using ConnectorDragAdorner = BelveZa.Container.DragAdorner;
 using Slf;
 using System;
 using System.Collections.Generic;

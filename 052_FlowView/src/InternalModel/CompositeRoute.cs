@@ -129,14 +129,14 @@ namespace FlowView.InternalModel
         {
             List<FlowRouteReference> selectedRoutes = new List<FlowRouteReference>();
 
-            // An input tag, or the EltipCore product, takes every reference line of the tag's
+            // An input tag, or the Huddle product, takes every reference line of the tag's
             // owner; otherwise only lines whose input tag is selected are kept.
             if (tag.FlowType == FlowTypes.InputTag)
             {
                 selectedRoutes.AddRange(tag.Owner.ReferenceRoutes);
                 return selectedRoutes;
             }
-            if (_activeProduct == Common.Enumerations.EActiveProduct.EltipCore)
+            if (_activeProduct == Common.Enumerations.EActiveProduct.Huddle)
             {
                 selectedRoutes.AddRange(tag.Owner.ReferenceRoutes);
                 return selectedRoutes;

@@ -280,8 +280,8 @@ namespace FlowView.InternalModel
         public bool CanShowGatingGroupItemContextMenu
         {
             // All three must hold: the camera is not part of a lock chain, a group is assigned,
-            // and the editor is not in Minimal edit mode.
-            get { return !IsLocking && AssignedGatingGroup && Manager.FVConfig.FlowConfigManager.Instance.ActiveEditMode != RmrProtocol_V10.EEditMode.Minimal; }
+            // and the editor is not at run time.
+            get { return !IsLocking && AssignedGatingGroup && Manager.FVConfig.FlowConfigManager.Instance.ActiveEditMode != RmrProtocol_V10.EEditMode.Runtime; }
         }
 
         /// <summary>

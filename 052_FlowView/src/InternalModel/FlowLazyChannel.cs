@@ -309,19 +309,19 @@ namespace FlowView.InternalModel
         {
             get
             {
-                return !IsLocking && AssignedGatingGroup && (FlowConfigManager.Instance.ActiveEditMode != EEditMode.Link);
+                return !IsLocking && AssignedGatingGroup && (FlowConfigManager.Instance.ActiveEditMode != EEditMode.Runtime);
             }
         }
 
         /// <summary>
-        /// Reference editing is blocked while locked, in Link or Delete mode, or when the pencil
+        /// Reference editing is blocked while locked, at run time or in macro recording, or when the pencil
         /// button is hidden.
         /// </summary>
         public bool IsEditingReferenceEnabled
         {
             get
             {
-                return !IsLocking && FlowConfigManager.Instance.ActiveEditMode != EEditMode.Link && FlowConfigManager.Instance.ActiveEditMode != EEditMode.Delete && HasPencilEditButton;
+                return !IsLocking && FlowConfigManager.Instance.ActiveEditMode != EEditMode.Runtime && FlowConfigManager.Instance.ActiveEditMode != EEditMode.MacroRecord && HasPencilEditButton;
             }
         }
 

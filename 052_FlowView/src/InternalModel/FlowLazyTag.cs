@@ -107,7 +107,7 @@ namespace FlowView.InternalModel
         }
         public void SetEnabledContextMenu(bool value) => this.IsEnabledContextMenu = value;
 
-        public bool IsOnHuddle => this._activeProduct == EActiveProduct.HDL;
+        public bool IsOnHuddle => this._activeProduct == EActiveProduct.Huddle;
 
         public bool IsStandard => this._refType == EOutputRefType.Standard;
 
