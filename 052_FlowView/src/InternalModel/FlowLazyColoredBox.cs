@@ -15,7 +15,7 @@ namespace FlowView.InternalModel
     public class FlowLazyColoredBox : FlowLazyNode, IFLowLockable
     {
         public FlowLazyColoredBox(uint id, string name, FlowTypes flowType, uint subroomID,
-            FVObjectSize.ObjectBound objectBound, string backgroundColor, double opacity, Point labelPosition)
+            Manager.FVObjectSize.ObjectBound objectBound, string backgroundColor, double opacity, Point labelPosition)
             : base(id, name, flowType, ERoutableType.RmrNone, subroomID, "", 0)
         {
             // Called before _objectBound is assigned, so it must not read the bound. For this type

@@ -19,7 +19,7 @@ namespace FlowView.InternalModel
     {
         #region Construction & Destruction
         public FlowLazyControlGroup(uint id, string name, FlowTypes flowType,
-            ERoutableType routableType, uint subroomID, FVObjectSize.ObjectBound objectBound) :
+            ERoutableType routableType, uint subroomID, Manager.FVObjectSize.ObjectBound objectBound) :
             base(id, name, flowType, routableType, subroomID, objectBound)
         {
         }

@@ -20,7 +20,7 @@ namespace FlowView.InternalModel
             InternalEnumerations.FlowTypes flowType,
             ERoutableType routableType,
             uint subroomID,
-            FVObjectSize.ObjectBound objBound
+            Manager.FVObjectSize.ObjectBound objBound
         )
             : base(id, name, flowType, routableType, subroomID, objBound)
         {

@@ -37,7 +37,7 @@ namespace FlowView.InternalModel
             InternalEnumerations.FlowTypes flowType,
             ERoutableType routableType,
             uint subroomID,
-            FVObjectSize.ObjectBound objectBound
+            Manager.FVObjectSize.ObjectBound objectBound
         )
             : this(id, name, flowType, routableType, subroomID, objectBound, new List<uint>())
         {
@@ -54,7 +54,7 @@ namespace FlowView.InternalModel
             InternalEnumerations.FlowTypes flowType,
             ERoutableType routableType,
             uint subroomID,
-            FVObjectSize.ObjectBound objectBound,
+            Manager.FVObjectSize.ObjectBound objectBound,
             List<uint> memberIds
         )
             : base(id, name, flowType, routableType, subroomID, "", 0)

@@ -50,7 +50,7 @@ namespace FlowView.InternalModel
 
         #region Construct & Destruct
         public FlowLazyRoutingGroup(uint id, string name, FlowTypes flowType,
-            ERoutableType routableType, uint subroomID, FVObjectSize.ObjectBound objBound)
+            ERoutableType routableType, uint subroomID, Manager.FVObjectSize.ObjectBound objBound)
             : base(id, name, flowType, routableType, subroomID, objBound)
         {
             LeftSkeletonItems = new FlowObservableCollection<SkeletonVM>();

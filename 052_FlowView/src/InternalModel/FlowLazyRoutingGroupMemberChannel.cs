@@ -28,7 +28,7 @@ namespace FlowView.InternalModel
         private readonly object _syncObject = new object();
         #region Construction & Destruction
         public FlowLazyRoutingGroupMemberChannel(uint id, string name, FlowTypes flowType,
-            FVObjectSize.ObjectBound objBound, ERoutableType routableType, uint subroomID,
+            Manager.FVObjectSize.ObjectBound objBound, ERoutableType routableType, uint subroomID,
             uint physicalCompID, string hardwareAddress, uint deviceID, bool lineInput,
             FlowLazyRoutingGroup owner, uint pLinkID = 0)
             : base(id, name, flowType, objBound, routableType, subroomID, physicalCompID, hardwareAddress, deviceID, lineInput,pLinkID)
@@ -37,7 +37,7 @@ namespace FlowView.InternalModel
         }
 
         public FlowLazyRoutingGroupMemberChannel(uint id, string name, FlowTypes flowType,
-            FVObjectSize.ObjectBound objBound, ERoutableType routableType, uint subroomID,
+            Manager.FVObjectSize.ObjectBound objBound, ERoutableType routableType, uint subroomID,
             uint desResPoolID, Common.Utahsystem.EModelResourceType modelResourceType,
             string hardwareAddress, uint deviceID, FlowLazyRoutingGroup owner, bool lineInput)
             : base(id, name, flowType, objBound, routableType, subroomID, desResPoolID, modelResourceType, hardwareAddress, deviceID, lineInput)
