@@ -9,8 +9,6 @@ using FlowView.ChannelViewModel;
 using System.Linq;
 using RmrProtocol_V10;
 using Common.Enumerations;
-using SharedResourceDictionary = CommonResources.SharedResourceDictionary;
-using FlowViewResources = FlowView.Resources.Properties.Resources;
 
 namespace FlowView.InternalModel
 {
@@ -109,7 +107,7 @@ namespace FlowView.InternalModel
         }
         public void SetEnabledContextMenu(bool value) => this.IsEnabledContextMenu = value;
 
-        public bool IsOnHuddle => this._activeProduct == EActiveProduct.HDL;
+        public bool IsOnHuddle => this._activeProduct == EActiveProduct.Huddle;
 
         public bool IsStandard => this._refType == EOutputRefType.Standard;
 
