@@ -1,3 +1,4 @@
+using BelveZa.Container;
 using Common;
 using Common.Dialogs;
 using Common.Enumerations;
@@ -16,9 +17,7 @@ using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
 using FlowView.Interfaces;
 using FlowView.Manager.Allocation;
-using FlowView.Manager.FVObjectSize;
 using FlowView.Manager.MgrResources;
-using FlowView.Resources;
 using Model;
 using RmrProtocol_V10;
 using System;

@@ -1,5 +1,6 @@
+using BelveZa.Container;
 using Common.Enumerations;
-using Common.Selterel;
+using static Common.Utahsystem;
 using CommonResources;
 using FlowView.ChannelViewModel;
 using FlowView.Container;
@@ -11,9 +12,9 @@ using FlowView.InternalModel;
 using FlowView.Manager.FVConfig;
 using FlowView.Manager.Route;
 using FlowView.Manager.MgrResources;
-using FlowView.Resources;
 using FlowView.Utilities;
 using RmrProtocol_V10;
+using RoomRWrappers.Interfaces;
 using Slf;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using FlowView.Tools.LineTool.Helper;
 using System.Windows;
 
 namespace FlowView.Manager

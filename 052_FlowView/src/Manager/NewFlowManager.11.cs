@@ -1,7 +1,6 @@
 using Common.Enumerations;
 using Common.Interfaces;
-using Common.Managers.NewFlow;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using FlowView.Extension;
 using FlowView.Interfaces;
 using FlowView.Manager.MgrResources;
@@ -9,9 +8,7 @@ using FlowView.Manager.OutputReference;
 using FlowView.Manager.Request;
 using FlowView.Manager.FVCanvasState;
 using FlowView.Manager.FVEffect;
-using FlowView.Manager.FVObjectSize;
 using FlowView.ViewModel;
-using FlowView.Tools.LineTool.ViewModel;
 using FlowView.Utilities;
 using Model;
 using Model.Interfaces;

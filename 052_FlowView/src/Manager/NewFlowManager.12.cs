@@ -6,7 +6,6 @@ using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
 using FlowView.Interfaces;
 using FlowView.Manager.FVEffect;
-using FlowView.Manager.FVEncounter;
 using FlowView.Manager.FVMouse;
 using FlowView.Manager.Group;
 using FlowView.Manager.MgrResources;
@@ -17,7 +16,6 @@ using FlowView.ViewModel;
 using PropertyChannels.View;
 using PropertyChannels.ViewModel;
 using RmrProtocol_V10;
-using ModelInctanceID;
 using ModelDialogs;
 using System;
 using System.ComponentModel;
@@ -28,14 +26,7 @@ using System.Collections.Generic;
 using System.Windows.Media;
 using Common;
 using Common.Enumerations;
-using Common.Utahsystem;
-using Model.Connectivity.RoomValidation;
-using Utility.Model.Collections;
-using RmrProtocol_V13.Data;
-using Model.Tracking;
-using FlowView.Export;
-using Model.Cameras;
-using Model.Constants;
+using static Common.Utahsystem;
 using System.Windows.Shell;
 
 namespace FlowView.Manager {
@@ -367,7 +358,6 @@ namespace FlowView.Manager {
             return retRect;
         }
 
-        public delegate void LongDistancePLinkChangedDelegate(uint deviceInstanceId);
         public event LongDistancePLinkChangedDelegate LongDistancePLinkChanged;
         #region handle delete
         private void ResignOtherRelatedNode(List<FlowLazyNode> listBaseNode) {

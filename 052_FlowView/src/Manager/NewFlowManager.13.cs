@@ -1,14 +1,10 @@
 using Common.Helpers;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using FlowView.Container;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
 using FlowView.Interfaces;
 using FlowView.Manager.MgrResources;
-using FlowView.Route.FlowLine.View;
-using FlowView.Tools.LineTool.Container;
-using FlowView.Tools.LineTool.View;
-using FlowView.Tools.LineTool.ViewModel;
 using FlowView.View;
 using Model;
 using System;
@@ -23,19 +19,6 @@ namespace FlowView.Manager
 {
 	public partial class NewFlowManager : IDisposable
 	{
-		internal delegate void CanvasZoomedWithMouseWheelHandler(CustomCanvas canvas);
-
-		public enum EnsureDirection
-		{
-			Top,
-			Left,
-			Bottom,
-			Right,
-			None
-		}
-
-		public delegate void ItemSelectionChangedHandler(IEnumerable<IFlowItem> selectedItems);
-
 		public delegate void LongDistancePLinkChangedDelegate(uint deviceID, bool longDistancePLink);
 
 		/// <summary>

@@ -4,10 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Controls;
 using System.Windows.Media;
 
-using C1.WPF;
-using C1.WPF.DataGrid;
 using Common.Enumerations;
-using FlowView.Adorners;
 using FlowView.ChannelView;
 using FlowView.ChannelViewModel;
 using FlowView.ColoredBox.Dialog;
@@ -16,8 +13,6 @@ using FlowView.ColoredBox.View;
 using FlowView.Container;
 using FlowView.Extension;
 using FlowView.FVCommon;
-using FlowView.Group;
-using FlowView.Group.View;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
 using FlowView.Interfaces;
@@ -28,11 +23,6 @@ using FlowView.Manager.MgrResources;
 using FlowView.Manager.OutputReference;
 using FlowView.Manager.Request;
 using FlowView.Manager.Route;
-using FlowView.OutputReference;
-using FlowView.Projector;
-using FlowView.Projector.View;
-using FlowView.Route;
-using FlowView.SignalPath;
 using FlowView.Utilities;
 using FlowView.ViewModel;
 using Microsoft.Win32;
@@ -48,14 +38,6 @@ using System.Windows;
 using System.Windows.Input;
 using System.Xml.XPath;
 using ViewModelSupport;
-using GATTag = FlowView.Tag.View.GroupAssociationTag;
-using IGATTag = FlowView.Tag.Interface.IGroupAssociationTag;
-using LSTag = FlowView.Tag.View.LipSyncTag;
-using MATag = FlowView.Tag.View.MicReferenceTag;
-using OPTag = FlowView.Tag.View.OutputTag;
-using RPTag = FlowView.Tag.View.RoutingProcessTag;
-using SVTag = FlowView.Tag.View.StaticVolumeTag;
-using VFTag = FlowView.Tag.View.VolumeFaderTag;
 
 #endregion // Using Directives
 
@@ -82,7 +64,7 @@ namespace FlowView.Manager
             foreach (var cp in newCrosspoints)
             {
                 this._requestMgr.EnqueueNewFlowRequest(RequestType.Route,
-                    new object[] { CrosspointChangeType.New, cp });
+                    new object[] { CrosspointChangeType.Add, cp });
             }
 
             foreach (var cp in updatedCrosspoints)

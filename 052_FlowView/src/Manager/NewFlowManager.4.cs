@@ -3,18 +3,14 @@ using FlowView.Extension;
 using FlowView.Interfaces;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
-using FlowView.LayoutEngine;
 using FlowView.Manager.Allocation;
 using FlowView.Manager.FVCanvasState;
 using FlowView.Manager.FVEffect;
 using FlowView.Manager.FVNaming;
 using FlowView.Manager.MgrResources;
 using FlowView.Manager.Route;
-using FlowView.UIAbstract.AbstractUI;
 using FlowView.ViewModel;
 using Model;
-using ModelDialogs.Matrix.MasterNodeChecking;
-using RmrProtocol_V10.RAVMP_V246;
 using Slf;
 using System;
 using System.Collections.Generic;
@@ -26,15 +22,6 @@ namespace FlowView.Manager
 {
     public partial class NewFlowManager : IDisposable
     {
-        #region Fields
-
-        private PhysicalRoom _room { get; set; }
-        private Subroom _subroom { get; set; }
-        private Kernel _kernel { get; set; }
-        private AudioConfiguration _activeConfig { get; set; }
-        private FlowViewCanvasVM _parent { get; set; }
-        #endregion
-
         #region Methods
 
         /// <summary>

@@ -5,30 +5,20 @@ namespace FlowView.Manager{
 	using FlowView.InternalEnumerations;
 	using FlowView.InternalModel;
 	using FlowView.Interfaces;
-	using FlowView.Manager.Alloc;
 	using FlowView.Manager.FVCanvasState;
 	using FlowView.Manager.FVContextMenu;
 	using FlowView.Manager.FVDragging;
 	using FlowView.Manager.FVEffect;
-	using FlowView.Manager.FVUpdateIntegration;
 	using FlowView.Manager.Group;
 	using FlowView.Manager.MgrResources;
 	using FlowView.Manager.Request;
 	using FlowView.Manager.Route;
-	using FlowView.Manager.ToolTip;
-	using FlowView.UIElements;
-	using FlowView.UIElements.DirectionalPad;
-	using FlowView.UIElements.FlowItem;
-	using FlowView.UIElements.FlowLazyItems;
-	using FlowView.UIElements.ZoomAndPan;
 	using FlowView.View;
-	using FlowView.View.HighlightingTools;
 	using FlowView.ViewModel;
 	using Microsoft.Win32;
 	using Model;
 	using PropertyChannels.ViewModel;
 	using RmrProtocol_V10;
-	using RoomR_V10;
 	using System;
 	using System.Collections;
 	using System.Collections.Generic;
@@ -38,40 +28,12 @@ namespace FlowView.Manager{
 	using System.Windows.Documents;
 	using System.Windows.Ink;
 	using System.Windows.Input;
-	using ZoomAndPan.ViewModel;
 	using Com = Common;
 	using CR = CommonResources.Properties.Resources;
 
 	public partial class NewFlowManager : IDisposable
 	{
-		#region Variables
-		FlowView.InternalModel.CompositeNode _compositeNode;
-		FlowView.InternalModel.CompositeNodeViolation _compositeNodeViolation;
-		FlowView.InternalModel.CompositeRoute _compositeRoute;
-		FlowView.InternalModel.SourceCanvasHandling _sourceCanvas;
-		FlowView.Manager.FVDragging.DraggingManager _draggingManager;
-		AllocationManager _allocationMgr;
-		FlowView.Manager.Route.RouteManager _routeMgr;
-		FlowView.Manager.Request.FlowRequestManager _requestMgr;
-		HighlightingManager _highlightingManager;
-		FlowView.Manager.Group.GatingGroupManager _gatingGroupManager;
-		FlowView.Manager.Group.ControlGroupManager _controlGroupManager;
-		FlowView.Manager.FVContextMenu.ContextMenuManager _contextMenuMgr;
-		FlowView.Manager.Group.GroupManager _groupManager;
-		FlowView.Manager.MgrResources.PropertiesHelper _propertiesHelper;
-		FlowView.Manager.MgrResources.ResourcesHelper _resourcesHelper;
-		bool _allocatingUsingContextMenu = false;
-		FlowView.Manager.FVEffect.SelectionManager _selectionManager;
-		FlowView.Manager.FVCanvasState.FVCanvasStateManager _canvasStateManager;
-		#endregion
-
 		#region Definition Methods
-
-		private PhysicalRoom _room { get; set; }
-		private Subroom _subroom { get; set; }
-		private Kernel _kernel { get; set; }
-		private AudioConfiguration _activeConfig { get; set; }
-		private FlowViewCanvasVM _parent { get; set; }
 
 		private void CreateResourceByContextMenu(RmrProtocol_V10.EAllocationType type)
 		{

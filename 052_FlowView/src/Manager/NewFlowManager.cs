@@ -20,9 +20,10 @@ using FlowView.Manager.Route;
 using FlowView.Manager.FVTracking;
 using FlowView.Manager.FVNaming;
 using Model;
-using Model.Config;
+using static Model.Config;
 using Model.Interfaces;
 using RmrProtocol_V10;
+using RoomRWrappers.Interfaces;
 using Slf;
 using System;
 using System.Collections.Generic;
@@ -314,7 +315,6 @@ namespace FlowView.Manager
 
         private readonly IKernelManager _kernelMgr;
         private readonly IKernelWrapper _kernelWrapper;
-        public ICommunicationManager CommMgr { get; set; }
         private readonly EEditMode _editMode;
         private readonly EActiveProduct _activeProduct;
         private Image _directionalPad = new Image();

@@ -1,8 +1,8 @@
+using BelveZa.Container;
 using FlowView.Container;
 using FlowView.Interfaces;
 using FlowView.InternalModel;
 using FlowView.Manager.MgrResources;
-using FlowView.Resources;
 using System;
 using System.Collections.Generic;
 using System.Linq;

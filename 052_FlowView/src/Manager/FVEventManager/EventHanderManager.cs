@@ -1,13 +1,11 @@
 using System.Windows;
 using System.Windows.Controls;
 using Common.Enumerations;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using FlowView.Container;
 using FlowView.Extension;
-using FlowView.FVControl;
 using FlowView.Interfaces;
 using FlowView.InternalModel;
-using FlowView.Protocol;
 using ModelDialogs.View;
 
 namespace FlowView.Manager.FVEventManager

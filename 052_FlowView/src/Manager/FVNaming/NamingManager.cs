@@ -1,8 +1,7 @@
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using FlowView.Container;
 using FlowView.Extension;
 using FlowView.FVCommon;
-using FlowView.FVControl;
 using FlowView.Interfaces;
 using FlowView.InternalModel;
 using Model;
