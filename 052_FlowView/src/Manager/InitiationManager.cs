@@ -14,7 +14,6 @@ using FlowView.Manager.Route;
 using FlowView.Manager.MgrResources;
 using FlowView.Utilities;
 using RmrProtocol_V10;
-using RoomRWrappers.Interfaces;
 using Slf;
 using System;
 using System.Collections.Generic;
@@ -579,7 +578,7 @@ namespace FlowView.Manager
                 {
                     // In offline edit mode each group is treated as already placed, so its stored
                     // position is always used.
-                    bool isOpenOfflineMode = FlowConfigManager.Instance.ActiveEditMode == EEditMode.OfflineEdit;
+                    bool isOpenOfflineMode = FlowConfigManager.Instance.ActiveEditMode == EEditMode.Normal;
                     var modeOriginal = FlowConfigManager.Instance.ActiveEditMode;
                     var flowViewData = _subroom.FlowViewDatas[_activeConfig.ID];
 
@@ -1021,7 +1020,7 @@ namespace FlowView.Manager
             OnFlowViewDataLoaded?.Invoke(LoadingTypeProperties.InputColumn, lazyObjectCollection);
         }
 
-        private bool GetLineInputValue(IWPropertyChannel propsObject)
+        private bool GetLineInputValue(RoomRWrappers.Interfaces.IWPropertyChannel propsObject)
         {
             if (propsObject is CMicrophone mic)
             {
@@ -1279,8 +1278,8 @@ namespace FlowView.Manager
             {
                 // In mixer-matrix and offline edit modes, empty mixer blocks get no connectors or
                 // routes; in every other mode every block is built.
-                if (FlowConfigManager.Instance.ActiveEditMode != EEditMode.MixerMatrix
-                    && FlowConfigManager.Instance.ActiveEditMode != EEditMode.OfflineEdit
+                if (FlowConfigManager.Instance.ActiveEditMode != EEditMode.Normal
+                    && FlowConfigManager.Instance.ActiveEditMode != EEditMode.Normal
                     || !mxBlockProp.IsEmpty())
                 {
                     // Throws if a mixer block prop has no matching node, such as when its creation

@@ -102,9 +102,9 @@ namespace FlowView.Manager
 
 			// HUDDLE products use the HDLMatrix view model, and all others use the PCMatrix one.
 			// Both receive the same id lists plus the assembly and fine-tune edit flags.
-			miniMatrixVM = _activeProduct == EActiveProduct.HUDDLE ?
-					(IMiniMatrixView)new HDLMatrix.ViewModel.MiniMatrixDlgVM(CommMgr, _kernel, _kernelWrapper, _room, _subroom.ID, _activeConfig.ID, null, inputIDs, outputIDs, devResourceIDs, mixBlockEntries, inputGroupIDs, outputGroupIDs, _editMode == EEditMode.Assembly, _editMode == EEditMode.FineTune) :
-					new PCMatrix.ViewModel.MiniMatrixDlgVM(CommMgr, _kernelMgr, _kernel, _kernelWrapper, _room, _subroom.ID, _activeConfig.ID, null, String.Empty, inputIDs, outputIDs, devResourceIDs, null, null, mixBlockEntries, inputGroupIDs, outputGroupIDs, _editMode == EEditMode.Assembly, _editMode == EEditMode.FineTune);
+			miniMatrixVM = _activeProduct == EActiveProduct.Huddle ?
+					(IMiniMatrixView)new HDLMatrix.ViewModel.MiniMatrixDlgVM(CommMgr, _kernel, _kernelWrapper, _room, _subroom.ID, _activeConfig.ID, null, inputIDs, outputIDs, devResourceIDs, mixBlockEntries, inputGroupIDs, outputGroupIDs, _editMode == EEditMode.MacroRecord, _editMode == EEditMode.Runtime) :
+					new PCMatrix.ViewModel.MiniMatrixDlgVM(CommMgr, _kernelMgr, _kernel, _kernelWrapper, _room, _subroom.ID, _activeConfig.ID, null, String.Empty, inputIDs, outputIDs, devResourceIDs, null, null, mixBlockEntries, inputGroupIDs, outputGroupIDs, _editMode == EEditMode.MacroRecord, _editMode == EEditMode.Runtime);
 
 			miniMatrixVM.InitMiniMatrix();
 
@@ -162,7 +162,7 @@ namespace FlowView.Manager
 
 			if (listAllTagsSelected.Count() > 0)
 			{
-				if (this._activeProduct == EActiveProduct.HUDDLE)
+				if (this._activeProduct == EActiveProduct.Huddle)
 				{
 					DeleteRefRequestOnHuddle(listAllTagsSelected);
 				}
@@ -203,7 +203,7 @@ namespace FlowView.Manager
 
 			if (listAllTagsSelected.Count() > 0)
 			{
-				if (this._activeProduct == EActiveProduct.HUDDLE)
+				if (this._activeProduct == EActiveProduct.Huddle)
 				{
 					DeleteRefRequestOnHuddle(listAllTagsSelected);
 				}
@@ -289,7 +289,7 @@ namespace FlowView.Manager
 		{
 			this._canvasStateManager.SetState(FVRootState.ShowingOutputRefMatrix);
 
-			OutputRefMatrixDlgVM outputRefMatrix = new OutputRefMatrixDlgVM(CommMgr, _kernelMgr, _kernel, _room, _subroom, _activeConfig, _kernelWrapper, _editMode == EEditMode.Assembly, _editMode == EEditMode.FineTune);
+			OutputRefMatrixDlgVM outputRefMatrix = new OutputRefMatrixDlgVM(CommMgr, _kernelMgr, _kernel, _room, _subroom, _activeConfig, _kernelWrapper, _editMode == EEditMode.MacroRecord, _editMode == EEditMode.Runtime);
 
 			var dlg = new OutputRefMatrixDlg(){Owner = Application.Current.MainWindow,DataContext = outputRefMatrix};
 
@@ -399,12 +399,12 @@ namespace FlowView.Manager
 
 		internal bool IsOnHuddleProduct()
 		{
-			return this._activeProduct == EActiveProduct.HUDDLE;
+			return this._activeProduct == EActiveProduct.Huddle;
 		}
 
 		internal bool IsOnDialog360Product()
 		{
-			return this._activeProduct == EActiveProduct.DIALOG_360;
+			return this._activeProduct == EActiveProduct.Dialog360;
 		}
 
 		private void Kernel_CameraAddDeleteEvt(object sender, EventArgs e)

@@ -684,11 +684,11 @@ namespace FlowView.Manager
                         {
                             lazyNode.MicRef =
                                 FlowLazyTag.GetDefautMicTag(lazyNode, this._activeProduct);
-                            lazyNode.IsOnHuddleMode = this._activeProduct == EActiveProduct.FLOW4;
+                            lazyNode.IsOnHuddleMode = this._activeProduct == EActiveProduct.Huddle;
                             this._compositeNode.AddToSource(lazyNode.MicRef);
                         }
 
-                        if (this._activeProduct == EActiveProduct.FLOW4)
+                        if (this._activeProduct == EActiveProduct.Huddle)
                         {
                             lazyNode.HasPencilEditButton = false;
                         }
@@ -701,7 +701,7 @@ namespace FlowView.Manager
                         // number listed for the product. Only then are they placed on a huddle and
                         // the layout reset. The list is cleared so that the next device starts its
                         // own count.
-                        if (this._activeProduct == EActiveProduct.FLOW4
+                        if (this._activeProduct == EActiveProduct.Huddle
                             && FVPlinkHuddleTypeRelationship.PlinkHuddleTypeRelationship.TryGetValue(
                                 component.PlinkProductID,
                                 out var huddleChannelNum) &&

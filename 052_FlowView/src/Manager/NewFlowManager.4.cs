@@ -777,9 +777,9 @@ namespace FlowView.Manager
             }
         }
 
-        public bool IsControlMode => _editMode == RmrProtocol_V10.EEditMode.CONTROL_EDIT;
+        public bool IsControlMode => _editMode == EEditMode.Runtime;
 
-        public bool IsMacroRecorderMode => _editMode == RmrProtocol_V10.EEditMode.MACRO_RECORD_EDIT;
+        public bool IsMacroRecorderMode => _editMode == EEditMode.MacroRecord;
 
 
 

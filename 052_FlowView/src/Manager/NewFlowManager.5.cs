@@ -52,7 +52,7 @@ namespace FlowView.Manager
                 var group = tobeDelete[0] as FlowLazyGatingGroup;
                 if (group != null)
                 {
-                    if (_editMode == EEditMode.ControlRoom || _editMode == EEditMode.PostProductionRoom) // Edit Mode shouldn't able to delete gating group
+                    if (_editMode == EEditMode.Runtime || _editMode == EEditMode.MacroRecord) // Edit Mode shouldn't able to delete gating group
                     {
                         return;
                     }
@@ -101,7 +101,7 @@ namespace FlowView.Manager
                 var group = tobeDelete[0] as FlowLazyControlGroup;
                 if (group != null)
                 {
-                    if (_editMode == EEditMode.ControlRoom || _editMode == EEditMode.PostProductionRoom) // Edit Mode shouldn't able to delete control group
+                    if (_editMode == EEditMode.Runtime || _editMode == EEditMode.MacroRecord) // Edit Mode shouldn't able to delete control group
                     {
                         return;
                     }
@@ -114,7 +114,7 @@ namespace FlowView.Manager
 
             // Confirm to remove member from group
             // remove node from group first
-            if (IsRemoveMemberFromGroup() == true && FlowConfigManager.Instance.ActiveEditMode != EEditMode.ControlRoom && FlowConfigManager.Instance.ActiveEditMode != EEditMode.PostProductionRoom)
+            if (IsRemoveMemberFromGroup() == true && FlowConfigManager.Instance.ActiveEditMode != EEditMode.Runtime && FlowConfigManager.Instance.ActiveEditMode != EEditMode.MacroRecord)
             {
                 // Channels that are not unique nodes belong to more than one group, which is why
                 // the current-group and all-groups options are offered.
@@ -172,14 +172,14 @@ namespace FlowView.Manager
             // Because || binds looser than &&, this condition holds for every RoomR product and
             // for any product in ControlRoom mode, so in those cases nothing selected as a node is
             // deleted and only selected routes reach deallocation.
-            if (_activeProduct == EActiveProduct.RoomR && _editMode == EEditMode.PostProductionRoom
-                || _activeProduct == EActiveProduct.RoomR || _editMode == EEditMode.ControlRoom)
+            if (_activeProduct == EActiveProduct.RoomR && _editMode == EEditMode.MacroRecord
+                || _activeProduct == EActiveProduct.RoomR || _editMode == EEditMode.Runtime)
             {
                 tobeDelete.Clear();
             }
             // Outside RoomR, PostProductionRoom mode narrows the deletable nodes to colored boxes
             // and mixer blocks; everything else in the selection is dropped here.
-            if (_activeProduct != EActiveProduct.RoomR && _editMode == EEditMode.PostProductionRoom)
+            if (_activeProduct != EActiveProduct.RoomR && _editMode == EEditMode.MacroRecord)
             {
                 tobeDelete = tobeDelete.Where(node => node.IsColoredBox() || node.IsMixerBlock()).ToList();
             }
@@ -189,7 +189,7 @@ namespace FlowView.Manager
 
             // Check all nodes which are in groups
             // We need to show different warning for one group deletion.
-            if (FlowConfigManager.Instance.ActiveEditMode != EEditMode.ControlRoom && FlowConfigManager.Instance.ActiveEditMode != EEditMode.PostProductionRoom)
+            if (FlowConfigManager.Instance.ActiveEditMode != EEditMode.Runtime && FlowConfigManager.Instance.ActiveEditMode != EEditMode.MacroRecord)
             {
                 foreach (var item in deletableItems)
                 {
@@ -249,7 +249,7 @@ namespace FlowView.Manager
             }
 
             var routes = new List<IFlowItem>(_selectionManager.GetSelectedRoutes());
-            if (_editMode == EEditMode.ControlRoom)
+            if (_editMode == EEditMode.Runtime)
             {
                 // in ControlRoom-Mode, we do not want to delete member-lines.
                 routes.RemoveAll(route => route.IsMemberLine());

@@ -448,7 +448,7 @@ namespace FlowView.Manager
         {
             // Renaming is blocked in locked or view-only edit modes and while an allocation is
             // running.
-            if(_editMode == RmrProtocol_V10.EEditMode.EM_LOCKED || _editMode == RmrProtocol_V10.EEditMode.EM_VIEW)
+            if(_editMode == EEditMode.MacroRecord || _editMode == EEditMode.Runtime)
             {
                 return;
             }

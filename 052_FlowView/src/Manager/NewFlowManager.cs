@@ -23,7 +23,6 @@ using Model;
 using static Model.Config;
 using Model.Interfaces;
 using RmrProtocol_V10;
-using RoomRWrappers.Interfaces;
 using Slf;
 using System;
 using System.Collections.Generic;
@@ -51,6 +50,8 @@ namespace FlowView.Manager
                                 EEditMode editMode,
                                 EActiveProduct activeProduct)
         {
+            // The flow's edit mode picks the session: nothing else sets the active mode.
+            FlowConfigManager.Instance.ActiveEditMode = editMode;
             // The active session is read once here. If another session becomes active later, this
             // instance keeps the one captured at construction.
             _configSession = FlowConfigManager.Instance.ActiveConfigSession;
@@ -455,7 +456,7 @@ namespace FlowView.Manager
                     // The sender is expected to be the channel's property object. Its LineInput
                     // value is copied to every channel related to the same ModelID, so all linked
                     // instances on the canvas stay equal.
-                    var channelEpmtyNode = sender as IWPropertyChannel;
+                    var channelEpmtyNode = sender as RoomRWrappers.Interfaces.IWPropertyChannel;
                     var lineInput = GetLineInputValue(channelEpmtyNode);
 
                     foreach (var member in GetAllRelatedChannelByID(channelEpmtyNode.ModelID))
@@ -481,7 +482,7 @@ namespace FlowView.Manager
         /// LineInput change raised by a different type, yields false, and that false is still
         /// copied to the related channels.
         /// </summary>
-        private bool GetLineInputValue(IWPropertyChannel channelProps)
+        private bool GetLineInputValue(RoomRWrappers.Interfaces.IWPropertyChannel channelProps)
         {
             if (channelProps is CMicrophone)
             {

@@ -18,9 +18,9 @@ namespace FlowView.Manager.FVConfig
         {
             _sessions = new Dictionary<EEditMode, FlowConfigSession>
             {
-                { EEditMode.EDITSTATE_AUDIO, new FlowConfigSession { } },
-                { EEditMode.EDITSTATE_VIDEO, new FlowConfigSession { } },
-                { EEditMode.EDITSTATE_CONTROL, new FlowConfigSession { } },
+                { EEditMode.Normal, new FlowConfigSession { } },
+                { EEditMode.MacroRecord, new FlowConfigSession { } },
+                { EEditMode.Runtime, new FlowConfigSession { } },
             };
         }
 
