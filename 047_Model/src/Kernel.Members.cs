@@ -1135,6 +1135,14 @@ namespace Model
             return _cameraProps.Count;
         }
 
+        /// <summary>
+        /// True when a camera's props name the device (052's camera assignment dialog).
+        /// </summary>
+        public bool IsDeviceAssociatedWithAnyCamera(uint deviceID)
+        {
+            return _cameraProps.Values.Any(c => c.DeviceID == deviceID);
+        }
+
         public CameraProps GetCameraPropObj(uint modelID)
         {
             CameraProps cameraProps;

@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Collections.Generic;
 using System.Windows.Media.Effects;
-using FlowView.Settings;
 using System.Linq;
 using FlowView.InternalEnumerations;
 using C1_WPFControlsLibrary;

@@ -5,9 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
-using FlowView.Events;
 using FlowView.InternalModel;
-using FlowView.PrefModel;
 using FlowView.Interfaces;
 using FlowView.ChannelViewModel;
 

@@ -8,16 +8,11 @@ using System;
 using C1_WPFControlsLibrary;
 using ZoomAndPan;
 using System.Xml.Serialization;
-using SLF;
-using FlowView.InternalViewModel;
+using Slf;
 using FlowView.InternalModel;
 using FlowView.InternalEnumerations;
 using System.Windows.Threading;
-using FlowView.FVCanvasViewModelDirectory;
 using System.Windows.Automation.Peers;
-using FlowView.InternalViewableFactories;
-using FlowView.InternalUserControlFactories;
-using FlowView.InternalUserControls;
 using FlowView.ChannelViewModel;
 using System.Windows.Media.Effects;
 

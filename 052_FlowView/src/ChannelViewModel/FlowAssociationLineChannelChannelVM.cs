@@ -1,8 +1,7 @@
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using FlowView.Interfaces;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
-using FlowView.Messager;
 using FlowView.Route.FlowLine.View;
 using FlowView.Utilities;
 using System.Collections.Generic;

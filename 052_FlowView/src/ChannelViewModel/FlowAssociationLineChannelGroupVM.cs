@@ -1,7 +1,6 @@
 using FlowView.Interfaces;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
-using FlowView.Messager;
 using FlowView.Resources;
 using FlowView.Route.FlowLine.View;
 using FlowView.Utilities;

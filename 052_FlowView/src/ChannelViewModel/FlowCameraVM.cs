@@ -2,21 +2,14 @@ using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
 using System;
 using System.Windows;
-using FlowView.FVConfig;
 using FlowView.Interfaces;
-using FlowView.Messager;
-using FlowView.Util;
-using FlowView.Route.FlowLine;
 using FlowView.ChannelView;
 using System.Windows.Controls;
 using FlowView.Resources;
 using FlowView.Manager;
 using FlowView.Manager.FVConfig;
 using System.Windows.Resources;
-using FlowView.Language;
-using FlowView.Model;
 using RmrProtocol_V10;
-using C1.WPF;
 using System.Windows.Markup;
 
 namespace FlowView.ChannelViewModel
@@ -260,7 +253,7 @@ namespace FlowView.ChannelViewModel
         /// <summary>
         /// This depends only on the global edit mode, not on this node.
         /// </summary>
-        public bool IsConnected => FlowConfigManager.Instance.ActiveEditMode == EEditMode.Connected;
+        public bool IsConnected => FlowConfigManager.Instance.ActiveEditMode == EEditMode.Runtime;
         public bool IsThisViolationNode => _lazyParent.IsThisViolationNode;
         public string RootFlowID => this._lazyParent.RootFlowID;
 

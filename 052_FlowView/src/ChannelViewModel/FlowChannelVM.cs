@@ -3,13 +3,9 @@ using FlowView.InternalModel;
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using FlowView.FVConfig;
 using System.Windows.Input;
 using FlowView.Interfaces;
-using FlowView.Messager;
-using FlowView.Util;
 using System.Windows.Media;
-using FlowView.Route.FlowLine;
 using FlowView.ChannelView;
 using System.Collections;
 using System.Collections.Specialized;
@@ -17,10 +13,7 @@ using System.Windows.Controls;
 using FlowView.Resources;
 using FlowView.Manager;
 using System.Windows.Resources;
-using FlowView.Language;
-using FlowView.Model;
 using RmrProtocol_V10;
-using C1.WPF;
 using System.Windows.Markup;
 
 namespace FlowView.ChannelViewModel

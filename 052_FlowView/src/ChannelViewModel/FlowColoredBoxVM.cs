@@ -7,7 +7,7 @@ using FlowView.Utilities;
 using RmrProtocol_V10;
 using System.Windows;
 using System.Windows.Media;
-using SLF;
+using Slf;
 using Common = Common.Utahsystem;
 using FlowView.ColoredBox.View;
 

@@ -7,7 +7,7 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using FlowView.ChannelView;
-using SLF;
+using Slf;
 
 namespace FlowView.ChannelViewModel
 {
@@ -140,8 +140,8 @@ namespace FlowView.ChannelViewModel
             get
             {
                 // The remove item is offered in every mode except control and test mode.
-                return FlowConfigManager.Instance.ActiveEditMode != EEditMode.ControlMode
-                    && FlowConfigManager.Instance.ActiveEditMode != EEditMode.TestMode;
+                return FlowConfigManager.Instance.ActiveEditMode != EEditMode.Runtime
+                    && FlowConfigManager.Instance.ActiveEditMode != EEditMode.MacroRecord;
             }
         }
 

@@ -7,9 +7,8 @@ using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
 using FlowView.Utilities;
 using RmrProtocol_V10;
-using SLF;
+using Slf;
 using Common = Common.Utahsystem;
-using TraceLevel = RmrProtocol_V10.TraceLevel;
 
 namespace FlowView.ChannelViewModel
 {

@@ -1,5 +1,4 @@
 using RmrProtocol_V10;
-using SceneManager.Interfaces;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
 using FlowView.Route.FlowLine.View;

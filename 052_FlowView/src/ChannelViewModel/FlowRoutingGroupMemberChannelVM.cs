@@ -7,7 +7,7 @@ using FlowView.InternalModel;
 using FlowView.Manager.FVConfig;
 using FlowView.Utilities;
 using RmrProtocol_V10;
-using SLF;
+using Slf;
 using FlowView.Extension;
 
 namespace FlowView.ChannelViewModel

@@ -6,11 +6,8 @@ using System.Windows.Input;
 using FlowView.ChannelView;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
-using FlowView.RouteDrawers;
 using FlowView.Interfaces;
 using RmrProtocol_V10;
-using FlowView.MemberContentViews;
-using static FlowView.InternalModel.FlowLazyPhysicalComp;
 
 namespace FlowView.ChannelViewModel
 {

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
-using CommonResources.Helpers;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
 using Slf;

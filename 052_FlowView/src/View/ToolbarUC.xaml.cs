@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
-using ModelDialogs.MultiMicDialogWindows;
 using PropertyChannels;
 using FlowView.Resources;
 using FlowView.ViewModel;

@@ -1,6 +1,5 @@
 #region
 
-using StandardDialog;
 using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Windows;
@@ -13,13 +12,8 @@ using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
 using FlowView.Interfaces;
 using FlowView.Manager;
-using FlowView.Manager.Communication;
 using FlowView.Manager.FVConfig;
 using FlowView.Manager.Request;
-using FlowView.Manager.Synchronization;
-using FlowView.Model;
-using FlowView.Model.Components;
-using FlowView.Model.Interfaces;
 using FlowView.Properties;
 using FlowView.Resources;
 using FlowView.View;

@@ -4,7 +4,6 @@ using System.Windows.Input;
 using Common;
 using Common.Enumerations;
 using Common.Interfaces;
-using Common.MVVMHelpers;
 using FlowView.Manager;
 using FlowView.Manager.FVConfig;
 using FlowView.View;
@@ -63,11 +62,11 @@ namespace FlowView.ViewModel
             CommunicationManager = commMgr;
             EditMode = (EEditMode)editMode;
             
-            // An explicit wrapper wins. Otherwise the edit mode selects one: Redundancy and
-            // EquipSelect use the active wrapper, and Runtime uses the running-values wrapper. Any
+            // An explicit wrapper wins. Otherwise the edit mode selects one: design (Normal) and
+            // macro recording use the active wrapper, and Runtime uses the running-values wrapper. Any
             // other mode throws.
-            KernelWrapper = kernelWrapper ?? (EditMode == EEditMode.Redundancy ? kernelMgr.ActiveKernelWrapper :
-                EditMode == EEditMode.EquipSelect ? kernelMgr.ActiveKernelWrapper : EditMode == EEditMode.Runtime ? kernelMgr.RunningValuesWrapper : throw new ArgumentOutOfRangeException());
+            KernelWrapper = kernelWrapper ?? (EditMode == EEditMode.Normal ? kernelMgr.ActiveKernelWrapper :
+                EditMode == EEditMode.MacroRecord ? kernelMgr.ActiveKernelWrapper : EditMode == EEditMode.Runtime ? kernelMgr.RunningValuesWrapper : throw new ArgumentOutOfRangeException());
             
             Kernel = KernelWrapper.TheKernel;
             Room = Kernel.GetPhysicalRoom(physRoomID);
@@ -105,10 +104,10 @@ namespace FlowView.ViewModel
             // This sets the process-wide edit mode before any child view model is created, so each
             // one sees this view's mode.
             FlowConfigManager.Instance.ActiveEditMode = EditMode;
-            if (ActiveProduct != EActiveProduct.SohoMini && ActiveProduct != EActiveProduct.AOOD && EditMode == EEditMode.Redundancy)
+            if (ActiveProduct != EActiveProduct.NonModular && ActiveProduct != EActiveProduct.Dialog360 && EditMode == EEditMode.Normal)
             {
-                // The resource bar and meters exist only in Redundancy mode and not for SohoMini
-                // or AOOD. In every other case ResourceBarVM and _resourceMetersVM stay null.
+                // The resource bar and meters exist only in design (Normal) mode and not for NonModular
+                // or Dialog360. In every other case ResourceBarVM and _resourceMetersVM stay null.
                 ResourceBarVM = new ResourceBarVM(KernelWrapper, Kernel, Room, Subroom, Config, EditMode, ActiveProduct);
                 ResourcesSection = new ResourceBarUC{ DataContext = ResourceBarVM };
                 _resourceMetersVM = new ResourceMetersVM(KernelManager, Room, Subroom, Config);
@@ -229,7 +228,7 @@ namespace FlowView.ViewModel
             if (viewType == ViewType.AudioSignalPath)
             {
                 // Only the first payload item is inspected. An empty payload throws. A Resource
-                // audit target expands the resource bar, which is null outside the Redundancy-mode
+                // audit target expands the resource bar, which is null outside the design-mode
                 // case.
                 if (payload[0] is INavFileAuditPayload navFileAuditPayload && navFileAuditPayload.ViewType == EFileAuditNavigationView.Resource)
                 {

@@ -1,6 +1,5 @@
 #region Using Directives
 
-using Model.CustomControls;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -373,7 +372,7 @@ namespace FlowView.ViewModel
         
     private void AddItemsToChannelTypeListViewResoureces(List<Model.AllocatableResource> addList)
     {
-      NaturalComparer2 naturalComparer = new NaturalComparer2();
+      NaturalComparer naturalComparer = new NaturalComparer();
       foreach (Model.AllocatableResource res in addList)
       {
         // A row whose hardware address is already shown is not added again.
@@ -399,11 +398,11 @@ namespace FlowView.ViewModel
 
     private int ResourceCompare(ListDataItem x, ListDataItem y)
     {
-      NaturalComparer2 naturalComparer = new NaturalComparer2();
+      NaturalComparer naturalComparer = new NaturalComparer();
       if (x.AllocatableResourceVM.AllocationType == y.AllocatableResourceVM.AllocationType)
       {
         // Within one type, addresses compare naturally, so "In2" sorts before "In10".
-        return naturalComparer.DoCompare(x.AllocatableResourceVM.HardwareAddressString, y.AllocatableResourceVM.HardwareAddressString);
+        return naturalComparer.Compare(x.AllocatableResourceVM.HardwareAddressString, y.AllocatableResourceVM.HardwareAddressString);
       }
       else
       {
@@ -567,13 +566,13 @@ namespace FlowView.ViewModel
 
   public class AllocatableResourceSortComparer : IComparer<Model.Interfaces.IAllocatableResource> 
   {
-    private NaturalComparer2 naturalComparer;
+    private NaturalComparer naturalComparer;
     private readonly Common.Enumerations.EChannelSortBy _SortType;
 
     public AllocatableResourceSortComparer(Common.Enumerations.EChannelSortBy sortType)
     {
       _SortType = sortType;
-      naturalComparer = new NaturalComparer2();
+      naturalComparer = new NaturalComparer();
     }
 
     #region IComparer<IAllocatableResource> Members
@@ -596,7 +595,7 @@ namespace FlowView.ViewModel
         // Any unknown sort mode falls back to the name (hardware address) order.
         default:
         case Common.Enumerations.EChannelSortBy.eSortByName:
-          return naturalComparer.DoCompare(x.HardwareAddressString, y.HardwareAddressString);
+          return naturalComparer.Compare(x.HardwareAddressString, y.HardwareAddressString);
 
         case Common.Enumerations.EChannelSortBy.eSortByDevice:
           return DeviceCompare(x, y);
@@ -622,7 +621,7 @@ namespace FlowView.ViewModel
     {
       if (a.IDofDevice == b.IDofDevice)
       {
-        return naturalComparer.DoCompare(a.HardwareAddressString, b.HardwareAddressString);
+        return naturalComparer.Compare(a.HardwareAddressString, b.HardwareAddressString);
       }
 
       // Different devices are ordered by ascending device ID. Within one device, the order is by

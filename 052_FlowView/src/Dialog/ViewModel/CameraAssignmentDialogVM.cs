@@ -6,6 +6,7 @@ using Common.Collections;
 using System.ComponentModel;
 using System.Windows.Input;
 using System;
+using FlowView.Dialog.Model;
 using FlowView.Dialog.View;
 using Model;
 using RmrProtocol_V10;
@@ -40,7 +41,7 @@ namespace FlowView.Dialog.ViewModel
             this.Kernel = kernel;
             
             // Only commit mode makes the dialog editable; any other edit mode opens it read-only.
-            if (editMode == EEditMode.COMMITER_MODE)
+            if (editMode == EEditMode.Normal)
             {
                 IsEnabled = true;
             } else

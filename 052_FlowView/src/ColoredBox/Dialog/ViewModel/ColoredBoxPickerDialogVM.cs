@@ -1,9 +1,6 @@
-using C1.WPF.FlexGrid;
 using Common;
 using FlowView.ColoredBox.Dialog.ViewModel;
-using FlowView.Equipment.UserControls.ImageEdited;
 using FlowView.ViewModel;
-using SLF.Util.IO;
 using System.Windows.Input;
 using System.Windows.Media;
 

@@ -1,0 +1,31 @@
+using Model;
+using Model.Interfaces;
+
+namespace FlowView.ViewModel
+{
+    /// <summary>
+    /// The flow view's resource meters (C-Link channels, custom references, P-Link up and down)
+    /// over the room's configuration; a device's long-distance P-Link change refreshes them.
+    /// </summary>
+    public class ResourceMetersVM : SimpleViewModelBase
+    {
+        public ResourceMetersVM(IKernelManager kernelMgr, PhysicalRoom room, Subroom subroom, AudioConfiguration config)
+        {
+            KernelManager = kernelMgr;
+            Room = room;
+            Subroom = subroom;
+            Config = config;
+        }
+
+        public IKernelManager KernelManager { get; private set; }
+        public PhysicalRoom Room { get; private set; }
+        public Subroom Subroom { get; private set; }
+        public AudioConfiguration Config { get; private set; }
+
+        /// <summary>A device's long-distance P-Link changed: the meters are read again.</summary>
+        public void LongDistancePLinkChangedHandler(uint deviceInstanceId)
+        {
+            RaisePropertyChanged(string.Empty);
+        }
+    }
+}
