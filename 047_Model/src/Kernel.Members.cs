@@ -1038,6 +1038,29 @@ namespace Model
             return allocated;
         }
 
+        /// <summary>
+        /// The resources 052's resource bar lists: each device pool resource as its allocation kind,
+        /// labelled with its device's name and index. One no room holds is always listed; one a
+        /// room holds is listed as allocated when physRoomID holds it, or any room with
+        /// includeAllRooms. Pool resources keep no subroom, so subroomID selects nothing more.
+        /// </summary>
+        public List<AllocatableResource> GetAllAllocatableResources(uint physRoomID, uint subroomID, bool includeAllRooms)
+        {
+            var converter = new Utahsystem();
+            var resources = new List<AllocatableResource>();
+            foreach (DevicePoolResource resource in _devicePoolResources.Values)
+            {
+                bool isAllocated = resource.PhysRoomID != 0;
+                if (isAllocated && !includeAllRooms && (physRoomID == 0 || resource.PhysRoomID != physRoomID))
+                {
+                    continue;
+                }
+                string address = (GetDevice(resource.IDofDevice)?.Name ?? resource.IDofDevice.ToString()) + " " + resource.DevPoolResType + " " + resource.Index;
+                resources.Add(new AllocatableResource(converter.ConvertChannelTypeToAllocationType(devPoolResourceType: resource.DevPoolResType), resource.PhysRoomID, resource.ID, (int)resource.Index, resource.IDofDevice, address) { IsAllocated = isAllocated });
+            }
+            return resources;
+        }
+
         public void DeallocateDevicePoolResource(uint resourceID)
         {
             DevicePoolResource resource;
