@@ -1,19 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using ModelData;
 using RmrProtocol_V10;
 using FlowView.ChannelView;
 using FlowView.ChannelViewModel;
 using FlowView.Extension;
 using FlowView.InternalEnumerations;
 using FlowView.Manager;
-using FlowView.Manager.FVCache;
-using FlowView.Manager.FlowResource;
-using FlowView.Translator;
 using FlowView.Manager.FVEffect;
-using Common.Utahsystem;
-using FlowView.Manager.FVRouting;
+using static Common.Utahsystem;
 
 namespace FlowView.InternalModel
 {
@@ -24,7 +19,7 @@ namespace FlowView.InternalModel
     {
         #region Construction & Destruction
         public FlowLazyControlGroup(uint id, string name, FlowTypes flowType,
-            ERoutableType routableType, uint subroomID, FVObjectSize.ObjectBound objectBound) :
+            ERoutableType routableType, uint subroomID, Manager.FVObjectSize.ObjectBound objectBound) :
             base(id, name, flowType, routableType, subroomID, objectBound)
         {
         }
