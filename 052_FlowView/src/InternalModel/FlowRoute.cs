@@ -56,8 +56,9 @@ namespace FlowView.InternalModel
         #endregion
         #region Abstract function
 
-        public abstract Point GetConnector();
-        public abstract Point GetConnector(ConnectorPosition position);
+        // A route's connectors are its nodes'; no caller asks a route for them.
+        public virtual Point GetConnector() => throw new NotSupportedException();
+        public virtual Point GetConnector(ConnectorPosition position) => throw new NotSupportedException();
         protected abstract void GenerateDefaultSetting(FlowLineView route);
         protected abstract void UpdateColor(FlowLineView flowLine);
         public abstract string GenerateTooltipInfo(string tooltipInfo = "");

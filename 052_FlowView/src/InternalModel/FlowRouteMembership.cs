@@ -3,6 +3,7 @@ using FlowView.InternalEnumerations;
 using System.Windows.Controls;
 using System.Windows;
 using FlowView.Utilities;
+using FlowView.Resources;
 using System.Diagnostics;
 
 namespace FlowView.InternalModel
@@ -30,6 +31,30 @@ namespace FlowView.InternalModel
         public override bool IsHighlightable()
         {
             return this.Parent != null && this.Child != null;
+        }
+
+        public override string GenerateTooltipInfo(string tooltipInfo = "")
+        {
+            return Parent.OriginalName + " -> " + Child.OriginalName;
+        }
+
+        /// <summary>
+        /// A membership line is drawn as a group's member lines are: thin, dashed, in the member
+        /// line colour.
+        /// </summary>
+        protected override void GenerateDefaultSetting(FlowLineView route)
+        {
+            route.Stroke = FlowStyle.MIXERBLOCKMEMBERLINE;
+            route.StrokeDashArray = FlowStyle.ROUTE_STROKEDASHARRAY;
+            route.StrokeThickness = 1;
+        }
+
+        protected override void UpdateColor(FlowLineView flowLine)
+        {
+            if (flowLine != null)
+            {
+                flowLine.Stroke = FlowStyle.MIXERBLOCKMEMBERLINE;
+            }
         }
     }
 }

@@ -1,5 +1,6 @@
 using RmrProtocol_V10;
 using System.Windows;
+using System.Windows.Media;
 using FlowView.Utilities;
 using FlowView.Route.FlowLine.View;
 using FlowView.InternalEnumerations;
@@ -43,6 +44,28 @@ namespace FlowView.InternalModel
         public FlowLazyTag OutputTag => _outputTag;
 
         public override bool CanDisplay => true;
+
+        public override string GenerateTooltipInfo(string tooltipInfo = "")
+        {
+            return _inputNode.OriginalName + " -> " + _outputNode.OriginalName;
+        }
+
+        /// <summary>
+        /// A reference line is drawn as the flow view's referent routes are: yellow, two wide.
+        /// </summary>
+        protected override void GenerateDefaultSetting(FlowLineView route)
+        {
+            route.Stroke = Brushes.Yellow;
+            route.StrokeThickness = 2;
+        }
+
+        protected override void UpdateColor(FlowLineView flowLine)
+        {
+            if (flowLine != null)
+            {
+                flowLine.Stroke = Brushes.Yellow;
+            }
+        }
 
         /// <summary>
         /// Detaches from both channels before the base teardown; a node that is not a channel is

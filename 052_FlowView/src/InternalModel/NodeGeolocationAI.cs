@@ -1,3 +1,5 @@
+using FlowView.InternalEnumerations;
+
 namespace FlowView.InternalModel
 {
     /// <summary>
