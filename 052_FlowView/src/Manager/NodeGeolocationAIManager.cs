@@ -1,6 +1,7 @@
 using BelveZa.Container;
 using FlowView.Container;
 using FlowView.Interfaces;
+using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
 using FlowView.Manager.MgrResources;
 using System;
