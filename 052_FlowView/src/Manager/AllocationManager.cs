@@ -18,6 +18,8 @@ using FlowView.InternalModel;
 using FlowView.Interfaces;
 using FlowView.Manager.Allocation;
 using FlowView.Manager.MgrResources;
+using FlowView.Manager.FVObjectSize;
+using FlowView.Resources;
 using Model;
 using RmrProtocol_V10;
 using System;

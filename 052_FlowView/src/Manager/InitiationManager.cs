@@ -12,6 +12,7 @@ using FlowView.InternalModel;
 using FlowView.Manager.FVConfig;
 using FlowView.Manager.Route;
 using FlowView.Manager.MgrResources;
+using FlowView.Resources;
 using FlowView.Utilities;
 using RmrProtocol_V10;
 using Slf;

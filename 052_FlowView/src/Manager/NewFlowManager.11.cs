@@ -10,6 +10,8 @@ using FlowView.Manager.FVCanvasState;
 using FlowView.Manager.FVEffect;
 using FlowView.ViewModel;
 using FlowView.Utilities;
+using FlowView.Manager.FVObjectSize;
+using FlowView.Tools.LineTool.ViewModel;
 using Model;
 using Model.Interfaces;
 using PCMatrix.View;

@@ -27,6 +27,7 @@ using FlowView.Manager.Route;
 using FlowView.ChannelView;
 using FlowView.Manager.FVCanvasState;
 using FlowView.Manager.MgrResources;
+using FlowView.Manager.MgrResources.PropertyResource;
 using System.Windows.Controls.Primitives;
 using FlowView.Manager.FVDragging;
 using Request = FlowView.Manager.Request;

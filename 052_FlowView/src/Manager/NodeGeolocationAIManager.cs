@@ -4,6 +4,7 @@ using FlowView.Interfaces;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
 using FlowView.Manager.MgrResources;
+using FlowView.Resources;
 using System;
 using System.Collections.Generic;
 using System.Linq;
