@@ -7,35 +7,23 @@ using System.Timers;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using System.Windows.Forms;
 using System.Windows.Media.Animation;
 using System.Xml.Serialization;
 using Common;
 using Model;
 using ZoomAndPan;
 using FlowView.Utilities;
-using FlowView.Helper;
 using FlowView.InternalModel;
 using FlowView.Extension;
-using rmrserver35Lib;
 using FlowView.InternalEnumerations;
 using ModelDialogs;
-using Common.Utahsystem;
-using FlowView.SourceManager;
+using static Common.Utahsystem;
 using ViewModelSupport;
-using Common.CommonUtilities;
 using System.Data;
 using FlowView.Container;
-using FlowView.DraggingBehavior;
 using FlowView.ChannelViewModel;
-using FlowView.ExpandBehavior;
-using static FlowView.Helper.ConsolePreferencesHelper;
-using FlowView.ContextMenus;
 using FlowView.ColoredBox;
 using FlowView.Manager.Route;
-using static FlowView.Helper.AllocationHelper;
-using static FlowView.Helper.ResourceHelper;
-using static FlowView.Manager.MgrResources.PropertyResource;
 using FlowView.ChannelView;
 using FlowView.Manager.FVCanvasState;
 using FlowView.Manager.MgrResources;
@@ -44,29 +32,18 @@ using FlowView.Manager.FVDragging;
 using Request = FlowView.Manager.Request;
 using System.Runtime.Remoting.Messaging;
 using System.Windows.Threading;
-using C1.WPF;
 using System.Security.Cryptography;
-using ChannelViewModel;
-using IdleMatrix;
 using static Model.AudioConfiguration;
 using static Model.Kernel;
 using System.Data.SqlTypes;
-using Utahsystem.Logging;
-using FlowView.DataFramework;
 using System.Xml.Linq;
-using FlowView.ColoredBox.Support;
 using FlowView.Manager.FVTracking;
-using static FlowView.Helper.AutoMixHelper;
 using FlowView.Manager.FVEffect;
-using RmrConfigClassLibrary;
 using FlowView.Interfaces;
 using FlowView.ColoredBox.View;
-using FlowView.FVComponentViewModelHelper;
 using CommonResources;
 using static System.Net.Mime.MediaTypeNames;
 using System.Text.RegularExpressions;
-using globalCameraControlsWarningTemplate;
-using System.Web.UI.WebControls;
 
 
 namespace FlowView.Manager
@@ -471,7 +448,7 @@ namespace FlowView.Manager
         {
             // Renaming is blocked in locked or view-only edit modes and while an allocation is
             // running.
-            if(_editMode == RmrProtocol_V10.EEditMode.EM_LOCKED || _editMode == RmrProtocol_V10.EEditMode.EM_VIEW)
+            if(_editMode == EEditMode.MacroRecord || _editMode == EEditMode.Runtime)
             {
                 return;
             }
