@@ -1,4 +1,5 @@
 using FlowView.Extension;
+using FlowView.Interfaces;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
 using FlowView.Resources;
