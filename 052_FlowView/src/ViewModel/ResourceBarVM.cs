@@ -271,7 +271,7 @@ namespace FlowView.ViewModel
       }
     }
 
-    public bool IsAdvancedOperationMode { get { return Kernel.OperationMode == Common.Enumerations.EOperationMode.eAdvanced; } }
+    public bool IsAdvancedOperationMode { get { return Kernel.OperationMode == (ulong)Common.Enumerations.EOperationMode.AdvancedRoom; } }
 
     #endregion // Properties
 
@@ -290,7 +290,7 @@ namespace FlowView.ViewModel
         AllocatableResources = Kernel.GetAllAllocatableResources(0, 0, false);
 
       // The result is sorted by allocation type, then naturally by hardware address.
-      AllocatableResources.Sort(new AllocatableResourceSortComparer(Common.Enumerations.EChannelSortBy.eSortByName));
+      AllocatableResources.Sort(new AllocatableResourceSortComparer(Common.Enumerations.EChannelSortBy.Alphanumeric));
 
       List<Model.AllocatableResource> RemoveList = new List<Model.AllocatableResource>();
 
@@ -594,10 +594,10 @@ namespace FlowView.ViewModel
       {
         // Any unknown sort mode falls back to the name (hardware address) order.
         default:
-        case Common.Enumerations.EChannelSortBy.eSortByName:
+        case Common.Enumerations.EChannelSortBy.Alphanumeric:
           return naturalComparer.Compare(x.HardwareAddressString, y.HardwareAddressString);
 
-        case Common.Enumerations.EChannelSortBy.eSortByDevice:
+        case Common.Enumerations.EChannelSortBy.Device_ConnectorIndex:
           return DeviceCompare(x, y);
       }
     }
