@@ -89,6 +89,31 @@ namespace FlowView.View
             // The custom canvas needs the zoom control to read the current offsets and scale, so
             // it is wired here right after the XAML objects exist.
             this.MainContentCanvas.ZoomAndPanOwner = this.zoomAndPanControl;
+            ListenToItemViews();
+        }
+
+        /// <summary>
+        /// The canvas' item views raise their own mouse, context-menu and layout events, which
+        /// bubble up through the canvas; each is handed to the canvas' handler of its kind.
+        /// </summary>
+        private void ListenToItemViews()
+        {
+            Type[] itemViews = { typeof(ChannelView.FVChannel), typeof(ChannelView.FVCamera), typeof(ChannelView.FVControlGroup),
+                typeof(ChannelView.FVGatingGroup), typeof(ChannelView.FVMixerBlockView), typeof(ChannelView.FVRoutingGroup),
+                typeof(ChannelView.FVRoutingGroupMemberChannel), typeof(ColoredBox.View.FVColoredBox) };
+            foreach (Type itemView in itemViews)
+            {
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(itemView.TypeHandle);
+            }
+            foreach (RoutedEvent routedEvent in System.Windows.EventManager.GetRoutedEvents().Where(r => itemViews.Contains(r.OwnerType)))
+            {
+                if (routedEvent.Name.EndsWith("_MouseEvent"))
+                    this.MainContentCanvas.AddHandler(routedEvent, new FVRoutedEventHandler(this.MainContentCanvas_ChildMouseEvent));
+                else if (routedEvent.Name.EndsWith("_ContextMenuClickedEvent"))
+                    this.MainContentCanvas.AddHandler(routedEvent, new FVRoutedEventHandler(this.MainContentCanvas_ContextMenuEvent));
+                else if (routedEvent.Name.EndsWith("_LayoutChanged") || routedEvent.Name.EndsWith("_SizeChanged"))
+                    this.MainContentCanvas.AddHandler(routedEvent, new RoutedEventHandler(this.MainContentCanvas_SizeChangeEvent));
+            }
         }
 
         public void Dispose()

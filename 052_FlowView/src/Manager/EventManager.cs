@@ -1,0 +1,325 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using FlowView.Interfaces;
+using FlowView.InternalEnumerations;
+using FlowView.InternalModel;
+using FlowView.View;
+using Model.Interfaces;
+
+namespace FlowView.Manager
+{
+    /// <summary>
+    /// The flow canvas' event hub: the canvas view hands it its children's mouse and context-menu
+    /// events, its drags and drops, the zoom control's mouse and wheel events and its keys, and it
+    /// hands each on to the flow manager: a press on an item selects it and starts moving it, a press
+    /// on an output connector starts a route, a press on the empty canvas starts an area
+    /// selection; moves and releases carry on and end what the press started. Resources dropped
+    /// from the resource bar are allocated where they fall.
+    /// </summary>
+    public class EventManager
+    {
+        private enum EPressAction
+        {
+            None,
+            Moving,
+            Routing,
+            AreaSelection,
+        }
+
+        private const string ResourceListFormat = "IAllocatableResourceList";
+        private readonly FlowViewCanvasUC _canvas;
+        private EPressAction _pressAction = EPressAction.None;
+        private bool _isPreallocating;
+
+        public EventManager(FlowViewCanvasUC canvas)
+        {
+            _canvas = canvas;
+        }
+
+        private NewFlowManager Manager => _canvas.ViewModel?.Manager;
+
+        #region Canvas children
+
+        public void CanvasChild_MouseEventHandler(object sender, FVRoutedEventArgs e)
+        {
+            NewFlowManager manager = Manager;
+            if (manager == null || !(e.EventType is CanvasChildEventType type))
+            {
+                return;
+            }
+            manager.CheckAndRequestMouseCursor(sender, e);
+            IFlowItem item = (e.FVRootSender as UIElement) != null ? manager.GetIFlowItem((UIElement)e.FVRootSender) : null;
+            switch (type)
+            {
+                case CanvasChildEventType.Channel_MainBody_MouseLeftButtonDown:
+                case CanvasChildEventType.Channel_Name_MouseLeftButtonDown:
+                case CanvasChildEventType.RoutingGroup_MainBody_MouseLeftButtonDown:
+                case CanvasChildEventType.GatingGroupBody_MouseLeftButtonDown:
+                case CanvasChildEventType.ControlGroupBody_MouseLeftButtonDown:
+                case CanvasChildEventType.MixerBlock_MainBody_MouseLeftButtonDown:
+                case CanvasChildEventType.ColoredBox_MouseLeftButtonDown:
+                    if (item != null)
+                    {
+                        manager.SelectObject(item);
+                        manager.StartMoving(Mouse.GetPosition(_canvas.MainContentCanvas), (UIElement)e.FVRootSender, _canvas.MainContentCanvas);
+                        _pressAction = EPressAction.Moving;
+                    }
+                    break;
+                case CanvasChildEventType.Channel_OutputConnector_MouseLeftButtonDown:
+                case CanvasChildEventType.Channel_InputConnector_MouseLeftButtonDown:
+                    if (item != null)
+                    {
+                        ConnectorPosition position = type == CanvasChildEventType.Channel_OutputConnector_MouseLeftButtonDown ? ConnectorPosition.Right : ConnectorPosition.Left;
+                        manager.StartRouting(position, Mouse.GetPosition(_canvas.MainContentCanvas), item);
+                        _pressAction = EPressAction.Routing;
+                    }
+                    break;
+                case CanvasChildEventType.Channel_Rename:
+                    if (e.FVSender is string newName)
+                    {
+                        manager.RenameChannel(newName);
+                    }
+                    break;
+                case CanvasChildEventType.RoutingGroup_ExpanderButton_MouseClick:
+                    if (item is IExpandable expandable)
+                    {
+                        manager.ExpandOrCollapseGroup(expandable);
+                    }
+                    break;
+                case CanvasChildEventType.Channel_MouseLeftDoubleClick:
+                case CanvasChildEventType.RoutingGroup_MainBody_MouseDoubleClick:
+                case CanvasChildEventType.GatingGroupBody_MouseLeftDoubleClick:
+                case CanvasChildEventType.ControlGroupBody_MouseLeftDoubleClick:
+                case CanvasChildEventType.MixerBlock_MainBody_MouseLeftDoubleClick:
+                case CanvasChildEventType.ColoredBox_MouseLeftDoubleClick:
+                    manager.ShowProperties(false);
+                    break;
+            }
+        }
+
+        public void CanvasChild_ContextMenuEventHandler(object sender, FVRoutedEventArgs e)
+        {
+            Manager?.ShowContextMenu(e.FVRootSender ?? sender, e);
+        }
+
+        public void ShowPropertyFromContextMenu()
+        {
+            Manager?.ShowProperties(true);
+        }
+
+        public void PropertiesExpander_GotFocus(object sender, RoutedEventArgs e)
+        {
+        }
+
+        #endregion
+
+        #region Drag and drop from the resource bar
+
+        public void DragEnter(object sender, DragEventArgs e)
+        {
+            NewFlowManager manager = Manager;
+            if (manager == null || !(e.Data.GetData(ResourceListFormat) is IEnumerable<IAllocatableResource> resources))
+            {
+                e.Effects = DragDropEffects.None;
+                return;
+            }
+            var list = resources.Select(r => new Model.AllocatableResource(r.AllocationType, r.PhysRoomID, r.RoomResourceID, r.IndexInDevice, r.IDofDevice, r.HardwareAddressString, r.PLinkDevID)).ToList();
+            manager.Preallocate(list, _canvas.MainContentCanvas, e.GetPosition(_canvas.MainContentCanvas), _canvas.zoomAndPanControl.ContentScale);
+            _isPreallocating = true;
+        }
+
+        public void DragOver(object sender, DragEventArgs e)
+        {
+            if (!_isPreallocating || Manager == null)
+            {
+                e.Effects = DragDropEffects.None;
+                return;
+            }
+            bool canDrop = Manager.OnPreallocating(_canvas.MainContentCanvas, e.GetPosition(_canvas.MainContentCanvas));
+            e.Effects = canDrop ? DragDropEffects.Copy : DragDropEffects.None;
+            e.Handled = true;
+        }
+
+        public void DragLeave(object sender, DragEventArgs e)
+        {
+            if (_isPreallocating)
+            {
+                _isPreallocating = false;
+                Manager?.EndAllocating();
+            }
+        }
+
+        public void Drop(object sender, DragEventArgs e)
+        {
+            if (!_isPreallocating || Manager == null)
+            {
+                return;
+            }
+            _isPreallocating = false;
+            if (Manager.CanAllocating())
+            {
+                Manager.Allocate();
+            }
+            Manager.EndAllocating();
+        }
+
+        #endregion
+
+        #region Zoom and pan control
+
+        public Image CurrentDirectionalPad()
+        {
+            return Manager?.CurrentDirectionalPad();
+        }
+
+        public void ZoomAndPanControl_ContentScaleChanged()
+        {
+            FlowViewCanvasVM_ContentScale(_canvas.zoomAndPanControl.ContentScale);
+        }
+
+        public void ZoomAndPanMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        {
+            NewFlowManager manager = Manager;
+            if (manager == null || _pressAction != EPressAction.None)
+            {
+                return;
+            }
+            if (e.OriginalSource == _canvas.MainContentCanvas || e.OriginalSource == _canvas.zoomAndPanControl)
+            {
+                manager.ExecuteDeselectAll();
+                manager.StartAreaSelection(_canvas.zoomAndPanControl, _canvas.MainContentCanvas);
+                _pressAction = EPressAction.AreaSelection;
+            }
+        }
+
+        public void ZoomAndPanMouseMove(object sender, MouseEventArgs e)
+        {
+            NewFlowManager manager = Manager;
+            if (manager == null)
+            {
+                return;
+            }
+            if (manager.IsEditingCustomLine())
+            {
+                manager.HandleEditingCustomLine();
+                return;
+            }
+            if (e.LeftButton != MouseButtonState.Pressed)
+            {
+                return;
+            }
+            switch (_pressAction)
+            {
+                case EPressAction.Moving:
+                    manager.DoMoving(_canvas.MainContentCanvas, _canvas.zoomAndPanControl.ContentScale);
+                    break;
+                case EPressAction.Routing:
+                    manager.OnRouting(e.GetPosition(_canvas.MainContentCanvas), _canvas.virtualLineCanvas);
+                    break;
+                case EPressAction.AreaSelection:
+                    manager.ExecuteAreaSelection(_canvas.zoomAndPanControl, _canvas.MainContentCanvas, _canvas.dragRectCanvas, _canvas.dragRectBorder);
+                    break;
+            }
+        }
+
+        public void ZoomAndPanMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        {
+            NewFlowManager manager = Manager;
+            EPressAction action = _pressAction;
+            _pressAction = EPressAction.None;
+            if (manager == null)
+            {
+                return;
+            }
+            if (manager.IsEditingCustomLine())
+            {
+                manager.ReleaseHoldingElbowAndHandleCustomLine();
+                manager.ResetElbowAndHandleSelected();
+            }
+            switch (action)
+            {
+                case EPressAction.Moving:
+                    manager.EndMoving();
+                    break;
+                case EPressAction.Routing:
+                    manager.EndRouting();
+                    break;
+                case EPressAction.AreaSelection:
+                    manager.FinishAreaSelection(_canvas.MainContentCanvas, _canvas.dragRectCanvas, _canvas.dragRectBorder);
+                    break;
+            }
+        }
+
+        public void ZoomAndPanMouseWheel(object sender, MouseWheelEventArgs e)
+        {
+            double scale = _canvas.zoomAndPanControl.ContentScale * (e.Delta > 0 ? 1.1 : 1 / 1.1);
+            _canvas.zoomAndPanControl.ZoomAboutPoint(scale, e.GetPosition(_canvas.MainContentCanvas));
+            ZoomAndPanControl_ContentScaleChanged();
+            Manager?.ZoomWithMouseWheel(_canvas.MainContentCanvas);
+            e.Handled = true;
+        }
+
+        public void ZoomAndPanMouseRightButtonDown(object sender, MouseButtonEventArgs e)
+        {
+        }
+
+        public void ZoomAndPanMouseRightButtonUp(object sender, MouseButtonEventArgs e)
+        {
+        }
+
+        public void ZoomAndPanOnMouseDown(object sender, MouseButtonEventArgs e)
+        {
+            if (e.ChangedButton == MouseButton.Middle)
+            {
+                Manager?.GenerateDirectionalPad(sender, e, _canvas);
+            }
+        }
+
+        public void ZoomAndPanOnMouseLeave(object sender, MouseEventArgs e)
+        {
+        }
+
+        public void OnRequestBringIntoView(object sender, RequestBringIntoViewEventArgs e)
+        {
+            // The canvas keeps its view where the user put it when an item takes focus.
+            e.Handled = true;
+        }
+
+        #endregion
+
+        public void UserControl_PreviewKeyUp(object sender, KeyEventArgs e)
+        {
+            NewFlowManager manager = Manager;
+            if (manager == null)
+            {
+                return;
+            }
+            if (e.Key == Key.Escape && manager.IsEditingCustomLine())
+            {
+                manager.HandleEditingCustomLineEscPressed();
+            }
+            else if (e.Key == Key.Delete && !(Keyboard.FocusedElement is TextBox))
+            {
+                if (manager.HasSelectedElbow())
+                {
+                    manager.DeleteSelectedElbowCustomLine();
+                }
+                else
+                {
+                    manager.DeleteRequest(_canvas.MainContentCanvas);
+                }
+            }
+        }
+
+        private void FlowViewCanvasVM_ContentScale(double scale)
+        {
+            if (_canvas.ViewModel?.ConfigSession != null)
+            {
+                _canvas.ViewModel.ConfigSession.CurrentContentScale = scale;
+            }
+        }
+    }
+}
