@@ -4,9 +4,11 @@ using System.Linq;
 using Common.Enumerations;
 using FlowView.Extension;
 using FlowView.InternalEnumerations;
+using FlowView.ChannelViewModel;
 using FlowView.InternalModel;
 using FlowView.Interfaces;
 using FlowView.Manager.MgrResources;
+using FlowView.Manager.Request;
 using FlowView.Properties;
 using Model;
 using RmrProtocol_V10;
@@ -162,6 +164,277 @@ namespace FlowView.Manager.Route
         public FlowRoute GetRouteFromCrosspoint(Crosspoint crosspoint)
         {
             return _compositeRoute.GetRouteItem(crosspoint.InputID, crosspoint.OutputID);
+        }
+
+        /// <summary>
+        /// Applies the route panel's edits: each edited route's crosspoints take its attenuation,
+        /// mute and crosspoint type.
+        /// </summary>
+        public void SendUpdateDifferentCrosspointPropertiesCommand(List<PropertyCrosspoint> propertyCrosspoints)
+        {
+            foreach (var propertyCrosspoint in propertyCrosspoints)
+            {
+                foreach (var crosspoint in propertyCrosspoint.CurrentCrosspoints)
+                {
+                    _activeConfig.UpdateMultipleCrosspoints(new List<uint> { crosspoint.InputID }, crosspoint.InputRoutableType, 0,
+                        new List<uint> { crosspoint.OutputID }, crosspoint.OutputRoutableType, 0,
+                        propertyCrosspoint.Attenuation, propertyCrosspoint.IsMuted, propertyCrosspoint.CPType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The group routes (container routes) that hold a route.
+        /// </summary>
+        public IEnumerable<FlowContainerRoute> GetRelatedContainerRoutesFromRoute(FlowRoute route)
+        {
+            return _compositeRoute.GetAllRoutes().OfType<FlowContainerRoute>().Where(container => container.ChildrenRoutes.Contains(route)).ToList();
+        }
+
+        /// <summary>
+        /// Puts a channel's routes into the group routes its (new) group gives them.
+        /// </summary>
+        public void CreateGroupRoutes(FlowLazyChannel channel)
+        {
+            foreach (var route in ChannelRoutes(channel))
+            {
+                CreateRoutesWithGroups(route.InputNode as FlowLazyChannel, route.OutputNode as FlowLazyChannel, route);
+            }
+        }
+
+        /// <summary>
+        /// Takes a channel's routes out of the group routes that hold them, deleting a group route
+        /// left empty.
+        /// </summary>
+        public void DeleteOrUpdateGroupRoutes(FlowLazyChannel channel)
+        {
+            foreach (var route in ChannelRoutes(channel))
+            {
+                DeleteOrUpdateRouteWithGroups(route.InputNode, route.OutputNode, route);
+            }
+        }
+
+        private List<FlowRouteChannelChannelVM> ChannelRoutes(FlowLazyChannel channel)
+        {
+            return channel.LeftRouteCollection.Concat(channel.RightRouteCollection).OfType<FlowRouteChannelChannelVM>().Distinct().ToList();
+        }
+
+        /// <summary>
+        /// Follows a crosspoint change of the active configuration on the canvas: an added
+        /// crosspoint gets its routes, a deleted one loses them, an updated one's routes show its
+        /// new values.
+        /// </summary>
+        public void ExecuteSingleRouteRequest(RouteRequest request)
+        {
+            switch (request.ChangeType)
+            {
+                case Config.CrosspointChangeType.Add:
+                    if (GetRouteFromCrosspoint(request.Crosspoint) == null)
+                    {
+                        foreach (var route in CreateRoutes(RoutePayload.From(new List<Crosspoint> { request.Crosspoint }, FlowTypes.InternalRouteChannel)))
+                        {
+                            _compositeRoute.AddRoute(route);
+                            _canvasComposite.AddToCanvas(route);
+                        }
+                        RequestRefreshProperties?.Invoke();
+                    }
+                    break;
+                case Config.CrosspointChangeType.Delete:
+                    RequestToDeleteSingleRouteFromFV(request);
+                    break;
+                case Config.CrosspointChangeType.Update:
+                    foreach (var route in GetAllRoutesRelatedFromCrosspoint(request.Crosspoint))
+                    {
+                        route.RefreshUI();
+                        foreach (var containerRoute in GetRelatedContainerRoutesFromRoute(route))
+                        {
+                            containerRoute.RefreshUI();
+                        }
+                    }
+                    RequestRefreshProperties?.Invoke();
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The same for a change the flow view made itself.
+        /// </summary>
+        public void ExecuteSingleRouteWithoutChangeRequest(RouteWithoutChangeRequest request)
+        {
+            ExecuteSingleRouteRequest(request);
+        }
+
+        /// <summary>
+        /// Puts the mixer block's member lines to the request's channels on the canvas, or takes
+        /// them off.
+        /// </summary>
+        public void ExecuteSingleMemberLineRequest(Request.MemberLineRequest request)
+        {
+            var mixerBlock = _compositeNode.GetNode(request.ID, FlowTypes.MixerBlock) as FlowLazyMixerBlock;
+            if (mixerBlock == null)
+            {
+                return;
+            }
+            foreach (var memberID in request.MemberIDs)
+            {
+                var existing = _compositeRoute.GetAllRoutes().OfType<FlowRouteMemberLineVM>()
+                    .Where(line => line.InputNode?.ID == memberID || line.OutputNode?.ID == memberID)
+                    .Where(line => line.InputNode == mixerBlock || line.OutputNode == mixerBlock).ToList();
+                if (request.Action == Request.MemberLineRequest.MemberLineAction.Add)
+                {
+                    if (existing.Any())
+                    {
+                        continue;
+                    }
+                    foreach (var channel in FindChannels(memberID))
+                    {
+                        var line = new FlowRouteMemberLineVM(mixerBlock, channel, request.ConnectorPosition);
+                        _compositeRoute.AddRoute(line);
+                        _canvasComposite.AddToCanvas(line);
+                    }
+                }
+                else
+                {
+                    foreach (var line in existing)
+                    {
+                        DeselectSingleRouteRequest?.Invoke(line);
+                        _compositeRoute.RemoveRoute(line);
+                        _canvasComposite.RemoveItem(line);
+                        line.UnRoute();
+                        line.DisposeVisual();
+                    }
+                }
+            }
+        }
+
+        #endregion
+
+        #region Building the canvas' routes
+
+        /// <summary>
+        /// The routes a payload stands for, as the canvas loads: a crosspoint's channel-to-channel
+        /// routes (with the group routes that hold them), the reference routes from an output
+        /// tag's microphones, a group's membership lines or a mixer block's member lines.
+        /// </summary>
+        internal IEnumerable<FlowRoute> CreateRoutes(RoutePayload payload)
+        {
+            var routes = new List<FlowRoute>();
+            if (payload == null)
+            {
+                return routes;
+            }
+
+            switch (payload.PayloadType)
+            {
+                case FlowTypes.InternalRouteChannel:
+                    foreach (var crosspoint in (payload.Payload[0] as IEnumerable<Crosspoint>) ?? Enumerable.Empty<Crosspoint>())
+                    {
+                        foreach (var input in FindChannels(crosspoint.InputID).Where(node => node.IsRouteInput()))
+                        {
+                            foreach (var output in FindChannels(crosspoint.OutputID).Where(node => node.IsRouteOutput()))
+                            {
+                                var route = new FlowRouteChannelChannelVM(input, output, crosspoint.CPType, crosspoint.InputRoutableType,
+                                    crosspoint.OutputRoutableType, crosspoint.ID, crosspoint.Attenuation, crosspoint.Mute);
+                                CreateRoutesWithGroups(input, output, route);
+                                routes.Add(route);
+                            }
+                        }
+                    }
+                    break;
+                case FlowTypes.ReferentRoute:
+                    var tag = GetRealTagCallback?.Invoke(payload.Payload[0] as string);
+                    if (tag?.Owner != null)
+                    {
+                        foreach (var micID in (payload.Payload[1] as IEnumerable<uint>) ?? Enumerable.Empty<uint>())
+                        {
+                            routes.AddRange(FindChannels(micID).Select(mic => new FlowRouteReference(mic, tag.Owner, tag)));
+                        }
+                    }
+                    break;
+                case FlowTypes.InternalRouteGroupMember:
+                case FlowTypes.InternalRouteGatingGroupMember:
+                case FlowTypes.InternalRouteControlGroupMember:
+                    var groupFlowID = payload.Payload[0] as string;
+                    var memberShipType = payload.PayloadType == FlowTypes.InternalRouteGatingGroupMember ? FlowTypes.GatingGroupMemberShip : FlowTypes.MemberShip;
+                    if (_compositeNode.GetNode(groupFlowID) is FlowLazyGroup group)
+                    {
+                        routes.AddRange(group.Members.Select(member => CreateMemberShip(groupFlowID, member, memberShipType)).Where(route => route != null));
+                    }
+                    break;
+                case FlowTypes.MixerBlockMemberLine:
+                    if (_compositeNode.GetNode(payload.Payload[0] as string) is FlowLazyMixerBlock mixerBlock)
+                    {
+                        foreach (var side in new[] { ConnectorPosition.Left, ConnectorPosition.Right })
+                        {
+                            foreach (var member in mixerBlock.GetExpandedAllMemberIDs(side))
+                            {
+                                var channel = FindChannels(member.Key).FirstOrDefault(node => GetGroupOwnerID(node) == member.Value);
+                                if (channel != null)
+                                {
+                                    routes.Add(new FlowRouteMemberLineVM(mixerBlock, channel, side));
+                                }
+                            }
+                        }
+                    }
+                    break;
+            }
+            return routes;
+        }
+
+        /// <summary>
+        /// A channel's nodes by model ID: the channel, its violation copies and its routing groups'
+        /// members.
+        /// </summary>
+        private IEnumerable<FlowLazyChannel> FindChannels(uint channelID)
+        {
+            var nodes = _compositeNode.GetAllNodes().Concat(_compositeNodeViolation.GetAllNodes()).ToList();
+            return nodes.Concat(nodes.OfType<FlowLazyRoutingGroup>().SelectMany(group => group.Members))
+                .OfType<FlowLazyChannel>().Where(node => node.ID == channelID).Distinct().ToList();
+        }
+
+        /// <summary>
+        /// A mixer block's member line to a channel on one side; none without a block.
+        /// </summary>
+        public FlowRouteMemberLineVM CreateMemberLine(uint? mixerBlockID, FlowLazyChannel member, ConnectorPosition position)
+        {
+            if (!mixerBlockID.HasValue || !(_compositeNode.GetNode(mixerBlockID.Value, FlowTypes.MixerBlock) is FlowLazyMixerBlock mixerBlock))
+            {
+                return null;
+            }
+            return new FlowRouteMemberLineVM(mixerBlock, member, position);
+        }
+
+        /// <summary>
+        /// Takes reference routes off the canvas; with isDeleteInModel their microphones also leave
+        /// the output references the routes' tags stand for.
+        /// </summary>
+        public void DeleteRefRoutes(IEnumerable<IFlowItem> routes, bool isDeleteInModel)
+        {
+            foreach (var route in routes.OfType<FlowRouteReference>().ToList())
+            {
+                if (isDeleteInModel && route.OutputTag != null && route.InputNode != null)
+                {
+                    var outputRef = _activeConfig.GetOutputRefPropObj(route.OutputTag.ID);
+                    if (outputRef != null)
+                    {
+                        _activeConfig.RemoveMemberFromOutputRefs(route.InputNode.ID, new List<OutputReferenceProps> { outputRef });
+                    }
+                }
+                DeselectSingleRouteRequest?.Invoke(route);
+                _compositeRoute.RemoveRoute(route);
+                _canvasComposite.RemoveItem(route);
+                route.UnRoute();
+                route.DisposeVisual();
+            }
+            RequestRefreshProperties?.Invoke();
+        }
+
+        /// <summary>
+        /// Takes the reference routes ending on a tag off the canvas.
+        /// </summary>
+        public void DeleteRefRoutes(FlowLazyTag tag)
+        {
+            DeleteRefRoutes(_compositeRoute.GetAllRoutes().OfType<FlowRouteReference>().Where(route => route.OutputTag == tag).ToList(), false);
         }
 
         #endregion

@@ -10,7 +10,7 @@ namespace FlowView.Manager.Route
     /// Carries a flow type with loosely typed arguments. Consumers must know the element layout for
     /// each PayloadType.
     /// </summary>
-    internal class RoutePayload
+    public class RoutePayload
     {
         public object[] Payload { get; private set; }
         public FlowTypes PayloadType { get; private set; }
