@@ -1615,6 +1615,9 @@ namespace Common
             LogicalGroup = 4702,
             PhysicalGroup = 4703,
             SelfContainedMaxObject = 4704,
+            // 052_FlowView: a routing group with a gating area, which the flow shows as a routing
+            // group (the project's own number)
+            RoutingGroupWithGatingArea = 5220,
         }
 
         public enum ERoomChannelType

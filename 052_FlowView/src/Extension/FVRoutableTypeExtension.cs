@@ -168,16 +168,16 @@ namespace FlowView.Extension
         /// <param name="routableTypeOfInput"></param>
         public static CrosspointType GetDefaultCrosspointType(this ERoutableType routableTypeOfInput)
         {
-            // Falls back to Pre when the type is not a route input or has no supported list.
+            // Falls back to PreAEC when the type is not a route input or has no supported list.
             if (routableTypeOfInput.IsRouteInput())
             {
                 List<CrosspointType> listSupportedCrosspointType = routableTypeOfInput.GetSupportedCrosspointType();
                 if (listSupportedCrosspointType != null && listSupportedCrosspointType.Count > 0)
                 {
-                    CrosspointType crosspointType = CrosspointType.Pre;
+                    CrosspointType crosspointType = CrosspointType.PreAEC;
 
                     // DEFAULT_ORDER_OF_CROSSPOINT_TYPE sets the priority. The first supported
-                    // entry wins. If none match, Pre is returned even if Pre itself is
+                    // entry wins. If none match, PreAEC is returned even if PreAEC itself is
                     // unsupported.
                     foreach (CrosspointType t in FVItemInfo.DEFAULT_ORDER_OF_CROSSPOINT_TYPE)
                     {
@@ -188,9 +188,9 @@ namespace FlowView.Extension
                         }
                     }
 
-                    if (crosspointType == CrosspointType.Pre)
+                    if (crosspointType == CrosspointType.PreAEC)
                     {
-                        return CrosspointType.Pre;
+                        return CrosspointType.PreAEC;
                     }
                     else
                     {
@@ -198,7 +198,7 @@ namespace FlowView.Extension
                     }
                 }
             }
-            return CrosspointType.Pre;
+            return CrosspointType.PreAEC;
         }
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace FlowView.FVCommon
                 case ERoutableType.BIAMP_H_4_IN:
                     return ERoutableType.BIAMP_H_4_OUT;
                 default:
-                    return ERoutableType.UNDEFINED;
+                    return ERoutableType.Unknown;
             }
         }
         /// <summary>
@@ -71,10 +71,10 @@ namespace FlowView.FVCommon
             { EAllocationType.FOUR_K, new List<ERoutableType>(){ERoutableType.BIAMP_HDMI_STABLE_4_OUT,ERoutableType.BIAMP_HDMI_STABLE_4_IN}},
             { EAllocationType.FOUR_K_RAW, new List<ERoutableType>(){ERoutableType.BIAMP_H_4_OUT,ERoutableType.BIAMP_H_4_IN}},
             { EAllocationType.DP3, new List<ERoutableType>(){ERoutableType.BIAMP_DP_STABLE_3_OUT,ERoutableType.BIAMP_DP_STABLE_3_IN}},
-            { EAllocationType.PRESENTER_NET_CONNECTION_STATUS, new List<ERoutableType>(){ERoutableType.UNDEFINED }},
-            { EAllocationType.PRESENTER_NET_PROXIMITY_LIST, new List<ERoutableType>(){ ERoutableType.UNDEFINED}},
+            { EAllocationType.PRESENTER_NET_CONNECTION_STATUS, new List<ERoutableType>(){ERoutableType.Unknown }},
+            { EAllocationType.PRESENTER_NET_PROXIMITY_LIST, new List<ERoutableType>(){ ERoutableType.Unknown}},
             { EAllocationType.RS232_DEVICE, new List<ERoutableType>(){ERoutableType.RS232_SINGLE }},
-            { EAllocationType.PRESENTER_NET_PROXIMITY_INFO, new List<ERoutableType>(){ERoutableType.UNDEFINED } },
+            { EAllocationType.PRESENTER_NET_PROXIMITY_INFO, new List<ERoutableType>(){ERoutableType.Unknown } },
             { EAllocationType.DSP_AUTO_GAIN , new List<ERoutableType>(){ERoutableType.BIAMP_PLATEAU_LOCK_S}},
             { EAllocationType.DSP_SYSTEM_INFO , new List<ERoutableType>(){ERoutableType.BIAMP_SYSTEM_SPEC}},
             { EAllocationType.AUDIO_REDUNDANCY , new List<ERoutableType>(){ERoutableType.BIAMP_FAIL_SAFE_NETWORK_AUDIO_RED_OUT}},

@@ -146,7 +146,7 @@ namespace FlowView.FVCommon
                 {
                     // A device ID above zero wins over a component ID when both are set.
                     IPLinkDeviceProps dDev = _instance._kernel.GetPLinkDevice(fLC.PLinkDesID);
-                    return (RenameType.Plink,dDev.PLinkProductID,EPhysicalComponentType.UNDEFINED);
+                    return (RenameType.Plink,dDev.PLinkProductID,EPhysicalComponentType.Unknown);
                 }
                 if(fLC.PhysicalComponentId>0)
                 {
@@ -155,9 +155,9 @@ namespace FlowView.FVCommon
                     PhysicalRoom room = _instance._kernel.GetPhysicalRoomList().First();
                     return (RenameType.Physical, default(PlinkProductID), room.GetPhysicalComponent(fLC.PhysicalComponentId).PhysicalComponentType);
                 }
-                return (RenameType.Physical, default(PlinkProductID), EPhysicalComponentType.UNDEFINED);
+                return (RenameType.Physical, default(PlinkProductID), EPhysicalComponentType.Unknown);
             }
-            return (RenameType.None, default(PlinkProductID), EPhysicalComponentType.UNDEFINED);
+            return (RenameType.None, default(PlinkProductID), EPhysicalComponentType.Unknown);
         }
 
 
