@@ -5,16 +5,13 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using FlowView.ChannelView;
 using FlowView.ChannelViewModel;
 using FlowView.Extension;
-using FlowView.FlowDrawingCanvas;
-using FlowView.GatingGroupsView;
 using FlowView.Interfaces;
 using FlowView.InternalEnumerations;
 using FlowView.Manager;
-using FlowView.Manager.FLibrary;
 using FlowView.Manager.FVConfig;
 using FlowView.Manager.FVObjectSize;
 using RmrProtocol_V10;
@@ -312,19 +309,19 @@ namespace FlowView.InternalModel
         {
             get
             {
-                return !IsLocking && AssignedGatingGroup && (FlowConfigManager.Instance.ActiveEditMode != EEditMode.Link);
+                return !IsLocking && AssignedGatingGroup && (FlowConfigManager.Instance.ActiveEditMode != EEditMode.Runtime);
             }
         }
 
         /// <summary>
-        /// Reference editing is blocked while locked, in Link or Delete mode, or when the pencil
+        /// Reference editing is blocked while locked, at run time or in macro recording, or when the pencil
         /// button is hidden.
         /// </summary>
         public bool IsEditingReferenceEnabled
         {
             get
             {
-                return !IsLocking && FlowConfigManager.Instance.ActiveEditMode != EEditMode.Link && FlowConfigManager.Instance.ActiveEditMode != EEditMode.Delete && HasPencilEditButton;
+                return !IsLocking && FlowConfigManager.Instance.ActiveEditMode != EEditMode.Runtime && FlowConfigManager.Instance.ActiveEditMode != EEditMode.MacroRecord && HasPencilEditButton;
             }
         }
 

@@ -1,7 +1,6 @@
 using Common.Enumerations;
 using Common.Interfaces;
-using Common.Managers.NewFlow;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using FlowView.Extension;
 using FlowView.Interfaces;
 using FlowView.Manager.MgrResources;
@@ -9,10 +8,10 @@ using FlowView.Manager.OutputReference;
 using FlowView.Manager.Request;
 using FlowView.Manager.FVCanvasState;
 using FlowView.Manager.FVEffect;
-using FlowView.Manager.FVObjectSize;
 using FlowView.ViewModel;
-using FlowView.Tools.LineTool.ViewModel;
 using FlowView.Utilities;
+using FlowView.Manager.FVObjectSize;
+using FlowView.Tools.LineTool.ViewModel;
 using Model;
 using Model.Interfaces;
 using PCMatrix.View;
@@ -105,9 +104,9 @@ namespace FlowView.Manager
 
 			// HUDDLE products use the HDLMatrix view model, and all others use the PCMatrix one.
 			// Both receive the same id lists plus the assembly and fine-tune edit flags.
-			miniMatrixVM = _activeProduct == EActiveProduct.HUDDLE ?
-					(IMiniMatrixView)new HDLMatrix.ViewModel.MiniMatrixDlgVM(CommMgr, _kernel, _kernelWrapper, _room, _subroom.ID, _activeConfig.ID, null, inputIDs, outputIDs, devResourceIDs, mixBlockEntries, inputGroupIDs, outputGroupIDs, _editMode == EEditMode.Assembly, _editMode == EEditMode.FineTune) :
-					new PCMatrix.ViewModel.MiniMatrixDlgVM(CommMgr, _kernelMgr, _kernel, _kernelWrapper, _room, _subroom.ID, _activeConfig.ID, null, String.Empty, inputIDs, outputIDs, devResourceIDs, null, null, mixBlockEntries, inputGroupIDs, outputGroupIDs, _editMode == EEditMode.Assembly, _editMode == EEditMode.FineTune);
+			miniMatrixVM = _activeProduct == EActiveProduct.Huddle ?
+					(IMiniMatrixView)new HDLMatrix.ViewModel.MiniMatrixDlgVM(CommMgr, _kernel, _kernelWrapper, _room, _subroom.ID, _activeConfig.ID, null, inputIDs, outputIDs, devResourceIDs, mixBlockEntries, inputGroupIDs, outputGroupIDs, _editMode == EEditMode.MacroRecord, _editMode == EEditMode.Runtime) :
+					new PCMatrix.ViewModel.MiniMatrixDlgVM(CommMgr, _kernelMgr, _kernel, _kernelWrapper, _room, _subroom.ID, _activeConfig.ID, null, String.Empty, inputIDs, outputIDs, devResourceIDs, null, null, mixBlockEntries, inputGroupIDs, outputGroupIDs, _editMode == EEditMode.MacroRecord, _editMode == EEditMode.Runtime);
 
 			miniMatrixVM.InitMiniMatrix();
 
@@ -165,7 +164,7 @@ namespace FlowView.Manager
 
 			if (listAllTagsSelected.Count() > 0)
 			{
-				if (this._activeProduct == EActiveProduct.HUDDLE)
+				if (this._activeProduct == EActiveProduct.Huddle)
 				{
 					DeleteRefRequestOnHuddle(listAllTagsSelected);
 				}
@@ -206,7 +205,7 @@ namespace FlowView.Manager
 
 			if (listAllTagsSelected.Count() > 0)
 			{
-				if (this._activeProduct == EActiveProduct.HUDDLE)
+				if (this._activeProduct == EActiveProduct.Huddle)
 				{
 					DeleteRefRequestOnHuddle(listAllTagsSelected);
 				}
@@ -292,7 +291,7 @@ namespace FlowView.Manager
 		{
 			this._canvasStateManager.SetState(FVRootState.ShowingOutputRefMatrix);
 
-			OutputRefMatrixDlgVM outputRefMatrix = new OutputRefMatrixDlgVM(CommMgr, _kernelMgr, _kernel, _room, _subroom, _activeConfig, _kernelWrapper, _editMode == EEditMode.Assembly, _editMode == EEditMode.FineTune);
+			OutputRefMatrixDlgVM outputRefMatrix = new OutputRefMatrixDlgVM(CommMgr, _kernelMgr, _kernel, _room, _subroom, _activeConfig, _kernelWrapper, _editMode == EEditMode.MacroRecord, _editMode == EEditMode.Runtime);
 
 			var dlg = new OutputRefMatrixDlg(){Owner = Application.Current.MainWindow,DataContext = outputRefMatrix};
 
@@ -402,12 +401,12 @@ namespace FlowView.Manager
 
 		internal bool IsOnHuddleProduct()
 		{
-			return this._activeProduct == EActiveProduct.HUDDLE;
+			return this._activeProduct == EActiveProduct.Huddle;
 		}
 
 		internal bool IsOnDialog360Product()
 		{
-			return this._activeProduct == EActiveProduct.DIALOG_360;
+			return this._activeProduct == EActiveProduct.Dialog360;
 		}
 
 		private void Kernel_CameraAddDeleteEvt(object sender, EventArgs e)

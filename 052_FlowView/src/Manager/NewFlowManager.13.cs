@@ -1,5 +1,5 @@
 using Common.Helpers;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using FlowView.Container;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
@@ -23,19 +23,6 @@ namespace FlowView.Manager
 {
 	public partial class NewFlowManager : IDisposable
 	{
-		internal delegate void CanvasZoomedWithMouseWheelHandler(CustomCanvas canvas);
-
-		public enum EnsureDirection
-		{
-			Top,
-			Left,
-			Bottom,
-			Right,
-			None
-		}
-
-		public delegate void ItemSelectionChangedHandler(IEnumerable<IFlowItem> selectedItems);
-
 		public delegate void LongDistancePLinkChangedDelegate(uint deviceID, bool longDistancePLink);
 
 		/// <summary>
