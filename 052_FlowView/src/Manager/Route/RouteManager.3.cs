@@ -307,6 +307,90 @@ namespace FlowView.Manager.Route
             }
         }
 
+        /// <summary>
+        /// Follows a microphone joining or leaving an output reference: the reference routes from
+        /// the microphone's nodes to the reference's tags are drawn or taken off.
+        /// </summary>
+        public void ExecuteSingleReferenceRouteRequest(ReferenceRouteRequest request)
+        {
+            var change = request.OutputRefCrosspoint;
+            var tags = _compositeNode.GetAllTags().Concat(_compositeNodeViolation.GetAllTags())
+                .Where(tag => tag.FlowType == FlowTypes.OutputTag && tag.ID == change.OutputRefID).ToList();
+            if (request.Action == ReferenceRouteRequest.ReferenceRouteAction.Add)
+            {
+                foreach (var tag in tags.Where(tag => tag.Owner != null))
+                {
+                    foreach (var mic in FindChannels(change.MicRefID))
+                    {
+                        var route = new FlowRouteReference(mic, tag.Owner, tag);
+                        _compositeRoute.AddRoute(route);
+                        _canvasComposite.AddToCanvas(route);
+                    }
+                }
+            }
+            else
+            {
+                DeleteRefRoutes(_compositeRoute.GetAllRoutes().OfType<FlowRouteReference>()
+                    .Where(route => tags.Contains(route.OutputTag) && route.InputNode?.ID == change.MicRefID).ToList(), false);
+            }
+        }
+
+        /// <summary>
+        /// A group's crosspoints changed on the stack: the group routes between the request's
+        /// groups show their members' new state.
+        /// </summary>
+        public void ExecuteSingleRouteFromGroupRequest(RouteFromGroupRequest request)
+        {
+            foreach (var container in _compositeRoute.GetAllRoutes().OfType<FlowContainerRoute>()
+                .Where(container => (request.InputGroupID != 0 && container.InputNode?.ID == request.InputGroupID)
+                    || (request.OutputGroupID != 0 && container.OutputNode?.ID == request.OutputGroupID)).ToList())
+            {
+                container.Update();
+                container.RefreshUI();
+            }
+            RequestRefreshProperties?.Invoke();
+        }
+
+        /// <summary>
+        /// Draws an association line between two channels (and the group lines that hold it).
+        /// </summary>
+        public void RequestCreateAssociationLine(FlowLazyChannel from, FlowLazyChannel to, bool isShowing = false, bool doCorrectFlowID = true)
+        {
+            if (from == null || to == null)
+            {
+                return;
+            }
+            var route = new FlowAssociationLineChannelChannelVM(from, to);
+            _compositeRoute.AddRoute(route);
+            _canvasComposite.AddToCanvas(route);
+            CreateAssociationLineGroupGroup(from, to, route);
+            CreateAssociationLineGroupChannel(from, to, route);
+            CreateAssociationLineChannelGroup(from, to, route);
+        }
+
+        /// <summary>
+        /// Takes a channel's association lines out of the group lines that hold them; a group line
+        /// left empty goes.
+        /// </summary>
+        public void DeleteOrUpdateGroupAssociationLines(FlowLazyChannel channel)
+        {
+            foreach (var line in channel.AssociationLineCollection.OfType<FlowAssociationLineChannelChannelVM>().ToList())
+            {
+                foreach (var container in GetRelatedContainerRoutesFromRoute(line))
+                {
+                    container.DeleteChild(line);
+                    if (container.ChildrenRoutes.Count == 0)
+                    {
+                        DeleteContainerRoute(container);
+                    }
+                    else
+                    {
+                        container.Update();
+                    }
+                }
+            }
+        }
+
         #endregion
 
         #region Building the canvas' routes
@@ -435,6 +519,208 @@ namespace FlowView.Manager.Route
         public void DeleteRefRoutes(FlowLazyTag tag)
         {
             DeleteRefRoutes(_compositeRoute.GetAllRoutes().OfType<FlowRouteReference>().Where(route => route.OutputTag == tag).ToList(), false);
+        }
+
+        #endregion
+
+        #region Moving a channel's routes
+
+        /// <summary>
+        /// A channel's node is replaced (it joins a group, leaves one, or is moved): its routes are
+        /// drawn again from the new node and taken off the old one.
+        /// </summary>
+        public void CutAndPasteChannelRoutes(FlowLazyChannel newChannel, FlowLazyChannel oldChannel)
+        {
+            CopyAndPasteChannelRoutes(newChannel, oldChannel);
+            foreach (var route in ChannelRoutes(oldChannel))
+            {
+                DeleteOrUpdateRouteWithGroups(route.InputNode, route.OutputNode, route);
+                DeativateCustomLineRequest?.Invoke(route);
+                DeselectSingleRouteRequest?.Invoke(route);
+                _compositeRoute.RemoveRoute(route);
+                _canvasComposite.RemoveItem(route);
+                route.UnRoute();
+                route.DisposeVisual();
+            }
+        }
+
+        /// <summary>
+        /// A member leaves every group: its routes go back to the plain channel.
+        /// </summary>
+        public void RemoveFromAllGroupChannelRoutes(FlowLazyChannel channel, FlowLazyChannel memberChannel)
+        {
+            CutAndPasteChannelRoutes(channel, memberChannel);
+        }
+
+        /// <summary>
+        /// A copy of a channel's node (a clone in another group) gets the routes of the channel's
+        /// crosspoints to every node of the other end.
+        /// </summary>
+        public void CopyAndPasteChannelRoutes(FlowLazyChannel newChannel, FlowLazyChannel oldChannel)
+        {
+            if (newChannel == null || oldChannel == null)
+            {
+                return;
+            }
+            foreach (var crosspoint in _activeConfig.GetAllCrosspoints().Where(cp => cp.InputID == newChannel.ID || cp.OutputID == newChannel.ID))
+            {
+                bool isInput = crosspoint.InputID == newChannel.ID && newChannel.IsRouteInput();
+                if (!isInput && !(crosspoint.OutputID == newChannel.ID && newChannel.IsRouteOutput()))
+                {
+                    continue;
+                }
+                var others = FindChannels(isInput ? crosspoint.OutputID : crosspoint.InputID)
+                    .Where(node => isInput ? node.IsRouteOutput() : node.IsRouteInput());
+                foreach (var other in others)
+                {
+                    var input = isInput ? newChannel : other;
+                    var output = isInput ? other : newChannel;
+                    var route = new FlowRouteChannelChannelVM(input, output, crosspoint.CPType, crosspoint.InputRoutableType,
+                        crosspoint.OutputRoutableType, crosspoint.ID, crosspoint.Attenuation, crosspoint.Mute);
+                    _compositeRoute.AddRoute(route);
+                    _canvasComposite.AddToCanvas(route);
+                    CreateRoutesWithGroups(input, output, route);
+                }
+            }
+        }
+
+        #endregion
+
+        #region Routing by dragging
+
+        private List<FlowLazyNode> _routingSources = new List<FlowLazyNode>();
+        private ConnectorPosition _routingConnector;
+        private FlowLazyNode _routingTarget;
+        private readonly List<System.Windows.Shapes.Line> _virtualLines = new List<System.Windows.Shapes.Line>();
+
+        /// <summary>
+        /// Whether the node under the mouse can be routed from (or to) the dragged nodes.
+        /// </summary>
+        public bool ValidRouting { get; private set; }
+
+        /// <summary>
+        /// A drag leaves the given nodes' connector: from a right connector the nodes are the
+        /// routes' inputs, from a left one their outputs.
+        /// </summary>
+        public void StartRouting(IEnumerable<IFlowItem> selectedItems, ConnectorPosition connector, System.Windows.Point connectorPoint)
+        {
+            _routingSources = selectedItems.OfType<FlowLazyNode>().ToList();
+            _routingConnector = connector;
+            _routingTarget = null;
+            ValidRouting = false;
+        }
+
+        /// <summary>
+        /// Takes the node under the mouse as the drag's target and tells whether the routing rules
+        /// let every dragged node reach it; the canvas shows the answer.
+        /// </summary>
+        public bool CheckRoute(FlowLazyNode node, ConnectorPosition position)
+        {
+            _routingTarget = node;
+            ValidRouting = node != null && _routingSources.Any() && !_routingSources.Contains(node)
+                && (_routingConnector == ConnectorPosition.Left
+                    ? _routingHelper.IsComponentPairConditionValid(new List<FlowLazyNode> { node }, _routingSources)
+                    : _routingHelper.IsComponentPairConditionValid(_routingSources, new List<FlowLazyNode> { node }));
+            if (node != null)
+            {
+                RoutingStateChanged?.Invoke(this, ValidRouting ? FVUnitState.ValidRouting : FVUnitState.InvalidRouting);
+            }
+            return ValidRouting;
+        }
+
+        /// <summary>
+        /// A drag from output tags that ends on a routing group: the group's microphones join the
+        /// tags' references.
+        /// </summary>
+        public bool IsValidTargetGroupForReferencesRouting()
+        {
+            return _routingTarget is FlowLazyRoutingGroup && _routingSources.Any() && _routingSources.All(node => node is FlowLazyTag);
+        }
+
+        /// <summary>
+        /// The drag ends: a valid target is routed with every dragged node in one batch.
+        /// </summary>
+        public void EndRouting()
+        {
+            if (ValidRouting && _routingTarget != null)
+            {
+                var fRequests = new BatchRequest();
+                foreach (var source in _routingSources)
+                {
+                    if (_routingConnector == ConnectorPosition.Left)
+                    {
+                        CheckDesItemToCreatingRoute(fRequests, _routingTarget, source, "0", default(CrosspointType), false);
+                    }
+                    else
+                    {
+                        CheckDesItemToCreatingRoute(fRequests, source, _routingTarget, "0", default(CrosspointType), false);
+                    }
+                }
+                PushBatchRequests(fRequests);
+            }
+            RemoveVirtualLines();
+            _routingSources = new List<FlowLazyNode>();
+            _routingTarget = null;
+            ValidRouting = false;
+        }
+
+        /// <summary>
+        /// The lines from the dragged nodes' connectors to the mouse; the lines made now are handed
+        /// back for the canvas, those standing already follow the mouse.
+        /// </summary>
+        public IEnumerable<System.Windows.UIElement> CreateOrUpdateVirtualLines(System.Windows.Point curContentPoint)
+        {
+            var starts = _routingSources.Select(node => node.GetConnector(_routingConnector)).ToList();
+            var terminals = starts.Select(start => curContentPoint).ToList();
+            return CreateOrUpdateVirtualLines(starts, terminals);
+        }
+
+        /// <summary>
+        /// The lines from the leading nodes' connectors to the mixer block's connectors, in order.
+        /// </summary>
+        public IEnumerable<System.Windows.UIElement> CreateOrUpdateVirtualLines(List<FlowLazyNode> leadingNodes, List<uint> connectorIDs,
+            List<System.Windows.Point> connectorPoints, List<System.Windows.Point> terminalPoints)
+        {
+            if (!terminalPoints.Any())
+            {
+                return Enumerable.Empty<System.Windows.UIElement>();
+            }
+            var terminals = connectorPoints.Select((point, index) => terminalPoints[Math.Min(index, terminalPoints.Count - 1)]).ToList();
+            return CreateOrUpdateVirtualLines(connectorPoints, terminals);
+        }
+
+        private List<System.Windows.UIElement> CreateOrUpdateVirtualLines(List<System.Windows.Point> starts, List<System.Windows.Point> terminals)
+        {
+            var created = new List<System.Windows.UIElement>();
+            for (int i = 0; i < starts.Count; i++)
+            {
+                if (i >= _virtualLines.Count)
+                {
+                    var line = new System.Windows.Shapes.Line
+                    {
+                        Stroke = System.Windows.Media.Brushes.Gray,
+                        StrokeThickness = 1,
+                        StrokeDashArray = new System.Windows.Media.DoubleCollection { 4, 2 },
+                        IsHitTestVisible = false
+                    };
+                    _virtualLines.Add(line);
+                    created.Add(line);
+                }
+                _virtualLines[i].X1 = starts[i].X;
+                _virtualLines[i].Y1 = starts[i].Y;
+                _virtualLines[i].X2 = terminals[i].X;
+                _virtualLines[i].Y2 = terminals[i].Y;
+            }
+            return created;
+        }
+
+        public void RemoveVirtualLines()
+        {
+            foreach (var line in _virtualLines)
+            {
+                (line.Parent as System.Windows.Controls.Panel)?.Children.Remove(line);
+            }
+            _virtualLines.Clear();
         }
 
         #endregion
