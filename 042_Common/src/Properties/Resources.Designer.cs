@@ -712,6 +712,12 @@ namespace Common.Properties {
             }
         }
         
+        public static string StackDesignator {
+            get {
+                return ResourceManager.GetString("StackDesignator", resourceCulture);
+            }
+        }
+        
         public static string StackDoesNotContainD20USBC {
             get {
                 return ResourceManager.GetString("StackDoesNotContainD20USBC", resourceCulture);

@@ -696,7 +696,7 @@ namespace FlowView.Manager.FVDragging
             {
                 return false;
             }
-            if(!AllocationTypeExtension.IsAbleToAllocateIn(EAllocationType.Mix, _editMode, _activeProduct))
+            if(!AllocationTypeExtension.IsAbleToAllocateIn(EAllocationType.MixerBlock, _editMode, _activeProduct))
             {
                 return false;
             }
@@ -1274,7 +1274,7 @@ namespace FlowView.Manager.FVDragging
         private bool AlreadyAssignedToOutputRefs(IWPropertyChannel reference, Config config)
         {
             var channel = reference;
-            if (config.GetAllOutputRefPropObjs().Where(outputRef => outputRef.ContainsMicRefID(channel.ModelID)).ToList().Any())
+            if (config.GetAllOutputRefPropObjs().Where(outputRef => outputRef.ContainsMicRefID(channel.ID)).ToList().Any())
             {
                 return true;
             }
@@ -1285,7 +1285,7 @@ namespace FlowView.Manager.FVDragging
         private bool AlreadyAssignedToGatingGroup(IWPropertyChannel reference, Config config)
         {
             var channel = reference;
-            if (config.GetAllGatingGroupPropObj().Where(gatingG => gatingG.MemberMicIDs.Contains(channel.ModelID)).ToList().Any())
+            if (config.GetAllGatingGroupPropObj().Where(gatingG => gatingG.MemberMicIDs.Contains(channel.ID)).ToList().Any())
             {
                 return true;
             }

@@ -77,9 +77,14 @@ namespace FlowView.Manager.FVDragging
         public Vector LastVaildRectangleDragVector { get; internal set; }
     }
 
-    public class RemoveFromGroupAction
+    /// <summary>
+    /// What a drag out of a group does with the dragged members: nothing, take them out of the
+    /// group they are dragged from, or out of every group.
+    /// </summary>
+    public enum RemoveFromGroupAction
     {
-        public bool IsPopOver = false;
-        public bool IsRemove = false;
+        None,
+        RemoveFromCurrentGroup,
+        RemoveFromAllGroup
     }
 }

@@ -106,7 +106,7 @@ namespace FlowView.Manager.Group
         /// <param name="memberID">Lazy routable member object to being added in.</param>
         public void AddMember(FlowLazyControlGroup group, uint memberID)
         {
-            IRoutableObject member = _physicalRoom.GetIRoutableObject(memberID);
+            Common.Interfaces.IRoutable member = _physicalRoom.GetIRoutableObject(memberID);
             // A member ID unknown to the physical room gives null here and throws.
             FlowLazyNode lazyMember = _compositeNode.GetNode(member.ID, FVExtension.ConvertToFlowType(member.RoutableType));
             AddMember(group, lazyMember);

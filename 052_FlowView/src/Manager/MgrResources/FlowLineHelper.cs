@@ -50,6 +50,14 @@ namespace FlowView.Manager.MgrResources
             _flowViewData.UpdateFlowLine(route.FlowID, GetElbowPoints(route));
         }
 
+        /// <summary>
+        /// Lays a (new or changed) route's line out again between its two ends.
+        /// </summary>
+        public void ReviseRouteShape(FlowRoute route)
+        {
+            route.UpdateRouteAfterMoveNode();
+        }
+
         private static Dictionary<uint, Point> GetElbowPoints(FlowRoute route)
         {
             List<Point> points = route.PointList;

@@ -216,6 +216,14 @@ namespace FlowView.Manager.MgrResources
         }
 
         /// <summary>
+        /// Replaces the body size (a coloured box's) and keeps the content sizes.
+        /// </summary>
+        public void UpdateSize(ObjectBound objBound, double bodyNewHeight, double bodyNewWidth)
+        {
+            UpdateSize(objBound, bodyNewHeight, bodyNewWidth, objBound.ObjectSize.LeftContentSize, objBound.ObjectSize.RightContentSize);
+        }
+
+        /// <summary>
         /// Stacks default bounds for the given types downward from basePosition and returns their
         /// union. Each item starts MarginBound.Height + objMargin below the previous one. With a
         /// margin height of 40 and objMargin 10 that is 50. An empty sequence leaves every rect

@@ -693,7 +693,7 @@ namespace FlowView.Manager.MgrResources
 			{
 				return CreateFullPropertyGroupVM(routableType, group,
 								_material.CommMgr, _material.KernelMgr, _material.Kernel, _material.PhysRoom, _material.Subroom, _material.ActiveConfig,
-								EExtendedPropertiesLayoutType.COMPLETE, _material.EditMode, _material.CanEditRunTime);
+								EExtendedPropertiesLayoutType.PropertiesOnly, _material.EditMode, _material.CanEditRunTime);
 			}
 			return null;
 		}
@@ -710,7 +710,7 @@ namespace FlowView.Manager.MgrResources
 					if (group != null)
 					{
 						var groupPropertyContainer = CreateFullPropertyGroupVM(routableType, group,
-							commMgr, kernelMgr, kernel, physRoom, subroom, activeConfig, EExtendedPropertiesLayoutType.COMPLETE, editMode, canEditRuntime);
+							commMgr, kernelMgr, kernel, physRoom, subroom, activeConfig, EExtendedPropertiesLayoutType.PropertiesOnly, editMode, canEditRuntime);
 						if (groupPropertyContainer != null)
 						{
 							propertyNodes.Add(groupPropertyContainer);
@@ -1103,7 +1103,7 @@ namespace FlowView.Manager.MgrResources
 				List<Crosspoint> lCrosspoints = new List<Crosspoint>();
 				foreach (var cPoint in routeGroupGroup.ChildrenRoutes)
 				{
-					var cp = activeConfig.GetCrosspoint(cPoint.InputId, cPoint.InputRoutableType, cPoint.OutputId, cPoint.OutputRoutableType);
+					var cp = activeConfig.GetCrosspoint(cPoint.InputId, cPoint.InputNode.RoutableType, cPoint.OutputId, cPoint.OutputNode.RoutableType);
 					lCrosspoints.Add(cp);
 				}
 
@@ -1124,7 +1124,7 @@ namespace FlowView.Manager.MgrResources
 				List<Crosspoint> lCrosspoints = new List<Crosspoint>();
 				foreach (var cPoint in routeChannelGroup.ChildrenRoutes)
 				{
-					var cp = activeConfig.GetCrosspoint(cPoint.InputId, cPoint.InputRoutableType, cPoint.OutputId, cPoint.OutputRoutableType);
+					var cp = activeConfig.GetCrosspoint(cPoint.InputId, cPoint.InputNode.RoutableType, cPoint.OutputId, cPoint.OutputNode.RoutableType);
 					lCrosspoints.Add(cp);
 				}
 				// Group to channel gives (input, 0, 0, output); channel to group gives (0, input,
@@ -1344,15 +1344,15 @@ namespace FlowView.Manager.MgrResources
 
 		private bool IsSupportGatingRef(List<IWPropertyChannel> targetChannelPropertyList)
 		{
-			return targetChannelPropertyList.All(obj => ((obj.RoutableType == ERoutableType.eMicrophone)
-															||	(obj.RoutableType == ERoutableType.StandardMicrophone)
-															||	(obj.RoutableType == ERoutableType.HuddleMicrophone)
-															||	(obj.RoutableType == ERoutableType.BasicMicrophone)
-															||	(obj.RoutableType == ERoutableType.DialogMicrophone)
-															||	(obj.RoutableType == ERoutableType.eBeamFormingMic)
-															||	(obj.RoutableType == ERoutableType.CT2BeamFormingMicrophone)
-															||	(obj.RoutableType == ERoutableType.Dialog360Microphone)
-															||	(obj.RoutableType == ERoutableType.CTBeamFormingMicrophone)));
+			return targetChannelPropertyList.All(obj => (((ERoutableType)obj.RoutableType == ERoutableType.eMicrophone)
+															||	((ERoutableType)obj.RoutableType == ERoutableType.StandardMicrophone)
+															||	((ERoutableType)obj.RoutableType == ERoutableType.HuddleMicrophone)
+															||	((ERoutableType)obj.RoutableType == ERoutableType.BasicMicrophone)
+															||	((ERoutableType)obj.RoutableType == ERoutableType.DialogMicrophone)
+															||	((ERoutableType)obj.RoutableType == ERoutableType.eBeamFormingMic)
+															||	((ERoutableType)obj.RoutableType == ERoutableType.CT2BeamFormingMicrophone)
+															||	((ERoutableType)obj.RoutableType == ERoutableType.Dialog360Microphone)
+															||	((ERoutableType)obj.RoutableType == ERoutableType.CTBeamFormingMicrophone)));
 		}
 
 		/// <summary>
@@ -1449,8 +1449,8 @@ namespace FlowView.Manager.MgrResources
 				foreach (var prop in listObjectProperties)
 				{
 					//deleting
-					var gatingToRemove = audioConfig.GetAllGatingGroupPropObj().Where(gatingG => gatingG.MemberMicIDs.Contains(prop.ModelID)).ToList();
-					audioConfig.RemoveMemberFromGatingGroups(prop.ModelID, gatingToRemove);
+					var gatingToRemove = audioConfig.GetAllGatingGroupPropObj().Where(gatingG => gatingG.MemberMicIDs.Contains(prop.ID)).ToList();
+					audioConfig.RemoveMemberFromGatingGroups(prop.ID, gatingToRemove);
 				}
 			}
 			else if (onHuddleMode)
@@ -1462,11 +1462,11 @@ namespace FlowView.Manager.MgrResources
 					enumerator.MoveNext();
 					GatingGroupProps gatingGroupProp = audioConfig.GetGatingGroupPropObj(enumerator.Current.ID);
 
-					if (prop.RoutableType == ERoutableType.HuddleMicrophone)
+					if ((ERoutableType)prop.RoutableType == ERoutableType.HuddleMicrophone)
 					{
 						gatingGroupProp.AddMicrophone(((object)prop as CommProps.CHuddleMicrophone).ModelID);
 					}
-					if (prop.RoutableType == ERoutableType.CTBeamFormingMicrophone)
+					if ((ERoutableType)prop.RoutableType == ERoutableType.CTBeamFormingMicrophone)
 					{
 						gatingGroupProp.AddMicrophone(((object)prop as CommProps.CCTHBeamFormingMicrophone).ModelID);
 					}
@@ -1591,7 +1591,7 @@ namespace FlowView.Manager.MgrResources
 		protected bool AlreadyAssignedToGatingGroup(AudioConfiguration config, IWPropertyChannel reference)
 		{
 			var channel = reference;
-			if (config.GetAllGatingGroupPropObj().Any(gatingG => gatingG.MemberMicIDs.Contains(channel.ModelID)))
+			if (config.GetAllGatingGroupPropObj().Any(gatingG => gatingG.MemberMicIDs.Contains(channel.ID)))
 			{
 				return true;
 			}

@@ -97,7 +97,7 @@ namespace FlowView.Manager.MgrResources {
 
             // Not a constructor argument: every instance starts with the Grid layout, and the
             // private setter means it never changes afterwards.
-            DefaultExtendedPropertiesLayoutType = EExtendedPropertiesLayoutType.Grid;
+            DefaultExtendedPropertiesLayoutType = EExtendedPropertiesLayoutType.PropertiesOnly;
         }
     }
 }

@@ -74,7 +74,7 @@ namespace FlowView.Manager.MgrResources {
 
         public static string GetPrefixName(EOutputRefType refType) {
             switch (refType) {
-                case EOutputRefType.Standard:
+                case EOutputRefType.DEFAULT:
                     return PREFIX_STANDARDTYPE;
                 case EOutputRefType.Custom:
                     return PREFIX_CUSTOMTYPE;

@@ -62,7 +62,7 @@ namespace FlowView.Manager.MgrResources
             {
                 rootSubroom = GetRootSubroomIDForResource(deviceResource);
             }
-            FlowLazyChannel channel = new FlowLazyChannel(deviceResource.ID, deviceResource.Name, E.FlowTypes.InOut, curBound, deviceResource.RoutableType, rootSubroom, deviceResource.DevResPoolID, deviceResource.DevResType, hardwareAddress, deviceResource.IDofDevice);
+            FlowLazyChannel channel = new FlowLazyChannel(deviceResource.ID, deviceResource.Name, E.FlowTypes.InOut, curBound, deviceResource.RoutableType, rootSubroom, deviceResource.DevResPoolID, deviceResource.DevResType, hardwareAddress, deviceResource.IDofDevice, false);
             return channel;
         }
 

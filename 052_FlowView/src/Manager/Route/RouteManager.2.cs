@@ -724,7 +724,7 @@ namespace FlowView.Manager.Route
 
             foreach (var flow in refreshRequestPool.Values)
             {
-                _flowlineHelper.RefreshFlowline(flow);
+                _flowlineHelper.UpdateFlowLine(flow);
             }
 
             // Clearing the pending list here keeps the next batch from refreshing these groups

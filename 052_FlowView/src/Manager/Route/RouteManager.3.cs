@@ -9,7 +9,7 @@ using FlowView.InternalModel;
 using FlowView.Interfaces;
 using FlowView.Manager.MgrResources;
 using FlowView.Manager.Request;
-using FlowView.Properties;
+using FlowView.Utilities;
 using Model;
 using RmrProtocol_V10;
 using Slf;
@@ -24,7 +24,7 @@ namespace FlowView.Manager.Route
     /// </summary>
     public partial class RouteManager
     {
-        private ILogger logger = LoggerService.GetLogger(Resources.OpenCanvasLoggerID);
+        private ILogger logger = LoggerService.GetLogger(CommonResources.Properties.Resources.OpenCanvasLoggerID);
 
         private readonly PhysicalRoom _room;
         private readonly AudioConfiguration _activeConfig;
@@ -826,6 +826,84 @@ namespace FlowView.Manager.Route
             if (request.OutputChannels.Any())
             {
                 _activeConfig.RemoveFromRightSideMixerBlock(request.MixerBlockID, request.OutputChannels.Distinct().ToList());
+            }
+        }
+
+        #endregion
+
+        #region Group routes' pieces
+
+        private FlowAssociationLineGroupGroupVM CreateAssociationLineGroupGroup(FlowLazyRoutingGroup from, FlowLazyRoutingGroup to, FlowAssociationLineChannelChannelVM route)
+        {
+            return new FlowAssociationLineGroupGroupVM(from, to, route);
+        }
+
+        private FlowAssociationLineChannelGroupVM CreateAssociationLineGroupToChannel(FlowLazyRoutingGroup from, FlowLazyChannel to, FlowAssociationLineChannelChannelVM route)
+        {
+            return new FlowAssociationLineChannelGroupVM(from, to, route, true);
+        }
+
+        private FlowAssociationLineChannelGroupVM CreateAssociationLineChannelToGroup(FlowLazyChannel from, FlowLazyRoutingGroup to, FlowAssociationLineChannelChannelVM route)
+        {
+            return new FlowAssociationLineChannelGroupVM(to, from, route, false);
+        }
+
+        private void AddAssociationLineToContainterRoute(FlowContainerRoute containerRoute, FlowAssociationLineChannelChannelVM route)
+        {
+            containerRoute.AddChild(route);
+        }
+
+        /// <summary>
+        /// A group route's flow ID from its two ends' IDs and the owner groups' (0 for a plain
+        /// channel), as the batch builds them.
+        /// </summary>
+        private string GenerateFlowIDForRoutes(FlowLazyNode from, FlowLazyNode to, uint fromGroupID, uint toGroupID, FlowTypes flowType, FlowMatrixTypes matrixType)
+        {
+            return FlowViewID.GenerateFlowID(from.ID, to.ID, flowType, fromGroupID, toGroupID);
+        }
+
+        private bool IsRoutedBetween(IFlowItem from, IFlowItem to)
+        {
+            return _compositeRoute.GetAllRoutes().Any(route => route.InputNode?.FlowID == from.FlowID && route.OutputNode?.FlowID == to.FlowID);
+        }
+
+        private void GetRouteAndAddToCollection(uint inputID, uint outputID, FlowTypes flowType, ref Dictionary<string, FlowRoute> collection)
+        {
+            var route = _compositeRoute.GetRouteItem(inputID, outputID, flowType);
+            if (route != null)
+            {
+                collection[route.FlowID] = route;
+            }
+        }
+
+        /// <summary>
+        /// A member line leaves: the group routes to the mixer block that hold it lose it, and one
+        /// left empty goes.
+        /// </summary>
+        private void UpdateOrDeleteMixerBlockGroupRoutes(FlowLazyNode node, FlowLazyMixerBlock mixerBlock, FlowRouteMemberLineVM memberLine)
+        {
+            foreach (var container in GetRelatedContainerRoutesFromRoute(memberLine))
+            {
+                container.DeleteChild(memberLine);
+                if (container.ChildrenRoutes.Count == 0)
+                {
+                    DeleteContainerRoute(container);
+                }
+                else
+                {
+                    container.Update();
+                }
+            }
+        }
+
+        /// <summary>
+        /// A member line is hidden with its group's routes: so are the group routes that hold it.
+        /// </summary>
+        private void HideMixerBlockGroupRoutes(FlowLazyNode node, FlowLazyMixerBlock mixerBlock, FlowRouteMemberLineVM memberLine)
+        {
+            foreach (var container in GetRelatedContainerRoutesFromRoute(memberLine))
+            {
+                container.Hide();
             }
         }
 

@@ -3,6 +3,7 @@ using Model;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
 using FlowView.Extension;
+using FlowView.Utilities;
 
 namespace FlowView.Manager.Route
 {
@@ -43,7 +44,7 @@ namespace FlowView.Manager.Route
         /// </summary>
         public static RoutePayload From(string flowId)
         {
-            if (!CommonExtension.DescriptFlowID(flowId, out _, out FlowTypes flowType))
+            if (!FlowViewID.DescriptFlowID(flowId, out _, out FlowTypes flowType))
                 return null;
 
             FlowTypes payloadType = FlowTypes.None;

@@ -91,7 +91,7 @@ namespace FlowView.Manager.MgrResources.PropertyResource
                 }
                 else
                 {
-                    Name = Resources.CombinedChannelLabel;
+                    Name = CommonResources.Properties.Resources.CombinedChannelLabel;
                 }
             }
         }

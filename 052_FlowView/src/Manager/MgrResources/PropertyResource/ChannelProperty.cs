@@ -96,7 +96,7 @@ namespace FlowView.Manager.MgrResources.PropertyResource
                 }
                 else
                 {
-                    Name = Resources.CombinedChannelLabel;
+                    Name = CommonResources.Properties.Resources.CombinedChannelLabel;
                 }
             }
         }

@@ -113,7 +113,7 @@ namespace FlowView.Manager.MgrResources.PropertyResource
                 }
                 else
                 {
-                    Name = Resources.CombinedChannelLabel;
+                    Name = CommonResources.Properties.Resources.CombinedChannelLabel;
                 }
             }
         }
