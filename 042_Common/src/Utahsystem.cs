@@ -1615,6 +1615,13 @@ namespace Common
             LogicalGroup = 4702,
             PhysicalGroup = 4703,
             SelfContainedMaxObject = 4704,
+            // 052_FlowView: the kinds its naming manager tells apart that no kind above is
+            Seat = 5260,
+            SubwooferGroup = 5261,
+            Controller = 5262,
+            Joystick = 5263,
+            Subroom = 5264,
+            PhysicalRoom = 5265,
         }
 
         public enum ERoomChannelType

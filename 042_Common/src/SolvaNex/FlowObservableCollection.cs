@@ -14,6 +14,14 @@ namespace SolvaNex
     /// </summary>
     public class FlowObservableCollection<T> : ObservableCollection<T>
     {
+        public FlowObservableCollection()
+        {
+        }
+
+        public FlowObservableCollection(IEnumerable<T> collection) : base(collection)
+        {
+        }
+
         public void AddRange(IEnumerable<T> items)
         {
             List<T> added = items.ToList();

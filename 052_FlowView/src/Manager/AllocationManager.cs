@@ -1230,7 +1230,7 @@ namespace FlowView.Manager
                         {
                             // Groups are created in the dropped-on subroom, not in the picked
                             // section.
-                            uint id = _kernel.AllocatePartitionResource(EPartitionResourceType.ComponentGroup, room.ID, subroom.ID,
+                            uint id = _kernel.AllocatePartitionResource(EPartitionResourceType.RoutingGroup, room.ID, subroom.ID,
                                 type, string.Empty);
                             if (id != 0)
                             {
@@ -1242,7 +1242,7 @@ namespace FlowView.Manager
                     case AllocateActionType.AllocateGroupFromAllocatedChannels:
                     case AllocateActionType.AllocateAndGroupToAllocatedChannel:
                         {
-                            uint id = _kernel.AllocatePartitionResource(EPartitionResourceType.ComponentGroup, room.ID, subroom.ID,
+                            uint id = _kernel.AllocatePartitionResource(EPartitionResourceType.RoutingGroup, room.ID, subroom.ID,
                                                            _material.BaseRoutableType, string.Empty);
                             if (id != 0)
                             {
@@ -1472,7 +1472,7 @@ namespace FlowView.Manager
                     _material.DefinedPositionAllocatingObject.Add(new Tuple<ERoutableType, Point, bool>(ownerObject.RoutableType, ownerObject.BodyBound.TopLeft, false));
                 }
 
-                componentGroupId = _kernel.AllocatePartitionResource(EPartitionResourceType.ComponentGroup, room.ID, subroom.ID,
+                componentGroupId = _kernel.AllocatePartitionResource(EPartitionResourceType.RoutingGroup, room.ID, subroom.ID,
                                                                      _material.BaseRoutableType, string.Empty);
             }
             finally
@@ -1507,7 +1507,7 @@ namespace FlowView.Manager
             }
             else if (res.AllocationType == EAllocationType.BiDirectionalLinkCobranet)
             {
-                allocateResult = kernel.AllocatePartitionResource(EPartitionResourceType.ComponentGroup, room.ID, subroom.ID, ERoutableType.Unroutable, String.Empty) != 0;
+                allocateResult = kernel.AllocatePartitionResource(EPartitionResourceType.RoutingGroup, room.ID, subroom.ID, ERoutableType.Unroutable, String.Empty) != 0;
             }
             else if (res.AllocationType == EAllocationType.BiDirectionalUniversal)
             {
@@ -1588,7 +1588,7 @@ namespace FlowView.Manager
                         DeallocateChannel(room, member as FlowLazyChannel);
                     });
                     subroom.DeleteRelatedFlowLines(routingGroup.ID);
-                    _kernel.DeallocatePartitionResource(EPartitionResourceType.ComponentGroup, room.ID, routingGroup.ID);
+                    _kernel.DeallocatePartitionResource(EPartitionResourceType.RoutingGroup, room.ID, routingGroup.ID);
                 }
                 else if (node is FlowLazyColoredBox coloredBox)
                 {

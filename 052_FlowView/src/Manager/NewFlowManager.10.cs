@@ -576,7 +576,7 @@ namespace FlowView.Manager
             var vm = new GatingGroupDlgVM(_kernelMgr, CommMgr, _room, _subroom.ID,
                                 _activeConfig, _activeProduct, _editMode);
             // Opens the dialog at the given gating group ID.
-            vm.NavigateTo((Common.Enumerations.ViewType.Dlg), gatingGroupID);
+            vm.NavigateTo((Common.Enumerations.ViewType.Gating_SpecifyGroup), gatingGroupID);
             dlg.DataContext = vm;
             dlg.Owner = Application.Current.MainWindow;
             dlg.ShowDialog();

@@ -16,6 +16,7 @@ using FlowView.ViewModel;
 using PropertyChannels.View;
 using PropertyChannels.ViewModel;
 using RmrProtocol_V10;
+using RoomRWrappers.Interfaces;
 using ModelDialogs;
 using System;
 using System.ComponentModel;
@@ -191,11 +192,11 @@ namespace FlowView.Manager {
 
                 // A new gating group can be offered only while at least one free GGroup system
                 // resource remains.
-                bool canAdditionalResource = _kernel.GetAvailableSystemResourceCount(ESystemPoolResourceType.GGroup) > 0;
+                bool canAdditionalResource = _kernel.GetAvailableSystemResourceCount(ESystemPoolResourceType.GatingGroup) > 0;
                 _gatingGroupManager.AssignCameraToGatingGroup(cameras, canAdditionalResource, _editMode);
             }
             else {
-                bool canAdditionalResource = _kernel.GetAvailableSystemResourceCount(ESystemPoolResourceType.GGroup) > 0;
+                bool canAdditionalResource = _kernel.GetAvailableSystemResourceCount(ESystemPoolResourceType.GatingGroup) > 0;
                 List<IFlowItem> selectedChannels = _selectionManager.GetSelectedChannels().ToList();
                 // Members of selected independent routing groups are added to the selected
                 // channels; dependant groups are skipped.

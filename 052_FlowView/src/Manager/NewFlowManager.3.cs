@@ -1,5 +1,6 @@
 using ConsolePreferences.Properties;
 using CommonResources;
+using Common.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -422,7 +423,7 @@ namespace FlowView.Manager
             if (isAdd)
             {
                 // Filter Partition created in diff Subroom
-                if (subroomID == _subroom.ID || type == EPartitionResourceType.LC)
+                if (subroomID == _subroom.ID || type == EPartitionResourceType.MixerBlock)
                 {
                     switch (type)
                     {
@@ -494,7 +495,7 @@ namespace FlowView.Manager
 
                         #region MixerBlock
 
-                        case EPartitionResourceType.LC:
+                        case EPartitionResourceType.MixerBlock:
                             var compMixerBlock = _room.GetLogicalComponentByPhysCompID(partitionResourceID);
                             var lazyMixer = _resourcesHelper.CreateLazyResource(compMixerBlock, _allocationMgr.GetDefinedPosition(compMixerBlock.RoutableType), _subroom.ID);
                             // Default connectors are created before the mixer block goes onto the
@@ -577,7 +578,7 @@ namespace FlowView.Manager
 
                     #region MixerBlock
 
-                    case EPartitionResourceType.LC:
+                    case EPartitionResourceType.MixerBlock:
                         // A mixer block is removed through each of its channels. Each channel ID
                         // is looked up as a MixerBlock node.
                         var removedMB = _compositeNode.GetAllChannelsByPhysCompID(partitionResourceID);
@@ -608,7 +609,7 @@ namespace FlowView.Manager
                     #endregion ColoredBox
 
                     // Routing entities and unknown types need no view change on deletion.
-                    case EPartitionResourceType.RoutingEntity:
+                    case EPartitionResourceType.None:
                         break;
 
                     default:

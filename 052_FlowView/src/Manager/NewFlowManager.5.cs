@@ -69,7 +69,7 @@ namespace FlowView.Manager
                                         new OptionalDialogModel(0, Common.Properties.Resources.DeleteGatingGroupOnly, null, true) };
                         // Both options use ID 0, so the answer is told apart by its Name rather
                         // than its ID.
-                        var dialogRet = OptionalDialog.Show(option, Resources.WarningAllocatedTitle);
+                        var dialogRet = OptionalDialog.Show(option, CommonResources.Properties.Resources.WarningAllocatedTitle);
                         if (dialogRet != null)
                         {
                             if (dialogRet.Name == Common.Properties.Resources.DeleteGatingGroupWarning) // User selected [Yes]
@@ -121,17 +121,17 @@ namespace FlowView.Manager
                 bool hasEmbeddedGroup = _selectionManager.GetSelectedChannels().Where(i => i is FlowLazyNode node && !node.IsUniqueNode).Any();
                 List<OptionalDialogModel> option = new List<OptionalDialogModel>();
                 OptionalDialogModel dialogRet = null;
-                option.Add(new OptionalDialogModel(0, Resources.RemoveChannel));
+                option.Add(new OptionalDialogModel(0, CommonResources.Properties.Resources.RemoveChannel, null, true));
                 if (hasEmbeddedGroup)
                 {
-                    option.Add(new OptionalDialogModel(1, Resources.RemoveFromCurrentGroup1));
-                    option.Add(new OptionalDialogModel(2, Resources.RemoveFromAllGroup1));
-                    dialogRet = OptionalDialog.Show(option, Resources.DeleteMember, Resources.RemoveViolationChannelMessage);
+                    option.Add(new OptionalDialogModel(1, CommonResources.Properties.Resources.RemoveFromCurrentGroup1, null, true));
+                    option.Add(new OptionalDialogModel(2, CommonResources.Properties.Resources.RemoveFromAllGroup1, null, true));
+                    dialogRet = OptionalDialog.Show(option, CommonResources.Properties.Resources.DeleteMember, CommonResources.Properties.Resources.RemoveViolationChannelMessage);
                 }
                 else
                 {
-                    option.Add(new OptionalDialogModel(3, Resources.RemoveFromGroup));
-                    dialogRet = OptionalDialog.Show(option, Resources.DeleteMember, string.Empty);
+                    option.Add(new OptionalDialogModel(3, CommonResources.Properties.Resources.RemoveFromGroup, null, true));
+                    dialogRet = OptionalDialog.Show(option, CommonResources.Properties.Resources.DeleteMember, string.Empty);
                 }
 
 
@@ -203,11 +203,11 @@ namespace FlowView.Manager
                         }
 
                         List<OptionalDialogModel> option = new List<OptionalDialogModel>() {
-                            new OptionalDialogModel(0, Resources.Deallocate, null, true,
+                            new OptionalDialogModel(0, CommonResources.Properties.Resources.Deallocate, null, true,
                             details: _allocationMgr.CameraPresetMatricesRemovalWarnings(flowGroup.Members.Where(x => x != null).Select(x => (IFlowItem)x).ToList())),
-                            new OptionalDialogModel(0, Resources.Ungroup)
+                            new OptionalDialogModel(0, CommonResources.Properties.Resources.Ungroup, null, true)
                         };
-                        OptionalDialogModel dialogRet = OptionalDialog.Show(option, Resources.WarningAllocatedTitle);
+                        OptionalDialogModel dialogRet = OptionalDialog.Show(option, CommonResources.Properties.Resources.WarningAllocatedTitle);
                         if (dialogRet == null) // No option selected, break existing logic
                         {
                             return;
@@ -217,7 +217,7 @@ namespace FlowView.Manager
                             // Ungroup removes the members and keeps the channels; the final
                             // argument to StartRemovingMembersFromGroup marks this ungroup path.
                             // Choosing Deallocate falls through to normal deletion.
-                            if (dialogRet.Name == Resources.Ungroup) // User selected [Yes]
+                            if (dialogRet.Name == CommonResources.Properties.Resources.Ungroup) // User selected [Yes]
                             {
                                 var filteredObjects = _selectionManager.GetSelectedRoutingGroups();
                                 List<IFlowItem> routingGroups = filteredObjects.ToList<IFlowItem>();

@@ -554,17 +554,17 @@ namespace FlowView.Manager
         {
             switch (e.ActionType)
             {
-                case Common.Utahsystem.ECommonAction.ADD:
+                case Common.Utahsystem.ECommonAction.Add:
                     {
                         AddMemberToGroup(e.Group, e.MemberID, sender);
                         break;
                     }
-                case Common.Utahsystem.ECommonAction.REMOVE:
+                case Common.Utahsystem.ECommonAction.Delete:
                     {
                         RemoveMemberFromGroup(e.Group, e.MemberID, sender);
                         break;
                     }
-                case Common.Utahsystem.ECommonAction.REORDER:
+                case Common.Utahsystem.ECommonAction.ReOder:
                     {
                         ReorderMember(e.Group, e.OldIndex, e.NewIndex, sender);
                         break;

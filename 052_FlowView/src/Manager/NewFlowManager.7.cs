@@ -63,17 +63,17 @@ namespace FlowView.Manager
                             {
                                 // ToList takes a snapshot so the lists stay fixed while the
                                 // removal calls change membership.
-                                var listGatingGroupProps = config.GetAllGatingGroupPropObj().Where(gate => gate.Members.Contains(newPropertyChannel.ModelID)).ToList();
-                                var listOutputRefProps = config.GetAllOutputRefPropObjs().Where(outputRef => outputRef.Members.Contains(newPropertyChannel.ModelID)).ToList();
-                                config.RemoveMemberFromGatingGroups(newPropertyChannel.ModelID, listGatingGroupProps);
-                                config.RemoveMemberFromOutputRefs(newPropertyChannel.ModelID, listOutputRefProps);
+                                var listGatingGroupProps = config.GetAllGatingGroupPropObj().Where(gate => gate.MemberMicIDs.Contains(newPropertyChannel.ID)).ToList();
+                                var listOutputRefProps = config.GetAllOutputRefPropObjs().Where(outputRef => outputRef.ContainsMicRefID(newPropertyChannel.ID)).ToList();
+                                config.RemoveMemberFromGatingGroups(newPropertyChannel.ID, listGatingGroupProps);
+                                config.RemoveMemberFromOutputRefs(newPropertyChannel.ID, listOutputRefProps);
                             }
 
                             if (newPropertyChannel != null && lastPropertyChannel != null)
                             {
                                 // The payload is copied only when both channels have a property
                                 // object in this configuration.
-                                newPropertyChannel.SetPayloadData(lastPropertyChannel.Payload, true, true);
+                                newPropertyChannel.SetPayloadData(lastPropertyChannel.Payload, true);
                             }
                         }
                         flowViewData = subroom.FlowViewDatas[config.ID];

@@ -57,7 +57,7 @@ namespace FlowView.Manager{
 						// gating-group slot, and the lowest available index is taken.
 						if (type == RmrProtocol_V10.EAllocationType.RT_None)
 						{
-							var lstSystemRes = _kernel.GetAvailableSystemResource(Common.Utahsystem.ESystemPoolResourceType.ST_GatingGroup).OrderBy(res => res.Index).ToList();
+							var lstSystemRes = _kernel.GetAvailableSystemResource(Common.Utahsystem.ESystemPoolResourceType.GatingGroup).OrderBy(res => res.Index).ToList();
 							// With no free gating-group slot the method returns before anything is
 							// allocated; the context-menu flag stays set.
 							if (lstSystemRes.Count <= 0)
@@ -393,8 +393,8 @@ namespace FlowView.Manager{
 					{
 						List<OptionalDialogModel> listOptions = new List<OptionalDialogModel>()
 						{
-							new OptionalDialogModel(0,CR.Deallocate)
-							,new OptionalDialogModel(0,CR.Ungroup)
+							new OptionalDialogModel(0, CR.Deallocate, null, true)
+							,new OptionalDialogModel(0, CR.Ungroup, null, true)
 						};
 
 						var result = OptionalDialog.Show(listOptions, CR.WarningAllocatedTitle);
@@ -684,7 +684,7 @@ namespace FlowView.Manager{
 		{
 			switch (e.ActionType)
 			{
-				case Com.Utahsystem.ECommonAction.ADD:
+				case Com.Utahsystem.ECommonAction.Add:
 					if (e.IsRightSide)
 					{
 						this.RightMixerBlockMemberLineChanged(e.MixerBlockID, e.AffectingMemberIDs);
@@ -697,7 +697,7 @@ namespace FlowView.Manager{
 					// Call method to hide related routes
 					this.RefreshRoutesAfterAddMemberLine(e.MixerBlockID, e.AffectingMemberIDs);
 					break;
-				case Com.Utahsystem.ECommonAction.REMOVE:
+				case Com.Utahsystem.ECommonAction.Delete:
 					var connectorPosition = FlowView.InternalEnumerations.ConnectorPosition.Left;
 					if (e.IsRightSide)
 					{
@@ -715,7 +715,7 @@ namespace FlowView.Manager{
 					}
 
 					break;
-				case Com.Utahsystem.ECommonAction.MODIFY:
+				case Com.Utahsystem.ECommonAction.Update:
 					// update route line endpoint
 					var mixerBlock = this._compositeNode.GetNode(e.MixerBlockID, InternalEnumerations.FlowTypes.MixerBlock) as FlowLazyMixerBlock;
 					mixerBlock.UpdateConnectorsOrder(e.NewOrder, e.IsRightSide ? InternalEnumerations.ConnectorPosition.Right : InternalEnumerations.ConnectorPosition.Left);

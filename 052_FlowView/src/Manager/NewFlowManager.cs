@@ -338,7 +338,7 @@ namespace FlowView.Manager
         private Rect _canvasRect;
 
         private readonly ILogger mainLogger = LoggerService.GetLogger();
-        private ILogger logger = LoggerService.GetLogger(Resources.OpenCanvasLoggerID);
+        private ILogger logger = LoggerService.GetLogger(CommonResources.Properties.Resources.OpenCanvasLoggerID);
 
         private int _countLoadingDone = 0;
 
@@ -459,7 +459,7 @@ namespace FlowView.Manager
                     var channelEpmtyNode = sender as RoomRWrappers.Interfaces.IWPropertyChannel;
                     var lineInput = GetLineInputValue(channelEpmtyNode);
 
-                    foreach (var member in GetAllRelatedChannelByID(channelEpmtyNode.ModelID))
+                    foreach (var member in GetAllRelatedChannelByID(channelEpmtyNode.ID))
                     {
                         member.LineInput = lineInput;
                         // Routing group member channels also need their owner's UI refreshed,

@@ -195,26 +195,26 @@ namespace FlowView.Manager.FVNaming
 
         internal void ObjectNameChanged(ObjectNameChangedEventArg e)
         {
-            switch (e.Type)
+            switch (e.ObjectType)
             {
                 // Falls through into the physical component case.
-                case ENameableObjectType.SEAT:
+                case ENameableObjectType.Seat:
                     //seat naming is handled as physical component naming
-                case ENameableObjectType.PHYSICAL_COMPONENT:
-                    PhysicalObjectNameChanged(e.ObjectId);
+                case ENameableObjectType.PhysicalComponent:
+                    PhysicalObjectNameChanged(e.ObjectID);
                     break;
-                case ENameableObjectType.SUBWOOFER_GROUP:
-                case ENameableObjectType.LOGICAL_COMPONENT:
-                case ENameableObjectType.CAMERA:
-                case ENameableObjectType.LOGICAL_CHANNEL:
-                case ENameableObjectType.GATING_GROUP:
-                case ENameableObjectType.CONTROLLER:
-                case ENameableObjectType.JOYSTICK:
-                    NodeNameChanged(e.ObjectId, e.NewName, e.Type);
+                case ENameableObjectType.SubwooferGroup:
+                case ENameableObjectType.LogicalComponent:
+                case ENameableObjectType.Camera:
+                case ENameableObjectType.DeviceResource:
+                case ENameableObjectType.GatingGroup:
+                case ENameableObjectType.Controller:
+                case ENameableObjectType.Joystick:
+                    NodeNameChanged(e.ObjectID, e.NewName, e.ObjectType);
                     break;
                 // Room and subroom names have no node in this view.
-                case ENameableObjectType.SUBROOM:
-                case ENameableObjectType.PHYSICAL_ROOM:
+                case ENameableObjectType.Subroom:
+                case ENameableObjectType.PhysicalRoom:
                     break;
             }
         }
