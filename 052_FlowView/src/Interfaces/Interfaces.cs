@@ -148,7 +148,7 @@ namespace FlowView.Interfaces
     /// </summary>
     public interface IFLowLockable
     {
-        bool IsLocking { get; }
+        bool IsLocking { get; set; }
     }
 
     /// <summary>

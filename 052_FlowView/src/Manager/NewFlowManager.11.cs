@@ -411,7 +411,7 @@ namespace FlowView.Manager
 
 		private void Kernel_CameraAddDeleteEvt(object sender, EventArgs e)
 		{
-			List<FlowLazyGatingGroup> gatingGroups = this._compositeNode.GetAllGatingGroups();
+			List<FlowLazyGatingGroup> gatingGroups = this._compositeNode.GetAllGatingGroups().ToList();
 			foreach (FlowLazyGatingGroup gatingGroup in gatingGroups)
 			{
 				// Adding or deleting a camera can change a gating group's assignment state, so

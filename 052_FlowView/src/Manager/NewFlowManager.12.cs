@@ -295,7 +295,7 @@ namespace FlowView.Manager {
             }
         }
 
-        internal void DeactiveExpandGroupTimer(FVRoutedEventArgs e) {
+        internal void DeactiveExpandGroupTimer(FVRoutedEventArgs e = null) {
             _groupManager.StopExpandGroupTimer();
         }
 

@@ -129,10 +129,10 @@ namespace FlowView.Manager
                                         // would keep extra routes and differ from the first
                                         // member.
                                         DeleteRoutingNotRelateFirstMemberBeforeAdoptRouting(newMember, listInputRouting.Select(r => r.Key).ToList(), listOutputRouting.Select(r => r.Key).ToList(), allCrosspoints, config);
-                                        // isSourceToGroup true means the keys of listInputRouting
+                                        // isLeft true means the keys of listInputRouting
                                         // are sources feeding the new member.
-                                        AdoptRoutingByCrosspoint(newMember, listInputRouting, isSourceToGroup: true, propertyConfig: config);
-                                        AdoptRoutingByCrosspoint(newMember, listOutputRouting, isSourceToGroup: false, propertyConfig: config);
+                                        AdoptRoutingByCrosspoint(newMember, listInputRouting, isLeft: true, audioConfig: config);
+                                        AdoptRoutingByCrosspoint(newMember, listOutputRouting, isLeft: false, audioConfig: config);
                                         //end Adopt Routing
                                     }
 
