@@ -814,6 +814,10 @@ namespace RmrProtocol_V10
         MicrophoneLine = 30,
         MicrophoneLineOut = 31,
         MixerBlock = 32,
+        // 052_FlowView: the groups its resource bar drags onto the flow (a routing group, a
+        // boundary box), from 52300 (the project's own numbers)
+        RoutingGroup = 52300,
+        ColoredBox = 52301,
         Output = 33,
         OutputGR = 34,
         ProcBlock = 35,

@@ -111,22 +111,22 @@ namespace FlowView.ChannelViewModel
             {
                 switch (CrosspointType)
                 {
-                    case Common.Utahsystem.CrosspointType.CROSSPOINT:
+                    case Common.Utahsystem.CrosspointType.Crosspoint:
                         {
                             route.Stroke = FlowView.Resources.FlowStyle.CROSSPOINT;
                             break;
                         }
-                    case Common.Utahsystem.CrosspointType.GATED:
+                    case Common.Utahsystem.CrosspointType.Gated:
                         {
                             route.Stroke = FlowView.Resources.FlowStyle.GATED;
                             break;
                         }
-                    case Common.Utahsystem.CrosspointType.NON_GATED:
+                    case Common.Utahsystem.CrosspointType.NonGated:
                         {
                             route.Stroke = FlowView.Resources.FlowStyle.NONGATED;
                             break;
                         }
-                    case Common.Utahsystem.CrosspointType.PRE_AEC:
+                    case Common.Utahsystem.CrosspointType.PreAEC:
                         {
                             route.Stroke = FlowView.Resources.FlowStyle.PREAEC;
                             break;

@@ -6,7 +6,7 @@ using FlowView.Interfaces;
 using FlowView.InternalEnumerations;
 using FlowView.Utilities;
 
-using Common = Common.Utahsystem;
+using static Common.Utahsystem;
 using FlowView.Extension;
 
 namespace FlowView.ChannelViewModel
@@ -140,7 +140,7 @@ namespace FlowView.ChannelViewModel
             if (_isFull)
             {
                 _isConsistentCrosspoint = true;
-                Common::CrosspointType firstCrosspointType = GetCrosspointType();
+                CrosspointType firstCrosspointType = GetCrosspointType();
                 foreach (FlowRoute fr in _childrenRoutes)
                 {
                     if (firstCrosspointType != fr.GetCrosspointType())

@@ -123,7 +123,7 @@ namespace FlowView.ChannelViewModel
             if (this._isFull)
             {
                 this._isConsistentCrosspoint = true;
-                Common::CrosspointType firstCrosspointType = this.GetCrosspointType();
+                Common.CrosspointType firstCrosspointType = this.GetCrosspointType();
                 foreach (FlowRoute fr in this._childrenRoutes)
                 {
                     if (firstCrosspointType != fr.GetCrosspointType())

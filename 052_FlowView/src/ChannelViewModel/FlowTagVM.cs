@@ -175,10 +175,9 @@ namespace FlowView.ChannelViewModel
 
         public bool IsVisible
         {
-            // IsVisible goes through the IFlowVisual interface on the parent rather than a member
-            // of its own.
+            // IsVisible is the parent's; it is read through the IFlowVisual interface.
             get { return ((IFlowVisual)this._lazyParent).IsVisible; }
-            set { ((IFlowVisual)this._lazyParent).IsVisible = value; }
+            set { this._lazyParent.IsVisible = value; }
         }
         #endregion
 

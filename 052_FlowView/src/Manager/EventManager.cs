@@ -126,8 +126,7 @@ namespace FlowView.Manager
                 e.Effects = DragDropEffects.None;
                 return;
             }
-            var list = resources.Select(r => new Model.AllocatableResource(r.AllocationType, r.PhysRoomID, r.RoomResourceID, r.IndexInDevice, r.IDofDevice, r.HardwareAddressString, r.PLinkDevID)).ToList();
-            manager.Preallocate(list, _canvas.MainContentCanvas, e.GetPosition(_canvas.MainContentCanvas), _canvas.zoomAndPanControl.ContentScale);
+            manager.Preallocate(resources.OfType<Model.AllocatableResource>().ToList(), _canvas.MainContentCanvas, e.GetPosition(_canvas.MainContentCanvas), _canvas.zoomAndPanControl.ContentScale);
             _isPreallocating = true;
         }
 

@@ -169,14 +169,14 @@ namespace FlowView.View
             switch (dragType)
             {
                 case ResourceBarVM.EGroupDragType.MixerBlock:
-                    return EAllocationType.eMixerBlock;
+                    return EAllocationType.MixerBlock;
                 case ResourceBarVM.EGroupDragType.RoutingGroup:
-                    return EAllocationType.eRoutingGroup;
+                    return EAllocationType.RoutingGroup;
                 case ResourceBarVM.EGroupDragType.ColoredBox:
-                    return EAllocationType.eColoredBox;
+                    return EAllocationType.ColoredBox;
             }
             // Any drag type not listed falls back to a mixer block.
-            return EAllocationType.eMixerBlock;
+            return EAllocationType.MixerBlock;
         }
 
         public static List<IAllocatableResource> GetListViewSelectedResources(ListView listView)
@@ -234,7 +234,7 @@ namespace FlowView.View
                         List<IAllocatableResource> list = GetListViewSelectedResources(ListViewResouces);
                         if (list.Count > 0)
                         {
-                            list.Sort(new ViewModel.AllocatableResourceSortComparer(EChannelSortBy.eModel));    // Could be done so that only relevant items sorted here(Unit locked out), for now doing all works.
+                            list.Sort(new ViewModel.AllocatableResourceSortComparer(EChannelSortBy.Device_ConnectorIndex));    // Could be done so that only relevant items sorted here(Unit locked out), for now doing all works.
                             StartDrag(list, e);
                         }
                     }
@@ -251,7 +251,7 @@ namespace FlowView.View
                 List<IAllocatableResource> list = GetGroupBoxSelectedResources(GroupResource);
                 if (list.Count > 0)
                 {
-                    list.Sort(new ViewModel.AllocatableResourceSortComparer(EChannelSortBy.eModel));
+                    list.Sort(new ViewModel.AllocatableResourceSortComparer(EChannelSortBy.Device_ConnectorIndex));
                     StartDrag(list, e);
                 }
             }

@@ -200,7 +200,7 @@ namespace FlowView.ViewModel
             get
             {
                 // A new command that does nothing is returned on every read.
-                return new Common.Dialogs.DelegateCommand(() =>
+                return new Common.DelegateCommand<object>(param =>
                     {
                         return;
                     });
@@ -225,21 +225,21 @@ namespace FlowView.ViewModel
 
         public void NavigateTo(ViewType viewType, params object[] payload)
         {
-            if (viewType == ViewType.AudioSignalPath)
+            if (viewType == ViewType.Flow)
             {
                 // Only the first payload item is inspected. An empty payload throws. A Resource
                 // audit target expands the resource bar, which is null outside the design-mode
                 // case.
-                if (payload[0] is INavFileAuditPayload navFileAuditPayload && navFileAuditPayload.ViewType == EFileAuditNavigationView.Resource)
+                if (payload[0] is INavFileAuditPayload navFileAuditPayload && navFileAuditPayload.ViewType == EFileAuditNavigationView.FlowView_ResourceTab)
                 {
                     ResourceBarVM.IsExpanded = true;
                 }
             }
-            else if (viewType == ViewType.FlowSMView)
+            else if (viewType == ViewType.CameraAssignmentDialog)
             {
                 // A Camera audit target opens the camera dialog for the named object. This relies
                 // on the canvas having a manager.
-                if (payload[0] is INavFileAuditPayload navFileAuditPayload && navFileAuditPayload.ViewType == EFileAuditNavigationView.Camera)
+                if (payload[0] is INavFileAuditPayload navFileAuditPayload && navFileAuditPayload.ViewType == EFileAuditNavigationView.CameraAssignmentDialog)
                 {
                     if (_canvasUC.DataContext is FlowViewCanvasVM vm)
                         vm.Manager.ShowDialogCamera(navFileAuditPayload.ObjectName);

@@ -23,7 +23,7 @@ namespace FlowView.ViewModel
         public AudioConfiguration Config { get; private set; }
 
         /// <summary>A device's long-distance P-Link changed: the meters are read again.</summary>
-        public void LongDistancePLinkChangedHandler(uint deviceInstanceId)
+        public void LongDistancePLinkChangedHandler(uint deviceID, bool longDistancePLink)
         {
             RaisePropertyChanged(string.Empty);
         }
