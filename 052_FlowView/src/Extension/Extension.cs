@@ -45,5 +45,26 @@ namespace FlowView.Extension
             }
             return false;
         }
+
+        /// <summary>
+        /// The connector a route from this one arrives at: left and right, and the input and
+        /// output tags, face each other; any other position is its own.
+        /// </summary>
+        public static ConnectorPosition Opposite(this ConnectorPosition position)
+        {
+            switch (position)
+            {
+                case ConnectorPosition.Left:
+                    return ConnectorPosition.Right;
+                case ConnectorPosition.Right:
+                    return ConnectorPosition.Left;
+                case ConnectorPosition.InputTag:
+                    return ConnectorPosition.OutputTag;
+                case ConnectorPosition.OutputTag:
+                    return ConnectorPosition.InputTag;
+                default:
+                    return position;
+            }
+        }
     }
 }
