@@ -100,7 +100,7 @@ namespace FlowView.ChannelViewModel
             {
                 // The context menu is offered only when the parent allows it, the parent is not
                 // locked, and the global edit mode is not watch-only.
-                return this._lazyParent.IsEnabledContextMenu && !this._lazyParent.IsLocking && FlowView.Manager.FVConfig.FlowConfigManager.Instance.ActiveEditMode != RmrProtocol_V10.EEditMode.Runtime;
+                return this._lazyParent.IsEnabledContextMenu && !this._lazyParent.IsLocking && FlowView.Manager.FVConfig.FlowConfigManager.Instance.ActiveEditMode != EEditMode.Runtime;
             }
         }
 

@@ -71,7 +71,7 @@ namespace FlowView.ViewModel
     /// <summary>
     /// Construction
     /// </summary>
-    public ResourceBarVM(Model.Interfaces.IKernelWrapper kernelWrapper, Model.Kernel kernel, Model.PhysicalRoom physRoom, Model.Subroom subroom, Model.AudioConfiguration audioConfig, RmrProtocol_V10.EEditMode editMode, Common.Enumerations.EActiveProduct activeProduct)
+    public ResourceBarVM(Model.Interfaces.IKernelWrapper kernelWrapper, Model.Kernel kernel, Model.PhysicalRoom physRoom, Model.Subroom subroom, Model.AudioConfiguration audioConfig, RoomRWrappers.Interfaces.EEditMode editMode, Common.Enumerations.EActiveProduct activeProduct)
     {
       KernelWrapper = kernelWrapper;
       Kernel = kernel;
@@ -185,7 +185,7 @@ namespace FlowView.ViewModel
 
     public Model.AudioConfiguration Config { get; private set; }
 
-    public RmrProtocol_V10.EEditMode EditMode { get; private set; }
+    public RoomRWrappers.Interfaces.EEditMode EditMode { get; private set; }
 
     public ObservableCollection<AllocatableResourceVM> AllocatableResourceVMs
     {
