@@ -1618,6 +1618,13 @@ namespace Common
             // 052_FlowView: a routing group with a gating area, which the flow shows as a routing
             // group (the project's own number)
             RoutingGroupWithGatingArea = 5220,
+            // 052_FlowView: the kinds its naming manager tells apart that no kind above is
+            Seat = 5260,
+            SubwooferGroup = 5261,
+            Controller = 5262,
+            Joystick = 5263,
+            Subroom = 5264,
+            PhysicalRoom = 5265,
         }
 
         public enum ERoomChannelType
