@@ -232,7 +232,7 @@ namespace FlowView.Manager.Group
         {
             if (node is FlowLazyCamera && _kernel.AreTruthConfigsAssoicatedWithCamera(node.ID))
             {
-                if (C1MessageBox.Show(string.Format(Common.Properties.Resources.CameraGatingGroupSwitchWarning + " \n" + Common.Properties.Resources.ContinueStr + "?", node.GetDisplayName()), Common.Properties.Resources.Warning, MessageBoxButton.YesNo) != MessageBoxResult.Yes)
+                if (C1MessageBox.Show(string.Format(Common.Properties.Resources.CameraGatingGroupSwitchWarning + " \n" + Common.Properties.Resources.ContinueStr + "?", (node as FlowLazyCamera).OriginalName), Common.Properties.Resources.Warning, MessageBoxButton.YesNo) != MessageBoxResult.Yes)
                 {
                     return false;
                 }

@@ -51,11 +51,19 @@ namespace FlowView.Manager.MgrResources
         }
 
         /// <summary>
-        /// Lays a (new or changed) route's line out again between its two ends.
+        /// Lays a (new or changed) route's line out again between its two ends; for a node (a
+        /// mixer block whose connectors changed), its connectors and the routes on them.
         /// </summary>
-        public void ReviseRouteShape(FlowRoute route)
+        public void ReviseRouteShape(FlowView.Interfaces.IFlowItem item)
         {
-            route.UpdateRouteAfterMoveNode();
+            if (item is FlowRoute route)
+            {
+                route.UpdateRouteAfterMoveNode();
+            }
+            else if (item is FlowLazyNode node)
+            {
+                node.UpdateConnectorAndRelatedRoutePoint();
+            }
         }
 
         private static Dictionary<uint, Point> GetElbowPoints(FlowRoute route)
