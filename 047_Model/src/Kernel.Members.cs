@@ -1166,6 +1166,14 @@ namespace Model
             return _cameraProps.Values.Any(c => c.DeviceID == deviceID);
         }
 
+        /// <summary>
+        /// True when a camera's props name the gating group (052's gating group in the flow view).
+        /// </summary>
+        public bool IsGatingGroupAssociatedWithCamera(uint gatingGroupID)
+        {
+            return _cameraProps.Values.Any(c => c.GatingGroupID == gatingGroupID);
+        }
+
         public CameraProps GetCameraPropObj(uint modelID)
         {
             CameraProps cameraProps;

@@ -14,6 +14,18 @@ namespace SolvaNex
     /// </summary>
     public class FlowObservableCollection<T> : ObservableCollection<T>
     {
+        public FlowObservableCollection()
+        {
+        }
+
+        /// <summary>
+        /// Starts with the items given (052's groups and mixer blocks copy their member lists).
+        /// </summary>
+        public FlowObservableCollection(IEnumerable<T> collection)
+            : base(collection)
+        {
+        }
+
         public void AddRange(IEnumerable<T> items)
         {
             List<T> added = items.ToList();

@@ -110,16 +110,16 @@ namespace FlowView.InternalModel
                     IsContainerRouteConsistent = true;
                     switch (GetCrosspointType())
                     {
-                        case CrosspointType.GATED:
+                        case CrosspointType.Gated:
                             route.Stroke = FlowStyle.GATED;
                             break;
-                        case CrosspointType.NONGATED:
+                        case CrosspointType.NonGated:
                             route.Stroke = FlowStyle.NONGATED;
                             break;
-                        case CrosspointType.PREAEC:
+                        case CrosspointType.PreAEC:
                             route.Stroke = FlowStyle.PREAEC;
                             break;
-                        case CrosspointType.CROSSPOINT:
+                        case CrosspointType.Crosspoint:
                             route.Stroke = FlowStyle.CROSSPOINT;
                             break;
                         // Any other type, such as NONE from an empty bundle, leaves the current
@@ -171,12 +171,12 @@ namespace FlowView.InternalModel
         }
 
         /// <summary>
-        /// Gets the crosspoint type of the first route, if it is null, returns CrosspointType.NONE
+        /// Gets the crosspoint type of the first route, if it is null, returns CrosspointType.None
         /// </summary>
         public override CrosspointType GetCrosspointType()
         {
             if (_childrenRoutes.FirstOrDefault() == null)
-                return CrosspointType.NONE;
+                return CrosspointType.None;
 
             return _childrenRoutes.First().GetCrosspointType();
         }

@@ -254,7 +254,7 @@ namespace FlowView.InternalModel
         /// <summary>
         /// UI needs a specific type to get resource
         /// </summary>
-        public EModelResourceType ModelResourceType { get { return EModelResourceType.CirrusGate; } }
+        public EModelResourceType ModelResourceType { get { return EModelResourceType.Camera; } }
 
         /// <summary>
         /// Property to track if a symbol is on part of a lock chain
@@ -270,10 +270,10 @@ namespace FlowView.InternalModel
             set {
                 _isLocking = value;
                 // Menu item "Remove symbol from gating group" must be evaluated
-                RefreshUI(nameof(CanShowRemoveFromGatingGroupMenu));
+                RefreshUI("CanShowRemoveFromGatingGroupMenu");
 
                 //When IsLocking is set to true, the camera can not be a candidate of any gating group or SR chain.
-                RefreshUI(nameof(IsEditingReferenceEnabled));
+                RefreshUI("IsEditingReferenceEnabled");
             }
         }
 
@@ -392,9 +392,9 @@ namespace FlowView.InternalModel
                 {
                     _assignedGatingGroup = value;
                     RefreshUI(nameof(AssignedGatingGroup));
-                    RefreshUI(nameof(AssignmentState));
+                    RefreshUI("AssignmentState");
                     // Menu item "Remove symbol from gating group" must be evaluated
-                    RefreshUI(nameof(CanShowRemoveFromGatingGroupMenu));
+                    RefreshUI("CanShowRemoveFromGatingGroupMenu");
                     GatingGroupAssignmentChanged?.Invoke(value);
                 }
             }

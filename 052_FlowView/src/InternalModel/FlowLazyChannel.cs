@@ -27,7 +27,7 @@ namespace FlowView.InternalModel
         internal List<FlowRouteReference> ReferenceRoutes { get; set; } = new List<FlowRouteReference>();
         #region Instance variable
         private readonly object _syncObject = new Object();
-        private EModelResourceType  _modelResourceType = EModelResourceType.MR_None;
+        private EModelResourceType  _modelResourceType = EModelResourceType.None;
         protected double _channelHeight = 0.0;
         private uint _physicalComponentId = 0;
         private uint _devResPoolID = 0;
@@ -300,7 +300,7 @@ namespace FlowView.InternalModel
             set
             {
                 _isLocking = value;
-                RefreshUI(nameof(CanShowRemoveFromGatingGroupMenu));
+                RefreshUI("CanShowRemoveFromGatingGroupMenu");
                 RefreshUI(nameof(IsEditingReferenceEnabled));
             }
         }
@@ -448,7 +448,7 @@ namespace FlowView.InternalModel
                     _assignedGatingGroup = value;
                     RefreshUI(nameof(AssignedGatingGroup));
                     RefreshUI("AssignmentState");
-                    RefreshUI(nameof(CanShowRemoveFromGatingGroupMenu));
+                    RefreshUI("CanShowRemoveFromGatingGroupMenu");
                     GatingGroupAssignmentChanged?.Invoke(value);
                 }
             }
@@ -717,11 +717,11 @@ namespace FlowView.InternalModel
             {
                 switch (newTag.RefType)
                 {
-                    case EOutputRefType.eOutputRefTypeStandard:
+                    case EOutputRefType.eSTANDARD_REFERENCE:
                         {
                             return AddStandardReference(newTag);
                         }
-                    case EOutputRefType.eOutputRefTypeCustom:
+                    case EOutputRefType.Custom:
                         {
                             return AddCustomReference(newTag);
                         }
@@ -816,11 +816,11 @@ namespace FlowView.InternalModel
         {
             switch (tag.RefType)
             {
-                case EOutputRefType.eOutputRefTypeStandard:
+                case EOutputRefType.eSTANDARD_REFERENCE:
                     {
                         return DeleteStandardReference(tag);
                     }
-                case EOutputRefType.eOutputRefTypeCustom:
+                case EOutputRefType.Custom:
                     {
                         return DeleteCustomReference(tag);
                     }

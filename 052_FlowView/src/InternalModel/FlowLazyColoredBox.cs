@@ -16,7 +16,7 @@ namespace FlowView.InternalModel
     {
         public FlowLazyColoredBox(uint id, string name, FlowTypes flowType, uint subroomID,
             Manager.FVObjectSize.ObjectBound objectBound, string backgroundColor, double opacity, Point labelPosition)
-            : base(id, name, flowType, ERoutableType.RmrNone, subroomID, "", 0)
+            : base(id, name, flowType, ERoutableType.Unknown, subroomID, "", 0)
         {
             // Called before _objectBound is assigned, so it must not read the bound. For this type
             // it does nothing.

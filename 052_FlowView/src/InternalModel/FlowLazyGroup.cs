@@ -142,7 +142,7 @@ namespace FlowView.InternalModel
             }
         }
 
-        public bool CanShowRemoveFromGatingGroupMenu => !IsLocking && FVConfig.FlowConfigManager.Instance.ActiveEditMode != EEditMode.Runtime;
+        public bool CanShowRemoveFromGatingGroupMenu => !IsLocking && Manager.FVConfig.FlowConfigManager.Instance.ActiveEditMode != EEditMode.Runtime;
 
         #region Member operation
 

@@ -37,7 +37,7 @@ namespace FlowView.InternalModel
         private bool _isLocking;
 
         public FlowLazyTag(FlowLazyChannel owner, EActiveProduct activeProduct)
-            : base(owner.ID, "", FlowTypes.InputTag, ERoutableType.All, 0, "", owner.IDOfDevice)
+            : base(owner.ID, "", FlowTypes.InputTag, ERoutableType.Unknown, 0, "", owner.IDOfDevice)
         {
             this._ownerID = owner.ID;
             this._tagName = "";
@@ -75,7 +75,7 @@ namespace FlowView.InternalModel
 
         //use by a virtual output tag in showing reference source
         protected FlowLazyTag(FlowLazyRoutingGroup owner, FlowTypes flowtype)
-            : base(owner.ID, "", flowtype, ERoutableType.All, 0, "", 0)
+            : base(owner.ID, "", flowtype, ERoutableType.Unknown, 0, "", 0)
         {
             this._objectBound = owner.ObjectBound;
         }
@@ -109,7 +109,7 @@ namespace FlowView.InternalModel
 
         public bool IsOnHuddle => this._activeProduct == EActiveProduct.Huddle;
 
-        public bool IsStandard => this._refType == EOutputRefType.Standard;
+        public bool IsStandard => this._refType == EOutputRefType.eSTANDARD_REFERENCE;
 
         public uint OwnerID => this._ownerID;
 
