@@ -200,6 +200,16 @@ namespace FlowView.Container
             return new List<IFlowItem>();
         }
 
+        //get route lying wholly in bounds
+        public IEnumerable<IFlowItem> GetRouteContainInBound(Rect bounds)
+        {
+            if (_quadTreeRoute != null)
+            {
+                return _quadTreeRoute.GetNodesContain(bounds);
+            }
+            return new List<IFlowItem>();
+        }
+
         public IEnumerable<IFlowItem> GetChannelGroupInVisibleViewPort()
         {
             if (_quadTreeChannel != null && _zoomOwner != null)

@@ -14,7 +14,7 @@ namespace FlowView.Extension
         /// Sets the item's depth from its base depth, lifted while its state asks for it or when
         /// <paramref name="forceToTop"/> is set.
         /// </summary>
-        public static void UpdateDepthEffect(IFlowItem item, bool forceToTop)
+        public static void UpdateDepthEffect(this IFlowItem item, bool forceToTop)
         {
             if (item == null)
             {

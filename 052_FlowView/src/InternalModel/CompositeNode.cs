@@ -688,9 +688,9 @@ namespace FlowView.InternalModel
             }
             return resource;
         }
-        internal IEnumerable<FlowLazyNode> GetAllRoutingGroup()
+        internal IEnumerable<FlowLazyRoutingGroup> GetAllRoutingGroup()
         {
-            return _routingGroupResources.Values;
+            return _routingGroupResources.Values.Cast<FlowLazyRoutingGroup>();
         }
 
         /// <summary>

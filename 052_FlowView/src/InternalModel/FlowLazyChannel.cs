@@ -194,6 +194,20 @@ namespace FlowView.InternalModel
             }
         }
         public uint PLinkDesID => _plinkDeviceID;
+
+        /// <summary>
+        /// A BMA 360 microphone: the association lines to the SR 500 receivers on its P-Link
+        /// device start from it.
+        /// </summary>
+        public bool IsProChannel() => RoutableType == ERoutableType.BMA360;
+
+        /// <summary>
+        /// True for an SR 500 receiver on the same P-Link device as the BMA 360 channel.
+        /// </summary>
+        public bool IsAssociated(FlowLazyChannel proChannel)
+        {
+            return RoutableType == ERoutableType.SR500 && proChannel != null && proChannel.PLinkDesID == PLinkDesID;
+        }
         /// <summary>
         /// Read from the body bound, not the stored _channelHeight field.
         /// </summary>

@@ -103,6 +103,8 @@ namespace FlowView.InternalModel
         /// </summary>
         public uint InputId { get { return _inputNode.ID; } }
         public uint OutputId { get { return _outputNode.ID; } }
+        public RmrProtocol_V10.ERoutableType InputRoutableType => _inputNode.RoutableType;
+        public RmrProtocol_V10.ERoutableType OutputRoutableType => _outputNode.RoutableType;
 
         #endregion
 
