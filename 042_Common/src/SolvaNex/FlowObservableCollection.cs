@@ -18,11 +18,7 @@ namespace SolvaNex
         {
         }
 
-        /// <summary>
-        /// Starts with the items given (052's groups and mixer blocks copy their member lists).
-        /// </summary>
-        public FlowObservableCollection(IEnumerable<T> collection)
-            : base(collection)
+        public FlowObservableCollection(IEnumerable<T> collection) : base(collection)
         {
         }
 

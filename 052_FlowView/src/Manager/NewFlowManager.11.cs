@@ -10,6 +10,8 @@ using FlowView.Manager.FVCanvasState;
 using FlowView.Manager.FVEffect;
 using FlowView.ViewModel;
 using FlowView.Utilities;
+using FlowView.Manager.FVObjectSize;
+using FlowView.Tools.LineTool.ViewModel;
 using Model;
 using Model.Interfaces;
 using PCMatrix.View;
@@ -409,7 +411,7 @@ namespace FlowView.Manager
 
 		private void Kernel_CameraAddDeleteEvt(object sender, EventArgs e)
 		{
-			List<FlowLazyGatingGroup> gatingGroups = this._compositeNode.GetAllGatingGroups();
+			List<FlowLazyGatingGroup> gatingGroups = this._compositeNode.GetAllGatingGroups().ToList();
 			foreach (FlowLazyGatingGroup gatingGroup in gatingGroups)
 			{
 				// Adding or deleting a camera can change a gating group's assignment state, so

@@ -27,6 +27,7 @@ using FlowView.Manager.Route;
 using FlowView.ChannelView;
 using FlowView.Manager.FVCanvasState;
 using FlowView.Manager.MgrResources;
+using FlowView.Manager.MgrResources.PropertyResource;
 using System.Windows.Controls.Primitives;
 using FlowView.Manager.FVDragging;
 using Request = FlowView.Manager.Request;
@@ -553,17 +554,17 @@ namespace FlowView.Manager
         {
             switch (e.ActionType)
             {
-                case Common.Utahsystem.ECommonAction.ADD:
+                case Common.Utahsystem.ECommonAction.Add:
                     {
                         AddMemberToGroup(e.Group, e.MemberID, sender);
                         break;
                     }
-                case Common.Utahsystem.ECommonAction.REMOVE:
+                case Common.Utahsystem.ECommonAction.Delete:
                     {
                         RemoveMemberFromGroup(e.Group, e.MemberID, sender);
                         break;
                     }
-                case Common.Utahsystem.ECommonAction.REORDER:
+                case Common.Utahsystem.ECommonAction.ReOder:
                     {
                         ReorderMember(e.Group, e.OldIndex, e.NewIndex, sender);
                         break;

@@ -1,8 +1,10 @@
 using BelveZa.Container;
 using FlowView.Container;
 using FlowView.Interfaces;
+using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
 using FlowView.Manager.MgrResources;
+using FlowView.Resources;
 using System;
 using System.Collections.Generic;
 using System.Linq;
