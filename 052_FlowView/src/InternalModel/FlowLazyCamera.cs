@@ -281,7 +281,7 @@ namespace FlowView.InternalModel
         {
             // All three must hold: the camera is not part of a lock chain, a group is assigned,
             // and the editor is not at run time.
-            get { return !IsLocking && AssignedGatingGroup && Manager.FVConfig.FlowConfigManager.Instance.ActiveEditMode != RmrProtocol_V10.EEditMode.Runtime; }
+            get { return !IsLocking && AssignedGatingGroup && Manager.FVConfig.FlowConfigManager.Instance.ActiveEditMode != EEditMode.Runtime; }
         }
 
         /// <summary>

@@ -29,9 +29,10 @@ namespace FlowView.InternalModel
 
         /// <summary>
         /// Border and label colors are always derived from the background: the border is darkened
-        /// by 0.3 and the label is brightened by 0.6.
+        /// by 0.3 and the label is brightened by 0.6. The colour dialog's previews leave the label
+        /// where it stands.
         /// </summary>
-        public void SetBoxVisualValue(string backgroundColor, double opacity, Point labelPosition, bool needToRefreshLabelPosition)
+        public void SetBoxVisualValue(string backgroundColor, double opacity, Point labelPosition, bool needToRefreshLabelPosition = false)
         {
             Opacity = opacity;
             BackgroundColor = backgroundColor;
