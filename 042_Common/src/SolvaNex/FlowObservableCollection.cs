@@ -14,6 +14,17 @@ namespace SolvaNex
     /// </summary>
     public class FlowObservableCollection<T> : ObservableCollection<T>
     {
+        public FlowObservableCollection()
+        {
+        }
+
+        /// <summary>
+        /// Starts with the items of the collection, in its order (052's groups and mixer blocks).
+        /// </summary>
+        public FlowObservableCollection(IEnumerable<T> collection) : base(collection)
+        {
+        }
+
         public void AddRange(IEnumerable<T> items)
         {
             List<T> added = items.ToList();

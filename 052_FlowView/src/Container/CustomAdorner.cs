@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using System.Windows.Documents;
 using System.Windows.Media;
@@ -10,7 +11,7 @@ namespace FlowView.Container
     /// or reordered, at the bound it would take. Move places the ghost's body at a canvas point
     /// and Scale follows the canvas' zoom ratio.
     /// </summary>
-    public class CustomAdorner : Adorner
+    public class CustomAdorner : Adorner, IDisposable
     {
         private readonly UIElement _shadow;
         private readonly TranslateTransform _translate = new TranslateTransform();
@@ -51,6 +52,15 @@ namespace FlowView.Container
         {
             _ratio = ratio;
             UpdateTransform();
+        }
+
+        /// <summary>
+        /// Takes the shadow off the adorner layer it stands on.
+        /// </summary>
+        public void Dispose()
+        {
+            AdornerLayer.GetAdornerLayer(AdornedElement)?.Remove(this);
+            RemoveVisualChild(_shadow);
         }
 
         private void UpdateTransform()

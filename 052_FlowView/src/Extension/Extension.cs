@@ -1,3 +1,5 @@
+using System;
+using System.Windows;
 using System.Collections.Concurrent;
 using System.Linq;
 using FlowView.InternalEnumerations;
@@ -44,6 +46,43 @@ namespace FlowView.Extension
                 return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// The connector a route from this one ends on: left and right, and the input and output
+        /// tags, face each other; any other position is its own.
+        /// </summary>
+        public static ConnectorPosition Opposite(this ConnectorPosition position)
+        {
+            switch (position)
+            {
+                case ConnectorPosition.Left:
+                    return ConnectorPosition.Right;
+                case ConnectorPosition.Right:
+                    return ConnectorPosition.Left;
+                case ConnectorPosition.InputTag:
+                    return ConnectorPosition.OutputTag;
+                case ConnectorPosition.OutputTag:
+                    return ConnectorPosition.InputTag;
+                default:
+                    return position;
+            }
+        }
+
+        /// <summary>
+        /// Adds a part beside this one in a row: the widths add up and the taller height stays.
+        /// </summary>
+        public static Size Increase(this Size size, Size part)
+        {
+            return new Size(size.Width + part.Width, Math.Max(size.Height, part.Height));
+        }
+
+        /// <summary>
+        /// Grows the size by a border of the given width and height.
+        /// </summary>
+        public static Size Increase(this Size size, double width, double height)
+        {
+            return new Size(size.Width + width, size.Height + height);
         }
     }
 }

@@ -5,6 +5,7 @@ using FlowView.InternalModel;
 using Model;
 using Model.Utilities;
 using RmrProtocol_V10;
+using RoomRWrappers.Interfaces;
 using static Common.Devices.PlinkDeviceInfo;
 using System;
 using System.Collections.Generic;
@@ -13,6 +14,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Controls;
 namespace FlowView.FVCommon
 {
+    using Resources = CommonResources.Properties.Resources;
     public enum RenameType
     {
         None,
@@ -60,7 +62,7 @@ namespace FlowView.FVCommon
                 return new ValidationResult(false, "");
             }
 
-            Regex r = new Regex(new SelterelRegex().GENERIC_NAME_REGEX);
+            Regex r = new Regex(new UtahsystemRegex().GENERIC_NAME_REGEX);
             if(!r.IsMatch(candidateName))
             {
                     return new ValidationResult(false,Resources.ChannelBaseNameValRuleOnlyAlphasValid);                

@@ -60,7 +60,7 @@ namespace FlowView.Interfaces
         UIElement Visual { get; }
         UIElement CreateVisual();
         void DisposeVisual();
-        bool IsVisible { get; }
+        bool IsVisible { get; set; }
         void RefreshUI(string propertyName = "");
     }
 
@@ -87,7 +87,7 @@ namespace FlowView.Interfaces
     public interface IMovable
     {
         bool CanMove { get; set; }
-        bool IsMoving { get; }
+        bool IsMoving { get; set; }
         void Move(Vector shiftVector);
         void Move(object sender);
     }
@@ -148,7 +148,7 @@ namespace FlowView.Interfaces
     /// </summary>
     public interface IFLowLockable
     {
-        bool IsLocking { get; }
+        bool IsLocking { get; set; }
     }
 
     /// <summary>

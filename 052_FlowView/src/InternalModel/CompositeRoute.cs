@@ -90,7 +90,7 @@ namespace FlowView.InternalModel
             }
 
             //Remove AssociationLine From Route.
-            routes.RemoveAll(r => r.FlowType.IsAssociationLine());
+            routes.RemoveAll(r => r.FlowType.IsTypeAssociationLine());
             return routes;
         }
 

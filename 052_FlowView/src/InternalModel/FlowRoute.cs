@@ -241,7 +241,7 @@ namespace FlowView.InternalModel
                 List<FlowLazyMixerBlock> _mixerBlocks = InputNode.GetMixerBlockRelatedWith(OutputNode);
                 // Association lines follow only node visibility and the per-node association flag;
                 // mixer-block and hiding rules apply only to other routes.
-                if (this.FlowType.IsAssociationLine())
+                if (this.FlowType.IsTypeAssociationLine())
                 {
                     return InputNode.CanDisplay && OutputNode.CanDisplay && InputNode.IsShowBMA360SRAssociation && OutputNode.IsShowBMA360SRAssociation;
                 }
@@ -317,7 +317,7 @@ namespace FlowView.InternalModel
                     // reach it only through the update methods.
                     flowLine.PointList = new PointCollection(_pointList);
                     flowLine.Visibility = CanDisplay ? Visibility.Visible : Visibility.Hidden;
-                    if (this.FlowType.IsAssociationLine())
+                    if (this.FlowType.IsTypeAssociationLine())
                     {
                         // Association lines cannot be hit-tested, so clicks pass through them to
                         // items below.

@@ -909,7 +909,7 @@ namespace FlowView.Manager.FVEffect
             // Logic routes to filter overlapping data
             var intersectedRoutes = customCanvas
                 .GetRouteContainInBound(rect)
-                .Where(route => route.CanDisplay && !route.FlowType.IsAssociationLine())
+                .Where(route => route.CanDisplay && !route.FlowType.IsTypeAssociationLine())
                 .ToList();
 
             // Routes are selected after nodes and skip the FilterAreaSelectableItems step;

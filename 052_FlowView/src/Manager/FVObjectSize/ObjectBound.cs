@@ -66,6 +66,14 @@ namespace FlowView.Manager.FVObjectSize
             Offset(position - BodyBound.TopLeft);
         }
 
+        /// <summary>
+        /// Shifts every part by the vector.
+        /// </summary>
+        public void Move(Vector shiftVector)
+        {
+            Offset(shiftVector);
+        }
+
         public void MoveBodyX(double x)
         {
             Offset(new Vector(x - BodyBound.X, 0));
