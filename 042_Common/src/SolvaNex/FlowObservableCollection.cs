@@ -18,9 +18,6 @@ namespace SolvaNex
         {
         }
 
-        /// <summary>
-        /// Starts with the items of the collection, in its order (052's groups and mixer blocks).
-        /// </summary>
         public FlowObservableCollection(IEnumerable<T> collection) : base(collection)
         {
         }

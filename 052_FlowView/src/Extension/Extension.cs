@@ -49,8 +49,8 @@ namespace FlowView.Extension
         }
 
         /// <summary>
-        /// The connector a route from this one ends on: left and right, and the input and output
-        /// tags, face each other; any other position is its own.
+        /// The connector a route from this one arrives at: left and right, and the input and
+        /// output tags, face each other; any other position is its own.
         /// </summary>
         public static ConnectorPosition Opposite(this ConnectorPosition position)
         {

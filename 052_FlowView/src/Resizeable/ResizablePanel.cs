@@ -1,54 +1,54 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Data;
 using System.Windows.Media;
 using System.Windows.Shapes;
 
 namespace FlowView.Resizeable
 {
     /// <summary>
-    /// A box that the user resizes by its sides and corners: its content with a Resizer thumb on
-    /// each side and corner, whose DataContext is the panel (the thumbs resize their DataContext).
-    /// The plainest working template, built in code as the folder has no theme.
+    /// A panel that the user resizes by its edges and corners: its content with a
+    /// <see cref="Resizer"/> on each side and corner, each of which resizes this panel.
     /// </summary>
     public class ResizablePanel : ContentControl
     {
-        private const double THUMB_SIZE = 6;
+        private const double GRIP_SIZE = 6d;
 
-        static ResizablePanel()
+        public ResizablePanel()
         {
-            ControlTemplate template = new ControlTemplate(typeof(ResizablePanel));
-            FrameworkElementFactory grid = new FrameworkElementFactory(typeof(Grid));
-            grid.AppendChild(new FrameworkElementFactory(typeof(ContentPresenter)));
-            AddThumb(grid, ResizeDirections.Top, HorizontalAlignment.Stretch, VerticalAlignment.Top);
-            AddThumb(grid, ResizeDirections.Bottom, HorizontalAlignment.Stretch, VerticalAlignment.Bottom);
-            AddThumb(grid, ResizeDirections.Left, HorizontalAlignment.Left, VerticalAlignment.Stretch);
-            AddThumb(grid, ResizeDirections.Right, HorizontalAlignment.Right, VerticalAlignment.Stretch);
-            AddThumb(grid, ResizeDirections.TopLeft, HorizontalAlignment.Left, VerticalAlignment.Top);
-            AddThumb(grid, ResizeDirections.TopRight, HorizontalAlignment.Right, VerticalAlignment.Top);
-            AddThumb(grid, ResizeDirections.BottomLeft, HorizontalAlignment.Left, VerticalAlignment.Bottom);
-            AddThumb(grid, ResizeDirections.BottomRight, HorizontalAlignment.Right, VerticalAlignment.Bottom);
-            template.VisualTree = grid;
-            TemplateProperty.OverrideMetadata(typeof(ResizablePanel), new FrameworkPropertyMetadata(template));
+            var presenter = new FrameworkElementFactory(typeof(ContentPresenter));
+            var grid = new FrameworkElementFactory(typeof(Grid));
+            grid.AppendChild(presenter);
+            AddResizer(grid, ResizeDirections.Top, HorizontalAlignment.Stretch, VerticalAlignment.Top);
+            AddResizer(grid, ResizeDirections.Bottom, HorizontalAlignment.Stretch, VerticalAlignment.Bottom);
+            AddResizer(grid, ResizeDirections.Left, HorizontalAlignment.Left, VerticalAlignment.Stretch);
+            AddResizer(grid, ResizeDirections.Right, HorizontalAlignment.Right, VerticalAlignment.Stretch);
+            AddResizer(grid, ResizeDirections.TopLeft, HorizontalAlignment.Left, VerticalAlignment.Top);
+            AddResizer(grid, ResizeDirections.TopRight, HorizontalAlignment.Right, VerticalAlignment.Top);
+            AddResizer(grid, ResizeDirections.BottomLeft, HorizontalAlignment.Left, VerticalAlignment.Bottom);
+            AddResizer(grid, ResizeDirections.BottomRight, HorizontalAlignment.Right, VerticalAlignment.Bottom);
+            Template = new ControlTemplate(typeof(ResizablePanel)) { VisualTree = grid };
         }
 
-        private static void AddThumb(FrameworkElementFactory grid, ResizeDirections direction,
-                                     HorizontalAlignment horizontal, VerticalAlignment vertical)
+        private static void AddResizer(FrameworkElementFactory grid, ResizeDirections direction, HorizontalAlignment horizontal, VerticalAlignment vertical)
         {
-            FrameworkElementFactory thumbLook = new FrameworkElementFactory(typeof(Rectangle));
-            thumbLook.SetValue(Shape.FillProperty, Brushes.Transparent);
-            ControlTemplate thumbTemplate = new ControlTemplate(typeof(Resizer)) { VisualTree = thumbLook };
-
-            FrameworkElementFactory thumb = new FrameworkElementFactory(typeof(Resizer));
-            thumb.SetValue(Resizer.ThumbDirectionProperty, direction);
-            thumb.SetValue(Control.TemplateProperty, thumbTemplate);
-            thumb.SetValue(FrameworkElement.HorizontalAlignmentProperty, horizontal);
-            thumb.SetValue(FrameworkElement.VerticalAlignmentProperty, vertical);
-            if (horizontal != HorizontalAlignment.Stretch) thumb.SetValue(FrameworkElement.WidthProperty, THUMB_SIZE);
-            if (vertical != VerticalAlignment.Stretch) thumb.SetValue(FrameworkElement.HeightProperty, THUMB_SIZE);
-            thumb.SetBinding(FrameworkElement.DataContextProperty, new Binding { RelativeSource = RelativeSource.TemplatedParent });
-            grid.AppendChild(thumb);
+            var grip = new FrameworkElementFactory(typeof(Rectangle));
+            grip.SetValue(Shape.FillProperty, Brushes.Transparent);
+            var resizer = new FrameworkElementFactory(typeof(Resizer));
+            resizer.SetValue(Resizer.ThumbDirectionProperty, direction);
+            resizer.SetValue(HorizontalAlignmentProperty, horizontal);
+            resizer.SetValue(VerticalAlignmentProperty, vertical);
+            if (horizontal != HorizontalAlignment.Stretch)
+            {
+                resizer.SetValue(WidthProperty, GRIP_SIZE);
+            }
+            if (vertical != VerticalAlignment.Stretch)
+            {
+                resizer.SetValue(HeightProperty, GRIP_SIZE);
+            }
+            // A resizer resizes the control it is given as its data context: this panel.
+            resizer.SetValue(DataContextProperty, new System.Windows.Data.Binding { RelativeSource = System.Windows.Data.RelativeSource.TemplatedParent });
+            resizer.SetValue(TemplateProperty, new ControlTemplate(typeof(Resizer)) { VisualTree = grip });
+            grid.AppendChild(resizer);
         }
     }
 }
