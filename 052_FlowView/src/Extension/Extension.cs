@@ -1,3 +1,5 @@
+using System;
+using System.Windows;
 using System.Collections.Concurrent;
 using System.Linq;
 using FlowView.InternalEnumerations;
@@ -65,6 +67,22 @@ namespace FlowView.Extension
                 default:
                     return position;
             }
+        }
+
+        /// <summary>
+        /// Adds a part beside this one in a row: the widths add up and the taller height stays.
+        /// </summary>
+        public static Size Increase(this Size size, Size part)
+        {
+            return new Size(size.Width + part.Width, Math.Max(size.Height, part.Height));
+        }
+
+        /// <summary>
+        /// Grows the size by a border of the given width and height.
+        /// </summary>
+        public static Size Increase(this Size size, double width, double height)
+        {
+            return new Size(size.Width + width, size.Height + height);
         }
     }
 }
