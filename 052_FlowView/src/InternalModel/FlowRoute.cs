@@ -51,7 +51,7 @@ namespace FlowView.InternalModel
 
         private readonly object _syncObject = new object();
         private bool _isDimmed = false;
-        private Slf.ILogger logger = LoggerService.GetLogger(Resources.OpenCanvasLoggerID);
+        private Slf.ILogger logger = LoggerService.GetLogger(CommonResources.Properties.Resources.OpenCanvasLoggerID);
 
         #endregion
         #region Abstract function
@@ -103,6 +103,8 @@ namespace FlowView.InternalModel
         /// </summary>
         public uint InputId { get { return _inputNode.ID; } }
         public uint OutputId { get { return _outputNode.ID; } }
+        public RmrProtocol_V10.ERoutableType InputRoutableType => _inputNode.RoutableType;
+        public RmrProtocol_V10.ERoutableType OutputRoutableType => _outputNode.RoutableType;
 
         #endregion
 
