@@ -550,7 +550,7 @@ namespace FlowView.Manager
 
         private void RefineRouteWithGroup()
         {
-            foreach (var route in _compositeRoute.GetAllChannelRoutes())
+            foreach (FlowRoute route in _compositeRoute.GetAllChannelRoutes())
             {
                 if (route.InputNode.IsDependentObject() || route.OutputNode.IsDependentObject())
                 {
@@ -1250,7 +1250,7 @@ namespace FlowView.Manager
 
         private void InitHideRouteStateOfMembership()
         {
-            foreach (var routingGroup in _compositeNode.GetAllRoutingGroup())
+            foreach (FlowLazyRoutingGroup routingGroup in _compositeNode.GetAllRoutingGroup())
             {
                 var flowviewdata = _subroom.FlowViewDatas[_activeConfig.ID];
                 routingGroup.IsHidingRelatedRoutes = flowviewdata.GetHidingRouteStateOfNode(routingGroup.ID);
@@ -1395,7 +1395,7 @@ namespace FlowView.Manager
         /// </summary>
         private void InitRoutingGroupMembership()
         {
-            foreach (var routingGroup in _compositeNode.GetAllRoutingGroup())
+            foreach (FlowLazyRoutingGroup routingGroup in _compositeNode.GetAllRoutingGroup())
             {
                 var componentGroup = _physicalRoom.GetComponentGroupByID(routingGroup.ID);
                 var position = new Point(routingGroup.BodyX, routingGroup.GetExpandedBottom());

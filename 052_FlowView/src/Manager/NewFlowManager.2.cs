@@ -739,7 +739,7 @@ namespace FlowView.Manager
             }
             else
             {
-                this._propertiesHelper.DisposeItems(physCompID);
+                this._propertiesHelper.DisposeItems(physCompID, false, false);
                 // Association lines are cleaned up for channels in both the main and the violation
                 // composites. Only main-composite channels are removed from the canvas, the output
                 // references, the source and the selection.
@@ -791,12 +791,12 @@ namespace FlowView.Manager
                     var originalOpacity = componentBox.Opacity;
                     var dialog = new ColoredBoxPickerDialog();
                     ColoredBoxPickerDialogVM bgDlgVM = new ColoredBoxPickerDialogVM(dialog,
-                        componentBox.BackgroundColor, componentBox.Opacity, componentBox.Name);
+                        componentBox.BackgroundColor, componentBox.Opacity, componentBox.Name, true);
                     dialog.DataContext = bgDlgVM;
                     dialog.Owner = Application.Current.MainWindow;
                     dialog.BoxPropertyChangedCallback = (backgroundColor, opacity) =>
                     {
-                        lazyColoredBox.SetBoxVisualValue(backgroundColor, opacity, componentBox.LabelPosition);
+                        lazyColoredBox.SetBoxVisualValue(backgroundColor, opacity, componentBox.LabelPosition, true);
                     };
 
                     dialog.ShowDialog();
@@ -807,12 +807,12 @@ namespace FlowView.Manager
                     {
                         componentBox.UpdateBoxColorAndOpacity(dialog.Result.BackgroundColor, dialog.Result.Opacity);
                         lazyColoredBox.SetBoxVisualValue(dialog.Result.BackgroundColor, dialog.Result.Opacity,
-                            componentBox.LabelPosition);
+                            componentBox.LabelPosition, true);
                     }
                     else
                     {
                         lazyColoredBox.SetBoxVisualValue(originalBackgroundColor, originalOpacity,
-                            componentBox.LabelPosition);
+                            componentBox.LabelPosition, true);
                     }
 
                 }

@@ -195,7 +195,7 @@ namespace FlowView.Manager
                         lg.IsExpandedChanged -= GroupExpansionStateChanged;
                     }
                     //Dispose externalized stuffs of removed GG
-                    _propertiesHelper.DisposeItems(systemPoolResourceID, isGatingGroup: true, isDeviceResource: false);
+                    _propertiesHelper.DisposeItems(systemPoolResourceID, isGroup: true, isDevResource: false);
                     // Members are removed while the group node still exists, before it leaves the
                     // canvas and the composite node.
                     _gatingGroupManager.RemoveAllMembers(removedGGOrCamera.ID, true);
@@ -232,7 +232,7 @@ namespace FlowView.Manager
                     if (removedCamera != null)
                     {
                         //Dispose externalized stuffs of removed GC
-                        _propertiesHelper.DisposeItems(systemPoolResourceID, isGatingGroup: false, isDeviceResource: false);
+                        _propertiesHelper.DisposeItems(systemPoolResourceID, isGroup: false, isDevResource: false);
                         //***************** Start of ALTER SIMILAR FUNCTIONS ****************
                         _sourceCanvas.RemoveItem(removedCamera);
                         _compositeNode.RemoveItem(removedCamera);
@@ -369,7 +369,7 @@ namespace FlowView.Manager
             else
             {
                 //Dispose externalized stuffs of removed node
-                _propertiesHelper.DisposeItems(devPoolResourceID, isGatingGroup: false, isDeviceResource: true);
+                _propertiesHelper.DisposeItems(devPoolResourceID, isGroup: false, isDevResource: true);
                 // Every channel that belongs to the deleted pool resource is removed. The
                 // properties view is closed once, after the loop.
                 foreach (var flowChannel in _compositeNode.GetAllChannelsByDesResPoolID(devPoolResourceID))
@@ -552,7 +552,7 @@ namespace FlowView.Manager
                         if (removedRoutingGroup != null)
                         {
                             //Dispose externalized stuffs of removed node
-                            _propertiesHelper.DisposeItems(partitionResourceID, isGatingGroup: true, isDeviceResource: false);
+                            _propertiesHelper.DisposeItems(partitionResourceID, isGroup: true, isDevResource: false);
 
                             // Unregister Expanded State
                             FlowLazyGroup lg = removedRoutingGroup as FlowLazyGroup;

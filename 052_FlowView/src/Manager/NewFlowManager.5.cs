@@ -79,7 +79,7 @@ namespace FlowView.Manager
                                 {
                                     // The cameras are released silently here; the group itself is
                                     // still deleted further down with the normal confirmation.
-                                    _allocationMgr.DeallocateResources(filteredObject.ToList(), new List<IFlowItem>(), _room, _subroom, _activeConfig, silentMode: true);
+                                    _allocationMgr.DeallocateResources(filteredObject.ToList(), new List<IFlowItem>(), _room, _subroom, _activeConfig, isSilentMode: true);
                                 }
                             }
                             else if (dialogRet.Name == Common.Properties.Resources.DeleteGatingGroupOnly) // User selected [No]
@@ -453,7 +453,7 @@ namespace FlowView.Manager
             FilterGroupOrGroupMemberFromCollection(nodes, out List<IFlowItem> deletableItems);
             // An explicit silentMode request wins; otherwise deletion is silent only while a group
             // is being merged into another group.
-            if (_allocationMgr.DeallocateResources(deletableItems, route, _room, _subroom, _activeConfig, silentMode: (silentMode == true) ? silentMode : _draggingManager.IsMergingGroupToGroup()))
+            if (_allocationMgr.DeallocateResources(deletableItems, route, _room, _subroom, _activeConfig, isSilentMode: (silentMode == true) ? silentMode : _draggingManager.IsMergingGroupToGroup()))
             {
                 Request_UpdateGUIRequestEventHandler(RequestType.None);
             }
@@ -466,7 +466,7 @@ namespace FlowView.Manager
             FilterGroupOrGroupMemberFromCollection(nodes, out List<IFlowItem> deletableItems);
             // Unlike the overload above, the merge state is not consulted here, and the caller
             // learns whether deallocation succeeded.
-            success = _allocationMgr.DeallocateResources(deletableItems, route, _room, _subroom, _activeConfig, silentMode: silentMode);
+            success = _allocationMgr.DeallocateResources(deletableItems, route, _room, _subroom, _activeConfig, isSilentMode: silentMode);
             if (success)
             {
                 Request_UpdateGUIRequestEventHandler(RequestType.None);
