@@ -412,11 +412,11 @@ namespace FlowView.Manager
                 routableTypes.AddRange(allocationType.ConvertToRoutableTypes());
             }
             var types = routableTypes.Distinct();
-            if (types.Count() == 1 && types.First() != ERoutableType.Unroutable && types.First().IsRoutingGroupSupported())
+            if (types.Count() == 1 && types.First() != ERoutableType.Unknown && types.First().IsRoutingGroupSupported())
             {
                 return types.First();
             }
-            return ERoutableType.Unroutable;
+            return ERoutableType.Unknown;
 
         }
 
@@ -864,7 +864,7 @@ namespace FlowView.Manager
                     // not everything the shadow overlaps.
                     var itemRoutes = _quadtreeChannel.GetNodesInside(new Rect(point, point));
 
-                    if (_material.BaseRoutableType != ERoutableType.Unroutable)
+                    if (_material.BaseRoutableType != ERoutableType.Unknown)
                     {
                         foreach (var itemRoute in itemRoutes)
                         {
@@ -873,7 +873,7 @@ namespace FlowView.Manager
 
                                 //      1. the group routableType needs to be same with bae one.
                                 //        or the routableType needs to be unroutable.
-                                if (itemRoute.RoutableType != ERoutableType.Unroutable
+                                if (itemRoute.RoutableType != ERoutableType.Unknown
                                     && itemRoute.RoutableType != _material.BaseRoutableType)
                                 {
                                     continue;
@@ -891,7 +891,7 @@ namespace FlowView.Manager
                             }
                         }
                     }
-                    else if (_material.BaseRoutableType == ERoutableType.Unroutable && _material.IsAllocatingColoredBox)
+                    else if (_material.BaseRoutableType == ERoutableType.Unknown && _material.IsAllocatingColoredBox)
                     {
                         itemRoutes = _quadtreeChannel.GetNodesInside(bound);
                         _material.CurrentAction = _material.IsGrouping ? AllocateActionType.AllocateGroupFromAllocatedChannels : AllocateActionType.AllocateByGrouping;
@@ -1503,15 +1503,15 @@ namespace FlowView.Manager
             bool allocateResult = false;
             if (res.AllocationType == EAllocationType.ColoredBox)
             {
-                allocateResult = kernel.AllocatePartitionResource(EPartitionResourceType.MixerBlock, room.ID, subroom.ID, ERoutableType.Unroutable, String.Empty) != 0;
+                allocateResult = kernel.AllocatePartitionResource(EPartitionResourceType.MixerBlock, room.ID, subroom.ID, ERoutableType.Unknown, String.Empty) != 0;
             }
             else if (res.AllocationType == EAllocationType.BiDirectionalLinkCobranet)
             {
-                allocateResult = kernel.AllocatePartitionResource(EPartitionResourceType.RoutingGroup, room.ID, subroom.ID, ERoutableType.Unroutable, String.Empty) != 0;
+                allocateResult = kernel.AllocatePartitionResource(EPartitionResourceType.RoutingGroup, room.ID, subroom.ID, ERoutableType.Unknown, String.Empty) != 0;
             }
             else if (res.AllocationType == EAllocationType.BiDirectionalUniversal)
             {
-                allocateResult = kernel.AllocatePartitionResource(EPartitionResourceType.ColoredBox, room.ID, subroom.ID, ERoutableType.Unroutable, String.Empty) != 0;
+                allocateResult = kernel.AllocatePartitionResource(EPartitionResourceType.ColoredBox, room.ID, subroom.ID, ERoutableType.Unknown, String.Empty) != 0;
             }
             else
             {
@@ -1648,7 +1648,7 @@ namespace FlowView.Manager
                     {
                         if (member is FlowLazyChannel channelMember)
                         {
-                            if (GetAllRelatedChannelByPLinkID(channelMember.PLinkDesID).Where(x => x.RoutableType == ERoutableType.CT2Mic).Any())
+                            if (GetAllRelatedChannelByPLinkID(channelMember.PLinkDesID).Where(x => x.RoutableType == ERoutableType.CT2BeamFormingMicrophone).Any())
                             {
                                 result = true;
                                 // The break leaves only the member loop, so other groups are still
@@ -1660,7 +1660,7 @@ namespace FlowView.Manager
                 }
                 else if (item is FlowLazyChannel channel)
                 {
-                    if (GetAllRelatedChannelByPLinkID(channel.PLinkDesID).Where(x => x.RoutableType == ERoutableType.CT2Mic).Any())
+                    if (GetAllRelatedChannelByPLinkID(channel.PLinkDesID).Where(x => x.RoutableType == ERoutableType.CT2BeamFormingMicrophone).Any())
                     {
                         result = true;
                         break;
@@ -1680,14 +1680,14 @@ namespace FlowView.Manager
                             {
                                 if (member is FlowLazyChannel channelMember)
                                 {
-                                    var relatedChannels = GetAllRelatedChannelByPLinkID(channelMember.PLinkDesID).Where(x => x.RoutableType == ERoutableType.CT2Mic);
+                                    var relatedChannels = GetAllRelatedChannelByPLinkID(channelMember.PLinkDesID).Where(x => x.RoutableType == ERoutableType.CT2BeamFormingMicrophone);
                                     nodes.AddRange(relatedChannels);
                                 }
                             }
                         }
                         else if (item is FlowLazyChannel channel)
                         {
-                            var relatedChannels = GetAllRelatedChannelByPLinkID(channel.PLinkDesID).Where(x => x.RoutableType == ERoutableType.CT2Mic);
+                            var relatedChannels = GetAllRelatedChannelByPLinkID(channel.PLinkDesID).Where(x => x.RoutableType == ERoutableType.CT2BeamFormingMicrophone);
                             nodes.AddRange(relatedChannels);
                         }
                     }
@@ -1739,7 +1739,7 @@ namespace FlowView.Manager
         private void DeallocateChannel(PhysicalRoom room, FlowLazyChannel channel)
         {
             if (channel.RoutableType == ERoutableType.GroupedCT2Mic ||
-                channel.RoutableType == ERoutableType.CT2Mic)
+                channel.RoutableType == ERoutableType.CT2BeamFormingMicrophone)
             {
                 foreach (FlowLazyChannel item in GetAllRelatedChannelByID(channel.ID))
                 {

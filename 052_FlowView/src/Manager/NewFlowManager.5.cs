@@ -236,13 +236,13 @@ namespace FlowView.Manager
             if (listTobeDeleted.Count != 0)
             {
                 // USB sources/destinations of a single device are deleted in silent mode.
-                if (listTobeDeleted.All(member => member.RoutableType == ERoutableType.USBSource || member.RoutableType == ERoutableType.USBDestination))
+                if (listTobeDeleted.All(member => member.RoutableType == ERoutableType.USBRx || member.RoutableType == ERoutableType.USBTx))
                 {
                     silentMode = CheckSilentModeForUSBOrxUSB(listTobeDeleted);
                 }
 
                 // XUSB sources/destinations of a single device are deleted in silent mode.
-                if (listTobeDeleted.All(member => member.RoutableType == ERoutableType.XUSBSource || member.RoutableType == ERoutableType.XUSBDestination))
+                if (listTobeDeleted.All(member => member.RoutableType == ERoutableType.XUSBRx || member.RoutableType == ERoutableType.XUSBTx))
                 {
                     silentMode = CheckSilentModeForUSBOrxUSB(listTobeDeleted);
                 }
@@ -291,8 +291,8 @@ namespace FlowView.Manager
                 {
                     switch (item.RoutableType)
                     {
-                        case ERoutableType.USBSource:
-                        case ERoutableType.USBDestination:
+                        case ERoutableType.USBRx:
+                        case ERoutableType.USBTx:
                             // The cast assumes every USB or XUSB item here is a FlowLazyChannel;
                             // any other type would throw on the property access.
                             if (usbDevID != 0 && usbDevID != (item as FlowLazyChannel).IDOfDevice)
@@ -301,8 +301,8 @@ namespace FlowView.Manager
                             }
                             break;
 
-                        case ERoutableType.XUSBSource:
-                        case ERoutableType.XUSBDestination:
+                        case ERoutableType.XUSBRx:
+                        case ERoutableType.XUSBTx:
                             if (usbDevID != 0 && usbDevID != (item as FlowLazyChannel).IDOfDevice)
                             {
                                 return false;

@@ -642,7 +642,7 @@ namespace FlowView.Manager
                     {
                         _sourceCanvas.AddToCanvas(flowLazyRoutingGroupMemberChannel);
                     }
-                    if (flowLazyRoutingGroupMemberChannel.RoutableType == RmrProtocol_V10.ERoutableType.RT_AMIXER_BLOCK)
+                    if (flowLazyRoutingGroupMemberChannel.RoutableType == RmrProtocol_V10.ERoutableType.MixerBlock)
                     {
                         // An automixer block member copies the association flag from the first
                         // related BMA 360 channel and gets a line to it. The search stops after

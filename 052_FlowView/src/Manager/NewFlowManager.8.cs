@@ -53,9 +53,9 @@ namespace FlowView.Manager{
 						var listAllocatableResource = new List<AllocatableResource>();
 
 						AllocatableResource aRes;
-						// RT_None is used here to create a gating group: it needs a free system
+						// A gating group needs a free system
 						// gating-group slot, and the lowest available index is taken.
-						if (type == RmrProtocol_V10.EAllocationType.RT_None)
+						if (type == RmrProtocol_V10.EAllocationType.GatingGroup)
 						{
 							var lstSystemRes = _kernel.GetAvailableSystemResource(Common.Utahsystem.ESystemPoolResourceType.GatingGroup).OrderBy(res => res.Index).ToList();
 							// With no free gating-group slot the method returns before anything is
@@ -69,7 +69,7 @@ namespace FlowView.Manager{
 							// room-scoped resources below, which pass _room.ID.
 							aRes = new AllocatableResource(type, 0, _room.NextIRoutableID, (int)lstSystemRes.First().Index, 0, string.Empty, 0);
 						}
-						else if (type == RmrProtocol_V10.EAllocationType.RT_AudioMixerBlock)
+						else if (type == RmrProtocol_V10.EAllocationType.MixerBlock)
 						{
 							aRes = new AllocatableResource(type, _room.ID, _room.NextIRoutableID, 0, 0, string.Empty, 0);
 						}
@@ -145,9 +145,9 @@ namespace FlowView.Manager{
 							// These types share the same path: they are placed at the mouse
 							// position with the current scale. Any other allocation type gets no
 							// case here, so it is built but never allocated.
-							case RmrProtocol_V10.EAllocationType.RT_None:
-							case RmrProtocol_V10.EAllocationType.RT_AudioMixerBlock:
-							case RmrProtocol_V10.EAllocationType.RT_CameraAndGatingGroup:
+							case RmrProtocol_V10.EAllocationType.GatingGroup:
+							case RmrProtocol_V10.EAllocationType.MixerBlock:
+							case RmrProtocol_V10.EAllocationType.Camera:
 								Preallocate(listAllocatableResource, canvas, mouseLocation, scale);
 								break;
 						}
@@ -541,7 +541,7 @@ namespace FlowView.Manager{
 
 		private void ExecuteCreateGatingGroupFromContextMenu()
 		{
-			CreateResourceByContextMenu(RmrProtocol_V10.EAllocationType.RT_None);
+			CreateResourceByContextMenu(RmrProtocol_V10.EAllocationType.GatingGroup);
 		}
 
 		private void ExecuteHideOrDisplayRoutes(List<FlowLazyRoutingGroup> executionGroup, bool isHideRoutes)
