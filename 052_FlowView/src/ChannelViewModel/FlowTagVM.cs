@@ -100,7 +100,7 @@ namespace FlowView.ChannelViewModel
             {
                 // The context menu is offered only when the parent allows it, the parent is not
                 // locked, and the global edit mode is not watch-only.
-                return this._lazyParent.IsEnabledContextMenu && !this._lazyParent.IsLocking && FlowView.Manager.FVConfig.FlowConfigManager.Instance.ActiveEditMode != RmrProtocol_V10.EEditMode.Runtime;
+                return this._lazyParent.IsEnabledContextMenu && !this._lazyParent.IsLocking && FlowView.Manager.FVConfig.FlowConfigManager.Instance.ActiveEditMode != EEditMode.Runtime;
             }
         }
 
@@ -175,10 +175,9 @@ namespace FlowView.ChannelViewModel
 
         public bool IsVisible
         {
-            // IsVisible goes through the IFlowVisual interface on the parent rather than a member
-            // of its own.
+            // IsVisible is the parent's; it is read through the IFlowVisual interface.
             get { return ((IFlowVisual)this._lazyParent).IsVisible; }
-            set { ((IFlowVisual)this._lazyParent).IsVisible = value; }
+            set { this._lazyParent.IsVisible = value; }
         }
         #endregion
 
