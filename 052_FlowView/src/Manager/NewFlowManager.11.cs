@@ -143,7 +143,7 @@ namespace FlowView.Manager
 				if (removedTag != null)
 				{
 					_selectionManager.Deselect(removedTag);
-					_outputRefManager.DeleteOutputRefConnector(removedTag);
+					_outputRefManager.DeleteOutputRefConnector(removedTag, false);
 				}
 
 				string groupTagFlowID = FlowViewID.GenerateFlowID(outputRef.ID, FlowTypes.OutputTag);
@@ -151,7 +151,7 @@ namespace FlowView.Manager
 				foreach (FlowLazyTag tag in _compositeNodeViolation.GetAllTags(groupTagFlowID).Cast<FlowLazyTag>().ToList())
 				{
 					_selectionManager.Deselect(tag);
-					_outputRefManager.DeleteOutputRefConnector(tag, isDeletedTagOfGroup: true);
+					_outputRefManager.DeleteOutputRefConnector(tag, isViolateTag: true);
 				}
 			}
 		}

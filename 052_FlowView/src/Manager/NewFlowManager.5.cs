@@ -204,7 +204,7 @@ namespace FlowView.Manager
 
                         List<OptionalDialogModel> option = new List<OptionalDialogModel>() {
                             new OptionalDialogModel(0, CommonResources.Properties.Resources.Deallocate, null, true,
-                            details: _allocationMgr.CameraPresetMatricesRemovalWarnings(flowGroup.Members.Where(x => x != null).Select(x => (IFlowItem)x).ToList())),
+                            subText: _allocationMgr.CameraPresetMatricesRemovalWarnings(flowGroup.Members.Where(x => x != null).Select(x => (IFlowItem)x).ToList())),
                             new OptionalDialogModel(0, CommonResources.Properties.Resources.Ungroup, null, true)
                         };
                         OptionalDialogModel dialogRet = OptionalDialog.Show(option, CommonResources.Properties.Resources.WarningAllocatedTitle);

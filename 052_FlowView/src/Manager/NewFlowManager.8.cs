@@ -459,7 +459,7 @@ namespace FlowView.Manager{
 			{
 				if (node as FlowLazyGatingGroup is FlowLazyGatingGroup gatingGroup)
 				{
-					_gatingGroupManager.RemoveAllMembers(gatingGroup.ID, expandAfterEmpty: false);
+					_gatingGroupManager.RemoveAllMembers(gatingGroup.ID, afterDeallocated: false);
 				}
 				else if (node as FlowLazyControlGroup is FlowLazyControlGroup controlGroup)
 				{
