@@ -79,7 +79,7 @@ namespace FlowView.Manager
                                 {
                                     // The cameras are released silently here; the group itself is
                                     // still deleted further down with the normal confirmation.
-                                    _allocationMgr.DeallocateResources(filteredObject.ToList(), new List<IFlowItem>(), _room, _subroom, _activeConfig, silentMode: true);
+                                    _allocationMgr.DeallocateResources(filteredObject.ToList(), new List<IFlowItem>(), _room, _subroom, _activeConfig, isSilentMode: true);
                                 }
                             }
                             else if (dialogRet.Name == Common.Properties.Resources.DeleteGatingGroupOnly) // User selected [No]
@@ -204,7 +204,7 @@ namespace FlowView.Manager
 
                         List<OptionalDialogModel> option = new List<OptionalDialogModel>() {
                             new OptionalDialogModel(0, CommonResources.Properties.Resources.Deallocate, null, true,
-                            details: _allocationMgr.CameraPresetMatricesRemovalWarnings(flowGroup.Members.Where(x => x != null).Select(x => (IFlowItem)x).ToList())),
+                            subText: _allocationMgr.CameraPresetMatricesRemovalWarnings(flowGroup.Members.Where(x => x != null).Select(x => (IFlowItem)x).ToList())),
                             new OptionalDialogModel(0, CommonResources.Properties.Resources.Ungroup, null, true)
                         };
                         OptionalDialogModel dialogRet = OptionalDialog.Show(option, CommonResources.Properties.Resources.WarningAllocatedTitle);
@@ -236,13 +236,13 @@ namespace FlowView.Manager
             if (listTobeDeleted.Count != 0)
             {
                 // USB sources/destinations of a single device are deleted in silent mode.
-                if (listTobeDeleted.All(member => member.RoutableType == ERoutableType.USBSource || member.RoutableType == ERoutableType.USBDestination))
+                if (listTobeDeleted.All(member => member.RoutableType == ERoutableType.USBRx || member.RoutableType == ERoutableType.USBTx))
                 {
                     silentMode = CheckSilentModeForUSBOrxUSB(listTobeDeleted);
                 }
 
                 // XUSB sources/destinations of a single device are deleted in silent mode.
-                if (listTobeDeleted.All(member => member.RoutableType == ERoutableType.XUSBSource || member.RoutableType == ERoutableType.XUSBDestination))
+                if (listTobeDeleted.All(member => member.RoutableType == ERoutableType.XUSBRx || member.RoutableType == ERoutableType.XUSBTx))
                 {
                     silentMode = CheckSilentModeForUSBOrxUSB(listTobeDeleted);
                 }
@@ -291,8 +291,8 @@ namespace FlowView.Manager
                 {
                     switch (item.RoutableType)
                     {
-                        case ERoutableType.USBSource:
-                        case ERoutableType.USBDestination:
+                        case ERoutableType.USBRx:
+                        case ERoutableType.USBTx:
                             // The cast assumes every USB or XUSB item here is a FlowLazyChannel;
                             // any other type would throw on the property access.
                             if (usbDevID != 0 && usbDevID != (item as FlowLazyChannel).IDOfDevice)
@@ -301,8 +301,8 @@ namespace FlowView.Manager
                             }
                             break;
 
-                        case ERoutableType.XUSBSource:
-                        case ERoutableType.XUSBDestination:
+                        case ERoutableType.XUSBRx:
+                        case ERoutableType.XUSBTx:
                             if (usbDevID != 0 && usbDevID != (item as FlowLazyChannel).IDOfDevice)
                             {
                                 return false;
@@ -453,7 +453,7 @@ namespace FlowView.Manager
             FilterGroupOrGroupMemberFromCollection(nodes, out List<IFlowItem> deletableItems);
             // An explicit silentMode request wins; otherwise deletion is silent only while a group
             // is being merged into another group.
-            if (_allocationMgr.DeallocateResources(deletableItems, route, _room, _subroom, _activeConfig, silentMode: (silentMode == true) ? silentMode : _draggingManager.IsMergingGroupToGroup()))
+            if (_allocationMgr.DeallocateResources(deletableItems, route, _room, _subroom, _activeConfig, isSilentMode: (silentMode == true) ? silentMode : _draggingManager.IsMergingGroupToGroup()))
             {
                 Request_UpdateGUIRequestEventHandler(RequestType.None);
             }
@@ -466,7 +466,7 @@ namespace FlowView.Manager
             FilterGroupOrGroupMemberFromCollection(nodes, out List<IFlowItem> deletableItems);
             // Unlike the overload above, the merge state is not consulted here, and the caller
             // learns whether deallocation succeeded.
-            success = _allocationMgr.DeallocateResources(deletableItems, route, _room, _subroom, _activeConfig, silentMode: silentMode);
+            success = _allocationMgr.DeallocateResources(deletableItems, route, _room, _subroom, _activeConfig, isSilentMode: silentMode);
             if (success)
             {
                 Request_UpdateGUIRequestEventHandler(RequestType.None);
