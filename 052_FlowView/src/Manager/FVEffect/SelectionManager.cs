@@ -908,7 +908,7 @@ namespace FlowView.Manager.FVEffect
 
             // Logic routes to filter overlapping data
             var intersectedRoutes = customCanvas
-                .GetRouteContainInBound(rect)
+                .GetRouteContainInBound(rect).OfType<FlowRoute>()
                 .Where(route => route.CanDisplay && !route.FlowType.IsTypeAssociationLine())
                 .ToList();
 

@@ -693,7 +693,7 @@ namespace FlowView.Manager.Group
                     // with Enable = 0, so the device can match the entry it is disabling.
                     CTruthConfig truthCfg = new CTruthConfig()
                     {
-                        TruthConfigState = itr.TruthConfigState,
+                        TruthConfigState = (byte)itr.TruthConfigState,
                         CameraPresetLocationID = itr.CameraPresetLocationID,
                         ControllerLocationID = itr.ControllerLocationID
                     };
