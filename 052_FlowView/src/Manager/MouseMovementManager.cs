@@ -1,3 +1,4 @@
+using FlowView.Tools.LineTool.Helper;
 using System.Windows;
 
 namespace FlowView.Manager
