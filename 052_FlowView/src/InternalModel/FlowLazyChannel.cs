@@ -27,7 +27,7 @@ namespace FlowView.InternalModel
         internal List<FlowRouteReference> ReferenceRoutes { get; set; } = new List<FlowRouteReference>();
         #region Instance variable
         private readonly object _syncObject = new Object();
-        private EModelResourceType  _modelResourceType = EModelResourceType.MR_None;
+        private EModelResourceType  _modelResourceType = EModelResourceType.None;
         protected double _channelHeight = 0.0;
         private uint _physicalComponentId = 0;
         private uint _devResPoolID = 0;
@@ -194,6 +194,20 @@ namespace FlowView.InternalModel
             }
         }
         public uint PLinkDesID => _plinkDeviceID;
+
+        /// <summary>
+        /// A BMA 360 microphone: the association lines to the SR 500 receivers on its P-Link
+        /// device start from it.
+        /// </summary>
+        public bool IsProChannel() => RoutableType == ERoutableType.BMA360;
+
+        /// <summary>
+        /// True for an SR 500 receiver on the same P-Link device as the BMA 360 channel.
+        /// </summary>
+        public bool IsAssociated(FlowLazyChannel proChannel)
+        {
+            return RoutableType == ERoutableType.SR500 && proChannel != null && proChannel.PLinkDesID == PLinkDesID;
+        }
         /// <summary>
         /// Read from the body bound, not the stored _channelHeight field.
         /// </summary>
@@ -300,7 +314,7 @@ namespace FlowView.InternalModel
             set
             {
                 _isLocking = value;
-                RefreshUI(nameof(CanShowRemoveFromGatingGroupMenu));
+                RefreshUI("CanShowRemoveFromGatingGroupMenu");
                 RefreshUI(nameof(IsEditingReferenceEnabled));
             }
         }
@@ -448,7 +462,7 @@ namespace FlowView.InternalModel
                     _assignedGatingGroup = value;
                     RefreshUI(nameof(AssignedGatingGroup));
                     RefreshUI("AssignmentState");
-                    RefreshUI(nameof(CanShowRemoveFromGatingGroupMenu));
+                    RefreshUI("CanShowRemoveFromGatingGroupMenu");
                     GatingGroupAssignmentChanged?.Invoke(value);
                 }
             }
@@ -717,11 +731,11 @@ namespace FlowView.InternalModel
             {
                 switch (newTag.RefType)
                 {
-                    case EOutputRefType.eOutputRefTypeStandard:
+                    case EOutputRefType.eSTANDARD_REFERENCE:
                         {
                             return AddStandardReference(newTag);
                         }
-                    case EOutputRefType.eOutputRefTypeCustom:
+                    case EOutputRefType.Custom:
                         {
                             return AddCustomReference(newTag);
                         }
@@ -816,11 +830,11 @@ namespace FlowView.InternalModel
         {
             switch (tag.RefType)
             {
-                case EOutputRefType.eOutputRefTypeStandard:
+                case EOutputRefType.eSTANDARD_REFERENCE:
                     {
                         return DeleteStandardReference(tag);
                     }
-                case EOutputRefType.eOutputRefTypeCustom:
+                case EOutputRefType.Custom:
                     {
                         return DeleteCustomReference(tag);
                     }
