@@ -39,14 +39,14 @@ namespace FlowView.Manager
                     if (ch != null)
                     {
                         changeChannel = ch;
-                        if (changeChannel.RoutableType == Constants.SIGNAL_ROUTER_CHANNEL)
+                        if (changeChannel.RoutableType == ERoutableType.SR500)
                         {
                             changeChannel.IsShowBMA360SRAssociation = !isHide;
 
                             // The signal router and BMA360 channels are paired through the
                             // PLinkDesID they share. Only BMA360 channels are picked from that
                             // set, so the router itself is not toggled twice.
-                            var bma360Relateds = GetAllRelatedChannelByPLinkID(changeChannel.PLinkDesID).Where(bma360 => bma360.RoutableType == Constants.BMA360_CHANNEL);
+                            var bma360Relateds = GetAllRelatedChannelByPLinkID(changeChannel.PLinkDesID).Where(bma360 => bma360.RoutableType == ERoutableType.BMA360);
 
                             foreach (var bma360Related in bma360Relateds)
                             {
@@ -76,7 +76,7 @@ namespace FlowView.Manager
                                 }
                             }
                         }
-                        else if (changeChannel.RoutableType == Constants.BMA360_CHANNEL)
+                        else if (changeChannel.RoutableType == ERoutableType.BMA360)
                         {
                             changeChannel.IsShowBMA360SRAssociation = !isHide;
                             // For a BMA360 channel, only the router flags are updated on the
@@ -84,7 +84,7 @@ namespace FlowView.Manager
                             _flowViewData.SetAssociationLineState(changeChannel.ID, isHide);
 
                             var srNodes = GetAllRelatedChannelByPLinkID(changeChannel.PLinkDesID)
-                                .Where(srNode => srNode.RoutableType == Constants.SIGNAL_ROUTER_CHANNEL);
+                                .Where(srNode => srNode.RoutableType == ERoutableType.SR500);
 
                             foreach (var srNode in srNodes)
                             {
