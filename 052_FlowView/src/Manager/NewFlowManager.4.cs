@@ -11,6 +11,7 @@ using FlowView.Manager.MgrResources;
 using FlowView.Manager.Route;
 using FlowView.ViewModel;
 using Model;
+using RmrProtocol_V10;
 using Slf;
 using System;
 using System.Collections.Generic;
