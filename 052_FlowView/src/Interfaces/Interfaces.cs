@@ -21,6 +21,10 @@ namespace FlowView.Interfaces
         UIElement CreateThumbnail();
         void DisposeThumbnail();
         bool IsOnCollisionMode { get; set; }
+        /// <summary>
+        /// Whether the item may show at all (a mixer block's member channel only through its chain).
+        /// </summary>
+        bool CanDisplay { get; }
         bool CanAreaSelectable { get; set; }
         bool CanMouseClickSelectable { get; set; }
         /// <summary>
