@@ -84,14 +84,6 @@ namespace FlowView.Manager.FVObjectSize
             Offset(new Vector(0, y - BodyBound.Y));
         }
 
-        /// <summary>
-        /// Moves every part by the shift (a node dragged on the canvas).
-        /// </summary>
-        public void Move(Vector shift)
-        {
-            Offset(shift);
-        }
-
         private void Offset(Vector shift)
         {
             // An empty part (a node without that part) stays empty.
