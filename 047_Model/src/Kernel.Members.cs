@@ -41,6 +41,8 @@ namespace Model
 
         public delegate void ChannelAddDeleteDelegate(bool isAdd, uint physRoomID, uint physCompID);
 
+        public delegate void OutputRefAddDeleteDelegate(bool isAdd, uint physRoomID, OutputRef outputRef);
+
         public delegate void DeviceReplaceDelegate();
 
         public delegate void DeviceNameChangedDelegate(uint ID, string newName);
@@ -58,6 +60,16 @@ namespace Model
         public event SystemPoolResourceAddDeleteDelegate SystemPoolResourceAddDeleteEvt;
 
         public event ChannelAddDeleteDelegate ChannelAddDeleteEvt;
+
+        /// <summary>
+        /// Raised when a room's output reference is added or removed (052's flow view shows it as a tag).
+        /// </summary>
+        public event OutputRefAddDeleteDelegate OutputRefAddDeleteEvt;
+
+        /// <summary>
+        /// Raised when a camera is given to or taken from a gating group.
+        /// </summary>
+        public event EventHandler CameraGatingGroupAssociateEvt;
 
         public event DeviceReplaceDelegate DeviceReplaceEvt;
 
@@ -882,7 +894,24 @@ namespace Model
             {
                 return 0;
             }
-            return room.AddOutputRef(physCompID, outputRefType, GetAllObjectNames(), IDofDevice, physComp.PLinkDevID, physComp.ProductID, 0, 0, customRefIndex);
+            uint outputRefID = room.AddOutputRef(physCompID, outputRefType, GetAllObjectNames(), IDofDevice, physComp.PLinkDevID, physComp.ProductID, 0, 0, customRefIndex);
+            OutputRefAddDeleteEvt?.Invoke(true, physRoomID, room.GetOutputRef(outputRefID));
+            return outputRefID;
+        }
+
+        /// <summary>
+        /// Takes an output reference back from a room and tells the flow which one it was.
+        /// </summary>
+        public void DeallocateOutputRef(uint physRoomID, uint outputRefID)
+        {
+            PhysicalRoom room = GetPhysicalRoom(physRoomID);
+            OutputRef outputRef = room?.GetOutputRef(outputRefID);
+            if (outputRef == null)
+            {
+                return;
+            }
+            room.RemoveOutputRef(outputRefID);
+            OutputRefAddDeleteEvt?.Invoke(false, physRoomID, outputRef);
         }
 
         public int GetAllocatedChannelsCount()
@@ -1080,6 +1109,112 @@ namespace Model
             return resources;
         }
 
+        /// <summary>
+        /// Checks a drop of the resource bar's resources before it is placed: -1 when the list is
+        /// empty or holds a resource that is no free pool resource of the kernel, else how many of
+        /// them take a link (a P-Link or C-Link), which the flow then counts against the links left.
+        /// </summary>
+        public int PreallocateAllocateableResources(List<AllocatableResource> resources)
+        {
+            if (resources == null || resources.Count == 0 || resources.Any(r => !IsFreePoolResource(r)))
+            {
+                return -1;
+            }
+            return resources.Count(r => GetClinkRequirementPerAllocationType(r.AllocationType) > 0 || LinkAllocationTypes.Contains(r.AllocationType));
+        }
+
+        /// <summary>
+        /// The kinds that take one of a device's P-Link links (052's drop counts them per device).
+        /// </summary>
+        private static readonly EAllocationType[] LinkAllocationTypes =
+        {
+            EAllocationType.RxChoiceLink, EAllocationType.RxChoicePort, EAllocationType.RxReferenceChoicePort, EAllocationType.RxReferenceChoiceLink,
+            EAllocationType.RxDeviceReferenceLink, EAllocationType.TxChoiceLink, EAllocationType.TxChoicePort, EAllocationType.TxReferenceChoicePort,
+            EAllocationType.TxReferenceChoiceLink, EAllocationType.BiDirectionalLinkTelephone, EAllocationType.BiDirectionalLinkWireless,
+            EAllocationType.BiDirectionalLinkUniversal, EAllocationType.Matrix
+        };
+
+        private bool IsFreePoolResource(AllocatableResource resource)
+        {
+            DevicePoolResource poolResource;
+            return _devicePoolResources.TryGetValue(resource.RoomResourceID, out poolResource) && poolResource.PhysRoomID == 0;
+        }
+
+        /// <summary>
+        /// Gives the room's subroom the resource the flow dropped: the pool resource is marked as
+        /// the room's and the room gets its device resource, which the flow is told of. False when
+        /// the room is unknown or the resource is no longer free.
+        /// </summary>
+        public bool AllocateAllocatableResource(AllocatableResource resource, uint physRoomID, uint subroomID)
+        {
+            PhysicalRoom room = GetPhysicalRoom(physRoomID);
+            if (room == null || !IsFreePoolResource(resource))
+            {
+                return false;
+            }
+            DevicePoolResource poolResource = _devicePoolResources[resource.RoomResourceID];
+            poolResource.PhysRoomID = physRoomID;
+            room.AllocateResource(GetDevice(poolResource.IDofDevice)?.ProductID ?? default(DeviceInfo.ProductID), poolResource.Index, poolResource.ID,
+                poolResource.DevPoolResType.ToModelResourceType(), subroomID, poolResource.IDofDevice, resource.HardwareAddressString);
+            resource.IsAllocated = true;
+            DevPoolResourceAddDeleteEvt?.Invoke(true, poolResource.ID);
+            return true;
+        }
+
+        /// <summary>
+        /// Allocates each resource in turn; true when every one was allocated.
+        /// </summary>
+        public bool AllocateAllocatableResources(List<AllocatableResource> resources, uint physRoomID, uint subroomID)
+        {
+            bool allocated = true;
+            foreach (AllocatableResource resource in resources)
+            {
+                allocated &= AllocateAllocatableResource(resource, physRoomID, subroomID);
+            }
+            return allocated;
+        }
+
+        /// <summary>
+        /// The C-Links the rooms' allocated resources take.
+        /// </summary>
+        public int GetAllocatedCLinkCount()
+        {
+            return GetAllAllocatableResources(0, 0, true).Where(r => r.IsAllocated).Sum(r => GetClinkRequirementPerAllocationType(r.AllocationType));
+        }
+
+        /// <summary>
+        /// Each device's output references: its rooms' custom references, and its P-Link devices,
+        /// upstream (the audio they bring in) and downstream (the audio outputs), with how many a
+        /// room holds and how many are left. Returns the P-Link devices the rooms hold.
+        /// </summary>
+        public int CountAllocatedPLink(out List<DeviceOutputReferences> deviceOutputReferences)
+        {
+            deviceOutputReferences = new List<DeviceOutputReferences>();
+            List<OutputRef> outputRefs = AllRooms().SelectMany(room => room.GetOutputRefs()).ToList();
+            foreach (Device device in GetAllDevicesByStackOrder())
+            {
+                List<IPLinkDeviceProps> pLinks = GetAttachedPLinkDevices(device.ID);
+                List<IPLinkDeviceProps> downstream = pLinks.Where(p => p.PLinkProductID == PlinkDeviceInfo.PlinkProductID.PLink_AudioOutput).ToList();
+                List<IPLinkDeviceProps> upstream = pLinks.Except(downstream).ToList();
+                var references = new DeviceOutputReferences
+                {
+                    DeviceName = device.Name,
+                    DeviceID = device.ID,
+                    ProductDeviceActive = device.ProductID,
+                    CustomAllocated = outputRefs.Count(r => r.IDofDevice == device.ID && r.OutputRefType == EOutputRefType.CUSTOM),
+                    UpstreamTotal = upstream.Count,
+                    UpstreamAllocated = upstream.Count(p => _pLinkAllocations[p.ID].PhysRoomID != 0),
+                    DownstreamTotal = downstream.Count,
+                    DownstreamAllocated = downstream.Count(p => _pLinkAllocations[p.ID].PhysRoomID != 0)
+                };
+                references.CustomTotal = references.CustomAllocated;
+                references.UpstreamAvailable = references.UpstreamTotal - references.UpstreamAllocated;
+                references.DownstreamAvailable = references.DownstreamTotal - references.DownstreamAllocated;
+                deviceOutputReferences.Add(references);
+            }
+            return deviceOutputReferences.Sum(r => r.UpstreamAllocated + r.DownstreamAllocated);
+        }
+
         public void DeallocateDevicePoolResource(uint resourceID)
         {
             DevicePoolResource resource;
@@ -1230,7 +1365,65 @@ namespace Model
             if (cameraProps != null)
             {
                 cameraProps.GatingGroupID = gatingGroupID;
+                CameraGatingGroupAssociateEvt?.Invoke(this, EventArgs.Empty);
             }
+        }
+
+        /// <summary>
+        /// Gives a camera a device (changeDevice, with whether it is the maker's own camera) and a
+        /// gating group (gatingGroupChanged); notify tells the flow of the new association.
+        /// </summary>
+        public void UpdateCameraProps(uint modelID, uint deviceID, uint gatingGroupID, bool isClearoneCamera, bool changeDevice, bool gatingGroupChanged, bool notify)
+        {
+            CameraProps cameraProps = GetCameraPropObj(modelID);
+            if (cameraProps == null)
+            {
+                return;
+            }
+            if (changeDevice)
+            {
+                cameraProps.DeviceID = deviceID;
+                cameraProps.IsClearoneCamera = isClearoneCamera;
+            }
+            if (gatingGroupChanged)
+            {
+                cameraProps.GatingGroupID = gatingGroupID;
+            }
+            if (notify)
+            {
+                CameraGatingGroupAssociateEvt?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// True when a configuration's truth table names one of the camera's presets (the third
+        /// node of the preset's location is the camera's index).
+        /// </summary>
+        public bool AreTruthConfigsAssoicatedWithCamera(uint modelID)
+        {
+            Camera camera = GetCamera(modelID);
+            return camera != null && AllConfigs().SelectMany(config => config.GetAllTruthConfigObj())
+                .Any(tc => tc.CameraPresetLocationID != null && GetCameraByIndex(tc.CameraPresetLocationID) == camera);
+        }
+
+        /// <summary>
+        /// Removes from every configuration the truth-table entries whose controller stands in the
+        /// gating group (a state of 0 deletes an entry).
+        /// </summary>
+        public void RemoveGatingGroupAssociatedTruthConfigs(uint gatingGroupID)
+        {
+            foreach (Config config in AllConfigs())
+            {
+                foreach (TruthConfig tc in config.GetAllTruthConfigObj().Where(tc => tc.GatingGroupID == gatingGroupID))
+                {
+                    config.UpdateTruthConfig(tc.ModelID, 0);
+                }
+            }
+        }
+
+        private IEnumerable<Config> AllConfigs()
+        {
+            return AllRooms().SelectMany(room => room.Subrooms.Values).SelectMany(subroom => subroom.AudioConfigs.Values);
         }
         #endregion
 

@@ -840,6 +840,7 @@ namespace RmrProtocol_V10
             Property<String>("ConfigName", 0x0003002F, "");
             Property<String>("Message", 0x00030031, "");
             Property<bool>("SuccessStatus", 0x00030011, false);
+            Property<Byte>("Enable", 0x2900016F, 0);
             Child<CTruthConfig>("TruthConfig");
         }
 
@@ -859,6 +860,12 @@ namespace RmrProtocol_V10
         {
             get { return Get<bool>("SuccessStatus"); }
             set { Set("SuccessStatus", value); }
+        }
+
+        public Byte Enable
+        {
+            get { return Get<Byte>("Enable"); }
+            set { Set("Enable", value); }
         }
 
         public CTruthConfig TruthConfig

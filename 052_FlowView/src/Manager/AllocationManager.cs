@@ -1087,7 +1087,7 @@ namespace FlowView.Manager
                             // all later cameras unless a later prompt sets it again.
                             if (hasGGChanged || changeDevice)
                             {
-                                _kernel.UpdateCameraProps(camera.ID, item.DeviceID, item.GatingGroupID, camera.CameraProps.IsLornedexCamera, changeDevice, stateChanged, true);
+                                _kernel.UpdateCameraProps(camera.ID, item.DeviceID, item.GatingGroupID, camera.CameraProps.IsClearoneCamera, changeDevice, stateChanged, true);
                             }
                         }
                     }
@@ -1179,7 +1179,7 @@ namespace FlowView.Manager
                                     // that section.
                                     if (atomicSubRoom.AllocationType == EAllocationType.Matrix)
                                     {
-                                        if (subRoom.GetLogicalComponents(ELogicalComponentType.AudioFlow).Where(x => x.PlinkDeviceID == atomicSubRoom.PLinkDevID).Count() > 0)
+                                        if (subRoom.GetLogicalComponents(ELogicalComponentType.AUDIO_PLINK_INPUT).Where(x => x.PlinkDeviceID == atomicSubRoom.PLinkDevID).Count() > 0)
                                         {
                                             continue;
                                         }
@@ -1313,7 +1313,7 @@ namespace FlowView.Manager
                     {
                         item.CameraDeviceID = newData.DeviceID;
                         item.CameraGatingGroupID = newData.GatingGroupID;
-                        item.IsLorneDexCamera = newData.IsLorneDexCamera;
+                        item.IsClearOneCamera = newData.IsLorneDexCamera;
                     }
                 }
             }
@@ -1754,15 +1754,15 @@ namespace FlowView.Manager
 
             switch (channel.ModelResourceType)
             {
-                case EModelResourceType.FlowInputChannel:
-                case EModelResourceType.FlowOutputChannel:
+                case EModelResourceType.ProcBlock:
+                case EModelResourceType.Fader:
                     List<IFlowItem> inoutChannelRoutes = new List<IFlowItem>();
                     inoutChannelRoutes.AddRange(channel.LeftRouteCollection);
                     inoutChannelRoutes.AddRange(channel.RightRouteCollection);
                     DeleteRoutesCallback((IEnumerable<IFlowItem>)inoutChannelRoutes);
                     _kernel.DeallocateDevicePoolResource(channel.DevResPoolID);
                     break;
-                case EModelResourceType.FlowReferenceChannel:
+                case EModelResourceType.None:
                 {
                     DeleteRefRoutesCallback(channel.ReferenceRoutes.ToList(), true);
                     var existingOutRefIDs = GetAllocatedOutputRefOnChannel(channel);
