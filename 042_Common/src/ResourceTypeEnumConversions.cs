@@ -11,8 +11,10 @@ namespace Common
             switch (value)
             {
                 case RmrProtocol_V10.EDevicePoolResourceType.PROC_BLOCK:
+                case RmrProtocol_V10.EDevicePoolResourceType.ProcBlock:
                     return Utahsystem.EModelResourceType.ProcBlock;
                 case RmrProtocol_V10.EDevicePoolResourceType.FADER:
+                case RmrProtocol_V10.EDevicePoolResourceType.Fader:
                     return Utahsystem.EModelResourceType.Fader;
                 case RmrProtocol_V10.EDevicePoolResourceType.ROOM_PROC_BLOCK:
                     return Utahsystem.EModelResourceType.HuddleProcBlock;

@@ -1218,9 +1218,11 @@ namespace Model
         public void DeallocateDevicePoolResource(uint resourceID)
         {
             DevicePoolResource resource;
-            if (_devicePoolResources.TryGetValue(resourceID, out resource))
+            if (_devicePoolResources.TryGetValue(resourceID, out resource) && resource.PhysRoomID != 0)
             {
+                GetPhysicalRoom(resource.PhysRoomID)?.ReleaseResource(resourceID, resource.DevPoolResType.ToModelResourceType());
                 resource.PhysRoomID = 0;
+                DevPoolResourceAddDeleteEvt?.Invoke(false, resourceID);
             }
         }
 

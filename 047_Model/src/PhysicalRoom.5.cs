@@ -394,6 +394,7 @@ namespace Model
 
 					break;
 				case Utahsystem.EModelResourceType.ProcBlock:
+				case Utahsystem.EModelResourceType.Fader:
 				case Utahsystem.EModelResourceType.OutputGang:
 					ourID = NextIRoutableID++;
 					DeviceResource ouputGangDeviceResource = new DeviceResource(productID, IDofDevice, type, (int)index, ourID, modelResourceName, resourceID, subroomID, true);
@@ -433,6 +434,8 @@ namespace Model
 			{
 				case Utahsystem.EModelResourceType.InputCrosspoint:
 				case Utahsystem.EModelResourceType.OutputCrosspoint:
+				case Utahsystem.EModelResourceType.ProcBlock:
+				case Utahsystem.EModelResourceType.Fader:
 					// Resources are matched by pool ID here, the same ID AllocateResource stored
 					// as resourceID. If nothing matches, the call does nothing.
 					DeviceResource devResource = _deviceResources.Where(pair => pair.Value.DevResPoolID == resourceID).
