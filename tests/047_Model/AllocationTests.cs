@@ -33,5 +33,34 @@ namespace Tests.Model
             Assert.Equal(0, kernel.GetAllocatedCLinkCount());
             Assert.Equal(new[] { "True " + faderID, "False " + faderID }, told);
         }
+
+        private static CLocationID Location(params uint[] objectIDs)
+        {
+            return new CLocationID { IDNode = objectIDs.Select(id => new CIDNode { ObjectID = id }).ToArray() };
+        }
+
+        [Fact]
+        public void ACameraMovedToAnotherGatingGroupLosesTheOldGroupsTruthTableEntries()
+        {
+            var kernel = new Kernel();
+            PhysicalRoom room = kernel.AddPhysicalRoom("Room");
+            Config config = room.GetAllSubrooms()[0].AudioConfigs.Values.First();
+            var cameraProps = new CCameraProps { ModelID = 7, GatingGroupID = 3 };
+            cameraProps.Camera.Index = 2;
+            kernel.ReplaceCameraPropsObject(new CameraProps(cameraProps));
+            int told = 0;
+            kernel.CameraGatingGroupAssociateEvt += (sender, e) => told++;
+            config.AddTruthPropObj(new TruthConfig(1, 1, Location(1, 1, 2, 1), Location(3, 10)));
+            config.AddTruthPropObj(new TruthConfig(2, 1, Location(1, 1, 5, 1), Location(4, 11)));
+
+            Assert.True(kernel.AreTruthConfigsAssoicatedWithCamera(7));
+            kernel.RemoveGatingGroupAssociatedTruthConfigs(3);
+            kernel.UpdateCameraProps(7, 0, 4, false, false, true, true);
+
+            Assert.False(kernel.AreTruthConfigsAssoicatedWithCamera(7));
+            Assert.Equal(new uint[] { 2 }, config.GetAllTruthConfigObj().Select(tc => tc.ModelID));
+            Assert.Equal(4u, kernel.GetCameraPropObj(7).GatingGroupID);
+            Assert.Equal(1, told);
+        }
     }
 }
