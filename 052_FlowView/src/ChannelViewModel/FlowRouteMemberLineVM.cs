@@ -93,6 +93,10 @@ namespace FlowView.ChannelViewModel
 
 		public ConnectorPosition ConnectorPosition { get; private set; }
 
+		public uint MixerID => ChannelID;
+
+		public bool IsLastController => MixerBlock != null && MixerBlock.IsLastConnector(MixerID, ConnectorPosition);
+
 		public FlowLazyMixerBlock MixerBlock { get; private set; }
 
 		public FlowLazyNode Node { get; private set; }

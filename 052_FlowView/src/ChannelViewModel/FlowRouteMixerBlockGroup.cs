@@ -68,6 +68,13 @@ namespace FlowView.ChannelViewModel
 
         public FlowLazyMixerBlock MixerBlock { get; private set; }
 
+        /// <summary>
+        /// A collapsed group's line ends at the group's own connector.
+        /// </summary>
+        public uint MixerID => Node.ID;
+
+        public bool IsLastController => MixerBlock.IsLastConnector(MixerID, ConnectorPosition);
+
         public override void Display()
         {
             base.Display();

@@ -163,6 +163,14 @@ namespace FlowView.Interfaces
         FlowLazyNode Node { get; }
         FlowLazyMixerBlock MixerBlock { get; }
         ConnectorPosition ConnectorPosition { get; }
+        /// <summary>
+        /// The ID of the block's connector the line ends at (the block keys its connectors by node).
+        /// </summary>
+        uint MixerID { get; }
+        /// <summary>
+        /// Whether the line's connector is the last on its side of the block.
+        /// </summary>
+        bool IsLastController { get; }
     }
 
     /// <summary>

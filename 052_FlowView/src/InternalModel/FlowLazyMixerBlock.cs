@@ -374,6 +374,15 @@ namespace FlowView.InternalModel
         }
 
         /// <summary>
+        /// Whether the connector of this ID is the last on the side, in the block's order.
+        /// </summary>
+        public bool IsLastConnector(uint connectorID, ConnectorPosition position)
+        {
+            var connectors = GetKeyValueConnectors(position);
+            return connectors != null && connectors.Count > 0 && connectors.Last().Key == connectorID;
+        }
+
+        /// <summary>
         /// The group member list in the dictionary is updated for every channel. A visible
         /// connector pair is added only for a visible channel or a collapsed routing group, and
         /// only once per (node, group).

@@ -298,7 +298,7 @@ namespace FlowView.Manager
                         // non-unique channel is removed.
                         if (FlowView.Extension.FVExtension.IsMicReferenceTagSupported(memberChannel.RoutableType))
                         {
-                            if (memberChannel.MicRef != null && action == RemoveFromGroupAction.DisconnectAllRoutingMembers)
+                            if (memberChannel.MicRef != null && action == RemoveFromGroupAction.RemoveFromAllGroup)
                             {
                                 _compositeNode.RemoveItem(memberChannel.MicRef);
                                 _compositeNodeViolation.RemoveItem(memberChannel.MicRef);

@@ -1481,21 +1481,21 @@ namespace FlowView.Manager.MgrResources
 		private bool GetLineInputValueFormPropertiesObject(IWPropertyChannel objProps)
 		{
 			bool retVal = false;
-			CommProps.CMicrophone tmp1 = objProps as CommProps.CMicrophone;
+			CommProps.CMicrophone tmp1 = objProps?.GetRoomRObject() as CommProps.CMicrophone;
 			if (tmp1 != null)
 			{
 				retVal = tmp1.LineInput;
 			}
 			else
 			{
-				CommProps.CStandardMicrophone tmp2 = objProps as CommProps.CStandardMicrophone;
+				CommProps.CStandardMicrophone tmp2 = objProps?.GetRoomRObject() as CommProps.CStandardMicrophone;
 				if (tmp2 != null)
 				{
 					retVal = tmp2.LineInput;
 				}
 				else
 				{
-					CommProps.CHuddleMicrophone tmp3 = objProps as CommProps.CHuddleMicrophone;
+					CommProps.CHuddleMicrophone tmp3 = objProps?.GetRoomRObject() as CommProps.CHuddleMicrophone;
 					if (tmp3 != null)
 					{
 						retVal = tmp3.LineInput;
@@ -1512,66 +1512,66 @@ namespace FlowView.Manager.MgrResources
 		private IWPropertyChannel CreateTempMicChannelToValidate(IWPropertyChannel wPropertyChannel)
 		{
 			IWPropertyChannel objReturn = null;
-			CommProps.CMicrophone tmp1 = wPropertyChannel as CommProps.CMicrophone;
+			CommProps.CMicrophone tmp1 = wPropertyChannel?.GetRoomRObject() as CommProps.CMicrophone;
 			if (tmp1 != null)
 			{
-				objReturn = new CommProps.CMicrophone(tmp1);
+				objReturn = new RoomRWrappers.WMicrophone(new CommProps.CMicrophone(tmp1));
 			}
 			else
 			{
-				CommProps.CStandardMicrophone tmp2 = wPropertyChannel as CommProps.CStandardMicrophone;
+				CommProps.CStandardMicrophone tmp2 = wPropertyChannel?.GetRoomRObject() as CommProps.CStandardMicrophone;
 				if (tmp2 != null)
 				{
-					objReturn = new CommProps.CStandardMicrophone(tmp2);
+					objReturn = new RoomRWrappers.WStandardMicrophone(new CommProps.CStandardMicrophone(tmp2));
 				}
 				else
 				{
-					CommProps.CHuddleMicrophone tmp3 = wPropertyChannel as CommProps.CHuddleMicrophone;
+					CommProps.CHuddleMicrophone tmp3 = wPropertyChannel?.GetRoomRObject() as CommProps.CHuddleMicrophone;
 					if (tmp3 != null)
 					{
-						objReturn = new CommProps.CHuddleMicrophone(tmp3);
+						objReturn = new RoomRWrappers.WHuddleMicrophone(new CommProps.CHuddleMicrophone(tmp3));
 					}
 					else
 					{
-						CommProps.CBeamFormingMicrophone tmpb1 = wPropertyChannel as CommProps.CBeamFormingMicrophone;
+						CommProps.CBeamFormingMicrophone tmpb1 = wPropertyChannel?.GetRoomRObject() as CommProps.CBeamFormingMicrophone;
 						if (tmpb1 != null)
 						{
-							objReturn = new CommProps.CBeamFormingMicrophone(tmpb1);
+							objReturn = new RoomRWrappers.WBeamFormingMicrophone(new CommProps.CBeamFormingMicrophone(tmpb1));
 						}
 						else
 						{
-							CommProps.CCTBeamFormingMicrophone tmpb2 = wPropertyChannel as CommProps.CCTBeamFormingMicrophone;
+							CommProps.CCTBeamFormingMicrophone tmpb2 = wPropertyChannel?.GetRoomRObject() as CommProps.CCTBeamFormingMicrophone;
 							if (tmpb2 != null)
 							{
-								objReturn = new CommProps.CCTBeamFormingMicrophone(tmpb2);
+								objReturn = new RoomRWrappers.WCTBeamFormingMicrophone(new CommProps.CCTBeamFormingMicrophone(tmpb2));
 							}
 							else
 							{
-								CommProps.CCT2BeamFormingMicrophone tmpb3 = wPropertyChannel as CommProps.CCT2BeamFormingMicrophone;
+								CommProps.CCT2BeamFormingMicrophone tmpb3 = wPropertyChannel?.GetRoomRObject() as CommProps.CCT2BeamFormingMicrophone;
 								if (tmpb3 != null)
 								{
-									objReturn = new CommProps.CCT2BeamFormingMicrophone(tmpb3);
+									objReturn = new RoomRWrappers.WCT2BeamFormingMicrophone(new CommProps.CCT2BeamFormingMicrophone(tmpb3));
 								}
 								else
 								{
-									CommProps.CDialogMicrophone tmpb4 = wPropertyChannel as CommProps.CDialogMicrophone;
+									CommProps.CDialogMicrophone tmpb4 = wPropertyChannel?.GetRoomRObject() as CommProps.CDialogMicrophone;
 									if (tmpb4 != null)
 									{
-										objReturn = new CommProps.CDialogMicrophone(tmpb4);
+										objReturn = new RoomRWrappers.WDialogMicrophone(new CommProps.CDialogMicrophone(tmpb4));
 									}
 									else 
 									{
-										CommProps.CCTHBeamFormingMicrophone tmpb5 = wPropertyChannel as CommProps.CCTHBeamFormingMicrophone;
+										CommProps.CCTHBeamFormingMicrophone tmpb5 = wPropertyChannel?.GetRoomRObject() as CommProps.CCTHBeamFormingMicrophone;
 										if (tmpb5 != null)
 										{
-											objReturn = new CommProps.CCTHBeamFormingMicrophone(tmpb5);
+											objReturn = new RoomRWrappers.WCTHBeamFormingMicrophone(new CommProps.CCTHBeamFormingMicrophone(tmpb5));
 										}
 										else
 										{
-											CommProps.CDialog360Microphone tmpb6 = wPropertyChannel as CommProps.CDialog360Microphone;
+											CommProps.CDialog360Microphone tmpb6 = wPropertyChannel?.GetRoomRObject() as CommProps.CDialog360Microphone;
 											if (tmpb6 != null)
 											{
-												objReturn = new CommProps.CDialog360Microphone(tmpb6);
+												objReturn = new RoomRWrappers.WDialog360Microphone(new CommProps.CDialog360Microphone(tmpb6));
 											}
 										}
 									}
