@@ -1111,12 +1111,13 @@ namespace Model
 
         /// <summary>
         /// Checks a drop of the resource bar's resources before it is placed: -1 when the list is
-        /// empty or holds a resource that is no free pool resource of the kernel, else how many of
-        /// them take a link (a P-Link or C-Link), which the flow then counts against the links left.
+        /// empty or holds a resource a room already holds (a device pool kind that is no free pool
+        /// resource of the kernel), else how many of them take a link (a P-Link or C-Link), which
+        /// the flow then counts against the links left.
         /// </summary>
         public int PreallocateAllocateableResources(List<AllocatableResource> resources)
         {
-            if (resources == null || resources.Count == 0 || resources.Any(r => !IsFreePoolResource(r)))
+            if (resources == null || resources.Count == 0 || resources.Any(r => r.IsAllocated || (IsPoolAllocationType(r.AllocationType) && !IsFreePoolResource(r))))
             {
                 return -1;
             }
@@ -1134,6 +1135,11 @@ namespace Model
             EAllocationType.BiDirectionalLinkUniversal, EAllocationType.Matrix
         };
 
+        private static bool IsPoolAllocationType(EAllocationType type)
+        {
+            return type == EAllocationType.ProcBlock || type == EAllocationType.Fader || type == EAllocationType.Huddle_ProcBlock;
+        }
+
         private bool IsFreePoolResource(AllocatableResource resource)
         {
             DevicePoolResource poolResource;
@@ -1141,14 +1147,37 @@ namespace Model
         }
 
         /// <summary>
-        /// Gives the room's subroom the resource the flow dropped: the pool resource is marked as
-        /// the room's and the room gets its device resource, which the flow is told of. False when
-        /// the room is unknown or the resource is no longer free.
+        /// Gives the room's subroom the resource the flow dropped: a mixer block, routing group or
+        /// coloured box is made as a partition resource; a gating group takes the free system gating
+        /// group of the lowest index; a pool resource is marked as the room's and the room gets its
+        /// device resource. The flow is told of each. False when the room is unknown or nothing
+        /// free is left.
         /// </summary>
         public bool AllocateAllocatableResource(AllocatableResource resource, uint physRoomID, uint subroomID)
         {
             PhysicalRoom room = GetPhysicalRoom(physRoomID);
-            if (room == null || !IsFreePoolResource(resource))
+            if (room == null)
+            {
+                return false;
+            }
+            switch (resource.AllocationType)
+            {
+                case EAllocationType.MixerBlock:
+                    return AllocatePartitionResource(EPartitionResourceType.MixerBlock, physRoomID, subroomID, ERoutableType.Unknown, string.Empty) != 0;
+                case EAllocationType.RoutingGroup:
+                    return AllocatePartitionResource(EPartitionResourceType.RoutingGroup, physRoomID, subroomID, ERoutableType.Unknown, string.Empty) != 0;
+                case EAllocationType.ColoredBox:
+                    return AllocatePartitionResource(EPartitionResourceType.ColoredBox, physRoomID, subroomID, ERoutableType.Unknown, string.Empty) != 0;
+                case EAllocationType.GatingGroup:
+                    SystemPoolResource gatingGroup = GetAvailableSystemResource(ESystemPoolResourceType.GatingGroup).OrderBy(r => r.Index).FirstOrDefault();
+                    if (gatingGroup == null || AllocateSystemResources(ESystemPoolResourceType.GatingGroup, 1, physRoomID, subroomID, string.Empty) == 0)
+                    {
+                        return false;
+                    }
+                    SystemPoolResourceAddDeleteEvt?.Invoke(true, gatingGroup.ID);
+                    return true;
+            }
+            if (!IsFreePoolResource(resource))
             {
                 return false;
             }

@@ -9,7 +9,7 @@ namespace Tests.Model
     public class AllocationTests
     {
         [Fact]
-        public void AResourceDroppedOnARoomBecomesTheRoomsDeviceResourceOnceAndGoesBackWhenDeallocated()
+        public void AResourceDroppedOnARoomBecomesTheRoomsDeviceResourceOnceAndGoesBackWhenDeallocatedAndADroppedGroupIsMade()
         {
             var kernel = new Kernel();
             Device main = kernel.AddDevice(DeviceInfo.ProductID.TIC8F2A4P, "Main");
@@ -32,6 +32,11 @@ namespace Tests.Model
             Assert.Null(room.GetDeviceResourceByResPoolId(faderID));
             Assert.Equal(0, kernel.GetAllocatedCLinkCount());
             Assert.Equal(new[] { "True " + faderID, "False " + faderID }, told);
+
+            var group = new AllocatableResource(EAllocationType.RoutingGroup, 0, 0, 0, 0, string.Empty);
+            Assert.Equal(0, kernel.PreallocateAllocateableResources(new List<AllocatableResource> { group }));
+            Assert.True(kernel.AllocateAllocatableResource(group, room.ID, partition.ID));
+            Assert.True(room.ComponentGroups.ContainsKey("Group 1"));
         }
 
         private static CLocationID Location(params uint[] objectIDs)

@@ -421,12 +421,12 @@ namespace FlowView.Manager
         }
 
         /// <summary>
-        /// A colored-box drag is recognised only when exactly one BiDirectionalUniversal resource
+        /// A colored-box drag is recognised only when exactly one ColoredBox resource
         /// is being placed.
         /// </summary>
         private bool DetectAllocatingColoredBox(List<AllocatableResource> deviceAssets)
         {
-            if (deviceAssets.Count == 1 && deviceAssets.First().AllocationType == EAllocationType.BiDirectionalUniversal)
+            if (deviceAssets.Count == 1 && deviceAssets.First().AllocationType == EAllocationType.ColoredBox)
             {
                 return true;
             }
@@ -633,7 +633,7 @@ namespace FlowView.Manager
                         foreach (var item in routableGroupType.Value)
                         {
                             ObjectBound boundObject = new ObjectBound();
-                            if (item.AllocationType == EAllocationType.BiDirectionalUniversal)
+                            if (item.AllocationType == EAllocationType.ColoredBox)
                             {
                                 boundObject = _objectBoundHelper.GetDefaultColoredBoxBound();
                             }
@@ -1138,10 +1138,10 @@ namespace FlowView.Manager
                     return;
                 }
                 List<AllocatableResource> allAllocatingResources = _material.AllocatingResources;
-                // CobraNet resources always go to the subroom that was dropped on; all other
+                // Routing groups always go to the subroom that was dropped on; all other
                 // resources go to the chosen section.
-                List<AllocatableResource> coBRaNetResources = allAllocatingResources.Where(res => res.AllocationType == EAllocationType.BiDirectionalLinkCobranet).ToList();
-                List<AllocatableResource> restOfResources = allAllocatingResources.Where(res => res.AllocationType != EAllocationType.BiDirectionalLinkCobranet).ToList();
+                List<AllocatableResource> coBRaNetResources = allAllocatingResources.Where(res => res.AllocationType == EAllocationType.RoutingGroup).ToList();
+                List<AllocatableResource> restOfResources = allAllocatingResources.Where(res => res.AllocationType != EAllocationType.RoutingGroup).ToList();
 
                 Subroom parentSubRoom = subroom;
 
@@ -1152,11 +1152,11 @@ namespace FlowView.Manager
 
 
                 // The section prompt appears only when the drop lands on a combined subroom. A
-                // single colored box or universal box skips it.
+                // single mixer block or colored box skips it.
                 if (atomicSubRoomList.Contains(subroom) && restOfResources.Count > 0)
                 {
                     AllocatableResource resource = restOfResources.Count == 1 ? restOfResources.First() : null;
-                    if (resource != null && (resource.AllocationType == EAllocationType.ColoredBox || resource.AllocationType == EAllocationType.BiDirectionalUniversal))
+                    if (resource != null && (resource.AllocationType == EAllocationType.MixerBlock || resource.AllocationType == EAllocationType.ColoredBox))
                     {
                         parentSubRoom = subroom;
                     }
@@ -1214,7 +1214,7 @@ namespace FlowView.Manager
                     HandleCameraAssignment(parentSubRoom);
                     // The camera dialog may have removed cameras from the resource list, so the
                     // list is rebuilt from it.
-                    restOfResources = allAllocatingResources.Where(res => res.AllocationType != EAllocationType.BiDirectionalLinkCobranet).ToList();
+                    restOfResources = allAllocatingResources.Where(res => res.AllocationType != EAllocationType.RoutingGroup).ToList();
                 }
 
                 // This must run before positions are defined: it can clear the planned groups or
@@ -1501,15 +1501,15 @@ namespace FlowView.Manager
         private bool AllocateResource(Kernel kernel, AllocatableResource res, PhysicalRoom room, Subroom subroom, AudioConfiguration config)
         {
             bool allocateResult = false;
-            if (res.AllocationType == EAllocationType.ColoredBox)
+            if (res.AllocationType == EAllocationType.MixerBlock)
             {
                 allocateResult = kernel.AllocatePartitionResource(EPartitionResourceType.MixerBlock, room.ID, subroom.ID, ERoutableType.Unknown, String.Empty) != 0;
             }
-            else if (res.AllocationType == EAllocationType.BiDirectionalLinkCobranet)
+            else if (res.AllocationType == EAllocationType.RoutingGroup)
             {
                 allocateResult = kernel.AllocatePartitionResource(EPartitionResourceType.RoutingGroup, room.ID, subroom.ID, ERoutableType.Unknown, String.Empty) != 0;
             }
-            else if (res.AllocationType == EAllocationType.BiDirectionalUniversal)
+            else if (res.AllocationType == EAllocationType.ColoredBox)
             {
                 allocateResult = kernel.AllocatePartitionResource(EPartitionResourceType.ColoredBox, room.ID, subroom.ID, ERoutableType.Unknown, String.Empty) != 0;
             }
