@@ -37,7 +37,7 @@ namespace Tests.FlowView
             manager.PushRequestToFV();
 
             Assert.Equal(new[] { "Add 1>10", "line 7 Add 1,2", "Delete 2>11" }, handed);
-            Assert.Equal(new[] { RequestType.Route }, refreshes);
+            Assert.Equal(RequestType.Route, Assert.Single(refreshes));
 
             manager.PushRequestToFV();
             Assert.Equal(3, handed.Count);

@@ -68,7 +68,7 @@ namespace Tests.FlowView
             Assert.Equal(1, kernel.AllocateDevicePoolResources(EDevicePoolResourceType.Fader, 1, room.ID, partition.ID, 0));
             var wrapper = new Wrapper(kernel);
 
-            var bar = new ResourceBarVM(wrapper, kernel, room, partition, null, RoomRWrappers.Interfaces.EEditMode.Normal, EActiveProduct.ConvergePro2);
+            var bar = new ResourceBarVM(wrapper, kernel, room, partition, null, global::RoomRWrappers.Interfaces.EEditMode.Normal, EActiveProduct.ConvergePro2);
 
             Assert.Equal(ResourceBarVM.EShowAllocated.Partition, bar.ShowAllocated);
             Assert.Equal(new[] { "Main ProcBlock 1", "Main Fader 2", "Main Fader 3" }, Shown(bar));
@@ -82,7 +82,7 @@ namespace Tests.FlowView
             Assert.Equal(new[] { "Main ProcBlock 1", "Main Fader 2", "Main Fader 3", "Main Fader 10" }, Shown(bar));
 
             bar.HideAllocated = true;
-            var next = new ResourceBarVM(wrapper, kernel, room, partition, null, RoomRWrappers.Interfaces.EEditMode.Normal, EActiveProduct.ConvergePro2);
+            var next = new ResourceBarVM(wrapper, kernel, room, partition, null, global::RoomRWrappers.Interfaces.EEditMode.Normal, EActiveProduct.ConvergePro2);
             Assert.Equal(ResourceBarVM.EShowAllocated.Hide, next.ShowAllocated);
             Assert.Equal(new[] { "Main ProcBlock 1", "Main Fader 3" }, Shown(next));
         }
