@@ -41,6 +41,8 @@ namespace Model
 
         public delegate void ChannelAddDeleteDelegate(bool isAdd, uint physRoomID, uint physCompID);
 
+        public delegate void OutputRefAddDeleteDelegate(bool isAdd, uint physRoomID, OutputRef outputRef);
+
         public delegate void DeviceReplaceDelegate();
 
         public delegate void DeviceNameChangedDelegate(uint ID, string newName);
@@ -58,6 +60,16 @@ namespace Model
         public event SystemPoolResourceAddDeleteDelegate SystemPoolResourceAddDeleteEvt;
 
         public event ChannelAddDeleteDelegate ChannelAddDeleteEvt;
+
+        /// <summary>
+        /// Raised when a room's output reference is added or removed (052's flow view shows it as a tag).
+        /// </summary>
+        public event OutputRefAddDeleteDelegate OutputRefAddDeleteEvt;
+
+        /// <summary>
+        /// Raised when a camera is given to or taken from a gating group.
+        /// </summary>
+        public event EventHandler CameraGatingGroupAssociateEvt;
 
         public event DeviceReplaceDelegate DeviceReplaceEvt;
 
@@ -882,7 +894,24 @@ namespace Model
             {
                 return 0;
             }
-            return room.AddOutputRef(physCompID, outputRefType, GetAllObjectNames(), IDofDevice, physComp.PLinkDevID, physComp.ProductID, 0, 0, customRefIndex);
+            uint outputRefID = room.AddOutputRef(physCompID, outputRefType, GetAllObjectNames(), IDofDevice, physComp.PLinkDevID, physComp.ProductID, 0, 0, customRefIndex);
+            OutputRefAddDeleteEvt?.Invoke(true, physRoomID, room.GetOutputRef(outputRefID));
+            return outputRefID;
+        }
+
+        /// <summary>
+        /// Takes an output reference back from a room and tells the flow which one it was.
+        /// </summary>
+        public void DeallocateOutputRef(uint physRoomID, uint outputRefID)
+        {
+            PhysicalRoom room = GetPhysicalRoom(physRoomID);
+            OutputRef outputRef = room?.GetOutputRef(outputRefID);
+            if (outputRef == null)
+            {
+                return;
+            }
+            room.RemoveOutputRef(outputRefID);
+            OutputRefAddDeleteEvt?.Invoke(false, physRoomID, outputRef);
         }
 
         public int GetAllocatedChannelsCount()
@@ -1057,12 +1086,172 @@ namespace Model
             return allocated;
         }
 
+        /// <summary>
+        /// The resources 052's resource bar lists: each device pool resource as its allocation kind,
+        /// labelled with its device's name and index. One no room holds is always listed; one a
+        /// room holds is listed as allocated when physRoomID holds it, or any room with
+        /// includeAllRooms. Pool resources keep no subroom, so subroomID selects nothing more.
+        /// </summary>
+        public List<AllocatableResource> GetAllAllocatableResources(uint physRoomID, uint subroomID, bool includeAllRooms)
+        {
+            var converter = new Utahsystem();
+            var resources = new List<AllocatableResource>();
+            foreach (DevicePoolResource resource in _devicePoolResources.Values)
+            {
+                bool isAllocated = resource.PhysRoomID != 0;
+                if (isAllocated && !includeAllRooms && (physRoomID == 0 || resource.PhysRoomID != physRoomID))
+                {
+                    continue;
+                }
+                string address = (GetDevice(resource.IDofDevice)?.Name ?? resource.IDofDevice.ToString()) + " " + resource.DevPoolResType + " " + resource.Index;
+                resources.Add(new AllocatableResource(converter.ConvertChannelTypeToAllocationType(devPoolResourceType: resource.DevPoolResType), resource.PhysRoomID, resource.ID, (int)resource.Index, resource.IDofDevice, address) { IsAllocated = isAllocated });
+            }
+            return resources;
+        }
+
+        /// <summary>
+        /// Checks a drop of the resource bar's resources before it is placed: -1 when the list is
+        /// empty or holds a resource a room already holds (a device pool kind that is no free pool
+        /// resource of the kernel), else how many of them take a link (a P-Link or C-Link), which
+        /// the flow then counts against the links left.
+        /// </summary>
+        public int PreallocateAllocateableResources(List<AllocatableResource> resources)
+        {
+            if (resources == null || resources.Count == 0 || resources.Any(r => r.IsAllocated || (IsPoolAllocationType(r.AllocationType) && !IsFreePoolResource(r))))
+            {
+                return -1;
+            }
+            return resources.Count(r => GetClinkRequirementPerAllocationType(r.AllocationType) > 0 || LinkAllocationTypes.Contains(r.AllocationType));
+        }
+
+        /// <summary>
+        /// The kinds that take one of a device's P-Link links (052's drop counts them per device).
+        /// </summary>
+        private static readonly EAllocationType[] LinkAllocationTypes =
+        {
+            EAllocationType.RxChoiceLink, EAllocationType.RxChoicePort, EAllocationType.RxReferenceChoicePort, EAllocationType.RxReferenceChoiceLink,
+            EAllocationType.RxDeviceReferenceLink, EAllocationType.TxChoiceLink, EAllocationType.TxChoicePort, EAllocationType.TxReferenceChoicePort,
+            EAllocationType.TxReferenceChoiceLink, EAllocationType.BiDirectionalLinkTelephone, EAllocationType.BiDirectionalLinkWireless,
+            EAllocationType.BiDirectionalLinkUniversal, EAllocationType.Matrix
+        };
+
+        private static bool IsPoolAllocationType(EAllocationType type)
+        {
+            return type == EAllocationType.ProcBlock || type == EAllocationType.Fader || type == EAllocationType.Huddle_ProcBlock;
+        }
+
+        private bool IsFreePoolResource(AllocatableResource resource)
+        {
+            DevicePoolResource poolResource;
+            return _devicePoolResources.TryGetValue(resource.RoomResourceID, out poolResource) && poolResource.PhysRoomID == 0;
+        }
+
+        /// <summary>
+        /// Gives the room's subroom the resource the flow dropped: a mixer block, routing group or
+        /// coloured box is made as a partition resource; a gating group takes the free system gating
+        /// group of the lowest index; a pool resource is marked as the room's and the room gets its
+        /// device resource. The flow is told of each. False when the room is unknown or nothing
+        /// free is left.
+        /// </summary>
+        public bool AllocateAllocatableResource(AllocatableResource resource, uint physRoomID, uint subroomID)
+        {
+            PhysicalRoom room = GetPhysicalRoom(physRoomID);
+            if (room == null)
+            {
+                return false;
+            }
+            switch (resource.AllocationType)
+            {
+                case EAllocationType.MixerBlock:
+                    return AllocatePartitionResource(EPartitionResourceType.MixerBlock, physRoomID, subroomID, ERoutableType.Unknown, string.Empty) != 0;
+                case EAllocationType.RoutingGroup:
+                    return AllocatePartitionResource(EPartitionResourceType.RoutingGroup, physRoomID, subroomID, ERoutableType.Unknown, string.Empty) != 0;
+                case EAllocationType.ColoredBox:
+                    return AllocatePartitionResource(EPartitionResourceType.ColoredBox, physRoomID, subroomID, ERoutableType.Unknown, string.Empty) != 0;
+                case EAllocationType.GatingGroup:
+                    SystemPoolResource gatingGroup = GetAvailableSystemResource(ESystemPoolResourceType.GatingGroup).OrderBy(r => r.Index).FirstOrDefault();
+                    if (gatingGroup == null || AllocateSystemResources(ESystemPoolResourceType.GatingGroup, 1, physRoomID, subroomID, string.Empty) == 0)
+                    {
+                        return false;
+                    }
+                    SystemPoolResourceAddDeleteEvt?.Invoke(true, gatingGroup.ID);
+                    return true;
+            }
+            if (!IsFreePoolResource(resource))
+            {
+                return false;
+            }
+            DevicePoolResource poolResource = _devicePoolResources[resource.RoomResourceID];
+            poolResource.PhysRoomID = physRoomID;
+            room.AllocateResource(GetDevice(poolResource.IDofDevice)?.ProductID ?? default(DeviceInfo.ProductID), poolResource.Index, poolResource.ID,
+                poolResource.DevPoolResType.ToModelResourceType(), subroomID, poolResource.IDofDevice, resource.HardwareAddressString);
+            resource.IsAllocated = true;
+            DevPoolResourceAddDeleteEvt?.Invoke(true, poolResource.ID);
+            return true;
+        }
+
+        /// <summary>
+        /// Allocates each resource in turn; true when every one was allocated.
+        /// </summary>
+        public bool AllocateAllocatableResources(List<AllocatableResource> resources, uint physRoomID, uint subroomID)
+        {
+            bool allocated = true;
+            foreach (AllocatableResource resource in resources)
+            {
+                allocated &= AllocateAllocatableResource(resource, physRoomID, subroomID);
+            }
+            return allocated;
+        }
+
+        /// <summary>
+        /// The C-Links the rooms' allocated resources take.
+        /// </summary>
+        public int GetAllocatedCLinkCount()
+        {
+            return GetAllAllocatableResources(0, 0, true).Where(r => r.IsAllocated).Sum(r => GetClinkRequirementPerAllocationType(r.AllocationType));
+        }
+
+        /// <summary>
+        /// Each device's output references: its rooms' custom references, and its P-Link devices,
+        /// upstream (the audio they bring in) and downstream (the audio outputs), with how many a
+        /// room holds and how many are left. Returns the P-Link devices the rooms hold.
+        /// </summary>
+        public int CountAllocatedPLink(out List<DeviceOutputReferences> deviceOutputReferences)
+        {
+            deviceOutputReferences = new List<DeviceOutputReferences>();
+            List<OutputRef> outputRefs = AllRooms().SelectMany(room => room.GetOutputRefs()).ToList();
+            foreach (Device device in GetAllDevicesByStackOrder())
+            {
+                List<IPLinkDeviceProps> pLinks = GetAttachedPLinkDevices(device.ID);
+                List<IPLinkDeviceProps> downstream = pLinks.Where(p => p.PLinkProductID == PlinkDeviceInfo.PlinkProductID.PLink_AudioOutput).ToList();
+                List<IPLinkDeviceProps> upstream = pLinks.Except(downstream).ToList();
+                var references = new DeviceOutputReferences
+                {
+                    DeviceName = device.Name,
+                    DeviceID = device.ID,
+                    ProductDeviceActive = device.ProductID,
+                    CustomAllocated = outputRefs.Count(r => r.IDofDevice == device.ID && r.OutputRefType == EOutputRefType.CUSTOM),
+                    UpstreamTotal = upstream.Count,
+                    UpstreamAllocated = upstream.Count(p => _pLinkAllocations[p.ID].PhysRoomID != 0),
+                    DownstreamTotal = downstream.Count,
+                    DownstreamAllocated = downstream.Count(p => _pLinkAllocations[p.ID].PhysRoomID != 0)
+                };
+                references.CustomTotal = references.CustomAllocated;
+                references.UpstreamAvailable = references.UpstreamTotal - references.UpstreamAllocated;
+                references.DownstreamAvailable = references.DownstreamTotal - references.DownstreamAllocated;
+                deviceOutputReferences.Add(references);
+            }
+            return deviceOutputReferences.Sum(r => r.UpstreamAllocated + r.DownstreamAllocated);
+        }
+
         public void DeallocateDevicePoolResource(uint resourceID)
         {
             DevicePoolResource resource;
-            if (_devicePoolResources.TryGetValue(resourceID, out resource))
+            if (_devicePoolResources.TryGetValue(resourceID, out resource) && resource.PhysRoomID != 0)
             {
+                GetPhysicalRoom(resource.PhysRoomID)?.ReleaseResource(resourceID, resource.DevPoolResType.ToModelResourceType());
                 resource.PhysRoomID = 0;
+                DevPoolResourceAddDeleteEvt?.Invoke(false, resourceID);
             }
         }
 
@@ -1154,6 +1343,22 @@ namespace Model
             return _cameraProps.Count;
         }
 
+        /// <summary>
+        /// True when a camera's props name the device (052's camera assignment dialog).
+        /// </summary>
+        public bool IsDeviceAssociatedWithAnyCamera(uint deviceID)
+        {
+            return _cameraProps.Values.Any(c => c.DeviceID == deviceID);
+        }
+
+        /// <summary>
+        /// True when a camera's props name the gating group (052's gating group in the flow view).
+        /// </summary>
+        public bool IsGatingGroupAssociatedWithCamera(uint gatingGroupID)
+        {
+            return _cameraProps.Values.Any(c => c.GatingGroupID == gatingGroupID);
+        }
+
         public CameraProps GetCameraPropObj(uint modelID)
         {
             CameraProps cameraProps;
@@ -1191,7 +1396,65 @@ namespace Model
             if (cameraProps != null)
             {
                 cameraProps.GatingGroupID = gatingGroupID;
+                CameraGatingGroupAssociateEvt?.Invoke(this, EventArgs.Empty);
             }
+        }
+
+        /// <summary>
+        /// Gives a camera a device (changeDevice, with whether it is the maker's own camera) and a
+        /// gating group (gatingGroupChanged); notify tells the flow of the new association.
+        /// </summary>
+        public void UpdateCameraProps(uint modelID, uint deviceID, uint gatingGroupID, bool isClearoneCamera, bool changeDevice, bool gatingGroupChanged, bool notify)
+        {
+            CameraProps cameraProps = GetCameraPropObj(modelID);
+            if (cameraProps == null)
+            {
+                return;
+            }
+            if (changeDevice)
+            {
+                cameraProps.DeviceID = deviceID;
+                cameraProps.IsClearoneCamera = isClearoneCamera;
+            }
+            if (gatingGroupChanged)
+            {
+                cameraProps.GatingGroupID = gatingGroupID;
+            }
+            if (notify)
+            {
+                CameraGatingGroupAssociateEvt?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// True when a configuration's truth table names one of the camera's presets (the third
+        /// node of the preset's location is the camera's index).
+        /// </summary>
+        public bool AreTruthConfigsAssoicatedWithCamera(uint modelID)
+        {
+            Camera camera = GetCamera(modelID);
+            return camera != null && AllConfigs().SelectMany(config => config.GetAllTruthConfigObj())
+                .Any(tc => tc.CameraPresetLocationID != null && GetCameraByIndex(tc.CameraPresetLocationID) == camera);
+        }
+
+        /// <summary>
+        /// Removes from every configuration the truth-table entries whose controller stands in the
+        /// gating group (a state of 0 deletes an entry).
+        /// </summary>
+        public void RemoveGatingGroupAssociatedTruthConfigs(uint gatingGroupID)
+        {
+            foreach (Config config in AllConfigs())
+            {
+                foreach (TruthConfig tc in config.GetAllTruthConfigObj().Where(tc => tc.GatingGroupID == gatingGroupID))
+                {
+                    config.UpdateTruthConfig(tc.ModelID, 0);
+                }
+            }
+        }
+
+        private IEnumerable<Config> AllConfigs()
+        {
+            return AllRooms().SelectMany(room => room.Subrooms.Values).SelectMany(subroom => subroom.AudioConfigs.Values);
         }
         #endregion
 

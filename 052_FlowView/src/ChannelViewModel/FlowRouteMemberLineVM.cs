@@ -1,4 +1,5 @@
 using FlowView.Extension;
+using FlowView.Interfaces;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
 using FlowView.Resources;
@@ -91,6 +92,10 @@ namespace FlowView.ChannelViewModel
 		}
 
 		public ConnectorPosition ConnectorPosition { get; private set; }
+
+		public uint MixerID => ChannelID;
+
+		public bool IsLastController => MixerBlock != null && MixerBlock.IsLastConnector(MixerID, ConnectorPosition);
 
 		public FlowLazyMixerBlock MixerBlock { get; private set; }
 

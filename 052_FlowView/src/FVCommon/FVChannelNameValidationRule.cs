@@ -5,7 +5,8 @@ using FlowView.InternalModel;
 using Model;
 using Model.Utilities;
 using RmrProtocol_V10;
-using RmrProtocol_V10.PlinkDeviceInfo;
+using RoomRWrappers.Interfaces;
+using static Common.Devices.PlinkDeviceInfo;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,6 +14,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Controls;
 namespace FlowView.FVCommon
 {
+    using Resources = CommonResources.Properties.Resources;
     public enum RenameType
     {
         None,
@@ -60,7 +62,7 @@ namespace FlowView.FVCommon
                 return new ValidationResult(false, "");
             }
 
-            Regex r = new Regex(new SelterelRegex().GENERIC_NAME_REGEX);
+            Regex r = new Regex(new UtahsystemRegex().GENERIC_NAME_REGEX);
             if(!r.IsMatch(candidateName))
             {
                     return new ValidationResult(false,Resources.ChannelBaseNameValRuleOnlyAlphasValid);                
@@ -146,7 +148,7 @@ namespace FlowView.FVCommon
                 {
                     // A device ID above zero wins over a component ID when both are set.
                     IPLinkDeviceProps dDev = _instance._kernel.GetPLinkDevice(fLC.PLinkDesID);
-                    return (RenameType.Plink,dDev.PLinkProductID,EPhysicalComponentType.UNDEFINED);
+                    return (RenameType.Plink,dDev.PLinkProductID,EPhysicalComponentType.Unknown);
                 }
                 if(fLC.PhysicalComponentId>0)
                 {
@@ -155,9 +157,9 @@ namespace FlowView.FVCommon
                     PhysicalRoom room = _instance._kernel.GetPhysicalRoomList().First();
                     return (RenameType.Physical, default(PlinkProductID), room.GetPhysicalComponent(fLC.PhysicalComponentId).PhysicalComponentType);
                 }
-                return (RenameType.Physical, default(PlinkProductID), EPhysicalComponentType.UNDEFINED);
+                return (RenameType.Physical, default(PlinkProductID), EPhysicalComponentType.Unknown);
             }
-            return (RenameType.None, default(PlinkProductID), EPhysicalComponentType.UNDEFINED);
+            return (RenameType.None, default(PlinkProductID), EPhysicalComponentType.Unknown);
         }
 
 

@@ -1,5 +1,5 @@
 using Common;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using FlowView.Extension;
 using FlowView.Interfaces;
 using System;
@@ -254,7 +254,7 @@ namespace FlowView.InternalModel
         /// <summary>
         /// UI needs a specific type to get resource
         /// </summary>
-        public EModelResourceType ModelResourceType { get { return EModelResourceType.CirrusGate; } }
+        public EModelResourceType ModelResourceType { get { return EModelResourceType.Camera; } }
 
         /// <summary>
         /// Property to track if a symbol is on part of a lock chain
@@ -270,18 +270,18 @@ namespace FlowView.InternalModel
             set {
                 _isLocking = value;
                 // Menu item "Remove symbol from gating group" must be evaluated
-                RefreshUI(nameof(CanShowRemoveFromGatingGroupMenu));
+                RefreshUI("CanShowRemoveFromGatingGroupMenu");
 
                 //When IsLocking is set to true, the camera can not be a candidate of any gating group or SR chain.
-                RefreshUI(nameof(IsEditingReferenceEnabled));
+                RefreshUI("IsEditingReferenceEnabled");
             }
         }
 
         public bool CanShowGatingGroupItemContextMenu
         {
             // All three must hold: the camera is not part of a lock chain, a group is assigned,
-            // and the editor is not in Minimal edit mode.
-            get { return !IsLocking && AssignedGatingGroup && Manager.FVConfig.FlowConfigManager.Instance.ActiveEditMode != RmrProtocol_V10.EEditMode.Minimal; }
+            // and the editor is not at run time.
+            get { return !IsLocking && AssignedGatingGroup && Manager.FVConfig.FlowConfigManager.Instance.ActiveEditMode != EEditMode.Runtime; }
         }
 
         /// <summary>
@@ -392,9 +392,9 @@ namespace FlowView.InternalModel
                 {
                     _assignedGatingGroup = value;
                     RefreshUI(nameof(AssignedGatingGroup));
-                    RefreshUI(nameof(AssignmentState));
+                    RefreshUI("AssignmentState");
                     // Menu item "Remove symbol from gating group" must be evaluated
-                    RefreshUI(nameof(CanShowRemoveFromGatingGroupMenu));
+                    RefreshUI("CanShowRemoveFromGatingGroupMenu");
                     GatingGroupAssignmentChanged?.Invoke(value);
                 }
             }

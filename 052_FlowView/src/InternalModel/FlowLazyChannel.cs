@@ -5,16 +5,13 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using FlowView.ChannelView;
 using FlowView.ChannelViewModel;
 using FlowView.Extension;
-using FlowView.FlowDrawingCanvas;
-using FlowView.GatingGroupsView;
 using FlowView.Interfaces;
 using FlowView.InternalEnumerations;
 using FlowView.Manager;
-using FlowView.Manager.FLibrary;
 using FlowView.Manager.FVConfig;
 using FlowView.Manager.FVObjectSize;
 using RmrProtocol_V10;
@@ -30,7 +27,7 @@ namespace FlowView.InternalModel
         internal List<FlowRouteReference> ReferenceRoutes { get; set; } = new List<FlowRouteReference>();
         #region Instance variable
         private readonly object _syncObject = new Object();
-        private EModelResourceType  _modelResourceType = EModelResourceType.MR_None;
+        private EModelResourceType  _modelResourceType = EModelResourceType.None;
         protected double _channelHeight = 0.0;
         private uint _physicalComponentId = 0;
         private uint _devResPoolID = 0;
@@ -197,6 +194,20 @@ namespace FlowView.InternalModel
             }
         }
         public uint PLinkDesID => _plinkDeviceID;
+
+        /// <summary>
+        /// A BMA 360 microphone: the association lines to the SR 500 receivers on its P-Link
+        /// device start from it.
+        /// </summary>
+        public bool IsProChannel() => RoutableType == ERoutableType.BMA360;
+
+        /// <summary>
+        /// True for an SR 500 receiver on the same P-Link device as the BMA 360 channel.
+        /// </summary>
+        public bool IsAssociated(FlowLazyChannel proChannel)
+        {
+            return RoutableType == ERoutableType.SR500 && proChannel != null && proChannel.PLinkDesID == PLinkDesID;
+        }
         /// <summary>
         /// Read from the body bound, not the stored _channelHeight field.
         /// </summary>
@@ -303,7 +314,7 @@ namespace FlowView.InternalModel
             set
             {
                 _isLocking = value;
-                RefreshUI(nameof(CanShowRemoveFromGatingGroupMenu));
+                RefreshUI("CanShowRemoveFromGatingGroupMenu");
                 RefreshUI(nameof(IsEditingReferenceEnabled));
             }
         }
@@ -312,19 +323,19 @@ namespace FlowView.InternalModel
         {
             get
             {
-                return !IsLocking && AssignedGatingGroup && (FlowConfigManager.Instance.ActiveEditMode != EEditMode.Link);
+                return !IsLocking && AssignedGatingGroup && (FlowConfigManager.Instance.ActiveEditMode != EEditMode.Runtime);
             }
         }
 
         /// <summary>
-        /// Reference editing is blocked while locked, in Link or Delete mode, or when the pencil
+        /// Reference editing is blocked while locked, at run time or in macro recording, or when the pencil
         /// button is hidden.
         /// </summary>
         public bool IsEditingReferenceEnabled
         {
             get
             {
-                return !IsLocking && FlowConfigManager.Instance.ActiveEditMode != EEditMode.Link && FlowConfigManager.Instance.ActiveEditMode != EEditMode.Delete && HasPencilEditButton;
+                return !IsLocking && FlowConfigManager.Instance.ActiveEditMode != EEditMode.Runtime && FlowConfigManager.Instance.ActiveEditMode != EEditMode.MacroRecord && HasPencilEditButton;
             }
         }
 
@@ -451,7 +462,7 @@ namespace FlowView.InternalModel
                     _assignedGatingGroup = value;
                     RefreshUI(nameof(AssignedGatingGroup));
                     RefreshUI("AssignmentState");
-                    RefreshUI(nameof(CanShowRemoveFromGatingGroupMenu));
+                    RefreshUI("CanShowRemoveFromGatingGroupMenu");
                     GatingGroupAssignmentChanged?.Invoke(value);
                 }
             }
@@ -720,11 +731,11 @@ namespace FlowView.InternalModel
             {
                 switch (newTag.RefType)
                 {
-                    case EOutputRefType.eOutputRefTypeStandard:
+                    case EOutputRefType.eSTANDARD_REFERENCE:
                         {
                             return AddStandardReference(newTag);
                         }
-                    case EOutputRefType.eOutputRefTypeCustom:
+                    case EOutputRefType.Custom:
                         {
                             return AddCustomReference(newTag);
                         }
@@ -819,11 +830,11 @@ namespace FlowView.InternalModel
         {
             switch (tag.RefType)
             {
-                case EOutputRefType.eOutputRefTypeStandard:
+                case EOutputRefType.eSTANDARD_REFERENCE:
                     {
                         return DeleteStandardReference(tag);
                     }
-                case EOutputRefType.eOutputRefTypeCustom:
+                case EOutputRefType.Custom:
                     {
                         return DeleteCustomReference(tag);
                     }

@@ -1,14 +1,9 @@
-using FlowView.Base.Interfaces;
-using FlowView.Context;
-using FlowView.ContextMenu;
 using FlowView.Extension;
 using FlowView.InternalEnumerations;
 using FlowView.Interfaces;
 using FlowView.Manager;
-using FlowView.MicLibraryView;
 using FlowView.Utilities;
 using Model;
-using ModelDialogs.MultiDetailsDlgs;
 using RmrProtocol_V10;
 using System;
 using System.Collections.Generic;
@@ -42,7 +37,7 @@ namespace FlowView.InternalModel
             InternalEnumerations.FlowTypes flowType,
             ERoutableType routableType,
             uint subroomID,
-            FVObjectSize.ObjectBound objectBound
+            Manager.FVObjectSize.ObjectBound objectBound
         )
             : this(id, name, flowType, routableType, subroomID, objectBound, new List<uint>())
         {
@@ -59,7 +54,7 @@ namespace FlowView.InternalModel
             InternalEnumerations.FlowTypes flowType,
             ERoutableType routableType,
             uint subroomID,
-            FVObjectSize.ObjectBound objectBound,
+            Manager.FVObjectSize.ObjectBound objectBound,
             List<uint> memberIds
         )
             : base(id, name, flowType, routableType, subroomID, "", 0)
@@ -147,7 +142,7 @@ namespace FlowView.InternalModel
             }
         }
 
-        public bool CanShowRemoveFromGatingGroupMenu => !IsLocking && FVConfig.FlowConfigManager.Instance.ActiveEditMode != EEditMode.Decision;
+        public bool CanShowRemoveFromGatingGroupMenu => !IsLocking && Manager.FVConfig.FlowConfigManager.Instance.ActiveEditMode != EEditMode.Runtime;
 
         #region Member operation
 

@@ -1,12 +1,10 @@
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using FlowView.ChannelView;
 using FlowView.ChannelViewModel;
 using FlowView.InternalEnumerations;
 using FlowView.Interfaces;
 using FlowView.Manager;
-using FlowView.Manager.FVObject;
 using FlowView.Manager.FVEffect;
-using ModelData;
 using RmrProtocol_V10;
 using System;
 using System.Windows;
@@ -30,7 +28,7 @@ namespace FlowView.InternalModel
         private readonly object _syncObject = new object();
         #region Construction & Destruction
         public FlowLazyRoutingGroupMemberChannel(uint id, string name, FlowTypes flowType,
-            FVObjectSize.ObjectBound objBound, ERoutableType routableType, uint subroomID,
+            Manager.FVObjectSize.ObjectBound objBound, ERoutableType routableType, uint subroomID,
             uint physicalCompID, string hardwareAddress, uint deviceID, bool lineInput,
             FlowLazyRoutingGroup owner, uint pLinkID = 0)
             : base(id, name, flowType, objBound, routableType, subroomID, physicalCompID, hardwareAddress, deviceID, lineInput,pLinkID)
@@ -39,7 +37,7 @@ namespace FlowView.InternalModel
         }
 
         public FlowLazyRoutingGroupMemberChannel(uint id, string name, FlowTypes flowType,
-            FVObjectSize.ObjectBound objBound, ERoutableType routableType, uint subroomID,
+            Manager.FVObjectSize.ObjectBound objBound, ERoutableType routableType, uint subroomID,
             uint desResPoolID, Common.Utahsystem.EModelResourceType modelResourceType,
             string hardwareAddress, uint deviceID, FlowLazyRoutingGroup owner, bool lineInput)
             : base(id, name, flowType, objBound, routableType, subroomID, desResPoolID, modelResourceType, hardwareAddress, deviceID, lineInput)

@@ -9,8 +9,6 @@ using FlowView.ChannelViewModel;
 using System.Linq;
 using RmrProtocol_V10;
 using Common.Enumerations;
-using SharedResourceDictionary = CommonResources.SharedResourceDictionary;
-using FlowViewResources = FlowView.Resources.Properties.Resources;
 
 namespace FlowView.InternalModel
 {
@@ -39,7 +37,7 @@ namespace FlowView.InternalModel
         private bool _isLocking;
 
         public FlowLazyTag(FlowLazyChannel owner, EActiveProduct activeProduct)
-            : base(owner.ID, "", FlowTypes.InputTag, ERoutableType.All, 0, "", owner.IDOfDevice)
+            : base(owner.ID, "", FlowTypes.InputTag, ERoutableType.Unknown, 0, "", owner.IDOfDevice)
         {
             this._ownerID = owner.ID;
             this._tagName = "";
@@ -77,7 +75,7 @@ namespace FlowView.InternalModel
 
         //use by a virtual output tag in showing reference source
         protected FlowLazyTag(FlowLazyRoutingGroup owner, FlowTypes flowtype)
-            : base(owner.ID, "", flowtype, ERoutableType.All, 0, "", 0)
+            : base(owner.ID, "", flowtype, ERoutableType.Unknown, 0, "", 0)
         {
             this._objectBound = owner.ObjectBound;
         }
@@ -109,9 +107,9 @@ namespace FlowView.InternalModel
         }
         public void SetEnabledContextMenu(bool value) => this.IsEnabledContextMenu = value;
 
-        public bool IsOnHuddle => this._activeProduct == EActiveProduct.HDL;
+        public bool IsOnHuddle => this._activeProduct == EActiveProduct.Huddle;
 
-        public bool IsStandard => this._refType == EOutputRefType.Standard;
+        public bool IsStandard => this._refType == EOutputRefType.eSTANDARD_REFERENCE;
 
         public uint OwnerID => this._ownerID;
 

@@ -13,7 +13,7 @@ using System.Windows.Media;
 using FlowView.Manager.FVEffect;
 using Slf;
 using CommonResources.Properties;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 
 namespace FlowView.InternalModel
 {
@@ -51,13 +51,14 @@ namespace FlowView.InternalModel
 
         private readonly object _syncObject = new object();
         private bool _isDimmed = false;
-        private Slf.ILogger logger = LoggerService.GetLogger(Resources.OpenCanvasLoggerID);
+        private Slf.ILogger logger = LoggerService.GetLogger(CommonResources.Properties.Resources.OpenCanvasLoggerID);
 
         #endregion
         #region Abstract function
 
-        public abstract Point GetConnector();
-        public abstract Point GetConnector(ConnectorPosition position);
+        // A route's connectors are its nodes'; no caller asks a route for them.
+        public virtual Point GetConnector() => throw new NotSupportedException();
+        public virtual Point GetConnector(ConnectorPosition position) => throw new NotSupportedException();
         protected abstract void GenerateDefaultSetting(FlowLineView route);
         protected abstract void UpdateColor(FlowLineView flowLine);
         public abstract string GenerateTooltipInfo(string tooltipInfo = "");
@@ -102,6 +103,8 @@ namespace FlowView.InternalModel
         /// </summary>
         public uint InputId { get { return _inputNode.ID; } }
         public uint OutputId { get { return _outputNode.ID; } }
+        public RmrProtocol_V10.ERoutableType InputRoutableType => _inputNode.RoutableType;
+        public RmrProtocol_V10.ERoutableType OutputRoutableType => _outputNode.RoutableType;
 
         #endregion
 
@@ -240,7 +243,7 @@ namespace FlowView.InternalModel
                 List<FlowLazyMixerBlock> _mixerBlocks = InputNode.GetMixerBlockRelatedWith(OutputNode);
                 // Association lines follow only node visibility and the per-node association flag;
                 // mixer-block and hiding rules apply only to other routes.
-                if (this.FlowType.IsAssociationLine())
+                if (this.FlowType.IsTypeAssociationLine())
                 {
                     return InputNode.CanDisplay && OutputNode.CanDisplay && InputNode.IsShowBMA360SRAssociation && OutputNode.IsShowBMA360SRAssociation;
                 }
@@ -316,7 +319,7 @@ namespace FlowView.InternalModel
                     // reach it only through the update methods.
                     flowLine.PointList = new PointCollection(_pointList);
                     flowLine.Visibility = CanDisplay ? Visibility.Visible : Visibility.Hidden;
-                    if (this.FlowType.IsAssociationLine())
+                    if (this.FlowType.IsTypeAssociationLine())
                     {
                         // Association lines cannot be hit-tested, so clicks pass through them to
                         // items below.

@@ -1,3 +1,4 @@
+using BelveZa.Container;
 using Common;
 using Common.Dialogs;
 using Common.Enumerations;
@@ -16,8 +17,8 @@ using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
 using FlowView.Interfaces;
 using FlowView.Manager.Allocation;
-using FlowView.Manager.FVObjectSize;
 using FlowView.Manager.MgrResources;
+using FlowView.Manager.FVObjectSize;
 using FlowView.Resources;
 using Model;
 using RmrProtocol_V10;
@@ -411,21 +412,21 @@ namespace FlowView.Manager
                 routableTypes.AddRange(allocationType.ConvertToRoutableTypes());
             }
             var types = routableTypes.Distinct();
-            if (types.Count() == 1 && types.First() != ERoutableType.Unroutable && types.First().IsRoutingGroupSupported())
+            if (types.Count() == 1 && types.First() != ERoutableType.Unknown && types.First().IsRoutingGroupSupported())
             {
                 return types.First();
             }
-            return ERoutableType.Unroutable;
+            return ERoutableType.Unknown;
 
         }
 
         /// <summary>
-        /// A colored-box drag is recognised only when exactly one BiDirectionalUniversal resource
+        /// A colored-box drag is recognised only when exactly one ColoredBox resource
         /// is being placed.
         /// </summary>
         private bool DetectAllocatingColoredBox(List<AllocatableResource> deviceAssets)
         {
-            if (deviceAssets.Count == 1 && deviceAssets.First().AllocationType == EAllocationType.BiDirectionalUniversal)
+            if (deviceAssets.Count == 1 && deviceAssets.First().AllocationType == EAllocationType.ColoredBox)
             {
                 return true;
             }
@@ -632,7 +633,7 @@ namespace FlowView.Manager
                         foreach (var item in routableGroupType.Value)
                         {
                             ObjectBound boundObject = new ObjectBound();
-                            if (item.AllocationType == EAllocationType.BiDirectionalUniversal)
+                            if (item.AllocationType == EAllocationType.ColoredBox)
                             {
                                 boundObject = _objectBoundHelper.GetDefaultColoredBoxBound();
                             }
@@ -863,7 +864,7 @@ namespace FlowView.Manager
                     // not everything the shadow overlaps.
                     var itemRoutes = _quadtreeChannel.GetNodesInside(new Rect(point, point));
 
-                    if (_material.BaseRoutableType != ERoutableType.Unroutable)
+                    if (_material.BaseRoutableType != ERoutableType.Unknown)
                     {
                         foreach (var itemRoute in itemRoutes)
                         {
@@ -872,7 +873,7 @@ namespace FlowView.Manager
 
                                 //      1. the group routableType needs to be same with bae one.
                                 //        or the routableType needs to be unroutable.
-                                if (itemRoute.RoutableType != ERoutableType.Unroutable
+                                if (itemRoute.RoutableType != ERoutableType.Unknown
                                     && itemRoute.RoutableType != _material.BaseRoutableType)
                                 {
                                     continue;
@@ -890,7 +891,7 @@ namespace FlowView.Manager
                             }
                         }
                     }
-                    else if (_material.BaseRoutableType == ERoutableType.Unroutable && _material.IsAllocatingColoredBox)
+                    else if (_material.BaseRoutableType == ERoutableType.Unknown && _material.IsAllocatingColoredBox)
                     {
                         itemRoutes = _quadtreeChannel.GetNodesInside(bound);
                         _material.CurrentAction = _material.IsGrouping ? AllocateActionType.AllocateGroupFromAllocatedChannels : AllocateActionType.AllocateByGrouping;
@@ -1086,7 +1087,7 @@ namespace FlowView.Manager
                             // all later cameras unless a later prompt sets it again.
                             if (hasGGChanged || changeDevice)
                             {
-                                _kernel.UpdateCameraProps(camera.ID, item.DeviceID, item.GatingGroupID, camera.CameraProps.IsLornedexCamera, changeDevice, stateChanged, true);
+                                _kernel.UpdateCameraProps(camera.ID, item.DeviceID, item.GatingGroupID, camera.CameraProps.IsClearoneCamera, changeDevice, stateChanged, true);
                             }
                         }
                     }
@@ -1137,10 +1138,10 @@ namespace FlowView.Manager
                     return;
                 }
                 List<AllocatableResource> allAllocatingResources = _material.AllocatingResources;
-                // CobraNet resources always go to the subroom that was dropped on; all other
+                // Routing groups always go to the subroom that was dropped on; all other
                 // resources go to the chosen section.
-                List<AllocatableResource> coBRaNetResources = allAllocatingResources.Where(res => res.AllocationType == EAllocationType.BiDirectionalLinkCobranet).ToList();
-                List<AllocatableResource> restOfResources = allAllocatingResources.Where(res => res.AllocationType != EAllocationType.BiDirectionalLinkCobranet).ToList();
+                List<AllocatableResource> coBRaNetResources = allAllocatingResources.Where(res => res.AllocationType == EAllocationType.RoutingGroup).ToList();
+                List<AllocatableResource> restOfResources = allAllocatingResources.Where(res => res.AllocationType != EAllocationType.RoutingGroup).ToList();
 
                 Subroom parentSubRoom = subroom;
 
@@ -1151,11 +1152,11 @@ namespace FlowView.Manager
 
 
                 // The section prompt appears only when the drop lands on a combined subroom. A
-                // single colored box or universal box skips it.
+                // single mixer block or colored box skips it.
                 if (atomicSubRoomList.Contains(subroom) && restOfResources.Count > 0)
                 {
                     AllocatableResource resource = restOfResources.Count == 1 ? restOfResources.First() : null;
-                    if (resource != null && (resource.AllocationType == EAllocationType.ColoredBox || resource.AllocationType == EAllocationType.BiDirectionalUniversal))
+                    if (resource != null && (resource.AllocationType == EAllocationType.MixerBlock || resource.AllocationType == EAllocationType.ColoredBox))
                     {
                         parentSubRoom = subroom;
                     }
@@ -1178,7 +1179,7 @@ namespace FlowView.Manager
                                     // that section.
                                     if (atomicSubRoom.AllocationType == EAllocationType.Matrix)
                                     {
-                                        if (subRoom.GetLogicalComponents(ELogicalComponentType.AudioFlow).Where(x => x.PlinkDeviceID == atomicSubRoom.PLinkDevID).Count() > 0)
+                                        if (subRoom.GetLogicalComponents(ELogicalComponentType.AUDIO_PLINK_INPUT).Where(x => x.PlinkDeviceID == atomicSubRoom.PLinkDevID).Count() > 0)
                                         {
                                             continue;
                                         }
@@ -1213,7 +1214,7 @@ namespace FlowView.Manager
                     HandleCameraAssignment(parentSubRoom);
                     // The camera dialog may have removed cameras from the resource list, so the
                     // list is rebuilt from it.
-                    restOfResources = allAllocatingResources.Where(res => res.AllocationType != EAllocationType.BiDirectionalLinkCobranet).ToList();
+                    restOfResources = allAllocatingResources.Where(res => res.AllocationType != EAllocationType.RoutingGroup).ToList();
                 }
 
                 // This must run before positions are defined: it can clear the planned groups or
@@ -1229,7 +1230,7 @@ namespace FlowView.Manager
                         {
                             // Groups are created in the dropped-on subroom, not in the picked
                             // section.
-                            uint id = _kernel.AllocatePartitionResource(EPartitionResourceType.ComponentGroup, room.ID, subroom.ID,
+                            uint id = _kernel.AllocatePartitionResource(EPartitionResourceType.RoutingGroup, room.ID, subroom.ID,
                                 type, string.Empty);
                             if (id != 0)
                             {
@@ -1241,7 +1242,7 @@ namespace FlowView.Manager
                     case AllocateActionType.AllocateGroupFromAllocatedChannels:
                     case AllocateActionType.AllocateAndGroupToAllocatedChannel:
                         {
-                            uint id = _kernel.AllocatePartitionResource(EPartitionResourceType.ComponentGroup, room.ID, subroom.ID,
+                            uint id = _kernel.AllocatePartitionResource(EPartitionResourceType.RoutingGroup, room.ID, subroom.ID,
                                                            _material.BaseRoutableType, string.Empty);
                             if (id != 0)
                             {
@@ -1312,7 +1313,7 @@ namespace FlowView.Manager
                     {
                         item.CameraDeviceID = newData.DeviceID;
                         item.CameraGatingGroupID = newData.GatingGroupID;
-                        item.IsLorneDexCamera = newData.IsLorneDexCamera;
+                        item.IsClearOneCamera = newData.IsLorneDexCamera;
                     }
                 }
             }
@@ -1471,7 +1472,7 @@ namespace FlowView.Manager
                     _material.DefinedPositionAllocatingObject.Add(new Tuple<ERoutableType, Point, bool>(ownerObject.RoutableType, ownerObject.BodyBound.TopLeft, false));
                 }
 
-                componentGroupId = _kernel.AllocatePartitionResource(EPartitionResourceType.ComponentGroup, room.ID, subroom.ID,
+                componentGroupId = _kernel.AllocatePartitionResource(EPartitionResourceType.RoutingGroup, room.ID, subroom.ID,
                                                                      _material.BaseRoutableType, string.Empty);
             }
             finally
@@ -1500,17 +1501,17 @@ namespace FlowView.Manager
         private bool AllocateResource(Kernel kernel, AllocatableResource res, PhysicalRoom room, Subroom subroom, AudioConfiguration config)
         {
             bool allocateResult = false;
-            if (res.AllocationType == EAllocationType.ColoredBox)
+            if (res.AllocationType == EAllocationType.MixerBlock)
             {
-                allocateResult = kernel.AllocatePartitionResource(EPartitionResourceType.MixerBlock, room.ID, subroom.ID, ERoutableType.Unroutable, String.Empty) != 0;
+                allocateResult = kernel.AllocatePartitionResource(EPartitionResourceType.MixerBlock, room.ID, subroom.ID, ERoutableType.Unknown, String.Empty) != 0;
             }
-            else if (res.AllocationType == EAllocationType.BiDirectionalLinkCobranet)
+            else if (res.AllocationType == EAllocationType.RoutingGroup)
             {
-                allocateResult = kernel.AllocatePartitionResource(EPartitionResourceType.ComponentGroup, room.ID, subroom.ID, ERoutableType.Unroutable, String.Empty) != 0;
+                allocateResult = kernel.AllocatePartitionResource(EPartitionResourceType.RoutingGroup, room.ID, subroom.ID, ERoutableType.Unknown, String.Empty) != 0;
             }
-            else if (res.AllocationType == EAllocationType.BiDirectionalUniversal)
+            else if (res.AllocationType == EAllocationType.ColoredBox)
             {
-                allocateResult = kernel.AllocatePartitionResource(EPartitionResourceType.ColoredBox, room.ID, subroom.ID, ERoutableType.Unroutable, String.Empty) != 0;
+                allocateResult = kernel.AllocatePartitionResource(EPartitionResourceType.ColoredBox, room.ID, subroom.ID, ERoutableType.Unknown, String.Empty) != 0;
             }
             else
             {
@@ -1587,7 +1588,7 @@ namespace FlowView.Manager
                         DeallocateChannel(room, member as FlowLazyChannel);
                     });
                     subroom.DeleteRelatedFlowLines(routingGroup.ID);
-                    _kernel.DeallocatePartitionResource(EPartitionResourceType.ComponentGroup, room.ID, routingGroup.ID);
+                    _kernel.DeallocatePartitionResource(EPartitionResourceType.RoutingGroup, room.ID, routingGroup.ID);
                 }
                 else if (node is FlowLazyColoredBox coloredBox)
                 {
@@ -1647,7 +1648,7 @@ namespace FlowView.Manager
                     {
                         if (member is FlowLazyChannel channelMember)
                         {
-                            if (GetAllRelatedChannelByPLinkID(channelMember.PLinkDesID).Where(x => x.RoutableType == ERoutableType.CT2Mic).Any())
+                            if (GetAllRelatedChannelByPLinkID(channelMember.PLinkDesID).Where(x => x.RoutableType == ERoutableType.CT2BeamFormingMicrophone).Any())
                             {
                                 result = true;
                                 // The break leaves only the member loop, so other groups are still
@@ -1659,7 +1660,7 @@ namespace FlowView.Manager
                 }
                 else if (item is FlowLazyChannel channel)
                 {
-                    if (GetAllRelatedChannelByPLinkID(channel.PLinkDesID).Where(x => x.RoutableType == ERoutableType.CT2Mic).Any())
+                    if (GetAllRelatedChannelByPLinkID(channel.PLinkDesID).Where(x => x.RoutableType == ERoutableType.CT2BeamFormingMicrophone).Any())
                     {
                         result = true;
                         break;
@@ -1679,14 +1680,14 @@ namespace FlowView.Manager
                             {
                                 if (member is FlowLazyChannel channelMember)
                                 {
-                                    var relatedChannels = GetAllRelatedChannelByPLinkID(channelMember.PLinkDesID).Where(x => x.RoutableType == ERoutableType.CT2Mic);
+                                    var relatedChannels = GetAllRelatedChannelByPLinkID(channelMember.PLinkDesID).Where(x => x.RoutableType == ERoutableType.CT2BeamFormingMicrophone);
                                     nodes.AddRange(relatedChannels);
                                 }
                             }
                         }
                         else if (item is FlowLazyChannel channel)
                         {
-                            var relatedChannels = GetAllRelatedChannelByPLinkID(channel.PLinkDesID).Where(x => x.RoutableType == ERoutableType.CT2Mic);
+                            var relatedChannels = GetAllRelatedChannelByPLinkID(channel.PLinkDesID).Where(x => x.RoutableType == ERoutableType.CT2BeamFormingMicrophone);
                             nodes.AddRange(relatedChannels);
                         }
                     }
@@ -1738,7 +1739,7 @@ namespace FlowView.Manager
         private void DeallocateChannel(PhysicalRoom room, FlowLazyChannel channel)
         {
             if (channel.RoutableType == ERoutableType.GroupedCT2Mic ||
-                channel.RoutableType == ERoutableType.CT2Mic)
+                channel.RoutableType == ERoutableType.CT2BeamFormingMicrophone)
             {
                 foreach (FlowLazyChannel item in GetAllRelatedChannelByID(channel.ID))
                 {
@@ -1753,15 +1754,15 @@ namespace FlowView.Manager
 
             switch (channel.ModelResourceType)
             {
-                case EModelResourceType.FlowInputChannel:
-                case EModelResourceType.FlowOutputChannel:
+                case EModelResourceType.ProcBlock:
+                case EModelResourceType.Fader:
                     List<IFlowItem> inoutChannelRoutes = new List<IFlowItem>();
                     inoutChannelRoutes.AddRange(channel.LeftRouteCollection);
                     inoutChannelRoutes.AddRange(channel.RightRouteCollection);
                     DeleteRoutesCallback((IEnumerable<IFlowItem>)inoutChannelRoutes);
                     _kernel.DeallocateDevicePoolResource(channel.DevResPoolID);
                     break;
-                case EModelResourceType.FlowReferenceChannel:
+                case EModelResourceType.None:
                 {
                     DeleteRefRoutesCallback(channel.ReferenceRoutes.ToList(), true);
                     var existingOutRefIDs = GetAllocatedOutputRefOnChannel(channel);

@@ -1,28 +1,20 @@
-using C1.WPF;
 using Common.Enumerations;
 using FlowView.ChannelView;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
-using FlowView.InternalModel.ContextMenu;
-using FlowView.Manager.FVAssignLocalConfig;
 using FlowView.Manager.FVCanvasState;
 using FlowView.Manager.FVContextMenu;
 using FlowView.Manager.FVDragging;
 using FlowView.Manager.FVEffect;
 using FlowView.Manager.FVNaming;
-using FlowView.Manager.FVProperty;
 using FlowView.Manager.Group;
-using FlowView.Model;
-using FlowView.RoutingGroupView;
 using FlowView.View;
 using FlowView.ViewModel;
 using HDLMatrix;
 using HDLViewFilterProj;
 using Model;
-using Model.Base;
 using Model.Interfaces;
 using PCOutputRefMatrix;
-using ViewModelSupport.Interfaces.Contexts;
 using ModelDialogs;
 using ModelDialogs.View;
 using PCViewFilterProj;
@@ -31,24 +23,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using FlowView.Interfaces;
-using FlowView.Model.Patch;
-using Model.Patch;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Imaging;
 using System.Windows.Shapes;
 using ModelDialogs.ViewModel;
-using Common.TemplateCommand;
-using Force;
 using RmrProtocol_V10;
-using RoomR_V10;
-using SLF;
 using ZoomAndPan;
-using EProduct = RoomR_V10.EProduct;
-using FlowView.Manager.FVMixerBlockView;
-using Mixer;
-using HideOrDisplayRouteHelper = FlowView.Model.HideOrDisplayRouteHelper;
 
 namespace FlowView.Manager
 {
@@ -594,7 +576,7 @@ namespace FlowView.Manager
             var vm = new GatingGroupDlgVM(_kernelMgr, CommMgr, _room, _subroom.ID,
                                 _activeConfig, _activeProduct, _editMode);
             // Opens the dialog at the given gating group ID.
-            vm.NavigateTo((Common.Enumerations.ViewType.Dlg), gatingGroupID);
+            vm.NavigateTo((Common.Enumerations.ViewType.Gating_SpecifyGroup), gatingGroupID);
             dlg.DataContext = vm;
             dlg.Owner = Application.Current.MainWindow;
             dlg.ShowDialog();

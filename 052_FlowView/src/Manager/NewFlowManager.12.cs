@@ -6,7 +6,6 @@ using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
 using FlowView.Interfaces;
 using FlowView.Manager.FVEffect;
-using FlowView.Manager.FVEncounter;
 using FlowView.Manager.FVMouse;
 using FlowView.Manager.Group;
 using FlowView.Manager.MgrResources;
@@ -17,7 +16,7 @@ using FlowView.ViewModel;
 using PropertyChannels.View;
 using PropertyChannels.ViewModel;
 using RmrProtocol_V10;
-using ModelInctanceID;
+using RoomRWrappers.Interfaces;
 using ModelDialogs;
 using System;
 using System.ComponentModel;
@@ -28,14 +27,7 @@ using System.Collections.Generic;
 using System.Windows.Media;
 using Common;
 using Common.Enumerations;
-using Common.Utahsystem;
-using Model.Connectivity.RoomValidation;
-using Utility.Model.Collections;
-using RmrProtocol_V13.Data;
-using Model.Tracking;
-using FlowView.Export;
-using Model.Cameras;
-using Model.Constants;
+using static Common.Utahsystem;
 using System.Windows.Shell;
 
 namespace FlowView.Manager {
@@ -200,11 +192,11 @@ namespace FlowView.Manager {
 
                 // A new gating group can be offered only while at least one free GGroup system
                 // resource remains.
-                bool canAdditionalResource = _kernel.GetAvailableSystemResourceCount(ESystemPoolResourceType.GGroup) > 0;
+                bool canAdditionalResource = _kernel.GetAvailableSystemResourceCount(ESystemPoolResourceType.GatingGroup) > 0;
                 _gatingGroupManager.AssignCameraToGatingGroup(cameras, canAdditionalResource, _editMode);
             }
             else {
-                bool canAdditionalResource = _kernel.GetAvailableSystemResourceCount(ESystemPoolResourceType.GGroup) > 0;
+                bool canAdditionalResource = _kernel.GetAvailableSystemResourceCount(ESystemPoolResourceType.GatingGroup) > 0;
                 List<IFlowItem> selectedChannels = _selectionManager.GetSelectedChannels().ToList();
                 // Members of selected independent routing groups are added to the selected
                 // channels; dependant groups are skipped.
@@ -303,7 +295,7 @@ namespace FlowView.Manager {
             }
         }
 
-        internal void DeactiveExpandGroupTimer(FVRoutedEventArgs e) {
+        internal void DeactiveExpandGroupTimer(FVRoutedEventArgs e = null) {
             _groupManager.StopExpandGroupTimer();
         }
 
@@ -367,7 +359,6 @@ namespace FlowView.Manager {
             return retRect;
         }
 
-        public delegate void LongDistancePLinkChangedDelegate(uint deviceInstanceId);
         public event LongDistancePLinkChangedDelegate LongDistancePLinkChanged;
         #region handle delete
         private void ResignOtherRelatedNode(List<FlowLazyNode> listBaseNode) {

@@ -1,5 +1,5 @@
 using Common.Helpers;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using FlowView.Container;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
@@ -23,19 +23,6 @@ namespace FlowView.Manager
 {
 	public partial class NewFlowManager : IDisposable
 	{
-		internal delegate void CanvasZoomedWithMouseWheelHandler(CustomCanvas canvas);
-
-		public enum EnsureDirection
-		{
-			Top,
-			Left,
-			Bottom,
-			Right,
-			None
-		}
-
-		public delegate void ItemSelectionChangedHandler(IEnumerable<IFlowItem> selectedItems);
-
 		public delegate void LongDistancePLinkChangedDelegate(uint deviceID, bool longDistancePLink);
 
 		/// <summary>
@@ -74,9 +61,9 @@ namespace FlowView.Manager
 						if (flowLazyNode != null)
 						{
 							CrosspointType crosspointType = listInOrOutputCrosspoint[item].CrosspointType;
-							// allowDuplicates is set so that copying onto a member that already
-							// shares a crosspoint with the same channel still adds the entry.
-							audioConfig.AddCrosspoint(outputCrosspoint, flowLazyNode.RoutableType, newMember.ID, newMember.RoutableType, attenation, isMute, crosspointType, allowDuplicates: true);
+							// The change event is raised so the flow draws the adopted route; a
+							// pair that already has a crosspoint is left as it is.
+							audioConfig.AddCrosspoint(outputCrosspoint, flowLazyNode.RoutableType, newMember.ID, newMember.RoutableType, attenation, isMute, crosspointType, raiseCrosspointChangedEvent: true);
 						}
 					}
 					return;
@@ -91,7 +78,7 @@ namespace FlowView.Manager
 						if (flowLazyNode != null)
 						{
 							CrosspointType crosspointType = listInOrOutputCrosspoint[item].CrosspointType;
-							audioConfig.AddCrosspoint(newMember.ID, newMember.RoutableType, inputCrosspoint, flowLazyNode.RoutableType, attenation, isMute, crosspointType, allowDuplicates: true);
+							audioConfig.AddCrosspoint(newMember.ID, newMember.RoutableType, inputCrosspoint, flowLazyNode.RoutableType, attenation, isMute, crosspointType, raiseCrosspointChangedEvent: true);
 						}
 					}
 					return;

@@ -1,16 +1,12 @@
 using ConsolePreferences.Properties;
 using CommonResources;
-using CommonResources.Interfaces;
+using Common.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.ComponentModel;
 using System.Windows.Controls;
-using Common.Address;
-using HDLViewFilterProj.Controller;
-using PCViewFilterProj.Controller;
-using PCOutputReferences;
 using PCMatrix;
 using ModelDialogs;
 using ModelDialogs.View;
@@ -22,24 +18,14 @@ using FlowView.Manager.Group;
 using FlowView.Manager.Route;
 using FlowView.InternalModel;
 using FlowView.InternalEnumerations;
-using FlowView.ContextMenuHandling;
 using FlowView.Extension;
 using FlowView.ColoredBox.Dialog;
 using Model;
 using Model.Interfaces;
-using Model.MicModeEnforcement;
-using Model.AuxiliaryResources;
-using Model.AccessConfigAndDemand;
-using Model.Utils.Helpers;
-using Model.Utils.Constants;
-using CommonResources.Helpers;
-using Common.Consts;
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using RmrProtocol_V10;
 using ViewModelSupport;
 using FlowView.Manager.FVEffect;
-using ModelDialogs.View.EffectsAssignment;
-using ModelDialogs.ViewModel.EffectsAssignment;
 using FlowView.Interfaces;
 
 namespace FlowView.Manager
@@ -209,7 +195,7 @@ namespace FlowView.Manager
                         lg.IsExpandedChanged -= GroupExpansionStateChanged;
                     }
                     //Dispose externalized stuffs of removed GG
-                    _propertiesHelper.DisposeItems(systemPoolResourceID, isGatingGroup: true, isDeviceResource: false);
+                    _propertiesHelper.DisposeItems(systemPoolResourceID, isGroup: true, isDevResource: false);
                     // Members are removed while the group node still exists, before it leaves the
                     // canvas and the composite node.
                     _gatingGroupManager.RemoveAllMembers(removedGGOrCamera.ID, true);
@@ -246,7 +232,7 @@ namespace FlowView.Manager
                     if (removedCamera != null)
                     {
                         //Dispose externalized stuffs of removed GC
-                        _propertiesHelper.DisposeItems(systemPoolResourceID, isGatingGroup: false, isDeviceResource: false);
+                        _propertiesHelper.DisposeItems(systemPoolResourceID, isGroup: false, isDevResource: false);
                         //***************** Start of ALTER SIMILAR FUNCTIONS ****************
                         _sourceCanvas.RemoveItem(removedCamera);
                         _compositeNode.RemoveItem(removedCamera);
@@ -383,7 +369,7 @@ namespace FlowView.Manager
             else
             {
                 //Dispose externalized stuffs of removed node
-                _propertiesHelper.DisposeItems(devPoolResourceID, isGatingGroup: false, isDeviceResource: true);
+                _propertiesHelper.DisposeItems(devPoolResourceID, isGroup: false, isDevResource: true);
                 // Every channel that belongs to the deleted pool resource is removed. The
                 // properties view is closed once, after the loop.
                 foreach (var flowChannel in _compositeNode.GetAllChannelsByDesResPoolID(devPoolResourceID))
@@ -437,7 +423,7 @@ namespace FlowView.Manager
             if (isAdd)
             {
                 // Filter Partition created in diff Subroom
-                if (subroomID == _subroom.ID || type == EPartitionResourceType.LC)
+                if (subroomID == _subroom.ID || type == EPartitionResourceType.MixerBlock)
                 {
                     switch (type)
                     {
@@ -509,7 +495,7 @@ namespace FlowView.Manager
 
                         #region MixerBlock
 
-                        case EPartitionResourceType.LC:
+                        case EPartitionResourceType.MixerBlock:
                             var compMixerBlock = _room.GetLogicalComponentByPhysCompID(partitionResourceID);
                             var lazyMixer = _resourcesHelper.CreateLazyResource(compMixerBlock, _allocationMgr.GetDefinedPosition(compMixerBlock.RoutableType), _subroom.ID);
                             // Default connectors are created before the mixer block goes onto the
@@ -566,7 +552,7 @@ namespace FlowView.Manager
                         if (removedRoutingGroup != null)
                         {
                             //Dispose externalized stuffs of removed node
-                            _propertiesHelper.DisposeItems(partitionResourceID, isGatingGroup: true, isDeviceResource: false);
+                            _propertiesHelper.DisposeItems(partitionResourceID, isGroup: true, isDevResource: false);
 
                             // Unregister Expanded State
                             FlowLazyGroup lg = removedRoutingGroup as FlowLazyGroup;
@@ -592,7 +578,7 @@ namespace FlowView.Manager
 
                     #region MixerBlock
 
-                    case EPartitionResourceType.LC:
+                    case EPartitionResourceType.MixerBlock:
                         // A mixer block is removed through each of its channels. Each channel ID
                         // is looked up as a MixerBlock node.
                         var removedMB = _compositeNode.GetAllChannelsByPhysCompID(partitionResourceID);
@@ -623,7 +609,7 @@ namespace FlowView.Manager
                     #endregion ColoredBox
 
                     // Routing entities and unknown types need no view change on deletion.
-                    case EPartitionResourceType.RoutingEntity:
+                    case EPartitionResourceType.None:
                         break;
 
                     default:

@@ -3,18 +3,15 @@ using FlowView.Extension;
 using FlowView.Interfaces;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
-using FlowView.LayoutEngine;
 using FlowView.Manager.Allocation;
 using FlowView.Manager.FVCanvasState;
 using FlowView.Manager.FVEffect;
 using FlowView.Manager.FVNaming;
 using FlowView.Manager.MgrResources;
 using FlowView.Manager.Route;
-using FlowView.UIAbstract.AbstractUI;
 using FlowView.ViewModel;
 using Model;
-using ModelDialogs.Matrix.MasterNodeChecking;
-using RmrProtocol_V10.RAVMP_V246;
+using RmrProtocol_V10;
 using Slf;
 using System;
 using System.Collections.Generic;
@@ -26,15 +23,6 @@ namespace FlowView.Manager
 {
     public partial class NewFlowManager : IDisposable
     {
-        #region Fields
-
-        private PhysicalRoom _room { get; set; }
-        private Subroom _subroom { get; set; }
-        private Kernel _kernel { get; set; }
-        private AudioConfiguration _activeConfig { get; set; }
-        private FlowViewCanvasVM _parent { get; set; }
-        #endregion
-
         #region Methods
 
         /// <summary>
@@ -52,14 +40,14 @@ namespace FlowView.Manager
                     if (ch != null)
                     {
                         changeChannel = ch;
-                        if (changeChannel.RoutableType == Constants.SIGNAL_ROUTER_CHANNEL)
+                        if (changeChannel.RoutableType == ERoutableType.SR500)
                         {
                             changeChannel.IsShowBMA360SRAssociation = !isHide;
 
                             // The signal router and BMA360 channels are paired through the
                             // PLinkDesID they share. Only BMA360 channels are picked from that
                             // set, so the router itself is not toggled twice.
-                            var bma360Relateds = GetAllRelatedChannelByPLinkID(changeChannel.PLinkDesID).Where(bma360 => bma360.RoutableType == Constants.BMA360_CHANNEL);
+                            var bma360Relateds = GetAllRelatedChannelByPLinkID(changeChannel.PLinkDesID).Where(bma360 => bma360.RoutableType == ERoutableType.BMA360);
 
                             foreach (var bma360Related in bma360Relateds)
                             {
@@ -89,7 +77,7 @@ namespace FlowView.Manager
                                 }
                             }
                         }
-                        else if (changeChannel.RoutableType == Constants.BMA360_CHANNEL)
+                        else if (changeChannel.RoutableType == ERoutableType.BMA360)
                         {
                             changeChannel.IsShowBMA360SRAssociation = !isHide;
                             // For a BMA360 channel, only the router flags are updated on the
@@ -97,7 +85,7 @@ namespace FlowView.Manager
                             _flowViewData.SetAssociationLineState(changeChannel.ID, isHide);
 
                             var srNodes = GetAllRelatedChannelByPLinkID(changeChannel.PLinkDesID)
-                                .Where(srNode => srNode.RoutableType == Constants.SIGNAL_ROUTER_CHANNEL);
+                                .Where(srNode => srNode.RoutableType == ERoutableType.SR500);
 
                             foreach (var srNode in srNodes)
                             {
@@ -790,9 +778,9 @@ namespace FlowView.Manager
             }
         }
 
-        public bool IsControlMode => _editMode == RmrProtocol_V10.EEditMode.CONTROL_EDIT;
+        public bool IsControlMode => _editMode == EEditMode.Runtime;
 
-        public bool IsMacroRecorderMode => _editMode == RmrProtocol_V10.EEditMode.MACRO_RECORD_EDIT;
+        public bool IsMacroRecorderMode => _editMode == EEditMode.MacroRecord;
 
 
 

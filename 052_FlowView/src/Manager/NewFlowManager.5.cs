@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using C1.WPF;
 using Common;
 using Common.Enumerations;
 using Common.Properties;
@@ -12,37 +11,17 @@ using FlowView.Container;
 using FlowView.Dialog.Model;
 using FlowView.Dialog.View;
 using FlowView.Extension;
-using FlowView.InternalCommand;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
-using FlowView.InternalModel.ConfigNode;
 using FlowView.Interfaces;
 using FlowView.Manager.FVConfig;
 using FlowView.Manager.FVDragging;
 using FlowView.Manager.FVEffect;
 using FlowView.Manager.Group;
 using FlowView.Manager.Request;
-using FlowView.Util;
-using FlowView.Util.FlowItemExtension;
-using ModelDialogs.Common;
-using PhysicalRoomNumberingPlan;
-using RoomRNumberingPlan;
-using RoomRView;
-using RoomRView.GraphicButton;
-using RoomRView.Theme;
-using RoomRViewFilterProj;
-using RoomRViewModel;
 using RmrProtocol_V10;
-using RoomRViewFilterProj.LevelFilter;
-using ModelDialogs.Common.Extensions;
-using PhysicalRoomFilter = RoomRViewModel.PhysicalRoomFilter;
-using InternalFilterMode = RoomRViewModel.InternalFilterMode;
-using SpecialGroup = RoomRView.SpecialGroup;
-using StartPosition = RoomRView.StartPosition;
-using StateIndicator = RoomRView.StateIndicator;
 using Resources = CommonResources.Properties.Resources;
 using Model;
-using VirtualLocationAllocatorModel;
 
 namespace FlowView.Manager
 {
@@ -73,7 +52,7 @@ namespace FlowView.Manager
                 var group = tobeDelete[0] as FlowLazyGatingGroup;
                 if (group != null)
                 {
-                    if (_editMode == EEditMode.ControlRoom || _editMode == EEditMode.PostProductionRoom) // Edit Mode shouldn't able to delete gating group
+                    if (_editMode == EEditMode.Runtime || _editMode == EEditMode.MacroRecord) // Edit Mode shouldn't able to delete gating group
                     {
                         return;
                     }
@@ -90,7 +69,7 @@ namespace FlowView.Manager
                                         new OptionalDialogModel(0, Common.Properties.Resources.DeleteGatingGroupOnly, null, true) };
                         // Both options use ID 0, so the answer is told apart by its Name rather
                         // than its ID.
-                        var dialogRet = OptionalDialog.Show(option, Resources.WarningAllocatedTitle);
+                        var dialogRet = OptionalDialog.Show(option, CommonResources.Properties.Resources.WarningAllocatedTitle);
                         if (dialogRet != null)
                         {
                             if (dialogRet.Name == Common.Properties.Resources.DeleteGatingGroupWarning) // User selected [Yes]
@@ -100,7 +79,7 @@ namespace FlowView.Manager
                                 {
                                     // The cameras are released silently here; the group itself is
                                     // still deleted further down with the normal confirmation.
-                                    _allocationMgr.DeallocateResources(filteredObject.ToList(), new List<IFlowItem>(), _room, _subroom, _activeConfig, silentMode: true);
+                                    _allocationMgr.DeallocateResources(filteredObject.ToList(), new List<IFlowItem>(), _room, _subroom, _activeConfig, isSilentMode: true);
                                 }
                             }
                             else if (dialogRet.Name == Common.Properties.Resources.DeleteGatingGroupOnly) // User selected [No]
@@ -122,7 +101,7 @@ namespace FlowView.Manager
                 var group = tobeDelete[0] as FlowLazyControlGroup;
                 if (group != null)
                 {
-                    if (_editMode == EEditMode.ControlRoom || _editMode == EEditMode.PostProductionRoom) // Edit Mode shouldn't able to delete control group
+                    if (_editMode == EEditMode.Runtime || _editMode == EEditMode.MacroRecord) // Edit Mode shouldn't able to delete control group
                     {
                         return;
                     }
@@ -135,24 +114,24 @@ namespace FlowView.Manager
 
             // Confirm to remove member from group
             // remove node from group first
-            if (IsRemoveMemberFromGroup() == true && FlowConfigManager.Instance.ActiveEditMode != EEditMode.ControlRoom && FlowConfigManager.Instance.ActiveEditMode != EEditMode.PostProductionRoom)
+            if (IsRemoveMemberFromGroup() == true && FlowConfigManager.Instance.ActiveEditMode != EEditMode.Runtime && FlowConfigManager.Instance.ActiveEditMode != EEditMode.MacroRecord)
             {
                 // Channels that are not unique nodes belong to more than one group, which is why
                 // the current-group and all-groups options are offered.
                 bool hasEmbeddedGroup = _selectionManager.GetSelectedChannels().Where(i => i is FlowLazyNode node && !node.IsUniqueNode).Any();
                 List<OptionalDialogModel> option = new List<OptionalDialogModel>();
                 OptionalDialogModel dialogRet = null;
-                option.Add(new OptionalDialogModel(0, Resources.RemoveChannel));
+                option.Add(new OptionalDialogModel(0, CommonResources.Properties.Resources.RemoveChannel, null, true));
                 if (hasEmbeddedGroup)
                 {
-                    option.Add(new OptionalDialogModel(1, Resources.RemoveFromCurrentGroup1));
-                    option.Add(new OptionalDialogModel(2, Resources.RemoveFromAllGroup1));
-                    dialogRet = OptionalDialog.Show(option, Resources.DeleteMember, Resources.RemoveViolationChannelMessage);
+                    option.Add(new OptionalDialogModel(1, CommonResources.Properties.Resources.RemoveFromCurrentGroup1, null, true));
+                    option.Add(new OptionalDialogModel(2, CommonResources.Properties.Resources.RemoveFromAllGroup1, null, true));
+                    dialogRet = OptionalDialog.Show(option, CommonResources.Properties.Resources.DeleteMember, CommonResources.Properties.Resources.RemoveViolationChannelMessage);
                 }
                 else
                 {
-                    option.Add(new OptionalDialogModel(3, Resources.RemoveFromGroup));
-                    dialogRet = OptionalDialog.Show(option, Resources.DeleteMember, string.Empty);
+                    option.Add(new OptionalDialogModel(3, CommonResources.Properties.Resources.RemoveFromGroup, null, true));
+                    dialogRet = OptionalDialog.Show(option, CommonResources.Properties.Resources.DeleteMember, string.Empty);
                 }
 
 
@@ -193,14 +172,14 @@ namespace FlowView.Manager
             // Because || binds looser than &&, this condition holds for every RoomR product and
             // for any product in ControlRoom mode, so in those cases nothing selected as a node is
             // deleted and only selected routes reach deallocation.
-            if (_activeProduct == EActiveProduct.RoomR && _editMode == EEditMode.PostProductionRoom
-                || _activeProduct == EActiveProduct.RoomR || _editMode == EEditMode.ControlRoom)
+            if (_activeProduct == EActiveProduct.RoomR && _editMode == EEditMode.MacroRecord
+                || _activeProduct == EActiveProduct.RoomR || _editMode == EEditMode.Runtime)
             {
                 tobeDelete.Clear();
             }
             // Outside RoomR, PostProductionRoom mode narrows the deletable nodes to colored boxes
             // and mixer blocks; everything else in the selection is dropped here.
-            if (_activeProduct != EActiveProduct.RoomR && _editMode == EEditMode.PostProductionRoom)
+            if (_activeProduct != EActiveProduct.RoomR && _editMode == EEditMode.MacroRecord)
             {
                 tobeDelete = tobeDelete.Where(node => node.IsColoredBox() || node.IsMixerBlock()).ToList();
             }
@@ -210,7 +189,7 @@ namespace FlowView.Manager
 
             // Check all nodes which are in groups
             // We need to show different warning for one group deletion.
-            if (FlowConfigManager.Instance.ActiveEditMode != EEditMode.ControlRoom && FlowConfigManager.Instance.ActiveEditMode != EEditMode.PostProductionRoom)
+            if (FlowConfigManager.Instance.ActiveEditMode != EEditMode.Runtime && FlowConfigManager.Instance.ActiveEditMode != EEditMode.MacroRecord)
             {
                 foreach (var item in deletableItems)
                 {
@@ -224,11 +203,11 @@ namespace FlowView.Manager
                         }
 
                         List<OptionalDialogModel> option = new List<OptionalDialogModel>() {
-                            new OptionalDialogModel(0, Resources.Deallocate, null, true,
-                            details: _allocationMgr.CameraPresetMatricesRemovalWarnings(flowGroup.Members.Where(x => x != null).Select(x => (IFlowItem)x).ToList())),
-                            new OptionalDialogModel(0, Resources.Ungroup)
+                            new OptionalDialogModel(0, CommonResources.Properties.Resources.Deallocate, null, true,
+                            subText: _allocationMgr.CameraPresetMatricesRemovalWarnings(flowGroup.Members.Where(x => x != null).Select(x => (IFlowItem)x).ToList())),
+                            new OptionalDialogModel(0, CommonResources.Properties.Resources.Ungroup, null, true)
                         };
-                        OptionalDialogModel dialogRet = OptionalDialog.Show(option, Resources.WarningAllocatedTitle);
+                        OptionalDialogModel dialogRet = OptionalDialog.Show(option, CommonResources.Properties.Resources.WarningAllocatedTitle);
                         if (dialogRet == null) // No option selected, break existing logic
                         {
                             return;
@@ -238,7 +217,7 @@ namespace FlowView.Manager
                             // Ungroup removes the members and keeps the channels; the final
                             // argument to StartRemovingMembersFromGroup marks this ungroup path.
                             // Choosing Deallocate falls through to normal deletion.
-                            if (dialogRet.Name == Resources.Ungroup) // User selected [Yes]
+                            if (dialogRet.Name == CommonResources.Properties.Resources.Ungroup) // User selected [Yes]
                             {
                                 var filteredObjects = _selectionManager.GetSelectedRoutingGroups();
                                 List<IFlowItem> routingGroups = filteredObjects.ToList<IFlowItem>();
@@ -257,20 +236,20 @@ namespace FlowView.Manager
             if (listTobeDeleted.Count != 0)
             {
                 // USB sources/destinations of a single device are deleted in silent mode.
-                if (listTobeDeleted.All(member => member.RoutableType == ERoutableType.USBSource || member.RoutableType == ERoutableType.USBDestination))
+                if (listTobeDeleted.All(member => member.RoutableType == ERoutableType.USBRx || member.RoutableType == ERoutableType.USBTx))
                 {
                     silentMode = CheckSilentModeForUSBOrxUSB(listTobeDeleted);
                 }
 
                 // XUSB sources/destinations of a single device are deleted in silent mode.
-                if (listTobeDeleted.All(member => member.RoutableType == ERoutableType.XUSBSource || member.RoutableType == ERoutableType.XUSBDestination))
+                if (listTobeDeleted.All(member => member.RoutableType == ERoutableType.XUSBRx || member.RoutableType == ERoutableType.XUSBTx))
                 {
                     silentMode = CheckSilentModeForUSBOrxUSB(listTobeDeleted);
                 }
             }
 
             var routes = new List<IFlowItem>(_selectionManager.GetSelectedRoutes());
-            if (_editMode == EEditMode.ControlRoom)
+            if (_editMode == EEditMode.Runtime)
             {
                 // in ControlRoom-Mode, we do not want to delete member-lines.
                 routes.RemoveAll(route => route.IsMemberLine());
@@ -312,8 +291,8 @@ namespace FlowView.Manager
                 {
                     switch (item.RoutableType)
                     {
-                        case ERoutableType.USBSource:
-                        case ERoutableType.USBDestination:
+                        case ERoutableType.USBRx:
+                        case ERoutableType.USBTx:
                             // The cast assumes every USB or XUSB item here is a FlowLazyChannel;
                             // any other type would throw on the property access.
                             if (usbDevID != 0 && usbDevID != (item as FlowLazyChannel).IDOfDevice)
@@ -322,8 +301,8 @@ namespace FlowView.Manager
                             }
                             break;
 
-                        case ERoutableType.XUSBSource:
-                        case ERoutableType.XUSBDestination:
+                        case ERoutableType.XUSBRx:
+                        case ERoutableType.XUSBTx:
                             if (usbDevID != 0 && usbDevID != (item as FlowLazyChannel).IDOfDevice)
                             {
                                 return false;
@@ -474,7 +453,7 @@ namespace FlowView.Manager
             FilterGroupOrGroupMemberFromCollection(nodes, out List<IFlowItem> deletableItems);
             // An explicit silentMode request wins; otherwise deletion is silent only while a group
             // is being merged into another group.
-            if (_allocationMgr.DeallocateResources(deletableItems, route, _room, _subroom, _activeConfig, silentMode: (silentMode == true) ? silentMode : _draggingManager.IsMergingGroupToGroup()))
+            if (_allocationMgr.DeallocateResources(deletableItems, route, _room, _subroom, _activeConfig, isSilentMode: (silentMode == true) ? silentMode : _draggingManager.IsMergingGroupToGroup()))
             {
                 Request_UpdateGUIRequestEventHandler(RequestType.None);
             }
@@ -487,7 +466,7 @@ namespace FlowView.Manager
             FilterGroupOrGroupMemberFromCollection(nodes, out List<IFlowItem> deletableItems);
             // Unlike the overload above, the merge state is not consulted here, and the caller
             // learns whether deallocation succeeded.
-            success = _allocationMgr.DeallocateResources(deletableItems, route, _room, _subroom, _activeConfig, silentMode: silentMode);
+            success = _allocationMgr.DeallocateResources(deletableItems, route, _room, _subroom, _activeConfig, isSilentMode: silentMode);
             if (success)
             {
                 Request_UpdateGUIRequestEventHandler(RequestType.None);

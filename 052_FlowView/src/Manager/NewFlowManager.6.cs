@@ -7,66 +7,44 @@ using System.Timers;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using System.Windows.Forms;
 using System.Windows.Media.Animation;
 using System.Xml.Serialization;
 using Common;
 using Model;
 using ZoomAndPan;
 using FlowView.Utilities;
-using FlowView.Helper;
 using FlowView.InternalModel;
 using FlowView.Extension;
-using rmrserver35Lib;
 using FlowView.InternalEnumerations;
 using ModelDialogs;
-using Common.Utahsystem;
-using FlowView.SourceManager;
+using static Common.Utahsystem;
 using ViewModelSupport;
-using Common.CommonUtilities;
 using System.Data;
 using FlowView.Container;
-using FlowView.DraggingBehavior;
 using FlowView.ChannelViewModel;
-using FlowView.ExpandBehavior;
-using static FlowView.Helper.ConsolePreferencesHelper;
-using FlowView.ContextMenus;
 using FlowView.ColoredBox;
 using FlowView.Manager.Route;
-using static FlowView.Helper.AllocationHelper;
-using static FlowView.Helper.ResourceHelper;
-using static FlowView.Manager.MgrResources.PropertyResource;
 using FlowView.ChannelView;
 using FlowView.Manager.FVCanvasState;
 using FlowView.Manager.MgrResources;
+using FlowView.Manager.MgrResources.PropertyResource;
 using System.Windows.Controls.Primitives;
 using FlowView.Manager.FVDragging;
 using Request = FlowView.Manager.Request;
 using System.Runtime.Remoting.Messaging;
 using System.Windows.Threading;
-using C1.WPF;
 using System.Security.Cryptography;
-using ChannelViewModel;
-using IdleMatrix;
 using static Model.AudioConfiguration;
 using static Model.Kernel;
 using System.Data.SqlTypes;
-using Utahsystem.Logging;
-using FlowView.DataFramework;
 using System.Xml.Linq;
-using FlowView.ColoredBox.Support;
 using FlowView.Manager.FVTracking;
-using static FlowView.Helper.AutoMixHelper;
 using FlowView.Manager.FVEffect;
-using RmrConfigClassLibrary;
 using FlowView.Interfaces;
 using FlowView.ColoredBox.View;
-using FlowView.FVComponentViewModelHelper;
 using CommonResources;
 using static System.Net.Mime.MediaTypeNames;
 using System.Text.RegularExpressions;
-using globalCameraControlsWarningTemplate;
-using System.Web.UI.WebControls;
 
 
 namespace FlowView.Manager
@@ -471,7 +449,7 @@ namespace FlowView.Manager
         {
             // Renaming is blocked in locked or view-only edit modes and while an allocation is
             // running.
-            if(_editMode == RmrProtocol_V10.EEditMode.EM_LOCKED || _editMode == RmrProtocol_V10.EEditMode.EM_VIEW)
+            if(_editMode == EEditMode.MacroRecord || _editMode == EEditMode.Runtime)
             {
                 return;
             }
@@ -576,17 +554,17 @@ namespace FlowView.Manager
         {
             switch (e.ActionType)
             {
-                case Common.Utahsystem.ECommonAction.ADD:
+                case Common.Utahsystem.ECommonAction.Add:
                     {
                         AddMemberToGroup(e.Group, e.MemberID, sender);
                         break;
                     }
-                case Common.Utahsystem.ECommonAction.REMOVE:
+                case Common.Utahsystem.ECommonAction.Delete:
                     {
                         RemoveMemberFromGroup(e.Group, e.MemberID, sender);
                         break;
                     }
-                case Common.Utahsystem.ECommonAction.REORDER:
+                case Common.Utahsystem.ECommonAction.ReOder:
                     {
                         ReorderMember(e.Group, e.OldIndex, e.NewIndex, sender);
                         break;
@@ -664,7 +642,7 @@ namespace FlowView.Manager
                     {
                         _sourceCanvas.AddToCanvas(flowLazyRoutingGroupMemberChannel);
                     }
-                    if (flowLazyRoutingGroupMemberChannel.RoutableType == RmrProtocol_V10.ERoutableType.RT_AMIXER_BLOCK)
+                    if (flowLazyRoutingGroupMemberChannel.RoutableType == RmrProtocol_V10.ERoutableType.MixerBlock)
                     {
                         // An automixer block member copies the association flag from the first
                         // related BMA 360 channel and gets a line to it. The search stops after

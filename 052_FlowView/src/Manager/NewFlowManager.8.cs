@@ -5,30 +5,20 @@ namespace FlowView.Manager{
 	using FlowView.InternalEnumerations;
 	using FlowView.InternalModel;
 	using FlowView.Interfaces;
-	using FlowView.Manager.Alloc;
 	using FlowView.Manager.FVCanvasState;
 	using FlowView.Manager.FVContextMenu;
 	using FlowView.Manager.FVDragging;
 	using FlowView.Manager.FVEffect;
-	using FlowView.Manager.FVUpdateIntegration;
 	using FlowView.Manager.Group;
 	using FlowView.Manager.MgrResources;
 	using FlowView.Manager.Request;
 	using FlowView.Manager.Route;
-	using FlowView.Manager.ToolTip;
-	using FlowView.UIElements;
-	using FlowView.UIElements.DirectionalPad;
-	using FlowView.UIElements.FlowItem;
-	using FlowView.UIElements.FlowLazyItems;
-	using FlowView.UIElements.ZoomAndPan;
 	using FlowView.View;
-	using FlowView.View.HighlightingTools;
 	using FlowView.ViewModel;
 	using Microsoft.Win32;
 	using Model;
 	using PropertyChannels.ViewModel;
 	using RmrProtocol_V10;
-	using RoomR_V10;
 	using System;
 	using System.Collections;
 	using System.Collections.Generic;
@@ -38,40 +28,12 @@ namespace FlowView.Manager{
 	using System.Windows.Documents;
 	using System.Windows.Ink;
 	using System.Windows.Input;
-	using ZoomAndPan.ViewModel;
 	using Com = Common;
 	using CR = CommonResources.Properties.Resources;
 
 	public partial class NewFlowManager : IDisposable
 	{
-		#region Variables
-		FlowView.InternalModel.CompositeNode _compositeNode;
-		FlowView.InternalModel.CompositeNodeViolation _compositeNodeViolation;
-		FlowView.InternalModel.CompositeRoute _compositeRoute;
-		FlowView.InternalModel.SourceCanvasHandling _sourceCanvas;
-		FlowView.Manager.FVDragging.DraggingManager _draggingManager;
-		AllocationManager _allocationMgr;
-		FlowView.Manager.Route.RouteManager _routeMgr;
-		FlowView.Manager.Request.FlowRequestManager _requestMgr;
-		HighlightingManager _highlightingManager;
-		FlowView.Manager.Group.GatingGroupManager _gatingGroupManager;
-		FlowView.Manager.Group.ControlGroupManager _controlGroupManager;
-		FlowView.Manager.FVContextMenu.ContextMenuManager _contextMenuMgr;
-		FlowView.Manager.Group.GroupManager _groupManager;
-		FlowView.Manager.MgrResources.PropertiesHelper _propertiesHelper;
-		FlowView.Manager.MgrResources.ResourcesHelper _resourcesHelper;
-		bool _allocatingUsingContextMenu = false;
-		FlowView.Manager.FVEffect.SelectionManager _selectionManager;
-		FlowView.Manager.FVCanvasState.FVCanvasStateManager _canvasStateManager;
-		#endregion
-
 		#region Definition Methods
-
-		private PhysicalRoom _room { get; set; }
-		private Subroom _subroom { get; set; }
-		private Kernel _kernel { get; set; }
-		private AudioConfiguration _activeConfig { get; set; }
-		private FlowViewCanvasVM _parent { get; set; }
 
 		private void CreateResourceByContextMenu(RmrProtocol_V10.EAllocationType type)
 		{
@@ -91,11 +53,11 @@ namespace FlowView.Manager{
 						var listAllocatableResource = new List<AllocatableResource>();
 
 						AllocatableResource aRes;
-						// RT_None is used here to create a gating group: it needs a free system
+						// A gating group needs a free system
 						// gating-group slot, and the lowest available index is taken.
-						if (type == RmrProtocol_V10.EAllocationType.RT_None)
+						if (type == RmrProtocol_V10.EAllocationType.GatingGroup)
 						{
-							var lstSystemRes = _kernel.GetAvailableSystemResource(Common.Utahsystem.ESystemPoolResourceType.ST_GatingGroup).OrderBy(res => res.Index).ToList();
+							var lstSystemRes = _kernel.GetAvailableSystemResource(Common.Utahsystem.ESystemPoolResourceType.GatingGroup).OrderBy(res => res.Index).ToList();
 							// With no free gating-group slot the method returns before anything is
 							// allocated; the context-menu flag stays set.
 							if (lstSystemRes.Count <= 0)
@@ -107,7 +69,7 @@ namespace FlowView.Manager{
 							// room-scoped resources below, which pass _room.ID.
 							aRes = new AllocatableResource(type, 0, _room.NextIRoutableID, (int)lstSystemRes.First().Index, 0, string.Empty, 0);
 						}
-						else if (type == RmrProtocol_V10.EAllocationType.RT_AudioMixerBlock)
+						else if (type == RmrProtocol_V10.EAllocationType.MixerBlock)
 						{
 							aRes = new AllocatableResource(type, _room.ID, _room.NextIRoutableID, 0, 0, string.Empty, 0);
 						}
@@ -183,9 +145,9 @@ namespace FlowView.Manager{
 							// These types share the same path: they are placed at the mouse
 							// position with the current scale. Any other allocation type gets no
 							// case here, so it is built but never allocated.
-							case RmrProtocol_V10.EAllocationType.RT_None:
-							case RmrProtocol_V10.EAllocationType.RT_AudioMixerBlock:
-							case RmrProtocol_V10.EAllocationType.RT_CameraAndGatingGroup:
+							case RmrProtocol_V10.EAllocationType.GatingGroup:
+							case RmrProtocol_V10.EAllocationType.MixerBlock:
+							case RmrProtocol_V10.EAllocationType.Camera:
 								Preallocate(listAllocatableResource, canvas, mouseLocation, scale);
 								break;
 						}
@@ -431,8 +393,8 @@ namespace FlowView.Manager{
 					{
 						List<OptionalDialogModel> listOptions = new List<OptionalDialogModel>()
 						{
-							new OptionalDialogModel(0,CR.Deallocate)
-							,new OptionalDialogModel(0,CR.Ungroup)
+							new OptionalDialogModel(0, CR.Deallocate, null, true)
+							,new OptionalDialogModel(0, CR.Ungroup, null, true)
 						};
 
 						var result = OptionalDialog.Show(listOptions, CR.WarningAllocatedTitle);
@@ -497,7 +459,7 @@ namespace FlowView.Manager{
 			{
 				if (node as FlowLazyGatingGroup is FlowLazyGatingGroup gatingGroup)
 				{
-					_gatingGroupManager.RemoveAllMembers(gatingGroup.ID, expandAfterEmpty: false);
+					_gatingGroupManager.RemoveAllMembers(gatingGroup.ID, afterDeallocated: false);
 				}
 				else if (node as FlowLazyControlGroup is FlowLazyControlGroup controlGroup)
 				{
@@ -579,7 +541,7 @@ namespace FlowView.Manager{
 
 		private void ExecuteCreateGatingGroupFromContextMenu()
 		{
-			CreateResourceByContextMenu(RmrProtocol_V10.EAllocationType.RT_None);
+			CreateResourceByContextMenu(RmrProtocol_V10.EAllocationType.GatingGroup);
 		}
 
 		private void ExecuteHideOrDisplayRoutes(List<FlowLazyRoutingGroup> executionGroup, bool isHideRoutes)
@@ -722,7 +684,7 @@ namespace FlowView.Manager{
 		{
 			switch (e.ActionType)
 			{
-				case Com.Utahsystem.ECommonAction.ADD:
+				case Com.Utahsystem.ECommonAction.Add:
 					if (e.IsRightSide)
 					{
 						this.RightMixerBlockMemberLineChanged(e.MixerBlockID, e.AffectingMemberIDs);
@@ -735,7 +697,7 @@ namespace FlowView.Manager{
 					// Call method to hide related routes
 					this.RefreshRoutesAfterAddMemberLine(e.MixerBlockID, e.AffectingMemberIDs);
 					break;
-				case Com.Utahsystem.ECommonAction.REMOVE:
+				case Com.Utahsystem.ECommonAction.Delete:
 					var connectorPosition = FlowView.InternalEnumerations.ConnectorPosition.Left;
 					if (e.IsRightSide)
 					{
@@ -753,7 +715,7 @@ namespace FlowView.Manager{
 					}
 
 					break;
-				case Com.Utahsystem.ECommonAction.MODIFY:
+				case Com.Utahsystem.ECommonAction.Update:
 					// update route line endpoint
 					var mixerBlock = this._compositeNode.GetNode(e.MixerBlockID, InternalEnumerations.FlowTypes.MixerBlock) as FlowLazyMixerBlock;
 					mixerBlock.UpdateConnectorsOrder(e.NewOrder, e.IsRightSide ? InternalEnumerations.ConnectorPosition.Right : InternalEnumerations.ConnectorPosition.Left);

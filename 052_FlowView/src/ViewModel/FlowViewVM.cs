@@ -4,7 +4,6 @@ using System.Windows.Input;
 using Common;
 using Common.Enumerations;
 using Common.Interfaces;
-using Common.MVVMHelpers;
 using FlowView.Manager;
 using FlowView.Manager.FVConfig;
 using FlowView.View;
@@ -63,11 +62,11 @@ namespace FlowView.ViewModel
             CommunicationManager = commMgr;
             EditMode = (EEditMode)editMode;
             
-            // An explicit wrapper wins. Otherwise the edit mode selects one: Redundancy and
-            // EquipSelect use the active wrapper, and Runtime uses the running-values wrapper. Any
+            // An explicit wrapper wins. Otherwise the edit mode selects one: design (Normal) and
+            // macro recording use the active wrapper, and Runtime uses the running-values wrapper. Any
             // other mode throws.
-            KernelWrapper = kernelWrapper ?? (EditMode == EEditMode.Redundancy ? kernelMgr.ActiveKernelWrapper :
-                EditMode == EEditMode.EquipSelect ? kernelMgr.ActiveKernelWrapper : EditMode == EEditMode.Runtime ? kernelMgr.RunningValuesWrapper : throw new ArgumentOutOfRangeException());
+            KernelWrapper = kernelWrapper ?? (EditMode == EEditMode.Normal ? kernelMgr.ActiveKernelWrapper :
+                EditMode == EEditMode.MacroRecord ? kernelMgr.ActiveKernelWrapper : EditMode == EEditMode.Runtime ? kernelMgr.RunningValuesWrapper : throw new ArgumentOutOfRangeException());
             
             Kernel = KernelWrapper.TheKernel;
             Room = Kernel.GetPhysicalRoom(physRoomID);
@@ -105,10 +104,10 @@ namespace FlowView.ViewModel
             // This sets the process-wide edit mode before any child view model is created, so each
             // one sees this view's mode.
             FlowConfigManager.Instance.ActiveEditMode = EditMode;
-            if (ActiveProduct != EActiveProduct.SohoMini && ActiveProduct != EActiveProduct.AOOD && EditMode == EEditMode.Redundancy)
+            if (ActiveProduct != EActiveProduct.NonModular && ActiveProduct != EActiveProduct.Dialog360 && EditMode == EEditMode.Normal)
             {
-                // The resource bar and meters exist only in Redundancy mode and not for SohoMini
-                // or AOOD. In every other case ResourceBarVM and _resourceMetersVM stay null.
+                // The resource bar and meters exist only in design (Normal) mode and not for NonModular
+                // or Dialog360. In every other case ResourceBarVM and _resourceMetersVM stay null.
                 ResourceBarVM = new ResourceBarVM(KernelWrapper, Kernel, Room, Subroom, Config, EditMode, ActiveProduct);
                 ResourcesSection = new ResourceBarUC{ DataContext = ResourceBarVM };
                 _resourceMetersVM = new ResourceMetersVM(KernelManager, Room, Subroom, Config);
@@ -201,7 +200,7 @@ namespace FlowView.ViewModel
             get
             {
                 // A new command that does nothing is returned on every read.
-                return new Common.Dialogs.DelegateCommand(() =>
+                return new Common.DelegateCommand<object>(param =>
                     {
                         return;
                     });
@@ -226,21 +225,21 @@ namespace FlowView.ViewModel
 
         public void NavigateTo(ViewType viewType, params object[] payload)
         {
-            if (viewType == ViewType.AudioSignalPath)
+            if (viewType == ViewType.Flow)
             {
                 // Only the first payload item is inspected. An empty payload throws. A Resource
-                // audit target expands the resource bar, which is null outside the Redundancy-mode
+                // audit target expands the resource bar, which is null outside the design-mode
                 // case.
-                if (payload[0] is INavFileAuditPayload navFileAuditPayload && navFileAuditPayload.ViewType == EFileAuditNavigationView.Resource)
+                if (payload[0] is INavFileAuditPayload navFileAuditPayload && navFileAuditPayload.ViewType == EFileAuditNavigationView.FlowView_ResourceTab)
                 {
                     ResourceBarVM.IsExpanded = true;
                 }
             }
-            else if (viewType == ViewType.FlowSMView)
+            else if (viewType == ViewType.CameraAssignmentDialog)
             {
                 // A Camera audit target opens the camera dialog for the named object. This relies
                 // on the canvas having a manager.
-                if (payload[0] is INavFileAuditPayload navFileAuditPayload && navFileAuditPayload.ViewType == EFileAuditNavigationView.Camera)
+                if (payload[0] is INavFileAuditPayload navFileAuditPayload && navFileAuditPayload.ViewType == EFileAuditNavigationView.CameraAssignmentDialog)
                 {
                     if (_canvasUC.DataContext is FlowViewCanvasVM vm)
                         vm.Manager.ShowDialogCamera(navFileAuditPayload.ObjectName);

@@ -908,8 +908,8 @@ namespace FlowView.Manager.FVEffect
 
             // Logic routes to filter overlapping data
             var intersectedRoutes = customCanvas
-                .GetRouteContainInBound(rect)
-                .Where(route => route.CanDisplay && !route.FlowType.IsAssociationLine())
+                .GetRouteContainInBound(rect).OfType<FlowRoute>()
+                .Where(route => route.CanDisplay && !route.FlowType.IsTypeAssociationLine())
                 .ToList();
 
             // Routes are selected after nodes and skip the FilterAreaSelectableItems step;

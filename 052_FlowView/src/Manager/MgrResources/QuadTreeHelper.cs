@@ -4,6 +4,7 @@ using System.Linq;
 using FlowView.Container;
 using FlowView.Interfaces;
 using RmrProtocol_V10;
+using BelveZa.Container;
 
 namespace FlowView.Manager.MgrResources {
     /// <summary>
@@ -73,7 +74,7 @@ namespace FlowView.Manager.MgrResources {
 
         public static string GetPrefixName(EOutputRefType refType) {
             switch (refType) {
-                case EOutputRefType.Standard:
+                case EOutputRefType.DEFAULT:
                     return PREFIX_STANDARDTYPE;
                 case EOutputRefType.Custom:
                     return PREFIX_CUSTOMTYPE;

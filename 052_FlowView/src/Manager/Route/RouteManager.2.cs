@@ -1,15 +1,11 @@
-using Common.Utahsystem;
+using static Common.Utahsystem;
 using ConsolePreferences;
 using FlowView.ChannelViewModel;
 using FlowView.Extension;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
-using FlowView.InternalModel.RouteModel;
 using FlowView.Interfaces;
 using FlowView.Manager.MgrResources;
-using FlowView.MgrDataExchange;
-using FlowView.Preferences;
-using FlowView.UndoRedoCommand;
 using FlowView.Utilities;
 using Model;
 using PropertyChannels;
@@ -728,7 +724,7 @@ namespace FlowView.Manager.Route
 
             foreach (var flow in refreshRequestPool.Values)
             {
-                _flowlineHelper.RefreshFlowline(flow);
+                _flowlineHelper.UpdateFlowLine(flow);
             }
 
             // Clearing the pending list here keeps the next batch from refreshing these groups

@@ -3,6 +3,7 @@ using Model;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
 using FlowView.Extension;
+using FlowView.Utilities;
 
 namespace FlowView.Manager.Route
 {
@@ -10,7 +11,7 @@ namespace FlowView.Manager.Route
     /// Carries a flow type with loosely typed arguments. Consumers must know the element layout for
     /// each PayloadType.
     /// </summary>
-    internal class RoutePayload
+    public class RoutePayload
     {
         public object[] Payload { get; private set; }
         public FlowTypes PayloadType { get; private set; }
@@ -43,7 +44,7 @@ namespace FlowView.Manager.Route
         /// </summary>
         public static RoutePayload From(string flowId)
         {
-            if (!CommonExtension.DescriptFlowID(flowId, out _, out FlowTypes flowType))
+            if (!FlowViewID.DescriptFlowID(flowId, out _, out FlowTypes flowType))
                 return null;
 
             FlowTypes payloadType = FlowTypes.None;
