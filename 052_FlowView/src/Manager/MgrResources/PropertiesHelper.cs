@@ -1464,11 +1464,11 @@ namespace FlowView.Manager.MgrResources
 
 					if ((ERoutableType)prop.RoutableType == ERoutableType.HuddleMicrophone)
 					{
-						gatingGroupProp.AddMicrophone(((object)prop as CommProps.CHuddleMicrophone).ModelID);
+						gatingGroupProp.AddMicrophone((prop.GetRoomRObject() as CommProps.CHuddleMicrophone).ModelID);
 					}
 					if ((ERoutableType)prop.RoutableType == ERoutableType.CTBeamFormingMicrophone)
 					{
-						gatingGroupProp.AddMicrophone(((object)prop as CommProps.CCTHBeamFormingMicrophone).ModelID);
+						gatingGroupProp.AddMicrophone((prop.GetRoomRObject() as CommProps.CCTHBeamFormingMicrophone).ModelID);
 					}
 				}
 			}
