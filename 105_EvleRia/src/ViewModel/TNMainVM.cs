@@ -1,10 +1,12 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using ViewModelSupport;
 using Common;
+using Common.Dialogs;
 using Common.Enumerations;
 using Common.Interfaces;
 using Model;
@@ -40,6 +42,8 @@ namespace EvleRia.ViewModel
         #endregion // Delegates
 
         #region Fields
+
+        private const int MAX_SUBROOM_NAME_LENGTH = 64;
 
         private readonly CommonAppInfo _cmmAppInfo;
         private readonly SelectVM _selectVM;
@@ -391,8 +395,22 @@ namespace EvleRia.ViewModel
         {
         }
 
+        /// <summary>
+        /// Asks for the partition's new name (unique in its room) and gives it to the project's
+        /// subroom.
+        /// </summary>
         public void RenameSubroom(uint roomID, uint subroomID)
         {
+            PhysicalRoom room = KernelMgr.HaveActiveKernelWrapper() ? KernelMgr.ActiveKernelWrapper.TheKernel.GetPhysicalRoom(roomID) : null;
+            Subroom subroom = room?.GetSubroom(subroomID);
+            if (subroom == null)
+                return;
+            var dlg = new AddRenameItmDlg(AddRenameItmDlg.ItemChangeType.Rename, subroom.Name, room.GetAllSubrooms().Select(s => s.Name).ToList(), MAX_SUBROOM_NAME_LENGTH, CommonResources.Properties.Resources.Partition)
+            {
+                Owner = Application.Current.MainWindow
+            };
+            dlg.AddRenameItemReq += (changeType, oldName, newName) => subroom.Name = newName;
+            dlg.ShowDialog();
         }
 
         #endregion // IMainVM
