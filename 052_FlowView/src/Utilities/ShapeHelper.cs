@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Media;
 using System.Linq;
+using BelveZa.Manager.Route.RouteAlgorithm.Finder.Utility;
 
 namespace FlowView.Utilities
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Media;
+using BelveZa.Manager.Route.RouteAlgorithm.Finder.Utility;
 
 namespace MibeVel.Manager.Route.RouteAlgorithm.Finder.Utility
 {

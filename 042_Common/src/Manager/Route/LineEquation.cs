@@ -3,8 +3,8 @@ using System.Windows;
 namespace BelveZa.Manager.Route.RouteAlgorithm.Finder.Utility
 {
     /// <summary>
-    /// The line through two points as A·x + B·y = C. ShapeHelper crosses two of them and then
-    /// checks that the crossing lies on both segments.
+    /// The line through two points as A·x + B·y = C. The flows' ShapeHelpers (052, 073, 109)
+    /// cross two of them and then check that the crossing lies on both segments.
     /// </summary>
     public class LineEquation
     {
