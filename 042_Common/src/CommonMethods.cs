@@ -52,7 +52,7 @@ namespace Common
 
         /// <summary>
         /// The file dialog filter for the file types: with current, each type's files (SolutionFile
-        /// *.PCCP2X, ConvergeMatrix *.PCCMX, Huddle *.PCHDLX); with obsolete, their older forms (*.PCCP2, *.PCCM);
+        /// *.PCCP2X, ConvergeMatrix *.PCCMX, Huddle *.PCHDLX, Dialog360 *.PCD360); with obsolete, their older forms (*.PCCP2, *.PCCM);
         /// with allFiles, every file.
         /// </summary>
         public static string FileFilter(Utahsystem.EFileTypes fileTypes, bool current, bool obsolete, bool allFiles)
@@ -72,8 +72,26 @@ namespace Common
             {
                 if (current) filters.Add("Solution Files (*.PCHDLX)|*.PCHDLX");
             }
+            if ((fileTypes & Utahsystem.EFileTypes.Dialog360) != 0)
+            {
+                if (current) filters.Add("Solution Files (*.PCD360)|*.PCD360");
+            }
             if (allFiles) filters.Add("All Files (*.*)|*.*");
             return string.Join("|", filters);
+        }
+
+        /// <summary>
+        /// The open-file dialog filter for the documents of the set's products (Converge Matrix
+        /// *.PCCMX, CP2 *.PCCP2X, Huddle *.PCHDLX, DIALOG360 *.PCD360); with allFiles, every file too.
+        /// </summary>
+        public static string FileFilter(EActiveProduct products, bool allFiles)
+        {
+            Utahsystem.EFileTypes fileTypes = Utahsystem.EFileTypes.None;
+            if (products.HasFlag(EActiveProduct.ConvergeMatrix)) fileTypes |= Utahsystem.EFileTypes.ConvergeMatrix;
+            if (products.HasFlag(EActiveProduct.TimpNR)) fileTypes |= Utahsystem.EFileTypes.SolutionFile;
+            if (products.HasFlag(EActiveProduct.Huddle)) fileTypes |= Utahsystem.EFileTypes.Huddle;
+            if (products.HasFlag(EActiveProduct.Dialog360)) fileTypes |= Utahsystem.EFileTypes.Dialog360;
+            return FileFilter(fileTypes, true, false, allFiles);
         }
 
         /// <summary>

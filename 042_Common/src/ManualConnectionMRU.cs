@@ -98,7 +98,7 @@ namespace Common
         /// These have nothing to do with any particular application
         /// These are just the information that was provided in the assemblyinfo
         /// </summary>
-        private static class ApplicationAttributes
+        public static class ApplicationAttributes
         {
             #region Data
             private static readonly Assembly _Assembly;

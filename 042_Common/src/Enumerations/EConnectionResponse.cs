@@ -9,6 +9,11 @@ namespace Common.Enumerations
 		InvalidCredentials,
 		UserCancelled,
 		HostNotReachable,
-		UnKnownError
+		UnKnownError,
+		// 033/036: the selector's answer (no connection made), a workspace that can't connect and
+		// is left, and one that closed itself
+		None,
+		AppNotRunning,
+		AppClosed
 	}
 }
