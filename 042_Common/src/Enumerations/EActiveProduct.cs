@@ -15,11 +15,6 @@ namespace Common.Enumerations
         TimpNR = 0x02,
         Huddle = 0x04,
         Dialog360 = 0x08,
-        // 036_UCAppManager: the workspaces' names in LoadApp and the About texts
-        _Matrix = ConvergeMatrix,
-        _TouchPanel = TimpNR,
-        _Huddle = Huddle,
-        _DIALOG360 = Dialog360,
         // 101_Selection: the names the start screen gives the products its files and devices
         // belong to (.PCCMX, .PCCP2X, .PCHDLX, .PCD360), as CommonMethods pairs files and products
         Converge = ConvergeMatrix,
