@@ -273,7 +273,7 @@ namespace UCAppManager
 
         }
 
-        void ChildAppVM_CommonConnectEvent(RmrProtocol_V10.IDiscoveryDeviceInfo deviceInfo)
+        void ChildAppVM_CommonConnectEvent(Common.Interfaces.IDiscoveryDeviceInfo deviceInfo)
         {
             Application.Current.Dispatcher.Invoke(() =>
             {
@@ -289,7 +289,7 @@ namespace UCAppManager
 
         }
 
-        void LoadAppByDevInfoAndFamily(RmrProtocol_V10.IDiscoveryDeviceInfo deviceInfo, Common.Enumerations.EActiveProduct deviceFamily)
+        void LoadAppByDevInfoAndFamily(Common.Interfaces.IDiscoveryDeviceInfo deviceInfo, Common.Enumerations.EActiveProduct deviceFamily)
         {
             if ( CurrentDeviceFamily != deviceFamily )
             {
@@ -421,7 +421,7 @@ namespace UCAppManager
         {
             // When exactly one product is active, the first workspace that loads stays for the
             // app's lifetime, so every later LoadApp call is refused. Example: _activeApps =
-            // _Huddle gives a bit count of 1, so after the first load any request returns false
+            // Huddle gives a bit count of 1, so after the first load any request returns false
             // and clears the displayed app name.
             if ( _currentDeviceFamily != Common.Enumerations.EActiveProduct._None && CommonMethods.GetSetBitCount((long)_activeApps) == 1 )
             {
@@ -445,16 +445,16 @@ namespace UCAppManager
 
             switch (familyType)
             {
-                case Common.Enumerations.EActiveProduct._TouchPanel:
+                case Common.Enumerations.EActiveProduct.TimpNR:
                 _childApp = new EvleRia.View.TNMainUC();
                 _childAppVM = new EvleRia.ViewModel.TNMainVM(CmnAppInfo);
-                _currentDeviceFamily = Common.Enumerations.EActiveProduct._TouchPanel;
+                _currentDeviceFamily = Common.Enumerations.EActiveProduct.TimpNR;
                 break;
 
-            case Common.Enumerations.EActiveProduct._Huddle:
+            case Common.Enumerations.EActiveProduct.Huddle:
                 _childApp = new SyteVel.View.HDLMainUC();
                 _childAppVM = new SyteVel.ViewModel.HDLMainVM(CmnAppInfo);
-                _currentDeviceFamily = Common.Enumerations.EActiveProduct._Huddle;
+                _currentDeviceFamily = Common.Enumerations.EActiveProduct.Huddle;
                 break;
 
             // Any family without its own case, including _None and combined flags, falls back to
@@ -528,17 +528,17 @@ namespace UCAppManager
 
             // A product name is shown only when it is the sole active product. Any mix, or none,
             // shows the console name. All branches show the same installer version.
-            if ( _activeApps.HasFlag(Common.Enumerations.EActiveProduct._Matrix) && setBitCount == 1 )
+            if ( _activeApps.HasFlag(Common.Enumerations.EActiveProduct.ConvergeMatrix) && setBitCount == 1 )
             {
                 productNames += string.Format("{0}", "CONVERGE® Matrix");
                 versions = Common.Helpers.InstallerRegKeys.Version();
             }
-            else if ( _activeApps.HasFlag(Common.Enumerations.EActiveProduct._Huddle) && setBitCount == 1 )
+            else if ( _activeApps.HasFlag(Common.Enumerations.EActiveProduct.Huddle) && setBitCount == 1 )
             {
                 productNames += string.Format("{0}", "CONVERGE® Huddle");
                 versions = Common.Helpers.InstallerRegKeys.Version();
             }
-            else if ( _activeApps.HasFlag(Common.Enumerations.EActiveProduct._DIALOG360) && setBitCount == 1 )
+            else if ( _activeApps.HasFlag(Common.Enumerations.EActiveProduct.Dialog360) && setBitCount == 1 )
             {
                 productNames += string.Format("{0}", "CONVERGE® DIALOG360");
                 versions = Common.Helpers.InstallerRegKeys.Version();
