@@ -45,5 +45,19 @@ namespace Tests.CommonTests
             Assert.Equal(2, CommonMethods.GetHasAssociatedFileCount(products));
             Assert.Equal(0, CommonMethods.GetHasAssociatedFileCount(EActiveProduct._None));
         }
+
+        /// <summary>
+        /// The manager's open dialog lists the documents of the active products only, each
+        /// product's own extension (a CP2 document is a .PCCP2X), and every file only when asked.
+        /// </summary>
+        [Fact]
+        public void FileFilterListsTheDocumentsOfTheProductSet()
+        {
+            Assert.Equal("Solution Files (*.PCCP2X)|*.PCCP2X|Solution Files (*.PCHDLX)|*.PCHDLX",
+                CommonMethods.FileFilter(EActiveProduct.TimpNR | EActiveProduct.Huddle | EActiveProduct.RoomR, false));
+            Assert.Equal("Solution Files (*.PCCMX)|*.PCCMX|Solution Files (*.PCD360)|*.PCD360|All Files (*.*)|*.*",
+                CommonMethods.FileFilter(EActiveProduct.ConvergeMatrix | EActiveProduct.Dialog360, true));
+            Assert.Equal(string.Empty, CommonMethods.FileFilter(EActiveProduct._None, false));
+        }
     }
 }
