@@ -14,9 +14,9 @@ namespace UCDialogs.View
     public partial class DocTypeSelectorDlg : Window
     {
         /// <summary>
-        /// The product chosen; _None until OK is pressed with a choice.
+        /// The product chosen; None until OK is pressed with a choice.
         /// </summary>
-        public EActiveProduct Result { get; private set; } = EActiveProduct._None;
+        public EActiveProduct Result { get; private set; } = EActiveProduct.None;
 
         public DocTypeSelectorDlg(EActiveProduct products)
         {
