@@ -23,6 +23,7 @@ using PropertyChannels.View;
 using Templates;
 using ProductUpdateViewer.ViewModel;
 using ProductUpdate;
+using static Common.ManualConnectionMRU;
 
 namespace UCAppMain.ViewModel
 {
@@ -139,7 +140,7 @@ namespace UCAppMain.ViewModel
 			return false;
 		}
 
-		public EConnectionResponse CommonConnect(RmrProtocol_V10.IDiscoveryDeviceInfo deviceInfo)
+		public EConnectionResponse CommonConnect(Common.Interfaces.IDiscoveryDeviceInfo deviceInfo)
 		{
 			return EConnectionResponse.None;
 		}
@@ -699,6 +700,7 @@ namespace UCAppMain.ViewModel
 		void ExecuteHandheldDialerUpdaterCommand(object e)
 		{
 			var window = new DialerInstallerUtility.View.DialerInstallerUC();
+			window.DataContext = new DialerInstallerUtility.ViewModel.DialerVM();
 			window.Owner = Application.Current.Windows.OfType<Window>().SingleOrDefault(x => x.IsActive);
 			window.Show();
 		}
@@ -772,6 +774,10 @@ namespace UCAppMain.ViewModel
         public bool SaveDeviceProject()
         {
             return false;
+        }
+
+        public void NotifyUserInitiatedDisconnect()
+        {
         }
 
         public void RenameSubroom(uint a, uint b)
