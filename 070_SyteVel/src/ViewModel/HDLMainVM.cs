@@ -361,6 +361,7 @@ namespace SyteVel.ViewModel
                 CommMgr.Disconnect(true);
             if (KernelMgr.HaveActiveKernelWrapper())
                 KernelMgr.DeleteKernelWrapper(KernelMgr.ActiveKernelWrapper.ID);
+            KernelMgr.DeactivateRunningValuesWrapper();
             _projectPath = null;
             SetState(EViewRequiredState.None);
         }
