@@ -35,6 +35,7 @@ namespace SyteVel.ViewModel
         #region Fields
 
         private readonly CommonAppInfo _cmmAppInfo;
+        private readonly SelectVM _selectVM;
         private readonly SelectView _selectView;
         private readonly AppStateManager _appStateMgr;
         private EViewRequiredState _viewRequiredState;
@@ -66,7 +67,8 @@ namespace SyteVel.ViewModel
             KernelMgr.RunningValuesWrapperStatusEvt += KernelMgr_RunningValuesWrapperStatusEvt;
             KernelMgr.FailedSDFImportEvent += KernelMgr_FailedSDFImportEvent;
 
-            _selectView = new SelectView() { DataContext = new SelectVM(this) };
+            _selectVM = new SelectVM(this);
+            _selectView = new SelectView() { DataContext = _selectVM };
             CurrentView = EView.StartSelect;
         }
 
@@ -209,11 +211,12 @@ namespace SyteVel.ViewModel
         private void CloseView()
         {
             (_currentViewVM as IMainViewVM)?.ExitView();
-            // A view that is IDisposable disposes its view model; the start view stays.
-            if (_locationView != _selectView && _locationView is IDisposable view)
-                view.Dispose();
-            else
+            if (_currentViewVM != null)
+            {
+                // The view lets its view model go (076's matrix unhooks it), which is disposed once.
+                _locationView.DataContext = null;
                 (_currentViewVM as IDisposable)?.Dispose();
+            }
             _currentViewVM = null;
         }
 
@@ -230,7 +233,7 @@ namespace SyteVel.ViewModel
                 LoggerService.GetLogger().Error("[HDLMainVM][ShowView] Error {0} ", e.ToString());
                 element = new TextBlock() { Text = e.Message };
             }
-            if (element != _selectView && _currentViewVM != null)
+            if (_currentViewVM != null)
                 element.DataContext = _currentViewVM;
             LocationView = element;
             (_currentViewVM as IMainViewVM)?.EnterView();
@@ -540,7 +543,8 @@ namespace SyteVel.ViewModel
         }
 
         /// <summary>
-        /// A change of the active products restarts the suite, which loads them.
+        /// A change of theme redraws the start view; a change of the active products restarts the
+        /// suite, which loads them.
         /// </summary>
         private void ShowPreferences()
         {
@@ -548,6 +552,7 @@ namespace SyteVel.ViewModel
             {
                 Owner = Application.Current.MainWindow
             };
+            dlg.ThemeChangedEvent += _selectVM.RefreshView;
             dlg.ActiveAppsChangedEvent += () =>
             {
                 Application.Current.Dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
