@@ -1,3 +1,4 @@
+using System.Linq;
 using static Common.Utahsystem;
 using RmrProtocol_V10;
 
@@ -37,12 +38,7 @@ namespace Model
                 case EPartitionResourceType.RoutingGroup:
                     if (string.IsNullOrEmpty(name))
                     {
-                        int number = 1;
-                        while (room.ComponentGroups.ContainsKey("Group " + number))
-                        {
-                            number++;
-                        }
-                        name = "Group " + number;
+                        name = CreateDefaultObjectName("Group ", EPhysicalComponentType.Invalid, string.Empty, false, 0, room.ComponentGroups.Keys.ToList());
                     }
                     id = room.AddRoutingGroup(name, subroomID, routableType);
                     break;
