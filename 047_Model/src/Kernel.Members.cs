@@ -1150,8 +1150,9 @@ namespace Model
         /// Gives the room's subroom the resource the flow dropped: a mixer block, routing group or
         /// coloured box is made as a partition resource; a gating group takes the free system gating
         /// group of the lowest index; a pool resource is marked as the room's and the room gets its
-        /// device resource. The flow is told of each. False when the room is unknown or nothing
-        /// free is left.
+        /// device resource. The flow is told of each. False when the room is unknown, nothing
+        /// free is left, or the kind is none of these (the context menu's kinds carry the room's
+        /// next routable ID, which is no pool resource's).
         /// </summary>
         public bool AllocateAllocatableResource(AllocatableResource resource, uint physRoomID, uint subroomID)
         {
@@ -1177,7 +1178,7 @@ namespace Model
                     SystemPoolResourceAddDeleteEvt?.Invoke(true, gatingGroup.ID);
                     return true;
             }
-            if (!IsFreePoolResource(resource))
+            if (!IsPoolAllocationType(resource.AllocationType) || !IsFreePoolResource(resource))
             {
                 return false;
             }

@@ -20,6 +20,8 @@ namespace Tests.Model
             kernel.DevPoolResourceAddDeleteEvt += (isAdd, id) => told.Add(isAdd + " " + id);
             List<AllocatableResource> drop = kernel.GetAllAllocatableResources(room.ID, partition.ID, false).Where(r => r.RoomResourceID == faderID).ToList();
 
+            // A context menu's kind carries the room's next routable ID, which may be a free pool resource's.
+            Assert.False(kernel.AllocateAllocatableResource(new AllocatableResource(EAllocationType.RT_ControlPanel, room.ID, faderID, 0, 0, string.Empty), room.ID, partition.ID));
             Assert.Equal(1, kernel.PreallocateAllocateableResources(drop));
             Assert.True(kernel.AllocateAllocatableResources(drop, room.ID, partition.ID));
             Assert.Equal("Main Fader 1", room.GetDeviceResourceByResPoolId(faderID).Name);
