@@ -1213,14 +1213,13 @@ namespace Model
         }
 
         /// <summary>
-        /// Each device's output references: its rooms' custom references, and its P-Link devices,
-        /// upstream (the audio they bring in) and downstream (the audio outputs), with how many a
-        /// room holds and how many are left. Returns the P-Link devices the rooms hold.
+        /// Each device's P-Link devices, upstream (the audio they bring in) and downstream (the
+        /// audio outputs), with how many a room holds and how many are left. Returns the P-Link
+        /// devices the rooms hold.
         /// </summary>
         public int CountAllocatedPLink(out List<DeviceOutputReferences> deviceOutputReferences)
         {
             deviceOutputReferences = new List<DeviceOutputReferences>();
-            List<OutputRef> outputRefs = AllRooms().SelectMany(room => room.GetOutputRefs()).ToList();
             foreach (Device device in GetAllDevicesByStackOrder())
             {
                 List<IPLinkDeviceProps> pLinks = GetAttachedPLinkDevices(device.ID);
@@ -1231,13 +1230,11 @@ namespace Model
                     DeviceName = device.Name,
                     DeviceID = device.ID,
                     ProductDeviceActive = device.ProductID,
-                    CustomAllocated = outputRefs.Count(r => r.IDofDevice == device.ID && r.OutputRefType == EOutputRefType.CUSTOM),
                     UpstreamTotal = upstream.Count,
                     UpstreamAllocated = upstream.Count(p => _pLinkAllocations[p.ID].PhysRoomID != 0),
                     DownstreamTotal = downstream.Count,
                     DownstreamAllocated = downstream.Count(p => _pLinkAllocations[p.ID].PhysRoomID != 0)
                 };
-                references.CustomTotal = references.CustomAllocated;
                 references.UpstreamAvailable = references.UpstreamTotal - references.UpstreamAllocated;
                 references.DownstreamAvailable = references.DownstreamTotal - references.DownstreamAllocated;
                 deviceOutputReferences.Add(references);
