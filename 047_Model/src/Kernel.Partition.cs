@@ -7,7 +7,8 @@ namespace Model
     /// <summary>
     /// 052_FlowView: the room's partition resources the flow view allocates by a drop or its context
     /// menu (routing groups, mixer blocks and coloured boxes), made and removed through the room's
-    /// own operations; each change is told to the flow by PartitionResourceAddDeleteEvent.
+    /// own operations (a removed group or mixer block takes the macro commands that name it along);
+    /// each change is told to the flow by PartitionResourceAddDeleteEvent.
     /// </summary>
     public partial class Kernel
     {
@@ -66,7 +67,11 @@ namespace Model
             switch (type)
             {
                 case EPartitionResourceType.RoutingGroup:
-                    room.DeleteComponentGroup(partitionResourceID);
+                    ComponentGroup group = room.GetRoutingGroupByID(partitionResourceID);
+                    if (group != null)
+                    {
+                        room.DeleteRoutingGroup(group.Name);
+                    }
                     break;
                 case EPartitionResourceType.MixerBlock:
                     room.DeleteMixerBlock(null, partitionResourceID);

@@ -39,6 +39,14 @@ namespace Tests.Model
             Assert.Equal(0, kernel.PreallocateAllocateableResources(new List<AllocatableResource> { group }));
             Assert.True(kernel.AllocateAllocatableResource(group, room.ID, partition.ID));
             Assert.True(room.ComponentGroups.ContainsKey("Group 1"));
+
+            uint lobbyID = kernel.AllocatePartitionResource(Common.Utahsystem.EPartitionResourceType.RoutingGroup, room.ID, partition.ID, ERoutableType.Unknown, "Lobby");
+            var macro = new Macro();
+            macro.AddCommand("set Lobby.gain 0");
+            room.AddMacro(macro);
+            kernel.DeallocatePartitionResource(Common.Utahsystem.EPartitionResourceType.RoutingGroup, room.ID, lobbyID);
+            Assert.False(room.ComponentGroups.ContainsKey("Lobby"));
+            Assert.Equal(0, macro.CommandCount);
         }
 
         private static CLocationID Location(params uint[] objectIDs)
