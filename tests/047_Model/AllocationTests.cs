@@ -49,6 +49,23 @@ namespace Tests.Model
             Assert.Equal(0, macro.CommandCount);
         }
 
+        [Fact]
+        public void AHuddlesProcessingBlockLeavesItsRoomWhenDeallocatedAndComesBackWhenDropped()
+        {
+            var kernel = new Kernel();
+            kernel.AddDevice(DeviceInfo.ProductID.HUDDLE_TC, "Huddle");
+            AllocatableResource block = kernel.GetAllAllocatableResources(0, 0, true).First(r => r.AllocationType == EAllocationType.Huddle_ProcBlock);
+            PhysicalRoom room = kernel.GetPhysicalRoom(block.PhysRoomID);
+            Assert.NotNull(room.GetDeviceResourceByResPoolId(block.RoomResourceID));
+
+            kernel.DeallocateDevicePoolResource(block.RoomResourceID);
+            Assert.Null(room.GetDeviceResourceByResPoolId(block.RoomResourceID));
+
+            AllocatableResource free = kernel.GetAllAllocatableResources(0, 0, false).Single(r => r.RoomResourceID == block.RoomResourceID);
+            Assert.True(kernel.AllocateAllocatableResource(free, room.ID, room.GetFirstSubroom().ID));
+            Assert.NotNull(room.GetDeviceResourceByResPoolId(block.RoomResourceID));
+        }
+
         private static CLocationID Location(params uint[] objectIDs)
         {
             return new CLocationID { IDNode = objectIDs.Select(id => new CIDNode { ObjectID = id }).ToArray() };
