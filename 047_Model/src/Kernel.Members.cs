@@ -1150,8 +1150,9 @@ namespace Model
         /// Gives the room's subroom the resource the flow dropped: a mixer block, routing group or
         /// coloured box is made as a partition resource; a gating group takes the free system gating
         /// group of the lowest index; a pool resource is marked as the room's and the room gets its
-        /// device resource. The flow is told of each. False when the room is unknown or nothing
-        /// free is left.
+        /// device resource. The flow is told of each. False when the room is unknown, nothing
+        /// free is left, or the kind is none of these (the context menu's kinds carry the room's
+        /// next routable ID, which is no pool resource's).
         /// </summary>
         public bool AllocateAllocatableResource(AllocatableResource resource, uint physRoomID, uint subroomID)
         {
@@ -1177,7 +1178,7 @@ namespace Model
                     SystemPoolResourceAddDeleteEvt?.Invoke(true, gatingGroup.ID);
                     return true;
             }
-            if (!IsFreePoolResource(resource))
+            if (!IsPoolAllocationType(resource.AllocationType) || !IsFreePoolResource(resource))
             {
                 return false;
             }
@@ -1212,14 +1213,13 @@ namespace Model
         }
 
         /// <summary>
-        /// Each device's output references: its rooms' custom references, and its P-Link devices,
-        /// upstream (the audio they bring in) and downstream (the audio outputs), with how many a
-        /// room holds and how many are left. Returns the P-Link devices the rooms hold.
+        /// Each device's P-Link devices, upstream (the audio they bring in) and downstream (the
+        /// audio outputs), with how many a room holds and how many are left. Returns the P-Link
+        /// devices the rooms hold.
         /// </summary>
         public int CountAllocatedPLink(out List<DeviceOutputReferences> deviceOutputReferences)
         {
             deviceOutputReferences = new List<DeviceOutputReferences>();
-            List<OutputRef> outputRefs = AllRooms().SelectMany(room => room.GetOutputRefs()).ToList();
             foreach (Device device in GetAllDevicesByStackOrder())
             {
                 List<IPLinkDeviceProps> pLinks = GetAttachedPLinkDevices(device.ID);
@@ -1230,13 +1230,11 @@ namespace Model
                     DeviceName = device.Name,
                     DeviceID = device.ID,
                     ProductDeviceActive = device.ProductID,
-                    CustomAllocated = outputRefs.Count(r => r.IDofDevice == device.ID && r.OutputRefType == EOutputRefType.CUSTOM),
                     UpstreamTotal = upstream.Count,
                     UpstreamAllocated = upstream.Count(p => _pLinkAllocations[p.ID].PhysRoomID != 0),
                     DownstreamTotal = downstream.Count,
                     DownstreamAllocated = downstream.Count(p => _pLinkAllocations[p.ID].PhysRoomID != 0)
                 };
-                references.CustomTotal = references.CustomAllocated;
                 references.UpstreamAvailable = references.UpstreamTotal - references.UpstreamAllocated;
                 references.DownstreamAvailable = references.DownstreamTotal - references.DownstreamAllocated;
                 deviceOutputReferences.Add(references);

@@ -20,6 +20,8 @@ namespace Tests.Model
             kernel.DevPoolResourceAddDeleteEvt += (isAdd, id) => told.Add(isAdd + " " + id);
             List<AllocatableResource> drop = kernel.GetAllAllocatableResources(room.ID, partition.ID, false).Where(r => r.RoomResourceID == faderID).ToList();
 
+            // A context menu's kind carries the room's next routable ID, which may be a free pool resource's.
+            Assert.False(kernel.AllocateAllocatableResource(new AllocatableResource(EAllocationType.RT_ControlPanel, room.ID, faderID, 0, 0, string.Empty), room.ID, partition.ID));
             Assert.Equal(1, kernel.PreallocateAllocateableResources(drop));
             Assert.True(kernel.AllocateAllocatableResources(drop, room.ID, partition.ID));
             Assert.Equal("Main Fader 1", room.GetDeviceResourceByResPoolId(faderID).Name);
@@ -37,6 +39,31 @@ namespace Tests.Model
             Assert.Equal(0, kernel.PreallocateAllocateableResources(new List<AllocatableResource> { group }));
             Assert.True(kernel.AllocateAllocatableResource(group, room.ID, partition.ID));
             Assert.True(room.ComponentGroups.ContainsKey("Group 1"));
+
+            uint lobbyID = kernel.AllocatePartitionResource(Common.Utahsystem.EPartitionResourceType.RoutingGroup, room.ID, partition.ID, ERoutableType.Unknown, "Lobby");
+            var macro = new Macro();
+            macro.AddCommand("set Lobby.gain 0");
+            room.AddMacro(macro);
+            kernel.DeallocatePartitionResource(Common.Utahsystem.EPartitionResourceType.RoutingGroup, room.ID, lobbyID);
+            Assert.False(room.ComponentGroups.ContainsKey("Lobby"));
+            Assert.Equal(0, macro.CommandCount);
+        }
+
+        [Fact]
+        public void AHuddlesProcessingBlockLeavesItsRoomWhenDeallocatedAndComesBackWhenDropped()
+        {
+            var kernel = new Kernel();
+            kernel.AddDevice(DeviceInfo.ProductID.HUDDLE_TC, "Huddle");
+            AllocatableResource block = kernel.GetAllAllocatableResources(0, 0, true).First(r => r.AllocationType == EAllocationType.Huddle_ProcBlock);
+            PhysicalRoom room = kernel.GetPhysicalRoom(block.PhysRoomID);
+            Assert.NotNull(room.GetDeviceResourceByResPoolId(block.RoomResourceID));
+
+            kernel.DeallocateDevicePoolResource(block.RoomResourceID);
+            Assert.Null(room.GetDeviceResourceByResPoolId(block.RoomResourceID));
+
+            AllocatableResource free = kernel.GetAllAllocatableResources(0, 0, false).Single(r => r.RoomResourceID == block.RoomResourceID);
+            Assert.True(kernel.AllocateAllocatableResource(free, room.ID, room.GetFirstSubroom().ID));
+            Assert.NotNull(room.GetDeviceResourceByResPoolId(block.RoomResourceID));
         }
 
         private static CLocationID Location(params uint[] objectIDs)
