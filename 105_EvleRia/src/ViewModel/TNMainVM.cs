@@ -62,6 +62,10 @@ namespace EvleRia.ViewModel
             _cmmAppInfo = cmnAppInfo;
             this.SelectAgent = _cmmAppInfo.SelectAgent;
             this.DiscoveryAgent = SelectAgent.DiscoveryAgent;
+            // The project files and the marriage's system files carry this assembly's version.
+            Version version = typeof(TNMainVM).Assembly.GetName().Version;
+            MajorVersion = version.Major;
+            MinorVersion = version.Minor;
 
             CommMgr = new TNCommunicationManager();
             KernelMgr = new KernelMgr(CommMgr);
