@@ -390,9 +390,38 @@ namespace EvleRia.ViewModel
             CommonLoadAppEvent?.Invoke(app);
         }
 
+        /// <summary>
+        /// Saves the project to the file it was opened from or last saved to (104's firmware push
+        /// saves first); a project with no file yet is not saved.
+        /// </summary>
         public bool SaveDeviceProject()
         {
-            return false;
+            return KernelMgr.HaveActiveKernelWrapper() && !string.IsNullOrEmpty(KernelMgr.ActiveKernelWrapper.FileName)
+                && SaveProject(KernelMgr.ActiveKernelWrapper.FileName);
+        }
+
+        /// <summary>
+        /// Writes the project as the SDF that CommonOpenDocument loads; with no path it asks where.
+        /// </summary>
+        private bool SaveProject(string filePath)
+        {
+            if (!KernelMgr.HaveActiveKernelWrapper())
+                return false;
+            if (string.IsNullOrEmpty(filePath))
+            {
+                Microsoft.Win32.SaveFileDialog dlg = new Microsoft.Win32.SaveFileDialog()
+                {
+                    Filter = CommonMethods.FileFilter(EActiveProduct.TimpNR, false),
+                    FileName = KernelMgr.ActiveKernelWrapper.TheKernel.ProjectName
+                };
+                if (dlg.ShowDialog() != true)
+                    return false;
+                filePath = dlg.FileName;
+            }
+            Serializer.GenerateSDFForFileSerializationII(KernelMgr.ActiveKernelWrapper.TheKernel, Utahsystem.EUtahConsoleApp.TelvevanNR, MajorVersion, MinorVersion, filePath, out _);
+            KernelMgr.ActiveKernelWrapper.FileName = filePath;
+            SelectAgent.FileMRU.InsertFilePath(filePath);
+            return true;
         }
 
         public void NotifyUserInitiatedDisconnect()
@@ -474,6 +503,9 @@ namespace EvleRia.ViewModel
                 case "Exit":
                     e.CanExecute = true;
                     break;
+                case "Save":
+                    e.CanExecute = KernelMgr.HaveActiveKernelWrapper();
+                    break;
             }
         }
 
@@ -489,6 +521,9 @@ namespace EvleRia.ViewModel
                     break;
                 case "Open":
                     MainVM_OpenDocument(EActiveProduct.None);
+                    break;
+                case "Save":
+                    SaveProject(KernelMgr.ActiveKernelWrapper.FileName);
                     break;
                 case "Exit":
                     CommonCloseAppEvent?.Invoke();
