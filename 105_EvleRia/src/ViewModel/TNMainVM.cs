@@ -467,9 +467,18 @@ namespace EvleRia.ViewModel
                 CommMgr.Disconnect(true);
         }
 
+        /// <summary>
+        /// The new-document dialog's kernel, with the devices allocated there, becomes the project;
+        /// a dialog closed without finishing leaves the workspace as it was.
+        /// </summary>
         public void CommonNewDocument()
         {
             NewDocumentVM docVM = new NewDocumentVM(RoomContextSwitcher);
+            bool finished = false;
+            docVM.RequestClose += (sender, e) => finished = docVM.Kernel != null;
+            new View.DevicesWindow() { Owner = Application.Current.MainWindow, DataContext = docVM }.ShowDialog();
+            if (!finished)
+                return;
             KernelMgr.AddKernelWrapper(docVM.Kernel, Utahsystem.EKernelType.Planning, true);
             AppState = ENavAppState.Offline;
         }
