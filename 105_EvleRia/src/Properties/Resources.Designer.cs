@@ -165,18 +165,6 @@ namespace EvleRia.Properties {
             }
         }
         
-        public static string Nav_Configuration {
-            get {
-                return ResourceManager.GetString("Nav_Configuration", resourceCulture);
-            }
-        }
-        
-        public static string Nav_ConvergeProEvents {
-            get {
-                return ResourceManager.GetString("Nav_ConvergeProEvents", resourceCulture);
-            }
-        }
-        
         public static string Nav_DeleteConfig {
             get {
                 return ResourceManager.GetString("Nav_DeleteConfig", resourceCulture);
@@ -192,12 +180,6 @@ namespace EvleRia.Properties {
         public static string Nav_MacroRecorder {
             get {
                 return ResourceManager.GetString("Nav_MacroRecorder", resourceCulture);
-            }
-        }
-        
-        public static string Nav_Macros {
-            get {
-                return ResourceManager.GetString("Nav_Macros", resourceCulture);
             }
         }
         
