@@ -27,10 +27,7 @@ namespace TNStkSettings.ViewModel
         public DeviceAllocationVM(Model.Kernel kernel, ICommunicationManager commMgr, bool isNewDocumentMode)
             : base(kernel, commMgr != null && commMgr.IsConnected())
         {
-            IsNewDocumentMode = isNewDocumentMode;
         }
-
-        public bool IsNewDocumentMode { get; }
 
         /// <summary>
         /// Raised when a device's reboot is started from the list, as the device drops off.
