@@ -485,12 +485,14 @@ namespace EvleRia.ViewModel
 
         /// <summary>
         /// Loads the project file into the plan and the running values; the bar then shows the
-        /// offline panels.
+        /// offline panels and the file joins the recent ones. A missing or unreadable file answers
+        /// false.
         /// </summary>
         public bool CommonOpenDocument(string filePath)
         {
-            if (!KernelMgr.LoadWrappers(File.ReadAllBytes(filePath), filePath, false))
+            if (!File.Exists(filePath) || !KernelMgr.LoadWrappers(File.ReadAllBytes(filePath), filePath, false))
                 return false;
+            SelectAgent.FileMRU.InsertFilePath(filePath);
             AppState = ENavAppState.Offline;
             return true;
         }
