@@ -62,6 +62,10 @@ namespace EvleRia.ViewModel
             _cmmAppInfo = cmnAppInfo;
             this.SelectAgent = _cmmAppInfo.SelectAgent;
             this.DiscoveryAgent = SelectAgent.DiscoveryAgent;
+            // The project files and the marriage's system files carry this assembly's version.
+            Version version = typeof(TNMainVM).Assembly.GetName().Version;
+            MajorVersion = version.Major;
+            MinorVersion = version.Minor;
 
             CommMgr = new TNCommunicationManager();
             KernelMgr = new KernelMgr(CommMgr);
@@ -386,9 +390,38 @@ namespace EvleRia.ViewModel
             CommonLoadAppEvent?.Invoke(app);
         }
 
+        /// <summary>
+        /// Saves the project to the file it was opened from or last saved to (104's firmware push
+        /// saves first); a project with no file yet is not saved.
+        /// </summary>
         public bool SaveDeviceProject()
         {
-            return false;
+            return KernelMgr.HaveActiveKernelWrapper() && !string.IsNullOrEmpty(KernelMgr.ActiveKernelWrapper.FileName)
+                && SaveProject(KernelMgr.ActiveKernelWrapper.FileName);
+        }
+
+        /// <summary>
+        /// Writes the project as the SDF that CommonOpenDocument loads; with no path it asks where.
+        /// </summary>
+        private bool SaveProject(string filePath)
+        {
+            if (!KernelMgr.HaveActiveKernelWrapper())
+                return false;
+            if (string.IsNullOrEmpty(filePath))
+            {
+                Microsoft.Win32.SaveFileDialog dlg = new Microsoft.Win32.SaveFileDialog()
+                {
+                    Filter = CommonMethods.FileFilter(EActiveProduct.TimpNR, false),
+                    FileName = KernelMgr.ActiveKernelWrapper.TheKernel.ProjectName
+                };
+                if (dlg.ShowDialog() != true)
+                    return false;
+                filePath = dlg.FileName;
+            }
+            Serializer.GenerateSDFForFileSerializationII(KernelMgr.ActiveKernelWrapper.TheKernel, Utahsystem.EUtahConsoleApp.TelvevanNR, MajorVersion, MinorVersion, filePath, out _);
+            KernelMgr.ActiveKernelWrapper.FileName = filePath;
+            SelectAgent.FileMRU.InsertFilePath(filePath);
+            return true;
         }
 
         public void NotifyUserInitiatedDisconnect()
@@ -434,21 +467,32 @@ namespace EvleRia.ViewModel
                 CommMgr.Disconnect(true);
         }
 
+        /// <summary>
+        /// The new-document dialog's kernel, with the devices allocated there, becomes the project;
+        /// a dialog closed without finishing leaves the workspace as it was.
+        /// </summary>
         public void CommonNewDocument()
         {
             NewDocumentVM docVM = new NewDocumentVM(RoomContextSwitcher);
+            bool finished = false;
+            docVM.RequestClose += (sender, e) => finished = docVM.Kernel != null;
+            new View.DevicesWindow() { Owner = Application.Current.MainWindow, DataContext = docVM }.ShowDialog();
+            if (!finished)
+                return;
             KernelMgr.AddKernelWrapper(docVM.Kernel, Utahsystem.EKernelType.Planning, true);
             AppState = ENavAppState.Offline;
         }
 
         /// <summary>
         /// Loads the project file into the plan and the running values; the bar then shows the
-        /// offline panels.
+        /// offline panels and the file joins the recent ones. A missing or unreadable file answers
+        /// false.
         /// </summary>
         public bool CommonOpenDocument(string filePath)
         {
-            if (!KernelMgr.LoadWrappers(File.ReadAllBytes(filePath), filePath, false))
+            if (!File.Exists(filePath) || !KernelMgr.LoadWrappers(File.ReadAllBytes(filePath), filePath, false))
                 return false;
+            SelectAgent.FileMRU.InsertFilePath(filePath);
             AppState = ENavAppState.Offline;
             return true;
         }
@@ -470,6 +514,9 @@ namespace EvleRia.ViewModel
                 case "Exit":
                     e.CanExecute = true;
                     break;
+                case "Save":
+                    e.CanExecute = KernelMgr.HaveActiveKernelWrapper();
+                    break;
             }
         }
 
@@ -485,6 +532,9 @@ namespace EvleRia.ViewModel
                     break;
                 case "Open":
                     MainVM_OpenDocument(EActiveProduct.None);
+                    break;
+                case "Save":
+                    SaveProject(KernelMgr.ActiveKernelWrapper.FileName);
                     break;
                 case "Exit":
                     CommonCloseAppEvent?.Invoke();
