@@ -363,7 +363,7 @@ namespace TNConfigurationView.ViewModel
                         C1MessageBox.Show(Properties.Resources.RunMacroCommandFailedToSend, Properties.Resources.Error);
                         return;
                     }
-                    Tuple<Constants.EPayloadType, object> decoded = Common.Helpers.Decoder.CommandDecoder(RoomRWrappers.Helper.SPacketHelpers.CCommandToSPacket(binCommand));
+                    Tuple<Constants.EPayloadType, object> decoded = Common.Helpers.Decoder.CommandDecoder(binCommand);
                     IRCommand command = decoded == null ? null : decoded.Item2 as IRCommand;
 
                     if (!_commMgr.SendCommand(command))
