@@ -70,11 +70,6 @@ namespace TNSystemView.ViewModel
                 _physComp = physComp;
             }
 
-            public string ChannelType
-            {
-                get { return _physComp.PhysicalComponentType.ToString(); }
-            }
-
             public string DeviceName
             {
                 get { return _kernel.GetDeviceName(_physComp.IDofDevice); }

@@ -1,4 +1,3 @@
-using Common;
 using Model;
 using ViewModelSupport;
 
@@ -32,11 +31,6 @@ namespace TNSystemView.ViewModel
         public string AvailablePinName
         {
             get { return _pin.AvailablePinName; }
-        }
-
-        public Utahsystem.EGPIOPinType PinType
-        {
-            get { return _pin.PinType; }
         }
 
         /// <summary>
