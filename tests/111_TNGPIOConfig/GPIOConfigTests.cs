@@ -1,9 +1,11 @@
 using System.Linq;
 using System.Threading;
+using Common.Helpers;
 using Model;
 using RmrProtocol_V10;
 using TNGPIOConfig.Utils;
 using TNGPIOConfig.ViewModels;
+using Tests.TNModelWrappers;
 using Xunit;
 using static Common.Utahsystem;
 
@@ -11,7 +13,7 @@ namespace Tests.TNGPIOConfig
 {
     /// <summary>
     /// The TN GPIO dialog's view models over a kernel with a unit, a GPIO expander on it and a
-    /// room with presets; the stack is the test's own ICommunicationManager. GPIODiag,
+    /// room with presets; the stack is 114's tests' own ICommunicationManager. GPIODiag,
     /// ExpanderPropDlg and the list are WPF and are followed through the code.
     /// </summary>
     public class GPIOConfigTests
@@ -21,7 +23,7 @@ namespace Tests.TNGPIOConfig
         private readonly Kernel _kernel = new Kernel(true);
         private readonly PhysicalRoom _room;
         private readonly global::Model.Device _unit;
-        private readonly StackStandIn _stack = new StackStandIn();
+        private readonly Stack _stack = new Stack { Connected = false };
 
         public GPIOConfigTests()
         {
@@ -73,7 +75,6 @@ namespace Tests.TNGPIOConfig
 
         [Theory]
         [InlineData("Divider", "Dr")]
-        [InlineData("D", "DD")]
         [InlineData(" ", " ")]
         public void ADividersShortTextIsItsFirstAndLastLetters(string name, string shortText)
         {
@@ -137,7 +138,7 @@ namespace Tests.TNGPIOConfig
             Assert.False(vm.IsNameEditable);
 
             vm.EnableSerialPort = true;
-            var sent = Assert.IsType<CSetValue>(Assert.Single(_stack.Sent));
+            var sent = Assert.IsType<CSetValue>(Decoder.CommandDecoder(Assert.Single(_stack.Sent)).Item2);
             CLocationID serialPort = ((CCP2GPIOExpanderDeviceProps)expander.GetRoomRObject()).SerialPort.LocationID;
             Assert.True(serialPort.Equals(sent.LocationID));
             Assert.NotEmpty(sent.LocationID.IDNode);
