@@ -8,9 +8,9 @@ namespace Tests.TNConfigurationView
 {
     /// <summary>
     /// The custom events of TN's programmable-events tab, as its ConvergeMatrixEventsVM edits them
-    /// for an audio configuration: a remote command row is checked as a macro call or a preset
-    /// execute, and an event's commands move within its list. The tab and its dialogs are WPF and
-    /// are followed through the code.
+    /// for an audio configuration: a local command row is compiled for the unit, a remote one is
+    /// checked as a macro call or a preset execute, and an event's commands move within its list.
+    /// The tab and its dialogs are WPF and are followed through the code.
     /// </summary>
     public class ConvergeMatrixEventsTests
     {
@@ -71,6 +71,26 @@ namespace Tests.TNConfigurationView
             row.CommandText = text;
             Assert.Equal(status, row.CommandStatus);
             Assert.Equal(text, vm.SelectedEvent.CommandList.Single().TextCommand);
+        }
+
+        [Fact]
+        public void ALocalCommandRowCompilesForTheUnitOrStaysInvalid()
+        {
+            var macro = new Macro();
+            macro.SetMacroId(1, "M1");
+            macro.AddCommand();
+            _room.AddMacro(macro);
+            var vm = EventsWithSelectedEvent();
+            vm.AddLocalCmd.Execute(null);
+            var row = vm.SelectedCmd;
+            Assert.True(row.IsLocalTarget);
+
+            row.CommandText = "run macro M1";
+            Assert.Equal("Valid Command", row.CommandStatus);
+            Assert.NotEmpty(vm.SelectedEvent.CommandList.Single().Command.Cmd);
+
+            row.CommandText = "run macro M2";
+            Assert.Equal("Invalid Command", row.CommandStatus);
         }
 
         [Fact]

@@ -135,7 +135,7 @@ namespace TNConfigurationView.ViewModel
 
                 if (_cachedCMXECommand.IsLocalTarget)
                 {
-                    var newCommand = BinaryProcessor.ToCCommand(_cachedLocalCommand, _roomResources, _reporter, UtahPlatforms.Telvevan, CmdEditorSupported.ConvergeMatrixEventEditor);
+                    var newCommand = BinaryProcessor.ToCCommand(_cachedLocalCommand, _roomResources, _reporter, UtahPlatforms.Telvevan, CmdEditorSupported.Timp);
                     if (newCommand != null) _cachedCMXECommand.Command = new CCommand(newCommand);
                 }
                 else
@@ -228,7 +228,7 @@ namespace TNConfigurationView.ViewModel
                 _cmdStatus = CmdEditorStatus.EditMode ;
                 _cachedLocalCommand = string.Empty ;
             }
-            var dlg = new CmdEditorDlg(_cachedLocalCommand, _kernel, _roomResources, UtahPlatforms.Telvevan, CmdEditorSupported.ConvergeMatrixEventEditor)
+            var dlg = new CmdEditorDlg(_cachedLocalCommand, _kernel, _roomResources, UtahPlatforms.Telvevan, CmdEditorSupported.Timp)
             {
                 Owner = System.Windows.Application.Current.MainWindow,
             };
@@ -252,7 +252,7 @@ namespace TNConfigurationView.ViewModel
                 {
                     _cmdStatus = CmdEditorStatus.Empty ;
                 }
-                else if (BinaryProcessor.ValidateStringCommand(_cachedLocalCommand, _roomResources, _reporter, UtahPlatforms.Telvevan, CmdEditorSupported.ConvergeMatrixEventEditor))
+                else if (BinaryProcessor.ValidateStringCommand(_cachedLocalCommand, _roomResources, _reporter, UtahPlatforms.Telvevan, CmdEditorSupported.Timp))
                 {
                     _cmdStatus = CmdEditorStatus.Valid;
                 }
