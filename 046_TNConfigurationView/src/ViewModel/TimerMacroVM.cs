@@ -18,7 +18,7 @@ namespace TNConfigurationView.ViewModel
         public TimerMacroVM(ScheduledEvent schedEvent, Config config, Kernel kernel, IRoomResources room)
         {
             _scheduledEvent = schedEvent;
-            CmdVM = new ConfigCmdVM(config, schedEvent.ID, EEventType.Timer, kernel, room, CmdEditorSupported.TimedEventsEditor, UtahPlatforms.Telvevan);
+            CmdVM = new ConfigCmdVM(config, schedEvent.ID, EEventType.Timer, kernel, room, CmdEditorSupported.Timp, UtahPlatforms.Telvevan);
         }
 
         public string Name
