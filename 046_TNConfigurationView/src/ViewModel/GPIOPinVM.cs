@@ -21,8 +21,8 @@ namespace TNConfigurationView.ViewModel
         {
             _gpioPin = pin;
             _deviceName = deviceName;
-            GoHighPinVM = new ConfigCmdVM(config, pin.ID, EEventType.GPIOHigh, kernel, room, CmdEditorSupported.GPIOControlEditor, UtahPlatforms.Telvevan);
-            GoLowPinVM = new ConfigCmdVM(config, pin.ID, EEventType.GPIOLow, kernel, room, CmdEditorSupported.GPIOControlEditor, UtahPlatforms.Telvevan);
+            GoHighPinVM = new ConfigCmdVM(config, pin.ID, EEventType.GPIOHigh, kernel, room, CmdEditorSupported.TimpGPIOControl, UtahPlatforms.Telvevan);
+            GoLowPinVM = new ConfigCmdVM(config, pin.ID, EEventType.GPIOLow, kernel, room, CmdEditorSupported.TimpGPIOControl, UtahPlatforms.Telvevan);
         }
 
         public string Name

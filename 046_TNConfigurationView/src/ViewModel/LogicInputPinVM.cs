@@ -49,8 +49,8 @@ namespace TNConfigurationView.ViewModel
             ConfigName = _config.Name;
             // Each pin gets separate go-high and go-low command editors, both keyed by the pin ID
             // within this config.
-            GoHighPinVM = new ConfigCmdVM(_config, _gpioPin.ID, EEventType.GPIOHigh, kernel, _roomModel, CmdEditorSupported.GPIOStatusEditor, UtahPlatforms.Telvevan);
-            GoLowPinVM = new ConfigCmdVM(config, _gpioPin.ID, EEventType.GPIOLow, kernel, _roomModel, CmdEditorSupported.GPIOStatusEditor, UtahPlatforms.Telvevan);
+            GoHighPinVM = new ConfigCmdVM(_config, _gpioPin.ID, EEventType.GPIOHigh, kernel, _roomModel, CmdEditorSupported.TimpGPIOStatus, UtahPlatforms.Telvevan);
+            GoLowPinVM = new ConfigCmdVM(config, _gpioPin.ID, EEventType.GPIOLow, kernel, _roomModel, CmdEditorSupported.TimpGPIOStatus, UtahPlatforms.Telvevan);
         }
 
         /// <summary>
