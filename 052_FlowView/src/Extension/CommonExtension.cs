@@ -24,6 +24,11 @@ namespace FlowView.Extension
             return FlowViewID.DescriptFlowID(flowID, out ids, out flowType);
         }
 
+        public static Boolean DescriptFlowIDViolation(this string flowID, out uint[] ids, out string indexOfInstance, out FlowTypes flowType)
+        {
+            return FlowViewID.DescriptFlowIDViolation(flowID, out ids, out indexOfInstance, out flowType);
+        }
+
         public static Boolean DescriptFlowRouteID(this string flowID, out uint[] ids, out FlowTypes flowType)
         {
             return FlowViewID.DescriptFlowRouteID(flowID, out ids, out flowType);

@@ -110,7 +110,7 @@ namespace FlowView.InternalModel
             uint[] _;
             // The parsed numeric parts are discarded; only the kind is needed to pick the
             // dictionary.
-            if (flowType == FlowTypes.None && !Utilities.FlowViewID.DescriptFlowID(flowID, out _, out flowType)) return null;
+            if (flowType == FlowTypes.None && !Extension.CommonExtension.DescriptFlowID(flowID, out _, out flowType)) return null;
 
             switch (flowType)
             {

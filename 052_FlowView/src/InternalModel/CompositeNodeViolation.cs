@@ -72,7 +72,7 @@ namespace FlowView.InternalModel
 
             // With no explicit type, the type is parsed out of the flow ID itself. An ID that does
             // not parse returns null instead of searching every group.
-            if (flowType == FlowView.InternalEnumerations.FlowTypes.None && !FlowViewID.DescriptFlowIDViolation(flowID, out var _, out var _, out flowType))
+            if (flowType == FlowView.InternalEnumerations.FlowTypes.None && !flowID.DescriptFlowIDViolation(out var _, out var _, out flowType))
                 return null;
 
             FlowLazyNode node = null;
@@ -143,13 +143,13 @@ namespace FlowView.InternalModel
             if (string.IsNullOrEmpty(flowID))
                 return null;
 
-            if (flowType == FlowView.InternalEnumerations.FlowTypes.None && !FlowViewID.DescriptFlowIDViolation(flowID, out var _, out var _, out flowType))
+            if (flowType == FlowView.InternalEnumerations.FlowTypes.None && !flowID.DescriptFlowIDViolation(out var _, out var _, out flowType))
                 return null;
 
             string rootFlowID = "";
             // The flow ID is parsed again with flowType as an out argument. Whenever parsing
             // succeeds, the type from the ID replaces the type the caller passed in.
-            if (FlowViewID.DescriptFlowIDViolation(flowID, out var ids, out var addOnSupport, out flowType))
+            if (flowID.DescriptFlowIDViolation(out var ids, out var addOnSupport, out flowType))
             {
                 // The root key is rebuilt from the first parsed ID and the type, which is the same
                 // form used as the dictionary key. If parsing fails, the key stays empty and no
