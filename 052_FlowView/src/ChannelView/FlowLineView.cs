@@ -21,14 +21,8 @@ namespace FlowView.Route.FlowLine.View
 
         public FlowLineView(FlowLazyNode inputNode, FlowLazyNode outputNode)
         {
-            InputNode = inputNode;
-            OutputNode = outputNode;
             StrokeLineJoin = PenLineJoin.Round;
         }
-
-        public FlowLazyNode InputNode { get; private set; }
-
-        public FlowLazyNode OutputNode { get; private set; }
 
         /// <summary>The points the line runs through, in order.</summary>
         public PointCollection PointList

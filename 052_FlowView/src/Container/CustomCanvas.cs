@@ -228,15 +228,6 @@ namespace FlowView.Container
             return items.Where(visible.Contains).ToList();
         }
 
-        public IEnumerable<IFlowItem> GetRouteInVisibleViewPort()
-        {
-            if (_quadTreeRoute != null && _zoomOwner != null)
-            {
-                return _quadTreeRoute.GetNodesInside(GetVisibleRectWithoutSmallScrollIncrement());
-            }
-            return new List<IFlowItem>();
-        }
-
         public void ReIndexQuadTree()
         {
             Rect extent = new Rect(0, 0, Width, Height);

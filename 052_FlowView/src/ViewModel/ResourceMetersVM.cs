@@ -11,16 +11,7 @@ namespace FlowView.ViewModel
     {
         public ResourceMetersVM(IKernelManager kernelMgr, PhysicalRoom room, Subroom subroom, AudioConfiguration config)
         {
-            KernelManager = kernelMgr;
-            Room = room;
-            Subroom = subroom;
-            Config = config;
         }
-
-        public IKernelManager KernelManager { get; private set; }
-        public PhysicalRoom Room { get; private set; }
-        public Subroom Subroom { get; private set; }
-        public AudioConfiguration Config { get; private set; }
 
         /// <summary>A device's long-distance P-Link changed: the meters are read again.</summary>
         public void LongDistancePLinkChangedHandler(uint deviceID, bool longDistancePLink)

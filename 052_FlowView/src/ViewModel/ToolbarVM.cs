@@ -22,22 +22,7 @@ namespace FlowView.ViewModel
 
         public ToolbarVM(IKernelManager kernelMgr, ICommunicationManager commMgr, PhysicalRoom room, Subroom subroom, AudioConfiguration config, EEditMode editMode, EActiveProduct activeProduct)
         {
-            KernelManager = kernelMgr;
-            CommunicationManager = commMgr;
-            Room = room;
-            Subroom = subroom;
-            Config = config;
-            EditMode = editMode;
-            ActiveProduct = activeProduct;
         }
-
-        public IKernelManager KernelManager { get; private set; }
-        public ICommunicationManager CommunicationManager { get; private set; }
-        public PhysicalRoom Room { get; private set; }
-        public Subroom Subroom { get; private set; }
-        public AudioConfiguration Config { get; private set; }
-        public EEditMode EditMode { get; private set; }
-        public EActiveProduct ActiveProduct { get; private set; }
 
         /// <summary>The canvas the toolbar's fit buttons and minimap work on.</summary>
         public FlowViewCanvasVM FlowViewCanvas { get; set; }

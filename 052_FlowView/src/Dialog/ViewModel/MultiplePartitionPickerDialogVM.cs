@@ -29,13 +29,9 @@ namespace FlowView.Dialog.ViewModel
             _view = view;
             Items = items;
             _candidateGroups = candidateGroups;
-            Kernel = kernel;
-            GroupManager = groupManager;
         }
 
         public List<PartitionPickerModel> Items { get; }
-        public Kernel Kernel { get; }
-        public GroupManager GroupManager { get; }
 
         public ICommand OkCommand => _okCommand ?? (_okCommand = new RelayCommand(param =>
         {

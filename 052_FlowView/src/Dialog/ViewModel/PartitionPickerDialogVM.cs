@@ -22,13 +22,9 @@ namespace FlowView.Dialog.ViewModel
         {
             _view = view;
             Items = items;
-            IsSelectAtomicPartition = isSelectAtomicPartition;
         }
 
         public List<PartitionPickerModel> Items { get; }
-
-        /// <summary>Only a partition that is not divided further can be picked.</summary>
-        public bool IsSelectAtomicPartition { get; }
 
         public PartitionPickerModel Chosen => Items.FirstOrDefault(i => i.IsChecked && i.AvailableToSelect);
 

@@ -43,13 +43,7 @@ namespace FlowView.Tools.LineTool.ViewModel
 
         public CustomLineVM(FlowLazyNode inputNode, FlowLazyNode outputNode)
         {
-            InputNode = inputNode;
-            OutputNode = outputNode;
         }
-
-        public FlowLazyNode InputNode { get; }
-
-        public FlowLazyNode OutputNode { get; }
 
         /// <summary>The route this line reshapes; it is hidden while the line is shown.</summary>
         public FlowRoute RootRoute { get; set; }
