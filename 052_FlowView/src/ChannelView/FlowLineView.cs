@@ -33,24 +33,29 @@ namespace FlowView.Route.FlowLine.View
 
         protected override Geometry DefiningGeometry
         {
-            get
+            get { return PolylineGeometry(PointList); }
+        }
+
+        /// <summary>
+        /// The open polyline through the points (none for fewer than two); the line tool's
+        /// CustomLineView draws its line with it too.
+        /// </summary>
+        internal static Geometry PolylineGeometry(PointCollection points)
+        {
+            var geometry = new StreamGeometry();
+            if (points != null && points.Count > 1)
             {
-                var geometry = new StreamGeometry();
-                PointCollection points = PointList;
-                if (points != null && points.Count > 1)
+                using (StreamGeometryContext context = geometry.Open())
                 {
-                    using (StreamGeometryContext context = geometry.Open())
+                    context.BeginFigure(points[0], false, false);
+                    for (int i = 1; i < points.Count; i++)
                     {
-                        context.BeginFigure(points[0], false, false);
-                        for (int i = 1; i < points.Count; i++)
-                        {
-                            context.LineTo(points[i], true, true);
-                        }
+                        context.LineTo(points[i], true, true);
                     }
                 }
-                geometry.Freeze();
-                return geometry;
             }
+            geometry.Freeze();
+            return geometry;
         }
 
         /// <summary>Moves the line's first point.</summary>

@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Media;
 using System.Windows.Shapes;
+using FlowView.Route.FlowLine.View;
 
 namespace FlowView.Tools.LineTool.View
 {
@@ -22,24 +23,7 @@ namespace FlowView.Tools.LineTool.View
 
         protected override Geometry DefiningGeometry
         {
-            get
-            {
-                var geometry = new StreamGeometry();
-                PointCollection points = Points;
-                if (points != null && points.Count > 1)
-                {
-                    using (StreamGeometryContext context = geometry.Open())
-                    {
-                        context.BeginFigure(points[0], false, false);
-                        for (int i = 1; i < points.Count; i++)
-                        {
-                            context.LineTo(points[i], true, true);
-                        }
-                    }
-                }
-                geometry.Freeze();
-                return geometry;
-            }
+            get { return FlowLineView.PolylineGeometry(Points); }
         }
     }
 }
