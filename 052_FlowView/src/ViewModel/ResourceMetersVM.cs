@@ -4,8 +4,9 @@ using Model.Interfaces;
 namespace FlowView.ViewModel
 {
     /// <summary>
-    /// The flow view's resource meters (C-Link channels, custom references, P-Link up and down)
-    /// over the room's configuration; a device's long-distance P-Link change refreshes them.
+    /// The flow view's resource meters (C-Link channels, custom references, P-Link up and down).
+    /// Their view, ResourceMetersUC, binds no value yet, so this holds none; a device's
+    /// long-distance P-Link change raises a refresh of the whole.
     /// </summary>
     public class ResourceMetersVM : SimpleViewModelBase
     {
