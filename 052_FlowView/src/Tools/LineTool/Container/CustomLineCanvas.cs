@@ -91,7 +91,7 @@ namespace FlowView.Tools.LineTool.Container
 
         public bool HasSelectedElbow()
         {
-            return _customLine?.SelectedElbow != null;
+            return _customLine?.SelectedElbowHighlight != null;
         }
 
         public void DeleteSelectedElbowCustomLine()

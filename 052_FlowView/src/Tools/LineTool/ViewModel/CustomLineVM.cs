@@ -129,6 +129,8 @@ namespace FlowView.Tools.LineTool.ViewModel
             handle.Origin = PositionOf(handle, true);
             handle.HasInsertedElbow = false;
             SelectedHandle = handle;
+            // the elbow it puts in shifts those after it, so no elbow stays selected by index
+            SelectedElbowHighlight = null;
         }
 
         public void MouseMoveInElbow(CustomLinePoint elbow, Point position)
@@ -190,12 +192,16 @@ namespace FlowView.Tools.LineTool.ViewModel
             }
         }
 
-        /// <summary>Takes the selected elbow out of the line; the line is saved.</summary>
+        /// <summary>
+        /// Takes the selected elbow (the highlighted one: a release lets go of the held elbow but
+        /// leaves it selected) out of the line; the line is saved.
+        /// </summary>
         public void DeleteSelectedElbow()
         {
-            if (SelectedElbow != null && SelectedElbow.Index > 0 && SelectedElbow.Index < _points.Count - 1)
+            CustomLinePoint elbow = SelectedElbowHighlight;
+            if (elbow != null && elbow.Index > 0 && elbow.Index < _points.Count - 1)
             {
-                _points.RemoveAt(SelectedElbow.Index);
+                _points.RemoveAt(elbow.Index);
                 SelectedElbow = null;
                 SelectedElbowHighlight = null;
                 UpdateView();
