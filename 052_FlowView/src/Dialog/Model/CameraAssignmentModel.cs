@@ -16,8 +16,6 @@ namespace FlowView.Dialog.Model
         private Device _selectedDevice;
         private GatingGroup _selectedGatingGroup;
 
-        public string HardwareAddress { get; private set; }
-
         public uint CameraStackId { get; private set; }
 
         /// <summary>The devices this camera can be assigned to: those no other camera holds.</summary>
@@ -63,7 +61,6 @@ namespace FlowView.Dialog.Model
 
         public void InitDefault(string hardwareAddress, uint cameraStackId, IEnumerable<Device> allDevices, IEnumerable<GatingGroup> allGatingGroups)
         {
-            HardwareAddress = hardwareAddress;
             CameraStackId = cameraStackId;
             _allDevices = allDevices.ToList();
             foreach (Device device in _allDevices)
