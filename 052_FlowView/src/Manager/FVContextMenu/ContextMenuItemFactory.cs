@@ -52,7 +52,6 @@ namespace FlowView.Manager.FVContextMenu
         private readonly EEditMode _editMode;
 
         private readonly List<object> _allMenuItems = new List<object>();
-        private readonly List<Separator> _separators = new List<Separator>();
 
         private List<IFlowItem> _selectedChannels = new List<IFlowItem>();
         private List<IFlowItem> _selectedGroups = new List<IFlowItem>();
@@ -168,9 +167,7 @@ namespace FlowView.Manager.FVContextMenu
 
         private void AddSeparator()
         {
-            var separator = new Separator();
-            _separators.Add(separator);
-            _allMenuItems.Add(separator);
+            _allMenuItems.Add(new Separator());
         }
 
         /// <summary>
@@ -406,7 +403,6 @@ namespace FlowView.Manager.FVContextMenu
                 subItems.Clear();
             }
             _allMenuItems.Clear();
-            _separators.Clear();
         }
     }
 }
