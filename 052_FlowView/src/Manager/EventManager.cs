@@ -265,8 +265,17 @@ namespace FlowView.Manager
         {
         }
 
+        /// <summary>
+        /// A right click on the empty canvas opens the canvas' own menu (no owner item: fit to
+        /// page and what the selection allows); the items open theirs through their own event.
+        /// </summary>
         public void ZoomAndPanMouseRightButtonUp(object sender, MouseButtonEventArgs e)
         {
+            if (_pressAction == EPressAction.None
+                && (e.OriginalSource == _canvas.MainContentCanvas || e.OriginalSource == _canvas.zoomAndPanControl))
+            {
+                Manager?.ShowContextMenu(null, e);
+            }
         }
 
         public void ZoomAndPanOnMouseDown(object sender, MouseButtonEventArgs e)
