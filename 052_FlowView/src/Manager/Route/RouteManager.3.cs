@@ -466,14 +466,12 @@ namespace FlowView.Manager.Route
         }
 
         /// <summary>
-        /// A channel's nodes by model ID: the channel, its violation copies and its routing groups'
-        /// members.
+        /// A channel's nodes by model ID: the channel and its violation copies, as the flow manager
+        /// finds them.
         /// </summary>
         private IEnumerable<FlowLazyChannel> FindChannels(uint channelID)
         {
-            var nodes = _compositeNode.GetAllNodes().Concat(_compositeNodeViolation.GetAllNodes()).ToList();
-            return nodes.Concat(nodes.OfType<FlowLazyRoutingGroup>().SelectMany(group => group.Members))
-                .OfType<FlowLazyChannel>().Where(node => node.ID == channelID).Distinct().ToList();
+            return GetAllRelatedChannelByIDCallback?.Invoke(channelID) ?? new List<FlowLazyChannel>();
         }
 
         /// <summary>
