@@ -116,18 +116,14 @@ namespace FlowView.Manager.Route
         }
 
         /// <summary>
-        /// Puts channels on one side of a mixer block (Left: they feed it, Right: it feeds them).
+        /// Draws the member lines of channels that the configuration already holds on one side of
+        /// a mixer block (Left: they feed it, Right: it feeds them); nothing is sent to the model.
         /// </summary>
         public void RequestToAddSingleMemberlineToFV(uint mixerBlockID, List<uint> channelIDs, ConnectorPosition position)
         {
-            if (position == ConnectorPosition.Left)
-            {
-                _activeConfig.AddToLeftSideMixerBlock(mixerBlockID, channelIDs);
-            }
-            else if (position == ConnectorPosition.Right)
-            {
-                _activeConfig.AddToRightSideMixerBlock(mixerBlockID, channelIDs);
-            }
+            var request = new Request.MemberLineRequest();
+            request.BuildRequest(mixerBlockID, Request.MemberLineRequest.MemberLineAction.Add, position, channelIDs);
+            ExecuteSingleMemberLineRequest(request);
         }
 
         /// <summary>
@@ -279,7 +275,7 @@ namespace FlowView.Manager.Route
             {
                 var existing = _compositeRoute.GetAllRoutes().OfType<FlowRouteMemberLineVM>()
                     .Where(line => line.InputNode?.ID == memberID || line.OutputNode?.ID == memberID)
-                    .Where(line => line.InputNode == mixerBlock || line.OutputNode == mixerBlock).ToList();
+                    .Where(line => line.MixerBlock == mixerBlock && line.ConnectorPosition == request.ConnectorPosition).ToList();
                 if (request.Action == Request.MemberLineRequest.MemberLineAction.Add)
                 {
                     if (existing.Any())
@@ -288,6 +284,8 @@ namespace FlowView.Manager.Route
                     }
                     foreach (var channel in FindChannels(memberID))
                     {
+                        // The line ends on the channel's connector, which the block makes first.
+                        mixerBlock.CreateConnector(channel, GetGroupOwnerID(channel), request.ConnectorPosition);
                         var line = new FlowRouteMemberLineVM(mixerBlock, channel, request.ConnectorPosition);
                         _compositeRoute.AddRoute(line);
                         _canvasComposite.AddToCanvas(line);
@@ -297,14 +295,20 @@ namespace FlowView.Manager.Route
                 {
                     foreach (var line in existing)
                     {
+                        UpdateOrDeleteMixerBlockGroupRoutes(line.Node, mixerBlock, line);
+                        _flowlineHelper.RemoveFlowLine(line.FlowID);
                         DeselectSingleRouteRequest?.Invoke(line);
+                        DeativateCustomLineRequest?.Invoke(line);
                         _compositeRoute.RemoveRoute(line);
                         _canvasComposite.RemoveItem(line);
+                        mixerBlock.DeleteConnector(line);
                         line.UnRoute();
                         line.DisposeVisual();
                     }
                 }
             }
+            // The block's connectors are laid out again, and the lines that end on them.
+            _flowlineHelper.ReviseRouteShape(mixerBlock);
         }
 
         /// <summary>
@@ -475,7 +479,8 @@ namespace FlowView.Manager.Route
         }
 
         /// <summary>
-        /// A mixer block's member line to a channel on one side; none without a block.
+        /// Draws a mixer block's member line to a channel on one side, on a connector the block
+        /// already has; none without a block.
         /// </summary>
         public FlowRouteMemberLineVM CreateMemberLine(uint? mixerBlockID, FlowLazyChannel member, ConnectorPosition position)
         {
@@ -483,7 +488,10 @@ namespace FlowView.Manager.Route
             {
                 return null;
             }
-            return new FlowRouteMemberLineVM(mixerBlock, member, position);
+            var line = new FlowRouteMemberLineVM(mixerBlock, member, position);
+            _compositeRoute.AddRoute(line);
+            _canvasComposite.AddToCanvas(line);
+            return line;
         }
 
         /// <summary>
