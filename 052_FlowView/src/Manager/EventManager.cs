@@ -7,6 +7,7 @@ using FlowView.Interfaces;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
 using FlowView.View;
+using FlowView.ViewModel;
 using Model.Interfaces;
 
 namespace FlowView.Manager
@@ -29,7 +30,6 @@ namespace FlowView.Manager
             AreaSelection,
         }
 
-        private const string ResourceListFormat = "IAllocatableResourceList";
         private readonly FlowViewCanvasUC _canvas;
         private EPressAction _pressAction = EPressAction.None;
         private bool _isPreallocating;
@@ -121,7 +121,7 @@ namespace FlowView.Manager
         public void DragEnter(object sender, DragEventArgs e)
         {
             NewFlowManager manager = Manager;
-            if (manager == null || !(e.Data.GetData(ResourceListFormat) is IEnumerable<IAllocatableResource> resources))
+            if (manager == null || !(e.Data.GetData(AllocatableResourceVM.AllocatableResourceDragDropType) is IEnumerable<IAllocatableResource> resources))
             {
                 e.Effects = DragDropEffects.None;
                 return;
