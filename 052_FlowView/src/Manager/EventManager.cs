@@ -7,6 +7,7 @@ using FlowView.Interfaces;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
 using FlowView.View;
+using FlowView.ViewModel;
 using Model.Interfaces;
 
 namespace FlowView.Manager
@@ -29,7 +30,6 @@ namespace FlowView.Manager
             AreaSelection,
         }
 
-        private const string ResourceListFormat = "IAllocatableResourceList";
         private readonly FlowViewCanvasUC _canvas;
         private EPressAction _pressAction = EPressAction.None;
         private bool _isPreallocating;
@@ -121,7 +121,7 @@ namespace FlowView.Manager
         public void DragEnter(object sender, DragEventArgs e)
         {
             NewFlowManager manager = Manager;
-            if (manager == null || !(e.Data.GetData(ResourceListFormat) is IEnumerable<IAllocatableResource> resources))
+            if (manager == null || !(e.Data.GetData(AllocatableResourceVM.AllocatableResourceDragDropType) is IEnumerable<IAllocatableResource> resources))
             {
                 e.Effects = DragDropEffects.None;
                 return;
@@ -265,8 +265,17 @@ namespace FlowView.Manager
         {
         }
 
+        /// <summary>
+        /// A right click on the empty canvas opens the canvas' own menu (no owner item: fit to
+        /// page and what the selection allows); the items open theirs through their own event.
+        /// </summary>
         public void ZoomAndPanMouseRightButtonUp(object sender, MouseButtonEventArgs e)
         {
+            if (_pressAction == EPressAction.None
+                && (e.OriginalSource == _canvas.MainContentCanvas || e.OriginalSource == _canvas.zoomAndPanControl))
+            {
+                Manager?.ShowContextMenu(null, e);
+            }
         }
 
         public void ZoomAndPanOnMouseDown(object sender, MouseButtonEventArgs e)
