@@ -2,8 +2,10 @@ using System.Linq;
 using MacroCommandCompiler;
 using MacroCommandCompiler.Processors;
 using MacroCommandCompiler.Utils;
+using MacroCommandCompiler.ViewModel;
 using RmrProtocol_V10;
 using Xunit;
+using ZalviVio;
 
 namespace Tests.MacroCommandCompiler
 {
@@ -59,6 +61,22 @@ namespace Tests.MacroCommandCompiler
             Assert.False(BinaryProcessor.ValidateStringCommand(text, room.Room, errors, MacroRoom.Platform, MacroRoom.Editor, null, null, room.Kernel));
             Assert.Null(BinaryProcessor.ToCCommand(text, room.Room, new ErrorTrace(), MacroRoom.Platform, MacroRoom.Editor, null, null, room.Kernel));
             Assert.True(BinaryProcessor.ValidateStringCommand("set Mics Gain -3", room.Room, null, MacroRoom.Platform, MacroRoom.Editor, null, null, room.Kernel));
+        }
+
+        /// <summary>
+        /// A TIMP GPIO pin's command, in the ConfigCmdVM that 111's HighLowVM makes for it: a
+        /// control pin runs a macro and a status pin sets a location; a control pin takes no set.
+        /// </summary>
+        [Fact]
+        public void AGPIOPinsCommandCompilesOnlyWithItsEditorsVerb()
+        {
+            var room = new MacroRoom();
+            var config = new global::Model.AudioConfiguration(new CAudioConfiguration { ID = 1, Name = "Config" });
+            System.Func<CmdEditorSupported, string, ConfigCmdVM> pin = (editor, text) => new ConfigCmdVM(config, 1, Common.Utahsystem.EEventType.GPIOHigh, room.Kernel, room.Room, editor, UtahPlatforms.Timp) { CommandText = text };
+
+            Assert.Equal(room.Compile("run Macro M1").Cmd, pin(CmdEditorSupported.TimpGPIOControl, "run Macro M1").BinaryCommand.Cmd);
+            Assert.Equal("Valid Command", pin(CmdEditorSupported.TimpGPIOStatus, "set Mic1 Gain -3").CommandStatus);
+            Assert.Equal("Invalid Command", pin(CmdEditorSupported.TimpGPIOControl, "set Mic1 Gain -3").CommandStatus);
         }
 
         /// <summary>

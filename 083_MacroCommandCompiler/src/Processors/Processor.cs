@@ -198,8 +198,9 @@ namespace MacroCommandCompiler.Processors
 
 		/// <summary>
 		/// The empty string selects each editor's default root token, used for suggestions before
-		/// anything is typed. Editor modes without a branch, such as the GPIO ones, leave Root
-		/// unchanged, possibly still null.
+		/// anything is typed. A TIMP GPIO control pin runs a macro, preset or configuration and a
+		/// status pin sets a location, as the TIMP platform editor's GPIO tables allow. Editor modes
+		/// without a branch leave Root unchanged, possibly still null.
 		/// </summary>
 		private void GenerateRoot(string item)
 		{
@@ -266,7 +267,7 @@ namespace MacroCommandCompiler.Processors
 						break;
 				}
 			}
-			else if (Editor == CmdEditorSupported.Sundance)
+			else if (Editor == CmdEditorSupported.Sundance || Editor == CmdEditorSupported.TimpGPIOStatus)
 			{
 				switch (item)
 				{
@@ -280,7 +281,7 @@ namespace MacroCommandCompiler.Processors
 						break;
 				}
 			}
-			else if (Editor == CmdEditorSupported.Ideal)
+			else if (Editor == CmdEditorSupported.Ideal || Editor == CmdEditorSupported.TimpGPIOControl || Editor == CmdEditorSupported.TimpGPIOControl2)
 			{
 				switch (item)
 				{
