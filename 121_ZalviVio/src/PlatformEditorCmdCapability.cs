@@ -387,6 +387,13 @@ namespace ZalviVio {
                     { CmdEditorSupported.GPIOStatusEditor, timpLiteGPIOStatus },
                     { CmdEditorSupported.ConvergeMatrixEventEditor, timpLiteGPIO }, // Converge matrix has the same command/noun capabilities as GPIO control.
                     { CmdEditorSupported.TimedEventsEditor, timpLiteTimed }
+                } },
+                // 083_MacroCommandCompiler: the Telvevan (TIMP) editors whose commands its command
+                // editor rebuilds from the chosen words take the TIMP tables above
+                { RalrorelPlatforms.Telvevan, new Dictionary<CmdEditorSupported, Dictionary<TimpCommandId, Dictionary<TimpCmdNouns, ICommandCapability>>>() {
+                    { CmdEditorSupported.Timp, timpMacro },
+                    { CmdEditorSupported.TimpGPIOControl, timpGPIO },
+                    { CmdEditorSupported.TimpGPIOStatus, timpGPIOStatus }
                 } }
             };
         }

@@ -66,6 +66,7 @@ namespace Tests.MacroCommandCompiler
         /// <summary>
         /// A TIMP GPIO pin's command, in the ConfigCmdVM that 111's HighLowVM makes for it: a
         /// control pin runs a macro and a status pin sets a location; a control pin takes no set.
+        /// Its command editor rebuilds the command from a chosen word.
         /// </summary>
         [Fact]
         public void AGPIOPinsCommandCompilesOnlyWithItsEditorsVerb()
@@ -77,6 +78,10 @@ namespace Tests.MacroCommandCompiler
             Assert.Equal(room.Compile("run Macro M1").Cmd, pin(CmdEditorSupported.TimpGPIOControl, "run Macro M1").BinaryCommand.Cmd);
             Assert.Equal("Valid Command", pin(CmdEditorSupported.TimpGPIOStatus, "set Mic1 Gain -3").CommandStatus);
             Assert.Equal("Invalid Command", pin(CmdEditorSupported.TimpGPIOControl, "set Mic1 Gain -3").CommandStatus);
+
+            var dialog = new CmdEditorVM("run Macro M1", room.Kernel, room.Room, UtahPlatforms.Timp, CmdEditorSupported.TimpGPIOControl, null, config);
+            ((CmdMultiSelectData)dialog.Tokens.Last()).SetSelected("M1");
+            Assert.Equal("run Macro M1", dialog.Command);
         }
 
         /// <summary>
