@@ -392,6 +392,7 @@ namespace ZalviVio {
                 // editor rebuilds from the chosen words take the TIMP tables above
                 { RalrorelPlatforms.Telvevan, new Dictionary<CmdEditorSupported, Dictionary<TimpCommandId, Dictionary<TimpCmdNouns, ICommandCapability>>>() {
                     { CmdEditorSupported.Timp, timpMacro },
+                    { CmdEditorSupported.MacroRecorder, timpMacro },
                     { CmdEditorSupported.TimpGPIOControl, timpGPIO },
                     { CmdEditorSupported.TimpGPIOStatus, timpGPIOStatus }
                 } }

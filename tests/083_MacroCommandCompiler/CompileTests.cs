@@ -47,7 +47,7 @@ namespace Tests.MacroCommandCompiler
 
         /// <summary>
         /// A misspelt property, an unknown object and an unknown verb are refused, with the reason
-        /// in the error trace; a good command passes.
+        /// in the error trace; a good command passes, in the macro recorder too.
         /// </summary>
         [Theory]
         [InlineData("set Mics Gian -3")]
@@ -61,6 +61,7 @@ namespace Tests.MacroCommandCompiler
             Assert.False(BinaryProcessor.ValidateStringCommand(text, room.Room, errors, MacroRoom.Platform, MacroRoom.Editor, null, null, room.Kernel));
             Assert.Null(BinaryProcessor.ToCCommand(text, room.Room, new ErrorTrace(), MacroRoom.Platform, MacroRoom.Editor, null, null, room.Kernel));
             Assert.True(BinaryProcessor.ValidateStringCommand("set Mics Gain -3", room.Room, null, MacroRoom.Platform, MacroRoom.Editor, null, null, room.Kernel));
+            Assert.True(BinaryProcessor.ValidateStringCommand("set Mics Gain -3", room.Room, null, MacroRoom.Platform, CmdEditorSupported.MacroRecorder, null, null, room.Kernel));
         }
 
         /// <summary>

@@ -55,7 +55,7 @@ namespace MacroCommandCompiler.Editors
 
 			#region MacroEditorCmds
 
-			// Shared by the Timp and TimpMultiRoute modes.
+			// Shared by the Timp and TimpMultiRoute modes and the macro recorder.
 			MacroEditorCmds = new Dictionary<TimpCommandId, Dictionary<TimpCmdNouns, ICommandCapability>>()
 			{
 				{
@@ -167,6 +167,7 @@ namespace MacroCommandCompiler.Editors
 				{ CmdEditorSupported.Timp, MacroEditorCmds },
 				{ CmdEditorSupported.TimpMultiRoute, MacroEditorCmds },
 				{ CmdEditorSupported.TimpUI, MacroEditorCmds },
+				{ CmdEditorSupported.MacroRecorder, MacroEditorCmds },
 				{ CmdEditorSupported.TimpGPIOControl, GPIOControlEditorCmds },
 				{ CmdEditorSupported.TimpGPIOControl2, GPIOControlEditorCmds },
 				{ CmdEditorSupported.TimpGPIOStatus, GPIOStatusEditorCmds }

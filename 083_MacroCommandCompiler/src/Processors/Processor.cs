@@ -199,12 +199,13 @@ namespace MacroCommandCompiler.Processors
 		/// <summary>
 		/// The empty string selects each editor's default root token, used for suggestions before
 		/// anything is typed. A TIMP GPIO control pin runs a macro, preset or configuration and a
-		/// status pin sets a location, as the TIMP platform editor's GPIO tables allow. Editor modes
-		/// without a branch leave Root unchanged, possibly still null.
+		/// status pin sets a location, as the TIMP platform editor's GPIO tables allow; the TIMP macro
+		/// recorder takes the macro editor's commands. Editor modes without a branch leave Root
+		/// unchanged, possibly still null.
 		/// </summary>
 		private void GenerateRoot(string item)
 		{
-			if (Editor == CmdEditorSupported.Timp || Editor == CmdEditorSupported.TimpMultiRoute)
+			if (Editor == CmdEditorSupported.Timp || Editor == CmdEditorSupported.TimpMultiRoute || (Editor == CmdEditorSupported.MacroRecorder && Platform == UtahPlatforms.Timp))
 			{
 				switch (item)
 				{
