@@ -8,8 +8,9 @@ using static Common.Utahsystem;
 namespace Tests.TNSystemView
 {
     /// <summary>
-    /// The GPIO pin selector over a kernel's free pins, as 119's allocation dialog uses it. The
-    /// dialog and its grid are WPF and are followed through the code.
+    /// The GPIO pin selector over a kernel's free pins, as 119's allocation dialog uses it, and the
+    /// channel tab's list. The dialog, the tab and their grids are WPF and are followed through the
+    /// code.
     /// </summary>
     public class GPIOPinSelectorVMTests
     {
@@ -61,6 +62,18 @@ namespace Tests.TNSystemView
             Assert.Equal(new[] { first, second }, kernel.GetAllocatedGPIOPins().Select(p => p.ID).OrderBy(id => id));
             Assert.All(kernel.GetAllocatedGPIOPins(), p => Assert.Equal(SubroomID, p.SubroomID));
             Assert.Equal(new[] { taken, third }, kernel.GetAvailableGPIOPins().Select(p => p.ID).OrderBy(id => id));
+        }
+
+        [Fact]
+        public void TheChannelTabRenamesAChannelThroughTheRoomAndListsItAgainInNameOrder()
+        {
+            var room = new Tests.MacroCommandCompiler.MacroRoom();
+            var channels = new ChannelVM(room.Kernel, room.Room.ID);
+            Assert.Equal(new[] { "Mic1", "Out1" }, channels.Channels.Select(c => c.Name));
+
+            channels.Channels[0].Name = "Stage";
+            Assert.NotNull(room.Room.GetPhysicalComponent("Stage"));
+            Assert.Equal(new[] { "Out1", "Stage" }, channels.Channels.Select(c => c.Name));
         }
     }
 }
