@@ -143,9 +143,14 @@ namespace RoomRWrappers
         }
 
         /// <summary>
-        /// The locate timeout, in seconds, that the GPIO expander dialog edits.
+        /// The locate timeout, in seconds, that the GPIO expander dialog edits, held by the
+        /// protocol object as the serial number is.
         /// </summary>
-        public uint LocateTimeout { get; set; }
+        public uint LocateTimeout
+        {
+            get { return _rmrObj.LocateTimeout; }
+            set { _rmrObj.LocateTimeout = value; }
+        }
 
         /// <summary>
         /// Gets/Sets the Enable property for the serial port on BT.

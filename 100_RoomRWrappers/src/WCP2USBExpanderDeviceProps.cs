@@ -132,9 +132,14 @@ namespace RoomRWrappers
             }
         }
         /// <summary>
-        /// The locate timeout, in seconds, that the GPIO expander dialog edits.
+        /// The locate timeout, in seconds, that the GPIO expander dialog edits, held by the
+        /// protocol object as the serial number is.
         /// </summary>
-        public uint LocateTimeout { get; set; }
+        public uint LocateTimeout
+        {
+            get { return _rmrObj.LocateTimeout; }
+            set { _rmrObj.LocateTimeout = value; }
+        }
 
         public bool EnableSerialPort
         {

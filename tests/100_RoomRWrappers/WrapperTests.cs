@@ -72,6 +72,27 @@ namespace Tests.RoomRWrappers
         }
 
         /// <summary>
+        /// The expander dialog's locate timeout goes into the P-Link device's protocol object,
+        /// which sends it while live (a USB expander) or keeps it (a beamforming mic).
+        /// </summary>
+        [Fact]
+        public void ALocateTimeoutEditedThroughAPLinkDeviceReachesItsProtocolObject()
+        {
+            var device = new Device();
+            var expander = new CCP2USBExpanderDeviceProps { LocationID = Device.Location(3, 1), CommandConsumer = device, EditMode = global::RmrProtocol_V10.EEditMode.Runtime };
+            var mic = new CBeamForm2DeviceProps();
+            IPLinkDeviceProps[] pLinks = { new WCP2USBExpanderDeviceProps(expander), new WBeamForm2DeviceProps(mic) };
+
+            pLinks[0].LocateTimeout = 45;
+            pLinks[1].LocateTimeout = 20;
+
+            Assert.Equal((byte)20, mic.LocateTimeout);
+            CSetValue set = Assert.Single(device.SetValues());
+            Assert.Equal(Device.Location(3, 1), set.LocationID);
+            Assert.Equal(45u, Value(set));
+        }
+
+        /// <summary>
         /// A filter is handed the channel that holds it.
         /// </summary>
         private class Channel : IHaveWFilters
