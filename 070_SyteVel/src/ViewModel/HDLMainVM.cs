@@ -42,7 +42,6 @@ namespace SyteVel.ViewModel
         private EView _currentView;
         private object _currentViewVM;
         private FrameworkElement _locationView;
-        private string _projectPath;
 
         #endregion // Fields
 
@@ -350,7 +349,7 @@ namespace SyteVel.ViewModel
                 filePath = dlg.FileName;
             }
             Serializer.GenerateSDFForFileSerializationII(KernelMgr.ActiveKernelWrapper.TheKernel, EUtahConsoleApp.Huddle, MajorVersion, MinorVersion, filePath, out _);
-            _projectPath = filePath;
+            KernelMgr.ActiveKernelWrapper.FileName = filePath;
             SelectAgent.FileMRU.InsertFilePath(filePath);
             return true;
         }
@@ -365,7 +364,6 @@ namespace SyteVel.ViewModel
             if (KernelMgr.HaveActiveKernelWrapper())
                 KernelMgr.DeleteKernelWrapper(KernelMgr.ActiveKernelWrapper.ID);
             KernelMgr.DeactivateRunningValuesWrapper();
-            _projectPath = null;
             SetState(EViewRequiredState.None);
         }
 
@@ -425,11 +423,13 @@ namespace SyteVel.ViewModel
         }
 
         /// <summary>
-        /// Saves the open project to its file before a firmware update takes the unit down.
+        /// Saves the open project (the stack's, once it is pulled) to its file before a firmware
+        /// update takes the unit down; a project with no file yet is not saved.
         /// </summary>
         public bool SaveDeviceProject()
         {
-            return !string.IsNullOrEmpty(_projectPath) && SaveProject(_projectPath);
+            return KernelMgr.HaveActiveKernelWrapper() && !string.IsNullOrEmpty(KernelMgr.ActiveKernelWrapper.FileName)
+                && SaveProject(KernelMgr.ActiveKernelWrapper.FileName);
         }
 
         public void NotifyUserInitiatedDisconnect()
@@ -471,7 +471,6 @@ namespace SyteVel.ViewModel
             if (CommMgr.IsConnected())
                 CommMgr.Disconnect(true);
             KernelMgr.AddKernelWrapper(dlg.Result, EKernelType.Planning, true);
-            _projectPath = null;
             SetState(EViewRequiredState.Project);
         }
 
@@ -483,7 +482,6 @@ namespace SyteVel.ViewModel
         {
             if (!File.Exists(filePath) || !KernelMgr.LoadWrappers(File.ReadAllBytes(filePath), filePath, false))
                 return false;
-            _projectPath = filePath;
             SelectAgent.FileMRU.InsertFilePath(filePath);
             SetState(EViewRequiredState.Project);
             return true;
@@ -531,7 +529,7 @@ namespace SyteVel.ViewModel
                     MainVM_OpenDocument(EActiveProduct.None);
                     break;
                 case "Save":
-                    SaveProject(_projectPath);
+                    SaveProject(KernelMgr.ActiveKernelWrapper.FileName);
                     break;
                 case "Exit":
                     Application.Current.MainWindow.Close();
