@@ -34,5 +34,23 @@ namespace Tests.TNConfigurationView
             Assert.Equal(room.Compile("run Macro M1").Cmd, outputVM.GoHighPinVM.BinaryCommand.Cmd);
             Assert.Equal(room.Compile("set Mic1 Gain -3").Cmd, timerVM.CmdVM.BinaryCommand.Cmd);
         }
+
+        /// <summary>
+        /// The live control dialog and the audio-configuration panel give their timers no
+        /// configuration: a timer's command is then the room's own event action.
+        /// </summary>
+        [Fact]
+        public void ATimerWithoutAConfigurationRunsTheRoomsCommand()
+        {
+            var room = new MacroRoom();
+            uint timerID = room.Room.AddScheduledEvent(new ScheduledEvent("Timer", "", new DateTime(2030, 1, 1), new DateTime(2030, 2, 1), false, EScheduledEventType.Weekly));
+            room.Room.UpdateEventAction(EEventType.Timer, timerID, "run Macro M1");
+
+            var timerVM = new TimerMacroVM(room.Room.GetScheduledEvent(timerID), null, room.Kernel, room.Room);
+            Assert.Equal(room.Compile("run Macro M1").Cmd, timerVM.CmdVM.BinaryCommand.Cmd);
+
+            timerVM.CmdVM.CommandText = "set Mic1 Gain -3";
+            Assert.Equal("set Mic1 Gain -3", room.Room.GetEventAction(EEventType.Timer, timerID));
+        }
     }
 }

@@ -15,7 +15,8 @@ namespace MacroCommandCompiler.ViewModel
 {
     /// <summary>
     /// The command a configuration runs on one event of one object (a pin going high or low, a
-    /// timer): its text and its compiled binary form are kept as the configuration's event action.
+    /// timer): its text and its compiled binary form are kept as the configuration's event action,
+    /// or the room's where no configuration is given (a running room's timers).
     /// </summary>
     public class ConfigCmdVM : ViewModelBase, IUtahCommandVM
     {
@@ -53,7 +54,7 @@ namespace MacroCommandCompiler.ViewModel
         /// </summary>
         public string PlainCommandString
         {
-            get { return _config.GetEventAction(_eventType, _eventId) ?? string.Empty; }
+            get { return (_config != null ? _config.GetEventAction(_eventType, _eventId) : _roomModel.GetEventAction(_eventType, _eventId)) ?? string.Empty; }
         }
 
         /// <summary>
@@ -67,8 +68,16 @@ namespace MacroCommandCompiler.ViewModel
             {
                 string text = value ?? string.Empty;
                 CCommand binaryCommand = BinaryProcessor.ToCCommand(text, _roomModel, null, _platform, _editor, null, _config, _kernel);
-                _config.UpdateEventAction(_eventType, _eventId, text);
-                _config.UpdateEventAction(_eventType, _eventId, binaryCommand ?? new CCommand());
+                if (_config != null)
+                {
+                    _config.UpdateEventAction(_eventType, _eventId, text);
+                    _config.UpdateEventAction(_eventType, _eventId, binaryCommand ?? new CCommand());
+                }
+                else
+                {
+                    _roomModel.UpdateEventAction(_eventType, _eventId, text);
+                    _roomModel.UpdateEventAction(_eventType, _eventId, binaryCommand ?? new CCommand());
+                }
                 UpdateStatus();
                 RaisePropertyChanged("CommandText");
                 RaisePropertyChanged("PlainCommandString");
@@ -160,7 +169,10 @@ namespace MacroCommandCompiler.ViewModel
         public void ChangeEventId(uint newEventId)
         {
             string text = PlainCommandString;
-            _config.DeleteEventAction(_eventType, _eventId);
+            if (_config != null)
+                _config.DeleteEventAction(_eventType, _eventId);
+            else
+                _roomModel.DeleteEventAction(_eventType, _eventId);
             _eventId = newEventId;
             CommandText = text;
         }
