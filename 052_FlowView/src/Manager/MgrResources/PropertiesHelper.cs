@@ -1352,7 +1352,7 @@ namespace FlowView.Manager.MgrResources
 															||	((ERoutableType)obj.RoutableType == ERoutableType.eBeamFormingMic)
 															||	((ERoutableType)obj.RoutableType == ERoutableType.CT2BeamFormingMicrophone)
 															||	((ERoutableType)obj.RoutableType == ERoutableType.Dialog360Microphone)
-															||	((ERoutableType)obj.RoutableType == ERoutableType.CTBeamFormingMicrophone)));
+															||	((ERoutableType)obj.RoutableType == ERoutableType.CTHBeamFormingMicrophone)));
 		}
 
 		/// <summary>
@@ -1466,7 +1466,7 @@ namespace FlowView.Manager.MgrResources
 					{
 						gatingGroupProp.AddMicrophone((prop.GetRoomRObject() as CommProps.CHuddleMicrophone).ModelID);
 					}
-					if ((ERoutableType)prop.RoutableType == ERoutableType.CTBeamFormingMicrophone)
+					if ((ERoutableType)prop.RoutableType == ERoutableType.CTHBeamFormingMicrophone)
 					{
 						gatingGroupProp.AddMicrophone((prop.GetRoomRObject() as CommProps.CCTHBeamFormingMicrophone).ModelID);
 					}
