@@ -1068,7 +1068,6 @@ namespace Model
         {
             uint resourceID = NextDevicePoolResourceID++;
             _devicePoolResources.Add(resourceID, new DevicePoolResource(resourceID, type, deviceID, index));
-            DevPoolResourceAddDeleteEvt?.Invoke(true, resourceID);
             return resourceID;
         }
 

@@ -15,9 +15,10 @@ namespace Tests.Model
             Device main = kernel.AddDevice(DeviceInfo.ProductID.TIC8F2A4P, "Main");
             PhysicalRoom room = kernel.AddPhysicalRoom("Room");
             Subroom partition = room.GetAllSubrooms()[0];
-            uint faderID = kernel.AddDevicePoolResource(EDevicePoolResourceType.Fader, main.ID, 1);
+            // The flow hears of a pool resource once a room holds it, not when the device gets it.
             var told = new List<string>();
             kernel.DevPoolResourceAddDeleteEvt += (isAdd, id) => told.Add(isAdd + " " + id);
+            uint faderID = kernel.AddDevicePoolResource(EDevicePoolResourceType.Fader, main.ID, 1);
             List<AllocatableResource> drop = kernel.GetAllAllocatableResources(room.ID, partition.ID, false).Where(r => r.RoomResourceID == faderID).ToList();
 
             // A context menu's kind carries the room's next routable ID, which may be a free pool resource's.
