@@ -497,9 +497,13 @@ namespace EvleRia.ViewModel
             return true;
         }
 
+        /// <summary>
+        /// A started connection answers Success (the stack's login, system file and live values
+        /// follow); one that can't start, AppNotRunning, which the manager reports.
+        /// </summary>
         public EConnectionResponse CommonConnect(IDiscoveryDeviceInfo deviceInfo)
         {
-            return CommMgr.Connect(deviceInfo, string.Empty, string.Empty) ? EConnectionResponse.Success : EConnectionResponse.HostNotReachable;
+            return CommMgr.Connect(deviceInfo, string.Empty, string.Empty) ? EConnectionResponse.Success : EConnectionResponse.AppNotRunning;
         }
 
         public void CommandBinding_CanExecute(object sender, CanExecuteRoutedEventArgs e)
