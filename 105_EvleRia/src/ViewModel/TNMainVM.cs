@@ -75,6 +75,8 @@ namespace EvleRia.ViewModel
             CommMgr.StackConnectEvt += CommMgr_StackConnectEvt;
             CommMgr.StackDisconnectEvt += CommMgr_StackDisconnectEvt;
             KernelMgr.ModelChangedEvent += KernelMgr_ModelChangedEvent;
+            KernelMgr.RunningValuesWrapperStatusEvt += KernelMgr_RunningValuesWrapperStatusEvt;
+            KernelMgr.FailedSDFImportEvent += KernelMgr_FailedSDFImportEvent;
 
             _selectVM = new SelectVM(this);
             _selectView = new SelectView() { DataContext = _selectVM };
@@ -87,6 +89,8 @@ namespace EvleRia.ViewModel
             CommMgr.StackConnectEvt -= CommMgr_StackConnectEvt;
             CommMgr.StackDisconnectEvt -= CommMgr_StackDisconnectEvt;
             KernelMgr.ModelChangedEvent -= KernelMgr_ModelChangedEvent;
+            KernelMgr.RunningValuesWrapperStatusEvt -= KernelMgr_RunningValuesWrapperStatusEvt;
+            KernelMgr.FailedSDFImportEvent -= KernelMgr_FailedSDFImportEvent;
             RoomContextSwitcher.NavCommandEvent -= NavPayloadCommand;
             base.Dispose(disposing);
         }
@@ -193,11 +197,17 @@ namespace EvleRia.ViewModel
         }
 
         /// <summary>
-        /// A panel of the bar was chosen: the room context follows the kernel the panels show.
+        /// A panel of the bar was chosen: the room context follows the kernel the panels show, once
+        /// it is there (the running values online, else the project, else none).
         /// </summary>
         public void WorkflowSelectionChanged()
         {
-            RoomContextSwitcher.KernelType = AppState == ENavAppState.Online ? EKernelType.Live : EKernelType.Project;
+            if (AppState == ENavAppState.Online && KernelMgr.HaveRunningValuesWrapper())
+                RoomContextSwitcher.KernelType = EKernelType.Live;
+            else if (KernelMgr.HaveActiveKernelWrapper())
+                RoomContextSwitcher.KernelType = EKernelType.Project;
+            else
+                RoomContextSwitcher.KernelType = EKernelType.Unknown;
             RoomContextSwitcher.RefreshKernel();
         }
 
@@ -348,6 +358,22 @@ namespace EvleRia.ViewModel
         private void KernelMgr_ModelChangedEvent(ModelChangedPayload payload)
         {
             UpdateNavigationEvent?.Invoke(payload);
+        }
+
+        /// <summary>
+        /// The stack's live values came in: the online panels and the room context show its
+        /// running rooms.
+        /// </summary>
+        private void KernelMgr_RunningValuesWrapperStatusEvt(RunningValuesWrapperStatus status, bool success)
+        {
+            if (status == RunningValuesWrapperStatus.LiveValuesConsumed && success && CommMgr.IsConnected())
+                Application.Current.Dispatcher.BeginInvoke(new Action(() => AppState = ENavAppState.Online));
+        }
+
+        private void KernelMgr_FailedSDFImportEvent(FailedToImportSDFReasons importFailureReason, uint wrongFileVersionNumber)
+        {
+            LoggerService.GetLogger().Error("[TNMainVM][FailedSDFImport] {0} {1}", importFailureReason, wrongFileVersionNumber);
+            C1MessageBox.Show(Common.Properties.Resources.RetrieveSDFFailureMessage, Common.Properties.Resources.Error);
         }
 
         private void CommMgr_StackConnectEvt(bool connectionSuccessful, IDiscoveryDeviceInfo deviceInfo, TNCommunicationManager.ConnectionErrorType connError)
