@@ -172,11 +172,6 @@ namespace EvleRia.ViewModel
             }
         }
 
-        public NavViewSelectorPayload SelectedView
-        {
-            get { return _selectedView; }
-        }
-
         #endregion // Properties
 
         #region Navigation
