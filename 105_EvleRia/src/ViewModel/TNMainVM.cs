@@ -482,10 +482,12 @@ namespace EvleRia.ViewModel
             return true;
         }
 
+        /// <summary>
+        /// Disconnects from the stack and stops the communication manager's queue threads.
+        /// </summary>
         public void CommonShutDown()
         {
-            if (CommMgr.IsConnected())
-                CommMgr.Disconnect(true);
+            CommMgr.ShutDown();
         }
 
         /// <summary>
