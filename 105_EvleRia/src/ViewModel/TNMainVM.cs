@@ -256,6 +256,11 @@ namespace EvleRia.ViewModel
         private object CreateViewVM(NavViewSelectorPayload payload, out FrameworkElement view)
         {
             uint roomID = ArgUInt(payload, ENavArgType.RoomID, RoomContextSwitcher.RoomID);
+            // A view that uses the context selector puts the room context on its room, so the
+            // partition and preset it takes from there are that room's.
+            RoomContextItem contextRoom = RoomContextSwitcher.RoomList.FirstOrDefault(r => r.ID == roomID);
+            if (payload.UseContextSelector && contextRoom != null)
+                RoomContextSwitcher.SelectedRoom = contextRoom;
             uint subroomID = ArgUInt(payload, ENavArgType.SubroomID, RoomContextSwitcher.SubroomID);
             uint configID = ArgUInt(payload, ENavArgType.ConfigID, RoomContextSwitcher.ConfigID);
             bool isLive = AppState == ENavAppState.Online;
