@@ -75,6 +75,8 @@ namespace EvleRia.ViewModel
             CommMgr.StackConnectEvt += CommMgr_StackConnectEvt;
             CommMgr.StackDisconnectEvt += CommMgr_StackDisconnectEvt;
             KernelMgr.ModelChangedEvent += KernelMgr_ModelChangedEvent;
+            KernelMgr.RunningValuesWrapperStatusEvt += KernelMgr_RunningValuesWrapperStatusEvt;
+            KernelMgr.FailedSDFImportEvent += KernelMgr_FailedSDFImportEvent;
 
             _selectVM = new SelectVM(this);
             _selectView = new SelectView() { DataContext = _selectVM };
@@ -87,6 +89,8 @@ namespace EvleRia.ViewModel
             CommMgr.StackConnectEvt -= CommMgr_StackConnectEvt;
             CommMgr.StackDisconnectEvt -= CommMgr_StackDisconnectEvt;
             KernelMgr.ModelChangedEvent -= KernelMgr_ModelChangedEvent;
+            KernelMgr.RunningValuesWrapperStatusEvt -= KernelMgr_RunningValuesWrapperStatusEvt;
+            KernelMgr.FailedSDFImportEvent -= KernelMgr_FailedSDFImportEvent;
             RoomContextSwitcher.NavCommandEvent -= NavPayloadCommand;
             base.Dispose(disposing);
         }
@@ -168,11 +172,6 @@ namespace EvleRia.ViewModel
             }
         }
 
-        public NavViewSelectorPayload SelectedView
-        {
-            get { return _selectedView; }
-        }
-
         #endregion // Properties
 
         #region Navigation
@@ -193,11 +192,17 @@ namespace EvleRia.ViewModel
         }
 
         /// <summary>
-        /// A panel of the bar was chosen: the room context follows the kernel the panels show.
+        /// A panel of the bar was chosen: the room context follows the kernel the panels show, once
+        /// it is there (the running values online, else the project, else none).
         /// </summary>
         public void WorkflowSelectionChanged()
         {
-            RoomContextSwitcher.KernelType = AppState == ENavAppState.Online ? EKernelType.Live : EKernelType.Project;
+            if (AppState == ENavAppState.Online && KernelMgr.HaveRunningValuesWrapper())
+                RoomContextSwitcher.KernelType = EKernelType.Live;
+            else if (KernelMgr.HaveActiveKernelWrapper())
+                RoomContextSwitcher.KernelType = EKernelType.Project;
+            else
+                RoomContextSwitcher.KernelType = EKernelType.Unknown;
             RoomContextSwitcher.RefreshKernel();
         }
 
@@ -251,6 +256,11 @@ namespace EvleRia.ViewModel
         private object CreateViewVM(NavViewSelectorPayload payload, out FrameworkElement view)
         {
             uint roomID = ArgUInt(payload, ENavArgType.RoomID, RoomContextSwitcher.RoomID);
+            // A view that uses the context selector puts the room context on its room, so the
+            // partition and preset it takes from there are that room's.
+            RoomContextItem contextRoom = RoomContextSwitcher.RoomList.FirstOrDefault(r => r.ID == roomID);
+            if (payload.UseContextSelector && contextRoom != null)
+                RoomContextSwitcher.SelectedRoom = contextRoom;
             uint subroomID = ArgUInt(payload, ENavArgType.SubroomID, RoomContextSwitcher.SubroomID);
             uint configID = ArgUInt(payload, ENavArgType.ConfigID, RoomContextSwitcher.ConfigID);
             bool isLive = AppState == ENavAppState.Online;
@@ -348,6 +358,22 @@ namespace EvleRia.ViewModel
         private void KernelMgr_ModelChangedEvent(ModelChangedPayload payload)
         {
             UpdateNavigationEvent?.Invoke(payload);
+        }
+
+        /// <summary>
+        /// The stack's live values came in: the online panels and the room context show its
+        /// running rooms.
+        /// </summary>
+        private void KernelMgr_RunningValuesWrapperStatusEvt(RunningValuesWrapperStatus status, bool success)
+        {
+            if (status == RunningValuesWrapperStatus.LiveValuesConsumed && success && CommMgr.IsConnected())
+                Application.Current.Dispatcher.BeginInvoke(new Action(() => AppState = ENavAppState.Online));
+        }
+
+        private void KernelMgr_FailedSDFImportEvent(FailedToImportSDFReasons importFailureReason, uint wrongFileVersionNumber)
+        {
+            LoggerService.GetLogger().Error("[TNMainVM][FailedSDFImport] {0} {1}", importFailureReason, wrongFileVersionNumber);
+            C1MessageBox.Show(Common.Properties.Resources.RetrieveSDFFailureMessage, Common.Properties.Resources.Error);
         }
 
         private void CommMgr_StackConnectEvt(bool connectionSuccessful, IDiscoveryDeviceInfo deviceInfo, TNCommunicationManager.ConnectionErrorType connError)
@@ -461,10 +487,12 @@ namespace EvleRia.ViewModel
             return true;
         }
 
+        /// <summary>
+        /// Disconnects from the stack and stops the communication manager's queue threads.
+        /// </summary>
         public void CommonShutDown()
         {
-            if (CommMgr.IsConnected())
-                CommMgr.Disconnect(true);
+            CommMgr.ShutDown();
         }
 
         /// <summary>
@@ -497,9 +525,13 @@ namespace EvleRia.ViewModel
             return true;
         }
 
+        /// <summary>
+        /// A started connection answers Success (the stack's login, system file and live values
+        /// follow); one that can't start, AppNotRunning, which the manager reports.
+        /// </summary>
         public EConnectionResponse CommonConnect(IDiscoveryDeviceInfo deviceInfo)
         {
-            return CommMgr.Connect(deviceInfo, string.Empty, string.Empty) ? EConnectionResponse.Success : EConnectionResponse.HostNotReachable;
+            return CommMgr.Connect(deviceInfo, string.Empty, string.Empty) ? EConnectionResponse.Success : EConnectionResponse.AppNotRunning;
         }
 
         public void CommandBinding_CanExecute(object sender, CanExecuteRoutedEventArgs e)
