@@ -31,6 +31,11 @@ namespace DeviceProps.ViewModel
 
         private Kernel _kernel = null;
 
+        /// <summary>
+        /// The most devices a configuration takes.
+        /// </summary>
+        public const int MaxDeviceCount = 12;
+
         public AddDevicesDlgVM(Kernel kernel)
             : base()
         {
@@ -45,7 +50,7 @@ namespace DeviceProps.ViewModel
         {
             // Caps the configuration at 12 devices; the check runs before any device is created,
             // so a full configuration is left untouched.
-            if (_kernel.GetDeviceAll().Count >= 12)  // V2.38
+            if (_kernel.GetDeviceAll().Count >= MaxDeviceCount)  // V2.38
             {
                 return;
             }

@@ -5,8 +5,8 @@ using EvleRia.ViewModel;
 namespace EvleRia.View
 {
     /// <summary>
-    /// The project's devices: the allocation list of the NewDocumentVM it shows, closed when the
-    /// view model asks.
+    /// The project's devices: the device kinds to add, the counts and the allocation list of the
+    /// NewDocumentVM it shows, closed when the view model asks.
     /// </summary>
     public partial class DevicesWindow : Window
     {

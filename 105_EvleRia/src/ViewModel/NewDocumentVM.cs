@@ -5,6 +5,7 @@ using System;
 using System.Windows;
 using System.Windows.Input;
 using DeviceProps.Interfaces;
+using DeviceProps.ViewModel;
 using DeviceProps.ViewModel.Utils;
 using ModelDialogs.LocalModel;
 using ModelDialogs.ViewModel;
@@ -59,8 +60,8 @@ namespace EvleRia.ViewModel
             MaxDeviceNameLength = 40;
             DeviceName = Properties.Resources.Default_DeviceName;
 
-            // Snapshot taken at construction. Later changes to the kernel leave CurrentDeviceCount
-            // and CurrentMicsCount as they were.
+            // Counted at construction; CalculateCounts counts them again, with the devices asked
+            // for, whenever an add count changes.
             List<uint> devList = Kernel.GetDeviceIDs();
             CurrentDeviceCount = devList.Count();
             DeviceInfo di = new DeviceInfo();
@@ -82,6 +83,7 @@ namespace EvleRia.ViewModel
                 // Each type carries its microphone count and how many devices of that type the
                 // kernel already holds.
                 DeviceTypeObj dTypeObj = new DeviceTypeObj(DeviceInfo.GetDeviceTypeName(ps), ps, di.GetMicrophoneCount(ps), Kernel.GetDeviceCountByTypeID(ps));
+                dTypeObj.AddCountChangedEvt += CalculateCounts;
                 prodTypeObjs.Add(dTypeObj);
             }
             DeviceTypeObjectList = new ObservableCollection<IDeviceType>();
@@ -201,7 +203,8 @@ namespace EvleRia.ViewModel
         }
         public ObservableCollection<IDeviceType> DeviceTypeObjectList { get; private set; }
         /// <summary>
-        /// Read live from the kernel on each call, unlike the constructor-time CurrentDeviceCount.
+        /// Read live from the kernel on each call, unlike CurrentDeviceCount, which counts the
+        /// devices asked for too.
         /// </summary>
         public int AddedDeviceCount { get { return Kernel.GetDeviceCount(); } }
         public int CurrentMicsCount { get; private set; }
@@ -296,7 +299,8 @@ namespace EvleRia.ViewModel
                 if (_finishCommand == null)
                 {
                     _finishCommand = new RelayCommand(
-                        (param) => this.FinishDocumentCreation()
+                        (param) => this.FinishDocumentCreation(),
+                        (param) => CanFinish
                     );
                 }
                 return _finishCommand;
@@ -313,6 +317,64 @@ namespace EvleRia.ViewModel
             // request close view
             this.OnRequestClose();
         }
+
+        private RelayCommand _addDevicesCommand;
+        /// <summary>
+        /// Adds the number asked for of each device kind to the kernel, through 017's add-devices
+        /// dialog, and shows them in the device list; refused while nothing is asked for or the
+        /// project would take too many.
+        /// </summary>
+        public ICommand AddDevicesCommand
+        {
+            get
+            {
+                if (_addDevicesCommand == null)
+                {
+                    _addDevicesCommand = new RelayCommand(
+                        (param) => this.AddDevices(),
+                        (param) => DeviceTypeObjectList.Cast<DeviceTypeObj>().Any(t => t.AddCount > 0) && !DeviceCountTooHigh && !MicCountTooHigh
+                    );
+                }
+                return _addDevicesCommand;
+            }
+        }
+        private void AddDevices()
+        {
+            AddDevicesDlgVM addDevicesDlgVM = new AddDevicesDlgVM(Kernel);
+            foreach (DeviceTypeObj deviceType in DeviceTypeObjectList)
+            {
+                for (int i = 0; i < deviceType.AddCount; i++)
+                {
+                    addDevicesDlgVM.AddDeviceToKernel(deviceType);
+                }
+                deviceType.AddCount = 0;
+            }
+            DevAllocVM.RefreshDevices();
+            RaisePropertyChanged(nameof(AddedDeviceCount));
+        }
+
+        /// <summary>
+        /// The project's devices and microphones with the ones asked for added, and whether they
+        /// pass the most a project takes.
+        /// </summary>
+        private void CalculateCounts()
+        {
+            DeviceInfo di = new DeviceInfo();
+            CurrentDeviceCount = Kernel.GetDeviceCount() + DeviceTypeObjectList.Cast<DeviceTypeObj>().Sum(t => t.AddCount);
+            CurrentMicsCount = Kernel.GetDeviceAll().Sum(d => di.GetMicrophoneCount(d.ProductID)) + DeviceTypeObjectList.Cast<DeviceTypeObj>().Sum(t => t.AddCount * t.NumberMicsInDevice);
+            DeviceCountTooHigh = CurrentDeviceCount > AddDevicesDlgVM.MaxDeviceCount;
+            MicCountTooHigh = CurrentMicsCount > MaxMicsCount;
+            RaisePropertyChanged(nameof(CurrentDeviceCount));
+            RaisePropertyChanged(nameof(CurrentMicsCount));
+            RaisePropertyChanged(nameof(DeviceCountTooHigh));
+            RaisePropertyChanged(nameof(MicCountTooHigh));
+        }
+
+        /// <summary>
+        /// The most microphones a project's devices bring: twelve devices of twelve (the project's
+        /// own choice).
+        /// </summary>
+        private const int MaxMicsCount = 144;
 
         #endregion
 

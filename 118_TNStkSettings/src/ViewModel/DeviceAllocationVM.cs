@@ -62,9 +62,17 @@ namespace TNStkSettings.ViewModel
                 return;
             if (dropInfo.Data is DeviceAllocationModel device && Kernel.DeleteDevice(device.DeviceBase.ID))
             {
-                CalculateCounters();
-                RaisePropertyChanged("DeviceList");
+                RefreshDevices();
             }
+        }
+
+        /// <summary>
+        /// Shows the kernel's devices and counts again, after devices were added or deleted.
+        /// </summary>
+        public void RefreshDevices()
+        {
+            CalculateCounters();
+            RaisePropertyChanged("DeviceList");
         }
     }
 }
