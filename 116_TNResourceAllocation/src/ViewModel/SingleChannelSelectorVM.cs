@@ -183,7 +183,11 @@ namespace TNResourceAllocation.ViewModel
                     _availableChannels.Clear();
                 }
 
-                List<Kernel.AvailableChannelDescriptor> descriptors = _kernel.GetAvailableChannels(_selectedChannelType);
+                // The kernel lists a device's free connectors by their scan kinds: its microphones
+                // as SCANMIC, its outputs as SCANLINE.
+                PhysicalComponentType scanType = _selectedChannelType == PhysicalComponentType.Microphone ? PhysicalComponentType.SCANMIC
+                    : _selectedChannelType == PhysicalComponentType.Output ? PhysicalComponentType.SCANLINE : _selectedChannelType;
+                List<Kernel.AvailableChannelDescriptor> descriptors = _kernel.GetAvailableChannels(scanType);
                 // A null result leaves the channel list empty.
                 if (descriptors != null)
                 {
