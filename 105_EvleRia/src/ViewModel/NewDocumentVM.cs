@@ -354,8 +354,9 @@ namespace EvleRia.ViewModel
         }
 
         /// <summary>
-        /// The project's devices and microphones with the ones asked for added, and whether they
-        /// pass the most a project takes.
+        /// The project's devices and microphones with the ones asked for added, and whether the
+        /// devices pass the most a project takes (the tree gives no most for microphones, so
+        /// MicCountTooHigh stays as the constructor set it).
         /// </summary>
         private void CalculateCounts()
         {
@@ -363,18 +364,10 @@ namespace EvleRia.ViewModel
             CurrentDeviceCount = Kernel.GetDeviceCount() + DeviceTypeObjectList.Cast<DeviceTypeObj>().Sum(t => t.AddCount);
             CurrentMicsCount = Kernel.GetDeviceAll().Sum(d => di.GetMicrophoneCount(d.ProductID)) + DeviceTypeObjectList.Cast<DeviceTypeObj>().Sum(t => t.AddCount * t.NumberMicsInDevice);
             DeviceCountTooHigh = CurrentDeviceCount > AddDevicesDlgVM.MaxDeviceCount;
-            MicCountTooHigh = CurrentMicsCount > MaxMicsCount;
             RaisePropertyChanged(nameof(CurrentDeviceCount));
             RaisePropertyChanged(nameof(CurrentMicsCount));
             RaisePropertyChanged(nameof(DeviceCountTooHigh));
-            RaisePropertyChanged(nameof(MicCountTooHigh));
         }
-
-        /// <summary>
-        /// The most microphones a project's devices bring: twelve devices of twelve (the project's
-        /// own choice).
-        /// </summary>
-        private const int MaxMicsCount = 144;
 
         #endregion
 
