@@ -486,14 +486,19 @@ namespace EvleRia.NavigationModel
             }
 
             // Live templates read from the running values only when they are available. Otherwise
-            // they fall back to the active kernel, just like non-live templates.
+            // they fall back to the active kernel, just like non-live templates; with neither
+            // there are no rooms yet.
             if (isLive && kernelMgr.HaveRunningValuesWrapper())
             {
                 theKernel = kernelMgr.RunningValuesWrapper.TheKernel;
             }
-            else
+            else if (kernelMgr.HaveActiveKernelWrapper())
             {
                 theKernel = kernelMgr.ActiveKernelWrapper.TheKernel;
+            }
+            else
+            {
+                return rooms;
             }
 
             // Get room info;
