@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Model;
+using Model.Utilities;
 
 namespace TNSystemView.ViewModel
 {
@@ -80,8 +81,9 @@ namespace TNSystemView.ViewModel
                 get { return _physComp.Name; }
                 set
                 {
-                    // An empty name is ignored, so clearing a text box keeps the old name.
-                    if (string.IsNullOrEmpty(value)) return;
+                    // A blank, invalid or taken name (any of the kernel's object names) is
+                    // ignored, so the channel keeps its old name.
+                    if (ModelUtils.ValidateName(_kernel.GetAllObjectNames(), _physComp.Name, value) != ModelUtils.EValidateNameResults.Success) return;
                     // Renaming goes through the room so that its PhysicalComponentRenamed event
                     // fires and listeners update.
                     _physRoom.RenamePhysicalComponent(_physComp.ID, value, false);
