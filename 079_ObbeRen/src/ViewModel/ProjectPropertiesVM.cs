@@ -85,7 +85,7 @@ namespace ObbeRen.ViewModel
         #endregion Private Methods
         #region Public Constructors
 
-        public ProjectPropertiesVM(Common.Interfaces.IMainVM mainWindowInterface, BriteNia.KernelMgr kernelMgr, ICommunicationManager commMgr)
+        public ProjectPropertiesVM(Common.Interfaces.IMainVM mainWindowInterface, Model.Interfaces.IKernelManager kernelMgr, ICommunicationManager commMgr)
         {
             _kernel = kernelMgr.ActiveKernelWrapper.TheKernel;
             _commMgr = commMgr;

@@ -283,6 +283,9 @@ namespace EvleRia.ViewModel
                     view = new TNConfigurationView.View.ConfigurationsTabView();
                     return new TNConfigurationView.ViewModel.ConfigurationsTabViewVM(this, KernelMgr, CommMgr, roomID, subroomID, configID,
                         ArgUIntByNumber(payload, 7), isLive);
+                case EViewID.ProjectProperties:
+                    view = new ObbeRen.View.ProjectProperties();
+                    return new ObbeRen.ViewModel.ProjectPropertiesVM(this, KernelMgr, CommMgr);
                 case EViewID.StackSettings:
                 case EViewID.StackSettingsLive:
                     return new TNStkSettings.ViewModel.StackSettingsTabViewVM(this, KernelMgr, CommMgr);
