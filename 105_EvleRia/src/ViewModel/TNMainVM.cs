@@ -288,6 +288,7 @@ namespace EvleRia.ViewModel
                     return new ObbeRen.ViewModel.ProjectPropertiesVM(this, KernelMgr, CommMgr);
                 case EViewID.StackSettings:
                 case EViewID.StackSettingsLive:
+                    view = new TNStkSettings.View.StackSettingsTabView();
                     return new TNStkSettings.ViewModel.StackSettingsTabViewVM(this, KernelMgr, CommMgr);
                 case EViewID.RoomTimers:
                     return new TNScheduledEvents.ViewModel.ScheduledEventsVM(KernelMgr.ActiveKernelWrapper.TheKernel, roomID);

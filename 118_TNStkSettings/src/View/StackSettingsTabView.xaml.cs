@@ -1,0 +1,14 @@
+namespace TNStkSettings.View
+{
+    /// <summary>
+    /// The TN stack-settings tab that 105's workspace shows: the partitions and the stack page;
+    /// its DataContext is a StackSettingsTabViewVM.
+    /// </summary>
+    public partial class StackSettingsTabView
+    {
+        public StackSettingsTabView()
+        {
+            InitializeComponent();
+        }
+    }
+}
