@@ -291,6 +291,7 @@ namespace EvleRia.ViewModel
                     view = new TNStkSettings.View.StackSettingsTabView();
                     return new TNStkSettings.ViewModel.StackSettingsTabViewVM(this, KernelMgr, CommMgr);
                 case EViewID.RoomTimers:
+                    view = new GRScheduledEvents.View.ScheduledEventsUC();
                     return new TNScheduledEvents.ViewModel.ScheduledEventsVM(KernelMgr.ActiveKernelWrapper.TheKernel, roomID);
                 case EViewID.OnlineEquipment:
                     view = new ObbeTo.View.OnLineEquipmentUC();
