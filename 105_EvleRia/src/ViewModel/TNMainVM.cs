@@ -297,6 +297,7 @@ namespace EvleRia.ViewModel
                     view = new ObbeTo.View.OnLineEquipmentUC();
                     return new ObbeTo.ViewModel.OnlineEquipmentVM(this, KernelMgr, CommMgr);
                 case EViewID.OnlineNetwork:
+                    view = new ObbeTo.View.OnLineNetworkUC();
                     return new ObbeTo.ViewModel.OnLineNetworkVM(this, KernelMgr, CommMgr);
                 case EViewID.Firmware:
                     return new ObbeTo.ViewModel.FirmwareVM(this, KernelMgr, CommMgr);
