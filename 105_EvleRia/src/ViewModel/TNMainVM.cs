@@ -302,6 +302,7 @@ namespace EvleRia.ViewModel
                 case EViewID.Firmware:
                     return new ObbeTo.ViewModel.FirmwareVM(this, KernelMgr, CommMgr);
                 case EViewID.ToolboxAdmin:
+                    view = new ObbeTo.View.AdminView();
                     return new ObbeTo.ViewModel.AdminVM(this, KernelMgr, CommMgr);
                 case EViewID.OpenCanvasFlowView:
                 case EViewID.OpenCanvasFlowViewLive:
