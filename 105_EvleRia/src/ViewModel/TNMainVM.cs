@@ -300,6 +300,7 @@ namespace EvleRia.ViewModel
                     view = new ObbeTo.View.OnLineNetworkUC();
                     return new ObbeTo.ViewModel.OnLineNetworkVM(this, KernelMgr, CommMgr);
                 case EViewID.Firmware:
+                    view = new HDLAdmin.View.FirmwareUC();
                     return new ObbeTo.ViewModel.FirmwareVM(this, KernelMgr, CommMgr);
                 case EViewID.ToolboxAdmin:
                     view = new ObbeTo.View.AdminView();
