@@ -283,19 +283,27 @@ namespace EvleRia.ViewModel
                     view = new TNConfigurationView.View.ConfigurationsTabView();
                     return new TNConfigurationView.ViewModel.ConfigurationsTabViewVM(this, KernelMgr, CommMgr, roomID, subroomID, configID,
                         ArgUIntByNumber(payload, 7), isLive);
+                case EViewID.ProjectProperties:
+                    view = new ObbeRen.View.ProjectProperties();
+                    return new ObbeRen.ViewModel.ProjectPropertiesVM(this, KernelMgr, CommMgr);
                 case EViewID.StackSettings:
                 case EViewID.StackSettingsLive:
+                    view = new TNStkSettings.View.StackSettingsTabView();
                     return new TNStkSettings.ViewModel.StackSettingsTabViewVM(this, KernelMgr, CommMgr);
                 case EViewID.RoomTimers:
+                    view = new GRScheduledEvents.View.ScheduledEventsUC();
                     return new TNScheduledEvents.ViewModel.ScheduledEventsVM(KernelMgr.ActiveKernelWrapper.TheKernel, roomID);
                 case EViewID.OnlineEquipment:
                     view = new ObbeTo.View.OnLineEquipmentUC();
                     return new ObbeTo.ViewModel.OnlineEquipmentVM(this, KernelMgr, CommMgr);
                 case EViewID.OnlineNetwork:
+                    view = new ObbeTo.View.OnLineNetworkUC();
                     return new ObbeTo.ViewModel.OnLineNetworkVM(this, KernelMgr, CommMgr);
                 case EViewID.Firmware:
+                    view = new HDLAdmin.View.FirmwareUC();
                     return new ObbeTo.ViewModel.FirmwareVM(this, KernelMgr, CommMgr);
                 case EViewID.ToolboxAdmin:
+                    view = new ObbeTo.View.AdminView();
                     return new ObbeTo.ViewModel.AdminVM(this, KernelMgr, CommMgr);
                 case EViewID.OpenCanvasFlowView:
                 case EViewID.OpenCanvasFlowViewLive:
