@@ -77,6 +77,24 @@ namespace FlowView.Manager
                         _pressAction = EPressAction.Routing;
                     }
                     break;
+                case CanvasChildEventType.Channel_OutputConnector_MouseEnter:
+                case CanvasChildEventType.Channel_OutputConnector_MouseMove:
+                case CanvasChildEventType.Channel_InputConnector_MouseEnter:
+                case CanvasChildEventType.Channel_InputConnector_MouseMove:
+                    // During a route drag the connector under the mouse is the route's target.
+                    if (_pressAction == EPressAction.Routing && item != null)
+                    {
+                        bool isOutput = type == CanvasChildEventType.Channel_OutputConnector_MouseEnter || type == CanvasChildEventType.Channel_OutputConnector_MouseMove;
+                        manager.CheckRouteCondition(item.FlowID, isOutput ? ConnectorPosition.Right : ConnectorPosition.Left);
+                    }
+                    break;
+                case CanvasChildEventType.Channel_OutputConnector_MouseLeave:
+                case CanvasChildEventType.Channel_InputConnector_MouseLeave:
+                    if (_pressAction == EPressAction.Routing)
+                    {
+                        manager.CheckRouteCondition();
+                    }
+                    break;
                 case CanvasChildEventType.Channel_Rename:
                     if (e.FVSender is string newName)
                     {
