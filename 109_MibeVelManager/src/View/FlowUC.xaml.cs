@@ -39,6 +39,7 @@ namespace MibeVel.View
 
         private FlowUCVM _viewModel;
         private Point? _selectionStart;
+        private FlowLazyChannelVM _routingSource;
 
         public FlowUC()
         {
@@ -201,17 +202,37 @@ namespace MibeVel.View
         }
 
         /// <summary>
-        /// A press on the canvas starts a selection rectangle.
+        /// A press on the canvas starts a selection rectangle; a press on a channel's connector
+        /// (its bound beside its content) starts a route from it, with the channel selected.
         /// </summary>
         private void MainCanvas_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            _selectionStart = e.GetPosition(mainCanvas);
+            Point start = e.GetPosition(mainCanvas);
+            _selectionStart = start;
+            MouseHandling.Instance.DraggedConnector = Enumerations.ConnectorType.None;
+            _routingSource = _viewModel == null ? null : mainCanvas.GetChannelGroupIntersecting(new Rect(start, new Size(1, 1))).LastOrDefault() as FlowLazyChannelVM;
+            if (_routingSource == null)
+            {
+                return;
+            }
+            Rect content = _routingSource.ContentBound;
+            if (content.Contains(start) || start.Y < content.Top || start.Y > content.Bottom)
+            {
+                _routingSource = null;
+                return;
+            }
+            MouseHandling.Instance.DraggedConnector = start.X < content.Left ? Enumerations.ConnectorType.LeftConnector : Enumerations.ConnectorType.RightConnector;
+            if (!_routingSource.IsSelected)
+            {
+                _viewModel.Manager.ApplySelectionArea(_routingSource.Bounds, mainCanvas);
+            }
         }
 
         /// <summary>
         /// Releasing the button ends the selection rectangle: what it holds is selected. A click
         /// without a drag selects the channel or group under it and brings it to the front, or
-        /// clears the selection on an empty place.
+        /// clears the selection on an empty place. After a press on a connector, the release over a
+        /// channel or group routes the selection to it (or makes it a member).
         /// </summary>
         private void MainCanvas_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
@@ -223,12 +244,22 @@ namespace MibeVel.View
             Point end = e.GetPosition(mainCanvas);
             Rect area = new Rect(_selectionStart.Value, end);
             _selectionStart = null;
+            IFlowItemVM item = mainCanvas.GetChannelGroupIntersecting(new Rect(end, new Size(1, 1))).LastOrDefault();
+            if (_routingSource != null)
+            {
+                if (item is FlowLazyChannelVM && item != _routingSource)
+                {
+                    _viewModel.Manager.ExecuteRoutingAndAddMemberByDragDrop((FlowLazyChannelVM)item, true);
+                }
+                _routingSource = null;
+                MouseHandling.Instance.DraggedConnector = Enumerations.ConnectorType.None;
+                return;
+            }
             if (area.Width >= MouseHandling._dragThreshold || area.Height >= MouseHandling._dragThreshold)
             {
                 _viewModel.Manager.ApplySelectionArea(area, mainCanvas);
                 return;
             }
-            IFlowItemVM item = mainCanvas.GetChannelGroupIntersecting(new Rect(end, new Size(1, 1))).LastOrDefault();
             if (item == null)
             {
                 _viewModel.Manager.UnSelectAllItems();
