@@ -1,0 +1,21 @@
+using DanteController.Common.Utilities;
+using Xunit;
+
+namespace Tests.DanteControllerCommon
+{
+    public class UIStringsTests
+    {
+        /// <summary>
+        /// 013's start-up check and its confirmations show the text of 009's UIStrings, with the
+        /// arguments in their places, not the key they ask for.
+        /// </summary>
+        [Fact]
+        public void TheControllersMessagesShowTheirTextNotTheirKey()
+        {
+            Assert.Equal("The Dante discovery service is unavailable.",
+                Help.GetUIString("DANTE_DISCOVERY_SERVICE_UNAVAILABLE_ERROR_MESSAGE"));
+            Assert.Equal("Change the sample rate of device Stage from 48kHz to 96kHz?",
+                Help.GetUIString("CHANGE_SAMPLE_RATE_MESSAGE", "Stage", "48kHz", "96kHz"));
+        }
+    }
+}
