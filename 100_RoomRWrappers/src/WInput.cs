@@ -81,20 +81,9 @@ namespace RoomRWrappers
             // the one it wraps (Name over ChannelName, ID over ModelID), listeners see the name
             // the channel raises.
             RaisePropertyChanged(e.PropertyName);
-            // Gain and mute go to the device as its other blocks' settings do: only while live or
-            // recording, and with a consumer set.
-            if (AllowSendingCommands && (EditMode == EEditMode.MacroRecord || EditMode == EEditMode.Runtime) && CommandConsumer != null)
-            {
-                switch (e.PropertyName)
-                {
-                    case "Gain":
-                        CommandConsumer.SendCommand(SPacketHelpers.PropertyToSPacket(GroupID, GroupName, _dsChannel.LocationID, CInput.Gain_PropertyID, EDataType.Decimal, _dsChannel.Gain));
-                        break;
-                    case "Mute":
-                        CommandConsumer.SendCommand(SPacketHelpers.PropertyToSPacket(GroupID, GroupName, _dsChannel.LocationID, CInput.Mute_PropertyID, EDataType.Byte, _dsChannel.Mute));
-                        break;
-                }
-            }
+            // Gain, mute and the input's other settings go to the device as its other blocks'
+            // settings do: only while live or recording, and with a consumer set.
+            SPacketHelpers.SendChannelProperty(this, _dsChannel, e.PropertyName);
         }
         #endregion Propagate Notifications
 
@@ -147,9 +136,10 @@ namespace RoomRWrappers
         public CLocationID LocationID { get { return this._dsChannel.LocationID; } set { this._dsChannel.LocationID = value; } }
 
         /// <summary>
-        /// If true, commands can be sent to hardware
+        /// If true, commands can be sent to hardware. The protocol channel's own flag, which starts
+        /// true as the command handlers restore it.
         /// </summary>
-        public bool AllowSendingCommands { get; set; }
+        public bool AllowSendingCommands { get { return this._dsChannel.AllowSendingCommands; } set { this._dsChannel.AllowSendingCommands = value; } }
 
         /// <summary>
         /// Gets or Sets the Name of the Input Group represented by this object

@@ -15,8 +15,9 @@ namespace RoomRWrappers
     /// <summary>
     /// What the channel wrappers share, as WInput does it for an input: the wrapped protocol
     /// channel's identity, payload, clipboard, defaults and serialization, with its change notices
-    /// forwarded under the same names. A channel sends no commands of its own; its processing
-    /// blocks' wrappers do.
+    /// forwarded under the same names. A change of the channel's own properties (gain, mute ...)
+    /// goes to the device as a set-value while live or recording; its processing blocks' wrappers
+    /// send theirs.
     /// </summary>
     public abstract class WRoutableChannel<T> : IWPropertyChannel where T : CRoomRObj, new()
     {
@@ -37,6 +38,7 @@ namespace RoomRWrappers
         private void _dsChannel_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             RaisePropertyChanged(e.PropertyName);
+            SPacketHelpers.SendChannelProperty(this, _dsChannel, e.PropertyName);
         }
 
         /// <summary>
@@ -57,7 +59,11 @@ namespace RoomRWrappers
 
         public CLocationID LocationID { get { return _dsChannel.LocationID; } set { _dsChannel.LocationID = value; } }
 
-        public bool AllowSendingCommands { get; set; }
+        /// <summary>
+        /// The protocol channel's own flag, which starts true as the command handlers restore it
+        /// and which 093's panels read on the protocol object.
+        /// </summary>
+        public bool AllowSendingCommands { get { return _dsChannel.AllowSendingCommands; } set { _dsChannel.AllowSendingCommands = value; } }
 
         public string GroupName { get; set; }
 

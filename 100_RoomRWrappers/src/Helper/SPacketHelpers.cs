@@ -1,6 +1,9 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using RmrProtocol_V10;
+using RoomRWrappers.Interfaces;
+using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 
 namespace RoomRWrappers.Helper
 {
@@ -33,6 +36,28 @@ namespace RoomRWrappers.Helper
             set.ValueArray = v;
 
             return set.GetPacketData();
+        }
+
+        /// <summary>
+        /// Sends a channel's changed property to the device as a set-value, only while the channel
+        /// is live or recording, may send and has a consumer: the channel's property object's
+        /// group, its protocol object's location, the property ID the protocol class declares for
+        /// that name (X_PropertyID) and the data type of its value. A name the class declares no ID
+        /// for (a meter level, a block) and a text (a name) send nothing.
+        /// </summary>
+        public static void SendChannelProperty(IWPropertyChannel channel, CRoomRObj dsChannel, string propertyName)
+        {
+            if (!channel.AllowSendingCommands || (channel.EditMode != EEditMode.MacroRecord && channel.EditMode != EEditMode.Runtime) || channel.CommandConsumer == null)
+            {
+                return;
+            }
+            PropertyInfo id = dsChannel.GetType().GetProperty(propertyName + "_PropertyID", BindingFlags.Public | BindingFlags.Static);
+            PropertyInfo property = id == null ? null : id.DeclaringType.GetProperty(propertyName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+            object value = property == null ? null : property.GetValue(dsChannel);
+            if (value != null && C1Packet.CLRTypeToRoomRTypeID.ContainsKey(value.GetType()))
+            {
+                channel.CommandConsumer.SendCommand(PropertyToSPacket(channel.GroupID, channel.GroupName, dsChannel.LocationID, (uint)id.GetValue(null), C1Packet.CLRTypeToRoomRTypeID[value.GetType()], value));
+            }
         }
 
         /// <summary>
