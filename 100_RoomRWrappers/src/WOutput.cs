@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using Common.Attributes;
 using RmrProtocol_V10;
 using RoomRWrappers.Helper;
 using EDataType = RmrProtocol_V10.Constants.EDataType;
@@ -19,6 +20,20 @@ namespace RoomRWrappers
         public override Common.Utahsystem.RoutableType RoutableType { get { return Common.Utahsystem.RoutableType.OUTPUT; } }
 
         public override EDataType DataType { get { return EDataType.TOutput; } }
+
+        /// <summary>
+        /// Gain of output
+        /// </summary>
+        [DisplayName("Gain")]
+        public decimal Gain { get { return DsChannel.Gain; } set { DsChannel.Gain = value; } }
+
+        /// <summary>
+        /// Mute of output
+        /// </summary>
+        [DisplayName("Mute")]
+        [DisplayType(typeof(Enumerations.EOnOff))]
+        [UtahCmdLang(UtahCmdLangControl.AllMethods)]
+        public byte Mute { get { return DsChannel.Mute; } set { DsChannel.Mute = value; } }
 
         /// <summary>
         /// The channel the output delivers to (a Dante output), which 113_TNMatrix's labels show; 0 for

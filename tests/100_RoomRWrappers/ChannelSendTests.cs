@@ -1,5 +1,6 @@
 using RmrProtocol_V10;
 using RoomRWrappers;
+using Tests.MacroCommandCompiler;
 using Xunit;
 using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 
@@ -59,6 +60,16 @@ namespace Tests.RoomRWrappers
 
             Assert.Equal(-6m, ((COutput)output.GetRoomRObject()).Gain);
             Assert.Empty(device.SetValues());
+        }
+
+        [Fact]
+        public void AMacroSetsAnOutputsMute()
+        {
+            var room = new MacroRoom();
+            var set = Common.Helpers.Decoder.FromCCommand(room.Compile("set Out1 Mute On")) as CSetValue;
+
+            Assert.Equal(COutput.Mute_PropertyID, set.PropertyID);
+            Assert.Equal((byte)1, Value(set));
         }
     }
 }
