@@ -643,7 +643,7 @@ namespace RmrProtocol_V10
         /// Every entry is extracted to the same Temp.xml in the temp folder, so only the last entry
         /// is loaded. DTDs and external resolution are turned off for the load. The first child of
         /// Root names the type, and that element's first child is passed to FromXml. Returns false
-        /// for a non-Root document, an unknown type name, or a FromXml failure.
+        /// for a zip with no entry, a non-Root document, an unknown type name, or a FromXml failure.
         /// </summary>
         public static bool ZippedXmlToObject(string pathToZippedFile, out object obj)
         {
@@ -652,6 +652,7 @@ namespace RmrProtocol_V10
 
             String path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Temp.xml");
             ZipFile zipFile = new ZipFile(File.OpenRead(pathToZippedFile));
+            bool extracted = zipFile.Count > 0;
             foreach (ZipEntry entry in zipFile)
             {
                 String entryFileName = entry.Name;
@@ -664,6 +665,8 @@ namespace RmrProtocol_V10
             }
             zipFile.IsStreamOwner = true; // Makes close also shut the underlying stream
             zipFile.Close(); // Ensure we release resources
+            if (!extracted)
+                return false;
 
             XDocument document;
             var readerSettings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null, IgnoreWhitespace = true };
@@ -699,6 +702,7 @@ namespace RmrProtocol_V10
 
             String path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Temp.xml");
             ZipFile zipFile = new ZipFile(new MemoryStream(array));
+            bool extracted = zipFile.Count > 0;
             foreach (ZipEntry entry in zipFile)
             {
                 String entryFileName = entry.Name;
@@ -711,6 +715,8 @@ namespace RmrProtocol_V10
             }
             zipFile.IsStreamOwner = true; // Makes close also shut the underlying stream
             zipFile.Close(); // Ensure we release resources
+            if (!extracted)
+                return false;
 
             XDocument xml;
             var readerSettings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null, IgnoreWhitespace = true };
