@@ -878,6 +878,8 @@ namespace TNKernelManager
 				LoggerService.GetLogger().Error("[KernelMgr][LoadWrappers] 1 Error {0} ", ex.ToString());
 				return false;
 			}
+			if (backupKernel == null || RunningValuesKernel == null)
+				return false;
 
 			if ( ActiveKernelWrapper != null)
 			{
