@@ -342,6 +342,8 @@ namespace BriteNia
                 LoggerService.GetLogger().Error("[KernelMgr][LoadWrappers] 2 Error {0} ", ex.ToString());
                 return false;
             }
+            if (runValKernel == null || planKernel == null)
+                return false;
 
             // De-activate the old kernel wrappers if they were active.
             if (_activeKernelWrapper != null)
