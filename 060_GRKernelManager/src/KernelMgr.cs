@@ -264,8 +264,8 @@ namespace GRKernelManager
 
 
         /// <summary>
-        /// Returns false only if either deserialization throws. In that case neither wrapper has
-        /// been changed yet.
+        /// Returns false if either deserialization throws or reads no kernel. In that case neither
+        /// wrapper has been changed yet.
         /// </summary>
         public bool LoadWrappers(byte[] sdfByteArray,string fileName,bool isFromPushFile)
         {
@@ -298,6 +298,8 @@ namespace GRKernelManager
             {
                 return false;
             }
+            if (deserializedRunningValuesKernel == null || deserializedPlanKernel == null)
+                return false;
 
             // The old active wrapper is shut down before the new one replaces it. Listeners then
             // get null as the old wrapper, not the one just shut down.
