@@ -209,14 +209,16 @@ namespace VellaRel
             var result = new RmrProtocol_V10.CFileContainer();
             // The macros are converted from the original V9 objects before the XML round-trip, so
             // that later code can overwrite whatever the round-trip produced for this section.
-            var macros = ConvertMacros(obj.Kernel.PhysicalRooms[0].Macros);
+            var macros = obj.Kernel.PhysicalRooms.Length == 0 ? null : ConvertMacros(obj.Kernel.PhysicalRooms[0].Macros);
             // The wrapper element only collects the output of ToXml; the element for the object
             // itself becomes its first child, which is why FirstNode is read back below.
             XElement file = new XElement("CFileContainer");
             obj.ToXml(ref file, "",0);
-            // Only physical room 0 is used here and further down; the code assumes PhysicalRooms
-            // has at least one entry.
+            // Only physical room 0 is used here and further down; a project with none (a GR
+            // project's units stand in its system room) has no room macros to copy over.
             result.FromXml(file.FirstNode as XElement, "", false, true);
+            if (macros == null)
+                return result;
             // F492354 - b/o the way macros are constructed together with the Loc2, the macros section isn't getting converted correctly
             // so we just copy them over from the original (and correct) post-conversion
             result.Kernel.PhysicalRooms[0].Macros = macros;
