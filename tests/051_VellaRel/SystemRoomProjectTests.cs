@@ -1,23 +1,29 @@
+using System;
+using System.IO;
 using Model;
+using Model.Interfaces;
 using Tests.GRModelWrappers;
-using VellaRel;
 using Xunit;
 using static Common.Utahsystem;
-using V10 = RmrProtocol_V10;
 
 namespace Tests.VellaRel
 {
+    [Collection("Temp.xml")]
     public class SystemRoomProjectTests
     {
         [Fact]
-        public void AGRProjectWithOnlyItsSystemRoomStepsUpWithItsSystemRoom()
+        public void AGRProjectWithOnlyItsSystemRoomIsSavedAndReadBack()
         {
-            var file = new V10.CFileContainer { Kernel = Serializer.ProduceCKernel(new GRRoom().Manager.ActiveKernelWrapper.TheKernel), ApplicationID = (uint)EUtahConsoleApp.GreenRiver };
+            var project = new GRRoom();
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            byte[] bytes = Serializer.GenerateSDFForFileSerializationII(project.Manager.ActiveKernelWrapper.TheKernel, EUtahConsoleApp.GreenRiver, 10, 3, file, out _);
+            File.Delete(file);
+            var serializer = new Serializer();
 
-            V10.CFileContainer result = RmrConversion.ConvertUp(file);
-
-            Assert.Empty(result.Kernel.PhysicalRooms);
-            Assert.Equal(file.Kernel.SystemRoom, result.Kernel.SystemRoom);
+            Assert.Equal(Tuple.Create(10, 3, FailedToImportSDFReasons.Success), serializer.ReadUtahConsoleFileHeader(EUtahConsoleApp.GreenRiver, 10, bytes));
+            Kernel read = serializer.DeserializeDSSDF(bytes);
+            Assert.Empty(read.GetPhysicalRoomList());
+            Assert.Equal(new[] { "Mic1>Out1 -3" }, project.Routes(read.GetSystemRoom().GetSubroom(10001u).GetFirstAudioConfiguration()));
         }
     }
 }

@@ -47,9 +47,9 @@ namespace FileUpConvert
             if (d is RmrProtocol_V10.CFileContainer)
             {
                 RmrProtocol_V10.CFileContainer fileContainer = d as RmrProtocol_V10.CFileContainer;
-                // Only the first physical room is examined and it must exist; more than one
+                // Only the first physical room is examined (a GR project has none); more than one
                 // subroom forces mode 2 regardless of what was stored.
-                if (fileContainer.Kernel.PhysicalRooms[0].Subrooms.Length > 1)
+                if (fileContainer.Kernel.PhysicalRooms.Length > 0 && fileContainer.Kernel.PhysicalRooms[0].Subrooms.Length > 1)
                 {
                     fileContainer.Kernel.OperationMode = 2;
                 }
@@ -63,7 +63,7 @@ namespace FileUpConvert
             else if (d is RmrProtocol_V10.CKernel)
             {
                 RmrProtocol_V10.CKernel kernel = d as RmrProtocol_V10.CKernel;
-                if (kernel.PhysicalRooms[0].Subrooms.Length > 1)
+                if (kernel.PhysicalRooms.Length > 0 && kernel.PhysicalRooms[0].Subrooms.Length > 1)
                 {
                     kernel.OperationMode = 2;
                 }
