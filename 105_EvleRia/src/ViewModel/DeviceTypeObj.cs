@@ -1,12 +1,13 @@
 using RmrProtocol_V10;
 using DeviceProps.Interfaces;
+using System.ComponentModel;
 namespace EvleRia.ViewModel
 {
     /// <summary>
     /// Holds one microphone device kind for an add operation: fixed kind, per-unit mic count and
     /// present count, plus a mutable add count that raises an event on change.
     /// </summary>
-    public class DeviceTypeObj : IDeviceType
+    public class DeviceTypeObj : IDeviceType, INotifyPropertyChanged
     {
         #region Fields
         private readonly string _devTypeName;
@@ -77,12 +78,15 @@ namespace EvleRia.ViewModel
                 // Handlers are optional; with none subscribed the set only stores the value.
                 if (AddCountChangedEvt != null)
                     AddCountChangedEvt();
+                // The devices window shows the count, which NewDocumentVM sets back to 0 once added.
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(AddCount)));
             }
         }
         #endregion Properties
 
         #region Events
         public event AddCountChangedDelegate AddCountChangedEvt;
+        public event PropertyChangedEventHandler PropertyChanged;
         #endregion Events
 
         #region Delegates
