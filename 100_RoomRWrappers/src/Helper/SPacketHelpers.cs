@@ -42,8 +42,9 @@ namespace RoomRWrappers.Helper
         /// Sends a channel's changed property to the device as a set-value, only while the channel
         /// is live or recording, may send and has a consumer: the channel's property object's
         /// group, its protocol object's location, the property ID the protocol class declares for
-        /// that name (X_PropertyID) and the data type of its value. A name the class declares no ID
-        /// for (a meter level, a block) and a text (a name) send nothing.
+        /// that name (X_PropertyID, or its base class's, as a USB expander channel inherits its USB
+        /// channel's) and the data type of its value. A name the class declares no ID for (a meter
+        /// level, a block) and a text (a name) send nothing.
         /// </summary>
         public static void SendChannelProperty(IWPropertyChannel channel, CRoomRObj dsChannel, string propertyName)
         {
@@ -51,7 +52,7 @@ namespace RoomRWrappers.Helper
             {
                 return;
             }
-            PropertyInfo id = dsChannel.GetType().GetProperty(propertyName + "_PropertyID", BindingFlags.Public | BindingFlags.Static);
+            PropertyInfo id = dsChannel.GetType().GetProperty(propertyName + "_PropertyID", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy);
             PropertyInfo property = id == null ? null : id.DeclaringType.GetProperty(propertyName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
             object value = property == null ? null : property.GetValue(dsChannel);
             if (value != null && C1Packet.CLRTypeToRoomRTypeID.ContainsKey(value.GetType()))
