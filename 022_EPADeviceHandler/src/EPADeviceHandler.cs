@@ -568,9 +568,9 @@ namespace EPADeviceHandler
             {
                 _logger.Debug("[EPADeviceHandler][SendCommandToDevice_S] PULSE enqueue. Queue count is {0}", _sendQueue.Count);
             }
-            // This always returns Failure. The packet has only been queued here, and the actual
-            // send result comes from ProcessSendPacket on the send thread.
-            return DataTunnelCommon.EStatusValue.Failure;
+            // The packet has only been queued here, which the communication managers take as
+            // sent; the actual send result comes from ProcessSendPacket on the send thread.
+            return DataTunnelCommon.EStatusValue.Success;
         }
 
         /// <summary>
