@@ -62,6 +62,8 @@ namespace EPADeviceHandler
             }
 
             Version stackVersion = null;
+            try
+            {
             if (_handlerContext.CurrentState == StackState.DeviceDisconnected)
             {
                 object readData;
@@ -73,6 +75,7 @@ namespace EPADeviceHandler
                 {
                     // An empty string means the saved project file could not be read, and no
                     // conversion was attempted.
+                    errorCodes = VelviRix.EPAT2RoomR.EErrorCodes.FileReadFailed;
                     return "";
                 }
                 stackVersion = new Version(9,0);
@@ -86,8 +89,6 @@ namespace EPADeviceHandler
             // The first version choice is always overwritten here: offline conversion uses the V6
             // translator even though the kernel was just loaded from file, and connected
             // conversion uses the live stack version again.
-            try
-            {
                 // Offline means no stack is connected, so the kernel read from the saved file is
                 // translated with the newest translator generation.
                 if (_handlerContext.CurrentState == StackState.DeviceDisconnected)
