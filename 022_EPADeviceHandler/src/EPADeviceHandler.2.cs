@@ -113,7 +113,7 @@ namespace EPADeviceHandler
                     uint localErrorCodes = (uint)errorCodes;
                     if (epatTimp != null)
                         epatTimp.ConvertToCSV(ref currentVTable, savePathName, ref localErrorCodes, false);
-                    
+                    errorCodes = (VelviRix.EPAT2RoomR.EErrorCodes)localErrorCodes;
                 }
                 else if (stackVersion.Major >= 5)
                 {
@@ -122,6 +122,7 @@ namespace EPADeviceHandler
                     uint localErrorCodes = (uint)errorCodes;
                     if (epatTimp != null)
                         epatTimp.ConvertToCSV(ref currentVTable, savePathName, ref localErrorCodes, false);
+                    errorCodes = (VelviRix.EPAT2RoomR.EErrorCodes)localErrorCodes;
                 }
                 else if (stackVersion.Major >= 4)
                 {
@@ -130,6 +131,7 @@ namespace EPADeviceHandler
                     SellaTia.EPAT2RoomR.EErrorCodes localErrorCodes = (SellaTia.EPAT2RoomR.EErrorCodes)errorCodes;
                     if (epatTimp != null)
                         epatTimp.ConvertToCSV(ref currentVTable, savePathName, ref localErrorCodes);
+                    errorCodes = (VelviRix.EPAT2RoomR.EErrorCodes)localErrorCodes;
                 }
                 else if (stackVersion.Major == 3)
                 {
@@ -138,6 +140,7 @@ namespace EPADeviceHandler
                     EPATimp2RoomR_V3.EPAT2RoomR.EErrorCodes localErrorCodes = (EPATimp2RoomR_V3.EPAT2RoomR.EErrorCodes)errorCodes;
                     if (epatTimp != null)
                         epatTimp.ConvertToCSV(ref currentVTable, savePathName, ref localErrorCodes);
+                    errorCodes = (VelviRix.EPAT2RoomR.EErrorCodes)localErrorCodes;
                 }
                 else if (stackVersion.Major == 2)
                 {
@@ -146,6 +149,7 @@ namespace EPADeviceHandler
                     uint localErrorCodes = (uint)errorCodes;
                     if (epatTimp != null)
                         epatTimp.ConvertToCSV(ref currentVTable, savePathName, ref localErrorCodes, false);
+                    errorCodes = (VelviRix.EPAT2RoomR.EErrorCodes)localErrorCodes;
                 }
                 else if (stackVersion.Major == 1)
                 {
@@ -154,8 +158,6 @@ namespace EPADeviceHandler
                     uint localErrorCodes = (uint)errorCodes;
                     if (epatTimp != null)
                         epatTimp.ConvertToCSV(ref currentVTable, savePathName, ref localErrorCodes, false);
-                    // Only the V1 branch copies the translator's result back into the caller's
-                    // error code; the other branches leave the caller's value as it was passed in.
                     errorCodes = (VelviRix.EPAT2RoomR.EErrorCodes)localErrorCodes;
                     
                 }
