@@ -61,6 +61,21 @@ namespace EPADeviceHandler
                 Directory.CreateDirectory(savePathName);
             }
 
+            if (_handlerContext == null)
+            {
+                // A handler that never connected converts offline, through a context that lasts
+                // the call, as SerializeTranslation's does.
+                _handlerContext = new HandlerStackContext();
+                try
+                {
+                    return ConvertSolutionToCSV(currVTable, sdfPathFileName, ref errorCodes);
+                }
+                finally
+                {
+                    _handlerContext = null;
+                }
+            }
+
             Version stackVersion = null;
             try
             {
