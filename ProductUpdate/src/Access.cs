@@ -95,14 +95,13 @@ namespace ProductUpdate
         /// </summary>
         public static void CopyFiles(string url, string login, string password, IEnumerable<File> files, string path)
         {
-            var site = new Uri(url);
             Task.WaitAll(files.Select(f =>
             {
                 if (!string.IsNullOrEmpty(path))
                 {
                     f.LocalDirectoryName = path;
                 }
-                return Task.Run(() => f.Download(site, login, password));
+                return Task.Run(() => f.Download(url, login, password));
             }).ToArray());
         }
 

@@ -187,12 +187,13 @@ namespace ProductUpdate.LocalModel
         /// <summary>
         /// Fetches the file from the site's root into LocalFileName, then raises DownloadComplete.
         /// </summary>
-        internal void Download(Uri site, string login, string password)
+        internal void Download(string url, string login, string password)
         {
             DownloadFile = true;
             DowloadErrorString = string.Empty;
             try
             {
+                var site = new Uri(url);
                 Access.ValidateOutputFile(LocalDirectoryName);
                 using (var ftp = new Ftp())
                 {
@@ -203,10 +204,15 @@ namespace ProductUpdate.LocalModel
                     TotalDownloaded = ftp.GetFile(FileName, LocalFileName);
                 }
             }
-            catch (Exception e) when (e is FtpException || e is IOException || e is SocketException || e is UnauthorizedAccessException)
+            catch (Exception e) when (e is FtpException || e is IOException || e is SocketException || e is UnauthorizedAccessException || e is UriFormatException)
             {
                 Slf.LoggerService.GetLogger().Error("[File][Download] {0}: {1}", FileName, e.Message);
                 DowloadErrorString = e.Message;
+                // A transfer that failed leaves no file behind.
+                if (System.IO.File.Exists(LocalFileName))
+                {
+                    System.IO.File.Delete(LocalFileName);
+                }
             }
             finally
             {
