@@ -31,6 +31,7 @@ namespace ProductUpdate.LocalModel
         private bool _downloadFile;
         private long _totalDownloaded;
         private string _dowloadErrorString;
+        private string _productFamily;
         private List<string> _usedWith;
         private List<CompatibleProduct> _compatibleWith;
 
@@ -45,8 +46,15 @@ namespace ProductUpdate.LocalModel
         [DataMember]
         public string FileType { get; set; }
 
+        /// <summary>
+        /// Empty when the list gives none.
+        /// </summary>
         [DataMember]
-        public string ProductFamily { get; set; }
+        public string ProductFamily
+        {
+            get { return _productFamily ?? string.Empty; }
+            set { _productFamily = value; }
+        }
 
         [DataMember]
         public string Description { get; set; }
