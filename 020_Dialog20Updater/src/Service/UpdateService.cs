@@ -633,7 +633,12 @@ namespace Dialog20Updater.Service
         /// </summary>
         private void WaitResponse(IConnection conn, byte[] data)
         {
-            conn.Write(data);
+            // The senders put the four header bytes in raw, so that the CRC covers them; they are
+            // escaped here as the rest of the frame is.
+            var frame = new List<byte> { data[0] };
+            AddBytesToList(ref frame, data.Skip(1).Take(4).ToArray());
+            frame.AddRange(data.Skip(5));
+            conn.Write(frame.ToArray());
             List<byte> recBuffer = new List<byte>();
             var cancelSrc = new CancellationTokenSource(TIME_OUT);
             while (!_cancelToken.IsCancellationRequested && !cancelSrc.IsCancellationRequested)
