@@ -178,7 +178,7 @@ namespace HandlerUtils
         public Version StackEPAVersion { get; protected set; }
         public void SetFWVersion(Version fwVer)
         {
-            StackEPAVersion = new Version(fwVer.Major, fwVer.Minor, fwVer.Revision, fwVer.Build);
+            StackEPAVersion = new Version(fwVer.Major, fwVer.Minor, fwVer.Build, fwVer.Revision);
         }
 
         #region State methods
