@@ -127,6 +127,7 @@ namespace GRScheduledEvents.ViewModel
                             this._weeklyThursdayChecked = schedEvent.WeeklyRecurrenceDays[4];
                             this._weeklyFridayChecked = schedEvent.WeeklyRecurrenceDays[5];
                             this._weeklySaturdayChecked = schedEvent.WeeklyRecurrenceDays[6];
+                            this._weeklyRecurrenceIndex = schedEvent.WeeklyRecurrence - 1;
                             this._weeklyChecked = true;
                             break;
                         case Common.Utahsystem.EScheduledEventType.Monthly:
