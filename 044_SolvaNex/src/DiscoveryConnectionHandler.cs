@@ -319,13 +319,15 @@ namespace SolvaNex
             {
                 // Anything thrown from here on is caught below, including the
                 // ObjectDisposedException that ends the accept loop after StopListening.
-                DALVOTEC_TCPClient client = new DALVOTEC_TCPClient(foo.EndAcceptTcpClient(ar));
+                TcpClient accepted = foo.EndAcceptTcpClient(ar);
+                // Re-posting the accept is what keeps the listener taking new connections, so it
+                // is posted before this client, which may already be gone, is read.
+                foo.BeginAcceptTcpClient(AcceptSocketCallback, foo);
+                DALVOTEC_TCPClient client = new DALVOTEC_TCPClient(accepted);
                 client.DataReceived += Client_DataReceived;
                 client.SocketClosed += Client_SocketClosed;
                 _ClientList.Add(client.ToString(), client);
                 Program.WriteToLogFile(string.Format("{0}(DiscoveryConnectionHandler).AcceptSocketCallback Added client {1} to list. Client count is now {2}",ToString(), client, _ClientList.Count), EventLogEntryType.Information); 
-                // Re-posting the accept is what keeps the listener taking new connections.
-                foo.BeginAcceptTcpClient(AcceptSocketCallback, foo);
 
             }
             catch (ObjectDisposedException)
