@@ -61,7 +61,24 @@ namespace EPADeviceHandler
                 Directory.CreateDirectory(savePathName);
             }
 
+            if (_handlerContext == null)
+            {
+                // A handler that never connected converts offline, through a context that lasts
+                // the call, as SerializeTranslation's does.
+                _handlerContext = new HandlerStackContext();
+                try
+                {
+                    return ConvertSolutionToCSV(currVTable, sdfPathFileName, ref errorCodes);
+                }
+                finally
+                {
+                    _handlerContext = null;
+                }
+            }
+
             Version stackVersion = null;
+            try
+            {
             if (_handlerContext.CurrentState == StackState.DeviceDisconnected)
             {
                 object readData;
@@ -73,6 +90,7 @@ namespace EPADeviceHandler
                 {
                     // An empty string means the saved project file could not be read, and no
                     // conversion was attempted.
+                    errorCodes = VelviRix.EPAT2RoomR.EErrorCodes.FileReadFailed;
                     return "";
                 }
                 stackVersion = new Version(9,0);
@@ -86,8 +104,6 @@ namespace EPADeviceHandler
             // The first version choice is always overwritten here: offline conversion uses the V6
             // translator even though the kernel was just loaded from file, and connected
             // conversion uses the live stack version again.
-            try
-            {
                 // Offline means no stack is connected, so the kernel read from the saved file is
                 // translated with the newest translator generation.
                 if (_handlerContext.CurrentState == StackState.DeviceDisconnected)
@@ -112,7 +128,7 @@ namespace EPADeviceHandler
                     uint localErrorCodes = (uint)errorCodes;
                     if (epatTimp != null)
                         epatTimp.ConvertToCSV(ref currentVTable, savePathName, ref localErrorCodes, false);
-                    
+                    errorCodes = (VelviRix.EPAT2RoomR.EErrorCodes)localErrorCodes;
                 }
                 else if (stackVersion.Major >= 5)
                 {
@@ -121,6 +137,7 @@ namespace EPADeviceHandler
                     uint localErrorCodes = (uint)errorCodes;
                     if (epatTimp != null)
                         epatTimp.ConvertToCSV(ref currentVTable, savePathName, ref localErrorCodes, false);
+                    errorCodes = (VelviRix.EPAT2RoomR.EErrorCodes)localErrorCodes;
                 }
                 else if (stackVersion.Major >= 4)
                 {
@@ -129,6 +146,7 @@ namespace EPADeviceHandler
                     SellaTia.EPAT2RoomR.EErrorCodes localErrorCodes = (SellaTia.EPAT2RoomR.EErrorCodes)errorCodes;
                     if (epatTimp != null)
                         epatTimp.ConvertToCSV(ref currentVTable, savePathName, ref localErrorCodes);
+                    errorCodes = (VelviRix.EPAT2RoomR.EErrorCodes)localErrorCodes;
                 }
                 else if (stackVersion.Major == 3)
                 {
@@ -137,6 +155,7 @@ namespace EPADeviceHandler
                     EPATimp2RoomR_V3.EPAT2RoomR.EErrorCodes localErrorCodes = (EPATimp2RoomR_V3.EPAT2RoomR.EErrorCodes)errorCodes;
                     if (epatTimp != null)
                         epatTimp.ConvertToCSV(ref currentVTable, savePathName, ref localErrorCodes);
+                    errorCodes = (VelviRix.EPAT2RoomR.EErrorCodes)localErrorCodes;
                 }
                 else if (stackVersion.Major == 2)
                 {
@@ -145,6 +164,7 @@ namespace EPADeviceHandler
                     uint localErrorCodes = (uint)errorCodes;
                     if (epatTimp != null)
                         epatTimp.ConvertToCSV(ref currentVTable, savePathName, ref localErrorCodes, false);
+                    errorCodes = (VelviRix.EPAT2RoomR.EErrorCodes)localErrorCodes;
                 }
                 else if (stackVersion.Major == 1)
                 {
@@ -153,8 +173,6 @@ namespace EPADeviceHandler
                     uint localErrorCodes = (uint)errorCodes;
                     if (epatTimp != null)
                         epatTimp.ConvertToCSV(ref currentVTable, savePathName, ref localErrorCodes, false);
-                    // Only the V1 branch copies the translator's result back into the caller's
-                    // error code; the other branches leave the caller's value as it was passed in.
                     errorCodes = (VelviRix.EPAT2RoomR.EErrorCodes)localErrorCodes;
                     
                 }
