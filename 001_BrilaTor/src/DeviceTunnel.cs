@@ -109,12 +109,16 @@ namespace BrilaTor
             {
                 if (_DevTunnel != null)
                 {
-                    status = _DevTunnel.Disconnect();
-                    // Handlers are detached before the reference is cleared so late events from
-                    // the old tunnel no longer reach this object.
-                    _DevTunnel.DataReceived -= new DataTunnelCommon.DataReceivedDelegate(DevTunnel_DataReceived);
-                    _DevTunnel.DeviceDisconnected -= new DataTunnelCommon.DisconnectedDelegate(DevTunnel_DeviceDisconnected);
+                    // The field is cleared before the inner tunnel disconnects: its
+                    // DeviceDisconnected is raised synchronously, and a handler that calls
+                    // Disconnect again on this thread then finds nothing left to disconnect.
+                    IDevTunnel devTunnel = _DevTunnel;
                     _DevTunnel = null;
+                    status = devTunnel.Disconnect();
+                    // Handlers are detached so late events from the old tunnel no longer reach
+                    // this object.
+                    devTunnel.DataReceived -= new DataTunnelCommon.DataReceivedDelegate(DevTunnel_DataReceived);
+                    devTunnel.DeviceDisconnected -= new DataTunnelCommon.DisconnectedDelegate(DevTunnel_DeviceDisconnected);
                 }
             }
             return status;

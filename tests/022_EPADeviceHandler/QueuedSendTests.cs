@@ -69,8 +69,6 @@ namespace Tests.EPADeviceHandlerTests
                     // TNCommunicationManager.PushFirmware's (and PushSDF's) check.
                     Assert.True(status == DataTunnelCommon.EStatusValue.Success || status == DataTunnelCommon.EStatusValue.Success_ResidueData);
                 }
-                // The handler's tunnel sees the unit go before it is told to disconnect.
-                System.Threading.Thread.Sleep(2000);
                 user.Disconnect();
             }
             finally
