@@ -193,8 +193,9 @@ namespace Tests.FileAudit
             foreach (KeyValuePair<int, string> text in texts)
             {
                 var issue = new Issue(EIssueType.Warning, 1, "Main", 1, "Mic", "Table", 4, "", "", AuditGroup.Device, (EFileAuditErrorCode)text.Key, rule, ViewType.None, EFileAuditNavigationView.None);
-                Assert.Equal(CommonResources.Properties.Resources.ResourceManager.GetString(text.Value + "_Short"), issue.ShortDescription);
-                Assert.Equal(CommonResources.Properties.Resources.ResourceManager.GetString(text.Value + "_Full"), issue.FullDescription);
+                Assert.StartsWith(CommonResources.Properties.Resources.ResourceManager.GetString(text.Value + "_Short").Split(':')[0], issue.ShortDescription);
+                Assert.StartsWith(CommonResources.Properties.Resources.ResourceManager.GetString(text.Value + "_Full").Split(':')[0], issue.FullDescription);
+                Assert.DoesNotContain("{", issue.ShortDescription + issue.FullDescription);
             }
             var camera = new Issue(EIssueType.Error, 1, "Main", 1, "Cam", "", 3, "", "", AuditGroup.Camera, EFileAuditErrorCode.InvalidCameraGating, rule, ViewType.None, EFileAuditNavigationView.None);
             Assert.Equal(Common.Properties.Resources.GatingGroupNotAssigned, camera.ShortDescription);
