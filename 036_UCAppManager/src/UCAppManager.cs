@@ -311,6 +311,16 @@ namespace UCAppManager
                 {
                     LoadApp(Common.Enumerations.EActiveProduct._None);
                 }
+                else if ( conResponse == Common.Enumerations.EConnectionResponse.Success )
+                {
+                    // The selection's call returns nothing, so a connection joins its recent list
+                    // here: a unit found by discovery (matched back by its serial number) the
+                    // recent connections, one reached by its address alone the manual ones.
+                    if ( string.IsNullOrEmpty(deviceInfo.SerialNumber) )
+                        _selectAgent.ManualConnectionMRU.InsertDevice(deviceInfo.IPAddress, deviceFamily.ToString());
+                    else
+                        _selectAgent.ConnectionMRU.InsertDevice(deviceInfo.IPAddress, deviceInfo.DeviceName, ((int)deviceFamily).ToString(), deviceInfo.SerialNumber);
+                }
             }
             else
             {

@@ -40,6 +40,20 @@ namespace Common
             Refresh();
         }
 
+        /// <summary>
+        /// Puts the device first: an entry with the same address and serial number moves up, and
+        /// the oldest drops off a full list.
+        /// </summary>
+        public void InsertDevice(string networkAddress, string deviceName, string deviceType, string serialNumber)
+        {
+            var entries = ReadEntries();
+            entries.RemoveAll(d => String.Equals(d.NetworkAddress, networkAddress, StringComparison.CurrentCultureIgnoreCase)
+                && String.Equals(d.SerialNumber, serialNumber, StringComparison.CurrentCultureIgnoreCase));
+            entries.Insert(0, new RecentConnectedDevice(0, networkAddress, deviceName, deviceType, serialNumber));
+            WriteEntries(entries);
+            Refresh();
+        }
+
         public void RemoveAllDevices()
         {
             WriteEntries(new List<RecentConnectedDevice>());

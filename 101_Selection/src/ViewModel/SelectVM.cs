@@ -1288,6 +1288,8 @@ namespace Selection.ViewModel
                                                       (ushort)(EActiveProductToEDeviceType(SelectedProductToActiveProduct( SelectedProduct ))), string.Empty, System.Net.IPAddress.Parse(ipAddress)),
                                                   discoveryDetails, System.DateTime.Now);
 
+            // The manual-connect dialog opens with it next time.
+            LastManualConnectIPAddress = ipAddress;
             _mainVM.MainVM_Connect(deviceInfo);
         }
 
