@@ -552,6 +552,7 @@ namespace EvleRia.ViewModel
                 case "New":
                 case "Open":
                 case "Exit":
+                case "Preferences":
                     e.CanExecute = true;
                     break;
                 case "Save":
@@ -579,7 +580,33 @@ namespace EvleRia.ViewModel
                 case "Exit":
                     CommonCloseAppEvent?.Invoke();
                     break;
+                case "Preferences":
+                    ShowPreferences();
+                    break;
             }
+        }
+
+        /// <summary>
+        /// A change of theme redraws the start view; a change of the active products restarts the
+        /// suite, which loads them.
+        /// </summary>
+        private void ShowPreferences()
+        {
+            ConsolePreferences.View.PreferencesDlg dlg = new ConsolePreferences.View.PreferencesDlg(_cmmAppInfo.AllowedApps)
+            {
+                Owner = Application.Current.MainWindow
+            };
+            dlg.ThemeChangedEvent += _selectVM.RefreshView;
+            dlg.ActiveAppsChangedEvent += () =>
+            {
+                Application.Current.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, new Action(() =>
+                {
+                    System.Diagnostics.Process.Start(Application.ResourceAssembly.Location, "/RESTART");
+                    Application.Current.Shutdown();
+                }));
+                return true;
+            };
+            dlg.ShowDialog();
         }
 
         #endregion // IChildAppVM
