@@ -1739,10 +1739,10 @@ namespace RmrProtocol_V10
         /// <summary>
         /// The update site (an FTP server) that ProductUpdate reads the file list and the files
         /// from, its login and the list's name and product family (the project's own choice). The
-        /// address is the program's setting WEBSITEURL (its configuration's appSettings, read
-        /// through System.dll's reader), the built-in host when it has none.
+        /// address is the program's setting WEBSITEURL (its configuration's appSettings), the
+        /// built-in host when it has none.
         /// </summary>
-        public static string WEBSITEURL { get; set; } = System.Configuration.ConfigurationSettings.AppSettings["WEBSITEURL"] ?? "ftp://update.lornedex.com";
+        public static string WEBSITEURL { get; set; } = System.Configuration.ConfigurationManager.AppSettings["WEBSITEURL"] ?? "ftp://update.lornedex.com";
         public const string WEBSITELOGIN = "anonymous";
         public const string WEBSITEPASSWORD = "guest";
         public const string WEBSITEPRODUCTFAMILY = "ConsoleAI";

@@ -29,6 +29,8 @@ namespace Tests.Selection
             Assert.Equal(EActiveProduct.TimpNR, Helpers.LocatorDeviceTypeToDeviceFamily(EDeviceType.Ceiling));
             Assert.Equal(EActiveProduct.Dialog360, Helpers.LocatorDeviceTypeToDeviceFamily(EDeviceType.Zeus));
             Assert.Equal(EActiveProduct.Huddle, Helpers.LocatorDeviceTypeToDeviceFamily(EDeviceType.Nitro));
+            // A manual connection's type, as the selector makes it, reads back as its product.
+            Assert.Equal(EActiveProduct.Huddle, Helpers.LocatorDeviceTypeToDeviceFamily(EDeviceType.UCH300));
             Assert.Equal(EActiveProduct.None, Helpers.LocatorDeviceTypeToDeviceFamily(EDeviceType.Unknown));
             Assert.Equal(EActiveProduct.None, Helpers.LocatorDeviceTypeToDeviceFamily(EDeviceType.VCN | EDeviceType.DSP));
         }

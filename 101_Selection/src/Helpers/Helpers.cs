@@ -25,8 +25,7 @@ namespace Selection.Helpers
             EActiveProduct product = EActiveProduct.None;
 
             // Device types and products do not line up by name: Ceiling and DSP both give Matrix,
-            // while Zeus gives Ceiling. Any unlisted type, VTable-only families included, gives
-            // None.
+            // while Zeus gives Ceiling. Any unlisted type gives None.
             switch ((EDeviceType)deviceType)
             {
                 case EDeviceType.VCN:
@@ -37,6 +36,12 @@ namespace Selection.Helpers
                 case EDeviceType.DSP: product = EActiveProduct.Matrix; break;
                 case EDeviceType.Zeus: product = EActiveProduct.Ceiling; break;
                 case EDeviceType.Nitro: product = EActiveProduct.Hdl; break;
+
+                // The types a manual connection gives (SelectVM.EActiveProductToEDeviceType).
+                case EDeviceType.UCA100: product = EActiveProduct.ConvergeMatrix; break;
+                case EDeviceType.UCH300: product = EActiveProduct.Huddle; break;
+                case EDeviceType.UCD360: product = EActiveProduct.Dialog360; break;
+                case EDeviceType.TIMP: product = EActiveProduct.TimpNR; break;
 
                 default:
                     product = EActiveProduct.None;
