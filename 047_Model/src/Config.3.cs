@@ -216,8 +216,8 @@ namespace Model
                     case ERoutableType.HuddleLocalMic:
                         PropertyObj = new WHuddleMicrophone(new CHuddleMicrophone((CHuddleMicrophone)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleLocalMic, (ushort)propObjectContainer.Index, 0)));
                         break;
-                    case ERoutableType.HuddleAuxRxLine3:
-                        PropertyObj = new WHuddleLineInput(new CHuddleLineInput((CHuddleLineInput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleAuxRxLine3, (ushort)propObjectContainer.Index, 0)));
+                    case ERoutableType.HuddleLineInput:
+                        PropertyObj = new WHuddleLineInput(new CHuddleLineInput((CHuddleLineInput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleLineInput, (ushort)propObjectContainer.Index, 0)));
                         break;
                     case ERoutableType.HuddleLocalOut:
                         PropertyObj = new WHuddleOutput(new CHuddleOutput((CHuddleOutput)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleLocalOut, (ushort)propObjectContainer.Index, 0)));
@@ -228,8 +228,8 @@ namespace Model
                     case ERoutableType.HuddleLocalAuxRx:
                         PropertyObj = new WHuddleAuxReceive(new CHuddleAuxReceive((CHuddleAuxReceive)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleLocalAuxRx, (ushort)propObjectContainer.Index, 0)));
                         break;
-                    case ERoutableType.HuddleAuxTx:
-                        PropertyObj = new WHuddleAuxTransmit(new CHuddleAuxTransmit((CHuddleAuxTransmit)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleAuxTx, (ushort)propObjectContainer.Index, 0)));
+                    case ERoutableType.HuddleAuxTransmit:
+                        PropertyObj = new WHuddleAuxTransmit(new CHuddleAuxTransmit((CHuddleAuxTransmit)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleAuxTransmit, (ushort)propObjectContainer.Index, 0)));
                         break;
                     case ERoutableType.HuddleFader:
                         PropertyObj = new WHuddleProcBlock(new CHuddleProcBlock((CHuddleProcBlock)DeviceChannelPropertyObjectFactory.GetPropertyObject(propObjectContainer.DeviceProductID, propObjectContainer.IDofDevice, ERoutableType.HuddleFader, (ushort)propObjectContainer.Index, 0)));

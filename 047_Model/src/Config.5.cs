@@ -634,6 +634,12 @@ namespace Model
             if (objOutRef == null) return;
             switch (outputRefType)
             {
+                // The reference the new-project wizard gives a Huddle output takes a copy of the
+                // device's settings at the output's index, so an output and a speaker on one
+                // index each keep their own.
+                case EOutputRefType.InputReference:
+                    objOutRef = new COutputRefProps((COutputRefProps)objOutRef);
+                    goto case EOutputRefType.Crosspoint;
                 case EOutputRefType.Crosspoint:
                     COutputRefProps cOutRefProps = objOutRef as COutputRefProps;
                     // outputLogicalComponentID must already be in _propertyObjs, or the indexer

@@ -330,10 +330,10 @@ namespace Model {
                     sourceRefName = _outputRefs[copyThisName].Name;
             }
 
-            // Default refs take their index from the logical component on this physical output. If
-            // none matches, logicalID is 0 and the lookup throws unless a component with ID 0
-            // exists.
-            if (outputRefType == EOutputRefType.DEFAULT) {
+            // Default refs and the wizard's input references take their index from the logical
+            // component on this physical output. If none matches, logicalID is 0 and the lookup
+            // throws unless a component with ID 0 exists.
+            if (outputRefType == EOutputRefType.DEFAULT || outputRefType == EOutputRefType.InputReference) {
                 customRefIndex = _logicalComponents[logicalID].Index;
             }
 

@@ -310,6 +310,53 @@ namespace Model
                     logicalComponent = new LogicalComponent(iRoutableID, physComp.Name, "", ELogicalComponentType.AMP_OUTPUT_CHANNEL, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex, physComp.PLinkProductID, physComp.PLinkVirtualConnectorIndex, physComp.PLinkDevID);
                     _logicalComponents.Add(iRoutableID, logicalComponent);
                     break;
+                // A Huddle's own channels: a microphone, line input, output or speaker gives one
+                // channel of its kind, the USB its receive and transmit, and the mobile phone (the
+                // auxiliary channel) its left and right receive and its transmit.
+                case EPhysicalComponentType.HuddleMic:
+                    iRoutableID = NextIRoutableID++;
+                    logicalComponent = new LogicalComponent(iRoutableID, physComp.Name, "", ELogicalComponentType.HuddleMic, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex);
+                    _logicalComponents.Add(iRoutableID, logicalComponent);
+                    break;
+                case EPhysicalComponentType.HuddleLineInput:
+                    iRoutableID = NextIRoutableID++;
+                    logicalComponent = new LogicalComponent(iRoutableID, physComp.Name, "", ELogicalComponentType.HuddleLineInput, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex);
+                    _logicalComponents.Add(iRoutableID, logicalComponent);
+                    break;
+                case EPhysicalComponentType.HuddleOutput:
+                    iRoutableID = NextIRoutableID++;
+                    logicalComponent = new LogicalComponent(iRoutableID, physComp.Name, "", ELogicalComponentType.HuddleOutput, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex);
+                    _logicalComponents.Add(iRoutableID, logicalComponent);
+                    break;
+                case EPhysicalComponentType.HuddleSpeaker:
+                    iRoutableID = NextIRoutableID++;
+                    logicalComponent = new LogicalComponent(iRoutableID, physComp.Name, "", ELogicalComponentType.HuddleSpeakerOutput, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex);
+                    _logicalComponents.Add(iRoutableID, logicalComponent);
+                    break;
+                case EPhysicalComponentType.USB:
+                    iRoutableID = NextIRoutableID++;
+                    logicalComponent = new LogicalComponent(iRoutableID, physComp.Name + "_Rx", "", ELogicalComponentType.USBRx, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex);
+                    _logicalComponents.Add(iRoutableID, logicalComponent);
+                    NotifySubroomsOfResourceAddition(productID, physComp.X, physComp.Y, logicalComponent);
+                    iRoutableID = NextIRoutableID++;
+                    logicalComponent = new LogicalComponent(iRoutableID, physComp.Name + "_Tx", "", ELogicalComponentType.USBTx, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex);
+                    _logicalComponents.Add(iRoutableID, logicalComponent);
+                    NotifySubroomsOfResourceAddition(productID, physComp.X, physComp.Y, logicalComponent);
+                    return;
+                case EPhysicalComponentType.HuddleAuxRx:
+                    iRoutableID = NextIRoutableID++;
+                    logicalComponent = new LogicalComponent(iRoutableID, physComp.Name + "_L_Rx", "", ELogicalComponentType.HuddleAuxRx, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex);
+                    _logicalComponents.Add(iRoutableID, logicalComponent);
+                    NotifySubroomsOfResourceAddition(productID, physComp.X, physComp.Y, logicalComponent);
+                    iRoutableID = NextIRoutableID++;
+                    logicalComponent = new LogicalComponent(iRoutableID, physComp.Name + "_R_Rx", "", ELogicalComponentType.HuddleAuxRx, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex + 1);
+                    _logicalComponents.Add(iRoutableID, logicalComponent);
+                    NotifySubroomsOfResourceAddition(productID, physComp.X, physComp.Y, logicalComponent);
+                    iRoutableID = NextIRoutableID++;
+                    logicalComponent = new LogicalComponent(iRoutableID, physComp.Name + "_Tx", "", ELogicalComponentType.HuddleAuxTx, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex);
+                    _logicalComponents.Add(iRoutableID, logicalComponent);
+                    NotifySubroomsOfResourceAddition(productID, physComp.X, physComp.Y, logicalComponent);
+                    return;
                 case EPhysicalComponentType.CLOCK_NETWORK_DEVICE:
                     return;
                 default:

@@ -40,6 +40,30 @@ namespace Tests.SyteVel
         }
 
         [Fact]
+        public void FinishOnAHuddleGivesItsMicsPropertiesTheGatingGroupItsMembersAndTheMixerBlockItsRoutes()
+        {
+            var vm = new NewDocumentVM { DocumentName = "Huddle Room 2", DeviceName = "WallUnit" };
+
+            vm.FinishCommand.Execute(null);
+
+            PhysicalRoom room = vm.Kernel.GetFirstPhysicalRoom();
+            AudioConfiguration config = room.GetFirstSubroom().GetFirstAudioConfiguration();
+            List<uint> mics = room.GetAllLogicalComponents(ELogicalComponentType.HuddleMic).Select(m => m.ID).OrderBy(id => id).ToList();
+            Assert.Equal(4, mics.Count);
+            Assert.All(mics, mic => Assert.Equal(42, ((CHuddleMicrophone)config.GetPropertyObject(mic).GetRoomRObject()).CoarseGain));
+            Assert.Equal(mics, config.GetGatingGroupPropObj(room.GetAllGatingGroups().Single().ID).MemberMicIDs.OrderBy(id => id));
+            List<uint> outputs = room.GetLogicalComponents().Where(c => c.RoutableType == ERoutableType.UsbTransmit || c.RoutableType == ERoutableType.HuddleAuxTransmit || c.RoutableType == ERoutableType.HuddleOutput)
+                .Select(c => c.ID).OrderBy(id => id).ToList();
+            Assert.Equal(4, outputs.Count);
+            MixerBlockProps mixer = config.GetAllMixerBlockProps().Single();
+            Assert.Equal(outputs, mixer.OutputChannels.OrderBy(id => id));
+            Assert.Subset(new HashSet<uint>(mixer.InputChannels), new HashSet<uint>(mics));
+            Assert.All(mics, mic => Assert.Equal(outputs, config.GetAllCrosspoints().Where(cp => cp.InputID == mic).Select(cp => cp.OutputID).OrderBy(id => id)));
+            OutputRef speakerReference = room.GetOutputRefByPhysCompID(room.GetPhysicalComponent("Speaker1").ID);
+            Assert.Equal(mics, config.GetAllOutputRefPropObjs().Single(r => r.OutputRefID == speakerReference.ID).MicRefList.Select(r => r.InputID).OrderBy(id => id));
+        }
+
+        [Fact]
         public void AddingTheBluetoothExpanderAddsItWithAFreeNameAndPutsItInTheRoom()
         {
             var kernel = new Kernel();

@@ -61,7 +61,7 @@ namespace Common.Devices
         private static CTimp48TV _timp48TV = null;
         private static CTimp48TVD _timp48TVD = null;
         /// <summary>
-        /// Serves only product ID HUDL. Its channel kinds are the Huddle ones, not the base
+        /// Serves product IDs HUDL and Huddle. Its channel kinds are the Huddle ones, not the base
         /// microphone and output kinds.
         /// </summary>
         private static CHuddle _huddle = null;
@@ -2020,6 +2020,7 @@ namespace Common.Devices
                 // and speaker output, and CTH beamforming. All base kinds, VoIP, telephone, Dante,
                 // GPIO and CT2 voice lift give null.
                 case DeviceInfo.ProductID.HUDL:
+                case DeviceInfo.ProductID.Huddle:
                     {
                         // Creates and sizes _huddle from the Huddle counts before the getters run.
                         InitTimpLocIDDevice(productID, IDOfDevice);
@@ -2807,15 +2808,17 @@ namespace Common.Devices
                                 return null;
                         }
                     }
-                // HUDL offers only Output references, so DspCore gives null and pLinkDevID is not
-                // used.
+                // HUDL offers only Output references (the new-project wizard's InputReference), so
+                // DspCore gives null and pLinkDevID is not used.
                 case DeviceInfo.ProductID.HUDL:
+                case DeviceInfo.ProductID.Huddle:
                     {
                         InitTimpLocIDDevice(productID, IDOfDevice);
 
                         switch (outputRefType)
                         {
                             case EOutputRefType.Output:
+                            case EOutputRefType.InputReference:
                                 {
                                     // Sized from OutputRefPropsCount in the HUDL branch of
                                     // InitTimpLocIDDevice.
@@ -3868,6 +3871,7 @@ namespace Common.Devices
                     // HUDL uses its own Huddle counts and HuddleDeviceProps instead of the TIMP
                     // ones.
                     case DeviceInfo.ProductID.HUDL:
+                    case DeviceInfo.ProductID.Huddle:
                         {
                             if (_huddle == null)
                             {

@@ -392,7 +392,7 @@ namespace SyteVel.ViewModel
             GatingGroupProps ggProps = audioConfiguration.GetGatingGroupPropObj(enumerator.Current.ID);
 
             // Automix hdmic channels for huddle.
-            foreach (var lc in room.GetAllLogicalComponents(ELogicalComponentType.TUC_MIC))
+            foreach (var lc in room.GetAllLogicalComponents(ELogicalComponentType.HuddleMic))
             {
                 ggProps.AddMicrophone(lc.ID);
             }
@@ -425,10 +425,10 @@ namespace SyteVel.ViewModel
             //Setting mics to default huddle values
             foreach (var item in audioConfiguration.GetAllChannelPropertyObjects().Where(r => (ERoutableType)r.RoutableType == ERoutableType.HuddleMicrophone).ToList())
             {
-                ((CHuddleMicrophone)item).Gate.GateRatio = 9;
-                ((CHuddleMicrophone)item).Gate.OffAttenuation = 6;
-                ((CHuddleMicrophone)item).CoarseGain = 42;
-                ((CHuddleMicrophone)item).PhantomPowerEnable = 1;
+                ((CHuddleMicrophone)item.GetRoomRObject()).Gate.GateRatio = 9;
+                ((CHuddleMicrophone)item.GetRoomRObject()).Gate.OffAttenuation = 6;
+                ((CHuddleMicrophone)item.GetRoomRObject()).CoarseGain = 42;
+                ((CHuddleMicrophone)item.GetRoomRObject()).PhantomPowerEnable = 1;
 
             }
 
@@ -470,7 +470,7 @@ namespace SyteVel.ViewModel
             OutputRef outRef = room.GetOutputRefByPhysCompID(room.GetPhysicalComponent("Speaker1").ID);
             // Looks up the speaker by the name "Speaker1", so this must run after the renames
             // above.
-            var tempMics = room.GetLogicalComponents(ELogicalComponentType.TUC_MIC);
+            var tempMics = room.GetLogicalComponents(ELogicalComponentType.HuddleMic);
             var tempTels = room.GetLogicalComponents(ELogicalComponentType.CONVERGE_TEL_IN);
             // The result is null if no output reference matches, and the loops below would then
             // throw. The speaker reference allocated above is what makes a match.
@@ -517,19 +517,19 @@ namespace SyteVel.ViewModel
             }
 
             //Gets Mobile outputs
-            foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.HuddleMobileOut).ToList())
+            foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.HuddleAuxTransmit).ToList())
             {
                 audioConfiguration.AddToRightSideMixerBlock(mixerBlockId, item.ID);
             }
 
             //Gets USB outputs
-            foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.USB_AUDIO_OUT).ToList())
+            foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.UsbTransmit).ToList())
             {
                 audioConfiguration.AddToRightSideMixerBlock(mixerBlockId, item.ID);
             }
 
             //Gets HDMI outputs
-            foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.HDMIAudioOut).ToList())
+            foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.HuddleOutput).ToList())
             {
                 audioConfiguration.AddToRightSideMixerBlock(mixerBlockId, item.ID);
             }
@@ -540,7 +540,7 @@ namespace SyteVel.ViewModel
             foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.TUC_MIC).ToList())
             {
                 audioConfiguration.AddToLeftSideMixerBlock(mixerBlockId, item.ID);
-                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.USB_AUDIO_OUT || r.RoutableType == ERoutableType.HuddleMobileOut || r.RoutableType == ERoutableType.HDMIAudioOut).ToList())
+                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.UsbTransmit || r.RoutableType == ERoutableType.HuddleAuxTransmit || r.RoutableType == ERoutableType.HuddleOutput).ToList())
                 {
                     // Mic sources use Gated crosspoints, so they follow the automix gate. They
                     // feed only the USB, mobile and HDMI outputs, with "0" passed as the level.
@@ -552,17 +552,17 @@ namespace SyteVel.ViewModel
             foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.HuddleMicrophone).ToList())
             {
                 audioConfiguration.AddToLeftSideMixerBlock(mixerBlockId, item.ID);
-                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.USB_AUDIO_OUT || r.RoutableType == ERoutableType.HuddleMobileOut || r.RoutableType == ERoutableType.HDMIAudioOut).ToList())
+                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.UsbTransmit || r.RoutableType == ERoutableType.HuddleAuxTransmit || r.RoutableType == ERoutableType.HuddleOutput).ToList())
                 {
                     audioConfiguration.AddCrosspoint(item.ID, item.RoutableType, iItem.ID, iItem.RoutableType, "0", false, CrosspointType.Gated);
                 }
             }
 
             //Huddle USB input Processing
-            foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.USB_AUDIO_IN).ToList())
+            foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.UsbReceive).ToList())
             {
                 audioConfiguration.AddToLeftSideMixerBlock(mixerBlockId, item.ID);
-                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.USB_AUDIO_OUT || r.RoutableType == ERoutableType.HuddleMobileOut || r.RoutableType == ERoutableType.ProcBlkOut || r.RoutableType == ERoutableType.Converge_TEL_OUT || r.RoutableType == ERoutableType.HDMIAudioOut || r.RoutableType == ERoutableType.Converge_TUC_OUT).ToList())
+                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.UsbTransmit || r.RoutableType == ERoutableType.HuddleAuxTransmit || r.RoutableType == ERoutableType.ProcBlkOut || r.RoutableType == ERoutableType.Converge_TEL_OUT || r.RoutableType == ERoutableType.HuddleOutput || r.RoutableType == ERoutableType.Converge_TUC_OUT).ToList())
                 {
                     // Non-mic sources use Inverse crosspoints. The USB input reaches every output
                     // type, including its own USB output.
@@ -571,18 +571,18 @@ namespace SyteVel.ViewModel
             }
 
             //Huddle mobile in Processing
-            foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.HuddleMobileIn).ToList())
+            foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.HuddleAuxReceive).ToList())
             {
                 audioConfiguration.AddToLeftSideMixerBlock(mixerBlockId, item.ID);
-                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.ProcBlkOut || r.RoutableType == ERoutableType.Converge_TEL_OUT || r.RoutableType == ERoutableType.USB_AUDIO_OUT || r.RoutableType == ERoutableType.HDMIAudioOut || r.RoutableType == ERoutableType.Converge_TUC_OUT).ToList())
+                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.ProcBlkOut || r.RoutableType == ERoutableType.Converge_TEL_OUT || r.RoutableType == ERoutableType.UsbTransmit || r.RoutableType == ERoutableType.HuddleOutput || r.RoutableType == ERoutableType.Converge_TUC_OUT).ToList())
                 {
                     // Index 0 and 1 are routed straight through. Channel 0 never feeds index 1 of
                     // the telephone, USB or TUC outputs, and channel 1 never feeds index 0. So
                     // with two channels, 0→0 and 1→1 are kept and the crossed pairs are dropped.
                     if (!((item.Index == 0) && (iItem.RoutableType == ERoutableType.Converge_TEL_OUT) && (iItem.Index == 1)))
                         if (!((item.Index == 1) && (iItem.RoutableType == ERoutableType.Converge_TEL_OUT) && (iItem.Index == 0)))
-                            if (!((item.Index == 0) && (iItem.RoutableType == ERoutableType.USB_AUDIO_OUT) && (iItem.Index == 1)))
-                                if (!((item.Index == 1) && (iItem.RoutableType == ERoutableType.USB_AUDIO_OUT) && (iItem.Index == 0)))
+                            if (!((item.Index == 0) && (iItem.RoutableType == ERoutableType.UsbTransmit) && (iItem.Index == 1)))
+                                if (!((item.Index == 1) && (iItem.RoutableType == ERoutableType.UsbTransmit) && (iItem.Index == 0)))
                                     if (!((item.Index == 0) && (iItem.RoutableType == ERoutableType.Converge_TUC_OUT) && (iItem.Index == 1)))
                                         if (!((item.Index == 1) && (iItem.RoutableType == ERoutableType.Converge_TUC_OUT) && (iItem.Index == 0)))
                                             audioConfiguration.AddCrosspoint(item.ID, item.RoutableType, iItem.ID, iItem.RoutableType, "0", false, CrosspointType.Inverse);
@@ -595,7 +595,7 @@ namespace SyteVel.ViewModel
                 audioConfiguration.AddToLeftSideMixerBlock(mixerBlockId, item.ID);
                 // TUC inputs skip the USB output. The TEL and TUC outputs keep only their matching
                 // index.
-                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.ProcBlkOut || r.RoutableType == ERoutableType.Converge_TEL_OUT || r.RoutableType == ERoutableType.HuddleMobileOut || r.RoutableType == ERoutableType.Converge_TUC_OUT || r.RoutableType == ERoutableType.HDMIAudioOut).ToList())
+                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.ProcBlkOut || r.RoutableType == ERoutableType.Converge_TEL_OUT || r.RoutableType == ERoutableType.HuddleAuxTransmit || r.RoutableType == ERoutableType.Converge_TUC_OUT || r.RoutableType == ERoutableType.HuddleOutput).ToList())
                 {
                     if (!((item.Index == 0) && (iItem.RoutableType == ERoutableType.Converge_TEL_OUT) && (iItem.Index == 1)))
                         if (!((item.Index == 1) && (iItem.RoutableType == ERoutableType.Converge_TEL_OUT) && (iItem.Index == 0)))
@@ -610,12 +610,12 @@ namespace SyteVel.ViewModel
             foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.CONVERGE_TEL_IN).ToList())
             {
                 audioConfiguration.AddToLeftSideMixerBlock(mixerBlockId, item.ID);
-                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.ProcBlkOut || r.RoutableType == ERoutableType.Converge_TEL_OUT || r.RoutableType == ERoutableType.HuddleMobileOut || r.RoutableType == ERoutableType.Converge_TUC_OUT || r.RoutableType == ERoutableType.USB_AUDIO_OUT).ToList())
+                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.ProcBlkOut || r.RoutableType == ERoutableType.Converge_TEL_OUT || r.RoutableType == ERoutableType.HuddleAuxTransmit || r.RoutableType == ERoutableType.Converge_TUC_OUT || r.RoutableType == ERoutableType.UsbTransmit).ToList())
                 {
                     if (!((item.Index == 0) && (iItem.RoutableType == ERoutableType.Converge_TEL_OUT) && (iItem.Index == 1)))
                         if (!((item.Index == 1) && (iItem.RoutableType == ERoutableType.Converge_TEL_OUT) && (iItem.Index == 0)))
-                            if (!((item.Index == 0) && (iItem.RoutableType == ERoutableType.USB_AUDIO_OUT) && (iItem.Index == 1)))
-                                if (!((item.Index == 1) && (iItem.RoutableType == ERoutableType.USB_AUDIO_OUT) && (iItem.Index == 0)))
+                            if (!((item.Index == 0) && (iItem.RoutableType == ERoutableType.UsbTransmit) && (iItem.Index == 1)))
+                                if (!((item.Index == 1) && (iItem.RoutableType == ERoutableType.UsbTransmit) && (iItem.Index == 0)))
                                     if (!((item.Index == 0) && (iItem.RoutableType == ERoutableType.Converge_TUC_OUT) && (iItem.Index == 1)))
                                         if (!((item.Index == 1) && (iItem.RoutableType == ERoutableType.Converge_TUC_OUT) && (iItem.Index == 0)))
                                             audioConfiguration.AddCrosspoint(item.ID, item.RoutableType, iItem.ID, iItem.RoutableType, "0", false, CrosspointType.Inverse);
