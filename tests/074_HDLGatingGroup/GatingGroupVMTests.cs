@@ -69,6 +69,22 @@ namespace Tests.HDLGatingGroup
         }
 
         [Fact]
+        public void OnAHuddleRoomTheEditorListsTheHuddleMics()
+        {
+            var kernel = new Kernel();
+            kernel.AddDevice(DeviceInfo.ProductID.Huddle, "WallUnit");
+            PhysicalRoom room = kernel.GetFirstPhysicalRoom();
+            kernel.AllocateSystemResources(ESystemPoolResourceType.FlowCtrlDynamic, 1, room.ID, room.GetFirstSubroom().ID, GatingGroupName);
+            _kernelMgr.AddKernelWrapper(kernel, EKernelType.Planning, true);
+
+            var vm = new GatingGroupVM(_kernelMgr, _device, (uint)EEditMode.Normal);
+
+            Assert.Equal(room.GetAllLogicalComponents(ELogicalComponentType.HuddleMic).Select(m => m.Name).OrderBy(n => n), vm.MemberMicList.Select(m => m.Name));
+            Assert.Equal(4, vm.MemberMicList.Count);
+            Assert.All(vm.MemberMicList, m => Assert.False(m.IsSelected));
+        }
+
+        [Fact]
         public void LiveEachSettingGoesToTheRunningValuesAndIsSentToTheDevice()
         {
             _kernelMgr.AddKernelWrapper(_kernel, EKernelType.Planning, true);

@@ -331,9 +331,10 @@ namespace HDLGatingGroup.ViewModel
                 micObjList.Add(memberMicObj);
             }
 
-            // Mics that are not members are appended unselected, and any mic already listed as a
-            // member is skipped. The combined list is sorted by name.
-            foreach (var mic in _physRoom.GetAllLogicalComponents(ELogicalComponentType.AUDIO_INTERNAL_IN))
+            // Mics that are not members (a device's internal mics and a Huddle's mics) are appended
+            // unselected, and any mic already listed as a member is skipped. The combined list is
+            // sorted by name.
+            foreach (var mic in _physRoom.GetAllLogicalComponents(ELogicalComponentType.AUDIO_INTERNAL_IN).Concat(_physRoom.GetAllLogicalComponents(ELogicalComponentType.HuddleMic)))
             {
                 if (micObjList.Where(r => r.logicalComponentID == mic.ID).Count() <= 0)
                 {
