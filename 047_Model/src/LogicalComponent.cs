@@ -75,8 +75,8 @@ namespace Model
         /// <summary>
         /// The matrix kind of the channel: a device's internal microphone input is a microphone and
         /// its audio output an output, a Huddle's microphone, mobile phone and USB channels the
-        /// kinds their property objects hold; any other type is the routable type of its own name, else
-        /// Unknown. A type holds several names (BasicMicrophone is also CBasicMicrophone), of which
+        /// kinds their property objects hold; any other type is the routable type of its own name,
+        /// else Unknown. A type holds several names (BasicMicrophone is also CBasicMicrophone), of which
         /// ToString gives any one, so the first of them that names a routable type is taken.
         /// </summary>
         public ERoutableType RoutableType
