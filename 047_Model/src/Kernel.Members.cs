@@ -664,6 +664,8 @@ namespace Model
                 names.Add(room.Name);
                 names.AddRange(room.GetAllPhysicalComponents().Select(component => component.Name));
                 names.AddRange(room.GetAllComponentGroupsToList().Select(group => group.Name));
+                names.AddRange(room.GetAllDeviceResources().Select(resource => resource.Name));
+                names.AddRange(room.GatingGroups.Select(group => group.Name));
             }
             names.AddRange(_gpioPins.Values.Select(pin => pin.Name));
             return names.Where(name => !string.IsNullOrEmpty(name)).Distinct().ToList();

@@ -10,41 +10,19 @@ using static Common.Utahsystem;
 
 namespace Tests.TaldeNo
 {
-    // Documents are read through 048's zipped-XML reader, which uses one Temp.xml in the temp folder.
-    [Collection("Temp.xml")]
     public class NamingVMTests
     {
         /// <summary>
-        /// A project as it is read from its file: two mics and an output on a processor, a gating
-        /// group in the room's partition and a processing block (which only a file brings).
+        /// A Huddle's project: the Huddle brings its room with its channels and processing blocks;
+        /// a gating group is given to the room's partition.
         /// </summary>
         private static Kernel Project()
         {
             var kernel = new Kernel();
-            Device main = kernel.AddDevice(DeviceInfo.ProductID.TIC8F2A4P, "Main");
-            PhysicalRoom room = kernel.AddPhysicalRoom("Room");
-            room.AddPhysicalComponent(EPhysicalComponentType.Microphone, "Lectern", null, 10m, 10m, DeviceInfo.ProductID.TS128, main.ID, 0, true);
-            room.AddPhysicalComponent(EPhysicalComponentType.Microphone, "Aisle", null, 12m, 10m, DeviceInfo.ProductID.TS128, main.ID, 1, true);
-            room.AddPhysicalComponent(EPhysicalComponentType.Output, "Lobby", null, 20m, 10m, DeviceInfo.ProductID.TS128, main.ID, 0, true);
-            Subroom partition = room.GetAllSubrooms()[0];
-            room.AllocateResource(DeviceInfo.ProductID.TIC8F2A4P, 0, 5, EModelResourceType.GatingGroup, partition.ID, main.ID, "Panel");
-
-            CKernel file = Serializer.ProduceCKernel(kernel);
-            CPhysicalRoom fileRoom = file.PhysicalRooms[0];
-            var block = new CDeviceResource
-            {
-                ID = 900,
-                Name = "Block",
-                DeviceResourceType = (ushort)EModelResourceType.ProcBlock,
-                DeviceProductID = (uint)DeviceInfo.ProductID.TIC8F2A4P,
-                IDofDevice = (ushort)main.ID,
-                SubroomID = partition.ID,
-                IsEnabled = true,
-            };
-            fileRoom.DeviceResources = fileRoom.DeviceResources.Concat(new[] { block }).ToArray();
-            var loaded = new Kernel(true);
-            Assert.True(loaded.PopulateKernelFromRmrObject(file));
-            return loaded;
+            Device huddle = kernel.AddDevice(DeviceInfo.ProductID.Huddle, "Main");
+            PhysicalRoom room = kernel.GetFirstPhysicalRoom();
+            room.AllocateResource(DeviceInfo.ProductID.Huddle, 0, 50, EModelResourceType.GatingGroup, room.GetFirstSubroom().ID, huddle.ID, "Panel");
+            return kernel;
         }
 
         private static string Rename(NamingVM.NameObject row, string name)
@@ -54,7 +32,7 @@ namespace Tests.TaldeNo
         }
 
         [Fact]
-        public void ListsTheKernelsComponentsAndARowRenamesItsComponentInTheRoom()
+        public void ListsTheHuddleRoomsChannelsAndARowRenamesItsComponentInTheRoom()
         {
             var mgr = new KernelMgr(10, new StackCommunication());
             Kernel kernel = Project();
@@ -63,38 +41,42 @@ namespace Tests.TaldeNo
 
             var vm = new NamingVM(null, mgr, true);
 
-            Assert.Equal(new[] { "Aisle", "Lectern" }, vm.MicList.Select(r => r.Name));
-            Assert.Equal(new[] { "Lobby" }, vm.OutputList.Select(r => r.Name));
-            Assert.Equal(new[] { "Block" }, vm.ProcBlockList.Select(r => r.Name));
+            Assert.Equal(new[] { "HuddleMic_001", "HuddleMic_002", "HuddleMic_003", "HuddleMic_004" }, vm.MicList.Select(r => r.Name));
+            Assert.Equal(new[] { "HuddleLineInput_001", "HuddleLineInput_002" }, vm.LineInputList.Select(r => r.Name));
+            Assert.Equal(new[] { "HuddleOutput_001", "HuddleOutput_002" }, vm.OutputList.Select(r => r.Name));
+            Assert.Equal(new[] { "HuddleSpeaker_001", "HuddleSpeaker_002" }, vm.SpeakerOutputList.Select(r => r.Name));
+            Assert.Equal(new[] { "HuddleProcBlk1", "HuddleProcBlk2", "HuddleProcBlk3", "HuddleProcBlk4" }, vm.ProcBlockList.Select(r => r.Name));
             Assert.Equal(new[] { "Panel" }, vm.GatingGroupList.Select(r => r.Name));
 
             Assert.Equal("", Rename(vm.MicList[1], "Podium"));
-            Assert.Equal(new[] { "Aisle", "Podium" }, room.GetAllPhysicalComponents(EPhysicalComponentType.Microphone).Select(c => c.Name).OrderBy(n => n));
+            Assert.Equal(new[] { "HuddleMic_001", "HuddleMic_003", "HuddleMic_004", "Podium" }, room.GetAllPhysicalComponents(EPhysicalComponentType.HuddleMic).Select(c => c.Name).OrderBy(n => n));
             Assert.Contains("Podium", vm.CompareNameList);
-            Assert.DoesNotContain("Lectern", vm.CompareNameList);
+            Assert.DoesNotContain("HuddleMic_002", vm.CompareNameList);
 
             Assert.Equal("", Rename(vm.GatingGroupList[0], "Board"));
             Assert.Equal("Board", room.GatingGroups.Single().Name);
             Assert.Equal("", Rename(vm.ProcBlockList[0], "Mixer"));
-            Assert.Equal("Mixer", room.GetAllDeviceResources().Single(r => r.DevResType == EModelResourceType.ProcBlock).Name);
+            Assert.Equal("Mixer", room.GetAllDeviceResources().First(r => r.DevResType == EModelResourceType.ProcBlock).Name);
             vm.PrepareToDispose();
         }
 
         [Fact]
-        public void ARowRefusesABlankIllFormedOrDuplicateName()
+        public void ARowRefusesABlankIllFormedOrDuplicateNameInAnyCase()
         {
             var mgr = new KernelMgr(10, new StackCommunication());
             Kernel kernel = Project();
             mgr.AddKernelWrapper(kernel, EKernelType.Planning, true);
             PhysicalRoom room = kernel.GetPhysicalRoomList().First();
             var vm = new NamingVM(null, mgr, true);
-            NamingVM.NameObject aisle = vm.MicList[0];
+            NamingVM.NameObject mic = vm.MicList[0];
 
-            Assert.Equal(global::TaldeNo.Properties.Resources.NameValidationNameCannotBeBlank, Rename(aisle, ""));
-            Assert.Equal(global::Common.Properties.Resources.NameValInvalidChars, Rename(aisle, "Aisle*2"));
-            Assert.Equal(global::Common.Properties.Resources.NonUniqueName, Rename(aisle, "LOBBY"));
-            Assert.Equal(global::Common.Properties.Resources.NonUniqueName, Rename(vm.OutputList[0], "lectern"));
-            Assert.Equal(new[] { "Aisle", "Lectern", "Lobby" }, room.GetAllPhysicalComponents().Select(c => c.Name).OrderBy(n => n));
+            Assert.Equal(global::TaldeNo.Properties.Resources.NameValidationNameCannotBeBlank, Rename(mic, ""));
+            Assert.Equal(global::Common.Properties.Resources.NameValInvalidChars, Rename(mic, "Mic*2"));
+            Assert.Equal(global::Common.Properties.Resources.NonUniqueName, Rename(mic, "HUDDLEOUTPUT_001"));
+            Assert.Equal(global::Common.Properties.Resources.NonUniqueName, Rename(mic, "panel"));
+            Assert.Equal("", Rename(vm.ProcBlockList[0], "Voice"));
+            Assert.Equal(global::Common.Properties.Resources.NonUniqueName, Rename(vm.ProcBlockList[1], "voice"));
+            Assert.Equal("HuddleMic_001", room.GetAllPhysicalComponents(EPhysicalComponentType.HuddleMic).Select(c => c.Name).OrderBy(n => n).First());
             vm.PrepareToDispose();
         }
     }

@@ -117,7 +117,7 @@ namespace TaldeNo.ViewModel
 
             // The first OrderBy on Name has no effect on the result, because the later
             // OrderBy/ThenBy re-sorts the whole sequence.
-            _micList = new List<NameObject>(_allPhysComps.Where(physComp => physComp.PhysicalComponentType == PhysicalComponentType.Microphone)
+            _micList = new List<NameObject>(_allPhysComps.Where(physComp => physComp.PhysicalComponentType == PhysicalComponentType.HuddleMic)
                 .OrderBy(physComp => physComp.Name)
                 .Select(physComp => new ItemInfoObj(_kernel, _physRoom, null, physComp, _existingNamesList, EChannelSortBy.Alphanumeric))
                 .OrderBy(r => r.DisplayOrder)
@@ -129,19 +129,19 @@ namespace TaldeNo.ViewModel
                 .OrderBy(r => r.DisplayOrder)
                 .ThenBy(r => r.Name));
 
-            _lineInputList = new List<NameObject>(_allPhysComps.Where(physComp => physComp.PhysicalComponentType == PhysicalComponentType.LineInput)
+            _lineInputList = new List<NameObject>(_allPhysComps.Where(physComp => physComp.PhysicalComponentType == PhysicalComponentType.HuddleLineInput)
                 .OrderBy(physComp => physComp.Name)
                 .Select(physComp => new ItemInfoObj(_kernel, _physRoom, null, physComp, _existingNamesList, EChannelSortBy.Alphanumeric))
                 .OrderBy(r => r.DisplayOrder)
                 .ThenBy(r => r.Name));
 
-            _outputList = new List<NameObject>(_allPhysComps.Where(physComp => physComp.PhysicalComponentType == PhysicalComponentType.Output)
+            _outputList = new List<NameObject>(_allPhysComps.Where(physComp => physComp.PhysicalComponentType == PhysicalComponentType.HuddleOutput)
                 .OrderBy(physComp => physComp.Name)
                 .Select(physComp => new ItemInfoObj(_kernel, _physRoom, null, physComp, _existingNamesList, EChannelSortBy.Alphanumeric))
                 .OrderBy(r => r.DisplayOrder)
                 .ThenBy(r => r.Name));
 
-            _speakerOutputList = new List<NameObject>(_allPhysComps.Where(physComp => physComp.PhysicalComponentType == PhysicalComponentType.SpeakerOutput)
+            _speakerOutputList = new List<NameObject>(_allPhysComps.Where(physComp => physComp.PhysicalComponentType == PhysicalComponentType.HuddleSpeaker)
                 .OrderBy(physComp => physComp.Name)
                 .Select(physComp => new ItemInfoObj(_kernel, _physRoom, null, physComp, _existingNamesList, EChannelSortBy.Alphanumeric))
                 .OrderBy(r => r.DisplayOrder)
