@@ -226,7 +226,9 @@ namespace Common
         /// <summary>
         /// The routable type of a channel as the console's model and editors name it. A name that
         /// RmrProtocol_V10.ERoutableType also holds has its value, so a protocol's routable-type
-        /// field casts to either enum alike; the others take values from 100 up.
+        /// field casts to either enum alike; the others take values from 100 up. The Huddle and
+        /// Bluetooth kinds the protocol names twice take the short name's value (HuddleMicrophone
+        /// is HuddleMic, BluetoothReceive BluetoothRx ...), the one the kind names read.
         /// </summary>
         public enum RoutableType
         {
@@ -258,15 +260,15 @@ namespace Common
             VoipTransmit = ERoutableType.VoipTransmit,
             SkypeTransmit = 110,
             AuxOutput = 111,
-            HuddleMicrophone = ERoutableType.HuddleMicrophone,
+            HuddleMicrophone = ERoutableType.HuddleMic,
             HuddleLineInput = ERoutableType.HuddleLineInput,
-            HuddleAuxReceive = ERoutableType.HuddleAuxReceive,
-            BluetoothReceive = 112,
-            HuddleProcBlock = ERoutableType.HuddleProcBlock,
+            HuddleAuxReceive = ERoutableType.HuddleAuxRx,
+            BluetoothReceive = ERoutableType.BluetoothRx,
+            HuddleProcBlock = ERoutableType.HuddleProcBlk,
             HuddleOutput = ERoutableType.HuddleOutput,
             HuddleSpeakerOutput = ERoutableType.HuddleSpeakerOutput,
-            HuddleAuxTransmit = ERoutableType.HuddleAuxTransmit,
-            BluetoothTransmit = 113,
+            HuddleAuxTransmit = ERoutableType.HuddleAuxTx,
+            BluetoothTransmit = ERoutableType.BluetoothTx,
             Well = 114,
             Filter = 115,
             Constant = 116,
@@ -307,6 +309,7 @@ namespace Common
             MixerBlock = ERoutableType.MixerBlock,
             CT2VoiceLift = ERoutableType.CT2VoiceLift,
             // 106_TNAudioConfigProperties: Invalid is the unset type; the kinds its channel sort orders, from 10600 up
+            // (its analog input, analog output and speaker are the microphone, output and speaker TN's channels are)
             Invalid = ERoutableType.Unknown,
             eProcBlock = ERoutableType.eProcBlock,
             eFader = ERoutableType.eFader,
@@ -319,16 +322,16 @@ namespace Common
             eDialogMicrophoneComponent = 10604,
             eBeamformingMicrophoneComponent = 10605,
             eCommBlock = 10606,
-            eAnalogIn = 10607,
+            eAnalogIn = ERoutableType.Microphone,
             eAES3In = 10608,
             eEmbedderIn = 10609,
             eDialNormInput = 10610,
             eCommBlockIn = 10611,
             ePhysicalTalkbackIn = 10612,
-            eAnalogOut = 10613,
+            eAnalogOut = ERoutableType.Output,
             ePhysicalTalkbackOut = 10614,
             eDARComponentOut = 10615,
-            eSpeaker = 10616,
+            eSpeaker = ERoutableType.SpeakerOutput,
             eAES3Out = 10617,
             eEmbedderOut = 10618,
             eCommBlockOut = 10619,
