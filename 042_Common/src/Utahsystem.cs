@@ -227,8 +227,8 @@ namespace Common
         /// The routable type of a channel as the console's model and editors name it. A name that
         /// RmrProtocol_V10.ERoutableType also holds has its value, so a protocol's routable-type
         /// field casts to either enum alike; the others take values from 100 up. The Huddle and
-        /// Bluetooth kinds the protocol names twice take the short name's value (HuddleMicrophone
-        /// is HuddleMic, BluetoothReceive BluetoothRx ...), the one the kind names read.
+        /// Bluetooth kinds and the USB transmit the protocol names twice take the short name's value
+        /// (HuddleMicrophone is HuddleMic, UsbTransmit USBTx ...), the one the kind names read.
         /// </summary>
         public enum RoutableType
         {
@@ -254,7 +254,7 @@ namespace Common
             // number; no channel of this version is one)
             MVSpeaker = 7360,
             LineOutput = 108,
-            UsbTransmit = ERoutableType.UsbTransmit,
+            UsbTransmit = ERoutableType.USBTx,
             UsbTransmitExp = 109,
             TelcoTransmit = ERoutableType.TelcoTransmit,
             VoipTransmit = ERoutableType.VoipTransmit,
@@ -358,7 +358,7 @@ namespace Common
             VoIPReceive = VoipReceive,
             DanteInput = ERoutableType.DanteInput,
             Output = ERoutableType.Output,
-            USBTransmit = ERoutableType.UsbTransmit,
+            USBTransmit = UsbTransmit,
             VoIPTransmit = ERoutableType.VoipTransmit,
             USBTransmitExp = 8300,
             // 012_DanteControllerFlow: the kinds the Dante flow view names (the project's own numbers)

@@ -217,7 +217,7 @@ namespace RmrProtocol_V10
         eRT_VOIP_TX = 238,
         // 047_Model: no routable type, the kind a new group starts with
         RT_None = Unknown,
-        // 047_Model: the names the model gives the routable types. The e-names are the kinds of the channel wrappers a configuration holds (Common.Utahsystem.RoutableType's values: 100 a microphone, 101 a beamforming microphone, 104/109 USB expansion receive/transmit, 105/110 Skype receive/transmit, 106 an output, 107 a CT speaker output; the Huddle and Bluetooth kinds are the short names'); the other new names number from 4701
+        // 047_Model: the names the model gives the routable types. The e-names are the kinds of the channel wrappers a configuration holds (Common.Utahsystem.RoutableType's values: 100 a microphone, 101 a beamforming microphone, 104/109 USB expansion receive/transmit, 105/110 Skype receive/transmit, 106 an output, 107 a CT speaker output; the Huddle, Bluetooth and USB transmit kinds are the short names'); the other new names number from 4701
         eMicrophone = 100,
         eMic = eMicrophone,
         eBasicMic = BasicMicrophone,
@@ -262,8 +262,8 @@ namespace RmrProtocol_V10
         eSkypeTransmit = 110,
         eUsbReceive = UsbReceive,
         eUsbRx = UsbReceive,
-        eUsbTransmit = UsbTransmit,
-        eUsbTx = UsbTransmit,
+        eUsbTransmit = USBTx,
+        eUsbTx = USBTx,
         eUsbReceiveExp = 104,
         eUsbTransmitExp = 109,
         eProcBlock = ProcBlock,
