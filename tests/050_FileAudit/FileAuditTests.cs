@@ -172,6 +172,25 @@ namespace Tests.FileAudit
             Assert.Contains(code, Run(ruleID, AuditKernels.Build(rule, true)).Select(issue => issue.Code));
             Assert.DoesNotContain(code, Run(ruleID, AuditKernels.Build(rule, false)).Select(issue => issue.Code));
         }
+
+        /// <summary>
+        /// The partition rule reads each macro's commands back through the compiler: a valid
+        /// macro's set on a channel and on a group raise nothing, and a macro on a deleted group
+        /// is reported as a deleted argument (2001) alone.
+        /// </summary>
+        [Fact]
+        public void AValidMacroRaisesNothingAndAMacroOnADeletedGroupRaisesADeletedArgument()
+        {
+            var room = new Tests.MacroCommandCompiler.MacroRoom();
+            room.Macro.RemoveCommand(0);
+            room.Macro.AddCommand("set Mic1 Gain -6", room.Compile("set Mic1 Gain -6"));
+            room.Macro.AddCommand("set Mics Gain -3", room.Compile("set Mics Gain -3"));
+
+            Assert.Empty(Run(5, room.Kernel));
+
+            room.Room.DeleteComponentGroup(room.Group.ID);
+            Assert.Equal(new[] { EFileAuditErrorCode.MACRO_ARG_DELETED }, Run(5, room.Kernel).Select(issue => issue.Code).ToArray());
+        }
     }
 
     public class DescriptionHelperTests

@@ -12,11 +12,13 @@ namespace Tests.MacroCommandCompiler
     public class CompileTests
     {
         /// <summary>
-        /// A set on a group, a route and a run command compile to their binary commands, and each
-        /// binary command reads back as a text that compiles to the same bytes.
+        /// A set on a group or on a TIMP channel, a route and a run command compile to their binary
+        /// commands, and each binary command reads back, its bytes kept, as a text that compiles to
+        /// the same bytes.
         /// </summary>
         [Theory]
         [InlineData("set Mics Gain -10.5", "set Mics Gain -10.5")]
+        [InlineData("set Mic1 Gain -10.5", "set Mic1 Gain -10.5")]
         [InlineData("set route Mic1 Out1 Gated", "set route Mic1 Out1 Gated")]
         [InlineData("run Macro M1", "run Macro M1")]
         public void ACommandCompilesAndItsBinaryReadsBackAsItsText(string text, string expected)

@@ -64,5 +64,23 @@ namespace Tests.MacroCommandCompiler
             Assert.Equal(new[] { "run Macro M1", "run Macro M1" }, macro.CommandStrings.Select(c => string.Join(" ", MacroRoom.Words(c.CmdString))));
             Assert.Equal(room.Compile("run Macro M1").Cmd, macro.BinaryCommands[0].Cmd);
         }
+
+        /// <summary>
+        /// A binary command whose target is gone (its group deleted) is rebuilt from the macro's
+        /// text, which stays as it was.
+        /// </summary>
+        [Fact]
+        public void ABinaryCommandWhoseTargetIsGoneIsRebuiltFromItsText()
+        {
+            var room = new MacroRoom();
+            room.Macro.Commands[0] = "set Mic1 Gain -3";
+            room.Macro.BinaryCommands[0] = room.Compile("set Mics Gain -3");
+            room.Room.DeleteComponentGroup(room.Group.ID);
+
+            Assert.True(global::MacroCommandCompiler.Utils.CmdVMHelper.FixMacros(new[] { room.Macro }, room.Room, MacroRoom.Platform, MacroRoom.Editor, room.Kernel, true));
+
+            Assert.Equal("set Mic1 Gain -3", room.Macro.Commands[0]);
+            Assert.Equal(room.Compile("set Mic1 Gain -3").Cmd, room.Macro.BinaryCommands[0].Cmd);
+        }
     }
 }

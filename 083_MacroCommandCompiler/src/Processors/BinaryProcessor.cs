@@ -597,7 +597,7 @@ namespace MacroCommandCompiler.Processors
 
                 // Property decoding runs only when the property id is non-zero and the location
                 // resolved to something other than the "Unknown group name" marker. Otherwise, the
-                // else branch empties the command's payload.
+                // target is written as unknown and the command is left as it was.
                 if (setCmd.PropertyID != 0 && !String.IsNullOrWhiteSpace(locIdStr) && !locIdStr.Equals("Unknown group name"))
                 {
                     var nameMap = ModelWalker.GetPropertyNameFromIdType(roomModel, locIdStr, setCmd.PropertyID, setCmd.PropertyTypeID, kernel);
@@ -619,7 +619,7 @@ namespace MacroCommandCompiler.Processors
                     }
                     else
                     {
-                        sb.Append(" Unknown property id");
+                        sb.Append(" " + CommonResources.Properties.Resources.UnknownPropertyID);
                         LogError("[BinaryProcessor][GetSetValueString] Could not find property name for set command TRANSLATION FAILURE");
                     }
 
@@ -709,15 +709,8 @@ namespace MacroCommandCompiler.Processors
                 }
                 else
                 {
-                    sb.Append(" Unknown target id");
+                    sb.Append(" " + CommonResources.Properties.Resources.UnknownTargerID);
                     LogError("[BinaryProcessor][GetSetValueString] Could not find object for set command TRANSLATION FAILURE");
-
-                    // This changes the caller's command in place. Its bytes, length and location
-                    // are cleared, so the unresolved command becomes an empty command after
-                    // conversion.
-                    cmd.Cmd = new byte[0];
-                    cmd.CmdLength = 0;
-                    cmd.LocationID = new CLocationID();
                 }
             }
 
@@ -815,7 +808,7 @@ namespace MacroCommandCompiler.Processors
                         }
                         else
                         {
-                            sb.Append(" Unknown property id");
+                            sb.Append(" " + CommonResources.Properties.Resources.UnknownPropertyID);
                             LogError("[BinaryProcessor][GetSetRelativeValueString] Could not find property name for set command TRANSLATION FAILURE");
                         }
                     }
@@ -866,14 +859,8 @@ namespace MacroCommandCompiler.Processors
                 }
                 else
                 {
-                    sb.Append(" Unknown target id");
+                    sb.Append(" " + CommonResources.Properties.Resources.UnknownTargerID);
                     LogError("[BinaryToIdealCmdTxt][GetSetRelativeValueString] Could not find object for set command TRANSLATION FAILURE");
-
-                    // As in GetSetValueString, an unresolved target clears the caller's command in
-                    // place.
-                    cmd.Cmd = new byte[0];
-                    cmd.CmdLength = 0;
-                    cmd.LocationID = new CLocationID();
                 }
             }
 

@@ -989,7 +989,7 @@ namespace MacroCommandCompiler.Utils
                     }
                     // Or the binary command translated into something we didn't expect.
                     // Rebuild the binary command from the string instead.
-                    else if (updatedStrCmd.IndexOf("unknown", StringComparison.OrdinalIgnoreCase) != -1 && binCmd.CmdLength == 0)
+                    else if (updatedStrCmd.Contains(CommonResources.Properties.Resources.UnknownTargerID))
                     {
                         var newBinCmd = BinaryProcessor.ToCCommand(strCmd, roomResources, null, platform, editor, null, null);
                         if (newBinCmd != null && newBinCmd.Cmd != null && newBinCmd.CmdLength > 0)

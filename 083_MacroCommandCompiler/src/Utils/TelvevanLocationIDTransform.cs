@@ -129,7 +129,9 @@ namespace MacroCommandCompiler.Utils
                         }
                         else
                         {
-                            return string.Empty;
+                            // A channel's own location (a TIMP unit's microphone or output) is no
+                            // device resource: the channel is named from its logical component.
+                            return HandleObjectPropertiesLocationID(roomModel, locationId);
                         }
                         continue;
                 }
