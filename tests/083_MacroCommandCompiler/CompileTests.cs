@@ -88,6 +88,25 @@ namespace Tests.MacroCommandCompiler
         }
 
         /// <summary>
+        /// The GreenRiver editors compile with their own roots and tables: the macro editor's and a
+        /// control pin's run command, a status pin's set.
+        /// </summary>
+        [Theory]
+        [InlineData(CmdEditorSupported.MacroEditor, "run Macro M1")]
+        [InlineData(CmdEditorSupported.GPIOControlEditor, "run Macro M1")]
+        [InlineData(CmdEditorSupported.GPIOStatusEditor, "set Mic1 Gain -3")]
+        public void AGreenRiverEditorsCommandCompiles(CmdEditorSupported editor, string text)
+        {
+            var room = new MacroRoom();
+            var errors = new ErrorTrace();
+
+            CCommand command = BinaryProcessor.ToCCommand(text, room.Room, errors, UtahPlatforms.GreenRiver, editor, null, null, room.Kernel);
+
+            Assert.False(errors.HasErrors, string.Join(" | ", errors.Errors));
+            Assert.Equal(room.Compile(text).Cmd, command.Cmd);
+        }
+
+        /// <summary>
         /// A macro may run another macro, but not itself nor one that runs it back.
         /// </summary>
         [Fact]

@@ -44,7 +44,7 @@ namespace MacroCommandCompiler.Editors
 
 			#region MacroEditorCmds
 
-			// Shared by the Timp and TimpMultiRoute modes, so a change here affects both.
+			// Shared by the macro editor and the macro recorder, so a change here affects both.
 			MacroEditorCmds = new Dictionary<TimpCommandId, Dictionary<TimpCmdNouns, ICommandCapability>>()
 			{
 				{
@@ -89,14 +89,21 @@ namespace MacroCommandCompiler.Editors
 						{ TimpCmdNouns.Audio, new CmdCapabilities(false, true, true, false ) },
 						{ TimpCmdNouns.Video, new CmdCapabilities(false, true, true, false ) }
 					}
+				},
+				{
+					TimpCommandId.RUN, new Dictionary<TimpCmdNouns, ICommandCapability>
+					{
+						{ TimpCmdNouns.None, new CmdCapabilities(false, false, false, false) }
+					}
 				}
 			};
 			#endregion
 
 			#region GPIOControlEditorCmds
 
-			// Also used for TimpGPIOControl2 and TimpLite, so they allow only set on start, stop
-			// and enable state.
+			// Also used for the converge matrix event and timed events editors: a control pin, an
+			// event or a timer runs a macro, preset or configuration, or sets a start, stop or
+			// enable state.
 			GPIOControlEditorCmds = new Dictionary<TimpCommandId, Dictionary<TimpCmdNouns, ICommandCapability>>()
 				{
 					{
@@ -105,6 +112,14 @@ namespace MacroCommandCompiler.Editors
 							{ TimpCmdNouns.StartState, new CmdCapabilities(false, false, false, false) },
 							{ TimpCmdNouns.StopState, new CmdCapabilities(false, false, false, false) },
 							{ TimpCmdNouns.EnableState, new CmdCapabilities(false, false, false, false) }
+						}
+					},
+					{
+						TimpCommandId.RUN, new Dictionary<TimpCmdNouns, ICommandCapability>
+						{
+							{ TimpCmdNouns.Macro, new CmdCapabilities(false, false, false, false) },
+							{ TimpCmdNouns.Preset, new CmdCapabilities(false, false, false, false) },
+							{ TimpCmdNouns.Configuration, new CmdCapabilities(false, false, false, false) }
 						}
 					},
 				};
@@ -120,6 +135,13 @@ namespace MacroCommandCompiler.Editors
 							{ TimpCmdNouns.Version, new CmdCapabilities(false, false, false, false) },
 							{ TimpCmdNouns.Status, new CmdCapabilities(false, false, false, false) }
 						}
+					},
+					{
+						TimpCommandId.SET, new Dictionary<TimpCmdNouns, ICommandCapability>
+						{
+							{ TimpCmdNouns.Locations, new CmdCapabilities(false, false, false, false) },
+							{ TimpCmdNouns.Filter, new CmdCapabilities(false, false, false, false) }
+						}
 					}
 				};
 			#endregion
@@ -132,22 +154,22 @@ namespace MacroCommandCompiler.Editors
 				CmdEditorSupported.None, EditorNone
 				},
 				{
-				CmdEditorSupported.Timp, MacroEditorCmds
+				CmdEditorSupported.MacroEditor, MacroEditorCmds
 				},
 				{
-					CmdEditorSupported.TimpMultiRoute, MacroEditorCmds
+					CmdEditorSupported.MacroRecorder, MacroEditorCmds
 				},
 				{
-					CmdEditorSupported.TimpGPIOControl, GPIOControlEditorCmds
+					CmdEditorSupported.GPIOControlEditor, GPIOControlEditorCmds
 				},
 				{
-					CmdEditorSupported.TimpGPIOStatus, GPIOStatusEditorCmds
+					CmdEditorSupported.GPIOStatusEditor, GPIOStatusEditorCmds
 				},
 				{
-					CmdEditorSupported.TimpGPIOControl2, GPIOControlEditorCmds
+					CmdEditorSupported.ConvergeMatrixEventEditor, GPIOControlEditorCmds
 				},
 				{
-					CmdEditorSupported.TimpLite, GPIOControlEditorCmds
+					CmdEditorSupported.TimedEventsEditor, GPIOControlEditorCmds
 				}
 			};
 		}

@@ -198,14 +198,16 @@ namespace MacroCommandCompiler.Processors
 
 		/// <summary>
 		/// The empty string selects each editor's default root token, used for suggestions before
-		/// anything is typed. A TIMP GPIO control pin runs a macro, preset or configuration and a
-		/// status pin sets a location, as the TIMP platform editor's GPIO tables allow; the TIMP macro
-		/// recorder takes the macro editor's commands. Editor modes without a branch leave Root
-		/// unchanged, possibly still null.
+		/// anything is typed. A TIMP or GreenRiver GPIO control pin (and a GreenRiver timer or
+		/// converge matrix event) runs a macro, preset or configuration and a status pin sets a
+		/// location, as the platform editors' GPIO tables allow; the TIMP and GreenRiver macro
+		/// recorders and GreenRiver's macro editor take the TIMP macro editor's roots. Editor modes
+		/// without a branch leave Root unchanged, possibly still null.
 		/// </summary>
 		private void GenerateRoot(string item)
 		{
-			if (Editor == CmdEditorSupported.Timp || Editor == CmdEditorSupported.TimpMultiRoute || (Editor == CmdEditorSupported.MacroRecorder && Platform == UtahPlatforms.Timp))
+			if (Editor == CmdEditorSupported.Timp || Editor == CmdEditorSupported.TimpMultiRoute || (Editor == CmdEditorSupported.MacroRecorder && Platform == UtahPlatforms.Timp)
+				|| ((Editor == CmdEditorSupported.MacroEditor || Editor == CmdEditorSupported.MacroRecorder) && Platform == UtahPlatforms.GreenRiver))
 			{
 				switch (item)
 				{
@@ -268,7 +270,7 @@ namespace MacroCommandCompiler.Processors
 						break;
 				}
 			}
-			else if (Editor == CmdEditorSupported.Sundance || Editor == CmdEditorSupported.TimpGPIOStatus)
+			else if (Editor == CmdEditorSupported.Sundance || Editor == CmdEditorSupported.TimpGPIOStatus || Editor == CmdEditorSupported.GPIOStatusEditor)
 			{
 				switch (item)
 				{
@@ -282,7 +284,8 @@ namespace MacroCommandCompiler.Processors
 						break;
 				}
 			}
-			else if (Editor == CmdEditorSupported.Ideal || Editor == CmdEditorSupported.TimpGPIOControl || Editor == CmdEditorSupported.TimpGPIOControl2)
+			else if (Editor == CmdEditorSupported.Ideal || Editor == CmdEditorSupported.TimpGPIOControl || Editor == CmdEditorSupported.TimpGPIOControl2
+				|| Editor == CmdEditorSupported.GPIOControlEditor || Editor == CmdEditorSupported.TimedEventsEditor || Editor == CmdEditorSupported.ConvergeMatrixEventEditor)
 			{
 				switch (item)
 				{
