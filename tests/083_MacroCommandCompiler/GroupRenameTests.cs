@@ -41,8 +41,28 @@ namespace Tests.MacroCommandCompiler
         }
 
         /// <summary>
-        /// A deleted group takes the macro's commands and the event action that name it with it;
-        /// a room that doesn't name the group needs no update.
+        /// A rename touches the group's name only where it stands whole: a macro whose name
+        /// contains it is still run by its own name.
+        /// </summary>
+        [Fact]
+        public void AGroupRenameLeavesANameThatContainsTheGroupsName()
+        {
+            var room = new MacroRoom();
+            var briefing = new Macro();
+            briefing.SetMacroId(2, "MicsBriefing");
+            room.Room.AddMacro(briefing);
+            room.Macro.Commands[0] = "run Macro MicsBriefing";
+            room.Macro.BinaryCommands[0] = room.Compile("run Macro MicsBriefing");
+
+            CmdVMHelper.UpdateGroupNameInMacroCommands(room.Room, room.Group, "Talkers", MacroRoom.Platform);
+
+            Assert.Equal("run Macro MicsBriefing", room.Macro.Commands[0]);
+        }
+
+        /// <summary>
+        /// A deleted group takes the macro's commands and the event action that name it with it,
+        /// not an action that only contains its name; a room that doesn't name the group needs no
+        /// update.
         /// </summary>
         [Fact]
         public void ADeletedGroupTakesItsCommandsAndARoomWithoutItNeedsNoUpdate()
@@ -53,6 +73,7 @@ namespace Tests.MacroCommandCompiler
             var room = new MacroRoom();
             room.Macro.AddCommand("run Macro M1", room.Compile("run Macro M1"));
             AudioConfiguration config = UseGroup(room);
+            config.AddEventAction(EEventType.Timer, 2, "run Macro MicsBriefing");
 
             CmdVMHelper.UpdateGroupNameInMacroCommands(room.Room, room.Group, "Talkers", MacroRoom.Platform, true);
 
@@ -60,6 +81,7 @@ namespace Tests.MacroCommandCompiler
             Assert.Single(room.Macro.BinaryCommands);
             Assert.Null(config.GetEventAction(EEventType.Timer, 1));
             Assert.Null(config.GetEventActionCmd(EEventType.Timer, 1));
+            Assert.Equal("run Macro MicsBriefing", config.GetEventAction(EEventType.Timer, 2));
         }
     }
 }

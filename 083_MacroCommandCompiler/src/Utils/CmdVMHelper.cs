@@ -391,11 +391,9 @@ namespace MacroCommandCompiler.Utils
                 {
                     if (!string.IsNullOrWhiteSpace(m.Commands[str]))
                     {
-                        // The old group name is used as a regular expression pattern, not a
-                        // literal. Any name containing regex metacharacters will match
-                        // differently, and every occurrence in the string is replaced, including
-                        // ones inside longer words.
-                        m.Commands[str] = Regex.Replace(m.Commands[str], group.Name, newGroupName);
+                        // The old group name is replaced where it stands as a whole name, so a
+                        // macro or group whose name only contains it keeps its name.
+                        m.Commands[str] = Regex.Replace(m.Commands[str], GroupNamePattern(group.Name), newGroupName.Replace("$", "$$"));
                     }
                 }
 
@@ -431,9 +429,9 @@ namespace MacroCommandCompiler.Utils
                     // Event Actions
                     foreach (KeyValuePair<KeyValuePair<Common.Utahsystem.EEventType, uint>, string> action in tempDic)
                     {
-                        // This is a plain substring test. A group named "Main" also matches an
-                        // action that mentions "Main2".
-                        if (action.Value.Contains(group.Name))
+                        // The group's name is matched as a whole name: a group named "Main"
+                        // doesn't match an action that mentions "Main2".
+                        if (Regex.IsMatch(action.Value, GroupNamePattern(group.Name)))
                         {
                             config.Value.EventActions.Remove(action.Key);
 
@@ -441,7 +439,7 @@ namespace MacroCommandCompiler.Utils
                             {
                                 // The group's name is replaced within the action's text, as in
                                 // the macros' texts above.
-                                config.Value.EventActions.Add(action.Key, Regex.Replace(action.Value, group.Name, newGroupName));
+                                config.Value.EventActions.Add(action.Key, Regex.Replace(action.Value, GroupNamePattern(group.Name), newGroupName.Replace("$", "$$")));
                             }
                         }
                     }
@@ -593,6 +591,15 @@ namespace MacroCommandCompiler.Utils
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// A pattern that finds the group's name, taken literally, where no letter, digit or
+        /// underscore joins it to a longer name.
+        /// </summary>
+        private static string GroupNamePattern(string groupName)
+        {
+            return @"(?<!\w)" + Regex.Escape(groupName) + @"(?!\w)";
         }
 
         /// <summary>
