@@ -12,11 +12,13 @@ namespace Tests.MacroCommandCompiler
     public class CompileTests
     {
         /// <summary>
-        /// A set on a group, a route and a run command compile to their binary commands, and each
-        /// binary command reads back as a text that compiles to the same bytes.
+        /// A set on a group or on a TIMP channel, a route and a run command compile to their binary
+        /// commands, and each binary command reads back, its bytes kept, as a text that compiles to
+        /// the same bytes.
         /// </summary>
         [Theory]
         [InlineData("set Mics Gain -10.5", "set Mics Gain -10.5")]
+        [InlineData("set Mic1 Gain -10.5", "set Mic1 Gain -10.5")]
         [InlineData("set route Mic1 Out1 Gated", "set route Mic1 Out1 Gated")]
         [InlineData("run Macro M1", "run Macro M1")]
         public void ACommandCompilesAndItsBinaryReadsBackAsItsText(string text, string expected)
@@ -83,6 +85,25 @@ namespace Tests.MacroCommandCompiler
             var dialog = new CmdEditorVM("run Macro M1", room.Kernel, room.Room, UtahPlatforms.Timp, CmdEditorSupported.TimpGPIOControl, null, config);
             ((CmdMultiSelectData)dialog.Tokens.Last()).SetSelected("M1");
             Assert.Equal("run Macro M1", dialog.Command);
+        }
+
+        /// <summary>
+        /// The GreenRiver editors compile with their own roots and tables: the macro editor's and a
+        /// control pin's run command, a status pin's set.
+        /// </summary>
+        [Theory]
+        [InlineData(CmdEditorSupported.MacroEditor, "run Macro M1")]
+        [InlineData(CmdEditorSupported.GPIOControlEditor, "run Macro M1")]
+        [InlineData(CmdEditorSupported.GPIOStatusEditor, "set Mic1 Gain -3")]
+        public void AGreenRiverEditorsCommandCompiles(CmdEditorSupported editor, string text)
+        {
+            var room = new MacroRoom();
+            var errors = new ErrorTrace();
+
+            CCommand command = BinaryProcessor.ToCCommand(text, room.Room, errors, UtahPlatforms.GreenRiver, editor, null, null, room.Kernel);
+
+            Assert.False(errors.HasErrors, string.Join(" | ", errors.Errors));
+            Assert.Equal(room.Compile(text).Cmd, command.Cmd);
         }
 
         /// <summary>
