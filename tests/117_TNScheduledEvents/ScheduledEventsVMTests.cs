@@ -32,6 +32,7 @@ namespace Tests.TNScheduledEvents
             uint byWeekday = AddTimer("Timer2", EScheduledEventType.Monthly, start, false, EMonthlyRecurrenceType.Second, 2);
             AddTimer("Timer3", EScheduledEventType.Monthly, start, false, EMonthlyRecurrenceType.Specific, 0);
             AddTimer("Timer1", EScheduledEventType.OneTime, start, false, EMonthlyRecurrenceType.First);
+            _room.Room.AddEventAction(EEventType.Timer, byWeekday, "set Mics Gain -10.5");
             _room.Room.AddEventAction(EEventType.Timer, byWeekday, _room.Compile("set Mics Gain -10.5"));
 
             var items = new ScheduledEventsVM(_room.Kernel, _room.Room.ID).ScheduledEventItems.ToList();
