@@ -74,10 +74,10 @@ namespace Model
 
         /// <summary>
         /// The matrix kind of the channel: a device's internal microphone input is a microphone and
-        /// its audio output an output, a Huddle's microphone, mobile phone and USB channels the
-        /// kinds their property objects hold; any other type is the routable type of its own name,
-        /// else Unknown. A type holds several names (BasicMicrophone is also CBasicMicrophone), of which
-        /// ToString gives any one, so the first of them that names a routable type is taken.
+        /// its audio output an output, a USB receive the kind its property object holds; any other
+        /// type is the routable type of its own name, else Unknown. A type holds several names
+        /// (BasicMicrophone is also CBasicMicrophone), of which ToString gives any one, so the first
+        /// of them that names a routable type is taken.
         /// </summary>
         public ERoutableType RoutableType
         {
@@ -89,16 +89,8 @@ namespace Model
                         return ERoutableType.Microphone;
                     case ELogicalComponentType.AUDIO_OUT:
                         return ERoutableType.Output;
-                    case ELogicalComponentType.HuddleMic:
-                        return ERoutableType.HuddleMicrophone;
-                    case ELogicalComponentType.HuddleAuxRx:
-                        return ERoutableType.HuddleAuxReceive;
-                    case ELogicalComponentType.HuddleAuxTx:
-                        return ERoutableType.HuddleAuxTransmit;
                     case ELogicalComponentType.USBRx:
                         return ERoutableType.UsbReceive;
-                    case ELogicalComponentType.USBTx:
-                        return ERoutableType.UsbTransmit;
                 }
                 ERoutableType routableType = ERoutableType.Unknown;
                 foreach (string name in Enum.GetNames(typeof(ELogicalComponentType)))

@@ -903,10 +903,8 @@ namespace HDLMatrix.ViewModel
                 case ERoutableType.DialogRoomMicrophone:
                 case ERoutableType.Dialog360Microphone:
                 case ERoutableType.HuddleMic:
-                case ERoutableType.HuddleMicrophone:
                 case ERoutableType.HuddleLineInput:
                 case ERoutableType.HuddleAuxRx:
-                case ERoutableType.HuddleAuxReceive:
                 case ERoutableType.BluetoothRx:
                     shown = vf.Microphone;
                     return Side.Input;
@@ -942,7 +940,6 @@ namespace HDLMatrix.ViewModel
                 case ERoutableType.HuddleOutput:
                 case ERoutableType.HuddleSpeakerOutput:
                 case ERoutableType.HuddleAuxTx:
-                case ERoutableType.HuddleAuxTransmit:
                 case ERoutableType.BluetoothTx:
                     shown = vf.Output;
                     return Side.Output;
@@ -959,7 +956,6 @@ namespace HDLMatrix.ViewModel
                     shown = vf.Skype;
                     return Side.Output;
                 case ERoutableType.USBTx:
-                case ERoutableType.UsbTransmit:
                 case ERoutableType.XUSBTx:
                     shown = vf.USB;
                     return Side.Output;
@@ -969,7 +965,6 @@ namespace HDLMatrix.ViewModel
                     return Side.Output;
                 case ERoutableType.ProcBlock:
                 case ERoutableType.HuddleProcBlock:
-                case ERoutableType.HuddleProcBlk:
                     shown = vf.ProcBlk;
                     return Side.Both;
                 case ERoutableType.Fader:
