@@ -345,9 +345,9 @@ namespace MeterMgr
                 {
                     if (meter.Add)
                     {
-                        // Contains uses MeterItem.Equals, which compares only the meter, so a
-                        // repeated add raises the count on the entry already stored and adds no
-                        // second entry.
+                        // Contains uses MeterItem.Equals, which compares the meter's location,
+                        // type and ID, so a repeated add raises the count on the entry already
+                        // stored and adds no second entry.
                         if (!_ActiveMeters.Contains(meter))
                         {
                             Log(MethodBase.GetCurrentMethod().Name, "Adding new meter", LogLevel.Debug);
@@ -584,19 +584,24 @@ namespace MeterMgr
         }
 
         /// <summary>
-        /// Hash codes follow object identity while Equals compares meter content, so these items
-        /// must not be used as keys in a hash-based collection. List lookups only use Equals.
+        /// Hash codes follow object identity while Equals compares the meter's location, type and
+        /// ID, so these items must not be used as keys in a hash-based collection. List lookups
+        /// only use Equals.
         /// </summary>
         public override int GetHashCode()
         {
             return base.GetHashCode();
         }
 
+        /// <summary>
+        /// A meter is the same meter whatever level it has reported since it was added, so a
+        /// remove finds the entry its add made.
+        /// </summary>
         public override bool Equals(object obj)
         {
 
             var temp = obj as MeterItem;
-            return temp != null && Meter.Equals(temp.Meter);
+            return temp != null && Meter.LocationID.Equals(temp.Meter.LocationID) && Meter.MeterType == temp.Meter.MeterType && Meter.ID == temp.Meter.ID;
         }
     }
 

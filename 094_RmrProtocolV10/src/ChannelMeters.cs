@@ -5,8 +5,10 @@ namespace RmrProtocol_V10
     /// <summary>
     /// A channel's meters and presence as the property panels read them: the panel showing a
     /// channel sets MetersEnable and its presences' Enable while it shows the channel, and reads
-    /// each meter's Level and each presence's PresenceValue, which the meter service fills in. The
-    /// meters carry the channel's location and their meter type (100's EMeterType numbers).
+    /// each meter's Level and each presence's PresenceValue. The channel's property object (100's
+    /// WRoutableChannel) hands the switches to its meter manager and fills the values in from the
+    /// unit's reports. The meters carry the channel's location and their meter type (100's
+    /// EMeterType numbers).
     /// </summary>
     public abstract partial class CRoomRObj
     {

@@ -3,6 +3,8 @@ using System.ComponentModel;
 using System.Windows;
 using System.Xml.Linq;
 using Common.Interfaces;
+using MeterMgr;
+using MeterMgr.Interfaces;
 using RmrProtocol_V10;
 using RoomRWrappers.Helper;
 using RoomRWrappers.Interfaces;
@@ -17,7 +19,9 @@ namespace RoomRWrappers
     /// channel's identity, payload, clipboard, defaults and serialization, with its change notices
     /// forwarded under the same names. A change of the channel's own properties (gain, mute ...)
     /// goes to the device as a set-value while live or recording; its processing blocks' wrappers
-    /// send theirs.
+    /// send theirs. The panel's meter switch (MetersEnable) and its presences' Enable add or remove
+    /// the channel's meters and presences at the meter manager of the command consumer, as WMeter
+    /// does for one meter; the unit's meter and presence reports set their values.
     /// </summary>
     public abstract class WRoutableChannel<T> : IWPropertyChannel where T : CRoomRObj, new()
     {
@@ -27,18 +31,68 @@ namespace RoomRWrappers
         {
             _dsChannel = dsChannel;
             _dsChannel.PropertyChanged += _dsChannel_PropertyChanged;
+            _dsChannel.AudioPresence.PropertyChanged += _dsPresence_PropertyChanged;
+            _dsChannel.GatePresence.PropertyChanged += _dsPresence_PropertyChanged;
             GroupName = string.Empty;
         }
 
         public void Dispose()
         {
             _dsChannel.PropertyChanged -= _dsChannel_PropertyChanged;
+            _dsChannel.AudioPresence.PropertyChanged -= _dsPresence_PropertyChanged;
+            _dsChannel.GatePresence.PropertyChanged -= _dsPresence_PropertyChanged;
         }
 
         private void _dsChannel_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             RaisePropertyChanged(e.PropertyName);
             SPacketHelpers.SendChannelProperty(this, _dsChannel, e.PropertyName);
+            MeterManager meterManager = GetMeterManager();
+            if (e.PropertyName == "MetersEnable" && meterManager != null)
+            {
+                if (_dsChannel.MetersEnable)
+                    meterManager.AddMeters(Meters);
+                else
+                    meterManager.RemoveMeters(Meters);
+            }
+        }
+
+        private void _dsPresence_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            MeterManager meterManager = GetMeterManager();
+            if (e.PropertyName != "Enable" || meterManager == null)
+            {
+                return;
+            }
+            if (sender == _dsChannel.AudioPresence)
+            {
+                if (_dsChannel.AudioPresence.Enable)
+                    meterManager.AddAudioPresence(LocationID);
+                else
+                    meterManager.RemoveAudioPresence(LocationID);
+            }
+            else if (_dsChannel.GatePresence.Enable)
+                meterManager.AddGatePresence(LocationID);
+            else
+                meterManager.RemoveGatePresence(LocationID);
+        }
+
+        /// <summary>
+        /// The meter manager of the command consumer (the connected stack's communication
+        /// manager); null while the consumer has none.
+        /// </summary>
+        private MeterManager GetMeterManager()
+        {
+            IMeterManager meterConsumer = CommandConsumer as IMeterManager;
+            return meterConsumer != null ? meterConsumer.MeterMgr : null;
+        }
+
+        /// <summary>
+        /// The channel's meters (ChannelMeters.cs); PTTPreGainMeter shares PreGainMeter's meter type.
+        /// </summary>
+        private CMeter[] Meters
+        {
+            get { return new[] { _dsChannel.PreGainMeter, _dsChannel.PostGainMeter, _dsChannel.PostProcessMeter, _dsChannel.ERLMeter, _dsChannel.ERLEMeter, _dsChannel.PostGateMeter, _dsChannel.InputMeter, _dsChannel.OutputMeter, _dsChannel.PTTPreGainMeter }; }
         }
 
         /// <summary>
@@ -158,16 +212,28 @@ namespace RoomRWrappers
             return _dsChannel.SetPayloadData(payload, isCopy, false);
         }
 
+        /// <summary>
+        /// A meter report sets the level of the channel's meters of its meter type.
+        /// </summary>
         public void SetMeter(CMeter meter)
         {
+            foreach (CMeter channelMeter in Meters)
+            {
+                if (channelMeter.MeterType == meter.MeterType)
+                {
+                    channelMeter.Level = meter.Level;
+                }
+            }
         }
 
         public void SetAudioPresence(CAudioPresence audioPresence)
         {
+            _dsChannel.AudioPresence.PresenceValue = audioPresence.PresenceValue;
         }
 
         public void SetGatePresence(CGatePresence gatePresence)
         {
+            _dsChannel.GatePresence.PresenceValue = gatePresence.PresenceValue;
         }
         #endregion IWPropertyChannel methods
 
