@@ -310,10 +310,9 @@ namespace RoomRSmartQ
 
                         break;
                     default:
-                        // Equals throws for any payload type not listed above, so a queue that
-                        // compares an item of a new command type fails at once instead of treating
-                        // it as distinct. Each new payload type needs its own case here.
-                        throw new NotImplementedException(string.Format("Command {0} not implemented", (EPayloadType)this.CommandID));
+                        // A payload type with no case of its own (meter, audio and gate presence,
+                        // heartbeat ...) is never merged: each such command is queued as it comes.
+                        break;
                 }
             }
 

@@ -74,5 +74,24 @@ namespace Tests.RoomRSmartQ
             var sameRamp = new CRamp();
             Assert.True(RoomRSmartQueue.AreCommandsEqual(ramp, sameRamp));
         }
+
+        /// <summary>
+        /// 022's handler queues each command the unit sends as it comes.
+        /// </summary>
+        [Fact]
+        public void ASecondMeterReportIsQueuedBehindTheFirst()
+        {
+            var queue = new RoomRSmartQueue();
+            CMeterCmd Report(decimal level)
+            {
+                return new CMeterCmd { SuccessStatus = true, Count = 1, Meter = new[] { new CMeter { LocationID = Location(1), MeterType = 3, Level = level } } };
+            }
+
+            Assert.True(queue.AddItem((IRCommand)Report(-18.5m)));
+            Assert.True(queue.AddItem((IRCommand)Report(-9.5m)));
+
+            Assert.Equal(-18.5m, ((CMeterCmd)queue.GetNextIRCommand()).Meter[0].Level);
+            Assert.Equal(-9.5m, ((CMeterCmd)queue.GetNextIRCommand()).Meter[0].Level);
+        }
     }
 }
