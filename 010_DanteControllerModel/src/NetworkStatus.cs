@@ -1,6 +1,7 @@
 using DanteController.Model.Enumeration;
 using System;
 using System.Collections.ObjectModel;
+using System.Xml.Serialization;
 
 namespace DanteController.Model
 {
@@ -111,6 +112,11 @@ namespace DanteController.Model
             set { _isRebootDevice = value; OnPropertyChanged("IsRebootDevice"); }
         }
 
+        /// <summary>
+        /// Presets write the redundancy only through Redundany_preset, so one left out of a preset
+        /// stays out.
+        /// </summary>
+        [XmlIgnore]
         public RedundantEnum Redundant
         {
             get { return _redundant; }
@@ -123,8 +129,10 @@ namespace DanteController.Model
         }
 
         /// <summary>
-        /// The redundancy as a preset file holds it (null when the preset leaves it out).
+        /// The redundancy as a preset file holds it, under the element Redundant (null when the
+        /// preset leaves it out).
         /// </summary>
+        [XmlElement("Redundant")]
         public String Redundany_preset
         {
             get { return _redundany_preset; }
@@ -140,6 +148,11 @@ namespace DanteController.Model
             set { _redundants = value; OnPropertyChanged("Redundants"); }
         }
 
+        /// <summary>
+        /// Presets write the latency only through LatencySetting_preset, so one left out of a
+        /// preset stays out.
+        /// </summary>
+        [XmlIgnore]
         public LatencyEnum LatencySetting
         {
             get { return _latencySetting; }
@@ -152,9 +165,10 @@ namespace DanteController.Model
         }
 
         /// <summary>
-        /// The latency as a preset file holds it, a LatencyEnum name (null when the preset leaves
-        /// it out).
+        /// The latency as a preset file holds it, a LatencyEnum name under the element
+        /// LatencySetting (null when the preset leaves it out).
         /// </summary>
+        [XmlElement("LatencySetting")]
         public String LatencySetting_preset
         {
             get { return _latencySetting_preset; }
