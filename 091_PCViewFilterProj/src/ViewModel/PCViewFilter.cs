@@ -445,8 +445,6 @@ namespace PCViewFilterProj.ViewModel
         public bool NoItemsFiltered()
         {
             bool helpFilter = false;
-            // Bluetooth is not part of this check. A filter whose only hidden channels are
-            // Bluetooth still counts as having no items filtered.
             if ((ShowGroups) &&
                 (AllMicActive) &&
                 (AllOutputActive) &&
@@ -456,6 +454,7 @@ namespace PCViewFilterProj.ViewModel
                 (AllVoipActive) &&
                 (AllSkypeActive) &&
                 (AllUSBActive) &&
+                (AllBluetoothActive) &&
                 (AllDanteActive) &&
                 (AllSRSubmixActive) &&
                 (ShowGroupMembers) &&
@@ -534,8 +533,7 @@ namespace PCViewFilterProj.ViewModel
         public bool FilterIsDifferent(PCViewFilter vif)
         {
             bool filterIsDiffrent = false;
-            // Bluetooth and SRSubmix are compared here, unlike in NoItemsFiltered. Devices are
-            // compared by ID, name and check state.
+            // Devices are compared by ID, name and check state.
             if (ShowGroups != vif.ShowGroups ||
                 !vif.RoutableFilter[ConcreteRoutableType.Microphone].Equals(RoutableFilter[ConcreteRoutableType.Microphone]) ||
                 !vif.RoutableFilter[ConcreteRoutableType.Output].Equals(RoutableFilter[ConcreteRoutableType.Output]) ||
@@ -563,8 +561,7 @@ namespace PCViewFilterProj.ViewModel
         {
             bool returnSomethingChanged = false;
 
-            // The reset happens only when something is filtered. A filter whose only filtered kind
-            // is Bluetooth stays as it is and returns false.
+            // The reset happens only when something is filtered.
             if (!NoItemsFiltered())
             {
                 returnSomethingChanged = true;
