@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 
 namespace RmrProtocol_V10
 {
@@ -23,9 +24,9 @@ namespace RmrProtocol_V10
             set { _MetersEnable = value; OnPropertyChanged("MetersEnable"); }
         }
 
-        public CAudioPresence AudioPresence { get { return _AudioPresence ?? (_AudioPresence = new CAudioPresence { LocationID = LocationID }); } }
+        public CAudioPresence AudioPresence { get { return _AudioPresence ?? (_AudioPresence = Forward(new CAudioPresence { LocationID = LocationID }, "PresenceValue", "AudioPresenceValue")); } }
 
-        public CGatePresence GatePresence { get { return _GatePresence ?? (_GatePresence = new CGatePresence { LocationID = LocationID }); } }
+        public CGatePresence GatePresence { get { return _GatePresence ?? (_GatePresence = Forward(new CGatePresence { LocationID = LocationID }, "PresenceValue", "GatePresenceValue")); } }
 
         public CMeter PreGainMeter { get { return Meter(ref _PreGainMeter, 1); } }
 
@@ -45,9 +46,19 @@ namespace RmrProtocol_V10
 
         public CMeter PTTPreGainMeter { get { return Meter(ref _PTTPreGainMeter, 1); } }
 
-        private CMeter Meter(ref CMeter meter, Byte meterType)
+        private CMeter Meter(ref CMeter meter, Byte meterType, [CallerMemberName] String meterName = null)
         {
-            return meter ?? (meter = new CMeter { LocationID = LocationID, MeterType = meterType });
+            return meter ?? (meter = Forward(new CMeter { LocationID = LocationID, MeterType = meterType }, "Level", meterName + "Level"));
+        }
+
+        /// <summary>
+        /// The panels follow a meter's level and a presence's value as a change of the channel's
+        /// own (PreGainMeterLevel, AudioPresenceValue ...).
+        /// </summary>
+        private TObj Forward<TObj>(TObj obj, String propertyName, String channelPropertyName) where TObj : CRoomRObj
+        {
+            obj.PropertyChanged += (sender, e) => { if (e.PropertyName == propertyName) OnPropertyChanged(channelPropertyName); };
+            return obj;
         }
     }
 

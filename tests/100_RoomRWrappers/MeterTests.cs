@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using RmrProtocol_V10;
@@ -34,6 +35,9 @@ namespace Tests.RoomRWrappers
                 }
             };
 
+            var changed = new List<string>();
+            output.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+
             foreach (CMeter meter in reply.Meter)
             {
                 project.Config.GetPropertyObject(meter.LocationID).SetMeter(meter);
@@ -42,6 +46,8 @@ namespace Tests.RoomRWrappers
             Assert.Equal(-18.5m, output.PostProcessMeter.Level);
             Assert.Equal(-42.25m, mic.PreGainMeter.Level);
             Assert.Equal(0m, output.PreGainMeter.Level);
+            // OutputVM follows it so.
+            Assert.Equal(new[] { "PostProcessMeterLevel" }, changed);
         }
 
         /// <summary>
