@@ -1,12 +1,15 @@
 using System;
+using System.Runtime.CompilerServices;
 
 namespace RmrProtocol_V10
 {
     /// <summary>
     /// A channel's meters and presence as the property panels read them: the panel showing a
     /// channel sets MetersEnable and its presences' Enable while it shows the channel, and reads
-    /// each meter's Level and each presence's PresenceValue, which the meter service fills in. The
-    /// meters carry the channel's location and their meter type (100's EMeterType numbers).
+    /// each meter's Level and each presence's PresenceValue. The channel's property object (100's
+    /// WRoutableChannel) hands the switches to its meter manager and fills the values in from the
+    /// unit's reports. The meters carry the channel's location and their meter type (100's
+    /// EMeterType numbers).
     /// </summary>
     public abstract partial class CRoomRObj
     {
@@ -21,9 +24,9 @@ namespace RmrProtocol_V10
             set { _MetersEnable = value; OnPropertyChanged("MetersEnable"); }
         }
 
-        public CAudioPresence AudioPresence { get { return _AudioPresence ?? (_AudioPresence = new CAudioPresence { LocationID = LocationID }); } }
+        public CAudioPresence AudioPresence { get { return _AudioPresence ?? (_AudioPresence = Forward(new CAudioPresence { LocationID = LocationID }, "PresenceValue", "AudioPresenceValue")); } }
 
-        public CGatePresence GatePresence { get { return _GatePresence ?? (_GatePresence = new CGatePresence { LocationID = LocationID }); } }
+        public CGatePresence GatePresence { get { return _GatePresence ?? (_GatePresence = Forward(new CGatePresence { LocationID = LocationID }, "PresenceValue", "GatePresenceValue")); } }
 
         public CMeter PreGainMeter { get { return Meter(ref _PreGainMeter, 1); } }
 
@@ -43,9 +46,19 @@ namespace RmrProtocol_V10
 
         public CMeter PTTPreGainMeter { get { return Meter(ref _PTTPreGainMeter, 1); } }
 
-        private CMeter Meter(ref CMeter meter, Byte meterType)
+        private CMeter Meter(ref CMeter meter, Byte meterType, [CallerMemberName] String meterName = null)
         {
-            return meter ?? (meter = new CMeter { LocationID = LocationID, MeterType = meterType });
+            return meter ?? (meter = Forward(new CMeter { LocationID = LocationID, MeterType = meterType }, "Level", meterName + "Level"));
+        }
+
+        /// <summary>
+        /// The panels follow a meter's level and a presence's value as a change of the channel's
+        /// own (PreGainMeterLevel, AudioPresenceValue ...).
+        /// </summary>
+        private TObj Forward<TObj>(TObj obj, String propertyName, String channelPropertyName) where TObj : CRoomRObj
+        {
+            obj.PropertyChanged += (sender, e) => { if (e.PropertyName == propertyName) OnPropertyChanged(channelPropertyName); };
+            return obj;
         }
     }
 
