@@ -933,7 +933,7 @@ namespace PropertyChannels.ViewModel
 
 			foreach (IWPropertyChannel item in _channels)
 			{
-				IHaveRGate ic = (IHaveRGate)item;
+				IHaveRGate ic = item?.GetRoomRObject() as IHaveRGate;
 				if (isFirst)
 				{
 					test = ic.Gate.DecayRate;
@@ -1042,7 +1042,7 @@ namespace PropertyChannels.ViewModel
 
 			foreach (IWPropertyChannel item in _channels)
 			{
-				IHaveRGate ic = (IHaveRGate)item;
+				IHaveRGate ic = item?.GetRoomRObject() as IHaveRGate;
 				if (isFirst)
 				{
 					test = ic.Gate.AmbientLevel;
@@ -1182,7 +1182,7 @@ namespace PropertyChannels.ViewModel
 
 			foreach (IWPropertyChannel item in _channels)
 			{
-				IHaveRGate ic = (IHaveRGate)item;
+				IHaveRGate ic = item?.GetRoomRObject() as IHaveRGate;
 				if (isFirst)
 				{
 					test = ic.Gate.AdaptiveAmbientEnable;
@@ -1271,7 +1271,7 @@ namespace PropertyChannels.ViewModel
 
 			foreach (IWPropertyChannel item in _channels)
 			{
-				IHaveRGate ic = (IHaveRGate)item;
+				IHaveRGate ic = item?.GetRoomRObject() as IHaveRGate;
 				if (isFirst)
 				{
 					test = ic.Gate.ChairmanOverrideEnable;
@@ -1325,7 +1325,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private Boolean? RefPowerAmpAdaptiveModeEnable()
         {
-            if (Reference is IHaveRPowerAmpAdaptiveMode)
+            if (Reference?.GetRoomRObject() is IHaveRPowerAmpAdaptiveMode)
             {
                 return (Reference?.GetRoomRObject() as IHaveRPowerAmpAdaptiveMode).PowerAmpAdaptiveModeEnable.ByteToBool();
             }
@@ -1334,7 +1334,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetReferencePowerAmpAdaptiveModeEnable(Boolean? value)
         {
-            if (!(Reference is IHaveRPowerAmpAdaptiveMode))
+            if (!(Reference?.GetRoomRObject() is IHaveRPowerAmpAdaptiveMode))
             {
                 return;
             }
@@ -1347,7 +1347,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private void SetCommonPowerAmpAdaptiveModeEnable(Boolean? value)
         {
-            if (!(Reference is IHaveRPowerAmpAdaptiveMode))
+            if (!(Reference?.GetRoomRObject() is IHaveRPowerAmpAdaptiveMode))
             {
                 return;
             }
@@ -1361,7 +1361,7 @@ namespace PropertyChannels.ViewModel
 
         private void SetGroupPowerAmpAdaptiveModeEnable(Boolean? value)
         {
-            if (!(Reference is IHaveRPowerAmpAdaptiveMode))
+            if (!(Reference?.GetRoomRObject() is IHaveRPowerAmpAdaptiveMode))
             {
                 return;
             }
@@ -1382,7 +1382,7 @@ namespace PropertyChannels.ViewModel
         private Boolean GetPowerAmpAdaptiveModeEnableIndeterminate()
         {
             // Returns false when the reference lacks the interface, matching the collapsed row.
-            if (!(Reference is IHaveRPowerAmpAdaptiveMode))
+            if (!(Reference?.GetRoomRObject() is IHaveRPowerAmpAdaptiveMode))
             {
                 return false;
             }
@@ -1391,7 +1391,7 @@ namespace PropertyChannels.ViewModel
 
             foreach (IWPropertyChannel item in _channels)
             {
-                IHaveRPowerAmpAdaptiveMode ic = (IHaveRPowerAmpAdaptiveMode)item;
+                IHaveRPowerAmpAdaptiveMode ic = item?.GetRoomRObject() as IHaveRPowerAmpAdaptiveMode;
                 if (isFirst)
                 {
                     test = ic.PowerAmpAdaptiveModeEnable;
@@ -1410,7 +1410,7 @@ namespace PropertyChannels.ViewModel
 
         public Visibility PowerAmpAdaptiveModeEnableVisibility
         {
-            get { return (Reference is IHaveRPowerAmpAdaptiveMode ? Visibility.Visible : Visibility.Collapsed); }
+            get { return (Reference?.GetRoomRObject() is IHaveRPowerAmpAdaptiveMode ? Visibility.Visible : Visibility.Collapsed); }
         }
         
         #endregion  
