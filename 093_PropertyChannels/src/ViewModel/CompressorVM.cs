@@ -71,7 +71,7 @@ namespace PropertyChannels.ViewModel
             // the reference channel, while the indeterminate flags come from this list.
             foreach (IWPropertyChannel channel in _channels)
             {
-                if (channel is IHaveRCompressor compressorChannel)
+                if (channel?.GetRoomRObject() is IHaveRCompressor compressorChannel)
                 {
                     _compressors.Add(compressorChannel.Compressor);
                     compressorChannel.Compressor.PropertyChanged += CCompressor_PropertyChanged;
