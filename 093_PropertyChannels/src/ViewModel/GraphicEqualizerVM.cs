@@ -60,7 +60,7 @@ namespace PropertyChannels.ViewModel
                 // The hard cast throws InvalidCastException for a channel without a graphic
                 // equalizer rather than yielding null, so every channel in _channels must
                 // implement IHaveRGraphicEqualizer.
-                IHaveRGraphicEqualizer hasRGraphicEqualizer = (IHaveRGraphicEqualizer)channel;
+                IHaveRGraphicEqualizer hasRGraphicEqualizer = (IHaveRGraphicEqualizer)channel?.GetRoomRObject();
                 if (hasRGraphicEqualizer != null)
                 {
                     _graphicEqualizers.Add(hasRGraphicEqualizer.GraphicEqualizer);
@@ -143,7 +143,7 @@ namespace PropertyChannels.ViewModel
 
                 foreach (IWPropertyChannel channel in _channels)
                 {
-                    IHaveRGraphicEqualizer hasRGraphicEqualizer = (IHaveRGraphicEqualizer)channel;
+                    IHaveRGraphicEqualizer hasRGraphicEqualizer = (IHaveRGraphicEqualizer)channel.GetRoomRObject();
                     eqBands.Add(hasRGraphicEqualizer.GraphicEqualizer.EQBand[(int)eqBand.ID]);
                 }
 
@@ -313,7 +313,7 @@ namespace PropertyChannels.ViewModel
             // Every channel is first set to off before the new value is written, so switching on
             // always goes through an off state on each channel; this branch only runs when the
             // first channel has an equalizer, and _channels must not be empty.
-            if (value == true && _channels[0] is IHaveRGraphicEqualizer )
+            if (value == true && _channels[0].GetRoomRObject() is IHaveRGraphicEqualizer )
             {
                 // if set to true, clear all others first
                 foreach (IHaveRGraphicEqualizer channel in _channels.Select(p => p.GetRoomRObject()))
@@ -355,7 +355,7 @@ namespace PropertyChannels.ViewModel
             byte value = 0;
             foreach (IWPropertyChannel channel in _channels)
             {
-                IHaveRGraphicEqualizer hasRGraphicEqualizer = (IHaveRGraphicEqualizer)channel;
+                IHaveRGraphicEqualizer hasRGraphicEqualizer = (IHaveRGraphicEqualizer)channel.GetRoomRObject();
                 if (first)
                 {
                     value = hasRGraphicEqualizer.GraphicEqualizer.EqAction;
