@@ -61,7 +61,7 @@ namespace PropertyChannels.ViewModel
             {
                 // A direct cast throws if a channel does not implement IHaveRFilters, so the null
                 // check below only skips null entries.
-                IHaveRFilters haveRFilters = (IHaveRFilters)item;
+                IHaveRFilters haveRFilters = (IHaveRFilters)item?.GetRoomRObject();
                 if (haveRFilters == null)
                     continue;
 
@@ -326,7 +326,7 @@ namespace PropertyChannels.ViewModel
             {
                 // True only for output, processing-block and huddle channel kinds; every other
                 // reference channel hides the slope selector.
-                if (Reference is COutputGR || Reference is COutput || Reference is CSpeakerOutput || Reference is CProcBlock || Reference is CHuddleMicrophone || Reference is CHuddleProcBlock)
+                if (Reference?.GetRoomRObject() is COutputGR || Reference?.GetRoomRObject() is COutput || Reference?.GetRoomRObject() is CSpeakerOutput || Reference?.GetRoomRObject() is CProcBlock || Reference?.GetRoomRObject() is CHuddleMicrophone || Reference?.GetRoomRObject() is CHuddleProcBlock)
                 {
                     return true;
                 }
@@ -338,7 +338,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                if (Reference is COutputGR || Reference is COutput || Reference is CSpeakerOutput || Reference is CProcBlock || Reference is CHuddleMicrophone || Reference is CHuddleProcBlock)
+                if (Reference?.GetRoomRObject() is COutputGR || Reference?.GetRoomRObject() is COutput || Reference?.GetRoomRObject() is CSpeakerOutput || Reference?.GetRoomRObject() is CProcBlock || Reference?.GetRoomRObject() is CHuddleMicrophone || Reference?.GetRoomRObject() is CHuddleProcBlock)
                 {
                     return true;
                 }
