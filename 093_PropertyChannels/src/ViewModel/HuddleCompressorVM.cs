@@ -496,7 +496,7 @@ namespace PropertyChannels.ViewModel
             byte lastState = 0;
             foreach (IWPropertyChannel c in _channels)
             {
-                IHaveRHuddleCompressor channel = (IHaveRHuddleCompressor)c;
+                IHaveRHuddleCompressor channel = (IHaveRHuddleCompressor)c?.GetRoomRObject();
                 if (isFirst)
                 {
                     lastState = channel.HuddleCompressor.Enable;
@@ -1057,7 +1057,7 @@ namespace PropertyChannels.ViewModel
             byte lastState = 0;
             foreach (IWPropertyChannel c in _channels)
             {
-                IHaveRHuddleCompressor channel = (IHaveRHuddleCompressor)c;
+                IHaveRHuddleCompressor channel = (IHaveRHuddleCompressor)c?.GetRoomRObject();
                 if (isFirst)
                 {
                     lastState = channel.HuddleCompressor.CompressorGroup;
@@ -1135,7 +1135,7 @@ namespace PropertyChannels.ViewModel
             // succeed.
             foreach (IWPropertyChannel channel in _channels)
             {
-                ((IHaveRHuddleCompressor)channel).HuddleCompressor.Gain = ((IHaveRHuddleCompressor)Reference).HuddleCompressor.Gain;
+                ((IHaveRHuddleCompressor)channel?.GetRoomRObject()).HuddleCompressor.Gain = ((IHaveRHuddleCompressor)Reference?.GetRoomRObject()).HuddleCompressor.Gain;
             }
         }
         /// <summary>
@@ -1166,7 +1166,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                ((IHaveRHuddleCompressor)channel).HuddleCompressor.Enable = ((IHaveRHuddleCompressor)Reference).HuddleCompressor.Enable;
+                ((IHaveRHuddleCompressor)channel?.GetRoomRObject()).HuddleCompressor.Enable = ((IHaveRHuddleCompressor)Reference?.GetRoomRObject()).HuddleCompressor.Enable;
             }
         }
         public bool CanApplyRefCompressorEnable(object e)
@@ -1193,7 +1193,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                ((IHaveRHuddleCompressor)channel).HuddleCompressor.Threshold = ((IHaveRHuddleCompressor)Reference).HuddleCompressor.Threshold;
+                ((IHaveRHuddleCompressor)channel?.GetRoomRObject()).HuddleCompressor.Threshold = ((IHaveRHuddleCompressor)Reference?.GetRoomRObject()).HuddleCompressor.Threshold;
             }
         }
         public bool CanApplyRefThresholdCommand(object e)
@@ -1220,7 +1220,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                ((IHaveRHuddleCompressor)channel).HuddleCompressor.Attack = ((IHaveRHuddleCompressor)Reference).HuddleCompressor.Attack;
+                ((IHaveRHuddleCompressor)channel?.GetRoomRObject()).HuddleCompressor.Attack = ((IHaveRHuddleCompressor)Reference?.GetRoomRObject()).HuddleCompressor.Attack;
             }
         }
         public bool CanApplyRefAttackCommand(object e)
@@ -1246,7 +1246,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                ((IHaveRHuddleCompressor)channel).HuddleCompressor.CompressorRatio = ((IHaveRHuddleCompressor)Reference).HuddleCompressor.CompressorRatio;
+                ((IHaveRHuddleCompressor)channel?.GetRoomRObject()).HuddleCompressor.CompressorRatio = ((IHaveRHuddleCompressor)Reference?.GetRoomRObject()).HuddleCompressor.CompressorRatio;
             }
         }
         public bool CanApplyRefRatioCommand(object e)
@@ -1273,7 +1273,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (IWPropertyChannel channel in _channels)
             {
-                ((IHaveRHuddleCompressor)channel).HuddleCompressor.Release = ((IHaveRHuddleCompressor)Reference).HuddleCompressor.Release;
+                ((IHaveRHuddleCompressor)channel?.GetRoomRObject()).HuddleCompressor.Release = ((IHaveRHuddleCompressor)Reference?.GetRoomRObject()).HuddleCompressor.Release;
             }
         }
         public bool CanApplyRefReleaseCommand(object e)
