@@ -1074,7 +1074,7 @@ namespace PropertyChannels.ViewModel
                 // Channels are cast to IHaveRGate, so every channel must implement it.
                 foreach (IWPropertyChannel channelItem in _channels)
                 {
-                    IHaveRGate channel = (IHaveRGate)channelItem;
+                    IHaveRGate channel = (IHaveRGate)channelItem?.GetRoomRObject();
                     if (first)
                     {
                         firstReferenceGateMode = channel.Gate.GateMode;

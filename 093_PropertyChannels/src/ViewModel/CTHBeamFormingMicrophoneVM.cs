@@ -1015,7 +1015,7 @@ namespace PropertyChannels.ViewModel
 
                 foreach (IWPropertyChannel chan in _channels)
                 {
-                    IHaveRGate bf = (IHaveRGate)chan;
+                    IHaveRGate bf = (IHaveRGate)chan?.GetRoomRObject();
                     if (first)
                     {
                         mode = bf.Gate.GateMode;
