@@ -578,7 +578,7 @@ namespace EvleRia.ViewModel
                     SaveProject(KernelMgr.ActiveKernelWrapper.FileName);
                     break;
                 case "Exit":
-                    CommonCloseAppEvent?.Invoke();
+                    Application.Current.MainWindow.Close();
                     break;
                 case "Preferences":
                     ShowPreferences();
