@@ -319,7 +319,7 @@ namespace UCAppManager
                     if ( string.IsNullOrEmpty(deviceInfo.SerialNumber) )
                         _selectAgent.ManualConnectionMRU.InsertDevice(deviceInfo.IPAddress, deviceFamily.ToString());
                     else
-                        _selectAgent.ConnectionMRU.InsertDevice(deviceInfo.IPAddress, deviceInfo.DeviceName, ((int)deviceFamily).ToString(), deviceInfo.SerialNumber);
+                        _selectAgent.ConnectionMRU.InsertDevice(deviceInfo.IPAddress, deviceInfo.Data.VTable.VTableDevice[0].Name, ((int)deviceFamily).ToString(), deviceInfo.SerialNumber);
                 }
             }
             else
