@@ -102,8 +102,8 @@ namespace MacroCommandCompiler.Editors
 			#region GPIOControlEditorCmds
 
 			// Also used for the converge matrix event and timed events editors: a control pin, an
-			// event or a timer runs a macro, preset or configuration, or sets a start, stop or
-			// enable state.
+			// event or a timer runs a macro, preset or configuration. Their root is run alone
+			// (Processor.GenerateRoot), so no text reaches the set entries.
 			GPIOControlEditorCmds = new Dictionary<TimpCommandId, Dictionary<TimpCmdNouns, ICommandCapability>>()
 				{
 					{
