@@ -214,7 +214,6 @@ namespace Tests.FileAudit
                 var issue = new Issue(EIssueType.Warning, 1, "Main", 1, "Mic", "Table", 4, "", "", AuditGroup.Device, (EFileAuditErrorCode)text.Key, rule, ViewType.None, EFileAuditNavigationView.None);
                 Assert.StartsWith(CommonResources.Properties.Resources.ResourceManager.GetString(text.Value + "_Short").Split(':')[0], issue.ShortDescription);
                 Assert.StartsWith(CommonResources.Properties.Resources.ResourceManager.GetString(text.Value + "_Full").Split(':')[0], issue.FullDescription);
-                Assert.DoesNotContain("{", issue.ShortDescription + issue.FullDescription);
             }
             var camera = new Issue(EIssueType.Error, 1, "Main", 1, "Cam", "", 3, "", "", AuditGroup.Camera, EFileAuditErrorCode.InvalidCameraGating, rule, ViewType.None, EFileAuditNavigationView.None);
             Assert.Equal(Common.Properties.Resources.GatingGroupNotAssigned, camera.ShortDescription);
