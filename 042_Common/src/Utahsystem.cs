@@ -227,8 +227,9 @@ namespace Common
         /// The routable type of a channel as the console's model and editors name it. A name that
         /// RmrProtocol_V10.ERoutableType also holds has its value, so a protocol's routable-type
         /// field casts to either enum alike; the others take values from 100 up. The Huddle and
-        /// Bluetooth kinds and the USB transmit the protocol names twice take the short name's value
-        /// (HuddleMicrophone is HuddleMic, UsbTransmit USBTx ...), the one the kind names read.
+        /// Bluetooth kinds and the USB receive and transmit the protocol names twice take the short
+        /// name's value (HuddleMicrophone is HuddleMic, UsbTransmit USBTx ...), the one the kind
+        /// names read.
         /// </summary>
         public enum RoutableType
         {

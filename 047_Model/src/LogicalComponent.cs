@@ -74,10 +74,9 @@ namespace Model
 
         /// <summary>
         /// The matrix kind of the channel: a device's internal microphone input is a microphone and
-        /// its audio output an output, a USB receive the kind its property object holds; any other
-        /// type is the routable type of its own name, else Unknown. A type holds several names
-        /// (BasicMicrophone is also CBasicMicrophone), of which ToString gives any one, so the first
-        /// of them that names a routable type is taken.
+        /// its audio output an output; any other type is the routable type of its own name, else
+        /// Unknown. A type holds several names (BasicMicrophone is also CBasicMicrophone), of which
+        /// ToString gives any one, so the first of them that names a routable type is taken.
         /// </summary>
         public ERoutableType RoutableType
         {
@@ -89,8 +88,6 @@ namespace Model
                         return ERoutableType.Microphone;
                     case ELogicalComponentType.AUDIO_OUT:
                         return ERoutableType.Output;
-                    case ELogicalComponentType.USBRx:
-                        return ERoutableType.UsbReceive;
                 }
                 ERoutableType routableType = ERoutableType.Unknown;
                 foreach (string name in Enum.GetNames(typeof(ELogicalComponentType)))

@@ -74,7 +74,7 @@ namespace RmrProtocol_V10
         TelcoTx = 64,
         USBRx = 65,
         USBTx = 66,
-        UsbReceive = 67,
+        UsbReceive = USBRx,
         UsbTransmit = USBTx,
         VoipReceive = 69,
         VoipReceive2 = 70,
@@ -217,7 +217,7 @@ namespace RmrProtocol_V10
         eRT_VOIP_TX = 238,
         // 047_Model: no routable type, the kind a new group starts with
         RT_None = Unknown,
-        // 047_Model: the names the model gives the routable types. The e-names are the kinds of the channel wrappers a configuration holds (Common.Utahsystem.RoutableType's values: 100 a microphone, 101 a beamforming microphone, 104/109 USB expansion receive/transmit, 105/110 Skype receive/transmit, 106 an output, 107 a CT speaker output; the Huddle, Bluetooth and USB transmit kinds are the short names'); the other new names number from 4701
+        // 047_Model: the names the model gives the routable types. The e-names are the kinds of the channel wrappers a configuration holds (Common.Utahsystem.RoutableType's values: 100 a microphone, 101 a beamforming microphone, 104/109 USB expansion receive/transmit, 105/110 Skype receive/transmit, 106 an output, 107 a CT speaker output; the Huddle, Bluetooth and USB kinds are the short names'); the other new names number from 4701
         eMicrophone = 100,
         eMic = eMicrophone,
         eBasicMic = BasicMicrophone,

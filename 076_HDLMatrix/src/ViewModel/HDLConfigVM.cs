@@ -921,7 +921,6 @@ namespace HDLMatrix.ViewModel
                     shown = vf.Skype;
                     return Side.Input;
                 case ERoutableType.USBRx:
-                case ERoutableType.UsbReceive:
                 case ERoutableType.XUSBRx:
                     shown = vf.USB;
                     return Side.Input;
