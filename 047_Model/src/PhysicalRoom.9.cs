@@ -333,7 +333,13 @@ namespace Model
                     logicalComponent = new LogicalComponent(iRoutableID, physComp.Name, "", ELogicalComponentType.HuddleSpeakerOutput, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex);
                     _logicalComponents.Add(iRoutableID, logicalComponent);
                     break;
+                // Only a Huddle's USB: another unit's (a TN room's TIMP) makes no channel here, as
+                // its other connectors make none.
                 case EPhysicalComponentType.USB:
+                    if (productID != ProductID.Huddle && productID != ProductID.HUDL)
+                    {
+                        return;
+                    }
                     iRoutableID = NextIRoutableID++;
                     logicalComponent = new LogicalComponent(iRoutableID, physComp.Name + "_Rx", "", ELogicalComponentType.USBRx, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex);
                     _logicalComponents.Add(iRoutableID, logicalComponent);
