@@ -57,7 +57,10 @@ namespace Tests.SyteVel
             Assert.Equal(4, outputs.Count);
             MixerBlockProps mixer = config.GetAllMixerBlockProps().Single();
             Assert.Equal(outputs, mixer.OutputChannels.OrderBy(id => id));
-            Assert.Subset(new HashSet<uint>(mixer.InputChannels), new HashSet<uint>(mics));
+            List<uint> inputs = room.GetLogicalComponents().Where(c => c.RoutableType == ERoutableType.HuddleMicrophone || c.RoutableType == ERoutableType.UsbReceive || c.RoutableType == ERoutableType.HuddleAuxReceive)
+                .Select(c => c.ID).OrderBy(id => id).ToList();
+            Assert.Equal(7, inputs.Count);
+            Assert.Equal(inputs, mixer.InputChannels.OrderBy(id => id));
             Assert.All(mics, mic => Assert.Equal(outputs, config.GetAllCrosspoints().Where(cp => cp.InputID == mic).Select(cp => cp.OutputID).OrderBy(id => id)));
             OutputRef speakerReference = room.GetOutputRefByPhysCompID(room.GetPhysicalComponent("Speaker1").ID);
             Assert.Equal(mics, config.GetAllOutputRefPropObjs().Single(r => r.OutputRefID == speakerReference.ID).MicRefList.Select(r => r.InputID).OrderBy(id => id));
