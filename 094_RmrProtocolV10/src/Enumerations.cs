@@ -750,7 +750,7 @@ namespace RmrProtocol_V10
         WActionReaction = 8881,
         WGroup = 8882,
         // 070_SyteVel: the Huddle's and the P-Link devices' channel kinds its wizards route (the
-        // project's own numbers)
+        // project's own numbers; the Huddle's output, mobile phone and USB are its channels' kinds)
         AMP_OUTPUT_CHANNEL = 7000,
         AUX_INPUT = 7001,
         AUX_OUTPUT = 7002,
@@ -764,14 +764,14 @@ namespace RmrProtocol_V10
         ELECTRIC_STRIKE_INPUT = 7010,
         GENERIC_INPUT = 7011,
         GENERIC_OUTPUT = 7012,
-        HDMIAudioOut = 7013,
-        HuddleMobileIn = 7014,
-        HuddleMobileOut = 7015,
+        HDMIAudioOut = HuddleOutput,
+        HuddleMobileIn = HuddleAuxRx,
+        HuddleMobileOut = HuddleAuxTx,
         MICROPHONE_IN_MONO = 7016,
         ProcBlkOut = 7017,
         TUC_MIC = 7018,
-        USB_AUDIO_IN = 7019,
-        USB_AUDIO_OUT = 7020,
+        USB_AUDIO_IN = USBRx,
+        USB_AUDIO_OUT = USBTx,
         USB_INPUT = 7021,
         USB_OUTPUT = 7022,
         // 052_FlowView: the kinds its allocation table, routable-type rules and brushes name that no

@@ -517,19 +517,19 @@ namespace SyteVel.ViewModel
             }
 
             //Gets Mobile outputs
-            foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.HuddleAuxTransmit).ToList())
+            foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.HuddleMobileOut).ToList())
             {
                 audioConfiguration.AddToRightSideMixerBlock(mixerBlockId, item.ID);
             }
 
             //Gets USB outputs
-            foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.UsbTransmit).ToList())
+            foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.USB_AUDIO_OUT).ToList())
             {
                 audioConfiguration.AddToRightSideMixerBlock(mixerBlockId, item.ID);
             }
 
             //Gets HDMI outputs
-            foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.HuddleOutput).ToList())
+            foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.HDMIAudioOut).ToList())
             {
                 audioConfiguration.AddToRightSideMixerBlock(mixerBlockId, item.ID);
             }
@@ -540,7 +540,7 @@ namespace SyteVel.ViewModel
             foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.TUC_MIC).ToList())
             {
                 audioConfiguration.AddToLeftSideMixerBlock(mixerBlockId, item.ID);
-                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.UsbTransmit || r.RoutableType == ERoutableType.HuddleAuxTransmit || r.RoutableType == ERoutableType.HuddleOutput).ToList())
+                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.USB_AUDIO_OUT || r.RoutableType == ERoutableType.HuddleMobileOut || r.RoutableType == ERoutableType.HDMIAudioOut).ToList())
                 {
                     // Mic sources use Gated crosspoints, so they follow the automix gate. They
                     // feed only the USB, mobile and HDMI outputs, with "0" passed as the level.
@@ -552,17 +552,17 @@ namespace SyteVel.ViewModel
             foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.HuddleMicrophone).ToList())
             {
                 audioConfiguration.AddToLeftSideMixerBlock(mixerBlockId, item.ID);
-                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.UsbTransmit || r.RoutableType == ERoutableType.HuddleAuxTransmit || r.RoutableType == ERoutableType.HuddleOutput).ToList())
+                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.USB_AUDIO_OUT || r.RoutableType == ERoutableType.HuddleMobileOut || r.RoutableType == ERoutableType.HDMIAudioOut).ToList())
                 {
                     audioConfiguration.AddCrosspoint(item.ID, item.RoutableType, iItem.ID, iItem.RoutableType, "0", false, CrosspointType.Gated);
                 }
             }
 
             //Huddle USB input Processing
-            foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.UsbReceive).ToList())
+            foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.USB_AUDIO_IN).ToList())
             {
                 audioConfiguration.AddToLeftSideMixerBlock(mixerBlockId, item.ID);
-                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.UsbTransmit || r.RoutableType == ERoutableType.HuddleAuxTransmit || r.RoutableType == ERoutableType.ProcBlkOut || r.RoutableType == ERoutableType.Converge_TEL_OUT || r.RoutableType == ERoutableType.HuddleOutput || r.RoutableType == ERoutableType.Converge_TUC_OUT).ToList())
+                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.USB_AUDIO_OUT || r.RoutableType == ERoutableType.HuddleMobileOut || r.RoutableType == ERoutableType.ProcBlkOut || r.RoutableType == ERoutableType.Converge_TEL_OUT || r.RoutableType == ERoutableType.HDMIAudioOut || r.RoutableType == ERoutableType.Converge_TUC_OUT).ToList())
                 {
                     // Non-mic sources use Inverse crosspoints. The USB input reaches every output
                     // type, including its own USB output.
@@ -571,18 +571,18 @@ namespace SyteVel.ViewModel
             }
 
             //Huddle mobile in Processing
-            foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.HuddleAuxReceive).ToList())
+            foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.HuddleMobileIn).ToList())
             {
                 audioConfiguration.AddToLeftSideMixerBlock(mixerBlockId, item.ID);
-                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.ProcBlkOut || r.RoutableType == ERoutableType.Converge_TEL_OUT || r.RoutableType == ERoutableType.UsbTransmit || r.RoutableType == ERoutableType.HuddleOutput || r.RoutableType == ERoutableType.Converge_TUC_OUT).ToList())
+                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.ProcBlkOut || r.RoutableType == ERoutableType.Converge_TEL_OUT || r.RoutableType == ERoutableType.USB_AUDIO_OUT || r.RoutableType == ERoutableType.HDMIAudioOut || r.RoutableType == ERoutableType.Converge_TUC_OUT).ToList())
                 {
                     // Index 0 and 1 are routed straight through. Channel 0 never feeds index 1 of
                     // the telephone, USB or TUC outputs, and channel 1 never feeds index 0. So
                     // with two channels, 0→0 and 1→1 are kept and the crossed pairs are dropped.
                     if (!((item.Index == 0) && (iItem.RoutableType == ERoutableType.Converge_TEL_OUT) && (iItem.Index == 1)))
                         if (!((item.Index == 1) && (iItem.RoutableType == ERoutableType.Converge_TEL_OUT) && (iItem.Index == 0)))
-                            if (!((item.Index == 0) && (iItem.RoutableType == ERoutableType.UsbTransmit) && (iItem.Index == 1)))
-                                if (!((item.Index == 1) && (iItem.RoutableType == ERoutableType.UsbTransmit) && (iItem.Index == 0)))
+                            if (!((item.Index == 0) && (iItem.RoutableType == ERoutableType.USB_AUDIO_OUT) && (iItem.Index == 1)))
+                                if (!((item.Index == 1) && (iItem.RoutableType == ERoutableType.USB_AUDIO_OUT) && (iItem.Index == 0)))
                                     if (!((item.Index == 0) && (iItem.RoutableType == ERoutableType.Converge_TUC_OUT) && (iItem.Index == 1)))
                                         if (!((item.Index == 1) && (iItem.RoutableType == ERoutableType.Converge_TUC_OUT) && (iItem.Index == 0)))
                                             audioConfiguration.AddCrosspoint(item.ID, item.RoutableType, iItem.ID, iItem.RoutableType, "0", false, CrosspointType.Inverse);
@@ -595,7 +595,7 @@ namespace SyteVel.ViewModel
                 audioConfiguration.AddToLeftSideMixerBlock(mixerBlockId, item.ID);
                 // TUC inputs skip the USB output. The TEL and TUC outputs keep only their matching
                 // index.
-                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.ProcBlkOut || r.RoutableType == ERoutableType.Converge_TEL_OUT || r.RoutableType == ERoutableType.HuddleAuxTransmit || r.RoutableType == ERoutableType.Converge_TUC_OUT || r.RoutableType == ERoutableType.HuddleOutput).ToList())
+                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.ProcBlkOut || r.RoutableType == ERoutableType.Converge_TEL_OUT || r.RoutableType == ERoutableType.HuddleMobileOut || r.RoutableType == ERoutableType.Converge_TUC_OUT || r.RoutableType == ERoutableType.HDMIAudioOut).ToList())
                 {
                     if (!((item.Index == 0) && (iItem.RoutableType == ERoutableType.Converge_TEL_OUT) && (iItem.Index == 1)))
                         if (!((item.Index == 1) && (iItem.RoutableType == ERoutableType.Converge_TEL_OUT) && (iItem.Index == 0)))
@@ -610,12 +610,12 @@ namespace SyteVel.ViewModel
             foreach (var item in rmLogComponents.Where(r => r.RoutableType == ERoutableType.CONVERGE_TEL_IN).ToList())
             {
                 audioConfiguration.AddToLeftSideMixerBlock(mixerBlockId, item.ID);
-                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.ProcBlkOut || r.RoutableType == ERoutableType.Converge_TEL_OUT || r.RoutableType == ERoutableType.HuddleAuxTransmit || r.RoutableType == ERoutableType.Converge_TUC_OUT || r.RoutableType == ERoutableType.UsbTransmit).ToList())
+                foreach (var iItem in rmLogComponents.Where(r => r.RoutableType == ERoutableType.ProcBlkOut || r.RoutableType == ERoutableType.Converge_TEL_OUT || r.RoutableType == ERoutableType.HuddleMobileOut || r.RoutableType == ERoutableType.Converge_TUC_OUT || r.RoutableType == ERoutableType.USB_AUDIO_OUT).ToList())
                 {
                     if (!((item.Index == 0) && (iItem.RoutableType == ERoutableType.Converge_TEL_OUT) && (iItem.Index == 1)))
                         if (!((item.Index == 1) && (iItem.RoutableType == ERoutableType.Converge_TEL_OUT) && (iItem.Index == 0)))
-                            if (!((item.Index == 0) && (iItem.RoutableType == ERoutableType.UsbTransmit) && (iItem.Index == 1)))
-                                if (!((item.Index == 1) && (iItem.RoutableType == ERoutableType.UsbTransmit) && (iItem.Index == 0)))
+                            if (!((item.Index == 0) && (iItem.RoutableType == ERoutableType.USB_AUDIO_OUT) && (iItem.Index == 1)))
+                                if (!((item.Index == 1) && (iItem.RoutableType == ERoutableType.USB_AUDIO_OUT) && (iItem.Index == 0)))
                                     if (!((item.Index == 0) && (iItem.RoutableType == ERoutableType.Converge_TUC_OUT) && (iItem.Index == 1)))
                                         if (!((item.Index == 1) && (iItem.RoutableType == ERoutableType.Converge_TUC_OUT) && (iItem.Index == 0)))
                                             audioConfiguration.AddCrosspoint(item.ID, item.RoutableType, iItem.ID, iItem.RoutableType, "0", false, CrosspointType.Inverse);
