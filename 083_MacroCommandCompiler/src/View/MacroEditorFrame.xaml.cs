@@ -25,7 +25,11 @@ namespace MacroCommandCompiler.View
             // Marks the bound command as being edited while its text box has keyboard focus. The
             // LostKeyboardFocus handler below clears the flag.
             if (sender is FrameworkElement tb && tb.DataContext is IUtahCommandVM vm)
+            {
                 vm.IsBeingEdited = true;
+                // The text box takes the click, so its row becomes the selected command here.
+                part_CommandList.SelectedItem = vm;
+            }
         }
 
         private void CommandTB_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
