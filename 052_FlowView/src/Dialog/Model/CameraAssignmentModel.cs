@@ -16,6 +16,8 @@ namespace FlowView.Dialog.Model
         private Device _selectedDevice;
         private GatingGroup _selectedGatingGroup;
 
+        public string HardwareAddress { get; private set; }
+
         public uint CameraStackId { get; private set; }
 
         /// <summary>The devices this camera can be assigned to: those no other camera holds.</summary>
@@ -61,6 +63,7 @@ namespace FlowView.Dialog.Model
 
         public void InitDefault(string hardwareAddress, uint cameraStackId, IEnumerable<Device> allDevices, IEnumerable<GatingGroup> allGatingGroups)
         {
+            HardwareAddress = hardwareAddress;
             CameraStackId = cameraStackId;
             _allDevices = allDevices.ToList();
             foreach (Device device in _allDevices)
@@ -85,15 +88,18 @@ namespace FlowView.Dialog.Model
 
         /// <summary>
         /// Offers again every device but those in <paramref name="unavailableDeviceIDs"/>; the
-        /// chosen device stays offered.
+        /// chosen device stays offered and chosen (a list bound to AvailableDevices drops its
+        /// selection when the list is cleared).
         /// </summary>
         public void UpdateCameraAssignmentResources(List<uint> unavailableDeviceIDs)
         {
+            Device selectedDevice = _selectedDevice;
             AvailableDevices.Clear();
-            foreach (Device device in _allDevices.Where(d => d == _selectedDevice || !unavailableDeviceIDs.Contains(d.ID)))
+            foreach (Device device in _allDevices.Where(d => d == selectedDevice || !unavailableDeviceIDs.Contains(d.ID)))
             {
                 AvailableDevices.Add(device);
             }
+            SelectedDevice = selectedDevice;
         }
     }
 }
