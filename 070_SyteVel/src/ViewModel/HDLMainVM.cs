@@ -274,7 +274,7 @@ namespace SyteVel.ViewModel
                     return null;
                 case EView.Admin:
                     element = new HDLAdmin.View.AdminView();
-                    return null;
+                    return new HDLAdmin.ViewModel.AdminVM(KernelMgr, CommMgr);
                 case EView.ProjectProperties:
                     element = new ObbeRen.View.ProjectProperties();
                     return new ObbeRen.ViewModel.ProjectPropertiesVM(this, KernelMgr, CommMgr);
