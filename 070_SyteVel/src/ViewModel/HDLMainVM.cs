@@ -270,8 +270,12 @@ namespace SyteVel.ViewModel
                     }
                 case EView.OfflineChannelProperties:
                 case EView.OnlineChannelProperties:
-                    element = new HDLAudioConfigProperties.View.AudioConfigPropertiesView();
-                    return null;
+                    {
+                        Kernel kernel = (view == EView.OnlineChannelProperties ? KernelMgr.RunningValuesWrapper : KernelMgr.ActiveKernelWrapper).TheKernel;
+                        PhysicalRoom room = kernel.GetFirstPhysicalRoom();
+                        element = new HDLAudioConfigProperties.View.AudioConfigPropertiesView();
+                        return new HDLAudioConfigProperties.ViewModel.AudioConfigPropertiesViewVM(kernel, room, room.GetFirstSubroom());
+                    }
                 case EView.Admin:
                     element = new HDLAdmin.View.AdminView();
                     return null;
