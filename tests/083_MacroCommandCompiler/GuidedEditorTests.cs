@@ -35,5 +35,28 @@ namespace Tests.MacroCommandCompiler
             Assert.Equal(room.Compile("run Macro M2").Cmd, room.Macro.BinaryCommands[0].Cmd);
             Assert.Equal("Valid Command", row.CommandStatus);
         }
+
+        /// <summary>
+        /// A set begun in the guided editor on a TIMP room offers the room's channels and groups
+        /// that the compiler takes as its target, and an existing set opens with its target chosen.
+        /// </summary>
+        [Fact]
+        public void AGuidedSetOffersTheRoomsChannelsAndGroups()
+        {
+            var room = new MacroRoom();
+            var frame = new MacroEditorFrameVM(room.Kernel, room.Room.ID, MacroRoom.Platform, MacroRoom.Editor);
+            MacroVM macro = frame.Macros.Single(m => m.Name == "M1");
+            var pair = new MacroSubroomPair(frame.Subroom, macro.Macro);
+
+            var guide = new CmdEditorVM(macro.Commands[0].CommandText, frame.Kernel, frame.PhysRoom, frame.Platform, frame.Editor, pair);
+            ((CmdMultiSelectData)guide.Tokens.Last()).SetSelected("set");
+            var targets = ((CmdMultiSelectData)guide.Tokens.Last()).PossibleValues.Select(p => p.Name).ToList();
+
+            Assert.Contains("Mic1", targets);
+            Assert.Contains("Out1", targets);
+            Assert.Contains("Mics", targets);
+            var opened = new CmdEditorVM("set Mics Gain -10.5", frame.Kernel, frame.PhysRoom, frame.Platform, frame.Editor, pair);
+            Assert.Equal("Mics", ((CmdMultiSelectData)opened.Tokens.ElementAt(1)).SelectedValue?.Name);
+        }
     }
 }

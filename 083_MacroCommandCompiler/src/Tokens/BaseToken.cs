@@ -826,6 +826,15 @@ namespace MacroCommandCompiler.Tokens
 						includeGroups);
 				}
 			}
+			// The room's channels and groups of the kinds the order above does not name (a TIMP
+			// room's microphones, inputs and outputs) follow it, as the compiler takes any of them by
+			// name.
+			if (routableItem == null)
+			{
+				suggestions.AddRange(this.RoomResource.GetLogicalComponents(ELogicalComponentType.All).Where(routeObj => (logicalTypes & routeObj.LogicalComponentType) == routeObj.LogicalComponentType && !this._resrouceListOrder.Any(tp => tp.Item1 == routeObj.LogicalComponentType)).Select(routeObj => new ObjectLeaf(routeObj.Name, GetDeviceSpecificData(this.Kernel, this.RoomResource, routeObj))).OrderBy(r => r.Name, new NaturalStringComparer()));
+				if (includeGroups)
+					groupSuggestions.AddRange(groups.Where(routeObj => !this._resrouceListOrder.Any(tp => tp.Item2 == routeObj.RoutableType)).Select(routeObj => new GroupLeaf(routeObj.Name)).OrderBy(r => r.Name, new NaturalStringComparer()));
+			}
 			// Exclusions match on DisplayName, and Match also removes duplicates.
 			if (exclusions != null && exclusions.Count() > 0)
 			{
