@@ -158,6 +158,7 @@ namespace FlowView.ViewModel
                 canvasUC?.Dispose();
             }
             ResourceBarVM?.Dispose();
+            _resourceMetersVM?.Dispose();
             base.Dispose(disposing);
         }
         #endregion CONSTRUCTORS
