@@ -850,9 +850,7 @@ namespace BrilaTor
 
                         EPAMsgBuffer tpBuf2 = null;
 
-                        // This locks the queue's SyncRoot, not _recvlocker, so it does not exclude
-                        // DeviceTunnel_DataReceived, which enqueues under _recvlocker.
-                        lock (_recvQueue.SyncRoot)
+                        lock (_recvlocker)
                         {
                             if (_recvQueue.Count > 0)
                             {
@@ -871,14 +869,16 @@ namespace BrilaTor
                         {
                             _recvLogger.Debug("[CDT][RecQueueThread] we have a partial mesg there are no other buffers to process requeue");
                         }
-                        // The partial buffer goes to the back of the queue, so buffers that arrive
-                        // later are dequeued ahead of it until the queue holds nothing else.
-                        lock (_recvQueue.SyncRoot)
+                        // The partial buffer waits on the queue for the next one, unless a
+                        // buffer came in since the count was read: the next pass appends that one.
+                        lock (_recvlocker)
                         {
-                            _recvQueue.Enqueue(tpBuf);
+                            if (_recvQueue.Count < 1)
+                            {
+                                _recvQueue.Enqueue(tpBuf);
+                                tpBuf = null;
+                            }
                         }
-
-                        tpBuf = null;
                     }
                 }
             }
