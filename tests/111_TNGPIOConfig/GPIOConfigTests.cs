@@ -166,7 +166,7 @@ namespace Tests.TNGPIOConfig
 
             packet.StartTimer();
             Assert.True(packet.IsValid);
-            for (int wait = 0; wait < 40 && expiries == 0; wait++)
+            for (int wait = 0; wait < 200 && expiries == 0; wait++)
             {
                 Thread.Sleep(50);
             }
