@@ -100,17 +100,22 @@ namespace Tests.MeterMgr
 
             manager.AddMeter(first);
             manager.AddMeter(second);
-            Assert.True(SpinWait.SpinUntil(() => consumer.Commands<CMeterCmd>((c, p) => c.SetPacketData(p)).Count == 1, 15000));
-            CMeterCmd started = consumer.Commands<CMeterCmd>((c, p) => c.SetPacketData(p))[0];
-            Assert.Equal(1, started.Enable);
-            Assert.Equal(new uint[] { 1, 2 }, started.Meter.Select(m => m.ID).ToArray());
+            // The worker takes the two adds in one pass or in two, as its thread runs; either way the
+            // last request it sends starts both meters.
+            Func<List<CMeterCmd>> sent = () => consumer.Commands<CMeterCmd>((c, p) => c.SetPacketData(p));
+            Func<uint[], bool> lastStarts = ids => sent().LastOrDefault() is CMeterCmd last && last.Enable == 1 && last.Meter.Select(m => m.ID).SequenceEqual(ids);
+            Assert.True(SpinWait.SpinUntil(() => lastStarts(new uint[] { 1, 2 }), 15000));
+            // A remove queued while the worker is leaving waits for the next call (StartQ), so the
+            // worker is let end first.
+            var worker = typeof(MeterManager).GetField("_MeterProcessThread", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.True(SpinWait.SpinUntil(() => !((Thread)worker.GetValue(manager)).IsAlive, 15000));
+            var before = sent().Count;
 
             manager.RemoveMeter(first);
-            Assert.True(SpinWait.SpinUntil(() => consumer.Commands<CMeterCmd>((c, p) => c.SetPacketData(p)).Count == 3, 15000));
-            List<CMeterCmd> sent = consumer.Commands<CMeterCmd>((c, p) => c.SetPacketData(p));
-            Assert.Equal(0, sent[1].Enable);
-            Assert.Equal(1, sent[2].Enable);
-            Assert.Equal(new uint[] { 2 }, sent[2].Meter.Select(m => m.ID).ToArray());
+            Assert.True(SpinWait.SpinUntil(() => sent().Count == before + 2 && lastStarts(new uint[] { 2 }), 15000));
+            CMeterCmd stopped = sent()[before];
+            Assert.Equal(0, stopped.Enable);
+            Assert.Equal(new uint[] { 1, 2 }, stopped.Meter.Select(m => m.ID).ToArray());
         }
 
         [Fact]
