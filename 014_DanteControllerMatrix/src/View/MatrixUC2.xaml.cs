@@ -5,12 +5,10 @@ using DanteControllerMatrix.Model;
 using DanteControllerMatrix.ViewModel;
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Shapes;
@@ -1094,25 +1092,5 @@ namespace DanteControllerMatrix.View
             }
         }
         #endregion Eevnt Handling
-    }
-
-    /// <summary>
-    /// A cell's grid index and the matrix's cell size to its place on the canvas: past the cells
-    /// and grid lines before it (each line 4 wide, centred a border's width in) to the inside of
-    /// its own line, as the grid is drawn above.
-    /// </summary>
-    public class GridToCanvasConverter : IMultiValueConverter
-    {
-        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
-        {
-            if (!(values[0] is int) || !(values[1] is double))
-                return 0.0;
-            return (int)values[0] * ((double)values[1] + 4) + 3;
-        }
-
-        public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
-        {
-            throw new NotSupportedException();
-        }
     }
 }
