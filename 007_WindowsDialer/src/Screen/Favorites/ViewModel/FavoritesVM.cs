@@ -1045,14 +1045,14 @@ namespace WindowsDialer.Screen.Favorites.ViewModel
 
         /// <summary>
         /// Filters BaseContacts by a case-insensitive substring of Name. An empty search, or the
-        /// literal "Search" shown as a placeholder, restores the full list as a new collection.
+        /// search box's placeholder (Resources.sSearch), restores the full list as a new collection.
         /// Each result then goes through the Contacts setter, which re-sorts it.
         /// </summary>
         void ContactsFavouriteFilter()
         {
             var filterContact = new ObservableCollection<Contact>();
 
-            if (string.IsNullOrEmpty(this.SearchContent) || string.Compare(this.SearchContent, "Search") == 0)
+            if (string.IsNullOrEmpty(this.SearchContent) || string.Compare(this.SearchContent, Resources.sSearch) == 0)
             {
                 this.Contacts = new ObservableCollection<Contact>(this.BaseContacts);
                 return;
