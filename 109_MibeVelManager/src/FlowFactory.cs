@@ -1086,13 +1086,8 @@ namespace MibeVel.Manager
                     // properties panel.
                     PropertyChannels.ViewModel.PropertyListChannelVM propListChannelVM = new PropertyChannels.ViewModel.PropertyListChannelVM(flowMgr.PhysRoom, flowMgr.ActiveConfig, channelsCombined[0].Id, (RmrProtocol_V10.ERoutableType)routableType);
 
-                    // Same ten-argument construction as CreateFullPropsVM, with the channel taken
-                    // from the new property list. The last argument is always false in this
-                    // factory.
-                    return Activator.CreateInstance(flowInfoTypeObj.FullPropsObjVMType, flowMgr.Kernel, 
-                        flowMgr.PhysRoom, flowMgr.Subroom, flowMgr.ActiveConfig, propListChannelVM, 
-                        propListChannelVM.Channel, eExtendedPropertiesLayoutType, editMode, canEditRuntime, 
-                        false) as PropertyChannels.ViewModel.PropertyBaseVM;
+                    // Built by CreateFullPropsVM, with the channel taken from the new property list.
+                    return CreateFullPropsVM(flowInfoTypeObj.FullPropsObjVMType, propListChannelVM, propListChannelVM.Channel, eExtendedPropertiesLayoutType, editMode, canEditRuntime, flowMgr);
                 }
             }
             return null;
@@ -1140,13 +1135,15 @@ namespace MibeVel.Manager
 
         #region Helper Method
         /// <summary>
-        /// Shared construction for the group and ad-hoc panels. Argument order must match the
-        /// properties view-model constructor exactly. The last argument is always false, and a type
-        /// not derived from PropertyBaseVM gives null.
+        /// Shared construction for the channel, group and ad-hoc panels, through the panels'
+        /// twelve-argument constructor (communication and kernel managers first, as 052's
+        /// PropertiesHelper calls it): the communication manager the flow view was opened with,
+        /// and no kernel manager, which the view's openers do not hand it. The last argument is
+        /// always false, and a type not derived from PropertyBaseVM gives null.
         /// </summary>
         PropertyChannels.ViewModel.PropertyBaseVM CreateFullPropsVM(Type type, PropertyChannels.Interfaces.IPropertyBase PropsChannelVM, IWPropertyChannel channel, PropertyChannels.Enumerations.EExtendedPropertiesLayoutType eExtendedPropertiesLayoutType, EEditMode editMode, bool canEditRuntime, FlowManager flowMgr)
         {
-            return Activator.CreateInstance(type, flowMgr.Kernel,
+            return Activator.CreateInstance(type, flowMgr.Parent.CommMgr, null, flowMgr.Kernel,
                        flowMgr.PhysRoom, flowMgr.Subroom, flowMgr.ActiveConfig, PropsChannelVM,
                        channel, eExtendedPropertiesLayoutType, editMode, canEditRuntime, false) as PropertyChannels.ViewModel.PropertyBaseVM;
         }

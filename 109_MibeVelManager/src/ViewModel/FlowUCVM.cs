@@ -119,6 +119,7 @@ namespace MibeVel.ViewModel
             // EditMode has to be set before IsRunTime() is called further down, because that check
             // reads _editMode.
             EditMode = editMode;
+            CommMgr = commMgr;
             if (EditMode == EEditMode.Runtime)
             {
                 // In runtime mode editing depends on a live device connection. The stack connect
@@ -764,6 +765,12 @@ namespace MibeVel.ViewModel
         {
             get { return _flowManager; }
         }
+
+        /// <summary>
+        /// The communication manager the view was opened with, in every edit mode; the channels'
+        /// property panels take it.
+        /// </summary>
+        internal TNCommunicationManager CommMgr { get; private set; }
 
         #endregion Model Properties
 
