@@ -209,6 +209,8 @@ namespace MibeVel.View
         {
             Point start = e.GetPosition(mainCanvas);
             _selectionStart = start;
+            // The canvas' control takes the keyboard, so the Delete key reaches its binding.
+            zoomAndPanControl.Focus();
             MouseHandling.Instance.DraggedConnector = Enumerations.ConnectorType.None;
             _routingSource = _viewModel == null ? null : mainCanvas.GetChannelGroupIntersecting(new Rect(start, new Size(1, 1))).LastOrDefault() as FlowLazyChannelVM;
             if (_routingSource == null)

@@ -1,3 +1,4 @@
+using Common;
 using Common.Enumerations;
 using Common.Interfaces;
 using static Common.Utahsystem;
@@ -837,6 +838,57 @@ namespace MibeVel.ViewModel
         #endregion
 
         #region Commands
+
+        private ICommand _clearAllRoutesCommand;
+        public ICommand ClearAllRoutesCommand
+        {
+            get
+            {
+                if (_clearAllRoutesCommand == null)
+                {
+                    _clearAllRoutesCommand = new RelayCommand(
+                        param => _flowManager.ExecuteClearAllRoutesCommand(),
+                        param => _flowManager.CanExecuteClearAllRoutesCommand()
+                    );
+                }
+                return _clearAllRoutesCommand;
+            }
+        }
+
+        /// <summary>
+        /// A note on the canvas itself (no owner), its icon placed at the view port's top left.
+        /// </summary>
+        private ICommand _createAnnotationCommand;
+        public ICommand CreateAnnotationCommand
+        {
+            get
+            {
+                if (_createAnnotationCommand == null)
+                {
+                    _createAnnotationCommand = new RelayCommand(
+                        param => _flowManager.ExecuteCreateAnnotationIconCommand(new Point(ContentOffsetX, ContentOffsetY))
+                    );
+                }
+                return _createAnnotationCommand;
+            }
+        }
+
+        /// <summary>
+        /// The Delete key: the selected routes, and outside runtime the selected annotations,
+        /// members, groups and reference routes.
+        /// </summary>
+        private ICommand _deleteAllSelectedItemCommand;
+        public ICommand DeleteAllSelectedItemCommand
+        {
+            get
+            {
+                if (_deleteAllSelectedItemCommand == null)
+                {
+                    _deleteAllSelectedItemCommand = new RelayCommand(param => _flowManager.DeleteAllSelectedItem());
+                }
+                return _deleteAllSelectedItemCommand;
+            }
+        }
 
         /// <summary>
         /// Handles one dequeued ChangeLayout request. Sub-request types other than SubRelayout and
