@@ -1,3 +1,4 @@
+using Common;
 using Common.Enumerations;
 using Common.Interfaces;
 using static Common.Utahsystem;
@@ -119,6 +120,7 @@ namespace MibeVel.ViewModel
             // EditMode has to be set before IsRunTime() is called further down, because that check
             // reads _editMode.
             EditMode = editMode;
+            CommMgr = commMgr;
             if (EditMode == EEditMode.Runtime)
             {
                 // In runtime mode editing depends on a live device connection. The stack connect
@@ -765,6 +767,12 @@ namespace MibeVel.ViewModel
             get { return _flowManager; }
         }
 
+        /// <summary>
+        /// The communication manager the view was opened with, in every edit mode; the channels'
+        /// property panels take it.
+        /// </summary>
+        internal TNCommunicationManager CommMgr { get; private set; }
+
         #endregion Model Properties
 
         #region UserControl Binding Properties
@@ -830,6 +838,57 @@ namespace MibeVel.ViewModel
         #endregion
 
         #region Commands
+
+        private ICommand _clearAllRoutesCommand;
+        public ICommand ClearAllRoutesCommand
+        {
+            get
+            {
+                if (_clearAllRoutesCommand == null)
+                {
+                    _clearAllRoutesCommand = new RelayCommand(
+                        param => _flowManager.ExecuteClearAllRoutesCommand(),
+                        param => _flowManager.CanExecuteClearAllRoutesCommand()
+                    );
+                }
+                return _clearAllRoutesCommand;
+            }
+        }
+
+        /// <summary>
+        /// A note on the canvas itself (no owner), its icon placed at the view port's top left.
+        /// </summary>
+        private ICommand _createAnnotationCommand;
+        public ICommand CreateAnnotationCommand
+        {
+            get
+            {
+                if (_createAnnotationCommand == null)
+                {
+                    _createAnnotationCommand = new RelayCommand(
+                        param => _flowManager.ExecuteCreateAnnotationIconCommand(new Point(ContentOffsetX, ContentOffsetY))
+                    );
+                }
+                return _createAnnotationCommand;
+            }
+        }
+
+        /// <summary>
+        /// The Delete key: the selected routes, and outside runtime the selected annotations,
+        /// members, groups and reference routes.
+        /// </summary>
+        private ICommand _deleteAllSelectedItemCommand;
+        public ICommand DeleteAllSelectedItemCommand
+        {
+            get
+            {
+                if (_deleteAllSelectedItemCommand == null)
+                {
+                    _deleteAllSelectedItemCommand = new RelayCommand(param => _flowManager.DeleteAllSelectedItem());
+                }
+                return _deleteAllSelectedItemCommand;
+            }
+        }
 
         /// <summary>
         /// Handles one dequeued ChangeLayout request. Sub-request types other than SubRelayout and
