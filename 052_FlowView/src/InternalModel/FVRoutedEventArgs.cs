@@ -10,13 +10,13 @@ namespace FlowView.InternalModel
             OriginalEventArgs = e;
         }
         /// <summary>
-        /// Copies the payload of an event being re-raised under another routed event. The original
-        /// source of the earlier event becomes the root sender.
+        /// Copies the payload of an event being re-raised under another routed event. The root
+        /// sender the earlier event names is kept; one that names none takes its original source.
         /// </summary>
         public FVRoutedEventArgs(System.Windows.RoutedEvent routedEvent, FVRoutedEventArgs routeEventArgs) : base(routedEvent)
         {
             FVSender = routeEventArgs.FVSender;
-            FVRootSender = routeEventArgs.OriginalSource;
+            FVRootSender = routeEventArgs.FVRootSender ?? routeEventArgs.OriginalSource;
             EventType = routeEventArgs.EventType;
             OriginalEventArgs = routeEventArgs.OriginalEventArgs;
             Args = routeEventArgs.Args;
