@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using FlowView.ChannelView;
 using FlowView.Interfaces;
 using FlowView.InternalEnumerations;
 using FlowView.InternalModel;
@@ -28,6 +29,7 @@ namespace FlowView.Manager
             Moving,
             Routing,
             AreaSelection,
+            AssigningGatingGroupMember,
         }
 
         private readonly FlowViewCanvasUC _canvas;
@@ -95,6 +97,30 @@ namespace FlowView.Manager
                         manager.CheckRouteCondition();
                     }
                     break;
+                case CanvasChildEventType.Channel_GatingGroupIcon_MouseLeftButtonDown:
+                case CanvasChildEventType.RoutingGroup_GatingGroupIcon_MouseLeftButtonDown:
+                    // The icon is dragged onto a gating group (its drop shadow follows the mouse).
+                    if (item != null)
+                    {
+                        manager.SelectObject(item);
+                        manager.StartAssigningGatingGroupMember(_canvas.MainContentCanvas);
+                        _pressAction = EPressAction.AssigningGatingGroupMember;
+                    }
+                    break;
+                case CanvasChildEventType.GatingGroupBody_MouseEnter:
+                case CanvasChildEventType.GatingGroupBody_MouseLeave:
+                    if (_pressAction == EPressAction.AssigningGatingGroupMember)
+                    {
+                        manager.CheckGatingGroupMemberAssigningCondition(type == CanvasChildEventType.GatingGroupBody_MouseEnter);
+                    }
+                    break;
+                case CanvasChildEventType.GatingGroupBody_MouseLeftButtonUp:
+                    if (_pressAction == EPressAction.AssigningGatingGroupMember && item != null)
+                    {
+                        _pressAction = EPressAction.None;
+                        manager.EndAssigningGatingGroupMember(item.ID);
+                    }
+                    break;
                 case CanvasChildEventType.Channel_Rename:
                     if (e.FVSender is string newName)
                     {
@@ -111,16 +137,130 @@ namespace FlowView.Manager
                 case CanvasChildEventType.RoutingGroup_MainBody_MouseDoubleClick:
                 case CanvasChildEventType.GatingGroupBody_MouseLeftDoubleClick:
                 case CanvasChildEventType.ControlGroupBody_MouseLeftDoubleClick:
-                case CanvasChildEventType.MixerBlock_MainBody_MouseLeftDoubleClick:
                 case CanvasChildEventType.ColoredBox_MouseLeftDoubleClick:
                     manager.ShowProperties(false);
+                    break;
+                case CanvasChildEventType.MixerBlock_MainBody_MouseLeftDoubleClick:
+                    manager.ShowMixerBlockMiniMatrix(e);
+                    break;
+                case CanvasChildEventType.Camera_Assignment_DoubleClick:
+                    manager.ExecuteShowCameraAssignment();
+                    break;
+                case CanvasChildEventType.Camera_ManualControl_DoubleClick:
+                    if (item is FlowLazyCamera camera)
+                    {
+                        manager.ShowDialogCameraManualControl(camera);
+                    }
+                    break;
+                case CanvasChildEventType.Channel_Ref_Pencil_MouseLeftButtonDown:
+                    manager.ShowOutputRefs(e.FVRootSender as UIElement);
+                    break;
+                case CanvasChildEventType.Channel_OutputRef_DoubleClick:
+                case CanvasChildEventType.RoutingGroup_MicRef_MouseDoubleClick:
+                    manager.ShowOutputRefMatrix();
+                    break;
+                case CanvasChildEventType.Channel_OutputRef_MouseRightButtonUp:
+                case CanvasChildEventType.RoutingGroup_MicRef_MouseRightButtonUp:
+                    if (item is FlowLazyTag tag)
+                    {
+                        manager.EnableUnrouteMenuItem(tag);
+                    }
+                    break;
+                case CanvasChildEventType.Channel_OutputRef_UnrouteMenuItemClicked:
+                    // A reference's Unroute takes the selected references' routes, or its own
+                    // channel's when it is not selected.
+                    if (item is FlowLazyTag refTag && !refTag.IsSelected && refTag.Owner != null)
+                    {
+                        manager.RemoveOutputRefRoutesSpecificChannel(refTag.Owner);
+                    }
+                    else
+                    {
+                        manager.RemoveOutputRefRoutes();
+                    }
+                    break;
+                case CanvasChildEventType.MemberChannel_UpButton_Clicked:
+                case CanvasChildEventType.MemberChannel_DownButton_Clicked:
+                    manager.ReorderMemeberList(e.FVRootSender as UIElement, type == CanvasChildEventType.MemberChannel_UpButton_Clicked);
+                    break;
+                case CanvasChildEventType.RoutingGroup_Expander_MouseEnter:
+                    manager.ActiveExpandGroupTimer(e);
+                    break;
+                case CanvasChildEventType.RoutingGroup_Expander_MouseLeave:
+                    manager.DeactiveExpandGroupTimer(e);
+                    break;
+                case CanvasChildEventType.Channel_EditText_Changed:
+                    manager.EdittingTextChanged(e.FVSender as string);
+                    break;
+                case CanvasChildEventType.MixerBlock_Connector_OnMoving:
+                    if (!manager.IsDraggingMxbConnector)
+                    {
+                        manager.SetState(FVRootState.DragMxbConnector);
+                    }
+                    manager.CreateOrUpdateVirtualLinesForMixerBlock(item, (List<uint>)e.Args[0], (List<Point>)e.Args[1], (ConnectorPosition)e.Args[2], _canvas.virtualLineCanvas);
+                    break;
+                case CanvasChildEventType.MixerBlock_Connector_EndMoving:
+                    manager.EndMovingConnectors(e);
+                    break;
+                case CanvasChildEventType.MixerBlock_Connector_OrderChanged:
+                    manager.UpdateConnectorOrder(e);
+                    break;
+                case CanvasChildEventType.MixerBlock_Connector_SelectionChanged:
+                    manager.SelectConnector(e);
+                    break;
+                case CanvasChildEventType.MixerBlock_Connector_ShowContextMenu:
+                    manager.ShowContextMenu((e.OriginalSource as FrameworkElement)?.DataContext, e);
                     break;
             }
         }
 
+        /// <summary>
+        /// The items' own menus (a gating icon's, a member list's) raise their clicks here; the
+        /// flow's menu is not opened for them (ShowContextMenu keeps those parts' own menus).
+        /// </summary>
         public void CanvasChild_ContextMenuEventHandler(object sender, FVRoutedEventArgs e)
         {
-            Manager?.ShowContextMenu(e.FVRootSender ?? sender, e);
+            NewFlowManager manager = Manager;
+            if (manager == null)
+            {
+                return;
+            }
+            IFlowItem item = manager.GetIFlowItem(e.OriginalSource as UIElement);
+            switch (e.EventType)
+            {
+                case CanvasChildEventType.Channel_GatingGroupIcon_ContextMenuClicked:
+                    if (e.OriginalSource is FVChannel channel)
+                    {
+                        manager.RemoveMemberFromGatingGroup(channel);
+                    }
+                    else if (e.OriginalSource is FVRoutingGroupMemberChannel member)
+                    {
+                        manager.RemoveMemberFromGatingGroup(member);
+                    }
+                    else if (item is FlowLazyCamera)
+                    {
+                        manager.ExecuteRemoveFromGatingGroupByContextMenu(new List<IFlowItem> { item });
+                    }
+                    break;
+                case CanvasChildEventType.RoutingGroup_GatingGroupIcon_ContextMenuClicked:
+                    List<FlowLazyChannel> assigned = (item as FlowLazyRoutingGroup)?.Members.OfType<FlowLazyChannel>().Where(m => m.AssignedGatingGroup).ToList();
+                    if (assigned?.Count > 0)
+                    {
+                        manager.RemoveMembersFromGatingGroup(assigned.Cast<FlowLazyNode>().ToList(), assigned[0].AssignedGatingGroupName);
+                    }
+                    break;
+                case CanvasChildEventType.GatingGroupMemberItem_ContextMenuClicked:
+                    if (e.OriginalSource is FVGatingGroup gatingGroup && item is FlowLazyGatingGroup lazyGatingGroup)
+                    {
+                        manager.RemoveMembersFromGatingGroup(gatingGroup.MemberListBox.SelectedItems.OfType<FlowLazyNode>().ToList(), lazyGatingGroup.OriginalName);
+                    }
+                    break;
+                case CanvasChildEventType.ControlGroupMemberItem_ContextMenuClicked:
+                    if (e.OriginalSource is FVControlGroup controlGroup && item != null)
+                    {
+                        manager.RemoveMembersFromControlGroup(item.ID, controlGroup.MemberListBox.SelectedItems.OfType<IFlowIdAble>().Select(m => m.ID).ToList());
+                    }
+                    break;
+            }
         }
 
         public void ShowPropertyFromContextMenu()
@@ -236,6 +376,9 @@ namespace FlowView.Manager
                 case EPressAction.Routing:
                     manager.OnRouting(e.GetPosition(_canvas.MainContentCanvas), _canvas.virtualLineCanvas);
                     break;
+                case EPressAction.AssigningGatingGroupMember:
+                    manager.OnAssigningGatingGroupMember(e.GetPosition(_canvas.MainContentCanvas));
+                    break;
                 case EPressAction.AreaSelection:
                     manager.ExecuteAreaSelection(_canvas.zoomAndPanControl, _canvas.MainContentCanvas, _canvas.dragRectCanvas, _canvas.dragRectBorder);
                     break;
@@ -263,6 +406,10 @@ namespace FlowView.Manager
                     break;
                 case EPressAction.Routing:
                     manager.EndRouting();
+                    break;
+                case EPressAction.AssigningGatingGroupMember:
+                    // Released where no gating group is.
+                    manager.EndAssigningGatingGroupMember(0);
                     break;
                 case EPressAction.AreaSelection:
                     manager.FinishAreaSelection(_canvas.MainContentCanvas, _canvas.dragRectCanvas, _canvas.dragRectBorder);

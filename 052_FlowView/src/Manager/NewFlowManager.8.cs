@@ -197,7 +197,7 @@ namespace FlowView.Manager{
 			_gatingGroupManager.AssignMembersToGatingGroup(gatingGroupID, channels);
 		}
 
-		private void ExecuteRemoveFromGatingGroupByContextMenu(List<Interfaces.IFlowItem> items)
+		internal void ExecuteRemoveFromGatingGroupByContextMenu(List<Interfaces.IFlowItem> items)
 		{
 			// Channels and cameras are handled only when the list holds one kind; a mixed list
 			// matches neither check and removes nothing. An empty list matches both, which does
@@ -495,7 +495,7 @@ namespace FlowView.Manager{
 			}
 		}
 
-		private void ExecuteShowCameraAssignment()
+		internal void ExecuteShowCameraAssignment()
 		{
 			var selectedCameras = _selectionManager.GetSelectedCamera().Select(x => x as FlowLazyCamera).ToList();
 			if (selectedCameras.Any())
