@@ -1,6 +1,9 @@
 using FlowView.ViewModel;
+using Model;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 
 namespace FlowView.Dialog.Model
 {
@@ -141,6 +144,23 @@ namespace FlowView.Dialog.Model
             // Set last so the earlier NamedGroup notification is followed by one that reflects the
             // valid state.
             IsValidGroupName = true;
+        }
+
+        /// <summary>
+        /// A clone's name is duplicated when the room holds a group of that name (the room's groups
+        /// are keyed by name) or another clone takes it too.
+        /// </summary>
+        public static void MarkDuplicatedNames(PhysicalRoom room, List<NamedGroupModel> clones)
+        {
+            foreach (NamedGroupModel clone in clones)
+            {
+                bool duplicated = room.ComponentGroups.ContainsKey(clone.NamedGroup ?? string.Empty) || clones.Count(c => c.NamedGroup == clone.NamedGroup) > 1;
+                // Set only on a change: the flag's own notification names NamedGroup.
+                if (clone.IsDuplicatedGroupName != duplicated)
+                {
+                    clone.IsDuplicatedGroupName = duplicated;
+                }
+            }
         }
 
     }
