@@ -1137,15 +1137,22 @@ namespace MibeVel.Manager
         /// <summary>
         /// Shared construction for the channel, group and ad-hoc panels, through the panels'
         /// twelve-argument constructor (communication and kernel managers first, as 052's
-        /// PropertiesHelper calls it): the communication manager the flow view was opened with,
-        /// and no kernel manager, which the view's openers do not hand it. The last argument is
-        /// always false, and a type not derived from PropertyBaseVM gives null.
+        /// PropertiesHelper calls it; the CTD beamformer's eleven, without the first): the
+        /// communication manager the flow view was opened with, and no kernel manager, which the
+        /// view's openers do not hand it. The last argument is always false, and a type not
+        /// derived from PropertyBaseVM gives null.
         /// </summary>
         PropertyChannels.ViewModel.PropertyBaseVM CreateFullPropsVM(Type type, PropertyChannels.Interfaces.IPropertyBase PropsChannelVM, IWPropertyChannel channel, PropertyChannels.Enumerations.EExtendedPropertiesLayoutType eExtendedPropertiesLayoutType, EEditMode editMode, bool canEditRuntime, FlowManager flowMgr)
         {
-            return Activator.CreateInstance(type, flowMgr.Parent.CommMgr, null, flowMgr.Kernel,
+            object[] args = { flowMgr.Parent.CommMgr, null, flowMgr.Kernel,
                        flowMgr.PhysRoom, flowMgr.Subroom, flowMgr.ActiveConfig, PropsChannelVM,
-                       channel, eExtendedPropertiesLayoutType, editMode, canEditRuntime, false) as PropertyChannels.ViewModel.PropertyBaseVM;
+                       channel, eExtendedPropertiesLayoutType, editMode, canEditRuntime, false };
+            // CTDBeamFormingMicrophoneVM's full form is written without the communication manager.
+            if (type == typeof(PropertyChannels.ViewModel.CTDBeamFormingMicrophoneVM))
+            {
+                args = args.Skip(1).ToArray();
+            }
+            return Activator.CreateInstance(type, args) as PropertyChannels.ViewModel.PropertyBaseVM;
         }
         #endregion
     }
