@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows;
@@ -43,7 +44,10 @@ namespace EvleRia.ViewModel
 
         #region Fields
 
-        private const int MAX_SUBROOM_NAME_LENGTH = 64;
+        /// <summary>
+        /// The longest room, partition or preset name asked for, as 108's group names.
+        /// </summary>
+        private const int MAX_NAME_LENGTH = 64;
 
         private readonly CommonAppInfo _cmmAppInfo;
         private readonly SelectVM _selectVM;
@@ -342,25 +346,56 @@ namespace EvleRia.ViewModel
         }
 
         /// <summary>
-        /// A command from the bar's buttons and menus or from the room context switcher.
+        /// A command from the bar's buttons and menus or from the room context switcher, on the
+        /// project's room, partition and preset; the switcher's lists then show the result.
         /// </summary>
         public void NavPayloadCommand(NavCommandPayload navCommandPayload)
         {
             if (navCommandPayload == null || !KernelMgr.HaveActiveKernelWrapper())
                 return;
             Kernel kernel = KernelMgr.ActiveKernelWrapper.TheKernel;
+            PhysicalRoom room = kernel.GetPhysicalRoom(navCommandPayload.RoomID);
+            Subroom subroom = room?.GetSubroom(navCommandPayload.SubroomID);
+            AudioConfiguration config = subroom?.GetAudioConfiguration(navCommandPayload.ConfigID);
             switch (navCommandPayload.NavCommand)
             {
+                case ENavCommand.AddConfig:
+                    if (subroom != null)
+                        AskName(AddRenameItmDlg.ItemChangeType.New, "", subroom.GetAudioConfigurationNameList(), CommonResources.Properties.Resources.Preset, name => room.AddAudioConfiguration(subroom.ID, name, false));
+                    break;
+                case ENavCommand.CloneConfig:
+                    if (config != null)
+                        AskName(AddRenameItmDlg.ItemChangeType.New, "", subroom.GetAudioConfigurationNameList(), CommonResources.Properties.Resources.Preset, name => subroom.CloneAudioConfiguration(config.ID, name));
+                    break;
+                case ENavCommand.RenameConfig:
+                    if (config != null)
+                        AskName(AddRenameItmDlg.ItemChangeType.Rename, config.Name, subroom.GetAudioConfigurationNameList(), CommonResources.Properties.Resources.Preset, name => subroom.RenameAudioConfiguration(config.Name, name));
+                    break;
+                case ENavCommand.SetConfigAsDefault:
+                    if (config != null)
+                        subroom.DefaultAudioConfigID = config.ID;
+                    break;
                 case ENavCommand.DeleteConfig:
-                    kernel.GetPhysicalRoom(navCommandPayload.RoomID)?.GetSubroom(navCommandPayload.SubroomID)?.DeleteAudioConfiguration(navCommandPayload.ConfigID);
+                    subroom?.DeleteAudioConfiguration(navCommandPayload.ConfigID);
                     break;
                 case ENavCommand.RenameSubroom:
                     RenameSubroom(navCommandPayload.RoomID, navCommandPayload.SubroomID);
                     break;
+                case ENavCommand.RenameRoom:
+                    if (room != null)
+                        AskName(AddRenameItmDlg.ItemChangeType.Rename, room.Name, kernel.GetPhysicalRoomList().Select(r => r.Name).ToList(), "Room", name => room.Name = name);
+                    break;
+                case ENavCommand.ManagePartition:
+                    // The switcher offers it on the project only (editing the saved configuration),
+                    // where dividers may be added and removed.
+                    if (room != null)
+                        new PartitionManager.View.PartitionManagerDlg() { DataContext = new PartitionManager.ViewModel.PartitionManagerDlgVM(kernel, room, true), Owner = Application.Current.MainWindow }.ShowDialog();
+                    break;
                 default:
                     LoggerService.GetLogger().Info("[TNMainVM][NavPayloadCommand] {0} is not handled here", navCommandPayload.NavCommand);
-                    break;
+                    return;
             }
+            RoomContextSwitcher.RefreshRooms();
         }
 
         private void KernelMgr_ModelChangedEvent(ModelChangedPayload payload)
@@ -470,13 +505,20 @@ namespace EvleRia.ViewModel
         {
             PhysicalRoom room = KernelMgr.HaveActiveKernelWrapper() ? KernelMgr.ActiveKernelWrapper.TheKernel.GetPhysicalRoom(roomID) : null;
             Subroom subroom = room?.GetSubroom(subroomID);
-            if (subroom == null)
-                return;
-            var dlg = new AddRenameItmDlg(AddRenameItmDlg.ItemChangeType.Rename, subroom.Name, room.GetAllSubrooms().Select(s => s.Name).ToList(), MAX_SUBROOM_NAME_LENGTH, CommonResources.Properties.Resources.Partition)
+            if (subroom != null)
+                AskName(AddRenameItmDlg.ItemChangeType.Rename, subroom.Name, room.GetAllSubrooms().Select(s => s.Name).ToList(), CommonResources.Properties.Resources.Partition, name => subroom.Name = name);
+        }
+
+        /// <summary>
+        /// Asks for a name unlike the others (at most MAX_NAME_LENGTH long) and hands it to apply.
+        /// </summary>
+        private static void AskName(AddRenameItmDlg.ItemChangeType changeType, string currentName, List<string> names, string itemTypeName, Action<string> apply)
+        {
+            var dlg = new AddRenameItmDlg(changeType, currentName, names, MAX_NAME_LENGTH, itemTypeName)
             {
                 Owner = Application.Current.MainWindow
             };
-            dlg.AddRenameItemReq += (changeType, oldName, newName) => subroom.Name = newName;
+            dlg.AddRenameItemReq += (type, oldName, newName) => apply(newName);
             dlg.ShowDialog();
         }
 
