@@ -74,6 +74,25 @@ namespace Tests.Model
             Assert.Equal(new[] { "Noon" }, subroom.Presets.Values.Select(p => p.Name));
         }
 
+        /// <summary>
+        /// TN's Add, Clone and Rename Preset (105's NavPayloadCommand) on a partition's audio
+        /// configurations.
+        /// </summary>
+        [Fact]
+        public void AnAudioConfigurationIsAddedWithThePartitionsChannelsClonedAndRenamed()
+        {
+            var room = new PhysicalRoom(1, 400, 600, "Room", 0, new List<uint>(), true, 0);
+            Subroom subroom = room.GetAllSubrooms()[0];
+            uint mic = room.AddPhysicalComponent(EPhysicalComponentType.AUDIO_MIC, "Mic", null, 10m, 10m, DeviceInfo.ProductID.GreenRiverLocationIDDevice, 1, 0, true);
+
+            room.AddAudioConfiguration(subroom.ID, "Morning", false);
+            subroom.CloneAudioConfiguration(subroom.GetAudioConfiguration("Morning").ID, "Evening");
+            subroom.RenameAudioConfiguration("Morning", "Noon");
+
+            Assert.Equal(new[] { "Evening", "Noon" }, subroom.GetAudioConfigurationNameList().Where(n => n != FirstAudioConfiguration(room).Name));
+            Assert.IsType<WMicrophone>(subroom.GetAudioConfiguration("Evening").GetPropertyObject(room.GetAllLogicalComponentsByPhysCompID(mic).Single().ID));
+        }
+
         [Fact]
         public void SynchronizeComponentsCopiesOneMicrophonesSettingsToAnother()
         {
