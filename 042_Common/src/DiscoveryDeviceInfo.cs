@@ -25,6 +25,14 @@ namespace Common
             LastSeen = lastSeen;
             DeviceName = string.Empty;
             Version = string.Empty;
+            AuthenticationPort = discovery.VTable.AuthenticationPort;
+            // The name, type and version of the table's first device, as 101's DeviceInfo reads them.
+            if (discovery.VTable.VTableDevice.Length > 0)
+            {
+                DeviceName = discovery.VTable.VTableDevice[0].Name;
+                DeviceType = (Constants.EDataType)discovery.VTable.VTableDevice[0].DeviceType;
+                Version = discovery.VTable.VTableDevice[0].Version;
+            }
         }
 
         /// <summary>
