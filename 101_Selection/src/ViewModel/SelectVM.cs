@@ -1251,7 +1251,7 @@ namespace Selection.ViewModel
                 case ESelectedProduct.Huddle:
                     vTableDevice.DeviceType = DEVICE_TYPE_HUDDLE;
                     discoveryDetails.DeviceType = DEVICE_FAMILY_HUDDLE;
-                    vTableDevice.Version = GetMaxSupportedFirmwareVersion().ToString();
+                    vTableDevice.Version = GetMaxSupportedFirmwareVersion() + ".0.0.0";
                     break;
 
                 case ESelectedProduct.Dialog360:
@@ -1263,7 +1263,7 @@ namespace Selection.ViewModel
                 case ESelectedProduct.TimpNR:
                     vTableDevice.DeviceType = DEVICE_TYPE_TIMP;
                     discoveryDetails.DeviceType = DEVICE_FAMILY_TIMP;
-                    vTableDevice.Version = GetMaxSupportedFirmwareVersion().ToString();
+                    vTableDevice.Version = GetMaxSupportedFirmwareVersion() + ".0.0.0";
                     break;
 
                 case ESelectedProduct.ConvergeMatrix:
@@ -1275,7 +1275,7 @@ namespace Selection.ViewModel
                 default:
                     vTableDevice.DeviceType = DEVICE_TYPE_TIMP;
                     discoveryDetails.DeviceType = DEVICE_FAMILY_TIMP;
-                    vTableDevice.Version = GetMaxSupportedFirmwareVersion().ToString();
+                    vTableDevice.Version = GetMaxSupportedFirmwareVersion() + ".0.0.0";
                     break;
             }
 
