@@ -58,6 +58,10 @@ namespace LocatorUtils
                 { EUtahConsoleApp.Access, C1LocatorCommon.EDeviceType.DEVICE_TYPE_ACCESS},
                 { EUtahConsoleApp.ManageHD, C1LocatorCommon.EDeviceType.DEVICE_TYPE_MANAGEHD},
                 { EUtahConsoleApp.VSM2, C1LocatorCommon.EDeviceType.DEVICE_TYPE_VSM2},
+                // The suite's own units, filed under the families the selector reads as its TimpNR
+                // and Huddle products (101's Helpers.LocatorDeviceTypeToDeviceFamily)
+                { EUtahConsoleApp.TelvevanNR, (C1LocatorCommon.EDeviceType)EDeviceType.TIMP },
+                { EUtahConsoleApp.Huddle, (C1LocatorCommon.EDeviceType)EDeviceType.UCH300 },
             };
         /// <summary>
         /// Used both as the Windows service name and as the process name.

@@ -195,6 +195,34 @@ namespace Tests.LocatorUtils
             }
         }
 
+        /// <summary>
+        /// A TIMP NR unit's and a Huddle's announcements arrive filed under the families the suite
+        /// loads the TN and HDL workspaces for (036 maps them through 101's Helpers).
+        /// </summary>
+        [Fact]
+        public void TheSuitesOwnUnitsArriveUnderTheFamiliesOfTheirProducts()
+        {
+            var listener = Listen();
+            var arrivals = new BlockingCollection<DeviceIdentifier>();
+            using (var client = new DiscoveryServiceClient(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port))
+            {
+                client.DeviceArrival += (type, identifier, data, ticks) => arrivals.Add(identifier);
+                client.StartLocating(EActiveProduct.TimpNR | EActiveProduct.Huddle);
+                var stream = Accept(listener);
+                Read(stream);
+                WaitRunning(client);
+
+                DeviceIdentifier arrival;
+                Announce(stream, (ushort)EUtahConsoleApp.TelvevanNR, "1");
+                Assert.True(arrivals.TryTake(out arrival, 15000));
+                Assert.Equal(EActiveProduct.TimpNR, global::Selection.Helpers.Helpers.LocatorDeviceTypeToDeviceFamily((EDeviceType)arrival.DeviceFamily));
+                Announce(stream, (ushort)EUtahConsoleApp.Huddle, "2");
+                Assert.True(arrivals.TryTake(out arrival, 15000));
+                Assert.Equal(EActiveProduct.Huddle, global::Selection.Helpers.Helpers.LocatorDeviceTypeToDeviceFamily((EDeviceType)arrival.DeviceFamily));
+                listener.Stop();
+            }
+        }
+
         [Fact]
         public void DeviceModelsAreFiledUnderTheirConsoleApps()
         {
