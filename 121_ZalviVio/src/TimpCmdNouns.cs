@@ -13,11 +13,12 @@ namespace ZalviVio
         Preset,
         Configuration,
         // 083_MacroCommandCompiler: the names its compiler and platform editors give the nouns; a
-        // single location, a route (several locations) and a filter location are the nouns above,
-        // the others have values of their own
+        // single location (GreenRiver's crosspoint component), a route (several locations) and a
+        // filter location are the nouns above, the others have values of their own
         NONE = None,
         LOCATION = location,
         Locations = location,
+        CrosspointComponent = location,
         TIMP_CMD_NOUN_LOCATION1 = location,
         MULTILOCATION = route,
         ROUTE = route,
@@ -28,7 +29,6 @@ namespace ZalviVio
         Properties,
         OBJECT,
         Volume,
-        CrosspointComponent,
         Audio,
         Video,
         StartState,
