@@ -107,6 +107,28 @@ namespace Tests.MacroCommandCompiler
         }
 
         /// <summary>
+        /// The GreenRiver macro editor takes a set on a group and on a channel, each reading back
+        /// with its value, and offers the room's groups and channels after "set ".
+        /// </summary>
+        [Fact]
+        public void AGreenRiverMacroEditorsSetCompilesAndReadsBack()
+        {
+            var room = new MacroRoom();
+
+            foreach (string text in new[] { "set Mics Gain -6.5", "set Mic1 Gain -6.5" })
+            {
+                var errors = new ErrorTrace();
+                CCommand command = BinaryProcessor.ToCCommand(text, room.Room, errors, UtahPlatforms.GreenRiver, CmdEditorSupported.MacroEditor, null, null, room.Kernel);
+                Assert.False(errors.HasErrors, string.Join(" | ", errors.Errors));
+                Assert.Equal(text, string.Join(" ", MacroRoom.Words(BinaryProcessor.BinaryCmdToString(command, room.Room, UtahPlatforms.GreenRiver, room.Kernel))));
+            }
+            var offered = SuggestionsGenerator.ParseAndSuggest("set ", room.Kernel, room.Room, null, UtahPlatforms.GreenRiver, CmdEditorSupported.MacroEditor)
+                .OfType<CmdMultiSelectData>().SelectMany(s => s.PossibleValues).Select(p => p.Name).ToList();
+            Assert.Contains("Mics", offered);
+            Assert.Contains("Mic1", offered);
+        }
+
+        /// <summary>
         /// A macro may run another macro, but not itself nor one that runs it back.
         /// </summary>
         [Fact]

@@ -44,7 +44,12 @@ namespace MacroCommandCompiler.Utils
 	        if (locationId.IDNode.Count() >= 2)
 	        {
 	            // Node 1 carries the logical component type and its object ID within the device.
-	            // An unmapped data type throws here.
+	            // A type not mapped here is a location as the compiler writes it on every platform
+	            // (ModelWalker's Telvevan transform), so the Telvevan transform reads it back.
+	            if (!RoomrToModelMap.ContainsKey((EDataType)locationId.IDNode[1].Type))
+	            {
+	                return new TelvevanLocationIDTransform().LocationIDToString(roomModel, locationId, kernel);
+	            }
 	            elementaryLogicalComponentType = RoomrToModelMap[(EDataType)locationId.IDNode[1].Type];
 	            deviceObjectID = locationId.IDNode[1].ObjectID;
 	        }
