@@ -208,7 +208,7 @@ namespace FlowView.Manager
                     manager.SelectConnector(e);
                     break;
                 case CanvasChildEventType.MixerBlock_Connector_ShowContextMenu:
-                    manager.ShowContextMenu((e.OriginalSource as FrameworkElement)?.DataContext, e);
+                    manager.ShowContextMenu((e.OriginalSource as FrameworkElement)?.DataContext, _canvas.MainContentCanvas, _canvas.zoomAndPanControl.ContentScale);
                     break;
             }
         }
@@ -439,7 +439,7 @@ namespace FlowView.Manager
             if (_pressAction == EPressAction.None
                 && (e.OriginalSource == _canvas.MainContentCanvas || e.OriginalSource == _canvas.zoomAndPanControl))
             {
-                Manager?.ShowContextMenu(null, e);
+                Manager?.ShowContextMenu(null, _canvas.MainContentCanvas, _canvas.zoomAndPanControl.ContentScale);
             }
         }
 
