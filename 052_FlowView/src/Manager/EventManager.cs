@@ -432,15 +432,26 @@ namespace FlowView.Manager
 
         /// <summary>
         /// A right click on the empty canvas opens the canvas' own menu (no owner item: fit to
-        /// page and what the selection allows); the items open theirs through their own event.
+        /// page and what the selection allows); one on an item opens the flow's menu for that item
+        /// (ShowContextMenu keeps the own menus of its gating icon, references and member lists).
         /// </summary>
         public void ZoomAndPanMouseRightButtonUp(object sender, MouseButtonEventArgs e)
         {
-            if (_pressAction == EPressAction.None
-                && (e.OriginalSource == _canvas.MainContentCanvas || e.OriginalSource == _canvas.zoomAndPanControl))
+            NewFlowManager manager = Manager;
+            if (manager == null || _pressAction != EPressAction.None)
             {
-                Manager?.ShowContextMenu(null, _canvas.MainContentCanvas, _canvas.zoomAndPanControl.ContentScale);
+                return;
             }
+            object owner = null;
+            if (e.OriginalSource != _canvas.MainContentCanvas && e.OriginalSource != _canvas.zoomAndPanControl)
+            {
+                owner = (e.OriginalSource as FrameworkElement)?.DataContext;
+                if (manager.ConvertToIFlowItem(owner) == null)
+                {
+                    return;
+                }
+            }
+            manager.ShowContextMenu(owner, _canvas.MainContentCanvas, _canvas.zoomAndPanControl.ContentScale);
         }
 
         public void ZoomAndPanOnMouseDown(object sender, MouseButtonEventArgs e)
