@@ -56,6 +56,14 @@ namespace EvleRia.ViewModel
         private NavViewSelectorPayload _selectedView;
         private object _currentViewVM;
         private FrameworkElement _locationView;
+        /// <summary>
+        /// The running values the stack sent have been loaded, and not dropped since.
+        /// </summary>
+        private bool _hasLiveValues;
+        /// <summary>
+        /// False once the stack's system file was refused for its firmware, until it disconnects.
+        /// </summary>
+        private bool _hasCompatibleFirmware = true;
 
         #endregion // Fields
 
@@ -145,7 +153,7 @@ namespace EvleRia.ViewModel
 
         /// <summary>
         /// Start before any project, Offline with a project, Online with a stack's running values;
-        /// the navigation bar loads its panels for it.
+        /// the navigation bar loads its panels for it, then enables their views as the states allow.
         /// </summary>
         public ENavAppState AppState
         {
@@ -160,6 +168,7 @@ namespace EvleRia.ViewModel
                 WorkflowSelectionChanged();
                 if (value != ENavAppState.Start)
                     ChangeNavSelectionEvent?.Invoke(new NavSelectAddress(value == ENavAppState.Online ? EViewID.OnlineNetwork : EViewID.ProjectProperties));
+                RefreshNavPanel();
             }
         }
 
@@ -398,6 +407,18 @@ namespace EvleRia.ViewModel
             RoomContextSwitcher.RefreshRooms();
         }
 
+        /// <summary>
+        /// Enables the bar's views as the connection, the stack's firmware, the project and the
+        /// running values allow (a rebuilt bar has them all enabled) and checks the shown view
+        /// again; posted, so that it follows the view the bar has just selected, which is then
+        /// the one shown.
+        /// </summary>
+        private void RefreshNavPanel()
+        {
+            Application.Current.Dispatcher.BeginInvoke(new Action(() =>
+                RefreshNavPanelEvent?.Invoke(_selectedView, CommMgr.IsConnected(), _hasCompatibleFirmware, KernelMgr.HaveActiveKernelWrapper(), _hasLiveValues)));
+        }
+
         private void KernelMgr_ModelChangedEvent(ModelChangedPayload payload)
         {
             UpdateNavigationEvent?.Invoke(payload);
@@ -405,17 +426,32 @@ namespace EvleRia.ViewModel
 
         /// <summary>
         /// The stack's live values came in: the online panels and the room context show its
-        /// running rooms.
+        /// running rooms, and the views that need them are enabled; once they are dropped (a new
+        /// system file replaces them) those views are disabled until the next ones come.
         /// </summary>
         private void KernelMgr_RunningValuesWrapperStatusEvt(RunningValuesWrapperStatus status, bool success)
         {
             if (status == RunningValuesWrapperStatus.LiveValuesConsumed && success && CommMgr.IsConnected())
-                Application.Current.Dispatcher.BeginInvoke(new Action(() => AppState = ENavAppState.Online));
+                Application.Current.Dispatcher.BeginInvoke(new Action(() =>
+                {
+                    _hasLiveValues = true;
+                    AppState = ENavAppState.Online;
+                }));
+            else if (status == RunningValuesWrapperStatus.Inactive)
+            {
+                _hasLiveValues = false;
+                RefreshNavPanel();
+            }
         }
 
         private void KernelMgr_FailedSDFImportEvent(FailedToImportSDFReasons importFailureReason, uint wrongFileVersionNumber)
         {
             LoggerService.GetLogger().Error("[TNMainVM][FailedSDFImport] {0} {1}", importFailureReason, wrongFileVersionNumber);
+            if (importFailureReason == FailedToImportSDFReasons.IncompatibleFirmwareVersion)
+            {
+                _hasCompatibleFirmware = false;
+                RefreshNavPanel();
+            }
             C1MessageBox.Show(Common.Properties.Resources.RetrieveSDFFailureMessage, Common.Properties.Resources.Error);
         }
 
@@ -427,6 +463,8 @@ namespace EvleRia.ViewModel
 
         private void CommMgr_StackDisconnectEvt(bool userInitiated)
         {
+            _hasLiveValues = false;
+            _hasCompatibleFirmware = true;
             AppState = KernelMgr.HaveActiveKernelWrapper() ? ENavAppState.Offline : ENavAppState.Start;
         }
 
