@@ -816,6 +816,8 @@ namespace TNKernelManager
                     {
 						FailedSDFImportEvent?.Invoke( FailedToImportSDFReasons.UnknownError, 0);
                     }
+					else
+						((TNRunValuesKernelWrapper)RunningValuesWrapper).RequestLiveValues();
 				}
 			}
 

@@ -62,8 +62,14 @@ namespace Tests.TNModelWrappers
         {
         }
 
+        /// <summary>
+        /// How many times the running values were asked of the stack.
+        /// </summary>
+        public int LiveValuesRequests { get; private set; }
+
         public bool RequestLiveValuesFromStack()
         {
+            LiveValuesRequests++;
             return true;
         }
 
