@@ -305,7 +305,9 @@ namespace BriteNia
                     if (!LoadWrappers(pullSysFilecmd.SystemFile, pullSysFilecmd.BinaryFilename, false))
                     {
                         FailedSDFImportEvent?.Invoke(FailedToImportSDFReasons.UnknownError, 0);                      
+                        return;
                     }
+                    ((HDLRunValuesKernelWrapper)_runningValuesWrapper).RequestLiveValues();
                 }
             }
         }

@@ -87,5 +87,21 @@ namespace Tests.BriteNia
             Assert.Equal(RunningValuesWrapperStatus.Inactive, Assert.Single(statuses));
             Assert.Equal(1, comm.CommandSubscriberCount);
         }
+
+        /// <summary>
+        /// A pulled file's handler asks for the running values after LoadWrappers; the handler names
+        /// WPF's Application, whose assembly Mono lacks, so the test makes its call.
+        /// </summary>
+        [Fact]
+        public void ALoadedProjectsRunningValuesAreAskedOfTheStack()
+        {
+            var comm = new StackCommunication();
+            var mgr = new KernelMgr(10, comm);
+            Assert.True(mgr.LoadWrappers(Designs.SystemFile(Designs.Build()), "stack.sdf", false));
+
+            ((HDLRunValuesKernelWrapper)mgr.RunningValuesWrapper).RequestLiveValues();
+
+            Assert.Equal(Constants.EPayloadType.GetLiveValues, Common.Helpers.Decoder.CommandDecoder(Assert.Single(comm.Sent)).Item1);
+        }
     }
 }

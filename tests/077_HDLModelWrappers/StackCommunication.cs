@@ -69,7 +69,7 @@ namespace Tests.HDLModelWrappers
 
         public bool RequestLiveValuesFromStack()
         {
-            return true;
+            return SendCommandToStack(new CGetLiveValues().GetPacketData());
         }
 
         public CheckFirmwareVersionsReturn CheckFirmwareVersions() => null;
