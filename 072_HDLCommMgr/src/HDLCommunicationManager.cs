@@ -852,6 +852,20 @@ namespace HDLCommMgr
         case EPayloadType.CGETVALUE:
           break;
         case EPayloadType.CSETVALUE:
+        case EPayloadType.mb_C1PacketDataTypeMeter:
+        case EPayloadType.mb_C1PacketDataTypeAudioPresence:
+        case EPayloadType.mb_C1PacketDataTypeGatePresence:
+        case EPayloadType.mb_C1PacketDataTypePassFilter:
+        case EPayloadType.mb_C1PacketDataTypeShelvingFilter:
+        case EPayloadType.mb_C1PacketDataTypePeqFilter:
+        case EPayloadType.mb_C1PacketDataTypeHornFilter:
+        case EPayloadType.mb_C1PacketDataTypeCrossoverFilter:
+        case EPayloadType.mb_C1PacketDataTypeNotchFilter:
+        case EPayloadType.mb_C1PacketDataTypeClearFilter:
+        case EPayloadType.mb_C1PacketDataTypeFeedbackControl:
+        case EPayloadType.mb_C1PacketDataTypeClearMatrix:
+        case EPayloadType.mb_C1PacketDataTypeMatrixCmd:
+        case EPayloadType.mb_C1PacketDataTypeGatingGroupMembership:
           CSetValue cSetPacket = new CSetValue();
           cSetPacket.SetPacketData(sPacket);
 

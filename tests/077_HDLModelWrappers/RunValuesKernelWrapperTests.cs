@@ -1,8 +1,11 @@
 using System.Linq;
+using System.Reflection;
 using BriteNia;
+using Common.Helpers;
 using HDLModelWrappers;
 using Model;
 using RmrProtocol_V10;
+using RoomRWrappers.Interfaces;
 using Xunit;
 
 namespace Tests.HDLModelWrappers
@@ -55,6 +58,24 @@ namespace Tests.HDLModelWrappers
             _wrapper.HandleGatingGroupMessage(null, new CGatingGroupMembership { GroupID = Designs.GatingGroupID, LocationID = micLocation, AddToList = false });
             Assert.Empty(active.GetGatingGroupPropObj(Designs.GatingGroupID).MemberMicIDs);
             Assert.Empty(_stack.Sent);
+        }
+
+        /// <summary>
+        /// The meter report as the unit sends it, decoded as 072's subscription decodes it, reaches
+        /// the wrapper's channel command (the wrapper's and its base's handlers, which hand meter
+        /// reports there, name WPF's message boxes, whose assembly Mono lacks).
+        /// </summary>
+        [Fact]
+        public void AMeterReportFromTheUnitSetsTheLevelOfTheChannelOfTheActivePartition()
+        {
+            IWPropertyChannel mic = ActivatePartition().GetPropertyObject(_micID);
+            var meter = new CMeter { LocationID = new CLocationID(mic.LocationID), MeterType = 1, Level = -12.5m };
+            C1Packet.SPacket report = new CMeterCmd { SuccessStatus = true, Enable = 1, ReportNumber = 1, Count = 1, Meter = new[] { meter } }.GetPacketData();
+
+            typeof(HDLCmdHandlerWrapperBase).GetMethod("ApplyChannelFilterCmd", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(_wrapper, new object[] { Decoder.CommandDecoder(report).Item2, true, true });
+
+            Assert.Equal(-12.5m, ((CRoomRObj)mic.GetRoomRObject()).PreGainMeter.Level);
         }
     }
 }
