@@ -691,6 +691,24 @@ namespace TNCommMgr
             switch ((EPayloadType)sPacket.Payload.Header.PayloadType)
             {
                 case EPayloadType.SetValue:
+                // The unit's other reports that the model's command handlers (114's
+                // TNCmdHandlerWrapperBase and the running-values wrapper) take go to the same
+                // subscribers; SetPacketData below leaves the set value untouched for them.
+                case EPayloadType.Meter:
+                case EPayloadType.AudioPresence:
+                case EPayloadType.GatePresence:
+                case EPayloadType.PassFilterCmd:
+                case EPayloadType.PeqFilterCmd:
+                case EPayloadType.ShelvingFilterCmd:
+                case EPayloadType.CrossoverFilterCmd:
+                case EPayloadType.HornFilterCmd:
+                case EPayloadType.NotchFilterCmd:
+                case EPayloadType.ClearFilter:
+                case EPayloadType.FeedbackControl:
+                case EPayloadType.ClearMatrix:
+                case EPayloadType.MatrixCmd:
+                case EPayloadType.GatingGroupMembership:
+                case EPayloadType.ManualCameraCmd:
 
                     CSetValue setValue = new CSetValue();
                     setValue.SetPacketData(sPacket);
