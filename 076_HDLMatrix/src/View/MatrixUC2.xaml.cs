@@ -1,8 +1,6 @@
 using System;
-using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Data;
 using System.Windows.Input;
 using HDLMatrix.ViewModel;
 using static Common.Utahsystem;
@@ -52,9 +50,12 @@ namespace HDLMatrix.View
                 UnhookViewModel();
         }
 
+        /// <summary>
+        /// A cell and its grid line, the step at which 042's GridToCanvasConverter places the cells.
+        /// </summary>
         private double CellSize
         {
-            get { return _matrixUCVM == null ? 1.0 : _matrixUCVM.CrosspointHeightWidth; }
+            get { return _matrixUCVM == null ? 1.0 : _matrixUCVM.CrosspointHeightWidth + 4; }
         }
 
         private void MatrixUserControl_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
@@ -233,25 +234,6 @@ namespace HDLMatrix.View
         private void InputLabelsList_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             InputLabelListEvt?.Invoke();
-        }
-    }
-
-    /// <summary>
-    /// A cell's grid index to its position on the canvas, by the matrix's cell size (the control
-    /// is the parameter).
-    /// </summary>
-    public class GridToCanvasConverter : IValueConverter
-    {
-        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
-        {
-            var matrix = parameter as MatrixUC2;
-            var vm = matrix?.DataContext as MatrixUCVM;
-            return (int)value * (vm == null ? 15.0 : vm.CrosspointHeightWidth);
-        }
-
-        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
-        {
-            throw new NotSupportedException();
         }
     }
 }
