@@ -424,8 +424,8 @@ namespace FlowView.InternalModel
         {
             get
             {
-                // Returns false until a visual exists or when the visual is not an FVChannel.
-                if (_visual is ChannelView.FVChannel fvChannel) return fvChannel.IsMouseInGatingGroupIcon;
+                // Returns false until a visual exists.
+                if (_visual is ChannelView.FVCamera fvCamera) return fvCamera.IsMouseInGatingGroupIcon;
 
                 return false;
             }

@@ -441,6 +441,10 @@ namespace FlowView.Manager
                     if (lazyChannel.IsMouseInGatingGroupIcon || lazyChannel.IsMouseInReferenceBlock)
                         return;
                     break;
+                case FlowLazyCamera lazyCamera:
+                    if (lazyCamera.IsMouseInGatingGroupIcon)
+                        return;
+                    break;
                 case FlowLazyRoutingGroup lazyRoutingGroup:
                     if (lazyRoutingGroup.IsMouseInReferenceBlock || lazyRoutingGroup.IsMouseInGatingGroupIcon)
                         return;
