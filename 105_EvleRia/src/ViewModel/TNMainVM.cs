@@ -400,6 +400,14 @@ namespace EvleRia.ViewModel
                     if (room != null)
                         new PartitionManager.View.PartitionManagerDlg() { DataContext = new PartitionManager.ViewModel.PartitionManagerDlgVM(kernel, room, true), Owner = Application.Current.MainWindow }.ShowDialog();
                     break;
+                case ENavCommand.RunConfig:
+                    // Offered on the running partitions' presets: the unit runs the running values'
+                    // preset as 046's live control's preset button asks it to.
+                    subroom = KernelMgr.RunningValuesWrapper?.TheKernel.GetPhysicalRoom(navCommandPayload.RoomID)?.GetSubroom(navCommandPayload.SubroomID);
+                    config = subroom?.GetAudioConfiguration(navCommandPayload.ConfigID);
+                    if (config != null)
+                        new TNConfigurationView.ViewModel.PresetVM(config, subroom, CommMgr).ExecuteAudioConfigCommand.Execute(null);
+                    return;
                 default:
                     LoggerService.GetLogger().Info("[TNMainVM][NavPayloadCommand] {0} is not handled here", navCommandPayload.NavCommand);
                     return;
