@@ -760,6 +760,8 @@ namespace SolvaNex
 
                                     // Set the IP address since EPA packets don't send it
                                     discovery.VTable.VTableDevice[0].IPAddress = queueData.Address.ToString();
+                                    // and the type this locator was made for, which they don't carry either
+                                    discovery.DeviceType = (ushort)_devType;
                                     SendDeviceArrival(discovery, localAddressIsOnAdapter);
                                 }
                             }

@@ -1047,6 +1047,12 @@ namespace LocatorUtils
                     case EActiveProduct.VSM2:
                         appMask |= EUtahConsoleApp.VSM2;
                         break;
+                    case EActiveProduct.TimpNR:
+                        appMask |= EUtahConsoleApp.TelvevanNR;
+                        break;
+                    case EActiveProduct.Huddle:
+                        appMask |= EUtahConsoleApp.Huddle;
+                        break;
                     case EActiveProduct.All:
                         break;
                 }
