@@ -118,6 +118,11 @@ namespace Tests.SolvaNex
             }
         }
 
+        /// <summary>
+        /// The unit is a TIMP NR unit (the type the service's EPA locator is made for); the client
+        /// is started for TimpNR | Huddle as 101's DiscoveryAgent starts it, so it asks for those
+        /// apps and the service relays the typed announcement to it, filed under TimpNR.
+        /// </summary>
         [Fact]
         public void AClientGetsInItsVersionTheDiscoveryOfTheUnitAtTheAddressItAsksFor()
         {
@@ -133,7 +138,7 @@ namespace Tests.SolvaNex
                 try
                 {
                     client.DeviceArrival += (type, identifier, data, ticks) => arrivals.Add(Tuple.Create(identifier, data));
-                    client.StartLocating(EActiveProduct.Apps);
+                    client.StartLocating(EActiveProduct.TimpNR | EActiveProduct.Huddle);
                     Assert.True(SpinWait.SpinUntil(() => client.LocatorServiceState == LocatorServiceStates.Running, 10000));
 
                     var request = new CDiscovery { Enable = 1 };
@@ -147,6 +152,7 @@ namespace Tests.SolvaNex
                     Tuple<DeviceIdentifier, byte[]> arrival;
                     Assert.True(arrivals.TryTake(out arrival, 10000));
                     Assert.Equal(IPAddress.Loopback, arrival.Item1.IPAddress);
+                    Assert.Equal(EActiveProduct.TimpNR, global::Selection.Helpers.Helpers.LocatorDeviceTypeToDeviceFamily((EDeviceType)arrival.Item1.DeviceFamily));
                     Assert.Equal(C1Packet.PacketVersion, RmrMessageFramingBuffer.PacketVersionOfByteArray(arrival.Item2));
                     uint index = 0;
                     var found = new CDiscovery();

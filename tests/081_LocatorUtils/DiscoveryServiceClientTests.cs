@@ -209,7 +209,8 @@ namespace Tests.LocatorUtils
                 client.DeviceArrival += (type, identifier, data, ticks) => arrivals.Add(identifier);
                 client.StartLocating(EActiveProduct.TimpNR | EActiveProduct.Huddle);
                 var stream = Accept(listener);
-                Read(stream);
+                // 044's service relays a unit only to a client that asked for its app.
+                Assert.Equal((ushort)(EUtahConsoleApp.TelvevanNR | EUtahConsoleApp.Huddle), Read(stream).DeviceType);
                 WaitRunning(client);
 
                 DeviceIdentifier arrival;
