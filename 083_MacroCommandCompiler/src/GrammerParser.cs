@@ -3325,6 +3325,9 @@ namespace MacroCommandCompiler
                 {
                     ExitPropertyKeyPair(keyPair);
                 }
+                // A query names its property with no value, as a property list.
+                if (root.CommandId == TimpCommandId.GET)
+                    ExitPropertyList(new List<PropertyKeyPair> { new PropertyKeyPair(root.CommandString, null) });
                 ExitSetvaluefilter_stmt(root);
             }
             if (root.ChildToken != null)
