@@ -311,6 +311,13 @@ namespace RmrProtocol_V10
             get { return 0x0001310A; }
         }
 
+        // 083_MacroCommandCompiler: the range and step (dB) of the matrices' attenuation dialogs
+        // (113's SetMultipleCrosspointsDlg), and the precision its macro compiler reads
+        public static Decimal Attenuation_Min { get { return -20m; } }
+        public static Decimal Attenuation_Max { get { return 12m; } }
+        public static Decimal Attenuation_Increment { get { return 0.5m; } }
+        public static Byte Attenuation_Precision { get { return 1; } }
+
         public Byte Mute
         {
             get { return Get<Byte>("Mute"); }
