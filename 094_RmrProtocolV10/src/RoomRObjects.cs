@@ -8177,6 +8177,13 @@ namespace RmrProtocol_V10
             get { return 0x29000102; }
         }
 
+        // 083_MacroCommandCompiler: the range and step (dB) of 093's OutputVM, and the precision
+        // its macro compiler reads for the gain
+        public static Decimal Gain_Min { get { return -65m; } }
+        public static Decimal Gain_Max { get { return 20m; } }
+        public static Decimal Gain_Increment { get { return 0.5m; } }
+        public static Byte Gain_Precision { get { return 1; } }
+
         public decimal GainMax
         {
             get { return Get<decimal>("GainMax"); }
