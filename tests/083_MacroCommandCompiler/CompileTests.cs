@@ -20,6 +20,7 @@ namespace Tests.MacroCommandCompiler
         [InlineData("set Mics Gain -10.5", "set Mics Gain -10.5")]
         [InlineData("set Mic1 Gain -10.5", "set Mic1 Gain -10.5")]
         [InlineData("set route Mic1 Out1 Gated", "set route Mic1 Out1 Gated")]
+        [InlineData("set Out1 Gain -6", "set Out1 Gain -6.0")]
         [InlineData("run Macro M1", "run Macro M1")]
         public void ACommandCompilesAndItsBinaryReadsBackAsItsText(string text, string expected)
         {
@@ -30,6 +31,39 @@ namespace Tests.MacroCommandCompiler
 
             Assert.Equal(expected, string.Join(" ", MacroRoom.Words(back)));
             Assert.Equal(command.Cmd, room.Compile(back).Cmd);
+        }
+
+        /// <summary>
+        /// A query names the property it reads, in its binary command and in the text it reads
+        /// back as.
+        /// </summary>
+        [Fact]
+        public void AQueryOfAChannelsGainCompilesAndReadsBackWithItsProperty()
+        {
+            var room = new MacroRoom();
+
+            CCommand command = room.Compile("query Mic1 Gain");
+            var get = Common.Helpers.Decoder.FromCCommand(command) as CGetValue;
+
+            Assert.Equal(CMicrophone.Gain_PropertyID, get.PropertyID);
+            Assert.Equal(new[] { "Mic1", "Gain" }, MacroRoom.Words(room.Text(command)).Skip(1));
+        }
+
+        /// <summary>
+        /// A route's attenuation, within the matrices' range, is carried in its crosspoint and
+        /// written back after its type.
+        /// </summary>
+        [Fact]
+        public void ARouteWithAnAttenuationCompilesAndReadsBackWithIt()
+        {
+            var room = new MacroRoom();
+
+            CCommand command = room.Compile("set route Mic1 Out1 Gated Attenuation -3.5");
+            var matrix = Common.Helpers.Decoder.FromCCommand(command) as CMatrixCmd;
+
+            Assert.True(matrix.UseAttenuation);
+            Assert.Equal(-3.5m, matrix.Crosspoint.Attenuation);
+            Assert.Equal("set route Mic1 Out1 Gated -3.5", string.Join(" ", MacroRoom.Words(room.Text(command))));
         }
 
         /// <summary>
@@ -154,6 +188,7 @@ namespace Tests.MacroCommandCompiler
         /// </summary>
         [Theory]
         [InlineData("se", "set")]
+        [InlineData("qu", "query")]
         [InlineData("run ", "Macro")]
         [InlineData("run Macro ", "M1")]
         [InlineData("set Mics G", "Gain")]
