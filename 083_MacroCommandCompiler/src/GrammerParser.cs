@@ -3325,8 +3325,9 @@ namespace MacroCommandCompiler
                 {
                     ExitPropertyKeyPair(keyPair);
                 }
-                // A query names its property with no value, as a property list.
-                if (root.CommandId == TimpCommandId.GET)
+                // A query names its property with no value, as a property list (one given a value
+                // has it from the pair above).
+                if (root.CommandId == TimpCommandId.GET && root.PropertyKeys.Count == 0)
                     ExitPropertyList(new List<PropertyKeyPair> { new PropertyKeyPair(root.CommandString, null) });
                 ExitSetvaluefilter_stmt(root);
             }

@@ -35,14 +35,16 @@ namespace Tests.MacroCommandCompiler
 
         /// <summary>
         /// A query names the property it reads, in its binary command and in the text it reads
-        /// back as.
+        /// back as, whether or not a value follows the property.
         /// </summary>
-        [Fact]
-        public void AQueryOfAChannelsGainCompilesAndReadsBackWithItsProperty()
+        [Theory]
+        [InlineData("query Mic1 Gain")]
+        [InlineData("query Mic1 Gain -3")]
+        public void AQueryOfAChannelsGainCompilesAndReadsBackWithItsProperty(string text)
         {
             var room = new MacroRoom();
 
-            CCommand command = room.Compile("query Mic1 Gain");
+            CCommand command = room.Compile(text);
             var get = Common.Helpers.Decoder.FromCCommand(command) as CGetValue;
 
             Assert.Equal(CMicrophone.Gain_PropertyID, get.PropertyID);
