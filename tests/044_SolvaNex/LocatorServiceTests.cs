@@ -120,8 +120,9 @@ namespace Tests.SolvaNex
 
         /// <summary>
         /// The unit is a TIMP NR unit (the type the service's EPA locator is made for); the client
-        /// is started for TimpNR | Huddle as 101's DiscoveryAgent starts it, so it asks for those
-        /// apps and the service relays the typed announcement to it, filed under TimpNR.
+        /// is started for TimpNR | Huddle, among the products 101's DiscoveryAgent starts it for, so
+        /// it asks for those apps and the service relays the typed announcement to it, filed under
+        /// TimpNR.
         /// </summary>
         [Fact]
         public void AClientGetsInItsVersionTheDiscoveryOfTheUnitAtTheAddressItAsksFor()
