@@ -356,7 +356,8 @@ namespace EvleRia.ViewModel
 
         /// <summary>
         /// A command from the bar's buttons and menus or from the room context switcher, on the
-        /// project's room, partition and preset; the switcher's lists then show the result.
+        /// project's room, partition and preset (Run Preset on the running values'); the
+        /// switcher's lists then show the result.
         /// </summary>
         public void NavPayloadCommand(NavCommandPayload navCommandPayload)
         {
