@@ -63,9 +63,9 @@ namespace FlowView.FVCommon
             INPUT_CHANNEL_ROUTABLETYPES.Concat(OUTPUT_CHANNEL_ROUTABLETYPES).ToList();
 
         /// <summary>
-        /// The microphones, which a gating group gates and which carry a microphone reference.
+        /// The microphones, which carry a microphone reference.
         /// </summary>
-        public static readonly List<ERoutableType> INPUT_CHANNEL_SUPPORT_ASSIGNING_TO_GATING_GROUP = new List<ERoutableType>
+        public static readonly List<ERoutableType> INPUT_CHANNEL_SUPPORT_REFERENCE = new List<ERoutableType>
         {
             ERoutableType.Microphone, ERoutableType.BasicMicrophone, ERoutableType.StandardMicrophone, ERoutableType.BeamformingMic,
             ERoutableType.Beamforming2Mic, ERoutableType.CTBeamFormingMicrophone, ERoutableType.CTHBeamFormingMicrophone,
@@ -73,7 +73,11 @@ namespace FlowView.FVCommon
             ERoutableType.Dialog360Microphone, ERoutableType.Dialog20Mic, ERoutableType.HuddleMic, ERoutableType.HuddleMicrophone
         };
 
-        public static readonly List<ERoutableType> INPUT_CHANNEL_SUPPORT_REFERENCE = INPUT_CHANNEL_SUPPORT_ASSIGNING_TO_GATING_GROUP;
+        /// <summary>
+        /// The microphones and the cameras, which a gating group gates.
+        /// </summary>
+        public static readonly List<ERoutableType> INPUT_CHANNEL_SUPPORT_ASSIGNING_TO_GATING_GROUP =
+            INPUT_CHANNEL_SUPPORT_REFERENCE.Concat(new[] { ERoutableType.Camera }).ToList();
 
         /// <summary>
         /// The outputs an echo canceller may take as its reference (047's output references).
