@@ -25,6 +25,7 @@ namespace BrilaTor
         private byte[] _Buffer = new byte[256];
         private Thread _QueueThread;
         private Queue _CommandQueue = new Queue();
+        private ManualResetEvent _ConnectDone = new ManualResetEvent(true);
 
         #endregion
 
@@ -84,6 +85,10 @@ namespace BrilaTor
                 {
                     Disconnect();
                 }
+                else if (_Socket != null)
+                {
+                    _Socket.Close();
+                }
                 //  Create a new instance of the Socket class.
                 _Socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
@@ -96,11 +101,13 @@ namespace BrilaTor
                 BindSocket(epServer);
 
                 //  Start the aysnchronous data sending process
+                _ConnectDone.Reset();
                 _Socket.BeginConnect(epServer, callbackConnect, _Socket);
             }
             catch (Exception ex)
             {
               LoggerService.GetLogger().Error("[ConvergeDeviceTunnel][EStatusValue] Error {0} ", ex.ToString());                
+              _ConnectDone.Set();
               throw new Exception(string.Format("Converge Connect failed! Error = {0}", ex.Message));
             }
             return status;
@@ -121,7 +128,11 @@ namespace BrilaTor
                 catch (Exception ex)
                 {
                   LoggerService.GetLogger().Error("[ConvergeDeviceTunnel][OnConnect] Error {0} ", ex.ToString());                
-                  throw new Exception(string.Format("Converge error during Connect! {0}", ex.Message));
+                  if (sock == _Socket && DeviceDisconnected != null) DeviceDisconnected(string.Format("Converge error during Connect! {0}", ex.Message));
+                }
+                finally
+                {
+                    if (sock == _Socket) _ConnectDone.Set();
                 }
             }
             else
@@ -326,11 +337,10 @@ namespace BrilaTor
                 catch (Exception ex)
                 {
                   LoggerService.GetLogger().Error("[ConvergeDeviceTunnel][OnRecievedData] Error {0} ", ex.ToString());                                                    
-                  throw new Exception(string.Format("OnReceivedData error druing Receive! Error = {0}", ex.Message));
                 }
                 if (disconnected)
                 {
-                    throw new Exception(string.Format("OnReceivedData client {0}, disconnected.", deviceEndPoint));
+                    LoggerService.GetLogger().Error("[ConvergeDeviceTunnel][OnRecievedData] Client {0} disconnected.", Convert.ToString(deviceEndPoint));
                 }
             }
         }
@@ -353,6 +363,11 @@ namespace BrilaTor
                     }
 
                     Connect();
+                    _ConnectDone.WaitOne();
+                    if (_Socket == null || !_Socket.Connected)
+                    {
+                        break;
+                    }
                 }
                 else
                 {

@@ -90,5 +90,38 @@ namespace Tests.BrilaTor
             Assert.Equal(reply, last);
             listener.Stop();
         }
+
+        [Fact]
+        public void AUnitThatRefusesTheConnectionIsReportedGone()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var gone = new BlockingCollection<string>();
+            var tunnel = new ConvergeDeviceTunnel("127.0.0.1", port, "admin", "secret");
+            tunnel.DeviceDisconnected += message => gone.Add(message);
+
+            Assert.Equal(DataTunnelCommon.EStatusValue.ConnectionPending, tunnel.Connect());
+            string reason;
+            Assert.True(gone.TryTake(out reason, 15000), "the failed connect was not reported");
+        }
+
+        [Fact]
+        public void AUnitThatClosesTheConnectionIsReportedGone()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var gone = new BlockingCollection<string>();
+            var tunnel = new ConvergeDeviceTunnel("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, "admin", "secret");
+            tunnel.DeviceDisconnected += message => gone.Add(message);
+
+            tunnel.Connect();
+            listener.AcceptTcpClient().Close();
+            listener.Stop();
+            string reason;
+            Assert.True(gone.TryTake(out reason, 15000), "the closed connection was not reported");
+            Assert.False(tunnel.Connected);
+        }
     }
 }
