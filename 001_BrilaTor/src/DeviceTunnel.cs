@@ -159,7 +159,7 @@ namespace BrilaTor
                 ipDelimiter = connectionString.Length;
             }
             string deviceIpAddress = connectionString.Substring(0, ipDelimiter);
-            int devicePort         = Convert.ToInt32( connectionString.Substring(ipDelimiter + 1, connectionString.Length - ipDelimiter -1));
+            int devicePort         = ipDelimiter < connectionString.Length ? Convert.ToInt32( connectionString.Substring(ipDelimiter + 1, connectionString.Length - ipDelimiter -1)) : C1LocatorCommon.TelvevanListenPort;
             _DevTunnel = new TelvevanDeviceTunnel(deviceIpAddress, devicePort, data);
             _DevTunnel.DataReceived += new DataTunnelCommon.DataReceivedDelegate(DevTunnel_DataReceived);
             _DevTunnel.DeviceDisconnected += new DataTunnelCommon.DisconnectedDelegate(DevTunnel_DeviceDisconnected);

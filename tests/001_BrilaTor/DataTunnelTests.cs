@@ -38,5 +38,23 @@ namespace Tests.BrilaTor
             }
             Assert.Equal(DataTunnelCommon.EStatusValue.DeviceNotFound, tunnel.SendCommandToDevice(connection, DataTunnelCommon.EDataType.Command, command));
         }
+
+        [Fact]
+        public void AConnectionStringWithoutAPortTakesTheUnitsPort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, C1LocatorCommon.TelvevanListenPort);
+            listener.Start();
+            var tunnel = new DataTunnel();
+            try
+            {
+                Assert.Equal(DataTunnelCommon.EStatusValue.Success, tunnel.ConnectToDevice(C1LocatorCommon.EDeviceType.Telvevan, "127.0.0.1", null));
+                listener.AcceptTcpClient().Close();
+            }
+            finally
+            {
+                tunnel.DisconnectFromDevice("127.0.0.1");
+                listener.Stop();
+            }
+        }
     }
 }
