@@ -114,6 +114,8 @@ namespace BrilaTor
                 startIndex = Array.IndexOf(_data, (byte)'\x01', endIndex);
                 if (startIndex != -1)
                     endIndex = Array.IndexOf(_data, (byte)'\x02', startIndex);
+                else
+                    endIndex = -1;
                 if (startIndex != -1 && endIndex != -1)
                 {
                            
@@ -143,8 +145,8 @@ namespace BrilaTor
                         if (debugMsgFraming)
                             _logger.Debug("[EPAMsgBuffer][ExtractMsgsSendImmediate] Extracted a message.");
 
-                        // The next search starts after this frame's end byte.
-                        endIndex++;
+                        // The next search starts after this frame and its end byte.
+                        endIndex = Math.Max(endIndex + 1, startIndex + len);
                         startIndex = startIndex + len;
                     }
                     else
