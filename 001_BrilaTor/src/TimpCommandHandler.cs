@@ -19,6 +19,7 @@ namespace BrilaTor
 
         private string _Address;
         private TcpClient _Client;
+        private NetworkStream _Stream;
         private bool _Connected;
         private int _Port;
         private uint _ZeroDataCount;
@@ -46,6 +47,7 @@ namespace BrilaTor
         {
             // Closing the old client first stops its pending callbacks from reading into the
             // shared buffer alongside the new one.
+            _Stream = null;
             if (_Client != null)
             {
                 _Client.Close();
@@ -109,6 +111,7 @@ namespace BrilaTor
                     // as soon as the connect completes.
                     _Connected = true;
 
+                    _Stream = c.GetStream();
                     IAsyncResult r = c.GetStream().BeginRead(_Buffer, 0, _Buffer.Length, OnDataReceived, c.GetStream());
                 }
                 catch (Exception  e)
@@ -161,8 +164,11 @@ namespace BrilaTor
                 {
                     // Here the order is reversed: the socket is closed first, so Connected is
                     // already false when listeners are told.
-                    DisconnectFromDevice();
-                    SendMessageUp(C1LocatorCommon.EDeviceType.PA, DataTunnelCommon.EStatusValue.DeviceDisconnected, Encoding.UTF8.GetBytes(e.Message));
+                    if (s == _Stream)
+                    {
+                        DisconnectFromDevice();
+                        SendMessageUp(C1LocatorCommon.EDeviceType.PA, DataTunnelCommon.EStatusValue.DeviceDisconnected, Encoding.UTF8.GetBytes(e.Message));
+                    }
                 }
             }
         }
