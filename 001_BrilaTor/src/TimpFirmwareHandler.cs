@@ -22,6 +22,7 @@ namespace BrilaTor
         private bool _Connected;
         private int _Port;
         private uint _ZeroDataCount;
+        private NetworkStream _Stream;
         private const uint MAXCount = 100;
         /// <summary>
         /// Nothing connects here; ConnectToDevice must be called before SendFirmware can succeed.
@@ -49,6 +50,7 @@ namespace BrilaTor
                 _Client = null;
             }
 
+            _Stream = null;
             _ZeroDataCount = 0;
             _Client = new TcpClient();
             // The connect finishes on a thread-pool thread in OnConnect, so Connected stays false
@@ -102,6 +104,7 @@ namespace BrilaTor
                 try
                 {
                     c.EndConnect(ar);
+                    _Stream = c.GetStream();
                     // This flag is set before the first read is started, so SendFirmware may write
                     // as soon as the connect completes.
                     _Connected = true;
@@ -153,6 +156,10 @@ namespace BrilaTor
                 catch(Exception  e)
                 {
                     LoggerService.GetLogger().Error("[TimpFirmwareHandler][OnDataReceived] Error {0} ", e.ToString());
+                    if (s != _Stream)
+                    {
+                        return;
+                    }
                     // Here the socket is closed first, so Connected is already false when
                     // listeners are told.
                     DisconnectFromDevice();
