@@ -192,6 +192,8 @@ namespace BrilaTor
                 catch (Exception ex)
                 {
                     Slf.LoggerService.GetLogger().Error("[TimpMeterHandler][OnRecieveData] Error {0} ", ex.ToString());
+                    if (_Client != null && client != _Client)
+                        return;
                     DisconnectFromDevice();
                     // Disconnect runs before the event so a listener that reconnects gets a fresh
                     // client.
