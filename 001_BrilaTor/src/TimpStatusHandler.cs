@@ -19,6 +19,7 @@ namespace BrilaTor
         private bool _Connected;
         private int _Port;
         private uint _ZeroDataCount;
+        private NetworkStream _Stream;
 
         /// <summary>
         /// One shared read buffer; HandleData copies out each chunk before the next BeginRead can
@@ -65,6 +66,7 @@ namespace BrilaTor
             }
             // Resets the empty-read count to zero for the new connection.
             _ZeroDataCount = 0; //resetting data shield measurer
+            _Stream = null;
             _Client = new TcpClient();
             // Connects asynchronously; Connected stays false until OnConnect finishes EndConnect,
             // so SendStatus fails with DeviceDisconnected until then.
@@ -125,6 +127,7 @@ namespace BrilaTor
                     _Connected = true;
                     // The first read is posted only after EndConnect succeeds, with the stream as
                     // state for OnDataReceived.
+                    _Stream = client.GetStream();
                     client.GetStream().BeginRead(_Buffer, 0, _Buffer.Length, OnDataReceived, client.GetStream());
                 }
                 catch (Exception ex)
@@ -176,8 +179,11 @@ namespace BrilaTor
                 catch (Exception ex)
                 {
                     Slf.LoggerService.GetLogger().Error("[TompstatusHandler][OnDataReceived] Error {0} ", ex.ToString());
-                    DisconnectFromDevice();
-                    SendMessageUp(EDeviceType.TimpMeter, EStatusValue.DeviceDisconnected, Encoding.UTF8.GetBytes(ex.Message));
+                    if (stream == _Stream)
+                    {
+                        DisconnectFromDevice();
+                        SendMessageUp(EDeviceType.TimpMeter, EStatusValue.DeviceDisconnected, Encoding.UTF8.GetBytes(ex.Message));
+                    }
                 }
             }
         }
