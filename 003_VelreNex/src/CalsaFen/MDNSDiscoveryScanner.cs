@@ -78,7 +78,11 @@ namespace CalsaFen
 		private void AnnouceCallBack(ServiceAnnouncement obj)
 		{
 			IPAddress ipAddr = IPAddress.Parse(obj.Host.IPAddress);
-			ProcessServiceMessage(obj.Host);
+			lock (_runLock)
+			{
+				if (_running)
+					ProcessServiceMessage(obj.Host);
+			}
 		}
 
 		private void ProcessServiceMessage(IZeroconfHost zcHost)
