@@ -14,6 +14,7 @@ namespace CalsaFen
         private static readonly string Protocol = "_udp";
         private static readonly string Domain = "local";
         readonly object _runLock = new object();
+        readonly object _listLock = new object();
         private bool _running = false;
         private String _discoveryDomain = string.Empty;
         /// <summary>
@@ -108,20 +109,23 @@ namespace CalsaFen
                 // A positive Ttl means the service is announced; Ttl of zero or less is treated as
                 // a withdrawal. An arrival fires only for an address not yet cached, so repeated
                 // announcements from one device raise no duplicate events.
-                if (thisService.Ttl > 0)
+                lock (_listLock)
                 {
-                    if (!_discoveryList.ContainsKey(serviceIP))
+                    if (thisService.Ttl > 0)
                     {
-                        _discoveryList.Add(serviceIP, zcHost);
-                        cDisc.Enable = 1;
-                        DeviceArrival?.Invoke(cDisc.GetPacketData());
-                    }    
-                }
-                else if ((thisService.Ttl <= 0) && (_discoveryList.ContainsKey(serviceIP)))
-                {
-                    _discoveryList.Remove(serviceIP);
-                    cDisc.Enable = 0;
-                    DeviceRemoval?.Invoke(cDisc.GetPacketData());
+                        if (!_discoveryList.ContainsKey(serviceIP))
+                        {
+                            _discoveryList.Add(serviceIP, zcHost);
+                            cDisc.Enable = 1;
+                            DeviceArrival?.Invoke(cDisc.GetPacketData());
+                        }    
+                    }
+                    else if ((thisService.Ttl <= 0) && (_discoveryList.ContainsKey(serviceIP)))
+                    {
+                        _discoveryList.Remove(serviceIP);
+                        cDisc.Enable = 0;
+                        DeviceRemoval?.Invoke(cDisc.GetPacketData());
+                    }
                 }
             }
         }
@@ -150,7 +154,11 @@ namespace CalsaFen
                 {
                     // The keys are copied first because ProcessServiceMessage removes entries from
                     // _discoveryList while this loop runs.
-                    List<System.Net.IPAddress> addrList = new List<System.Net.IPAddress>(_discoveryList.Keys);
+                    List<System.Net.IPAddress> addrList;
+                    lock (_listLock)
+                    {
+                        addrList = new List<System.Net.IPAddress>(_discoveryList.Keys);
+                    }
                     foreach (System.Net.IPAddress addr in addrList)
                     {
                         // Each tracked address is fed back through ProcessServiceMessage as a
