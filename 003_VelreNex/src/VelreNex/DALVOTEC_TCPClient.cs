@@ -233,8 +233,13 @@ namespace VelreNex
             try
             {
                 // EndRead returns 0 once the peer has closed its side; an empty read raises no
-                // event and does not refresh the traffic time.
+                // DataReceived event and closes the connection.
                 int bytes = tcpSocket.GetStream().EndRead(ar);
+                if (bytes == 0)
+                {
+                    Close();
+                    return;
+                }
                 byte[] message = new byte[bytes];
 
 				if (message.Length > 0)
