@@ -96,11 +96,7 @@ public class WPFBitmapConverter : IValueConverter
     /// Converts the whole bitmap (Int32Rect.Empty) with no palette, and creates a new BitmapSource
     /// on each call.
     /// </summary>
-    private ImageSource ConvertBitmap(Bitmap bitmap) =>
-        Imaging.CreateBitmapSourceFromHBitmap(bitmap.GetHbitmap(),
-                                              IntPtr.Zero,
-                                              Int32Rect.Empty,
-                                              BitmapSizeOptions.FromEmptyOptions());
+    private ImageSource ConvertBitmap(Bitmap bitmap) => Utils.GeneralUtils.ConvertBitmap(bitmap);
 
     /// <summary>
     /// One-way use only, because ConvertBack throws.
