@@ -568,9 +568,8 @@ namespace WindowsDialer.Screen.ActiveCalls.ViewModel
             }
 
             // The landline view shows only the first call, so its timer alone is copied out.
-            // ActiveConnection is dereferenced here without a null check, even though the next
-            // lines test for null.
-            if (CurrentActiveCalls.Any() && _generalDialerSettings.ActiveConnection.PhoneType == DialerPhoneType.enTelco)
+            // A missing connection skips the copy.
+            if (CurrentActiveCalls.Any() && _generalDialerSettings.ActiveConnection?.PhoneType == DialerPhoneType.enTelco)
             {
                 TelcoCallTimer = CurrentActiveCalls[0].CallTelcoTimer;
             }
@@ -1163,8 +1162,9 @@ namespace WindowsDialer.Screen.ActiveCalls.ViewModel
         }
         private void ExecuteEndCallCancelRejectCommand()
         {
-            // ActiveConnection is read without a null check here, unlike in ActiveCall_Tick and
-            // the enACTIVE soft-key case.
+            // Nothing is sent while there is no active connection.
+            if (_generalDialerSettings.ActiveConnection == null)
+                return;
             if (_generalDialerSettings.ActiveConnection.PhoneType == DialerPhoneType.enVoIP)
             {
                 if (_selectingActiveCall != null)
@@ -1261,7 +1261,7 @@ namespace WindowsDialer.Screen.ActiveCalls.ViewModel
                                 // Counts only the calls before the first conference-held one, so
                                 // after the loop idConference is that call's one-based position in
                                 // the list. Example: the list is [ACTIVE, HOLD, CONFERENCE_HOLD],
-                                // which gives 3. This branch never reads it.
+                                // which gives 3. The join below reads it to find that call.
                                 idConference++;
                             }
 
@@ -1269,10 +1269,9 @@ namespace WindowsDialer.Screen.ActiveCalls.ViewModel
                             {
                                 _boxManager._Socket_SendMessage(CmdProvider.getKeyHoldCmd(1, DialerPhoneType.enVoIP), true);
 
-                                // Picks up the first listed call by its ID before the selected
-                                // call is added; this relies on that call being the held
-                                // conference.
-                                _boxManager._Socket_SendMessage(CmdProvider.getKeyPartyCmd(1, DialerPhoneType.enVoIP) + " " + CurrentActiveCalls[0].ID.ToString(), true);
+                                // Picks up the held conference by its ID before the selected
+                                // call is added.
+                                _boxManager._Socket_SendMessage(CmdProvider.getKeyPartyCmd(1, DialerPhoneType.enVoIP) + " " + CurrentActiveCalls[idConference - 1].ID.ToString(), true);
 
                                 // Each party is added as a conference key with the party's ID,
                                 // followed by a bare conference key. The bare key is sent after
@@ -1451,6 +1450,8 @@ namespace WindowsDialer.Screen.ActiveCalls.ViewModel
         /// </summary>
         private void ExecuteKeypadCommand()
         {
+            if (_generalDialerSettings.ActiveConnection == null)
+                return;
             KeypadDlgVM _keypadVM = new KeypadDlgVM(_boxManager, _generalDialerSettings.ActiveConnection.PhoneType);
 
             _keypadVM.ButtonStateChangedEvt += ButtonStateChangedEvtHandler;
