@@ -48,7 +48,7 @@ namespace WindowsDialer.Screen.Popups.AddEditContact.View
 				if(C1MessageBox.Show(string.Format(CommonResources.Properties.Resources.sSpeedDialOverride, comboBoxIndex),
 					CommonResources.Properties.Resources.sResOwerrideConfirm, MessageBoxButton.YesNo) == MessageBoxResult.No)
 				{
-					((ComboBox)sender).SelectedItem = e.RemovedItems[0];
+					((ComboBox)sender).SelectedItem = e.RemovedItems.Count > 0 ? e.RemovedItems[0] : null;
 					return;
 				}
 
