@@ -93,5 +93,23 @@ namespace WindowsDialer.Screen.Popups.KeypadActiveCall.View
         {
             this.Close();
         }
+
+        protected override void OnClosed(EventArgs e)
+        {
+            DependencyPropertyDescriptor descriptor = DependencyPropertyDescriptor.FromProperty(System.Windows.Controls.Primitives.ButtonBase.IsPressedProperty, typeof(SmartButton));
+            descriptor.RemoveValueChanged(btnNumber1, IsPressedChanged);
+            descriptor.RemoveValueChanged(btnNumber2, IsPressedChanged);
+            descriptor.RemoveValueChanged(btnNumber3, IsPressedChanged);
+            descriptor.RemoveValueChanged(btnNumber4, IsPressedChanged);
+            descriptor.RemoveValueChanged(btnNumber5, IsPressedChanged);
+            descriptor.RemoveValueChanged(btnNumber6, IsPressedChanged);
+            descriptor.RemoveValueChanged(btnNumber7, IsPressedChanged);
+            descriptor.RemoveValueChanged(btnNumber8, IsPressedChanged);
+            descriptor.RemoveValueChanged(btnNumber9, IsPressedChanged);
+            descriptor.RemoveValueChanged(btnNumber0, IsPressedChanged);
+            descriptor.RemoveValueChanged(btnNumberAsterics, IsPressedChanged);
+            descriptor.RemoveValueChanged(btnNumberSharp, IsPressedChanged);
+            base.OnClosed(e);
+        }
     }
 }
