@@ -286,8 +286,8 @@ namespace WindowsDialer.Screen.Settings.ViewModel
                 {
                     List<Connections> result;
                     // NextConnectionID - 1 is the last Id handed out. HandlerCSV receives it as
-                    // the base for numbering imported rows. The counter itself is not advanced
-                    // here.
+                    // the base for numbering imported rows. The counter is advanced past each
+                    // imported Id below.
                     HandlerCSV.ImportConnections(dialog.FileName, _generalDialerSettings.NextConnectionID - 1, out result);
 
                     // Rows are added only after the whole import call succeeds. If it throws,
@@ -295,6 +295,8 @@ namespace WindowsDialer.Screen.Settings.ViewModel
                     foreach (var item in result)
                     {
                         ConnectionCollection.Add(item);
+                        if (item.Id >= _generalDialerSettings.NextConnectionID)
+                            _generalDialerSettings.NextConnectionID = item.Id + 1;
                     }
 
                     C1MessageBox.Show(Resources.sResImportConnectionsSucceeded, Resources.sAppCaption, MessageBoxButton.OK, MessageBoxImage.Information);
