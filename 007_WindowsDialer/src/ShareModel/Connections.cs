@@ -142,12 +142,12 @@ namespace WindowsDialer.ShareModel
             Id = baseConnection.Id;
             IsConnected = baseConnection.IsConnected;
             IsEPN = baseConnection.IsEPN;
-            // The command lists are written by index and never resized. This list must already
-            // hold at least as many items as the source, or an ArgumentOutOfRangeException is
-            // thrown. Items beyond the source count keep their old values. Each item is rebuilt as
+            // The command lists are written by index and grown as needed to hold the source
+            // items. Items beyond the source count keep their old values. Each item is rebuilt as
             // a new object, so the two connections share no command objects.
             for (int i = 0; i < baseConnection.LstCustomCommands.Count; i++)
             {
+                if (i == LstCustomCommands.Count) LstCustomCommands.Add(null);
                 LstCustomCommands[i] = new CustomCommand
                 {
                     Id = baseConnection.LstCustomCommands[i].Id,
@@ -159,6 +159,7 @@ namespace WindowsDialer.ShareModel
             }
             for (int j = 0; j < baseConnection.LstVolumeControlCommands.Count; j++)
             {
+                if (j == LstVolumeControlCommands.Count) LstVolumeControlCommands.Add(null);
                 LstVolumeControlCommands[j] = new VolumeControlCommand
                 {
                     CmdType = baseConnection.LstVolumeControlCommands[j].CmdType,
