@@ -182,8 +182,9 @@ namespace WindowsDialer.ShareModel
                     sFirstName = _sFirstName;
                     sLastName = _sLastName;
 
+                    string sTrimmedLastName = _sLastName.Remove(_sLastName.Length - 1);
                     _sFirstName = _sFirstName.Remove(_sFirstName.Length - 1);
-                    _sLastName = _sLastName.Remove(_sLastName.Length - 1);
+                    _sLastName = sTrimmedLastName;
                 }
 
                 switch (enType)
@@ -274,7 +275,7 @@ namespace WindowsDialer.ShareModel
 
                                 // The company sort groups by the first letter of the company in
                                 // both lists.
-                                DetermineGroupLetterPhoneBook(_sCompany);
+                                DetermineGroupLetter(_sCompany);
                             }
                             else
                             {
@@ -325,6 +326,7 @@ namespace WindowsDialer.ShareModel
                                     _sRepresntingNamePhoneBook = _sFirstName + " " + _sMiddleName + " " + _sLastName;
                                 }
 
+                                DetermineGroupLetter(" ");
                                 DetermineGroupLetterPhoneBook(" ");
                             }
 
@@ -520,9 +522,7 @@ namespace WindowsDialer.ShareModel
 
                 return _sPhoneNumber;
             }
-            // When there is no default entry, a blank one is added and given the number. The code
-            // assumes the list was empty, because it writes to index 0 rather than to the entry it
-            // just added.
+            // When there is no default entry, a blank one is added and given the number.
             set
             {
                 _sPhoneNumber = value;
@@ -537,7 +537,7 @@ namespace WindowsDialer.ShareModel
                 {
                     CreateDefaultBlankPhoneEntry();
 
-                    _lstPhoneEntries[0].PhoneNumber = _sPhoneNumber;
+                    _lstPhoneEntries[_lstPhoneEntries.Count - 1].PhoneNumber = _sPhoneNumber;
                 }
             }
         }
@@ -607,8 +607,8 @@ namespace WindowsDialer.ShareModel
         }
 
         /// <summary>
-        /// This writes _sGroupLetter, the same field DetermineGroupLetter writes;
-        /// GroupLetterPhoneBook is never set here. A null value throws.
+        /// This writes _sGroupLetterPhoneBook, the group letter of the phone-book list. A null
+        /// value throws.
         /// </summary>
         private void DetermineGroupLetterPhoneBook(string sValue)
         {
@@ -616,16 +616,16 @@ namespace WindowsDialer.ShareModel
             {
                 if (char.IsDigit(sValue[0]) || (sValue.Length == 0) || (!char.IsLetter(sValue[0])))
                 {
-                    _sGroupLetter = "#";
+                    _sGroupLetterPhoneBook = "#";
                 }
                 else
                 {
-                    _sGroupLetter = sValue[0].ToString().ToUpper();
+                    _sGroupLetterPhoneBook = sValue[0].ToString().ToUpper();
                 }
             }
             else
             {
-                _sGroupLetter = "#";
+                _sGroupLetterPhoneBook = "#";
             }
         }
 
