@@ -20,14 +20,14 @@ namespace DanteController.Business.Adapter
             var clockstatus = new List<ClockStatusVO>();
             foreach (Device device in (data as List<Device>))
             {
-                // Mute is true unless the device is in the MUTE state. AES67 shows N/A when it is
+                // Mute is true only when the device is in the MUTE state. AES67 shows N/A when it is
                 // disabled, and otherwise shows the enum name.
                 clockstatus.Add(new ClockStatusVO()
                 {
                     DeviceName = device.DeviceInfo.Name,
                     PrimaryStatus = device.ClockStatus.PrimaryStatus,
                     SecondaryStatus = device.ClockStatus.SecondaryStatus,
-                    Mute = device.ClockStatus.Mute == MuteEnum.MUTE ? false : true,
+                    Mute = device.ClockStatus.Mute == MuteEnum.MUTE ? true : false,
                     PreferredMaster = device.ClockStatus.PreferredMaster == ActiveEnum.ENABLE ? true : false,
                     EnableSyncToExternal = device.ClockStatus.SyncToExternal == ActiveEnum.ENABLE ? true : false,
                     ClockSource = "Unknown",
