@@ -48,9 +48,9 @@ namespace DanteController.Business.Adapter.DanteProperties
             //if the value gotten from device not change with current, send notification
             if (muteFlags == 0)
             {
-                // The inner check is always true once this one holds, so the unmute event is
-                // logged only on a move from InputMute to no mute.
-                if (d.ClockStatus.Mute == MuteEnum.InputMute)
+                // The unmute event is logged on a move to no mute from any state other than
+                // NoMute, NetworkMute or InputMute, the first reading included.
+                if (d.ClockStatus.Mute != MuteEnum.InputMute)
                 {
                     if (d.ClockStatus.Mute != MuteEnum.NetworkMute && d.ClockStatus.Mute != MuteEnum.NoMute)
                     {
