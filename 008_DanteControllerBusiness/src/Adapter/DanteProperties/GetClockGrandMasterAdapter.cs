@@ -27,9 +27,8 @@ namespace DanteController.Business.Adapter.DanteProperties
                     // Only add Event if info (UUID, GRANDMASTER, MASTER) exists
                     if (valueUUID[0].Equals("uuid") && valueUUIDMaster[0].Equals("master_uuid") && valueUUIDGrandMaster[0].Equals("grandmaster_uuid"))
                     {
-                        // Both operands compare against the master id, so the grandmaster id is
-                        // not checked.
-                        if (valueUUID[1].Equals(valueUUIDMaster[1]) && valueUUID[1].Equals(valueUUIDMaster[1]))
+                        // The device id is compared against both the master id and the grandmaster id.
+                        if (valueUUID[1].Equals(valueUUIDMaster[1]) && valueUUID[1].Equals(valueUUIDGrandMaster[1]))
                         {
                             DanteController.Model.EventLog.Event evt = new DanteController.Model.EventLog.Event();
                             evt.DeviceName = d.DeviceInfo.Name;
@@ -38,7 +37,6 @@ namespace DanteController.Business.Adapter.DanteProperties
                             evt.Type = EventType.CLOCK;
                             Event.EventLogManager.AddEvent(evt);
                         }
-                    }
                     else
                         if (d.ClockStatus.IsClockMaster)
                     {
@@ -50,6 +48,7 @@ namespace DanteController.Business.Adapter.DanteProperties
                         evt.Description = Help.GetUIString("DEMOTION_FROM_CLOCK_PRIMARY");
                         evt.Type = EventType.GENERAL;
                         Event.EventLogManager.AddEvent(evt);
+                    }
                     }
                 }
             }
