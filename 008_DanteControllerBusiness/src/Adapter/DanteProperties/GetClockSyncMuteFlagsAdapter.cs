@@ -35,7 +35,7 @@ namespace DanteController.Business.Adapter.DanteProperties
                         {
                             // Events go through the UI dispatcher because listeners update WPF
                             // views. Invoke blocks until the event has been added.
-                            if (d.ClockStatus.Mute != MuteEnum.DISABLE || d.ClockStatus.Mute != MuteEnum.CLEAR)
+                            if (d.ClockStatus.Mute != MuteEnum.DISABLE && d.ClockStatus.Mute != MuteEnum.CLEAR)
                             {
                                 Application.Current.Dispatcher.Invoke(new System.Action(() =>
                                 {
@@ -54,7 +54,7 @@ namespace DanteController.Business.Adapter.DanteProperties
                         else if (muteFlag == 1)
                         {
 
-                            if (d.ClockStatus.Mute != MuteEnum.DISABLE || d.ClockStatus.Mute != MuteEnum.MUTE)
+                            if (d.ClockStatus.Mute != MuteEnum.DISABLE && d.ClockStatus.Mute != MuteEnum.MUTE)
                             {
                                 Application.Current.Dispatcher.Invoke(new System.Action(() =>
                                 {
