@@ -71,13 +71,13 @@ namespace DanteController.Business.Adapter.DanteProperties
 
                     // Each status string maps to one ConnectToStatusEnum value, and each status
                     // value is recorded at most once per device.
-                    if (tmpSubscribeStatust.Equals("UNRESOLVED"))
+                    if (tmpSubscribeStatust == "UNRESOLVED")
                     {
                         chmd.ConnectionStatus = ConnectToStatusEnum.UNRESOLVED;
                         if (!d.SubscriptionStatuses.ContainsKey(ConnectToStatusEnum.UNRESOLVED))
                             d.SubscriptionStatuses.Add(ConnectToStatusEnum.UNRESOLVED, ConnectToStatusEnum.UNRESOLVED);
                     }
-                    else if (tmpSubscribeStatust.Equals("-") || string.IsNullOrEmpty(tmpSubscribeStatust))
+                    else if (string.IsNullOrEmpty(tmpSubscribeStatust) || tmpSubscribeStatust == "-")
                     {
                         chmd.ConnectionStatus = ConnectToStatusEnum.DISCONNECTED;
                         if (!d.SubscriptionStatuses.ContainsKey(ConnectToStatusEnum.DISCONNECTED))
