@@ -56,9 +56,9 @@ namespace DanteController.Business.Adapter
             {
                 foreach (var rx in device.Receivers)
                 {
-                    // No subscription, or a subscription whose text contains the receiver's own
+                    // No subscription, or a subscription whose device part is the receiver's own
                     // device name, counts as a local loopback with no flow.
-                    if (string.IsNullOrEmpty(rx.ConnectTostring) || rx.ConnectTostring.Contains(device.DeviceInfo.Name))
+                    if (string.IsNullOrEmpty(rx.ConnectTostring) || rx.ConnectTostring.EndsWith("@" + device.DeviceInfo.Name, System.StringComparison.Ordinal))
                     {
                         rx.FlowType = FlowTypeEnum.NONE;
                     }
