@@ -88,10 +88,15 @@ namespace DanteController.Business.Event
         {
             try
             {
+                List<Model.EventLog.Event> logEntries;
+                lock (instance._syncRoot)
+                {
+                    logEntries = GetEventLogs().ToList();
+                }
                 using (StreamWriter sw = new StreamWriter(location))
                 {
                     sw.WriteLine(Constant.LogFileHeader);
-                    foreach (var logEntry in GetEventLogs())
+                    foreach (var logEntry in logEntries)
                     {
                         sw.WriteLine(string.Format(Constant.LogEntry,
                             logEntry.Timestamp,
