@@ -773,13 +773,13 @@ namespace DanteController.Business.Wrapper
                     {
                         device.IsConnected = isConnected;
                         device.DeviceInfo.DefaultName = defaultName;
-                        // The loop walks backward from the second-to-last entry, so the last entry
-                        // is never removed. Going backward keeps the lower indexes valid after
+                        // The loop walks backward from the last entry and skips the connected
+                        // device itself. Going backward keeps the lower indexes valid after
                         // each RemoveAt. Any other entry with the same default name is dropped
                         // from the name list, the native list and Storage.
-                        for (var i = Storage.Devices.Count -2; i >= 0 ; i--)
+                        for (var i = Storage.Devices.Count -1; i >= 0 ; i--)
                         {
-                            if (Storage.Devices[i].DeviceInfo.DefaultName?.Equals(defaultName) == true)
+                            if (!ReferenceEquals(Storage.Devices[i], device) && Storage.Devices[i].DeviceInfo.DefaultName?.Equals(defaultName) == true)
                             {
                                 Storage.DispacherThread.Invoke(() =>
                                 {
