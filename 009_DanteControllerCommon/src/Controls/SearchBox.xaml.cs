@@ -47,6 +47,7 @@ namespace DanteController.Common.Controls
         public SearchBox()
         {
             InitializeComponent();
+            SetCurrentValue(ListSearchItemsProperty, new ObservableCollection<string>());
         }
 
         private bool _remove;
