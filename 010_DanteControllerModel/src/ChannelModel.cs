@@ -67,14 +67,18 @@ namespace DanteController.Model
             get { return _connectedTo; }
             set 
             { 
-                // This writes the backing field, so only ConnectedTo is announced, not
-                // ConnectTostring. A null value keeps the previous text.
+                // This writes through the ConnectTostring property, so both ConnectedTo and
+                // ConnectTostring are announced. A null value clears the text.
                 _connectedTo = value;
                 if (_connectedTo != null)
                 {
                     // The label and device are read once, here. Label "Ch1" on device "Mixer"
                     // gives "Ch1@Mixer", and a later rename of the target does not update it.
-                    this._connectTostring = String.Format("{0}@{1}", _connectedTo.ChannelLabel, _connectedTo.DeviceName);
+                    this.ConnectTostring = String.Format("{0}@{1}", _connectedTo.ChannelLabel, _connectedTo.DeviceName);
+                }
+                else
+                {
+                    this.ConnectTostring = null;
                 }
                 OnPropertyChanged("ConnectedTo"); 
             }
