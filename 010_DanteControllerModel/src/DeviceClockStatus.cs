@@ -211,6 +211,7 @@ namespace DanteController.Model
         /// <summary>
         /// Raised once for each offset that was counted.
         /// </summary>
+        [field: NonSerialized]
         public event EventHandler ClockFrequencyOffsetCountantIncreased;
     }
 
