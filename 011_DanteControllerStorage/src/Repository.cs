@@ -207,9 +207,9 @@ namespace DanteController.Storage
                 }
             }
             // The name returned belongs to the candidate with the lowest MAC address as chosen by
-            // Help.LowestMacAddress.
+            // Help.LowestMacAddress, or null when there is no candidate.
             var lowestMac = Help.LowestMacAddress(result.Keys.ToList());
-            return result[lowestMac];
+            return lowestMac == null ? null : result[lowestMac];
         }
     }
 }

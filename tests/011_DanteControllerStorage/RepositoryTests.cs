@@ -68,6 +68,16 @@ namespace Tests.DanteControllerStorage
         }
 
         [Fact]
+        public void WithNoDeviceReportingMasterThereIsNoMasterClock()
+        {
+            Repository storage = Repository.Storage;
+            storage.Devices = new ObservableCollection<Device> { NewDevice("Amp") };
+            storage.Devices[0].ClockStatus.PrimaryStatus = "Slave";
+
+            Assert.Null(storage.FindMasterClock());
+        }
+
+        [Fact]
         public void IdleOnlyMoreThanFiveSecondsAfterTheLastUpdate()
         {
             Repository storage = Repository.Storage;
