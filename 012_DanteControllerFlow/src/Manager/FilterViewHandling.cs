@@ -755,7 +755,7 @@ namespace DanteControllerFlow.Manager
                 foreach (FlowAbstractRouteVM route in lazyChannel.ReferentRouteCollection)
                 {
                     if (flowMgr.ActiveResourceChannel.ShowingChannel.Contains(route.OutputId) && !addReferentRoute.Contains(route))
-                        addReferentRoute.AddRange(lazyChannel.ReferentRouteCollection);
+                        addReferentRoute.Add(route);
                 }
             }
             foreach (IFlowItemVM item in addOutput)
@@ -800,7 +800,7 @@ namespace DanteControllerFlow.Manager
                 foreach (FlowAbstractRouteVM route in lazyChannel.ReferentRouteCollection)
                 {
                     if (flowMgr.ActiveResourceChannel.ShowingChannel.Contains(route.InputId) && !addReferentRoute.Contains(route))
-                        addReferentRoute.AddRange(lazyChannel.ReferentRouteCollection);
+                        addReferentRoute.Add(route);
                 }
             }
             foreach (IFlowItemVM item in addInOut)
@@ -994,13 +994,13 @@ namespace DanteControllerFlow.Manager
                 {
                     if (route.FlowType == FlowTypes.ExternalRouteGroupChannel)
                     {
-                        if (!addRouteGroupChannel.Contains(route) && flowMgr.ActiveResourceChannel.ShowingChannel.Contains(route.OutputId))
+                        if (!addRouteGroupChannel.Contains(route) && flowMgr.ActiveResourceChannel.ShowingChannel.Contains(route.InputId))
                         {
                             bool hideItem = true;
 
                             foreach (FlowRouteVM child in (route as FlowRouteGroupChannelExVM).ChildrenRoutes)
                             {
-                                if (flowMgr.ActiveResourceChannel.ShowingChannel.Contains(child.InputId))
+                                if (flowMgr.ActiveResourceChannel.ShowingChannel.Contains(child.OutputId))
                                 {
                                     hideItem = false;
                                     break;
