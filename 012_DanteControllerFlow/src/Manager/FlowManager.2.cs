@@ -743,8 +743,8 @@ namespace DanteControllerFlow.Manager
         }
 
         /// <summary>
-        /// For each output of a reference type, maps every referenced mic ID to a connector and to
-        /// its single owning output and reference properties, then builds one reference route per
+        /// For each output of a reference type, maps every referenced mic ID to its owning outputs,
+        /// with a connector and reference properties for each, then builds one reference route per
         /// mic ID.
         /// </summary>
         internal void InitRefRoute(FlowObservableCollection<IFlowItemVM> sourceCanvas)
@@ -755,7 +755,7 @@ namespace DanteControllerFlow.Manager
                 // Dictionary<OutputRefID, Dictionary<OutputID, OutputRefProp>> 
                 var outputRefIDs = new Dictionary<uint, Dictionary<uint, WOutputReferenceProps>>();
 
-                var outputRefToConnector = new Dictionary<uint, ConnectorType>();
+                var outputRefToConnector = new Dictionary<Tuple<uint, uint>, ConnectorType>();
                 foreach (var refOutPut in this._resourceChannel.Outputs.Values)
                 {
                     if (FlowFactory.Instance.IsOutputReferentType(refOutPut.RoutableType))
@@ -782,10 +782,15 @@ namespace DanteControllerFlow.Manager
                             // Precalculated refs
                             foreach (var id in outputRef.GetMicRefList())
                             {
-                                // Dictionary.Add throws if the same mic ID is referenced twice,
-                                // across all outputs, which aborts the whole reference pass.
-                                outputRefToConnector.Add(id, type);
-                                outputRefIDs.Add(id, new Dictionary<uint, WOutputReferenceProps>() { { refOutPut.Id, outputRef } });
+                                // A mic ID referenced by several outputs keeps one entry per output.
+                                outputRefToConnector[Tuple.Create(id, refOutPut.Id)] = type;
+                                Dictionary<uint, WOutputReferenceProps> owners;
+                                if (!outputRefIDs.TryGetValue(id, out owners))
+                                {
+                                    owners = new Dictionary<uint, WOutputReferenceProps>();
+                                    outputRefIDs.Add(id, owners);
+                                }
+                                owners[refOutPut.Id] = outputRef;
                             }
                         }
                     }
@@ -796,7 +801,7 @@ namespace DanteControllerFlow.Manager
                 {
                     foreach (var outRefProp in refPoint.Value)
                     {
-                        _routeComposite.InitRouteRef(sourceCanvas, refPoint.Key, outRefProp.Key, outRefProp.Value.Name, outputRefToConnector[refPoint.Key]);
+                        _routeComposite.InitRouteRef(sourceCanvas, refPoint.Key, outRefProp.Key, outRefProp.Value.Name, outputRefToConnector[Tuple.Create(refPoint.Key, outRefProp.Key)]);
                     }
                 }
             }
