@@ -457,15 +457,18 @@ namespace DanteControllerFlow.Manager
         /// FlowLazyGroupVM is tested before FlowLazyChannelVM. Groups (and, going by the parameter
         /// type in UpToFrontByClickSelect, annotations too) are passed where FlowLazyChannelVM is
         /// expected, so if the channel test came first it would catch them and use the wrong
-        /// dictionary. Reference routes match no branch here, so only their IsSelected flag
-        /// changes.
+        /// dictionary. Reference routes are tested first and removed from their own collection.
         /// </summary>
         internal void UnSelectedItems(IEnumerable<IFlowSelectable> items)
         {
             foreach (IFlowSelectable item in items)
             {
                 item.IsSelected = false;
-                if (item is FlowRouteVM)
+                if (item is FlowReferentRouteVM)
+                {
+                    _selectedRouteRefs.Remove((FlowReferentRouteVM)item);
+                }
+                else if (item is FlowRouteVM)
                 {
                     _selectedRoutes.Remove((FlowRouteVM)item);
                 }
