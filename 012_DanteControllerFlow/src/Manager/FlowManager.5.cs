@@ -305,7 +305,7 @@ namespace DanteControllerFlow.Manager
             try
             {
                 // Subscribe commands are held back while the notified route is rebuilt. The flag
-                // is set back to true only when no exception occurs.
+                // is set back to true when the rebuild ends, whether or not an exception occurs.
                 HaveToSendSubscribeCommand = false;
                 FlowLazyChannelVM input = this.ActiveResourceChannel.GetFlowLazyChannel(InputDevice,
                                 InputChannelId, FlowTypes.Input);
@@ -341,11 +341,14 @@ namespace DanteControllerFlow.Manager
                     // item that is not a FlowLazyChannelVM.
                     ExecuteCreateRouteOnNotification(input, output as FlowLazyChannelVM, true);
                 }
-                HaveToSendSubscribeCommand = true;
             }
             catch (Exception ex)
             {
                 logger.Error(ex.Message);
+            }
+            finally
+            {
+                HaveToSendSubscribeCommand = true;
             }
         }
 
