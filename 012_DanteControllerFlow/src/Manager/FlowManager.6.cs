@@ -407,8 +407,8 @@ namespace DanteControllerFlow.Manager
         #region CreateRoute
         internal bool CanCreateRouteCommand(FlowLazyChannelVM targetItem)
         {
-            // A null target skips this check; CalculateSourceDesObjects then needs no target
-            // unless only in/out items are selected.
+            // A null target skips this check; CalculateSourceDesObjects then leaves in/out items
+            // unplaced when only in/out items are selected.
             if (targetItem != null && !CheckAbilityToCreateRoutes(targetItem))
                 return false;
 
@@ -496,7 +496,7 @@ namespace DanteControllerFlow.Manager
                     desGroups.AddRange(inOutGroups);
                 else if (desChannels.Count > 0 || desGroups.Count > 0)
                     srcGroups.AddRange(inOutGroups);
-                else if (targetItem.FlowType == FlowTypes.InOutGroup)
+                else if (targetItem != null && targetItem.FlowType == FlowTypes.InOutGroup)
                 {
                     desGroups.Add(targetItem as FlowLazyGroupVM);
                     inOutGroups.Remove(targetItem as FlowLazyGroupVM);
@@ -521,7 +521,7 @@ namespace DanteControllerFlow.Manager
                     desChannels.AddRange(inOutChannels);
                 else if (desChannels.Count > 0 || desGroups.Count > 0)
                     srcChannels.AddRange(inOutChannels);
-                else if (targetItem.FlowType == FlowTypes.InOut)
+                else if (targetItem != null && targetItem.FlowType == FlowTypes.InOut)
                 {
                     desChannels.Add(targetItem);
                     inOutChannels.Remove(targetItem);
