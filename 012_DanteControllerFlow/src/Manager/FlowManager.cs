@@ -212,7 +212,7 @@ namespace DanteControllerFlow.Manager
 
             InitTimer();
 
-            // These handlers are subscribed here; Dispose shown below does not unsubscribe them.
+            // These handlers are subscribed here; Dispose shown below unsubscribes them.
             GetRxChannelsAdapter.OnRoutingChanged += HandleRoutingChangedNotify;
             GetTxChannelsAdapter.OnTransmitterChannelNameChanged += OnChannelNameFunctionChanged;
             GetRxChannelsAdapter.OnRecieverChannelNameChanged += OnChannelNameFunctionChanged;
@@ -305,6 +305,10 @@ namespace DanteControllerFlow.Manager
         public void Dispose()
         {
             logger.Debug("========================//=======================");
+            FilterViewHandling._activeFilterHandling.UpdateFilter2 -= FilterChangedEventHandler;
+            GetRxChannelsAdapter.OnRoutingChanged -= HandleRoutingChangedNotify;
+            GetTxChannelsAdapter.OnTransmitterChannelNameChanged -= OnChannelNameFunctionChanged;
+            GetRxChannelsAdapter.OnRecieverChannelNameChanged -= OnChannelNameFunctionChanged;
             _kernel = null;
             _parent = null;
             _subroom = null;
