@@ -141,10 +141,10 @@ namespace DanteControllerFlow.Manager
                     flowRoutes._flowRoutesProps.IsMute = muteOfFlowRoute;
                     break;
                 case 2:
-                    // An unselected kind keeps the default false, so false passes the check.
+                    // An unselected kind passes the check.
                     // Example: no routes plus group channels all muted shows muted; routes unmuted
-                    // with group channels muted also passes and shows muted.
-                    if (!muteOfFlowRoute || muteOfFlowRoute == muteOfRouteGroupChannel)
+                    // with group channels muted is indeterminate.
+                    if (SelectedRoutes.Count == 0 || muteOfFlowRoute == muteOfRouteGroupChannel)
                     {
                         flowRoutes._flowRoutesProps.IsMute = muteOfRouteGroupChannel;
                     }
