@@ -191,13 +191,13 @@ namespace DanteControllerFlow.PropertyUC.ViewModel
                 }
             }
             // The incoming value is not used. The next state follows from the cached one: after
-            // HideTx, Dante is set to its current model value; otherwise Dante is turned off.
+            // HideTx, Dante is turned on; otherwise Dante is turned off.
             set 
             {
                 //Attempting to set the filter to show both outputs and inputs
                 //Thus reading the state store from the _danteChannelsState field.
                 if (_danteChannelsState == TNViewFilter.TNFilterState.HideTx)
-                    Dante = _filterModel.Dante;
+                    Dante = true;
                 else
                     Dante = false;
 
@@ -493,6 +493,12 @@ namespace DanteControllerFlow.PropertyUC.ViewModel
             // already on are skipped, so they cause no extra refresh.
             if (CanFilterGroups && !ShowGroups)
                 ShowGroups = true;
+
+            if (!_showIndividualResources)
+            {
+                _showIndividualResources = true;
+                this.RaisePropertyChanged("ShowIndividualResources");
+            }
 
             if (!Microphone)
                 Microphone = true;
