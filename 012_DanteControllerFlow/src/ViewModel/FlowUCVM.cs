@@ -1048,8 +1048,8 @@ namespace DanteControllerFlow.ViewModel
 
             MessageBoxResult result = C1MessageBox.Show(WindowUtils.GetDanteWindow(), Props.Resources.ConfirmResetLayout, Props.Resources.ResetLayout, MessageBoxButton.YesNo, MessageBoxImage.Warning, MessageBoxResult.Yes);
             // The dialog offers Yes and No, with Yes as the default; the layout is reset only when
-            // the result equals OK.
-            if (result == MessageBoxResult.OK)
+            // the result equals Yes.
+            if (result == MessageBoxResult.Yes)
                 ResetLayout(true);
         }
 
