@@ -335,7 +335,7 @@ namespace DanteControllerMain.ViewModel
             //Nếu cây rỗng, thêm device cha mới vào cây, thêm luôn channel vào cây
             if (tree.Children.Count == 0)
             {
-                DanteTreeItemViewModel device = new DanteTreeItemViewModel(tree, false) { DisplayName = nodeChannel.DeviceName, DeviceName = nodeChannel.DeviceName };
+                DanteTreeItemViewModel device = new DanteTreeItemViewModel(tree, false) { DisplayName = nodeChannel.DeviceName, DeviceName = nodeChannel.DeviceName, ChannelId = -1 };
                 device.Children.Add(nodeChannel);
                 tree.Children.Add(device);
             }
@@ -355,7 +355,7 @@ namespace DanteControllerMain.ViewModel
                 //Nếu device chứa channel chưa tồn tại thì tạo mới vào add channel vào device
                 if (!isExisting)
                 {
-                    DanteTreeItemViewModel device = new DanteTreeItemViewModel(tree, false) { DisplayName = nodeChannel.DeviceName, DeviceName = nodeChannel.DeviceName };
+                    DanteTreeItemViewModel device = new DanteTreeItemViewModel(tree, false) { DisplayName = nodeChannel.DeviceName, DeviceName = nodeChannel.DeviceName, ChannelId = -1 };
                     device.Children.Add(nodeChannel);
                     tree.Children.Add(device);
                 }
@@ -686,8 +686,8 @@ namespace DanteControllerMain.ViewModel
                     // holds deselected copies of the rest. Example: filter "ch" on DevA with
                     // channels Ch1 and Out2 puts DevA[Ch1] in the result and DevA[Out2] in
                     // hiddenTree.
-                    DanteTreeItemViewModel tmpDevice = new DanteTreeItemViewModel(null, false) { DisplayName = searchTree.Children[index].DisplayName ,DeviceName=searchTree.Children[index].DeviceName};
-                    DanteTreeItemViewModel  tmpHiddenItem = new DanteTreeItemViewModel(null, false) { DisplayName = searchTree.Children[index].DisplayName, DeviceName = searchTree.Children[index].DeviceName,IsExpanded=false,IsSelected=false };
+                    DanteTreeItemViewModel tmpDevice = new DanteTreeItemViewModel(null, false) { DisplayName = searchTree.Children[index].DisplayName ,DeviceName=searchTree.Children[index].DeviceName, ChannelId = -1};
+                    DanteTreeItemViewModel  tmpHiddenItem = new DanteTreeItemViewModel(null, false) { DisplayName = searchTree.Children[index].DisplayName, DeviceName = searchTree.Children[index].DeviceName,IsExpanded=false,IsSelected=false, ChannelId = -1 };
                     // Duyệt và sắp xếp cụm TX channel.
                     foreach (DanteTreeItemViewModel channel in searchTree.Children[index].Children)
                     {
