@@ -1461,7 +1461,7 @@ namespace DanteControllerMain.ViewModel
                                     var copyList = new Dictionary<int, DanteTreeModel>(item1.Value);
                                     foreach (var item2 in copyList)
                                     {
-                                        if (item2.Value.NameShowOnTree.IndexOf(name, StringComparison.OrdinalIgnoreCase) == -1 && !this.OverlapConditions(item2.Value.NameShowOnTree, listSearchNames))
+                                        if (!this.OverlapConditions(item2.Value.NameShowOnTree, listSearchNames))
                                         {
                                             item2.Value.TreeVisible = false;
                                             this.AddNewChannelToItems(item2.Value, ref _hiddenItems);
