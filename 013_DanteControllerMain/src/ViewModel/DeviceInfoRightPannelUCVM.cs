@@ -259,7 +259,7 @@ namespace DanteControllerMain.ViewModel
         {
             // Only events for the shown device, matched by name, are applied. The string list is
             // cleared before refilling, so it holds one entry per rate in SampleRates.
-            if (CurrentDevice.DeviceInfo.Name == d.DeviceInfo.Name)
+            if (CurrentDevice != null && CurrentDevice.DeviceInfo.Name == d.DeviceInfo.Name)
             {
                 CurrentDevice.DeviceInfo.IsSampleRateEnabled = d.DeviceInfo.IsSampleRateEnabled;
                 CurrentDevice.DeviceInfo.SampleRateStringList.Clear();
@@ -271,7 +271,7 @@ namespace DanteControllerMain.ViewModel
 
         private void DeviceInfoChangedToNotifyRightPannel(Device d)
         {
-            if (CurrentDevice.DeviceInfo.Name == d.DeviceInfo.Name)
+            if (CurrentDevice != null && CurrentDevice.DeviceInfo.Name == d.DeviceInfo.Name)
             {
                 Application.Current.Dispatcher.Invoke(() =>
                 {
@@ -371,6 +371,7 @@ namespace DanteControllerMain.ViewModel
         {
             if (!_isDeviceRefreshing)
             {
+                var device = CurrentDevice;
                 var name = CurrentDevice.DeviceInfo.Name;
                 var currentInfor = CurrentDevice.DeviceInfo.Clone<DanteController.Model.DeviceInfo>();
                 var currentClockStatus = CurrentDevice.ClockStatus.Clone<DanteController.Model.DeviceClockStatus>();
@@ -387,14 +388,17 @@ namespace DanteControllerMain.ViewModel
                 Task.Run(() =>
                 {
                     Thread.Sleep(1000);
-                    CurrentDevice.DeviceInfo = currentInfor;
-                    CurrentDevice.ClockStatus = currentClockStatus;
-                    CurrentDevice.NetworkStatus = currentDeviceNetworkStatus;
-                    // The name is set again on the restored object and copied to DeviceName, so
-                    // the name box shows it after the blank second.
-                    CurrentDevice.DeviceInfo.Name = name;
-                    DeviceName = name;
-                    DanteHelper.Instance.RefreshCurrentDeviceAction(CurrentDevice?.DeviceInfo?.Name, false);
+                    device.DeviceInfo = currentInfor;
+                    device.ClockStatus = currentClockStatus;
+                    device.NetworkStatus = currentDeviceNetworkStatus;
+                    // The name is set again on the restored object and copied to DeviceName while
+                    // that device is still shown, so the name box shows it after the blank second.
+                    device.DeviceInfo.Name = name;
+                    if (CurrentDevice == device)
+                    {
+                        DeviceName = name;
+                    }
+                    DanteHelper.Instance.RefreshCurrentDeviceAction(device?.DeviceInfo?.Name, false);
                     Thread.Sleep(2000);
                     _isDeviceRefreshing = false;
 
