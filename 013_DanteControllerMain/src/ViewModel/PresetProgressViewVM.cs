@@ -113,8 +113,8 @@ namespace DanteControllerMain.ViewModel
 
         /// <summary>
         /// The whole apply sequence runs on a thread-pool task. Status text is changed through the
-        /// dispatcher, and the fixed sleeps pace the calls to the devices. Nothing here observes a
-        /// failure of the task.
+        /// dispatcher, and the fixed sleeps pace the calls to the devices. A failure of the task is
+        /// logged, shown as the status text and enables the OK button.
         /// </summary>
         private void Window_Loaded(Window current)
         {
@@ -344,8 +344,7 @@ namespace DanteControllerMain.ViewModel
                                     {
                                         // Enum.Parse is case-sensitive. A value that is not a
                                         // PullUpEnum name throws and ends the whole background
-                                        // run, so the progress never reaches 100 and the OK button
-                                        // stays disabled.
+                                        // run, so the progress never reaches 100.
                                         PullUpEnum pullUpEnum = (PullUpEnum)Enum.Parse(typeof(PullUpEnum),
                                             deviceMapWithPreset.PresetDevice?.DeviceInfo?.PullUp_preset
                                         );
@@ -745,15 +744,23 @@ namespace DanteControllerMain.ViewModel
                     }
                 }
 
-                // This is reached only if no step threw. Enabling the OK button is the only signal
-                // that the run finished.
+                // This is reached only if no step threw. Enabling the OK button signals that the
+                // run finished.
                 ProgressBarValue = 100.0;
                 Application.Current.Dispatcher.Invoke(new Action(() =>
                 {
                     CurrentCommandString = Help.GetUIString("PRESET_PROGRESS_COMPLETE");
                 }));
                 IsEnableOkButton = true;
-            });
+            }).ContinueWith(t =>
+            {
+                _logger.Error("Applying preset failed", t.Exception);
+                Application.Current.Dispatcher.Invoke(new Action(() =>
+                {
+                    CurrentCommandString = t.Exception?.GetBaseException().Message;
+                }));
+                IsEnableOkButton = true;
+            }, System.Threading.Tasks.TaskContinuationOptions.OnlyOnFaulted);
         }
 
         /// <summary>
