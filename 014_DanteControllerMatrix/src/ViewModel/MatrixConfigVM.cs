@@ -410,7 +410,7 @@ namespace DanteControllerMatrix.ViewModel
 
                     // A locked transmitter is allowed, but on a new route the user is warned first
                     // unless the settings file says the warning was turned off.
-                    if(Repository.Storage[outputDeviceModel.DeviceName].DeviceInfo.DeviceLock == LockStateEnum.LOCKED )
+                    if(Repository.Storage[outputDeviceModel.DeviceName]?.DeviceInfo?.DeviceLock == LockStateEnum.LOCKED )
                     {
                         if (!File.Exists(filePath))
                         {
@@ -1054,6 +1054,7 @@ namespace DanteControllerMatrix.ViewModel
             }
             cpVM.VCType = _copiedCptType;
             cpVM.Attenuation = _copiedCptAtten;
+            cpVM.IsMuted = _copiedCptIsMuted;
 
             UpdateModelCrosspoints(cpVM);
             UpdateViewForCrosspointChange(cpVM);
