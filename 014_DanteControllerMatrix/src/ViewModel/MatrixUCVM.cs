@@ -313,6 +313,7 @@ namespace DanteControllerMatrix.ViewModel
                 {
                     _configGroupingMode = value;
                     RefreshMatrix();
+                    InitSubscription();
                 }
             }
         }
