@@ -2222,7 +2222,7 @@ internal partial class Module1 {
 						} catch (System.OutOfMemoryException) {
 							// If the larger growth runs out of memory, a smaller reallocation is
 							// tried before giving up.
-							System.IntPtr grown = System.Runtime.InteropServices.Marshal.ReAllocHGlobal(new System.IntPtr((void*)begin), new System.IntPtr((int)(*__pexit_list_size * 4 + 8)));
+							System.IntPtr grown = System.Runtime.InteropServices.Marshal.ReAllocHGlobal(new System.IntPtr((void*)begin), new System.IntPtr((int)(*__pexit_list_size * 4 + 16)));
 							end = (delegate*<void>*)((nint)grown.ToPointer() - (nint)begin + (nint)end);
 							begin = (delegate*<void>*)grown.ToPointer();
 							*__pexit_list_size = *__pexit_list_size + 4;
