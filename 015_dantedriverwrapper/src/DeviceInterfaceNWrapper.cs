@@ -7,6 +7,7 @@ using System;
     public unsafe class DeviceInterfaceNWrapper : IDisposable
     {
         private DeviceInterfaceN* m_pNativeProperty;
+        private bool m_ownsNative = true;
 
         public DeviceInterfaceNWrapper(DeviceInterfaceN *pNativeProperty)
         {
@@ -18,7 +19,7 @@ using System;
             DeviceInterfaceN* t;
             DeviceInterfaceN* s = this.m_pNativeProperty;
 
-            if (s != null)
+            if (s != null && m_ownsNative)
             {
                 t = s;
                 ddwrap1.Dante1Driver.DeviceInterfaceN_destruct(t);
@@ -46,14 +47,16 @@ using System;
 
         /// <summary>
         /// The driver is queried twice: once to test for null and once to wrap. Returns null when
-        /// there is no reboot configuration. Each call builds a new wrapper that deletes the same
-        /// pointer on Dispose, so dispose at most one of them.
+        /// there is no reboot configuration. Each call builds a new wrapper over the same pointer,
+        /// which stays owned by this object, so disposing the returned wrapper does not delete it.
         /// </summary>
         public DeviceInterfaceNWrapper getRebootConfigInterface()
         {
             if (ddwrap1.Dante1Driver.DeviceInterfaceN_getRebootConfigInterface(m_pNativeProperty) != null)
             {
-                return new DeviceInterfaceNWrapper(ddwrap1.Dante1Driver.DeviceInterfaceN_getRebootConfigInterface(m_pNativeProperty));
+                DeviceInterfaceNWrapper w = new DeviceInterfaceNWrapper(ddwrap1.Dante1Driver.DeviceInterfaceN_getRebootConfigInterface(m_pNativeProperty));
+                w.m_ownsNative = false;
+                return w;
             }
             return null;
         }
