@@ -78,9 +78,9 @@ namespace DeviceProps.ViewModel
             {
                 if (_ringTestCommand == null)
                 {
-                    // The command can run only in planning mode, which is the opposite of
+                    // The command can run only outside planning mode, matching
                     // RingTestButtonEnabled.
-                    _ringTestCommand = new RelayCommand((param) => RingTestCommandHandler(), (param) => IsPlanningMode);
+                    _ringTestCommand = new RelayCommand((param) => RingTestCommandHandler(), (param) => !IsPlanningMode);
                 }
                 return _ringTestCommand;
             }
@@ -706,7 +706,7 @@ namespace DeviceProps.ViewModel
         }
 
         /// <summary>
-        /// Runs when RingTestCommand executes, which happens only in planning mode.
+        /// Runs when RingTestCommand executes, which happens only outside planning mode.
         /// </summary>
         private void RingTestCommandHandler()
         {
