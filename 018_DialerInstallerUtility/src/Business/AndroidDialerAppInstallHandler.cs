@@ -942,19 +942,19 @@ namespace DialerInstallerUtility.Business
             if (dict.TryGetValue("lornedexVDXMobileApp", out apkFile) && !string.IsNullOrEmpty(apkFile))
             {
                 currentVersion = GetCurrentVersionOfPackage("com.lornedex.bma360vdxmobile");
-                var output2 = ExecCommand(_adb, "shell ls /system/app/lornedexUnifiedDialer\nls /system/priv-app/lornedexUnifiedDialer").Trim();
+                var output2 = ExecCommand(_adb, "shell ls /system/app/lornedexVDXMobileApp\nls /system/priv-app/lornedexVDXMobileApp").Trim();
                 if (!string.IsNullOrEmpty(output2))
                 {
                     NotifyMess("Try to remove the current  VDX Mobile app");
                     NotifyMess($"Existing VDX Mobile App: \n{output2}");
-                    ExecCommand(_adb, "shell rm -rf /system/app/lornedexUnifiedDialer*");
-                    ExecCommand(_adb, "shell rm -rf /system/priv-app/lornedexUnifiedDialer*");
-                    NotifyMess($"The application {"lornedexUnifiedDialer"} at version {currentVersion} will be replaced by version {_vdxMobileAppNewVersion}");
+                    ExecCommand(_adb, "shell rm -rf /system/app/lornedexVDXMobileApp*");
+                    ExecCommand(_adb, "shell rm -rf /system/priv-app/lornedexVDXMobileApp*");
+                    NotifyMess($"The application {"lornedexVDXMobileApp"} at version {currentVersion} will be replaced by version {_vdxMobileAppNewVersion}");
                     if (currentVersion > _vdxMobileAppNewVersion)
                     {
-                        NotifyMess("Beginning remove all data of lornedexUnifiedDialer");
-                        ExecCommand(_adb, "shell rm -rf /data/data/com.lornedex.ccontroller.unified.dialer*");
-                        ExecCommand(_adb, "shell rm -rf /data/app/com.lornedex.ccontroller.unified.dialer*");
+                        NotifyMess("Beginning remove all data of lornedexVDXMobileApp");
+                        ExecCommand(_adb, "shell rm -rf /data/data/com.lornedex.bma360vdxmobile*");
+                        ExecCommand(_adb, "shell rm -rf /data/app/com.lornedex.bma360vdxmobile*");
                     }
                 }
             }
@@ -1254,8 +1254,9 @@ namespace DialerInstallerUtility.Business
 
             // 1. remove older file
             var result = ExecCommand(adbTool, "shell rm -rf /system/priv-app/" + subfolder);
-            // Only standard output is captured, and an rm -rf of a missing path prints nothing. A
-            // failure counts only when the output starts with "adb: error:" or "error:".
+            // Standard output and error-clue lines from standard error are captured, and an rm -rf
+            // of a missing path prints nothing. A failure counts only when the output starts with
+            // "adb: error:" or "error:".
             if (DetectError(result))
             {
                 return false;
@@ -1438,7 +1439,8 @@ namespace DialerInstallerUtility.Business
         }
 
         /// <summary>
-        /// Exec command and return its standard output
+        /// Exec command and return its standard output, plus standard error lines that start with
+        /// an error clue
         /// </summary>
         private string ExecCommand(string command, string args)
         {
@@ -1448,6 +1450,7 @@ namespace DialerInstallerUtility.Business
             {
                 CreateNoWindow = true,
                 RedirectStandardOutput = true,
+                RedirectStandardError = true,
                 RedirectStandardInput = true,
                 UseShellExecute = false,
                 FileName = command,
@@ -1465,17 +1468,35 @@ namespace DialerInstallerUtility.Business
             {
                 // Each line comes without its newline and one "\n" is added back. Callers split on
                 // '\n', and a single-line result ends in "\n".
-                outputBuilder.Append(e.Data + "\n");
+                lock (outputBuilder)
+                {
+                    outputBuilder.Append(e.Data + "\n");
+                }
                 NotifyMess(e.Data);
+            };
+            process.ErrorDataReceived += (sender, e) =>
+            {
+                if (e.Data != null && (e.Data.Trim().StartsWith(ERROCLUE_ADBERRO) || e.Data.Trim().StartsWith(ERROCLUE_ERRO)))
+                {
+                    lock (outputBuilder)
+                    {
+                        outputBuilder.Append(e.Data + "\n");
+                    }
+                }
             };
             process.Start();
             process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
             process.WaitForExit();
             // WaitForExit with no timeout also waits for redirected output to finish, so the
             // builder holds the full output when returned.
             process.CancelOutputRead();
+            process.CancelErrorRead();
 
-            return outputBuilder.ToString();
+            lock (outputBuilder)
+            {
+                return outputBuilder.ToString();
+            }
         }
 
         private int GetAPKVersionCode(string manifestData)
