@@ -139,6 +139,7 @@ namespace DialerInstallerUtility.ViewModel
             }
             else
             {
+                RaisePropertyChanged(nameof(LogContent));
                 _logPrinterTimer.Stop();
             }
         }
@@ -653,7 +654,10 @@ namespace DialerInstallerUtility.ViewModel
                 SetupUIAfterExecute();
 
                 // Clearing afterwards keeps the next install from reusing this package's files.
-                ClearOldFilePath();
+                App.Current.Dispatcher.Invoke(delegate
+                {
+                    ClearOldFilePath();
+                });
             });
         }
 
@@ -794,9 +798,16 @@ namespace DialerInstallerUtility.ViewModel
             // matched.
             var tempDirectory = GetTemporaryDirectory();
 
-            // ExtractZipFile reports no failure, so the scan below sees whatever was extracted,
-            // possibly nothing, and ExecInstall still runs.
-            ExtractZipFile(filename, string.Empty, tempDirectory);
+            // If extraction fails the user is told and no install is started.
+            try
+            {
+                ExtractZipFile(filename, string.Empty, tempDirectory);
+            }
+            catch (Exception ex)
+            {
+                C1MessageBox.Show(ex.Message, Resources.Title, MessageBoxButton.OK);
+                return;
+            }
 
             // Only top-level files are scanned; files inside folders of the zip are extracted but
             // never matched. If two files match the same app, the one enumerated last wins.
@@ -922,9 +933,9 @@ namespace DialerInstallerUtility.ViewModel
             }
             catch
             {
-                // Any failure ends extraction silently; files already written stay in place and
-                // the caller is not told.
-                return;
+                // Any failure ends extraction; files already written stay in place and the
+                // exception is passed to the caller.
+                throw;
             }
             finally
             {
