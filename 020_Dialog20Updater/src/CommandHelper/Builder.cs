@@ -146,7 +146,7 @@ namespace Dialog20Updater.CommandHelper
         }
 
         /// <summary>
-        /// Needs at least six bytes; the length byte must fit within the array or the copy throws,
+        /// Needs at least six bytes; the length byte must fit within the array or null is returned,
         /// and bytes between body and end marker are ignored.
         /// </summary>
         public static Command.Command Parse(byte[] commandAsByte)
@@ -162,6 +162,10 @@ namespace Dialog20Updater.CommandHelper
             var slot = commandAsByte[2];
             var id = commandAsByte[3];
             var length = commandAsByte[4];
+            if (5 + length > commandAsByte.Length)
+            {
+                return null;
+            }
             var body = new byte[length];
             System.Array.Copy(commandAsByte, 5, body, 0, length);
             var endByte = commandAsByte[commandAsByte.Length - 1];
