@@ -149,10 +149,10 @@ namespace DXFBridge
 
             // This rotation and the fixed 1.3 offset are applied after placement around P2, so the
             // marks' final position depends on both steps and is not relative to center.
-            LED1.TransformBy(Matrix3.RotationX(180), new Vector3(0, 1.3, 0));
-            LED2.TransformBy(Matrix3.RotationX(180), new Vector3(0, 1.3, 0));
-            LED3.TransformBy(Matrix3.RotationX(180), new Vector3(0, 1.3, 0));
-            LED4.TransformBy(Matrix3.RotationX(180), new Vector3(0, 1.3, 0));
+            LED1.TransformBy(Matrix3.RotationX(MathHelper.Pi), new Vector3(0, 1.3, 0));
+            LED2.TransformBy(Matrix3.RotationX(MathHelper.Pi), new Vector3(0, 1.3, 0));
+            LED3.TransformBy(Matrix3.RotationX(MathHelper.Pi), new Vector3(0, 1.3, 0));
+            LED4.TransformBy(Matrix3.RotationX(MathHelper.Pi), new Vector3(0, 1.3, 0));
 
             var BeamTextPosition = (P1 + P3) / 2;
             // The text insertion point is moved half a text height left and up from the middle of
@@ -165,9 +165,8 @@ namespace DXFBridge
             this.BeamText = BeamText;
 
             InnerFrame = new Polyline(BoundRectangle.Vertexes.Select(x => x.Position)) { IsClosed = true };
-            // Scaling is about the drawing origin, not about center, so the inner frame only stays
-            // centred when center is at the origin.
-            InnerFrame.TransformBy(Matrix3.Scale(0.5, 0.5, 0), Vector3.Zero);
+            // Scaling is about center, so the inner frame stays centred on the symbol.
+            InnerFrame.TransformBy(Matrix3.Scale(0.5, 0.5, 0), new Vector3(center.X * 0.5, center.Y * 0.5, 0));
             // The hatch gets its own copy of the inner frame outline, separate from InnerFrame.
             var innerFrameBoundary = new HatchBoundaryPath(
                 new List<EntityObject> { new Polyline(InnerFrame.Vertexes.Select(x => x.Position)) { IsClosed = true} });
@@ -184,9 +183,9 @@ namespace DXFBridge
             FrameRight.Vertexes.Add(new PolylineVertex((BoundRectangle.Vertexes[3].Position + InnerFrame.Vertexes[3].Position) / 2));
             FrameRight.Vertexes.Add(new PolylineVertex(new Vector3(BoundRectangle.Vertexes[3].Position.X, BoundRectangle.Vertexes[3].Position.Y, 0)));
 
-            // This scale is also about the origin, so for a symbol away from the origin the side
-            // frames move towards the origin as well as shrinking.
-            FrameRight.TransformBy(Matrix3.Scale(0.85, 0.85, 0), Vector3.Zero);
+            // This scale is also about center, so the side frames shrink towards the middle of
+            // the symbol.
+            FrameRight.TransformBy(Matrix3.Scale(0.85, 0.85, 0), new Vector3(center.X * 0.15, center.Y * 0.15, 0));
 
             FrameLeft = new Polyline();
             FrameLeft.Vertexes.Add(new PolylineVertex(new Vector3(BoundRectangle.Vertexes[0].Position.X, BoundRectangle.Vertexes[0].Position.Y, 0)));
@@ -194,7 +193,7 @@ namespace DXFBridge
             FrameLeft.Vertexes.Add(new PolylineVertex((BoundRectangle.Vertexes[1].Position + InnerFrame.Vertexes[1].Position) / 2));
             FrameLeft.Vertexes.Add(new PolylineVertex(new Vector3(BoundRectangle.Vertexes[1].Position.X, BoundRectangle.Vertexes[1].Position.Y, 0)));
 
-            FrameLeft.TransformBy(Matrix3.Scale(0.85, 0.85, 0), Vector3.Zero);
+            FrameLeft.TransformBy(Matrix3.Scale(0.85, 0.85, 0), new Vector3(center.X * 0.15, center.Y * 0.15, 0));
         }
     }
 }
