@@ -267,12 +267,12 @@ namespace DXFBridge
             else
             {
                 // The arc is centred on the origin, not on CenterX/CenterY. Its angles are
-                // converted from degrees to radians.
+                // given in degrees.
                 this.outerArc = new Arc(
                     new Vector2(0, 0),
                     this.Radius,
-                    this.ToRad(this.BeamZone.StartAngle),
-                    this.ToRad(this.BeamZone.StartAngle + this.BeamZone.CentralAngle));
+                    this.BeamZone.StartAngle,
+                    this.BeamZone.StartAngle + this.BeamZone.CentralAngle);
 
                 this.startLine = new Line(
                     new Vector2(0, 0),
@@ -294,8 +294,8 @@ namespace DXFBridge
                     // polyline approximating the curve.
                     points.AddRange(this.GetPointsOfArch(
                                         100,
-                                        this.outerArc.StartAngle,
-                                        this.outerArc.EndAngle,
+                                        this.ToRad(this.BeamZone.StartAngle),
+                                        this.ToRad(this.BeamZone.StartAngle + this.BeamZone.CentralAngle),
                                         this.Radius,
                                         this.outerArc.Center.X,
                                         this.outerArc.Center.Y));
@@ -323,8 +323,8 @@ namespace DXFBridge
 
                     points.AddRange(this.GetPointsOfArch(
                                         100,
-                                        this.outerArc.StartAngle,
-                                        this.outerArc.EndAngle,
+                                        this.ToRad(this.BeamZone.StartAngle),
+                                        this.ToRad(this.BeamZone.StartAngle + this.BeamZone.CentralAngle),
                                         this.Radius,
                                         this.outerArc.Center.X,
                                         this.outerArc.Center.Y));
@@ -377,7 +377,7 @@ namespace DXFBridge
         /// <summary>
         /// Yields points from startAngle to endAngle in radians, in steps of (end - start) /
         /// numberOfPoints. Floating-point accumulation can drop the final endpoint. If the span is
-        /// negative, nothing is returned; if it is zero, the loop never ends. The radius parameter
+        /// negative, nothing is returned; if it is zero, only the start point is returned. The radius parameter
         /// is ignored in favour of this.Radius.
         /// </summary>
         private IEnumerable<Vector3> GetPointsOfArch(
@@ -396,6 +396,11 @@ namespace DXFBridge
                 var x = centerX + this.Radius * Math.Cos(currentAngle);
                 var y = centerY + this.Radius * Math.Sin(currentAngle);
                 yield return new Vector3(x, y, 0);
+                if (step == 0)
+                {
+                    yield break;
+                }
+
                 currentAngle = currentAngle + step;
             }
         }
