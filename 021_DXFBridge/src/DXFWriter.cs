@@ -59,7 +59,7 @@ namespace DXFBridge
 
             // The last entity added is the number text of the highest-ZIndex zone. The Diagonal
             // pattern drops only that label.
-            if (pattern == ECoveragePattern.Diagonal)
+            if (pattern == ECoveragePattern.Diagonal && entities.Any())
             {
                 entities.Remove(entities.Last());
             }
@@ -257,8 +257,8 @@ namespace DXFBridge
             });
             outerEntity.BoundaryPaths.Add(outerBoundary);
             outerEntity.Color = new AciColor(beam.BeamLayer1Fill);
-            // The opacity is scaled and truncated: 0.755 becomes 75.
-            outerEntity.Transparency = Transparency.FromAlphaValue((int)(beam.BeamLayer1Opacity*100));
+            // The opacity is scaled and truncated: 0.755 becomes 192.
+            outerEntity.Transparency = Transparency.FromAlphaValue((int)(beam.BeamLayer1Opacity*255));
             entities.Add(outerEntity);
 
             Hatch middleEntity = new Hatch(HatchPattern.Solid, true);
@@ -273,7 +273,7 @@ namespace DXFBridge
             });
             middleEntity.BoundaryPaths.Add(middleBoundary);
             middleEntity.Color = new AciColor(beam.BeamLayer2Fill);
-            middleEntity.Transparency = Transparency.FromAlphaValue((int)(beam.BeamLayer2Opacity*100));
+            middleEntity.Transparency = Transparency.FromAlphaValue((int)(beam.BeamLayer2Opacity*255));
             entities.Add(middleEntity);
 
             Hatch innerHatchEntity = new Hatch(HatchPattern.Solid, true);
@@ -288,7 +288,7 @@ namespace DXFBridge
             });
             innerHatchEntity.BoundaryPaths.Add(innerHatchBoundary);
             innerHatchEntity.Color = new AciColor(beam.BeamLayer5Fill);
-            innerHatchEntity.Transparency = Transparency.FromAlphaValue((int)(beam.BeamLayer5Opacity*100));
+            innerHatchEntity.Transparency = Transparency.FromAlphaValue((int)(beam.BeamLayer5Opacity*255));
             entities.Add(innerHatchEntity);
 
             // A second solid hatch on the same Layer5 outline, white with alpha value 1. It is
