@@ -389,11 +389,14 @@ namespace EPADeviceHandler
       }
       else
       {
-        _logger.Error("[EPADeviceHandler] Received Get Log command response SuccessStatus == FALSE requesting file " + getLogCmd.Name + " Cause: " + getLogCmd.Message + ".");
+        _logger.Error("[EPADeviceHandler] Received Get Log command response SuccessStatus == FALSE requesting file " + getLogCmd?.Name + " Cause: " + getLogCmd?.Message + ".");
         // A failed reply still counts against the outstanding requests, so one failure cannot
         // leave the operation waiting forever.
-        _handlerContext.LogFileCounter.CountOperationReply(getLogCmd.Name);
-        getLogCmd.Message = String.Format("Request of the log file from {0} failed.", connectionString);
+        if (getLogCmd != null)
+        {
+          _handlerContext.LogFileCounter.CountOperationReply(getLogCmd.Name);
+          getLogCmd.Message = String.Format("Request of the log file from {0} failed.", connectionString);
+        }
         if (_handlerContext.LogFileCounter.AggregateReceived() == 0)
         {
           ReportProgress(ProgressEvents.TransferLogFilesFailure);
