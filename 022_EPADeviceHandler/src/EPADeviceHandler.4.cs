@@ -40,6 +40,11 @@ namespace EPADeviceHandler
                 return reply;
             }
 
+            if (cTransferFile == null)
+            {
+                return reply;
+            }
+
             if (cTransferFile.SuccessStatus)
             {
                 _logger.Debug("[EPADeviceHandler][HandleFileTransfer] Received FileTransfer command reply {0} of type {1}.",
@@ -316,6 +321,25 @@ namespace EPADeviceHandler
                             {
                                 _handlerContext.LiveValuesCounter.CountOperationReply(DANTE_REQUEST_MSG);
                                 reply = null;
+                                if ((_handlerContext.LiveValuesCounter.ReportOn(DANTE_REQUEST_MSG) == 0) &&
+                                    (_handlerContext.LiveValuesCounter.ReportOn(LIVE_DIR_TGZ) == 0) &&
+                                    ((_handlerContext.CurrentState == StackState.SendingLiveValuesRequest) ||
+                                     (_handlerContext.CurrentState == StackState.DanteDeviceDiscovery)))
+                                {
+                                    liveValues = TranslateLiveValuesToSPacket(_connTempDir.ConnectionDirName);
+                                    liveValues = FilterLiveValues(liveValues);
+                                    if (liveValues.Count > 0 && LiveDataReceive != null)
+                                    {
+                                        DecodeLiveValues(liveValues);
+                                        LiveDataReceive(_handlerContext.StackAddress, EDeviceType.Tp2Rmr, EStatusValue.Successful,
+                                            EDataType.Reply, liveValues, LiveValuesType.Requested);
+                                    }
+                                    reply = new CGetLiveValues {SuccessStatus = liveValues.Count > 0};
+                                    ReportProgress(ProgressEvents.PCQLoadLiveValuesSuccess);
+                                    _handlerContext.ChangeState();
+                                    CleanupOperationalTimeout(LiveValuesRequestTimeoutElapsed);
+                                    CleanUpLiveValuesContexts();
+                                }
                             }
                             else
                             {
