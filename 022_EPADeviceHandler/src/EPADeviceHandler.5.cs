@@ -481,9 +481,10 @@ namespace EPADeviceHandler
         private void GetProjectCmdTimeoutElapsed(object sender, ElapsedEventArgs e)
         {
 
-            // The timeout only acts while a push context exists and has not finished activation.
-            // Otherwise the elapsed event is ignored and the timer is left as it is.
-            if (_pushDataContext != null && !_pushDataContext.FinishedRunningActiviation(string.Empty))
+            // The timeout acts when no push context exists (null or the NullPushContext), or while
+            // the push context has not finished activation. Otherwise the elapsed event is ignored
+            // and the timer is left as it is.
+            if (_pushDataContext == null || _pushDataContext is NullPushContext || !_pushDataContext.FinishedRunningActiviation(string.Empty))
             {
                 CleanupOperationalTimeout(GetProjectCmdTimeoutElapsed);
                 _logger.Error("[EPADeviceHandler][GetSystemFileTimpoutElapsed] Project retrieval TIMEOUT ELAPSED.");
