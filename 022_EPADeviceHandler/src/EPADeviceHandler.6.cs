@@ -104,6 +104,7 @@ namespace EPADeviceHandler
                                 };
                                 // Send IR to push project Status stating error.
                                 SendDataUpStack(_handlerContext.StackAddress, EDeviceType.TOUCHSCREEN, EStatusValue.SUCCESS, EDataType.UNDEFINED, result);
+                                return retVal;
                             }
                         }
                     }
@@ -418,6 +419,7 @@ namespace EPADeviceHandler
             else
             {
                 _logger.Error("[EPADeviceHandler][SendFirmwareUpdateCmd] Received a bad firmware update request.");
+                _handlerContext.ChangeState();
             }
             return retVal;
         }
