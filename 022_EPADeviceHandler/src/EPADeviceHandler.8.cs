@@ -260,7 +260,6 @@ namespace EPADeviceHandler
             {
                 IRCommand pushSDFFailure = PushSDF_Failure("No Solution", "Handler in a bad state");
                 ReportProgress(ProgressEvents.UploadFailure);
-                _handlerContext.ChangeState();
                 SendDataUpStack(connectionString, EDeviceType.Handler, EStatusValue.Ok,
                         EDataType.NoDictionary, pushSDFFailure);
                 return EStatusValue.NotOk;
@@ -279,9 +278,16 @@ namespace EPADeviceHandler
             {
                 var sdfName = results.Item2;
                 _handlerContext.StackKernel = SDFFileType.GetKernelFromFile(sdfName);
-                // This early return leaves the state Busy and sends no failure reply upstream.
+                // With no kernel the push ends: a failure reply is sent, the temp directory is
+                // removed and the state is reset.
                 if (_handlerContext.StackKernel == null)
                 {
+                    IRCommand pushSDFFailure = PushSDF_Failure(Path.GetFileName(sdfName), "No kernel in solution file.");
+                    ReportProgress(ProgressEvents.UploadFailure);
+                    SendDataUpStack(connectionString, EDeviceType.Handler, EStatusValue.Ok,
+                            EDataType.NoDictionary, pushSDFFailure);
+                    TempDirectoryMgr.RemoveTempDirectory(tempDirPath);
+                    _handlerContext.ChangeState();
                     return EStatusValue.NotOk;
                 }
 
@@ -471,6 +477,12 @@ namespace EPADeviceHandler
                 {
                     _logger.Error("[EPADeviceHandler][PushSDF] FAILED to transfer {0} to {1}", this._pushDataContext.SolutionName, this._pushDataContext.ConnectString);
                     status = EStatusValue.NotOk;
+                    ReportProgress(ProgressEvents.UploadFailure);
+                    IRCommand pushSDFFailure = PushSDF_Failure(this._pushDataContext.SolutionName, string.Format("Failed to transfer solution file to {0}", this._pushDataContext.ConnectString));
+                    SendDataUpStack(this._pushDataContext.ConnectString, EDeviceType.Handler, EStatusValue.NotOk,
+                            EDataType.NoDictionary, pushSDFFailure);
+                    CleanupPushContext(_pushDataContext);
+                    this._handlerContext.ChangeState();
                 }
                 else
                 {
