@@ -257,8 +257,8 @@ namespace EPADeviceHandler
       var retVal = ECommStatusValue.ConnectionFailure;
       _Credentials = new NetworkCredential(userName, password);
       _DiscoveryData = discoveryData;
-      SetTranslator((EDeviceType)discoveryData.DeviceFamily);
-      connectionBlobTemp = new ConnectionBlob(connectionString, userName, password, data, discoveryData);
+      SetTranslator(discoveryData != null ? (EDeviceType)discoveryData.DeviceFamily : _DeviceType);
+      connectionBlobTemp = new ConnectionBlob(connectionString, userName, password, data, _DiscoveryData);
       if (CanConnect())
       {
         Kernel = null;
@@ -498,7 +498,10 @@ namespace EPADeviceHandler
     private void DoWorkInCurrentState(object state)
     {
       Log(MethodInfo.GetCurrentMethod().Name, string.Format("Working in state {0}", CurrentState), LogLevel.Debug);
-      _RetryCount = 0;
+      if (CurrentState != EOnlineStateMachine.GettingProjectFile && CurrentState != EOnlineStateMachine.ProcessingProjectFile)
+      {
+        _RetryCount = 0;
+      }
       switch (CurrentState)
       {
         case EOnlineStateMachine.Connected:
@@ -2420,8 +2423,15 @@ namespace EPADeviceHandler
 
             // A frame longer than the buffer means the rest is still in the queue, so the next
             // chunk is appended and the loop tries again. With nothing queued, the partial frame
-            // is dropped.
-            if (frameLength <= data.Length)
+            // is dropped. A length of zero skips the start byte and searches for the next frame.
+            if (frameLength <= 0)
+            {
+              Log(MethodInfo.GetCurrentMethod().Name, "Frame length field could not be read. Skipping the start byte.", LogLevel.Warning);
+              var skippedData = new byte[data.Length - 1];
+              Buffer.BlockCopy(data, 1, skippedData, 0, skippedData.Length);
+              data = skippedData.Length > 0 ? skippedData : null;
+            }
+            else if (frameLength <= data.Length)
             {
               var convertedData = new byte[frameLength];
 
@@ -3538,8 +3548,10 @@ namespace EPADeviceHandler
       Log(MethodInfo.GetCurrentMethod().Name, "trying to transfer file to " + pathAndFileName, LogLevel.Debug);
       Log(MethodInfo.GetCurrentMethod().Name, "stack frame: " + GetStackFrame(), LogLevel.Debug);
 
+      var targetPath = pathAndFileName;
       for (var i = 0; i < 3; i++)
       {
+        pathAndFileName = targetPath;
         IFileTransfer ft = null;
         try
         {
