@@ -105,7 +105,7 @@ namespace MidaNia
 
         public bool AddItem(byte[] packet, EPASmartQueue.EPriority priority = EPASmartQueue.EPriority.Medium)
         {
-            return AddItem(new CommPacketStructure(packet), EPriority.Medium);
+            return AddItem(new CommPacketStructure(packet), priority);
         }
 
         /// <summary>
