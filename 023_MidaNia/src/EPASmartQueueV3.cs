@@ -109,7 +109,7 @@ namespace MidaNia
         {
             CommPacketStructure cmd = new CommPacketStructure(_Common);
             cmd.SetDataFromStream(packet);
-            return AddItem(cmd, EPriority.Medium);
+            return AddItem(cmd, (EPriority)Enum.Parse(typeof(EPriority), priority.ToString()));
         }
 
         /// <summary>
