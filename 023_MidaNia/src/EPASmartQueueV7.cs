@@ -96,7 +96,7 @@ namespace MidaNia
             //Create command
             CommPacketStructure cmd = new CommPacketStructure(_Common);
             cmd.SetDataFromStream(packet);
-            return AddItem(cmd, EPriority.Medium);
+            return AddItem(cmd, (EPriority)Enum.Parse(typeof(EPriority), priority.ToString()));
         }
 
         /// <summary>
