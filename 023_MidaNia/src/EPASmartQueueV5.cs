@@ -99,7 +99,7 @@ namespace MidaNia
             CommPacketStructure CommPacket = new CommPacketStructure(_Common, null);
             CommPacket.SetDataFromStream(packet);
 
-            return AddItem(CommPacket);
+            return AddItem(CommPacket, (EPriority)Enum.Parse(typeof(EPriority), priority.ToString()));
         }
         public void ClearQueue(EPASmartQueue.EPriority priority = EPASmartQueue.EPriority.All)
         {
