@@ -377,7 +377,11 @@ namespace EPATimp2RoomR_V3
         {
             uint systemNumberOfAECRemoteChan = 0;
             // Only the last node of the location path decides the channel kind. The first node's
-            // ObjectID identifies the device. An empty IDNode list (Count 0) would index at -1.
+            // ObjectID identifies the device. An empty IDNode list (Count 0) returns 0.
+            if (locationID.Count == 0)
+            {
+                return systemNumberOfAECRemoteChan;
+            }
             CIDNode node = locationID.IDNode[locationID.Count - 1];
             if (node.Type == (uint)mef.T_AEC_DANTE_RX_CFG || node.Type == (uint)mef.T_AAP_DANTE_TX_CFG)
             {
@@ -410,9 +414,13 @@ namespace EPATimp2RoomR_V3
         private bool CopyEPACmdToRoomRCmd(EPATimpProtocol_V3.CEPCmd eobj, ref RmrProtocol_V10.CMatrixCmd robj, CVTable vtable, out bool commandNotSupported)
         {
             commandNotSupported = false;
-            // This method does not check channelData for null, unlike the SetValue overload. An
-            // unmapped type and number pair would fail on the Item accesses that follow.
+            // An unmapped type and number pair gives a null channelData, and the method then
+            // returns false.
             Tuple<byte, ushort, ushort> channelData = E2RCommon.GetEPDataFromSystemNumbering(eobj.EP.EP_EPT, eobj.EP.EP_EPN);
+            if (channelData == null)
+            {
+                return false;
+            }
             robj.OutputRefCpt.InputRoutableType = (short)E2RCommon.ConvertEObjectToRoutableType(E2RCommon.GetRoomrChannelTypeFromEPA(channelData.Item2), false);
             robj.OutputRefCpt.InputChannelID = E2RCommon.GetRoomrLogicalChannelFromEPA(channelData.Item1, (uint)robj.OutputRefCpt.InputRoutableType, MyConvert.ToUInt32(channelData.Item3), Kernel);
             robj.OutputRefCpt.OutputRefCrosspointType = (ushort)RmrProtocol_V10.Constants.EModels.DOUTPUT_REF_CPT;
@@ -563,6 +571,10 @@ namespace EPATimp2RoomR_V3
         {
             commandNotSupported = false;
             Tuple<byte, ushort, ushort> channelData = E2RCommon.GetEPDataFromSystemNumbering(eobj.EPR.EPR_EPT, eobj.EPR.EPR_EPN);
+            if (channelData == null)
+            {
+                return false;
+            }
             // EPR always passes 0 as the final argument, whereas EP passes its own value there. A
             // null location returns false without setting commandNotSupported.
             robj.LocationID = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, channelData.Item1, channelData.Item2, channelData.Item3, eobj.EPR.EPR_BN, (ushort)0);
@@ -830,6 +842,10 @@ namespace EPATimp2RoomR_V3
             decimal blockNumber = GetFilterBlockNumber(eobj.FILTER.FILTER_EPT, eobj.FILTER.FILTER_FN);
 
             Tuple<byte, ushort, ushort> channelData = E2RCommon.GetEPDataFromSystemNumbering(eobj.FILTER.FILTER_EPT, eobj.FILTER.FILTER_EPN);
+            if (channelData == null)
+            {
+                return false;
+            }
             robj.LocationID = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, channelData.Item1, channelData.Item2, channelData.Item3, blockNumber, (ushort)0);
             robj.GroupName = eobj.FILTER.FILTER_GN;
             if (robj.LocationID == null)
