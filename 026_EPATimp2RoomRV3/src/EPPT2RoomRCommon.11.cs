@@ -791,9 +791,8 @@ namespace EPATimp2RoomR_V3
             switch ((RPC.EDataType)propertyTypeId)
             {
                 case RPC.EDataType.CSTRING:
-                    // This gives hyphen-separated hex pairs, not decoded text: "AB" encoded as
-                    // UTF-8 comes back as "41-42".
-                    val = BitConverter.ToString(valueArray, 0);
+                    // The bytes are decoded as UTF-8, matching the CSTRING encoding.
+                    val = System.Text.Encoding.UTF8.GetString(valueArray);
                     break;
                 case RPC.EDataType.INT1:
                     // Only the first byte is used. On little-endian hosts that is the low byte,
