@@ -101,7 +101,7 @@ namespace EPATimp2RoomR_V3
 			eobj.FILTER.FILTER_FTL = AdjustStringLength(eobj.FILTER.FILTER_FT.Length);
 			eobj.FILTER.FILTER_FCY = MyFormat("{0}", new object[]
 			{
-				robj
+				robj.Frequency
 			});
 			eobj.FILTER.FILTER_FCYL = AdjustStringLength(eobj.FILTER.FILTER_FCY.Length);
 			eobj.FILTER.FILTER_SLOPE = MyFormat("{0}", new object[]
@@ -356,7 +356,7 @@ namespace EPATimp2RoomR_V3
 			int num = robj.LocationID.Count - 2;
 			if (cidnode.Type == 1014U && num > 0 && robj.LocationID.IDNode[num].Type == 1095U)
 			{
-				cidnode2 = robj.LocationID.IDNode[robj.LocationID.Count - 1];
+				cidnode2 = robj.LocationID.IDNode[robj.LocationID.Count - 2];
 			}
 			var epaparameterNumberFromRoomr = GetEPAParameterNumberFromRoomr(cidnode.Type, robj.PropertyID, cidnode2.Type, cidnode.ObjectID);
 			eobj.STACK.STACK_BN = (decimal)epaparameterNumberFromRoomr.Item2;
