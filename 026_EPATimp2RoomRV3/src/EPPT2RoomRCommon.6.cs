@@ -745,7 +745,7 @@ namespace EPATimp2RoomR_V3
             && currentPos > 0
             && robj.LocationID.IDNode[currentPos].Type == (uint)ERmrObjectTypes.EOOT_CUST_SIMPLE_SCENE_RECALL_OBJECT)
       {
-        parentLocId = (CIDNode)robj.LocationID.IDNode[robj.LocationID.Count - 1].Clone();
+        parentLocId = (CIDNode)robj.LocationID.IDNode[currentPos].Clone();
       }
 
       // The last node's raw id is passed as the crosspoint number, without the +1.
