@@ -152,7 +152,7 @@ namespace EPATimp2RoomR_V3
             // The charStreamType > 0 guard keeps the index in range for short location chains.
             if (firstEntry.Type == (uint)EDataType.CCCICharStream && charStreamType > 0 && robj.LocationID.IDNode[charStreamType].Type == (uint)EDataType.CCCIChannelAndCharStreams)
             {
-                secondEntry = robj.LocationID.IDNode[robj.LocationID.Count - 1];
+                secondEntry = robj.LocationID.IDNode[charStreamType];
             }
 
             // Unlike the other overloads, a null result is not checked here, so a missing mapping
@@ -246,7 +246,7 @@ namespace EPATimp2RoomR_V3
             eobj.SYSTEMCHECK.SYSTEMCHECK_EPT = tsuple.Item1;
 
             eobj.SYSTEMCHECK.SYSTEMCHECK_EPN = GetSystemNumbering(
-                GetFwDidFromModelID(firstEntry.ObjectID, kernel), 
+                GetFwDidFromModelID((robj.Output != null ? robj.Output.LocationID.IDNode[0] : robj.OutputGR != null ? robj.OutputGR.LocationID.IDNode[0] : robj.SpeakerOutput.LocationID.IDNode[0]).ObjectID, kernel), 
                 eobj.SYSTEMCHECK.SYSTEMCHECK_EPT, 
                 (ushort)(firstEntry.ObjectID + 1));
 
