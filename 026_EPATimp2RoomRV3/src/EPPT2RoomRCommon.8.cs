@@ -747,14 +747,14 @@ namespace EPATimp2RoomR_V3
             string microphonelist = string.Empty;
             foreach (CBasicMicrophone mic in microphones)
             {
-                // Here the last LocationID node supplies both the model ID for the device lookup
-                // and the position.
+                // The first LocationID node supplies the model ID for the device lookup, and the
+                // last node supplies the position.
                 CIDNode node = mic.LocationID.IDNode[mic.LocationID.Count - 1];
                 // Item1 of the parameter lookup serves as the endpoint type for numbering.
                 var result = GetEPAParameterNumberFromRoomr(node.Type, 197, node.Type, 0);
                 // The position is ObjectID plus one. For example, ObjectID 0 is numbered as
                 // position 1. The resulting system number is converted to UInt16.
-                UInt16 usn = MyConvert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(node.ObjectID, kernel), (Decimal)result.Item1, node.ObjectID + 1));
+                UInt16 usn = MyConvert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(mic.LocationID.IDNode[0].ObjectID, kernel), (Decimal)result.Item1, node.ObjectID + 1));
                 microphonelist += MyFormat("{0},", usn);
             }
             // Each entry is written with a trailing comma, and the trim removes the last one. For
