@@ -853,32 +853,32 @@ namespace EPATimp2RoomR_V3
                     dstate.DividerStates = GetDividerStates(room,subroomID,isAtomicSubroom);
                     _RoomDividerState.Add(configuration.Name, dstate);
                 }
-                // Each parse call overwrites retVal, so the result reflects the last call for the
-                // last configuration. An empty configs array returns true.
-                retVal = ParseBasicMicrophones(subroomName, configuration.Name, configuration.BasicMicrophones, ref error);
-                retVal = ParseBeamFormingMicrophones(subroomName, configuration.Name, configuration.BeamFormingMicrophones, ref error);
-                retVal = ParseCrosspoints(room, subroomName, configuration.Name, configuration.Crosspoints, ref error);
-                retVal = ParseCustomEvents(subroomName, configuration.Name, configuration.ConvergeMatrixEvents, vtable, ref error);
-                retVal = ParseDanteInput(subroomName, configuration.Name, configuration.DanteInput, ref error);
-                retVal = ParseDanteOutput(subroomName, configuration.Name, configuration.DanteOutput, ref error);
-                retVal = ParseEventActions(subroomName, configuration.Name, configuration.EventActions, ref error);
-                retVal = ParseFaders(subroomName, configuration.Name, configuration.Faders, ref error);
-                retVal = ParseMicrophones(subroomName, configuration.Name, configuration.Microphones, ref error);
-                retVal = ParseStandardMicrophones(subroomName, configuration.Name, configuration.StandardMicrophone, ref error);
-                retVal = ParseGatingGroupPropsObjs(subroomName, configuration.Name, configuration.GatingGroupPropsObjs, ref error);
-                retVal = ParseInputs(subroomName, configuration.Name, configuration.Inputs, ref error);
-                retVal = ParseOutputGRs(subroomName, configuration.Name, configuration.OutputGRs, ref error);
-                retVal = ParseOutputs(subroomName, configuration.Name, configuration.Outputs, ref error);
-                retVal = ParseSpeakerOutputs(subroomName, configuration.Name, configuration.SpeakerOutput, ref error);
-                retVal = ParseProcBlocks(subroomName, configuration.Name, configuration.ProcBlocks, ref error);
-                retVal = ParseTelcoReceives(subroomName, configuration.Name, configuration.TelcoReceives, ref error);
-                retVal = ParseTelcoTransmits(subroomName, configuration.Name, configuration.TelcoTransmits, ref error);
-                retVal = ParseUsbReceives(subroomName, configuration.Name, configuration.UsbReceives, ref error);
-                retVal = ParseUsbTransmits(subroomName, configuration.Name, configuration.UsbTransmits, ref error);
-                retVal = ParseVoipReceives(subroomName, configuration.Name, configuration.VoipReceives, ref error);
-                retVal = ParseVoipTransmits(subroomName, configuration.Name, configuration.VoipTransmits, ref error);
-                retVal = ParseOutputRefProps(subroomName, configuration.Name, configuration.OutputRefPropsArray, ref error);
-                retVal = ParseOutputRefCustomProps(subroomName, configuration.Name, configuration.OutputRefCustomPropsArray, ref error);
+                // Every parse call runs and its result is combined into retVal, so any failed call
+                // in any configuration makes the result false. An empty configs array returns true.
+                retVal &= ParseBasicMicrophones(subroomName, configuration.Name, configuration.BasicMicrophones, ref error);
+                retVal &= ParseBeamFormingMicrophones(subroomName, configuration.Name, configuration.BeamFormingMicrophones, ref error);
+                retVal &= ParseCrosspoints(room, subroomName, configuration.Name, configuration.Crosspoints, ref error);
+                retVal &= ParseCustomEvents(subroomName, configuration.Name, configuration.ConvergeMatrixEvents, vtable, ref error);
+                retVal &= ParseDanteInput(subroomName, configuration.Name, configuration.DanteInput, ref error);
+                retVal &= ParseDanteOutput(subroomName, configuration.Name, configuration.DanteOutput, ref error);
+                retVal &= ParseEventActions(subroomName, configuration.Name, configuration.EventActions, ref error);
+                retVal &= ParseFaders(subroomName, configuration.Name, configuration.Faders, ref error);
+                retVal &= ParseMicrophones(subroomName, configuration.Name, configuration.Microphones, ref error);
+                retVal &= ParseStandardMicrophones(subroomName, configuration.Name, configuration.StandardMicrophone, ref error);
+                retVal &= ParseGatingGroupPropsObjs(subroomName, configuration.Name, configuration.GatingGroupPropsObjs, ref error);
+                retVal &= ParseInputs(subroomName, configuration.Name, configuration.Inputs, ref error);
+                retVal &= ParseOutputGRs(subroomName, configuration.Name, configuration.OutputGRs, ref error);
+                retVal &= ParseOutputs(subroomName, configuration.Name, configuration.Outputs, ref error);
+                retVal &= ParseSpeakerOutputs(subroomName, configuration.Name, configuration.SpeakerOutput, ref error);
+                retVal &= ParseProcBlocks(subroomName, configuration.Name, configuration.ProcBlocks, ref error);
+                retVal &= ParseTelcoReceives(subroomName, configuration.Name, configuration.TelcoReceives, ref error);
+                retVal &= ParseTelcoTransmits(subroomName, configuration.Name, configuration.TelcoTransmits, ref error);
+                retVal &= ParseUsbReceives(subroomName, configuration.Name, configuration.UsbReceives, ref error);
+                retVal &= ParseUsbTransmits(subroomName, configuration.Name, configuration.UsbTransmits, ref error);
+                retVal &= ParseVoipReceives(subroomName, configuration.Name, configuration.VoipReceives, ref error);
+                retVal &= ParseVoipTransmits(subroomName, configuration.Name, configuration.VoipTransmits, ref error);
+                retVal &= ParseOutputRefProps(subroomName, configuration.Name, configuration.OutputRefPropsArray, ref error);
+                retVal &= ParseOutputRefCustomProps(subroomName, configuration.Name, configuration.OutputRefCustomPropsArray, ref error);
             }
             return retVal;
         }
