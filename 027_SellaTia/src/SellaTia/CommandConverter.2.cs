@@ -751,9 +751,8 @@ namespace SellaTia
             if (robj.LocationID == null)
                 return false;
             bool success;
-            // The property lookup is passed the object number where the absolute form passes the
-            // object type; changing one without the other changes which property is resolved.
-            robj.PropertyID = E2RCommon.GetRoomrPropertyIdFromEPA(eobj.EPR.EPR_EPN, eobj.EPR.EPR_BN, eobj.EPR.EPR_PN, out success);
+            // The property lookup is passed the object type, as in the absolute form.
+            robj.PropertyID = E2RCommon.GetRoomrPropertyIdFromEPA(eobj.EPR.EPR_EPT, eobj.EPR.EPR_BN, eobj.EPR.EPR_PN, out success);
             robj.PropertyTypeID = E2RCommon.GetPropertyTypeIdFromPropertyId(robj.PropertyID);
             robj.GroupName = eobj.EPR.EPR_GN;
             if (!success)
