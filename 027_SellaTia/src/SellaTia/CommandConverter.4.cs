@@ -571,7 +571,7 @@ namespace SellaTia
 
         private bool CopyEPACmdToRoomRCmd(CVOIPUPDATECmd eobj, ref RmrProtocol_V10.CCommitChangesCmd robj, RmrProtocol_V10.CVTable vtable)
         {
-            robj.CommitChangeType = 1;
+            robj.CommitChangeType = 0;
             robj.Message = eobj.VOIPUPDATE.VOIPUPDATE_MSG;
 
             // The first device with a matching name wins; no match leaves LocationID unchanged.
