@@ -123,8 +123,11 @@ namespace SellaTia
                     EPPT2RoomRCommon.EBaudRate baudEnum;
                     // The value is matched case-insensitively as "baud_" plus the text, so 9600
                     // looks for baud_9600. The enum's numeric value is sent, not the text. If no
-                    // name matches, TryParse leaves the enum's default, and that value is sent.
-                    Enum.TryParse<EPPT2RoomRCommon.EBaudRate>("baud_" + eobj.BOX.BOX_PV, true, out baudEnum);
+                    // name matches, the command fails.
+                    if (!Enum.TryParse<EPPT2RoomRCommon.EBaudRate>("baud_" + eobj.BOX.BOX_PV, true, out baudEnum))
+                    {
+                        return false;
+                    }
                     byte[] baudByteValue = E2RCommon.GetValueArrayFromString(((int)baudEnum).ToString(), robj.PropertyTypeID);
                     robj.ValueArrayLength = (uint)baudByteValue.Length;
                     robj.ValueArray = baudByteValue;
