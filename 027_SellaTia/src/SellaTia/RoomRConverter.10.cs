@@ -112,7 +112,7 @@ namespace SellaTia
 
                 // This is outside the try block, so any exception from storing the macro
                 // propagates to the caller.
-                _Macros.Add(macro.Name, commands);
+                _Macros[macro.Name] = commands;
             }
 
             return retVal;
@@ -200,12 +200,12 @@ namespace SellaTia
                 }
             }
 
-            // This adds without removing an existing entry. ParsePresets calls ParseOutputs right
+            // This replaces any existing entry. ParsePresets calls ParseOutputs right
             // after this, and that call replaces the config's list whenever the preset has plain
             // outputs.
             if (tempOutputs.Count > 0)
             {
-                E2RCommon._Outputs.Add(configName, tempOutputs);
+                E2RCommon._Outputs[configName] = tempOutputs;
             }
 
             return retVal;
@@ -697,9 +697,8 @@ namespace SellaTia
 
             if (tempProcessings.Count > 0)
             {
-                // Unlike outputs and speakers, this does not remove an existing entry for the
-                // config first.
-                _ProcBlocks.Add(configName, tempProcessings);
+                // As with outputs and speakers, an existing entry for the config is replaced.
+                _ProcBlocks[configName] = tempProcessings;
             }
 
             return retVal;
