@@ -13,58 +13,58 @@ namespace SellaTia
 
       /// <summary>
       /// Runs every exporter in a fixed sequence, so the files come out in this order. Each step
-      /// overwrites ret, so the value returned is only the result of WriteMasterFileToFile. The
+      /// is combined into ret, so the value returned is true only if every step succeeded. The
       /// error argument keeps whatever code the last step to set it left there.
       /// </summary>
       private bool WriteDataToFiles(ref EPAT2RoomR.EErrorCodes error)
       {
          var ret = WriteStackToFile(ref error); //Stack
 
-         ret = WriteVoipSettingsToFile(ref error);                  // VoipSettings
-         ret = WriteVoipSkypeSettingsToFile(ref error);             // VoipSkypeSettings
-         ret = WriteVoipMediaToFile(ref error);                     // VoipMedia
-         ret = WriteVoipDialplanToFile(ref error);                  // VoipDialplan
+         ret &= WriteVoipSettingsToFile(ref error);                  // VoipSettings
+         ret &= WriteVoipSkypeSettingsToFile(ref error);             // VoipSkypeSettings
+         ret &= WriteVoipMediaToFile(ref error);                     // VoipMedia
+         ret &= WriteVoipDialplanToFile(ref error);                  // VoipDialplan
 
-         ret = WriteBoxDevsToFile(ref error);                       // Spln
+         ret &= WriteBoxDevsToFile(ref error);                       // Spln
 
-         ret = WriteVBoxTableToFile(ref error);                     // Vbox
+         ret &= WriteVBoxTableToFile(ref error);                     // Vbox
 
-         ret = WriteCrosspointsToFile(ref error);                   // Api
-
-
-         ret = WriteEndPointsToFile(ref error);                     // Endpoints
-
-         ret = WriteGroupsToFile(ref error);                        // Group
+         ret &= WriteCrosspointsToFile(ref error);                   // Api
 
 
-         ret = WriteGatingGroupsToFile(ref error);                  // GatingGroup
+         ret &= WriteEndPointsToFile(ref error);                     // Endpoints
 
-         ret = WriteGPIOEndPointsToFile(ref error);                 // GPIO EndPoints
-
-         ret = WriteGpioEventsToFile(ref error);                    // GPIO Events
-         ret = WriteMacrosToFile(ref error);                        // Macros
-         ret = WriteConfigPresetMacros(ref error);                  // Config Perset Macros
-
-         ret = WriteCustomEvents(ref error);                        // Custom Events
-
-         ret = WriteTimedEvents(ref error);                         // Timed Events
+         ret &= WriteGroupsToFile(ref error);                        // Group
 
 
-         ret = WriteGlinkMapping(ref error);                        // SGlink
+         ret &= WriteGatingGroupsToFile(ref error);                  // GatingGroup
+
+         ret &= WriteGPIOEndPointsToFile(ref error);                 // GPIO EndPoints
+
+         ret &= WriteGpioEventsToFile(ref error);                    // GPIO Events
+         ret &= WriteMacrosToFile(ref error);                        // Macros
+         ret &= WriteConfigPresetMacros(ref error);                  // Config Perset Macros
+
+         ret &= WriteCustomEvents(ref error);                        // Custom Events
+
+         ret &= WriteTimedEvents(ref error);                         // Timed Events
 
 
-         ret = WriteDividerGpioAssignment(ref error);               // Divider Gpio ASsignment
+         ret &= WriteGlinkMapping(ref error);                        // SGlink
 
-         ret = WriteRoomSettingsToFile(ref error);                  // Room Variables
 
-         ret = WriteRoomDividerStateToFile(ref error);              // Room Divider State
+         ret &= WriteDividerGpioAssignment(ref error);               // Divider Gpio ASsignment
 
-         ret = WriteBaselinePropertiesToFile(ref error);            // Baseline Files
+         ret &= WriteRoomSettingsToFile(ref error);                  // Room Variables
 
-         ret = WriteGlobalAllocationTableToFile(ref error);         // Global Table
+         ret &= WriteRoomDividerStateToFile(ref error);              // Room Divider State
+
+         ret &= WriteBaselinePropertiesToFile(ref error);            // Baseline Files
+
+         ret &= WriteGlobalAllocationTableToFile(ref error);         // Global Table
 
          // The master file is written last, after every table above it has been produced.
-         ret = WriteMasterFileToFile(ref error);
+         ret &= WriteMasterFileToFile(ref error);
 
          return ret;
       }
