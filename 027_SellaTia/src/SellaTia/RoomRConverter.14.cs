@@ -262,6 +262,11 @@ namespace SellaTia
 
                 bResult = FinishFile(fs, _EndPointTableEnd, ref error);
             }
+            else
+            {
+                bResult = false;
+                error = EErrorCodes.FileCreationFailed;
+            }
             return bResult;
         }
 
