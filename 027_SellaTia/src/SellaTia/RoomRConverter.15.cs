@@ -314,13 +314,13 @@ namespace SellaTia
                         {
                             if (timer.Value.ID == action.EventID)
                             {
-                                success = WriteTimedEventLine(fs, timer.Value, action, ref error);
+                                success = WriteTimedEventLine(fs, timer.Value, action, ref error) && success;
                             }
                         }
                     }
                 }
 
-                success = FinishFile(fs, _TimersTableEnd, ref error);
+                success = FinishFile(fs, _TimersTableEnd, ref error) && success;
             }
             else
             {
