@@ -560,7 +560,7 @@ namespace SellaTia
                 // would make Substring throw.
                 if (tables[i].Item2.Substring(0, tables[i].Item2.IndexOf("START", 0)).Contains("VBOX"))
                 {
-                    if (vboxtable != tables[i].Item2)
+                    if (vboxtable == string.Empty)
                     {
                         vboxtable = tables[i].Item2;
                     }
@@ -707,8 +707,8 @@ namespace SellaTia
 
         private bool IsDanteDevice(string model)
         {
-            if (model == "TIMP-011" || model == "TIMP-013" ||
-                model == "TIMP-015" || model == "TIMP-019" || model == "TIMP-023")
+            if (model == "TIMP-011" || model == "TIMP-014" ||
+                model == "TIMP-018" || model == "TIMP-019" || model == "TIMP-021")
             {
                 return true;
             }
