@@ -179,97 +179,97 @@ namespace SellaTia
                     // DEPTH and Q both take MyConvert results, as Int16 and Byte respectively. The
                     // range handling for values that do not fit is decided inside MyConvert. The
                     // frequency is assigned directly, without conversion.
-                    eobj.TIMP013ProcessingFBE_NODE_1.FBE_NODE_1_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[0].Filter.Bandwidth);
+                    eobj.TIMP013ProcessingFBE_NODE_1.FBE_NODE_1_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[0].Filter.FilterGain);
                     eobj.TIMP013ProcessingFBE_NODE_1.FBE_NODE_1_FCY = robj.FeedbackElimination.FeedbackNotch[0].Filter.Frequency;
                     eobj.TIMP013ProcessingFBE_NODE_1.FBE_NODE_1_Q = MyConvert.ToByte(robj.FeedbackElimination.FeedbackNotch[0].Filter.Bandwidth);
                 }
                 if (robj.FeedbackElimination.FeedbackNotch.Length >= 2)
                 {
-                    eobj.TIMP013ProcessingFBE_NODE_2.FBE_NODE_2_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[1].Filter.Bandwidth);
+                    eobj.TIMP013ProcessingFBE_NODE_2.FBE_NODE_2_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[1].Filter.FilterGain);
                     eobj.TIMP013ProcessingFBE_NODE_2.FBE_NODE_2_FCY = robj.FeedbackElimination.FeedbackNotch[1].Filter.Frequency;
                     eobj.TIMP013ProcessingFBE_NODE_2.FBE_NODE_2_Q = MyConvert.ToByte(robj.FeedbackElimination.FeedbackNotch[1].Filter.Bandwidth);
                 }
                 if (robj.FeedbackElimination.FeedbackNotch.Length >= 3)
                 {
-                    eobj.TIMP013ProcessingFBE_NODE_3.FBE_NODE_3_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[2].Filter.Bandwidth);
+                    eobj.TIMP013ProcessingFBE_NODE_3.FBE_NODE_3_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[2].Filter.FilterGain);
                     eobj.TIMP013ProcessingFBE_NODE_3.FBE_NODE_3_FCY = robj.FeedbackElimination.FeedbackNotch[2].Filter.Frequency;
                     eobj.TIMP013ProcessingFBE_NODE_3.FBE_NODE_3_Q = MyConvert.ToByte(robj.FeedbackElimination.FeedbackNotch[2].Filter.Bandwidth);
                 }
                 if (robj.FeedbackElimination.FeedbackNotch.Length >= 4)
                 {
-                    eobj.TIMP013ProcessingFBE_NODE_4.FBE_NODE_4_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[3].Filter.Bandwidth);
+                    eobj.TIMP013ProcessingFBE_NODE_4.FBE_NODE_4_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[3].Filter.FilterGain);
                     eobj.TIMP013ProcessingFBE_NODE_4.FBE_NODE_4_FCY = robj.FeedbackElimination.FeedbackNotch[3].Filter.Frequency;
                     eobj.TIMP013ProcessingFBE_NODE_4.FBE_NODE_4_Q = MyConvert.ToByte(robj.FeedbackElimination.FeedbackNotch[3].Filter.Bandwidth);
                 }
                 if (robj.FeedbackElimination.FeedbackNotch.Length >= 5)
                 {
-                    eobj.TIMP013ProcessingFBE_NODE_5.FBE_NODE_5_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[4].Filter.Bandwidth);
+                    eobj.TIMP013ProcessingFBE_NODE_5.FBE_NODE_5_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[4].Filter.FilterGain);
                     eobj.TIMP013ProcessingFBE_NODE_5.FBE_NODE_5_FCY = robj.FeedbackElimination.FeedbackNotch[4].Filter.Frequency;
                     eobj.TIMP013ProcessingFBE_NODE_5.FBE_NODE_5_Q = MyConvert.ToByte(robj.FeedbackElimination.FeedbackNotch[4].Filter.Bandwidth);
                 }
                 if (robj.FeedbackElimination.FeedbackNotch.Length >= 6)
                 {
-                    eobj.TIMP013ProcessingFBE_NODE_6.FBE_NODE_6_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[5].Filter.Bandwidth);
+                    eobj.TIMP013ProcessingFBE_NODE_6.FBE_NODE_6_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[5].Filter.FilterGain);
                     eobj.TIMP013ProcessingFBE_NODE_6.FBE_NODE_6_FCY = robj.FeedbackElimination.FeedbackNotch[5].Filter.Frequency;
                     eobj.TIMP013ProcessingFBE_NODE_6.FBE_NODE_6_Q = MyConvert.ToByte(robj.FeedbackElimination.FeedbackNotch[5].Filter.Bandwidth);
                 }
                 if (robj.FeedbackElimination.FeedbackNotch.Length >= 7)
                 {
-                    eobj.TIMP013ProcessingFBE_NODE_7.FBE_NODE_7_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[6].Filter.Bandwidth);
+                    eobj.TIMP013ProcessingFBE_NODE_7.FBE_NODE_7_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[6].Filter.FilterGain);
                     eobj.TIMP013ProcessingFBE_NODE_7.FBE_NODE_7_FCY = robj.FeedbackElimination.FeedbackNotch[6].Filter.Frequency;
                     eobj.TIMP013ProcessingFBE_NODE_7.FBE_NODE_7_Q = MyConvert.ToByte(robj.FeedbackElimination.FeedbackNotch[6].Filter.Bandwidth);
                 }
                 if (robj.FeedbackElimination.FeedbackNotch.Length >= 8)
                 {
-                    eobj.TIMP013ProcessingFBE_NODE_8.FBE_NODE_8_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[7].Filter.Bandwidth);
+                    eobj.TIMP013ProcessingFBE_NODE_8.FBE_NODE_8_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[7].Filter.FilterGain);
                     eobj.TIMP013ProcessingFBE_NODE_8.FBE_NODE_8_FCY = robj.FeedbackElimination.FeedbackNotch[7].Filter.Frequency;
                     eobj.TIMP013ProcessingFBE_NODE_8.FBE_NODE_8_Q = MyConvert.ToByte(robj.FeedbackElimination.FeedbackNotch[7].Filter.Bandwidth);
                 }
                 if (robj.FeedbackElimination.FeedbackNotch.Length >= 9)
                 {
-                    eobj.TIMP013ProcessingFBE_NODE_9.FBE_NODE_9_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[8].Filter.Bandwidth);
+                    eobj.TIMP013ProcessingFBE_NODE_9.FBE_NODE_9_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[8].Filter.FilterGain);
                     eobj.TIMP013ProcessingFBE_NODE_9.FBE_NODE_9_FCY = robj.FeedbackElimination.FeedbackNotch[8].Filter.Frequency;
                     eobj.TIMP013ProcessingFBE_NODE_9.FBE_NODE_9_Q = MyConvert.ToByte(robj.FeedbackElimination.FeedbackNotch[8].Filter.Bandwidth);
                 }
                 if (robj.FeedbackElimination.FeedbackNotch.Length >= 10)
                 {
-                    eobj.TIMP013ProcessingFBE_NODE_10.FBE_NODE_10_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[9].Filter.Bandwidth);
+                    eobj.TIMP013ProcessingFBE_NODE_10.FBE_NODE_10_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[9].Filter.FilterGain);
                     eobj.TIMP013ProcessingFBE_NODE_10.FBE_NODE_10_FCY = robj.FeedbackElimination.FeedbackNotch[9].Filter.Frequency;
                     eobj.TIMP013ProcessingFBE_NODE_10.FBE_NODE_10_Q = MyConvert.ToByte(robj.FeedbackElimination.FeedbackNotch[9].Filter.Bandwidth);
                 }
                 if (robj.FeedbackElimination.FeedbackNotch.Length >= 11)
                 {
-                    eobj.TIMP013ProcessingFBE_NODE_11.FBE_NODE_11_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[10].Filter.Bandwidth);
+                    eobj.TIMP013ProcessingFBE_NODE_11.FBE_NODE_11_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[10].Filter.FilterGain);
                     eobj.TIMP013ProcessingFBE_NODE_11.FBE_NODE_11_FCY = robj.FeedbackElimination.FeedbackNotch[10].Filter.Frequency;
                     eobj.TIMP013ProcessingFBE_NODE_11.FBE_NODE_11_Q = MyConvert.ToByte(robj.FeedbackElimination.FeedbackNotch[10].Filter.Bandwidth);
                 }
                 if (robj.FeedbackElimination.FeedbackNotch.Length >= 12)
                 {
-                    eobj.TIMP013ProcessingFBE_NODE_12.FBE_NODE_12_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[11].Filter.Bandwidth);
+                    eobj.TIMP013ProcessingFBE_NODE_12.FBE_NODE_12_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[11].Filter.FilterGain);
                     eobj.TIMP013ProcessingFBE_NODE_12.FBE_NODE_12_FCY = robj.FeedbackElimination.FeedbackNotch[11].Filter.Frequency;
                     eobj.TIMP013ProcessingFBE_NODE_12.FBE_NODE_12_Q = MyConvert.ToByte(robj.FeedbackElimination.FeedbackNotch[11].Filter.Bandwidth);
                 }
                 if (robj.FeedbackElimination.FeedbackNotch.Length >= 13)
                 {
-                    eobj.TIMP013ProcessingFBE_NODE_13.FBE_NODE_13_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[12].Filter.Bandwidth);
+                    eobj.TIMP013ProcessingFBE_NODE_13.FBE_NODE_13_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[12].Filter.FilterGain);
                     eobj.TIMP013ProcessingFBE_NODE_13.FBE_NODE_13_FCY = robj.FeedbackElimination.FeedbackNotch[12].Filter.Frequency;
                     eobj.TIMP013ProcessingFBE_NODE_13.FBE_NODE_13_Q = MyConvert.ToByte(robj.FeedbackElimination.FeedbackNotch[12].Filter.Bandwidth);
                 }
                 if (robj.FeedbackElimination.FeedbackNotch.Length >= 14)
                 {
-                    eobj.TIMP013ProcessingFBE_NODE_14.FBE_NODE_14_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[13].Filter.Bandwidth);
+                    eobj.TIMP013ProcessingFBE_NODE_14.FBE_NODE_14_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[13].Filter.FilterGain);
                     eobj.TIMP013ProcessingFBE_NODE_14.FBE_NODE_14_FCY = robj.FeedbackElimination.FeedbackNotch[13].Filter.Frequency;
                     eobj.TIMP013ProcessingFBE_NODE_14.FBE_NODE_14_Q = MyConvert.ToByte(robj.FeedbackElimination.FeedbackNotch[13].Filter.Bandwidth);
                 }
                 if (robj.FeedbackElimination.FeedbackNotch.Length >= 15)
                 {
-                    eobj.TIMP013ProcessingFBE_NODE_15.FBE_NODE_15_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[14].Filter.Bandwidth);
+                    eobj.TIMP013ProcessingFBE_NODE_15.FBE_NODE_15_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[14].Filter.FilterGain);
                     eobj.TIMP013ProcessingFBE_NODE_15.FBE_NODE_15_FCY = robj.FeedbackElimination.FeedbackNotch[14].Filter.Frequency;
                     eobj.TIMP013ProcessingFBE_NODE_15.FBE_NODE_15_Q = MyConvert.ToByte(robj.FeedbackElimination.FeedbackNotch[14].Filter.Bandwidth);
                 }
                 if (robj.FeedbackElimination.FeedbackNotch.Length >= 16)
                 {
-                    eobj.TIMP013ProcessingFBE_NODE_16.FBE_NODE_16_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[15].Filter.Bandwidth);
+                    eobj.TIMP013ProcessingFBE_NODE_16.FBE_NODE_16_DEPTH = MyConvert.ToInt16(robj.FeedbackElimination.FeedbackNotch[15].Filter.FilterGain);
                     eobj.TIMP013ProcessingFBE_NODE_16.FBE_NODE_16_FCY = robj.FeedbackElimination.FeedbackNotch[15].Filter.Frequency;
                     eobj.TIMP013ProcessingFBE_NODE_16.FBE_NODE_16_Q = MyConvert.ToByte(robj.FeedbackElimination.FeedbackNotch[15].Filter.Bandwidth);
                 }
