@@ -471,8 +471,12 @@ namespace SellaTia
             }
             if (convMics.Count > 0)
             {
-                // Uses Add, so a second call for the same configuration name throws. Beam-forming
-                // and crosspoint parsing remove the old entry first instead.
+                // Replaces any earlier list for this configuration, as beam-forming and crosspoint
+                // parsing do.
+                if (E2RCommon._Microphones.ContainsKey(configName))
+                {
+                    E2RCommon._Microphones.Remove(configName);
+                }
                 E2RCommon._Microphones.Add(configName, convMics);
             }
             return bRetVal;
