@@ -404,8 +404,11 @@ namespace SellaTia
         /// <param name="serialNumber">Serial number of Dialog20 device</param>
         private void CopyRoomRToEPA(RmrProtocol_V10.CDialog20DeviceProps robj, ref ZalviVio.CTIMP013D20Microphone_Exp eobj, bool assignID, string serialNumber)
         {
-            // This overload never sets eobj.ID, whatever assignID is, so the ID stays as the
-            // caller left it.
+            // When assignID is false, eobj.ID is left as the caller set it.
+            if (assignID)
+            {
+                eobj.ID = GetEpaId(robj.LocationID, false);
+            }
             eobj.RmrLabel = robj.Name;
             // Dialog20
             eobj.TIMP013D20Microphone_ExpLEVEL.LEVEL_LED = robj.LEDMode;
