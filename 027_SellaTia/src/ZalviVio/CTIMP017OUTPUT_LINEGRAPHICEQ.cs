@@ -1230,61 +1230,61 @@ namespace ZalviVio
 				configBeginning,
 				6,
 				2,
-				TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1);
+				TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			configString += String.Format(
 				"{0}{1},{2},{3}\r\n",
 				configBeginning,
 				6,
 				3,
-				TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2);
+				TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			configString += String.Format(
 				"{0}{1},{2},{3}\r\n",
 				configBeginning,
 				6,
 				4,
-				TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3);
+				TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			configString += String.Format(
 				"{0}{1},{2},{3}\r\n",
 				configBeginning,
 				6,
 				5,
-				TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4);
+				TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			configString += String.Format(
 				"{0}{1},{2},{3}\r\n",
 				configBeginning,
 				6,
 				6,
-				TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5);
+				TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			configString += String.Format(
 				"{0}{1},{2},{3}\r\n",
 				configBeginning,
 				6,
 				7,
-				TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6);
+				TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			configString += String.Format(
 				"{0}{1},{2},{3}\r\n",
 				configBeginning,
 				6,
 				8,
-				TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7);
+				TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			configString += String.Format(
 				"{0}{1},{2},{3}\r\n",
 				configBeginning,
 				6,
 				9,
-				TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8);
+				TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			configString += String.Format(
 				"{0}{1},{2},{3}\r\n",
 				configBeginning,
 				6,
 				10,
-				TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9);
+				TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			configString += String.Format(
 				"{0}{1},{2},{3}\r\n",
 				configBeginning,
 				6,
 				11,
-				TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10);
+				TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
 
 		/// <summary>
@@ -1358,11 +1358,11 @@ namespace ZalviVio
 						case 2 :
 						{
 							// With prefix "P" and gain 1 at -3.5, the result is "P,-3.5". The gain
-							// is formatted in the current culture with its stored scale.
+							// is formatted in the invariant culture with its stored scale.
 							macrostring = String.Format(
 								"{0},{1}",
 								prefix,
-								TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1);
+								TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1.ToString(System.Globalization.CultureInfo.InvariantCulture));
 							break;
 						}
 						case 3 :
@@ -1370,7 +1370,7 @@ namespace ZalviVio
 							macrostring = String.Format(
 								"{0},{1}",
 								prefix,
-								TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2);
+								TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2.ToString(System.Globalization.CultureInfo.InvariantCulture));
 							break;
 						}
 						case 4 :
@@ -1378,7 +1378,7 @@ namespace ZalviVio
 							macrostring = String.Format(
 								"{0},{1}",
 								prefix,
-								TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3);
+								TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3.ToString(System.Globalization.CultureInfo.InvariantCulture));
 							break;
 						}
 						case 5 :
@@ -1386,7 +1386,7 @@ namespace ZalviVio
 							macrostring = String.Format(
 								"{0},{1}",
 								prefix,
-								TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4);
+								TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4.ToString(System.Globalization.CultureInfo.InvariantCulture));
 							break;
 						}
 						case 6 :
@@ -1394,7 +1394,7 @@ namespace ZalviVio
 							macrostring = String.Format(
 								"{0},{1}",
 								prefix,
-								TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5);
+								TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5.ToString(System.Globalization.CultureInfo.InvariantCulture));
 							break;
 						}
 						case 7 :
@@ -1402,7 +1402,7 @@ namespace ZalviVio
 							macrostring = String.Format(
 								"{0},{1}",
 								prefix,
-								TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6);
+								TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6.ToString(System.Globalization.CultureInfo.InvariantCulture));
 							break;
 						}
 						case 8 :
@@ -1410,7 +1410,7 @@ namespace ZalviVio
 							macrostring = String.Format(
 								"{0},{1}",
 								prefix,
-								TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7);
+								TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7.ToString(System.Globalization.CultureInfo.InvariantCulture));
 							break;
 						}
 						case 9 :
@@ -1418,7 +1418,7 @@ namespace ZalviVio
 							macrostring = String.Format(
 								"{0},{1}",
 								prefix,
-								TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8);
+								TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8.ToString(System.Globalization.CultureInfo.InvariantCulture));
 							break;
 						}
 						case 10 :
@@ -1426,7 +1426,7 @@ namespace ZalviVio
 							macrostring = String.Format(
 								"{0},{1}",
 								prefix,
-								TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9);
+								TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9.ToString(System.Globalization.CultureInfo.InvariantCulture));
 							break;
 						}
 						case 11 :
@@ -1434,7 +1434,7 @@ namespace ZalviVio
 							macrostring = String.Format(
 								"{0},{1}",
 								prefix,
-								TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10);
+								TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10.ToString(System.Globalization.CultureInfo.InvariantCulture));
 							break;
 						}
 					}
