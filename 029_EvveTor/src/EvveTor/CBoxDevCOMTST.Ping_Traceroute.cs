@@ -409,7 +409,7 @@ namespace EvveTor
       // SetEPACommandPayload. The last argument is the digit count of the value, for example 4 for
       // port 5060 in its 20-character field.
       payload += C1Packet.ConvertNumberToString(COMTST_TYPE, COMTST_TYPE_MaxParameterSize, COMTST_TYPE.ToString().Length);
-      payload += COMTST_ADDRESS;
+      payload += COMTST_ADDRESS.PadRight((int)COMTST_ADDRESS_MaxParameterSize, '\0');
       payload += C1Packet.ConvertNumberToString(COMTST_INTERFACE, COMTST_INTERFACE_MaxParameterSize, COMTST_INTERFACE.ToString().Length);
       payload += C1Packet.ConvertNumberToString(COMTST_PORT, COMTST_PORT_MaxParameterSize, COMTST_PORT.ToString().Length);
       payload += C1Packet.ConvertNumberToString(COMTST_HOPS, COMTST_HOPS_MaxParameterSize, COMTST_HOPS.ToString().Length);
