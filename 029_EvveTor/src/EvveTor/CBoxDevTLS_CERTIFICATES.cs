@@ -480,7 +480,20 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-          	return base.GetHashCode();
+          	unchecked
+          	{
+          		int hash = 17;
+          		hash = hash * 31 + _BoxDevTLS_CERTIFICATES.TLS_CERTIFICATES_PRIVATE_KEY.GetHashCode();
+          		hash = hash * 31 + _BoxDevTLS_CERTIFICATES.TLS_CERTIFICATES_CACERT1.GetHashCode();
+          		hash = hash * 31 + _BoxDevTLS_CERTIFICATES.TLS_CERTIFICATES_CACERT2.GetHashCode();
+          		hash = hash * 31 + _BoxDevTLS_CERTIFICATES.TLS_CERTIFICATES_CACERT3.GetHashCode();
+          		hash = hash * 31 + _BoxDevTLS_CERTIFICATES.TLS_CERTIFICATES_CACERT4.GetHashCode();
+          		hash = hash * 31 + _BoxDevTLS_CERTIFICATES.TLS_CERTIFICATES_CACERT5.GetHashCode();
+          		hash = hash * 31 + _BoxDevTLS_CERTIFICATES.TLS_CERTIFICATES_LOCAL_CERT.GetHashCode();
+          		hash = hash * 31 + _BoxDevTLS_CERTIFICATES.ID.GetHashCode();
+          		hash = hash * 31 + _BoxDevTLS_CERTIFICATES.RmrLabel.GetHashCode();
+          		return hash;
+          	}
         }
 
         public virtual bool IsValid()
@@ -593,13 +606,13 @@ namespace EvveTor
 		 *************************/
 		public virtual void GetEPACommandPayload( ref string payload )
 		{
-			payload += TLS_CERTIFICATES_PRIVATE_KEY;
-			payload += TLS_CERTIFICATES_CACERT1;
-			payload += TLS_CERTIFICATES_CACERT2;
-			payload += TLS_CERTIFICATES_CACERT3;
-			payload += TLS_CERTIFICATES_CACERT4;
-			payload += TLS_CERTIFICATES_CACERT5;
-			payload += TLS_CERTIFICATES_LOCAL_CERT;
+			payload += TLS_CERTIFICATES_PRIVATE_KEY.PadRight( 256, '\0');
+			payload += TLS_CERTIFICATES_CACERT1.PadRight( 256, '\0');
+			payload += TLS_CERTIFICATES_CACERT2.PadRight( 256, '\0');
+			payload += TLS_CERTIFICATES_CACERT3.PadRight( 256, '\0');
+			payload += TLS_CERTIFICATES_CACERT4.PadRight( 256, '\0');
+			payload += TLS_CERTIFICATES_CACERT5.PadRight( 256, '\0');
+			payload += TLS_CERTIFICATES_LOCAL_CERT.PadRight( 256, '\0');
 		}
 	
 		/*************************
