@@ -680,7 +680,27 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _FILETX.FILETX_BXNL.GetHashCode();
+                hash = hash * 31 + _FILETX.FILETX_BXN.GetHashCode();
+                hash = hash * 31 + _FILETX.FILETX_FT.GetHashCode();
+                hash = hash * 31 + _FILETX.FILETX_SEQ.GetHashCode();
+                hash = hash * 31 + _FILETX.FILETX_MD5L.GetHashCode();
+                hash = hash * 31 + _FILETX.FILETX_MD5.GetHashCode();
+                hash = hash * 31 + _FILETX.FILETX_FSIZEL.GetHashCode();
+                hash = hash * 31 + _FILETX.FILETX_FSIZE.GetHashCode();
+                hash = hash * 31 + _FILETX.FILETX_FNL.GetHashCode();
+                hash = hash * 31 + _FILETX.FILETX_FN.GetHashCode();
+                hash = hash * 31 + _FILETX.FILETX_PVL.GetHashCode();
+                hash = hash * 31 + _FILETX.FILETX_PV.GetHashCode();
+                hash = hash * 31 + _FILETX.FILETX_MSGL.GetHashCode();
+                hash = hash * 31 + _FILETX.FILETX_MSG.GetHashCode();
+                hash = hash * 31 + _FILETX.ID.GetHashCode();
+                hash = hash * 31 + _FILETX.RmrLabel.GetHashCode();
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
