@@ -720,7 +720,7 @@ namespace EvveTor
 		/// <summary>
 		/// Appends to payload rather than replacing it, so the caller passes in the text built so
 		/// far. The seven numbers come first, each given C1Packet.ConvertNumberToString with a
-		/// width of 3. The four texts follow as they stand, in the order MUTE_ON, MUTE_OFF,
+		/// width of 3. The four texts follow, padded with '\0' to their widths, in the order MUTE_ON, MUTE_OFF,
 		/// SER_NUMBER, PCB_NUMBER, and SetEPACommandPayload reads them back as 200, 200, 13 and 13
 		/// character slices. ID and RmrLabel are not in the payload.
 		/// </summary>
@@ -733,10 +733,10 @@ namespace EvveTor
 			payload += C1Packet.ConvertNumberToString((decimal)HUD001CTH_Beamforming_MicBF_BF_ZONE_4, HUD001CTH_Beamforming_MicBF_BF_ZONE_4_MaxParameterSize, HUD001CTH_Beamforming_MicBF_BF_ZONE_4.ToString().Length);
 			payload += C1Packet.ConvertNumberToString((decimal)HUD001CTH_Beamforming_MicBF_BF_ZONE_5, HUD001CTH_Beamforming_MicBF_BF_ZONE_5_MaxParameterSize, HUD001CTH_Beamforming_MicBF_BF_ZONE_5.ToString().Length);
 			payload += C1Packet.ConvertNumberToString((decimal)HUD001CTH_Beamforming_MicBF_BF_ZONE_6, HUD001CTH_Beamforming_MicBF_BF_ZONE_6_MaxParameterSize, HUD001CTH_Beamforming_MicBF_BF_ZONE_6.ToString().Length);
-			payload += HUD001CTH_Beamforming_MicBF_BF_MUTE_ON;
-			payload += HUD001CTH_Beamforming_MicBF_BF_MUTE_OFF;
-			payload += HUD001CTH_Beamforming_MicBF_BF_SER_NUMBER;
-			payload += HUD001CTH_Beamforming_MicBF_BF_PCB_NUMBER;
+			payload += HUD001CTH_Beamforming_MicBF_BF_MUTE_ON.PadRight((int)HUD001CTH_Beamforming_MicBF_BF_MUTE_ON_MaxParameterSize, '\0');
+			payload += HUD001CTH_Beamforming_MicBF_BF_MUTE_OFF.PadRight((int)HUD001CTH_Beamforming_MicBF_BF_MUTE_OFF_MaxParameterSize, '\0');
+			payload += HUD001CTH_Beamforming_MicBF_BF_SER_NUMBER.PadRight((int)HUD001CTH_Beamforming_MicBF_BF_SER_NUMBER_MaxParameterSize, '\0');
+			payload += HUD001CTH_Beamforming_MicBF_BF_PCB_NUMBER.PadRight((int)HUD001CTH_Beamforming_MicBF_BF_PCB_NUMBER_MaxParameterSize, '\0');
 		}
 
 		/// <summary>
