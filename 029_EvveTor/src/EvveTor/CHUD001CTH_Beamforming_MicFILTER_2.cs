@@ -814,7 +814,20 @@ namespace EvveTor
         /// <returns></returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 23 + _HUD001CTH_Beamforming_MicFILTER_2.HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_TYPE.GetHashCode();
+                hash = hash * 23 + (_HUD001CTH_Beamforming_MicFILTER_2.HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_FCY ?? string.Empty).GetHashCode();
+                hash = hash * 23 + (_HUD001CTH_Beamforming_MicFILTER_2.HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_GAIN ?? string.Empty).GetHashCode();
+                hash = hash * 23 + (_HUD001CTH_Beamforming_MicFILTER_2.HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SLOPE ?? string.Empty).GetHashCode();
+                hash = hash * 23 + (_HUD001CTH_Beamforming_MicFILTER_2.HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SFT ?? string.Empty).GetHashCode();
+                hash = hash * 23 + (_HUD001CTH_Beamforming_MicFILTER_2.HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_BW ?? string.Empty).GetHashCode();
+                hash = hash * 23 + _HUD001CTH_Beamforming_MicFILTER_2.HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_ENABLE.GetHashCode();
+                hash = hash * 23 + _HUD001CTH_Beamforming_MicFILTER_2.ID.GetHashCode();
+                hash = hash * 23 + (_HUD001CTH_Beamforming_MicFILTER_2.RmrLabel ?? string.Empty).GetHashCode();
+                return hash;
+            }
         }
 
         /// <summary>
@@ -985,11 +998,11 @@ namespace EvveTor
             payload = payload + C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_TYPE, HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_TYPE_MaxParameterSize , HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_TYPE.ToString().Length);
             // The string fields are appended in the same order that SetEPACommandPayload reads
             // them. Reordering either method alone breaks the round trip.
-            payload = payload + HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_FCY;
-            payload = payload + HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_GAIN;
-            payload = payload + HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SLOPE;
-            payload = payload + HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SFT;
-            payload = payload + HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_BW;
+            payload = payload + HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_FCY.PadRight((int)HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+            payload = payload + HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_GAIN.PadRight((int)HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+            payload = payload + HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SLOPE.PadRight((int)HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+            payload = payload + HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SFT.PadRight((int)HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+            payload = payload + HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_BW.PadRight((int)HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
             // ENABLE is written last with width 6, its MaxParameterSize, matching the final read
             // in SetEPACommandPayload.
             payload = payload + C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_ENABLE, HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_ENABLE_MaxParameterSize , HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_ENABLE.ToString().Length);
