@@ -520,9 +520,9 @@ namespace EvveTor
 		{
 			// Appends to whatever the caller already put in payload rather than replacing it.
 			// Fields go in parameter-number order, strings first.
-			payload += HUD001CTH_Beamforming_MicUNIT_UNIT_MODEL;
-			payload += HUD001CTH_Beamforming_MicUNIT_UNIT_SN;
-			payload += HUD001CTH_Beamforming_MicUNIT_UNIT_PCB_NUMBER;
+			payload += HUD001CTH_Beamforming_MicUNIT_UNIT_MODEL.PadRight(32, '\0');
+			payload += HUD001CTH_Beamforming_MicUNIT_UNIT_SN.PadRight(32, '\0');
+			payload += HUD001CTH_Beamforming_MicUNIT_UNIT_PCB_NUMBER.PadRight(32, '\0');
 			// Each byte is formatted against its field's 6-character maximum. The third argument
 			// is the digit count of the current value, e.g. 1 for a switch value of 1 and 2 for a
 			// power of 25.
