@@ -552,9 +552,9 @@ namespace EvveTor
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			payload += HUD001CT_Beamforming_MicUNIT_UNIT_MODEL;
-			payload += HUD001CT_Beamforming_MicUNIT_UNIT_SN;
-			payload += HUD001CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER;
+			payload += HUD001CT_Beamforming_MicUNIT_UNIT_MODEL.PadRight((int)HUD001CT_Beamforming_MicUNIT_UNIT_MODEL_MaxParameterSize, (char)0);
+			payload += HUD001CT_Beamforming_MicUNIT_UNIT_SN.PadRight((int)HUD001CT_Beamforming_MicUNIT_UNIT_SN_MaxParameterSize, (char)0);
+			payload += HUD001CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER.PadRight((int)HUD001CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER_MaxParameterSize, (char)0);
 			// The last argument is the digit count of the current value, e.g. 1 for a switch of 0
 			// and 2 for a power of 15.
 			payload += C1Packet.ConvertNumberToString((decimal)HUD001CT_Beamforming_MicUNIT_UNIT_SWITCH, HUD001CT_Beamforming_MicUNIT_UNIT_SWITCH_MaxParameterSize, HUD001CT_Beamforming_MicUNIT_UNIT_SWITCH.ToString().Length);
