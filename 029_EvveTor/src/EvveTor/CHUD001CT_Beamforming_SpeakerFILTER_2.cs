@@ -286,14 +286,14 @@ namespace EvveTor {
         }
         public virtual void GetEPACommandPayload(ref string payload) {
             // Numeric fields go through C1Packet with their MaxParameterSize and digit count.
-            // String fields are appended as held, in the order SetEPACommandPayload reads them
-            // back.
+            // String fields are padded with NUL to their MaxParameterSize, in the order
+            // SetEPACommandPayload reads them back.
             payload += C1Packet.ConvertNumberToString(HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE, HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE_MaxParameterSize, HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE.ToString().Length);
-            payload += HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY;
-            payload += HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN;
-            payload += HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE;
-            payload += HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT;
-            payload += HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW;
+            payload += HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY.PadRight((int)HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY_MaxParameterSize, (char)0000);
+            payload += HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN.PadRight((int)HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN_MaxParameterSize, (char)0000);
+            payload += HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE.PadRight((int)HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE_MaxParameterSize, (char)0000);
+            payload += HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT.PadRight((int)HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT_MaxParameterSize, (char)0000);
+            payload += HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW.PadRight((int)HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW_MaxParameterSize, (char)0000);
             payload += C1Packet.ConvertNumberToString(HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE, HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize, HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE.ToString().Length);
         }
         /// <summary>
