@@ -681,13 +681,13 @@ namespace EvveTor
 			// Field order here must match SetEPACommandPayload. The third argument is the value's
 			// digit count, so TYPE 11 passes 2 and TYPE 5 passes 1.
 			payload += C1Packet.ConvertNumberToString(this.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE, HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE_MaxParameterSize, this.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE.ToString().Length);
-			// String fields are appended exactly as stored, with no padding added here. The
-			// setters only cap their length at the field width.
-			payload += this.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_FCY;
-			payload += this.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN;
-			payload += this.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE;
-			payload += this.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_SFT;
-			payload += this.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_BW;
+			// String fields are padded with '\0' to their field width. The setters cap their
+			// length at the field width.
+			payload += this.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_FCY.PadRight((int)HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+			payload += this.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN.PadRight((int)HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+			payload += this.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE.PadRight((int)HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+			payload += this.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_SFT.PadRight((int)HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+			payload += this.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_BW.PadRight((int)HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(this.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE, HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE_MaxParameterSize, this.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE.ToString().Length);
 		}
 
