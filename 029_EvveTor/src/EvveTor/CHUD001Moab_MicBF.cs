@@ -1004,10 +1004,10 @@ namespace EvveTor
 			payload += C1Packet.ConvertNumberToString(this.HUD001Moab_MicBF_BF_ZONE_6, HUD001Moab_MicBF_BF_ZONE_6_MaxParameterSize, HUD001Moab_MicBF_BF_ZONE_6.ToString().Length);
 			// The strings are appended after all numeric fields, in the order SetEPACommandPayload
 			// reads them: mute-on, mute-off, serial number, PCB number.
-			payload += this.HUD001Moab_MicBF_BF_MUTE_ON;
-			payload += this.HUD001Moab_MicBF_BF_MUTE_OFF;
-			payload += this.HUD001Moab_MicBF_BF_SER_NUMBER;
-			payload += this.HUD001Moab_MicBF_BF_PCB_NUMBER;
+			payload += this.HUD001Moab_MicBF_BF_MUTE_ON.PadRight((int)HUD001Moab_MicBF_BF_MUTE_ON_MaxParameterSize, (char)0x00);
+			payload += this.HUD001Moab_MicBF_BF_MUTE_OFF.PadRight((int)HUD001Moab_MicBF_BF_MUTE_OFF_MaxParameterSize, (char)0x00);
+			payload += this.HUD001Moab_MicBF_BF_SER_NUMBER.PadRight((int)HUD001Moab_MicBF_BF_SER_NUMBER_MaxParameterSize, (char)0x00);
+			payload += this.HUD001Moab_MicBF_BF_PCB_NUMBER.PadRight((int)HUD001Moab_MicBF_BF_PCB_NUMBER_MaxParameterSize, (char)0x00);
 		}
 
 		/// <summary>
