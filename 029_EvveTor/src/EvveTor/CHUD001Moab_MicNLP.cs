@@ -330,7 +330,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (this._HUD001Moab_MicNLP.HUD001Moab_MicNLP_NLP_SETTING.GetHashCode() ^ this._HUD001Moab_MicNLP.ID.GetHashCode()) ^ ((this._HUD001Moab_MicNLP.RmrLabel == null) ? 0 : this._HUD001Moab_MicNLP.RmrLabel.GetHashCode());
         }
 
         /// <summary>
