@@ -334,7 +334,13 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = this._HUD001Moab_MicOUTPUT_CHANNEL.HUD001Moab_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.GetHashCode();
+                hash = (hash * 397) ^ this._HUD001Moab_MicOUTPUT_CHANNEL.ID.GetHashCode();
+                hash = (hash * 397) ^ ((this._HUD001Moab_MicOUTPUT_CHANNEL.RmrLabel != null) ? this._HUD001Moab_MicOUTPUT_CHANNEL.RmrLabel.GetHashCode() : 0);
+                return hash;
+            }
         }
 
         /// <summary>
