@@ -332,7 +332,13 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = this._HUD001Moab_MicREFGAIN.HUD001Moab_MicREFGAIN_REFGAIN_GAIN.GetHashCode();
+                hash = (hash * 397) ^ this._HUD001Moab_MicREFGAIN.ID.GetHashCode();
+                hash = (hash * 397) ^ ((this._HUD001Moab_MicREFGAIN.RmrLabel == null) ? 0 : this._HUD001Moab_MicREFGAIN.RmrLabel.GetHashCode());
+                return hash;
+            }
         }
 
         /// <summary>
