@@ -372,9 +372,9 @@ namespace EvveTor
         {
 			// Appends to whatever payload already holds, in parameter order 1 to 3. This is the
 			// order SetEPACommandPayload reads back.
-			payload+= TIMP013Bluetooth_ExpUNIT_UNIT_MODEL;
-			payload+= TIMP013Bluetooth_ExpUNIT_UNIT_SN;
-			payload+= TIMP013Bluetooth_ExpUNIT_UNIT_PCB_NUMBER;
+			payload+= TIMP013Bluetooth_ExpUNIT_UNIT_MODEL.PadRight((int)TIMP013Bluetooth_ExpUNIT_UNIT_MODEL_MAXPARAMETERSIZE, '\0');
+			payload+= TIMP013Bluetooth_ExpUNIT_UNIT_SN.PadRight((int)TIMP013Bluetooth_ExpUNIT_UNIT_SN_MAXPARAMETERSIZE, '\0');
+			payload+= TIMP013Bluetooth_ExpUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP013Bluetooth_ExpUNIT_UNIT_PCB_NUMBER_MAXPARAMETERSIZE, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
