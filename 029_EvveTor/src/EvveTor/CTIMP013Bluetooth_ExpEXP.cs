@@ -452,10 +452,10 @@ namespace EvveTor
 			// Fields are appended in the same order SetEPACommandPayload reads them, and that
 			// reader expects each string to fill exactly its MaxParameterSize. Reordering or
 			// resizing one side means changing the other.
-			payload = payload + (String)TIMP013Bluetooth_ExpEXP_EXP_SN;
-			payload = payload + (String)EXP_BT_MAC_ADDRESS;
-			payload = payload + (String)EXP_BT_PAIR_NAME;
-			payload = payload + (String)EXP_DEVICE_PAIRED_NAME;
+			payload = payload + ((String)TIMP013Bluetooth_ExpEXP_EXP_SN).PadRight((Int32)TIMP013Bluetooth_ExpEXP_EXP_SN_MaxParameterSize, '\0');
+			payload = payload + ((String)EXP_BT_MAC_ADDRESS).PadRight((Int32)EXP_BT_MAC_ADDRESS_MaxParameterSize, '\0');
+			payload = payload + ((String)EXP_BT_PAIR_NAME).PadRight((Int32)EXP_BT_PAIR_NAME_MaxParameterSize, '\0');
+			payload = payload + ((String)EXP_DEVICE_PAIRED_NAME).PadRight((Int32)EXP_DEVICE_PAIRED_NAME_MaxParameterSize, '\0');
 			payload = payload + C1Packet.ConvertNumberToString(EXP_OUT_OF_RANGE_TIMEOUT, EXP_OUT_OF_RANGE_TIMEOUT_MaxParameterSize, EXP_OUT_OF_RANGE_TIMEOUT.ToString().Length); 
 			payload = payload + C1Packet.ConvertNumberToString(EXP_NO_AUDIO_TIMEOUT, EXP_NO_AUDIO_TIMEOUT_MaxParameterSize, EXP_NO_AUDIO_TIMEOUT.ToString().Length); 
 			payload = payload + C1Packet.ConvertNumberToString(EXP_OUT_OF_RANGE_ENABLE, EXP_OUT_OF_RANGE_ENABLE_MaxParameterSize, EXP_OUT_OF_RANGE_ENABLE.ToString().Length); 
