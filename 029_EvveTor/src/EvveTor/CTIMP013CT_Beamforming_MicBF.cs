@@ -821,10 +821,10 @@ namespace EvveTor
             payload += EPAFile_V7.C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicBF_BF_ZONE_4, TIMP013CT_Beamforming_MicBF_BF_ZONE_4_MaxParameterSize, TIMP013CT_Beamforming_MicBF_BF_ZONE_4.ToString().Length); 
             payload += EPAFile_V7.C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicBF_BF_ZONE_5, TIMP013CT_Beamforming_MicBF_BF_ZONE_5_MaxParameterSize, TIMP013CT_Beamforming_MicBF_BF_ZONE_5.ToString().Length); 
             payload += EPAFile_V7.C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicBF_BF_ZONE_6, TIMP013CT_Beamforming_MicBF_BF_ZONE_6_MaxParameterSize, TIMP013CT_Beamforming_MicBF_BF_ZONE_6.ToString().Length); 
-            payload += TIMP013CT_Beamforming_MicBF_BF_MUTE_ON;
-            payload += TIMP013CT_Beamforming_MicBF_BF_MUTE_OFF;
-            payload += TIMP013CT_Beamforming_MicBF_BF_SER_NUMBER;
-            payload += TIMP013CT_Beamforming_MicBF_BF_PCB_NUMBER;
+            payload += TIMP013CT_Beamforming_MicBF_BF_MUTE_ON.PadRight((int)TIMP013CT_Beamforming_MicBF_BF_MUTE_ON_MaxParameterSize, '\0');
+            payload += TIMP013CT_Beamforming_MicBF_BF_MUTE_OFF.PadRight((int)TIMP013CT_Beamforming_MicBF_BF_MUTE_OFF_MaxParameterSize, '\0');
+            payload += TIMP013CT_Beamforming_MicBF_BF_SER_NUMBER.PadRight((int)TIMP013CT_Beamforming_MicBF_BF_SER_NUMBER_MaxParameterSize, '\0');
+            payload += TIMP013CT_Beamforming_MicBF_BF_PCB_NUMBER.PadRight((int)TIMP013CT_Beamforming_MicBF_BF_PCB_NUMBER_MaxParameterSize, '\0');
         }
         /// <summary>
         /// Reads the fields in the same order GetEPACommandPayload writes them: mode, zones 1 to 6,
