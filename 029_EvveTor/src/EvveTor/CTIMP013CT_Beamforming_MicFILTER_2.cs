@@ -494,7 +494,20 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP013CT_Beamforming_MicFILTER_2.TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_TYPE.GetHashCode();
+                hash = hash * 31 + (_TIMP013CT_Beamforming_MicFILTER_2.TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_FCY?.GetHashCode() ?? 0);
+                hash = hash * 31 + (_TIMP013CT_Beamforming_MicFILTER_2.TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_GAIN?.GetHashCode() ?? 0);
+                hash = hash * 31 + (_TIMP013CT_Beamforming_MicFILTER_2.TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SLOPE?.GetHashCode() ?? 0);
+                hash = hash * 31 + (_TIMP013CT_Beamforming_MicFILTER_2.TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SFT?.GetHashCode() ?? 0);
+                hash = hash * 31 + (_TIMP013CT_Beamforming_MicFILTER_2.TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_BW?.GetHashCode() ?? 0);
+                hash = hash * 31 + _TIMP013CT_Beamforming_MicFILTER_2.TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE.GetHashCode();
+                hash = hash * 31 + _TIMP013CT_Beamforming_MicFILTER_2.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP013CT_Beamforming_MicFILTER_2.RmrLabel?.GetHashCode() ?? 0);
+                return hash;
+            }
         }
 
         /// <summary>
@@ -603,11 +616,11 @@ namespace EvveTor
             // should come before these fields. Fields go out in parameter number order 1 to 7, the
             // same order SetEPACommandPayload reads them back.
             payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_TYPE, TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_TYPE.ToString().Length);
-            payload += TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_FCY;
-            payload += TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_GAIN;
-            payload += TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SLOPE;
-            payload += TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SFT;
-            payload += TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_BW;
+            payload += TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_FCY.PadRight((int)TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_FCY_MaxParameterSize, (char)0x00);
+            payload += TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_GAIN_MaxParameterSize, (char)0x00);
+            payload += TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SLOPE_MaxParameterSize, (char)0x00);
+            payload += TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SFT.PadRight((int)TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SFT_MaxParameterSize, (char)0x00);
+            payload += TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_BW.PadRight((int)TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_BW_MaxParameterSize, (char)0x00);
             payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE, TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE.ToString().Length);
         }
 
