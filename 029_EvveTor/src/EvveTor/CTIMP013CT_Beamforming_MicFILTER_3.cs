@@ -463,12 +463,12 @@ namespace EvveTor
             // The third argument is the digit count of the current value; for TYPE 7 that is
             // "7".Length, which is 1.
             payload = payload + C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_TYPE, TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize, this.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_TYPE.ToString().Length);
-            // String fields are appended at their current length; nothing here pads them.
-            payload = payload + this.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_FCY;
-            payload = payload + this.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_GAIN;
-            payload = payload + this.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE;
-            payload = payload + this.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SFT;
-            payload = payload + this.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_BW;
+            // String fields are padded with NUL to their full width.
+            payload = payload + this.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_FCY.PadRight((int)TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+            payload = payload + this.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+            payload = payload + this.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+            payload = payload + this.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SFT.PadRight((int)TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+            payload = payload + this.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_BW.PadRight((int)TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
             payload = payload + C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE, TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE_MaxParameterSize, this.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE.ToString().Length);
         }
         /// <summary>
