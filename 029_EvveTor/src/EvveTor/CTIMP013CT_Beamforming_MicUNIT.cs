@@ -390,11 +390,11 @@ namespace EvveTor
         public virtual void GetEPACommandPayload(ref string payload)
         {
             
-            payload = payload + TIMP013CT_Beamforming_MicUNIT_UNIT_MODEL;
+            payload = payload + TIMP013CT_Beamforming_MicUNIT_UNIT_MODEL.PadRight((int)TIMP013CT_Beamforming_MicUNIT_UNIT_MODEL_MaxParameterSize, '\0');
 
-            payload = payload + TIMP013CT_Beamforming_MicUNIT_UNIT_SN;
+            payload = payload + TIMP013CT_Beamforming_MicUNIT_UNIT_SN.PadRight((int)TIMP013CT_Beamforming_MicUNIT_UNIT_SN_MaxParameterSize, '\0');
 
-            payload = payload + TIMP013CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER;
+            payload = payload + TIMP013CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP013CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
 
             // The numeric fields are formatted at their MaxParameterSize width of 6. The third
             // argument is the digit count of the current value, for example 1 for a switch of 0 or
