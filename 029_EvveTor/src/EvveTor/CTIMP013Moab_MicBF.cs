@@ -584,12 +584,12 @@ namespace EvveTor
             payload += C1Packet.ConvertNumberToString(TIMP013Moab_MicBF_BF_ZONE_4, TIMP013Moab_MicBF_BF_ZONE_4_MaxParameterSize, TIMP013Moab_MicBF_BF_ZONE_4.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP013Moab_MicBF_BF_ZONE_5, TIMP013Moab_MicBF_BF_ZONE_5_MaxParameterSize, TIMP013Moab_MicBF_BF_ZONE_5.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP013Moab_MicBF_BF_ZONE_6, TIMP013Moab_MicBF_BF_ZONE_6_MaxParameterSize, TIMP013Moab_MicBF_BF_ZONE_6.ToString().Length);
-            // The text fields are appended at their current length; SetEPACommandPayload reads
+            // The text fields are padded with '\0' to their full widths; SetEPACommandPayload reads
             // them back at fixed widths of 200, 200, 13 and 13.
-            payload += TIMP013Moab_MicBF_BF_MUTE_ON;;
-            payload += TIMP013Moab_MicBF_BF_MUTE_OFF;;
-            payload += TIMP013Moab_MicBF_BF_SER_NUMBER;;
-            payload += TIMP013Moab_MicBF_BF_PCB_NUMBER;;
+            payload += TIMP013Moab_MicBF_BF_MUTE_ON.PadRight((int)TIMP013Moab_MicBF_BF_MUTE_ON_MaxParameterSize, '\0');
+            payload += TIMP013Moab_MicBF_BF_MUTE_OFF.PadRight((int)TIMP013Moab_MicBF_BF_MUTE_OFF_MaxParameterSize, '\0');
+            payload += TIMP013Moab_MicBF_BF_SER_NUMBER.PadRight((int)TIMP013Moab_MicBF_BF_SER_NUMBER_MaxParameterSize, '\0');
+            payload += TIMP013Moab_MicBF_BF_PCB_NUMBER.PadRight((int)TIMP013Moab_MicBF_BF_PCB_NUMBER_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(String payload)
