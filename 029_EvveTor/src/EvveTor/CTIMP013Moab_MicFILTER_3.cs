@@ -541,7 +541,7 @@ namespace EvveTor
 
 		/// <summary>
 		/// Appends to the caller's string and does not reset it. Numbers are passed with their
-		/// maximum size, but strings are appended at their current length. SetEPACommandPayload
+		/// maximum size, and strings are padded with NULs to their maximum size. SetEPACommandPayload
 		/// reads strings back as fixed slices, so each one must fill its maximum size for the round
 		/// trip to line up.
 		/// </summary>
@@ -549,11 +549,11 @@ namespace EvveTor
 		{
 			payload += C1Packet.ConvertNumberToString(TIMP013Moab_MicFILTER_3_FILTER_3_TYPE
 				, TIMP013Moab_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP013Moab_MicFILTER_3_FILTER_3_TYPE.ToString().Length);
-			payload += TIMP013Moab_MicFILTER_3_FILTER_3_FCY;
-			payload += TIMP013Moab_MicFILTER_3_FILTER_3_GAIN;
-			payload += TIMP013Moab_MicFILTER_3_FILTER_3_SLOPE;
-			payload += TIMP013Moab_MicFILTER_3_FILTER_3_SFT;
-			payload += TIMP013Moab_MicFILTER_3_FILTER_3_BW;
+			payload += TIMP013Moab_MicFILTER_3_FILTER_3_FCY.PadRight((int) TIMP013Moab_MicFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+			payload += TIMP013Moab_MicFILTER_3_FILTER_3_GAIN.PadRight((int) TIMP013Moab_MicFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+			payload += TIMP013Moab_MicFILTER_3_FILTER_3_SLOPE.PadRight((int) TIMP013Moab_MicFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP013Moab_MicFILTER_3_FILTER_3_SFT.PadRight((int) TIMP013Moab_MicFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+			payload += TIMP013Moab_MicFILTER_3_FILTER_3_BW.PadRight((int) TIMP013Moab_MicFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP013Moab_MicFILTER_3_FILTER_3_ENABLE
 				, TIMP013Moab_MicFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP013Moab_MicFILTER_3_FILTER_3_ENABLE.ToString().Length);
 		}
