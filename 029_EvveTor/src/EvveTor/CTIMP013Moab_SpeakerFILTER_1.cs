@@ -475,13 +475,13 @@ namespace EvveTor
 			// whatever the caller passes in, so pass an empty string for a payload of this filter
 			// alone.
 			payload = payload + C1Packet.ConvertNumberToString(TIMP013Moab_SpeakerFILTER_1_FILTER_1_TYPE, TIMP013Moab_SpeakerFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP013Moab_SpeakerFILTER_1_FILTER_1_TYPE.ToString().Length);
-			// String fields are appended exactly as stored. SetEPACommandPayload expects each one
-			// to fill its full MaxParameterSize width.
-			payload = payload + TIMP013Moab_SpeakerFILTER_1_FILTER_1_FCY;
-			payload = payload + TIMP013Moab_SpeakerFILTER_1_FILTER_1_GAIN;
-			payload = payload + TIMP013Moab_SpeakerFILTER_1_FILTER_1_SLOPE;
-			payload = payload + TIMP013Moab_SpeakerFILTER_1_FILTER_1_SFT;
-			payload = payload + TIMP013Moab_SpeakerFILTER_1_FILTER_1_BW;
+			// String fields are NUL-padded to their full MaxParameterSize width, as
+			// SetEPACommandPayload expects.
+			payload = payload + TIMP013Moab_SpeakerFILTER_1_FILTER_1_FCY.PadRight((int)TIMP013Moab_SpeakerFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+			payload = payload + TIMP013Moab_SpeakerFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP013Moab_SpeakerFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+			payload = payload + TIMP013Moab_SpeakerFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP013Moab_SpeakerFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+			payload = payload + TIMP013Moab_SpeakerFILTER_1_FILTER_1_SFT.PadRight((int)TIMP013Moab_SpeakerFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+			payload = payload + TIMP013Moab_SpeakerFILTER_1_FILTER_1_BW.PadRight((int)TIMP013Moab_SpeakerFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
 			payload = payload + C1Packet.ConvertNumberToString(TIMP013Moab_SpeakerFILTER_1_FILTER_1_ENABLE, TIMP013Moab_SpeakerFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP013Moab_SpeakerFILTER_1_FILTER_1_ENABLE.ToString().Length);
 		}
 
