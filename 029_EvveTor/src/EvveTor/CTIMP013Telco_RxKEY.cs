@@ -309,7 +309,7 @@ namespace EvveTor
         
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _TIMP013Telco_RxKEY.ID.GetHashCode() ^ (_TIMP013Telco_RxKEY.RmrLabel == null ? 0 : _TIMP013Telco_RxKEY.RmrLabel.GetHashCode());
         }
         
         // This function tells the caller whether the struct holds valid data
