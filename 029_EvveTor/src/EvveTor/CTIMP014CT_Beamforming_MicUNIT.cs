@@ -857,9 +857,9 @@ namespace EvveTor
 			// Appends to whatever string the caller passes in rather than replacing it. Fields are
 			// written in parameter-number order 1 to 7, which is also the order
 			// SetEPACommandPayload reads them.
-			payload += TIMP014CT_Beamforming_MicUNIT_UNIT_MODEL;
-			payload += TIMP014CT_Beamforming_MicUNIT_UNIT_SN;
-			payload += TIMP014CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER;
+			payload += TIMP014CT_Beamforming_MicUNIT_UNIT_MODEL.PadRight((int)TIMP014CT_Beamforming_MicUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+			payload += TIMP014CT_Beamforming_MicUNIT_UNIT_SN.PadRight((int)TIMP014CT_Beamforming_MicUNIT_UNIT_SN_MaxParameterSize, '\0');
+			payload += TIMP014CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP014CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
 			// The last argument is the number of decimal digits in the current value. That is 1
 			// for a flag of 0 or 1, and 2 for any injector power from 15 to 30.
 			payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicUNIT_UNIT_SWITCH, CTIMP014CT_Beamforming_MicUNIT.TIMP014CT_Beamforming_MicUNIT_UNIT_SWITCH_MaxParameterSize, TIMP014CT_Beamforming_MicUNIT_UNIT_SWITCH.ToString().Length);
