@@ -515,13 +515,13 @@ namespace EvveTor
     {
       // The fields are appended in the same order SetEPACommandPayload reads them back, starting
       // with TYPE and ending with ENABLE. Numbers go through ConvertNumberToString with their
-      // MaxParameterSize, and text fields are appended as they are stored.
+      // MaxParameterSize, and text fields are padded with NUL characters to their MaxParameterSize.
       payload += C1Packet.ConvertNumberToString(this.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE, TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE_MaxParameterSize, this.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE.ToString().Length);
-      payload += this.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY;
-      payload += this.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN;
-      payload += this.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE;
-      payload += this.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT;
-      payload += this.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW;
+      payload += this.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY_MaxParameterSize, (char)0x00);
+      payload += this.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN_MaxParameterSize, (char)0x00);
+      payload += this.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE_MaxParameterSize, (char)0x00);
+      payload += this.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT_MaxParameterSize, (char)0x00);
+      payload += this.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW_MaxParameterSize, (char)0x00);
       payload += C1Packet.ConvertNumberToString(this.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE, TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE_MaxParameterSize, this.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE.ToString().Length);
     }
 
