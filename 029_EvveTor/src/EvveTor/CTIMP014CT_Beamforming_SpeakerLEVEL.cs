@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
@@ -610,13 +611,13 @@ RmrLabel = timp014ct_beamforming_speakerlevel.RmrLabel;
 
             // Each line holds the identifying prefix, sub-block 1, the parameter number and the
             // value, ended by CRLF. With ID 12 and gain -3.5, the first line is "1,12,1,1,-3.5".
-            // Decimal values are formatted with the current culture. configString is appended to,
+            // Decimal values are formatted with the invariant culture. configString is appended to,
             // so one string can collect several blocks.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, "1", "1", TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_GAIN);
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, "1", "1", TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_GAIN);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, "1", "2", TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MUTE);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, "1", "3", TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, "1", "4", TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, "1", "5", TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN);
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, "1", "4", TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN);
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, "1", "5", TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN);
             // Only the six device parameters get lines; ID and RmrLabel are not sent.
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, "1", "6", TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL);
 
@@ -652,7 +653,7 @@ RmrLabel = timp014ct_beamforming_speakerlevel.RmrLabel;
                     case (1): // TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_GAIN
                         // The macro holds only the prefix and the current value. The sub-block and
                         // parameter number are not part of the output.
-                        macrostring = String.Format("{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_GAIN);
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_GAIN);
                         break;
                     case (2): // TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MUTE
                         macrostring = String.Format("{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MUTE);
@@ -661,10 +662,10 @@ RmrLabel = timp014ct_beamforming_speakerlevel.RmrLabel;
                         macrostring = String.Format("{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY);
                         break;
                     case (4): // TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN
-                        macrostring = String.Format("{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN);
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN);
                         break;
                     case (5): // TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN
-                        macrostring = String.Format("{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN);
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN);
                         break;
                     case (6): // TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL
                         macrostring = String.Format("{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL);
