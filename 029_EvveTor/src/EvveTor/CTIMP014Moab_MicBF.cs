@@ -795,8 +795,8 @@ namespace EvveTor
         /// <summary>
         /// Appends to payload rather than replacing it, so the caller supplies what comes before.
         /// Each number goes to C1Packet.ConvertNumberToString with field width 3 and the digit
-        /// count of the value; mode 2 passes width 3 and length 1. The four strings are appended as
-        /// they are, while the reader takes fixed 200- and 13-character slices for them.
+        /// count of the value; mode 2 passes width 3 and length 1. The four strings are padded with
+        /// NUL to the fixed 200- and 13-character slices the reader takes for them.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
@@ -807,10 +807,10 @@ namespace EvveTor
             payload += C1Packet.ConvertNumberToString((decimal)TIMP014Moab_MicBF_BF_ZONE_4, TIMP014Moab_MicBF_BF_ZONE_4_MaxParameterSize, (int)TIMP014Moab_MicBF_BF_ZONE_4.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)TIMP014Moab_MicBF_BF_ZONE_5, TIMP014Moab_MicBF_BF_ZONE_5_MaxParameterSize, (int)TIMP014Moab_MicBF_BF_ZONE_5.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)TIMP014Moab_MicBF_BF_ZONE_6, TIMP014Moab_MicBF_BF_ZONE_6_MaxParameterSize, (int)TIMP014Moab_MicBF_BF_ZONE_6.ToString().Length);
-            payload += TIMP014Moab_MicBF_BF_MUTE_ON;
-            payload += TIMP014Moab_MicBF_BF_MUTE_OFF;
-            payload += TIMP014Moab_MicBF_BF_SER_NUMBER;
-            payload += TIMP014Moab_MicBF_BF_PCB_NUMBER;
+            payload += TIMP014Moab_MicBF_BF_MUTE_ON.PadRight((int)TIMP014Moab_MicBF_BF_MUTE_ON_MaxParameterSize, '\0');
+            payload += TIMP014Moab_MicBF_BF_MUTE_OFF.PadRight((int)TIMP014Moab_MicBF_BF_MUTE_OFF_MaxParameterSize, '\0');
+            payload += TIMP014Moab_MicBF_BF_SER_NUMBER.PadRight((int)TIMP014Moab_MicBF_BF_SER_NUMBER_MaxParameterSize, '\0');
+            payload += TIMP014Moab_MicBF_BF_PCB_NUMBER.PadRight((int)TIMP014Moab_MicBF_BF_PCB_NUMBER_MaxParameterSize, '\0');
         }
 
         /// <summary>
