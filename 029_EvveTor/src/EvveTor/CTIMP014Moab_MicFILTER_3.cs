@@ -532,7 +532,20 @@ namespace EvveTor
 		
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + this._TIMP014Moab_MicFILTER_3.TIMP014Moab_MicFILTER_3_FILTER_3_TYPE.GetHashCode();
+				hash = hash * 31 + (this._TIMP014Moab_MicFILTER_3.TIMP014Moab_MicFILTER_3_FILTER_3_FCY ?? String.Empty).GetHashCode();
+				hash = hash * 31 + (this._TIMP014Moab_MicFILTER_3.TIMP014Moab_MicFILTER_3_FILTER_3_GAIN ?? String.Empty).GetHashCode();
+				hash = hash * 31 + (this._TIMP014Moab_MicFILTER_3.TIMP014Moab_MicFILTER_3_FILTER_3_SLOPE ?? String.Empty).GetHashCode();
+				hash = hash * 31 + (this._TIMP014Moab_MicFILTER_3.TIMP014Moab_MicFILTER_3_FILTER_3_SFT ?? String.Empty).GetHashCode();
+				hash = hash * 31 + (this._TIMP014Moab_MicFILTER_3.TIMP014Moab_MicFILTER_3_FILTER_3_BW ?? String.Empty).GetHashCode();
+				hash = hash * 31 + this._TIMP014Moab_MicFILTER_3.TIMP014Moab_MicFILTER_3_FILTER_3_ENABLE.GetHashCode();
+				hash = hash * 31 + this._TIMP014Moab_MicFILTER_3.ID.GetHashCode();
+				hash = hash * 31 + (this._TIMP014Moab_MicFILTER_3.RmrLabel ?? String.Empty).GetHashCode();
+				return hash;
+			}
 		}
 		
 		public virtual bool IsValid()
@@ -631,7 +644,7 @@ namespace EvveTor
 		/// <summary>
 		/// Appends to payload instead of replacing it, so the caller decides what comes before
 		/// these fields. Numeric fields go through ConvertNumberToString with their width. String
-		/// fields are appended as stored.
+		/// fields are padded on the right with NUL characters to their width.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
@@ -643,23 +656,23 @@ namespace EvveTor
 			payload += paramPayload;
 			
 			
-			paramPayload = TIMP014Moab_MicFILTER_3_FILTER_3_FCY;
+			paramPayload = TIMP014Moab_MicFILTER_3_FILTER_3_FCY.PadRight((int)TIMP014Moab_MicFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
 			payload += paramPayload;
 			
 			
-			paramPayload = TIMP014Moab_MicFILTER_3_FILTER_3_GAIN;
+			paramPayload = TIMP014Moab_MicFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP014Moab_MicFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
 			payload += paramPayload;
 			
 			
-			paramPayload = TIMP014Moab_MicFILTER_3_FILTER_3_SLOPE;
+			paramPayload = TIMP014Moab_MicFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP014Moab_MicFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
 			payload += paramPayload;
 			
 			
-			paramPayload = TIMP014Moab_MicFILTER_3_FILTER_3_SFT;
+			paramPayload = TIMP014Moab_MicFILTER_3_FILTER_3_SFT.PadRight((int)TIMP014Moab_MicFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
 			payload += paramPayload;
 			
 			
-			paramPayload = TIMP014Moab_MicFILTER_3_FILTER_3_BW;
+			paramPayload = TIMP014Moab_MicFILTER_3_FILTER_3_BW.PadRight((int)TIMP014Moab_MicFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
 			payload += paramPayload;
 			
 			
