@@ -444,16 +444,16 @@ namespace EvveTor
         }
 
         /// <summary>
-        /// Writes model, serial and board number as they are, then the switch, the two error flags
+        /// Writes model, serial and board number, each NUL-padded to 32 characters, then the switch, the two error flags
         /// and the injector power, each with width 6.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Appends to whatever string the caller passes in, so the caller supplies any prefix.
             // The field order here must match the read order in SetEPACommandPayload.
-            payload += TIMP014Moab_MicUNIT_UNIT_MODEL;
-            payload += TIMP014Moab_MicUNIT_UNIT_SN;
-            payload += TIMP014Moab_MicUNIT_UNIT_PCB_NUMBER;
+            payload += TIMP014Moab_MicUNIT_UNIT_MODEL.PadRight((int)TIMP014Moab_MicUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+            payload += TIMP014Moab_MicUNIT_UNIT_SN.PadRight((int)TIMP014Moab_MicUNIT_UNIT_SN_MaxParameterSize, '\0');
+            payload += TIMP014Moab_MicUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP014Moab_MicUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
             // The third argument is the number of decimal digits in the value. For example, it is
             // 1 for a switch of 0 and 2 for an injector power of 15.
             payload += C1Packet.ConvertNumberToString(TIMP014Moab_MicUNIT_UNIT_SWITCH, TIMP014Moab_MicUNIT_UNIT_SWITCH_MaxParameterSize, TIMP014Moab_MicUNIT_UNIT_SWITCH.ToString().Length);
