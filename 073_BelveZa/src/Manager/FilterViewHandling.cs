@@ -754,7 +754,7 @@ namespace BelveZa.Manager
                 {
                     if (flowMgr.ActiveResourceChannel.ShowingChannel.Contains(route.OutputId) 
                         && !addReferentRoute.Contains(route))
-                        addReferentRoute.AddRange(channel.ReferentRouteCollection);
+                        addReferentRoute.Add(route);
                 }
             }
 
@@ -800,7 +800,7 @@ namespace BelveZa.Manager
                 {
                     if (flowMgr.ActiveResourceChannel.ShowingChannel.Contains(route.InputId)
                         && !addReferentRoute.Contains(route))
-                        addReferentRoute.AddRange(channel.ReferentRouteCollection);
+                        addReferentRoute.Add(route);
                 }
             }
 
@@ -988,12 +988,12 @@ namespace BelveZa.Manager
                     if (route.FlowType == FlowTypes.ExternalRouteGroupChannel)
                     {
                         if (!addExternalRouteGroupChannel.Contains(route)
-                            && flowMgr.ActiveResourceChannel.ShowingChannel.Contains(route.OutputId))
+                            && flowMgr.ActiveResourceChannel.ShowingChannel.Contains(route.InputId))
                         {
                             bool showRouteGroup = true;
                             foreach (FlowRouteVM innerRoute in ((FlowRouteGroupChannelExVM)route).ChildrenRoutes)
                             {
-                                if (flowMgr.ActiveResourceChannel.ShowingChannel.Contains(innerRoute.InputId))
+                                if (flowMgr.ActiveResourceChannel.ShowingChannel.Contains(innerRoute.OutputId))
                                 {
                                     showRouteGroup = false;
                                     break;
