@@ -666,7 +666,7 @@ namespace MibeVel.Manager
                 {
                     if (flowMgr.ActiveResourceChannel.ShowingChannel.Contains(route.OutputId) 
                         && !addReferentRoute.Contains(route))
-                        addReferentRoute.AddRange(channel.ReferentRouteCollection);
+                        addReferentRoute.Add(route);
                 }
             }
 
@@ -712,7 +712,7 @@ namespace MibeVel.Manager
                 {
                     if (flowMgr.ActiveResourceChannel.ShowingChannel.Contains(route.InputId)
                         && !addReferentRoute.Contains(route))
-                        addReferentRoute.AddRange(channel.ReferentRouteCollection);
+                        addReferentRoute.Add(route);
                 }
             }
 
@@ -899,12 +899,12 @@ namespace MibeVel.Manager
                     if (route.FlowType == FlowTypes.ExternalRouteGroupChannel)
                     {
                         if (!addExternalRouteGroupChannel.Contains(route)
-                            && flowMgr.ActiveResourceChannel.ShowingChannel.Contains(route.OutputId))
+                            && flowMgr.ActiveResourceChannel.ShowingChannel.Contains(route.InputId))
                         {
                             bool showRouteGroup = true;
                             foreach (FlowRouteVM innerRoute in ((FlowRouteGroupChannelExVM)route).ChildrenRoutes)
                             {
-                                if (flowMgr.ActiveResourceChannel.ShowingChannel.Contains(innerRoute.InputId))
+                                if (flowMgr.ActiveResourceChannel.ShowingChannel.Contains(innerRoute.OutputId))
                                 {
                                     showRouteGroup = false;
                                     break;
