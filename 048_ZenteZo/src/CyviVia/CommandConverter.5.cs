@@ -312,7 +312,7 @@ namespace CyviVia
         }
         private bool CopyEPACmdToRoomRCmd(EP.CVOIPUPDATECmd eobj, ref ER.CCommitChangesCmd robj)
         {
-            robj.CommitChangeType = 1;
+            robj.CommitChangeType = 0;
             robj.Message = eobj.VOIPUPDATE.VOIPUPDATE_MSG;
 
             foreach (ER.CTimpDeviceProps devInfo in Kernel.TimpDevicePropObjs)
