@@ -249,7 +249,8 @@ namespace SellaTia
                 else if (robj.PropertyID == 109)//BAUD_RATE
                 {
                     EPPT2RoomRCommon.EBaudRate equivalentEnumeration;
-                    Enum.TryParse<EPPT2RoomRCommon.EBaudRate>("baud_" + eobj.EP.EP_PV, true, out equivalentEnumeration);
+                    if (!Enum.TryParse<EPPT2RoomRCommon.EBaudRate>("baud_" + eobj.EP.EP_PV, true, out equivalentEnumeration))
+                        return false;
                     byte[] values = E2RCommon.GetValueArrayFromString(((int)equivalentEnumeration).ToString(), robj.PropertyTypeID);
                     robj.ValueArrayLength = (uint)values.Length;
                     robj.ValueArray = values;
