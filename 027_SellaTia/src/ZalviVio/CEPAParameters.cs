@@ -136,7 +136,7 @@ namespace ZalviVio
         {
             for (int i = 0; i < _Parameters.Length; i++)
             {
-                configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlockNumber, _Parameters[i].ParameterNumber, _Properties[i].GetValue(this));
+                configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, SubBlockNumber, _Parameters[i].ParameterNumber, _Properties[i].GetValue(this));
             }
         }
 
@@ -158,7 +158,7 @@ namespace ZalviVio
                 {
                     if (_Parameters[i].ParameterNumber == parameterNumber)
                     {
-                        macrostring = String.Format("{0},{1}", prefix, _Properties[i].GetValue(this));
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, _Properties[i].GetValue(this));
                         break;
                     }
                 }
