@@ -721,11 +721,11 @@ namespace ZalviVio
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)2, TIMP017Telco_RxSETTINGS_SETTINGS_AUTO_DISCONNECT_MODE);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)3, TIMP017Telco_RxSETTINGS_SETTINGS_RING_TYPE);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)4, TIMP017Telco_RxSETTINGS_SETTINGS_ADAPT);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)5, TIMP017Telco_RxSETTINGS_SETTINGS_HOOK_FLASH_DURATION);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)5, TIMP017Telco_RxSETTINGS_SETTINGS_HOOK_FLASH_DURATION.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)6, TIMP017Telco_RxSETTINGS_SETTINGS_RING_ENABLE);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)7, TIMP017Telco_RxSETTINGS_SETTINGS_RING_LEVEL);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)7, TIMP017Telco_RxSETTINGS_SETTINGS_RING_LEVEL.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)8, TIMP017Telco_RxSETTINGS_SETTINGS_HOOK_ENABLE);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)9, TIMP017Telco_RxSETTINGS_SETTINGS_HOOK_LEVEL);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)9, TIMP017Telco_RxSETTINGS_SETTINGS_HOOK_LEVEL.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)10, TIMP017Telco_RxSETTINGS_SETTINGS_RING_CAD_CUST);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)11, TIMP017Telco_RxSETTINGS_SETTINGS_RING_ON_TIME);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)12, TIMP017Telco_RxSETTINGS_SETTINGS_RING_OFF_TIME);
@@ -778,19 +778,19 @@ namespace ZalviVio
 					macrostring = String.Format("{0},{1}", prefix, TIMP017Telco_RxSETTINGS_SETTINGS_ADAPT);
 					break;
 				case (uint)5:
-					macrostring = String.Format("{0},{1}", prefix, TIMP017Telco_RxSETTINGS_SETTINGS_HOOK_FLASH_DURATION);
+					macrostring = String.Format("{0},{1}", prefix, TIMP017Telco_RxSETTINGS_SETTINGS_HOOK_FLASH_DURATION.ToString(System.Globalization.CultureInfo.InvariantCulture));
 					break;
 				case (uint)6:
 					macrostring = String.Format("{0},{1}", prefix, TIMP017Telco_RxSETTINGS_SETTINGS_RING_ENABLE);
 					break;
 				case (uint)7:
-					macrostring = String.Format("{0},{1}", prefix, TIMP017Telco_RxSETTINGS_SETTINGS_RING_LEVEL);
+					macrostring = String.Format("{0},{1}", prefix, TIMP017Telco_RxSETTINGS_SETTINGS_RING_LEVEL.ToString(System.Globalization.CultureInfo.InvariantCulture));
 					break;
 				case (uint)8:
 					macrostring = String.Format("{0},{1}", prefix, TIMP017Telco_RxSETTINGS_SETTINGS_HOOK_ENABLE);
 					break;
 				case (uint)9:
-					macrostring = String.Format("{0},{1}", prefix, TIMP017Telco_RxSETTINGS_SETTINGS_HOOK_LEVEL);
+					macrostring = String.Format("{0},{1}", prefix, TIMP017Telco_RxSETTINGS_SETTINGS_HOOK_LEVEL.ToString(System.Globalization.CultureInfo.InvariantCulture));
 					break;
 				case (uint)10:
 					macrostring = String.Format("{0},{1}", prefix, TIMP017Telco_RxSETTINGS_SETTINGS_RING_CAD_CUST);
