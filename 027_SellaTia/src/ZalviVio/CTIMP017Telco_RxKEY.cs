@@ -632,7 +632,7 @@ public class CTIMP017Telco_RxKEY : INotifyPropertyChanged
 
 	public override int GetHashCode()
 	{
-		return base.GetHashCode();
+		return ID.GetHashCode();
 	}
 
 	public virtual bool IsValid()
