@@ -59,12 +59,12 @@ namespace ZalviVio
                    (_GPIOATU_IN.Equals(((CGPIOATU_INCmd)other)._GPIOATU_IN)));
         }
         /// <summary>
-        /// This returns the object hash, so two commands that are equal under Equals can still hash
-        /// differently. Avoid using them as dictionary or set keys by value.
+        /// This returns the wrapped input's hash, so two commands that are equal under Equals hash
+        /// alike.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _GPIOATU_IN.GetHashCode();
         }
 
         ///////////////////////////////////////////////////////////////////////////
