@@ -660,7 +660,7 @@ namespace ZalviVio
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
 	//
