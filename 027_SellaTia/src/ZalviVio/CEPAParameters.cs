@@ -109,7 +109,7 @@ namespace ZalviVio
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         /// <summary>
@@ -276,7 +276,7 @@ namespace ZalviVio
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -350,7 +350,7 @@ namespace ZalviVio
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _Data.GetHashCode();
         }
 
         public virtual bool IsValid()
