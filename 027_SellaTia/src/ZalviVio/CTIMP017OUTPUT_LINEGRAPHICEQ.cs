@@ -1151,7 +1151,7 @@ namespace ZalviVio
 		/// </returns>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		/// <summary>
