@@ -37,7 +37,7 @@ namespace SyneLia
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _Block.GetHashCode();
 		}
 
 		public virtual bool IsValid()
