@@ -57,14 +57,13 @@ namespace SyneLia
 
         public override bool Equals(object other)
         {
-            // Equality depends only on the wrapped GPIOATU_IN, while GetHashCode keeps the
-            // reference-based base hash, so two equal commands can hash differently.
+            // Equality depends only on the wrapped GPIOATU_IN, and so does GetHashCode.
             return (other is CGPIOATU_INCmd && _GPIOATU_IN.Equals((other as CGPIOATU_INCmd)._GPIOATU_IN));
         }
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _GPIOATU_IN.GetHashCode();
         }
         public virtual bool IsValid()
         {
