@@ -394,7 +394,7 @@ namespace SyneLia
 				 && _BoxDevTLS_CERTIFICATES.Equals( ((CBoxDev)other)._BoxDevTLS_CERTIFICATES )
 			;
 		}
-		public override int GetHashCode() { return base.GetHashCode(); }
+		public override int GetHashCode() { return ID.GetHashCode(); }
 		/// <summary>
 		/// True when either check passes, not only when both do.
 		/// </summary>
