@@ -644,7 +644,7 @@ namespace DaldaVan
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 
