@@ -65,7 +65,7 @@ namespace DaldaVan
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return m_VISCACMD.GetHashCode();
         }
 
         public virtual bool IsValid()
