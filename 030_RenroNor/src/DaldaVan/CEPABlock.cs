@@ -136,7 +136,7 @@ namespace DaldaVan
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual void SetSendNotification(bool send = true)
@@ -294,7 +294,7 @@ namespace DaldaVan
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _Block.GetHashCode();
         }
 
         public virtual void GetEPACommandPayloadLength(ref string payloadLength)
@@ -394,7 +394,7 @@ namespace DaldaVan
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         /// <summary>
