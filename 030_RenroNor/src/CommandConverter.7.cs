@@ -197,15 +197,15 @@ namespace RenroNor
         }
 
         /// <summary>
-        /// Converts a VoIP update into a commit changes command of type 1, targeted at the root
+        /// Converts a VoIP update into a commit changes command of type 0, targeted at the root
         /// network device whose name matches VOIPUPDATE_BXN.
         /// </summary>
         private bool CopyEPACmdToRoomRCmd(CVOIPUPDATECmd eobj, ref CCommitChangesCmd robj)
         {
             bool retVal = true;
 
-            // Type 1 is sent back out as SFBUPDATE (62) in GetEPAForCommitChangesCmd.
-            robj.CommitChangeType = 1;
+            // Type 0 is sent back out as VOIPUPDATE (39) in GetEPAForCommitChangesCmd.
+            robj.CommitChangeType = 0;
             robj.Message = eobj.VOIPUPDATE.VOIPUPDATE_MSG;
 
             // The VoIP Update command is targeted at the root network devices.  Get the appropriate CTimpDeviceProps object and use as the
