@@ -2159,7 +2159,7 @@ namespace VelviRix
 
         private bool CopyEPACmdToRoomRCmd(CVOIPUPDATECmd eobj, ref RmrProtocol_V10.CCommitChangesCmd robj)
         {
-            robj.CommitChangeType = (byte)CRoomRSet1Constants.Commit_Changes_Unlatch_Save;
+            robj.CommitChangeType = 0;
             robj.Message = eobj.VOIPUPDATE.VOIPUPDATE_MSG;
             foreach (var O in Kernel.TimpDevicePropObjs)
             {
