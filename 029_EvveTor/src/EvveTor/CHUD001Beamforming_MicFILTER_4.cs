@@ -554,17 +554,17 @@ namespace EvveTor
 
         /// <summary>
         /// Appends to whatever payload already holds. C1Packet formats only TYPE and ENABLE to
-        /// their width, and the string fields go in as they stand. SetEPACommandPayload reads this
-        /// back field for field only when each string already fills its MaxParameterSize.
+        /// their width, and the string fields are padded with NUL to their MaxParameterSize, so
+        /// SetEPACommandPayload reads this back field for field.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
 			payload = payload + C1Packet.ConvertNumberToString(HUD001Beamforming_MicFILTER_4_FILTER_4_TYPE, HUD001Beamforming_MicFILTER_4_FILTER_4_TYPE_MaxParameterSize, (HUD001Beamforming_MicFILTER_4_FILTER_4_TYPE).ToString().Length);
-			payload = payload + HUD001Beamforming_MicFILTER_4_FILTER_4_FCY;
-			payload = payload + HUD001Beamforming_MicFILTER_4_FILTER_4_GAIN;
-			payload = payload + HUD001Beamforming_MicFILTER_4_FILTER_4_SLOPE;
-			payload = payload + HUD001Beamforming_MicFILTER_4_FILTER_4_SFT;
-			payload = payload + HUD001Beamforming_MicFILTER_4_FILTER_4_BW;
+			payload = payload + HUD001Beamforming_MicFILTER_4_FILTER_4_FCY.PadRight((int)HUD001Beamforming_MicFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+			payload = payload + HUD001Beamforming_MicFILTER_4_FILTER_4_GAIN.PadRight((int)HUD001Beamforming_MicFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+			payload = payload + HUD001Beamforming_MicFILTER_4_FILTER_4_SLOPE.PadRight((int)HUD001Beamforming_MicFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+			payload = payload + HUD001Beamforming_MicFILTER_4_FILTER_4_SFT.PadRight((int)HUD001Beamforming_MicFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+			payload = payload + HUD001Beamforming_MicFILTER_4_FILTER_4_BW.PadRight((int)HUD001Beamforming_MicFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
 			payload = payload + C1Packet.ConvertNumberToString(HUD001Beamforming_MicFILTER_4_FILTER_4_ENABLE, HUD001Beamforming_MicFILTER_4_FILTER_4_ENABLE_MaxParameterSize, (HUD001Beamforming_MicFILTER_4_FILTER_4_ENABLE).ToString().Length);
         }
 
