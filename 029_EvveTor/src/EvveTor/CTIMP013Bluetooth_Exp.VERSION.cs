@@ -412,10 +412,10 @@ namespace EvveTor
         {
 			// Appends to the existing payload contents in parameter order 1 to 4.
 			// SetEPACommandPayload expects the same order.
-			payload+= TIMP013Bluetooth_ExpVERSION_VERSION_MDO;
-			payload+= VERSION_BASE;
-			payload+= VERSION_APP1;
-			payload+= VERSION_APP2;
+			payload+= TIMP013Bluetooth_ExpVERSION_VERSION_MDO.PadRight((int)TIMP013Bluetooth_ExpVERSION_VERSION_MDO_MaxParameterSize, '\0');
+			payload+= VERSION_BASE.PadRight((int)VERSION_BASE_MaxParameterSize, '\0');
+			payload+= VERSION_APP1.PadRight((int)VERSION_APP1_MaxParameterSize, '\0');
+			payload+= VERSION_APP2.PadRight((int)VERSION_APP2_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
