@@ -796,14 +796,13 @@ namespace EvveTor
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Only TYPE and ENABLE are converted to a fixed width here. The five string fields are
-			// appended exactly as stored, while SetEPACommandPayload reads them at widths 10,
-			// 7, 7, 3 and 7. The offsets line up only when each string already has its full width.
+			// padded with NUL to the widths 10, 7, 7, 3 and 7 that SetEPACommandPayload reads.
 			payload += C1Packet.ConvertNumberToString(this.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE, CTIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE_MaxParameterSize, this.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE.ToString().Length);
-			payload += this.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY;
-			payload += this.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN;
-			payload += this.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE;
-			payload += this.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT;
-			payload += this.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW;
+			payload += this.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+			payload += this.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+			payload += this.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+			payload += this.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+			payload += this.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(this.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE, CTIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE_MaxParameterSize, this.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE.ToString().Length);
 		}
 
