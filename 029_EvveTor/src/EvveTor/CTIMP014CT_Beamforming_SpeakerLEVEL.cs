@@ -704,8 +704,8 @@ RmrLabel = timp014ct_beamforming_speakerlevel.RmrLabel;
 
             payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN.ToString().Length);
 
-            // The label is appended as it is, without padding to its 129-character maximum size.
-            payload += TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL;
+            // The label is padded with NUL to its 129-character maximum size.
+            payload += TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL.PadRight((int)TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         /// <summary>
