@@ -708,9 +708,9 @@ namespace EvveTor
             payload += C1Packet.ConvertNumberToString( this.TIMP014Output_LineLEVEL_LEVEL_MICLINE, TIMP014Output_LineLEVEL_LEVEL_MICLINE_MaxParameterSize, this.TIMP014Output_LineLEVEL_LEVEL_MICLINE.ToString().Length);
             payload += C1Packet.ConvertNumberToString( this.TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString( this.TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The two text fields are appended as they are, without width padding.
-            payload += this.TIMP014Output_LineLEVEL_LEVEL_DIG_CPY;
-            payload += this.TIMP014Output_LineLEVEL_LEVEL_LABEL;
+            // The two text fields are padded with NUL to their widths.
+            payload += this.TIMP014Output_LineLEVEL_LEVEL_DIG_CPY.PadRight((int)TIMP014Output_LineLEVEL_LEVEL_DIG_CPY_MaxParameterSize, '\0');
+            payload += this.TIMP014Output_LineLEVEL_LEVEL_LABEL.PadRight((int)TIMP014Output_LineLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         /// <summary>
