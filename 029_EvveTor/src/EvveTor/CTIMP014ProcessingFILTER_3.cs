@@ -581,18 +581,17 @@ namespace EvveTor
             // widths of 3 and 6.
             payload = payload + C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_3_FILTER_3_TYPE, TIMP014ProcessingFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_3_FILTER_3_TYPE.ToString().Length);
 
-            // String values are appended exactly as stored. The reader slices fixed widths (10, 7,
-            // 7, 3, 7), so a payload only lines up with SetEPACommandPayload when each string
-            // already has its full width.
-            payload = payload + TIMP014ProcessingFILTER_3_FILTER_3_FCY;
+            // String values are padded with NUL to the fixed widths (10, 7, 7, 3, 7) that the
+            // reader slices.
+            payload = payload + TIMP014ProcessingFILTER_3_FILTER_3_FCY.PadRight((int)TIMP014ProcessingFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
 
-            payload = payload + TIMP014ProcessingFILTER_3_FILTER_3_GAIN;
+            payload = payload + TIMP014ProcessingFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP014ProcessingFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
 
-            payload = payload + TIMP014ProcessingFILTER_3_FILTER_3_SLOPE;
+            payload = payload + TIMP014ProcessingFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP014ProcessingFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
 
-            payload = payload + TIMP014ProcessingFILTER_3_FILTER_3_SFT;
+            payload = payload + TIMP014ProcessingFILTER_3_FILTER_3_SFT.PadRight((int)TIMP014ProcessingFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
 
-            payload = payload + TIMP014ProcessingFILTER_3_FILTER_3_BW;
+            payload = payload + TIMP014ProcessingFILTER_3_FILTER_3_BW.PadRight((int)TIMP014ProcessingFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
 
             payload = payload + C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_3_FILTER_3_ENABLE, TIMP014ProcessingFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_3_FILTER_3_ENABLE.ToString().Length);
 
