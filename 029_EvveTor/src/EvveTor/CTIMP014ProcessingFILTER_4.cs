@@ -969,14 +969,13 @@ namespace EvveTor
 		{
 			// Only TYPE and ENABLE are converted with C1Packet.ConvertNumberToString. Each gets
 			// its maximum width (3 and 6) and the digit count of the value, e.g. 1 for TYPE 7 and
-			// 2 for TYPE 10. The five string fields are appended exactly as stored, and this
-			// method adds no padding to them. Keep the order in step with SetEPACommandPayload.
+			// 2 for TYPE 10. The five string fields are padded with NUL to their widths. Keep the order in step with SetEPACommandPayload.
 			payload += C1Packet.ConvertNumberToString (((decimal)TIMP014ProcessingFILTER_4_FILTER_4_TYPE), TIMP014ProcessingFILTER_4_FILTER_4_TYPE_MaxParameterSize, ((TIMP014ProcessingFILTER_4_FILTER_4_TYPE.ToString ())).Length);
-			payload += TIMP014ProcessingFILTER_4_FILTER_4_FCY;
-			payload += TIMP014ProcessingFILTER_4_FILTER_4_GAIN;
-			payload += TIMP014ProcessingFILTER_4_FILTER_4_SLOPE;
-			payload += TIMP014ProcessingFILTER_4_FILTER_4_SFT;
-			payload += TIMP014ProcessingFILTER_4_FILTER_4_BW;
+			payload += TIMP014ProcessingFILTER_4_FILTER_4_FCY.PadRight((int)TIMP014ProcessingFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP014ProcessingFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP014ProcessingFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_4_FILTER_4_SFT.PadRight((int)TIMP014ProcessingFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_4_FILTER_4_BW.PadRight((int)TIMP014ProcessingFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString (((decimal)TIMP014ProcessingFILTER_4_FILTER_4_ENABLE), TIMP014ProcessingFILTER_4_FILTER_4_ENABLE_MaxParameterSize, ((TIMP014ProcessingFILTER_4_FILTER_4_ENABLE.ToString ())).Length);
 		}
 
