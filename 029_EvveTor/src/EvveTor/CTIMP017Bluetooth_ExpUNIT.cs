@@ -329,9 +329,9 @@ ID_MaxParameterSize;
 		{
 // Appends to whatever the payload already holds, in the order model, serial, PCB, which is the
 // order SetEPACommandPayload reads them back.
-payload += String.Format("{0}", TIMP017Bluetooth_ExpUNIT_UNIT_MODEL);
-payload += String.Format("{0}", TIMP017Bluetooth_ExpUNIT_UNIT_SN);
-payload += String.Format("{0}", TIMP017Bluetooth_ExpUNIT_UNIT_PCB_NUMBER);
+payload += String.Format("{0}", TIMP017Bluetooth_ExpUNIT_UNIT_MODEL).PadRight((int)TIMP017Bluetooth_ExpUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+payload += String.Format("{0}", TIMP017Bluetooth_ExpUNIT_UNIT_SN).PadRight((int)TIMP017Bluetooth_ExpUNIT_UNIT_SN_MaxParameterSize, '\0');
+payload += String.Format("{0}", TIMP017Bluetooth_ExpUNIT_UNIT_PCB_NUMBER).PadRight((int)TIMP017Bluetooth_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
 		}
 
 		 /// <summary>
