@@ -369,10 +369,10 @@ ID_MaxParameterSize;
 		{
 // Appends to whatever the payload already holds, in the order MDO, base, APP1, APP2, which is the
 // order SetEPACommandPayload reads them back.
-payload += String.Format("{0}", TIMP017Bluetooth_ExpVERSION_VERSION_MDO);
-payload += String.Format("{0}", TIMP017Bluetooth_ExpVERSION_VERSION_BASE);
-payload += String.Format("{0}", TIMP017Bluetooth_ExpVERSION_VERSION_APP1);
-payload += String.Format("{0}", TIMP017Bluetooth_ExpVERSION_VERSION_APP2);
+payload += String.Format("{0}", TIMP017Bluetooth_ExpVERSION_VERSION_MDO).PadRight((int)TIMP017Bluetooth_ExpVERSION_VERSION_MDO_MaxParameterSize, '\0');
+payload += String.Format("{0}", TIMP017Bluetooth_ExpVERSION_VERSION_BASE).PadRight((int)TIMP017Bluetooth_ExpVERSION_VERSION_BASE_MaxParameterSize, '\0');
+payload += String.Format("{0}", TIMP017Bluetooth_ExpVERSION_VERSION_APP1).PadRight((int)TIMP017Bluetooth_ExpVERSION_VERSION_APP1_MaxParameterSize, '\0');
+payload += String.Format("{0}", TIMP017Bluetooth_ExpVERSION_VERSION_APP2).PadRight((int)TIMP017Bluetooth_ExpVERSION_VERSION_APP2_MaxParameterSize, '\0');
 		}
 
 		 /// <summary>
