@@ -761,13 +761,13 @@ namespace EvveTor
             payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicBF_BF_ZONE_4, TIMP017CT_Beamforming_MicBF_BF_ZONE_4_MaxParameterSize, TIMP017CT_Beamforming_MicBF_BF_ZONE_4.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicBF_BF_ZONE_5, TIMP017CT_Beamforming_MicBF_BF_ZONE_5_MaxParameterSize, TIMP017CT_Beamforming_MicBF_BF_ZONE_5.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicBF_BF_ZONE_6, TIMP017CT_Beamforming_MicBF_BF_ZONE_6_MaxParameterSize, TIMP017CT_Beamforming_MicBF_BF_ZONE_6.ToString().Length);
-            // Text fields are appended as they stand after the six zones, in the order mute on,
+            // Text fields are padded with NUL to their widths after the six zones, in the order mute on,
             // mute off, serial number, PCB number. This matches the order of the slices read back
             // in SetEPACommandPayload.
-            payload += TIMP017CT_Beamforming_MicBF_BF_MUTE_ON;
-            payload += TIMP017CT_Beamforming_MicBF_BF_MUTE_OFF;
-            payload += TIMP017CT_Beamforming_MicBF_BF_SER_NUMBER;
-            payload += TIMP017CT_Beamforming_MicBF_BF_PCB_NUMBER;
+            payload += TIMP017CT_Beamforming_MicBF_BF_MUTE_ON.PadRight((int)TIMP017CT_Beamforming_MicBF_BF_MUTE_ON_MaxParameterSize, '\0');
+            payload += TIMP017CT_Beamforming_MicBF_BF_MUTE_OFF.PadRight((int)TIMP017CT_Beamforming_MicBF_BF_MUTE_OFF_MaxParameterSize, '\0');
+            payload += TIMP017CT_Beamforming_MicBF_BF_SER_NUMBER.PadRight((int)TIMP017CT_Beamforming_MicBF_BF_SER_NUMBER_MaxParameterSize, '\0');
+            payload += TIMP017CT_Beamforming_MicBF_BF_PCB_NUMBER.PadRight((int)TIMP017CT_Beamforming_MicBF_BF_PCB_NUMBER_MaxParameterSize, '\0');
         }
 
         /// <summary>
