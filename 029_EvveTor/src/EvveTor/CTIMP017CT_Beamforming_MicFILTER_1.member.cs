@@ -733,11 +733,11 @@ namespace EvveTor
 			payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE.ToString().Length);
 			// The setters keep these strings within 10, 7, 7, 3 and 7 characters, the widths
 			// SetEPACommandPayload reads back.
-			payload += TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_FCY;
-			payload += TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_GAIN;
-			payload += TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE;
-			payload += TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SFT;
-			payload += TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_BW;
+			payload += TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_FCY.PadRight((int)TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+			payload += TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+			payload += TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SFT.PadRight((int)TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+			payload += TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_BW.PadRight((int)TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE.ToString().Length);
 		}
 		
