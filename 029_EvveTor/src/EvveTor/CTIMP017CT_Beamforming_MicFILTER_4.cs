@@ -370,15 +370,15 @@ namespace EvveTor {
         /// <summary>
         /// Appends to the caller's string and never resets it. The numeric fields go through
         /// C1Packet with their max size and their current digit count, so TYPE 11 passes a length
-        /// of 2. The text fields are appended exactly as stored, with no padding added here.
+        /// of 2. The text fields are padded with NUL to their max size.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload) {
             payload += C1Packet.ConvertNumberToString((Decimal) TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_TYPE, TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_TYPE_MaxParameterSize, (TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_TYPE.ToString()).Length); 
-            payload += TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_FCY; 
-            payload += TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_GAIN; 
-            payload += TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE; 
-            payload += TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SFT; 
-            payload += TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_BW; 
+            payload += TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_FCY.PadRight((int)TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0'); 
+            payload += TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0'); 
+            payload += TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0'); 
+            payload += TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SFT.PadRight((int)TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0'); 
+            payload += TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_BW.PadRight((int)TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_BW_MaxParameterSize, '\0'); 
             payload += C1Packet.ConvertNumberToString((Decimal) TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE, TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE_MaxParameterSize, (TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE.ToString()).Length); 
         }
 
