@@ -410,11 +410,11 @@ namespace EvveTor
 			// Order of these matters so that it will be parsed correctly by device.
 			// Converts each parameter in correct order to a string and adds it to payload
 			payload += C1Packet.ConvertNumberToString(this.TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE,TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE_MaxParameterSize,this.TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE.ToString().Length);
-			payload += this.TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY;
-			payload += this.TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN;
-			payload += this.TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE;
-			payload += this.TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT;
-			payload += this.TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW;
+			payload += this.TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+			payload += this.TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+			payload += this.TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+			payload += this.TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+			payload += this.TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(this.TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE,TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE_MaxParameterSize,this.TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE.ToString().Length);		}
 
 		public virtual void SetEPACommandPayload(string payload)
