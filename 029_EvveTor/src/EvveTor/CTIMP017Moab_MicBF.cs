@@ -790,11 +790,11 @@ namespace EvveTor
 			payload += C1Packet.ConvertNumberToString(TIMP017Moab_MicBF_BF_ZONE_4, TIMP017Moab_MicBF_BF_ZONE_4_MaxParameterSize, TIMP017Moab_MicBF_BF_ZONE_4.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP017Moab_MicBF_BF_ZONE_5, TIMP017Moab_MicBF_BF_ZONE_5_MaxParameterSize, TIMP017Moab_MicBF_BF_ZONE_5.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP017Moab_MicBF_BF_ZONE_6, TIMP017Moab_MicBF_BF_ZONE_6_MaxParameterSize, TIMP017Moab_MicBF_BF_ZONE_6.ToString().Length);
-			// The four string fields are appended as they stand, after all seven numeric fields.
-			payload += TIMP017Moab_MicBF_BF_MUTE_ON;
-			payload += TIMP017Moab_MicBF_BF_MUTE_OFF;
-			payload += TIMP017Moab_MicBF_BF_SER_NUMBER;
-			payload += TIMP017Moab_MicBF_BF_PCB_NUMBER;
+			// The four string fields are padded with NUL to their widths, after all seven numeric fields.
+			payload += TIMP017Moab_MicBF_BF_MUTE_ON.PadRight((int)TIMP017Moab_MicBF_BF_MUTE_ON_MaxParameterSize, '\0');
+			payload += TIMP017Moab_MicBF_BF_MUTE_OFF.PadRight((int)TIMP017Moab_MicBF_BF_MUTE_OFF_MaxParameterSize, '\0');
+			payload += TIMP017Moab_MicBF_BF_SER_NUMBER.PadRight((int)TIMP017Moab_MicBF_BF_SER_NUMBER_MaxParameterSize, '\0');
+			payload += TIMP017Moab_MicBF_BF_PCB_NUMBER.PadRight((int)TIMP017Moab_MicBF_BF_PCB_NUMBER_MaxParameterSize, '\0');
 		}
 		
 		/// <summary>
