@@ -665,17 +665,17 @@ namespace EvveTor
 
 		/// <summary>
 		/// Appends to the caller's payload rather than replacing it. The numeric fields go through
-		/// C1Packet, while the string fields are appended as they stand. The order here must match
+		/// C1Packet, while the string fields are padded with NUL to their widths. The order here must match
 		/// the read order in SetEPACommandPayload.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(TIMP017Moab_MicFILTER_1_FILTER_1_TYPE, TIMP017Moab_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP017Moab_MicFILTER_1_FILTER_1_TYPE.ToString().Length);
-			payload += TIMP017Moab_MicFILTER_1_FILTER_1_FCY;
-			payload += TIMP017Moab_MicFILTER_1_FILTER_1_GAIN;
-			payload += TIMP017Moab_MicFILTER_1_FILTER_1_SLOPE;
-			payload += TIMP017Moab_MicFILTER_1_FILTER_1_SFT;
-			payload += TIMP017Moab_MicFILTER_1_FILTER_1_BW;
+			payload += TIMP017Moab_MicFILTER_1_FILTER_1_FCY.PadRight((int)TIMP017Moab_MicFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+			payload += TIMP017Moab_MicFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP017Moab_MicFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+			payload += TIMP017Moab_MicFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP017Moab_MicFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP017Moab_MicFILTER_1_FILTER_1_SFT.PadRight((int)TIMP017Moab_MicFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+			payload += TIMP017Moab_MicFILTER_1_FILTER_1_BW.PadRight((int)TIMP017Moab_MicFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP017Moab_MicFILTER_1_FILTER_1_ENABLE, TIMP017Moab_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP017Moab_MicFILTER_1_FILTER_1_ENABLE.ToString().Length);
 		}
 
