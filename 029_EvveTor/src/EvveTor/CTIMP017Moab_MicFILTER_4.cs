@@ -1157,15 +1157,14 @@ namespace EvveTor
             // width that SetEPACommandPayload reads them back with. The payload is appended to, so
             // a caller wanting only this block must pass an empty string.
             payload += C1Packet.ConvertNumberToString(TIMP017Moab_MicFILTER_4_FILTER_4_TYPE,TIMP017Moab_MicFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP017Moab_MicFILTER_4_FILTER_4_TYPE.ToString().Length);
-            // String fields are appended at their current length, without padding.
-            // SetEPACommandPayload reads each one back as a slot of exactly MaxParameterSize
-            // characters, so a payload lines up field by field only when each string already fills
-            // its slot. For example, FCY must hold 10 characters and SFT 3.
-            payload += TIMP017Moab_MicFILTER_4_FILTER_4_FCY;
-            payload += TIMP017Moab_MicFILTER_4_FILTER_4_GAIN;
-            payload += TIMP017Moab_MicFILTER_4_FILTER_4_SLOPE;
-            payload += TIMP017Moab_MicFILTER_4_FILTER_4_SFT;
-            payload += TIMP017Moab_MicFILTER_4_FILTER_4_BW;
+            // String fields are padded with NUL to their MaxParameterSize, the slot
+            // SetEPACommandPayload reads each one back from; for example FCY takes 10 characters
+            // and SFT 3.
+            payload += TIMP017Moab_MicFILTER_4_FILTER_4_FCY.PadRight((int)TIMP017Moab_MicFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+            payload += TIMP017Moab_MicFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP017Moab_MicFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+            payload += TIMP017Moab_MicFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP017Moab_MicFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP017Moab_MicFILTER_4_FILTER_4_SFT.PadRight((int)TIMP017Moab_MicFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+            payload += TIMP017Moab_MicFILTER_4_FILTER_4_BW.PadRight((int)TIMP017Moab_MicFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
             // ENABLE is written last, after BW. The field order here must stay the same as the
             // read order in SetEPACommandPayload.
             payload += C1Packet.ConvertNumberToString(TIMP017Moab_MicFILTER_4_FILTER_4_ENABLE,TIMP017Moab_MicFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP017Moab_MicFILTER_4_FILTER_4_ENABLE.ToString().Length);
