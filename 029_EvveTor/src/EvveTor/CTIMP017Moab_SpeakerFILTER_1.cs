@@ -501,12 +501,12 @@ IsValidRmrLabel(this._TIMP017Moab_SpeakerFILTER_1.RmrLabel);
 			// The numeric fields are formatted by C1Packet using the MaxParameterSize width, with
 			// the value's digit count as the last argument.
 			payload = String.Concat(payload, C1Packet.ConvertNumberToString((decimal)TIMP017Moab_SpeakerFILTER_1_FILTER_1_TYPE, TIMP017Moab_SpeakerFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP017Moab_SpeakerFILTER_1_FILTER_1_TYPE.ToString().Length));
-			// The string fields are appended as held, with no padding added here.
-			payload = String.Concat(payload, TIMP017Moab_SpeakerFILTER_1_FILTER_1_FCY);
-			payload = String.Concat(payload, TIMP017Moab_SpeakerFILTER_1_FILTER_1_GAIN);
-			payload = String.Concat(payload, TIMP017Moab_SpeakerFILTER_1_FILTER_1_SLOPE);
-			payload = String.Concat(payload, TIMP017Moab_SpeakerFILTER_1_FILTER_1_SFT);
-			payload = String.Concat(payload, TIMP017Moab_SpeakerFILTER_1_FILTER_1_BW);
+			// The string fields are padded with NUL to their MaxParameterSize.
+			payload = String.Concat(payload, TIMP017Moab_SpeakerFILTER_1_FILTER_1_FCY.PadRight((int)TIMP017Moab_SpeakerFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0'));
+			payload = String.Concat(payload, TIMP017Moab_SpeakerFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP017Moab_SpeakerFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0'));
+			payload = String.Concat(payload, TIMP017Moab_SpeakerFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP017Moab_SpeakerFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0'));
+			payload = String.Concat(payload, TIMP017Moab_SpeakerFILTER_1_FILTER_1_SFT.PadRight((int)TIMP017Moab_SpeakerFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0'));
+			payload = String.Concat(payload, TIMP017Moab_SpeakerFILTER_1_FILTER_1_BW.PadRight((int)TIMP017Moab_SpeakerFILTER_1_FILTER_1_BW_MaxParameterSize, '\0'));
 			payload = String.Concat(payload, C1Packet.ConvertNumberToString((decimal)TIMP017Moab_SpeakerFILTER_1_FILTER_1_ENABLE, TIMP017Moab_SpeakerFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP017Moab_SpeakerFILTER_1_FILTER_1_ENABLE.ToString().Length));
 			return;
         }
