@@ -499,10 +499,10 @@ namespace EvveTor
         /// </summary>
         public virtual void GetEPACommandPayload(ref String payload)
         {
-            payload += TIMP018Bluetooth_ExpEXP_EXP_SN;
-            payload += TIMP018Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS;
-            payload += TIMP018Bluetooth_ExpEXP_EXP_BT_PAIR_NAME;
-            payload += TIMP018Bluetooth_ExpEXP_EXP_DEVICE_PAIRED_NAME;
+            payload += TIMP018Bluetooth_ExpEXP_EXP_SN.PadRight((int)TIMP018Bluetooth_ExpEXP_EXP_SN_MaxParameterSize, '\0');
+            payload += TIMP018Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS.PadRight((int)TIMP018Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS_MaxParameterSize, '\0');
+            payload += TIMP018Bluetooth_ExpEXP_EXP_BT_PAIR_NAME.PadRight((int)TIMP018Bluetooth_ExpEXP_EXP_BT_PAIR_NAME_MaxParameterSize, '\0');
+            payload += TIMP018Bluetooth_ExpEXP_EXP_DEVICE_PAIRED_NAME.PadRight((int)TIMP018Bluetooth_ExpEXP_EXP_DEVICE_PAIRED_NAME_MaxParameterSize, '\0');
             // Each number is passed with its field width and its own digit count. For example, a
             // timeout of 900 is passed with width 5 and length 3.
             payload += C1Packet.ConvertNumberToString(TIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT, TIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT_MaxParameterSize, TIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT.ToString().Length);
