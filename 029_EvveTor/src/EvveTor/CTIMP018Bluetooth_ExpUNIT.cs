@@ -358,9 +358,9 @@ namespace EvveTor
         {
             // Appends to whatever the caller passed in. The order model, serial, board must match
             // the slot order read back in SetEPACommandPayload.
-            payload += TIMP018Bluetooth_ExpUNIT_UNIT_MODEL;
-            payload += TIMP018Bluetooth_ExpUNIT_UNIT_SN;
-            payload += TIMP018Bluetooth_ExpUNIT_UNIT_PCB_NUMBER;
+            payload += TIMP018Bluetooth_ExpUNIT_UNIT_MODEL.PadRight((int)TIMP018Bluetooth_ExpUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+            payload += TIMP018Bluetooth_ExpUNIT_UNIT_SN.PadRight((int)TIMP018Bluetooth_ExpUNIT_UNIT_SN_MaxParameterSize, '\0');
+            payload += TIMP018Bluetooth_ExpUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP018Bluetooth_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
         }
 
         /// <summary> Sets the command payload.</summary>
