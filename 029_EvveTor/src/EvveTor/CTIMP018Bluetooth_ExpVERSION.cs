@@ -394,10 +394,10 @@ namespace EvveTor
         {
             // Appends to whatever the caller passed in. The order MDO, BASE, APP1, APP2 must match
             // the slot order read back in SetEPACommandPayload.
-            payload += TIMP018Bluetooth_ExpVERSION_VERSION_MDO;
-            payload += TIMP018Bluetooth_ExpVERSION_VERSION_BASE;
-            payload += TIMP018Bluetooth_ExpVERSION_VERSION_APP1;
-            payload += TIMP018Bluetooth_ExpVERSION_VERSION_APP2;
+            payload += TIMP018Bluetooth_ExpVERSION_VERSION_MDO.PadRight((int)TIMP018Bluetooth_ExpVERSION_VERSION_MDO_MaxParameterSize, '\0');
+            payload += TIMP018Bluetooth_ExpVERSION_VERSION_BASE.PadRight((int)TIMP018Bluetooth_ExpVERSION_VERSION_BASE_MaxParameterSize, '\0');
+            payload += TIMP018Bluetooth_ExpVERSION_VERSION_APP1.PadRight((int)TIMP018Bluetooth_ExpVERSION_VERSION_APP1_MaxParameterSize, '\0');
+            payload += TIMP018Bluetooth_ExpVERSION_VERSION_APP2.PadRight((int)TIMP018Bluetooth_ExpVERSION_VERSION_APP2_MaxParameterSize, '\0');
         }
 
         /// <summary> Sets the command payload.</summary>
