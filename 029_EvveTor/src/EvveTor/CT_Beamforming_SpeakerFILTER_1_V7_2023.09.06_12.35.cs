@@ -561,18 +561,18 @@ namespace EvveTor
         /// <summary>
         /// Appends to the caller's string, so the caller must clear it first. TYPE and ENABLE go
         /// through C1Packet.ConvertNumberToString with their slot width and their digit count. The
-        /// five text fields are appended as stored, and no padding is added here.
+        /// five text fields are padded with NUL to their slot widths.
         /// </summary>
         public virtual void GetEPACommandPayload(ref String payload)
         { 
             // ToString().Length is the decimal digit count of the byte, from 1 to 3. For example,
             // 11 gives 2.
             payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE, TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE.ToString().Length);
-            payload += TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY;
-            payload += TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN;
-            payload += TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE;
-            payload += TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT;
-            payload += TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW;
+            payload += TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+            payload += TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+            payload += TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+            payload += TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE, TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE.ToString().Length);
         }
         
