@@ -226,9 +226,9 @@ _HUD001Beamforming_MicUNIT.RmrLabel = rmrlabel;
 		/// same order SetEPACommandPayload reads them back.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload) {
-			payload += HUD001Beamforming_MicUNIT_UNIT_MODEL;
-			payload += HUD001Beamforming_MicUNIT_UNIT_SN;
-			payload += HUD001Beamforming_MicUNIT_UNIT_PCB_NUMBER;
+			payload += HUD001Beamforming_MicUNIT_UNIT_MODEL.PadRight((int)HUD001Beamforming_MicUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+			payload += HUD001Beamforming_MicUNIT_UNIT_SN.PadRight((int)HUD001Beamforming_MicUNIT_UNIT_SN_MaxParameterSize, '\0');
+			payload += HUD001Beamforming_MicUNIT_UNIT_PCB_NUMBER.PadRight((int)HUD001Beamforming_MicUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
 		}
 		/// <summary>
 		/// Reads three fixed 32-character fields at offsets 0, 32 and 64. A payload shorter than 96
@@ -492,9 +492,9 @@ _HUD001Beamforming_MicVERSION.RmrLabel = rmrlabel;
 		/// order SetEPACommandPayload reads them back.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload) {
-			payload += HUD001Beamforming_MicVERSION_VERSION_MDO;
-			payload += HUD001Beamforming_MicVERSION_VERSION_APP;
-			payload += HUD001Beamforming_MicVERSION_VERSION_FPGA;
+			payload += HUD001Beamforming_MicVERSION_VERSION_MDO.PadRight((int)HUD001Beamforming_MicVERSION_VERSION_MDO_MaxParameterSize, '\0');
+			payload += HUD001Beamforming_MicVERSION_VERSION_APP.PadRight((int)HUD001Beamforming_MicVERSION_VERSION_APP_MaxParameterSize, '\0');
+			payload += HUD001Beamforming_MicVERSION_VERSION_FPGA.PadRight((int)HUD001Beamforming_MicVERSION_VERSION_FPGA_MaxParameterSize, '\0');
 		}
 		/// <summary>
 		/// Reads three fixed 128-character fields at offsets 0, 128 and 256. A payload shorter than
