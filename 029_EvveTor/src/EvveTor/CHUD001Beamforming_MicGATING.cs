@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.ComponentModel;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -593,10 +594,10 @@ namespace EvveTor
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)4, HUD001Beamforming_MicGATING_GATING_CHAIRMAN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)5, HUD001Beamforming_MicGATING_GATING_PA_ADAPT);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)6, HUD001Beamforming_MicGATING_GATING_ADAPT_AMB);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)7, HUD001Beamforming_MicGATING_GATING_AMB_LEVEL);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)8, HUD001Beamforming_MicGATING_GATING_OFF_ATTEN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)9, HUD001Beamforming_MicGATING_GATING_GATE_RATIO);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)10, HUD001Beamforming_MicGATING_GATING_HOLD_TIME);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)7, HUD001Beamforming_MicGATING_GATING_AMB_LEVEL);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)8, HUD001Beamforming_MicGATING_GATING_OFF_ATTEN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)9, HUD001Beamforming_MicGATING_GATING_GATE_RATIO);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)10, HUD001Beamforming_MicGATING_GATING_HOLD_TIME);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)11, HUD001Beamforming_MicGATING_GATING_DECAY_RATE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)12, HUD001Beamforming_MicGATING_GATING_STATUS);
             
