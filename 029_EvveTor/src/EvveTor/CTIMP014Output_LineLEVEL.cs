@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml.Linq;
 
 namespace EvveTor
@@ -616,12 +617,12 @@ namespace EvveTor
         {
             // The parameter numbers written here match the *_ParameterNumber constants. ID and
             // RmrLabel appear only in the prefix.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, TIMP014Output_LineLEVEL_LEVEL_GAIN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 1, TIMP014Output_LineLEVEL_LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, TIMP014Output_LineLEVEL_LEVEL_MUTE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 3, TIMP014Output_LineLEVEL_LEVEL_POLARITY);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 4, TIMP014Output_LineLEVEL_LEVEL_MICLINE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 7, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 8, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 7, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 8, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 9, TIMP014Output_LineLEVEL_LEVEL_DIG_CPY);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 10, TIMP014Output_LineLEVEL_LEVEL_LABEL);
         }
