@@ -8,6 +8,7 @@ using System;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
+using System.Globalization;
 using System.ComponentModel;
 
 ///////////////////////////////////////////////////////////////////
@@ -863,10 +864,10 @@ namespace EvveTor
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, TIMP017Moab_MicGATING_GATING_CHAIRMAN_ParameterNumber, TIMP017Moab_MicGATING_GATING_CHAIRMAN);
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, TIMP017Moab_MicGATING_GATING_PA_ADAPT_ParameterNumber, TIMP017Moab_MicGATING_GATING_PA_ADAPT);
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, TIMP017Moab_MicGATING_GATING_ADAPT_AMB_ParameterNumber, TIMP017Moab_MicGATING_GATING_ADAPT_AMB);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, TIMP017Moab_MicGATING_GATING_AMB_LEVEL_ParameterNumber, TIMP017Moab_MicGATING_GATING_AMB_LEVEL);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, TIMP017Moab_MicGATING_GATING_OFF_ATTEN_ParameterNumber, TIMP017Moab_MicGATING_GATING_OFF_ATTEN);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, TIMP017Moab_MicGATING_GATING_GATE_RATIO_ParameterNumber, TIMP017Moab_MicGATING_GATING_GATE_RATIO);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, TIMP017Moab_MicGATING_GATING_HOLD_TIME_ParameterNumber, TIMP017Moab_MicGATING_GATING_HOLD_TIME);
+			configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, TIMP017Moab_MicGATING_GATING_AMB_LEVEL_ParameterNumber, TIMP017Moab_MicGATING_GATING_AMB_LEVEL);
+			configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, TIMP017Moab_MicGATING_GATING_OFF_ATTEN_ParameterNumber, TIMP017Moab_MicGATING_GATING_OFF_ATTEN);
+			configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, TIMP017Moab_MicGATING_GATING_GATE_RATIO_ParameterNumber, TIMP017Moab_MicGATING_GATING_GATE_RATIO);
+			configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, TIMP017Moab_MicGATING_GATING_HOLD_TIME_ParameterNumber, TIMP017Moab_MicGATING_GATING_HOLD_TIME);
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, TIMP017Moab_MicGATING_GATING_DECAY_RATE_ParameterNumber, TIMP017Moab_MicGATING_GATING_DECAY_RATE);
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)15, TIMP017Moab_MicGATING_GATING_STATUS_ParameterNumber, TIMP017Moab_MicGATING_GATING_STATUS);
 		}
