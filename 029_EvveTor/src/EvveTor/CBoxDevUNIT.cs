@@ -507,7 +507,7 @@ namespace EvveTor
 
           public override int GetHashCode()
           {
-               return base.GetHashCode();
+               return ID.GetHashCode();
           }	// GetHashCode
 
           #region Valid checks
