@@ -60,7 +60,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _FILERX.GetHashCode();
         }
 
         public virtual bool IsValid()
