@@ -68,7 +68,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _GPIOATU_IN.GetHashCode();
         }
 
         public virtual bool IsValid()
