@@ -542,11 +542,11 @@ namespace EvveTor
             this._HUD001Beamforming_MicGATING.RmrLabel == ((CHUD001Beamforming_MicGATING)other)._HUD001Beamforming_MicGATING.RmrLabel;
         }
         /// <summary>
-        /// Returns the hash code of the base object.
+        /// Returns the hash code of the ID, which Equals compares.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
         /// <summary>
         /// Returns whether any of the current property values is valid.
