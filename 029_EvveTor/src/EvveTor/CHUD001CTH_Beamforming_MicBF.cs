@@ -562,7 +562,7 @@ namespace EvveTor
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		//----------------------------------------------------------------------------
