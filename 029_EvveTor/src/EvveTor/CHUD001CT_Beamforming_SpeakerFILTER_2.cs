@@ -215,7 +215,7 @@ namespace EvveTor {
             && (_HUD001CT_Beamforming_SpeakerFILTER_2.RmrLabel == ((CHUD001CT_Beamforming_SpeakerFILTER_2)other)._HUD001CT_Beamforming_SpeakerFILTER_2.RmrLabel) );
         }
         public override int GetHashCode() {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
         public virtual bool IsValid() {
             return  (IsValidHUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE(_HUD001CT_Beamforming_SpeakerFILTER_2.HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE) 
