@@ -332,7 +332,7 @@ namespace EvveTor
 		/// <returns>integer</returns>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		/// <summary>
