@@ -639,7 +639,7 @@ namespace EvveTor
 		/// </returns>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		/// <summary>
