@@ -412,7 +412,7 @@ namespace EvveTor
 		// override object.GetHashCode
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		public virtual bool IsValid()
