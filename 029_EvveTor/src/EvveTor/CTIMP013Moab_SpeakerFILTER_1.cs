@@ -329,12 +329,12 @@ namespace EvveTor
 		}
 
 		/// <summary>
-		/// returns the default hash code of the object
+		/// returns the hash code of the ID, which Equals compares
 		/// </summary>
 		/// <returns>int - hash code</returns>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		/// <summary>
