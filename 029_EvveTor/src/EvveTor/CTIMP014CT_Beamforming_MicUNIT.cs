@@ -746,7 +746,7 @@ namespace EvveTor
 		/// </summary>
 		public override int GetHashCode()
 		{ 
-			return base.GetHashCode(); 
+			return ID.GetHashCode(); 
 		}
 
 		/// <summary>
