@@ -379,7 +379,7 @@ namespace EvveTor
     /// <returns>The HashCode of CTIMP014CT_Beamforming_SpeakerFILTER_4</returns>
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      return ID.GetHashCode();
     }
 
     /// <summary>
