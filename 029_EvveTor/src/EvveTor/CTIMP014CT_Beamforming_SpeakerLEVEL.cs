@@ -565,7 +565,7 @@ RmrLabel = timp014ct_beamforming_speakerlevel.RmrLabel;
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         /// <summary>
