@@ -586,7 +586,7 @@ namespace EvveTor
         }
         public override int GetHashCode()
         {
-            int hashCode = base.GetHashCode();
+            int hashCode = ID.GetHashCode();
 
             return hashCode;
         }
