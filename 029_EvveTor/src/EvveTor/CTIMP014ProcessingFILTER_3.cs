@@ -450,7 +450,7 @@ namespace EvveTor
         /// <returns>returns an int</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         /// <summary>Determines if this instance of <see cref="CTIMP014ProcessingFILTER_3" /> is valid.</summary>
