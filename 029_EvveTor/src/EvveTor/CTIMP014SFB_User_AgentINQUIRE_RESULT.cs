@@ -1527,11 +1527,11 @@ _TIMP014SFB_User_AgentINQUIRE_RESULT.RmrLabel == ((CTIMP014SFB_User_AgentINQUIRE
 
 
 /// <summary>
-/// The base hash is used, so it does not follow the field values that Equals compares.
+/// The hash of the ID, which Equals compares, so equal objects hash alike.
 /// </summary>
 public override int GetHashCode()
 {
-return base.GetHashCode();
+return ID.GetHashCode();
 }
 
 
