@@ -267,7 +267,7 @@ RmrLabel = timp017bluetooth_expunit.RmrLabel;
 
 		 public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		 public virtual bool IsValid()
