@@ -302,7 +302,7 @@ RmrLabel = timp017bluetooth_expversion.RmrLabel;
 
 		 public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		 public virtual bool IsValid()
