@@ -594,9 +594,9 @@ namespace EvveTor
 		}
 
 		/// <summary>
-		/// Returns the default object hash code.
+		/// Returns the hash code of the ID, which Equals compares.
 		/// </summary>
-		public override int GetHashCode() { return base.GetHashCode(); }
+		public override int GetHashCode() { return ID.GetHashCode(); }
 			
 		/// <summary>
 		/// Check if this instance's data is valid.
