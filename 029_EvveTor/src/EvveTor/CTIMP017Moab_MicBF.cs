@@ -632,7 +632,7 @@ namespace EvveTor
 		
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 		
 		/// <summary>
