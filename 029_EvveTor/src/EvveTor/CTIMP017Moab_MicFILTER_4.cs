@@ -1002,7 +1002,7 @@ namespace EvveTor
         /// <returns>Hash code</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         /// <summary>
