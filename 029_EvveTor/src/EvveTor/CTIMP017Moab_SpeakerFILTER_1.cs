@@ -370,7 +370,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return( base.GetHashCode() );
+            return( ID.GetHashCode() );
         }
 
         #endregion
