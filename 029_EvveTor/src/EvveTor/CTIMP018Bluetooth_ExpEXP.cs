@@ -385,7 +385,7 @@ namespace EvveTor
 
         public override Int32 GetHashCode()
         {
-            return (base.GetHashCode());
+            return (ID.GetHashCode());
         }
 
         public virtual bool IsValid()
