@@ -160,7 +160,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _CLOCK.GetHashCode();
         }
 
         public virtual bool IsValid()
