@@ -118,7 +118,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _DISC.GetHashCode();
         }
 
         public virtual bool IsValid()
