@@ -132,7 +132,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _EPR.GetHashCode();
         }
 
         public virtual bool IsValid()
