@@ -44,7 +44,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _FILETX.GetHashCode();
         }
 
         public virtual bool IsValid()
