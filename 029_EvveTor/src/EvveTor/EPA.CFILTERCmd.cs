@@ -209,7 +209,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _FILTER.GetHashCode();
         }
 
         public virtual bool IsValid()
