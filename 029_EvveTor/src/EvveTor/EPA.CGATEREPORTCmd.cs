@@ -97,7 +97,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _GATEREPORT.GetHashCode();
         }
 
         public virtual bool IsValid()
