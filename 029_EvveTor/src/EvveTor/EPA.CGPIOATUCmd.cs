@@ -76,7 +76,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _GPIOATU.GetHashCode();
         }
 
         public virtual bool IsValid()
