@@ -76,7 +76,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _HEARTBEAT.GetHashCode();
         }
 
         public virtual bool IsValid()
