@@ -118,7 +118,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _LEVEL.GetHashCode();
         }
 
         public virtual bool IsValid()
