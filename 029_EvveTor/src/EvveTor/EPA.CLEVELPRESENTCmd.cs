@@ -97,7 +97,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _LEVELPRESENT.GetHashCode();
         }
 
         public virtual bool IsValid()
