@@ -111,7 +111,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _METERTABLE.GetHashCode();
         }
 
         public virtual bool IsValid()
