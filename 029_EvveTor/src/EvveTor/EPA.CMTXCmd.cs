@@ -174,7 +174,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _MTX.GetHashCode();
         }
 
         public virtual bool IsValid()
