@@ -125,7 +125,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _RAMP.GetHashCode();
         }
 
         public virtual bool IsValid()
