@@ -97,7 +97,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _RFSCAN.GetHashCode();
         }
 
         public virtual bool IsValid()
