@@ -111,7 +111,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _RFSCANLEVEL.GetHashCode();
         }
 
         public virtual bool IsValid()
