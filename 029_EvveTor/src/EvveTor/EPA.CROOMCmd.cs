@@ -146,7 +146,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _ROOM.GetHashCode();
         }
 
         public virtual bool IsValid()
