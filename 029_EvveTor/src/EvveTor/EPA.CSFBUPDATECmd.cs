@@ -90,7 +90,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _SFBUPDATE.GetHashCode();
         }
 
         public virtual bool IsValid()
