@@ -90,7 +90,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _SHUTDOWN.GetHashCode();
         }
 
         public virtual bool IsValid()
