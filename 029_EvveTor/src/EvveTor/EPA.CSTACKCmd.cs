@@ -104,7 +104,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _STACK.GetHashCode();
         }
 
         public virtual bool IsValid()
