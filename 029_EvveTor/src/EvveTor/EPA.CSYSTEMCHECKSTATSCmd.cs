@@ -104,7 +104,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _SYSTEMCHECKSTATS.GetHashCode();
         }
 
         public virtual bool IsValid()
