@@ -111,7 +111,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _UPLOAD.GetHashCode();
         }
 
         public virtual bool IsValid()
