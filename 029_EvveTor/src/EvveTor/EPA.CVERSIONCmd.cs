@@ -118,7 +118,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _VERSION.GetHashCode();
         }
 
         public virtual bool IsValid()
