@@ -111,7 +111,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _VOIPCFG.GetHashCode();
         }
 
         public virtual bool IsValid()
