@@ -90,7 +90,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _VOIPUPDATE.GetHashCode();
         }
 
         public virtual bool IsValid()
