@@ -83,7 +83,7 @@ namespace EvveTor
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _WAIT.GetHashCode();
         }
 
         public virtual bool IsValid()
