@@ -168,7 +168,7 @@ _HUD001Beamforming_MicUNIT.RmrLabel = rmrlabel;
 				&& _HUD001Beamforming_MicUNIT.RmrLabel == (other as CHUD001Beamforming_MicUNIT)._HUD001Beamforming_MicUNIT.RmrLabel;
 		}
 		public override int GetHashCode() {
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 		public virtual bool IsValid()
         {
@@ -435,7 +435,7 @@ _HUD001Beamforming_MicVERSION.RmrLabel = rmrlabel;
 				&& _HUD001Beamforming_MicVERSION.RmrLabel == (other as CHUD001Beamforming_MicVERSION)._HUD001Beamforming_MicVERSION.RmrLabel;
 		}
 		public override int GetHashCode() {
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 		public virtual bool IsValid()
         {
