@@ -649,7 +649,7 @@ namespace EvveTor
                 switch (parameterNumber)
                 {
                     case 1:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_GAIN);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_GAIN);
                         break;
                     case 2:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_MUTE);
@@ -661,10 +661,10 @@ namespace EvveTor
                         macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_MICLINE);
                         break;
                     case 7:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN);
                         break;
                     case 8:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN);
                         break;
                     case 9:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_DIG_CPY);
