@@ -911,16 +911,16 @@ namespace EvveTor
 					macrostring = string.Format("{0},{1}", prefix, TIMP017Moab_MicGATING_GATING_ADAPT_AMB);
 					break;
 				case 7: // TIMP017Moab_MicGATING_GATING_AMB_LEVEL
-					macrostring = string.Format("{0},{1}", prefix, TIMP017Moab_MicGATING_GATING_AMB_LEVEL);
+					macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017Moab_MicGATING_GATING_AMB_LEVEL);
 					break;
 				case 8: // TIMP017Moab_MicGATING_GATING_OFF_ATTEN
-					macrostring = string.Format("{0},{1}", prefix, TIMP017Moab_MicGATING_GATING_OFF_ATTEN);
+					macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017Moab_MicGATING_GATING_OFF_ATTEN);
 					break;
 				case 9: // TIMP017Moab_MicGATING_GATING_GATE_RATIO
-					macrostring = string.Format("{0},{1}", prefix, TIMP017Moab_MicGATING_GATING_GATE_RATIO);
+					macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017Moab_MicGATING_GATING_GATE_RATIO);
 					break;
 				case 10: // TIMP017Moab_MicGATING_GATING_HOLD_TIME
-					macrostring = string.Format("{0},{1}", prefix, TIMP017Moab_MicGATING_GATING_HOLD_TIME);
+					macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017Moab_MicGATING_GATING_HOLD_TIME);
 					break;
 				case 11: // TIMP017Moab_MicGATING_GATING_DECAY_RATE
 					macrostring = string.Format("{0},{1}", prefix, TIMP017Moab_MicGATING_GATING_DECAY_RATE);
