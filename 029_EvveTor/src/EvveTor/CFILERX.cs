@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using C1 = EvveTor;
 
@@ -654,19 +655,19 @@ namespace EvveTor
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0/*SubBlockNumber*/, (ushort)0/*ParameterNumber*/,FILERX_BXNL);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0/*SubBlockNumber*/, (ushort)0/*ParameterNumber*/,FILERX_BXNL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0/*SubBlockNumber*/, (ushort)1/*ParameterNumber*/,FILERX_BXN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0/*SubBlockNumber*/, (ushort)2/*ParameterNumber*/,FILERX_FT);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0/*SubBlockNumber*/, (ushort)3/*ParameterNumber*/,FILERX_SEQ);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0/*SubBlockNumber*/, (ushort)4/*ParameterNumber*/,FILERX_MD5L);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0/*SubBlockNumber*/, (ushort)2/*ParameterNumber*/,FILERX_FT);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0/*SubBlockNumber*/, (ushort)3/*ParameterNumber*/,FILERX_SEQ);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0/*SubBlockNumber*/, (ushort)4/*ParameterNumber*/,FILERX_MD5L);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0/*SubBlockNumber*/, (ushort)5/*ParameterNumber*/,FILERX_MD5);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0/*SubBlockNumber*/, (ushort)6/*ParameterNumber*/,FILERX_FSIZEL);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0/*SubBlockNumber*/, (ushort)6/*ParameterNumber*/,FILERX_FSIZEL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0/*SubBlockNumber*/, (ushort)7/*ParameterNumber*/,FILERX_FSIZE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0/*SubBlockNumber*/, (ushort)8/*ParameterNumber*/,FILERX_FNL);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0/*SubBlockNumber*/, (ushort)8/*ParameterNumber*/,FILERX_FNL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0/*SubBlockNumber*/, (ushort)9/*ParameterNumber*/,FILERX_FN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0/*SubBlockNumber*/, (ushort)10/*ParameterNumber*/,FILERX_PVL);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0/*SubBlockNumber*/, (ushort)10/*ParameterNumber*/,FILERX_PVL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0/*SubBlockNumber*/, (ushort)11/*ParameterNumber*/,FILERX_PV);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0/*SubBlockNumber*/, (ushort)12/*ParameterNumber*/,FILERX_MSGL);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)0/*SubBlockNumber*/, (ushort)12/*ParameterNumber*/,FILERX_MSGL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0/*SubBlockNumber*/, (ushort)13/*ParameterNumber*/,FILERX_MSG);
         }
 
@@ -694,7 +695,7 @@ namespace EvveTor
                     {
                         // The result holds only the prefix and the value, for example "P,5" for
                         // prefix "P". The sub-block and parameter number are not repeated in it.
-                        macrostring = string.Format("{0},{1}", prefix, FILERX_BXNL);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FILERX_BXNL);
                         break;
                     }
                     case 1: // FILERX_BXN
@@ -704,17 +705,17 @@ namespace EvveTor
                     }
                     case 2: // FILERX_FT
                     {
-                        macrostring = string.Format("{0},{1}", prefix, FILERX_FT);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FILERX_FT);
                         break;
                     }
                     case 3: // FILERX_SEQ
                     {
-                        macrostring = string.Format("{0},{1}", prefix, FILERX_SEQ);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FILERX_SEQ);
                         break;
                     }
                     case 4: // FILERX_MD5L
                     {
-                        macrostring = string.Format("{0},{1}", prefix, FILERX_MD5L);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FILERX_MD5L);
                         break;
                     }
                     case 5: // FILERX_MD5
@@ -724,7 +725,7 @@ namespace EvveTor
                     }
                     case 6: // FILERX_FSIZEL
                     {
-                        macrostring = string.Format("{0},{1}", prefix, FILERX_FSIZEL);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FILERX_FSIZEL);
                         break;
                     }
                     case 7: // FILERX_FSIZE
@@ -734,7 +735,7 @@ namespace EvveTor
                     }
                     case 8: // FILERX_FNL
                     {
-                        macrostring = string.Format("{0},{1}", prefix, FILERX_FNL);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FILERX_FNL);
                         break;
                     }
                     case 9: // FILERX_FN
@@ -744,7 +745,7 @@ namespace EvveTor
                     }
                     case 10: // FILERX_PVL
                     {
-                        macrostring = string.Format("{0},{1}", prefix, FILERX_PVL);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FILERX_PVL);
                         break;
                     }
                     case 11: // FILERX_PV
@@ -754,7 +755,7 @@ namespace EvveTor
                     }
                     case 12: // FILERX_MSGL
                     {
-                        macrostring = string.Format("{0},{1}", prefix, FILERX_MSGL);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FILERX_MSGL);
                         break;
                     }
                     case 13: // FILERX_MSG
