@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Xml.Linq;
 using System.Net.Sockets;
 
@@ -740,31 +741,31 @@ namespace EvveTor
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TPC_.FILETX, (UInt16)FILETX_BXNL_ParameterNumber, FILETX_BXNL);
+            configString += System.String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TPC_.FILETX, (UInt16)FILETX_BXNL_ParameterNumber, FILETX_BXNL);
 
             configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TPC_.FILETX, (UInt16)FILETX_BXN_ParameterNumber, FILETX_BXN);
 
-            configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TPC_.FILETX, (UInt16)FILETX_FT_ParameterNumber, FILETX_FT);
+            configString += System.String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TPC_.FILETX, (UInt16)FILETX_FT_ParameterNumber, FILETX_FT);
 
-            configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TPC_.FILETX, (UInt16)FILETX_SEQ_ParameterNumber, FILETX_SEQ);
+            configString += System.String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TPC_.FILETX, (UInt16)FILETX_SEQ_ParameterNumber, FILETX_SEQ);
 
-            configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TPC_.FILETX, (UInt16)FILETX_MD5L_ParameterNumber, FILETX_MD5L);
+            configString += System.String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TPC_.FILETX, (UInt16)FILETX_MD5L_ParameterNumber, FILETX_MD5L);
 
             configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TPC_.FILETX, (UInt16)FILETX_MD5_ParameterNumber, FILETX_MD5);
 
-            configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TPC_.FILETX, (UInt16)FILETX_FSIZEL_ParameterNumber, FILETX_FSIZEL);
+            configString += System.String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TPC_.FILETX, (UInt16)FILETX_FSIZEL_ParameterNumber, FILETX_FSIZEL);
 
             configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TPC_.FILETX, (UInt16)FILETX_FSIZE_ParameterNumber, FILETX_FSIZE);
 
-            configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TPC_.FILETX, (UInt16)FILETX_FNL_ParameterNumber, FILETX_FNL);
+            configString += System.String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TPC_.FILETX, (UInt16)FILETX_FNL_ParameterNumber, FILETX_FNL);
 
             configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TPC_.FILETX, (UInt16)FILETX_FN_ParameterNumber, FILETX_FN);
 
-            configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TPC_.FILETX, (UInt16)FILETX_PVL_ParameterNumber, FILETX_PVL);
+            configString += System.String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TPC_.FILETX, (UInt16)FILETX_PVL_ParameterNumber, FILETX_PVL);
 
             configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TPC_.FILETX, (UInt16)FILETX_PV_ParameterNumber, FILETX_PV);
 
-            configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TPC_.FILETX, (UInt16)FILETX_MSGL_ParameterNumber, FILETX_MSGL);
+            configString += System.String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TPC_.FILETX, (UInt16)FILETX_MSGL_ParameterNumber, FILETX_MSGL);
 
             configString += System.String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TPC_.FILETX, (UInt16)FILETX_MSG_ParameterNumber, FILETX_MSG);
 
@@ -798,7 +799,7 @@ namespace EvveTor
                 {
                     case 0:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, FILETX_BXNL);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FILETX_BXNL);
                         }
                         break;
                     case 1:
@@ -808,17 +809,17 @@ namespace EvveTor
                         break;
                     case 2:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, FILETX_FT);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FILETX_FT);
                         }
                         break;
                     case 3:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, FILETX_SEQ);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FILETX_SEQ);
                         }
                         break;
                     case 4:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, FILETX_MD5L);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FILETX_MD5L);
                         }
                         break;
                     case 5:
@@ -828,7 +829,7 @@ namespace EvveTor
                         break;
                     case 6:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, FILETX_FSIZEL);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FILETX_FSIZEL);
                         }
                         break;
                     case 7:
@@ -838,7 +839,7 @@ namespace EvveTor
                         break;
                     case 8:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, FILETX_FNL);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FILETX_FNL);
                         }
                         break;
                     case 9:
@@ -848,7 +849,7 @@ namespace EvveTor
                         break;
                     case 10:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, FILETX_PVL);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FILETX_PVL);
                         }
                         break;
                     case 11:
@@ -858,7 +859,7 @@ namespace EvveTor
                         break;
                     case 12:
                         {
-                            macrostring = string.Format("{0},{1}", prefix, FILETX_MSGL);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FILETX_MSGL);
                         }
                         break;
                     case 13:
