@@ -748,7 +748,7 @@ if (IsValidRmrLabel(temp))
      /// </returns>
      public override int GetHashCode()
      {
-         return base.GetHashCode();
+         return ID.GetHashCode();
      }
 
      public virtual bool IsValid()
@@ -881,29 +881,29 @@ configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, 0x6, 8, ET
 
      /// <summary>
      /// Appends to payload in parameter-number order. Byte fields go through
-     /// C1Packet.ConvertNumberToString with their MaxParameterSize, and string fields are appended
-     /// at their current length.
+     /// C1Packet.ConvertNumberToString with their MaxParameterSize, and string fields are padded
+     /// with NULs to their MaxParameterSize, the widths SetEPACommandPayload reads.
      /// </summary>
      public virtual void GetEPACommandPayload(ref string payload)
      {
           // The last argument is the length of the value's decimal text, which is 1 for both 0 and
           // 1.
           payload += C1Packet.ConvertNumberToString( ETHERNET_PORT_DHCP_ENABLE, ETHERNET_PORT_DHCP_ENABLE_MaxParameterSize  , ETHERNET_PORT_DHCP_ENABLE.ToString().Length );
-          payload += ETHERNET_PORT_STATIC_IP;
-          payload += ETHERNET_PORT_STATIC_SUBNET;
-          payload += ETHERNET_PORT_STATIC_GATEWAY;
-          payload += ETHERNET_PORT_STATIC_DNS;
-          payload += ETHERNET_PORT_STATIC_ALT_DNS;
-          payload += ETHERNET_PORT_STATIC_DOMAIN_NAME;
+          payload += ETHERNET_PORT_STATIC_IP.PadRight((int)ETHERNET_PORT_STATIC_IP_MaxParameterSize, '\0');
+          payload += ETHERNET_PORT_STATIC_SUBNET.PadRight((int)ETHERNET_PORT_STATIC_SUBNET_MaxParameterSize, '\0');
+          payload += ETHERNET_PORT_STATIC_GATEWAY.PadRight((int)ETHERNET_PORT_STATIC_GATEWAY_MaxParameterSize, '\0');
+          payload += ETHERNET_PORT_STATIC_DNS.PadRight((int)ETHERNET_PORT_STATIC_DNS_MaxParameterSize, '\0');
+          payload += ETHERNET_PORT_STATIC_ALT_DNS.PadRight((int)ETHERNET_PORT_STATIC_ALT_DNS_MaxParameterSize, '\0');
+          payload += ETHERNET_PORT_STATIC_DOMAIN_NAME.PadRight((int)ETHERNET_PORT_STATIC_DOMAIN_NAME_MaxParameterSize, '\0');
           payload += C1Packet.ConvertNumberToString( ETHERNET_PORT_UPDATE, ETHERNET_PORT_UPDATE_MaxParameterSize  , ETHERNET_PORT_UPDATE.ToString().Length );
-          payload += ETHERNET_PORT_MAC;
-          payload += ETHERNET_PORT_IP;
-          payload += ETHERNET_PORT_LINK_STATUS;
-          payload += ETHERNET_PORT_SUBNET;
-          payload += ETHERNET_PORT_GATEWAY;
-          payload += ETHERNET_PORT_DNS;
-          payload += ETHERNET_PORT_ALT_DNS;
-          payload += ETHERNET_PORT_DOMAIN_NAME;
+          payload += ETHERNET_PORT_MAC.PadRight((int)ETHERNET_PORT_MAC_MaxParameterSize, '\0');
+          payload += ETHERNET_PORT_IP.PadRight((int)ETHERNET_PORT_IP_MaxParameterSize, '\0');
+          payload += ETHERNET_PORT_LINK_STATUS.PadRight((int)ETHERNET_PORT_LINK_STATUS_MaxParameterSize, '\0');
+          payload += ETHERNET_PORT_SUBNET.PadRight((int)ETHERNET_PORT_SUBNET_MaxParameterSize, '\0');
+          payload += ETHERNET_PORT_GATEWAY.PadRight((int)ETHERNET_PORT_GATEWAY_MaxParameterSize, '\0');
+          payload += ETHERNET_PORT_DNS.PadRight((int)ETHERNET_PORT_DNS_MaxParameterSize, '\0');
+          payload += ETHERNET_PORT_ALT_DNS.PadRight((int)ETHERNET_PORT_ALT_DNS_MaxParameterSize, '\0');
+          payload += ETHERNET_PORT_DOMAIN_NAME.PadRight((int)ETHERNET_PORT_DOMAIN_NAME_MaxParameterSize, '\0');
      }
 
      /// <summary>
