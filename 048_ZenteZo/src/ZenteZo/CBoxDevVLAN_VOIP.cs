@@ -723,7 +723,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
                 
         public virtual bool IsValid()
@@ -879,22 +879,22 @@ namespace ZenteZo
         public virtual void GetEPACommandPayload(ref string payload)
         {            
             // Numeric fields pass their MaxParameterSize and the length of their decimal text to
-            // C1Packet.ConvertNumberToString. String fields are appended as they stand.
+            // C1Packet.ConvertNumberToString. String fields are padded with '\0' to their MaxParameterSize.
             payload += C1Packet.ConvertNumberToString(VLAN_VOIP_LLDP_ENABLE, VLAN_VOIP_LLDP_ENABLE_MaxParameterSize, VLAN_VOIP_LLDP_ENABLE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(VLAN_VOIP_ID, VLAN_VOIP_ID_MaxParameterSize, VLAN_VOIP_ID.ToString().Length);
             payload += C1Packet.ConvertNumberToString(VLAN_VOIP_PRIORITY, VLAN_VOIP_PRIORITY_MaxParameterSize, VLAN_VOIP_PRIORITY.ToString().Length);
-            payload += VLAN_VOIP_STATIC_IP;
-            payload += VLAN_VOIP_STATIC_SUBNET;
-            payload += VLAN_VOIP_STATIC_GATEWAY;
-            payload += VLAN_VOIP_STATIC_DNS;
-            payload += VLAN_VOIP_STATIC_ALT_DNS;
+            payload += VLAN_VOIP_STATIC_IP.PadRight((int)VLAN_VOIP_STATIC_IP_MaxParameterSize, '\0');
+            payload += VLAN_VOIP_STATIC_SUBNET.PadRight((int)VLAN_VOIP_STATIC_SUBNET_MaxParameterSize, '\0');
+            payload += VLAN_VOIP_STATIC_GATEWAY.PadRight((int)VLAN_VOIP_STATIC_GATEWAY_MaxParameterSize, '\0');
+            payload += VLAN_VOIP_STATIC_DNS.PadRight((int)VLAN_VOIP_STATIC_DNS_MaxParameterSize, '\0');
+            payload += VLAN_VOIP_STATIC_ALT_DNS.PadRight((int)VLAN_VOIP_STATIC_ALT_DNS_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(VLAN_VOIP_DHCP_ENABLE, VLAN_VOIP_DHCP_ENABLE_MaxParameterSize, VLAN_VOIP_DHCP_ENABLE.ToString().Length);
-            payload += VLAN_VOIP_IP;
-            payload += VLAN_VOIP_LINK_STATUS;
-            payload += VLAN_VOIP_SUBNET;
-            payload += VLAN_VOIP_GATEWAY;
-            payload += VLAN_VOIP_DNS;
-            payload += VLAN_VOIP_ALT_DNS;
+            payload += VLAN_VOIP_IP.PadRight((int)VLAN_VOIP_IP_MaxParameterSize, '\0');
+            payload += VLAN_VOIP_LINK_STATUS.PadRight((int)VLAN_VOIP_LINK_STATUS_MaxParameterSize, '\0');
+            payload += VLAN_VOIP_SUBNET.PadRight((int)VLAN_VOIP_SUBNET_MaxParameterSize, '\0');
+            payload += VLAN_VOIP_GATEWAY.PadRight((int)VLAN_VOIP_GATEWAY_MaxParameterSize, '\0');
+            payload += VLAN_VOIP_DNS.PadRight((int)VLAN_VOIP_DNS_MaxParameterSize, '\0');
+            payload += VLAN_VOIP_ALT_DNS.PadRight((int)VLAN_VOIP_ALT_DNS_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(VLAN_VOIP_UNIQUE_MAC, VLAN_VOIP_UNIQUE_MAC_MaxParameterSize, VLAN_VOIP_UNIQUE_MAC.ToString().Length);
         }
         
