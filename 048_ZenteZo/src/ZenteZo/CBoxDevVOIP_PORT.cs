@@ -1052,7 +1052,7 @@ namespace ZenteZo
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		public virtual bool IsValid()
@@ -1169,22 +1169,22 @@ namespace ZenteZo
 			// DHCP is the only numeric field. It is converted using its maximum size of 3 and the
 			// length of its decimal text, which is 1 because the setter keeps the value at 0 or 1.
 			payload += C1Packet.ConvertNumberToString((decimal)VOIP_PORT_DHCP_ENABLE, VOIP_PORT_DHCP_ENABLE_MaxParameterSize, VOIP_PORT_DHCP_ENABLE.ToString().Length);
-			payload += VOIP_PORT_STATIC_IP;
-			payload += VOIP_PORT_STATIC_SUBNET;
-			payload += VOIP_PORT_STATIC_GATEWAY;
-			payload += VOIP_PORT_STATIC_DNS;
-			payload += VOIP_PORT_STATIC_ALT_DNS;
-			payload += VOIP_PORT_STATIC_DOMAIN_NAME;
+			payload += VOIP_PORT_STATIC_IP.PadRight((int)VOIP_PORT_STATIC_IP_MaxParameterSize, '\0');
+			payload += VOIP_PORT_STATIC_SUBNET.PadRight((int)VOIP_PORT_STATIC_SUBNET_MaxParameterSize, '\0');
+			payload += VOIP_PORT_STATIC_GATEWAY.PadRight((int)VOIP_PORT_STATIC_GATEWAY_MaxParameterSize, '\0');
+			payload += VOIP_PORT_STATIC_DNS.PadRight((int)VOIP_PORT_STATIC_DNS_MaxParameterSize, '\0');
+			payload += VOIP_PORT_STATIC_ALT_DNS.PadRight((int)VOIP_PORT_STATIC_ALT_DNS_MaxParameterSize, '\0');
+			payload += VOIP_PORT_STATIC_DOMAIN_NAME.PadRight((int)VOIP_PORT_STATIC_DOMAIN_NAME_MaxParameterSize, '\0');
 			// The validators accept only the empty string for MAC, IP and link status, so these
 			// three appends add nothing.
-			payload += VOIP_PORT_MAC;
-			payload += VOIP_PORT_IP;
-			payload += VOIP_PORT_LINK_STATUS;
-			payload += VOIP_PORT_SUBNET;
-			payload += VOIP_PORT_GATEWAY;
-			payload += VOIP_PORT_DNS;
-			payload += VOIP_PORT_ALT_DNS;
-			payload += VOIP_PORT_DOMAIN_NAME;
+			payload += VOIP_PORT_MAC.PadRight((int)VOIP_PORT_MAC_MaxParameterSize, '\0');
+			payload += VOIP_PORT_IP.PadRight((int)VOIP_PORT_IP_MaxParameterSize, '\0');
+			payload += VOIP_PORT_LINK_STATUS.PadRight((int)VOIP_PORT_LINK_STATUS_MaxParameterSize, '\0');
+			payload += VOIP_PORT_SUBNET.PadRight((int)VOIP_PORT_SUBNET_MaxParameterSize, '\0');
+			payload += VOIP_PORT_GATEWAY.PadRight((int)VOIP_PORT_GATEWAY_MaxParameterSize, '\0');
+			payload += VOIP_PORT_DNS.PadRight((int)VOIP_PORT_DNS_MaxParameterSize, '\0');
+			payload += VOIP_PORT_ALT_DNS.PadRight((int)VOIP_PORT_ALT_DNS_MaxParameterSize, '\0');
+			payload += VOIP_PORT_DOMAIN_NAME.PadRight((int)VOIP_PORT_DOMAIN_NAME_MaxParameterSize, '\0');
 		}
 
 		/// <summary>
