@@ -52,7 +52,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _Block.GetHashCode();
         }
 
         public virtual bool IsValid()
