@@ -57,7 +57,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _GPIOATU_IN.GetHashCode();
         }
 
         public virtual bool IsValid()
