@@ -445,7 +445,7 @@ RmrLabel = hud001hmicrophonefilter_4.RmrLabel;
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return Id.GetHashCode();
 		}
 
 		public virtual bool IsValid()
@@ -565,18 +565,18 @@ switch (parameterNumber)
 		
 		/// <summary>
 		/// This appends to the caller's payload rather than replacing it. The numeric fields go
-		/// through C1Packet with their maximum size, but the string fields are appended as they
-		/// are, with no padding here.
+		/// through C1Packet with their maximum size, and the string fields are padded with '\0'
+		/// to their maximum size.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// The digit count of TYPE's decimal text is passed alongside the maximum width of 3.
 			payload = payload + C1Packet.ConvertNumberToString(HUD001HMicrophoneFILTER_4_FILTER_4_TYPE, HUD001HMicrophoneFILTER_4_FILTER_4_TYPE_MaxParameterSize, HUD001HMicrophoneFILTER_4_FILTER_4_TYPE.ToString().Length);
-payload = payload + HUD001HMicrophoneFILTER_4_FILTER_4_FCY;
-payload = payload + HUD001HMicrophoneFILTER_4_FILTER_4_GAIN;
-payload = payload + HUD001HMicrophoneFILTER_4_FILTER_4_SLOPE;
-payload = payload + HUD001HMicrophoneFILTER_4_FILTER_4_SFT;
-payload = payload + HUD001HMicrophoneFILTER_4_FILTER_4_BW;
+payload = payload + HUD001HMicrophoneFILTER_4_FILTER_4_FCY.PadRight((int)HUD001HMicrophoneFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+payload = payload + HUD001HMicrophoneFILTER_4_FILTER_4_GAIN.PadRight((int)HUD001HMicrophoneFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+payload = payload + HUD001HMicrophoneFILTER_4_FILTER_4_SLOPE.PadRight((int)HUD001HMicrophoneFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+payload = payload + HUD001HMicrophoneFILTER_4_FILTER_4_SFT.PadRight((int)HUD001HMicrophoneFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+payload = payload + HUD001HMicrophoneFILTER_4_FILTER_4_BW.PadRight((int)HUD001HMicrophoneFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
 payload = payload + C1Packet.ConvertNumberToString(HUD001HMicrophoneFILTER_4_FILTER_4_ENABLE, HUD001HMicrophoneFILTER_4_FILTER_4_ENABLE_MaxParameterSize, HUD001HMicrophoneFILTER_4_FILTER_4_ENABLE.ToString().Length);
 		}
 
