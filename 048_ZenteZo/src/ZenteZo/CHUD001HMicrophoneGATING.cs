@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.ComponentModel;
 using System.Xml.Linq;
 using System.Collections.Generic;
@@ -638,7 +639,7 @@ namespace ZenteZo
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		public virtual bool IsValid()
@@ -674,8 +675,8 @@ namespace ZenteZo
 		/// Appends one CRLF-terminated line per parameter 1 to 12, as
 		/// "{configBeginning}6,{n},{value}", and keeps any text already in configString. A null
 		/// configString acts as empty, since string concatenation treats null that way. Decimals
-		/// keep their scale, so hold time 0.30m prints "0.30". string.Format uses the current
-		/// culture, which sets the decimal separator. An empty status yields a line ending in
+		/// keep their scale, so hold time 0.30m prints "0.30". string.Format uses the invariant
+		/// culture, so the decimal separator is a point. An empty status yields a line ending in
 		/// ",12,".
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
@@ -686,10 +687,10 @@ namespace ZenteZo
 			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,6,4,(HUD001HMicrophoneGATING_GATING_CHAIRMAN));
 			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,6,5,(HUD001HMicrophoneGATING_GATING_PA_ADAPT));
 			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,6,6,(HUD001HMicrophoneGATING_GATING_ADAPT_AMB));
-			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,6,7,(HUD001HMicrophoneGATING_GATING_AMB_LEVEL));
-			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,6,8,(HUD001HMicrophoneGATING_GATING_OFF_ATTEN));
-			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,6,9,(HUD001HMicrophoneGATING_GATING_GATE_RATIO));
-			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,6,10,(HUD001HMicrophoneGATING_GATING_HOLD_TIME));
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,6,7,(HUD001HMicrophoneGATING_GATING_AMB_LEVEL));
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,6,8,(HUD001HMicrophoneGATING_GATING_OFF_ATTEN));
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,6,9,(HUD001HMicrophoneGATING_GATING_GATE_RATIO));
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,6,10,(HUD001HMicrophoneGATING_GATING_HOLD_TIME));
 			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,6,11,(HUD001HMicrophoneGATING_GATING_DECAY_RATE));
 			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,6,12,(HUD001HMicrophoneGATING_GATING_STATUS));
 		}
@@ -742,19 +743,19 @@ namespace ZenteZo
 							break;
 						case (int)(7):
 							
-							macrostring = string.Format("{0},{1}",prefix,(HUD001HMicrophoneGATING_GATING_AMB_LEVEL));
+							macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",prefix,(HUD001HMicrophoneGATING_GATING_AMB_LEVEL));
 							break;
 						case (int)(8):
 							
-							macrostring = string.Format("{0},{1}",prefix,(HUD001HMicrophoneGATING_GATING_OFF_ATTEN));
+							macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",prefix,(HUD001HMicrophoneGATING_GATING_OFF_ATTEN));
 							break;
 						case (int)(9):
 							
-							macrostring = string.Format("{0},{1}",prefix,(HUD001HMicrophoneGATING_GATING_GATE_RATIO));
+							macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",prefix,(HUD001HMicrophoneGATING_GATING_GATE_RATIO));
 							break;
 						case (int)(10):
 							
-							macrostring = string.Format("{0},{1}",prefix,(HUD001HMicrophoneGATING_GATING_HOLD_TIME));
+							macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",prefix,(HUD001HMicrophoneGATING_GATING_HOLD_TIME));
 							break;
 						case (int)(11):
 							
