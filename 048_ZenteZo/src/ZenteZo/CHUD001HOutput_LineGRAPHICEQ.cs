@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -567,7 +568,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            int result = base.GetHashCode();
+            int result = ID.GetHashCode();
             return result;
         }
 
@@ -620,40 +621,40 @@ namespace ZenteZo
             // Each line is the prefix, block number 6, the parameter number, the value, then CRLF.
             // With ID 42 and gain 1 at -3.5, the second line is "6,42,6,2,-3.5\r\n". Parameter
             // numbers 1 to 11 must stay in step with the ParameterNumber properties and with
-            // GetEPAMacroString. The value is formatted with the current culture.
+            // GetEPAMacroString. The value is formatted with the invariant culture.
             string blockString = string.Format( "{0}{1},{2},{3}\r\n", configBeginning, ( ushort )6, 1,
                 HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_ENABLE );
             // configString is only appended to and never cleared. A null start behaves as empty
             // under string concatenation.
             configString += blockString;
-            blockString = string.Format( "{0}{1},{2},{3}\r\n", configBeginning, ( ushort )6, 2,
+            blockString = string.Format( CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ( ushort )6, 2,
                 HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_1 );
             configString += blockString;
-            blockString = string.Format( "{0}{1},{2},{3}\r\n", configBeginning, ( ushort )6, 3,
+            blockString = string.Format( CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ( ushort )6, 3,
                 HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_2 );
             configString += blockString;
-            blockString = string.Format( "{0}{1},{2},{3}\r\n", configBeginning, ( ushort )6, 4,
+            blockString = string.Format( CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ( ushort )6, 4,
                 HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_3 );
             configString += blockString;
-            blockString = string.Format( "{0}{1},{2},{3}\r\n", configBeginning, ( ushort )6, 5,
+            blockString = string.Format( CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ( ushort )6, 5,
                 HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_4 );
             configString += blockString;
-            blockString = string.Format( "{0}{1},{2},{3}\r\n", configBeginning, ( ushort )6, 6,
+            blockString = string.Format( CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ( ushort )6, 6,
                 HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_5 );
             configString += blockString;
-            blockString = string.Format( "{0}{1},{2},{3}\r\n", configBeginning, ( ushort )6, 7,
+            blockString = string.Format( CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ( ushort )6, 7,
                 HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_6 );
             configString += blockString;
-            blockString = string.Format( "{0}{1},{2},{3}\r\n", configBeginning, ( ushort )6, 8,
+            blockString = string.Format( CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ( ushort )6, 8,
                 HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_7 );
             configString += blockString;
-            blockString = string.Format( "{0}{1},{2},{3}\r\n", configBeginning, ( ushort )6, 9,
+            blockString = string.Format( CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ( ushort )6, 9,
                 HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_8 );
             configString += blockString;
-            blockString = string.Format( "{0}{1},{2},{3}\r\n", configBeginning, ( ushort )6, 10,
+            blockString = string.Format( CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ( ushort )6, 10,
                 HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_9 );
             configString += blockString;
-            blockString = string.Format( "{0}{1},{2},{3}\r\n", configBeginning, ( ushort )6, 11,
+            blockString = string.Format( CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ( ushort )6, 11,
                 HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_10 );
             configString += blockString;
         }
@@ -683,34 +684,34 @@ namespace ZenteZo
                         macrostring = string.Format( "{0},{1}", prefix, HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_ENABLE );
                         break;
                     case 2:
-                        macrostring = string.Format( "{0},{1}", prefix, HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_1 );
+                        macrostring = string.Format( CultureInfo.InvariantCulture, "{0},{1}", prefix, HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_1 );
                         break;
                     case 3:
-                        macrostring = string.Format( "{0},{1}", prefix, HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_2 );
+                        macrostring = string.Format( CultureInfo.InvariantCulture, "{0},{1}", prefix, HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_2 );
                         break;
                     case 4:
-                        macrostring = string.Format( "{0},{1}", prefix, HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_3 );
+                        macrostring = string.Format( CultureInfo.InvariantCulture, "{0},{1}", prefix, HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_3 );
                         break;
                     case 5:
-                        macrostring = string.Format( "{0},{1}", prefix, HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_4 );
+                        macrostring = string.Format( CultureInfo.InvariantCulture, "{0},{1}", prefix, HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_4 );
                         break;
                     case 6:
-                        macrostring = string.Format( "{0},{1}", prefix, HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_5 );
+                        macrostring = string.Format( CultureInfo.InvariantCulture, "{0},{1}", prefix, HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_5 );
                         break;
                     case 7:
-                        macrostring = string.Format( "{0},{1}", prefix, HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_6 );
+                        macrostring = string.Format( CultureInfo.InvariantCulture, "{0},{1}", prefix, HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_6 );
                         break;
                     case 8:
-                        macrostring = string.Format( "{0},{1}", prefix, HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_7 );
+                        macrostring = string.Format( CultureInfo.InvariantCulture, "{0},{1}", prefix, HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_7 );
                         break;
                     case 9:
-                        macrostring = string.Format( "{0},{1}", prefix, HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_8 );
+                        macrostring = string.Format( CultureInfo.InvariantCulture, "{0},{1}", prefix, HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_8 );
                         break;
                     case 10:
-                        macrostring = string.Format( "{0},{1}", prefix, HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_9 );
+                        macrostring = string.Format( CultureInfo.InvariantCulture, "{0},{1}", prefix, HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_9 );
                         break;
                     case 11:
-                        macrostring = string.Format( "{0},{1}", prefix, HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_10 );
+                        macrostring = string.Format( CultureInfo.InvariantCulture, "{0},{1}", prefix, HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_10 );
                         break;
                 }
             }
