@@ -495,7 +495,7 @@ namespace ZenteZo
         /// Calculate a hash code for this object
         /// </summary>
         public override int GetHashCode() {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         /// <summary>
@@ -588,14 +588,13 @@ namespace ZenteZo
             // TYPE is written as a number in a field of TYPE_MaxParameterSize (3) characters. The
             // field order here must match SetEPACommandPayload and GetEPAPayloadLength.
             payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_10_FILTER_10_TYPE, HUD001HProcessingFILTER_10_FILTER_10_TYPE_MaxParameterSize, HUD001HProcessingFILTER_10_FILTER_10_TYPE.ToString().Length);
-            // String fields are appended as stored, with no padding added in this method. Their
-            // lengths therefore decide where every later field starts when the payload is read
-            // back at fixed widths.
-            payload += HUD001HProcessingFILTER_10_FILTER_10_FCY;
-            payload += HUD001HProcessingFILTER_10_FILTER_10_GAIN;
-            payload += HUD001HProcessingFILTER_10_FILTER_10_SLOPE;
-            payload += HUD001HProcessingFILTER_10_FILTER_10_SFT;
-            payload += HUD001HProcessingFILTER_10_FILTER_10_BW;
+            // String fields are padded with '\0' to their MaxParameterSize, so every later field
+            // starts where the fixed-width reader expects it.
+            payload += HUD001HProcessingFILTER_10_FILTER_10_FCY.PadRight((int)HUD001HProcessingFILTER_10_FILTER_10_FCY_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_10_FILTER_10_GAIN.PadRight((int)HUD001HProcessingFILTER_10_FILTER_10_GAIN_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_10_FILTER_10_SLOPE.PadRight((int)HUD001HProcessingFILTER_10_FILTER_10_SLOPE_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_10_FILTER_10_SFT.PadRight((int)HUD001HProcessingFILTER_10_FILTER_10_SFT_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_10_FILTER_10_BW.PadRight((int)HUD001HProcessingFILTER_10_FILTER_10_BW_MaxParameterSize, '\0');
             // ENABLE is written last, as a number in a field of ENABLE_MaxParameterSize (6)
             // characters.
             payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_10_FILTER_10_ENABLE, HUD001HProcessingFILTER_10_FILTER_10_ENABLE_MaxParameterSize, HUD001HProcessingFILTER_10_FILTER_10_ENABLE.ToString().Length);
