@@ -526,7 +526,7 @@ namespace ZenteZo
 		/// <returns>An integer value that specifies the hash code for this instance.</returns>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 		
 		public virtual bool IsValid()
@@ -658,18 +658,18 @@ namespace ZenteZo
 		}
 		
 		/// <summary>
-		/// Appends in the order SetEPACommandPayload reads. The string fields are appended as
-		/// stored, with no separator. The two numbers go through C1Packet.ConvertNumberToString
+		/// Appends in the order SetEPACommandPayload reads. The string fields are padded with '\0'
+		/// to their maximum size, with no separator. The two numbers go through C1Packet.ConvertNumberToString
 		/// with their maximum size.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload )
 		{
 			payload = payload + C1Packet.ConvertNumberToString(this.HUD001HProcessingFILTER_6_FILTER_6_TYPE,CHUD001HProcessingFILTER_6.HUD001HProcessingFILTER_6_FILTER_6_TYPE_MaxParameterSize,this.HUD001HProcessingFILTER_6_FILTER_6_TYPE.ToString().Length);
-			payload = payload + this.HUD001HProcessingFILTER_6_FILTER_6_FCY;
-			payload = payload + this.HUD001HProcessingFILTER_6_FILTER_6_GAIN;
-			payload = payload + this.HUD001HProcessingFILTER_6_FILTER_6_SLOPE;
-			payload = payload + this.HUD001HProcessingFILTER_6_FILTER_6_SFT;
-			payload = payload + this.HUD001HProcessingFILTER_6_FILTER_6_BW;
+			payload = payload + this.HUD001HProcessingFILTER_6_FILTER_6_FCY.PadRight((int)HUD001HProcessingFILTER_6_FILTER_6_FCY_MaxParameterSize, '\0');
+			payload = payload + this.HUD001HProcessingFILTER_6_FILTER_6_GAIN.PadRight((int)HUD001HProcessingFILTER_6_FILTER_6_GAIN_MaxParameterSize, '\0');
+			payload = payload + this.HUD001HProcessingFILTER_6_FILTER_6_SLOPE.PadRight((int)HUD001HProcessingFILTER_6_FILTER_6_SLOPE_MaxParameterSize, '\0');
+			payload = payload + this.HUD001HProcessingFILTER_6_FILTER_6_SFT.PadRight((int)HUD001HProcessingFILTER_6_FILTER_6_SFT_MaxParameterSize, '\0');
+			payload = payload + this.HUD001HProcessingFILTER_6_FILTER_6_BW.PadRight((int)HUD001HProcessingFILTER_6_FILTER_6_BW_MaxParameterSize, '\0');
 			payload = payload + C1Packet.ConvertNumberToString(this.HUD001HProcessingFILTER_6_FILTER_6_ENABLE,CHUD001HProcessingFILTER_6.HUD001HProcessingFILTER_6_FILTER_6_ENABLE_MaxParameterSize,this.HUD001HProcessingFILTER_6_FILTER_6_ENABLE.ToString().Length);
 			
 		}
