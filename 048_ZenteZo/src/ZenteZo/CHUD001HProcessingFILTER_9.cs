@@ -592,7 +592,7 @@ namespace ZenteZo
 		/// <returns>Hash code for this instance</returns>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		/// <summary>
@@ -754,19 +754,19 @@ namespace ZenteZo
 			payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_9_FILTER_9_TYPE, HUD001HProcessingFILTER_9_FILTER_9_TYPE_MaxParameterSize, HUD001HProcessingFILTER_9_FILTER_9_TYPE.ToString().Length);
 
 			// HUD001HProcessingFILTER_9_FILTER_9_FCY 
-			payload += HUD001HProcessingFILTER_9_FILTER_9_FCY;
+			payload += HUD001HProcessingFILTER_9_FILTER_9_FCY.PadRight((int)HUD001HProcessingFILTER_9_FILTER_9_FCY_MaxParameterSize, '\0');
 
 			// HUD001HProcessingFILTER_9_FILTER_9_GAIN 
-			payload += HUD001HProcessingFILTER_9_FILTER_9_GAIN;
+			payload += HUD001HProcessingFILTER_9_FILTER_9_GAIN.PadRight((int)HUD001HProcessingFILTER_9_FILTER_9_GAIN_MaxParameterSize, '\0');
 
 			// HUD001HProcessingFILTER_9_FILTER_9_SLOPE 
-			payload += HUD001HProcessingFILTER_9_FILTER_9_SLOPE;
+			payload += HUD001HProcessingFILTER_9_FILTER_9_SLOPE.PadRight((int)HUD001HProcessingFILTER_9_FILTER_9_SLOPE_MaxParameterSize, '\0');
 
 			// HUD001HProcessingFILTER_9_FILTER_9_SFT 
-			payload += HUD001HProcessingFILTER_9_FILTER_9_SFT;
+			payload += HUD001HProcessingFILTER_9_FILTER_9_SFT.PadRight((int)HUD001HProcessingFILTER_9_FILTER_9_SFT_MaxParameterSize, '\0');
 
 			// HUD001HProcessingFILTER_9_FILTER_9_BW 
-			payload += HUD001HProcessingFILTER_9_FILTER_9_BW;
+			payload += HUD001HProcessingFILTER_9_FILTER_9_BW.PadRight((int)HUD001HProcessingFILTER_9_FILTER_9_BW_MaxParameterSize, '\0');
 
 			// HUD001HProcessingFILTER_9_FILTER_9_ENABLE 
 			payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_9_FILTER_9_ENABLE, HUD001HProcessingFILTER_9_FILTER_9_ENABLE_MaxParameterSize, HUD001HProcessingFILTER_9_FILTER_9_ENABLE.ToString().Length);
