@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Xml.Linq;
@@ -534,7 +535,7 @@ namespace ZenteZo
 
         }
 
-        public override int GetHashCode() { return base.GetHashCode(); }
+        public override int GetHashCode() { return ID.GetHashCode(); }
 #endregion
 #region EPA Config and Commands
         public virtual bool IsValid() 
@@ -580,7 +581,7 @@ namespace ZenteZo
         /// <summary>
         /// Appends eleven CRLF-terminated lines, one per parameter, in parameter-number order.
         /// Concatenating onto a null configString behaves like concatenating onto an empty string.
-        /// Values use current-culture formatting because string.Format is called without a
+        /// Values use invariant-culture formatting because string.Format is called with that
         /// provider. With prefix "6,42," and enable 1, the first line is "6,42,6,1,1".
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
@@ -588,16 +589,16 @@ namespace ZenteZo
             // The literal 6 and the parameter numbers 1 to 11 repeat the ParameterNumber
             // properties above and must stay in step with them.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)1, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_ENABLE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)2, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)3, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)4, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_3);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)5, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_4);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)6, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_5);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)7, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_6);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)8, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_7);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)9, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_8);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)10, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_9);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)11, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_10);
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)2, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1);
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)3, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2);
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)4, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_3);
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)5, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_4);
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)6, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_5);
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)7, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_6);
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)8, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_7);
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)9, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_8);
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)10, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_9);
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)11, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_10);
         }
 
         /// <summary>
@@ -637,61 +638,61 @@ namespace ZenteZo
 
                     case 2:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1);
                         break;
                     }
 
                     case 3:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2);
                         break;
                     }
 
                     case 4:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_3);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_3);
                         break;
                     }
 
                     case 5:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_4);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_4);
                         break;
                     }
 
                     case 6:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_5);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_5);
                         break;
                     }
 
                     case 7:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_6);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_6);
                         break;
                     }
 
                     case 8:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_7);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_7);
                         break;
                     }
 
                     case 9:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_8);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_8);
                         break;
                     }
 
                     case 10:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_9);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_9);
                         break;
                     }
 
                     case 11:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_10);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_10);
                         break;
                     }
                 }
