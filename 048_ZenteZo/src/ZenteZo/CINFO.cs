@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -325,7 +326,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -344,16 +345,16 @@ namespace ZenteZo
         /// <summary>
         /// Appends seven lines ending in CRLF without clearing configString, so the caller must
         /// pass an empty string for a fresh result. ID and RmrLabel are only written through the
-        /// prefix. Numbers are formatted with the current culture.
+        /// prefix. Numbers are formatted with the invariant culture.
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-        configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, 0, 0,INFO_BXNL);
+        configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning, 0, 0,INFO_BXNL);
         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 1,INFO_BXN);
-        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 2,INFO_IT);
-        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 3,INFO_PVL);
+        configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 2,INFO_IT);
+        configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 3,INFO_PVL);
         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 4,INFO_PV);
-        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 5,INFO_MSGL);
+        configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 5,INFO_MSGL);
         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 6,INFO_MSG);
         }
 
@@ -376,22 +377,22 @@ namespace ZenteZo
                 case 0:
                     // Produces "<prefix>,<value>". For example, prefix "M" with INFO_BXNL 12 gives
                     // "M,12".
-                    macrostring = string.Format("{0},{1}", prefix, INFO_BXNL);
+                    macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, INFO_BXNL);
                     break;
                 case 1:
                     macrostring = string.Format("{0},{1}", prefix, INFO_BXN);
                     break;
                 case 2:
-                    macrostring = string.Format("{0},{1}", prefix, INFO_IT);
+                    macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, INFO_IT);
                     break;
                 case 3:
-                    macrostring = string.Format("{0},{1}", prefix, INFO_PVL);
+                    macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, INFO_PVL);
                     break;
                 case 4:
                     macrostring = string.Format("{0},{1}", prefix, INFO_PV);
                     break;
                 case 5:
-                    macrostring = string.Format("{0},{1}", prefix, INFO_MSGL);
+                    macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, INFO_MSGL);
                     break;
                 case 6:
                     macrostring = string.Format("{0},{1}", prefix, INFO_MSG);
