@@ -75,7 +75,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _INFO.GetHashCode();
         }
 
         public virtual bool IsValid()
