@@ -273,7 +273,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -390,9 +390,9 @@ namespace ZenteZo
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(SYSTEM_AUTO_DETECT_SERVER, SYSTEM_AUTO_DETECT_SERVER_MaxParameterSize, SYSTEM_AUTO_DETECT_SERVER.ToString().Length);
-            payload += SYSTEM_INTERNAL_ADDRESS;
+            payload += SYSTEM_INTERNAL_ADDRESS.PadRight((int)SYSTEM_INTERNAL_ADDRESS_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(SYSTEM_INTERNAL_PORT, SYSTEM_INTERNAL_PORT_MaxParameterSize, SYSTEM_INTERNAL_PORT.ToString().Length);
-            payload += SYSTEM_EXTERNAL_ADDRESS;
+            payload += SYSTEM_EXTERNAL_ADDRESS.PadRight((int)SYSTEM_EXTERNAL_ADDRESS_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(SYSTEM_EXTERNAL_PORT, SYSTEM_EXTERNAL_PORT_MaxParameterSize, SYSTEM_EXTERNAL_PORT.ToString().Length);
             payload += C1Packet.ConvertNumberToString(SYSTEM_ENABLE_LOGGING, SYSTEM_ENABLE_LOGGING_MaxParameterSize, SYSTEM_ENABLE_LOGGING.ToString().Length);
             payload += C1Packet.ConvertNumberToString(SYSTEM_LOG_LEVEL, SYSTEM_LOG_LEVEL_MaxParameterSize, SYSTEM_LOG_LEVEL.ToString().Length);
