@@ -367,7 +367,7 @@ namespace ZenteZo
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 		public virtual bool IsValid()
 		{
@@ -829,7 +829,7 @@ namespace ZenteZo
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 		public virtual bool IsValid()
 		{
@@ -907,8 +907,8 @@ namespace ZenteZo
 		/// </summary>
 		public virtual void GetEPACommandPayload( ref string payload )
 		{
-			payload += ADMIN_USERNAME;
-			payload += ADMIN_PASSWORD;
+			payload += ADMIN_USERNAME.PadRight((int)ADMIN_USERNAME_MaxParameterSize, '\0');
+			payload += ADMIN_PASSWORD.PadRight((int)ADMIN_PASSWORD_MaxParameterSize, '\0');
 		}
 		
 		/// <summary>
