@@ -255,7 +255,7 @@ namespace ZenteZo
         
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -344,10 +344,10 @@ namespace ZenteZo
         public virtual void GetEPACommandPayload(ref string payload)
         {
 
-            payload += SNMP_MGR_IP;
-            payload += SNMP_MGR_PORT;
-            payload += SNMP_MGR_READ_PASSWORD;
-            payload += SNMP_MGR_WRITE_PASSWORD;
+            payload += SNMP_MGR_IP.PadRight((int)SNMP_MGR_IP_MaxParameterSize, '\0');
+            payload += SNMP_MGR_PORT.PadRight((int)SNMP_MGR_PORT_MaxParameterSize, '\0');
+            payload += SNMP_MGR_READ_PASSWORD.PadRight((int)SNMP_MGR_READ_PASSWORD_MaxParameterSize, '\0');
+            payload += SNMP_MGR_WRITE_PASSWORD.PadRight((int)SNMP_MGR_WRITE_PASSWORD_MaxParameterSize, '\0');
         }
 
         /// <summary>
