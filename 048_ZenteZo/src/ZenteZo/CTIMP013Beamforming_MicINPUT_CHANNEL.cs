@@ -202,7 +202,7 @@ SetDefaultValues();
 
   public override int GetHashCode()
   {
-   return base.GetHashCode();
+   return ID.GetHashCode();
   }
   #endregion
 
