@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -366,7 +367,7 @@ static public uint	RmrLabel_PropertyID
 
       public override int GetHashCode() 
       { 
-         return base.GetHashCode(); 
+         return ID.GetHashCode(); 
       }
       public virtual bool IsValid()
       {
@@ -390,10 +391,10 @@ static public uint	RmrLabel_PropertyID
 
       public virtual void GetEPAConfigString(string configBeginning, ref string configString)
       {
-         configString = configString + string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, TIMP013Beamforming_MicLEVEL_LEVEL_GAIN);
+         configString = configString + string.Format (CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, TIMP013Beamforming_MicLEVEL_LEVEL_GAIN);
          configString = configString + string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, TIMP013Beamforming_MicLEVEL_LEVEL_MUTE);
-         configString = configString + string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, TIMP013Beamforming_MicLEVEL_LEVEL_MAX_GAIN);
-         configString = configString + string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, TIMP013Beamforming_MicLEVEL_LEVEL_MIN_GAIN);
+         configString = configString + string.Format (CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, TIMP013Beamforming_MicLEVEL_LEVEL_MAX_GAIN);
+         configString = configString + string.Format (CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, TIMP013Beamforming_MicLEVEL_LEVEL_MIN_GAIN);
          configString = configString + string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, LEVEL_LOCATE);
          configString = configString + string.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)8, TIMP013Beamforming_MicLEVEL_LEVEL_LABEL);
       }
@@ -419,16 +420,16 @@ static public uint	RmrLabel_PropertyID
             switch( parameterNumber )
             {
             case 1:
-               macrostring = string.Format ("{0},{1}", prefix, TIMP013Beamforming_MicLEVEL_LEVEL_GAIN);
+               macrostring = string.Format (CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013Beamforming_MicLEVEL_LEVEL_GAIN);
                break;
             case 2:
                macrostring = string.Format ("{0},{1}", prefix, TIMP013Beamforming_MicLEVEL_LEVEL_MUTE);
                break;
             case 5:
-               macrostring = string.Format ("{0},{1}", prefix, TIMP013Beamforming_MicLEVEL_LEVEL_MAX_GAIN);
+               macrostring = string.Format (CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013Beamforming_MicLEVEL_LEVEL_MAX_GAIN);
                break;
             case 6:
-               macrostring = string.Format ("{0},{1}", prefix, TIMP013Beamforming_MicLEVEL_LEVEL_MIN_GAIN);
+               macrostring = string.Format (CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013Beamforming_MicLEVEL_LEVEL_MIN_GAIN);
                break;
             case 7:
                macrostring = string.Format ("{0},{1}", prefix, LEVEL_LOCATE);
@@ -469,7 +470,7 @@ static public uint	RmrLabel_PropertyID
          payload = payload + C1Packet.ConvertNumberToString (TIMP013Beamforming_MicLEVEL_LEVEL_MAX_GAIN, TIMP013Beamforming_MicLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP013Beamforming_MicLEVEL_LEVEL_MAX_GAIN.ToString().Length);
          payload = payload + C1Packet.ConvertNumberToString (TIMP013Beamforming_MicLEVEL_LEVEL_MIN_GAIN, TIMP013Beamforming_MicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP013Beamforming_MicLEVEL_LEVEL_MIN_GAIN.ToString().Length);
          payload = payload + C1Packet.ConvertNumberToString (LEVEL_LOCATE, LEVEL_LOCATE_MaxParameterSize, LEVEL_LOCATE.ToString().Length);
-         payload = payload + TIMP013Beamforming_MicLEVEL_LEVEL_LABEL;
+         payload = payload + TIMP013Beamforming_MicLEVEL_LEVEL_LABEL.PadRight((int)TIMP013Beamforming_MicLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
       }
       /// <summary>
       /// Fields are read in the same order GetEPACommandPayload writes them, with the shared cursor
