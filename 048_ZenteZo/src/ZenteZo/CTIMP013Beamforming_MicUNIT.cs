@@ -326,7 +326,7 @@ namespace ZenteZo
         /// <returns>returns the regular hashcode value</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         /// <summary>
