@@ -237,7 +237,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -297,12 +297,11 @@ namespace ZenteZo
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-		    // Appends to whatever payload already holds. The three strings go in as they are, with
-		    // no padding or separator, so the result is not sized to the widths
-		    // SetEPACommandPayload reads back.
-		    payload = payload + VERSION_MDO;
-		    payload = payload + VERSION_APP;
-		    payload = payload + VERSION_FPGA;
+		    // Appends to whatever payload already holds. The three strings are padded with '\0' to the
+		    // widths SetEPACommandPayload reads back, with no separator.
+		    payload = payload + VERSION_MDO.PadRight((int)VERSION_MDO_MaxParameterSize, '\0');
+		    payload = payload + VERSION_APP.PadRight((int)VERSION_APP_MaxParameterSize, '\0');
+		    payload = payload + VERSION_FPGA.PadRight((int)VERSION_FPGA_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
@@ -611,7 +610,7 @@ _TIMP013D20MicrophoneEXP.Equals(((CTIMP013D20Microphone)other)._TIMP013D20Microp
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
