@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
@@ -905,7 +906,7 @@ namespace ZenteZo
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
         public virtual bool IsValid()
         {
@@ -946,18 +947,17 @@ namespace ZenteZo
         {
             // Each line is the prefix, sub-block 4, the parameter number and the value, ending in
             // CRLF. With ID 7 and group 1 the line is "4,7,4,1,1". Decimals print with their
-            // stored scale, so the default ambient level gives "-40.0" where the current culture
-            // uses a point separator.
+            // stored scale and a decimal point, so the default ambient level gives "-40.0".
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)CTIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_GROUP_ParameterNumber, this.TIMP013D20MicrophoneGATING_GATING_GROUP);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)CTIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_NONE_ParameterNumber, this.TIMP013D20MicrophoneGATING_GATING_NONE);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)CTIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_MODE_ParameterNumber, this.TIMP013D20MicrophoneGATING_GATING_MODE);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)CTIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_CHAIRMAN_ParameterNumber, this.TIMP013D20MicrophoneGATING_GATING_CHAIRMAN);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)CTIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_PA_ADAPT_ParameterNumber, this.TIMP013D20MicrophoneGATING_GATING_PA_ADAPT);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)CTIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_ADAPT_AMB_ParameterNumber, this.TIMP013D20MicrophoneGATING_GATING_ADAPT_AMB);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)CTIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_AMB_LEVEL_ParameterNumber, this.TIMP013D20MicrophoneGATING_GATING_AMB_LEVEL);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)CTIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_OFF_ATTEN_ParameterNumber, this.TIMP013D20MicrophoneGATING_GATING_OFF_ATTEN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)CTIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_GATE_RATIO_ParameterNumber, this.TIMP013D20MicrophoneGATING_GATING_GATE_RATIO);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)CTIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_HOLD_TIME_ParameterNumber, this.TIMP013D20MicrophoneGATING_GATING_HOLD_TIME);
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)CTIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_AMB_LEVEL_ParameterNumber, this.TIMP013D20MicrophoneGATING_GATING_AMB_LEVEL);
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)CTIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_OFF_ATTEN_ParameterNumber, this.TIMP013D20MicrophoneGATING_GATING_OFF_ATTEN);
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)CTIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_GATE_RATIO_ParameterNumber, this.TIMP013D20MicrophoneGATING_GATING_GATE_RATIO);
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)CTIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_HOLD_TIME_ParameterNumber, this.TIMP013D20MicrophoneGATING_GATING_HOLD_TIME);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)CTIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_DECAY_RATE_ParameterNumber, this.TIMP013D20MicrophoneGATING_GATING_DECAY_RATE);
             // The status line is always written, with an empty value, e.g. "4,7,4,12,".
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)CTIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_STATUS_ParameterNumber, this.TIMP013D20MicrophoneGATING_GATING_STATUS);
@@ -1011,19 +1011,19 @@ namespace ZenteZo
                         break;
 
                     case 7:
-                        macrostring = String.Format("{0},{1}", prefix, this.TIMP013D20MicrophoneGATING_GATING_AMB_LEVEL);
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP013D20MicrophoneGATING_GATING_AMB_LEVEL);
                         break;
 
                     case 8:
-                        macrostring = String.Format("{0},{1}", prefix, this.TIMP013D20MicrophoneGATING_GATING_OFF_ATTEN);
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP013D20MicrophoneGATING_GATING_OFF_ATTEN);
                         break;
 
                     case 9:
-                        macrostring = String.Format("{0},{1}", prefix, this.TIMP013D20MicrophoneGATING_GATING_GATE_RATIO);
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP013D20MicrophoneGATING_GATING_GATE_RATIO);
                         break;
 
                     case 10:
-                        macrostring = String.Format("{0},{1}", prefix, this.TIMP013D20MicrophoneGATING_GATING_HOLD_TIME);
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP013D20MicrophoneGATING_GATING_HOLD_TIME);
                         break;
 
                     case 11:
