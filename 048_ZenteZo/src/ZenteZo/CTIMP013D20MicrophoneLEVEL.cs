@@ -311,7 +311,7 @@ namespace ZenteZo
 		
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 		
 		public virtual bool IsValid()
@@ -410,7 +410,7 @@ namespace ZenteZo
 			payload += C1Packet.ConvertNumberToString(TIMP013D20MicrophoneLEVEL_LEVEL_MAX_GAIN, TIMP013D20MicrophoneLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP013D20MicrophoneLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP013D20MicrophoneLEVEL_LEVEL_MIN_GAIN, TIMP013D20MicrophoneLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP013D20MicrophoneLEVEL_LEVEL_MIN_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(LEVEL_MODE, LEVEL_MODE_MaxParameterSize, LEVEL_MODE.ToString().Length);
-			payload += TIMP013D20MicrophoneLEVEL_LEVEL_LABEL;
+			payload += TIMP013D20MicrophoneLEVEL_LEVEL_LABEL.PadRight((int)TIMP013D20MicrophoneLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}
 		public virtual void SetEPACommandPayload(string payload)
 		{
