@@ -339,7 +339,7 @@ namespace ZenteZo
 		public override int GetHashCode()
 		{
 			// Return the default
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 
