@@ -415,7 +415,7 @@ namespace ZenteZo
         /// <returns>A hash code for the current Object.</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         #endregion // Equals
@@ -516,7 +516,7 @@ namespace ZenteZo
         {
             // Appends to whatever payload already holds. The field order here must match the read
             // order in SetEPACommandPayload.
-            payload += TIMP013D20Microphone_ExpEXP_EXP_SN;
+            payload += TIMP013D20Microphone_ExpEXP_EXP_SN.PadRight((int)TIMP013D20Microphone_ExpEXP_EXP_SN_MaxParameterSize, '\0');
             // The width comes from MaxParameterSize (3). The last argument is the number of
             // decimal digits in the value, which is 1 for both 0 and 1.
             payload += C1Packet.ConvertNumberToString(TIMP013D20Microphone_ExpEXP_EXP_DISABLE, TIMP013D20Microphone_ExpEXP_EXP_DISABLE_MaxParameterSize, TIMP013D20Microphone_ExpEXP_EXP_DISABLE.ToString().Length);
