@@ -409,7 +409,7 @@ namespace ZenteZo
         /// <returns>A hash code for the current Object.</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         #endregion // Equals
