@@ -278,7 +278,7 @@ namespace ZenteZo
 
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      return ID.GetHashCode();
     }
 
     virtual public bool IsValid()
