@@ -410,7 +410,7 @@ namespace ZenteZo
 		/// <returns><inherit/></returns>
 		public override int GetHashCode ()
 		{
-			return base.GetHashCode ();
+			return ID.GetHashCode ();
 		}
 		/// <summary>Checks for valid values of the parameter.</summary>
 		/// <returns><b>true</b> if valid otherwise <b>false</b>.</returns>
@@ -529,7 +529,7 @@ namespace ZenteZo
 		public virtual void GetEPACommandPayload (ref string payload)
 		{
 			//	Receiver Name : STRING : 1 : 27
-			payload += RECEIVER_NAME;
+			payload += RECEIVER_NAME.PadRight((int)RECEIVER_NAME_MaxParameterSize, '\0');
 
 			//	OLED Display Mode : INTEGER : 2 : 3
 			payload += C1Packet.ConvertNumberToString(RECEIVER_OLED_DISPLAY_MODE, RECEIVER_OLED_DISPLAY_MODE_MaxParameterSize, RECEIVER_OLED_DISPLAY_MODE.ToString().Length);
