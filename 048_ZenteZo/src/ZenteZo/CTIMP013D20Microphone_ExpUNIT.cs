@@ -265,7 +265,7 @@ namespace ZenteZo
 
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      return ID.GetHashCode();
     }
     public virtual bool IsValid()
     {
@@ -321,10 +321,10 @@ namespace ZenteZo
     {
          // Appends to whatever payload already holds, in parameter-number order. The order must
          // match the offsets SetEPACommandPayload reads.
-         payload += this.TIMP013D20Microphone_ExpUNIT_UNIT_MODEL;
-         payload += this.TIMP013D20Microphone_ExpUNIT_UNIT_SN;
-         payload += this.TIMP013D20Microphone_ExpUNIT_UNIT_PCB_NUMBER;
-         payload += this.UNIT_TEMP;
+         payload += this.TIMP013D20Microphone_ExpUNIT_UNIT_MODEL.PadRight((int)TIMP013D20Microphone_ExpUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+         payload += this.TIMP013D20Microphone_ExpUNIT_UNIT_SN.PadRight((int)TIMP013D20Microphone_ExpUNIT_UNIT_SN_MaxParameterSize, '\0');
+         payload += this.TIMP013D20Microphone_ExpUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP013D20Microphone_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
+         payload += this.UNIT_TEMP.PadRight((int)UNIT_TEMP_MaxParameterSize, '\0');
     }
     public virtual void SetEPACommandPayload(string payload)
     {
