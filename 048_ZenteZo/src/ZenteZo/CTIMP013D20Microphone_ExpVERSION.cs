@@ -264,7 +264,7 @@ namespace ZenteZo
 
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      return ID.GetHashCode();
     }
     public virtual bool IsValid()
     {
@@ -319,10 +319,10 @@ namespace ZenteZo
     {
          // Appends to whatever payload already holds, in parameter-number order. The order must
          // match the offsets SetEPACommandPayload reads.
-         payload += this.TIMP013D20Microphone_ExpVERSION_VERSION_MDO;
-         payload += this.TIMP013D20Microphone_ExpVERSION_VERSION_FPGA;
-         payload += this.VERSION_APP_RX_MASTER;
-         payload += this.VERSION_APP_RX_SLAVE;
+         payload += this.TIMP013D20Microphone_ExpVERSION_VERSION_MDO.PadRight((int)TIMP013D20Microphone_ExpVERSION_VERSION_MDO_MaxParameterSize, '\0');
+         payload += this.TIMP013D20Microphone_ExpVERSION_VERSION_FPGA.PadRight((int)TIMP013D20Microphone_ExpVERSION_VERSION_FPGA_MaxParameterSize, '\0');
+         payload += this.VERSION_APP_RX_MASTER.PadRight((int)VERSION_APP_RX_MASTER_MaxParameterSize, '\0');
+         payload += this.VERSION_APP_RX_SLAVE.PadRight((int)VERSION_APP_RX_SLAVE_MaxParameterSize, '\0');
     }
     public virtual void SetEPACommandPayload(string payload)
     {
