@@ -394,7 +394,7 @@ namespace ZenteZo
 
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      return ID.GetHashCode();
     }
 
     /// <summary>
@@ -543,15 +543,15 @@ namespace ZenteZo
           // appended as they are held.
           payload += C1Packet.ConvertNumberToString((TIMP013Output_LineFILTER_1_FILTER_1_TYPE), (TIMP013Output_LineFILTER_1_FILTER_1_TYPE_MaxParameterSize), (TIMP013Output_LineFILTER_1_FILTER_1_TYPE).ToString().Length);
 
-          payload += TIMP013Output_LineFILTER_1_FILTER_1_FCY;
+          payload += TIMP013Output_LineFILTER_1_FILTER_1_FCY.PadRight((int)TIMP013Output_LineFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
 
-          payload += TIMP013Output_LineFILTER_1_FILTER_1_GAIN;
+          payload += TIMP013Output_LineFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP013Output_LineFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
 
-          payload += TIMP013Output_LineFILTER_1_FILTER_1_SLOPE;
+          payload += TIMP013Output_LineFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP013Output_LineFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
 
-          payload += TIMP013Output_LineFILTER_1_FILTER_1_SFT;
+          payload += TIMP013Output_LineFILTER_1_FILTER_1_SFT.PadRight((int)TIMP013Output_LineFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
 
-          payload += TIMP013Output_LineFILTER_1_FILTER_1_BW;
+          payload += TIMP013Output_LineFILTER_1_FILTER_1_BW.PadRight((int)TIMP013Output_LineFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
 
           payload += C1Packet.ConvertNumberToString((TIMP013Output_LineFILTER_1_FILTER_1_ENABLE), (TIMP013Output_LineFILTER_1_FILTER_1_ENABLE_MaxParameterSize), (TIMP013Output_LineFILTER_1_FILTER_1_ENABLE).ToString().Length);
 
