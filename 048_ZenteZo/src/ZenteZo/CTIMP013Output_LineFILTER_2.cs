@@ -479,7 +479,7 @@ public class CTIMP013Output_LineFILTER_2 : INotifyPropertyChanged
 
   public override int GetHashCode()
   {
-    return base.GetHashCode();
+    return ID.GetHashCode();
   }
 
    public virtual bool IsValid()
@@ -584,10 +584,9 @@ public class CTIMP013Output_LineFILTER_2 : INotifyPropertyChanged
    public virtual void GetEPACommandPayload(ref string payload)
    {
    	// Appends to the existing payload rather than replacing it. TYPE and ENABLE are formatted to
-   	// their MaxParameterSize widths of 3 and 6. The five strings are appended exactly as stored.
-   	// SetEPACommandPayload reads them back at fixed widths, so the fields only line up when each
-   	// string fills its full width.
-   	payload = payload + C1Packet.ConvertNumberToString(TIMP013Output_LineFILTER_2_FILTER_2_TYPE, TIMP013Output_LineFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP013Output_LineFILTER_2_FILTER_2_TYPE.ToString().Length);	payload = payload + TIMP013Output_LineFILTER_2_FILTER_2_FCY;	payload = payload + TIMP013Output_LineFILTER_2_FILTER_2_GAIN;	payload = payload + TIMP013Output_LineFILTER_2_FILTER_2_SLOPE;	payload = payload + TIMP013Output_LineFILTER_2_FILTER_2_SFT;	payload = payload + TIMP013Output_LineFILTER_2_FILTER_2_BW;	payload = payload + C1Packet.ConvertNumberToString(TIMP013Output_LineFILTER_2_FILTER_2_ENABLE, TIMP013Output_LineFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP013Output_LineFILTER_2_FILTER_2_ENABLE.ToString().Length);
+   	// their MaxParameterSize widths of 3 and 6. The five strings are padded with '\0' to
+   	// the fixed widths SetEPACommandPayload reads them back at.
+   	payload = payload + C1Packet.ConvertNumberToString(TIMP013Output_LineFILTER_2_FILTER_2_TYPE, TIMP013Output_LineFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP013Output_LineFILTER_2_FILTER_2_TYPE.ToString().Length);	payload = payload + TIMP013Output_LineFILTER_2_FILTER_2_FCY.PadRight((int)TIMP013Output_LineFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');	payload = payload + TIMP013Output_LineFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP013Output_LineFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');	payload = payload + TIMP013Output_LineFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP013Output_LineFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');	payload = payload + TIMP013Output_LineFILTER_2_FILTER_2_SFT.PadRight((int)TIMP013Output_LineFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');	payload = payload + TIMP013Output_LineFILTER_2_FILTER_2_BW.PadRight((int)TIMP013Output_LineFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');	payload = payload + C1Packet.ConvertNumberToString(TIMP013Output_LineFILTER_2_FILTER_2_ENABLE, TIMP013Output_LineFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP013Output_LineFILTER_2_FILTER_2_ENABLE.ToString().Length);
    }
 
    public virtual void SetEPACommandPayload(string payload)
