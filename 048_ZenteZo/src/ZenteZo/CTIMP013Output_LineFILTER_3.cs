@@ -654,7 +654,7 @@ namespace ZenteZo
         
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
         
         public virtual bool IsValid()
@@ -827,11 +827,11 @@ namespace ZenteZo
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload = (payload + C1Packet.ConvertNumberToString(this.TIMP013Output_LineFILTER_3_FILTER_3_TYPE, TIMP013Output_LineFILTER_3_FILTER_3_TYPE_MaxParameterSize, this.TIMP013Output_LineFILTER_3_FILTER_3_TYPE.ToString().Length));
-            payload = (payload + this.TIMP013Output_LineFILTER_3_FILTER_3_FCY);
-            payload = (payload + this.TIMP013Output_LineFILTER_3_FILTER_3_GAIN);
-            payload = (payload + this.TIMP013Output_LineFILTER_3_FILTER_3_SLOPE);
-            payload = (payload + this.TIMP013Output_LineFILTER_3_FILTER_3_SFT);
-            payload = (payload + this.TIMP013Output_LineFILTER_3_FILTER_3_BW);
+            payload = (payload + this.TIMP013Output_LineFILTER_3_FILTER_3_FCY.PadRight((int)TIMP013Output_LineFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0'));
+            payload = (payload + this.TIMP013Output_LineFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP013Output_LineFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0'));
+            payload = (payload + this.TIMP013Output_LineFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP013Output_LineFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0'));
+            payload = (payload + this.TIMP013Output_LineFILTER_3_FILTER_3_SFT.PadRight((int)TIMP013Output_LineFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0'));
+            payload = (payload + this.TIMP013Output_LineFILTER_3_FILTER_3_BW.PadRight((int)TIMP013Output_LineFILTER_3_FILTER_3_BW_MaxParameterSize, '\0'));
             payload = (payload + C1Packet.ConvertNumberToString(this.TIMP013Output_LineFILTER_3_FILTER_3_ENABLE, TIMP013Output_LineFILTER_3_FILTER_3_ENABLE_MaxParameterSize, this.TIMP013Output_LineFILTER_3_FILTER_3_ENABLE.ToString().Length));
         }
         
