@@ -388,7 +388,7 @@ namespace ZenteZo
 		
 		public override int GetHashCode()
         {
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 		
 		public virtual bool IsValid()
@@ -544,12 +544,12 @@ namespace ZenteZo
             // The last argument is the digit count of the current value. For example, TYPE 7 gives
             // "7".Length = 1 against a maximum width of 3.
             payload += C1Packet.ConvertNumberToString(TIMP013Output_LineFILTER_4_FILTER_4_TYPE, TIMP013Output_LineFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP013Output_LineFILTER_4_FILTER_4_TYPE.ToString().Length);
-            // Text fields are appended as stored, with no padding added here.
-            payload += TIMP013Output_LineFILTER_4_FILTER_4_FCY;
-            payload += TIMP013Output_LineFILTER_4_FILTER_4_GAIN;
-            payload += TIMP013Output_LineFILTER_4_FILTER_4_SLOPE;
-            payload += TIMP013Output_LineFILTER_4_FILTER_4_SFT;
-            payload += TIMP013Output_LineFILTER_4_FILTER_4_BW;
+            // Text fields are padded with '\0' to their MaxParameterSize.
+            payload += TIMP013Output_LineFILTER_4_FILTER_4_FCY.PadRight((int)TIMP013Output_LineFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+            payload += TIMP013Output_LineFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP013Output_LineFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+            payload += TIMP013Output_LineFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP013Output_LineFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP013Output_LineFILTER_4_FILTER_4_SFT.PadRight((int)TIMP013Output_LineFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+            payload += TIMP013Output_LineFILTER_4_FILTER_4_BW.PadRight((int)TIMP013Output_LineFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP013Output_LineFILTER_4_FILTER_4_ENABLE, TIMP013Output_LineFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP013Output_LineFILTER_4_FILTER_4_ENABLE.ToString().Length);
 		}
 		
