@@ -1,5 +1,6 @@
 #pragma warning disable 0436
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
@@ -667,7 +668,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -705,13 +706,13 @@ namespace ZenteZo
                // first.
                configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)1, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_ENABLE);
                configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)2, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_GROUP);
-               configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)3, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_POST_GAIN);
-               configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)4, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_THRESHOLD);
-               configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)5, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_ATTACK);
+               configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)3, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_POST_GAIN);
+               configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)4, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_THRESHOLD);
+               configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)5, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_ATTACK);
                configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)6, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_RATIO);
                configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)7, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_RELEASE);
                configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)8, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_DELAY_ENABLE);
-               configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)9, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_DELAY);
+               configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)9, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_DELAY);
             }
         }
 
@@ -743,15 +744,15 @@ namespace ZenteZo
                         break;
 
                     case 3:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_POST_GAIN);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_POST_GAIN);
                         break;
 
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_THRESHOLD);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_THRESHOLD);
                         break;
 
                     case 5:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_ATTACK);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_ATTACK);
                         break;
 
                     case 6:
@@ -767,7 +768,7 @@ namespace ZenteZo
                         break;
 
                     case 9:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_DELAY);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013ProcessingCOMPRESSOR_COMPRESSOR_DELAY);
                         break;
 
 				}
