@@ -378,7 +378,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
         /// <summary>
         /// Function to determine if the results of the object are valid
@@ -532,17 +532,17 @@ ID_MaxParameterSize;
             // count. For TYPE 11 the width is 3 and the count is 2.
             payload += C1Packet.ConvertNumberToString(FILTER_11_TYPE, FILTER_11_TYPE_MaxParameterSize, FILTER_11_TYPE.ToString().Length);
    
-            // The strings are appended as stored, with no padding added here. The order must stay
+            // The strings are padded with '\0' to their MaxParameterSize. The order must stay
             // TYPE, FCY, GAIN, SLOPE, SFT, BW, ENABLE to match SetEPACommandPayload.
-            payload += FILTER_11_FCY;
+            payload += FILTER_11_FCY.PadRight((int)FILTER_11_FCY_MaxParameterSize, '\0');
    
-            payload += FILTER_11_GAIN;
+            payload += FILTER_11_GAIN.PadRight((int)FILTER_11_GAIN_MaxParameterSize, '\0');
    
-            payload += FILTER_11_SLOPE;
+            payload += FILTER_11_SLOPE.PadRight((int)FILTER_11_SLOPE_MaxParameterSize, '\0');
    
-            payload += FILTER_11_SFT;
+            payload += FILTER_11_SFT.PadRight((int)FILTER_11_SFT_MaxParameterSize, '\0');
    
-            payload += FILTER_11_BW;
+            payload += FILTER_11_BW.PadRight((int)FILTER_11_BW_MaxParameterSize, '\0');
    
             // ENABLE uses a field width of 6, and its value is 0 to 2, so the digit count is
             // always 1.
