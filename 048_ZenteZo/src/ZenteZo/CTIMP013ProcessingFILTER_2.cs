@@ -620,7 +620,7 @@ namespace ZenteZo
 
 		public override int GetHashCode ()
 		{
-			return base.GetHashCode ();
+			return ID.GetHashCode ();
 		} //GetHashCode
 
 		public virtual bool IsValid()
@@ -718,18 +718,17 @@ namespace ZenteZo
 
 		/// <summary>
 		/// Appends to the caller's payload without clearing it. The two numbers go through C1Packet
-		/// at their MaxParameterSize widths (3 and 6), but the five strings are appended as stored.
-		/// SetEPACommandPayload reads each string at its full width, so a round trip only lines up
-		/// when every string already fills its width (10, 7, 7, 3, 7).
+		/// at their MaxParameterSize widths (3 and 6), and the five strings are padded with '\0'
+		/// to the full widths SetEPACommandPayload reads (10, 7, 7, 3, 7).
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 		payload += C1Packet.ConvertNumberToString(TIMP013ProcessingFILTER_2_FILTER_2_TYPE, TIMP013ProcessingFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP013ProcessingFILTER_2_FILTER_2_TYPE.ToString().Length);
-		payload += TIMP013ProcessingFILTER_2_FILTER_2_FCY;
-		payload += TIMP013ProcessingFILTER_2_FILTER_2_GAIN;
-		payload += TIMP013ProcessingFILTER_2_FILTER_2_SLOPE;
-		payload += TIMP013ProcessingFILTER_2_FILTER_2_SFT;
-		payload += TIMP013ProcessingFILTER_2_FILTER_2_BW;
+		payload += TIMP013ProcessingFILTER_2_FILTER_2_FCY.PadRight((int)TIMP013ProcessingFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+		payload += TIMP013ProcessingFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP013ProcessingFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+		payload += TIMP013ProcessingFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP013ProcessingFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+		payload += TIMP013ProcessingFILTER_2_FILTER_2_SFT.PadRight((int)TIMP013ProcessingFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+		payload += TIMP013ProcessingFILTER_2_FILTER_2_BW.PadRight((int)TIMP013ProcessingFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
 		payload += C1Packet.ConvertNumberToString(TIMP013ProcessingFILTER_2_FILTER_2_ENABLE, TIMP013ProcessingFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP013ProcessingFILTER_2_FILTER_2_ENABLE.ToString().Length);
 		} //GetEPACommandPayload
 
