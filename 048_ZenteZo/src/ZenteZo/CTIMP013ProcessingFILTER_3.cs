@@ -487,7 +487,7 @@ namespace ZenteZo
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
         public virtual bool IsValid()
         {
@@ -609,12 +609,12 @@ namespace ZenteZo
             // The third argument is the digit count of the current value. For example, TYPE 11
             // passes 2 and TYPE 3 passes 1, inside a field of width 3.
             payload += C1Packet.ConvertNumberToString((decimal)this.TIMP013ProcessingFILTER_3_FILTER_3_TYPE, TIMP013ProcessingFILTER_3_FILTER_3_TYPE_MaxParameterSize, this.TIMP013ProcessingFILTER_3_FILTER_3_TYPE.ToString().Length);
-            // String fields are appended as stored, with no padding added here.
-            payload += this.TIMP013ProcessingFILTER_3_FILTER_3_FCY;
-            payload += this.TIMP013ProcessingFILTER_3_FILTER_3_GAIN;
-            payload += this.TIMP013ProcessingFILTER_3_FILTER_3_SLOPE;
-            payload += this.TIMP013ProcessingFILTER_3_FILTER_3_SFT;
-            payload += this.TIMP013ProcessingFILTER_3_FILTER_3_BW;
+            // String fields are padded with '\0' to their MaxParameterSize.
+            payload += this.TIMP013ProcessingFILTER_3_FILTER_3_FCY.PadRight((int)TIMP013ProcessingFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+            payload += this.TIMP013ProcessingFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP013ProcessingFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+            payload += this.TIMP013ProcessingFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP013ProcessingFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+            payload += this.TIMP013ProcessingFILTER_3_FILTER_3_SFT.PadRight((int)TIMP013ProcessingFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+            payload += this.TIMP013ProcessingFILTER_3_FILTER_3_BW.PadRight((int)TIMP013ProcessingFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString((decimal)this.TIMP013ProcessingFILTER_3_FILTER_3_ENABLE, TIMP013ProcessingFILTER_3_FILTER_3_ENABLE_MaxParameterSize, this.TIMP013ProcessingFILTER_3_FILTER_3_ENABLE.ToString().Length);
         }
         /// <summary>
