@@ -446,7 +446,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -546,11 +546,11 @@ namespace ZenteZo
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_9_TYPE, FILTER_9_TYPE_MaxParameterSize, FILTER_9_TYPE.ToString().Length);
-            payload += FILTER_9_FCY;
-            payload += FILTER_9_GAIN;
-            payload += FILTER_9_SLOPE;
-            payload += FILTER_9_SFT;
-            payload += FILTER_9_BW;
+            payload += FILTER_9_FCY.PadRight((int)FILTER_9_FCY_MaxParameterSize, '\0');
+            payload += FILTER_9_GAIN.PadRight((int)FILTER_9_GAIN_MaxParameterSize, '\0');
+            payload += FILTER_9_SLOPE.PadRight((int)FILTER_9_SLOPE_MaxParameterSize, '\0');
+            payload += FILTER_9_SFT.PadRight((int)FILTER_9_SFT_MaxParameterSize, '\0');
+            payload += FILTER_9_BW.PadRight((int)FILTER_9_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_9_ENABLE, FILTER_9_ENABLE_MaxParameterSize, FILTER_9_ENABLE.ToString().Length);
         }
 
