@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -400,7 +401,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         //Function to validate all the available data in the packet.
@@ -438,15 +439,15 @@ namespace ZenteZo
             // Each line reads "1,<ID>,1,<param>,<value>" ending in CRLF. For example, ID 5 with
             // the default dial tone gives "1,5,1,3,-6". Lines are appended to whatever
             // configString already holds. Parameters 7 and 8 are never written, and neither are ID
-            // and RmrLabel. Values are formatted with the current culture.
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, this.TIMP013Telco_RxLEVEL_LEVEL_GAIN);
+            // and RmrLabel. Values are formatted with the invariant culture.
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, this.TIMP013Telco_RxLEVEL_LEVEL_GAIN);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, this.TIMP013Telco_RxLEVEL_LEVEL_MUTE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)3, this.LEVEL_DIAL_TONE_LEVEL);
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)3, this.LEVEL_DIAL_TONE_LEVEL);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)4, this.LEVEL_BOOST_LEVEL);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, this.LEVEL_DTMF_LEVEL);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, this.LEVEL_AUDIBLE_CONNECT_LEVEL);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)9, this.TIMP013Telco_RxLEVEL_LEVEL_MAX_GAIN);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)10, this.TIMP013Telco_RxLEVEL_LEVEL_MIN_GAIN);
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, this.LEVEL_DTMF_LEVEL);
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, this.LEVEL_AUDIBLE_CONNECT_LEVEL);
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)9, this.TIMP013Telco_RxLEVEL_LEVEL_MAX_GAIN);
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)10, this.TIMP013Telco_RxLEVEL_LEVEL_MIN_GAIN);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)11, this.LEVEL_LABEL);
         }
 
@@ -475,28 +476,28 @@ namespace ZenteZo
                         // The output is the prefix and the value alone, for example "P,-6" for the
                         // dial tone at its default. The sub-block and parameter number are not
                         // included.
-                        macrostring = string.Format("{0},{1}", prefix, this.TIMP013Telco_RxLEVEL_LEVEL_GAIN);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP013Telco_RxLEVEL_LEVEL_GAIN);
                         break;
                     case 2:
                         macrostring = string.Format("{0},{1}", prefix, this.TIMP013Telco_RxLEVEL_LEVEL_MUTE);
                         break;
                     case 3:
-                        macrostring = string.Format("{0},{1}", prefix, this.LEVEL_DIAL_TONE_LEVEL);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.LEVEL_DIAL_TONE_LEVEL);
                         break;
                     case 4:
                         macrostring = string.Format("{0},{1}", prefix, this.LEVEL_BOOST_LEVEL);
                         break;
                     case 5:
-                        macrostring = string.Format("{0},{1}", prefix, this.LEVEL_DTMF_LEVEL);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.LEVEL_DTMF_LEVEL);
                         break;
                     case 6:
-                        macrostring = string.Format("{0},{1}", prefix, this.LEVEL_AUDIBLE_CONNECT_LEVEL);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.LEVEL_AUDIBLE_CONNECT_LEVEL);
                         break;
                     case 9:
-                        macrostring = string.Format("{0},{1}", prefix, this.TIMP013Telco_RxLEVEL_LEVEL_MAX_GAIN);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP013Telco_RxLEVEL_LEVEL_MAX_GAIN);
                         break;
                     case 10:
-                        macrostring = string.Format("{0},{1}", prefix, this.TIMP013Telco_RxLEVEL_LEVEL_MIN_GAIN);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP013Telco_RxLEVEL_LEVEL_MIN_GAIN);
                         break;
                     case 11:
                         macrostring = string.Format("{0},{1}", prefix, this.LEVEL_LABEL);
@@ -536,9 +537,9 @@ namespace ZenteZo
             payload = payload + C1Packet.ConvertNumberToString(this.LEVEL_AUDIBLE_CONNECT_LEVEL, CTIMP013Telco_RxLEVEL.LEVEL_AUDIBLE_CONNECT_LEVEL_MaxParameterSize, (this.LEVEL_AUDIBLE_CONNECT_LEVEL).ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(this.TIMP013Telco_RxLEVEL_LEVEL_MAX_GAIN, CTIMP013Telco_RxLEVEL.TIMP013Telco_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, (this.TIMP013Telco_RxLEVEL_LEVEL_MAX_GAIN).ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(this.TIMP013Telco_RxLEVEL_LEVEL_MIN_GAIN, CTIMP013Telco_RxLEVEL.TIMP013Telco_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, (this.TIMP013Telco_RxLEVEL_LEVEL_MIN_GAIN).ToString().Length);
-            // The label is appended as is, with no padding to its 129-character size. RmrLabel and
+            // The label is padded with '\0' to its 129-character size. RmrLabel and
             // ID are not part of the payload.
-            payload = payload + this.LEVEL_LABEL;
+            payload = payload + this.LEVEL_LABEL.PadRight((int)LEVEL_LABEL_MaxParameterSize, '\0');
 
         }
 
