@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -932,7 +933,7 @@ namespace ZenteZo
     /// </returns>
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      return ID.GetHashCode();
     }
 
 
@@ -1030,12 +1031,12 @@ namespace ZenteZo
           (UInt16) 2,
           (UInt16) 4,
         SETTINGS_ADAPT);
-      // The decimal is formatted with the current culture and keeps its scale. A default 1007M
+      // The decimal is formatted with the invariant culture and keeps its scale. A default 1007M
       // prints "1007", but a value clamped to 2000.000M prints "2000.000" and a level clamped to
       // 12.0M prints "12.0".
       configString = configString +
         String.Format(
-        "{0}{1},{2},{3}\r\n",
+        CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
           configBeginning,
           (UInt16) 2,
           (UInt16) 5,
@@ -1049,7 +1050,7 @@ namespace ZenteZo
         SETTINGS_RING_ENABLE);
       configString = configString +
         String.Format(
-        "{0}{1},{2},{3}\r\n",
+        CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
           configBeginning,
           (UInt16) 2,
           (UInt16) 7,
@@ -1160,13 +1161,13 @@ namespace ZenteZo
                     macrostring = String.Format("{0},{1}", prefix, SETTINGS_ADAPT);
                     break;
                     case 5:
-                    macrostring = String.Format("{0},{1}", prefix, SETTINGS_HOOK_FLASH_DURATION);
+                    macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, SETTINGS_HOOK_FLASH_DURATION);
                     break;
                     case 6:
                     macrostring = String.Format("{0},{1}", prefix, SETTINGS_RING_ENABLE);
                     break;
                     case 7:
-                    macrostring = String.Format("{0},{1}", prefix, SETTINGS_RING_LEVEL);
+                    macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, SETTINGS_RING_LEVEL);
                     break;
                     case 8:
                     macrostring = String.Format("{0},{1}", prefix, SETTINGS_AUDIBLE_CONNECT_ENABLE);
@@ -1273,12 +1274,12 @@ namespace ZenteZo
               C1Packet.ConvertNumberToString(
               SETTINGS_COUNTRY_CODE, SETTINGS_COUNTRY_CODE_MaxParameterSize, Convert.ToString(SETTINGS_COUNTRY_CODE).Length);
 
-            // The two numbers are appended as stored, after all numeric fields, and must stay in
+            // The two numbers are padded with '\0' to 45 characters, after all numeric fields, and must stay in
             // this order to match the reading side.
             payload = payload + 
-              (SETTINGS_LAST_DIALED_DIGITS);
+              (SETTINGS_LAST_DIALED_DIGITS.PadRight((int)SETTINGS_LAST_DIALED_DIGITS_MaxParameterSize, '\0'));
             payload = payload + 
-              (SETTINGS_LOCAL_NUMBER);
+              (SETTINGS_LOCAL_NUMBER.PadRight((int)SETTINGS_LOCAL_NUMBER_MaxParameterSize, '\0'));
         }
 
     /// <summary>
