@@ -271,7 +271,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -331,7 +331,7 @@ namespace ZenteZo
             // Writes the LED field of width 3, then the label. SetEPACommandPayload reads them
             // back in this order.
             payload += C1Packet.ConvertNumberToString(TIMP013USB_ExpLEVEL_LEVEL_LED, TIMP013USB_ExpLEVEL_LEVEL_LED_MaxParameterSize, TIMP013USB_ExpLEVEL_LEVEL_LED.ToString().Length);
-            payload += TIMP013USB_ExpLEVEL_LEVEL_LABEL;
+            payload += TIMP013USB_ExpLEVEL_LEVEL_LABEL.PadRight((int)TIMP013USB_ExpLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
