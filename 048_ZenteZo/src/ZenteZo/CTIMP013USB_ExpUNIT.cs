@@ -203,7 +203,7 @@ namespace ZenteZo
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -276,9 +276,9 @@ namespace ZenteZo
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += TIMP013USB_ExpUNIT_UNIT_MODEL;
-            payload += TIMP013USB_ExpUNIT_UNIT_SN;
-            payload += TIMP013USB_ExpUNIT_UNIT_PCB_NUMBER;
+            payload += TIMP013USB_ExpUNIT_UNIT_MODEL.PadRight((int)TIMP013USB_ExpUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+            payload += TIMP013USB_ExpUNIT_UNIT_SN.PadRight((int)TIMP013USB_ExpUNIT_UNIT_SN_MaxParameterSize, '\0');
+            payload += TIMP013USB_ExpUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP013USB_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
         }
         /// <summary>
         /// Reads three fixed 32-character fields at offsets 0, 32 and 64. A payload shorter than 96
