@@ -201,7 +201,7 @@ namespace ZenteZo
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -273,9 +273,9 @@ namespace ZenteZo
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += TIMP013USB_ExpVERSION_VERSION_MDO;
-            payload += TIMP013USB_ExpVERSION_VERSION_APP;
-            payload += TIMP013USB_ExpVERSION_VERSION_FPGA;
+            payload += TIMP013USB_ExpVERSION_VERSION_MDO.PadRight((int)TIMP013USB_ExpVERSION_VERSION_MDO_MaxParameterSize, '\0');
+            payload += TIMP013USB_ExpVERSION_VERSION_APP.PadRight((int)TIMP013USB_ExpVERSION_VERSION_APP_MaxParameterSize, '\0');
+            payload += TIMP013USB_ExpVERSION_VERSION_FPGA.PadRight((int)TIMP013USB_ExpVERSION_VERSION_FPGA_MaxParameterSize, '\0');
         }
         /// <summary>
         /// Reads three fixed 128-character fields at offsets 0, 128 and 256. A payload under 384
