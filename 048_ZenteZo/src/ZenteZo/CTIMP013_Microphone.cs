@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -316,7 +317,7 @@ namespace ZenteZo
 
 		public override int GetHashCode()
 		{     
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 	    /// <summary>
         /// This method determines if an CTIMP013MicrophoneNC is valid. For specific restrictions,
@@ -956,7 +957,7 @@ namespace ZenteZo
 
 		public override int GetHashCode()
 		{     
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 	    /// <summary>
         /// This method determines if an CTIMP013MicrophoneSIG_GEN is valid. For specific restrictions,
@@ -1006,7 +1007,7 @@ namespace ZenteZo
 			configString += EPAString;
 			EPAString = configBeginning + String.Format("{0},{1},{2}\r\n", 12, 3, SIG_GEN_ENABLE);
 			configString += EPAString;
-			EPAString = configBeginning + String.Format("{0},{1},{2}\r\n", 12, 4, SIG_GEN_GAIN);
+			EPAString = configBeginning + String.Format(CultureInfo.InvariantCulture, "{0},{1},{2}\r\n", 12, 4, SIG_GEN_GAIN);
 			configString += EPAString;
 		
 		}
@@ -1047,7 +1048,7 @@ namespace ZenteZo
 						        macrostring = String.Format("{0},{1}", prefix, SIG_GEN_ENABLE);
 						        break;
 					        case 4:
-						        macrostring = String.Format("{0},{1}", prefix, SIG_GEN_GAIN);
+						        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, SIG_GEN_GAIN);
 						        break;
 				        }
 						break;
