@@ -505,7 +505,7 @@ namespace ZenteZo
 		}
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
         public virtual bool IsValid()
 		{
@@ -665,11 +665,11 @@ namespace ZenteZo
 			payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicBF_BF_ZONE_4, TIMP014Beamforming_MicBF_BF_ZONE_4_MaxParameterSize, TIMP014Beamforming_MicBF_BF_ZONE_4.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicBF_BF_ZONE_5, TIMP014Beamforming_MicBF_BF_ZONE_5_MaxParameterSize, TIMP014Beamforming_MicBF_BF_ZONE_5.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicBF_BF_ZONE_6, TIMP014Beamforming_MicBF_BF_ZONE_6_MaxParameterSize, TIMP014Beamforming_MicBF_BF_ZONE_6.ToString().Length);
-			// The text fields are appended as stored. ID and RmrLabel are never sent.
-			payload += TIMP014Beamforming_MicBF_BF_MUTE_ON;
-			payload += TIMP014Beamforming_MicBF_BF_MUTE_OFF;
-			payload += TIMP014Beamforming_MicBF_BF_SER_NUMBER;
-			payload += TIMP014Beamforming_MicBF_BF_PCB_NUMBER;
+			// The text fields are padded with '\0' to their MaxParameterSize. ID and RmrLabel are never sent.
+			payload += TIMP014Beamforming_MicBF_BF_MUTE_ON.PadRight((int)TIMP014Beamforming_MicBF_BF_MUTE_ON_MaxParameterSize, '\0');
+			payload += TIMP014Beamforming_MicBF_BF_MUTE_OFF.PadRight((int)TIMP014Beamforming_MicBF_BF_MUTE_OFF_MaxParameterSize, '\0');
+			payload += TIMP014Beamforming_MicBF_BF_SER_NUMBER.PadRight((int)TIMP014Beamforming_MicBF_BF_SER_NUMBER_MaxParameterSize, '\0');
+			payload += TIMP014Beamforming_MicBF_BF_PCB_NUMBER.PadRight((int)TIMP014Beamforming_MicBF_BF_PCB_NUMBER_MaxParameterSize, '\0');
 		}
         /// <summary>
         /// Reads the fixed-width layout back in ParameterNumber order: ten numeric fields, then
