@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
@@ -507,7 +508,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -526,10 +527,10 @@ namespace ZenteZo
 
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += $"{configBeginning}{(ushort)1},{1},{TIMP014Beamforming_MicLEVEL_LEVEL_GAIN}\r\n";
+            configString += $"{configBeginning}{(ushort)1},{1},{TIMP014Beamforming_MicLEVEL_LEVEL_GAIN.ToString(CultureInfo.InvariantCulture)}\r\n";
             configString += $"{configBeginning}{(ushort)1},{2},{TIMP014Beamforming_MicLEVEL_LEVEL_MUTE}\r\n";
-            configString += $"{configBeginning}{(ushort)1},{5},{TIMP014Beamforming_MicLEVEL_LEVEL_MAX_GAIN}\r\n";
-            configString += $"{configBeginning}{(ushort)1},{6},{TIMP014Beamforming_MicLEVEL_LEVEL_MIN_GAIN}\r\n";
+            configString += $"{configBeginning}{(ushort)1},{5},{TIMP014Beamforming_MicLEVEL_LEVEL_MAX_GAIN.ToString(CultureInfo.InvariantCulture)}\r\n";
+            configString += $"{configBeginning}{(ushort)1},{6},{TIMP014Beamforming_MicLEVEL_LEVEL_MIN_GAIN.ToString(CultureInfo.InvariantCulture)}\r\n";
             configString += $"{configBeginning}{(ushort)1},{7},{TIMP014Beamforming_MicLEVEL_LEVEL_LOCATE}\r\n";
             configString += $"{configBeginning}{(ushort)1},{8},{TIMP014Beamforming_MicLEVEL_LEVEL_LABEL}\r\n";
         }
@@ -554,16 +555,16 @@ namespace ZenteZo
                 switch (parameterNumber)
                 {
                     case 1u:
-                        macrostring = $"{prefix},{TIMP014Beamforming_MicLEVEL_LEVEL_GAIN}";
+                        macrostring = $"{prefix},{TIMP014Beamforming_MicLEVEL_LEVEL_GAIN.ToString(CultureInfo.InvariantCulture)}";
                         break;
                     case 2u:
                         macrostring = $"{prefix},{TIMP014Beamforming_MicLEVEL_LEVEL_MUTE}";
                         break;
                     case 5u:
-                        macrostring = $"{prefix},{TIMP014Beamforming_MicLEVEL_LEVEL_MAX_GAIN}";
+                        macrostring = $"{prefix},{TIMP014Beamforming_MicLEVEL_LEVEL_MAX_GAIN.ToString(CultureInfo.InvariantCulture)}";
                         break;
                     case 6u:
-                        macrostring = $"{prefix},{TIMP014Beamforming_MicLEVEL_LEVEL_MIN_GAIN}";
+                        macrostring = $"{prefix},{TIMP014Beamforming_MicLEVEL_LEVEL_MIN_GAIN.ToString(CultureInfo.InvariantCulture)}";
                         break;
                     case 7u:
                         macrostring = $"{prefix},{TIMP014Beamforming_MicLEVEL_LEVEL_LOCATE}";
@@ -595,7 +596,7 @@ namespace ZenteZo
             payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicLEVEL_LEVEL_MIN_GAIN, TIMP014Beamforming_MicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014Beamforming_MicLEVEL_LEVEL_MIN_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicLEVEL_LEVEL_LOCATE, TIMP014Beamforming_MicLEVEL_LEVEL_LOCATE_MaxParameterSize, TIMP014Beamforming_MicLEVEL_LEVEL_LOCATE.ToString().Length);
             // The label is appended as it stands, with no width applied here.
-            payload += TIMP014Beamforming_MicLEVEL_LEVEL_LABEL;
+            payload += TIMP014Beamforming_MicLEVEL_LEVEL_LABEL.PadRight((int)TIMP014Beamforming_MicLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         /// <summary>
