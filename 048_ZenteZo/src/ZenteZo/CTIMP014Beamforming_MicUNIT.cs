@@ -116,7 +116,7 @@ namespace ZenteZo
         #region GetHashCode
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
         #endregion
         #region IsValid
@@ -200,9 +200,9 @@ namespace ZenteZo
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += TIMP014Beamforming_MicUNIT_UNIT_MODEL;
-            payload += TIMP014Beamforming_MicUNIT_UNIT_SN;
-            payload += TIMP014Beamforming_MicUNIT_UNIT_PCB_NUMBER;
+            payload += TIMP014Beamforming_MicUNIT_UNIT_MODEL.PadRight((int)TIMP014Beamforming_MicUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+            payload += TIMP014Beamforming_MicUNIT_UNIT_SN.PadRight((int)TIMP014Beamforming_MicUNIT_UNIT_SN_MaxParameterSize, '\0');
+            payload += TIMP014Beamforming_MicUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP014Beamforming_MicUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
         }
         #endregion
         #region SetEPACommandPayload
