@@ -115,7 +115,7 @@ namespace ZenteZo
         #region GetHashCode
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
         #endregion
         #region IsValid
@@ -198,9 +198,9 @@ namespace ZenteZo
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += TIMP014Beamforming_MicVERSION_VERSION_MDO;
-            payload += TIMP014Beamforming_MicVERSION_VERSION_APP;
-            payload += TIMP014Beamforming_MicVERSION_VERSION_FPGA;
+            payload += TIMP014Beamforming_MicVERSION_VERSION_MDO.PadRight((int)TIMP014Beamforming_MicVERSION_VERSION_MDO_MaxParameterSize, '\0');
+            payload += TIMP014Beamforming_MicVERSION_VERSION_APP.PadRight((int)TIMP014Beamforming_MicVERSION_VERSION_APP_MaxParameterSize, '\0');
+            payload += TIMP014Beamforming_MicVERSION_VERSION_FPGA.PadRight((int)TIMP014Beamforming_MicVERSION_VERSION_FPGA_MaxParameterSize, '\0');
         }
         #endregion
         #region SetEPACommandPayload
