@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
@@ -857,7 +858,7 @@ namespace ZenteZo
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		public virtual bool IsValid()
@@ -902,7 +903,7 @@ namespace ZenteZo
 		{
 			// The output is appended, so earlier content is kept. Each line reads prefix,
 			// subblock, parameter number, value and CRLF. With the prefix "4,7," and group 1, this
-			// gives "4,7,4,1,1\r\n". Decimal values are formatted with the current culture.
+			// gives "4,7,4,1,1\r\n". Decimal values are formatted with the invariant culture.
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, 1, TIMP014D20MicrophoneGATING_GATING_GROUP);
 
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, 2, TIMP014D20MicrophoneGATING_GATING_NONE);
@@ -915,13 +916,13 @@ namespace ZenteZo
 
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, 6, TIMP014D20MicrophoneGATING_GATING_ADAPT_AMB);
 
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, 7, TIMP014D20MicrophoneGATING_GATING_AMB_LEVEL);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, 7, TIMP014D20MicrophoneGATING_GATING_AMB_LEVEL);
 
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, 8, TIMP014D20MicrophoneGATING_GATING_OFF_ATTEN);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, 8, TIMP014D20MicrophoneGATING_GATING_OFF_ATTEN);
 
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, 9, TIMP014D20MicrophoneGATING_GATING_GATE_RATIO);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, 9, TIMP014D20MicrophoneGATING_GATING_GATE_RATIO);
 
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, 10, TIMP014D20MicrophoneGATING_GATING_HOLD_TIME);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, 10, TIMP014D20MicrophoneGATING_GATING_HOLD_TIME);
 
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, 11, TIMP014D20MicrophoneGATING_GATING_DECAY_RATE);
 
@@ -1003,25 +1004,25 @@ namespace ZenteZo
 								break;
 
 							case 7:
-								macrostring = string.Format("{0},{1}",
+								macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",
 									 prefix,
 									 TIMP014D20MicrophoneGATING_GATING_AMB_LEVEL);
 								break;
 
 							case 8:
-								macrostring = string.Format("{0},{1}",
+								macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",
 									 prefix,
 									 TIMP014D20MicrophoneGATING_GATING_OFF_ATTEN);
 								break;
 
 							case 9:
-								macrostring = string.Format("{0},{1}",
+								macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",
 									 prefix,
 									 TIMP014D20MicrophoneGATING_GATING_GATE_RATIO);
 								break;
 
 							case 10:
-								macrostring = string.Format("{0},{1}",
+								macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",
 									 prefix,
 									 TIMP014D20MicrophoneGATING_GATING_HOLD_TIME);
 								break;
