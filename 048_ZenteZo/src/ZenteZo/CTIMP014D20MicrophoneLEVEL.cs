@@ -508,7 +508,7 @@ namespace ZenteZo
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		public virtual bool IsValid()
@@ -613,7 +613,7 @@ namespace ZenteZo
 			payload += C1Packet.ConvertNumberToString(TIMP014D20MicrophoneLEVEL_LEVEL_MIN_GAIN, TIMP014D20MicrophoneLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014D20MicrophoneLEVEL_LEVEL_MIN_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP014D20MicrophoneLEVEL_LEVEL_MODE, TIMP014D20MicrophoneLEVEL_LEVEL_MODE_MaxParameterSize, TIMP014D20MicrophoneLEVEL_LEVEL_MODE.ToString().Length);
 			// The label is appended as it is, with no fixed width.
-			payload += TIMP014D20MicrophoneLEVEL_LEVEL_LABEL;
+			payload += TIMP014D20MicrophoneLEVEL_LEVEL_LABEL.PadRight((int)TIMP014D20MicrophoneLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}
 
 		/// <summary>
