@@ -846,7 +846,7 @@ RmrLabel = dravetro014d20microphonetransmitter.RmrLabel;
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
         
         /// <summary>
