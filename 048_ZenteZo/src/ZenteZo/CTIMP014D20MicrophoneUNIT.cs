@@ -221,7 +221,7 @@ namespace ZenteZo
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		public virtual bool IsValid()
@@ -286,13 +286,13 @@ namespace ZenteZo
 
 		/// <summary>
 		/// Appends to whatever payload already holds, in parameter order: model, serial number, PCB
-		/// version. The fields are not padded here.
+		/// version. The fields are padded with '\0' to their MaxParameterSize.
 		/// </summary>
 		public virtual void GetEPACommandPayload( ref String payload )
 		{
-			payload += this.TIMP014D20MicrophoneUNIT_UNIT_MODEL;
-			payload += this.TIMP014D20MicrophoneUNIT_UNIT_SN;
-			payload += this.TIMP014D20MicrophoneUNIT_UNIT_PCB_NUMBER;
+			payload += this.TIMP014D20MicrophoneUNIT_UNIT_MODEL.PadRight((int)TIMP014D20MicrophoneUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+			payload += this.TIMP014D20MicrophoneUNIT_UNIT_SN.PadRight((int)TIMP014D20MicrophoneUNIT_UNIT_SN_MaxParameterSize, '\0');
+			payload += this.TIMP014D20MicrophoneUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP014D20MicrophoneUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
 		}
 
 		/// <summary>
