@@ -172,7 +172,7 @@ namespace ZenteZo
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		public virtual bool IsValid()
@@ -223,11 +223,11 @@ namespace ZenteZo
 		}
 
 		/// <summary>
-		/// Appends to the existing payload and does not pad the text to 128 characters.
+		/// Appends to the existing payload and pads the text with '\0' to 128 characters.
 		/// </summary>
 		public virtual void GetEPACommandPayload( ref String payload )
 		{
-			payload += this.TIMP014D20MicrophoneVERSION_VERSION_APP_TX;
+			payload += this.TIMP014D20MicrophoneVERSION_VERSION_APP_TX.PadRight((int)TIMP014D20MicrophoneVERSION_VERSION_APP_TX_MaxParameterSize, '\0');
 		}
 
 		/// <summary>
