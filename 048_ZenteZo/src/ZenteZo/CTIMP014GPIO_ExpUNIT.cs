@@ -381,7 +381,7 @@ namespace ZenteZo
         {
             int num1;
 
-            num1 = base.GetHashCode();
+            num1 = ID.GetHashCode();
             return num1;
         }
 
@@ -451,9 +451,9 @@ namespace ZenteZo
         {
             // Appends to whatever payload already holds. The order must match the slots
             // SetEPACommandPayload reads: model, serial, then board number.
-            payload = payload + this.TIMP014GPIO_ExpUNIT_UNIT_MODEL;
-            payload = payload + this.TIMP014GPIO_ExpUNIT_UNIT_SN;
-            payload = payload + this.TIMP014GPIO_ExpUNIT_UNIT_PCB_NUMBER;
+            payload = payload + this.TIMP014GPIO_ExpUNIT_UNIT_MODEL.PadRight((int)TIMP014GPIO_ExpUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+            payload = payload + this.TIMP014GPIO_ExpUNIT_UNIT_SN.PadRight((int)TIMP014GPIO_ExpUNIT_UNIT_SN_MaxParameterSize, '\0');
+            payload = payload + this.TIMP014GPIO_ExpUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP014GPIO_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
             return;
         }
 
