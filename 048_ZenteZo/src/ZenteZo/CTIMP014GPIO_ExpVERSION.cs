@@ -382,7 +382,7 @@ namespace ZenteZo
         {
             int num1;
 
-            num1 = base.GetHashCode();
+            num1 = ID.GetHashCode();
             return num1;
         }
 
@@ -452,9 +452,9 @@ namespace ZenteZo
         {
             // Appends to the existing payload contents. The order must follow the slots
             // SetEPACommandPayload reads: MDO, APP, then FPGA.
-            payload = payload + this.TIMP014GPIO_ExpVERSION_VERSION_MDO;
-            payload = payload + this.TIMP014GPIO_ExpVERSION_VERSION_APP;
-            payload = payload + this.TIMP014GPIO_ExpVERSION_VERSION_FPGA;
+            payload = payload + this.TIMP014GPIO_ExpVERSION_VERSION_MDO.PadRight((int)TIMP014GPIO_ExpVERSION_VERSION_MDO_MaxParameterSize, '\0');
+            payload = payload + this.TIMP014GPIO_ExpVERSION_VERSION_APP.PadRight((int)TIMP014GPIO_ExpVERSION_VERSION_APP_MaxParameterSize, '\0');
+            payload = payload + this.TIMP014GPIO_ExpVERSION_VERSION_FPGA.PadRight((int)TIMP014GPIO_ExpVERSION_VERSION_FPGA_MaxParameterSize, '\0');
             return;
         }
 
