@@ -1,6 +1,7 @@
 namespace ZenteZo
 {
     using System;
+using System.Globalization;
     using System.Xml.Linq;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -290,7 +291,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode ();
+            return ID.GetHashCode ();
         }
 
         public virtual bool IsValid()
@@ -327,7 +328,7 @@ namespace ZenteZo
             configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, TIMP014MicrophoneAEC_AEC_PTT_ParameterNumber, TIMP014MicrophoneAEC_AEC_PTT);
 
 
-            configString += String.Format ("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, TIMP014MicrophoneAEC_AEC_PTT_THR_ParameterNumber, TIMP014MicrophoneAEC_AEC_PTT_THR);
+            configString += String.Format (CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, TIMP014MicrophoneAEC_AEC_PTT_THR_ParameterNumber, TIMP014MicrophoneAEC_AEC_PTT_THR);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -367,7 +368,7 @@ namespace ZenteZo
                     break;
                     case 4:
                     {
-                        macrostring = String.Format("{0},{1}", prefix, TIMP014MicrophoneAEC_AEC_PTT_THR);
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014MicrophoneAEC_AEC_PTT_THR);
                     }
                     break;
                     default:
