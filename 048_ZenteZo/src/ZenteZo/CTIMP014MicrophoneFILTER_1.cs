@@ -535,7 +535,7 @@ namespace ZenteZo
         /// <returns>A hash code for the current <see cref="CTIMP014MicrophoneFILTER_1" />.</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         /// <summary>
@@ -656,14 +656,13 @@ namespace ZenteZo
             // The two byte fields go through the packet helper with their max sizes, 3 and 6, and
             // their decimal digit count. For example, TYPE 5 is passed as (5, 3, 1).
             payload += C1Packet.ConvertNumberToString(TIMP014MicrophoneFILTER_1_FILTER_1_TYPE, TIMP014MicrophoneFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP014MicrophoneFILTER_1_FILTER_1_TYPE.ToString().Length);
-            // The string fields are appended exactly as stored, with no padding. The reader above
-            // takes fixed-width slots, so it lines up with this output only when each string fills
-            // its slot.
-            payload += TIMP014MicrophoneFILTER_1_FILTER_1_FCY;
-            payload += TIMP014MicrophoneFILTER_1_FILTER_1_GAIN;
-            payload += TIMP014MicrophoneFILTER_1_FILTER_1_SLOPE;
-            payload += TIMP014MicrophoneFILTER_1_FILTER_1_SFT;
-            payload += TIMP014MicrophoneFILTER_1_FILTER_1_BW;
+            // The string fields are padded with '\0' to their MaxParameterSize, the fixed-width
+            // slots the reader above takes.
+            payload += TIMP014MicrophoneFILTER_1_FILTER_1_FCY.PadRight((int)TIMP014MicrophoneFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+            payload += TIMP014MicrophoneFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP014MicrophoneFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+            payload += TIMP014MicrophoneFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP014MicrophoneFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP014MicrophoneFILTER_1_FILTER_1_SFT.PadRight((int)TIMP014MicrophoneFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+            payload += TIMP014MicrophoneFILTER_1_FILTER_1_BW.PadRight((int)TIMP014MicrophoneFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP014MicrophoneFILTER_1_FILTER_1_ENABLE, TIMP014MicrophoneFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP014MicrophoneFILTER_1_FILTER_1_ENABLE.ToString().Length);
         }
 
