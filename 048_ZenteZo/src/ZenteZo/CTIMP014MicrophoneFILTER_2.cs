@@ -154,7 +154,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         //
@@ -319,13 +319,13 @@ namespace ZenteZo
         {
             // This appends to payload without clearing it. The field order here must match the
             // read order in SetEPACommandPayload. TYPE and ENABLE go through C1Packet with their
-            // maximum sizes, while the string fields are appended as stored.
+            // maximum sizes, while the string fields are padded with '\0' to theirs.
             payload += C1Packet.ConvertNumberToString(TIMP014MicrophoneFILTER_2_FILTER_2_TYPE, TIMP014MicrophoneFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP014MicrophoneFILTER_2_FILTER_2_TYPE.ToString().Length);
-            payload += TIMP014MicrophoneFILTER_2_FILTER_2_FCY;
-            payload += TIMP014MicrophoneFILTER_2_FILTER_2_GAIN;
-            payload += TIMP014MicrophoneFILTER_2_FILTER_2_SLOPE;
-            payload += TIMP014MicrophoneFILTER_2_FILTER_2_SFT;
-            payload += TIMP014MicrophoneFILTER_2_FILTER_2_BW;
+            payload += TIMP014MicrophoneFILTER_2_FILTER_2_FCY.PadRight((int)TIMP014MicrophoneFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+            payload += TIMP014MicrophoneFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP014MicrophoneFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+            payload += TIMP014MicrophoneFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP014MicrophoneFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP014MicrophoneFILTER_2_FILTER_2_SFT.PadRight((int)TIMP014MicrophoneFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+            payload += TIMP014MicrophoneFILTER_2_FILTER_2_BW.PadRight((int)TIMP014MicrophoneFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP014MicrophoneFILTER_2_FILTER_2_ENABLE, TIMP014MicrophoneFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP014MicrophoneFILTER_2_FILTER_2_ENABLE.ToString().Length);
         }
 
