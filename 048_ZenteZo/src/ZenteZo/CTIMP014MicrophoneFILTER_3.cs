@@ -595,7 +595,7 @@ namespace ZenteZo
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
 
@@ -710,14 +710,13 @@ namespace ZenteZo
             // 3 and the digit count of the current value; for example, type 7 passes a length of
             // 1.
             payload = payload + C1Packet.ConvertNumberToString(TIMP014MicrophoneFILTER_3_FILTER_3_TYPE, TIMP014MicrophoneFILTER_3_FILTER_3_TYPE_MaxParameterSize, (TIMP014MicrophoneFILTER_3_FILTER_3_TYPE.ToString()).Length);
-            // The string fields are appended exactly as stored, and no padding is added here. The
-            // reader slices fixed widths of 10, 7, 7, 3 and 7 characters, so the stored text must
-            // already fill its width for the fields after it to line up.
-            payload = payload + TIMP014MicrophoneFILTER_3_FILTER_3_FCY;
-            payload = payload + TIMP014MicrophoneFILTER_3_FILTER_3_GAIN;
-            payload = payload + TIMP014MicrophoneFILTER_3_FILTER_3_SLOPE;
-            payload = payload + TIMP014MicrophoneFILTER_3_FILTER_3_SFT;
-            payload = payload + TIMP014MicrophoneFILTER_3_FILTER_3_BW;
+            // The string fields are padded with '\0' to the fixed widths of 10, 7, 7, 3 and 7
+            // characters that the reader slices.
+            payload = payload + TIMP014MicrophoneFILTER_3_FILTER_3_FCY.PadRight((int)TIMP014MicrophoneFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+            payload = payload + TIMP014MicrophoneFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP014MicrophoneFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+            payload = payload + TIMP014MicrophoneFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP014MicrophoneFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+            payload = payload + TIMP014MicrophoneFILTER_3_FILTER_3_SFT.PadRight((int)TIMP014MicrophoneFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+            payload = payload + TIMP014MicrophoneFILTER_3_FILTER_3_BW.PadRight((int)TIMP014MicrophoneFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
             payload = payload + C1Packet.ConvertNumberToString(TIMP014MicrophoneFILTER_3_FILTER_3_ENABLE, TIMP014MicrophoneFILTER_3_FILTER_3_ENABLE_MaxParameterSize, (TIMP014MicrophoneFILTER_3_FILTER_3_ENABLE.ToString()).Length);
         }
 
