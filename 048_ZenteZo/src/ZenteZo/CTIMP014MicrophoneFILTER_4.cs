@@ -536,7 +536,7 @@ namespace ZenteZo
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
         public virtual bool IsValid()
         {
@@ -641,13 +641,13 @@ namespace ZenteZo
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(TIMP014MicrophoneFILTER_4_FILTER_4_TYPE, TIMP014MicrophoneFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP014MicrophoneFILTER_4_FILTER_4_TYPE.ToString().Length);
-            // Strings go in as stored, with no padding added here. The reader takes fixed slices
+            // Strings are padded with '\0' to their widths. The reader takes fixed slices
             // of 10, 7, 7, 3 and 7 characters.
-            payload += TIMP014MicrophoneFILTER_4_FILTER_4_FCY;
-            payload += TIMP014MicrophoneFILTER_4_FILTER_4_GAIN;
-            payload += TIMP014MicrophoneFILTER_4_FILTER_4_SLOPE;
-            payload += TIMP014MicrophoneFILTER_4_FILTER_4_SFT;
-            payload += TIMP014MicrophoneFILTER_4_FILTER_4_BW;
+            payload += TIMP014MicrophoneFILTER_4_FILTER_4_FCY.PadRight((int)TIMP014MicrophoneFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+            payload += TIMP014MicrophoneFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP014MicrophoneFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+            payload += TIMP014MicrophoneFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP014MicrophoneFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP014MicrophoneFILTER_4_FILTER_4_SFT.PadRight((int)TIMP014MicrophoneFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+            payload += TIMP014MicrophoneFILTER_4_FILTER_4_BW.PadRight((int)TIMP014MicrophoneFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP014MicrophoneFILTER_4_FILTER_4_ENABLE, TIMP014MicrophoneFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP014MicrophoneFILTER_4_FILTER_4_ENABLE.ToString().Length);
         }
         /// <summary>
