@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Linq;
@@ -623,7 +624,7 @@ namespace ZenteZo
    }
  public override Int32 GetHashCode()
    {
-   return base.GetHashCode();
+   return ID.GetHashCode();
    }
 
  //virtual function to IsValid
@@ -668,12 +669,12 @@ namespace ZenteZo
    configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,6,5,TIMP014MicrophoneGATING_GATING_PA_ADAPT);
    configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,6,6,TIMP014MicrophoneGATING_GATING_ADAPT_AMB);
    // A decimal prints with the scale it was given, so the default -40.0M writes "-40.0" and the
-   // hold time default 0.30M writes "0.30". string.Format uses the current culture for the decimal
+   // hold time default 0.30M writes "0.30". string.Format uses the invariant culture for the decimal
    // separator.
-   configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,6,7,TIMP014MicrophoneGATING_GATING_AMB_LEVEL);
-   configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,6,8,TIMP014MicrophoneGATING_GATING_OFF_ATTEN);
-   configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,6,9,TIMP014MicrophoneGATING_GATING_GATE_RATIO);
-   configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,6,10,TIMP014MicrophoneGATING_GATING_HOLD_TIME);
+   configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,6,7,TIMP014MicrophoneGATING_GATING_AMB_LEVEL);
+   configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,6,8,TIMP014MicrophoneGATING_GATING_OFF_ATTEN);
+   configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,6,9,TIMP014MicrophoneGATING_GATING_GATE_RATIO);
+   configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,6,10,TIMP014MicrophoneGATING_GATING_HOLD_TIME);
    configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,6,11,TIMP014MicrophoneGATING_GATING_DECAY_RATE);
    // STATUS is always empty, so this line always ends in "6,12," with nothing after it.
    configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,6,12,TIMP014MicrophoneGATING_GATING_STATUS);
@@ -719,16 +720,16 @@ namespace ZenteZo
            macrostring = string.Format("{0},{1}",prefix,TIMP014MicrophoneGATING_GATING_ADAPT_AMB);
            break;
         case 7: // TIMP014MicrophoneGATING_GATING_AMB_LEVEL
-           macrostring = string.Format("{0},{1}",prefix,TIMP014MicrophoneGATING_GATING_AMB_LEVEL);
+           macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",prefix,TIMP014MicrophoneGATING_GATING_AMB_LEVEL);
            break;
         case 8: // TIMP014MicrophoneGATING_GATING_OFF_ATTEN
-           macrostring = string.Format("{0},{1}",prefix,TIMP014MicrophoneGATING_GATING_OFF_ATTEN);
+           macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",prefix,TIMP014MicrophoneGATING_GATING_OFF_ATTEN);
            break;
         case 9: // TIMP014MicrophoneGATING_GATING_GATE_RATIO
-           macrostring = string.Format("{0},{1}",prefix,TIMP014MicrophoneGATING_GATING_GATE_RATIO);
+           macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",prefix,TIMP014MicrophoneGATING_GATING_GATE_RATIO);
            break;
         case 10: // TIMP014MicrophoneGATING_GATING_HOLD_TIME
-           macrostring = string.Format("{0},{1}",prefix,TIMP014MicrophoneGATING_GATING_HOLD_TIME);
+           macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",prefix,TIMP014MicrophoneGATING_GATING_HOLD_TIME);
            break;
         case 11: // TIMP014MicrophoneGATING_GATING_DECAY_RATE
            macrostring = string.Format("{0},{1}",prefix,TIMP014MicrophoneGATING_GATING_DECAY_RATE);
