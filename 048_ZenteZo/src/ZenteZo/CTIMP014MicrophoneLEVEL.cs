@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Xml.Linq;
@@ -585,7 +586,7 @@ namespace ZenteZo
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		/// <summary>
@@ -627,12 +628,12 @@ namespace ZenteZo
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			//format is:  ConfigBegining, Instance, OBJECT, PARAMETER, Payload
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, TIMP014MicrophoneLEVEL_LEVEL_GAIN_FINE);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, TIMP014MicrophoneLEVEL_LEVEL_GAIN_FINE);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, TIMP014MicrophoneLEVEL_LEVEL_MUTE);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)3, TIMP014MicrophoneLEVEL_LEVEL_PHAN_PWR);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)4, TIMP014MicrophoneLEVEL_LEVEL_GAIN_COARSE);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, TIMP014MicrophoneLEVEL_LEVEL_MAX_GAIN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)8, TIMP014MicrophoneLEVEL_LEVEL_MIN_GAIN);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, TIMP014MicrophoneLEVEL_LEVEL_MAX_GAIN);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)8, TIMP014MicrophoneLEVEL_LEVEL_MIN_GAIN);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)9, TIMP014MicrophoneLEVEL_LEVEL_DIG_SRC);
 		}
 
@@ -663,7 +664,7 @@ namespace ZenteZo
 					{
 						// The result is "<prefix>,<value>". The sub-block and parameter number do
 						// not appear in it.
-						macrostring = string.Format("{0},{1}", prefix, TIMP014MicrophoneLEVEL_LEVEL_GAIN_FINE);
+						macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014MicrophoneLEVEL_LEVEL_GAIN_FINE);
 						break;
 					}
 					case 2:
@@ -683,12 +684,12 @@ namespace ZenteZo
 					}
 					case 7:
 					{
-						macrostring = string.Format("{0},{1}", prefix, TIMP014MicrophoneLEVEL_LEVEL_MAX_GAIN);
+						macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014MicrophoneLEVEL_LEVEL_MAX_GAIN);
 						break;
 					}
 					case 8:
 					{
-						macrostring = string.Format("{0},{1}", prefix, TIMP014MicrophoneLEVEL_LEVEL_MIN_GAIN);
+						macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014MicrophoneLEVEL_LEVEL_MIN_GAIN);
 						break;
 					}
 					case 9:
@@ -735,9 +736,8 @@ namespace ZenteZo
 			payload += C1Packet.ConvertNumberToString((Decimal)TIMP014MicrophoneLEVEL_LEVEL_GAIN_COARSE, TIMP014MicrophoneLEVEL_LEVEL_GAIN_COARSE_MaxParameterSize, TIMP014MicrophoneLEVEL_LEVEL_GAIN_COARSE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString((Decimal)TIMP014MicrophoneLEVEL_LEVEL_MAX_GAIN, TIMP014MicrophoneLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014MicrophoneLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString((Decimal)TIMP014MicrophoneLEVEL_LEVEL_MIN_GAIN, TIMP014MicrophoneLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014MicrophoneLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			// The digital source is appended as it stands, with no padding to its 129-character
-			// size in this method.
-			payload += TIMP014MicrophoneLEVEL_LEVEL_DIG_SRC;
+			// The digital source is padded with '\0' to its 129-character size.
+			payload += TIMP014MicrophoneLEVEL_LEVEL_DIG_SRC.PadRight((int)TIMP014MicrophoneLEVEL_LEVEL_DIG_SRC_MaxParameterSize, '\0');
 		}
 
 		/// <summary>
