@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Xml.Linq;
 
@@ -419,7 +420,7 @@ namespace ZenteZo
 
     public override int GetHashCode()
     {
-        return base.GetHashCode();
+        return ID.GetHashCode();
     }
 
     public virtual bool IsValid()
@@ -452,7 +453,7 @@ namespace ZenteZo
       configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (System.UInt16)12, (System.UInt16)1, TIMP014MicrophoneSIG_GEN_SIG_GEN_TYPE);
       configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (System.UInt16)12, (System.UInt16)2, TIMP014MicrophoneSIG_GEN_SIG_GEN_FCY);
       configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (System.UInt16)12, (System.UInt16)3, TIMP014MicrophoneSIG_GEN_SIG_GEN_ENABLE);
-      configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (System.UInt16)12, (System.UInt16)4, TIMP014MicrophoneSIG_GEN_SIG_GEN_GAIN);
+      configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (System.UInt16)12, (System.UInt16)4, TIMP014MicrophoneSIG_GEN_SIG_GEN_GAIN);
     }
 
     /// <summary>
@@ -484,7 +485,7 @@ namespace ZenteZo
             macrostring = String.Format("{0},{1}", prefix, TIMP014MicrophoneSIG_GEN_SIG_GEN_ENABLE);
             break;
           case (System.UInt32)4:
-            macrostring = String.Format("{0},{1}", prefix, TIMP014MicrophoneSIG_GEN_SIG_GEN_GAIN);
+            macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014MicrophoneSIG_GEN_SIG_GEN_GAIN);
             break;
         }
       }
