@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
@@ -368,7 +369,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -400,17 +401,17 @@ namespace ZenteZo
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            // Decimals are written with the current culture and keep their scale, so a clamped
+            // Decimals are written with the invariant culture and keep their scale, so a clamped
             // gain appears as "20.000" and the default as "0.0".
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)(1), TIMP014Output_LineCOMPRESSOR_COMPRESSOR_ENABLE);
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)(2), TIMP014Output_LineCOMPRESSOR_COMPRESSOR_GROUP);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)(3), TIMP014Output_LineCOMPRESSOR_COMPRESSOR_POST_GAIN);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)(4), TIMP014Output_LineCOMPRESSOR_COMPRESSOR_THRESHOLD);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)(5), TIMP014Output_LineCOMPRESSOR_COMPRESSOR_ATTACK);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)(6), TIMP014Output_LineCOMPRESSOR_COMPRESSOR_RATIO);
+            configString = configString + String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)(3), TIMP014Output_LineCOMPRESSOR_COMPRESSOR_POST_GAIN);
+            configString = configString + String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)(4), TIMP014Output_LineCOMPRESSOR_COMPRESSOR_THRESHOLD);
+            configString = configString + String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)(5), TIMP014Output_LineCOMPRESSOR_COMPRESSOR_ATTACK);
+            configString = configString + String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)(6), TIMP014Output_LineCOMPRESSOR_COMPRESSOR_RATIO);
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)(7), TIMP014Output_LineCOMPRESSOR_COMPRESSOR_RELEASE);
             configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)(8), TIMP014Output_LineCOMPRESSOR_COMPRESSOR_DELAY_ENABLE);
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)(9), TIMP014Output_LineCOMPRESSOR_COMPRESSOR_DELAY);
+            configString = configString + String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)9, (UInt16)(9), TIMP014Output_LineCOMPRESSOR_COMPRESSOR_DELAY);
 
             return;
         }
@@ -444,16 +445,16 @@ namespace ZenteZo
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Output_LineCOMPRESSOR_COMPRESSOR_GROUP);
                         break;
                     case 3:
-                        macrostring = String.Format("{0},{1}", prefix, TIMP014Output_LineCOMPRESSOR_COMPRESSOR_POST_GAIN);
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineCOMPRESSOR_COMPRESSOR_POST_GAIN);
                         break;
                     case 4:
-                        macrostring = String.Format("{0},{1}", prefix, TIMP014Output_LineCOMPRESSOR_COMPRESSOR_THRESHOLD);
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineCOMPRESSOR_COMPRESSOR_THRESHOLD);
                         break;
                     case 5:
-                        macrostring = String.Format("{0},{1}", prefix, TIMP014Output_LineCOMPRESSOR_COMPRESSOR_ATTACK);
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineCOMPRESSOR_COMPRESSOR_ATTACK);
                         break;
                     case 6:
-                        macrostring = String.Format("{0},{1}", prefix, TIMP014Output_LineCOMPRESSOR_COMPRESSOR_RATIO);
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineCOMPRESSOR_COMPRESSOR_RATIO);
                         break;
                     case 7:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Output_LineCOMPRESSOR_COMPRESSOR_RELEASE);
@@ -462,7 +463,7 @@ namespace ZenteZo
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Output_LineCOMPRESSOR_COMPRESSOR_DELAY_ENABLE);
                         break;
                     case 9:
-                        macrostring = String.Format("{0},{1}", prefix, TIMP014Output_LineCOMPRESSOR_COMPRESSOR_DELAY);
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineCOMPRESSOR_COMPRESSOR_DELAY);
                         break;
                 }
             }
