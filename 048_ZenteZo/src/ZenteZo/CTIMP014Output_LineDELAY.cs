@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -310,7 +311,7 @@ namespace ZenteZo
         //! Serves as a hash function for a particular type.
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         //! return true if valid 
@@ -342,7 +343,7 @@ namespace ZenteZo
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 8, 1, TIMP014Output_LineDELAY_DELAY_ENABLE);
 
             //TIMP014Output_LineDELAY_DELAY_VALUE
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 8, 2, TIMP014Output_LineDELAY_DELAY_VALUE);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 8, 2, TIMP014Output_LineDELAY_DELAY_VALUE);
 
         }
 
@@ -367,7 +368,7 @@ namespace ZenteZo
                         macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineDELAY_DELAY_ENABLE);
                         break;
                     case 2: //TIMP014Output_LineDELAY_DELAY_VALUE
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineDELAY_DELAY_VALUE);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineDELAY_DELAY_VALUE);
                         break;
                     default:
                         break;
