@@ -249,7 +249,7 @@ namespace ZenteZo
         //! Serves as a hash function for a particular type.
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         //! return true if valid 
