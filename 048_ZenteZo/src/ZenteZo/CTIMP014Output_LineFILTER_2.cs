@@ -446,7 +446,7 @@ namespace ZenteZo
 
       public override int GetHashCode ()
       {
-         return base.GetHashCode ();
+         return ID.GetHashCode ();
       }
 
       public virtual bool IsValid()
@@ -562,17 +562,16 @@ namespace ZenteZo
       /// <summary>
       /// Appends to the existing payload rather than replacing it. TYPE and ENABLE are written
       /// through C1Packet.ConvertNumberToString at their MaxParameterSize widths. String fields are
-      /// appended exactly as stored, with no padding, but SetEPACommandPayload reads them back at
-      /// fixed widths.
+      /// padded with '\0' to the fixed widths SetEPACommandPayload reads them back at.
       /// </summary>
       public virtual void GetEPACommandPayload(ref string payload)
       {
 			payload += C1Packet.ConvertNumberToString( TIMP014Output_LineFILTER_2_FILTER_2_TYPE, TIMP014Output_LineFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP014Output_LineFILTER_2_FILTER_2_TYPE.ToString().Length );
-			payload += TIMP014Output_LineFILTER_2_FILTER_2_FCY;
-			payload += TIMP014Output_LineFILTER_2_FILTER_2_GAIN;
-			payload += TIMP014Output_LineFILTER_2_FILTER_2_SLOPE;
-			payload += TIMP014Output_LineFILTER_2_FILTER_2_SFT;
-			payload += TIMP014Output_LineFILTER_2_FILTER_2_BW;
+			payload += TIMP014Output_LineFILTER_2_FILTER_2_FCY.PadRight((int)TIMP014Output_LineFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+			payload += TIMP014Output_LineFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP014Output_LineFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+			payload += TIMP014Output_LineFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP014Output_LineFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP014Output_LineFILTER_2_FILTER_2_SFT.PadRight((int)TIMP014Output_LineFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+			payload += TIMP014Output_LineFILTER_2_FILTER_2_BW.PadRight((int)TIMP014Output_LineFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString( TIMP014Output_LineFILTER_2_FILTER_2_ENABLE, TIMP014Output_LineFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP014Output_LineFILTER_2_FILTER_2_ENABLE.ToString().Length );
       }
 
