@@ -675,7 +675,7 @@ namespace ZenteZo
         [SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         /// <summary>
@@ -819,13 +819,13 @@ namespace ZenteZo
                 // value. For example, TYPE 7 gives width 3 and length 1, and ENABLE 2 gives width
                 // 6 and length 1.
                 payload += C1Packet.ConvertNumberToString(this.TIMP014Output_LineFILTER_3_FILTER_3_TYPE, TIMP014Output_LineFILTER_3_FILTER_3_TYPE_MaxParameterSize, this.TIMP014Output_LineFILTER_3_FILTER_3_TYPE.ToString().Length);
-                // The string fields are appended exactly as stored, with no padding added here.
+                // The string fields are padded with '\0' to their MaxParameterSize.
                 // The field order must match SetEPACommandPayload.
-                payload += this.TIMP014Output_LineFILTER_3_FILTER_3_FCY;
-                payload += this.TIMP014Output_LineFILTER_3_FILTER_3_GAIN;
-                payload += this.TIMP014Output_LineFILTER_3_FILTER_3_SLOPE;
-                payload += this.TIMP014Output_LineFILTER_3_FILTER_3_SFT;
-                payload += this.TIMP014Output_LineFILTER_3_FILTER_3_BW;
+                payload += this.TIMP014Output_LineFILTER_3_FILTER_3_FCY.PadRight((int)TIMP014Output_LineFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+                payload += this.TIMP014Output_LineFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP014Output_LineFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+                payload += this.TIMP014Output_LineFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP014Output_LineFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+                payload += this.TIMP014Output_LineFILTER_3_FILTER_3_SFT.PadRight((int)TIMP014Output_LineFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+                payload += this.TIMP014Output_LineFILTER_3_FILTER_3_BW.PadRight((int)TIMP014Output_LineFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
                 payload += C1Packet.ConvertNumberToString(this.TIMP014Output_LineFILTER_3_FILTER_3_ENABLE, TIMP014Output_LineFILTER_3_FILTER_3_ENABLE_MaxParameterSize, this.TIMP014Output_LineFILTER_3_FILTER_3_ENABLE.ToString().Length);
         }
 
