@@ -1,6 +1,7 @@
 namespace ZenteZo
 {
     using System;
+using System.Globalization;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Runtime.InteropServices;
@@ -500,8 +501,8 @@ namespace ZenteZo
         /// </summary>
         public override int GetHashCode()
         {
-            // This uses the base object hash, not the fields that Equals compares.
-            return base.GetHashCode();
+            // This uses ID, one of the fields that Equals compares.
+            return _TIMP014Output_LineGRAPHICEQ.ID.GetHashCode();
         }
         
         /// <summary>
@@ -564,52 +565,52 @@ namespace ZenteZo
 				TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE));
 
 			configString = string.Concat(configString, string.Format(
-				"{0}{1},{2},{3}\r\n", configBeginning, 
+				CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 
 				6, 2, 
 				TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1));
 
 			configString = string.Concat(configString, string.Format(
-				"{0}{1},{2},{3}\r\n", configBeginning, 
+				CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 
 				6, 3, 
 				TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2));
 
 			configString = string.Concat(configString, string.Format(
-				"{0}{1},{2},{3}\r\n", configBeginning, 
+				CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 
 				6, 4, 
 				TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3));
 
 			configString = string.Concat(configString, string.Format(
-				"{0}{1},{2},{3}\r\n", configBeginning, 
+				CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 
 				6, 5, 
 				TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4));
 
 			configString = string.Concat(configString, string.Format(
-				"{0}{1},{2},{3}\r\n", configBeginning, 
+				CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 
 				6, 6, 
 				TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5));
 
 			configString = string.Concat(configString, string.Format(
-				"{0}{1},{2},{3}\r\n", configBeginning, 
+				CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 
 				6, 7, 
 				TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6));
 
 			configString = string.Concat(configString, string.Format(
-				"{0}{1},{2},{3}\r\n", configBeginning, 
+				CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 
 				6, 8, 
 				TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7));
 
 			configString = string.Concat(configString, string.Format(
-				"{0}{1},{2},{3}\r\n", configBeginning, 
+				CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 
 				6, 9, 
 				TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8));
 
 			configString = string.Concat(configString, string.Format(
-				"{0}{1},{2},{3}\r\n", configBeginning, 
+				CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 
 				6, 10, 
 				TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9));
 
 			configString = string.Concat(configString, string.Format(
-				"{0}{1},{2},{3}\r\n", configBeginning, 
+				CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 
 				6, 11, 
 				TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10));
 
@@ -643,34 +644,34 @@ namespace ZenteZo
 					 macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE);
 					 break;
 				case 2:
-					 macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1);
+					 macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1);
 					 break;
 				case 3:
-					 macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2);
+					 macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2);
 					 break;
 				case 4:
-					 macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3);
+					 macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3);
 					 break;
 				case 5:
-					 macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4);
+					 macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4);
 					 break;
 				case 6:
-					 macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5);
+					 macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5);
 					 break;
 				case 7:
-					 macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6);
+					 macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6);
 					 break;
 				case 8:
-					 macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7);
+					 macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7);
 					 break;
 				case 9:
-					 macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8);
+					 macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8);
 					 break;
 				case 10:
-					 macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9);
+					 macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9);
 					 break;
 				case 11:
-					 macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10);
+					 macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10);
 					 break;
 				default:
 					break;
