@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
@@ -401,7 +402,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
 
@@ -448,14 +449,14 @@ namespace ZenteZo
 
             // Each line holds the prefix, sub-block 1, the parameter number and the value. For ID
             // 5 and gain -3.5 that is "1,5,1,1,-3.5" followed by CRLF. Values are formatted with
-            // the current culture, and decimals keep their scale, so a clamped maximum prints as
+            // the invariant culture, and decimals keep their scale, so a clamped maximum prints as
             // 20.000.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, TIMP014Output_LineLEVEL_LEVEL_GAIN_ParameterNumber, TIMP014Output_LineLEVEL_LEVEL_GAIN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, TIMP014Output_LineLEVEL_LEVEL_GAIN_ParameterNumber, TIMP014Output_LineLEVEL_LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, TIMP014Output_LineLEVEL_LEVEL_MUTE_ParameterNumber, TIMP014Output_LineLEVEL_LEVEL_MUTE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, TIMP014Output_LineLEVEL_LEVEL_POLARITY_ParameterNumber, TIMP014Output_LineLEVEL_LEVEL_POLARITY);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, TIMP014Output_LineLEVEL_LEVEL_MICLINE_ParameterNumber, TIMP014Output_LineLEVEL_LEVEL_MICLINE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN_ParameterNumber, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN_ParameterNumber, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN_ParameterNumber, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN_ParameterNumber, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, TIMP014Output_LineLEVEL_LEVEL_DIG_CPY_ParameterNumber, TIMP014Output_LineLEVEL_LEVEL_DIG_CPY);
 
 
@@ -498,7 +499,7 @@ namespace ZenteZo
                 switch (parameterNumber)
                 {
                     case 1:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_GAIN);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_GAIN);
                         break;
                     case 2:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_MUTE);
@@ -510,10 +511,10 @@ namespace ZenteZo
                         macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_MICLINE);
                         break;
                     case 7:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN);
                         break;
                     case 8:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN);
                         break;
                     case 9:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_DIG_CPY);
@@ -578,9 +579,9 @@ namespace ZenteZo
             payload += C1Packet.ConvertNumberToString(TIMP014Output_LineLEVEL_LEVEL_MICLINE, TIMP014Output_LineLEVEL_LEVEL_MICLINE_MaxParameterSize, TIMP014Output_LineLEVEL_LEVEL_MICLINE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The digital copy text is appended as it is, without padding to its 129-character
+            // The digital copy text is padded with '\0' to its 129-character
             // size. ID and RmrLabel are not part of the payload.
-            payload += TIMP014Output_LineLEVEL_LEVEL_DIG_CPY;
+            payload += TIMP014Output_LineLEVEL_LEVEL_DIG_CPY.PadRight((int)TIMP014Output_LineLEVEL_LEVEL_DIG_CPY_MaxParameterSize, '\0');
         }
 
         /*****************************************
