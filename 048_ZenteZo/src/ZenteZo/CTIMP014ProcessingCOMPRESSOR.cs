@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -873,7 +874,7 @@ namespace ZenteZo
         /// </returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
         #endregion
         
@@ -935,15 +936,15 @@ namespace ZenteZo
             // are not written here.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 3, 1, TIMP014ProcessingCOMPRESSOR_COMPRESSOR_ENABLE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 3, 2, TIMP014ProcessingCOMPRESSOR_COMPRESSOR_GROUP);
-            // Decimals format with the thread's current culture and keep their stored scale. For
+            // Decimals format with the invariant culture and keep their stored scale. For
             // example, an ATTACK of 10.0m prints "10.0" and a clamped POST_GAIN prints "20.000".
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 3, 3, TIMP014ProcessingCOMPRESSOR_COMPRESSOR_POST_GAIN);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 3, 4, TIMP014ProcessingCOMPRESSOR_COMPRESSOR_THRESHOLD);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 3, 5, TIMP014ProcessingCOMPRESSOR_COMPRESSOR_ATTACK);
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 3, 3, TIMP014ProcessingCOMPRESSOR_COMPRESSOR_POST_GAIN);
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 3, 4, TIMP014ProcessingCOMPRESSOR_COMPRESSOR_THRESHOLD);
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 3, 5, TIMP014ProcessingCOMPRESSOR_COMPRESSOR_ATTACK);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 3, 6, TIMP014ProcessingCOMPRESSOR_COMPRESSOR_RATIO);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 3, 7, TIMP014ProcessingCOMPRESSOR_COMPRESSOR_RELEASE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 3, 8, TIMP014ProcessingCOMPRESSOR_COMPRESSOR_DELAY_ENABLE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 3, 9, TIMP014ProcessingCOMPRESSOR_COMPRESSOR_DELAY);
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 3, 9, TIMP014ProcessingCOMPRESSOR_COMPRESSOR_DELAY);
         }
 
 
@@ -986,13 +987,13 @@ namespace ZenteZo
                         macrostring = string.Format("{0},{1}", prefix, this.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_GROUP);
                         break;
                     case 3:
-                        macrostring = string.Format("{0},{1}", prefix, this.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_POST_GAIN);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_POST_GAIN);
                         break;
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, this.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_THRESHOLD);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_THRESHOLD);
                         break;
                     case 5:
-                        macrostring = string.Format("{0},{1}", prefix, this.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_ATTACK);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_ATTACK);
                         break;
                     case 6:
                         macrostring = string.Format("{0},{1}", prefix, this.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_RATIO);
@@ -1004,7 +1005,7 @@ namespace ZenteZo
                         macrostring = string.Format("{0},{1}", prefix, this.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_DELAY_ENABLE);
                         break;
                     case 9:
-                        macrostring = string.Format("{0},{1}", prefix, this.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_DELAY);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_DELAY);
                         break;
                 }
             }
