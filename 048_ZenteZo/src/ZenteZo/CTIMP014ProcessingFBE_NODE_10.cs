@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Xml.Serialization;
@@ -336,7 +337,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -367,7 +368,7 @@ namespace ZenteZo
         {
 			// The codes 1, 2 and 3 match the *_ParameterNumber constants and the cases in
 			// GetEPAMacroString.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)30, (ushort)1, TIMP014ProcessingFBE_NODE_10_FBE_NODE_10_FCY);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)30, (ushort)1, TIMP014ProcessingFBE_NODE_10_FBE_NODE_10_FCY);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)30, (ushort)2, TIMP014ProcessingFBE_NODE_10_FBE_NODE_10_Q);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)30, (ushort)3, TIMP014ProcessingFBE_NODE_10_FBE_NODE_10_DEPTH);
         }
@@ -389,7 +390,7 @@ namespace ZenteZo
                 switch (parameterNumber)
                 {
 					case 1:
-					macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFBE_NODE_10_FBE_NODE_10_FCY);
+					macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014ProcessingFBE_NODE_10_FBE_NODE_10_FCY);
 					break;
 					case 2:
 					macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFBE_NODE_10_FBE_NODE_10_Q);
