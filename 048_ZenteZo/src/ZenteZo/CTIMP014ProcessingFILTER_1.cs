@@ -192,7 +192,7 @@ namespace ZenteZo
     // For the compiler error "CS0659: 'class' ovrerides Object.Equals(object o) but does not override Object.GetHashCode()"
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      return ID.GetHashCode();
     }
     // Validity check
     public virtual bool IsValid()
@@ -295,14 +295,14 @@ namespace ZenteZo
     public virtual void GetEPACommandPayload(ref string payload)
     {
 				// The write order here must match the read order in SetEPACommandPayload. The
-				// string fields are appended as they stand. Their lengths are bounded by the
-				// setter limits 10, 7, 7, 3 and 7, which equal their MaxParameterSize values.
+				// string fields are padded with '\0' to their MaxParameterSize values 10, 7, 7, 3
+				// and 7, which the setters never exceed.
 				payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_1_FILTER_1_TYPE, TIMP014ProcessingFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_1_FILTER_1_TYPE.ToString().Length);
-				payload += TIMP014ProcessingFILTER_1_FILTER_1_FCY;
-				payload += TIMP014ProcessingFILTER_1_FILTER_1_GAIN;
-				payload += TIMP014ProcessingFILTER_1_FILTER_1_SLOPE;
-				payload += TIMP014ProcessingFILTER_1_FILTER_1_SFT;
-				payload += TIMP014ProcessingFILTER_1_FILTER_1_BW;
+				payload += TIMP014ProcessingFILTER_1_FILTER_1_FCY.PadRight((int)TIMP014ProcessingFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+				payload += TIMP014ProcessingFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP014ProcessingFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+				payload += TIMP014ProcessingFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP014ProcessingFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+				payload += TIMP014ProcessingFILTER_1_FILTER_1_SFT.PadRight((int)TIMP014ProcessingFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+				payload += TIMP014ProcessingFILTER_1_FILTER_1_BW.PadRight((int)TIMP014ProcessingFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
 				payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_1_FILTER_1_ENABLE, TIMP014ProcessingFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_1_FILTER_1_ENABLE.ToString().Length);
     }
     // Set EPA Command payload
