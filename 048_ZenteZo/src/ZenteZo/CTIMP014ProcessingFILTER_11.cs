@@ -573,7 +573,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         } // GetHashCode
 
         /// <summary>
@@ -713,11 +713,11 @@ namespace ZenteZo
             // the helper. For example, TYPE 11 passes width 3 and length 2, and ENABLE 1 passes
             // width 6 and length 1.
             payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_11_FILTER_11_TYPE, ZenteZo.CTIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_11_FILTER_11_TYPE.ToString().Length);
-            payload += TIMP014ProcessingFILTER_11_FILTER_11_FCY;
-            payload += TIMP014ProcessingFILTER_11_FILTER_11_GAIN;
-            payload += TIMP014ProcessingFILTER_11_FILTER_11_SLOPE;
-            payload += TIMP014ProcessingFILTER_11_FILTER_11_SFT;
-            payload += TIMP014ProcessingFILTER_11_FILTER_11_BW;
+            payload += TIMP014ProcessingFILTER_11_FILTER_11_FCY.PadRight((int)TIMP014ProcessingFILTER_11_FILTER_11_FCY_MaxParameterSize, '\0');
+            payload += TIMP014ProcessingFILTER_11_FILTER_11_GAIN.PadRight((int)TIMP014ProcessingFILTER_11_FILTER_11_GAIN_MaxParameterSize, '\0');
+            payload += TIMP014ProcessingFILTER_11_FILTER_11_SLOPE.PadRight((int)TIMP014ProcessingFILTER_11_FILTER_11_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP014ProcessingFILTER_11_FILTER_11_SFT.PadRight((int)TIMP014ProcessingFILTER_11_FILTER_11_SFT_MaxParameterSize, '\0');
+            payload += TIMP014ProcessingFILTER_11_FILTER_11_BW.PadRight((int)TIMP014ProcessingFILTER_11_FILTER_11_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_11_FILTER_11_ENABLE, ZenteZo.CTIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_11_FILTER_11_ENABLE.ToString().Length);
         } // GetEPACommandPayload
 
