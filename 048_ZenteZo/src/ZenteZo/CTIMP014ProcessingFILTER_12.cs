@@ -639,7 +639,7 @@ namespace ZenteZo
         //     Hash for this CTIMP014ProcessingFILTER_12 instance.
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 		//
 		// Summary:
@@ -797,14 +797,14 @@ namespace ZenteZo
 			// This write order is the layout SetEPACommandPayload reads, so reordering or adding a
 			// field in one method and not the other shifts every later offset. The two numeric
 			// fields are converted using their MaxParameterSize widths, 3 and 6. The five strings
-			// are appended as they stand. The result is appended to payload, so the caller decides
+			// are padded with '\0' to their MaxParameterSize widths. The result is appended to payload, so the caller decides
 			// what comes before it.
 			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_12_FILTER_12_TYPE, TIMP014ProcessingFILTER_12_FILTER_12_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_12_FILTER_12_TYPE.ToString().Length);
-			payload += TIMP014ProcessingFILTER_12_FILTER_12_FCY;
-			payload += TIMP014ProcessingFILTER_12_FILTER_12_GAIN;
-			payload += TIMP014ProcessingFILTER_12_FILTER_12_SLOPE;
-			payload += TIMP014ProcessingFILTER_12_FILTER_12_SFT;
-			payload += TIMP014ProcessingFILTER_12_FILTER_12_BW;
+			payload += TIMP014ProcessingFILTER_12_FILTER_12_FCY.PadRight((int)TIMP014ProcessingFILTER_12_FILTER_12_FCY_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_12_FILTER_12_GAIN.PadRight((int)TIMP014ProcessingFILTER_12_FILTER_12_GAIN_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_12_FILTER_12_SLOPE.PadRight((int)TIMP014ProcessingFILTER_12_FILTER_12_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_12_FILTER_12_SFT.PadRight((int)TIMP014ProcessingFILTER_12_FILTER_12_SFT_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_12_FILTER_12_BW.PadRight((int)TIMP014ProcessingFILTER_12_FILTER_12_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_12_FILTER_12_ENABLE, TIMP014ProcessingFILTER_12_FILTER_12_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_12_FILTER_12_ENABLE.ToString().Length);
 		}
         //
