@@ -398,7 +398,7 @@ namespace ZenteZo
         
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
         
         /// <summary>
@@ -503,11 +503,11 @@ namespace ZenteZo
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(((decimal)(TIMP014ProcessingFILTER_13_FILTER_13_TYPE)), TIMP014ProcessingFILTER_13_FILTER_13_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_13_FILTER_13_TYPE.ToString().Length);
-            payload += TIMP014ProcessingFILTER_13_FILTER_13_FCY;
-            payload += TIMP014ProcessingFILTER_13_FILTER_13_GAIN;
-            payload += TIMP014ProcessingFILTER_13_FILTER_13_SLOPE;
-            payload += TIMP014ProcessingFILTER_13_FILTER_13_SFT;
-            payload += TIMP014ProcessingFILTER_13_FILTER_13_BW;
+            payload += TIMP014ProcessingFILTER_13_FILTER_13_FCY.PadRight((int)TIMP014ProcessingFILTER_13_FILTER_13_FCY_MaxParameterSize, '\0');
+            payload += TIMP014ProcessingFILTER_13_FILTER_13_GAIN.PadRight((int)TIMP014ProcessingFILTER_13_FILTER_13_GAIN_MaxParameterSize, '\0');
+            payload += TIMP014ProcessingFILTER_13_FILTER_13_SLOPE.PadRight((int)TIMP014ProcessingFILTER_13_FILTER_13_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP014ProcessingFILTER_13_FILTER_13_SFT.PadRight((int)TIMP014ProcessingFILTER_13_FILTER_13_SFT_MaxParameterSize, '\0');
+            payload += TIMP014ProcessingFILTER_13_FILTER_13_BW.PadRight((int)TIMP014ProcessingFILTER_13_FILTER_13_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(((decimal)(TIMP014ProcessingFILTER_13_FILTER_13_ENABLE)), TIMP014ProcessingFILTER_13_FILTER_13_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_13_FILTER_13_ENABLE.ToString().Length);
         }
         
