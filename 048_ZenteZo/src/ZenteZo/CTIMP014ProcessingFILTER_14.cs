@@ -429,7 +429,7 @@ namespace ZenteZo {
 		}
 
 		public override int GetHashCode() {
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		public virtual bool IsValid() {
@@ -514,11 +514,11 @@ namespace ZenteZo {
 		public virtual void GetEPACommandPayload(ref string payload) {
 			// The field order here must match the read order in SetEPACommandPayload.
 			payload += C1Packet.ConvertNumberToString((decimal) TIMP014ProcessingFILTER_14_FILTER_14_TYPE, TIMP014ProcessingFILTER_14_FILTER_14_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_14_FILTER_14_TYPE.ToString().Length);
-			payload += TIMP014ProcessingFILTER_14_FILTER_14_FCY;
-			payload += TIMP014ProcessingFILTER_14_FILTER_14_GAIN;
-			payload += TIMP014ProcessingFILTER_14_FILTER_14_SLOPE;
-			payload += TIMP014ProcessingFILTER_14_FILTER_14_SFT;
-			payload += TIMP014ProcessingFILTER_14_FILTER_14_BW;
+			payload += TIMP014ProcessingFILTER_14_FILTER_14_FCY.PadRight((int)TIMP014ProcessingFILTER_14_FILTER_14_FCY_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_14_FILTER_14_GAIN.PadRight((int)TIMP014ProcessingFILTER_14_FILTER_14_GAIN_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_14_FILTER_14_SLOPE.PadRight((int)TIMP014ProcessingFILTER_14_FILTER_14_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_14_FILTER_14_SFT.PadRight((int)TIMP014ProcessingFILTER_14_FILTER_14_SFT_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_14_FILTER_14_BW.PadRight((int)TIMP014ProcessingFILTER_14_FILTER_14_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString((decimal) TIMP014ProcessingFILTER_14_FILTER_14_ENABLE, TIMP014ProcessingFILTER_14_FILTER_14_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_14_FILTER_14_ENABLE.ToString().Length);
 		}
 
